@@ -1,0 +1,2 @@
+namespace AccountRowManagerAssembly___AccountRowManagerAssembly {
+}

@@ -1,0 +1,24 @@
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using AadBasicTypesUnit;
+using AuditBasicUnit;
+using AuditConversionDanUnit;
+using AadSystemUnit;
+using MvNavigationTreeUnit;
+using MvEditorBasicUnit;
+using N_Db;
+using N_Info;
+
+namespace AuditConversionDanUnit
+{
+    /// <summary>
+    /// A default-constructed record leaves FormId and FormItemMd null until both are assigned.
+    /// </summary>
+    [StructLayout(LayoutKind.Auto)]
+    internal struct FormItemRecord
+    {
+        public string FormId;
+        public TMvFormItemMd FormItemMd;
+    }
+}

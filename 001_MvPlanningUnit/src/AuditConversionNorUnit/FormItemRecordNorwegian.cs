@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using AadBasicTypesUnit;
+using AuditBasicUnit;
+using AuditConversionNorUnit;
+using MvNavigationTreeUnit;
+using MvEditorBasicUnit;
+using N_Db;
+using N_Info;
+
+namespace AuditConversionNorUnit
+{
+    /// <summary>
+    /// Same fields as the Danish form record; a default instance holds null for both.
+    /// </summary>
+    [StructLayout(LayoutKind.Auto)]
+    internal struct FormItemRecordNorwegian
+    {
+        public string FormId;
+        public TMvFormItemMd FormItemMd;
+    }
+}

@@ -1,0 +1,212 @@
+namespace AuditFormMdUnit
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	using Borland.Vcl;
+
+	using Xml;
+	using PrintTreeUnit;
+	using PrintInterfaceUnit;
+	using MvUtilsUnit;
+	using AuditStorageUnit;
+	using AuditModelManagerUnit;
+	using CYVEVIAModelUnit;
+	using DataModelMetas;
+	using DataModelAssembly;
+	using DataModelMetaAttributeForm;
+	using DataModelVisitorBase;
+	using RecordAdapter;
+	using FileVersionControl;
+	using Borland.Delphi;
+	using StorageTypes;
+	using MvModelUnit;
+	using AuditVisitorUnit;
+	using DataModelTypesLow;
+	using SruRowAttributeUnit;
+	using ReportRowAttributeUnit;
+	using sRuRowAttributesIntf;
+	using AccountsManagerInterfaceUnit;
+	using NavigationInterface;
+	using DataModelIntrface;
+	using NavigatorIntreface;
+	using MvNavigationTreeUnit;
+	using FormManagerIntreface;
+	using SQLiteDBLinkIntreface;
+	using SQLiteDBLinkUnit;
+	using DataModelTypes;
+	using FormControllerIntreface;
+	using GUIEnum;
+	using DataTransferIntreface;
+	using ReFormControllerUnit;
+	using SruRowAttributeFilterUnit;
+	using MvFilter;
+	using RePrintTreeClassUnit;
+	using AuditRowAttributeFilterUnit;
+
+	using MvAttributeMetaData;
+
+	using ReTypes;
+	using Akf = DataModelAssembly.AttributeKeyFlags;
+	using Amf = DataModelAssembly.TAttributeMetaKeys;
+	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
+	using AppStorageUnit = BaseAppStorageUnit;
+	using Da = DataModelAssembly.AttributeFilterHelpers;
+
+	using AHandler = DelphiSqlAdapterUnitHandler;
+
+	using Field = RecordAdapter.MvDelphiFieldAdapterUnit;
+
+	using DataModelGenericTypes;
+
+	using SessionGlobals;
+
+	using AttributeMetaKeys;
+
+	using ApplicationConnectionInfo;
+
+	using RowAttributesCompUnit;
+
+	using RowAttributeCompUnit;
+
+	using PrintThisComponentUnit;
+	using SpecializedDataModelAssembly;
+	using DataTransferAssembly;
+	using MvForm;
+	using MvReplyDocumentsUnit;
+	using ReSruReportsUnit;
+	using WordProcessorInterfaceUnit;
+	using ReSign;
+
+	using Sig = SignatureLevelCommandUnit;
+
+	using MvTaxGroupDataUnit;
+
+	using MvAttachmentsUnit;
+
+	using SieRowAttrManagerUnit;
+
+	using SruRowAttributeBase;
+
+	using MvTaxGroupPrintUnit;
+
+	using MvPreparationsUnit;
+	using MvPreparationsUnit.Intf;
+	using SieRowAttributeUnit;
+
+	using MvRowAttributeFilterUnit;
+	using SieRowAttrManagerIntf;
+	using RowAttributeFilterAssembly;
+
+	using MvFile;
+	using MvFilesUnit;
+	using ChangeMade;
+
+	using MvCompanyTaxesContainerUnit;
+	using AssetOrDebtRowAttribute;
+
+	using MvAttachmentsIntf;
+
+	using MvAttachmentsExtenderUnit;
+	using DataModelExtenderUnit;
+	using RowAttributeCompIntf;
+
+	using RowAttributesCompIntf;
+
+	using AccountRowManagerIntf;
+	using ISieImportControlServiceUnit;
+	using StampInformationHtmlInterface;
+
+	using GroupItemCommandHandler;
+
+	using CommandCollections;
+
+	using CommandInterfaces;
+
+	using DataModelExtenderIntf;
+	using AsSieAccountRowManagerExtender;
+
+	using WorkpageRowAttribute;
+	using PostKodRowAttribute;
+	using KeyRatioRowAttribute;
+	using AccountRowManagerAssembly;
+	using TemplateManagementUnit;
+
+	[Borland.Delphi.TUnitNameAttribute("AuditFormMdUnit")]
+	public partial class TAuditFormMd : MvModelUnit.TMd
+	{
+		#region / / /     D e s i g n e d   C l a s s   M e t a d a t a     / / / 
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		public new partial class gb : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
+		{
+			/// <summary>
+			/// Class reference for TAuditFormMd, the base of the form models such as
+			/// TMvFundamentalDataModel.
+			/// </summary>
+			public gb()
+			{
+				this.FInstanceTypeHandle = typeof(TAuditFormMd).TypeHandle;
+				this.FClassParent = MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3.__nb235c1e93c71e7796b98d39c;
+			}
+			/// <summary>
+			/// Creates the shared reference bnh, which form subclasses use as their parent, then
+			/// runs the TAuditFormMd static constructor.
+			/// </summary>
+			static gb()
+			{
+				TAuditFormMd.gb.bnh = new TAuditFormMd.gb();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TAuditFormMd).TypeHandle);
+			}
+			/// <summary>
+			/// Creates the base form model for a navigation form item. Subclasses override this to
+			/// create their own type.
+			/// </summary>
+			public virtual object __n44d8890f883820620ec58307(MvNavigationTreeUnit.TMvFormItemMd ItemMd)
+			{
+				return new TAuditFormMd(ItemMd);
+
+			}
+			/// <summary>
+			/// Every concrete form class must override this. The base throws and names the class so
+			/// a missing override is easy to find.
+			/// </summary>
+			public virtual string GroupString()
+			{
+				throw new System.Exception("GroupString must be set for " + MvModelUnit.TMd.ClassName(this));
+			}
+
+			/// <summary>
+			/// Same rule as GroupString: every concrete form class must override this, or the call
+			/// throws with the class name.
+			/// </summary>
+			public virtual string HardCodedFormId()
+			{
+				throw new System.Exception("HardCodedFormId must be set for " + MvModelUnit.TMd.ClassName(this));
+			}
+
+
+
+			/// <summary>
+			/// Builds the print node for a form item. The cast assumes the item's storage unit is
+			/// an audit storage unit and fails with an invalid cast if it is not.
+			/// </summary>
+			public virtual PrintTreeUnit.TPrintNode ReturnPrintNode(string aCaption, MvNavigationTreeUnit.TMvFormItemMd aItemMd)
+			{
+				AuditStorageUnit.TAuditStorageUnit StorageUnit = (AuditStorageUnit.TAuditStorageUnit)(object)MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(aItemMd);
+				// The print node is created with its second argument set to false.
+				return new RePrintTreeClassUnit.TAuditFormPrintNode(aCaption, false, StorageUnit, aItemMd);
+
+			}
+			/// <summary>
+			/// Overrides the TMd XML factory so that loading a node produces a TAuditFormMd.
+			/// </summary>
+			public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.__nc2bddfe52801e65e35bc1261)]MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
+			{
+				return new TAuditFormMd(ModelElement, FileVersion, a);
+			}
+		}
+		#endregion / / /     D e s i g n e d   C l a s s   M e t a d a t a     / / / 
+	}
+
+}

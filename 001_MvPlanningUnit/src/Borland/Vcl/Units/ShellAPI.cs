@@ -1,0 +1,71 @@
+using Borland.Delphi;
+using Borland.Delphi.Units;
+using Borland.Vcl;
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace Borland.Vcl.Units
+{
+    internal sealed class ShellAPI
+    {
+        /// <summary>
+        /// The 32-bit layout of the structure; used only when pointers are 4 bytes.
+        /// </summary>
+        [DllImport("shell32.dll", EntryPoint = "SHFileOperation", CharSet = CharSet.Auto, SetLastError = true)]
+        [SuppressUnmanagedCodeSecurity()]
+        internal static extern int _SHFileOperation([In()] ref _SHFILEOPSTRUCT lpFileOp);
+
+        /// <summary>
+        /// The same native entry point bound to the 64-bit structure layout.
+        /// </summary>
+        [DllImport("shell32.dll", EntryPoint = "SHFileOperation", CharSet = CharSet.Auto, SetLastError = true)]
+        [SuppressUnmanagedCodeSecurity()]
+        internal static extern int SHFileOperation([In()] ref _SHFILEOPSTRUCT64 lpFileOp);
+
+        internal static int SHFileOperation([In()] _SHFILEOPSTRUCT lpFileOp)
+        {
+            int result;
+            // The pointer size picks the structure layout, since field offsets differ between
+            // 32-bit and 64-bit processes.
+            if (IntPtr.Size == 4)
+            {
+                result = _SHFileOperation(ref lpFileOp);
+            }
+            else
+            {
+                _SHFILEOPSTRUCT64 fileOp64;
+                fileOp64.Wnd = lpFileOp.Wnd;
+                fileOp64.wFunc = lpFileOp.wFunc;
+                fileOp64.pFrom = lpFileOp.pFrom;
+                fileOp64.pTo = lpFileOp.pTo;
+                fileOp64.fFlags = lpFileOp.fFlags;
+                // The copy is passed by reference, so any abort flag the call sets stays in the
+                // copy and never reaches the caller's struct.
+                fileOp64.fAnyOperationsAborted = lpFileOp.fAnyOperationsAborted;
+                fileOp64.hNameMappings = lpFileOp.hNameMappings;
+                fileOp64.lpszProgressTitle = lpFileOp.lpszProgressTitle;
+                result = SHFileOperation(ref fileOp64);
+            }
+            return result;
+        }
+
+        [DllImport("shell32.dll", EntryPoint = "ShellExecuteEx", CharSet = CharSet.Auto, SetLastError = true)]
+        [SuppressUnmanagedCodeSecurity()]
+        internal static extern LongBool ShellExecuteEx([In()] ref _SHELLEXECUTEINFO lpExecInfo);
+
+        static ShellAPI()
+        {
+            ShellAPI.___Initialization();
+        }
+
+        // Inint part from implementation
+        internal static void ___Initialization()
+        {
+            // Its dependent units are initialised before shell functions are used.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        }
+    }
+}

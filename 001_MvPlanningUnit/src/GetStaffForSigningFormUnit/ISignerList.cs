@@ -1,0 +1,14 @@
+namespace GetStaffForSigningFormUnit {
+    using System;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Collects signers for signing.
+    /// </summary>
+    [Borland.Delphi.TUnitNameAttribute("GetStaffForSigningFormUnit")]
+    [Guid("AE76ABDF-75D5-4AB3-A9C7-35C0A276E068")]
+    public interface ISignerList {
+        
+        void Add(TSigner Signer);
+    }
+}

@@ -1,0 +1,8 @@
+namespace MvAptaTestFrameUnit.Units {
+/// <summary>
+/// Empty unit holder; the frame's static constructor forces this class to initialise before the
+/// frame is used.
+/// </summary>
+public static class MvAptaTestFrameUnit {
+}
+}

@@ -1,0 +1,163 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Dialogs;
+using Borland.Delphi;
+using MvAuditStepModelsUnit;
+using MvModelUnit;
+using MvAppStorageManagerUnit;
+using BaseAppStorageUnit;
+using ComponentUnit;
+using DefinitionsUnit;
+using MandatoryAuditDocumentValuesUnit;
+using MandatoryAuditDocumentValueObjUnit;
+using MandatoryAuditDocumentValueArrayObjUnit;
+using AccountClaimUnit;
+using AccountClaimObjUnit;
+using AuditPostTypeMomentUnit;
+using AuditPostTypeMomentObjUnit;
+using AuditPostTypeUnit;
+using AuditPostTypeObjUnit;
+using WorkpaperUnit;
+using WorkpaperObjUnit;
+using WorkpaperUUUUUnit;
+using WorkpaperUUUUObjUnit;
+using WorkpaperTTTTUnit;
+using WorkpaperTTTTObjUnit;
+using WorkpaperSSSSUnit;
+using WorkpaperSSSSObjUnit;
+using AuditPostUnit;
+using AuditPostObjUnit;
+using ManagerStepUnit;
+using ManagerStepObjUnit;
+using RiskFrameUnit;
+using AddressDataUnit;
+using AddressOnlyRowObjUnit;
+using AddressRowObjUnit;
+using AccountClaimConnectionUnit;
+using Delf_DataModelUnit;
+using MvUtilsUnit;
+
+namespace MvAuditStepModelsUnit
+{
+    /// <summary>
+    /// A string model value that also carries a short label. The label is saved as an "sv" child
+    /// element in the XML.
+    /// </summary>
+    [TUnitName("MvAuditStepModelsUnit")]
+    public class TShortStrMd
+        : TStrMd
+    {
+        // Fields and Constants
+        internal string FShortValue;
+
+        // Methods and Functions
+        internal void SetShortValue([In] string Value)
+        {
+            // Null and "" are treated as equal, so switching between them does not mark the model
+            // as changed.
+            if ((FShortValue ?? "") != (Value ?? ""))
+            {
+                FShortValue = Value;
+                base.Changed = true;
+            }
+        }
+
+        // Constructors and Destructors
+        public TShortStrMd(string Id, string DefaultValue, string ShortValue)
+            : base(Id, DefaultValue)
+        {
+            this.FShortValue = ShortValue;
+        }
+
+        public TShortStrMd(string Id, [In] string Caption, string DefaultValue, string ShortValue)
+            : base(Id, Caption, DefaultValue)
+        {
+            this.FShortValue = ShortValue;
+        }
+
+        // Methods and Functions
+        public override TFldMd Duplicate()
+        {
+            // The copy keeps the caption, the current value and the short label.
+            TFldMd Result = new TShortStrMd(base.Id, base.Caption, base.Value, this.FShortValue);
+            return Result;
+        }
+
+        public override void SetXmlValue(IXMLNode ModelElement)
+        {
+            base.SetXmlValue(ModelElement);
+            IXMLNode LNode = ModelElement.GetChildNodes().FindNode("sv");
+            if (LNode != null)
+            {
+                // A missing "sv" node loads as "" rather than keeping the previous label. That
+                // matches the writer, which leaves out empty labels.
+                FShortValue = LNode.GetText();
+            }
+            else
+            {
+                FShortValue = "";
+            }
+        }
+
+        public override IXMLNode ToXmlElement(IXMLNode ParentElement, [DefaultParameterValue(null)] MvModelUnit.TWriteXmlParam Param)
+        {
+            IXMLNode Result = base.ToXmlElement(ParentElement, Param);
+            // An empty or null label is not written, so it loads back as "".
+            if (!string.IsNullOrEmpty(FShortValue))
+            {
+                MvModelUnit.TMd.AppendTextNode(Result, "sv", FShortValue);
+            }
+
+            return Result;
+        }
+
+        // Constructors and Destructors
+        public TShortStrMd(string Id, string DefaultValue)
+            : base(Id, DefaultValue)
+        {
+        }
+
+        public TShortStrMd(string Id, [In] string Caption, bool Def)
+            : base(Id, Caption, Def)
+        {
+        }
+
+        [TIdentifier("CreateXml")]
+        public TShortStrMd(IXMLNode ModelElement, string FileVersion, [In] [Optional] [DefaultParameterValue(MvModelUnit.TMd.TWriteXmlParam.wxpNone)] MvModelUnit.TMd.TWriteXmlParam Param)
+            : base(ModelElement, FileVersion, Param)
+        {
+        }
+
+        public TShortStrMd([In] string Id)
+            : base(Id)
+        {
+        }
+
+        // Properties
+        [Browsable(false)]
+        public string ShortValue
+        {
+            get
+            {
+                return FShortValue;
+            }
+
+            set
+            {
+                SetShortValue(value);
+            }
+        }
+        static TShortStrMd()
+        {
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit).TypeHandle);
+        }
+    }
+}

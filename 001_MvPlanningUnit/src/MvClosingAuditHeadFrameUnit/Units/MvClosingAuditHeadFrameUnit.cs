@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using Borland.Vcl;
+
+namespace MvClosingAuditHeadFrameUnit.Units
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public sealed class MvClosingAuditHeadFrameUnit
+    {
+    }
+}

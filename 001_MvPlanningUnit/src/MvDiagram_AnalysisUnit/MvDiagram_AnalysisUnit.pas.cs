@@ -1,0 +1,62 @@
+using System;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using AccountsManagerUIUnit;
+using ApplicationConnectionUnit;
+using AuditBasicUnit;
+using AuditMvViewUnit;
+using Borland.Delphi;
+using Borland.Delphi.Forms;
+using Borland.Delphi.Graphics;
+using Borland.Delphi.SysUtils;
+using Borland.Vcl;
+using DataModelUnit;
+using DelfUnit;
+using DocumentGeneratorUnit;
+using MvControls1_0_R_Unit;
+using MvInterningsViewUnit;
+using MvLinkLabel1_0_R_Unit;
+using MvModelUnit;
+using MvModelViewControlsUnit_TLB;
+using MvNavigationTreeUnit;
+using MvViewRTLUnit;
+using MvViewUnit;
+using NavigationTreeAssembly;
+using RegObjectsUnit;
+using TopPanelFrameUnit;
+using WordProcessorDataModelUnit;
+using BaseAppStorageUnit;
+using Array = System.Array;
+using MvMessagesUnit;
+
+namespace MvDiagram_AnalysisUnit
+{
+    /// <summary>
+    /// Head model of the analysis page. It adds a conclusion memo and its three routing flags on
+    /// top of the base page fields.
+    /// </summary>
+    public class TMvDiagram_AnalysisHead_Model : TMvDiagram_AnalysisModel
+    {
+        public TMvDiagram_AnalysisHead_Model(TMvFormItemMd ItemMd) : base(ItemMd)
+        {
+        }
+
+        public TMvDiagram_AnalysisHead_Model(IXMLNode ModelElement, string FileVersion,
+            TMd.TCreateXmlOptions Options = 0) : base(ModelElement, FileVersion, Options)
+        {
+        }
+
+        public override void PageFactory(TMvFormItemMd ItemMd, string FormCaption)
+        {
+            base.PageFactory(ItemMd, FormCaption);
+            // The conclusion memo starts as an empty string. The three flags below use the
+            // "-conclusion" suffix, unlike the planning models, so bindings must use these exact
+            // keys.
+            AddModel(new TStrMd("conclusion-memo", ""), true);
+            AddModel(new TBoolMd("add-to-pm-conclusion", false, true), true);
+            AddModel(new TBoolMd("add-to-letter-conclusion", false, true), true);
+            AddModel(new TBoolMd("add-to-modified-conclusion",false,true),true);
+        }
+
+    }
+}

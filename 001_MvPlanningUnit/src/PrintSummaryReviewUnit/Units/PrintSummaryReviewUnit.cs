@@ -1,0 +1,9 @@
+namespace PrintSummaryReviewUnit.Units
+{
+    /// <summary>
+    /// Declared with no members in this file.
+    /// </summary>
+    public sealed class PrintSummaryReviewUnit
+    {
+    }
+}

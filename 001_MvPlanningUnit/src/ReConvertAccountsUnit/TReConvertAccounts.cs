@@ -1,0 +1,52 @@
+namespace ReConvertAccountsUnit {
+    using System;
+    using ZipForge_TLB;
+    using Borland.Delphi;
+    using Borland.Vcl;
+    using MallUnit;
+    using ReUserMessagesUnit;
+    using ReViewUtilsUnit;
+    using AuditWpTemplateArchiveProviderInterfaceUnit;
+    using ReSieTemplateBuilderUnit;
+    using ReSimpleTypesUnit;
+    using StorageInterfaceUnit;
+    using VersionUnit;
+    using ConstantsUnit;
+    using ReUtilsUnit;
+    using AccountManagerUnit;
+    using ReAkMergerUtilsUnit;
+    
+    
+    [Borland.Delphi.TUnitNameAttribute("ReConvertAccountsUnit")]
+    public partial class TReConvertAccounts : System.IDisposable {
+        
+        [System.CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public partial class pv : Borland.Delphi.__na21253d601aa31a4612b438b {
+            
+            /// <summary>
+            /// Has no parent link because the converter derives from the root object metaclass.
+            /// </summary>
+            public pv() {
+                FInstanceTypeHandle = typeof(TReConvertAccounts).TypeHandle;
+            }
+            
+            /// <summary>
+            /// The shared instance is assigned before the converter's class constructor is forced
+            /// to run.
+            /// </summary>
+            static pv() {
+                bwt = new pv();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TReConvertAccounts).TypeHandle);
+            }
+            
+            /// <summary>
+            /// The converter is disposable, so whoever asks for an instance owns it and must
+            /// dispose it.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307() {
+                return new TReConvertAccounts();
+            }
+        }
+    }
+}

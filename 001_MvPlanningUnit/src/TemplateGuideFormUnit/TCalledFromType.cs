@@ -1,0 +1,19 @@
+using Borland.Delphi;
+using System;
+namespace TemplateGuideFormUnit
+{
+    /// <summary>
+    /// Enum
+    /// </summary>
+    [Borland.Delphi.TUnitName("TemplateGuideFormUnit")]
+    public enum TCalledFromType : byte
+    {
+        /// <summary>
+        /// Separate from TemplateGuideFormDanUnit.TCalledFromType despite the same members.
+        /// </summary>
+        cftNew,
+        cftNewFinancialYear,
+        cftSieImport,
+        cftOther
+    }
+}

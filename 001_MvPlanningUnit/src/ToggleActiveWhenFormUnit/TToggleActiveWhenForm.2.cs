@@ -1,0 +1,50 @@
+namespace ToggleActiveWhenFormUnit
+{
+	using System;
+	
+	using Borland.Vcl;
+	using Borland.Delphi;
+	
+	[TUnitNameAttribute("ToggleActiveWhenFormUnit")]
+	public partial class TToggleActiveWhenForm : TForm
+	{
+        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        public partial class tw : __n5b1e0a34e8ae09a62a0eb5a3
+        {
+            /// <summary>
+            /// Descriptor for TToggleActiveWhenForm; its parent is the TForm descriptor.
+            /// </summary>
+            public tw()
+            {
+                this.FInstanceTypeHandle = typeof(TToggleActiveWhenForm).TypeHandle;
+                this.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+            }
+            
+            /// <summary>
+            /// Builds the single descriptor once, then runs the form's static constructor.
+            /// </summary>
+            static tw()
+            {
+                TToggleActiveWhenForm.tw.cau = new TToggleActiveWhenForm.tw();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TToggleActiveWhenForm).TypeHandle);
+            }
+            
+            /// <summary>
+            /// Creates the form owned by AOwner.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                return new TToggleActiveWhenForm(AOwner);
+            }
+            
+            /// <summary>
+            /// Second way to create the form; Dummy and Marker only tell this overload apart from
+            /// the one-argument one.
+            /// </summary>
+            public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 Marker)
+            {
+                return new TToggleActiveWhenForm(AOwner, Dummy, Marker);
+            }
+        }
+	}
+}

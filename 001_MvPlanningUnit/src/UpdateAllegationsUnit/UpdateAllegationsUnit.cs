@@ -1,0 +1,30 @@
+using Borland.Delphi;
+using System;
+namespace UpdateAllegationsUnit
+{
+  /// <summary>
+  /// Enum
+  /// </summary>
+  [Borland.Delphi.TUnitName("UpdateAllegationsUnit")]
+  public enum TAskResultUpdateAllegation : byte
+  {
+    /// <summary>
+    /// uaCancel is last, so any value below it means an update is wanted.
+    /// </summary>
+    uaAll,
+    uaAllCb,
+    uaAllNotes,
+    uaCancel
+  }
+  /// <summary>
+  /// Interface
+  /// </summary>
+  [Borland.Delphi.TUnitName("UpdateAllegationsUnit")]
+  public interface IUpdateAllegations
+  {
+    /// <summary>
+    /// Returns one choice, not a set; compare for equality.
+    /// </summary>
+    TAskResultUpdateAllegation AskUpdateAllegations();
+  }
+}

@@ -1,0 +1,37 @@
+namespace DelfViewBridgeUnit {
+
+using CyveviaExceptions;
+using CyveviaStatWatchUnit;
+using DataModelTypes;
+using CyveviaObjectUtilsUnit;
+using ValsaRen;
+using ViewNavigatorUnit;
+using LogItemUnit;
+using ControlOwnerUnit;
+using DelfControlUnit;
+using DelfModelUnit;
+
+[Borland.Delphi.TUnitNameAttribute("DelfViewBridgeUnit")]
+public class TDelfViewBridgeFactory {
+  /// <summary>
+  /// aOptions must be a TDelfViewOptions; any other type makes the cast throw.
+  /// </summary>
+  public static IDelfViewBridge CreateBridge(TDelfModel aModel, object aOptions) {
+    IDelfViewBridge result;
+    result = new TDelfViewBridge(aModel, (DelfViewOptionsUnit.TDelfViewOptions)aOptions);
+    return result;
+  } // CreateBridge
+} // end TDelfViewBridgeFactory
+
+static /* package private */ class Units {
+  public static DelfViewBridgeUnit s = new DelfViewBridgeUnit();
+  public class DelfViewBridgeUnit : UnitProgram {
+    public DelfViewBridgeUnit() {
+      { // initialization
+        _Unit = this;
+      } // unit initialization
+    }
+  }
+}
+
+} // namespace DelfViewBridgeUnit

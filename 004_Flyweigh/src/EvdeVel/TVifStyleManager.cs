@@ -1,0 +1,233 @@
+namespace EvdeVel {
+	using Borland.Delphi;
+	using Borland.Vcl;
+	using CYVEVIAUiUtilsUnit;
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.InteropServices;
+	using System.Reflection;
+
+	[TUnitName("EvdeVel")]
+	public partial class TVifStyleManager : System.IDisposable
+	{
+		internal TVIFFieldStyle FFieldStyle;
+		internal BelvaLin.TVifBaseVisualStyle FVisualStyle;
+		internal TVIFVisualStyle FVisualStyleMode;
+		protected internal bool Disposed_;
+		internal BelvaLin.TVifBaseColorMap GetColorMap()
+		{
+			BelvaLin.TVifBaseColorMap Result = this.FVisualStyle.ColorMap;
+			return Result;
+		}
+
+		internal BelvaLin.TVifFieldLook GetFieldLook()
+		{
+			BelvaLin.TVifFieldLook Result = this.FVisualStyle.FieldLook;
+			return Result;
+		}
+
+		internal void SetVisualStyleMode(TVIFVisualStyle VisualStyleMode)
+		{
+			switch(VisualStyleMode) {
+				case TVIFVisualStyle.vvsClassic:
+					this.ChangeToClassicVisualStyle();
+					break;
+				case TVIFVisualStyle.vvsModern:
+					this.ChangeToModernVisualStyle();
+					break;
+				case TVIFVisualStyle.vvsWindowsTheme:
+					this.ChangeToWidowsThemeVisualStyle();
+					break;
+			}
+			// The requested mode is stored even when a fallback style was installed, so
+			// ThemeChanged can try the original request again once theme support or colour depth
+			// changes.
+			this.FVisualStyleMode = VisualStyleMode;
+		}
+
+		internal void ChangeToClassicVisualStyle()
+		{
+			this.SetVisualStyle(new BelvaLin.TVifClassicVisualStyle());
+		}
+
+		internal void ChangeToModernVisualStyle()
+		{
+			// At 256 colours or fewer the modern style falls back to the classic style.
+			if(TMEPUiUtils.IsScreenMoreThan256Color()) {
+				this.SetVisualStyle(new BelvaLin.TVifModernVisualStyle());
+			}
+			else {
+				this.ChangeToClassicVisualStyle();
+			}
+		}
+
+		internal void ChangeToWidowsThemeVisualStyle()
+		{
+			// The theme style needs themes both available and enabled and a screen deeper than 256
+			// colours; otherwise it tries modern, which can in turn fall back to classic.
+			if(Borland.Vcl.Units.Themes.ThemeServices().ThemesAvailable && Borland.Vcl.Units.Themes.ThemeServices().ThemesEnabled && TMEPUiUtils.IsScreenMoreThan256Color()) {
+				this.SetVisualStyle(new BelvaLin.TVifWindowsThemeVisualStyle());
+			}
+			else {
+				this.ChangeToModernVisualStyle();
+			}
+		}
+
+		internal void SetVisualStyle(BelvaLin.TVifBaseVisualStyle VisualStyle)
+		{
+			// The old style is freed before the new one replaces it, so the manager owns every
+			// style passed in, including one set through the VisualStyle property.
+			this.FVisualStyle.Free();
+			this.FVisualStyle = VisualStyle;
+		}
+
+		protected internal TVifStyleManager()
+		{
+			// The first style chosen is the most capable one the screen supports, because the
+			// theme mode falls back through modern to classic.
+			this.SetVisualStyleMode(TVIFVisualStyle.vvsWindowsTheme);
+			this.FFieldStyle = TVIFFieldStyle.vfsNormal;
+		}
+
+		public virtual void Dispose()
+		{
+			if(this.Disposed_) {
+				return;
+			}
+			this.FVisualStyle.Free();
+			this.Disposed_ = true;
+		}
+
+		[TMethod(4)]
+		public static TVifStyleManager GetInstance(MetaClass Self)
+		{
+			// The single instance is created lazily on first request and is never replaced after
+			// that.
+			if(EvdeVel.Units.EvdeVel.Instance == null) {
+				EvdeVel.Units.EvdeVel.Instance = new TVifStyleManager();
+			}
+			TVifStyleManager Result = EvdeVel.Units.EvdeVel.Instance;
+			return Result;
+		}
+
+		public void ThemeChanged()
+		{
+			// Reapplying the stored mode rebuilds the style object, so the theme and colour-depth
+			// checks run again.
+			this.SetVisualStyleMode(this.FVisualStyleMode);
+		}
+
+		[Browsable(false)]
+		public BelvaLin.TVifBaseColorMap ColorMap {
+			get {
+				BelvaLin.TVifBaseColorMap Result = this.GetColorMap();
+				return Result;
+			}
+		}
+
+		[Browsable(false)]
+		public BelvaLin.TVifFieldLook FieldLook {
+			get {
+				BelvaLin.TVifFieldLook Result = this.GetFieldLook();
+				return Result;
+			}
+		}
+
+		[Browsable(false)]
+		public TVIFFieldStyle FieldStyle {
+			get {
+				TVIFFieldStyle Result = this.FFieldStyle;
+				return Result;
+			}
+			set {
+				this.FFieldStyle = value;
+			}
+		}
+
+		[Browsable(false)]
+		public BelvaLin.TVifBaseVisualStyle VisualStyle {
+			get {
+				BelvaLin.TVifBaseVisualStyle Result = this.FVisualStyle;
+				return Result;
+			}
+			set {
+				this.SetVisualStyle(value);
+			}
+		}
+
+		[Browsable(false)]
+		public TVIFVisualStyle VisualStyleMode {
+			get {
+				TVIFVisualStyle Result = this.FVisualStyleMode;
+				return Result;
+			}
+			set {
+				this.SetVisualStyleMode(value);
+			}
+		}
+
+		public void Free()
+		{
+			TObjectHelper.Free(this);
+		}
+
+		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+		public __na21253d601aa31a4612b438b ClassType()
+		{
+			return TObjectHelper.ClassType(this);
+		}
+
+		[TMethod(4)]
+		public static string ClassName(MetaClass Self)
+		{
+			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+		}
+
+		[TMethod(4)]
+		public static bool ClassNameIs(MetaClass Self, [In] string Name)
+		{
+			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+		}
+
+		[TMethod(4)]
+		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+		public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
+		{
+			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+		}
+
+		[TMethod(4)]
+		public static System.Type ClassInfo(MetaClass Self)
+		{
+			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+		}
+
+		[TMethod(4)]
+		public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
+		{
+			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+		}
+
+		[TMethod(4)]
+		public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
+		{
+			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+		}
+
+		[TMethod(4)]
+		public static string MethodName(MetaClass Self, MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return TObjectHelper.FieldAddress(this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch(this, ref Message);
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using Borland.Vcl;
+using DcCyveviaAddressFrameUnit;
+using DcNorteRen;
+using JalreRix;
+using IxreVo;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DcJalreRix
+{
+	[TUnitName("DcJalreRix")]
+	public class TDcCyveviaAddressFactory : TCyveviaAddressFactory
+	{
+		public TDcCyveviaAddressFactory(string Caption) : base(FactoryId(), Caption)
+		{
+		}
+
+		public override ICyveviaAddress NewAddress()
+		{
+			ICyveviaAddress resultField;
+			resultField = new TDcCyveviaAddress();
+			return resultField;
+		}
+
+		public override TFrame GetAddressFrame(Component Owner)
+		{
+			TFrame resultField;
+			resultField = new TDcCyveviaAddressFrame(Owner);
+			return resultField;
+		}
+
+		public override UserControl GetAddressUserControl()
+		{
+			UserControl resultField;
+			// This factory offers no user control, so callers must handle null and use
+			// GetAddressFrame.
+			resultField = null;
+			return resultField;
+		}
+
+		/// <summary>
+		/// The "DC" id is passed to the base constructor and identifies this factory.
+		/// </summary>
+		public static string FactoryId()
+		{
+			string resultField;
+			resultField = "DC";
+			return resultField;
+		}
+	}
+}

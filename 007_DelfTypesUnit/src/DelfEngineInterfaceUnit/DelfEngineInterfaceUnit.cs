@@ -1,0 +1,9 @@
+using Borland.Delphi;
+
+/// <summary>
+/// Unit DelfEngineInterfaceUnit
+/// </summary>
+
+namespace DelfEngineInterfaceUnit
+{
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using DelfEngineInterfaceUnit;
+using DelfIterateMetadataUnit;
+using DelfPrintUnit;
+using DelfTypesUnit;
+using StorageAssembly;
+
+/// <summary>
+/// Unit DelfEngineNetDirectInterfaceUnit
+/// </summary>
+
+namespace DelfEngineNetDirectInterfaceUnit
+{
+    [TUnitName("DelfEngineNetDirectInterfaceUnit")]
+    public partial class TDelfNetDirect : IDelfEngineInterface, IDisposable
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Borland.Delphi;
+using DelfExceptionsUnit;
+using DelfExternalFunctionUnit;
+using DelfInterfaceUnit;
+using DelfStorage;
+using DelfTypesUnit;
+using CyveviaSystem;
+using ReadPartialDelfDataUnit;
+
+/// <summary>
+/// Unit DelfExternalUnit
+/// </summary>
+
+namespace DelfExternalUnit
+{
+}

@@ -1,0 +1,10 @@
+using Borland.Delphi;
+using DelfTypesUnit;
+
+/// <summary>
+/// Unit DelfIterateMetadataUnit
+/// </summary>
+
+namespace DelfIterateMetadataUnit
+{
+}

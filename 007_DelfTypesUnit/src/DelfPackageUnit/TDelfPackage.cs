@@ -1,0 +1,22 @@
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using DelfStorage;
+using DelfTypesUnit;
+using StorageAssembly;
+
+/// <summary>
+/// Unit DelfPackageUnit
+/// </summary>
+
+namespace DelfPackageUnit
+{
+    /// <summary>
+    /// Declares a public type with no members of its own.
+    /// </summary>
+    [TUnitName("DelfPackageUnit")]
+    public class TDelfPackage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Borland.Delphi;
+
+/// <summary>
+/// Unit EventObserverUnit
+/// </summary>
+
+namespace EventObserverUnit
+{
+}

@@ -1,0 +1,10 @@
+using Borland.Delphi;
+using EventObserverUnit;
+
+/// <summary>
+/// Unit RequiredFormsUnit
+/// </summary>
+
+namespace RequiredFormsUnit
+{
+}

@@ -1,0 +1,9 @@
+using Borland.Delphi;
+
+/// <summary>
+/// Unit ServerInterfaceUnit
+/// </summary>
+
+namespace ServerInterfaceUnit
+{
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using Cyvevia.Helper;
+using ReportCompiler;
+
+namespace Cyvevia.Engines.ReportCompiler.AjReport
+{
+	public class AjXmlReport : AjReport
+	{
+		internal XmlToAjReport transform;
+
+		public virtual ResourceOwnerInterface ResourceOwner
+		{
+			set
+			{
+				transform.ResourceOwner = value;
+			}
+		}
+
+		public AjXmlReport(OpenOfficeCompiledDocuments compiledDocs)
+            : base()
+		{
+			transform = new XmlToAjReport(this, compiledDocs);
+		}
+
+		public override void  header(bool firstPage)
+		{
+			// An error in the transform is only written to the console and then dropped, so the
+			// report goes on with the part left empty or partly built.
+			try
+			{
+				transform.header(firstPage);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.StackTrace);
+			}
+		}
+
+		public override void  header(System.String sectionId)
+		{
+			try
+			{
+				transform.header(sectionId);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.StackTrace);
+			}
+		}
+
+		public override void  footer(bool firstPage)
+		{
+			try
+			{
+				transform.footer(firstPage);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.StackTrace);
+			}
+		}
+
+		public override void  footer(System.String sectionId)
+		{
+			try
+			{
+				transform.footer(sectionId);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.StackTrace);
+			}
+		}
+		
+		/// <summary>
+		/// The body is built through the same transform and its errors are handled the same way as
+		/// those of headers and footers.
+		/// </summary>
+		public override void  body()
+		{
+			try
+			{
+				transform.body();
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.StackTrace);
+			}
+		}
+	}
+}

@@ -1,0 +1,1015 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using MvModelViewControlsUnit.Units;
+using MvModelUnit;
+using MvViewUnit;
+using Borland.Vcl.Units;
+
+namespace MvModelViewControlsUnit {
+	[TUnitNameAttribute("MvModelViewControlsUnit")]
+	public partial class TMvDateTimePicker 
+		: TDateTimePicker, IMvControl {
+		
+		internal String FAddress;
+		internal Boolean FDrawButtonOnlyOnFocusedLine;
+		internal void GetValueFromModel() {
+			// Component state bit 16 marks design time. The designer shows the component name
+			// instead of reading a model, because no view is connected while designing.
+			if (((int)TComponentHelper.get_ComponentState(this) & 16) != 0) {
+				Text = Name;
+			}
+			else {
+				// An unbound, missing or unsupported model yields a zero date. Unparsable string
+				// content also yields a zero date.
+				Date = GetValueFromAddress(null, FView, FAddress);
+			}
+		}
+		
+		internal void SetValueToModel() {
+			SetValue(Text);
+		}
+		
+		void IMvControl.SetValueToModel() {
+			this.SetValueToModel();
+		}
+		
+		internal void SetAddress(String Address) {
+			// The address is trimmed before comparison, so values that differ only in surrounding
+			// spaces count as unchanged. Such a change does not cause a reconnect.
+			Address = Borland.Vcl.Units.SysUtils.Trim(Address);
+			// Null and empty addresses are treated as equal here.
+			if ((FAddress ?? "") != (Address ?? "")) {
+				FAddress = Address;
+				// The control only reconnects and reloads when it is neither designing (16) nor
+				// still loading (1). While loading from a stream, the view may not exist yet, so
+				// Loaded performs the connection afterwards.
+				if (((int)TComponentHelper.get_ComponentState(this) & 16) == 0 
+					&& ((int)TComponentHelper.get_ComponentState(this) & 1) == 0) {
+					
+					// Reconnecting re-registers the control with the view under the new address,
+					// so the view delivers notifications for that address.
+					ReconnectToView(FView);
+					GetValueFromModel();
+				}
+			}
+		}
+		
+		internal String GetValue() {
+			String result = default(String);
+			// While the control has focus, Text may hold an edit not yet written back. Reading
+			// Value first commits it, so the returned text matches the model, and a conversion
+			// error can surface here.
+			if (Focused()) {
+				SetValue(Text);
+			}
+			result = Text;
+			return result;
+		}
+		
+		internal void SetValue([In]String Value) {
+			// Nothing is written at design time or without a view. In those cases the model is
+			// left untouched and no error is raised.
+			if (((int)TComponentHelper.get_ComponentState(this) & 16) == 0 && FView != null) {
+				TMd Model = default(TMd);
+				IAddress Addr = null;
+				// The control's address is resolved relative to the view with ConcatAddress. The
+				// same resolution is used when reading in GetValueFromAddress.
+				Addr = FView.ConcatAddress(FAddress);
+				Model = FView.GetModel(Addr);
+				if (Model != null) {
+					// A string model receives the value as given. A date model instead parses the
+					// control's current Text.
+					if (Model is TStrMd) {
+						(Model as TStrMd).Value = Value;
+					}
+					else if (Model is TDateMd) {
+						try {
+							// Empty or whitespace-only text stores date 0 rather than raising a
+							// conversion error.
+							if (String.IsNullOrEmpty(SysUtils.Trim(Text))) {
+								(Model as TDateMd).Value = (TDateTime)0;
+							}
+							else {
+								(Model as TDateMd).Value = SysUtils.StrToDate(Text);
+							}
+						}
+						catch (Exception) {
+							// The rejected text is captured before GetValueFromModel overwrites
+							// Text with the stored value. That keeps the user's entry available
+							// for the error message.
+							string S = Text;
+							// The control is restored to the model's value, so the display never
+							// keeps a date that the model rejected.
+							GetValueFromModel();
+							// The exception propagates to the caller, such as DoExit or the Value
+							// setter, after the display has already been reset.
+							throw new Exception(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(MvModelViewControlsUnit.Units.MvModelViewControlsUnit), "MvModelViewControlsUnit:ConvertTextToDateError"), new object[] { S }));
+						}
+					}
+					else {
+						// Any model type other than string or date only shows a message. Nothing
+						// is written and no exception is raised.
+						Borland.Vcl.Units.Dialogs.ShowMessage("Wrong model type at this address " + (FView.ConcatAddress(FAddress)).GetAsString());
+					}
+				}
+			}
+		}
+		
+		internal void StopEditing() {
+			// Only a focused control can hold an uncommitted edit, so an unfocused one has nothing
+			// to write back.
+			if (Focused()) {
+				SetValueToModel();
+			}
+		}
+		
+		void IMvControl.StopEditing() {
+			this.StopEditing();
+		}
+		
+		protected internal override void KeyPress(ref Char Key) {
+			base.KeyPress(ref Key);
+			// Enter is swallowed after the base handler runs. The carriage return therefore never
+			// reaches the underlying date control, while handlers in the base still see it.
+			if (Key == '\r') {
+				Key = '\0';
+			}
+		}
+		
+		protected internal override void Loaded() {
+			base.Loaded();
+			// After streaming finishes, the view is connected outside design time. SetAddress
+			// skips this step while loading.
+			if (((int)TComponentHelper.get_ComponentState(this) & 16) == 0) {
+				ReconnectToView(FView);
+			}
+		}
+		
+		protected internal override void DoExit() {
+			base.DoExit();
+			// Leaving the control commits the entry. An invalid date raises from here after the
+			// display has been reset.
+			SetValue(Text);
+		}
+		
+		protected internal override void Notification(Component AComponent, TOperation Operation) {
+			base.Notification(AComponent, Operation);
+			// Clearing the reference when the view is freed stops later calls from using a
+			// destroyed view. The FreeNotification call in ReconnectToView is what delivers this
+			// notification.
+			if (Operation == TOperation.opRemove && object.Equals(((object)AComponent), ((object)FView))) {
+				FView = null;
+			}
+		}
+		
+		public TMvDateTimePicker(Component AOwner)
+			: base(AOwner) {
+			FView = null;
+		}
+		
+		public override void Destroy() {
+			// Disposed_ guards against running the teardown twice.
+			if (!Disposed_) {
+				// The control unregisters and drops the free notification before the base destroy,
+				// so the view keeps no reference to a freed control.
+				if (FView != null) {
+					FView.UnregisterMvControl(this);
+					FView.RemoveFreeNotification(this);
+					FView = null;
+				}
+				base.Destroy();
+				Disposed_ = true;
+			}
+		}
+		
+		public void ModelChanged(IObserverMessage Msg) {
+			// Component state bit 8 marks the control as being destroyed. No refresh is done then,
+			// because the control may already be torn down.
+			if (FView != null && ((int)TComponentHelper.get_ComponentState(this) & 8) == 0) {
+				IAddress Addr = default(IAddress);
+				String S = default(String);
+				String NewAddr = default(String);
+				Addr = FView.ConcatAddress(FAddress);
+				S = Addr.GetAsString();
+				String MsgAddr = Msg.GetAddress().GetAsString();
+				// Only as many leading characters of the message address as the bound address has
+				// are kept. With a bound address of 5 characters and a message address of 8, the
+				// first 5 are compared, so changes at or below the bound address match. A message
+				// address shorter than the bound one can never equal it, so changes to a parent
+				// node do not trigger a refresh here.
+				NewAddr = (MsgAddr == null) ? "" : MsgAddr.Substring(0, Math.Min(MsgAddr.Length, (S == null) ? 0 : S.Length));
+				// A refresh needs a non-empty bound address, a matching prefix and an event code
+				// of 0. Any other event code is ignored by this control.
+				if (!String.IsNullOrEmpty(FAddress) && (S ?? "") == (NewAddr ?? "") && ((int)((Msg.GetEvent()))) == 0) {
+					GetValueFromModel();
+				}
+			}
+		}
+		
+		public void ReconnectToView([DefaultParameterValue(null)]TView aView) {
+			// A view that is itself being destroyed (state bit 8) is ignored. A view is then
+			// searched for instead.
+			if (aView != null && ((int)TComponentHelper.get_ComponentState(aView) & 8) != 0) {
+				aView = null;
+			}
+			// The old registration is removed before switching, so a control is registered with at
+			// most one view at a time.
+			if (FView != null) {
+				FView.UnregisterMvControl(this);
+				FView.RemoveFreeNotification(this);
+			}
+			if (aView == null) {
+				// With no usable view supplied, FindView locates one relative to this control. It
+				// may also return null, which leaves the control unbound.
+				FView = TView.FindView(TView.MetaTView.Instance, this);
+			}
+			else {
+				FView = aView;
+			}
+			if (FView != null) {
+				// Registration uses the current FAddress. When the address changes,
+				// ReconnectToView must run again, as SetAddress does.
+				FView.RegisterMvControl(this, FAddress, false);
+				FView.FreeNotification(this);
+				// After connecting, the display is reloaded immediately, so it reflects the model
+				// of the new view.
+				GetValueFromModel();
+			}
+		}
+		
+		[TMethodAttribute(4u)]
+		public static TDateTime GetValueFromAddress(TMvDateTimePicker.MetaTMvDateTimePicker Self, TView View, String Address) {
+			TMd Model = default(TMd);
+			TDateTime result = default(TDateTime);
+			// 0 is the result for every case that finds no usable date.
+			result = (TDateTime)0;
+			if (View != null) {
+				Model = View.GetModel(View.ConcatAddress(Address));
+				if (Model != null) {
+					if (Model is TStrMd) {
+						try {
+							// Unparsable text in a string model is swallowed and leaves 0, so
+							// reading never raises. Writing, by contrast, does raise.
+							result = SysUtils.StrToDate((Model as TStrMd).Value);
+						}
+						catch (Exception) {
+						}
+					}
+					else if (Model is TDateMd) {
+						// A date model is returned as stored, including a zero date written for
+						// empty text.
+						result = (Model as TDateMd).Value;
+					}
+				}
+			}
+			return result;
+		}
+		
+		[Browsable(false)]
+		public String Value {
+			get {
+				String result = default(String);
+				result = GetValue();
+				return result;
+			}
+			[param: In]
+			set {
+				SetValue(value);
+			}
+		}
+		
+		[SpecialName]
+		public new TAnchors get_Anchors() {
+			TAnchors result = default(TAnchors);
+			result = base.Anchors;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_Anchors(TAnchors Value) {
+			base.Anchors = Value;
+		}
+		
+		public new bool stored_Anchors() {
+			bool result = default(bool);
+			result = base.stored_Anchors();
+			return result;
+		}
+		
+		[SpecialName]
+		public new TBiDiMode get_BiDiMode() {
+			TBiDiMode result = default(TBiDiMode);
+			result = base.BiDiMode;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_BiDiMode(TBiDiMode Value) {
+			base.BiDiMode = Value;
+		}
+		
+		public new bool stored_BiDiMode() {
+			bool result = default(bool);
+			result = base.stored_BiDiMode();
+			return result;
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new TDTCalAlignment CalAlignment {
+			get {
+				TDTCalAlignment result = default(TDTCalAlignment);
+				result = base.CalAlignment;
+				return result;
+			}
+			set {
+				base.CalAlignment = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public new TMonthCalColors CalColors {
+			get {
+				TMonthCalColors result = default(TMonthCalColors);
+				result = base.CalColors;
+				return result;
+			}
+			set {
+				base.CalColors = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public new TSizeConstraints Constraints {
+			get {
+				TSizeConstraints result = default(TSizeConstraints);
+				result = base.Constraints;
+				return result;
+			}
+			[param: In]
+			set {
+				base.Constraints = value;
+			}
+		}
+		
+		[TDate]
+		[Browsable(true)]
+		public new TDateTime Date {
+			[return: TDate]
+			get {
+				TDateTime result = default(TDateTime);
+				result = base.Date;
+				return result;
+			}
+			[param: TDate]
+			set {
+				base.Date = value;
+			}
+		}
+		
+		[TTime]
+		[Browsable(true)]
+		public new TDateTime Time {
+			[return: TTime]
+			get {
+				TDateTime result = default(TDateTime);
+				result = base.Time;
+				return result;
+			}
+			[param: TTime]
+			set {
+				base.Time = value;
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new bool ShowCheckbox {
+			get {
+				bool result = default(bool);
+				result = base.ShowCheckbox;
+				return result;
+			}
+			set {
+				base.ShowCheckbox = value;
+			}
+		}
+		
+		[DefaultValue((short)-1)]
+		[Browsable(true)]
+		public new bool Checked {
+			get {
+				bool result = default(bool);
+				result = base.Checked;
+				return result;
+			}
+			set {
+				base.Checked = value;
+			}
+		}
+		
+		[SpecialName]
+		public new TColor get_Color() {
+			TColor result = default(TColor);
+			result = base.Color;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_Color(TColor Value) {
+			base.Color = Value;
+		}
+		
+		public new bool stored_Color() {
+			bool result = default(bool);
+			result = base.stored_Color();
+			return result;
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new TDTDateFormat DateFormat {
+			get {
+				TDTDateFormat result = default(TDTDateFormat);
+				result = base.DateFormat;
+				return result;
+			}
+			set {
+				base.DateFormat = value;
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new TDTDateMode DateMode {
+			get {
+				TDTDateMode result = default(TDTDateMode);
+				result = base.DateMode;
+				return result;
+			}
+			set {
+				base.DateMode = value;
+			}
+		}
+		
+		[DefaultValue((short)-12)]
+		[Browsable(true)]
+		public new TCursor DragCursor {
+			get {
+				TCursor result = default(TCursor);
+				result = base.DragCursor;
+				return result;
+			}
+			set {
+				base.DragCursor = value;
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new TDragKind DragKind {
+			get {
+				TDragKind result = default(TDragKind);
+				result = base.DragKind;
+				return result;
+			}
+			set {
+				base.DragKind = value;
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new TDragMode DragMode {
+			get {
+				TDragMode result = default(TDragMode);
+				result = base.DragMode;
+				return result;
+			}
+			set {
+				base.DragMode = value;
+			}
+		}
+		
+		[SpecialName]
+		public new bool get_Enabled() {
+			bool result = default(bool);
+			result = base.Enabled;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_Enabled(bool Value) {
+			base.Enabled = Value;
+		}
+		
+		public new bool stored_Enabled() {
+			bool result = default(bool);
+			result = base.stored_Enabled();
+			return result;
+		}
+		
+		[SpecialName]
+		public new TFont get_Font() {
+			TFont result = default(TFont);
+			result = base.Font;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_Font(TFont Value) {
+			base.Font = Value;
+		}
+		
+		public new bool stored_Font() {
+			bool result = default(bool);
+			result = base.stored_Font();
+			return result;
+		}
+		
+		[DefaultValue((short)3)]
+		[Browsable(true)]
+		public new TImeMode ImeMode {
+			get {
+				TImeMode result = default(TImeMode);
+				result = base.ImeMode;
+				return result;
+			}
+			set {
+				base.ImeMode = value;
+			}
+		}
+		
+		[TImeName]
+		[Browsable(true)]
+		public new String ImeName {
+			[return: TImeName]
+			get {
+				String result = default(String);
+				result = base.ImeName;
+				return result;
+			}
+			[param: TImeName]
+			set {
+				base.ImeName = value;
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new TDateTimeKind Kind {
+			get {
+				TDateTimeKind result = default(TDateTimeKind);
+				result = base.Kind;
+				return result;
+			}
+			set {
+				base.Kind = value;
+			}
+		}
+		
+		[SpecialName]
+		[return: TDate]
+		public new TDateTime get_MaxDate() {
+			TDateTime result = default(TDateTime);
+			result = base.MaxDate;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_MaxDate([TDate]TDateTime Value) {
+			base.MaxDate = Value;
+		}
+		
+		public new bool stored_MaxDate() {
+			bool result = default(bool);
+			result = base.stored_MaxDate();
+			return result;
+		}
+		
+		[SpecialName]
+		[return: TDate]
+		public new TDateTime get_MinDate() {
+			TDateTime result = default(TDateTime);
+			result = base.MinDate;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_MinDate([TDate]TDateTime Value) {
+			base.MinDate = Value;
+		}
+		
+		public new bool stored_MinDate() {
+			bool result = default(bool);
+			result = base.stored_MinDate();
+			return result;
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new bool ParseInput {
+			get {
+				bool result = default(bool);
+				result = base.ParseInput;
+				return result;
+			}
+			set {
+				base.ParseInput = value;
+			}
+		}
+		
+		[DefaultValue((short)-1)]
+		[Browsable(true)]
+		public new bool ParentBiDiMode {
+			get {
+				bool result = default(bool);
+				result = base.ParentBiDiMode;
+				return result;
+			}
+			set {
+				base.ParentBiDiMode = value;
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public new bool ParentColor {
+			get {
+				bool result = default(bool);
+				result = base.ParentColor;
+				return result;
+			}
+			set {
+				base.ParentColor = value;
+			}
+		}
+		
+		[DefaultValue((short)-1)]
+		[Browsable(true)]
+		public new bool ParentFont {
+			get {
+				bool result = default(bool);
+				result = base.ParentFont;
+				return result;
+			}
+			set {
+				base.ParentFont = value;
+			}
+		}
+		
+		[DefaultValue((short)-1)]
+		[Browsable(true)]
+		public new bool ParentShowHint {
+			get {
+				bool result = default(bool);
+				result = base.ParentShowHint;
+				return result;
+			}
+			set {
+				base.ParentShowHint = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public new TPopupMenu PopupMenu {
+			get {
+				TPopupMenu result = default(TPopupMenu);
+				result = base.PopupMenu;
+				return result;
+			}
+			set {
+				base.PopupMenu = value;
+			}
+		}
+		
+		[SpecialName]
+		public new bool get_ShowHint() {
+			bool result = default(bool);
+			result = base.ShowHint;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_ShowHint(bool Value) {
+			base.ShowHint = Value;
+		}
+		
+		public new bool stored_ShowHint() {
+			bool result = default(bool);
+			result = base.stored_ShowHint();
+			return result;
+		}
+		
+		[DefaultValue((short)-1)]
+		[Browsable(true)]
+		public new TTabOrder TabOrder {
+			get {
+				TTabOrder result = default(TTabOrder);
+				result = base.TabOrder;
+				return result;
+			}
+			set {
+				base.TabOrder = value;
+			}
+		}
+		
+		[DefaultValue((short)-1)]
+		[Browsable(true)]
+		public new bool TabStop {
+			get {
+				bool result = default(bool);
+				result = base.TabStop;
+				return result;
+			}
+			set {
+				base.TabStop = value;
+			}
+		}
+		
+		[SpecialName]
+		public new bool get_Visible() {
+			bool result = default(bool);
+			result = base.Visible;
+			return result;
+		}
+		
+		[SpecialName]
+		public new void set_Visible(bool Value) {
+			base.Visible = Value;
+		}
+		
+		public new bool stored_Visible() {
+			bool result = default(bool);
+			result = base.stored_Visible();
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnClick() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnClick;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnClick(TNotifyEvent Value) {
+			base.OnClick = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new bool stored_OnClick() {
+			bool result = default(bool);
+			result = base.stored_OnClick();
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnCloseUp() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnCloseUp;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnCloseUp(TNotifyEvent Value) {
+			base.OnCloseUp = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnChange() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnChange;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnChange(TNotifyEvent Value) {
+			base.OnChange = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TContextPopupEvent get_OnContextPopup() {
+			TContextPopupEvent result = default(TContextPopupEvent);
+			result = base.OnContextPopup;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnContextPopup(TContextPopupEvent Value) {
+			base.OnContextPopup = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnDropDown() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnDropDown;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnDropDown(TNotifyEvent Value) {
+			base.OnDropDown = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnDblClick() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnDblClick;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnDblClick(TNotifyEvent Value) {
+			base.OnDblClick = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TDragDropEvent get_OnDragDrop() {
+			TDragDropEvent result = default(TDragDropEvent);
+			result = base.OnDragDrop;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnDragDrop(TDragDropEvent Value) {
+			base.OnDragDrop = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TDragOverEvent get_OnDragOver() {
+			TDragOverEvent result = default(TDragOverEvent);
+			result = base.OnDragOver;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnDragOver(TDragOverEvent Value) {
+			base.OnDragOver = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TEndDragEvent get_OnEndDock() {
+			TEndDragEvent result = default(TEndDragEvent);
+			result = base.OnEndDock;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnEndDock(TEndDragEvent Value) {
+			base.OnEndDock = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TEndDragEvent get_OnEndDrag() {
+			TEndDragEvent result = default(TEndDragEvent);
+			result = base.OnEndDrag;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnEndDrag(TEndDragEvent Value) {
+			base.OnEndDrag = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnEnter() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnEnter;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnEnter(TNotifyEvent Value) {
+			base.OnEnter = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TNotifyEvent get_OnExit() {
+			TNotifyEvent result = default(TNotifyEvent);
+			result = base.OnExit;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnExit(TNotifyEvent Value) {
+			base.OnExit = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TKeyEvent get_OnKeyDown() {
+			TKeyEvent result = default(TKeyEvent);
+			result = base.OnKeyDown;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnKeyDown(TKeyEvent Value) {
+			base.OnKeyDown = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TKeyPressEvent get_OnKeyPress() {
+			TKeyPressEvent result = default(TKeyPressEvent);
+			result = base.OnKeyPress;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnKeyPress(TKeyPressEvent Value) {
+			base.OnKeyPress = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TKeyEvent get_OnKeyUp() {
+			TKeyEvent result = default(TKeyEvent);
+			result = base.OnKeyUp;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnKeyUp(TKeyEvent Value) {
+			base.OnKeyUp = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TStartDockEvent get_OnStartDock() {
+			TStartDockEvent result = default(TStartDockEvent);
+			result = base.OnStartDock;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnStartDock(TStartDockEvent Value) {
+			base.OnStartDock = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TStartDragEvent get_OnStartDrag() {
+			TStartDragEvent result = default(TStartDragEvent);
+			result = base.OnStartDrag;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnStartDrag(TStartDragEvent Value) {
+			base.OnStartDrag = Value;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new TDTParseInputEvent get_OnUserInput() {
+			TDTParseInputEvent result = default(TDTParseInputEvent);
+			result = base.OnUserInput;
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public new void set_OnUserInput(TDTParseInputEvent Value) {
+			base.OnUserInput = Value;
+		}
+		
+		[Browsable(true)]
+		public String Address {
+			get {
+				String result = default(String);
+				result = FAddress;
+				return result;
+			}
+			// Assigning the address goes through SetAddress, which trims it and, outside design
+			// time and loading, rebinds the control and reloads it.
+			set {
+				SetAddress(value);
+			}
+		}
+		
+		[DefaultValue((short)0)]
+		[Browsable(true)]
+		public bool DrawButtonOnlyOnFocusedLine {
+			get {
+				bool result = default(bool);
+				result = FDrawButtonOnlyOnFocusedLine;
+				return result;
+			}
+			set {
+				FDrawButtonOnlyOnFocusedLine = value;
+			}
+		}
+		
+		static TMvDateTimePicker() {
+			// Forces the unit's class constructor to run first. Resources such as the conversion
+			// error string are loaded from that unit.
+			RuntimeHelpers.RunClassConstructor(typeof(MvModelViewControlsUnit.Units.MvModelViewControlsUnit).TypeHandle);
+		}
+		
+		public override bool Focused() {
+			bool result = default(bool);
+			result = base.Focused();
+			return result;
+		}
+		
+	}
+}

@@ -1,0 +1,6 @@
+namespace AccountQueryFormUnit.Units
+{
+  public sealed class AccountQueryFormUnit
+  {
+  }
+}

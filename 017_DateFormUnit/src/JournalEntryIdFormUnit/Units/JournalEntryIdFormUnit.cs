@@ -1,0 +1,26 @@
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace JournalEntryIdFormUnit.Units
+{
+  public sealed class JournalEntryIdFormUnit
+  {
+    /// <summary>
+    /// Indexed by operator combo box position. 'is first in journal' takes no value, like 'is
+    /// empty'; range operators take two.
+    /// </summary>
+    internal static readonly int[] OperatorComboBoxParameterCount = new int[]
+    {
+      0, // 'is empty'
+      1, // 'is equal to'
+      1, // 'is less'
+      1, // 'is greater'
+      1, // 'is not equal to'
+      1, // 'is less than or equal to'
+      1, // 'is greater than or equal to'
+      2, // 'is in range'
+      2, // 'is not in range'
+      0, // 'is first in journal'
+    };
+  }
+}

@@ -1,0 +1,26 @@
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace JournalEntryTotalFormUnit.Units
+{
+  public sealed class JournalEntryTotalFormUnit
+  {
+    /// <summary>
+    /// Indexed by operator combo box position, so order must match the combo items. Range operators
+    /// take two values.
+    /// </summary>
+    internal static readonly int[] OperatorComboBoxParameterCount = new int[]
+    {
+      0, // 'is empty'
+      1, // 'is equal to'
+      1, // 'is less'
+      1, // 'is greater'
+      1, // 'is not equal to'
+      1, // 'is less than or equal to'
+      1, // 'is greater than or equal to'
+      2, // 'is in range'
+      2, // 'is not in range'
+      0,
+    };
+  }
+}

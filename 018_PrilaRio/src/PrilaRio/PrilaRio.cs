@@ -1,0 +1,152 @@
+using System;
+using System.Runtime.InteropServices;
+using Borland.Vcl;
+using Borland.Vcl.DbClient;
+using System.Net.Sockets;
+using Borland.Vcl.StdCtrls;
+using System.Web.Services.Protocols;
+using IndyProtocols;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.SysUtils;
+using webservices;
+using CYVEVIAContainerUnit;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using VelvoZoParserUtils;
+using DownloadThreadUnit;
+using VelvoZo;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Controls;
+using Borland.Delphi.SysUtils;
+using CYVEVIAFileUnit;
+using CYVEVIASettingsUnit;
+using DataModulesUnit;
+using System.Runtime.InteropServices.Expando;
+namespace PrilaRio
+{
+	[TUnitName("PrilaRio")]
+	public abstract partial class TAkRegManager : System.IDisposable {
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		public partial class r : Borland.Delphi.__na21253d601aa31a4612b438b {
+			/// <summary>
+			/// Metaclass object for TAkRegManager; it records only the type handle and sets no
+			/// parent class.
+			/// </summary>
+			public r() {
+				FInstanceTypeHandle = typeof(TAkRegManager).TypeHandle;
+			}
+			static r() {
+				// The single instance is stored, then TAkRegManager's static constructor is forced
+				// to run.
+				bc = new TAkRegManager.r();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( TAkRegManager ).TypeHandle );
+			}
+			/// <summary>
+			/// Always returns null, so this class reference never builds a manager itself.
+			/// </summary>
+			public virtual Object __n44d8890f883820620ec58307() {
+				Object e = null;
+				return e;
+			}
+			/// <summary>
+			/// This calls itself without any condition, so the call never returns normally.
+			/// </summary>
+			public virtual void Init() {
+				Init();
+			}
+			/// <summary>
+			/// Returns the stored singleton unchanged; it is null until something assigns
+			/// FInstance.
+			/// </summary>
+			public virtual TAkRegManager GetInstance() {
+				TAkRegManager e = TAkRegManager.FInstance;
+				return e;
+			}
+		}
+	}
+	partial class TCacheItem : System.IDisposable {
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		public partial class s : Borland.Delphi.__na21253d601aa31a4612b438b {
+			/// <summary>
+			/// Metaclass object for TCacheItem, one factory per constructor overload.
+			/// </summary>
+			public s() {
+				FInstanceTypeHandle = typeof(TCacheItem).TypeHandle;
+			}
+			static s() {
+				bd = new TCacheItem.s();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( TCacheItem ).TypeHandle );
+			}
+			public virtual Object __n44d8890f883820620ec58307(TVelvoZo AVelvoZo) {
+				Object e = new TCacheItem(AVelvoZo);
+				return e;
+			}
+			/// <summary>
+			/// Builds a cache item that holds the parsed XML together with its company detail
+			/// array.
+			/// </summary>
+			public virtual Object __n44d8890f883820620ec58307(TVelvoZo AVelvoZo, webservices.TAkRegCompanyDetail[] ACompanyDetails) {
+				Object e = new TCacheItem(AVelvoZo, ACompanyDetails);
+				return e;
+			}
+			public virtual Object __n44d8890f883820620ec58307() {
+				Object e = new TCacheItem();
+				return e;
+			}
+		}
+	}
+	partial class IAkRegExService : webservices.IAkRegservice {
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		public partial class t : webservices.IAkRegservice.o {
+			/// <summary>
+			/// Metaclass object for IAkRegExService, chained to the metaclass of the generated
+			/// service proxy.
+			/// </summary>
+			public t() {
+				FInstanceTypeHandle = typeof(IAkRegExService).TypeHandle;
+				FClassParent = webservices.IAkRegservice.o.az;
+			}
+			static t() {
+				be = new IAkRegExService.t();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( IAkRegExService ).TypeHandle );
+			}
+			public virtual Object __n44d8890f883820620ec58307() {
+				Object e = new IAkRegExService();
+				return e;
+			}
+		}
+	}
+	[TUnitName("PrilaRio")]
+	public partial class EAkRegException : System.Exception {
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		public partial class u : Borland.Delphi.__na21253d601aa31a4612b438b {
+			/// <summary>
+			/// Metaclass object for EAkRegException, mirroring the three usual exception
+			/// constructors.
+			/// </summary>
+			public u() {
+				FInstanceTypeHandle = typeof(EAkRegException).TypeHandle;
+			}
+			static u() {
+				bf = new EAkRegException.u();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( EAkRegException ).TypeHandle );
+			}
+			public virtual Object __n44d8890f883820620ec58307() {
+				Object e = new EAkRegException();
+				return e;
+			}
+			public virtual Object __n44d8890f883820620ec58307(string message) {
+				Object e = new EAkRegException(message);
+				return e;
+			}
+			public virtual Object __n44d8890f883820620ec58307(string message, System.Exception innerException) {
+				Object e = new EAkRegException(message, innerException);
+				return e;
+			}
+		}
+	}
+}

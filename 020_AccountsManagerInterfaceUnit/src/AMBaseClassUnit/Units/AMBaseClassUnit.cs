@@ -1,0 +1,65 @@
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl;
+using System.Windows.Forms;
+using Cyvevia.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.Forms;
+using Borland.Delphi.Windows;
+using Borland.Delphi.Data;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Db;
+using Borland.Vcl.Controls;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.CheckLst;
+using Borland.Vcl.Buttons;
+using Borland.Vcl;
+using Borland.Vcl.Mask;
+using Borland.Vcl.Comctrls;
+using Borland.Vcl.DBCtrls;
+using Borland.Vcl.Grids;
+using Borland.Vcl.DBGrids;
+using Borland.Vcl.DBCtrlsEh;
+using Borland.Vcl.GridsEh;
+using Borland.Vcl.DBGridEh;
+using Borland.Vcl.TreeViewA;
+using StorageAssembly.Common_CS;
+using DataModelAssembly.Common_CS;
+using Borland.Vcl.CheckListEh;
+using Borland.Vcl.VirtualTrees;
+using AmLocalisationAssembly.Common_CS;
+using WizardAssembly.Common_CS;
+
+namespace AMBaseClassUnit.Units
+{
+	/// <summary>
+	/// Unit holder for TBaseListClass and TBaseItemClass; the static constructor runs Initialize
+	/// once, before any static member is first used.
+	/// </summary>
+	public sealed class AMBaseClassUnit
+	{
+		static AMBaseClassUnit()
+		{
+			Initialize();
+		}
+
+		/// <summary>
+		/// Fields here only name the list and item types; nothing creates or reads them in this
+		/// class.
+		/// </summary>
+		sealed class UnitTypes
+		{
+			public TBaseListClass
+					TBaseListClass;
+			public TBaseItemClass
+					TBaseItemClass;
+		};
+		public static void Initialize()
+		{
+		}
+	}
+};

@@ -1,0 +1,583 @@
+namespace AMExtendedTableDescriptionUnit
+{
+	using Borland.Delphi;
+	using Borland.Vcl;
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Runtime.InteropServices.CustomMarshalers;
+
+	/// <summary>
+	/// Typed list of "table_field" child elements. Each entry is read back as IXMLTable_fieldType
+	/// because AfterConstruction registers TXMLTable_fieldType as the class for that tag.
+	/// </summary>
+	[TUnitName("AMExtendedTableDescriptionUnit")]
+	public class TXMLTable_field_listType : TXMLNodeCollection, IXMLTable_field_listType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
+	{
+		/// <summary>
+		/// Index is wrapped as an OleVariant so the node list looks the entry up by position rather
+		/// than by name. The cast assumes every child is a registered table_field node.
+		/// </summary>
+		IXMLTable_fieldType AMExtendedTableDescriptionUnit.IXMLTable_field_listType.this[int Index]
+		{
+			get
+			{
+				IXMLTable_fieldType @as = (IXMLTable_fieldType) base.List.GetNode((object) OleVariantHelper.op_Implicit(Index));
+				return @as;
+			}
+		}
+		/// <summary>
+		/// Passing -1 to AddItem appends the new table_field element after the existing ones.
+		/// </summary>
+		protected internal IXMLTable_fieldType Add()
+		{
+			IXMLTable_fieldType @as = (IXMLTable_fieldType) this.AddItem(-1);
+			return @as;
+		}
+
+		/// <summary>
+		/// The interface members forward to the protected internal versions, so callers outside the
+		/// assembly reach them only through IXMLTable_field_listType.
+		/// </summary>
+		IXMLTable_fieldType AMExtendedTableDescriptionUnit.IXMLTable_field_listType.Add()
+		{
+			return this.Add();
+		}
+
+		/// <summary>
+		/// Index is the position the new element takes among the items. Entries at or after it move
+		/// one place later.
+		/// </summary>
+		protected internal IXMLTable_fieldType Insert([In] int Index)
+		{
+			IXMLTable_fieldType @as = (IXMLTable_fieldType) this.AddItem(Index);
+			return @as;
+		}
+
+		IXMLTable_fieldType AMExtendedTableDescriptionUnit.IXMLTable_field_listType.Insert(int Index)
+		{
+			return this.Insert(Index);
+		}
+
+		/// <summary>
+		/// Registration has to come before base.AfterConstruction. If it did not, nodes built
+		/// during base setup would lack the typed class and the "table_field" item tag.
+		/// </summary>
+		public override void AfterConstruction()
+		{
+			// This makes every "table_field" child be created through TXMLTable_fieldType.Create.
+			// Without it, the cast in the indexer and in Add would fail on plain nodes.
+			this.RegisterChildNode("table_field", new TXMLNode.__n17bedd6b75175d1b5022f6ee(TXMLTable_fieldType.Create), "");
+			// ItemTag and ItemInterface must name the same tag and interface that were registered.
+			// Count, Add and Insert then work only on table_field elements.
+			this.ItemTag = "table_field";
+			this.ItemInterface = typeof(IXMLTable_fieldType);
+			base.AfterConstruction();
+		}
+
+		/// <summary>
+		/// Forces the unit's class constructor to run before this type is used, so unit-level
+		/// initialization has already happened.
+		/// </summary>
+		static TXMLTable_field_listType()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(global::AMExtendedTableDescriptionUnit.Units.AMExtendedTableDescriptionUnit).TypeHandle);
+		}
+
+		/// <summary>
+		/// Wraps an existing DOM node that sits under a parent inside the owner document.
+		/// </summary>
+		public TXMLTable_field_listType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc)
+		{
+		}
+
+		/// <summary>
+		/// Hosted form. It attaches to HostNode instead of wrapping a separate DOM node.
+		/// </summary>
+		[TIdentifier("CreateHosted")]
+		public TXMLTable_field_listType(TXMLNode HostNode, [In, DefaultParameterValue((TXMLNode.__n067d0dea821bcc8cf9e4e63a) 0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a __params) : base(HostNode, __params)
+		{
+		}
+
+		/// <summary>
+		/// The members from here on forward to the base TXMLNodeCollection or TXMLNode. They exist
+		/// so that both the interface and this class expose the same behaviour.
+		/// </summary>
+		protected internal int GetCount()
+		{
+			int @as = base.GetCount();
+			return @as;
+		}
+
+		int IXMLNodeCollection.GetCount()
+		{
+			return this.GetCount();
+		}
+
+		protected internal IXMLNode GetNode(int Index)
+		{
+			IXMLNode @as = base.GetNode(Index);
+			return @as;
+		}
+
+		IXMLNode IXMLNodeCollection.GetNode(int Index)
+		{
+			return this.GetNode(Index);
+		}
+
+		protected internal void Clear()
+		{
+			base.Clear();
+		}
+
+		void IXMLNodeCollection.Clear()
+		{
+			this.Clear();
+		}
+
+		protected internal void Delete(int Index)
+		{
+			base.Delete(Index);
+		}
+
+		void IXMLNodeCollection.Delete(int Index)
+		{
+			this.Delete(Index);
+		}
+
+		protected internal int Remove([In] IXMLNode AItem)
+		{
+			int @as = base.Remove(AItem);
+			return @as;
+		}
+
+		int IXMLNodeCollection.Remove(IXMLNode AItem)
+		{
+			return this.Remove(AItem);
+		}
+
+		[return: OleVariant]
+		protected internal object GetAttribute([In] string AttrName)
+		{
+			object @as = base.GetAttribute(AttrName);
+			return @as;
+		}
+
+		object IXMLNode.GetAttribute(string AttrName)
+		{
+			return this.GetAttribute(AttrName);
+		}
+
+		protected internal IXMLNodeList GetAttributeNodes()
+		{
+			IXMLNodeList @as = base.GetAttributeNodes();
+			return @as;
+		}
+
+		IXMLNodeList IXMLNode.GetAttributeNodes()
+		{
+			return this.GetAttributeNodes();
+		}
+
+		protected internal IXMLNodeList GetChildNodes()
+		{
+			IXMLNodeList @as = base.GetChildNodes();
+			return @as;
+		}
+
+		IXMLNodeList IXMLNode.GetChildNodes()
+		{
+			return this.GetChildNodes();
+		}
+
+		[return: OleVariant]
+		protected internal object GetChildValue([In, OleVariant] object IndexOrName)
+		{
+			object @as = base.GetChildValue(IndexOrName);
+			return @as;
+		}
+
+		object IXMLNode.GetChildValue(object IndexOrName)
+		{
+			return this.GetChildValue(IndexOrName);
+		}
+
+		protected internal IXMLNodeCollection GetCollection()
+		{
+			IXMLNodeCollection @as = base.GetCollection();
+			return @as;
+		}
+
+		IXMLNodeCollection IXMLNode.GetCollection()
+		{
+			return this.GetCollection();
+		}
+
+		protected internal IDOMNode GetDOMNode()
+		{
+			IDOMNode @as = base.GetDOMNode();
+			return @as;
+		}
+
+		IDOMNode IXMLNode.GetDOMNode()
+		{
+			return this.GetDOMNode();
+		}
+
+		protected internal bool GetHasChildNodes()
+		{
+			bool @as = base.GetHasChildNodes();
+			return @as;
+		}
+
+		bool IXMLNode.GetHasChildNodes()
+		{
+			return this.GetHasChildNodes();
+		}
+
+		protected internal bool GetIsTextElement()
+		{
+			bool @as = base.GetIsTextElement();
+			return @as;
+		}
+
+		bool IXMLNode.GetIsTextElement()
+		{
+			return this.GetIsTextElement();
+		}
+
+		protected internal string GetLocalName()
+		{
+			string @as = base.GetLocalName();
+			return @as;
+		}
+
+		string IXMLNode.GetLocalName()
+		{
+			return this.GetLocalName();
+		}
+
+		protected internal string GetNamespaceURI()
+		{
+			string @as = base.GetNamespaceURI();
+			return @as;
+		}
+
+		string IXMLNode.GetNamespaceURI()
+		{
+			return this.GetNamespaceURI();
+		}
+
+		protected internal string GetNodeName()
+		{
+			string @as = base.GetNodeName();
+			return @as;
+		}
+
+		string IXMLNode.GetNodeName()
+		{
+			return this.GetNodeName();
+		}
+
+		protected internal TNodeType GetNodeType()
+		{
+			TNodeType @as = base.GetNodeType();
+			return @as;
+		}
+
+		TNodeType IXMLNode.GetNodeType()
+		{
+			return this.GetNodeType();
+		}
+
+		[return: OleVariant]
+		protected internal object GetNodeValue()
+		{
+			object @as = base.GetNodeValue();
+			return @as;
+		}
+
+		object IXMLNode.GetNodeValue()
+		{
+			return this.GetNodeValue();
+		}
+
+		protected internal IXMLDocument GetOwnerDocument()
+		{
+			IXMLDocument @as = base.GetOwnerDocument();
+			return @as;
+		}
+
+		IXMLDocument IXMLNode.GetOwnerDocument()
+		{
+			return this.GetOwnerDocument();
+		}
+
+		protected internal IXMLNode GetParentNode()
+		{
+			IXMLNode @as = base.GetParentNode();
+			return @as;
+		}
+
+		IXMLNode IXMLNode.GetParentNode()
+		{
+			return this.GetParentNode();
+		}
+
+		protected internal string GetPrefix()
+		{
+			string @as = base.GetPrefix();
+			return @as;
+		}
+
+		string IXMLNode.GetPrefix()
+		{
+			return this.GetPrefix();
+		}
+
+		protected internal bool GetReadOnly()
+		{
+			bool @as = base.GetReadOnly();
+			return @as;
+		}
+
+		bool IXMLNode.GetReadOnly()
+		{
+			return this.GetReadOnly();
+		}
+
+		protected internal string GetText()
+		{
+			string @as = base.GetText();
+			return @as;
+		}
+
+		string IXMLNode.GetText()
+		{
+			return this.GetText();
+		}
+
+		protected internal string GetXML()
+		{
+			string @as = base.GetXML();
+			return @as;
+		}
+
+		string IXMLNode.GetXML()
+		{
+			return this.GetXML();
+		}
+
+		protected internal void SetAttribute([In] string AttrName, [In, OleVariant] object Value)
+		{
+			base.SetAttribute(AttrName, Value);
+		}
+
+		void IXMLNode.SetAttribute(string AttrName, object Value)
+		{
+			this.SetAttribute(AttrName, Value);
+		}
+
+		protected internal void SetChildValue([In, OleVariant] object IndexOrName, [In, OleVariant] object Value)
+		{
+			base.SetChildValue(IndexOrName, Value);
+		}
+
+		void IXMLNode.SetChildValue(object IndexOrName, object Value)
+		{
+			this.SetChildValue(IndexOrName, Value);
+		}
+
+		protected internal void SetNodeValue([In, OleVariant] object Value)
+		{
+			base.SetNodeValue(Value);
+		}
+
+		void IXMLNode.SetNodeValue(object Value)
+		{
+			this.SetNodeValue(Value);
+		}
+
+		protected internal void SetReadOnly([In] bool Value)
+		{
+			base.SetReadOnly(Value);
+		}
+
+		void IXMLNode.SetReadOnly(bool Value)
+		{
+			this.SetReadOnly(Value);
+		}
+
+		protected internal void SetText([In] string Value)
+		{
+			base.SetText(Value);
+		}
+
+		void IXMLNode.SetText(string Value)
+		{
+			this.SetText(Value);
+		}
+
+		protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
+		{
+			IXMLNode @as = base.AddChild(TagName, Index);
+			return @as;
+		}
+
+		IXMLNode IXMLNode.AddChild(string TagName, int Index)
+		{
+			return this.AddChild(TagName, Index);
+		}
+
+		/// <summary>
+		/// This overload has no protected internal counterpart and calls the base directly. It has
+		/// the same effect as the forwarding pairs.
+		/// </summary>
+		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
+		{
+			IXMLNode @as = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
+			return @as;
+		}
+
+		protected internal IXMLNode CloneNode(bool Deep)
+		{
+			IXMLNode @as = base.CloneNode(Deep);
+			return @as;
+		}
+
+		IXMLNode IXMLNode.CloneNode(bool Deep)
+		{
+			return this.CloneNode(Deep);
+		}
+
+		protected internal void DeclareNamespace([In] string Prefix, [In] string URI)
+		{
+			base.DeclareNamespace(Prefix, URI);
+		}
+
+		void IXMLNode.DeclareNamespace(string Prefix, string URI)
+		{
+			this.DeclareNamespace(Prefix, URI);
+		}
+
+		protected internal string FindNamespaceURI([In] string TagOrPrefix)
+		{
+			string @as = base.FindNamespaceURI(TagOrPrefix);
+			return @as;
+		}
+
+		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
+		{
+			return this.FindNamespaceURI(TagOrPrefix);
+		}
+
+		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
+		{
+			IXMLNode @as = base.FindNamespaceDecl(NamespaceURI);
+			return @as;
+		}
+
+		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
+		{
+			return this.FindNamespaceDecl(NamespaceURI);
+		}
+
+		[return: OleVariant]
+		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
+		{
+			object @as = base.GetAttributeNS(AttrName, NamespaceURI);
+			return @as;
+		}
+
+		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
+		{
+			return this.GetAttributeNS(AttrName, NamespaceURI);
+		}
+
+		protected internal bool HasAttribute([In] string Name)
+		{
+			bool @as = base.HasAttribute(Name);
+			return @as;
+		}
+
+		bool IXMLNode.HasAttribute(string Name)
+		{
+			return this.HasAttribute(Name);
+		}
+
+		/// <summary>
+		/// Namespace-qualified overload. Like the AddChild overload, it calls the base directly.
+		/// </summary>
+		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
+		{
+			bool @as = base.HasAttribute(Name, NamespaceURI);
+			return @as;
+		}
+
+		protected internal IXMLNode NextSibling()
+		{
+			IXMLNode @as = base.NextSibling();
+			return @as;
+		}
+
+		IXMLNode IXMLNode.NextSibling()
+		{
+			return this.NextSibling();
+		}
+
+		protected internal void Normalize()
+		{
+			base.Normalize();
+		}
+
+		void IXMLNode.Normalize()
+		{
+			this.Normalize();
+		}
+
+		protected internal IXMLNode PreviousSibling()
+		{
+			IXMLNode @as = base.PreviousSibling();
+			return @as;
+		}
+
+		IXMLNode IXMLNode.PreviousSibling()
+		{
+			return this.PreviousSibling();
+		}
+
+		protected internal void Resync()
+		{
+			base.Resync();
+		}
+
+		void IXMLNode.Resync()
+		{
+			this.Resync();
+		}
+
+		protected internal void SetAttributeNS([In] string AttrName, [In] string NamespaceURI, [In, OleVariant] object Value)
+		{
+			base.SetAttributeNS(AttrName, NamespaceURI, Value);
+		}
+
+		void IXMLNode.SetAttributeNS(string AttrName, string NamespaceURI, object Value)
+		{
+			this.SetAttributeNS(AttrName, NamespaceURI, Value);
+		}
+
+		/// <summary>
+		/// The ref string overload returns the transform result as text. The interface overload
+		/// below writes it into an IXMLDocument instead.
+		/// </summary>
+		protected internal void TransformNode([In] IXMLNode stylesheet, ref string output)
+		{
+			base.TransformNode(stylesheet, ref output);
+		}
+
+		void IXMLNode.TransformNode([In] IXMLNode stylesheet, [In] IXMLDocument output)
+		{
+			base.TransformNode(stylesheet, output);
+		}
+	}
+}

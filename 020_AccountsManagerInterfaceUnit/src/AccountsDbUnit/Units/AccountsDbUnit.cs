@@ -1,0 +1,92 @@
+using DataModelInterfaceUnit.Units;
+using AccountsDbClassLibrary.Definitions;
+using AccountsManagerDataContext;
+using AccountsManagerInterfaceUnit.Units;
+using AMAccessDataModuleUnit.Units;
+using AMAccountingObjectUnit.Units;
+using AMCustomAuthorisationUnit.Units;
+using AMSQLUnit.Units;
+using MACodeSupportUnit.Units;
+using AMMiscellaneousRoutinesUnit.Units;
+using CyveviaFormManagerClassLibrary.Common_CS;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl;
+using System.Windows.Forms;
+using Cyvevia.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.Forms;
+using Borland.Delphi.Windows;
+using Borland.Delphi.Data;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Db;
+using Borland.Vcl.Controls;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.CheckLst;
+using Borland.Vcl.Buttons;
+using Borland.Vcl;
+using Borland.Vcl.Mask;
+using Borland.Vcl.Comctrls;
+using Borland.Vcl.DBCtrls;
+using Borland.Vcl.Grids;
+using Borland.Vcl.DBGrids;
+using Borland.Vcl.DBCtrlsEh;
+using Borland.Vcl.GridsEh;
+using Borland.Vcl.DBGridEh;
+using Borland.Vcl.TreeViewA;
+using StorageAssembly.Common_CS;
+using DataModelAssembly.Common_CS;
+using Borland.Vcl.CheckListEh;
+using Borland.Vcl.VirtualTrees;
+using AmLocalisationAssembly.Common_CS;
+using CustomDataEntryFormManagerAssembly.Common_CS;
+using GuiControlManagerAssembly.Common_CS;
+using DraftAccDocManagerAssembly.Common_CS;
+using WizardAssembly.Common_CS;
+using QuickReportAssembly.Common_CS;
+using DataTemplateManagerAssembly.Common_CS;
+using Borland.Vcl.Composite;
+using Borland.Delphi.Rtl;
+using Borland.Vcl.DBTables;
+using Borland.Vcl.ComObj;
+using AccountsDbClassLibrary.Common_CS;
+
+
+namespace AccountsDbUnit.Units
+{
+	/// <summary>
+	/// Unit holder for the database types; its static constructor runs Initialize, which sets a
+	/// global database option.
+	/// </summary>
+	public sealed class AccountsDbUnit
+    {
+        static AccountsDbUnit()
+        {
+            Initialize();
+        }
+
+        sealed class UnitTypes
+        {
+            public TAccountsDatabase
+                    TAccountsDatabase;
+            public TDataRecordExtensions
+                    TDataRecordExtensions;
+        };
+        /// <summary>
+        /// Runs once, from the static constructor, before any static member of this class is first
+        /// used.
+        /// </summary>
+        public static void Initialize()
+        {
+            // Optimized compacting is turned off for every TAccountsDatabase, because
+            // OptimizedCompacting is set on the type itself and not on one instance. The setting
+            // takes effect only after this class is first touched, so code that compacts before
+            // then does not see it.
+            TAccountsDatabase.OptimizedCompacting = false;
+        }
+    }
+}

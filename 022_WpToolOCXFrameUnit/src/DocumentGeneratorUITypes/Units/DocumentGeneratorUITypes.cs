@@ -1,0 +1,9 @@
+namespace DocumentGeneratorUITypes.Units
+{
+    /// <summary>
+    /// Holds no members; it only keeps this unit's namespace present.
+    /// </summary>
+    public sealed class DocumentGeneratorUITypes
+    {
+    }
+}

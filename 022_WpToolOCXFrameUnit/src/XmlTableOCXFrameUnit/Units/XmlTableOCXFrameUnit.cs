@@ -1,0 +1,9 @@
+namespace XmlTableOCXFrameUnit.Units
+{
+    /// <summary>
+    /// Holds no members; it only keeps this unit's namespace present.
+    /// </summary>
+    public sealed class XmlTableOCXFrameUnit
+    {
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Vcl;
+using Cyvevia.System;
+namespace FieldNoteListListUnit
+{
+    using Borland.Delphi.Units;
+    using FieldNoteListUnit;
+    
+    
+    [TUnitName("FieldNoteListListUnit")]
+    public partial class TFieldNoteListList : IDisposable
+    {
+        
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class Meta : TClass
+        {
+            
+            /// <summary>
+            /// Metaclass for the list of field note lists.
+            /// </summary>
+            public Meta()
+            {
+                this.FInstanceTypeHandle = typeof(TFieldNoteListList).TypeHandle;
+            }
+            
+            static Meta()
+            {
+                TFieldNoteListList.Meta.Instance = new TFieldNoteListList.Meta();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteListList).TypeHandle);
+            }
+            
+            public virtual object Create()
+            {
+                object result = new TFieldNoteListList();
+                return result;
+            }
+        }
+        
+        internal partial class TFieldNoteListListItem : IDisposable
+        {
+            
+            [ComVisible(false)]
+            [CLSCompliant(false)]
+            public partial class Meta : TClass
+            {
+                
+                /// <summary>
+                /// Metaclass for one entry of the list of lists.
+                /// </summary>
+                public Meta()
+                {
+                    this.FInstanceTypeHandle = typeof(TFieldNoteListList.TFieldNoteListListItem).TypeHandle;
+                }
+                
+                static Meta()
+                {
+                    TFieldNoteListList.TFieldNoteListListItem.Meta.Instance = new TFieldNoteListList.TFieldNoteListListItem.Meta();
+                    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteListList.TFieldNoteListListItem).TypeHandle);
+                }
+                
+                /// <summary>
+                /// aDoFree is passed to the entry together with the list, as the flag that marks
+                /// whether the entry frees that list.
+                /// </summary>
+                public virtual object Create(TFieldNoteList aList, bool aDoFree)
+                {
+                    object result = new TFieldNoteListList.TFieldNoteListListItem(aList, aDoFree);
+                    return result;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Vcl;
+using Cyvevia.System;
+namespace FieldNoteUnit
+{
+    using DataModelTypes;
+    using Borland.Delphi.Units;
+    
+    
+    [TUnitName("FieldNoteUnit")]
+    public partial class TFieldNoteItem
+    {
+        
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class Meta : TClass
+        {
+            
+            /// <summary>
+            /// Metaclass for a field note item, which is built from a text and a numeric value.
+            /// </summary>
+            public Meta()
+            {
+                this.FInstanceTypeHandle = typeof(TFieldNoteItem).TypeHandle;
+            }
+            
+            static Meta()
+            {
+                TFieldNoteItem.Meta.Instance = new TFieldNoteItem.Meta();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteItem).TypeHandle);
+            }
+            
+            public virtual object Create(string aText, double aValue)
+            {
+                object result = new TFieldNoteItem(aText, aValue);
+                return result;
+            }
+        }
+    }
+}

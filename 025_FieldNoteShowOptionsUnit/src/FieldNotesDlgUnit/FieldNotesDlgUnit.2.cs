@@ -1,0 +1,142 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Vcl;
+namespace FieldNotesDlgUnit
+{
+    using Borland.Delphi.Units;
+    using DataModelTypes;
+    using FieldNotesDlgUnit.Units;
+    using FieldNotesModelManagerSettingsUnit;
+    using FieldNotesTypes;
+    using FieldNoteUnit;
+    using FormOptionsCalculatorUnit;
+    
+    
+    [TUnitName("FieldNotesDlgUnit")]
+    public partial class TFieldNotesDlg : TForm
+    {
+        
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class Meta : TForm.Meta
+        {
+            
+            /// <summary>
+            /// Parent metaclass is TForm's, so class-type walks and InheritsFrom checks reach the
+            /// form hierarchy.
+            /// </summary>
+            public Meta()
+            {
+                this.FInstanceTypeHandle = typeof(TFieldNotesDlg).TypeHandle;
+                this.FClassParent = TForm.Meta.Instance;
+            }
+            
+            static Meta()
+            {
+                TFieldNotesDlg.Meta.Instance = new TFieldNotesDlg.Meta();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesDlg).TypeHandle);
+            }
+            
+            public override object Create(System.ComponentModel.Component AOwner)
+            {
+                object result = new TFieldNotesDlg(AOwner);
+                return result;
+            }
+            
+            /// <summary>
+            /// Dummy and aCreateMode are passed through unchanged to the matching form constructor.
+            /// </summary>
+            public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]
+            int Dummy, [In(), DefaultParameterValue(TCustomForm.TCreateMode.cmNormal)]
+            TCustomForm.TCreateMode aCreateMode)
+            {
+                object result = new TFieldNotesDlg(AOwner, Dummy, aCreateMode);
+                return result;
+            }
+        }
+    }
+}
+
+namespace FieldNotesDlgUnit
+{
+    using DataModelTypes;
+    using FieldNoteListUnit;
+    using FormDefinesUnit;
+    
+    
+    /// <summary>
+    /// Concrete field note that the dialog unit can build with no arguments, unlike the abstract
+    /// TFieldNote.
+    /// </summary>
+    internal class TDummyFieldNote : FieldNoteUnit.TFieldNote
+    {
+        
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class Meta : FieldNoteUnit.TFieldNote.Meta
+        {
+            
+            public Meta()
+            {
+                this.FInstanceTypeHandle = typeof(TDummyFieldNote).TypeHandle;
+                // Linking to TFieldNote's metaclass keeps InheritsFrom checks true for this
+                // subtype.
+                this.FClassParent = FieldNoteUnit.TFieldNote.Meta.Instance;
+            }
+            
+            static Meta()
+            {
+                TDummyFieldNote.Meta.Instance = new TDummyFieldNote.Meta();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TDummyFieldNote).TypeHandle);
+            }
+            
+            public virtual object Create()
+            {
+                object result = new TDummyFieldNote();
+                return result;
+            }
+        }
+    }
+}
+
+namespace FieldNoteUnit
+{
+    using Borland.Delphi.Units;
+    
+    
+    [TUnitName("FieldNoteUnit")]
+    public abstract partial class TFieldNote : IFieldNote, IDisposable
+    {
+        
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class Meta : TClass
+        {
+            
+            public Meta()
+            {
+                this.FInstanceTypeHandle = typeof(TFieldNote).TypeHandle;
+            }
+            
+            static Meta()
+            {
+                TFieldNote.Meta.Instance = new TFieldNote.Meta();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNote).TypeHandle);
+            }
+            
+            /// <summary>
+            /// TFieldNote is abstract, so this always returns null instead of an instance.
+            /// </summary>
+            public virtual object Create()
+            {
+                object result;
+                result = null;
+                return result;
+            }
+        }
+    }
+}

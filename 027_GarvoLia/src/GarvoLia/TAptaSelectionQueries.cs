@@ -1,0 +1,261 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using XmlUnit;
+
+namespace GarvoLia
+{
+    [TUnitName("GarvoLia")]
+    public partial class TAptaSelectionQueries : IDisposable
+    {
+        /// <summary>
+        /// Whether queries are freed with the list depends on OwnsObjects, set once in the
+        /// constructor.
+        /// </summary>
+        internal TObjectList FList;
+        protected internal bool Disposed_;
+        internal int GetCount()
+        {
+            int result;
+            result = FList.Count;
+            return result;
+        }
+
+        internal TAptaSelectionQuery GetItem(int I)
+        {
+            TAptaSelectionQuery result;
+            // An "as" cast, so a non-query object stored in the list comes back as null rather
+            // than throwing.
+            result = FList[I] as TAptaSelectionQuery;
+            return result;
+        }
+
+        /// <summary>
+        /// With OwnsQueries true, Delete, Clear and Dispose free the queries; with false the caller
+        /// keeps ownership.
+        /// </summary>
+        public TAptaSelectionQueries(bool OwnsQueries)
+        {
+            FList = new TObjectList();
+            FList.OwnsObjects = OwnsQueries;
+        }
+
+        /// <summary>
+        /// Disposed_ guards against freeing the list twice when Dispose is called more than once.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (!Disposed_)
+            {
+                FList.Free();
+                Disposed_ = true;
+            }
+        }
+
+        public void Add(TAptaSelectionQuery AptaQuestion)
+        {
+            FList.Add(AptaQuestion);
+        }
+
+        public void Delete(int I)
+        {
+            FList.Delete(I);
+        }
+
+        public void Clear()
+        {
+            FList.Clear();
+        }
+
+        /// <summary>
+        /// Always clears first, so a missing queries node leaves the collection empty rather than
+        /// unchanged.
+        /// </summary>
+        public void  LoadFromXml(IXMLNode QueriesParentNode, string NameOfQueriesNode)
+        {
+            IXMLNode Node;
+            int FileVersion;
+            TAptaSelectionQuery Query;
+            Clear();
+            Node = QueriesParentNode.GetChildNodes().FindNode(NameOfQueriesNode);
+            if (Node != null)
+            {
+                // A file-version of 0 is treated as version 1 and passed to every query's loader.
+                FileVersion = TXml.IntegerAttr(TXml.TAttrDefault.FileVersionBelow, Node, "file-version");
+                if (FileVersion == 0)
+                    FileVersion = 1;
+                Node = Node.GetChildNodes().First();
+                if (Node != null)
+                {
+                    // Only direct children named "query" are loaded; other siblings are skipped
+                    // but walked past.
+                    do
+                    {
+                        if (string.CompareOrdinal(Node.GetLocalName(), "query") == 0)
+                        {
+                            // Queries created here are added whatever OwnsObjects says, so a
+                            // non-owning list leaves their lifetime to the caller.
+                            Query = new TAptaSelectionQuery();
+                            Query.LoadFromXml(Node, FileVersion);
+                            FList.Add(Query);
+                        }
+                        Node = Node.NextSibling();
+                    } while (!(Node == null));
+                }
+            }
+        }
+
+        public void  LoadFromFile(string FileName)
+        {
+            TFileStream S;
+            // Opened read-only; the stream is freed in finally even when parsing throws.
+            S = new TFileStream(FileName, Borland.Vcl.Units.SysUtils.fmOpenRead);
+            try
+            {
+                LoadFromStream(S);
+            }
+            finally
+            {
+                S.Free();
+            }
+        }
+
+        public void  LoadFromStream(TStream Stream)
+        {
+            IXMLNode Node;
+            IXMLDocument QueriesDoc;
+            // A document with no owner component, built just for this parse.
+            QueriesDoc = new TXMLDocument((System.ComponentModel.Component)null);
+            QueriesDoc.SetOptions(new TXMLDocOptions());
+            // Whitespace is preserved, so text nodes can sit between elements; the "query" name
+            // check skips them.
+            QueriesDoc.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
+            QueriesDoc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
+            Node = QueriesDoc.GetDocumentElement();
+            // The queries node is looked up among the children of the document element, not the
+            // element itself.
+            LoadFromXml(Node,"queries");
+        }
+
+        public void  SaveToFile(string FileName)
+        {
+            TFileStream S;
+            // fmCreate truncates an existing file; fmShareExclusive blocks other opens while
+            // writing.
+            S = new TFileStream(FileName, (ushort)(Borland.Vcl.Units.Classes.fmCreate | Borland.Vcl.Units.SysUtils.fmShareExclusive));
+            try
+            {
+                SaveToStream(S);
+            }
+            finally
+            {
+                S.Free();
+            }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public int Count
+        {
+            get
+            {
+                int Result;
+                Result = GetCount();
+                return Result;
+            }
+        }
+
+        [System.Runtime.CompilerServices.IndexerName("Items")]
+        [System.ComponentModel.Browsable(false)]
+        public TAptaSelectionQuery this[int I]
+        {
+            get
+            {
+                TAptaSelectionQuery Result;
+                Result = GetItem(I);
+                return Result;
+            }
+        }
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+
+        public TClass ClassType()
+        {
+            TClass Result;
+            Result = TObjectHelper.ClassType(this);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static string ClassName(TAptaSelectionQueries.__ClassType Self)
+        {
+            string Result;
+            Result = TObjectHelper.ClassName(Self);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static bool ClassNameIs(TAptaSelectionQueries.__ClassType Self, [In] string Name)
+        {
+            bool Result;
+            Result = TObjectHelper.ClassNameIs(Self, Name);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static TClass ClassParent(TAptaSelectionQueries.__ClassType Self)
+        {
+            TClass Result;
+            Result = TObjectHelper.ClassParent(Self);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static System.Type ClassInfo(TAptaSelectionQueries.__ClassType Self)
+        {
+            System.Type Result;
+            Result = TObjectHelper.ClassInfo(Self);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static bool InheritsFrom(TAptaSelectionQueries.__ClassType Self, TClass AClass)
+        {
+            bool Result;
+            Result = TObjectHelper.InheritsFrom(Self, AClass);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static MemberInfo MethodAddress(TAptaSelectionQueries.__ClassType Self, [In] string AName)
+        {
+            MemberInfo Result;
+            Result = TObjectHelper.MethodAddress(Self, AName);
+            return Result;
+        }
+
+        [TMethod(4u)]
+        public static string MethodName(TAptaSelectionQueries.__ClassType Self, MemberInfo ACode)
+        {
+            string Result;
+            Result = TObjectHelper.MethodName(Self, ACode);
+            return Result;
+        }
+        public object FieldAddress([In] string AName)
+        {
+            object Result;
+            Result = TObjectHelper.FieldAddress(this, AName);
+            return Result;
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+    }
+
+}

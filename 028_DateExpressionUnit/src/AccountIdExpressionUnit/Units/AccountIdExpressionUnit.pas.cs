@@ -1,0 +1,65 @@
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using AccountsManagerInterfaceUnit;
+using AccountsManagerInterfaceUnit.Units;
+using DataClientInterfaceUnit.Units;
+using DataProviderInterfaceUnit.Units;
+using RedBlackTreeV4Unit.Units;
+using RedBlackTreeIteratorV4Unit.Units;
+using SortedObjectListUnit.Units;
+using AccountRowSortedByNameListUnit.Units;
+using AccountIdAndAccountRowListUnit.Units;
+using AccountIdAndAccountIdListUnit.Units;
+using BaseListUnit.Units;
+using DataCollectionUnit.Units;
+using AccountRowUnit.Units;
+using AccountRowSortedByNodeIdListUnit.Units;
+using EventUnit.Units;
+using AddressInterfaceUnit.Units;
+using AddressManagerInterfaceUnit.Units;
+using AddressBaseHashedListUnit.Units;
+using DefaultAddressUnit.Units;
+using XmlVerySimpleUnit.Units;
+using XmlDoc.Units;
+using CydeLia.Units;
+using JournalEntryInterfaceUnit.Units;
+using TaExpressionUnit.Units;
+using TaExpressionBaseUnit.Units;
+using XmlUnit.Units;
+using RentaNiaXmlStreamConstants.Units;
+using TransactionAnalysisTypes.Units;
+using TaStatementUnit.Units;
+using TaStatementBaseUnit.Units;
+using JournalEntryTestUnit.Units;
+using TestBaseUnit.Units;
+using IxreVo.Units;
+using TaAccountList.Units;
+using XmlExpressionValidationClass.Units;
+using TransactionAnalysisStrings.Units;
+using SuperAccountIdExpressionUnit.Units;
+using AccountRowAccountUnit.Units;
+using SortXmlListUnit.Units;
+using TaQueryMiscellaneousRoutinesUnit.Units;
+using TaQueryConstantsNotLocalizableUnit.Units;
+using TransactionAnalysisConstants.Units;
+using TransactionAnalysisConstantsNotLocalizable.Units;
+using TaExpressionMiscellaneousRoutines.Units;
+using NorvaTor.Units;
+
+namespace AccountIdExpressionUnit.Units
+{
+    /// <summary>
+    /// Unit-level holder for this unit's constants. Members here are static and shared by every
+    /// account id expression in the program.
+    /// </summary>
+    public sealed class AccountIdExpressionUnit
+    {
+        /// <summary>
+        /// Caption pattern with a Delphi Format placeholder; formatting it with the text 1930 gives
+        /// {1930}. Keep exactly one %s, because Format raises an error when the arguments do not
+        /// match the placeholders.
+        /// </summary>
+        public const string cFieldCaptionText = "{%s}";
+    }
+}

@@ -1,0 +1,93 @@
+using BorlandLibrary.Vcl;
+#region Using Directives
+
+
+#endregion
+
+namespace AutomaticQueryBasicStatementUnit {
+    using System.Runtime.InteropServices;
+    using BorlandLibrary.IO;
+    using BorlandLibrary.Reflection;
+    using Cyvevia.System;
+    using Borland.Vcl;
+    using Borland.Delphi;
+    using Borland.Delphi.System;
+    using Dialogs;
+    using StdCtrls;
+    using SoftTypesUnit;
+    using ClassHnd;
+    using DsgnIntf;
+    using SysUtils;
+    using Forms;
+    using ReportTypesUnit;
+    using UBStandInUnit;
+    using AutomaticQueryUBStandInUnit;
+    using AutomaticQueryBaseReportUnit;
+    using TaBaseXmlEditUtilsUnit;
+    using XmlUnit;
+    using CustomVisualRows;
+    using VisualRows;
+    using TransactionAnalysisTypes;
+    using TaStatementUnit;
+    using TaBaseReportUnit;
+    using JournalEntryStatementUnit;
+    using AccountStatementUnit;
+    using ExceptUnit;
+    using CustomTaGlobalsUnit;
+    using TaGlobalsUnit;
+    using TaQueryUnit;
+    using TaMulInt64UnitPublics;
+    using ClassFinderUnit;
+    using TaBaseRowManagerTypeUnit;
+
+    /// <summary>
+    /// These helpers are stubs: no row manager is returned, the account list is null, and the UB
+    /// amount is 0.
+    /// </summary>
+    [TUnitName("AutomaticQueryBasicStatementUnit")]
+    public class TRowManagerUtils {
+        
+        public static void RowManagerNeeded() {
+        }
+        
+        /// <summary>
+        /// This always returns null, so callers must handle a missing row manager.
+        /// </summary>
+        public static CustomVisualRows.TCustomVisualRowManager GetVisualRowManager(TaStatementUnit.TRowManagerType RowManagerType) {
+            CustomVisualRows.TCustomVisualRowManager Result = null;
+            return Result;
+        }
+        
+        /// <summary>
+        /// This always returns null whatever AddAmounts is set to.
+        /// </summary>
+        public static Borland.Vcl.TStringList GetAccountsForMarkedRow( CustomVisualRows.TCustomVisualRowManager VisualRowManager, TransactionAnalysisTypes.TMarkedRowType MarkedRowType, [DefaultParameterValue(true)] bool AddAmounts) {
+            Borland.Vcl.TStringList Result = null;
+            return Result;
+        }
+        
+        /// <summary>
+        /// This always returns 0 for any marked row.
+        /// </summary>
+        public static double GetUBForMarkedRow( CustomVisualRows.TCustomVisualRowManager VisualRowManager, TransactionAnalysisTypes.TMarkedRowType MarkedRowType) {
+            double Result = 0;
+            return Result;
+        }
+
+        public void Free() {
+            TObjectHelper.Free(((object)(this)));
+        }
+
+        public object FieldAddress([In] string AName) {
+            return TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message) {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        static TRowManagerUtils() {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AutomaticQueryBasicStatementUnit.Units.AutomaticQueryBasicStatementUnit).TypeHandle);
+        }
+    }
+}

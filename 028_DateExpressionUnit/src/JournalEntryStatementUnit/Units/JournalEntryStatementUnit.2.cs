@@ -1,0 +1,39 @@
+using Borland.Delphi;
+using Borland.Delphi.Units;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using AccountsManagerInterfaceUnit.Units;
+using DateExpressionUnit.Units;
+using JournalEntryStatementResultUnit.Units;
+using JournalEntryTotalExpressionUnit.Units;
+using LedgerEntryExpressionUnit.Units;
+using LedgerEntryRelationshipsAddOnUnit.Units;
+using ReportTypesUnit.Units;
+using SortedObjectListUnit.Units;
+using TaExpressionUnit.Units;
+using TaQueryConstantsNotLocalizableUnit.Units;
+using TaQueryPresenterStringsUnit.Units;
+using TaQueryUnit.Units;
+using TaStatementUnit.Units;
+using TaStatementFactoryUnit.Units;
+using TaStatementManagerUnit.Units;
+using TransactionAnalysisStrings.Units;
+using TransactionAnalysisTypes.Units;
+using TransactionManagerInterfaceUnit.Units;
+using TransactionRelationshipSieRowUnit.Units;
+using TransactionsRowUnit.Units;
+using TransactionsRowCustomContainerUnit.Units;
+using VisualRowsUnit.Units;
+using XmlUnit.Units;
+using AccountStatementUnit.Units;
+
+namespace JournalEntryStatementUnit.Units
+{
+	/// <summary>
+	/// Holds no members; the journal-entry statement and its print helper are reached through this
+	/// unit's namespace.
+	/// </summary>
+	public sealed class JournalEntryStatementUnit
+	{
+	}
+}

@@ -1,0 +1,58 @@
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using AccountsManagerInterfaceUnit;
+using AccountsManagerInterfaceUnit.Units;
+using DataClientInterfaceUnit.Units;
+using DataProviderInterfaceUnit.Units;
+using RedBlackTreeV4Unit.Units;
+using RedBlackTreeIteratorV4Unit.Units;
+using SortedObjectListUnit.Units;
+using AccountRowSortedByNameListUnit.Units;
+using AccountIdAndAccountRowListUnit.Units;
+using BaseListUnit.Units;
+using DataCollectionUnit.Units;
+using AccountRowUnit.Units;
+using AccountRowSortedByNodeIdListUnit.Units;
+using EventUnit.Units;
+using AddressInterfaceUnit.Units;
+using AddressManagerInterfaceUnit.Units;
+using AddressBaseHashedListUnit.Units;
+using DefaultAddressUnit.Units;
+using XmlVerySimpleUnit.Units;
+using XmlDoc.Units;
+using CydeLia.Units;
+using JournalEntryInterfaceUnit.Units;
+using TaExpressionUnit.Units;
+using TaExpressionBaseUnit.Units;
+using XmlUnit.Units;
+using RentaNiaXmlStreamConstants.Units;
+using TransactionAnalysisTypes.Units;
+using TaStatementUnit.Units;
+using TaStatementBaseUnit.Units;
+using JournalEntryTestUnit.Units;
+using TestBaseUnit.Units;
+using IxreVo.Units;
+using TaAccountList.Units;
+using XmlExpressionValidationClass.Units;
+using AccountIdExpressionUnit.Units;
+using TransactionAnalysisStrings.Units;
+using SuperAccountIdExpressionUnit.Units;
+using AccountRowAccountUnit.Units;
+using SortXmlListUnit.Units;
+using TaQueryMiscellaneousRoutinesUnit.Units;
+using TaQueryConstantsNotLocalizableUnit.Units;
+using TransactionAnalysisConstants.Units;
+using TransactionAnalysisConstantsNotLocalizable.Units;
+using TaExpressionMiscellaneousRoutines.Units;
+
+namespace SieObjectExpressionUnit.Units
+{
+    /// <summary>
+    /// Unit-level holder for the accounting object expression unit. It declares no global constants
+    /// or routines; members added here become visible to every unit that uses this namespace.
+    /// </summary>
+    public sealed class SieObjectExpressionUnit
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AccountLedgerEntryViewerUnit.Units {
+	/// <summary>
+	/// This holder class declares no members of its own.
+	/// </summary>
+	public sealed class AccountLedgerEntryViewerUnit {
+	}
+}

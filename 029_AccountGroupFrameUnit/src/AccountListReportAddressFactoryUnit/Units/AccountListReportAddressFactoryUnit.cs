@@ -1,0 +1,18 @@
+namespace AccountListReportAddressFactoryUnit.Units {
+	public sealed class AccountListReportAddressFactoryUnit {
+		/// <summary>
+		/// Registration runs once, the first time this class is touched.
+		/// </summary>
+		static AccountListReportAddressFactoryUnit() {
+			Initialization();
+		}
+		public static void Finalization() {
+			// Unregisters by the same factory id that registration used, so both sides must agree
+			// on it.
+			NorvaTor.TCyveviaAddressManager.GetInstance().UnregisterAddressFactory(TAccountListReportAddressFactory.FactoryId());
+		}
+		public static void Initialization() {
+			NorvaTor.TCyveviaAddressManager.GetInstance().RegisterAddressFactory((new TAccountListReportAddressFactory("Account list report") as JalreRix.TCyveviaAddressFactory));
+		}
+	}
+}

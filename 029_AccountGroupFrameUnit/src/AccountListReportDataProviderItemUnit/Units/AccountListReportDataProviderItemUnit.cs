@@ -1,0 +1,7 @@
+namespace AccountListReportDataProviderItemUnit.Units {
+	/// <summary>
+	/// This holder class declares no members of its own.
+	/// </summary>
+	public sealed class AccountListReportDataProviderItemUnit {
+	}
+}

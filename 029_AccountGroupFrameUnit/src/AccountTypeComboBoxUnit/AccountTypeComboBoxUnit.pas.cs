@@ -1,0 +1,15 @@
+namespace AccountTypeComboBoxUnit
+{
+	using CyveviaGUIUnit;
+
+	using Borland.Vcl;
+	using AccountsManagerInterfaceUnit;
+
+	using AccountsManagerUnit;
+	/// <summary>
+	/// Combo box for choosing an account type.
+	/// </summary>
+	public class TAccountTypeComboBox : TCustomComboBox
+	{
+	}
+}

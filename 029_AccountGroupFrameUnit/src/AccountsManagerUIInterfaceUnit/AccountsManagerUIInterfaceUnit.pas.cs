@@ -1,0 +1,11 @@
+using System;
+
+namespace AccountsManagerUIInterfaceUnit
+{
+	using AccountsManagerInterfaceUnit;
+
+	using IxreVo;
+	public partial class TAccountInfoObject : IDisposable
+	{
+	}
+}

@@ -1,0 +1,40 @@
+using System.Runtime.InteropServices;
+using AccountsManagerInterfaceUnit;
+using AccountsManagerUIComponents;
+using AccountsManagerUIInterfaceUnit;
+using AccountsManagerUIStrings;
+using AccountsManagerUIStrings.Types;
+using AccountsManagerUIStrings.Strings;
+using AccountsManagerUITypes;
+using Borland.Vcl.TypesUnit;
+using Borland.Vcl;
+using Cyvevia.NextGen.UtilityUnits;
+using CyveviaAccessGui;
+using CyveviaBankGiroGui;
+using CYVEVIAMessagesInterfaceUnit;
+using CYVEVIAMessagesUnit;
+using CyveviaPostGiroGui;
+using Borland.Delphi.Types;
+using Borland.Delphi.Units;
+using Borland.Delphi;
+
+namespace AccountsManagerUIInterfaceUnit
+{ 
+
+    /// <summary>
+    /// The Guid gives the interface a fixed identity for COM-style lookup; changing it breaks
+    /// existing casts.
+    /// </summary>
+    [Borland.Delphi.TUnitNameAttribute("AccountsManagerUIInterfaceUnit")]
+    [Guid("27DD1F54-CD95-4923-88A9-DD6AC3DE0B1E")]
+    public interface IChartOfAccounts
+	{
+		/// <summary>
+		/// ShowList chooses whether the account list is shown while resolving the ID.
+		/// </summary>
+		TAccountInfoObject GetAccountInfo([In()] string AccountId, bool ShowList);
+		void ShowList([In()] string AccountId);
+		TAccountType GetAccountType([In()] string AccountId);
+		bool GetAccountInternal([In()] string AccountId);
+	}
+}

@@ -1,0 +1,33 @@
+using System.Runtime.InteropServices;
+using AmountStringUnit;
+using AMConstantsInterfaceUnit;
+using AMConstantsUnit;
+using Borland.Delphi.Types;
+using Borland.Delphi.Units;
+using Borland.Vcl.Units;
+using JournalEntriesAddressSettingsFormUnit;
+using JournalEntriesDataProviderItemUnit;
+using JournalEntryInterfaceUnit;
+using MvModelUnit;
+using ReportPreviewFormUnit;
+using StructuredInfoInterfaceUnit;
+using StructuredInfoUnit;
+using Borland.Vcl;
+using CyveviaGui;
+using Borland.Delphi.ReportsUnit;
+using Borland.Vcl.ExtCtrlsWin32;
+using Borland.Vcl.ExtCtrlsVCLX;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.TypesUnit;
+
+namespace JournalEntriesAddressSettingsFormUnit
+{
+    /// <summary>
+    /// Carries the data-provider settings being edited by the form.
+    /// </summary>
+    [StructLayout(LayoutKind.Auto)]
+	internal struct SettingsLocals
+	{
+		public TJournalEntriesDataProviderItem.TSettings Settings;
+	}
+}

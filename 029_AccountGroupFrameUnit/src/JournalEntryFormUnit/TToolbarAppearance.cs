@@ -1,0 +1,37 @@
+using Borland.Vcl;
+using GlobalConstantsUnit;
+using CyveviaGui;
+using AMGui;
+using Cyvevia.NextGen.UtilityUnits;
+using AMConstantsUnit;
+using FontSettingsUnit;
+using MultiExportUnit;
+using CYVEVIAMessagesInterfaceUnit;
+using JournalEntryFormUnit;
+using MvModelUnit;
+using JournalEntryFormFrame2ViewerUnit;
+using CyveviaDataProviderConfiguratorUnit;
+using CyveviaProgressUnit;
+using Borland.Delphi;
+using Borland.Delphi.Units;
+using Borland.Vcl.Comp;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.TypesUnit;
+using Borland.Vcl.Units;
+using Borland.VclX.ExtCtrls;
+
+namespace JournalEntryFormUnit
+{
+    /// <summary>
+    /// Byte-backed; declaration order fixes each value, so new styles go at the end.
+    /// </summary>
+    [Borland.Delphi.TUnitNameAttribute("JournalEntryFormUnit")]
+	public enum TToolbarAppearance : byte
+	{
+		taNormalButtons,
+		taBigButtonsWithSmallIcons,
+	}
+}

@@ -1,0 +1,153 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using System;
+using System.Runtime.InteropServices;
+
+namespace CSharpApplicationEventsUnit
+{
+    [TUnitNameAttribute("CSharpApplicationEventsUnit")]
+    public partial class TCSharpMultiCaster : IDisposable
+    {
+        /// <summary>
+        /// Process-wide single instance, created on first GetInstance and cleared by Dispose so the
+        /// next GetInstance builds a fresh one.
+        /// </summary>
+        internal static TCSharpMultiCaster FInstance;
+        internal TComponentList FEventObjects;
+        protected internal bool Disposed_;
+
+        /// <summary>
+        /// Lazy creation has no locking, so two threads calling this at once on first use could
+        /// each create an instance.
+        /// </summary>
+        public static TCSharpMultiCaster GetInstance()
+        {
+            if (FInstance == null)
+            {
+                FInstance = new TCSharpMultiCaster();
+            }
+            var Result = FInstance;
+            return Result;
+        }
+
+        public TCSharpMultiCaster()
+        {
+            // Passing false means the list does not own its components, so freeing the list leaves
+            // the registered handlers alive.
+            FEventObjects = new TComponentList(false);
+        }
+
+        /// <summary>
+        /// Runs only once because of the Disposed_ flag. Clearing FInstance lets a later
+        /// GetInstance start over with an empty list.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (!Disposed_)
+            {
+                FEventObjects.Free();
+                FInstance = null;
+                Disposed_ = true;
+            }
+        }
+
+        /// <summary>
+        /// Every registered handler is called with the same done flag, which begins as true. Its
+        /// final value is never returned, so the sender never sees it.
+        /// </summary>
+        public void IdleDispatcher(object sender, EventArgs e)
+        {
+            var done = true;
+            // The count is read once, so handlers added during dispatch are not called in this
+            // pass. A handler removed during dispatch can make a later index run past the end.
+            var lastIndex = FEventObjects.Count - 1;
+            // With an empty list, lastIndex is -1 and the loop does not run.
+            for (var i = 0; i <= lastIndex; i++)
+            {
+                ((TCSharpApplicationEvents)FEventObjects[i]).DoOnIdle(ref done);
+            }
+        }
+
+        public void Free()
+        {
+            TObjectHelper.Free((object)this);
+        }
+
+        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+        public __na21253d601aa31a4612b438b ClassType()
+        {
+            var Result = TObjectHelper.ClassType((object)this);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        public static string ClassName(al Self)
+        {
+            var Result = TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        public static bool ClassNameIs(al Self,[In]string Name)
+        {
+            var Result = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+        public static __na21253d601aa31a4612b438b ClassParent(al Self)
+        {
+            var Result = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        public static Type ClassInfo(al Self)
+        {
+            var Result = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        public static bool InheritsFrom(al Self, __na21253d601aa31a4612b438b AClass)
+        {
+            var Result = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        public static System.Reflection.MemberInfo MethodAddress(al Self,[In]string AName)
+        {
+            var Result = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            return Result;
+        }
+
+        [TMethodAttribute(4u)]
+        public static string MethodName(al Self,System.Reflection.MemberInfo ACode)
+        {
+            var Result = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            return Result;
+        }
+
+        public object FieldAddress([In]string AName)
+        {
+            var Result = TObjectHelper.FieldAddress(this, AName);
+            return Result;
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        /// <summary>
+        /// Forces the unit's class constructor to run before this type is used, so that its static
+        /// setup is finished first.
+        /// </summary>
+        static TCSharpMultiCaster()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::CSharpApplicationEventsUnit.Units.CSharpApplicationEventsUnit).TypeHandle);
+        }
+    }
+}

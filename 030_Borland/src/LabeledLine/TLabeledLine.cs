@@ -1,0 +1,14 @@
+namespace LabeledLine
+{
+    using Borland.Delphi.System;
+    using Borland.Vcl;
+    
+
+    // Types
+
+    [Borland.Delphi.TUnitName("LabeledLine")]
+    public class TLabeledLine : Borland.Vcl.TGraphicControl
+    {
+    }
+
+}

@@ -1,0 +1,14 @@
+namespace StdDialogUnit
+{
+    using Borland.Delphi.System;
+    using Borland.Vcl;
+    
+
+    // Types
+
+    [Borland.Delphi.TUnitName("StdDialogUnit")]
+    public class TStdDialog
+    {
+    }
+
+}

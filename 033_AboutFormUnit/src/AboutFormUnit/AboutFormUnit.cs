@@ -1,0 +1,14 @@
+namespace AboutFormUnit {
+	using Borland.Delphi;
+	/// <summary>
+	/// acbHidden is ordinal 0, so a zeroed or default value of this byte enum reads as hidden.
+	/// </summary>
+	[TUnitName("AboutFormUnit")]
+	public enum TAboutCheckBoxState : byte {
+		acbHidden,
+		acbChecked,
+		acbUnchecked}
+	;
+	[TUnitName("AboutFormUnit")]
+	public delegate void TSysInfoProcedure(string aHelpTag);
+}

@@ -1,0 +1,35 @@
+namespace AboutFormUnit {
+	using System;
+	using Borland.Delphi;
+	using Borland.Vcl;
+	[TUnitName("AboutFormUnit")]
+	public partial class TAboutForm : TForm {
+		/// <summary>
+		/// Class reference for TAboutForm. The static constructor sets MetaClassInstance, then
+		/// forces TAboutForm's own static constructor to run.
+		/// </summary>
+		[CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+		new public class MetaClass : TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+			public MetaClass() {
+				FInstanceTypeHandle = typeof(TAboutForm).TypeHandle;
+				FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+			}
+			static MetaClass() {
+				MetaClassInstance = new TAboutForm.MetaClass();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TAboutForm).TypeHandle);
+			}
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				object result = new TAboutForm(AOwner);
+				return result;
+			}
+			/// <summary>
+			/// Passes Dummy and CreateMode unchanged to the matching TAboutForm constructor. Both
+			/// default to zero when a caller omits them.
+			/// </summary>
+			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(default(int))] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)default(int))] TCustomForm.__n0be0df517a220723ab663310 CreateMode) {
+				object result = new TAboutForm(AOwner, Dummy, CreateMode);
+				return result;
+			}
+		}
+	}
+}

@@ -1,0 +1,190 @@
+using System;
+using Borland.Delphi;
+using Borland.Vcl;
+using ReportTypesUnit;
+using ForestRptUnit;
+using MideRex;
+using PersistantNorteRen;
+using DataProviderTypesUnit;
+using VelriVo;
+namespace ForestSecUnit
+{
+  /// <summary>
+  /// General section. It adds CodeHook to the editor properties of the base class and exposes loop,
+  /// sort, filter, frame and page-break settings.
+  /// </summary>
+  [Borland.Delphi.TUnitName("ForestSecUnit")]
+  public class TForeSection : TForeCustomSection
+  {
+    public override bool IsPropertyVisible(string PropertyStr)
+    {
+      bool Result = default(bool);
+      // Every base property stays visible; CodeHook is added on top of them.
+      Result = base.IsPropertyVisible(PropertyStr) || (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr, "CodeHook") == 0);
+      return Result;
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new string CodeHook
+    {
+      get
+      {
+        string Result = default(string);
+        Result = base.CodeHook;
+        return Result;
+      }
+      set
+      {
+        base.CodeHook = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new bool NoPageBreak
+    {
+      get
+      {
+        bool Result = default(bool);
+        Result = base.NoPageBreak;
+        return Result;
+      }
+      set
+      {
+        base.NoPageBreak = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new bool NoEmptyLines
+    {
+      get
+      {
+        bool Result = default(bool);
+        Result = base.NoEmptyLines;
+        return Result;
+      }
+      set
+      {
+        base.NoEmptyLines = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new bool AnythingInFields
+    {
+      get
+      {
+        bool Result = default(bool);
+        Result = base.AnythingInFields;
+        return Result;
+      }
+      set
+      {
+        base.AnythingInFields = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new TPersistantCyveviaAddress LoopAddress
+    {
+      get
+      {
+        TPersistantCyveviaAddress Result = default(TPersistantCyveviaAddress);
+        Result = base.LoopAddress;
+        return Result;
+      }
+      [param: System.Runtime.InteropServices.In]
+      set
+      {
+        base.LoopAddress = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new global::MideRex.TCyveviaReportExprEval SortExprEval
+    {
+      get
+      {
+        global::MideRex.TCyveviaReportExprEval Result = default(global::MideRex.TCyveviaReportExprEval);
+        Result = base.SortExprEval;
+        return Result;
+      }
+      [param: System.Runtime.InteropServices.In]
+      set
+      {
+        base.SortExprEval = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new TDataProviderSortOrder SortOrder
+    {
+      get
+      {
+        TDataProviderSortOrder Result = default(TDataProviderSortOrder);
+        Result = base.SortOrder;
+        return Result;
+      }
+      [param: System.Runtime.InteropServices.In]
+      set
+      {
+        base.SortOrder = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new global::MideRex.TCyveviaReportExprEval FilterExprEval
+    {
+      get
+      {
+        global::MideRex.TCyveviaReportExprEval Result = default(global::MideRex.TCyveviaReportExprEval);
+        Result = base.FilterExprEval;
+        return Result;
+      }
+      [param: System.Runtime.InteropServices.In]
+      set
+      {
+        base.FilterExprEval = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new global::ForestSecUnit.TForeSectionFlagsSet Flags
+    {
+      get
+      {
+        global::ForestSecUnit.TForeSectionFlagsSet Result = default(global::ForestSecUnit.TForeSectionFlagsSet);
+        Result = base.Flags;
+        return Result;
+      }
+      set
+      {
+        base.Flags = value;
+      }
+    }
+    
+    [global::System.ComponentModel.Browsable(true)]
+    public new TCyveviaFrame Frame
+    {
+      get
+      {
+        TCyveviaFrame Result = default(TCyveviaFrame);
+        Result = base.Frame;
+        return Result;
+      }
+      set
+      {
+        base.Frame = value;
+      }
+    }
+    static TForeSection()
+    {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor((typeof(global::ForestSecUnit.Units.ForestSecUnit).TypeHandle));
+    }
+    
+    public TForeSection(System.ComponentModel.Component AOwner) : 
+        base(AOwner)
+    {
+    }
+  }
+}

@@ -1,0 +1,61 @@
+namespace ForestSecsUnit
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Borland.Delphi;
+	using Borland.Vcl;
+	using ReportTypesUnit;
+	using ForestBandUnit;
+	using ForestPrnblUnit;
+	using ForestSecUnit;
+	
+
+	[Borland.Delphi.TUnitName("ForestSecsUnit")]
+	public partial class TForeBody : ForestSecUnit.TForeCustomSection
+	{
+		[ComVisible(false)]
+		[System.CLSCompliant(false)]
+		// Delphi class information
+		public partial class MetaTForeBody : ForestSecUnit.TForeCustomSection.MetaTForeCustomSection
+		{
+			public MetaTForeBody()
+			{
+				this.FInstanceTypeHandle = typeof(TForeBody).TypeHandle;
+				this.FClassParent = ForestSecUnit.TForeCustomSection.MetaTForeCustomSection.Instance;
+			}
+			
+			static MetaTForeBody()
+			{
+				global::ForestSecsUnit.TForeBody.MetaTForeBody.Instance = new global::ForestSecsUnit.TForeBody.MetaTForeBody();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TForeBody).TypeHandle);
+			}
+			
+			public override object Create(System.ComponentModel.Component AOwner)
+			{
+				object __result;
+				__result = new TForeBody(AOwner);
+				return __result;
+			}
+			
+			/// <summary>
+			/// Like the footer, a body may not be placed inside any area.
+			/// </summary>
+			public override ReportTypesUnit.TContainedInSet AllowedContainer()
+			{
+				ReportTypesUnit.TContainedInSet __result;
+				__result = (ReportTypesUnit.TContainedInSet) 0;
+				return __result;
+			}
+			
+			/// <summary>
+			/// A body may only be resized at its top or bottom edge. It is never moved.
+			/// </summary>
+			public override ReportTypesUnit.TCompMoveSet AllowedCompMove()
+			{
+				ReportTypesUnit.TCompMoveSet __result;
+				__result = ReportTypesUnit.TCompMoveSet.dsSizeTop | ReportTypesUnit.TCompMoveSet.dsSizeBottom;
+				return __result;
+			}
+		}
+	}
+} // ForestSecsUnit

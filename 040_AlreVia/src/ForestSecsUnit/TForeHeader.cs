@@ -1,0 +1,125 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Borland.Delphi;
+using Borland.Vcl;
+using ReportTypesUnit;
+using ReportGeneratorStrings;
+using ReportGeneratorStrings.Units;
+using ForestRptUnit;
+using MideRex;
+using ForestSecUnit;
+using ForestPanelUnit;
+using ForestExprUnit;
+using ForestPrnblUnit;
+using CyveviaForeFlagsUnit;
+using CyveviaMsgUtils;
+using MsgsStrings;
+using MsgsStrings.Units;
+using CyveviaGraphics;
+using CyveviaCmdUnit;
+using ForestExecReportUnit;
+using CyveviaFontUnit;
+using ForestReportUnit;
+using CyveviaConsts;
+
+namespace ForestSecsUnit
+{
+    [TUnitName("ForestSecsUnit")]
+    public class TForeHeader : TForeCustomSection
+    {
+        /// <summary>
+        /// Section chrome is drawn only at design time; at run time the header paints nothing of
+        /// its own.
+        /// </summary>
+        protected internal override void Paint()
+        {
+            if ((ComponentState & TComponentState.csDesigning) != 0)
+            {
+                base.Paint();
+            }
+        }
+
+        public TForeHeader(Component AOwner)
+            : base(AOwner)
+        {
+            BevelOuter = TBevelCut.bvNone;
+        }
+
+        public override void Print()
+        {
+            base.Print();
+        }
+
+        /// <summary>
+        /// A header offers the panel, no-empty-lines, flags and filter-expression items in the
+        /// panel; items from the base section that are not listed here are disabled.
+        /// </summary>
+        public override TSetOfPanelItems EnabelPanelItems()
+        {
+            TSetOfPanelItems Result;
+            Result = TSetOfPanelItems.piPanel | TSetOfPanelItems.piNoEmptyLines | TSetOfPanelItems.piFlags | TSetOfPanelItems.piFilterExpr;
+            return Result;
+        }
+
+        public override string HeaderText()
+        {
+            string Result;
+            Result = "HEADER";
+            return Result;
+        }
+
+        /// <summary>
+        /// These properties re-expose the inherited ones as browsable so the designer lists them
+        /// for headers; both reads and writes pass straight to the base section.
+        /// </summary>
+        [Browsable(true)]
+        public new bool NoEmptyLines
+        {
+            get
+            {
+                bool Result;
+                Result = base.NoEmptyLines;
+                return Result;
+            }
+            set
+            {
+                base.NoEmptyLines = value;
+            }
+        }
+
+        [Browsable(true)]
+        public new TCyveviaReportExprEval FilterExprEval
+        {
+            get
+            {
+                TCyveviaReportExprEval Result;
+                Result = base.FilterExprEval;
+                return Result;
+            }
+            [param:In]
+            set
+            {
+                base.FilterExprEval = value;
+            }
+        }
+
+        [Browsable(true)]
+        public new TForeSectionFlagsSet Flags
+        {
+            get
+            {
+                TForeSectionFlagsSet Result;
+                Result = base.Flags;
+                return Result;
+            }
+            set
+            {
+                base.Flags = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,343 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Delphi.Units;
+using CYVEVIASettingsUnit;
+
+namespace PdfExportSettingsUnit
+{
+    [TUnitName("PdfExportSettingsUnit")]
+    public partial class TPdfExportSettings : IDisposable
+    {
+        internal bool FEmbeddAttachments;
+        internal bool FConvertToPdf;
+        internal bool FEmbeddAsPartOfDocument;
+        internal bool FAddBookmarkToAttachments;
+        internal bool FRemoveFileAfterEMail;
+        internal bool FViewFile;
+        internal bool FEMailFile;
+        internal string FOwnerPassword;
+        internal string FUserPassword;
+        internal string FFileName;
+        internal bool FSaveSettingsOnDestroy;
+        internal bool FSaveToBureau;
+        protected internal bool Disposed_;
+
+        /// <summary>
+        /// Reads the shared settings instance but never loads values from it here, so ViewFile and
+        /// SaveToBureau always start false and the remaining options keep their field defaults.
+        /// </summary>
+        public TPdfExportSettings()
+        {
+            TMEPSettings Settings = TMEPSettings.GetInstance();
+            FSaveSettingsOnDestroy = true;
+            FViewFile = false;
+
+            // When SMTP is inactive both e-mail options are forced off, so a new instance can
+            // never start out mailing or deleting a file.
+            if (!(PdfExportSettingsUnit.Units.PdfExportSettingsUnit.GetSmtpActive()))
+            {
+                FEMailFile = false;
+                FRemoveFileAfterEMail = false;
+            }
+
+            FSaveToBureau = false;
+        }
+
+        /// <summary>
+        /// Safe to call more than once; Disposed_ makes the write-back happen at most once per
+        /// instance.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (!(Disposed_))
+            {
+                TMEPSettings Settings = TMEPSettings.GetInstance();
+
+                // Only the two e-mail options are written back, and only while SMTP is active and
+                // SaveSettingsOnDestroy is true; passwords, file name and the other flags are
+                // never stored.
+                if (FSaveSettingsOnDestroy && PdfExportSettingsUnit.Units.PdfExportSettingsUnit.GetSmtpActive())
+                {
+                    Settings.WriteBool("PDFExportSettings", "EMailFile", FEMailFile, false);
+                    Settings.WriteBool("PDFExportSettings", "RemoveFile", FRemoveFileAfterEMail, false);
+                }
+
+                Disposed_ = true;
+            }
+        }
+
+        /// <summary>
+        /// Builds a fresh instance, so the constructor's SMTP check runs before the copied values
+        /// overwrite its defaults. SaveToBureau is not copied and stays false on the copy.
+        /// </summary>
+        public TPdfExportSettings Duplicate()
+        {
+            TPdfExportSettings Result = new TPdfExportSettings();
+            // Copying SaveSettingsOnDestroy means disposing the copy can also write the e-mail
+            // options back, just as the original does.
+            Result.SaveSettingsOnDestroy = FSaveSettingsOnDestroy;
+            Result.FileName = FFileName;
+            Result.OwnerPassword = FOwnerPassword;
+            Result.UserPassword = FUserPassword;
+            Result.ViewFile = FViewFile;
+            Result.EMailFile = FEMailFile;
+            Result.RemoveFileAfterEMail = FRemoveFileAfterEMail;
+            Result.EmbeddAttachments = EmbeddAttachments;
+            Result.ConvertToPdf = ConvertToPdf;
+            Result.EmbeddAsPartOfDocument = EmbeddAsPartOfDocument;
+            Result.AddBookmarkToAttachments = AddBookmarkToAttachments;
+            return Result;
+        }
+
+        [Browsable(false)]
+        [TFileName]
+        public string FileName
+        {
+            [return: TFileName]
+            get
+            {
+                string Result = FFileName;
+                return Result;
+            }
+            [param: TFileName]
+            set
+            {
+                FFileName = value;
+            }
+        }
+
+        [Browsable(false)]
+        public string OwnerPassword
+        {
+            get
+            {
+                string Result = FOwnerPassword;
+                return Result;
+            }
+            set
+            {
+                FOwnerPassword = value;
+            }
+        }
+
+        [Browsable(false)]
+        public string UserPassword
+        {
+            get
+            {
+                string Result = FUserPassword;
+                return Result;
+            }
+            set
+            {
+                FUserPassword = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool ViewFile
+        {
+            get
+            {
+                bool Result = FViewFile;
+                return Result;
+            }
+            set
+            {
+                FViewFile = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool EMailFile
+        {
+            get
+            {
+                bool Result = FEMailFile;
+                return Result;
+            }
+            set
+            {
+                FEMailFile = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool RemoveFileAfterEMail
+        {
+            get
+            {
+                bool Result = FRemoveFileAfterEMail;
+                return Result;
+            }
+            set
+            {
+                FRemoveFileAfterEMail = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool EmbeddAttachments
+        {
+            get
+            {
+                bool Result = FEmbeddAttachments;
+                return Result;
+            }
+            set
+            {
+                FEmbeddAttachments = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool ConvertToPdf
+        {
+            get
+            {
+                bool Result = FConvertToPdf;
+                return Result;
+            }
+            set
+            {
+                FConvertToPdf = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool EmbeddAsPartOfDocument
+        {
+            get
+            {
+                bool Result = FEmbeddAsPartOfDocument;
+                return Result;
+            }
+            set
+            {
+                FEmbeddAsPartOfDocument = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool AddBookmarkToAttachments
+        {
+            get
+            {
+                bool Result = FAddBookmarkToAttachments;
+                return Result;
+            }
+            set
+            {
+                FAddBookmarkToAttachments = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool SaveSettingsOnDestroy
+        {
+            get
+            {
+                bool Result = FSaveSettingsOnDestroy;
+                return Result;
+            }
+            set
+            {
+                FSaveSettingsOnDestroy = value;
+            }
+        }
+
+        [Browsable(false)]
+        public bool SaveToBureau
+        {
+            get
+            {
+                bool Result = FSaveToBureau;
+                return Result;
+            }
+            set
+            {
+                FSaveToBureau = value;
+            }
+        }
+
+        /// <summary>
+        /// Goes through the Delphi runtime helper so that Free behaves like a Delphi object's Free.
+        /// </summary>
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
+        {
+            return TObjectHelper.ClassType(this);
+        }
+
+        [TMethod(4u)]
+        public static string ClassName(TPdfExportSettings.eb Self)
+        {
+            return TObjectHelper.ClassName(Self);
+        }
+
+        [TMethod(4u)]
+        public static bool ClassNameIs(TPdfExportSettings.eb Self, [In] string Name)
+        {
+            return TObjectHelper.ClassNameIs(Self, Name);
+        }
+
+        [TMethod(4u)]
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(TPdfExportSettings.eb Self)
+        {
+            return TObjectHelper.ClassParent(Self);
+        }
+
+        [TMethod(4u)]
+        public static Type ClassInfo(TPdfExportSettings.eb Self)
+        {
+            return TObjectHelper.ClassInfo(Self);
+        }
+
+        [TMethod(4u)]
+        public static bool InheritsFrom(TPdfExportSettings.eb Self, TClass AClass)
+        {
+            return TObjectHelper.InheritsFrom(Self, AClass);
+        }
+
+        [TMethod(4u)]
+        public static System.Reflection.MemberInfo MethodAddress(TPdfExportSettings.eb Self, [In] string AName)
+        {
+            return TObjectHelper.MethodAddress(Self, AName);
+        }
+
+        [TMethod(4u)]
+        public static string MethodName(TPdfExportSettings.eb Self, System.Reflection.MemberInfo ACode)
+        {
+            return TObjectHelper.MethodName(Self, ACode);
+        }
+
+        public object FieldAddress([In] string AName)
+        {
+            return TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        /// <summary>
+        /// Forces the unit's static initialisation to run before the class is used, so
+        /// GetSmtpActive and the unit-level state are ready.
+        /// </summary>
+        static TPdfExportSettings()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(PdfExportSettingsUnit.Units.PdfExportSettingsUnit).TypeHandle);
+        }
+    }
+}

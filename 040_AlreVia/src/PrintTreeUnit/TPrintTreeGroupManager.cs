@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.Sets;
+using Borland.Delphi.System;
+using Borland.Vcl;
+
+using CyveviaUtils;
+
+namespace PrintTreeUnit
+{
+    [TUnitName("PrintTreeUnit")]
+    public class TPrintTreeGroupManager
+    {
+        public virtual bool UsesOldCyveviaPrinter()
+        {
+            bool Result = true;
+
+            return Result;
+        }
+
+        public virtual bool InitGroup([In]TPrintGroupManagerAction Action)
+        {
+            bool Result = true;
+
+            return Result;
+        }
+
+        public virtual void DoneGroup([In]TPrintGroupManagerAction Action)
+        {
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using Borland.Delphi.Sets;
+using Borland.Delphi.System;
+using Borland.Vcl;
+using CyveviaUtils;
+using Cyvevia.Configuration;
+using ReportGeneratorConstUnit;
+using ReportGeneratorClientInteractionUnit;
+using ReportGeneratorManagerUnit;
+using Cyvevia.System;
+using PrintoutGeneratorUnit;
+
+
+namespace PrintTreeUnit
+{
+    [TUnitName("PrintTreeUnit")]
+    public class TReportGeneratorPrintTreeGroupManager : TPrintTreeGroupManager
+    {
+        public override bool UsesOldCyveviaPrinter()
+        {
+            bool Result = false;
+
+            return Result;
+        }
+
+
+        public override bool InitGroup([In]TPrintGroupManagerAction Action)
+        {
+            bool Result;
+            if (Action == TPrintGroupManagerAction.pgmaPdf)
+            {
+                Result = true;
+            }
+            else
+            {
+                if (Action == TPrintGroupManagerAction.pgmaPreview || TReportGeneratorManager.GetInstance().StartPrintJob(typeof(TPrintoutGenerator)))
+                {
+                    Result = true;
+                }
+                else
+                {
+                    Result = false;
+                }
+            }
+
+            return Result;
+        }
+
+
+        public override void DoneGroup([In]TPrintGroupManagerAction Action)
+        {
+            // Only the print action ends a job, which matches InitGroup, where only printing
+            // starts one. The test for not being PDF is already implied by the test for print.
+            if (Action != TPrintGroupManagerAction.pgmaPdf && Action == TPrintGroupManagerAction.pgmaPrint)
+            {
+                TReportGeneratorManager.GetInstance().EndPrintJob();
+            }
+        }
+    }
+
+}

@@ -1,0 +1,58 @@
+using System;
+using Borland.Vcl.Forms;
+using Borland.Delphi.System;
+using Borland.Delphi.Classes;
+using Borland.Vcl;
+using Borland.Delphi.ExtCtrls;
+using Borland.Vcl.Graphics;
+using ReportTypesUnit;
+using ReportRenderInterface;
+using SysUtils;
+using System.Runtime.InteropServices;
+using Borland.Vcl.ComCtrls;
+using Borland.Delphi.Graphics;
+using FileArchiveInterface;
+using FileArchiveWriterInterfaceUnit;
+using Borland.Vcl.Db;
+using X;using ReportLogoUnit;using RenderOptionsUnit;using WageinfoTypesUnit;using ReportCommonUnit;using DummyFontUnit;using ReportUtilsUnit;using TestData;using USystemUnit;using PageSequenceListUnit;
+using DataProviderInterfaceUnit;
+using Cyvevia.System;
+using CyveviaReportTypesUnit;
+using CyveviaReportConstantsUnit;
+using MideRex;
+using AlreVia.Units;
+using IxreVo;
+using FontInterfaceUnit;
+using CyveviaCollectionsUnit;
+using VelriVo;
+namespace RendableReportUnit
+{
+    [TUnitName("RendableReportUnit")]
+    public abstract partial class TRendableReport : IRendableReportData, IRendableReportContainer, IDisposable
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public new class ao : __na21253d601aa31a4612b438b
+        {
+            public ao()
+            {
+                FInstanceTypeHandle = typeof(TRendableReport).TypeHandle;
+            }
+            static ao()
+            {
+                // Sets oc first, because derived metaclasses read oc as their FClassParent.
+                oc = new TRendableReport.ao();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRendableReport).TypeHandle);
+            }
+            /// <summary>
+            /// The class is abstract, so this always returns null even with a data provider.
+            /// Derived metaclasses build real reports.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(IDataProvider DataProvider)
+            {
+                object i = null;
+                return i;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace RenderOptionsUnit
+{
+    public class TPaperSizeItem
+    {
+    }
+
+    public class TScalingModeList : TObjectList
+    {
+        /// <summary>
+        /// AOwnsObjects defaults to true when the caller omits it.
+        /// </summary>
+        public TScalingModeList (bool AOwnsObjects = true) : base()
+        {
+        }
+    }
+
+    public class TScalingModeItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Borland.Delphi;
+
+namespace SelvoLia
+{
+    /// <summary>
+    /// Cell type used by this namespace.
+    /// </summary>
+    public class TCell
+    {
+    }
+}

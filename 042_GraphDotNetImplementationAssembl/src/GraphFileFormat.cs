@@ -1,0 +1,11 @@
+namespace GraphDotNetImplementationAssembly
+{
+	/// <summary>
+	/// GraphModule.GetGraphAsFile always asks for Png.
+	/// </summary>
+	public enum GraphFileFormat
+	{
+		Bmp,
+		Png
+	}
+}

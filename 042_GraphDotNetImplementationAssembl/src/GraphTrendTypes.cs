@@ -1,0 +1,20 @@
+namespace GraphDotNetImplementationAssembly
+{
+	/// <summary>
+	/// Selects the trend kind stored in GraphTrend.TrendType.
+	/// </summary>
+	public enum GraphTrendTypes
+	{
+		AverageX,
+		AverageY,
+		MinimumX,
+		MinimumY,
+		MaximumX,
+		MaximumY,
+		Polynomial,
+		Exponent,
+		Logarithmic,
+		Power,
+		Fourier
+	}
+}

@@ -1,0 +1,10 @@
+namespace GraphDotNetImplementationAssembly
+{
+	public interface IGraphFactory
+	{
+		/// <summary>
+		/// GraphModule.Init calls this once for each module.
+		/// </summary>
+		IGraphComponent NewGraphInstance();
+	}
+}

@@ -1,0 +1,511 @@
+// ************************************************************************ //
+// The types declared in this file were generated from data read from a
+// WSDL File described below:
+// Encoding : hex-based octets in OctetString
+// (9/8/2005 6:06:31 PM)
+// ************************************************************************ //
+
+namespace XLIFF_XML
+{
+	
+    using System;
+    using System.Runtime.InteropServices;
+    using Borland.Vcl;
+	
+	[Borland.Delphi.TUnitNameAttribute("XLIFF_XML")]
+	
+	// ************************************************************************ //
+	// XML       : XliffType, global, <complexType>
+	// Namespace : 
+	// ************************************************************************ //
+	
+	// ************************************************************************ //
+	// The following types, referred to in the WSDL document are not being represented
+	// in this file. They are either aliases[@] of other types represented or were referred
+	// to but never[!] declared in the document. The types from the latter category
+	// typically map to predefined/known XML or Borland types; however, they could also 
+	// indicate incorrect WSDL documents that failed to declare or import a schema type.
+	// ************************************************************************ //
+	// !:string          - "http://www.w3.org/2001/XMLSchema"[Gbl]
+	public class TXMLXliffType : TXMLNode, XLIFF_XML.IXMLXliffType, IXMLNode
+      {
+		
+		string IXMLXliffType.Version
+		{
+			get { 
+				// Reads "version" from the attribute nodes. The setter writes it through
+				// SetAttribute.
+				string Result = XLIFF_XML.Units.XLIFF_XML.GetString(AttributeNodes, "version");
+				return Result;
+			}
+			set { 
+				SetAttribute("version", value);
+			}
+		}
+
+		IXMLFileType IXMLXliffType.File_
+		{
+			// Returns the "file" child as IXMLFileType; the cast works because AfterConstruction
+			// registers that child type.
+			get { return (IXMLFileType) (ChildNodes["file"]); }
+		}
+
+		override public void AfterConstruction()
+		{
+			// Registration must come before base.AfterConstruction so that "file" children are
+			// created as TXMLFileType.
+			RegisterChildNode("file", TXMLFileType.TXMLFileTypeClass.Instance, "");
+			base.AfterConstruction();
+		}
+
+		static TXMLXliffType()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(XLIFF_XML.Units.XLIFF_XML).TypeHandle);
+		}
+
+		public TXMLXliffType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc): base(ADOMNode, AParentNode, OwnerDoc) {}
+		
+		/// <summary>
+		/// The hosted constructor attaches this node to HostNode at Index.
+		/// </summary>
+		[Borland.Delphi.TIdentifierAttribute("CreateHosted")]
+		public TXMLXliffType(TXMLNode HostNode, [In] [DefaultParameterValue(0)] int Index):  base(HostNode,Index) {}
+
+		[return: OleVariant]
+		protected internal object GetAttribute([In] string AttrName)
+		{
+			object Result = base.GetAttribute(AttrName);
+			return Result;
+		}
+
+		object IXMLNode.GetAttribute(string AttrName)
+		{
+			return this.GetAttribute(AttrName);
+		}
+
+		protected internal IXMLNodeList GetAttributeNodes()
+		{
+			IXMLNodeList Result = base.GetAttributeNodes();
+			return Result;
+		}
+
+		IXMLNodeList IXMLNode.GetAttributeNodes()
+		{
+			return this.GetAttributeNodes();
+		}
+
+		protected internal IXMLNodeList GetChildNodes()
+		{
+			IXMLNodeList Result = base.GetChildNodes();
+			return Result;
+		}
+
+		IXMLNodeList IXMLNode.GetChildNodes()
+		{
+			return this.GetChildNodes();
+		}
+		
+		[return: OleVariant]
+		protected internal object GetChildValue([In] [OleVariant] object IndexOrName)
+		{
+			object Result = base.GetChildValue(IndexOrName);
+			return Result;
+		}
+
+		object IXMLNode.GetChildValue(object IndexOrName)
+		{
+			return this.GetChildValue(IndexOrName);
+		}
+		
+		protected internal IXMLNodeCollection GetCollection()
+		{
+			IXMLNodeCollection Result = base.GetCollection();
+			return Result;
+		}
+
+		IXMLNodeCollection IXMLNode.GetCollection()
+		{
+			return this.GetCollection();
+		}
+
+		protected internal IDOMNode GetDOMNode()
+		{
+			IDOMNode Result = base.GetDOMNode();
+			return Result;
+		}
+
+		IDOMNode IXMLNode.GetDOMNode()
+		{
+			return this.GetDOMNode();
+		}
+
+		protected internal bool GetHasChildNodes()
+		{
+			bool Result = base.GetHasChildNodes();
+			return Result;
+		}
+
+		bool IXMLNode.GetHasChildNodes()
+		{
+			return this.GetHasChildNodes();
+		}
+
+		protected internal bool GetIsTextElement()
+		{
+			bool Result = base.GetIsTextElement();
+			return Result;
+		}
+
+		bool IXMLNode.GetIsTextElement()
+		{
+			return this.GetIsTextElement();
+		}
+
+
+		protected internal string GetLocalName()
+		{
+			string Result = base.GetLocalName();
+			return Result;
+		}
+
+		string IXMLNode.GetLocalName()
+		{
+			return this.GetLocalName();
+		}
+
+
+		protected internal string GetNamespaceURI()
+		{
+			string Result = base.GetNamespaceURI();
+			return Result;
+		}
+
+		string IXMLNode.GetNamespaceURI()
+		{
+			return this.GetNamespaceURI();
+		}
+
+
+		protected internal string GetNodeName()
+		{
+			string Result = base.GetNodeName();
+			return Result;
+		}
+
+		string IXMLNode.GetNodeName()
+		{
+			return this.GetNodeName();
+		}
+
+
+		protected internal TNodeType GetNodeType()
+		{
+			TNodeType Result = base.GetNodeType();
+			return Result;
+		}
+
+		TNodeType IXMLNode.GetNodeType()
+		{
+			return this.GetNodeType();
+		}
+
+
+		[return: OleVariant]
+		protected internal object GetNodeValue()
+		{
+			object Result = base.GetNodeValue();
+			return Result;
+		}
+
+		object IXMLNode.GetNodeValue()
+		{
+			return this.GetNodeValue();
+		}
+
+
+		protected internal IXMLDocument GetOwnerDocument()
+		{
+			IXMLDocument Result = base.GetOwnerDocument();
+			return Result;
+		}
+
+		IXMLDocument IXMLNode.GetOwnerDocument()
+		{
+			return this.GetOwnerDocument();
+		}
+
+
+		protected internal IXMLNode GetParentNode()
+		{
+			IXMLNode Result = base.GetParentNode();
+			return Result;
+		}
+
+		IXMLNode IXMLNode.GetParentNode()
+		{
+			return this.GetParentNode();
+		}
+
+
+		protected internal string GetPrefix()
+		{
+			string Result = base.GetPrefix();
+			return Result;
+		}
+
+		string IXMLNode.GetPrefix()
+		{
+			return this.GetPrefix();
+		}
+
+
+		protected internal bool GetReadOnly()
+		{
+			bool Result = base.GetReadOnly();
+			return Result;
+		}
+
+		bool IXMLNode.GetReadOnly()
+		{
+			return this.GetReadOnly();
+		}
+
+		protected internal string GetText()
+		{
+			string Result = base.GetText();
+			return Result;
+		}
+
+		string IXMLNode.GetText()
+		{
+			return this.GetText();
+		}
+
+		protected internal string GetXML()
+		{
+			string Result = base.GetXML();
+			return Result;
+		}
+
+		string IXMLNode.GetXML()
+		{
+			return this.GetXML();
+		}
+
+		protected internal void SetAttribute([In] string AttrName, [In] [OleVariant] object Value)
+		{
+			base.SetAttribute(AttrName, Value);
+		}
+
+		void IXMLNode.SetAttribute(string AttrName, object Value)
+		{
+			this.SetAttribute(AttrName, Value);
+		}
+
+		protected internal void SetChildValue([In] [OleVariant] object IndexOrName, [In] [OleVariant] object Value)
+		{
+			base.SetChildValue(IndexOrName, Value);
+		}
+
+		void IXMLNode.SetChildValue(object IndexOrName, object Value)
+		{
+			this.SetChildValue(IndexOrName, Value);
+		}
+
+		protected internal void SetNodeValue([In] [OleVariant] object Value)
+		{
+			base.SetNodeValue(Value);
+		}
+
+		void IXMLNode.SetNodeValue(object Value)
+		{
+			this.SetNodeValue(Value);
+		}
+
+
+		protected internal void SetReadOnly([In] bool Value)
+		{
+			base.SetReadOnly(Value);
+		}
+
+		void IXMLNode.SetReadOnly(bool Value)
+		{
+			this.SetReadOnly(Value);
+		}
+
+
+		protected internal void SetText([In] string Value)
+		{
+			base.SetText(Value);
+		}
+
+		void IXMLNode.SetText(string Value)
+		{
+			this.SetText(Value);
+		}
+
+
+		protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
+		{
+			IXMLNode Result = base.AddChild(TagName, Index);
+			return Result;
+		}
+
+		IXMLNode IXMLNode.AddChild(string TagName, int Index)
+		{
+			return this.AddChild(TagName, Index);
+		}
+
+		/// <summary>
+		/// Namespace-aware AddChild goes straight to the base. By default Index -1 is passed and no
+		/// prefix is generated.
+		/// </summary>
+		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
+		{
+			IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
+			return Result;
+		}
+
+		protected internal IXMLNode CloneNode(bool Deep)
+		{
+			IXMLNode Result = base.CloneNode(Deep);
+			return Result;
+		}
+
+		IXMLNode IXMLNode.CloneNode(bool Deep)
+		{
+			return this.CloneNode(Deep);
+		}
+
+		protected internal void DeclareNamespace([In] string Prefix, [In] string URI)
+		{
+			base.DeclareNamespace(Prefix, URI);
+		}
+
+		void IXMLNode.DeclareNamespace(string Prefix, string URI)
+		{
+			this.DeclareNamespace(Prefix, URI);
+		}
+
+		protected internal string FindNamespaceURI([In] string TagOrPrefix)
+		{
+			string Result = base.FindNamespaceURI(TagOrPrefix);
+			return Result;
+		}
+
+		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
+		{
+			return this.FindNamespaceURI(TagOrPrefix);
+		}
+
+		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
+		{
+			IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
+			return Result;
+		}
+
+		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
+		{
+			return this.FindNamespaceDecl(NamespaceURI);
+		}
+
+		[return: OleVariant]
+		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
+		{
+			object Result = base.GetAttributeNS(AttrName, NamespaceURI);
+			return Result;
+		}
+
+		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
+		{
+			return this.GetAttributeNS(AttrName, NamespaceURI);
+		}
+		
+		protected internal bool HasAttribute([In] string Name)
+		{
+			bool Result = base.HasAttribute(Name);
+			return Result;
+		}
+
+		bool IXMLNode.HasAttribute(string Name)
+		{
+			return this.HasAttribute(Name);
+		}
+		
+		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
+		{
+			bool Result = base.HasAttribute(Name, NamespaceURI);
+			return Result;
+		}
+		
+		protected internal IXMLNode NextSibling()
+		{
+			IXMLNode Result = base.NextSibling();
+			return Result;
+		}
+
+		IXMLNode IXMLNode.NextSibling()
+		{
+			return this.NextSibling();
+		}
+
+		protected internal void Normalize()
+		{
+			base.Normalize();
+		}
+
+		void IXMLNode.Normalize()
+		{
+			this.Normalize();
+		}
+
+		protected internal IXMLNode PreviousSibling()
+		{
+			IXMLNode Result = base.PreviousSibling();
+			return Result;
+		}
+
+		IXMLNode IXMLNode.PreviousSibling()
+		{
+			return this.PreviousSibling();
+		}
+
+		protected internal void Resync()
+		{
+			base.Resync();
+		}
+
+		void IXMLNode.Resync()
+		{
+			this.Resync();
+		}
+
+		protected internal void SetAttributeNS([In] string AttrName, [In] string NamespaceURI, [In] [OleVariant] object Value)
+		{
+			base.SetAttributeNS(AttrName, NamespaceURI, Value);
+		}
+
+		void IXMLNode.SetAttributeNS(string AttrName, string NamespaceURI, object Value)
+		{
+			this.SetAttributeNS(AttrName, NamespaceURI, Value);
+		}
+
+		protected internal void TransformNode([In] IXMLNode stylesheet, ref string output)
+		{
+			base.TransformNode(stylesheet, ref output);
+		}
+		
+		/// <summary>
+		/// This overload writes the transform result into another document rather than into a
+		/// string.
+		/// </summary>
+		void IXMLNode.TransformNode([In] IXMLNode stylesheet, [In] IXMLDocument output)
+		{
+			base.TransformNode(stylesheet, output);
+		}
+	}
+	
+	// ************************************************************************ //
+	// End of unit: XLIFF_XML
+	// ************************************************************************ //
+}

@@ -1,0 +1,701 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+using MvModelUnit;
+
+using Borland.Delphi.Classes;
+using Borland.Vcl;
+
+using Borland.Delphi.Units;
+using Borland.Vcl.Units;
+
+using Borland.Delphi;
+
+using MvControls;
+
+namespace KeyRatioComparativeValueModelUnit
+{
+    [TUnitName("KeyRatioComparativeValueModelUnit")]
+    public class TKeyRatioComparativeValueModel : TMd, IObserver
+    {
+        internal TStrMd FTermMd;
+        internal TStrMd FNameMd;
+        internal TFloatMd FLowerValueMd;
+        internal TFloatMd FValueMd;
+        internal TFloatMd FHigherValueMd;
+        internal TStrMd FUnitsMd;
+        internal TStrMd FUserCommentsMd;
+        internal TBoolMd FLowerValueExistsMd;
+        internal TBoolMd FValueExistsMd;
+        internal TBoolMd FHigherValueExistsMd;
+        internal TBoolMd FPrintUserCommentsMd;
+        internal TBoolMd FSelectedMd;
+
+        [Browsable(false)]
+        public string Term
+        {
+            get
+            {
+                string Result = GetTerm();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetTerm(value);
+            }
+        }
+
+        [Browsable(false)]
+        public string Name
+        {
+            get
+            {
+                string Result = GetName();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetName(value);
+            }
+        }
+
+        [Browsable(false)]
+        public double LowerValue
+        {
+            get
+            {
+                double Result = GetLowerValue();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetLowerValue(value);
+            }
+        }
+
+        [Browsable(false)]
+        public double Value
+        {
+            get
+            {
+                double Result = GetValue();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetValue(value);
+            }
+        }
+
+        [Browsable(false)]
+        public double HigherValue
+        {
+            get
+            {
+                double Result = GetHigherValue();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetHigherValue(value);
+            }
+        }
+
+        [Browsable(false)]
+        public string Units
+        {
+            get
+            {
+                string Result = GetUnits();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetUnits(value);
+            }
+        }
+
+        [Browsable(false)]
+        public string UserComments
+        {
+            get
+            {
+                string Result = GetUserComments();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetUserComments(value);
+            }
+        }
+
+        [Browsable(false)]
+        public bool LowerValueExists
+        {
+            get
+            {
+                bool Result = GetLowerValueExists();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetLowerValueExists(value);
+            }
+        }
+
+        [Browsable(false)]
+        public bool ValueExists
+        {
+            get
+            {
+                bool Result = GetValueExists();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetValueExists(value);
+            }
+        }
+
+        [Browsable(false)]
+        public bool HigherValueExists
+        {
+            get
+            {
+                bool Result = GetHigherValueExists();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetHigherValueExists(value);
+            }
+        }
+
+        [Browsable(false)]
+        public bool PrintUserComments
+        {
+            get
+            {
+                bool Result = GetPrintUserComments();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetPrintUserComments(value);
+            }
+        }
+
+        [Browsable(false)]
+        public bool Selected
+        {
+            get
+            {
+                bool Result = GetSelected();
+                return Result;
+            }
+            [param: In]
+            set
+            {
+                SetSelected(value);
+            }
+        }
+        internal TStrMd GetTermMd()
+        {
+            if (this.FTermMd == null)
+            {
+                // The child model is looked up by its address "term" once and cached; later calls
+                // reuse the field. If the lookup returns null, the field stays null and the lookup
+                // is repeated on the next call.
+                this.FTermMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "term", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TStrMd Result = this.FTermMd;
+            return Result;
+        }
+
+        internal TStrMd GetNameMd()
+        {
+            if (this.FNameMd == null)
+            {
+                this.FNameMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "name", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TStrMd Result = this.FNameMd;
+            return Result;
+        }
+
+        internal TFloatMd GetValueMd()
+        {
+            if (this.FValueMd == null)
+            {
+                this.FValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TFloatMd Result = this.FValueMd;
+            return Result;
+        }
+
+        internal TFloatMd GetHigherValueMd()
+        {
+            if (this.FHigherValueMd == null)
+            {
+                this.FHigherValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TFloatMd Result = this.FHigherValueMd;
+            return Result;
+        }
+
+        internal TFloatMd GetLowerValueMd()
+        {
+            if (this.FLowerValueMd == null)
+            {
+                this.FLowerValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TFloatMd Result = this.FLowerValueMd;
+            return Result;
+        }
+
+        internal TBoolMd GetValueExistsMd()
+        {
+            if (this.FValueExistsMd == null)
+            {
+                this.FValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value-exist", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TBoolMd Result = this.FValueExistsMd;
+            return Result;
+        }
+
+        internal TBoolMd GetHigherValueExistsMd()
+        {
+            if (this.FHigherValueExistsMd == null)
+            {
+                this.FHigherValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value-exist", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TBoolMd Result = this.FHigherValueExistsMd;
+            return Result;
+        }
+
+        internal TBoolMd GetLowerValueExistsMd()
+        {
+            if (this.FLowerValueExistsMd == null)
+            {
+                this.FLowerValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value-exist", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TBoolMd Result = this.FLowerValueExistsMd;
+            return Result;
+        }
+
+        internal TStrMd GetUnitsMd()
+        {
+            if (this.FUnitsMd == null)
+            {
+                this.FUnitsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "units", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TStrMd Result = this.FUnitsMd;
+            return Result;
+        }
+
+        internal TStrMd GetUserCommentsMd()
+        {
+            if (this.FUserCommentsMd == null)
+            {
+                this.FUserCommentsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "user-comts", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TStrMd Result = this.FUserCommentsMd;
+            return Result;
+        }
+
+        internal TBoolMd GetPrintUserCommentsMd()
+        {
+            if (this.FPrintUserCommentsMd == null)
+            {
+                this.FPrintUserCommentsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "prt-user-comts", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TBoolMd Result = this.FPrintUserCommentsMd;
+            return Result;
+        }
+
+        internal TBoolMd GetSelectedMd()
+        {
+            if (this.FSelectedMd == null)
+            {
+                this.FSelectedMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "sel", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+            }
+            TBoolMd Result = this.FSelectedMd;
+            return Result;
+        }
+
+        internal string GetTerm()
+        {
+            // Every getter returns a neutral default ("" for strings, 0.0 for numbers, false for
+            // flags) when the child model cannot be found, so reads never fail on a model built
+            // without children.
+            string Result;
+            if (this.GetTermMd() != null)
+            {
+                Result = this.GetTermMd().Value;
+            }
+            else
+            {
+                Result = "";
+            }
+            return Result;
+        }
+
+        internal string GetName()
+        {
+            string Result;
+            if (this.GetNameMd() != null)
+            {
+                Result = this.GetNameMd().Value;
+            }
+            else
+            {
+                Result = "";
+            }
+            return Result;
+        }
+
+        internal double GetValue()
+        {
+            double Result;
+            if (this.GetValueMd() != null)
+            {
+                Result = this.GetValueMd().Value;
+            }
+            else
+            {
+                Result = 0.0d;
+            }
+            return Result;
+        }
+
+        internal string GetUnits()
+        {
+            string Result;
+            if (this.GetUnitsMd() != null)
+            {
+                Result = this.GetUnitsMd().Value;
+            }
+            else
+            {
+                Result = "";
+            }
+            return Result;
+        }
+
+        internal string GetUserComments()
+        {
+            string Result;
+            if (this.GetUserCommentsMd() != null)
+            {
+                Result = this.GetUserCommentsMd().Value;
+            }
+            else
+            {
+                Result = "";
+            }
+            return Result;
+        }
+
+        internal bool GetPrintUserComments()
+        {
+            bool Result;
+            if (this.GetPrintUserCommentsMd() != null)
+            {
+                Result = this.GetPrintUserCommentsMd().Value;
+            }
+            else
+            {
+                Result = false;
+            }
+            return Result;
+        }
+
+        internal bool GetSelected()
+        {
+            bool Result;
+            if (this.GetSelectedMd() != null)
+            {
+                Result = this.GetSelectedMd().Value;
+            }
+            else
+            {
+                Result = false;
+            }
+            return Result;
+        }
+
+        internal double GetHigherValue()
+        {
+            double Result;
+            if (this.GetHigherValueMd() != null)
+            {
+                Result = this.GetHigherValueMd().Value;
+            }
+            else
+            {
+                Result = 0.0d;
+            }
+            return Result;
+        }
+
+        internal bool GetHigherValueExists()
+        {
+            bool Result;
+            if (this.GetHigherValueExistsMd() != null)
+            {
+                Result = this.GetHigherValueExistsMd().Value;
+            }
+            else
+            {
+                Result = false;
+            }
+            return Result;
+        }
+
+        internal double GetLowerValue()
+        {
+            double Result;
+            if (this.GetLowerValueMd() != null)
+            {
+                Result = this.GetLowerValueMd().Value;
+            }
+            else
+            {
+                Result = 0.0d;
+            }
+            return Result;
+        }
+
+        internal bool GetLowerValueExists()
+        {
+            bool Result;
+            if (this.GetLowerValueExistsMd() != null)
+            {
+                Result = this.GetLowerValueExistsMd().Value;
+            }
+            else
+            {
+                Result = false;
+            }
+            return Result;
+        }
+
+        internal bool GetValueExists()
+        {
+            bool Result;
+            if (this.GetValueExistsMd() != null)
+            {
+                Result = this.GetValueExistsMd().Value;
+            }
+            else
+            {
+                Result = false;
+            }
+            return Result;
+        }
+
+        /// <summary>
+        /// Every setter silently drops the value when the child model cannot be found.
+        /// </summary>
+        internal void SetTerm([In] string Value)
+        {
+            if (this.GetTermMd() != null)
+            {
+                this.GetTermMd().Value = Value;
+            }
+        }
+
+        internal void SetName([In] string Value)
+        {
+            if (this.GetNameMd() != null)
+            {
+                this.GetNameMd().Value = Value;
+            }
+        }
+
+        internal void SetUnits([In] string Value)
+        {
+            if (this.GetUnitsMd() != null)
+            {
+                this.GetUnitsMd().Value = Value;
+            }
+        }
+
+        internal void SetUserComments([In] string Value)
+        {
+            if (this.GetUserCommentsMd() != null)
+            {
+                this.GetUserCommentsMd().Value = Value;
+            }
+        }
+
+        internal void SetValue([In] double Value)
+        {
+            if (this.GetValueMd() != null)
+            {
+                this.GetValueMd().Value = Value;
+            }
+            // Only the value setter notifies observers, and it notifies even when the child model
+            // is missing and nothing was stored; the bounds, flags and strings change silently.
+            base.NotifyObservers((IObserverMessage)(new TObserverMessage(default(TObserverEvent), base.GetAddress(), "")));
+        }
+
+        internal void SetPrintUserComments([In] bool Value)
+        {
+            if (this.GetPrintUserCommentsMd() != null)
+            {
+                this.GetPrintUserCommentsMd().Value = Value;
+            }
+        }
+
+        internal void SetSelected([In] bool Value)
+        {
+            if (this.GetSelectedMd() != null)
+            {
+                this.GetSelectedMd().Value = Value;
+            }
+        }
+
+        internal void SetHigherValue([In] double Value)
+        {
+            if (this.GetHigherValueMd() != null)
+            {
+                this.GetHigherValueMd().Value = Value;
+            }
+        }
+
+        internal void SetHigherValueExists([In] bool Value)
+        {
+            if (this.GetHigherValueExistsMd() != null)
+            {
+                this.GetHigherValueExistsMd().Value = Value;
+            }
+        }
+
+        internal void SetLowerValue([In] double Value)
+        {
+            if (this.GetLowerValueMd() != null)
+            {
+                this.GetLowerValueMd().Value = Value;
+            }
+        }
+
+        internal void SetLowerValueExists([In] bool Value)
+        {
+            if (this.GetLowerValueExistsMd() != null)
+            {
+                this.GetLowerValueExistsMd().Value = Value;
+            }
+        }
+
+        internal void SetValueExists([In] bool Value)
+        {
+            if (this.GetValueExistsMd() != null)
+            {
+                this.GetValueExistsMd().Value = Value;
+            }
+        }
+
+        public TKeyRatioComparativeValueModel(TModelManager aModelManager, string aTerm, string aName, string aUnits, double aValue, double aLowerValue, double aHigherValue, bool aValueExists, bool aLowerValueExists, bool aHigherValueExists)
+            : base(aTerm)
+        {
+            // Each child is created with the same address string its getter uses for lookup, so
+            // "term" here must match "term" in GetTermMd; renaming one side makes the getter find
+            // nothing and the property fall back to its default.
+            this.FTermMd = new TStrMd("term", aTerm);
+            // Each child is registered under this model with the model manager, which is what lets
+            // GetModelWithAddress find it by address later.
+            aModelManager.AddModel((TMd)this, (TMd)this.FTermMd);
+            this.FNameMd = new TStrMd("name", aName);
+            aModelManager.AddModel((TMd)this, (TMd)this.FNameMd);
+            this.FValueMd = new TFloatMd("value", aValue);
+            aModelManager.AddModel((TMd)this, (TMd)this.FValueMd);
+            this.FLowerValueMd = new TFloatMd("lo-value", aLowerValue);
+            aModelManager.AddModel((TMd)this, (TMd)this.FLowerValueMd);
+            this.FHigherValueMd = new TFloatMd("hi-value", aHigherValue);
+            aModelManager.AddModel((TMd)this, (TMd)this.FHigherValueMd);
+            // The three existence flags are kept separately from their values, so a value of 0.0
+            // can be told apart from a value that is absent.
+            this.FValueExistsMd = new TBoolMd("value-exist", aValueExists, true);
+            aModelManager.AddModel((TMd)this, (TMd)this.FValueExistsMd);
+            this.FLowerValueExistsMd = new TBoolMd("lo-value-exist", aLowerValueExists, true);
+            aModelManager.AddModel((TMd)this, (TMd)this.FLowerValueExistsMd);
+            this.FHigherValueExistsMd = new TBoolMd("hi-value-exist", aHigherValueExists, true);
+            aModelManager.AddModel((TMd)this, (TMd)this.FHigherValueExistsMd);
+            this.FUnitsMd = new TStrMd("units", aUnits);
+            aModelManager.AddModel((TMd)this, (TMd)this.FUnitsMd);
+            // User comments always start empty and are not taken from a constructor argument.
+            this.FUserCommentsMd = new TStrMd("user-comts", "");
+            aModelManager.AddModel((TMd)this, (TMd)this.FUserCommentsMd);
+            // Printing of user comments starts switched on, and the selection starts off, whatever
+            // the caller passes.
+            this.FPrintUserCommentsMd = new TBoolMd("prt-user-comts", true, true);
+            aModelManager.AddModel((TMd)this, (TMd)this.FPrintUserCommentsMd);
+            this.FSelectedMd = new TBoolMd("sel", false, true);
+            aModelManager.AddModel((TMd)this, (TMd)this.FSelectedMd);
+        }
+        public override void Destroy()
+        {
+            // The Disposed_ guard makes Destroy safe to call more than once; the base is destroyed
+            // only on the first call.
+            if (base.Disposed_ == false)
+            {
+                base.Destroy();
+                base.Disposed_ = true;
+            }
+        }
+
+        /// <summary>
+        /// Observer callbacks are accepted and ignored.
+        /// </summary>
+        public void Changed(IObserverMessage Msg)
+        {
+        }
+
+        public string GetObserverName()
+        {
+            // The name is the model id followed by the runtime type name in brackets, for example
+            // "ROA [TKeyRatioComparativeValueModel]".
+            string Result = this.Id + " [" + this.GetType().Name + "]";
+            return Result;
+        }
+        static TKeyRatioComparativeValueModel()
+        {
+            // Forces the unit's class constructor to run first, so unit-level initialisation is
+            // done before any instance is used.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(KeyRatioComparativeValueModelUnit.Units.KeyRatioComparativeValueModelUnit).TypeHandle);
+        }
+
+        public TKeyRatioComparativeValueModel([In] string Id)
+            : base(Id)
+        {
+        }
+
+        public TKeyRatioComparativeValueModel([In] string Id, [In] string Caption)
+            : base(Id, Caption)
+        {
+        }
+
+        [TIdentifier("CreateXml")]
+        public TKeyRatioComparativeValueModel(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa))] TMd.__n61fe8b8c67aa6043a72eb7fa aElements)
+            : base(ModelElement, FileVersion, aElements)
+        {
+        }
+
+        public TKeyRatioComparativeValueModel()
+        {
+        }
+    }
+}

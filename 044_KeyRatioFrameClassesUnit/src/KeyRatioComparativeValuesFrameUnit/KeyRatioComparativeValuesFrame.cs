@@ -1,0 +1,12 @@
+using Borland.Delphi.Units;
+using Borland.Vcl.Units;
+using KeyRatioComparativeFileModelUnit;
+using KeyRatioUtilityClassesUnit;
+using System.Windows.Forms;
+
+namespace KeyRatioComparativeValuesFrameUnit
+{
+	// Unit KeyRatioComparativeValuesFrameUnit
+
+	public delegate void TComparativeActiveFileChanged(TKeyRatioComparativeFileModel NewFileModel);
+}

@@ -1,0 +1,107 @@
+using MvModelUnit;
+using JalnoTiasIntfUnit;
+using dk.JalnoTia.UI.JalnoTiases.MDStamkortData;
+using BaseDataUnit;
+using FinancialYearsUnit;
+using BaseRecordUnit;
+using KeyRatioTermLibraryUnit;
+using KeyRatioBaseUnit;
+using IdBaseUnit;
+using KeyRatioSNICodeSpecificMain1997Unit;
+using FinancialYearUnit;
+using Borland.Delphi;
+using Borland.Vcl;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using KeyRatioEngineModelUnit.Units;
+
+namespace KeyRatioEngineModelUnit {
+	[TUnitName("KeyRatioEngineModelUnit")]
+	public class TKeyRatioFinancialYearMd : TMd {
+		[TIdentifier("CreateXml")]
+		public TKeyRatioFinancialYearMd(IXMLNode ModelElement, string FileVersion, [DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa)), In] TMd.__n61fe8b8c67aa6043a72eb7fa b) : base(ModelElement, FileVersion, b) {
+		}
+		
+		/// <summary>
+		/// Creates a new year holding child models for the start and end dates, with addresses the
+		/// getters look up later.
+		/// </summary>
+		public TKeyRatioFinancialYearMd(TDateTime aStartDate, TDateTime aEndDate) : base("financial-year") {
+			FStartDate = new TDateMd("start-date", aStartDate);
+			FEndDate = new TDateMd("end-date", aEndDate);
+			AddModel(FStartDate, true);
+			AddModel(FEndDate, true);
+		}
+		
+		/// <summary>
+		/// A year loaded from XML has no cached field, so the child is found by address the first
+		/// time and then cached.
+		/// </summary>
+		internal TDateTime GetEndDate() {
+			TDateTime Result;
+			if (FEndDate == null)
+				FEndDate = (TDateMd)GetModelWithAddress("end-date");
+			Result = FEndDate.Value;
+			return Result;
+		}
+		
+		/// <summary>
+		/// Same lazy lookup as the end date, using the "start-date" address.
+		/// </summary>
+		internal TDateTime GetStartDate() {
+			TDateTime Result;
+			if (FStartDate == null)
+				FStartDate = (TDateMd)GetModelWithAddress("start-date");
+			Result = FStartDate.Value;
+			return Result;
+		}
+		
+		/// <summary>
+		/// Before the getter has cached the child this does nothing, so on a year loaded from XML
+		/// read the date once before setting it.
+		/// </summary>
+		internal void SetEndDate([In] TDateTime Value) {
+			if (FEndDate != null)
+				FEndDate.Value = Value;
+		}
+		
+		internal void SetStartDate([In] TDateTime Value) {
+			if (FStartDate != null)
+				FStartDate.Value = Value;
+		}
+		
+		static TKeyRatioFinancialYearMd() {
+			RuntimeHelpers.RunClassConstructor(typeof(KeyRatioEngineModelUnit.Units.KeyRatioEngineModelUnit).TypeHandle);
+		}
+		
+		internal TDateMd FStartDate;
+		internal TDateMd FEndDate;
+
+		[Browsable(false)]
+		public TDateTime StartDate {
+			get {
+				TDateTime Result = GetStartDate();
+				return Result;
+			}
+
+			[param: In]
+			set {
+				SetStartDate(value);
+			}
+		}
+	
+		[Browsable(false)]
+		public TDateTime EndDate {
+			get {
+				TDateTime Result = GetEndDate();
+				return Result;
+			}
+
+			[param: In]
+			set {
+				SetEndDate(value);
+			}
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using MvModelUnit;
+using Borland.Vcl.Units;
+using KeyRatioEngineModelUnit;
+using KeyRatioResourceStrings;
+using KeyRatioUtilityClassesUnit;
+
+namespace KeyRatioEngineModelUnit
+{
+	/// <summary>
+	/// Indexed list model of years; each constructor only passes its arguments to the base,
+	/// including the XML load path.
+	/// </summary>
+	public class TKeyRatioYearsModel : TIndLstMd
+	{
+		public TKeyRatioYearsModel([In] string Id) : base(Id)
+		{
+		}
+		
+		public TKeyRatioYearsModel([In] string Id, [In] string Caption) : base(Id, Caption)
+		{
+		}
+		
+		[TIdentifier("CreateXml")]
+		public TKeyRatioYearsModel(IXMLNode ModelElement, string FileVersion, [In] TMd.TCreateXmlKind aCreateKind = default(TMd.TCreateXmlKind)) : base(ModelElement, FileVersion, aCreateKind)
+		{
+		}
+		
+		public TKeyRatioYearsModel()
+		{
+		}
+	}
+}

@@ -1,0 +1,496 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+
+
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace KeyRatioXml {
+  [TUnitNameAttribute("KeyRatioXml")]
+  public class TXMLKeyRatioDefaultType: TXMLNodeCollection, IXMLKeyRatioDefaultType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection {
+    /// <summary>
+    /// AddItem with -1 appends at the end; the result can be cast because ItemInterface is set to
+    /// IXMLKeyRatioType in AfterConstruction.
+    /// </summary>
+    protected internal IXMLKeyRatioType Add() {
+      IXMLKeyRatioType Result;
+      Result = ((IXMLKeyRatioType)(this.AddItem(-1)));
+      return Result;
+    }
+
+    IXMLKeyRatioType IXMLKeyRatioDefaultType.Add() {
+      return this.Add();
+    }
+
+    /// <summary>
+    /// Index is handed straight to AddItem, which places the new KeyRatio there; -1 behaves like
+    /// Add.
+    /// </summary>
+    protected internal IXMLKeyRatioType Insert([System.Runtime.InteropServices.In] int Index) {
+      IXMLKeyRatioType Result;
+      Result = ((IXMLKeyRatioType)(this.AddItem(Index)));
+      return Result;
+    }
+
+    IXMLKeyRatioType IXMLKeyRatioDefaultType.Insert(int Index) {
+      return this.Insert(Index);
+    }
+
+    /// <summary>
+    /// These registrations must happen before base.AfterConstruction so the base can create
+    /// existing KeyRatio children as TXMLKeyRatioType and take ItemTag as the tag for new items.
+    /// </summary>
+    public override void AfterConstruction() {
+      this.RegisterChildNode("KeyRatio", TXMLKeyRatioType.ClassRef.Instance, "");
+      this.ItemTag = "KeyRatio";
+      this.ItemInterface = typeof(IXMLKeyRatioType);
+      base.AfterConstruction();
+    }
+
+    /// <summary>
+    /// Wraps an existing DOM node inside OwnerDoc with AParentNode as its parent.
+    /// </summary>
+    public TXMLKeyRatioDefaultType([System.Runtime.InteropServices.In] IDOMNode ADOMNode, [System.Runtime.InteropServices.In] TXMLNode AParentNode, [System.Runtime.InteropServices.In] Borland.Vcl.TXMLDocument OwnerDoc)
+      : base(ADOMNode, AParentNode, OwnerDoc) {
+    }
+
+    /// <summary>
+    /// Exposed under the identifier CreateHosted; it builds the node hosted by HostNode in the way
+    /// HostKind selects.
+    /// </summary>
+    [TIdentifierAttribute("CreateHosted")]
+    public TXMLKeyRatioDefaultType(TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TXMLNode.THostKind.Default)] TXMLNode.THostKind HostKind)
+      : base(HostNode, HostKind) {
+    }
+
+    /// <summary>
+    /// The getter reads the version attribute node and returns its text, while the setter goes
+    /// through SetAttribute, which turns the string into an OleVariant.
+    /// </summary>
+    string IXMLKeyRatioDefaultType.Version {
+      get {
+        string Result = ((string)(((Borland.Vcl.TXMLNode)this).AttributeNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("version")).GetText()));
+        return Result;
+      }
+      set {
+        this.SetAttribute("version", OleVariantHelper.op_Implicit(value));
+      }
+    }
+
+    /// <summary>
+    /// Read-only index into the item list; the node found there is cast to IXMLKeyRatioType, which
+    /// relies on every item being a registered KeyRatio child.
+    /// </summary>
+    IXMLKeyRatioType IXMLKeyRatioDefaultType.this[int Index] {
+      get {
+        IXMLKeyRatioType Result = ((IXMLKeyRatioType)(this.List.GetNode(OleVariantHelper.op_Implicit(Index))));
+        return Result;
+      }
+    }
+
+    protected internal int GetCount() {
+      int Result = base.GetCount();
+      return Result;
+    }
+
+    int IXMLNodeCollection.GetCount() {
+      return this.GetCount();
+    }
+
+    protected internal Borland.Vcl.IXMLNode GetNode(int Index) {
+      Borland.Vcl.IXMLNode Result = base.GetNode(Index);
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNodeCollection.GetNode(int Index) {
+      return this.GetNode(Index);
+    }
+
+    protected internal void Clear() {
+      base.Clear();
+    }
+
+    void IXMLNodeCollection.Clear() {
+      this.Clear();
+    }
+
+    protected internal void Delete(int Index) {
+      base.Delete(Index);
+    }
+
+    void IXMLNodeCollection.Delete(int Index) {
+      this.Delete(Index);
+    }
+
+    protected internal int Remove([System.Runtime.InteropServices.In] Borland.Vcl.IXMLNode AItem) {
+      int Result = base.Remove(AItem);
+      return Result;
+    }
+
+    int IXMLNodeCollection.Remove(Borland.Vcl.IXMLNode AItem) {
+      return this.Remove(AItem);
+    }
+
+    [return: OleVariant()]
+    protected internal object GetAttribute([System.Runtime.InteropServices.In] string AttrName) {
+      object Result = base.GetAttribute(AttrName);
+      return Result;
+    }
+
+    object IXMLNode.GetAttribute(string AttrName) {
+      return this.GetAttribute(AttrName);
+    }
+
+    protected internal Borland.Vcl.IXMLNodeList GetAttributeNodes() {
+      Borland.Vcl.IXMLNodeList Result = base.GetAttributeNodes();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNodeList IXMLNode.GetAttributeNodes() {
+      return this.GetAttributeNodes();
+    }
+
+    protected internal Borland.Vcl.IXMLNodeList GetChildNodes() {
+      Borland.Vcl.IXMLNodeList Result = base.GetChildNodes();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNodeList IXMLNode.GetChildNodes() {
+      return this.GetChildNodes();
+    }
+
+    [return: OleVariant()]
+    protected internal object GetChildValue([System.Runtime.InteropServices.In] [OleVariant()] object IndexOrName) {
+      object Result = base.GetChildValue(IndexOrName);
+      return Result;
+    }
+
+    object IXMLNode.GetChildValue(object IndexOrName) {
+      return this.GetChildValue(IndexOrName);
+    }
+
+    protected internal Borland.Vcl.IXMLNodeCollection GetCollection() {
+      Borland.Vcl.IXMLNodeCollection Result = base.GetCollection();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNodeCollection IXMLNode.GetCollection() {
+      return this.GetCollection();
+    }
+
+    protected internal Borland.Vcl.IDOMNode GetDOMNode() {
+      Borland.Vcl.IDOMNode Result = base.GetDOMNode();
+      return Result;
+    }
+
+    Borland.Vcl.IDOMNode IXMLNode.GetDOMNode() {
+      return this.GetDOMNode();
+    }
+
+    protected internal bool GetHasChildNodes() {
+      bool Result = base.GetHasChildNodes();
+      return Result;
+    }
+
+    bool IXMLNode.GetHasChildNodes() {
+      return this.GetHasChildNodes();
+    }
+
+    protected internal bool GetIsTextElement() {
+      bool Result = base.GetIsTextElement();
+      return Result;
+    }
+
+    bool IXMLNode.GetIsTextElement() {
+      return this.GetIsTextElement();
+    }
+
+    protected internal string GetLocalName() {
+      string Result = base.GetLocalName();
+      return Result;
+    }
+
+    string IXMLNode.GetLocalName() {
+      return this.GetLocalName();
+    }
+
+    protected internal string GetNamespaceURI() {
+      string Result = base.GetNamespaceURI();
+      return Result;
+    }
+
+    string IXMLNode.GetNamespaceURI() {
+      return this.GetNamespaceURI();
+    }
+
+    protected internal string GetNodeName() {
+      string Result = base.GetNodeName();
+      return Result;
+    }
+
+    string IXMLNode.GetNodeName() {
+      return this.GetNodeName();
+    }
+
+    protected internal Borland.Vcl.TNodeType GetNodeType() {
+      Borland.Vcl.TNodeType Result = base.GetNodeType();
+      return Result;
+    }
+
+    Borland.Vcl.TNodeType IXMLNode.GetNodeType() {
+      return this.GetNodeType();
+    }
+
+    [return: OleVariant()]
+    protected internal object GetNodeValue() {
+      object Result = base.GetNodeValue();
+      return Result;
+    }
+
+    object IXMLNode.GetNodeValue() {
+      return this.GetNodeValue();
+    }
+
+    protected internal Borland.Vcl.IXMLDocument GetOwnerDocument() {
+      Borland.Vcl.IXMLDocument Result = base.GetOwnerDocument();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLDocument IXMLNode.GetOwnerDocument() {
+      return this.GetOwnerDocument();
+    }
+
+    protected internal Borland.Vcl.IXMLNode GetParentNode() {
+      Borland.Vcl.IXMLNode Result = base.GetParentNode();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNode.GetParentNode() {
+      return this.GetParentNode();
+    }
+
+    protected internal string GetPrefix() {
+      string Result = base.GetPrefix();
+      return Result;
+    }
+
+    string IXMLNode.GetPrefix() {
+      return this.GetPrefix();
+    }
+
+    protected internal bool GetReadOnly() {
+      bool Result = base.GetReadOnly();
+      return Result;
+    }
+
+    bool IXMLNode.GetReadOnly() {
+      return this.GetReadOnly();
+    }
+
+    protected internal string GetText() {
+      string Result = base.GetText();
+      return Result;
+    }
+
+    string IXMLNode.GetText() {
+      return this.GetText();
+    }
+
+    protected internal string GetXML() {
+      string Result = base.GetXML();
+      return Result;
+    }
+
+    string IXMLNode.GetXML() {
+      return this.GetXML();
+    }
+
+    protected internal void SetAttribute([System.Runtime.InteropServices.In] string AttrName, [System.Runtime.InteropServices.In] [OleVariant()] object Value) {
+      base.SetAttribute(AttrName, Value);
+    }
+
+    void IXMLNode.SetAttribute(string AttrName, object Value) {
+      this.SetAttribute(AttrName, Value);
+    }
+
+    protected internal void SetChildValue([System.Runtime.InteropServices.In] [OleVariant()] object IndexOrName, [System.Runtime.InteropServices.In] [OleVariant()] object Value) {
+      base.SetChildValue(IndexOrName, Value);
+    }
+
+    void IXMLNode.SetChildValue(object IndexOrName, object Value) {
+      this.SetChildValue(IndexOrName, Value);
+    }
+
+    protected internal void SetNodeValue([System.Runtime.InteropServices.In] [OleVariant()] object Value) {
+      base.SetNodeValue(Value);
+    }
+
+    void IXMLNode.SetNodeValue(object Value) {
+      this.SetNodeValue(Value);
+    }
+
+    protected internal void SetReadOnly([System.Runtime.InteropServices.In] bool Value) {
+      base.SetReadOnly(Value);
+    }
+
+    void IXMLNode.SetReadOnly(bool Value) {
+      this.SetReadOnly(Value);
+    }
+
+    protected internal void SetText([System.Runtime.InteropServices.In] string Value) {
+      base.SetText(Value);
+    }
+
+    void IXMLNode.SetText(string Value) {
+      this.SetText(Value);
+    }
+
+    protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.In] string TagName, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index) {
+      Borland.Vcl.IXMLNode Result = base.AddChild(TagName, Index);
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNode.AddChild(string TagName, int Index) {
+      return this.AddChild(TagName, Index);
+    }
+
+    /// <summary>
+    /// Namespace-aware overload; the namespace URI and GenPrefix pass straight to the base, and
+    /// Index -1 appends.
+    /// </summary>
+    Borland.Vcl.IXMLNode IXMLNode.AddChild([System.Runtime.InteropServices.In] string TagName, [System.Runtime.InteropServices.In] string NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index) {
+      Borland.Vcl.IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
+      return Result;
+    }
+
+    protected internal Borland.Vcl.IXMLNode CloneNode(bool Deep) {
+      Borland.Vcl.IXMLNode Result = base.CloneNode(Deep);
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNode.CloneNode(bool Deep) {
+      return this.CloneNode(Deep);
+    }
+
+    protected internal void DeclareNamespace([System.Runtime.InteropServices.In] string Prefix, [System.Runtime.InteropServices.In] string URI) {
+      base.DeclareNamespace(Prefix, URI);
+    }
+
+    void IXMLNode.DeclareNamespace(string Prefix, string URI) {
+      this.DeclareNamespace(Prefix, URI);
+    }
+
+    protected internal string FindNamespaceURI([System.Runtime.InteropServices.In] string TagOrPrefix) {
+      string Result = base.FindNamespaceURI(TagOrPrefix);
+      return Result;
+    }
+
+    string IXMLNode.FindNamespaceURI(string TagOrPrefix) {
+      return this.FindNamespaceURI(TagOrPrefix);
+    }
+
+    protected internal Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.In] string NamespaceURI) {
+      Borland.Vcl.IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI) {
+      return this.FindNamespaceDecl(NamespaceURI);
+    }
+
+    [return: OleVariant()]
+    protected internal object GetAttributeNS([System.Runtime.InteropServices.In] string AttrName, [System.Runtime.InteropServices.In] string NamespaceURI) {
+      object Result = base.GetAttributeNS(AttrName, NamespaceURI);
+      return Result;
+    }
+
+    object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
+      return this.GetAttributeNS(AttrName, NamespaceURI);
+    }
+
+    protected internal bool HasAttribute([System.Runtime.InteropServices.In] string Name) {
+      bool Result = base.HasAttribute(Name);
+      return Result;
+    }
+
+    bool IXMLNode.HasAttribute(string Name) {
+      return this.HasAttribute(Name);
+    }
+
+    /// <summary>
+    /// Namespace-aware HasAttribute; it calls the base directly because no protected wrapper exists
+    /// for this overload.
+    /// </summary>
+    bool IXMLNode.HasAttribute([System.Runtime.InteropServices.In] string Name, [System.Runtime.InteropServices.In] string NamespaceURI) {
+      bool Result = base.HasAttribute(Name, NamespaceURI);
+      return Result;
+    }
+
+    protected internal Borland.Vcl.IXMLNode NextSibling() {
+      Borland.Vcl.IXMLNode Result = base.NextSibling();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNode.NextSibling() {
+      return this.NextSibling();
+    }
+
+    protected internal void Normalize() {
+      base.Normalize();
+    }
+
+    void IXMLNode.Normalize() {
+      this.Normalize();
+    }
+
+    protected internal Borland.Vcl.IXMLNode PreviousSibling() {
+      Borland.Vcl.IXMLNode Result = base.PreviousSibling();
+      return Result;
+    }
+
+    Borland.Vcl.IXMLNode IXMLNode.PreviousSibling() {
+      return this.PreviousSibling();
+    }
+
+    protected internal void Resync() {
+      base.Resync();
+    }
+
+    void IXMLNode.Resync() {
+      this.Resync();
+    }
+
+    protected internal void SetAttributeNS([System.Runtime.InteropServices.In] string AttrName, [System.Runtime.InteropServices.In] string NamespaceURI, [System.Runtime.InteropServices.In] [OleVariant()] object Value) {
+      base.SetAttributeNS(AttrName, NamespaceURI, Value);
+    }
+
+    void IXMLNode.SetAttributeNS(string AttrName, string NamespaceURI, object Value) {
+      this.SetAttributeNS(AttrName, NamespaceURI, Value);
+    }
+
+    /// <summary>
+    /// String form of the transform: the result comes back through output.
+    /// </summary>
+    protected internal void TransformNode([System.Runtime.InteropServices.In] Borland.Vcl.IXMLNode stylesheet, ref string output) {
+      base.TransformNode(stylesheet, ref output);
+    }
+
+    /// <summary>
+    /// The document overload writes into the given XML document rather than a string, calling the
+    /// base directly as there is no wrapper for it.
+    /// </summary>
+    void IXMLNode.TransformNode([System.Runtime.InteropServices.In] Borland.Vcl.IXMLNode stylesheet, [System.Runtime.InteropServices.In] Borland.Vcl.IXMLDocument output) {
+      base.TransformNode(stylesheet, output);
+    }
+
+    /// <summary>
+    /// Runs the unit class constructor so unit-level initialisation is done before this type is
+    /// first used.
+    /// </summary>
+    static TXMLKeyRatioDefaultType() {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(KeyRatioXml.Units.KeyRatioXml).TypeHandle);
+    }
+  }
+}

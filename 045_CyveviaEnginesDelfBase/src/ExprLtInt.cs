@@ -1,0 +1,15 @@
+namespace Cyvevia.Engines.Delf.Base
+{
+	/// <summary>
+	/// Integer less-than, giving 1 or 0.
+	/// </summary>
+	public class ExprLtInt : ExprBinOp
+	{
+		public ExprLtInt(Expr l, Expr r) : base(l, r) {}
+		
+		protected internal override Value subClassEval(Value lv, Value rv)
+		{
+		    return ValueInt.New(lv.Int < rv.Int);
+		}
+	}
+} // End of namespace Cyvevia.Engines.Delf.Base

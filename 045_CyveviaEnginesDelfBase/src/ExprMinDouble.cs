@@ -1,0 +1,17 @@
+namespace Cyvevia.Engines.Delf.Base
+{
+	using System;
+
+	/// <summary>
+	/// On equal values the right operand is returned.
+	/// </summary>
+	public class ExprMinDouble : ExprBinOp
+	{
+		public ExprMinDouble(Expr l, Expr r) : base(l, r) {}
+		
+		protected internal override Value subClassEval(Value lv, Value rv)
+		{
+		    return lv.Double < rv.Double ? lv : rv;
+		}
+	}
+} // End of namespace Cyvevia.Engines.Delf.Base

@@ -1,0 +1,30 @@
+namespace KeyRatioNorUnit.Units
+{
+using Borland.Delphi.Units;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+
+public sealed class KeyRatioNorUnit
+{
+    static KeyRatioNorUnit()
+    {
+        // Queues Finalization for shutdown, then starts with no buffer.
+        Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(Finalization);
+        ResetTermsBuffer();
+    }
+
+    public static void Finalization()
+    {
+        // FreeAndNil needs a ref to an object variable, so the buffer is copied out, freed, and
+        // the nulled result written back.
+        object buffer = TKeyRatioNorUtils.TermsBuffer;
+        SysUtils.FreeAndNil(ref buffer);
+        TKeyRatioNorUtils.TermsBuffer = buffer as TObjectList;
+    }
+    
+    public static void ResetTermsBuffer()
+    {
+        TKeyRatioNorUtils.TermsBuffer = null;
+    }
+}
+}

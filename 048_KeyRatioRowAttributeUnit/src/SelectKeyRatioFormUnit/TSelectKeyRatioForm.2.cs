@@ -1,0 +1,10 @@
+namespace SelectKeyRatioFormUnit
+{
+    using Borland.Delphi;
+    using Borland.Vcl;
+
+    [TUnitNameAttribute("SelectKeyRatioFormUnit")]
+    public partial class TSelectKeyRatioForm : TForm
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Borland.Vcl;
+using Borland.Delphi;
+
+namespace ExternalDocumentEditEmbeddedDocumentFormUnit
+{
+    /// <summary>
+    /// Form for editing an embedded external document.
+    /// </summary>
+    public class TExternalDocumentEditEmbeddedDocumentForm : TForm
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Borland.Vcl;
+using Borland.Delphi;
+
+namespace ExternalDocumentSnapshotXml
+{
+    public partial class TXMLChildlistType : TXMLNodeCollection, IXMLChildlistType, IXMLNode, IXMLNodeCollection
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Borland.Vcl;
+using ExternalDocumentInterfaceUnit;
+using Borland.Delphi;
+
+namespace WordHandlerUnit
+{
+    public partial class TWordHandler : TDataModule, ISpecialExtensionHandler
+    {
+    }
+}

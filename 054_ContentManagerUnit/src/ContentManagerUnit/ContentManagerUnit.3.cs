@@ -1,0 +1,211 @@
+namespace ContentManagerUnit
+{
+using System;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+[Borland.Delphi.TUnitNameAttribute("ContentManagerUnit")]
+public partial class TContentManager : System.IDisposable
+{
+    /// <summary>
+    /// Class-reference type for the content manager; its constructor entry builds a new manager,
+    /// separate from the one GetInstance returns.
+    /// </summary>
+    [System.CLSCompliant(false)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class MetaTContentManager : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+        public MetaTContentManager()
+        {
+            FInstanceTypeHandle = typeof(TContentManager).TypeHandle;
+        }
+
+        protected internal virtual object __n44d8890f883820620ec58307()
+        {
+            object Result = new TContentManager();
+            return Result;
+        }
+        
+        /// <summary>
+        /// Forces the manager's static constructor to run whenever this metaclass is first touched.
+        /// </summary>
+        static MetaTContentManager()
+        {
+            Instance = new MetaTContentManager();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TContentManager).TypeHandle);
+        }
+
+        private static readonly MetaTContentManager Instance;
+    }
+}
+
+[Borland.Delphi.TUnitNameAttribute("ContentManagerUnit")]
+public partial class TFileObj
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [System.CLSCompliant(false)]
+    public class MetaTFileObj : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+        public MetaTFileObj()
+        {
+            FInstanceTypeHandle = typeof(TFileObj).TypeHandle;
+        }
+
+        /// <summary>
+        /// Builds a content item; Hidden and DynamicCreate default to false when they are not
+        /// given.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(int Level, bool IsMenu, string Code, string Text, bool ValidDoc, string HelpContext, TEngineType TypeOfEngine, bool HasQuery, bool IsCaseParent, bool IsCaseDoc, string Modules, bool Demo, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool Hidden, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool DynamicCreate)
+        {
+            object Result = new TFileObj(Level, IsMenu, Code, Text, ValidDoc, HelpContext, TypeOfEngine, HasQuery, IsCaseParent, IsCaseDoc, Modules, Demo, Hidden, DynamicCreate);
+            return Result;
+        }
+        
+        static MetaTFileObj()
+        {
+            Instance = new MetaTFileObj();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFileObj).TypeHandle);
+        }
+
+        private static readonly MetaTFileObj Instance;
+    }
+}
+
+[Borland.Delphi.TUnitNameAttribute("ContentManagerUnit")]
+public partial class TTip
+{
+    [System.CLSCompliant(false)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class MetaTTip : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+        public MetaTTip()
+        {
+            FInstanceTypeHandle = typeof(TTip).TypeHandle;
+        }
+
+        /// <summary>
+        /// Builds a tip from two integers passed straight to the TTip constructor.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(int Msg, int Help)
+        {
+            object Result = new TTip(Msg, Help);
+            return Result;
+        }
+        
+        static MetaTTip()
+        {
+            Instance = new MetaTTip();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TTip).TypeHandle);
+        }
+
+        private static readonly MetaTTip Instance;
+    }
+}
+
+internal partial class TObserverHelper
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [System.CLSCompliant(false)]
+    public class MetaTObserverHelper : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+        public MetaTObserverHelper()
+        {
+            FInstanceTypeHandle = typeof(TObserverHelper).TypeHandle;
+        }
+
+        /// <summary>
+        /// Wraps a notify callback in an observer helper object.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(TNotifyEvent Callback)
+        {
+            object Result = new TObserverHelper(Callback);
+            return Result;
+        }
+        
+        static MetaTObserverHelper()
+        {
+            Instance = new MetaTObserverHelper();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TObserverHelper).TypeHandle);
+        }
+
+        private static readonly MetaTObserverHelper Instance;
+    }
+}
+
+[Borland.Delphi.TUnitNameAttribute("ContentManagerUnit")]
+public partial class TContentManagerException : System.Exception
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [System.CLSCompliant(false)]
+    public class MetaTContentManagerException : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+        public MetaTContentManagerException()
+        {
+            FInstanceTypeHandle = typeof(TContentManagerException).TypeHandle;
+        }
+
+        public virtual object __n44d8890f883820620ec58307()
+        {
+            object Result = new TContentManagerException();
+            return Result;
+        }
+
+        /// <summary>
+        /// Three entry points mirror the standard exception constructors: none, message, and
+        /// message with inner exception.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(string message)
+        {
+            object Result = new TContentManagerException(message);
+            return Result;
+        }
+
+        public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+        {
+            object Result = new TContentManagerException(message, innerException);
+            return Result;
+        }
+        
+        static MetaTContentManagerException()
+        {
+            Instance = new MetaTContentManagerException();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TContentManagerException).TypeHandle);
+        }
+
+        private static readonly MetaTContentManagerException Instance;
+    }
+}
+
+[Borland.Delphi.TUnitNameAttribute("ContentManagerUnit")]
+public partial class TModuleDescription
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [System.CLSCompliant(false)]
+    public class MetaTModuleDescription : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+        public MetaTModuleDescription()
+        {
+            FInstanceTypeHandle = typeof(TModuleDescription).TypeHandle;
+        }
+
+        /// <summary>
+        /// Builds a module description from an index, a number and a name.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(int IndexNo, int Number, string Name)
+        {
+            object Result = new TModuleDescription(IndexNo, Number, Name);
+            return Result;
+        }
+        
+        static MetaTModuleDescription()
+        {
+            Instance = new MetaTModuleDescription();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TModuleDescription).TypeHandle);
+        }
+
+        private static readonly MetaTModuleDescription Instance;
+    }
+}
+
+}

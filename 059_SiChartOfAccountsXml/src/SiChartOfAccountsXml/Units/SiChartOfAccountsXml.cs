@@ -1,0 +1,71 @@
+namespace SiChartOfAccountsXml.Units
+{
+    using System.IO;
+    using System.ComponentModel;
+    using Borland.Delphi;
+    using Borland.Vcl;
+    using Borland.Vcl.Units;
+    
+    public sealed class SiChartOfAccountsXml
+    {
+        public const string TargetNamespace = "";
+        
+        public const string COATypeStandard = "STANDARD";
+        
+        public const string COATypeUser = "USER";
+        
+        /// <summary>
+        /// Binds the document root element "structured-info" to the typed interface.
+        /// </summary>
+        public static IXMLStructuredinfoType GetChartOfAccountsXml(Borland.Vcl.IXMLDocument Doc) {
+            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(Doc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
+            return Result;
+        }
+        
+        public static IXMLMetadataType GetChartOfAccountsMetaData(string XmlStr) {
+            // A null owner means the document lives through interface references, not through a
+            // component owner.
+            Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+            XmlDoc.GetXML().Text = XmlStr;
+            // The document has to be active before a binding can read the text just assigned.
+            XmlDoc.SetActive(true);
+            IXMLMetadataType Result = ((IXMLMetadataType)(XmlDoc.GetDocBinding("meta-data", TXMLMetadataType.c.y, "")));
+            return Result;
+        }
+        
+        public static IXMLStructuredinfoType LoadChartOfAccountsXml([System.Runtime.InteropServices.InAttribute] string FileName) {
+            // Parses the file right away; a missing or malformed file throws here.
+            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(XmlDoc.LoadXMLDocument(FileName).GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
+            return Result;
+        }
+        
+        public static IXMLStructuredinfoType LoadStreamChartOfAccountsXml([System.Runtime.InteropServices.InAttribute] TStream Stream) {
+            Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+            // xetUnknown lets the parser detect the encoding from the stream content.
+            XmlDoc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
+            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(XmlDoc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
+            return Result;
+        }
+        
+        public static IXMLStructuredinfoType NewChartOfAccountsXml() {
+            // Creates an empty version "1.0" document whose root is created as "structured-info".
+            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(XmlDoc.NewXMLDocument("1.0").GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
+            return Result;
+        }
+        
+        public static void Initialization() {
+        }
+        
+        static SiChartOfAccountsXml() {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SiChartOfAccountsXml).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlDom).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlDoc).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlIntf).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Variants).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            SiChartOfAccountsXml.Initialization();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace siCars
+{
+[Borland.Delphi.TUnitNameAttribute("siCars")]
+public partial class TNorneFenEvalExpresson : System.IDisposable
+{
+}
+}

@@ -1,0 +1,185 @@
+using System;
+using Borland.Delphi.Units;
+using LoopIteratorInterfaceUnit;
+
+namespace LoopIteratorStackUnit
+{
+    namespace Units
+    {
+        [Borland.Delphi.TUnitNameAttribute(@"LoopIteratorStackUnit")]
+        public static class LoopIteratorStackUnit
+        {
+            static LoopIteratorStackUnit()
+            {
+            }
+        }
+    } // namespace Units
+
+    [Borland.Delphi.TUnitNameAttribute(@"LoopIteratorStackUnit")]
+    public partial class TLoopIteratorStack : IDisposable
+    {
+        protected internal bool Disposed_ = false;
+
+        internal Borland.Vcl.IInterfaceList FList;
+
+
+        public TLoopIteratorStack()
+        {
+            FList = new Borland.Vcl.TInterfaceList();
+        }
+
+        /// <summary>
+        /// Only drops the reference to the list; the iterators in it are not released here. The
+        /// stack cannot be used after disposal.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (!(Disposed_))
+            {
+                FList = null;
+                Disposed_ = true;
+            }
+        }
+
+        /// <summary>
+        /// The new iterator goes to the end of the list, and the end is the top of the stack.
+        /// </summary>
+        public void push(ILoopIterator LoopIterator)
+        {
+            FList.Add(LoopIterator);
+        }
+
+        /// <summary>
+        /// peek runs first, so popping an empty stack throws before anything is deleted.
+        /// </summary>
+        public ILoopIterator pop()
+        {
+            ILoopIterator result = peek();
+            // Count - 1 is the same top index that peek just read, so the item removed is the one
+            // returned.
+            FList.Delete(Count - 1);
+            return result;
+        }
+
+        /// <summary>
+        /// Returns the top without removing it. Throws on an empty stack instead of returning null,
+        /// so callers should check Count first.
+        /// </summary>
+        public ILoopIterator peek()
+        {
+            ILoopIterator result;
+            if (FList.GetCount() != 0)
+            {
+                result = this[FList.GetCount() - 1];
+            }
+            else
+            {
+                // The message names a different class from this one; search for this exact text
+                // when tracing the error.
+                throw new System.Exception("TAddressLoopIteratorStack.Peek error");
+            }
+
+            return result;
+        }
+
+        [System.Runtime.CompilerServices.IndexerName("Items")]
+        [System.ComponentModel.Browsable(false)]
+        public ILoopIterator this[int I]
+        {
+            get
+            {
+                // No range check here; an index outside 0..Count-1 fails inside the list.
+                ILoopIterator result = (ILoopIterator)(FList.Get(I));
+                return result;
+            }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public int Count
+        {
+            get
+            {
+                int result = FList.GetCount();
+                return result;
+            }
+        }
+
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free((object)(this));
+        }
+
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        {
+            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType((object)(this));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static string ClassName(MetaClass Self)
+        {
+            string result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
+        {
+            bool result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
+        {
+            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static Type ClassInfo(MetaClass Self)
+        {
+            Type result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        {
+            bool result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
+        {
+            System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
+        {
+            string result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return result;
+        }
+
+        public object FieldAddress([System.Runtime.InteropServices.In] string AName)
+        {
+            object result = Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
+            return result;
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch((object)(this), ref Message);
+        }
+
+        static TLoopIteratorStack()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.LoopIteratorStackUnit).TypeHandle);
+        }
+    }
+} // namespace LoopIteratorStackUnit

@@ -1,0 +1,132 @@
+using System;
+using Borland.Delphi.Units;
+using DataProviderItemInterfaceUnit;
+
+namespace ProviderAndIdUnit
+{
+    namespace Units
+    {
+        [Borland.Delphi.TUnitNameAttribute(@"ProviderAndIdUnit")]
+        public static class ProviderAndIdUnit
+        {
+            static ProviderAndIdUnit()
+            {
+            }
+        }
+    } // namespace Units
+
+    [Borland.Delphi.TUnitNameAttribute(@"ProviderAndIdUnit")]
+    public partial class TProviderAndId
+    {
+        internal string FProviderId;
+        internal IDataProviderItem FDataProviderItem;
+
+
+        /// <summary>
+        /// Neither argument is checked, so null values are stored as given.
+        /// </summary>
+        public TProviderAndId(string ProviderId, IDataProviderItem DataProviderItem)
+        {
+            FProviderId = ProviderId;
+            FDataProviderItem = DataProviderItem;
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string ProviderId
+        {
+            get
+            {
+                string result = FProviderId;
+                return result;
+            }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public IDataProviderItem DataProviderItem
+        {
+            get
+            {
+                IDataProviderItem result = FDataProviderItem;
+                return result;
+            }
+        }
+
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free((object)(this));
+        }
+
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        {
+            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType((object)(this));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static string ClassName(MetaClass Self)
+        {
+            string result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
+        {
+            bool result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
+        {
+            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static Type ClassInfo(MetaClass Self)
+        {
+            Type result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        {
+            bool result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
+        {
+            System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
+        {
+            string result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return result;
+        }
+
+        public object FieldAddress([System.Runtime.InteropServices.In] string AName)
+        {
+            object result = Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
+            return result;
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch((object)(this), ref Message);
+        }
+
+        static TProviderAndId()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.ProviderAndIdUnit).TypeHandle);
+        }
+    }
+} // namespace ProviderAndIdUnit

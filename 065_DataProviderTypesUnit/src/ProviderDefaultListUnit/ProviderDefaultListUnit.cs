@@ -1,0 +1,172 @@
+using System;
+using Borland.Delphi.Units;
+
+namespace ProviderDefaultListUnit
+{
+    namespace Units
+    {
+        [Borland.Delphi.TUnitNameAttribute(@"ProviderDefaultListUnit")]
+        public static class ProviderDefaultListUnit
+        {
+            static ProviderDefaultListUnit()
+            {
+            }
+        }
+    } // namespace Units
+
+    [Borland.Delphi.TUnitNameAttribute(@"ProviderDefaultListUnit")]
+    public partial class TProviderDefaultList : IDisposable
+    {
+        protected internal bool Disposed_ = false;
+
+        internal Borland.Vcl.TStringList FList;
+        internal string FProviderId;
+        internal string FFactoryId;
+
+
+        /// <summary>
+        /// The list is created here and owned by this object; Dispose frees it.
+        /// </summary>
+        public TProviderDefaultList([System.Runtime.InteropServices.In] string ProviderId, [System.Runtime.InteropServices.In] string FactoryId)
+        {
+            FProviderId = ProviderId;
+            FFactoryId = FactoryId;
+            FList = new Borland.Vcl.TStringList();
+        }
+
+        /// <summary>
+        /// The Disposed_ flag makes repeated calls harmless, so the list is freed only once.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (!(Disposed_))
+            {
+                ((Borland.Vcl.TStrings)(FList)).Free();
+                Disposed_ = true;
+            }
+        }
+
+        /// <summary>
+        /// Writing the same name again replaces the earlier value instead of adding a duplicate
+        /// entry.
+        /// </summary>
+        public void Add(string Name, string Value)
+        {
+            ((Borland.Vcl.TStrings)(FList)).set_Values(Name, Value);
+        }
+
+        /// <summary>
+        /// Use this to tell a missing name apart from a name stored with an empty value, because
+        /// GetValue returns an empty string in both cases.
+        /// </summary>
+        public bool ExistsValue(string Name)
+        {
+            bool result = ((Borland.Vcl.TStrings)(FList)).IndexOfName(Name) > -1;
+            return result;
+        }
+
+        public string GetValue(string Name)
+        {
+            string result = ((Borland.Vcl.TStrings)(FList)).get_Values(Name);
+            return result;
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string ProviderId
+        {
+            get
+            {
+                string result = FProviderId;
+                return result;
+            }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public string FactoryId
+        {
+            get
+            {
+                string result = FFactoryId;
+                return result;
+            }
+        }
+
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free((object)(this));
+        }
+
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        {
+            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType((object)(this));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static string ClassName(MetaClass Self)
+        {
+            string result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
+        {
+            bool result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
+        {
+            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static Type ClassInfo(MetaClass Self)
+        {
+            Type result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        {
+            bool result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
+        {
+            System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+            return result;
+        }
+
+        [Borland.Delphi.TMethodAttribute(4u)]
+        public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
+        {
+            string result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+            return result;
+        }
+
+        public object FieldAddress([System.Runtime.InteropServices.In] string AName)
+        {
+            object result = Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
+            return result;
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch((object)(this), ref Message);
+        }
+
+        static TProviderDefaultList()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.ProviderDefaultListUnit).TypeHandle);
+        }
+    }
+} // namespace ProviderDefaultListUnit

@@ -1,0 +1,25 @@
+using System;
+using Borland.Vcl;
+namespace AccountRowManagerImagesUnit
+{
+  using Classes;
+  using Windows;
+  using Messages;
+  using AccountRowManagerResourceImages;
+
+  public partial class TAccountRowManagerImages
+  {
+
+    public partial class TIndexMap : IDisposable
+    {
+    }
+  }
+
+  /// <summary>
+  /// A test class for TAccountRowManagerImages. It is declared beside the images class in the same
+  /// unit.
+  /// </summary>
+  public class TAccountRowManagerImagesTest
+  {
+  }
+}

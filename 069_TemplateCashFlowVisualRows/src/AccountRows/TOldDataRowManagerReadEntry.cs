@@ -1,0 +1,14 @@
+using Borland.Vcl;
+using StorageTypes;
+using StorageXmlIndexUnit;
+using XMLHelper;
+namespace AccountRows {
+	/// <summary>
+	/// Read entry for the old data row manager; its reading is left to the TStorageReadEntry base.
+	/// </summary>
+	public class TOldDataRowManagerReadEntry : TStorageReadEntry {
+		public TOldDataRowManagerReadEntry(IXMLEntryType aIndexNode, TStorageMetaData MetaData) : base(aIndexNode, MetaData) {
+		}
+	} /* TOldDataRowManagerReadEntry */
+
+} /* AccountRows */

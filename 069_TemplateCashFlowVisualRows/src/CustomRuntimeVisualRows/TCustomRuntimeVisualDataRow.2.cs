@@ -1,0 +1,37 @@
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using MvCustomEditModuleUnit;
+using RowUnit;
+using AccountRowIntervalUnit;
+using CurrencyManagerUnit;
+using RowAttributeUnit;
+using StorageXmlIndexUnit;
+using RowEventTableUnit;
+using CustomRows;
+using RowInputTestFormUnit;
+using SelectRowInputFilesFormUnit;
+using CustomDataRows;
+using CustomVisualRows;
+using MvCustomEditFormUnit;
+using MvCustomEditorUnit;
+
+namespace CustomRuntimeVisualRows
+{
+    [TUnitName("CustomRuntimeVisualRows")]
+    public class TCustomRuntimeVisualDataRow : CustomVisualRows.TCustomVisualDataRow
+    {
+        /// <summary>
+        /// aVisible defaults to true; all three arguments go unchanged to the visual data row base.
+        /// </summary>
+        public TCustomRuntimeVisualDataRow(
+            [In]TCustomVisualRowManager aRowmanager,
+            [In]CustomDataRows.TCustomDataRow aRow,
+            [DefaultParameterValue(true)]
+            bool aVisible)
+            :
+            base(aRowmanager, aRow, aVisible)
+        {
+        }
+    }
+}

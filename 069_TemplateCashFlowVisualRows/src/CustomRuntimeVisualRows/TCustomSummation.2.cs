@@ -1,0 +1,23 @@
+using System;
+using Borland.Delphi;
+using Borland.Vcl;
+using CustomRuntimeVisualRows;
+using CurrencyManagerUnit;
+using RoundRowFormUnit;
+using RowAttributeUnit;
+using RowUnit;
+using AccountRowIntervalUnit;
+using AccountRowManagerXml;
+using AccountRows;
+using CustomRows;
+
+namespace CustomRuntimeVisualRows
+{
+    /// <summary>
+    /// Abstract summation handed to the visual row manager; it implements IDisposable.
+    /// </summary>
+    [TUnitName("CustomRuntimeVisualRows")]
+    public abstract class TCustomSummation : IDisposable
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CustomRuntimeVisualRows.Units
+{
+    /// <summary>
+    /// Unit holder for runtime visual rows; it declares no members.
+    /// </summary>
+    public sealed class CustomRuntimeVisualRows
+    {
+    }
+}

@@ -1,0 +1,64 @@
+namespace CustomTemplateVisualRows
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using AccountRowManagerTypes;
+    using AccountsManagerApi;
+    using AdditionalInformationInputRowManagerUnit;
+    using Borland.Delphi;
+    using Borland.Delphi.Classes;
+    using Borland.Delphi.Data;
+    using Borland.Delphi.Exceptions;
+    using Borland.Delphi.Math;
+    using Borland.Delphi.Retrieved;
+    using Borland.Delphi.Strings;
+    using Borland.Delphi.Strings.anonymous_method_types;
+    using CashFlowRowManager;
+    using CashFlowRowManagerDefs;
+    using CommonDataTypes;
+    using Contract;
+    using CorporationUnit;
+    using CustomDataRows;
+    using CustomRowManager;
+    using CustomVisualRows;
+    using CustomVisualRowsAttributeList;
+    using DayListUnit;
+    using IoIEventMgrInfra;
+    using IoIPropertyMgrInfra;
+    using MetaAttributes;
+    using RowAccountUnit;
+    using RowActionUnit;
+    using RowAttributeUnit;
+    using RowManager;
+    using RowUnit;
+    using RuntimeDataRowsEvents;
+    using SaldoListUnit;
+    using Signature;
+    using Storage;
+    using VoucherRowManagerUnit;
+    using VoucherRows;
+    using VouchersUnit;
+    using Xml;
+
+
+    /// <summary>
+    /// The TCustomTemplateVisualDataRow class.
+    /// </summary>
+    [TUnitName("CustomTemplateVisualRows")]
+    public class TCustomTemplateVisualDataRow : TCustomVisualDataRow
+    {
+        /// <summary>
+        /// Base for template visual data rows. The static constructor makes sure the unit's setup
+        /// runs first.
+        /// </summary>
+        static TCustomTemplateVisualDataRow()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(CustomTemplateVisualRows.Units.CustomTemplateVisualRows)
+                .TypeHandle);
+        }
+
+        public TCustomTemplateVisualDataRow([In] TCustomVisualRowManager aRowmanager, [In] TCustomDataRow aRow,
+            [DefaultParameterValue(true)] bool aVisible) : base(aRowmanager, aRow, aVisible)
+        { }
+    }
+}

@@ -1,0 +1,40 @@
+using Borland.Vcl;
+using System.Collections.TGenericCollection;
+using System.Runtime.InteropServices;
+namespace MainAccountListXml {
+	public class TXMLMainAccountListType : TXMLNode, IXMLMainAccountListType {
+		/// <summary>
+		/// Constructor used when wrapping an existing DOM node inside a parent node and owner
+		/// document.
+		/// </summary>
+		public TXMLMainAccountListType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc) {
+		}
+		/// <summary>
+		/// Constructor that builds the node on a host node; the add style falls back to its default
+		/// value.
+		/// </summary>
+		public TXMLMainAccountListType(TXMLNode HostNode, [In] TXMLNode.TAddStyle @as = default(TXMLNode.TAddStyle)) : base(HostNode, @as) {
+		}
+	} /* TXMLMainAccountListType */
+
+	/// <summary>
+	/// Node collection for the accounts list; each item sits under the same parent node.
+	/// </summary>
+	public class TXMLAccountsType : TXMLNodeCollection, IXMLAccountsType {
+		public TXMLAccountsType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc) {
+		}
+		public TXMLAccountsType(TXMLNode HostNode, [In] TXMLNode.TAddStyle @as = default(TXMLNode.TAddStyle)) : base(HostNode, @as) {
+		}
+	} /* TXMLAccountsType */
+
+	/// <summary>
+	/// Single account node; the two constructors mirror those of the list and collection types.
+	/// </summary>
+	public class TXMLAccountType : TXMLNode, IXMLAccountType {
+		public TXMLAccountType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc) {
+		}
+		public TXMLAccountType(TXMLNode HostNode, [In] TXMLNode.TAddStyle @as = default(TXMLNode.TAddStyle)) : base(HostNode, @as) {
+		}
+	} /* TXMLAccountType */
+
+} /* MainAccountListXml */

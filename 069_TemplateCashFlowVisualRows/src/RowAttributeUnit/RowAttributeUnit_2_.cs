@@ -1,0 +1,25 @@
+using System;
+using Borland.Delphi;
+using Borland.Vcl;
+using CustomRuntimeVisualRows;
+using RowUnit;
+using AccountRowIntervalUnit;
+using CurrencyManagerUnit;
+using AccountRowManagerXml;
+using AccountRows;
+using CustomRows;
+
+namespace RowAttributeUnit
+{
+    /// <summary>
+    /// Holds attribute errors; it implements IDisposable.
+    /// </summary>
+    [TUnitName("RowAttributeUnit")]
+    public class TAttributeErrorList : IDisposable
+    {
+    }
+    [TUnitName("RowAttributeUnit")]
+    public abstract class TAttributeError
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RowExclusionSyncronizeFormUnit.Units
+{
+    /// <summary>
+    /// Unit holder for the exclusion sync form; it declares no members.
+    /// </summary>
+    public sealed class RowExclusionSyncronizeFormUnit
+    {
+    }
+}

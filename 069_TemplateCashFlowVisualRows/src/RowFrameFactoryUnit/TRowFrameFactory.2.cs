@@ -1,0 +1,13 @@
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace RowFrameFactoryUnit
+{
+	/// <summary>
+	/// Factory for row frames, kept in a TObjectList.
+	/// </summary>
+	[TUnitName("RowFrameFactoryUnit")]
+	public class TRowFrameFactory : TObjectList
+	{
+    }
+}

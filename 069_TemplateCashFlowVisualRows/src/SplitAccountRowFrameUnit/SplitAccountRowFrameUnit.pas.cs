@@ -1,0 +1,10 @@
+using Borland.Vcl;
+using RowFrameFactoryUnit;
+namespace SplitAccountRowFrameUnit
+{
+  using MvFrame;
+
+  public partial class TSplitAccountRowFrame : TFrame, IRowFrame
+  {
+  }
+}

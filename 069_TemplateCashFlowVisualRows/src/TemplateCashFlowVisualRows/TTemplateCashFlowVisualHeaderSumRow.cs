@@ -1,0 +1,81 @@
+namespace TemplateCashFlowVisualRows
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using AccountRowManagerTypes;
+    using AccountsManagerApi;
+    using AdditionalInformationInputRowManagerUnit;
+    using Borland.Delphi;
+    using Borland.Delphi.Classes;
+    using Borland.Delphi.Data;
+    using Borland.Delphi.Exceptions;
+    using Borland.Delphi.Math;
+    using Borland.Delphi.Retrieved;
+    using Borland.Delphi.Strings;
+    using Borland.Delphi.Strings.anonymous_method_types;
+    using CashFlowRowManager;
+    using CashFlowRowManagerDefs;
+    using CommonDataTypes;
+    using Contract;
+    using CorporationUnit;
+    using CustomDataRows;
+    using CustomRowManager;
+    using CustomTemplateVisualRows;
+    using CustomVisualRows;
+    using CustomVisualRowsAttributeList;
+    using DayListUnit;
+    using IoIEventMgrInfra;
+    using IoIPropertyMgrInfra;
+    using MetaAttributes;
+    using RowAccountUnit;
+    using RowActionUnit;
+    using RowAttributeUnit;
+    using RowManager;
+    using RowUnit;
+    using RuntimeDataRowsEvents;
+    using SaldoListUnit;
+    using Signature;
+    using Storage;
+    using TemplateCashFlowRows;
+    using VoucherRowManagerUnit;
+    using VoucherRows;
+    using VouchersUnit;
+    using Xml;
+
+
+    /// <summary>
+    /// The TTemplateCashFlowVisualHeaderSumRow class.
+    /// </summary>
+    [TUnitName("TemplateCashFlowVisualRows")]
+    public class TTemplateCashFlowVisualHeaderSumRow : TTemplateCashFlowVisualRow
+    {
+        /// <summary>
+        /// Same rules one level down. Header-sum rows reorder among themselves, and content rows
+        /// drop in as children.
+        /// </summary>
+        protected internal override TRowZones DragOverRow([In] TCustomVisualRow Source) => Source switch
+        {
+            TTemplateCashFlowVisualHeaderSumRow
+                when !Object.Equals(Source, this) && !Source.IsParentTo(this) =>
+                Object.Equals(Parent, Source.Parent)
+                    ? Source.ListIndex > ListIndex ? TRowZones.rzBefore : TRowZones.rzAfter
+                    : TRowZones.rzAfter,
+            TTemplateCashFlowVisualContentRow => TRowZones.rzAsChild,
+            _ => 0
+        };
+
+        protected internal override void DragDropRow([In] TCustomVisualRow Source, TRowZone RowZone)
+            => base.DragDropRow(Source, RowZone);
+
+        static TTemplateCashFlowVisualHeaderSumRow()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(TemplateCashFlowVisualRows.Units.TemplateCashFlowVisualRows)
+                .TypeHandle);
+        }
+
+        public TTemplateCashFlowVisualHeaderSumRow([In] TCustomVisualRowManager aRowmanager, [In] TCustomDataRow aRow,
+            [DefaultParameterValue(true)] bool aVisible) : base(aRowmanager, aRow, aVisible)
+        { }
+    }
+}

@@ -1,0 +1,279 @@
+using System;
+using Borland.Vcl;
+using Borland.Delphi;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using BureauCheckListDownloadThreadUnit.Units;
+using BureauServerNetToComAPI;
+using NJServerConnectionUnit.Units;
+using idCheckListFrameUnit.Units;
+
+namespace BureauCheckListFrameUnit
+{
+    [TUnitName("BureauCheckListFrameUnit")]
+    public partial class TOperationType
+    {
+        /// <summary>
+        /// Identifies the operation type; the constructor stores it unchanged.
+        /// </summary>
+        public Int32 Id;
+        /// <summary>
+        /// True when the operation type is bound to a period.
+        /// </summary>
+        public Boolean PeriodBound;
+        public string Name;
+
+        /// <summary>
+        /// Plain value holder: all three fields are copied as given, with no validation, so a null
+        /// name or duplicate id is accepted.
+        /// </summary>
+        public TOperationType(Int32 aId, Boolean aPeriodBound, [In] string aName)
+            : base()
+        {
+            Id = aId;
+            PeriodBound = aPeriodBound;
+            Name = aName;
+        }
+
+        /// <summary>
+        /// Callers release instances through Free, following the same object model as the other
+        /// unit types.
+        /// </summary>
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
+        {
+            TClass ret__ = TObjectHelper.ClassType(this);
+            return ret__;
+        }
+
+        /// <summary>
+        /// Class-level query taking the class reference as Self, so no instance is needed.
+        /// </summary>
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.String ClassName(TOperationType.dj Self)
+        {
+            System.String ret__ = TObjectHelper.ClassName(Self);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Boolean ClassNameIs(TOperationType.dj Self, [In] string Name)
+        {
+            System.Boolean ret__ = TObjectHelper.ClassNameIs(Self, Name);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(TOperationType.dj Self)
+        {
+            TClass ret__ = TObjectHelper.ClassParent(Self);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Type ClassInfo(TOperationType.dj Self)
+        {
+            System.Type ret__ = TObjectHelper.ClassInfo(Self);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Boolean InheritsFrom(TOperationType.dj Self, TClass AClass)
+        {
+            System.Boolean ret__ = TObjectHelper.InheritsFrom(Self, AClass);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Reflection.MemberInfo MethodAddress(TOperationType.dj Self, [In] string AName)
+        {
+            System.Reflection.MemberInfo ret__ = TObjectHelper.MethodAddress(Self, AName);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.String MethodName(TOperationType.dj Self, System.Reflection.MemberInfo ACode)
+        {
+            System.String ret__ = TObjectHelper.MethodName(Self, ACode);
+            return ret__;
+        }
+
+        public System.Object FieldAddress([In] string AName)
+        {
+            System.Object ret__ = TObjectHelper.FieldAddress(this, AName);
+            return ret__;
+        }
+
+        public void Dispatch(ref System.Object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        /// <summary>
+        /// Runs the unit's class constructor before this type is used, so shared unit state is
+        /// initialised first.
+        /// </summary>
+        static TOperationType()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.BureauCheckListFrameUnit).TypeHandle);
+        }
+    }
+
+    [TUnitName("BureauCheckListFrameUnit")]
+    public partial class TBureauChecklistSettings
+    {
+        internal System.String FClientGuid;
+        internal Borland.Delphi.TDateTime FStartDate;
+        internal Borland.Delphi.TDateTime FEndDate;
+        internal System.String FUser;
+        internal TBureauCallerApp FCallerApp;
+
+        /// <summary>
+        /// CallerApp begins as bcaUnknown until the caller sets it. The client id, user and both
+        /// dates are left at their defaults, so consumers must not assume they were filled in.
+        /// </summary>
+        public TBureauChecklistSettings()
+        {
+            CallerApp = TBureauCallerApp.bcaUnknown;
+        }
+
+        /// <summary>
+        /// Hidden from design-time property browsing; the value is expected to be set in code
+        /// before the settings are used.
+        /// </summary>
+        [Browsable(false)]
+        public System.String ClientGuid
+        {
+            get { return FClientGuid; }
+            set { FClientGuid = value; }
+        }
+
+        [Browsable(false)]
+        public System.String User
+        {
+            get { return FUser; }
+            set { FUser = value; }
+        }
+
+        /// <summary>
+        /// Start of the checklist date range. Nothing here checks that it falls on or before
+        /// EndDate.
+        /// </summary>
+        [Browsable(false)]
+        public Borland.Delphi.TDateTime StartDate
+        {
+            get { return FStartDate; }
+            set { FStartDate = value; }
+        }
+
+        /// <summary>
+        /// End of the date range; it is stored unchanged and never compared with StartDate.
+        /// </summary>
+        [Browsable(false)]
+        public Borland.Delphi.TDateTime EndDate
+        {
+            get { return FEndDate; }
+            set { FEndDate = value; }
+        }
+
+        /// <summary>
+        /// Identifies the calling application. The setter accepts any enum value, including
+        /// bcaUnknown.
+        /// </summary>
+        [Browsable(false)]
+        public TBureauCallerApp CallerApp
+        {
+            get { return FCallerApp; }
+            set { FCallerApp = value; }
+        }
+
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
+        {
+            TClass ret__ = TObjectHelper.ClassType(this);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.String ClassName(TBureauChecklistSettings.dk Self)
+        {
+            System.String ret__ = TObjectHelper.ClassName(Self);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Boolean ClassNameIs(TBureauChecklistSettings.dk Self, [In] string Name)
+        {
+            System.Boolean ret__ = TObjectHelper.ClassNameIs(Self, Name);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(TBureauChecklistSettings.dk Self)
+        {
+            TClass ret__ = TObjectHelper.ClassParent(Self);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Type ClassInfo(TBureauChecklistSettings.dk Self)
+        {
+            System.Type ret__ = TObjectHelper.ClassInfo(Self);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Boolean InheritsFrom(TBureauChecklistSettings.dk Self, TClass AClass)
+        {
+            System.Boolean ret__ = TObjectHelper.InheritsFrom(Self, AClass);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.Reflection.MemberInfo MethodAddress(TBureauChecklistSettings.dk Self, [In] string AName)
+        {
+            System.Reflection.MemberInfo ret__ = TObjectHelper.MethodAddress(Self, AName);
+            return ret__;
+        }
+
+        [TMethod(TMethodKind.ClassFunction)]
+        public static System.String MethodName(TBureauChecklistSettings.dk Self, System.Reflection.MemberInfo ACode)
+        {
+            System.String ret__ = TObjectHelper.MethodName(Self, ACode);
+            return ret__;
+        }
+
+        public System.Object FieldAddress([In] string AName)
+        {
+            System.Object ret__ = TObjectHelper.FieldAddress(this, AName);
+            return ret__;
+        }
+
+        public void Dispatch(ref System.Object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        /// <summary>
+        /// Same unit initialisation as in TOperationType; both classes depend on one unit class
+        /// constructor.
+        /// </summary>
+        static TBureauChecklistSettings()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.BureauCheckListFrameUnit).TypeHandle);
+        }
+    }
+} // namespace BureauCheckListFrameUnit

@@ -1,0 +1,73 @@
+using System.Xml.Serialization;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Dbgrids;
+using Borland.Vcl.Imglist;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Comctrls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Buttons;
+using Borland.Vcl.Db;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Stdctrls;
+using Borland.Vcl.FilCtrl;
+using Borland.Vcl.Grids;
+using Borland.Vcl.Windows;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.StrUtils;
+using SavePdfDialogUnit;
+using Streams;
+using tiMemoryContainer;
+using CyveviaSavePdfTypeUnit;
+using ConvertUnit;
+using ClientConversionUnit;
+using NJServerConnectionStrings;
+using CloseDialogUnit;
+using StorageUtilityUnit;
+using CYVEVIAMessagesUnit;
+using OutlookFolderCombo;
+using Document;
+using LongStringListUnit;
+using CyveviaSystemUtils;
+using tiTigerConnectionUnit;
+using OutlookMailer;
+
+namespace BureauSaveFileDialogUnit
+{
+	public class TGetCyveviaFileNamesEvent : ProcBase
+	{
+		public /* event */ RefProc GetCyveviaFileNamesEvent = null;
+	}
+	public class TGetPdfFileDataEvent : ProcBase
+	{
+		public /* event */ RefProc GetPdfFileDataEvent = null;
+	}
+	
+	public partial class TBureauSaveFileDialog : TObject
+	{
+	}
+}
+namespace BureauSaveFileDialogUnit.Units
+{
+	public sealed class BureauSaveFileDialogUnit
+	{
+		static BureauSaveFileDialogUnit()
+		{
+			Initialization();
+		}
+		/// <summary>
+		/// Resets dialog state and event hooks to their defaults; it runs once from the static
+		/// constructor.
+		/// </summary>
+		public static void Initialization()
+		{
+			TBureauSaveFileDialog.SavePdfFile = false;
+			TBureauSaveFileDialog.SaveLocallyChosen = false;
+			TBureauSaveFileDialog.OnGetCyveviaFileNamesEvent = null;
+			TBureauSaveFileDialog.FOnEditPdfSettingsEvent = null;
+			TBureauSaveFileDialog.OnGetPdfFileDataEvent = null;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace JalneNia.Units
+{
+	#region Units
+
+	//#Name	:	JalneNia
+	public sealed class JalneNia
+	{
+	}
+
+	#endregion
+}

@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+
+using Microsoft.Win32;
+using Microsoft.VisualBasic.Compatibility.VB6;
+
+using Borland.Delphi.Units;
+using Cyvevia.System;
+
+using Borland.Delphi;
+using Borland.Delphi.Interfaces;
+
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+
+using SieTypesUnit;
+using SieConstantsUnit;
+using SieExtendedTypeInfoUnit;
+using QStringUnit;
+using SieEnums;
+using DelphiTypes;
+using DelphiStaticUnit;
+using SieUtilsUnit;
+
+
+namespace SieModelPart2Unit
+{
+    /// <summary>
+    /// Unknown is ordinal 0 and so is the default value of a field of this type.
+    /// </summary>
+    [TUnitNameAttribute("SieModelPart2Unit")]
+    public enum TAccountType : byte { atUnknown, atAsset, atLiability, atIncome, atCost }
+
+    [TUnitNameAttribute("SieModelPart2Unit")]
+    public enum TArrangementForSRUCodes : byte { afscUnknown, afscBFL, afscARL }
+
+    /// <summary>
+    /// Unknown and Other are distinct: Other is a recognised but non-BAS chart, Unknown is not
+    /// determined.
+    /// </summary>
+    [TUnitNameAttribute("SieModelPart2Unit")]
+    public enum TChartOfAccountsType : byte { coatUnknown, coatOther, coatBAS95, coatBAS96, coatEUBAS97, coatBAS2000 }
+
+    /// <summary>
+    /// Three states so an absent value (Unknown, the default) is not read as false.
+    /// </summary>
+    [TUnitNameAttribute("SieModelPart2Unit")]
+    public enum TFinancialYearClosed : byte { fycUnknown, fycFalse, fycTrue }
+}

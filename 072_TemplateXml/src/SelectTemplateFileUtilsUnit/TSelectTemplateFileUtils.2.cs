@@ -1,0 +1,8 @@
+using System;
+
+namespace SelectTemplateFileUtilsUnit
+{
+	public partial class TSelectTemplateFileUtils : IDisposable
+	{
+	}
+}

@@ -1,0 +1,1028 @@
+using System;
+using System.Runtime.InteropServices;
+using Borland.Vcl;
+
+namespace TemplateXml
+{
+    /// <summary>
+    /// Typed collection of "language" elements. Every typed member depends on the registration in
+    /// AfterConstruction: items must be built as TXMLLanguageType, or the casts to IXMLLanguageType
+    /// fail.
+    /// </summary>
+    [Borland.Delphi.TUnitNameAttribute("TemplateXml")]
+    public class TXMLLanguagesType : Borland.Vcl.TXMLNodeCollection, IXMLLanguagesType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
+    {
+        IXMLLanguageType IXMLLanguagesType.this[int Index]
+        {
+            get
+            {
+                // The cast throws InvalidCastException if the stored node does not implement
+                // IXMLLanguageType. That happens for a child created before the "language" tag was
+                // registered, or under another tag.
+                IXMLLanguageType Result = (IXMLLanguageType)(base.List.GetNode((object)Index));
+                return Result;
+            }
+        }
+
+        protected internal IXMLLanguageType Add()
+        {
+            // -1 means append at the end. The new element takes its tag name from ItemTag, set in
+            // AfterConstruction.
+            IXMLLanguageType Result = (IXMLLanguageType)(this.AddItem(-1));
+            return Result;
+        }
+        IXMLLanguageType IXMLLanguagesType.Add()
+        {
+            return this.Add();
+        }
+
+        /// <summary>
+        /// Index is the position of the new element among the collection items. An existing item at
+        /// that position and those after it move up by one.
+        /// </summary>
+        protected internal IXMLLanguageType Insert([In] int Index)
+        {
+            IXMLLanguageType Result = (IXMLLanguageType)(this.AddItem(Index));
+            return Result;
+        }
+        IXMLLanguageType IXMLLanguagesType.Insert(int Index)
+        {
+            return this.Insert(Index);
+        }
+
+        /// <summary>
+        /// Registration must run before base.AfterConstruction so that any child nodes built from
+        /// then on already map "language" to TXMLLanguageType. ItemTag limits which child elements
+        /// count as items. ItemInterface is the interface those items are expected to expose.
+        /// </summary>
+        public override void AfterConstruction()
+        {
+            base.RegisterChildNode(@"language", TXMLLanguageType.MetaClass, @"");
+            base.ItemTag = @"language";
+            base.ItemInterface = typeof(IXMLLanguageType);
+            base.AfterConstruction();
+        }
+
+        /// <summary>
+        /// Wraps an existing DOM node that belongs to OwnerDoc, with AParentNode as its parent.
+        /// </summary>
+        public TXMLLanguagesType([In] Borland.Vcl.IDOMNode ADOMNode, [In] Borland.Vcl.TXMLNode AParentNode, [In] Borland.Vcl.TXMLDocument OwnerDoc)
+            : base(ADOMNode, AParentNode, OwnerDoc)
+        {
+        }
+
+        /// <summary>
+        /// Exposed to Delphi code under the constructor name CreateHosted. aAddNodeRef defaults to
+        /// 0.
+        /// </summary>
+        [global::Borland.Delphi.TIdentifierAttribute(@"CreateHosted")]
+        public TXMLLanguagesType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue(0)] Borland.Vcl.TXMLNode.TAddNodeRef aAddNodeRef)
+            : base(HostNode, aAddNodeRef)
+        {
+        }
+        
+        /// <summary>
+        /// From here on, each protected internal member calls the TXMLNodeCollection/TXMLNode base
+        /// member with the same name. The matching explicit interface member forwards to it, so
+        /// interface callers and derived code get the same behaviour.
+        /// </summary>
+        protected internal int GetCount()
+        {
+            int Result = base.GetCount();
+            return Result;
+        }
+        int IXMLNodeCollection.GetCount()
+        {
+            return this.GetCount();
+        }
+
+        protected internal IXMLNode GetNode(int Index)
+        {
+            IXMLNode Result = base.GetNode(Index);
+            return Result;
+        }
+        IXMLNode IXMLNodeCollection.GetNode(int Index)
+        {
+            return this.GetNode(Index);
+        }
+
+        protected internal void Clear()
+        {
+            base.Clear();
+        }
+        void IXMLNodeCollection.Clear()
+        {
+            this.Clear();
+        }
+
+        protected internal void Delete(int Index)
+        {
+            base.Delete(Index);
+        }
+        void IXMLNodeCollection.Delete(int Index)
+        {
+            this.Delete(Index);
+        }
+
+        protected internal int Remove([In] IXMLNode AItem)
+        {
+            int Result = base.Remove(AItem);
+            return Result;
+        }
+        int IXMLNodeCollection.Remove(IXMLNode AItem)
+        {
+            return this.Remove(AItem);
+        }
+
+        [return: OleVariant]
+        protected internal object GetAttribute([In] String AttrName)
+        {
+            object Result = base.GetAttribute(AttrName);
+            return Result;
+        }
+        object IXMLNode.GetAttribute(String AttrName)
+        {
+            return this.GetAttribute(AttrName);
+        }
+
+        protected internal IXMLNodeList GetAttributeNodes()
+        {
+            IXMLNodeList Result = base.GetAttributeNodes();
+            return Result;
+        }
+        IXMLNodeList IXMLNode.GetAttributeNodes()
+        {
+            return this.GetAttributeNodes();
+        }
+
+        protected internal IXMLNodeList GetChildNodes()
+        {
+            IXMLNodeList Result = base.GetChildNodes();
+            return Result;
+        }
+        IXMLNodeList IXMLNode.GetChildNodes()
+        {
+            return this.GetChildNodes();
+        }
+
+        [return: OleVariant]
+        protected internal object GetChildValue([In][OleVariant] object IndexOrName)
+        {
+            object Result = base.GetChildValue(IndexOrName);
+            return Result;
+        }
+        object IXMLNode.GetChildValue(object IndexOrName)
+        {
+            return this.GetChildValue(IndexOrName);
+        }
+
+        protected internal IXMLNodeCollection GetCollection()
+        {
+            IXMLNodeCollection Result = base.GetCollection();
+            return Result;
+        }
+        IXMLNodeCollection IXMLNode.GetCollection()
+        {
+            return this.GetCollection();
+        }
+
+        protected internal IDOMNode GetDOMNode()
+        {
+            Borland.Vcl.IDOMNode Result = base.GetDOMNode();
+            return Result;
+        }
+        Borland.Vcl.IDOMNode IXMLNode.GetDOMNode()
+        {
+            return this.GetDOMNode();
+        }
+
+        protected internal bool GetHasChildNodes()
+        {
+            bool Result = base.GetHasChildNodes();
+            return Result;
+        }
+        bool IXMLNode.GetHasChildNodes()
+        {
+            return this.GetHasChildNodes();
+        }
+
+        protected internal bool GetIsTextElement()
+        {
+            bool Result = base.GetIsTextElement();
+            return Result;
+        }
+        bool IXMLNode.GetIsTextElement()
+        {
+            return this.GetIsTextElement();
+        }
+
+        protected internal String GetLocalName()
+        {
+            String Result = base.GetLocalName();
+            return Result;
+        }
+        String IXMLNode.GetLocalName()
+        {
+            return this.GetLocalName();
+        }
+
+        protected internal String GetNamespaceURI()
+        {
+            String Result = base.GetNamespaceURI();
+            return Result;
+        }
+        String IXMLNode.GetNamespaceURI()
+        {
+            return this.GetNamespaceURI();
+        }
+
+        protected internal String GetNodeName()
+        {
+            String Result = base.GetNodeName();
+            return Result;
+        }
+        String IXMLNode.GetNodeName()
+        {
+            return this.GetNodeName();
+        }
+
+        protected internal Borland.Vcl.TNodeType GetNodeType()
+        {
+            Borland.Vcl.TNodeType Result = base.GetNodeType();
+            return Result;
+        }
+        Borland.Vcl.TNodeType IXMLNode.GetNodeType()
+        {
+            return this.GetNodeType();
+        }
+
+        [return: OleVariant]
+        protected internal object GetNodeValue()
+        {
+            object Result = base.GetNodeValue();
+            return Result;
+        }
+        object IXMLNode.GetNodeValue()
+        {
+            return this.GetNodeValue();
+        }
+
+        protected internal IXMLDocument GetOwnerDocument()
+        {
+            IXMLDocument Result = base.GetOwnerDocument();
+            return Result;
+        }
+        IXMLDocument IXMLNode.GetOwnerDocument()
+        {
+            return this.GetOwnerDocument();
+        }
+
+        protected internal IXMLNode GetParentNode()
+        {
+            IXMLNode Result = base.GetParentNode();
+            return Result;
+        }
+        IXMLNode IXMLNode.GetParentNode()
+        {
+            return this.GetParentNode();
+        }
+
+        protected internal String GetPrefix()
+        {
+            String Result = base.GetPrefix();
+            return Result;
+        }
+        String IXMLNode.GetPrefix()
+        {
+            return this.GetPrefix();
+        }
+
+        protected internal bool GetReadOnly()
+        {
+            bool Result = base.GetReadOnly();
+            return Result;
+        }
+        bool IXMLNode.GetReadOnly()
+        {
+            return this.GetReadOnly();
+        }
+
+        protected internal String GetText()
+        {
+            String Result = base.GetText();
+            return Result;
+        }
+        String IXMLNode.GetText()
+        {
+            return this.GetText();
+        }
+
+        protected internal String GetXML()
+        {
+            String Result = base.GetXML();
+            return Result;
+        }
+        String IXMLNode.GetXML()
+        {
+            return this.GetXML();
+        }
+
+        protected internal void SetAttribute([In] String AttrName, [In][OleVariant] object Value)
+        {
+            base.SetAttribute(AttrName, Value);
+        }
+        void IXMLNode.SetAttribute(String AttrName, object Value)
+        {
+            this.SetAttribute(AttrName, Value);
+        }
+
+        protected internal void SetChildValue([In][OleVariant] object IndexOrName, [In][OleVariant] object Value)
+        {
+            base.SetChildValue(IndexOrName, Value);
+        }
+        void IXMLNode.SetChildValue(object IndexOrName, object Value)
+        {
+            this.SetChildValue(IndexOrName, Value);
+        }
+
+        protected internal void SetNodeValue([In][OleVariant] object Value)
+        {
+            base.SetNodeValue(Value);
+        }
+        void IXMLNode.SetNodeValue(object Value)
+        {
+            this.SetNodeValue(Value);
+        }
+
+        protected internal void SetReadOnly([In] bool Value)
+        {
+            base.SetReadOnly(Value);
+        }
+        void IXMLNode.SetReadOnly(bool Value)
+        {
+            this.SetReadOnly(Value);
+        }
+
+        protected internal void SetText([In] String Value)
+        {
+            base.SetText(Value);
+        }
+        void IXMLNode.SetText(String Value)
+        {
+            this.SetText(Value);
+        }
+        
+        protected internal IXMLNode AddChild([In] String TagName, [DefaultParameterValue(-1)] int Index)
+        {
+            IXMLNode Result = base.AddChild(TagName, Index);
+            return Result;
+        }
+        IXMLNode IXMLNode.AddChild(String TagName, int Index)
+        {
+            return this.AddChild(TagName, Index);
+        }
+        /// <summary>
+        /// This namespace overload has no protected internal counterpart; it goes straight to the
+        /// base.
+        /// </summary>
+        IXMLNode IXMLNode.AddChild([In] String TagName, [In] String NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
+        {
+            IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
+            return Result;
+        }
+
+        protected internal IXMLNode CloneNode(bool Deep)
+        {
+            IXMLNode Result = base.CloneNode(Deep);
+            return Result;
+        }
+        IXMLNode IXMLNode.CloneNode(bool Deep)
+        {
+            return this.CloneNode(Deep);
+        }
+
+        protected internal void DeclareNamespace([In] String Prefix, [In] String URI)
+        {
+            base.DeclareNamespace(Prefix, URI);
+        }
+        void IXMLNode.DeclareNamespace(String Prefix, String URI)
+        {
+            this.DeclareNamespace(Prefix, URI);
+        }
+
+        protected internal String FindNamespaceURI([In] String TagOrPrefix)
+        {
+            String Result = base.FindNamespaceURI(TagOrPrefix);
+            return Result;
+        }
+        String IXMLNode.FindNamespaceURI(String TagOrPrefix)
+        {
+            return this.FindNamespaceURI(TagOrPrefix);
+        }
+
+        protected internal IXMLNode FindNamespaceDecl([In] String NamespaceURI)
+        {
+            IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
+            return Result;
+        }
+        IXMLNode IXMLNode.FindNamespaceDecl(String NamespaceURI)
+        {
+            return this.FindNamespaceDecl(NamespaceURI);
+        }
+
+        [return: OleVariant]
+        protected internal object GetAttributeNS([In] String AttrName, [In] String NamespaceURI)
+        {
+            object Result = base.GetAttributeNS(AttrName, NamespaceURI);
+            return Result;
+        }
+        object IXMLNode.GetAttributeNS(String AttrName, String NamespaceURI)
+        {
+            return this.GetAttributeNS(AttrName, NamespaceURI);
+        }
+
+        protected internal bool HasAttribute([In] String Name)
+        {
+            bool Result = base.HasAttribute(Name);
+            return Result;
+        }
+        bool IXMLNode.HasAttribute(String Name)
+        {
+            return this.HasAttribute(Name);
+        }
+        /// <summary>
+        /// Calls the base directly, like the namespace AddChild overload.
+        /// </summary>
+        bool IXMLNode.HasAttribute([In] String Name, [In] String NamespaceURI)
+        {
+            bool Result = base.HasAttribute(Name, NamespaceURI);
+            return Result;
+        }
+
+        protected internal IXMLNode NextSibling()
+        {
+            IXMLNode Result = base.NextSibling();
+            return Result;
+        }
+        IXMLNode IXMLNode.NextSibling()
+        {
+            return this.NextSibling();
+        }
+
+        protected internal void Normalize()
+        {
+            base.Normalize();
+        }
+        void IXMLNode.Normalize()
+        {
+            this.Normalize();
+        }
+
+        protected internal IXMLNode PreviousSibling()
+        {
+            IXMLNode Result = base.PreviousSibling();
+            return Result;
+        }
+        IXMLNode IXMLNode.PreviousSibling()
+        {
+            return this.PreviousSibling();
+        }
+
+        protected internal void Resync()
+        {
+            base.Resync();
+        }
+        void IXMLNode.Resync()
+        {
+            this.Resync();
+        }
+
+        protected internal void SetAttributeNS([In] String AttrName, [In] String NamespaceURI, [In][OleVariant] object Value)
+        {
+            base.SetAttributeNS(AttrName, NamespaceURI, Value);
+        }
+        void IXMLNode.SetAttributeNS(String AttrName, String NamespaceURI, object Value)
+        {
+            this.SetAttributeNS(AttrName, NamespaceURI, Value);
+        }
+
+        /// <summary>
+        /// Writes the transform result into the output string.
+        /// </summary>
+        protected internal void TransformNode([In] IXMLNode stylesheet, ref String output)
+        {
+            base.TransformNode(stylesheet, ref output);
+        }
+        /// <summary>
+        /// This overload writes the transform result into the output document instead of a string,
+        /// and calls the base directly.
+        /// </summary>
+        void IXMLNode.TransformNode([In] IXMLNode stylesheet, [In] IXMLDocument output)
+        {
+            base.TransformNode(stylesheet, output);
+        }
+
+    }
+
+    [Borland.Delphi.TUnitNameAttribute("TemplateXml")]
+    public partial class TXMLLanguageType : Borland.Vcl.TXMLNode, IXMLLanguageType, Borland.Vcl.IXMLNode
+    {
+        /// <summary>
+        /// The language code, read from and written to the "lang" attribute.
+        /// </summary>
+        String IXMLLanguageType.Lang
+        {
+            get
+            {
+                // Reads the attribute node's text, so the value is always a string whatever was
+                // stored through the setter.
+                String Result = base.AttributeNodes.GetNode(@"lang").GetText();
+                return Result;
+            }
+            set
+            {
+                // SetAttribute creates the attribute if it is absent and replaces its value
+                // otherwise.
+                this.SetAttribute(@"lang", value);
+            }
+        }
+
+        /// <summary>
+        /// The display text, kept in the "text" attribute. It is separate from the element's own
+        /// text content, which GetText/SetText handle.
+        /// </summary>
+        String IXMLLanguageType.Text
+        {
+            get
+            {
+                String Result = base.AttributeNodes.GetNode(@"text").GetText();
+                return Result;
+            }
+            set
+            {
+                this.SetAttribute(@"text", value);
+            }
+        }
+
+        IXMLTemplatesType IXMLLanguageType.Templates
+        {
+            get
+            {
+                // The cast to IXMLTemplatesType relies on "templates" being registered to
+                // TXMLTemplatesType in AfterConstruction.
+                IXMLTemplatesType Result = (IXMLTemplatesType)(base.ChildNodes.GetNode(@"templates"));
+                return Result;
+            }
+        }
+
+        /// <summary>
+        /// Linear search of this language's templates by name. Cost grows with the number of
+        /// templates.
+        /// </summary>
+        protected internal IXMLTemplateType FindTemplate([In] String Name)
+        {
+            // An empty list skips the loop and the method returns null.
+            IXMLTemplatesType LList = this.Get_Templates();
+            // Count is read once before the loop. Adding or removing templates while searching is
+            // not expected.
+            int Count = ((IXMLNodeCollection)(LList)).GetCount();
+            for (int i = 0; i < Count; i++)
+            {
+                IXMLTemplateType Result = LList[i];
+                // string.Equals(string, string) is an ordinal, case-sensitive comparison, so
+                // "Header" does not match "header". A null Name matches only a template whose Name
+                // is null. With duplicate names, the first in document order wins.
+                if (string.Equals(Result.Name, Name))
+                {
+                    return Result;
+                }
+            }
+            // null means no template with that name in this language. Callers must check for it.
+            return null;
+        }
+        IXMLTemplateType IXMLLanguageType.FindTemplate(String Name)
+        {
+            return this.FindTemplate(Name);
+        }
+
+        /// <summary>
+        /// Registers "templates" before base.AfterConstruction, so the child is built as
+        /// TXMLTemplatesType and the Templates cast holds.
+        /// </summary>
+        public override void AfterConstruction()
+        {
+            base.RegisterChildNode(@"templates", TXMLTemplatesType.MetaClass, @"");
+            base.AfterConstruction();
+        }
+
+        /// <summary>
+        /// Wraps an existing DOM node that belongs to OwnerDoc, with AParentNode as its parent.
+        /// </summary>
+        public TXMLLanguageType([In] Borland.Vcl.IDOMNode ADOMNode, [In] Borland.Vcl.TXMLNode AParentNode, [In] Borland.Vcl.TXMLDocument OwnerDoc)
+            : base(ADOMNode, AParentNode, OwnerDoc)
+        {
+        }
+
+        /// <summary>
+        /// Exposed to Delphi code as CreateHosted. aAddNodeRef defaults to 0.
+        /// </summary>
+        [global::Borland.Delphi.TIdentifierAttribute(@"CreateHosted")]
+        public TXMLLanguageType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue(0)] Borland.Vcl.TXMLNode.TAddNodeRef aAddNodeRef)
+            : base(HostNode, aAddNodeRef)
+        {
+        }
+
+        /// <summary>
+        /// From here on, each protected internal member calls the TXMLNode base member with the
+        /// same name. The explicit IXMLNode member forwards to it, so both call paths behave the
+        /// same.
+        /// </summary>
+        [return: OleVariant]
+        protected internal object GetAttribute([In] String AttrName)
+        {
+            object Result = base.GetAttribute(AttrName);
+            return Result;
+        }
+        object IXMLNode.GetAttribute(String AttrName)
+        {
+            return this.GetAttribute(AttrName);
+        }
+
+        protected internal IXMLNodeList GetAttributeNodes()
+        {
+            IXMLNodeList Result = base.GetAttributeNodes();
+            return Result;
+        }
+        IXMLNodeList IXMLNode.GetAttributeNodes()
+        {
+            return this.GetAttributeNodes();
+        }
+
+        protected internal IXMLNodeList GetChildNodes()
+        {
+            IXMLNodeList Result = base.GetChildNodes();
+            return Result;
+        }
+        IXMLNodeList IXMLNode.GetChildNodes()
+        {
+            return this.GetChildNodes();
+        }
+
+        [return: OleVariant]
+        protected internal object GetChildValue([In][OleVariant] object IndexOrName)
+        {
+            object Result = base.GetChildValue(IndexOrName);
+            return Result;
+        }
+        object IXMLNode.GetChildValue(object IndexOrName)
+        {
+            return this.GetChildValue(IndexOrName);
+        }
+
+        protected internal IXMLNodeCollection GetCollection()
+        {
+            IXMLNodeCollection Result = base.GetCollection();
+            return Result;
+        }
+        IXMLNodeCollection IXMLNode.GetCollection()
+        {
+            return this.GetCollection();
+        }
+
+        protected internal IDOMNode GetDOMNode()
+        {
+            Borland.Vcl.IDOMNode Result = base.GetDOMNode();
+            return Result;
+        }
+        Borland.Vcl.IDOMNode IXMLNode.GetDOMNode()
+        {
+            return this.GetDOMNode();
+        }
+
+        protected internal bool GetHasChildNodes()
+        {
+            bool Result = base.GetHasChildNodes();
+            return Result;
+        }
+        bool IXMLNode.GetHasChildNodes()
+        {
+            return this.GetHasChildNodes();
+        }
+
+        protected internal bool GetIsTextElement()
+        {
+            bool Result = base.GetIsTextElement();
+            return Result;
+        }
+        bool IXMLNode.GetIsTextElement()
+        {
+            return this.GetIsTextElement();
+        }
+
+        protected internal String GetLocalName()
+        {
+            String Result = base.GetLocalName();
+            return Result;
+        }
+        String IXMLNode.GetLocalName()
+        {
+            return this.GetLocalName();
+        }
+
+        protected internal String GetNamespaceURI()
+        {
+            String Result = base.GetNamespaceURI();
+            return Result;
+        }
+        String IXMLNode.GetNamespaceURI()
+        {
+            return this.GetNamespaceURI();
+        }
+
+        protected internal String GetNodeName()
+        {
+            String Result = base.GetNodeName();
+            return Result;
+        }
+        String IXMLNode.GetNodeName()
+        {
+            return this.GetNodeName();
+        }
+
+        protected internal Borland.Vcl.TNodeType GetNodeType()
+        {
+            Borland.Vcl.TNodeType Result = base.GetNodeType();
+            return Result;
+        }
+        Borland.Vcl.TNodeType IXMLNode.GetNodeType()
+        {
+            return this.GetNodeType();
+        }
+
+        [return: OleVariant]
+        protected internal object GetNodeValue()
+        {
+            object Result = base.GetNodeValue();
+            return Result;
+        }
+        object IXMLNode.GetNodeValue()
+        {
+            return this.GetNodeValue();
+        }
+
+        protected internal IXMLDocument GetOwnerDocument()
+        {
+            IXMLDocument Result = base.GetOwnerDocument();
+            return Result;
+        }
+        IXMLDocument IXMLNode.GetOwnerDocument()
+        {
+            return this.GetOwnerDocument();
+        }
+
+        protected internal IXMLNode GetParentNode()
+        {
+            IXMLNode Result = base.GetParentNode();
+            return Result;
+        }
+        IXMLNode IXMLNode.GetParentNode()
+        {
+            return this.GetParentNode();
+        }
+
+        protected internal String GetPrefix()
+        {
+            String Result = base.GetPrefix();
+            return Result;
+        }
+        String IXMLNode.GetPrefix()
+        {
+            return this.GetPrefix();
+        }
+
+        protected internal bool GetReadOnly()
+        {
+            bool Result = base.GetReadOnly();
+            return Result;
+        }
+        bool IXMLNode.GetReadOnly()
+        {
+            return this.GetReadOnly();
+        }
+
+        protected internal String GetText()
+        {
+            String Result = base.GetText();
+            return Result;
+        }
+        String IXMLNode.GetText()
+        {
+            return this.GetText();
+        }
+
+        protected internal String GetXML()
+        {
+            String Result = base.GetXML();
+            return Result;
+        }
+        String IXMLNode.GetXML()
+        {
+            return this.GetXML();
+        }
+
+        protected internal void SetAttribute([In] String AttrName, [In][OleVariant] object Value)
+        {
+            base.SetAttribute(AttrName, Value);
+        }
+        void IXMLNode.SetAttribute(String AttrName, object Value)
+        {
+            this.SetAttribute(AttrName, Value);
+        }
+
+        protected internal void SetChildValue([In][OleVariant] object IndexOrName, [In][OleVariant] object Value)
+        {
+            base.SetChildValue(IndexOrName, Value);
+        }
+        void IXMLNode.SetChildValue(object IndexOrName, object Value)
+        {
+            this.SetChildValue(IndexOrName, Value);
+        }
+
+        protected internal void SetNodeValue([In][OleVariant] object Value)
+        {
+            base.SetNodeValue(Value);
+        }
+        void IXMLNode.SetNodeValue(object Value)
+        {
+            this.SetNodeValue(Value);
+        }
+
+        protected internal void SetReadOnly([In] bool Value)
+        {
+            base.SetReadOnly(Value);
+        }
+        void IXMLNode.SetReadOnly(bool Value)
+        {
+            this.SetReadOnly(Value);
+        }
+
+        protected internal void SetText([In] String Value)
+        {
+            base.SetText(Value);
+        }
+        void IXMLNode.SetText(String Value)
+        {
+            this.SetText(Value);
+        }
+        
+        protected internal IXMLNode AddChild([In] String TagName, [DefaultParameterValue(-1)] int Index)
+        {
+            IXMLNode Result = base.AddChild(TagName, Index);
+            return Result;
+        }
+        IXMLNode IXMLNode.AddChild(String TagName, int Index)
+        {
+            return this.AddChild(TagName, Index);
+        }
+        /// <summary>
+        /// This namespace overload has no protected internal counterpart and calls the base
+        /// directly.
+        /// </summary>
+        IXMLNode IXMLNode.AddChild([In] String TagName, [In] String NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
+        {
+            IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
+            return Result;
+        }
+
+        protected internal IXMLNode CloneNode(bool Deep)
+        {
+            IXMLNode Result = base.CloneNode(Deep);
+            return Result;
+        }
+        IXMLNode IXMLNode.CloneNode(bool Deep)
+        {
+            return this.CloneNode(Deep);
+        }
+
+        protected internal void DeclareNamespace([In] String Prefix, [In] String URI)
+        {
+            base.DeclareNamespace(Prefix, URI);
+        }
+        void IXMLNode.DeclareNamespace(String Prefix, String URI)
+        {
+            this.DeclareNamespace(Prefix, URI);
+        }
+
+        protected internal String FindNamespaceURI([In] String TagOrPrefix)
+        {
+            String Result = base.FindNamespaceURI(TagOrPrefix);
+            return Result;
+        }
+        String IXMLNode.FindNamespaceURI(String TagOrPrefix)
+        {
+            return this.FindNamespaceURI(TagOrPrefix);
+        }
+
+        protected internal IXMLNode FindNamespaceDecl([In] String NamespaceURI)
+        {
+            IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
+            return Result;
+        }
+        IXMLNode IXMLNode.FindNamespaceDecl(String NamespaceURI)
+        {
+            return this.FindNamespaceDecl(NamespaceURI);
+        }
+
+        [return: OleVariant]
+        protected internal object GetAttributeNS([In] String AttrName, [In] String NamespaceURI)
+        {
+            object Result = base.GetAttributeNS(AttrName, NamespaceURI);
+            return Result;
+        }
+        object IXMLNode.GetAttributeNS(String AttrName, String NamespaceURI)
+        {
+            return this.GetAttributeNS(AttrName, NamespaceURI);
+        }
+
+        protected internal bool HasAttribute([In] String Name)
+        {
+            bool Result = base.HasAttribute(Name);
+            return Result;
+        }
+        bool IXMLNode.HasAttribute(String Name)
+        {
+            return this.HasAttribute(Name);
+        }
+        /// <summary>
+        /// Calls the base directly, like the namespace AddChild overload.
+        /// </summary>
+        bool IXMLNode.HasAttribute([In] String Name, [In] String NamespaceURI)
+        {
+            bool Result = base.HasAttribute(Name, NamespaceURI);
+            return Result;
+        }
+
+        protected internal IXMLNode NextSibling()
+        {
+            IXMLNode Result = base.NextSibling();
+            return Result;
+        }
+        IXMLNode IXMLNode.NextSibling()
+        {
+            return this.NextSibling();
+        }
+
+        protected internal void Normalize()
+        {
+            base.Normalize();
+        }
+        void IXMLNode.Normalize()
+        {
+            this.Normalize();
+        }
+
+        protected internal IXMLNode PreviousSibling()
+        {
+            IXMLNode Result = base.PreviousSibling();
+            return Result;
+        }
+        IXMLNode IXMLNode.PreviousSibling()
+        {
+            return this.PreviousSibling();
+        }
+
+        protected internal void Resync()
+        {
+            base.Resync();
+        }
+        void IXMLNode.Resync()
+        {
+            this.Resync();
+        }
+
+        protected internal void SetAttributeNS([In] String AttrName, [In] String NamespaceURI, [In][OleVariant] object Value)
+        {
+            base.SetAttributeNS(AttrName, NamespaceURI, Value);
+        }
+        void IXMLNode.SetAttributeNS(String AttrName, String NamespaceURI, object Value)
+        {
+            this.SetAttributeNS(AttrName, NamespaceURI, Value);
+        }
+
+        /// <summary>
+        /// The transform result goes into the output string.
+        /// </summary>
+        protected internal void TransformNode([In] IXMLNode stylesheet, ref String output)
+        {
+            base.TransformNode(stylesheet, ref output);
+        }
+        /// <summary>
+        /// This overload fills the output document rather than a string.
+        /// </summary>
+        void IXMLNode.TransformNode([In] IXMLNode stylesheet, [In] IXMLDocument output)
+        {
+            base.TransformNode(stylesheet, output);
+        }
+
+    }
+}

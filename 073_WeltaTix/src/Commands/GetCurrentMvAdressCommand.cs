@@ -1,0 +1,24 @@
+using LogNetUnit;
+using CyveviaConversionUnit;
+using CyveviaMessageBoxUnit;
+using WeltaTix.Modules.Imports.DataComparer;
+
+namespace WeltaTix.Commands
+{
+    /// <summary>
+    /// Works on the active storage unit, which may be null if no file is open.
+    /// </summary>
+    internal class GetCurrentMvAdressCommand : BaseCommand
+    {
+        public GetCurrentMvAdressCommand(string commandDescription)
+        {
+            CommandDesecription = commandDescription;
+        }
+
+        public override void Execute(object parameter)
+        {
+            AuditBasicUnit.TAuditBasic.GetCurrentMvAdressOnControl(App.auditApp.ActiveStorageUnit);
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows;
+using AuditStorageUnit;
+using HelpSystemUnit;
+using LicenseUnit;
+
+namespace WeltaTix.Commands
+{
+  /// <summary>
+  /// Always-visible command that opens the "News" help topic.
+  /// </summary>
+  internal class NewsCommand: BaseCommand
+  {
+    public NewsCommand(string commandDescription)      
+    {
+      CommandDesecription = commandDescription;
+      Visibility = Visibility.Visible;
+    }
+
+    public override void Execute(object parameter)
+    {
+
+      THelpSystem.ShowHelp("News");
+     }
+  }
+}

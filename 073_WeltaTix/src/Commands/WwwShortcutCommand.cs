@@ -1,0 +1,36 @@
+using LogNetUnit;
+using WeltaTix.Classes;
+
+namespace WeltaTix.Commands
+{
+    /// <summary>
+    /// Hidden command whose Execute only writes its entry and exit log lines.
+    /// </summary>
+    internal class WwwShortcutCommand : BaseCommand
+    {
+        #region Private fields
+
+        private string _filePath = "";
+
+        #endregion
+
+        #region Public methods
+
+        public WwwShortcutCommand(string commandDescription)
+        {
+            CommandDesecription = commandDescription;
+
+            Visibility = System.Windows.Visibility.Collapsed;
+        }
+
+        public override void Execute(object parameter)
+        {
+            Log.Msg("", TLogLevel.logDebug, TLogType.General, "=> WwwShortcutCommand");
+
+            Log.Msg("", TLogLevel.logDebug, TLogType.General, "WwwShortcutCommand =>");
+        }
+
+        #endregion
+
+    }
+}

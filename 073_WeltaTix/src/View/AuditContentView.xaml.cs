@@ -1,0 +1,43 @@
+using System.Windows.Controls;
+using System.Windows;
+using WeltaTix.Classes;
+
+namespace WeltaTix.View
+{
+	public partial class AuditContentView : UserControl
+	{
+        GridLength savedGridLength = new GridLength();
+        public AuditContentView()
+		{
+			this.InitializeComponent();
+		}
+        private void RowDefinition_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Subscribes each time the row loads, and nothing here unsubscribes, so repeated
+            // Loaded events add further handlers.
+            InfoViewService.Instance.InfoViewServiceVisibleChangedEvent += new InfoViewService.InfoViewServiceVisibleChangedHandler(Instance_InfoViewServiceVisibleChangedEvent);
+        }
+
+        /// <summary>
+        /// Before a visibility change the current row height is saved and the row collapses to
+        /// zero; after the change the saved height comes back, but only if the service then reports
+        /// visible.
+        /// </summary>
+        void Instance_InfoViewServiceVisibleChangedEvent(bool isPreVisibleChange)
+        {
+            if (isPreVisibleChange)
+            {
+                if (InfoViewService.Instance.IsVisible)
+                {
+                    savedGridLength = infoRowDef.Height;
+                    infoRowDef.Height = new GridLength();
+                }
+            }
+            else
+            {
+                if (InfoViewService.Instance.IsVisible)
+                    infoRowDef.Height = savedGridLength;
+            }
+        }
+	}
+}
