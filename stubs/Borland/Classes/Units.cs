@@ -1,0 +1,32 @@
+// Stand-in for VCL.NET's unit classes Classes, Contnrs, IniFiles, Registry and Clipbrd (Borland.Vcl.Units):
+// the units' routines (class registration, component palette, Clipboard) and the types unit initialisers name.
+using System;
+using System.Collections.Generic;
+using Borland.Delphi;
+
+namespace Borland.Vcl.Units
+{
+  public static class Classes
+  {
+    public const ushort fmCreate = 0xFFFF;
+    static readonly Dictionary<string, __na21253d601aa31a4612b438b> FClasses = new Dictionary<string, __na21253d601aa31a4612b438b>(StringComparer.OrdinalIgnoreCase);
+    public static void __NamespaceInitializer__() { }
+    public static void RegisterClass(__na21253d601aa31a4612b438b AClass) { lock (FClasses) FClasses[AClass.InstanceType.Name] = AClass; }
+    public static void RegisterClasses(__na21253d601aa31a4612b438b[] AClasses) { foreach (var c in AClasses) RegisterClass(c); }
+    public static void UnRegisterClass(__na21253d601aa31a4612b438b AClass) { lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
+    public static void UnRegisterClasses(__na21253d601aa31a4612b438b[] AClasses) { foreach (var c in AClasses) UnRegisterClass(c); }
+    public static __na21253d601aa31a4612b438b GetClass(string AClassName) { lock (FClasses) return FClasses.TryGetValue(AClassName, out var c) ? c : null; }
+    public static __na21253d601aa31a4612b438b FindClass(string ClassName) => GetClass(ClassName) ?? throw new EClassNotFound(string.Format("Class {0} not found", ClassName));
+    /// <summary>Registers classes on the IDE's component palette: at run time they become streamable classes.</summary>
+    public static void RegisterComponents(string Page, __na21253d601aa31a4612b438b[] ComponentClasses) => RegisterClasses(ComponentClasses);
+  }
+  public class EClassNotFound : Exception { public EClassNotFound(string Msg) : base(Msg) { } }
+  public static class Contnrs { public static void __NamespaceInitializer__() { } }
+  public static class IniFiles { public static void __NamespaceInitializer__() { } }
+  public static class Registry { public static void __NamespaceInitializer__() { } }
+  public static class Clipbrd
+  {
+    static readonly TClipboard FClipboard = new TClipboard();
+    public static TClipboard Clipboard() => FClipboard;
+  }
+}
