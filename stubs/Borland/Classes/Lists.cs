@@ -7,15 +7,15 @@ using System.ComponentModel;
 namespace Borland.Vcl
 {
   public enum TListNotification { lnAdded, lnExtracted, lnDeleted }
-  public enum TListAssignOp { laCopy, laAnd, laOr, laXor, laSrcUnbind, laDestUnbind }
+  public enum TListAssignOp { laCopy, laAnd, laOr, laXor, laSrcUnique, laDestUnique }
   public delegate int TListSortCompare(object Item1, object Item2);
 
-  public class TList : IEnumerable
+  public class TList : IEnumerable, IDisposable
   {
     internal readonly ArrayList FList = new ArrayList();
     public TList() { }
     public int Count { get => FList.Count; set => SetCount(value); }
-    public int Capacity { get => FList.Capacity; set => FList.Capacity = Math.Max(value, FList.Count); }
+    public int Capacity { get => FList.Capacity; set => FList.Capacity = System.Math.Max(value, FList.Count); }
     public object this[int Index] { get => Get(Index); set => Put(Index, value); }
     public object[] List => FList.ToArray();
     public int GetCount() => FList.Count;
@@ -63,10 +63,33 @@ namespace Borland.Vcl
         l = i;
       }
     }
-    public void Assign(TList ListA) { Clear(); for (int i = 0; i < ListA.Count; i++) Add(ListA.FList[i]); }
+    /// <summary>Delphi's TList.Assign: copy, or set operations of this list with ListA (or of ListA and ListB).</summary>
+    public void Assign(TList ListA, TListAssignOp AOperator = TListAssignOp.laCopy, TList ListB = null)
+    {
+      TList src = ListA;
+      if (ListB != null) { Assign(ListA); src = ListB; }
+      switch (AOperator)
+      {
+        case TListAssignOp.laCopy: if (ListB == null) { Clear(); Capacity = src.Capacity; } for (int i = 0; i < src.Count; i++) Add(src.FList[i]); break;
+        case TListAssignOp.laAnd: for (int i = Count - 1; i >= 0; i--) if (src.IndexOf(FList[i]) < 0) Delete(i); break;
+        case TListAssignOp.laOr: for (int i = 0; i < src.Count; i++) if (IndexOf(src.FList[i]) < 0) Add(src.FList[i]); break;
+        case TListAssignOp.laXor:
+          var tmp = new ArrayList();
+          for (int i = 0; i < src.Count; i++) if (IndexOf(src.FList[i]) < 0) tmp.Add(src.FList[i]);
+          for (int i = Count - 1; i >= 0; i--) if (src.IndexOf(FList[i]) >= 0) Delete(i);
+          foreach (var o in tmp) Add(o);
+          break;
+        case TListAssignOp.laSrcUnique: for (int i = Count - 1; i >= 0; i--) if (src.IndexOf(FList[i]) >= 0) Delete(i); break;
+        case TListAssignOp.laDestUnique:
+          var keep = new ArrayList(); for (int i = 0; i < src.Count; i++) if (IndexOf(src.FList[i]) < 0) keep.Add(src.FList[i]);
+          Clear(); foreach (var o in keep) Add(o);
+          break;
+      }
+    }
     protected virtual void Notify(object Ptr, TListNotification Action) { }
     public IEnumerator GetEnumerator() => FList.GetEnumerator();
     public void Free() => Clear();
+    public virtual void Dispose() => Clear();
   }
 
   public class EListError : Exception { public EListError(string Msg) : base(Msg) { } }

@@ -34,7 +34,7 @@ namespace Borland.Vcl
     public int Read(ref byte[] Buffer, int Offset, int Count) => Read(Buffer, Offset, Count);
     public unsafe int Read<T>(ref T Buffer, int Count) where T : unmanaged
     {
-      var b = new byte[Math.Min(Count, sizeof(T))];
+      var b = new byte[System.Math.Min(Count, sizeof(T))];
       int n = Read(b, 0, b.Length);
       T v = Buffer; byte* p = (byte*)&v;
       for (int i = 0; i < n; i++) p[i] = b[i];
@@ -44,7 +44,7 @@ namespace Borland.Vcl
     public int Write(byte[] Buffer, int Count) { Write(Buffer, 0, Count); return Count; }
     public unsafe int Write<T>(T Buffer, int Count) where T : unmanaged
     {
-      var b = new byte[Math.Min(Count, sizeof(T))]; byte* p = (byte*)&Buffer;
+      var b = new byte[System.Math.Min(Count, sizeof(T))]; byte* p = (byte*)&Buffer;
       for (int i = 0; i < b.Length; i++) b[i] = p[i];
       Write(b, 0, b.Length);
       return b.Length;
@@ -58,10 +58,10 @@ namespace Borland.Vcl
     public long CopyFrom(Stream Source, long Count)
     {
       if (Count == 0) { Source.Position = 0; Count = Source.Length; }
-      var buf = new byte[Math.Min(Count, 61440)]; long left = Count;
+      var buf = new byte[System.Math.Min(Count, 61440)]; long left = Count;
       while (left > 0)
       {
-        int n = (int)Math.Min(left, buf.Length);
+        int n = (int)System.Math.Min(left, buf.Length);
         if (Source.Read(buf, 0, n) != n) throw new EReadError("Stream read error");
         Write(buf, 0, n); left -= n;
       }
@@ -85,7 +85,7 @@ namespace Borland.Vcl
     public override int Read(byte[] buffer, int offset, int count)
     {
       if (FPosition < 0 || count <= 0) return 0;
-      int n = (int)Math.Max(0, Math.Min(count, FSize - FPosition));
+      int n = (int)System.Math.Max(0, System.Math.Min(count, FSize - FPosition));
       Array.Copy(FMemory, FPosition, buffer, offset, n);
       FPosition += n; return n;
     }
@@ -99,7 +99,7 @@ namespace Borland.Vcl
     }
     public override void SetLength(long value)
     {
-      if (value > FMemory.Length) Array.Resize(ref FMemory, (int)Math.Max(value, FMemory.Length * 2L));
+      if (value > FMemory.Length) Array.Resize(ref FMemory, (int)System.Math.Max(value, FMemory.Length * 2L));
       FSize = value; if (FPosition > value) FPosition = value;
     }
     public void SaveToStream(Stream Stream) { if (FSize > 0) Stream.Write(FMemory, 0, (int)FSize); }
@@ -135,7 +135,7 @@ namespace Borland.Vcl
       SetLength(b.Length); Array.Copy(b, FMemory, b.Length);
     }
     public string DataString => FEncoding.GetString(FMemory, 0, (int)FSize);
-    public string ReadString(int Count) { var b = new byte[Math.Max(0, Math.Min(Count, FSize - FPosition))]; Read(b, 0, b.Length); return FEncoding.GetString(b); }
+    public string ReadString(int Count) { var b = new byte[System.Math.Max(0, System.Math.Min(Count, FSize - FPosition))]; Read(b, 0, b.Length); return FEncoding.GetString(b); }
     public void WriteString(string AString) { var b = FEncoding.GetBytes(AString ?? ""); Write(b, 0, b.Length); }
   }
 

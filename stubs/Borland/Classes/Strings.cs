@@ -204,7 +204,7 @@ namespace Borland.Vcl
     public bool Sorted { get => FSorted; set { if (FSorted != value) { if (value) Sort(); FSorted = value; } } }
     public bool CaseSensitive { get => FCaseSensitive; set { if (FCaseSensitive != value) { FCaseSensitive = value; if (FSorted) Sort(); } } }
     public override int Count => FList.Count;
-    public int Capacity { get => FList.Capacity; set => FList.Capacity = Math.Max(value, FList.Count); }
+    public int Capacity { get => FList.Capacity; set => FList.Capacity = System.Math.Max(value, FList.Count); }
     void Check(int Index) { if (Index < 0 || Index >= FList.Count) throw new EStringListError(string.Format("List index out of bounds ({0})", Index)); }
     public override string Get(int Index) { Check(Index); return FList[Index].Key; }
     public override object GetObject(int Index) { Check(Index); return FList[Index].Value; }
