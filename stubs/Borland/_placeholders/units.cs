@@ -32,3 +32,15 @@ namespace Borland.Vcl
   }
   public class TObjectList : TList { public TObjectList() { OwnsObjects = true; } public bool OwnsObjects { get; set; } }
 }
+
+namespace Borland.Delphi
+{
+  public struct TDateTime
+  {
+    public double Value;
+    public static implicit operator TDateTime(double d) => new TDateTime { Value = d };
+    public static implicit operator double(TDateTime d) => d.Value;
+    public static implicit operator TDateTime(DateTime d) => new TDateTime { Value = d.ToOADate() };
+    public static implicit operator DateTime(TDateTime d) => DateTime.FromOADate(d.Value);
+  }
+}
