@@ -44,3 +44,10 @@ namespace Borland.Delphi
     public static implicit operator DateTime(TDateTime d) => DateTime.FromOADate(d.Value);
   }
 }
+
+namespace Borland.Vcl
+{
+  public abstract class TStrings { public abstract int Add(string S); }
+  public class TControl { public int Left { get; set; } public int Top { get; set; } public int Width { get; set; } public int Height { get; set; } }
+  public class TCustomForm : TControl { }
+}
