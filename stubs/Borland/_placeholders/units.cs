@@ -51,3 +51,13 @@ namespace Borland.Vcl
   public class TControl { public int Left { get; set; } public int Top { get; set; } public int Width { get; set; } public int Height { get; set; } }
   public class TCustomForm : TControl { }
 }
+
+namespace Borland.Vcl
+{
+  public enum TCursor : short { crDefault = 0, crHourGlass = -11 }
+  public class TScreen { public TCursor Cursor; }
+}
+namespace Borland.Vcl.Units
+{
+  public static class Forms { public static readonly TScreen Screen = new TScreen(); }
+}
