@@ -14,7 +14,6 @@ namespace AvvikRB
 {
     public partial class frmMain : Form
     {
-        private delegate void SetTopMost();
     }
 
     static class Program
@@ -40,7 +39,7 @@ namespace AvvikRB
                 string strNameOfCurrentUser = System.Convert.ToString
                     (System.Security.Principal.WindowsIdentity.GetCurrent().Name);
                 string[] strFirstPart = strNameOfCurrentUser.Split('\\');
-                string strUserCurrent = strFirstPart[1];
+                string strUserCurrent = strFirstPart[strFirstPart.Length - 1];
 
                 string strArg = "";
                 Int32 intCounter = 0;

@@ -18,7 +18,6 @@ using System.Management;
 namespace AvvikRB {
     public partial class frmMain : System.Windows.Forms.Form {
 
-        private bool b2 = false, b3 = false, b4 = false, b6 = false;
         private ArrayList StatusListSection1, StatusListSection2, StatusListSection3, StatusListSection4, StatusListSection5, StatusListSection6, StatusListSection7;
         private int prevSection = 0;
         private bool bAvstyrkResDisp = false, bVarkenTillAvstyrkResDisp = false;
