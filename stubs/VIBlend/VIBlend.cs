@@ -20,12 +20,13 @@ namespace VIBlend.WinForms.Controls
 
     public class vNavPaneItem : Control
     {
-        public string HeaderText { get; set; }
+        readonly Label header = new Label { Dock = DockStyle.Top };
+        public string HeaderText { get => header.Text; set => header.Text = value; }
         public string TooltipText { get; set; }
         public Image Image { get; set; }
         public Panel ItemPanel { get; } = new Panel();
         public bool IsExpanded { get; internal set; }
-        public vNavPaneItem() { Controls.Add(ItemPanel); }
+        public vNavPaneItem() { Controls.Add(ItemPanel); Controls.Add(header); }
     }
 
     public class vNavPane : Control
