@@ -6,7 +6,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.Collections;
 using VIBlend.WinForms.Controls;
-using VIBlend.WinForms.GanttChart;
 
 using AuditDelphiAssembly;
 

@@ -31,7 +31,7 @@ namespace AvvikRB
                 Process[] DCAProcesses = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly().Location));
                 string winUser = Convert.ToString(WindowsIdentity.GetCurrent().Name);
                 String[] word = winUser.Split('\\');
-                String UserID = word[1];
+                String UserID = word[word.Length - 1];
                 String UserNy = "";
                 int i = 0;
                 foreach (Process process in DCAProcesses)

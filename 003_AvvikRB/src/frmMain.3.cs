@@ -5,7 +5,6 @@ using VIBlend.WinForms.Controls;
 using System.Xml;
 using System.IO;
 using System.Reflection;
-using VIBlend.WinForms.DataGridView;
 using System.Runtime.CompilerServices;
 using System.Management;
 using System.Drawing.Printing;

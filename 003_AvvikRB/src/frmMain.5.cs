@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VIBlend.WinForms.Controls;
 using VIBlend.Utilities;
-using VIBlend.Utilities.VIBlendUtilities;
-using AvvikAssembly;
 using MvControls;
 
 
@@ -16,7 +14,6 @@ namespace AvvikRB
         /// <summary>
         /// The signature matches EventHandler, so its handlers take a sender and EventArgs.
         /// </summary>
-        public delegate void CloseHostFormEventHandler(Object sender, EventArgs e);
 
     }
 
