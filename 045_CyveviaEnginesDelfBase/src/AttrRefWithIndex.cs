@@ -108,11 +108,11 @@ namespace Cyvevia.Engines.Delf.Base
 	/// <param name="formNo">formNo.</param>
 	/// <param name="attrNo">attrNo.</param>
 	/// <param name="formSelection">= {All, Single, Same, Index}.</param>
-	public AttrRefWithIndex(int formNo, int attrNo, int formSelection) : this(formNo, attrNo, AttrRef.SameTag, null, formSelection, null)
+	public AttrRefWithIndex(int formNo, int attrNo, int formSelection) : this(formNo, attrNo, AttrRef_Fields.Same, null, formSelection, null)
 		{
 	}
 
-	public AttrRefWithIndex(int formNo, int attrNo, int formSelection, Expr formIndex): this(formNo, attrNo, AttrRef.SameTag, null, formSelection, formIndex)
+	public AttrRefWithIndex(int formNo, int attrNo, int formSelection, Expr formIndex): this(formNo, attrNo, AttrRef_Fields.Same, null, formSelection, formIndex)
 		{
 	}
 
@@ -188,7 +188,7 @@ namespace Cyvevia.Engines.Delf.Base
 
 			// One result per root in DomKnow.RootNo, in that order; a single Env is reused and
 			// only its RootNo changes between iterations.
-			case AllTag: {
+			case AttrRef_Fields.All: {
 				Value[] vals;
 				int[] roots = DomKnow.RootNo;
 				vals = new Value[roots.Length];
@@ -207,14 +207,14 @@ namespace Cyvevia.Engines.Delf.Base
 
 			
 			// Without a current root in env the result is Nothing rather than Undefined.
-			case SameTag:
+			case AttrRef_Fields.Same:
 				if (env.rootNoExist())
 					return getValueUsingSameRoot(env, @lock);
 				else
 					return ValueNothing.valueNothing;
 
 			// rootIndex must be set for this tag; a null rootIndex throws here.
-			case MultListTag: {
+			case AttrRef_Fields.MultList: {
 				Value rv = rootIndex.eval(env);
 
 				if ((rv == null) || rv.Undefined)
@@ -259,7 +259,7 @@ namespace Cyvevia.Engines.Delf.Base
 			}
 
 				
-			case MultOneTag: {
+			case AttrRef_Fields.MultOne: {
 				Value rv = rootIndex.eval(env);
 
 				if ((rv == null) || rv.Undefined) {
@@ -308,7 +308,7 @@ namespace Cyvevia.Engines.Delf.Base
 			switch (formSelection) {
 				// One value per instance of the attr's form in this root, in the order
 				// getInstanceNo returns them.
-				case AllTag: {
+				case AttrRef_Fields.All: {
 					int[] clist = attr.FormRoot.getInstanceNo(tempEnv);
 					Value[] vals = new Value[clist.Length];
 
@@ -326,7 +326,7 @@ namespace Cyvevia.Engines.Delf.Base
 					return ValueList.New(vals);
 				}
 					
-				case SameTag: {
+				case AttrRef_Fields.Same: {
 					Env te = new Env(tempEnv.RootNo, attr.FormRoot, tempEnv.getFormInstanceNo());
 					if (attr.FormRoot.existInstanceNo(te)) {
 						return (@lock ? attr.getLockValue(te) : attr.getValue(te));
@@ -338,7 +338,7 @@ namespace Cyvevia.Engines.Delf.Base
 				
 				// formIndex lists enclosure numbers. Each is mapped to the single form instance
 				// whose _Enclosure value equals it.
-				case EnclListTag: {
+				case AttrRef_Fields.EnclList: {
 					Value rv = formIndex.eval(env);
 
 					if ((rv == null) || rv.Undefined) {
@@ -439,7 +439,7 @@ namespace Cyvevia.Engines.Delf.Base
 
 				// formIndex lists instance numbers directly. Null, Undefined or Nothing entries
 				// become Undefined; instances that do not exist are dropped.
-				case MultListTag: {
+				case AttrRef_Fields.MultList: {
 					Value rv = formIndex.eval(env);
 
 					if ((rv == null) || rv.Undefined) {
@@ -487,7 +487,7 @@ namespace Cyvevia.Engines.Delf.Base
 				
 				// formIndex holds one enclosure number; enclToInstance returns -1 when no instance
 				// matches, which yields Nothing. A null rv is not checked here.
-				case EnclOneTag: {
+				case AttrRef_Fields.EnclOne: {
 					Value rv = formIndex.eval(env);
 
 					if (rv.Undefined)
@@ -507,7 +507,7 @@ namespace Cyvevia.Engines.Delf.Base
 
 					
 				// A single instance number; an instance that does not exist yields Nothing.
-				case MultOneTag: {
+				case AttrRef_Fields.MultOne: {
 					Value rv = formIndex.eval(env);
 
 					if ((rv == null) || rv.Undefined) {
@@ -563,21 +563,21 @@ namespace Cyvevia.Engines.Delf.Base
 		// Only Same and MultOne are routed. The list selections print an error and deliver
 		// nothing; any other tag is ignored without output.
 		switch (rootSelection) {
-			case AllTag:
-			case EnclListTag:
+			case AttrRef_Fields.All:
+			case AttrRef_Fields.EnclList:
 
-			case MultListTag:
+			case AttrRef_Fields.MultList:
 				Console.Out.WriteLine("Error:AttrRefWithIndex::injectEventUsingSameRoot rootSelection = " + rootSelection);
 				break;
 
-			case SameTag:
+			case AttrRef_Fields.Same:
 				// after Feb2006; form is based in the very same root
 				if (paramEnv.rootNoExist())
 					injectEventUsingSameRoot(env, paramEnv, eventName);
 				break;
 
 				
-			case MultOneTag: {
+			case AttrRef_Fields.MultOne: {
 				Value value = rootIndex.eval(env);
 				if ((value == null) || value.Undefined || value.Nothing)
 					break;
@@ -609,7 +609,7 @@ namespace Cyvevia.Engines.Delf.Base
 			// Events reach at most one instance. List and All form selections fall to the error
 			// output.
 			switch (formSelection) {
-				case SameTag: {
+				case AttrRef_Fields.Same: {
 					// after Feb2006; form is based in the very same root
 					Env te = new Env(env);
 					te.formRoot = attr.FormRoot;
@@ -621,7 +621,7 @@ namespace Cyvevia.Engines.Delf.Base
 				}
 
 					
-				case EnclOneTag: {
+				case AttrRef_Fields.EnclOne: {
 					Value fv = formIndex.eval(env);
 					if (fv.Undefined)
 						break;
@@ -637,7 +637,7 @@ namespace Cyvevia.Engines.Delf.Base
 				}
 
 				
-				case MultOneTag: {
+				case AttrRef_Fields.MultOne: {
 					Value fv = formIndex.eval(env);
 					if ((fv == null) || fv.Undefined || fv.Nothing)
 						break;
@@ -733,7 +733,7 @@ namespace Cyvevia.Engines.Delf.Base
 			// Same maps to the current root or instance and Previous to that number + 1; every
 			// other tag passes -1. Unlike AttrRefWithSelection, the existence of the Previous
 			// target is not checked before waking.
-			DomKnow.droot.wake(a, a.Prio, ((rootSelection == AttrRef.SameTag) ? env.RootNo : ((rootSelection == AttrRef.PreviousTag) ? env.RootNo + 1 : -1)), ((formSelection == AttrRef.SameTag) ? env.getFormInstanceNo() : ((formSelection == AttrRef.PreviousTag) ? env.getFormInstanceNo() + 1 : -1)), -1);
+			DomKnow.droot.wake(a, a.Prio, ((rootSelection == AttrRef_Fields.Same) ? env.RootNo : ((rootSelection == AttrRef_Fields.Previous) ? env.RootNo + 1 : -1)), ((formSelection == AttrRef_Fields.Same) ? env.getFormInstanceNo() : ((formSelection == AttrRef_Fields.Previous) ? env.getFormInstanceNo() + 1 : -1)), -1);
 		}
 	}
 
@@ -753,29 +753,29 @@ namespace Cyvevia.Engines.Delf.Base
 	public virtual string tagAsString(int tag) {
 		switch (tag) {
 
-			case AttrRef.NoneTag: 
+			case AttrRef_Fields.None: 
 				return "None";
 
-			case AttrRef.AllTag:
+			case AttrRef_Fields.All:
 				return "All";
 
-			case AttrRef.SameTag:
+			case AttrRef_Fields.Same:
 
 				return "Same";
 
-			case AttrRef.PreviousTag:
+			case AttrRef_Fields.Previous:
 				return "Previous";
 
-			case AttrRef.EnclListTag:
+			case AttrRef_Fields.EnclList:
 				return "EnclList";
 
-			case AttrRef.MultListTag:
+			case AttrRef_Fields.MultList:
 				return "MultList";
 
-			case AttrRef.EnclOneTag:
+			case AttrRef_Fields.EnclOne:
 				return "EnclOne";
 
-			case AttrRef.MultOneTag:
+			case AttrRef_Fields.MultOne:
 				return "MultOne";
 			
 			default: 

@@ -208,13 +208,13 @@ namespace Cyvevia.Engines.Delf.Base
 			switch (rootSelection)
 		{
 
-				case SameTag:
+				case AttrRef_Fields.Same:
 					rootNo = env.RootNo;
 					break;
 
 				// Previous addresses root number + 1, and the wake is skipped when that root does
 				// not exist.
-				case PreviousTag:
+				case AttrRef_Fields.Previous:
 					rootNo = env.RootNo + 1;
 
 
@@ -233,13 +233,13 @@ namespace Cyvevia.Engines.Delf.Base
 			switch (formSelection)
 		{
 
-				case SameTag:
+				case AttrRef_Fields.Same:
 					instNo = env.getFormInstanceNo();
 					break;
 
 				// Previous addresses instance number + 1, checked against the rootNo chosen above,
 				// which can be -1 under root selections other than Same and Previous.
-				case PreviousTag:
+				case AttrRef_Fields.Previous:
 					instNo = env.getFormInstanceNo() + 1;
 
 					if (!(a.FormRoot.existInstanceNo(new Env(rootNo, null, instNo)))) {
@@ -274,28 +274,28 @@ namespace Cyvevia.Engines.Delf.Base
 		switch (tag)
 			{
 
-				case AttrRef.NoneTag: 
+				case AttrRef_Fields.None: 
 					return "None";
 
-				case AttrRef.AllTag: 
+				case AttrRef_Fields.All: 
 					return "All";
 
-				case AttrRef.SameTag: 
+				case AttrRef_Fields.Same: 
 					return "Same";
 
-				case AttrRef.PreviousTag: 
+				case AttrRef_Fields.Previous: 
 					return "Previous";
 
-				case AttrRef.EnclListTag: 
+				case AttrRef_Fields.EnclList: 
 					return "EnclList";
 
-				case AttrRef.MultListTag: 
+				case AttrRef_Fields.MultList: 
 					return "MultList";
 
-				case AttrRef.EnclOneTag: 
+				case AttrRef_Fields.EnclOne: 
 					return "EnclOne";
 
-				case AttrRef.MultOneTag: 
+				case AttrRef_Fields.MultOne: 
 					return "MultOne";
 
 				default: 

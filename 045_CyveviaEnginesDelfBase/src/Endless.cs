@@ -13,7 +13,7 @@ namespace Cyvevia.Engines.Delf.Base {
             return "Endless";
         }
         public override int getMetaType() {
-            return MetaType.META_ENDLESS;
+            return Meta.MetaEndless;
         }
         public override string path(Env env) {
             return base.path(env) + (env.EndlessRowNoUsed ? " "+Convert.ToString(env.getEndlessRowNo()):"");

@@ -34,10 +34,10 @@ namespace Cyvevia.Engines.Delf.Base {
                     // An untyped, non-empty reply is retyped to the declared type and parsed from
                     // its string; this changes the reply parameter itself.
                     if (p.Meta.type == Type.typeAny &&
-                        !p.value_Renamed.Nothing &&
-                        !p.value_Renamed.Undefined) {
+                        !p.value.Nothing &&
+                        !p.value.Undefined) {
                         p.Meta.Type = funType;
-                        p.value_Renamed = funType.parseValue(p.value_Renamed.String);
+                        p.value = funType.parseValue(p.value.String);
                     }
                     return BParam.getValue(p);
                 }

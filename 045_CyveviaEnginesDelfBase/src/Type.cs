@@ -23,7 +23,7 @@ namespace Cyvevia.Engines.Delf.Base {
     /// system starts and will be used throughout the system.
     /// </summary>
 
-    public abstract class Type {
+    public abstract partial class Type {
         // The following tags are assigned consecutively to type values
         // in the order they appear in the type system.
         ///<summary> Type tag for TypeInt. </summary>

@@ -1,5 +1,4 @@
 using System;
-using Cyvevia.MateLight.Interface;
 
 namespace Cyvevia.Engines.Delf.Base
 {

@@ -1,4 +1,4 @@
-namespace Cyvevia.Engines.Obdaren.Base
+namespace Cyvevia.Engines.Delf.Base
 {
 
 using System;
@@ -362,7 +362,7 @@ public sealed class BArg {
     // THE METHODS BELOW SHOULD BE USED WITH GREAT CARE!
   // THEY DANGEROUSLY REUSE DATA STRUCTURES!!!
 
-  public void appendParam(Value v, bool l, Cyvevia.Engines.Obdaren.Base.Type t) {
+  public void appendParam(Value v, bool l, Type t) {
   
     if (params_Renamed == null && (Object)this == (Object)theBArg) {	// TheBArg must never be passed around in the agent system, may cause fatal sincronization errors
       params_Renamed = theBParamArr;
@@ -415,7 +415,7 @@ public sealed class BArg {
 	SectionEnv sectionEnv = DomKnow.droot.findSection(getMeta(barg));
 	Arg result = new Arg(barg.command - CmNfStart, getMeta(barg).Path);
 	if (barg.params_Renamed != null) {
-	  Cyvevia.Engines.Obdaren.Base.Type[] args;
+	  Type[] args;
 	  switch (barg.command) {
 	  case CmDCBGetData:
 	    result.appendString(((Attr)sectionEnv.section).getType(sectionEnv.env).toString(BParam.getValue(barg.params_Renamed[0])));
@@ -485,7 +485,7 @@ public sealed class BArg {
 	  if (sectionEnv == null) return null;
 	  BArg result = new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
 	  if (Arg.getDataListLength(arg) > 0) {
-	    Cyvevia.Engines.Obdaren.Base.Type typ = Cyvevia.Engines.Obdaren.Base.Type.typeString;
+	    Type typ = Type.typeString;
 	    result.appendParam(new BParam(typ.parseValue(Arg.getDataList(arg, 0)), typ));
 	  }
 	  return result;
@@ -496,7 +496,7 @@ public sealed class BArg {
 	    SectionEnv sectionEnv = DomKnow.droot.findPath(arg.path);
 	    if (sectionEnv == null) return null;
 	    BArg result = new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
-	    result.appendParam(new BParam(Cyvevia.Engines.Obdaren.Base.Type.typeInt.parseValue(Arg.getDataList(arg, 0)), Cyvevia.Engines.Obdaren.Base.Type.typeInt));
+	    result.appendParam(new BParam(Type.typeInt.parseValue(Arg.getDataList(arg, 0)), Type.typeInt));
 	    return result;
 	  }
 	  return null;
@@ -505,7 +505,7 @@ public sealed class BArg {
 	  if (sectionEnv == null) return null;
 	  BArg result = new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
 	  if (Arg.getDataListLength(arg) > 0) {
-	    Cyvevia.Engines.Obdaren.Base.Type typ = ((Attr)sectionEnv.section).getType();
+	    Type typ = ((Attr)sectionEnv.section).getType();
 	    result.appendParam(new BParam(typ.parseValue(Arg.getDataList(arg, 0)), typ));
 	  }
 	  return result;
@@ -515,7 +515,7 @@ public sealed class BArg {
 	  if (sectionEnv == null) return null;
 	  BArg result = new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
 	  if (Arg.getDataListLength(arg) > 0) {
-	    Cyvevia.Engines.Obdaren.Base.Type typ = ((Attr)sectionEnv.section).getType();
+	    Type typ = ((Attr)sectionEnv.section).getType();
 	    result.appendParam(new BParam(typ.parseValue(Arg.getDataList(arg, 0)), typ));
 	  }
 	  return result;
@@ -524,11 +524,11 @@ public sealed class BArg {
 	  SectionEnv sectionEnv = DomKnow.droot.findPath(arg.path);
 	  if (sectionEnv == null) return null;
 	  BArg result = new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
-	  Cyvevia.Engines.Obdaren.Base.Type[] args = DomKnow.droot.getEventArgTypes(Arg.getDataList(arg, 0));
+	  Type[] args = DomKnow.droot.getEventArgTypes(Arg.getDataList(arg, 0));
 	  // The first item names the event, and the remaining items must match its argument types in
 	  // count.
 	  if (args == null || args.Length != Arg.getDataListLength(arg) - 1) return null;
-	  result.appendParam(new BParam(ValueString.New(Arg.getDataList(arg, 0)), Cyvevia.Engines.Obdaren.Base.Type.typeString));
+	  result.appendParam(new BParam(ValueString.New(Arg.getDataList(arg, 0)), Type.typeString));
 	  for (int i = 0; i < args.Length; i++) {
 	    result.appendParam(new BParam(args[i].parseValue(Arg.getDataList(arg, i + 1)), args[i]));
 	  }

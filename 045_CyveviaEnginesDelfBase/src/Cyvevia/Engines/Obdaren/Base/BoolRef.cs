@@ -1,4 +1,4 @@
-namespace Cyvevia.Engines.Obdaren.Base
+namespace Cyvevia.Engines.Delf.Base
 {
   // A simple boolean type serving as a boolean out-parameter
 
