@@ -243,7 +243,8 @@ namespace Cyvevia.Engines.Delf.Base
 				{
 					Env env = new Env(readRoot, f, e.inst);
 					if (!f.existInstanceNo(env)) f.cmDCBCreateForm(readRoot, e.inst);
-					if (!in_Renamed.seekTo(e.form, e.inst)) ctx.fail = true;
+					// After the seek the instance header comes first; the values follow in tree order.
+					if (!in_Renamed.seekTo(e.form, e.inst) || in_Renamed.getNo(new System.Text.StringBuilder()) != e.inst) ctx.fail = true;
 					else f.traverse(new BArg(cmDCBReadData, readRoot, readPos, -1, e.inst, -1, null), env);
 				}
 			if (ioError) ctx.fail = true;

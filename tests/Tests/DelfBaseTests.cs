@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using Cyvevia.Engines.Delf.Base;
+using Xunit;
+using DType = Cyvevia.Engines.Delf.Base.Type;
+
+namespace Tests
+{
+	/// <summary>The Delf engine base (045) driven as the host does: a small rule root like the generated Root.dll, commands through DomKnow.run_dcNotify.</summary>
+	public class DelfBaseTests
+	{
+		// One form "F": A and B are entered, Sum = A + B is computed.
+		class TForm : Form
+		{
+			public Attr a, b, sum;
+			public TForm() : base(null, null, null, 0)
+			{
+				name = new[] { "F" };
+				node = new Section[10]; attr = new Attr[10];
+				__FormDep = new Attr(this, this, "_Dep", 1, DType.typeInt);
+				__FormDepNotUnusedConstants = new Attr(this, this, "_DepNUC", 2, DType.typeInt);
+				_RootNo = new Attr(this, this, "_RootNo", 3, DType.typeInt);
+				_MultNo = new Attr(this, this, "_MultNo", 4, DType.typeInt);
+				a = new Attr(this, this, "A", 5, DType.typeInt);
+				b = new Attr(this, this, "B", 6, DType.typeInt);
+				sum = new Attr(this, this, "Sum", 7, DType.typeInt);
+				sum.setExpr(new ExprAddInt(new VariableAttr(a), new VariableAttr(b)));
+				a.observers = b.observers = new AttrRef[] { sum };
+				subNode = new Section[] { a, b, sum };
+				initHeaderAttr();
+			}
+		}
+
+		class TRoot : DomKnow
+		{
+			public TForm f;
+			public TRoot() { droot = this; f = new TForm(); subNode = new Section[] { f }; subNodeName = new[] { "F" }; f.buildRef(); }
+		}
+
+		static int nextRoot = 1;
+		readonly TRoot root;
+		readonly int r;
+
+		public DelfBaseTests()
+		{
+			DomKnow.standalone = true;
+			Callback.OnDoBCallback = null;
+			AttrValue.undoEnabled = false;
+			root = new TRoot();
+			r = nextRoot++;
+			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBCreateRoot, r, -1, -1, -1, -1, null)));
+		}
+
+		BArg Set(Attr at, int v) => DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBSetData, r, 0, at.nodeNo, 0, -1, new[] { new BParam(ValueInt.New(v), true, DType.typeInt) }));
+		Value Get(Attr at) => BParam.getValue(BArg.getDataList(DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBGetData, r, 0, at.nodeNo, 0, -1, null)), 0));
+
+		[Fact]
+		public void FormTreeAndMetaFindTheAttributeByPathAndNumbers()
+		{
+			SectionEnv se = root.findPath(r + " F 0 Sum");
+			Assert.Same(root.f.sum, se.section);
+			Assert.Equal(r + " F 0", new Meta(r, 0, -1, 0, -1).Path);
+			Assert.Equal(new[] { 0 }, root.f.getInstanceNo(new Env(r)));
+		}
+
+		[Fact]
+		public void SettingAnInputWakesAndRecalculatesTheSum()
+		{
+			Set(root.f.a, 2);
+			Set(root.f.b, 3);
+			Assert.Equal(5, Get(root.f.sum).Int);
+			Set(root.f.a, 10);
+			Assert.Equal(13, Get(root.f.sum).Int);
+		}
+
+		[Fact]
+		public void RedrawOfAChangedValueGoesToTheHost()
+		{
+			BArg seen = null;
+			Callback.OnDoBCallback = a => { if (a.command == BArg.CmNfBRedraw && a.attr == root.f.sum.nodeNo) seen = a; return BArg.OK; };
+			Set(root.f.a, 1); Set(root.f.b, 1);
+			Assert.Equal(2, BParam.getValue(seen.getParam(0)).Int);
+		}
+
+		[Fact]
+		public void UndoReturnsToTheValueBeforeTheLastCommand()
+		{
+			DomKnow.run_dcNotify(new BArg(BArg.CmDCBEnableUndo));
+			Set(root.f.a, 2);
+			Set(root.f.a, 7);
+			DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBUndo, r, -1, -1, -1, -1, null));
+			Assert.Equal(2, Get(root.f.a).Int);
+		}
+
+		[Fact]
+		public void CommandsOnAMissingRootOrFormFail()
+		{
+			Assert.Same(BArg.FAIL, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBSetData, r + 1000, 0, 5, 0, -1, new[] { new BParam(ValueInt.New(1), DType.typeInt) })));
+			Assert.Same(BArg.FAIL, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBCreateRoot, r, -1, -1, -1, -1, null)));
+			Assert.Same(BArg.FAIL, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBCreateForm, r, 5, -1, 1, -1, null)));
+		}
+
+		[Fact]
+		public void WriteDataThenReadDataBringsTheEnteredValuesBack()
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "delfbase" + Guid.NewGuid() + ".dat");
+			Set(root.f.a, 4); Set(root.f.b, 6);
+			BParam[] p = { BParam.mkBParam(file), BParam.mkBParam("v1") };
+			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBWriteData, r, -1, -1, -1, -1, p)));
+			Set(root.f.a, 0); Set(root.f.b, 0);
+			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBReadData, r, -1, -1, -1, -1, p)));
+			Assert.Equal(10, Get(root.f.sum).Int);
+			Assert.Same(BArg.FAIL, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBReadData, r, -1, -1, -1, -1, new[] { p[0], BParam.mkBParam("v2") })));
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void BArgTravelsInBinaryAndBackWithItsParams()
+		{
+			BArg a = BArg.mkBArg(BArg.CmDCBSetData, 2, 0, 5, 1, 3, new[] { new BParam(ValueInt.New(42), true, DType.typeInt) });
+			var w = a.ToBin();
+			w.BaseStream.Position = 0;
+			BArg b = BArg.FromBin(new BinaryReader(w.BaseStream));
+			Assert.Equal(new[] { 317, 2, 0, 5, 1, 3 }, new[] { b.command, b.root, b.form, b.attr, b.inst, b.row });
+			Assert.Equal(42, BParam.getValue(b.getParam(0)).Int);
+			Assert.Equal(1, BParam.getLocked(b.getParam(0)));
+		}
+
+		[Fact]
+		public void PathTextAndBinaryPathConvertBothWays()
+		{
+			BParam p = BParam.strToBin(r + " F 0");
+			Assert.Equal(new[] { r, 0, 0 }, new[] { p.Meta.Root, p.Meta.Form, p.Meta.Inst });
+			Assert.Null(BParam.strToBin(r + " F 7"));
+		}
+
+		[Fact]
+		public void ExpressionsComputeDatesAndStrings()
+		{
+			Env env = new Env();
+			Assert.Equal(60, new ExprDiffDate(ValueDate.New(2024, 3, 1), ValueDate.New(2024, 1, 1)).eval(env).Int);
+			Assert.Equal(ValueDate.New(2024, 3, 1).ToString(), new ExprAddDate(ValueDate.New(2024, 2, 28), ValueInt.New(2)).eval(env).ToString());
+			Assert.True(new ExprIsLeap(ValueDate.New(2000, 1, 1)).eval(env).Int != 0);
+			Assert.Equal("ABC", new ExprUpperCase(ValueString.New("abc")).eval(env).String);
+		}
+
+		[Fact]
+		public void PersonNumbersCountriesAndLanguagesAreChecked()
+		{
+			Assert.True(ValueSsn.isValid("811218-9876", 752));
+			Assert.False(ValueSsn.isValid("811218-9875", 752));
+			Assert.Equal(578, Country.numCode("NO"));
+			Assert.Equal(752, Country.numCode("XX"));
+			Assert.Equal("da", Language.iso639("DAN"));
+		}
+	}
+}
