@@ -159,7 +159,7 @@ namespace Borland.Vcl
     TParseOptions GetParseOptions(); void SetParseOptions(TParseOptions Value);
     string GetVersion(); void SetVersion(string Value);
     string GetStandAlone(); void SetStandAlone(string Value);
-    string GetXML(); void SetXML(string Value);
+    TXMLDocument.TXMLText GetXML(); void SetXML(string Value);
     bool GetModified();
     IXMLNode GetNode();
     IXMLNode AddChild(string TagName);
@@ -185,7 +185,7 @@ namespace Borland.Vcl
     string Version { get; set; }
     TXMLDocOptions Options { get; set; }
     TParseOptions ParseOptions { get; set; }
-    string XML { get; set; }
+    TXMLDocument.TXMLText XML { get; }
     IDOMDocument DOMDocument { get; }
   }
 
@@ -263,6 +263,8 @@ namespace Borland.Vcl
     public void Insert(int Index, IXMLNode Node)
     {
       XmlNode n = TXMLNode.DomOf(Node);
+      XmlDocument d = FOwner.FNode as XmlDocument ?? FOwner.FNode.OwnerDocument;
+      if (n.OwnerDocument != d) { n = d.ImportNode(n, true); Node = FOwner.WrapChild(n); }
       if (FAttrs) { FOwner.FNode.Attributes.Append((XmlAttribute)n); return; }
       var l = Items();
       if (n.ParentNode != null) n.ParentNode.RemoveChild(n);
@@ -554,7 +556,9 @@ namespace Borland.Vcl
     /// <summary>Metaclass of TXMLNodeCollection.</summary>
     public class __n571777957b6ffe8ddc66c3be : __n17bedd6b75175d1b5022f6ee
     {
-      public static new __n571777957b6ffe8ddc66c3be __nb235c1e93c71e7796b98d39c = new __n571777957b6ffe8ddc66c3be();
+      public static new __n571777957b6ffe8ddc66c3be __nb235c1e93c71e7796b98d39c = new __n571777957b6ffe8ddc66c3be(typeof(TXMLNodeCollection));
+      public __n571777957b6ffe8ddc66c3be() { }
+      internal __n571777957b6ffe8ddc66c3be(Type t) : base(t) { }
     }
     public TXMLNodeCollection(IDOMNode ADOMNode, TXMLNode AParentNode, TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc) { }
     public TXMLNodeCollection(TXMLNode HostNode, __n067d0dea821bcc8cf9e4e63a Where = __n067d0dea821bcc8cf9e4e63a.Default) : base(HostNode, Where) { }
@@ -607,6 +611,7 @@ namespace Borland.Vcl
       if (Value == FActive) return;
       FActive = Value;
       if (!Value) { FDoc = null; FWrappers.Clear(); }
+      else if (FPending != null) { string x = FPending; FPending = null; LoadFromXML(x); }
       else if (!string.IsNullOrEmpty(FFileName)) LoadFromFile(FFileName);
     }
     public IXMLNodeList ChildNodes { get { return GetChildNodes(); } }
@@ -653,9 +658,20 @@ namespace Borland.Vcl
       FParseOptions = Value;
       if (FDoc != null) FDoc.PreserveWhitespace = (Value & TParseOptions.poPreserveWhiteSpace) != 0;
     }
-    public string XML { get { return GetXML(); } set { SetXML(value); } }
-    public string GetXML() { string s = null; SaveToXML(ref s); return s; }
-    public void SetXML(string Value) { LoadFromXML(Value); }
+    /// <summary>The document's text (Delphi's XML lines): reading gives the XML, setting loads it now or on activation.</summary>
+    public class TXMLText
+    {
+      readonly TXMLDocument FOwner; internal TXMLText(TXMLDocument owner) { FOwner = owner; }
+      public string Text
+      {
+        get { if (FOwner.FPending != null) return FOwner.FPending; string s = null; FOwner.SaveToXML(ref s); return s; }
+        set { FOwner.SetXML(value); }
+      }
+    }
+    string FPending;
+    public TXMLText XML { get { return GetXML(); } }
+    public TXMLText GetXML() { return new TXMLText(this); }
+    public void SetXML(string Value) { if (FActive) LoadFromXML(Value); else FPending = Value; }
     public bool GetModified() { return false; }
     public IXMLNode GetNode() { return DocNode; }
     public IXMLNode AddChild(string TagName) { return DocNode.AddChild(TagName, -1); }
@@ -719,13 +735,9 @@ namespace Borland.Vcl
     void Save(Stream s)
     {
       string enc = GetEncoding();
-      var settings = new XmlWriterSettings
-      {
-        Encoding = string.IsNullOrEmpty(enc) ? new UTF8Encoding(false) : System.Text.Encoding.GetEncoding(enc),
-        Indent = (FOptions & TXMLDocOptions.doNodeAutoIndent) != 0,
-        OmitXmlDeclaration = Decl(false) == null
-      };
-      using (var w = XmlWriter.Create(s, settings)) Doc.Save(w);
+      var w = new XmlTextWriter(s, string.IsNullOrEmpty(enc) ? new UTF8Encoding(false) : System.Text.Encoding.GetEncoding(enc));
+      if ((FOptions & TXMLDocOptions.doNodeAutoIndent) != 0) w.Formatting = Formatting.Indented;
+      Doc.WriteTo(w); w.Flush();
     }
     public void SaveToFile(string AFileName)
     {
