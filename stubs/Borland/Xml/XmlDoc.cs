@@ -190,7 +190,7 @@ namespace Borland.Vcl
   }
 
   /// <summary>Indexed access to attribute or child values: node.Attributes["x"], node.ChildValues["x"].</summary>
-  public struct TXMLValues
+  public sealed class TXMLValues
   {
     readonly IXMLNode FNode; readonly bool FChild;
     internal TXMLValues(IXMLNode node, bool child) { FNode = node; FChild = child; }
