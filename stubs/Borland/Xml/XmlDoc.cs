@@ -421,7 +421,7 @@ namespace Borland.Vcl
     public bool HasAttribute(string Name) { return FNode.Attributes != null && FNode.Attributes[Name] != null; }
     public bool HasAttribute(string Name, string NamespaceURI) { return FNode.Attributes != null && FNode.Attributes[Name, NamespaceURI] != null; }
     public IXMLNodeList GetAttributeNodes() { return new TXMLNodeList(this, true, null); }
-    public virtual IXMLNodeList GetChildNodes() { return new TXMLNodeList(this, false, null); }
+    public IXMLNodeList GetChildNodes() { return new TXMLNodeList(this, false, null); }
     public object GetChildValue(object IndexOrName) { return GetChildNodes().GetNode(IndexOrName).GetNodeValue(); }
     public void SetChildValue(object IndexOrName, object Value) { GetChildNodes().GetNode(IndexOrName).SetNodeValue(Value); }
     public IXMLNodeCollection GetCollection() { return FParentNode as IXMLNodeCollection; }
