@@ -3,12 +3,6 @@ using System;
 
 namespace Borland.Delphi
 {
-  /// <summary>placeholder (core): metaclass base.</summary>
-  public class __na21253d601aa31a4612b438b
-  {
-    protected RuntimeTypeHandle FInstanceTypeHandle;
-    protected __na21253d601aa31a4612b438b FClassParent;
-  }
   [AttributeUsage(AttributeTargets.All)] public sealed class TIdentifierAttribute : Attribute { public TIdentifierAttribute(string s) { } }
 }
 
@@ -16,6 +10,4 @@ namespace Borland.Vcl
 {
   /// <summary>placeholder (core): marks a parameter or result as an OleVariant.</summary>
   [AttributeUsage(AttributeTargets.All)] public sealed class OleVariantAttribute : Attribute { }
-  /// <summary>placeholder (classes): TStream.</summary>
-  public abstract class TStream : System.IO.Stream { }
 }
