@@ -1,0 +1,44 @@
+// Stand-in for the Delphi for .NET runtime (Borland.Delphi): the attributes the Delphi compiler put on
+// emitted code (unit names, method kinds, aliases, resource strings, set elements...). They carry data only.
+using System;
+
+namespace Borland.Delphi
+{
+  [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+  public class DelphiMarkAttribute : Attribute
+  {
+    public readonly object[] Values;
+    public DelphiMarkAttribute(params object[] values) { Values = values; }
+  }
+  /// <summary>Names the Delphi unit that a class was declared in.</summary>
+  public sealed class TUnitNameAttribute : DelphiMarkAttribute { public readonly string UnitName; public TUnitNameAttribute(string unitName) { UnitName = unitName; } }
+  /// <summary>Kind of a method (class method, static...): callers pass numbers or any of the kind enums.</summary>
+  public sealed class TMethodAttribute : DelphiMarkAttribute { public TMethodAttribute(object kind) : base(kind) { } public TMethodAttribute(object kind, object more) : base(kind, more) { } }
+  public sealed class TAliasTypeAttribute : DelphiMarkAttribute { public TAliasTypeAttribute(Type type) : base(type) { } }
+  public sealed class TResourceKeyStringAttribute : DelphiMarkAttribute { }
+  public sealed class TSetElementTypeAttribute : DelphiMarkAttribute { public TSetElementTypeAttribute(Type type) : base(type) { } }
+  public sealed class TComponentNameAttribute : DelphiMarkAttribute { }
+  public sealed class TInstanceComponentNameAttribute : DelphiMarkAttribute { }
+  public sealed class TIdentifierAttribute : DelphiMarkAttribute { public TIdentifierAttribute(string name) : base(name) { } }
+  public sealed class MessageMethodAttribute : DelphiMarkAttribute { public MessageMethodAttribute(object msg) : base(msg) { } }
+  public sealed class TDateAttribute : DelphiMarkAttribute { }
+  public sealed class ExtendedAttribute : DelphiMarkAttribute { }
+  public sealed class IInterfaceAttribute : DelphiMarkAttribute { }
+  public sealed class TUnsafeTypeAttribute : DelphiMarkAttribute { }
+  public sealed class TUniqueTypeModifierAttribute : DelphiMarkAttribute { }
+  public sealed class TStringAttribute : DelphiMarkAttribute { public TStringAttribute(int size, object more) : base(size, more) { } }
+  public sealed class TParamTypeAttribute : DelphiMarkAttribute { public TParamTypeAttribute(ParamType kind) : base(kind) { } }
+  /// <summary>Class association (implements ...).</summary>
+  public sealed class TClassAttribute : DelphiMarkAttribute { public TClassAttribute(AssocFlags flags, params Type[] types) : base(flags, types) { } }
+
+  public enum AssocFlags { Implements, Inherits }
+  public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
+  public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
+  public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
+  public enum EMethodKind { mkClassProcedure, mkClassFunction }
+  public enum DelphiMethodKind { Procedure, Function }
+  public enum CallingConvention { Register, Pascal, Cdecl, Stdcall, Safecall }
+
+  /// <summary>Unit finalization callback (System unit: AddFinalization...).</summary>
+  public delegate void _FinalizeHandler();
+}

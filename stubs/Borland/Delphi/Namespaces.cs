@@ -1,0 +1,28 @@
+// Stand-in for the Delphi for .NET runtime: the unit namespaces that callers name in `using` lines
+// (Borland.Vcl.SysUtils, Borland.Delphi.Classes...) and the SysInit unit. The classes themselves live in
+// Borland.Vcl / Borland.Vcl.Units / Borland.Delphi.
+namespace Borland.Vcl.Units { public static class SysInit { } }
+namespace Borland.Vcl.SysUtils { internal static class _Unit { } }
+namespace Borland.Vcl.StrUtils { internal static class _Unit { } }
+namespace Borland.Vcl.DateUtils { internal static class _Unit { } }
+namespace Borland.Vcl.Math { internal static class _Unit { } }
+namespace Borland.Vcl.Variants { internal static class _Unit { } }
+namespace Borland.Vcl.Types { internal static class _Unit { } }
+namespace Borland.Vcl.TypesUnit { internal static class _Unit { } }
+namespace Borland.Vcl.SysInit { internal static class _Unit { } }
+namespace Borland.VclRtl { internal static class _Unit { } }
+namespace Borland.Delphi.Classes { internal static class _Unit { } }
+namespace Borland.Delphi.SysUtils { internal static class _Unit { } }
+namespace Borland.Delphi.System { internal static class _Unit { } }
+namespace Borland.Delphi.Types { internal static class _Unit { } }
+namespace Borland.Delphi.Windows { internal static class _Unit { } }
+namespace Borland.Delphi.Data { internal static class _Unit { } }
+namespace Borland.Delphi.Exceptions { internal static class _Unit { } }
+namespace Borland.Delphi.Interfaces { internal static class _Unit { } }
+namespace Borland.Delphi.Forms { internal static class _Unit { } }
+namespace Borland.Delphi.Graphics { internal static class _Unit { } }
+namespace Borland.Delphi.Consts { internal static class _Unit { } }
+namespace Borland.Delphi.Variants { internal static class _Unit { } }
+namespace Borland.Delphi.Strings { internal static class _Unit { } }
+namespace Borland.Delphi.Math { internal static class _Unit { } }
+namespace Borland.Delphi.Collections { internal static class _Unit { } }

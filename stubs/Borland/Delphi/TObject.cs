@@ -1,0 +1,123 @@
+// Stand-in for the Delphi for .NET runtime (Borland.Delphi): TObject, the metaclass (class reference) base
+// and TObjectHelper, the class helper that gives every .NET object Delphi's TObject methods.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace Borland.Delphi
+{
+  /// <summary>Delphi class reference (class of TObject): stands for one .NET class.</summary>
+  public class TClass
+  {
+    public RuntimeTypeHandle FInstanceTypeHandle;
+    public TClass FClassParent;
+    /// <summary>The metaclass singleton that each metaclass' static constructor sets.</summary>
+    public static __na21253d601aa31a4612b438b Instance;
+    public TClass() { }
+    public TClass(Type t) { FInstanceTypeHandle = t.TypeHandle; }
+    public Type InstanceType => Type.GetTypeFromHandle(FInstanceTypeHandle);
+    /// <summary>Virtual constructor: creates an instance of the class with its parameterless constructor.</summary>
+    public virtual object __n44d8890f883820620ec58307() => Activator.CreateInstance(InstanceType, true);
+    public object Create() => __n44d8890f883820620ec58307();
+    public string ClassName() => TObjectHelper.ClassName(this);
+    public bool InheritsFrom(TClass AClass) => TObjectHelper.InheritsFrom(this, AClass);
+    public override bool Equals(object obj) => obj is TClass c && c.FInstanceTypeHandle.Equals(FInstanceTypeHandle);
+    public override int GetHashCode() => FInstanceTypeHandle.GetHashCode();
+    public static bool operator ==(TClass a, TClass b) => ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
+    public static bool operator !=(TClass a, TClass b) => !(a == b);
+    public override string ToString() => ClassName();
+  }
+
+  /// <summary>The metaclass base that each class' nested MetaClass derives from (TClass in Delphi).</summary>
+  public class __na21253d601aa31a4612b438b : TClass
+  {
+    public __na21253d601aa31a4612b438b() { }
+    public __na21253d601aa31a4612b438b(Type t) : base(t) { }
+  }
+  /// <summary>Metaclass of classes that name no metaclass of their own.</summary>
+  public class MetaClass : __na21253d601aa31a4612b438b { }
+  public class TMetaClass : __na21253d601aa31a4612b438b { }
+  public class _TClass : __na21253d601aa31a4612b438b { }
+  public class ClassReference : __na21253d601aa31a4612b438b { }
+
+  /// <summary>TObject is System.Object in Delphi for .NET; this class holds its metaclass.</summary>
+  public class TObject
+  {
+    public class _Class : __na21253d601aa31a4612b438b { public _Class() { FInstanceTypeHandle = typeof(object).TypeHandle; } }
+    public class TClass : _Class { }
+  }
+
+  /// <summary>TObject's methods for every .NET object.</summary>
+  public static class TObjectHelper
+  {
+    static readonly Dictionary<Type, __na21253d601aa31a4612b438b> metas = new Dictionary<Type, __na21253d601aa31a4612b438b>();
+
+    /// <summary>The class reference of a .NET type: the class' own nested metaclass when it declares one.</summary>
+    public static __na21253d601aa31a4612b438b GetMeta(Type t)
+    {
+      if (t == null) return null;
+      lock (metas)
+      {
+        if (metas.TryGetValue(t, out var m)) return m;
+        foreach (var n in t.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic))
+          if (n.DeclaringType == t && typeof(__na21253d601aa31a4612b438b).IsAssignableFrom(n) && !n.IsAbstract && !n.ContainsGenericParameters)
+          {
+            try
+            {
+              RuntimeHelpers.RunClassConstructor(n.TypeHandle);
+              var c = n.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
+              if (c == null) continue;
+              var cand = (__na21253d601aa31a4612b438b)c.Invoke(null);
+              if (cand.InstanceType == t) { m = cand; break; }
+            }
+            catch (Exception) { }
+          }
+        if (m == null) m = new __na21253d601aa31a4612b438b(t);
+        if (m.FClassParent is null && t.BaseType != null) m.FClassParent = GetMeta(t.BaseType);
+        metas[t] = m;
+        return m;
+      }
+    }
+
+    public static void Free(object Self) { (Self as IDisposable)?.Dispose(); }
+    public static __na21253d601aa31a4612b438b ClassType(object Self) => Self == null ? null : GetMeta(Self.GetType());
+    public static string ClassName(object Self) => Self is TClass c ? ClassName(c) : Self?.GetType().Name;
+    public static string ClassName(TClass Self) => Self?.InstanceType.Name;
+    public static bool ClassNameIs(object Self, string Name) => string.Equals(ClassName(Self), Name, StringComparison.OrdinalIgnoreCase);
+    public static bool ClassNameIs(TClass Self, string Name) => string.Equals(ClassName(Self), Name, StringComparison.OrdinalIgnoreCase);
+    public static __na21253d601aa31a4612b438b ClassParent(TClass Self)
+    {
+      if (Self is null) return null;
+      if (Self.FClassParent is __na21253d601aa31a4612b438b p) return p;
+      var b = Self.InstanceType.BaseType;
+      return b == null ? null : GetMeta(b);
+    }
+    public static Type ClassInfo(TClass Self) => Self?.InstanceType;
+    public static Type ClassInfo(object Self) => Self is TClass c ? c.InstanceType : Self?.GetType();
+    public static bool InheritsFrom(TClass Self, TClass AClass) => !(Self is null) && !(AClass is null) && AClass.InstanceType.IsAssignableFrom(Self.InstanceType);
+    public static MemberInfo MethodAddress(TClass Self, string AName) =>
+      Self?.InstanceType.GetMethod(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase | BindingFlags.FlattenHierarchy);
+    public static string MethodName(TClass Self, MemberInfo ACode) => ACode?.Name;
+    public static object FieldAddress(object Self, string AName) =>
+      Self?.GetType().GetField(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)?.GetValue(Self);
+    /// <summary>Delphi message dispatch: calls the method marked MessageMethod(id) for the message's id; none -> nothing.</summary>
+    public static void Dispatch(object Self, ref object Message)
+    {
+      if (Self == null || Message == null) return;
+      var idField = Message.GetType().GetField("Msg") ?? Message.GetType().GetField("Message");
+      if (idField == null) return;
+      long id = Convert.ToInt64(idField.GetValue(Message));
+      for (var t = Self.GetType(); t != null; t = t.BaseType)
+        foreach (var m in t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+          foreach (MessageMethodAttribute a in m.GetCustomAttributes(typeof(MessageMethodAttribute), false))
+            if (a.Values.Length > 0 && a.Values[0] is IConvertible && Convert.ToInt64(a.Values[0]) == id && m.GetParameters().Length == 1)
+            {
+              var args = new object[] { Message };
+              m.Invoke(Self, args);
+              Message = args[0];
+              return;
+            }
+    }
+  }
+}

@@ -1,0 +1,160 @@
+// Stand-in for the Delphi for .NET runtime (Borland.Delphi): Delphi's value types TDateTime (Delphi day
+// numbers: days since 1899-12-30, time as the fraction), Currency (4 fixed decimals), AnsiString /
+// ShortString (byte strings in Data), LongBool / WordBool (Win32 booleans).
+using System;
+using System.Globalization;
+
+namespace Borland.Delphi
+{
+  [Serializable]
+  public struct TDateTime : IComparable, IConvertible, IFormattable
+  {
+    public static readonly DateTime Epoch = new DateTime(1899, 12, 30);
+    public double Value;
+    public TDateTime(double value) { Value = value; }
+    public TDateTime(int y, int m, int d) { Value = (new DateTime(y, m, d) - Epoch).TotalDays; }
+    public static implicit operator TDateTime(double d) => new TDateTime(d);
+    public static implicit operator double(TDateTime d) => d.Value;
+    public static implicit operator TDateTime(DateTime d) => new TDateTime(FromDateTime(d));
+    public static implicit operator DateTime(TDateTime d) => ToDateTime(d.Value);
+    public static double FromDateTime(DateTime d)
+    {
+      double days = (d.Date - Epoch).TotalDays, t = d.TimeOfDay.TotalDays;
+      return days >= 0 ? days + t : days - t;
+    }
+    public static DateTime ToDateTime(double v)
+    {
+      double day = global::System.Math.Truncate(v), frac = global::System.Math.Abs(v - day);
+      return Epoch.AddDays(day).AddMilliseconds(global::System.Math.Round(frac * 86400000.0));
+    }
+    public DateTime ToDateTime() => ToDateTime(Value);
+    public static TDateTime operator +(TDateTime a, TDateTime b) => new TDateTime(a.Value + b.Value);
+    public static TDateTime operator -(TDateTime a, TDateTime b) => new TDateTime(a.Value - b.Value);
+    public static TDateTime operator -(TDateTime a) => new TDateTime(-a.Value);
+    public static TDateTime operator ++(TDateTime a) => new TDateTime(a.Value + 1);
+    public static TDateTime operator --(TDateTime a) => new TDateTime(a.Value - 1);
+    public static bool operator ==(TDateTime a, TDateTime b) => a.Value == b.Value;
+    public static bool operator !=(TDateTime a, TDateTime b) => a.Value != b.Value;
+    public static bool operator <(TDateTime a, TDateTime b) => a.Value < b.Value;
+    public static bool operator >(TDateTime a, TDateTime b) => a.Value > b.Value;
+    public static bool operator <=(TDateTime a, TDateTime b) => a.Value <= b.Value;
+    public static bool operator >=(TDateTime a, TDateTime b) => a.Value >= b.Value;
+    public static int op_Trunc(TDateTime a) => (int)global::System.Math.Truncate(a.Value);
+    public override bool Equals(object o) => o is TDateTime d && d.Value == Value;
+    public override int GetHashCode() => Value.GetHashCode();
+    public int CompareTo(object o) => Value.CompareTo(o is TDateTime d ? d.Value : Convert.ToDouble(o));
+    public override string ToString() => Borland.Vcl.Units.SysUtils.DateTimeToStr(this);
+    public string ToString(string format, IFormatProvider p) => ToDateTime(Value).ToString(format, p);
+    TypeCode IConvertible.GetTypeCode() => TypeCode.Double;
+    bool IConvertible.ToBoolean(IFormatProvider p) => Value != 0;
+    byte IConvertible.ToByte(IFormatProvider p) => (byte)Value;
+    char IConvertible.ToChar(IFormatProvider p) => throw new InvalidCastException();
+    DateTime IConvertible.ToDateTime(IFormatProvider p) => ToDateTime(Value);
+    decimal IConvertible.ToDecimal(IFormatProvider p) => (decimal)Value;
+    double IConvertible.ToDouble(IFormatProvider p) => Value;
+    short IConvertible.ToInt16(IFormatProvider p) => (short)Value;
+    int IConvertible.ToInt32(IFormatProvider p) => (int)Value;
+    long IConvertible.ToInt64(IFormatProvider p) => (long)Value;
+    sbyte IConvertible.ToSByte(IFormatProvider p) => (sbyte)Value;
+    float IConvertible.ToSingle(IFormatProvider p) => (float)Value;
+    string IConvertible.ToString(IFormatProvider p) => ToString();
+    object IConvertible.ToType(Type t, IFormatProvider p) => t == typeof(DateTime) ? (object)ToDateTime(Value) : Convert.ChangeType(Value, t, p);
+    ushort IConvertible.ToUInt16(IFormatProvider p) => (ushort)Value;
+    uint IConvertible.ToUInt32(IFormatProvider p) => (uint)Value;
+    ulong IConvertible.ToUInt64(IFormatProvider p) => (ulong)Value;
+  }
+
+  /// <summary>Delphi Currency: a fixed-point amount with four decimals.</summary>
+  [Serializable]
+  public struct Currency : IComparable, IConvertible, IFormattable
+  {
+    public decimal Value;
+    public Currency(decimal v) { Value = global::System.Math.Round(v, 4, MidpointRounding.ToEven); }
+    public static implicit operator Currency(decimal v) => new Currency(v);
+    public static implicit operator Currency(double v) => new Currency((decimal)v);
+    public static implicit operator Currency(long v) => new Currency(v);
+    public static implicit operator double(Currency c) => (double)c.Value;
+    public static explicit operator decimal(Currency c) => c.Value;
+    public static explicit operator long(Currency c) => (long)c.Value;
+    public static explicit operator int(Currency c) => (int)c.Value;
+    public static Currency operator +(Currency a, Currency b) => new Currency(a.Value + b.Value);
+    public static Currency operator -(Currency a, Currency b) => new Currency(a.Value - b.Value);
+    public static Currency operator -(Currency a) => new Currency(-a.Value);
+    public static Currency operator *(Currency a, Currency b) => new Currency(a.Value * b.Value);
+    public static Currency operator /(Currency a, Currency b) => new Currency(a.Value / b.Value);
+    public static bool operator ==(Currency a, Currency b) => a.Value == b.Value;
+    public static bool operator !=(Currency a, Currency b) => a.Value != b.Value;
+    public static bool operator <(Currency a, Currency b) => a.Value < b.Value;
+    public static bool operator >(Currency a, Currency b) => a.Value > b.Value;
+    public static bool operator <=(Currency a, Currency b) => a.Value <= b.Value;
+    public static bool operator >=(Currency a, Currency b) => a.Value >= b.Value;
+    /// <summary>Delphi Round on a Currency: banker's rounding to a whole number.</summary>
+    public static long op_Round(Currency c) => (long)global::System.Math.Round(c.Value, MidpointRounding.ToEven);
+    public override bool Equals(object o) => o is Currency c && c.Value == Value;
+    public override int GetHashCode() => Value.GetHashCode();
+    public int CompareTo(object o) => Value.CompareTo(o is Currency c ? c.Value : Convert.ToDecimal(o));
+    public override string ToString() => Value.ToString(CultureInfo.CurrentCulture);
+    public string ToString(string format, IFormatProvider p) => Value.ToString(format, p);
+    TypeCode IConvertible.GetTypeCode() => TypeCode.Decimal;
+    bool IConvertible.ToBoolean(IFormatProvider p) => Value != 0;
+    byte IConvertible.ToByte(IFormatProvider p) => (byte)Value;
+    char IConvertible.ToChar(IFormatProvider p) => throw new InvalidCastException();
+    DateTime IConvertible.ToDateTime(IFormatProvider p) => throw new InvalidCastException();
+    decimal IConvertible.ToDecimal(IFormatProvider p) => Value;
+    double IConvertible.ToDouble(IFormatProvider p) => (double)Value;
+    short IConvertible.ToInt16(IFormatProvider p) => (short)Value;
+    int IConvertible.ToInt32(IFormatProvider p) => (int)Value;
+    long IConvertible.ToInt64(IFormatProvider p) => (long)Value;
+    sbyte IConvertible.ToSByte(IFormatProvider p) => (sbyte)Value;
+    float IConvertible.ToSingle(IFormatProvider p) => (float)Value;
+    string IConvertible.ToString(IFormatProvider p) => Value.ToString(p);
+    object IConvertible.ToType(Type t, IFormatProvider p) => Convert.ChangeType(Value, t, p);
+    ushort IConvertible.ToUInt16(IFormatProvider p) => (ushort)Value;
+    uint IConvertible.ToUInt32(IFormatProvider p) => (uint)Value;
+    ulong IConvertible.ToUInt64(IFormatProvider p) => (ulong)Value;
+  }
+
+  /// <summary>Delphi AnsiString: single-byte text (the system code page) kept as bytes.</summary>
+  [Serializable]
+  public struct AnsiString
+  {
+    public byte[] Data;
+    public static implicit operator AnsiString(string s) => new AnsiString { Data = Units.System.__nb13b4484d67b9c3774c37499(s) };
+    public static implicit operator string(AnsiString a) => Units.System.__n433a4fb8f6cf7cb9320e9275(a.Data);
+    public override string ToString() => this;
+  }
+
+  /// <summary>Delphi ShortString: up to 255 single-byte characters.</summary>
+  [Serializable]
+  public struct ShortString
+  {
+    public byte[] Data;
+    public static implicit operator ShortString(string s) => new ShortString { Data = Units.System.__nb13b4484d67b9c3774c37499(s) };
+    public static implicit operator string(ShortString a) => Units.System.__n433a4fb8f6cf7cb9320e9275(a.Data);
+    public override string ToString() => this;
+  }
+  public sealed class TShortStringAttribute : DelphiMarkAttribute { public TShortStringAttribute(int size) : base(size) { } }
+
+  /// <summary>Win32 BOOL (4 bytes, any non-zero is true).</summary>
+  [Serializable]
+  public struct LongBool
+  {
+    public int Value;
+    public static implicit operator LongBool(bool b) => new LongBool { Value = b ? -1 : 0 };
+    public static implicit operator bool(LongBool b) => b.Value != 0;
+    public static explicit operator LongBool(int v) => new LongBool { Value = v };
+    public static explicit operator int(LongBool b) => b.Value;
+    public override string ToString() => ((bool)this).ToString();
+  }
+  /// <summary>Delphi WordBool (2 bytes, any non-zero is true).</summary>
+  [Serializable]
+  public struct WordBool
+  {
+    public short Value;
+    public static implicit operator WordBool(bool b) => new WordBool { Value = (short)(b ? -1 : 0) };
+    public static implicit operator bool(WordBool b) => b.Value != 0;
+    public static explicit operator WordBool(int v) => new WordBool { Value = (short)v };
+    public static explicit operator short(WordBool b) => b.Value;
+    public override string ToString() => ((bool)this).ToString();
+  }
+}
