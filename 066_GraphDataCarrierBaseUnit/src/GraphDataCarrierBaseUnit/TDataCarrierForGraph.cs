@@ -8,6 +8,7 @@ using Borland.Delphi.Units;
 using Borland.Delphi.Classes;
 using Borland.Vcl.Units;
 using Borland.Vcl;
+using Math = System.Math;
 
 using GraphSeriesBaseUnit;
 using TGraphStyle = GraphUtilityTypesUnit.TGraphStyle;
