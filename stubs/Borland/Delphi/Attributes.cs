@@ -13,11 +13,15 @@ namespace Borland.Delphi
   /// <summary>Names the Delphi unit that a class was declared in.</summary>
   public sealed class TUnitNameAttribute : DelphiMarkAttribute { public readonly string UnitName; public TUnitNameAttribute(string unitName) { UnitName = unitName; } }
   /// <summary>Kind of a method (class method, static...): callers pass numbers or any of the kind enums.</summary>
-  public sealed class TMethodAttribute : DelphiMarkAttribute { public TMethodAttribute(object kind) : base(kind) { } public TMethodAttribute(object kind, object more) : base(kind, more) { } }
+  public sealed class TMethodAttribute : DelphiMarkAttribute
+  {
+    public enum TStubType { Normal, Stub }
+    public TMethodAttribute(object kind) : base(kind) { }
+    public TMethodAttribute(object kind, object more) : base(kind, more) { }
+  }
   public sealed class TAliasTypeAttribute : DelphiMarkAttribute { public TAliasTypeAttribute(Type type) : base(type) { } }
   public sealed class TResourceKeyStringAttribute : DelphiMarkAttribute { }
   public sealed class TSetElementTypeAttribute : DelphiMarkAttribute { public TSetElementTypeAttribute(Type type) : base(type) { } }
-  public sealed class TComponentNameAttribute : DelphiMarkAttribute { }
   public sealed class TInstanceComponentNameAttribute : DelphiMarkAttribute { }
   public sealed class TIdentifierAttribute : DelphiMarkAttribute { public TIdentifierAttribute(string name) : base(name) { } }
   public sealed class MessageMethodAttribute : DelphiMarkAttribute { public MessageMethodAttribute(object msg) : base(msg) { } }
@@ -31,7 +35,7 @@ namespace Borland.Delphi
   /// <summary>Class association (implements ...).</summary>
   public sealed class TClassAttribute : DelphiMarkAttribute { public TClassAttribute(AssocFlags flags, params Type[] types) : base(flags, types) { } }
 
-  public enum AssocFlags { Implements, Inherits }
+  public enum AssocFlags { Implements, Inherits, StaticMethod }
   public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
   public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
@@ -39,6 +43,20 @@ namespace Borland.Delphi
   public enum DelphiMethodKind { Procedure, Function }
   public enum CallingConvention { Register, Pascal, Cdecl, Stdcall, Safecall }
 
+}
+
+namespace Borland.Vcl
+{
+  /// <summary>Marks a field or property as a component name (VCL.NET compiler attribute).</summary>
+  public sealed class TComponentNameAttribute : Borland.Delphi.DelphiMarkAttribute { }
+  /// <summary>Marks an IntPtr as a Win32 handle (Windows unit).</summary>
+  public sealed class THandleAttribute : Borland.Delphi.DelphiMarkAttribute { }
+  /// <summary>Marks an integer as an OLE enumeration value.</summary>
+  public sealed class TOleEnumAttribute : Borland.Delphi.DelphiMarkAttribute { }
+}
+
+namespace Borland.Delphi
+{
   /// <summary>Unit finalization callback (System unit: AddFinalization...).</summary>
   public delegate void _FinalizeHandler();
 }

@@ -30,7 +30,15 @@ namespace Borland.Delphi
   }
 
   /// <summary>The metaclass base that each class' nested MetaClass derives from (TClass in Delphi).</summary>
-  public class __na21253d601aa31a4612b438b : TClass
+  /// <summary>Class-reference type some units name (TClassType), with its method-kind marks.</summary>
+  public class TClassType : TClass
+  {
+    public const int clsStatic = 4;
+    public TClassType() { }
+    public TClassType(Type t) : base(t) { }
+  }
+
+  public class __na21253d601aa31a4612b438b : TClassType
   {
     public __na21253d601aa31a4612b438b() { }
     public __na21253d601aa31a4612b438b(Type t) : base(t) { }
@@ -38,6 +46,7 @@ namespace Borland.Delphi
   /// <summary>Metaclass of classes that name no metaclass of their own.</summary>
   public class MetaClass : __na21253d601aa31a4612b438b { }
   public class TMetaClass : __na21253d601aa31a4612b438b { }
+  public class Meta : __na21253d601aa31a4612b438b { }
   public class _TClass : __na21253d601aa31a4612b438b { }
   public class ClassReference : __na21253d601aa31a4612b438b { }
 
