@@ -2,18 +2,6 @@
 using System;
 using System.Collections;
 
-namespace Borland.Delphi
-{
-  public struct TDateTime
-  {
-    public double Value;
-    public static implicit operator TDateTime(double d) => new TDateTime { Value = d };
-    public static implicit operator double(TDateTime d) => d.Value;
-    public static implicit operator TDateTime(DateTime d) => new TDateTime { Value = d.ToOADate() };
-    public static implicit operator DateTime(TDateTime d) => DateTime.FromOADate(d.Value);
-  }
-}
-
 namespace Borland.Vcl
 {
   public class TControl { public int Left { get; set; } public int Top { get; set; } public int Width { get; set; } public int Height { get; set; } }
