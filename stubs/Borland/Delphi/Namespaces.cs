@@ -26,3 +26,18 @@ namespace Borland.Delphi.Variants { internal static class _Unit { } }
 namespace Borland.Delphi.Strings { internal static class _Unit { } }
 namespace Borland.Delphi.Math { internal static class _Unit { } }
 namespace Borland.Delphi.Collections { internal static class _Unit { } }
+namespace Borland.Delphi.Runtime { internal static class _Unit { } }
+namespace Borland.Delphi
+{
+  /// <summary>String helpers of the Delphi for .NET compiler: StrRef hands a string literal on as it is.</summary>
+  public static class Utils { public static string StrRef(string s) => s ?? ""; }
+}
+namespace Borland.Vcl
+{
+  /// <summary>Conversions between handles (IntPtr) and integers (Windows unit's THandle helper).</summary>
+  public static class THandleHelper
+  {
+    public static long op_Implicit(System.IntPtr h) => h.ToInt64();
+    public static System.IntPtr op_Implicit(long v) => new System.IntPtr(v);
+  }
+}

@@ -288,5 +288,9 @@ namespace Borland.Delphi.Units
       for (int i = hs.Length - 1; i >= 0; i--) try { hs[i](); } catch (Exception) { }
     }
     public static void Finalization() => __Finalize();
+    /// <summary>Runs the unit's initialization (the static constructor) once.</summary>
+    public static void __NamespaceInitializer__() { }
+    /// <summary>The text with its line breaks replaced by the given text.</summary>
+    public static string CSkipCR(string s, string with) => (s ?? "").Replace("\r\n", with).Replace("\r", with).Replace("\n", with);
   }
 }

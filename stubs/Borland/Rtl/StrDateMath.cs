@@ -24,6 +24,7 @@ namespace Borland.Vcl.Units
   public static class StrUtils
   {
     static string N(string s) => s ?? "";
+    public static void __NamespaceInitializer__() { }
     public static string IfThen(bool b, string t, string f = "") => b ? t : f;
     public static string LeftStr(string s, int n) => N(s).Substring(0, Math.Max(0, Math.Min(n, N(s).Length)));
     public static string RightStr(string s, int n) { s = N(s); n = Math.Max(0, Math.Min(n, s.Length)); return s.Substring(s.Length - n); }
@@ -111,6 +112,7 @@ namespace Borland.Vcl.Units
 
   public static class Math
   {
+    public static void __NamespaceInitializer__() { }
     public static int Max(int a, int b) => a > b ? a : b;
     public static long Max(long a, long b) => a > b ? a : b;
     public static double Max(double a, double b) => a > b ? a : b;

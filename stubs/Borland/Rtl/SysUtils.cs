@@ -554,6 +554,7 @@ namespace Borland.Vcl.Units
     public static void Sleep(int ms) => System.Threading.Thread.Sleep(ms);
     public static void Beep() { }
     public static void Abort() => throw new EAbort();
+    public static void __NamespaceInitializer__() { }
 
     // --- objects, interfaces, GUIDs
     public static void FreeAndNil<T>(ref T obj) where T : class { var o = obj; obj = null; (o as IDisposable)?.Dispose(); }

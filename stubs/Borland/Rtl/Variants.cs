@@ -79,6 +79,7 @@ namespace Borland.Vcl.Units
       varDate = 7, varOleStr = 8, varDispatch = 9, varError = 10, varBoolean = 11, varVariant = 12, varUnknown = 13,
       varShortInt = 16, varByte = 17, varWord = 18, varLongWord = 19, varInt64 = 20, varString = 0x100, varTypeMask = 0xFFF,
       varArray = 0x2000, VarTypeMask = 0xFFF;
+    public static void __NamespaceInitializer__() { }
     static object U(object v) => v is TVariantValue t ? t.Value : v;
     public static object Null() => DBNull.Value;
     public static object Unassigned() => null;
