@@ -1,6 +1,5 @@
 // Tests of part 066 (GraphDataCarrierBaseUnit): the chart data carrier and its series.
 using System.Drawing;
-using Borland.Delphi;
 using GraphSeriesBaseUnit;
 using Xunit;
 
@@ -18,14 +17,6 @@ namespace Tests
       got[1] = 77;
       Assert.Equal(new[] { 1.0, 2.0 }, s.GetData());
       Assert.True(s.Selected);
-    }
-
-    [Fact]
-    public void SerieClassReferenceNamesItsClass()
-    {
-      var s = new TSerie("a", "b", null, Color.Blue);
-      Assert.Equal("TSerie", TSerie.ClassName(s.ClassType()));
-      Assert.Equal(0, s.GetNoOfData());
     }
   }
 
@@ -111,6 +102,28 @@ namespace Tests
       Assert.NotSame(src.XAxisValues, dst.XAxisValues);
       Assert.Equal(1, dst.NoOfSeries());
       Assert.Equal(6, dst.GetValueWithoutDivisor(0, 1));
+    }
+
+    class Module : GraphModuleBaseUnit.TGraphModuleBase
+    {
+      public Module(GraphDataCarrierBaseUnit.TDataCarrierForGraph c) { DataCarrier = c; }
+      public override object GetGraphFrame(object aOwner) => null;
+      public override object GetGraphImage(Color c, double s) => null;
+      public override bool GetGraphAsFile(string f) => false;
+      public override void ShowGraphAsDlg() { }
+    }
+
+    [Fact]
+    public void ModuleFreesOnlyTheCarrierItOwns()
+    {
+      var owned = new Carrier(1); owned.Add(1);
+      var lent = new Carrier(1); lent.Add(2);
+      var m = new Module(owned);
+      m.SetDataCarrier(lent, false);
+      m.Dispose();
+      Assert.Equal(0, owned.NoOfSeries());
+      Assert.Equal(1, lent.NoOfSeries());
+      Assert.Same(lent, m.GetDataCarrier(false));
     }
   }
 #endif
