@@ -41,3 +41,23 @@ namespace Borland.Vcl
     public static System.IntPtr op_Implicit(long v) => new System.IntPtr(v);
   }
 }
+namespace Borland.Delphi.Strings.anonymous_method_types { internal static class _Unit { } }
+namespace Borland.Delphi.Retrieved { internal static class _Unit { } }
+namespace Borland.Delphi.Dialogs { internal static class _Unit { } }
+namespace Borland.Delphi.ExportNamespace { internal static class _Unit { } }
+namespace Borland.Delphi.Delegates { internal static class _Unit { } }
+namespace Borland.Delphi.Compatibility { internal static class _Unit { } }
+namespace Borland.Delphi.Callbacks { internal static class _Unit { } }
+namespace Borland.Delphi.ReportsUnit { internal static class _Unit { } }
+namespace Borland.Delphi.SysInit { internal static class _Unit { } }
+namespace Borland.Delphi.StrConst { internal static class _Unit { } }
+namespace Borland.Delphi.NI { internal static class _Unit { } }
+namespace Borland.Delphi.Sets { internal static class _Unit { } }
+namespace Borland.Delphi.RTL { internal static class _Unit { } }
+namespace Borland.Delphi.Printers { internal static class _Unit { } }
+namespace Borland.Delphi.Controls { internal static class _Unit { } }
+namespace Borland.Delphi.ComTypes { internal static class _Unit { } }
+namespace Borland.Delphi.XML { internal static class _Unit { } }
+namespace Borland.Delphi.StdCtrls { internal static class _Unit { } }
+namespace Borland.Delphi.ObjPas { internal static class _Unit { } }
+namespace Borland.Delphi.System.Variant { internal static class _Unit { } }
