@@ -41,7 +41,6 @@ namespace Borland.Delphi
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }
-  public enum CallingConvention { Register, Pascal, Cdecl, Stdcall, Safecall }
 
 }
 

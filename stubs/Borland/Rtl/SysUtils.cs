@@ -139,7 +139,6 @@ namespace Borland.Vcl.Units
     public static bool WideSameStr(string a, string b) => AnsiCompareStr(a, b) == 0;
     public static bool WideSameText(string a, string b) => AnsiCompareText(a, b) == 0;
     public static int AnsiPos(string sub, string s) => Borland.Delphi.Units.System.Pos(sub, s);
-    public static string Copy(string s, int index, int count) => Borland.Delphi.Units.System.Copy(s, index, count);
     public static string QuotedStr(string s) => "'" + (s ?? "").Replace("'", "''") + "'";
     public static string StringReplace(string s, string old, string @new, TReplaceFlags flags)
     {
