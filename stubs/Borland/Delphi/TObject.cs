@@ -14,6 +14,10 @@ namespace Borland.Delphi
     public TClass FClassParent;
     /// <summary>The metaclass singleton that each metaclass' static constructor sets.</summary>
     public static __na21253d601aa31a4612b438b Instance;
+    public static __na21253d601aa31a4612b438b MetaClassInstance;
+    /// <summary>The metaclass singleton as compiled code reads it through a metaclass type. A static member
+    /// cannot tell which metaclass type was named, so it gives nil; ClassParent then falls back on the .NET base type.</summary>
+    public static __na21253d601aa31a4612b438b __nb235c1e93c71e7796b98d39c => null;
     public TClass() { }
     public TClass(Type t) { FInstanceTypeHandle = t.TypeHandle; }
     public Type InstanceType => Type.GetTypeFromHandle(FInstanceTypeHandle);
