@@ -5,7 +5,7 @@ using System;
 
 namespace Borland.Vcl.Units
 {
-    internal sealed class CommCtrl
+    internal sealed partial class CommCtrl
     {
         [return: THandle]
         internal static IntPtr ListView_GetHeader([THandle] IntPtr hwnd)

@@ -67,5 +67,22 @@ namespace Borland.Vcl.Units
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
         }
+        // Members that the other copies of this unit (repeats, not built) declare
+        [DllImport("Shell32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+        [SuppressUnmanagedCodeSecurity]
+        [return: THandle]
+        internal static extern System.IntPtr FindExecutable(string FileName, string Directory, System.Text.StringBuilder Result);
+        [DllImport("Shell32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+        [SuppressUnmanagedCodeSecurity]
+        [return: THandle]
+        internal static extern System.IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, out _SHFILEINFO psfi, uint cbFileInfo, uint uFlags);
+        [DllImport("shell32.dll", CharSet = CharSet.Auto, SetLastError = true)][SuppressUnmanagedCodeSecurity][return: THandle]
+        internal static extern IntPtr ShellExecute([THandle] IntPtr hWnd, string Operation, string FileName, string Parameters, IntPtr Directory, int ShowCmd);
+        [DllImport("shell32.dll", EntryPoint = "ShellExecute", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
+        [return: THandle]
+        internal static extern IntPtr ShellExecute([THandle] IntPtr hWnd, string Operation, string FileName, IntPtr Parameters, string Directory, int ShowCmd);
+        [DllImport("shell32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
+        [return: THandle]
+        internal static extern System.IntPtr ExtractIcon([THandle]System.IntPtr hInst, string lpszExeFileName, uint nIconIndex);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Text; using System.Runtime.InteropServices; using System.Security;
 using Borland.Delphi;
 using Borland.Vcl;
 
@@ -168,6 +169,32 @@ namespace Borland.Vcl.Units
 		private static class TDataStatics
 		{
 			 private static THEMESIZE TThemeSize;
+		}
+		// Members that the other copies of this unit (repeats, not built) declare
+		[DllImport("uxtheme.dll", EntryPoint = "GetCurrentThemeName", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		[return: HRESULT]
+		internal static extern int _GetCurrentThemeName(StringBuilder pszThemeFileName, int cchMaxNameChars, StringBuilder pszColorBuff, int cchMaxColorChars, StringBuilder pszSizeBuff, int cchMaxSizeChars);
+		[return: HRESULT]
+		internal static int GetCurrentThemeName(StringBuilder pszThemeFileName, int cchMaxNameChars, StringBuilder pszColorBuff, int cchMaxColorChars, StringBuilder pszSizeBuff, int cchMaxSizeChars)
+		{
+			int _result;
+			if (Borland.Vcl.ThemeAvailableStatics.Vcl.Values.ThemeLibraryAvailable)
+			{
+				_result = _GetCurrentThemeName(pszThemeFileName, cchMaxNameChars, pszColorBuff, cchMaxColorChars, pszSizeBuff, cchMaxSizeChars);
+			}
+			else
+			{
+				_result = unchecked((int)0x80004001);
+				if (!Borland.Vcl.ThemeCheckedStatics.Vcl.Values.ThemeLibraryChecked)
+				{
+					InitThemeLibrary();
+					if (Borland.Vcl.ThemeAvailableStatics.Vcl.Values.ThemeLibraryAvailable)
+					{
+						_result = _GetCurrentThemeName(pszThemeFileName, cchMaxNameChars, pszColorBuff, cchMaxColorChars, pszSizeBuff, cchMaxSizeChars);
+					}
+				}
+			}
+			return _result;
 		}
 	}
 }

@@ -4,8 +4,9 @@ namespace Borland.Vcl.Units
 {
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using System; using System.Text; using System.Runtime.InteropServices; using System.Security;
 	
-	internal sealed class Windows
+	internal sealed partial class Windows
 	{
 		/// <summary>
 		/// Every import sets SetLastError, so Marshal.GetLastWin32Error is meaningful right after a
@@ -462,5 +463,242 @@ namespace Borland.Vcl.Units
 			private Borland.Vcl.tagMEASUREITEMSTRUCT MEASUREITEMSTRUCT;
 			private System.IntPtr HDEVNOTIFY;
 		}
+		// Members that the other copies of this unit (repeats, not built) declare
+		[DllImport("kernel32.dll", CharSet=CharSet.Ansi, EntryPoint="CloseHandle", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool CloseHandle([Borland.Vcl.THandle] System.IntPtr hObject);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="CopyFile", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool CopyFile(string lpExistingFileName, string lpNewFileName, Borland.Delphi.LongBool bFailIfExists);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="CreateMutex", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle]
+		internal static extern System.IntPtr _CreateMutex(System.IntPtr lpMutexAttributes, int bInitialOwner, string lpName);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="DeleteFile", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool DeleteFile(string lpFileName);
+		[DllImport("kernel32.dll", CharSet=CharSet.Ansi, EntryPoint="GetExitCodeProcess", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool GetExitCodeProcess([Borland.Vcl.THandle] System.IntPtr hProcess, out uint lpExitCode);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="GetFileAttributes", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern uint GetFileAttributes(string lpFileName);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="GetLocaleInfo", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern int GetLocaleInfo(uint Locale, uint LCType, System.Text.StringBuilder lpLCData, int cchData);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="GetTempPath", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern uint GetTempPath(uint nBufferLength, System.Text.StringBuilder lpBuffer);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="OpenMutex", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle]
+		internal static extern System.IntPtr OpenMutex(uint dwDesiredAccess, Borland.Delphi.LongBool bInheritHandle, string lpName);
+		[DllImport("kernel32.dll", CharSet=CharSet.Auto, EntryPoint="OutputDebugString", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern void OutputDebugString(string lpOutputString);
+		[DllImport("kernel32.dll", CharSet=CharSet.Ansi, EntryPoint="ReleaseMutex", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool ReleaseMutex([Borland.Vcl.THandle] System.IntPtr hMutex);
+		[DllImport("kernel32.dll", CharSet=CharSet.Ansi, EntryPoint="Sleep", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern void Sleep(uint dwMilliseconds);
+		[DllImport("user32.dll", CharSet=CharSet.Auto, EntryPoint="GetWindowLong", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle]
+		internal static extern System.IntPtr GetWindowLong([Borland.Vcl.THandle] System.IntPtr hWnd, int nIndex);
+		[DllImport("user32.dll", CharSet=CharSet.Auto, EntryPoint="SetWindowLong", SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle]
+		internal static extern System.IntPtr SetWindowLong([Borland.Vcl.THandle] System.IntPtr hWnd, int nIndex, [Borland.Vcl.THandle] System.IntPtr dwNewLong);
+		[return: Borland.Vcl.THandle]
+		internal static IntPtr CreateMutex(IntPtr lpMutexAttributes, Borland.Delphi.LongBool bInitialOwner, string lpName) {
+			return _CreateMutex(lpMutexAttributes, ((uint)(int)bInitialOwner != 0u) ? 1 : 0, lpName);
+		}
+		internal static uint GetLastError() {
+			return ((uint)Borland.Delphi.Units.System.GetLastError());
+		}
+		[DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern uint GetUserDefaultLCID();
+		[DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern int MultiByteToWideChar(uint CodePage, uint dwFlags, string lpMultiByteStr, int cchMultiByte, StringBuilder lpWideCharStr, int cchWideChar);
+		[DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool DrawFocusRect([THandle()]IntPtr hDC, [In]ref TRect lprc);
+		[DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool EnableMenuItem([THandle()]IntPtr hMenu, uint uIDEnableItem, uint uEnable);
+		[DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool EnableWindow([THandle()]IntPtr hWnd, LongBool bEnable);
+		[DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr GetSystemMenu([THandle()]IntPtr hWnd, LongBool bRevert);
+		[DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool IsWindow([THandle()]IntPtr hWnd);
+		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool SetWindowText([THandle()]IntPtr hWnd, string lpString);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetProfileString", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
+		internal extern static uint GetProfileString([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpAppName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpKeyName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpDefault, [System.Runtime.InteropServices.Out] System.Text.StringBuilder lpReturnedString, uint nSize);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("msimg32.dll", EntryPoint = "AlphaBlend", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		internal extern static Borland.Delphi.LongBool AlphaBlend([Borland.Vcl.THandle] System.IntPtr DC, int p2, int p3, int p4, int p5, [Borland.Vcl.THandle] System.IntPtr DC6, int p7, int p8, int p9, int p10, Borland.Vcl._BLENDFUNCTION p11);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "CreateDC", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
+		[return: Borland.Vcl.THandle]
+		internal extern static System.IntPtr CreateDC([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpszDriver, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpszDevice, System.IntPtr lpszOutput, System.IntPtr lpdvmInit);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "CreateIC", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
+		[return: Borland.Vcl.THandle]
+		internal extern static System.IntPtr CreateIC([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpszDriver, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lpszDevice, System.IntPtr lpszOutput, System.IntPtr lpdvmInit);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "DeleteDC", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		internal extern static Borland.Delphi.LongBool DeleteDC([Borland.Vcl.THandle] System.IntPtr DC);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "EndDoc", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		internal extern static int EndDoc([Borland.Vcl.THandle] System.IntPtr DC);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "EndPage", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		internal extern static int EndPage([Borland.Vcl.THandle] System.IntPtr DC);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "PlayEnhMetaFile", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		internal extern static Borland.Delphi.LongBool PlayEnhMetaFile([Borland.Vcl.THandle] System.IntPtr DC, [Borland.Vcl.THandle] System.IntPtr p2, [System.Runtime.InteropServices.In] ref Borland.Vcl.TRect p3);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "StartDoc", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
+		internal extern static int StartDoc([Borland.Vcl.THandle] System.IntPtr DC, [System.Runtime.InteropServices.In] ref Borland.Vcl._DOCINFO p2);
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "StartPage", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		internal extern static int StartPage([Borland.Vcl.THandle] System.IntPtr DC);
+		[DllImport("user32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="DrawEdge")]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool DrawEdge([THandle] IntPtr hdc, ref TRect qrc, uint edge, uint grfFlags);
+		[DllImport("user32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="PtInRect")]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool PtInRect([In] ref TRect lprc, TPoint pt);
+		[DllImport("user32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="UpdateWindow")]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool UpdateWindow([THandle] IntPtr hWnd);
+		[DllImport("gdi32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="CreateBitmap")]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr CreateBitmap(int Width, int Height, int Planes, int BitCount, IntPtr Bits);
+		[DllImport("gdi32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="CreateCompatibleDC")]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr CreateCompatibleDC([THandle] IntPtr DC);
+		[DllImport("gdi32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="CreatePatternBrush")]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr CreatePatternBrush([THandle] IntPtr Bitmap);
+		[DllImport("gdi32.dll", SetLastError=true, CharSet=CharSet.Ansi, EntryPoint="GetStockObject")]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr GetStockObject(int Index);
+		[DllImport("user32.dll", EntryPoint="CharToOemA", SetLastError=true, CharSet=CharSet.Ansi), SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool AnsiToOem(string lpszSrc, StringBuilder lpszDst);
+		[DllImport("user32.dll", EntryPoint="GetKeyState", SetLastError=true, CharSet=CharSet.Ansi), SuppressUnmanagedCodeSecurity]
+		internal static extern short GetKeyState(int nVirtKey);
+		[DllImport("user32.dll", EntryPoint="OemToCharA", SetLastError=true, CharSet=CharSet.Ansi), SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool OemToAnsi(string lpszSrc, StringBuilder lpszDst);
+		[DllImport("user32.dll", EntryPoint="OemToChar", SetLastError=true, CharSet=CharSet.Auto), SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool OemToChar([MarshalAs(UnmanagedType.LPStr)] string lpszSrc, StringBuilder lpszDst);
+		[DllImport("kernel32.dll", EntryPoint = "RemoveDirectory", CharSet = CharSet.Auto, SetLastError = true)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool RemoveDirectory(string lpPathName);
+		[DllImport("user32.dll", EntryPoint = "RegisterClipboardFormat", CharSet = CharSet.Auto, SetLastError = true)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern uint RegisterClipboardFormat(string lpszFormat);
+		[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern int RegCloseKey(nint hKey);
+		[DllImport("ADVAPI32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Auto, SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern int RegOpenKeyEx(nint hKey, [In] string lpSubKey, [In] uint ulOptions, [In] uint samDesired, [Out] out nint phkResult);
+		[DllImport("ADVAPI32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Auto, SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern int RegQueryValueEx(nint hKey, [In] string lpValueName, nint lpReserved, nint lpType, [In] [Out] StringBuilder lpData, [In] [Out] ref int lpcbData);
+		[DllImport("KERNEL32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Auto, SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern nint GetModuleHandle([In] string lpModuleName);
+		[DllImport("KERNEL32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern nint GetProcAddress(nint hModule, [In] string lpProcName);
+		[DllImport("advapi32.dll", EntryPoint="RegQueryValueEx", CharSet=CharSet.Auto, SetLastError=true)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern int RegQueryValueEx([THandle] IntPtr hKey, string lpValueName, IntPtr lpReserved, out uint lpType, [In] [Out] byte[] lpData, ref uint lpcbData);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Auto, EntryPoint="FindResource")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle()]
+		internal static extern System.IntPtr FindResource([Borland.Vcl.THandle()] System.IntPtr hModule, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPTStr)] string lpName, [System.Runtime.InteropServices.In()] int lpType);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, EntryPoint="FreeResource")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool FreeResource([Borland.Vcl.THandle()] System.IntPtr hResData);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, EntryPoint="GetThreadLocale")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern uint GetThreadLocale();
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Auto, EntryPoint="LoadLibraryEx")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle()]
+		internal static extern System.IntPtr LoadLibraryEx([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPTStr)] string lpLibFileName, [Borland.Vcl.THandle()] [System.Runtime.InteropServices.In()] System.IntPtr hFile, [System.Runtime.InteropServices.In()] uint dwFlags);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, EntryPoint="LoadResource")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		[return: Borland.Vcl.THandle()]
+		internal static extern System.IntPtr LoadResource([Borland.Vcl.THandle()] System.IntPtr hModule, [Borland.Vcl.THandle()] System.IntPtr hResInfo);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, EntryPoint="LockResource")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern System.IntPtr LockResource([Borland.Vcl.THandle()] System.IntPtr hResData);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, EntryPoint="SetThreadLocale")]
+		[System.Security.SuppressUnmanagedCodeSecurity()]
+		internal static extern Borland.Delphi.LongBool SetThreadLocale([System.Runtime.InteropServices.In()] uint Locale);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint="GetCurrentProcessId", CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		internal static extern uint GetCurrentProcessId();
+		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="GetLastActivePopup", CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		[return: THandle()]
+		internal static extern nint GetLastActivePopup([THandle()] nint hWnd);
+		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="IsIconic", CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool IsIconic([THandle()] nint hWnd);
+		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="SetForegroundWindow", CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
+		[System.Security.SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool SetForegroundWindow([THandle()] nint hWnd);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "MoveFile", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool MoveFile(string lpExistingFileName, string lpNewFileName);
+		[DllImport("user32.dll", CharSet=CharSet.Ansi, SetLastError=true), SuppressUnmanagedCodeSecurity]
+		internal static extern int GetScrollPos([In, THandle] IntPtr hWnd, int nBar);
+		[DllImport("kernel32.dll", EntryPoint = "CreateFile", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr CreateFile(string lpFileName, uint dwDesiredAccess, uint dwShareMode, IntPtr lpSecurityAttributes, uint dwCreationDisposition, uint dwFlagsAndAttributes, [THandle] IntPtr hTemplateFile);
+		[DllImport("kernel32.dll", EntryPoint = "SetFileAttributes", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool SetFileAttributes(string lpFileName, uint dwFileAttributes);
+		[DllImport("kernel32.dll", EntryPoint = "GlobalAlloc", SetLastError = true, CharSet = CharSet.Ansi)]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr GlobalAlloc(uint uFlags, uint dwBytes);
+		[DllImport("kernel32.dll", EntryPoint = "GlobalFree", SetLastError = true, CharSet = CharSet.Ansi)]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr GlobalFree([THandle] IntPtr hMem);
+		[DllImport("kernel32.dll", EntryPoint = "GlobalLock", SetLastError = true, CharSet = CharSet.Ansi)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern IntPtr GlobalLock([THandle] IntPtr hMem);
+		[DllImport("kernel32.dll", EntryPoint = "GlobalSize", SetLastError = true, CharSet = CharSet.Ansi)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern uint GlobalSize([THandle] IntPtr hMem);
+		[DllImport("kernel32.dll", EntryPoint = "GlobalUnlock", SetLastError = true, CharSet = CharSet.Ansi)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool GlobalUnlock([THandle] IntPtr hMem);
+		[DllImport("User32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
+		[SuppressUnmanagedCodeSecurity]
+		internal static extern LongBool DrawIconEx([In] [THandle] System.IntPtr hdc, int xLeft, int yTop, [In] [THandle] System.IntPtr hIcon, int cxWidth, int cyWidth, uint istepIfAniCur, [In] [THandle] System.IntPtr hbrFlickerFreeDraw, uint diFlags);
+		[DllImport("User32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern System.IntPtr FindWindow(string lpClassName, string lpWindowName);
+		[DllImport("user32.dll", EntryPoint = "SetParent", CharSet = CharSet.Ansi, SetLastError = true)]
+		[SuppressUnmanagedCodeSecurity]
+		[return: THandle]
+		internal static extern IntPtr SetParent([THandle] IntPtr hWndChild, [THandle] IntPtr hWndNewParent);
+		[DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
+		[SuppressUnmanagedCodeSecurity()]
+		internal static extern uint WaitForSingleObject(IntPtr hHandle, uint dwMilliseconds);
 	}
 }

@@ -9,7 +9,7 @@ using Borland.Vcl.Units;
 
 namespace Borland.Vcl.Units
 {
-    internal sealed class ShlObj
+    internal sealed partial class ShlObj
     {
         /// <summary>
         /// The returned ID list is allocated by the shell. The caller releases it with
@@ -40,5 +40,9 @@ namespace Borland.Vcl.Units
 
         }
         #endregion
+        // Members that the other copies of this unit (repeats, not built) declare
+        [System.Runtime.InteropServices.DllImport("shell32.dll", EntryPoint = "SHGetSpecialFolderLocation", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
+        [return: Borland.Vcl.HRESULT]
+        internal static extern int SHGetSpecialFolderLocation([Borland.Vcl.THandle] IntPtr hwndOwner, int nFolder, ref IntPtr ppidl);
     }
 }

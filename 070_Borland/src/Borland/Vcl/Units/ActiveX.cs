@@ -1,7 +1,7 @@
 using Borland.Delphi;
 namespace Borland.Vcl.Units
 {
-	using System;
+	using System; using System.Runtime.InteropServices; using System.Security;
 	/// <summary>
 	/// COM imports; these entries do not set SetLastError, so failure comes back only as the
 	/// HRESULT.
@@ -50,6 +50,14 @@ namespace Borland.Vcl.Units
 			#pragma warning disable 169
 			private IntPtr PSafeArray;
 			#pragma warning restore 169
+		}
+		// Members that the other copies of this unit (repeats, not built) declare
+		[DllImport("ole32.dll", CharSet = CharSet.Unicode), SuppressUnmanagedCodeSecurity]
+		internal static extern void CoTaskMemFree(IntPtr pv);
+		internal static bool Succeeded([HRESULT]int Res)
+		{
+			bool _result = (Res & 0x80000000) == 0;
+			return _result;
 		}
 	}
 }
