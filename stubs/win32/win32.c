@@ -1,4 +1,4 @@
-/* Stand-in for the Win32 DLLs (kernel32, user32, gdi32) that the parts call through DllImport:
+/* Stand-in for the Win32 DLLs (kernel32, user32, gdi32, shell32, advapi32, ole32, winspool, msimg32) that the parts call through DllImport:
    only the called functions, each with the declaration's signature (strings as Mono passes CharSet.Ansi/
    Auto ones: UTF-8). Files, time and sizes do the real work; windows, drawing and messages are plain.
    Built by stubs/win32/win32.targets; mapped to the DLL names by <assembly>.dll.config (dllmap). */
@@ -10,6 +10,7 @@
 #include <unistd.h>
 #include <sys/stat.h>
 #include <sys/syscall.h>
+#include <errno.h>
 
 typedef int BOOL;
 typedef uint32_t UINT;
@@ -170,3 +171,267 @@ int GetDeviceCaps(void *dc, int index)
     default: return 0;
     }
 }
+
+/* Functions the Win32 unit classes (Borland.Vcl.Units.Windows, ShellAPI, ShlObj, ActiveX, WinSpool) import */
+typedef struct { int x, y; } POINT;
+typedef struct { int cx, cy; } SIZE;
+#define H ((void *)1) /* a stand-in GDI handle: objects are created, nothing is drawn */
+
+/* kernel32 */
+typedef struct { UINT size, major, minor, build, platform; char csd[128]; } OSVERSIONINFO;
+BOOL GetVersionEx(OSVERSIONINFO *v) { v->major = 6; v->minor = 1; v->build = 7601; v->platform = 2; v->csd[0] = 0; return 1; }
+void *CreateMutex(void *attrs, int owner, const char *name) { errno = 0; return H; } /* one process: never ERROR_ALREADY_EXISTS */
+void *OpenMutex(UINT access, BOOL inherit, const char *name) { errno = 2; return 0; }
+BOOL ReleaseMutex(void *h) { return 1; }
+UINT WaitForSingleObject(void *h, UINT ms) { return 0; }
+BOOL GetExitCodeProcess(void *h, UINT *code) { *code = 0; return 0; }
+void *LoadLibrary(const char *name) { errno = 126; return 0; } /* ERROR_MOD_NOT_FOUND: no Windows DLLs here */
+void *LoadLibraryEx(const char *name, void *file, UINT flags) { errno = 126; return 0; }
+BOOL FreeLibrary(void *h) { return 1; }
+void *GetModuleHandle(const char *name) { return 0; }
+void *GetProcAddress(void *h, const char *name) { return 0; }
+void *FindResource(void *h, const char *name, int type) { return 0; }
+void *LoadResource(void *h, void *res) { return 0; }
+void *LockResource(void *res) { return 0; }
+BOOL FreeResource(void *res) { return 0; }
+void *CreateFile(const char *name, UINT access, UINT share, void *sa, UINT disp, UINT flags, void *tmpl) { errno = 5; return (void *)-1; }
+
+UINT GetProfileString(const char *app, const char *key, const char *def, char *buf, UINT size)
+{
+    snprintf(buf, size, "%s", def ? def : "");
+    return (UINT)strlen(buf);
+}
+
+int GetLocaleInfo(UINT lcid, UINT type, char *buf, int size) /* LOCALE_SLANGUAGE (2), LOCALE_SABBREVLANGNAME (3) */
+{
+    static const struct { UINT id; const char *name, *abbrev; } l[] = {
+        {1030, "Danish", "DAN"}, {1044, "Norwegian (Bokmal)", "NOR"}, {2068, "Norwegian (Nynorsk)", "NON"},
+        {1053, "Swedish", "SVE"}, {1035, "Finnish", "FIN"}, {1031, "German", "DEU"}, {1033, "English (United States)", "ENU"},
+        {2057, "English (United Kingdom)", "ENG"}};
+    const char *s = 0;
+    size_t i;
+    for (i = 0; i < sizeof l / sizeof l[0]; i++)
+        if (l[i].id == lcid) s = type == 3 ? l[i].abbrev : type == 2 ? l[i].name : 0;
+    if (!s) { errno = 87; return 0; }
+    if (size == 0) return (int)strlen(s) + 1;
+    if ((int)strlen(s) + 1 > size) { errno = 122; return 0; }
+    strcpy(buf, s);
+    return (int)strlen(s) + 1;
+}
+
+int MultiByteToWideChar(UINT cp, UINT flags, const char *src, int n, char *dst, int size) /* Mono: both sides UTF-8 */
+{
+    int len = n < 0 ? (int)strlen(src) + 1 : n;
+    if (size == 0) return len;
+    if (len > size) { errno = 122; return 0; }
+    memcpy(dst, src, (size_t)len);
+    if (n >= 0 && len < size) dst[len] = 0;
+    return len;
+}
+
+void *GlobalAlloc(UINT flags, UINT size) /* the block with its size in front of it */
+{
+    size_t *p = calloc(1, sizeof(size_t) + size);
+    if (!p) return 0;
+    *p = size;
+    return p + 1;
+}
+void *GlobalLock(void *h) { return h; }
+BOOL GlobalUnlock(void *h) { return 0; }
+UINT GlobalSize(void *h) { return h ? (UINT)((size_t *)h)[-1] : 0; }
+void *GlobalFree(void *h) { if (h) free((size_t *)h - 1); return 0; }
+
+/* user32: OEM (code page 437) text <-> Unicode; Mono passes both as UTF-8 */
+static const unsigned short cp437[128] = {
+    0xC7,0xFC,0xE9,0xE2,0xE4,0xE0,0xE5,0xE7,0xEA,0xEB,0xE8,0xEF,0xEE,0xEC,0xC4,0xC5,
+    0xC9,0xE6,0xC6,0xF4,0xF6,0xF2,0xFB,0xF9,0xFF,0xD6,0xDC,0xA2,0xA3,0xA5,0x20A7,0x192,
+    0xE1,0xED,0xF3,0xFA,0xF1,0xD1,0xAA,0xBA,0xBF,0x2310,0xAC,0xBD,0xBC,0xA1,0xAB,0xBB,
+    0x2591,0x2592,0x2593,0x2502,0x2524,0x2561,0x2562,0x2556,0x2555,0x2563,0x2551,0x2557,0x255D,0x255C,0x255B,0x2510,
+    0x2514,0x2534,0x252C,0x251C,0x2500,0x253C,0x255E,0x255F,0x255A,0x2554,0x2569,0x2566,0x2560,0x2550,0x256C,0x2567,
+    0x2568,0x2564,0x2565,0x2559,0x2558,0x2552,0x2553,0x256B,0x256A,0x2518,0x250C,0x2588,0x2584,0x258C,0x2590,0x2580,
+    0x3B1,0xDF,0x393,0x3C0,0x3A3,0x3C3,0xB5,0x3C4,0x3A6,0x398,0x3A9,0x3B4,0x221E,0x3C6,0x3B5,0x2229,
+    0x2261,0xB1,0x2265,0x2264,0x2320,0x2321,0xF7,0x2248,0xB0,0x2219,0xB7,0x221A,0x207F,0xB2,0x25A0,0xA0};
+
+static UINT utf8_next(const unsigned char **s)
+{
+    const unsigned char *p = *s;
+    UINT c = *p++;
+    if (c >= 0xF0 && p[0] && p[1] && p[2]) c = ((c & 7) << 18) | ((p[0] & 63) << 12) | ((p[1] & 63) << 6) | (p[2] & 63), p += 3;
+    else if (c >= 0xE0 && p[0] && p[1]) c = ((c & 15) << 12) | ((p[0] & 63) << 6) | (p[1] & 63), p += 2;
+    else if (c >= 0xC0 && p[0]) c = ((c & 31) << 6) | (p[0] & 63), p += 1;
+    *s = p;
+    return c;
+}
+static char *utf8_put(char *d, UINT c)
+{
+    if (c < 0x80) *d++ = (char)c;
+    else if (c < 0x800) *d++ = (char)(0xC0 | c >> 6), *d++ = (char)(0x80 | (c & 63));
+    else *d++ = (char)(0xE0 | c >> 12), *d++ = (char)(0x80 | ((c >> 6) & 63)), *d++ = (char)(0x80 | (c & 63));
+    return d;
+}
+static BOOL oem(const char *src, char *dst, int toOem)
+{
+    const unsigned char *s = (const unsigned char *)(src ? src : "");
+    char *d = dst;
+    while (*s) {
+        UINT c = utf8_next(&s), i;
+        if (!toOem) c = c >= 0x80 && c < 0x100 ? cp437[c - 0x80] : c;
+        else if (c >= 0x80) { for (i = 0; i < 128 && cp437[i] != c; i++); c = i < 128 ? 0x80 + i : '?'; }
+        d = utf8_put(d, c);
+    }
+    *d = 0;
+    return 1;
+}
+BOOL OemToChar(const char *src, char *dst) { return oem(src, dst, 0); }
+BOOL OemToCharA(const char *src, char *dst) { return oem(src, dst, 0); }
+BOOL CharToOemA(const char *src, char *dst) { return oem(src, dst, 1); }
+
+/* user32: rectangles compute; windows, messages and hooks answer as for an absent window */
+BOOL SetRect(RECT *r, int l, int t, int rt, int b) { r->left = l; r->top = t; r->right = rt; r->bottom = b; return 1; }
+BOOL InflateRect(RECT *r, int dx, int dy) { r->left -= dx; r->top -= dy; r->right += dx; r->bottom += dy; return 1; }
+BOOL OffsetRect(RECT *r, int dx, int dy) { r->left += dx; r->top += dy; r->right += dx; r->bottom += dy; return 1; }
+BOOL PtInRect(const RECT *r, POINT p) { return p.x >= r->left && p.x < r->right && p.y >= r->top && p.y < r->bottom; }
+BOOL GetClientRect(void *wnd, RECT *r) { memset(r, 0, sizeof *r); return 0; }
+BOOL GetWindowRect(void *wnd, RECT *r) { memset(r, 0, sizeof *r); return 0; }
+BOOL GetUpdateRect(void *wnd, RECT *r, BOOL erase) { memset(r, 0, sizeof *r); return 0; }
+BOOL GetCursorPos(POINT *p) { p->x = p->y = 0; return 1; }
+BOOL SetCursorPos(int x, int y) { return 1; }
+void *GetCursor(void) { return 0; }
+void *SetCapture(void *wnd) { return 0; }
+BOOL ReleaseCapture(void) { return 1; }
+BOOL PeekMessage(void *msg, void *wnd, UINT min, UINT max, UINT remove) { return 0; }
+BOOL TranslateMessage(const void *msg) { return 0; }
+int DispatchMessage(const void *msg) { return 0; }
+void *BeginPaint(void *wnd, void *ps) { memset(ps, 0, 64); return 0; }
+BOOL EndPaint(void *wnd, const void *ps) { return 1; }
+void *GetWindowDC(void *wnd) { return H; }
+void *GetWindowLong(void *wnd, int index) { return 0; }
+void *SetWindowLong(void *wnd, int index, void *value) { return 0; }
+void *CallWindowProc(void *proc, void *wnd, UINT msg, void *wParam, void *lParam) { return 0; }
+void *SetWindowsHookEx(int id, void *proc, void *mod, UINT thread) { return H; }
+BOOL UnhookWindowsHookEx(void *hook) { return 1; }
+void *CallNextHookEx(void *hook, int code, void *wParam, void *lParam) { return 0; }
+BOOL IsWindow(void *wnd) { return 0; }
+BOOL IsWindowEnabled(void *wnd) { return 0; }
+BOOL IsIconic(void *wnd) { return 0; }
+BOOL EnableWindow(void *wnd, BOOL enable) { return 0; }
+BOOL MoveWindow(void *wnd, int x, int y, int w, int h, BOOL repaint) { return 0; }
+BOOL SetWindowPos(void *wnd, void *after, int x, int y, int cx, int cy, UINT flags) { return 0; }
+BOOL SetWindowText(void *wnd, const char *text) { return 0; }
+BOOL UpdateWindow(void *wnd) { return 0; }
+BOOL InvalidateRect(void *wnd, const RECT *r, BOOL erase) { return 0; }
+BOOL ShowCaret(void *wnd) { return 0; }
+BOOL HideCaret(void *wnd) { return 0; }
+void *SetParent(void *wnd, void *parent) { return 0; }
+BOOL SetForegroundWindow(void *wnd) { return 0; }
+void *GetLastActivePopup(void *wnd) { return wnd; }
+void *FindWindow(const char *cls, const char *title) { return 0; }
+int GetScrollPos(void *wnd, int bar) { return 0; }
+void *GetSystemMenu(void *wnd, BOOL revert) { return 0; }
+BOOL EnableMenuItem(void *menu, UINT item, UINT flags) { return -1; }
+int FillRect(void *dc, const RECT *r, void *brush) { return 1; }
+int FrameRect(void *dc, const RECT *r, void *brush) { return 1; }
+BOOL DrawEdge(void *dc, RECT *r, UINT edge, UINT flags) { return 1; }
+BOOL DrawFocusRect(void *dc, const RECT *r) { return 1; }
+BOOL DrawFrameControl(void *dc, RECT *r, UINT type, UINT state) { return 1; }
+BOOL DrawIconEx(void *dc, int x, int y, void *icon, int w, int h, UINT step, void *brush, UINT flags) { return 1; }
+
+/* gdi32: objects are stand-in handles, drawing does nothing; text is measured as DrawText does */
+void *CreateSolidBrush(UINT color) { return H; }
+void *CreatePatternBrush(void *bitmap) { return H; }
+void *CreateBitmap(int w, int h, int planes, int bits, const void *data) { return H; }
+void *CreateCompatibleDC(void *dc) { return H; }
+void *GetStockObject(int index) { return H; }
+void *SelectObject(void *dc, void *obj) { return H; }
+BOOL DeleteObject(void *obj) { return 1; }
+BOOL DeleteDC(void *dc) { return 1; }
+void *CreateDC(const char *driver, const char *device, const void *port, const void *mode) { return 0; } /* no printer */
+void *CreateIC(const char *driver, const char *device, const void *port, const void *mode) { return 0; }
+int StartDoc(void *dc, const void *info) { return -1; }
+int StartPage(void *dc) { return -1; }
+int EndPage(void *dc) { return -1; }
+int EndDoc(void *dc) { return -1; }
+int AbortDoc(void *dc) { return -1; }
+int SaveDC(void *dc) { return 1; }
+BOOL RestoreDC(void *dc, int saved) { return 1; }
+UINT SetBkColor(void *dc, UINT color) { return 0xFFFFFF; }
+UINT SetTextColor(void *dc, UINT color) { return 0; }
+int SetBkMode(void *dc, int mode) { return 2; }
+int SetMapMode(void *dc, int mode) { return 1; }
+UINT SetTextAlign(void *dc, UINT flags) { return 0; }
+UINT SetPixel(void *dc, int x, int y, UINT color) { return color; }
+UINT GetNearestColor(void *dc, UINT color) { return color & 0xFFFFFF; }
+static BOOL origin(POINT *p) { if (p) p->x = p->y = 0; return 1; }
+BOOL GetViewportOrgEx(void *dc, POINT *p) { return origin(p); }
+BOOL OffsetWindowOrgEx(void *dc, int x, int y, POINT *p) { return origin(p); }
+BOOL SetViewportOrgEx(void *dc, int x, int y, POINT *p) { return origin(p); }
+BOOL SetWindowOrgEx(void *dc, int x, int y, POINT *p) { return origin(p); }
+BOOL SetViewportExtEx(void *dc, int x, int y, SIZE *s) { if (s) s->cx = s->cy = 1; return 1; }
+BOOL SetWindowExtEx(void *dc, int x, int y, SIZE *s) { if (s) s->cx = s->cy = 1; return 1; }
+int IntersectClipRect(void *dc, int l, int t, int r, int b) { return 2; } /* SIMPLEREGION */
+int ExcludeClipRect(void *dc, int l, int t, int r, int b) { return 2; }
+UINT GetBoundsRect(void *dc, RECT *r, UINT flags) { memset(r, 0, sizeof *r); return 2; } /* DCB_RESET */
+BOOL BitBlt(void *d, int x, int y, int w, int h, void *s, int sx, int sy, UINT rop) { return 1; }
+BOOL StretchBlt(void *d, int x, int y, int w, int h, void *s, int sx, int sy, int sw, int sh, UINT rop) { return 1; }
+BOOL TextOut(void *dc, int x, int y, const char *s, int n) { return 1; }
+BOOL PlayEnhMetaFile(void *dc, void *mf, const RECT *r) { return 1; }
+BOOL GetTextExtentPoint(void *dc, const char *s, int n, SIZE *sz) { sz->cx = n * 7; sz->cy = 16; return 1; }
+BOOL GetTextMetrics(void *dc, int *tm) /* the eleven ints of TEXTMETRIC, for the 16-pixel font DrawText measures */
+{
+    static const int m[11] = {16, 13, 3, 3, 0, 7, 14, 400, 0, 96, 96};
+    memcpy(tm, m, sizeof m);
+    return 1;
+}
+
+/* msimg32 */
+BOOL AlphaBlend(void *d, int x, int y, int w, int h, void *s, int sx, int sy, int sw, int sh, UINT blend) { return 1; }
+
+/* shell32: no shell here; folders are the user's own (as Mono's Environment.GetFolderPath) */
+BOOL SHGetSpecialFolderPath(void *wnd, char *buf, int csidl, BOOL create)
+{
+    const char *home = getenv("HOME"), *sub;
+    switch (csidl & 0xFF) {
+    case 0: case 0x10: sub = "/Desktop"; break;
+    case 0x1a: sub = "/.config"; break;            /* CSIDL_APPDATA */
+    case 0x1c: sub = "/.local/share"; break;       /* CSIDL_LOCAL_APPDATA */
+    case 0x23: home = "/usr/share"; sub = ""; break; /* CSIDL_COMMON_APPDATA */
+    default: sub = ""; break;                      /* CSIDL_PERSONAL and the rest */
+    }
+    snprintf(buf, 260, "%s%s", home ? home : "/tmp", sub);
+    if (create) mkdir(buf, 0777);
+    return access(buf, F_OK) == 0;
+}
+void *SHGetFileInfo(const char *path, UINT attrs, void *info, UINT size, UINT flags) { memset(info, 0, size); return 0; }
+void *ShellExecute(void *wnd, const char *op, const char *file, const char *params, const char *dir, int show) { return (void *)31; } /* SE_ERR_NOASSOC */
+BOOL ShellExecuteEx(void *info) { errno = 1155; return 0; } /* ERROR_NO_ASSOCIATION */
+void *FindExecutable(const char *file, const char *dir, char *result) { result[0] = 0; return (void *)31; }
+void *ExtractIcon(void *inst, const char *file, UINT index) { return 0; }
+void *SHBrowseForFolder(void *info) { return 0; } /* the dialog is cancelled */
+int SHGetDesktopFolder(void **folder) { *folder = 0; return (int)0x80004001; } /* E_NOTIMPL */
+int SHGetSpecialFolderLocation(void *wnd, int csidl, void **pidl) { *pidl = 0; return (int)0x80004001; }
+
+/* advapi32: the Windows registry is not here (Microsoft.Win32.Registry is Mono's own) */
+int RegOpenKeyEx(void *key, const char *sub, UINT opts, UINT access, void **result) { *result = 0; return 2; }
+int RegQueryValueEx(void *key, const char *name, void *reserved, void *type, void *data, void *size) { return 2; }
+int RegCloseKey(void *key) { return 0; }
+
+/* ole32 */
+int CoInitialize(void *reserved) { return 0; }
+void CoUninitialize(void) { }
+void CoTaskMemFree(void *p) { }
+int CoCreateGuid(unsigned char *g) /* a random (version 4) GUID */
+{
+    FILE *f = fopen("/dev/urandom", "rb");
+    size_t n = f ? fread(g, 1, 16, f) : 0;
+    if (f) fclose(f);
+    if (n != 16) return (int)0x80004005;
+    g[7] = (g[7] & 0x0F) | 0x40; /* Data3's high byte (little-endian) */
+    g[8] = (g[8] & 0x3F) | 0x80;
+    return 0;
+}
+
+/* winspool: no printers */
+BOOL OpenPrinter(const char *name, void **h, void *defaults) { *h = 0; errno = 1801; return 0; } /* ERROR_INVALID_PRINTER_NAME */
+BOOL ClosePrinter(void *h) { return 1; }
+int DocumentProperties(void *wnd, void *h, const char *name, void *out, void *in, UINT mode) { return -1; }
+int DeviceCapabilities(const char *device, const char *port, unsigned short cap, void *out, void *mode) { return -1; }
