@@ -106,13 +106,6 @@ namespace Borland.Vcl
 
   public class ERegistryException : Exception { public ERegistryException(string Msg) : base(Msg) { } }
 
-  /// <summary>Class helper on handles: HKEY constants (uint) become IntPtr root keys.</summary>
-  public static class THandleHelper
-  {
-    public static IntPtr op_Implicit(uint Value) => new IntPtr(unchecked((int)Value));
-    public static IntPtr op_Implicit(int Value) => new IntPtr(Value);
-  }
-
   public class TRegistry : IDisposable
   {
     public const uint HKEY_CLASSES_ROOT = 0x80000000, HKEY_CURRENT_USER = 0x80000001, HKEY_LOCAL_MACHINE = 0x80000002, HKEY_USERS = 0x80000003, HKEY_CURRENT_CONFIG = 0x80000005;

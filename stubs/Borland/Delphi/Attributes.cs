@@ -52,6 +52,8 @@ namespace Borland.Vcl
   public sealed class THandleAttribute : Borland.Delphi.DelphiMarkAttribute { }
   /// <summary>Marks an integer as an OLE enumeration value.</summary>
   public sealed class TOleEnumAttribute : Borland.Delphi.DelphiMarkAttribute { }
+  /// <summary>Marks an integer result as an HRESULT (ActiveX unit).</summary>
+  public sealed class HRESULTAttribute : Borland.Delphi.DelphiMarkAttribute { }
 }
 
 namespace Borland.Delphi

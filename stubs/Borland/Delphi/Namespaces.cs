@@ -39,6 +39,8 @@ namespace Borland.Vcl
   {
     public static long op_Implicit(System.IntPtr h) => h.ToInt64();
     public static System.IntPtr op_Implicit(long v) => new System.IntPtr(v);
+    public static System.IntPtr op_Implicit(uint Value) => new System.IntPtr(unchecked((int)Value));
+    public static System.IntPtr op_Implicit(int Value) => new System.IntPtr(Value);
   }
 }
 namespace Borland.Delphi.Strings.anonymous_method_types { internal static class _Unit { } }

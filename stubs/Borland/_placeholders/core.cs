@@ -13,3 +13,8 @@ namespace Borland.Vcl
 {
   public interface IDesignerNotify { }
 }
+namespace Borland.Vcl.Units
+{
+  public static class Messages { }
+  public static class WinUtils { }
+}
