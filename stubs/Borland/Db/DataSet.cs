@@ -36,6 +36,25 @@ namespace Borland.Vcl
     public TDataSetErrorEvent OnDeleteError, OnEditError, OnPostError;
     public TFilterRecordEvent OnFilterRecord;
 
+    public bool AutoCalcFields = true, Found;
+    public int BookmarkSize, CalcFieldsSize, BufferCount = 1;
+    public IntPtr TempBuffer() => FTemp;
+    public IntPtr CalcBuffer() => FBuffer;
+    protected internal void SetFound(bool Value) => Found = Value;
+    protected internal void DoBeforeScroll() => BeforeScroll?.Invoke(this);
+    protected internal void DoAfterScroll() => AfterScroll?.Invoke(this);
+    protected internal TDataSetState SetTempState(TDataSetState Value) { var s = FState; FState = Value; return s; }
+    protected internal void RestoreState(TDataSetState Value) => FState = Value;
+    protected internal void CursorPosChanged() { }
+    protected internal void UpdateCursorPos() { if (FState != TDataSetState.dsInactive) InternalSetToRecord(FBuffer); }
+    protected internal void InitRecord(IntPtr Buffer) { InternalInitRecord(Buffer); ClearCalcFields(Buffer); SetBookmarkFlag(Buffer, TBookmarkFlag.bfInserted); }
+    protected internal void SetUniDirectional(bool Value) { }
+    protected internal void OpenParentDataSet(TDataSet ParentDataSet) { if (!ParentDataSet.Active) ParentDataSet.Open(); }
+    protected internal void CalculateFields(IntPtr Buffer) { ClearCalcFields(Buffer); if (AutoCalcFields) OnCalcFields?.Invoke(this); }
+    protected internal void GetCalcFields(IntPtr Buffer) { if (OnCalcFields != null) CalculateFields(Buffer); }
+    protected internal void InitFieldDefsFromFields()
+    { FFieldDefs.Clear(); foreach (var f in FFields.FList) if (f.FieldKind == TFieldKind.fkData) FFieldDefs.Add(f.FieldName, f.DataType, f.Size, f.Required); }
+    public bool IsLinkedTo(TDataSource DataSource) => DataSource != null && DataSource.DataSet == this;
     public TDataSetState State => FState;
     public bool Active { get => FState != TDataSetState.dsInactive && FState != TDataSetState.dsOpening; set { if (value) Open(); else Close(); } }
     public bool Eof => FEof;
@@ -46,7 +65,7 @@ namespace Borland.Vcl
     public bool DefaultFields => FDefaultFields;
     public int RecordCount => GetRecordCount();
     public int RecNo { get => GetRecNo(); set => SetRecNo(value); }
-    public bool IsEmpty => !Active || (FEof && FBof);
+    public bool IsEmpty() => !Active || (FEof && FBof);
     public bool CanModify => GetCanModify();
     public bool Modified;
     public bool Filtered { get => FFiltered; set => SetFiltered(value); }
@@ -151,7 +170,7 @@ namespace Borland.Vcl
     public void Delete()
     {
       CheckActive(); if (FState == TDataSetState.dsInsert) { Cancel(); return; }
-      if (IsEmpty) throw new EDatabaseError("Cannot perform this operation on an empty dataset");
+      if (IsEmpty()) throw new EDatabaseError("Cannot perform this operation on an empty dataset");
       BeforeDelete?.Invoke(this); InternalDelete(); FState = TDataSetState.dsBrowse; Resync(); AfterDelete?.Invoke(this);
     }
     /// <summary>Re-reads the current record, or the next one when it has gone.</summary>
@@ -264,6 +283,28 @@ namespace Borland.Vcl
       return false;
     }
     public virtual object Lookup(string KeyFields, object KeyValues, string ResultFields) => Locate(KeyFields, KeyValues, 0) ? FieldByName(ResultFields).Value : null;
+    // IProviderSupport: what a provider asks of the dataset.
+    protected internal virtual bool PSInTransaction() => false;
+    protected internal virtual bool PSIsSQLSupported() => false;
+    protected internal virtual bool PSIsSQLBased() => false;
+    protected internal virtual void PSReset() { }
+    protected internal virtual void PSExecute() { }
+    protected internal virtual int PSExecuteStatement(string ASQL, TParams AParams, ref object ResultSet) => 0;
+    protected internal virtual string PSGetQuoteChar() => "";
+    protected internal virtual void PSGetAttributes(TList List) { }
+    protected internal virtual TIndexDef PSGetDefaultOrder() => null;
+    protected internal virtual string PSGetKeyFields() => "";
+    protected internal virtual TParams PSGetParams() => null;
+    protected internal virtual string PSGetTableName() => "";
+    protected internal virtual TIndexDefs PSGetIndexDefs(TIndexOptions IndexTypes) => null;
+    protected internal virtual EUpdateError PSGetUpdateException(Exception E, EUpdateError Prev) => E as EUpdateError ?? new EUpdateError(E.Message, "", 0, 0, E);
+    protected internal virtual void PSSetParams(TParams AParams) { }
+    protected internal virtual void PSSetCommandText(string CommandText) { }
+    protected internal virtual void PSStartTransaction() { }
+    protected internal virtual void PSEndTransaction(bool Commit) { }
+    protected internal virtual bool PSUpdateRecord(TUpdateKind UpdateKind, TDataSet Delta) => false;
+    protected internal virtual string PSGetCommandText() => "";
+    protected internal virtual TPSCommandType PSGetCommandType() => TPSCommandType.ctUnknown;
   }
 
   /// <summary>The dataset's fields, in order.</summary>
@@ -430,6 +471,7 @@ namespace Borland.Vcl
     public object NewValue => FDataSet?.GetStateFieldValue(TDataSetState.dsNewValue, this);
     public object CurValue => FDataSet?.GetStateFieldValue(TDataSetState.dsCurValue, this);
     public void FocusControl() { }
+    public void Validate(IntPtr Buffer) => OnValidate?.Invoke(this);
   }
   public delegate void TFieldNotifyEvent(TField Sender);
 
