@@ -9,7 +9,7 @@ using Borland.Vcl;
 
 namespace SSNNumberUnit
 {
-public class TSsnRules : IDisposable
+public partial class TSsnRules : IDisposable
 {
 	internal static UInt32 FWantedLocale = 0;
 	internal static TSsnRules SsnRules = null;
@@ -217,7 +217,7 @@ internal void UpdateAllowedInputChars()
 }
 
 
-public class TSsnRuleManager : IDisposable
+public partial class TSsnRuleManager : IDisposable
 {
 	internal static TSsnRuleManager FInstance = null;
 	internal TInterfaceList FList = null;

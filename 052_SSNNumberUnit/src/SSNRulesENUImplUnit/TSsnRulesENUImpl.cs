@@ -1,17 +1,11 @@
 namespace SSNRulesENUImplUnit
 {
-	using SsnConst;
 	using System;
 	using System.Windows.Forms;
 	using Borland.Delphi;
 	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using SSNNumberUnit;
-	using CYVEVIAStringUnit;
-	using StdConvs;
-	using SysConst;
-	using SysUtils;
-	using DateUtils;
 	using CYVEVIADateUnit;
 	/// <summary>
 	/// Summary description for TSsnRulesENUImpl.

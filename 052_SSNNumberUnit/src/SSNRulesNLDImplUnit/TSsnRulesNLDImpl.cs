@@ -5,13 +5,7 @@ namespace SSNRulesNLDImplUnit
 	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using SSNNumberUnit;
-	using CYVEVIAStringUnit;
-	using StdConvs;
-	using SysConst;
-	using SysUtils;
-	using DateUtils;
 	using CYVEVIADateUnit;
-	using SsnConst;
 	
 	/// <summary>
 	/// Summary description for TSsnRulesNLDImpl.

@@ -4,14 +4,7 @@ namespace SSNRulesNORImplUnit
 	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using SSNNumberUnit;
-	using CYVEVIAStringUnit;
-	using StdConvs;
-	using SysConst;
-	using SysUtils;
-	using DateUtils;
 	using CYVEVIADateUnit;
-	using DB;
-	using SsnConst;
 	
 	/// <summary>
 	/// Summary description for TSsnRulesNORImpl.

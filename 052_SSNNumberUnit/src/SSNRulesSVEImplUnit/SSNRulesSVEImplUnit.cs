@@ -6,13 +6,7 @@ namespace SSNRulesSVEImplUnit
 	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using SSNNumberUnit;
-	using CYVEVIAStringUnit;
-	using StdConvs;
-	using SysConst;
-	using SysUtils;
-	using DateUtils;
 	using CYVEVIADateUnit;
-	using SsnConst;
 
 	/// <summary>
 	/// Auto layout lets the runtime reorder fields, so this record must not be passed to native

@@ -139,6 +139,7 @@ namespace Borland.Vcl
   public class TInterfaceList : IInterfaceList, IEnumerable
   {
     readonly TList FList = new TList();
+    public void Free() { }
     public object Get(int Index) => FList.Get(Index);
     public int GetCount() => FList.Count;
     public void Put(int Index, object Item) => FList.Put(Index, Item);
