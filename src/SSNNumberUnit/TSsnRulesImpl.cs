@@ -13,6 +13,12 @@ namespace SSNNumberUnit
         public class l : __na21253d601aa31a4612b438b { public l() { FInstanceTypeHandle = typeof(TSsnNumber).TypeHandle; } }
     }
 
+    public partial class TSsnRules
+    {
+        /// <summary>The unit's initialisation (the wanted locale) runs before the rules are first used.</summary>
+        static TSsnRules() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.SSNNumberUnit).TypeHandle); }
+    }
+
     public abstract class TSsnRulesImpl
     {
         protected abstract string[] Rules { get; }

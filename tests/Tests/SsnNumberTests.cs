@@ -48,7 +48,6 @@ namespace Tests
 		[Fact]
 		public void SsnNumberGivesBirthDayAndGender()
 		{
-			string v = ""; Unit.CheckSsn(ref v, false);
 			var n = new TSsnNumber();
 			Assert.True(TSsnRules.GetInstance().GetSsn(ref n, "811228-9874"));
 			Assert.True(n.IsGenderMale());

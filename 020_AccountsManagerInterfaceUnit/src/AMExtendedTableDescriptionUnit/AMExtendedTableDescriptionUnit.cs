@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 
-using Cyvevia.DelphiToCSharp;
 
 #pragma warning disable CS0114
 

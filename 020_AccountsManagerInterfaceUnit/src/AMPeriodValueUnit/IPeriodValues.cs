@@ -7,9 +7,7 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.Data;
 
-using Cyvevia.System;
 
-using Cyvevia.DelphiToCSharp;
 
 namespace AMPeriodValueUnit
 {

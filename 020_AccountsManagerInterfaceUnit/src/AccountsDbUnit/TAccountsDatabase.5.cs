@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using Borland.Delphi;
-using Cyvevia.System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 

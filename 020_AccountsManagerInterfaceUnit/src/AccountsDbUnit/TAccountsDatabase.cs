@@ -117,6 +117,7 @@ namespace AccountsDbUnit
 
 				WantedE = E;
 			}
+			catch (System.Data.OleDb.OleDbException) { } // OleDb reports Jet errors so (as DropSP)
 			catch (Exception)
 			{
 				throw;
@@ -176,6 +177,7 @@ namespace AccountsDbUnit
 
 				WantedE = E;
 			}
+			catch (System.Data.OleDb.OleDbException) { } // OleDb reports Jet errors so (as DropSP)
 			catch (Exception)
 			{
 				throw;

@@ -12,7 +12,6 @@ using AMWrapperUnit;
 using StorageAssemblyWrapperUnit;
 using MetadataCollectionsUnit;
 using MemmappedFileTypeUnit;
-using Cyvevia.System;
 using MeplibRTLUnit;
 
 

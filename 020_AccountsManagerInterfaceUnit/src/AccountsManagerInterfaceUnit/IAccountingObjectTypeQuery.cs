@@ -6,7 +6,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.Data;
 
-using Cyvevia.DelphiToCSharp;
 
 namespace AccountsManagerInterfaceUnit
 {

@@ -1,4 +1,3 @@
-using Cyvevia.System;
 using System;
 using System.ComponentModel;
 using System.Data;

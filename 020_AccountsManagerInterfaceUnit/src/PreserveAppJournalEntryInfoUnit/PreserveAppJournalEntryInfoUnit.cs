@@ -1,5 +1,4 @@
 using System;
-using Cyvevia.System;
 using System.Data.Common;
 using System.Reflection;
 using System.Runtime.CompilerServices;

@@ -2,7 +2,6 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl;
 using System.Windows.Forms;
-using Cyvevia.System;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Forms;
@@ -20,19 +19,7 @@ using Borland.Vcl.Buttons;
 using Borland.Vcl;
 using Borland.Vcl.Mask;
 using Borland.Vcl.Comctrls;
-using Borland.Vcl.DBCtrls;
 using Borland.Vcl.Grids;
-using Borland.Vcl.DBGrids;
-using Borland.Vcl.DBCtrlsEh;
-using Borland.Vcl.GridsEh;
-using Borland.Vcl.DBGridEh;
-using Borland.Vcl.TreeViewA;
-using StorageAssembly.Common_CS;
-using DataModelAssembly.Common_CS;
-using Borland.Vcl.CheckListEh;
-using Borland.Vcl.VirtualTrees;
-using AmLocalisationAssembly.Common_CS;
-using WizardAssembly.Common_CS;
 
 namespace AMAccountUnit.Units
 {

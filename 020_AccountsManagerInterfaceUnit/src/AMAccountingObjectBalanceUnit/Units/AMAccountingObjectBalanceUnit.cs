@@ -6,7 +6,6 @@ using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Db;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Windows;
 using System.Windows.Forms;
 using HighestUsedUniqueIdsUnit;
 using AMConstantsUnit;

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Vcl.Windows;
 using AccountsManagerInterfaceUnit;
 using AccountsManagerUnit;
 using CYVEVIA.Vcl;

@@ -5,7 +5,6 @@ using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Db;
-using Borland.Vcl.Windows;
 using Borland.Vcl.SysUtils;
 using AMConstantsUnit;
 using AccountsManagerInterfaceUnit;

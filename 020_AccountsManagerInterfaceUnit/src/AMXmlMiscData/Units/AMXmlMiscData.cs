@@ -10,7 +10,6 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl;
 using System.Windows.Forms;
-using Cyvevia.System;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Forms;
@@ -28,24 +27,12 @@ using Borland.Vcl.Buttons;
 using Borland.Vcl;
 using Borland.Vcl.Mask;
 using Borland.Vcl.Comctrls;
-using Borland.Vcl.DBCtrls;
 using Borland.Vcl.Grids;
-using Borland.Vcl.DBGrids;
-using Borland.Vcl.DBCtrlsEh;
-using Borland.Vcl.GridsEh;
-using Borland.Vcl.DBGridEh;
-using Borland.Vcl.TreeViewA;
-using StorageAssembly.Common_CS;
-using DataModelAssembly.Common_CS;
-using Borland.Vcl.CheckListEh;
-using Borland.Vcl.VirtualTrees;
 using Borland.Vcl.XmlDom;
 using Borland.Vcl.XmlDoc;
 using Borland.Vcl.XmlIntf;
 using Borland.Vcl.DataBkr;
-using AmLocalisationAssembly.Common_CS;
 using Borland.Vcl.Variants;
-using WizardAssembly.Common_CS;
 
 namespace AMXmlMiscData.Units
 {

@@ -7,7 +7,6 @@ using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Db;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Windows;
 using AMLedgerEntryUnit;
 using AMBalanceUnit;
 using AMAccountUnit;

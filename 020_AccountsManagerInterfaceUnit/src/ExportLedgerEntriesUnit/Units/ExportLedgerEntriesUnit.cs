@@ -6,7 +6,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Db;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Windows;
 using Borland.Vcl.IniFiles;
 using AccountsManagerInterfaceUnit;
 using AMLedgerEntryUnit;

@@ -5,7 +5,6 @@ using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Db;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Windows;
 using AMConstantsUnit;
 using AccountsDbUnit;
 using AccountsManagerInterfaceUnit;
