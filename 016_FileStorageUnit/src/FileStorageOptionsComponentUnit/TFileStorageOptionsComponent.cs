@@ -593,7 +593,7 @@ namespace FileStorageOptionsComponentUnit
         /// Explicit interface members forward to the protected virtual methods. An override in a
         /// subclass therefore also runs when the VCL layer calls through IPersistent or IComponent.
         /// </summary>
-        void Borland.Vcl.IPersistent.SetName(System.String NewName)
+        void Borland.Vcl.IComponent.SetName(System.String NewName)
         {
            SetName(NewName);
         }
@@ -650,7 +650,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.DefineProperties(this, Filer);
         }
         
-        void Borland.Vcl.IComponent.DefineProperties(Borland.Vcl.TFiler Filer)
+        void Borland.Vcl.IPersistent.DefineProperties(Borland.Vcl.TFiler Filer)
         {
            DefineProperties(Filer);
         }
@@ -660,7 +660,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.GetChildren(this, Proc, Root);
         }
         
-        void Borland.Vcl.IPersistent.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
+        void Borland.Vcl.IComponent.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
         {
            GetChildren(Proc,Root);
         }
@@ -670,7 +670,7 @@ namespace FileStorageOptionsComponentUnit
            return Borland.Vcl.TComponentHelper.GetChildOwner(this);
         }
         
-        System.ComponentModel.Component Borland.Vcl.IPersistent.GetChildOwner()
+        System.ComponentModel.Component Borland.Vcl.IComponent.GetChildOwner()
         {
            return GetChildOwner();
         }
@@ -680,7 +680,7 @@ namespace FileStorageOptionsComponentUnit
            return Borland.Vcl.TComponentHelper.GetChildParent(this);
         }
         
-        System.ComponentModel.Component Borland.Vcl.IPersistent.GetChildParent()
+        System.ComponentModel.Component Borland.Vcl.IComponent.GetChildParent()
         {
            return GetChildParent();
         }
@@ -690,7 +690,7 @@ namespace FileStorageOptionsComponentUnit
            return Borland.Vcl.TComponentHelper.GetOwner(this);
         }
         
-        System.MarshalByRefObject Borland.Vcl.IComponent.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IPersistent.GetOwner()
         {
            return GetOwner();
         }
@@ -710,7 +710,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.Loaded(this);
         }
         
-        void Borland.Vcl.IPersistent.Loaded()
+        void Borland.Vcl.IComponent.Loaded()
         {
            Loaded();
         }
@@ -720,7 +720,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.Notification(this, AComponent, Operation);
         }
         
-        void Borland.Vcl.IPersistent.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+        void Borland.Vcl.IComponent.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
         {
            Notification(AComponent,Operation);
         }
@@ -730,7 +730,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.PaletteCreated(this);
         }
         
-        void Borland.Vcl.IPersistent.PaletteCreated()
+        void Borland.Vcl.IComponent.PaletteCreated()
         {
            PaletteCreated();
         }
@@ -740,7 +740,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.ReadState(this, Reader);
         }
         
-        void Borland.Vcl.IPersistent.ReadState(Borland.Vcl.TReader Reader)
+        void Borland.Vcl.IComponent.ReadState(Borland.Vcl.TReader Reader)
         {
            ReadState(Reader);
         }
@@ -770,7 +770,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.SetChildOrder(this, Child, Order);
         }
         
-        void Borland.Vcl.IPersistent.SetChildOrder(System.ComponentModel.Component Child, System.Int32 Order)
+        void Borland.Vcl.IComponent.SetChildOrder(System.ComponentModel.Component Child, System.Int32 Order)
         {
            SetChildOrder(Child,Order);
         }
@@ -780,7 +780,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.Updating(this);
         }
         
-        void Borland.Vcl.IPersistent.Updating()
+        void Borland.Vcl.IComponent.Updating()
         {
            Updating();
         }
@@ -790,7 +790,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.Updated(this);
         }
         
-        void Borland.Vcl.IPersistent.Updated()
+        void Borland.Vcl.IComponent.Updated()
         {
            Updated();
         }
@@ -800,7 +800,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
         }
         
-        void Borland.Vcl.IPersistent.ValidateRename(System.ComponentModel.Component AComponent, System.String CurName, System.String NewName)
+        void Borland.Vcl.IComponent.ValidateRename(System.ComponentModel.Component AComponent, System.String CurName, System.String NewName)
         {
            ValidateRename(AComponent,CurName,NewName);
         }
@@ -810,7 +810,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.ValidateContainer(this, AComponent);
         }
         
-        void Borland.Vcl.IPersistent.ValidateContainer(System.ComponentModel.Component AComponent)
+        void Borland.Vcl.IComponent.ValidateContainer(System.ComponentModel.Component AComponent)
         {
            ValidateContainer(AComponent);
         }
@@ -820,7 +820,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.ValidateInsert(this, AComponent);
         }
         
-        void Borland.Vcl.IPersistent.ValidateInsert(System.ComponentModel.Component AComponent)
+        void Borland.Vcl.IComponent.ValidateInsert(System.ComponentModel.Component AComponent)
         {
            ValidateInsert(AComponent);
         }
@@ -830,7 +830,7 @@ namespace FileStorageOptionsComponentUnit
            Borland.Vcl.TComponentHelper.WriteState(this, Writer);
         }
         
-        void Borland.Vcl.IPersistent.WriteState(Borland.Vcl.TWriter Writer)
+        void Borland.Vcl.IComponent.WriteState(Borland.Vcl.TWriter Writer)
         {
            WriteState(Writer);
         }
@@ -947,7 +947,7 @@ namespace FileStorageOptionsComponentUnit
             Borland.Vcl.TPersistentHelper.AssignTo(this, Dest);
         }
         
-        void Borland.Vcl.IComponent.AssignTo(System.MarshalByRefObject Dest)
+        void Borland.Vcl.IPersistent.AssignTo(System.MarshalByRefObject Dest)
         {
            AssignTo(Dest);
         }

@@ -34,7 +34,7 @@ public class TFileStorageEventManager : IDisposable
             TObjectHelper.Free(this);
         }
 
-        public  Borland.Delphi.Type ClassType()
+        public  TClassType ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -49,7 +49,7 @@ public class TFileStorageEventManager : IDisposable
             return TObjectHelper.ClassNameIs(Self, Name);
         }
 
-        public  static Borland.Delphi.Type ClassParent(TListenerHelper Self)
+        public  static TClassType ClassParent(TListenerHelper Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -59,7 +59,7 @@ public class TFileStorageEventManager : IDisposable
             return TObjectHelper.ClassInfo(Self);
         }
 
-        public  static bool InheritsFrom(TListenerHelper Self, Borland.Delphi.Type AClass)
+        public  static bool InheritsFrom(TListenerHelper Self, TClassType AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -165,7 +165,7 @@ public class TFileStorageEventManager : IDisposable
         TObjectHelper.Free(this);
     }
 
-    public Borland.Delphi.Type ClassType()
+    public TClassType ClassType()
     {
         return TObjectHelper.ClassType(this);
     }
@@ -180,7 +180,7 @@ public class TFileStorageEventManager : IDisposable
         return TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    public static Borland.Delphi.Type ClassParent(TFileStorageEventManager Self)
+    public static TClassType ClassParent(TFileStorageEventManager Self)
     {
         return TObjectHelper.ClassParent(Self);
     }
@@ -190,7 +190,7 @@ public class TFileStorageEventManager : IDisposable
         return TObjectHelper.ClassInfo(Self);
     }
 
-    public static bool InheritsFrom(TFileStorageEventManager Self, Borland.Delphi.Type AClass)
+    public static bool InheritsFrom(TFileStorageEventManager Self, TClassType AClass)
     {
         return TObjectHelper.InheritsFrom(Self, AClass);
     }

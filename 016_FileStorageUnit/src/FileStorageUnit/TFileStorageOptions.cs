@@ -378,7 +378,7 @@ namespace FileStorageUnit
             TObjectHelper.Free(this);
         }
 
-        public Borland.Delphi.Type ClassType()
+        public TClassType ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -393,7 +393,7 @@ namespace FileStorageUnit
             return TObjectHelper.ClassNameIs(Self, Name);
         }
 
-        public static Borland.Delphi.Type ClassParent(TFileStorageOptions Self)
+        public static TClassType ClassParent(TFileStorageOptions Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -403,7 +403,7 @@ namespace FileStorageUnit
             return TObjectHelper.ClassInfo(Self);
         }
 
-        public static bool InheritsFrom(TFileStorageOptions Self, Borland.Delphi.Type AClass)
+        public static bool InheritsFrom(TFileStorageOptions Self, TClassType AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }

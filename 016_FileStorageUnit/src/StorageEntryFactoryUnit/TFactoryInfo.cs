@@ -22,7 +22,7 @@ namespace StorageEntryFactoryUnit
         /// Registers an entry class for a data type through the class-reference type
         /// TStorageReadEntry.n; this overload sets FEntryClass, not FEntryClassNet.
         /// </summary>
-        public TFactoryInfo(string aDataType, StorageTypes.TStorageReadEntry.n aEntryClass)
+        public TFactoryInfo(string aDataType, StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 aEntryClass)
         {
             FDataType = aDataType;
             FEntryClass = aEntryClass;

@@ -47,7 +47,7 @@ namespace StorageEntryFactoryUnit
 		/// Each data type name may be registered only once; a second registration raises instead of
 		/// replacing the first.
 		/// </summary>
-		public static void RegisterEntry(string DataType, TStorageReadEntry.TMetaClass EntryClass)
+		public static void RegisterEntry(string DataType, TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 EntryClass)
 		{
 			if (GetInstance().FindInfo(DataType) == null)
 			{

@@ -7,7 +7,7 @@ using StorageTypes;
 namespace StorageManagerUnit
 {
     [Borland.Delphi.TUnitName("StorageManagerUnit")]
-    public class TStorageManager
+    public partial class TStorageManager
     {
         internal static bool FCreateBackup;
         internal static string FBackupPath;

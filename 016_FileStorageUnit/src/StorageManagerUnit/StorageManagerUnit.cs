@@ -87,7 +87,7 @@ namespace StorageManagerUnit
     /// Holds a stream on a file for as long as the lock exists; disposing it closes the stream and
     /// releases the lock.
     /// </summary>
-    internal class TLockedFile : System.IDisposable
+    internal partial class TLockedFile : System.IDisposable
     {
         #region Fields
         internal string FFileName;

@@ -17,7 +17,7 @@ namespace StorageTypes
 	/// Holds the options for one write: an autosave flag and a list of named attribute values.
 	/// </summary>
 	[TUnitName("StorageTypes")]
-    public class TWriteSettings : System.IDisposable
+    public partial class TWriteSettings : System.IDisposable
     {
         #region Fields
         internal bool FAutoSaveInProgress;
@@ -141,7 +141,7 @@ namespace StorageTypes
     /// for EStorageException does not catch it.
     /// </summary>
     [TUnitName("StorageTypes")]
-    public class ECorruptFileException : Exception
+    public partial class ECorruptFileException : Exception
     {
         /// <summary>
         /// Delphi-style constructors forward to ExceptionHelper so existing CreateFmt-style call

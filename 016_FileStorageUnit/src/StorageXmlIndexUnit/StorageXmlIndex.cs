@@ -83,7 +83,7 @@ namespace StorageXmlIndexUnit
 			ItemTag = "name";
 			// No child class is registered for "name", so items are plain nodes. The indexer
 			// therefore reads their text instead of casting them to a richer interface.
-			ItemInterface = TXMLNode.ClassInfo(TXMLNode.MetaClass.Instance);
+			ItemInterface = TXMLNode.ClassInfo(typeof(TXMLNode));
 		}
 
 		#region Вспомогательные методы интерфейсов
@@ -529,7 +529,7 @@ namespace StorageXmlIndexUnit
 		/// its own. Options defaults to the empty set.
 		/// </summary>
 		[TIdentifier("CreateHosted")]
-		public TXMLNamesType(TXMLNode HostNode, /* [In][DefaultParameterValue(0)] */ TXMLNode.TListOption Options /* = [] */) : 
+		public TXMLNamesType(TXMLNode HostNode, /* [In][DefaultParameterValue(0)] */ TXMLNode.__n067d0dea821bcc8cf9e4e63a Options /* = [] */) : 
 			base (HostNode, Options)
 		{
 		}
@@ -603,11 +603,11 @@ namespace StorageXmlIndexUnit
 			base.AfterConstruction();
 			// Ties the "entry" tag, with no namespace, to the entry class, so those child nodes
 			// are built as entry objects.
-			RegisterChildNode("entry", TXMLEntryType.MetaClass.Instance, "");
+			RegisterChildNode("entry", typeof(TXMLEntryType), "");
 			// Must match the tag registered above; otherwise items would be created under a tag
 			// that has no entry class.
 			ItemTag = "entry";
-			ItemInterface = TXMLNode.ClassInfo(TXMLEntryType.MetaClass.Instance);
+			ItemInterface = TXMLNode.ClassInfo(typeof(TXMLEntryType));
 		}
 
 		#region Вспомогательные методы интерфейсов
@@ -1053,7 +1053,7 @@ namespace StorageXmlIndexUnit
 		/// its own. Options defaults to the empty set.
 		/// </summary>
 		[TIdentifier("CreateHosted")]
-		public TXMLChildEntriesType(TXMLNode HostNode, /* [In][DefaultParameterValue(0)] */ TXMLNode.TListOption Options /* = [] */) : 
+		public TXMLChildEntriesType(TXMLNode HostNode, /* [In][DefaultParameterValue(0)] */ TXMLNode.__n067d0dea821bcc8cf9e4e63a Options /* = [] */) : 
 			base(HostNode, Options)
 		{
 		}

@@ -75,13 +75,13 @@ namespace StorageXmlIndexUnit {
             // Maps the "entry" tag to TXMLEntryType, so each child loaded from the file becomes an
             // entry object. Without it, the casts to IXMLEntryType in the indexer, Add and Insert
             // would fail.
-            base.RegisterChildNode("entry", TXMLEntryType.MetaClass.Instance, "");
+            base.RegisterChildNode("entry", typeof(TXMLEntryType), "");
             // Only child elements with this tag count as items. Count, the indexer and Delete all
             // see "entry" elements only.
             this.ItemTag = "entry";
             // Sets the interface that each item must expose, matching the class registered for
             // "entry" just above.
-            this.ItemInterface = TXMLNode.ClassInfo(TXMLEntryType.MetaClass.Instance);
+            this.ItemInterface = TXMLNode.ClassInfo(typeof(TXMLEntryType));
         }
         
         /// <summary>
@@ -606,10 +606,10 @@ namespace StorageXmlIndexUnit {
         public override void AfterConstruction() {
             // Without this registration, the "names" child is created as a plain node, and the
             // cast in the Names getter fails.
-            base.RegisterChildNode("names", TXMLNamesType.MetaClass.Instance, "");
+            base.RegisterChildNode("names", typeof(TXMLNamesType), "");
             // Without this registration, the "children" child is created as a plain node, and the
             // cast in the ChildEntries getter fails.
-            base.RegisterChildNode("children", TXMLChildEntriesType.MetaClass.Instance, "");
+            base.RegisterChildNode("children", typeof(TXMLChildEntriesType), "");
             base.AfterConstruction();
         }
         

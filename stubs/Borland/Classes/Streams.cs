@@ -20,6 +20,10 @@ namespace Borland.Vcl
     public override bool CanSeek => true;
     public override bool CanWrite => true;
     public override void Flush() { }
+    /// <summary>Delphi destructor: Free/Dispose run it once; an override calls base.Destroy() to close the stream.</summary>
+    protected internal bool Disposed_; bool FDestroying;
+    public virtual void Destroy() { FDestroying = true; Dispose(); }
+    protected override void Dispose(bool disposing) { if (disposing && !FDestroying) Destroy(); else base.Dispose(disposing); }
     public override long Length => Size;
     public virtual long Size { get { long p = Position; long s = Seek(0, TSeekOrigin.soEnd); Position = p; return s; } set => SetLength(value); }
     public override long Position { get => Seek(0, TSeekOrigin.soCurrent); set => Seek(value, TSeekOrigin.soBeginning); }

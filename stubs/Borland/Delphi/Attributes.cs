@@ -49,6 +49,8 @@ namespace Borland.Vcl
 {
   /// <summary>Marks a field or property as a component name (VCL.NET compiler attribute).</summary>
   public sealed class TComponentNameAttribute : Borland.Delphi.DelphiMarkAttribute { }
+  /// <summary>Marks a string as a file name (the TFileName type).</summary>
+  public sealed class TFileNameAttribute : Borland.Delphi.DelphiMarkAttribute { }
   /// <summary>Marks an IntPtr as a Win32 handle (Windows unit).</summary>
   public sealed class THandleAttribute : Borland.Delphi.DelphiMarkAttribute { }
   /// <summary>Marks an integer as an OLE enumeration value.</summary>

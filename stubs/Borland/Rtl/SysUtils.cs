@@ -42,6 +42,8 @@ namespace Borland.Vcl
       if (fs.DecimalSeparator == fs.ThousandSeparator) fs.ThousandSeparator = fs.DecimalSeparator == "." ? "," : ".";
       return fs;
     }
+    /// <summary>Fills the record from the current locale (the compiler's record initialiser).</summary>
+    public void __Initialize__() { this = FromCulture(CultureInfo.CurrentCulture); }
     internal NumberFormatInfo Nfi()
     {
       var n = (NumberFormatInfo)CultureInfo.InvariantCulture.NumberFormat.Clone();
@@ -340,6 +342,14 @@ namespace Borland.Vcl.Units
     public static string DateToStr(TDateTime dt) => DateToStr(dt, FS);
     public static string TimeToStr(TDateTime dt) => FormatDateTime("tt", dt);
     public static string DateTimeToStr(TDateTime dt) => FormatDateTime("c", dt);
+    public static string DateTimeToStr(TDateTime dt, TFormatSettings fs) => FormatDateTime("c", dt, fs);
+    public static TDateTime StrToDateTime(string s, TFormatSettings fs)
+    {
+      s = (s ?? "").Trim(); int sp = s.IndexOf(' ');
+      if (sp < 0) return StrToDate(s, fs);
+      var t = s.Substring(sp + 1).Split(new[] { fs.TimeSeparator }, StringSplitOptions.None).Select(x => int.Parse(x, CultureInfo.InvariantCulture)).ToArray();
+      return new TDateTime(StrToDate(s.Substring(0, sp), fs).Value + EncodeTime(t[0], t[1], t.Length > 2 ? t[2] : 0, 0).Value);
+    }
     public static void DateTimeToString(ref string result, string format, TDateTime dt) => result = FormatDateTime(format, dt);
     public static string FormatDateTime(string format, TDateTime dt) => FormatDateTime(format, dt, FS);
     /// <summary>Delphi date format: d dd ddd dddd ddddd dddddd m mm mmm mmmm yy yyyy h hh n nn s ss z zzz am/pm a/p c t tt / : and quoted text.</summary>

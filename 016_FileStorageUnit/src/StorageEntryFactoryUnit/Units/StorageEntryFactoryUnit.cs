@@ -21,7 +21,7 @@ namespace StorageEntryFactoryUnit.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
             // Registers cleanup so the factory is freed when the runtime unit finalization runs.
-            Borland.Delphi.Units.System.Finalization += new Borland.Delphi._FinalizeHandler(StorageEntryFactoryUnit.Finalization);
+            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(StorageEntryFactoryUnit.Finalization));
             Initialization();
         }
 
