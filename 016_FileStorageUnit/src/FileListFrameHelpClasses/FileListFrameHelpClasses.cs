@@ -11,7 +11,7 @@ namespace FileListFrameHelpClasses {
 			private sealed class TypeReferences {
 				private TSortColumnProc TSortColumnProc = null;
 				private TFormatColumnProc TFormatColumnProc = null;
-				private TFileListColumn TFileListColumn = null;
+				private TFileListColumn TFileListColumn;
 				/// <summary>
 				/// Array type of columns, referenced so it stays bound to the unit.
 				/// </summary>
