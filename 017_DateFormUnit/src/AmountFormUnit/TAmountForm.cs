@@ -8,28 +8,19 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 #else
-using VCLCompatibility;
 #endif
 
 #region Using directives.
 
-using CyveviaGui;
 using TransactionAnalysisUIStrings;
-using TransactionAnalysisRcs;
-using StrUtils;
 
-using TransactionAnalysisUnit;
 using AccountsManagerUnit;
-using FinancialYearsUnit;
-using CyveviaHelpManager;
-using CyveviaStringResources;
 
 using TaQueryMiscellaneousRoutinesUnit;
 using HelpSystemUnit;
 
     using TaQueryManagerUnit;
     using AmountExpressionUnit;
-    using ReportGeneratorUnit;
     using TaExpressionUnit;
 #endregion
 

@@ -7,27 +7,18 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 #else
-using VCLCompatibility;
 #endif
 
 #region Using directives.
 
-using CyveviaGui;
 using TransactionAnalysisUIStrings;
-using TransactionAnalysisRcs;
 
 using AccountsManagerUnit;
 using IxreVo;
-using AddressManagerViewUnit;
-using StructuredInfo_sve;
-using ReportGeneratorUnit;
-using CyveviaHelpManager;
-using CyveviaStringResources;
 
 using AppRegisterFieldUnit;
 using HelpSystemUnit;
 
-    using TransactionAnalysisUnit;
     using TaExpressionUnit;
     using TaQueryManagerUnit;
 #endregion

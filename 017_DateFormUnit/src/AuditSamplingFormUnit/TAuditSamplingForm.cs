@@ -1,13 +1,7 @@
 namespace AuditSamplingFormUnit
 {
-  using CyveviaGuiAssembly.Units.CyveviaGuiControls;
   using HelpSystemUnit;
-  using TaQueryValueUnit;
   using TaExpressionUnit;
-  using TaesSortUnit;
-  using StringListUnit;
-  using TaSorterUnit;
-  using TaField;
   using TaQueryMiscellaneousRoutinesUnit.Units;
   using TransactionAnalysisTypes;
   using AuditSamplingExpressionUnit.Units;

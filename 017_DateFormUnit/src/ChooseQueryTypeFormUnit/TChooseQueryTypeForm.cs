@@ -1,14 +1,8 @@
 namespace ChooseQueryTypeFormUnit
 {
-  using CyveviaGuiAssembly.Units.CyveviaGuiControls;
   using HelpSystemUnit;
   using TransactionAnalysisTypes;
-  using TaQueryValueUnit;
   using TaExpressionUnit;
-  using TaesSortUnit;
-  using StringListUnit;
-  using TaSorterUnit;
-  using TaField;
   using Borland.Vcl;
   using Borland.Delphi;
   using Borland.Delphi.Units;

@@ -7,29 +7,18 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 #else
-using VCLCompatibility;
 #endif
 
 #region Using directives.
 
-using CyveviaGui;
 using TransactionAnalysisUIStrings;
-using TransactionAnalysisRcs;
 
-using StrUtils;
 using AccountsManagerUnit;
-using StringUtilities;
-using MiscUtils;
-using CyveviaStringResources;
-using CyveviaHelpManager;
 using HelpSystemUnit;
 using TaQueryMiscellaneousRoutinesUnit;
-using TaParametersUnit;
-using DateUiHandlerUnit;
 
     using TaExpressionUnit;
     using TaQueryManagerUnit;
-    using TransactionAnalysisUnit;
     using DateExpressionUnit;
 #endregion
 

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using TaQueryManagerUnit;
 using DateExpressionUnit;
-using CYVEVIADateUnit;
 using CYVEVIAMessagesUnit;
 using TaExpressionUnit;
 using AccountsManagerInterfaceUnit;

@@ -18,7 +18,6 @@ using static TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutines
 using TTaQueryMiscellaneousRoutinesUnit = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit;
 using TaQueryUnit;
 using TaStatementUnit;
-using TransactionAnalysisUIStrings.Units;
 using TransactionAnalysisTypes;
 using ReportGeneratorManagerUnit;
 using JournalEntryStatementUnit;

@@ -1,6 +1,5 @@
 namespace JournalEntryStatementReportTypeFormUnit
 {
-  using CyveviaGuiAssembly.Units.CyveviaGuiControls;
   using HelpSystemUnit;
   using Borland.Vcl;
   using Borland.Delphi;

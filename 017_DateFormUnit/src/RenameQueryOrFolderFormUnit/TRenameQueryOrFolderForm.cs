@@ -1,9 +1,7 @@
 namespace RenameQueryOrFolderFormUnit
 {
-  using CyveviaGuiAssembly.Units.CyveviaGuiControls;
   using HelpSystemUnit;
   using CYVEVIAMessagesUnit;
-  using TransactionAnalysisUIStrings.Units;
   using Borland.Vcl;
   using Borland.Delphi;
   using Borland.Delphi.Units;

@@ -9,8 +9,6 @@ namespace SelectAccountsBySelectingSectionsFormUnit
 	using System.Data;
 	using TaQueryManagerUnit;
 	using TaQueryMiscellaneousRoutinesUnit;
-	using TransactionAnalysisInterfacesAdapterUnit;
-	using TransactionAnalysisRoutinesUnit;
 	using static Borland.Delphi.Units.System;
 	using static Borland.Vcl.Units.SysUtils;
 	using static Borland.Vcl.Units.Forms;

@@ -6,7 +6,6 @@ using Borland.Vcl;
 using DataModelTypes;
 using NorteTo;
 using PelviZo;
-using CyveviaSystemUtils;
 using StorageTypes;
 using StorageXmlIndexUnit;
 

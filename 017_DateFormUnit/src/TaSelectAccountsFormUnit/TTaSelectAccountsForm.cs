@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using AccountsManagerInterfaceUnit;
-using StorageInterfaceUnit;
 
 namespace TaSelectAccountsFormUnit
 {

@@ -12,7 +12,6 @@ using Borland.VclRtl;
 using Borland.VclRtl.Units;
 using Borland.VclXmlRtl.Units;
 
-using Cyvevia.System;
 namespace AccountIdExpressionUnit {
 	[TUnitName("AccountIdExpressionUnit")]
 	public class TSuperAccountIdExpression : TaExpressionUnit.TTaExpression, System.IDisposable {

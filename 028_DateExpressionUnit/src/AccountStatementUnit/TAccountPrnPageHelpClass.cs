@@ -1,6 +1,5 @@
 namespace AccountStatementUnit
 {
-	using CyveviaFormattingUnit;
 	using SelvoLia;
 	using ReportTypesUnit;
 	using System;

@@ -4,25 +4,12 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using TaStatementUnit;
-using ClassTypesUnit;
-using DBModuleUnit;
-using QueryListUnit;
-using ReportFilterUnit;
 using AccountsManagerInterfaceUnit;
-using BusinessLogicLayer;
-using DDStatementUnit;
-using DateUtils;
-using JournalEntryListUnit;
 using JournalEntryStatementUnit;
 using SortedObjectListUnit;
-using TransactionAnalysisStrings.Units;
 using RendableReportUnit;
-using LanguageConstantsUnit;
 using ReportTypesUnit;
-using FinanceTypesUnit;
 using AccountStatementUnit;
-using AccountListUnit;
-using VATPeriodsTypesUnit;
 
 namespace AutomaticQueryBaseReportUnit
 {

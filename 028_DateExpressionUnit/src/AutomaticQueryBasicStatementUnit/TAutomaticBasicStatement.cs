@@ -2,10 +2,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.ComCtrls;
 using XmlUnit;
-using TaBaseTypesUnit;
 using Borland.Delphi.SysUtils;
-using ReportGeneratorReportData;
-using ReportGeneratorIntf;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
@@ -15,11 +12,7 @@ using Borland.Delphi.Data;
 using Borland.Vcl.Windows;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl.SysUtils;
-using RegExpr;
-using ralraRexUpdaterModule;
 using OptionsUnit;
-using RegionalSettingsHelperUnit;
-using FormExchangeUnit;
 
 namespace AutomaticQueryBasicStatementUnit
 {

@@ -8,37 +8,19 @@ namespace AutomaticQueryBasicStatementUnit {
     using System.Runtime.InteropServices;
     using BorlandLibrary.IO;
     using BorlandLibrary.Reflection;
-    using Cyvevia.System;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;
-    using Dialogs;
-    using StdCtrls;
-    using SoftTypesUnit;
-    using ClassHnd;
-    using DsgnIntf;
-    using SysUtils;
-    using Forms;
     using ReportTypesUnit;
-    using UBStandInUnit;
-    using AutomaticQueryUBStandInUnit;
     using AutomaticQueryBaseReportUnit;
-    using TaBaseXmlEditUtilsUnit;
     using XmlUnit;
     using CustomVisualRows;
-    using VisualRows;
     using TransactionAnalysisTypes;
     using TaStatementUnit;
     using TaBaseReportUnit;
     using JournalEntryStatementUnit;
     using AccountStatementUnit;
-    using ExceptUnit;
-    using CustomTaGlobalsUnit;
-    using TaGlobalsUnit;
     using TaQueryUnit;
-    using TaMulInt64UnitPublics;
-    using ClassFinderUnit;
-    using TaBaseRowManagerTypeUnit;
 
     /// <summary>
     /// These helpers are stubs: no row manager is returned, the account list is null, and the UB

@@ -5,18 +5,13 @@ using Borland.Vcl;
 using XmlUnit;
 using TaStatementUnit;
 using ReportTypesUnit;
-using DBModuleUnit;
-using VersionInfoConstAndTypeUnit;
 using AccountStatementUnit;
-using LanguageConstantsUnit;
-using TransactionAnalysisStrings.Units;
 using RendableReportUnit;
 using AutomaticQueryBaseReportUnit.Units;
 using JournalEntryStatementUnit;
 using SortedObjectListUnit;
 using AutomaticQueryBaseReportUnit;
 using AccountsManagerInterfaceUnit;
-using FinanceTypesUnit;
 
 namespace AutomaticQueryVATStatementUnit
 {

@@ -2,7 +2,6 @@ using TaExpressionUnit;
 using TaStatementUnit;
 using TestUnit;
 using AccountsManagerInterfaceUnit;
-using ReportGeneratorUtilsLib;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Delphi.System;

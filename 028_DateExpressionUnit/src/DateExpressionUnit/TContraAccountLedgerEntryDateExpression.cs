@@ -1,7 +1,6 @@
 using TaExpressionUnit;
 using TaStatementUnit;
 using JournalEntryTestUnit;
-using ReportGeneratorUtilsLib;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Delphi.System;

@@ -3,15 +3,7 @@ namespace JournalEntryIdExpressionUnit
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AccountRowManagerUnit.Units;
-using AddressManagerUnit.Units;
 using AccountsManagerUnit.Units;
-using JournalEntryLineTestUnit.Units;
-using SIEUnit.Units;
-using SIEFileUnit.Units;
-using VerificationNumberSerieUnit.Units;
-using teldator.com.OefOutDataFileReader.Units;
-using teldator.com.SIEInDataFileReader.Units;
 using TaExpressionUnit;
 using System.ComponentModel;
 using System;
@@ -22,7 +14,7 @@ using System.Runtime.InteropServices;
 /// current id; ordering and interval checks use only the original id, as 64-bit numbers.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("JournalEntryIdExpressionUnit")]
-public class TJournalEntryIdExpression : TaExpressionUnit.TTaExpression
+public partial class TJournalEntryIdExpression : TaExpressionUnit.TTaExpression
 {
     internal TaExpressionUnit.TOperatorInExpression FOperator;
     internal string FJournalEntryId1;

@@ -3,41 +3,10 @@ namespace JournalEntryStatementResultItemUnit {
     using Borland.Vcl;
     using SysUtils = Borland.Vcl.Units.SysUtils;
     using System.ComponentModel;
-    using ReportGeneratorUnit;
-    using ReportGeneratorTypeUnit;
-    using LangReportGeneratorUnit;
     using JournalEntryTestUnit;
     using AccountsManagerUnit;
-    using AccountTestUnit;
-    using LedgerEntryTestUnit;
-    using ErConstantsAndRoutinesUnit;
-    using TaLogUnit;
-    using TaTestDataCheckSumUnit;
-    using TaTestDataChecksumCheckUnit;
     using SortedObjectListUnit;
-    using LanguageBasicsUnit;
-    using LangObjectUnit;
-    using VatReportUnit;
-    using LanguageDbUnit;
-    using PeriodGraphicUnit;
-    using GraphicalExpressionFrameUnit;
-    using GraphicalExpressionUnitCopy1;
     using TaQueryMiscellaneousRoutinesUnit;
-    using ArithmeticRoutinesUnit;
-    using DateMiscellaneousRoutinesUnit;
-    using TaSumManagementUnit;
-    using TaSumManagementObjectUnit;
-    using AddressTestUnit;
-    using AddressManagerUnit;
-    using TaResourceStringsUnit;
-    using AccountRowTestUnit;
-    using AccountRowManagerUnit;
-    using PredSucc_LedgerEntryTestUnit;
-    using ErStatusForm_Unit;
-    using ParentJournalComboBoxUnit;
-    using TaJournalEntryExpressionParserUnit;
-    using TaLedgerEntryExpressionParserUnit;
-    using ListRoutinesUnit;
     
     
     /// <summary>

@@ -5,6 +5,7 @@ using Borland.Delphi.Units;
 using System.ComponentModel;
 namespace JournalEntryTestUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/JournalEntryTestUnit.cs
    namespace Units
    {
       [TUnitName("JournalEntryTestUnit")]
@@ -15,6 +16,7 @@ namespace JournalEntryTestUnit
          }
       }
    }
+#endif
    [TUnitName("JournalEntryTestUnit")]
    public partial class TTaJournal : System.IDisposable
    {

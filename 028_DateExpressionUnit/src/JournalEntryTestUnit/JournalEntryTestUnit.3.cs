@@ -7,45 +7,27 @@ using Borland.Vcl;
 using Borland.VclRtl;
 
 // Included units 
-using SIEConstantUnit;
-using HelpFunctionsUnit;
-using PeriodUnit;
 using SortedObjectListUnit;
-using ExceptionUnit;
-using SieComponentUnit;
-using InpOutHelpUnit;
-using GeneralSystemUnit;
-using TaTransactionDataUnit;
 using System.Data.OleDb;
 
 // external unit names
 using AccountsDbUnit;
-using SieDbUnit;
-using ReportGeneratorUnit;
-using CrossTabStringUnit;
-using AppDataBaseUnit; 
-using AccountsDbManager;
 using AMTaDbQueryUnit;
-using ATaDbAccountUnit;
-using AccountRowManagerUnit;
-using AddressManagerUnit;
-using SIEUnit;
 
 
 
 // Form unit names
-using TransactionAnalysisExportUnit;
-using TaTransactionUnit;
-using TransactionAnalysisFormUnit;
 
 namespace JournalEntryTestUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/JournalEntryTestUnit.cs
     namespace Units
     {
         public class JournalEntryTestUnit
         {
         }
     }
+#endif
     /// <summary>
     /// Summary description for TTaJournalEntry.
     /// </summary>

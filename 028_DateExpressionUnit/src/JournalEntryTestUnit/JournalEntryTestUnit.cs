@@ -2,7 +2,7 @@ namespace JournalEntryTestUnit {
 	using System;
 	using System.Runtime.InteropServices;
 	[Borland.Delphi.TUnitName("JournalEntryTestUnit")]
-	public class TTaAccount {
+	public partial class TTaAccount {
 		internal int FUniqueId;
 		internal string FAccountId;
 		internal string FAccountName;
@@ -50,7 +50,7 @@ namespace JournalEntryTestUnit {
 		}
 	}
 	[Borland.Delphi.TUnitName("JournalEntryTestUnit")]
-	public class TTaAccountList : System.IDisposable {
+	public partial class TTaAccountList : System.IDisposable {
 		internal SortedObjectListUnit.TSortedObjectList FList;
 		protected internal bool Disposed_;
 		internal int GetCount() {

@@ -3,22 +3,14 @@ namespace JournalIdExpressionUnit
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AccountRowManagerUnit.Units;
-using AddressManagerUnit.Units;
 using AccountsManagerUnit.Units;
-using JournalEntryLineTestUnit.Units;
-using SIEUnit.Units;
-using SIEFileUnit.Units;
-using VerificationNumberSerieUnit.Units;
-using teldator.com.OefOutDataFileReader.Units;
-using teldator.com.SIEInDataFileReader.Units;
 using TaExpressionUnit;
 using System.ComponentModel;
 using System;
 using System.Runtime.InteropServices;
 
 [Borland.Delphi.TUnitNameAttribute("JournalIdExpressionUnit")]
-public class TJournalIdExpression : TaExpressionUnit.TTaExpression
+public partial class TJournalIdExpression : TaExpressionUnit.TTaExpression
 {
     internal TaExpressionUnit.TOperatorInExpression FOperator;
     internal string FJournalId1;

@@ -5,7 +5,6 @@ using AccountIdExpressionUnit;
 using AmountExpressionUnit;
 using TaStatementUnit;
 using JournalEntryTestUnit;
-using SuperAccountIdExpressionUnit.Units;
 using TaExpressionUnit;
 using TaQueryMiscellaneousRoutinesUnit.Units;
 namespace LedgerEntryRelationshipExpressionUnit

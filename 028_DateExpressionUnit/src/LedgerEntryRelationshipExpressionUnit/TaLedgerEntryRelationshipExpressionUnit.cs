@@ -330,7 +330,7 @@ namespace TaExpressionUnit
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class j : __na21253d601aa31a4612b438b
+		public partial class j : __na21253d601aa31a4612b438b
 		{
 			public j() : 
 				base()
@@ -399,7 +399,7 @@ namespace TaQueryDataUnit
 	}
 
 	[Borland.Delphi.TUnitName("TaQueryDataUnit")]
-	public class TTaQueryData
+	public partial class TTaQueryData
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
@@ -701,11 +701,11 @@ namespace XmlUnit
 	}
 
 	[Borland.Delphi.TUnitName("XmlUnit")]
-	public class TXml
+	public partial class TXml
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class k : __na21253d601aa31a4612b438b
+		public partial class k : __na21253d601aa31a4612b438b
 		{
 			public k() : 
 				base()
@@ -731,11 +731,11 @@ namespace XmlUnit
 namespace RanmarUnit
 {
 	[Borland.Delphi.TUnitName("RanmarUnit")]
-	public class TRanmar
+	public partial class TRanmar
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class l : __na21253d601aa31a4612b438b
+		public partial class l : __na21253d601aa31a4612b438b
 		{
 			public l() : 
 				base()

@@ -25,7 +25,7 @@ namespace RanmarUnit {
         internal void SetRandomizeSeed(int ARandomizeSeed) {
             // The remainder keeps the seed below the bound, and Math.Abs keeps it non-negative, so
             // RanmarInit always gets a seed in range.
-            FRandomizeSeed = Math.Abs(ARandomizeSeed % 899999963);
+            FRandomizeSeed = System.Math.Abs(ARandomizeSeed % 899999963);
             RanmarInit(RandomizeSeed);
         }
 

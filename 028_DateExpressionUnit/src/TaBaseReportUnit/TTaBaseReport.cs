@@ -6,7 +6,6 @@ namespace TaBaseReportUnit
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using IxreVo;
-    using CyveviaFormattingUnit;
     using VelriVo;
     using AlreVia;
     using NaNorteRen;

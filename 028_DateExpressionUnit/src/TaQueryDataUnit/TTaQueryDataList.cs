@@ -5,7 +5,7 @@ namespace TaQueryDataUnit {
 	using Borland.Vcl;
 	using TDateTime = Borland.Delphi.TDateTime;
 	[Borland.Delphi.TUnitName("TaQueryDataUnit")]
-	public class TTaQueryDataList : SortedObjectListUnit.TSortedObjectList {
+	public partial class TTaQueryDataList : SortedObjectListUnit.TSortedObjectList {
 		/// <summary>
 		/// With AAutoAdd the search key itself becomes the stored record; otherwise it is freed and
 		/// the caller gets null when nothing matches.

@@ -9,14 +9,9 @@ namespace TaQueryUnit {
     using System.Runtime.InteropServices;
     using BorlandLibrary.IO;
     using BorlandLibrary.Reflection;
-    using Cyvevia.System;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;
-    using SoftTypesUnit;
-    using ClassHnd;
-    using DsgnIntf;
-    using TaGlobalsUnit;
     using CydeLia;
     using XmlUnit;
     using TransactionAnalysisTypes;
@@ -24,17 +19,9 @@ namespace TaQueryUnit {
     using AutomaticQueryBasicStatementUnit;
     using AccountStatementUnit;
     using JournalEntryStatementUnit;
-    using TaGlobalsXmlUnit;
-    using TaBaseXmlEditUtilsUnit;
-    using XmlDoc;
-    using JclStrings;
-    using SysUtils;
-    using StrUtils;
-    using RegularExpressions;
     using AutomaticQuerySalaryStatementUnit;
     using TaErrorInterfaceUnit;
     using AutomaticQueryVATStatementUnit;
-    using TXDotNetMCthinJnr;
 
     /// <summary>
     /// A saved query holds its run type, access level, id, name, description and the statement it

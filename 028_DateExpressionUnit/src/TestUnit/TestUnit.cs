@@ -2,7 +2,6 @@
 
 namespace TestUnit {
 	using static Borland.Delphi.Units.System;
-	using TransactionAnalysisSelectCriteriaUnit;
 	using SortedObjectListUnit;
 	using System;
 	using System.ComponentModel;
@@ -14,7 +13,7 @@ namespace TestUnit {
 	using static TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit;
 
 	[TUnitName("TestUnit")]
-	public class TAccountDateAndAmount {
+	public partial class TAccountDateAndAmount {
 	internal TRelativePeriod FRelativePeriod;
 	internal TDateTime FJournalEntryDate;
 	internal String FJournalId;

@@ -152,10 +152,10 @@ namespace XmlUnit {
         public static string FilterCrLf(MetaTXml Self, string S) {
             string str;
             if (!string.IsNullOrEmpty(S)) {
-                TCrLfStyles styles = ExamineCrLf(S);
+                TLineBreakKind styles = ExamineCrLf(S);
                 // Text with only one break style is converted by a single replace, and text with
                 // no breaks is returned unchanged; mixed styles are rebuilt line by line.
-                str = styles == TCrLfStyles.clCrLf ? S : (styles != TCrLfStyles.clCr ? (styles != TCrLfStyles.clLf ? (styles != 0 ? RebuildCrLf(S) : S) : SysUtils.StringReplace(S, "\n", "\r\n", TReplaceFlags.rfReplaceAll)) : SysUtils.StringReplace(S, "\r", "\r\n", TReplaceFlags.rfReplaceAll));
+                str = styles == TLineBreakKind.clCrLf ? S : (styles != TLineBreakKind.clCr ? (styles != TLineBreakKind.clLf ? (styles != 0 ? RebuildCrLf(S) : S) : SysUtils.StringReplace(S, "\n", "\r\n", TReplaceFlags.rfReplaceAll)) : SysUtils.StringReplace(S, "\r", "\r\n", TReplaceFlags.rfReplaceAll));
             } else
                 str = "";
             return str;
@@ -228,20 +228,20 @@ namespace XmlUnit {
         /// <summary>
         /// Returns a set of flags, and 0 means the text has no line breaks at all.
         /// </summary>
-        private static TCrLfStyles ExamineCrLf(string S) {
-            TCrLfStyles styles = 0;
+        private static TLineBreakKind ExamineCrLf(string S) {
+            TLineBreakKind styles = 0;
             int length = S?.Length ?? 0;
             int index = 1;
             while (index <= length) {
                 switch (S[index - 1]) {
                     case '\n':
-                        styles |= TCrLfStyles.clLf;
+                        styles |= TLineBreakKind.clLf;
                         break;
                     case '\r':
                         if (index < length && S[index] == '\n')
-                            styles |= TCrLfStyles.clCrLf;
+                            styles |= TLineBreakKind.clCrLf;
                         else
-                            styles |= TCrLfStyles.clCr;
+                            styles |= TLineBreakKind.clCr;
                         break;
                 }
                 ++index;

@@ -12,11 +12,9 @@ namespace AccountGroupFrameUnit
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
 	using System.Resources;
-	using SortedInterfaceListUnit;
 	using AccountsDbUnit;
 	using AMTaDbQueryUnit;
 	using DataProviderInterfaceUnit;
-	using CyveviaFormattingUnit;
 	using CyveviaSystemTypes;
 	using ReportGeneratorManagerUnit;
 	using ReportTypesUnit;

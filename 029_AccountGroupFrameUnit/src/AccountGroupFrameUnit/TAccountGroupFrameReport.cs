@@ -1,33 +1,16 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using CyveviaDataProviderUnit;
 using DataProviderInterfaceUnit;
-using CyveviaGuiBaseFrameUnit;
 using Borland.Vcl.Units;
-using Cyvevia.NorteRen;
 using IxreVo;
-using AddressManagerInterfaceUnit;
 using AccountsManagerInterfaceUnit;
-using ComDefinitionsUnit;
-using CyveviaSqlRowdefinitionUnit;
 using FormatListUnit;
-using EditDecimalsInterfaceUnit;
-using DataPeriodUnit;
-using CyveviaMoneyUnit;
-using YearAccessUnit;
-using AccountBalancerUnit;
-using NaUserAccessUnit;
-using CyveviaYearAccessUnit;
-using CyveviaMessageDialogUnit;
-using CyveviaUtilityUnit;
 using AlreVia;
-using CyveviaFormattingUnit;
 using SelvoLia;
 using VelriVo;
 using MemoTextSplitUnit;
 using NaNorteRen;
 using ReportTypesUnit;
-using CYVEVIADateUnit;
 
 namespace AccountGroupFrameUnit
 {

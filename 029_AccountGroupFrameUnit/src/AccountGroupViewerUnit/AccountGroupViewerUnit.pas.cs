@@ -1,21 +1,16 @@
 namespace AccountGroupViewerUnit
 {
-	using CyveviaGUIUnit;
 	using Borland.Vcl;
 
 	using AccountGroupFrameUnit;
 
 	using AccountsManagerUnit;
 
-	using CyveviaRefCountUnit;
 
-	using ReportGeneratorUnit;
 
 	using AccountsManagerInterfaceUnit;
 
-	using ReportGeneratorInterfaceUnit;
 
-	using PeriodListViewerInterfaceUnit;
 
 	using DataProviderTypesUnit;
 	/// <summary>

@@ -17,7 +17,6 @@ using FormatListUnit;
 using MideRex;
 using DataProviderTypesUnit;
 using ReportGeneratorManagerUnit;
-using CyveviaFormattingUnit;
 using Borland.Delphi.Units;
 using AccountStatementReportUnit.Units;
 using RendableReportUnit;

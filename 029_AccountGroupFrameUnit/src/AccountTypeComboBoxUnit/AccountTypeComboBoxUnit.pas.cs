@@ -1,6 +1,5 @@
 namespace AccountTypeComboBoxUnit
 {
-	using CyveviaGUIUnit;
 
 	using Borland.Vcl;
 	using AccountsManagerInterfaceUnit;

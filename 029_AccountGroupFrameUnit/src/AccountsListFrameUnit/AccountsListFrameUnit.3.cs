@@ -8,9 +8,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Types;
 using Borland.Vcl.Units;
-using Cyvevia.NextGen.UtilityUnits;
-using OleDBStrings;
-using ReportGeneratorTemplateUnit;
 
 namespace AccountsListFrameUnit
 {

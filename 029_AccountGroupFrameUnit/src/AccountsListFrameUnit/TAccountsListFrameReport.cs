@@ -6,13 +6,11 @@ using AlreVia;
 using ReportTypesUnit;
 using IxreVo;
 using NaNorteRen;
-using CYVEVIADateUnit;
 using AccountsListFrameUnit;
 using SelvoLia;
 using DataProviderInterfaceUnit;
 using FormatListUnit;
 using VelriVo;
-using CyveviaFormattingUnit;
 
 namespace AccountsListFrameUnit
 {

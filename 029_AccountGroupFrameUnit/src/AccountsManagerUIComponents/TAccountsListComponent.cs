@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using ReportGeneratorUnit;
 using AccountsManagerUITypes;
 using CYVEVIAMessagesUnit;
 using SelColsToShowFormUnit;
@@ -15,7 +14,6 @@ using AccountsManagerUIInterfaceUnit;
 using AccountsManagerUIStrings.Units;
 using Borland.Vcl.Units;
 using DataProviderInterfaceUnit;
-using AccountsManagerUIComponents.Units;
 
 namespace AccountsManagerUIComponents
 {

@@ -1,16 +1,9 @@
 using AccountsManagerInterfaceUnit;
 using AccountsManagerUIInterfaceUnit;
-using AccountsManagerUIStrings.Types;
-using AccountsManagerUIStrings.Strings;
 using AccountsManagerUITypes;
 using Borland.Vcl.TypesUnit;
 using Borland.Vcl;
-using Cyvevia.NextGen.UtilityUnits;
-using CyveviaAccessGui;
-using CyveviaBankGiroGui;
-using CYVEVIAMessagesInterfaceUnit;
 using CYVEVIAMessagesUnit;
-using CyveviaPostGiroGui;
 using Borland.Delphi.Types;
 using Borland.Delphi.Units;
 using Borland.Delphi;

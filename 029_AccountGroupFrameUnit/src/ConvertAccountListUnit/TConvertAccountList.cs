@@ -1,6 +1,5 @@
 using System;
 
-using CyveviaTypes;
 using Borland.Vcl;
 using Borland.Delphi;
 namespace ConvertAccountListUnit

@@ -1,8 +1,5 @@
 using System;
 
-using CyveviaTypes;
-using AccountsManagerUIForm;
-using CyveviaGui;
 using Borland.Vcl;
 namespace ConvertAccountsFormUnit
 {

@@ -2,7 +2,6 @@ namespace GeneralLedgerReportUnit
 {
     using Borland.Delphi;
     using FormatListUnit;
-    using CyveviaFormattingUnit;
     using AlreVia;
     using NaNorteRen;
     using ReportTypesUnit;

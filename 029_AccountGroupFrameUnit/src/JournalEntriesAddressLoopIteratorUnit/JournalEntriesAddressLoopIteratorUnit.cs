@@ -1,13 +1,10 @@
 using System.Runtime.InteropServices;
-using GlobalConstantsUnit;
 using LoopIteratorStackUnit;
 using Borland.Vcl.Units;
 using MvModelUnit;
 using AccountsManagerInterfaceUnit;
 using JournalEntriesAddressLoopIteratorUnit;
 using JournalEntriesAddressUnit;
-using AmountStringUnit;
-using OleDBStrings;
 
 namespace JournalEntriesAddressLoopIteratorUnit
 {

@@ -2,11 +2,9 @@ using System;
 
 namespace JournalEntriesAddressLoopIteratorUnit
 {
-	using CyveviaEnumerationUnit;
 	using Borland.Delphi.System;
 
 	using Borland.Vcl;
-	using JournalEntriesIdUnit;
 
 	using AccountsManagerInterfaceUnit;
 
@@ -14,29 +12,19 @@ namespace JournalEntriesAddressLoopIteratorUnit
 
 	using LoopIteratorStackUnit;
 
-	using CyveviaRefCountUnit;
 
-	using CyveviaQueryUnit;
 
-	using PeriodListViewerInterfaceUnit;
 
 	using LoopIteratorInterfaceUnit;
 
-	using QueryEditFormUnit;
 
 	using IxreVo;
 
-	using CyveviaEnumFunctionsUnit;
 
-	using CyveviaDataRequesterFrameUnit;
 
-	using QueryEditFrameUnit;
 
-	using StructuredInfoManagerUnit;
 
-	using CyveviaExprEvalUnit;
 
-	using JournalEntriesSQLUnit;
 
 	using AccountsManagerUnit;
 
@@ -44,17 +32,11 @@ namespace JournalEntriesAddressLoopIteratorUnit
 
 	using JournalEntriesAddressFactoryUnit;
 
-	using CyveviaEnumFrameUnit;
 
-	using CyveviaDataRequesterFrameInterfaceUnit;
 
-	using CyveviaDynamicVariableUnit;
 
-	using QueryEditFrameInterfaceUnit;
 
-	using CyveviaBasicTypesUnit;
 
-	using CyveviaDialogUnit;
 	public partial class TJournalEntriesAddressLoopIterator : ILoopIterator
 	{
 		/// <summary>

@@ -11,7 +11,6 @@ namespace JournalEntriesDataProviderItemUnit
 	using LoopIteratorStackUnit;
 	using IxreVo;
 	using CYVEVIASettingsUnit;
-	using CyveviaSystemUtils;
 	using ProviderDefaultListUnit;
 	using System;
 	using System.ComponentModel;

@@ -1,8 +1,6 @@
 using Borland.Vcl;
 using AccountsManagerInterfaceUnit;
-using GlobalConstantsUnit;
 using JournalEntriesFrameUnit;
-using Cyvevia.NextGen.UtilityUnits;
 using AMConstantsUnit;
 using StructuredInfoUnit;
 using Borland.Delphi;
@@ -15,9 +13,6 @@ using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.TypesUnit;
 using Borland.Vcl.Units;
 using JournalEntriesDataProviderItemUnit;
-using JournalEntryInterfaceUnit;
-using Cyvevia.NextGen.UtilityUnits.TemplatesUI;
-using StructuredInfoInterfaceUnit;
 
 namespace JournalEntriesFrameUnit
 {

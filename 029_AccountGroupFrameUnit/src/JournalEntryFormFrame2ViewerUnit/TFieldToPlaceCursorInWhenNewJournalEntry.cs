@@ -1,11 +1,8 @@
-using LedgerEntryAbstractUnit;
 using JournalEntryFormFrame2ViewerUnit;
-using CyveviaGui;
 using Borland.Delphi;
 using Borland.Delphi.ReportsUnit;
 using Borland.Vcl.TypesUnit;
 using Borland.Vcl.Forms;
-using JournalEntryViewerUnit;
 using Borland.Vcl.Controls;
 
 namespace JournalEntryFormFrame2ViewerUnit

@@ -1,13 +1,8 @@
 using System.Runtime.InteropServices;
-using CyveviaGui;
-using ObjectModelHelper;
-using AccountNamesUnit;
 using JournalEntryFormMainFrameUnit;
-using ItemIdDialogUnit;
 using AccountsManagerInterfaceUnit;
 using Borland.Vcl;
 using MvModelUnit;
-using LedgerEntryHelper;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl.Controls;

@@ -1,17 +1,8 @@
 using Borland.Vcl;
-using GlobalConstantsUnit;
-using CyveviaGui;
-using AMGui;
-using Cyvevia.NextGen.UtilityUnits;
 using AMConstantsUnit;
-using FontSettingsUnit;
-using MultiExportUnit;
-using CYVEVIAMessagesInterfaceUnit;
 using JournalEntryFormUnit;
 using MvModelUnit;
 using JournalEntryFormFrame2ViewerUnit;
-using CyveviaDataProviderConfiguratorUnit;
-using CyveviaProgressUnit;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl.Comp;

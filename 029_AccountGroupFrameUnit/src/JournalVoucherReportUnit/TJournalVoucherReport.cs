@@ -2,7 +2,6 @@ using FormatListUnit;
 using JournalEntriesAddressUnit;
 using JournalEntriesDataProviderItemUnit;
 using IxreVo;
-using CyveviaFormattingUnit;
 using VelriVo;
 using MideRex;
 using AlreVia;

@@ -1,7 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using SelectJournalEntryFormUnit.Units;
 
 namespace SelectJournalEntryFormUnit
 {

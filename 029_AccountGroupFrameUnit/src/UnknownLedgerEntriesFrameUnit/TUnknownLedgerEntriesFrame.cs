@@ -3,8 +3,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using DataProviderInterfaceUnit;
-using CYVEVIAUiUtilsUnit;
-using CyveviaFormattingUnit;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

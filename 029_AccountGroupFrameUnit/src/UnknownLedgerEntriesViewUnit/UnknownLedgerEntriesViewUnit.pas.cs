@@ -1,29 +1,20 @@
 namespace UnknownLedgerEntriesViewUnit
 {
 	using Borland.Vcl;
-	using CyveviaGUIUnit;
 
 	using UnknownLedgerEntriesFrameUnit;
 
-	using CyveviaProgBarUnit;
 
 	using AccountsManagerUnit;
 
-	using CyveviaRefCountUnit;
 
-	using CyveviaQueryUnit;
 
-	using ReportGeneratorUnit;
 
 	using AccountsManagerInterfaceUnit;
 
-	using CyveviaExprEvalUnit;
 
-	using ReportGeneratorInterfaceUnit;
 
-	using PeriodListViewerInterfaceUnit;
 
-	using CyveviaDataRequesterFrameInterfaceUnit;
 
 	using DataProviderTypesUnit;
 	/// <summary>

@@ -8,7 +8,6 @@ using System.Drawing;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using CYVEVIAUiUtilsUnit;
 
 namespace GradientMeterUnit {
   [TUnitNameAttribute("GradientMeterUnit")]

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Borland.Delphi;
 using MvModelUnit;
-using PsEval;
 using Borland.Vcl;
 
 

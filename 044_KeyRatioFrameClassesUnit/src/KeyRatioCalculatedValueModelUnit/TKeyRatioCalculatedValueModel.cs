@@ -17,8 +17,6 @@ using KeyRatioYearModelUnit;
 using KeyRatioYearModelUnit.Units;
 using CYVEVIAMessagesUnit;
 using MvModelUnit;
-using PsEval;
-using PsEval.Units;
 
 namespace KeyRatioCalculatedValueModelUnit
 {

@@ -13,7 +13,6 @@ using Borland.Vcl.Units;
 
 using Borland.Delphi;
 
-using MvControls;
 
 namespace KeyRatioComparativeValueModelUnit
 {

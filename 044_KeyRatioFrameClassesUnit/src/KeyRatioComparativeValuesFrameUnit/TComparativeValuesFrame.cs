@@ -2,7 +2,6 @@ namespace KeyRatioComparativeValuesFrameUnit {
 	using Borland.Delphi;
 	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using MvControls1_0_R_Assembly;
 	using MvViewUnit;
 	using System;
 	using System.ComponentModel;

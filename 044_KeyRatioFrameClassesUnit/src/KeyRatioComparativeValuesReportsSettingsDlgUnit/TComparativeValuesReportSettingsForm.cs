@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using MvControls;
 using Borland.Vcl;
 using Borland.Delphi.Classes;
 
@@ -16,7 +15,6 @@ using KeyRatioEngineModelUnit;
 using KeyRatioUtilityClassesUnit;
 using HelpSystemUnit;
 
-using CYVEVIADateUnit;
 
 namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
 {

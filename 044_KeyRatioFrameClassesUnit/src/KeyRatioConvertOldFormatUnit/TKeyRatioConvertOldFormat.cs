@@ -5,19 +5,11 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 
-using ComparativeFilesUnit;
-using DataModelsListUnit;
 using KeyRatioCalculatedValueModelUnit;
 using KeyRatioComparativeFileModelUnit;
 using KeyRatioEngineModelUnit;
 using KeyRatioModelManagerClassUnit;
 using MvModelUnit;
-using BaseRecordUnit;
-using IdBaseUnit;
-using KeyRatioBaseUnit;
-using KeyRatioTermLibraryUnit;
-using BaseDataUnit;
-using SNIFileDataUnit;
 using System.Text;
 
 namespace KeyRatioConvertOldFormatUnit {

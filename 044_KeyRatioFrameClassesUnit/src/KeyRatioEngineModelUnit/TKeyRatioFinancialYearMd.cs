@@ -1,14 +1,4 @@
 using MvModelUnit;
-using JalnoTiasIntfUnit;
-using dk.JalnoTia.UI.JalnoTiases.MDStamkortData;
-using BaseDataUnit;
-using FinancialYearsUnit;
-using BaseRecordUnit;
-using KeyRatioTermLibraryUnit;
-using KeyRatioBaseUnit;
-using IdBaseUnit;
-using KeyRatioSNICodeSpecificMain1997Unit;
-using FinancialYearUnit;
 using Borland.Delphi;
 using Borland.Vcl;
 using System.ComponentModel;

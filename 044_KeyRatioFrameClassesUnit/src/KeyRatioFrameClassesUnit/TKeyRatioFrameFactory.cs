@@ -8,7 +8,6 @@ using MvViewUnit;
 using MvModelViewControlsUnit;
 using KeyRatioCalculatedValueModelUnit;
 using KeyRatioDataModuleUnit;
-using CYVEVIADateUnit;
 using Borland.Vcl;
 using ScreenCursorStackUnit;
 

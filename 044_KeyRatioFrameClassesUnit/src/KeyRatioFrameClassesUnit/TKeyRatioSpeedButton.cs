@@ -14,7 +14,6 @@ using GraphDotNetImplementationAssembly;
 using GraphUtilityTypesUnit;
 using KeyRatioUtilityClassesUnit;
 using KeyRatioEngineModelUnit;
-using CYVEVIADateUnit;
 using GraphDataCarrierBaseUnit;
 
 namespace KeyRatioFrameClassesUnit

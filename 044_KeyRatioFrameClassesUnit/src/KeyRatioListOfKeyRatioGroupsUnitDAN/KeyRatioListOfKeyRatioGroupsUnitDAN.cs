@@ -1,7 +1,6 @@
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using KeyRatioGroupFrameOptionMetaClassesUnit;
 using KeyRatioModelManagerClassUnit;
 using KeyRatioUtilityClassesUnit;
 using System;

@@ -1,4 +1,3 @@
-using KeyRatioGroupFrameOptionMetaClassesUnit;
 using KeyRatioModelManagerClassUnit;
 using KeyRatioUtilityClassesUnit;
 using Borland.Vcl;

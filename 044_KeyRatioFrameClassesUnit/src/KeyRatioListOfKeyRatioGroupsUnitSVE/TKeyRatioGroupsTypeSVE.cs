@@ -1,4 +1,3 @@
-using KeyRatioGroupFrameOptionMetaClassesUnit;
 using KeyRatioUtilityClassesUnit;
 using KeyRatioModelManagerClassUnit;
 using Borland.Vcl;

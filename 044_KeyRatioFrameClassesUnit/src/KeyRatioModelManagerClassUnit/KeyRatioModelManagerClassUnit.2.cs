@@ -3,21 +3,8 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Delphi;
 using Borland.Vcl;
-using Group;
-using MvControls1_0_R_Assembly;
-using StorageAssemblyInterfaceUnit;
-using MvModelSamples;
 using MvModelUnit;
-using MvWinUtilUnit;
-using SelectionLogicAssemblyInterfaceUnit;
-using StorageClassesUnit;
-using StorageDefinitions;
-using StorageModelManagerClassUnit;
-using StorageSchemaModelUnit;
 using SystemSettingsClassesUnit;
-using TestModelManagerClassUnit;
-using GeneralUtilsClassUnit;
-using ExceptionAssemblyInterfaceUnit;
 using DataProviderInterfaceUnit;
 
 namespace KeyRatioModelManagerClassUnit

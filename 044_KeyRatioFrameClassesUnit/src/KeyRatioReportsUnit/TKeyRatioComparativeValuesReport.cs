@@ -16,7 +16,6 @@ using IxreVo;
 using NaNorteRen;
 using RendableReportUnit;
 using GradientMeterUnit;
-using CyveviaFormattingUnit;
 using GraphDotNetImplementationAssembly;
 using VelriVo;
 using GraphModuleBaseUnit;

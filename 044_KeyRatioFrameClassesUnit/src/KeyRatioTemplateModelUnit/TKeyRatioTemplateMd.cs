@@ -3,7 +3,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.SysUtils;
-using FinancialYearsUnit;
 using MvModelUnit;
 
 

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using LKFormUnit;
 using BasSniFormUnit;
-using CyveviaSystemUtils;
 using CYVEVIAZipFileUnit;
 using HelpSystemUnit;
 using LineInBusinessFileUtilsUnit;

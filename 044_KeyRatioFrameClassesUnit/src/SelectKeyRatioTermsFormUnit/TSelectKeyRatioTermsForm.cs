@@ -1,10 +1,5 @@
 using KeyRatioCalculatedValueModelUnit;
 using KeyRatioEngineModelUnit;
-using BaseRecordUnit;
-using IEEEFloatFormatUnit;
-using KeyRatioTermLibraryUnit;
-using KeyRatioBaseUnit;
-using IdBaseUnit;
 using Borland.Delphi;
 using Borland.Vcl;
 using System;

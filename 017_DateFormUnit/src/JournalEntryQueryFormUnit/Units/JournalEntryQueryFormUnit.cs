@@ -7,15 +7,12 @@ using CYVEVIAMessagesUnit.Units;
 using TransactionAnalysisTypes.Units;
 using HelpSystemUnit.Units;
 using TaQueryManagerUnit.Units;
-using TaQueryAccessUnit.Units;
 using TaQueryMiscellaneousRoutinesUnit.Units;
 using TaQueryConstantsNotLocalizableUnit.Units;
-using TaQueryConstantsLocalizableUnit.Units;
 using TaStatementUnit.Units;
 using AccountIdFormUnit.Units;
 using TaQueryUnit.Units;
 using CountFormUnit.Units;
-using TaExpressionAssignmentFormUnit.Units;
 using JournalIdFormUnit.Units;
 using JournalEntryIdFormUnit.Units;
 using TaExpressionUnit.Units;
@@ -46,9 +43,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using JournalIdExpressionUnit.Units;
 using JournalEntryIdExpressionUnit.Units;
-using TransactionAnalysisUIStrings.Units;
 using ReportTypesUnit.Units;
-using ReportGeneratorManagerUnit.Units;
 namespace JournalEntryQueryFormUnit.Units
 {
 	/// <summary>

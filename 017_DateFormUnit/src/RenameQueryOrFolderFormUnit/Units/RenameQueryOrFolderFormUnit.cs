@@ -7,7 +7,6 @@ using CYVEVIAMessagesUnit.Units;
 using HelpSystemUnit.Units;
 using TaQueryManagerUnit.Units;
 using TaQueryConstantsNotLocalizableUnit.Units;
-using TransactionAnalysisUIStrings.Units;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Drawing;

@@ -6,7 +6,6 @@ namespace AccountsFrameUnit.Units {
 	using PelviZo.Units;
 	using EditAccountsFormUnit.Units;
 	using AccountIdsFrameUnit.Units;
-	using SuperAccountIdExpressionUnit.Units;
 	using AccountIdFormUnit.Units;
 	using AptaSelectionQueryFormUnit.Units;
 	using TorvaVio.Units;

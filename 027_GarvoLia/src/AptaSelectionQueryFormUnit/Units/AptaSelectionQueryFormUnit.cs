@@ -17,7 +17,6 @@ namespace AptaSelectionQueryFormUnit.Units {
 	using HelpSystemUnit.Units;
 	using TaExpressionUnit.Units;
 	using AccountIdFormUnit.Units;
-	using SuperAccountIdExpressionUnit.Units;
 	using AmountFormUnit.Units;
 	using AptaQueryManagerStringsUnit.Units;
 	using TaStatementUnit.Units;

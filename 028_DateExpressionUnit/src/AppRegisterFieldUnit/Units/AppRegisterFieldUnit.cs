@@ -1,13 +1,9 @@
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AccountsManagerInterfaceUnit.Units;
 using IxreVo.Units;
 using JalreRix.Units;
-using PrnUnit.Units;
-using PrnHandlerUnit.Units;
 using ReportTypesUnit.Units;
-using StringFormatUnit.Units;
 
 namespace AppRegisterFieldUnit.Units
 {

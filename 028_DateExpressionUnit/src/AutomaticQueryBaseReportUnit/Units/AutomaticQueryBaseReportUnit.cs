@@ -2,20 +2,15 @@ using System;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using ReportUnit.Units;
 using JournalEntryStatementUnit.Units;
 using AlreVia.Units;
-using PrnPageElementsUnit.Units;
 using RendableReportUnit.Units;
-using ReportPageUnit.Units;
 using ReportTypesUnit.Units;
 using TaBaseReportUnit.Units;
 using TaQueryConstantsNotLocalizableUnit.Units;
 using TaQueryUnit.Units;
 using TaStatementUnit.Units;
-using TransactionAnalysisStrings.Units;
 using TransactionAnalysisTypes.Units;
-using TextPosUnit.Units;
 using XmlUnit.Units;
 
 namespace AutomaticQueryBaseReportUnit.Units

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using ReportTypesUnit.Units;
 using TransactionAnalysisTypes.Units;
-using TransactionDialogsInterfaceUnit.Units;
 using TaQueryUnit.Units;
 using TaQueryTreeNodeUnit.Units;
 using XmlUnit.Units;

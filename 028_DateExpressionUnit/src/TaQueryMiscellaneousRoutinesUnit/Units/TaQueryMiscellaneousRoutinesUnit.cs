@@ -3,7 +3,6 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using CYVEVIADateUnit;
 
 namespace TaQueryMiscellaneousRoutinesUnit.Units
 {

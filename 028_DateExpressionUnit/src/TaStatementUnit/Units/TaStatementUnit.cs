@@ -6,12 +6,10 @@ using Borland.Vcl.Units;
 using AutomaticQueryBasicStatementUnit.Units;
 using AutomaticQuerySalaryStatementUnit.Units;
 using AccountStatementUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
 using JournalEntryStatementUnit.Units;
 using ReportTypesUnit.Units;
 using TaQueryConstantsNotLocalizableUnit.Units;
 using TaQueryDataUnit.Units;
-using TaStatementManagerUnit.Units;
 using TransactionAnalysisTypes.Units;
 using DataProviderInterfaceUnit.Units;
 

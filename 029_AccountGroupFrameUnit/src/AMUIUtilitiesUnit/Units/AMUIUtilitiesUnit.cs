@@ -1,9 +1,7 @@
 using AccountInfoFormUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 using AccountsManagerUIStrings.Units;
 using AccountsManagerUITypes.Units;
-using AMConstantsUnit.Units;
 using AMUIConstantsUnit.Units;
 using AMUIUtilitiesUnit.Units;
 using Borland.Delphi.Units;

@@ -4,13 +4,10 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 using AccountTypeComboBoxUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 using AccountsManagerUITypes.Units;
 using CYVEVIAMessagesUnit.Units;
 using HelpSystemUnit.Units;
-using AMConstantsUnit.Units;
-using AccountsManagerStringsUnit.Units;
 using AccountsManagerUIStrings.Units;
 
 namespace AccountAndBalanceFormUnit.Units {

@@ -1,9 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
 
-using AccountsManagerInterfaceUnit.Units;
-using AccountsManagerStringsUnit.Units;
-using TypesToStringsUnit.Units;
 
 namespace AccountTypeComboBoxUnit.Units {
 	/// <summary>

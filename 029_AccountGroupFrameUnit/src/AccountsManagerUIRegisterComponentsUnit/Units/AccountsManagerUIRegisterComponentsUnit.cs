@@ -1,13 +1,8 @@
 using AccountGroupViewerUnit.Units;
 using AccountLedgerEntryViewerUnit.Units;
-using AccountsManagerUIComponents.Units;
 using AccountTypeComboBoxUnit.Units;
-using AccountViewerContainerUnit.Units;
-using AMFinancialYearComboBoxUnit.Units;
-using AMPeriodComboBoxUnit.Units;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
-using JournalEntriesViewerUnit.Units;
 using JournalEntryFormFrame2ViewerUnit.Units;
 using JournalEntryFormMainFrameViewerUnit.Units;
 using System.Windows.Forms;

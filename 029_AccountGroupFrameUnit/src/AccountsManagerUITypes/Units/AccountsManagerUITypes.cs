@@ -1,7 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
 
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 
 namespace AccountsManagerUITypes.Units {

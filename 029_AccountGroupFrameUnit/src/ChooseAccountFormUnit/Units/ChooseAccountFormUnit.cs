@@ -1,7 +1,4 @@
 using AccountAndBalanceFormUnit.Units;
-using AccountsListFrameUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
-using AccountsManagerUIComponents.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 using AccountsManagerUITypes.Units;
 using Borland.Delphi;

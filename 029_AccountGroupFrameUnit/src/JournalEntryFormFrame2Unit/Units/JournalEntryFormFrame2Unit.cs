@@ -1,5 +1,3 @@
-using AMConstantsUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIStrings.Units;
 using Borland.Delphi.Units;
 using Borland.Vcl;

@@ -1,8 +1,6 @@
 using AccountAndBalanceFormUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 using AccountsManagerUITypes.Units;
-using AMConstantsUnit.Units;
 using AMUIUtilitiesUnit.Units;
 using AMUtilitiesUnit.Units;
 using Borland.Delphi;

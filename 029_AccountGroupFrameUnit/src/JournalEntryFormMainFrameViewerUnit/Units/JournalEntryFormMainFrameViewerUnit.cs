@@ -2,7 +2,6 @@ using JournalEntryFormFrame2ViewerUnit.Units;
 using JournalEntryFormMainFrameUnit.Units;
 using JournalEntryFormMainFrameViewerUnit.Units;
 using System.Windows.Forms;
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 using AccountsManagerUITypes.Units;
 

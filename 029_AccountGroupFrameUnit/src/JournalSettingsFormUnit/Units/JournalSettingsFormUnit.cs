@@ -1,7 +1,5 @@
-using AccountsManagerInterfaceUnit.Units;
 using AccountsManagerUIInterfaceUnit.Units;
 using AccountsManagerUIStrings.Units;
-using AMConstantsUnit.Units;
 using AMUIConstantsUnit.Units;
 using AMUIUtilitiesUnit.Units;
 using Borland.Delphi;

@@ -8,11 +8,9 @@ using System.Runtime.CompilerServices;
 using AccountsDbUnit;
 using AccountsManagerInterfaceUnit;
 using AccountsManagerUIStrings;
-using AddressManagerInterfaceUnit;
 using AMConstantsUnit;
 using AMTaDbQueryUnit;
 using DataProviderInterfaceUnit;
-using CYVEVIAUiUtilsUnit;
 
 namespace UnknownLedgerEntriesFrameUnit.Units
 {

@@ -6,8 +6,6 @@ using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using Borland.Vcl.Samples;
 using Borland.Vcl.Units;
-using Graph.Units;
-using CYVEVIAUiUtilsUnit.Units;
 using Borland.Vcl.Units;
 
 namespace GradientMeterUnit.Units

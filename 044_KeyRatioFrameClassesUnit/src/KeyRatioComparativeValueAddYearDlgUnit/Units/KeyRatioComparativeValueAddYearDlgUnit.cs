@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using HelpSystemUnit.Units;
 using KeyRatioUtilityClassesUnit.Units;
-using CyveviaSystemUtils.Units;
 using KeyRatioResourceStrings.Units;
 
 namespace KeyRatioComparativeValueAddYearDlgUnit.Units

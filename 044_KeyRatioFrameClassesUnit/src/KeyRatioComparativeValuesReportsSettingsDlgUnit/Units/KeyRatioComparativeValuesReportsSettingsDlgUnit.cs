@@ -6,7 +6,6 @@ using Borland.Vcl.Units;
 using KeyRatioUtilityClassesUnit.Units;
 using KeyRatioEngineModelUnit.Units;
 using CyveviaSystemTypes.Units;
-using CYVEVIADateUnit.Units;
 using HelpSystemUnit.Units;
 using KeyRatioResourceStrings.Units;
 using KeyRatioComparativeFileModelUnit.Units;

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using DataProviderInterfaceUnit;
 using DataProviderUnit;
-using HardCodedData;
 using KeyRatioComparativeFileModelUnit;
 using KeyRatioCalculatedValueModelUnit;
 using KeyRatioComparativeValueModelUnit;
@@ -20,7 +19,6 @@ using KeyRatioComparativeValuesReportsSettingsDlgUnit;
 using MvModelUnit.Units;
 using CyveviaSystemTypes.Units;
 using PrintTreeUnit;
-using PrintTreePrepUnit;
 using System.Windows.Forms;
 
 namespace KeyRatioPrintTreeUnit.Units

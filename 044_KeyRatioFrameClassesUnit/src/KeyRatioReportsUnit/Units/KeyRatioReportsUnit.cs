@@ -12,7 +12,6 @@ using KeyRatioEngineModelUnit;
 using KeyRatioModelManagerClassUnit;
 using KeyRatioUtilityClassesUnit;
 using KeyRatioVarAndConstUnit;
-using CyveviaFormattingUnit;
 using SelvoLia;
 using AlreVia;
 using CyveviaSystemTypes.Units;

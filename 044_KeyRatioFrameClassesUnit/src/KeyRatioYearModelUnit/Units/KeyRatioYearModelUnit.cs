@@ -4,7 +4,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using MvModelUnit.Units;
-using PsEval.Units;
 using KeyRatioVarAndConstUnit.Units;
 using KeyRatioEngineModelUnit.Units;
 using KeyRatioCalculatedValueModelUnit.Units;

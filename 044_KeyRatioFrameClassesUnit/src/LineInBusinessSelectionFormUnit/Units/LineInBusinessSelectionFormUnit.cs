@@ -5,7 +5,6 @@ using BasSniFormUnit.Units;
 using LineInBusinessFileUtilsUnit.Units;
 using CYVEVIAZipFileUnit.Units;
 using HelpSystemUnit.Units;
-using CyveviaSystemUtils.Units;
 
 namespace LineInBusinessSelectionFormUnit.Units
 {

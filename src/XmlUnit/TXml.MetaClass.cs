@@ -1,0 +1,15 @@
+// The class reference of XmlUnit.TXml that the Delphi compiler generated: the first commit names it MetaTXml in
+// TXml.cs and its callers, and k (with the singleton fy, which it lacks) in TaLedgerEntryRelationshipExpressionUnit.cs.
+namespace XmlUnit
+{
+  public partial class TXml
+  {
+    public class MetaTXml : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public static new readonly MetaTXml Instance = new MetaTXml();
+      public MetaTXml() { FInstanceTypeHandle = typeof(TXml).TypeHandle; }
+      public static implicit operator MetaTXml(k Meta) => Instance;
+    }
+    public partial class k { public static k fy; }
+  }
+}
