@@ -9,20 +9,18 @@ using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.VclRtl;
-using Borland.VclRtl.Units;
-using Borland.VclXmlRtl.Units;
 
 namespace AccountIdExpressionUnit {
 	[TUnitName("AccountIdExpressionUnit")]
 	public class TSuperAccountIdExpression : TaExpressionUnit.TTaExpression, System.IDisposable {
 
-		internal ReportGeneratorTypes.TAccountIdList FNewCOATAccountIds;
-		internal ReportGeneratorTypes.TAccountIdList FOldCOATAccountIds;
+		internal TAccountIdList FNewCOATAccountIds;
+		internal TAccountIdList FOldCOATAccountIds;
 		internal string FEditExpressionFormHelpTopicId;
 		internal string FEditExpressionFormCaption;
 		internal TransactionAnalysisTypes.TSpecialCreateAndEditQuery FSpecialCreateAndEditQueryThatHasNotBeenShown;
-		internal ReportGeneratorTypes.TAccountIdList FSpecialCreateAndEditQueryNewCOATAccountIds;
-		internal ReportGeneratorTypes.TAccountIdList FSpecialCreateAndEditQueryOldCOATAccountIds;
+		internal TAccountIdList FSpecialCreateAndEditQueryNewCOATAccountIds;
+		internal TAccountIdList FSpecialCreateAndEditQueryOldCOATAccountIds;
 		internal bool FSpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
 		protected internal bool Disposed_;
 
@@ -50,11 +48,11 @@ namespace AccountIdExpressionUnit {
 
 		public TSuperAccountIdExpression(TaExpressionUnit.TExpressionType AExpressionType) : base(AExpressionType)
 		{
-			FNewCOATAccountIds = new ReportGeneratorTypes.TAccountIdList();
-			FOldCOATAccountIds = new ReportGeneratorTypes.TAccountIdList();
+			FNewCOATAccountIds = new TAccountIdList();
+			FOldCOATAccountIds = new TAccountIdList();
 			FSpecialCreateAndEditQueryThatHasNotBeenShown = TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone;
-			FSpecialCreateAndEditQueryNewCOATAccountIds = new ReportGeneratorTypes.TAccountIdList();
-			FSpecialCreateAndEditQueryOldCOATAccountIds = new ReportGeneratorTypes.TAccountIdList();
+			FSpecialCreateAndEditQueryNewCOATAccountIds = new TAccountIdList();
+			FSpecialCreateAndEditQueryOldCOATAccountIds = new TAccountIdList();
 			FSpecialCreateAndEditQueryAccountIdsValidatedAndIsOk = false;
 		} // Create
 		
@@ -300,20 +298,20 @@ namespace AccountIdExpressionUnit {
 		} // IsSpecialCreateAndEditQueryExpression
 		#region Properties
 		[Browsable(false)]
-		public ReportGeneratorTypes.TAccountIdList NewCOATAccountIds
+		public TAccountIdList NewCOATAccountIds
 		{
 			// The list itself is returned, so callers change this expression's state through it.
 			get {
-				ReportGeneratorTypes.TAccountIdList result = FNewCOATAccountIds;
+				TAccountIdList result = FNewCOATAccountIds;
 				return result;
 			}
 		} // NewCOATAccountIds
 		
 		[Browsable(false)]
-		public ReportGeneratorTypes.TAccountIdList OldCOATAccountIds
+		public TAccountIdList OldCOATAccountIds
 		{
 			get {
-				ReportGeneratorTypes.TAccountIdList result = FOldCOATAccountIds;
+				TAccountIdList result = FOldCOATAccountIds;
 				return result;
 			}
 		} // OldCOATAccountIds
@@ -349,19 +347,19 @@ namespace AccountIdExpressionUnit {
 		} // SpecialCreateAndEditQueryThatHasNotBeenShown
 		
 		[Browsable(false)]
-		public ReportGeneratorTypes.TAccountIdList SpecialCreateAndEditQueryNewCOATAccountIds
+		public TAccountIdList SpecialCreateAndEditQueryNewCOATAccountIds
 		{
 			get {
-				ReportGeneratorTypes.TAccountIdList result = FSpecialCreateAndEditQueryNewCOATAccountIds;
+				TAccountIdList result = FSpecialCreateAndEditQueryNewCOATAccountIds;
 				return result;
 			}
 		} // SpecialCreateAndEditQueryNewCOATAccountIds
 		
 		[Browsable(false)]
-		public ReportGeneratorTypes.TAccountIdList SpecialCreateAndEditQueryOldCOATAccountIds
+		public TAccountIdList SpecialCreateAndEditQueryOldCOATAccountIds
 		{
 			get {
-				ReportGeneratorTypes.TAccountIdList result = FSpecialCreateAndEditQueryOldCOATAccountIds;
+				TAccountIdList result = FSpecialCreateAndEditQueryOldCOATAccountIds;
 				return result;
 			}
 		} // SpecialCreateAndEditQueryOldCOATAccountIds
@@ -425,7 +423,7 @@ namespace AccountIdExpressionUnit {
 		/// Copies the given lists, normalizes their text with MakeAccountIdListProper and marks the
 		/// query as pending. The validated flag is only ever set to true here, never reset.
 		/// </summary>
-		public void SetExpressionToSpecialCreateAndEditQueryExpression(TransactionAnalysisTypes.TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery, [In]ReportGeneratorTypes.TAccountIdList ANewRMCOATAccountIds, [In]ReportGeneratorTypes.TAccountIdList AOldRMCOATAccountIds)
+		public void SetExpressionToSpecialCreateAndEditQueryExpression(TransactionAnalysisTypes.TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery, [In]TAccountIdList ANewRMCOATAccountIds, [In]TAccountIdList AOldRMCOATAccountIds)
 		{
 			FSpecialCreateAndEditQueryThatHasNotBeenShown = ASpecialCreateAndEditQuery;
 			FSpecialCreateAndEditQueryNewCOATAccountIds.Assign(ANewRMCOATAccountIds);
@@ -503,7 +501,7 @@ namespace AccountIdExpressionUnit {
 		/// <summary>
 		/// Same as in TAccountIdExpression: copy, normalize, mark pending.
 		/// </summary>
-		public void SetExpressionToSpecialCreateAndEditQueryExpression(TransactionAnalysisTypes.TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery, [In]ReportGeneratorTypes.TAccountIdList ANewRMCOATAccountIds, [In]ReportGeneratorTypes.TAccountIdList AOldRMCOATAccountIds)
+		public void SetExpressionToSpecialCreateAndEditQueryExpression(TransactionAnalysisTypes.TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery, [In]TAccountIdList ANewRMCOATAccountIds, [In]TAccountIdList AOldRMCOATAccountIds)
 		{
 			FSpecialCreateAndEditQueryThatHasNotBeenShown = ASpecialCreateAndEditQuery;
 			FSpecialCreateAndEditQueryNewCOATAccountIds.Assign(ANewRMCOATAccountIds);

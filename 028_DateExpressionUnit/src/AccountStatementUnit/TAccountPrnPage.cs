@@ -1,12 +1,9 @@
-using BorlandLibrary.Vcl;
 #region Using Directives
 
 #endregion
 
 namespace AccountStatementUnit {
     using System.Runtime.InteropServices;
-    using BorlandLibrary.IO;
-    using BorlandLibrary.Reflection;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;

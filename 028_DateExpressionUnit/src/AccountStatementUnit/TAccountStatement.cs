@@ -1,4 +1,5 @@
 namespace AccountStatementUnit {
+  using System = global::System; // the System unit class that Borland.Delphi.Units brings in would hide the namespace
   using System.ComponentModel;
   using System.Windows.Forms;
   using Borland.Delphi;

@@ -9,7 +9,6 @@ using Borland.Vcl.Forms;
 using Borland.Delphi;
 using System.Data;
 using Borland.Delphi.Data;
-using Borland.Vcl.Windows;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl.SysUtils;
 using OptionsUnit;

@@ -1,4 +1,3 @@
-using BorlandLibrary.Vcl;
 #region Using Directives
 
 
@@ -6,8 +5,6 @@ using BorlandLibrary.Vcl;
 
 namespace AutomaticQueryBasicStatementUnit {
     using System.Runtime.InteropServices;
-    using BorlandLibrary.IO;
-    using BorlandLibrary.Reflection;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;

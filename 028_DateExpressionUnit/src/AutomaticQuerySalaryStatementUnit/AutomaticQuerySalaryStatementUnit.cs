@@ -1,4 +1,3 @@
-using BorlandLibrary.Vcl;
 #region Using Directives
 
 using System;
@@ -7,8 +6,6 @@ using System;
 
 namespace AutomaticQuerySalaryStatementUnit {
     using System.Runtime.InteropServices;
-    using BorlandLibrary.IO;
-    using BorlandLibrary.Reflection;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;

@@ -17,7 +17,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Types;
-using Borland.Vcl.Windows;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.StrUtils;
 using Borland.Vcl.Graphics;

@@ -7,8 +7,6 @@ using System.ComponentModel;
 
 namespace TaQueryUnit {
     using System.Runtime.InteropServices;
-    using BorlandLibrary.IO;
-    using BorlandLibrary.Reflection;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;

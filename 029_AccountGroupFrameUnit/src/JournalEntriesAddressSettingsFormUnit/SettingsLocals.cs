@@ -10,8 +10,6 @@ using ReportPreviewFormUnit;
 using StructuredInfoUnit;
 using Borland.Vcl;
 using Borland.Delphi.ReportsUnit;
-using Borland.Vcl.ExtCtrlsWin32;
-using Borland.Vcl.ExtCtrlsVCLX;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.TypesUnit;
 

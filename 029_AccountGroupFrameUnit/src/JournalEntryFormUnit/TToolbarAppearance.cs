@@ -5,14 +5,12 @@ using MvModelUnit;
 using JournalEntryFormFrame2ViewerUnit;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Vcl.Comp;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.TypesUnit;
 using Borland.Vcl.Units;
-using Borland.VclX.ExtCtrls;
 
 namespace JournalEntryFormUnit
 {
