@@ -1,27 +1,18 @@
 namespace AccountStatementUnit {
+  using System = global::System; // the System unit class that Borland.Delphi.Units brings in would hide the namespace
   using System.ComponentModel;
   using System.Windows.Forms;
   using Borland.Delphi;
   using Borland.Delphi.Units;
   using Borland.Delphi.System;
   using Borland.Delphi.Classes;
-  using ArrayTypes;
-  using TabFiles;
   using TestUnit;
-  using PrintingUnit;
   using ReportTypesUnit;
-  using TaDbQueryUnit;
-  using TaReportUnit;
   using XmlUnit;
-  using SingleValueXmlTagUnit;
-  using XmlTextWriterUnit;
   using SortedObjectListUnit;
   using TaStatementUnit;
   using TaExpressionUnit;
-  using AccountRowManagerInterfaceUnit;
   using AccountsManagerInterfaceUnit;
-  using AddressManagerInterfaceUnit;
-  using SIEInterfaceUnit;
   using AccountIdExpressionUnit;
   using AmountExpressionUnit;
   using CountExpressionUnit;

@@ -1,4 +1,3 @@
-using BorlandLibrary.Vcl;
 #region Using Directives
 
 using System;
@@ -7,59 +6,20 @@ using System;
 
 namespace AutomaticQuerySalaryStatementUnit {
     using System.Runtime.InteropServices;
-    using BorlandLibrary.IO;
-    using BorlandLibrary.Reflection;
-    using Cyvevia.System;
     using Borland.Vcl;
     using Borland.Delphi;
     using Borland.Delphi.System;
-    using ExceptUnit;
-    using ExceptionsTx;
-    using EdSumUnit;
-    using XmlDoc;
     using CydeLia;
-    using TXRegionUnit;
-    using TxTypes;
-    using TXComboBox;
-    using TXDotNumEdt;
-    using TxEdtCom;
-    using TxEdtInt;
-    using TxEdtDat;
-    using TXEdtStr;
-    using TXCheckList;
-    using TXMulEdt;
-    using TXDateOps;
-    using TXDefDat;
-    using TXColLst;
-    using TXAnaNam;
-    using txMemBtn;
-    using WwZPicLst;
-    using TXEdtCurrZ;
-    using TxMeasur;
-    using TxStaIfs;
-    using TaMulInt64UnitPublics;
     using AccountsManagerInterfaceUnit;
-    using TaGlobalsUnit;
-    using UBStandInUnit;
     using TransactionAnalysisTypes;
-    using CustomTaGlobalsUnit;
     using TaStatementUnit;
-    using TaBaseRowManagerTypeUnit;
-    using AccountRowStandInUnit;
-    using DimensionRowStandInUnit;
-    using TaResTxtUnit;
-    using TaBaseXmlEditUtilsUnit;
     using XmlUnit;
-    using ChartOfAccountsFilter4;
     using JournalEntryStatementUnit;
-    using JournalEntryFilter;
     using AutomaticQueryVATStatementUnit;
     using AccountStatementUnit;
     using TaBaseReportUnit;
     using AutomaticQueryBasicStatementUnit;
-    using AutomaticQueryUBStandInUnit;
     using AutomaticQueryBaseReportUnit;
-    using ClassFinderUnit;
 
     /// <summary>
     /// Statement that lists the result of a saved automatic query

@@ -1,27 +1,16 @@
 using Borland.Vcl;
-using GlobalConstantsUnit;
-using CyveviaGui;
-using AMGui;
-using Cyvevia.NextGen.UtilityUnits;
 using AMConstantsUnit;
-using FontSettingsUnit;
-using MultiExportUnit;
-using CYVEVIAMessagesInterfaceUnit;
 using JournalEntryFormUnit;
 using MvModelUnit;
 using JournalEntryFormFrame2ViewerUnit;
-using CyveviaDataProviderConfiguratorUnit;
-using CyveviaProgressUnit;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Vcl.Comp;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.TypesUnit;
 using Borland.Vcl.Units;
-using Borland.VclX.ExtCtrls;
 
 namespace JournalEntryFormUnit
 {
