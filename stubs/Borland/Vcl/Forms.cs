@@ -1,0 +1,330 @@
+// Stand-in for VCL.NET's Forms unit (Borland.Vcl.Forms): TCustomForm, TForm, TCustomFrame, TFrame,
+// TScrollingWinControl, TScrollBox, TApplication, TScreen, TMouse. Plain: nothing is shown. The .dfm layouts
+// are not in the repository, so a form or frame creates each public control field its class declares
+// (owner and parent the form, named as the field) and binds the handlers that follow the IDE's naming
+// (OKButtonClick -> OKButton.OnClick, FormCreate -> OnCreate). ShowModal returns the ModalResult that
+// code set (or the test hook's work set), else mrCancel.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using Borland.Delphi;
+
+namespace Borland.Vcl.Forms { internal static class FormsUnitMarker { } }
+namespace Borland.Delphi.Forms { internal static class VclFormsUnitMarker { } }
+
+namespace Borland.Vcl
+{
+  public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
+  public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
+  public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
+  public enum TCloseAction { caNone, caHide, caFree, caMinimize }
+  [Flags] public enum TBorderIcons { None = 0, biSystemMenu = 1, biMinimize = 2, biMaximize = 4, biHelp = 8 }
+  public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
+  public delegate void TCloseQueryEvent(object Sender, ref bool CanClose);
+  public delegate void TIdleEvent(object Sender, ref bool Done);
+  public delegate void TMessageEvent(ref TMessage Msg, ref bool Handled);
+  public delegate void TExceptionEvent(object Sender, Exception E);
+
+  public class TControlScrollBar : TPersistent
+  {
+    public int Position, Range, Increment = 8, Size, Margin; public bool Visible = true, Tracking, Smooth;
+    public int ScrollPos { get { return Position; } }
+  }
+
+  public class TScrollingWinControl : TWinControl
+  {
+    public TScrollingWinControl(Component AOwner) : base(AOwner) { }
+    public readonly TControlScrollBar HorzScrollBar = new TControlScrollBar(), VertScrollBar = new TControlScrollBar();
+    public bool AutoScroll = true;
+    public void ScrollInView(TControl AControl) { }
+    public override void Destroy() { base.Destroy(); }
+
+    /// <summary>Creates the public component fields that a form or frame class declares (its .dfm's
+    /// components) and binds the handlers named after them, as loading the .dfm would.</summary>
+    internal void CreateDeclaredComponents(string selfPrefix)
+    {
+      var made = new List<TComponent>();
+      for (var t = GetType(); t != null && t.Assembly != typeof(TControl).Assembly; t = t.BaseType)
+        foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+        {
+          var ft = f.FieldType;
+          if (!typeof(TComponent).IsAssignableFrom(ft) || ft.IsAbstract || typeof(TCustomForm).IsAssignableFrom(ft) || f.GetValue(this) != null) continue;
+          var ctor = ft.GetConstructor(new[] { typeof(Component) });
+          if (ctor == null) continue;
+          var c = (TComponent)ctor.Invoke(new object[] { this });
+          c.Name = f.Name;
+          if (c is TControl ctl) ctl.Parent = this;
+          f.SetValue(this, c); made.Add(c);
+        }
+      foreach (var c in made) BindHandlers(c, c.Name);
+      BindHandlers(this, selfPrefix);
+      foreach (var c in made) c.Loaded();
+    }
+
+    void BindHandlers(object target, string prefix)
+    {
+      foreach (var p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+      {
+        if (!p.Name.StartsWith("On") || !typeof(Delegate).IsAssignableFrom(p.PropertyType) || !p.CanWrite || p.GetValue(target, null) != null) continue;
+        var m = GetType().GetMethod(prefix + p.Name.Substring(2), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        if (m == null) continue;
+        var d = Delegate.CreateDelegate(p.PropertyType, this, m, false);
+        if (d != null) p.SetValue(target, d, null);
+      }
+    }
+  }
+
+  public class TScrollBox : TScrollingWinControl
+  {
+    public TScrollBox(Component AOwner) : base(AOwner) { }
+    public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
+  }
+
+  public class TCustomForm : TScrollingWinControl
+  {
+    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2 }
+    public new class __n26bf162959209fe75a5608a7 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
+      public __n26bf162959209fe75a5608a7() { FInstanceTypeHandle = typeof(TCustomForm).TypeHandle; }
+      public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0)
+      { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, CreateMode); }
+    }
+
+    /// <summary>Runs while ShowModal "shows" the form: a test fills the fields and clicks a button here.</summary>
+    public static Action<TCustomForm> ShowModalHook;
+
+    TModalResult FModalResult; TWinControl FActiveControl; bool FModal;
+    public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
+    /// <summary>CreateNew: a form without its .dfm components.</summary>
+    public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
+
+    public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
+    public TWinControl ActiveControl
+    {
+      get { return FActiveControl; }
+      set { if (FActiveControl == value) return; var old = FActiveControl; FActiveControl = value; if (old != null) old.DoExit(); if (value != null) value.DoEnter(); }
+    }
+    public TControl ActiveControlAsControl { get { return FActiveControl; } }
+    public TPosition Position; public TWindowState WindowState; public TFormStyle FormStyle;
+    public TFormBorderStyle BorderStyle = TFormBorderStyle.bsSizeable;
+    public TBorderIcons BorderIcons = TBorderIcons.biSystemMenu | TBorderIcons.biMinimize | TBorderIcons.biMaximize;
+    public bool KeyPreview, Scaled = true, AutoScroll2, AlphaBlend;
+    public int PixelsPerInch = 96, AlphaBlendValue = 255;
+    public TMainMenu Menu; public TIcon Icon = new TIcon();
+    public string HelpFile = "";
+    TCanvas FCanvas; public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
+    public bool Active { get { return Screen.ActiveForm == this; } }
+    public bool Modal { get { return FModal; } }
+    public TNotifyEvent OnCreate { get; set; }
+    public TNotifyEvent OnDestroy { get; set; }
+    public TNotifyEvent OnShow { get; set; }
+    public TNotifyEvent OnHide { get; set; }
+    public TNotifyEvent OnActivate { get; set; }
+    public TNotifyEvent OnDeactivate { get; set; }
+    public TNotifyEvent OnPaint { get; set; }
+    public TCloseEvent OnClose { get; set; }
+    public TCloseQueryEvent OnCloseQuery { get; set; }
+
+    protected internal virtual void DoCreate() { if (OnCreate != null) OnCreate(this); }
+    protected internal virtual void DoDestroy() { if (OnDestroy != null) OnDestroy(this); }
+    protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
+    protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }
+    protected internal virtual void DoClose(ref TCloseAction Action) { if (OnClose != null) OnClose(this, ref Action); }
+    protected internal virtual void Activate() { if (OnActivate != null) OnActivate(this); }
+    protected internal virtual void Deactivate() { if (OnDeactivate != null) OnDeactivate(this); }
+    public virtual bool CloseQuery() { bool can = true; if (OnCloseQuery != null) OnCloseQuery(this, ref can); return can; }
+
+    protected internal override void VisibleChanged()
+    {
+      if (Visible) { Screen.AddForm(this); DoShow(); Activate(); }
+      else { DoHide(); Screen.RemoveForm(this); }
+    }
+
+    /// <summary>Shows the form modally: OnShow, the test hook, then the modal result that code set
+    /// (mrCancel when none); OnCloseQuery/OnClose run as the form closes.</summary>
+    public virtual int ShowModal()
+    {
+      FModalResult = TModalResult.mrNone; FModal = true;
+      Application.ModalLevel++;
+      try
+      {
+        Visible = true;
+        if (ShowModalHook != null) ShowModalHook(this);
+        if (FModalResult == TModalResult.mrNone) FModalResult = TModalResult.mrCancel;
+        if (!CloseQuery()) FModalResult = TModalResult.mrCancel;
+        var action = TCloseAction.caHide; DoClose(ref action);
+        Visible = false;
+      }
+      finally { FModal = false; Application.ModalLevel--; }
+      return (int)FModalResult;
+    }
+
+    /// <summary>Closes the form: OnCloseQuery may refuse, OnClose decides hide or free.</summary>
+    public void Close()
+    {
+      if (FModal) { if (FModalResult == TModalResult.mrNone) FModalResult = TModalResult.mrCancel; return; }
+      if (!CloseQuery()) return;
+      var action = FormStyle == TFormStyle.fsMDIChild ? TCloseAction.caMinimize : TCloseAction.caHide;
+      DoClose(ref action);
+      if (action == TCloseAction.caHide) Hide();
+      else if (action == TCloseAction.caFree) Release();
+    }
+    public void Release() { Destroy(); }
+    public void SetFocusedControl(TWinControl Control) { ActiveControl = Control; }
+    public bool SetFocusedControlResult(TWinControl Control) { ActiveControl = Control; return true; }
+    public void FocusControl(TWinControl Control) { ActiveControl = Control; }
+    public void SelectNext(TWinControl CurControl, bool GoForward, bool CheckTabStop) { }
+    public void BringToFrontForm() { }
+    public void MakeFullyVisible() { }
+    public void Print() { }
+    public override void Destroy() { DoDestroy(); Screen.RemoveForm(this); base.Destroy(); }
+  }
+
+  public class TForm : TCustomForm
+  {
+    public new class __n5b1e0a34e8ae09a62a0eb5a3 : TCustomForm.__n26bf162959209fe75a5608a7
+    {
+      public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
+      public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+    }
+    public TForm(Component AOwner) : base(AOwner) { }
+    public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
+  }
+
+  public class TCustomFrame : TScrollingWinControl
+  {
+    public new class __nff18e4c0f1c56ea513fc06a7 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __nff18e4c0f1c56ea513fc06a7 __nb235c1e93c71e7796b98d39c = new __nff18e4c0f1c56ea513fc06a7();
+      public __nff18e4c0f1c56ea513fc06a7() { FInstanceTypeHandle = typeof(TCustomFrame).TypeHandle; }
+    }
+    public TCustomFrame(Component AOwner) : base(AOwner) { CreateDeclaredComponents("Frame"); }
+  }
+
+  public class TFrame : TCustomFrame
+  {
+    public new class __nfdc455896f880c51fe8dffc6 : TCustomFrame.__nff18e4c0f1c56ea513fc06a7
+    {
+      public static new __nfdc455896f880c51fe8dffc6 __nb235c1e93c71e7796b98d39c = new __nfdc455896f880c51fe8dffc6();
+      public __nfdc455896f880c51fe8dffc6() { FInstanceTypeHandle = typeof(TFrame).TypeHandle; }
+    }
+    public TFrame(Component AOwner) : base(AOwner) { }
+  }
+
+  public class TMouse
+  {
+    public TPoint CursorPos;
+    public bool MousePresent = true, DragImmediate = true;
+    public int WheelScrollLines = 3, DragThreshold = 5;
+    public TControl Capture;
+  }
+
+  /// <summary>The running application: its title, main form and message routines; nothing is pumped.</summary>
+  public class TApplication : TComponent
+  {
+    public TApplication(Component AOwner) : base(AOwner) { }
+    public string Title = "", HelpFile = "", Hint = "", CurrentHelpFile = "";
+    public TCustomForm MainForm;
+    public bool Terminated, ShowHint = true, ShowMainForm = true, HintShortPause, UpdateFormatSettings = true;
+    public int ModalLevel, HintPause = 500, HintHidePause = 2500;
+    public TIcon Icon = new TIcon();
+    public IntPtr Handle { get { return IntPtr.Zero; } set { } }
+    public IntPtr DialogHandle;
+    public TColor HintColor = TColor.clInfoBk;
+    public string ExeName { get { return System.Reflection.Assembly.GetEntryAssembly()?.Location ?? System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName; } }
+    public TIdleEvent OnIdle { get; set; }
+    public TMessageEvent OnMessage { get; set; }
+    public TNotifyEvent OnActivate { get; set; }
+    public TNotifyEvent OnDeactivate { get; set; }
+    public TNotifyEvent OnHint { get; set; }
+    public TExceptionEvent OnException { get; set; }
+    public void ProcessMessages() { }
+    public void HandleMessage() { }
+    public void Initialize() { }
+    public void Run() { }
+    public void Terminate() { Terminated = true; }
+    public void Minimize() { } public void Restore() { } public void BringToFront() { }
+    public void CancelHint() { } public void ActivateHint(TPoint CursorPos) { }
+    public void NormalizeTopMosts() { } public void RestoreTopMosts() { }
+    public void CreateForm(Type InstanceClass, out object Reference) { Reference = Activator.CreateInstance(InstanceClass, this); if (MainForm == null) MainForm = Reference as TCustomForm; }
+    public void ShowException(Exception E) { MessageBox(E.Message, Title, 0); }
+    public void HandleException(object Sender) { }
+    public bool HelpContext(int Context) { return false; }
+    public bool HelpJump(string JumpID) { return false; }
+    public bool HelpCommand(int Command, IntPtr Data) { return false; }
+    public bool HelpKeyword(string Keyword) { return false; }
+    /// <summary>Answers with the default button (IDOK/IDYES as the flags ask), or what the test hook returns.</summary>
+    public int MessageBox(string Text, string Caption, int Flags = 0)
+    {
+      if (Units.Dialogs.MessageHook != null) return Units.Dialogs.MessageHook(Text);
+      int buttons = Flags & 0xF, def = (Flags >> 8) & 0xF;
+      int[][] ids = { new[] { 1 }, new[] { 1, 2 }, new[] { 3, 4, 5 }, new[] { 6, 7, 2 }, new[] { 6, 7 }, new[] { 4, 2 }, new[] { 2, 10, 11 } };
+      var row = buttons < ids.Length ? ids[buttons] : ids[0];
+      return row[def < row.Length ? def : 0];
+    }
+  }
+
+  public class TApplicationEvents : TComponent
+  {
+    public TApplicationEvents(Component AOwner) : base(AOwner) { }
+    public TIdleEvent OnIdle { get; set; }
+    public TMessageEvent OnMessage { get; set; }
+    public TNotifyEvent OnActivate { get; set; }
+    public TNotifyEvent OnDeactivate { get; set; }
+    public TExceptionEvent OnException { get; set; }
+    public TNotifyEvent OnHint { get; set; }
+  }
+
+  public class TMonitor { public int Left, Top, Width = 1280, Height = 1024, MonitorNum; public bool Primary = true; public TRect WorkareaRect { get { return new TRect(0, 0, Width, Height); } } public TRect BoundsRect { get { return WorkareaRect; } } }
+
+  /// <summary>The screen: a fixed 1280x1024 work area at 96 dpi, the cursor and the open forms.</summary>
+  public class TScreen : TComponent
+  {
+    readonly List<TCustomForm> FForms = new List<TCustomForm>();
+    public TScreen(Component AOwner) : base(AOwner) { }
+    public int PixelsPerInch = 96, Width = 1280, Height = 1024;
+    public int WorkAreaLeft { get { return 0; } } public int WorkAreaTop { get { return 0; } }
+    public int WorkAreaWidth { get { return Width; } } public int WorkAreaHeight { get { return Height; } }
+    public TRect WorkAreaRect { get { return new TRect(0, 0, Width, Height); } }
+    public int DesktopWidth { get { return Width; } } public int DesktopHeight { get { return Height; } }
+    public TCursor Cursor;
+    public TWinControl ActiveControl { get { var f = ActiveForm; return f == null ? null : f.ActiveControl; } }
+    public TCustomForm ActiveForm { get { return FForms.Count == 0 ? null : FForms[FForms.Count - 1]; } }
+    public TCustomForm ActiveCustomForm { get { return ActiveForm; } }
+    public int FormCount { get { return FForms.Count; } }
+    public int CustomFormCount { get { return FForms.Count; } }
+    public TForm get_Forms(int Index) { return FForms[Index] as TForm; }
+    public TCustomForm get_CustomForms(int Index) { return FForms[Index]; }
+    public IntPtr get_Cursors(int Index) { return IntPtr.Zero; }
+    public void set_Cursors(int Index, IntPtr Value) { }
+    TStrings FFonts;
+    public TStrings Fonts { get { if (FFonts == null) { FFonts = new TStringList(); foreach (var f in System.Drawing.FontFamily.Families) FFonts.Add(f.Name); } return FFonts; } }
+    public TFont HintFont = new TFont(), IconFont = new TFont(), MenuFont = new TFont();
+    public int MonitorCount { get { return 1; } }
+    public TMonitor PrimaryMonitor = new TMonitor();
+    public TMonitor get_Monitors(int Index) { return PrimaryMonitor; }
+    public TMonitor MonitorFromWindow(IntPtr Handle, int Default = 0) { return PrimaryMonitor; }
+    public TNotifyEvent OnActiveControlChange { get; set; }
+    public TNotifyEvent OnActiveFormChange { get; set; }
+    internal void AddForm(TCustomForm f) { FForms.Remove(f); FForms.Add(f); }
+    internal void RemoveForm(TCustomForm f) { FForms.Remove(f); }
+  }
+
+}
+
+namespace Borland.Vcl.Units
+{
+  /// <summary>The Forms unit's globals and routines.</summary>
+  public static class Forms
+  {
+    public static TApplication Application { get { return TControl.Application; } }
+    public static TScreen Screen { get { return TControl.Screen; } }
+    public static TCustomForm GetParentForm(TControl Control, bool TopForm = true) { return TWinControl.GetParentForm(Control); }
+    public static bool IsAccel(ushort VK, string Str) { int i = (Str ?? "").IndexOf('&'); return i >= 0 && i + 1 < Str.Length && char.ToUpperInvariant(Str[i + 1]) == char.ToUpperInvariant((char)VK); }
+    public static TPoint ControlToScreen(TControl C, TPoint P) { return C.ClientToScreen(P); }
+    public static int DisableTaskWindows(IntPtr ActiveWindow) { return 0; }
+    public static void EnableTaskWindows(int WindowList) { }
+  }
+}

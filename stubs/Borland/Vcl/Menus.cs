@@ -1,0 +1,135 @@
+// Stand-in for VCL.NET's Menus and ActnList units (Borland.Vcl.Menus, Borland.Vcl.ActnList): TMenuItem,
+// TMainMenu, TPopupMenu, TBasicAction, TAction, TActionList. Plain: menus keep their items and run their
+// OnClick through Click(); nothing pops up. TAction.Execute runs OnExecute.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Borland.Vcl.Menus { internal static class MenusUnitMarker { } }
+namespace Borland.Vcl.ActnList { internal static class ActnListUnitMarker { } }
+
+namespace Borland.Vcl
+{
+  public enum TPopupAlignment { paLeft, paRight, paCenter }
+  public delegate void TActionEvent(TBasicAction Action, ref bool Handled);
+  public delegate void TMenuChangeEvent(object Sender, TMenuItem Source, bool Rebuild);
+
+  public class TMenuItem : TComponent
+  {
+    readonly List<TMenuItem> FItems = new List<TMenuItem>();
+    public TMenuItem(Component AOwner) : base(AOwner) { }
+    public string Caption = "", Hint = "";
+    public bool Visible = true, Enabled = true, Checked, RadioItem, AutoCheck, Default;
+    public int ImageIndex = -1, GroupIndex, HelpContext; public ushort ShortCut;
+    public TMenuItem Parent;
+    public TBasicAction Action;
+    public TNotifyEvent OnClick { get; set; }
+    public int Count { get { return FItems.Count; } }
+    public TMenuItem get_Items(int Index) { return FItems[Index]; }
+    public TMenuItem this[int Index] { get { return FItems[Index]; } }
+    public TMenuItem[] Items { get { return FItems.ToArray(); } }
+    public int MenuIndex { get { return Parent == null ? -1 : Parent.FItems.IndexOf(this); } }
+    public void Add(TMenuItem Item) { Insert(FItems.Count, Item); }
+    public void Add(TMenuItem[] AItems) { foreach (var i in AItems) Add(i); }
+    public void Insert(int Index, TMenuItem Item) { if (Item.Parent != null) Item.Parent.Remove(Item); FItems.Insert(Index, Item); Item.Parent = this; }
+    public void Remove(TMenuItem Item) { if (FItems.Remove(Item)) Item.Parent = null; }
+    public void Delete(int Index) { FItems[Index].Parent = null; FItems.RemoveAt(Index); }
+    public void Clear() { foreach (var i in FItems.ToArray()) { Remove(i); i.Destroy(); } }
+    public int IndexOf(TMenuItem Item) { return FItems.IndexOf(Item); }
+    public TMenuItem Find(string ACaption) { return FItems.Find(i => string.Equals(i.Caption.Replace("&", ""), ACaption.Replace("&", ""), StringComparison.OrdinalIgnoreCase)); }
+    /// <summary>Runs the item as choosing it does: AutoCheck toggles Checked, then OnClick or the action.</summary>
+    public virtual void Click()
+    {
+      if (AutoCheck) Checked = !Checked;
+      if (OnClick != null) OnClick(this); else if (Action != null) Action.Execute();
+    }
+  }
+
+  public class TMenu : TComponent
+  {
+    public TMenu(Component AOwner) : base(AOwner) { Items = new TMenuItem(this); }
+    public readonly TMenuItem Items;
+    public TImageList Images;
+    public bool AutoHotkeys = true, OwnerDraw;
+    public TMenuChangeEvent OnChange { get; set; }
+  }
+
+  public class TMainMenu : TMenu { public TMainMenu(Component AOwner) : base(AOwner) { } }
+
+  public class TPopupMenu : TMenu
+  {
+    public TPopupMenu(Component AOwner) : base(AOwner) { }
+    public bool AutoPopup = true; public TPopupAlignment Alignment;
+    public Component PopupComponent;
+    public TPoint PopupPoint;
+    public TNotifyEvent OnPopup { get; set; }
+    /// <summary>Runs OnPopup; the menu itself is not shown.</summary>
+    public virtual void Popup(int X, int Y) { PopupPoint = new TPoint(X, Y); if (OnPopup != null) OnPopup(this); }
+  }
+
+  public class TBasicAction : TComponent
+  {
+    public TBasicAction(Component AOwner) : base(AOwner) { }
+    public TNotifyEvent OnExecute { get; set; }
+    public TNotifyEvent OnUpdate { get; set; }
+    public Component ActionComponent;
+    /// <summary>Runs OnExecute; false when there is none.</summary>
+    public virtual bool Execute() { if (OnExecute == null) return false; OnExecute(this); return true; }
+    public virtual bool Update() { if (OnUpdate == null) return false; OnUpdate(this); return true; }
+  }
+
+  public class TContainedAction : TBasicAction
+  {
+    public TContainedAction(Component AOwner) : base(AOwner) { }
+    public string Category = "";
+    TCustomActionList FActionList;
+    public TCustomActionList ActionList { get { return FActionList; } set { if (FActionList != null) FActionList.FActions.Remove(this); FActionList = value; if (value != null) value.FActions.Add(this); } }
+    public int Index { get { return FActionList == null ? -1 : FActionList.FActions.IndexOf(this); } }
+    public override bool Execute() { bool handled = false; if (FActionList != null && FActionList.OnExecute != null) FActionList.OnExecute(this, ref handled); return handled || base.Execute(); }
+  }
+
+  public class TCustomAction : TContainedAction
+  {
+    public TCustomAction(Component AOwner) : base(AOwner) { }
+    public string Caption = "", Hint = "";
+    public bool Enabled = true, Visible = true, Checked, AutoCheck, DisableIfNoHandler = true;
+    public int ImageIndex = -1, GroupIndex, HelpContext; public ushort ShortCut;
+    public override bool Execute() { if (!Enabled) return false; if (AutoCheck) Checked = !Checked; return base.Execute(); }
+  }
+
+  public class TAction : TCustomAction { public TAction(Component AOwner) : base(AOwner) { } }
+
+  public class TCustomActionList : TComponent
+  {
+    internal readonly List<TContainedAction> FActions = new List<TContainedAction>();
+    public TCustomActionList(Component AOwner) : base(AOwner) { }
+    public TImageList Images;
+    public bool State = true;
+    public int ActionCount { get { return FActions.Count; } }
+    public TContainedAction get_Actions(int Index) { return FActions[Index]; }
+    public TActionEvent OnExecute;
+    public TActionEvent OnUpdate;
+  }
+
+  public class TActionList : TCustomActionList { public TActionList(Component AOwner) : base(AOwner) { } }
+}
+
+namespace Borland.Vcl.Units
+{
+  /// <summary>The Menus unit's routines.</summary>
+  public static class Menus
+  {
+    public static ushort ShortCut(ushort Key, TShiftState Shift)
+    {
+      int r = Key & 0xFF;
+      if ((Shift & TShiftState.ssShift) != 0) r |= 0x2000;
+      if ((Shift & TShiftState.ssCtrl) != 0) r |= 0x4000;
+      if ((Shift & TShiftState.ssAlt) != 0) r |= 0x8000;
+      return (ushort)r;
+    }
+    public static string StripHotkey(string Text) { return (Text ?? "").Replace("&&", "\0").Replace("&", "").Replace("\0", "&"); }
+    public static TMenuItem NewItem(string ACaption, ushort AShortCut, bool AChecked, bool AEnabled, TNotifyEvent AOnClick, int hCtx, string AName)
+    { var m = new TMenuItem(null) { Caption = ACaption, ShortCut = AShortCut, Checked = AChecked, Enabled = AEnabled, HelpContext = hCtx }; m.OnClick = AOnClick; m.Name = AName; return m; }
+    public static TMenuItem NewLine() { return new TMenuItem(null) { Caption = "-" }; }
+  }
+}
