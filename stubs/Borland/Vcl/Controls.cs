@@ -288,5 +288,6 @@ namespace Borland.Vcl.Units
     public const TCursor crDefault = TCursor.crDefault, crArrow = TCursor.crArrow, crHourGlass = TCursor.crHourGlass, crHandPoint = TCursor.crHandPoint, crIBeam = TCursor.crIBeam, crSQLWait = TCursor.crSQLWait, crDrag = TCursor.crDrag, crNoDrop = TCursor.crNoDrop;
     public static TMouse Mouse = new TMouse();
     public static TCustomForm GetParentForm(TControl Control) { return TWinControl.GetParentForm(Control); }
+    public static TWinControl FindControl(IntPtr Handle) { return null; }
   }
 }

@@ -324,6 +324,8 @@ namespace Borland.Vcl.Units
     public static TCustomForm GetParentForm(TControl Control, bool TopForm = true) { return TWinControl.GetParentForm(Control); }
     public static bool IsAccel(ushort VK, string Str) { int i = (Str ?? "").IndexOf('&'); return i >= 0 && i + 1 < Str.Length && char.ToUpperInvariant(Str[i + 1]) == char.ToUpperInvariant((char)VK); }
     public static TPoint ControlToScreen(TControl C, TPoint P) { return C.ClientToScreen(P); }
+    public static TShiftState KeyboardStateToShiftState(byte[] KeyboardState = null) { return 0; }
+    public static TShiftState KeyDataToShiftState(int KeyData) { TShiftState s = 0; if ((KeyData & 0x20000000) != 0) s |= TShiftState.ssAlt; return s; }
     public static int DisableTaskWindows(IntPtr ActiveWindow) { return 0; }
     public static void EnableTaskWindows(int WindowList) { }
   }

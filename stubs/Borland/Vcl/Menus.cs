@@ -69,6 +69,11 @@ namespace Borland.Vcl
 
   public class TBasicAction : TComponent
   {
+    public new class __nfdebea2152116c89e6d8a893 : TControl.__n4ca8c4fc9c8d6b046098b255
+    {
+      public static new __nfdebea2152116c89e6d8a893 __nb235c1e93c71e7796b98d39c = new __nfdebea2152116c89e6d8a893();
+      public __nfdebea2152116c89e6d8a893() { FInstanceTypeHandle = typeof(TBasicAction).TypeHandle; }
+    }
     public TBasicAction(Component AOwner) : base(AOwner) { }
     public TNotifyEvent OnExecute { get; set; }
     public TNotifyEvent OnUpdate { get; set; }
@@ -130,6 +135,12 @@ namespace Borland.Vcl.Units
     public static string StripHotkey(string Text) { return (Text ?? "").Replace("&&", "\0").Replace("&", "").Replace("\0", "&"); }
     public static TMenuItem NewItem(string ACaption, ushort AShortCut, bool AChecked, bool AEnabled, TNotifyEvent AOnClick, int hCtx, string AName)
     { var m = new TMenuItem(null) { Caption = ACaption, ShortCut = AShortCut, Checked = AChecked, Enabled = AEnabled, HelpContext = hCtx }; m.OnClick = AOnClick; m.Name = AName; return m; }
+    public static ushort TextToShortCut(string Text)
+    {
+      var parts = (Text ?? "").Split('+'); TShiftState sh = 0; ushort key = 0;
+      foreach (var p in parts) { var t = p.Trim(); if (t == "Ctrl") sh |= TShiftState.ssCtrl; else if (t == "Shift") sh |= TShiftState.ssShift; else if (t == "Alt") sh |= TShiftState.ssAlt; else if (t.Length == 1) key = char.ToUpperInvariant(t[0]); else if (t.Length > 1 && t[0] == 'F') { int n; if (int.TryParse(t.Substring(1), out n)) key = (ushort)(111 + n); } }
+      return key == 0 ? (ushort)0 : ShortCut(key, sh);
+    }
     public static TMenuItem NewLine() { return new TMenuItem(null) { Caption = "-" }; }
   }
 }

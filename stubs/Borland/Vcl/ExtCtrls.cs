@@ -1,0 +1,200 @@
+// Stand-in for VCL.NET's ExtCtrls, Buttons, Spin and Grids units (Borland.Vcl.ExtCtrls, Borland.Vcl.Buttons,
+// Borland.Vcl.Samples.Spin, Borland.Vcl.Grids): TPanel, TImage, TShape, TBevel, TSplitter, TRadioGroup,
+// TTimer, TPaintBox, TSpeedButton, TBitBtn, TSpinEdit, TStringGrid, TDrawGrid. Plain: they keep their
+// properties, cells and items; a timer never ticks by itself (Timer() runs OnTimer); nothing is drawn.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Borland.Vcl.ExtCtrls { internal static class ExtCtrlsUnitMarker { } }
+namespace Borland.Vcl.Buttons { internal static class ButtonsUnitMarker { } }
+namespace Borland.Vcl.Samples.Spin { internal static class SpinUnitMarker { } }
+namespace Borland.Vcl.Grids { internal static class GridsUnitMarker { } }
+
+namespace Borland.Vcl
+{
+  public enum TShapeType { stRectangle, stSquare, stRoundRect, stRoundSquare, stEllipse, stCircle }
+  public enum TBevelShape { bsBox, bsFrame, bsTopLine, bsBottomLine, bsLeftLine, bsRightLine, bsSpacer }
+  public enum TBevelStyle { bsLowered, bsRaised }
+  public enum TResizeStyle { rsNone, rsLine, rsUpdate, rsPattern }
+  public enum TButtonLayout { blGlyphLeft, blGlyphRight, blGlyphTop, blGlyphBottom }
+  public enum TBitBtnKind { bkCustom, bkOK, bkCancel, bkHelp, bkYes, bkNo, bkClose, bkAbort, bkRetry, bkIgnore, bkAll }
+  public enum TButtonStyle { bsAutoDetect, bsWin31, bsNew }
+
+  public class TCustomPanel : TWinControl
+  {
+    public TCustomPanel(Component AOwner) : base(AOwner) { ControlStyle |= TControlStyle.csAcceptsControls; }
+    public TAlignment Alignment = TAlignment.taCenter; public TBorderStyle BorderStyle; public bool FullRepaint = true, Locked;
+    public TVerticalAlignment VerticalAlignment = TVerticalAlignment.taVerticalCenter;
+    TCanvas FCanvas; public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
+    protected internal virtual void Paint() { }
+  }
+  public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
+  public class TPanel : TCustomPanel { public TPanel(Component AOwner) : base(AOwner) { } }
+
+  public class TImage : TGraphicControl
+  {
+    readonly TPicture FPicture = new TPicture();
+    public TImage(Component AOwner) : base(AOwner) { }
+    public TPicture Picture { get { return FPicture; } set { FPicture.Assign(value); } }
+    public bool Stretch, Center, Proportional, IncrementalDisplay;
+    public new TCanvas Canvas { get { return FPicture.Bitmap.Canvas; } }
+  }
+
+  public class TShape : TGraphicControl
+  {
+    public TShape(Component AOwner) : base(AOwner) { }
+    public TShapeType Shape; public readonly TBrush Brush = new TBrush(); public readonly TPen Pen = new TPen();
+  }
+
+  public class TBevel : TGraphicControl
+  {
+    public TBevel(Component AOwner) : base(AOwner) { }
+    public TBevelShape Shape; public TBevelStyle Style;
+  }
+
+  public class TPaintBox : TGraphicControl
+  {
+    public TPaintBox(Component AOwner) : base(AOwner) { }
+    public TNotifyEvent OnPaint { get; set; }
+    protected internal override void Paint() { if (OnPaint != null) OnPaint(this); }
+  }
+
+  public class TSplitter : TGraphicControl
+  {
+    public TSplitter(Component AOwner) : base(AOwner) { Align = TAlign.alLeft; Width = 3; }
+    public int MinSize = 30; public bool AutoSnap = true, Beveled; public TResizeStyle ResizeStyle = TResizeStyle.rsPattern;
+    public TNotifyEvent OnMoved { get; set; }
+  }
+
+  /// <summary>A group of radio buttons: setting ItemIndex fires OnClick (as in VCL).</summary>
+  public class TCustomRadioGroup : TWinControl
+  {
+    int FItemIndex = -1;
+    public TCustomRadioGroup(Component AOwner) : base(AOwner) { }
+    public readonly TStrings Items = new TStringList();
+    public int Columns = 1;
+    public int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { if (value < -1 || value >= Items.Count) value = -1; if (FItemIndex != value) { FItemIndex = value; Click(); } } }
+  }
+  public class TRadioGroup : TCustomRadioGroup { public TRadioGroup(Component AOwner) : base(AOwner) { } }
+
+  /// <summary>A timer that keeps Enabled/Interval; it does not tick by itself: Timer() runs OnTimer once.</summary>
+  public class TTimer : TComponent
+  {
+    public TTimer(Component AOwner) : base(AOwner) { }
+    public bool Enabled = true; public int Interval = 1000;
+    public TNotifyEvent OnTimer { get; set; }
+    public void Timer() { if (Enabled && OnTimer != null) OnTimer(this); }
+  }
+
+  public class TSpeedButton : TGraphicControl
+  {
+    readonly TBitmap FGlyph = new TBitmap();
+    public TSpeedButton(Component AOwner) : base(AOwner) { }
+    public TBitmap Glyph { get { return FGlyph; } set { FGlyph.Assign(value); } }
+    public bool Down, Flat, AllowAllUp; public int GroupIndex, NumGlyphs = 1, Spacing = 4, Margin = -1;
+    public TButtonLayout Layout;
+    /// <summary>Grouped buttons toggle Down on a click, then OnClick runs.</summary>
+    protected internal override void Click() { if (GroupIndex != 0) Down = AllowAllUp ? !Down : true; base.Click(); }
+  }
+
+  public class TBitBtn : TButton
+  {
+    readonly TBitmap FGlyph = new TBitmap();
+    public TBitBtn(Component AOwner) : base(AOwner) { }
+    public TBitmap Glyph { get { return FGlyph; } set { FGlyph.Assign(value); } }
+    public TButtonLayout Layout; public int NumGlyphs = 1, Spacing = 4, Margin = -1; public TButtonStyle Style;
+    TBitBtnKind FKind;
+    public TBitBtnKind Kind { get { return FKind; } set { FKind = value; var mr = new[] { 0, 1, 2, 0, 6, 7, 0, 3, 4, 5, 8 }; if (value != TBitBtnKind.bkCustom) ModalResult = (TModalResult)mr[(int)value]; } }
+  }
+
+  /// <summary>A spin edit: Value is the text as a number; setting it fires OnChange through the text.</summary>
+  public class TSpinEdit : TCustomEdit
+  {
+    public TSpinEdit(Component AOwner) : base(AOwner) { Text = "0"; }
+    public int MinValue, MaxValue, Increment = 1; public bool EditorEnabled = true;
+    public int Value
+    {
+      get { int v; if (!int.TryParse(Text, out v)) v = MinValue; return MaxValue > MinValue || MaxValue != 0 ? Math.Max(MinValue, Math.Min(MaxValue, v)) : v; }
+      set { if (MaxValue > MinValue || MaxValue != 0) value = Math.Max(MinValue, Math.Min(MaxValue, value)); Text = value.ToString(); }
+    }
+  }
+  public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TNotifyEvent OnUpClick { get; set; } public TNotifyEvent OnDownClick { get; set; } }
+
+  [Flags] public enum TGridOptions { None = 0, goFixedVertLine = 1, goFixedHorzLine = 2, goVertLine = 4, goHorzLine = 8, goRangeSelect = 16, goDrawFocusSelected = 32, goRowSizing = 64, goColSizing = 128, goRowMoving = 256, goColMoving = 512, goEditing = 1024, goTabs = 2048, goRowSelect = 4096, goAlwaysShowEditor = 8192, goThumbTracking = 16384 }
+  public enum TGridOption { goFixedVertLine, goFixedHorzLine, goVertLine, goHorzLine, goRangeSelect, goDrawFocusSelected, goRowSizing, goColSizing, goRowMoving, goColMoving, goEditing, goTabs, goRowSelect, goAlwaysShowEditor, goThumbTracking }
+  [Flags] public enum TGridDrawState { None = 0, gdSelected = 1, gdFocused = 2, gdFixed = 4 }
+  public enum TGridState { gsNormal, gsSelecting, gsRowSizing, gsColSizing, gsRowMoving, gsColMoving }
+  public struct TGridRect { public int Left, Top, Right, Bottom; public TGridRect(int l, int t, int r, int b) { Left = l; Top = t; Right = r; Bottom = b; } }
+  public struct TGridCoord { public int X, Y; }
+  public delegate void TDrawCellEvent(object Sender, int ACol, int ARow, TRect Rect, TGridDrawState State);
+  public delegate void TSelectCellEvent(object Sender, int ACol, int ARow, ref bool CanSelect);
+  public delegate void TSetEditEvent(object Sender, int ACol, int ARow, string Value);
+  public delegate void TGetEditEvent(object Sender, int ACol, int ARow, ref string Value);
+  public delegate void TMovedEvent(object Sender, int FromIndex, int ToIndex);
+
+  /// <summary>A grid: sizes, widths and the current cell; moving Row/Col runs OnSelectCell like VCL.</summary>
+  public class TCustomGrid : TCustomControl
+  {
+    int FRowCount = 5, FColCount = 5, FRow, FCol;
+    readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
+    public TCustomGrid(Component AOwner) : base(AOwner) { }
+    public int DefaultColWidth = 64, DefaultRowHeight = 24, FixedRows = 1, FixedCols = 1, GridLineWidth = 1, TopRow = 1, LeftCol = 1;
+    public TGridOptions Options = TGridOptions.goFixedVertLine | TGridOptions.goFixedHorzLine | TGridOptions.goVertLine | TGridOptions.goHorzLine | TGridOptions.goRangeSelect;
+    public TColor FixedColor = TColor.clBtnFace; public bool DefaultDrawing = true, EditorMode;
+    public TScrollStyle ScrollBars = TScrollStyle.ssBoth; public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
+    public TGridState FGridState;
+    public TGridRect Selection;
+    public TDrawCellEvent OnDrawCell { get; set; }
+    public TSelectCellEvent OnSelectCell { get; set; }
+    public TSetEditEvent OnSetEditText { get; set; }
+    public TGetEditEvent OnGetEditText { get; set; }
+    public TMovedEvent OnColumnMoved { get; set; }
+    public TMovedEvent OnRowMoved { get; set; }
+    public TNotifyEvent OnTopLeftChanged { get; set; }
+    public virtual int RowCount { get { return FRowCount; } set { FRowCount = Math.Max(0, value); if (FRow >= FRowCount) FRow = Math.Max(0, FRowCount - 1); } }
+    public virtual int ColCount { get { return FColCount; } set { FColCount = Math.Max(0, value); if (FCol >= FColCount) FCol = Math.Max(0, FColCount - 1); } }
+    public int Row { get { return FRow; } set { MoveTo(FCol, value); } }
+    public int Col { get { return FCol; } set { MoveTo(value, FRow); } }
+    void MoveTo(int c, int r)
+    {
+      if (c == FCol && r == FRow) return;
+      if (!SelectCell(c, r)) return;
+      FCol = c; FRow = r; Selection = new TGridRect(c, r, c, r);
+    }
+    protected internal virtual bool SelectCell(int ACol, int ARow) { bool ok = true; if (OnSelectCell != null) OnSelectCell(this, ACol, ARow, ref ok); return ok; }
+    protected internal virtual void DrawCell(int ACol, int ARow, TRect ARect, TGridDrawState AState) { if (OnDrawCell != null) OnDrawCell(this, ACol, ARow, ARect, AState); }
+    public int get_ColWidths(int Index) { int w; return FColWidths.TryGetValue(Index, out w) ? w : DefaultColWidth; }
+    public void set_ColWidths(int Index, int Value) { FColWidths[Index] = Value; }
+    public int get_RowHeights(int Index) { int h; return FRowHeights.TryGetValue(Index, out h) ? h : DefaultRowHeight; }
+    public void set_RowHeights(int Index, int Value) { FRowHeights[Index] = Value; }
+    public int VisibleRowCount { get { int n = 0, y = 0; for (int r = FixedRows; r < FRowCount; r++) { y += get_RowHeights(r) + GridLineWidth; if (y > Height) break; n++; } return n; } }
+    public int VisibleColCount { get { int n = 0, x = 0; for (int c = FixedCols; c < FColCount; c++) { x += get_ColWidths(c) + GridLineWidth; if (x > Width) break; n++; } return n; } }
+    public TRect CellRect(int ACol, int ARow) { int x = 0, y = 0; for (int c = 0; c < ACol; c++) x += get_ColWidths(c) + GridLineWidth; for (int r = 0; r < ARow; r++) y += get_RowHeights(r) + GridLineWidth; return new TRect(x, y, x + get_ColWidths(ACol), y + get_RowHeights(ARow)); }
+    public void MouseToCell(int X, int Y, out int ACol, out int ARow)
+    {
+      ACol = -1; ARow = -1; int x = 0, y = 0;
+      for (int c = 0; c < FColCount; c++) { x += get_ColWidths(c) + GridLineWidth; if (X < x) { ACol = c; break; } }
+      for (int r = 0; r < FRowCount; r++) { y += get_RowHeights(r) + GridLineWidth; if (Y < y) { ARow = r; break; } }
+    }
+    public TGridCoord MouseCoord(int X, int Y) { int c, r; MouseToCell(X, Y, out c, out r); return new TGridCoord { X = c, Y = r }; }
+  }
+
+  public class TDrawGrid : TCustomGrid { public TDrawGrid(Component AOwner) : base(AOwner) { } }
+
+  /// <summary>A string grid: cells and their objects kept by column and row.</summary>
+  public class TStringGrid : TDrawGrid
+  {
+    readonly Dictionary<long, string> FCells = new Dictionary<long, string>(); readonly Dictionary<long, object> FObjects = new Dictionary<long, object>();
+    public TStringGrid(Component AOwner) : base(AOwner) { }
+    static long Key(int c, int r) { return ((long)c << 32) | (uint)r; }
+    public string get_Cells(int ACol, int ARow) { string s; return FCells.TryGetValue(Key(ACol, ARow), out s) ? s : ""; }
+    public void set_Cells(int ACol, int ARow, string Value) { FCells[Key(ACol, ARow)] = Value ?? ""; }
+    public object get_Objects(int ACol, int ARow) { object o; return FObjects.TryGetValue(Key(ACol, ARow), out o) ? o : null; }
+    public void set_Objects(int ACol, int ARow, object Value) { FObjects[Key(ACol, ARow)] = Value; }
+    public TStrings get_Rows(int Index) { var s = new TStringList(); for (int c = 0; c < ColCount; c++) s.Add(get_Cells(c, Index)); return s; }
+    public void set_Rows(int Index, TStrings Value) { for (int c = 0; c < ColCount; c++) set_Cells(c, Index, c < Value.Count ? Value[c] : ""); }
+    public TStrings get_Cols(int Index) { var s = new TStringList(); for (int r = 0; r < RowCount; r++) s.Add(get_Cells(Index, r)); return s; }
+    public void set_Cols(int Index, TStrings Value) { for (int r = 0; r < RowCount; r++) set_Cells(Index, r, r < Value.Count ? Value[r] : ""); }
+  }
+}

@@ -1,0 +1,55 @@
+// Stand-in for VCL.NET's unit classes (Borland.Vcl.Units.Messages, StdCtrls, ExtCtrls, ComCtrls, Buttons, Grids,
+// ImgList, ActnList, CheckLst, AppEvnts, Spin, ToolWin...): the routines and constants callers name, and the
+// types that unit initialisers pass to RunClassConstructor.
+using System;
+
+namespace Borland.Vcl.Units
+{
+  /// <summary>The Messages unit's message numbers.</summary>
+  public static class Messages
+  {
+    public const uint WM_USER = 0x400, WM_SIZE = 5, WM_SETFOCUS = 7, WM_KILLFOCUS = 8, WM_PAINT = 0xF, WM_ERASEBKGND = 0x14, WM_CANCELMODE = 0x1F,
+      WM_WINDOWPOSCHANGING = 0x46, WM_DISPLAYCHANGE = 0x7E, WM_GETDLGCODE = 0x87, WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102, WM_COMMAND = 0x111,
+      WM_HSCROLL = 0x114, WM_VSCROLL = 0x115, WM_MOUSEMOVE = 0x200, WM_LBUTTONDOWN = 0x201, WM_LBUTTONUP = 0x202, WM_LBUTTONDBLCLK = 0x203,
+      WM_RBUTTONDOWN = 0x204, WM_RBUTTONUP = 0x205, WM_MOUSEWHEEL = 0x20A, WM_ENTERSIZEMOVE = 0x231, WM_EXITSIZEMOVE = 0x232, WM_CUT = 0x300,
+      WM_COPY = 0x301, WM_PASTE = 0x302, WM_UNDO = 0x304, WM_THEMECHANGED = 0x31A, WM_MEASUREITEM = 0x2C, WM_NCLBUTTONUP = 0xA2,
+      EM_GETRECT = 0xB2, EM_SETRECTNP = 0xB4, EM_SETMARGINS = 0xD3, CB_SHOWDROPDOWN = 0x14F, CB_SETDROPPEDWIDTH = 0x160,
+      _CB_SHOWDROPDOWN = 0x14F, _CB_SETDROPPEDWIDTH = 0x160, CBN_SELENDOK = 9, CBN_SELENDCANCEL = 10,
+      CM_BASE = 0xB000, CM_DIALOGKEY = CM_BASE + 6, CM_DIALOGCHAR = CM_BASE + 7, CM_SHOWINGCHANGED = CM_BASE + 11, CM_EXIT = CM_BASE + 19,
+      CM_WANTSPECIALKEY = CM_BASE + 14, CM_DRAWFRAME = CM_BASE + 5,
+      CN_BASE = 0xBC00, CN_COMMAND = CN_BASE + WM_COMMAND, CN_KEYDOWN = CN_BASE + WM_KEYDOWN, CN_MEASUREITEM = CN_BASE + WM_MEASUREITEM;
+    public static TMessage UnwrapMessage(TMessage Msg) { return Msg; }
+  }
+
+  public static class StdCtrls { }
+  public static class ExtCtrls { }
+  public static class ComCtrls { }
+  public static class Buttons { }
+  public static class Grids { }
+  public static class ImgList { }
+  public static class CheckLst { }
+  public static class AppEvnts { }
+  public static class Spin { }
+  public static class ToolWin { }
+  public static class Themes { }
+  public static class ExtDlgs { }
+  public static class ExtActns { }
+  public static class TabNotBk { }
+  public static class ActnMenus { }
+  public static class ActnMan { }
+  public static class CategoryButtons { }
+  public static class XPActnCtrls { }
+  public static class Mask { }
+
+  /// <summary>The ActnList unit: action classes registered for the IDE (kept, nothing else).</summary>
+  public static class ActnList
+  {
+    public static void RegisterActions(string CategoryName, TBasicAction.__nfdebea2152116c89e6d8a893[] AClasses, object Resource) { }
+  }
+
+  /// <summary>The TypInfo unit's type data: the .NET type itself.</summary>
+  public static class TypInfo
+  {
+    public static Type GetTypeData(Type TypeInfo) { return TypeInfo; }
+  }
+}
