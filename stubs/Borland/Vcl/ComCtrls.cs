@@ -376,6 +376,7 @@ namespace Borland.Vcl
     public int ItemIndex { get { return Selected == null ? -1 : Selected.Index; } set { if (value < 0 || value >= FItems.Count) Selected = null; else Selected = FItems[value]; } }
     public int SelCount { get { return FSel.Count; } }
     public void ClearSelection() { foreach (var i in FSel.ToArray()) SetSelected(i, false); }
+    public void Clear() { FItems.Clear(); }
     public void SelectAll() { foreach (var i in FItems.FList) SetSelected(i, true); }
     public TListItem GetNextItem(TListItem StartItem, int Direction, TItemState States) { int s = StartItem == null ? 0 : StartItem.Index + 1; for (int k = s; k < FItems.Count; k++) if (States != TItemState.isSelected || FItems[k].Selected) return FItems[k]; return null; }
     public TListItem TopItem { get { return FItems.Count > 0 ? FItems[0] : null; } }

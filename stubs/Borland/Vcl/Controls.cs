@@ -55,6 +55,12 @@ namespace Borland.Vcl
   public delegate void TGetChildProc(Component Child);
 
   public class TDragObject { }
+  /// <summary>A tab position (Delphi's -1..32767 subrange); converts to and from int.</summary>
+  public struct TTabOrder { readonly int V; TTabOrder(int v) { V = v; } public static implicit operator TTabOrder(int v) { return new TTabOrder(v); } public static implicit operator int(TTabOrder t) { return t.V; } public override string ToString() { return V.ToString(); } }
+  /// <summary>Marks a string property as a caption / IME name (Delphi alias types).</summary>
+  [AttributeUsage(AttributeTargets.All)] public sealed class TCaptionAttribute : Attribute { }
+  [AttributeUsage(AttributeTargets.All)] public sealed class TImeNameAttribute : Attribute { }
+  public class TMargins : TPersistent { public int Left = 3, Top = 3, Right = 3, Bottom = 3; public TMargins(TControl Control) { } }
   public class TDragDockObject : TDragObject { }
 
   /// <summary>A Windows message; Perform and WndProc pass it along, nothing reacts to it.</summary>
@@ -135,7 +141,8 @@ namespace Borland.Vcl
     public TAnchors Anchors = TAnchors.akLeft | TAnchors.akTop;
     public TCursor Cursor, DragCursor = TCursor.crDrag;
     public TDragMode DragMode; public TDragKind DragKind;
-    public TBiDiMode BiDiMode;
+    public TBiDiMode BiDiMode; public bool ParentBiDiMode = true, AlignWithMargins;
+    TMargins FMargins; public TMargins Margins { get { return FMargins ?? (FMargins = new TMargins(this)); } }
     public TControlStyle ControlStyle;
     public TComponentState ComponentState;
     public int HelpContext; public string HelpKeyword = "";
@@ -219,7 +226,8 @@ namespace Borland.Vcl
     protected internal virtual void DestroyWnd() { }
     protected internal virtual void CreateParams(ref TCreateParams Params) { }
     public bool TabStop = true, DoubleBuffered, ParentBackground = true, ParentCtl3D = true, Ctl3D = true;
-    public int TabOrder, BorderWidth;
+    public TTabOrder TabOrder; public int BorderWidth;
+    public TImeMode ImeMode = TImeMode.imDontCare; public string ImeName = "";
     public TBevelCut BevelInner, BevelOuter = TBevelCut.bvRaised;
     public TBevelKind BevelKind; public TBevelEdges BevelEdges = TBevelEdges.beLeft | TBevelEdges.beTop | TBevelEdges.beRight | TBevelEdges.beBottom;
     public int BevelWidth = 1;

@@ -151,7 +151,8 @@ namespace Borland.Vcl
   public class TCustomComboBox : TCustomListControl
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
-    public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength; public bool DroppedDown, AutoComplete = true;
+    public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength, AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
+    protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }
     public TEditCharCase CharCase;
     public int SelStart, SelLength;
     public TNotifyEvent OnChange { get; set; }
