@@ -42,6 +42,8 @@ namespace Borland.Vcl
   public delegate void TLVCreateItemClassEvent(object Sender, ref Type ItemClass);
   public delegate void TUDClickEvent(object Sender, TUDBtnType Button);
   public delegate void TUDChangingEvent(object Sender, ref bool AllowChange);
+  [Flags] public enum TCustomDrawState { None = 0, cdsSelected = 1, cdsGrayed = 2, cdsDisabled = 4, cdsChecked = 8, cdsFocused = 16, cdsDefault = 32, cdsHot = 64, cdsMarked = 128, cdsIndeterminate = 256 }
+  public enum TCustomDrawStage { cdPrePaint, cdPostPaint, cdPreErase, cdPostErase }
   public enum TItemChange { ctText, ctImage, ctState }
 
   public class TTabSheet : TWinControl
@@ -493,6 +495,14 @@ namespace Borland.Vcl
     public int Min, Max = 10, Frequency = 1, LineSize = 1, PageSize = 2, SelStart, SelEnd; public TTrackBarOrientation Orientation;
     public TNotifyEvent OnChange { get; set; }
     public int Position { get { return FPosition; } set { value = Math.Max(Min, Math.Min(Max, value)); if (FPosition != value) { FPosition = value; if (OnChange != null) OnChange(this); } } }
+  }
+
+  public class TTabSet : TCustomControl
+  {
+    public TTabSet(Component AOwner) : base(AOwner) { }
+    public readonly TStrings Tabs = new TStringList();
+    public int TabIndex = -1; public TColor SelectedColor = TColor.clBtnFace, UnselectedColor = TColor.clWindow;
+    public TNotifyEvent OnChange { get; set; }
   }
 
   public class THeaderSection : TCollectionItem { public string Text = ""; public int Width = 50, MinWidth, MaxWidth = 10000, ImageIndex = -1; public TAlignment Alignment; public bool AllowClick = true, AutoSize; public int Left, Right; }

@@ -72,12 +72,30 @@ namespace Borland.Vcl
     public ushort CharCode { get { return (ushort)WParam.ToInt64(); } set { WParam = new IntPtr(value); } }
   }
   public class TWMNoParams : TMessage { }
+  public class TWMKey : TMessage { public int KeyData { get { return (int)LParam.ToInt64(); } } }
+  public class TWMKillFocus : TMessage { public IntPtr FocusedWnd { get { return WParam; } } }
+  public class TWMSetFocus : TMessage { public IntPtr FocusedWnd { get { return WParam; } } }
+  public class TWMCommand : TMessage { public ushort ItemID { get { return (ushort)WParam.ToInt64(); } } public ushort NotifyCode { get { return (ushort)(WParam.ToInt64() >> 16); } } public IntPtr Ctl { get { return LParam; } } }
+  public class TWMSize : TMessage { public int SizeType { get { return (int)WParam.ToInt64(); } } public ushort Width { get { return (ushort)LParam.ToInt64(); } } public ushort Height { get { return (ushort)(LParam.ToInt64() >> 16); } } }
+  public class TWMPaint : TMessage { public IntPtr DC { get { return WParam; } } }
+  public class TWMEraseBkgnd : TMessage { public IntPtr DC { get { return WParam; } } }
+  public class TWMMouse : TMessage { public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
+  public class TWMMeasureItem : TMessage { public IntPtr MeasureItemStruct { get { return LParam; } } }
+  public class TWMWindowPosMsg : TMessage { public IntPtr WindowPos { get { return LParam; } } }
+  public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, ref bool Handled);
+  /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
+  public struct TBevelWidth { readonly int V; TBevelWidth(int v) { V = v; } public static implicit operator TBevelWidth(int v) { return new TBevelWidth(v); } public static implicit operator int(TBevelWidth t) { return t.V; } }
+  public struct TBorderWidth { readonly int V; TBorderWidth(int v) { V = v; } public static implicit operator TBorderWidth(int v) { return new TBorderWidth(v); } public static implicit operator int(TBorderWidth t) { return t.V; } }
+  public struct TImageIndex { readonly int V; TImageIndex(int v) { V = v; } public static implicit operator TImageIndex(int v) { return new TImageIndex(v); } public static implicit operator int(TImageIndex t) { return t.V; } }
+  public class TDragControlObject : TDragObject { public TControl Control; public TDragControlObject(TControl AControl) { Control = AControl; } }
+  public class THintWindow : TCustomControl { public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
   public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; }
 
   public class TSizeConstraints : TPersistent
   {
     public int MinWidth, MinHeight, MaxWidth, MaxHeight;
     public TSizeConstraints(TControl Control) { }
+    public override void Assign(MarshalByRefObject Source) { var c = Source as TSizeConstraints; if (c != null) { MinWidth = c.MinWidth; MinHeight = c.MinHeight; MaxWidth = c.MaxWidth; MaxHeight = c.MaxHeight; } }
   }
 
   public class TControl : TComponent
@@ -148,7 +166,12 @@ namespace Borland.Vcl
     public int HelpContext; public string HelpKeyword = "";
     public TPopupMenu PopupMenu;
     TSizeConstraints FConstraints;
-    public TSizeConstraints Constraints { get { return FConstraints ?? (FConstraints = new TSizeConstraints(this)); } }
+    public TSizeConstraints Constraints { get { return FConstraints ?? (FConstraints = new TSizeConstraints(this)); } set { Constraints.Assign(value); } }
+    // The .dfm "stored" specifiers: every published property is stored.
+    public bool stored_Anchors() { return true; } public bool stored_Visible() { return true; } public bool stored_Enabled() { return true; }
+    public bool stored_Font() { return true; } public bool stored_ShowHint() { return true; } public bool stored_OnClick() { return true; }
+    public bool stored_Ctl3D() { return true; } public bool stored_Color() { return true; } public bool stored_BiDiMode() { return true; }
+    public bool stored_Caption() { return true; } public bool stored_Hint() { return true; } public bool stored_Transparent() { return true; }
     TBasicAction FAction;
     public TBasicAction Action { get { return FAction; } set { FAction = value; if (value is TAction a) { Caption = a.Caption; Enabled = a.Enabled; Visible = a.Visible; Hint = a.Hint; } } }
     public TNotifyEvent OnClick { get; set; }
@@ -168,6 +191,8 @@ namespace Borland.Vcl
     public TEndDragEvent OnEndDock { get; set; }
     public TContextPopupEvent OnContextPopup { get; set; }
     public TMouseWheelEvent OnMouseWheel { get; set; }
+    public TMouseWheelUpDownEvent OnMouseWheelDown { get; set; }
+    public TMouseWheelUpDownEvent OnMouseWheelUp { get; set; }
 
     /// <summary>Runs the action or the OnClick event, as a click on the control does.</summary>
     protected internal virtual void Click()

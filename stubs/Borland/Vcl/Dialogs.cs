@@ -42,7 +42,9 @@ namespace Borland.Vcl
     public int FilterIndex = 1;
     public TOpenOptions Options = TOpenOptions.ofHideReadOnly | TOpenOptions.ofEnableSizing;
     public TFileEditStyle FileEditStyle;
-    public readonly TStrings Files = new TStringList(), HistoryList = new TStringList();
+    public readonly TStrings Files = new TStringList();
+    readonly TStrings FHistoryList = new TStringList();
+    public TStrings HistoryList { get { return FHistoryList; } set { FHistoryList.Assign(value); } }
     public override bool Execute()
     {
       bool r = base.Execute();

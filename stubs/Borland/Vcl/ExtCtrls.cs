@@ -32,6 +32,43 @@ namespace Borland.Vcl
   public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
   public class TPanel : TCustomPanel { public TPanel(Component AOwner) : base(AOwner) { } }
 
+  public enum TSizeStyle { ssAbsolute, ssPercent, ssAuto }
+  public class TCellItem : TCollectionItem { public double Value; public TSizeStyle SizeStyle = TSizeStyle.ssPercent; }
+  public class TCellCollection : TCollection
+  {
+    readonly List<TCellItem> FList = new List<TCellItem>();
+    public int Count { get { return FList.Count; } }
+    public TCellItem Add() { var c = new TCellItem { Index = FList.Count }; FList.Add(c); return c; }
+    public TCellItem get_Items(int Index) { return FList[Index]; }
+    public void Delete(int Index) { FList.RemoveAt(Index); }
+    public void Clear() { FList.Clear(); }
+  }
+  public class TControlItem : TCollectionItem { public TControl Control; public int Column, Row, ColumnSpan = 1, RowSpan = 1; }
+  public class TControlCollection : TCollection
+  {
+    readonly List<TControlItem> FList = new List<TControlItem>(); readonly TGridPanel FPanel;
+    public TControlCollection(TGridPanel APanel) { FPanel = APanel; }
+    public int Count { get { return FList.Count; } }
+    public TControlItem get_Items(int Index) { return FList[Index]; }
+    /// <summary>Places the control in the next free cell (row by row) when Column/Row are -1.</summary>
+    public TControlItem AddControl(TControl AControl, int AColumn = -1, int ARow = -1)
+    {
+      int cols = Math.Max(1, FPanel.ColumnCollection.Count);
+      if (AColumn < 0 || ARow < 0) { AColumn = FList.Count % cols; ARow = FList.Count / cols; }
+      var i = new TControlItem { Control = AControl, Column = AColumn, Row = ARow, Index = FList.Count }; FList.Add(i);
+      AControl.Parent = FPanel; return i;
+    }
+    public void RemoveControl(TControl AControl) { FList.RemoveAll(i => i.Control == AControl); }
+    public void Clear() { FList.Clear(); }
+  }
+  /// <summary>A panel laid out in a grid of rows and columns (sizes kept, not applied).</summary>
+  public class TGridPanel : TCustomPanel
+  {
+    public TGridPanel(Component AOwner) : base(AOwner) { ControlCollection = new TControlCollection(this); }
+    public readonly TCellCollection ColumnCollection = new TCellCollection(), RowCollection = new TCellCollection();
+    public readonly TControlCollection ControlCollection;
+  }
+
   public class TImage : TGraphicControl
   {
     readonly TPicture FPicture = new TPicture();
@@ -72,7 +109,8 @@ namespace Borland.Vcl
   {
     int FItemIndex = -1;
     public TCustomRadioGroup(Component AOwner) : base(AOwner) { }
-    public readonly TStrings Items = new TStringList();
+    readonly TStrings FItems = new TStringList();
+    public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
     public int Columns = 1;
     public int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { if (value < -1 || value >= Items.Count) value = -1; if (FItemIndex != value) { FItemIndex = value; Click(); } } }
   }

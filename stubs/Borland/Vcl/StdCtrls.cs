@@ -101,6 +101,7 @@ namespace Borland.Vcl
     public TCustomCheckBox(Component AOwner) : base(AOwner) { }
     public bool AllowGrayed; public TAlignment Alignment = TAlignment.taRightJustify;
     public TCheckBoxState State { get { return FState; } set { if (FState != value) { FState = value; Click(); } } }
+    public bool stored_Checked() { return true; }
     public bool Checked { get { return FState == TCheckBoxState.cbChecked; } set { State = value ? TCheckBoxState.cbChecked : TCheckBoxState.cbUnchecked; } }
     /// <summary>A user's click: toggles the state (firing OnClick once).</summary>
     public void Toggle() { State = FState == TCheckBoxState.cbUnchecked ? TCheckBoxState.cbChecked : FState == TCheckBoxState.cbChecked && AllowGrayed ? TCheckBoxState.cbGrayed : TCheckBoxState.cbUnchecked; }
@@ -132,7 +133,8 @@ namespace Borland.Vcl
   public class TCustomListControl : TWinControl
   {
     public TCustomListControl(Component AOwner) : base(AOwner) { }
-    public readonly TStrings Items = new TStringList();
+    readonly TStrings FItems = new TStringList();
+    public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
     protected int FItemIndex = -1;
     public virtual int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { FItemIndex = value < Items.Count ? value : -1; } }
     public bool Sorted, MultiSelect;
@@ -201,6 +203,7 @@ namespace Borland.Vcl
     void Fit() { while (FState.Count < Items.Count) FState.Add(TCheckBoxState.cbUnchecked); while (FDisabled.Count < Items.Count) FDisabled.Add(false); }
     public TCheckBoxState get_State(int Index) { Fit(); return FState[Index]; }
     public void set_State(int Index, TCheckBoxState Value) { Fit(); FState[Index] = Value; }
+    public bool stored_Checked() { return true; }
     public bool get_Checked(int Index) { return get_State(Index) == TCheckBoxState.cbChecked; }
     public void set_Checked(int Index, bool Value) { set_State(Index, Value ? TCheckBoxState.cbChecked : TCheckBoxState.cbUnchecked); }
     public bool get_ItemEnabled(int Index) { Fit(); return !FDisabled[Index]; }

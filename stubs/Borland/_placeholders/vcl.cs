@@ -53,6 +53,8 @@ namespace Borland.Vcl
     public int IndexOfObject(object o) { return FObjects.IndexOf(o); }
     public string Text { get { return string.Concat(FList.ConvertAll(x => x + "\r\n")); } set { Clear(); foreach (var l in (value ?? "").Replace("\r\n", "\n").Split('\n')) Add(l); if (FList.Count > 0 && FList[FList.Count - 1] == "") Delete(FList.Count - 1); } }
     public void BeginUpdate() { } public void EndUpdate() { }
+    public string get_Strings(int i) { return FList[i]; }
+    public override void Assign(MarshalByRefObject Source) { var s = Source as TStrings; if (s == null || s == this) return; Clear(); for (int i = 0; i < s.Count; i++) AddObject(s.FList[i], s.FObjects[i]); }
   }
   public class TStringList : TStrings { }
   public class TCollectionItem : TPersistent { public int Index; }
