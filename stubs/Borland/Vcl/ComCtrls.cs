@@ -391,6 +391,7 @@ namespace Borland.Vcl
     }
     public TListItem FindData(int StartIndex, object Value, bool Inclusive, bool Wrap) { for (int k = Math.Max(0, Inclusive ? StartIndex : StartIndex + 1); k < FItems.Count; k++) if (Equals(FItems[k].Data, Value)) return FItems[k]; return null; }
     public TListItem GetItemAt(int X, int Y) { return null; }
+    public int StringWidth(string S) { return Canvas.TextWidth(S); }
     public void Scroll(int DX, int DY) { }
     public bool AlphaSort() { return CustomSort(null, 0); }
     /// <summary>Sorts the items with the comparison (or OnCompare, or by caption).</summary>
@@ -441,7 +442,7 @@ namespace Borland.Vcl
     public TToolBar(Component AOwner) : base(AOwner) { }
     public int ButtonHeight = 22, ButtonWidth = 23, Indent; public bool Flat = true, ShowCaptions, List, Wrapable = true, Transparent, EdgeInner;
     public TImageList Images, DisabledImages, HotImages;
-    public int ButtonCount { get { int n = 0; foreach (var c in Controls) if (c is TToolButton) n++; return n; } }
+    public int ButtonCount { get { int n = 0; foreach (var c in FControls) if (c is TToolButton) n++; return n; } }
   }
 
   public class TTextAttributes : TPersistent
@@ -475,7 +476,8 @@ namespace Borland.Vcl
     public TNotifyEvent OnChange { get; set; }
     public TNotifyEvent OnCloseUp { get; set; }
   }
-  public class TMonthCalendar : TWinControl { public TMonthCalendar(Component AOwner) : base(AOwner) { } public TDateTime Date, MinDate, MaxDate; public object CalColors; }
+  public class TMonthCalColors : TPersistent { public TColor BackColor = TColor.clWindow, TextColor = TColor.clWindowText, TitleBackColor = TColor.clActiveCaption, TitleTextColor = TColor.clWhite, MonthBackColor = TColor.clWhite, TrailingTextColor = TColor.clInactiveCaptionText; }
+  public class TMonthCalendar : TWinControl { public TMonthCalendar(Component AOwner) : base(AOwner) { } public TDateTime Date, MinDate, MaxDate; public readonly TMonthCalColors CalColors = new TMonthCalColors(); }
 
   public class TUpDown : TWinControl
   {

@@ -108,6 +108,7 @@ namespace Borland.Vcl
     }
     public static string ClassName(__na21253d601aa31a4612b438b AClass) { return AClass == null ? "" : Type.GetTypeFromHandle(FieldOf(AClass)).Name; }
     static RuntimeTypeHandle FieldOf(__na21253d601aa31a4612b438b c) { return (RuntimeTypeHandle)typeof(__na21253d601aa31a4612b438b).GetField("FInstanceTypeHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c); }
+    public string ClassName() { return GetType().Name; }
     public static Type ClassInfo(__na21253d601aa31a4612b438b AClass) { return Type.GetTypeFromHandle(FieldOf(AClass)); }
 
     public static readonly TApplication Application = new TApplication(null);
@@ -160,9 +161,8 @@ namespace Borland.Vcl
     public TCursor Cursor, DragCursor = TCursor.crDrag;
     public TDragMode DragMode; public TDragKind DragKind;
     public TBiDiMode BiDiMode; public bool ParentBiDiMode = true, AlignWithMargins;
-    TMargins FMargins; public TMargins Margins { get { return FMargins ?? (FMargins = new TMargins(this)); } }
+    TMargins FMargins; public TMargins Margins { get { return FMargins ?? (FMargins = new TMargins(this)); } set { var m = Margins; m.Left = value.Left; m.Top = value.Top; m.Right = value.Right; m.Bottom = value.Bottom; } }
     public TControlStyle ControlStyle;
-    public TComponentState ComponentState;
     public int HelpContext; public string HelpKeyword = "";
     public TPopupMenu PopupMenu;
     TSizeConstraints FConstraints;
@@ -237,7 +237,6 @@ namespace Borland.Vcl
     public TWinControl(Component AOwner) : base(AOwner) { }
     public int ControlCount { get { return FControls.Count; } }
     public TControl get_Controls(int Index) { return FControls[Index]; }
-    public TControl[] Controls { get { return FControls.ToArray(); } }
     public void InsertControl(TControl AControl) { AControl.Parent = this; }
     public void RemoveControl(TControl AControl) { if (AControl.Parent == this) AControl.Parent = null; }
     public bool ContainsControl(TControl Control) { for (var c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
@@ -274,6 +273,7 @@ namespace Borland.Vcl
     protected internal virtual void Select() { SetFocus(); }
     public virtual void PaintTo(IntPtr DC, int X, int Y) { }
     public virtual void MouseWheelHandler(ref TMessage Message) { }
+    public virtual void CMDialogKey(ref TWMKey Message) { }
     public override void Destroy() { foreach (var c in FControls.ToArray()) c.Parent = null; base.Destroy(); }
   }
 
@@ -290,6 +290,7 @@ namespace Borland.Vcl
   {
     TCanvas FCanvas;
     public TGraphicControl(Component AOwner) : base(AOwner) { }
+    public TGraphicControl() : this(null) { }
     public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
     protected internal virtual void Paint() { }
   }

@@ -157,7 +157,7 @@ namespace Borland.Vcl
       set { if (MaxValue > MinValue || MaxValue != 0) value = Math.Max(MinValue, Math.Min(MaxValue, value)); Text = value.ToString(); }
     }
   }
-  public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TNotifyEvent OnUpClick { get; set; } public TNotifyEvent OnDownClick { get; set; } }
+  public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TWinControl FocusControl; public TNotifyEvent OnUpClick { get; set; } public TNotifyEvent OnDownClick { get; set; } }
 
   [Flags] public enum TGridOptions { None = 0, goFixedVertLine = 1, goFixedHorzLine = 2, goVertLine = 4, goHorzLine = 8, goRangeSelect = 16, goDrawFocusSelected = 32, goRowSizing = 64, goColSizing = 128, goRowMoving = 256, goColMoving = 512, goEditing = 1024, goTabs = 2048, goRowSelect = 4096, goAlwaysShowEditor = 8192, goThumbTracking = 16384 }
   public enum TGridOption { goFixedVertLine, goFixedHorzLine, goVertLine, goHorzLine, goRangeSelect, goDrawFocusSelected, goRowSizing, goColSizing, goRowMoving, goColMoving, goEditing, goTabs, goRowSelect, goAlwaysShowEditor, goThumbTracking }

@@ -190,6 +190,7 @@ namespace Borland.Vcl
       public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
     }
     public TForm(Component AOwner) : base(AOwner) { }
+    public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
   }
 

@@ -123,7 +123,7 @@ namespace Borland.Vcl
         FChecked = value;
         if (value)
         {
-          if (Parent != null) foreach (var c in Parent.Controls) if (c != this && c is TRadioButton r) r.FChecked = false;
+          if (Parent != null) foreach (var c in Parent.FControls) if (c != this && c is TRadioButton r) r.FChecked = false;
           Click();
         }
       }
@@ -154,6 +154,7 @@ namespace Borland.Vcl
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
     public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength, AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
+    protected internal virtual void ComboWndProc(ref TMessage Message, IntPtr ComboWnd, IntPtr ComboProc) { }
     protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }
     public TEditCharCase CharCase;
     public int SelStart, SelLength;
