@@ -218,7 +218,8 @@ namespace Borland.Vcl
     public TGridCoord MouseCoord(int X, int Y) { int c, r; MouseToCell(X, Y, out c, out r); return new TGridCoord { X = c, Y = r }; }
   }
 
-  public class TDrawGrid : TCustomGrid { public TDrawGrid(Component AOwner) : base(AOwner) { } }
+  public class TCustomDrawGrid : TCustomGrid { public TCustomDrawGrid(Component AOwner) : base(AOwner) { } }
+  public class TDrawGrid : TCustomDrawGrid { public TDrawGrid(Component AOwner) : base(AOwner) { } }
 
   /// <summary>A string grid: cells and their objects kept by column and row.</summary>
   public class TStringGrid : TDrawGrid

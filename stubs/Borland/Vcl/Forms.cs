@@ -26,6 +26,14 @@ namespace Borland.Vcl
   public delegate void TMessageEvent(ref TMessage Msg, ref bool Handled);
   public delegate void TExceptionEvent(object Sender, Exception E);
 
+  /// <summary>A control field's layout (name and bounds) as the .dfm gave it; applied when the form creates the field.</summary>
+  [AttributeUsage(AttributeTargets.Field)]
+  public sealed class TFormControlAttribute : Attribute
+  {
+    public readonly string Name; public readonly int Left, Top, Width, Height;
+    public TFormControlAttribute(string AName, int ALeft, int ATop, int AWidth, int AHeight) { Name = AName; Left = ALeft; Top = ATop; Width = AWidth; Height = AHeight; }
+  }
+
   public class TControlScrollBar : TPersistent
   {
     public int Position, Range, Increment = 8, Size, Margin; public bool Visible = true, Tracking, Smooth;
@@ -54,7 +62,12 @@ namespace Borland.Vcl
           if (ctor == null) continue;
           var c = (TComponent)ctor.Invoke(new object[] { this });
           c.Name = f.Name;
-          if (c is TControl ctl) ctl.Parent = this;
+          if (c is TControl ctl)
+          {
+            ctl.Parent = this;
+            var at = (TFormControlAttribute)Attribute.GetCustomAttribute(f, typeof(TFormControlAttribute));
+            if (at != null) ctl.SetBounds(at.Left, at.Top, at.Width, at.Height);
+          }
           f.SetValue(this, c); made.Add(c);
         }
       foreach (var c in made) BindHandlers(c, c.Name);

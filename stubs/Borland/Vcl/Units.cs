@@ -3,6 +3,34 @@
 // types that unit initialisers pass to RunClassConstructor.
 using System;
 
+namespace Borland.Vcl
+{
+  public enum TThemedElement { teButton, teClock, teComboBox, teEdit, teExplorerBar, teHeader, teListView, teMenu, tePage, teProgress, teRebar, teScrollBar, teSpin, teStartPanel, teStatus, teTab, teTaskBand, teTaskBar, teToolBar, teToolTip, teTrackBar, teTrayNotify, teTreeview, teWindow }
+  public enum TThemedHeader { thHeaderDontCare, thHeaderRoot, thHeaderItemNormal, thHeaderItemHot, thHeaderItemPressed }
+  /// <summary>Theme services without themes: ThemesEnabled is false, drawing does nothing.</summary>
+  public class TThemeServices
+  {
+    public bool ThemesAvailable { get { return false; } }
+    public bool ThemesEnabled { get { return false; } }
+    public void DrawElement(IntPtr DC, object Details, TRect R) { }
+    public void DrawParentBackground(IntPtr Window, IntPtr Target, object Details, bool OnlyIfTransparent) { }
+    public void UpdateThemes() { }
+  }
+  /// <summary>Delphi's integer width subrange: converts to and from int.</summary>
+  public struct TWidth { readonly int V; TWidth(int v) { V = v; } public static implicit operator TWidth(int v) { return new TWidth(v); } public static implicit operator int(TWidth t) { return t.V; } }
+}
+namespace Borland.Vcl.Messages { internal static class MessagesUnitMarker { } }
+namespace Borland.Vcl.Stdctrls { internal static class StdctrlsUnitMarker2 { } }
+namespace Borland.Vcl.Extctrls { internal static class ExtctrlsUnitMarker2 { } }
+namespace Borland.Vcl.ImgList { internal static class ImgListUnitMarker { } }
+namespace Borland.Vcl.Imglist { internal static class ImglistUnitMarker2 { } }
+namespace Borland.Vcl.ToolWin { internal static class ToolWinUnitMarker { } }
+namespace Borland.Vcl.Toolwin { internal static class ToolwinUnitMarker2 { } }
+namespace Borland.Vcl.TabNotBk { internal static class TabNotBkUnitMarker { } }
+namespace Borland.Vcl.Themes { internal static class ThemesUnitMarker { } }
+namespace Borland.Vcl.AppEvnts { internal static class AppEvntsUnitMarker { } }
+namespace Borland.Vcl.Samples { internal static class SamplesUnitMarker { } }
+
 namespace Borland.Vcl.Units
 {
   /// <summary>The Messages unit's message numbers.</summary>
@@ -31,7 +59,12 @@ namespace Borland.Vcl.Units
   public static class AppEvnts { }
   public static class Spin { }
   public static class ToolWin { }
-  public static class Themes { }
+  /// <summary>The Themes unit: no theme library, so controls draw classic.</summary>
+  public static class Themes
+  {
+    public static bool ThemeLibraryAvailable = false, ThemeLibraryChecked = true;
+    public static readonly TThemeServices ThemeServices = new TThemeServices();
+  }
   public static class ExtDlgs { }
   public static class ExtActns { }
   public static class TabNotBk { }
@@ -53,3 +86,15 @@ namespace Borland.Vcl.Units
     public static Type GetTypeData(Type TypeInfo) { return TypeInfo; }
   }
 }
+// Namespaces that callers' using directives name for VCL units (the classes stay in Borland.Vcl).
+namespace Borland.Delphi.Dialogs { internal static class VclDialogsNsMarker { } }
+namespace Borland.Delphi.Printers { internal static class VclPrintersNsMarker { } }
+namespace Borland.Delphi.Controls { internal static class VclControlsNsMarker { } }
+namespace Borland.Delphi.StdCtrls { internal static class VclStdCtrlsNsMarker { } }
+namespace Borland.Delphi.ExtCtrls { internal static class VclExtCtrlsNsMarker { } }
+namespace Borland.Delphi.Messages { internal static class VclMessagesNsMarker { } }
+namespace Borland.Vcl.Controls.TaskDialog { internal static class VclTaskDialogNsMarker { } }
+namespace Borland.Vcl.FilCtrl { internal static class VclFilCtrlNsMarker { } }
+namespace Borland.Vcl.Design.VCLDesignEditors { internal static class VclDesignEditorsNsMarker { } }
+namespace Borland.Vcl.Design.MultilineStrEditor { internal static class VclMultilineStrEditorNsMarker { } }
+namespace Borland.Vcl.Design.ColnEdit { internal static class VclColnEditNsMarker { } }
