@@ -475,6 +475,8 @@ namespace Borland.Vcl
     public string Format = "";
     public TNotifyEvent OnChange { get; set; }
     public TNotifyEvent OnCloseUp { get; set; }
+    public TNotifyEvent OnDropDown { get; set; }
+    public Delegate OnUserInput { get; set; }
   }
   public class TMonthCalColors : TPersistent { public TColor BackColor = TColor.clWindow, TextColor = TColor.clWindowText, TitleBackColor = TColor.clActiveCaption, TitleTextColor = TColor.clWhite, MonthBackColor = TColor.clWhite, TrailingTextColor = TColor.clInactiveCaptionText; }
   public class TMonthCalendar : TWinControl { public TMonthCalendar(Component AOwner) : base(AOwner) { } public TDateTime Date, MinDate, MaxDate; public readonly TMonthCalColors CalColors = new TMonthCalColors(); }

@@ -37,7 +37,20 @@ namespace Borland.Vcl
   [Flags] public enum TShiftState { None = 0, ssShift = 1, ssAlt = 2, ssCtrl = 4, ssLeft = 8, ssRight = 16, ssMiddle = 32, ssDouble = 64 }
   [Flags] public enum TControlStyle { None = 0, csAcceptsControls = 1, csCaptureMouse = 2, csDesignInteractive = 4, csClickEvents = 8, csFramed = 16, csSetCaption = 32, csOpaque = 64, csDoubleClicks = 128, csFixedWidth = 256, csFixedHeight = 512, csNoDesignVisible = 1024, csReplicatable = 2048, csNoStdEvents = 4096, csDisplayDragImage = 8192, csReflector = 16384, csActionClient = 32768, csMenuEvents = 65536, csNeedsBorderPaint = 131072, csParentBackground = 262144 }
   [Flags] public enum TComponentState { None = 0, csLoading = 1, csReading = 2, csWriting = 4, csDestroying = 8, csDesigning = 16 }
-  public enum TModalResult { mrNone = 0, None = 0, mrOk = 1, mrOK = 1, MrOk = 1, OK = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10 }
+  /// <summary>A form's modal result: an integer (callers mix it with int and the Controls unit's mrXxx constants).</summary>
+  public struct TModalResult : IEquatable<TModalResult>
+  {
+    readonly int V; TModalResult(int v) { V = v; }
+    public static readonly TModalResult mrNone = 0, None = 0, mrOk = 1, mrOK = 1, MrOk = 1, OK = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
+    public static implicit operator TModalResult(int v) { return new TModalResult(v); }
+    public static implicit operator int(TModalResult m) { return m.V; }
+    public static bool operator ==(TModalResult a, TModalResult b) { return a.V == b.V; }
+    public static bool operator !=(TModalResult a, TModalResult b) { return a.V != b.V; }
+    public bool Equals(TModalResult o) { return V == o.V; }
+    public override bool Equals(object o) { return o is TModalResult m && m.V == V; }
+    public override int GetHashCode() { return V; }
+    public override string ToString() { return V.ToString(); }
+  }
   public enum TCursor : short { crDefault = 0, crNone = -1, crArrow = -2, crCross = -3, crIBeam = -4, crSize = -22, crSizeNESW = -6, crSizeNS = -7, crSizeNWSE = -8, crSizeWE = -9, crUpArrow = -10, crHourGlass = -11, crDrag = -12, crNoDrop = -13, crHSplit = -14, crVSplit = -15, crMultiDrag = -16, crSQLWait = -17, crNo = -18, crAppStart = -19, crHelp = -20, crHandPoint = -21, crSizeAll = -22 }
 
   public delegate void TKeyEvent(object Sender, ref ushort Key, TShiftState Shift);
@@ -53,6 +66,16 @@ namespace Borland.Vcl
   public delegate void TContextPopupEvent(object Sender, TPoint MousePos, ref bool Handled);
   public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
   public delegate void TGetChildProc(Component Child);
+  public enum TMouseActivate { maDefault, maActivate, maActivateAndEat, maNoActivate, maNoActivateAndEat }
+  public struct TAlignInfo { public TControl[] AlignList; public int ControlIndex; public TAlign Align; public int Scratch; }
+  public delegate bool TAlignInsertBeforeEvent(TWinControl Sender, TControl C1, TControl C2);
+  public delegate void TAlignPositionEvent(TWinControl Sender, TControl Control, ref int NewLeft, ref int NewTop, ref int NewWidth, ref int NewHeight, ref TRect AlignRect, TAlignInfo AlignInfo);
+  public delegate void TDockDropEvent(object Sender, TDragDockObject Source, int X, int Y);
+  public delegate void TDockOverEvent(object Sender, TDragDockObject Source, int X, int Y, TDragState State, ref bool Accept);
+  public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref TRect InfluenceRect, TPoint MousePos, ref bool CanDock);
+  public delegate void TUnDockEvent(object Sender, TControl Client, TWinControl NewTarget, ref bool Allow);
+  public delegate void TConstrainedResizeEvent(object Sender, ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight);
+  public delegate void TMouseActivateEvent(object Sender, TMouseButton Button, TShiftState Shift, int X, int Y, int HitTest, ref TMouseActivate MouseActivate);
 
   public class TDragObject { }
   /// <summary>A tab position (Delphi's -1..32767 subrange); converts to and from int.</summary>
@@ -86,6 +109,7 @@ namespace Borland.Vcl
   /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
   public struct TBevelWidth { readonly int V; TBevelWidth(int v) { V = v; } public static implicit operator TBevelWidth(int v) { return new TBevelWidth(v); } public static implicit operator int(TBevelWidth t) { return t.V; } }
   public struct TBorderWidth { readonly int V; TBorderWidth(int v) { V = v; } public static implicit operator TBorderWidth(int v) { return new TBorderWidth(v); } public static implicit operator int(TBorderWidth t) { return t.V; } }
+  [AttributeUsage(AttributeTargets.All)] public sealed class TImageIndexAttribute : Attribute { }
   public struct TImageIndex { readonly int V; TImageIndex(int v) { V = v; } public static implicit operator TImageIndex(int v) { return new TImageIndex(v); } public static implicit operator int(TImageIndex t) { return t.V; } }
   public class TDragControlObject : TDragObject { public TControl Control; public TDragControlObject(TControl AControl) { Control = AControl; } }
   public class THintWindow : TCustomControl { public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
@@ -177,7 +201,7 @@ namespace Borland.Vcl
     public TNotifyEvent OnClick { get; set; }
     public TNotifyEvent OnDblClick { get; set; }
     public TNotifyEvent OnResize { get; set; }
-    public TNotifyEvent OnCanResize { get; set; }
+    public TConstrainedResizeEvent OnConstrainedResize { get; set; }
     public TMouseEvent OnMouseDown { get; set; }
     public TMouseEvent OnMouseUp { get; set; }
     public TMouseMoveEvent OnMouseMove { get; set; }
@@ -217,6 +241,7 @@ namespace Borland.Vcl
     public virtual void Invalidate() { }
     public virtual void Update() { }
     public void BringToFront() { }
+    public virtual void InitiateAction() { }
     public void SendToBack() { }
     public void BeginDrag(bool Immediate, int Threshold = -1) { }
     public void EndDrag(bool Drop) { }
@@ -260,6 +285,13 @@ namespace Borland.Vcl
     public TKeyEvent OnKeyDown { get; set; }
     public TKeyEvent OnKeyUp { get; set; }
     public TKeyPressEvent OnKeyPress { get; set; }
+    public TAlignInsertBeforeEvent OnAlignInsertBefore { get; set; }
+    public TAlignPositionEvent OnAlignPosition { get; set; }
+    public TDockDropEvent OnDockDrop { get; set; }
+    public TDockOverEvent OnDockOver { get; set; }
+    public TGetSiteInfoEvent OnGetSiteInfo { get; set; }
+    public TUnDockEvent OnUnDock { get; set; }
+    public TMouseActivateEvent OnMouseActivate { get; set; }
     public virtual bool CanFocus() { for (TControl c = this; c != null; c = c.Parent) if (!c.Visible || !c.Enabled) return false; return true; }
     public virtual bool Focused() { var f = GetParentForm(this); return f != null && f.ActiveControl == this; }
     /// <summary>Makes this control the form's active control (entering fires OnEnter, the one left fires OnExit).</summary>
@@ -272,6 +304,7 @@ namespace Borland.Vcl
     protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
     protected internal virtual void Select() { SetFocus(); }
     public virtual void PaintTo(IntPtr DC, int X, int Y) { }
+    protected internal virtual void PaintWindow(IntPtr DC) { }
     public virtual void MouseWheelHandler(ref TMessage Message) { }
     public virtual void CMDialogKey(ref TWMKey Message) { }
     public override void Destroy() { foreach (var c in FControls.ToArray()) c.Parent = null; base.Destroy(); }
@@ -323,5 +356,6 @@ namespace Borland.Vcl.Units
     public static TMouse Mouse = new TMouse();
     public static TCustomForm GetParentForm(TControl Control) { return TWinControl.GetParentForm(Control); }
     public static TWinControl FindControl(IntPtr Handle) { return null; }
+    public static void __NamespaceInitializer__() { }
   }
 }

@@ -107,6 +107,7 @@ namespace Borland.Vcl.Units
   public static class Dialogs
   {
     /// <summary>Set by a test: given the message text, returns the modal result the user would give.</summary>
+    public static void __NamespaceInitializer__() { }
     public static Func<string, int> MessageHook;
     static readonly int[] BtnResults = { 6, 7, 1, 2, 3, 4, 5, 8, 9, 10, 0 };
     static readonly TMsgDlgBtn[] DefaultOrder = { TMsgDlgBtn.mbOK, TMsgDlgBtn.mbYes, TMsgDlgBtn.mbRetry, TMsgDlgBtn.mbAbort, TMsgDlgBtn.mbIgnore, TMsgDlgBtn.mbNo, TMsgDlgBtn.mbCancel, TMsgDlgBtn.mbAll, TMsgDlgBtn.mbYesToAll, TMsgDlgBtn.mbNoToAll };

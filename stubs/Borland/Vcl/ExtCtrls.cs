@@ -40,6 +40,7 @@ namespace Borland.Vcl
     public int Count { get { return FList.Count; } }
     public TCellItem Add() { var c = new TCellItem { Index = FList.Count }; FList.Add(c); return c; }
     public TCellItem get_Items(int Index) { return FList[Index]; }
+    public TCellItem this[int Index] { get { return FList[Index]; } }
     public void Delete(int Index) { FList.RemoveAt(Index); }
     public void Clear() { FList.Clear(); }
   }
@@ -50,6 +51,7 @@ namespace Borland.Vcl
     public TControlCollection(TGridPanel APanel) { FPanel = APanel; }
     public int Count { get { return FList.Count; } }
     public TControlItem get_Items(int Index) { return FList[Index]; }
+    public TControlItem this[int Index] { get { return FList[Index]; } }
     /// <summary>Places the control in the next free cell (row by row) when Column/Row are -1.</summary>
     public TControlItem AddControl(TControl AControl, int AColumn = -1, int ARow = -1)
     {
@@ -157,7 +159,10 @@ namespace Borland.Vcl
       set { if (MaxValue > MinValue || MaxValue != 0) value = Math.Max(MinValue, Math.Min(MaxValue, value)); Text = value.ToString(); }
     }
   }
-  public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TWinControl FocusControl; public TNotifyEvent OnUpClick { get; set; } public TNotifyEvent OnDownClick { get; set; } }
+  public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TWinControl FocusControl; TNotifyEvent FOnUpClick, FOnDownClick;
+    public TNotifyEvent get_OnUpClick() { return FOnUpClick; } public void set_OnUpClick(TNotifyEvent Value) { FOnUpClick = Value; }
+    public TNotifyEvent get_OnDownClick() { return FOnDownClick; } public void set_OnDownClick(TNotifyEvent Value) { FOnDownClick = Value; }
+    public void UpClick() { if (FOnUpClick != null) FOnUpClick(this); } public void DownClick() { if (FOnDownClick != null) FOnDownClick(this); } }
 
   [Flags] public enum TGridOptions { None = 0, goFixedVertLine = 1, goFixedHorzLine = 2, goVertLine = 4, goHorzLine = 8, goRangeSelect = 16, goDrawFocusSelected = 32, goRowSizing = 64, goColSizing = 128, goRowMoving = 256, goColMoving = 512, goEditing = 1024, goTabs = 2048, goRowSelect = 4096, goAlwaysShowEditor = 8192, goThumbTracking = 16384 }
   public enum TGridOption { goFixedVertLine, goFixedHorzLine, goVertLine, goHorzLine, goRangeSelect, goDrawFocusSelected, goRowSizing, goColSizing, goRowMoving, goColMoving, goEditing, goTabs, goRowSelect, goAlwaysShowEditor, goThumbTracking }

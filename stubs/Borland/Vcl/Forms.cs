@@ -335,6 +335,7 @@ namespace Borland.Vcl.Units
   {
     public static TApplication Application { get { return TControl.Application; } }
     public static TScreen Screen { get { return TControl.Screen; } }
+    public static void __NamespaceInitializer__() { }
     public static TCustomForm GetParentForm(TControl Control, bool TopForm = true) { return TWinControl.GetParentForm(Control); }
     public static bool IsAccel(ushort VK, string Str) { int i = (Str ?? "").IndexOf('&'); return i >= 0 && i + 1 < Str.Length && char.ToUpperInvariant(Str[i + 1]) == char.ToUpperInvariant((char)VK); }
     public static TPoint ControlToScreen(TControl C, TPoint P) { return C.ClientToScreen(P); }

@@ -157,7 +157,12 @@ namespace Borland.Vcl
     public IntPtr ReleaseHandle() { return IntPtr.Zero; }
   }
 
-  public class TMetafile : TGraphic { public bool Enhanced = true; }
+  public class TMetafile : TGraphic
+  {
+    public bool Enhanced = true; public int Inch = 96, MMWidth, MMHeight;
+    public IntPtr Handle = IntPtr.Zero;
+    public void SetSize(int AWidth, int AHeight) { Width = AWidth; Height = AHeight; }
+  }
 
   public class TPicture : TPersistent
   {
@@ -192,6 +197,7 @@ namespace Borland.Vcl.Units
       clDefault = TColor.clDefault, clAqua = TColor.clAqua, clLime = TColor.clLime, clPurple = TColor.clPurple, clTeal = TColor.clTeal, clOlive = TColor.clOlive,
       clFuchsia = TColor.clFuchsia, clCream = TColor.clCream, clMoneyGreen = TColor.clMoneyGreen, clSkyBlue = TColor.clSkyBlue;
     public const TCursor crHourGlass = TCursor.crHourGlass, crDefault = TCursor.crDefault;
+    public static void __NamespaceInitializer__() { }
     public static readonly TFont DefFontData = new TFont();
     static readonly int[] SysColors = { 0xC8D0D4, 0x984E00, 0x6A240A, 0x808080, 0xFFFFFF, 0xFFFFFF, 0, 0, 0, 0xFFFFFF, 0xC8D0D4, 0xC8D0D4, 0x808080, 0x6A240A, 0xFFFFFF, 0xC8D0D4, 0x808080, 0x808080, 0, 0xC8D0D4, 0xFFFFFF, 0x404040, 0xC8D0D4, 0, 0xE1FFFF, 0, 0x800000 };
     /// <summary>The RGB value of a colour; system colours take the classic Windows scheme.</summary>

@@ -12,6 +12,9 @@ namespace Borland.Vcl
 {
   public enum TPopupAlignment { paLeft, paRight, paCenter }
   public delegate void TActionEvent(TBasicAction Action, ref bool Handled);
+  public delegate void THintEvent(ref string HintStr, ref bool CanShow);
+  public enum THelpType { htKeyword, htContext }
+  public class TShortCutList : TStringList { }
   public delegate void TMenuChangeEvent(object Sender, TMenuItem Source, bool Rebuild);
 
   public class TMenuItem : TComponent
@@ -99,6 +102,9 @@ namespace Borland.Vcl
     public string Caption = "", Hint = "";
     public bool Enabled = true, Visible = true, Checked, AutoCheck, DisableIfNoHandler = true;
     public int ImageIndex = -1, GroupIndex, HelpContext; public ushort ShortCut;
+    public string HelpKeyword = ""; public THelpType HelpType = THelpType.htContext;
+    public readonly TShortCutList SecondaryShortCuts = new TShortCutList();
+    public THintEvent OnHint { get; set; }
     public override bool Execute() { if (!Enabled) return false; if (AutoCheck) Checked = !Checked; return base.Execute(); }
   }
 
@@ -124,6 +130,7 @@ namespace Borland.Vcl.Units
   /// <summary>The Menus unit's routines.</summary>
   public static class Menus
   {
+    public static void __NamespaceInitializer__() { }
     public static ushort ShortCut(ushort Key, TShiftState Shift)
     {
       int r = Key & 0xFF;

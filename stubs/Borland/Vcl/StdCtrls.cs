@@ -136,7 +136,8 @@ namespace Borland.Vcl
     readonly TStrings FItems = new TStringList();
     public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
     protected int FItemIndex = -1;
-    public virtual int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { FItemIndex = value < Items.Count ? value : -1; } }
+    public virtual int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { SetItemIndex(value); } }
+    protected internal virtual void SetItemIndex(int Value) { FItemIndex = Value < Items.Count ? Value : -1; }
     public bool Sorted, MultiSelect;
     public int ItemHeight = 13;
     TCanvas FCanvas; public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
@@ -165,8 +166,9 @@ namespace Borland.Vcl
     public override int ItemIndex
     {
       get { if (FItemIndex >= Items.Count || FItemIndex >= 0 && Items[FItemIndex] != base.GetText()) FItemIndex = Items.IndexOf(base.GetText()); return FItemIndex; }
-      set { FItemIndex = value >= 0 && value < Items.Count ? value : -1; base.SetText(FItemIndex >= 0 ? Items[FItemIndex] : ""); }
+      set { SetItemIndex(value); }
     }
+    protected internal override void SetItemIndex(int Value) { FItemIndex = Value >= 0 && Value < Items.Count ? Value : -1; base.SetText(FItemIndex >= 0 ? Items[FItemIndex] : ""); }
     protected internal override void SetText(string Value) { base.SetText(Value); if (Style == TComboBoxStyle.csDropDownList) FItemIndex = Items.IndexOf(Value); }
     protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
     public override void Clear() { base.Clear(); base.SetText(""); }

@@ -47,10 +47,12 @@ namespace Borland.Vcl.Units
       CM_WANTSPECIALKEY = CM_BASE + 14, CM_DRAWFRAME = CM_BASE + 5,
       CN_BASE = 0xBC00, CN_COMMAND = CN_BASE + WM_COMMAND, CN_KEYDOWN = CN_BASE + WM_KEYDOWN, CN_MEASUREITEM = CN_BASE + WM_MEASUREITEM;
     public static TMessage UnwrapMessage(TMessage Msg) { return Msg; }
+    public static IntPtr SendTextMessage(IntPtr Handle, uint Msg, int WParam, string LParam) { return IntPtr.Zero; }
+    public static void __NamespaceInitializer__() { }
   }
 
-  public static class StdCtrls { }
-  public static class ExtCtrls { }
+  public static class StdCtrls { public static void __NamespaceInitializer__() { } }
+  public static class ExtCtrls { public static void __NamespaceInitializer__() { } }
   public static class ComCtrls { }
   public static class Buttons { }
   public static class Grids { }
@@ -63,7 +65,8 @@ namespace Borland.Vcl.Units
   public static class Themes
   {
     public static bool ThemeLibraryAvailable = false, ThemeLibraryChecked = true;
-    public static readonly TThemeServices ThemeServices = new TThemeServices();
+    static readonly TThemeServices FThemeServices = new TThemeServices();
+    public static TThemeServices ThemeServices() { return FThemeServices; }
   }
   public static class ExtDlgs { }
   public static class ExtActns { }
@@ -84,6 +87,16 @@ namespace Borland.Vcl.Units
   public static class TypInfo
   {
     public static Type GetTypeData(Type TypeInfo) { return TypeInfo; }
+    /// <summary>The named public property of the instance's class (null when it has none).</summary>
+    public static System.Reflection.PropertyInfo GetPropInfo(object Instance, string PropName, object AKinds = null) { return Instance == null ? null : Instance.GetType().GetProperty(PropName) ?? (System.Reflection.PropertyInfo)null; }
+    /// <summary>Sets an ordinal property (int, bool, enum) or field by name.</summary>
+    public static void SetOrdProp(object Instance, string PropName, long Value)
+    {
+      var t = Instance.GetType(); var p = t.GetProperty(PropName); var f = p == null ? t.GetField(PropName) : null;
+      var type = p != null ? p.PropertyType : f.FieldType;
+      object v = type == typeof(bool) ? (object)(Value != 0) : type.IsEnum ? Enum.ToObject(type, Value) : Convert.ChangeType(Value, type);
+      if (p != null) p.SetValue(Instance, v, null); else f.SetValue(Instance, v);
+    }
   }
 }
 // Namespaces that callers' using directives name for VCL units (the classes stay in Borland.Vcl).
