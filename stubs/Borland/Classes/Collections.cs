@@ -21,6 +21,7 @@ namespace Borland.Vcl
     }
     TCollection FCollection;
     public TCollectionItem(TCollection Collection) { if (Collection != null) Collection.InsertItem(this); }
+    protected TCollectionItem() { }
     public TCollection Collection { get => FCollection; set { if (FCollection == value) return; FCollection?.RemoveItem(this); value?.InsertItem(this); } }
     internal void SetCollectionField(TCollection c) => FCollection = c;
     public int ID { get; internal set; }
@@ -38,6 +39,7 @@ namespace Borland.Vcl
     internal readonly List<TCollectionItem> FItems = new List<TCollectionItem>();
     readonly Type FItemType; readonly __na21253d601aa31a4612b438b FItemClass; int FNextID;
     protected internal int UpdateCount;
+    protected TCollection() : this(null) { }
     public TCollection(__na21253d601aa31a4612b438b ItemClass) { FItemClass = ItemClass; FItemType = ItemClass?.InstanceType ?? typeof(TCollectionItem); }
     public __na21253d601aa31a4612b438b ItemClass => FItemClass;
     public int Count => FItems.Count;

@@ -52,7 +52,7 @@ namespace Borland.Vcl
     public TTabSheet(Component AOwner) : base(AOwner) { }
     public bool TabVisible = true, Highlighted; public int ImageIndex = -1;
     public TPageControl PageControl { get { return FPageControl; } set { if (FPageControl == value) return; if (FPageControl != null) FPageControl.FPages.Remove(this); FPageControl = value; if (value != null) { value.FPages.Add(this); Parent = value; } } }
-    public int PageIndex { get { return FPageControl == null ? -1 : FPageControl.FPages.IndexOf(this); } set { var p = FPageControl; if (p == null) return; p.FPages.Remove(this); p.FPages.Insert(Math.Min(value, p.FPages.Count), this); } }
+    public int PageIndex { get { return FPageControl == null ? -1 : FPageControl.FPages.IndexOf(this); } set { var p = FPageControl; if (p == null) return; p.FPages.Remove(this); p.FPages.Insert(System.Math.Min(value, p.FPages.Count), this); } }
     public int TabIndex { get { if (!TabVisible || FPageControl == null) return -1; int n = 0; foreach (var s in FPageControl.FPages) { if (s == this) return n; if (s.TabVisible) n++; } return -1; } }
     public TNotifyEvent OnShow { get; set; }
     public TNotifyEvent OnHide { get; set; }
@@ -168,7 +168,7 @@ namespace Borland.Vcl
         n.FParent = rel == null ? null : rel.FParent; list = n.FParent != null ? n.FParent.FChildren : FRoots;
         at = mode == TNodeAttachMode.naAddFirst ? 0 : mode == TNodeAttachMode.naInsert && rel != null ? list.IndexOf(rel) : list.Count;
       }
-      list.Insert(Math.Max(0, at), n);
+      list.Insert(System.Math.Max(0, at), n);
       if (FOwner != null) FOwner.NodeInserted(n);
       return n;
     }
@@ -313,7 +313,7 @@ namespace Borland.Vcl
     public void Delete() { FOwner.Delete(Index); }
     public bool EditCaption() { return false; }
     public void Update() { }
-    public override void Assign(MarshalByRefObject Source) { var s = Source as TListItem; if (s == null) return; Caption = s.Caption; Data = s.Data; ImageIndex = s.ImageIndex; SubItems.Clear(); foreach (var x in s.SubItems.FList) SubItems.Add(x); }
+    public override void Assign(MarshalByRefObject Source) { var s = Source as TListItem; if (s == null) return; Caption = s.Caption; Data = s.Data; ImageIndex = s.ImageIndex; SubItems.Clear(); for (int i = 0; i < s.SubItems.Count; i++) SubItems.Add(s.SubItems.get_Strings(i)); }
   }
 
   public class TListItems : TPersistent
@@ -382,14 +382,14 @@ namespace Borland.Vcl
     public void SelectAll() { foreach (var i in FItems.FList) SetSelected(i, true); }
     public TListItem GetNextItem(TListItem StartItem, int Direction, TItemState States) { int s = StartItem == null ? 0 : StartItem.Index + 1; for (int k = s; k < FItems.Count; k++) if (States != TItemState.isSelected || FItems[k].Selected) return FItems[k]; return null; }
     public TListItem TopItem { get { return FItems.Count > 0 ? FItems[0] : null; } }
-    public int VisibleRowCount { get { return Math.Max(1, Height / 17); } }
+    public int VisibleRowCount { get { return System.Math.Max(1, Height / 17); } }
     public TListItem FindCaption(int StartIndex, string Value, bool Partial, bool Inclusive, bool Wrap)
     {
-      for (int k = Math.Max(0, Inclusive ? StartIndex : StartIndex + 1); k < FItems.Count; k++)
+      for (int k = System.Math.Max(0, Inclusive ? StartIndex : StartIndex + 1); k < FItems.Count; k++)
       { var c = FItems[k].Caption; if (Partial ? c.StartsWith(Value, StringComparison.CurrentCultureIgnoreCase) : string.Equals(c, Value, StringComparison.CurrentCultureIgnoreCase)) return FItems[k]; }
       return Wrap && StartIndex > 0 ? FindCaption(0, Value, Partial, true, false) : null;
     }
-    public TListItem FindData(int StartIndex, object Value, bool Inclusive, bool Wrap) { for (int k = Math.Max(0, Inclusive ? StartIndex : StartIndex + 1); k < FItems.Count; k++) if (Equals(FItems[k].Data, Value)) return FItems[k]; return null; }
+    public TListItem FindData(int StartIndex, object Value, bool Inclusive, bool Wrap) { for (int k = System.Math.Max(0, Inclusive ? StartIndex : StartIndex + 1); k < FItems.Count; k++) if (Equals(FItems[k].Data, Value)) return FItems[k]; return null; }
     public TListItem GetItemAt(int X, int Y) { return null; }
     public int StringWidth(string S) { return Canvas.TextWidth(S); }
     public void Scroll(int DX, int DY) { }
@@ -408,7 +408,7 @@ namespace Borland.Vcl
     int FPosition;
     public TProgressBar(Component AOwner) : base(AOwner) { }
     public int Min, Max = 100, Step = 10; public bool Smooth; public TProgressBarOrientation Orientation;
-    public int Position { get { return FPosition; } set { FPosition = Math.Max(Min, Math.Min(Max, value)); } }
+    public int Position { get { return FPosition; } set { FPosition = System.Math.Max(Min, System.Math.Min(Max, value)); } }
     public void StepIt() { FPosition += Step; if (FPosition > Max) FPosition = Min + (FPosition - Max); }
     public void StepBy(int Delta) { Position = FPosition + Delta; }
   }
@@ -461,7 +461,7 @@ namespace Borland.Vcl
     public readonly TParaAttributes Paragraph = new TParaAttributes();
     public bool PlainText, HideScrollBars = true;
     public TNotifyEvent OnSelectionChange { get; set; }
-    public int FindText(string SearchStr, int StartPos, int Length, int Options) { int i = Text.IndexOf(SearchStr ?? "", Math.Min(StartPos, Text.Length), StringComparison.CurrentCultureIgnoreCase); return i >= 0 && i + (SearchStr ?? "").Length <= StartPos + Length ? i : -1; }
+    public int FindText(string SearchStr, int StartPos, int Length, int Options) { int i = Text.IndexOf(SearchStr ?? "", System.Math.Min(StartPos, Text.Length), StringComparison.CurrentCultureIgnoreCase); return i >= 0 && i + (SearchStr ?? "").Length <= StartPos + Length ? i : -1; }
     public void Print(string Caption) { }
   }
   public class TRichEdit : TCustomRichEdit { public TRichEdit(Component AOwner) : base(AOwner) { } }
@@ -488,7 +488,7 @@ namespace Borland.Vcl
     public short Min, Max = 100, Increment = 1; public bool Wrap, ArrowKeys = true, Thousands = true;
     public TWinControl Associate; public TUDOrientation Orientation = TUDOrientation.udVertical;
     public TUDChangingEvent OnChanging { get; set; }
-    public short Position { get { return FPosition; } set { FPosition = (short)Math.Max(Min, Math.Min(Max, (int)value)); if (Associate != null) Associate.Text = FPosition.ToString(); } }
+    public short Position { get { return FPosition; } set { FPosition = (short)System.Math.Max(Min, System.Math.Min(Max, (int)value)); if (Associate != null) Associate.Text = FPosition.ToString(); } }
   }
 
   /// <summary>A track bar: changing Position fires OnChange (as in VCL).</summary>
@@ -498,7 +498,7 @@ namespace Borland.Vcl
     public TTrackBar(Component AOwner) : base(AOwner) { }
     public int Min, Max = 10, Frequency = 1, LineSize = 1, PageSize = 2, SelStart, SelEnd; public TTrackBarOrientation Orientation;
     public TNotifyEvent OnChange { get; set; }
-    public int Position { get { return FPosition; } set { value = Math.Max(Min, Math.Min(Max, value)); if (FPosition != value) { FPosition = value; if (OnChange != null) OnChange(this); } } }
+    public int Position { get { return FPosition; } set { value = System.Math.Max(Min, System.Math.Min(Max, value)); if (FPosition != value) { FPosition = value; if (OnChange != null) OnChange(this); } } }
   }
 
   public class TTabSet : TCustomControl

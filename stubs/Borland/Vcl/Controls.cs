@@ -34,9 +34,9 @@ namespace Borland.Vcl
   public enum TCheckBoxState { cbUnchecked, cbChecked, cbGrayed }
   public enum TImeMode { imDisable, imClose, imOpen, imDontCare }
   public enum TEditCharCase { ecNormal, ecUpperCase, ecLowerCase }
+  public interface IDesignerNotify { void Modified(); void Notification(System.ComponentModel.Component AnObject, TOperation Operation); }
   [Flags] public enum TShiftState { None = 0, ssShift = 1, ssAlt = 2, ssCtrl = 4, ssLeft = 8, ssRight = 16, ssMiddle = 32, ssDouble = 64 }
   [Flags] public enum TControlStyle { None = 0, csAcceptsControls = 1, csCaptureMouse = 2, csDesignInteractive = 4, csClickEvents = 8, csFramed = 16, csSetCaption = 32, csOpaque = 64, csDoubleClicks = 128, csFixedWidth = 256, csFixedHeight = 512, csNoDesignVisible = 1024, csReplicatable = 2048, csNoStdEvents = 4096, csDisplayDragImage = 8192, csReflector = 16384, csActionClient = 32768, csMenuEvents = 65536, csNeedsBorderPaint = 131072, csParentBackground = 262144 }
-  [Flags] public enum TComponentState { None = 0, csLoading = 1, csReading = 2, csWriting = 4, csDestroying = 8, csDesigning = 16 }
   /// <summary>A form's modal result: an integer (callers mix it with int and the Controls unit's mrXxx constants).</summary>
   public struct TModalResult : IEquatable<TModalResult>
   {
@@ -65,7 +65,6 @@ namespace Borland.Vcl
   public delegate void TStartDockEvent(object Sender, ref TDragDockObject DragObject);
   public delegate void TContextPopupEvent(object Sender, TPoint MousePos, ref bool Handled);
   public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
-  public delegate void TGetChildProc(Component Child);
   public enum TMouseActivate { maDefault, maActivate, maActivateAndEat, maNoActivate, maNoActivateAndEat }
   public struct TAlignInfo { public TControl[] AlignList; public int ControlIndex; public TAlign Align; public int Scratch; }
   public delegate bool TAlignInsertBeforeEvent(TWinControl Sender, TControl C1, TControl C2);
@@ -112,7 +111,7 @@ namespace Borland.Vcl
   [AttributeUsage(AttributeTargets.All)] public sealed class TImageIndexAttribute : Attribute { }
   public struct TImageIndex { readonly int V; TImageIndex(int v) { V = v; } public static implicit operator TImageIndex(int v) { return new TImageIndex(v); } public static implicit operator int(TImageIndex t) { return t.V; } }
   public class TDragControlObject : TDragObject { public TControl Control; public TDragControlObject(TControl AControl) { Control = AControl; } }
-  public class THintWindow : TCustomControl { public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
+  public class THintWindow : TCustomControl { public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, System.Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
   public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; }
 
   public class TSizeConstraints : TPersistent

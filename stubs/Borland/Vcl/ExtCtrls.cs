@@ -55,7 +55,7 @@ namespace Borland.Vcl
     /// <summary>Places the control in the next free cell (row by row) when Column/Row are -1.</summary>
     public TControlItem AddControl(TControl AControl, int AColumn = -1, int ARow = -1)
     {
-      int cols = Math.Max(1, FPanel.ColumnCollection.Count);
+      int cols = System.Math.Max(1, FPanel.ColumnCollection.Count);
       if (AColumn < 0 || ARow < 0) { AColumn = FList.Count % cols; ARow = FList.Count / cols; }
       var i = new TControlItem { Control = AControl, Column = AColumn, Row = ARow, Index = FList.Count }; FList.Add(i);
       AControl.Parent = FPanel; return i;
@@ -155,8 +155,8 @@ namespace Borland.Vcl
     public int MinValue, MaxValue, Increment = 1; public bool EditorEnabled = true;
     public int Value
     {
-      get { int v; if (!int.TryParse(Text, out v)) v = MinValue; return MaxValue > MinValue || MaxValue != 0 ? Math.Max(MinValue, Math.Min(MaxValue, v)) : v; }
-      set { if (MaxValue > MinValue || MaxValue != 0) value = Math.Max(MinValue, Math.Min(MaxValue, value)); Text = value.ToString(); }
+      get { int v; if (!int.TryParse(Text, out v)) v = MinValue; return MaxValue > MinValue || MaxValue != 0 ? System.Math.Max(MinValue, System.Math.Min(MaxValue, v)) : v; }
+      set { if (MaxValue > MinValue || MaxValue != 0) value = System.Math.Max(MinValue, System.Math.Min(MaxValue, value)); Text = value.ToString(); }
     }
   }
   public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TWinControl FocusControl; TNotifyEvent FOnUpClick, FOnDownClick;
@@ -195,8 +195,8 @@ namespace Borland.Vcl
     public TMovedEvent OnColumnMoved { get; set; }
     public TMovedEvent OnRowMoved { get; set; }
     public TNotifyEvent OnTopLeftChanged { get; set; }
-    public virtual int RowCount { get { return FRowCount; } set { FRowCount = Math.Max(0, value); if (FRow >= FRowCount) FRow = Math.Max(0, FRowCount - 1); } }
-    public virtual int ColCount { get { return FColCount; } set { FColCount = Math.Max(0, value); if (FCol >= FColCount) FCol = Math.Max(0, FColCount - 1); } }
+    public virtual int RowCount { get { return FRowCount; } set { FRowCount = System.Math.Max(0, value); if (FRow >= FRowCount) FRow = System.Math.Max(0, FRowCount - 1); } }
+    public virtual int ColCount { get { return FColCount; } set { FColCount = System.Math.Max(0, value); if (FCol >= FColCount) FCol = System.Math.Max(0, FColCount - 1); } }
     public int Row { get { return FRow; } set { MoveTo(FCol, value); } }
     public int Col { get { return FCol; } set { MoveTo(value, FRow); } }
     void MoveTo(int c, int r)

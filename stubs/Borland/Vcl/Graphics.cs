@@ -103,9 +103,9 @@ namespace Borland.Vcl
     public void TextRect(TRect Rect, int X, int Y, string Text) { }
     public void TextRect(ref TRect Rect, ref string Text, TTextFormat TextFormat) { }
     public int TextWidth(string Text) { return (Text ?? "").Length * CharWidth(); }
-    public int TextHeight(string Text) { return Math.Abs(Font.Height) + 2; }
+    public int TextHeight(string Text) { return System.Math.Abs(Font.Height) + 2; }
     public TSize TextExtent(string Text) { return new TSize(TextWidth(Text), TextHeight(Text)); }
-    int CharWidth() { return Math.Max(1, (Math.Abs(Font.Height) * 7 + 5) / 11); }
+    int CharWidth() { return System.Math.Max(1, (System.Math.Abs(Font.Height) * 7 + 5) / 11); }
     public void Draw(int X, int Y, TGraphic Graphic) { }
     public void StretchDraw(TRect Rect, TGraphic Graphic) { }
     public void CopyRect(TRect Dest, TCanvas Canvas, TRect Source) { }
@@ -141,7 +141,7 @@ namespace Borland.Vcl
     public void SetSize(int AWidth, int AHeight) { Width = AWidth; Height = AHeight; }
     public override void LoadFromStream(Stream Stream) { var m = new MemoryStream(); Stream.CopyTo(m); FData = m.ToArray(); ReadSize(); }
     public override void SaveToStream(Stream Stream) { Stream.Write(FData, 0, FData.Length); }
-    void ReadSize() { if (FData.Length >= 26 && FData[0] == 'B' && FData[1] == 'M') { Width = BitConverter.ToInt32(FData, 18); Height = Math.Abs(BitConverter.ToInt32(FData, 22)); } }
+    void ReadSize() { if (FData.Length >= 26 && FData[0] == 'B' && FData[1] == 'M') { Width = BitConverter.ToInt32(FData, 18); Height = System.Math.Abs(BitConverter.ToInt32(FData, 22)); } }
     public void LoadFromResourceName(IntPtr Instance, string ResName) { }
     public void LoadFromBitmap(System.Drawing.Bitmap Bitmap) { Width = Bitmap.Width; Height = Bitmap.Height; }
     public TColor GetPixel(int X, int Y) { return Canvas.get_Pixels(X, Y); }

@@ -41,12 +41,12 @@ namespace Borland.Vcl
     public TEditCharCase CharCase; public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
     public int SelStart, SelLength;
     public TNotifyEvent OnChange { get; set; }
-    protected internal override void TextChanged() { SelStart = Math.Min(SelStart, Text.Length); SelLength = 0; Change(); }
+    protected internal override void TextChanged() { SelStart = System.Math.Min(SelStart, Text.Length); SelLength = 0; Change(); }
     protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
     public string SelText
     {
-      get { int s = Math.Min(SelStart, Text.Length); return Text.Substring(s, Math.Min(SelLength, Text.Length - s)); }
-      set { var t = Text; int s = Math.Min(SelStart, t.Length), l = Math.Min(SelLength, t.Length - s); Text = t.Substring(0, s) + value + t.Substring(s + l); SelStart = s + (value ?? "").Length; }
+      get { int s = System.Math.Min(SelStart, Text.Length); return Text.Substring(s, System.Math.Min(SelLength, Text.Length - s)); }
+      set { var t = Text; int s = System.Math.Min(SelStart, t.Length), l = System.Math.Min(SelLength, t.Length - s); Text = t.Substring(0, s) + value + t.Substring(s + l); SelStart = s + (value ?? "").Length; }
     }
     public void SelectAll() { SelStart = 0; SelLength = Text.Length; }
     public void Clear() { Text = ""; }
@@ -189,7 +189,7 @@ namespace Borland.Vcl
     public void SelectAll() { if (MultiSelect) for (int i = 0; i < Items.Count; i++) FSelected.Add(i); }
     public void ClearSelection() { FSelected.Clear(); if (!MultiSelect) ItemIndex = -1; }
     public override void Clear() { base.Clear(); FSelected.Clear(); }
-    public int ItemAtPos(TPoint Pos, bool Existing) { int i = TopIndex + Pos.Y / Math.Max(1, ItemHeight); return i < Items.Count ? i : Existing ? -1 : Items.Count; }
+    public int ItemAtPos(TPoint Pos, bool Existing) { int i = TopIndex + Pos.Y / System.Math.Max(1, ItemHeight); return i < Items.Count ? i : Existing ? -1 : Items.Count; }
     public TRect ItemRect(int Index) { int y = (Index - TopIndex) * ItemHeight; return new TRect(0, y, Width, y + ItemHeight); }
   }
   public class TListBox : TCustomListBox { public TListBox(Component AOwner) : base(AOwner) { } }
@@ -226,7 +226,7 @@ namespace Borland.Vcl
     public TScrollBarKind Kind; public int Min, Max = 100, SmallChange = 1, LargeChange = 1, PageSize;
     public TNotifyEvent OnChange { get; set; }
     public TScrollEvent OnScroll { get; set; }
-    public int Position { get { return FPosition; } set { value = Math.Max(Min, Math.Min(Max, value)); if (FPosition != value) { FPosition = value; if (OnChange != null) OnChange(this); } } }
+    public int Position { get { return FPosition; } set { value = System.Math.Max(Min, System.Math.Min(Max, value)); if (FPosition != value) { FPosition = value; if (OnChange != null) OnChange(this); } } }
     public void SetParams(int APosition, int AMin, int AMax) { Min = AMin; Max = AMax; Position = APosition; }
   }
 }

@@ -1,20 +1,5 @@
-// placeholder, replaced at merge: the least of the vcl helper's names that core's callers (part 066) need.
-namespace Borland.Vcl
-{
-  public class TImage { }
-}
+// placeholder: the WinUtils unit class, which no stand-in owner has written yet.
 namespace Borland.Vcl.Units
 {
-  public static class Graphics { }
-  public static class Controls { }
-  public static class ExtCtrls { }
-}
-namespace Borland.Vcl
-{
-  public interface IDesignerNotify { }
-}
-namespace Borland.Vcl.Units
-{
-  public static class Messages { }
   public static class WinUtils { }
 }
