@@ -33,6 +33,12 @@ namespace Cyvevia.Engines.Delf.Base
 			public string NextToken() { return tokens[next++]; }
 		}
 
+		/// <summary>An ArrayList used as a stack (top at the end).</summary>
+		public class StackSupport
+		{
+			public static object Pop(ArrayList Stack) { object o = Stack[Stack.Count - 1]; Stack.RemoveAt(Stack.Count - 1); return o; }
+		}
+
 		/// <summary>Calendar fields numbered as in Java: 1 year, 2 month from 0, 5 day of month.</summary>
 		public class CalendarManager
 		{
@@ -50,4 +56,10 @@ namespace Cyvevia.Engines.Delf.Base
 			}
 		}
 	}
+}
+
+namespace Cyvevia.Engines.ReportCompiler
+{
+	/// <summary>014's name for the same helpers (its files name it Cyvevia.Engines.ReportCompiler.SupportClass).</summary>
+	public class SupportClass : Cyvevia.Engines.Delf.Base.SupportClass { }
 }
