@@ -1,5 +1,6 @@
 // CYVEVIALogUnit: the application's log. Written here from its callers: the program's log registers itself
 // with Init (ICyveviaLog) and Log hands each message to it; before that, messages go nowhere.
+// CYVEVIALogUnit: the older log call of the units; the program hands it its log (073: TMEPLog.Init(Log)).
 namespace CYVEVIALogUnit
 {
 	public interface ICyveviaLog
@@ -12,6 +13,14 @@ namespace CYVEVIALogUnit
 		static ICyveviaLog FLog;
 		public static void Init(ICyveviaLog aLog) { FLog = aLog; }
 		public static void Log(string Msg) { FLog?.CyveviaLogMsg(Msg); }
+
+		public static void Init(ICyveviaLog Log) { FLog = Log; }
+
+		/// <summary>Writes to the program's log, or to the trace when none is set.</summary>
+		public static void Log(string Msg)
+		{
+			if (FLog != null) FLog.CyveviaLogMsg(Msg); else System.Diagnostics.Trace.WriteLine(Msg);
+		}
 	}
 }
 
