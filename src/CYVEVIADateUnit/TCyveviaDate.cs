@@ -1,14 +1,3 @@
-// Product class of CYVEVIADateUnit that the first commit uses and does not declare: a date held as a
-// Delphi day number (days since 1899-12-30), 0 meaning no date.
-namespace CYVEVIADateUnit
-{
-    public class TCyveviaDate
-    {
-        public double DelphiDateFactor;
-        public bool IsValidDate() { return DelphiDateFactor >= 1; }
-        public void Assign(TCyveviaDate Source) { DelphiDateFactor = Source.DelphiDateFactor; }
-        public void Free() { }
-    }
 // CYVEVIADateUnit: the program's date (year, month, day; the Delphi day number as DelphiDateFactor), the date
 // rules (masks) that dates are shown and typed in, and the ISO 8601 text of dates in the XML files.
 // Masks name the digits: XXXX (or XX) the year, YY the month, ZZ the day.

@@ -1,5 +1,3 @@
-// CYVEVIALogUnit: the application's log. Written here from its callers: the program's log registers itself
-// with Init (ICyveviaLog) and Log hands each message to it; before that, messages go nowhere.
 // CYVEVIALogUnit: the older log call of the units; the program hands it its log (073: TMEPLog.Init(Log)).
 namespace CYVEVIALogUnit
 {
@@ -11,8 +9,6 @@ namespace CYVEVIALogUnit
 	public static class TMEPLog
 	{
 		static ICyveviaLog FLog;
-		public static void Init(ICyveviaLog aLog) { FLog = aLog; }
-		public static void Log(string Msg) { FLog?.CyveviaLogMsg(Msg); }
 
 		public static void Init(ICyveviaLog Log) { FLog = Log; }
 
