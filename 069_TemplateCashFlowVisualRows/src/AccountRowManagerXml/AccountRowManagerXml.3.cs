@@ -7,6 +7,7 @@ namespace AccountRowManagerXml
 	/// This is the interface-level contract for the id list. Add appends and Insert places an item
 	/// at a given position among the "id" items.
 	/// </summary>
+#if XML_INTERFACE_REPEAT // repeat of the interface in GrossMarginCompanyInfo.cs
 	[Borland.Delphi.TUnitNameAttribute("AccountRowManagerXml")]
 	public interface IXMLUsedCOAIdType : IXMLNodeCollection
 	{
@@ -19,6 +20,7 @@ namespace AccountRowManagerXml
 			/* in */ int Index, 
 			/* in */ string Id);
 	}
+#endif
 	
 	/// <summary>
 	/// A typed list of "id" elements. Each item is a text-only node, and the collection adds,
@@ -764,6 +766,7 @@ namespace AccountRowManagerXml
 	/// This is the interface-level contract for the caption list. Add appends and Insert places an
 	/// item at a given position among the captions.
 	/// </summary>
+#if XML_INTERFACE_REPEAT // repeat of the interface in GrossMarginCompanyInfo.cs
 	[Borland.Delphi.TUnitNameAttribute("AccountRowManagerXml")]
 	public interface IXMLUsedCOAType : IXMLNodeCollection
 	{
@@ -776,6 +779,7 @@ namespace AccountRowManagerXml
 			/* in */ int Index, 
 			/* in */ string Caption);
 	}
+#endif
 	
 	/// <summary>
 	/// A typed list of "caption" elements that works the same way as TXMLUsedCOAIdType but uses a

@@ -259,6 +259,7 @@ namespace RowAttributeUnit
 	[TUnitName("RowAttributeUnit")]
 	public delegate int TRowAttributeErrorNotifier(TAttributeError Sender, TRowAttributeErrorCommand Command, ref object Data);
 
+#if ROW_ATTRIBUTE_REPEAT // repeat of RowAttributeUnit.cs and RowAttributeUnit.2.cs
 	[TUnitName("RowAttributeUnit")]
 	public partial class TRowAttributeList : System.IDisposable
 	{
@@ -292,4 +293,5 @@ namespace RowAttributeUnit
 	internal class TUnknownRowAttribute : TCustomRowAttribute
     {
     }
+#endif
 }
