@@ -11,7 +11,6 @@ using RowAttributeUnit;
 using RowUnit;
 using SelectProcessesFormUnit;
 using WorkPageRowAttributeUnit;
-using WorkPageRows;
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;

@@ -3,11 +3,9 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using stdole;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
-using BOReferencedStrings;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Menus;
@@ -39,24 +37,7 @@ using CustomTemplateRows;
 
 using Borland.Vcl;
 
-using Units.System;
-using Units.Borland.Vcl.ComCtrls;
-using Units.Borland.Vcl.Menus;
-using Units.Borland.Vcl.TabNotBk;
-using Units.Borland.Vcl.Comctrls;
-using Units.Borland.Vcl.CheckLst;
-using Units.Borland.Vcl.Mask;
-using Units.Borland.Vcl.ImgList;
-using Units.Borland.Vcl.Controls;
-using Units.Borland.Vcl.SysUtils;
-using Units.AccountRowManagerTypes;
-using Units.RowAttributeUnit;
-using Units.RowAttributeFactoryUnit;
-using Units.CustomDataRows;
-using Units.EditProcessFormUnit;
 
-using Units.WorkpageRowAttributeStrings;
-using Units.CustomTemplateDataRowManagerStrings;
 
 namespace ProcessRowAttributeUnit
 {

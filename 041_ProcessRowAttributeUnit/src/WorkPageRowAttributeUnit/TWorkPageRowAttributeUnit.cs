@@ -4,11 +4,9 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using stdole;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
-using BOReferencedStrings;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Menus;
@@ -37,41 +35,13 @@ using CustomTemplateRows;
 using AccountRows;
 using CustomDataRows;
 using RowUnit;
-using UtilUnit;
-using DataRowManagerUnit;
-using ControlsViewContainerUnit;
 using EditWorkPagesFormUnit;
-using EditAuditReportFormUnit;
 using ProcessRowAttributeUnit;
 
 
 using Borland.Vcl;
 
-using Units.System;
-using Units.Borland.Vcl.ComCtrls;
-using Units.Borland.Vcl.Menus;
-using Units.Borland.Vcl.TabNotBk;
-using Units.Borland.Vcl.Comctrls;
-using Units.Borland.Vcl.CheckLst;
-using Units.Borland.Vcl.Mask;
-using Units.Borland.Vcl.ImgList;
-using Units.Borland.Vcl.Controls;
-using Units.Borland.Vcl.SysUtils;
-using Units.AccountRowManagerTypes;
-using Units.RowAttributeUnit;
-using Units.CustomDataRows;
-using Units.Borland.Vcl.Forms;
-using Units.UtilUnit;
 
-using Units.VisualEditorStrings;
-using Units.DataGridStrings;
-using Units.CalendarStrings;
-using Units.ViewDataGridDockFormStrings;
-using Units.AccountRowManagerStrings;
-using Units.CustomTemplateDataRowManagerStrings;
-using Units.FormatSettingsStrings;
-using Units.ProcessRowAttributeStrings;
-using Units.WorkpageRowAttributeStrings;
 
 namespace WorkPageRowAttributeUnit
 {

@@ -1,12 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using CurrencyManagerUnit;
 using AccountRowManagerTypes;
 using RowAttributeUnit;
 using RowUnit;
-using ApplicationTypesUnit;
 using StorageXmlIndexUnit;
-using SpreaMyDataFileUnit;
 
 namespace AccountRowIntervalUnit
 {

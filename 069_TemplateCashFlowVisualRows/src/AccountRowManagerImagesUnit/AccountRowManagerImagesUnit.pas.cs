@@ -2,10 +2,6 @@ using System;
 using Borland.Vcl;
 namespace AccountRowManagerImagesUnit
 {
-  using Classes;
-  using Windows;
-  using Messages;
-  using AccountRowManagerResourceImages;
 
   public partial class TAccountRowManagerImages
   {

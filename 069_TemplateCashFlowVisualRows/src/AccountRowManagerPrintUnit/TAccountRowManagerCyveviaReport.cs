@@ -9,10 +9,8 @@ namespace AccountRowManagerPrintUnit
 	using AccountVisualRows;
 	using FormatListUnit;
 	using CyveviaFormattingUnit;
-	using ReportRowObjectsUnit;
 	using ReportTypesUnit;
 	using CYVEVIADateUnit;
-	using DateRulesUnit;
 	using CashFlowVisualRows;
 	using AlreVia;
 	using NaNorteRen;

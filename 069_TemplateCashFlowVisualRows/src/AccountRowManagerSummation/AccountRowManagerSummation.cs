@@ -1,8 +1,6 @@
 namespace AccountRowManagerSummation
 {
     using System;
-    using CustomBase;
-    using ExceptionsUnit;
     using Borland.Delphi;
     using AccountRowManagerTypes;
     using CustomRuntimeVisualRows;

@@ -1,17 +1,11 @@
 namespace AccountRowManagerSummation
 {
-  using ApplicationLog;
-  using AccountTypes;
   using AccountRowManagerTypes;
   using AccountVisualRows;
-  using AccountRowManagerBoolUnit;
   using CustomRuntimeRows;
   using CustomRuntimeVisualRows;
   using CustomVisualRows;
-  using CompanyTypes;
-  using CompanyInterface;
   using RowAttributeUnit;
-  using SLQTUndoCommandQueueUnit;
 
   /// <summary>
   /// The Income Statement (inkomst) Summation outrow calculates the net profit/loss per year

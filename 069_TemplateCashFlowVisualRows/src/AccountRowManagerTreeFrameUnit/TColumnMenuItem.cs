@@ -1,11 +1,8 @@
 namespace AccountRowManagerTreeFrameUnit
 {
-    using CustomBase;
-    using ExceptionsUnit;
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using VisualRowUnit;
 
     /// <summary>
     /// Menu item that carries the column it stands for, so a click handler can read the column back

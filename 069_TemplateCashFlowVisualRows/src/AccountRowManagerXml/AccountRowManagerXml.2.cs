@@ -32,7 +32,7 @@ namespace AccountRowManagerXml
         /// identifier CreateHosted so Delphi callers can still bind to it.
         /// </summary>
         [Borland.Delphi.TIdentifier("CreateHosted")]
-        public TXMLVisualSettings(TXMLNode HostNode, [In] [DefaultParameterValue(default(TXMLNode.CreateHostedSignature))] TXMLNode.CreateHostedSignature Signature) : base(HostNode, Signature)
+        public TXMLVisualSettings(TXMLNode HostNode, [In] [DefaultParameterValue(default(TXMLNode.__n067d0dea821bcc8cf9e4e63a))] TXMLNode.__n067d0dea821bcc8cf9e4e63a Signature) : base(HostNode, Signature)
         {
         }
 
@@ -680,7 +680,7 @@ namespace AccountRowManagerXml
         /// TXMLVisualSettings.
         /// </summary>
         [Borland.Delphi.TIdentifier("CreateHosted")]
-        public TXMLAttributeSettings(TXMLNode HostNode, [In] [DefaultParameterValue(default(TXMLNode.CreateHostedSignature))] TXMLNode.CreateHostedSignature Signature) : base(HostNode, Signature)
+        public TXMLAttributeSettings(TXMLNode HostNode, [In] [DefaultParameterValue(default(TXMLNode.__n067d0dea821bcc8cf9e4e63a))] TXMLNode.__n067d0dea821bcc8cf9e4e63a Signature) : base(HostNode, Signature)
         {
         }
 

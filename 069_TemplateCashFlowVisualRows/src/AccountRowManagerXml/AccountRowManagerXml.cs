@@ -79,7 +79,7 @@ namespace AccountRowManagerXml{
         /// Called after creating, adding or changing the corresponding XML node, which is stored as <b>HostNode</b>.
         /// </summary>
         [TIdentifierAttribute("CreateHosted")]
-        public TXMLAccountIntervalsType(TXMLNode HostNode, [In, Optional] TXMLNode.TCreateHostedKind Kind)
+        public TXMLAccountIntervalsType(TXMLNode HostNode, [In, Optional] TXMLNode.__n067d0dea821bcc8cf9e4e63a Kind)
         : base(HostNode, Kind){
         }
         /// <summary>
@@ -795,7 +795,7 @@ namespace AccountRowManagerXml{
         /// Called after creating, adding or changing the corresponding XML node, which is stored as <b>HostNode</b>.
         /// </summary>
         [TIdentifierAttribute("CreateHosted")]
-        public TXMLAccountIntervalType(TXMLNode HostNode, [In, Optional] TXMLNode.TCreateHostedKind Kind)
+        public TXMLAccountIntervalType(TXMLNode HostNode, [In, Optional] TXMLNode.__n067d0dea821bcc8cf9e4e63a Kind)
         : base(HostNode, Kind){
         }
         /// <summary>

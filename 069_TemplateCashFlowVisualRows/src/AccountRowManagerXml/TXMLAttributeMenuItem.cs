@@ -4,7 +4,6 @@ namespace AccountRowManagerXml {
     using Borland.Delphi;
     using System;
     using Borland.Vcl;
-    using DataModelXml;
     using System.Runtime.InteropServices;
     
     

@@ -313,7 +313,7 @@ namespace AccountRowManagerXml {
         /// this overload.
         /// </summary>
         [TIdentifier("CreateHosted")]
-        public TXMLDataRowManagerType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(Borland.Vcl.TXMLNode.TCreateHostedMarker))] Borland.Vcl.TXMLNode.TCreateHostedMarker Marker) : 
+        public TXMLDataRowManagerType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a))] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Marker) : 
                 base(HostNode, Marker) {
         }
 

@@ -53,7 +53,7 @@ public class TXMLRowAttributesType : TXMLNodeCollection, IXMLRowAttributesType, 
   }
   public TXMLRowAttributesType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc) {}
   [Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-  public TXMLRowAttributesType(TXMLNode HostNode, [In, DefaultParameterValue(default(TXMLNode.@__Overload))] TXMLNode.@__Overload Program) : base(HostNode, Program) {}
+  public TXMLRowAttributesType(TXMLNode HostNode, [In, DefaultParameterValue(default(TXMLNode.__n067d0dea821bcc8cf9e4e63a))] TXMLNode.__n067d0dea821bcc8cf9e4e63a Program) : base(HostNode, Program) {}
   protected internal new int GetCount() {
     return base.GetCount();
   }

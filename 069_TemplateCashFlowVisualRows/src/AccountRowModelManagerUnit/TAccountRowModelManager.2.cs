@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using CurrencyManagerUnit;
 using RowUnit;
 using AccountRowIntervalUnit;
 

@@ -2,8 +2,6 @@ using Borland.Vcl;
 using DataModelTypes;
 using StorageTypes;
 using StorageXmlIndexUnit;
-using VisualRowModelTypes;
-using XMLHelper;
 namespace AccountRowModelManagerUnit {
 	/// <summary>
 	/// Storage read entry for the account row model manager; reading is left entirely to

@@ -1,7 +1,6 @@
 using Borland.Vcl;
 using StorageTypes;
 using StorageXmlIndexUnit;
-using XMLHelper;
 namespace AccountRows {
 	/// <summary>
 	/// Read entry for the old data row manager; its reading is left to the TStorageReadEntry base.

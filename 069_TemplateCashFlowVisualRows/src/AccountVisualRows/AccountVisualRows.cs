@@ -3,8 +3,6 @@ using CustomRuntimeVisualRows;
 using CustomVisualRows;
 using RowAccountUnit;
 using System.Runtime.InteropServices;
-using VisualClassesUnit;
-using VisualRowModelTypes;
 namespace AccountVisualRows {
 	public class TVisualRoundRow : TCustomVisualRow {
 		/// <summary>

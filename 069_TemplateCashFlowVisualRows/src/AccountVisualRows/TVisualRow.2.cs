@@ -3,13 +3,10 @@ using Borland.Delphi;
 using Borland.Vcl;
 using CustomRuntimeVisualRows;
 using AccountRowIntervalUnit;
-using CurrencyManagerUnit;
 using RowAttributeUnit;
 using AccountRows;
 using AccountRowManagerXml;
-using CustomRows;
 using RowUnit;
-using CustomAccounts;
 
 namespace AccountVisualRows
 {

@@ -1,19 +1,10 @@
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using CurrencyManagerUnit;
-using MvCustomizerEditorUnit;
-using RedistributionFormUnit;
-using RoundRowFormUnit;
-using RowAccountsListFormUnit;
-using RowAttributeFormUnit;
 using RowAttributeUnit;
-using RowCustomizerUnit;
 using RowExclusionAttributeFormUnit;
 using RowExclusionAttributeUnit;
-using RowProposalsUnit;
 using RowUnit;
-using AccountListFormUnit;
 
 namespace AccountVisualRows
 {

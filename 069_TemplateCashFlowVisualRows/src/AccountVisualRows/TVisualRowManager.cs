@@ -14,24 +14,18 @@ using Borland.Delphi.XML;
 using Borland.Vcl.Units;
 
 using CustomRuntimeVisualRows;
-using ApplicationErrorRows;
 using CustomVisualRows;
 using CustomDataRows;
 using ChooseRowZoneFormUnit;
 using AccountRowManagerTypes;
-using AddressManagerTypes;
 using RowUnit;
-using CalendarRows;
 using AccountRows;
-using DataModelConstsAndTypesUnit;
 using RowAccountUnit;
 using StorageTypes;
 using StorageXmlIndexUnit;
 using AccountRowModelManagerUnit;
-using StorageXmlHelperUnit;
 using AccountRowManagerStrings;
 using RegisterApplicationErrorUnit;
-using ErrorRows;
 
     [TUnitNameAttribute("AccountVisualRows")]
     public class TVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager, RegisterApplicationErrorUnit.IErrorSeeker {

@@ -1,14 +1,8 @@
 namespace CashFlowAddRowFormUnit {
-  using AccountRowManagerAssembly;
-  using ComCtrls;
   using CustomDataRows;
   using CustomRuntimeRows;
   using DataModelTypes;
-  using Msxmldom;
-  using Msxmlsax;
   using RowAttributeUnit;
-  using SysUtils;
-  using TemplateRowCatalogUnit;
   using System;
   using System.ComponentModel;
   using System.Runtime;

@@ -5,10 +5,6 @@ namespace CashFlowAddRowFormUnit
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using AccountRowManagerTypes;
-    using AddressListFormUnit;
-    using AdditionalInformationDialogUnit;
-    using AdditionalInformationInputRowManagerUnit;
-    using BaseExchangeRowGuiUnit;
     using Borland.Delphi;
     using Borland.Delphi.Classes;
     using Borland.Delphi.Data;
@@ -19,41 +15,16 @@ namespace CashFlowAddRowFormUnit
     using Borland.Delphi.Strings.anonymous_method_types;
     using Borland.Delphi.System;
     using Borland.Vcl;
-    using CashFlowRowManager;
-    using CashFlowRowManagerDefs;
     using CashFlowRows;
     using CashFlowVisualRows;
-    using CommonDataTypes;
-    using Contract;
-    using CorporationGui;
-    using CorporationUnit;
     using CustomDataRows;
-    using CustomRowManager;
     using CustomVisualRows;
-    using CustomVisualRowsAttributeList;
-    using DayListUnit;
-    using DesignInformationWindowUnit;
-    using EditBaseTemplateGuiUnit;
-    using IoIEventMgrInfra;
-    using IoIPropertyMgrInfra;
     using LabeledLine;
-    using MetaAttributes;
     using RowAccountUnit;
-    using RowActionGuiUnit;
-    using RowActionUnit;
     using RowAttributeUnit;
-    using RowManager;
     using RowUnit;
-    using RuntimeDataRowsEvents;
-    using SaldoListUnit;
-    using Signature;
-    using Storage;
     using TemplateCashFlowVisualRows;
     using TemplateCashFlowRows;
-    using VoucherRowManagerUnit;
-    using VoucherRows;
-    using VouchersUnit;
-    using Xml;
 
 
     [TUnitName("CashFlowAddRowFormUnit")]

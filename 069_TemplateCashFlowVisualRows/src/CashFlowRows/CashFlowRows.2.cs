@@ -3,8 +3,6 @@ using Borland.Delphi;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using System.ComponentModel;
-using ProxySystemUnit;
-using ReportGeneratorRows;
 using CashFlowRows.Units;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;

@@ -1,8 +1,4 @@
 namespace CashFlowRows {
-  using AccountRowManagerAssembly;
-  using DelfTypes;
-  using TemplateRowCatalogUnit;
-  using Types;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

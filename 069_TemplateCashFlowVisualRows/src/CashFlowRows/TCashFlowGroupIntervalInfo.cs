@@ -1,14 +1,6 @@
 namespace CashFlowRows {
   using AccountIntervalUnit;
-  using CashFlowGroupsUnit;
-  using CashFlowHandlingTypesUnit;
-  using HandlingByTaxkindUnit;
-  using IntervalInfoUnit;
   using StorageXmlIndexUnit;
-  using SysUtils;
-  using TaxkindLoaderUnit;
-  using Types;
-  using VarCmplx;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

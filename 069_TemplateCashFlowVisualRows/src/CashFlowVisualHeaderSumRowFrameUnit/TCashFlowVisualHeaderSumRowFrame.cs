@@ -3,7 +3,6 @@ namespace CashFlowVisualHeaderSumRowFrameUnit
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;
   using Borland.Vcl;
-  using VclTree;
   using Borland.Delphi;
   using System.Windows.Forms;
   using System.ComponentModel;

@@ -4,7 +4,6 @@ namespace CashFlowVisualManualEntryRowFrameUnit
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;
   using Borland.Vcl;
-  using VclTree;
   using Borland.Delphi;
   using System.Windows.Forms;
   using System.ComponentModel;

@@ -2,7 +2,6 @@ namespace CashFlowVisualRows {
   using CashFlowVisualRows;
   using CustomVisualRows;
   using RowAccountUnit;
-  using RuntimeVisualRows;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

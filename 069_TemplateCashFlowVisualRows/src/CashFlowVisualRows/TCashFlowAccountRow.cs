@@ -3,8 +3,6 @@ namespace CashFlowVisualRows
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using AccountRowManagerTypes;
-    using AccountsManagerApi;
-    using AdditionalInformationInputRowManagerUnit;
     using Borland.Delphi;
     using Borland.Delphi.Classes;
     using Borland.Delphi.Data;
@@ -14,35 +12,13 @@ namespace CashFlowVisualRows
     using Borland.Delphi.Strings;
     using Borland.Delphi.Strings.anonymous_method_types;
     using Borland.Delphi.System;
-    using CashFlowRowManager;
-    using CashFlowRowManagerDefs;
     using CashFlowRows;
-    using CommonDataTypes;
-    using Contract;
-    using CorporationUnit;
     using CustomDataRows;
-    using CustomRowManager;
     using CustomRuntimeVisualRows;
     using CustomVisualRows;
-    using CustomVisualRowsAttributeList;
-    using DataBaseAccess;
-    using DayListUnit;
-    using IoIEventMgrInfra;
-    using IoIPropertyMgrInfra;
-    using MetaAttributes;
     using RowAccountUnit;
-    using RowActionUnit;
     using RowAttributeUnit;
-    using RowManager;
     using RowUnit;
-    using RuntimeDataRowsEvents;
-    using SaldoListUnit;
-    using Signature;
-    using Storage;
-    using VoucherRowManagerUnit;
-    using VoucherRows;
-    using VouchersUnit;
-    using Xml;
 
 
     /// <summary>

@@ -1,21 +1,8 @@
 namespace CashFlowVisualRows {
-  using CashFlowGroupsUnit;
-  using CashFlowHandlingTypesUnit;
   using CustomVisualRows;
   using DataModelTypes;
-  using ExcelExport;
-  using GlobalDefAreas;
-  using HandlingByTaxkindUnit;
   using MainAccountListUnit;
-  using MFormulaEvaluate;
-  using MvControls_1_0_R_Assembly;
-  using ParamDataTypes;
-  using Qalculate;
-  using RowInterfaces;
   using RowUnit;
-  using RuntimeVisualRows;
-  using StorageInterfaces;
-  using TemplateManagementIntf;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

@@ -1,24 +1,10 @@
 namespace CashFlowVisualRows {
-  using AccountRowManagerAssembly;
-  using CashFlowCalculation;
-  using CashFlowGroupsUnit;
-  using CashFlowHandlingTypesUnit;
-  using CashFlowResetPageFormUnit;
   using CashFlowRows;
   using DataModelTypes;
-  using ExcelExport;
-  using GlobalDefAreas;
-  using HandlingByTaxkindUnit;
   using MainAccountListUnit;
-  using MFormulaEvaluate;
-  using MvControls_1_0_R_Assembly;
-  using ParamDataTypes;
-  using Qalculate;
   using RowUnit;
-  using RuntimeVisualRows;
   using StorageTypes;
   using StorageXmlIndexUnit;
-  using TemplateManagementIntf;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

@@ -7,7 +7,6 @@ using StorageTypes;
 using StorageXmlIndexUnit;
 using System.Collections.TGenericCollection;
 using System.Runtime.InteropServices;
-using TemplateDataRows;
 namespace ConsolidatedVisualRows {
 	public class TConsolidatedVisualRowManager : TCustomRuntimeVisualRowManager {
 		/// <summary>

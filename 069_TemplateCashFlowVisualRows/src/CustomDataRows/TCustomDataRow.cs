@@ -8,7 +8,6 @@ using Borland.Vcl.Units;
 using AccountRowManagerTypes;
 using RowAttributeUnit;
 using AccountRowManagerXml;
-using ReportManagerConst;
 using CustomDataRows.Units;
 
 namespace CustomDataRows

@@ -1,13 +1,10 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using TPProjectFormUnit;
 using RowUnit;
 using AccountRowIntervalUnit;
-using CurrencyManagerUnit;
 using RowAttributeUnit;
 using AccountRowManagerXml;
-using CustomRows;
 
 namespace CustomRuntimeVisualRows
 {

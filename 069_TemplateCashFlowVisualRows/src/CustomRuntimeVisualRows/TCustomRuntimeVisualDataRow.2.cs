@@ -1,20 +1,12 @@
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using MvCustomEditModuleUnit;
 using RowUnit;
 using AccountRowIntervalUnit;
-using CurrencyManagerUnit;
 using RowAttributeUnit;
 using StorageXmlIndexUnit;
-using RowEventTableUnit;
-using CustomRows;
-using RowInputTestFormUnit;
-using SelectRowInputFilesFormUnit;
 using CustomDataRows;
 using CustomVisualRows;
-using MvCustomEditFormUnit;
-using MvCustomEditorUnit;
 
 namespace CustomRuntimeVisualRows
 {

@@ -2,14 +2,11 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl;
 using CustomRuntimeVisualRows;
-using CurrencyManagerUnit;
-using RoundRowFormUnit;
 using RowAttributeUnit;
 using RowUnit;
 using AccountRowIntervalUnit;
 using AccountRowManagerXml;
 using AccountRows;
-using CustomRows;
 
 namespace CustomRuntimeVisualRows
 {

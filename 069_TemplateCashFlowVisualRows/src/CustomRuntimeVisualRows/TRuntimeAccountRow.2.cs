@@ -1,14 +1,8 @@
 namespace CustomRuntimeVisualRows {
-  using AccountsLoaderUnit;
-  using AccountTemplateAttributeUnit;
   using CustomVisualRows;
-  using InfoFormUnit;
-  using MAccounts;
   using MainAccountListUnit;
-  using MvControls_1_0_R_Assembly;
   using RowAccountUnit;
   using RowUnit;
-  using Types;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

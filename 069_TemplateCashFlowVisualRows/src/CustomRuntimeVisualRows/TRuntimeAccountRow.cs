@@ -9,23 +9,10 @@ namespace CustomRuntimeVisualRows
     using Borland.Delphi.Retrieved;
     using Borland.Delphi.Strings;
     using Borland.Delphi.System;
-    using CashFlowRowManager;
-    using CashFlowRowManagerDefs;
-    using CommonDataTypes;
     using CustomDataRows;
-    using CustomRowManager;
     using CustomVisualRows;
-    using CustomVisualRowsAttributeList;
-    using DayListUnit;
-    using IoIEventMgrInfra;
     using RowAccountUnit;
-    using RowActionUnit;
     using RowAttributeUnit;
-    using RowManager;
-    using RuntimeDataRowsEvents;
-    using SaldoListUnit;
-    using Signature;
-    using Storage;
 
 
     /// <summary>

@@ -2,16 +2,11 @@ using AccountVisualRows;
 using AccountRowManagerTypes;
 namespace CustomTemplateVisualRows
 {
-  using Classes;
-  using CompanyTypes;
   using CustomDataRows;
   using CustomRuntimeRows;
   using CustomTemplateRows;
-  using CustomVisualDataRows;
   using CustomVisualRows;
-  using Graphics;
   using RowAttributeUnit;
-  using VisualCommandUnit;
 
   /// <summary>
   /// An abstract base class shared by the template visual row managers. The cash flow and account

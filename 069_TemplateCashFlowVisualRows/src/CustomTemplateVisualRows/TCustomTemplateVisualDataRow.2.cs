@@ -1,13 +1,8 @@
 namespace CustomTemplateVisualRows {
-  using BaseRowInterfaces;
   using CustomDataRows;
   using CustomVisualRows;
   using DataModelTypes;
-  using FormulaRowManagerUnit;
-  using GlobalDefAreas;
-  using RowInterfaces;
   using RowUnit;
-  using StorageInterfaces;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

@@ -3,8 +3,6 @@ namespace CustomTemplateVisualRows
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using AccountRowManagerTypes;
-    using AccountsManagerApi;
-    using AdditionalInformationInputRowManagerUnit;
     using Borland.Delphi;
     using Borland.Delphi.Classes;
     using Borland.Delphi.Data;
@@ -13,32 +11,11 @@ namespace CustomTemplateVisualRows
     using Borland.Delphi.Retrieved;
     using Borland.Delphi.Strings;
     using Borland.Delphi.Strings.anonymous_method_types;
-    using CashFlowRowManager;
-    using CashFlowRowManagerDefs;
-    using CommonDataTypes;
-    using Contract;
-    using CorporationUnit;
     using CustomDataRows;
-    using CustomRowManager;
     using CustomVisualRows;
-    using CustomVisualRowsAttributeList;
-    using DayListUnit;
-    using IoIEventMgrInfra;
-    using IoIPropertyMgrInfra;
-    using MetaAttributes;
     using RowAccountUnit;
-    using RowActionUnit;
     using RowAttributeUnit;
-    using RowManager;
     using RowUnit;
-    using RuntimeDataRowsEvents;
-    using SaldoListUnit;
-    using Signature;
-    using Storage;
-    using VoucherRowManagerUnit;
-    using VoucherRows;
-    using VouchersUnit;
-    using Xml;
 
 
     /// <summary>

@@ -3,12 +3,10 @@ using Borland.Delphi;
 using Borland.Vcl;
 using RowUnit;
 using AccountRowIntervalUnit;
-using CurrencyManagerUnit;
 using RowAttributeUnit;
 using AccountRowManagerXml;
 using AccountRowModelManagerUnit;
 using CustomDataRows;
-using CustomRows;
 
 namespace CustomVisualRows
 {

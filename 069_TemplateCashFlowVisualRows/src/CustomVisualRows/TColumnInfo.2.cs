@@ -1,5 +1,4 @@
 namespace CustomVisualRows {
-  using RuntimeVisualRows;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

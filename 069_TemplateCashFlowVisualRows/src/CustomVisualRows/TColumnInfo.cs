@@ -6,8 +6,6 @@ namespace CustomVisualRows
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using AccountRowManagerTypes;
-    using AccountsManagerApi;
-    using AdditionalInformationInputRowManagerUnit;
     using Borland.Delphi;
     using Borland.Delphi.Classes;
     using Borland.Delphi.Data;
@@ -17,34 +15,11 @@ namespace CustomVisualRows
     using Borland.Delphi.Strings;
     using Borland.Delphi.Strings.anonymous_method_types;
     using Borland.Delphi.System;
-    using CashFlowRowManager;
-    using CashFlowRowManagerDefs;
-    using CommonDataTypes;
-    using Contract;
-    using CorporationUnit;
     using CustomDataRows;
-    using CustomRowManager;
     using CustomRuntimeVisualRows;
-    using CustomVisualRowsAttributeList;
-    using DataBaseAccess;
-    using DayListUnit;
-    using IoIEventMgrInfra;
-    using IoIPropertyMgrInfra;
-    using MetaAttributes;
     using RowAccountUnit;
-    using RowActionUnit;
     using RowAttributeUnit;
-    using RowManager;
     using RowUnit;
-    using RuntimeDataRowsEvents;
-    using SaldoListUnit;
-    using Signature;
-    using Storage;
-    using TemplateForm;
-    using VoucherRowManagerUnit;
-    using VoucherRows;
-    using VouchersUnit;
-    using Xml;
 
 
     [TUnitName("CustomVisualRows")]

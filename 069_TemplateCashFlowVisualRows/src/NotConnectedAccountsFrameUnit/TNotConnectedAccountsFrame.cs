@@ -5,7 +5,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using MainAccountListUnit;
-using RowManagerAccountListUnit;
 using AccountRows;
 using AccountRowManagerDragObjectUnit;
 using ChooseRowManagerRowsFormUnit;

@@ -4,8 +4,6 @@ using Borland.Vcl;
 using AccountRowManagerXml;
 using RowUnit;
 using AccountRowIntervalUnit;
-using CurrencyManagerUnit;
-using CustomRows;
 
 namespace RowAttributeUnit
 {

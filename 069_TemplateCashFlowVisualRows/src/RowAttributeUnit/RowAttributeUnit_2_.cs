@@ -4,10 +4,8 @@ using Borland.Vcl;
 using CustomRuntimeVisualRows;
 using RowUnit;
 using AccountRowIntervalUnit;
-using CurrencyManagerUnit;
 using AccountRowManagerXml;
 using AccountRows;
-using CustomRows;
 
 namespace RowAttributeUnit
 {

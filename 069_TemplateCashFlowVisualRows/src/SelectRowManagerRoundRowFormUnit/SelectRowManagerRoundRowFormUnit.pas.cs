@@ -1,35 +1,12 @@
 using Borland.Vcl;
 using AccountRowManagerTypes;
-using AccountRowManagerCommonUnit;
 namespace SelectRowManagerRoundRowFormUnit
 {
-  using Graphics;
-  using Classes;
-  using CompanyTypes;
   using CustomDataRows;
   using CustomVisualRows;
-  using AccountRowDataUnit;
-  using CellSelectUnit;
-  using Controls;
-  using Grids;
-  using MvGridDrawGrid;
-  using MvGridCommonUnit;
-  using MvGridTypes;
-  using Messages;
-  using AccountRowDataTypes;
-  using AccountRowManagerBoolUnit;
   using RowAttributeUnit;
   using RowUnit;
-  using ApplicationLog;
   using CustomRuntimeRows;
-  using ControlBarUnit;
-  using AddressTypes;
-  using AccountRowManagerDataUnit;
-  using AccountFunctionTypes;
-  using EkstraFormUnit;
-  using RowMetaDataUnit;
-  using QueryTransformUnit;
-  using MvControlBar;
   using SelectAccountsFormUnit;
 
   /// <summary>

@@ -1,8 +1,6 @@
 namespace SelectRowManagerRoundRowFormUnit
 {
     using System;
-    using CustomBase;
-    using ExceptionsUnit;
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;

@@ -1,28 +1,13 @@
 using System;
 using Borland.Vcl;
-using QueryTransformUnit;
-using AccountTypes;
-using AccountRowManagerCommonUnit;
 namespace SplitAccountRowAttributeUnit
 {
-  using Classes;
-  using SLTestRunnerFormUnit;
-  using FormAddressHandlerUnit;
-  using OleCtrls;
-  using CompanyTypes;
   using CustomDataRows;
   using CustomVisualRows;
   using RowAttributeUnit;
-  using CustomVisualRowDefault;
   using AccountRowManagerTypes;
   using SplitAccountRowAttributeFormUnit;
   using RowUnit;
-  using ControlBarUnit;
-  using AccountRowAttributeFormUnit;
-  using ApplicationLog;
-  using AccountTreeRowManagerUnit;
-  using AccountRowDataUnit;
-  using AccountRowManagerBoolUnit;
   using CustomTemplateRows;
   using RowAttributeFactoryUnit;
 

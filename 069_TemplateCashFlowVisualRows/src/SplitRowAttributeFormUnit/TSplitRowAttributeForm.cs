@@ -14,7 +14,6 @@ using RowUnit;
 using RowAttributeUnit;
 using AccountRows;
 using CustomVisualRows;
-using VisualRows;
 using CustomDataRows;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 

@@ -10,7 +10,6 @@ using AccountRowManagerTypes;
 using CustomDataRows;
 using AccountRows;
 using CustomVisualRows;
-using VisualRows;
 using RowUnit;
 using RowAttributeUnit;
 using AccountRowManagerXml;

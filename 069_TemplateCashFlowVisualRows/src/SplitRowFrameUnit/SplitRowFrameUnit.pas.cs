@@ -2,7 +2,6 @@ using Borland.Vcl;
 using RowFrameFactoryUnit;
 namespace SplitRowFrameUnit
 {
-  using MvFrame;
 
   public partial class TSplitRowFrame : TFrame, IRowFrame
   {

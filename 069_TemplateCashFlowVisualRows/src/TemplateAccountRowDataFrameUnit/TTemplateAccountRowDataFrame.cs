@@ -1,8 +1,6 @@
 namespace TemplateAccountRowDataFrameUnit
 {
     using System;
-    using CustomBase;
-    using ExceptionsUnit;
     using Borland.Delphi;
     using CustomDataRows;
     using AccountRowDataFrameUnit;

@@ -1,8 +1,6 @@
 namespace TemplateAccountVisualRows
 {
     using System;
-    using CustomBase;
-    using ExceptionsUnit;
     using Borland.Delphi;
     using Borland.Vcl;
     using AccountVisualRows;

@@ -3,19 +3,11 @@ using CustomTemplateVisualRows;
 namespace TemplateAccountVisualRows
 {
   using AccountRowManagerTypes;
-  using CompanyTypes;
   using CustomRuntimeVisualRows;
   using CustomVisualRows;
   using RowAttributeUnit;
   using TemplateVisualRowManager;
-  using ApplicationLog;
-  using Classes;
-  using Math;
-  using AccountRowManagerCommonUnit;
-  using AccountRowSplitFormUnit;
-  using AccountRowAttributeFormUnit;
   using CustomDataRows;
-  using AccountRowManagerBoolUnit;
 
   /// <summary>
   /// A data row in an account template, derived from TCustomTemplateVisualDataRow.

@@ -1,15 +1,9 @@
 namespace TemplateCashFlowRows {
-  using CashFlowGroupsUnit;
-  using CashFlowHandlingTypesUnit;
   using CustomTemplateRows;
   using DataModelTypes;
   using MainAccountListUnit;
   using RowUnit;
-  using RuntimeDataRows;
-  using StorageInterfaces;
   using TemplateCashFlowRows;
-  using TemplateManagementIntf;
-  using TemplateRowCatalogUnit;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

@@ -1,16 +1,10 @@
 namespace TemplateCashFlowVisualRows {
-  using BaseRowInterfaces;
   using CustomDataRows;
   using CustomVisualRows;
   using DataModelTypes;
-  using FormulaRowManagerUnit;
-  using GlobalDefAreas;
-  using RowInterfaces;
   using RowUnit;
-  using StorageInterfaces;
   using TemplateCashFlowRows;
   using TemplateCashFlowVisualRows;
-  using TemplateRowCatalogUnit;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

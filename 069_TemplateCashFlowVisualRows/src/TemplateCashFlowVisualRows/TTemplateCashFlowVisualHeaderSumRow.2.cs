@@ -1,15 +1,9 @@
 namespace TemplateCashFlowVisualRows {
-  using BaseRowInterfaces;
   using CustomDataRows;
   using CustomVisualRows;
   using DataModelTypes;
-  using FormulaRowManagerUnit;
-  using GlobalDefAreas;
-  using RowInterfaces;
   using RowUnit;
-  using StorageInterfaces;
   using TemplateCashFlowRows;
-  using TemplateRowCatalogUnit;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;

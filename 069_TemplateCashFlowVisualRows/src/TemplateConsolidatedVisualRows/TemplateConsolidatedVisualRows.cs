@@ -3,15 +3,9 @@ using Borland.Delphi;
 namespace TemplateConsolidatedVisualRows
 {
 	using TemplateAccountRows;
-	using CustomTemplateTotalsRows;
 	using TemplateConsolidatedRows;
-	using TemplateTotalsVisualRows;
-	using Windows;
-	using ConsolidatedTemplateVisualRowsSharedDefines;
 	using AccountVisualRows;
-	using CustomTemplateTemplateRows;
 	using CustomVisualRows;
-	using CaptionUnit;
 	using System.Runtime.InteropServices;
 	using RowIdGroupUnit;
 	using CustomDataRows;

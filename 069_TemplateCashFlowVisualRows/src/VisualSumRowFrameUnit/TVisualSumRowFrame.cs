@@ -7,10 +7,6 @@ namespace VisualSumRowFrameUnit {
     using AccountRowManagerStrings.Units;
     using CustomTemplateRows;
     using CustomVisualRows;
-    using RowXml;
-    using click_options;
-    using QWzAmbiguousUnit;
-    using AccountRowManager;
     using System.ComponentModel;
     using System.Data;
     

@@ -8,7 +8,6 @@ namespace CashFlowAddRowFormUnit.Units
 	using Borland.Vcl;
 	using Borland.Vcl.Design.DesignIntf;
 	using Borland.Vcl.Design.DesignEditors;
-	using MvxLib95;
 	using CashFlowVisualHeaderRowFrameUnit.Units;
 	using CashFlowVisualHeaderSumRowFrameUnit.Units;
 	using CashFlowVisualManualEntryRowFrameUnit.Units;

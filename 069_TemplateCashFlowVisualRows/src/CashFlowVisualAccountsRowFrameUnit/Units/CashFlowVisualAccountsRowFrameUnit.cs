@@ -11,7 +11,6 @@ namespace CashFlowVisualAccountsRowFrameUnit.Units
 	using Borland.Vcl;
 	using Borland.Vcl.Design.DesignIntf;
 	using Borland.Vcl.Design.DesignEditors;
-	using MvxLib95;
 	using MvViewUnit.Units;
 	using MvModelUnit.Units;
 	using MvModelViewControlsUnit.Units;

@@ -11,7 +11,6 @@ namespace CashFlowVisualHeaderSumRowFrameUnit.Units
 	using Borland.Vcl;
 	using Borland.Vcl.Design.DesignIntf;
 	using Borland.Vcl.Design.DesignEditors;
-	using MvxLib95;
 	using AccountRowManagerTypes.Units;
 
 		/// <summary>

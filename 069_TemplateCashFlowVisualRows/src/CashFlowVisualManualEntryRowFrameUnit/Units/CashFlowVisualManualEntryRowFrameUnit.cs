@@ -11,7 +11,6 @@ namespace CashFlowVisualManualEntryRowFrameUnit.Units
 	using Borland.Vcl;
 	using Borland.Vcl.Design.DesignIntf;
 	using Borland.Vcl.Design.DesignEditors;
-	using MvxLib95;
 	using MvModelViewControlsUnit.Units;
 	using MvViewUnit.Units;
 	using MvModelUnit.Units;

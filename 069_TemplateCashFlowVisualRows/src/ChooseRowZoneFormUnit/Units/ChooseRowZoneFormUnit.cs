@@ -1,6 +1,5 @@
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AccountRowManagerVisualForm;
 using StorageTypes.Units;
 using CustomDataRows.Units;
 using ChooseRowZoneFormUnit.Units;
