@@ -3,6 +3,7 @@ using Borland.Vcl;
 
 namespace CustomTemplateRows
 {
+#if ROW_UNIT_REPEAT // repeat: the fuller TCustomTemplateDataRow is built from another file
     [TUnitName("CustomTemplateRows")]
     public class TCustomTemplateDataRow : CustomDataRows.TCustomDataRow
     {
@@ -12,12 +13,13 @@ namespace CustomTemplateRows
         {
         }
     }
+#endif
     /// <summary>
     /// Manager for template data rows; GetRMKind is static, so it can be called without an
     /// instance.
     /// </summary>
     [TUnitName("CustomTemplateRows")]
-    public class TCustomTemplateDataRowManager : CustomDataRows.TCustomDataRowManager
+    public partial class TCustomTemplateDataRowManager : CustomDataRows.TCustomDataRowManager
     {
         /// <summary>
         /// Returns an empty string, so the kind identifier carries no text of its own.

@@ -210,7 +210,7 @@ namespace CustomTemplateRows {
     //*****************************************************************************
     //************************TCustomTemplateDataRowManager************************
     //*****************************************************************************
-    public class TCustomTemplateDataRowManager : CustomDataRows.TCustomDataRowManager {
+    public partial class TCustomTemplateDataRowManager : CustomDataRows.TCustomDataRowManager {
         /// <summary>
         /// The two lists run in parallel: the caption at index i belongs to the id at index i. Add,
         /// rename and remove keep them aligned by using the id's index on both lists.

@@ -2,6 +2,7 @@ using Borland.Vcl;
 using System.Collections.TGenericCollection;
 using System.Runtime.InteropServices;
 namespace MainAccountListXml {
+#if ROW_UNIT_REPEAT // repeat: the fuller TXMLMainAccountListType is built from another file
 	public class TXMLMainAccountListType : TXMLNode, IXMLMainAccountListType {
 		/// <summary>
 		/// Constructor used when wrapping an existing DOM node inside a parent node and owner
@@ -16,7 +17,9 @@ namespace MainAccountListXml {
 		public TXMLMainAccountListType(TXMLNode HostNode, [In] TXMLNode.TAddStyle @as = default(TXMLNode.TAddStyle)) : base(HostNode, @as) {
 		}
 	} /* TXMLMainAccountListType */
+#endif
 
+#if ROW_UNIT_REPEAT // repeat: the fuller TXMLAccountsType is built from another file
 	/// <summary>
 	/// Node collection for the accounts list; each item sits under the same parent node.
 	/// </summary>
@@ -26,6 +29,7 @@ namespace MainAccountListXml {
 		public TXMLAccountsType(TXMLNode HostNode, [In] TXMLNode.TAddStyle @as = default(TXMLNode.TAddStyle)) : base(HostNode, @as) {
 		}
 	} /* TXMLAccountsType */
+#endif
 
 	/// <summary>
 	/// Single account node; the two constructors mirror those of the list and collection types.
