@@ -14,6 +14,7 @@ namespace AssetOrDebtRowAttributeUnit {
     adkDebt = 2
   }
 
+#if ROW_UNIT_REPEAT // repeat: the fuller TAssetOrDebtRowAttribute is built from another file
   [Borland.Delphi.TUnitNameAttribute("AssetOrDebtRowAttributeUnit")]
   public partial class TAssetOrDebtRowAttribute : RowAttributeUnit.TCustomRowAttribute {
     [System.CLSCompliant(false)]
@@ -107,4 +108,5 @@ namespace AssetOrDebtRowAttributeUnit {
       }
     }
   }
+#endif
 }

@@ -13,6 +13,7 @@ namespace PostKodeRowAttributeUnit {
 
 namespace PostKodeRowAttributeUnit {
     
+#if ROW_UNIT_REPEAT // repeat: the fuller TPostKodeRowAttributeConstructor is built from another file
     internal partial class TPostKodeRowAttributeConstructor : RowAttributeFactoryUnit.IRowAttributeConstructor, System.IDisposable {
         
         [System.CLSCompliant(false)]
@@ -41,10 +42,12 @@ namespace PostKodeRowAttributeUnit {
             }
         }
     }
+#endif
 }
 
 namespace PostKodeRowAttributeUnit {
     
+#if ROW_UNIT_REPEAT // repeat: the fuller TPostKodeRowAttributeMetaData is built from another file
     [Borland.Delphi.TUnitNameAttribute("PostKodeRowAttributeUnit")]
     public partial class TPostKodeRowAttributeMetaData : RowAttributeUnit.TCustomRowAttributeMetaData, System.IDisposable {
         
@@ -72,10 +75,12 @@ namespace PostKodeRowAttributeUnit {
             }
         }
     }
+#endif
 }
 
 namespace PostKodeRowAttributeUnit {
     
+#if ROW_UNIT_REPEAT // repeat: the fuller TPostKodeRowAttribute is built from another file
     [Borland.Delphi.TUnitNameAttribute("PostKodeRowAttributeUnit")]
     public partial class TPostKodeRowAttribute : RowAttributeUnit.TCustomRowAttribute, System.IDisposable {
         
@@ -105,6 +110,7 @@ namespace PostKodeRowAttributeUnit {
             }
         }
     }
+#endif
 }
 
 namespace PostKodeRowAttributeUnit.Units {

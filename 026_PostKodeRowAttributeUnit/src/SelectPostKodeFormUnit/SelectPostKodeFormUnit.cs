@@ -1,5 +1,6 @@
 namespace SelectPostKodeFormUnit {
     
+#if ROW_UNIT_REPEAT // repeat: the fuller TSelectPostKodeForm is built from another file
     [Borland.Delphi.TUnitNameAttribute("SelectPostKodeFormUnit")]
     public partial class TSelectPostKodeForm : Borland.Vcl.TForm {
         
@@ -44,6 +45,7 @@ namespace SelectPostKodeFormUnit {
             }
         }
     }
+#endif
 }
 
 namespace SelectPostKodeFormUnit.Units {

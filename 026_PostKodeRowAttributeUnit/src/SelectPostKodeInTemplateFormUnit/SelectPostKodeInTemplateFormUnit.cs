@@ -1,4 +1,5 @@
 namespace SelectPostKodeInTemplateFormUnit {
+#if ROW_UNIT_REPEAT // repeat: the fuller TSelectPostKodeInTemplateForm is built from another file
     [Borland.Delphi.TUnitNameAttribute("SelectPostKodeInTemplateFormUnit")]
     public partial class TSelectPostKodeInTemplateForm : Borland.Vcl.TForm {
         
@@ -44,6 +45,7 @@ namespace SelectPostKodeInTemplateFormUnit {
             }
         }
     }
+#endif
 }
 
 namespace SelectPostKodeInTemplateFormUnit.Units {

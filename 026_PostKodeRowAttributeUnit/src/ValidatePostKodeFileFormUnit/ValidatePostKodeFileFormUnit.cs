@@ -19,6 +19,7 @@ namespace ValidatePostKodeFileFormUnit {
         vpkffrRemoveReference, // ord: 2
     }
     
+#if ROW_UNIT_REPEAT // repeat: the fuller TValidatePostKodeFileForm is built from another file
     [Borland.Delphi.TUnitNameAttribute("ValidatePostKodeFileFormUnit")]
     public partial class TValidatePostKodeFileForm : Borland.Vcl.TForm {
         
@@ -65,6 +66,7 @@ namespace ValidatePostKodeFileFormUnit {
             }
         }
     }
+#endif
 }
 
 namespace Borland.Vcl.Units {

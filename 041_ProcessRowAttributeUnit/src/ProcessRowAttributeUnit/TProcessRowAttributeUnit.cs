@@ -43,7 +43,9 @@ namespace ProcessRowAttributeUnit
 {
   namespace Units
   {
+#if ROW_UNIT_REPEAT // repeat: the fuller ProcessRowAttributeUnit is built from another file
     public class ProcessRowAttributeUnit {}
+#endif
   }
 
   internal partial class TProcessRowAttributeConstructor : IRowAttributeConstructor, IDisposable

@@ -47,7 +47,9 @@ namespace WorkPageRowAttributeUnit
 {
   namespace Units
   {
+#if ROW_UNIT_REPEAT // repeat: the fuller WorkPageRowAttributeUnit is built from another file
     public class WorkPageRowAttributeUnit {}
+#endif
   }
 
   [TUnitNameAttribute("WorkPageRowAttributeUnit")]

@@ -79,6 +79,7 @@ namespace WorkPageRowAttributeUnit.Units {
         }
     }
 }
+#if ROW_UNIT_REPEAT // repeats of the classes in the units' own files (EditWorkPagesFormUnit ... ProcessRowAttributeUnit)
 namespace EditWorkPagesFormUnit {
     
     [Borland.Delphi.TUnitNameAttribute("EditWorkPagesFormUnit")]
@@ -423,3 +424,4 @@ namespace ProcessRowAttributeUnit {
         }
     }
 }
+#endif
