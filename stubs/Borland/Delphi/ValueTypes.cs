@@ -158,3 +158,13 @@ namespace Borland.Delphi
     public override string ToString() => ((bool)this).ToString();
   }
 }
+
+namespace Borland.Delphi
+{
+  /// <summary>A method pointer (Delphi's TMethod record): the delegate it was made from.</summary>
+  public struct TMethod
+  {
+    public Delegate Code;
+    public static explicit operator TMethod(Delegate d) => new TMethod { Code = d };
+  }
+}
