@@ -395,7 +395,7 @@ namespace Arrfile {
 						ParamData.InPath = Borland.Vcl.Units.SysUtils.ExtractFilePath((ParamData.Coll[ParamData.ItemIndex] as TFileObj).FilePath);
 						// Writes MaxLength bytes starting at the length byte, so shorter keys
 						// carry whatever bytes follow their text in the 256-byte buffer.
-						ParamData.OutFile.Write((AnsiChar) (ParamData.Coll[ParamData.ItemIndex] as TFileObj).Index.Data[0], MaxLength);
+						ParamData.OutFile.Write((ParamData.Coll[ParamData.ItemIndex] as TFileObj).Index.Data, MaxLength);
 						ParamData.OutFile.Write(DescOffset, sizeof(int));
 						// Remember where the size int belongs; the size is only known after the
 						// data is copied.
@@ -458,7 +458,7 @@ namespace Arrfile {
 					ParamData.OutFile.Position = Offset + ((MaxLength + 8) * No);
 					DescOffset = (int) ParamData.OutFile.Position;
 					ParamData.OutFile.Position = Offset;
-					ParamData.OutFile.Write((AnsiChar) Obj.Index.Data[0], MaxLength);
+					ParamData.OutFile.Write(Obj.Index.Data, MaxLength);
 					ParamData.OutFile.Write(DescOffset, sizeof(int));
 					Offset = (int) ParamData.OutFile.Position;
 					ParamData.OutFile.Position = DescOffset;

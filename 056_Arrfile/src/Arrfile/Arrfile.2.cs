@@ -3,14 +3,14 @@ using Borland.Delphi;
 
 namespace Arrfile {
 	[Borland.Delphi.TUnitName("Arrfile")]
-	public class TWriteArrFile {
+	public partial class TWriteArrFile {
 	}
 
 	[Borland.Delphi.TUnitName("Arrfile")]
-	public class TReadArrFile {
+	public partial class TReadArrFile {
 	}
 
-	internal class TFileObj {
+	internal partial class TFileObj {
 	}
 
 	/// <summary>

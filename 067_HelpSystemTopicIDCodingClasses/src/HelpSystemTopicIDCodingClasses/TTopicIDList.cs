@@ -7,7 +7,7 @@ using System.ComponentModel;
 namespace HelpSystemTopicIDCodingClasses
 {
     [Borland.Delphi.TUnitNameAttribute("HelpSystemTopicIDCodingClasses")]
-    public class TTopicIDList : Borland.Vcl.TObjectList
+    public partial class TTopicIDList : Borland.Vcl.TObjectList
     {
         internal Borland.Vcl.TListSortCompare FSortCompare;
 

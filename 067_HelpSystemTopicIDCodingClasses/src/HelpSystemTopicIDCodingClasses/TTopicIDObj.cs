@@ -8,7 +8,7 @@ using System.ComponentModel;
 namespace HelpSystemTopicIDCodingClasses
 {
     [Borland.Delphi.TUnitNameAttribute("HelpSystemTopicIDCodingClasses")]
-    public class TTopicIDObj : System.IDisposable
+    public partial class TTopicIDObj : System.IDisposable
     {
         internal int FMapNumber;
         internal string FUrlString;

@@ -98,6 +98,12 @@ namespace Borland.Vcl
   {
     public TObjectList() { OwnsObjects = true; }
     public TObjectList(bool AOwnsObjects) { OwnsObjects = AOwnsObjects; }
+    /// <summary>TObjectList's metaclass, which the metaclasses of its descendants derive from.</summary>
+    public class __nbc038c68219c841419d8eb42 : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public __nbc038c68219c841419d8eb42() { FInstanceTypeHandle = typeof(TObjectList).TypeHandle; }
+      public static new readonly __nbc038c68219c841419d8eb42 __nb235c1e93c71e7796b98d39c = new __nbc038c68219c841419d8eb42();
+    }
     public bool OwnsObjects { get; set; }
     public new object this[int Index] { get => Get(Index); set => Put(Index, value); }
     protected override void Notify(object Ptr, TListNotification Action)

@@ -133,6 +133,29 @@ namespace Borland.Delphi
     public static implicit operator string(ShortString a) => Units.System.__n433a4fb8f6cf7cb9320e9275(a.Data);
     public override string ToString() => this;
   }
+  /// <summary>The runtime's short-string helpers for code that keeps a ShortString as Delphi lays it out:
+  /// a byte array whose byte 0 is the length and bytes 1..length the characters.</summary>
+  public static class StdStrHelper
+  {
+    public static AnsiString GetAnsiString(byte[] S)
+    {
+      int n = S == null || S.Length == 0 ? 0 : global::System.Math.Min(S[0], S.Length - 1);
+      var b = new byte[n]; if (n > 0) Array.Copy(S, 1, b, 0, n);
+      return new AnsiString { Data = b };
+    }
+    public static AnsiString GetAnsiString(string S) => S;
+    public static string GetString(byte[] S) => Units.System.__n433a4fb8f6cf7cb9320e9275(S);
+    public static int AnsiCompare(string S1, string S2) => string.CompareOrdinal(S1 ?? "", S2 ?? "");
+    /// <summary>Stores the characters into Dest (at most 255, or what Dest holds), the length in byte 0.</summary>
+    public static void GetShortString(ref byte[] Dest, byte[] S)
+    {
+      if (Dest == null || Dest.Length == 0) Dest = new byte[256];
+      int n = global::System.Math.Min(S == null ? 0 : S.Length, global::System.Math.Min(255, Dest.Length - 1));
+      Dest[0] = (byte)n; if (n > 0) Array.Copy(S, 0, Dest, 1, n);
+    }
+    public static void GetShortString(ref byte[] Dest, AnsiString S) => GetShortString(ref Dest, S.Data);
+    public static void GetShortString(ref byte[] Dest, string S) => GetShortString(ref Dest, Units.System.__nb13b4484d67b9c3774c37499(S));
+  }
   public sealed class TShortStringAttribute : DelphiMarkAttribute { public TShortStringAttribute(int size) : base(size) { } }
 
   /// <summary>Win32 BOOL (4 bytes, any non-zero is true).</summary>
