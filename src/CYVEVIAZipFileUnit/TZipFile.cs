@@ -71,7 +71,7 @@ namespace CYVEVIAZipFileUnit
 
 		void Load()
 		{
-			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.Read)) { Password = Pw(FPassword) };
+			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite)) { Password = Pw(FPassword) };
 		}
 
 		public void Close()

@@ -4,14 +4,12 @@ namespace StructuredInfoMisc
     using System.Runtime.InteropServices;
     using Borland.Delphi;
     using Borland.Vcl;
-    using Cyvevia.System;
-    using Cyvevia.System.StructuredInfo;
 
     /// <summary>
     /// Raised when stored settings cannot be read.
     /// </summary>
     [TUnitName("StructuredInfoMisc")]
-    public class TStructuredInfoReaderException : Exception
+    public partial class TStructuredInfoReaderException : Exception
     {
         public TStructuredInfoReaderException()
         {
@@ -30,7 +28,7 @@ namespace StructuredInfoMisc
     /// Raised when an expression cannot be evaluated.
     /// </summary>
     [TUnitName("StructuredInfoMisc")]
-    public class TStructuredInfoExpressionException : Exception
+    public partial class TStructuredInfoExpressionException : Exception
     {
         public TStructuredInfoExpressionException()
         {
@@ -50,7 +48,7 @@ namespace StructuredInfoMisc
     /// the supplied default for any text they do not recognise.
     /// </summary>
     [TUnitName("StructuredInfoMisc")]
-    public class TSiParser
+    public partial class TSiParser
     {
         public static TAlignment ParseAlignment([In] string AValue, TAlignment Def)
         {

@@ -727,7 +727,7 @@ public partial class TExpressionHandler : IDisposable
 
 }
 [TUnitNameAttribute("StructuredInfoUnit")]
-public class TStringCyveviaData : TCyveviaData
+public partial class TStringCyveviaData : TCyveviaData
 {
   internal String FValue ;
   public TStringCyveviaData( String AValue) : this( StructuredInfoMisc.TCyveviaDataType.siString, AValue) 
@@ -794,7 +794,7 @@ public class TStringCyveviaData : TCyveviaData
 
 }
 [TUnitNameAttribute("StructuredInfoUnit")]
-public class TDoubleCyveviaData : TCyveviaData
+public partial class TDoubleCyveviaData : TCyveviaData
 {
   internal Double FValue ;
   public TDoubleCyveviaData( Double AValue,  Boolean IsEmpty) : base( StructuredInfoMisc.TCyveviaDataType.siDouble, IsEmpty) 
@@ -865,7 +865,7 @@ public class TDoubleCyveviaData : TCyveviaData
 
 }
 [TUnitNameAttribute("StructuredInfoUnit")]
-public class TBooleanCyveviaData : TCyveviaData
+public partial class TBooleanCyveviaData : TCyveviaData
 {
   internal Boolean FValue ;
   public TBooleanCyveviaData( Boolean AValue,  Boolean IsEmpty) : base( StructuredInfoMisc.TCyveviaDataType.siBoolean, IsEmpty) 
@@ -928,7 +928,7 @@ public class TBooleanCyveviaData : TCyveviaData
 
 }
 [TUnitNameAttribute("StructuredInfoUnit")]
-public class TDateCyveviaData : TCyveviaData
+public partial class TDateCyveviaData : TCyveviaData
 {
   internal TDateTime FValue ;
   public TDateCyveviaData( TDateTime AValue,  Boolean IsEmpty) : base( StructuredInfoMisc.TCyveviaDataType.siDate, IsEmpty) 
@@ -995,7 +995,7 @@ public class TDateCyveviaData : TCyveviaData
 
 }
 [TUnitNameAttribute("StructuredInfoUnit")]
-public class TEMailCyveviaData : TStringCyveviaData
+public partial class TEMailCyveviaData : TStringCyveviaData
 {
   /// <summary>
   /// The base constructor is given only the emptiness flag, so the value is stored here. An empty
@@ -1010,7 +1010,7 @@ public class TEMailCyveviaData : TStringCyveviaData
 
 }
 [TUnitNameAttribute("StructuredInfoUnit")]
-public class TAnyUriCyveviaData : TStringCyveviaData
+public partial class TAnyUriCyveviaData : TStringCyveviaData
 {
   /// <summary>
   /// The value is stored here for the same reason as in the e-mail type.

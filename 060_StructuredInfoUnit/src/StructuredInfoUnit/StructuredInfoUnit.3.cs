@@ -5,14 +5,13 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using CyveviaSystemTypesUnit;
 using StructuredInfoMisc;
 using StructuredInfoUnit.Units;
 
 namespace StructuredInfoUnit
 {
 	[TUnitName("StructuredInfoUnit")]
-	public class TStructuredInfoRow : IDisposable
+	public partial class TStructuredInfoRow : IDisposable
 	{
 		#region Local members
 		internal TObjectList FCells;
@@ -153,7 +152,7 @@ namespace StructuredInfoUnit
     }
 
 	[TUnitName("StructuredInfoUnit")]
-	public class TStructuredInfoCell : IDisposable
+	public partial class TStructuredInfoCell : IDisposable
 	{
 		#region Local members
 		internal TCyveviaData FValue;
@@ -254,7 +253,7 @@ namespace StructuredInfoUnit
     }
 
 	[TUnitName("StructuredInfoUnit")]
-	public class TStructuredInfoColumn : IDisposable
+	public partial class TStructuredInfoColumn : IDisposable
 	{
 		#region Local members
 		internal TObjectList FCells;
@@ -281,7 +280,7 @@ namespace StructuredInfoUnit
 		{
             // Reports false when the requested direction differs from the last sort direction, or
             // when a sort type is set but no cells have been collected yet.
-            return !((FCells.Count <= 0 && FSort != TSortType.stNone) || Ascending != FAscendingSort);
+            return !((FCells.Count <= 0 && FSort != TSortType.stNo) || Ascending != FAscendingSort);
 		}
 
 		/// <summary>
@@ -314,13 +313,13 @@ namespace StructuredInfoUnit
 		{
 			// Without a sort type the search runs over the key-sorted rows. Otherwise it runs over
 			// this column's own cell list.
-			return FSort == TSortType.stNone ? FSI.GetKeySortedRow(pivot)[FColumnIndex].Value : (FCells[pivot] as TStructuredInfoCell).Value;
+			return FSort == TSortType.stNo ? FSI.GetKeySortedRow(pivot)[FColumnIndex].Value : (FCells[pivot] as TStructuredInfoCell).Value;
         }
         internal int GetCount()
 		{
 			// Must agree with Pivot about which sequence is being searched, or indexes would go
 			// out of range.
-			return FSort == TSortType.stNone ? FSI.RowCount : FCells.Count;
+			return FSort == TSortType.stNo ? FSI.RowCount : FCells.Count;
         }
 
 		/// <summary>

@@ -7,7 +7,6 @@ namespace StructuredInfoUnit
 	using System.IO.Compression;
 	using Borland.Delphi;
 	using Borland.Vcl;
-	using XmlDocuX;
 	using StructuredInfoMisc;
 	using StructuredInfoXml;
 
@@ -156,7 +155,7 @@ namespace StructuredInfoUnit
 		/// Base class reference; TCyveviaData is abstract, so this factory always returns null.
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public class h : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class h : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public h()
 			{
@@ -185,7 +184,7 @@ namespace StructuredInfoUnit
 	public partial class TStringCyveviaData : TCyveviaData
 	{
 		[CLSCompliant(false), ComVisible(false)]
-		new public class k : TCyveviaData.h
+		new public partial class k : TCyveviaData.h
 		{
 			public k()
 			{

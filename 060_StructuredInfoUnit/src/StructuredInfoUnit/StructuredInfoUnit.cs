@@ -20,7 +20,7 @@ namespace StructuredInfoUnit {
     ///</para>
     ///</summary>
     [TUnitName("StructuredInfoUnit")]
-    public class TStructuredInfoManager : System.IDisposable {
+    public partial class TStructuredInfoManager : System.IDisposable {
         /// <summary>
         ///Manager.UseCache
         ///<para>
@@ -425,7 +425,7 @@ namespace StructuredInfoUnit {
     }
 
     [TUnitName("StructuredInfoUnit")]
-    public class TFormatHandler {
+    public partial class TFormatHandler {
         private static readonly ResourceManager StdResources = new ResourceManager("StructuredInfoUnit", typeof(StructuredInfoUnit.Units.StructuredInfoUnit).Assembly);
         
         private static string LoadResString(string Ident) {
@@ -501,7 +501,7 @@ namespace StructuredInfoUnit {
     ///</para>
     ///</summary>
     [TUnitName("StructuredInfoUnit")]
-    public abstract class TCyveviaData {
+    public abstract partial class TCyveviaData {
         internal StructuredInfoMisc.TCyveviaDataType FDataType;
         
         internal bool FIsEmpty;

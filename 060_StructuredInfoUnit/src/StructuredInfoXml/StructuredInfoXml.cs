@@ -498,7 +498,7 @@ namespace StructuredInfoXml
   }
 
   [TUnitName("StructuredInfoXml")]
-  public class TXMLColumndefType : TXMLNodeCollection, IXMLColumndefType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
+  public partial class TXMLColumndefType : TXMLNodeCollection, IXMLColumndefType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
   {
 
     #region Ancestor Methods

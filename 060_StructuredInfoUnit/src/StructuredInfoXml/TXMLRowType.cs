@@ -10,7 +10,7 @@ namespace StructuredInfoXml;
 /// base nodes. Changing a wrapper also changes what interface callers get.
 /// </summary>
 [TUnitName("StructuredInfoXml")]
-public class TXMLRowType : TXMLNode, IXMLRowType, IXMLNode
+public partial class TXMLRowType : TXMLNode, IXMLRowType, IXMLNode
 {
     /// <summary>
     /// Runs the StructuredInfoXml unit's class constructor before any row node is used, so

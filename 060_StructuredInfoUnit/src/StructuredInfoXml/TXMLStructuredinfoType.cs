@@ -10,7 +10,7 @@ namespace StructuredInfoXml
    /// interface member forwards to a protected wrapper that calls the TXMLNode base.
    /// </summary>
    [TUnitName("StructuredInfoXml")]
-   public class TXMLStructuredinfoType : TXMLNode, IXMLStructuredinfoType, IXMLNode
+   public partial class TXMLStructuredinfoType : TXMLNode, IXMLStructuredinfoType, IXMLNode
    {
       #region Constructor(s)
       public TXMLStructuredinfoType ( [ In]Borland.Vcl.IDOMNode ADOMNode, [ In]Borland.Vcl.TXMLNode AParentNode, [ In]Borland.Vcl.TXMLDocument OwnerDoc ) : base ( ADOMNode, AParentNode, OwnerDoc )

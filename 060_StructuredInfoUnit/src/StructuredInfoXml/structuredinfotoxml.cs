@@ -11,7 +11,7 @@ namespace StructuredInfoXml
     /// same name through ChildNodes, so the stored XML stays the only place values are kept.
     /// </summary>
     [TUnitName("StructuredInfoXml")]
-    public class TXMLColumnType : TXMLNode, IXMLColumnType, IXMLNode
+    public partial class TXMLColumnType : TXMLNode, IXMLColumnType, IXMLNode
     {
         string IXMLColumnType.Name
         {
@@ -507,7 +507,7 @@ namespace StructuredInfoXml
     /// base implementation.
     /// </summary>
     [TUnitName("StructuredInfoXml")]
-    public class TXMLTabledataType : TXMLNodeCollection, IXMLTabledataType, IXMLNode, IXMLNodeCollection
+    public partial class TXMLTabledataType : TXMLNodeCollection, IXMLTabledataType, IXMLNode, IXMLNodeCollection
     {
         /// <summary>
         /// Index is zero based over the "row" children only. The node is cast straight to

@@ -175,6 +175,7 @@ namespace Borland.Vcl
     public object Peek() => FList.Count == 0 ? null : FList[PeekIndex()];
     protected virtual void PushItem(object AItem) => FList.Add(AItem);
     protected abstract int PeekIndex();
+    public void Free() => FList.Clear();
   }
   public class TStack : TOrderedList { protected override int PeekIndex() => FList.Count - 1; }
   public class TQueue : TOrderedList { protected override int PeekIndex() => 0; }

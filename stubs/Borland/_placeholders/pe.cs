@@ -23,3 +23,12 @@ namespace CyveviaSystemUtils.Units
 {
   public sealed class CyveviaSystemUtils { }
 }
+namespace Borland.Vcl
+{
+  public enum TAlignment { taLeftJustify, taRightJustify, taCenter }
+}
+namespace Borland.Vcl.Units
+{
+  public static class ADODB { }
+  public static class Db { }
+}

@@ -1,0 +1,62 @@
+// Tests of part 060 (StructuredInfoUnit): reference tables read from a password zip archive, searched,
+// filtered and computed through the structured-info manager.
+using System.IO;
+using System.Text;
+using StructuredInfoUnit;
+using Xunit;
+
+namespace Tests
+{
+  public class StructuredInfoTests
+  {
+    const string Xml = @"<?xml version=""1.0""?>
+<structured-info><caption>Kommuner</caption><meta-data><type>tax</type></meta-data>
+<table><column-def width-unit=""mm"">
+<column><name>code</name><caption>Kod</caption><data-type>string</data-type><sort>key</sort></column>
+<column><name>name</name><caption>Namn</caption><data-type>string</data-type><sort>yes</sort></column>
+<column><name>tax</name><caption>Skatt</caption><data-type>double</data-type><sort>no</sort></column>
+<column><name>double-tax</name><caption>2x</caption><data-type>double</data-type><calculated>true</calculated><expression>tax * 2</expression></column>
+</column-def><table-data>
+<row><code>0180</code><name>Stockholm</name><tax>29.82</tax></row>
+<row><code>0114</code><name>Upplands Väsby</name><tax>33</tax></row>
+<row><code>1480</code><name>Göteborg</name><tax>32.6</tax></row>
+</table-data></table></structured-info>";
+
+    static string Archive()
+    {
+      var f = Path.Combine(Path.GetTempPath(), "si" + System.Guid.NewGuid().ToString("N").Substring(0, 8) + ".sia");
+      var z = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
+      z.Open(f, false);
+      z.Password = "ZIP_ARCHIVE_PASSWORD";
+      z.Zip(new MemoryStream(Encoding.UTF8.GetBytes(Xml)), "kommuner.xml");
+      z.Close();
+      return f;
+    }
+
+    [Fact]
+    public void TableFromZipArchiveIsLoadedSortedSearchedAndComputed()
+    {
+      var man = TStructuredInfoManager.GetInstance();
+      man.Init(Archive());
+      var si = man.GetModel("kommuner.xml");
+      Assert.Same(si, man.GetModel("KOMMUNER.XML"));
+      Assert.Equal("Kommuner", si.Caption);
+      Assert.Equal(3, si.RowCount);
+      Assert.Equal("0114", ((TStringCyveviaData)si[0].GetValue("code")).Value);
+      var row = si.FindRow("1480", out int idx);
+      Assert.Equal("Göteborg", ((TStringCyveviaData)row.GetValue("name")).Value);
+      Assert.Equal(65.2, ((TDoubleCyveviaData)row.GetValue("double-tax")).Value, 6);
+      Assert.Equal(2, si.FindColumnRowindex("Göteborg", si.GetColumnIndexFromName("name")));
+      si.QueryData("select * from data where name like 'St%'");
+      Assert.Equal(1, si.RowCount);
+      si.QueryData("");
+      Assert.Equal(3, si.RowCount);
+    }
+
+    [Fact]
+    public void UnknownModelFileIsRefused()
+    {
+      Assert.ThrowsAny<System.Exception>(() => TStructuredInfoManager.GetInstance().GetModel("missing.xml", null, false));
+    }
+  }
+}
