@@ -54,6 +54,26 @@ namespace Tests
     }
 
     [Fact]
+    public void AccessTableIsReadFromTheMdbSearchPath()
+    {
+      // the Access file as the OleDb stand-in keeps it: an SQLite database
+      var dir = Path.Combine(Path.GetTempPath(), "mdb" + System.Guid.NewGuid().ToString("N").Substring(0, 8));
+      Directory.CreateDirectory(dir);
+      using (var c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(dir, "cars.mdb")))
+      {
+        c.Open();
+        foreach (var sql in new[] { "create table data (model varchar(40), price double)", "insert into data values ('Volvo V70', 310000)", "insert into data values ('Saab 9-5', 295000)" })
+          new Mono.Data.Sqlite.SqliteCommand(sql, c).ExecuteNonQuery();
+      }
+      var man = TStructuredInfoManager.GetInstance();
+      man.AddMdbSearchPath(dir);
+      var si = man.GetModel("cars.mdb", null, false);
+      Assert.Equal(2, si.RowCount);
+      Assert.Equal("Saab 9-5", ((TStringCyveviaData)si[0].GetValue("model")).Value);
+      Assert.Equal(310000, ((TDoubleCyveviaData)si.FindRow("Volvo V70", out _).GetValue("price")).Value);
+    }
+
+    [Fact]
     public void UnknownModelFileIsRefused()
     {
       Assert.ThrowsAny<System.Exception>(() => TStructuredInfoManager.GetInstance().GetModel("missing.xml", null, false));
