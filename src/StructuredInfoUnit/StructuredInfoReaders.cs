@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Borland.Vcl;
 using StructuredInfoMisc;
+using TSortType = StructuredInfoMisc.TSortType;
 using SU = Borland.Vcl.Units.SysUtils;
 
 namespace StructuredInfoUnit
@@ -59,7 +60,7 @@ namespace StructuredInfoUnit
     /// <summary>Reads every row of the table into FAllRows.</summary>
     protected abstract void ReadData();
 
-    protected TStructuredInfoColumn AddColumn(string Name, string Caption, TCyveviaDataType DataType, TSortType Sort, bool Visible = true,
+    protected TStructuredInfoColumn AddColumn(string Name, string Caption, TCyveviaDataType DataType, StructuredInfoMisc.TSortType Sort, bool Visible = true,
       TAlignment Align = TAlignment.taLeftJustify, int Width = 0, bool Calculated = false, string Expression = "", string Format = "")
     {
       var c = new TStructuredInfoColumn(FSI, FColumns.Count)

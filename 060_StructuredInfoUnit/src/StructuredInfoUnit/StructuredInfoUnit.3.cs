@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using StructuredInfoMisc;
+using TSortType = StructuredInfoMisc.TSortType;
 using StructuredInfoUnit.Units;
 
 namespace StructuredInfoUnit

@@ -175,6 +175,8 @@ namespace Borland.Vcl.Units
     public static void DatabaseError(string Message, Component Component = null) =>
       throw new EDatabaseError(Component is TComponent c && c.Name != "" ? c.Name + ": " + Message : Message);
   }
+  /// <summary>The ADODB unit (its classes are 020's port, CYVEVIA.Vcl).</summary>
+  public static class ADODB { }
 }
 namespace Borland.Vcl.Db { internal static class DbUnit { } }
 namespace Borland.Vcl.DBGrids { internal static class DBGridsUnit { } }
