@@ -22,6 +22,8 @@ namespace Borland.Vcl
   [Flags] public enum THitTests { None = 0, htAbove = 1, htBelow = 2, htNowhere = 4, htOnItem = 8, htOnButton = 16, htOnIcon = 32, htOnIndent = 64, htOnLabel = 128, htOnRight = 256, htOnStateIcon = 512, htToLeft = 1024, htToRight = 2048 }
   public enum TDateTimeKind { dtkDate, dtkTime }
   public enum TDTDateFormat { dfShort, dfLong }
+  public enum TDTCalAlignment { dtaLeft, dtaRight }
+  public enum TDTDateMode { dmComboBox, dmUpDown }
   public enum TProgressBarOrientation { pbHorizontal, pbVertical }
   public enum TTrackBarOrientation { trHorizontal, trVertical }
   public enum TUDOrientation { udHorizontal, udVertical }
@@ -472,6 +474,7 @@ namespace Borland.Vcl
     public TDateTimePicker(Component AOwner) : base(AOwner) { }
     public TDateTime Date, Time, DateTime, MinDate, MaxDate;
     public TDateTimeKind Kind; public TDTDateFormat DateFormat; public bool ShowCheckbox, Checked = true, ParseInput;
+    public TDTCalAlignment CalAlignment; public TDTDateMode DateMode; public readonly TMonthCalColors CalColors = new TMonthCalColors();
     public string Format = "";
     public TNotifyEvent OnChange { get; set; }
     public TNotifyEvent OnCloseUp { get; set; }

@@ -202,6 +202,7 @@ namespace Borland.Vcl
     public TNotifyEvent OnDblClick { get; set; }
     public TNotifyEvent OnResize { get; set; }
     public TConstrainedResizeEvent OnConstrainedResize { get; set; }
+    public TCanResizeEvent OnCanResize { get; set; }
     public TMouseEvent OnMouseDown { get; set; }
     public TMouseEvent OnMouseUp { get; set; }
     public TMouseMoveEvent OnMouseMove { get; set; }

@@ -12,6 +12,7 @@ namespace Borland.Vcl
   {
     public bool ThemesAvailable { get { return false; } }
     public bool ThemesEnabled { get { return false; } }
+    public IntPtr get_Theme(TThemedElement Element) { return IntPtr.Zero; }
     public void DrawElement(IntPtr DC, object Details, TRect R) { }
     public void DrawParentBackground(IntPtr Window, IntPtr Target, object Details, bool OnlyIfTransparent) { }
     public void UpdateThemes() { }
