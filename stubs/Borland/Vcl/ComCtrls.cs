@@ -17,7 +17,6 @@ namespace Borland.Vcl
   public enum TViewStyle { vsIcon, vsSmallIcon, vsList, vsReport }
   public enum TItemState { isNone, isCut, isDropHilited, isFocused, isSelected, isActivating }
   public enum TListColumnKind { lckNone }
-  public enum TSortType { stNone, stData, stText, stBoth }
   public enum TNodeAttachMode { naAdd, naAddFirst, naAddChild, naAddChildFirst, naInsert }
   [Flags] public enum THitTests { None = 0, htAbove = 1, htBelow = 2, htNowhere = 4, htOnItem = 8, htOnButton = 16, htOnIcon = 32, htOnIndent = 64, htOnLabel = 128, htOnRight = 256, htOnStateIcon = 512, htToLeft = 1024, htToRight = 2048 }
   public enum TDateTimeKind { dtkDate, dtkTime }
@@ -205,7 +204,7 @@ namespace Borland.Vcl
     public TTreeNodes Items { get { return FItems; } set { FItems.Assign(value); } }
     public TImageList Images, StateImages;
     public bool ReadOnly, ShowLines = true, ShowRoot = true, ShowButtons = true, HideSelection = true, RowSelect, MultiSelect, AutoExpand, HotTrack, RightClickSelect, ToolTips = true;
-    public int Indent = 19; public TSortType SortType;
+    public int Indent = 19;
     public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
     TCanvas FCanvas; public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
     public TTVChangedEvent OnChange { get; set; }
@@ -345,7 +344,7 @@ namespace Borland.Vcl
     public TListItems Items { get { return FItems; } set { FItems.Assign(value); } }
     public TListColumns Columns { get { return FColumns; } }
     public TListColumn get_Column(int Index) { return FColumns.get_Items(Index); }
-    public TViewStyle ViewStyle; public TSortType SortType;
+    public TViewStyle ViewStyle;
     public bool MultiSelect, ReadOnly, RowSelect, Checkboxes, GridLines, HideSelection = true, ShowColumnHeaders = true, ColumnClick = true, OwnerData, OwnerDraw, HotTrack, FlatScrollBars;
     public TImageList SmallImages, LargeImages, StateImages;
     public TBorderStyle BorderStyle = TBorderStyle.bsSingle;

@@ -112,7 +112,14 @@ namespace Borland.Vcl
   [AttributeUsage(AttributeTargets.All)] public sealed class TImageIndexAttribute : Attribute { }
   public struct TImageIndex { readonly int V; TImageIndex(int v) { V = v; } public static implicit operator TImageIndex(int v) { return new TImageIndex(v); } public static implicit operator int(TImageIndex t) { return t.V; } }
   public class TDragControlObject : TDragObject { public TControl Control; public TDragControlObject(TControl AControl) { Control = AControl; } }
-  public class THintWindow : TCustomControl { public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
+  public class THintWindow : TCustomControl
+  {
+    public new class __n217e352e9b8b2769e62aaf87 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n217e352e9b8b2769e62aaf87 __nb235c1e93c71e7796b98d39c = new __n217e352e9b8b2769e62aaf87();
+      public __n217e352e9b8b2769e62aaf87() { FInstanceTypeHandle = typeof(THintWindow).TypeHandle; }
+    }
+    public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
   public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; }
 
   public class TSizeConstraints : TPersistent

@@ -17,7 +17,6 @@ namespace Borland.Vcl
   public enum TOpenOption { ofReadOnly, ofOverwritePrompt, ofHideReadOnly, ofNoChangeDir, ofShowHelp, ofNoValidate, ofAllowMultiSelect, ofExtensionDifferent, ofPathMustExist, ofFileMustExist, ofCreatePrompt, ofShareAware, ofNoReadOnlyReturn, ofNoTestFileCreate, ofNoNetworkButton, ofNoLongNames, ofOldStyleDialog, ofNoDereferenceLinks, ofEnableIncludeNotify, ofEnableSizing, ofDontAddToRecent, ofForceShowHidden }
   public enum TFileEditStyle { fsEdit, fsComboBox }
   public enum TPrintRange { prAllPages, prSelection, prPageNums }
-  public enum TPrintPageOption { ppoAll, ppoCurrentPage }
   public enum TPrinterOrientation { poPortrait, poLandscape }
   [Flags] public enum TFontDialogOptions { None = 0, fdAnsiOnly = 1, fdTrueTypeOnly = 2, fdEffects = 4, fdFixedPitchOnly = 8, fdForceFontExist = 16, fdNoFaceSel = 32, fdNoOEMFonts = 64, fdNoSimulations = 128, fdNoSizeSel = 256, fdNoStyleSel = 512, fdNoVectorFonts = 1024, fdShowHelp = 2048, fdWysiwyg = 4096, fdLimitSize = 8192, fdScalableOnly = 16384, fdApplyButton = 32768 }
   [Flags] public enum TColorDialogOptions { None = 0, cdFullOpen = 1, cdPreventFullOpen = 2, cdShowHelp = 4, cdSolidColor = 8, cdAnyColor = 16 }
