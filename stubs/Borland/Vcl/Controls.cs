@@ -135,7 +135,9 @@ namespace Borland.Vcl
     {
       public static new __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
       public __n4ca8c4fc9c8d6b046098b255() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
-      public virtual object __n44d8890f883820620ec58307(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
+      public virtual object __n44d8890f883820620ec58307(Component AOwner) { return CreateInstance(AOwner); }
+      /// <summary>The same virtual constructor under the name some callers' class factories override.</summary>
+      public virtual object CreateInstance(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
     }
     public static string ClassName(__na21253d601aa31a4612b438b AClass) { return AClass == null ? "" : Type.GetTypeFromHandle(FieldOf(AClass)).Name; }
     static RuntimeTypeHandle FieldOf(__na21253d601aa31a4612b438b c) { return (RuntimeTypeHandle)typeof(__na21253d601aa31a4612b438b).GetField("FInstanceTypeHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c); }
