@@ -172,7 +172,8 @@ namespace Borland.Vcl
     public TRect BoundsRect { get { return new TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); } set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); } }
     public int ClientWidth { get { return FWidth; } set { Width = value; } }
     public int ClientHeight { get { return FHeight; } set { Height = value; } }
-    public TRect ClientRect { get { return new TRect(0, 0, FWidth, FHeight); } }
+    public TRect ClientRect { get { return GetClientRect(); } }
+    public virtual TRect GetClientRect() { return new TRect(0, 0, FWidth, FHeight); }
     public TPoint ClientToScreen(TPoint P) { var c = this; int x = P.X, y = P.Y; while (c != null) { x += c.FLeft; y += c.FTop; c = c.FParent; } return new TPoint(x, y); }
     public TPoint ScreenToClient(TPoint P) { var o = ClientToScreen(new TPoint(0, 0)); return new TPoint(P.X - o.X, P.Y - o.Y); }
     public bool Visible { get { return FVisible; } set { if (FVisible != value) { VisibleChanging(); FVisible = value; VisibleChanged(); } } }
@@ -313,6 +314,8 @@ namespace Borland.Vcl
     protected internal virtual void KeyUp(ref ushort Key, TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
     protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
     protected internal virtual void Select() { SetFocus(); }
+    /// <summary>Focuses the first tab stop inside (VCL's SelectFirst).</summary>
+    public void SelectFirst() { var l = new List<TWinControl>(); GetTabOrderList(l); if (l.Count > 0) l[0].SetFocus(); }
     public virtual void PaintTo(IntPtr DC, int X, int Y) { }
     protected internal virtual void PaintWindow(IntPtr DC) { }
     public virtual void MouseWheelHandler(ref TMessage Message) { }
