@@ -80,10 +80,13 @@ namespace Borland.Vcl
       foreach (var p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
       {
         if (!p.Name.StartsWith("On") || !typeof(Delegate).IsAssignableFrom(p.PropertyType) || !p.CanWrite || p.GetValue(target, null) != null) continue;
-        var m = GetType().GetMethod(prefix + p.Name.Substring(2), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        if (m == null) continue;
-        var d = Delegate.CreateDelegate(p.PropertyType, this, m, false);
-        if (d != null) p.SetValue(target, d, null);
+        var name = prefix + p.Name.Substring(2);
+        foreach (var m in GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+        {
+          if (m.Name != name) continue;
+          var d = Delegate.CreateDelegate(p.PropertyType, this, m, false);
+          if (d != null) { p.SetValue(target, d, null); break; }
+        }
       }
     }
   }
