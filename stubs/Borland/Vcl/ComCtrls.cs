@@ -49,6 +49,11 @@ namespace Borland.Vcl
 
   public class TTabSheet : TWinControl
   {
+    public new class __n25a50bfd01e7b8d8d1a04b56 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n25a50bfd01e7b8d8d1a04b56 __nb235c1e93c71e7796b98d39c = new __n25a50bfd01e7b8d8d1a04b56();
+      public __n25a50bfd01e7b8d8d1a04b56() { FInstanceTypeHandle = typeof(TTabSheet).TypeHandle; }
+    }
     TPageControl FPageControl;
     public TTabSheet(Component AOwner) : base(AOwner) { }
     public bool TabVisible = true, Highlighted; public int ImageIndex = -1;
@@ -63,6 +68,11 @@ namespace Borland.Vcl
   /// <summary>Pages: setting ActivePage by code fires no OnChange (as in VCL); SelectNextPage does.</summary>
   public class TPageControl : TWinControl
   {
+    public new class __ne75938d8f0337acbf550edc5 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __ne75938d8f0337acbf550edc5 __nb235c1e93c71e7796b98d39c = new __ne75938d8f0337acbf550edc5();
+      public __ne75938d8f0337acbf550edc5() { FInstanceTypeHandle = typeof(TPageControl).TypeHandle; }
+    }
     internal readonly List<TTabSheet> FPages = new List<TTabSheet>(); TTabSheet FActive;
     public TPageControl(Component AOwner) : base(AOwner) { }
     public TTabStyle Style; public TTabPosition TabPosition; public int TabHeight, TabWidth; public bool MultiLine, HotTrack;

@@ -23,6 +23,11 @@ namespace Borland.Vcl
 
   public class TCustomPanel : TWinControl
   {
+    public new class __nde9186c65e245920356fb073 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __nde9186c65e245920356fb073 __nb235c1e93c71e7796b98d39c = new __nde9186c65e245920356fb073();
+      public __nde9186c65e245920356fb073() { FInstanceTypeHandle = typeof(TCustomPanel).TypeHandle; }
+    }
     public TCustomPanel(Component AOwner) : base(AOwner) { ControlStyle |= TControlStyle.csAcceptsControls; }
     public TAlignment Alignment = TAlignment.taCenter; public TBorderStyle BorderStyle; public bool FullRepaint = true, Locked;
     public TVerticalAlignment VerticalAlignment = TVerticalAlignment.taVerticalCenter;

@@ -93,6 +93,11 @@ namespace Borland.Vcl
 
   public class TScrollBox : TScrollingWinControl
   {
+    public new class __n94a25b5193f8c31ce6b2fe1f : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n94a25b5193f8c31ce6b2fe1f __nb235c1e93c71e7796b98d39c = new __n94a25b5193f8c31ce6b2fe1f();
+      public __n94a25b5193f8c31ce6b2fe1f() { FInstanceTypeHandle = typeof(TScrollBox).TypeHandle; }
+    }
     public TScrollBox(Component AOwner) : base(AOwner) { }
     public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
   }
