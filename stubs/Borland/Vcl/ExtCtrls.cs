@@ -37,7 +37,7 @@ namespace Borland.Vcl
   public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
   public class TPanel : TCustomPanel
   {
-    public new class __n861fcff202ffccfb11eab08b : TWinControl.__n5ba6374a88a2a02f3be7817a
+    public new class __n861fcff202ffccfb11eab08b : TCustomPanel.__nde9186c65e245920356fb073
     {
       public static new __n861fcff202ffccfb11eab08b __nb235c1e93c71e7796b98d39c = new __n861fcff202ffccfb11eab08b();
       public __n861fcff202ffccfb11eab08b() { FInstanceTypeHandle = typeof(TPanel).TypeHandle; }
