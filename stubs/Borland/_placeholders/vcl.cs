@@ -13,14 +13,12 @@ namespace Borland.Delphi
   }
   public struct TDateTime { public double Value; public TDateTime(double v) { Value = v; } }
   public static class TObjectHelper { public static void Free(this object o) { var c = o as Borland.Vcl.TPersistent; if (c != null) c.Destroy(); } }
-  [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class TIdentifierAttribute : Attribute { public TIdentifierAttribute(string s) { } }
 }
 namespace Borland.Vcl
 {
   public struct TRect { public int Left, Top, Right, Bottom; public TRect(int l, int t, int r, int b) { Left = l; Top = t; Right = r; Bottom = b; } }
   public struct TPoint { public int X, Y; public TPoint(int x, int y) { X = x; Y = y; } }
   public struct TSize { public int cx, cy; public TSize(int x, int y) { cx = x; cy = y; } public int Width { get { return cx; } } public int Height { get { return cy; } } }
-  public enum TOperation { opInsert, opRemove }
   public delegate void TNotifyEvent(object Sender);
   public class TPersistent : Component
   {
@@ -34,7 +32,6 @@ namespace Borland.Vcl
     public TComponent(Component AOwner) { Owner = AOwner; var o = AOwner as TComponent; if (o != null) o.FComponents.Add(this); }
     public int ComponentCount { get { return FComponents.Count; } }
     public Component get_Components(int i) { return FComponents[i]; }
-    protected internal virtual void Notification(Component AComponent, TOperation Operation) { }
     protected internal virtual void Loaded() { }
     public virtual void AfterConstruction() { }
   }
