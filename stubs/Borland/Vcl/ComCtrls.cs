@@ -17,11 +17,12 @@ namespace Borland.Vcl
   public enum TViewStyle { vsIcon, vsSmallIcon, vsList, vsReport }
   public enum TItemState { isNone, isCut, isDropHilited, isFocused, isSelected, isActivating }
   public enum TListColumnKind { lckNone }
-  public enum TSortType { stNone, stData, stText, stBoth }
   public enum TNodeAttachMode { naAdd, naAddFirst, naAddChild, naAddChildFirst, naInsert }
   [Flags] public enum THitTests { None = 0, htAbove = 1, htBelow = 2, htNowhere = 4, htOnItem = 8, htOnButton = 16, htOnIcon = 32, htOnIndent = 64, htOnLabel = 128, htOnRight = 256, htOnStateIcon = 512, htToLeft = 1024, htToRight = 2048 }
   public enum TDateTimeKind { dtkDate, dtkTime }
   public enum TDTDateFormat { dfShort, dfLong }
+  public enum TDTCalAlignment { dtaLeft, dtaRight }
+  public enum TDTDateMode { dmComboBox, dmUpDown }
   public enum TProgressBarOrientation { pbHorizontal, pbVertical }
   public enum TTrackBarOrientation { trHorizontal, trVertical }
   public enum TUDOrientation { udHorizontal, udVertical }
@@ -48,6 +49,11 @@ namespace Borland.Vcl
 
   public class TTabSheet : TWinControl
   {
+    public new class __n25a50bfd01e7b8d8d1a04b56 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n25a50bfd01e7b8d8d1a04b56 __nb235c1e93c71e7796b98d39c = new __n25a50bfd01e7b8d8d1a04b56();
+      public __n25a50bfd01e7b8d8d1a04b56() { FInstanceTypeHandle = typeof(TTabSheet).TypeHandle; }
+    }
     TPageControl FPageControl;
     public TTabSheet(Component AOwner) : base(AOwner) { }
     public bool TabVisible = true, Highlighted; public int ImageIndex = -1;
@@ -62,6 +68,11 @@ namespace Borland.Vcl
   /// <summary>Pages: setting ActivePage by code fires no OnChange (as in VCL); SelectNextPage does.</summary>
   public class TPageControl : TWinControl
   {
+    public new class __ne75938d8f0337acbf550edc5 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __ne75938d8f0337acbf550edc5 __nb235c1e93c71e7796b98d39c = new __ne75938d8f0337acbf550edc5();
+      public __ne75938d8f0337acbf550edc5() { FInstanceTypeHandle = typeof(TPageControl).TypeHandle; }
+    }
     internal readonly List<TTabSheet> FPages = new List<TTabSheet>(); TTabSheet FActive;
     public TPageControl(Component AOwner) : base(AOwner) { }
     public TTabStyle Style; public TTabPosition TabPosition; public int TabHeight, TabWidth; public bool MultiLine, HotTrack;
@@ -203,7 +214,7 @@ namespace Borland.Vcl
     public TTreeNodes Items { get { return FItems; } set { FItems.Assign(value); } }
     public TImageList Images, StateImages;
     public bool ReadOnly, ShowLines = true, ShowRoot = true, ShowButtons = true, HideSelection = true, RowSelect, MultiSelect, AutoExpand, HotTrack, RightClickSelect, ToolTips = true;
-    public int Indent = 19; public TSortType SortType;
+    public int Indent = 19;
     public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
     TCanvas FCanvas; public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
     public TTVChangedEvent OnChange { get; set; }
@@ -343,7 +354,7 @@ namespace Borland.Vcl
     public TListItems Items { get { return FItems; } set { FItems.Assign(value); } }
     public TListColumns Columns { get { return FColumns; } }
     public TListColumn get_Column(int Index) { return FColumns.get_Items(Index); }
-    public TViewStyle ViewStyle; public TSortType SortType;
+    public TViewStyle ViewStyle;
     public bool MultiSelect, ReadOnly, RowSelect, Checkboxes, GridLines, HideSelection = true, ShowColumnHeaders = true, ColumnClick = true, OwnerData, OwnerDraw, HotTrack, FlatScrollBars;
     public TImageList SmallImages, LargeImages, StateImages;
     public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
@@ -472,6 +483,7 @@ namespace Borland.Vcl
     public TDateTimePicker(Component AOwner) : base(AOwner) { }
     public TDateTime Date, Time, DateTime, MinDate, MaxDate;
     public TDateTimeKind Kind; public TDTDateFormat DateFormat; public bool ShowCheckbox, Checked = true, ParseInput;
+    public TDTCalAlignment CalAlignment; public TDTDateMode DateMode; public readonly TMonthCalColors CalColors = new TMonthCalColors();
     public string Format = "";
     public TNotifyEvent OnChange { get; set; }
     public TNotifyEvent OnCloseUp { get; set; }

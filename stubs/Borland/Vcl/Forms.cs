@@ -80,16 +80,24 @@ namespace Borland.Vcl
       foreach (var p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
       {
         if (!p.Name.StartsWith("On") || !typeof(Delegate).IsAssignableFrom(p.PropertyType) || !p.CanWrite || p.GetValue(target, null) != null) continue;
-        var m = GetType().GetMethod(prefix + p.Name.Substring(2), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        if (m == null) continue;
-        var d = Delegate.CreateDelegate(p.PropertyType, this, m, false);
-        if (d != null) p.SetValue(target, d, null);
+        var name = prefix + p.Name.Substring(2);
+        foreach (var m in GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+        {
+          if (m.Name != name) continue;
+          var d = Delegate.CreateDelegate(p.PropertyType, this, m, false);
+          if (d != null) { p.SetValue(target, d, null); break; }
+        }
       }
     }
   }
 
   public class TScrollBox : TScrollingWinControl
   {
+    public new class __n94a25b5193f8c31ce6b2fe1f : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n94a25b5193f8c31ce6b2fe1f __nb235c1e93c71e7796b98d39c = new __n94a25b5193f8c31ce6b2fe1f();
+      public __n94a25b5193f8c31ce6b2fe1f() { FInstanceTypeHandle = typeof(TScrollBox).TypeHandle; }
+    }
     public TScrollBox(Component AOwner) : base(AOwner) { }
     public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
   }
@@ -101,7 +109,8 @@ namespace Borland.Vcl
     {
       public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
       public __n26bf162959209fe75a5608a7() { FInstanceTypeHandle = typeof(TCustomForm).TypeHandle; }
-      public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0)
+      public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
+      public virtual object CreateInstanceWithOptions(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, CreateMode); }
     }
 
