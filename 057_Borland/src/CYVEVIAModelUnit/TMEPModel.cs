@@ -276,7 +276,7 @@ namespace CYVEVIAModelUnit
         /// </summary>
         static TMEPModel()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Units.CYVEVIAModelUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(MelveRa.Units.MelveRa).TypeHandle);
         }
     }
 }

@@ -20,6 +20,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
     [TUnitName("CYVEVIAStorageUnitManagerComponentUnit")]
     public partial class TMEPStorageUnitManagerComponent : TComponent, IMEPModelManagerInitializator, IStorageUnitInitializator, IDisposable, IVclComponent, IVclPersistent
     {
+        internal TInterfaceList FInitializators; internal int FCurrentStorageUnitId; internal TFileStorageOptionsComponent FFileStorageOptions; internal TInitModelManager FOnInitModelManager; private bool Disposed_;
         internal void InitModelManager(object Settings)
         {
             // The handler runs before any registered initializator, so initializators can build on
@@ -683,6 +684,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
         [ComVisible(false)]
         public class Metaclass : TClass
         {
+            internal static Metaclass av;
             public Metaclass()
             {
                 FInstanceTypeHandle = typeof(TMEPStorageUnitManagerComponent).TypeHandle;

@@ -7,7 +7,7 @@ namespace CyreRia {
     using DataModelTypes;
 
     [TUnitNameAttribute("CyreRia")]
-    public class TMEPModalViewForm : Borland.Vcl.TForm, DataModelTypes.IMEPViewManagerForm {
+    public partial class TMEPModalViewForm : Borland.Vcl.TForm, DataModelTypes.IMEPViewManagerForm {
         public ValsaRen.TMEPViewManager CYVEVIAViewManager;
         /// <summary>
         /// This sets the modal result, which ends ShowModal and returns its value to ShowViewModal.

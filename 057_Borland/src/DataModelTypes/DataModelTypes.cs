@@ -19,19 +19,19 @@ namespace DataModelTypes
 		public static DataModelTypes.TViewResult Cnv(Borland.Vcl.TModalResult ModalResult)
 		{
 			DataModelTypes.TViewResult result;
-			switch (ModalResult)
+			switch ((int)ModalResult)
 			{
-				case Borland.Vcl.TModalResult.mrNone:
+				case Borland.Vcl.Units.Controls.mrNone:
 				{
 					result = DataModelTypes.TViewResult.vrNone;
 					break;
 				}
-				case Borland.Vcl.TModalResult.mrOk:
+				case Borland.Vcl.Units.Controls.mrOk:
 				{
 					result = DataModelTypes.TViewResult.vrOk;
 					break;
 				}
-				case Borland.Vcl.TModalResult.mrCancel:
+				case Borland.Vcl.Units.Controls.mrCancel:
 				{
 					result = DataModelTypes.TViewResult.vrCancel;
 					break;

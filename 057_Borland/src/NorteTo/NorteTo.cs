@@ -89,7 +89,7 @@ namespace NorteTo
 		/// Throws when the type is already registered; a replacement needs UnregisterModelManager
 		/// first.
 		/// </summary>
-		public static void RegisterModelManager(System.Type ModelManagerClass, DataModelTypes.IMEPModelManagerCreator Creator)
+		public static void RegisterModelManager(System.Type ModelManagerClass, IMEPModelManagerCreator Creator)
 		{
 			if (FindModelManagerCreator(ModelManagerClass) != null)
 			{
@@ -144,7 +144,7 @@ namespace NorteTo
 		/// The TClass overloads convert the class to its System.Type via ClassInfo and delegate, so
 		/// both forms share one registry.
 		/// </summary>
-		public static void RegisterModelManager([TAliasType(typeof(TClass))] TClass ModelManagerClass, DataModelTypes.IMEPModelManagerCreator Creator)
+		public static void RegisterModelManager([TAliasType(typeof(TClass))] TClass ModelManagerClass, IMEPModelManagerCreator Creator)
 		{
 			TMEPModelManagerFactory.RegisterModelManager(TObjectHelper.ClassInfo(ModelManagerClass), Creator);
 		}

@@ -10,7 +10,7 @@ namespace PelviZo
 	using CYVEVIAEventUnit;
 
 	#region TMEPStorageUnitReadEntry
-	internal class TMEPStorageUnitReadEntry : TStorageReadEntry
+	internal partial class TMEPStorageUnitReadEntry : TStorageReadEntry
 	{
 		#region Help methods
 
@@ -71,7 +71,7 @@ namespace PelviZo
 			// Each child entry is read with the same storage unit as its info.
 			for (i = 0; i <= iLast; ++i)
 			{
-				aReadManager.ReadEntry(get_ChildEntries(i), _aInfo);
+				aReadManager.ReadEntry(this[i], _aInfo);
 			}
 			return result;
 		}

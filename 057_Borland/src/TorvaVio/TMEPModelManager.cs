@@ -8,7 +8,7 @@ namespace TorvaVio {
     /// Manages the models of a model type
     /// </summary>
     [TUnitNameAttribute("TorvaVio")]
-    public abstract class TMEPModelManager : 
+    public abstract partial class TMEPModelManager : 
   DataModelTypes.IMEPModelManager, System.IDisposable {
   # region Declaration
         // Members 
@@ -135,13 +135,13 @@ namespace TorvaVio {
           ModelManagerInitializator) {
              Init( ModelManagerInitializator);
         }
-        [return: Borland.Delphi.TAliasType(typeof(Borland.Vcl.TFormClass))]
-        protected internal  virtual Borland.Vcl.TFormClass  GetModalFormClass(DataModelTypes.IMEPModel  Model, 
+        [return: Borland.Delphi.TAliasType(typeof(Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3))]
+        protected internal  virtual Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3  GetModalFormClass(DataModelTypes.IMEPModel  Model, 
           object  Options) {
-            Borland.Vcl.TFormClass  result = null;
+            Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3  result = null;
             return  result;
         }
-        Borland.Vcl.TFormClass  DataModelTypes.IMEPModelManager.
+        Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3  DataModelTypes.IMEPModelManager.
           GetModalFormClass(DataModelTypes.IMEPModel  Model, object  Options) {
             return  GetModalFormClass( Model,  Options);
         }

@@ -26,6 +26,7 @@ namespace ValsaRen {
         internal TViewClosed FOnViewClosed;
         internal TOnShowView FOnShowView;
         internal bool FIsClosing;
+        protected internal bool Disposed_;
         internal DataModelTypes.IMEPModel GetModel() {
             DataModelTypes.IMEPModel x;
             if ((this.FView != null)) {
@@ -62,7 +63,7 @@ namespace ValsaRen {
                     if (((Value == null) 
                                 || (((this.Model != null) 
                                     && object.Equals(this.Model.GetInstance(), Value))))) {
-                        this.CloseView(DataModelTypes.TViewResult.viewrOk);
+                        this.CloseView(DataModelTypes.TViewResult.vrOk);
                     }
                     break;
                 case CYVEVIAEventUnit.TMEPEvent.eUpdateElements:
@@ -201,7 +202,7 @@ namespace ValsaRen {
         
         public override void Destroy() {
             if (!this.Disposed_) {
-                this.CloseView(DataModelTypes.TViewResult.viewrOk);
+                this.CloseView(DataModelTypes.TViewResult.vrOk);
                 CYVEVIAEventUnit.TMEPEventManager.GetInstance().RemoveListener(this);
                 object viewnavs = this.FViewNavigators;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref viewnavs);
@@ -222,7 +223,7 @@ namespace ValsaRen {
             // Each view component gets a fresh 31-letter name so that two views under one owner
             // never clash on Name.
             if ((Instance is System.ComponentModel.Component)) {
-                ((Instance as System.ComponentModel.Component) as Borland.Vcl.TComponentHelper).set_Name(this.CreateRandomName());
+                Borland.Vcl.TComponentHelper.set_Name((Instance as System.ComponentModel.Component), this.CreateRandomName());
             }
             // This check comes after NextView has already been dereferenced above, so a null view
             // fails on GetInstance before reaching it.
@@ -236,10 +237,10 @@ namespace ValsaRen {
                     // when the new view is the same instance.
                     if (((ModalCount() > 0) 
                                 && object.Equals(ModalView(), this.FView.GetInstance()))) {
-                        this.FView.ViewClose(DataModelTypes.TViewResult.viewrCancel);
+                        this.FView.ViewClose(DataModelTypes.TViewResult.vrCancel);
                     }
                     else {
-                        this.FView.ViewClose(DataModelTypes.TViewResult.viewrOk);
+                        this.FView.ViewClose(DataModelTypes.TViewResult.vrOk);
                     }
                 }
                 if ((this.FView != NextView)) {
@@ -320,7 +321,7 @@ namespace ValsaRen {
             TMEPViewManager aView;
             Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 xmodalFormClass;
             DataModelTypes.TViewResult x;
-            x = DataModelTypes.TViewResult.viewrNone;
+            x = DataModelTypes.TViewResult.vrNone;
             xmodalFormClass = Model.GetModelManagerInterface().GetModalFormClass(Model, Options);
             // If the model supplies no form class, TMEPModalViewForm is used.
             if ((((object)(xmodalFormClass)) == null)) {

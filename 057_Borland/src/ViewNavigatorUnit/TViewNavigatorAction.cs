@@ -68,8 +68,8 @@ namespace ViewNavigatorUnit {
 
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute(0)]
-        public new THelpContext HelpContext {
-            get { THelpContext result = base.HelpContext; return result; }
+        public new int HelpContext {
+            get { int result = base.HelpContext; return result; }
             set { base.HelpContext = value; }
         }
 
@@ -106,8 +106,8 @@ namespace ViewNavigatorUnit {
 
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute((System.Int16)0)]
-        public new TShortCut ShortCut {
-            get { TShortCut result = base.ShortCut; return result; }
+        public new ushort ShortCut {
+            get { ushort result = base.ShortCut; return result; }
             set { base.ShortCut = value; }
         }
 

@@ -30,6 +30,9 @@ namespace Borland.Delphi
   public sealed class IInterfaceAttribute : DelphiMarkAttribute { }
   public sealed class TUnsafeTypeAttribute : DelphiMarkAttribute { }
   public sealed class TUniqueTypeModifierAttribute : DelphiMarkAttribute { }
+  /// <summary>Base of the marker classes of Delphi's distinct types (`type X = type Integer`), used as attributes.</summary>
+  public class TUniqueTypeModifier : DelphiMarkAttribute { }
+  public sealed class TAliasAttribute : DelphiMarkAttribute { public TAliasAttribute(Type type) : base(type) { } }
   public sealed class TStringAttribute : DelphiMarkAttribute { public TStringAttribute(int size, object more) : base(size, more) { } }
   public sealed class TParamTypeAttribute : DelphiMarkAttribute { public TParamTypeAttribute(ParamType kind) : base(kind) { } }
   /// <summary>Class association (implements ...).</summary>

@@ -103,7 +103,7 @@ namespace Borland.Vcl
   public class TWMEraseBkgnd : TMessage { public IntPtr DC { get { return WParam; } } }
   public class TWMMouse : TMessage { public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
   public class TWMMeasureItem : TMessage { public IntPtr MeasureItemStruct { get { return LParam; } } }
-  public class TWMWindowPosMsg : TMessage { public IntPtr WindowPos { get { return LParam; } } }
+  public class TWMWindowPosMsg : TMessage { public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
   public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, ref bool Handled);
   /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
   public struct TBevelWidth { readonly int V; TBevelWidth(int v) { V = v; } public static implicit operator TBevelWidth(int v) { return new TBevelWidth(v); } public static implicit operator int(TBevelWidth t) { return t.V; } }
@@ -267,6 +267,7 @@ namespace Borland.Vcl
     public TControl FindChildControl(string ControlName) { return FControls.Find(c => string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)); }
     public void GetTabOrderList(System.Collections.IList List) { foreach (var c in FControls) if (c is TWinControl w) { if (w.TabStop) List.Add(w); w.GetTabOrderList(List); } }
     public void DisableAlign() { } public void EnableAlign() { } public void Realign() { }
+    public void UpdateBounds() { }
     public IntPtr Handle { get { return IntPtr.Zero; } }
     public bool HandleAllocated() { return false; }
     public void HandleNeeded() { }

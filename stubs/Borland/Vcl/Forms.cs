@@ -262,6 +262,7 @@ namespace Borland.Vcl
     public void Minimize() { } public void Restore() { } public void BringToFront() { }
     public void CancelHint() { } public void ActivateHint(TPoint CursorPos) { }
     public void NormalizeTopMosts() { } public void RestoreTopMosts() { }
+    public void CreateForm(Borland.Delphi.__na21253d601aa31a4612b438b InstanceClass, ref object Reference) { CreateForm(InstanceClass.InstanceType, out Reference); }
     public void CreateForm(Type InstanceClass, out object Reference) { Reference = Activator.CreateInstance(InstanceClass, this); if (MainForm == null) MainForm = Reference as TCustomForm; }
     public void ShowException(Exception E) { MessageBox(E.Message, Title, 0); }
     public void HandleException(object Sender) { }

@@ -103,7 +103,8 @@ namespace Borland.Vcl
     public bool Enabled = true, Visible = true, Checked, AutoCheck, DisableIfNoHandler = true;
     public int ImageIndex = -1, GroupIndex, HelpContext; public ushort ShortCut;
     public string HelpKeyword = ""; public THelpType HelpType = THelpType.htContext;
-    public readonly TShortCutList SecondaryShortCuts = new TShortCutList();
+    public TShortCutList SecondaryShortCuts = new TShortCutList();
+    public bool stored_SecondaryShortCuts() { return SecondaryShortCuts.Count > 0; }
     public THintEvent OnHint { get; set; }
     public override bool Execute() { if (!Enabled) return false; if (AutoCheck) Checked = !Checked; return base.Execute(); }
   }

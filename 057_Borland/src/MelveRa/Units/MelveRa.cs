@@ -9,7 +9,7 @@ namespace MelveRa.Units
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using DataModelTypes;
-    using MelveRa.Units;
+    using CYVEVIAModelUnit;
 
     /// <summary>
     /// >>> MelveRa

@@ -111,6 +111,8 @@ namespace DataModelTypes
         /// </summary>
         bool HasDelphiView(IMEPModel Model);
         IMEPView CreateWpfView(IMEPModel Model, object Options);
+        IMEPView CreateView(global::System.ComponentModel.Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView);
+        TForm.__n5b1e0a34e8ae09a62a0eb5a3 GetModalFormClass(IMEPModel Model, object Options);
         object GetStorageUnit();
         void SetStorageUnit([In] object Value);
         TModelManagerState GetState();
@@ -196,6 +198,7 @@ namespace DataModelTypes
         [Browsable(false)]
         bool IsDelphiView { get; }
 
+        IMEPModel GetModel(); IMEPView GetView(); bool GetActive(); bool GetIsDelphiView();
         void ShowView(IMEPModel model, object options);
         void CloseView(TViewResult modalViewResult);
     }

@@ -1,0 +1,6 @@
+// DataModelTypes' view result, which its unit lists (TypeDeclarations, the vr* constants) and does not declare.
+namespace DataModelTypes
+{
+  [Borland.Delphi.TUnitName("DataModelTypes")]
+  public enum TViewResult : byte { vrNone, vrOk, vrCancel }
+}
