@@ -87,6 +87,26 @@ namespace Tests
       Save2(file);
     }
 
+    [Fact]
+    public void FileStorageSavesAndOpensThroughItsDialogs()
+    {
+      string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cyv");
+      var read = new List<string>();
+      var storage = new FileStorageUnit.TFileStorage(read);
+      TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
+      try
+      {
+        Assert.True(storage.Save(new Writer { Text = "through dialogs" }, null, true));
+        storage.Options.OnOkToOverwrite += (owner, name, saveAs) => false;
+        Assert.False(storage.Save(new Writer { Text = "vetoed" }, null, true));
+        string name = "";
+        Assert.True(new FileStorageUnit.TFileStorage(read).Open(ref name));
+        Assert.Equal(file, name);
+      }
+      finally { TCommonDialog.ExecuteHook = null; }
+      Assert.Equal(new[] { "through dialogs" }, read);
+    }
+
     static void Save2(string file)
     {
       var writers = new TInterfaceList();

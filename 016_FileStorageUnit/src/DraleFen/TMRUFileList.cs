@@ -13,6 +13,8 @@ namespace DraleFen
 	[TUnitName(nameof(DraleFen))]
 	public partial class TMRUFileList : Component
 	{
+		private TMenuItem FFileMenu; private TStringList FMenuItems; private byte FMaximum, FMaxFilenameLength; private bool FRemoveOnClick, FUseSubmenu, FInhibitUpdate, FOwnerIsAForm, Disposed_;
+		private string FSubmenuName, FAutoSaveKey; private TMRUClick FOnMRUClick; private TCanvas FOwnerCanvas;
 		protected internal void SetMaximum(byte Val)
 		{
 			// Only 0 to 9 are kept, so that each entry has a one-digit accelerator (&1 to &9).

@@ -11,6 +11,8 @@ namespace FileStorageOptionsComponentUnit
 	[Borland.Delphi.TUnitName("FileStorageOptionsComponentUnit")]
 	public partial class TFileStorageOptionsComponent : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.IPersistent, Borland.Vcl.IComponent
 	{
+		internal FileStorageUnit.TFileStorageOptions FOptions;
+		private bool Disposed_;
 		/// <summary>
 		/// Every Get/Set pair below reads or writes FOptions directly, and the component keeps no
 		/// value of its own. FOptions must therefore exist before any accessor or property runs.
@@ -1043,7 +1045,7 @@ namespace FileStorageOptionsComponentUnit
 
 	   [System.Runtime.InteropServices.ComVisible(false)]
 	   [System.CLSCompliant(false)]
-	   public partial class TFileStorageOptionsComponentClass : Borland.Delphi.TClass
+	   public partial class TFileStorageOptionsComponentClass : Borland.Delphi.__na21253d601aa31a4612b438b
        {
 			/// <summary>
 			/// Keeping this component's type handle lets the class reference stand for

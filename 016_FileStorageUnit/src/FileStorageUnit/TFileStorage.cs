@@ -156,15 +156,15 @@ namespace FileStorageUnit
             string _NewFileName = this.FFileName;
             if (this.Options.FOnOkToWrite != null)
             {
-                if (!this.Options.OnOkToWrite(this.FOwner))
+                if (!this.Options.FOnOkToWrite(this.FOwner))
                 {
                     ok = false;
                     return ok;
                 }
             }
-            if (this.Options.OnInitFileName != null)
+            if (this.Options.FOnInitFileName != null)
             {
-                if (!this.Options.OnInitFileName(this.FOwner, ref _NewFileName, SaveAs))
+                if (!this.Options.FOnInitFileName(this.FOwner, ref _NewFileName, SaveAs))
                 {
                     ok = false;
                     return ok;
@@ -177,7 +177,7 @@ namespace FileStorageUnit
                 bool UseDialog;
                 // A compose hook that returns true supplies the path itself and may set ok. The
                 // dialog is shown only when there is no such hook or it returns false.
-                if ((this.Options.OnUseExtPathCompose != null) && this.Options.OnUseExtPathCompose(this.FOwner, ref _NewFileName, ref ok))
+                if ((this.Options.FOnUseExtPathCompose != null) && this.Options.FOnUseExtPathCompose(this.FOwner, ref _NewFileName, ref ok))
                 {
                     UseDialog = false;
                 }
@@ -193,7 +193,7 @@ namespace FileStorageUnit
                 // the cancel or veto the path.
                 if (this.Options.FOnPostPath != null)
                 {
-                    if (!this.Options.OnPostPath(this.FOwner, ref _NewFileName, ok))
+                    if (!this.Options.FOnPostPath(this.FOwner, ref _NewFileName, ok))
                     {
                         ok = false;
                         return ok;
@@ -203,7 +203,7 @@ namespace FileStorageUnit
                 // disk.
                 if (ok && Borland.Vcl.Units.SysUtils.FileExists(_NewFileName) && (this.Options.FOnOkToOverwrite != null))
                 {
-                    if (!this.Options.OnOkToOverwrite(this.FOwner, _NewFileName, SaveAs))
+                    if (!this.Options.FOnOkToOverwrite(this.FOwner, _NewFileName, SaveAs))
                     {
                         ok = false;
                         return ok;
@@ -215,7 +215,7 @@ namespace FileStorageUnit
                 bool Cancel = false;
                 if (this.Options.FOnPreSave != null)
                 {
-                    this.Options.OnPreSave(this.FOwner, ref _NewFileName, ref Cancel, SaveAs);
+                    this.Options.FOnPreSave(this.FOwner, ref _NewFileName, ref Cancel, SaveAs);
                 }
                 if (Cancel)
                 {
@@ -267,7 +267,7 @@ namespace FileStorageUnit
                 this.FFileName = _NewFileName;
                 if (this.Options.FOnPostSave != null)
                 {
-                    this.Options.OnPostSave(this.FOwner, ref _NewFileName, ref Cancel, SaveAs);
+                    this.Options.FOnPostSave(this.FOwner, ref _NewFileName, ref Cancel, SaveAs);
                 }
             }
             return ok;
@@ -330,9 +330,9 @@ namespace FileStorageUnit
             }
             if (ok)
             {
-                if (this.Options.OnPreOpen != null)
+                if (this.Options.FOnPreOpen != null)
                 {
-                    this.Options.OnPreOpen(this.FOwner, FileName, ref Cancel);
+                    this.Options.FOnPreOpen(this.FOwner, FileName, ref Cancel);
                 }
                 if (Cancel)
                 {
@@ -367,10 +367,10 @@ namespace FileStorageUnit
             bool ok = Borland.Vcl.Units.SysUtils.FileExists(FileName);
             if (ok)
             {
-                if (this.Options.OnPreOpen != null)
+                if (this.Options.FOnPreOpen != null)
                 {
                     bool Cancel = false;
-                    this.Options.OnPreOpen(this.FOwner, FileName, ref Cancel);
+                    this.Options.FOnPreOpen(this.FOwner, FileName, ref Cancel);
                     if (Cancel)
                     {
                         ok = false;
@@ -386,9 +386,9 @@ namespace FileStorageUnit
                             TStorageManager.LoadFile(FileName, this, this.FOwner);
                             this.FFileName = FileName;
                             TFileStorageEventManager.GetInstance().FireEvent(TFileStorageEventType.fsetOpen, this.FOwner);
-                            if (this.Options.OnPostOpen != null)
+                            if (this.Options.FOnPostOpen != null)
                             {
-                                this.Options.OnPostOpen(this.FOwner, FileName, this.FMetaData);
+                                this.Options.FOnPostOpen(this.FOwner, FileName, this.FMetaData);
                             }
                         }
                         finally
@@ -452,7 +452,7 @@ namespace FileStorageUnit
             }
             if (this.Options.FOnValidate != null)
             {
-                this.Options.OnValidate(MetaData, Reading);
+                this.Options.FOnValidate(MetaData, Reading);
             }
         }
 
@@ -460,7 +460,7 @@ namespace FileStorageUnit
         {
             if (this.Options.FOnPreRead != null)
             {
-                this.Options.OnPreRead(aReadManager, aInfo);
+                this.Options.FOnPreRead(aReadManager, aInfo);
             }
         }
 
@@ -468,7 +468,7 @@ namespace FileStorageUnit
         {
             if (this.Options.FOnPostRead != null)
             {
-                this.Options.OnPostRead(aReadManager, aInfo, ReadingOk);
+                this.Options.FOnPostRead(aReadManager, aInfo, ReadingOk);
             }
         }
 
@@ -476,7 +476,7 @@ namespace FileStorageUnit
         {
             if (this.Options.FOnKeepOldValues != null)
             {
-                this.Options.OnKeepOldValues(OldMetaData, NewMetaData);
+                this.Options.FOnKeepOldValues(OldMetaData, NewMetaData);
             }
         }
 
@@ -500,9 +500,9 @@ namespace FileStorageUnit
                     DelphiMruListUnit.TMruListHandler.Instance.Save();
                 }
                 TFileStorageEventManager.GetInstance().FireEvent(TFileStorageEventType.fsetOpen, this.FOwner);
-                if (this.Options.OnPostOpen != null)
+                if (this.Options.FOnPostOpen != null)
                 {
-                    this.Options.OnPostOpen(this.FOwner, FileName, this.FMetaData);
+                    this.Options.FOnPostOpen(this.FOwner, FileName, this.FMetaData);
                 }
             }
             catch (Exception)

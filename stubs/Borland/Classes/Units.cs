@@ -19,6 +19,7 @@ namespace Borland.Vcl.Units
     public static __na21253d601aa31a4612b438b FindClass(string ClassName) => GetClass(ClassName) ?? throw new EClassNotFound(string.Format("Class {0} not found", ClassName));
     /// <summary>Registers classes on the IDE's component palette: at run time they become streamable classes.</summary>
     public static void RegisterComponents(string Page, __na21253d601aa31a4612b438b[] ComponentClasses) => RegisterClasses(ComponentClasses);
+    public static void RegisterComponents(string Page, Type[] ComponentClasses) { foreach (var t in ComponentClasses) RegisterClass(TObjectHelper.GetMeta(t)); }
   }
   public class EClassNotFound : Exception { public EClassNotFound(string Msg) : base(Msg) { } }
   public static class Contnrs { public static void __NamespaceInitializer__() { } }

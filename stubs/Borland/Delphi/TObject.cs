@@ -112,6 +112,10 @@ namespace Borland.Delphi
     public static MemberInfo MethodAddress(TClass Self, string AName) =>
       Self?.InstanceType.GetMethod(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase | BindingFlags.FlattenHierarchy);
     public static string MethodName(TClass Self, MemberInfo ACode) => ACode?.Name;
+    public static __na21253d601aa31a4612b438b ClassParent(object Self) => Self is TClass c ? ClassParent(c) : GetMeta(Self?.GetType().BaseType);
+    public static bool InheritsFrom(object Self, TClass AClass) => Self is TClass c ? InheritsFrom(c, AClass) : !(AClass is null) && AClass.InstanceType.IsInstanceOfType(Self);
+    public static MemberInfo MethodAddress(object Self, string AName) => Self is TClass c ? MethodAddress(c, AName) : Self?.GetType().GetMethod(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase | BindingFlags.FlattenHierarchy);
+    public static string MethodName(object Self, MemberInfo ACode) => ACode?.Name;
     public static object FieldAddress(object Self, string AName) =>
       Self?.GetType().GetField(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)?.GetValue(Self);
     /// <summary>Delphi message dispatch: calls the method marked MessageMethod(id) for the message's id; none -> nothing.</summary>
