@@ -21,7 +21,7 @@ namespace AMAccountUnit
     /// the cache will disagree.
     /// </summary>
     [TUnitName("AMAccountUnit")]
-    public class TAccountQuery : IAccountQuery, IGetInstance, IDisposable
+    public partial class TAccountQuery : IAccountQuery, IGetInstance, IDisposable
     {
         internal int FAccountUniqueId;
         internal string FAccountId;

@@ -13,7 +13,7 @@ using AMBaseClassUnit;
 using AMBalanceUnit;
 using AMConstantsUnit;
 
-public class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
+public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 {
     public enum en : byte { nf = 0 }
     public enum eo : byte { ng = 0 }

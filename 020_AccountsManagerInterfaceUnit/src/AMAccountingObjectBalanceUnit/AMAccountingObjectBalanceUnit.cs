@@ -13,7 +13,7 @@ namespace AMAccountingObjectBalanceUnit {
     /// Opening balance for one account and accounting object in one financial year. A FUniqueId of
     /// -1 means the row has not been stored yet.
     /// </summary>
-    public class TAccountingObjectBalance : TBaseItemClass, IAccountingObjectBalance, IExtendedTableInfo {
+    public partial class TAccountingObjectBalance : TBaseItemClass, IAccountingObjectBalance, IExtendedTableInfo {
         
         internal int FUniqueId;
         
@@ -196,7 +196,7 @@ namespace AMAccountingObjectBalanceUnit {
     }
     
     
-    public class TAccountingObjectBalanceList : IGetInstance, IAccountingObjectBalanceList, System.IDisposable {
+    public partial class TAccountingObjectBalanceList : IGetInstance, IAccountingObjectBalanceList, System.IDisposable {
         
         internal global::SortedInterfaceListUnit.ISortedInterfaceList FList;
         

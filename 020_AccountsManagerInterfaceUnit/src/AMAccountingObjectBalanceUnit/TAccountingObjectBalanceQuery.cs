@@ -8,7 +8,7 @@ using AccountsDbUnit;
 
 namespace AMAccountingObjectBalanceUnit
 {
-    public class TAccountingObjectBalanceQuery : IGetInstance, IAccountingObjectBalanceQuery
+    public partial class TAccountingObjectBalanceQuery : IGetInstance, IAccountingObjectBalanceQuery
     {
         internal int FAccountUniqueId;
         internal int FAccountingObjectUniqueId;

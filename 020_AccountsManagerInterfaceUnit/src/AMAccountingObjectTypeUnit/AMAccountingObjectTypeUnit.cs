@@ -417,7 +417,7 @@ namespace AMAccountingObjectTypeUnit
   /// 50, and a unique id of -1 means the row is not yet stored.
   /// </summary>
   [TUnitName("AMAccountingObjectTypeUnit")]
-  public class TAccountingObjectType : TBaseItemClass, IAccountingObjectType, IExtendedTableInfo
+  public partial class TAccountingObjectType : TBaseItemClass, IAccountingObjectType, IExtendedTableInfo
   {
     internal Int32 FUniqueId;
     internal Int32 FParentObjectTypeUniqueId;

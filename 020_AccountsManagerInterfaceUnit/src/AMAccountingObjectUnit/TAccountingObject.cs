@@ -45,7 +45,7 @@ using SysUtils = Borland.Vcl.Units.SysUtils;
 
 namespace AMAccountingObjectUnit 
 {
-    public class TAccountingObject : TBaseItemClass, IAccountingObject, IExtendedTableInfo 
+    public partial class TAccountingObject : TBaseItemClass, IAccountingObject, IExtendedTableInfo 
     {
         internal Int32 FUniqueId;
         internal Int32 FAccountingObjectTypeUniqueId;

@@ -11,7 +11,7 @@ namespace AMAccountingObjectUnit
   /// the database, and also filters and compares objects already in memory with the same settings.
   /// The value -1 on an id field, or an empty ObjectId, means that field does not filter.
   /// </summary>
-  public class TAccountingObjectQuery : IAccountingObjectQuery, IGetInstance {
+  public partial class TAccountingObjectQuery : IAccountingObjectQuery, IGetInstance {
     internal int FAccountingObjectUniqueId;
     internal string FObjectId;
     internal int FAccountingObjectTypeUniqueId;

@@ -18,7 +18,7 @@ namespace AMAccountingObjectUnit
 	/// Declaration of class TAccountingObjectList
 	/// </remarks>
 	[TUnitNameAttribute("AMAccountingObjectUnit")]
-	public class TAccountingObjectList : System.Object, IAccountingObjectList, IGetInstance, System.IDisposable
+	public partial class TAccountingObjectList : System.Object, IAccountingObjectList, IGetInstance, System.IDisposable
 	{
 		internal object FAccountsManager;
 		internal TSortedInterfaceList FList;

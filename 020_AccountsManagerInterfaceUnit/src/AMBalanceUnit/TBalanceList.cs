@@ -11,7 +11,7 @@ namespace AMBalanceUnit {
     /// order unless SetSortedByUniqueId is called. The two key indexes are built only on request
     /// and then kept current by Add.
     /// </summary>
-    public class TBalanceList : AMConstantsUnit.IGetInstance, AccountsManagerInterfaceUnit.IBalanceList, System.IDisposable {
+    public partial class TBalanceList : AMConstantsUnit.IGetInstance, AccountsManagerInterfaceUnit.IBalanceList, System.IDisposable {
         
         internal SortedInterfaceListUnit.ISortedInterfaceList FSortedByFinancialYearAndAccount;
         

@@ -11,7 +11,7 @@ using SortedObjectListUnit;
 namespace AMBalanceUnit
 {
 	[Borland.Delphi.TUnitNameAttribute("AMBalanceUnit")]
-	public class TBalanceQuery : IGetInstance, IBalanceQuery, IDisposable
+	public partial class TBalanceQuery : IGetInstance, IBalanceQuery, IDisposable
 	{
 		internal int FAccountUniqueId;
 		internal IFinancialYearList FFinancialYears;

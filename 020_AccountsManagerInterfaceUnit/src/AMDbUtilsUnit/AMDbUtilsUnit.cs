@@ -7,7 +7,7 @@ using CYVEVIA.Vcl;
 namespace AMDbUtilsUnit
 {
     [TUnitName("AMDbUtilsUnit")]
-    public class TRepairDbResult : AccountsManagerInterfaceUnit.IRepairDbResult 
+    public partial class TRepairDbResult : AccountsManagerInterfaceUnit.IRepairDbResult 
     {
         /// <summary>
         /// There is one slot per table in TableArray. The count loops fill indexes 0 to 13, so
@@ -161,7 +161,7 @@ namespace AccountsManagerUnit
 namespace AMJournalUnit
 {
     [TUnitName("AMJournalUnit")]
-    public class TJournal : AccountsManagerInterfaceUnit.IJournal, AMConstantsUnit.IGetInstance, AccountsManagerInterfaceUnit.IExtendedTableInfo, IDisposable 
+    public partial class TJournal : AccountsManagerInterfaceUnit.IJournal, AMConstantsUnit.IGetInstance, AccountsManagerInterfaceUnit.IExtendedTableInfo, IDisposable 
     {
         internal AccountsManagerInterfaceUnit.IAccountsManager FAccountsManager;
         internal AMExtendedTableInfoUnit.IAMExtendedTableInfo FExtendedTableInfo;

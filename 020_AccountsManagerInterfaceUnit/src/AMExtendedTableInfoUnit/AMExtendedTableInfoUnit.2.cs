@@ -22,7 +22,7 @@ namespace AMExtendedTableInfoUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AMExtendedTableInfoUnit")]
     [Guid("62DDBA2B-5D06-4F15-9DF4-179D55EE90B2")]
-    public interface IAMExtendedTableInfo
+    public partial interface IAMExtendedTableInfo
     {
         string GetTableName();
         /// <summary>

@@ -17,7 +17,7 @@ namespace AMFinancialYearUnit {
   using StorageUnit;
   using StoragePubUnit;
   [TUnitName("AMFinancialYearUnit")]
-  public class TFinancialYear : TBaseItemClass, IFinancialYear, IExtendedTableInfo {
+  public partial class TFinancialYear : TBaseItemClass, IFinancialYear, IExtendedTableInfo {
     internal int FUniqueId;
     internal TDateTime FBeginDate;
     internal TDateTime FEndDate;

@@ -15,7 +15,7 @@ namespace AMFinancialYearUnit
 	/// trimmed) or straight from a database query.
 	/// </summary>
 	[TUnitName("AMFinancialYearUnit")]
-	public class TFinancialYearList : TBaseListClass, IFinancialYearList
+	public partial class TFinancialYearList : TBaseListClass, IFinancialYearList
 	{
 		internal IFinancialYear GetFinancialYear(int AIndex)
 		{

@@ -17,7 +17,7 @@ using SortedInterfaceListUnit;
 namespace AMJournalEntryOriginUnit
 {
 		[Borland.Delphi.TUnitName("AMJournalEntryOriginUnit")]
-		public class TJournalEntryOriginList : IJournalEntryOriginList, IGetInstance, IDisposable
+		public partial class TJournalEntryOriginList : IJournalEntryOriginList, IGetInstance, IDisposable
 		{
 			// ********************************************** JournalEntryOriginList
 			//

@@ -16,7 +16,7 @@ using AMJournalEntryOriginUnit;
 namespace AMJournalEntryOriginUnit
 {
 		[Borland.Delphi.TUnitName("AMJournalEntryOriginUnit")]
-		public class TJournalEntryOrigin : IJournalEntryOrigin, IGetInstance, IDisposable
+		public partial class TJournalEntryOrigin : IJournalEntryOrigin, IGetInstance, IDisposable
 		{
 			// ********************************************** JournalEntryOrigin
 			//

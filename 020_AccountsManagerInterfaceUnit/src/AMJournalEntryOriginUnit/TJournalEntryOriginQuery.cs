@@ -7,7 +7,7 @@ using AMMiscellaneousRoutinesUnit;
 
 namespace AMJournalEntryOriginUnit
 {
-    public class TJournalEntryOriginQuery : IJournalEntryOriginQuery, IGetInstance
+    public partial class TJournalEntryOriginQuery : IJournalEntryOriginQuery, IGetInstance
     {
         internal int FJournalEntryOriginUniqueId;
         internal string FApplicationId;

@@ -17,7 +17,7 @@ using AMPeriodUnit;
 
 namespace AMJournalEntryUnit
 {
- public class TJournalEntry : IJournalEntry, IGetInstance, IExtendedTableInfo, IDisposable
+ public partial class TJournalEntry : IJournalEntry, IGetInstance, IExtendedTableInfo, IDisposable
  {
    internal int FUniqueId;
    internal int FPeriodUniqueId;

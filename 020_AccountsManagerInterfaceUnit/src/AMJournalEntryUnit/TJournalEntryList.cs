@@ -15,7 +15,7 @@ namespace AMJournalEntryUnit
     /// Holds journal entries in load order; the list is created unsorted, so indexes follow the
     /// order rows came from the database or Add was called.
     /// </summary>
-    public class TJournalEntryList : System.IDisposable, IJournalEntryList, IGetInstance
+    public partial class TJournalEntryList : System.IDisposable, IJournalEntryList, IGetInstance
     {
         internal IAccountsManager FAccountsManager;
         internal TSortedInterfaceList FList;

@@ -9,7 +9,7 @@ using AMMiscellaneousRoutinesUnit;
 namespace AMJournalEntryUnit
 {
 	[TUnitName("AMJournalEntryUnit")]
-	public class TJournalEntryQuery : IJournalEntryQuery, IGetInstance
+	public partial class TJournalEntryQuery : IJournalEntryQuery, IGetInstance
 	{
 		internal int FFinancialYearUniqueId;
 		internal int FFinancialYearAsFrom;

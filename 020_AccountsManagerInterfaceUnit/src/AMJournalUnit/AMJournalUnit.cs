@@ -16,7 +16,7 @@ namespace AMJournalUnit
 	/// Holds the filter and sort settings for a journal lookup and turns them into SQL text.
 	/// </summary>
 	[TUnitName("AMJournalUnit")]
-	public class TJournalQuery : IJournalQuery, IGetInstance
+	public partial class TJournalQuery : IJournalQuery, IGetInstance
 	{
 		internal int FFinancialYearUniqueId;
 		internal int FFinancialYearAsFrom;
@@ -491,7 +491,7 @@ namespace AMJournalUnit
 	/// Holds the journals loaded by one query, readable by index.
 	/// </summary>
 	[TUnitName("AMJournalUnit")]
-	public class TJournalList : IJournalList, IGetInstance, IDisposable
+	public partial class TJournalList : IJournalList, IGetInstance, IDisposable
 	{
 		internal object FAccountsManager;
 		internal TSortedInterfaceList FList;

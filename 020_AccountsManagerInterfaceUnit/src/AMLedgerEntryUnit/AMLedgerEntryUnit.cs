@@ -14,7 +14,7 @@ using Borland.Vcl;
 
 namespace AMLedgerEntryUnit
 {
-    public class TLedgerEntryList : System.IDisposable, ILedgerEntryList, IGetInstance
+    public partial class TLedgerEntryList : System.IDisposable, ILedgerEntryList, IGetInstance
     {
         internal IAccountsManager FAccountsManager;
         internal TSortedInterfaceList FList;

@@ -16,7 +16,7 @@ using AccountsManagerInterfaceUnit;
 /// interface member only forwards to the internal accessor of the same name.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AMLedgerEntryUnit")]
-public class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEntryQuery, AMConstantsUnit.IGetInstance
+public partial class TLedgerEntryQuery : AccountsManagerInterfaceUnit.ILedgerEntryQuery, AMConstantsUnit.IGetInstance
 
 {
 

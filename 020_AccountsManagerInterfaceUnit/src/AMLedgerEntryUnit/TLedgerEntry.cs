@@ -49,7 +49,7 @@ namespace AMLedgerEntryUnit
 	using static System.Runtime.CompilerServices.RuntimeHelpers;
 
 	[TUnitNameAttribute("AMLedgerEntryUnit")]
-	public class TLedgerEntry : ILedgerEntry, IGetInstance, IExtendedTableInfo, IDisposable
+	public partial class TLedgerEntry : ILedgerEntry, IGetInstance, IExtendedTableInfo, IDisposable
 	{
 		internal IAccountsManager FAccountsManager;
 		internal IAMExtendedTableInfo FExtendedTableInfo;

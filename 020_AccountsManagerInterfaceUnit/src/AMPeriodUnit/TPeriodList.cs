@@ -14,7 +14,7 @@ namespace AMPeriodUnit
 	/// order unless SetSortedByUniqueId has been called.
 	/// </summary>
 	[TUnitName("AMPeriodUnit")]
-	public class TPeriodList
+	public partial class TPeriodList
 		:
 			IPeriodList,
 			IGetInstance,

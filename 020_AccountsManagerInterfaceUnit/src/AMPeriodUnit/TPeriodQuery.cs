@@ -25,7 +25,7 @@ namespace AMPeriodUnit {
   /// -1 and a zero date mean a criterion is unset.
   /// </summary>
   [TUnitName("AMPeriodUnit")]
-  public class TPeriodQuery : IPeriodQuery, IGetInstance {
+  public partial class TPeriodQuery : IPeriodQuery, IGetInstance {
     internal int FPeriodUniqueId;
     internal int FFinancialYearUniqueId;
     internal IFinancialYearList FFinancialYears;

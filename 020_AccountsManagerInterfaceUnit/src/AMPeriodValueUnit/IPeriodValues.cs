@@ -16,7 +16,7 @@ namespace AMPeriodValueUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AMPeriodValueUnit")]
     [Guid("4BE0DB30-BF81-4DAD-84F7-B281170FD695")]
-    public interface IPeriodValues
+    public partial interface IPeriodValues
     {
         [System.ComponentModel.Browsable(false)]
         int Count { get; }

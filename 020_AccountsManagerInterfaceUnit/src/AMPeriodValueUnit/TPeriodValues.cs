@@ -6,7 +6,7 @@ using Borland.Delphi;
 namespace AMPeriodValueUnit
 {
 		[Borland.Delphi.TUnitNameAttribute("AMPeriodValueUnit")]
-		public class TPeriodValues : IPeriodValues, System.IDisposable
+		public partial class TPeriodValues : IPeriodValues, System.IDisposable
 		{
 				public class TPeriodValuesMeta : Borland.Delphi.__na21253d601aa31a4612b438b
 				{

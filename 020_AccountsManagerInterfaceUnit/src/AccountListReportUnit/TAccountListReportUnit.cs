@@ -229,7 +229,7 @@ namespace AccountListReportUnit
 namespace AccountListReportUnit
 {
   [TUnitName("AccountListReportUnit")]
-  public class TAccountListReportQuery : IAccountListReportQuery, IGetInstance
+  public partial class TAccountListReportQuery : IAccountListReportQuery, IGetInstance
   {
     internal int[] FJournalEntryOriginUniqueIds;
     internal int FFinancialYearUniqueId;

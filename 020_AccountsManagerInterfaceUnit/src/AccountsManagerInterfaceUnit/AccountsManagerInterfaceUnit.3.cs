@@ -243,7 +243,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("73D05668-EB02-4B6F-A4CC-05AD8B776201")]
-    public interface IBalance : IExtendedTableInfo
+    public partial interface IBalance : IExtendedTableInfo
     {
         int UniqueId { get; }
         int FinancialYearUniqueId { get; }
@@ -277,7 +277,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("6BB84622-2D61-4474-9F5B-B4C7DDD156A2")]
-    public interface IBalanceList
+    public partial interface IBalanceList
     {
         int Count { get; }
 
@@ -306,7 +306,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("45816469-AC82-4151-9013-7F1C9A078567")]
-    public interface IBalanceQuery
+    public partial interface IBalanceQuery
     {
         IFinancialYearList FinancialYearList { get; set; }
         IPeriodList PeriodList { get; set; }
@@ -333,7 +333,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("65BE77BF-7025-43F1-B737-1455635A8873")]
-    public interface IExportLedgerEntriesQuery
+    public partial interface IExportLedgerEntriesQuery
     {
         string JournalIdAsFrom { get; set; }
         string JournalIdUpTo { get; set; }
@@ -356,7 +356,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("2F645B8B-60F3-425E-B6FE-040453834F62")]
-    public interface IExtendedFieldInfo
+    public partial interface IExtendedFieldInfo
     {
         /// <summary>
         /// This is a property named ToString, so it is read without parentheses. It is not the
@@ -374,7 +374,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("9A597A76-D1E3-4754-AB7E-4D7D9314EA03")]
-    public interface IExtendedTableInfo
+    public partial interface IExtendedTableInfo
     {
         /// <summary>
         /// Other languages see this indexer as "ExtendedField". It is keyed by field name, not by
@@ -385,7 +385,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("1B474C48-9F50-4801-80AE-3FA183AAAE9A")]
-    public interface IFinancialYear : IExtendedTableInfo
+    public partial interface IFinancialYear : IExtendedTableInfo
     {
         int UniqueId { get; }
         TDateTime BeginDate { get; set; }
@@ -398,7 +398,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("113ED365-0F32-4FE2-896E-53A1E338BE35")]
-    public interface IFinancialYearList
+    public partial interface IFinancialYearList
     {
         /// <summary>
         /// Other languages see this indexer as "FinancialYear".
@@ -421,7 +421,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("9CC07318-7AFA-476F-8B0A-CB72A92CD7C3")]
-    public interface IFinancialYearQuery
+    public partial interface IFinancialYearQuery
     {
         int FinancialYearUniqueId { get; set; }
         TDateTime BeginDate { get; set; }
@@ -438,7 +438,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("9CB13BCF-12F7-42A7-BA2F-9A68B8FE26A9")]
-    public interface IJournal : IExtendedTableInfo
+    public partial interface IJournal : IExtendedTableInfo
     {
         int UniqueId { get; }
         string JournalId { get; set; }
@@ -450,7 +450,7 @@ namespace AccountsManagerInterfaceUnit
     }
 
     [Guid("CF8C6517-96C4-4615-9446-A41DA3A3EA34")]
-    public interface IJournalEntry : IExtendedTableInfo
+    public partial interface IJournalEntry : IExtendedTableInfo
     {
         int UniqueId { get; }
         int PeriodUniqueId { get; set; }

@@ -12,7 +12,7 @@ using AMConstantsUnit;
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("355C961A-B268-4477-B157-E210909E4756")]
-public interface IJournalEntryList  {
+public partial interface IJournalEntryList  {
     [System.Runtime.CompilerServices.IndexerName("JournalEntry")]
     [System.ComponentModel.Browsable(false)]
     IJournalEntry this[int AIndex] {
@@ -46,7 +46,7 @@ public interface IJournalEntryNotify  {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("D845A7DA-3AB0-4DEA-A33E-82FB44957296")]
-public interface IJournalEntryOrigin  {
+public partial interface IJournalEntryOrigin  {
     [System.ComponentModel.Browsable(false)]
     int UniqueId {
         get;
@@ -66,7 +66,7 @@ public interface IJournalEntryOrigin  {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("BEFC2DB3-A0A0-4FFF-A2EE-ECB24B836826")]
-public interface IJournalEntryOriginList  {
+public partial interface IJournalEntryOriginList  {
     [System.Runtime.CompilerServices.IndexerName("JournalEntryOrigin")]
     [System.ComponentModel.Browsable(false)]
     IJournalEntryOrigin this[int AIndex] {
@@ -90,7 +90,7 @@ public interface IJournalEntryOriginNotify  {
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("AD24AE74-E36D-4369-AE9A-5FC69FC0E5EA")]
-public interface IJournalEntryOriginQuery  {
+public partial interface IJournalEntryOriginQuery  {
     [System.ComponentModel.Browsable(false)]
     int JournalEntryOriginUniqueId {
         get;
@@ -125,7 +125,7 @@ public interface IJournalEntryOriginQuery  {
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("13DE874E-B513-4058-A7CC-9EF7061A1AAC")]
-public interface IJournalEntryQuery  {
+public partial interface IJournalEntryQuery  {
     [System.ComponentModel.Browsable(false)]
     int FinancialYearUniqueId {
         get;
@@ -312,7 +312,7 @@ public interface IJournalEntryQueryResultOptions  {
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("FD390DE7-1283-4E6F-BAA0-40698E06CEE8")]
-public interface IJournalList  {
+public partial interface IJournalList  {
     void Delete(int Index);
     [System.Runtime.CompilerServices.IndexerName("Journal")]
     [System.ComponentModel.Browsable(false)]
@@ -333,7 +333,7 @@ public interface IJournalNotify  {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("639692B7-46B3-47CC-A680-7B713AC7C5D2")]
-public interface IJournalQuery  {
+public partial interface IJournalQuery  {
     [System.ComponentModel.Browsable(false)]
     int FinancialYearUniqueId {
         get;
@@ -389,7 +389,7 @@ public interface IJournalQuery  {
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("71F6A4E1-C76D-424C-9571-1A75ACFDBBF9")]
-public interface ILedgerEntry : IExtendedTableInfo {
+public partial interface ILedgerEntry : IExtendedTableInfo {
     [System.ComponentModel.Browsable(false)]
     int UniqueId {
         get;
@@ -463,7 +463,7 @@ public interface ILedgerEntry : IExtendedTableInfo {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("1EB3426C-74A4-4432-AB92-FCE178AFA3DF")]
-public interface ILedgerEntryList  {
+public partial interface ILedgerEntryList  {
     [System.Runtime.CompilerServices.IndexerName("LedgerEntry")]
     [System.ComponentModel.Browsable(false)]
     ILedgerEntry this[int AIndex] {
@@ -483,7 +483,7 @@ public interface ILedgerEntryNotify  {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("F26007EB-085A-4002-B715-D9170F927A2C")]
-public interface ILedgerEntryQuery  {
+public partial interface ILedgerEntryQuery  {
     [System.ComponentModel.Browsable(false)]
     int LedgerEntryUniqueId {
         get;
@@ -566,7 +566,7 @@ public interface ILedgerEntryQueryResultOptions  {
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("89E0B43A-B643-420E-8EF9-C567A48D2D92")]
-public interface IPeriod : IExtendedTableInfo {
+public partial interface IPeriod : IExtendedTableInfo {
     [System.ComponentModel.Browsable(false)]
     int UniqueId {
         get;
@@ -601,7 +601,7 @@ public interface IPeriodBalanceList  {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("46993880-C73C-4F47-9A23-F5D9F9EBA829")]
-public interface IPeriodList  {
+public partial interface IPeriodList  {
     [System.Runtime.CompilerServices.IndexerName("Period")]
     [System.ComponentModel.Browsable(false)]
     IPeriod this[int AIndex] {
@@ -625,7 +625,7 @@ public interface IPeriodList  {
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("D137ED71-404A-45B4-8DA7-E6E38929B353")]
-public interface IPeriodQuery  {
+public partial interface IPeriodQuery  {
     [System.ComponentModel.Browsable(false)]
     int PeriodUniqueId {
         get;
@@ -678,7 +678,7 @@ public interface IPeriodQuery  {
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 [System.Runtime.InteropServices.Guid("44A8BF32-C72B-4A0B-A0E3-ABB360241DCD")]
-public interface IRepairDbResult  {
+public partial interface IRepairDbResult  {
     [System.ComponentModel.Browsable(false)]
     int[] RecordArrayOldDb {
         get;

@@ -35,7 +35,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("A728900F-391D-4143-9745-6B135C4B9E4C")]
-    public interface IAccountListReportQuery
+    public partial interface IAccountListReportQuery
     {
         [System.ComponentModel.Browsable(false)]
         int[] JournalEntryOriginUniqueIds { get; [param: In] set; }

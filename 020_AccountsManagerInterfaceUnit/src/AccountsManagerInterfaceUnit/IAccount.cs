@@ -15,7 +15,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("186DD0F5-D9F4-40BF-8842-1FD3D73A8884")]
-    public interface IAccount : IExtendedTableInfo
+    public partial interface IAccount : IExtendedTableInfo
     {
         [System.ComponentModel.Browsable(false)]
         int UniqueId { get; }

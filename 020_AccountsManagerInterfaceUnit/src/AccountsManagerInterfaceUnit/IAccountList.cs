@@ -15,7 +15,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("42A658BC-C68C-43D1-8A48-28803EA0E761")]
-    public interface IAccountList
+    public partial interface IAccountList
     {
         IAccount GetAccountByUniqueId(int AUniqueId);
         /// <summary>

@@ -14,7 +14,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("9E32F748-1946-4CF3-BDF3-EA1BDDCF20C9")]
-    public interface IAccountQuery
+    public partial interface IAccountQuery
     {
         [System.ComponentModel.Browsable(false)]
         int AccountUniqueId { get; set; }

@@ -14,7 +14,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("044D7C67-F6A8-4B49-AA7C-4702CBD45F18")]
-    public interface IAccountingObject : IExtendedTableInfo
+    public partial interface IAccountingObject : IExtendedTableInfo
     {
         [System.ComponentModel.Browsable(false)]
         int UniqueId { get; }

@@ -15,7 +15,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("FD596677-659E-427E-BA61-9F5E9FC6D5B2")]
-    public interface IAccountingObjectBalance : IExtendedTableInfo
+    public partial interface IAccountingObjectBalance : IExtendedTableInfo
     {
         [System.ComponentModel.Browsable(false)]
         int UniqueId { get; }

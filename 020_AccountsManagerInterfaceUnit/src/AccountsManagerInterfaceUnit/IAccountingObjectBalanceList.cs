@@ -15,7 +15,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("303E2280-35C0-49DE-8F16-E68DA8DFEE9A")]
-    public interface IAccountingObjectBalanceList
+    public partial interface IAccountingObjectBalanceList
     {
         [System.Runtime.CompilerServices.IndexerName("Balance")]
         [System.ComponentModel.Browsable(false)]

@@ -14,7 +14,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("CE3F4BDA-7D01-47AC-AA7D-94BCA7B8819F")]
-    public interface IAccountingObjectBalanceQuery
+    public partial interface IAccountingObjectBalanceQuery
     {
         [System.ComponentModel.Browsable(false)]
         int AccountUniqueId { get; set; }

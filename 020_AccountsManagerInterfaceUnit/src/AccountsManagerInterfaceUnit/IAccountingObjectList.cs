@@ -14,7 +14,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("EF5FCB0E-C2E4-48D7-A297-5617CDAB9A7B")]
-    public interface IAccountingObjectList
+    public partial interface IAccountingObjectList
     {
         [System.Runtime.CompilerServices.IndexerName("AccountingObject")]
         [System.ComponentModel.Browsable(false)]

@@ -15,7 +15,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("C70517AA-8518-4CB9-82B0-F23216F4C584")]
-    public interface IAccountingObjectType : IExtendedTableInfo
+    public partial interface IAccountingObjectType : IExtendedTableInfo
     {
         [System.ComponentModel.Browsable(false)]
         int UniqueId { get; }

@@ -14,7 +14,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("71E395E1-6DA1-4FB5-9E75-2DED42760A30")]
-    public interface IAccountingObjectTypeList
+    public partial interface IAccountingObjectTypeList
     {
         [System.Runtime.CompilerServices.IndexerName("AccountingObjectType")]
         [System.ComponentModel.Browsable(false)]

@@ -14,7 +14,7 @@ namespace AccountsManagerInterfaceUnit
     /// </summary>
     [Borland.Delphi.TUnitName("AccountsManagerInterfaceUnit")]
     [Guid("9CC07318-7AFA-476F-8B0A-CB72A92CD7C3")]
-    public interface IAccountingObjectTypeQuery
+    public partial interface IAccountingObjectTypeQuery
     {
         [System.ComponentModel.Browsable(false)]
         int ObjectTypeUniqueId { get; set; }

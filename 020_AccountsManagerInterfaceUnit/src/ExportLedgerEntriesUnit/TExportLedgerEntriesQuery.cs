@@ -10,7 +10,7 @@ namespace ExportLedgerEntriesUnit {
     /// turns them into one SQL statement.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("ExportLedgerEntriesUnit")]
-    public class TExportLedgerEntriesQuery : IExportLedgerEntriesQuery, IGetInstance {
+    public partial class TExportLedgerEntriesQuery : IExportLedgerEntriesQuery, IGetInstance {
         
         internal string FJournalIdAsFrom;
         
