@@ -9,7 +9,6 @@ using LocalizationUtilsUnit;
 
 using Borland.Vcl.Units;
 using TMX_XML;
-using DOMImplementationLSUnit;
 using CreateNewDictionaryFormUnit;
 using AddToDictionaryFormUnit;
 
@@ -224,7 +223,7 @@ public void AddTranslation(string Source, string TargetLanguage, string Target, 
             // Every duplicate already has a different translation for this language; doPrompt asks
             // the user and doAdd adds a new element. Any other option leaves the dictionary as it
             // is.
-            if (DuplicateOption == TDuplicateOption.doPrompt)
+            if (DuplicateOption == TDuplicateOption.doAsk)
             {
                 if (AddToDictionaryFormUnit.TAddToDictionaryForm.Execute(AddToDictionaryFormUnit.TAddToDictionaryForm.MetaClass.Instance, DupeList, Element.TargetLanguage, Element.Target))
                 {

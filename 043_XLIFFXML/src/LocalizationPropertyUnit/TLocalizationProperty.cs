@@ -136,7 +136,7 @@ public bool UpdateFromDictionary(TLocalizationDictionary Dictionary, string Targ
             }
             else if (Translations.Count > 1)
             {
-                if (DuplicateOption == TDuplicateOption.doPrompt)
+                if (DuplicateOption == TDuplicateOption.doAsk)
                 {
                     if (UpdateFromDictionaryFormUnit.TUpdateFromDictionaryForm.Execute(UpdateFromDictionaryFormUnit.TUpdateFromDictionaryForm.MetaClass.Instance, this.Source, 
                          Translations, ref TheTarget))

@@ -7,7 +7,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using XLIFF_XML;
 using TMX_XML;
-using MvModelUnit;
 namespace LocalizationUtilsUnit
 {
 	[TUnitName("LocalizationUtilsUnit")]

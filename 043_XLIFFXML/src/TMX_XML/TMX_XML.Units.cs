@@ -12,7 +12,7 @@ namespace TMX_XML
     /// forwards to a protected internal method, which in turn calls the base TXMLNode.
     /// </summary>
     [global::Borland.Delphi.TUnitName("TMX_XML")]
-    public class TXMLTmxType : global::Borland.Vcl.TXMLNode, global::TMX_XML.IXMLTmxType, global::Borland.Vcl.IXMLNode
+    public partial class TXMLTmxType : global::Borland.Vcl.TXMLNode, global::TMX_XML.IXMLTmxType, global::Borland.Vcl.IXMLNode
     {
         static TXMLTmxType()
         {
@@ -545,7 +545,7 @@ namespace TMX_XML
     /// in the setter, so a rename has to touch both.
     /// </summary>
     [global::Borland.Delphi.TUnitName("TMX_XML")]
-    public class TXMLHeaderType : global::Borland.Vcl.TXMLNode, global::TMX_XML.IXMLHeaderType, global::Borland.Vcl.IXMLNode
+    public partial class TXMLHeaderType : global::Borland.Vcl.TXMLNode, global::TMX_XML.IXMLHeaderType, global::Borland.Vcl.IXMLNode
     {
         static TXMLHeaderType()
         {

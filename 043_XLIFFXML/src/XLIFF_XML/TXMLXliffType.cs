@@ -27,7 +27,7 @@ namespace XLIFF_XML
 	// indicate incorrect WSDL documents that failed to declare or import a schema type.
 	// ************************************************************************ //
 	// !:string          - "http://www.w3.org/2001/XMLSchema"[Gbl]
-	public class TXMLXliffType : TXMLNode, XLIFF_XML.IXMLXliffType, IXMLNode
+	public partial class TXMLXliffType : TXMLNode, XLIFF_XML.IXMLXliffType, IXMLNode
       {
 		
 		string IXMLXliffType.Version
@@ -54,7 +54,7 @@ namespace XLIFF_XML
 		{
 			// Registration must come before base.AfterConstruction so that "file" children are
 			// created as TXMLFileType.
-			RegisterChildNode("file", TXMLFileType.TXMLFileTypeClass.Instance, "");
+			RegisterChildNode("file", TXMLFileType.MetaTXMLFileType.Instance, "");
 			base.AfterConstruction();
 		}
 

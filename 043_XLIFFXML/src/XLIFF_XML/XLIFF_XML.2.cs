@@ -7,7 +7,7 @@ using LocalizationUtilsUnit;
 namespace XLIFF_XML
 {
     [Borland.Delphi.TUnitNameAttribute("XLIFF_XML")]
-    public class TXMLBodyType : Borland.Vcl.TXMLNodeCollection, IXMLBodyType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
+    public partial class TXMLBodyType : Borland.Vcl.TXMLNodeCollection, IXMLBodyType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
     {
         IXMLTransUnitType IXMLBodyType.this[int Index]
         {
@@ -55,13 +55,13 @@ namespace XLIFF_XML
             // The trans-unit element is registered with its node class before ItemTag and
             // ItemInterface are set, and all three are set before base.AfterConstruction, so that
             // entries the base collection builds are typed and can be cast to IXMLTransUnitType.
-            RegisterChildNode("trans-unit", (Borland.Vcl.TXMLNode.TXMLNodeClass)TXMLTransunitType.@MetaTXMLTransunitType.@Instance, "");
+            RegisterChildNode("trans-unit", (Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTransunitType.@MetaTXMLTransunitType.@Instance, "");
             // ItemTag decides which child elements count as items of this collection; only
             // trans-unit children are indexed, counted, added and inserted.
             ItemTag = "trans-unit";
             // ItemInterface is taken from the same class that was registered for trans-unit, so
             // that items created by AddItem support the interface that Add and Insert cast to.
-            ItemInterface = Borland.Vcl.TXMLNode.ClassInfo((Borland.Vcl.TXMLNode.TXMLNodeClass)TXMLTransunitType.@MetaTXMLTransunitType.@Instance);
+            ItemInterface = Borland.Vcl.TXMLNode.ClassInfo((Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLTransunitType.@MetaTXMLTransunitType.@Instance);
             base.AfterConstruction();
         }
         
@@ -78,7 +78,7 @@ namespace XLIFF_XML
         /// Hosted constructor, passed on unchanged to the base class.
         /// </summary>
         [Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-        public TXMLBodyType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.CreateHosted)0)] Borland.Vcl.TXMLNode.CreateHosted @as) : base(HostNode, @as)
+        public TXMLBodyType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a @as) : base(HostNode, @as)
         {
         }
         /// <summary>
@@ -484,7 +484,7 @@ namespace XLIFF_XML
     }
 
     [Borland.Delphi.TUnitNameAttribute("XLIFF_XML")]
-    public class TXMLTransunitType : Borland.Vcl.TXMLNode, IXMLTransUnitType, Borland.Vcl.IXMLNode
+    public partial class TXMLTransunitType : Borland.Vcl.TXMLNode, IXMLTransUnitType, Borland.Vcl.IXMLNode
     {
         System.String IXMLTransUnitType.Id
         {
@@ -571,7 +571,7 @@ namespace XLIFF_XML
             // The prop-group child must be registered before base.AfterConstruction runs, so any
             // prop-group node the base class creates already gets the typed class that the
             // Propgroup cast in this class needs.
-            RegisterChildNode("prop-group", (Borland.Vcl.TXMLNode.TXMLNodeClass)TXMLPropgroupType.@MetaTXMLPropgroupType.@Instance, "");
+            RegisterChildNode("prop-group", (Borland.Vcl.TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLPropgroupType.@MetaTXMLPropgroupType.@Instance, "");
             base.AfterConstruction();
         }
         
@@ -588,7 +588,7 @@ namespace XLIFF_XML
         /// Hosted constructor, passed on unchanged to the base class.
         /// </summary>
         [Borland.Delphi.TIdentifierAttribute("CreateHosted")]
-        public TXMLTransunitType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.CreateHosted)0)] Borland.Vcl.TXMLNode.CreateHosted @as) : base(HostNode, @as)
+        public TXMLTransunitType(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a @as) : base(HostNode, @as)
         {
         }
         [return: Borland.Vcl.OleVariant]

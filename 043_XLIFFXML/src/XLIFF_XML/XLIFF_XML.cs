@@ -7,7 +7,7 @@ namespace XLIFF_XML
     using System.Runtime.InteropServices;
 
     [TUnitName("XLIFF_XML")]
-    public class TXMLFileType : TXMLNode, IXMLFileType, IXMLNode
+    public partial class TXMLFileType : TXMLNode, IXMLFileType, IXMLNode
     {
         /// <summary>
         /// The get and set paths are not symmetric. Reads go through the unit helper GetString over
@@ -146,8 +146,8 @@ namespace XLIFF_XML
             // The tag string must match the element name exactly, since lookups by name are
             // case-sensitive in XML. The empty third argument registers the child with no
             // namespace URI, the same as the attribute lookups above.
-            base.RegisterChildNode("header", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLHeaderType.MetaClass.Instance, "");
-            base.RegisterChildNode("body", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLBodyType.MetaClass.Instance, "");
+            base.RegisterChildNode("header", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLHeaderType.MetaTXMLHeaderType.Instance, "");
+            base.RegisterChildNode("body", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLBodyType.MetaTXMLBodyType.Instance, "");
             base.AfterConstruction();
         }
 
@@ -623,7 +623,7 @@ namespace XLIFF_XML
     /// rest of the class is IXMLNode forwarding identical to TXMLFileType.
     /// </summary>
     [TUnitName("XLIFF_XML")]
-    public class TXMLHeaderType : TXMLNode, IXMLHeaderType, IXMLNode
+    public partial class TXMLHeaderType : TXMLNode, IXMLHeaderType, IXMLNode
     {
         IXMLPropGroupType IXMLHeaderType.Propgroup
         {
@@ -643,7 +643,7 @@ namespace XLIFF_XML
         /// </summary>
         public override void AfterConstruction()
         {
-            base.RegisterChildNode("prop-group", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLPropgroupType.MetaClass.Instance, "");
+            base.RegisterChildNode("prop-group", (TXMLNode.__n17bedd6b75175d1b5022f6ee)TXMLPropgroupType.MetaTXMLPropgroupType.Instance, "");
             base.AfterConstruction();
         }
 

@@ -30,6 +30,8 @@ namespace Borland.Delphi
     public override int GetHashCode() => FInstanceTypeHandle.GetHashCode();
     public static bool operator ==(TClass a, TClass b) => ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
     public static bool operator !=(TClass a, TClass b) => !(a == b);
+    // Class references and System.Type stand for each other (callers pass one where the other is declared)
+    public static implicit operator Type(TClass c) => c?.InstanceType;
     public override string ToString() => ClassName();
   }
 
@@ -112,6 +114,11 @@ namespace Borland.Delphi
     public static MemberInfo MethodAddress(TClass Self, string AName) =>
       Self?.InstanceType.GetMethod(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase | BindingFlags.FlattenHierarchy);
     public static string MethodName(TClass Self, MemberInfo ACode) => ACode?.Name;
+    // The same class methods where callers hand a System.Type for the class reference
+    public static __na21253d601aa31a4612b438b ClassParent(Type Self) => Self == null ? null : ClassParent(GetMeta(Self));
+    public static bool InheritsFrom(Type Self, Type AClass) => Self != null && AClass != null && AClass.IsAssignableFrom(Self);
+    public static MemberInfo MethodAddress(Type Self, string AName) => Self == null ? null : MethodAddress(GetMeta(Self), AName);
+    public static string MethodName(Type Self, MemberInfo ACode) => ACode?.Name;
     public static object FieldAddress(object Self, string AName) =>
       Self?.GetType().GetField(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)?.GetValue(Self);
     /// <summary>Delphi message dispatch: calls the method marked MessageMethod(id) for the message's id; none -> nothing.</summary>

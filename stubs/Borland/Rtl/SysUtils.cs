@@ -77,6 +77,10 @@ namespace Borland.Vcl
     public string get_Ext(int i) => cultures[i].ThreeLetterWindowsLanguageName;
     public int get_LocaleID(int i) => cultures[i].LCID;
     public int IndexOf(int id) => Array.FindIndex(cultures, c => c.LCID == id);
+    public int IndexOf(uint id) => IndexOf((int)id);
+    /// <summary>Ext[i]: the resource-file extension of language i (the indexed property Delphi callers read).</summary>
+    public TIndexed<string> Ext => new TIndexed<string>(get_Ext);
+    public struct TIndexed<T> { readonly Func<int, T> get; public TIndexed(Func<int, T> g) { get = g; } public T this[int i] => get(i); }
   }
 }
 

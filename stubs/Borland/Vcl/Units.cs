@@ -52,6 +52,8 @@ namespace Borland.Vcl.Units
   }
 
   public static class StdCtrls { public static void __NamespaceInitializer__() { } }
+  public static class FileCtrl { public static void __NamespaceInitializer__() { } }
+  public static class SysConst { public static void __NamespaceInitializer__() { } }
   public static class ExtCtrls { public static void __NamespaceInitializer__() { } }
   public static class ComCtrls { }
   public static class Buttons { }

@@ -328,6 +328,8 @@ namespace Borland.Vcl
     {
       FHostNode = HostNode; FNode = HostNode.FNode; FParentNode = HostNode.FParentNode; FDocument = HostNode.FDocument;
     }
+    /// <summary>Hosted node at a position of the host (the form some generated bindings call).</summary>
+    public TXMLNode(TXMLNode HostNode, int Index) : this(HostNode, __n067d0dea821bcc8cf9e4e63a.Default) { }
     public virtual void AfterConstruction() { }
 
     public static Type ClassInfo(object NodeClass) { return ClassOf(NodeClass); }
