@@ -207,7 +207,7 @@ namespace SelectTemplateFileNameUnit
         {
         }
 
-        [TIdentifier("CreateNew")] public TSelectTemplateFileName(Component AOwner, int Dummy = 0, TCustomForm.CreateNewCallType CreateNew = default(TCustomForm.CreateNewCallType)) : base(AOwner, Dummy, CreateNew)
+        [TIdentifier("CreateNew")] public TSelectTemplateFileName(Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 CreateNew = default(TCustomForm.__n0be0df517a220723ab663310)) : base(AOwner, Dummy, CreateNew)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace TemplateFileBaseUnit
 /// <summary>
 /// Class representing a single template file or layout.
 /// </summary>
-   public abstract class TTemplateFileBase: IDisposable
+   public abstract partial class TTemplateFileBase: IDisposable
    {
 
       /// <summary>
@@ -98,7 +98,7 @@ namespace TemplateFileBaseUnit
          if (aFileMode == TTemplateFileMode.tfmRead)
          {
             if (!InitMetadata())
-               throw ExceptionHelper.CreateFmt(typeof(Exception), TemplateManagementStrings.Units.TemplateManagementStrings.TemplateManagementStrings_NotATemplateFileStr, new object[] { aFilename });
+               throw ExceptionHelper.CreateFmt(typeof(Exception), TemplateManagementStrings.Units.TemplateManagementStrings.NotATemplateFileStr, new object[] { aFilename });
          }
          else
          {

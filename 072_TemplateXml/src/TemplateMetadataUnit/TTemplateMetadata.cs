@@ -11,7 +11,7 @@ namespace TemplateMetadataUnit
    /// <summary>
    /// The data structure that contains the metadata information for both a template file and a template object in the database.
    /// </summary>
-   public class TTemplateMetadata: IDisposable
+   public partial class TTemplateMetadata: IDisposable
    {
       internal TTemplateKind FKind;
       internal String FFilename;
@@ -131,7 +131,7 @@ namespace TemplateMetadataUnit
          // sorting after "1.0.0", such as "1.1.0", is rejected before any field is changed, so a
          // failed read leaves this object as it was.
          if (String.CompareOrdinal(XmlMetadata.FileVersion, "1.0.0") > 0)
-            throw new Exception(TemplateManagementStrings.Units.TemplateManagementStrings.TemplateManagementStrings_TheTemplateIsNewerError);
+            throw new Exception(TemplateManagementStrings.Units.TemplateManagementStrings.TheTemplateIsNewerError);
 
          // TTemplateFile.InitMetadata passes false, which keeps the path the template was opened
          // from instead of the name stored inside the file.

@@ -13,7 +13,7 @@ namespace TemplateXml
 	/// child element, so the element names used here are the stored format and must not change.
 	/// </summary>
 	[TUnitName("TemplateXml")]
-	public class TXMLMetadataType : Borland.Vcl.TXMLNode, IXMLMetadataType, Borland.Vcl.IXMLNode
+	public partial class TXMLMetadataType : Borland.Vcl.TXMLNode, IXMLMetadataType, Borland.Vcl.IXMLNode
 	{
 		#region Properties
 		/// <summary>

@@ -10,7 +10,7 @@ namespace TemplateXml
     /// fail.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("TemplateXml")]
-    public class TXMLLanguagesType : Borland.Vcl.TXMLNodeCollection, IXMLLanguagesType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
+    public partial class TXMLLanguagesType : Borland.Vcl.TXMLNodeCollection, IXMLLanguagesType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
     {
         IXMLLanguageType IXMLLanguagesType.this[int Index]
         {
@@ -76,7 +76,7 @@ namespace TemplateXml
         /// 0.
         /// </summary>
         [global::Borland.Delphi.TIdentifierAttribute(@"CreateHosted")]
-        public TXMLLanguagesType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue(0)] Borland.Vcl.TXMLNode.TAddNodeRef aAddNodeRef)
+        public TXMLLanguagesType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a aAddNodeRef)
             : base(HostNode, aAddNodeRef)
         {
         }
@@ -627,7 +627,7 @@ namespace TemplateXml
         /// Exposed to Delphi code as CreateHosted. aAddNodeRef defaults to 0.
         /// </summary>
         [global::Borland.Delphi.TIdentifierAttribute(@"CreateHosted")]
-        public TXMLLanguageType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue(0)] Borland.Vcl.TXMLNode.TAddNodeRef aAddNodeRef)
+        public TXMLLanguageType(global::Borland.Vcl.TXMLNode HostNode, [In][DefaultParameterValue((Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a)0)] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a aAddNodeRef)
             : base(HostNode, aAddNodeRef)
         {
         }

@@ -14,7 +14,7 @@ namespace TemplateXml
 	/// XML node, and everything else is passed straight through to TXMLNode.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("TemplateXml")]
-	public class TXMLTemplateType : Borland.Vcl.TXMLNode, IXMLTemplateType, Borland.Vcl.IXMLNode
+	public partial class TXMLTemplateType : Borland.Vcl.TXMLNode, IXMLTemplateType, Borland.Vcl.IXMLNode
 	{
 		#region IXMLTemplateType Members
 		
@@ -505,7 +505,7 @@ namespace TemplateXml
 	/// date and time children.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("TemplateXml")]
-	public class TXMLUserChangesType : Borland.Vcl.TXMLNode, IXMLUserChangesType, Borland.Vcl.IXMLNode
+	public partial class TXMLUserChangesType : Borland.Vcl.TXMLNode, IXMLUserChangesType, Borland.Vcl.IXMLNode
 	{
 		#region IXMLUserChangesType Members
 		

@@ -37,6 +37,7 @@ namespace Borland.Delphi
 
   public enum AssocFlags { Implements, Inherits, StaticMethod }
   public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
+  public enum TMethodSelfParamConv { pcNone, pcClass = 4 }
   public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
@@ -62,4 +63,14 @@ namespace Borland.Delphi
 {
   /// <summary>Unit finalization callback (System unit: AddFinalization...).</summary>
   public delegate void _FinalizeHandler();
+}
+namespace Borland.Delphi
+{
+  /// <summary>Delphi's text file Output (console): Write/WriteLn as compiled code calls them.</summary>
+  public class TextOutput
+  {
+    public static readonly TextOutput Output = new TextOutput();
+    public TextOutput WriteWideString(string s, int Width) { global::System.Console.Write(Width > 0 ? s.PadLeft(Width) : s); return this; }
+    public TextOutput WriteLn() { global::System.Console.WriteLine(); return this; }
+  }
 }

@@ -442,6 +442,7 @@ namespace Borland.Vcl.Units
       r = EncodeTime(v[0], v[1], v[2], 0); return true;
     }
     public static TDateTime StrToTime(string s) => TryStrToTime(s, out var r) ? r : throw new EConvertError("'" + s + "' is not a valid time");
+    public static TDateTime StrToTime(string s, TFormatSettings fs) => StrToTime(string.IsNullOrEmpty(fs.TimeSeparator) ? s : s.Replace(fs.TimeSeparator, ":"));
     public static TDateTime StrToDateTime(string s)
     {
       s = (s ?? "").Trim(); int sp = s.IndexOf(' ');
