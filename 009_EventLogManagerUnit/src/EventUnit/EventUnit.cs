@@ -109,7 +109,7 @@ namespace EventUnit
 				Node = Node.AddChild("ei", -1);
 				// The id written here is the unique id of the detail's class. On load, that same
 				// id is used to look up the factory, so the two must stay in step.
-				Node.SetAttributeNS("id", "", OleVariantHelper.op_Implicit((FEventInfo.ClassType() as EventInfoUnit.TEventInfo.b).GetUniqueId()));
+				Node.SetAttributeNS("id", "", OleVariantHelper.op_Implicit((FEventInfo.ClassType() as EventInfoUnit.TEventInfo.__Class).GetUniqueId()));
 				FEventInfo.Save(Node);
 			}
 			else if (!string.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(FNoRegisteredEventInfo)))

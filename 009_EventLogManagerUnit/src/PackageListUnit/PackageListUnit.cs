@@ -31,7 +31,7 @@ public TPackageList( IXMLNode ParentNode, [In()]string Version, [In()]TPackageLi
  // A package without an "el" element still gets an empty event list, so EventList is never null
  // after loading.
  if (!System.Object.ReferenceEquals(Node, null))
- FEventList = new EventListUnit.TEventList(Node, Version, EventListUnit.TEventList.TOverloadMarker.Default);
+ FEventList = new EventListUnit.TEventList(Node, Version, EventListUnit.TEventList.TCreateXmlKind.Default);
  else
  FEventList = new EventListUnit.TEventList();
  }

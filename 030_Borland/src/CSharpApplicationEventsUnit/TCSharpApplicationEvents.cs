@@ -12,6 +12,7 @@ namespace CSharpApplicationEventsUnit
     [Borland.Delphi.TUnitName("CSharpApplicationEventsUnit")]
     public partial class TCSharpApplicationEvents : System.ComponentModel.Component
     {
+        internal Borland.Vcl.TIdleEvent FOnIdle;
         // Methods
         internal void DoOnIdle(ref bool Done) {
             // Invoked with the application's idle flag by reference, so the handler can change

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System.Units.System;
 using EnterPanel;
 using EnterPanel.Units;
 
@@ -94,7 +93,7 @@ namespace EnterPanel
 	this.FDontFocusClasses.Assign(Value);
   }
 
-  protected override void DefineProperties(TFiler Filer)
+  protected internal override void DefineProperties(TFiler Filer)
   {
 	base.DefineProperties(Filer);
 	// The default class lists are streamed as custom properties rather than published ones;

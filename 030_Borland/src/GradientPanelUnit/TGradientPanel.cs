@@ -406,7 +406,7 @@ namespace GradientPanelUnit
         /// bevel on top of both. A single BitBlt then covers the whole client area, so the screen
         /// only ever shows the finished image.
         /// </summary>
-        protected override void Paint()
+        protected internal override void Paint()
         {
             base.Paint();
             // The bitmap is resized on every paint so it always matches the current control size.
@@ -456,7 +456,7 @@ namespace GradientPanelUnit
         /// A left press starts a drag. Capture keeps mouse messages coming to this panel even after
         /// the cursor leaves it.
         /// </summary>
-        protected override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
+        protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
         {
             if (Button == TMouseButton.mbLeft && !Moving)
             {
@@ -508,7 +508,7 @@ namespace GradientPanelUnit
         /// point. For example, a press at (10,10) followed by a move to (30,15) shifts it by
         /// (20,5).
         /// </summary>
-        protected override void MouseMove(TShiftState Shift, int X, int Y)
+        protected internal override void MouseMove(TShiftState Shift, int X, int Y)
         {
             base.MouseMove(Shift, X, Y);
             if (MoveWho != TWhoToMove.mwNone && Moving)
@@ -540,7 +540,7 @@ namespace GradientPanelUnit
         /// Releases capture and erases the last outline before moving, so no XOR trace is left on
         /// screen.
         /// </summary>
-        protected override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
+        protected internal override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
         {
             const bool TRUE = true;
             const bool FALSE = false;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using NjMemo;
 
 namespace NjHistoryComboBoxUnit
 {

@@ -10,12 +10,14 @@ using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
 
 namespace ProgressDialog
 {
+#if UNIT_REPEAT // repeat of FenroRo/Units/CyveviaGui.cs
   namespace Units
   {
     static class ProgressDialog
     {
     }
   }
+#endif
   
 
   [Borland.Delphi.TUnitName("ProgressDialog")]

@@ -1,5 +1,4 @@
 using System;
-using Cyvevia.System;
 using Borland.Delphi;
 using Borland.Vcl;
 

@@ -9,12 +9,14 @@ using Borland.Vcl.Units;
 
 namespace RadioButtonSelectionFormUnit
 {
+#if UNIT_REPEAT // repeat of FenroRo/Units/CyveviaGui.cs
   namespace Units
   {
     static class RadioButtonSelectionFormUnit
     {
     }
   }
+#endif
   
 
   [Borland.Delphi.TUnitName("RadioButtonSelectionFormUnit")]

@@ -9,7 +9,7 @@ using CyveviaSystemTypes;
 namespace ShowPathUnit
 {
   [TUnitName("ShowPathUnit")]
-  public class TShowPath
+  public partial class TShowPath
   {
     #region Methods
     /// <summary>

@@ -12,7 +12,7 @@ namespace StdDialogUnit
   /// parameters.
   /// </summary>
   [TUnitName("StdDialogUnit")]
-  public class TStdDialog
+  public partial class TStdDialog
   {
     #region Methods
     [TMethod(4)]

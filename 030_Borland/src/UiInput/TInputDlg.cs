@@ -6,7 +6,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using HelpSystemUnit;
 using UiInput;
-using _UiVar.Units.VCLComCtls;
 using _UiVar.Units;
 
 namespace UiInput

@@ -7,12 +7,9 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Excel5000.Units.Excel5000;
-using VCLComCtls.Units.VCLComCtls;
 using HelpSystemUnit;
 using WaitFormUnit;
 using WaitFormUnit.Units;
-using Cyvevia.System.Units.Excel;
 using System.Runtime.InteropServices;
 
 namespace WaitFormUnit

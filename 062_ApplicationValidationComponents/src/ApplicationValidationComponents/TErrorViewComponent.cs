@@ -12,7 +12,7 @@ namespace ApplicationValidationComponents
     /// group filter through.
     /// </summary>
     [TUnitName("ApplicationValidationComponents")]
-    public class TErrorViewComponent : TWinControl
+    public partial class TErrorViewComponent : TWinControl
     {
         internal TErrorViewFrame FErrorViewFrame;
 

@@ -13,9 +13,9 @@ namespace ErrorViewFrameUnit
     /// whenever the registry notifies it.
     /// </summary>
     [TUnitName("ErrorViewFrameUnit")]
-    public class TErrorViewFrame : TFrame, IErrorView
+    public partial class TErrorViewFrame : TFrame, IErrorView
     {
-        public TListBox ListBox;
+        public TListBox ListBox; private bool Disposed_;
         public TImage WarningBitmap;
         public TImage MoreTextImage;
         public TImage ErrorBitmap;
@@ -43,8 +43,8 @@ namespace ErrorViewFrameUnit
             Int32 I;
 
             I = ListBox.ItemIndex;
-            if ((I >= 0) && (TApplicationErrors.GetInstance(TApplicationErrors.MetaTApplicationErrors.Instance)[I].ExecuteCommand != null))
-                TApplicationErrors.GetInstance(TApplicationErrors.MetaTApplicationErrors.Instance)[I].ExecuteCommand.Execute();
+            if ((I >= 0) && (TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance)[I].ExecuteCommand != null))
+                TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance)[I].ExecuteCommand.Execute();
         }
 
         internal void ErrorsUpdated()
@@ -60,7 +60,7 @@ namespace ErrorViewFrameUnit
             NewErrorList = new TObjectList();
             // The list only references registry problems; freeing it must not free them.
             NewErrorList.OwnsObjects = false;
-            Errors = TApplicationErrors.GetInstance(TApplicationErrors.MetaTApplicationErrors.Instance);
+            Errors = TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance);
             for (I = 0; I <= Errors.ErrorCount - 1; I++)
             {
                 switch (FGroupFilterUse)
@@ -177,7 +177,7 @@ namespace ErrorViewFrameUnit
 
             // Registers with the registry before the first fill, so later changes reach this
             // frame.
-            TApplicationErrors.GetInstance(TApplicationErrors.MetaTApplicationErrors.Instance).RegisterView(this);
+            TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance).RegisterView(this);
             ErrorsUpdated();
         }
 
@@ -188,7 +188,7 @@ namespace ErrorViewFrameUnit
             {
                 // Unregistered first so the registry does not notify a frame that is being torn
                 // down.
-                TApplicationErrors.GetInstance(TApplicationErrors.MetaTApplicationErrors.Instance).UnregisterView(this);
+                TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance).UnregisterView(this);
                 object __OverloadTemp1 = FGroupFilter; Borland.Vcl.Units.SysUtils.FreeAndNil(ref __OverloadTemp1); FGroupFilter = __OverloadTemp1 as TStringList;
                 object __OverloadTemp2 = FErrorList; Borland.Vcl.Units.SysUtils.FreeAndNil(ref __OverloadTemp2); FErrorList = __OverloadTemp2 as TObjectList;
                 base.Destroy();

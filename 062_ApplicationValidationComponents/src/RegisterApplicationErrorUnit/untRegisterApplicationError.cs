@@ -139,7 +139,7 @@ namespace RegisterApplicationErrorUnit
         /// Returns the single shared registry, creating it on first use.
         /// </summary>
         [Borland.Delphi.TMethod(4)]
-        public static TApplicationErrors GetInstance(MetaTApplicationErrors Self)
+        public static TApplicationErrors GetInstance(TApplicationErrorsMetaClass Self)
         {
             TApplicationErrors Result;
 
@@ -272,14 +272,14 @@ namespace RegisterApplicationErrorUnit
             return TObjectHelper.ClassType(this);
         }
         [Borland.Delphi.TMethod(4)]
-        public static string ClassName(MetaTApplicationErrors Self)
+        public static string ClassName(TApplicationErrorsMetaClass Self)
         {
 
 
             return TObjectHelper.ClassName(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static bool ClassNameIs(MetaTApplicationErrors Self, string Name)
+        public static bool ClassNameIs(TApplicationErrorsMetaClass Self, string Name)
         {
 
 
@@ -287,35 +287,35 @@ namespace RegisterApplicationErrorUnit
         }
         [Borland.Delphi.TMethod(4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(MetaTApplicationErrors Self)
+        public static TClass ClassParent(TApplicationErrorsMetaClass Self)
         {
 
 
             return TObjectHelper.ClassParent(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static System.Type ClassInfo(MetaTApplicationErrors Self)
+        public static System.Type ClassInfo(TApplicationErrorsMetaClass Self)
         {
 
 
             return TObjectHelper.ClassInfo(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static bool InheritsFrom(MetaTApplicationErrors Self, TClass AClass)
+        public static bool InheritsFrom(TApplicationErrorsMetaClass Self, TClass AClass)
         {
 
 
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [Borland.Delphi.TMethod(4)]
-        public static System.Reflection.MemberInfo MethodAddress(MetaTApplicationErrors Self, string AName)
+        public static System.Reflection.MemberInfo MethodAddress(TApplicationErrorsMetaClass Self, string AName)
         {
 
 
             return TObjectHelper.MethodAddress(Self, AName);
         }
         [Borland.Delphi.TMethod(4)]
-        public static string MethodName(MetaTApplicationErrors Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(TApplicationErrorsMetaClass Self, System.Reflection.MemberInfo ACode)
         {
 
 
@@ -441,14 +441,14 @@ namespace RegisterApplicationErrorUnit
             return TObjectHelper.ClassType(this);
         }
         [Borland.Delphi.TMethod(4)]
-        public static string ClassName(MetaTErrorInfo Self)
+        public static string ClassName(TErrorInfoMetaClass Self)
         {
 
 
             return TObjectHelper.ClassName(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static bool ClassNameIs(MetaTErrorInfo Self, string Name)
+        public static bool ClassNameIs(TErrorInfoMetaClass Self, string Name)
         {
 
 
@@ -456,35 +456,35 @@ namespace RegisterApplicationErrorUnit
         }
         [Borland.Delphi.TMethod(4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(MetaTErrorInfo Self)
+        public static TClass ClassParent(TErrorInfoMetaClass Self)
         {
 
 
             return TObjectHelper.ClassParent(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static System.Type ClassInfo(MetaTErrorInfo Self)
+        public static System.Type ClassInfo(TErrorInfoMetaClass Self)
         {
 
 
             return TObjectHelper.ClassInfo(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static bool InheritsFrom(MetaTErrorInfo Self, TClass AClass)
+        public static bool InheritsFrom(TErrorInfoMetaClass Self, TClass AClass)
         {
 
 
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [Borland.Delphi.TMethod(4)]
-        public static System.Reflection.MemberInfo MethodAddress(MetaTErrorInfo Self, string AName)
+        public static System.Reflection.MemberInfo MethodAddress(TErrorInfoMetaClass Self, string AName)
         {
 
 
             return TObjectHelper.MethodAddress(Self, AName);
         }
         [Borland.Delphi.TMethod(4)]
-        public static string MethodName(MetaTErrorInfo Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(TErrorInfoMetaClass Self, System.Reflection.MemberInfo ACode)
         {
 
 
@@ -534,14 +534,14 @@ namespace RegisterApplicationErrorUnit
             return TObjectHelper.ClassType(this);
         }
         [Borland.Delphi.TMethod(4)]
-        public static string ClassName(MetaTExecuteAction Self)
+        public static string ClassName(TExecuteActionMetaClass Self)
         {
 
 
             return TObjectHelper.ClassName(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static bool ClassNameIs(MetaTExecuteAction Self, string Name)
+        public static bool ClassNameIs(TExecuteActionMetaClass Self, string Name)
         {
 
 
@@ -549,35 +549,35 @@ namespace RegisterApplicationErrorUnit
         }
         [Borland.Delphi.TMethod(4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(MetaTExecuteAction Self)
+        public static TClass ClassParent(TExecuteActionMetaClass Self)
         {
 
 
             return TObjectHelper.ClassParent(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static System.Type ClassInfo(MetaTExecuteAction Self)
+        public static System.Type ClassInfo(TExecuteActionMetaClass Self)
         {
 
 
             return TObjectHelper.ClassInfo(Self);
         }
         [Borland.Delphi.TMethod(4)]
-        public static bool InheritsFrom(MetaTExecuteAction Self, TClass AClass)
+        public static bool InheritsFrom(TExecuteActionMetaClass Self, TClass AClass)
         {
 
 
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [Borland.Delphi.TMethod(4)]
-        public static System.Reflection.MemberInfo MethodAddress(MetaTExecuteAction Self, string AName)
+        public static System.Reflection.MemberInfo MethodAddress(TExecuteActionMetaClass Self, string AName)
         {
 
 
             return TObjectHelper.MethodAddress(Self, AName);
         }
         [Borland.Delphi.TMethod(4)]
-        public static string MethodName(MetaTExecuteAction Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(TExecuteActionMetaClass Self, System.Reflection.MemberInfo ACode)
         {
 
 

@@ -197,7 +197,7 @@ namespace Borland.Vcl
     public TStringList(bool OwnsObjects) { this.OwnsObjects = OwnsObjects; }
     public bool OwnsObjects { get; set; }
     public TDuplicates Duplicates { get; set; }
-    public event TNotifyEvent OnChange, OnChanging;
+    public TNotifyEvent OnChange, OnChanging;
     public TNotifyEvent get_OnChange() => OnChange;
     public void set_OnChange(TNotifyEvent Value) => OnChange = Value;
     public void set_OnChanging(TNotifyEvent Value) => OnChanging = Value;

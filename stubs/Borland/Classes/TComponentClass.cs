@@ -35,6 +35,8 @@ namespace Borland.Vcl
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
     public virtual void Destroy() { Dispose(); }
+    protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);
+    protected internal virtual void DefineProperties(TFiler Filer) { }
     public void Free() { Destroy(); }
     public virtual void AfterConstruction() { }
     protected internal virtual void Notification(Component AComponent, TOperation Operation) => TComponentHelper.Notification(this, AComponent, Operation);

@@ -76,6 +76,7 @@ namespace Borland.Vcl.Units
   public static class CategoryButtons { }
   public static class XPActnCtrls { }
   public static class Mask { }
+  public static class ComObj { }
   /// <summary>The FileCtrl unit: MinimizeName shortens a path ("C:\...\dir\file") until the canvas draws it within MaxLen pixels.</summary>
   public static class FileCtrl
   {
