@@ -97,20 +97,6 @@ namespace Borland.Vcl.Units
     public static void RegisterActions(string CategoryName, TBasicAction.__nfdebea2152116c89e6d8a893[] AClasses, object Resource) { }
   }
 
-  /// <summary>The FileCtrl unit: folder checks on the file system; MinimizeName shortens a path to fit a width.</summary>
-  public static class FileCtrl
-  {
-    public static void __NamespaceInitializer__() { }
-    public static bool DirectoryExists(string Name) { return System.IO.Directory.Exists(Name); }
-    public static bool ForceDirectories(string Dir) { System.IO.Directory.CreateDirectory(Dir); return System.IO.Directory.Exists(Dir); }
-    /// <summary>Replaces leading folders with "..." until the name fits MaxLen pixels on the canvas.</summary>
-    public static string MinimizeName(string Filename, TCanvas Canvas, int MaxLen)
-    {
-      var r = Filename ?? ""; var parts = new System.Collections.Generic.List<string>(r.Split('\\'));
-      while (Canvas.TextWidth(r) > MaxLen && parts.Count > 2) { parts.RemoveAt(1); r = parts[0] + "\\...\\" + string.Join("\\", parts.GetRange(1, parts.Count - 1).ToArray()); }
-      return r;
-    }
-  }
 
   /// <summary>The TypInfo unit's type data: the .NET type itself.</summary>
   public static class TypInfo
