@@ -35,7 +35,7 @@ using AccountRowModelManagerUnit;
   /// be traced back to its rows.
   /// </summary>
   [TUnitName("AccountRows")]
-  public class TDataRowManager : TCustomRuntimeDataRowManager, IMainAccountListObserver
+  public partial class TDataRowManager : TCustomRuntimeDataRowManager, IMainAccountListObserver
   {
     public const String StorageId = "AccountRowManager";
 

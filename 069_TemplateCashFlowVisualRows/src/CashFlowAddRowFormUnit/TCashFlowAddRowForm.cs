@@ -28,7 +28,7 @@ namespace CashFlowAddRowFormUnit
 
 
     [TUnitName("CashFlowAddRowFormUnit")]
-    public class TCashFlowAddRowForm : TForm
+    public partial class TCashFlowAddRowForm : TForm
     {
         /// <summary>
         /// Flag set of the row kinds the dialog may offer.

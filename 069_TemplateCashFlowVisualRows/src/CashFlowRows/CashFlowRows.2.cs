@@ -99,7 +99,7 @@ namespace CashFlowRows
     }
 
     [TUnitNameAttribute("CashFlowRows")]
-    public class TCFChangeData : TCFData, IDisposable
+    public partial class TCFChangeData : TCFData, IDisposable
     {
         internal TCashFlowIntervalInfoList FClosingThisYear;
         internal TCashFlowIntervalInfoList FOpeningThisYear;
@@ -343,9 +343,9 @@ namespace CashFlowRows
     }
 
     [TUnitNameAttribute("CashFlowRows")]
-    public class TCashFlowRowManager : CustomRuntimeRows.TCustomRuntimeDataRowManager, MainAccountListUnit.IMainAccountListObserver
+    public partial class TCashFlowRowManager : CustomRuntimeRows.TCustomRuntimeDataRowManager, MainAccountListUnit.IMainAccountListObserver
     {
-        internal class TReadEntry : CustomRuntimeRows.TCustomRuntimeDataRowManager.TCustomReadEntry
+        internal partial class TReadEntry : CustomRuntimeRows.TCustomRuntimeDataRowManager.TCustomReadEntry
         {
             protected internal override CustomRuntimeRows.TCustomRuntimeDataRowManager CreateRowManager(object aInfo, [In] string aId)
             {

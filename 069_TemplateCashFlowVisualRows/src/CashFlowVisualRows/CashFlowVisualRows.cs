@@ -197,7 +197,7 @@ namespace CashFlowVisualRows
 namespace CashFlowVisualRows
 {
     [Borland.Delphi.TUnitNameAttribute("CashFlowVisualRows")]
-    public class TCashFlowVisualContentRow : TCashFlowVisualRow
+    public partial class TCashFlowVisualContentRow : TCashFlowVisualRow
     {
 
         /// <summary>

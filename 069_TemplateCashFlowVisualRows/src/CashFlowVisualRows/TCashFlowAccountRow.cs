@@ -25,7 +25,7 @@ namespace CashFlowVisualRows
     /// The TCashFlowAccountRow class.
     /// </summary>
     [TUnitName("CashFlowVisualRows")]
-    public class TCashFlowAccountRow : TRuntimeAccountRow
+    public partial class TCashFlowAccountRow : TRuntimeAccountRow
     {
         /// <summary>
         /// Cash flow version of the parent update. The parent's data row may change this account's

@@ -15,7 +15,7 @@ namespace CustomRuntimeRows
 	/// writes itself, its metadata and its matching visual row managers.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CustomRuntimeRows")]
-	public abstract class TCustomRuntimeDataRowManager : CustomDataRows.TCustomDataRowManager, StorageTypes.IStorageWriteEntry, DataModelTypes.IMEPModel
+	public abstract partial class TCustomRuntimeDataRowManager : CustomDataRows.TCustomDataRowManager, StorageTypes.IStorageWriteEntry, DataModelTypes.IMEPModel
 	{
 		internal DataModelTypes.IMEPModelManager FModelManager;
 		internal Borland.Vcl.TObjectList FModelObservers;
@@ -363,7 +363,7 @@ namespace CustomRuntimeRows
 		}
 		//Storage
 
-		public abstract class TCustomReadEntry : StorageTypes.TStorageReadEntry
+		public abstract partial class TCustomReadEntry : StorageTypes.TStorageReadEntry
 		{
 			internal string FId;
 			internal bool FDontReadVisualRowManager;

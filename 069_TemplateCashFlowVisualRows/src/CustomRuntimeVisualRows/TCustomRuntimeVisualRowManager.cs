@@ -21,12 +21,12 @@ using AccountRowManagerStrings;
 using CustomRuntimeRows;
 
     [TUnitNameAttribute("CustomRuntimeVisualRows")]
-    public abstract class TCustomRuntimeVisualRowManager : CustomVisualRows.TCustomVisualRowManager, StorageTypes.IStorageWriteEntry {
+    public abstract partial class TCustomRuntimeVisualRowManager : CustomVisualRows.TCustomVisualRowManager, StorageTypes.IStorageWriteEntry {
         /// <summary>
         /// Storage entry for a visual row manager: reads its id and data id from the index node,
         /// then creates the manager and loads its settings from the stream.
         /// </summary>
-        protected internal abstract class TCustomDataEntry : StorageTypes.TStorageReadEntry {
+        protected internal abstract partial class TCustomDataEntry : StorageTypes.TStorageReadEntry {
             internal String FId;
             internal String FDataId;
 

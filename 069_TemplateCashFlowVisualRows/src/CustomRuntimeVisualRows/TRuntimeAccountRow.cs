@@ -20,7 +20,7 @@ namespace CustomRuntimeVisualRows
     /// parent's totals in step.
     /// </summary>
     [TUnitName("CustomRuntimeVisualRows")]
-    public class TRuntimeAccountRow : TCustomVisualRow
+    public partial class TRuntimeAccountRow : TCustomVisualRow
     {
         internal TRowAccountList FRowAccountList;
         internal TRowAccount FRowAccount;
@@ -267,7 +267,7 @@ namespace CustomRuntimeVisualRows
                 .TypeHandle);
         }
 
-        internal class TRowProxy : TCustomVisualRowProxy
+        internal partial class TRowProxy : TCustomVisualRowProxy
         {
             internal string FAccountId;
 

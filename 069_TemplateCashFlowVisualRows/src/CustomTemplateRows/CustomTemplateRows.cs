@@ -1,7 +1,7 @@
 namespace CustomTemplateRows {
     using System;
 
-    public class TCustomTemplateDataRow : CustomDataRows.TCustomDataRow {
+    public partial class TCustomTemplateDataRow : CustomDataRows.TCustomDataRow {
         internal const string cKindLanguageDelimiter = "@$@";
         /// <summary>
         /// An empty caption is stored as this marker so the entry still exists;

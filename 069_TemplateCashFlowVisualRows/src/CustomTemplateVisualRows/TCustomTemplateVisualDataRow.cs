@@ -22,7 +22,7 @@ namespace CustomTemplateVisualRows
     /// The TCustomTemplateVisualDataRow class.
     /// </summary>
     [TUnitName("CustomTemplateVisualRows")]
-    public class TCustomTemplateVisualDataRow : TCustomVisualDataRow
+    public partial class TCustomTemplateVisualDataRow : TCustomVisualDataRow
     {
         /// <summary>
         /// Base for template visual data rows. The static constructor makes sure the unit's setup

@@ -14,7 +14,7 @@ namespace CustomVisualRows {
   /// it, and keeps caption, attributes and font in step with them.
   /// </summary>
   [TUnitNameAttribute("CustomVisualRows")]
-  public class TCustomVisualDataRow : TCustomVisualRow {
+  public partial class TCustomVisualDataRow : TCustomVisualRow {
     internal TCustomDataRow FDataRow;
     internal TVisualSumRow FSumRow;
     internal TVisualSumRow FTotalSumRow;

@@ -14,7 +14,7 @@ using System.ComponentModel;
 namespace CustomVisualRows
 {
     [TUnitNameAttribute("CustomVisualRows")]
-    public abstract class TCustomVisualRow : TRow
+    public abstract partial class TCustomVisualRow : TRow
     {
         internal bool FVisible;
         internal string FCaption;

@@ -24,7 +24,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualAccountsRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualAccountsRow : TTemplateCashFlowVisualContentRow
+    public partial class TTemplateCashFlowVisualAccountsRow : TTemplateCashFlowVisualContentRow
     {
         /// <summary>
         /// Inherits the drag rules of content rows unchanged.

@@ -24,7 +24,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualChangeRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualChangeRow : TTemplateCashFlowVisualContentRow
+    public partial class TTemplateCashFlowVisualChangeRow : TTemplateCashFlowVisualContentRow
     {
         /// <summary>
         /// Inherits the drag rules of content rows unchanged.

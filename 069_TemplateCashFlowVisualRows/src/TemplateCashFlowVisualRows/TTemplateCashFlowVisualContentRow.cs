@@ -25,7 +25,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualContentRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualContentRow : TTemplateCashFlowVisualRow
+    public partial class TTemplateCashFlowVisualContentRow : TTemplateCashFlowVisualRow
     {
         /// <summary>
         /// Content rows only reorder among content rows. Nothing drops into them, because they have

@@ -25,7 +25,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualHeaderRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualHeaderRow : TTemplateCashFlowVisualRow
+    public partial class TTemplateCashFlowVisualHeaderRow : TTemplateCashFlowVisualRow
     {
         /// <summary>
         /// Dragging a header over a header places it before or after under the same parent, or

@@ -25,7 +25,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualHeaderSumRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualHeaderSumRow : TTemplateCashFlowVisualRow
+    public partial class TTemplateCashFlowVisualHeaderSumRow : TTemplateCashFlowVisualRow
     {
         /// <summary>
         /// Same rules one level down. Header-sum rows reorder among themselves, and content rows

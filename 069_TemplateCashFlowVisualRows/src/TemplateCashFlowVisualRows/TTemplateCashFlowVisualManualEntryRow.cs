@@ -24,7 +24,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualManualEntryRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualManualEntryRow : TTemplateCashFlowVisualContentRow
+    public partial class TTemplateCashFlowVisualManualEntryRow : TTemplateCashFlowVisualContentRow
     {
         /// <summary>
         /// Inherits the drag rules of content rows unchanged.

@@ -13,7 +13,7 @@ namespace TemplateCashFlowVisualRows
   /// Visual row used for rows of a cash flow template.
   /// </summary>
   [TUnitName("TemplateCashFlowVisualRows")]
-  public class TTemplateCashFlowVisualRow : TCustomTemplateVisualDataRow
+  public partial class TTemplateCashFlowVisualRow : TCustomTemplateVisualDataRow
   {
     /// <summary>
     /// Forces the unit's initialization to run before this class is first used.

@@ -1,0 +1,7 @@
+// AccountRowModelManagerUnit: the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace AccountRowModelManagerUnit
+{
+  partial class TAccountRowModelManagerCreator {
+    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TAccountRowModelManagerCreator).TypeHandle; } } }
+}

@@ -1,0 +1,7 @@
+// RowFrameFactoryUnit: the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace RowFrameFactoryUnit
+{
+  partial class TRowFrameFactory {
+    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TRowFrameFactory).TypeHandle; } } }
+}
