@@ -10,7 +10,7 @@ namespace AccountRowManagerXml
 
     /// <summary>TXMLVisualSettings implements IXMLVisualSettings</summary>
     [Borland.Delphi.TUnitNameAttribute("AccountRowManagerXml")]
-    public class TXMLVisualSettings : TXMLNode, IXMLVisualSettings, IXMLNode
+    public partial class TXMLVisualSettings : TXMLNode, IXMLVisualSettings, IXMLNode
     {
 
         /// <summary>
@@ -658,7 +658,7 @@ namespace AccountRowManagerXml
 
     /// <summary>TXMLAttributeSettings implements IXMLAttributeSettings, which is the mapping of XML element attribute-settings</summary>
     [Borland.Delphi.TUnitNameAttribute("AccountRowManagerXml")]
-    public class TXMLAttributeSettings : TXMLNodeCollection, IXMLAttributeSettings, IXMLNode, IXMLNodeCollection
+    public partial class TXMLAttributeSettings : TXMLNodeCollection, IXMLAttributeSettings, IXMLNode, IXMLNodeCollection
     {
 
         /// <summary>

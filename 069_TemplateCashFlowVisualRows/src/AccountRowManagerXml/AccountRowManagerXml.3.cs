@@ -28,7 +28,7 @@ namespace AccountRowManagerXml
 	/// re-exposed here by forwarding to the base collection.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("AccountRowManagerXml")]
-	public class TXMLUsedCOAIdType : Borland.Vcl.TXMLNodeCollection, IXMLUsedCOAIdType, IXMLNode, IXMLNodeCollection
+	public partial class TXMLUsedCOAIdType : Borland.Vcl.TXMLNodeCollection, IXMLUsedCOAIdType, IXMLNode, IXMLNodeCollection
 	{
 		
 		/// <returns>string</returns>
@@ -787,7 +787,7 @@ namespace AccountRowManagerXml
 	/// id at the same index.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("AccountRowManagerXml")]
-	public class TXMLUsedCOAType : Borland.Vcl.TXMLNodeCollection, IXMLUsedCOAType, IXMLNode, IXMLNodeCollection
+	public partial class TXMLUsedCOAType : Borland.Vcl.TXMLNodeCollection, IXMLUsedCOAType, IXMLNode, IXMLNodeCollection
 	{
 		
 		/// <returns>string</returns>

@@ -8,7 +8,7 @@ using AccountRowManagerTypes;
 namespace AccountRowManagerXml
 {
 	[TUnitName("AccountRowManagerXml")]
-	public class TXMLAttributeMetaData : TXMLNode , IXMLAttributeMetaData
+	public partial class TXMLAttributeMetaData : TXMLNode , IXMLAttributeMetaData
 	{
 		protected internal string get_Id()
 		{
@@ -642,7 +642,7 @@ namespace AccountRowManagerXml
 
 
 	[TUnitName("AccountRowManagerXml")]
-	public class TXMLRowAttributeType : TXMLNode , IXMLRowAttributeType
+	public partial class TXMLRowAttributeType : TXMLNode , IXMLRowAttributeType
 	{
 		protected internal string get_Id()
 		{

@@ -8,7 +8,7 @@ namespace AccountRowManagerXml{
     /// TXMLAccountIntervalsType
     /// interface IXMLAccountIntervalsType
     [TUnitNameAttribute("AccountRowManagerXml")]
-    public class TXMLAccountIntervalsType : TXMLNodeCollection, IXMLAccountIntervalsType, IXMLNode, IXMLNodeCollection{
+    public partial class TXMLAccountIntervalsType : TXMLNodeCollection, IXMLAccountIntervalsType, IXMLNode, IXMLNodeCollection{
         /// <summary>
         /// Get the account-interval list node at the given index.
         /// </summary>
@@ -773,7 +773,7 @@ namespace AccountRowManagerXml{
     /// TXMLAccountIntervalType
     /// interface IXMLAccountIntervalType
     [TUnitNameAttribute("AccountRowManagerXml")]
-    public class TXMLAccountIntervalType : TXMLNode, IXMLAccountIntervalType, IXMLNode{
+    public partial class TXMLAccountIntervalType : TXMLNode, IXMLAccountIntervalType, IXMLNode{
         /// <summary>
         /// Initialize child/attribute/text and other properties.
         /// </summary>

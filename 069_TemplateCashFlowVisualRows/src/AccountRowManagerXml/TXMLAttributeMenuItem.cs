@@ -13,7 +13,7 @@ namespace AccountRowManagerXml {
     /// reached through IXMLNode.
     /// </summary>
     [TUnitNameAttribute("AccountRowManagerXml")]
-    public class TXMLAttributeMenuItem : TXMLNode, IXMLAttributeMenuItem, IXMLNode {
+    public partial class TXMLAttributeMenuItem : TXMLNode, IXMLAttributeMenuItem, IXMLNode {
         
         /// <summary>
         /// Reads the text of the "name" child element. GetNode is asked for the child by name on
@@ -79,7 +79,7 @@ namespace AccountRowManagerXml {
         /// on a DOM node.
         /// </summary>
         [TIdentifierAttribute("CreateHosted")]
-        public TXMLAttributeMenuItem(TXMLNode HostNode, [InAttribute()] [DefaultParameterValue(0)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Options) : 
+        public TXMLAttributeMenuItem(TXMLNode HostNode, [InAttribute()] [DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a Options) : 
                 base(HostNode, Options) {
         }
         

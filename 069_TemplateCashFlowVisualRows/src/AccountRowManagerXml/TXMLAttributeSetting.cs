@@ -11,7 +11,7 @@ namespace AccountRowManagerXml
   /// Typed XML node for one row setting, stored as child elements "id" and "visible" under this
   /// node.
   /// </summary>
-  public class TXMLAttributeSetting : Borland.Vcl.TXMLNode, IXMLAttributeSetting, Borland.Vcl.IXMLNode
+  public partial class TXMLAttributeSetting : Borland.Vcl.TXMLNode, IXMLAttributeSetting, Borland.Vcl.IXMLNode
   {
     /// <summary>
     /// Reads the text of the "id" child element.

@@ -234,6 +234,7 @@ namespace AccountRowManagerXml {
         /// attribute. This interface offers no getter for it.
         /// </summary>
         bool IXMLDataRowManagerType.Template {
+            get { Borland.Vcl.IXMLNode V = this.AttributeNodes.FindNode("template"); return V != null && V.GetText() == "true"; }
             set {
                 if (value) {
                     this.SetAttribute("template", "true");
@@ -249,6 +250,7 @@ namespace AccountRowManagerXml {
         /// "useroundrow", which UseRoundRow reads and writes.
         /// </summary>
         bool IXMLDataRowManagerType.SameRoundRow {
+            get { Borland.Vcl.IXMLNode V = this.AttributeNodes.FindNode("same-roundrow"); return V != null && V.GetText() == "true"; }
             set {
                 if (value) {
                     this.SetAttribute("same-roundrow", "true");
@@ -264,6 +266,7 @@ namespace AccountRowManagerXml {
         /// "true" or "false" in "useyearnetprofitlossrow".
         /// </summary>
         bool IXMLDataRowManagerType.UseYearNetProfitLossRow {
+            get { Borland.Vcl.IXMLNode V = this.AttributeNodes.FindNode("useyearnetprofitlossrow"); return V != null && V.GetText() == "true"; }
             set {
                 if (value) {
                     this.SetAttribute("useyearnetprofitlossrow", "true");

@@ -7,7 +7,7 @@ using Borland.Vcl;
 namespace AccountRowManagerXml
 {
     [TUnitNameAttribute("AccountRowManagerXml")]
-    public class TXMLDataRowType : TXMLNode, IXMLDataRowType, IXMLNode
+    public partial class TXMLDataRowType : TXMLNode, IXMLDataRowType, IXMLNode
     {
         protected internal string get_Id()
         {

@@ -12,7 +12,7 @@ namespace AccountRowManagerXml
     /// step.
     /// </summary>
     [TUnitName("AccountRowManagerXml")]
-    public class TXMLDataRowsType : TXMLNodeCollection, IXMLDataRowsType, IXMLNode, IXMLNodeCollection
+    public partial class TXMLDataRowsType : TXMLNodeCollection, IXMLDataRowsType, IXMLNode, IXMLNodeCollection
     {
         /// <summary>
         /// Index is passed straight to the underlying node list. Range checking is left to that

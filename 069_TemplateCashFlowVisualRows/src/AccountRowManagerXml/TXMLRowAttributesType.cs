@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 [Borland.Delphi.TUnitName("AccountRowManagerXml")]
-public class TXMLRowAttributesType : TXMLNodeCollection, IXMLRowAttributesType, IXMLNode, IXMLNodeCollection {
+public partial class TXMLRowAttributesType : TXMLNodeCollection, IXMLRowAttributesType, IXMLNode, IXMLNodeCollection {
   protected internal new IXMLRowAttributeType get_RowAttribute(int Index) {
     // The index is wrapped as an OleVariant because the node list lookup accepts either a position
     // or a name; passing an int selects by position. The cast assumes the item was built from the

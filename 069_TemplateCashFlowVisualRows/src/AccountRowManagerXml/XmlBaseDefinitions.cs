@@ -7,7 +7,7 @@ namespace AccountRowManagerXml
 
     /// <summary>Представляет схему коллекции DOM-узлов элемента chart-of-accounts</summary>
     [TUnitName("AccountRowManagerXml")]
-    public class TXMLChartOfAccountsType : TXMLNodeCollection, IXMLChartOfAccountsType, IXMLNode, IXMLNodeCollection
+    public partial class TXMLChartOfAccountsType : TXMLNodeCollection, IXMLChartOfAccountsType, IXMLNode, IXMLNodeCollection
     {
         /// <summary>
         /// Returns the chart entry at a zero-based position among the &lt;coa&gt; items. The cast
@@ -385,7 +385,7 @@ namespace AccountRowManagerXml
     /// &lt;account-intervals&gt; child.
     /// </summary>
     [TUnitName("AccountRowManagerXml")]
-    public class TXMLCOAType : TXMLNode, IXMLCOAType, IXMLNode
+    public partial class TXMLCOAType : TXMLNode, IXMLCOAType, IXMLNode
     {
         /// <summary>
         /// Reads the entry's name from the text of its &lt;name&gt; child element.

@@ -34,10 +34,10 @@ namespace MainAccountListXml {
 	/// <summary>
 	/// Single account node; the two constructors mirror those of the list and collection types.
 	/// </summary>
-	public class TXMLAccountType : TXMLNode, IXMLAccountType {
+	public partial class TXMLAccountType : TXMLNode, IXMLAccountType {
 		public TXMLAccountType([In] IDOMNode ADOMNode, [In] TXMLNode AParentNode, [In] TXMLDocument OwnerDoc) : base(ADOMNode, AParentNode, OwnerDoc) {
 		}
-		public TXMLAccountType(TXMLNode HostNode, [In] TXMLNode.TAddStyle @as = default(TXMLNode.TAddStyle)) : base(HostNode, @as) {
+		public TXMLAccountType(TXMLNode HostNode, [In] TXMLNode.__n067d0dea821bcc8cf9e4e63a @as = default(TXMLNode.__n067d0dea821bcc8cf9e4e63a)) : base(HostNode, @as) {
 		}
 	} /* TXMLAccountType */
 

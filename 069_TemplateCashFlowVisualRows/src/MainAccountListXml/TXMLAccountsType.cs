@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 namespace MainAccountListXml
 {
 	[Borland.Delphi.TUnitNameAttribute("MainAccountListXml")]
-	public class TXMLAccountsType : TXMLNodeCollection, IXMLAccountsType, IXMLNode, IXMLNodeCollection
+	public partial class TXMLAccountsType : TXMLNodeCollection, IXMLAccountsType, IXMLNode, IXMLNodeCollection
 	{
 		static TXMLAccountsType()
 		{

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 namespace MainAccountListXml
 {
 	[Borland.Delphi.TUnitNameAttribute("MainAccountListXml")]
-	public class TXMLMainAccountListType : TXMLNode, IXMLMainAccountListType, IXMLNode
+	public partial class TXMLMainAccountListType : TXMLNode, IXMLMainAccountListType, IXMLNode
 	{
 		static TXMLMainAccountListType()
 		{
