@@ -103,7 +103,7 @@ namespace Borland.Vcl
   public class TWMEraseBkgnd : TMessage { public IntPtr DC { get { return WParam; } } }
   public class TWMMouse : TMessage { public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
   public class TWMMeasureItem : TMessage { public IntPtr MeasureItemStruct { get { return LParam; } } }
-  public class TWMWindowPosMsg : TMessage { public IntPtr WindowPos { get { return LParam; } } }
+  public class TWMWindowPosMsg : TMessage { public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
   public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, ref bool Handled);
   /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
   public struct TBevelWidth { readonly int V; TBevelWidth(int v) { V = v; } public static implicit operator TBevelWidth(int v) { return new TBevelWidth(v); } public static implicit operator int(TBevelWidth t) { return t.V; } }
@@ -111,7 +111,14 @@ namespace Borland.Vcl
   [AttributeUsage(AttributeTargets.All)] public sealed class TImageIndexAttribute : Attribute { }
   public struct TImageIndex { readonly int V; TImageIndex(int v) { V = v; } public static implicit operator TImageIndex(int v) { return new TImageIndex(v); } public static implicit operator int(TImageIndex t) { return t.V; } }
   public class TDragControlObject : TDragObject { public TControl Control; public TDragControlObject(TControl AControl) { Control = AControl; } }
-  public class THintWindow : TCustomControl { public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, System.Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
+  public class THintWindow : TCustomControl
+  {
+    public new class __n217e352e9b8b2769e62aaf87 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n217e352e9b8b2769e62aaf87 __nb235c1e93c71e7796b98d39c = new __n217e352e9b8b2769e62aaf87();
+      public __n217e352e9b8b2769e62aaf87() { FInstanceTypeHandle = typeof(THintWindow).TypeHandle; }
+    }
+    public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, System.Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
   public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; }
 
   public class TSizeConstraints : TPersistent
@@ -127,7 +134,9 @@ namespace Borland.Vcl
     {
       public static new __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
       public __n4ca8c4fc9c8d6b046098b255() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
-      public virtual object __n44d8890f883820620ec58307(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
+      public virtual object __n44d8890f883820620ec58307(Component AOwner) { return CreateInstance(AOwner); }
+      /// <summary>The same virtual constructor under the name some callers' class factories override.</summary>
+      public virtual object CreateInstance(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
     }
     public static string ClassName(__na21253d601aa31a4612b438b AClass) { return AClass == null ? "" : Type.GetTypeFromHandle(FieldOf(AClass)).Name; }
     static RuntimeTypeHandle FieldOf(__na21253d601aa31a4612b438b c) { return (RuntimeTypeHandle)typeof(__na21253d601aa31a4612b438b).GetField("FInstanceTypeHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c); }
@@ -162,7 +171,8 @@ namespace Borland.Vcl
     public TRect BoundsRect { get { return new TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); } set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); } }
     public int ClientWidth { get { return FWidth; } set { Width = value; } }
     public int ClientHeight { get { return FHeight; } set { Height = value; } }
-    public TRect ClientRect { get { return new TRect(0, 0, FWidth, FHeight); } }
+    public TRect ClientRect { get { return GetClientRect(); } }
+    public virtual TRect GetClientRect() { return new TRect(0, 0, FWidth, FHeight); }
     public TPoint ClientToScreen(TPoint P) { var c = this; int x = P.X, y = P.Y; while (c != null) { x += c.FLeft; y += c.FTop; c = c.FParent; } return new TPoint(x, y); }
     public TPoint ScreenToClient(TPoint P) { var o = ClientToScreen(new TPoint(0, 0)); return new TPoint(P.X - o.X, P.Y - o.Y); }
     public bool Visible { get { return FVisible; } set { if (FVisible != value) { VisibleChanging(); FVisible = value; VisibleChanged(); } } }
@@ -201,6 +211,7 @@ namespace Borland.Vcl
     public TNotifyEvent OnDblClick { get; set; }
     public TNotifyEvent OnResize { get; set; }
     public TConstrainedResizeEvent OnConstrainedResize { get; set; }
+    public TCanResizeEvent OnCanResize { get; set; }
     public TMouseEvent OnMouseDown { get; set; }
     public TMouseEvent OnMouseUp { get; set; }
     public TMouseMoveEvent OnMouseMove { get; set; }
@@ -267,6 +278,7 @@ namespace Borland.Vcl
     public TControl FindChildControl(string ControlName) { return FControls.Find(c => string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)); }
     public void GetTabOrderList(System.Collections.IList List) { foreach (var c in FControls) if (c is TWinControl w) { if (w.TabStop) List.Add(w); w.GetTabOrderList(List); } }
     public void DisableAlign() { } public void EnableAlign() { } public void Realign() { }
+    public void UpdateBounds() { }
     public IntPtr Handle { get { return IntPtr.Zero; } }
     public bool HandleAllocated() { return false; }
     public void HandleNeeded() { }
@@ -302,6 +314,8 @@ namespace Borland.Vcl
     protected internal virtual void KeyUp(ref ushort Key, TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
     protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
     protected internal virtual void Select() { SetFocus(); }
+    /// <summary>Focuses the first tab stop inside (VCL's SelectFirst).</summary>
+    public void SelectFirst() { var l = new List<TWinControl>(); GetTabOrderList(l); if (l.Count > 0) l[0].SetFocus(); }
     public virtual void PaintTo(IntPtr DC, int X, int Y) { }
     protected internal virtual void PaintWindow(IntPtr DC) { }
     public virtual void MouseWheelHandler(ref TMessage Message) { }

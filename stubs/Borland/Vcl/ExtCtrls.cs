@@ -23,6 +23,11 @@ namespace Borland.Vcl
 
   public class TCustomPanel : TWinControl
   {
+    public new class __nde9186c65e245920356fb073 : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __nde9186c65e245920356fb073 __nb235c1e93c71e7796b98d39c = new __nde9186c65e245920356fb073();
+      public __nde9186c65e245920356fb073() { FInstanceTypeHandle = typeof(TCustomPanel).TypeHandle; }
+    }
     public TCustomPanel(Component AOwner) : base(AOwner) { ControlStyle |= TControlStyle.csAcceptsControls; }
     public TAlignment Alignment = TAlignment.taCenter; public TBorderStyle BorderStyle; public bool FullRepaint = true, Locked;
     public TVerticalAlignment VerticalAlignment = TVerticalAlignment.taVerticalCenter;
@@ -30,7 +35,15 @@ namespace Borland.Vcl
     protected internal virtual void Paint() { }
   }
   public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
-  public class TPanel : TCustomPanel { public TPanel(Component AOwner) : base(AOwner) { } }
+  public class TPanel : TCustomPanel
+  {
+    public new class __n861fcff202ffccfb11eab08b : TCustomPanel.__nde9186c65e245920356fb073
+    {
+      public static new __n861fcff202ffccfb11eab08b __nb235c1e93c71e7796b98d39c = new __n861fcff202ffccfb11eab08b();
+      public __n861fcff202ffccfb11eab08b() { FInstanceTypeHandle = typeof(TPanel).TypeHandle; }
+    }
+    public TPanel(Component AOwner) : base(AOwner) { }
+  }
 
   public enum TSizeStyle { ssAbsolute, ssPercent, ssAuto }
   public class TCellItem : TCollectionItem { public double Value; public TSizeStyle SizeStyle = TSizeStyle.ssPercent; }
