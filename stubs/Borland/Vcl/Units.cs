@@ -53,7 +53,7 @@ namespace Borland.Vcl.Units
   }
 
   public static class StdCtrls { public static void __NamespaceInitializer__() { } }
-  public static class FileCtrl { public static void __NamespaceInitializer__() { } }
+  public static partial class FileCtrl { public static void __NamespaceInitializer__() { } }
   public static class SysConst { public static void __NamespaceInitializer__() { } }
   public static class ExtCtrls { public static void __NamespaceInitializer__() { } }
   public static class ComCtrls { }
@@ -87,7 +87,7 @@ namespace Borland.Vcl.Units
   }
 
   /// <summary>The FileCtrl unit: folder checks on the file system; MinimizeName shortens a path to fit a width.</summary>
-  public static class FileCtrl
+  public static partial class FileCtrl
   {
     public static bool DirectoryExists(string Name) { return System.IO.Directory.Exists(Name); }
     public static bool ForceDirectories(string Dir) { System.IO.Directory.CreateDirectory(Dir); return System.IO.Directory.Exists(Dir); }
