@@ -12,4 +12,6 @@ namespace CustomVisualRows
     public class bf : Borland.Delphi.__na21253d601aa31a4612b438b { public static bf pr = new bf(); public bf() { FInstanceTypeHandle = typeof(TCustomVisualRowProxy).TypeHandle; } } }
   partial class TColumnInfo {
     partial class TColumnInfoMeta { public static TColumnInfoMeta sg; } }
+  partial class TColumnInfo {
+    public class MetaTColumnInfo : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTColumnInfo() { FInstanceTypeHandle = typeof(TColumnInfo).TypeHandle; } } }
 }
