@@ -53,7 +53,6 @@ namespace Borland.Vcl.Units
   }
 
   public static class StdCtrls { public static void __NamespaceInitializer__() { } }
-  public static partial class FileCtrl { public static void __NamespaceInitializer__() { } }
   public static class SysConst { public static void __NamespaceInitializer__() { } }
   public static class ExtCtrls { public static void __NamespaceInitializer__() { } }
   public static class ComCtrls { }
@@ -80,17 +79,6 @@ namespace Borland.Vcl.Units
   public static class XPActnCtrls { }
   public static class Mask { }
   public static class ComObj { }
-  /// <summary>The FileCtrl unit: MinimizeName shortens a path ("C:\...\dir\file") until the canvas draws it within MaxLen pixels.</summary>
-  public static class FileCtrl
-  {
-    public static string MinimizeName(string Filename, TCanvas Canvas, int MaxLen)
-    {
-      string name = System.IO.Path.GetFileName(Filename), dir = Filename.Substring(0, Filename.Length - name.Length), drive = System.IO.Path.GetPathRoot(Filename) ?? "";
-      string result = Filename; var parts = new System.Collections.Generic.List<string>(dir.Substring(drive.Length).Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries));
-      while (Canvas.TextWidth(result) > MaxLen && parts.Count > 0) { parts.RemoveAt(0); result = drive + "..." + System.IO.Path.DirectorySeparatorChar + (parts.Count > 0 ? string.Join(System.IO.Path.DirectorySeparatorChar.ToString(), parts) + System.IO.Path.DirectorySeparatorChar : "") + name; }
-      return Canvas.TextWidth(result) > MaxLen ? name : result;
-    }
-  }
 
   /// <summary>The ActnList unit: action classes registered for the IDE (kept, nothing else).</summary>
   public static class ActnList
@@ -99,8 +87,9 @@ namespace Borland.Vcl.Units
   }
 
   /// <summary>The FileCtrl unit: folder checks on the file system; MinimizeName shortens a path to fit a width.</summary>
-  public static partial class FileCtrl
+  public static class FileCtrl
   {
+    public static void __NamespaceInitializer__() { }
     public static bool DirectoryExists(string Name) { return System.IO.Directory.Exists(Name); }
     public static bool ForceDirectories(string Dir) { System.IO.Directory.CreateDirectory(Dir); return System.IO.Directory.Exists(Dir); }
     /// <summary>Replaces leading folders with "..." until the name fits MaxLen pixels on the canvas.</summary>
