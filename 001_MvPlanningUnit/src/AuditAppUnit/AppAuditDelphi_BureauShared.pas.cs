@@ -224,7 +224,7 @@ namespace AuditAppUnit
 
         internal bool FS_InitFileName(System.Object Sender, ref System.String FileName, bool SaveAs)
         {
-            TInitFileNameFrame context = new TInitFileNameFrame();
+            AuditSaveRequest context = new AuditSaveRequest();
             context.SaveAs = SaveAs;
 
             TLog.Msg(TLog.ev.bmb, "{A2741D96-4052-4617-AD39-5ADEF84062C0}", TLogLevel.llState, TLogType.ltInfo, "start");
@@ -248,7 +248,7 @@ namespace AuditAppUnit
             if (context.AuditStorageUnit != null)
             {
                 if (context.AuditStorageUnit.AskKlient)
-                    AskClientData(this, ref context, out LoggedIn, out Cancelling);
+                    AskSaveToBureau(this, ref context, out LoggedIn, out Cancelling);
 
                 if (Cancelling)
                     return false;

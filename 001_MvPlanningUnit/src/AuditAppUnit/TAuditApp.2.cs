@@ -433,7 +433,7 @@ namespace AuditAppUnit
 
 			TNavigationViewServices.Init();
 			AuditAppUnit.Units.AuditAppUnit.NewMainForm = null;
-			FAppStatusSet = TAppStatusSet.asNone;
+			FAppStatusSet = 0;
 			FMenuState = TMenuState.msNormalFileActive;
 			FSimpleCheckoutManager= null;
 			FApplicationEvents= null;

@@ -162,7 +162,7 @@ namespace AuditAppUnit
                 }
                 finally
                 {
-                    this.AppStatusSet = ((TAppStatusSet)((ushort)(this.AppStatusSet & ~TAppStatusSet.asCanInitialize)));
+                    this.AppStatusSet = ((TAppStatusSet)((ushort)(this.AppStatusSet & ~TAppStatusSet.asDeleteAll)));
                 }
                 // The end log shows "Error" if any step threw. The exception still propagates to
                 // the caller.
@@ -452,7 +452,7 @@ namespace AuditAppUnit
                     }
                     finally
                     {
-                        this.AppStatusSet = ((TAppStatusSet)((ushort)(this.AppStatusSet & ~TAppStatusSet.asInitialized)));
+                        this.AppStatusSet = ((TAppStatusSet)((ushort)(this.AppStatusSet & ~TAppStatusSet.asLoadingStorageUnit)));
                         this.FPassWordErrorChecked = false;
                     }
                     str = "Ok";

@@ -257,7 +257,7 @@ namespace AuditAppUnit
 			   /// when the user cancels. Shared files, client templates and an offline server never
 			   /// save to the bureau and never ask.
 			   /// </summary>
-			   private static void AskSaveToBureau([In]TAuditApp Self, [In]ref cf Frame, out bool SaveToDB, out bool ExitSaving) 
+			   private static void AskSaveToBureau([In]TAuditApp Self, [In]ref AuditSaveRequest Frame, out bool SaveToDB, out bool ExitSaving) 
 			   {
 			   	SaveToDB = false;
 			   	ExitSaving = false;
@@ -345,7 +345,7 @@ namespace AuditAppUnit
 			   /// 437. Running this on a newer file would garble the password, which is why it is
 			   /// gated on the version.
 			   /// </summary>
-			   private static void ConvertOldPassword([In]ref bj Frame) 
+			   private static void ConvertOldPassword([In]ref StorageInfo Frame) 
 			   {
 			   	string Value;
 			   	VersionUnit.TBuildVersion FileVersion = default;
@@ -365,7 +365,7 @@ namespace AuditAppUnit
 			   /// the user cancels or refuses, and in every other case the file opens.
 			   /// Frame.LocalFileName may be redirected to the checked-out local copy.
 			   /// </summary>
-			   private static bool CheckSimpleCheckoutOpen([In]ref be Frame, [In]TAuditApp Self) 
+			   private static bool CheckSimpleCheckoutOpen([In]ref AuditAppStorageUnit.TAuditAppStorageUnit Frame, [In]TAuditApp Self) 
 			   {
 			   	string LocalFilePath = default;
 			   	string CheckedOutBy = default;
@@ -458,7 +458,7 @@ namespace AuditAppUnit
 			   /// client exists. Otherwise the user is asked, unless a client id is already
 			   /// current. An empty or unknown ClientId never loads.
 			   /// </summary>
-			   private static bool ShouldLoadClientInfo([In]TAuditApp Self, [In]ref be Frame, AuditStorageUnit.TAuditStorageUnit _AuditStorageUnit) 
+			   private static bool ShouldLoadClientInfo([In]TAuditApp Self, [In]ref AuditAppStorageUnit.TAuditAppStorageUnit Frame, AuditStorageUnit.TAuditStorageUnit _AuditStorageUnit) 
 			   {
 			   	bool Result = false;
 			   	if (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauConnected() 
@@ -492,7 +492,7 @@ namespace AuditAppUnit
 			   /// fail on its own lock. The caller's reference is cleared so it cannot be deleted
 			   /// twice.
 			   /// </summary>
-			   private static void ReleaseExclusiveStorage([In]TAuditApp Self, [In]ref AuditStorageUnit.TAuditStorageUnit ExclusiveAuditStorageUnit, [In]ref bl Frame) 
+			   private static void ReleaseExclusiveStorage([In]TAuditApp Self, [In]ref AuditStorageUnit.TAuditStorageUnit ExclusiveAuditStorageUnit, [In]ref OperationResult Frame) 
 			   {
 			   	Frame.Result = false;
 			   	if (ExclusiveAuditStorageUnit != null)
@@ -509,7 +509,7 @@ namespace AuditAppUnit
 			   /// alternative names UserNameInstance1, 2 and so on are tried until one has no
 			   /// marker or the list runs out.
 			   /// </summary>
-			   private static bool NetworkUserFileExists([In]TAuditApp Self, [In]ref ce Frame, bool MultipleUserNameCheck) 
+			   private static bool NetworkUserFileExists([In]TAuditApp Self, [In]ref FileNameOptions Frame, bool MultipleUserNameCheck) 
 			   {
 			   	bool FExists;
 			   	int OurNameCount;
