@@ -53,7 +53,6 @@ namespace Borland.Vcl.Units
   }
 
   public static class StdCtrls { public static void __NamespaceInitializer__() { } }
-  public static class FileCtrl { public static void __NamespaceInitializer__() { } }
   public static class SysConst { public static void __NamespaceInitializer__() { } }
   public static class ExtCtrls { public static void __NamespaceInitializer__() { } }
   public static class ComCtrls { }
@@ -89,6 +88,7 @@ namespace Borland.Vcl.Units
   /// <summary>The FileCtrl unit: folder checks on the file system; MinimizeName shortens a path to fit a width.</summary>
   public static class FileCtrl
   {
+    public static void __NamespaceInitializer__() { }
     public static bool DirectoryExists(string Name) { return System.IO.Directory.Exists(Name); }
     public static bool ForceDirectories(string Dir) { System.IO.Directory.CreateDirectory(Dir); return System.IO.Directory.Exists(Dir); }
     /// <summary>Replaces leading folders with "..." until the name fits MaxLen pixels on the canvas.</summary>
