@@ -21,10 +21,10 @@ namespace MainFormInterface.Units
     static MainFormInterface()
     {
       System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DataModelTypes.Units.DataModelTypes).TypeHandle);
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ValsaRen.Units.ValsaRen).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::DataModelTypes.Units.DataModelTypes).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ValsaRen.Units.ValsaRen).TypeHandle);
       // The menu bar generator interface unit shown here also loads only the Delphi System unit.
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MenuBarGeneratorInterfaceUnit.Units.MenuBarGeneratorInterfaceUnit).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::MenuBarGeneratorInterfaceUnit.Units.MenuBarGeneratorInterfaceUnit).TypeHandle);
 }
   }
 }
