@@ -134,7 +134,7 @@ namespace ReportTypesUnit
     ///  for easier approach from the outside
     /// </summary>
     [TUnitName("ReportTypesUnit")]
-    public class TInForest
+    public partial class TInForest
     {
         //// this is really all the application must know about controllling the report
 

@@ -3,6 +3,7 @@ using System.Text;
 
 namespace Borland.Vcl.Units
 {
+#if WIN32_UNIT_REPEAT // repeat of 070 ActiveX.cs and 004 Windows.cs
 	/// <summary>
 	/// Unit class with no members of its own here. Its static constructor only makes sure its
 	/// dependencies are initialized in the listed order.
@@ -242,6 +243,7 @@ namespace Borland.Vcl.Units
 		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ReleaseDC", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
 		internal extern static int ReleaseDC([Borland.Vcl.THandle] System.IntPtr hWnd, [Borland.Vcl.THandle] System.IntPtr hDC);
 	}
+#endif
 	
 	/// <summary>
 	/// Printer-spooler entry points. Every handle from OpenPrinter must be closed with
