@@ -20,7 +20,7 @@ namespace SiChartOfAccountListsFormUnit
 	/// cached from that model. The entry owns the model, and Dispose closes it.
 	/// </summary>
 	[TUnitNameAttribute("SiChartOfAccountListsFormUnit")]
-	public class TCOAInfodata : IDisposable
+	public partial class TCOAInfodata : IDisposable
 	{
 		internal System.String FZipArchiveFileName;
 		

@@ -6,7 +6,7 @@ using Borland.Delphi.Units;
 namespace SiChartOfAccountsXml
 {
     [Borland.Delphi.TUnitName("SiChartOfAccountsXml")]
-    public class TXMLMetadataType : Borland.Vcl.TXMLNode, SiChartOfAccountsXml.IXMLMetadataType, Borland.Vcl.IXMLNode
+    public partial class TXMLMetadataType : Borland.Vcl.TXMLNode, SiChartOfAccountsXml.IXMLMetadataType, Borland.Vcl.IXMLNode
     {
         string SiChartOfAccountsXml.IXMLMetadataType.Type_
         {
@@ -137,7 +137,7 @@ namespace SiChartOfAccountsXml
     }
 
     [Borland.Delphi.TUnitName("SiChartOfAccountsXml")]
-    public class TXMLTableType : Borland.Vcl.TXMLNode, SiChartOfAccountsXml.IXMLTableType, Borland.Vcl.IXMLNode
+    public partial class TXMLTableType : Borland.Vcl.TXMLNode, SiChartOfAccountsXml.IXMLTableType, Borland.Vcl.IXMLNode
     {
         SiChartOfAccountsXml.IXMLColumndefType SiChartOfAccountsXml.IXMLTableType.Columndef
         {

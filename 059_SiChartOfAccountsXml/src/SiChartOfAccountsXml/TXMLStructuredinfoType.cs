@@ -11,7 +11,7 @@ namespace SiChartOfAccountsXml
 	/// children are reached by tag name, and the interface members forward straight to TXMLNode.
 	/// </summary>
 	[TUnitName("SiChartOfAccountsXml")]
-	public class TXMLStructuredinfoType : TXMLNode, IXMLStructuredinfoType, IXMLNode
+	public partial class TXMLStructuredinfoType : TXMLNode, IXMLStructuredinfoType, IXMLNode
 	{
 		/// <summary>
 		/// Both getter and setter go through ChildNodes.GetNode, so the "caption" tag spelling must
@@ -74,7 +74,7 @@ namespace SiChartOfAccountsXml
 		/// a DOM node.
 		/// </summary>
 		[TIdentifier("CreateHosted")]
-		public TXMLStructuredinfoType(TXMLNode HostNode, [In] [DefaultParameterValue(default(TXMLNode.TCreateHostedOption))] TXMLNode.TCreateHostedOption Option)
+		public TXMLStructuredinfoType(TXMLNode HostNode, [In] [DefaultParameterValue(default(TXMLNode.__n067d0dea821bcc8cf9e4e63a))] TXMLNode.__n067d0dea821bcc8cf9e4e63a Option)
 			: base(HostNode, Option)
 		{
 		}

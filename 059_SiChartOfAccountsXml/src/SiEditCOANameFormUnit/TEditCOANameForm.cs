@@ -7,7 +7,7 @@ namespace SiEditCOANameFormUnit
 	using System.Runtime.CompilerServices;
 	using Borland.Vcl.Units;
 	[TUnitNameAttribute("SiEditCOANameFormUnit")]
-	public class TEditCOANameForm : TForm
+	public partial class TEditCOANameForm : TForm
 	{
 		public TLabel Label1;
 		

@@ -40,7 +40,7 @@ namespace siCars
 		/// Lazily creates one shared instance on first call, so every caller sees and changes the
 		/// same rate and base amount fields.
 		/// </summary>
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static TNorneFenEvalExpresson GetInstance(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self)
 		{
 			if (siCars.Units.siCars.NorneFenEvalExpressonInstance == null)
@@ -115,43 +115,43 @@ namespace siCars
 			return TObjectHelper.ClassType(this);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static string ClassName(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static bool ClassNameIs(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static TClass ClassParent(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static Type ClassInfo(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static bool InheritsFrom(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self, TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static System.Reflection.MemberInfo MethodAddress(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
-		[TMethod(Borland.Delphi.CallingConvention.Register)]
+		[TMethod(Borland.Delphi.MethodFlag.ccRegister)]
 		public static string MethodName(TNorneFenEvalExpresson.MetaTNorneFenEvalExpresson Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);

@@ -114,7 +114,7 @@ namespace StructuredInfoFrameUnit
 		     {
 			     if (!(FSI.get_Columns(J).Visible))
 				     continue;
-			     if (FSI.WidthUnit == StructuredInfoMisc.TWidthUnitType.wtPercent)
+			     if (FSI.WidthUnit == StructuredInfoMisc.TWidthUnit.wuPercentage)
 			     {
 				     Grid.set_ColWidths(CalcCol, (int) ((long) Math.Round((double) (FSI.get_Columns(J).Width * Grid.ClientWidth)) / 100L - 1L));
 			     }

@@ -196,7 +196,7 @@ public class TStructuredInfoListviewFrame : Borland.Vcl.TFrame
                         if (fSI.get_Columns(ii).Visible == true)
                         {
                             TheColumn = TheListView.Columns.Add();
-                            if (fSI.WidthUnit == TSIWidthUnit.SiwuPercentageOfTotalWidth)
+                            if (fSI.WidthUnit == StructuredInfoMisc.TWidthUnit.wuPercentage)
                                 TheColumn.Width = (Borland.Vcl.TWidth)(
                                                    fSI.get_Columns(ii).Width * xx / 100 - 1
                                                   );

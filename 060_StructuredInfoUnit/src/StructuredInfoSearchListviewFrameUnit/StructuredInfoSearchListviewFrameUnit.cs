@@ -8,7 +8,6 @@ namespace StructuredInfoSearchListviewFrameUnit
 	using StructuredInfoMisc;
 	using StructuredInfoUnit;
 	using StructuredInfoListviewFrameUnit;
-	using PreferenceFileUnit;
 
 	/// <summary>
 	/// Same callback shape as the list view frame's, but typed to the search frame, so the two

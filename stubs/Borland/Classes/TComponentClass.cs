@@ -37,6 +37,7 @@ namespace Borland.Vcl
     public virtual void Destroy() { Dispose(); }
     public void Free() { Destroy(); }
     public virtual void AfterConstruction() { }
+    protected internal bool Disposed_;
     protected internal virtual void Notification(Component AComponent, TOperation Operation) => TComponentHelper.Notification(this, AComponent, Operation);
     protected internal virtual void Loaded() => TComponentHelper.Loaded(this);
     protected internal virtual void SetName(string NewName) => TComponentHelper.SetName(this, NewName);

@@ -41,7 +41,7 @@ namespace Borland.Delphi
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }
-  public enum MethodFlag { ccStatic }
+  public enum MethodFlag { ccStatic, ccRegister }
 
 }
 

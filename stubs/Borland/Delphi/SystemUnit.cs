@@ -25,6 +25,8 @@ namespace Borland.Delphi
     public void Flush() { Writer?.Flush(); }
     public bool Eof() => Reader == null || Reader.EndOfStream;
   }
+  /// <summary>Resource strings of a unit: a lookup returns its key (the product's resources are not decoded).</summary>
+  public static class TResourceManager { public static object GetStringResource(SysType Unit, string Key) => Key; }
 }
 
 namespace Borland.Delphi.Units

@@ -16,6 +16,8 @@ namespace Borland.Vcl
   public enum TTabPosition { tpTop, tpBottom, tpLeft, tpRight }
   public enum TViewStyle { vsIcon, vsSmallIcon, vsList, vsReport }
   public enum TItemState { isNone, isCut, isDropHilited, isFocused, isSelected, isActivating }
+  public enum TItemFind { ifData, ifPartialString, ifExactString, ifNearest }
+  public enum TSearchDirection { sdLeft, sdRight, sdAbove, sdBelow, sdAll }
   public enum TListColumnKind { lckNone }
   public enum TNodeAttachMode { naAdd, naAddFirst, naAddChild, naAddChildFirst, naInsert }
   [Flags] public enum THitTests { None = 0, htAbove = 1, htBelow = 2, htNowhere = 4, htOnItem = 8, htOnButton = 16, htOnIcon = 32, htOnIndent = 64, htOnLabel = 128, htOnRight = 256, htOnStateIcon = 512, htToLeft = 1024, htToRight = 2048 }

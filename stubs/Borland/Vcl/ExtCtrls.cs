@@ -227,13 +227,13 @@ namespace Borland.Vcl
     public int VisibleRowCount { get { int n = 0, y = 0; for (int r = FixedRows; r < FRowCount; r++) { y += get_RowHeights(r) + GridLineWidth; if (y > Height) break; n++; } return n; } }
     public int VisibleColCount { get { int n = 0, x = 0; for (int c = FixedCols; c < FColCount; c++) { x += get_ColWidths(c) + GridLineWidth; if (x > Width) break; n++; } return n; } }
     public TRect CellRect(int ACol, int ARow) { int x = 0, y = 0; for (int c = 0; c < ACol; c++) x += get_ColWidths(c) + GridLineWidth; for (int r = 0; r < ARow; r++) y += get_RowHeights(r) + GridLineWidth; return new TRect(x, y, x + get_ColWidths(ACol), y + get_RowHeights(ARow)); }
-    public void MouseToCell(int X, int Y, out int ACol, out int ARow)
+    public void MouseToCell(int X, int Y, ref int ACol, ref int ARow)
     {
       ACol = -1; ARow = -1; int x = 0, y = 0;
       for (int c = 0; c < FColCount; c++) { x += get_ColWidths(c) + GridLineWidth; if (X < x) { ACol = c; break; } }
       for (int r = 0; r < FRowCount; r++) { y += get_RowHeights(r) + GridLineWidth; if (Y < y) { ARow = r; break; } }
     }
-    public TGridCoord MouseCoord(int X, int Y) { int c, r; MouseToCell(X, Y, out c, out r); return new TGridCoord { X = c, Y = r }; }
+    public TGridCoord MouseCoord(int X, int Y) { int c = 0, r = 0; MouseToCell(X, Y, ref c, ref r); return new TGridCoord { X = c, Y = r }; }
   }
 
   public class TCustomDrawGrid : TCustomGrid { public TCustomDrawGrid(Component AOwner) : base(AOwner) { } }

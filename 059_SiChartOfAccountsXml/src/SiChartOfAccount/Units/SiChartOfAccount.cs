@@ -118,7 +118,7 @@ namespace SiChartOfAccount.Units
             try {
                 // The found row is discarded; only MatchIndex is used to position the dialog. What
                 // the index holds when there is no match depends on FindRow.
-                StructuredInfo.FindRow(AccountNo, ref MatchIndex);
+                StructuredInfo.FindRow(AccountNo, out MatchIndex);
                 Options.StartRow = MatchIndex;
                 Options.FormCaption = "Kontoförteckning";
                 Options.HelpTopicId = HelpTopicId;
@@ -155,7 +155,7 @@ namespace SiChartOfAccount.Units
         /// </summary>
         public static bool FindChartOfAccountDataRec(StructuredInfoUnit.TStructuredInfo si, [System.Runtime.InteropServices.InAttribute] string AccountNo, ref TChartOfAccountRec COARec) {
             int MatchIndex = default(int);
-            TStructuredInfoRow Row = si.FindRow(AccountNo, ref MatchIndex);
+            TStructuredInfoRow Row = si.FindRow(AccountNo, out MatchIndex);
             bool Result = SiChartOfAccount.SetChartOfAccountRec(Row, ref COARec);
             return Result;
         }

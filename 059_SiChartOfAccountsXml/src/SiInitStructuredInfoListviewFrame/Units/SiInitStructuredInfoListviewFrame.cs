@@ -28,7 +28,7 @@ namespace SiInitStructuredInfoListviewFrame.Units
                     TNorneFenEvalExpresson NorneFenEvalExpresson = TNorneFenEvalExpresson.GetInstance(TNorneFenEvalExpresson.a.w);
                     // The handler is left hooked after return, because the frame keeps evaluating
                     // rows with it.
-                    StructuredInfoManager.OnEvalExpression = new StructuredInfoUnit.TEvalExpression(NorneFenEvalExpresson.EvalCarListExpression);
+                    StructuredInfoManager.set_OnEvalExpression(new StructuredInfoUnit.TEvalExpression(NorneFenEvalExpresson.EvalCarListExpression));
                     StructuredInfo = StructuredInfoManager.GetModel(ModelName, null, true);
                     if ((StructuredInfo != null)) {
                         StructuredInfo.UseAccessIndexSort = false;

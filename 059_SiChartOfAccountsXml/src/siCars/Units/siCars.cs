@@ -36,7 +36,7 @@ namespace siCars.Units
                         NorneFenEvalExpresson.IncomeYear = IncomeYear;
                         // The evaluator must be hooked before GetModel so that computed columns
                         // such as the benefit value are evaluated with these figures.
-                        StructuredInfoManager.OnEvalExpression = new StructuredInfoUnit.TEvalExpression(NorneFenEvalExpresson.EvalCarListExpression);
+                        StructuredInfoManager.set_OnEvalExpression(new StructuredInfoUnit.TEvalExpression(NorneFenEvalExpresson.EvalCarListExpression));
                         StructuredInfo = StructuredInfoManager.GetModel("cars.mdb", null, true);
                         if ((StructuredInfo != null)) {
                             // Access index sorting is turned off so that the sort column set below
@@ -52,7 +52,7 @@ namespace siCars.Units
                                 // On success, Index receives the row position used as the dialog's
                                 // start row. When the code is not found, the start falls back to
                                 // the first row.
-                                Row = StructuredInfo.FindRow(CarRec.Code, 1, ref Index);
+                                Row = StructuredInfo.FindRow(CarRec.Code, 1, out Index);
                                 if ((Row == null)) {
                                     Index = 0;
                                 }
@@ -95,7 +95,7 @@ namespace siCars.Units
                     finally {
                         // Unhooked before freeing, so the manager never keeps a delegate to a
                         // freed evaluator.
-                        StructuredInfoManager.OnEvalExpression = null;
+                        StructuredInfoManager.set_OnEvalExpression(null);
                         NorneFenEvalExpresson.Free();
                     }
                 }
