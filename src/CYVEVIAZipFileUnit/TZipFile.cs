@@ -71,7 +71,8 @@ namespace CYVEVIAZipFileUnit
 
 		void Load()
 		{
-			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite)) { Password = Pw(FPassword) };
+			// read access only: updates are written through a temporary file, so other readers of the archive are not locked out
+			FZip = new ZipFile(File.Open(FName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)) { Password = Pw(FPassword) };
 		}
 
 		public void Close()
@@ -92,7 +93,7 @@ namespace CYVEVIAZipFileUnit
 			byte[] b;
 			if (FCache.TryGetValue(EntryName, out b)) { Stream.Write(b, 0, b.Length); return; }
 			int i = FZip == null ? -1 : FZip.FindEntry(EntryName, true);
-			if (i < 0) throw new FileNotFoundException("Entry not found in zip file " + FName, EntryName);
+			if (i < 0) return; // a missing entry leaves the stream as it is (TChartOfAccountsTemplate.Save unzips one before writing)
 			using (var s = FZip.GetInputStream(i)) s.CopyTo(Stream);
 		}
 
