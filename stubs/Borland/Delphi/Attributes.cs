@@ -30,6 +30,9 @@ namespace Borland.Delphi
   public sealed class IInterfaceAttribute : DelphiMarkAttribute { }
   public sealed class TUnsafeTypeAttribute : DelphiMarkAttribute { }
   public sealed class TUniqueTypeModifierAttribute : DelphiMarkAttribute { }
+  /// <summary>Base of the marker classes of Delphi's distinct types (`type X = type Integer`), used as attributes.</summary>
+  public class TUniqueTypeModifier : DelphiMarkAttribute { }
+  public sealed class TAliasAttribute : DelphiMarkAttribute { public TAliasAttribute(Type type) : base(type) { } }
   public sealed class TStringAttribute : DelphiMarkAttribute { public TStringAttribute(int size, object more) : base(size, more) { } }
   public sealed class TParamTypeAttribute : DelphiMarkAttribute { public TParamTypeAttribute(ParamType kind) : base(kind) { } }
   /// <summary>Class association (implements ...).</summary>
@@ -37,6 +40,7 @@ namespace Borland.Delphi
 
   public enum AssocFlags { Implements, Inherits, StaticMethod }
   public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
+  public enum TMethodSelfParamConv { pcNone, pcClass = 4 }
   public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
@@ -63,4 +67,14 @@ namespace Borland.Delphi
 {
   /// <summary>Unit finalization callback (System unit: AddFinalization...).</summary>
   public delegate void _FinalizeHandler();
+}
+namespace Borland.Delphi
+{
+  /// <summary>Delphi's text file Output (console): Write/WriteLn as compiled code calls them.</summary>
+  public class TextOutput
+  {
+    public static readonly TextOutput Output = new TextOutput();
+    public TextOutput WriteWideString(string s, int Width) { global::System.Console.Write(Width > 0 ? s.PadLeft(Width) : s); return this; }
+    public TextOutput WriteLn() { global::System.Console.WriteLine(); return this; }
+  }
 }

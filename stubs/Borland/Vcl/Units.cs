@@ -53,6 +53,7 @@ namespace Borland.Vcl.Units
   }
 
   public static class StdCtrls { public static void __NamespaceInitializer__() { } }
+  public static class SysConst { public static void __NamespaceInitializer__() { } }
   public static class ExtCtrls { public static void __NamespaceInitializer__() { } }
   public static class ComCtrls { }
   public static class Buttons { }
@@ -77,6 +78,7 @@ namespace Borland.Vcl.Units
   public static class CategoryButtons { }
   public static class XPActnCtrls { }
   public static class Mask { }
+  public static class ComObj { }
 
   /// <summary>The ActnList unit: action classes registered for the IDE (kept, nothing else).</summary>
   public static class ActnList
@@ -87,6 +89,7 @@ namespace Borland.Vcl.Units
   /// <summary>The FileCtrl unit: folder checks on the file system; MinimizeName shortens a path to fit a width.</summary>
   public static class FileCtrl
   {
+    public static void __NamespaceInitializer__() { }
     public static bool DirectoryExists(string Name) { return System.IO.Directory.Exists(Name); }
     public static bool ForceDirectories(string Dir) { System.IO.Directory.CreateDirectory(Dir); return System.IO.Directory.Exists(Dir); }
     /// <summary>Replaces leading folders with "..." until the name fits MaxLen pixels on the canvas.</summary>
