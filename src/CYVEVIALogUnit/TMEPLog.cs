@@ -1,6 +1,4 @@
 // CYVEVIALogUnit: the older log call of the units; the program hands it its log (073: TMEPLog.Init(Log)).
-// CYVEVIALogUnit: the application's log. Written here from its callers: the program's log registers itself
-// with Init (ICyveviaLog) and Log hands each message to it; before that, messages go nowhere.
 namespace CYVEVIALogUnit
 {
 	public interface ICyveviaLog
@@ -19,8 +17,6 @@ namespace CYVEVIALogUnit
 		{
 			if (FLog != null) FLog.CyveviaLogMsg(Msg); else System.Diagnostics.Trace.WriteLine(Msg);
 		}
-		public static void Init(ICyveviaLog aLog) { FLog = aLog; }
-		public static void Log(string Msg) { FLog?.CyveviaLogMsg(Msg); }
 	}
 }
 

@@ -7,9 +7,7 @@ namespace DelfAddressUnit {
     using Borland.Delphi;
     using Borland.Delphi.Units;
     using Borland.Vcl;
-    using DelfErrorsUnit;
     using DelfTypesUnit;
-    using AddressUnit = AddressManagerUnit;
 
     internal partial class TDelfAddress : IDelfAddress, IDisposable {
         internal TBinPathObj FBinPath;

@@ -3,7 +3,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using DelfExceptionsUnit;
 using DelfTypesUnit;
-using CyveviaSystem;
 
 /// <summary>
 /// Unit DelfEncodedUnit

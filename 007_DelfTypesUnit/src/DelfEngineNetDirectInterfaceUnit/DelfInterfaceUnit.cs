@@ -8,11 +8,12 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using DelfTypesUnit;
-using ConstsUnit;
 using DelfInterfaceUnit;
 using DelfEngineInterfaceUnit;
 using DelfExceptionsUnit;
 using Cyvevia.Engines.Delf.Base;
+using Type = System.Type;
+using Path = System.IO.Path;
 
 namespace DelfEngineNetDirectInterfaceUnit
 {

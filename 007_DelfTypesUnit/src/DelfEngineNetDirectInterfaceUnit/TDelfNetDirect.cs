@@ -6,7 +6,6 @@ using DelfEngineInterfaceUnit;
 using DelfIterateMetadataUnit;
 using DelfPrintUnit;
 using DelfTypesUnit;
-using StorageAssembly;
 
 /// <summary>
 /// Unit DelfEngineNetDirectInterfaceUnit

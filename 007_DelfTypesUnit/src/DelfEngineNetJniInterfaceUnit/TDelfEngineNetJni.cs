@@ -6,7 +6,7 @@ using Delphi = Borland.Delphi;
 namespace DelfEngineNetJniInterfaceUnit
 {
   [Delphi.TUnitName("DelfEngineNetJniInterfaceUnit")]
-  public class TDelfEngineNetJni : DelfEngineInterfaceUnit.IDelfEngineInterface, System.IDisposable
+  public partial class TDelfEngineNetJni : DelfEngineInterfaceUnit.IDelfEngineInterface, System.IDisposable
   {
     internal static string FCustomJrePath;
     [System.ComponentModel.Browsable(false)]

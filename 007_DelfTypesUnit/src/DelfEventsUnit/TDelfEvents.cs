@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using StorageUnit;
 using DelfInterfaceUnit;
 using DelfAddressUnit;
 using DelfTypesUnit;

@@ -2,7 +2,6 @@ using Borland.Delphi;
 using DelfFormattingUnit;
 using DelfTypesUnit;
 using EventObserverUnit;
-using CyveviaSystem;
 
 /// <summary>
 /// Unit DelfExternalFormats

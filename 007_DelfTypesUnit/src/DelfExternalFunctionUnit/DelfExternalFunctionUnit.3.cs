@@ -17,26 +17,12 @@ namespace DelfExternalFunctionUnit
     }
 
     [TUnitName("DelfExternalFunctionUnit")]
-    public abstract class TDelfExternalFunction
+    public abstract partial class TDelfExternalFunction
     {
-        /// <summary>
-        /// The name is not stored by this constructor.
-        /// </summary>
-        public TDelfExternalFunction ([In] string Name)
-        {
-            return;
-        }
     }
 
     [TUnitName("DelfExternalFunctionUnit")]
-    public class TDelfExternalParamAndResult
+    public partial class TDelfExternalParamAndResult
     {
-        /// <summary>
-        /// The body is empty, so the argument object given is not stored.
-        /// </summary>
-        public TDelfExternalParamAndResult (TBinMsgArgObj BinMsgArgObj)
-        {
-            return;
-        }
     }
 }

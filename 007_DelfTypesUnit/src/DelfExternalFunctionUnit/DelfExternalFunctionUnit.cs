@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Cyvevia.Delf.Utils;
 using System.ComponentModel;
 using Borland.Vcl;
-using Cyvevia.Engines.Delf.Base.Utils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.ObjPas;
@@ -22,13 +20,7 @@ using Borland.Vcl.Types;
 using Borland.Vcl.XMLSchema;
 using Borland.Vcl.Classes;
 using DelfTypesUnit;
-using StorageAssembly;
 using DelfEncodedUnit;
-using DelfCommandUnit;
-using DelfSessionUnit;
-using DelfFormQueryUnit;
-using DelfExecUnit;
-using DelfInternalFunctionUnit;
 
 namespace DelfExternalFunctionUnit {
 /// <summary>

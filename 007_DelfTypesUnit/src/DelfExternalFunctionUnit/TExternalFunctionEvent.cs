@@ -1,8 +1,6 @@
-using Cyvevia.System;
 
 using Borland.Delphi;
 
-using Cyvevia.System.Properties;
 
 
 using Borland.Delphi.ExportNamespace;
@@ -10,7 +8,6 @@ using Borland.Delphi.ExportNamespace;
 using System.Runtime.InteropServices;
 
 
-using Cyvevia.System.InteropServices;
 
 
 using Borland.Delphi.Units;
@@ -19,7 +16,6 @@ using DelfExternalFunctionUnit.Units;
 
 using DelfTypesUnit;
 
-using DelfStringListUnit;
 
 using Borland.Delphi.Types;
 

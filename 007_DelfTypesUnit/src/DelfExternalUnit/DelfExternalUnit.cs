@@ -4,7 +4,6 @@ using DelfExternalFunctionUnit;
 using DelfInterfaceUnit;
 using DelfStorage;
 using DelfTypesUnit;
-using CyveviaSystem;
 using ReadPartialDelfDataUnit;
 
 /// <summary>

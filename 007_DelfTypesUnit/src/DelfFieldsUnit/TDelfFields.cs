@@ -19,7 +19,7 @@ namespace DelfFieldsUnit
 	/// from the stored package, root, form, instance and page.
 	/// </summary>
 	[TUnitName("DelfFieldsUnit")]
-	public class TDelfFields
+	public partial class TDelfFields
 	{
 		internal System.String FPackage;
 		internal int FRoot;
@@ -132,7 +132,7 @@ namespace DelfFieldsUnit
 								break;
 							}
 						case TBinTypeTag.TypetagDate:
-						case TBinTypeTag.TypetagSSN:
+						case TBinTypeTag.TypetagSsn:
 							{
 								// Date and SSN values are stored encoded; the syntax marks are
 								// removed so callers get the bare text.
@@ -206,7 +206,7 @@ namespace DelfFieldsUnit
 							break;
 						}
 					case TBinTypeTag.TypetagDate:
-					case TBinTypeTag.TypetagSSN:
+					case TBinTypeTag.TypetagSsn:
 						{
 							// A non-empty date or SSN is wrapped as "<<" + value + ">>", so
 							// "010190" becomes "<<010190>>" and is tagged with the field type. An

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Cyvevia.Delf.Utils;
 using Borland.Vcl;
-using Cyvevia.Engines.Delf.Base.Utils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.ObjPas;

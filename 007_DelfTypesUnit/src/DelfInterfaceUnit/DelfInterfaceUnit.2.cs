@@ -11,12 +11,8 @@ using DelfInterfaceIIUnit;
 using DelfStorage;
 using DelfTypesUnit;
 using EventObserverUnit;
-using CyveviaSystem;
-using ProDelf;
 using ReadPartialDelfDataUnit;
 using RequiredFormsUnit;
-using SsnAssembly;
-using StorageAssembly;
 
 /// <summary>
 /// Unit DelfInterfaceUnit
@@ -92,49 +88,6 @@ namespace DelfInterfaceUnit
     public delegate TIterateMetadataState TIterateMetadataEvent(TMetaObj Meta, bool InEndless, bool InField, object Data);
 
     [TUnitName("DelfInterfaceUnit")]
-    public partial class TDelfInterface : IDisposable
-    {
-        /// <summary>
-        /// Declares an observer type with no members of its own, so all behaviour comes from the
-        /// base observer.
-        /// </summary>
-        internal class TPreCreateFormEventObserver : TEventObserver
-        {
-        }
-
-        internal class TPostCreateFormEventObserver : TEventObserver
-        {
-        }
-
-        internal class TPreDeleteFormEventObserver : TEventObserver
-        {
-        }
-
-        internal class TPostDeleteFormEventObserver : TEventObserver
-        {
-        }
-
-        internal class TPreDeleteRootEventObserver : TEventObserver
-        {
-        }
-
-        internal class TPostDeleteRootEventObserver : TEventObserver
-        {
-        }
-
-        /// <summary>
-        /// The body is empty, so the environment argument, which defaults to 0, is not kept by the
-        /// constructor.
-        /// </summary>
-        public TDelfInterface(
-            [DefaultParameterValue(0)] int anEnvironment
-        ) : base()
-        {
-            return;
-        }
-    }
-
-    [TUnitName("DelfInterfaceUnit")]
     public partial class TNotifyAppObserverList : IDisposable
     {
     }
@@ -147,12 +100,5 @@ namespace DelfInterfaceUnit
     [TUnitName("DelfInterfaceUnit")]
     public partial class TBinPathTimeStamp : IDisposable
     {
-        /// <summary>
-        /// The body is empty, so the path and time stamp given are not stored here.
-        /// </summary>
-        public TBinPathTimeStamp (TBinPathObj BinPath, int TimeStamp) : base()
-        {
-            return;
-        }
     }
 }

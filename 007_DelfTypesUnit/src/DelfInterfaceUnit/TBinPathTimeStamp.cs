@@ -6,7 +6,7 @@ using DelfTypesUnit;
 namespace DelfInterfaceUnit
 {
     [Delphi.TUnitName("DelfInterfaceUnit")]
-    public class TBinPathTimeStampList : System.IDisposable
+    public partial class TBinPathTimeStampList : System.IDisposable
     {
         /// <summary>
         /// FList holds TBinPathTimeStamp items, and Add is the only place that inserts them.
@@ -82,7 +82,7 @@ namespace DelfInterfaceUnit
     }
 
     [Delphi.TUnitName("DelfInterfaceUnit")]
-    public class TBinPathTimeStamp : System.IDisposable
+    public partial class TBinPathTimeStamp : System.IDisposable
     {
         /// <summary>
         /// The path is duplicated, so later changes to the caller's object do not affect this

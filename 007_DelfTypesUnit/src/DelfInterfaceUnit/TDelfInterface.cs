@@ -8,7 +8,6 @@ namespace DelfInterfaceUnit
     using Borland.Vcl.Units;
     using Borland.Delphi;
     using DelfTypesUnit;
-    using DelfDataUnit;
     using DelfAddressUnit;
     using EventObserverUnit;
     using DelfFormsUnit;
@@ -21,7 +20,7 @@ namespace DelfInterfaceUnit
     #region Types...
 
     [TUnitName("DelfInterfaceUnit")]
-    public class TDelfInterface : System.IDisposable
+    public partial class TDelfInterface : System.IDisposable
     {
         public delegate bool TOldPreCreateFormEvent(string FormId, IDelfAddress DelfAddress);
         public delegate void TPostCreateFormEvent(string FormId, IDelfAddress DelfAddress);
@@ -153,7 +152,7 @@ namespace DelfInterfaceUnit
             {
                 Result = new TDelfNetDirect();
                 if (doLog)
-                    TDelfNetDirect.GetInstance().EnableLog(doLog, "");
+                    TDelfNetDirect.GetInstance(null).EnableLog(doLog, "");
             }
             else
             {
@@ -577,7 +576,7 @@ namespace DelfInterfaceUnit
         /// This is the lazily created shared instance. It is not thread-safe, and the environment
         /// argument matters only on the first call.
         /// </summary>
-        public static TDelfInterface GetInstance([DefaultParameterValue(0)]int anEnvironment)
+        public static TDelfInterface GetInstance([Optional, DefaultParameterValue(0)]int anEnvironment)
         {
             if (FDelfInterface == null)
                 FDelfInterface = new TDelfInterface(anEnvironment);
@@ -1378,7 +1377,7 @@ namespace DelfInterfaceUnit
                 // only.
                 if (LState == TIterateMetadataState.imsAbort)
                     return false;
-                if (LState == TIterateMetadataState.imsContinue)
+                if (LState == TIterateMetadataState.imsDeeper)
                 {
                     TMetaTag LMetaTag = LParam.Meta.MetaTag;
                     // Tags 6, 7 and 8 are treated as leaves and are not expanded. Every other tag

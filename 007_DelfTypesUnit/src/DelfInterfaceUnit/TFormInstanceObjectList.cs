@@ -1,8 +1,6 @@
-using Cyvevia.System;
 
 using Borland.Delphi;
 
-using Cyvevia.System.Properties;
 
 using System.Reflection;
 
@@ -14,9 +12,9 @@ using System.ComponentModel;
 
 using Borland.Vcl;
 
-using DelfInterfaceUnit.Units;
 
 using DelfAddressUnit;
+using DelfInterfaceUnit.Units;
 
 using Borland.Delphi.Types;
 

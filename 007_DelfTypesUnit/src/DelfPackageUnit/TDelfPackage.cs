@@ -4,7 +4,6 @@ using Borland.Delphi.Classes;
 using Borland.Delphi.System;
 using DelfStorage;
 using DelfTypesUnit;
-using StorageAssembly;
 
 /// <summary>
 /// Unit DelfPackageUnit
@@ -16,7 +15,7 @@ namespace DelfPackageUnit
     /// Declares a public type with no members of its own.
     /// </summary>
     [TUnitName("DelfPackageUnit")]
-    public class TDelfPackage
+    public partial class TDelfPackage
     {
     }
 }

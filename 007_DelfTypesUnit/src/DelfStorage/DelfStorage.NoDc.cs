@@ -42,7 +42,7 @@ namespace DelfStorage
 			TStream resultField;
 			// Each save goes to a new temporary file that the returned stream is created on.
 			var str = TFileUtils.GetTempFileName(true, "");
-			resultField = new TStorageFileStream(str, fmCreate, true);
+			resultField = new TStorageFileStream(str, Borland.Vcl.Units.Classes.fmCreate, true);
 			TDelfXmlStorage.WriteRoot(FRoot, resultField);
 			return resultField;
 		}
@@ -91,7 +91,7 @@ namespace DelfStorage
 			TStream resultField;
 			// Any non-empty SaveDelfAsXml attribute selects XML; the index entry written by
 			// WriteToIndex follows the same test, so both stay in step.
-			if (!string.IsNullOrEmpty(aSettings.get_Attribute("SaveDelfAsXml")))
+			if (!string.IsNullOrEmpty(aSettings["SaveDelfAsXml"]))
 				resultField = SaveAsXml();
 			else
 				resultField = SaveAsBinary();
@@ -108,7 +108,7 @@ namespace DelfStorage
 
 		public void WriteToIndex(IXMLNode aNode, TWriteSettings aSettings)
 		{
-			if (!string.IsNullOrEmpty(aSettings.get_Attribute("SaveDelfAsXml")))
+			if (!string.IsNullOrEmpty(aSettings["SaveDelfAsXml"]))
 			{
 				aNode.AddChild("UseXml").SetNodeValue("True");
 			}
@@ -121,8 +121,8 @@ namespace DelfStorage
 		public void WriteChildren(IWriteManager aWriteManager, IXMLEntryType aParentEntry, TWriteSettings aSettings)
 		{
 			// The root checksum is added to the metadata only when SaveDelfRootCrc is non-empty.
-			if (!string.IsNullOrEmpty(aSettings.get_Attribute("SaveDelfRootCrc")))
-				aWriteManager.GetMetaData().set_MetaData("RootCrc", TDelfPackage.GetCrc(FPackageId));
+			if (!string.IsNullOrEmpty(aSettings["SaveDelfRootCrc"]))
+				aWriteManager.GetMetaData()["RootCrc"] = TDelfPackage.GetCrc(FPackageId);
 		}
 	}
 }

@@ -10,7 +10,6 @@ using DelfFormattingUnit;
 using DelfTypesUnit;
 using ReadPartialDelfDataUnit;
 using ServerInterfaceUnit;
-using StorageAssembly;
 
 /// <summary>
 /// Unit DelfStorage

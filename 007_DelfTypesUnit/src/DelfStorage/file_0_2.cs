@@ -116,8 +116,8 @@ namespace DelfStorage
             // changes run with normal evaluation.
             TDelfInterface.GetInstance(0).DelfStates = TDelfInterface.GetInstance(0).DelfStates & ~TDelfInterfaceStateSet.disReadDataState;
             ResetVisualAttributes(Address.BinPath);
-            if (TDelfInterface.GetInstance(0).OnPostReadData != null)
-                TDelfInterface.GetInstance(0).OnPostReadData(GetPackageId(aInfo), GetRootId(aInfo));
+            if (TDelfInterface.GetInstance(0).get_OnPostReadData() != null)
+                TDelfInterface.GetInstance(0).get_OnPostReadData()(GetPackageId(aInfo), GetRootId(aInfo));
         }
 
         /// <summary>
@@ -181,8 +181,8 @@ namespace DelfStorage
             IXMLFileType indexNode = null;
             try 
             {
-                aFileVersion = ReadManager.GetMetaData().get_MetaData("FileVersion");
-                ReadManager.CreateEntriesWithClass("DC_Data", typeof(TExtractDelfFileStorageReadEntry), Entries, ref indexNode);
+                aFileVersion = ReadManager.GetMetaData()["FileVersion"];
+                ReadManager.CreateEntriesWithClass("DC_Data", typeof(TExtractDelfFileStorageReadEntry), Entries, out indexNode);
                 if (Entries.Count != 1)
                     throw new EExtractDelfDataFileError(TExtractDelfDataFileError.rpdNoDelfData);
                 ReadManager.ReadEntry((TExtractDelfFileStorageReadEntry)Entries[0], null);

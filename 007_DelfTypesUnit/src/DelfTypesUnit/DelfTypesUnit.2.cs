@@ -2,7 +2,6 @@ using CultureInfo = System.Globalization.CultureInfo;
 namespace DelfTypesUnit
 {
 	using Borland.Delphi.Classes;
-	using DelfDefaultUnit;
 	using Borland.Vcl;
 	using DelfEncodedUnit;
 	using DelfFormattingUnit;
@@ -11,12 +10,11 @@ namespace DelfTypesUnit
 	using System;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using StatusServicesUnit;
 	using CyveviaSystemUtils;
 	using Borland.Delphi.System;
 	
 	[TUnitNameAttribute("DelfTypesUnit")]
-	public class TBinParamObj : System.IDisposable
+	public partial class TBinParamObj : System.IDisposable
 	{
 		internal TMetaObj FMeta;
 		internal TDelfValueRec FValue;
@@ -958,7 +956,7 @@ namespace DelfTypesUnit
 	}
 	
 	[TUnitNameAttribute("DelfTypesUnit")]
-	public class TMetaObj : System.IDisposable
+	public partial class TMetaObj : System.IDisposable
 	{
 		internal TMetaTag FMetaTag;
 		internal TBinPathObj FBinPath;

@@ -13,7 +13,7 @@ namespace DelfTypesUnit
 	/// its callers.
 	/// </summary>
 	[TUnitName("DelfTypesUnit")]
-	public class TStrParamList : System.IDisposable
+	public partial class TStrParamList : System.IDisposable
 	{
 		/// <summary>
 		/// Owned by this object; it is created in the constructor and freed in Dispose.
@@ -171,7 +171,7 @@ namespace DelfTypesUnit
 	/// string data.
 	/// </summary>
 	[TUnitName("DelfTypesUnit")]
-	public class TStrMsgArgObj : System.IDisposable
+	public partial class TStrMsgArgObj : System.IDisposable
 	{
 		internal int FVersion;
 		internal int FCommand;

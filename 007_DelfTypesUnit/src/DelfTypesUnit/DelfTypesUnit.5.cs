@@ -137,36 +137,6 @@ namespace DelfTypesUnit
     }
 
     [TUnitName("DelfTypesUnit")]
-    public class TBinPathObj
-    {
-        public TBinPathObj () : base()
-        {
-            return;
-        }
-
-        /// <summary>
-        /// The body is empty, so none of the path parts given are stored by this constructor.
-        /// </summary>
-        public TBinPathObj (string PackageId, int Root, int Form, int Attribute, int Instance, int Row) : base()
-        {
-            return;
-        }
-
-        public TBinPathObj (TBinPath BinPath) : base()
-        {
-            return;
-        }
-
-        /// <summary>
-        /// The text is not parsed here, so no check is made on its form.
-        /// </summary>
-        public TBinPathObj (string StringPath) : base()
-        {
-            return;
-        }
-    }
-
-    [TUnitName("DelfTypesUnit")]
     public partial class TBinMsgArgObj : IDisposable
     {
     }
@@ -187,17 +157,7 @@ namespace DelfTypesUnit
     }
 
     [TUnitName("DelfTypesUnit")]
-    public class TBinTypeObj
-    {
-    }
-
-    [TUnitName("DelfTypesUnit")]
-    public class TStoragePathObj
-    {
-    }
-
-    [TUnitName("DelfTypesUnit")]
-    public abstract class TDelfStackObject
+    public abstract partial class TDelfStackObject
     {
     }
 
@@ -214,12 +174,5 @@ namespace DelfTypesUnit
     [TUnitName("DelfTypesUnit")]
     public partial class TRequiredFormList : IDisposable
     {
-        /// <summary>
-        /// The string given is not parsed or stored by this constructor.
-        /// </summary>
-        public TRequiredFormList (string RequiredForms) : base()
-        {
-            return;
-        }
     }
 }

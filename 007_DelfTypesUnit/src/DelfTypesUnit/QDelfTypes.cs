@@ -41,7 +41,7 @@ public class TBinTypeObj
   /// there.
   /// </summary>
   public override String ToString()
-  { return Units.TBinTypeTagStr[(int)(byte)FBinTypeTag] ; }
+  { return Units.DelfTypesUnit.TBinTypeTagStr[(int)(byte)FBinTypeTag] ; }
 
 
 [Browsable(false)]

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Cyvevia.Delf.Utils;
 using System.ComponentModel;
 using Borland.Vcl;
-using Cyvevia.Engines.Delf.Base.Utils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.ObjPas;
@@ -21,9 +19,6 @@ using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Types;
 using Borland.Vcl.XMLSchema;
 using Borland.Vcl.Classes;
-using StorageAssembly;
-using AddressManagerAssembly;
-using SsnAssembly;
 using DelfEncodedUnit;
 
 namespace DelfTypesUnit {

@@ -12,7 +12,7 @@ using Borland.Delphi.Units;
 namespace DelfTypesUnit
 {
   [TUnitName("DelfTypesUnit")]
-  public class TDelfInstanceList : System.IDisposable
+  public partial class TDelfInstanceList : System.IDisposable
   {
     internal SortedObjectListUnit.TSortedObjectList FList;
 

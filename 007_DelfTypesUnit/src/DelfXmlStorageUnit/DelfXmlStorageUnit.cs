@@ -157,7 +157,7 @@ namespace DelfXmlStorageUnit
 
 		public bool CrackBinpath(TBinPath Binpath)
 		{
-			return CrackBinpath(Binpath, TMetaTag.MetaUnknown);
+			return CrackBinpath(Binpath, TMetaTag.MetaNone);
 		}
 
 		/// <summary>

@@ -49,7 +49,7 @@ namespace DelfXmlStorageUnit
                             // Tags from MetaForm up to but not including MetaReadOnly are skipped
                             // unless named below; tags at or beyond MetaReadOnly fall through the
                             // switch and are only recursed into.
-                            if( (tag < TMetaTag.MetaForm) || (tag >= TMetaTag.MetaReadOnly) )
+                            if( (tag < TMetaTag.MetaForm) || (tag >= TMetaTag.MetaForm) )
                             {
                                 TBinPath newBinpath = msg.BinDataList[i].Meta.BinPath.ToBinPath();
                                 FCrackedBinpath.CrackBinpath( newBinpath, tag );

@@ -1,8 +1,6 @@
-using Cyvevia.System;
 
 using Borland.Delphi;
 
-using Cyvevia.System.Properties;
 
 using System.Reflection;
 
@@ -11,7 +9,6 @@ using Borland.Delphi.ExportNamespace;
 using System.Runtime.InteropServices;
 
 
-using Cyvevia.System.InteropServices;
 
 
 using Borland.Delphi.Units;

@@ -142,6 +142,7 @@ namespace Borland.Vcl
     public object Get(int Index) => FList.Get(Index);
     public int GetCount() => FList.Count;
     public void Put(int Index, object Item) => FList.Put(Index, Item);
+    public void Free() => Clear();
     public void Clear() => FList.Clear();
     public void Delete(int Index) => FList.Delete(Index);
     public int IndexOf(object Item) => FList.IndexOf(Item);

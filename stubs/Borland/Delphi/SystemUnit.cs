@@ -84,6 +84,7 @@ namespace Borland.Delphi.Units
     }
     public static string StringOfChar(char c, int count) => count > 0 ? new string(c, count) : "";
     public static char UpCase(char c) => c >= 'a' && c <= 'z' ? (char)(c - 32) : c;
+    public static char Chr(int x) => (char)x;
     /// <summary>Char to string.</summary>
     public static string __n52585a4b315c98648166f32b(char c) => c.ToString();
     /// <summary>Ordinal string compare (CompareStr); nil and '' are equal.</summary>

@@ -130,3 +130,13 @@ namespace Borland.Delphi
     }
   }
 }
+
+namespace Borland.Delphi
+{
+  /// <summary>Delphi's TMethod (a method pointer): wraps a delegate; `(TMethod)(aMethod as Delegate)` makes one.</summary>
+  public struct TMethod
+  {
+    public Delegate Code;
+    public static explicit operator TMethod(Delegate d) => new TMethod { Code = d };
+  }
+}

@@ -7,6 +7,6 @@ namespace Borland.Vcl
 }
 namespace Borland.Vcl.Units
 {
-  public static class Windows { }
+  public static partial class Windows { public static ushort HiWord(uint L) => (ushort)(L >> 16); }
   public static class StdCtrls { }
 }

@@ -29,12 +29,12 @@ namespace DelfPackageUnit.Units
 		{
 			// Each list is freed through an object local because FreeAndNil takes ref object. The
 			// cast writes the emptied value back to the typed field.
-			object packageCrc = TDelfPackage.FPackageCrc;
+			object packageCrc = global::DelfPackageUnit.TDelfPackage.FPackageCrc;
 			SysUtils.FreeAndNil(ref packageCrc);
-			TDelfPackage.FPackageCrc = packageCrc as TStringList;
-			object freeRootIdList = TRootIdManager.FFreeRootIdList;
+			global::DelfPackageUnit.TDelfPackage.FPackageCrc = packageCrc as TStringList;
+			object freeRootIdList = global::DelfPackageUnit.TRootIdManager.FFreeRootIdList;
 			SysUtils.FreeAndNil(ref freeRootIdList);
-			TRootIdManager.FFreeRootIdList = freeRootIdList as TStringList;
+			global::DelfPackageUnit.TRootIdManager.FFreeRootIdList = freeRootIdList as TStringList;
 		}
 
 		/// <summary>
@@ -44,9 +44,9 @@ namespace DelfPackageUnit.Units
 		{
 			// Both lists start empty. FNextRootId starts at -1, the same value the constants use
 			// for an unidentified instance or row.
-			TRootIdManager.FFreeRootIdList = new TStringList();
-			TRootIdManager.FNextRootId = -1;
-			TDelfPackage.FPackageCrc = new TStringList();
+			global::DelfPackageUnit.TRootIdManager.FFreeRootIdList = new TStringList();
+			global::DelfPackageUnit.TRootIdManager.FNextRootId = -1;
+			global::DelfPackageUnit.TDelfPackage.FPackageCrc = new TStringList();
 		}
 
         #region Nested type: TRootIdManager
@@ -74,7 +74,7 @@ namespace DelfPackageUnit.Units
         /// <summary>
         /// Пакет.
         /// </summary>
-        public sealed class TDelfPackage : ITObject
+        public sealed class TDelfPackage
         {
 			#region private section
 

@@ -1,8 +1,7 @@
 using DelfConstantUnit.Units;
-using SDKXml2;
 using StorageTypes.Units;
-using StorageManagerUnit.Units;
 using DelfExceptionsUnit.Units;
+using StorageManagerUnit.Units;
 using DelfAttributesUnit.Units;
 using Borland.Delphi;
 using Borland.Delphi.Units;

@@ -8,6 +8,7 @@ using Borland.Vcl.Units;
 using DelfTypesUnit.Units;
 using DelfConstantUnit.Units;
 using DelfAttributesUnit.Units;
+using DelfTypesUnit.Units;
 using DelfAddressUnit.Units;
 using DelfFormsUnit.Units;
 namespace ReadPartialDelfDataUnit.Units
