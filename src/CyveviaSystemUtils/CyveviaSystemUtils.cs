@@ -159,14 +159,15 @@ namespace CyveviaSystemUtils
 		}
 	}
 
-	/// <summary>Strings in the program's binary streams. A string is its length in characters (4 bytes) and then
-	/// its UTF-16 characters; a short string is one length byte and its ANSI characters.</summary>
+	/// <summary>Strings in the program's binary streams. A string is its length in bytes (4 bytes) and then its
+	/// characters in the system code page (the Delf engine reads and writes its messages' strings so: 045's
+	/// BParam); a short string is one length byte and its ANSI characters.</summary>
 	public static class TStreamHelper
 	{
 		public static void WriteString(Stream Stream, string S)
 		{
-			byte[] B = Encoding.Unicode.GetBytes(S ?? "");
-			Stream.Write(BitConverter.GetBytes(B.Length / 2), 0, 4);
+			byte[] B = Encoding.Default.GetBytes(S ?? "");
+			Stream.Write(BitConverter.GetBytes(B.Length), 0, 4);
 			Stream.Write(B, 0, B.Length);
 		}
 
@@ -174,7 +175,7 @@ namespace CyveviaSystemUtils
 		{
 			int Len = BitConverter.ToInt32(ReadBytes(Stream, 4), 0);
 			if (Len < 0) throw new EReadError("Stream read error");
-			return Encoding.Unicode.GetString(ReadBytes(Stream, Len * 2));
+			return Encoding.Default.GetString(ReadBytes(Stream, Len));
 		}
 
 		public static void WriteShortString(Stream Stream, ShortString S)

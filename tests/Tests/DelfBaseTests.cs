@@ -7,6 +7,7 @@ using DType = Cyvevia.Engines.Delf.Base.Type;
 namespace Tests
 {
 	/// <summary>The Delf engine base (045) driven as the host does: a small rule root like the generated Root.dll, commands through DomKnow.run_dcNotify.</summary>
+	[Collection("DelfEngine")]
 	public class DelfBaseTests
 	{
 		// One form "F": A and B are entered, Sum = A + B is computed.
@@ -37,7 +38,7 @@ namespace Tests
 			public TRoot() { droot = this; f = new TForm(); subNode = new Section[] { f }; subNodeName = new[] { "F" }; f.buildRef(); }
 		}
 
-		static int nextRoot = 1;
+		static int nextRoot = 1000; // clear of the roots that DelfTypesTests make through TRootIdManager (0, 1, ...)
 		readonly TRoot root;
 		readonly int r;
 

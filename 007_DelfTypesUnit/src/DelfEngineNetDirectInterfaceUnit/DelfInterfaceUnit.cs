@@ -125,7 +125,7 @@ namespace DelfEngineNetDirectInterfaceUnit
 							try 
 							{
 								writer.BaseStream.Position = 0;
-								BinMsgArgObj.FromBin((TStream) writer.BaseStream);
+								BinMsgArgObj.FromBin(new THandleStream(writer.BaseStream));
 							}	
 							finally
 							{
@@ -233,7 +233,7 @@ namespace DelfEngineNetDirectInterfaceUnit
 			// The resolver must be in place before Root.dll is loaded so that its dependencies can
 			// be located through it.
 			AppDomain.CurrentDomain.AssemblyResolve += AssemblyResolve;
-			Assembly a = Assembly.Load(DllPath);
+			Assembly a = Assembly.LoadFrom(DllPath);
 			Type t = a.GetType("Root");
 			// Static method "mkRoot" on type "Root" is invoked once to set up the engine; a
 			// missing type or method raises here.
@@ -326,7 +326,7 @@ namespace DelfEngineNetDirectInterfaceUnit
 				try
 				{
 					arg.BaseStream.Position = 0;
-					msg.FromBin((TStream) arg.BaseStream);
+					msg.FromBin(new THandleStream(arg.BaseStream));
 					TDelfInterface.GetInstance(0).NotifyApp(TDelfInterface.MapDelfCommandToEnum(Arg.command), msg);
 					ms.Clear();
 					msg.ToBin(ms);
@@ -354,7 +354,7 @@ namespace DelfEngineNetDirectInterfaceUnit
 				try
 				{
 					arg.BaseStream.Position = 0;
-					msg.FromBin((TStream) arg.BaseStream);
+					msg.FromBin(new THandleStream(arg.BaseStream));
 					TDelfInterface.GetInstance(0).NotifyApp(TDelfInterface.MapDelfCommandToEnum(Arg.command), msg);
 					ms.Clear();
 					msg.ToBin(ms);

@@ -85,7 +85,7 @@ public struct TDelfValueRec
   /// Sits at offset 8, before the overlapping payload, so it can be set alongside any numeric
   /// value.
   /// </summary>
-  [FieldOffset(8)]
+  [FieldOffset(24)]
   public String VStrOrEncoded;
   [FieldOffset(12)]
   public Int16 VSmallint;

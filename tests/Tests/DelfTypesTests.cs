@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using Borland.Vcl;
+using DelfAddressUnit;
+using DelfAttributesUnit;
+using DelfCommandLineParametersUnit;
+using DelfExternalFunctionUnit;
+using DelfInterfaceUnit;
+using DelfPackageUnit;
+using DelfTypesUnit;
+using DelfXmlStorageUnit;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>007: TDelfInterface on the managed engine bridge (TDelfNetDirect loads tests/Rules' Root.dll: form 1, Sum = A + B).</summary>
+	[Collection("DelfEngine")]
+	public class DelfTypesTests
+	{
+		readonly TDelfInterface Delf;
+		int R = -1;
+
+		public DelfTypesTests()
+		{
+			Cyvevia.Engines.Delf.Base.DomKnow.standalone = true;
+			// The program runs every unit's initialisation at its start: 007's here
+			foreach (var T in typeof(TDelfInterface).Assembly.GetTypes())
+				if (T.Namespace != null && T.Namespace.StartsWith("Delf") && T.Namespace.EndsWith(".Units")) System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(T.TypeHandle);
+			// The test host gives the application folder without its closing separator (a program has it)
+			if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
+				((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.GetValue(AppDomain.CurrentDomain)).ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
+			Delf = TDelfInterface.GetInstance(126);
+			Root.mkRoot(); // DelfBaseTests share the engine: the rules root again
+			Assert.True(TDelfPackage.CreateRoot("P", ref R));
+		}
+
+		IDelfAddress At(string Attr) => TDelfAddressFactory.New("P", R, "1", 0, "", "", "", -1, "", Attr);
+
+		[Fact]
+		public void EngineBridgeRunsTheRulesAndTheInterfaceReadsTheComputedField()
+		{
+			Assert.True(TDelfAttributes.SetIntAttribute(At("A"), 2));
+			Assert.True(TDelfAttributes.SetIntAttribute(At("B"), 5));
+			Assert.Equal(7, TDelfAttributes.GetIntAttribute(At("Sum")));
+			Assert.Equal(R + " B1 0 Sum", At("Sum").BinPath.ToStringPath());
+		}
+
+		[Fact]
+		public void BinPDataFileWrittenAndReadBackRestoresTheValues()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "delf" + Guid.NewGuid() + ".dat"), v = "v1";
+			TDelfAttributes.SetIntAttribute(At("A"), 4); TDelfAttributes.SetIntAttribute(At("B"), 6);
+			Assert.True(Delf.Writedata("P", R, file, v));
+			TDelfAttributes.SetIntAttribute(At("A"), 0);
+			Assert.True(Delf.ReadData("P", R, file, ref v));
+			Assert.Equal(10, TDelfAttributes.GetIntAttribute(At("Sum")));
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void DcXmlStorageWritesTheRootAndReadsItIntoAnother()
+		{
+			TDelfAttributes.SetIntAttribute(At("A"), 3); TDelfAttributes.SetIntAttribute(At("B"), 8);
+			string xml = null, v = null;
+			Assert.True(TDelfXmlStorage.WriteRoot(R, ref xml, true));
+			int R2 = -1;
+			Assert.True(TDelfPackage.CreateRoot("P", ref R2));
+			Assert.True(TDelfXmlStorage.ReadToRoot(R2, xml, ref v));
+			Assert.Equal(11, TDelfAttributes.GetIntAttribute(TDelfAddressFactory.New("P", R2, "1", 0, "", "", "", -1, "", "Sum")));
+		}
+
+		[Fact]
+		public void ExternalFunctionCallbackRunsTheRegisteredHostFunction()
+		{
+			TDelfExternalFunctionManager.GetInstance().Add("Twice", (Name, P) => P.ResultAsInteger = P[0].AsInteger * 2);
+			var Msg = new TBinMsgArgObj();
+			Msg.BinDataList.AddNew().AsString = "twice";
+			Msg.BinDataList.AddNew().AsInteger = 21;
+			Delf.NotifyApp(TNotifyAppCommand.nacExternalFunction, Msg);
+			Assert.Equal(42, Msg.BinDataList[0].AsInteger);
+			TDelfExternalFunctionManager.GetInstance().Delete("Twice");
+		}
+
+		[Fact]
+		public void CommandLineSwitchesViperAndStartForm()
+		{
+			var Cmds = new TStringList(); Cmds.Add("/V\"doc1\""); Cmds.Add("/SFf12");
+			var P = new TDelfCommandLineParameters(Cmds);
+			Assert.True(P.LaunchedByViper);
+			Assert.Equal("DOC1", P.ViperDocument);
+			Assert.Equal("F12", P.StartForm);
+		}
+	}
+}
