@@ -1,7 +1,6 @@
 using System;
 using Borland.Vcl;
 using CYVEVIAZipFileUnit;
-using Cyvevia.System.Utils;
 
 namespace Cyvevia.Engines.ReportCompiler {
  namespace AjReport { 

@@ -6,7 +6,7 @@ namespace Cyvevia.Engines.ReportCompiler
 	/// <summary>
 	/// A field type code that is checked to lie between UNDEFINED and LAST_TYPES_NO, inclusive.
 	/// </summary>
-	public class CompilerFieldType
+	public partial class CompilerFieldType
 	{
 		public const int UNDEFINED = 0;
 		public const int ADDRESS_REF = 1;

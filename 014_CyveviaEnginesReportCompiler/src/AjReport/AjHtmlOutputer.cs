@@ -5,8 +5,6 @@ using System.Text;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Cyvevia.System.WordMl;
-using Cyvevia.System;
 
 namespace Cyvevia.Engines.ReportCompiler.AjReport
 {

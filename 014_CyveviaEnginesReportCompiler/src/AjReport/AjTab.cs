@@ -1,5 +1,4 @@
 using System;
-using Cyvevia.Helper;
 
 namespace Cyvevia.Engines.ReportCompiler.AjReport
 {

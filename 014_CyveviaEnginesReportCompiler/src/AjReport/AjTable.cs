@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Cyvevia.Helper;
 
 namespace Cyvevia.Engines.ReportCompiler.AjReport
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Cyvevia.Helper;
-using ReportCompiler;
 
 namespace Cyvevia.Engines.ReportCompiler.AjReport
 {
