@@ -24,6 +24,8 @@ namespace CYVEVIAZipFileUnit
 		bool EntryExists(string EntryName);
 		/// <summary>Writes the entry's contents into Stream at its position; the position ends after them.</summary>
 		void UnZip(Stream Stream, string EntryName);
+		/// <summary>Writes the entry's contents into the file FileName (made or overwritten).</summary>
+		void UnZip(string FileName, string EntryName);
 		/// <summary>Stores the whole of Stream as the entry, replacing one of the same name.</summary>
 		void Zip(Stream Stream, string EntryName);
 		/// <summary>Stores a file from disk under its own name.</summary>
@@ -95,6 +97,8 @@ namespace CYVEVIAZipFileUnit
 			if (i < 0) throw new FileNotFoundException("Entry not found in zip file " + FName, EntryName);
 			using (var s = FZip.GetInputStream(i)) s.CopyTo(Stream);
 		}
+
+		public void UnZip(string FileName, string EntryName) { using (var f = File.Create(FileName)) UnZip(f, EntryName); }
 
 		public void Zip(Stream Stream, string EntryName)
 		{

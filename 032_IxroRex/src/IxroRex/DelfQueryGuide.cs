@@ -9,7 +9,6 @@ using DelfAddressUnit;
 using DelfAttributesUnit;
 using DelfModelManagerUnit;
 using DelfInterfaceUnit;
-using DelfStatesUnit;
 using DelfTypesUnit;
 using DelfFormsUnit;
 using DelfEncodedUnit;

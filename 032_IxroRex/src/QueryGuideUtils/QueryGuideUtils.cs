@@ -16,7 +16,7 @@ namespace QueryGuideUtils
     using QueryGuideUtils.Units;
 
     [TUnitName("QueryGuideUtils")]
-    public class THelpUtils
+    public partial class THelpUtils
     {
         #region Public Methods.
 
@@ -40,7 +40,7 @@ namespace QueryGuideUtils
     }
 
     [TUnitName("QueryGuideUtils")]
-    public class TQGUtils
+    public partial class TQGUtils
     {
         #region Public Methods.
 

@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Text;
+using CYVEVIAZipFileUnit;
+using QueryEventUnit;
+using WPTemplateManagerUnit;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>032: the word-processor template archive and the query event bus.</summary>
+	public class IxroRexTests
+	{
+		[Fact]
+		public void TemplateArchiveGivesANamedTemplateAsATempFile()
+		{
+			string Arc = Path.Combine(Path.GetTempPath(), "wpt" + Guid.NewGuid() + ".zip");
+			IZipFile z = TZipFileFactory.GetZipFile(Arc);
+			z.Zip(new MemoryStream(Encoding.ASCII.GetBytes("{\\rtf1 letter}")), "Letter.rtf");
+			z.Close();
+			Assert.ThrowsAny<Exception>(() => TWPTemplateManager.Init(null, Arc + ".missing"));
+			TWPTemplateManager.Init(null, Arc);
+			string F = TWPTemplateManager.GetInstance().GetTemplate("Letter.rtf");
+			Assert.Equal("{\\rtf1 letter}", File.ReadAllText(F));
+			File.Delete(F); File.Delete(Arc);
+		}
+
+		class Listener : IQueryEventListener
+		{
+			public object Got;
+			public void EventReceived(TQueryEvent Event, object Value) { Got = Value; }
+		}
+
+		[Fact]
+		public void FiredEventReachesOnlyItsListeners()
+		{
+			var M = TQueryEventManager.GetInstance(null);
+			Listener A = new Listener(), B = new Listener();
+			M.AddListener(TQueryEvent.evQueryDataProviderUpdated, A);
+			M.AddListener(TQueryEvent.evQueryDataProviderTextToQueryOrWp, B);
+			M.FireEvent(TQueryEvent.evQueryDataProviderUpdated, "x");
+			Assert.Equal("x", A.Got);
+			Assert.Null(B.Got);
+			M.RemoveListener(A); M.RemoveListener(B);
+		}
+	}
+}
