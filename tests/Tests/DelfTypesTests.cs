@@ -13,6 +13,11 @@ using Xunit;
 
 namespace Tests
 {
+	/// <summary>The engine is one per process (static root, callbacks) and TDelfNetDirect hooks the domain's
+	/// assembly resolution: its tests run alone, after the others.</summary>
+	[CollectionDefinition("DelfEngine", DisableParallelization = true)]
+	public class DelfEngineCollection { }
+
 	/// <summary>007: TDelfInterface on the managed engine bridge (TDelfNetDirect loads tests/Rules' Root.dll: form 1, Sum = A + B).</summary>
 	[Collection("DelfEngine")]
 	public class DelfTypesTests

@@ -69,7 +69,7 @@ public void Dispatch(ref object Message) {  TObjectHelper.Dispatch(this, ref Mes
 /// Explicit 20-byte layout with a 12-byte header. Every payload field from offset 12 overlaps, so
 /// only the one matching VType is meaningful.
 /// </summary>
-[StructLayout(LayoutKind.Explicit, Size = 20, Pack = 1)]
+[StructLayout(LayoutKind.Explicit, Size = 32, Pack = 1)]
 [TUnitName("DelfTypesUnit")]
 public struct TDelfValueRec
 {
