@@ -25,3 +25,9 @@ namespace EventObserverUnit
     public void Dispose() => FItems.Clear();
   }
 }
+
+namespace EventObserverUnit.Units
+{
+  /// <summary>The unit's class, whose class constructor the units that use EventObserverUnit run.</summary>
+  public sealed class EventObserverUnit { }
+}

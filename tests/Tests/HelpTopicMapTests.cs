@@ -8,7 +8,7 @@ namespace Tests
 {
   public class HelpTopicMapTests
   {
-    static void Str(BinaryWriter w, string s) { w.Write(s.Length); w.Write(Encoding.Unicode.GetBytes(s)); }
+    static void Str(BinaryWriter w, string s) { var b = Encoding.Default.GetBytes(s); w.Write(b.Length); w.Write(b); }
 
     [Fact]
     public void MapFileIsLoadedAndLookedUpAndWrittenAsXml()

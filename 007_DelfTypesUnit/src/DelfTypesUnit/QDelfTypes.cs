@@ -41,7 +41,7 @@ public class TBinTypeObj
   /// there.
   /// </summary>
   public override String ToString()
-  { return Units.TBinTypeTagStr[(int)(byte)FBinTypeTag] ; }
+  { return Units.DelfTypesUnit.TBinTypeTagStr[(int)(byte)FBinTypeTag] ; }
 
 
 [Browsable(false)]
@@ -69,7 +69,7 @@ public void Dispatch(ref object Message) {  TObjectHelper.Dispatch(this, ref Mes
 /// Explicit 20-byte layout with a 12-byte header. Every payload field from offset 12 overlaps, so
 /// only the one matching VType is meaningful.
 /// </summary>
-[StructLayout(LayoutKind.Explicit, Size = 20, Pack = 1)]
+[StructLayout(LayoutKind.Explicit, Size = 32, Pack = 1)]
 [TUnitName("DelfTypesUnit")]
 public struct TDelfValueRec
 {
@@ -85,7 +85,7 @@ public struct TDelfValueRec
   /// Sits at offset 8, before the overlapping payload, so it can be set alongside any numeric
   /// value.
   /// </summary>
-  [FieldOffset(8)]
+  [FieldOffset(24)]
   public String VStrOrEncoded;
   [FieldOffset(12)]
   public Int16 VSmallint;
