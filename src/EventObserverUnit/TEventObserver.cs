@@ -25,3 +25,8 @@ namespace EventObserverUnit
     public void Dispose() => FItems.Clear();
   }
 }
+
+namespace EventObserverUnit.Units
+{
+  public sealed class EventObserverUnit { }
+}

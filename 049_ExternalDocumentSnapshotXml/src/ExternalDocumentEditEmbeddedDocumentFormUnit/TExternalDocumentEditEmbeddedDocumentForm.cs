@@ -87,7 +87,7 @@ namespace ExternalDocumentEditEmbeddedDocumentFormUnit {
             TExternalDocumentEditEmbeddedDocumentForm ExternalDocumentEditEmbeddedDocumentForm = new TExternalDocumentEditEmbeddedDocumentForm(null);
             // The document is created before the try, so if its constructor throws, the form
             // created above is not freed.
-            ExternalDocument = new TExternalDocument(aUrl, null, TExternalDocument.TCreateMode.cmUrl);
+            ExternalDocument = new TExternalDocument(aUrl, null, TExternalDocument.TCreateUrlKind.ckDefault);
             try {
                 ExternalDocument.Description = aDescription;
                 ExternalDocumentEditEmbeddedDocumentForm.ExternalDocument = ExternalDocument;

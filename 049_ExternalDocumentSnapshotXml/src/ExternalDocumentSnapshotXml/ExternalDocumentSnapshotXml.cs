@@ -14,7 +14,7 @@ namespace ExternalDocumentSnapshotXml
 	/// TXMLNode.
 	/// </summary>
 	[TUnitName("ExternalDocumentSnapshotXml")]
-	public class TXMLED_SnapshotType : TXMLNode, IXMLED_SnapshotType, IXMLNode
+	public partial class TXMLED_SnapshotType : TXMLNode, IXMLED_SnapshotType, IXMLNode
 	{
 		string IXMLED_SnapshotType.TempPath
 		{

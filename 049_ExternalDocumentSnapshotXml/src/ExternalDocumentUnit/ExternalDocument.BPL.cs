@@ -107,7 +107,7 @@ namespace ExternalDocumentUnit {
     /// with the same document manager as context.
     /// </summary>
     [TUnitName("ExternalDocumentUnit")]
-    public class TExternalDocumentManagerStorageReadEntry : TStorageReadEntry {
+    public partial class TExternalDocumentManagerStorageReadEntry : TStorageReadEntry {
         /// <summary>
         /// aInfo is either the storage unit, from which the manager is taken via
         /// InsertModelManager, or already the manager itself; any other object makes the cast
@@ -123,7 +123,7 @@ namespace ExternalDocumentUnit {
             }
             int Count = this.ChildCount;
             for (int i = 0; i < Count; i++) {
-                aReadManager.ReadEntry(this.get_ChildEntries(i), ExternalDocumentManager);
+                aReadManager.ReadEntry(this[i], ExternalDocumentManager);
             }
             bool Result = true;
             return Result;
@@ -142,7 +142,7 @@ namespace ExternalDocumentUnit {
     /// Reads one stored document: stream 0 carries the file content, which is written to a temp
     /// file, and stream 1 carries the document's metadata.
     /// </summary>
-    class TExternalDocumentStorageReadEntry : TStorageReadEntry {
+    partial class TExternalDocumentStorageReadEntry : TStorageReadEntry {
         // Lokale Variablen.................................................................
         internal string FOriginalFileName;
         internal IXMLNode FEntryElement;
@@ -153,7 +153,7 @@ namespace ExternalDocumentUnit {
         /// Only the original file name and the index node are kept here; the document itself is
         /// built later in ReadData once the content has been written out.
         /// </summary>
-        protected override void ReadFromIndex(IXMLNode aNode) {
+        protected internal override void ReadFromIndex(IXMLNode aNode) {
             FOriginalFileName = aNode.GetChildNodes().FindNode("originalfilename").GetText();
             FEntryElement = aNode;
         }

@@ -359,7 +359,7 @@ namespace ExternalDocumentUnit
                 {
                     // Any failure to open the file is rethrown as a storage exception that names
                     // the file and carries the original message.
-                    throw StorageTypes.EStorageException.CreateFmt((StorageTypes.EStorageException.TErrorCode)(EExternalDocumentStorageException.EDSX_ERROR_WRITING), ExternalDocumentResourceStringsUnit.Units.ExternalDocumentResourceStringsUnit.rsErrorWriting, new object[] { SysUtils.ExtractFileName(this.TempFile), E.Message });
+                    throw StorageTypes.EStorageException.CreateFmt(new TMetaClass { FInstanceTypeHandle = typeof(EExternalDocumentStorageException).TypeHandle }, ExternalDocumentResourceStringsUnit.Units.ExternalDocumentResourceStringsUnit.rsErrorWriting, new object[] { SysUtils.ExtractFileName(this.TempFile), E.Message });
                 }
             }
             else
@@ -734,7 +734,7 @@ namespace ExternalDocumentUnit
                 while (aLevel > 0 && (s.Length > 0))
                 {
                     r = s.Substring(0, p - 1);
-                    s = s.Remove(0, Math.Min(p, s.Length));
+                    s = s.Remove(0, System.Math.Min(p, s.Length));
                     --aLevel;
                     p = Borland.Delphi.Units.System.Pos("\\", s);
                     if ((p == 0))

@@ -142,7 +142,7 @@ namespace ExternalDocumentUnit
 		{
 			// The manager reports that it should not be freed through the interface, because its
 			// lifetime is controlled by its owner calling Dispose.
-			return DataModelTypes.TFreeState.fsDontFree;
+			return DataModelTypes.TFreeState.fsObject;
 		}
 
 		DataModelTypes.TFreeState DataModelTypes.IMEPModelManager.FreeInterface()
@@ -320,7 +320,7 @@ namespace ExternalDocumentUnit
 			{
 				return null;
 			}
-			TExternalDocument document = new TExternalDocument(EmbeddedFilename, this, MetaData, SetFileDateToNow, default(TExternalDocument.x));
+			TExternalDocument document = new TExternalDocument(EmbeddedFilename, this, MetaData, SetFileDateToNow, default(TExternalDocument.TCreateEmbeddedKind));
 			document.Description = Description;
 			document.GroupName = GroupName;
 			((Borland.Vcl.TList)DocumentList).Add(document);
@@ -336,7 +336,7 @@ namespace ExternalDocumentUnit
 			{
 				return null;
 			}
-			TExternalDocument document = new TExternalDocument(PathToFile, this, MetaData, default(TExternalDocument.y));
+			TExternalDocument document = new TExternalDocument(PathToFile, this, MetaData, default(TExternalDocument.TCreateLinkedKind));
 			document.Description = Description;
 			document.GroupName = GroupName;
 			((Borland.Vcl.TList)DocumentList).Add(document);
@@ -351,7 +351,7 @@ namespace ExternalDocumentUnit
 			{
 				return null;
 			}
-			TExternalDocument document = new TExternalDocument(Url, this, default(TExternalDocument.z));
+			TExternalDocument document = new TExternalDocument(Url, this, default(TExternalDocument.TCreateUrlKind));
 			document.Description = Description;
 			document.GroupName = GroupName;
 			((Borland.Vcl.TList)DocumentList).Add(document);

@@ -147,6 +147,7 @@ namespace Borland.Vcl
     readonly TList FList = new TList();
     public void Free() { }
     public object Get(int Index) => FList.Get(Index);
+    public object get_Items(int Index) => FList.Get(Index);
     public int GetCount() => FList.Count;
     public void Put(int Index, object Item) => FList.Put(Index, Item);
     public void Clear() => FList.Clear();

@@ -86,6 +86,7 @@ namespace Borland.Delphi.Units
     public static char UpCase(char c) => c >= 'a' && c <= 'z' ? (char)(c - 32) : c;
     /// <summary>Char to string.</summary>
     public static string __n52585a4b315c98648166f32b(char c) => c.ToString();
+    public static string __n52585a4b315c98648166f32b(string s) => s;
     /// <summary>Ordinal string compare (CompareStr); nil and '' are equal.</summary>
     public static int __n5c13c701d68c16d38d30a747(string a, string b) => string.CompareOrdinal(a ?? "", b ?? "");
     public static int CompareStr(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);

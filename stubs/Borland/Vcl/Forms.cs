@@ -290,7 +290,8 @@ namespace Borland.Vcl
     }
   }
 
-  public class TApplicationEvents : TComponent
+  public class TCustomApplicationEvents : TComponent { public TCustomApplicationEvents(Component AOwner) : base(AOwner) { } }
+  public class TApplicationEvents : TCustomApplicationEvents
   {
     public TApplicationEvents(Component AOwner) : base(AOwner) { }
     public TIdleEvent OnIdle { get; set; }
@@ -353,5 +354,23 @@ namespace Borland.Vcl.Units
     public static TShiftState KeyDataToShiftState(int KeyData) { TShiftState s = 0; if ((KeyData & 0x20000000) != 0) s |= TShiftState.ssAlt; return s; }
     public static int DisableTaskWindows(IntPtr ActiveWindow) { return 0; }
     public static void EnableTaskWindows(int WindowList) { }
+  }
+}
+
+namespace Borland.Vcl
+{
+  /// <summary>VCL data module: a non-visual container of components (its .dfm components created as for forms).</summary>
+  public class TDataModule : TComponent
+  {
+    public enum __nd1a772a4158d8e747f033a34 { None = 0 }
+    public class __ncd3e8ee23cdc877b289c611b : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public static __ncd3e8ee23cdc877b289c611b __nb235c1e93c71e7796b98d39c = new __ncd3e8ee23cdc877b289c611b();
+      public __ncd3e8ee23cdc877b289c611b() { FInstanceTypeHandle = typeof(TDataModule).TypeHandle; }
+      public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __nd1a772a4158d8e747f033a34 Marker = 0)
+      { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, Marker); }
+    }
+    public TDataModule(Component AOwner) : base(AOwner) { }
+    public TDataModule(Component AOwner, int Dummy, __nd1a772a4158d8e747f033a34 Mode = 0) : base(AOwner) { }
   }
 }

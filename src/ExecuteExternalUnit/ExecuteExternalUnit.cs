@@ -1,0 +1,18 @@
+// Starts outside programs for the application: the web browser for a URL, Notepad for a text file.
+using System.Diagnostics;
+
+namespace ExecuteExternalUnit
+{
+    public class TExecuteExternal
+    {
+        /// <summary>Opens the URL in the user's default browser (the shell's handler for it).</summary>
+        public static void StartHtmlBrowser(string Url) { Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true }); }
+
+        public static void OpenWithNotepad(string FileName) { Process.Start("notepad.exe", "\"" + FileName + "\""); }
+    }
+}
+
+namespace ExecuteExternalUnit.Units
+{
+    public sealed class ExecuteExternalUnit { }
+}
