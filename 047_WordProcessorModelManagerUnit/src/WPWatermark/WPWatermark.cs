@@ -10,7 +10,7 @@ namespace WPWatermark
 {
   namespace Units
   {
-    public class WPWatermark
+    public partial class WPWatermark
     {
     }
   }

@@ -103,14 +103,14 @@ namespace WordProcessorModelUnit
 			FAttributeIds.CommaText = aNode.GetChildNodes().GetNode("attributes").GetText();
 		}
 
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
 				// Destroy can be called more than once, but the Disposed_ flag makes sure the list
 				// is freed only once.
 				FAttributeIds.Free();
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
@@ -493,6 +493,7 @@ namespace WordProcessorModelManagerComponentUnit
 
 }
 
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units
 {
 
@@ -523,6 +524,7 @@ namespace Borland.Vcl.Units
 	}
 
 }
+#endif
 
 namespace WordProcessorTypes.Units
 {
@@ -629,7 +631,7 @@ namespace WordProcessorAttributes.Units
 namespace WPWatermark.Units
 {
 
-	public sealed class WPWatermark 
+	public sealed partial class WPWatermark 
 	{
 		static WPWatermark()
 		{

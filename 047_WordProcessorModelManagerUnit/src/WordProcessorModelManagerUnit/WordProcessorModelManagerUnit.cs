@@ -9,7 +9,7 @@ namespace WordProcessorModelManagerUnit
 {
     namespace Units
     {
-        public class WordProcessorModelManagerUnit
+        public partial class WordProcessorModelManagerUnit
         {
         }
     }
@@ -158,13 +158,13 @@ namespace WordProcessorModelManagerUnit
         /// Frees the owned lists and settings before the base teardown runs. The guard makes a
         /// second call do nothing.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
                 FOldAttributeStreams.Free();
                 FSettings.Free();
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

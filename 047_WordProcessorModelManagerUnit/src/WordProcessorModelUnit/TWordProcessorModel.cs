@@ -362,7 +362,7 @@ namespace WordProcessorModelUnit {
 
 
 
-        public override void Destroy()                                             
+        public override void Dispose()                                             
         {
             if (!Disposed_) {
                 // Only the temporary file is deleted here; a file set through RTFFileName is
@@ -380,7 +380,7 @@ namespace WordProcessorModelUnit {
                 FAttributes = null;
                 FWatermark.Free();
 
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
 
             }

@@ -9,7 +9,7 @@ namespace WpViewFactoryUnit
 {
   namespace Units
   {
-    public class WpViewFactoryUnit
+    public partial class WpViewFactoryUnit
     {
     }
   }

@@ -130,6 +130,7 @@ namespace Borland.Delphi.Units
     }
     public static void CString(ref byte[] dest, int maxLen, string s) => __nf957b88e6f47dace8bdf982e(ref dest, maxLen, s);
     public static void strpcopy(ref byte[] dest, string s) => __nf957b88e6f47dace8bdf982e(ref dest, int.MaxValue, s);
+    public static void strpcopy(ref byte[] dest, int maxLen, string s) => __nf957b88e6f47dace8bdf982e(ref dest, maxLen, s);
     /// <summary>Assigns a byte string (copy).</summary>
     public static void __n09688b0716ad84475c4fbc4d(ref byte[] dest, byte[] src) => dest = src == null ? new byte[0] : (byte[])src.Clone();
     /// <summary>Assigns a byte string cut to maxLen bytes.</summary>

@@ -2,14 +2,13 @@ namespace WordProcessorModelManagerUnit.Units {
 using System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Enums = Borland.Vcl.Enums;
 using Borland.Delphi;
 
 /// <summary>
 /// Unit bootstrap for the word processor model manager. Dependencies run first, then the manager
 /// and its storage reader are registered. Finalization reverses both through an exit proc.
 /// </summary>
-public sealed class WordProcessorModelManagerUnit {
+public sealed partial class WordProcessorModelManagerUnit {
 	static WordProcessorModelManagerUnit() {
 		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WordProcessorModelManagerUnit).TypeHandle);
 		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);

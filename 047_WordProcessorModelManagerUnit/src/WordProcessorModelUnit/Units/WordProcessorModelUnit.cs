@@ -1,7 +1,6 @@
 namespace WordProcessorModelUnit.Units {
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Enums = Borland.Vcl.Enums;
 using Borland.Delphi;
 
 /// <summary>

@@ -1,13 +1,12 @@
 namespace WpViewFactoryUnit.Units {
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Enums = Borland.Vcl.Enums;
 using Borland.Delphi;
 
 /// <summary>
 /// Owns shutdown of the static view factory list. The exit proc frees it once the program ends.
 /// </summary>
-public sealed class WpViewFactoryUnit {
+public sealed partial class WpViewFactoryUnit {
 	static WpViewFactoryUnit() {
 		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WpViewFactoryUnit).TypeHandle);
 		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);

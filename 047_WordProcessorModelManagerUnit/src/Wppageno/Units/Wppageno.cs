@@ -2,7 +2,6 @@ namespace Wppageno.Units {
 using System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Enums = Borland.Vcl.Enums;
 using Borland.Delphi;
 
 public sealed class Wppageno {

@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Borland.Delphi;
 
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units
 {
 	/// <summary>
@@ -39,6 +40,7 @@ namespace Borland.Vcl.Units
 		}
 	}
 }
+#endif
 
 namespace XbrlPackageTypes.Units
 {
