@@ -1,3 +1,4 @@
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units {
     using System;
     using System.Runtime.InteropServices;
@@ -89,6 +90,7 @@ namespace Borland.Vcl.Units {
         }
     }
 }
+#endif
 
 namespace DocumentGeneratorUtilsUnit.Units {
     using System;
