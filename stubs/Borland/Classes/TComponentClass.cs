@@ -22,8 +22,6 @@ namespace Borland.Vcl
   public class TComponent : Component, __n540d45434920155a96117943
   {
     public TComponent(Component AOwner) { TComponentHelper.Create(this, AOwner); }
-    /// <summary>The Dispose guard that the product's own components, forms and frames test and set in Destroy.</summary>
-    protected internal bool Disposed_;
     public Component Owner => TComponentHelper.get_Owner(this);
     public string Name { get => TComponentHelper.get_Name(this); set => TComponentHelper.set_Name(this, value); }
     public int Tag { get => Convert.ToInt32(TComponentHelper.get_Tag(this)); set => TComponentHelper.SetTag(this, value); }
