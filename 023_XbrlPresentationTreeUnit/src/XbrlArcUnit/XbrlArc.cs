@@ -1,7 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.VclX;
-using Cyvevia.System;
 using System;
 using System.ComponentModel;
 using System.Globalization;

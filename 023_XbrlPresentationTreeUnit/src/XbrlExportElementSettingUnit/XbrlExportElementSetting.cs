@@ -11,7 +11,6 @@ using Borland.Vcl;
 using XbrlPackageTypes;
 using XbrlElementUnit;
 using XbrlPresentationTreeUnit;
-using XbrlLabelListUnit;
 using XbrlUtilsUnit;
 using XbrlInstanceUnit;
 using SortedObjectListUnit;

@@ -8,9 +8,7 @@ using SysUtils = Borland.Vcl.Units.SysUtils;
 using System.ComponentModel;
 using IXMLNode = Borland.Vcl.IXMLNode;
 using XbrlPresentationTreeUnit;
-using XbrlModellingUnit;
 using XbrlUtilsUnit;
-using XbrlSchemaCacheUnit;
 using XbrlPackageTypes;
 
 namespace XbrlExportElementSettingUnit

@@ -11,24 +11,11 @@ using Borland.Delphi.Units;
 using XbrlPackageTypes;
 using XbrlValueBaseUnit;
 using XbrlExportElementSettingUnit;
-using DTSUnit;
-using Velocity;
-using DTSReferenceUnit;
-using DTSSchemaUnit;
-using DTSLabelLinkbaseUnit;
-using XbrlPresentationLinkbaseUnit;
-using XbrlSegmentUnit;
-using XbrlScenarioUnit;
-using XbrlPeriodUnit;
-using XbrlEntityIdentifierUnit;
 using XbrlContextUnit;
 using XbrlInstanceUnit;
 using XbrlUtilsUnit;
 using CYVEVIAMessagesUnit;
-using XbrlItemunit;
-using XbrlTupleUnit;
 using XbrlUnitUnit;
-using XBRLGeneratorResourceStringsUnit;
 
 /// <summary>XbrlInsstanceValueUnit: Elements for the instance</summary>
 namespace XbrlInstanceValueUnit

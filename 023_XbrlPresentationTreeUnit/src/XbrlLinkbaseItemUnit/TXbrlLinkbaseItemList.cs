@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Cyvevia.System;
 using System;
 using System.ComponentModel;
 using System.Reflection;

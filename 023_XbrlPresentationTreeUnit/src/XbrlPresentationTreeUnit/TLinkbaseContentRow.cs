@@ -10,8 +10,6 @@ using XbrlLabelUnit;
 using XbrlReferenceUnit;
 using XbrlArcUnit;
 using XbrlLocatorUnit;
-using XbrlConst;
-using XbrlBaseSetUnit;
 using XbrlLinkbaseContentUnit;
 using RowUnit;
 

@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Cyvevia.System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using XbrlLinkbaseItemUnit;

@@ -3,7 +3,6 @@ using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System;
 using SortedObjectListUnit;
 using SortedObjectListUnit.Units;
 using XbrlLinkbaseItemUnit;
