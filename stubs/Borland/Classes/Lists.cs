@@ -146,6 +146,7 @@ namespace Borland.Vcl
   {
     readonly TList FList = new TList();
     public object Get(int Index) => FList.Get(Index);
+    public object get_Items(int Index) => FList.Get(Index);
     public int GetCount() => FList.Count;
     public void Put(int Index, object Item) => FList.Put(Index, Item);
     public void Free() => Clear();
