@@ -5,5 +5,6 @@ namespace CyveviaSystemStrings.Units
     public class CyveviaSystemStrings
     {
         public static readonly string InvalidSSNStr = "CyveviaSystemStrings:InvalidSSNStr";
+        public static readonly string ChooseFolderStr = "CyveviaSystemStrings:ChooseFolderStr";
     }
 }

@@ -15,7 +15,7 @@ namespace FenroRo
 	/// its properties and events public.
 	/// </summary>
 	[TUnitName("FenroRo")]
-	public class TFenroRo : TCustomComboBox
+	public partial class TFenroRo : TCustomComboBox
 	{
 		
 		public TFenroRo(Component AOwner)

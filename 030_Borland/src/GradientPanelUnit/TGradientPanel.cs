@@ -15,7 +15,7 @@ namespace GradientPanelUnit
     /// and copies the result to the screen in one step. When MoveWho is set, a left-button drag
     /// shows a focus-rectangle outline and moves the panel or its parent on release.
     /// </summary>
-    public class TGradientPanel : TCustomPanel
+    public partial class TGradientPanel : TCustomPanel
     {
         /// <summary>
         /// These two values are cast straight to TColor and used as the light and dark bevel pen
@@ -43,7 +43,7 @@ namespace GradientPanelUnit
         /// erase it again.
         /// </summary>
         internal TRect MoveRect;
-        internal bool Moving;
+        internal bool Moving; internal bool Disposed_;
         internal TWhoToMove FMoveWho;
         internal TColor FBeginColor;
         internal TColor FEndColor;

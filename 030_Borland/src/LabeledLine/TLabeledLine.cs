@@ -7,7 +7,7 @@ namespace LabeledLine
     // Types
 
     [Borland.Delphi.TUnitName("LabeledLine")]
-    public class TLabeledLine : Borland.Vcl.TGraphicControl
+    public partial class TLabeledLine : Borland.Vcl.TGraphicControl
     {
     }
 

@@ -11,7 +11,7 @@ namespace NjHistoryComboBoxUnit
   /// save the list.
   /// </summary>
   [TUnitName("NjHistoryComboBoxUnit")]
-  public class TNjHistoryComboBox : TComboBox
+  public partial class TNjHistoryComboBox : TComboBox
   {
     
     #region Event dispatch methods

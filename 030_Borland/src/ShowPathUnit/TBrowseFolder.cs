@@ -17,6 +17,7 @@ namespace ShowPathUnit {
     ///Represents a BrowseFolder component.
     ///</summary>
     internal partial class TBrowseFolder : Component {
+        IntPtr FCustomButtonHandle, FDialogHandle, FParentHandle; string FDisplayName, FDirectory, FSelectedDirectory, FTitle, FCustomButtonCaption; bool FShowPathInStatusArea, FCustomButtonVisible, FCustomButtonEnabled, FCustomButtonChecked; int FImageIndex; TCustomButtonClickEvent FOnCustomButtonClick;
 
         ///<summary>
         ///Handle used by the custom button.

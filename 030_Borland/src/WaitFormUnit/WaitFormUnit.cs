@@ -42,7 +42,7 @@ namespace WaitFormUnit
 	 try
 	 {
 	  Reg.Access=0x20019;
-	  Reg.RootKey=(UInt32)0x80000002;
+	  Reg.RootKey=THandleHelper.op_Implicit((UInt32)0x80000002);
 	  if (Reg.KeyExists(@"\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Excel.exe"))
 	  {
 	   Reg.OpenKeyReadOnly(@"\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Excel.exe");

@@ -114,7 +114,7 @@ namespace RegisterApplicationErrorUnit
             // Idle events come from this component, so the registry gets idle calls only while it
             // is alive.
             FApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
-            FApplicationEvents.OnIdle = ApplicationEventsIdle;
+            FApplicationEvents.FOnIdle = ApplicationEventsIdle;
             FUpdateInIdle = true;
         }
 

@@ -75,7 +75,7 @@ namespace Borland.Vcl
     public int Count => cultures.Length;
     public string get_Name(int i) => cultures[i].DisplayName;
     public string get_Ext(int i) => cultures[i].ThreeLetterWindowsLanguageName;
-    public int get_LocaleID(int i) => cultures[i].LCID;
+    public uint get_LocaleID(int i) => (uint)cultures[i].LCID;
     public int IndexOf(int id) => Array.FindIndex(cultures, c => c.LCID == id);
     public int IndexOf(uint id) => IndexOf((int)id);
     /// <summary>Ext[i]: the resource-file extension of language i (the indexed property Delphi callers read).</summary>

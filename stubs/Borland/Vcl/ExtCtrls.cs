@@ -37,6 +37,7 @@ namespace Borland.Vcl
   public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
   public class TPanel : TCustomPanel
   {
+    public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TPanel));
     public new class __n861fcff202ffccfb11eab08b : TCustomPanel.__nde9186c65e245920356fb073
     {
       public static new __n861fcff202ffccfb11eab08b __nb235c1e93c71e7796b98d39c = new __n861fcff202ffccfb11eab08b();

@@ -93,6 +93,7 @@ namespace Borland.Vcl
 
   public class TScrollBox : TScrollingWinControl
   {
+    public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TScrollBox));
     public new class __n94a25b5193f8c31ce6b2fe1f : TWinControl.__n5ba6374a88a2a02f3be7817a
     {
       public static new __n94a25b5193f8c31ce6b2fe1f __nb235c1e93c71e7796b98d39c = new __n94a25b5193f8c31ce6b2fe1f();
@@ -228,6 +229,7 @@ namespace Borland.Vcl
 
   public class TFrame : TCustomFrame
   {
+    public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TFrame));
     public new class __nfdc455896f880c51fe8dffc6 : TCustomFrame.__nff18e4c0f1c56ea513fc06a7
     {
       public static new __nfdc455896f880c51fe8dffc6 __nb235c1e93c71e7796b98d39c = new __nfdc455896f880c51fe8dffc6();

@@ -124,6 +124,15 @@ namespace Borland.Vcl
   }
 
   public class TActionList : TCustomActionList { public TActionList(Component AOwner) : base(AOwner) { } }
+  // ActnMan / ActnMenus / XPActnCtrls: the action bars and the XP-style popup menu (plain: nothing pops up).
+  public class TCustomActionBar : TWinControl { public TCustomActionBar(Component AOwner) : base(AOwner) { } public TPoint ClientOrigin { get { return ClientToScreen(new TPoint(0, 0)); } } }
+  public class TCustomActionControl : TGraphicControl { public TCustomActionControl(Component AOwner) : base(AOwner) { } }
+  public class TXPStylePopupMenu : TCustomActionBar
+  {
+    public TXPStylePopupMenu(Component AOwner) : base(AOwner) { }
+    public virtual void WMKeyDown(ref TWMKey Message) { }
+    protected internal virtual void PositionPopup(TCustomActionBar AnOwner, TCustomActionControl ParentItem) { }
+  }
 }
 
 namespace Borland.Vcl.Units

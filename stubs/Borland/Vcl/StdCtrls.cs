@@ -84,6 +84,7 @@ namespace Borland.Vcl
   /// <summary>A push button: Click() hands its ModalResult to the form, then runs OnClick.</summary>
   public class TButton : TButtonControl
   {
+    public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TButton));
     public TButton(Component AOwner) : base(AOwner) { }
     public TModalResult ModalResult; public bool Default, Cancel;
     protected internal override void Click()

@@ -49,6 +49,7 @@ namespace Borland.Vcl.Units
       CN_BASE = 0xBC00, CN_COMMAND = CN_BASE + WM_COMMAND, CN_KEYDOWN = CN_BASE + WM_KEYDOWN, CN_MEASUREITEM = CN_BASE + WM_MEASUREITEM;
     public static TMessage UnwrapMessage(TMessage Msg) { return Msg; }
     public static IntPtr SendTextMessage(IntPtr Handle, uint Msg, int WParam, string LParam) { return IntPtr.Zero; }
+    public static IntPtr SendTextMessage(IntPtr Handle, uint Msg, IntPtr WParam, string LParam) { return IntPtr.Zero; }
     public static void __NamespaceInitializer__() { }
   }
 

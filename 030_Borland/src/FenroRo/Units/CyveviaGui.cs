@@ -194,6 +194,7 @@ namespace EnterPanel
 	[global::Borland.Delphi.TUnitNameAttribute("EnterPanel")]
 	public partial class TClassList : global::System.MarshalByRefObject, global::Borland.Vcl.__n55dcf512b8b3d981086a5e3e
 	{
+		internal global::Borland.Delphi.__na21253d601aa31a4612b438b[] FClassArr; internal bool[] FClassUsed;
 		// Methods
 		internal void ReadData(global::Borland.Vcl.TReader Reader)
 		{
