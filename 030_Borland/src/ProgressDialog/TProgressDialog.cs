@@ -7,6 +7,8 @@ namespace ProgressDialog
   [Borland.Delphi.TUnitNameAttribute("ProgressDialog")]
   public partial class TProgressDialog : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.__n540d45434920155a96117943, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
   {
+      internal Borland.Vcl.TForm FForm; internal Borland.Vcl.TLabel FLabel; internal Borland.Vcl.TProgressBar FProgressBar; internal Borland.Vcl.TButton FCancelButton; internal Borland.Vcl.TTimer FTimer; internal TProcesses FProcesses; internal int FProcess, FIndex; internal bool FCancelClicked, Disposed_;
+      internal Borland.Vcl.TNotifyEvent FOnAborted, FOnFinished, FOnStart; internal TCancelEvent FOnCancel; internal TEndEvent FOnEnd; internal TExProgressEvent FOnProgress;
       internal string GetCaption()
       {
           string result = default(string);
@@ -1065,6 +1067,7 @@ namespace ProgressDialog
       [System.Runtime.InteropServices.ComVisible(false)]
       public class TProgressDialogMeta : Borland.Delphi.__na21253d601aa31a4612b438b
       {
+          public static TProgressDialogMeta cp;
           public TProgressDialogMeta() : base()
           {
               FInstanceTypeHandle = typeof(TProgressDialog).TypeHandle;
