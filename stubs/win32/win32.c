@@ -406,7 +406,17 @@ void *ShellExecute(void *wnd, const char *op, const char *file, const char *para
 BOOL ShellExecuteEx(void *info) { errno = 1155; return 0; } /* ERROR_NO_ASSOCIATION */
 void *FindExecutable(const char *file, const char *dir, char *result) { result[0] = 0; return (void *)31; }
 void *ExtractIcon(void *inst, const char *file, UINT index) { return 0; }
-void *SHBrowseForFolder(void *info) { return 0; } /* the dialog is cancelled */
+/* no folder dialog here: the folder "chosen" is $WIN32STUB_BROWSEFOLDER (what a test set), else the dialog is cancelled;
+   the item list is that path, which SHGetPathFromIDList reads back */
+void *SHBrowseForFolder(void *info) { const char *p = getenv("WIN32STUB_BROWSEFOLDER"); return p && *p ? strdup(p) : 0; }
+BOOL SHGetPathFromIDListW(const char *pidl, unsigned short *buf)
+{
+    int i = 0;
+    if (!pidl) { buf[0] = 0; return 0; }
+    for (; pidl[i] && i < 259; i++) buf[i] = (unsigned char)pidl[i];
+    buf[i] = 0;
+    return 1;
+}
 int SHGetDesktopFolder(void **folder) { *folder = 0; return (int)0x80004001; } /* E_NOTIMPL */
 int SHGetSpecialFolderLocation(void *wnd, int csidl, void **pidl) { *pidl = 0; return (int)0x80004001; }
 

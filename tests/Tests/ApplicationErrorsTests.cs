@@ -1,0 +1,36 @@
+using Borland.Vcl;
+using ErrorViewFrameUnit;
+using RegisterApplicationErrorUnit;
+using Xunit;
+
+// 062: the application-wide error registry and its error-list frame.
+public class ApplicationErrorsTests
+{
+	[Fact]
+	public void AnErrorIsListedInTheFrameRunsItsCommandAndIsCleared()
+	{
+		var Errors = TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance);
+		var Frame = new TErrorViewFrame(null);
+		var Fix = new TAction(null); bool Fixed = false;
+		Fix.OnExecute = s => Fixed = true;
+		try
+		{
+			Errors.UpdateErrorStatus("{p030-1}", "Accounts", true, TValidationType.vtError, "Missing account", "", new TExecuteAction(Fix));
+			Errors.UpdateErrorStatus("{p030-1}", "Accounts", true, TValidationType.vtError, "Again", "", null);
+			Assert.Equal(1, Frame.ListBox.Items.Count);
+			Assert.True(Errors.ErrorsExist("ACCOUNTS"));
+			Frame.ListBox.ItemIndex = 0;
+			Frame.ListBoxDblClick(Frame.ListBox);
+			Assert.True(Fixed);
+			// a group filter that leaves the group out hides it
+			Frame.GroupFilter.Add("Other");
+			Frame.GroupFilterUse = TGroupFilterUse.gfuInclude;
+			Assert.Equal(0, Frame.ListBox.Items.Count);
+			Frame.GroupFilterUse = TGroupFilterUse.gfuNotUsed;
+			Errors.UpdateErrorStatus("{p030-1}", "Accounts", false, TValidationType.vtError, "", "", null);
+			Assert.Equal(0, Frame.ListBox.Items.Count);
+			Assert.False(Errors.ErrorsExist("Accounts"));
+		}
+		finally { Frame.Destroy(); }
+	}
+}
