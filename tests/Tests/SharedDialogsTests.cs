@@ -125,4 +125,15 @@ public class SharedDialogsTests
 		Assert.Equal(Borland.Vcl.Units.SysUtils.ExtractFilePath(File_), Dir);
 		Assert.Equal(File_, _UiVar.Units._UiVar.HistList.GetHistItem(202).TransRec.Strings[0]);
 	}
+
+	[Fact]
+	public void WaitFormShowsTheMessageOnTwoLinesWithoutABar()
+	{
+		var f = new WaitFormUnit.TWaitForm(null, " Wait ", "Reading\r\nthe accounts", WaitFormUnit.TStandardIcon.siCurrentExcelWorkbook, null, 10, false, 0);
+		Assert.Equal("Wait", f.Caption);
+		Assert.Equal("Reading", f.InfoTextLabel1.Caption);
+		Assert.Equal("the accounts", f.InfoTextLabel2.Caption);
+		Assert.False(f.ProgressBar.Visible);
+		Assert.Equal(48, f.ClientHeight);
+	}
 }
