@@ -16,7 +16,7 @@ namespace EnterPanel
 	   internal Boolean FEnterToTab;
 	   internal TStringList FExcludeClasses;
 	   internal TStringList FDontFocusClasses;
-	   internal TClassList FDefaultExcludeClasses, FDefaultDontFocusClasses; internal bool Disposed_;
+	   internal TClassList FDefaultExcludeClasses, FDefaultDontFocusClasses;
 
   internal Boolean Excluded(TWinControl Ctrl)
 	{

@@ -43,7 +43,7 @@ namespace GradientPanelUnit
         /// erase it again.
         /// </summary>
         internal TRect MoveRect;
-        internal bool Moving; internal bool Disposed_;
+        internal bool Moving;
         internal TWhoToMove FMoveWho;
         internal TColor FBeginColor;
         internal TColor FEndColor;
