@@ -33,4 +33,24 @@ public class ApplicationErrorsTests
 		}
 		finally { Frame.Destroy(); }
 	}
+
+	class Seeker : IErrorSeeker { public string Seen = ""; public void SeekErrors(TTimePoint T) { Seen += T + " "; } }
+
+	[Fact]
+	public void SeekersAreAskedWhenTheApplicationIdles()
+	{
+		var Errors = TApplicationErrors.GetInstance(TApplicationErrors.TApplicationErrorsMetaClass.Instance);
+		var S = new Seeker();
+		Errors.RegisterSeeker(S);
+		try
+		{
+			// the program's start hands its idle moments to the multicaster (073: DispatcherInactive)
+			CSharpApplicationEventsUnit.TCSharpMultiCaster.GetInstance().IdleDispatcher(null, System.EventArgs.Empty);
+			Errors.SeekErrors();
+			Errors.UpdateInIdle = false;
+			CSharpApplicationEventsUnit.TCSharpMultiCaster.GetInstance().IdleDispatcher(null, System.EventArgs.Empty);
+			Assert.Equal("tpIdle tpImmediate ", S.Seen);
+		}
+		finally { Errors.UnregisterSeeker(S); Errors.UpdateInIdle = true; }
+	}
 }
