@@ -51,6 +51,6 @@ namespace AMAccountUnit
     bool IAccount.Internal { get { return ((IAccount)this).GetInternal(); } set { ((IAccount)this).SetInternal(value); } }
     int IAccount.UniqueId { get { return ((IAccount)this).GetUniqueId(); } }
     IBalance IAccount.this[int FinancialYearUniqueId] { get { return ((IAccount)this).GetItem(FinancialYearUniqueId); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
 }

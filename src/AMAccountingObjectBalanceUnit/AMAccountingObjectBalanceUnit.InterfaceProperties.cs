@@ -21,7 +21,7 @@ namespace AMAccountingObjectBalanceUnit
     int IAccountingObjectBalance.FinancialYearUniqueId { get { return ((IAccountingObjectBalance)this).GetFinancialYearUniqueId(); } }
     Currency IAccountingObjectBalance.Opening { get { return ((IAccountingObjectBalance)this).GetOpening(); } set { ((IAccountingObjectBalance)this).SetOpening(value); } }
     int IAccountingObjectBalance.UniqueId { get { return ((IAccountingObjectBalance)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TAccountingObjectBalanceList
   {

@@ -31,7 +31,7 @@ namespace AMAccountingObjectTypeUnit
     IAccountingObjectType IAccountingObjectType.ParentObjectType { get { return ((IAccountingObjectType)this).GetParentObjectType(); } }
     int IAccountingObjectType.ParentObjectTypeUniqueId { get { return ((IAccountingObjectType)this).GetParentObjectTypeUniqueId(); } set { ((IAccountingObjectType)this).SetParentObjectTypeUniqueId(value); } }
     int IAccountingObjectType.UniqueId { get { return ((IAccountingObjectType)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TAccountingObjectTypeList
   {

@@ -30,7 +30,7 @@ namespace AMAccountingObjectUnit
     IAccountingObjectType IAccountingObject.ObjectType { get { return ((IAccountingObject)this).GetObjectType(); } }
     int IAccountingObject.UniqueId { get { return ((IAccountingObject)this).GetUniqueId(); } }
     IBalance IAccountingObject.this[int FinancialYearUniqueId] { get { return ((IAccountingObject)this).GetItem(FinancialYearUniqueId); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TAccountingObjectQuery
   {

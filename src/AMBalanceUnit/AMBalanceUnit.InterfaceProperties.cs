@@ -35,7 +35,7 @@ namespace AMBalanceUnit
     int IBalance.UniqueId { get { return ((IBalance)this).GetUniqueId(); } }
     Currency IBalance.UnknownLedgerEntries { get { return ((IBalance)this).GetUnknownLedgerEntries(); } set { ((IBalance)this).SetUnknownLedgerEntries(value); } }
     IBalance IBalance.this[int Index] { get { return ((IBalance)this).GetItem(Index); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TBalanceList
   {

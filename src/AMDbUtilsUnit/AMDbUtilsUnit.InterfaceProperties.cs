@@ -4,12 +4,14 @@ using Borland.Delphi;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System;
+using AccountsManagerInterfaceUnit;
+using AMConstantsUnit;
 
 namespace AMDbUtilsUnit
 {
   public partial class TRepairDbResult
   {
-    TRepairDbStages IRepairDbResult.DbRepairResult { get { return ((IRepairDbResult)this).GetDbRepairResult(); } }
+    TRepairDbStages IRepairDbResult.DbRepairResult { get { return ((IRepairDbResult)this).GetRepairStage(); } }
     int[] IRepairDbResult.RecordArrayNewDb { get { return ((IRepairDbResult)this).GetRecordArrayNewDb(); } }
     int[] IRepairDbResult.RecordArrayOldDb { get { return ((IRepairDbResult)this).GetRecordArrayOldDb(); } }
   }

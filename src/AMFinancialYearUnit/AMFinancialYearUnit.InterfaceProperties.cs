@@ -24,7 +24,7 @@ namespace AMFinancialYearUnit
     TDateTime IFinancialYear.EndDate { get { return ((IFinancialYear)this).GetEndDate(); } set { ((IFinancialYear)this).SetEndDate(value); } }
     sbyte IFinancialYear.LastPeriodNumber { get { return ((IFinancialYear)this).GetLastPeriodNumber(); } }
     int IFinancialYear.UniqueId { get { return ((IFinancialYear)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TFinancialYearList
   {

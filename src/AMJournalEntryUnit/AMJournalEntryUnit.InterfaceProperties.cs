@@ -33,7 +33,7 @@ namespace AMJournalEntryUnit
     int IJournalEntry.JournalUniqueId { get { return ((IJournalEntry)this).GetJournalUniqueId(); } set { ((IJournalEntry)this).SetJournalUniqueId(value); } }
     int IJournalEntry.PeriodUniqueId { get { return ((IJournalEntry)this).GetPeriodUniqueId(); } set { ((IJournalEntry)this).SetPeriodUniqueId(value); } }
     int IJournalEntry.UniqueId { get { return ((IJournalEntry)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TJournalEntryList
   {

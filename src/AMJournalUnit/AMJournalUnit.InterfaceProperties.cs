@@ -17,7 +17,7 @@ namespace AMJournalUnit
   {
     string IJournal.JournalId { get { return ((IJournal)this).GetJournalId(); } set { ((IJournal)this).SetJournalId(value); } }
     int IJournal.UniqueId { get { return ((IJournal)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TJournalQuery
   {

@@ -53,6 +53,6 @@ namespace AMLedgerEntryUnit
     bool ILedgerEntry.Normal { get { return ((ILedgerEntry)this).GetNormal(); } }
     int ILedgerEntry.OrderNumberWithinJournalEntry { get { return ((ILedgerEntry)this).GetOrderNumberWithinJournalEntry(); } set { ((ILedgerEntry)this).SetOrderNumberWithinJournalEntry(value); } }
     int ILedgerEntry.UniqueId { get { return ((ILedgerEntry)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
 }

@@ -26,7 +26,7 @@ namespace AMPeriodUnit
     int IPeriod.FinancialYearUniqueId { get { return ((IPeriod)this).GetFinancialYearUniqueId(); } }
     sbyte IPeriod.PeriodNumber { get { return ((IPeriod)this).GetPeriodNumber(); } }
     int IPeriod.UniqueId { get { return ((IPeriod)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TPeriodList
   {

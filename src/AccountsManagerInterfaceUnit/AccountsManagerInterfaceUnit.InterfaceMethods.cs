@@ -63,8 +63,6 @@ namespace AccountsManagerInterfaceUnit
   public partial interface IExtendedTableInfo
   {
     IExtendedFieldInfo GetExtendedField(string FieldName);
-    AccountsManagerInterfaceUnit.IExtendedFieldInfo GetExtendedField(string FieldName);
-    IExtendedFieldInfo GetExtendedField(String FieldName);
   }
   public partial interface IAccountingObjectBalanceList
   {

@@ -68,7 +68,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         }
         else
         {
-            FAccountName = AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.UserString.Substring(0, Math.Min(100, AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.UserString.Length));
+            FAccountName = AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.Substring(0, Math.Min(100, AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.Length));
         }
     }
 
@@ -209,7 +209,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
             }
         }
 
-        DB.NotifyChange(this, null!, TAMNotifyEvent.neAdd, TAMNotifierInterfaceType.nitAccount);
+        DB.NotifyChange(this, null!, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitAccounts);
     }
 
     internal void ModifyAccount(TAccountsDatabase DB)
@@ -248,7 +248,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         TAccount1.FDBAccountType = TAccount1.FAccountType;
         // FDBOriginal holds the snapshot taken by MakeDBOriginal before the edit, so listeners
         // receive both the new and the previous state.
-        DB.NotifyChange(this, FDBOriginal, TAMNotifyEvent.neModify, TAMNotifierInterfaceType.nitAccount);
+        DB.NotifyChange(this, FDBOriginal, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitAccounts);
     }
 
     internal void AddOrModify(TAccountsDatabase DB)
@@ -550,7 +550,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
             DB.ExecuteNonQueryCommand("DELETE FROM Accounts WHERE UniqueId = ?;", new[] {(object)AAccount.UniqueId});
         }
 
-        DB.NotifyChange(AAccount, null!, TAMNotifyEvent.neDelete, TAMNotifierInterfaceType.nitAccount);
+        DB.NotifyChange(AAccount, null!, TAMNotifyEvent.amneDelete, TAMNotifierInterfaceType.amnitAccounts);
     }
 
     public static void Delete(string AAccountId, TAccountsDatabase DB)
@@ -584,7 +584,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         // A code that matches no account causes no notification.
         if (Account != null)
         {
-            DB.NotifyChange(Account, null!, TAMNotifyEvent.neDelete, TAMNotifierInterfaceType.nitAccount);
+            DB.NotifyChange(Account, null!, TAMNotifyEvent.amneDelete, TAMNotifierInterfaceType.amnitAccounts);
         }
     }
 

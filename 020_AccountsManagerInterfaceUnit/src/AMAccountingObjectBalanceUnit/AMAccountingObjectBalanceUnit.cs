@@ -84,7 +84,7 @@ namespace AMAccountingObjectBalanceUnit {
                 this.FAccountUniqueId,
                 this.FAccountingObjectUniqueId,
                 this.FOpening}, this.FExtendedTableInfo);
-            DB.NotifyChange(this, TAMNotifyEvent.naAdd, TAMNotifierInterfaceType.nitData);
+            DB.NotifyChange(this, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitAccountingObjectBalances);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace AMAccountingObjectBalanceUnit {
             DB.ExecuteStoredProc("UpdateAccountingObjectBalances", new object[] {
                 this.FUniqueId,
                 this.FOpening}, this.FExtendedTableInfo);
-            DB.NotifyChange(this, TAMNotifyEvent.naModify, TAMNotifierInterfaceType.nitData);
+            DB.NotifyChange(this, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitAccountingObjectBalances);
         }
 
         /// <summary>

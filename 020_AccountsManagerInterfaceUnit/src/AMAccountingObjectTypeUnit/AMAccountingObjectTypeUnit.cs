@@ -593,7 +593,7 @@ namespace AMAccountingObjectTypeUnit
         // procedure's parameters.
         Self.ExecuteStoredProc(aName, Largs, FExtendedTableInfo);
       }
-      DB.NotifyChange(this, TAMNotifyEvent.nevAdd, TAMNotifierInterfaceType.nitAccountingObjectType);
+      DB.NotifyChange(this, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitAccountingObjectTypes);
     }
 
     internal void ModifyAccountingObjectType(TAccountsDatabase DB)
@@ -622,7 +622,7 @@ namespace AMAccountingObjectTypeUnit
         Largs[3] = FObjectTypeName;
         Self.ExecuteStoredProc(aName, Largs, FExtendedTableInfo);
       }
-      DB.NotifyChange(this, TAMNotifyEvent.nevModify, TAMNotifierInterfaceType.nitAccountingObjectType);
+      DB.NotifyChange(this, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitAccountingObjectTypes);
     }
 
     internal void AddOrModify(TAccountsDatabase DB)
@@ -781,7 +781,7 @@ namespace AMAccountingObjectTypeUnit
         Largs[0] = AAccountingObjectType.UniqueId;
         Self.ExecuteNonQueryCommand(aName, Largs);
       }
-      DB.NotifyChange(AAccountingObjectType, TAMNotifyEvent.nevDelete, TAMNotifierInterfaceType.nitAccountingObjectType);
+      DB.NotifyChange(AAccountingObjectType, TAMNotifyEvent.amneDelete, TAMNotifierInterfaceType.amnitAccountingObjectTypes);
     }
 
     public static IAccountingObjectType GetAccountingObjectTypeByObjectTypeId([IInterface] Object AAccountsManager, [In] String AObjectTypeId, TAccountsDatabase DB)

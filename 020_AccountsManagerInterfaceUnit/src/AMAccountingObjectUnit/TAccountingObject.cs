@@ -6,41 +6,12 @@ using AccountsManagerInterfaceUnit;
 using AccountsManagerStringsUnit.Units;
 using AMAccountingObjectTypeUnit;
 using AMAccountingObjectUnit.Units;
-using AMAccountsManagerUnit;
 using AMBaseClassUnit;
-using AMBaseSumListsUnit;
-using AMBaseSumListStructUnit;
 using AMConstantsUnit;
-using AMDatabaseTableSQLStringsUnit;
-using AMExtendedDataUnit;
-using AMExtendedFieldInfoListsUnit.Units;
-using AMExtendedFieldInfoStructUnit.Units;
-using AMFunctions;
 using AMPeriodUnit;
 using AMPeriodUnit.Units;
-using AMTmpBalanceUnit.Units;
-using BalanceFilterUnit;
-using BalanceFixUnit.Units;
-using BalancesUnit;
-using BalancesUnit.Units;
-using BudgetFilterUnit;
-using BudgetFilterUnit.Units;
-using BudgetsUnit;
-using BudgetsUnit.Units;
-using ConstantsUnit.Units;
-using CrossTabPivotTableUnit;
-using CrossTabPivotTableUnit.Units;
-using DataModelUnit;
 using DBClassLibraryUnit;
 using DBClassLibraryUnit.Units;
-using GeneralConversionFunctions;
-using StorageConstantsUnit;
-using StorageConstantsUnit.Units;
-using StorageUnit;
-using StorageUnit.Units;
-using StreamUtilitiesUnit;
-using VersionsConstantsUnit;
-using VersionsConstantsUnit.Units;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 
 namespace AMAccountingObjectUnit 
@@ -233,7 +204,7 @@ namespace AMAccountingObjectUnit
                 DB.ExecuteStoredProc("InsertIntoAccountingObjects", new object[] {FUniqueId, FAccountingObjectTypeUniqueId, FObjectId, FObjectName}, FExtendedTableInfo);
             }
             // Listeners are told of the insert in both branches, after the write has been made.
-            DB.NotifyChange(this, TAMNotifyEvent.neInsert, TAMNotifierInterfaceType.nitAccountingObject);
+            DB.NotifyChange(this, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitAccountingObjects);
         }
         internal void ModifyAccountingObject(TAccountsDatabase DB) 
         {
@@ -250,7 +221,7 @@ namespace AMAccountingObjectUnit
             {
                 DB.ExecuteStoredProc("UpdateAccountingObjects", new object[] {FUniqueId, FAccountingObjectTypeUniqueId, FObjectId, FObjectName}, FExtendedTableInfo);
             }
-            DB.NotifyChange(this, TAMNotifyEvent.neUpdate, TAMNotifierInterfaceType.nitAccountingObject);
+            DB.NotifyChange(this, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitAccountingObjects);
         }
         /// <summary>
         /// A UniqueId of -1 marks an object not yet stored, which is what the reader-less
@@ -429,7 +400,7 @@ namespace AMAccountingObjectUnit
             {
                 DB.ExecuteNonQueryCommand("DELETE FROM AccountingObjects WHERE UniqueId = ?;", new object[] {AAccountingObject.UniqueId});
             }
-            DB.NotifyChange(AAccountingObject, TAMNotifyEvent.neDelete, TAMNotifierInterfaceType.nitAccountingObject);
+            DB.NotifyChange(AAccountingObject, TAMNotifyEvent.amneDelete, TAMNotifierInterfaceType.amnitAccountingObjects);
         }
         /// <summary>
         /// Returns null when no object matches. Cache hits are returned as copies, so the caller

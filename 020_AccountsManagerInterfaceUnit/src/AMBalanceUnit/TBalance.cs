@@ -7,7 +7,6 @@ using Borland.Vcl.Units;
 using AccountsDbUnit;
 using AMBaseClassUnit;
 using AMFinancialYearUnit;
-using static AMConstantsUnit.Units.AMConstantsUnit;
 using static Borland.Vcl.Units.SysUtils;
 
 namespace AMBalanceUnit
@@ -555,8 +554,8 @@ namespace AMBalanceUnit
 				}
 				UpdateOtherBalances(this, DB);
 				AssignDbFields();
-				DB.NotifyChange(this, null, AccountsManagerInterfaceUnit.TAMNotifyEvent.neAdd,
-								AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitBalance);
+				DB.NotifyChange(this, null, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneInsert,
+								AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitBalances);
 			}
 		}
 
@@ -658,13 +657,13 @@ namespace AMBalanceUnit
 				AssignDbFields();
 				if (Kind == TBalanceKind.bkYear)
 				{
-					DB.NotifyChange(this, FDBOriginal, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModify,
-									AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitBalance);
+					DB.NotifyChange(this, FDBOriginal, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify,
+									AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitBalances);
 				}
 				else
 				{
-					DB.NotifyChange(YearBalance, OldYearBalance, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModify,
-									AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitBalance);
+					DB.NotifyChange(YearBalance, OldYearBalance, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify,
+									AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitBalances);
 				}
 			}
 		}
@@ -911,7 +910,7 @@ namespace AMBalanceUnit
 				SQLString = "PARAMETERS ANumberOfPeriods INTEGER, AYear INTEGER; UPDATE BALANCES SET NumberOfPeriods=[ANumberOfPeriods]  WHERE FinancialYearUniqueId=[AYear]";
 				DB.ExecuteNonQueryCommand(SQLString, new object[] { CurrentPeriodList.Count, FinancialYearUniqueId });
 			}
-			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModify);
+			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify);
 		}
 
 		// AdjustBalancesForFirstPeriodChanges
@@ -999,7 +998,7 @@ namespace AMBalanceUnit
 				SQLString = SQLString + " WHERE FinancialYearUniqueId=[AYear]";
 				DB.ExecuteNonQueryCommand(SQLString, new object[] { CurrentPeriodList.Count, FinancialYearUniqueId });
 			}
-			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModify);
+			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify);
 		}
 
 		// AdjustBalanceForPeriod
@@ -1062,7 +1061,7 @@ namespace AMBalanceUnit
 			DB.ExecuteNonQueryCommand(SQLString);
 			SQLString = "DROP TABLE TEMP_BALANCES";
 			DB.ExecuteNonQueryCommand(SQLString);
-			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModify);
+			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify);
 		}
 
 		/// <summary>
@@ -1661,7 +1660,7 @@ namespace AMBalanceUnit
 
 				DB.ExecuteNonQueryCommand(SQLString, new object[] { CurrentFinancialYearUniqueId, NextFinancialYear.UniqueId });
 			}
-			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModify);
+			DB.NotifyChange(BalanceNotifierTypes, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify);
 		}
 
 		// UpdateBalancesAfterFYChange
@@ -1826,7 +1825,7 @@ namespace AMBalanceUnit
 			{
 				// A set with the single member nitBalance, made of one bit at that member's
 				// position.
-				return (AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitBalance);
+				return (AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitBalances);
 			}
 		}
 }

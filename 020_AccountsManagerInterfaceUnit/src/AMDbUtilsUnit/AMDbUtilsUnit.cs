@@ -271,7 +271,7 @@ namespace AMJournalUnit
             paramArray[0] = FUniqueId;
             paramArray[1] = FJournalId;
 			@ref.ExecuteStoredProc(spName, paramArray, FExtendedTableInfo);
-			DB.NotifyChange(this, AccountsManagerInterfaceUnit.TAMNotifyEvent.neAdded, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitJournal);
+			DB.NotifyChange(this, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneInsert, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitJournals);
         }
 
 
@@ -283,7 +283,7 @@ namespace AMJournalUnit
             paramArray[0] = FUniqueId;
             paramArray[1] = FJournalId;
 			@ref.ExecuteStoredProc(spName, paramArray, FExtendedTableInfo);
-			DB.NotifyChange(this, AccountsManagerInterfaceUnit.TAMNotifyEvent.neModified, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitJournal);
+			DB.NotifyChange(this, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneModify, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitJournals);
         }
 
 
@@ -379,7 +379,7 @@ namespace AMJournalUnit
             paramArray[0] = AJournal.UniqueId;
 			@ref.ExecuteNonQueryCommand(SqlText, paramArray);
 			// Listeners get the neDeleting event only after the rows are already gone.
-			DB.NotifyChange(AJournal, AccountsManagerInterfaceUnit.TAMNotifyEvent.neDeleting, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.nitJournal);
+			DB.NotifyChange(AJournal, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneDelete, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitJournals);
 		}
 
 

@@ -4,7 +4,6 @@ using CYVEVIA.Vcl;
 using System;
 using System.Runtime.InteropServices;
 using AccountsManagerUnit;
-using AMConstantsUnit.Units;
 using CyveviaSystemUtils;
 
 namespace AMDbUtilsUnit

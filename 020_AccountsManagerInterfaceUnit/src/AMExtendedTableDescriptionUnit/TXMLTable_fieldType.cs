@@ -5,7 +5,6 @@ namespace AMExtendedTableDescriptionUnit
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.Runtime.InteropServices.CustomMarshalers;
 
 	/// <summary>
 	/// One table field description. It holds four text children: name, data type, default value and

@@ -5,7 +5,6 @@ namespace AMExtendedTableDescriptionUnit
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.Runtime.InteropServices.CustomMarshalers;
 
 	/// <summary>
 	/// Typed list of "table_field" child elements. Each entry is read back as IXMLTable_fieldType

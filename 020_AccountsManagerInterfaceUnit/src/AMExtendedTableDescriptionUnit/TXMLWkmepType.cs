@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
-using AMExtendedTableDescriptionUnit.Units;
 
 namespace AMExtendedTableDescriptionUnit
 {

@@ -123,7 +123,7 @@ namespace AMExtendedTableInfoUnit
 		/// </summary>
 		internal class TOptimizedStringList : TStringList
 		{
-			protected override int CompareStrings([In] String S1, [In] String S2)
+			protected internal override int CompareStrings([In] String S1, [In] String S2)
 			{
 				int __Result = 0;
 				__Result = SysUtils.CompareStr(S1, S2);
@@ -278,10 +278,12 @@ namespace AMExtendedTableInfoUnit
 		}
 	}
 
+#if UNIT_CLASS_REPEAT // repeat of Units/AMExtendedTableInfoUnit.cs
 	namespace Units
 	{
 		public static class AMExtendedTableInfoUnit
 		{
 		}
 	}
+#endif
 }

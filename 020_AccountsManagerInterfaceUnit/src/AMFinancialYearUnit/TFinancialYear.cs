@@ -6,16 +6,12 @@ namespace AMFinancialYearUnit {
   using Borland.Vcl.Units;
   using AccountsDbUnit;
   using AccountsManagerInterfaceUnit;
-  using BalanceDataUnit;
   using AMConstantsUnit;
   using AMMiscellaneousRoutinesUnit;
   using AMPeriodUnit;
   using AMBalanceUnit;
   using AMBaseClassUnit;
   using HighestUsedUniqueIdsUnit;
-  using StorageDefsUnit;
-  using StorageUnit;
-  using StoragePubUnit;
   [TUnitName("AMFinancialYearUnit")]
   public partial class TFinancialYear : TBaseItemClass, IFinancialYear, IExtendedTableInfo {
     internal int FUniqueId;
@@ -131,7 +127,7 @@ namespace AMFinancialYearUnit {
       // follow the loop.
       TBalance.UpdateOpeningBalances(DB, FUniqueId);
       // Listeners are told of the insert only after all rows are written.
-      DB.NotifyChange(this, TAMNotifyEvent.neInsert, TAMNotifierInterfaceType.ntFinancialYear);
+      DB.NotifyChange(this, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitFinancialYears);
     }
     /// <summary>
     /// Writes new dates for an existing year and revalidates its periods against all accounts; no
@@ -149,7 +145,7 @@ namespace AMFinancialYearUnit {
       AccountsManager = DB.AccountsManager;
       AccountList = AccountsManager.GetAccountList(AccountsManager.NewAccountQuery());
       TPeriod.ValidateFinancialYearPeriods(FBeginDate, FEndDate, FUniqueId, DB, AccountList);
-      DB.NotifyChange(this, TAMNotifyEvent.neUpdate, TAMNotifierInterfaceType.ntFinancialYear);
+      DB.NotifyChange(this, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitFinancialYears);
     }
     /// <summary>
     /// Does nothing when the begin date is zero or after the end date. An id of -1 marks a year not

@@ -394,14 +394,14 @@ namespace AMJournalEntryUnit
      // The parameter order must match the stored procedure's parameters. The update call below
      // uses the same order.
      DB.ExecuteStoredProc("InsertIntoJournalEntries", new object[] {FUniqueId, FPeriodUniqueId, FJournalUniqueId, FJournalEntryOriginUniqueId, FJournalEntryId, FJournalEntryOriginalId, FJournalEntryText, FJournalEntryDate, FJournalEntryRegisteredDate, FJournalEntrySignature, FCancelled}, FExtendedTableInfo);
-     DB.NotifyChange(this, TAMNotifyEvent.nevAdd, TAMNotifierInterfaceType.ntitJournalEntry);
+     DB.NotifyChange(this, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitJournalEntries);
    }
 
    internal void ModifyJournalEntry(TAccountsDatabase DB)
    {
      Validate();
      DB.ExecuteStoredProc("UpdateJournalEntries", new object[] {FUniqueId, FPeriodUniqueId, FJournalUniqueId, FJournalEntryOriginUniqueId, FJournalEntryId, FJournalEntryOriginalId, FJournalEntryText, FJournalEntryDate, FJournalEntryRegisteredDate, FJournalEntrySignature, FCancelled}, FExtendedTableInfo);
-     DB.NotifyChange(this, TAMNotifyEvent.nevModify, TAMNotifierInterfaceType.ntitJournalEntry);
+     DB.NotifyChange(this, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitJournalEntries);
    }
 
    internal void AddOrModify(TAccountsDatabase DB)
@@ -589,7 +589,7 @@ namespace AMJournalEntryUnit
          TLedgerEntry.GetInstance(aLedgerEntryList[I]).ResetValue(DB, AJournalEntry.PeriodUniqueId);
        }
        DB.ExecuteNonQueryCommand("DELETE FROM JournalEntries WHERE UniqueId = ?;", new object[] {AJournalEntry.UniqueId});
-       DB.NotifyChange(AJournalEntry, TAMNotifyEvent.nevRemove, TAMNotifierInterfaceType.ntitJournalEntry);
+       DB.NotifyChange(AJournalEntry, TAMNotifyEvent.amneDelete, TAMNotifierInterfaceType.amnitJournalEntries);
      }
    }
 

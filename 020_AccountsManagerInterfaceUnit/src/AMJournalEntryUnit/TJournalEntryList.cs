@@ -2,11 +2,8 @@ using System;
 
 using AccountsDbUnit;
 using AMConstantsUnit;
-using AMXmlUnit;
 using AccountsManagerInterfaceUnit;
-using CyveviaXml_Programmability_SCL;
 using SortedInterfaceListUnit;
-using VCLUtilsUnit;
 using Borland.Vcl;
 
 namespace AMJournalEntryUnit

@@ -2,13 +2,8 @@ using System;
 
 using AccountsDbUnit;
 using AMConstantsUnit;
-using AMXmlUnit;
 using AccountsManagerInterfaceUnit;
-using CyveviaXml_Programmability_SCL;
-using CyveviaXml_XmlUnit;
-using CyveviaXmlGlobalsUnit;
 using SortedInterfaceListUnit;
-using VCLUtilsUnit;
 using Borland.Delphi;
 using Borland.Vcl;
 

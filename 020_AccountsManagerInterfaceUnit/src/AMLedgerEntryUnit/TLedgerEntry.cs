@@ -15,35 +15,12 @@ namespace AMLedgerEntryUnit
 	using AMBalanceUnit;
 	using AMConstantsUnit;
 	using AMExtendedTableInfoUnit;
-	using AMRuleOutputUnit;
 	using Borland.Delphi;
 	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
 	using HighestUsedUniqueIdsUnit;
-	using VCLErrorUnit;
-	using static Borland.Delphi.Classes;
-	using static Borland.Delphi.Copyright;
-	using static Borland.Delphi.ErrConsts;
-	using static Borland.Delphi.SysConst;
-	using static Borland.Delphi.Types;
-	using static Borland.Delphi.Variants;
-	using static Borland.Delphi.Windows;
 	using static Borland.Delphi.Units.System;
-	using static Borland.Vcl.Classes;
-	using static Borland.Vcl.Controls;
-	using static Borland.Vcl.Db;
-	using static Borland.Vcl.Forms;
-	using static Borland.Vcl.Graphics;
-	using static Borland.Vcl.HelpIntfs;
-	using static Borland.Vcl.Messages;
-	using static Borland.Vcl.Mask;
-	using static Borland.Vcl.Stdctrls;
-	using static Borland.Vcl.SysConst;
-	using static Borland.Vcl.SysUtils;
-	using static Borland.Vcl.Themes;
-	using static Borland.Vcl.Types;
-	using static Borland.Vcl.Windows;
 	using Path = System.IO.Path;
 
 	using static System.Runtime.CompilerServices.RuntimeHelpers;
@@ -288,7 +265,7 @@ namespace AMLedgerEntryUnit
 																			  FLedgerEntrySignature,
 																			  (sbyte)FLedgerEntryStatus,
 																			  FQuantity }, FExtendedTableInfo);
-			DB.NotifyChange(this, TAMNotifyEvent.anaAdd, TAMNotifierInterfaceType.anaLedgerEntry);
+			DB.NotifyChange(this, TAMNotifyEvent.amneInsert, TAMNotifierInterfaceType.amnitLedgerEntries);
 		}
 
 		internal void ModifyLedgerEntry(TAccountsDatabase DB)
@@ -303,7 +280,7 @@ namespace AMLedgerEntryUnit
 																		   FLedgerEntrySignature,
 																		   (sbyte)FLedgerEntryStatus,
 																		   FQuantity }, FExtendedTableInfo);
-			DB.NotifyChange(this, TAMNotifyEvent.anaModify, TAMNotifierInterfaceType.anaLedgerEntry);
+			DB.NotifyChange(this, TAMNotifyEvent.amneModify, TAMNotifierInterfaceType.amnitLedgerEntries);
 		}
 
 		/// <summary>
@@ -530,7 +507,7 @@ namespace AMLedgerEntryUnit
 				// the amount do not affect the reversal.
 				TBalance.ModifyLedgerEntryPeriodValue(DB, ALedgerEntryImpl.FAccountUniqueId, ALedgerEntryImpl.GetPeriodUniqueId(), -ALedgerEntryImpl.FDBAmount, true);
 			}
-			DB.NotifyChange(ALedgerEntry, TAMNotifyEvent.anaDelete, TAMNotifierInterfaceType.anaLedgerEntry);
+			DB.NotifyChange(ALedgerEntry, TAMNotifyEvent.amneDelete, TAMNotifierInterfaceType.amnitLedgerEntries);
 		}
 
 		/// <summary>

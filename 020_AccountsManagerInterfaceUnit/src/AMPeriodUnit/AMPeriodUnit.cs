@@ -9,11 +9,8 @@ namespace AMPeriodUnit {
   using AMConstantsUnit;
   using AccountsManagerInterfaceUnit;
   using AMBaseClassUnit;
-  using AMPeriodQueryUnit;
-  using AMPeriodListUnit;
   using SortedObjectListUnit;
   using AMBalanceUnit;
-  using MultipleSortOrdersUnit;
   using HighestUsedUniqueIdsUnit;
 
   [TUnitName("AMPeriodUnit")]

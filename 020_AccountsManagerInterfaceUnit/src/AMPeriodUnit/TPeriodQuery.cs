@@ -4,22 +4,13 @@ namespace AMPeriodUnit {
   using Borland.Delphi;
   using Borland.Vcl;
   using Borland.Vcl.Units;
-  using AMAccountsCategoryUnit;
   using AMConstantsUnit;
-  using AccountingUtilitiesUnit;
   using AMBalanceUnit;
   using AccountsDbUnit;
   using AccountsManagerInterfaceUnit;
-  using BalanceDataUnit;
-  using AMControlAccountListFormUnit;
   using AMMiscellaneousRoutinesUnit;
   using AMFinancialYearUnit;
-  using AMTransactionUnit;
-  using AMVATCodesListUnit;
   using HighestUsedUniqueIdsUnit;
-  using StorageDefsUnit;
-  using StorageUnit;
-  using StoragePubUnit;
   /// <summary>
   /// Query settings for periods, used both to build SQL and to filter and sort periods in memory.
   /// -1 and a zero date mean a criterion is unset.

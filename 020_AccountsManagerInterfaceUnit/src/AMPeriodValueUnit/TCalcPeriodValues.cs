@@ -3,7 +3,6 @@ using AccountsManagerInterfaceUnit;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using FinanceUnit;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

@@ -6,7 +6,7 @@ using Borland.Delphi;
 namespace AMPeriodValueUnit
 {
 		[Borland.Delphi.TUnitNameAttribute("AMPeriodValueUnit")]
-		public class TPeriodValue : IPeriodValue
+		public partial class TPeriodValue : IPeriodValue
 		{
 				public class TPeriodValueMeta : Borland.Delphi.__na21253d601aa31a4612b438b
 				{

@@ -5,8 +5,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using StorageAssembly;
-using DataModelAssembly;
 using DBClassLibrary;
 using System.Data;
 using System.Data.OleDb;

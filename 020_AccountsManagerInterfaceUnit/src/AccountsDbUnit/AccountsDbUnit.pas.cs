@@ -13,25 +13,12 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 
 using AccountsDBCacheUnit;
-using AccountsDefsUnit;
-using AccountsManagerConstsUnit;
 using AccountsManagerInterfaceUnit;
-using AccountsManagerRTTI;
 using AccountsManagerStringsUnit;
 using AMExtendedTableInfoUnit;
-using CopyObjectUnit;
-using DataModelConfigUnit;
 using HighestUsedUniqueIdsUnit;
-using IInterfaceListUnit;
 using CYVEVIACrc32Unit;
-using RoboErrorUnit;
-using RoboIntfList;
-using SearchDefsUnit;
-using SQLStringsUnit;
 using StoredProcedureCacheUnit;
-using StringHelperUnit;
-using StringListUnit;
-using UseCasesUnit;
 
 using ADODB_TLB = DBClassLibrary.DBClass;
 

@@ -8,8 +8,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Db;
 using Borland.Vcl.SysUtils;
 using System.Runtime;
-using DataModelAssemblyUnit;
-using CyveviaFinanceAssemblyUnit;
 
 using AccountsManagerInterfaceUnit;
 using StoredProcedureCacheUnit;

@@ -5,9 +5,7 @@ using Borland.Vcl;
 using Borland.Delphi;
 using System.ComponentModel;
 using Borland.Vcl.Units;
-using CyveviaFinanceAssembly;
 using Borland.Delphi.Classes;
-using StorageUnit;
 using HighestUsedUniqueIdsUnit;
 using DBClassLibrary;
 

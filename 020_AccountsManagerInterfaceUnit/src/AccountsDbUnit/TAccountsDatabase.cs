@@ -9,6 +9,7 @@ namespace AccountsDbUnit
 
 	public partial class TAccountsDatabase : System.IDisposable
 	{
+#if ACCOUNTSDB_REPEAT // repeat of AccountsDbUnit.pas.cs (AccountsManager, OleDbConnection)
 		public AccountsManagerInterfaceUnit.IAccountsManager AccountsManager
 		{
 			get
@@ -24,6 +25,7 @@ namespace AccountsDbUnit
 				return FOleDbConnection;
 			}
 		}
+#endif
 
 		internal static bool FOptimizedCompacting;
 

@@ -35,7 +35,7 @@ namespace AccountsManagerUnit
             }
         }
 
-        protected override void ReadFromIndex(IXMLNode aNode)
+        protected internal override void ReadFromIndex(IXMLNode aNode)
         {
             base.ReadFromIndex(aNode);
             IXMLNode LCIDNode = aNode.GetChildNodes().FindNode("LCID");

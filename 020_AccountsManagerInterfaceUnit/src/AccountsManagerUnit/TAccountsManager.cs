@@ -937,7 +937,7 @@ namespace AccountsManagerUnit
 					AFinancialYear.UniqueId
 				};
 				database.ExecuteNonQueryCommand(sql, parameters);
-				FAccountsDatabase.NotifyChange(AFinancialYear, AccountsManagerInterfaceUnit.TAMNotifyEvent.neDestroyed, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.itFinancialYear);
+				FAccountsDatabase.NotifyChange(AFinancialYear, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneDelete, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitFinancialYears);
 			}
 		}
 
@@ -1910,7 +1910,7 @@ namespace AccountsManagerUnit
 				database.ExecuteNonQueryCommand(sql, parameters);
 				// The notice goes to observers of the whole accounting object type set, not to the
 				// single object.
-				FAccountsDatabase.NotifyChange((AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.itAccountingObject), AccountsManagerInterfaceUnit.TAMNotifyEvent.neDestroyed);
+				FAccountsDatabase.NotifyChange((AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitAccountingObjects), AccountsManagerInterfaceUnit.TAMNotifyEvent.amneDelete);
 			}
 		}
 
@@ -1925,7 +1925,7 @@ namespace AccountsManagerUnit
 				AObjectTypeId
 			};
 			database.ExecuteNonQueryCommand(sql, parameters);
-			FAccountsDatabase.NotifyChange((AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.itAccountingObject), AccountsManagerInterfaceUnit.TAMNotifyEvent.neDestroyed);
+			FAccountsDatabase.NotifyChange((AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitAccountingObjects), AccountsManagerInterfaceUnit.TAMNotifyEvent.amneDelete);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObject GetAccountingObject(
@@ -2004,7 +2004,7 @@ namespace AccountsManagerUnit
 					AAccountingObjectType.UniqueId
 				};
 				database.ExecuteNonQueryCommand(sql, parameters);
-				FAccountsDatabase.NotifyChange(AAccountingObjectType, AccountsManagerInterfaceUnit.TAMNotifyEvent.neDestroyed, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.itAccountingObjectType);
+				FAccountsDatabase.NotifyChange(AAccountingObjectType, AccountsManagerInterfaceUnit.TAMNotifyEvent.amneDelete, AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitAccountingObjectTypes);
 			}
 		}
 
@@ -2018,7 +2018,7 @@ namespace AccountsManagerUnit
 				AObjectTypeId
 			};
 			database.ExecuteNonQueryCommand(sql, parameters);
-			FAccountsDatabase.NotifyChange((AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.itAccountingObjectType), AccountsManagerInterfaceUnit.TAMNotifyEvent.neDestroyed);
+			FAccountsDatabase.NotifyChange((AccountsManagerInterfaceUnit.TAMNotifierInterfaceTypeSet)(1 << (int)AccountsManagerInterfaceUnit.TAMNotifierInterfaceType.amnitAccountingObjectTypes), AccountsManagerInterfaceUnit.TAMNotifyEvent.amneDelete);
 		}
 
 		public bool AccountingObjectTypeExists(

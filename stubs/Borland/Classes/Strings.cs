@@ -281,5 +281,8 @@ namespace Borland.Vcl
     public void Free() { Clear(); }
   }
 
+  /// <summary>THashedStringList (IniFiles): a string list that IniFiles looks names up in; lookups as TStringList.</summary>
+  public class THashedStringList : TStringList { }
+
   public class EStringListError : Exception { public EStringListError(string Msg) : base(Msg) { } }
 }

@@ -1,4 +1,3 @@
-using DataModelInterfaceUnit.Units;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl;

@@ -1,7 +1,6 @@
 using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using AMRoutinesUnit;
 using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Db;

@@ -20,7 +20,6 @@ using Borland.Vcl;
 using Borland.Vcl.Mask;
 using Borland.Vcl.Comctrls;
 using Borland.Vcl.Grids;
-using AccountsDbClassLibrary.Common_CS;
 
 namespace AMMiscellaneousRoutinesUnit.Units
 {

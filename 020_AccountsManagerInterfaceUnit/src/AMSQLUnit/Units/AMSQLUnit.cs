@@ -2,7 +2,6 @@ using System;
 
 using Borland.Delphi;
 
-using DataModelUnit;
 using AMConstantsUnit;
 
 namespace AMSQLUnit.Units {

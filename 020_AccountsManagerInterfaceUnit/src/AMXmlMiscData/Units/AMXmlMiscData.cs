@@ -1,11 +1,6 @@
 using System;
-using AccountsManagerDataContext;
 using AccountsManagerInterfaceUnit;
-using AccountsManagerInterfaceUnit.Units;
-using AMCustomAuthorisationUnit.Units;
-using AMExtensibleXmlUnit.Units;
 using AMMiscellaneousRoutinesUnit.Units;
-using AMMiscMethodsUnit.Units;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl;
@@ -31,7 +26,6 @@ using Borland.Vcl.Grids;
 using Borland.Vcl.XmlDom;
 using Borland.Vcl.XmlDoc;
 using Borland.Vcl.XmlIntf;
-using Borland.Vcl.DataBkr;
 using Borland.Vcl.Variants;
 
 namespace AMXmlMiscData.Units

@@ -1,14 +1,6 @@
-using DataModelInterfaceUnit.Units;
-using AccountsDbClassLibrary.Definitions;
-using AccountsManagerDataContext;
-using AccountsManagerInterfaceUnit.Units;
-using AMAccessDataModuleUnit.Units;
 using AMAccountingObjectUnit.Units;
-using AMCustomAuthorisationUnit.Units;
 using AMSQLUnit.Units;
-using MACodeSupportUnit.Units;
 using AMMiscellaneousRoutinesUnit.Units;
-using CyveviaFormManagerClassLibrary.Common_CS;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl;
@@ -31,16 +23,7 @@ using Borland.Vcl;
 using Borland.Vcl.Mask;
 using Borland.Vcl.Comctrls;
 using Borland.Vcl.Grids;
-using CustomDataEntryFormManagerAssembly.Common_CS;
-using GuiControlManagerAssembly.Common_CS;
-using DraftAccDocManagerAssembly.Common_CS;
-using QuickReportAssembly.Common_CS;
-using DataTemplateManagerAssembly.Common_CS;
-using Borland.Vcl.Composite;
-using Borland.Delphi.Rtl;
 using Borland.Vcl.DBTables;
-using Borland.Vcl.ComObj;
-using AccountsDbClassLibrary.Common_CS;
 
 
 namespace AccountsDbUnit.Units

@@ -13,7 +13,6 @@ using AMAccountingObjectUnit;
 using AMAccountingObjectTypeUnit;
 using AMJournalEntryUnit;
 using AMJournalUnit;
-using AMCNSetupUnit;
 using AMMiscellaneousRoutinesUnit;
 using AMConstantsUnit;
 
