@@ -24,7 +24,7 @@ namespace AMAccountUnit
   public partial class TAccountList
   {
     int IAccountList.Count { get { return ((IAccountList)this).GetCount(); } }
-    IAccount IAccountList.this[int AIndex] { get { return ((IAccountList)this).GetItem(AIndex); } }
+    IAccount IAccountList.this[int AIndex] { get { return ((IAccountList)this).GetAccount(AIndex); } }
   }
   public partial class TAccountQuery
   {
@@ -50,7 +50,7 @@ namespace AMAccountUnit
     TAccountType IAccount.AccountType { get { return ((IAccount)this).GetAccountType(); } set { ((IAccount)this).SetAccountType(value); } }
     bool IAccount.Internal { get { return ((IAccount)this).GetInternal(); } set { ((IAccount)this).SetInternal(value); } }
     int IAccount.UniqueId { get { return ((IAccount)this).GetUniqueId(); } }
-    IBalance IAccount.this[int FinancialYearUniqueId] { get { return ((IAccount)this).GetItem(FinancialYearUniqueId); } }
+    IBalance IAccount.this[int FinancialYearUniqueId] { get { return ((IAccount)this).GetFinancialYearBalance(FinancialYearUniqueId); } }
     IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
 }

@@ -26,7 +26,7 @@ namespace AMAccountingObjectBalanceUnit
   public partial class TAccountingObjectBalanceList
   {
     int IAccountingObjectBalanceList.Count { get { return ((IAccountingObjectBalanceList)this).GetCount(); } }
-    IAccountingObjectBalance IAccountingObjectBalanceList.this[int Index] { get { return ((IAccountingObjectBalanceList)this).GetItem(Index); } }
+    IAccountingObjectBalance IAccountingObjectBalanceList.this[int Index] { get { return ((IAccountingObjectBalanceList)this).GetBalance(Index); } }
   }
   public partial class TAccountingObjectBalanceQuery
   {

@@ -36,6 +36,6 @@ namespace AMAccountingObjectTypeUnit
   public partial class TAccountingObjectTypeList
   {
     int IAccountingObjectTypeList.Count { get { return ((IAccountingObjectTypeList)this).GetCount(); } }
-    IAccountingObjectType IAccountingObjectTypeList.this[int AIndex] { get { return ((IAccountingObjectTypeList)this).GetItem(AIndex); } }
+    IAccountingObjectType IAccountingObjectTypeList.this[int AIndex] { get { return ((IAccountingObjectTypeList)this).GetAccountingObjectType(AIndex); } }
   }
 }

@@ -29,7 +29,7 @@ namespace AMAccountingObjectUnit
     string IAccountingObject.ObjectName { get { return ((IAccountingObject)this).GetObjectName(); } set { ((IAccountingObject)this).SetObjectName(value); } }
     IAccountingObjectType IAccountingObject.ObjectType { get { return ((IAccountingObject)this).GetObjectType(); } }
     int IAccountingObject.UniqueId { get { return ((IAccountingObject)this).GetUniqueId(); } }
-    IBalance IAccountingObject.this[int FinancialYearUniqueId] { get { return ((IAccountingObject)this).GetItem(FinancialYearUniqueId); } }
+    IBalance IAccountingObject.this[int FinancialYearUniqueId] { get { return ((IAccountingObject)this).GetFinancialYearBalance(FinancialYearUniqueId); } }
     IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TAccountingObjectQuery
@@ -45,6 +45,6 @@ namespace AMAccountingObjectUnit
   public partial class TAccountingObjectList
   {
     int IAccountingObjectList.Count { get { return ((IAccountingObjectList)this).GetCount(); } }
-    IAccountingObject IAccountingObjectList.this[int AIndex] { get { return ((IAccountingObjectList)this).GetItem(AIndex); } }
+    IAccountingObject IAccountingObjectList.this[int AIndex] { get { return ((IAccountingObjectList)this).GetAccountingObject(AIndex); } }
   }
 }

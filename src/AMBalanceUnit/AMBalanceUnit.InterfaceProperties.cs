@@ -34,13 +34,13 @@ namespace AMBalanceUnit
     int IBalance.PeriodUniqueId { get { return ((IBalance)this).GetPeriodUniqueId(); } }
     int IBalance.UniqueId { get { return ((IBalance)this).GetUniqueId(); } }
     Currency IBalance.UnknownLedgerEntries { get { return ((IBalance)this).GetUnknownLedgerEntries(); } set { ((IBalance)this).SetUnknownLedgerEntries(value); } }
-    IBalance IBalance.this[int Index] { get { return ((IBalance)this).GetItem(Index); } }
+    IBalance IBalance.this[int Index] { get { return ((IBalance)this).GetPeriod(Index); } }
     IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TBalanceList
   {
     int IBalanceList.Count { get { return ((IBalanceList)this).GetCount(); } }
-    IBalance IBalanceList.this[int Index] { get { return ((IBalanceList)this).GetItem(Index); } }
+    IBalance IBalanceList.this[int Index] { get { return ((IBalanceList)this).GetBalance(Index); } }
   }
   public partial class TBalanceQuery
   {

@@ -29,7 +29,7 @@ namespace AMFinancialYearUnit
   public partial class TFinancialYearList
   {
     int IFinancialYearList.Count { get { return ((IFinancialYearList)this).GetCount(); } }
-    IFinancialYear IFinancialYearList.this[int AIndex] { get { return ((IFinancialYearList)this).GetItem(AIndex); } }
+    IFinancialYear IFinancialYearList.this[int AIndex] { get { return ((IFinancialYearList)this).GetFinancialYear(AIndex); } }
   }
   public partial class TFinancialYearQuery
   {

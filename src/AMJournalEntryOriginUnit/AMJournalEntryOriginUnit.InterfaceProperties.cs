@@ -17,7 +17,7 @@ namespace AMJournalEntryOriginUnit
   public partial class TJournalEntryOriginList
   {
     int IJournalEntryOriginList.Count { get { return ((IJournalEntryOriginList)this).GetCount(); } }
-    IJournalEntryOrigin IJournalEntryOriginList.this[int AIndex] { get { return ((IJournalEntryOriginList)this).GetItem(AIndex); } }
+    IJournalEntryOrigin IJournalEntryOriginList.this[int AIndex] { get { return ((IJournalEntryOriginList)this).GetJournalEntryOrigin(AIndex); } }
   }
   public partial class TJournalEntryOrigin
   {

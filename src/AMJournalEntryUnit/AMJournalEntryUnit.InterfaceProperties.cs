@@ -39,7 +39,7 @@ namespace AMJournalEntryUnit
   {
     int IJournalEntryList.Count { get { return ((IJournalEntryList)this).GetCount(); } }
     int IJournalEntryList.NonCancelledCount { get { return ((IJournalEntryList)this).GetNonCancelledCount(); } }
-    IJournalEntry IJournalEntryList.this[int AIndex] { get { return ((IJournalEntryList)this).GetItem(AIndex); } }
+    IJournalEntry IJournalEntryList.this[int AIndex] { get { return ((IJournalEntryList)this).GetJournalEntry(AIndex); } }
   }
   public partial class TJournalEntryQuery
   {

@@ -34,6 +34,6 @@ namespace AMJournalUnit
   public partial class TJournalList
   {
     int IJournalList.Count { get { return ((IJournalList)this).GetCount(); } }
-    IJournal IJournalList.this[int AIndex] { get { return ((IJournalList)this).GetItem(AIndex); } }
+    IJournal IJournalList.this[int AIndex] { get { return ((IJournalList)this).GetJournal(AIndex); } }
   }
 }

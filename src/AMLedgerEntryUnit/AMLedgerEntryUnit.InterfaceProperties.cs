@@ -25,7 +25,7 @@ namespace AMLedgerEntryUnit
   public partial class TLedgerEntryList
   {
     int ILedgerEntryList.Count { get { return ((ILedgerEntryList)this).GetCount(); } }
-    ILedgerEntry ILedgerEntryList.this[int AIndex] { get { return ((ILedgerEntryList)this).GetItem(AIndex); } }
+    ILedgerEntry ILedgerEntryList.this[int AIndex] { get { return ((ILedgerEntryList)this).GetLedgerEntry(AIndex); } }
   }
   public partial class TLedgerEntryQuery
   {

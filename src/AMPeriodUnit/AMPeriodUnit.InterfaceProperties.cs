@@ -31,7 +31,7 @@ namespace AMPeriodUnit
   public partial class TPeriodList
   {
     int IPeriodList.Count { get { return ((IPeriodList)this).GetCount(); } }
-    IPeriod IPeriodList.this[int AIndex] { get { return ((IPeriodList)this).GetItem(AIndex); } }
+    IPeriod IPeriodList.this[int AIndex] { get { return ((IPeriodList)this).GetPeriod(AIndex); } }
   }
   public partial class TPeriodQuery
   {

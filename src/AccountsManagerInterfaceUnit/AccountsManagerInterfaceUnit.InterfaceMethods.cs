@@ -51,6 +51,7 @@ namespace AccountsManagerInterfaceUnit
   }
   public partial interface IAccount
   {
+    string AccountId { get; set; }
     bool GetInternal();
     void SetInternal(bool Value);
     IBalance? GetFinancialYearBalance(int FinancialYearUniqueId);

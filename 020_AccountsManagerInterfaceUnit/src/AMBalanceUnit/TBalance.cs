@@ -7,6 +7,7 @@ using Borland.Vcl.Units;
 using AccountsDbUnit;
 using AMBaseClassUnit;
 using AMFinancialYearUnit;
+using static AMConstantsUnit.Units.AMConstantsUnit;
 using static Borland.Vcl.Units.SysUtils;
 
 namespace AMBalanceUnit

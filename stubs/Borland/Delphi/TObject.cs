@@ -145,3 +145,8 @@ namespace Borland.Delphi
     }
   }
 }
+namespace Borland.Delphi
+{
+  /// <summary>TObject.Free on any object (classes without their own Free): disposes what is disposable.</summary>
+  public static class TObjectFreeHelper { public static void Free(this object Self) => TObjectHelper.Free(Self); }
+}
