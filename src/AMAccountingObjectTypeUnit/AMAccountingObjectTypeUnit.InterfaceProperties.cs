@@ -31,11 +31,11 @@ namespace AMAccountingObjectTypeUnit
     IAccountingObjectType IAccountingObjectType.ParentObjectType { get { return ((IAccountingObjectType)this).GetParentObjectType(); } }
     int IAccountingObjectType.ParentObjectTypeUniqueId { get { return ((IAccountingObjectType)this).GetParentObjectTypeUniqueId(); } set { ((IAccountingObjectType)this).SetParentObjectTypeUniqueId(value); } }
     int IAccountingObjectType.UniqueId { get { return ((IAccountingObjectType)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
   public partial class TAccountingObjectTypeList
   {
     int IAccountingObjectTypeList.Count { get { return ((IAccountingObjectTypeList)this).GetCount(); } }
-    IAccountingObjectType IAccountingObjectTypeList.this[int AIndex] { get { return ((IAccountingObjectTypeList)this).GetItem(AIndex); } }
+    IAccountingObjectType IAccountingObjectTypeList.this[int AIndex] { get { return ((IAccountingObjectTypeList)this).GetAccountingObjectType(AIndex); } }
   }
 }

@@ -51,6 +51,7 @@ namespace AccountsManagerInterfaceUnit
   }
   public partial interface IAccount
   {
+    string AccountId { get; set; }
     bool GetInternal();
     void SetInternal(bool Value);
     IBalance? GetFinancialYearBalance(int FinancialYearUniqueId);
@@ -63,8 +64,6 @@ namespace AccountsManagerInterfaceUnit
   public partial interface IExtendedTableInfo
   {
     IExtendedFieldInfo GetExtendedField(string FieldName);
-    AccountsManagerInterfaceUnit.IExtendedFieldInfo GetExtendedField(string FieldName);
-    IExtendedFieldInfo GetExtendedField(String FieldName);
   }
   public partial interface IAccountingObjectBalanceList
   {
