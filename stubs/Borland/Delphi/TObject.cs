@@ -154,6 +154,7 @@ namespace Borland.Delphi
     public Delegate Code;
     public static explicit operator TMethod(Delegate d) => new TMethod { Code = d };
   }
+}
 namespace Borland.Delphi
 {
   /// <summary>TObject.Free on any object (classes without their own Free): disposes what is disposable.</summary>
