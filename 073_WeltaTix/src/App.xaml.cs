@@ -102,7 +102,7 @@ namespace WeltaTix
             // With buffering off, each startup message is written immediately and is not lost if
             // startup fails before a flush.
             Log.UseBuffer = false;
-            Log.Msg("{5310B1DA-F69E-4DD6-B9BD-728CF4F85190}", TLogLevel.logStatus, TLogType.Normal, "App.OnStartup");
+            Log.Msg("{5310B1DA-F69E-4DD6-B9BD-728CF4F85190}", TLogLevel.llState, TLogType.ltInfo, "App.OnStartup");
             Log.AddMsgAppParams(e.Args);
             App.AppArgs = e.Args;
             DevExpress.Xpf.Core.ApplicationThemeHelper.UseLegacyDefaultTheme = true;
@@ -163,7 +163,7 @@ namespace WeltaTix
             initOk = init();
             if ( !initOk )
             {
-              Log.Msg("{A091F2A1-A441-489D-AFA6-439C80BD2369}", TLogLevel.logStatus, TLogType.Normal, "Shutdown");
+              Log.Msg("{A091F2A1-A441-489D-AFA6-439C80BD2369}", TLogLevel.llState, TLogType.ltInfo, "Shutdown");
               // Shutdown still raises OnExit. OnExit dereferences App.auditApp, which init() has
               // already assigned by then.
               this.Shutdown();
@@ -184,27 +184,27 @@ namespace WeltaTix
         private void LoggSystemInfo()
         {
             System.OperatingSystem osInfo = Environment.OSVersion;
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Operating System Details");
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "OS Version: " + osInfo.Version.ToString());
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "OS Platoform: " + osInfo.Platform);
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "OS SP: " + osInfo.ServicePack.ToString());
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "OS Version String: " + osInfo.VersionString.ToString());
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Operating System Details");
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "OS Version: " + osInfo.Version.ToString());
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "OS Platoform: " + osInfo.Platform);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "OS SP: " + osInfo.ServicePack.ToString());
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "OS Version String: " + osInfo.VersionString.ToString());
 
             Version version = osInfo.Version;
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Major version: " + version.Major);
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Major Revision: " + version.MajorRevision);
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Minor version: " + version.Minor);
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Minor Revision: " + version.MinorRevision);
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Build: " + version.Build);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Major version: " + version.Major);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Major Revision: " + version.MajorRevision);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Minor version: " + version.Minor);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Minor Revision: " + version.MinorRevision);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Build: " + version.Build);
 
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "OS = " + GetOs());
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "______________________");
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "OS = " + GetOs());
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "______________________");
             string exePath = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Exe path = " + exePath);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Exe path = " + exePath);
             exePath = Directory.GetCurrentDirectory();
-            Log.Msg("", TLogLevel.logStatus, TLogType.Normal, "Start path = " + exePath);
+            Log.Msg("", TLogLevel.llState, TLogType.ltInfo, "Start path = " + exePath);
             
-            Log.Msg("{2669DC10-2462-4FB9-8F31-62C6A0C135E6}", TLogLevel.logStatus, TLogType.Normal, "______________________");
+            Log.Msg("{2669DC10-2462-4FB9-8F31-62C6A0C135E6}", TLogLevel.llState, TLogType.ltInfo, "______________________");
         }
 
         /// <summary>
@@ -337,8 +337,8 @@ namespace WeltaTix
         {
             // Setting Handled keeps the dispatcher from ending the process. The user sees the
             // error message and the app continues.
-            Log.Msg("{42553856-C094-43E2-894D-4EF6CF29AD3B}", TLogLevel.logStatus, TLogType.Normal, "Application_DispatcherUnhandledException");
-            Log.Msg("{84BB8716-EB3F-41D5-94F0-3C17F484CF91}", TLogLevel.logStatus, TLogType.Normal, "STACK:" + e.Exception.StackTrace);
+            Log.Msg("{42553856-C094-43E2-894D-4EF6CF29AD3B}", TLogLevel.llState, TLogType.ltInfo, "Application_DispatcherUnhandledException");
+            Log.Msg("{84BB8716-EB3F-41D5-94F0-3C17F484CF91}", TLogLevel.llState, TLogType.ltInfo, "STACK:" + e.Exception.StackTrace);
             UnhandledException(e.Exception);
             e.Handled = true;
         }
@@ -352,11 +352,11 @@ namespace WeltaTix
             try
             {
                 App.auditApp.AppStatusSet = App.auditApp.AppStatusSet | (TAppStatusSet.UnHandledException);
-                Log.Msg("{42541565-E56C-4F7A-9621-5CA966FC0DDC}", TLogLevel.logStatus, TLogType.Normal, "CurrentDomain_UnhandledException");
+                Log.Msg("{42541565-E56C-4F7A-9621-5CA966FC0DDC}", TLogLevel.llState, TLogType.ltInfo, "CurrentDomain_UnhandledException");
                 var exceptionObject = e.ExceptionObject as Exception;
                 // ExceptionObject may be something other than an Exception, in which case the
                 // as-cast gives null.
-                Log.Msg("{E8A892D1-975B-4CFA-B75D-5926C7DDD4B7}", TLogLevel.logStatus, TLogType.Normal, "STACK:" + exceptionObject.StackTrace);
+                Log.Msg("{E8A892D1-975B-4CFA-B75D-5926C7DDD4B7}", TLogLevel.llState, TLogType.ltInfo, "STACK:" + exceptionObject.StackTrace);
                 UnhandledException(exceptionObject);
             }
             finally
@@ -378,13 +378,13 @@ namespace WeltaTix
             var assemblies = domain.GetAssemblies();
             foreach (Assembly assembly in assemblies)
             {
-                Log.Msg("{1B1552DF-FDB9-470D-9EEB-8767D8013FF7}", TLogLevel.logStatus, TLogType.Normal, "LOADED ASSEMBLIES:" + assembly.FullName);
+                Log.Msg("{1B1552DF-FDB9-470D-9EEB-8767D8013FF7}", TLogLevel.llState, TLogType.ltInfo, "LOADED ASSEMBLIES:" + assembly.FullName);
             }
         }
 
         private static void LogAssemblyLoadEventHandler(object sender, AssemblyLoadEventArgs args)
         {
-            Log.Msg("{5C8E5790-5596-46B4-9123-CBB414953C39}", TLogLevel.logStatus, TLogType.Normal,
+            Log.Msg("{5C8E5790-5596-46B4-9123-CBB414953C39}", TLogLevel.llState, TLogType.ltInfo,
                            "ASSEMBLY LOADED: " + args.LoadedAssembly.FullName);
         }
 
@@ -394,7 +394,7 @@ namespace WeltaTix
         /// </summary>
         private static Assembly LogResolveEventHandler(object sender, ResolveEventArgs args)
         {
-            Log.Msg("{D1CDC9B6-5430-41EA-B5D1-BB7FB55A638D}", TLogLevel.logStatus, TLogType.Normal,
+            Log.Msg("{D1CDC9B6-5430-41EA-B5D1-BB7FB55A638D}", TLogLevel.llState, TLogType.ltInfo,
                            "FAILED LOADING ASSEMBLY: " + args.Name);
             return null;
         }

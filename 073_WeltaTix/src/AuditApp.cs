@@ -117,7 +117,7 @@ namespace WeltaTix
 		public override MainFormInterface.IMainForm InitMainForm()
 		{
 			{
-				Log.Msg("{8E6739E7-BDFE-4CDB-9FDD-2E0724A4D1E2}", TLogLevel.ll0, TLogType.INFO,
+				Log.Msg("{8E6739E7-BDFE-4CDB-9FDD-2E0724A4D1E2}", TLogLevel.llNormal, TLogType.ltInfo,
 					"=> AuditApp.InitMainForm");
 				InitCommands();
 				InitWpfViewFactory();
@@ -152,7 +152,7 @@ namespace WeltaTix
 				// The replaced procedure is kept so WndProc can pass every message on.
 				oldWndProc = SetWindowLong(hMainWnd, GWL_WNDPROC, wndProc);
 
-				Log.Msg("{E68E7600-3542-4344-BEE9-B4517E788248}", TLogLevel.ll0, TLogType.INFO,
+				Log.Msg("{E68E7600-3542-4344-BEE9-B4517E788248}", TLogLevel.llNormal, TLogType.ltInfo,
 					"AuditApp.InitMainForm =>");
 
 				return vm;
@@ -326,7 +326,7 @@ namespace WeltaTix
 			if (command is BaseCommand)
 				EnqueueCommand(command as BaseCommand, null);
 			else
-				Log.Msg("{9A73922F-1397-4E41-B1E7-249AE99D166E}", TLogLevel.ll0, TLogType.ERROR,
+				Log.Msg("{9A73922F-1397-4E41-B1E7-249AE99D166E}", TLogLevel.llNormal, TLogType.ltError,
 					string.Format("EnqueueCommand: Can not find command '{0}'",
 						name));
 		}
@@ -337,7 +337,7 @@ namespace WeltaTix
 			if (command is BaseCommand)
 				EnqueueCommand(command as BaseCommand, param);
 			else
-				Log.Msg("{C6C322EF-819C-454A-90F9-4E729434194E}", TLogLevel.ll0, TLogType.ERROR,
+				Log.Msg("{C6C322EF-819C-454A-90F9-4E729434194E}", TLogLevel.llNormal, TLogType.ltError,
 					string.Format("EnqueueCommand: Can not find command '{0}'",
 						name));
 		}
@@ -408,7 +408,7 @@ namespace WeltaTix
 
 			string LANG = "Sweden";
 
-			Log.Msg("{A93C9C44-AD6F-4C75-B3DA-DCCDC49290AB}", TLogLevel.ll0, TLogType.INFO, "C# : LANG=" + LANG);
+			Log.Msg("{A93C9C44-AD6F-4C75-B3DA-DCCDC49290AB}", TLogLevel.llNormal, TLogType.ltInfo, "C# : LANG=" + LANG);
 
 			// This is the UI culture of the current thread, which can differ from CurrentCulture.
 			// Only the short date pattern of its date format is logged.
@@ -425,7 +425,7 @@ namespace WeltaTix
 					ritatCultureInfo.ThreeLetterWindowsLanguageName,
 					ritatCultureInfo.TwoLetterISOLanguageName,
 					ritatCultureInfo.UseUserOverride);
-			Log.Msg("{E0AAD943-6279-4677-8BE6-F05BE2131CA4}", TLogLevel.ll0, TLogType.INFO, information);
+			Log.Msg("{E0AAD943-6279-4677-8BE6-F05BE2131CA4}", TLogLevel.llNormal, TLogType.ltInfo, information);
 		}
 
 		/// <summary>

@@ -6,7 +6,6 @@ using System.Collections;
 using LogNetUnit
     ;
 using CYVEVIALogUnit;
-using CYVEVIAUtilityFunctionsUnit;
 using System.IO;
 using System.Xml;
 using System.Windows;
@@ -140,12 +139,12 @@ namespace WeltaTix.Classes
                 {
                     // While buffering, the active flag is not checked here; it applies only when
                     // the buffer is flushed.
-                    if (fullLog || logLevel != TLogLevel.llTrace)
+                    if (fullLog || logLevel != TLogLevel.llFull)
                         buffer.Add(new LogMsgItem(msgStr));
                 }
                 else
                 {
-                    if (active && (fullLog || logLevel != TLogLevel.llTrace))
+                    if (active && (fullLog || logLevel != TLogLevel.llFull))
                     {
                         FlushLog(msgStr);
                     }
@@ -153,7 +152,7 @@ namespace WeltaTix.Classes
             }
             // A critical error writes its own snapshot file in every mode, even when the log is
             // inactive.
-            if (logLevel == TLogLevel.llCriticalError)
+            if (logLevel == TLogLevel.llCritical)
                 GenerateCriticalErrorFile(id, msgStr);
         }
 
@@ -282,7 +281,7 @@ namespace WeltaTix.Classes
             if (useBuffer)
                 buffer.Add(new LogMsgItem(id, text));
             else
-                LogMsg("{34B1A6B1-F0B2-4293-AC70-278378B42012}", TLogLevel.llTrace, TLogType.Error, "PushMsg [" + id + "]: " + text);
+                LogMsg("{34B1A6B1-F0B2-4293-AC70-278378B42012}", TLogLevel.llFull, TLogType.ltError, "PushMsg [" + id + "]: " + text);
             return id;
         }
 
@@ -313,11 +312,11 @@ namespace WeltaTix.Classes
                 }
                 else
                 {
-                    LogMsg("{6F3F09F8-369F-4FCC-AF91-FEDEB824D6D7}", TLogLevel.llTrace, TLogType.Error, "PopMsg can not find [" + idReturnedFromPush + "]");
+                    LogMsg("{6F3F09F8-369F-4FCC-AF91-FEDEB824D6D7}", TLogLevel.llFull, TLogType.ltError, "PopMsg can not find [" + idReturnedFromPush + "]");
                 }
             }
             else
-                LogMsg("{36AD572C-84B8-44AB-9E36-DEBB69A34D92}", TLogLevel.llTrace, TLogType.Error, "PopMsg [" + idReturnedFromPush + "]");
+                LogMsg("{36AD572C-84B8-44AB-9E36-DEBB69A34D92}", TLogLevel.llFull, TLogType.ltError, "PopMsg [" + idReturnedFromPush + "]");
         }
 
         /// <summary>
@@ -327,11 +326,11 @@ namespace WeltaTix.Classes
         {
             switch (logType)
             {
-                case TLogType.None: return "None";
-                case TLogType.Error: return "Error";
-                case TLogType.Info: return "Info";
-                case TLogType.Exception: return "Exception";
-                case TLogType.Execute: return "Execute";
+                case TLogType.ltNone: return "None";
+                case TLogType.ltError: return "Error";
+                case TLogType.ltInfo: return "Info";
+                case TLogType.ltException: return "Exception";
+                case TLogType.ltExecuted: return "Execute";
                 default: return "";
             }
         }
@@ -407,15 +406,15 @@ namespace WeltaTix.Classes
 
         public static void AddMsgAppParams(String[] args)
         {
-            Msg("{1D97D1DA-69F0-4E10-8B42-2ABA4A3BC74D}", TLogLevel.llCritical, TLogType.Info, "WeltaTix <Parametsers>");
+            Msg("{1D97D1DA-69F0-4E10-8B42-2ABA4A3BC74D}", TLogLevel.llCritical, TLogType.ltInfo, "WeltaTix <Parametsers>");
             for (int i = 0; i < args.Length; i++)
             {
                 if (IsClientPassword(args, i))
-                    Msg("{1738B1DA-4936-4938-A3E2-15FC2A5656AF}", TLogLevel.llCritical, TLogType.Info, "P" + i + "= ****");
+                    Msg("{1738B1DA-4936-4938-A3E2-15FC2A5656AF}", TLogLevel.llCritical, TLogType.ltInfo, "P" + i + "= ****");
                 else
-                    Msg("{EE464781-3F25-415F-99E3-FCEE1F7FA9B8}", TLogLevel.llCritical, TLogType.Info, "P" + i + "=" + args[i]);
+                    Msg("{EE464781-3F25-415F-99E3-FCEE1F7FA9B8}", TLogLevel.llCritical, TLogType.ltInfo, "P" + i + "=" + args[i]);
             }
-            Msg("{AFE2ABCE-47B0-4A08-86A1-83F070ED33D3}", TLogLevel.llCritical, TLogType.Info, "______________________");
+            Msg("{AFE2ABCE-47B0-4A08-86A1-83F070ED33D3}", TLogLevel.llCritical, TLogType.ltInfo, "______________________");
         }
 
         public static void FlushBuffer()
@@ -442,7 +441,7 @@ namespace WeltaTix.Classes
 
         public void CyveviaLogMsg(string msg)
         {
-            LogMsg("", TLogLevel.llCritical, TLogType.None, msg);
+            LogMsg("", TLogLevel.llCritical, TLogType.ltNone, msg);
         }
 
         #endregion
@@ -533,7 +532,7 @@ namespace WeltaTix.Classes
             // The whole file is rewritten on every Add.
             Save();
 
-            Log.Msg("{0ED2619A-4CBF-43CF-B83B-3CC7E128FF73}", TLogLevel.llCritical, TLogType.None, String.Format("Function counter for {0} = {1}", id, counter));
+            Log.Msg("{0ED2619A-4CBF-43CF-B83B-3CC7E128FF73}", TLogLevel.llCritical, TLogType.ltNone, String.Format("Function counter for {0} = {1}", id, counter));
         }
 
         private static void SendToWebServive(String id)

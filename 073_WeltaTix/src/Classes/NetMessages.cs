@@ -137,7 +137,7 @@ namespace WeltaTix.Classes
             string caption = $"{Resources.NetMessages_QuestionCaption} {errorCode}";
 
             // Log message
-            Log.Msg("{265E7F0D-2113-49DF-8A90-474E08ADD591}", TLogLevel.lgDebug, TLogType.Information,
+            Log.Msg("{265E7F0D-2113-49DF-8A90-474E08ADD591}", TLogLevel.llFull, TLogType.ltInfo,
                 string.Format("AskMsg {0} : msg='{1}' : action='{2}'", caption, msg, action));
 
             // Add action
@@ -188,7 +188,7 @@ namespace WeltaTix.Classes
                 string caption = $"{ErrMsgKindToCaption(kind)} {errorCode}";
 
                 // Log message
-                Log.Msg("{9FE4A571-4F07-4986-A959-B928847C5F5B}", TLogLevel.lgDebug, TLogType.Information,
+                Log.Msg("{9FE4A571-4F07-4986-A959-B928847C5F5B}", TLogLevel.llFull, TLogType.ltInfo,
                     string.Format("ErrMsg {0} : msg='{1}' : action='{2}'", caption, msg, action));
 
                 // The message box always gets a single OK button; only the icon and caption depend

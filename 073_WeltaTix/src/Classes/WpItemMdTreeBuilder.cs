@@ -35,11 +35,11 @@ namespace WeltaTix.Classes {
     /// duplicates nodes. Clears the pending flag set by DataUpdated.
     /// </summary>
     public void UpdateAll() {
-      Log.Msg("{56E5AAE9-C02D-4C33-8C2B-163D79979952}", TLogLevel.Log_INFO, TLogType.Log_APPLICATION, "=> WpItemMdTreeBuilder.UpdateAll");
+      Log.Msg("{56E5AAE9-C02D-4C33-8C2B-163D79979952}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpItemMdTreeBuilder.UpdateAll");
       RemoveAll(auditStorageUnit.GetTreeModel(false));
       BuildAllWpItemMds();
       buildNeeded = false;
-      Log.Msg("{730D2919-4D03-4235-B2BF-10FA251589B8}", TLogLevel.Log_INFO, TLogType.Log_APPLICATION, "WpItemMdTreeBuilder.UpdateAll =>");
+      Log.Msg("{730D2919-4D03-4235-B2BF-10FA251589B8}", TLogLevel.llNormal, TLogType.ltInfo, "WpItemMdTreeBuilder.UpdateAll =>");
     }
 
     /// <summary>

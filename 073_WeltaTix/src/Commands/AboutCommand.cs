@@ -14,12 +14,12 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{FE19039A-AAE5-4DE6-8433-9B150F8FFE0A}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> AboutCommand");
+      Log.Msg("{FE19039A-AAE5-4DE6-8433-9B150F8FFE0A}", TLogLevel.llNormal, TLogType.ltInfo, "=> AboutCommand");
       LogFunctionCount.Add("{A1455472-E496-46CD-A136-CC324DEFBE40}");
 
       App.auditApp.About();
 
-      Log.Msg("{13253AD7-66F2-46E3-99E5-602A5A4D818E}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "AboutCommand =>");
+      Log.Msg("{13253AD7-66F2-46E3-99E5-602A5A4D818E}", TLogLevel.llNormal, TLogType.ltInfo, "AboutCommand =>");
     }
   }
 }

@@ -28,7 +28,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{F8865CC2-8672-40EE-B5AB-BF6A970648C7}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> AuditStepViewCommand");
+      Log.Msg("{F8865CC2-8672-40EE-B5AB-BF6A970648C7}", TLogLevel.llNormal, TLogType.ltInfo, "=> AuditStepViewCommand");
       LogFunctionCount.Add("{E4376AAE-C6EA-4408-BB9A-40EBE69F31DB}");
 
       string currentPost;
@@ -41,7 +41,7 @@ namespace WeltaTix.Commands {
       // post.
       post = "";
 
-      Log.Msg("{61871B8B-AB49-4433-9408-990D4E6CE601}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "AuditStepViewCommand =>");
+      Log.Msg("{61871B8B-AB49-4433-9408-990D4E6CE601}", TLogLevel.llNormal, TLogType.ltInfo, "AuditStepViewCommand =>");
     }
 
     public void Enqueue(string Post) {

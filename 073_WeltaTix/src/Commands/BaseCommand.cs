@@ -191,11 +191,11 @@ namespace WeltaTix.Commands
             {
                 var command = new StartUrlCommand("");
                 command.Execute(r);
-                Log.Msg(r, TLogLevel.lmHigh, TLogType.lmDebug, "ShowVersionUrl OK: " + url);
+                Log.Msg(r, TLogLevel.llCritical, TLogType.ltInfo, "ShowVersionUrl OK: " + url);
             }
             catch
             {
-                Log.Msg(r, TLogLevel.lmHigh, TLogType.lmDebug, "ShowVersionUrl CATCH: " + url);
+                Log.Msg(r, TLogLevel.llCritical, TLogType.ltInfo, "ShowVersionUrl CATCH: " + url);
             }
         }
     }

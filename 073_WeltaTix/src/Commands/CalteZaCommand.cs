@@ -24,11 +24,11 @@ namespace WeltaTix.Commands
     {
       // These messages have no unique identifier, unlike the other commands, so they cannot be
       // told apart by identifier.
-      Log.Msg("", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> CalteZaCommand");
+      Log.Msg("", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> CalteZaCommand");
 
       TISLLight.Run();
 
-      Log.Msg("", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "CalteZaCommand =>");
+      Log.Msg("", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "CalteZaCommand =>");
 
     }
   }

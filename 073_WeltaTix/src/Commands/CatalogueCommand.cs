@@ -14,7 +14,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{48C1539A-BFA3-46CE-9368-167DC9293764}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> CatalogueCommand");
+      Log.Msg("{48C1539A-BFA3-46CE-9368-167DC9293764}", TLogLevel.llNormal, TLogType.ltInfo, "=> CatalogueCommand");
       LogFunctionCount.Add("{23F0BB3C-C748-46B3-9E67-50857C01D378}");
 
       string path = "";
@@ -25,7 +25,7 @@ namespace WeltaTix.Commands {
       if (FileListFormUnit.TFileListForm.ExecuteDlg(out path, out fileName)) App.auditApp.ReadAll(fileName, path, "");
       else App.auditApp.MainForm.ShowStartPage = (App.auditApp.ActiveStorageUnit == null);
 
-      Log.Msg("{B7704BC0-7C93-4A40-BF47-DABBD1B3AE71}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "CatalogueCommand =>");
+      Log.Msg("{B7704BC0-7C93-4A40-BF47-DABBD1B3AE71}", TLogLevel.llNormal, TLogType.ltInfo, "CatalogueCommand =>");
     }
   }
 }

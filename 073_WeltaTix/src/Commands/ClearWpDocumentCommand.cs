@@ -28,7 +28,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{0FA7F465-7EBA-4BB3-B1E3-2A84AAC1396A}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> ClearWpDocumentCommand");
+      Log.Msg("{0FA7F465-7EBA-4BB3-B1E3-2A84AAC1396A}", TLogLevel.llNormal, TLogType.ltInfo, "=> ClearWpDocumentCommand");
       LogFunctionCount.Add("{3A0D09E3-9280-44D9-8745-9DAED094E836}");
 
       if (TMEPMessages.AskMsg(1244, "Är du säker på att du vill nollställa dokumentet?", TAskMsgBtn.mbYesNo) == TAskMsgResult.mrYes) {
@@ -37,7 +37,7 @@ namespace WeltaTix.Commands {
         }
       }
 
-      Log.Msg("{989A125F-D841-46BC-BE29-71741C6501A4}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "ClearWpDocumentCommand =>");
+      Log.Msg("{989A125F-D841-46BC-BE29-71741C6501A4}", TLogLevel.llNormal, TLogType.ltInfo, "ClearWpDocumentCommand =>");
     }
 
     public override bool CanExecute(object parameter) {

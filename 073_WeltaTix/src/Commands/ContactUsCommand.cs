@@ -15,12 +15,12 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{DEDA4749-2A9F-4D64-B14F-3562EED38BBB}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> ContactUsCommand");
+      Log.Msg("{DEDA4749-2A9F-4D64-B14F-3562EED38BBB}", TLogLevel.llNormal, TLogType.ltInfo, "=> ContactUsCommand");
       LogFunctionCount.Add("{CFDDCEFD-4C73-40A3-87DD-5F955FEEEAFC}");
 
       THelpSystem.ShowHelp("Contact_page");
 
-      Log.Msg("{6E6F17D8-A541-41D8-AADD-F95CFBF45AE8}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "ContactUsCommand =>");
+      Log.Msg("{6E6F17D8-A541-41D8-AADD-F95CFBF45AE8}", TLogLevel.llNormal, TLogType.ltInfo, "ContactUsCommand =>");
     }
   }
 }

@@ -35,7 +35,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{D17A25DA-81A8-4178-827B-C4C06D886380}", TLogLevel.Detail, TLogType.Both, "=> CopyCommand");
+            Log.Msg("{D17A25DA-81A8-4178-827B-C4C06D886380}", TLogLevel.llFull, TLogType.ltInfo, "=> CopyCommand");
             LogFunctionCount.Add("{A0AB30CF-8C70-4989-A80E-03253DC47F8D}");
             // WPF elements take the routed Copy command, but a VCL host is excluded because its
             // content is VCL, not WPF.
@@ -77,7 +77,7 @@ namespace WeltaTix.Commands
                 // found.
                 ApplicationCommands.Copy.Execute(null, Application.Current.MainWindow);
             }
-            Log.Msg("{33B945C8-6631-4425-B3F3-2215B7A456A8}", TLogLevel.Detail, TLogType.Both, "CopyCommand =>");
+            Log.Msg("{33B945C8-6631-4425-B3F3-2215B7A456A8}", TLogLevel.llFull, TLogType.ltInfo, "CopyCommand =>");
         }
 
         public override bool CanExecute(object parameter)

@@ -28,7 +28,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{94E7E3B7-78EA-461A-9568-E8D452B3C654}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> CutCommand");
+      Log.Msg("{94E7E3B7-78EA-461A-9568-E8D452B3C654}", TLogLevel.llNormal, TLogType.ltInfo, "=> CutCommand");
       LogFunctionCount.Add("{49395072-060D-4CA5-A39D-7DBEAB137E4B}");
 
       UIElement focusedElement = Keyboard.FocusedElement as UIElement;
@@ -57,7 +57,7 @@ namespace WeltaTix.Commands {
         }
       }
 
-      Log.Msg("{EEEE16F0-1F4F-4929-A40F-1993A8A96706}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "CutCommand =>");
+      Log.Msg("{EEEE16F0-1F4F-4929-A40F-1993A8A96706}", TLogLevel.llNormal, TLogType.ltInfo, "CutCommand =>");
     }
 
     /// <summary>

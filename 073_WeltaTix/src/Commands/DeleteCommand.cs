@@ -28,7 +28,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{C0D4E3DF-1167-4B3D-9E2F-75C9965BAB74}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> DeleteCommand");
+      Log.Msg("{C0D4E3DF-1167-4B3D-9E2F-75C9965BAB74}", TLogLevel.llNormal, TLogType.ltInfo, "=> DeleteCommand");
       LogFunctionCount.Add("{5A02168F-A831-4A23-8CC3-9ED9536EF0E6}");
 
       UIElement focusedElement = Keyboard.FocusedElement as UIElement;
@@ -56,7 +56,7 @@ namespace WeltaTix.Commands {
         }
       }
 
-      Log.Msg("{7B7DE3D9-EBA4-42D2-A3EE-A0D07DA5E419}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "DeleteCommand =>");
+      Log.Msg("{7B7DE3D9-EBA4-42D2-A3EE-A0D07DA5E419}", TLogLevel.llNormal, TLogType.ltInfo, "DeleteCommand =>");
     }
 
     /// <summary>

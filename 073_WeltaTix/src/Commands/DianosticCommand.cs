@@ -111,9 +111,9 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("", TLogLevel.logDebug, TLogType.General, "=> DianosticCommand");
+            Log.Msg("", TLogLevel.llFull, TLogType.ltInfo, "=> DianosticCommand");
             
-            Log.Msg("", TLogLevel.logDebug, TLogType.General, "DianosticCommand =>");
+            Log.Msg("", TLogLevel.llFull, TLogType.ltInfo, "DianosticCommand =>");
         }
 
         public override bool CanExecute(object parameter)

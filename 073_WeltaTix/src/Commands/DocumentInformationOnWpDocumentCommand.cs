@@ -20,14 +20,14 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{EFB2FE95-0368-4AFB-BBF3-3648B45AAA59}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> DocumentInformationOnWpDocumentCommand");
+      Log.Msg("{EFB2FE95-0368-4AFB-BBF3-3648B45AAA59}", TLogLevel.llNormal, TLogType.ltInfo, "=> DocumentInformationOnWpDocumentCommand");
       LogFunctionCount.Add("{EFDDC09C-4380-435C-BB9F-6CA95F74D15C}");
 
       if (WpCommandHelper.WpViewIsActive(ActiveView())) {
         (ActiveView() as WpUserControl).WpCommands.ShowDocumentInfo();
       }
 
-      Log.Msg("{9E30FD84-7286-432B-A8B5-4D6CF22D9476}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "DocumentInformationOnWpDocumentCommand =>");
+      Log.Msg("{9E30FD84-7286-432B-A8B5-4D6CF22D9476}", TLogLevel.llNormal, TLogType.ltInfo, "DocumentInformationOnWpDocumentCommand =>");
     }
 
     public override bool CanExecute(object parameter) {

@@ -35,13 +35,13 @@ namespace WeltaTix.Commands
 
     public override void Execute(object parameter)
     {
-      Log.Msg("{8F77DA1E-7E43-40F2-B6A0-E631983F8714}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "=> EMailCommand");
+      Log.Msg("{8F77DA1E-7E43-40F2-B6A0-E631983F8714}", TLogLevel.llFull, TLogType.ltInfo, "=> EMailCommand");
       LogFunctionCount.Add("{92A2EE1C-0768-4662-B7F9-EC49C02A3BE8}");
       // A parameter that is not a string is ignored and no mail is sent.
       string address = parameter as string;
       if (address != null)
         SendMail(address);
-      Log.Msg("{E3D2B454-385A-4B40-A824-73C5AAE5363B}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "EMailCommand =>");
+      Log.Msg("{E3D2B454-385A-4B40-A824-73C5AAE5363B}", TLogLevel.llFull, TLogType.ltInfo, "EMailCommand =>");
     }
   }
 }

@@ -12,7 +12,7 @@ namespace WeltaTix.Commands {
   /// </summary>
   internal class ExecuteItemMdCommand : BaseCommand {
     public override void Execute(object parameter) {
-      Log.Msg("{270ABB48-4F61-41D3-BB83-2B0589BE1078}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> ExecuteItemMdCommand");
+      Log.Msg("{270ABB48-4F61-41D3-BB83-2B0589BE1078}", TLogLevel.llNormal, TLogType.ltInfo, "=> ExecuteItemMdCommand");
       LogFunctionCount.Add("{EB272BC8-9F12-46E9-99B8-623ECA148EBC}");
 
       if (parameter != null) {
@@ -23,7 +23,7 @@ namespace WeltaTix.Commands {
         }
       }
 
-      Log.Msg("{A146E806-BA1A-43F2-93B7-23AA6B98AB2F}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "ExecuteItemMdCommand =>");
+      Log.Msg("{A146E806-BA1A-43F2-93B7-23AA6B98AB2F}", TLogLevel.llNormal, TLogType.ltInfo, "ExecuteItemMdCommand =>");
     }
   }
 }

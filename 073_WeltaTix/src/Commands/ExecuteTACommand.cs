@@ -24,7 +24,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{018FF9E7-3547-488A-B279-7C446EA886B6}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> ExecuteTACommand");
+      Log.Msg("{018FF9E7-3547-488A-B279-7C446EA886B6}", TLogLevel.llNormal, TLogType.ltInfo, "=> ExecuteTACommand");
       LogFunctionCount.Add("{1479151B-8CB1-4FC4-8261-14DD1212EB4C}");
 
       TAuditStorageUnit auditStorageUnit = App.auditApp.ActiveStorageUnit;
@@ -34,7 +34,7 @@ namespace WeltaTix.Commands {
         TRunTA.Execute(auditStorageUnit);
       }
 
-      Log.Msg("{E16740DE-A5AA-4381-9456-ED2C751E359A}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "ExecuteTACommand =>");
+      Log.Msg("{E16740DE-A5AA-4381-9456-ED2C751E359A}", TLogLevel.llNormal, TLogType.ltInfo, "ExecuteTACommand =>");
     }
 
     public override bool CanExecute(object parameter) {

@@ -23,11 +23,11 @@ namespace WeltaTix.Commands
     
     public override void Execute(object parameter)
     {
-      Log.Msg("{52203EEC-2A57-408E-B372-457686917244}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "=> ExploreFirstFixedDiskCommand");
+      Log.Msg("{52203EEC-2A57-408E-B372-457686917244}", TLogLevel.llFull, TLogType.ltInfo, "=> ExploreFirstFixedDiskCommand");
       LogFunctionCount.Add("{346161D0-EF19-479D-84E4-9E0A8B828700}");
       string pathName = fixedDisk;     
       TExecuteExternal.ExploreFolder(pathName, false, false);      
-      Log.Msg("{FDF42BFB-7B15-4C00-95F0-3E6A6587A9D9}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "ExploreFirstFixedDiskCommand =>");
+      Log.Msg("{FDF42BFB-7B15-4C00-95F0-3E6A6587A9D9}", TLogLevel.llFull, TLogType.ltInfo, "ExploreFirstFixedDiskCommand =>");
     }
 
     /// <summary>

@@ -25,7 +25,7 @@ namespace WeltaTix.Commands {
     }
 
     public override void Execute(object parameter) {
-      Log.Msg("{DB835A41-2A4C-4E35-81DA-8C4CC18D224C}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "=> ExplorerCommand");
+      Log.Msg("{DB835A41-2A4C-4E35-81DA-8C4CC18D224C}", TLogLevel.llNormal, TLogType.ltInfo, "=> ExplorerCommand");
       LogFunctionCount.Add("{6F6B8CD4-18AF-41D9-84C6-B1C341BAB6D5}");
 
       // The callback is asked each time, so a path that changes in the options is picked up. The
@@ -36,7 +36,7 @@ namespace WeltaTix.Commands {
       }
       else TExecuteExternal.ExploreFolder(_folderPath, false, false);
 
-      Log.Msg("{D9A94A8B-319C-4028-929B-A0231558F35E}", TLogLevel.Log_INFO, TLogType.Log_ALWAYS, "ExplorerCommand =>");
+      Log.Msg("{D9A94A8B-319C-4028-929B-A0231558F35E}", TLogLevel.llNormal, TLogType.ltInfo, "ExplorerCommand =>");
     }
   }
 }

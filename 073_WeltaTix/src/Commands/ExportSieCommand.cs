@@ -14,7 +14,7 @@ namespace WeltaTix.Commands
         }
         public override void Execute(object parameter)
         {
-            Log.Msg("{5264D57C-CAC7-42C1-B028-6262F7A6A5EB}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> ExportSieCommand");
+            Log.Msg("{5264D57C-CAC7-42C1-B028-6262F7A6A5EB}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> ExportSieCommand");
             LogFunctionCount.Add("{550EDEFF-824D-48E3-8E8D-B3257FC483D8}");
 
             // Commits any pending field edit first so the export sees the value still being typed.
@@ -25,7 +25,7 @@ namespace WeltaTix.Commands
             if (auditStorageUnit != null)
                 SieExportUnit.TSieExport.Export(auditStorageUnit);
 
-            Log.Msg("{F9607399-BFC2-45DA-AEBE-2C3485920C39}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1,"ExportSieCommand =>");
+            Log.Msg("{F9607399-BFC2-45DA-AEBE-2C3485920C39}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo,"ExportSieCommand =>");
         }
 
         public override bool CanExecute(object parameter)

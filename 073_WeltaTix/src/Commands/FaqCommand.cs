@@ -26,8 +26,8 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("", TLogLevel.logDebug, TLogType.General, "=> FaqCommand");
-            Log.Msg("", TLogLevel.logDebug, TLogType.General, "FaqCommand =>");
+            Log.Msg("", TLogLevel.llFull, TLogType.ltInfo, "=> FaqCommand");
+            Log.Msg("", TLogLevel.llFull, TLogType.ltInfo, "FaqCommand =>");
         }
         #endregion
 

@@ -28,7 +28,7 @@ namespace WeltaTix.Commands
         
       public override void Execute(object parameter)
       {
-          Log.Msg("{F99A7EBA-8C49-4173-B303-6963C85687FF}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "=> GeneralTermsOfUseCommand");
+          Log.Msg("{F99A7EBA-8C49-4173-B303-6963C85687FF}", TLogLevel.llFull, TLogType.ltInfo, "=> GeneralTermsOfUseCommand");
           LogFunctionCount.Add("{6B95CB88-0A93-4050-9041-9D0062282ECF}");
           // Resources are looked up for the current UI culture, falling back to parent cultures if
           // needed.
@@ -44,7 +44,7 @@ namespace WeltaTix.Commands
           // The stored file path is not used here. The resource value alone decides the target.
           StartUrlCommand command = new StartUrlCommand("");
           command.Execute(newName);
-          Log.Msg("{8E3A48E6-40E4-40AB-ABF1-6EFDFAA9B871}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "GeneralTermsOfUseCommand =>");
+          Log.Msg("{8E3A48E6-40E4-40AB-ABF1-6EFDFAA9B871}", TLogLevel.llFull, TLogType.ltInfo, "GeneralTermsOfUseCommand =>");
           
       }
 

@@ -17,7 +17,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{0F9D1AA2-4B46-4A79-BB25-CF4FD2481F06}", TLogLevel.logDebug, TLogType.General, "=> GoToImportDataFormCommand");
+            Log.Msg("{0F9D1AA2-4B46-4A79-BB25-CF4FD2481F06}", TLogLevel.llFull, TLogType.ltInfo, "=> GoToImportDataFormCommand");
 
             AuditStorageUnit.TAuditStorageUnit storageUnit = App.auditApp.ActiveStorageUnit;
             if (storageUnit != null)
@@ -33,7 +33,7 @@ namespace WeltaTix.Commands
                     App.auditApp.EnqueueCommand(@"ExecuteItemMdCommand", mvFormItemMd.GetAddress().GetAsString());
                 }
             }
-            Log.Msg("{FF15A777-A212-4EAE-9C5D-8CE928A54936}", TLogLevel.logDebug, TLogType.General, "GoToImportDataFormCommand =>");
+            Log.Msg("{FF15A777-A212-4EAE-9C5D-8CE928A54936}", TLogLevel.llFull, TLogType.ltInfo, "GoToImportDataFormCommand =>");
         }
 
         public override bool CanExecute(object parameter)

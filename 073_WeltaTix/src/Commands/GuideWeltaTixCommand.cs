@@ -22,7 +22,7 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{954C7EAD-B692-4894-AE49-87A450DB24F4}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "=> GuideWeltaTixCommand");
+      Log.Msg("{954C7EAD-B692-4894-AE49-87A450DB24F4}", TLogLevel.llFull, TLogType.ltInfo, "=> GuideWeltaTixCommand");
       LogFunctionCount.Add("{7FD24912-7512-45A0-A779-04706C7B4502}");
       string urlpathName = "http://delivery.example/programleverans/"+"Revision";      
       string filename2 = "Handledning Revision";
@@ -35,7 +35,7 @@ namespace WeltaTix.Commands
       string newName = urlpathName + "/" + shortname2 + shortname + "/" + filename2 + ".pdf";
       StartUrlCommand command2 = new StartUrlCommand("");
       command2.Execute(newName);
-      Log.Msg("{39682539-D9F7-4081-AAE7-4FB7BCCC3ADA}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "GuideWeltaTixCommand =>");
+      Log.Msg("{39682539-D9F7-4081-AAE7-4FB7BCCC3ADA}", TLogLevel.llFull, TLogType.ltInfo, "GuideWeltaTixCommand =>");
 
 
     }

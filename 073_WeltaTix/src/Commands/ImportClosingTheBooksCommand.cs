@@ -18,7 +18,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{7525D25E-F3D9-4C61-A8E9-3CA51ED324C6}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> ImportClosingTheBooksCommand");
+            Log.Msg("{7525D25E-F3D9-4C61-A8E9-3CA51ED324C6}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> ImportClosingTheBooksCommand");
             LogFunctionCount.Add("{C222CE6A-8E5F-40F0-8F1A-3C84A6827F58}");
 
             // ForceActiveStorageUnit is used instead of ActiveStorageUnit, so the unit is taken as
@@ -47,7 +47,7 @@ namespace WeltaTix.Commands
                 NavigationViewInterface.TNavigationViewServices.NavigationView.SetDefaultPage();
             }
 
-            Log.Msg("{FBDFE53A-FD31-4E39-9054-402914C0C394}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "ImportClosingTheBooksCommand =>");
+            Log.Msg("{FBDFE53A-FD31-4E39-9054-402914C0C394}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "ImportClosingTheBooksCommand =>");
         }
 
         public override bool CanExecute(object parameter)

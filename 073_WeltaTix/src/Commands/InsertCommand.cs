@@ -37,7 +37,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{C6880968-C8A1-4D97-BF7A-6DAA8B2E3533}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> InsertCommand");
+            Log.Msg("{C6880968-C8A1-4D97-BF7A-6DAA8B2E3533}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> InsertCommand");
             LogFunctionCount.Add("{1255829D-0137-42B0-A9B1-364E6FF0984D}");
 
             var focusedControl = Keyboard.FocusedElement as UIElement;
@@ -76,7 +76,7 @@ namespace WeltaTix.Commands
                 // can still find a handler.
                 EditingCommands.ToggleInsert.Execute(null, Application.Current.MainWindow);
             }
-            Log.Msg("{FF8D5708-39A5-4136-916A-3952E4503039}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "InsertCommand =>");
+            Log.Msg("{FF8D5708-39A5-4136-916A-3952E4503039}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "InsertCommand =>");
         }
 
         public override bool CanExecute(object parameter)

@@ -14,12 +14,12 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{F9196192-61C7-4C97-8DFC-CCE656FB8EE4}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> NextPageCommand");
+            Log.Msg("{F9196192-61C7-4C97-8DFC-CCE656FB8EE4}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> NextPageCommand");
             LogFunctionCount.Add("{AA31C027-3511-4D9D-8DF8-37DF7D7890D4}");
 
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.SelectTab(true, true);
 
-            Log.Msg("{1281178C-4A49-40AA-8487-23F773241CEC}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "NextPageCommand =>");
+            Log.Msg("{1281178C-4A49-40AA-8487-23F773241CEC}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "NextPageCommand =>");
         }
 
         public override bool CanExecute(object parameter)

@@ -43,12 +43,12 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{8E3072A8-2051-4797-AD80-2768EC2A8B63}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> OpenClientTemplateCommand");
+            Log.Msg("{8E3072A8-2051-4797-AD80-2768EC2A8B63}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> OpenClientTemplateCommand");
             LogFunctionCount.Add("{675B2F72-1844-459F-BAF9-A3398F359FA2}");
 
             ChooseClientTemplateAndOpen();
 
-            Log.Msg("{9DE0D9AC-6D80-471D-85E7-A5705F2D2628}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "OpenClientTemplateCommand =>");
+            Log.Msg("{9DE0D9AC-6D80-471D-85E7-A5705F2D2628}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "OpenClientTemplateCommand =>");
         }
 
         public override bool CanExecute(object parameter)

@@ -18,7 +18,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{0CBEBA18-26B9-4B6B-AC3C-3FA2FA7A083F}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> OpenMruItemCommand");
+            Log.Msg("{0CBEBA18-26B9-4B6B-AC3C-3FA2FA7A083F}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> OpenMruItemCommand");
             LogFunctionCount.Add("{59BB10A2-83A8-4382-AF3B-AA280F12FDDB}");
 
             // A null parameter does nothing; a non-MruFile parameter becomes null after the cast.
@@ -42,7 +42,7 @@ namespace WeltaTix.Commands
                 }
             }
 
-            Log.Msg("{BD1E8C73-A60D-4779-BD6E-188CA64BA2A3}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "OpenMruItemCommand =>");
+            Log.Msg("{BD1E8C73-A60D-4779-BD6E-188CA64BA2A3}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "OpenMruItemCommand =>");
         }
     }
 }

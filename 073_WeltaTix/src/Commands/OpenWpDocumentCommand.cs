@@ -15,7 +15,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{7384570C-14F5-4A55-B115-D18F12E0B7EC}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> OpenWpDocumentCommand");
+            Log.Msg("{7384570C-14F5-4A55-B115-D18F12E0B7EC}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> OpenWpDocumentCommand");
             LogFunctionCount.Add("{3487B388-E2F9-4399-80DC-B7EF22297CA7}");
 
             // Checked again here because Execute may be invoked without a prior CanExecute.
@@ -24,7 +24,7 @@ namespace WeltaTix.Commands
                 (ActiveView() as WpUserControl).WpCommands.OpenFile();
             }
 
-            Log.Msg("{74E3FFF4-FD98-436F-B5B9-7B788B2F62AE}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "OpenWpDocumentCommand =>");
+            Log.Msg("{74E3FFF4-FD98-436F-B5B9-7B788B2F62AE}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "OpenWpDocumentCommand =>");
         }
 
         public override bool CanExecute(object parameter)

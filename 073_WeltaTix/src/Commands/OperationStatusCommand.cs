@@ -16,10 +16,10 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{4FE7E1E6-0A31-477E-BBC3-42DB01BFC071}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> OperationStatusCommand");
+      Log.Msg("{4FE7E1E6-0A31-477E-BBC3-42DB01BFC071}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> OperationStatusCommand");
       LogFunctionCount.Add("{7D10A2AE-21EC-4AC1-9872-DF81E1E7A561}");
       App.auditApp.ShowStatus();
-      Log.Msg("{B71AE2AF-5CBF-4A70-A335-CCF3F0F01F88}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "OperationStatusCommand =>");
+      Log.Msg("{B71AE2AF-5CBF-4A70-A335-CCF3F0F01F88}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "OperationStatusCommand =>");
     }
 
     public override bool CanExecute(object parameter)

@@ -26,7 +26,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{64C02C2D-A034-47A6-8FA6-1C4C9C7716C5}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> PageHelpCommand");
+            Log.Msg("{64C02C2D-A034-47A6-8FA6-1C4C9C7716C5}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> PageHelpCommand");
             LogFunctionCount.Add("{5043BB5B-AB0F-4AD9-99F7-F5EFF25849C2}");
 
             if (ActiveModel() != null && ActiveView() != null)
@@ -62,7 +62,7 @@ namespace WeltaTix.Commands
                 THelpSystem.ShowHelp("Welcome");
             }
 
-            Log.Msg("{7DB1EA49-93E7-49C7-826D-A1E9434C3C97}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "PageHelpCommand =>");
+            Log.Msg("{7DB1EA49-93E7-49C7-826D-A1E9434C3C97}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "PageHelpCommand =>");
         }
     }
 }

@@ -32,7 +32,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{F58A2DC2-A67D-4F4C-8D5E-4413026749E4}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> PasteCommand");
+            Log.Msg("{F58A2DC2-A67D-4F4C-8D5E-4413026749E4}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> PasteCommand");
             LogFunctionCount.Add("{EDBAA8D6-71A4-4392-A188-D82D7E8AA775}");
 
             var focusedControl = Keyboard.FocusedElement as UIElement;
@@ -73,7 +73,7 @@ namespace WeltaTix.Commands
                 ApplicationCommands.Paste.Execute(null, Application.Current.MainWindow);
             }
 
-            Log.Msg("{5DBE91C5-3CE3-45FF-BA9B-B35740111017}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "PasteCommand =>");
+            Log.Msg("{5DBE91C5-3CE3-45FF-BA9B-B35740111017}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "PasteCommand =>");
         }
 
         /// <summary>

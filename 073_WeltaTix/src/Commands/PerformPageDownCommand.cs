@@ -14,7 +14,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{56CD3724-06ED-4C10-98B1-323C17A5CF0D}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> PerformPageDownCommand");
+            Log.Msg("{56CD3724-06ED-4C10-98B1-323C17A5CF0D}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> PerformPageDownCommand");
             LogFunctionCount.Add("{834E9DE4-A5ED-48DD-A834-B90023886813}");
 
             // The argument true selects the forward direction; a null result at the last item does
@@ -25,7 +25,7 @@ namespace WeltaTix.Commands
                 nextItemMd.Execute();
             }
 
-            Log.Msg("{D6FE328E-F095-4C89-9566-AED64C9CFDB6}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "PerformPageDownCommand =>");
+            Log.Msg("{D6FE328E-F095-4C89-9566-AED64C9CFDB6}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "PerformPageDownCommand =>");
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{488F67B8-DB37-451A-9F29-951B0D5B8857}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> PerformPageUpCommand");
+            Log.Msg("{488F67B8-DB37-451A-9F29-951B0D5B8857}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> PerformPageUpCommand");
             LogFunctionCount.Add("{ECA15CF0-DB2C-4CE9-88A9-645A0DBF012E}");
 
             // The argument false selects the backward direction; a null result at the first item
@@ -25,7 +25,7 @@ namespace WeltaTix.Commands
                 nextItemMd.Execute();
             }
 
-            Log.Msg("{15BFAF77-3740-42D8-ADCF-99EFA5066948}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "PerformPageUpCommand =>");
+            Log.Msg("{15BFAF77-3740-42D8-ADCF-99EFA5066948}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "PerformPageUpCommand =>");
         }
 
         /// <summary>

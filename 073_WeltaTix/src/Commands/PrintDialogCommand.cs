@@ -19,7 +19,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{7A00BE80-8B6A-4EAD-841F-B050DB5E9C9F}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> PrintDialogCommand");
+            Log.Msg("{7A00BE80-8B6A-4EAD-841F-B050DB5E9C9F}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> PrintDialogCommand");
             LogFunctionCount.Add("{D7B1BE41-789E-45D9-9C28-8A5B4E405A41}");
 
             // CanExecute checks only for a storage unit, so the missing-model case is handled
@@ -37,7 +37,7 @@ namespace WeltaTix.Commands
             }
 
 
-            Log.Msg("{D70AC658-6F5B-460F-9A5B-2D99A59007B2}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "PrintDialogCommand =>");
+            Log.Msg("{D70AC658-6F5B-460F-9A5B-2D99A59007B2}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "PrintDialogCommand =>");
         }
 
         /// <summary>

@@ -19,10 +19,10 @@ namespace WeltaTix.Commands
 
     public override void Execute(object parameter)
     {
-      Log.Msg("{03A949E6-1722-4BC4-83F6-E5B1A8E452EC}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "=> RegisterNewsCommand");
+      Log.Msg("{03A949E6-1722-4BC4-83F6-E5B1A8E452EC}", TLogLevel.llFull, TLogType.ltInfo, "=> RegisterNewsCommand");
       LogFunctionCount.Add("{4F18147C-C9DC-4DF0-93BA-29D5C83CCC14}");
       TNewsletterSubscription.Execute();
-      Log.Msg("{D15AA6A9-D506-4FBB-9611-1DE64AC55BD1}", TLogLevel.llMicroDetailDebug, TLogType.ltDebug, "RegisterNewsCommand =>");
+      Log.Msg("{D15AA6A9-D506-4FBB-9611-1DE64AC55BD1}", TLogLevel.llFull, TLogType.ltInfo, "RegisterNewsCommand =>");
     }
 
     public override bool CanExecute(object parameter)

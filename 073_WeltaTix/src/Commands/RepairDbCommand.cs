@@ -16,7 +16,7 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{10B62194-967C-4EED-8E3A-7E3B69B8F631}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> RepairDbCommand");
+      Log.Msg("{10B62194-967C-4EED-8E3A-7E3B69B8F631}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> RepairDbCommand");
       LogFunctionCount.Add("{3F73BF3E-27A7-4B4A-A0B3-2D7B53AA90A0}");
 
       var selResult = TMEPMessages.AskMsg(101, "Are you sure?");
@@ -46,7 +46,7 @@ namespace WeltaTix.Commands
             "Saldobalansens databas kunde inte repareras. Kontakta Exempel AB:s tekniksupport.");
         }
       }
-      Log.Msg("{1BA71D2E-9D1D-412E-8CD5-0D6326102BDE}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "RepairDbCommand =>");
+      Log.Msg("{1BA71D2E-9D1D-412E-8CD5-0D6326102BDE}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "RepairDbCommand =>");
     }
   }
 }

@@ -18,10 +18,10 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{D1008CE7-EABD-4117-B258-502A5F981A39}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> RunClientRegisterCommand");
+      Log.Msg("{D1008CE7-EABD-4117-B258-502A5F981A39}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> RunClientRegisterCommand");
       LogFunctionCount.Add("{2C9D9D27-6DD5-46CE-9C46-B11DA6F5F2AB}");
       TExecuteExternal.StartClientProgram();
-      Log.Msg("{A1F20DC5-520C-43A9-9D3B-B25F0EC34A83}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "RunClientRegisterCommand =>");
+      Log.Msg("{A1F20DC5-520C-43A9-9D3B-B25F0EC34A83}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "RunClientRegisterCommand =>");
     }
 
   }

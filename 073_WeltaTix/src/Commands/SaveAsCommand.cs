@@ -16,14 +16,14 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{4B7A4EC9-32FE-4853-B1BC-104FA37DFD83}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "=> SaveAsCommand");
+            Log.Msg("{4B7A4EC9-32FE-4853-B1BC-104FA37DFD83}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> SaveAsCommand");
             LogFunctionCount.Add("{9273D08A-B692-4A26-8A9F-FEE705F92533}");
 
             // Differs from SaveAsNewClientTemplateCommand only in the second WriteAll flag, false
             // here.
             App.auditApp.WriteAll(false, false, App.auditApp.ActiveStorageUnit, true);
 
-            Log.Msg("{3C24B1E3-D7B5-4397-A11D-01C30094F465}", LogNetUnit.TLogLevel.Minimum, LogNetUnit.TLogType.I1, "SaveAsCommand =>");
+            Log.Msg("{3C24B1E3-D7B5-4397-A11D-01C30094F465}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "SaveAsCommand =>");
         }
 
         public override bool CanExecute(object parameter)

@@ -21,10 +21,10 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{46F388FE-2490-4770-A1E4-DC52898ECDB5}", TLogLevel.Detail, TLogType.Both, "=> SaveAuditStepsAsTemplateCommand");
+            Log.Msg("{46F388FE-2490-4770-A1E4-DC52898ECDB5}", TLogLevel.llFull, TLogType.ltInfo, "=> SaveAuditStepsAsTemplateCommand");
             LogFunctionCount.Add("{A54AB104-97FE-40FE-84B2-E6B19E9DB455}");
             TAuditStepTemplate.SaveTemplate(App.auditApp.ActiveStorageUnit);
-            Log.Msg("{0317B048-F334-4C73-AE82-9A0348919BF6}", TLogLevel.Detail, TLogType.Both, "SaveAuditStepsAsTemplateCommand =>");
+            Log.Msg("{0317B048-F334-4C73-AE82-9A0348919BF6}", TLogLevel.llFull, TLogType.ltInfo, "SaveAuditStepsAsTemplateCommand =>");
         }
 
         /// <summary>

@@ -19,14 +19,14 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{4FE55D24-62F5-4CC7-B13E-352136BE372C}", TLogLevel.Detail, TLogType.Both, "=> SaveClientTemplateCommand");
+            Log.Msg("{4FE55D24-62F5-4CC7-B13E-352136BE372C}", TLogLevel.llFull, TLogType.ltInfo, "=> SaveClientTemplateCommand");
 
             LogFunctionCount.Add("{0FF21C8D-BCEF-411B-B46C-202196F5F26B}");
             // The three true flags are passed straight through to WriteAll; their meaning is
             // defined there.
             App.auditApp.WriteAll(true, true, App.auditApp.ActiveStorageUnit, true);
 
-            Log.Msg("{CB97E963-1DC7-4E59-B2AF-D3A7B1675BC7}", TLogLevel.Detail, TLogType.Both, "SaveClientTemplateCommand =>");
+            Log.Msg("{CB97E963-1DC7-4E59-B2AF-D3A7B1675BC7}", TLogLevel.llFull, TLogType.ltInfo, "SaveClientTemplateCommand =>");
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace WeltaTix.Commands
 
     public override void Execute(object parameter)
     {
-      Log.Msg("{BD4057DA-9187-4B7A-A0E8-294055600614}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> SearchFAQCommand");
+      Log.Msg("{BD4057DA-9187-4B7A-A0E8-294055600614}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> SearchFAQCommand");
       LogFunctionCount.Add("{468E866B-DC03-4C77-B193-1F02142FA1E3}");
       // A parameter that is not a string throws here. Null or empty text does nothing.
       string searchkey = (string)parameter;
@@ -52,7 +52,7 @@ namespace WeltaTix.Commands
           }
         }
       }
-      Log.Msg("{D3ABD581-145C-47D1-9052-94EC704058B0}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "SearchFAQCommand =>");
+      Log.Msg("{D3ABD581-145C-47D1-9052-94EC704058B0}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "SearchFAQCommand =>");
     }
   }
 }

@@ -55,11 +55,11 @@ namespace WeltaTix.Commands
         /// </summary>
         public override void Execute(object parameter)
         {
-            Log.Msg("{E3ADF8BE-B601-4170-94DF-36F1C90E7016}", TLogLevel.Detail, TLogType.Both, "=> SendToSupport");
+            Log.Msg("{E3ADF8BE-B601-4170-94DF-36F1C90E7016}", TLogLevel.llFull, TLogType.ltInfo, "=> SendToSupport");
             LogFunctionCount.Add("{D6E2D400-0B08-4EFB-9D1E-AF2015EF3F12}");
             var currentStorageUnit = App.auditApp.ActiveStorageUnit;
             SendToSupportDlg.Execute(App.auditApp.ActiveStorageUnit);
-            Log.Msg("{C8D06D6F-C475-4DF3-AE69-FF0CF7D7573B}", TLogLevel.Detail, TLogType.Both, "SendToSupport =>");
+            Log.Msg("{C8D06D6F-C475-4DF3-AE69-FF0CF7D7573B}", TLogLevel.llFull, TLogType.ltInfo, "SendToSupport =>");
         }
     }
 }

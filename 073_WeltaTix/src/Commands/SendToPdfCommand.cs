@@ -65,11 +65,11 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{CA8019F9-EDF8-4A3E-8F67-A4571B53F49F}", TLogLevel.Detail, TLogType.Both, "=> SendToPdfCommand");
+            Log.Msg("{CA8019F9-EDF8-4A3E-8F67-A4571B53F49F}", TLogLevel.llFull, TLogType.ltInfo, "=> SendToPdfCommand");
             LogFunctionCount.Add("{7A1CE9B1-1B2B-4721-8A20-2D70D9721055}");
             string filePath;
             ToPdfFile(out filePath);
-            Log.Msg("{184A394C-CA72-4BBE-9B79-43C9B59DC190}", TLogLevel.Detail, TLogType.Both, "SendToPdfCommand =>");
+            Log.Msg("{184A394C-CA72-4BBE-9B79-43C9B59DC190}", TLogLevel.llFull, TLogType.ltInfo, "SendToPdfCommand =>");
         }
     }
 }

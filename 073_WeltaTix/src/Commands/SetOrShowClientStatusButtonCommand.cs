@@ -21,10 +21,10 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{D8694C3F-DE34-44F1-8010-183CBA5571D9}", TLogLevel.Low, TLogType.Trace, "=> SetOrShowClientStatusButtonCommand");
+            Classes.Log.Msg("{D8694C3F-DE34-44F1-8010-183CBA5571D9}", TLogLevel.llNormal, TLogType.ltInfo, "=> SetOrShowClientStatusButtonCommand");
             Classes.LogFunctionCount.Add("{F0D4373B-4ECD-40AA-A3D0-36B39AE11E91}");
             App.auditApp.ShowStatus();
-            Classes.Log.Msg("{05217614-A87E-4798-A12D-BF48A091344C}", TLogLevel.Low, TLogType.Trace, "SetOrShowClientStatusButtonCommand =>");
+            Classes.Log.Msg("{05217614-A87E-4798-A12D-BF48A091344C}", TLogLevel.llNormal, TLogType.ltInfo, "SetOrShowClientStatusButtonCommand =>");
         }
 
         public override bool CanExecute(object parameter)

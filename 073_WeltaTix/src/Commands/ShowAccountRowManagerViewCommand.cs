@@ -24,7 +24,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{21AF832F-DB17-43F7-A00B-D33B46595B7D}", TLogLevel.Low, TLogType.Trace, "=> ShowAccountRowManagerViewCommand");
+            Classes.Log.Msg("{21AF832F-DB17-43F7-A00B-D33B46595B7D}", TLogLevel.llNormal, TLogType.ltInfo, "=> ShowAccountRowManagerViewCommand");
             Classes.LogFunctionCount.Add("{8614AD32-1AC8-4B76-AAB0-5E30BD67FBA9}");
             // No null check here: Execute relies on an active storage unit existing whenever the
             // command is invoked.
@@ -35,7 +35,7 @@ namespace WeltaTix.Commands
             // needs that model to pick the view.
             reRowManagerModel = auditStorageUnit.AuditManager.InsertReRowManagerModel();
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(reRowManagerModel, null); 
-            Classes.Log.Msg("{FAC587F3-7295-4691-B814-DB2B51ABD814}", TLogLevel.Low, TLogType.Trace, "ShowAccountRowManagerViewCommand =>"); 
+            Classes.Log.Msg("{FAC587F3-7295-4691-B814-DB2B51ABD814}", TLogLevel.llNormal, TLogType.ltInfo, "ShowAccountRowManagerViewCommand =>"); 
         }
     }
 }

@@ -29,7 +29,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{B88CAC95-314E-4C7B-BB7A-D6F9B59A4D82}", TLogLevel.Detail, TLogType.Both, "=> ShowAuditReportCommand");
+            Log.Msg("{B88CAC95-314E-4C7B-BB7A-D6F9B59A4D82}", TLogLevel.llFull, TLogType.ltInfo, "=> ShowAuditReportCommand");
             LogFunctionCount.Add("{28C51F72-85A6-4EA2-AFB9-70C4C04F05EB}");
             TAuditStorageUnit vClientDataByFileId = App.auditApp.ActiveStorageUnit;
             string lastUsedAuditReportGUID = vClientDataByFileId.CountrySpecific.GetCurrentAuditReportGuid();
@@ -76,7 +76,7 @@ namespace WeltaTix.Commands
                     TMEPMessages.ErrMsg(TErrMsgKind.ErrMsgCustom, 16924, "Revisionsberättelsen finns inte i den inlästa ordbehandlingsmallen. Uppdatera till en senare eller annan version.", "", "");
                 }
             }
-            Log.Msg("{DE42E433-CE7E-4252-AD96-755492DD1C90}", TLogLevel.Detail, TLogType.Both, "ShowAuditReportCommand =>");
+            Log.Msg("{DE42E433-CE7E-4252-AD96-755492DD1C90}", TLogLevel.llFull, TLogType.ltInfo, "ShowAuditReportCommand =>");
         }
     }
 }

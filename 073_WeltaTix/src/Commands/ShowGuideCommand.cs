@@ -19,7 +19,7 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{32778CF8-8996-44AF-B539-22E85E9975A8}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> ShowGuideCommand");
+      Log.Msg("{32778CF8-8996-44AF-B539-22E85E9975A8}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> ShowGuideCommand");
       LogFunctionCount.Add("{A87AF6C8-D771-4EA3-BD30-58C0967B63E8}");
 
       string filename = Resources.Menu_Filename_Guide;
@@ -32,7 +32,7 @@ namespace WeltaTix.Commands
       {
         StartPdfReader(TMEPGlobal.GetInstance().ProgramPath + filename);
       }
-      Log.Msg("{61371E70-017C-43BA-AD25-33A945FA2930}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "ShowGuideCommand =>");
+      Log.Msg("{61371E70-017C-43BA-AD25-33A945FA2930}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "ShowGuideCommand =>");
     }
   }
 }

@@ -18,10 +18,10 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{56977014-EC96-4999-8543-552C7222D2AD}", TLogLevel.Detail, TLogType.Both, "=> ShowHideRevControlCommand");
+            Log.Msg("{56977014-EC96-4999-8543-552C7222D2AD}", TLogLevel.llFull, TLogType.ltInfo, "=> ShowHideRevControlCommand");
             LogFunctionCount.Add("{28190308-8E59-4027-B898-ABDA1B608BE8}");
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.SetRevControl();
-            Log.Msg("{F95DD038-5C23-47E5-ABC7-C03F82DEC6CA}", TLogLevel.Detail, TLogType.Both, "ShowHideRevControlCommand =>");
+            Log.Msg("{F95DD038-5C23-47E5-ABC7-C03F82DEC6CA}", TLogLevel.llFull, TLogType.ltInfo, "ShowHideRevControlCommand =>");
         }
 
         /// <summary>

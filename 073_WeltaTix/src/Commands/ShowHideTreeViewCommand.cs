@@ -18,10 +18,10 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{FC3911A5-AF80-4E2C-B7F6-C1BCCA496E68}", TLogLevel.Detail, TLogType.Both, "=> ShowHideTreeViewCommand");
+            Log.Msg("{FC3911A5-AF80-4E2C-B7F6-C1BCCA496E68}", TLogLevel.llFull, TLogType.ltInfo, "=> ShowHideTreeViewCommand");
             LogFunctionCount.Add("{7AA71F7D-4502-4B65-989A-2158EBA28B26}");
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.ToggleShowHideTree();
-            Log.Msg("{CE1294F3-C158-45F4-9691-8AAEBEF21724}", TLogLevel.Detail, TLogType.Both, "ShowHideTreeViewCommand =>");
+            Log.Msg("{CE1294F3-C158-45F4-9691-8AAEBEF21724}", TLogLevel.llFull, TLogType.ltInfo, "ShowHideTreeViewCommand =>");
         }
 
         /// <summary>

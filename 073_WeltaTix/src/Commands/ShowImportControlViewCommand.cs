@@ -16,7 +16,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{C35406A5-52D8-40AC-AF80-7CE19E5DE04E}", TLogLevel.lmHigh, TLogType.lmDebug, "=> ShowImportControlViewCommand");
+            Log.Msg("{C35406A5-52D8-40AC-AF80-7CE19E5DE04E}", TLogLevel.llCritical, TLogType.ltInfo, "=> ShowImportControlViewCommand");
             LogFunctionCount.Add("{07594116-EC99-45FB-8893-EC27B131FECB}");
 
             // ForceActiveStorageUnit is used, unlike the other commands, which use
@@ -28,7 +28,7 @@ namespace WeltaTix.Commands
             // post is set by Enqueue(string) and cleared once the view is shown, so a later plain
             // Enqueue does not reuse an old value.
             post = "";
-            Log.Msg("{B7D3D910-038F-4B9E-B09C-073E0695D46C}", TLogLevel.lmHigh, TLogType.lmDebug, "ShowImportControlViewCommand =>");
+            Log.Msg("{B7D3D910-038F-4B9E-B09C-073E0695D46C}", TLogLevel.llCritical, TLogType.ltInfo, "ShowImportControlViewCommand =>");
         }
 
         public void Enqueue(string Post)

@@ -19,10 +19,10 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{857D09B3-F94A-4FA3-B0DB-76DE4C1FA50A}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> ShowIntStandardsCommand");
+      Log.Msg("{857D09B3-F94A-4FA3-B0DB-76DE4C1FA50A}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> ShowIntStandardsCommand");
       LogFunctionCount.Add("{04CD9F18-7813-4E81-BD1C-3334D86C7B4E}");
       StartPdfReader(_filePath);
-      Log.Msg("{94249735-7E23-4EAC-86DF-8DD4CF703B6E}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "ShowIntStandardsCommand =>");
+      Log.Msg("{94249735-7E23-4EAC-86DF-8DD4CF703B6E}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "ShowIntStandardsCommand =>");
     }
   }
 }

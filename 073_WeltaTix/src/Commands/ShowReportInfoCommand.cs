@@ -18,9 +18,9 @@ namespace WeltaTix.Commands
     }
     public override void Execute(object parameter)
     {
-      Log.Msg("{9D47A343-0434-4B2A-84B6-2FD085D259E3}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> ShowReportInfoCommand");
+      Log.Msg("{9D47A343-0434-4B2A-84B6-2FD085D259E3}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> ShowReportInfoCommand");
       LogFunctionCount.Add("{C4A3C3A1-33C8-4D35-A151-796CFB4755C1}");
-      Log.Msg("{B4C29571-3B9C-49DB-ADAA-0496189AB2F6}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "ShowReportInfoCommand =>");
+      Log.Msg("{B4C29571-3B9C-49DB-ADAA-0496189AB2F6}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "ShowReportInfoCommand =>");
     }
   }
 }

@@ -14,7 +14,7 @@ namespace WeltaTix.Commands
         }
         public override void Execute(object parameter)
         {
-          Log.Msg("{34C84B0C-CEE9-4248-BA62-D4628540BE73}", LogNetUnit.TLogLevel.llMicroDetailDebug, LogNetUnit.TLogType.ltDebug, "=> ShutOffIsBureauConnectedCommand");
+          Log.Msg("{34C84B0C-CEE9-4248-BA62-D4628540BE73}", LogNetUnit.TLogLevel.llFull, LogNetUnit.TLogType.ltInfo, "=> ShutOffIsBureauConnectedCommand");
           LogFunctionCount.Add("{9F81B835-8038-46FE-96BF-FBF25808FF57}");
         }
     }

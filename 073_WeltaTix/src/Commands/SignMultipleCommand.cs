@@ -21,13 +21,13 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{66D070FC-4B67-4B02-911F-6751F7C2B306}", TLogLevel.Detail, TLogType.Both, "=> SignMultipleCommand");
+            Log.Msg("{66D070FC-4B67-4B02-911F-6751F7C2B306}", TLogLevel.llFull, TLogType.ltInfo, "=> SignMultipleCommand");
             LogFunctionCount.Add("{27C71571-765E-4487-8CCA-3BED07606000}");
             // Any pending edit in the current field is committed first, so the signing dialog sees
             // current values.
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.ProcessField();
             CybeNognDlg.Execute(App.auditApp.ActiveStorageUnit);
-            Log.Msg("{DA86F3A2-ADC0-4DF6-B7CA-C003401FDC15}", TLogLevel.Detail, TLogType.Both, "SignMultipleCommand =>");
+            Log.Msg("{DA86F3A2-ADC0-4DF6-B7CA-C003401FDC15}", TLogLevel.llFull, TLogType.ltInfo, "SignMultipleCommand =>");
         }
 
         /// <summary>

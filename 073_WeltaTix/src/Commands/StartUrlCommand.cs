@@ -28,7 +28,7 @@ namespace WeltaTix.Commands {
 		}
 
         public override void Execute(object parameter) {
-            Log.Msg("{AD7C4E01-F04B-4D1C-950F-0E8E44418F69}", TLogLevel.logFIN, TLogType.logINFO, "=> StartUrlCommand");
+            Log.Msg("{AD7C4E01-F04B-4D1C-950F-0E8E44418F69}", TLogLevel.llFull, TLogType.ltInfo, "=> StartUrlCommand");
             LogFunctionCount.Add("{086A1675-B0C7-4FA7-BD1B-0899235A0D56}");
 
             // The parameter must be a string; a non-string argument makes this cast throw, while
@@ -51,7 +51,7 @@ namespace WeltaTix.Commands {
                 }
             }
             // Written on every path, so each entry log line has a matching exit line.
-            Log.Msg("{A1BCBE22-8459-4D98-AD45-9FE25488668C}", TLogLevel.logFIN, TLogType.logINFO, "StartUrlCommand =>");
+            Log.Msg("{A1BCBE22-8459-4D98-AD45-9FE25488668C}", TLogLevel.llFull, TLogType.ltInfo, "StartUrlCommand =>");
         }
 
     }

@@ -14,7 +14,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{18B62BE4-3902-4071-B5FD-4CC55E00F147}", TLogLevel.lmHigh, TLogType.lmDebug, "=> ToggleOfficeExportFunctionVersionCommand");
+            Log.Msg("{18B62BE4-3902-4071-B5FD-4CC55E00F147}", TLogLevel.llCritical, TLogType.ltInfo, "=> ToggleOfficeExportFunctionVersionCommand");
             LogFunctionCount.Add("{EFBDB3DF-EAEE-415F-B409-1818302C5566}");
 
             // If IOfficeExport is not registered, Resolve gives null and the toggle is skipped
@@ -23,7 +23,7 @@ namespace WeltaTix.Commands
             if (officeExport != null)
                 officeExport.ToggleUseOldFunctionVersion();
 
-            Log.Msg("{A473340F-3FBC-49FA-B415-21BD91A6FBEE}", TLogLevel.lmHigh, TLogType.lmDebug, "ToggleOfficeExportFunctionVersionCommand =>");
+            Log.Msg("{A473340F-3FBC-49FA-B415-21BD91A6FBEE}", TLogLevel.llCritical, TLogType.ltInfo, "ToggleOfficeExportFunctionVersionCommand =>");
         }  
     }
 }

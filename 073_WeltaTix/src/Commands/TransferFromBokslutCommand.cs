@@ -18,7 +18,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{906627C2-AD25-4975-8632-F93E43A32FA6}", TLogLevel.Detail, TLogType.Both, "=> TransferFromBokslutCommand");
+            Log.Msg("{906627C2-AD25-4975-8632-F93E43A32FA6}", TLogLevel.llFull, TLogType.ltInfo, "=> TransferFromBokslutCommand");
             LogFunctionCount.Add("{578E5478-376D-4709-851A-F11AB58D16B2}");
         }
 

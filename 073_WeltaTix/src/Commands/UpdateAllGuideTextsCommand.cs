@@ -20,7 +20,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{382E6FA1-2C0A-4293-AC4E-E16E58ED0AC8}", TLogLevel.Detail, TLogType.Both, "=> UpdateAllGuideTextsCommand");
+            Log.Msg("{382E6FA1-2C0A-4293-AC4E-E16E58ED0AC8}", TLogLevel.llFull, TLogType.ltInfo, "=> UpdateAllGuideTextsCommand");
             LogFunctionCount.Add("{6E1B2119-8182-43B0-AD33-98AD913BB409}");
             TAuditStorageUnit activeStorageUnit = App.auditApp.ActiveStorageUnit;
             if (activeStorageUnit != null)
@@ -33,7 +33,7 @@ namespace WeltaTix.Commands
                     TMvFormItemMd.ForceUpdateOfGuideTextInModels(activeStorageUnit.GetTreeModel(false));
                 }
             }
-            Log.Msg("{096A47DA-B957-4F54-BC31-0C97926B2E2D}", TLogLevel.Detail, TLogType.Both, "UpdateAllGuideTextsCommand =>");
+            Log.Msg("{096A47DA-B957-4F54-BC31-0C97926B2E2D}", TLogLevel.llFull, TLogType.ltInfo, "UpdateAllGuideTextsCommand =>");
         }
 
         /// <summary>

@@ -22,10 +22,10 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{51CEB70F-8768-422C-9764-35C0D66C0B90}", TLogLevel.Detail, TLogType.Both, "=> UpdateFromSIECommand");
+            Log.Msg("{51CEB70F-8768-422C-9764-35C0D66C0B90}", TLogLevel.llFull, TLogType.ltInfo, "=> UpdateFromSIECommand");
             LogFunctionCount.Add("{545757DB-5E82-44FF-9918-07EE6B2C383E}");
             TSieUtils.DoUpdateFromSIE();
-            Log.Msg("{F93DD924-5B50-415E-854C-4BF35EE29594}", TLogLevel.Detail, TLogType.Both, "UpdateFromSIECommand =>");
+            Log.Msg("{F93DD924-5B50-415E-854C-4BF35EE29594}", TLogLevel.llFull, TLogType.ltInfo, "UpdateFromSIECommand =>");
         }
 
         /// <summary>

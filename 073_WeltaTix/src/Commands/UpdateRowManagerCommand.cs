@@ -18,7 +18,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("{DA36F6B3-0084-41AF-AD1B-8D02B5F12AEC}", TLogLevel.Detail, TLogType.Both, "=> UpdateRowManagerCommand");
+            Log.Msg("{DA36F6B3-0084-41AF-AD1B-8D02B5F12AEC}", TLogLevel.llFull, TLogType.ltInfo, "=> UpdateRowManagerCommand");
             LogFunctionCount.Add("{66969D4E-EC28-4C17-ABEA-55B0C4EB89C9}");
         }
 

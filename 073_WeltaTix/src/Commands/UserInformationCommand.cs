@@ -24,11 +24,11 @@ namespace WeltaTix.Commands
         /// </summary>
         public override void Execute(object parameter)
         {
-            Log.Msg("{B3061B57-E39B-48A6-8D2E-D46E0FFC5624}", TLogLevel.Detail, TLogType.Both, "=> UserInformationCommand");
+            Log.Msg("{B3061B57-E39B-48A6-8D2E-D46E0FFC5624}", TLogLevel.llFull, TLogType.ltInfo, "=> UserInformationCommand");
             LogFunctionCount.Add("{FB6A67BD-F117-48FE-AA72-517A43D63DD3}");
             ((TCustomerInfo2011)(TMEPGlobal.GetInstance().CustomerInfo as TReCustomerInfo)).ShowAndModifyCustomerInfo("'DLG_CustomerInfo");
 
-            Log.Msg("{F776FE92-792D-439B-8869-5084AD0AC43B}", TLogLevel.Detail, TLogType.Both, "UserInformationCommand =>");
+            Log.Msg("{F776FE92-792D-439B-8869-5084AD0AC43B}", TLogLevel.llFull, TLogType.ltInfo, "UserInformationCommand =>");
         }
     }
 }

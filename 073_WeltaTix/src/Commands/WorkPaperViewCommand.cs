@@ -21,7 +21,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{0F4087FD-DFC3-46B1-9B94-781DC519EE98}", TLogLevel.Low, TLogType.Trace, "=> WorkPaperViewCommand");
+            Classes.Log.Msg("{0F4087FD-DFC3-46B1-9B94-781DC519EE98}", TLogLevel.llNormal, TLogType.ltInfo, "=> WorkPaperViewCommand");
             Classes.LogFunctionCount.Add("{6F4C9D4C-17CB-4253-83FD-AE21F05441E4}");
             
             // A queued post wins over the current one, so Enqueue("X") opens X even if another
@@ -33,7 +33,7 @@ namespace WeltaTix.Commands
             // again.
             _post = "";
 
-            Classes.Log.Msg("{149B9226-B2FE-4724-B484-568DF371266E}", TLogLevel.Low, TLogType.Trace, "WorkPaperViewCommand =>");
+            Classes.Log.Msg("{149B9226-B2FE-4724-B484-568DF371266E}", TLogLevel.llNormal, TLogType.ltInfo, "WorkPaperViewCommand =>");
         }
 
         /// <summary>

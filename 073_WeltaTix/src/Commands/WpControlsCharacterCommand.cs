@@ -17,7 +17,7 @@ namespace WeltaTix.Commands
 
     	public override void Execute(object parameter)
     	{
-            Log.Msg("{983B2CFE-F6E6-4F97-B258-DB97B84992B4}", TLogLevel.Detail, TLogType.Both, "=> WpControlsCharacterCommand");
+            Log.Msg("{983B2CFE-F6E6-4F97-B258-DB97B84992B4}", TLogLevel.llFull, TLogType.ltInfo, "=> WpControlsCharacterCommand");
             LogFunctionCount.Add("{BD5213F6-98FD-43B2-8CA2-CEDD5B54A74B}");
             // Execute checks the view again because it can run without CanExecute being called
             // first.
@@ -26,7 +26,7 @@ namespace WeltaTix.Commands
                 (ActiveView() as WpUserControl).WpCommands.ShowControlCharacters =
                     !(ActiveView() as WpUserControl).WpCommands.ShowControlCharacters;
             }
-            Log.Msg("{5D0AE02D-342C-4CB3-B530-D3A7DB3B28E6}", TLogLevel.Detail, TLogType.Both, "WpControlsCharacterCommand =>");
+            Log.Msg("{5D0AE02D-342C-4CB3-B530-D3A7DB3B28E6}", TLogLevel.llFull, TLogType.ltInfo, "WpControlsCharacterCommand =>");
     	}
 
         /// <summary>

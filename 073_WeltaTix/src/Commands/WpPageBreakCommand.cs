@@ -18,7 +18,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{81CF8C1C-13A4-4F29-92A4-906F3170F405}", TLogLevel.Low, TLogType.Trace, "=> WpPageBreakCommand");
+            Classes.Log.Msg("{81CF8C1C-13A4-4F29-92A4-906F3170F405}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpPageBreakCommand");
             Classes.LogFunctionCount.Add("{13D7B8AC-2213-4826-AD12-C622B14E4062}");
             // Only a WpUserControl view handles this; any other active view makes Execute do
             // nothing.
@@ -26,7 +26,7 @@ namespace WeltaTix.Commands
             {
                 (ActiveView() as WpTextControlView.WpUserControl).WpCommands.ToggleHardPageBreak();
             }
-            Classes.Log.Msg("{87719524-EB79-4AF4-B8A2-3AB1AF97CC4C}", TLogLevel.Low, TLogType.Trace, "WpPageBreakCommand =>");
+            Classes.Log.Msg("{87719524-EB79-4AF4-B8A2-3AB1AF97CC4C}", TLogLevel.llNormal, TLogType.ltInfo, "WpPageBreakCommand =>");
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{63CD7F0B-4D25-4173-9496-BF337DF9A475}", TLogLevel.Low, TLogType.Trace, "=> WpParagraphCommand");
+            Classes.Log.Msg("{63CD7F0B-4D25-4173-9496-BF337DF9A475}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpParagraphCommand");
             Classes.LogFunctionCount.Add("{D41A86AA-5441-4A77-9401-81EDAD17BB0C}");
             // The text control view is checked first; the DocGen view is the fallback, and each
             // uses its own dialog.
@@ -33,7 +33,7 @@ namespace WeltaTix.Commands
                     ((ActiveView() as TDocGenView).Commands.ShowParagraphDialog());
                 }
 
-            Classes.Log.Msg("{D6CA395B-B615-4563-8FA5-ECE4D295F91B}", TLogLevel.Low, TLogType.Trace, "WpParagraphCommand =>");
+            Classes.Log.Msg("{D6CA395B-B615-4563-8FA5-ECE4D295F91B}", TLogLevel.llNormal, TLogType.ltInfo, "WpParagraphCommand =>");
             
         }
 

@@ -17,7 +17,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{171A9434-6747-4786-BD3C-4C12A0D70B25}", TLogLevel.Low, TLogType.Trace, "=> WpSelectAllCommand");
+            Classes.Log.Msg("{171A9434-6747-4786-BD3C-4C12A0D70B25}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpSelectAllCommand");
             Classes.LogFunctionCount.Add("{6FA4105B-F1C9-4B8D-8237-F7F5B6A74729}");
             // The check is repeated here, so a stale CanExecute result cannot reach the cast with
             // another view type.
@@ -25,7 +25,7 @@ namespace WeltaTix.Commands
             {
                 (ActiveView() as WpUserControl).WpCommands.SelectAll();
             }
-            Classes.Log.Msg("{DAD0E712-2B4E-4E7C-9E1E-E77E22DB40F9}", TLogLevel.Low, TLogType.Trace, "WpSelectAllCommand =>");
+            Classes.Log.Msg("{DAD0E712-2B4E-4E7C-9E1E-E77E22DB40F9}", TLogLevel.llNormal, TLogType.ltInfo, "WpSelectAllCommand =>");
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{7BF78B54-AF72-459D-A0DB-B624EF95F55D}", TLogLevel.Low, TLogType.Trace, "=> WpShowFooterCommand");
+            Classes.Log.Msg("{7BF78B54-AF72-459D-A0DB-B624EF95F55D}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpShowFooterCommand");
             // This counter id is the same one the select all command uses, so both commands add to
             // one count.
             Classes.LogFunctionCount.Add("{6FA4105B-F1C9-4B8D-8237-F7F5B6A74729}");
@@ -26,7 +26,7 @@ namespace WeltaTix.Commands
             {
                 (ActiveView() as WpUserControl).WpCommands.ShowFooter();
             }
-            Classes.Log.Msg("{48FEE194-B273-4C63-8389-F511F75A1B02}", TLogLevel.Low, TLogType.Trace, "WpShowFooterCommand =>");
+            Classes.Log.Msg("{48FEE194-B273-4C63-8389-F511F75A1B02}", TLogLevel.llNormal, TLogType.ltInfo, "WpShowFooterCommand =>");
         }
 
         /// <summary>

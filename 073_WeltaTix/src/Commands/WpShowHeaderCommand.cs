@@ -19,7 +19,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{C961FF0A-43E9-4CB6-A790-CD90BF6CE37C}", TLogLevel.Low, TLogType.Trace, "=> WpShowHeaderCommand");
+            Classes.Log.Msg("{C961FF0A-43E9-4CB6-A790-CD90BF6CE37C}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpShowHeaderCommand");
             Classes.LogFunctionCount.Add("{853CB3BF-8AD5-4A13-B03F-ACCC6C4C543A}");
             // The check is repeated here, so a stale CanExecute result cannot reach the cast with
             // another view type.
@@ -27,7 +27,7 @@ namespace WeltaTix.Commands
             {
                 (ActiveView() as WpUserControl).WpCommands.ShowHeader();
             }
-            Classes.Log.Msg("{C235A2DE-EAB1-421E-90E8-05A15232E826}", TLogLevel.Low, TLogType.Trace, "WpShowHeaderCommand =>");
+            Classes.Log.Msg("{C235A2DE-EAB1-421E-90E8-05A15232E826}", TLogLevel.llNormal, TLogType.ltInfo, "WpShowHeaderCommand =>");
         }
 
         /// <summary>

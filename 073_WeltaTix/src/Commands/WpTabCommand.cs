@@ -20,7 +20,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{765F86D5-42A3-4654-9F2B-069CEE032D15}", TLogLevel.Low, TLogType.Trace, "=> WpTabCommand");
+            Classes.Log.Msg("{765F86D5-42A3-4654-9F2B-069CEE032D15}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpTabCommand");
             Classes.LogFunctionCount.Add("{23453E3F-7BC1-42F3-A458-5A162684EEDE}");
             // The WpUserControl type is tested before the DocGen view; each one opens its own tab
             // dialog.
@@ -32,7 +32,7 @@ namespace WeltaTix.Commands
             {
                 ((TDocGenView)ActiveView()).Commands.ShowTabDialog();
             }
-            Classes.Log.Msg("{CD061511-124E-4DE6-992D-C3FDF471C9D9}", TLogLevel.Low, TLogType.Trace, "WpTabCommand =>");
+            Classes.Log.Msg("{CD061511-124E-4DE6-992D-C3FDF471C9D9}", TLogLevel.llNormal, TLogType.ltInfo, "WpTabCommand =>");
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Classes.Log.Msg("{EE9FE4F2-787F-45B1-8F84-1FD254C2E613}", TLogLevel.Low, TLogType.Trace, "=> WpUndoCommand");
+            Classes.Log.Msg("{EE9FE4F2-787F-45B1-8F84-1FD254C2E613}", TLogLevel.llNormal, TLogType.ltInfo, "=> WpUndoCommand");
             Classes.LogFunctionCount.Add("{C1A8ED4F-1629-4940-B003-75A097F58DC6}");
             // Keyboard focus decides the path: a WPF element gets routed undo, while no focus or a
             // VCL host needs the fallbacks.
@@ -79,7 +79,7 @@ namespace WeltaTix.Commands
                 // focus handle it.
                 ApplicationCommands.Undo.Execute(null, element);
             }
-            Classes.Log.Msg("{8C68DC7F-B989-493E-9EE4-F187A024ABD4}", TLogLevel.Low, TLogType.Trace, "WpUndoCommand =>");
+            Classes.Log.Msg("{8C68DC7F-B989-493E-9EE4-F187A024ABD4}", TLogLevel.llNormal, TLogType.ltInfo, "WpUndoCommand =>");
         }
 
         /// <summary>

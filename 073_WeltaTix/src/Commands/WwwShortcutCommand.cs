@@ -25,9 +25,9 @@ namespace WeltaTix.Commands
 
         public override void Execute(object parameter)
         {
-            Log.Msg("", TLogLevel.logDebug, TLogType.General, "=> WwwShortcutCommand");
+            Log.Msg("", TLogLevel.llFull, TLogType.ltInfo, "=> WwwShortcutCommand");
 
-            Log.Msg("", TLogLevel.logDebug, TLogType.General, "WwwShortcutCommand =>");
+            Log.Msg("", TLogLevel.llFull, TLogType.ltInfo, "WwwShortcutCommand =>");
         }
 
         #endregion

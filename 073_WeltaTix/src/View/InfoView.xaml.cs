@@ -66,13 +66,13 @@ namespace WeltaTix.View
                 this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                 {
                     // The enter and leave messages bracket the deferred handler in the error log.
-                    Log.Msg("{569EEA90-4617-4C38-A7EA-B8D5C2B6AC23}", TLogLevel.alwaysOnErrorFile, TLogType.text,
+                    Log.Msg("{569EEA90-4617-4C38-A7EA-B8D5C2B6AC23}", TLogLevel.llCritical, TLogType.ltInfo,
                       "=> attachmentListBox_Drop..BeginInvoke");
                     if (this.DataContext != null)
                     {
                         ((InfoViewModel)this.DataContext).DroppedFilenames(ds);
                     }
-                    Log.Msg("{2D29FF49-CEE9-4ED8-8F1E-65B704F0A641}", TLogLevel.alwaysOnErrorFile, TLogType.text,
+                    Log.Msg("{2D29FF49-CEE9-4ED8-8F1E-65B704F0A641}", TLogLevel.llCritical, TLogType.ltInfo,
                       "attachmentListBox_Drop..BeginInvoke =>");
                 }));
             }

@@ -39,7 +39,7 @@ namespace WeltaTix.ViewModel
     {
         public AuditContentViewModel()
         {
-            Log.Msg("{4DD046C7-FBF4-4B44-86B3-8BCA8E6D0B47}", TLogLevel.Important, TLogType._New, "=> new AuditContentViewModel");
+            Log.Msg("{4DD046C7-FBF4-4B44-86B3-8BCA8E6D0B47}", TLogLevel.llCritical, TLogType.ltInfo, "=> new AuditContentViewModel");
             navigationView = new NavigationView();
             navigationViewModel = new NavigationViewModel();
             navigationView.DataContext = navigationViewModel;
@@ -72,7 +72,7 @@ namespace WeltaTix.ViewModel
             editableDgdTemplatesView = new EditableDgdTemplatesView();
             editableDgdTemplatesViewModel = new EditableDgdTemplatesViewModel();
             editableDgdTemplatesView.DataContext = editableDgdTemplatesViewModel;
-            Log.Msg("{D5499FE3-38F7-47BF-85EC-19DAD84954B1}", TLogLevel.Important, TLogType._New, "new AuditContentViewModel =>");
+            Log.Msg("{D5499FE3-38F7-47BF-85EC-19DAD84954B1}", TLogLevel.llCritical, TLogType.ltInfo, "new AuditContentViewModel =>");
         }
 
         public UserControl NavigationView

@@ -36,7 +36,7 @@ namespace WeltaTix.ViewModel
 
         public CommandsViewModel()
         {
-            Log.Msg("{A99E46E8-8518-489E-9A54-87211FD45CE1}", TLogLevel.Important, TLogType._New, "new CommandsViewModel");
+            Log.Msg("{A99E46E8-8518-489E-9A54-87211FD45CE1}", TLogLevel.llCritical, TLogType.ltInfo, "new CommandsViewModel");
             createDocumentCommand = new CreateDocumentCommand();
             createOwnReportCommand = new CreateOwnReportCommand(Resources.CommandsView_CreateOwnReport_Button);
             setOrShowClientStatusButtonCommand = new SetOrShowClientStatusButtonCommand(Resources.CommandsView_SetOrShowClientStatus_Button);

@@ -166,7 +166,7 @@ namespace WeltaTix.ViewModel
             {
                 if (_selected != value)
                 {
-                    Log.Msg("{E99F909D-023A-48D7-9270-42CF8FB8DEFA}", TLogLevel.Debug, TLogType.NavigationTree, "Navigation selection changed " + (value != null ? value.ItemMd.Caption : ""));
+                    Log.Msg("{E99F909D-023A-48D7-9270-42CF8FB8DEFA}", TLogLevel.llFull, TLogType.ltInfo, "Navigation selection changed " + (value != null ? value.ItemMd.Caption : ""));
 
                     if (_selected != null) _selected.IsSelected = false;
                     _selected = value;
@@ -411,7 +411,7 @@ namespace WeltaTix.ViewModel
         public NavigationViewModel()
             : base()
         {
-            Log.Msg("{474F6B10-E94E-4629-9B30-C9A3C86C07EE}", TLogLevel.Normal, TLogType.NavigationTree, "new NavigationViewModel");
+            Log.Msg("{474F6B10-E94E-4629-9B30-C9A3C86C07EE}", TLogLevel.llNormal, TLogType.ltInfo, "new NavigationViewModel");
 
             // The order of these entries defines the index-to-enum mapping used by
             // ActiveFilterIndex. Index 1 is the default that storage-unit activation selects.
@@ -467,7 +467,7 @@ namespace WeltaTix.ViewModel
 
         void UpdateVisualTree()
         {
-            Log.Msg("{471C8E49-EFD0-4048-92E5-5F86387A458D}", TLogLevel.Normal, TLogType.NavigationTree, "=> UpdateVisualTree");
+            Log.Msg("{471C8E49-EFD0-4048-92E5-5F86387A458D}", TLogLevel.llNormal, TLogType.ltInfo, "=> UpdateVisualTree");
 
             TItemMd topRootItem = FindStartItemForStage(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(_activeStage));
             // The root wrapper is replaced only when the stage's start item differs from the one
@@ -495,7 +495,7 @@ namespace WeltaTix.ViewModel
 
             GenerateMenuFromNavigationTree();
 
-            Log.Msg("{0AE3EE34-2CA3-4D7F-BF82-A4244CC31F23}", TLogLevel.Debug, TLogType.NavigationTree, "UpdateVisualTree =>");
+            Log.Msg("{0AE3EE34-2CA3-4D7F-BF82-A4244CC31F23}", TLogLevel.llFull, TLogType.ltInfo, "UpdateVisualTree =>");
 
         }
 
@@ -672,43 +672,43 @@ namespace WeltaTix.ViewModel
 
         private void AuditButtonExecute()
         {
-            Log.Msg("{71E3B43E-617D-4181-B2E6-013E9E75C18B}", TLogLevel.Normal, TLogType.NavigationTree, "=> Navigation Audit-button");
+            Log.Msg("{71E3B43E-617D-4181-B2E6-013E9E75C18B}", TLogLevel.llNormal, TLogType.ltInfo, "=> Navigation Audit-button");
 
             ActivateLatestItemInSubTree(TItemMd.FindProgramOrStageItemFromText(GetRootItem(null), "audit"));
 
-            Log.Msg("{3099657D-A66E-4060-8D04-CF738EBD51F2}", TLogLevel.Debug, TLogType.NavigationTree, "Navigation Audit-button =>");
+            Log.Msg("{3099657D-A66E-4060-8D04-CF738EBD51F2}", TLogLevel.llFull, TLogType.ltInfo, "Navigation Audit-button =>");
         }
         private void PlanningButtonExecute()
         {
-            Log.Msg("{F256EF5B-E76F-45E6-B1F2-953CEFF61FF3}", TLogLevel.Normal, TLogType.NavigationTree, "=> Navigation Planning-button");
+            Log.Msg("{F256EF5B-E76F-45E6-B1F2-953CEFF61FF3}", TLogLevel.llNormal, TLogType.ltInfo, "=> Navigation Planning-button");
 
             ActivateLatestItemInSubTree(TItemMd.FindProgramOrStageItemFromText(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(TActiveStage.Planning)));
 
-            Log.Msg("{CA24819F-B85C-4F34-900A-062D635CEEB5}", TLogLevel.Debug, TLogType.NavigationTree, "Navigation Planning-button =>");
+            Log.Msg("{CA24819F-B85C-4F34-900A-062D635CEEB5}", TLogLevel.llFull, TLogType.ltInfo, "Navigation Planning-button =>");
         }
         private void ExameningButtonExecute()
         {
-            Log.Msg("{F3948442-FF5C-425D-97C0-F5587012A5A2}", TLogLevel.Normal, TLogType.NavigationTree, "=> Navigation Examening-button");
+            Log.Msg("{F3948442-FF5C-425D-97C0-F5587012A5A2}", TLogLevel.llNormal, TLogType.ltInfo, "=> Navigation Examening-button");
 
             ActivateLatestItemInSubTree(TItemMd.FindProgramOrStageItemFromText(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(TActiveStage.Examining)));
 
-            Log.Msg("{EEB946CB-48AC-473A-85C0-90419E696CEC}", TLogLevel.Debug, TLogType.NavigationTree, "Navigation Examening-button =>");
+            Log.Msg("{EEB946CB-48AC-473A-85C0-90419E696CEC}", TLogLevel.llFull, TLogType.ltInfo, "Navigation Examening-button =>");
         }
         private void ConclusionButtonExecute()
         {
-            Log.Msg("{8FB7E6B8-3E4A-479F-8295-0A0373D458DF}", TLogLevel.Normal, TLogType.NavigationTree, "=> Navigation Conclusion-button");
+            Log.Msg("{8FB7E6B8-3E4A-479F-8295-0A0373D458DF}", TLogLevel.llNormal, TLogType.ltInfo, "=> Navigation Conclusion-button");
 
             ActivateLatestItemInSubTree(TItemMd.FindProgramOrStageItemFromText(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(TActiveStage.Conclusion)));
 
-            Log.Msg("{47A6380E-A03B-4438-8719-DD77A5AD0ADF}", TLogLevel.Debug, TLogType.NavigationTree, "Navigation Conclusion-button =>");
+            Log.Msg("{47A6380E-A03B-4438-8719-DD77A5AD0ADF}", TLogLevel.llFull, TLogType.ltInfo, "Navigation Conclusion-button =>");
         }
         private void ReportingButtonExecute()
         {
-            Log.Msg("{A50DA313-6924-4D9B-B133-0CF4F8E9D40B}", TLogLevel.Normal, TLogType.NavigationTree, "=> Navigation Reporting-button");
+            Log.Msg("{A50DA313-6924-4D9B-B133-0CF4F8E9D40B}", TLogLevel.llNormal, TLogType.ltInfo, "=> Navigation Reporting-button");
 
             ActivateLatestItemInSubTree(TItemMd.FindProgramOrStageItemFromText(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(TActiveStage.Report)));
 
-            Log.Msg("{C7487553-E0D4-42A1-99A5-424BFA1D80D7}", TLogLevel.Debug, TLogType.NavigationTree, "Navigation Reporting-button =>");
+            Log.Msg("{C7487553-E0D4-42A1-99A5-424BFA1D80D7}", TLogLevel.llFull, TLogType.ltInfo, "Navigation Reporting-button =>");
         }
         //*****************************************************************************
 
@@ -1177,7 +1177,7 @@ namespace WeltaTix.ViewModel
 
         private void DeleteWpCommandExecute()
         {
-            Log.Msg("{71E7DE20-BF04-4B05-B12A-BF4F22194EA9}", TLogLevel.Normal, TLogType.NavigationTree, "=> DeleteWpCommandExecute");
+            Log.Msg("{71E7DE20-BF04-4B05-B12A-BF4F22194EA9}", TLogLevel.llNormal, TLogType.ltInfo, "=> DeleteWpCommandExecute");
             LogFunctionCount.Add("{39C14DC8-96FB-4C90-B3B6-416AED180A8B}");
 
 
@@ -1213,7 +1213,7 @@ namespace WeltaTix.ViewModel
 
             }
 
-            Log.Msg("{08326D7C-1AF3-42AD-9B5F-9D35458019A9}", TLogLevel.Debug, TLogType.NavigationTree, "DeleteWpCommandExecute =>");
+            Log.Msg("{08326D7C-1AF3-42AD-9B5F-9D35458019A9}", TLogLevel.llFull, TLogType.ltInfo, "DeleteWpCommandExecute =>");
         }
 
         /// <summary>
@@ -1242,7 +1242,7 @@ namespace WeltaTix.ViewModel
 
         private void ExpandAllCommandExecute()
         {
-            Log.Msg("{C812E373-1EFE-4674-BC9B-14FB00F77F19}", TLogLevel.Normal, TLogType.NavigationTree, "=> ExpandAllCommandExecute");
+            Log.Msg("{C812E373-1EFE-4674-BC9B-14FB00F77F19}", TLogLevel.llNormal, TLogType.ltInfo, "=> ExpandAllCommandExecute");
             LogFunctionCount.Add("{5B57EDFD-8156-4C56-BD1A-9A8686D60D21}");
 
             TItemMd activeMenu = FindStartItemForStage(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(_activeStage));
@@ -1252,12 +1252,12 @@ namespace WeltaTix.ViewModel
                 SetAllItemsIsExpanded(Items, true);
             }
 
-            Log.Msg("{FF480944-5793-4149-AA15-1D31CD8D3633}", TLogLevel.Debug, TLogType.NavigationTree, "ExpandAllCommandExecute =>");
+            Log.Msg("{FF480944-5793-4149-AA15-1D31CD8D3633}", TLogLevel.llFull, TLogType.ltInfo, "ExpandAllCommandExecute =>");
         }
 
         private void CollapseAllCommandExecute()
         {
-            Log.Msg("{6D660C8C-73AD-4B69-9744-0B80B8E14BB1}", TLogLevel.Normal, TLogType.NavigationTree, "=> CollapseAllCommandExecute");
+            Log.Msg("{6D660C8C-73AD-4B69-9744-0B80B8E14BB1}", TLogLevel.llNormal, TLogType.ltInfo, "=> CollapseAllCommandExecute");
             LogFunctionCount.Add("{283461B5-669A-4210-AA1B-5DB0A81D3DD1}");
 
             TItemMd activeMenu = FindStartItemForStage(GetRootItem(null), NavigationViewTypesUnit.TNavigationViewTypesConverter.ConvertToStr(_activeStage));
@@ -1267,7 +1267,7 @@ namespace WeltaTix.ViewModel
                 SetAllItemsIsExpanded(Items, false);
             }
 
-            Log.Msg("{8B77AE16-E50D-4009-B9DF-3834C1B96F52}", TLogLevel.Debug, TLogType.NavigationTree, "CollapseAllCommandExecute =>");
+            Log.Msg("{8B77AE16-E50D-4009-B9DF-3834C1B96F52}", TLogLevel.llFull, TLogType.ltInfo, "CollapseAllCommandExecute =>");
 
         }
 

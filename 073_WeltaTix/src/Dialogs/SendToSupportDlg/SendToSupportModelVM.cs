@@ -435,7 +435,7 @@ namespace WeltaTix.Dialogs.SendToSupportDlg
     /// </summary>
     public void SendSupport(string Recipient, string Subject, string MailBody, SupportData aSupportData)
     {
-      Log.Msg("{A5DDAC2A-A65C-4FA4-AF77-542EA44495E7}", LogNetUnit.TLogLevel.Information, LogNetUnit.TLogType.File, "=> SendSupport. START " );
+      Log.Msg("{A5DDAC2A-A65C-4FA4-AF77-542EA44495E7}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> SendSupport. START " );
 
       SupportClient client = GetSupportServiceClient();
 
@@ -471,7 +471,7 @@ namespace WeltaTix.Dialogs.SendToSupportDlg
         var dir = list[i].Directory;
         var filename = list[i].FileName;
         fullFileName = dir + "\\" + filename;
-        Log.Msg("{F959BD52-F44B-41FA-9A3A-85F737E76503}", LogNetUnit.TLogLevel.Information, LogNetUnit.TLogType.File, "=> SendSupport. Files from List added to Zip: " + fullFileName);
+        Log.Msg("{F959BD52-F44B-41FA-9A3A-85F737E76503}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> SendSupport. Files from List added to Zip: " + fullFileName);
         aFileZip.Zip(fullFileName);
       }
 
@@ -500,9 +500,9 @@ namespace WeltaTix.Dialogs.SendToSupportDlg
       catch(Exception e)
         {
         System.Windows.Forms.MessageBox.Show(Resources.SendToSupportModelWindow_Error1);
-        Log.Msg("{0A53507B-8109-4B30-BAA1-995A96CA71AF}", LogNetUnit.TLogLevel.Information, LogNetUnit.TLogType.File, "=> SendSupport. ERROR ->" + e.Message);   
+        Log.Msg("{0A53507B-8109-4B30-BAA1-995A96CA71AF}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> SendSupport. ERROR ->" + e.Message);   
       }
-      Log.Msg("{5F22ECEB-38AF-47A6-BB9E-BA25D39D1EF8}", LogNetUnit.TLogLevel.Information, LogNetUnit.TLogType.File, "=> SendSupport. END ");   
+      Log.Msg("{5F22ECEB-38AF-47A6-BB9E-BA25D39D1EF8}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> SendSupport. END ");   
     }
 
 
