@@ -5,6 +5,7 @@ using HelpSystemUnit;
 using WeltaTix.Commands;
 
 namespace WeltaTix.Dialogs.SelectWpModelsDlg {
+#if SELECTABLEWPMODEL_REPEAT // repeat of SelectableWpModel.cs (built, with Caption)
     /// <summary>
     /// One row in the selection list. Rows that are not selectable keep the IsSelected value they
     /// were created with.
@@ -19,6 +20,7 @@ namespace WeltaTix.Dialogs.SelectWpModelsDlg {
         public bool IsSelectable { get; private set; }
         public string Caption { get; private set; }
     }
+#endif
 
     /// <summary>
     /// Backs the selection window. It builds one row for each file in the metadata file list and

@@ -35,5 +35,6 @@ namespace WeltaTix.Dialogs.SelectWpModelsDlg
         }
         public bool IsSelectable { get; private set; }
         public string Text { get; private set; }
+        public string Caption => Text;
     }
 }
