@@ -61,10 +61,11 @@ namespace CustomerInfoUnit
 		public abstract bool AddOnActive(string aAddOnInfo);
 		public abstract void LaunchLicenseManager(string Params);
 
-		/// <summary>The licence holds while it is a demo or today is not past its expiry date plus the extended days.</summary>
+		/// <summary>The licence holds only for an activated certificate (not a demo) before its warning period, which
+		/// TCustomerInfo2011 starts on the day of the expiry date plus the extended days.</summary>
 		public virtual bool CheckLicense()
 		{
-			return DemoActive || DateTime.Today.ToOADate() <= (double)LicenceExpirationDate + ExtendedExpireDays;
+			return !DemoActive && Math.Floor((double)LicenceExpirationDate) + ExtendedExpireDays > DateTime.Today.ToOADate();
 		}
 
 		public virtual void Destroy() { }

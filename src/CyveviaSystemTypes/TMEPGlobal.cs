@@ -13,6 +13,7 @@ namespace CyveviaSystemTypes
 	{
 		public byte[] Data;
 		public override string ToString() => Data == null || Data.Length == 0 ? "" : Encoding.ASCII.GetString(Data, 1, Math.Min(Data[0], Data.Length - 1));
+		public static implicit operator TMEPApplicationId(string s) { var b = Encoding.ASCII.GetBytes(s ?? ""); var d = new byte[b.Length + 1]; d[0] = (byte)b.Length; b.CopyTo(d, 1); return new TMEPApplicationId { Data = d }; }
 	}
 
 	public enum TReportBehaviour

@@ -2,9 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Cyvevia.System;
 using CyveviaSystemTypes;
-using NodeCrypter;
 
 namespace CaseLimiterDeleteFormUnit {
     [TUnitName("CaseLimiterDeleteFormUnit")]

@@ -44,7 +44,7 @@ namespace CaseLimiterDeleteFormUnit {
             }
             // The entered value is cast to ushort before comparison, so it wraps modulo 65536. For
             // example, 70000 becomes 4464.
-            if (TCaseLimiter.TransformNumber(TCaseLimiter.g.ak, (ushort) key, true) == FKeyNumber) {
+            if (TCaseLimiter.TransformNumber(TCaseLimiter.ak, (ushort) key, true) == FKeyNumber) {
                 FCaseLimiter.PurgeCase(FCases, FIndex);
                 ModalResult = TModalResult.mrOk;
             } else {
@@ -85,7 +85,7 @@ namespace CaseLimiterDeleteFormUnit {
         /// Returns true only when the dialog closed with mrOk, which OkButtonClick sets after
         /// PurgeCase.
         /// </summary>
-        public static bool ShowDlg(TCaseLimiterDeleteForm.f Self, CaseLimiterUnit.TCaseLimiter aCaseLimiter, IXMLCasesType aCases, int aIndex) {
+        public static bool ShowDlg(TCaseLimiterDeleteForm.TCaseLimiterDeleteFormClass Self, CaseLimiterUnit.TCaseLimiter aCaseLimiter, IXMLCasesType aCases, int aIndex) {
             TCaseLimiterDeleteForm DeleteForm = new TCaseLimiterDeleteForm(null);
             try {
                 DeleteForm.Init(aCaseLimiter, aCases, aIndex);

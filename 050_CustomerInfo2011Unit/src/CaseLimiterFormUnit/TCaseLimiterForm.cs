@@ -80,7 +80,7 @@ namespace CaseLimiterFormUnit
         {
             // The list is refreshed only when the unlock dialog reports a change.
             if (ListView.ItemIndex >= 0 && CaseLimiterDeleteFormUnit.TCaseLimiterDeleteForm.
-                ShowDlg(CaseLimiterDeleteFormUnit.TCaseLimiterDeleteForm.MetaClass.Instance, FCaseLimiter, 
+                ShowDlg(CaseLimiterDeleteFormUnit.TCaseLimiterDeleteForm.aj, FCaseLimiter, 
                     FCases, ListView.ItemIndex))
             {
                 FillList();
@@ -180,7 +180,7 @@ namespace CaseLimiterFormUnit
         }
 
         // class procedure  TCaseLimiterForm.ShowDlg(aCaseLimiter: TCaseLimiter; aCases: IXMLCasesType; const aColumnHeader1, aColumnHeader2, aHelpTopic: String; FileBasedKeys: Boolean = False);
-        public static void ShowDlg(MetaClass Self, CaseLimiterUnit.TCaseLimiter aCaseLimiter,
+        public static void ShowDlg(TCaseLimiterFormClass Self, CaseLimiterUnit.TCaseLimiter aCaseLimiter,
             CaseLimiterXmlUnit.IXMLCasesType aCases, string aColumnHeader1, string aColumnHeader2,
             string aHelpTopic, [DefaultParameterValue(false)] bool FileBasedKeys)
         {

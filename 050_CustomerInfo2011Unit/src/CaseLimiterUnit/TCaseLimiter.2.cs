@@ -2,9 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using CaseLimiterXmlUnit;
-using Cyvevia.System;
 using CyveviaSystemTypes;
-using NodeCrypter;
 
 namespace CaseLimiterUnit {
     [TUnitName("CaseLimiterUnit")]

@@ -319,12 +319,12 @@ namespace CaseLimiterUnit
         public void ShowCases(string aColumnHeader1, string aColumnHeader2, string aHelpTopic,
             [DefaultParameterValue(false)] bool FileBasedKeys)
         {
-            CaseLimiterFormUnit.TCaseLimiterForm.ShowDlg(CaseLimiterFormUnit.TCaseLimiterForm.MetaClass.Instance,
+            CaseLimiterFormUnit.TCaseLimiterForm.ShowDlg(CaseLimiterFormUnit.TCaseLimiterForm.al,
                 this, ReadData(), aColumnHeader1, aColumnHeader2, aHelpTopic, FileBasedKeys);
         }
 
         // function TCaseLimiter.TransformNumber(aNumber: Word; Decode: Boolean): Word;
-        public static ushort TransformNumber(MetaClass Self, ushort aNumber, bool Decode)
+        public static ushort TransformNumber(TCaseLimiterClass Self, ushort aNumber, bool Decode)
         {
             if (!Decode)
             {

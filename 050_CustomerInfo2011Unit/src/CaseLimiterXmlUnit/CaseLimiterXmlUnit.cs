@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.VclXmlRtl;
-using Cyvevia.System;
 
 namespace CaseLimiterXmlUnit {
     /// <summary>

@@ -10,7 +10,7 @@ namespace CaseLimiterXmlUnit {
     /// Description2 are child elements of the same node.
     /// </summary>
     [TUnitName("CaseLimiterXmlUnit")]
-    public class TXMLCaseType : Borland.Vcl.TXMLNode, IXMLCaseType, IXMLNode {
+    public partial class TXMLCaseType : Borland.Vcl.TXMLNode, IXMLCaseType, IXMLNode {
         /// <summary>
         /// Runs the unit's class constructor first, so unit-level initialisation is done before any
         /// case node is used.

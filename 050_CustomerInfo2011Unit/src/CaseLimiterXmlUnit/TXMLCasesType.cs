@@ -13,7 +13,7 @@ namespace CaseLimiterXmlUnit
 	/// each pairing a protected internal method with an explicit interface implementation.
 	/// </summary>
 	[TUnitName("CaseLimiterXmlUnit")]
-	public class TXMLCasesType : TXMLNodeCollection, IXMLCasesType, IXMLNode, IXMLNodeCollection
+	public partial class TXMLCasesType : TXMLNodeCollection, IXMLCasesType, IXMLNode, IXMLNodeCollection
 	{
 
 		int IXMLCasesType.MaxCases													// Integer
@@ -102,7 +102,7 @@ namespace CaseLimiterXmlUnit
 		/// </summary>
 		public override void AfterConstruction()
 		{
-			RegisterChildNode("case", TXMLCaseType.e.ai, "");
+			RegisterChildNode("case", TXMLCaseType.ai, "");
 			base.ItemTag = "case";
 			base.ItemInterface = typeof(IXMLCaseType);
 			base.AfterConstruction();

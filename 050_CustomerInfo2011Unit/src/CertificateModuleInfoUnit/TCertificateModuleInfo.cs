@@ -13,7 +13,7 @@ namespace CertificateModuleInfoUnit
 	/// instance does not change after construction.
 	/// </summary>
 	[TUnitName("CertificateModuleInfoUnit")]
-	public class TCertificateModuleInfo
+	public partial class TCertificateModuleInfo
 	{
 		internal int FMaxUserCount;										// int
 		internal int FMaxCasesCount;										// int   

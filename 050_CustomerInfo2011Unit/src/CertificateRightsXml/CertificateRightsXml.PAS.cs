@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace CertificateRightsXml
 {
 	[Borland.Delphi.TUnitNameAttribute("CertificateRightsXml")]
-	public class TXMLAppRestrictionsType : Borland.Vcl.TXMLNode, IXMLAppRestrictionsType, Borland.Vcl.IXMLNode
+	public partial class TXMLAppRestrictionsType : Borland.Vcl.TXMLNode, IXMLAppRestrictionsType, Borland.Vcl.IXMLNode
 	{
 		/// <summary>
 		/// Forces the CertificateRightsXml unit's class constructor to run before this type is
@@ -17,6 +17,8 @@ namespace CertificateRightsXml
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CertificateRightsXml.Units.CertificateRightsXml).TypeHandle);
 		}
+		bool IXMLAppRestrictionsType.AllowNetwork { get { return System.Convert.ToBoolean(((Borland.Vcl.IXMLNodeList)(this.ChildNodes)).GetNode("allowNetwork").GetNodeValue()); } }
+
 		/// <summary>
 		/// Type: TDateTime
 		/// </summary>

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace CertificateRightsXml
 {
 	[Borland.Delphi.TUnitNameAttribute("CertificateRightsXml")]
-	public class TXMLModuleRestrictionsType : Borland.Vcl.TXMLNode, IXMLModuleRestrictionsType, Borland.Vcl.IXMLNode
+	public partial class TXMLModuleRestrictionsType : Borland.Vcl.TXMLNode, IXMLModuleRestrictionsType, Borland.Vcl.IXMLNode
 	{
 		/// <summary>
 		/// Runs the CertificateRightsXml unit's class constructor first, as in

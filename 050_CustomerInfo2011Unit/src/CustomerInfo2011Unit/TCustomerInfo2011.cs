@@ -69,7 +69,7 @@ namespace CustomerInfo2011Unit
 						// The nine values Info0..Info8 match the 0..8 range accepted by GetInfo
 						// and SetInfo.
 						do {
-							Registry.WriteString("Info" + SysUtils.IntToStr(iInfo), FCustomerInfoRecord.get_Info(iInfo));
+							Registry.WriteString("Info" + SysUtils.IntToStr(iInfo), FCustomerInfoRecord.Info[iInfo]);
 							iInfo += 1;
 						} while (iInfo != 9);
 					}
@@ -102,7 +102,7 @@ namespace CustomerInfo2011Unit
 						iInfo = 0;
 						do {
 							if (Registry.ValueExists("Info" + SysUtils.IntToStr(iInfo))) {
-								FCustomerInfoRecord.set_Info(iInfo, Registry.ReadString("Info" + SysUtils.IntToStr(iInfo)));
+								FCustomerInfoRecord.Info[iInfo] = Registry.ReadString("Info" + SysUtils.IntToStr(iInfo));
 							}
 							iInfo += 1;
 						} while (iInfo != 9);
@@ -367,7 +367,7 @@ string sValue;
 		{
 			// An index outside 0..8 returns an empty string instead of failing.
 			if (Math.InRange(Index, 0, 8)) {
-				return FCustomerInfoRecord.get_Info(Index);
+				return FCustomerInfoRecord.Info[Index];
 			}
 			else {
 				return SysUtils.EmptyStr;
@@ -404,7 +404,7 @@ string sValue;
 		{
 			// An index outside 0..8 is ignored without any error.
 			if (Math.InRange(Index, 0, 8)) {
-				FCustomerInfoRecord.set_Info(Index, Value);
+				FCustomerInfoRecord.Info[Index] = Value;
 			}
 		}
 		protected internal override void SetName([In] string Value)
@@ -498,7 +498,7 @@ string sValue;
 			FCustomerInfoRecord.__Initialize__();
 			FExceptionPeriodStartDate = (TDateTime)0;
 			FMaterialNum = aMaterialNum;
-			FBaseId = BaseId.Data;
+			FBaseId = BaseId.ToString();
 			FCertificateCustomerInfo_Section = aRegKeyCertificateCustomerInfo_Section;
 			FCustomerDataUpdate_Section = aRegKeyCustomerDataUpdate_Section;
 			FCompanyAppDataFolder = aCompanyAppDataFolder;
@@ -527,7 +527,7 @@ string sValue;
 		// ------------------
 
 		[TMethod(4)]
-		public static bool Fallback(MetaTCustomerInfo2011 Self)
+		public static bool Fallback(TCustomerInfo2011.TCustomerInfo2011Class Self)
 		{
 			return CustomerInfo2011Unit.Units.CustomerInfo2011Unit.CustomerInfo2011FallbackEnabled();
 		}
@@ -571,7 +571,7 @@ string sValue;
 			sPassword = "";
 			// The dialog edits only the name, Info0..Info3 and the password. Info4..Info8 are
 			// written back unchanged, and the password is not stored.
-			if (CustomerInfoFormUnit.TCustomerInfoForm.ShowDlg(CustomerInfoFormUnit.TCustomerInfoForm.MetaTCustomerInfoForm.Instance, ref sName, ref sInfo0, ref sInfo1, ref sInfo2, ref sInfo3, ref sPassword, ref aHelpTopic, true)) {
+			if (CustomerInfoFormUnit.TCustomerInfoForm.ShowDlg(CustomerInfoFormUnit.TCustomerInfoForm.am, ref sName, ref sInfo0, ref sInfo1, ref sInfo2, ref sInfo3, ref sPassword, ref aHelpTopic, true)) {
 				Name = sName;
 				set_Info(0, sInfo0);
 				set_Info(1, sInfo1);

@@ -8,7 +8,7 @@ using Borland.Vcl.Units;
 
 namespace CustomerInfoFormUnit {
 	[TUnitName("CustomerInfoFormUnit")]
-	public class TCustomerInfoForm : TForm {
+	public partial class TCustomerInfoForm : TForm {
 
 		public void HelpButtonClick(object Sender) {
 			if(FHelpTopic != SysUtils.EmptyStr)
@@ -194,7 +194,7 @@ namespace CustomerInfoFormUnit {
 		/// Self is not used. The form is created without an owner, so the finally block must free
 		/// it, including when SetData or ShowModal throws.
 		/// </summary>
-		public static bool ShowDlg(TCustomerInfoForm.i Self, ref string aName, ref string aInfo0, ref string aInfo1, ref string aInfo2, ref string aInfo3, ref string aLogoPath, ref string aHelpTopic, [DefaultParameterValue(false)] bool HideLogoPath) {
+		public static bool ShowDlg(TCustomerInfoForm.TCustomerInfoFormClass Self, ref string aName, ref string aInfo0, ref string aInfo1, ref string aInfo2, ref string aInfo3, ref string aLogoPath, ref string aHelpTopic, [DefaultParameterValue(false)] bool HideLogoPath) {
 			bool result;
 			TCustomerInfoForm CustomerInfoForm_1 = new TCustomerInfoForm(null);
 			try {
@@ -209,7 +209,7 @@ namespace CustomerInfoFormUnit {
 			return result;
 		}
 
-		public static bool ShowDlg(TCustomerInfoForm.i Self, ref string aName, ref string aInfo0, ref string aInfo1, ref string aInfo2, ref string aInfo3, ref string aLogoPath, ref string aHelpTopic, ref string aPhone, ref string aMail, ref string aWww, [DefaultParameterValue(false)] bool HideLogoPath) {
+		public static bool ShowDlg(TCustomerInfoForm.TCustomerInfoFormClass Self, ref string aName, ref string aInfo0, ref string aInfo1, ref string aInfo2, ref string aInfo3, ref string aLogoPath, ref string aHelpTopic, ref string aPhone, ref string aMail, ref string aWww, [DefaultParameterValue(false)] bool HideLogoPath) {
 			bool result;
 			TCustomerInfoForm CustomerInfoForm_1 = new TCustomerInfoForm(null);
 			try {
@@ -223,7 +223,7 @@ namespace CustomerInfoFormUnit {
 			return result;
 		}
 
-		public static bool ShowDlg(TCustomerInfoForm.i Self, ref string aName, ref string aInfo0, ref string aInfo1, ref string aInfo2, ref string aInfo3, ref string aLogoPath, ref string aHelpTopic, ref string aTitel, ref string aPhone, ref string aMail, ref string aWww, ref string aCvr, [DefaultParameterValue(false)] bool HideLogoPath) {
+		public static bool ShowDlg(TCustomerInfoForm.TCustomerInfoFormClass Self, ref string aName, ref string aInfo0, ref string aInfo1, ref string aInfo2, ref string aInfo3, ref string aLogoPath, ref string aHelpTopic, ref string aTitel, ref string aPhone, ref string aMail, ref string aWww, ref string aCvr, [DefaultParameterValue(false)] bool HideLogoPath) {
 			bool result;
 			TCustomerInfoForm CustomerInfoForm_1 = new TCustomerInfoForm(null);
 			try {

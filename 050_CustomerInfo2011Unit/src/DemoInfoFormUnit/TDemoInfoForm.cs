@@ -11,7 +11,7 @@ using Borland.Vcl.Units;
 namespace DemoInfoFormUnit
 {
 [TUnitName("DemoInfoFormUnit")]
-public class TDemoInfoForm: TForm
+public partial class TDemoInfoForm: TForm
 {
 	private const System.UInt16 VK_F1 = 0x70;
 	private static readonly TColor LinkHoverColor = (TColor) 0xB00000;
@@ -275,7 +275,7 @@ public class TDemoInfoForm: TForm
 	}
 	
 	[TMethod(4u)]
-	public static void ShowDialog (TDemoInfoForm.kClass Self, System.Int32 DaysLeftOnDemo)
+	public static void ShowDialog (TDemoInfoForm.TDemoInfoFormClass Self, System.Int32 DaysLeftOnDemo)
 	{
 		TDemoInfoForm demoInfoForm = new TDemoInfoForm(null);
 		try
@@ -312,7 +312,7 @@ public class TDemoInfoForm: TForm
 	}
 	
 	[TMethod(4u)]
-	public static void ShowDialog (TDemoInfoForm.kClass Self, System.Int32 DaysLeftOnDemo, System.String AppCode, [System.Runtime.InteropServices.DefaultParameterValue(TDemoInfoForm.TLogotype.lNJ)] TDemoInfoForm.TLogotype Logotype, [System.Runtime.InteropServices.DefaultParameterValue("")] System.String ContactLabelText)
+	public static void ShowDialog (TDemoInfoForm.TDemoInfoFormClass Self, System.Int32 DaysLeftOnDemo, System.String AppCode, [System.Runtime.InteropServices.DefaultParameterValue(TDemoInfoForm.TLogotype.lNJ)] TDemoInfoForm.TLogotype Logotype, [System.Runtime.InteropServices.DefaultParameterValue("")] System.String ContactLabelText)
 	{
 		TDemoInfoForm demoInfoForm = new TDemoInfoForm(null);
 		try
@@ -359,7 +359,7 @@ public class TDemoInfoForm: TForm
 	}
 	
 	[TMethod(4u)]
-	public static void UpdateState (TDemoInfoForm.kClass Self)
+	public static void UpdateState (TDemoInfoForm.TDemoInfoFormClass Self)
 	{
 		// Re-runs the activation check on every open trial form, so code elsewhere can force a
 		// refresh.

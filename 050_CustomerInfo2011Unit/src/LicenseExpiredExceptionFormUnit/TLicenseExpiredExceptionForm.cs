@@ -122,7 +122,7 @@ namespace LicenseExpiredExceptionFormUnit {
 			LicenceTimeLeftLabel2.Visible = !LicenceTimeLeftLabel2.Visible;
 			// The label stays visible for 900 ms and hidden for 500 ms, so it flashes with a
 			// longer on phase.
-			FlashDaysLeftTimer.Interval = ((uint)Math.IfThen(LicenceTimeLeftLabel2.Visible, 900, 500));
+			FlashDaysLeftTimer.Interval = ((int)Math.IfThen(LicenceTimeLeftLabel2.Visible, 900, 500));
 		}
 		public void MoveArrowTimerTimer(object Sender) {
 			// On the first tick the arrow is placed just left of the close button, level with the
@@ -198,7 +198,7 @@ namespace LicenseExpiredExceptionFormUnit {
 			FNagTimeDone = true;
 		}
 		[TMethodAttribute(4)]
-		public static void ShowDialog(MetaTLicenseExpiredExceptionForm Self, int DaysLeftOnLicence, [In] string AppCode, TLogotype Logotype = TLogotype.lNJ, [In] string ContactLabelText = "") {
+		public static void ShowDialog(TLicenseExpiredExceptionForm.TLicenseExpiredExceptionFormClass Self, int DaysLeftOnLicence, [In] string AppCode, TLogotype Logotype = TLogotype.lNJ, [In] string ContactLabelText = "") {
 			TLicenseExpiredExceptionForm LicenseExpiredExceptionForm = new TLicenseExpiredExceptionForm(null);
 			try {
 				// The "%s" placeholder is removed from the designed caption and the number is

@@ -11,7 +11,7 @@ using Borland.Vcl.Units;
 namespace LicenseExpiredFormUnit
 {
 [TUnitName("LicenseExpiredFormUnit")]
-public class TLicenseExpiredForm: TForm
+public partial class TLicenseExpiredForm: TForm
 {
 	private const System.UInt16 VK_F1 = 0x70;
 	private static readonly TColor LinkHoverColor = (TColor) 0xB00000;
@@ -143,7 +143,7 @@ public class TLicenseExpiredForm: TForm
 	}
 	
 	[TMethod(4u)]
-	public static void ShowDialog (TLicenseExpiredForm.kClass Self, System.Int32 DaysLeftOnLicence, System.String AppCode, [System.Runtime.InteropServices.DefaultParameterValue(TLicenseExpiredForm.TLogotype.lNJ)] TLicenseExpiredForm.TLogotype Logotype, [System.Runtime.InteropServices.DefaultParameterValue("")] System.String ContactLabelText)
+	public static void ShowDialog (TLicenseExpiredForm.TLicenseExpiredFormClass Self, System.Int32 DaysLeftOnLicence, System.String AppCode, [System.Runtime.InteropServices.DefaultParameterValue(TLicenseExpiredForm.TLogotype.lNJ)] TLicenseExpiredForm.TLogotype Logotype, [System.Runtime.InteropServices.DefaultParameterValue("")] System.String ContactLabelText)
 	{
 		TLicenseExpiredForm licenseExpiredForm = new TLicenseExpiredForm(null);
 		try

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Cyvevia.System;
 using CyveviaSystemTypes;
 
 namespace LicenseInformationFormUnit {

@@ -10,7 +10,7 @@ using Borland.Vcl;
 namespace LicenseInformationFormUnit
 {
 [TUnitName("LicenseInformationFormUnit")]
-public class TLicenseInformationForm: TForm
+public partial class TLicenseInformationForm: TForm
 {
 	private static readonly TColor UpdateLinkEnterColor = (TColor) 0xB00000;
 	private static readonly TColor UpdateLinkLeaveColor = (TColor) 0xFF0000;
@@ -124,7 +124,7 @@ public class TLicenseInformationForm: TForm
 	}
 	
 	[TMethod(4u)]
-	public static void ShowDlg (TLicenseInformationForm.kClass Self, CustomerInfoUnit.TCustomerInfo aCustomerInfo)
+	public static void ShowDlg (TLicenseInformationForm.TLicenseInformationFormClass Self, CustomerInfoUnit.TCustomerInfo aCustomerInfo)
 	{
 		// Created with no owner, so the finally is the only place the form is freed, even when
 		// Init throws.

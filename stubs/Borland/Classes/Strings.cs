@@ -13,6 +13,7 @@ namespace Borland.Vcl
 
   public abstract class TStrings : MarshalByRefObject, IEnumerable
   {
+    public void Free() { Clear(); }
     int FUpdateCount;
     public TStrings() { }
     public abstract int Count { get; }

@@ -38,6 +38,7 @@ namespace Borland.Delphi
   public enum AssocFlags { Implements, Inherits, StaticMethod }
   public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
   public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
+  public enum TMethodAttributes { maClassMethod = 1, msStatic = 2, msBase = 4 }
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }

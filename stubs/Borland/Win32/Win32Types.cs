@@ -37,6 +37,7 @@ namespace Borland.Vcl
 
   [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
   public struct _DOCINFO { public int cbSize; public string lpszDocName, lpszOutput, lpszDatatype; public uint fwType; }
+  public struct _PROCESS_INFORMATION { public IntPtr hProcess, hThread; public uint dwProcessId, dwThreadId; }
   public struct _BLENDFUNCTION { public byte BlendOp, BlendFlags, SourceConstantAlpha, AlphaFormat; }
 
   public delegate IntPtr TFNWndProc(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);

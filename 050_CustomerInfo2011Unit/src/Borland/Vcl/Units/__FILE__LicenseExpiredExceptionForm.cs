@@ -8,6 +8,7 @@ using Borland.Vcl.Units;
 using DateUtils = Borland.Vcl.Units.DateUtils;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 using XmlDoc = Borland.Vcl.Units.XmlDoc;
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units {
 	/// <summary>
 	/// Minimal kernel32 and user32 imports for waiting on and reading the exit code of a process,
@@ -25,6 +26,7 @@ namespace Borland.Vcl.Units {
 		internal static extern uint RegisterWindowMessage(string lpString);
 	}
 }
+#endif
 namespace Licensestrings.Units {
 	/// <summary>
 	/// Resource key names for localised messages; each value is the lookup key, not the text shown.

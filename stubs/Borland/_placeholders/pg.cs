@@ -1,0 +1,10 @@
+// placeholder, replaced at merge: 030's ShowPathUnit (pa's part, not yet in the build), which 050's TCustomerInfoForm
+// opens for the logo path. The real folder picker is 030_Borland/src/ShowPathUnit; here the picker is cancelled.
+namespace ShowPathUnit
+{
+  public class TShowPath { public static bool ShowPathDlgBox(ref string aPath, string aHelpTag) { return false; } }
+}
+namespace ShowPathUnit.Units
+{
+  public sealed class ShowPathUnit { }
+}
