@@ -71,7 +71,7 @@ namespace CYVEVIAZipFileUnit
 
 		void Load()
 		{
-			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.Read)) { Password = Pw(FPassword) };
+			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete)) { Password = Pw(FPassword) };
 		}
 
 		public void Close()
@@ -147,6 +147,9 @@ namespace CYVEVIAZipFileUnit
 			FZip.BeginUpdate();
 			Change(FZip);
 			FZip.CommitUpdate();
+			// SharpZipLib reopens the written file unshared; Delphi callers drop an archive without closing it
+			// and open the file again (as an interface's release closed it), so it is opened shared again.
+			FZip.Close(); Load();
 		}
 
 		public bool TestPassword(string Password)

@@ -19,8 +19,10 @@ namespace FsLibExe
 			int i = s.StartsWith("\"") ? s.IndexOf('"', 1) : s.IndexOf(' ');
 			if (i < 0) { exe = s.Trim('"'); args = ""; }
 			else { exe = s.Substring(s.StartsWith("\"") ? 1 : 0, s.StartsWith("\"") ? i - 1 : i); args = s.Substring(i + 1).Trim(); }
+			// The Delphi path routines end folders in '\\'; outside Windows the program and its folder take '/'.
+			if (System.IO.Path.DirectorySeparatorChar == '/') { exe = exe.Replace('\\', '/'); StartPath = StartPath?.Replace('\\', '/'); }
 			var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, WorkingDirectory = string.IsNullOrEmpty(StartPath) ? Environment.CurrentDirectory : StartPath });
-			ProcessInfo.hProcess = p.Handle;
+			ProcessInfo.hProcess = (IntPtr)p.Id; // the Win32 stand-in waits on the pid
 			ProcessInfo.dwProcessId = (uint)p.Id;
 		}
 	}

@@ -183,7 +183,18 @@ BOOL GetVersionEx(OSVERSIONINFO *v) { v->major = 6; v->minor = 1; v->build = 760
 void *CreateMutex(void *attrs, int owner, const char *name) { errno = 0; return H; } /* one process: never ERROR_ALREADY_EXISTS */
 void *OpenMutex(UINT access, BOOL inherit, const char *name) { errno = 2; return 0; }
 BOOL ReleaseMutex(void *h) { return 1; }
-UINT WaitForSingleObject(void *h, UINT ms) { return 0; }
+/* a process handle is its pid here (FsLibExe puts the pid in hProcess): wait while /proc/<pid> runs, else signalled */
+UINT WaitForSingleObject(void *h, UINT ms) {
+  char f[64], st = 0; FILE *p; long n = 0;
+  for (;;) {
+    snprintf(f, sizeof f, "/proc/%ld/stat", (long)(intptr_t)h);
+    if (!(p = fopen(f, "r"))) return 0;
+    if (fscanf(p, "%*d %*s %c", &st) != 1) st = 'Z'; fclose(p);
+    if (st == 'Z' || st == 'X') return 0;
+    if (ms != 0xFFFFFFFF && n >= (long)ms) return 0x102; /* WAIT_TIMEOUT */
+    usleep(10000); n += 10;
+  }
+}
 BOOL GetExitCodeProcess(void *h, UINT *code) { *code = 0; return 0; }
 void *LoadLibrary(const char *name) { errno = 126; return 0; } /* ERROR_MOD_NOT_FOUND: no Windows DLLs here */
 void *LoadLibraryEx(const char *name, void *file, UINT flags) { errno = 126; return 0; }
