@@ -19,7 +19,7 @@ namespace HostFormUnit
 
 	
 	[TUnitName("HostFormUnit")]
-	public class THostForm : TForm 
+	public partial class THostForm : TForm 
 	{
 		internal TOnTabOut FOnTabOut;
 		
@@ -511,6 +511,7 @@ namespace DispatchReplacementUnit
 		}
 	}
 }
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units
 {
 	using System;
@@ -537,3 +538,4 @@ namespace Borland.Vcl.Units
 		}
 	}
 }
+#endif

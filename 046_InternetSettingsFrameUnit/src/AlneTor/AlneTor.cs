@@ -27,7 +27,7 @@ namespace AlneTor
     }
 
     [Borland.Delphi.TUnitNameAttribute("AlneTor")]
-    public class TCyveviaSMTPSettings
+    public partial class TCyveviaSMTPSettings
     {
         /// <summary>
         /// Reads whether outgoing mail is active. It returns false when nothing has been stored

@@ -12,15 +12,17 @@ using Borland.Delphi;
 using LabeledLine;
 using CYVEVIASettingsUnit;
 
+#if ENUM_REPEAT // repeat of InternetConnectionFormUnitC.pas.cs (which adds ictUninitialized)
   public enum TInternetConnectionType : sbyte 
     {
     ictNotConnected,
     ictModem,
     ictBroadband
     }
+#endif
 
   [Borland.Delphi.TUnitNameAttribute("InternetSettingsFrameUnit")]
-  public class TInternetSettingsFrame: Borland.Vcl.TFrame
+  public partial class TInternetSettingsFrame: Borland.Vcl.TFrame
     {
     public TInternetSettingsFrame(System.ComponentModel.Component AOwner) : base(((System.ComponentModel.Component)(AOwner)))
     {
@@ -165,7 +167,7 @@ using Borland.Delphi;
   using ExecuteExternalUnit;
 
   [Borland.Delphi.TUnitNameAttribute("HtmlBrowserUnit")]
-  public class THtmlBrowser
+  public partial class THtmlBrowser
     {
     public static void StartHtmlBrowserUsingInternetPolicy([In] global::System.String AUrl)
     {
@@ -199,7 +201,7 @@ using Borland.Delphi;
   using InternetSettingsFrameUnit;
 
   [Borland.Delphi.TUnitNameAttribute("InternetSettingsFormUnit")]
-  public class TInternetSettingsForm: Borland.Vcl.TForm
+  public partial class TInternetSettingsForm: Borland.Vcl.TForm
     {
     public TInternetSettingsForm(System.ComponentModel.Component AOwner) : base(((System.ComponentModel.Component)(AOwner)))
     {
@@ -255,7 +257,7 @@ using Borland.Delphi;
     }
 
   [Borland.Delphi.TUnitNameAttribute("soldeNor")]
-  public class TJalmeRioroxySettings
+  public partial class TJalmeRioroxySettings
     {
     internal static string GetRegistrySection()
     {
@@ -404,7 +406,7 @@ using Borland.Delphi;
   using IdHTTPHeaderInfo;
 
   [Borland.Delphi.TUnitNameAttribute("jalmeRio")]
-  public class THttpDownloadController: IDisposable
+  public partial class THttpDownloadController: IDisposable
     {
     protected internal uint fBytesRecived;
     protected internal uint fTotalBytes;

@@ -13,6 +13,8 @@ namespace InternetSettingsFrameUnit
         ictNotConnected = 0,
         ictModem = 1,
         ictBroadband = 2,
+        ictNone = ictNotConnected, // the names 012 uses
+        ictLAN = ictBroadband,
     }
 }
 

@@ -210,7 +210,7 @@ namespace jalmeRio
 			// The offline check runs before the file check, so an offline call returns 4 even when
 			// the file exists.
 			if (InternetSettingsFrameUnit.TInternetSettingsFrame.GetConnectionType() ==
-				InternetSettingsFrameUnit.TConnectionType.Offline)
+				InternetSettingsFrameUnit.TInternetConnectionType.ictNotConnected)
 			{	result = 4;
 			}
 			else

@@ -10,7 +10,7 @@ using Borland.Delphi;
 namespace norriRel
 {
     [Borland.Delphi.TUnitNameAttribute("norriRel")]
-    public class TProxySettingsForm : Borland.Vcl.TForm
+    public partial class TProxySettingsForm : Borland.Vcl.TForm
     {
         public Borland.Vcl.TBevel TopBevel;
         public Borland.Vcl.TBevel ButtonSectionBevel;

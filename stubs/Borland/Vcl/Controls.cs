@@ -148,7 +148,7 @@ namespace Borland.Vcl
       FParent = AParent;
       if (AParent != null) AParent.FControls.Add(this);
     }
-    public TWinControl ParentWindow { get { return FParent; } set { } }
+    public IntPtr ParentWindow { get; set; }
     public int Left { get { return FLeft; } set { SetBounds(value, FTop, FWidth, FHeight); } }
     public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
     public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
@@ -266,6 +266,7 @@ namespace Borland.Vcl
     public bool ContainsControl(TControl Control) { for (var c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
     public TControl FindChildControl(string ControlName) { return FControls.Find(c => string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)); }
     public void GetTabOrderList(System.Collections.IList List) { foreach (var c in FControls) if (c is TWinControl w) { if (w.TabStop) List.Add(w); w.GetTabOrderList(List); } }
+    public void GetTabOrderList(TList List) { var l = new System.Collections.ArrayList(); GetTabOrderList(l); foreach (var c in l) List.Add(c); }
     public void DisableAlign() { } public void EnableAlign() { } public void Realign() { }
     public IntPtr Handle { get { return IntPtr.Zero; } }
     public bool HandleAllocated() { return false; }

@@ -23,7 +23,7 @@ namespace Borland.Vcl
   public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
   public delegate void TCloseQueryEvent(object Sender, ref bool CanClose);
   public delegate void TIdleEvent(object Sender, ref bool Done);
-  public delegate void TMessageEvent(ref TMessage Msg, ref bool Handled);
+  public delegate void TMessageEvent(ref tagMSG Msg, ref bool Handled);
   public delegate void TExceptionEvent(object Sender, Exception E);
 
   /// <summary>A control field's layout (name and bounds) as the .dfm gave it; applied when the form creates the field.</summary>

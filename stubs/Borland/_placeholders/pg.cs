@@ -8,3 +8,13 @@ namespace ShowPathUnit.Units
 {
   public sealed class ShowPathUnit { }
 }
+// placeholder, replaced at merge: 030's LabeledLine (pa's part; its class reference 'l' is not declared yet), the caption
+// line on 046's internet settings frame. The real control is 030_Borland/src/LabeledLine.
+namespace LabeledLine
+{
+  public class TLabeledLine : Borland.Vcl.TGraphicControl { public TLabeledLine(System.ComponentModel.Component AOwner) : base(AOwner) { } }
+}
+namespace LabeledLine.Units
+{
+  public sealed class LabeledLine { }
+}

@@ -1,4 +1,3 @@
-using Cyvevia.System;
 using Borland.Vcl;
 using CYVEVIASettingsUnit.Units;
 using InternetSettingsFrameUnit.Units;

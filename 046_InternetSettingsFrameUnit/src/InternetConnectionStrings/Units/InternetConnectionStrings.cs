@@ -1,7 +1,6 @@
 using System;
 using Borland.Vcl;
 
-using Cyvevia.System;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using Borland.Delphi;

@@ -3,7 +3,6 @@ using System.Security;
 using System.Security.Permissions;
 using IdHTTP.Units;
 using IdComponent.Units;
-using Cyvevia.System;
 using Borland.Vcl;
 using CyveviaSystemTypes.Units;
 using InternetSettingsFrameUnit.Units;
@@ -75,7 +74,7 @@ namespace jalmeRio.Units
                     {
                         if (ProgressEvent != null)
                         {
-                            HT.OnProgress = ProgressEvent;
+                            HT.OnProgress += ProgressEvent;
                         }
                         HT.Url = url;
                         HT.LocalFilePath = localFilePath;

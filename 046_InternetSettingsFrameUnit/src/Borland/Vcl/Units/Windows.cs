@@ -1,5 +1,4 @@
 using System.Security;
-using Cyvevia.System;
 using Borland.Delphi.Units;
 using Borland.Delphi;
 
