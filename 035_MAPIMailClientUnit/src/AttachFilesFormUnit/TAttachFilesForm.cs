@@ -4,7 +4,7 @@ using Borland.Vcl;
 namespace AttachFilesFormUnit
 {
 	[TUnitName("AttachFilesFormUnit")]
-	public class TAttachFilesForm : TForm
+	public partial class TAttachFilesForm : TForm
 	{
 		public TListBox FilesListBox;
 		public TButton OkButton;

@@ -5,7 +5,7 @@ using Borland.Vcl.Units;
 namespace MailManagerUnit
 {
 	[TUnitName("MailManagerUnit")]
-	public class TMailManager : IDisposable
+	public partial class TMailManager : IDisposable
 	{
 		internal string FActiveClient;
 		internal TObjectList FClientList;
@@ -340,7 +340,7 @@ namespace MailManagerUnit
 		}
 	}
 	[TUnitName("MailManagerUnit")]
-	public abstract class TMailClient
+	public abstract partial class TMailClient
 	{
 		protected internal abstract string GetName();
 		
@@ -413,7 +413,7 @@ namespace MailManagerUnit
 		}
 	}
 	[TUnitName("MailManagerUnit")]
-	public class TMail : IDisposable
+	public partial class TMail : IDisposable
 	{
 		internal string FToMailAddress;
 		internal string FCcMailAddress;
@@ -545,7 +545,7 @@ namespace MailManagerUnit
 		}
 	}
 	[TUnitName("MailManagerUnit")]
-	public class TMailClient_Xml
+	public partial class TMailClient_Xml
 	{
 		public static string GetBooleanAsString(bool B)
 		{

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace SMTP_MailClientUnit
 {
 	[Borland.Delphi.TUnitName("SMTP_MailClientUnit")]
-	public class TSmtp_MailClient : MailManagerUnit.TMailClient
+	public partial class TSmtp_MailClient : MailManagerUnit.TMailClient
 	{
 		///<summary>Type: String</summary>
 		public const string ClientGuid = "{055F7119-3B41-4D24-A960-1566458A45FB}";
@@ -309,7 +309,7 @@ namespace SmtpPropertyFormUnit
 		{
 		}
 		[Borland.Delphi.TIdentifier("CreateNew")]
-		public TSmtpSettingsForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNew)0)] Borland.Vcl.TCustomForm.TCreateNew CreateNew) : base(AOwner, Dummy, CreateNew)
+		public TSmtpSettingsForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateNew) : base(AOwner, Dummy, CreateNew)
 		{
 		}
 	}
@@ -318,7 +318,7 @@ namespace SmtpPropertyFormUnit
 namespace SmtpPropertyFrameUnit
 {
 	[Borland.Delphi.TUnitName("SmtpPropertyFrameUnit")]
-	public class TSmtpPropertyViewer : Borland.Vcl.TPanel
+	public partial class TSmtpPropertyViewer : Borland.Vcl.TPanel
 	{
 		internal TSmtpPropertyFrame FFrame;
 		//----------------------------------
@@ -348,6 +348,7 @@ namespace SmtpPropertyFrameUnit
 	}
 }
 
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs and 001_MvPlanningUnit/src/Borland/Vcl/Units/ShellAPI.cs
 namespace Borland.Vcl.Units
 {
 	//---------------------------------
@@ -431,6 +432,7 @@ namespace Borland.Vcl.Units
 		}
 	}
 }
+#endif
 
 namespace AttachFilesFormUnit.Units
 {
@@ -564,7 +566,7 @@ namespace MailTo_MailClientUnit.Units
 
 namespace SyvoRix.Units
 {
-	internal sealed class SyvoRix
+	internal sealed partial class SyvoRix
 	{
 		private sealed class _Glob
 		{

@@ -296,7 +296,7 @@ internal partial class TXml : System.Object
 //  A command that copies a file to the network after checkin.
 //----------------------------------------------------------------------------
 [TUnitName("SimpleCheckoutCommandsUnit")]
-public class TMoveFileToNetwork : TSimpleCheckoutCommand
+public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
 {
   internal string FLocalDataFileName;
   internal string FOriginalDataFileName;
@@ -611,7 +611,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
   /// freed if any step raises.
   /// </summary>
   [TMethod(4)]
-  public static void RunCheckIn(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self, string CommandListFilePath, string CheckedInLocalFile)
+  public static void RunCheckIn(string CommandListFilePath, string CheckedInLocalFile)
   {
     TSimpleCheckoutCommandList CommandList = new TSimpleCheckoutCommandList();
     if (SysUtils.FileExists(CommandListFilePath))
@@ -625,7 +625,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
   /// written even when none existed before.
   /// </summary>
   [TMethod(4)]
-  public static void RunUndoCheckOut(TSimpleCheckoutCommandList.TSimpleCheckoutCommandListClass Self, string CommandListFilePath, string CheckedInLocalFile)
+  public static void RunUndoCheckOut(string CommandListFilePath, string CheckedInLocalFile)
   {
     TSimpleCheckoutCommandList CommandList = new TSimpleCheckoutCommandList();
     if (SysUtils.FileExists(CommandListFilePath))

@@ -15,7 +15,7 @@ namespace SimpleCheckoutTypesUnit
 	/// checkout folder that mirrors the network layout.
 	/// </summary>
 	[Borland.Delphi.TUnitName("SimpleCheckoutTypesUnit")]
-	public class TSimpleCheckoutManager
+	public partial class TSimpleCheckoutManager
 	{
 		internal TSimpleCheckoutState FState;
 		internal String FUserName;
@@ -47,7 +47,7 @@ namespace SimpleCheckoutTypesUnit
 					// This strips the separator only when Path had no trailing delimiter. Without
 					// it, combining the result with IncludeTrailingPathDelimiter would give a
 					// doubled delimiter.
-					if ((SubDirToPath?.Length ?? 0) > 0 && ((SubDirToPath)[0]) == Borland.Vcl.Units.SysUtils.PathDelim)
+					if ((SubDirToPath?.Length ?? 0) > 0 && ((SubDirToPath)[0]) == Borland.Vcl.Units.SysUtils.PathDelim[0])
 					{
 						Borland.Delphi.Units.System.Delete(ref SubDirToPath, 1, 1);
 					}
@@ -74,24 +74,24 @@ namespace SimpleCheckoutTypesUnit
 		internal void UpdateCheckedOutMarkInFile(String FilePath, TFileCheckOutState LockState)
 		{
 			IReadManager Reader = TStorageManager.GetReadManager(FilePath);
-			if (Reader.GetArchiveStatus() == TArchiveStatus.saComplete)
+			if (Reader.GetArchiveStatus() == TArchiveStatus.asOk)
 			{
 				switch (LockState)
 				{
 					case TFileCheckOutState.lsOpen: 
 						
-						Reader.GetMetaData().set_MetaData("SCO_CHECKEDOUT", "");
-						Reader.GetMetaData().set_MetaData("SCO_CHECKEDOUT_NAME", "");
-						Reader.GetMetaData().set_MetaData("SCO_CHECKEDOUT_TIME", "");
+						Reader.GetMetaData()["SCO_CHECKEDOUT"] = "";
+						Reader.GetMetaData()["SCO_CHECKEDOUT_NAME"] = "";
+						Reader.GetMetaData()["SCO_CHECKEDOUT_TIME"] = "";
 						break;
 					case TFileCheckOutState.lsCheckedOut: 
 						
-						Reader.GetMetaData().set_MetaData("SCO_CHECKEDOUT", "LOCKED");
-						Reader.GetMetaData().set_MetaData("SCO_CHECKEDOUT_NAME", FUserName);
+						Reader.GetMetaData()["SCO_CHECKEDOUT"] = "LOCKED";
+						Reader.GetMetaData()["SCO_CHECKEDOUT_NAME"] = FUserName;
 						// Stored as "date time" with a single space, the form that GetCheckOutTime
 						// splits apart again. Both parts use the current locale formats, so
 						// reading the value back assumes the same formats.
-						Reader.GetMetaData().set_MetaData("SCO_CHECKEDOUT_TIME", Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.Date()) + " " + Borland.Vcl.Units.SysUtils.TimeToStr(Borland.Vcl.Units.SysUtils.Now()));
+						Reader.GetMetaData()["SCO_CHECKEDOUT_TIME"] = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.Date()) + " " + Borland.Vcl.Units.SysUtils.TimeToStr(Borland.Vcl.Units.SysUtils.Now());
 						break;
 				}
 			}
@@ -140,7 +140,7 @@ namespace SimpleCheckoutTypesUnit
 			CheckedOutTime = default(Borland.Delphi.TDateTime);
 			if (MetaData != null)
 			{
-				if (Borland.Vcl.Units.SysUtils.CompareStr(MetaData.get_MetaData("SCO_CHECKEDOUT"), "LOCKED") == 0)
+				if (Borland.Vcl.Units.SysUtils.CompareStr(MetaData["SCO_CHECKEDOUT"], "LOCKED") == 0)
 				{
 					CheckOutState = TFileCheckOutState.lsCheckedOut;
 				}
@@ -148,8 +148,8 @@ namespace SimpleCheckoutTypesUnit
 				{
 					CheckOutState = TFileCheckOutState.lsOpen;
 				}
-				UserName = MetaData.get_MetaData("SCO_CHECKEDOUT_NAME");
-				CheckedOutTime = GetCheckOutTime(MetaData.get_MetaData("SCO_CHECKEDOUT_TIME"));
+				UserName = MetaData["SCO_CHECKEDOUT_NAME"];
+				CheckedOutTime = GetCheckOutTime(MetaData["SCO_CHECKEDOUT_TIME"]);
 				Result = true;
 			}
 			return Result;
@@ -404,7 +404,7 @@ namespace SimpleCheckoutTypesUnit
 			DateTime = default(Borland.Delphi.TDateTime);
 			Reader = TStorageManager.GetReadManager(NetworkFilePath);
 			TArchiveStatus Status = Reader.GetArchiveStatus();
-			if (Status == TArchiveStatus.saComplete || Status == TArchiveStatus.saCorrupt)
+			if (Status == TArchiveStatus.asOk || Status == TArchiveStatus.asWrongFormat)
 			{
 				if (GetCheckOutInfo(Reader.GetMetaData(), out CheckOutState, out Name, out DateTime))
 				{

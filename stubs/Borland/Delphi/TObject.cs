@@ -50,6 +50,7 @@ namespace Borland.Delphi
   /// <summary>Metaclass of classes that name no metaclass of their own.</summary>
   public class MetaClass : __na21253d601aa31a4612b438b { }
   public class TMetaClass : __na21253d601aa31a4612b438b { }
+  public class ___Root : __na21253d601aa31a4612b438b { }
   public class Meta : __na21253d601aa31a4612b438b { }
   public class _TClass : __na21253d601aa31a4612b438b { }
   public class ClassReference : __na21253d601aa31a4612b438b { }

@@ -452,6 +452,7 @@ namespace Borland.Vcl.Units
     public static bool RenameFile(string a, string b) { try { if (File.Exists(b) || Directory.Exists(b)) return false; if (Directory.Exists(a)) Directory.Move(a, b); else File.Move(a, b); return true; } catch (Exception) { return false; } }
     public static bool CreateDir(string d) { try { if (Directory.Exists(d)) return false; Directory.CreateDirectory(d); return true; } catch (Exception) { return false; } }
     public static bool RemoveDir(string d) { try { Directory.Delete(d); return true; } catch (Exception) { return false; } }
+    public static bool RemoveDir(string d, bool Recursive) { try { Directory.Delete(d, Recursive); return true; } catch (Exception) { return false; } }
     public static bool ForceDirectories(string d)
     {
       if (string.IsNullOrEmpty(d)) throw new EInOutError("Cannot create directory");

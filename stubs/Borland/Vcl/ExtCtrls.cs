@@ -30,7 +30,15 @@ namespace Borland.Vcl
     protected internal virtual void Paint() { }
   }
   public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
-  public class TPanel : TCustomPanel { public TPanel(Component AOwner) : base(AOwner) { } }
+  public class TPanel : TCustomPanel
+  {
+    public new class __n861fcff202ffccfb11eab08b : TWinControl.__n5ba6374a88a2a02f3be7817a
+    {
+      public static new __n861fcff202ffccfb11eab08b __nb235c1e93c71e7796b98d39c = new __n861fcff202ffccfb11eab08b();
+      public __n861fcff202ffccfb11eab08b() { FInstanceTypeHandle = typeof(TPanel).TypeHandle; }
+    }
+    public TPanel(Component AOwner) : base(AOwner) { }
+  }
 
   public enum TSizeStyle { ssAbsolute, ssPercent, ssAuto }
   public class TCellItem : TCollectionItem { public double Value; public TSizeStyle SizeStyle = TSizeStyle.ssPercent; }

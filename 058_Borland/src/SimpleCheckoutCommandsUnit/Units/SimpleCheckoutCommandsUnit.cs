@@ -98,7 +98,7 @@ namespace SimpleCheckoutCommandsUnit
 ///<summary>
 ///            Helper Klass för XML.
 ///        </summary>
-internal class TXml 
+internal partial class TXml 
 {
   #region Legacy run-time type information
   /// <summary>

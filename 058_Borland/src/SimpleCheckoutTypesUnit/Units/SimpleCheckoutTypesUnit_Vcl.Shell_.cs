@@ -138,7 +138,7 @@ namespace SimpleCheckoutTypesUnit
 ///        </summary>
  [TUnitName("SimpleCheckoutTypesUnit")]
 
-public class TSimpleCheckoutManager 
+public partial class TSimpleCheckoutManager 
 {
   #region Legacy run-time type information
   /// <summary>
