@@ -53,6 +53,13 @@ namespace ZipStorageUnit
 		public virtual void Dispose()
 		{
 			if (FZip != null) FZip.Close();
+			// Metadata changed through a read manager (a check-out mark) is written back as the archive comment.
+			if (FZip != null && MetaData.DataModified && FStatus == TArchiveStatus.asOk)
+			{
+				var zip = TZipFileFactory.GetZipFile(FZip.Name);
+				zip.Comment = MetaData.GetMetaDataInfo();
+				zip.Close();
+			}
 			MetaData.Free();
 		}
 	}

@@ -99,6 +99,7 @@ namespace SimpleCheckoutTypesUnit
 			{
 				throw new TSimpleCheckoutException(Borland.Vcl.Units.SysUtils.Format(SimpleCheckoutStringsUnit.Units.SimpleCheckoutStringsUnit.CanNotUpdateCheckOutMarkInFile, (new Object[]{ FilePath, (int)LockState})));
 			}
+			((IDisposable)Reader).Dispose(); // the interface's release writes the changed metadata
 		}
 		
 		/// <summary>
@@ -404,7 +405,7 @@ namespace SimpleCheckoutTypesUnit
 			DateTime = default(Borland.Delphi.TDateTime);
 			Reader = TStorageManager.GetReadManager(NetworkFilePath);
 			TArchiveStatus Status = Reader.GetArchiveStatus();
-			if (Status == TArchiveStatus.asOk || Status == TArchiveStatus.asWrongFormat)
+			if (Status == TArchiveStatus.asOk || Status == TArchiveStatus.asReadOnly || Status == TArchiveStatus.asWrongFormat)
 			{
 				if (GetCheckOutInfo(Reader.GetMetaData(), out CheckOutState, out Name, out DateTime))
 				{
