@@ -10,7 +10,7 @@ using CyveviaSystemTypes;
 namespace AboutFormUnit
 {
 [Borland.Delphi.TUnitNameAttribute("AboutFormUnit")]
-public class TAboutForm : TForm {
+public partial class TAboutForm : TForm {
   public TButton OKButton;
   public TCheckBox ShowStartCheckBox;
   public TPanel ImagePanel;

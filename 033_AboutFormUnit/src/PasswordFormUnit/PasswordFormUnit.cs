@@ -40,7 +40,7 @@ namespace PasswordFormUnit.Units {
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	public sealed class PasswordFormUnit {
+	public sealed partial class PasswordFormUnit {
 		/// <summary>
 		/// UserNameAndPasswordFormUnit is initialized from here, so its setup completes before this
 		/// unit's Initialize runs.

@@ -8,13 +8,13 @@ namespace PasswordFormUnit
 {
 	namespace Units
 	{
-		public class PasswordFormUnit
+		public partial class PasswordFormUnit
 		{
 		}
 	}
 
 	[TUnitName("PasswordFormUnit")]
-	public class TPasswordForm : TForm
+	public partial class TPasswordForm : TForm
 	{
 		public TLabel PasswordLabel;
 		public TEdit PasswordEdit;

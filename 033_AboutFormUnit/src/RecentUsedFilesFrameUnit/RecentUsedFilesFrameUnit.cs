@@ -10,7 +10,7 @@ namespace RecentUsedFilesFrameUnit
 {
 	namespace Units
 	{
-		public class RecentUsedFilesFrameUnit
+		public partial class RecentUsedFilesFrameUnit
 		{
 		}
 	}
@@ -20,7 +20,7 @@ namespace RecentUsedFilesFrameUnit
 	/// changes or an open-file event arrives.
 	/// </summary>
 	[TUnitName("RecentUsedFilesFrameUnit")]
-	public class TRecentUsedFilesFrame : TFrame, CYVEVIAEventUnit.IMEPEventListener
+	public partial class TRecentUsedFilesFrame : TFrame, CYVEVIAEventUnit.IMEPEventListener
 	{
 		public TScrollBox ScrollBox;
 		public TPaintBox MeasurePaintBox;

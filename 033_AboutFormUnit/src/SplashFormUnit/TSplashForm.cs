@@ -5,7 +5,7 @@ using static Borland.Vcl.Units.Forms;
 namespace SplashFormUnit
 {
 [Borland.Delphi.TUnitNameAttribute("SplashFormUnit")]
-public class TSplashForm : TForm {
+public partial class TSplashForm : TForm {
   public enum TLogotype : byte {
     lNJ,
     lRalrenor,

@@ -8,13 +8,13 @@ namespace UiUsernameDlgFormUnit
 {
 	namespace Units
 	{
-		public class UiUsernameDlgFormUnit
+		public partial class UiUsernameDlgFormUnit
 		{
 		}
 	}
 
 	[TUnitName("UiUsernameDlgFormUnit")]
-	public class TUserNameDlgForm : TForm
+	public partial class TUserNameDlgForm : TForm
 	{
 		public TLabel NamnLabel;
 		public TEdit NameEdit;

@@ -45,7 +45,7 @@ namespace UiUsernameDlgFormUnit.Units {
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
 	using HelpSystemUnit;
-	public sealed class UiUsernameDlgFormUnit {
+	public sealed partial class UiUsernameDlgFormUnit {
 		/// <summary>
 		/// Runs each dependency's static constructor in the listed order, ending with
 		/// HelpSystemUnit, before Initialize.

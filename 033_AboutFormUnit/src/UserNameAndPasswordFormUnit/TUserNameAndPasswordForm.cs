@@ -8,13 +8,13 @@ namespace UserNameAndPasswordFormUnit
 {
 	namespace Units
 	{
-		public class UserNameAndPasswordFormUnit
+		public partial class UserNameAndPasswordFormUnit
 		{
 		}
 	}
 
 	[TUnitName("UserNameAndPasswordFormUnit")]
-	public class TUserNameAndPasswordForm : TForm
+	public partial class TUserNameAndPasswordForm : TForm
 	{
 		public TLabel NamnLabel;
 		public TEdit NameEdit;

@@ -40,7 +40,7 @@ namespace UserNameAndPasswordFormUnit.Units {
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	public sealed class UserNameAndPasswordFormUnit {
+	public sealed partial class UserNameAndPasswordFormUnit {
 		/// <summary>
 		/// A resource key of the form "UserNameAndPasswordFormUnit:&lt;name&gt;", not the message
 		/// text.

@@ -10,7 +10,7 @@ using CYVEVIAMessagesUnit;
 namespace GarlaRia
 {
 	[Borland.Delphi.TUnitNameAttribute("GarlaRia")]
-	public class TVersionCommon
+	public partial class TVersionCommon
 	{
 		/// <summary>
 		/// Builds a four-part "major.minor.build.private" string, e.g. "12.0.21005.1". Any failure

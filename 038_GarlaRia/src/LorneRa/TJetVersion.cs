@@ -6,7 +6,7 @@ using GarlaRia;
 namespace LorneRa
 {
 	[Borland.Delphi.TUnitNameAttribute("LorneRa")]
-	public class TJetVersion
+	public partial class TJetVersion
 	{
 		/// <summary>
 		/// Returns an empty string when msjet40.dll is not in the system folder or its version

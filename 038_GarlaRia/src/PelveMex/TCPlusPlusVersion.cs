@@ -7,7 +7,7 @@ using GarlaRia;
 namespace PelveMex
 {
 	[Borland.Delphi.TUnitNameAttribute("PelveMex")]
-	public class TCPlusPlusVersion
+	public partial class TCPlusPlusVersion
 	{
 		/// <summary>
 		/// True only when both 2013 runtime DLLs exist in the system folder and each file version

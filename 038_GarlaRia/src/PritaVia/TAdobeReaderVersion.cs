@@ -11,7 +11,7 @@ using GarlaRia;
 namespace PritaVia
 {
 	[Borland.Delphi.TUnitNameAttribute("PritaVia")]
-	public class TAdobeReaderVersion
+	public partial class TAdobeReaderVersion
 	{
 		public static void LaunchPdfReader(string aFilePath)
 		{

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace ValleRio
 {
 	[Borland.Delphi.TUnitNameAttribute("ValleRio")]
-	public class TDacVersion
+	public partial class TDacVersion
 	{
 		/// <summary>
 		/// Reads FullInstallVer under Software\Microsoft\DataAccess. Returns an empty string when

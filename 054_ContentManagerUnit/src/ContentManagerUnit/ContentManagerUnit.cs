@@ -8,7 +8,7 @@ namespace ContentManagerUnit {
 	/// Plain record for one entry in the document list. Every field is set in the constructor
 	/// except FCaseDocParentCode, which stays null until the CaseDocParentCode setter assigns it.
 	/// </summary>
-	public class TFileObj : object {
+	public partial class TFileObj : object {
 		internal int FLevel;
 		internal bool FIsMenu;
 		internal string FCode;
@@ -274,7 +274,7 @@ namespace ContentManagerUnit {
 	/// Immutable pair of numbers that identify a tip message and its help context. They are set
 	/// only in the constructor, and neither is range-checked here.
 	/// </summary>
-	public class TTip : object {
+	public partial class TTip : object {
 		internal int FMsgNumber;
 		internal int FHelpContextNumber;
 		public TTip(int Msg, int Help) {
@@ -350,7 +350,7 @@ namespace ContentManagerUnit {
 	/// <summary>
 	/// Wraps one TNotifyEvent so the callback can be held and fired as an object.
 	/// </summary>
-	internal class TObserverHelper : object {
+	internal partial class TObserverHelper : object {
 		internal TNotifyEvent FCallback;
 		public TObserverHelper(TNotifyEvent Callback) {
 			// The callback is not checked for null, so a null one only fails later, when Notify
@@ -421,7 +421,7 @@ namespace ContentManagerUnit {
 	/// Borland.Vcl.ExceptionHelper to give the Delphi-style constructors, and the usual .NET
 	/// constructors at the end are the ones that set the message directly.
 	/// </summary>
-	public class TContentManagerException : System.Exception {
+	public partial class TContentManagerException : System.Exception {
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Exception CreateFmt(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Msg, [System.Runtime.InteropServices.In] params object[] Args) {
 			System.Exception result = Borland.Vcl.ExceptionHelper.CreateFmt(Self, Msg, Args);
@@ -519,7 +519,7 @@ namespace ContentManagerUnit {
 	/// Immutable description of one module. IndexNo, Number and Name are fixed at construction and
 	/// only exposed through read-only properties.
 	/// </summary>
-	public class TModuleDescription : object {
+	public partial class TModuleDescription : object {
 		internal int FIndexNo;
 		internal int FNumber;
 		internal string FName;

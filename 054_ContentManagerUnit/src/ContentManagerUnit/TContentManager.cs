@@ -1136,37 +1136,37 @@ namespace ContentManagerUnit
             return TObjectHelper.ClassType(this);
         }
 
-        public static string ClassName(c Self)
+        public static string ClassName(MetaTContentManager Self)
         {
             return TObjectHelper.ClassName(Self);
         }
 
-        public static bool ClassNameIs(c Self, [In]string Name)
+        public static bool ClassNameIs(MetaTContentManager Self, [In]string Name)
         {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
 
-        public static __na21253d601aa31a4612b438b ClassParent(c Self)
+        public static __na21253d601aa31a4612b438b ClassParent(MetaTContentManager Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
 
-        public static Type ClassInfo(c Self)
+        public static Type ClassInfo(MetaTContentManager Self)
         {
             return TObjectHelper.ClassInfo(Self);
         }
 
-        public static bool InheritsFrom(c Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(MetaTContentManager Self, __na21253d601aa31a4612b438b AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
-        public static System.Reflection.MemberInfo MethodAddress(c Self, [In]string AName)
+        public static System.Reflection.MemberInfo MethodAddress(MetaTContentManager Self, [In]string AName)
         {
             return TObjectHelper.MethodAddress(Self, AName);
         }
 
-        public static string MethodName(c Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(MetaTContentManager Self, System.Reflection.MemberInfo ACode)
         {
             return TObjectHelper.MethodName(Self, ACode);
         }

@@ -2,7 +2,7 @@ using Borland.Delphi;
 
 namespace ModuleInfoUnit
 {
-internal class TModuleOn
+internal partial class TModuleOn
 {
 	public string FModuleName;
 	public bool FModuleOn;

@@ -5,7 +5,7 @@ using Borland.Vcl.Units;
 namespace ModuleInfoUnit {
 	using ContentManagerUnit;
 
-	public class TModuleInformationForm : Borland.Vcl.TForm {
+	public partial class TModuleInformationForm : Borland.Vcl.TForm {
 		public Borland.Vcl.TButton Button1;
 		public Borland.Vcl.TButton Button2;
 		public Borland.Vcl.TListBox ModuleListBox;
@@ -90,7 +90,7 @@ namespace ModuleInfoUnit {
 		}
 
 		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
-		public TModuleInformationForm(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode) {
+		public TModuleInformationForm(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode) {
 		}
 	}
 }

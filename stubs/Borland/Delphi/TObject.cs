@@ -42,7 +42,7 @@ namespace Borland.Delphi
     public TClassType(Type t) : base(t) { }
   }
 
-  public class __na21253d601aa31a4612b438b : TClassType
+  public partial class __na21253d601aa31a4612b438b : TClassType
   {
     public __na21253d601aa31a4612b438b() { }
     public __na21253d601aa31a4612b438b(Type t) : base(t) { }
@@ -50,6 +50,8 @@ namespace Borland.Delphi
   /// <summary>Metaclass of classes that name no metaclass of their own.</summary>
   public class MetaClass : __na21253d601aa31a4612b438b { }
   public class TMetaClass : __na21253d601aa31a4612b438b { }
+  // the VMT static block that a unit's class reference is kept in (metaclasses assign it in their class constructor)
+  public partial class __na21253d601aa31a4612b438b { protected static __na21253d601aa31a4612b438b __VmtStaticBlock; }
   public class ___Root : __na21253d601aa31a4612b438b { }
   public class Meta : __na21253d601aa31a4612b438b { }
   public class _TClass : __na21253d601aa31a4612b438b { }

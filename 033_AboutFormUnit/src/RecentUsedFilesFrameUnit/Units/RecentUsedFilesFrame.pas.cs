@@ -18,7 +18,7 @@ namespace RecentUsedFilesFrameUnit.Units
     /// Unit holder for the recent-files frame. Its static constructor sets the order in which the
     /// dependent units initialize.
     /// </summary>
-    public sealed class RecentUsedFilesFrameUnit
+    public sealed partial class RecentUsedFilesFrameUnit
     {
         static RecentUsedFilesFrameUnit()
         {

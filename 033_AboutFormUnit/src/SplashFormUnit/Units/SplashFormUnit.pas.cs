@@ -10,7 +10,7 @@ namespace SplashFormUnit.Units
     /// Unit holder for the splash form. Its static constructor forces the dependent units to
     /// initialize in this listed order.
     /// </summary>
-    public sealed class SplashFormUnit
+    public sealed partial class SplashFormUnit
     {
         static SplashFormUnit()
         {
