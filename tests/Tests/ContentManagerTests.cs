@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Text;
+using ContentManagerUnit;
+using CYVEVIAZipFileUnit;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>Part 054: the document catalogue read from the content file (a password zip with content.xml), demo activation.</summary>
+  public class ContentManagerTests
+  {
+    class Manager : TContentManager { }
+
+    static string ContentFile()
+    {
+      string file = Path.Combine(Path.GetTempPath(), "pg-content-" + Guid.NewGuid().ToString("N") + ".zip");
+      var zip = TZipFileFactory.GetZipFile(file);
+      zip.Password = "PASSWORD_PLACEHOLDER";
+      zip.Zip(new MemoryStream(Encoding.UTF8.GetBytes(
+        "<content><menu><text>Reports</text><menu-docs>" +
+        "<document><code>A1</code><text>Annual report</text><engine>0</engine><demo>t</demo></document>" +
+        "<document><code>B1</code><text>Balance</text><engine>0</engine></document>" +
+        "<document><code>OLD</code><text>Old</text><engine>0</engine><olddoc>t</olddoc></document>" +
+        "</menu-docs></menu></content>")), "content.xml");
+      zip.Close();
+      return file;
+    }
+
+    static bool Valid(TContentManager cm, string code) { int i = -1; return cm.FindDocIndex(code, ref i) && cm.get_ListIndex(i).ValidDoc; }
+
+    [Fact]
+    public void Demo_ActivatesOnlyDemoDocuments_ElseAllAreValid()
+    {
+      string file = ContentFile();
+      var demo = new Manager { OnIsDemo = () => true };
+      demo.ReadContent(file);
+      Assert.True(demo.DocExist("A1") && demo.DocExist("B1"));
+      Assert.Equal("Old", demo.GetText("OLD")); // old documents are kept apart from the tree
+      Assert.True(Valid(demo, "A1"));
+      Assert.False(Valid(demo, "B1"));
+
+      var licensed = new Manager { OnIsDemo = () => false };
+      licensed.ReadContent(file); // no module definitions: every document
+      Assert.True(Valid(licensed, "B1"));
+    }
+  }
+}
