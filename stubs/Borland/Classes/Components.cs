@@ -166,6 +166,8 @@ namespace Borland.Vcl
     public static void set_Tag(Component Self, object Value) { S(Self).Tag = Value; }
     public static TComponentState get_ComponentState(Component Self) => S(Self).State;
     public static void SetDesigning(Component Self, bool Value) => SetState(Self, TComponentState.csDesigning, Value);
+    public static void SetDesigning(Component Self, bool Value, bool SetChildren) { SetDesigning(Self, Value); if (SetChildren && S(Self).Components != null) foreach (var c in S(Self).Components) SetDesigning(c, Value, true); }
+    public static void ChangeComponentName(Component Instance, string NewName) => TComponentHelper.SetName(Instance, NewName);
     public static void SetInline(Component Self, bool Value) => SetState(Self, TComponentState.csInline, Value);
     public static void SetDesignInstance(Component Self, bool Value) => SetState(Self, TComponentState.csDesignInstance, Value);
     public static void SetAncestor(Component Self, bool Value) => SetState(Self, TComponentState.csAncestor, Value);
@@ -272,7 +274,7 @@ namespace Borland.Vcl
     public static void ValidateContainer(Component Self, Component AComponent) { }
     public static void ValidateInsert(Component Self, Component AComponent) { }
     public static bool IsImplementorOf(Component Self, object I) => I != null && ReferenceEquals(I, Self);
-    public static void ReferenceInterface(Component Self, object I, TOperation Operation) { }
+    public static bool ReferenceInterface(Component Self, object I, TOperation Operation) => I is Component;
     public static bool ExecuteAction(Component Self, Component Action) => false;
     public static bool UpdateAction(Component Self, Component Action) => false;
     public static void UpdateRegistry(object Self, bool Register, string ClassID, string ProgID) { }

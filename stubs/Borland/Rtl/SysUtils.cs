@@ -176,6 +176,8 @@ namespace Borland.Vcl.Units
     public static bool TryStrToInt64(string s, out long v) => long.TryParse((s ?? "").Trim(), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out v);
     public static long StrToInt64(string s) => TryStrToInt64(s, out var v) ? v : throw NotValid(s, "integer");
     public static long StrToInt64Def(string s, long def) => TryStrToInt64(s, out var v) ? v : def;
+    /// <summary>StrToBool with a default for text that is no boolean.</summary>
+    public static bool StrToBool(string s, bool Default) { try { return StrToBool(s); } catch (Exception) { return Default; } }
     public static bool StrToBool(string s)
     {
       if (string.Equals(s, "true", StringComparison.OrdinalIgnoreCase)) return true;

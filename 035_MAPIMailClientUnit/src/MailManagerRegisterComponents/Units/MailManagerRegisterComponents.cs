@@ -22,7 +22,7 @@ namespace MailManagerRegisterComponents.Units {
         /// </summary>
         public static void Register() {
             Borland.Vcl.Units.Classes.RegisterComponents("CYVEVIA", new Borland.Delphi.__na21253d601aa31a4612b438b[] {
-                        MailComponentUnit.TMailComponent.MetaClass.Instance});
+                        MailComponentUnit.TMailComponent.MetaTMailComponent.Instance});
         }
         
         public static void InitializeUnit() {

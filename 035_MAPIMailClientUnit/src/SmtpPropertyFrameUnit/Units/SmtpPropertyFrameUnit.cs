@@ -34,7 +34,7 @@ namespace SmtpPropertyFrameUnit.Units {
         /// </summary>
         public static void Register() {
             Borland.Vcl.Units.Classes.RegisterComponents("CYVEVIA", new Borland.Delphi.__na21253d601aa31a4612b438b[] {
-                        TSmtpPropertyViewer.MetaClass.Instance});
+                        TSmtpPropertyViewer.MetaTSmtpPropertyViewer.Instance});
         }
         
         public static void InitializeUnit() {
