@@ -49,6 +49,8 @@ namespace CustomerInfoUnit
 		public TDateTime LicenceExpirationDate => GetLicenceExpirationDate();
 		public string Name { get => GetName(); set => SetName(value); }
 		public string get_Info(int Index) => GetInfo(Index);
+		/// <summary>Info[Index], the default array property.</summary>
+		public string this[int Index] => GetInfo(Index);
 		public void set_Info(int Index, string Value) => SetInfo(Index, Value);
 		public int ModulesCount => GetModulesCount();
 		public object get_Modules(int Index) => GetModule(Index);

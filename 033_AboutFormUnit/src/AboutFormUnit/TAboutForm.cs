@@ -209,7 +209,7 @@ public partial class TAboutForm : TForm {
   public void LicenseInfoButtonClick(object Sender)
   {
     TLicenseInformationForm.ShowDlg(
-        TLicenseInformationForm.TAnswerType.tatOk,
+        TLicenseInformationForm.ao,
         TMEPGlobal.GetInstance().CustomerInfo);
     // Labels are rebuilt because the licence dialog may have changed the customer info shown here.
     SetLabels();
@@ -262,7 +262,7 @@ public partial class TAboutForm : TForm {
     Caption = ReadSysString("AboutFormUnit:c10438") + " " + Application.Title;
     SetLabels();
     LicenseInfoButton.Visible = LicenseInfo;
-    ShowStartCheckBox.Visible = CheckBoxState != TAboutCheckBoxState.acbNotUsed;
+    ShowStartCheckBox.Visible = CheckBoxState != TAboutCheckBoxState.acbHidden;
     ShowStartCheckBox.Checked = CheckBoxState == TAboutCheckBoxState.acbChecked;
     FSysInfoProcedure = SysInfoProcedure;
     // The system-info button needs a callback and is hidden while ASPActive is set.
