@@ -45,7 +45,7 @@ namespace Cyvevia.Storage.Mru
             {
                 TStorageMetaData metaData = new TStorageMetaData();
                 if (TStorageManager.GetFileMetaData(_filePath, metaData, (IMetaDataUtils)null) 
-                    == TArchiveStatus.asNoError)
+                    == TArchiveStatus.asOk)
                 {
                     fileInfo.LastModified = (DateTime)metaData.LastModified;
                     fileInfo.Description = metaData.Description;

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Controls;
-using CYVEVIAWinControlUnit;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Vcl.Forms;

@@ -5,22 +5,16 @@ using Borland.Vcl.DbClient;
 using System.Net.Sockets;
 using Borland.Vcl.StdCtrls;
 using System.Web.Services.Protocols;
-using IndyProtocols;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.SysUtils;
 using webservices;
-using CYVEVIAContainerUnit;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
-using VelvoZoParserUtils;
-using DownloadThreadUnit;
 using VelvoZo;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Controls;
 using Borland.Delphi.SysUtils;
-using CYVEVIAFileUnit;
 using CYVEVIASettingsUnit;
-using DataModulesUnit;
 using System.Runtime.InteropServices.Expando;
 namespace PrilaRio
 {

@@ -11,9 +11,7 @@ using Borland.Vcl.ExtCtrls;
 using System.ComponentModel;
 using Borland.Vcl;
 using Borland.Vcl.Controls;
-using JclShell;
 using Borland.Vcl.SysUtils;
-using CYVEVIAWinControlUnit;
 using System.Runtime.InteropServices;
 namespace TrackingConfirmationFormUnit
 {

@@ -10,7 +10,7 @@ namespace TrackingXml
 	/// details.
 	/// </summary>
 	[TUnitNameAttribute("TrackingXml")]
-	public class TTrackingEventXml : XmlObject.TXmlObject
+	public partial class TTrackingEventXml : XmlObject.TXmlObject
 	{
         [System.ComponentModel.Browsable(true)]
         public Borland.Delphi.TDateTime Timestamp
@@ -91,7 +91,7 @@ namespace TrackingXml
 	/// Root of a tracking document that holds event items and the name of the reporting system.
 	/// </summary>
 	[TUnitNameAttribute("TrackingXml")]
-    public class TTrackingXml : XmlObject.TXmlObject
+    public partial class TTrackingXml : XmlObject.TXmlObject
 	{
         internal TTrackingEventXml GetItem(int Index)
         {

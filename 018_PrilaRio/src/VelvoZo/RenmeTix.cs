@@ -259,7 +259,7 @@ namespace VelvoZo {
     /// by class are all inherited from TXmlObject.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TVelvoZoObject : global::XmlObject.TXmlObject {
+    public partial class TVelvoZoObject : global::XmlObject.TXmlObject {
         static TVelvoZoObject() {
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::VelvoZo.Units.VelvoZo).TypeHandle);
         }
@@ -1284,7 +1284,7 @@ namespace VelvoZo {
     /// children, the person or company records that were found.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TVelvoZo : TVelvoZoObject {
+    public partial class TVelvoZo : TVelvoZoObject {
         
         internal TZalviNorStatus FStatus;
         
@@ -1374,7 +1374,7 @@ namespace webservices {
     [global::System.Diagnostics.DebuggerStepThrough()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class GetCompanyDetailsByOrgNoCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+    public partial class GetCompanyDetailsByOrgNoCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         
@@ -1416,7 +1416,7 @@ namespace webservices {
     [global::System.Diagnostics.DebuggerStepThrough()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class QueryCompanyCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+    public partial class QueryCompanyCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using CYVEVIAWinControlUnit;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Controls;
 using Borland.Vcl;

@@ -13,7 +13,7 @@ namespace webservices
 	[WebServiceBinding(Name = "IAkRegbinding", Namespace = "http://tempuri.org/")]
 	[TUnitNameAttribute("webservices.IAkRegservice")]
 	[System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.42")]
-	public class IAkRegservice : SoapHttpClientProtocol
+	public partial class IAkRegservice : SoapHttpClientProtocol
 	{
 		private System.Threading.SendOrPostCallback GetCompanyDetailsByOrgNoOperationCompleted;
 

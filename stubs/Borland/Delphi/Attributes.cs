@@ -39,6 +39,8 @@ namespace Borland.Delphi
   public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
   public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
   public enum TMethodAttributes { maClassMethod = 1, msStatic = 2, msBase = 4 }
+  /// <summary>Calling-convention marks of class methods (TMethod(CC.DEFAULT)).</summary>
+  public static class CC { public const int DEFAULT = 0; }
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }
