@@ -49,6 +49,8 @@ namespace CustomerInfoUnit
 		public TDateTime LicenceExpirationDate => GetLicenceExpirationDate();
 		public string Name { get => GetName(); set => SetName(value); }
 		public string get_Info(int Index) => GetInfo(Index);
+		/// <summary>Info[Index], the default array property.</summary>
+		public string this[int Index] => GetInfo(Index);
 		public void set_Info(int Index, string Value) => SetInfo(Index, Value);
 		public int ModulesCount => GetModulesCount();
 		public object get_Modules(int Index) => GetModule(Index);
@@ -61,10 +63,11 @@ namespace CustomerInfoUnit
 		public abstract bool AddOnActive(string aAddOnInfo);
 		public abstract void LaunchLicenseManager(string Params);
 
-		/// <summary>The licence holds while it is a demo or today is not past its expiry date plus the extended days.</summary>
+		/// <summary>The licence holds only for an activated certificate (not a demo) before its warning period, which
+		/// TCustomerInfo2011 starts on the day of the expiry date plus the extended days.</summary>
 		public virtual bool CheckLicense()
 		{
-			return DemoActive || DateTime.Today.ToOADate() <= (double)LicenceExpirationDate + ExtendedExpireDays;
+			return !DemoActive && Math.Floor((double)LicenceExpirationDate) + ExtendedExpireDays > DateTime.Today.ToOADate();
 		}
 
 		public virtual void Destroy() { }

@@ -1,4 +1,4 @@
-// Starts outside programs for the application: the web browser for a URL, Notepad for a text file.
+// ExecuteExternalUnit: starting outside programs for the user: the web browser for a URL, Notepad for a text file.
 using System.Diagnostics;
 
 namespace ExecuteExternalUnit

@@ -3,7 +3,9 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Reflection;
 
+#if SEPARATE_ASSEMBLY // the version of the assembly this part once was; the one assembly takes 001's (AuditAppRes.Release.cs)
 [assembly: AssemblyVersion("1.0.7236.19938")]
+#endif
 
 namespace InternetSettingsFrameUnit {
 using System.ComponentModel;
@@ -12,15 +14,17 @@ using Borland.Delphi;
 using LabeledLine;
 using CYVEVIASettingsUnit;
 
+#if ENUM_REPEAT // repeat of InternetConnectionFormUnitC.pas.cs (which adds ictUninitialized)
   public enum TInternetConnectionType : sbyte 
     {
     ictNotConnected,
     ictModem,
     ictBroadband
     }
+#endif
 
   [Borland.Delphi.TUnitNameAttribute("InternetSettingsFrameUnit")]
-  public class TInternetSettingsFrame: Borland.Vcl.TFrame
+  public partial class TInternetSettingsFrame: Borland.Vcl.TFrame
     {
     public TInternetSettingsFrame(System.ComponentModel.Component AOwner) : base(((System.ComponentModel.Component)(AOwner)))
     {
@@ -165,7 +169,7 @@ using Borland.Delphi;
   using ExecuteExternalUnit;
 
   [Borland.Delphi.TUnitNameAttribute("HtmlBrowserUnit")]
-  public class THtmlBrowser
+  public partial class THtmlBrowser
     {
     public static void StartHtmlBrowserUsingInternetPolicy([In] global::System.String AUrl)
     {
@@ -199,7 +203,7 @@ using Borland.Delphi;
   using InternetSettingsFrameUnit;
 
   [Borland.Delphi.TUnitNameAttribute("InternetSettingsFormUnit")]
-  public class TInternetSettingsForm: Borland.Vcl.TForm
+  public partial class TInternetSettingsForm: Borland.Vcl.TForm
     {
     public TInternetSettingsForm(System.ComponentModel.Component AOwner) : base(((System.ComponentModel.Component)(AOwner)))
     {
@@ -255,7 +259,7 @@ using Borland.Delphi;
     }
 
   [Borland.Delphi.TUnitNameAttribute("soldeNor")]
-  public class TJalmeRioroxySettings
+  public partial class TJalmeRioroxySettings
     {
     internal static string GetRegistrySection()
     {
@@ -404,7 +408,7 @@ using Borland.Delphi;
   using IdHTTPHeaderInfo;
 
   [Borland.Delphi.TUnitNameAttribute("jalmeRio")]
-  public class THttpDownloadController: IDisposable
+  public partial class THttpDownloadController: IDisposable
     {
     protected internal uint fBytesRecived;
     protected internal uint fTotalBytes;

@@ -166,8 +166,8 @@ namespace Borland.Vcl
     public static void set_Tag(Component Self, object Value) { S(Self).Tag = Value; }
     public static TComponentState get_ComponentState(Component Self) => S(Self).State;
     public static void SetDesigning(Component Self, bool Value) => SetState(Self, TComponentState.csDesigning, Value);
-    public static void SetDesigning(Component Self, bool Value, bool SetChildren) => SetDesigning(Self, Value);
     public static void ChangeComponentName(Component Self, string NewName) => ChangeName(Self, NewName);
+    public static void SetDesigning(Component Self, bool Value, bool SetChildren) { SetDesigning(Self, Value); if (SetChildren && S(Self).Components != null) foreach (var c in S(Self).Components) SetDesigning(c, Value, true); }
     public static void SetInline(Component Self, bool Value) => SetState(Self, TComponentState.csInline, Value);
     public static void SetDesignInstance(Component Self, bool Value) => SetState(Self, TComponentState.csDesignInstance, Value);
     public static void SetAncestor(Component Self, bool Value) => SetState(Self, TComponentState.csAncestor, Value);

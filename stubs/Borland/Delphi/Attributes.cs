@@ -24,7 +24,7 @@ namespace Borland.Delphi
   public sealed class TSetElementTypeAttribute : DelphiMarkAttribute { public TSetElementTypeAttribute(Type type) : base(type) { } }
   public sealed class TInstanceComponentNameAttribute : DelphiMarkAttribute { }
   public sealed class TIdentifierAttribute : DelphiMarkAttribute { public TIdentifierAttribute(string name) : base(name) { } }
-  public sealed class MessageMethodAttribute : DelphiMarkAttribute { public MessageMethodAttribute(object msg) : base(msg) { } }
+  public sealed class MessageMethodAttribute : DelphiMarkAttribute { public MessageMethodAttribute(object msg) : base(msg) { } public int ID => Convert.ToInt32(Values[0]); }
   public sealed class TDateAttribute : DelphiMarkAttribute { }
   public sealed class ExtendedAttribute : DelphiMarkAttribute { }
   public sealed class IInterfaceAttribute : DelphiMarkAttribute { }
@@ -42,6 +42,9 @@ namespace Borland.Delphi
   public enum ParamType { ptValue, ptConst, ptConstRef, ptVar, ptOut }
   public enum TMethodSelfParamConv { pcNone, pcClass = 4 }
   public enum TMethodKind { mkProcedure, mkFunction, mkConstructor, mkDestructor, mkClassProcedure, mkClassFunction, mkStatic, Class, ClassFunction, Public, Static }
+  public enum TMethodAttributes { maClassMethod = 1, msStatic = 2, msBase = 4 }
+  /// <summary>Calling-convention marks of class methods (TMethod(CC.DEFAULT)).</summary>
+  public static class CC { public const int DEFAULT = 0; }
   public enum MethodKind { mkProcedure, mkFunction, mkClassProcedure, mkClassFunction, Class, vtkStaticMethod }
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }

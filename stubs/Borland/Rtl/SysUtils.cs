@@ -180,6 +180,8 @@ namespace Borland.Vcl.Units
     public static bool TryStrToInt64(string s, out long v) => long.TryParse((s ?? "").Trim(), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out v);
     public static long StrToInt64(string s) => TryStrToInt64(s, out var v) ? v : throw NotValid(s, "integer");
     public static long StrToInt64Def(string s, long def) => TryStrToInt64(s, out var v) ? v : def;
+    /// <summary>StrToBool with a default for text that is no boolean.</summary>
+    public static bool StrToBool(string s, bool Default) { try { return StrToBool(s); } catch (Exception) { return Default; } }
     public static bool StrToBool(string s)
     {
       if (string.Equals(s, "true", StringComparison.OrdinalIgnoreCase)) return true;
@@ -457,6 +459,7 @@ namespace Borland.Vcl.Units
     public static bool RenameFile(string a, string b) { try { if (File.Exists(b) || Directory.Exists(b)) return false; if (Directory.Exists(a)) Directory.Move(a, b); else File.Move(a, b); return true; } catch (Exception) { return false; } }
     public static bool CreateDir(string d) { try { if (Directory.Exists(d)) return false; Directory.CreateDirectory(d); return true; } catch (Exception) { return false; } }
     public static bool RemoveDir(string d) { try { Directory.Delete(d); return true; } catch (Exception) { return false; } }
+    public static bool RemoveDir(string d, bool Recursive) { try { Directory.Delete(d, Recursive); return true; } catch (Exception) { return false; } }
     public static bool ForceDirectories(string d)
     {
       if (string.IsNullOrEmpty(d)) throw new EInOutError("Cannot create directory");

@@ -157,7 +157,7 @@ namespace Borland.Vcl
       FParent = AParent;
       if (AParent != null) AParent.FControls.Add(this);
     }
-    public TWinControl ParentWindow { get { return FParent; } set { } }
+    public IntPtr ParentWindow { get; set; }
     public int Left { get { return FLeft; } set { SetBounds(value, FTop, FWidth, FHeight); } }
     public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
     public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
