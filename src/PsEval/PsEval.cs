@@ -79,10 +79,10 @@ namespace PsEval
 	}
 
 	/// <summary>An operator and its operands; evaluated when its value is asked for.</summary>
-	class TOperation : TExpression
+	class TOperator : TExpression
 	{
 		readonly string FOp; readonly TExpression FLeft, FRight;
-		public TOperation(string Op, TExpression Left, TExpression Right) { FOp = Op; FLeft = Left; FRight = Right; }
+		public TOperator(string Op, TExpression Left, TExpression Right) { FOp = Op; FLeft = Left; FRight = Right; }
 		static bool IsNum(TExpression E) => E.ExprType == TExprType.etInteger || E.ExprType == TExprType.etFloat;
 		static bool IsText(TExpression E) => E.ExprType == TExprType.etString || E.ExprType == TExprType.etChar;
 		public override TExprType ExprType
@@ -160,19 +160,19 @@ namespace PsEval
 			if (P < S.Length) throw Error("Unexpected '" + S[P] + "'");
 			return E;
 		}
-		TExpression Or() { var E = And(); while (Word("OR")) E = new TOperation("OR", E, And()); return E; }
-		TExpression And() { var E = Not(); while (Word("AND")) E = new TOperation("AND", E, Not()); return E; }
-		TExpression Not() => Word("NOT") ? new TOperation("NOT", Not(), null) : Cmp();
+		TExpression Or() { var E = And(); while (Word("OR")) E = new TOperator("OR", E, And()); return E; }
+		TExpression And() { var E = Not(); while (Word("AND")) E = new TOperator("AND", E, Not()); return E; }
+		TExpression Not() => Word("NOT") ? new TOperator("NOT", Not(), null) : Cmp();
 		TExpression Cmp()
 		{
 			var E = Sum();
 			foreach (string Op in new[] { "<>", "<=", ">=", "=", "<", ">" })
-				if (Sym(Op)) return new TOperation(Op, E, Sum());
+				if (Sym(Op)) return new TOperator(Op, E, Sum());
 			return E;
 		}
-		TExpression Sum() { var E = Term(); for (;;) { if (Sym("+")) E = new TOperation("+", E, Term()); else if (Sym("-")) E = new TOperation("-", E, Term()); else return E; } }
-		TExpression Term() { var E = Unary(); for (;;) { if (Sym("*")) E = new TOperation("*", E, Unary()); else if (Sym("/")) E = new TOperation("/", E, Unary()); else return E; } }
-		TExpression Unary() => Sym("-") ? new TOperation("NEG", Unary(), null) : Sym("+") ? Unary() : Atom(false);
+		TExpression Sum() { var E = Term(); for (;;) { if (Sym("+")) E = new TOperator("+", E, Term()); else if (Sym("-")) E = new TOperator("-", E, Term()); else return E; } }
+		TExpression Term() { var E = Unary(); for (;;) { if (Sym("*")) E = new TOperator("*", E, Unary()); else if (Sym("/")) E = new TOperator("/", E, Unary()); else return E; } }
+		TExpression Unary() => Sym("-") ? new TOperator("NEG", Unary(), null) : Sym("+") ? Unary() : Atom(false);
 
 		TExpression Atom(bool Argument)
 		{

@@ -8,7 +8,7 @@ namespace AddressFormUnit {
 	
 	/* Units */
 	namespace Units {
-		public sealed class AddressFormUnit {
+		public sealed partial class AddressFormUnit {
 		}
 	}
 	

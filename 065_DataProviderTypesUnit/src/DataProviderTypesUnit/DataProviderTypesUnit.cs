@@ -3,6 +3,7 @@ using Borland.Delphi.Units;
 
 namespace DataProviderTypesUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/DataProviderTypesUnit.cs (built)
     namespace Units
     {
         /// <summary>
@@ -17,6 +18,7 @@ namespace DataProviderTypesUnit
             }
         }
     } // namespace Units
+#endif
 
     /// <summary>
     /// Sort key wrapping a yes/no value; false orders before true.

@@ -16,7 +16,7 @@ namespace DataProviderUnit
 	using LoopIteratorInterfaceUnit;
 	using LoopIteratorStackUnit;
 	using ProviderDefaultListUnit;
-	public class TDataProvider : IDataProvider, IDisposable
+	public partial class TDataProvider : IDataProvider, IDisposable
 	{
 		internal ICyveviaAddressDefault FDefaultValues;
 		internal TObjectList FSectionDataList;

@@ -3,6 +3,7 @@ using Borland.Delphi.Units;
 
 namespace DataUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/DataUnit.cs (built)
     namespace Units
     {
         [Borland.Delphi.TUnitNameAttribute(@"DataUnit")]
@@ -13,6 +14,7 @@ namespace DataUnit
             }
         }
     } // namespace Units
+#endif
 
     [Borland.Delphi.TUnitNameAttribute(@"DataUnit")]
     public partial class TData

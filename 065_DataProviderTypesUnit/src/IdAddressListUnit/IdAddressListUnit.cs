@@ -11,7 +11,7 @@ namespace IdAddressListUnit {
 	
 	/* Units */
 	namespace Units {
-		public sealed class IdAddressListUnit {
+		public sealed partial class IdAddressListUnit {
 		}
 	}
 	

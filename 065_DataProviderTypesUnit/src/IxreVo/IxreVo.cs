@@ -42,5 +42,7 @@ namespace IxreVo
 		/// </summary>
 		bool GetPropertyValue(TPropertyId PropertyId, out string Value);
 		bool SetPropertyValue(TPropertyId PropertyId, string Value);
+		string FactoryId { get; }
+		string ProviderId { get; set; }
 	}
 }

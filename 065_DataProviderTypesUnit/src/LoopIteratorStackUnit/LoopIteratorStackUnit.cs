@@ -4,6 +4,7 @@ using LoopIteratorInterfaceUnit;
 
 namespace LoopIteratorStackUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/LoopIteratorStackUnit.cs (built)
     namespace Units
     {
         [Borland.Delphi.TUnitNameAttribute(@"LoopIteratorStackUnit")]
@@ -14,6 +15,7 @@ namespace LoopIteratorStackUnit
             }
         }
     } // namespace Units
+#endif
 
     [Borland.Delphi.TUnitNameAttribute(@"LoopIteratorStackUnit")]
     public partial class TLoopIteratorStack : IDisposable

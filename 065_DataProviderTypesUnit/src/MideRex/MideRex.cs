@@ -10,7 +10,7 @@ namespace MideRex {
 	
 	/* Units */
 	namespace Units {
-		public sealed class MideRex {
+		public sealed partial class MideRex {
 		}
 	}
 	

@@ -236,7 +236,7 @@ namespace MideRex
       // The list must stay sorted for Find to work. Each item keeps the identifier as its string
       // and owns a TIdAddress object holding that identifier and its address.
       this.FAddrList = new TStringList();
-      ((TStrings) this.FAddrList).Sorted = true;
+      this.FAddrList.Sorted = true;
       this.FCyveviaExprEval.OnGetStringDataEvent = new TGetStringDataEvent(this.GetStringData);
       this.FCyveviaExprEval.OnGetIntegerDataEvent = new TGetIntegerDataEvent(this.GetIntegerData);
       this.FCyveviaExprEval.OnGetFloatDataEvent = new TGetFloatDataEvent(this.GetFloatData);

@@ -37,6 +37,7 @@ namespace NaCyveviaAddressFrameUnit
 			Result = NaAddr;
 			return Result;
 		} // get_Address
+		IxreVo.ICyveviaAddress AddressFrameInterfaceUnit.IAddressFrame.Address => get_Address();
 		public TNaCyveviaAddressFrame(System.ComponentModel.Component AOwner) : base(AOwner)
         {
 		}

@@ -34,7 +34,7 @@ namespace NorteRen
 				Node = ParentNode.GetChildNodes().FindNode(ElementName);
 				if (((Node != null) && (!Borland.Vcl.Units.Variants.VarIsNull(Node.GetNodeValue()))))
 				{
-					Result = Node.GetNodeValue();
+					Result = (string)Node.GetNodeValue();
 				}
 			}
 			return Result;
@@ -164,22 +164,21 @@ namespace NorteRen
 			return Result;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public string get_FactoryId()
+		public string FactoryId { get
 		{
 			string Result = FFactoryId;
 			return Result;
-		} // get_FactoryId
+		} } // get_FactoryId
 		[System.Runtime.CompilerServices.SpecialName]
-		public string get_ProviderId()
+		public string ProviderId { get
 		{
 			string Result = FProviderId;
 			return Result;
 		} // get_ProviderId
-		[System.Runtime.CompilerServices.SpecialName]
-		public void set_ProviderId(string value)
+		set
 		{
 			FProviderId = value;
-		} // set_ProviderId
+		} } // set_ProviderId
 		/// <summary>
 		/// An empty caption falls back to the debug string, so the getter does not return the
 		/// stored value in that case. Example: a plain-text address "x" with no caption reads as
@@ -214,38 +213,38 @@ namespace NorteRen
 			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		[TMethod(4u)]
-		public static string ClassName(Self Self)
+		public static string ClassName(Borland.Delphi.__na21253d601aa31a4612b438b Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[TMethod(4u)]
-		public static bool ClassNameIs(Self Self, [System.Runtime.InteropServices.In] string Name)
+		public static bool ClassNameIs(Borland.Delphi.__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Name)
 		{
 			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Self Self)
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Delphi.__na21253d601aa31a4612b438b Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(4u)]
-		public static System.Type ClassInfo(Self Self)
+		public static System.Type ClassInfo(Borland.Delphi.__na21253d601aa31a4612b438b Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(4u)]
-		public static bool InheritsFrom(Self Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(Borland.Delphi.__na21253d601aa31a4612b438b Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(Self Self, [System.Runtime.InteropServices.In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(Borland.Delphi.__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string AName)
 		{
 			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(4u)]
-		public static string MethodName(Self Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(Borland.Delphi.__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode)
 		{
 			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}

@@ -4,6 +4,7 @@ using DataProviderItemInterfaceUnit;
 
 namespace ProviderAndIdUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/ProviderAndIdUnit.cs (built)
     namespace Units
     {
         [Borland.Delphi.TUnitNameAttribute(@"ProviderAndIdUnit")]
@@ -14,6 +15,7 @@ namespace ProviderAndIdUnit
             }
         }
     } // namespace Units
+#endif
 
     [Borland.Delphi.TUnitNameAttribute(@"ProviderAndIdUnit")]
     public partial class TProviderAndId

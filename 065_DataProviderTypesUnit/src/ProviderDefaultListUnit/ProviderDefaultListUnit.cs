@@ -3,6 +3,7 @@ using Borland.Delphi.Units;
 
 namespace ProviderDefaultListUnit
 {
+#if UNIT_CLASS_REPEAT // repeat of Units/ProviderDefaultListUnit.cs (built)
     namespace Units
     {
         [Borland.Delphi.TUnitNameAttribute(@"ProviderDefaultListUnit")]
@@ -13,6 +14,7 @@ namespace ProviderDefaultListUnit
             }
         }
     } // namespace Units
+#endif
 
     [Borland.Delphi.TUnitNameAttribute(@"ProviderDefaultListUnit")]
     public partial class TProviderDefaultList : IDisposable

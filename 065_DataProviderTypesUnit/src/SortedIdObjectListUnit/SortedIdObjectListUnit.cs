@@ -8,7 +8,7 @@ namespace SortedIdObjectListUnit {
 	
 	/* Units */
 	namespace Units {
-		public sealed class SortedIdObjectListUnit {
+		public sealed partial class SortedIdObjectListUnit {
 		}
 	}
 	

@@ -9,7 +9,7 @@ namespace ZalneVex {
 	
 	/* Units */
 	namespace Units {
-		public sealed class ZalneVex {
+		public sealed partial class ZalneVex {
 		}
 	}
 	

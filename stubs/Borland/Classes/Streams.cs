@@ -58,6 +58,52 @@ namespace Borland.Vcl
     public void ReadBuffer<T>(ref T Buffer, int Count) where T : unmanaged { if (Count != 0 && Read(ref Buffer, Count) != Count) throw new EReadError("Stream read error"); }
     public void WriteBuffer(byte[] Buffer, int Count) => Write(Buffer, 0, Count);
     public void WriteBuffer<T>(T Buffer, int Count) where T : unmanaged => Write(Buffer, Count);
+    /// <summary>Component streaming: the class name, then each published (Browsable(true)) property of the
+    /// component as name and value (a persistent object's own properties nested as a list), then the
+    /// DefineProperties data, closed by an end of list. ReadComponent reads it back into Instance.</summary>
+    public void WriteComponent(System.ComponentModel.Component Instance) { var w = new TWriter(this, 4096); w.WriteString(Instance.GetType().Name); WriteProps(w, Instance); }
+    static System.Collections.Generic.IEnumerable<System.Reflection.PropertyInfo> Published(object o)
+    {
+      foreach (var p in o.GetType().GetProperties())
+        if (p.CanRead && p.GetIndexParameters().Length == 0 && ((System.ComponentModel.BrowsableAttribute)Attribute.GetCustomAttribute(p, typeof(System.ComponentModel.BrowsableAttribute)))?.Browsable == true) yield return p;
+    }
+    static void WriteProps(TWriter w, object o)
+    {
+      foreach (var p in Published(o))
+      {
+        object v = p.GetValue(o);
+        if (v is string || v is int || v is bool || v is double) w.WriteString(p.Name);
+        if (v is string s) w.WriteString(s); else if (v is int i) w.WriteInteger(i); else if (v is bool b) w.WriteBoolean(b); else if (v is double d) w.WriteFloat(d);
+        else if (v is __n55dcf512b8b3d981086a5e3e) { w.WriteString(p.Name); w.WriteListBegin(); WriteProps(w, v); }
+      }
+      (o as __n55dcf512b8b3d981086a5e3e)?.DefineProperties(w);
+      w.WriteListEnd();
+    }
+    public System.ComponentModel.Component ReadComponent(System.ComponentModel.Component Instance)
+    {
+      var r = new TReader(this, 4096);
+      if (r.ReadString() != Instance.GetType().Name) throw new EReadError("Invalid stream format");
+      ReadProps(r, Instance);
+      return Instance;
+    }
+    void ReadProps(TReader r, object o)
+    {
+      while (!r.EndOfList())
+      {
+        long at = Position;
+        var p = o.GetType().GetProperty(r.ReadString());
+        if (p == null) { Position = at; (o as __n55dcf512b8b3d981086a5e3e)?.DefineProperties(r); if (Position == at) throw new EReadError("Error reading property"); continue; }
+        switch (r.NextValue())
+        {
+          case TValueType.vaUTF8String: p.SetValue(o, r.ReadString()); break;
+          case TValueType.vaTrue: case TValueType.vaFalse: p.SetValue(o, r.ReadBoolean()); break;
+          case TValueType.vaExtended: p.SetValue(o, r.ReadFloat()); break;
+          case TValueType.vaList: r.ReadListBegin(); ReadProps(r, p.GetValue(o)); break;
+          default: p.SetValue(o, r.ReadInteger()); break;
+        }
+      }
+      r.ReadListEnd();
+    }
     /// <summary>Copies Count bytes from Source (all of it from its start when Count is 0).</summary>
     public long CopyFrom(Stream Source, long Count)
     {

@@ -5,7 +5,7 @@ namespace AddressFormUnit.Units {
     using Borland.Vcl.Units;
     
     
-    public sealed class AddressFormUnit {
+    public sealed partial class AddressFormUnit {
         
         static AddressFormUnit() {
             // The self-reference is a no-op inside this type's own initializer.

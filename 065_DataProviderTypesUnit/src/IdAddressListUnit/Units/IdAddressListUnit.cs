@@ -5,7 +5,7 @@ namespace IdAddressListUnit.Units {
     using Borland.Vcl.Units;
     
     
-    public sealed class IdAddressListUnit {
+    public sealed partial class IdAddressListUnit {
         
         static IdAddressListUnit() {
             // The self-reference is a no-op inside this type's own initializer.

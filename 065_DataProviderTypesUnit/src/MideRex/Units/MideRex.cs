@@ -5,7 +5,7 @@ namespace MideRex.Units {
     using Borland.Vcl.Units;
     
     
-    public sealed class MideRex {
+    public sealed partial class MideRex {
         
         static MideRex() {
             // The self-reference is a no-op inside this type's own initializer.

@@ -5,7 +5,7 @@ namespace SortedIdObjectListUnit.Units {
     using Borland.Vcl.Units;
     
     
-    public sealed class SortedIdObjectListUnit {
+    public sealed partial class SortedIdObjectListUnit {
         
         static SortedIdObjectListUnit() {
             // The self-reference is a no-op inside this type's own initializer.

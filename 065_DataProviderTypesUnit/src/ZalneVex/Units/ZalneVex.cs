@@ -5,7 +5,7 @@ namespace ZalneVex.Units {
     using Borland.Vcl.Units;
     
     
-    public sealed class ZalneVex {
+    public sealed partial class ZalneVex {
         
         static ZalneVex() {
             // The self-reference is a no-op inside this type's own initializer.
