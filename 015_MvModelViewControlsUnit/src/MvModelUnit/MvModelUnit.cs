@@ -11,12 +11,12 @@ namespace MvModelUnit
 {
 	namespace Units
 	{
-		public class MvModelUnit
+		public partial class MvModelUnit
 		{
 		}
 	}
     [TUnitName("MvModelUnit")]
-    public class TObserverList : IDisposable
+    public partial class TObserverList : IDisposable
     {
         internal Borland.Vcl.TObjectList FList;
         protected internal bool Disposed_ = false;
@@ -249,7 +249,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TObserverOnAddress : IDisposable
+    public partial class TObserverOnAddress : IDisposable
     {
         internal IAddress FAddress;
         internal Borland.Vcl.TObjectList FObserverList;
@@ -405,7 +405,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TObserverObject
+    public partial class TObserverObject
     {
         internal IObserver FObserver;
         internal Boolean FAndAllChildren;
@@ -496,7 +496,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TIndLstMd : TMd
+    public partial class TIndLstMd : TMd
     {
         public void Move( Int32 CurIndex,  Int32 NewIndex, [Optional, DefaultParameterValue(true)] Boolean DoNotify)
         {
@@ -530,7 +530,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TAddress : IAddress, IDisposable
+    public partial class TAddress : IAddress, IDisposable
     {
         internal TStringList FPathList;
         protected internal bool Disposed_ = false;

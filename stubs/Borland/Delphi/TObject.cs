@@ -55,6 +55,9 @@ namespace Borland.Delphi
   public class Meta : __na21253d601aa31a4612b438b { }
   public class _TClass : __na21253d601aa31a4612b438b { }
   public class ClassReference : __na21253d601aa31a4612b438b { }
+  /// <summary>The metaclass base as some decompiled units name it (TAliasType, TObjectClass).</summary>
+  public class TAliasType : __na21253d601aa31a4612b438b { }
+  public class TObjectClass : __na21253d601aa31a4612b438b { }
 
   /// <summary>TObject is System.Object in Delphi for .NET; this class holds its metaclass.</summary>
   public class TObject

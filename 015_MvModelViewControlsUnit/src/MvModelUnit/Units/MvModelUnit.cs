@@ -23,7 +23,7 @@ namespace MvModelUnit.Units
 	//  MvModelUnit
 	//
 
-	public sealed class MvModelUnit
+	public sealed partial class MvModelUnit
 	{
 		/// <summary>
 		/// Dependent unit constructors run first, then the finaliser is registered, and only then
