@@ -7,7 +7,7 @@ using Borland.Delphi;
 
 namespace RowUnit
 {
-  public enum TRowCommand { rcAdd, rcDelete, rcMove }
+  public enum TRowCommand { rcAdd, rcDelete, rcMove, rcDeleting }
   public enum TRMAttachMode { amBefore, amAfter, amChild }
 
   [TUnitName("RowUnit")]

@@ -21,6 +21,7 @@ internal enum TCrLf : byte
 [Borland.Delphi.TSetElementTypeAttribute(typeof(TCrLf))]
 internal enum TCrLfSet : byte
 {
+    clNone = 0,
     clCr = 1,
     clLf = 2,
     clCrLf = 4,
@@ -108,6 +109,7 @@ public enum TObserverEvent : byte
     oeAddRow,
     oeDeleteRow,
     oeInsertRow,
+    oeValueChanged, oeUpdated, oeDestroyed, oeInsertedIndex, oeCreated, oeChangedRow,
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvModelUnit")]

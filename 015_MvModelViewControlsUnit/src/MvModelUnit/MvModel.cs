@@ -89,7 +89,7 @@ namespace MvModelUnit
             /// <summary>
             /// LoadType defaults to the first TLoadType value when it is omitted.
             /// </summary>
-            public virtual object Create(IXMLNode ModelElement, string FileVersion, TMd.TLoadType LoadType = default(TMd.TLoadType))
+            public virtual object Create(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa LoadType = default(TMd.__n61fe8b8c67aa6043a72eb7fa))
             {
                 object _create_result = new TMd(ModelElement, FileVersion, LoadType);
                 return _create_result;
@@ -226,7 +226,7 @@ namespace MvModelUnit
             /// <summary>
             /// Easy defaults to the first TEasyKind value when it is omitted.
             /// </summary>
-            public virtual object Create(string BaseAddress, string RelativeAddress, TAddress.TEasyKind Easy = default(TAddress.TEasyKind))
+            public virtual object Create(string BaseAddress, string RelativeAddress, TAddress.ce Easy = default(TAddress.ce))
             {
                 object _create_result = new TAddress(BaseAddress, RelativeAddress, Easy);
                 return _create_result;
@@ -280,7 +280,7 @@ namespace MvModelUnit
             /// Only this XML form overrides the base Create. The others are new virtual methods, so
             /// a caller holding a TMdClass reference builds a TIndLstMd only through this one.
             /// </summary>
-            public override object Create(IXMLNode ModelElement, string FileVersion, TMd.TLoadType LoadType = default(TMd.TLoadType))
+            public override object Create(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa LoadType = default(TMd.__n61fe8b8c67aa6043a72eb7fa))
             {
                 object _create_result = new TIndLstMd(ModelElement, FileVersion, LoadType);
                 return _create_result;

@@ -12,7 +12,7 @@ namespace MvModelUnit
 {
     [TUnitName("MvModelUnit")]
 
-    public abstract class TCustomGridMd : TMd
+    public abstract partial class TCustomGridMd : TMd
     {
         protected internal abstract Int32 TotalRowCount();
         
@@ -28,7 +28,7 @@ namespace MvModelUnit
         {
         }
         [TIdentifier("CreateXml")]
-        public TCustomGridMd(IXMLNode ModelElement, String FileVersion, [In, DefaultParameterValue(cd.none)] cd v)
+        public TCustomGridMd(IXMLNode ModelElement, String FileVersion, [In, DefaultParameterValue(__n61fe8b8c67aa6043a72eb7fa.none)] __n61fe8b8c67aa6043a72eb7fa v)
             : base(ModelElement, FileVersion, v)
         {
         }
@@ -217,7 +217,7 @@ namespace MvModelUnit
 
     [TUnitName("MvModelUnit")]
 
-    public abstract class TFldMd : TMd
+    public abstract partial class TFldMd : TMd
     {
         internal Boolean FDefined;
         internal Object FVirtualData;
@@ -236,7 +236,7 @@ namespace MvModelUnit
             FVirtualData = null;
         }
         [TIdentifier("CreateXml")]
-        public TFldMd(IXMLNode ModelElement, String FileVersion, [In, DefaultParameterValue(cd.none)] cd v)
+        public TFldMd(IXMLNode ModelElement, String FileVersion, [In, DefaultParameterValue(__n61fe8b8c67aa6043a72eb7fa.none)] __n61fe8b8c67aa6043a72eb7fa v)
             : base(ModelElement, FileVersion, v)
         {
         }
@@ -412,7 +412,7 @@ namespace MvModelUnit
 
     [TUnitName("MvModelUnit")]
 
-    public class TColMd : TIndLstMd
+    public partial class TColMd : TIndLstMd
     {
         internal TFldMd FDefaultValue;
 
@@ -443,8 +443,8 @@ namespace MvModelUnit
             FDefaultValue = DefaultValue;
         }
         [TIdentifier("CreateXml")]
-        public TColMd(IXMLNode ModelElement, String FileVersion, [In, DefaultParameterValue(cd.none)] cd v)
-            : base(ModelElement, FileVersion, cd.none)
+        public TColMd(IXMLNode ModelElement, String FileVersion, [In, DefaultParameterValue(__n61fe8b8c67aa6043a72eb7fa.none)] __n61fe8b8c67aa6043a72eb7fa v)
+            : base(ModelElement, FileVersion, __n61fe8b8c67aa6043a72eb7fa.none)
         {
             // The XML must hold default-value/md/cs. The text of cs names a registered model type,
             // and that type builds the default field from the md node. Any of these nodes missing
@@ -452,7 +452,7 @@ namespace MvModelUnit
             IXMLNode vn1 = ModelElement.GetChildNodes().FindNode("default-value");
             IXMLNode vn2 = vn1.GetChildNodes().FindNode("md");
             IXMLNode vn3 = vn2.GetChildNodes().FindNode("cs");
-            FDefaultValue = TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(vn3.GetText()).CreateXml(vn2, FileVersion, cd.none) as TFldMd;
+            FDefaultValue = TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(vn3.GetText()).CreateXml(vn2, FileVersion, __n61fe8b8c67aa6043a72eb7fa.none) as TFldMd;
         }
 
         public TColMd([In] String Id)

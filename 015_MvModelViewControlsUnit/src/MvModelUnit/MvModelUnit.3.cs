@@ -17,7 +17,7 @@ namespace MvModelUnit
     /// FSynchList holds only the visible nodes, in visual order, and RowCount reports their number.
     /// </summary>
     [Borland.Delphi.TUnitName("MvModelUnit")]
-    public class TTreeGridMd : TCustomGridMd
+    public partial class TTreeGridMd : TCustomGridMd
     {
         internal TObjectList FSynchList;
         internal int FVisibleRows;
@@ -151,7 +151,7 @@ namespace MvModelUnit
         }
 
 
-        internal class TNodeManager : TCustomRowManager
+        internal partial class TNodeManager : TCustomRowManager
         {
             internal TTreeGridMd FTreeGridMd;
             internal bool FShowRootNode;
@@ -397,8 +397,8 @@ namespace MvModelUnit
         /// list from them.
         /// </summary>
         [Borland.Delphi.TIdentifier("CreateXml")]
-        public TTreeGridMd(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.cd.cdNormal)] TMd.cd v)
-          : base(ModelElement, FileVersion, TMd.cd.cdNormal)
+        public TTreeGridMd(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.cdNormal)] TMd.__n61fe8b8c67aa6043a72eb7fa v)
+          : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cdNormal)
         {
             IXMLNode Node;
             FNodeManager = new TNodeManager(this);
@@ -687,7 +687,7 @@ namespace MvModelUnit
     }
 
     [Borland.Delphi.TUnitName("MvModelUnit")]
-    public class TTreeGridNode : TCustomRow
+    public partial class TTreeGridNode : TCustomRow
     {
         internal int FRowIndex;
         internal TNodeDrawOptions FDrawOptions;

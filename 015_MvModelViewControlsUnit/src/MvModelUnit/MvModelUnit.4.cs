@@ -35,7 +35,7 @@ namespace MvModelUnit
         }
 
         [Borland.Delphi.TIdentifier("CreateXml")]
-        public TStrMd(IXMLNode ModelElement, string FileVersion, [In] TMd.TCreateDefault v = TMd.TCreateDefault.cdNone) : base(ModelElement, FileVersion, TMd.TCreateDefault.cdNone)
+        public TStrMd(IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa v = TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone) : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone)
         {
             // The base constructor reads the common attributes first. Only the v child is read
             // here.
@@ -143,7 +143,7 @@ namespace MvModelUnit
             if ((ModelElement != null) && ModelElement.GetIsTextElement())
             {
                 // The text is passed through FilterCrLf with no replacement before being stored.
-                this.FValue = TXml.FilterCrLf(TXml.CrLfReplacement.None, ModelElement.GetText());
+                this.FValue = TXml.FilterCrLf(ModelElement.GetText());
             }
             else
             {
@@ -156,7 +156,7 @@ namespace MvModelUnit
         /// </summary>
         public override IxreVo.TAddressType GetAddressType()
         {
-            return IxreVo.TAddressType.aString;
+            return IxreVo.TAddressType.atString;
         }
 
         public override IXMLNode ToXmlElement(IXMLNode ParentElement, TWriteXmlParam Param = null)
@@ -168,7 +168,7 @@ namespace MvModelUnit
                 {
                     // Only defined fields write a v element. On load, its absence is what marks
                     // the field undefined again.
-                    TMd.AppendTextNode(this as TStrMd.ProtectedInterface, node2, "v", this.FValue);
+                    TMd.AppendTextNode(null, node2, "v", this.FValue);
                 }
             }
             catch (System.Exception ex)
@@ -219,6 +219,7 @@ namespace MvModelUnit
                 // held. No remove accessor is declared.
                 this.set_OnVirtualGetData(value);
             }
+            remove { }
         }
 
         [Browsable(false)]
@@ -229,6 +230,7 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
+            remove { }
         }
 
         static TStrMd()
@@ -272,7 +274,7 @@ namespace MvModelUnit
         }
 
         [Borland.Delphi.TIdentifier("CreateXml")]
-        public TIntMd(IXMLNode ModelElement, string FileVersion, [In] TMd.TCreateDefault v = TMd.TCreateDefault.cdNone) : base(ModelElement, FileVersion, TMd.TCreateDefault.cdNone)
+        public TIntMd(IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa v = TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone) : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone)
         {
             this.SetXmlValue(ModelElement);
         }
@@ -375,7 +377,7 @@ namespace MvModelUnit
         /// </summary>
         public override IxreVo.TAddressType GetAddressType()
         {
-            return IxreVo.TAddressType.aInt;
+            return IxreVo.TAddressType.atInteger;
         }
 
         public override IXMLNode ToXmlElement(IXMLNode ParentElement, TWriteXmlParam Param = null)
@@ -383,7 +385,7 @@ namespace MvModelUnit
             IXMLNode node = base.ToXmlElement(ParentElement, Param);
             if (this.FDefined)
             {
-                TMd.AppendTextNode(this as TIntMd.ProtectedInterface, node, "v", SysUtils.IntToStr(this.FValue));
+                TMd.AppendTextNode(null, node, "v", SysUtils.IntToStr(this.FValue));
             }
             return node;
         }
@@ -426,6 +428,7 @@ namespace MvModelUnit
                 // held.
                 this.set_OnVirtualGetData(value);
             }
+            remove { }
         }
 
         [Browsable(false)]
@@ -436,6 +439,7 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
+            remove { }
         }
 
         static TIntMd()
@@ -481,7 +485,7 @@ namespace MvModelUnit
         }
 
         [Borland.Delphi.TIdentifier("CreateXml")]
-        public TFloatMd(IXMLNode ModelElement, string FileVersion, [In] TMd.TCreateDefault v = TMd.TCreateDefault.cdNone) : base(ModelElement, FileVersion, TMd.TCreateDefault.cdNone)
+        public TFloatMd(IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa v = TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone) : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone)
         {
             this.SetXmlValue(ModelElement);
         }
@@ -591,7 +595,7 @@ namespace MvModelUnit
         /// </summary>
         public override IxreVo.TAddressType GetAddressType()
         {
-            return IxreVo.TAddressType.aFloat;
+            return IxreVo.TAddressType.atFloat;
         }
 
         public override IXMLNode ToXmlElement(IXMLNode ParentElement, TWriteXmlParam Param = null)
@@ -601,7 +605,7 @@ namespace MvModelUnit
             {
                 // This mirrors SetXmlValue: the locale separator is turned back into '.', so a
                 // file saved under one locale loads under another.
-                TMd.AppendTextNode(this as TFloatMd.ProtectedInterface, node, "v", SysUtils.StringReplace(SysUtils.FloatToStr(this.FValue), SysUtils.DecimalSeparator, ".", default(TReplaceFlags)));
+                TMd.AppendTextNode(null, node, "v", SysUtils.StringReplace(SysUtils.FloatToStr(this.FValue), SysUtils.DecimalSeparator, ".", default(TReplaceFlags)));
             }
             return node;
         }
@@ -637,6 +641,7 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualGetData(value);
             }
+            remove { }
         }
 
         [Browsable(false)]
@@ -647,6 +652,7 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
+            remove { }
         }
 
         static TFloatMd()
@@ -695,7 +701,7 @@ namespace MvModelUnit
         }
 
         [Borland.Delphi.TIdentifier("CreateXml")]
-        public TDateMd(IXMLNode ModelElement, string FileVersion, [In] TMd.TCreateDefault v = TMd.TCreateDefault.cdNone) : base(ModelElement, FileVersion, TMd.TCreateDefault.cdNone)
+        public TDateMd(IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa v = TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone) : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone)
         {
             this.SetXmlValue(ModelElement);
         }
@@ -813,7 +819,7 @@ namespace MvModelUnit
         /// </summary>
         public override IxreVo.TAddressType GetAddressType()
         {
-            return IxreVo.TAddressType.aDateTime;
+            return IxreVo.TAddressType.atDateTime;
         }
 
         public override IXMLNode ToXmlElement(IXMLNode ParentElement, TWriteXmlParam Param = null)
@@ -827,14 +833,14 @@ namespace MvModelUnit
                 // flag survive a save and load.
                 if (this.FValue == (TDateTime) 0.0)
                 {
-                    TMd.AppendTextNode(this as TDateMd.ProtectedInterface, node, "v", "");
+                    TMd.AppendTextNode(null, node, "v", "");
                 }
                 else
                 {
                     // Month and day are always written with two digits, and the separator is
                     // fixed, so the file does not depend on the current locale.
                     str = ((DateTime) this.FValue).ToString("yyyy-MM-dd");
-                    TMd.AppendTextNode(this as TDateMd.ProtectedInterface, node, "v", str);
+                    TMd.AppendTextNode(null, node, "v", str);
                 }
             }
             return node;
@@ -882,6 +888,7 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualGetData(value);
             }
+            remove { }
         }
 
         [Browsable(false)]
@@ -892,6 +899,7 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
+            remove { }
         }
 
         static TDateMd()

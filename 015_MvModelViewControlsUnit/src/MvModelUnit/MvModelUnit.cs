@@ -195,7 +195,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -210,7 +210,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)
@@ -351,7 +351,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -366,7 +366,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)
@@ -442,7 +442,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -457,7 +457,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)
@@ -521,7 +521,7 @@ namespace MvModelUnit
         {
         }
         [TIdentifier("CreateXml")]
-        public TIndLstMd( IXMLNode ModelElement,  string FileVersion, [Optional, DefaultParameterValue(default(TMd.cd))] TMd.cd dummy) : base(ModelElement, FileVersion, dummy)
+        public TIndLstMd( IXMLNode ModelElement,  string FileVersion, [Optional, DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa))] TMd.__n61fe8b8c67aa6043a72eb7fa dummy) : base(ModelElement, FileVersion, dummy)
         {
         }
         public TIndLstMd()
@@ -738,7 +738,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -753,7 +753,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)

@@ -68,7 +68,7 @@ public partial class TRegisteredModels : System.IDisposable {
     }
     [return: global::Borland.Delphi.TAliasType(typeof(Borland.Delphi._TClass))]
     public Borland.Delphi._TClass ClassType() {
-        return Borland.Delphi.TObjectHelper.ClassType(this);
+        return Borland.Delphi.TObjectHelper.ClassType(this) as Borland.Delphi._TClass;
     }
     public static string ClassName(MetaClass Self) {
         return Borland.Delphi.TObjectHelper.ClassName(Self);
@@ -78,7 +78,7 @@ public partial class TRegisteredModels : System.IDisposable {
     }
     [return: global::Borland.Delphi.TAliasType(typeof(Borland.Delphi._TClass))]
     public static Borland.Delphi._TClass ClassParent(MetaClass Self) {
-        return Borland.Delphi.TObjectHelper.ClassParent(Self);
+        return Borland.Delphi.TObjectHelper.ClassParent(Self) as Borland.Delphi._TClass;
     }
     public static System.Type ClassInfo(MetaClass Self) {
         return Borland.Delphi.TObjectHelper.ClassInfo(Self);
@@ -522,7 +522,7 @@ public partial class TMd : System.IDisposable {
         }
         // The class name is stored so that loading can recreate the right class through the
         // registry lookup by name.
-        Md.AddChild("cs", -1).SetText(ClassName(this.ClassType() as MetaClass));
+        Md.AddChild("cs", -1).SetText(ClassName(Borland.Delphi.TObjectHelper.ClassType(this) as MetaClass));
         if(this.ModelCount() > 0) {
             MdList = Md.AddChild("mdl", -1);
             int tempU283308;
@@ -629,7 +629,7 @@ public partial class TMd : System.IDisposable {
     }
     public virtual IxreVo.TAddressType GetAddressType() {
         IxreVo.TAddressType result;
-        result = IxreVo.TAddressType.atNone;
+        result = IxreVo.TAddressType.atUnknown;
         return result;
     }
     public virtual bool ValueAsBoolean() {
@@ -830,7 +830,7 @@ public partial class TMd : System.IDisposable {
     }
     [return: global::Borland.Delphi.TAliasType(typeof(Borland.Delphi._TClass))]
     public Borland.Delphi._TClass ClassType() {
-        return Borland.Delphi.TObjectHelper.ClassType(this);
+        return Borland.Delphi.TObjectHelper.ClassType(this) as Borland.Delphi._TClass;
     }
     public static string ClassName(MetaClass Self) {
         return Borland.Delphi.TObjectHelper.ClassName(Self);
@@ -840,7 +840,7 @@ public partial class TMd : System.IDisposable {
     }
     [return: global::Borland.Delphi.TAliasType(typeof(Borland.Delphi._TClass))]
     public static Borland.Delphi._TClass ClassParent(MetaClass Self) {
-        return Borland.Delphi.TObjectHelper.ClassParent(Self);
+        return Borland.Delphi.TObjectHelper.ClassParent(Self) as Borland.Delphi._TClass;
     }
     public static System.Type ClassInfo(MetaClass Self) {
         return Borland.Delphi.TObjectHelper.ClassInfo(Self);

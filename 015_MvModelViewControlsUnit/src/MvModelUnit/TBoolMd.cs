@@ -11,7 +11,7 @@ namespace MvModelUnit;
 /// and writing both.
 /// </summary>
 [TUnitName("MvModelUnit")]
-public class TBoolMd : TFldMd
+public partial class TBoolMd : TFldMd
 {
     internal TCheckBoxState FState;
     internal bool FValue;
@@ -160,7 +160,7 @@ public class TBoolMd : TFldMd
     }
 
     [TIdentifier("CreateXml")]
-    public TBoolMd(IXMLNode ModelElement, string FileVersion, [DefaultParameterValue(TMd.cd.cdNone)] TMd.cd v) : base(ModelElement, FileVersion, TMd.cd.cdNone) { SetXmlValue(ModelElement); }
+    public TBoolMd(IXMLNode ModelElement, string FileVersion, [DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone)] TMd.__n61fe8b8c67aa6043a72eb7fa v) : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cdNone) { SetXmlValue(ModelElement); }
 
     public TBoolMd(string Id) : base(Id)
     {
@@ -282,7 +282,7 @@ public class TBoolMd : TFldMd
 
     public override IxreVo.TAddressType GetAddressType()
     {
-        IxreVo.TAddressType result = IxreVo.TAddressType.atBool;
+        IxreVo.TAddressType result = IxreVo.TAddressType.atBoolean;
         return result;
     }
 

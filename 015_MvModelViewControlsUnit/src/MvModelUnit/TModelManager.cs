@@ -189,7 +189,7 @@ namespace MvModelUnit
                     IXMLNode CSNode=MdNode.GetChildNodes().FindNode("cs");
                     // "1.01" is the same file version that SaveModel writes, so the reader treats
                     // this copy like a current-format file.
-                    result=TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(CSNode.GetText()).__n566f5a29dca06cb94da5635f(MdNode,"1.01",default(TMd.cd)) as TMd;
+                    result=TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(CSNode.GetText()).__n566f5a29dca06cb94da5635f(MdNode,"1.01",default(TMd.__n61fe8b8c67aa6043a72eb7fa)) as TMd;
                     // An empty or null NewId keeps the original Id. Otherwise the copy gets the
                     // new Id.
                     if (result != null && !string.IsNullOrEmpty(NewId)) result.FId=NewId;
@@ -736,7 +736,7 @@ namespace MvModelUnit
         [return: TAliasType(typeof(TObjectClass))]
         public TObjectClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TObjectClass;
         }
 
         [TMethod(4)]
@@ -755,7 +755,7 @@ namespace MvModelUnit
         [return: TAliasType(typeof(TObjectClass))]
         public static TObjectClass ClassParent(k Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TObjectClass;
         }
 
         [TMethod(4)]
@@ -922,7 +922,7 @@ namespace MvModelUnit
                     IXMLNode CSNode=MdNode.GetChildNodes().FindNode("cs");
                     // The file version is passed to the reader so that it can read older layouts.
                     // The class to create is looked up by the text of the "cs" node.
-                    result=TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(CSNode.GetText()).__n566f5a29dca06cb94da5635f(MdNode,FileVersion,default(TMd.cd)) as TMd;
+                    result=TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(CSNode.GetText()).__n566f5a29dca06cb94da5635f(MdNode,FileVersion,default(TMd.__n61fe8b8c67aa6043a72eb7fa)) as TMd;
                 }    ;
                 // The read path is freed here on success and in the catch block on failure, so
                 // each read starts with a fresh list.

@@ -5,8 +5,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using MvModelUnit;
 using MvModelUnit.Units;
-using MvModelViewControlsUnit;
-using MvModelViewControlsUnit.Units;
 using SortedObjectListUnit;
 using SortedObjectListUnit.Units;
 using CYVEVIAMessagesUnit.Units;
