@@ -1,0 +1,41 @@
+using Borland.Vcl;
+using MvModelUnit;
+using Xunit;
+
+public class MvModelTests
+{
+  [Fact]
+  public void ModelSavedAsXmlLoadsBackThroughTheModelManager()
+  {
+    AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+    var Root = new TMd("root", "Root");
+    Root.AddModel(new TStrMd("name", "ACME"), true);
+    Root.AddModel(new TIntMd("count", 3), true);
+    Root.AddModel(new TFloatMd("rate", 12.75), true);
+    Root.AddModel(new TBoolMd("done", "", true, true), true);
+    var Grid = new TGridMd("lines");
+    Grid.AddModel(new TColMd("text", new TStrMd("text", "")), true);
+    Grid.AddModel(new TColMd("amount", new TFloatMd("amount", 0.0)), true);
+    Root.AddModel(Grid, true);
+    Grid.AddRow(); Grid.AddRow();
+    ((TStrMd)Grid.GetModel(0).GetModel(1)).Value = "second";
+    ((TFloatMd)Grid.GetModel(1).GetModel(1)).Value = 42.5;
+    var Manager = new TModelManager(null) { Model = Root };
+    var S = new TMemoryStream();
+    Manager.SaveToStream("1.0", S, null);
+
+    S.Position = 0;
+    var Loaded = new TModelManager(null);
+    Loaded.LoadFromStream("1.0", S);
+    TMd M = Loaded.Model;
+    Assert.Equal("Root", M.Caption);
+    Assert.Equal("ACME", ((TStrMd)M.GetModelWithAddress("name")).Value);
+    Assert.Equal(3, ((TIntMd)M.GetModelWithAddress("count")).Value);
+    Assert.Equal(12.75, ((TFloatMd)M.GetModelWithAddress("rate")).Value);
+    Assert.True(((TBoolMd)M.GetModelWithAddress("done")).Value);
+    var G = (TGridMd)M.GetModelWithAddress("lines");
+    Assert.Equal(2, G.RowCount());
+    Assert.Equal("second", ((TStrMd)G.GetModel(0).GetModel(1)).Value);
+    Assert.Equal(42.5, ((TFloatMd)G.GetModel(1).GetModel(1)).Value);
+  }
+}
