@@ -25,7 +25,7 @@ namespace AMLedgerEntryUnit
   public partial class TLedgerEntryList
   {
     int ILedgerEntryList.Count { get { return ((ILedgerEntryList)this).GetCount(); } }
-    ILedgerEntry ILedgerEntryList.this[int AIndex] { get { return ((ILedgerEntryList)this).GetItem(AIndex); } }
+    ILedgerEntry ILedgerEntryList.this[int AIndex] { get { return ((ILedgerEntryList)this).GetLedgerEntry(AIndex); } }
   }
   public partial class TLedgerEntryQuery
   {
@@ -53,6 +53,6 @@ namespace AMLedgerEntryUnit
     bool ILedgerEntry.Normal { get { return ((ILedgerEntry)this).GetNormal(); } }
     int ILedgerEntry.OrderNumberWithinJournalEntry { get { return ((ILedgerEntry)this).GetOrderNumberWithinJournalEntry(); } set { ((ILedgerEntry)this).SetOrderNumberWithinJournalEntry(value); } }
     int ILedgerEntry.UniqueId { get { return ((ILedgerEntry)this).GetUniqueId(); } }
-    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetItem(FieldName); } }
+    IExtendedFieldInfo IExtendedTableInfo.this[string FieldName] { get { return ((IExtendedTableInfo)this).GetExtendedField(FieldName); } }
   }
 }

@@ -24,6 +24,8 @@ namespace CYVEVIAZipFileUnit
 		bool EntryExists(string EntryName);
 		/// <summary>Writes the entry's contents into Stream at its position; the position ends after them.</summary>
 		void UnZip(Stream Stream, string EntryName);
+		/// <summary>Writes the entry's contents into the file FileName (made or overwritten).</summary>
+		void UnZip(string FileName, string EntryName);
 		/// <summary>Stores the whole of Stream as the entry, replacing one of the same name.</summary>
 		void Zip(Stream Stream, string EntryName);
 		/// <summary>Stores a file from disk under its own name.</summary>
@@ -71,7 +73,8 @@ namespace CYVEVIAZipFileUnit
 
 		void Load()
 		{
-			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite)) { Password = Pw(FPassword) };
+			// read access only: updates are written through a temporary file, so other readers of the archive are not locked out
+			FZip = new ZipFile(File.Open(FName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)) { Password = Pw(FPassword) };
 		}
 
 		public void Close()
@@ -92,9 +95,11 @@ namespace CYVEVIAZipFileUnit
 			byte[] b;
 			if (FCache.TryGetValue(EntryName, out b)) { Stream.Write(b, 0, b.Length); return; }
 			int i = FZip == null ? -1 : FZip.FindEntry(EntryName, true);
-			if (i < 0) throw new FileNotFoundException("Entry not found in zip file " + FName, EntryName);
+			if (i < 0) return; // a missing entry leaves the stream as it is (TChartOfAccountsTemplate.Save unzips one before writing)
 			using (var s = FZip.GetInputStream(i)) s.CopyTo(Stream);
 		}
+
+		public void UnZip(string FileName, string EntryName) { using (var f = File.Create(FileName)) UnZip(f, EntryName); }
 
 		public void Zip(Stream Stream, string EntryName)
 		{

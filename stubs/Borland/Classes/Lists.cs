@@ -145,10 +145,11 @@ namespace Borland.Vcl
   public class TInterfaceList : IInterfaceList, IEnumerable
   {
     readonly TList FList = new TList();
-    public void Free() { }
     public object Get(int Index) => FList.Get(Index);
+    public object get_Items(int Index) => FList.Get(Index);
     public int GetCount() => FList.Count;
     public void Put(int Index, object Item) => FList.Put(Index, Item);
+    public void Free() => Clear();
     public void Clear() => FList.Clear();
     public void Delete(int Index) => FList.Delete(Index);
     public int IndexOf(object Item) => FList.IndexOf(Item);

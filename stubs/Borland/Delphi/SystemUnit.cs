@@ -25,6 +25,8 @@ namespace Borland.Delphi
     public void Flush() { Writer?.Flush(); }
     public bool Eof() => Reader == null || Reader.EndOfStream;
   }
+  /// <summary>Resource strings of a unit: a lookup returns its key (the product's resources are not decoded).</summary>
+  public static class TResourceManager { public static object GetStringResource(SysType Unit, string Key) => Key; }
 }
 
 namespace Borland.Delphi.Units
@@ -84,8 +86,10 @@ namespace Borland.Delphi.Units
     }
     public static string StringOfChar(char c, int count) => count > 0 ? new string(c, count) : "";
     public static char UpCase(char c) => c >= 'a' && c <= 'z' ? (char)(c - 32) : c;
+    public static char Chr(int x) => (char)x;
     /// <summary>Char to string.</summary>
     public static string __n52585a4b315c98648166f32b(char c) => c.ToString();
+    public static string __n52585a4b315c98648166f32b(string s) => s;
     /// <summary>Ordinal string compare (CompareStr); nil and '' are equal.</summary>
     public static int __n5c13c701d68c16d38d30a747(string a, string b) => string.CompareOrdinal(a ?? "", b ?? "");
     public static int CompareStr(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
@@ -129,6 +133,7 @@ namespace Borland.Delphi.Units
     }
     public static void CString(ref byte[] dest, int maxLen, string s) => __nf957b88e6f47dace8bdf982e(ref dest, maxLen, s);
     public static void strpcopy(ref byte[] dest, string s) => __nf957b88e6f47dace8bdf982e(ref dest, int.MaxValue, s);
+    public static void strpcopy(ref byte[] dest, int maxLen, string s) => __nf957b88e6f47dace8bdf982e(ref dest, maxLen, s);
     /// <summary>Assigns a byte string (copy).</summary>
     public static void __n09688b0716ad84475c4fbc4d(ref byte[] dest, byte[] src) => dest = src == null ? new byte[0] : (byte[])src.Clone();
     /// <summary>Assigns a byte string cut to maxLen bytes.</summary>

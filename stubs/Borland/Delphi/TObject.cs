@@ -148,3 +148,17 @@ namespace Borland.Delphi
     }
   }
 }
+
+namespace Borland.Delphi
+{
+  /// <summary>Delphi's TMethod (a method pointer): wraps a delegate; `(TMethod)(aMethod as Delegate)` makes one.</summary>
+  public struct TMethod
+  {
+    public Delegate Code;
+    public static explicit operator TMethod(Delegate d) => new TMethod { Code = d };
+  }
+namespace Borland.Delphi
+{
+  /// <summary>TObject.Free on any object (classes without their own Free): disposes what is disposable.</summary>
+  public static class TObjectFreeHelper { public static void Free(this object Self) => TObjectHelper.Free(Self); }
+}
