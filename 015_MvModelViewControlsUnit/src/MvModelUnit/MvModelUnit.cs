@@ -11,12 +11,12 @@ namespace MvModelUnit
 {
 	namespace Units
 	{
-		public class MvModelUnit
+		public partial class MvModelUnit
 		{
 		}
 	}
     [TUnitName("MvModelUnit")]
-    public class TObserverList : IDisposable
+    public partial class TObserverList : IDisposable
     {
         internal Borland.Vcl.TObjectList FList;
         protected internal bool Disposed_ = false;
@@ -195,7 +195,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -210,7 +210,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)
@@ -249,7 +249,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TObserverOnAddress : IDisposable
+    public partial class TObserverOnAddress : IDisposable
     {
         internal IAddress FAddress;
         internal Borland.Vcl.TObjectList FObserverList;
@@ -351,7 +351,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -366,7 +366,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)
@@ -405,7 +405,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TObserverObject
+    public partial class TObserverObject
     {
         internal IObserver FObserver;
         internal Boolean FAndAllChildren;
@@ -442,7 +442,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -457,7 +457,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)
@@ -496,7 +496,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TIndLstMd : TMd
+    public partial class TIndLstMd : TMd
     {
         public void Move( Int32 CurIndex,  Int32 NewIndex, [Optional, DefaultParameterValue(true)] Boolean DoNotify)
         {
@@ -521,7 +521,7 @@ namespace MvModelUnit
         {
         }
         [TIdentifier("CreateXml")]
-        public TIndLstMd( IXMLNode ModelElement,  string FileVersion, [Optional, DefaultParameterValue(default(TMd.cd))] TMd.cd dummy) : base(ModelElement, FileVersion, dummy)
+        public TIndLstMd( IXMLNode ModelElement,  string FileVersion, [Optional, DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa))] TMd.__n61fe8b8c67aa6043a72eb7fa dummy) : base(ModelElement, FileVersion, dummy)
         {
         }
         public TIndLstMd()
@@ -530,7 +530,7 @@ namespace MvModelUnit
     }
 
     [TUnitName("MvModelUnit")]
-    public class TAddress : IAddress, IDisposable
+    public partial class TAddress : IAddress, IDisposable
     {
         internal TStringList FPathList;
         protected internal bool Disposed_ = false;
@@ -738,7 +738,7 @@ namespace MvModelUnit
 
         public TMetaClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this) as TMetaClass;
         }
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self)
@@ -753,7 +753,7 @@ namespace MvModelUnit
         [TMethod(4u)]
         public static TMetaClass ClassParent(TMetaClass Self)
         {
-            return TObjectHelper.ClassParent(Self);
+            return TObjectHelper.ClassParent(Self) as TMetaClass;
         }
         [TMethod(4u)]
         public static System.Type ClassInfo(TMetaClass Self)

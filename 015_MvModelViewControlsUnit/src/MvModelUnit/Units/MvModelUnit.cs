@@ -5,8 +5,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using MvModelUnit;
 using MvModelUnit.Units;
-using MvModelViewControlsUnit;
-using MvModelViewControlsUnit.Units;
 using SortedObjectListUnit;
 using SortedObjectListUnit.Units;
 using CYVEVIAMessagesUnit.Units;
@@ -23,7 +21,7 @@ namespace MvModelUnit.Units
 	//  MvModelUnit
 	//
 
-	public sealed class MvModelUnit
+	public sealed partial class MvModelUnit
 	{
 		/// <summary>
 		/// Dependent unit constructors run first, then the finaliser is registered, and only then
