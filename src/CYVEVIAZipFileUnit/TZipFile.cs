@@ -75,7 +75,6 @@ namespace CYVEVIAZipFileUnit
 		{
 			// read access only: updates are written through a temporary file, so other readers of the archive are not locked out
 			FZip = new ZipFile(File.Open(FName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)) { Password = Pw(FPassword) };
-			FZip = new ZipFile(File.Open(FName, FileMode.Open, FReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete)) { Password = Pw(FPassword) };
 		}
 
 		public void Close()

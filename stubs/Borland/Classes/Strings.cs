@@ -25,7 +25,6 @@ namespace Borland.Vcl
     public abstract void Delete(int Index);
     public abstract void Clear();
     /// <summary>Delphi destructor (callers free a TStringList through TStrings): empties the list.</summary>
-    public void Free() => Clear();
     public virtual int GetCount() => Count;
     public string this[int Index] { get => Get(Index); set => Put(Index, value); }
     public string get_Strings(int Index) => Get(Index);
