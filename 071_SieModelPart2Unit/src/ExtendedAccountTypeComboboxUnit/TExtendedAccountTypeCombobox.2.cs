@@ -5,7 +5,6 @@ namespace ExtendedAccountTypeComboboxUnit
     using Borland.Delphi.System;
     using Borland.Delphi.System.Variant;
     using Borland.Vcl;
-    using AccountsManagerAssembly;
     using SieExtendedTypeInfoUnit;
     using SieModelPart2Unit;
     using ExtendedAccountTypeComboboxUnit;

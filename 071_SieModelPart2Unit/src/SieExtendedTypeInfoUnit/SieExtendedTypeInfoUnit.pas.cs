@@ -3,7 +3,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using Borland.VclX.Units;
 
 namespace SieExtendedTypeInfoUnit
 {

@@ -6,7 +6,6 @@ namespace SieExtendedTypeInfoUnit
     using Borland.Delphi.System;
     using Borland.Delphi.System.Variant;
     using AccountIntervalUnit;
-    using AccountsManagerInterfaceUnit;
     using SieExtendedTypeInfoUnit;
     using SieModelPart2Unit;
 

@@ -2,21 +2,15 @@ using System;
 using System.Windows.Forms;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
 
-using QStringUnit;
 
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Vcl.Classes;
 using SieConstantsUnit;
-using SieEnums;
-using SystemConsoleUtilsUnit;
-using AMUtilitiesUnit;
-using SieUtilsUnit;
 
 
 namespace SieFileInformationUnit

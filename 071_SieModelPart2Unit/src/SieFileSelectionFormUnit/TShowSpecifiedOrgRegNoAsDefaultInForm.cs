@@ -5,15 +5,11 @@ using System.Windows.Forms.VisualStyles;
 using Microsoft.Win32;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
 
 using SieConstantsUnit;
-using DelphiTypes;
-using SystemConsoleUtilsUnit;
-using SieUtilsUnit;
 
 using Borland.Vcl;
 
@@ -23,9 +19,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.GraphX;
-using SystemUtils;
-using PathUtils;
 
 namespace SieFileSelectionFormUnit
 {

@@ -3,10 +3,6 @@ using System;
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
 
-using QStringUnit;
-using SystemConsoleUtilsUnit;
-using SieUtilsUnit;
-using SieEnums;
 
 using Borland.Vcl;
 using Borland.Vcl.Controls;

@@ -6,8 +6,6 @@ namespace SieImportDlgUnit
     using Borland.Delphi.System;
     using Borland.Delphi.System.Variant;
     using Borland.Vcl;
-    using AccountsManagerInterfaceUnit;
-    using ScriptFileParserUnit;
     using SieImportDlgUnit;
     using SieModelUnit;
 

@@ -5,21 +5,13 @@ using System.Windows.Forms.VisualStyles;
 using Microsoft.Win32;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
 
-using QStringUnit;
-using CyveviaLockPasswordUnit;
 using CyveviaSystemUtils;
 using SieConstantsUnit;
-using DelphiTypes;
-using SieEnums;
 using SieTypesUnit;
-using AMLicenseUnit;
-using CyveviaFileUtils;
-using AMUtilitiesUnit;
 
 using Borland.Vcl;
 
@@ -30,7 +22,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.GraphX;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Menus;

@@ -15,12 +15,8 @@ using Borland.Vcl.ComCtrls;
 using HelpSystemUnit;
 using SieImportDlgUnit.Units;
 using Borland.Vcl.Buttons;
-using BaseWindow;
-using CYVEVIAUiUtilsUnit;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Menus;
-using CyveviaGuiAssembly;
-using CyveviaGuiAssembly.Units;
 //---------------------------------------------------------------------------
 
 

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
 
-using QStringUnit;
-using DelphiTypes;
 
 using Borland.Vcl;
 using Borland.Vcl.Units;

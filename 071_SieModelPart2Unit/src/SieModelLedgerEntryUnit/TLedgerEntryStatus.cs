@@ -1,20 +1,12 @@
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
 
 using Borland.Vcl;
 using SieModelJournalEntryUnit;
-using SieModelPart1Unit;
 using SieModelPart2Unit;
-using SieModelPart3Unit;
-using SieEnums;
 using SieTypesUnit;
 using SieConstantsUnit;
-using DelphiTypes;
-using DelphiStaticUnit;
-using QStringUnit;
-using AMUtilitiesUnit;
 
 namespace SieModelLedgerEntryUnit
 {

@@ -2,10 +2,7 @@ namespace SieModelPart2Unit {
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi;
-    using Borland.VclX;
     using System;
-    using Cyvevia.Finance.Bookkeeping.Domain;
-    using Cyvevia.Finance.Regulations.Sweden;
     using System.Runtime.CompilerServices;
     
     

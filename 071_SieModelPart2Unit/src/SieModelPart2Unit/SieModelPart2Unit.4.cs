@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 
 using Microsoft.Win32;
-using Microsoft.VisualBasic.Compatibility.VB6;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
@@ -16,11 +14,6 @@ using Borland.Vcl.Classes;
 using SieTypesUnit;
 using SieConstantsUnit;
 using SieExtendedTypeInfoUnit;
-using QStringUnit;
-using SieEnums;
-using DelphiTypes;
-using DelphiStaticUnit;
-using SieUtilsUnit;
 
 
 namespace SieModelPart2Unit

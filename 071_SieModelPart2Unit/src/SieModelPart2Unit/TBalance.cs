@@ -4,11 +4,7 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using CommonAssembly.Units;
-using CyveviaHelper.Events;
-using CyveviaXmlRtl.Units;
 using Microsoft.Win32;
-using Cyvevia.System;
 using System.Reflection;
 
 namespace SieModelPart2Unit

@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
@@ -17,26 +16,12 @@ using SieConstantsUnit;
 using SieExtendedTypeInfoUnit;
 using SieWriterTypesUnit;
 using SieWriterPart2Unit;
-using QStringUnit;
 using SieWriterMiscellaneousRoutinesUnit;
-using TicksTestUnit;
-using SystemUtils;
-using SieSpecialProgramBehaviourUnit;
-using SieUtilsUnit;
 using SieModelJournalEntryUnit;
 using SieModelPart2Unit;
 using SieModelLedgerEntryUnit;
-using SieModelPart1Unit;
-using SieModelPart3Unit;
-using SieEnums;
-using SystemConsoleUtilsUnit;
 using CyveviaSystemUtils;
-using DelphiTypes;
-using DelphiStaticUnit;
-using AMUtilitiesUnit;
-using SieModelAccountUnit;
 using SieModelDimensionUnit;
-using SieModelObjectSumUnit;
 
 namespace SieModelUnit
 {

@@ -5,7 +5,6 @@ namespace SieReaderMessagesUnit
     using Borland.Delphi.Classes;
     using Borland.Delphi.System;
     using Borland.Delphi.System.Variant;
-    using CyveviaResourceStringsUnit;
     using SieReaderMessagesUnit;
 
 

@@ -3,7 +3,6 @@ using System;
 using Microsoft.Win32;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
@@ -11,21 +10,12 @@ using Borland.Delphi.Interfaces;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Vcl.Classes;
-using SieNonSpecificInformationUnit;
-using SieMessageQueueUnit;
-using GlobalResourcesUnit;
 using SieReaderTypesUnit;
 using SieTypesUnit;
 using SieConstantsUnit;
 using SieExtendedTypeInfoUnit;
-using QStringUnit;
 using CyveviaSystemUtils;
-using SieUtilsUnit;
-using AMUtilitiesUnit;
-using DelphiTypes;
-using PathUtils;
 using SieModelUnit;
-using SieEnums;
 
 namespace SieReaderMessagesUnit
 {

@@ -3,39 +3,19 @@ using System.Windows.Forms.VisualStyles;
 
 using Microsoft.Win32;
 
-using ApplicationUtils;
-using GlobalResourcesUnit;
-using SieMessageQueueUnit;
-using SieNonSpecificInformationUnit;
 using SieReaderTypesUnit;
 using SieExtendedTypeInfoUnit;
 using SieReaderMessagesUnit;
-using SieReaderLineDataUnit;
 using SieWriterTypesUnit;
 using SieConstantsUnit;
 using SieReaderRecordUnit;
-using StructureDynamicMemoryArraysUnit;
-using StructureStaticMemoryArraysUnit;
-using QStringUnit;
 using SieReaderPart2Unit;
-using AMUtilitiesUnit;
 using SieModelPart2Unit;
-using SieSpecialProgramBehaviourUnit;
-using SieModelAccountUnit;
-using SieModelPart3Unit;
-using SieReaderMicrocomputerBehaviourStorageUnit;
 using SieModelDimensionUnit;
 using SieReaderResultUnit;
-using StructureMoreSophisticatedMemoryArraysUnit;
 using SieTypesUnit;
-using SieReaderReceiveCoaButUseInAllCurrentOption;
 using SieModelLedgerEntryUnit;
-using SieUtilsUnit;
-using SieModelObjectSumUnit;
-using AccountsManagerInterfaceUnit;
-using SpecialStringIdUnit;
 using SieModelJournalEntryUnit;
-using SieModelObjectUnit;
 
 namespace SieReaderMiscellaneousRoutinesUnit
 {

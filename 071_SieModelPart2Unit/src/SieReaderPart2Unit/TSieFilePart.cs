@@ -1,5 +1,4 @@
 using Borland.Delphi.Units;
-using Microsoft.VisualBasic.Compatibility.VB6;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
@@ -8,16 +7,9 @@ using SieReaderMessagesUnit;
 using SieExtendedTypeInfoUnit;
 using SieReaderTypesUnit;
 using SieWriterPart2Unit;
-using StructureStaticMemoryArraysUnit;
 using SieConstantsUnit;
 using SieModelPart2Unit;
-using QStringUnit;
-using SieReaderLineDataUnit;
 using SieTypesUnit;
-using SpecialStringIdUnit;
-using FileClass;
-using AMUtilitiesUnit;
-using SieNonSpecificInformationUnit;
 using SieModelDimensionUnit;
 
 namespace SieReaderPart2Unit

@@ -7,7 +7,6 @@ namespace SieReaderPart2Unit {
     using SieModelUnit;
     using SieReaderTypesUnit;
     using SieReaderMessagesUnit;
-    using SieReaderPart1Unit;
     using SieFileInformationUnit;
     using SieWaitFormUnit;
     using DelphiSystem = Borland.Delphi.Units.System;

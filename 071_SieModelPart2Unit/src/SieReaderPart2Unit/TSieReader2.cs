@@ -3,14 +3,9 @@ using System.Security.Cryptography;
 using Borland.Vcl.Units;
 using Borland.Delphi.Classes;
 using Borland.Delphi;
-using Borland.Delphi.Systems;
 using Borland.Delphi.Units;
 using static Cyvevia.System.Utility;
 using Borland.Vcl;
-using AccountsManagerAssembly;
-using Borland.VclX;
-using CyveviaFinanceAssembly;
-using CyveviaGuiAssembly;
 
 namespace SieReaderPart2Unit
 {

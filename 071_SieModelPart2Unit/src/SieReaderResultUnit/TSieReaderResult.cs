@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
-using Cyvevia.System;
 using SieModelUnit;
 using SieReaderMessagesUnit;
 using SieReaderResultFormUnit;

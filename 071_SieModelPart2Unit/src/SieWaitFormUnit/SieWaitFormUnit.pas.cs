@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using System.ComponentModel;
-using Borland.VclX.Units;
 
 namespace SieWaitFormUnit
 {

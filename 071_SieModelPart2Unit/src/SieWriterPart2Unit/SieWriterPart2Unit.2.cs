@@ -1,5 +1,4 @@
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
@@ -10,22 +9,11 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using SieModelUnit;
 using SieModelPart2Unit;
-using SieWriterMessagesUnit;
-using SieNonSpecificInformationUnit;
 using SieWriterTypesUnit;
 using SieConstantsUnit;
 using SieWriterMiscellaneousRoutinesUnit;
-using StructureTwoItemCachedContainerUnit;
-using GlobalResourcesUnit;
 using SieExtendedTypeInfoUnit;
-using StructureStaticMemoryArraysUnit;
-using StructureDynamicMemoryArraysUnit;
-using QStringUnit;
-using AMUtilitiesUnit;
-using SystemConsoleUtilsUnit;
-using SpecialStringIdUnit;
 using SieModelJournalEntryUnit;
-using SieModelObjectSumUnit;
 using SieModelDimensionUnit;
 using SieModelLedgerEntryUnit;
 

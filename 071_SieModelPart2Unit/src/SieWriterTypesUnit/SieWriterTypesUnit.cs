@@ -1,7 +1,6 @@
 using System;
 
 using Borland.Delphi.Units;
-using Cyvevia.System;
 
 using Borland.Delphi;
 using Borland.Delphi.Interfaces;
@@ -9,9 +8,7 @@ using Borland.Delphi.Interfaces;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 
-using SieWriterMessagesUnit;
 using SieModelUnit;
-using QStringUnit;
 
 namespace SieWriterTypesUnit
 {

@@ -1,4 +1,3 @@
-using AccountsManagerInterfaceUnit.Units;
 using SieModelPart2Unit.Units;
 using SieStringsUnit.Units;
 

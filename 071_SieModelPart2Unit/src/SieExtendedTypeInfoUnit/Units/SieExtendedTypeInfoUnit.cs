@@ -1,6 +1,5 @@
 using AccountIntervalUnit.Units;
 using SieModelPart2Unit.Units;
-using AccountsManagerInterfaceUnit.Units;
 
 namespace SieExtendedTypeInfoUnit.Units
 {

@@ -2,7 +2,6 @@ using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System;
 using System;
 using System.Windows.Forms;
 

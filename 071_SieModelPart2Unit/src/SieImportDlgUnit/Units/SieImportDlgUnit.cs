@@ -1,4 +1,3 @@
-using AccountsManagerInterfaceUnit.Units;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;

@@ -1,7 +1,6 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using SieModelTypesUnit;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 using TComponent = System.ComponentModel.Component;
 using TPersistent = System.MarshalByRefObject;

@@ -1,25 +1,17 @@
 using Borland.Delphi.Units;
-using Cyvevia.System;
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using SieWriterTypesUnit.Units;
 using SieExtendedTypeInfoUnit.Units;
-using AccountsManagerInterfaceUnit.Units;
-using QStringUnit;
-using SieEnums;
 using SieWriterPart2Unit;
 using SieWriterMiscellaneousRoutinesUnit;
 using SieWriterConstantsNotLocalizableUnit;
 using CyveviaSystemUtils.Units;
-using AMUtilitiesUnit;
-using PathUtils;
-using SingletonObjectFactory;
 using Borland.Vcl;
 using Borland.Delphi.Interfaces;
 using SieExtendedTypeInfoUnit;
 using Borland.Vcl.Classes;
 using SieWriterTypesUnit;
-using SystemConsoleUtilsUnit;
 
 namespace SieWriterUnit.Units
 {
