@@ -13,7 +13,7 @@ using SieStringsUnit.Units;
 namespace ExtendedAccountTypeComboboxUnit
 {
     [TUnitName("ExtendedAccountTypeComboboxUnit")]
-    public class TExtendedAccountTypeCombobox : TCustomComboBox
+    public partial class TExtendedAccountTypeCombobox : TCustomComboBox
     {
         internal const TAccountType DefaultExtendedAccountType = TAccountType.atIncome;
 
@@ -126,7 +126,7 @@ namespace ExtendedAccountTypeComboboxUnit
             return Result;
         }
 
-        protected override void Loaded()
+        protected internal override void Loaded()
         {
             base.Loaded();
 
@@ -142,7 +142,7 @@ namespace ExtendedAccountTypeComboboxUnit
             }
         }
 
-        protected override void Change()
+        protected internal override void Change()
         {
             // The inherited Change runs before the field is updated. An OnChange handler that
             // reads SelectedExtendedAccountType or SelectedAccountType would still see the old

@@ -10,7 +10,7 @@ namespace SieCodePageConversionFormUnit
     using Borland.Vcl.Units;
 
     [TUnitName("SieCodePageConversionFormUnit")]
-    public class TSieCodePageConversionForm : TForm
+    public partial class TSieCodePageConversionForm : TForm
     {
         public TShape EmbeddedHelpShape;
         public TBevel EmbeddedHelpBevel;

@@ -7,12 +7,12 @@ using Borland.Delphi.Units;
 namespace SieExtendedTypeInfoUnit
 {
     [Borland.Delphi.TUnitName("SieExtendedTypeInfoUnit")]
-    public class TSieExtendedTypeInfo : IDisposable
+    public partial class TSieExtendedTypeInfo : IDisposable
     {
         internal TSieExtendedTypeInfo.TDataList FGroupDataList;
         internal TSieExtendedTypeInfo.TDataList FIntervalDataList;
         protected internal bool Disposed_ = new bool();
-        internal class TGroupData : AccountIntervalUnit.TGroupIntervalInfo
+        internal partial class TGroupData : AccountIntervalUnit.TGroupIntervalInfo
         {
             internal SieModelPart2Unit.TAccountType FExtendedAccountType = new SieModelPart2Unit.TAccountType();
             internal AccountsManagerInterfaceUnit.TAccountType FAccountType = new AccountsManagerInterfaceUnit.TAccountType();
@@ -37,7 +37,7 @@ namespace SieExtendedTypeInfoUnit
 
         }
 
-        internal class TIntervalData : AccountIntervalUnit.TIntervalInfo
+        internal partial class TIntervalData : AccountIntervalUnit.TIntervalInfo
         {
             internal SieModelPart2Unit.TAccountType FExtendedAccountType;
             internal AccountsManagerInterfaceUnit.TAccountType FAccountType;
@@ -66,15 +66,15 @@ namespace SieExtendedTypeInfoUnit
 
         }
 
-        internal class TDataList : AccountIntervalUnit.TIntervalInfoList
+        internal partial class TDataList : AccountIntervalUnit.TIntervalInfoList
         {
-            protected internal override AccountIntervalUnit.TIntervalInfo CreateInterval(string aStartId  = "", string aStopId  = "", AccountIntervalUnit.TIntervalInfoKind aKind  = AccountIntervalUnit.TIntervalInfoKind.ik_None ) {
+            protected internal override AccountIntervalUnit.TIntervalInfo CreateInterval(string aStartId  = "", string aStopId  = "", AccountIntervalUnit.TIntervalInfoKind aKind  = AccountIntervalUnit.TIntervalInfoKind.iikNormal ) {
                 AccountIntervalUnit.TIntervalInfo Result = null;
                 Result = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(aStartId, aStopId, aKind, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atUnknown);
                 return Result;
             }
 
-            protected internal override AccountIntervalUnit.TGroupIntervalInfo CreateGroupInterval(string aGroupId  = "", AccountIntervalUnit.TIntervalInfoKind aKind  = AccountIntervalUnit.TIntervalInfoKind.ik_None ) {
+            protected internal override AccountIntervalUnit.TGroupIntervalInfo CreateGroupInterval(string aGroupId  = "", AccountIntervalUnit.TIntervalInfoKind aKind  = AccountIntervalUnit.TIntervalInfoKind.iikNormal ) {
                 AccountIntervalUnit.TGroupIntervalInfo Result = null;
                 Result = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData(aGroupId, aKind, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atUnknown);
                 return Result;
@@ -212,16 +212,16 @@ namespace SieExtendedTypeInfoUnit
         public TSieExtendedTypeInfo() : base() {
             FGroupDataList = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TDataList(true);
             FIntervalDataList = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TDataList(true);
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("1", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("2", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atLiability)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("3", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atIncome)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("4", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("5", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("6", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("7", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("8", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("9", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("0", AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("1", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("2", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atLiability)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("3", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atIncome)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("4", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("5", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("6", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("7", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("8", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("9", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("0", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
         }
 
         public virtual void Dispose()
@@ -319,13 +319,13 @@ namespace SieExtendedTypeInfoUnit
                 if (FGroupDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
                     GroupData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount));
                     if (GroupData.FAccountType != AccountType || GroupData.FExtendedAccountType != ExtendedAccountType) {
-                        FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountType, ExtendedAccountType)));
+                        FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType)));
                     }
 
                 }
                 else
                 {
-                    FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.ik_None, AccountType, ExtendedAccountType)));
+                    FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType)));
                 }
 
             }

@@ -3,7 +3,7 @@ using Borland.Delphi;
 namespace SieFileInformationUnit
 {
     [TUnitName("SieFileInformationUnit")]
-    public class TSieFileInformationResult
+    public partial class TSieFileInformationResult
     {
       public bool FileExists;
       public bool FileIsASieFile;

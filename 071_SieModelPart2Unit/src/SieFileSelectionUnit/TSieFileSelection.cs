@@ -24,7 +24,7 @@ namespace SieFileSelectionUnit
     /// Note that this component can also be used outside of Renbenor Bokslut.
     /// </summary> 
     [TUnitName("SieFileSelectionUnit")]
-    public class TSieFileSelection : IDisposable
+    public partial class TSieFileSelection : IDisposable
     {
         internal TSieFileSelectionKnownWish FKnownWish;
         internal TApproveSieFileFunction FApproveSieFileFunction;

@@ -5,7 +5,7 @@ using DelphiSystem = Borland.Delphi.Units.System;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 
 namespace SieLastFinancialYearDatesFormUnit {
-    public class TSieLastFinancialYearDatesForm : TForm {
+    public partial class TSieLastFinancialYearDatesForm : TForm {
         private const ushort VK_F1 = 112;
 
         public TLabel FinancialYearBeginningLabel;

@@ -14,7 +14,7 @@ namespace SieModelJournalEntryUnit
     /// what Search and index order mean.
     /// </summary>
     [TUnitNameAttribute("SieModelJournalEntryUnit")]
-    public class TJournalEntryCollection : TSieModelSortedList
+    public partial class TJournalEntryCollection : TSieModelSortedList
     {
         internal TJournalEntry GetItem(int Index)
         {

@@ -21,7 +21,7 @@ namespace SieModelLedgerEntryUnit
     /// Typed view over the sorted list whose items are ledger entries.
     /// </summary>
     [TUnitName("SieModelLedgerEntryUnit")]
-	public class TLedgerEntryCollection : TSieModelSortedList
+	public partial class TLedgerEntryCollection : TSieModelSortedList
     {    
         [IndexerName("Items")]
         [Browsable(false)]

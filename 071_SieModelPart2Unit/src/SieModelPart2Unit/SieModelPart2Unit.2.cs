@@ -14,7 +14,7 @@ namespace SieModelPart2Unit
     /// so the template fields set here must be the ones that ordering compares.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TOpeningBalanceCollection : TSieModelSortedList
+    public partial class TOpeningBalanceCollection : TSieModelSortedList
     {
         /// <summary>
         /// Returns null rather than throwing when the stored item is not a TOpeningBalance, because
@@ -94,7 +94,7 @@ namespace SieModelPart2Unit
     /// way as opening balances.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TClosingBalanceCollection : TSieModelSortedList
+    public partial class TClosingBalanceCollection : TSieModelSortedList
     {
         internal TClosingBalance GetItem(int Index)
         {
@@ -159,7 +159,7 @@ namespace SieModelPart2Unit
     /// by index only.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TBalanceCollection : TSieModelSortedList
+    public partial class TBalanceCollection : TSieModelSortedList
     {
         internal TBalance GetItem(int Index)
         {
@@ -197,7 +197,7 @@ namespace SieModelPart2Unit
     /// Typed view over the sorted list for object closing balances, reached by index only.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TObjectClosingBalanceCollection : TSieModelSortedList
+    public partial class TObjectClosingBalanceCollection : TSieModelSortedList
     {
         internal TObjectClosingBalance GetItem(int Index)
         {
@@ -235,7 +235,7 @@ namespace SieModelPart2Unit
     /// Typed view over the sorted list for object opening balances, reached by index only.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TObjectOpeningBalanceCollection : TSieModelSortedList
+    public partial class TObjectOpeningBalanceCollection : TSieModelSortedList
     {
         internal TObjectOpeningBalance GetItem(int Index)
         {
@@ -273,7 +273,7 @@ namespace SieModelPart2Unit
     /// Typed view over the sorted list for result accounts, looked up by account id.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TResultAccountCollection : TSieModelSortedList
+    public partial class TResultAccountCollection : TSieModelSortedList
     {
         internal TResultAccount GetItem(int Index)
         {

@@ -7,7 +7,7 @@ namespace SieModelPart2Unit {
     
     
     [Borland.Delphi.TUnitName("SieModelPart2Unit")]
-    public class TFinancialYearCollection : SieModelSortedListUnit.TSieModelSortedList {
+    public partial class TFinancialYearCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         /// <summary>
         /// Holds the owning model as a plain object; FindOrAddFinancialYearByAlias casts it to
@@ -292,7 +292,7 @@ namespace SieModelPart2Unit {
     }
     
     [Borland.Delphi.TUnitName("SieModelPart2Unit")]
-    public class TLedgerEntryObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
+    public partial class TLedgerEntryObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TLedgerEntryObjectAssociation GetItem(int Index) {
             TLedgerEntryObjectAssociation result = base[Index] as TLedgerEntryObjectAssociation;
@@ -321,7 +321,7 @@ namespace SieModelPart2Unit {
     }
     
     [Borland.Delphi.TUnitName("SieModelPart2Unit")]
-    public class TBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
+    public partial class TBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TBalanceObjectAssociation GetItem(int Index) {
             TBalanceObjectAssociation result = base[Index] as TBalanceObjectAssociation;
@@ -350,7 +350,7 @@ namespace SieModelPart2Unit {
     }
     
     [Borland.Delphi.TUnitName("SieModelPart2Unit")]
-    public class TObjectOpeningBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
+    public partial class TObjectOpeningBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TObjectOpeningBalanceObjectAssociation GetItem(int Index) {
             TObjectOpeningBalanceObjectAssociation result = base[Index] as TObjectOpeningBalanceObjectAssociation;
@@ -379,7 +379,7 @@ namespace SieModelPart2Unit {
     }
     
     [Borland.Delphi.TUnitName("SieModelPart2Unit")]
-    public class TObjectClosingBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
+    public partial class TObjectClosingBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TObjectClosingBalanceObjectAssociation GetItem(int Index) {
             TObjectClosingBalanceObjectAssociation result = base[Index] as TObjectClosingBalanceObjectAssociation;

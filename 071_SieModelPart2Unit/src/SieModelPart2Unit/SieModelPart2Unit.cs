@@ -20,7 +20,7 @@ namespace SieModelPart2Unit
     /// Typed view over the sorted list whose items are journals, with lookup by journal id.
     /// </summary>
     [TUnitName("SieModelPart2Unit")]
-    public class TJournalCollection : TSieModelSortedList
+    public partial class TJournalCollection : TSieModelSortedList
     {
         /// <summary>
         /// Returns null when the item at Index is not a journal.
@@ -315,7 +315,7 @@ namespace SieModelPart2Unit
     // ------------------------------------------------------------
 
     [TUnitName("SieModelPart2Unit")]
-    public class TResultAccount
+    public partial class TResultAccount
     {
         internal string FAccountId;
         internal Currency FAmount;

@@ -12,7 +12,7 @@ namespace SieModelPart2Unit
     /// ObjectTypeId.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TSieObjectCollection : TSieModelSortedList
+    public partial class TSieObjectCollection : TSieModelSortedList
     {
         #region Constants
         /// <summary>
@@ -205,7 +205,7 @@ namespace SieModelPart2Unit
     /// Typed view over the sorted list for dimension object types, looked up by type id.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TSieObjectTypeCollection : TSieModelSortedList
+    public partial class TSieObjectTypeCollection : TSieModelSortedList
     {
         internal TSieObjectType GetItem(int Index)
         {
@@ -268,7 +268,7 @@ namespace SieModelPart2Unit
     /// Typed view over the sorted list for accounts, looked up by account id.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public class TAccountCollection : TSieModelSortedList
+    public partial class TAccountCollection : TSieModelSortedList
     {
         internal TAccount GetItem(int Index)
         {

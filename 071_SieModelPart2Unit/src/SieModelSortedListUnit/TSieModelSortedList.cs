@@ -7,7 +7,7 @@ using System.ComponentModel;
 namespace SieModelSortedListUnit
 {
     [TUnitName("SieModelSortedListUnit")]
-    public class TSieModelSortedList : TSortedObjectList
+    public partial class TSieModelSortedList : TSortedObjectList
     {
 
         /// <summary>

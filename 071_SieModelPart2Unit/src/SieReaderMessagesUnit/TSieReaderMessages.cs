@@ -6,7 +6,7 @@ using SieReaderMessagesUnit.Units;
 namespace SieReaderMessagesUnit
 {
   [Borland.Delphi.TUnitName("SieReaderMessagesUnit")]
-  public class TSieReaderMessages : IDisposable
+  public partial class TSieReaderMessages : IDisposable
   {
     internal enum TWhatFormAndNumber : byte
     {

@@ -304,11 +304,13 @@ namespace SieReaderPart2Unit
         /// <summary>
         /// Result for a single id.
         /// </summary>
+#if WIN32_UNIT_REPEAT // repeat of TSieReader2.10.cs's TNumberValidity
         internal enum TNumberValidity : byte
         {
             nvValidNumber = 0,
             nvNonNumerical = 1,
             nvEmpty = 2
         };
+#endif
     }
 }

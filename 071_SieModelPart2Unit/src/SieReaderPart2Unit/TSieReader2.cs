@@ -4,7 +4,6 @@ using Borland.Vcl.Units;
 using Borland.Delphi.Classes;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using static Cyvevia.System.Utility;
 using Borland.Vcl;
 
 namespace SieReaderPart2Unit

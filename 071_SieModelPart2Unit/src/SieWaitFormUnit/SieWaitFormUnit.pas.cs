@@ -8,7 +8,7 @@ using System.ComponentModel;
 namespace SieWaitFormUnit
 {
     [Borland.Delphi.TUnitName("SieWaitFormUnit")]
-    public class TSieWaitForm : Borland.Vcl.TForm
+    public partial class TSieWaitForm : Borland.Vcl.TForm
     {
         public enum TCreateMarker : byte
         {

@@ -7,8 +7,7 @@ using TPersistent = System.MarshalByRefObject;
 using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
 namespace SieModelLedgerEntryUnit.Units {
 [Borland.Delphi.TUnitNameAttribute("SieModelLedgerEntryUnit")]
-public class SieModelLedgerEntryUnit {
-	static SieModelLedgerEntryUnit() {}
+public partial class SieModelLedgerEntryUnit {
 }
 }
 namespace SieModelLedgerEntryUnit {

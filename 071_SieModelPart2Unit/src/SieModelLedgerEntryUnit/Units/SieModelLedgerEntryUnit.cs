@@ -7,7 +7,7 @@ using SieModelJournalEntryUnit.Units;
 
 namespace SieModelLedgerEntryUnit.Units
 {
-    public sealed class SieModelLedgerEntryUnit
+    public sealed partial class SieModelLedgerEntryUnit
     {
         static SieModelLedgerEntryUnit()
         {

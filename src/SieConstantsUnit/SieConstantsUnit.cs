@@ -1,0 +1,5 @@
+// The SIE unit SieConstantsUnit, missing from the repository: written from its callers.
+namespace SieConstantsUnit
+{
+  internal static class SieConstantsUnitMarker { }
+}
