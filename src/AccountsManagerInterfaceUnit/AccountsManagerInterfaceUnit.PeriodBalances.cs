@@ -22,16 +22,3 @@ namespace AccountsManagerInterfaceUnit
     IFinancialYearList get_FinancialYears(); void set_FinancialYears(IFinancialYearList aValue);
   }
 }
-namespace AMPeriodValueUnit
-{
-  public interface IPeriodValue
-  {
-    Currency Value { get; set; }
-    bool Defined { get; set; }
-  }
-  partial class TPeriodValue
-  {
-    Currency IPeriodValue.Value { get => GetValue(); set => SetValue(value); }
-    bool IPeriodValue.Defined { get => GetDefined(); set => SetDefined(value); }
-  }
-}

@@ -3,7 +3,6 @@ namespace AMConstantsUnit
     using System;
     using AccountsManagerInterfaceUnit;
     using Borland.Delphi;
-    using AccountsManagerUnit;
     using System.Runtime.InteropServices;
 
     [Borland.Delphi.TUnitNameAttribute("AMConstantsUnit")]
