@@ -19,7 +19,7 @@ namespace FileImportFormUnit
 {
     // Types from unit FileImportFormUnit
     [TUnitName("FileImportFormUnit")]
-    public class TFileImportManager : TCyveviaImportManager
+    public partial class TFileImportManager : TCyveviaImportManager
     {
         /// <summary>
         /// The Remote fields are lazy caches over FModule. Clear resets all of them, so they never
@@ -254,7 +254,7 @@ namespace FileImportFormUnit
     }
     
     [TUnitName("FileImportFormUnit")]
-    public class TFileImportForm : TCyveviaImportForm
+    public partial class TFileImportForm : TCyveviaImportForm
     {
         
         public TSplitter Splitter;
@@ -413,6 +413,7 @@ namespace FileImportFormUnit
         }
     }
 }
+#if WIN32_UNIT_REPEAT // repeat of the Win32 unit classes (Windows from 004, CommCtrl from 001, ActiveX from 070)
 namespace Borland.Vcl.Units
 {
     internal sealed class Windows
@@ -469,3 +470,4 @@ namespace Borland.Vcl.Units
         }
     }
 }
+#endif

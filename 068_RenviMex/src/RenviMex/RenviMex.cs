@@ -184,7 +184,7 @@ namespace RenviMex
     /// Class: TAddAccountsProcess
     /// Base class: ProgressDialog.TProcess
     /// </summary>
-    internal class TAddAccountsProcess : ProgressDialog.TProcess
+    internal partial class TAddAccountsProcess : ProgressDialog.TProcess
     {
         /// <summary>
         /// Backing field for List; the setter keeps whatever it is given, null included, and
@@ -229,7 +229,7 @@ namespace RenviMex
     /// Class: TUpdateBalancesProcess
     /// Base class: ProgressDialog.TProcess
     /// </summary>
-    internal class TUpdateBalancesProcess : ProgressDialog.TProcess
+    internal partial class TUpdateBalancesProcess : ProgressDialog.TProcess
     {
         /// <summary>
         /// Balances and FinancialYear go with the current year, and the OpeningBalance pair goes
@@ -337,7 +337,7 @@ namespace RenviMex
     /// Class: TAddLedgerEntriesProcess
     /// Base class: ProgressDialog.TProcess
     /// </summary>
-    internal class TAddLedgerEntriesProcess : ProgressDialog.TProcess
+    internal partial class TAddLedgerEntriesProcess : ProgressDialog.TProcess
     {
         /// <summary>
         /// List holds one exchange journal entry, not a collection, even though the name suggests a
@@ -411,7 +411,7 @@ namespace RenviMex
     /// Class: TAddObjectsProcess
     /// Base class: ProgressDialog.TProcess
     /// </summary>
-    internal class TAddObjectsProcess : ProgressDialog.TProcess
+    internal partial class TAddObjectsProcess : ProgressDialog.TProcess
     {
         /// <summary>
         /// FList carries the exchange objects, while AccountingObjectType and AccountingObjectList

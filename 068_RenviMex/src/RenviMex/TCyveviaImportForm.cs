@@ -16,7 +16,7 @@ namespace RenviMex
 
 	[Borland.Delphi.TUnitNameAttribute("RenviMex")]
 
-	public class TCyveviaImportForm : TForm
+	public partial class TCyveviaImportForm : TForm
 	{
 		public TPanel EmbeddedHelpPanel;
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Vcl;
 using static Borland.Vcl.Units.SysUtils;
+using AccountsManagerInterfaceUnit;
 
 using SieWriterTypesUnit;
 using SieExtendedTypeInfoUnit;
