@@ -58,7 +58,7 @@ namespace SieModelJournalEntryUnit
         /// null owner fails the TJournal test.
         /// </summary>
         [TIdentifier("CreateWithUniqueId")]
-        public TJournalEntry(System.ComponentModel.Component AOwner, int AUniqueId2, [In] [DefaultParameterValue(TUniqueIdType.Guid)] TUniqueIdType uit)
+        public TJournalEntry(System.ComponentModel.Component AOwner, int AUniqueId2, [In] TUniqueIdType uit = TUniqueIdType.Guid)
         {
             TComponentHelper.Create(this, null);
             // The id is stored before the owner check runs.

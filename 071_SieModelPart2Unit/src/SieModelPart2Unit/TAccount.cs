@@ -703,7 +703,7 @@ namespace SieModelPart2Unit
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public class x : __na21253d601aa31a4612b438b
+        public partial class x : __na21253d601aa31a4612b438b
         {
             public x() : base() {FInstanceTypeHandle = typeof(TAccount).TypeHandle;}
 

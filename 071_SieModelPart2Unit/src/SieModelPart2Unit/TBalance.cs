@@ -10,7 +10,7 @@ using System.Reflection;
 namespace SieModelPart2Unit
 {
 	[TUnitNameAttribute("SieModelPart2Unit")]
-	public class TBalance : Component
+	public partial class TBalance : Component
 	{
 		/// <summary>
 		/// Text that is not a valid whole number, including an empty account number, yields 0, so 0
@@ -45,7 +45,7 @@ namespace SieModelPart2Unit
         /// id is stored here, and UniqueId stays unset until it is assigned separately.
         /// </summary>
         [TIdentifier("CreateWithUniqueId")]
-		public TBalance(int AUniqueId2, [DefaultParameterValue(default(TIsGuaranteed))]  [In] TIsGuaranteed AIsGuaranteed)
+		public TBalance(int AUniqueId2, [In] TIsGuaranteed AIsGuaranteed = default(TIsGuaranteed))
 		{
 			TComponentHelper.Create(this, null);
 			FUniqueId2 = AUniqueId2;
@@ -449,7 +449,7 @@ namespace SieModelPart2Unit
             }
             [ComVisible(false)]
             [CLSCompliant(false)]
-            public class aa : TClass
+            public partial class aa : TClass
             {
                 /// <summary>
                 /// The class reference records TBalance's runtime type handle, so that class-level

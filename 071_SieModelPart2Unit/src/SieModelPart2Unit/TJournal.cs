@@ -62,7 +62,7 @@ namespace SieModelPart2Unit
         /// <param name="AUniqueId2">int</param>
         /// <param name="cr">cr</param>
         [TIdentifierAttribute("CreateWithUniqueId")]
-        public TJournal(System.ComponentModel.Component AOwner, int AUniqueId2, [In, DefaultParameterValue(TJournal.cr.Default)] TJournal.cr cr)
+        public TJournal(System.ComponentModel.Component AOwner, int AUniqueId2, [In] TJournal.cr cr = TJournal.cr.Default)
         {
             // Unlike the other constructor, this one does not accept a null owner. A null owner
             // fails the type check and sets the financial year to null.

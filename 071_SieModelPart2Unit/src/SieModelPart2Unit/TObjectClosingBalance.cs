@@ -718,7 +718,7 @@ public bool stored_Name(){
 #region class_TObjectClosingBalanceClass
 [CLSCompliant(false)]
 [ComVisible(false)]
-public  class TObjectClosingBalanceClass : __na21253d601aa31a4612b438b{
+public partial class TObjectClosingBalanceClass : __na21253d601aa31a4612b438b{
 #region method_Create
 public TObjectClosingBalanceClass() : base()
 {

@@ -39,7 +39,7 @@ namespace SieModelPart2Unit {
         /// that name.
         /// </summary>
         [TIdentifier(@"CreateWithUniqueId")]
-        public TObjectOpeningBalance(int AUniqueId2, [DefaultParameterValue(default(TObjectOpeningBalance.co))] [In] TObjectOpeningBalance.co AOwner) {
+        public TObjectOpeningBalance(int AUniqueId2, [In] TObjectOpeningBalance.co AOwner = default(TObjectOpeningBalance.co)) {
             // UniqueId2 is assigned only after the helper has set up the component, so later
             // component setup cannot overwrite it. UniqueId is left unassigned here.
             TComponentHelper.Create(this, null);

@@ -120,7 +120,7 @@ namespace SieModelPart2Unit
         }
 
         [TIdentifier("CreateWithUniqueId")]
-        public TOpeningBalance(int AUniqueId2, [DefaultParameterValue(default(cl))] cl Marker)
+        public TOpeningBalance(int AUniqueId2, cl Marker = default(cl))
         {
             TComponentHelper.Create(this, null);
             // The sequence id is set after the base component is created, so the create call
@@ -130,7 +130,7 @@ namespace SieModelPart2Unit
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class TOpeningBalanceClass : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class TOpeningBalanceClass : Borland.Delphi.__na21253d601aa31a4612b438b
         {
             public TOpeningBalanceClass()
             {

@@ -104,7 +104,7 @@ namespace Borland.Vcl
     public void Free() => Dispose();
   }
 
-  public class TWriter : TFiler
+  public partial class TWriter : TFiler
   {
     public TWriter(Stream Stream, int BufSize) : base(Stream, BufSize) { }
     public string PropName { get; private set; }
@@ -133,7 +133,7 @@ namespace Borland.Vcl
     }
   }
 
-  public class TReader : TFiler
+  public partial class TReader : TFiler
   {
     public TReader(Stream Stream, int BufSize) : base(Stream, BufSize) { }
     public Component Owner { get; set; }

@@ -24,6 +24,7 @@ namespace Borland.Delphi
     public void ReadLn() { }
     public void Flush() { Writer?.Flush(); }
     public bool Eof() => Reader == null || Reader.EndOfStream;
+    public char ReadWideChar() { int c = Reader.Read(); return c < 0 ? (char)26 : (char)c; }
   }
   /// <summary>Resource strings of a unit: a lookup returns its key (the product's resources are not decoded).</summary>
   public static class TResourceManager { public static object GetStringResource(SysType Unit, string Key) => Key; }

@@ -83,7 +83,7 @@ namespace SieModelLedgerEntryUnit {
 		/// check, and the cast below then dereferences null. ACreationType is accepted but not used
 		/// in this body.
 		/// </summary>
-		[Borland.Delphi.TIdentifier("CreateWithUniqueId")]public TLedgerEntry(TComponent AOwner, int AUniqueId2, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(TLedgerEntry.ct.ctNone)] TLedgerEntry.ct ACreationType) {
+		[Borland.Delphi.TIdentifier("CreateWithUniqueId")]public TLedgerEntry(TComponent AOwner, int AUniqueId2, [System.Runtime.InteropServices.In]TLedgerEntry.ct ACreationType = TLedgerEntry.ct.ctNone) {
 			TComponentHelper.Create(this, null);
 			// The unique id is stored before the owner check, so it is set even when the check
 			// reports an error.
@@ -556,7 +556,7 @@ namespace SieModelLedgerEntryUnit {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class NestedType : TClass {
+		public partial class NestedType : TClass {
 			static NestedType() {
 				// A single shared class reference is created before the ledger entry type itself
 				// is initialised.

@@ -14,7 +14,7 @@ namespace SieReaderConstantsLocalizableUnit.Units
         {
             RuntimeHelpers.RunClassConstructor(typeof(SieReaderConstantsLocalizableUnit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(SieReaderConstantsNotLocalizableUnit.Units.SieReaderConstantsNotLocalizableUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::SieReaderConstantsNotLocalizableUnit.Units.SieReaderConstantsNotLocalizableUnit).TypeHandle);
             nm();
         }
         
