@@ -14,28 +14,37 @@ namespace Borland.Vcl
   {
     internal static PropertyInfo[] Published(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance)
       .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false
-        && (p.PropertyType == typeof(string) || p.PropertyType.IsEnum || p.PropertyType.IsPrimitive || p.PropertyType == typeof(Currency) || p.PropertyType == typeof(TDateTime)))
+        && (p.PropertyType == typeof(string) || p.PropertyType.IsEnum || p.PropertyType.IsPrimitive || p.PropertyType == typeof(Currency) || p.PropertyType == typeof(TDateTime)
+          || IsPersistent(p.PropertyType)))
       .Where(p => p.DeclaringType != typeof(Component) && p.Name != "Tag").ToArray();
+    /// <summary>A persistent (not a component) property: streamed nested, as Delphi streams a published TPersistent.</summary>
+    internal static bool IsPersistent(Type t) => typeof(__n55dcf512b8b3d981086a5e3e).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t);
+    static MethodInfo DefineMethod(object o) => o.GetType().GetMethod("DefineProperties", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(TFiler) }, null);
+    /// <summary>A component that defines its own properties without the persistent interface (TSieModel...).</summary>
+    internal static bool DefinesOwnProperties(object o) => !(o is __n55dcf512b8b3d981086a5e3e) && DefineMethod(o) != null;
+    internal static void DefineProperties(object o, TFiler f) { if (o is __n55dcf512b8b3d981086a5e3e p) p.DefineProperties(f); else DefineMethod(o)?.Invoke(o, new object[] { f }); }
     internal static Type Find(string name) => Type.GetType(name) ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(x => x != null);
   }
 
   public partial class TWriter
   {
-    public void WriteComponent(Component Instance)
+    public void WriteComponent(Component Instance) { WriteString(Instance.GetType().FullName); WriteProperties(Instance); }
+    void WriteProperties(object Instance)
     {
-      WriteString(Instance.GetType().FullName);
       foreach (var p in ComponentStreaming.Published(Instance.GetType()))
       {
         object v = p.GetValue(Instance);
+        if (v == null && p.PropertyType != typeof(string)) continue;
         WriteString(p.Name);
-        if (v is string s) WriteString(s);
+        if (p.PropertyType == typeof(string)) WriteString((string)v);
+        else if (ComponentStreaming.IsPersistent(p.PropertyType)) { WriteListBegin(); WriteProperties(v); }
         else if (v is bool b) WriteBoolean(b);
         else if (v is Currency c) WriteString(c.Value.ToString(CultureInfo.InvariantCulture));
         else if (v is TDateTime d) WriteFloat(d.Value);
         else if (v is double || v is float) WriteFloat(Convert.ToDouble(v));
         else WriteInteger(Convert.ToInt64(v));
       }
-      (Instance as __n55dcf512b8b3d981086a5e3e)?.DefineProperties(this);
+      ComponentStreaming.DefineProperties(Instance, this);
       WriteListEnd();
     }
   }
@@ -46,22 +55,30 @@ namespace Borland.Vcl
     {
       var t = ComponentStreaming.Find(ReadString()) ?? throw new EReadError("Class not found");
       if (Component == null)
-        Component = (Component)(t.GetConstructor(new[] { typeof(Component) }) != null ? Activator.CreateInstance(t, Owner) : Activator.CreateInstance(t, true));
-      var props = ComponentStreaming.Published(t).ToDictionary(p => p.Name);
+      {
+        var c = t.GetConstructors().FirstOrDefault(k => k.GetParameters().Length == 1 && typeof(Component).IsAssignableFrom(k.GetParameters()[0].ParameterType));
+        Component = (Component)(c != null ? c.Invoke(new object[] { c.GetParameters()[0].ParameterType.IsInstanceOfType(Owner) ? Owner : null }) : Activator.CreateInstance(t, true));
+      }
+      ReadProperties(Component);
+      return Component;
+    }
+    void ReadProperties(object Instance)
+    {
+      var props = ComponentStreaming.Published(Instance.GetType()).ToDictionary(p => p.Name);
       while (NextValue() == TValueType.vaUTF8String)
       {
         long pos = FStream.Position;
         if (!props.TryGetValue(ReadString(), out var p)) { FStream.Position = pos; break; }
         var pt = p.PropertyType;
+        if (ComponentStreaming.IsPersistent(pt)) { ReadListBegin(); ReadProperties(p.GetValue(Instance)); continue; }
         object v = pt == typeof(string) ? ReadString() : pt == typeof(bool) ? ReadBoolean()
           : pt == typeof(Currency) ? (object)new Currency(decimal.Parse(ReadString(), CultureInfo.InvariantCulture))
           : pt == typeof(TDateTime) ? (object)new TDateTime(ReadFloat()) : pt == typeof(double) || pt == typeof(float) ? Convert.ChangeType(ReadFloat(), pt)
           : pt.IsEnum ? Enum.ToObject(pt, ReadInt64()) : Convert.ChangeType(ReadInt64(), pt);
-        p.SetValue(Component, v);
+        p.SetValue(Instance, v);
       }
-      (Component as __n55dcf512b8b3d981086a5e3e)?.DefineProperties(this);
+      ComponentStreaming.DefineProperties(Instance, this);
       ReadListEnd();
-      return Component;
     }
   }
 }

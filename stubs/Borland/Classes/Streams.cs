@@ -61,7 +61,7 @@ namespace Borland.Vcl
     /// <summary>Component streaming: the class name, then each published (Browsable(true)) property of the
     /// component as name and value (a persistent object's own properties nested as a list), then the
     /// DefineProperties data, closed by an end of list. ReadComponent reads it back into Instance.</summary>
-    public void WriteComponent(System.ComponentModel.Component Instance) { var w = new TWriter(this, 4096); w.WriteString(Instance.GetType().Name); WriteProps(w, Instance); }
+    public void WriteComponent(System.ComponentModel.Component Instance) { if (ComponentStreaming.DefinesOwnProperties(Instance)) { new TWriter(this, 4096).WriteComponent(Instance); return; } var w = new TWriter(this, 4096); w.WriteString(Instance.GetType().Name); WriteProps(w, Instance); }
     static System.Collections.Generic.IEnumerable<System.Reflection.PropertyInfo> Published(object o)
     {
       foreach (var p in o.GetType().GetProperties())
@@ -81,6 +81,7 @@ namespace Borland.Vcl
     }
     public System.ComponentModel.Component ReadComponent(System.ComponentModel.Component Instance)
     {
+      if (Instance == null || ComponentStreaming.DefinesOwnProperties(Instance)) return new TReader(this, 4096).ReadComponent(Instance);
       var r = new TReader(this, 4096);
       if (r.ReadString() != Instance.GetType().Name) throw new EReadError("Invalid stream format");
       ReadProps(r, Instance);

@@ -80,10 +80,10 @@ namespace Borland.Delphi.Units
       if (index > s.Length + 1) index = s.Length + 1;
       s = s.Insert(index - 1, sub ?? "");
     }
-    /// <summary>Sets the character at 1-based index (s[index] := c).</summary>
+    /// <summary>Sets a character of a string (s[i] := c): the compiled code passes the 0-based index (callers give Pos - 1).</summary>
     public static void __ncafe2d68e7e29d260da0ace1(ref string s, int index, char c)
     {
-      var b = new StringBuilder(s ?? ""); b[index - 1] = c; s = b.ToString();
+      var b = new StringBuilder(s ?? ""); b[index] = c; s = b.ToString();
     }
     public static string StringOfChar(char c, int count) => count > 0 ? new string(c, count) : "";
     public static char UpCase(char c) => c >= 'a' && c <= 'z' ? (char)(c - 32) : c;
