@@ -123,7 +123,7 @@ namespace CountFormUnit {
       if (AExpression.ContainsSomething()) {
         AnOperator = AExpression.Operator;
       } else {
-        AnOperator = TOperatorInExpression.oieGE;
+        AnOperator = TOperatorInExpression.oieGreatherThanOrEqualTo;
       }
       FHelpTopicId = AExpression.EditExpressionFormHelpTopicId;
       Caption = AExpression.EditExpressionFormCaption;
@@ -140,28 +140,28 @@ namespace CountFormUnit {
       }
       // This index-to-operator mapping must stay the exact inverse of the one in GetData.
       switch (AnOperator) {
-        case TOperatorInExpression.oieEqual:
+        case TOperatorInExpression.oieEqualTo:
           OperatorComboBox.ItemIndex = 1;
           break;
-        case TOperatorInExpression.oieNotEqual:
+        case TOperatorInExpression.oieNotEqualTo:
           OperatorComboBox.ItemIndex = 2;
           break;
-        case TOperatorInExpression.oieMoreThan:
+        case TOperatorInExpression.oieGreatherThan:
           OperatorComboBox.ItemIndex = 3;
           break;
-        case TOperatorInExpression.oieGE:
+        case TOperatorInExpression.oieGreatherThanOrEqualTo:
           OperatorComboBox.ItemIndex = 4;
           break;
         case TOperatorInExpression.oieLessThan:
           OperatorComboBox.ItemIndex = 5;
           break;
-        case TOperatorInExpression.oieLE:
+        case TOperatorInExpression.oieLessThanOrEqualTo:
           OperatorComboBox.ItemIndex = 6;
           break;
-        case TOperatorInExpression.oieBetween:
+        case TOperatorInExpression.oieInInterval:
           OperatorComboBox.ItemIndex = 7;
           break;
-        case TOperatorInExpression.oieOutside:
+        case TOperatorInExpression.oieNotInInterval:
           OperatorComboBox.ItemIndex = 8;
           break;
         default:
@@ -188,31 +188,31 @@ namespace CountFormUnit {
     internal void GetData(TCountExpression AExpression) {
       switch (OperatorComboBox.ItemIndex) {
         case 1:
-          AExpression.Operator = TOperatorInExpression.oieEqual;
+          AExpression.Operator = TOperatorInExpression.oieEqualTo;
           break;
         case 2:
-          AExpression.Operator = TOperatorInExpression.oieNotEqual;
+          AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
           break;
         case 3:
-          AExpression.Operator = TOperatorInExpression.oieMoreThan;
+          AExpression.Operator = TOperatorInExpression.oieGreatherThan;
           break;
         case 4:
-          AExpression.Operator = TOperatorInExpression.oieGE;
+          AExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
           break;
         case 5:
           AExpression.Operator = TOperatorInExpression.oieLessThan;
           break;
         case 6:
-          AExpression.Operator = TOperatorInExpression.oieLE;
+          AExpression.Operator = TOperatorInExpression.oieLessThanOrEqualTo;
           break;
         case 7:
-          AExpression.Operator = TOperatorInExpression.oieBetween;
+          AExpression.Operator = TOperatorInExpression.oieInInterval;
           break;
         case 8:
-          AExpression.Operator = TOperatorInExpression.oieOutside;
+          AExpression.Operator = TOperatorInExpression.oieNotInInterval;
           break;
         default:
-          AExpression.Operator = TOperatorInExpression.oieAll;
+          AExpression.Operator = TOperatorInExpression.oieNoExpression;
           break;
       }
       // Counts the operator does not use are stored as 0.
@@ -227,11 +227,11 @@ namespace CountFormUnit {
           // Equal bounds collapse the range: between 5 and 5 becomes equal to 5, and outside 5 and
           // 5 becomes not equal to 5.
           if (AExpression.Count1 == AExpression.Count2) {
-            if (AExpression.Operator == TOperatorInExpression.oieBetween) {
-              AExpression.Operator = TOperatorInExpression.oieEqual;
+            if (AExpression.Operator == TOperatorInExpression.oieInInterval) {
+              AExpression.Operator = TOperatorInExpression.oieEqualTo;
             }
-            if (AExpression.Operator == TOperatorInExpression.oieOutside) {
-              AExpression.Operator = TOperatorInExpression.oieNotEqual;
+            if (AExpression.Operator == TOperatorInExpression.oieNotInInterval) {
+              AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
             }
           }
         }

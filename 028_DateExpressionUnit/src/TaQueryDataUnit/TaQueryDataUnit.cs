@@ -9,7 +9,7 @@ namespace TaQueryDataUnit
    namespace Units
    {
       [TUnitName("TaQueryDataUnit")]
-      static class TaQueryDataUnit
+      sealed partial class TaQueryDataUnit
       {
          static TaQueryDataUnit()
          {

@@ -90,6 +90,7 @@ namespace Borland.Vcl
     public IEnumerator GetEnumerator() => FList.GetEnumerator();
     public void Free() => Clear();
     public virtual void Dispose() => Clear();
+    protected internal bool Disposed_; public virtual void Destroy() => Clear();
   }
 
   public class EListError : Exception { public EListError(string Msg) : base(Msg) { } }

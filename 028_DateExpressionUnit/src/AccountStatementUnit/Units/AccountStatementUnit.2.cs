@@ -21,7 +21,7 @@ namespace AccountStatementUnit.Units
 	/// Holds no members; the account statement types used by the report builder are reached through
 	/// this unit's namespace.
 	/// </summary>
-	public sealed class AccountStatementUnit
+	public sealed partial class AccountStatementUnit
 	{
 	}
 }

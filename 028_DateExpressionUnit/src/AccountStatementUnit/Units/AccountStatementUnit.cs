@@ -4,7 +4,7 @@ namespace AccountStatementUnit.Units
 	/// <summary>
 	/// This unit declares no members. Being sealed, it cannot serve as a base class.
 	/// </summary>
-	public sealed class AccountStatementUnit
+	public sealed partial class AccountStatementUnit
 	{
 	}
 	#endregion

@@ -13,7 +13,7 @@ namespace AuditSamplingExpressionUnit.Units
 	/// <summary>
 	/// Holds no members; the unit carries only its namespace and imports.
 	/// </summary>
-	public sealed class AuditSamplingExpressionUnit
+	public sealed partial class AuditSamplingExpressionUnit
 	{
 	}
 }

@@ -25,7 +25,7 @@ namespace AuditSamplingExpressionUnit.Units
     /// routines; the shared random generator it depends on is released by the Ranmar unit at
     /// shutdown.
     /// </summary>
-    public sealed class AuditSamplingExpressionUnit
+    public sealed partial class AuditSamplingExpressionUnit
     {
     }
 }

@@ -21,7 +21,7 @@ namespace JournalEntryStatementUnit.Units
 	/// Holds no members; the journal-entry statement and its print helper are reached through this
 	/// unit's namespace.
 	/// </summary>
-	public sealed class JournalEntryStatementUnit
+	public sealed partial class JournalEntryStatementUnit
 	{
 	}
 }

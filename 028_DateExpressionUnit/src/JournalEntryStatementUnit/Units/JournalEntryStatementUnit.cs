@@ -1,7 +1,7 @@
 namespace JournalEntryStatementUnit.Units
 {
 	#region class JournalEntryStatementUnit
-	public sealed class JournalEntryStatementUnit
+	public sealed partial class JournalEntryStatementUnit
 	{
 		#region Constants
 		#pragma warning disable 429, 162

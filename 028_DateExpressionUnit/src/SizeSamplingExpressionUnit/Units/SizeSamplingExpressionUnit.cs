@@ -11,7 +11,7 @@ namespace SizeSamplingExpressionUnit.Units
 	/// <summary>
 	/// Holds no members; the unit carries only its namespace and imports.
 	/// </summary>
-	public sealed class SizeSamplingExpressionUnit
+	public sealed partial class SizeSamplingExpressionUnit
 	{
 	}
 }

@@ -17,7 +17,7 @@ namespace SizeSamplingExpressionUnit.Units
     /// Unit-level holder for the size sampling expression unit. It declares no global constants or
     /// routines at present.
     /// </summary>
-    public sealed class SizeSamplingExpressionUnit
+    public sealed partial class SizeSamplingExpressionUnit
     {
     }
 }

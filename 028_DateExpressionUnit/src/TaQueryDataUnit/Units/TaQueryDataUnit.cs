@@ -6,7 +6,7 @@ using Borland.Vcl.Units;
 
 namespace TaQueryDataUnit.Units
 {
-	public sealed class TaQueryDataUnit
+	public sealed partial class TaQueryDataUnit
 	{
 		/// <summary>
 		/// Empty body: calling it with any version changes nothing.

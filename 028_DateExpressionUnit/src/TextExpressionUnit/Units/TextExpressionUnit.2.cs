@@ -11,7 +11,7 @@ namespace TextExpressionUnit.Units
 	/// <summary>
 	/// Holds no members; the unit carries only its namespace and imports.
 	/// </summary>
-	public sealed class TextExpressionUnit
+	public sealed partial class TextExpressionUnit
 	{
 	}
 }

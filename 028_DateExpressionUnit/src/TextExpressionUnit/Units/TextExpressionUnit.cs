@@ -2,7 +2,7 @@ namespace TextExpressionUnit.Units {
     /// <summary>
     /// Unit class for text expressions on journal entries and ledger entries.
     /// </summary>
-    public sealed class TextExpressionUnit {
+    public sealed partial class TextExpressionUnit {
         /// <summary>
         /// Resource keys for label captions; the caption text comes from localized resources
         /// matched by this key.
