@@ -13,3 +13,13 @@ namespace XmlUnit
     public partial class k { public static k fy; }
   }
 }
+// Other forms the first commit names the same class reference in (TXml.Meta.Instance, TXml.Settings.Default, TXml.k.userdata).
+namespace XmlUnit
+{
+  public partial class TXml
+  {
+    public static class Meta { public static MetaTXml Instance => MetaTXml.Instance; }
+    public static class Settings { public static MetaTXml Default => MetaTXml.Instance; }
+    public partial class k { public static k userdata => fy; }
+  }
+}

@@ -798,7 +798,7 @@ namespace TaQueryManagerUnit {
         
         internal TJournalEntryQuerySortOrder GetJournalEntryQuerySortOrder() {
             TJournalEntryQuerySortOrder Result;
-            Result = TJournalEntryQuerySortOrder.qsoSeries;
+            Result = TJournalEntryQuerySortOrder.jeqsoJournalEntryId;
             return Result;
         }
         TJournalEntryQuerySortOrder ITaNotifyApp.GetJournalEntryQuerySortOrder() {

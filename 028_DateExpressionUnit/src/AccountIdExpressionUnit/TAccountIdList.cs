@@ -158,7 +158,7 @@ namespace AccountIdExpressionUnit {
         string Result = AccountIds;
         for ( int I = 0; I <= this.Count - 1; I++ )
           { 
-          if ( DataProvider.ValueType( this[ I ] ) == TAddressType.atText )
+          if ( DataProvider.ValueType( this[ I ] ) == TAddressType.atString )
             { 
             string TempValueAsString = DataProvider.ValueAsString( this[ I ] );
             if ( !string.IsNullOrEmpty( TempValueAsString ) )

@@ -209,7 +209,7 @@ namespace AccountStatementUnit {
         ErrMsg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStrExecutingAndNoSieFileHasBeenRead");
       }
       else {
-        if (StatementIsValidForCurrentChartOfAccountsType(AccountsManager, out ErrMsg)) {
+        if (StatementIsValidForCurrentChartOfAccountsType(AccountsManager, out ErrMsg) == TStatementIsValidForCurrentCOATAnswer.sivfccoataTrue) {
           bool ADateExpressionDetermineSelection = false;
           // Execute always passes false, so here the date expression only limits the period
           // figures and never removes an account by itself.

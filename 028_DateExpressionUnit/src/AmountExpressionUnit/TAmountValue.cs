@@ -76,9 +76,9 @@ namespace AmountExpressionUnit
             IXMLNode AmountNode = AExpressionNode.GetChildNodes().FindNode(AmountNodeName);
             // The attribute's presence is kept apart from its value because the zero check below
             // depends on whether it was written at all.
-            HasIsNothingAttr = TXml.AttrExists(TXmlType.ntString, AmountNode, IsNothingAttr);
+            HasIsNothingAttr = TXml.AttrExists(TXml.k.fy, AmountNode, IsNothingAttr);
             // With the attribute present and true, any child nodes are ignored.
-            if (HasIsNothingAttr && TXml.BoolAttr(TXmlType.ntString, AmountNode, IsNothingAttr, false))
+            if (HasIsNothingAttr && TXml.BoolAttr(TXml.k.fy, AmountNode, IsNothingAttr, false))
                 Clear();
             else
             {
@@ -105,7 +105,7 @@ namespace AmountExpressionUnit
         public void Write(IXMLNode AExpressionNode, [In] string NodeName) {
             IXMLNode AmountNode;
             AmountNode = AExpressionNode.AddChild(NodeName, -1);
-            TXml.AddBoolAttr(TXmlType.ntString, AmountNode, IsNothingAttr, FIsNothing);
+            TXml.AddBoolAttr(TXml.k.fy, AmountNode, IsNothingAttr, FIsNothing);
             if (!FIsNothing) {
                 if (FAmmountAddress != null) {
                     // The address is written as a sibling of the amount node, so the amount node
@@ -127,11 +127,11 @@ namespace AmountExpressionUnit
                 // is returned, which is zero for an address-based value because setting an address
                 // resets it.
                 if ((DataProvider!= null) && (FAmmountAddress != null) && 
-                  ((DataProvider.ValueType(FAmmountAddress) == TAddressType.atInteger) || (DataProvider.ValueType(FAmmountAddress) == TAddressType.atFloating))) {
+                  ((DataProvider.ValueType(FAmmountAddress) == TAddressType.atInteger) || (DataProvider.ValueType(FAmmountAddress) == TAddressType.atFloat))) {
                     if (DataProvider.ValueType(FAmmountAddress) == TAddressType.atInteger)
                         Result =  (Currency) DataProvider.ValueAsInteger(FAmmountAddress);
                     else {
-                        if (DataProvider.ValueType(FAmmountAddress) == TAddressType.atFloating)
+                        if (DataProvider.ValueType(FAmmountAddress) == TAddressType.atFloat)
                             Result =  (Currency) DataProvider.ValueAsFloat(FAmmountAddress);
                         else
                             Result = 0.0M;

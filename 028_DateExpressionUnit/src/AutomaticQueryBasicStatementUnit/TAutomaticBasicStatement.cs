@@ -58,7 +58,7 @@ namespace AutomaticQueryBasicStatementUnit
             base.Write(AStatementNode);
             // Tags the node as "AutoBasic" after the base fields, so a reader can tell which
             // statement type to create.
-            XmlUnit.TXml.AddStringAttr(AStatementNode, "StatementType", "AutoBasic");
+            XmlUnit.TXml.AddStringAttr(XmlUnit.TXml.k.fy, AStatementNode, "StatementType", "AutoBasic");
         }
         /// <summary>
         /// Always counts as non-empty, so StatementAsTextIfEmpty returns an empty string.

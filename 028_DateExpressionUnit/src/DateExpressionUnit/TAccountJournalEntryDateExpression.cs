@@ -77,8 +77,8 @@ namespace DateExpressionUnit {
         /// </summary>
         public void EmptyExpression() {
             FOperator = TOperatorInExpression.oieNoExpression;
-            FDate1 = TDateTime.op_Implicit(SysUtils.Date());
-            FDate2 = TDateTime.op_Implicit(SysUtils.Date());
+            FDate1 = (TDateTime)(SysUtils.Date());
+            FDate2 = (TDateTime)(SysUtils.Date());
             FDayNumber1 = 1;
             FDayNumber2 = 1;
             FPeriod1 = 1;
@@ -93,10 +93,10 @@ namespace DateExpressionUnit {
             bool RetVal;
             RetVal = (((((((FOperator == TOperatorInExpression.oieNoExpression) 
                         || (FOperator == TOperatorInExpression.oieEqualTo)) 
-                        || (FOperator == TOperatorInExpression.oieGreaterThan)) 
-                        || (FOperator == TOperatorInExpression.oieGreaterThanOrEqual)) 
+                        || (FOperator == TOperatorInExpression.oieGreatherThan)) 
+                        || (FOperator == TOperatorInExpression.oieGreatherThanOrEqualTo)) 
                         || (FOperator == TOperatorInExpression.oieLessThan)) 
-                        || (FOperator == TOperatorInExpression.oieLessThanOrEqual)) 
+                        || (FOperator == TOperatorInExpression.oieLessThanOrEqualTo)) 
                         || (FOperator == TOperatorInExpression.oieInInterval));
             if ((RetVal == false)) {
                 RetVal = (((FOperator == TOperatorInExpression.oieNotEqualTo) 

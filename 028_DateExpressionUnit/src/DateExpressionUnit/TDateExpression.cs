@@ -58,8 +58,8 @@ using System.Runtime.InteropServices;
 					// year or when it lies within the year's bounds inclusively. RelativePeriod
 					// keeps its default value in this branch.
 					_test = FinancialYear != null && 
-						TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetBeginDate()) && 
-						TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetEndDate()) && 
+						global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetBeginDate()) && 
+						global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetEndDate()) && 
 						(ADate < FinancialYear.GetBeginDate() || ADate > FinancialYear.GetEndDate()) ? false : true;
 				}
 				else
@@ -77,7 +77,7 @@ using System.Runtime.InteropServices;
 						// When the transaction date is invalid, only the negated operators and
 						// oieMissingOrInvalid pass. Every other operator fails, and RelativePeriod
 						// keeps its default value.
-						if (!TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(ADate))
+						if (!global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(ADate))
 						{
 							switch (FOperator)
 							{
@@ -137,7 +137,7 @@ using System.Runtime.InteropServices;
 					case TaExpressionUnit.TDateExpressionType.detDayNumber:
 						// Unlike the date type, oieMissingOrInvalid does not pass an invalid date
 						// here and falls to false.
-						if (!TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(ADate))
+						if (!global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(ADate))
 						{
 							switch (FOperator)
 							{
@@ -196,7 +196,7 @@ using System.Runtime.InteropServices;
 						}
 						break;
 					case TaExpressionUnit.TDateExpressionType.detPeriod:
-						if (!TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(ADate))
+						if (!global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(ADate))
 						{
 							switch (FOperator)
 							{
@@ -369,8 +369,8 @@ using System.Runtime.InteropServices;
 					ToText = Borland.Vcl.Units.SysUtils.IntToStr(FPeriod2);
 					FinancialYear = TaNotifyApp.GetCurrentFinancialYear();
 					if (FinancialYear != null && 
-						TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetBeginDate()) && 
-						TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetEndDate()))
+						global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetBeginDate()) && 
+						global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetEndDate()))
 					{
 						Borland.Vcl.Units.SysUtils.DateTimeToString(ref UpToDateAsText, "yyyymm", FinancialYear.GetEndDate());
 						Borland.Vcl.Units.SysUtils.DateTimeToString(ref PreviousDateAsText, "yyyymm", Borland.Vcl.Units.SysUtils.IncMonth(FinancialYear.GetBeginDate(), FPeriod1 - 1));
@@ -487,10 +487,10 @@ using System.Runtime.InteropServices;
 				// The extensive form puts the property name on its own line above the condition
 				// and indents the block by 2. The contra-account variant is indented once more so
 				// it sits under its parent.
-				Result = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IndentString(PropertyName + ":" + "\r\n" + Result, false, 2);
+				Result = global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IndentString(PropertyName + ":" + "\r\n" + Result, false, 2);
 				if (this is TContraAccountLedgerEntryDateExpression)
 				{
-					Result = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IndentString(Result, true, 2);
+					Result = global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IndentString(Result, true, 2);
 				}
 			}
 			return Result;
@@ -516,7 +516,7 @@ using System.Runtime.InteropServices;
 					FromText = Borland.Vcl.Units.SysUtils.IntToStr(FPeriod1);
 					ToText = Borland.Vcl.Units.SysUtils.IntToStr(FPeriod2);
 					FinancialYear = TaNotifyApp.GetCurrentFinancialYear();
-					if (FinancialYear != null && TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetBeginDate()) && TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetEndDate()))
+					if (FinancialYear != null && global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetBeginDate()) && global::TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(FinancialYear.GetEndDate()))
 					{
 						Borland.Vcl.Units.SysUtils.DateTimeToString(ref UpToDateAsText, "yyyymm", FinancialYear.GetEndDate());
 						Borland.Vcl.Units.SysUtils.DateTimeToString(ref PreviousDateAsText, "yyyymm", Borland.Vcl.Units.SysUtils.IncMonth(FinancialYear.GetBeginDate(), FPeriod1 - 1));

@@ -37,8 +37,8 @@ namespace DateExpressionUnit {
         /// </summary>
         public void EmptyExpression() {
             FOperator = TOperatorInExpression.oieNoExpression;
-            FDate1 = TDateTime.op_Implicit(SysUtils.Date());
-            FDate2 = TDateTime.op_Implicit(SysUtils.Date());
+            FDate1 = (TDateTime)(SysUtils.Date());
+            FDate2 = (TDateTime)(SysUtils.Date());
             FDayNumber1 = 1;
             FDayNumber2 = 1;
             FPeriod1 = 1;

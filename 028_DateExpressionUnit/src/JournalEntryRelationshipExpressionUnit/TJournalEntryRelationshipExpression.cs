@@ -450,7 +450,7 @@ namespace JournalEntryRelationshipExpressionUnit
 				{
 					// Sorting by group id first makes each group a contiguous run, so the sizes of
 					// the runs can be counted below.
-					if (AppData.GetJournalEntryQuerySortOrder() == TaStatementUnit.TJournalEntryQuerySortOrder.jeqsoID)
+					if (AppData.GetJournalEntryQuerySortOrder() == TransactionAnalysisTypes.TJournalEntryQuerySortOrder.jeqsoJournalEntryId)
 					{ // Sort order, entryno, date, etc.
 						AJournalEntryStatementResult.CompareEvent = AJournalEntryStatementResult.SortCompareJournalEntryStatementResultOrderByJournalEntryGroupIdJJournalEntryIdJournalEntryDateEtc;
 					}
@@ -804,7 +804,7 @@ namespace JournalEntryRelationshipExpressionUnit
 					}
 					break;
 				default: // oieNoExpression
-					Result = TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)TaExpressionUnit.TOperatorInExpression.oieNoExpression, (int)TaExpressionUnit.TStringType.stNormal];
+					Result = TaExpressionUnit.Units.TaExpressionUnit.OperatorAsText[(int)TaExpressionUnit.TOperatorInExpression.oieNoExpression, (int)TaExpressionUnit.TOperatorTextVariant.otvNormal];
 					break;
 			}
 			return Result;

@@ -10,7 +10,7 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using TaQueryMiscellaneousRoutinesUnit;
 	[TUnitName("JournalEntryStatementResultUnit")]
-	public class TJournalEntryStatementResult : TSortedObjectList
+	public partial class TJournalEntryStatementResult : TSortedObjectList
 	{
 		/// <summary>
 		/// With an empty list the result is 0.

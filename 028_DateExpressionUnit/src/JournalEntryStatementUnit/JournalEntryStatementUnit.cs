@@ -169,7 +169,7 @@ namespace JournalEntryStatementUnit
                 PrnPage.TextPrint(cMessageStr36, Tab2, "BM", TTabAlignment.taRightJustify);
                 // The same column carries the journal entry text in the grouped layout and a
                 // different caption in the flat layout, so the caption follows the layout.
-                if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries)
+                if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped)
                 {
                     PrnPage.TextPrint(cMessageStr240, Tab4, "BM", TTabAlignment.taLeftJustify);
                 } else
@@ -249,11 +249,11 @@ namespace JournalEntryStatementUnit
                 // Entries under 40 lines are also kept on one page. Longer ones may split so a
                 // single entry cannot exceed a page. This condition must match the NoPgBreakEnd
                 // check below, or the begin and end calls would not pair up.
-                if ((FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries) && (JournalLedgerEntryList.Count < 40))
+                if ((FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped) && (JournalLedgerEntryList.Count < 40))
                 {
                     PrnPage.NoPgBreakBegin();
                 }
-                if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries)
+                if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped)
                 {
                     // The journal id prefix and its space are left out when the id is empty; Trim
                     // removes any leftover outer blanks.
@@ -277,7 +277,7 @@ namespace JournalEntryStatementUnit
                 for (int LEDGERINDEX = 0, _to1 = JournalLedgerEntryList.Count - 1, _step1 = 1; LEDGERINDEX <= _to1; LEDGERINDEX += _step1)
                 {
                     LedgerEntry = JournalLedgerEntryList[LEDGERINDEX];
-                    if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries)
+                    if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped)
                     {
                         PrnPage.TextPrint(EmptyStr, 0, "NM", TTabAlignment.taLeftJustify);
                         PrnPage.TextPrint(EmptyStr, Tab1, "NM", TTabAlignment.taLeftJustify);
@@ -349,7 +349,7 @@ namespace JournalEntryStatementUnit
                         PrnPage.NewRow();
                     }
                 }
-                if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries)
+                if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped)
                 {
                     PrnPage.TextPrint(EmptyStr, 0, "NM", TTabAlignment.taLeftJustify);
                     PrnPage.TextPrint(EmptyStr, Tab1, "NM", TTabAlignment.taLeftJustify);
@@ -379,7 +379,7 @@ namespace JournalEntryStatementUnit
                     {
                         PrnPage.NewRow(TRowSpacing.rs1_3, 3, null);
                     }
-                    if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries)
+                    if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped)
                     {
                         PrnPage.NewRow(TRowSpacing.rs1_3, 12, LineRows);
                     } else
@@ -388,7 +388,7 @@ namespace JournalEntryStatementUnit
                     }
                 }
                 // Closes the per-entry block opened above under the same condition.
-                if ((FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGroupedByJournalEntries) && (JournalLedgerEntryList.Count < 40))
+                if ((FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped) && (JournalLedgerEntryList.Count < 40))
                 {
                     PrnPage.NoPgBreakEnd();
                 }

@@ -301,7 +301,7 @@ namespace JournalEntryStatementUnit {
             __Result.Sorted = false;
             // The comparer follows the user's sort order: voucher number then date, or date then
             // voucher number.
-            if ((TransactionAnalysisTypes.TTaQuerySortOrder.qsoJournalEntryIdJournalEntryDate == AppData.GetJournalEntryQuerySortOrder())) {
+            if ((TransactionAnalysisTypes.TJournalEntryQuerySortOrder.jeqsoJournalEntryId == AppData.GetJournalEntryQuerySortOrder())) {
                 __Result.CompareEvent = new SortedObjectListUnit.TCompareEvent(__Result.SortCompareJournalEntryStatementResultOrderByJournalEntryIdJournalEntryDateEtc);
             } else {
                 __Result.CompareEvent = new SortedObjectListUnit.TCompareEvent(__Result.SortCompareJournalEntryStatementResultOrderByJournalEntryDateJournalEntryId);
@@ -360,7 +360,7 @@ namespace JournalEntryStatementUnit {
                     // Relationship errors are appended to ErrMsg without stopping the run, so the
                     // report is still built.
                     AppendItemIfNotEmpty(ref ErrMsg, RelationshipErr);
-                    if ((TransactionAnalysisTypes.TTaQuerySortOrder.qsoJournalEntryIdJournalEntryDate == AppData.GetJournalEntryQuerySortOrder())) {
+                    if ((TransactionAnalysisTypes.TJournalEntryQuerySortOrder.jeqsoJournalEntryId == AppData.GetJournalEntryQuerySortOrder())) {
                         __Result.CompareEvent = new SortedObjectListUnit.TCompareEvent(__Result.SortCompareJournalEntryStatementResultOrderByJournalEntryGroupIdJJournalEntryIdJournalEntryDateEtc);
                     } else {
                         __Result.CompareEvent = new SortedObjectListUnit.TCompareEvent(__Result.SortCompareJournalEntryStatementResultOrderByJournalEntryGroupIdDJournalEntryDateJournalEntryId);
@@ -393,8 +393,8 @@ namespace JournalEntryStatementUnit {
             // With a current financial year but no imported file, only a message is returned and
             // no report is built.
             if ((AppData.GetCurrentFinancialYear() != null) && !AppData.FileIsImported()) {
-                ErrMsg = TransactionAnalysisStrings.__Global.cMessageStrExecutingAndNoSieFileHasBeenRead;
-            } else if (TaStatementUnit.TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwNone == StatementIsValidForCurrentChartOfAccountsType(AccsMgr, out ErrMsg)) {
+                ErrMsg = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrExecutingAndNoSieFileHasBeenRead;
+            } else if (TaStatementUnit.TStatementIsValidForCurrentCOATAnswer.sivfccoataTrue == StatementIsValidForCurrentChartOfAccountsType(AccsMgr, out ErrMsg)) {
                 if (AppData.GetJournalEntryStatementTypeInfo(ref ReportContentsType, ref ReportLayoutType, ref ReportDisposalIsAutomatic)) {
                     // The hourglass cursor is restored in the finally block, even if building the
                     // hits list or the page throws.
@@ -409,9 +409,9 @@ namespace JournalEntryStatementUnit {
                             // The page receives the hits list together with the query data stored
                             // for this query id and the current year's date range.
                             TJEPrnPage = new TJournalEntryPrnPage(AppData, ExecuteOptions, "", true, JEList, NoLedgerEntryExpressionsIncludingRelationshipExpressionContainAnything(), NoSecondLedgerEntryExpressionsContainAnything(), ReportContentsType, ReportLayoutType, ReportDisposalIsAutomatic, QueryName, AppData.GetQueryData()[AQueryID, CurFinYear.GetBeginDate(), CurFinYear.GetEndDate()]);
-                            TJEPrnPage.Headline = TransactionAnalysisStrings.__Global.cMessageStr211;
+                            TJEPrnPage.Headline = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStr211;
                             TJEPrnPage.QueryName = QueryName;
-                            TJEPrnPage.NumberOfWhat = TransactionAnalysisStrings.__Global.cMessageStrNumberOfJournalEntries;
+                            TJEPrnPage.NumberOfWhat = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrNumberOfJournalEntries;
                             TJEPrnPage.NumberOfHits = JEList.Count;
                             // An empty statement is described by a single "all vouchers" text
                             // instead of one line per expression.
@@ -510,7 +510,7 @@ namespace JournalEntryStatementUnit {
             FSecondLedgerEntryTextExpression = (TextExpressionUnit.TSecondLedgerEntryTextExpression)ReadExpression(TaExpressionUnit.TExpressionType.etSecondLedgerEntryText, AStatementNode, VersionNumber);
             FSecondLedgerEntryObjectExpression = (SieObjectExpressionUnit.TSecondLedgerEntryObjectExpression)ReadExpression(TaExpressionUnit.TExpressionType.etSecondLedgerEntryObject, AStatementNode, VersionNumber);
             FSecondLedgerEntryDateExpression = (DateExpressionUnit.TSecondLedgerEntryDateExpression)ReadExpression(TaExpressionUnit.TExpressionType.etSecondLedgerEntryDate, AStatementNode, VersionNumber);
-            string TempSLEEShallBeFulfilled = XmlUnit.TXml.StringAttr(AStatementNode, "SLEEShallBeFulfilled");
+            string TempSLEEShallBeFulfilled = XmlUnit.TXml.StringAttr(XmlUnit.TXml.k.fy, AStatementNode, "SLEEShallBeFulfilled");
             // Only the exact value "0" turns the flag off. A missing or any other attribute value
             // leaves it true, which matches the constructor default.
             FSecondLedgerEntryExpressionsShallBeFulfilled = !("0" == TempSLEEShallBeFulfilled);
@@ -526,7 +526,7 @@ namespace JournalEntryStatementUnit {
             {
                 base.Write(AStatementNode);
                 // StatementType marks the saved node as a voucher statement.
-                XmlUnit.TXml.AddStringAttr(AStatementNode, "StatementType", "JournalEntry");
+                XmlUnit.TXml.AddStringAttr(XmlUnit.TXml.k.fy, AStatementNode, "StatementType", "JournalEntry");
                 // Only expressions with content are saved, so an empty expression produces no
                 // child node at all.
                 if (FJournalIdExpression.ContainsSomething()) {
@@ -586,7 +586,7 @@ namespace JournalEntryStatementUnit {
                 // The flag is written only when second expressions exist. A statement saved
                 // without them reads back with the flag set to true.
                 if (!NoSecondLedgerEntryExpressionsContainAnything()) {
-                    XmlUnit.TXml.AddBoolAttr(AStatementNode, "SLEEShallBeFulfilled", FSecondLedgerEntryExpressionsShallBeFulfilled);
+                    XmlUnit.TXml.AddBoolAttr(XmlUnit.TXml.k.fy, AStatementNode, "SLEEShallBeFulfilled", FSecondLedgerEntryExpressionsShallBeFulfilled);
                 }
                 if (FLedgerEntryRelationshipExpression.ContainsSomething()) {
                     WriteExpression(AStatementNode, FLedgerEntryRelationshipExpression);
@@ -630,7 +630,7 @@ namespace JournalEntryStatementUnit {
         public override string StatementAsTextIfEmpty() {
             string __Result = default;
             if (!this.StatementContainsSomething()) {
-                __Result = TransactionAnalysisStrings.__Global.cMessageStrAllJournalEntries;
+                __Result = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrAllJournalEntries;
             } else {
                 __Result = "";
             }
@@ -654,7 +654,7 @@ namespace JournalEntryStatementUnit {
             try {
                 // Query types in the range Query1 to Query2 pass the caller's arguments on as
                 // given and also set the audit sampling expression.
-                if ((TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery1 <= ASpecialCreateAndEditQuery) && (ASpecialCreateAndEditQuery <= TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery2)) {
+                if ((TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery <= ASpecialCreateAndEditQuery) && (ASpecialCreateAndEditQuery <= TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery)) {
                     LedgerEntryAccountIdExpression.SetExpressionToSpecialCreateAndEditQueryExpression(ASpecialCreateAndEditQuery, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
                     AuditSamplingExpression.SetExpressionToSpecialCreateAndEditQueryExpression(ASpecialCreateAndEditQuery);
                 } else if (TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery == ASpecialCreateAndEditQuery) {
@@ -758,15 +758,15 @@ namespace JournalEntryStatementUnit {
                 }
                 if (NumberOfActiveExpressions == 1) {
                     if (FSecondLedgerEntryExpressionsShallBeFulfilled) {
-                        __Result = TransactionAnalysisStrings.__Global.cMessageStrSecondLedgerEntryExpressionsShallBeFulfilledSingular;
+                        __Result = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrSecondLedgerEntryExpressionsShallBeFulfilledSingular;
                     } else {
-                        __Result = TransactionAnalysisStrings.__Global.cMessageStrSecondLedgerEntryExpressionsShallNotBeFulfilledSingular;
+                        __Result = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrSecondLedgerEntryExpressionsShallNotBeFulfilledSingular;
                     }
                 } else {
                     if (FSecondLedgerEntryExpressionsShallBeFulfilled) {
-                        __Result = TransactionAnalysisStrings.__Global.cMessageStrSecondLedgerEntryExpressionsShallBeFulfilledPlural;
+                        __Result = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrSecondLedgerEntryExpressionsShallBeFulfilledPlural;
                     } else {
-                        __Result = TransactionAnalysisStrings.__Global.cMessageStrSecondLedgerEntryExpressionsShallNotBeFulfilledPlural;
+                        __Result = TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrSecondLedgerEntryExpressionsShallNotBeFulfilledPlural;
                     }
                 }
             }

@@ -306,6 +306,7 @@ namespace TaExpressionUnit
 		oieLEPhysicalUnitSampling,
 		oieJEPhysicalUnitSampling,
 		oieJEGPhysicalUnitSampling,
+		oieLENHypergeometricUnitSampling, oieLERandomUnitSampling, oieLENRandomUnitSampling, oieLEPPSRandomUnitSampling, // named by TAuditSamplingExpression
 	}
 
 	/// <summary>
@@ -403,7 +404,7 @@ namespace TaQueryDataUnit
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class p : __na21253d601aa31a4612b438b
+		public partial class p : __na21253d601aa31a4612b438b
 		{
 			public p() : 
 				base()

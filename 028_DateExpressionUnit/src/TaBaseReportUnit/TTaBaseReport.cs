@@ -115,7 +115,7 @@ namespace TaBaseReportUnit
             this.NewRow();
             this.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0.0D, "NM", ((TTabAlignment)0), false, -1.0D, null);
             this.TextPrint(this.FHeadline, ((double)((this.GlueToRightMargin() / 2))), "BL", ((TTabAlignment)1));
-            this.TextPrint(TaQueryMiscellaneousRoutinesUnit.DateShowFormatForReports(TDateTime.op_Implicit(SysUtils.Now()), false), ((double)(this.GlueToRightMargin())), "NM", ((TTabAlignment)2));
+            this.TextPrint(TaQueryMiscellaneousRoutinesUnit.DateShowFormatForReports((TDateTime)(SysUtils.Now()), false), ((double)(this.GlueToRightMargin())), "NM", ((TTabAlignment)2));
             this.NewRow();
             // The financial-year row is printed when either a year is selected or the page number
             // was pushed down by IndexText. An empty text keeps the row when only the page number

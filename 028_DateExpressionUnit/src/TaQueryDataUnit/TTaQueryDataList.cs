@@ -155,7 +155,7 @@ namespace TaQueryDataUnit {
 				// are dropped by the Clear in ReadOldFormat.
 				XMLDoc.LoadFromStream(AStream, TXMLEncodingType.xetUnknown);
 				IXMLNode Child = XMLDoc.GetDocumentElement();
-				FileVersion = TTaQueryData.ChildTextValue(Child, "file-version");
+				FileVersion = TTaQueryData.ChildTextValue(TTaQueryData.p.gd, Child, "file-version");
 				Node = Child.GetChildNodes().FindNode("data-list").GetChildNodes().FindNode("data");
 				while (Node != null) {
 					// Whitespace text nodes are kept by the parse options, so only "data" elements

@@ -205,7 +205,7 @@ namespace TaQueryDataUnit
             IXMLNode node = ParentNode.GetChildNodes().FindNode(ElementName);
             if ((node != null) && (!Variants.VarIsNull(node.GetNodeValue())))
             {
-               result = node.GetNodeValue();
+               result = (string)node.GetNodeValue();
             }
          }
          return result;
@@ -314,7 +314,7 @@ namespace TaQueryDataUnit
          if (length > 0)
             Stream.ReadBuffer(buffer, length);
          AnsiString text = default(AnsiString);
-         text.Data = System.Text.Encoding.GetEncoding(1252).GetString(buffer);
+         text.Data = buffer;
          result = System.Text.Encoding.GetEncoding(1252).GetString(Borland.Delphi.Units.System.BytesOf(text));
          return result;
       }

@@ -7,6 +7,7 @@ using Borland.Delphi;
 namespace Borland.Vcl
 {
   public enum TLocaleOptions { loInvariantLocale, loUserLocale }
+  public enum TLocaleOption { loInvariantLocale, loUserLocale }
   public enum TValueRelationship { LessThanValue = -1, EqualsValue = 0, GreaterThanValue = 1 }
 }
 

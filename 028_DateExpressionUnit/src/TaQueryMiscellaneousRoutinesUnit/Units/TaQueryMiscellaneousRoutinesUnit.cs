@@ -876,11 +876,11 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         public static bool ShortDateFormatCanBeInterpreted()
         {
             bool result = false;
-            var LCyveviaDate = new TCyveviaDate();
+            var LCyveviaDate = new CYVEVIADateUnit.TCyveviaDate();
 
             try
             {
-                if (TDateRules.GetInstance().GetDate(LCyveviaDate, Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2005, 12, 31)), "") == true)
+                if (CYVEVIADateUnit.TDateRules.GetInstance().GetDate(LCyveviaDate, Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2005, 12, 31)), "") == true)
                 {
                     result = true;
                 }
