@@ -1,5 +1,6 @@
 using System;
 using System.Data.OleDb;
+using Borland.Delphi;
 using AccountsManagerInterfaceUnit;
 using AccountsDbUnit;
 using AMBalanceUnit;
@@ -212,7 +213,7 @@ namespace AMAccountUnit
 				// The cache path sorts only when a sort order is requested. The database path
 				// below sorts only when balances were loaded, and otherwise keeps the query's row
 				// order.
-				if((TAccountSortOrder)Query.SortOrder != TAccountSortOrder.soNone)
+				if((TAccountSortOrder)Query.SortOrder != TAccountSortOrder.asoUnspecified)
 				{
 					// The query comparer is set just for this sort and then cleared. FList stays
 					// unsorted, so the lookup flags stay false.
@@ -238,7 +239,7 @@ namespace AMAccountUnit
 				{
 					while(Dataset.Read())
 					{
-						FList.Add(new TAccount(lRef.DB, TBalanceKind.Value, FieldHelper, Dataset));
+						FList.Add(new TAccount(lRef.DB, TBalanceKind.bkUnknown, FieldHelper, Dataset));
 					}; /* while */
 				}
 				finally

@@ -637,9 +637,9 @@ namespace AMAccountUnit
                         Found = false;
                         for (i = 0; i <= this.FFilter_Intervals.Count - 1; i++)
                         {
-                            if (this.FFilter_Intervals.get_Intervals(i) is TIntervalInfo)
+                            if (this.FFilter_Intervals[i] is TIntervalInfo)
                             {
-                                AnInterval = (TIntervalInfo)this.FFilter_Intervals.get_Intervals(i);
+                                AnInterval = (TIntervalInfo)this.FFilter_Intervals[i];
                                 // Compares only the id's first IdLength characters with the
                                 // bounds, so sub-accounts of any interval match. For example
                                 // "19101" truncated to 4 is "1910".

@@ -62,13 +62,13 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         // The name is trimmed and cut to 100 characters. If nothing is left, the localized
         // placeholder name is used, so a stored name is never empty. For example, "  Rent  "
         // becomes "Rent".
-        if (string.Compare(SysUtils.Trim(AAccountName).Substring(0, Math.Min(100, SysUtils.Trim(AAccountName).Length)), SysUtils.EmptyStr) != 0)
+        if (string.Compare(SysUtils.Trim(AAccountName).Substring(0, System.Math.Min(100, SysUtils.Trim(AAccountName).Length)), SysUtils.EmptyStr) != 0)
         {
-            FAccountName = SysUtils.Trim(AAccountName).Substring(0, Math.Min(100, SysUtils.Trim(AAccountName).Length));
+            FAccountName = SysUtils.Trim(AAccountName).Substring(0, System.Math.Min(100, SysUtils.Trim(AAccountName).Length));
         }
         else
         {
-            FAccountName = AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.Substring(0, Math.Min(100, AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.Length));
+            FAccountName = AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.Substring(0, System.Math.Min(100, AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit.NameToGiveToAccountsWithUnknownName.Length));
         }
     }
 
@@ -726,7 +726,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
     public TAccount(TAccountsDatabase DB, string TableName) : base(DB, TableName)
     {
     }
-    public TAccount()
+    public TAccount() : base((AccountsDbUnit.TAccountsDatabase)null, "Accounts")
     {
     }
 }

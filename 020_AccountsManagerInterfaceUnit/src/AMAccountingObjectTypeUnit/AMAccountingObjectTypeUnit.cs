@@ -191,7 +191,7 @@ namespace AMAccountingObjectTypeUnit
     {
       String Result;
       TAccountingObjectTypeSortOrder sw;
-      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoNone)
+      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoUnspecified)
       {
         sw = FSortOrder;
         if (sw == TAccountingObjectTypeSortOrder.aotsoUniqueId) 
@@ -252,7 +252,7 @@ namespace AMAccountingObjectTypeUnit
       String Srt;
       Int32 Llt;
       Int32 Lrt;
-      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoNone)
+      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoUnspecified)
       {
         switch (FSortOrder)
         {
@@ -307,7 +307,7 @@ namespace AMAccountingObjectTypeUnit
     /// Defaults mean "no filter": -1 for the unique id and -2 for the parent. A parent of -1 could
     /// not serve here, because -1 is a real stored value meaning "no parent".
     /// </summary>
-    public TAccountingObjectTypeQuery()
+    public TAccountingObjectTypeQuery() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjectTypes")
     {
       FObjectTypeUniqueId = -1;
       FParentObjectTypeUniqueId = -2;
@@ -837,7 +837,7 @@ namespace AMAccountingObjectTypeUnit
     {
     }
 
-    public TAccountingObjectType()
+    public TAccountingObjectType() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjectTypes")
     {
     }
   }

@@ -313,7 +313,7 @@ namespace AMAccountingObjectUnit
         public TAccountingObject(TAccountsDatabase DB, string TableName) : base(DB, TableName)
         {
         }
-        public TAccountingObject()
+        public TAccountingObject() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjects")
         {
         }
         /// <summary>

@@ -122,7 +122,7 @@ namespace AMAccountingObjectUnit
 			        // Builds a probe that holds only the unique id, for the binary search in the
 			        // secondary list. That list is non-null only after SetSortedByUniqueId, and
 			        // Add keeps it in step after that.
-			        SearchAO = new TAccountingObject(AUniqueId, TAccountingObject.TUniqueIdMembersConstruct.MembersConstruct_FUniqueId);
+			        SearchAO = new TAccountingObject(AUniqueId, TAccountingObject.TUniqueIdSearch.Default);
 			        if (FSortedByUniqueIdList.Search((object)SearchAO, ref FoundIndex)) {
 			            result = (IAccountingObject)(object)FSortedByUniqueIdList.get_Items(FoundIndex);
 			        }
@@ -154,7 +154,7 @@ namespace AMAccountingObjectUnit
 			        // Builds a probe object that carries only the code and the type id, so it can
 			        // be handed to the list's current comparer. The binary search is only valid
 			        // while FList stays sorted by CompareByObjectIdAndObjectTypeUniqueId.
-			        SearchAO = new TAccountingObject(AObjectId, AObjectTypeUniqueId, TAccountingObject.TObjectIdMembersConstruct.MembersConstruct_FObjectId);
+			        SearchAO = new TAccountingObject(AObjectId, AObjectTypeUniqueId, TAccountingObject.TObjectIdSearch.Default);
 			        if (FList.Search((object)SearchAO, ref FoundIndex)) {
 			            result = GetAccountingObject(FoundIndex);
 			        }
@@ -203,7 +203,7 @@ namespace AMAccountingObjectUnit
 			                this.Add(AccountingObjectCopy);
 			            }
 			        }
-			        if (Query.SortOrder != TAccountOrder.aoNone) {
+			        if (Query.SortOrder != TAccountingObjectSortOrder.aosoUnspecified) {
 			            // Sorts with the query's comparer, then clears it again. FList therefore
 			            // stays unsorted, and no comparer is left on it that later lookups could
 			            // mistake for the code-and-type order.

@@ -85,11 +85,11 @@ namespace AMBalanceUnit {
             int I = 0;
             AccountsManagerInterfaceUnit.IBalance SearchKey;
             AccountsManagerInterfaceUnit.IBalance Result;
-            if ((Kind == TBalanceKind.bkFinancialYear)) {
+            if ((Kind == TBalanceKind.bkYear)) {
                 if ((FSortedByFinancialYearAndAccount != null)) {
                     // Builds a throwaway key balance that carries only the fields the comparer
                     // reads.
-                    SearchKey = new TBalance(Kind, AccountUniqueId, FinancialYearUniqueId, TBalance.__Overload1.OverloadDummy);
+                    SearchKey = new TBalance(Kind, AccountUniqueId, FinancialYearUniqueId, TBalance.TCreateSearchKeyMarker.Default);
                     if (FSortedByFinancialYearAndAccount.Search(SearchKey, ref I)) {
                         Result = ((AccountsManagerInterfaceUnit.IBalance)(FSortedByFinancialYearAndAccount.Get(I)));
                         return Result;
@@ -122,7 +122,7 @@ namespace AMBalanceUnit {
             AccountsManagerInterfaceUnit.IBalance Result;
             if ((Kind == TBalanceKind.bkPeriod)) {
                 if ((FSortedByPeriodAndAccount != null)) {
-                    SearchKey = new TBalance(Kind, AccountUniqueId, PeriodUniqueId, TBalance.__Overload1.OverloadDummy);
+                    SearchKey = new TBalance(Kind, AccountUniqueId, PeriodUniqueId, TBalance.TCreateSearchKeyMarker.Default);
                     if (FSortedByPeriodAndAccount.Search(SearchKey, ref I)) {
                         Result = ((AccountsManagerInterfaceUnit.IBalance)(FSortedByPeriodAndAccount.Get(I)));
                         return Result;
@@ -262,7 +262,7 @@ namespace AMBalanceUnit {
             if (FSortedByUniqueId) {
                 // The key balance carries only UniqueId, which is the one field CompareByUniqueId
                 // reads.
-                if (FList.Search(new TBalance(UniqueId, TBalance.__Overload2.OverloadDummy), ref I)) {
+                if (FList.Search(new TBalance(UniqueId, TBalance.TCreateSearchItemByUniqueIdMarker.Default), ref I)) {
                     Result = ((AccountsManagerInterfaceUnit.IBalance)(FList.Get(I)));
                 }
             } else {

@@ -427,7 +427,7 @@ namespace AMFinancialYearUnit
 				SetSortOrder(TFinancialYearSortOrder.fysoEndDate);
 				SetSortDirection(TSortDirection.sdDescending);
 			}
-			if (FSortOrder != TFinancialYearSortOrder.fysoUndefined)
+			if (FSortOrder != TFinancialYearSortOrder.fysoUnspecified)
 			{
 				switch (FSortOrder)
 				{
@@ -508,7 +508,7 @@ namespace AMFinancialYearUnit
 		internal int SortCompare( [IInterface()] object CurrentItem, [IInterface()] object SearchKey )
 		{
 			int result = default(int);
-			if (FSortOrder != TFinancialYearSortOrder.fysoUndefined)
+			if (FSortOrder != TFinancialYearSortOrder.fysoUnspecified)
 			{
 				switch (FSortOrder)
 				{

@@ -175,7 +175,7 @@ namespace AMJournalEntryOriginUnit
         internal string GetOrderByCommandText()
         {
             string result;
-            if (FSortOrder != TJournalEntryOriginSortOrder.jeosoNone)
+            if (FSortOrder != TJournalEntryOriginSortOrder.jeosoUnspecified)
             {
                 switch (FSortOrder)
                 {

@@ -857,7 +857,7 @@ namespace AMJournalEntryUnit
      {
        return "";
      }
-     return S.Substring(Index - 1, Math.Min(Count, S.Length - Index + 1));
+     return S.Substring(Index - 1, System.Math.Min(Count, S.Length - Index + 1));
    }
  }
 

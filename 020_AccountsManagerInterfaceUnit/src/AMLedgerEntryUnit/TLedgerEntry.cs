@@ -298,7 +298,7 @@ namespace AMLedgerEntryUnit
 				ModifyLedgerEntry(DB);
 
 				// If the account/amount has changed, we need to update the balances of the old and new accounts.
-				if ((FAccountUniqueId != FDBAccountUniqueId) && (FDBAmount != new(0)))
+				if ((FAccountUniqueId != FDBAccountUniqueId) && (FDBAmount != (Currency)0))
 				{
 					if (APeriodUniqueId == -1)
 					{
@@ -314,7 +314,7 @@ namespace AMLedgerEntryUnit
 			// Only the difference from the stored amount is posted. For example, stored 100 and
 			// new 150 adds 50 to the account's period value; after an account move, stored is 0,
 			// so all 150 is added.
-			if (FAmount - FDBAmount != new(0))
+			if (FAmount - FDBAmount != (Currency)0)
 			{
 				if (APeriodUniqueId == -1)
 				{

@@ -262,7 +262,7 @@ namespace AMPeriodUnit
 						while (I != Stop + 1); 
 					}
 				}
-				if (Query.SortOrder != TPeriodSortOrder.None)
+				if (Query.SortOrder != TPeriodSortOrder.psoUnspecified)
 				{
 					// The compare is only set for the sort and is then cleared, so later Adds do
 					// not keep any sort order.

@@ -225,7 +225,7 @@ namespace AMPeriodUnit {
     /// </summary>
     internal string GetOrderByCommandText() {
       string result;
-      if (FSortOrder != TPeriodSortOrder.psoNoSort) {
+      if (FSortOrder != TPeriodSortOrder.psoUnspecified) {
         switch (FSortOrder) {
           case TPeriodSortOrder.psoUniqueId:
             result = " ORDER BY UniqueId %s";
@@ -297,7 +297,7 @@ namespace AMPeriodUnit {
     /// </summary>
     internal int SortCompare(/* IInterface */ object CurrentItem, /* IInterface */ object SearchKey) {
       int result;
-      if (FSortOrder != TPeriodSortOrder.psoNoSort) {
+      if (FSortOrder != TPeriodSortOrder.psoUnspecified) {
         switch (FSortOrder) {
           case TPeriodSortOrder.psoUniqueId:
             // Subtracting ids can overflow for values far apart in sign, which would give the
@@ -310,10 +310,10 @@ namespace AMPeriodUnit {
           case TPeriodSortOrder.psoBeginDate:
             // Date differences are truncated to whole days, so two periods starting on the same
             // day compare equal whatever their times: 2.7 days gives 2, and -0.4 gives 0.
-            result = (int)Math.Truncate((double)(((IPeriod)(CurrentItem)).BeginDate - ((IPeriod)(SearchKey)).BeginDate));
+            result = (int)System.Math.Truncate((double)(((IPeriod)(CurrentItem)).BeginDate - ((IPeriod)(SearchKey)).BeginDate));
             break;
           case TPeriodSortOrder.psoEndDate:
-            result = (int)Math.Truncate((double)(((IPeriod)(CurrentItem)).EndDate - ((IPeriod)(SearchKey)).EndDate));
+            result = (int)System.Math.Truncate((double)(((IPeriod)(CurrentItem)).EndDate - ((IPeriod)(SearchKey)).EndDate));
             break;
           default:
             result = 0;

@@ -40,7 +40,7 @@ namespace AMPeriodValueUnit
                     // entries for any skipped days, so list position stays day of month minus one.
                     if (_prevDate != _currDate)
                     {
-                        ushort _currDay = DateUtils.DayOf(_currDate);
+                        ushort _currDay = (ushort)DateUtils.DayOf(_currDate);
                         // Zero marks that no day has been seen yet; the first date has no pending
                         // total to emit.
                         if (_prevDay != 0)
@@ -61,7 +61,7 @@ namespace AMPeriodValueUnit
                 result.Add(_average, true);
             // Pads with zeros up to the day of EndDate. With no rows at all, _prevDay stays 0 and
             // the list holds one zero per day from 1 to that day.
-            ushort _lastDay = DateUtils.DayOf(EndDate);
+            ushort _lastDay = (ushort)DateUtils.DayOf(EndDate);
             if (_prevDay < _lastDay)
                 do
                 {

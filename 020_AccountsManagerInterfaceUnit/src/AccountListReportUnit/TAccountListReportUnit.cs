@@ -45,7 +45,7 @@ namespace AccountListReportUnit
       {
         if (! (EOF()))
         {
-          Result = new TAccount(FDB,TBalanceKind.bkDomestic,FFieldHelper,FReader);
+          Result = new TAccount(FDB,TBalanceKind.bkYear,FFieldHelper,FReader);
           // Checked before any ledger line is read, so it describes the account's own first row.
           FNoLedgerEntry = ! (HasLedgerEntry());
           //Check if this account shall be skipped

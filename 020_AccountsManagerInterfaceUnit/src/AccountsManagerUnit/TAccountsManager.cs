@@ -1172,7 +1172,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IJournal NewJournal(
 			[In] string AJournalId)
 		{
-			AccountsManagerInterfaceUnit.IJournal Result = new AMJournalUnit.TJournal(FAccountsDatabase, (AccountsManagerInterfaceUnit.IAccountsManager)null);
+			AccountsManagerInterfaceUnit.IJournal Result = new AMJournalUnit.TJournal(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
 			Result.JournalId = AJournalId;
 			return Result;
 		}
@@ -1456,7 +1456,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.ILedgerEntry NewLedgerEntry(
 			AccountsManagerInterfaceUnit.IJournalEntry AJournalEntry)
 		{
-			AccountsManagerInterfaceUnit.ILedgerEntry Result = new AMLedgerEntryUnit.TLedgerEntry(FAccountsDatabase, (AccountsManagerInterfaceUnit.IAccountsManager)null, (System.Data.OleDb.OleDbDataReader)null);
+			AccountsManagerInterfaceUnit.ILedgerEntry Result = new AMLedgerEntryUnit.TLedgerEntry(FAccountsDatabase, (AMLedgerEntryUnit.TLedgerEntry.TFieldIndex)null, (System.Data.OleDb.OleDbDataReader)null);
 			// The new ledger line is only bound to the journal entry's id. It is not saved until
 			// AddOrModifyLedgerEntry is called.
 			Result.JournalEntryUniqueId = AJournalEntry.UniqueId;
@@ -1719,7 +1719,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IAccount NewAccount()
 		{
-			AccountsManagerInterfaceUnit.IAccount Result = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkNone, (AMBalanceUnit.TBalance.TFieldHelper)null, (System.Data.OleDb.OleDbDataReader)null);
+			AccountsManagerInterfaceUnit.IAccount Result = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, (AMBalanceUnit.TBalance.TFieldHelper)null, (System.Data.OleDb.OleDbDataReader)null);
 			return Result;
 		}
 
@@ -1771,7 +1771,7 @@ namespace AccountsManagerUnit
 					fieldHelper = new AMBalanceUnit.TBalance.TFieldHelper(ds);
 					if (ds.Read())
 					{
-						Result = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkNone, fieldHelper, ds);
+						Result = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, fieldHelper, ds);
 					}
 					else
 					{
@@ -2492,7 +2492,7 @@ namespace AccountsManagerUnit
 					if (ds.Read())
 					{
 						fieldHelper = new AMBalanceUnit.TBalance.TFieldHelper(ds);
-						account = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkNone, fieldHelper, ds);
+						account = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, fieldHelper, ds);
 						fieldHelper.Free();
 					}
 					else
@@ -2509,7 +2509,7 @@ namespace AccountsManagerUnit
 				if (account != null)
 				{
 					AccountName = account.AccountName;
-					if (account.AccountType == AMAccountUnit.TAccount.TAccountType.atExpence)
+					if (account.AccountType == AccountsManagerInterfaceUnit.TAccountType.atIncome)
 					{
 						// For atExpence accounts, opening and closing both come from this year's
 						// row.

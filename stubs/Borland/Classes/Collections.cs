@@ -29,6 +29,8 @@ namespace Borland.Vcl
     public virtual string DisplayName { get => GetType().Name; set { } }
     protected void Changed(bool AllItems) { if (FCollection != null && FCollection.UpdateCount == 0) FCollection.Update(AllItems ? null : this); }
     protected internal virtual MarshalByRefObject GetOwner() => FCollection;
+    protected internal virtual string GetDisplayName() => DisplayName;
+    protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
     public virtual void Dispose() { var c = FCollection; if (c != null) { c.Notify(this, TCollectionNotification.cnDeleting); c.RemoveItem(this); } }
     public void Free() => Dispose();
@@ -63,6 +65,9 @@ namespace Borland.Vcl
     protected void Changed() { if (UpdateCount == 0) Update(null); }
     protected internal virtual void Update(TCollectionItem Item) { }
     protected internal virtual MarshalByRefObject GetOwner() => null;
+    protected internal virtual int GetAttrCount() => 0;
+    protected internal virtual string GetAttr(int Index) => "";
+    protected internal virtual string GetItemAttr(int Index, int ItemIndex) => "";
     public virtual void Assign(MarshalByRefObject Source)
     {
       if (!(Source is TCollection c)) { TPersistentHelper.Assign(this, Source); return; }

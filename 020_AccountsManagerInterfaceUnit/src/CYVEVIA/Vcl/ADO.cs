@@ -1,7 +1,6 @@
 using System;
 using Borland.Delphi;
 using Borland.Delphi.Types;
-using Borland.Delphi.Ole;
 using Borland.Delphi.System;
 using Borland.Delphi.Exceptions;
 using Borland.Vcl;

@@ -3284,6 +3284,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnWillChangeField(value);
 			}
+			remove { if (get_OnWillChangeField() == value) set_OnWillChangeField(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3302,6 +3303,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnFieldChangeComplete(value);
 			}
+			remove { if (get_OnFieldChangeComplete() == value) set_OnFieldChangeComplete(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3320,6 +3322,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnWillChangeRecord(value);
 			}
+			remove { if (get_OnWillChangeRecord() == value) set_OnWillChangeRecord(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3338,6 +3341,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnRecordChangeComplete(value);
 			}
+			remove { if (get_OnRecordChangeComplete() == value) set_OnRecordChangeComplete(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3356,6 +3360,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnWillChangeRecordset(value);
 			}
+			remove { if (get_OnWillChangeRecordset() == value) set_OnWillChangeRecordset(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3374,6 +3379,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnRecordsetChangeComplete(value);
 			}
+			remove { if (get_OnRecordsetChangeComplete() == value) set_OnRecordsetChangeComplete(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3392,6 +3398,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnWillMove(value);
 			}
+			remove { if (get_OnWillMove() == value) set_OnWillMove(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3410,6 +3417,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnMoveComplete(value);
 			}
+			remove { if (get_OnMoveComplete() == value) set_OnMoveComplete(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3428,6 +3436,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnEndOfRecordset(value);
 			}
+			remove { if (get_OnEndOfRecordset() == value) set_OnEndOfRecordset(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3446,6 +3455,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnFetchComplete(value);
 			}
+			remove { if (get_OnFetchComplete() == value) set_OnFetchComplete(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3464,6 +3474,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnFetchProgress(value);
 			}
+			remove { if (get_OnFetchProgress() == value) set_OnFetchProgress(null); }
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -3482,6 +3493,7 @@ namespace CYVEVIA.Vcl {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]add {
 				this.set_OnRecordsetCreate(value);
 			}
+			remove { if (get_OnRecordsetCreate() == value) set_OnRecordsetCreate(null); }
 		}
 		
 		[System.ComponentModel.DefaultValue((short)0)]

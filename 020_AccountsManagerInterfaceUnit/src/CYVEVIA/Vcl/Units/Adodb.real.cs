@@ -1,4 +1,3 @@
-using Cyvevia.System;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
