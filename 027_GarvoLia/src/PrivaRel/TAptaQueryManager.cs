@@ -14,7 +14,7 @@ namespace PrivaRel
     /// entries.
     /// </summary>
     [Borland.Delphi.TUnitName("PrivaRel")]
-public class TAptaQueryManager : 
+public partial class TAptaQueryManager : 
             TorvaVio.TMEPModelManager, 
             IStorageWriteEntry
     {
