@@ -60,13 +60,13 @@ namespace KeyRatioCalculatedValueModelUnit
 			EventObserver = new TKREventObserver();
 		}
 		
-		public override void Destroy()
+		public override void Dispose()
 		{
 			// Guards against freeing the observer twice when Destroy is called repeatedly.
 			if (!Disposed_)
 			{
 				EventObserver.Free();
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}

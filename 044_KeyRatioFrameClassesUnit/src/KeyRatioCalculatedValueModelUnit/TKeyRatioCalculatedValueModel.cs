@@ -1028,7 +1028,7 @@ namespace KeyRatioCalculatedValueModelUnit
             global::KeyRatioCalculatedValueModelUnit.Units.KeyRatioCalculatedValueModelUnit.Local_OutputDebugString("TKeyRatioCalculatedValueModel.Create: Term=" + Term);
         }
         
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -1042,7 +1042,7 @@ namespace KeyRatioCalculatedValueModelUnit
                     FDefinitions.Free();
                 }
                 
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }
@@ -1961,7 +1961,7 @@ namespace KeyRatioCalculatedValueModelUnit
         }
         
         [TIdentifier("CreateXml")]
-        public TKeyRatioCalculatedValueModel(IXMLNode ModelElement, string FileVersion, [In] [DefaultParameterValue(default(TMd.CreateFlags))] TMd.CreateFlags CreateFlags) : base(ModelElement, FileVersion, CreateFlags)
+        public TKeyRatioCalculatedValueModel(IXMLNode ModelElement, string FileVersion, [In] [DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa))] TMd.__n61fe8b8c67aa6043a72eb7fa CreateFlags) : base(ModelElement, FileVersion, CreateFlags)
         {
         }
         

@@ -60,7 +60,7 @@ public class TKeyRatioComparativeFileModel : TMd
     (
         IXMLNode ModelElement,
         string FileVersion,
-        [In, DefaultParameterValue(default(TMd.TSetLinkFlag))] TSetLinkFlag b
+        [In, DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa))] TMd.__n61fe8b8c67aa6043a72eb7fa b
     )
         : base(ModelElement, FileVersion, b)
     {
@@ -74,11 +74,11 @@ public class TKeyRatioComparativeFileModel : TMd
     /// <summary>
     /// The Disposed_ flag makes a second Destroy call a no-op, so the base teardown runs only once.
     /// </summary>
-    public override void Destroy()
+    public override void Dispose()
     {
         if (!Disposed_)
         {
-            base.Destroy();
+            base.Dispose();
             Disposed_ = true;
         }
     }

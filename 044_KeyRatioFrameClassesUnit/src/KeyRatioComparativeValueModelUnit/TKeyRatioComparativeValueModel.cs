@@ -645,13 +645,13 @@ namespace KeyRatioComparativeValueModelUnit
             this.FSelectedMd = new TBoolMd("sel", false, true);
             aModelManager.AddModel((TMd)this, (TMd)this.FSelectedMd);
         }
-        public override void Destroy()
+        public override void Dispose()
         {
             // The Disposed_ guard makes Destroy safe to call more than once; the base is destroyed
             // only on the first call.
             if (base.Disposed_ == false)
             {
-                base.Destroy();
+                base.Dispose();
                 base.Disposed_ = true;
             }
         }

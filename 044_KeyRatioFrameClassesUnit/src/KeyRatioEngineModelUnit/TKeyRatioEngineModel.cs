@@ -8,20 +8,9 @@ using Borland.Delphi.Classes;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using KeyRatioTemplateModelUnit = KeyRatioEngineModelUnit.Units.KeyRatioTemplateModelUnit;
-using KeyRatioComparativeFileModelUnit = KeyRatioEngineModelUnit.Units.KeyRatioComparativeFileModelUnit;
-using MvModelUnit = MvClasses.Units.MvModelUnit;
-using KeyRatioCalculatedValueModelUnit = KeyRatioEngineModelUnit.Units.KeyRatioCalculatedValueModelUnit;
-using KeyRatioUtilityClassesUnit = KeyRatioEngineModelUnit.Units.KeyRatioUtilityClassesUnit;
-using CYVEVIADateUnit = CyveviaUtilities.Units.CYVEVIADateUnit;
-using KeyRatioComparativeValueModelUnit = KeyRatioEngineModelUnit.Units.KeyRatioComparativeValueModelUnit;
-using KeyRatioComparativeValuesFrameUnit = KeyRatioEngineGUI.Units.KeyRatioComparativeValuesFrameUnit;
-using GradientMeterUnit = KeyRatioEngineGUI.Units.GradientMeterUnit;
 
 namespace KeyRatioEngineModelUnit
 {
-    namespace Units
-    {
         /// <summary>
         /// Root model of the key-ratio engine. Its child models are looked up by address
         /// ("SNI-code", "func-split", "use-average", "term-list", "comp-file-list", "year-list",
@@ -978,6 +967,5 @@ namespace KeyRatioEngineModelUnit
                 return Result;
             }
         }
-    }
 
 }

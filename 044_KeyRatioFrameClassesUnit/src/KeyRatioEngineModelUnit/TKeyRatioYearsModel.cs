@@ -24,7 +24,7 @@ namespace KeyRatioEngineModelUnit
 		}
 		
 		[TIdentifier("CreateXml")]
-		public TKeyRatioYearsModel(IXMLNode ModelElement, string FileVersion, [In] TMd.TCreateXmlKind aCreateKind = default(TMd.TCreateXmlKind)) : base(ModelElement, FileVersion, aCreateKind)
+		public TKeyRatioYearsModel(IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa aCreateKind = default(TMd.__n61fe8b8c67aa6043a72eb7fa)) : base(ModelElement, FileVersion, aCreateKind)
 		{
 		}
 		

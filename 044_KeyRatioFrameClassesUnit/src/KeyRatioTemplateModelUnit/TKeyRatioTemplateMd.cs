@@ -95,7 +95,7 @@ public partial class TKeyRatioTemplateMd : TMd
 	/// then resolve against whatever the element loaded.
 	/// </summary>
 	[TIdentifierAttribute("CreateXml")]
-	public TKeyRatioTemplateMd(IXMLNode ModelElement, string FileVersion, [In] TMd.TLODLoadRequirements LODLoadRequirements = default(TMd.TLODLoadRequirements)) : base(ModelElement, FileVersion, LODLoadRequirements)
+	public TKeyRatioTemplateMd(IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa LODLoadRequirements = default(TMd.__n61fe8b8c67aa6043a72eb7fa)) : base(ModelElement, FileVersion, LODLoadRequirements)
 	{
 	} // Create
 

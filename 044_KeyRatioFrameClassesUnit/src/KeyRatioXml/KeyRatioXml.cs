@@ -14,7 +14,7 @@ namespace KeyRatioXml
 		/// before its own static setup.
 		/// </summary>
 		[TUnitName("KeyRatioXml")]
-		static class KeyRatioXml
+		static partial class KeyRatioXml
 		{
 			/// <summary>
 			/// Empty, so running it has no effect beyond marking the unit as initialized.

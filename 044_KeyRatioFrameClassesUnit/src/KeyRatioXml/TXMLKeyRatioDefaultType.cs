@@ -61,7 +61,7 @@ namespace KeyRatioXml {
     /// HostKind selects.
     /// </summary>
     [TIdentifierAttribute("CreateHosted")]
-    public TXMLKeyRatioDefaultType(TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TXMLNode.THostKind.Default)] TXMLNode.THostKind HostKind)
+    public TXMLKeyRatioDefaultType(TXMLNode HostNode, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TXMLNode.__n067d0dea821bcc8cf9e4e63a.Default)] TXMLNode.__n067d0dea821bcc8cf9e4e63a HostKind)
       : base(HostNode, HostKind) {
     }
 

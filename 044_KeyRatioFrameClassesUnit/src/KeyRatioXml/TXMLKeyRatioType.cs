@@ -317,7 +317,7 @@ namespace KeyRatioXml
         /// rather than on a DOM node of its own.
         /// </summary>
         [Borland.Delphi.TIdentifier("CreateHosted")]
-        public TXMLKeyRatioType(TXMLNode HostNode, [In, DefaultParameterValue(default(TXMLNode.TCreateHosted))] TXMLNode.TCreateHosted Marker) : base(HostNode, Marker)
+        public TXMLKeyRatioType(TXMLNode HostNode, [In, DefaultParameterValue(default(TXMLNode.__n067d0dea821bcc8cf9e4e63a))] TXMLNode.__n067d0dea821bcc8cf9e4e63a Marker) : base(HostNode, Marker)
         {	}
         /// <summary>
         /// From here on, each member forwards to the TXMLNode base. The protected internal method
