@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Borland.Delphi;
 using MvModelUnit;
+using PsEval;
 using Borland.Vcl;
 
 

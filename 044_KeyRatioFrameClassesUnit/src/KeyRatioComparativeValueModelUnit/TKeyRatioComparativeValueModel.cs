@@ -17,7 +17,7 @@ using Borland.Delphi;
 namespace KeyRatioComparativeValueModelUnit
 {
     [TUnitName("KeyRatioComparativeValueModelUnit")]
-    public class TKeyRatioComparativeValueModel : TMd, IObserver
+    public partial class TKeyRatioComparativeValueModel : TMd, IObserver
     {
         internal TStrMd FTermMd;
         internal TStrMd FNameMd;

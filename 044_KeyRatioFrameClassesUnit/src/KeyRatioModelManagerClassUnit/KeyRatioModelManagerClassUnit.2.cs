@@ -4,7 +4,6 @@ using Borland.Vcl.Design.DesignEditors;
 using Borland.Delphi;
 using Borland.Vcl;
 using MvModelUnit;
-using SystemSettingsClassesUnit;
 using DataProviderInterfaceUnit;
 
 namespace KeyRatioModelManagerClassUnit

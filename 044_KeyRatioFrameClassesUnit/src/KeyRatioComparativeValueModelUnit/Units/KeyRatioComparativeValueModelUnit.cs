@@ -11,10 +11,6 @@ namespace KeyRatioComparativeValueModelUnit.Units
 {
     public sealed partial class KeyRatioComparativeValueModelUnit
     {
-        private sealed partial class TKeyRatioComparativeValueModel
-            : TKeyRatioModel
-        {
-        }
 
         /// <summary>
         /// Loads the model base, evaluator and year model units before this one, so registration

@@ -11,10 +11,6 @@ namespace KeyRatioTemplateModelUnit.Units
 {
     public sealed partial class KeyRatioTemplateModelUnit
     {
-        private sealed partial class TKeyRatioTemplateMd
-            : TKeyRatioModel
-        {
-        }
 
         /// <summary>
         /// Loads the model base and XML units before the template model is registered.

@@ -6,11 +6,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using Borland.Vcl.Samples;
-using Borland.Data;
-using Borland.Data.Common;
-using Borland.Data.Provider;
-using Borland.Data.Schema;
-using Borland.Data.Sql;
 using Borland.Vcl.Units;
 
 namespace KeyRatioVarAndConstUnit.Units
