@@ -18,3 +18,4 @@ namespace IdAddressListUnit
   partial class TIdAddressList { public class Meta : __na21253d601aa31a4612b438b { public Meta() : base(typeof(TIdAddressList)) { } } }
 }
 namespace ZalneVex { partial class TCyveviaAddressIterator { public class Meta : __na21253d601aa31a4612b438b { public Meta() : base(typeof(TCyveviaAddressIterator)) { } } } }
+namespace ZalneVex { partial class TCyveviaAddressIterator { public class TCyveviaAddressIteratorClass : Meta { public static readonly TCyveviaAddressIteratorClass Instance = new TCyveviaAddressIteratorClass(); } } }

@@ -35,6 +35,7 @@ namespace MvCyveviaAddressFrameUnit
 
 		void IAddressFrame.Init(ICyveviaAddress Address, bool IsLoopAddress)
 		{ this.Init(Address, IsLoopAddress); }
+		ICyveviaAddress IAddressFrame.Address { get { return get_Address(); } }
 
 		/// <summary>
 		/// Always builds a new address from the edit texts, so changing it never alters the address

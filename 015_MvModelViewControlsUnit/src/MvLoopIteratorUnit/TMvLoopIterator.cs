@@ -8,7 +8,6 @@ namespace MvLoopIteratorUnit
     using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using CyveviaAddressEnumeratorUnit;
     using IxreVo;
     using ZalneVex;
     using MvModelUnit;

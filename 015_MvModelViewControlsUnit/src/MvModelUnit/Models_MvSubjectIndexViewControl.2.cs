@@ -110,6 +110,7 @@ public enum TObserverEvent : byte
     oeDeleteRow,
     oeInsertRow,
     oeValueChanged, oeUpdated, oeDestroyed, oeInsertedIndex, oeCreated, oeChangedRow,
+    oeWhenChangeField, oeNewRow, oeModelDataChanged, oeModelChanged, oeInsertAt, oeDestroyRow,
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvModelUnit")]

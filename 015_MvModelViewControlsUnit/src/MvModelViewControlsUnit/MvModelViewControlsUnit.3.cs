@@ -422,7 +422,7 @@ namespace MvModelViewControlsUnit
             }
         }
 
-        public override void Paint()
+        protected internal override void Paint()
         {
             base.Paint();
             Canvas.Brush.Color = unchecked((TColor)(-16777211));

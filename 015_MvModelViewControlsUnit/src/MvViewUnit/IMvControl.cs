@@ -18,6 +18,7 @@ public interface IMvControl
     void ModelChanged(IObserverMessage Msg);
     void SetValueToModel();
     void StopEditing();
+    void ReconnectToView(TView aView);
     bool Focused();
 }
 }

@@ -218,7 +218,7 @@ namespace MvViewUnit
     {
       // The address is built from the base address at the time of the call. If BaseAddress changes
       // later, stored addresses stay stale until the controls reconnect.
-      IAddress LAddress = (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.isInterface);
+      IAddress LAddress = (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.Default);
       return LAddress;
     }
 

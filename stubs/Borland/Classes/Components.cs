@@ -285,3 +285,8 @@ namespace Borland.Vcl
 
 namespace Borland.Vcl.Classes { internal static class __Marker { } }
 namespace Borland.Delphi.Classes { internal static class __Marker { } }
+namespace Borland.Vcl
+{
+  /// <summary>Delphi's `in` on the component state set (callers write State.Contains(csDestroying)).</summary>
+  public static class TComponentStateSetHelper { public static bool Contains(this TComponentState State, TComponentState Element) { return (State & Element) != 0; } }
+}

@@ -2,14 +2,8 @@ namespace MvConversionUnit.Units {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using GenericSortingUnit;
     using MvModelUnit;
-    using ConversionUnit;
-    using IntegerSetUnit;
-    using ProviderIteratorInterfaceUnit;
-    using EndlessControlUnit;
     using SortedObjectListUnit;
-    using DependencyTypesUnit;
     using System.Windows.Forms;
     
     

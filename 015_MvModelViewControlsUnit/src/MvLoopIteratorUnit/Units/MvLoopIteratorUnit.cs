@@ -7,13 +7,10 @@ namespace MvLoopIteratorUnit.Units {
     using DataProviderItemInterfaceUnit;
     using LoopIteratorInterfaceUnit;
     using MvNorteRen;
-    using ProviderIteratorInterfaceUnit;
     using CyveviaExprEvalUnit;
     using PsEval;
     using DataProviderTypesUnit;
     using ZalneVex;
-    using NativeTypesUnit;
-    using DependencyTypesUnit;
     using System.Windows.Forms;
     
     

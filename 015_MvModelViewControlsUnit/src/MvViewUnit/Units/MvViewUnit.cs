@@ -2,8 +2,6 @@ namespace MvViewUnit.Units {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using IEndlessColumnControlUnit;
-    using GenericSortingUnit;
     using IxreVo;
     using MvModelUnit;
     using MvConversionUnit;

@@ -1,0 +1,26 @@
+// 015 MvViewUnit: the view's OnUpdated event type (missing from the first commit; written from TView.Changed).
+using MvModelUnit;
+
+namespace MvViewUnit
+{
+  public delegate void TOnUpdated(object Sender, IObserverMessage Msg);
+}
+
+namespace MvViewUnit
+{
+  public partial class TView { public static class am { public static readonly MetaTView es = new MetaTView(); } }
+}
+
+namespace MvViewUnit
+{
+  /// <summary>TView's fields (the first commit names them without declaring them).</summary>
+  public partial class TView
+  {
+    internal TModelManager FModelManager;
+    internal Borland.Vcl.TObjectList FMvControls;
+    internal string FBaseAddress;
+    internal TOnUpdated FOnUpdated;
+    internal bool FCallUpdatedForAllAddresses, Disposed_;
+    public Borland.Vcl.TComponentState ComponentState { get { return Borland.Vcl.TComponentHelper.get_ComponentState(this); } }
+  }
+}
