@@ -13,13 +13,13 @@ namespace MvModelViewControlsUnit
     internal TView FView;
     internal string FAddress = "";
     internal TAlignment FAlignment;
+    public TView View { get { return FView; } }
     public TAlignment Alignment { get { return FAlignment; } set { FAlignment = value; } }
     public class bi : __na21253d601aa31a4612b438b { public static readonly bi fn = new bi(); }
     public TBaseMvEdit(System.ComponentModel.Component AOwner) : base(AOwner) { }
     internal abstract void GetValueFromModel();
     protected internal abstract void SetValueToModel();
     public virtual void WMKillFocus(ref TWMKillFocus Message) { }
-    public TView View { get { return FView; } set { if (FView != value) ReconnectToView(value); } }
     public string Address
     {
       get { return FAddress; }
