@@ -363,7 +363,7 @@ namespace MideRex
           try
           {
             byte[] buffer = new byte[Math.Max((int) Borland.Vcl.Units.Windows.GlobalSize(handle), 0)];
-            Marshal.Copy(pointer, buffer, 0, buffer.Length);
+            Marshal.Copy(tmemoryStream.Memory, 0, pointer, (int) ((TStream) tmemoryStream).Size);
             // Once SetAsHandle succeeds, the clipboard owns the handle, so the handle is freed
             // only if an exception is thrown.
             Borland.Vcl.Units.Clipbrd.Clipboard().SetAsHandle(TCyveviaReportExprEval.CF_Expression, handle);
