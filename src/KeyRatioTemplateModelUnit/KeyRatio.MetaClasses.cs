@@ -36,3 +36,10 @@ namespace KeyRatioUtilityClassesUnit
 		public class t : __na21253d601aa31a4612b438b { public t() { FInstanceTypeHandle = typeof(TKeyRatioGroup).TypeHandle; } }
 	}
 }
+namespace GradientMeterUnit
+{
+	public partial class TGradientMeter
+	{
+		public class ClassRef : __na21253d601aa31a4612b438b { public static readonly ClassRef Instance = new ClassRef(); public ClassRef() { FInstanceTypeHandle = typeof(TGradientMeter).TypeHandle; } }
+	}
+}
