@@ -33,7 +33,7 @@ namespace AMAccountingObjectBalanceUnit
     int IAccountingObjectBalanceQuery.AccountUniqueId { get { return ((IAccountingObjectBalanceQuery)this).GetAccountUniqueId(); } set { ((IAccountingObjectBalanceQuery)this).SetAccountUniqueId(value); } }
     int IAccountingObjectBalanceQuery.AccountingObjectUniqueId { get { return ((IAccountingObjectBalanceQuery)this).GetAccountingObjectUniqueId(); } set { ((IAccountingObjectBalanceQuery)this).SetAccountingObjectUniqueId(value); } }
     string IAccountingObjectBalanceQuery.ExtendedFieldsSelectionSQL { get { return ((IAccountingObjectBalanceQuery)this).GetExtendedFieldsSelectionSQL(); } set { ((IAccountingObjectBalanceQuery)this).SetExtendedFieldsSelectionSQL(value); } }
-    IFinancialYearList IAccountingObjectBalanceQuery.FinancialYearList { get { return ((IAccountingObjectBalanceQuery)this).GetFinancialYearList(); } set { ((IAccountingObjectBalanceQuery)this).SetFinancialYearList(value); } }
+    IFinancialYearList IAccountingObjectBalanceQuery.FinancialYearList { get { return ((IAccountingObjectBalanceQuery)this).GetFinancialYears(); } set { ((IAccountingObjectBalanceQuery)this).SetFinancialYears(value); } }
     int IAccountingObjectBalanceQuery.FinancialYearUniqueId { get { return ((IAccountingObjectBalanceQuery)this).GetFinancialYearUniqueId(); } set { ((IAccountingObjectBalanceQuery)this).SetFinancialYearUniqueId(value); } }
   }
 }

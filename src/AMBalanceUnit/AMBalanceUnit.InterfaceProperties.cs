@@ -45,11 +45,11 @@ namespace AMBalanceUnit
   public partial class TBalanceQuery
   {
     int IBalanceQuery.AccountUniqueId { get { return ((IBalanceQuery)this).GetAccountUniqueId(); } set { ((IBalanceQuery)this).SetAccountUniqueId(value); } }
-    bool IBalanceQuery.CalculatePeriodBalances { get { return ((IBalanceQuery)this).GetCalculatePeriodBalances(); } set { ((IBalanceQuery)this).SetCalculatePeriodBalances(value); } }
+    bool IBalanceQuery.CalculatePeriodBalances { get { return ((IBalanceQuery)this).GetCalulatePeriodBalances(); } set { ((IBalanceQuery)this).SetCalulatePeriodBalances(value); } }
     string IBalanceQuery.ExtendedFieldsSelectionSQL { get { return ((IBalanceQuery)this).GetExtendedFieldsSelectionSQL(); } set { ((IBalanceQuery)this).SetExtendedFieldsSelectionSQL(value); } }
-    IFinancialYearList IBalanceQuery.FinancialYearList { get { return ((IBalanceQuery)this).GetFinancialYearList(); } set { ((IBalanceQuery)this).SetFinancialYearList(value); } }
+    IFinancialYearList IBalanceQuery.FinancialYearList { get { return ((IBalanceQuery)this).GetFinancialYears(); } set { ((IBalanceQuery)this).SetFinancialYears(value); } }
     int IBalanceQuery.FinancialYearUniqueId { get { return ((IBalanceQuery)this).GetFinancialYearUniqueId(); } set { ((IBalanceQuery)this).SetFinancialYearUniqueId(value); } }
-    IPeriodList IBalanceQuery.PeriodList { get { return ((IBalanceQuery)this).GetPeriodList(); } set { ((IBalanceQuery)this).SetPeriodList(value); } }
+    IPeriodList IBalanceQuery.PeriodList { get { return ((IBalanceQuery)this).GetPeriods(); } set { ((IBalanceQuery)this).SetPeriods(value); } }
     int IBalanceQuery.PeriodUniqueId { get { return ((IBalanceQuery)this).GetPeriodUniqueId(); } set { ((IBalanceQuery)this).SetPeriodUniqueId(value); } }
   }
 }

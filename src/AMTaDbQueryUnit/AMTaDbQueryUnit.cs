@@ -5,5 +5,6 @@ namespace AMTaDbQueryUnit
   public interface ITaDbQuery
   {
     object GetAccountsDatabase();
+    object AccountsDatabase { get; }
   }
 }

@@ -11,6 +11,11 @@ using System;
 
 namespace AccountsManagerInterfaceUnit
 {
+  public partial interface IAccountsManager
+  {
+    bool AllowNonNumericAccountId { get; set; }
+    TConvertAccountsManagerDB OnConvertAccountsManagerDB { get; set; }
+  }
   public partial interface IAccountList
   {
     AccountsManagerInterfaceUnit.IAccount GetAccount(int AIndex);

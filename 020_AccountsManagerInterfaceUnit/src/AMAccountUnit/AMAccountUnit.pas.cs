@@ -958,9 +958,9 @@ namespace AMAccountUnit
                     {
                         AddStr = "";
                         SubFirstString = true;
-                        if (AIntervals.get_Intervals(i) is TIntervalInfo)
+                        if (AIntervals[i] is TIntervalInfo)
                         {
-                            AnInterval = (TIntervalInfo)AIntervals.get_Intervals(i);
+                            AnInterval = (TIntervalInfo)AIntervals[i];
                             // A one-id interval becomes an equality test, with no sub-account
                             // widening.
                             if (StrCompare(AnInterval.StartId, AnInterval.StopId) == 0)

@@ -307,7 +307,7 @@ namespace AMAccountingObjectTypeUnit
     /// Defaults mean "no filter": -1 for the unique id and -2 for the parent. A parent of -1 could
     /// not serve here, because -1 is a real stored value meaning "no parent".
     /// </summary>
-    public TAccountingObjectTypeQuery() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjectTypes")
+    public TAccountingObjectTypeQuery()
     {
       FObjectTypeUniqueId = -1;
       FParentObjectTypeUniqueId = -2;

@@ -99,7 +99,7 @@ namespace AMPeriodUnit
 			{
 				// A temporary period carries the search key, since CompareByUniqueId reads only
 				// UniqueId.
-				if (FList.Search(new TPeriod(AUniqueId, TPeriod.TPeriodStatus.Active), ref Index))
+				if (FList.Search(new TPeriod(AUniqueId, TPeriod.TSearchItemDummy.sidDummy), ref Index))
 				{
 					Result = (IPeriod) FList[Index];
 				}

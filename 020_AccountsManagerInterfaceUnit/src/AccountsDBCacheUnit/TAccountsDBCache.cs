@@ -375,7 +375,7 @@ namespace AccountsDBCacheUnit
 				retval = AMBalanceUnit.TBalance.GetInstance(FYBalance).GetPeriodBalance(Period.PeriodNumber);
 				// The period balance is stamped with the requested period id before it is
 				// returned.
-				AMBalanceUnit.TBalance.SetPeriodUniqueId(AMBalanceUnit.TBalance.br.kp, retval, APeriodUniqueId);
+				AMBalanceUnit.TBalance.SetPeriodUniqueId(retval, APeriodUniqueId);
 			}
 			else
 			{

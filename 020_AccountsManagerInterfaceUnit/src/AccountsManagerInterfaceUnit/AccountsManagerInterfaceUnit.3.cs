@@ -12,7 +12,7 @@ namespace AccountsManagerInterfaceUnit
     /// any client compiled against the current layout.
     /// </summary>
     [Guid("ADCA9122-7425-41E0-8400-0C6BBB6DB38F")]
-    public interface IAccountsManager : IDisposable
+    public partial interface IAccountsManager : IDisposable
     {
         /// <summary>
         /// Optional parameter values are compiled into each calling assembly. If a default here

@@ -8,7 +8,7 @@ using StorageXmlIndexUnit;
 
 namespace AccountsManagerUnit
 {
-    public class TAMStorageReadEntry : TStorageReadEntry
+    public partial class TAMStorageReadEntry : TStorageReadEntry
     {
         /// <summary>
         /// Holds storage units being read right now so IsReading can tell callers to skip work

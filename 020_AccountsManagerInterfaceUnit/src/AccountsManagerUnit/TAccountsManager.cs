@@ -1254,7 +1254,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IJournalEntry NewJournalEntry()
 		{
-			AccountsManagerInterfaceUnit.IJournalEntry Result = new AMJournalEntryUnit.TJournalEntry(FAccountsDatabase, (AccountsManagerInterfaceUnit.IAccountsManager)null);
+			AccountsManagerInterfaceUnit.IJournalEntry Result = new AMJournalEntryUnit.TJournalEntry(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
 			return Result;
 		}
 
