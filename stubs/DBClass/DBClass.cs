@@ -7,6 +7,8 @@ namespace DBClassLibrary
 {
     public static class DBClass
     {
+        /// <summary>ADO's ConnectPromptEnum adPromptNever, as the connection string's Prompt value.</summary>
+        public static int ADODB_ConnectPromptEnum_adPromptNever() => 4;
         /// <summary>Creates an empty database file at the connection string's Data Source.</summary>
         public static void CreateDatabase(string connectionString)
         {

@@ -11,7 +11,7 @@ namespace AMExtendedTableDescriptionUnit
 	/// SQL text.
 	/// </summary>
 	[TUnitName("AMExtendedTableDescriptionUnit")]
-	public class TXMLTable_fieldType : TXMLNode, IXMLTable_fieldType, Borland.Vcl.IXMLNode
+	public partial class TXMLTable_fieldType : TXMLNode, IXMLTable_fieldType, Borland.Vcl.IXMLNode
 	{
 		/// <summary>
 		/// Every accessor looks its child element up by tag name in ChildNodes. The tag strings

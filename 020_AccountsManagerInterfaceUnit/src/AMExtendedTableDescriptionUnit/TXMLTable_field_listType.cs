@@ -11,7 +11,7 @@ namespace AMExtendedTableDescriptionUnit
 	/// because AfterConstruction registers TXMLTable_fieldType as the class for that tag.
 	/// </summary>
 	[TUnitName("AMExtendedTableDescriptionUnit")]
-	public class TXMLTable_field_listType : TXMLNodeCollection, IXMLTable_field_listType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
+	public partial class TXMLTable_field_listType : TXMLNodeCollection, IXMLTable_field_listType, Borland.Vcl.IXMLNode, Borland.Vcl.IXMLNodeCollection
 	{
 		/// <summary>
 		/// Index is wrapped as an OleVariant so the node list looks the entry up by position rather
@@ -66,7 +66,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			// This makes every "table_field" child be created through TXMLTable_fieldType.Create.
 			// Without it, the cast in the indexer and in Add would fail on plain nodes.
-			this.RegisterChildNode("table_field", new TXMLNode.__n17bedd6b75175d1b5022f6ee(TXMLTable_fieldType.Create), "");
+			this.RegisterChildNode("table_field", TXMLTable_fieldType.Meta.Instance, "");
 			// ItemTag and ItemInterface must name the same tag and interface that were registered.
 			// Count, Add and Insert then work only on table_field elements.
 			this.ItemTag = "table_field";

@@ -7,7 +7,7 @@ namespace AMExtendedTableDescriptionUnit
 {
 	// Type Definitions
 	[Borland.Delphi.TUnitName("AMExtendedTableDescriptionUnit")]
-	public class TXMLTablelistType : TXMLNodeCollection, IXMLTablelistType, Borland.Vcl.IXMLNodeCollection, Borland.Vcl.IXMLNode
+	public partial class TXMLTablelistType : TXMLNodeCollection, IXMLTablelistType, Borland.Vcl.IXMLNodeCollection, Borland.Vcl.IXMLNode
 	{
 		/// <summary>
 		/// The database version is read and written as the "dbversion" attribute of the table list
@@ -716,7 +716,7 @@ namespace AMExtendedTableDescriptionUnit
 	/// and "table_indexes".
 	/// </summary>
 	[Borland.Delphi.TUnitName("AMExtendedTableDescriptionUnit")]
-	public class TXMLTableType : Borland.Vcl.TXMLNode, IXMLTableType, Borland.Vcl.IXMLNode
+	public partial class TXMLTableType : Borland.Vcl.TXMLNode, IXMLTableType, Borland.Vcl.IXMLNode
 	{
 		/// <summary>
 		/// The table name is read and written as the "tablename" attribute.

@@ -157,7 +157,7 @@ namespace AccountsDbUnit
           while (dr.Read())
           {
             // The file is reopened for each row, so each row gets a full copy read from the start.
-            FileStream = new TFileStream(FExtendedDbDescriptionFile, (ushort)(TFileStreamMode.fmOpenRead | TFileStreamMode.fmShareDenyWrite));
+            FileStream = new TFileStream(FExtendedDbDescriptionFile, (ushort)(SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite));
             try
             {
               Array.Resize(ref Data, (int)(FileStream.Size));

@@ -47,7 +47,7 @@ namespace AccountsDbUnit {
                     "MiscellaneousBlob LONGBINARY", "Miscellaneous"));
                 // The Miscellaneous table is filled straight after it is created and before any
                 // other table exists. The steps here may only rely on this one table.
-                InitMiscellaneousTable();
+                InsertDatabaseVersion(this);
                 // Runs after the table it writes to has been initialised.
                 StoreExtendedDbDescriptionFile();
 
@@ -368,7 +368,7 @@ namespace AccountsDbUnit {
                     new object[] { "UpdateJournalEntryOrigins" });
                 // The origins table is initialised only after both of its procedures exist, and
                 // before the commit.
-                InitJournalEntryOriginsTable();
+                InsertUnknownJournalEntryOrigin(this);
 
                 // Stored procedures not for runoff tables
                 CreateSP("CREATE PROCEDURE %s (ADate DATETIME) AS SELECT UniqueId FROM Periods WHERE BeginDate <= ADate " +

@@ -184,6 +184,7 @@ namespace Borland.Delphi.Units
       if (set == null || set.Length < add.Length) Array.Resize(ref set, add.Length);
       for (int i = 0; i < add.Length; i++) set[i] |= add[i];
     }
+    public static void __nbe32fdd6695499eda9bd64ae(ref byte[] set, byte[] add, int size) => __nbe32fdd6695499eda9bd64ae(ref set, add);
     /// <summary>Set difference into the first (Exclude / -).</summary>
     public static void __n49b18a375d8b7f209bd542fc(ref byte[] set, byte[] sub)
     {
