@@ -43,7 +43,7 @@ namespace TaQueryManagerUnit {
     /// IStorageWriteEntry, and the per-query data list is written as the second stream.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("TaQueryManagerUnit")]
-    public class TTaQueryManager : TMEPModelManager, IStorageWriteEntry, ITaNotifyApp {
+    public partial class TTaQueryManager : TMEPModelManager, IStorageWriteEntry, ITaNotifyApp {
         internal IAppData FAppData;
         internal IZipFile FZipFile;
         internal TTaQueries FTaQueries;
@@ -105,7 +105,7 @@ namespace TaQueryManagerUnit {
             FQueryRunByResortAction = false;
         }
         
-        public override void Destroy() {
+        public override void Dispose() {
             if (!Disposed_) {
                 int i;
                 int stop;
@@ -125,7 +125,7 @@ namespace TaQueryManagerUnit {
                 FQueryData = TemporaryQueryData as TTaQueryDataList;
                 // The temp company archive belongs to this manager and is removed with it.
                 if (SysUtils.FileExists(FQueryFileName)) SysUtils.DeleteFile(FQueryFileName);
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }
@@ -660,11 +660,11 @@ namespace TaQueryManagerUnit {
         /// the account id lists instead of loading saved data. NewQuery may differ from Query after
         /// the form, and it is null for an unknown query type.
         /// </summary>
-        internal bool EditQuery(TTaQuery Query, out TTaQuery NewQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.secqNone, TAccountIdList ANewRMCOATAccountIds = null, TAccountIdList AOldRMCOATAccountIds = null) {
+        internal bool EditQuery(TTaQuery Query, out TTaQuery NewQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.scaeqNone, TAccountIdList ANewRMCOATAccountIds = null, TAccountIdList AOldRMCOATAccountIds = null) {
             bool Result;
             switch (Query.QueryType) {
                 case TQueryType.qtAccount:
-                    if (ASpecialCreateAndEditQuery == TSpecialCreateAndEditQuery.secqNone)
+                    if (ASpecialCreateAndEditQuery == TSpecialCreateAndEditQuery.scaeqNone)
                         Query.LoadData(this);
                     else
                         (Query.Statement as TAccountStatement).SetStatementToSpecialCreateAndEditQueryStatement(ASpecialCreateAndEditQuery, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
@@ -672,7 +672,7 @@ namespace TaQueryManagerUnit {
                     Result = TAccountQueryForm.ShowAccountQueryForm(this, ref NewQuery, ASpecialCreateAndEditQuery);
                     break;
                 case TQueryType.qtJournalEntry:
-                    if (ASpecialCreateAndEditQuery == TSpecialCreateAndEditQuery.secqNone)
+                    if (ASpecialCreateAndEditQuery == TSpecialCreateAndEditQuery.scaeqNone)
                         Query.LoadData(this);
                     else
                         (Query.Statement as TJournalEntryStatement).SetStatementToSpecialCreateAndEditQueryStatement(ASpecialCreateAndEditQuery, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
@@ -806,17 +806,17 @@ namespace TaQueryManagerUnit {
         }
         // End of implementation of from interface ITaNotifyApp.
         
-        internal bool GetJournalEntryStatementTypeInfo(ref TReportContentsType ReportContentsType, ref TReportLayoutType ReportLayoutType, ref bool DebitAndCreditSeparated) {
+        public bool GetJournalEntryStatementTypeInfo(ref TReportContentsType ReportContentsType, ref TReportLayoutType ReportLayoutType, ref bool DebitAndCreditSeparated) {
             bool Result;
             Result = TJournalEntryStatementReportTypeForm.ShowDialog(this, ref ReportContentsType, ref ReportLayoutType, ref DebitAndCreditSeparated);
             return Result;
         }
         
-        protected override void Init(IMEPModelManagerInitializator ModelManagerInitializator) {
+        protected internal override void Init(IMEPModelManagerInitializator ModelManagerInitializator) {
             ModelManagerInitializator.InitModelManager(this);
         }
         
-        protected override IMEPView CreateView(Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView) {
+        protected internal override IMEPView CreateView(Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView) {
             IMEPView Result;
             Result = null;
             return Result;
@@ -1261,7 +1261,7 @@ namespace TaQueryManagerUnit {
             // that follows matches CreateAndEditQuery.
             if (Query?.OkToEdit(this) == true)
                 if (Query.RunType != TQueryRunType.qrtLocked)
-                    if (EditQuery(Query, out NewQuery, TSpecialCreateAndEditQuery.secqNone, null, null))
+                    if (EditQuery(Query, out NewQuery, TSpecialCreateAndEditQuery.scaeqNone, null, null))
                         if (FindQueryTreeNode(NewQuery.Id) != null) {
                             if (NewQuery.AccessLevel != TQueryAccessLevel.qalCompany) {
                                 TTaQuery DuplicatedNewQuery = NewQuery.Duplicate(false);

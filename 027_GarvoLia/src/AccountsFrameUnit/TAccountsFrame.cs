@@ -7,7 +7,7 @@ using TaQueryManagerUnit;
 namespace AccountsFrameUnit
 {
     [TUnitName("AccountsFrameUnit")]
-    public class TAccountsFrame : TFrame
+    public partial class TAccountsFrame : TFrame
     {
         public TLabel AccountInfoLabel;
         public TButton ChooseFromListButton;

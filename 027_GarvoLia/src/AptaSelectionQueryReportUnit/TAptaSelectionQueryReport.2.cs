@@ -8,7 +8,7 @@ namespace AptaSelectionQueryReportUnit
   /// reference.
   /// </summary>
   [TUnitName("AptaSelectionQueryReportUnit")]
-  public class TAptaSelectionQueryReport {
+  public partial class TAptaSelectionQueryReport {
     #region Class Mechanics
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]

@@ -61,7 +61,7 @@ public struct TAptaTestQueryResult
     /// rather than share them between queries.
     /// </summary>
     [Borland.Delphi.TUnitName("AptaTestTypesUnit")]
-public class TAptaTestQuery : System.IDisposable
+public partial class TAptaTestQuery : System.IDisposable
     {
         
         internal TAptaTestQueryResult FAptaTestQueryResult;

@@ -11,7 +11,7 @@ using TaQueryManagerUnit;
 namespace EditAccountsFormUnit
 {
     [TUnitName("EditAccountsFormUnit")]
-    public class TEditAccountsForm : TForm
+    public partial class TEditAccountsForm : TForm
     {
         public TLabel FixedAccountsLabel;
         public TLabel AccountAddressesLabel;

@@ -12,7 +12,7 @@ using AmountExpressionUnit;
 namespace GarvoLia
 {
 	[TUnitName ("GarvoLia")]
-	public class TSelectionQueryAttributes : IDisposable
+	public partial class TSelectionQueryAttributes : IDisposable
 	{
 		internal TStringList FList; 
 		protected internal bool Disposed_;

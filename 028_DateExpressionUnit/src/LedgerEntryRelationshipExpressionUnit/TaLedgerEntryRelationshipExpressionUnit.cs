@@ -635,6 +635,7 @@ namespace TransactionAnalysisTypes
 		qalStandard,
 		qalOffice,
 		qalLocal,
+		qalSystem = qalStandard, qalCompany = qalLocal, // the names 017 and 027 use
 	}
 
 	[Borland.Delphi.TUnitName("TransactionAnalysisTypes")]
