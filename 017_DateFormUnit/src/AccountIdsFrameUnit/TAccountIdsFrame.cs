@@ -37,7 +37,7 @@ namespace AccountIdsFrameUnit
 
 		public void ChangeButtonClick(object Sender)
 		{
-			if (EditAccountIdsDlgUnit.TEditAccountIdsForm.ShowDlg(FTaQueryManager, FCoatType, FCOATAccountIds))
+			if (EditAccountIdsDlgUnit.TEditAccountIdsForm.ShowDlg(EditAccountIdsDlgUnit.TEditAccountIdsForm.Meta.Instance, FTaQueryManager, FCoatType, FCOATAccountIds))
 			{
 				UpdateUI();
 				DoChange();

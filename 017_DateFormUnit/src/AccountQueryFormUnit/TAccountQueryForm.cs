@@ -399,7 +399,7 @@ namespace AccountQueryFormUnit
 		{
 			bool AExpressionChanged;
 			//
-			if (FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.qsNotApplicable && FAccountStatement.AccountIdExpression.SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk())
+			if (FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.scaeqNone && FAccountStatement.AccountIdExpression.SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk())
 			{
 				FAccountStatement.AccountIdExpression.TransferValuesAndClearSpecialCreateAndEditQueryExpression();
 				AExpressionChanged = true;
@@ -422,7 +422,7 @@ namespace AccountQueryFormUnit
 			}
 			// The special case applies to the first click only; after that this button always
 			// opens the account ID form.
-			FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely = TSpecialCreateAndEditQuery.qsNotApplicable;
+			FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely = TSpecialCreateAndEditQuery.scaeqNone;
 		}
 		
 		public void LedgerEntryCountButtonClick(object Sender)
@@ -845,7 +845,7 @@ namespace AccountQueryFormUnit
 			// One-shot timer: it is switched off at once so that the start-up action runs only
 			// after the form is on screen, and only once.
 			StartTimer.Enabled = false;
-			if (FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.qsNotApplicable)
+			if (FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.scaeqNone)
 			{
 				// With nothing given for the special case, that data is simply cleared; otherwise
 				// the account ID editor is opened right away, since an account ID has to be
@@ -875,7 +875,7 @@ namespace AccountQueryFormUnit
 		///<summary>Initialize a whole lot, such as controls that are independent and can work by themselves.</summary>
 		///<param name="ASpecialCreateAndEditQuery">says what will happen when starting, whether it needs a query to be created or
 		///not.</param>
-		internal void Init(TTaQueryManager TaQueryManager, TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.qsNotApplicable)
+		internal void Init(TTaQueryManager TaQueryManager, TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.scaeqNone)
 		{
 			FTaQueryManager = TaQueryManager;
 			FQuery = AQuery;
@@ -1656,7 +1656,7 @@ namespace AccountQueryFormUnit
 		///<summary>Let the user edit the properties of an account query.</summary>
 		///<param name="AQuery">the query to edit.</param>
 		///<returns>True if the user accepted the query created/edited, False otherwise.</returns>
-		public static bool ShowAccountQueryForm(TTaQueryManager TaQueryManager, ref TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.qsNotApplicable)
+		public static bool ShowAccountQueryForm(TTaQueryManager TaQueryManager, ref TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.scaeqNone)
 		{
 			bool Result;
 			TAccountQueryForm TempForm = default(TAccountQueryForm);

@@ -1,3 +1,4 @@
+#define DELPHI // the Borland units are in this build
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -396,7 +397,7 @@ namespace AmountFormUnit
     }
 
     [TIdentifier("CreateNew")]
-    public TAmountForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [ In][DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 Reserved)    : base(AOwner, Dummy, Reserved)
+    public TAmountForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [ In][DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 Reserved)    : base(AOwner, Dummy, Reserved)
     {
     }
   }

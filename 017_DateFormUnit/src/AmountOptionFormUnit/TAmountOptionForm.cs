@@ -1,3 +1,4 @@
+#define DELPHI // the Borland units are in this build
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -25,7 +26,7 @@ using HelpSystemUnit;
 
 namespace AmountOptionFormUnit 
 {
-  public class TAmountOptionForm : TForm 
+  public partial class TAmountOptionForm : TForm 
   {
     public TPanel AddressFactoryFramePanel ;
     public TPanel Panel2 ;
@@ -188,7 +189,7 @@ namespace AmountOptionFormUnit
     }
 
     [TIdentifier("CreateNew")]
-    public TAmountOptionForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [ In][DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 Reserved)    : base(AOwner, Dummy, Reserved)
+    public TAmountOptionForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [ In][DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 Reserved)    : base(AOwner, Dummy, Reserved)
     {
     }
   }

@@ -1,5 +1,6 @@
 namespace AuditSamplingFormUnit
 {
+  using System = global::System; // the System unit class that Borland.Delphi.Units brings in would hide the namespace
   using HelpSystemUnit;
   using TaExpressionUnit;
   using TaQueryMiscellaneousRoutinesUnit.Units;
@@ -189,7 +190,7 @@ namespace AuditSamplingFormUnit
     /// MonetaryUnitSampling. A pending special create-and-edit request overrides the operator and
     /// sets focus on the matching edit.
     /// </summary>
-    internal void Init(TaQueryManagerUnit.TTaQueryManager TaQueryManager, AuditSamplingExpressionUnit.TAuditSamplingExpression AExpression)
+    internal void Init(TaQueryManagerUnit.TTaQueryManager TaQueryManager, global::AuditSamplingExpressionUnit.TAuditSamplingExpression AExpression)
     {
       TaExpressionUnit.TOperatorInExpression AOperatorInExpression = default(TaExpressionUnit.TOperatorInExpression);
       FTaQueryManager = TaQueryManager;
@@ -316,7 +317,7 @@ namespace AuditSamplingFormUnit
     /// Writes the chosen operator and its one numeric value back into AExpression. The field the
     /// method does not use is reset to 0, so an old value cannot carry over.
     /// </summary>
-    internal void GetData(AuditSamplingExpressionUnit.TAuditSamplingExpression AExpression)
+    internal void GetData(global::AuditSamplingExpressionUnit.TAuditSamplingExpression AExpression)
     {
       switch (OperatorComboBox.ItemIndex)
       {
@@ -429,7 +430,7 @@ namespace AuditSamplingFormUnit
     /// Any special create-and-edit marker is cleared even on Cancel, so that request is handled
     /// once.
     /// </summary>
-    public static int ShowAuditSamplingForm(TaQueryManagerUnit.TTaQueryManager TaQueryManager, AuditSamplingExpressionUnit.TAuditSamplingExpression AExpression)
+    public static int ShowAuditSamplingForm(TaQueryManagerUnit.TTaQueryManager TaQueryManager, global::AuditSamplingExpressionUnit.TAuditSamplingExpression AExpression)
     {
       int Result = 0;
       global::AuditSamplingFormUnit.TAuditSamplingForm AuditSamplingForm = new global::AuditSamplingFormUnit.TAuditSamplingForm(null);

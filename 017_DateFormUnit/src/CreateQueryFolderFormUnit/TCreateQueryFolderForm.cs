@@ -220,7 +220,7 @@ namespace CreateQueryFolderFormUnit
 		}
 
 		[TIdentifier("CreateNew")]
-		public TCreateQueryFolderForm(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TCustomForm._CreateFormOption))] TCustomForm._CreateFormOption CreateFormOption) : base(AOwner, Dummy, CreateFormOption)
+		public TCreateQueryFolderForm(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 CreateFormOption) : base(AOwner, Dummy, CreateFormOption)
 		{
 		}
 	}

@@ -1,3 +1,4 @@
+#define DELPHI // the Borland units are in this build
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -126,7 +127,7 @@ namespace DateFormUnit
     }
 
     [TIdentifier("CreateNew")]
-    public TDateForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [ In][DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 Reserved)    : base(AOwner, Dummy, Reserved)
+    public TDateForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [ In][DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 Reserved)    : base(AOwner, Dummy, Reserved)
     {
     }
   }

@@ -1,7 +1,6 @@
 namespace EditAccountIdsAddressDlgUnit {
   using Borland.Delphi;
   using Borland.Vcl;
-  using global::AccountIdsAddressUnit;
   using global::IxreVo;
   using AppRegisterFieldUnit;
   using global::AddressFrameInterfaceUnit;

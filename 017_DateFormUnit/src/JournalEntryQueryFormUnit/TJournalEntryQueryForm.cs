@@ -476,7 +476,7 @@ public class TJournalEntryQueryForm : TForm
 	// "Skapa/redigera urval för globala verifikationer"
 	// "Skapa (nytt) urval för verifikationer med specificerat kontonr"
 	// "Skapa (nytt) urval för globala verifikationer med specificerat kontonr" from MainForm
-		if(  FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.stsceqNormalMode
+		if(  FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.scaeqNone
 			&& FJournalEntryStatement.LedgerEntryAccountIdExpression.SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk(    ) ) 
 		{
 			FJournalEntryStatement.LedgerEntryAccountIdExpression.TransferValuesAndClearSpecialCreateAndEditQueryExpression(    );
@@ -508,12 +508,12 @@ public class TJournalEntryQueryForm : TForm
 				AuditSamplingButton.Click(    );
 			}
 		} 
-		else if ( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.stsceqNormalMode) 
+		else if ( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.scaeqNone) 
 		{
 			FJournalEntryStatement.AuditSamplingExpression.ClearSpecialCreateAndEditQueryExpression(    );
 		}
 		// Reset the mode even on cancel, so later clicks on the account button behave normally.
-		FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely = TSpecialCreateAndEditQuery.stsceqNormalMode;
+		FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely = TSpecialCreateAndEditQuery.scaeqNone;
 	}
 	
 	public void LedgerEntryAmountButtonClick(object Sender)
@@ -963,7 +963,7 @@ public class TJournalEntryQueryForm : TForm
 	// "Skapa (nytt) urval för verifikationer med specificerat kontonr" or
 	// "Skapa (nytt) urval för globala verifikationer med specificerat kontonr" from Main menu,
 	// then automatically show the account id form.
-		if( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.stsceqNormalMode) {
+		if( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.scaeqNone) {
 			if(  FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely
 				 == TSpecialCreateAndEditQuery.stsceqSpecialAuditSamplingQueryAccountIdsNumRangeEqualsLedgerEntryAccountIdExpression
 				&&  !FJournalEntryStatement.LedgerEntryAccountIdExpression.SpecialCreateAndEditQueryContainsSomething(    ) ) {
@@ -996,7 +996,7 @@ public class TJournalEntryQueryForm : TForm
 	/// a TJournalEntryStatement or the cast throws, records the special mode, fills every tab, then
 	/// picks the starting page and focus.
 	/// </summary>
-	internal void Init(TTaQueryManager TaQueryManager, TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.stsceqNormalMode)
+	internal void Init(TTaQueryManager TaQueryManager, TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.scaeqNone)
 	{
 		FTaQueryManager = TaQueryManager;
 		FQuery = AQuery;
@@ -1806,7 +1806,7 @@ public class TJournalEntryQueryForm : TForm
 	/// form is freed in the finally block on every path, so AQuery must never point at anything the
 	/// form owns.
 	/// </summary>
-	public static bool ShowJournalEntryQueryForm(TTaQueryManager TaQueryManager, ref TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.stsceqNormalMode)
+	public static bool ShowJournalEntryQueryForm(TTaQueryManager TaQueryManager, ref TTaQuery AQuery, TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery = TSpecialCreateAndEditQuery.scaeqNone)
 {
 	bool ReturnValue = default;
 	TJournalEntryQueryForm JournalEntryQueryForm = new TJournalEntryQueryForm(  null);

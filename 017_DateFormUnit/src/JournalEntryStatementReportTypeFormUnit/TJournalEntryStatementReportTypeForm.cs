@@ -1,5 +1,6 @@
 namespace JournalEntryStatementReportTypeFormUnit
 {
+  using System = global::System; // the System unit class that Borland.Delphi.Units brings in would hide the namespace
   using HelpSystemUnit;
   using Borland.Vcl;
   using Borland.Delphi;

@@ -185,7 +185,7 @@ namespace EditAccountsFormUnit
         }
 
         [TIdentifier("CreateNew")]
-        public TEditAccountsForm(System.ComponentModel.Component AOwner, int Dummy = 0, [In] TCustomForm.__Enum0BE0DF517A220723AB663310 CreateMode = 0)
+        public TEditAccountsForm(System.ComponentModel.Component AOwner, int Dummy = 0, [In] TCustomForm.__n0be0df517a220723ab663310 CreateMode = 0)
             : base(AOwner, Dummy, CreateMode)
         {
         }

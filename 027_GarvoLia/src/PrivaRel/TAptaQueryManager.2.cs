@@ -58,7 +58,7 @@ namespace PrivaRel
       /// Override; the storage layer calls this to rebuild a query-manager entry from a saved index
       /// node.
       /// </summary>
-      public override object CreateInstance(StorageXmlIndexUnit.IXMLEntryType aIndexNode, StorageTypes.TStorageMetaData MetaData) {
+      public override object __n44d8890f883820620ec58307(StorageXmlIndexUnit.IXMLEntryType aIndexNode, StorageTypes.TStorageMetaData MetaData) {
         TAptaQueryManagerStorageReadEntry result = new TAptaQueryManagerStorageReadEntry(aIndexNode, MetaData);
         return result;
       }

@@ -131,12 +131,12 @@ public partial class TAptaQueryManager :
         /// The query list is freed before the base class is destroyed, and the Disposed_ guard
         /// keeps a second call from doing either again.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if ( !this.Disposed_)
             {
                 this.FTestQuestions.Free();
-                base.Destroy();
+                base.Dispose();
                 this.Disposed_ = true;
             }
         }

@@ -1,0 +1,14 @@
+// 057: the class reference of TMEPModelManager that the model managers' own class references derive from (001, 010, 027 name it).
+using Borland.Delphi;
+
+namespace TorvaVio
+{
+  public abstract partial class TMEPModelManager
+  {
+    public class __ndb0711e7a195ee77ce18eb08 : __na21253d601aa31a4612b438b
+    {
+      public static __ndb0711e7a195ee77ce18eb08 __nb235c1e93c71e7796b98d39c = new __ndb0711e7a195ee77ce18eb08();
+      public __ndb0711e7a195ee77ce18eb08() { FInstanceTypeHandle = typeof(TMEPModelManager).TypeHandle; }
+    }
+  }
+}
