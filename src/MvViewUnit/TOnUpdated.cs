@@ -1,4 +1,5 @@
 // 015 MvViewUnit: the view's OnUpdated event type (missing from the first commit; written from TView.Changed).
+using Borland.Vcl;
 using MvModelUnit;
 
 namespace MvViewUnit
@@ -8,7 +9,14 @@ namespace MvViewUnit
 
 namespace MvViewUnit
 {
-  public partial class TView { public static class am { public static readonly MetaTView es = new MetaTView(); } }
+  public partial class TView
+  {
+    public static class am { public static readonly MetaTView es = new MetaTView(); }
+    public static class Meta { public static readonly MetaTView Instance = am.es; }
+    public static class TFindViewMode { public static readonly MetaTView fvGlobalAndWindow = am.es; }
+    public partial class MetaTView { public static readonly MetaTView Instance = am.es; }
+    public static TView FindView(TControl Control) { return FindView(am.es, Control); }
+  }
 }
 
 namespace MvViewUnit

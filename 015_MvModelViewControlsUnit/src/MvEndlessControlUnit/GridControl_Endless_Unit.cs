@@ -34,6 +34,7 @@ public interface IEndlessColumnControl
     bool ResizeControlToCellHeight(TControl ColumnControl);
     string GetAddress(TControl ColumnControl);
     void SetAddress(TControl ColumnControl, string Address);
+    void ReconnectToView(TControl ColumnControl, MvViewUnit.TView aView);
     /// <summary>
     /// CellRect and MousePos are passed read-only, letting the handler decide from the click
     /// position whether the cell editor should be activated.

@@ -220,7 +220,7 @@ namespace MvEndlessControlUnit
         public TAliasType ClassType()
         {
             TAliasType Result;
-            Result = TObjectHelper.ClassType(this);
+            Result = (TAliasType)TObjectHelper.ClassType(this);
             return Result;
         }
 
@@ -245,7 +245,7 @@ namespace MvEndlessControlUnit
         public static TAliasType ClassParent(TMvEndlessColumnsClass Self)
         {
             TAliasType Result;
-            Result = TObjectHelper.ClassParent(Self);
+            Result = (TAliasType)TObjectHelper.ClassParent(Self);
             return Result;
         }
 
@@ -603,7 +603,7 @@ namespace MvEndlessControlUnit
         public TAliasType ClassType()
         {
             TAliasType Result;
-            Result = TObjectHelper.ClassType(this);
+            Result = (TAliasType)TObjectHelper.ClassType(this);
             return Result;
         }
 
@@ -624,7 +624,7 @@ namespace MvEndlessControlUnit
         public static TAliasType ClassParent(TMvEndlessColumnClass Self)
         {
             TAliasType Result;
-            Result = TObjectHelper.ClassParent(Self);
+            Result = (TAliasType)TObjectHelper.ClassParent(Self);
             return Result;
         }
 

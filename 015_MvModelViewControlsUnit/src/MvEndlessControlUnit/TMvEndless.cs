@@ -365,7 +365,7 @@ namespace MvEndlessControlUnit{
                     {
                         lButtonPoint.Y = 0;
                     }
-                    Canvas.Pen.Color = unchecked((Borland.Vcl.TColor)- 16777214);
+                    Canvas.Pen.Color = unchecked((Borland.Vcl.TColor)(- 16777214));
                     Canvas.Rectangle(lButtonPoint.X, lButtonPoint.Y, lButtonPoint.X + lDrawWidth, lButtonPoint.Y + lDrawWidth);
                     Canvas.Pen.Color = (Borland.Vcl.TColor)0;
                     // The horizontal bar forms a minus sign. A closed node also gets the vertical
@@ -614,13 +614,13 @@ namespace MvEndlessControlUnit{
                     MvModelUnit.TTreeGridSelectionOption rSelOption = ((MvModelUnit.TTreeGridMd)FCustomGridMd).SelectionOption;
                     // Without Ctrl, or when the model allows no selection, the earlier selection
                     // is cleared, so a plain click selects only the new row.
-                    if ((Borland.Vcl.Units.Forms.KeyboardStateToShiftState() & Borland.Vcl.TShiftStateHelper.ssCtrl) == Borland.Vcl.TShiftState.None || rSelOption == MvModelUnit.TTreeGridSelectionOption.soNoSelect)
+                    if ((Borland.Vcl.Units.Forms.KeyboardStateToShiftState() & Borland.Vcl.TShiftStateHelper.ssCtrl) == Borland.Vcl.TShiftState.None || rSelOption == MvModelUnit.TTreeGridSelectionOption.tgsoNone)
                     {
                         ((MvModelUnit.TTreeGridMd)FCustomGridMd).ClearSelections();
                     }
                     if ((Borland.Vcl.Units.Forms.KeyboardStateToShiftState() & Borland.Vcl.TShiftStateHelper.ssShift) != Borland.Vcl.TShiftState.None
-                        && (rSelOption == MvModelUnit.TTreeGridSelectionOption.soSingleSelect
-                        || rSelOption == MvModelUnit.TTreeGridSelectionOption.soMultiSelect))
+                        && (rSelOption == MvModelUnit.TTreeGridSelectionOption.tgsoMulti
+                        || rSelOption == MvModelUnit.TTreeGridSelectionOption.tgsoExtendedMulti))
                     {
                         // -1 means there is no anchor yet. The first Shift selection anchors at
                         // the clicked row.
@@ -1458,7 +1458,7 @@ namespace MvEndlessControlUnit{
                 MvModelUnit.TObserverEvent Event = Msg.GetEvent();
                 switch (Event)
                 {
-                    case MvModelUnit.TObserverEvent.evModelChanged:
+                    case MvModelUnit.TObserverEvent.oeValueChanged:
                         {
                             GetValueFromModel();
                             if (FCustomGridMd != null)
@@ -1492,7 +1492,7 @@ namespace MvEndlessControlUnit{
                             break;
                         }
 
-                    case MvModelUnit.TObserverEvent.evStructureChanged:
+                    case MvModelUnit.TObserverEvent.oeChanged:
                     case MvModelUnit.TObserverEvent.evRowPressed:
                     case MvModelUnit.TObserverEvent.evSelectNodePressed:
                         {

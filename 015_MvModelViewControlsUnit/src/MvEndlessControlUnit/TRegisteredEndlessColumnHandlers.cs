@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace MvEndlessControlUnit
 {
 	[TUnitName("MvEndlessControlUnit")]
-	public class TRegisteredEndlessColumnHandlers : System.IDisposable
+	public partial class TRegisteredEndlessColumnHandlers : System.IDisposable
 	{
 		internal IInterfaceList FRegisteredHandles;
 

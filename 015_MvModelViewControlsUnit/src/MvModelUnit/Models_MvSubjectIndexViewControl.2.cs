@@ -111,6 +111,7 @@ public enum TObserverEvent : byte
     oeInsertRow,
     oeValueChanged, oeUpdated, oeDestroyed, oeInsertedIndex, oeCreated, oeChangedRow,
     oeWhenChangeField, oeNewRow, oeModelDataChanged, oeModelChanged, oeInsertAt, oeDestroyRow,
+    evRowPressed, evSelectNodePressed,
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvModelUnit")]

@@ -363,7 +363,7 @@ namespace MvModelViewControlsUnit
         public void Free() { global::Borland.Delphi.TObjectHelper.Free(this); }
 
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi._TClass))]
-        public global::Borland.Delphi._TClass ClassType() { return global::Borland.Delphi.TObjectHelper.ClassType(this); }
+        public global::Borland.Delphi._TClass ClassType() { return (global::Borland.Delphi._TClass)global::Borland.Delphi.TObjectHelper.ClassType(this); }
 
         [global::Borland.Delphi.TMethodAttribute(0x00000004u)]
         public static string ClassName(TDateFormatHandler.MetaClass Self) { return global::Borland.Delphi.TObjectHelper.ClassName(Self); }
@@ -373,7 +373,7 @@ namespace MvModelViewControlsUnit
 
         [global::Borland.Delphi.TMethodAttribute(0x00000004u)]
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi._TClass))]
-        public static global::Borland.Delphi._TClass ClassParent(TDateFormatHandler.MetaClass Self) { return global::Borland.Delphi.TObjectHelper.ClassParent(Self); }
+        public static global::Borland.Delphi._TClass ClassParent(TDateFormatHandler.MetaClass Self) { return (global::Borland.Delphi._TClass)global::Borland.Delphi.TObjectHelper.ClassParent(Self); }
 
         [global::Borland.Delphi.TMethodAttribute(0x00000004u)]
         public static System.Type ClassInfo(TDateFormatHandler.MetaClass Self) { return global::Borland.Delphi.TObjectHelper.ClassInfo(Self); }

@@ -10,7 +10,7 @@ using MvViewUnit;
 namespace MvModelViewControlsUnit
 {
     [TUnitName("MvModelViewControlsUnit")]
-    public class TMvButton : TButton, IMvControl
+    public partial class TMvButton : TButton, IMvControl
     {
         internal Borland.Vcl.TBitmap FBitmapImage;
         internal int FButtonOriginalWidth;
@@ -200,7 +200,7 @@ namespace MvModelViewControlsUnit
                 Addr = Addr.Substring(0, System.Math.Min(Addr.Length, MsgAddr != null ? MsgAddr.Length : 0));
                 // Acts only on ChangedValue events and only when an address is set; with an empty
                 // FAddress the control never reloads from model messages.
-                if (!string.IsNullOrEmpty(FAddress) && string.Equals(Addr, MsgAddr ?? "") && ((TMessageType)Msg.GetEvent() == TMessageType.ChangedValue))
+                if (!string.IsNullOrEmpty(FAddress) && string.Equals(Addr, MsgAddr ?? "") && (Msg.GetEvent() == TObserverEvent.oeValueChanged))
                 {
                     GetValueFromModel();
                 }

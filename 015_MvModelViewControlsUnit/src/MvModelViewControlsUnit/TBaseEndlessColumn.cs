@@ -168,9 +168,9 @@ namespace MvModelViewControlsUnit
         // The raw model text is passed through the control's conversion hook, if one is set,
         // before display.
         string AText = TStrMvEdit.GetValueFromAddress(TStrMvEdit.MetaTStrMvEdit.Instance, (ColumnControl as TStrMvEdit).FView, Address);
-        if ((ColumnControl as TStrMvEdit).OnConvertMdTextToUiText != null)
+        if ((ColumnControl as TStrMvEdit).get_OnConvertMdTextToUiText() != null)
         {
-          AText = (ColumnControl as TStrMvEdit).OnConvertMdTextToUiText(AText);
+          AText = (ColumnControl as TStrMvEdit).get_OnConvertMdTextToUiText()(AText);
         }
         Result = AText;
       }

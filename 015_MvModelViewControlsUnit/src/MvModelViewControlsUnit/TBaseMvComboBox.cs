@@ -1,4 +1,5 @@
 using System;
+using Math = System.Math;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -258,7 +259,7 @@ namespace MvModelViewControlsUnit
                 // A control with no address is bound to nothing and ignores all messages.
                 if (!String.IsNullOrEmpty(FAddress))
                 {
-                    if ((formatString == addr) && (Msg.GetEvent() == TObserverMessageType.ctValueChanged))
+                    if ((formatString == addr) && (Msg.GetEvent() == TObserverEvent.oeValueChanged))
                     {
                         GetValueFromModel();
                     }

@@ -121,8 +121,8 @@ using MvViewUnit;
 				FAddress = Address;
 				// While designing or loading, only the field is stored; Loaded connects to the
 				// view once the streamed properties are all set.
-				if ((this.get_ComponentState().Contains(ComponentState.csDesigning) != true)
-				&& (this.get_ComponentState().Contains(ComponentState.csLoading) != true))
+				if ((TComponentHelper.get_ComponentState(this).Contains(TComponentState.csDesigning) != true)
+				&& (TComponentHelper.get_ComponentState(this).Contains(TComponentState.csLoading) != true))
 				{
 					ReconnectToView(FView);
 					GetValueFromModel();
@@ -149,7 +149,7 @@ using MvViewUnit;
 		/// </summary>
 		internal void SetValue(bool Value)
 		{
-			if (this.get_ComponentState().Contains(ComponentState.csDesigning) != true
+			if (TComponentHelper.get_ComponentState(this).Contains(TComponentState.csDesigning) != true
 			)
 			{
 				if (FView != null)
@@ -186,7 +186,7 @@ using MvViewUnit;
 		/// </summary>
 		internal void SetState(TCheckBoxState aValue)
 		{
-			if (this.get_ComponentState().Contains(ComponentState.csDesigning) != true
+			if (TComponentHelper.get_ComponentState(this).Contains(TComponentState.csDesigning) != true
 			)
 			{
 				if (FView != null)
@@ -241,7 +241,7 @@ using MvViewUnit;
 		protected internal override void Loaded()
 		{
 			base.Loaded();
-			if (this.get_ComponentState().Contains(ComponentState.csDesigning) != true
+			if (TComponentHelper.get_ComponentState(this).Contains(TComponentState.csDesigning) != true
 			)
 			{
 				ReconnectToView(FView);
@@ -328,7 +328,7 @@ using MvViewUnit;
 			string lTail;
 			if (this.FView != null)
 			{
-				if (this.get_ComponentState().Contains(ComponentState.csDestroying) != true
+				if (TComponentHelper.get_ComponentState(this).Contains(TComponentState.csDestroying) != true
 				)
 				{
 					lAddress = FView.ConcatAddress(FAddress);
@@ -341,7 +341,7 @@ using MvViewUnit;
 					lTail = lTail.Substring(0, Math.Min(lHead.Length, lTail.Length));
 					// An empty FAddress never refreshes, even though an empty head would match
 					// every message prefix.
-					if ((string.IsNullOrEmpty(FAddress) == false) && lHead.Equals((string)lTail) && (Msg.GetEvent().Equals(TEventType.eiModelChanged)))
+					if ((string.IsNullOrEmpty(FAddress) == false) && lHead.Equals((string)lTail) && (Msg.GetEvent().Equals(TObserverEvent.oeValueChanged)))
 					{
 						GetValueFromModel();
 					}
@@ -363,7 +363,7 @@ using MvViewUnit;
 				{
 					// A view that is being destroyed is treated as null, so the control looks for
 					// another view instead of registering with a dying one.
-					if (aView.get_ComponentState().Contains(ComponentState.csDestroying) != false
+					if (aView.ComponentState.Contains(TComponentState.csDestroying) != false
 					)
 					{
 						aView = null;
@@ -427,11 +427,11 @@ using MvViewUnit;
 		{
 			get
 			{
-				return base.Alignment;
+				return (TLeftRight)base.Alignment;
 			}
 			set
 			{
-				base.Alignment = value;
+				base.Alignment = (TAlignment)value;
 			}
 		}
 		[System.ComponentModel.Browsable(true)]

@@ -1,6 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using System;
+using Math = System.Math;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -963,7 +964,7 @@ namespace MvModelViewControlsUnit {
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDTParseInputEvent get_OnUserInput() {
 			TDTParseInputEvent result = default(TDTParseInputEvent);
-			result = base.OnUserInput;
+			result = (TDTParseInputEvent)base.OnUserInput;
 			return result;
 		}
 		

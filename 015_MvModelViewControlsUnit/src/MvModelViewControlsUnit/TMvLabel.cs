@@ -128,7 +128,7 @@ namespace MvModelViewControlsUnit
         B = B.Substring(0, System.Math.Min(B.Length, A?.Length ?? 0));
         // An empty address never refreshes, even though every change message would match it as a
         // prefix.
-        if (!string.IsNullOrEmpty(FAddress) && ((A ?? "") == B) && (Msg.GetEvent() == TChangedEvent.ceModelChanged))
+        if (!string.IsNullOrEmpty(FAddress) && ((A ?? "") == B) && (Msg.GetEvent() == TObserverEvent.oeValueChanged))
         {
           GetValueFromModel();
         }

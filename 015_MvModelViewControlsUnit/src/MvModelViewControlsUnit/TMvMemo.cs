@@ -1,4 +1,5 @@
 using System;
+using Math = System.Math;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -283,7 +284,7 @@ namespace MvModelViewControlsUnit
                vwAddressSt = vMsgAddressSt.Substring(0, Math.Min(vMsgAddressSt.Length, (vThisAddressSt != null) ? vThisAddressSt.Length : 0));
                // An empty Address never refreshes, because an empty prefix would match every
                // message. Only change events refresh the text; other event kinds are ignored.
-               if (!String.IsNullOrEmpty(FAddress) && (String.CompareOrdinal(vThisAddressSt ?? "", vwAddressSt) == 0) && (Msg.GetEvent() == TModelEventType.meChange))
+               if (!String.IsNullOrEmpty(FAddress) && (String.CompareOrdinal(vThisAddressSt ?? "", vwAddressSt) == 0) && (Msg.GetEvent() == TObserverEvent.oeValueChanged))
                {
                   GetValueFromModel();
                }//if

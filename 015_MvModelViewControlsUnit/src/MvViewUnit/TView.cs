@@ -835,7 +835,7 @@ namespace MvViewUnit
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class MetaTView : __na21253d601aa31a4612b438b
+    public partial class MetaTView : __na21253d601aa31a4612b438b
     {
       public virtual object __n44d8890f883820620ec58307(Component Owner)
       {

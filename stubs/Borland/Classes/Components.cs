@@ -18,6 +18,8 @@ namespace Borland.Vcl
       csDestroying = TComponentState.csDestroying, csDesigning = TComponentState.csDesigning, csUpdating = TComponentState.csUpdating, csInline = TComponentState.csInline;
   }
   public delegate void TGetChildProc(Component Child);
+  /// <summary>The component state flags as some units name them (Borland.Vcl.ComponentState.csDesigning).</summary>
+  public static class ComponentState { public const TComponentState csLoading = TComponentState.csLoading, csDestroying = TComponentState.csDestroying, csDesigning = TComponentState.csDesigning; }
   public delegate void TNotifyEvent(object Sender);
   public delegate void TGetStrProc(string S);
   public delegate void TThreadMethod();

@@ -26,6 +26,7 @@ namespace Borland.Delphi
   public sealed class TIdentifierAttribute : DelphiMarkAttribute { public TIdentifierAttribute(string name) : base(name) { } }
   public sealed class MessageMethodAttribute : DelphiMarkAttribute { public MessageMethodAttribute(object msg) : base(msg) { } public int ID => Convert.ToInt32(Values[0]); }
   public sealed class TDateAttribute : DelphiMarkAttribute { }
+  public sealed class TTimeAttribute : DelphiMarkAttribute { }
   public sealed class ExtendedAttribute : DelphiMarkAttribute { }
   public sealed class IInterfaceAttribute : DelphiMarkAttribute { }
   public sealed class TUnsafeTypeAttribute : DelphiMarkAttribute { }

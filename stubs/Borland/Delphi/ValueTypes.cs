@@ -165,7 +165,11 @@ namespace Borland.Delphi
     public int Value;
     public static implicit operator LongBool(bool b) => new LongBool { Value = b ? -1 : 0 };
     public static implicit operator bool(LongBool b) => b.Value != 0;
-    public static explicit operator LongBool(int v) => new LongBool { Value = v };
+    public static implicit operator LongBool(int v) => new LongBool { Value = v };
+    public static bool operator ==(LongBool a, int b) => a.Value == b;
+    public static bool operator !=(LongBool a, int b) => a.Value != b;
+    public override bool Equals(object o) => o is LongBool l && l.Value == Value;
+    public override int GetHashCode() => Value;
     public static explicit operator int(LongBool b) => b.Value;
     public override string ToString() => ((bool)this).ToString();
   }

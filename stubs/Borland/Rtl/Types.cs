@@ -11,7 +11,7 @@ namespace Borland.Vcl
     public static implicit operator System.Drawing.Point(TPoint p) => new System.Drawing.Point(p.X, p.Y);
     public static implicit operator TPoint(System.Drawing.Point p) => new TPoint(p.X, p.Y);
   }
-  [Serializable] public struct TSmallPoint { public short x, y; }
+  [Serializable] public struct TSmallPoint { public short x, y; public short X { get { return x; } set { x = value; } } public short Y { get { return y; } set { y = value; } } }
   [Serializable] public struct TSize
   {
     public int cx, cy;
@@ -37,6 +37,7 @@ namespace Borland.Vcl.Units
   {
     public static TPoint Point(int x, int y) => new TPoint(x, y);
     public static TSmallPoint SmallPoint(int x, int y) => new TSmallPoint { x = (short)x, y = (short)y };
+    public static TSmallPoint SmallPoint(uint XY) => new TSmallPoint { x = (short)(XY & 0xFFFF), y = (short)(XY >> 16) };
     public static TRect Rect(int l, int t, int r, int b) => new TRect(l, t, r, b);
     public static TRect Bounds(int l, int t, int w, int h) => new TRect(l, t, l + w, t + h);
     public static bool PtInRect(TRect r, TPoint p) => p.X >= r.Left && p.X < r.Right && p.Y >= r.Top && p.Y < r.Bottom;

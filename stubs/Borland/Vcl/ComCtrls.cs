@@ -485,13 +485,15 @@ namespace Borland.Vcl
     public TDateTimePicker(Component AOwner) : base(AOwner) { }
     public TDateTime Date, Time, DateTime, MinDate, MaxDate;
     public TDateTimeKind Kind; public TDTDateFormat DateFormat; public bool ShowCheckbox, Checked = true, ParseInput;
-    public TDTCalAlignment CalAlignment; public TDTDateMode DateMode; public readonly TMonthCalColors CalColors = new TMonthCalColors();
+    public TDTCalAlignment CalAlignment; public TDTDateMode DateMode; public TMonthCalColors CalColors = new TMonthCalColors();
+    public bool stored_MaxDate() { return true; } public bool stored_MinDate() { return true; }
     public string Format = "";
     public TNotifyEvent OnChange { get; set; }
     public TNotifyEvent OnCloseUp { get; set; }
     public TNotifyEvent OnDropDown { get; set; }
     public Delegate OnUserInput { get; set; }
   }
+  public delegate void TDTParseInputEvent(object Sender, string UserString, ref TDateTime DateAndTime, ref bool AllowChange);
   public class TMonthCalColors : TPersistent { public TColor BackColor = TColor.clWindow, TextColor = TColor.clWindowText, TitleBackColor = TColor.clActiveCaption, TitleTextColor = TColor.clWhite, MonthBackColor = TColor.clWhite, TrailingTextColor = TColor.clInactiveCaptionText; }
   public class TMonthCalendar : TWinControl { public TMonthCalendar(Component AOwner) : base(AOwner) { } public TDateTime Date, MinDate, MaxDate; public readonly TMonthCalColors CalColors = new TMonthCalColors(); }
 

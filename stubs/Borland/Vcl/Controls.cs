@@ -20,6 +20,10 @@ namespace Borland.Vcl
   [Flags] public enum TAnchors { None = 0, akLeft = 1, akTop = 2, akRight = 4, akBottom = 8 }
   public enum TAnchorKind { akLeft, akTop, akRight, akBottom }
   public enum TAlignment { taLeftJustify, taRightJustify, taCenter }
+  public enum TLeftRight { taLeftJustify, taRightJustify }
+  [Flags] public enum TControlState { csLButtonDown = 1, csClicked = 2, csPalette = 4, csReadingState = 8, csAlignmentNeeded = 16, csFocusing = 32, csCreating = 64, csPaintCopy = 128, csCustomPaint = 256, csDestroyingHandle = 512, csDocking = 1024 }
+  /// <summary>Message numbers as some units name them.</summary>
+  public static class WindowMessages { public const int CM_EXIT = 0xB000 + 19, CN_KEYDOWN = 0xBC00 + 0x100; }
   public enum TBevelCut { bvNone, bvLowered, bvRaised, bvSpace }
   public enum TBevelKind { bkNone, bkTile, bkSoft, bkFlat }
   [Flags] public enum TBevelEdges { None = 0, beLeft = 1, beTop = 2, beRight = 4, beBottom = 8 }
@@ -36,6 +40,7 @@ namespace Borland.Vcl
   public enum TEditCharCase { ecNormal, ecUpperCase, ecLowerCase }
   public interface IDesignerNotify { void Modified(); void Notification(System.ComponentModel.Component AnObject, TOperation Operation); }
   [Flags] public enum TShiftState { None = 0, ssShift = 1, ssAlt = 2, ssCtrl = 4, ssLeft = 8, ssRight = 16, ssMiddle = 32, ssDouble = 64 }
+  public static class TShiftStateHelper { public const TShiftState ssShift = TShiftState.ssShift, ssAlt = TShiftState.ssAlt, ssCtrl = TShiftState.ssCtrl; }
   [Flags] public enum TControlStyle { None = 0, csAcceptsControls = 1, csCaptureMouse = 2, csDesignInteractive = 4, csClickEvents = 8, csFramed = 16, csSetCaption = 32, csOpaque = 64, csDoubleClicks = 128, csFixedWidth = 256, csFixedHeight = 512, csNoDesignVisible = 1024, csReplicatable = 2048, csNoStdEvents = 4096, csDisplayDragImage = 8192, csReflector = 16384, csActionClient = 32768, csMenuEvents = 65536, csNeedsBorderPaint = 131072, csParentBackground = 262144 }
   /// <summary>A form's modal result: an integer (callers mix it with int and the Controls unit's mrXxx constants).</summary>
   public struct TModalResult : IEquatable<TModalResult>
@@ -130,6 +135,16 @@ namespace Borland.Vcl
 
   public class TControl : TComponent
   {
+    public __na21253d601aa31a4612b438b ClassType() { return TObjectHelper.ClassType(this); }
+    // VCL message handlers that descendants call through base (plain: no window messages here).
+    public TControlState ControlState;
+    public bool DesktopFont;
+    public IntPtr Perform(uint Msg, IntPtr WParam, ref object LParam) { return Perform(Msg, WParam, IntPtr.Zero); }
+    public virtual void DefaultHandler(ref object Message) { }
+    public virtual void CMTextChanged(ref TMessage Message) { }
+    public virtual void CMMouseEnter(ref TMessage Message) { }
+    public virtual void CMFontChanged(ref TMessage Message) { }
+    public virtual void WMLButtonDblClk(ref TWMMouse Message) { }
     public class __n4ca8c4fc9c8d6b046098b255 : __na21253d601aa31a4612b438b
     {
       public static new __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
@@ -263,6 +278,12 @@ namespace Borland.Vcl
 
   public class TWinControl : TControl
   {
+    public virtual void WMSize(ref TWMSize Message) { }
+    public virtual void CMEnter(ref TWMNoParams Message) { }
+    public virtual void CMExit(ref TWMNoParams Message) { }
+    public virtual void CNKeyDown(ref TWMKey Message) { }
+    public virtual void WMCommand(ref TWMCommand Message) { }
+    public virtual void WMKillFocus(ref TWMKillFocus Message) { }
     public new class __n5ba6374a88a2a02f3be7817a : TControl.__n4ca8c4fc9c8d6b046098b255
     {
       public static new __n5ba6374a88a2a02f3be7817a __nb235c1e93c71e7796b98d39c = new __n5ba6374a88a2a02f3be7817a();
@@ -365,6 +386,8 @@ namespace Borland.Vcl.Units
   /// <summary>The Controls unit's routines and constants.</summary>
   public static class Controls
   {
+    public const int CM_ENTER = 0xB000 + 18, CM_EXIT = 0xB000 + 19;
+    public static bool NewStyleControls = true;
     public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
     public const TCursor crDefault = TCursor.crDefault, crArrow = TCursor.crArrow, crHourGlass = TCursor.crHourGlass, crHandPoint = TCursor.crHandPoint, crIBeam = TCursor.crIBeam, crSQLWait = TCursor.crSQLWait, crDrag = TCursor.crDrag, crNoDrop = TCursor.crNoDrop;
     public static TMouse Mouse = new TMouse();

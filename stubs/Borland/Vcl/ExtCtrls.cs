@@ -162,17 +162,7 @@ namespace Borland.Vcl
     public TBitBtnKind Kind { get { return FKind; } set { FKind = value; var mr = new[] { 0, 1, 2, 0, 6, 7, 0, 3, 4, 5, 8 }; if (value != TBitBtnKind.bkCustom) ModalResult = (TModalResult)mr[(int)value]; } }
   }
 
-  /// <summary>A spin edit: Value is the text as a number; setting it fires OnChange through the text.</summary>
-  public class TSpinEdit : TCustomEdit
-  {
-    public TSpinEdit(Component AOwner) : base(AOwner) { Text = "0"; }
-    public int MinValue, MaxValue, Increment = 1; public bool EditorEnabled = true;
-    public int Value
-    {
-      get { int v; if (!int.TryParse(Text, out v)) v = MinValue; return MaxValue > MinValue || MaxValue != 0 ? System.Math.Max(MinValue, System.Math.Min(MaxValue, v)) : v; }
-      set { if (MaxValue > MinValue || MaxValue != 0) value = System.Math.Max(MinValue, System.Math.Min(MaxValue, value)); Text = value.ToString(); }
-    }
-  }
+  // TSpinEdit: the product's own copy is built (015 src/Borland/Vcl/_..cs).
   public class TSpinButton : TWinControl { public TSpinButton(Component AOwner) : base(AOwner) { } public TWinControl FocusControl; TNotifyEvent FOnUpClick, FOnDownClick;
     public TNotifyEvent get_OnUpClick() { return FOnUpClick; } public void set_OnUpClick(TNotifyEvent Value) { FOnUpClick = Value; }
     public TNotifyEvent get_OnDownClick() { return FOnDownClick; } public void set_OnDownClick(TNotifyEvent Value) { FOnDownClick = Value; }
@@ -181,6 +171,7 @@ namespace Borland.Vcl
   [Flags] public enum TGridOptions { None = 0, goFixedVertLine = 1, goFixedHorzLine = 2, goVertLine = 4, goHorzLine = 8, goRangeSelect = 16, goDrawFocusSelected = 32, goRowSizing = 64, goColSizing = 128, goRowMoving = 256, goColMoving = 512, goEditing = 1024, goTabs = 2048, goRowSelect = 4096, goAlwaysShowEditor = 8192, goThumbTracking = 16384 }
   public enum TGridOption { goFixedVertLine, goFixedHorzLine, goVertLine, goHorzLine, goRangeSelect, goDrawFocusSelected, goRowSizing, goColSizing, goRowMoving, goColMoving, goEditing, goTabs, goRowSelect, goAlwaysShowEditor, goThumbTracking }
   [Flags] public enum TGridDrawState { None = 0, gdSelected = 1, gdFocused = 2, gdFixed = 4 }
+  public static class TGridDrawStateHelper { public const TGridDrawState gdSelected = TGridDrawState.gdSelected, gdFocused = TGridDrawState.gdFocused, gdFixed = TGridDrawState.gdFixed; }
   public enum TGridState { gsNormal, gsSelecting, gsRowSizing, gsColSizing, gsRowMoving, gsColMoving }
   public struct TGridRect { public int Left, Top, Right, Bottom; public TGridRect(int l, int t, int r, int b) { Left = l; Top = t; Right = r; Bottom = b; } }
   public struct TGridCoord { public int X, Y; }
@@ -235,7 +226,21 @@ namespace Borland.Vcl
       for (int r = 0; r < FRowCount; r++) { y += get_RowHeights(r) + GridLineWidth; if (Y < y) { ARow = r; break; } }
     }
     public TGridCoord MouseCoord(int X, int Y) { int c = 0, r = 0; MouseToCell(X, Y, ref c, ref r); return new TGridCoord { X = c, Y = r }; }
+    protected internal virtual void ColWidthsChanged() { }
+    public void FocusCell(int ACol, int ARow, bool MoveAnchor) { Col = ACol; Row = ARow; }
+    public void HideEditor() { EditorMode = false; }
+    public void ShowEditor() { EditorMode = true; }
+    public TRect BoxRect(int ALeft, int ATop, int ARight, int ABottom) { TRect a = CellRect(ALeft, ATop), b = CellRect(ARight, ABottom); return new TRect(a.Left, a.Top, b.Right, b.Bottom); }
+    protected internal void CalcDrawInfo(ref TGridDrawInfo DrawInfo) { DrawInfo.Horz.FixedCellCount = FixedCols; DrawInfo.Vert.FixedCellCount = FixedRows; DrawInfo.Horz.GridCellCount = FColCount; DrawInfo.Vert.GridCellCount = FRowCount; DrawInfo.Horz.GridBoundary = Width; DrawInfo.Vert.GridBoundary = Height; DrawInfo.Horz.EffectiveLineWidth = DrawInfo.Vert.EffectiveLineWidth = GridLineWidth; }
+    protected internal virtual void RowHeightsChanged() { }
+    protected internal virtual TInplaceEdit CreateEditor() { return new TInplaceEdit(this); }
+    protected internal virtual bool CanEditShow() { return (Options & TGridOptions.goEditing) != 0 && (Options & TGridOptions.goRowSelect) == 0; }
+    protected internal virtual void CalcSizingState(int X, int Y, ref TGridState State, ref int Index, ref int SizingPos, ref int SizingOfs, ref TGridDrawInfo FixedInfo) { State = TGridState.gsNormal; }
   }
+  public struct TGridAxisDrawInfo { public int EffectiveLineWidth, FixedBoundary, GridBoundary, GridExtent, LastFullVisibleCell, FullVisBoundary, FixedCellCount, FirstGridCell, GridCellCount; }
+  public struct TGridDrawInfo { public TGridAxisDrawInfo Horz, Vert; }
+  /// <summary>The grid's cell editor.</summary>
+  public class TInplaceEdit : TCustomMaskEdit { public TInplaceEdit(Component AOwner) : base(AOwner) { } }
 
   public class TCustomDrawGrid : TCustomGrid { public TCustomDrawGrid(Component AOwner) : base(AOwner) { } }
   public class TDrawGrid : TCustomDrawGrid { public TDrawGrid(Component AOwner) : base(AOwner) { } }

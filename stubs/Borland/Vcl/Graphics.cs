@@ -78,8 +78,10 @@ namespace Borland.Vcl
   }
 
   /// <summary>A canvas that keeps its tools and pen position; the drawing calls draw nothing.</summary>
+  public enum TFillStyle { fsSurface, fsBorder }
   public class TCanvas : TPersistent
   {
+    public void FloodFill(int X, int Y, TColor Color, TFillStyle FillStyle) { }
     public TFont Font = new TFont(); public TBrush Brush = new TBrush(); public TPen Pen = new TPen();
     public IntPtr Handle = IntPtr.Zero;
     public TPoint PenPos; public TCopyMode CopyMode;
@@ -143,6 +145,7 @@ namespace Borland.Vcl
     public override void SaveToStream(Stream Stream) { Stream.Write(FData, 0, FData.Length); }
     void ReadSize() { if (FData.Length >= 26 && FData[0] == 'B' && FData[1] == 'M') { Width = BitConverter.ToInt32(FData, 18); Height = System.Math.Abs(BitConverter.ToInt32(FData, 22)); } }
     public void LoadFromResourceName(IntPtr Instance, string ResName) { }
+    public void LoadFromResourceName(string ResName, string BaseName, System.Reflection.Assembly Assembly, System.Globalization.CultureInfo Culture) { }
     public void LoadFromBitmap(System.Drawing.Bitmap Bitmap) { Width = Bitmap.Width; Height = Bitmap.Height; }
     public TColor GetPixel(int X, int Y) { return Canvas.get_Pixels(X, Y); }
     public void MakeTransparent(TColor Color) { Transparent = true; TransparentColor = Color; }

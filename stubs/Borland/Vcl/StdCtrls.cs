@@ -134,6 +134,7 @@ namespace Borland.Vcl
   public class TCustomListControl : TWinControl
   {
     public TCustomListControl(Component AOwner) : base(AOwner) { }
+    protected internal int GetItemIndex() { return ItemIndex; }
     readonly TStrings FItems = new TStringList();
     public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
     protected int FItemIndex = -1;

@@ -14,6 +14,8 @@ namespace Borland.Vcl
     public bool ThemesEnabled { get { return false; } }
     public IntPtr get_Theme(TThemedElement Element) { return IntPtr.Zero; }
     public void DrawElement(IntPtr DC, object Details, TRect R) { }
+    public object GetElementDetails(object Detail) { return Detail; }
+    public void DrawText(IntPtr DC, object Details, string S, TRect R, uint Flags, uint Flags2) { }
     public void DrawParentBackground(IntPtr Window, IntPtr Target, object Details, bool OnlyIfTransparent) { }
     public void UpdateThemes() { }
   }
@@ -48,6 +50,7 @@ namespace Borland.Vcl.Units
       CM_WANTSPECIALKEY = CM_BASE + 14, CM_DRAWFRAME = CM_BASE + 5,
       CN_BASE = 0xBC00, CN_COMMAND = CN_BASE + WM_COMMAND, CN_KEYDOWN = CN_BASE + WM_KEYDOWN, CN_MEASUREITEM = CN_BASE + WM_MEASUREITEM;
     public static TMessage UnwrapMessage(TMessage Msg) { return Msg; }
+    public static TMessage UnwrapMessage(object Msg) { return (TMessage)Msg; }
     public static IntPtr SendTextMessage(IntPtr Handle, uint Msg, int WParam, string LParam) { return IntPtr.Zero; }
     public static IntPtr SendTextMessage(IntPtr Handle, uint Msg, IntPtr WParam, string LParam) { return IntPtr.Zero; }
     public static void __NamespaceInitializer__() { }

@@ -85,7 +85,7 @@ int Result;
 try
 {
 
-Result = SysUtils.StrToInt(Text);
+Result = Units.SysUtils.StrToInt(Text);
 
 }
 
@@ -137,7 +137,7 @@ internal void SetValue(int NewValue)
 
 {
 
-Text = SysUtils.IntToStr(CheckValue(NewValue));
+Text = Units.SysUtils.IntToStr(CheckValue(NewValue));
 
 }
 
@@ -223,7 +223,7 @@ if (FButton != null)
 
 // The 3D frame takes part of the client area, so the button is inset by 5 pixels; the flat layout
 // only keeps one pixel clear at the top.
-if (Controls.NewStyleControls && Ctl3D)
+if (Units.Controls.NewStyleControls && Ctl3D)
 
 FButton.SetBounds(Width - FButton.Width - 5, 0, FButton.Width, Height - 5);
 
@@ -488,7 +488,7 @@ Disposed_ = true;
 /// <summary>
 /// Left empty so the inner button is not streamed as a child component of its own.
 /// </summary>
-public override void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
+protected internal override void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
 
 {
 

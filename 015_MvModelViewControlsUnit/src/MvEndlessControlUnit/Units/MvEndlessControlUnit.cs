@@ -4,21 +4,15 @@ namespace MvEndlessControlUnit.Units {
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using MvViewUnit;
-    using IEndlessColumnControlUnit;
     using MvModelUnit;
-    using IntegerSetUnit;
-    using ProviderIteratorInterfaceUnit;
     using MvLoopIteratorUnit;
-    using DependencyTypesUnit;
     using SortedObjectListUnit;
-    using GrowStringListUnit;
-    using EndlessControlDefaultListUnit;
-    using MyDrawRectFunctionAssertUnit;
     using System.Drawing;
     using System.Windows.Forms;
+    using GridOptionSet = Borland.Vcl.TGridOptions;
     
     
-    public sealed class MvEndlessControlUnit {
+    public sealed partial class MvEndlessControlUnit {
         
         /// <summary>
         /// Default grid options: fixed and normal lines in both directions plus in-cell editing; no

@@ -1,0 +1,59 @@
+// 015 MvEndlessControlUnit: the grid's cell editor, fields, class references and two helpers of TMvEndless that the
+// first commit names without declaring (written from their callers).
+using Borland.Delphi;
+using Borland.Vcl;
+using MvModelUnit;
+
+namespace MvEndlessControlUnit
+{
+  /// <summary>The endless grid's in-place editor (CreateEditor).</summary>
+  public class TMvInplaceEdit : TInplaceEdit { public TMvInplaceEdit(System.ComponentModel.Component AOwner) : base(AOwner) { } }
+  public partial class TMvEndless
+  {
+    internal MvViewUnit.TView FView;
+    internal TMvEndlessColumns FColumns;
+    internal bool FSaveCellExtents;
+    public class MetaClass : __na21253d601aa31a4612b438b { public static readonly MetaClass Instance = new MetaClass(); public MetaClass() : base(typeof(TMvEndless)) { } }
+    /// <summary>Tree lines of a node: indent by its level, a line up when it has a parent, down when a sibling follows,
+    /// a button when it has children.</summary>
+    internal void GetNodeDrawOptions(TTreeGridNode Node, ref int DrawWidthIndent, ref TNodeDrawOptions Options, ref int DrawWidth)
+    {
+      DrawWidth = (int)System.Math.Round(16.0 * FScale);
+      DrawWidthIndent = Node.Level * DrawWidth;
+      Options = TNodeDrawOptions.ndoRight;
+      if (Node.Parent != null) Options |= TNodeDrawOptions.ndoTop;
+      if (Node.GetNextSibling() != null) Options |= TNodeDrawOptions.ndoBottom;
+      if (Node.ChildCount > 0) Options |= Node.Expanded ? TNodeDrawOptions.ndoOpen : TNodeDrawOptions.ndoClosed;
+    }
+    /// <summary>True when the grid's last row holds no value yet (so no further row is added).</summary>
+    internal bool IsLastRowDefault()
+    {
+      if (FCustomGridMd == null || FCustomGridMd.RowCount() == 0) return false;
+      TMd Row = FCustomGridMd.GetModel(FCustomGridMd.RowCount() - 1);
+      for (int I = 0; I < Row.ModelCount(); I++)
+        if (Row.GetModel(I) is TFldMd && ((TFldMd)Row.GetModel(I)).ToString("") != "") return false;
+      return true;
+    }
+  }
+  public partial class TMvEndlessColumns { internal TObjectList FList; internal TMvEndless FEndless; internal bool Disposed_; }
+  public partial class TMvEndlessColumn
+  {
+    internal string FCaption; internal TAlignment FAlignment; internal TControl FControl; internal int FWidth, FTag;
+    internal bool FSplitTextInLines, FSizing, Disposed_; internal TMvEndless FEndless; internal string FLoadedControlName;
+  }
+  public partial class TRegisteredEndlessColumnHandlers
+  {
+    public class MetaClass : __na21253d601aa31a4612b438b { public static readonly MetaClass Instance = new MetaClass(); public MetaClass() : base(typeof(TRegisteredEndlessColumnHandlers)) { } }
+    public class Meta : MetaClass { public static new readonly Meta Instance = new Meta(); }
+    public class TRegisteredEndlessColumnHandlersClass : MetaClass { public static new readonly TRegisteredEndlessColumnHandlersClass Instance = new TRegisteredEndlessColumnHandlersClass(); }
+    public static TRegisteredEndlessColumnHandlers GetInstance(__na21253d601aa31a4612b438b Self) { return GetInstance(); }
+  }
+}
+namespace MvEndlessControlUnit.Units
+{
+  public sealed partial class MvEndlessControlUnit
+  {
+    /// <summary>DrawText flags by TAlignment (left, right, center).</summary>
+    internal static readonly uint[] Alignments = { Borland.Vcl.Units.Windows.DT_LEFT, Borland.Vcl.Units.Windows.DT_RIGHT, Borland.Vcl.Units.Windows.DT_CENTER };
+  }
+}
