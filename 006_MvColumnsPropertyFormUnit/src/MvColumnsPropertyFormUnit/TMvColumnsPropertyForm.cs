@@ -125,7 +125,7 @@ namespace MvColumnsPropertyFormUnit
 
             if (FColNum >= 0 && FColNum < FCols.Count)
             {
-                _col = FCols.get_List(FColNum);
+                _col = FCols[FColNum];
 
                 // Every entry is checked, so if several match, the last match wins. When nothing
                 // matches, the previous selection is kept.

@@ -664,7 +664,7 @@ namespace MvModelViewControlsUnit
     }
 
     [TUnitName("MvModelViewControlsUnit")]
-    public class TMvLinkLabel : TBaseMvLabel
+    public partial class TMvLinkLabel : TBaseMvLabel
     {
         /// <summary>
         /// Bit mask for the designing flag of the component state, used to keep the font fixed

@@ -10,7 +10,7 @@ namespace MvModelViewControlsUnit
 	using Borland.Vcl;
 	
 	[Borland.Delphi.TUnitNameAttribute("MvModelViewControlsUnit")]
-	public class TBooleanMvComboBox : MvModelViewControlsUnit.TBaseMvComboBox
+	public partial class TBooleanMvComboBox : MvModelViewControlsUnit.TBaseMvComboBox
 	{
 		
 		internal string FFalseText;
