@@ -115,6 +115,7 @@ namespace XbrlArcRoleRefUnit
 
 } // XbrlArcRoleRefUnit
 
+#if XBRL_UNIT_REPEAT // repeat of Borland/Vcl/Units/Types.cs
 namespace XbrlArcRoleRefUnit.Units
 {
 	using XbrlArcRoleRefUnit;
@@ -127,3 +128,4 @@ namespace XbrlArcRoleRefUnit.Units
 	} // XbrlArcRoleRefUnit
 
 } // XbrlArcRoleRefUnit.Units
+#endif

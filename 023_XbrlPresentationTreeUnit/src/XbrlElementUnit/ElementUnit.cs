@@ -405,6 +405,7 @@ namespace XbrlElementUnit
 
 } // XbrlElementUnit
 
+#if XBRL_UNIT_REPEAT // repeat of Borland/Vcl/Units/Types.cs
 namespace XbrlElementUnit.Units
 {
 	using XbrlElementUnit;
@@ -417,3 +418,4 @@ namespace XbrlElementUnit.Units
 	} // XbrlElementUnit
 
 } // XbrlElementUnit.Units
+#endif

@@ -610,7 +610,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		}
 		
 		[Browsable(false)]
-		public XbrlPackageTypes.TXbrlExportElementKind Kind {
+		public XbrlExportElementSettingUnit.TXbrlExportElementKind Kind {
 			get { 
 				TXbrlExportElementKind __result = FKind;
 				

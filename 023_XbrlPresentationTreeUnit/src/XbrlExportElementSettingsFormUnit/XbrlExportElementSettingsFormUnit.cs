@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Delphi.Units;
-using XbrlCommonTypes;
 
 /// <summary>XbrlExportElementSettingsFormUnit</summary>
 namespace XbrlExportElementSettingsFormUnit

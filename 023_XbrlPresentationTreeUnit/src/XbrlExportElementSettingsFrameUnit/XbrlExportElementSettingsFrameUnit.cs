@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Borland.Delphi.Units;
-using XbrlCommonTypes;
 
 /// <summary>XbrlExportElementSettingsFrameUnit</summary>
 namespace XbrlExportElementSettingsFrameUnit

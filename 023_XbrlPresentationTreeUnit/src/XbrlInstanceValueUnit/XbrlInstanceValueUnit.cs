@@ -246,7 +246,7 @@ namespace XbrlInstanceValueUnit
 	/// <seealso cref="T:XbrlValueBaseUnit.TXbrlValueBase"/>
 	/// <summary>Class implementing a value (result from an XbrlExportElementSetting request)</summary>
 	[TUnitName("XbrlInstanceValueUnit")]
-	public class TXbrlInstanceValue : TXbrlValueBase
+	public partial class TXbrlInstanceValue : TXbrlValueBase
 	{
 		internal string FValue;
 		internal double FNumericValue;

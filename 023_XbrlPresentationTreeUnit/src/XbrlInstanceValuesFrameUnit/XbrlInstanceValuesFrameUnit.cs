@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Borland.Delphi.Units;
 using XbrlInstanceValueUnit;
 using XbrlPackageTypes;
-using XbrlCommonTypes;
 
 /// <summary>XbrlInstanceValuesFrameUnit</summary>
 namespace XbrlInstanceValuesFrameUnit

@@ -16,7 +16,7 @@ namespace XbrlLinkbaseItemUnit
 	/// added.
 	/// </summary>
 	[TUnitName("XbrlLinkbaseItemUnit")]
-	public class TXbrlLinkbaseItem : TXbrlBaseObject, IXbrlLinkbaseItem
+	public partial class TXbrlLinkbaseItem : TXbrlBaseObject, IXbrlLinkbaseItem
 	{
 		internal String FAddressLabel;
 		internal IInterfaceList FArcList;
@@ -137,6 +137,7 @@ namespace XbrlLinkbaseItemUnit
 
 } // XbrlLinkbaseItemUnit
 
+#if XBRL_UNIT_REPEAT // repeat of Units/XbrlLinkbaseItemUnit.cs
 namespace XbrlLinkbaseItemUnit.Units
 {
 	using XbrlLinkbaseItemUnit;
@@ -149,3 +150,4 @@ namespace XbrlLinkbaseItemUnit.Units
 	} // XbrlLinkbaseItemUnit
 
 } // XbrlLinkbaseItemUnit.Units
+#endif

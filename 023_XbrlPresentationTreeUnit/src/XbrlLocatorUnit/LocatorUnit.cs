@@ -101,6 +101,7 @@ namespace XbrlLocatorUnit
 
 } // XbrlLocatorUnit
 
+#if XBRL_UNIT_REPEAT // repeat of Borland/Vcl/Units/Types.cs
 namespace XbrlLocatorUnit.Units
 {
 	using XbrlLocatorUnit;
@@ -110,3 +111,4 @@ namespace XbrlLocatorUnit.Units
 	} // XbrlLocatorUnit
 
 } // XbrlLocatorUnit.Units
+#endif

@@ -182,6 +182,7 @@ namespace XbrlRoleRefUnit
 
 } // XbrlRoleRefUnit
 
+#if XBRL_UNIT_REPEAT // repeat of Borland/Vcl/Units/Types.cs
 namespace XbrlRoleRefUnit.Units
 {
 	using XbrlRoleRefUnit;
@@ -194,3 +195,4 @@ namespace XbrlRoleRefUnit.Units
 	} // XbrlRoleRefUnit
 
 } // XbrlRoleRefUnit.Units
+#endif

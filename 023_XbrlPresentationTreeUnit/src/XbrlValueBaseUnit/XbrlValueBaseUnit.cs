@@ -14,7 +14,7 @@ namespace XbrlValueBaseUnit
     /// and, for tuples, child values. Subclasses supply the child list through GetChildValues and
     /// new values of their own kind through CreateChild.
     /// </summary>
-    public abstract class TXbrlValueBase : TXbrlBaseObject, IXbrlValueBase, IDisposable
+    public abstract partial class TXbrlValueBase : TXbrlBaseObject, IXbrlValueBase, IDisposable
     {
         public enum LoadMarker : byte
         {
