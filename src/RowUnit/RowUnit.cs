@@ -130,6 +130,15 @@ namespace RowUnit
       return r;
     }
 
+    /// <summary>Orders the children of every row below Root by Compare (a stable sort, level by level).</summary>
+    public void SortChildren(Borland.Vcl.TListSortCompare Compare) { if (FRoot != null) SortRows(FRoot, Compare); }
+    static void SortRows(TRow aRow, Borland.Vcl.TListSortCompare Compare)
+    {
+      var sorted = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(aRow.FChildren, r => r, Comparer<TRow>.Create((a, b) => Compare(a, b))));
+      aRow.FChildren.Clear(); aRow.FChildren.AddRange(sorted);
+      foreach (var c in sorted) SortRows(c, Compare);
+    }
+
     public void DeleteRoot()
     {
       if (FRoot == null) return;

@@ -48,6 +48,7 @@ namespace XbrlPackageTypes
 	public interface IXbrlSchema
 	{
 		object GetInstance();
+		void Load();
 		string GetFilename();
 		string GetRefFileName();
 		IXbrlTaxonomy GetTaxonomy();
@@ -61,7 +62,7 @@ namespace XbrlPackageTypes
 	public interface IXbrlLinkbaseItem { object GetInstance(); }
 	public interface IXbrlArcRoleRef { object GetInstance(); }
 	public interface IXbrlArc { object GetInstance(); }
-	public interface IXbrlElement { object GetInstance(); string GetId(); string GetName(); }
+	public interface IXbrlElement { object GetInstance(); string GetId(); string GetName(); string GetRefName(); }
 	public interface IXbrlRoleType { object GetInstance(); string GetDefinition(); }
 	public interface IXbrlRoleRef { object GetInstance(); }
 	public interface IXbrlComplexType { object GetInstance(); bool IsNumericItem(); }

@@ -5,8 +5,8 @@ namespace XbrlValueBaseUnit
 	partial class TXbrlValueBase
 	{
 		/// <summary>Default creation functions of CreateOnLoad; none are given (null) by the callers.</summary>
-		public class df { }
-		public enum TLoadOptions : byte { }
+		public class TLoadOptions { }
+		public class df : TLoadOptions { }
 		public TXbrlValueBase(IXMLNode aNode, df DefaultCreationFunctions) : this(aNode, LoadMarker.Default) { }
 	}
 }

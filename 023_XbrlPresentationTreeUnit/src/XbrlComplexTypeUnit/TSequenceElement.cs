@@ -10,7 +10,7 @@ namespace XbrlComplexTypeUnit
 /// One element reference inside a complex type's sequence, with its occurrence bounds.
 /// </summary>
 [TUnitName("XbrlComplexTypeUnit")]
-public class TSequenceElement
+public partial class TSequenceElement
 {
 	internal int FMinOccurs;
 	internal int FMaxOccurs;

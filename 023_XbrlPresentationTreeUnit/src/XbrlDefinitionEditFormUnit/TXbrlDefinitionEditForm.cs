@@ -142,7 +142,7 @@ namespace XbrlDefinitionEditFormUnit
 
 		public void ExtendedButtonClick(Object Sender)
 		{
-			FParameters.OnExtendedButtonClick(FParameters.ExtendedButtonData);
+			FParameters.get_OnExtendedButtonClick()(FParameters.ExtendedButtonData);
 		}
 
 		internal void Init(XbrlDefinitionEditFormUnit.TXbrlDefinitionEditFormParameter Parameters)

@@ -16,6 +16,7 @@ using XbrlInstanceUnit;
 using XbrlUtilsUnit;
 using CYVEVIAMessagesUnit;
 using XbrlUnitUnit;
+using OleVariant = System.Object;
 
 /// <summary>XbrlInsstanceValueUnit: Elements for the instance</summary>
 namespace XbrlInstanceValueUnit

@@ -13,7 +13,7 @@ using XbrlUtilsUnit;
 namespace XbrlLocatorUnit
 {
 	[TUnitName("XbrlLocatorUnit")]
-	public class TXbrlLocator : TXbrlLinkbaseItem
+	public partial class TXbrlLocator : TXbrlLinkbaseItem
 	{
 		/// <summary>
 		/// Builds a bare search key holding only a reference; it has an empty label and no arc

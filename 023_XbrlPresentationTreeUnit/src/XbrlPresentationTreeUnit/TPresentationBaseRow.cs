@@ -159,7 +159,7 @@ namespace XbrlPresentationTreeUnit
 			RuntimeHelpers.RunClassConstructor(typeof(Units.XbrlPresentationTreeUnit).TypeHandle);
 		}
 		
-		public TPresentationBaseRow(TCustomRowManager aRowManager)
+		public TPresentationBaseRow(TRowManager aRowManager)
 		: base(aRowManager)
 		{
 		}
