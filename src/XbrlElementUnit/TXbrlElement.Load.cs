@@ -20,12 +20,12 @@ namespace XbrlElementUnit
 			FType = TXbrlUtils.GetAttributeStr(aNode, "type");
 			FAbstract = TXbrlUtils.GetAttributeStr(aNode, "abstract") == "true";
 			FNillable = TXbrlUtils.GetAttributeStr(aNode, "nillable") == "true";
-			FTypedDomainRef = TXbrlUtils.GetAttributeStr(aNode, "xbrldt:typedDomainRef");
+			FTypedDomainRef = TXbrlUtils.GetAttributeStr(aNode, "typedDomainRef");
 			string s = TXbrlUtils.GetAttributeStr(aNode, "substitutionGroup");
 			if (s != "") FSubstitutionGroup = HandleSubstitutionGroup(s);
-			s = TXbrlUtils.GetAttributeStr(aNode, "xbrli:balance");
+			s = TXbrlUtils.GetAttributeStr(aNode, "balance");
 			if (s != "") FBalance = HandleBalance(s);
-			s = TXbrlUtils.GetAttributeStr(aNode, "xbrli:periodType");
+			s = TXbrlUtils.GetAttributeStr(aNode, "periodType");
 			if (s != "") FPeriodType = HandlePeriodType(s);
 		}
 	}

@@ -14,11 +14,15 @@ namespace XbrlUtilsUnit
 			"nonNegativeIntegerItemType", "unsignedLongItemType", "unsignedIntItemType", "unsignedShortItemType",
 			"unsignedByteItemType", "positiveIntegerItemType", "monetaryItemType", "sharesItemType", "pureItemType", "fractionItemType" };
 
+		/// <summary>The attribute of that name, else the first whose local name it is (xlink:href for "href"); "" when none.</summary>
 		public static string GetAttributeStr(IXMLNode Node, string Name)
 		{
-			if (Node == null || !Node.HasAttribute(Name)) return "";
-			object v = Node.GetAttribute(Name);
-			return v == null ? "" : Convert.ToString(v);
+			if (Node == null) return "";
+			if (Node.HasAttribute(Name)) return Convert.ToString(Node.GetAttribute(Name));
+			IXMLNodeList attrs = Node.GetAttributeNodes();
+			for (int i = 0; attrs != null && i < attrs.GetCount(); i++)
+				if (attrs.Get(i).GetLocalName() == Name) return Convert.ToString(attrs.Get(i).GetNodeValue());
+			return "";
 		}
 
 		/// <summary>"file.xsd#id" -> file and id; without '#' all is the file.</summary>

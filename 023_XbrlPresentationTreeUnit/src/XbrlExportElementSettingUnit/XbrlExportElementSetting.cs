@@ -96,7 +96,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		/// different primary items.
 		/// </summary>
 		internal void InitRefSearchList() {
-			FByRefList.Free();
+			Borland.Delphi.TObjectHelper.Free(FByRefList);
 			
 			FByRefList = new SortedObjectListUnit.TSortedObjectList(new SortedObjectListUnit.TCompareEvent(CompareItemsByRef));
 			
@@ -239,7 +239,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		/// fail rather than be stored twice.
 		/// </summary>
 		public void InitUniqueId() {
-			FByIdList.Free();
+			Borland.Delphi.TObjectHelper.Free(FByIdList);
 			
 			FByIdList = new SortedObjectListUnit.TSortedObjectList(new SortedObjectListUnit.TCompareEvent(CompareItemsById));
 			
@@ -592,8 +592,8 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		/// </summary>
 		public virtual void Dispose() {
 			if(Disposed_==false) {
-				FChildren.Free();
-				FDimensionList.Free();
+				Borland.Delphi.TObjectHelper.Free(FChildren);
+				Borland.Delphi.TObjectHelper.Free(FDimensionList);
 				
 				Disposed_ = true;
 			}

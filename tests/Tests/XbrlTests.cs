@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using Borland.Vcl;
+using XbrlExportElementSettingUnit;
+using XbrlExportSettingsUnit;
+using XbrlInstanceUnit;
+using XbrlLinkbaseUnit;
+using XbrlPresentationTreeUnit;
+using XbrlTaxonomyUnit;
+using XbrlValueDefinitionUnit;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>Part 023: the XBRL engine (taxonomy, presentation tree, export settings, instance values).</summary>
+  public class XbrlTests
+  {
+    static XbrlTests() { AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); }
+
+    const string Ns = "xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" xmlns:link=\"http://www.xbrl.org/2003/linkbase\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:xbrli=\"http://www.xbrl.org/2003/instance\"";
+
+    static string Taxonomy()
+    {
+      string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+      Directory.CreateDirectory(dir);
+      File.WriteAllText(Path.Combine(dir, "t.xsd"), "<xs:schema " + Ns + " xmlns:t=\"http://t\" targetNamespace=\"http://t\">" +
+        "<xs:annotation><xs:appinfo><link:linkbaseRef xlink:type=\"simple\" xlink:href=\"pre.xml\" xlink:role=\"http://www.xbrl.org/2003/role/presentationLinkbaseRef\"/></xs:appinfo></xs:annotation>" +
+        "<xs:element id=\"t_Root\" name=\"Root\" type=\"xbrli:stringItemType\" substitutionGroup=\"xbrli:item\" abstract=\"true\" xbrli:periodType=\"duration\"/>" +
+        "<xs:element id=\"t_Sales\" name=\"Sales\" type=\"xbrli:monetaryItemType\" substitutionGroup=\"xbrli:item\" xbrli:balance=\"credit\" xbrli:periodType=\"duration\"/>" +
+        "</xs:schema>");
+      File.WriteAllText(Path.Combine(dir, "pre.xml"), "<link:linkbase " + Ns + "><link:presentationLink xlink:type=\"extended\" xlink:role=\"http://www.xbrl.org/2003/role/link\">" +
+        "<link:loc xlink:type=\"locator\" xlink:href=\"t.xsd#t_Root\" xlink:label=\"Root\"/><link:loc xlink:type=\"locator\" xlink:href=\"t.xsd#t_Sales\" xlink:label=\"Sales\"/>" +
+        "<link:presentationArc xlink:type=\"arc\" xlink:arcrole=\"http://www.xbrl.org/2003/arcrole/parent-child\" xlink:from=\"Root\" xlink:to=\"Sales\" order=\"1\"/>" +
+        "</link:presentationLink></link:linkbase>");
+      return Path.Combine(dir, "t.xsd");
+    }
+
+    [Fact]
+    public void PresentationTreeIsBuiltAndAnInstanceValueWritten()
+    {
+      var tax = new TXbrlTaxonomy();
+      tax.Load(Taxonomy());
+      var tree = new TXbrlPresentationTree();
+      tree.Load(tax, TXbrlLinkbaseKind.lbPresentation);
+      var link = (TLinkbaseContentRow)tree.Root.get_Children(0);
+      var root = (TPresentationRow)link.get_Children(0);
+      Assert.Equal("t:Root", root.Element.GetRefName());
+      Assert.Equal("t:Sales", ((TPresentationRow)root.get_Children(0)).Element.GetRefName());
+
+      var settings = new TXbrlExportSettings("t.xsd");
+      settings.InitByPresentation(tree);
+      string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+      settings.SaveToFile(file);
+      var loaded = new TXbrlExportSettings("t.xsd");
+      loaded.LoadFromFile(file);
+      var sales = (TXbrlExportElementSetting)loaded.ElementSettings.FindByRef("t:Sales")[0];
+      Assert.True(sales.IsNumeric);
+
+      var instance = new TXbrlInstance(1, loaded);
+      var def = new TXbrlValueDefinition(1, sales);
+      instance.AddValue(def.CreateStringInstance("100", instance));
+      Assert.Equal("100", instance.InstanceValues[0].Value);
+    }
+  }
+}
