@@ -122,6 +122,9 @@ namespace Borland.Vcl
     public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
     /// <summary>CreateNew: a form without its .dfm components.</summary>
     public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
+    /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
+    public enum TCreateMode { cmNormal = 0 }
+    public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -215,6 +218,7 @@ namespace Borland.Vcl
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
   }
 
   public class TCustomFrame : TScrollingWinControl

@@ -1,0 +1,50 @@
+// The product's model-manager component base (unit RalvoTo), written from its descendants (047, 004, 010, 025, 051): it names
+// the model manager class it stands for and hands out that manager of the current storage unit.
+using System;
+using System.ComponentModel;
+using Borland.Vcl;
+using CYVEVIAStorageUnitManagerComponentUnit;
+using DataModelTypes;
+using PelviZo;
+
+namespace RalvoTo
+{
+	public class TMEPModelManagerComponent : TComponent, IMEPModelManagerInitializator
+	{
+		protected internal Type FModelManagerClass;
+		internal TMEPStorageUnitManagerComponent FStorageUnitManager;
+
+		public TMEPModelManagerComponent(Component AOwner) : base(AOwner) { }
+		public TMEPModelManagerComponent() : this(null) { }
+
+		/// <summary>The storage unit manager whose current unit holds the model manager; this component initialises the managers it creates.</summary>
+		public TMEPStorageUnitManagerComponent StorageUnitManager
+		{
+			get { return FStorageUnitManager; }
+			set
+			{
+				if (FStorageUnitManager != null) FStorageUnitManager.UnregisterInitializator(this);
+				FStorageUnitManager = value;
+				if (FStorageUnitManager != null) { FStorageUnitManager.RegisterInitializator(this); FStorageUnitManager.FreeNotification(this); }
+			}
+		}
+
+		protected internal virtual void InitModelManager(object Settings) { }
+		void IMEPModelManagerInitializator.InitModelManager(object Settings) { InitModelManager(Settings); }
+
+		protected internal override void Notification(Component AComponent, TOperation Operation)
+		{
+			base.Notification(AComponent, Operation);
+			if (Operation == TOperation.opRemove && ReferenceEquals(AComponent, FStorageUnitManager)) FStorageUnitManager = null;
+		}
+
+		/// <summary>The model manager of the current storage unit, inserted there when missing and CreateIfNotExists; else null.</summary>
+		public object GetCurrentModelManager(bool CreateIfNotExists)
+		{
+			TMEPStorageUnit unit = FStorageUnitManager == null ? null : FStorageUnitManager.GetCurrentStorageUnit(CreateIfNotExists);
+			if (unit == null) return null;
+			object result = unit.FindModelManager(FModelManagerClass);
+			return result == null && CreateIfNotExists ? unit.InsertModelManager(FModelManagerClass) : result;
+		}
+	}
+}
