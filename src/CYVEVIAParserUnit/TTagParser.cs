@@ -20,3 +20,6 @@ namespace CYVEVIAParserUnit
         public void Free() { }
     }
 }
+
+// The unit class of CYVEVIAParserUnit that its users' static constructors run (nothing to initialise).
+namespace CYVEVIAParserUnit.Units { public sealed class CYVEVIAParserUnit { } }

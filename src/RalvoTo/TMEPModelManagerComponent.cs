@@ -29,6 +29,9 @@ namespace RalvoTo
 			}
 		}
 
+		/// <summary>The view manager that shows this component's models.</summary>
+		public IViewManager ViewManager { get; set; }
+
 		protected internal virtual void InitModelManager(object Settings) { }
 		void IMEPModelManagerInitializator.InitModelManager(object Settings) { InitModelManager(Settings); }
 

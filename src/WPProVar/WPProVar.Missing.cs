@@ -17,7 +17,7 @@ namespace WPProVar
         {
             FOnFirstPage = Source.FOnFirstPage; FOnRestOfPages = Source.FOnRestOfPages; FPosition = Source.FPosition;
             FAlignment = Source.FAlignment; FTabPos = Source.FTabPos;
-            for (int i = 0; i < RowCount; i++) System.__n11de0bb93e63e39de11bec31(ref FRows[i].Data, Source.FRows[i].Data, 50);
+            for (int i = 0; i < RowCount; i++) Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref FRows[i].Data, Source.FRows[i].Data, 50);
         }
 
         /// <summary>Applies the tag lines of the settings (OnFirstPage, OnRestOfPages, Position, Alignment, TabPos,
@@ -37,7 +37,7 @@ namespace WPProVar
                     case "Alignment": FAlignment = (TAlignTab)(byte)Borland.Vcl.Units.SysUtils.StrToInt(Parser.Text); break;
                     case "TabPos": FTabPos = (short)Borland.Vcl.Units.SysUtils.StrToInt(Parser.Text); break;
                     case "Rows":
-                        if (Parser.Text != "" && row < RowCount) System.__nf957b88e6f47dace8bdf982e(ref FRows[row].Data, 50, Parser.Text);
+                        if (Parser.Text != "" && row < RowCount) Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref FRows[row].Data, 50, Parser.Text);
                         row++; break;
                 }
             }
@@ -50,7 +50,7 @@ namespace WPProVar
             TMEPSettings Settings = TMEPSettings.GetInstance();
             Settings.WriteBool("WpTextLogo", "TLIOnFirstPage", FOnFirstPage, false);
             Settings.WriteBool("WpTextLogo", "TLIOnFollowingPages", FOnRestOfPages, false);
-            for (int i = 0; i < RowCount; i++) Settings.WriteString("WpTextLogo", "TLITextLines" + (i + 1), System.__n433a4fb8f6cf7cb9320e9275(FRows[i].Data), false);
+            for (int i = 0; i < RowCount; i++) Settings.WriteString("WpTextLogo", "TLITextLines" + (i + 1), Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(FRows[i].Data), false);
             Settings.WriteInteger("WpTextLogo", "TLITopPosition", (byte)FPosition, false);
             Settings.WriteInteger("WpTextLogo", "TLIAlignment", (byte)FAlignment, false);
             Settings.WriteInteger("WpTextLogo", "TLITabPos", FTabPos, false);
@@ -74,7 +74,7 @@ namespace WPProVar
         public TPageFormat Format
         {
             get { return new TPageFormat { Data = (byte[])FFormat.Data.Clone() }; }
-            set { System.__n11de0bb93e63e39de11bec31(ref FFormat.Data, value.Data, 255); }
+            set { Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref FFormat.Data, value.Data, 255); }
         }
 
         public void Assign(TCyveviaPageNo Source)
@@ -85,7 +85,7 @@ namespace WPProVar
 
         public bool IsEqual(TCyveviaPageNo P) =>
             UsePageNo == P.UsePageNo && OnFirstPage == P.OnFirstPage && FirstPage == P.FirstPage && Position == P.Position
-            && Alignment == P.Alignment && System.strpas(FFormat.Data) == System.strpas(P.FFormat.Data);
+            && Alignment == P.Alignment && Borland.Delphi.Units.System.strpas(FFormat.Data) == Borland.Delphi.Units.System.strpas(P.FFormat.Data);
 
         /// <summary>Stream layout: use flag, first-page flag (1 byte each), first page (2 bytes), position,
         /// alignment (1 byte each), format text (short string).</summary>
@@ -93,7 +93,7 @@ namespace WPProVar
         {
             Stream.ReadBuffer(ref UsePageNo, 1); Stream.ReadBuffer(ref OnFirstPage, 1); Stream.ReadBuffer(ref FirstPage, 2);
             Position = TPagePosStreaming.Read(Stream); Alignment = TAlignTabStreaming.Read(Stream);
-            System.__n11de0bb93e63e39de11bec31(ref FFormat.Data, TStreamHelper.ReadShortString(Stream).Data, 255);
+            Borland.Delphi.Units.System.__n11de0bb93e63e39de11bec31(ref FFormat.Data, TStreamHelper.ReadShortString(Stream).Data, 255);
         }
 
         public void Write(TStream Stream)
@@ -112,7 +112,7 @@ namespace WPProVar
             FirstPage = (short)S.ReadInteger("WpPageNo", "FirstPage", FirstPage, false);
             Position = (TPagePos)(byte)S.ReadInteger("WpPageNo", "Position", (byte)Position, false);
             Alignment = (TAlignTab)(byte)S.ReadInteger("WpPageNo", "Alignment", (byte)Alignment, false);
-            System.__nf957b88e6f47dace8bdf982e(ref FFormat.Data, 255, S.ReadString("WpPageNo", "Format", System.strpas(FFormat.Data), false));
+            Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref FFormat.Data, 255, S.ReadString("WpPageNo", "Format", Borland.Delphi.Units.System.strpas(FFormat.Data), false));
         }
 
         public void WriteDefault()
@@ -120,7 +120,7 @@ namespace WPProVar
             TMEPSettings S = TMEPSettings.GetInstance();
             S.WriteBool("WpPageNo", "UsePageNo", UsePageNo, false); S.WriteBool("WpPageNo", "OnFirstPage", OnFirstPage, false);
             S.WriteInteger("WpPageNo", "FirstPage", FirstPage, false); S.WriteInteger("WpPageNo", "Position", (byte)Position, false);
-            S.WriteInteger("WpPageNo", "Alignment", (byte)Alignment, false); S.WriteString("WpPageNo", "Format", System.strpas(FFormat.Data), false);
+            S.WriteInteger("WpPageNo", "Alignment", (byte)Alignment, false); S.WriteString("WpPageNo", "Format", Borland.Delphi.Units.System.strpas(FFormat.Data), false);
         }
 
         /// <summary>Applies the tag lines of the settings (UsePageNo, FirstPage, OnFirstPage, Position, Alignment,
@@ -138,7 +138,7 @@ namespace WPProVar
                     case "OnFirstPage": OnFirstPage = Borland.Vcl.Units.SysUtils.StrToInt(Parser.Text) != 0; break;
                     case "Position": Position = (TPagePos)(byte)Borland.Vcl.Units.SysUtils.StrToInt(Parser.Text); break;
                     case "Alignment": Alignment = (TAlignTab)(byte)Borland.Vcl.Units.SysUtils.StrToInt(Parser.Text); break;
-                    case "Format": System.__nf957b88e6f47dace8bdf982e(ref FFormat.Data, 255, Parser.Text); break;
+                    case "Format": Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref FFormat.Data, 255, Parser.Text); break;
                 }
             }
             ReadDefault();

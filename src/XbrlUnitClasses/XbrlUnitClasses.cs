@@ -10,3 +10,4 @@ namespace XbrlValueBaseUnit.Units { public sealed class XbrlValueBaseUnit { } }
 namespace XbrlValueViewFrameUnit.Units { public sealed class XbrlValueViewFrameUnit { } }
 namespace XbrlResultLogUnit.Units { public sealed class XbrlResultLogUnit { } }
 namespace XbrlDimensionUnit.Units { public sealed class XbrlDimensionUnit { } }
+namespace XbrlInstanceUnit.Units { public sealed class XbrlInstanceUnit { } }

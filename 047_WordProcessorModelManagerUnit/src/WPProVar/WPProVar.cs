@@ -434,7 +434,7 @@ namespace WPProVar {
     }
 
     [Borland.Delphi.TUnitName("WPProVar")]
-    public class TCyveviaTitle {
+    public partial class TCyveviaTitle {
         
         internal bool FOnFirstPage;
         

@@ -13,7 +13,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ag : __na21253d601aa31a4612b438b
+        public partial class ag : __na21253d601aa31a4612b438b
         {
             
             /// <summary>

@@ -70,7 +70,7 @@ namespace WordProcessorModelManagerUnit {
                     IView.ViewClose(TViewResult.vrNone);
                     // The view hands back its instance object, which is freed after the interface
                     // reference is cleared.
-                    IView.FreeInterface(ref obj);
+                    IView.FreeInterface(out obj);
                     IView = null;
                     TObjectHelper.Free(obj);
                 }

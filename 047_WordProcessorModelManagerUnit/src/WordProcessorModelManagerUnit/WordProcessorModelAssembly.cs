@@ -17,7 +17,7 @@ using WordProcessorAttributes;
 namespace WordProcessorModelManagerUnit
 {
 
-	internal class TWordProcessorModelManagerReadEntry : TStorageReadEntry
+	internal partial class TWordProcessorModelManagerReadEntry : TStorageReadEntry
 	{
 		internal bool FUseSumFieldAddress;
 		static TWordProcessorModelManagerReadEntry()
@@ -55,7 +55,7 @@ namespace WordProcessorModelManagerUnit
 				{
 					// Each child model entry gets the manager as its aInfo. The model entry's
 					// ReadData casts it back to create its model.
-					aReadManager.ReadEntry(get_ChildEntries(index), Manager);
+					aReadManager.ReadEntry(this[index], Manager);
 				}
 			}
 			Result = true;
@@ -71,7 +71,7 @@ namespace WordProcessorModelManagerUnit
 namespace WordProcessorModelUnit
 {
 
-	internal class TWordProcessorModelReadEntry : TStorageReadEntry
+	internal partial class TWordProcessorModelReadEntry : TStorageReadEntry
 	{
 		internal int FVersion;
 		internal int FIdentifier;
@@ -123,7 +123,7 @@ namespace WordProcessorModelUnit
 			// been set by index 0 before this runs, otherwise this throws.
 			if (aIndex == 4)
 			{
-				Result = new TFileStream(FileName: FModel.RTFFileName, Mode: Classes.fmCreate);
+				Result = new TFileStream(FModel.RTFFileName, Classes.fmCreate);
 			}
 			else
 			{

@@ -15,13 +15,13 @@ namespace WordProcessorModelManagerUnit
     }
 
     [Borland.Delphi.TUnitNameAttribute("WordProcessorModelManagerUnit")]
-    public class TWordProcessorModelManager : TorvaVio.TMEPModelManager, StorageTypes.IStorageWriteEntry
+    public partial class TWordProcessorModelManager : TorvaVio.TMEPModelManager, StorageTypes.IStorageWriteEntry
     {
         internal Borland.Vcl.TObjectList FOldAttributeStreams;
 
         internal WordProcessorModelUnit.TWordProcessorModel Get_WordProcessorModel(int Index)
         {
-            WordProcessorModelUnit.TWordProcessorModel p = (WordProcessorModelUnit.TWordProcessorModel)(object)base.get_Models(Index);
+            WordProcessorModelUnit.TWordProcessorModel p = (WordProcessorModelUnit.TWordProcessorModel)(object)base[Index];
             return p;
         }
 

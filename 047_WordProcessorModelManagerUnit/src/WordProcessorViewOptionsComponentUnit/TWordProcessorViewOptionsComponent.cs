@@ -11,7 +11,7 @@ using IVclPersistent = Borland.Vcl.__n55dcf512b8b3d981086a5e3e;
 namespace WordProcessorViewOptionsComponentUnit
 {
     [TUnitName("WordProcessorViewOptionsComponentUnit")]
-    public class TWordProcessorViewOptionsComponent : Component, IDisposable, IVclComponent, IVclPersistent
+    public partial class TWordProcessorViewOptionsComponent : Component, IDisposable, IVclComponent, IVclPersistent
     {
         /// <summary>
         /// This component owns FOptions: the constructor always creates it and Dispose frees it, so
