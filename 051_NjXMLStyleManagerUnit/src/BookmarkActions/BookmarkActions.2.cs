@@ -7,23 +7,10 @@ using System.Runtime.InteropServices;
 
 
 using Borland.Delphi;
-using IxdezoCast;
 using DGDStreamUnit;
-using WordStyleManagerUnit;
-using XmlDomDocConvUnit;
-using WordStyleManagerUnit;
 using NjXMLStyleManagerUnit;
 using TorvaVio;
-using NjCharStyleTableManagerUnit;
-using NjReportManagerUnit;
-using NjXMLFieldManagerUnit;
-using NjXMLMarkHandlerUnit;
-using XBaseClassesUnit;
 using Borland.VclRtl;
-using NjReportActionManagerUnit;
-using NJXMLDocCreateInterfaceUnit;
-using XmlUtilities;
-using MEPXMLGrammar;
 using Borland.VclXmlRtl;
 //link to bookmarkmanagerunit
 using BookmarkManagerUnit;

@@ -11,7 +11,7 @@ namespace BookmarkActions
     /// means the page break is removed.
     /// </summary>
     [Borland.Delphi.TUnitName("BookmarkActions")]
-    public class TInsertPageBreakBookmarkAction: BookmarkManagerUnit.TBookmarkAction
+    public partial class TInsertPageBreakBookmarkAction: BookmarkManagerUnit.TBookmarkAction
     {
         internal global::System.Boolean FRemovePageBreak;
         public const string Id = "IPB";
@@ -114,7 +114,7 @@ namespace BookmarkActions
     /// the Enter shortcut.
     /// </summary>
     [Borland.Delphi.TUnitName("BookmarkActions")]
-    public class TAddEmptyLineBookmarkAction: BookmarkManagerUnit.TBookmarkAction
+    public partial class TAddEmptyLineBookmarkAction: BookmarkManagerUnit.TBookmarkAction
     {
         internal global::System.Boolean FAddBefore;
         public const string Id = "AEL";
@@ -200,7 +200,7 @@ namespace BookmarkActions
     /// always empty.
     /// </summary>
     [Borland.Delphi.TUnitName("BookmarkActions")]
-    public class TRemoveLineBookmarkAction: BookmarkManagerUnit.TBookmarkAction
+    public partial class TRemoveLineBookmarkAction: BookmarkManagerUnit.TBookmarkAction
     {
         public const string Id = "REL";
         internal void InitCaption()
@@ -260,7 +260,7 @@ namespace BookmarkActions
     /// the ForExcel flag is taken from it.
     /// </summary>
     [Borland.Delphi.TUnitName("BookmarkActions")]
-    public class TModifyColumnsBookmarkAction: BookmarkManagerUnit.TBookmarkAction
+    public partial class TModifyColumnsBookmarkAction: BookmarkManagerUnit.TBookmarkAction
     {
         public const string Id = "MCBM";
         internal void InitCaption()

@@ -1,9 +1,6 @@
 namespace BookmarkActionsFactoryUnit
 {
 using System;
-using GuiRoutineLibrary;
-using DevUtilsSystemUtilities;
-using AuxDataModule;
 using BookmarkManagerUnit;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;

@@ -1,17 +1,7 @@
 namespace BookmarkManagerUnit
 {
 using System;
-using DevUtilsBaseClasses;
-using XMLV2AddressDM;
-using DevUtilsSystemUtilities;
-using XMLUtilityClasses;
-using AuxDataModule;
 using PelviZo;
-using LibraryDom;
-using ArelleConstUnit;
-using XMLParser;
-using XMLLibraryOperations;
-using APIAddressBookServices;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 
 namespace DGDStyleFrameUnit 
@@ -14,14 +13,8 @@ namespace DGDStyleFrameUnit
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
 	using System.ComponentModel;
-	using WordStyleListFrameUnit;
-	using NJClassesForDFUnit;
-	using Windows;
 	using NjXMLStyleManagerUnit;
-	using NjXMLFieldManagerUnit;
-	using MEPXMLGrammar;
 	using TorvaVio;
-	using XlsDocFrameUnit;
 
 	[TUnitName("DGDStyleFrameUnit")]
 	public partial class TSelectDGDStyle : TWinControl

@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace DGDStyleFrameUnit
 {
 [TUnitName("DGDStyleFrameUnit")]
-public class TSelectDGDStyle : TWinControl
+public partial class TSelectDGDStyle : TWinControl
 {
 	internal TDGDStyleFrame FFrame;
 	
@@ -140,7 +140,7 @@ public class TSelectDGDStyle : TWinControl
 
 
 [TUnitName("DGDStyleFrameUnit")]
-public class TDGDStyleFrame : TFrame
+public partial class TDGDStyleFrame : TFrame
 {
 	public TLabel Label1;
 	public TemplateComboBoxUnit.TTemplateComboBox TemplateComboBox;

@@ -3,7 +3,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace DGDStyleModelManagerUnit 
 {
@@ -11,23 +10,10 @@ namespace DGDStyleModelManagerUnit
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-	using IxdezoCast;
-	using WordprocessingML;
 	using SelectDGDStyleFormUnit;
-	using NjXmlStyleClassificationUnit;
-	using XlsNjStyleUnit;
 	using TorvaVio;
-	using XSDDocumentGeneratorItemsUnit;
 	using NjXMLStyleManagerUnit;
-	using NjXMLParagraphStyleListFormUnit;
-	using NjXMLBlockFieldDataUnit;
-	using NjXMLFieldListInterfaceUnit;
-	using NjXMLFieldManagerUnit;
 	using DGDStreamUnit;
-	using NJXMLDocCreateInterfaceUnit;
-	using FrameworkAlias;
-	using XmlUtilities;
-	using MEPXMLGrammar;
 	using StorageTypes;
 	using StorageXmlIndexUnit;
 	using NorteTo;

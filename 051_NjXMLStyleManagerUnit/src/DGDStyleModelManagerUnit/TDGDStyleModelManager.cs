@@ -159,7 +159,7 @@ namespace DGDStyleModelManagerUnit
 
         // ------- Skapa klassfabrik för TDGDStyleModelManager ----- //
 
-        internal class TCreator : IMEPModelManagerCreator
+        internal partial class TCreator : IMEPModelManagerCreator
         {
             public IMEPModelManager CreateModelManager()
             {
@@ -563,7 +563,7 @@ namespace DGDStyleModelManagerUnit
         }
 
         // Styr st?llning via ex. egenskaper i projektsidan:
-        public class TSetting
+        public partial class TSetting
         {
             internal string FSaveFilePath;
             internal string FSearchPath;
@@ -852,7 +852,7 @@ namespace DGDStyleModelManagerUnit
             }
         }
 
-        internal class TReader : TStorageReadEntry
+        internal partial class TReader : TStorageReadEntry
         {
             public override void ReadData(ref TStream aStream, int aIndex, object aInfo)
             {

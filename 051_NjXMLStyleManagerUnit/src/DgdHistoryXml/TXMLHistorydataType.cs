@@ -8,7 +8,6 @@ namespace DgdHistoryXml
 	using Microsoft;
 	using Microsoft.Win32;
 	using Borland.Vcl.Units;
-	using Cyvevia.System;
 	
 	/// <summary>
 	/// Data-binding node for the history data element. Its typed children are node-list,

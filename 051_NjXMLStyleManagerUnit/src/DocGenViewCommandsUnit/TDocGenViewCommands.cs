@@ -5,14 +5,11 @@ namespace DocGenViewCommandsUnit
     using Borland.Delphi;
     using Borland.Vcl;
     using ExecuteExternalUnit;
-    using Cyvevia.System;
     using CyveviaSystemUtils;
     using NjXMLAddressManagerUnit;
     using NjXMLStyleManagerUnit;
     using ScreenCursorStackUnit;
     using SysUtils = Borland.Vcl.Units.SysUtils;
-    using TftCmdTargetUnit;
-    using TOCCollectorUnit;
     using TreeNodeDataUnit;
     using TreeNodeHeadFootGroupDataUnit;
 

@@ -17,7 +17,6 @@ using DocumentGeneratorModelManagerUnit;
 using DocumentGeneratorStrings.Units;
 using DocumentGeneratorTypes;
 using JavaInterfaceTypesUnit;
-using CYVEVIAErrorMsgsConstUnit;
 using CYVEVIAMessagesUnit;
 using CYVEVIAModelUnit;
 using CYVEVIAZipFileUnit;

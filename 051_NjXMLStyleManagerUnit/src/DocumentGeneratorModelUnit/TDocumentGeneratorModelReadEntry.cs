@@ -2,7 +2,6 @@ namespace DocumentGeneratorModelUnit
 {
     using Borland.Vcl;
     using DocumentGeneratorModelManagerUnit;
-    using Cyvevia.System;
     using CyveviaSystemUtils;
     using StorageTypes;
     using StorageXmlIndexUnit;
@@ -11,7 +10,6 @@ namespace DocumentGeneratorModelUnit
     using System.Runtime.InteropServices;
     using SysUtils = Borland.Vcl.Units.SysUtils;
     using TemplateMetadataUnit;
-    using TOCCollectorUnit;
     using WordProcessorAttributes;
 
     /// <summary>

@@ -3,11 +3,7 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using XbrlSemanticMetaModelUnit;
-using XbrlInstanceModelUnit;
-using DynamicPropertySettingsUnit;
 using SortedObjectListUnit;
-using XbrlTaxonomyExtensionUnit;
 
 namespace DocumentGeneratorTypes
 {

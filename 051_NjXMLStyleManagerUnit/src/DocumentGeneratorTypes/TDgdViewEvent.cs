@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace DocumentGeneratorTypes
 {
     [Borland.Delphi.TUnitNameAttribute("DocumentGeneratorTypes")]
-    public class TDgdViewEvent
+    public partial class TDgdViewEvent
     {
         public TDgdViewCommand Command;
 

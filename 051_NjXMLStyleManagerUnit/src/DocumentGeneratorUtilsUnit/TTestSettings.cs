@@ -10,7 +10,7 @@ namespace DocumentGeneratorUtilsUnit
 {
 
 	[TUnitName("DocumentGeneratorUtilsUnit")]
-	public class TTestSettings
+	public partial class TTestSettings
 	{
 		internal static int FSameGUIDCounter;
 		internal static bool FSameGUID;
@@ -67,7 +67,7 @@ namespace DocumentGeneratorUtilsUnit
 	} // TTestSettings
 
 	[TUnitName("DocumentGeneratorUtilsUnit")]
-	public class TDecimalEditField
+	public partial class TDecimalEditField
 	{
 		internal static bool IsChanging;
 
@@ -111,9 +111,9 @@ namespace DocumentGeneratorUtilsUnit
 	} // TDecimalEditField
 
 	[TUnitName("DocumentGeneratorUtilsUnit")]
-	public class TPageSizes : System.IDisposable
+	public partial class TPageSizes : System.IDisposable
 	{
-		internal class TPageSize
+		internal partial class TPageSize
 		{
 			public string Id;
 			public double Width;

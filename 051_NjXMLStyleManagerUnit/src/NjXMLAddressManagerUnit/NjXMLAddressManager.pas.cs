@@ -13,7 +13,7 @@ namespace NjXMLAddressManagerUnit
     using CyveviaSystemUtils;
 
     [TUnitName("NjXMLAddressManagerUnit")]
-    public class TXMLAddress
+    public partial class TXMLAddress
     {
         internal string FName;
         internal TXMLAddressKind FKind;

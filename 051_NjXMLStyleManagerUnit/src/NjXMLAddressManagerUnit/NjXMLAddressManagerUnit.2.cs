@@ -4,8 +4,6 @@ namespace NjXMLAddressManagerUnit
     using global::Borland.Delphi;
     using global::Borland.Vcl;
     using global::Borland.Delphi.Units;
-    using DAAddressTypes;
-    using EInvoiceIntf;
 
     [global::Borland.Delphi.TUnitNameAttribute("NjXMLAddressManagerUnit")]
     public partial class TXMLAddress

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace NjXMLCellStyleFormUnit 
 {
@@ -12,16 +11,8 @@ namespace NjXMLCellStyleFormUnit
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-	using Buttons;
-	using Spin;
-	using NJClassesForDFUnit;
-	using IxdezoCast;
-    using WordStyleManagerUnit;
 	using NjXMLStyleManagerUnit;
-	using MEPXMLGrammar;
 	using TorvaVio;
-	using NJXMLDocCreateInterfaceUnit;
-	using FrameworkAlias;
 
 	[TUnitName("NjXMLCellStyleFormUnit")]
 	public partial class TNjXMLCellStyleForm : TForm

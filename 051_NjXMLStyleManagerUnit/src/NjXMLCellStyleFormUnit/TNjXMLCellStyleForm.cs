@@ -7,7 +7,7 @@ namespace NjXMLCellStyleFormUnit
 
     #endregion Imports
     [Borland.Delphi.TUnitName("NjXMLCellStyleFormUnit")]
-    public class TNjXMLCellStyleForm: TForm
+    public partial class TNjXMLCellStyleForm: TForm
     {
         private const global::System.UInt16 VK_F1 = 0x70;
         private const int mrOk = 1;

@@ -1,10 +1,6 @@
 namespace NjXMLFieldFormatManagerUnit
 {
 using System;
-using WordProcessorGenerics;
-using DevUtilsBaseClasses;
-using DevUtilsSystemUtilities;
-using XMLUtilityClasses;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;

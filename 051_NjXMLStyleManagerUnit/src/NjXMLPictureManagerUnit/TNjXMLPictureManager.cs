@@ -14,7 +14,7 @@ namespace NjXMLPictureManagerUnit
 {
 
 	[TUnitName("NjXMLPictureManagerUnit")]
-	public class TNjXMLPictureManager : TStringList, System.IDisposable
+	public partial class TNjXMLPictureManager : TStringList, System.IDisposable
 	{
 		internal string FBasePath;
 		internal string FManagerID;

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace NjXMLStyleCharacterFormUnit 
 {
@@ -12,21 +11,8 @@ namespace NjXMLStyleCharacterFormUnit
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-    using Graphics;
-	using Classes;
-	using Forms;
-    using Controls;
-    using Buttons;
-	using NJClassesForDFUnit;
-	using IxdezoCast;
-    using WordStyleManagerUnit;
 	using NjXMLStyleManagerUnit;
-	using MEPXMLGrammar;
 	using TorvaVio;
-	using WordUtilitiesUnit;
-	using WordprocessingML;
-	using NJXMLDocCreateInterfaceUnit;
-	using FrameworkAlias;
 
 	[TUnitName("NjXMLStyleCharacterFormUnit")]
 	public partial class TNjXMLStyleCharacterForm : TForm

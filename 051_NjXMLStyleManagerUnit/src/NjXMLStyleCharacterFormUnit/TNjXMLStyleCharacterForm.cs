@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace NjXMLStyleCharacterFormUnit
 {
 [TUnitName("NjXMLStyleCharacterFormUnit")]
-public class TNjXMLStyleCharacterForm : TForm
+public partial class TNjXMLStyleCharacterForm : TForm
 {
 	public TComboBox SizeComboBox;
 	public TLabel Label1;

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace NjXMLStyleManagerUnit
 {
     [Borland.Delphi.TUnitNameAttribute("NjXMLStyleManagerUnit")]
-    public abstract class TXMLStyle : IDisposable
+    public abstract partial class TXMLStyle : IDisposable
     {
         internal TNjXMLStyleManager FXMLStyleManager;
         internal string FBaseStyle;

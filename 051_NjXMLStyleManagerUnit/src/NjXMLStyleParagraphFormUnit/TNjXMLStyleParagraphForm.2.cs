@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace NjXMLStyleParagraphFormUnit 
 {
@@ -12,23 +11,8 @@ namespace NjXMLStyleParagraphFormUnit
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-    using Graphics;
-	using Classes;
-	using Forms;
-    using Controls;
-    using Buttons;
-	using NJClassesForDFUnit;
-	using IxdezoCast;
-    using WordStyleManagerUnit;
 	using NjXMLStyleManagerUnit;
-	using MEPXMLGrammar;
 	using TorvaVio;
-	using WordUtilitiesUnit;
-	using WordprocessingML;
-	using TabEditorFormUnit;
-	using StatusCheckFrameUnit;
-	using NJXMLDocCreateInterfaceUnit;
-	using FrameworkAlias;
 
 	[TUnitName("NjXMLStyleParagraphFormUnit")]
 	public partial class TNjXMLStyleParagraphForm : TForm

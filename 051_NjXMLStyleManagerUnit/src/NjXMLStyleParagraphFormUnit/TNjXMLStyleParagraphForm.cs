@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace NjXMLStyleParagraphFormUnit
 {
 [TUnitName("NjXMLStyleParagraphFormUnit")]
-public class TNjXMLStyleParagraphForm : TForm
+public partial class TNjXMLStyleParagraphForm : TForm
 {
 	public TButton OkButton;
 	public TButton CancelButton;

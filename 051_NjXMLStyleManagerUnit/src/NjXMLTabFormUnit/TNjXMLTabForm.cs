@@ -7,7 +7,7 @@ namespace NjXMLTabFormUnit
 
     #endregion Imports
     [Borland.Delphi.TUnitName("NjXMLTabFormUnit")]
-    public class TNjXMLTabForm: TForm
+    public partial class TNjXMLTabForm: TForm
     {
         public TLabel Tabblgen;
         public TComboBox TabComboBox;

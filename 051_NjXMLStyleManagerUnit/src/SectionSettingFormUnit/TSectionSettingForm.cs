@@ -10,7 +10,6 @@ namespace SectionSettingFormUnit
 	using MideRex;
 	using DataProviderInterfaceUnit;
 	using Borland.Vcl.Units;
-	using Cyvevia.System;
 	using ExpressionFormUnit;
 	using SectionFieldFormUnit.Units;
 	using HelpSystemUnit;

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace SelectDGDStyleFormUnit 
 {
@@ -13,22 +12,9 @@ namespace SelectDGDStyleFormUnit
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
 	using System.ComponentModel;
-	using NJClassesForDFUnit;
-	using Windows;
 	using DGDStyleFrameUnit;
-	using WordStyleManagerUnit;
 	using NjXMLStyleManagerUnit;
-	using NjXMLFieldManagerUnit;
 	using TorvaVio;
-	using MEPXMLGrammar;
-	using WordUtilitiesUnit;
-	using XlsDocFrameUnit;
-	using XBaseClassesUnit;
-	using NjReportActionManagerUnit;
-	using SelectColumnSetFormUnit;
-	using KundRedLandUnit;
-	using DictionaryTreeManagerUnit;
-	using NJXMLE;
 
 
 	[TUnitName("SelectDGDStyleFormUnit")]

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using DGDStreamUnit;
 using TreeNodeDataUnit;
-using PelriRexPictureManagerUnit;
 using DocumentGeneratorUtilsUnit;
 using TreeNodeDocumentInfoDataUnit;
 using TreeNodeGroupDataUnit;

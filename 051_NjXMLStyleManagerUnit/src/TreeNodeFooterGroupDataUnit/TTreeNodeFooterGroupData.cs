@@ -17,7 +17,7 @@ namespace TreeNodeFooterGroupDataUnit
 	/// style:footer into the last page style when precompiling.
 	/// </summary>
 	[TUnitNameAttribute("TreeNodeFooterGroupDataUnit")]
-	public class TTreeNodeFooterGroupData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeFooterGroupData : TreeNodeDataUnit.TTreeNodeData
 	{
 		internal double GetMinFooterHeightAsCM()
 		{

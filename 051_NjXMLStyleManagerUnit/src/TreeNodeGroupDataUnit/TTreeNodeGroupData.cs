@@ -13,7 +13,7 @@ namespace TreeNodeGroupDataUnit
 	/// reset marker ahead of its children.
 	/// </summary>
 	[TUnitNameAttribute("TreeNodeGroupDataUnit")]
-	public class TTreeNodeGroupData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeGroupData : TreeNodeDataUnit.TTreeNodeData
 	{
 		protected internal override void DoIterateAddressesEx([In] NjXMLAddressManagerUnit.TNjXmlAddressConverter AddressConverter, [In] NjXMLStyleManagerUnit.TNjXMLStyleManager StyleManager)
 		{

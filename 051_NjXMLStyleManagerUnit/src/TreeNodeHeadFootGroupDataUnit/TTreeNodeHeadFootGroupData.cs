@@ -1,17 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
-using MvCore;
-using MvCore.Runtime;
-using Mv.Utils;
-using ClassAttributes;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using DocumentGeneratorTypes;
 using DGDStreamUnit;
-using ContentGeneratorDataPackageUnit;
-using TXMLParserUnit;
 using NjXMLAddressManagerUnit;
 using NjXMLStyleManagerUnit;
 using NjXMLPictureManagerUnit;

@@ -1,8 +1,4 @@
 using System.Runtime.InteropServices;
-using MvCore;
-using MvCore.Runtime;
-using Mv.Utils;
-using ClassAttributes;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi;
@@ -10,14 +6,12 @@ using Borland.Delphi.Units;
 using DocumentGeneratorTypes;
 using NjXMLStyleManagerUnit;
 using DGDStreamUnit;
-using ContentGeneratorDataPackageUnit;
-using TXMLParserUnit;
 
 namespace TreeNodeHeaderGroupDataUnit
 {
 	/// <summary>Represents a Tree  Node Data Unit</summary>
 	[TUnitName("TreeNodeHeaderGroupDataUnit")]
-	public class TTreeNodeHeaderGroupData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeHeaderGroupData : TreeNodeDataUnit.TTreeNodeData
 	{
 		/// <summary>
 		/// Header part of a page style; its content goes into the header element of the latest page

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using WordprocessingML;
 using TreeNodeDataUnit;
 using Borland.Delphi;
 using Borland.Vcl;
@@ -9,9 +8,7 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 using TreeNodeDataUnit;
-using MEPXMLGrammar;
 
 
 namespace TreeNodeTOCDataUnit

@@ -16,7 +16,7 @@ namespace TreeNodeWpToolDataUnit
 	/// created on demand, used, and freed right away.
 	/// </summary>
 	[TUnitNameAttribute("TreeNodeWpToolDataUnit")]
-	public class TTreeNodeWpToolData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeWpToolData : TreeNodeDataUnit.TTreeNodeData
 	{
 		/// <summary>
 		/// Round-trips the node through a new frame, without an owner component, so that changed

@@ -7,7 +7,6 @@ namespace TreeNodeXMLTableDataUnit
 	using DgdFrameFactoryUnit;
 	using NjXMLAddressManagerUnit;
 	using NjXMLStyleManagerUnit;
-	using ReadOnlyXmlNodeUnit;
 	using System;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
@@ -17,7 +16,7 @@ namespace TreeNodeXMLTableDataUnit
 	using Borland.Vcl;
 
 	[Borland.Delphi.TUnitNameAttribute("TreeNodeXMLTableDataUnit")]
-	public class TTreeNodeXMLTableData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeXMLTableData : TreeNodeDataUnit.TTreeNodeData
 	{
 		internal enum TTableBookmarkAction : byte
 		{

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace XMLStyleFormUnit 
 {
@@ -12,18 +11,12 @@ namespace XMLStyleFormUnit
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-	using NJClassesForDFUnit;
     using NjXMLTabFormUnit;
 	using NjXMLCellStyleFormUnit;
 	using NjXMLStyleManagerUnit;
 	using NjXMLStyleParagraphFormUnit;
 	using NjXMLStyleCharacterFormUnit;
-	using MEPXMLGrammar;
 	using TorvaVio;
-    using WordStyleManagerUnit;
-	using WordUtilitiesUnit;
-	using NJXMLDocCreateInterfaceUnit;
-	using FrameworkAlias;
 
 	[TUnitName("XMLStyleFormUnit")]
 	public partial class TXMLStyleForm : TForm

@@ -7,7 +7,7 @@ using Borland.Delphi;
 namespace XMLStyleFormUnit
 {
 [TUnitName("XMLStyleFormUnit")]
-public class TXMLStyleForm : TForm
+public partial class TXMLStyleForm : TForm
 {
 	public TLabel Label1;
 	public TEdit StyleNameEdit;

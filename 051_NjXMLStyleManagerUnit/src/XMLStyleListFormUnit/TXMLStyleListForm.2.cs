@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Borland.VclRtl;
 using Borland.VclXmlRtl;
-using Borland.VclRtl.Win32;
 
 namespace XMLStyleListFormUnit 
 {
@@ -12,12 +11,8 @@ namespace XMLStyleListFormUnit
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-	using NJClassesForDFUnit;
-	using WordStyleManagerUnit;
 	using NjXMLStyleManagerUnit;
 	using TorvaVio;
-	using NJXMLDocCreateInterfaceUnit;
-	using FrameworkAlias;
 
 	[TUnitName("XMLStyleListFormUnit")]
 	public partial class TXMLStyleListForm : TForm

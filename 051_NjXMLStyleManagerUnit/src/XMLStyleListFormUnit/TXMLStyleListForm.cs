@@ -4,7 +4,7 @@ using Borland.Delphi;
 namespace XMLStyleListFormUnit
 {
 [TUnitName("XMLStyleListFormUnit")]
-public class TXMLStyleListForm : TForm
+public partial class TXMLStyleListForm : TForm
 {
 	public TButton UseButton;
 	public TButton ModifyButton;
