@@ -10,7 +10,7 @@ using MvViewUnit;
 namespace MvModelViewControlsUnit
 {
     [TUnitName("MvModelViewControlsUnit")]
-    public class TMvButton : TButton, IMvControl
+    public partial class TMvButton : TButton, IMvControl
     {
         internal Borland.Vcl.TBitmap FBitmapImage;
         internal int FButtonOriginalWidth;
@@ -200,7 +200,7 @@ namespace MvModelViewControlsUnit
                 Addr = Addr.Substring(0, System.Math.Min(Addr.Length, MsgAddr != null ? MsgAddr.Length : 0));
                 // Acts only on ChangedValue events and only when an address is set; with an empty
                 // FAddress the control never reloads from model messages.
-                if (!string.IsNullOrEmpty(FAddress) && string.Equals(Addr, MsgAddr ?? "") && ((TMessageType)Msg.GetEvent() == TMessageType.ChangedValue))
+                if (!string.IsNullOrEmpty(FAddress) && string.Equals(Addr, MsgAddr ?? "") && (Msg.GetEvent() == TObserverEvent.oeValueChanged))
                 {
                     GetValueFromModel();
                 }
@@ -422,7 +422,7 @@ namespace MvModelViewControlsUnit
             }
         }
 
-        public override void Paint()
+        protected internal override void Paint()
         {
             base.Paint();
             Canvas.Brush.Color = unchecked((TColor)(-16777211));
@@ -664,7 +664,7 @@ namespace MvModelViewControlsUnit
     }
 
     [TUnitName("MvModelViewControlsUnit")]
-    public class TMvLinkLabel : TBaseMvLabel
+    public partial class TMvLinkLabel : TBaseMvLabel
     {
         /// <summary>
         /// Bit mask for the designing flag of the component state, used to keep the font fixed
