@@ -13,7 +13,7 @@ using XbrlUtilsUnit;
 namespace XbrlLocatorUnit
 {
 	[TUnitName("XbrlLocatorUnit")]
-	public class TXbrlLocator : TXbrlLinkbaseItem
+	public partial class TXbrlLocator : TXbrlLinkbaseItem
 	{
 		/// <summary>
 		/// Builds a bare search key holding only a reference; it has an empty label and no arc
@@ -101,6 +101,7 @@ namespace XbrlLocatorUnit
 
 } // XbrlLocatorUnit
 
+#if XBRL_UNIT_REPEAT // repeat of Borland/Vcl/Units/Types.cs
 namespace XbrlLocatorUnit.Units
 {
 	using XbrlLocatorUnit;
@@ -110,3 +111,4 @@ namespace XbrlLocatorUnit.Units
 	} // XbrlLocatorUnit
 
 } // XbrlLocatorUnit.Units
+#endif
