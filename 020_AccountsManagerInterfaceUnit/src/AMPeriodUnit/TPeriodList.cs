@@ -99,7 +99,7 @@ namespace AMPeriodUnit
 			{
 				// A temporary period carries the search key, since CompareByUniqueId reads only
 				// UniqueId.
-				if (FList.Search(new TPeriod(AUniqueId, TPeriod.TPeriodStatus.Active), ref Index))
+				if (FList.Search(new TPeriod(AUniqueId, TPeriod.TSearchItemDummy.sidDummy), ref Index))
 				{
 					Result = (IPeriod) FList[Index];
 				}
@@ -262,7 +262,7 @@ namespace AMPeriodUnit
 						while (I != Stop + 1); 
 					}
 				}
-				if (Query.SortOrder != TPeriodSortOrder.None)
+				if (Query.SortOrder != TPeriodSortOrder.psoUnspecified)
 				{
 					// The compare is only set for the sort and is then cleared, so later Adds do
 					// not keep any sort order.

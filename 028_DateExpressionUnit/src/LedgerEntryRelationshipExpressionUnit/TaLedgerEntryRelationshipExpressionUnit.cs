@@ -306,6 +306,7 @@ namespace TaExpressionUnit
 		oieLEPhysicalUnitSampling,
 		oieJEPhysicalUnitSampling,
 		oieJEGPhysicalUnitSampling,
+		oieLENHypergeometricUnitSampling, oieLERandomUnitSampling, oieLENRandomUnitSampling, oieLEPPSRandomUnitSampling, // named by TAuditSamplingExpression
 	}
 
 	/// <summary>
@@ -403,7 +404,7 @@ namespace TaQueryDataUnit
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class p : __na21253d601aa31a4612b438b
+		public partial class p : __na21253d601aa31a4612b438b
 		{
 			public p() : 
 				base()
@@ -634,6 +635,7 @@ namespace TransactionAnalysisTypes
 		qalStandard,
 		qalOffice,
 		qalLocal,
+		qalSystem = qalStandard, qalCompany = qalLocal, // the names 017 and 027 use
 	}
 
 	[Borland.Delphi.TUnitName("TransactionAnalysisTypes")]

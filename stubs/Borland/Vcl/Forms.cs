@@ -105,6 +105,7 @@ namespace Borland.Vcl
 
   public class TCustomForm : TScrollingWinControl
   {
+    public IDesignerNotify Designer;
     public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2 }
     public enum __FormCreateMode { None = 0, CreateNew = 1 }
     public new class __n26bf162959209fe75a5608a7 : TWinControl.__n5ba6374a88a2a02f3be7817a
@@ -123,6 +124,9 @@ namespace Borland.Vcl
     public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
     /// <summary>CreateNew: a form without its .dfm components.</summary>
     public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
+    /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
+    public enum TCreateMode { cmNormal = 0 }
+    public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -216,6 +220,7 @@ namespace Borland.Vcl
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
   }
 
   public class TCustomFrame : TScrollingWinControl
