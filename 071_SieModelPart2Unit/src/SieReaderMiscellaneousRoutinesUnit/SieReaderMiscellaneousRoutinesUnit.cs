@@ -334,7 +334,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                 else
                 {
                     AAccount = ASieModel.AccountCollection.FindAccountById(Borland.Vcl.Units.SysUtils.Trim(AAccountNumber));
-                    if (AAccount == null || AAccount.AccountType == SieModelPart2Unit.TAccountType.atUnknownAccountType)
+                    if (AAccount == null || AAccount.AccountType == SieModelPart2Unit.TAccountType.atUnknown)
                     {
                         result = Units.TAccountTypeDefinitionCheckResult.atdcrAccountTypeIsNotDefined;
                     }
@@ -365,7 +365,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
                 else
                 {
                     AAccount = ASieModel.AccountCollection.FindAccountById(AAccountNumber);
-                    if (AAccount == null || AAccount.AccountType == SieModelPart2Unit.TAccountType.atUnknownAccountType)
+                    if (AAccount == null || AAccount.AccountType == SieModelPart2Unit.TAccountType.atUnknown)
                     {
                         result = Units.TAccountTypeDefinitionCheckResult.atdcrAccountTypeIsNotDefined;
                     }

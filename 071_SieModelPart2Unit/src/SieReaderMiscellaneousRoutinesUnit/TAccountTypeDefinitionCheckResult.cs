@@ -17,7 +17,7 @@ using SieTypesUnit;
 using SieModelLedgerEntryUnit;
 using SieModelJournalEntryUnit;
 
-namespace SieReaderMiscellaneousRoutinesUnit
+namespace SieReaderMiscellaneousRoutinesUnit.Units
 {
     #region CENTRAL TYPE DEFINITIONS
 
