@@ -24,11 +24,19 @@ namespace AMBalanceUnit
           else
           {
             TBalance Period = TBalance.GetInstance(new TBalance(DB, TBalanceKind.bkYear, FieldHelper, Reader).GetPeriodBalance(Reader.GetInt32(Reader.GetOrdinal("OrderNumberWithinFinancialYear"))));
-            Period.FPeriodUniqueId = Reader.GetInt32(Reader.GetOrdinal("Periods.UniqueId"));
+            Period.FPeriodUniqueId = Reader.GetInt32(PeriodIdColumn(Reader));
             Add(Period);
           }
       }
       finally { Reader.Close(); }
+    }
+
+    // Balances joined with Periods: the period's UniqueId is the last column of that name.
+    static int PeriodIdColumn(OleDbDataReader Reader)
+    {
+      int Result = -1;
+      for (int I = 0; I < Reader.FieldCount; I++) if (Reader.GetName(I) == "UniqueId" || Reader.GetName(I).EndsWith(".UniqueId")) Result = I;
+      return Result;
     }
   }
 }

@@ -64,7 +64,8 @@ namespace System.Data.OleDb
         internal static object ToSqlite(object value, OleDbType type)
         {
             if (value == null || value is DBNull) return DBNull.Value;
-            if (!(value is IConvertible) && !(value is byte[])) value = Converted(value, type);
+            Type vt = value.GetType();
+            if (!(value is byte[]) && !vt.IsEnum && (!(value is IConvertible) || vt.Assembly != typeof(object).Assembly)) value = Converted(value, type);
             if (value is DateTime)
             {
                 var d = (DateTime)value;

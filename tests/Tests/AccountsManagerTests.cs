@@ -1,0 +1,53 @@
+#if WITH020
+// 020: the accounts database through TAccountsManager (issue 6): a new database, a financial year, accounts, a journal with a
+// balanced journal entry and its ledger entries, balances read back, the file written to a stream and read back.
+using System;
+using System.IO;
+using AccountsManagerInterfaceUnit;
+using AccountsManagerUnit;
+using Borland.Delphi;
+using Borland.Vcl;
+using Xunit;
+
+public class AccountsManagerTests
+{
+  static string NewPath() => Path.Combine(Path.GetTempPath(), "am" + Guid.NewGuid().ToString("N") + ".mdb");
+
+  static (IAccountsManager am, IFinancialYear fy, IAccount cash, IAccount sales) Book(string path)
+  {
+    IAccountsManager am = new TAccountsManager();
+    am.Init(path, true, 1053);
+    IFinancialYear fy = am.NewFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+    am.AddOrModifyFinancialYear(fy);
+    IAccount cash = am.NewAccount(); cash.AccountId = "1910"; cash.AccountName = "Kassa"; cash.AccountType = TAccountType.atBalance; am.AddOrModifyAccount(cash);
+    IAccount sales = am.NewAccount(); sales.AccountId = "3010"; sales.AccountName = "Försäljning"; sales.AccountType = TAccountType.atIncome; am.AddOrModifyAccount(sales);
+    IJournal journal = am.NewJournal("A"); am.AddOrModifyJournal(journal);
+    IJournalEntry je = am.NewJournalEntry();
+    je.JournalUniqueId = journal.UniqueId; je.JournalEntryId = "1"; je.JournalEntryText = "Sale"; je.JournalEntryDate = new DateTime(2024, 3, 15);
+    am.AddOrModifyJournalEntry(je);
+    foreach (var (acc, amount) in new[] { (cash, 100m), (sales, -100m) })
+    {
+      ILedgerEntry le = am.NewLedgerEntry(je);
+      le.AccountUniqueId = acc.UniqueId; le.Amount = (Currency)amount; le.LedgerEntryDate = je.JournalEntryDate;
+      am.AddOrModifyLedgerEntry(le);
+    }
+    return (am, fy, cash, sales);
+  }
+
+  [Fact]
+  public void BalancedEntryGivesBalancesAndSurvivesTheStream()
+  {
+    string path = NewPath();
+    var (am, fy, cash, sales) = Book(path);
+    Assert.Equal((Currency)100m, am.GetFinancialYearBalance(cash.UniqueId, fy.UniqueId).Closing);
+    Assert.Equal((Currency)(-100m), am.GetFinancialYearBalance(sales.UniqueId, fy.UniqueId).Closing);
+    var stream = new TMemoryStream();
+    am.WriteToStream(stream);
+    stream.Position = 0;
+    IAccountsManager copy = new TAccountsManager();
+    copy.Init(NewPath(), true, 1053);
+    copy.ReadFromStream(stream);
+    Assert.Equal((Currency)100m, copy.GetFinancialYearBalance(copy.GetUniqueIdByAccountId("1910"), fy.UniqueId).Closing);
+  }
+}
+#endif
