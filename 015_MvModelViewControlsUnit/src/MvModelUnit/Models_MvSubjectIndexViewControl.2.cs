@@ -110,6 +110,8 @@ public enum TObserverEvent : byte
     oeDeleteRow,
     oeInsertRow,
     oeValueChanged, oeUpdated, oeDestroyed, oeInsertedIndex, oeCreated, oeChangedRow,
+    oeWhenChangeField, oeNewRow, oeModelDataChanged, oeModelChanged, oeInsertAt, oeDestroyRow,
+    evRowPressed, evSelectNodePressed,
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvModelUnit")]

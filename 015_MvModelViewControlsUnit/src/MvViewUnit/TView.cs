@@ -218,7 +218,7 @@ namespace MvViewUnit
     {
       // The address is built from the base address at the time of the call. If BaseAddress changes
       // later, stored addresses stay stale until the controls reconnect.
-      IAddress LAddress = (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.isInterface);
+      IAddress LAddress = (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.Default);
       return LAddress;
     }
 
@@ -835,7 +835,7 @@ namespace MvViewUnit
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class MetaTView : __na21253d601aa31a4612b438b
+    public partial class MetaTView : __na21253d601aa31a4612b438b
     {
       public virtual object __n44d8890f883820620ec58307(Component Owner)
       {

@@ -13,6 +13,8 @@ namespace Borland.Delphi
   /// <summary>Names the Delphi unit that a class was declared in.</summary>
   public sealed class TUnitNameAttribute : DelphiMarkAttribute { public readonly string UnitName; public TUnitNameAttribute(string unitName) { UnitName = unitName; } }
   /// <summary>Kind of a method (class method, static...): callers pass numbers or any of the kind enums.</summary>
+  /// <summary>Method kinds some units name in their TMethod marks (class methods are __fastcall, 4).</summary>
+  public enum TMethodImplementationFlags { __fastcall = 4 }
   public sealed class TMethodAttribute : DelphiMarkAttribute
   {
     public enum TStubType { Normal, Stub }
@@ -26,6 +28,7 @@ namespace Borland.Delphi
   public sealed class TIdentifierAttribute : DelphiMarkAttribute { public TIdentifierAttribute(string name) : base(name) { } }
   public sealed class MessageMethodAttribute : DelphiMarkAttribute { public MessageMethodAttribute(object msg) : base(msg) { } public int ID => Convert.ToInt32(Values[0]); }
   public sealed class TDateAttribute : DelphiMarkAttribute { }
+  public sealed class TTimeAttribute : DelphiMarkAttribute { }
   public sealed class ExtendedAttribute : DelphiMarkAttribute { }
   public sealed class IInterfaceAttribute : DelphiMarkAttribute { }
   public sealed class TUnsafeTypeAttribute : DelphiMarkAttribute { }
