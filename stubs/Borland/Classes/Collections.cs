@@ -9,6 +9,9 @@ using Borland.Delphi;
 
 namespace Borland.Vcl
 {
+  /// <summary>IStreamPersist: an object that loads and saves itself through a stream.</summary>
+  public interface IStreamPersist { void LoadFromStream(TStream Stream); void SaveToStream(TStream Stream); }
+
   public enum TCollectionNotification { cnAdded, cnExtracting, cnDeleting }
 
   public class TCollectionItem : MarshalByRefObject, IDisposable
