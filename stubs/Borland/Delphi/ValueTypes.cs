@@ -182,6 +182,12 @@ namespace Borland.Delphi
     public static implicit operator bool(WordBool b) => b.Value != 0;
     public static explicit operator WordBool(int v) => new WordBool { Value = (short)v };
     public static explicit operator short(WordBool b) => b.Value;
+    public static bool operator ==(WordBool a, WordBool b) => (a.Value != 0) == (b.Value != 0);
+    public static bool operator !=(WordBool a, WordBool b) => !(a == b);
+    public static bool operator ==(WordBool a, int b) => a.Value == b;
+    public static bool operator !=(WordBool a, int b) => a.Value != b;
+    public override bool Equals(object o) => o is WordBool w && w == this;
+    public override int GetHashCode() => Value;
     public override string ToString() => ((bool)this).ToString();
   }
 }
