@@ -16,6 +16,8 @@ namespace Borland.Vcl
   public enum TGetMode { gmCurrent, gmNext, gmPrior }
   public enum TGetResult { grOK, grBOF, grEOF, grError }
   public enum TBookmarkFlag { bfCurrent, bfBOF, bfEOF, bfInserted }
+  /// <summary>TResyncMode: the set of rmExact/rmCenter (bits).</summary>
+  [Flags] public enum TResyncMode { rmExact = 1, rmCenter = 2 }
   public enum TDataEvent { deFieldChange, deRecordChange, deDataSetChange, deDataSetScroll, deLayoutChange, deUpdateRecord, deUpdateState,
     deCheckBrowseMode, dePropertyChange, deFieldListChange, deFocusControl, deParentScroll, deConnectChange, deReconcileError, deDisabledStateChange }
   [Flags] public enum TLocateOptions { loCaseInsensitive = 1, loPartialKey = 2 }
@@ -174,7 +176,13 @@ namespace Borland.Vcl.Units
   {
     public static void DatabaseError(string Message, Component Component = null) =>
       throw new EDatabaseError(Component is TComponent c && c.Name != "" ? c.Name + ": " + Message : Message);
+    public static void DatabaseErrorFmt(string Message, object[] Args, Component Component = null) => DatabaseError(SysUtils.Format(Message, Args), Component);
   }
+  /// <summary>The ADOConst and DBConsts units: their resource strings (read by key through LoadResString).</summary>
+  public sealed class ADOConst { }
+  public sealed class DBConsts { }
+  /// <summary>The ADOInt unit's constants.</summary>
+  public static class ADOInt { public static readonly TOleVarData NullVariantData = new TOleVarData { VT = 1 }; }
   /// <summary>The ADODB unit (its classes are 020's port, CYVEVIA.Vcl).</summary>
   public static class ADODB { }
 }
