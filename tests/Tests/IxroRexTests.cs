@@ -4,6 +4,7 @@ using System.Text;
 using CYVEVIAZipFileUnit;
 using QueryEventUnit;
 using WPTemplateManagerUnit;
+using QueryGuideUtils;
 using Xunit;
 
 namespace Tests
@@ -42,6 +43,16 @@ namespace Tests
 			Assert.Equal("x", A.Got);
 			Assert.Null(B.Got);
 			M.RemoveListener(A); M.RemoveListener(B);
+		}
+
+		[Fact]
+		public void QueryGuideUtilsCheckInputAndPaths()
+		{
+			Assert.True(TQGUtils.IsSsn("811228-9874"));
+			Assert.False(TQGUtils.IsSsn("811228-9875"));
+			Assert.Equal("12-31", TQGUtils.DelAllBlank(" 12 - 31 "));
+			Assert.Equal("C:\\", TQGUtils.RemoveSlashInPath("C:\\"));
+			Assert.Equal("C:\\Data", TQGUtils.RemoveSlashInPath("C:\\Data\\"));
 		}
 	}
 }

@@ -117,7 +117,7 @@ namespace QueryGuideUtils
 
                 try
                 {
-                    if (ReadManager.GetArchiveStatus() != TArchiveStatus.asWriteProtected)
+                    if (ReadManager.GetArchiveStatus() != TArchiveStatus.asReadOnly)
                     {
                         ReadManager.GetMetaData().Description = Description;
                         aj = true;
