@@ -80,11 +80,11 @@ namespace AllFieldNotesFormUnit
 				{
 					// A single selection gets its own question; for several the count is put into
 					// the message text.
-					Facet = TMEPMessages.AskMsg(3602,FieldNotesStrings.FieldNotesStrings.QuestionToDeleteSingleStr) == TAskMsgResult.amrOk;
+					Facet = TMEPMessages.AskMsg(3602,FieldNotesStrings.Units.FieldNotesStrings.QuestionToDeleteSingleStr) == TAskMsgResult.amrOk;
 				}
 				else
 				{
-					Facet = TMEPMessages.AskMsg(3602,SysUtils.Format(FieldNotesStrings.FieldNotesStrings.QuestionToDeleteMultiStr, new object[]{(object)SysUtils.IntToStr(ListBox.SelCount)})) == TAskMsgResult.amrOk;
+					Facet = TMEPMessages.AskMsg(3602,Borland.Vcl.Units.SysUtils.Format(FieldNotesStrings.Units.FieldNotesStrings.QuestionToDeleteMultiStr, new object[]{(object)Borland.Vcl.Units.SysUtils.IntToStr(ListBox.SelCount)})) == TAskMsgResult.amrOk;
 				}
 				if (Facet)
 				{
@@ -92,7 +92,7 @@ namespace AllFieldNotesFormUnit
 					// the indices still to be visited.
 					for (HelpInt2 = ListBox.Count - 1; HelpInt2 >= 0; HelpInt2 += -1)
 					{
-						if (ListBox.Selected[HelpInt2])
+						if (ListBox.get_Selected(HelpInt2))
 						{
 							lFieldNotePair = (TFieldNotePair)ListBox.Items.Objects[HelpInt2];
 							
@@ -145,7 +145,7 @@ namespace AllFieldNotesFormUnit
 			if (ListBox.Items.Objects[Index] != null)
 			{
 				TObjectHelper.Free(ListBox.Items.Objects[Index]);
-				ListBox.Items.Objects[Index] = null;
+				ListBox.Items.set_Objects(Index, null);
 			}
 		}
 		
@@ -200,7 +200,7 @@ namespace AllFieldNotesFormUnit
 		}
 
 
-		public TAliasType ClassType()
+		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -215,7 +215,7 @@ namespace AllFieldNotesFormUnit
 			return TObjectHelper.ClassNameIs(Self,Name);
 		}
 
-		public static TAliasType ClassParent(TFieldNotePair.TFieldNotePairClass Self)
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TFieldNotePair.TFieldNotePairClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

@@ -29,7 +29,7 @@ namespace FieldNoteUnit
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("311B27A1-ED82-4FA0-AE3A-6EF37EBF44A0")]
     [TUnitName("FieldNoteUnit")]
-    public interface IFieldNote
+    public partial interface IFieldNote
     {
         void SetFieldValue(double Value);
         double GetFieldValue();

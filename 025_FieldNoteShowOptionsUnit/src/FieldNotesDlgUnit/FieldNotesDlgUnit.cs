@@ -175,7 +175,7 @@ namespace FieldNotesDlgUnit
 			IFieldNote FieldNote = new TDummyFieldNote();
 			Borland.Delphi.Currency Dummy = default(Borland.Delphi.Currency);
 			GetValues(FieldNote,ref Dummy);
-			FOptions.PrintFieldNote(FieldNote,true,true,1,FOptions.OnPrintFieldNoteHeader);
+			FOptions.get_PrintFieldNote()(FieldNote,true,true,1,FOptions.get_OnPrintFieldNoteHeader());
 			FieldNote = null;
 		}
 		
@@ -202,7 +202,7 @@ namespace FieldNotesDlgUnit
 			// it.
 			FOldSum = (Borland.Delphi.Currency)Borland.Vcl.Units.SysUtils.StrToFloatDef(SumLabel.Caption,0);
 			FOptions.SumModified = false;
-			PrintButton.Enabled = FOptions.PrintFieldNote != null;
+			PrintButton.Enabled = FOptions.get_PrintFieldNote() != null;
 		}
 		
 		/// <summary>
@@ -223,7 +223,7 @@ namespace FieldNotesDlgUnit
 				{
 					// The question is asked when the sum equals the starting sum but differs from
 					// the field under confirm mode, or always-ask mode with a non-empty note.
-					if (!Changed && FOptions.TransferType == FieldNotesTypes.TTransferType.ttTransferIfConfirm || FOptions.TransferType == FieldNotesTypes.TTransferType.ttAlwaysAsk && !aFieldNote.IsEmpty())
+					if (!Changed && FOptions.TransferType == FieldNotesTypes.TTransferType.ttTransfer || FOptions.TransferType == FieldNotesTypes.TTransferType.ttAlwaysAsk && !aFieldNote.IsEmpty())
 					{
 						Changed = TMEPMessages.AskMsg(3600,Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(FieldNotesStrings.Units.FieldNotesStrings),"FieldNotesStrings:QuestionAfterDlgChangeStr"),TAskMsgBtn.abYesNo,"","QUES_10714") == TAskMsgResult.amrYes;
 					}

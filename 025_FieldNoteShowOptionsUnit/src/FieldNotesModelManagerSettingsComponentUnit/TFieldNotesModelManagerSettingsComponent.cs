@@ -8,7 +8,6 @@ using Borland.Vcl;
 namespace FieldNotesModelManagerSettingsComponentUnit
 {
     using System.Runtime.CompilerServices;
-    using Borland.Delphi.Units;
     using FieldNotesModelManagerSettingsComponentUnit.Units;
     using FieldNotesModelManagerSettingsUnit;
     using FieldNotesTypes;
@@ -289,7 +288,7 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>

@@ -91,7 +91,7 @@ namespace FieldNotesModelManagerSettingsUnit
 		}
 
 
-		public TAliasType ClassType()
+		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -106,7 +106,7 @@ namespace FieldNotesModelManagerSettingsUnit
 			return TObjectHelper.ClassNameIs(Self,Name);
 		}
 
-		public static TAliasType ClassParent(TFieldNotesModelManagerSettings.TFieldNotesModelManagerSettingsClass Self)
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TFieldNotesModelManagerSettings.TFieldNotesModelManagerSettingsClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

@@ -45,7 +45,7 @@ namespace FieldNotesModelManagerUnit
 		}
 
 
-		public TAliasType ClassType()
+		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -60,7 +60,7 @@ namespace FieldNotesModelManagerUnit
 			return TObjectHelper.ClassNameIs(Self,Name);
 		}
 
-		public static TAliasType ClassParent(TFieldNotesModelManagerCreator.TFieldNotesModelManagerCreatorClass Self)
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TFieldNotesModelManagerCreator.TFieldNotesModelManagerCreatorClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -97,7 +97,7 @@ namespace FieldNotesModelManagerUnit
 	}
 	
 	[TUnitNameAttribute("FieldNotesModelManagerUnit")]
-	public class TFieldNotesModelManager : TMEPModelManager
+	public partial class TFieldNotesModelManager : TMEPModelManager
 	{
 		internal TFieldNotesModelManagerSettings FSettings;
 		
@@ -124,17 +124,17 @@ namespace FieldNotesModelManagerUnit
 			FSettings = new TFieldNotesModelManagerSettings();
 		}
 		
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
 				// FreeAndNil needs a ref object, so the field goes through a temporary and comes
 				// back as null.
 				object tmpSettings = (object)(FSettings);
-				SysUtils.FreeAndNil(ref tmpSettings);
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref tmpSettings);
 				FSettings = tmpSettings as TFieldNotesModelManagerSettings;
 				
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
@@ -150,7 +150,7 @@ namespace FieldNotesModelManagerUnit
 			result = new TFieldNoteListList();
 			for(lModelManagerIndex = 0;lModelManagerIndex <= StorageUnit.ModelManagersCount - 1;lModelManagerIndex++)
 			{
-				if(SysUtils.Supports((StorageUnit.get_ModelManagers(lModelManagerIndex)), typeof(IFieldNotesProvider).TypeHandle, out lProviderObject))
+				if(Borland.Vcl.Units.SysUtils.Supports((StorageUnit.get_ModelManagers(lModelManagerIndex)), typeof(IFieldNotesProvider).TypeHandle, out lProviderObject))
 				{
 					lProvider = (IFieldNotesProvider)(lProviderObject);
 					lProvider.AppendFieldNoteLists(result);

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl.SysInit;
-using Borland.Vcl.Windows;
 using Borland.Vcl.Contnrs;
 using FieldNoteUnit;
 
