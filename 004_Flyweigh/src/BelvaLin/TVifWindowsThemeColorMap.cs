@@ -22,7 +22,7 @@ namespace BelvaLin {
     /// </summary>
     internal Borland.Vcl.TColor MixColors(Borland.Vcl.TColor AColor1, Borland.Vcl.TColor AColor2, int AAmount) {
       if ((AAmount < 0) || (AAmount >= 256)) {
-        Borland.Delphi.Units.System.Assert("Assertion failure", "B:\\OP\\Engines\\ObdarenModelManager\\BelvaLin.pas", 448);
+        Borland.Delphi.Units.System.Assert("Assertion failure", "B:\\OP\\Engines\\DelfModelManager\\BelvaLin.pas", 448);
       }
       // For a value in 0 to 255, XOR with 255 equals 255 minus AAmount; for example 60 gives 195.
       uint lComplAmount = ((uint) AAmount) ^ 255;

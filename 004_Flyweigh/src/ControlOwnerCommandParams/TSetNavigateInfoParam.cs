@@ -13,7 +13,7 @@ namespace ControlOwnerCommandParams
         /// Holds only the reference it is given. Clearing this object or calling Free does not
         /// release the control it points to.
         /// </summary>
-        internal ObdarenControlUnit.IObdarenControl FCtrl;
+        internal DelfControlUnit.IDelfControl FCtrl;
         /// <summary>
         /// EndlessSequence and InsideEndless are plain ints with no range check here, so any
         /// meaning given to negative or zero values comes from the callers.
@@ -147,11 +147,11 @@ namespace ControlOwnerCommandParams
         }
 
         [System.ComponentModel.Browsable(false)]
-        public ObdarenControlUnit.IObdarenControl Ctrl
+        public DelfControlUnit.IDelfControl Ctrl
         {
             get
             {
-                ObdarenControlUnit.IObdarenControl a;
+                DelfControlUnit.IDelfControl a;
                 a = FCtrl;
                 return a;
             }

@@ -11,11 +11,11 @@ using CtlType;
 using CtlPanelUnit;
 using ControlOwnerUnit;
 using ControlOwnerCommandParams;
-using ObdarenControlUnit;
-using ObdarenControlCommandParams;
-using ObdarenAddressUnit;
-using ObdarenViewBridgeUnit;
-using ObdarenTypesUnit;
+using DelfControlUnit;
+using DelfControlCommandParams;
+using DelfAddressUnit;
+using DelfViewBridgeUnit;
+using DelfTypesUnit;
 using EvdeVel;
 using SimpleObjects;
 
@@ -28,7 +28,7 @@ namespace CtlBtn
   //  "TSpeedCtrl"
 
   [TUnitName("CtlBtn")]
-  public class TSpeedCtrl : TSpeedButton, IObdarenControl
+  public class TSpeedCtrl : TSpeedButton, IDelfControl
   {
     //  "TSpeedCtrl.Create"
     public TSpeedCtrl(Component AnOwner) : base(AnOwner)
@@ -125,7 +125,7 @@ namespace CtlBtn
         {
           // The close-form command is only sent when the bridge reports the button was processed
           // and CloseButton is set; a false result leaves the form open.
-          if (FObdarenViewBridge.ProcessButton((ushort)((uint)Command + CommandOffset), FCommandParam, FAssociateObdarenAddress) && FCloseButton)
+          if (FDelfViewBridge.ProcessButton((ushort)((uint)Command + CommandOffset), FCommandParam, FAssociateDelfAddress) && FCloseButton)
           {
             // The close command carries the same offset command number that was handed to the
             // bridge, e.g. Kind bkStandard with Command 5 sends 0x7005.
@@ -306,63 +306,63 @@ namespace CtlBtn
     }
 
 
-    bool IObdarenControl.DoCommand(TObdarenControlCommand aCommand
+    bool IDelfControl.DoCommand(TDelfControlCommand aCommand
       , object Param)
     {
       return DoCommand(aCommand, Param);
     }
 
     //  "TSpeedCtrl.DoCommand"
-    internal Boolean DoCommand(TObdarenControlCommand aCommand
+    internal Boolean DoCommand(TDelfControlCommand aCommand
       , System.Object Param)
     {
       Boolean Result = false;
       switch (aCommand)
       {
-        case TObdarenControlCommand.dccFeSetFieldVisible:
-        case TObdarenControlCommand.dccFeSetFieldEnabled:
-          case TObdarenControlCommand.dccUpdateNavigateInfo:
+        case TDelfControlCommand.dccFeSetFieldVisible:
+        case TDelfControlCommand.dccFeSetFieldEnabled:
+          case TDelfControlCommand.dccUpdateNavigateInfo:
           {
             // Visible, enabled and navigation-info changes are all handled by rereading both
             // attributes and re-sending navigation info.
             UpdateState(AttrEnabled, AttrVisible);
           }
           break;
-        case TObdarenControlCommand.dccShowFieldInfo:
+        case TDelfControlCommand.dccShowFieldInfo:
           {
             SetCtrlFOn(((TBooleanObject)Param).Value);
           }
           break;
-        case TObdarenControlCommand.dccRedraw:
+        case TDelfControlCommand.dccRedraw:
           {
             Result = DoRedraw((TRedrawParam)(Param));
           }
           break;
-        case TObdarenControlCommand.dccActivateControl:
+        case TDelfControlCommand.dccActivateControl:
           {
             DoActivateControl((TActivateControlParam)Param);
           }
           break;
-        case TObdarenControlCommand.dccInitControl:
+        case TDelfControlCommand.dccInitControl:
           {
             DoInitControl((TInitControlParam)Param);
           }
           break;
-        case TObdarenControlCommand.dccDeactivateControl:
+        case TDelfControlCommand.dccDeactivateControl:
           {
             DoDeactivateControl();
           }
           break;
         // Only dccRedraw and dccIsEnabled produce a meaningful result; every other command returns
         // false.
-        case TObdarenControlCommand.dccIsEnabled:
+        case TDelfControlCommand.dccIsEnabled:
           Result = this.Enabled;
           break;
       }
       return Result;
     } // TSpeedCtrl.DoCommand
 
-    object IObdarenControl.GetInstance()
+    object IDelfControl.GetInstance()
     {
       return GetInstance();
     }
@@ -375,7 +375,7 @@ namespace CtlBtn
       return Result;
     }
 
-    int IObdarenControl.GetFieldNo()
+    int IDelfControl.GetFieldNo()
     {
       return GetFieldNo();
     }
@@ -392,23 +392,23 @@ namespace CtlBtn
     internal bool DoRedraw(TRedrawParam Param)
     {
       bool Result = true;
-      TObdarenValueRec ObdarenValueRec;
+      TDelfValueRec DelfValueRec;
       // Only the visible and enabled attribute addresses are handled; the visible check wins if
       // both addresses are equal. Any other attribute returns false so the caller knows the redraw
       // was not consumed.
       if (Param.BinMsgArgObj.BinPath.Attribute == FVisibleAddress)
       {
-        ObdarenValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
+        DelfValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
         // Keeps the current Enabled value and changes only visibility; the enabled branch below
         // does the reverse.
-        UpdateState(Enabled, (ObdarenValueRec.VBoolean != 0 ? true : false));
+        UpdateState(Enabled, (DelfValueRec.VBoolean != 0 ? true : false));
       }
       else
       {
         if (Param.BinMsgArgObj.BinPath.Attribute == FEnabledAddress)
         {
-          ObdarenValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
-          UpdateState((ObdarenValueRec.VBoolean != 0 ? true : false), Visible);
+          DelfValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
+          UpdateState((DelfValueRec.VBoolean != 0 ? true : false), Visible);
         }
         else
           Result = false;
@@ -425,7 +425,7 @@ namespace CtlBtn
       FlyWeight.Activate(this);
       // A disabled button is never marked active, so Paint draws no focus rectangle for it.
       FIsActive = Enabled;
-      FObdarenViewBridge.SelectField(GetControlHandle(ValueAddress), (uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
+      FDelfViewBridge.SelectField(GetControlHandle(ValueAddress), (uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
       Repaint();
       // The helper has taken focus, but the caller is told this button is the control to focus.
       Param.ControlToFocus = this;
@@ -437,14 +437,14 @@ namespace CtlBtn
       // Owner and bridge must be set here before UpdateState, because the attribute getters it
       // calls read through the bridge.
       FControlOwner = Param.ControlOwner;
-      FObdarenViewBridge = Param.ObdarenViewBridge;
-      FControlHandle = FObdarenViewBridge.GetControlHandle((ushort)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
+      FDelfViewBridge = Param.DelfViewBridge;
+      FControlHandle = FDelfViewBridge.GetControlHandle((ushort)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
       // Without an address from the handle no associate address is built, and ProcessButton passes
       // the field's unset associate address to the bridge.
       if (FControlHandle.Address() != null)
       {
-        FAssociateObdarenAddress = TObdarenAddressFactory.New(FControlHandle.Address());
-        FAssociateObdarenAddress.BinPath.Attribute = FAssociateAddress;
+        FAssociateDelfAddress = TDelfAddressFactory.New(FControlHandle.Address());
+        FAssociateDelfAddress.BinPath.Attribute = FAssociateAddress;
       }
       UpdateState(AttrEnabled, AttrVisible);
       // The click handler is attached only after initialisation, so clicks before DoInitControl
@@ -491,8 +491,8 @@ namespace CtlBtn
       // With an explicit enabled address, or when the bridge does not use the DC engine, the flag
       // comes from the bridge (flag 2); otherwise the control's own Enabled value is returned
       // unchanged.
-      if (FEnabledAddress > 0 || FObdarenViewBridge.UsesDcEngine() == false)
-        Result = FObdarenViewBridge.FlagOn(GetControlHandle(EnabledAddress), 2);
+      if (FEnabledAddress > 0 || FDelfViewBridge.UsesDcEngine() == false)
+        Result = FDelfViewBridge.FlagOn(GetControlHandle(EnabledAddress), 2);
       else
         Result = Enabled;
       return Result;
@@ -504,8 +504,8 @@ namespace CtlBtn
     {
       bool Result;
       // Same rule as GetAttrEnabled, reading flag 4 for visibility.
-      if (FVisibleAddress > 0 || FObdarenViewBridge.UsesDcEngine() == false)
-        Result = FObdarenViewBridge.FlagOn(GetControlHandle(VisibleAddress), 4);
+      if (FVisibleAddress > 0 || FDelfViewBridge.UsesDcEngine() == false)
+        Result = FDelfViewBridge.FlagOn(GetControlHandle(VisibleAddress), 4);
       else
         Result = Visible;
       return Result;
@@ -878,11 +878,11 @@ namespace CtlBtn
     internal int FValueAddress;
     internal int FEnabledAddress;
     internal int FVisibleAddress;
-    internal IObdarenAddress FAssociateObdarenAddress;
+    internal IDelfAddress FAssociateDelfAddress;
     internal int FAssociateAddress;
     internal TControl FAssociate;
     internal string FAssociateIdent;
-    internal IObdarenViewBridge FObdarenViewBridge;
+    internal IDelfViewBridge FDelfViewBridge;
     internal bool FCloseButton;
     internal uint FCommand;
     internal string FCommandParam;

@@ -6,7 +6,7 @@ using Borland.Vcl.Units;
 using System.Resources;
 
 using Borland.Delphi.Units;
-using ObdarenVarsUnit;
+using DelfVarsUnit;
 using CtlType;
 using CtlPanelUnit;
 using ControlOwnerUnit;
@@ -14,17 +14,17 @@ using EvdeVel;
 using BelvaLin;
 using ControlOwnerCommandParams;
 using SimpleObjects;
-using ObdarenControlUnit;
-using ObdarenControlCommandParams;
-using ObdarenViewBridgeUnit;
-using ObdarenTypesUnit;
-using ObdarenAddressUnit;
+using DelfControlUnit;
+using DelfControlCommandParams;
+using DelfViewBridgeUnit;
+using DelfTypesUnit;
+using DelfAddressUnit;
 using TFlatButtonUnit;
 
 namespace CtlBtn
 {
 	[TUnitName("CtlBtn")]
-	public class TButtonCtrl : TFlatButtonUnit.TFlatButton, ObdarenControlUnit.IObdarenControl
+	public class TButtonCtrl : TFlatButtonUnit.TFlatButton, DelfControlUnit.IDelfControl
 	{
 		private const int CM_DIALOGKEY = 0xB005;
 		private const int CM_DIALOGCHAR = 0xB006;
@@ -82,7 +82,7 @@ namespace CtlBtn
 			set { FVisibleAddress = value; }
 		}
 
-		internal ObdarenAddressUnit.IObdarenAddress FAssociateObdarenAddress;
+		internal DelfAddressUnit.IDelfAddress FAssociateDelfAddress;
 
 		internal int FAssociateAddress;
 		[Browsable(true), DefaultValue(0)]
@@ -137,7 +137,7 @@ namespace CtlBtn
 			set { FCommandParam = value; }
 		}
 
-		internal ObdarenViewBridgeUnit.IObdarenViewBridge FObdarenViewBridge;
+		internal DelfViewBridgeUnit.IDelfViewBridge FDelfViewBridge;
 
 		[Browsable(true)]
 		public bool Cancel
@@ -146,7 +146,7 @@ namespace CtlBtn
 			set { FCancel = value; }
 		}
 
-		internal ObdarenViewBridgeUnit.IControlDataHandle FControlHandle;
+		internal DelfViewBridgeUnit.IControlDataHandle FControlHandle;
 
 
 		internal uint FEnterOrder;
@@ -573,9 +573,9 @@ namespace CtlBtn
 		}
 
 
-		internal ObdarenViewBridgeUnit.IControlDataHandle GetControlHandle(int Address)
+		internal DelfViewBridgeUnit.IControlDataHandle GetControlHandle(int Address)
 		{
-			ObdarenViewBridgeUnit.IControlDataHandle GetControlHandleRet = FControlHandle.Clone(Address);
+			DelfViewBridgeUnit.IControlDataHandle GetControlHandleRet = FControlHandle.Clone(Address);
 			return GetControlHandleRet;
 		}
 
@@ -592,10 +592,10 @@ namespace CtlBtn
 				try
 				{
 					bool Processed = false;
-					if (FObdarenViewBridge == null)
+					if (FDelfViewBridge == null)
 						Processed = true;
 					else
-						Processed = FObdarenViewBridge.ProcessButton((ushort)(Command + CommandOffset), CommandParam, FAssociateObdarenAddress);
+						Processed = FDelfViewBridge.ProcessButton((ushort)(Command + CommandOffset), CommandParam, FAssociateDelfAddress);
 					// Closing only happens for buttons with a ModalResult. If the bridge rejects
 					// the command, the parent form's ModalResult is reset to mrNone so the form
 					// stays open, and GetParentForm is called with Parent set.
@@ -789,9 +789,9 @@ namespace CtlBtn
 			return StrIdent;
 		}
 
-		public void GetObdarenProperties(TStringList ObdarenPropList)
+		public void GetDelfProperties(TStringList DelfPropList)
 		{
-			ObdarenPropList.Clear();
+			DelfPropList.Clear();
 		}
 
 		public static void GetTemplateProperties(TStringList Properties)
@@ -821,51 +821,51 @@ namespace CtlBtn
 			PropList.Add("Top");
 		}
 
-		internal bool DoCommand(ObdarenControlUnit.TObdarenControlCommand aCommand, object Param)
+		internal bool DoCommand(DelfControlUnit.TDelfControlCommand aCommand, object Param)
 		{
 			bool DoCommandRet = false;
 			switch (aCommand)
 			{
-				case ObdarenControlUnit.TObdarenControlCommand.dccFeSetFieldVisible:
-				case ObdarenControlUnit.TObdarenControlCommand.dccFeSetFieldEnabled:
-				case ObdarenControlUnit.TObdarenControlCommand.dccUpdateNavigateInfo:
+				case DelfControlUnit.TDelfControlCommand.dccFeSetFieldVisible:
+				case DelfControlUnit.TDelfControlCommand.dccFeSetFieldEnabled:
+				case DelfControlUnit.TDelfControlCommand.dccUpdateNavigateInfo:
 					// Every attribute change reads both flags again through the bridge, so Enabled
 					// and Visible stay in line with the bound data.
 					UpdateState(AttrEnabled, AttrVisible);
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccShowFieldInfo:
+				case DelfControlUnit.TDelfControlCommand.dccShowFieldInfo:
 					SetCtrlFOn((Param as TBooleanObject).Value);
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccRedraw:
-					DoCommandRet = DoRedraw(Param as ObdarenControlCommandParams.TRedrawParam);
+				case DelfControlUnit.TDelfControlCommand.dccRedraw:
+					DoCommandRet = DoRedraw(Param as DelfControlCommandParams.TRedrawParam);
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccActivateControl:
+				case DelfControlUnit.TDelfControlCommand.dccActivateControl:
 					DoActivateControl(Param as TActivateControlParam);
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccDeactivateControl:
+				case DelfControlUnit.TDelfControlCommand.dccDeactivateControl:
 					FIsFocused = false;
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccInitControl:
-					DoInitControl(Param as ObdarenControlCommandParams.TInitControlParam);
+				case DelfControlUnit.TDelfControlCommand.dccInitControl:
+					DoInitControl(Param as DelfControlCommandParams.TInitControlParam);
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccButtonPressed:
+				case DelfControlUnit.TDelfControlCommand.dccButtonPressed:
 					ProcessButton();
 					break;
 
-				case ObdarenControlUnit.TObdarenControlCommand.dccIsEnabled:
+				case DelfControlUnit.TDelfControlCommand.dccIsEnabled:
 					DoCommandRet = Enabled;
 					break;
 			}
 			return DoCommandRet;
 		}
 
-		bool ObdarenControlUnit.IObdarenControl.DoCommand(ObdarenControlUnit.TObdarenControlCommand aCommand, object Param)
+		bool DelfControlUnit.IDelfControl.DoCommand(DelfControlUnit.TDelfControlCommand aCommand, object Param)
 		{
 			return DoCommand(aCommand, Param);
 		}
@@ -876,7 +876,7 @@ namespace CtlBtn
 			return GetInstanceRet;
 		}
 
-		object ObdarenControlUnit.IObdarenControl.GetInstance()
+		object DelfControlUnit.IDelfControl.GetInstance()
 		{
 			return GetInstance();
 		}
@@ -887,7 +887,7 @@ namespace CtlBtn
 			return GetFieldNoRet;
 		}
 
-		int ObdarenControlUnit.IObdarenControl.GetFieldNo()
+		int DelfControlUnit.IDelfControl.GetFieldNo()
 		{
 			return GetFieldNo();
 		}
@@ -895,21 +895,21 @@ namespace CtlBtn
 		internal bool DoRedraw(TRedrawParam Param)
 		{
 			bool DoRedrawRet = false;
-			TObdarenValueRec ObdarenValueRec;
+			TDelfValueRec DelfValueRec;
 			// A redraw applies only when the attribute path matches the visible or enabled
 			// address, and the visible address is checked first. When both addresses are 0 and
 			// equal, only visibility is updated. The first data entry is treated as a boolean
 			// where any nonzero value is true. Returns true only when the redraw was consumed.
 			if (Param.BinMsgArgObj.BinPath.Attribute == FVisibleAddress)
 			{
-				ObdarenValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
-				UpdateState(Enabled, (ObdarenValueRec.VBoolean != 0));
+				DelfValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
+				UpdateState(Enabled, (DelfValueRec.VBoolean != 0));
 				DoRedrawRet = true;
 			}
 			else if (Param.BinMsgArgObj.BinPath.Attribute == FEnabledAddress)
 			{
-				ObdarenValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
-				UpdateState((ObdarenValueRec.VBoolean != 0), Visible);
+				DelfValueRec = Param.BinMsgArgObj.BinDataList[0].Value;
+				UpdateState((DelfValueRec.VBoolean != 0), Visible);
 				DoRedrawRet = true;
 			}
 			return DoRedrawRet;
@@ -926,7 +926,7 @@ namespace CtlBtn
 			try
 			{
 				this.SetFocus();
-				FObdarenViewBridge.SelectField(GetControlHandle(FValueAddress), (uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
+				FDelfViewBridge.SelectField(GetControlHandle(FValueAddress), (uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
 				FIsFocused = true;
 				Param.ControlToFocus = this;
 			}
@@ -945,12 +945,12 @@ namespace CtlBtn
 		internal void DoInitControl(TInitControlParam Param)
 		{
 			FControlOwner = Param.ControlOwner;
-			FObdarenViewBridge = Param.ObdarenViewBridge;
-			FControlHandle = FObdarenViewBridge.GetControlHandle((ushort)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
+			FDelfViewBridge = Param.DelfViewBridge;
+			FControlHandle = FDelfViewBridge.GetControlHandle((ushort)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
 			if (FControlHandle.Address() != null)
 			{
-				FAssociateObdarenAddress = ObdarenAddressUnit.TObdarenAddressFactory.New(FControlHandle.Address());
-				FAssociateObdarenAddress.BinPath.Attribute = FAssociateAddress;
+				FAssociateDelfAddress = DelfAddressUnit.TDelfAddressFactory.New(FControlHandle.Address());
+				FAssociateDelfAddress.BinPath.Attribute = FAssociateAddress;
 			}
 			UpdateState(AttrEnabled, AttrVisible);
 			OnClick = Clicked;
@@ -975,10 +975,10 @@ namespace CtlBtn
 			bool GetAttrEnabledRet;
 			// An explicit address always reads the flag through the bridge. With address 0, the
 			// bridge is still asked unless it uses the DC engine, in which case the control's own
-			// Enabled state is kept. Bit 0x02 is the enabled flag. This needs FObdarenViewBridge,
+			// Enabled state is kept. Bit 0x02 is the enabled flag. This needs FDelfViewBridge,
 			// so it must not run before DoInitControl.
-			if (FEnabledAddress > 0 || !FObdarenViewBridge.UsesDcEngine())
-				GetAttrEnabledRet = FObdarenViewBridge.FlagOn(GetControlHandle(FEnabledAddress), 0x02);
+			if (FEnabledAddress > 0 || !FDelfViewBridge.UsesDcEngine())
+				GetAttrEnabledRet = FDelfViewBridge.FlagOn(GetControlHandle(FEnabledAddress), 0x02);
 			else
 				GetAttrEnabledRet = Enabled;
 			return GetAttrEnabledRet;
@@ -998,8 +998,8 @@ namespace CtlBtn
 		{
 			bool GetAttrVisibleRet;
 			// Works the same way as GetAttrEnabled, but tests bit 0x04 and falls back to Visible.
-			if (FVisibleAddress > 0 || !FObdarenViewBridge.UsesDcEngine())
-				GetAttrVisibleRet = FObdarenViewBridge.FlagOn(GetControlHandle(FVisibleAddress), 0x04);
+			if (FVisibleAddress > 0 || !FDelfViewBridge.UsesDcEngine())
+				GetAttrVisibleRet = FDelfViewBridge.FlagOn(GetControlHandle(FVisibleAddress), 0x04);
 			else
 				GetAttrVisibleRet = Visible;
 			return GetAttrVisibleRet;

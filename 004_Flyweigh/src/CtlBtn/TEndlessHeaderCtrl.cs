@@ -2,8 +2,8 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using CtlType;
-using ObdarenControlUnit;
-using ObdarenViewBridgeUnit;
+using DelfControlUnit;
+using DelfViewBridgeUnit;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -17,7 +17,7 @@ namespace CtlBtn
     /// reports its Command to the view bridge when clicked.
     /// </summary>
     [TUnitName("CtlBtn")]
-    public class TEndlessHeaderCtrl : TSpeedButton, IObdarenControl
+    public class TEndlessHeaderCtrl : TSpeedButton, IDelfControl
     {
         internal bool FButtonFace;
 
@@ -41,16 +41,16 @@ namespace CtlBtn
         /// <summary>
         /// Denna används endast Runtime
         /// </summary>
-        internal IObdarenViewBridge FObdarenViewBridge;
+        internal IDelfViewBridge FDelfViewBridge;
 
         /// <summary>
         /// Without a view bridge (set only by the init command) clicks are ignored.
         /// </summary>
         internal void Clicked(object Sender)
         {
-            if (FObdarenViewBridge != null)
+            if (FDelfViewBridge != null)
             {
-                FObdarenViewBridge.EndlessHeaderClicked((int)Command);
+                FDelfViewBridge.EndlessHeaderClicked((int)Command);
             }
         }
 
@@ -148,18 +148,18 @@ namespace CtlBtn
         /// <summary>
         /// Only the init command is handled, and the result is always false.
         /// </summary>
-        internal bool DoCommand(TObdarenControlCommand aCommand, object Param)
+        internal bool DoCommand(TDelfControlCommand aCommand, object Param)
         {
             bool result = false;
-            if (aCommand == TObdarenControlCommand.dccInitControl)
+            if (aCommand == TDelfControlCommand.dccInitControl)
             {
                 // Param must be a TInitControlParam for this command, otherwise the cast throws.
-                DoInitControl((ObdarenControlCommandParams.TInitControlParam)Param);
+                DoInitControl((DelfControlCommandParams.TInitControlParam)Param);
             }
             return result;
         }
 
-        bool IObdarenControl.DoCommand(TObdarenControlCommand aCommand, object Param)
+        bool IDelfControl.DoCommand(TDelfControlCommand aCommand, object Param)
         {
             bool result = DoCommand(aCommand, Param);
             return result;
@@ -171,7 +171,7 @@ namespace CtlBtn
             return result;
         }
 
-        int IObdarenControl.GetFieldNo()
+        int IDelfControl.GetFieldNo()
         {
             int result = GetFieldNo();
             return result;
@@ -183,15 +183,15 @@ namespace CtlBtn
             return result;
         }
 
-        object IObdarenControl.GetInstance()
+        object IDelfControl.GetInstance()
         {
             object result = GetInstance();
             return result;
         }
 
-        internal void DoInitControl(ObdarenControlCommandParams.TInitControlParam Param)
+        internal void DoInitControl(DelfControlCommandParams.TInitControlParam Param)
         {
-            FObdarenViewBridge = Param.ObdarenViewBridge;
+            FDelfViewBridge = Param.DelfViewBridge;
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using Ctlfield;
 using CtlToggl;
 using CtlType;
 using CtlUtils.Units;
-using ObdarenControlUnit;
+using DelfControlUnit;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -251,11 +251,11 @@ namespace CtlCol
             }
         }
 
-        internal IObdarenControl GetCellObdarenCtrl()
+        internal IDelfControl GetCellDelfCtrl()
         {
-            // This cast throws if the child does not implement IObdarenControl. With no child it
+            // This cast throws if the child does not implement IDelfControl. With no child it
             // yields null.
-            IObdarenControl result = (IObdarenControl)(object)GetCellCtrl();
+            IDelfControl result = (IDelfControl)(object)GetCellCtrl();
             return result;
         }
 
@@ -603,12 +603,12 @@ namespace CtlCol
         }
 
         [System.ComponentModel.Browsable(false)]
-        public IObdarenControl CellObdarenCtrl
+        public IDelfControl CellDelfCtrl
         {
             get
             {
-                IObdarenControl cellObdarenCtrl = GetCellObdarenCtrl();
-                return cellObdarenCtrl;
+                IDelfControl cellDelfCtrl = GetCellDelfCtrl();
+                return cellDelfCtrl;
             }
         }
 

@@ -11,7 +11,7 @@ using CyveviaSystemUtils;
 namespace CtlLabel
 {
 	[TUnitNameAttribute("CtlLabel")]
-	public partial class TLabelCtrl : TGraphicControl, ObdarenControlUnit.IObdarenControl
+	public partial class TLabelCtrl : TGraphicControl, DelfControlUnit.IDelfControl
 	{
 		private const int DT_RIGHT = 2;
 		private const int DT_EXPANDTABS = 64;
@@ -31,7 +31,7 @@ namespace CtlLabel
 		internal bool FAutoSize;
 		internal TWinControl FFocusControl ;
 		internal ControlOwnerUnit.IControlOwner FControlOwner ;
-		internal ObdarenViewBridgeUnit.IObdarenViewBridge FObdarenViewBridge ;
+		internal DelfViewBridgeUnit.IDelfViewBridge FDelfViewBridge ;
 		internal string FIdent;
 		internal bool FShowAccelChar;
 		internal TStringList FTextList;
@@ -257,15 +257,15 @@ namespace CtlLabel
 				result = ((TLabelStringList)FTextList).CurrentLabelObj(Height, Width, x, y);
 			return result;
 		}
-		/* Boolean DoCommand(TObdarenControlCommand aCommand, TObject Param) */
-		internal bool DoCommand(ObdarenControlUnit.TObdarenControlCommand aCommand, object Param)
+		/* Boolean DoCommand(TDelfControlCommand aCommand, TObject Param) */
+		internal bool DoCommand(DelfControlUnit.TDelfControlCommand aCommand, object Param)
 		{
 			bool __result = false;
-			if (aCommand == ObdarenControlUnit.TObdarenControlCommand.dccInitControl)
-				DoInitControl((ObdarenControlCommandParams.TInitControlParam)Param);
+			if (aCommand == DelfControlUnit.TDelfControlCommand.dccInitControl)
+				DoInitControl((DelfControlCommandParams.TInitControlParam)Param);
 			return __result;
 		}
-		bool ObdarenControlUnit.IObdarenControl.DoCommand(ObdarenControlUnit.TObdarenControlCommand aCommand, object Param) { return DoCommand(aCommand, Param); }
+		bool DelfControlUnit.IDelfControl.DoCommand(DelfControlUnit.TDelfControlCommand aCommand, object Param) { return DoCommand(aCommand, Param); }
 		/* TObject GetInstance */
 		internal object GetInstance()
 		{
@@ -273,7 +273,7 @@ namespace CtlLabel
 			result = this;
 			return result;
 		}
-		object ObdarenControlUnit.IObdarenControl.GetInstance() { return GetInstance(); }
+		object DelfControlUnit.IDelfControl.GetInstance() { return GetInstance(); }
 		/* Integer GetFieldNo */
 		internal int GetFieldNo()
 		{
@@ -281,12 +281,12 @@ namespace CtlLabel
 			result = 0;
 			return result;
 		}
-		int ObdarenControlUnit.IObdarenControl.GetFieldNo() { return GetFieldNo(); }
+		int DelfControlUnit.IDelfControl.GetFieldNo() { return GetFieldNo(); }
 		/* void DoInitControl(TInitControlParam Param) */
-		internal void DoInitControl(ObdarenControlCommandParams.TInitControlParam Param)
+		internal void DoInitControl(DelfControlCommandParams.TInitControlParam Param)
 		{
 			FControlOwner = Param.ControlOwner;
-			FObdarenViewBridge = Param.ObdarenViewBridge;
+			FDelfViewBridge = Param.DelfViewBridge;
 			// Once the bridge and owner are set, the label switches to a different cursor.
 			Cursor = (TCursor)2;
 		}
@@ -304,8 +304,8 @@ namespace CtlLabel
 		{
 			/* TLabelCtrl */
 			TLabelObj _CurrentLabelObj;
-			/* TObdarenAddress */
-			ObdarenAddressUnit.IObdarenAddress PageId = default;
+			/* TDelfAddress */
+			DelfAddressUnit.IDelfAddress PageId = default;
 			SimpleObjects.TIntegerObject MResult = default;
 			ushort Command = default;
 			bool Processed = default;
@@ -316,10 +316,10 @@ namespace CtlLabel
 				// with that result; the command itself only runs when ProcessButton reports the
 				// button as processed.
 				Processed = true;
-				FObdarenViewBridge.GetCurrentPageId(ref PageId);
+				FDelfViewBridge.GetCurrentPageId(ref PageId);
 				if (_CurrentLabelObj.MResult != 0)
 				{
-					Processed = FObdarenViewBridge.ProcessButton((ushort)_CurrentLabelObj.MResult, "", PageId);
+					Processed = FDelfViewBridge.ProcessButton((ushort)_CurrentLabelObj.MResult, "", PageId);
 					MResult = new SimpleObjects.TIntegerObject((int)_CurrentLabelObj.MResult);
 					FControlOwner.DoCommand(ControlOwnerUnit.TControlOwnerCommand.cocCloseForm, MResult);
 					MResult.Free();
@@ -339,7 +339,7 @@ namespace CtlLabel
 							Command += CommandBase;
 							break;
 					}
-					FObdarenViewBridge.ProcessButton((ushort)(Command + _CurrentLabelObj.Command), _CurrentLabelObj.CommandParam, PageId);
+					FDelfViewBridge.ProcessButton((ushort)(Command + _CurrentLabelObj.Command), _CurrentLabelObj.CommandParam, PageId);
 				}
 			}
 		}

@@ -3,13 +3,13 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using ObdarenViewOptionsUnit;
+using DelfViewOptionsUnit;
 using QueryOverviewComponentUnit;
 
 namespace CyleDex
 {
 	[TUnitNameAttribute("CyleDex")]
-	public partial class TObdarenViewOptionsComponent : System.ComponentModel.Component, Borland.Vcl.IComponent, Borland.Vcl.IPersistent
+	public partial class TDelfViewOptionsComponent : System.ComponentModel.Component, Borland.Vcl.IComponent, Borland.Vcl.IPersistent
 	{
 		/// <summary>
 		/// Unhooks the old component before replacing it, so a component that is no longer
@@ -53,7 +53,7 @@ namespace CyleDex
 		{
 			this.Notification(AComponent, Operation);
 		}
-		public TObdarenViewOptionsComponent(System.ComponentModel.Component AOwner)
+		public TDelfViewOptionsComponent(System.ComponentModel.Component AOwner)
 		{
 			// The helper sets up ownership and must run before any field is touched, so that
 			// AOwner is recorded for this instance.
@@ -66,7 +66,7 @@ namespace CyleDex
 		/// component holds at the time of the call. Later changes here do not reach Options until
 		/// this method is called again. Options must not be null.
 		/// </summary>
-		public void UpdateOptions(TObdarenViewOptions Options)
+		public void UpdateOptions(TDelfViewOptions Options)
 		{
 			Options.PrintView = PrintView;
 			Options.UseEnter = UseEnter;
@@ -80,7 +80,7 @@ namespace CyleDex
 			Options.FocusDefaultButton = FocusDefaultButton;
 			Options.ExtendedSru = ExtendedSru;
 			// Event assignment
-			Options.set_OnObdarenMessageProc(get_OnObdarenMessageProc());
+			Options.set_OnDelfMessageProc(get_OnDelfMessageProc());
 			Options.set_OnOkToDeleteEndlessRow(get_OnOkToDeleteEndlessRow());
 			Options.set_OnPreProcPage(get_OnPreProcPage());
 			Options.set_OnPostProcPage(get_OnPostProcPage());
@@ -254,29 +254,29 @@ namespace CyleDex
 		}
 		/// <summary>
 		/// The handler is read under a lock on this instance, so the read is paired with
-		/// set_OnObdarenMessageProc. Every handler below follows the same getter, setter and event
+		/// set_OnDelfMessageProc. Every handler below follows the same getter, setter and event
 		/// pattern.
 		/// </summary>
-		public TObdarenMessageProc get_OnObdarenMessageProc()
+		public TDelfMessageProc get_OnDelfMessageProc()
 		{
-			TObdarenMessageProc result;
+			TDelfMessageProc result;
 			lock (this)
 			{
-				result = FOnObdarenMessageProc;
+				result = FOnDelfMessageProc;
 			}
 			return result;
 		}
-		public void set_OnObdarenMessageProc(TObdarenMessageProc Value)
+		public void set_OnDelfMessageProc(TDelfMessageProc Value)
 		{
 			lock (this)
 			{
-				FOnObdarenMessageProc = Value;
+				FOnDelfMessageProc = Value;
 			}
 		}
 		/// <summary>
 		/// Each handler slot holds a single delegate.
 		/// </summary>
-		public event TObdarenMessageProc OnObdarenMessageProc
+		public event TDelfMessageProc OnDelfMessageProc
 		{
 			// Add replaces the stored handler rather than combining with it, so only the last
 			// handler subscribed is kept. The lock is taken again inside the setter, and this is
@@ -285,17 +285,17 @@ namespace CyleDex
 			{
 				lock (this)
 				{
-					set_OnObdarenMessageProc(value);
+					set_OnDelfMessageProc(value);
 				}
 			}
 			// Remove leaves the stored handler in place. Unsubscribing does not detach it; only
-			// set_OnObdarenMessageProc(null) does.
+			// set_OnDelfMessageProc(null) does.
 			remove
 			{
 			}
 		}
 		/// <summary>
-		/// Follows the same locked single-handler pattern as OnObdarenMessageProc.
+		/// Follows the same locked single-handler pattern as OnDelfMessageProc.
 		/// </summary>
 		public TOkToDeleteEndlessRow get_OnOkToDeleteEndlessRow()
 		{
@@ -1340,14 +1340,14 @@ namespace CyleDex
 		/// implicit class reference.
 		/// </summary>
 		[TMethod(4)]
-		public static string ClassName(MetaTObdarenViewOptionsComponent Self)
+		public static string ClassName(MetaTDelfViewOptionsComponent Self)
 		{
 			string result;
 			result = TObjectHelper.ClassName(Self); // function result
 			return result;
 		}
 		[TMethod(4)]
-		public static bool ClassNameIs(MetaTObdarenViewOptionsComponent Self, [In] string Name)
+		public static bool ClassNameIs(MetaTDelfViewOptionsComponent Self, [In] string Name)
 		{
 			bool result;
 			result = TObjectHelper.ClassNameIs(Self, Name); // function result
@@ -1355,35 +1355,35 @@ namespace CyleDex
 		}
 		[TMethod(4)]
 		[return: TAliasType(typeof(TObjectClass))]
-		public static TObjectClass ClassParent(MetaTObdarenViewOptionsComponent Self)
+		public static TObjectClass ClassParent(MetaTDelfViewOptionsComponent Self)
 		{
 			TObjectClass result;
 			result = TObjectHelper.ClassParent(Self); // function result
 			return result;
 		}
 		[TMethod(4)]
-		public static Type ClassInfo(MetaTObdarenViewOptionsComponent Self)
+		public static Type ClassInfo(MetaTDelfViewOptionsComponent Self)
 		{
 			Type result;
 			result = TObjectHelper.ClassInfo(Self); // function result
 			return result;
 		}
 		[TMethod(4)]
-		public static bool InheritsFrom(MetaTObdarenViewOptionsComponent Self, TObjectClass AClass)
+		public static bool InheritsFrom(MetaTDelfViewOptionsComponent Self, TObjectClass AClass)
 		{
 			bool result;
 			result = TObjectHelper.InheritsFrom(Self, AClass); // function result
 			return result;
 		}
 		[TMethod(4)]
-		public static System.Reflection.MemberInfo MethodAddress(MetaTObdarenViewOptionsComponent Self, [In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(MetaTDelfViewOptionsComponent Self, [In] string AName)
 		{
 			System.Reflection.MemberInfo result;
 			result = TObjectHelper.MethodAddress(Self, AName); // function result
 			return result;
 		}
 		[TMethod(4)]
-		public static string MethodName(MetaTObdarenViewOptionsComponent Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(MetaTDelfViewOptionsComponent Self, System.Reflection.MemberInfo ACode)
 		{
 			string result;
 			result = TObjectHelper.MethodName(Self, ACode); // function result
@@ -1403,30 +1403,30 @@ namespace CyleDex
 		/// Running the unit's class constructor first makes sure its initialisation has completed
 		/// before this type is used.
 		/// </summary>
-		static TObdarenViewOptionsComponent()
+		static TDelfViewOptionsComponent()
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CyleDex.Units.CyleDex).TypeHandle);
 		}
 		[ComVisible(false), CLSCompliant(false)]
-		public partial class MetaTObdarenViewOptionsComponent : TObjectClass
+		public partial class MetaTDelfViewOptionsComponent : TObjectClass
 		{
 			/// <summary>
-			/// The type handle ties this metaclass to TObdarenViewOptionsComponent, so a Create
+			/// The type handle ties this metaclass to TDelfViewOptionsComponent, so a Create
 			/// made through the metaclass builds the right type.
 			/// </summary>
-			public MetaTObdarenViewOptionsComponent()
+			public MetaTDelfViewOptionsComponent()
 			{
-				FInstanceTypeHandle = typeof(TObdarenViewOptionsComponent).TypeHandle;
+				FInstanceTypeHandle = typeof(TDelfViewOptionsComponent).TypeHandle;
 			}
 			/// <summary>
 			/// The singleton Instance is set before the component's class constructor is forced to
 			/// run, so the component class and its unit start up whenever the metaclass is first
 			/// touched.
 			/// </summary>
-			static MetaTObdarenViewOptionsComponent()
+			static MetaTDelfViewOptionsComponent()
 			{
-				Instance = new MetaTObdarenViewOptionsComponent();
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TObdarenViewOptionsComponent).TypeHandle);
+				Instance = new MetaTDelfViewOptionsComponent();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TDelfViewOptionsComponent).TypeHandle);
 			}
 			/// <summary>
 			/// This is virtual creation through the metaclass. It returns object, and it creates
@@ -1435,7 +1435,7 @@ namespace CyleDex
 			public virtual object Create(System.ComponentModel.Component AOwner)
 			{
 				object result;
-				result = (new TObdarenViewOptionsComponent(AOwner)); // function result
+				result = (new TDelfViewOptionsComponent(AOwner)); // function result
 				return result;
 			}
 			protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)

@@ -8,7 +8,7 @@ using ControlOwnerUnit;
 using ControlOwnerCommandParams;
 using CtlType;
 using Ctlfield;
-using ObdarenModelManagerUtilsUnit;
+using DelfModelManagerUtilsUnit;
 using CYVEVIAMessagesUnit;
 using SimpleObjects;
 
@@ -79,7 +79,7 @@ namespace Flyweigh
 							if (kind == TFieldKind.fkDate)
 							{
 								for (int index = 0; index < stringList.Count; index++)
-									stringList[index] = TObdarenModelManagerUtils.RemoveDateSyntax(stringList[index]);
+									stringList[index] = TDelfModelManagerUtils.RemoveDateSyntax(stringList[index]);
 							}
 							else if (kind == TFieldKind.fkDecimal || kind == TFieldKind.fk2Decimal)
 							{
@@ -358,7 +358,7 @@ namespace Flyweigh
 					// therefore also reaches the field.
 					if (Windows.GetTickCount() < FActivateTickCount + Windows.GetProfileInt("windows", "DoubleClickSpeed", 500))
 					{
-						if (FFocusedFieldCtrl.ObdarenViewBridge.LeftButtonDoubleClicked((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFocusedFieldCtrl.FieldName, 0)))
+						if (FFocusedFieldCtrl.DelfViewBridge.LeftButtonDoubleClicked((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFocusedFieldCtrl.FieldName, 0)))
 							Windows.SendMessage(FOwner.Handle, 514U, Message.WParam, Message.LParam);
 						else if (EditModeCheck())
 						{
@@ -372,13 +372,13 @@ namespace Flyweigh
 						CallInherited(ref Message);
 					break;
 				case 515:
-					if (FFocusedFieldCtrl.ObdarenViewBridge.LeftButtonDoubleClicked((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFocusedFieldCtrl.FieldName, 0)))
+					if (FFocusedFieldCtrl.DelfViewBridge.LeftButtonDoubleClicked((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFocusedFieldCtrl.FieldName, 0)))
 						Windows.SendMessage(FOwner.Handle, 514U, Message.WParam, Message.LParam);
 					else if (EditModeCheck())
 						CallInherited(ref Message);
 					break;
 				case 516:
-					FFocusedFieldCtrl.ObdarenViewBridge.RightButtonClicked((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFocusedFieldCtrl.FieldName, 0));
+					FFocusedFieldCtrl.DelfViewBridge.RightButtonClicked((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FFocusedFieldCtrl.FieldName, 0));
 					break;
 				case 770:
 					// Paste is ignored for pure list boxes and for clipboard text the user
@@ -565,7 +565,7 @@ namespace Flyweigh
 				}
 				if (!allowed)
 				{
-					allowed = TMEPMessages.AskMsg(3500, SysUtils.Format(ObdarenModelManagerStrings.Units.ObdarenModelManagerStrings.PasteInvalidCharsStr, new object[] { Str }), TAskMsgBtn.abYesNo) == TAskMsgResult.arYes;
+					allowed = TMEPMessages.AskMsg(3500, SysUtils.Format(DelfModelManagerStrings.Units.DelfModelManagerStrings.PasteInvalidCharsStr, new object[] { Str }), TAskMsgBtn.abYesNo) == TAskMsgResult.arYes;
 					// Messages and queued commands are flushed after the modal question, before
 					// the paste continues.
 					Forms.Application.ProcessMessages();

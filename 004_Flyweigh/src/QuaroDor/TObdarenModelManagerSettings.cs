@@ -10,7 +10,7 @@ namespace QuaroDor
     /// field-note transfer type, plus host hooks for titles, validation and printing.
     /// </summary>
     [TUnitNameAttribute("QuaroDor")]
-	public class TObdarenModelManagerSettings 
+	public class TDelfModelManagerSettings 
 	{
 		// Methods
 		public string DoGetFieldNoteGeographicTitle(string aFormId, int aInstance, int aPageIndex)
@@ -147,7 +147,7 @@ namespace QuaroDor
 			{
 			}
 		}
-		public TObdarenModelManagerSettings()
+		public TDelfModelManagerSettings()
 		{
 		}
 		// Fields

@@ -8,22 +8,22 @@ using Borland.Vcl;
 using SimpleObjects;
 using FieldNotesTypes;
 using FieldNoteUnit;
-using ObdarenAddressUnit;
+using DelfAddressUnit;
 using FieldNoteListUnit;
 using FieldNoteShowOptionsUnit;
-using ObdarenAttributesUnit;
-using ObdarenEncodedUnit;
+using DelfAttributesUnit;
+using DelfEncodedUnit;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 using DelphiSystem = Borland.Delphi.Units.System;
 
 namespace RalveRio
 {
-  // Type: RalveRio.TObdarenFieldNote
+  // Type: RalveRio.TDelfFieldNote
 
   [TUnitName("RalveRio")]
-  public class TObdarenFieldNote : TFieldNote
+  public class TDelfFieldNote : TFieldNote
   {
-    internal IObdarenAddress FAddress;
+    internal IDelfAddress FAddress;
     internal uint FFieldNo;
 
 #region Support code
@@ -34,49 +34,49 @@ namespace RalveRio
     {
       static __Class()
       {
-        Instance = new RalveRio.TObdarenFieldNote.__Class();
-        RuntimeHelpers.RunClassConstructor(typeof(TObdarenFieldNote).TypeHandle);
+        Instance = new RalveRio.TDelfFieldNote.__Class();
+        RuntimeHelpers.RunClassConstructor(typeof(TDelfFieldNote).TypeHandle);
       }
 
       public __Class()
       {
-        FInstanceTypeHandle = typeof(TObdarenFieldNote).TypeHandle;
+        FInstanceTypeHandle = typeof(TDelfFieldNote).TypeHandle;
         FClassParent = TFieldNote.__Class.Instance;
       }
 
       public static new __Class Instance;
 
-      public virtual object Create(uint aFieldNo, IObdarenAddress aAddress)
+      public virtual object Create(uint aFieldNo, IDelfAddress aAddress)
       {
         object result = default(object);
-        result = new TObdarenFieldNote(aFieldNo, aAddress);
+        result = new TDelfFieldNote(aFieldNo, aAddress);
         return result;
       }
 
       public virtual object Create(string EncodedStr)
       {
         object result = default(object);
-        result = new TObdarenFieldNote(EncodedStr);
+        result = new TDelfFieldNote(EncodedStr);
         return result;
       }
 
       public virtual object Create()
       {
         object result = default(object);
-        result = new TObdarenFieldNote();
+        result = new TDelfFieldNote();
         return result;
       }
     }
 #endregion
 
 
-    static TObdarenFieldNote()
+    static TDelfFieldNote()
     {
       RuntimeHelpers.RunClassConstructor(typeof(RalveRio.Units.RalveRio).TypeHandle);
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.ParseTuple
+    // Procedure: RalveRio.TDelfFieldNote.ParseTuple
 
     internal void ParseTuple(string EncodedStr)
     {
@@ -135,7 +135,7 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.ParseNumExpr
+    // Procedure: RalveRio.TDelfFieldNote.ParseNumExpr
 
     internal void ParseNumExpr(AnsiString NumExpr)
     {
@@ -212,7 +212,7 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.CreateNumExpr
+    // Function: RalveRio.TDelfFieldNote.CreateNumExpr
 
     internal string CreateNumExpr()
     {
@@ -249,48 +249,48 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.Create
+    // Procedure: RalveRio.TDelfFieldNote.Create
 
-    public TObdarenFieldNote(uint aFieldNo, IObdarenAddress aAddress)
+    public TDelfFieldNote(uint aFieldNo, IDelfAddress aAddress)
     {
       FFieldNo = aFieldNo;
       FAddress = aAddress;
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.Create
+    // Procedure: RalveRio.TDelfFieldNote.Create
 
-    public TObdarenFieldNote(string EncodedStr)
+    public TDelfFieldNote(string EncodedStr)
     {
       ParseTuple(EncodedStr);
     }
 
 
-    public TObdarenFieldNote()
+    public TDelfFieldNote()
     {
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.Assign
+    // Procedure: RalveRio.TDelfFieldNote.Assign
 
     public override void Assign(IFieldNote Source)
     {
       base.Assign(Source);
 
-      TObdarenFieldNote Obj = (TObdarenFieldNote)(object)(Source.GetInstance());
+      TDelfFieldNote Obj = (TDelfFieldNote)(object)(Source.GetInstance());
       // Builds a new address from the source's BinPath instead of sharing the source's address
-      // object. Source must wrap a TObdarenFieldNote or the cast throws.
-      FAddress = ObdarenAddressUnit.TObdarenAddressFactory.New(Obj.FAddress.BinPath, true);
+      // object. Source must wrap a TDelfFieldNote or the cast throws.
+      FAddress = DelfAddressUnit.TDelfAddressFactory.New(Obj.FAddress.BinPath, true);
       FFieldNo = Obj.FFieldNo;
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.Clone
+    // Function: RalveRio.TDelfFieldNote.Clone
 
     public override IFieldNote Clone()
     {
       IFieldNote Clone = default(IFieldNote);
-      Clone = new TObdarenFieldNote(FFieldNo, ObdarenAddressUnit.TObdarenAddressFactory.New(FAddress));
+      Clone = new TDelfFieldNote(FFieldNo, DelfAddressUnit.TDelfAddressFactory.New(FAddress));
       // The constructor gives the clone its number and address, then Assign copies the base note
       // state on top of them.
       Clone.Assign((IFieldNote)(this));
@@ -298,7 +298,7 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.ToString
+    // Function: RalveRio.TDelfFieldNote.ToString
 
     public override string ToString()
     {
@@ -327,21 +327,21 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.GetFieldValue
+    // Function: RalveRio.TDelfFieldNote.GetFieldValue
 
     public override double GetFieldValue()
     {
       double GetFieldValue = default(double);
 
       // An attribute kind other than int or float reads as 0.
-      switch (ObdarenAttributesUnit.TObdarenAttributes.GetKind(FAddress))
+      switch (DelfAttributesUnit.TDelfAttributes.GetKind(FAddress))
       {
-        case ObdarenAttributesUnit.TObdarenAttributeKind.AttrKindInt:
-          GetFieldValue = ObdarenAttributesUnit.TObdarenAttributes.GetIntAttribute(FAddress);
+        case DelfAttributesUnit.TDelfAttributeKind.AttrKindInt:
+          GetFieldValue = DelfAttributesUnit.TDelfAttributes.GetIntAttribute(FAddress);
           break;
 
-        case ObdarenAttributesUnit.TObdarenAttributeKind.AttrKindFloat:
-          GetFieldValue = ObdarenAttributesUnit.TObdarenAttributes.GetFloatAttribute(FAddress);
+        case DelfAttributesUnit.TDelfAttributeKind.AttrKindFloat:
+          GetFieldValue = DelfAttributesUnit.TDelfAttributes.GetFloatAttribute(FAddress);
           break;
 
         default:
@@ -353,7 +353,7 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.EncodedNumExprString
+    // Function: RalveRio.TDelfFieldNote.EncodedNumExprString
 
     private static string EncodedNumExprString([In] string S)
     {
@@ -388,9 +388,9 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.AddField
+    // Procedure: RalveRio.TDelfFieldNote.AddField
 
-    private static void AddField([In] TObdarenFieldNote Self, TFieldNoteItem Item, AnsiString ValueStr)
+    private static void AddField([In] TDelfFieldNote Self, TFieldNoteItem Item, AnsiString ValueStr)
     {
       int Code = default(int);
 
@@ -409,7 +409,7 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNote.StrList_GetStrings
+    // Procedure: RalveRio.TDelfFieldNote.StrList_GetStrings
 
     private static void StrList_GetStrings(ref TStringList StrList, [In] string FieldNotesTuple)
     {
@@ -489,7 +489,7 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.EncodedString
+    // Function: RalveRio.TDelfFieldNote.EncodedString
 
     private static string EncodedString([In] string S)
     {
@@ -536,7 +536,7 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.get_FieldNo
+    // Function: RalveRio.TDelfFieldNote.get_FieldNo
 
     [Browsable(false)]
     public uint FieldNo
@@ -555,14 +555,14 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNote.get_Address
+    // Function: RalveRio.TDelfFieldNote.get_Address
 
     [Browsable(false)]
-    public IObdarenAddress Address
+    public IDelfAddress Address
     {
       get
       {
-        IObdarenAddress Address = default(IObdarenAddress);
+        IDelfAddress Address = default(IDelfAddress);
         Address = FAddress;
         return Address;
       }
@@ -573,23 +573,23 @@ namespace RalveRio
       }
     }
   }
-  // Type: RalveRio.TObdarenFieldNoteList
+  // Type: RalveRio.TDelfFieldNoteList
 
   [TUnitName("RalveRio")]
-  public class TObdarenFieldNoteList : TFieldNoteList
+  public class TDelfFieldNoteList : TFieldNoteList
   {
     internal static TObjectList FExistingFieldNoteLists;
     internal string FFormId;
     internal int FPageIndex;
-    internal IObdarenAddress FAddress;
+    internal IDelfAddress FAddress;
     internal TObjectList FRemovedFieldNotes;
     internal static TFieldNoteUpdateFieldEvent FOnUpdateField;
 
-    internal TObdarenFieldNote GetFieldNoteObj([In] int Index)
+    internal TDelfFieldNote GetFieldNoteObj([In] int Index)
     {
-      TObdarenFieldNote GetFieldNoteObj = default(TObdarenFieldNote);
+      TDelfFieldNote GetFieldNoteObj = default(TDelfFieldNote);
 
-      GetFieldNoteObj = (TObdarenFieldNote)(object)(get_FieldNotes(Index).GetInstance());
+      GetFieldNoteObj = (TDelfFieldNote)(object)(get_FieldNotes(Index).GetInstance());
       return GetFieldNoteObj;
     }
 
@@ -598,12 +598,12 @@ namespace RalveRio
     {
       int I;
 
-      TObdarenFieldNoteList FieldNoteList = default(TObdarenFieldNoteList);
+      TDelfFieldNoteList FieldNoteList = default(TDelfFieldNoteList);
 
       // A static registry of every live list, used to refresh other lists showing the same form.
       for (I = 0; I <= FExistingFieldNoteLists.Count - 1; I++)
       {
-        FieldNoteList = (TObdarenFieldNoteList)(object)(FExistingFieldNoteLists[I]);
+        FieldNoteList = (TDelfFieldNoteList)(object)(FExistingFieldNoteLists[I]);
 
         // Skips this list and any list without an address, and refreshes only lists whose address
         // is Equal to this one.
@@ -623,15 +623,15 @@ namespace RalveRio
     }
 
 
-    static TObdarenFieldNoteList()
+    static TDelfFieldNoteList()
     {
       RuntimeHelpers.RunClassConstructor(typeof(RalveRio.Units.RalveRio).TypeHandle);
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNoteList.Create
+    // Procedure: RalveRio.TDelfFieldNoteList.Create
 
-    public TObdarenFieldNoteList()
+    public TDelfFieldNoteList()
     {
       if (Object.ReferenceEquals(FExistingFieldNoteLists, null))
       {
@@ -645,7 +645,7 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNoteList.Destroy
+    // Procedure: RalveRio.TDelfFieldNoteList.Destroy
 
     private bool Disposed_;
     public override void Destroy()
@@ -676,19 +676,19 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNoteList.Remove
+    // Procedure: RalveRio.TDelfFieldNoteList.Remove
 
     public override void Remove(IFieldNote FieldNote)
     {
       // Records the field number before the base removal drops the note.
-      FRemovedFieldNotes.Add(new TIntegerObject((int)(((TObdarenFieldNote)(object)(FieldNote.GetInstance())).FieldNo)));
+      FRemovedFieldNotes.Add(new TIntegerObject((int)(((TDelfFieldNote)(object)(FieldNote.GetInstance())).FieldNo)));
       base.Remove(FieldNote);
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNoteList.ShowNote
+    // Procedure: RalveRio.TDelfFieldNoteList.ShowNote
 
-    public void ShowNote(uint FieldNo, IObdarenAddress FieldAddress, TTransferType aTransferType = default(TTransferType), TPrintFieldNote PrintFieldNote = default(TPrintFieldNote), TPrintFieldNoteHeader OnPrintFieldNoteHeader = default(TPrintFieldNoteHeader))
+    public void ShowNote(uint FieldNo, IDelfAddress FieldAddress, TTransferType aTransferType = default(TTransferType), TPrintFieldNote PrintFieldNote = default(TPrintFieldNote), TPrintFieldNoteHeader OnPrintFieldNoteHeader = default(TPrintFieldNoteHeader))
     {
       bool FlagText;
 
@@ -702,7 +702,7 @@ namespace RalveRio
       // note is new.
       if (Object.ReferenceEquals(FieldNote, null) && (!Object.ReferenceEquals(FieldAddress, null)))
       {
-        Add(new TObdarenFieldNote(FieldNo, FieldAddress));
+        Add(new TDelfFieldNote(FieldNo, FieldAddress));
         FieldNote = FindFieldNote(FieldNo);
         FlagText = true;
       }
@@ -731,44 +731,44 @@ namespace RalveRio
     }
 
 
-    // Function: RalveRio.TObdarenFieldNoteList.CreateShowOptions
+    // Function: RalveRio.TDelfFieldNoteList.CreateShowOptions
 
     public override TFieldNoteShowOptions CreateShowOptions(IFieldNote FieldNote, TPrintFieldNote PrintFieldNote, TPrintFieldNoteHeader OnPrintFieldNoteHeader)
     {
       TFieldNoteShowOptions CreateShowOptions = default(TFieldNoteShowOptions);
 
-      TObdarenFieldNote ObdarenFieldNote;
+      TDelfFieldNote DelfFieldNote;
 
-      ObdarenAttributesUnit.TObdarenAttributeKind KindAttr;
+      DelfAttributesUnit.TDelfAttributeKind KindAttr;
 
       Currency Value;
 
-      ObdarenFieldNote = (TObdarenFieldNote)(object)(FieldNote.GetInstance());
+      DelfFieldNote = (TDelfFieldNote)(object)(FieldNote.GetInstance());
       // Both switches use the kind read once here. Int and float values are shown as currency and
       // everything else as a string with value 0.
-      KindAttr = ObdarenAttributesUnit.TObdarenAttributes.GetKind(ObdarenFieldNote.Address);
+      KindAttr = DelfAttributesUnit.TDelfAttributes.GetKind(DelfFieldNote.Address);
 
       switch (KindAttr)
       {
-        case ObdarenAttributesUnit.TObdarenAttributeKind.AttrKindInt:
+        case DelfAttributesUnit.TDelfAttributeKind.AttrKindInt:
           Value =
             (Currency)
             (
-              ObdarenAttributesUnit.TObdarenAttributes.GetIntAttribute
+              DelfAttributesUnit.TDelfAttributes.GetIntAttribute
               (
-                ObdarenFieldNote.Address
+                DelfFieldNote.Address
               )
             );
 
           break;
 
-        case ObdarenAttributesUnit.TObdarenAttributeKind.AttrKindFloat:
+        case DelfAttributesUnit.TDelfAttributeKind.AttrKindFloat:
           Value =
             (Currency)
             (
-              ObdarenAttributesUnit.TObdarenAttributes.GetFloatAttribute
+              DelfAttributesUnit.TDelfAttributes.GetFloatAttribute
               (
-                ObdarenFieldNote.Address
+                DelfFieldNote.Address
               )
             );
 
@@ -781,8 +781,8 @@ namespace RalveRio
 
       switch (KindAttr)
       {
-        case ObdarenAttributesUnit.TObdarenAttributeKind.AttrKindInt:
-        case ObdarenAttributesUnit.TObdarenAttributeKind.AttrKindFloat:
+        case DelfAttributesUnit.TDelfAttributeKind.AttrKindInt:
+        case DelfAttributesUnit.TDelfAttributeKind.AttrKindFloat:
           CreateShowOptions =
             new TFieldNoteShowOptions
             (
@@ -813,7 +813,7 @@ namespace RalveRio
     }
 
 
-    // Procedure: RalveRio.TObdarenFieldNoteList.FillCnvList
+    // Procedure: RalveRio.TDelfFieldNoteList.FillCnvList
 
     public void FillCnvList(string EncodedStr)
     {
@@ -823,13 +823,13 @@ namespace RalveRio
 
       // Replaces the current contents. Each parsed string becomes one note through ParseTuple.
       Clear();
-      StrList = ObdarenEncodedUnit.TEncodedParser.ParseAsStringList(EncodedStr, false, false);
+      StrList = DelfEncodedUnit.TEncodedParser.ParseAsStringList(EncodedStr, false, false);
 
       try
       {
         for (I = 0; I <= StrList.Count - 1; I++)
         {
-          Add(new TObdarenFieldNote(StrList[I]));
+          Add(new TDelfFieldNote(StrList[I]));
         }
       }
 
@@ -876,11 +876,11 @@ namespace RalveRio
 
     [IndexerName("FieldNoteObj")]
     [Browsable(false)]
-    public TObdarenFieldNote this[[In] int Index]
+    public TDelfFieldNote this[[In] int Index]
     {
       get
       {
-        TObdarenFieldNote FieldNoteObj = default(TObdarenFieldNote);
+        TDelfFieldNote FieldNoteObj = default(TDelfFieldNote);
         FieldNoteObj = GetFieldNoteObj(Index);
         return FieldNoteObj;
       }
@@ -894,13 +894,13 @@ namespace RalveRio
     {
       static __Class()
       {
-        Instance = new RalveRio.TObdarenFieldNoteList.__Class();
-        RuntimeHelpers.RunClassConstructor(typeof(TObdarenFieldNoteList).TypeHandle);
+        Instance = new RalveRio.TDelfFieldNoteList.__Class();
+        RuntimeHelpers.RunClassConstructor(typeof(TDelfFieldNoteList).TypeHandle);
       }
 
       public __Class()
       {
-        FInstanceTypeHandle = typeof(TObdarenFieldNoteList).TypeHandle;
+        FInstanceTypeHandle = typeof(TDelfFieldNoteList).TypeHandle;
         FClassParent = TFieldNoteList.__Class.Instance;
       }
 
@@ -909,7 +909,7 @@ namespace RalveRio
       public virtual object Create()
       {
         object result = default(object);
-        result = new TObdarenFieldNoteList();
+        result = new TDelfFieldNoteList();
         return result;
       }
     }

@@ -1,6 +1,6 @@
-using ObdarenControlUnit.Units;
-using ObdarenTypesUnit.Units;
-using ObdarenViewBridgeUnit.Units;
+using DelfControlUnit.Units;
+using DelfTypesUnit.Units;
+using DelfViewBridgeUnit.Units;
 
 namespace CtlEndl.Units {
     public sealed class CtlEndl {

@@ -16,7 +16,7 @@ using Borland.Delphi;
 
 using EvdeVel.Units;
 
-using ObdarenViewBridgeUnit.Units;
+using DelfViewBridgeUnit.Units;
 
 
 using BelvaLin.Units;
@@ -108,16 +108,16 @@ namespace CtlType.Units {
 			RunClassConstructor(typeof(Borland.Vcl.Units.Graphics));
 			RunClassConstructor(typeof(Borland.Vcl.Units.Forms));
 			RunClassConstructor(typeof(Borland.Vcl.Units.Contnrs));
-			RunClassConstructor(typeof(ObdarenViewBridgeUnit.Units.ObdarenViewBridgeUnit));
+			RunClassConstructor(typeof(DelfViewBridgeUnit.Units.DelfViewBridgeUnit));
 			RunClassConstructor(typeof(MelneDex.Units.MelneDex));
 			RunClassConstructor(typeof(BelvaLin.Units.BelvaLin));
-			RunClassConstructor(typeof(ObdarenAddressUnit.Units.ObdarenAddressUnit));
+			RunClassConstructor(typeof(DelfAddressUnit.Units.DelfAddressUnit));
 			RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils));
 			RunClassConstructor(typeof(Borland.Vcl.Units.Menus));
 			RunClassConstructor(typeof(Borland.Vcl.Units.Types));
 			RunClassConstructor(typeof(Borland.Vcl.Units.StrUtils));
 			RunClassConstructor(typeof(EvdeVel.Units.EvdeVel));
-			RunClassConstructor(typeof(ObdarenConstantUnit.Units.ObdarenConstantUnit));
+			RunClassConstructor(typeof(DelfConstantUnit.Units.DelfConstantUnit));
 			// end used units
 		}
 

@@ -1,13 +1,13 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using ObdarenAddressUnit.Units;
-using ObdarenAttributesUnit.Units;
-using ObdarenConstantUnit.Units;
-using ObdarenControlUnit.Units;
-using ObdarenEncodedUnit.Units;
+using DelfAddressUnit.Units;
+using DelfAttributesUnit.Units;
+using DelfConstantUnit.Units;
+using DelfControlUnit.Units;
+using DelfEncodedUnit.Units;
 using RalveRio.Units;
-using ObdarenFormattingUnit.Units;
-using ObdarenModelManagerStrings.Units;
+using DelfFormattingUnit.Units;
+using DelfModelManagerStrings.Units;
 using MelneDex.Units;
 
 namespace Ctlfield.Units {

@@ -22,16 +22,16 @@ namespace RalveRio.Units
         RuntimeHelpers.RunClassConstructor(typeof(FieldNoteListUnit.Units.FieldNoteListUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(FieldNoteUnit.Units.FieldNoteUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(FieldNotesTypes.Units.FieldNotesTypes).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ObdarenTypesUnit.Units.ObdarenTypesUnit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ObdarenAddressUnit.Units.ObdarenAddressUnit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(DelfTypesUnit.Units.DelfTypesUnit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(DelfAddressUnit.Units.DelfAddressUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(FieldNoteShowOptionsUnit.Units.FieldNoteShowOptionsUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ObdarenConstantUnit.Units.ObdarenConstantUnit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ObdarenAttributesUnit.Units.ObdarenAttributesUnit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ObdarenEncodedUnit.Units.ObdarenEncodedUnit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(DelfConstantUnit.Units.DelfConstantUnit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(DelfAttributesUnit.Units.DelfAttributesUnit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(DelfEncodedUnit.Units.DelfEncodedUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(FieldNotesManagerUnit.Units.FieldNotesManagerUnit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ObdarenInterfaceUnit.Units.ObdarenInterfaceUnit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(DelfInterfaceUnit.Units.DelfInterfaceUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(FieldNotesDlgUnit.Units.FieldNotesDlgUnit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(SimpleObjects.Units.SimpleObjects).TypeHandle);
 
