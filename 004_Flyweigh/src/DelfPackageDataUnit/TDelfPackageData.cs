@@ -4,7 +4,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using CYVEVIAZipFileUnit;
-using CyveviaApi;
 using SortedObjectListUnit;
 
 namespace DelfPackageDataUnit {
@@ -545,7 +544,7 @@ virtual public void Dispose()
 			TObjectHelper.Free(this);
 		}
 		
-		public _TClass ClassType() {
+		public __na21253d601aa31a4612b438b ClassType() {
 			return TObjectHelper.ClassType(this);
 		}
 		
@@ -560,7 +559,7 @@ virtual public void Dispose()
 		}
 		
 		[TMethodAttribute(4u)]
-		public static _TClass ClassParent(TDelfPackageData.__ClassType Self) {
+		public static __na21253d601aa31a4612b438b ClassParent(TDelfPackageData.__ClassType Self) {
 			return TObjectHelper.ClassParent(Self);
 		}
 		

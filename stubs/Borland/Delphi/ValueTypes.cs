@@ -180,4 +180,21 @@ namespace Borland.Delphi
     public static explicit operator short(WordBool b) => b.Value;
     public override string ToString() => ((bool)this).ToString();
   }
+
+  /// <summary>Delphi's AnsiChar: one byte character (page numbers, codes in packed records).</summary>
+  [Serializable]
+  public struct AnsiChar : IEquatable<AnsiChar>
+  {
+    public byte Value;
+    public static implicit operator AnsiChar(char c) => new AnsiChar { Value = (byte)c };
+    public static implicit operator char(AnsiChar c) => (char)c.Value;
+    public static explicit operator AnsiChar(byte b) => new AnsiChar { Value = b };
+    public static explicit operator byte(AnsiChar c) => c.Value;
+    public static bool operator ==(AnsiChar a, AnsiChar b) => a.Value == b.Value;
+    public static bool operator !=(AnsiChar a, AnsiChar b) => a.Value != b.Value;
+    public bool Equals(AnsiChar o) => o.Value == Value;
+    public override bool Equals(object o) => o is AnsiChar a && a.Value == Value;
+    public override int GetHashCode() => Value;
+    public override string ToString() => ((char)Value).ToString();
+  }
 }

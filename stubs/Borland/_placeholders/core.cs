@@ -5,5 +5,17 @@ namespace Borland.Vcl.Units
   {
     /// <summary>The module handle of the running program (HInstance).</summary>
     public static System.IntPtr HInstance() => System.Runtime.InteropServices.Marshal.GetHINSTANCE(typeof(WinUtils).Module);
+    /// <summary>A record's bytes in its marshalled layout, and the record made back from them.</summary>
+    public static byte[] StructureToBytes(object S)
+    {
+      int n = System.Runtime.InteropServices.Marshal.SizeOf(S); var b = new byte[n]; var p = System.Runtime.InteropServices.Marshal.AllocHGlobal(n);
+      try { System.Runtime.InteropServices.Marshal.StructureToPtr(S, p, false); System.Runtime.InteropServices.Marshal.Copy(p, b, 0, n); } finally { System.Runtime.InteropServices.Marshal.FreeHGlobal(p); }
+      return b;
+    }
+    public static object BytesToStructure(byte[] B, System.Type T)
+    {
+      var h = System.Runtime.InteropServices.GCHandle.Alloc(B, System.Runtime.InteropServices.GCHandleType.Pinned);
+      try { return System.Runtime.InteropServices.Marshal.PtrToStructure(h.AddrOfPinnedObject(), T); } finally { h.Free(); }
+    }
   }
 }
