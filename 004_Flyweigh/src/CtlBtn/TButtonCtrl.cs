@@ -6,7 +6,6 @@ using Borland.Vcl.Units;
 using System.Resources;
 
 using Borland.Delphi.Units;
-using DelfVarsUnit;
 using CtlType;
 using CtlPanelUnit;
 using ControlOwnerUnit;

@@ -17,7 +17,6 @@ namespace CtlSru
 	using Borland.Vcl.Units.StdCtrls;
 
 	using CyveviaSystemUtils;
-	using SsnSharedUnit;
 
 	[Borland.Delphi.TUnitNameAttribute("CtlSru")]
 	public class TSRUCtrl

@@ -3,29 +3,20 @@ using System.ComponentModel;
 using Borland.Vcl;
 using Borland.Delphi;
 using SimpleObjects;
-using Shared;
 using DelfViewBridgeUnit;
 using DelfControlUnit;
 using BelvaLin;
-using VifViewStyleDefUnit;
 using ControlOwnerUnit;
 using ControlOwnerCommandParams;
 using DelfControlCommandParams;
-using VifTypes;
 using CYVEVIAMessagesUnit;
 using MelneDex;
 using CtlType;
-using ControlListUnit;
-using CtlLink;
 using Flyweigh;
 using CtlParentField;
 using CtlSru;
 using CtlPanelUnit;
 using CtlEndl;
-using CYVEVIAConstantsUnit;
-using KeyValueListObjects;
-using DelfViewPeriodUtilsUnit;
-using CtlSur;
 namespace CtlToggl
 {
 	[Borland.Delphi.TUnitNameAttribute("CtlToggl")]

@@ -6,7 +6,6 @@
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
-using DelfWinCtrlsGuiClasses;
 using DelfTypesUnit;
 using ControlOwnerUnit;
 

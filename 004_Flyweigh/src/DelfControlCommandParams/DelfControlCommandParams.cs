@@ -5,7 +5,6 @@
 #pragma warning restore 1587
 using System.ComponentModel;
 using Borland.Delphi;
-using DelfWinCtrlsGuiClasses;
 using DelfViewBridgeUnit;
 using DelfTypesUnit;
 using ControlOwnerUnit;

@@ -14,17 +14,10 @@ namespace DelfModelManagerUtilsUnit
 	using Borland.Delphi.Classes;
 	using Borland.Delphi.Forms;
 	using Borland.Vcl;
-	using Borland.Vcl.MsObj;
 	using Borland.Vcl.Units;
 	using Borland.Vcl.Units.StdCtrls;
 
-	using CyveviaApplicationIniFile;
-	using CyveviaDBUtils;
 	using CyveviaFormattingUnit;
-	using CyveviaGuiUtilsUnit;
-	using CyveviaMesssageBoxUnit;
-	using CyveviaWpfUtilRoutinesUnit;
-	using SsnSharedUnit;
 
 	/// <summary>
 	/// Some basic utilities for Delfin Model Manager.

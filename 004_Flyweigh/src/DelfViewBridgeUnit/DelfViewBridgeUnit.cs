@@ -1,12 +1,8 @@
 namespace DelfViewBridgeUnit {
 
-using CyveviaExceptions;
-using CyveviaStatWatchUnit;
 using DataModelTypes;
-using CyveviaObjectUtilsUnit;
 using ValsaRen;
 using ViewNavigatorUnit;
-using LogItemUnit;
 using ControlOwnerUnit;
 using DelfControlUnit;
 using DelfModelUnit;

@@ -1,7 +1,6 @@
 namespace EvdeVel {
 	using Borland.Delphi;
 	using Borland.Vcl;
-	using CYVEVIAUiUtilsUnit;
 	using System;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using DelfFieldFlyWeighInterfaces;
 using ControlOwnerUnit;
 using ControlOwnerCommandParams;
 using EvdeVel;

@@ -119,7 +119,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using CYVEVIAModelUnit.Units;
 using DataModelTypes.Units;
 using DelfPackageDataUnit.Units;
 using DelfAddressUnit.Units;

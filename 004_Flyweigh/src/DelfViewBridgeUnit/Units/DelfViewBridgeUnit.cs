@@ -22,7 +22,6 @@ using HelpSystemUnit.Units;
 using ExecuteExternalUnit.Units;
 using DelfModelManagerUnit.Units;
 using DelfInterfaceUnit.Units;
-using CYVEVIAModelUnit.Units;
 
 namespace DelfViewBridgeUnit.Units
 {

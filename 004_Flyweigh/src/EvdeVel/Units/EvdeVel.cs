@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using BelvaLin.Units;
-using CYVEVIAUiUtilsUnit.Units;
 
 namespace EvdeVel.Units
 {

@@ -5,7 +5,6 @@
 #pragma warning restore 1587
 using Borland.Delphi;
 using Borland.Vcl;
-using DelfFieldFlyWeighInterfaces;
 using ControlOwnerCommandParams;
 using EvdeVel;
 using Ctlfield;
