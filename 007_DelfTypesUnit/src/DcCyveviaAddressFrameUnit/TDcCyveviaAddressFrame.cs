@@ -9,7 +9,7 @@ namespace DcCyveviaAddressFrameUnit
 	/// ordinals of the instance, row and loop-type statuses.
 	/// </summary>
 	[TUnitName("DcCyveviaAddressFrameUnit")]
-	public class TDcCyveviaAddressFrame : TFrame, AddressFrameInterfaceUnit.IAddressFrame
+	public partial class TDcCyveviaAddressFrame : TFrame, AddressFrameInterfaceUnit.IAddressFrame
 	{
 		static TDcCyveviaAddressFrame()
 		{

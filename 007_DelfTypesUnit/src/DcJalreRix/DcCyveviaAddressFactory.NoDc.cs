@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace DcJalreRix
 {
-	[TUnitName("DcJalreRix")]
+	[Borland.Delphi.TUnitName("DcJalreRix")]
 	public class TDcCyveviaAddressFactory : TCyveviaAddressFactory
 	{
 		public TDcCyveviaAddressFactory(string Caption) : base(FactoryId(), Caption)
