@@ -95,7 +95,7 @@ namespace RegisterApplicationErrorUnit
     /// </summary>
     [TUnitName("RegisterApplicationErrorUnit")]
     public enum TTimePoint : byte
-    { tpUpdateAll, tpIdle, tpImmediate };
+    { tpUpdateAll, tpIdle, tpImmediate, tpUpdateAllStartSeek, tpIdleStartSeek };
     
     /// <summary>
     /// vtUnknown follows the three known kinds, so code ranging over known kinds stops before it.

@@ -472,10 +472,10 @@ namespace AccountRowIntervalUnit {
 			base.IntervalRemoved(aIntervalInfo);
 			_IntervalRemoved(aIntervalInfo, false);
 		}
-		protected internal override AccountIntervalUnit.TIntervalInfo CreateInterval([In] [DefaultParameterValue("")] string aStartId, [In] [DefaultParameterValue("")] string aStopId, [In] [DefaultParameterValue(AccountIntervalUnit.TIntervalInfoKind.ikUndefined)] AccountIntervalUnit.TIntervalInfoKind aKind) {
+		protected internal override AccountIntervalUnit.TIntervalInfo CreateInterval([In] [DefaultParameterValue("")] string aStartId, [In] [DefaultParameterValue("")] string aStopId, [In] [DefaultParameterValue(AccountIntervalUnit.TIntervalInfoKind.iikNormal)] AccountIntervalUnit.TIntervalInfoKind aKind) {
 			return new TRowIntervalInfo(aStartId, aStopId, aKind);
 		}
-		protected internal override AccountIntervalUnit.TGroupIntervalInfo CreateGroupInterval([In] [DefaultParameterValue("")] string aGroupId, [In] [DefaultParameterValue(AccountIntervalUnit.TIntervalInfoKind.ikUndefined)] AccountIntervalUnit.TIntervalInfoKind aKind) {
+		protected internal override AccountIntervalUnit.TGroupIntervalInfo CreateGroupInterval([In] [DefaultParameterValue("")] string aGroupId, [In] [DefaultParameterValue(AccountIntervalUnit.TIntervalInfoKind.iikNormal)] AccountIntervalUnit.TIntervalInfoKind aKind) {
 			return new TRowGroupIntervalInfo(aGroupId, aKind);
 		}
 		public TRowIntervalInfoList(AccountRowIntervalUnit.TRowAccountInterval aOwner, [DefaultParameterValue(true)] bool aOwnsObjects) : base(aOwnsObjects) {

@@ -267,7 +267,7 @@ namespace AccountRowManagerFrameComponents
 		/// Clears a linked component when it is freed. This goes through the property setter, which
 		/// also drops the free notification.
 		/// </summary>
-		protected override void Notification(Component AComponent, TOperation Operation)
+		protected internal override void Notification(Component AComponent, TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
 			if (Operation == TOperation.opRemove)

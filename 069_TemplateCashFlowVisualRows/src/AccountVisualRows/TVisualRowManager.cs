@@ -390,7 +390,7 @@ using RegisterApplicationErrorUnit;
             return result;
         }
 
-        [System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         public bool ShowAccounts {
             get {
                 return this.FShowAccounts;
@@ -401,7 +401,7 @@ using RegisterApplicationErrorUnit;
             }
         }
 
-        [System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         public TARMValues NonBookedValue {
             get {
                 return this.GetNonBookedValue();

@@ -7,7 +7,6 @@ using CashFlowRows.Units;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using Borland.Vcl.Units;
-using Cyvevia.System.Windows.Forms.Units;
 
 namespace CashFlowRows
 {

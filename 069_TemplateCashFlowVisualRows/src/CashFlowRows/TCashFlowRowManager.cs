@@ -3,7 +3,6 @@ namespace CashFlowRows {
   using CustomRuntimeRows;
   using DataModelTypes;
   using MainAccountListUnit;
-  using Microsoft.VisualBasic.CompilerServices;
   using Microsoft.Win32;
   using RowAccountUnit;
   using RowUnit;

@@ -6,7 +6,6 @@ using CustomVisualRows;
 using RowAccountUnit;
 using RowUnit;
 using CashFlowRows;
-using Borland.Vcl.Generics;
 using Borland.Vcl;
 using RowFrameFactoryUnit;
 using CustomDataRows;

@@ -681,7 +681,7 @@ namespace CustomVisualRows
 		/// Recomputes SameRowClass on every list change by comparing each item's class name with
 		/// the first item's. An empty list counts as one class.
 		/// </summary>
-		protected internal override void Notify(object Ptr, TListNotification Action)
+		protected override void Notify(object Ptr, TListNotification Action)
 		{
 			int i;
 			int LastIndex;

@@ -152,7 +152,7 @@ using CustomRuntimeRows;
             OptionalSummation.DownOneLevel();
         }
 
-        [System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         public String Id {
             get {
                 return this.FId;
@@ -162,7 +162,7 @@ using CustomRuntimeRows;
             }
         }
 
-        [System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         public TCustomRuntimeDataRowManager DataRowManager {
             get {
                 return this.GetDataRowManager();

@@ -9,7 +9,6 @@ namespace CustomRuntimeVisualRows {
   using System.Runtime.InteropServices;
   using System.Security;
   using System.Security.Permissions;
-  using sysutils = SysUtils.SysUtils;
   [Borland.Delphi.TUnitName("CustomRuntimeVisualRows")]
   public partial class TRuntimeAccountRow : CustomVisualRows.TCustomVisualRow {
     [ComVisible(false), CLSCompliant(false)]

@@ -1,5 +1,4 @@
 using Borland.Vcl;
-using System.Collections.TGenericCollection;
 using System.Runtime.InteropServices;
 namespace MainAccountListXml {
 #if ROW_UNIT_REPEAT // repeat: the fuller TXMLMainAccountListType is built from another file

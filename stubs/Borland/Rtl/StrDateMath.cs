@@ -6,6 +6,8 @@ using Borland.Delphi;
 
 namespace Borland.Vcl
 {
+  /// <summary>Math.TRoundToRange (-37..37): the digit RoundTo rounds to.</summary>
+  public enum TRoundToRange : sbyte { }
   public enum TLocaleOptions { loInvariantLocale, loUserLocale }
   public enum TValueRelationship { LessThanValue = -1, EqualsValue = 0, GreaterThanValue = 1 }
 }
@@ -146,6 +148,7 @@ namespace Borland.Vcl.Units
     public static bool IsZero(double v, double eps = 1e-12) => System.Math.Abs(v) <= eps;
     public static bool SameValue(double a, double b, double eps = 0) => System.Math.Abs(a - b) <= (eps == 0 ? System.Math.Max(System.Math.Min(System.Math.Abs(a), System.Math.Abs(b)) * 1e-12, 1e-12) : eps);
     /// <summary>Rounds to 10^digit with banker's rounding (RoundTo(1234.5678, -2) = 1234.57).</summary>
+    public static double RoundTo(double v, Borland.Vcl.TRoundToRange digit) => RoundTo(v, (int)digit);
     public static double RoundTo(double v, int digit)
     {
       double f = System.Math.Pow(10, digit);

@@ -1,5 +1,4 @@
 namespace AccountRowManagerStrings.Units {
-  using AccountRowManagerStrings;
   using Borland.Delphi;
   using System.Runtime.CompilerServices;
 
