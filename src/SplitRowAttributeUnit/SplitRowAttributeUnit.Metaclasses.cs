@@ -7,3 +7,21 @@ namespace SplitRowAttributeUnit
   partial class TSplitRowAttribute {
     public class TMetaClass : TSplitRowAttribute.fx { public static TMetaClass Instance = new TMetaClass(); public TMetaClass() { FInstanceTypeHandle = typeof(TSplitRowAttribute).TypeHandle; } } }
 }
+namespace SplitRowAttributeUnit
+{
+  partial class TSplitRowAttribute {
+    /// <summary>Reads what WriteData wrote: the split kind, the from/to row ids, the values and the row attributes.</summary>
+    public override void ReadData(AccountRowManagerXml.IXMLRowAttributeType XMLNode)
+    {
+      string kind = System.Convert.ToString(XMLNode.GetAttribute("split-kind"));
+      if (kind == "from") FSplitKind = TSplitRowAttributeKind.srakFrom;
+      else if (kind == "to") FSplitKind = TSplitRowAttributeKind.srakTo;
+      else throw new System.Exception("TSplitRowAttribute.ReadData: Invalid Kind");
+      FFromRowId = XMLNode.GetChildNodes().GetNode("from-id").GetText();
+      FToRowId = XMLNode.GetChildNodes().GetNode("to-id").GetText();
+      Borland.Vcl.IXMLNode values = ((Borland.Vcl.IXMLNode)XMLNode).GetChildNodes().FindNode("values");
+      if (values != null) FValues.Read(values);
+      FRowAttributes.Read(XMLNode.RowAttributes);
+    }
+  }
+}

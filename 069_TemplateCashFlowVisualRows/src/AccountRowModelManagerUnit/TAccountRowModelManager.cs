@@ -314,7 +314,7 @@ namespace AccountRowModelManagerUnit
         /// Disposed_ makes a second Destroy call do nothing. FreeAndNil leaves the field null, so
         /// later checks see that no template is held.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -322,7 +322,7 @@ namespace AccountRowModelManagerUnit
                 System.Object TempObj1 = FTemplateMetadata;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempObj1);
                 FTemplateMetadata = TempObj1 as TemplateMetadataUnit.TTemplateMetadata;
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

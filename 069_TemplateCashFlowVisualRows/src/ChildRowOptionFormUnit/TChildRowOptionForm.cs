@@ -57,7 +57,7 @@ public partial class TChildRowOptionForm : TForm {
   }
   public TChildRowOptionForm(Component AOwner) : base(AOwner) {}
   [Borland.Delphi.TIdentifierAttribute("CreateNew")]
-  public TChildRowOptionForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.@__Overload))] TCustomForm.@__Overload Program) : base(AOwner, Dummy, Program) {}
+  public TChildRowOptionForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 Program) : base(AOwner, Dummy, Program) {}
 }
 
 }

@@ -45,7 +45,7 @@ namespace RowFrameFactoryUnit
         }
 
         [TMethod(4)]
-        public static void RegisterFrame(TRowFrameFactory.MetaClass Self, TCustomVisualRow.MetaClass aRowClass, [TAliasType(typeof(TCustomFrame.MetaClass))] TCustomFrame.MetaClass aFrameClass)
+        public static void RegisterFrame(TRowFrameFactory.MetaClass Self, TCustomVisualRow.MetaClass aRowClass, [TAliasType(typeof(TCustomFrame.__nff18e4c0f1c56ea513fc06a7))] TCustomFrame.__nff18e4c0f1c56ea513fc06a7 aFrameClass)
         {
             // A row class may have one frame class only; registering it again throws.
             if (GetInstance(Self).Find(aRowClass) == null)

@@ -7,6 +7,7 @@ namespace CustomTemplateVisualRows.Units
 	using CustomDataRows.Units;
 	using RowUnit.Units;
 
+#if ROW_UNIT_REPEAT // repeats (empty shells) of the row classes built from their own files
 		/// <summary>
 	/// Абстрактный класс для визуальных строк шаблона.
 	/// </summary>
@@ -21,6 +22,7 @@ namespace CustomTemplateVisualRows.Units
 	public abstract partial class TCustomTemplateVisualRowManager : TCustomVisualRowManager
 	{
 	}
+#endif
 	/// <summary>
 	/// Holder for this file's unit-level setup; the static constructor runs Initialization once,
 	/// before first use of the type.

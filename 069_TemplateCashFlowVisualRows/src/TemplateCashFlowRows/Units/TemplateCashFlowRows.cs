@@ -13,6 +13,7 @@ namespace TemplateCashFlowRows.Units
 	using CashFlowVisualRows.Units;
 	using CashFlowAddRowFormUnit.Units;
 
+#if ROW_UNIT_REPEAT // repeats (empty shells) of the row classes built from their own files
 	/// <summary>
 	/// Класс для изменений остатков при дополнительной строке банковских счетов.
 	/// </summary>
@@ -41,6 +42,7 @@ namespace TemplateCashFlowRows.Units
 	public partial class TTemplateCashFlowRowManager : TCustomTemplateRowManager
 	{
 	}
+#endif
 	/// <summary>
 	/// Holder for this file's unit-level setup; the static constructor calls Initialization once,
 	/// on first access to the type.

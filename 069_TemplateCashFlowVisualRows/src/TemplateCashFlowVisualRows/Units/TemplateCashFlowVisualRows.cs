@@ -20,6 +20,7 @@ namespace TemplateCashFlowVisualRows.Units
 	using System;
 	using CashFlowVisualRows.Units;
 
+#if ROW_UNIT_REPEAT // repeats (empty shells) of the row classes built from their own files
 		/// <summary>
 	/// Абстрактный класс для визуальных строк шаблона ДДС.
 	/// </summary>
@@ -83,6 +84,7 @@ namespace TemplateCashFlowVisualRows.Units
 	public partial class TTemplateCashFlowVisualRowManager : TCustomTemplateVisualRowManager
 	{
 	}
+#endif
 	sealed public class TemplateCashFlowVisualRows
 	{
 		/// <summary>
