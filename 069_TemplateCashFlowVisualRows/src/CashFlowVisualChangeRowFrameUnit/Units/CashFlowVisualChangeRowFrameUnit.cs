@@ -16,6 +16,7 @@ namespace CashFlowVisualChangeRowFrameUnit.Units
 	using MvModelUnit.Units;
 	using AccountIntervalUnit.Units;
 
+#if ROW_UNIT_REPEAT // repeat (empty shell) of the frame class built from its own file
 		/// <summary>
 	/// Компонент фрейм для строки изменений разделов дохода/расхода.
 	/// </summary>
@@ -23,6 +24,7 @@ namespace CashFlowVisualChangeRowFrameUnit.Units
 	public partial class TCashFlowVisualChangeRowFrame : TRowFrame
 	{
 	}
+#endif
 	/// <summary>
 	/// Holder for this file's unit-level setup; the static constructor calls Initialization once,
 	/// on first access to the type.

@@ -13,6 +13,7 @@ namespace CashFlowVisualHeaderSumRowFrameUnit.Units
 	using Borland.Vcl.Design.DesignEditors;
 	using AccountRowManagerTypes.Units;
 
+#if ROW_UNIT_REPEAT // repeat (empty shell) of the frame class built from its own file
 		/// <summary>
 	/// Компонент фрейм для строки сальдо.
 	/// </summary>
@@ -20,6 +21,7 @@ namespace CashFlowVisualHeaderSumRowFrameUnit.Units
 	public partial class TCashFlowVisualHeaderSumRowFrame : TRowFrame
 	{
 	}
+#endif
 	/// <summary>
 	/// Holder for this file's unit-level setup; the static constructor runs Initialization once,
 	/// before first use of the type.

@@ -16,6 +16,7 @@ namespace CashFlowVisualManualEntryRowFrameUnit.Units
 	using MvModelUnit.Units;
 	using AccountRowManagerTypes.Units;
 
+#if ROW_UNIT_REPEAT // repeat (empty shell) of the frame class built from its own file
 		/// <summary>
 	/// Компонент фрейм для строки Сальдо на конец/начало периода абстрактного класса.
 	/// </summary>
@@ -23,6 +24,7 @@ namespace CashFlowVisualManualEntryRowFrameUnit.Units
 	public partial class TCashFlowVisualManualEntryRowFrame : TRowFrame
 	{
 	}
+#endif
 	/// <summary>
 	/// Holder for this file's unit-level setup; the static constructor calls Initialization once,
 	/// on first access to the type.
