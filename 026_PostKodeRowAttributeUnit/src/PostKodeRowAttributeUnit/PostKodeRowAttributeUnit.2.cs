@@ -19,7 +19,7 @@ using SelectPostKodeFormUnit;
 namespace PostKodeRowAttributeUnit
 {
 	[TUnitName("PostKodeRowAttributeUnit")]
-	public class TPostKodeRowAttribute : TCustomRowAttribute, IDisposable
+	public partial class TPostKodeRowAttribute : TCustomRowAttribute, IDisposable
 	{
 		internal TPostKodeKind FPostKind;
 		internal TStringList FPostKode = default(TStringList);
@@ -470,10 +470,10 @@ namespace PostKodeRowAttributeUnit
 				{
 					// Only kind 1 offers the template menu action, and only as the first entry, so
 					// the action appears once even when both kinds are present.
-					result = TPostKodeRowAttributeConstructor.GetInstance().FEditPostKodeAction;
+					result = TPostKodeRowAttributeConstructor.GetInstance(TPostKodeRowAttributeConstructor.b.Instance).FEditPostKodeAction;
 					if (aRowManager != null)
 					{
-						TPostKodeRowAttributeConstructor.GetInstance().FTemplateRowManager = (TCustomTemplateDataRowManager) aRowManager;
+						TPostKodeRowAttributeConstructor.GetInstance(TPostKodeRowAttributeConstructor.b.Instance).FTemplateRowManager = (TCustomTemplateDataRowManager) aRowManager;
 					}
 					return result;
 				}

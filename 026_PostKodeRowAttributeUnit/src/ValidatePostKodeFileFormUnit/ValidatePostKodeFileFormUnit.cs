@@ -69,6 +69,7 @@ namespace ValidatePostKodeFileFormUnit {
 #endif
 }
 
+#if WIN32_UNIT_REPEAT // repeat of the Windows unit class built from 004 (Borland/Vcl/Units/Windows.cs)
 namespace Borland.Vcl.Units {
     
     internal sealed class Windows {
@@ -88,6 +89,7 @@ namespace Borland.Vcl.Units {
         }
     }
 }
+#endif
 
 namespace ValidatePostKodeFileFormUnit.Units {
     

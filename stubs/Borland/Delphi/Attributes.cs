@@ -49,6 +49,7 @@ namespace Borland.Delphi
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }
   public enum MethodFlag { ccStatic, ccRegister }
+  public enum TMethodImplementationFlags { InlineAsStatic = 1, SkipArgumentCopies = 2, __fastcall = 4 }
 
 }
 

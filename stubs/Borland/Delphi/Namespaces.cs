@@ -11,6 +11,7 @@ namespace Borland.Vcl.Types { internal static class _Unit { } }
 namespace Borland.Vcl.TypesUnit { internal static class _Unit { } }
 namespace Borland.Vcl.SysInit { internal static class _Unit { } }
 namespace Borland.VclRtl { internal static class _Unit { } }
+namespace Borland.VclRtl.Classes { internal static class _Unit { } }
 namespace Borland.Delphi.Classes { internal static class _Unit { } }
 namespace Borland.Delphi.SysUtils { internal static class _Unit { } }
 namespace Borland.Delphi.System { internal static class _Unit { } }
