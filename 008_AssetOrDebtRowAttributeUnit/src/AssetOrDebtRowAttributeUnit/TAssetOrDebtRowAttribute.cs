@@ -112,7 +112,7 @@ namespace AssetOrDebtRowAttributeUnit
             {
 				bool Result;
 				IRowAttributeMetaData MetaData;
-				MetaData = ((TCustomVisualRowManager)GetRowManager()).DataRowManager.RowAttributesMetaData.get_MetaData(Id);
+				MetaData = ((TCustomVisualRowManager)GetRowManager()).DataRowManager.RowAttributesMetaData[Id];
 				if (MetaData != null)
                 {
 					Result = ((TMetaData)MetaData.GetInstance()).GetIgnore(this);
@@ -131,7 +131,7 @@ namespace AssetOrDebtRowAttributeUnit
 			protected internal override void SetIgnore( [In] bool Value)
             {
 				IRowAttributeMetaData MetaData;
-				MetaData = ((TCustomVisualRowManager)GetRowManager()).DataRowManager.RowAttributesMetaData.get_MetaData(Id);
+				MetaData = ((TCustomVisualRowManager)GetRowManager()).DataRowManager.RowAttributesMetaData[Id];
 				if (MetaData == null)
                 {
 					MetaData = new TMetaData();
@@ -190,9 +190,9 @@ namespace AssetOrDebtRowAttributeUnit
 				Result = null;
 				for (int I = 0; I <= AttributeErrors.Count - 1; I++)
                 {
-					if ((AttributeErrors.get_Error(I) is TError) && System.String.Compare(((TError)AttributeErrors.get_Error(I)).FRowId, aRowId) == 0 && System.String.Compare(((TError)AttributeErrors.get_Error(I)).FAccountId, aAccountId) == 0)
+					if ((AttributeErrors[I] is TError) && System.String.Compare(((TError)AttributeErrors[I]).FRowId, aRowId) == 0 && System.String.Compare(((TError)AttributeErrors[I]).FAccountId, aAccountId) == 0)
                     {
-						Result = (TError)AttributeErrors.get_Error(I);
+						Result = (TError)AttributeErrors[I];
 						break;
                     }
                 }
@@ -224,12 +224,12 @@ namespace AssetOrDebtRowAttributeUnit
 							ShouldSplit[0] = (FState == TAssetOrDebtState.adsClosing) || (FState == TAssetOrDebtState.adsBoth);
 							if (ShouldSplit[0])
                             {
-								Values.set_Values(0, SourceAccountRow.VisualValues.get_Values(0));
+								Values[0] = SourceAccountRow.VisualValues[0];
                             }
 							ShouldSplit[1] = (FState == TAssetOrDebtState.adsOpening) || (FState == TAssetOrDebtState.adsBoth);
 							if (ShouldSplit[1])
                             {
-								Values.set_Values(1, SourceAccountRow.VisualValues.get_Values(1));
+								Values[1] = SourceAccountRow.VisualValues[1];
                             }
 							TSplitAccountRowAttribute.Split(SourceAccountRow.RowAccountList, SourceAccountRow.RowAccount, (AccountRows.TDataRow)SourceAssetOrDebtRow.DataRow, Values, ShouldSplit, "");
                         }
@@ -622,13 +622,13 @@ namespace AssetOrDebtRowAttributeUnit
 			internal void EditSettingsExecute(object Sender)
             {
 				TMetaData MetaData;
-				MetaData = (TMetaData)FTemplateRowManager.RowAttributesMetaData.get_MetaData(Id).GetInstance();
+				MetaData = (TMetaData)FTemplateRowManager.RowAttributesMetaData[Id].GetInstance();
 				TAssetOrDebtSettingsForm.Execute(MetaData.FExcludedAccounts, FTemplateRowManager);
             }
 
 			internal void EditSettingsUpdate(object Sender)
             {
-				FEditSettingsAction.Enabled = (FTemplateRowManager != null) && (FTemplateRowManager.RowAttributesMetaData.get_MetaData(Id) != null);
+				FEditSettingsAction.Enabled = (FTemplateRowManager != null) && (FTemplateRowManager.RowAttributesMetaData[Id] != null);
             }
 
 			public TConstructor()
@@ -807,14 +807,14 @@ namespace AssetOrDebtRowAttributeUnit
             {
                 case TAssetOrDebtKind.adkAsset:
                     {
-                        Opening = Row.VisualValues.get_Values(0) < 0;
-                        Closing = Row.VisualValues.get_Values(1) < 0;
+                        Opening = Row.VisualValues[0] < 0;
+                        Closing = Row.VisualValues[1] < 0;
                     }
                     break;
                 case TAssetOrDebtKind.adkDebt:
                     {
-                        Opening = Row.VisualValues.get_Values(0) > 0;
-                        Closing = Row.VisualValues.get_Values(1) > 0;
+                        Opening = Row.VisualValues[0] > 0;
+                        Closing = Row.VisualValues[1] > 0;
                     }
                     break;
                 default:
@@ -1081,9 +1081,9 @@ namespace AssetOrDebtRowAttributeUnit
 				AttributeErrors = ((TCustomVisualRow)Sender).RowManager.AttributeErrors;
 				for (I = 0; I <= AttributeErrors.Count - 1; I++)
                 {
-					if (AttributeErrors.get_Error(I) is TError)
+					if (AttributeErrors[I] is TError)
                     {
-						((TError)AttributeErrors.get_Error(I)).FUsed = false;
+						((TError)AttributeErrors[I]).FUsed = false;
                     }
                 }
             }
@@ -1095,7 +1095,7 @@ namespace AssetOrDebtRowAttributeUnit
 					// Loops backwards so deleting does not skip the entry after the one removed.
 					for (I = AttributeErrors.Count - 1; I >= 0; I--)
                     {
-						if ((AttributeErrors.get_Error(I) is TError) && !((TError)AttributeErrors.get_Error(I)).FUsed)
+						if ((AttributeErrors[I] is TError) && !((TError)AttributeErrors[I]).FUsed)
                         {
 							AttributeErrors.Delete(I);
                         }

@@ -343,7 +343,7 @@ namespace PostKodeRowAttributeUnit
 					}
 					// File names for both kinds are held in the metadata registered under the kind
 					// 1 id, which is why only kind 1 creates or reads metadata.
-					TempRowAttributesMetaData = ((TDataRowManager) RowManager).RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}");
+					TempRowAttributesMetaData = ((TDataRowManager) RowManager).RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"];
 					if (TempRowAttributesMetaData != null)
 					{
 						Kode1AndKode2Walues = (TPostKodeRowAttributeMetaData) TempRowAttributesMetaData.GetInstance();
@@ -412,7 +412,7 @@ namespace PostKodeRowAttributeUnit
 			if (Row != null)
 			{
 				DataRowManager = ((TCustomVisualRow) Row).RowManager.DataRowManager;
-				TempRowAttributesMetaData = DataRowManager.RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}");
+				TempRowAttributesMetaData = DataRowManager.RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"];
 				if (TempRowAttributesMetaData != null)
 				{
 					Kode1AndKode2Walues = (TPostKodeRowAttributeMetaData) TempRowAttributesMetaData.GetInstance();
@@ -764,7 +764,7 @@ namespace SelectPostKodeFormUnit
 			}
 			if (FoundRow != -1)
 			{
-				UpdateInfo(FSI.get_Rows(FoundRow));
+				UpdateInfo(FSI[FoundRow]);
 			}
 			else
 			{

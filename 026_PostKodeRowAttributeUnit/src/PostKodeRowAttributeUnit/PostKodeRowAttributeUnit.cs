@@ -25,7 +25,7 @@ namespace PostKodeRowAttributeUnit
     {
       // The metadata for this attribute is expected to exist here; EditPostKodeUpdate keeps the
       // action disabled while it is missing.
-      var MetaData = FTemplateRowManager.RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}");
+      var MetaData = FTemplateRowManager.RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"];
       if (TSelectPostKodeFilesForm.ShowDlg(TSelectPostKodeFilesForm.g.u, ((TPostKodeRowAttributeMetaData)MetaData.GetInstance()).FStructuredInfoNames, (TPostKodeRowAttributeMetaData)MetaData.GetInstance()))
       {
         // Copies the CopyToYear chosen in the dialog to the unit-wide value, and only when the
@@ -50,7 +50,7 @@ namespace PostKodeRowAttributeUnit
       bool MetaDataNotNil;
       // The action is enabled only when a template row manager is set and already holds this
       // attribute's metadata.
-      if (FTemplateRowManager == null || FTemplateRowManager.RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}") == null)
+      if (FTemplateRowManager == null || FTemplateRowManager.RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"] == null)
         MetaDataNotNil = false;
       else
         MetaDataNotNil = true;
@@ -243,7 +243,7 @@ namespace PostKodeRowAttributeUnit
     {
       // Creates and registers the metadata on first use, so setting a file name never fails for
       // lack of metadata.
-      IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}");
+      IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"];
       if (MetaData == null)
       {
         MetaData = new TPostKodeRowAttributeMetaData();
@@ -254,7 +254,7 @@ namespace PostKodeRowAttributeUnit
     
     public static void SetPostKode2File(c Self, TCustomDataRowManager RowManager, string FileName)
     {
-      IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}");
+      IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"];
       if (MetaData == null)
       {
         MetaData = new TPostKodeRowAttributeMetaData();
@@ -267,7 +267,7 @@ namespace PostKodeRowAttributeUnit
     {
       string Result;
       // Even the getter adds empty metadata to the row manager as a side effect when none exists.
-      IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData.get_MetaData("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}");
+      IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData["{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}"];
       if (MetaData == null)
       {
         MetaData = new TPostKodeRowAttributeMetaData();

@@ -43,7 +43,7 @@ namespace AccountRowIntervalUnit {
 					// Walks backwards because Extract shrinks aAccountInterval.FInterval, so the
 					// indexes still to be visited stay valid.
 					for (int J = aAccountInterval.FInterval.Count - 1; J >= 0; J--) {
-						AccountIntervalUnit.TCustomIntervalInfo IntervalInfo = aAccountInterval.FInterval.get_Intervals(J);
+						AccountIntervalUnit.TCustomIntervalInfo IntervalInfo = aAccountInterval.FInterval[J];
 						// Extract detaches the range without freeing it, so the same instance can
 						// be added to the matched interval.
 						aAccountInterval.FInterval.Extract(IntervalInfo);
@@ -427,7 +427,7 @@ namespace AccountRowIntervalUnit {
 			FOwner = OwnerIntf as AccountIntervalUnit.IIntervalInfoListOwner;
 			int MaxI = Count - 1;
 			for (int I = 0; I <= MaxI; I++) {
-				IntervalAdded(get_Intervals(I));
+				IntervalAdded(this[I]);
 			}
 		}
 		/// <summary>
@@ -439,9 +439,9 @@ namespace AccountRowIntervalUnit {
 			RowAccountUnit.TRowAccountList Result = null;
 			int MaxI = Count - 1;
 			for (int I = 0; I <= MaxI; I++) {
-				if (get_Intervals(I).ContainsAccount(aAccountId)) {
-					if (get_Intervals(I) is AccountRowIntervalUnit.TRowIntervalInfo) Result = (get_Intervals(I) as AccountRowIntervalUnit.TRowIntervalInfo).FAccounts;
-					else Result = (get_Intervals(I) as AccountRowIntervalUnit.TRowGroupIntervalInfo).FAccounts;
+				if (this[I].ContainsAccount(aAccountId)) {
+					if (this[I] is AccountRowIntervalUnit.TRowIntervalInfo) Result = (this[I] as AccountRowIntervalUnit.TRowIntervalInfo).FAccounts;
+					else Result = (this[I] as AccountRowIntervalUnit.TRowGroupIntervalInfo).FAccounts;
 					break;
 				}
 			}
@@ -490,13 +490,13 @@ namespace AccountRowIntervalUnit {
 		public void IntervalsAdded() {
 			int MaxI = Count - 1;
 			for (int I = 0; I <= MaxI; I++) {
-				_IntervalAdded(get_Intervals(I), true);
+				_IntervalAdded(this[I], true);
 			}
 		}
 		public void IntervalsRemoved() {
 			int MaxI = Count - 1;
 			for (int I = 0; I <= MaxI; I++) {
-				_IntervalRemoved(get_Intervals(I), true);
+				_IntervalRemoved(this[I], true);
 			}
 		}
 		[Browsable(false)]

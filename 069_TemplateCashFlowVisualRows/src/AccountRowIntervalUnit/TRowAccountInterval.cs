@@ -211,7 +211,7 @@ namespace AccountRowIntervalUnit
                LoopEnd++;
                do
                {
-                  AccountRowIntervalUnit.TCustomRowIntervalInfo.GetAccounts(AccountRowIntervalUnit.TCustomRowIntervalInfo.ce.qp, FInterval.get_Intervals(I), aAccountProxyList);
+                  AccountRowIntervalUnit.TCustomRowIntervalInfo.GetAccounts(AccountRowIntervalUnit.TCustomRowIntervalInfo.ce.qp, FInterval[I], aAccountProxyList);
                   I = I + 1;
                }
                while (I != LoopEnd);
@@ -240,7 +240,7 @@ namespace AccountRowIntervalUnit
                {
                   do
                   {
-                     curI = FInterval.get_Intervals(I);
+                     curI = FInterval[I];
                      B = false;
                      {
                         int LoopStart = 0;
@@ -251,7 +251,7 @@ namespace AccountRowIntervalUnit
                            LoopEnd++;
                            do
                            {
-                              B = curI.Equal(SourceList.get_Intervals(i));
+                              B = curI.Equal(SourceList[i]);
                               if (B)
                               {
                                  // A matched source entry is removed, so a duplicate in the
@@ -278,7 +278,7 @@ namespace AccountRowIntervalUnit
                   {
                      // Extract takes the entry out of SourceList without freeing it, so the Free
                      // in the finally block does not destroy an interval that FInterval now holds.
-                     newI = SourceList.Extract(SourceList.get_Intervals(I));
+                     newI = SourceList.Extract(SourceList[I]);
                      FInterval.Add(newI);
                      I = I - 1;
                   }
@@ -496,7 +496,7 @@ namespace AccountRowIntervalUnit
                LoopEnd++;
                do
                {
-                  FInterval.IntervalRemoved(FInterval.get_Intervals(I));
+                  FInterval.IntervalRemoved(FInterval[I]);
                   I = I + 1;
                }
                while (I != LoopEnd);
@@ -614,7 +614,7 @@ namespace AccountRowIntervalUnit
                LoopEnd++;
                do
                {
-                  result = FInterval.get_Intervals(Index).ContainsAccount(aAccountId);
+                  result = FInterval[Index].ContainsAccount(aAccountId);
                   if (result)
                      break;
                   Index = Index + 1;

@@ -925,13 +925,13 @@ namespace AccountRowManagerFrameComponents
 		internal TNotConnectedAccountsFrame.TGetDataRowManagerEvent GetOnGetDataRowManager()
 		{
 			TNotConnectedAccountsFrame.TGetDataRowManagerEvent Result = default(TNotConnectedAccountsFrame.TGetDataRowManagerEvent);
-			Result = FFrame.get_OnGetDataRowManager();
+			Result = FFrame.OnGetDataRowManager;
 			return Result;
 		}
 
 		internal void SetOnGetDataRowManager(TNotConnectedAccountsFrame.TGetDataRowManagerEvent Value)
 		{
-			FFrame.set_OnGetDataRowManager(Value);
+			FFrame.OnGetDataRowManager = Value;
 		}
 
 		public TNotConnectedAccountsComponent(Component aOwner) : base(aOwner)

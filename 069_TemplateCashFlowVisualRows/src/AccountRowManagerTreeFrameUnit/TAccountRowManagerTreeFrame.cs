@@ -228,7 +228,7 @@ namespace AccountRowManagerTreeFrameUnit
 						n++;
 						do
 						{
-							RowList.Add(NodeAsRow(ModelMd.get_SelectedNodes(i)));
+							RowList.Add(NodeAsRow(ModelMd[i]));
 							i = i + 1;
 						}
 						while (i != n);}
@@ -1023,7 +1023,7 @@ namespace AccountRowManagerTreeFrameUnit
 					n++;
 					do
 					{
-						VisualRowList.Add(NodeAsRow(ModelMd.get_SelectedNodes(i)));
+						VisualRowList.Add(NodeAsRow(ModelMd[i]));
 						i = i + 1;
 					}
 					while (i != n);}
@@ -1189,7 +1189,7 @@ namespace AccountRowManagerTreeFrameUnit
 					}
 				}
 				else
-					aNode = RowModelMd.get_SelectedNodes(0);
+					aNode = RowModelMd[0];
 				if (aNode != null)
 				{
 					int VisRow = RowModelMd.RowToVisualRow(aNode.RowIndex) + MvEndless.FixedRows;

@@ -59,7 +59,7 @@ namespace CashFlowRows
             : base(aRow)
         {
             FValues = new AccountRowManagerTypes.TARMValues();
-            FValues.set_OnValuesChanged(OnValuesChanged);
+            FValues.OnValuesChanged = OnValuesChanged;
         }
 
         public virtual void Dispose()
@@ -288,7 +288,7 @@ namespace CashFlowRows
         {
             int intervalCount = Count;
             for (int index = 0; index < intervalCount; ++index)
-                ((TCashFlowIntervalInfo)get_Intervals(index)).GetAccounts(aAccountProxyList);
+                ((TCashFlowIntervalInfo)this[index]).GetAccounts(aAccountProxyList);
         }
 
         internal TCFData GetOwner()

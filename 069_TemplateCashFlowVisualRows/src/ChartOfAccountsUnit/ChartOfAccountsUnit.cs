@@ -438,7 +438,7 @@ namespace AccountRowIntervalUnit
 			{
 				for (j = 0; j <= Intervals[i].FInterval.Count - 1; j++)
 				{
-					Interval = Intervals[i].FInterval.get_Intervals(j);
+					Interval = Intervals[i].FInterval[j];
 					if (Interval.ContainsAccount(AccountId) && Interval.Equal(IntervalInfo))
 					{
 						Result = Intervals[i].ExtractInterval(AccountId, Interval);

@@ -260,9 +260,9 @@ namespace AccountRowModelManagerUnit
 			LastIndex = ChildCount - 1;
 			for (i = 0; i <= LastIndex; i++)
 			{
-				Lee = (CustomRuntimeRows.TCustomRuntimeDataRowManager.TCustomReadEntry)get_ChildEntries(i);
+				Lee = (CustomRuntimeRows.TCustomRuntimeDataRowManager.TCustomReadEntry)this[i];
 				Lee.DontReadVisualRowManager = DontReadVisualRowManager;
-				aReadManager.ReadEntry(get_ChildEntries(i), Lmanager);
+				aReadManager.ReadEntry(this[i], Lmanager);
 			}
 			Lmanager.UpdateModelsMetadata();
 			return true;
@@ -388,7 +388,7 @@ namespace AccountVisualRows
 			Visible = false;
 			// Value changes are routed to the parent from here on, so the handler must be attached
 			// after the values exist.
-			Values.set_OnValuesChanged(new AccountRowManagerTypes.TARMValuesChangedEvent(ValuesChanged));
+			Values.OnValuesChanged = new AccountRowManagerTypes.TARMValuesChangedEvent(ValuesChanged);
 		}
 
 		public override void Destroy()

@@ -219,7 +219,7 @@ namespace SplitAccountRowAttributeUnit {
           this.FObservers = new TChangedObserverList();
           this.FValueObservers = new TValueChangedObserverList();
           this.FValues = new TARMValues(new Currency[0]);
-          this.FValues.set_OnValuesChanged(new TARMValuesChangedEvent(ARMValuesChangedEvent));
+          this.FValues.OnValuesChanged = new TARMValuesChangedEvent(ARMValuesChangedEvent);
           this.FSplitValues = new TARMValues(new Currency[0]);
           this.FRowAttributes = new TRowAttributeList();
           this.FRowAttributes.set_OnNotify(new TRowAttributeNotifier(this.RowAttributeNotify));
