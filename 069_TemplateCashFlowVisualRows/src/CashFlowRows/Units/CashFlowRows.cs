@@ -86,7 +86,7 @@ namespace CashFlowRows.Units
 			/// </summary>
 			public static void Finalization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.UnregisterEntry("CashFlowDataRowManager");
+				StorageEntryFactoryUnit.TStorageEntryFactory.UnregisterEntry("CashFlowDataRowManager");
 				}
 			/// <summary>
 			/// Start-up hook: registers the reader that rebuilds the cash-flow data row manager
@@ -95,7 +95,7 @@ namespace CashFlowRows.Units
 			/// </summary>
 			public static void Initialization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.RegisterEntry("CashFlowDataRowManager",new StorageTypes.Units.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TCashFlowRowManager.TReadEntry.ij.wr));
+				StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("CashFlowDataRowManager",new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TCashFlowRowManager.TReadEntry.ij.wr));
 				}
 			}
 }

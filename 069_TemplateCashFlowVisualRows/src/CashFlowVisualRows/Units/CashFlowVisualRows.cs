@@ -79,13 +79,13 @@ namespace CashFlowVisualRows.Units
 			/// </summary>
 			internal static int CompareAccountProxies(System.Object Item1,System.Object Item2)
 				{
-				RowAccountUnit.Units.TAccountProxy vItem1_;
-				RowAccountUnit.Units.TAccountProxy vItem2_;
-				vItem1_ = ((RowAccountUnit.Units.TAccountProxy)(Item1));
-				vItem2_ = ((RowAccountUnit.Units.TAccountProxy)(Item2));
+				RowAccountUnit.TAccountProxy vItem1_;
+				RowAccountUnit.TAccountProxy vItem2_;
+				vItem1_ = ((RowAccountUnit.TAccountProxy)(Item1));
+				vItem2_ = ((RowAccountUnit.TAccountProxy)(Item2));
 				// Result sign follows CompareAccounts: negative, zero or positive as the first
 				// account id sorts before, equal to or after the second.
-				return AccountUtils.Units.TAccountUtils.CompareAccounts(vItem1_.RowAccount.AccountId,vItem2_.RowAccount.AccountId);
+				return AccountUtils.TAccountUtils.CompareAccounts(vItem1_.RowAccount.AccountId,vItem2_.RowAccount.AccountId);
 				}
 			/// <summary>
 			/// Shutdown hook: removes, for the same factory key, each of the six frames that
@@ -96,15 +96,15 @@ namespace CashFlowVisualRows.Units
 				{
 				// The first argument matches the one used in RegisterFrame, so each removal pairs
 				// with exactly one registration.
-				RowFrameFactoryUnit.Units.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualHeaderRow.cj.qu);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualHeaderSumRow.cl.qw);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualManualEntryRow.co.qz);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualChangeRow.dt.sc);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualAccountsRow.du.sd);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualAdditionalRow.dv.se);
+				RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualHeaderRow.cj.qu);
+				RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualHeaderSumRow.cl.qw);
+				RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualManualEntryRow.co.qz);
+				RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualChangeRow.dt.sc);
+				RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualAccountsRow.du.sd);
+				RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualAdditionalRow.dv.se);
 				// Entry name must equal the string passed to RegisterEntry, or the reader stays
 				// registered after shutdown.
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.UnregisterEntry("CashFlowVisualRowManager");
+				StorageEntryFactoryUnit.TStorageEntryFactory.UnregisterEntry("CashFlowVisualRowManager");
 				}
 			/// <summary>
 			/// Start-up hook: registers the reader for stored "CashFlowVisualRowManager" entries,
@@ -113,15 +113,15 @@ namespace CashFlowVisualRows.Units
 			/// </summary>
 			public static void Initialization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.RegisterEntry("CashFlowVisualRowManager",new StorageTypes.Units.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TCashFlowVisualRowManager.TDataEntry.il.wt));
+				StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("CashFlowVisualRowManager",new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TCashFlowVisualRowManager.TDataEntry.il.wt));
 				// Each row class is paired with its frame class under one shared factory key; the
 				// pairing must stay one-to-one with the removals in Finalization.
-				RowFrameFactoryUnit.Units.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualHeaderRow.cj.qu,CashFlowVisualHeaderRowFrameUnit.Units.TCashFlowVisualHeaderRowFrame.ej.ss);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualHeaderSumRow.cl.qw,CashFlowVisualHeaderSumRowFrameUnit.Units.TCashFlowVisualHeaderSumRowFrame.ek.st);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualManualEntryRow.co.qz,CashFlowVisualManualEntryRowFrameUnit.Units.TCashFlowVisualManualEntryRowFrame.el.su);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualChangeRow.dt.sc,CashFlowVisualChangeRowFrameUnit.Units.TCashFlowVisualChangeRowFrame.em.sv);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualAccountsRow.du.sd,CashFlowVisualAccountsRowFrameUnit.Units.TCashFlowVisualAccountsRowFrame.en.sw);
-				RowFrameFactoryUnit.Units.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.Units.TRowFrameFactory.r.oc,TCashFlowVisualAdditionalRow.dv.se,CashFlowVisualAdditionalRowFrameUnit.Units.TCashFlowVisualAdditionalRowFrame.eo.sx);
+				RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualHeaderRow.cj.qu,CashFlowVisualHeaderRowFrameUnit.TCashFlowVisualHeaderRowFrame.ej.ss);
+				RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualHeaderSumRow.cl.qw,CashFlowVisualHeaderSumRowFrameUnit.TCashFlowVisualHeaderSumRowFrame.ek.st);
+				RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualManualEntryRow.co.qz,CashFlowVisualManualEntryRowFrameUnit.TCashFlowVisualManualEntryRowFrame.el.su);
+				RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualChangeRow.dt.sc,CashFlowVisualChangeRowFrameUnit.TCashFlowVisualChangeRowFrame.em.sv);
+				RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualAccountsRow.du.sd,CashFlowVisualAccountsRowFrameUnit.TCashFlowVisualAccountsRowFrame.en.sw);
+				RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc,TCashFlowVisualAdditionalRow.dv.se,CashFlowVisualAdditionalRowFrameUnit.TCashFlowVisualAdditionalRowFrame.eo.sx);
 				}
 			}
 }

@@ -68,7 +68,7 @@ namespace ConsolidatedRows.Units
 			/// </summary>
 			public static void Finalization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.UnregisterEntry("ConsolidatedAccountRowManager");
+				StorageEntryFactoryUnit.TStorageEntryFactory.UnregisterEntry("ConsolidatedAccountRowManager");
 				}
 			/// <summary>
 			/// Registers the reader that loads the consolidated data row manager from entries named
@@ -76,7 +76,7 @@ namespace ConsolidatedRows.Units
 			/// </summary>
 			public static void Initialization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.RegisterEntry("ConsolidatedAccountRowManager",new StorageTypes.Units.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TConsolidatedRowManager.TReadEntry.io.wv));
+				StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("ConsolidatedAccountRowManager",new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TConsolidatedRowManager.TReadEntry.io.wv));
 				}
 			}
 }

@@ -47,7 +47,7 @@ namespace ConsolidatedVisualRows.Units
 			/// </summary>
 			public static void Finalization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.UnregisterEntry("ConsolidatedVisualAccountRowManager");
+				StorageEntryFactoryUnit.TStorageEntryFactory.UnregisterEntry("ConsolidatedVisualAccountRowManager");
 				}
 			/// <summary>
 			/// Registers the reader for stored "ConsolidatedVisualAccountRowManager" entries; any
@@ -55,7 +55,7 @@ namespace ConsolidatedVisualRows.Units
 			/// </summary>
 			public static void Initialization()
 				{
-				StorageEntryFactoryUnit.Units.TStorageEntryFactory.RegisterEntry("ConsolidatedVisualAccountRowManager",new StorageTypes.Units.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TConsolidatedVisualRowManager.TDataEntry.ir.wy));
+				StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("ConsolidatedVisualAccountRowManager",new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363(TConsolidatedVisualRowManager.TDataEntry.ir.wy));
 				}
 			}
 }
