@@ -9,7 +9,7 @@ namespace AccountRowManagerXml {
     
     /// <summary>Binding Interface: IXMLDataRowManagerType</summary>
     [TUnitName("AccountRowManagerXml")]
-    public class TXMLDataRowManagerType : TXMLNode, IXMLDataRowManagerType, Borland.Vcl.IXMLNode {
+    public partial class TXMLDataRowManagerType : TXMLNode, IXMLDataRowManagerType, Borland.Vcl.IXMLNode {
         
         #region Property accessors.
         /// <summary>
