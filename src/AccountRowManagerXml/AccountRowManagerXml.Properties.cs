@@ -21,7 +21,7 @@ namespace AccountRowManagerXml
   }
   partial class TXMLUsedCOAType
   {
-    string IXMLUsedCOAType.this[int Index] => get_Id(Index);
+    string IXMLUsedCOAType.this[int Index] => get_Caption(Index);
   }
   partial class TXMLAttributeMetaData
   {
@@ -52,7 +52,7 @@ namespace AccountRowManagerXml
   {
     string IXMLAttributeMenuItem.AttributeId { get => get_AttributeId(); set => set_AttributeId(value); }
     string IXMLAttributeMenuItem.MenuName { get => get_MenuName(); set => set_MenuName(value); }
-    bool IXMLAttributeMenuItem.Used { get => Used; set => set_Used(value); }
+    bool IXMLAttributeMenuItem.Used { get => System.Convert.ToString(GetAttribute("used")) == "true"; set => set_Used(value); }
   }
   partial class TXMLAttributeSetting
   {
@@ -68,8 +68,8 @@ namespace AccountRowManagerXml
     string IXMLDataRowType.Caption { get => get_Caption(); set => set_Caption(value); }
     IXMLChartOfAccountsType IXMLDataRowType.ChartOfAccounts { get => get_ChartOfAccounts(); }
     IXMLDataRowsType IXMLDataRowType.DataRows { get => get_DataRows(); }
-    bool IXMLDataRowType.HasSum { get => HasSum; set => set_HasSum(value); }
-    bool IXMLDataRowType.HasTotalSum { get => HasTotalSum; set => set_HasTotalSum(value); }
+    bool IXMLDataRowType.HasSum { get => System.Convert.ToString(GetAttribute("sum")) == "true"; set => set_HasSum(value); }
+    bool IXMLDataRowType.HasTotalSum { get => System.Convert.ToString(GetAttribute("totalsum")) == "true"; set => set_HasTotalSum(value); }
     string IXMLDataRowType.Id { get => get_Id(); set => set_Id(value); }
     bool IXMLDataRowType.IsSubRow { get => get_IsSubRow(); set => set_IsSubRow(value); }
     IXMLRowAttributesType IXMLDataRowType.RowAttributes { get => get_RowAttributes(); }

@@ -21,6 +21,6 @@ namespace CashFlowRows
     /// <summary>The observed address changed: the row's observers re-read the values.</summary>
     public void UpdateValues() { FRow.NotifyObservers(AccountRowManagerTypes.TChangedCommand.ccChanged, FRow); }
     public override void GetValues(AccountRowManagerTypes.TARMValues aValues) { aValues.AddValues(FValues); }
-    public void Dispose() { FValues.Free(); }
+    public void Dispose() { Borland.Delphi.TObjectHelper.Free(FValues); }
   }
 }

@@ -11,7 +11,7 @@ namespace PostKodeRowAttributeUnit
     public override void ReadData(AccountRowManagerXml.IXMLRowAttributeType XMLNode)
     {
       FPostKode.Clear();
-      FUseParentPostKode = Kind != AccountRowManagerTypes.TRowAttributeKind.raBase && XMLNode.GetChildNodes().FindNode("or") != null;
+      FUseParentPostKode = Kind != AccountRowManagerTypes.TRowAttributeKind.rakUnknown && XMLNode.GetChildNodes().FindNode("or") != null;
       Borland.Vcl.IXMLNode node = XMLNode.GetChildNodes().FindNode("kode");
       if (node != null)
         for (int i = 0; i < node.GetChildNodes().GetCount(); i++) FPostKode.Add(node.GetChildNodes().Get(i).GetText());

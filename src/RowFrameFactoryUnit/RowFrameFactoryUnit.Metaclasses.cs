@@ -3,5 +3,6 @@
 namespace RowFrameFactoryUnit
 {
   partial class TRowFrameFactory {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TRowFrameFactory).TypeHandle; } } }
+    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TRowFrameFactory).TypeHandle; } }
+    public class r : MetaClass { public static r oc = new r(); } }
 }

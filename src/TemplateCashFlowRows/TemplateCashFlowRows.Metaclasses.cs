@@ -11,3 +11,10 @@ namespace TemplateCashFlowRows
   partial class TTemplateCashFlowRowManager {
     partial class TTemplateCashFlowRowManagerMeta { public static TTemplateCashFlowRowManagerMeta rw; } }
 }
+// The constructors the class references call (new TTemplateCashFlowRow(aRowManager), new TCFTemplateAccountsData(aRow)),
+// which the first commit lacks.
+namespace TemplateCashFlowRows
+{
+  partial class TTemplateCashFlowRow { public TTemplateCashFlowRow(RowUnit.TRowManager aRowManager) : base(aRowManager) { } }
+  partial class TCFTemplateAccountsData { public TCFTemplateAccountsData(CustomDataRows.TCustomDataRow aRow) : base(aRow) { } }
+}

@@ -243,7 +243,7 @@ namespace PostKodeRowAttributeUnit
 			string result = default(string);
 			// Inheriting rows compare as equal regardless of their stored codes, since those are
 			// neither used nor saved.
-			if ((Kind != TRowAttributeKind.raBase) && (FUseParentPostKode))
+			if ((Kind != TRowAttributeKind.rakUnknown) && (FUseParentPostKode))
 			{
 				result = "P$";
 			}
@@ -286,7 +286,7 @@ namespace PostKodeRowAttributeUnit
 				TPostKodeRowAttribute Temp = (TPostKodeRowAttribute) CompareInfo.GetInstance();
 				if (Temp.FKind == FKind)
 				{
-					if (Kind != TRowAttributeKind.raBase)
+					if (Kind != TRowAttributeKind.rakUnknown)
 					{
 						result = FUseParentPostKode == Temp.FUseParentPostKode;
 						// For non-base rows a differing inherit flag means unequal, and two
@@ -335,7 +335,7 @@ namespace PostKodeRowAttributeUnit
 				var RowManager = (TCustomDataRowManager) GetRowManager();
 				if (RowManager is TDataRowManager)
 				{
-					if ((Kind != TRowAttributeKind.raBase) && (FUseParentPostKode))
+					if ((Kind != TRowAttributeKind.rakUnknown) && (FUseParentPostKode))
 					{
 						// Inheriting rows show '*' in the column instead of a code.
 						result = '*';
@@ -400,7 +400,7 @@ namespace PostKodeRowAttributeUnit
 			string PostKode = Self.FPostKode.get_Values(FileName);
 			// The dialog updates the inherit flag through the ref field and only changes the code
 			// when confirmed; a cancelled dialog writes the unchanged code back.
-			SelectPostKodeFormUnit.TSelectPostKodeForm.ShowDlg(FileName, ref PostKode, Self.FPostKind, !(Self.Kind == TRowAttributeKind.raBase), ref Self.FUseParentPostKode);
+			SelectPostKodeFormUnit.TSelectPostKodeForm.ShowDlg(FileName, ref PostKode, Self.FPostKind, !(Self.Kind == TRowAttributeKind.rakUnknown), ref Self.FUseParentPostKode);
 			Self.FPostKode.set_Values(FileName, PostKode);
 		}
 
@@ -420,7 +420,7 @@ namespace PostKodeRowAttributeUnit
 					{
 						// In templates the dialog edits codes for every structured info file at
 						// once and writes into FPostKode directly.
-						SelectPostKodeInTemplateFormUnit.TSelectPostKodeInTemplateForm.ShowDlg(Kode1AndKode2Walues.FStructuredInfoNames, FPostKode, FPostKind, !(Kind == TRowAttributeKind.raBase), ref FUseParentPostKode);
+						SelectPostKodeInTemplateFormUnit.TSelectPostKodeInTemplateForm.ShowDlg(Kode1AndKode2Walues.FStructuredInfoNames, FPostKode, FPostKind, !(Kind == TRowAttributeKind.rakUnknown), ref FUseParentPostKode);
 					}
 					else
 					{
@@ -445,7 +445,7 @@ namespace PostKodeRowAttributeUnit
 
 		public override void WriteData(IXMLRowAttributeType XMLNode, TDataRowManagerStates State)
 		{
-			if (Kind != TRowAttributeKind.raBase)
+			if (Kind != TRowAttributeKind.rakUnknown)
 			{
 				if (FUseParentPostKode)
 				{

@@ -288,7 +288,7 @@ namespace AccountRowIntervalUnit
          }
          finally
          {
-            SourceList.Free();
+            Borland.Delphi.TObjectHelper.Free(SourceList);
          }
       } /* SetInterval() */
 
@@ -556,7 +556,7 @@ namespace AccountRowIntervalUnit
             if (ExcludedIntervals != null)
             {
                result = ExcludedIntervals.ToString();
-               ExcludedIntervals.Free();
+               Borland.Delphi.TObjectHelper.Free(ExcludedIntervals);
                IntervalDestroyed = FInterval.Count == 0;
                if (IntervalDestroyed)
                {

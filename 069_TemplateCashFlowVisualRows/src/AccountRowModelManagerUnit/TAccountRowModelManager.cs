@@ -523,7 +523,7 @@ namespace AccountRowModelManagerUnit
                     TempTemplateFile.Free();
                     // Metadata is created by the selection dialog and owned here, so it is freed
                     // along with the file.
-                    Metadata.Free();
+                    Borland.Delphi.TObjectHelper.Free(Metadata);
                 }
             }
 
@@ -539,7 +539,7 @@ namespace AccountRowModelManagerUnit
             TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.fmRead);
             try
             {
-                this.FTemplateMetadata.Free();
+                Borland.Delphi.TObjectHelper.Free(this.FTemplateMetadata);
                 this.FTemplateMetadata = TemplateFile.Metadata.CreateCopy();
             }
             finally

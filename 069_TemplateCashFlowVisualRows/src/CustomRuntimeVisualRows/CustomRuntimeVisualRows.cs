@@ -52,8 +52,8 @@ namespace CustomRuntimeVisualRows
                 FLevelValues.Free();
                 FRoundedLevelValues.Free();
                 //Free the TotalValues
-                FTotalValues.Free();
-                FTotalRoundedValues.Free();
+                Borland.Delphi.TObjectHelper.Free(FTotalValues);
+                Borland.Delphi.TObjectHelper.Free(FTotalRoundedValues);
                 Disposed_ = true;
             }
         }

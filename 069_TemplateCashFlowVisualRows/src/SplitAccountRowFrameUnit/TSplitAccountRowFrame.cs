@@ -35,7 +35,7 @@ namespace SplitAccountRowFrameUnit
             // The attribute frame releases its model before the copy it was built on is freed and
             // replaced.
             this.RowAttributesFrame.FreeModel();
-            FRowAttributesCopy.Free();
+            Borland.Delphi.TObjectHelper.Free(FRowAttributesCopy);
             FRowAttributesCopy = ((SplitAccountRowAttributeUnit.TSplitAccountRow)FSelectedRow).RowAttributes.CreateCopy();
             // The copy asks this panel for the row manager and data row, so the notifier must be
             // wired before the frame is given the copy.
