@@ -4,4 +4,7 @@ namespace AccountRowModelManagerUnit
 {
   partial class TAccountRowModelManagerCreator {
     public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TAccountRowModelManagerCreator).TypeHandle; } } }
+  partial class TAccountRowModelManager {
+    public class bx : Borland.Delphi.__na21253d601aa31a4612b438b { public static bx qj = new bx(); public bx() { FInstanceTypeHandle = typeof(TAccountRowModelManager).TypeHandle; } }
+    public class MetaTAccountRowModelManager : bx { public static new MetaTAccountRowModelManager Instance = new MetaTAccountRowModelManager(); } }
 }

@@ -28,6 +28,10 @@ namespace RowUnit
     public int ListIndex => FParent == null ? -1 : FParent.FChildren.IndexOf(this);
     public int Level { get { int l = -1; for (var p = FParent; p != null; p = p.FParent) l++; return l; } }
     public bool HasChildren() => FChildren.Count > 0;
+    public TRow GetNextRow() => FRowManager.GetNextRow(this);
+    public TRow GetPrevRow() => FRowManager.GetPrevRow(this);
+    /// <summary>True when this row is aRow's parent, grandparent... (not aRow itself).</summary>
+    public bool IsParentTo(TRow aRow) { for (var p = aRow?.FParent; p != null; p = p.FParent) if (p == this) return true; return false; }
     public TRow NextSibling()
     {
       if (FParent == null) return null;
@@ -95,6 +99,7 @@ namespace RowUnit
 
     /// <summary>The invisible top row; created on first use by CreateRoot.</summary>
     public TRow Root { get { if (FRoot == null) FRoot = CreateRoot(); return FRoot; } }
+    public bool RootExists => FRoot != null;
 
     protected internal virtual TRow CreateRoot() => new TRow(this);
     /// <summary>Told of every row added to or deleted from the tree.</summary>

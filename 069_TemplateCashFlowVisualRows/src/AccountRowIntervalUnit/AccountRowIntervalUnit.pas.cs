@@ -98,7 +98,7 @@ namespace AccountRowIntervalUnit {
 			FDefaultRowAttributes = new RowAttributeUnit.TRowAttributeList();
 			// Hooks the notifier up after the list is created, so the default attributes can ask
 			// this list for the row manager or the data row.
-			FDefaultRowAttributes.set_OnNotify(new RowAttributeUnit.TRowAttributeNotifier(DefaultRowAttributeNotify));
+			FDefaultRowAttributes.OnNotify += new RowAttributeUnit.TRowAttributeNotifier(DefaultRowAttributeNotify);
 			FOwner = aOwner;
 		}
 		public virtual void Dispose() {

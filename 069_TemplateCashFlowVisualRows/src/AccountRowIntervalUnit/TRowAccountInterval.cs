@@ -147,7 +147,7 @@ namespace AccountRowIntervalUnit
       {
          FRedirectAttributeNotify = aRedirectAttributeNotify;
          FRowAttributes = new RowAttributeUnit.TRowAttributeList();
-         FRowAttributes.set_OnNotify(new RowAttributeUnit.TRowAttributeNotifier(RowAttributeNotify));
+         FRowAttributes.OnNotify += new RowAttributeUnit.TRowAttributeNotifier(RowAttributeNotify);
          // The list starts out owned by this object; SetOwner later sets the outer owner used by
          // notifications and removal.
          FInterval = new AccountRowIntervalUnit.TRowIntervalInfoList(this, true);

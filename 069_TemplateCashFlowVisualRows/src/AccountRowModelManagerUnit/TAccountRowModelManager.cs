@@ -30,7 +30,7 @@ using TClassReference = Borland.Delphi.__na21253d601aa31a4612b438b;
 namespace AccountRowModelManagerUnit
 {
     [Borland.Delphi.TUnitNameAttribute("AccountRowModelManagerUnit")]
-    public class TAccountRowModelManager : TorvaVio.TMEPModelManager, StorageTypes.IStorageWriteEntry
+    public partial class TAccountRowModelManager : TorvaVio.TMEPModelManager, StorageTypes.IStorageWriteEntry
     {
         internal MainAccountListUnit.IMainAccountList FAccountList;
         internal Borland.Vcl.TObjectList FVisualRowManagers;

@@ -88,7 +88,7 @@ namespace CustomDataRows
 			// The handler is attached after the initial copies are added, and it is what lets
 			// attributes in this list ask for the row manager or data row and report value
 			// changes.
-			List.OnNotify = RowAttributeNotify;
+			List.OnNotify += RowAttributeNotify;
 		}
 		
 		internal void SetHasSum([In] bool Value)
@@ -302,7 +302,7 @@ namespace CustomDataRows
 			// stored id.
 			FId = System.Guid.NewGuid().ToString("B");
 			FRowAttributes = new RowAttributeUnit.TRowAttributeList();
-			FRowAttributes.OnNotify = RowAttributeNotify;
+			FRowAttributes.OnNotify += RowAttributeNotify;
 			FChangedObservers = new AccountRowManagerTypes.TChangedObserverList();
 			FTotalSumCaption = new Borland.Vcl.TStringList();
 			FSumCaption = new Borland.Vcl.TStringList();

@@ -16,7 +16,7 @@ namespace CustomDataRows
 			FRoundRows = new TObjectList(false);
 			FSameRoundRow = true;
 			FUsedRowAttributes = new RowAttributeUnit.TRowAttributeList();
-			FUsedRowAttributes.OnNotify = UsedRowAttributeNotify;
+			FUsedRowAttributes.OnNotify += UsedRowAttributeNotify;
 			FLanguages = new TStringList();
 			FRowAttributesMetaData = new RowAttributeUnit.TRowAttributeMetaDataList();
 			FRowAttributesMetaData.OnNotify = RowAttributeMetaDataNotifier;

@@ -222,7 +222,7 @@ namespace SplitAccountRowAttributeUnit {
           this.FValues.OnValuesChanged = new TARMValuesChangedEvent(ARMValuesChangedEvent);
           this.FSplitValues = new TARMValues(new Currency[0]);
           this.FRowAttributes = new TRowAttributeList();
-          this.FRowAttributes.set_OnNotify(new TRowAttributeNotifier(this.RowAttributeNotify));
+          this.FRowAttributes.OnNotify += new TRowAttributeNotifier(this.RowAttributeNotify);
         }
 
         public virtual void Dispose() {

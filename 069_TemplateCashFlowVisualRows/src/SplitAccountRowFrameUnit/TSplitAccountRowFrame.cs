@@ -39,7 +39,7 @@ namespace SplitAccountRowFrameUnit
             FRowAttributesCopy = ((SplitAccountRowAttributeUnit.TSplitAccountRow)FSelectedRow).RowAttributes.CreateCopy();
             // The copy asks this panel for the row manager and data row, so the notifier must be
             // wired before the frame is given the copy.
-            FRowAttributesCopy.OnNotify = new RowAttributeUnit.TRowAttributeNotifier(RowAttributeNotifier);
+            FRowAttributesCopy.OnNotify += new RowAttributeUnit.TRowAttributeNotifier(RowAttributeNotifier);
             this.RowAttributesFrame.Init(FRowAttributesCopy, FSelectedRow.RowManager.Language, FSelectedRow);
         }
 

@@ -135,7 +135,7 @@ namespace SplitRowAttributeUnit
 				FRowAttributes.Assign(aRowAttributes, TRowAttributeKinds.rakRow | TRowAttributeKinds.rakInterval | TRowAttributeKinds.rakAccount | TRowAttributeKinds.rakSum);
 			// Notifications from the attribute's own row attributes are forwarded through
 			// DoNotify.
-			FRowAttributes.OnNotify = RowAttributeNotify;
+			FRowAttributes.OnNotify += RowAttributeNotify;
 		}
 		
 		/// <summary>

@@ -46,7 +46,7 @@ namespace SplitRowFrameUnit
 			FRowAttributesCopy.Free();
 			// The frame edits a copy so Cancel can discard changes by reinitialising from the row.
 			FRowAttributesCopy = ((TSplitRow)FSelectedRow).RowAttributes.CreateCopy();
-			FRowAttributesCopy.set_OnNotify(new TRowAttributeNotifier(RowAttributeNotifier));
+			FRowAttributesCopy.OnNotify += new TRowAttributeNotifier(RowAttributeNotifier);
 			RowAttributesFrame.Init(FRowAttributesCopy, FSelectedRow.RowManager.Language, FSelectedRow);
 			ThisYearEdit.Text = SysUtils.FloatToStr((double)FSelectedRow.Values[(int)0]);
 			LastYearEdit.Text = SysUtils.FloatToStr((double)FSelectedRow.Values[(int)1]);

@@ -78,7 +78,7 @@ namespace VisualAccountRowFrameUnit
 			this.FRowAttributesCopy = new RowAttributeUnit.TRowAttributeList();
 			// Hooking the notifier here lets attributes ask for the row manager and data row of
 			// whatever row is selected at the time.
-			this.FRowAttributesCopy.OnNotify = this.RowAttributeNotifier;
+			this.FRowAttributesCopy.OnNotify += this.RowAttributeNotifier;
 			this.RowAttributesFrame.TabStop = false;
 		}
 		

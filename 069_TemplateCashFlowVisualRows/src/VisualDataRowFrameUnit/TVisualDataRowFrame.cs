@@ -179,7 +179,7 @@ namespace VisualDataRowFrameUnit
                     RemoveModel();
 
                 FRowAttributesCopy = new TRowAttributeList();
-                FRowAttributesCopy.set_OnNotify(RowAttributeNotifier);
+                FRowAttributesCopy.OnNotify += RowAttributeNotifier;
                 for (int i = 0; i < FSelectedRow.RowAttributes.Count; i++)
                 {
                     IRowAttribute attribute = FSelectedRow.RowAttributes[i];
@@ -192,7 +192,7 @@ namespace VisualDataRowFrameUnit
                 // sub-rows, that is the first child's list, and SaveChanges writes these defaults
                 // only to the first child.
                 FDefaultAttributesCopy = ((TIntervalData)FIntervalDataList.get_Items(0)).FOwner.DefaultRowAttributes.CreateCopy();
-                FDefaultAttributesCopy.set_OnNotify(RowAttributeNotifier);
+                FDefaultAttributesCopy.OnNotify += RowAttributeNotifier;
 
                 if (ModelManager.Model == null)
                 {
