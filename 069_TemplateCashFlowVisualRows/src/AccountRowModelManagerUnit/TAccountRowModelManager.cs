@@ -160,7 +160,7 @@ namespace AccountRowModelManagerUnit
             for (int Index = 0; Index < this.ModelsCount; Index++)
             {
                 CustomRuntimeRows.TCustomRuntimeDataRowManager Manager = this[Index];
-                if (ManagerClass.InstanceType().IsInstanceOfType(Manager) && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.Id, Id))
+                if (ManagerClass.InstanceType.IsInstanceOfType(Manager) && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.Id, Id))
                     return Manager;
             }
 
@@ -176,7 +176,7 @@ namespace AccountRowModelManagerUnit
             for (int Index = 0; Index < this.FVisualRowManagers.Count; Index++)
             {
                 CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager Manager = (CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager)this.FVisualRowManagers.get_Items(Index);
-                if (ManagerClass.InstanceType().IsInstanceOfType(Manager)
+                if (ManagerClass.InstanceType.IsInstanceOfType(Manager)
                     && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.Id, VisualId)
                     && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.DataRowManager.Id, DataId))
                     return Manager;
@@ -449,7 +449,7 @@ namespace AccountRowModelManagerUnit
             Manager = FindRowManager(BalanceSheetId);
             if (Manager != null)
                 CYVEVIAEventUnit.TMEPEventManager.GetInstance().FireEvent(CYVEVIAEventUnit.TMEPEvent.cyveviaBeforeOpenTemplate, Manager);
-            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.fmRead);
+            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.tfmRead);
             DataStream = new Borland.Vcl.TMemoryStream();
             try
             {
@@ -487,9 +487,9 @@ namespace AccountRowModelManagerUnit
             TemplateMetadataUnit.TTemplateMetadata Metadata = default(TemplateMetadataUnit.TTemplateMetadata);
             if (this.FTemplateMetadata == null)
                 CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1907, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:NoTemplateToSave"), "", "");
-            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions.None, ref Metadata, ref TemplateFileName, ""))
+            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, ref Metadata, ref TemplateFileName, ""))
             {
-                TempTemplateFile = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.fmWrite);
+                TempTemplateFile = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
                 try
                 {
                     TempTemplateFile.Metadata.Assign(Metadata);
@@ -536,7 +536,7 @@ namespace AccountRowModelManagerUnit
         /// </summary>
         public void InitTemplateMetaData(string FileName)
         {
-            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.fmRead);
+            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.tfmRead);
             try
             {
                 Borland.Delphi.TObjectHelper.Free(this.FTemplateMetadata);

@@ -28,7 +28,7 @@ using AccountRowManagerStrings;
 using RegisterApplicationErrorUnit;
 
     [TUnitNameAttribute("AccountVisualRows")]
-    public class TVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager, RegisterApplicationErrorUnit.IErrorSeeker {
+    public partial class TVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager, RegisterApplicationErrorUnit.IErrorSeeker {
         /// <summary>
         /// Storage entry that, when read, asks the account row model manager to create the visual
         /// row manager for the stored ids.

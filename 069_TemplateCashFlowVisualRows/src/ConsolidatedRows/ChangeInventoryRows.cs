@@ -21,7 +21,7 @@ namespace ConsolidatedRows
     
     
     [TUnitName("ConsolidatedRows")]
-    public class TConsolidatedRowManager : TCustomRuntimeDataRowManager
+    public partial class TConsolidatedRowManager : TCustomRuntimeDataRowManager
     {
         internal const string StorageId = "ConsolidatedAccountRowManager";
         

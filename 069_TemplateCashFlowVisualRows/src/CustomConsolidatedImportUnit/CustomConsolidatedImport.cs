@@ -80,7 +80,7 @@ namespace CustomConsolidatedImportUnit
 
 namespace ConsolidatedVisualRows
 {
-	public class TConsolidatedVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager
+	public partial class TConsolidatedVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager
 	{
 		internal class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry
 		{
