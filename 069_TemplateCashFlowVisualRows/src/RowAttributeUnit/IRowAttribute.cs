@@ -11,7 +11,7 @@ namespace RowAttributeUnit
 	/// that looks the interface up by that identity.
 	/// </summary>
 	[Guid("B78113F2-EB70-42E4-A280-0F646418828E"), TUnitName("RowAttributeUnit")]
-	public interface IRowAttribute
+	public partial interface IRowAttribute
 	{
         void AccountAdded(AccountRowManagerTypes.TBaseRowAccount aRowAccount, AccountRowManagerTypes.TBaseRowAccountList aRowAccountList);
         bool CheckAccount([In] AccountRowManagerTypes.TBaseRowAccount Account, AccountRowManagerTypes.TARMValues AdjustValues, object RowManager);
