@@ -7,3 +7,15 @@ namespace CustomDataRows
   partial class TCustomDataRowManager {
     public class u : Borland.Delphi.__na21253d601aa31a4612b438b { public u() { FInstanceTypeHandle = typeof(TCustomDataRowManager).TypeHandle; } public virtual string GetRMKind() => ""; } }
 }
+namespace CustomDataRows
+{
+  partial class TCustomDataRowManager {
+    /// <summary>Writes the row manager as SaveStream does, in the drmsSaveAsTemplate state (the template's data.xml).</summary>
+    public void SaveAsTemplate(Borland.Vcl.TStream Stream)
+    {
+      FState |= AccountRowManagerTypes.TDataRowManagerStates.drmsSaveAsTemplate;
+      try { SaveStream(Stream); }
+      finally { FState &= ~AccountRowManagerTypes.TDataRowManagerStates.drmsSaveAsTemplate; }
+    }
+  }
+}

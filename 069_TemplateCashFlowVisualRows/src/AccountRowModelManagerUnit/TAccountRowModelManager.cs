@@ -487,7 +487,7 @@ namespace AccountRowModelManagerUnit
             TemplateMetadataUnit.TTemplateMetadata Metadata = default(TemplateMetadataUnit.TTemplateMetadata);
             if (this.FTemplateMetadata == null)
                 CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1907, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:NoTemplateToSave"), "", "");
-            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, ref Metadata, ref TemplateFileName, ""))
+            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, out Metadata, ref TemplateFileName, ""))
             {
                 TempTemplateFile = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
                 try
@@ -571,12 +571,12 @@ namespace AccountRowModelManagerUnit
             StorageXmlIndexUnit.IXMLFileType RootNode = null;
             try
             {
-                ReadManager.CreateEntriesWithClass("AccountRowModelManager", typeof(AccountRowModelManagerUnit.TAccountRowModelManagerReadEntry), RowManagerStorageList, ref RootNode);
+                ReadManager.CreateEntriesWithClass("AccountRowModelManager", typeof(AccountRowModelManagerUnit.TAccountRowModelManagerReadEntry), RowManagerStorageList, out RootNode);
                 if (RowManagerStorageList.Count > 0)
                     ReadManager.ReadEntry(RowManagerStorageList.get_Items(0) as AccountRowModelManagerUnit.TAccountRowModelManagerReadEntry, aInfo);
                 else
                 {
-                    ReadManager.CreateEntriesWithClass("row-manager-package", typeof(AccountRows.TOldDataRowManagerReadEntry), RowManagerStorageList, ref RootNode);
+                    ReadManager.CreateEntriesWithClass("row-manager-package", typeof(AccountRows.TOldDataRowManagerReadEntry), RowManagerStorageList, out RootNode);
                     // The old layout is imported only when exactly two packages are found. Any
                     // other count imports nothing and raises no error.
                     if (RowManagerStorageList.Count == 2)

@@ -258,7 +258,7 @@ namespace CustomRuntimeRows
 		
 		public void LoadTemplate(string FileName, bool KeepIntervals, [System.Runtime.InteropServices.DefaultParameterValueAttribute(AccountRowManagerTypes.TARMKind.armOther)] AccountRowManagerTypes.TARMKind RowmanagerType)
 		{
-			TemplateFileUnit.TTemplateFile Template = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.Hread);
+			TemplateFileUnit.TTemplateFile Template = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.tfmRead);
 			Borland.Vcl.TMemoryStream DataStream = new Borland.Vcl.TMemoryStream();
 			try
 			{
@@ -319,9 +319,9 @@ namespace CustomRuntimeRows
 				if ((Filter != null ? Filter.Length : 0) > 0)
 					Filter = Filter.Remove(0, 1);
 				// Nothing is written if the user cancels the file name selection.
-				if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, Filter, "AccountRowManager", FTemplateMetaData, SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions.NONE, ref Metadata, ref TemplateFileName, ""))
+				if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, Filter, "AccountRowManager", FTemplateMetaData, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, out Metadata, ref TemplateFileName, ""))
 				{
-					Template = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.Hwrite);
+					Template = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
 					try
 					{
 						Template.Metadata.Assign(Metadata);
