@@ -172,7 +172,7 @@ namespace MainAccountListUnit
             TARMValues Tmp;
             switch (Command)
             {
-                case TAMNotifyEvent.amneAdd:
+                case TAMNotifyEvent.amneInsert:
                     this.AddAccount(aAccount);
                     break;
                 case TAMNotifyEvent.amneModify:
@@ -224,7 +224,7 @@ namespace MainAccountListUnit
             TRowAccount Account;
             // Balances whose financial year unique id is -1 are ignored, as are commands outside
             // the add to delete range.
-            if ((aBalance.GetFinancialYearUniqueId() != -1) && (Command >= TAMNotifyEvent.amneAdd) && (Command <= TAMNotifyEvent.amneDelete))
+            if ((aBalance.GetFinancialYearUniqueId() != -1) && (Command >= TAMNotifyEvent.amneInsert) && (Command <= TAMNotifyEvent.amneDelete))
             {
                 Account = this.FindAccount(aBalance.GetAccountUniqueId());
                 if (Account != null)
