@@ -16,6 +16,7 @@ using XbrlInstanceUnit;
 using XbrlUtilsUnit;
 using CYVEVIAMessagesUnit;
 using XbrlUnitUnit;
+using OleVariant = System.Object;
 
 /// <summary>XbrlInsstanceValueUnit: Elements for the instance</summary>
 namespace XbrlInstanceValueUnit
@@ -246,7 +247,7 @@ namespace XbrlInstanceValueUnit
 	/// <seealso cref="T:XbrlValueBaseUnit.TXbrlValueBase"/>
 	/// <summary>Class implementing a value (result from an XbrlExportElementSetting request)</summary>
 	[TUnitName("XbrlInstanceValueUnit")]
-	public class TXbrlInstanceValue : TXbrlValueBase
+	public partial class TXbrlInstanceValue : TXbrlValueBase
 	{
 		internal string FValue;
 		internal double FNumericValue;
