@@ -14,7 +14,6 @@ namespace Borland.Delphi
   public sealed class TUnitNameAttribute : DelphiMarkAttribute { public readonly string UnitName; public TUnitNameAttribute(string unitName) { UnitName = unitName; } }
   /// <summary>Kind of a method (class method, static...): callers pass numbers or any of the kind enums.</summary>
   /// <summary>Method kinds some units name in their TMethod marks (class methods are __fastcall, 4).</summary>
-  public enum TMethodImplementationFlags { __fastcall = 4 }
   public sealed class TMethodAttribute : DelphiMarkAttribute
   {
     public enum TStubType { Normal, Stub }
