@@ -157,7 +157,7 @@ namespace AccountRowDataFrameUnit
         {
             this.FFreeInIdle = new Borland.Vcl.TObjectList();
             this.ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents((System.ComponentModel.Component)(null));
-            this.ApplicationEvents.OnIdle = this.ApplicationEventsIdle;
+            this.ApplicationEvents.OnIdle += this.ApplicationEventsIdle;
         }
 
         /// <summary>

@@ -222,7 +222,7 @@ namespace AccountRowManagerSettingsFrameUnit {
 		/// </summary>
 		public TAccountRowManagerSettingsFrame(System.ComponentModel.Component AOwner) : base(AOwner) {
 			ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
-			ApplicationEvents.OnIdle = this.ApplicationEventsIdle;
+			ApplicationEvents.OnIdle += this.ApplicationEventsIdle;
 		} 
 		
 		/// <summary>

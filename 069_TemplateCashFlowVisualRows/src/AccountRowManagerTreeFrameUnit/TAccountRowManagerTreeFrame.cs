@@ -130,7 +130,7 @@ namespace AccountRowManagerTreeFrameUnit
 				j++;
 				do
 				{
-					int ATag = MvEndless.Columns.get_List(i).Tag;
+					int ATag = MvEndless.Columns[i].Tag;
 					// Tags outside 1..FAvailableColumns.Count have no column info, so their width
 					// is not saved.
 					if (ATag > 0 && ATag <= FAvailableColumns.Count)
@@ -258,7 +258,7 @@ namespace AccountRowManagerTreeFrameUnit
 				TARMTreeGridNode Node = (TARMTreeGridNode) TGTreeGridModel.VisualRowToNode(ARow - MvEndless.FixedRows);
 				// A column hidden for this row is painted as a blank cell, so rows without that
 				// attribute show no editor and no value.
-				if (Node != null?Node.IsColumnHidden(MvEndless.Columns.get_List(ACol).Tag):false)
+				if (Node != null?Node.IsColumnHidden(MvEndless.Columns[ACol].Tag):false)
 				{
 					MvEndless.Canvas.FillRect(ARect);
 					Result = false;
@@ -271,7 +271,7 @@ namespace AccountRowManagerTreeFrameUnit
 							if (string.IsNullOrEmpty(ARow1.Caption))
 							{
 								MvEndless.Canvas.Font.Color = Borland.Vcl.Units.Graphics.clGrayText;
-								MvEndless.DrawText(MvEndless.Canvas,ARect,ARow1.GetEmptyCaption(),Borland.Vcl.TAlignment.taLeftJustify,MvEndless.Columns.get_List(ACol).SplitTextInLines);
+								MvEndless.DrawText(MvEndless.Canvas,ARect,ARow1.GetEmptyCaption(),Borland.Vcl.TAlignment.taLeftJustify,MvEndless.Columns[ACol].SplitTextInLines);
 								Result = false;
 							}
 					}
@@ -286,7 +286,7 @@ namespace AccountRowManagerTreeFrameUnit
 		public void MvEndlessSelectCell(object Sender, int ACol, int ARow, ref bool CanSelect)
 		{
 			CanSelect = true;
-			MvEndlessControlUnit.TMvEndlessColumn EndlessColumn = MvEndless.Columns.get_List(ACol);
+			MvEndlessControlUnit.TMvEndlessColumn EndlessColumn = MvEndless.Columns[ACol];
 			EndlessColumn.Control.Enabled = false;
 			TARMTreeGridNode aNode = (TARMTreeGridNode) ((MvModelUnit.TTreeGridMd)(MvComponentsModelManager.Model)).VisualRowToNode(ARow - MvEndless.FixedRows);
 			TAvailableColumnInfo columnInfo;
@@ -370,7 +370,7 @@ namespace AccountRowManagerTreeFrameUnit
 			if (ARow < MvEndless.FixedRows && ARow >= 0)
 			{
 				ColumnsPopupMenu.Items.Clear();
-				ColIndex = MvEndless.Columns.get_List(ACol).Tag;
+				ColIndex = MvEndless.Columns[ACol].Tag;
 				// The "hide this column" entry is offered only when the clicked header is a data
 				// column. The caption column cannot be hidden.
 				if (ColIndex > 0 && ColIndex <= FAvailableColumns.Count)
@@ -668,7 +668,7 @@ namespace AccountRowManagerTreeFrameUnit
 				// Removes all grid columns except the caption column at index 0, freeing each
 				// column's editor control first.
 				for (;MvEndless.ColCount > 1; MvEndless.Columns.Delete(MvEndless.ColCount - 1))
-					MvEndless.Columns.get_List(MvEndless.ColCount - 1).Control.Free();
+					MvEndless.Columns[MvEndless.ColCount - 1].Control.Free();
 				TreeGridModel = (MvModelUnit.TTreeGridMd) MvComponentsModelManager.Model;
 				// Keeps model 0, the caption model created in CreateGridNode.
 				while (TreeGridModel.ModelCount() > 1)
@@ -786,11 +786,11 @@ namespace AccountRowManagerTreeFrameUnit
 			try
 			{
 				for (;MvEndless.ColCount > 1; MvEndless.Columns.Delete(MvEndless.ColCount - 1))
-					MvEndless.Columns.get_List(MvEndless.ColCount - 1).Control.Free();
+					MvEndless.Columns[MvEndless.ColCount - 1].Control.Free();
 				// The caption width is restored only at run time and only when a settings key
 				// exists.
 				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csDesigning) == 0 && !string.IsNullOrEmpty(FKeyToRegistry))
-					MvEndless.Columns.get_List(0).Width = CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadInteger(FKeyToRegistry,"000",MvEndless.Columns.get_List(0).Width,false);
+					MvEndless.Columns[0].Width = CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadInteger(FKeyToRegistry,"000",MvEndless.Columns[0].Width,false);
 				if (FVisualRowManager == null)
 				{
 					return;
@@ -1440,8 +1440,8 @@ namespace AccountRowManagerTreeFrameUnit
 		internal MvModelUnit.TTreeGridMd CreateGridNode()
 		{
 			MvModelUnit.TTreeGridMd Result = new MvModelUnit.TTreeGridMd("grid");
-			Result.OnCreateNode = this.CreateARMNodeEvent;
-			Result.OnNodeCollapsedExpanded = this.NodeCollapsedExpandedEvent;
+			Result.OnCreateNode += this.CreateARMNodeEvent;
+			Result.OnNodeCollapsedExpanded += this.NodeCollapsedExpandedEvent;
 			Result.SelectionOption = MvModelUnit.TTreeGridSelectionOption.tgoCanSelectMultiple;
 			Result.AddModel(new MvModelUnit.TColMd("caption",new MvModelUnit.TStrMd("","")),true);
 			return Result;
@@ -2131,8 +2131,8 @@ namespace AccountRowManagerTreeFrameUnit
 		{
 			MvModelUnit.TStrMd aStrVirtual;
 			aStrVirtual = new MvModelUnit.TStrMd("","");
-			aStrVirtual.OnVirtualGetData = Self.GetVirtualStrDataEvent;
-			aStrVirtual.OnVirtualSetData = Self.SetVirtualStrDataEvent;
+			aStrVirtual.OnVirtualGetData += Self.GetVirtualStrDataEvent;
+			aStrVirtual.OnVirtualSetData += Self.SetVirtualStrDataEvent;
 			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{Column.TagValue}),aStrVirtual),true);
 		}
 
@@ -2140,8 +2140,8 @@ namespace AccountRowManagerTreeFrameUnit
 		{
 			MvModelUnit.TBoolMd aBoolVirtual;
 			aBoolVirtual = new MvModelUnit.TBoolMd();
-			aBoolVirtual.OnVirtualGetData = Self.GetVirtualBoolDataEvent;
-			aBoolVirtual.OnVirtualSetData = Self.SetVirtualBoolDataEvent;
+			aBoolVirtual.OnVirtualGetData += Self.GetVirtualBoolDataEvent;
+			aBoolVirtual.OnVirtualSetData += Self.SetVirtualBoolDataEvent;
 			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{Column.TagValue}),aBoolVirtual),true);
 		}
 
@@ -2149,8 +2149,8 @@ namespace AccountRowManagerTreeFrameUnit
 		{
 			MvModelUnit.TStrMd aStrVirtual;
 			aStrVirtual = new MvModelUnit.TStrMd("","");
-			aStrVirtual.OnVirtualGetData = Self.GetVirtualStrDataEvent;
-			aStrVirtual.OnVirtualSetData = Self.SetVirtualStrDataEvent;
+			aStrVirtual.OnVirtualGetData += Self.GetVirtualStrDataEvent;
+			aStrVirtual.OnVirtualSetData += Self.SetVirtualStrDataEvent;
 			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{Column.TagValue}),aStrVirtual),true);
 		}
 
@@ -2163,8 +2163,8 @@ namespace AccountRowManagerTreeFrameUnit
 		{
 			MvModelUnit.TStrMd aStrVirtual;
 			aStrVirtual = new MvModelUnit.TStrMd("","");
-			aStrVirtual.OnVirtualGetData = Self.GetVirtualStrDataEvent;
-			aStrVirtual.OnVirtualSetData = Self.SetVirtualStrDataEvent;
+			aStrVirtual.OnVirtualGetData += Self.GetVirtualStrDataEvent;
+			aStrVirtual.OnVirtualSetData += Self.SetVirtualStrDataEvent;
 			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{Column.TagValue}),aStrVirtual),true);
 		}
 
@@ -2178,8 +2178,8 @@ namespace AccountRowManagerTreeFrameUnit
 			TAvailableColumnInfo aInfo;
 			RowAttributeUnit.TRowAttributeVisualOptions aVisualOptions;
 			aFloatVirtual = new MvModelUnit.TFloatMd();
-			aFloatVirtual.OnVirtualGetData = Self.GetVirtualFloatDataEvent;
-			aFloatVirtual.OnVirtualSetData = Self.SetVirtualFloatDataEvent;
+			aFloatVirtual.OnVirtualGetData += Self.GetVirtualFloatDataEvent;
+			aFloatVirtual.OnVirtualSetData += Self.SetVirtualFloatDataEvent;
 			aFloatVirtual.Defined = true;
 			Grid.AddModel(new MvModelUnit.TColMd(Borland.Vcl.Units.SysUtils.Format("col%d",new object[]{(object) TagValue}),aFloatVirtual),true);
 			if (Disabled)
@@ -2273,7 +2273,7 @@ namespace AccountRowManagerTreeFrameUnit
 			Self.MvEndless.Columns.Add(Result);
 			MvStrPicker.Tag = ColumnInfo.TagValue;
 			MvStrPicker.Address = Borland.Vcl.Units.SysUtils.Format("/grid/col%d",new object[]{(object) ColumnInfo.TagValue});
-			MvStrPicker.OnBtnClick = Self.MvStrPickerBtnClick;
+			MvStrPicker.OnBtnClick += Self.MvStrPickerBtnClick;
 			MvStrPicker.ReconnectToView(null);
 			MvStrPicker.DrawButtonOnlyOnFocusedLine = true;
 			return Result;

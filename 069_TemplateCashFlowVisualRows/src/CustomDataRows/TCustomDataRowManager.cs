@@ -19,7 +19,7 @@ namespace CustomDataRows
 			FUsedRowAttributes.OnNotify += UsedRowAttributeNotify;
 			FLanguages = new TStringList();
 			FRowAttributesMetaData = new RowAttributeUnit.TRowAttributeMetaDataList();
-			FRowAttributesMetaData.OnNotify = RowAttributeMetaDataNotifier;
+			FRowAttributesMetaData.OnNotify += RowAttributeMetaDataNotifier;
 			FAttributeMenuItems = new AttributeMenuItems.TAttributeMenuItemList();
 			FAttributeMenuItems.GetAllRegistredMenuItems();
 		}

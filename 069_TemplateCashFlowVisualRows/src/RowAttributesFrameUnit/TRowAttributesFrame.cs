@@ -34,8 +34,8 @@ namespace RowAttributesFrameUnit
 			TStrMvEdit Ctrl = default(TStrMvEdit);
 			EndlessColId = MakeColAddress(Endless.Address, aIndex);
 			result = new TColMd(EndlessColId, new TStrMd("", ""));
-			(((object) result.DefaultValue as TStrMd)).OnVirtualGetData = GetEvent;
-			(((object) result.DefaultValue as TStrMd)).OnVirtualSetData = SetEvent;
+			(((object) result.DefaultValue as TStrMd)).OnVirtualGetData += GetEvent;
+			(((object) result.DefaultValue as TStrMd)).OnVirtualSetData += SetEvent;
 			// The control is owned by the grid's owner, so it outlives FreeModel unless it is also
 			// put in CtrlList and freed there.
 			Ctrl = new TStrMvEdit(TComponentHelper.get_Owner(Endless));
@@ -56,8 +56,8 @@ namespace RowAttributesFrameUnit
 			TMvCheckBox Ctrl = default(TMvCheckBox);
 			EndlessColId = MakeColAddress(Endless.Address, aIndex);
 			result = new TColMd(EndlessColId, new TBoolMd("", ""));
-			(((object) result.DefaultValue as TBoolMd)).OnVirtualGetData = GetEvent;
-			(((object) result.DefaultValue as TBoolMd)).OnVirtualSetData = SetEvent;
+			(((object) result.DefaultValue as TBoolMd)).OnVirtualGetData += GetEvent;
+			(((object) result.DefaultValue as TBoolMd)).OnVirtualSetData += SetEvent;
 			Ctrl = new TMvCheckBox(TComponentHelper.get_Owner(Endless));
 			Ctrl.Parent = Endless;
 			Ctrl.Address = Endless.Address + "/" + EndlessColId;
@@ -74,8 +74,8 @@ namespace RowAttributesFrameUnit
 			TStrMvComboBox Ctrl = default(TStrMvComboBox);
 			EndlessColId = MakeColAddress(Endless.Address, aIndex);
 			result = new TColMd(EndlessColId, new TStrMd("", ""));
-			(((object) result.DefaultValue as TStrMd)).OnVirtualGetData = GetEvent;
-			(((object) result.DefaultValue as TStrMd)).OnVirtualSetData = SetEvent;
+			(((object) result.DefaultValue as TStrMd)).OnVirtualGetData += GetEvent;
+			(((object) result.DefaultValue as TStrMd)).OnVirtualSetData += SetEvent;
 			Ctrl = new TStrMvComboBox(TComponentHelper.get_Owner(Endless));
 			Ctrl.Parent = Endless;
 			Ctrl.Style = TComboBoxStyle.csDropDownList;
@@ -115,11 +115,11 @@ namespace RowAttributesFrameUnit
 			TMvStrPicker Ctrl = default(TMvStrPicker);
 			EndlessColId = MakeColAddress(Endless.Address, aIndex);
 			result = new TColMd(EndlessColId, new TStrMd("", ""));
-			(((object) result.DefaultValue as TStrMd)).OnVirtualGetData = GetEvent;
-			(((object) result.DefaultValue as TStrMd)).OnVirtualSetData = SetEvent;
+			(((object) result.DefaultValue as TStrMd)).OnVirtualGetData += GetEvent;
+			(((object) result.DefaultValue as TStrMd)).OnVirtualSetData += SetEvent;
 			Ctrl = new TMvStrPicker(TComponentHelper.get_Owner(Endless));
 			Ctrl.Parent = Endless;
-			Ctrl.OnBtnClick = ClickEvent;
+			Ctrl.OnBtnClick += ClickEvent;
 			Ctrl.Address = Endless.Address + "/" + EndlessColId;
 			Endless.Columns.Add(new TMvEndlessColumn(ColumnCaption, TAlignment.taLeftJustify, Ctrl, ColumnWidth));
 			if (CtrlList != null)

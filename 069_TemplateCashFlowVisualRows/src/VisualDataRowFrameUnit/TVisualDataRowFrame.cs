@@ -85,8 +85,8 @@ namespace VisualDataRowFrameUnit
             TColMd inter = new TColMd("intervall", new TStrMd("", ""));
             grid.AddModel(inter, true);
 
-            ((inter.DefaultValue as TStrMd)).OnVirtualGetData = GetIntervalEvent;
-            ((inter.DefaultValue as TStrMd)).OnVirtualSetData = SetIntervalEvent;
+            ((inter.DefaultValue as TStrMd)).OnVirtualGetData += GetIntervalEvent;
+            ((inter.DefaultValue as TStrMd)).OnVirtualSetData += SetIntervalEvent;
 
             // The first interval copy is the template for the grid columns, so FIntervalDataList
             // must hold at least one entry before this runs; FillModel ensures that through
