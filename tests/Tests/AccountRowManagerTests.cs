@@ -24,6 +24,7 @@ namespace Tests
       Assert.Equal(c, m.GetPrevRow(null));
       Assert.Equal(a1, m.GetPrevRow(b));
       Assert.Equal(1, a1.Level);
+      Assert.True(a.IsParentTo(a1) && !a1.IsParentTo(a) && !a.IsParentTo(a));
       c.MoveTo(a1, TRMAttachMode.amBefore);
       Assert.Equal(new[] { a, c, a1, b }, Walk(m));
       a.MoveTo(c, TRMAttachMode.amChild); // a row can't go below itself
