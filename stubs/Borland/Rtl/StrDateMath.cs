@@ -9,6 +9,7 @@ namespace Borland.Vcl
   /// <summary>Math.TRoundToRange (-37..37): the digit RoundTo rounds to.</summary>
   public enum TRoundToRange : sbyte { }
   public enum TLocaleOptions { loInvariantLocale, loUserLocale }
+  public enum TLocaleOption { loInvariantLocale, loUserLocale }
   public enum TValueRelationship { LessThanValue = -1, EqualsValue = 0, GreaterThanValue = 1 }
 }
 
