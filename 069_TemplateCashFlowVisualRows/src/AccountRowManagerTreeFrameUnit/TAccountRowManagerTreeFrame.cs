@@ -165,7 +165,7 @@ namespace AccountRowManagerTreeFrameUnit
 					if ((Source is AccountRowManagerDragObjectUnit.TAccountRowManagerDragObject))
 					{
 						RowZones = GridRow.DragOver(Source as AccountRowManagerDragObjectUnit.TAccountRowManagerDragObject);
-						Accept = RowZones != AccountRowManagerTypes.TRowZones.rzNone;
+						Accept = RowZones != (AccountRowManagerTypes.TRowZones)0;
 					}
 				}
 			}
