@@ -188,7 +188,7 @@ using Borland.Vcl.Units;
     
     
 [TUnitName("MemoTextSplitUnit")]
-public class TMemoLine : IDisposable {
+public partial class TMemoLine : IDisposable {
     
     internal TObjectList FItems;
     
@@ -311,7 +311,7 @@ public class TLineItem {
 }
 
 [TUnitName("MemoTextSplitUnit")]
-public class TMemoLines : IDisposable {
+public partial class TMemoLines : IDisposable {
     
     internal TObjectList FLines;
     

@@ -6,7 +6,7 @@ using Borland.Delphi;
 namespace AlreVia
 {
 	[Borland.Delphi.TUnitName("AlreVia")]
-	public class TCyveviaReport : RendableReportUnit.TRendableReport, ReportTypesUnit.IExportCyveviaReportData
+	public partial class TCyveviaReport : RendableReportUnit.TRendableReport, ReportTypesUnit.IExportCyveviaReportData
 	{
 		internal static bool FShowErrorMessages;
 		internal Borland.Vcl.TCanvas FSplitCanvas;
@@ -1239,7 +1239,7 @@ namespace AlreVia
 		/// sorting and filtering. At deeper levels the end is recorded so the enclosing loop can
 		/// replay it.
 		/// </summary>
-		public void LoopSectionEnd(IxreVo.ICyveviaAddress LoopAddress, [DefaultParameterValue(null)] MideRex.TCyveviaReportExprEval SortExprEval, [DefaultParameterValue(DataProviderTypesUnit.TDataProviderSortOrder.psoAscending)] DataProviderTypesUnit.TDataProviderSortOrder SortOrder, [DefaultParameterValue(null)] MideRex.TCyveviaReportExprEval FilterExprEval)
+		public void LoopSectionEnd(IxreVo.ICyveviaAddress LoopAddress, [DefaultParameterValue(null)] MideRex.TCyveviaReportExprEval SortExprEval, [DefaultParameterValue(DataProviderTypesUnit.TDataProviderSortOrder.dpsoIncreasing)] DataProviderTypesUnit.TDataProviderSortOrder SortOrder, [DefaultParameterValue(null)] MideRex.TCyveviaReportExprEval FilterExprEval)
 		{
 			if (FLoopCounter == 1)
 			{
@@ -2736,7 +2736,7 @@ namespace AlreVia
 		/// Orientation overrides sorted by starting page. Each entry applies from its page until
 		/// the next entry. The page-1 entry added in the constructor makes index 0 always valid.
 		/// </summary>
-		internal class TPageOrientationList : Borland.Vcl.TObjectList
+		internal partial class TPageOrientationList : Borland.Vcl.TObjectList
 		{
 			
 			public TPageOrientationList(Borland.Vcl.TPrinterOrientation defaultPageOrientation)
@@ -2804,7 +2804,7 @@ namespace AlreVia
 				return Result;
 			}
 			
-			internal class TPageOrientationObj
+			internal partial class TPageOrientationObj
 			{
 				
 				public int PageNo;
@@ -2824,7 +2824,7 @@ namespace AlreVia
 		/// <summary>
 		/// Margin overrides, with the same sorting and lookup rules as the orientation list.
 		/// </summary>
-		internal class TPageMarginsList : Borland.Vcl.TObjectList
+		internal partial class TPageMarginsList : Borland.Vcl.TObjectList
 		{
 			
 			public TPageMarginsList(ReportTypesUnit.TPageMarginsMM defaultMargins)
@@ -2883,7 +2883,7 @@ namespace AlreVia
 				return Result;
 			}
 			
-			internal class TPageMarginsMMObj
+			internal partial class TPageMarginsMMObj
 			{
 				
 				public int PageNo;

@@ -7,7 +7,7 @@ using Borland.Vcl.Units;
 
 namespace DirectoryArchiveUnit
 {
-	public class TDirectoryArchive : IFileArchive, IDisposable
+	public partial class TDirectoryArchive : IFileArchive, IDisposable
 	{
 		private const ushort FileOpenReadMode = 0;
 		private const ushort FileCreateMode = 0xFFFF;

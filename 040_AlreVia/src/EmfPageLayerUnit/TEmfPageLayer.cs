@@ -122,7 +122,7 @@ namespace EmfPageLayerUnit
     /// The returned bounds are the stored bounds moved by the offset; FBounds itself stays
     /// unshifted.
     /// </summary>
-    public override TRect get_Bounds()
+    public override TRect Bounds { set { base.Bounds = value; } get
     {
       TRect
         result = FBounds;
@@ -130,7 +130,7 @@ namespace EmfPageLayerUnit
         offset = Offset;
       global::Borland.Vcl.Units.Windows.OffsetRect(ref result, offset.X, Offset.Y);
       return result;
-    }
+    } }
     [global::System.ComponentModel.Browsable(false)]
     public TRect OriginalBounds
     {

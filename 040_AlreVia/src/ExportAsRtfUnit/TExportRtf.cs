@@ -128,7 +128,7 @@ namespace ExportAsRtfUnit
             Borland.Vcl.TSaveDialog pst_SaveDialog = new Borland.Vcl.TSaveDialog(null);
             try
             {
-                pst_SaveDialog.Title = this.Caption;
+                pst_SaveDialog.Title = this.get_Caption();
                 pst_SaveDialog.DefaultExt = ".rtf";
                 pst_SaveDialog.Filter = "RTF-files (*.rtf)|*.RTF";
                 pst_SaveDialog.InitialDir = "";
@@ -166,19 +166,17 @@ namespace ExportAsRtfUnit
             return Result;
         }
 
-        public override string Caption
+        public override string get_Caption()
         {
-            get
-            {
+        {
                 string Result = ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportRtf_Caption;
                 return Result;
             }
         }
 
-        public override string GroupCaption
+        public override string get_GroupCaption()
         {
-            get
-            {
+        {
                 string Result = ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_WordProcessor;
                 return Result;
             }

@@ -4,7 +4,7 @@ using Borland.Vcl;
 namespace ExportToClipboard_TabSeparated_Unit
 {
 	[TUnitNameAttribute("ExportToClipboard_TabSeparated_Unit")]
-	public class TExportTabSeparatedInClipboard : ReportGeneratorExportUnit.TExportMethod
+	public partial class TExportTabSeparatedInClipboard : ReportGeneratorExportUnit.TExportMethod
 	{
 		public TExportTabSeparatedInClipboard() : base(Id())
 		{

@@ -4,7 +4,7 @@ using Borland.Vcl;
 namespace ExportToFile_TabSeparated_Unit
 {
 	[TUnitNameAttribute("ExportToFile_TabSeparated_Unit")]
-	public class TExportTabSeparatedFile : ReportGeneratorExportUnit.TExportMethod
+	public partial class TExportTabSeparatedFile : ReportGeneratorExportUnit.TExportMethod
 	{
 		public TExportTabSeparatedFile() : base(Id())
 		{

@@ -5,8 +5,6 @@ using Borland.Vcl;
 using Borland.Delphi;
 using ReportGeneratorExportUnit;
 using ReportTypesUnit;
-using ReportGeneratorVisualDataModuleUnit;
-using WordUnit;
 
 namespace ExportToWordUnit
 {

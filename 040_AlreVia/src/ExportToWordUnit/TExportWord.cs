@@ -12,7 +12,6 @@ using Borland.Vcl.Units;
 
 using AlreVia;
 using ReportGeneratorExportUnit;
-using ReportGeneratorSettingsUnit;
 using ReportTypesUnit;
 using ExportAsRtfUnit;
 using ExportToExcelUnit;
@@ -27,7 +26,7 @@ using Word = Microsoft.Office.Interop.Word;
 namespace ExportToWordUnit
 {
     [TUnitName("ExportToWordUnit")]
-    public class TExportWord: TExportMethod
+    public partial class TExportWord: TExportMethod
     {
         internal static TAppHasSpecialExport FOnAppHasSpecialExport;
         internal static TAppSpecialWordExport FOnAppSpecialWordExport;

@@ -8,7 +8,7 @@ namespace FileArchiveInterface
     /// archived from it, plus a set of boolean properties, and reads and writes them as XML.
     /// </summary>
     [Borland.Delphi.TUnitName("FileArchiveInterface")]
-    public class TFileArchiveMetaData : System.IDisposable
+    public partial class TFileArchiveMetaData : System.IDisposable
     {
         /// <summary>
         /// Sorted so IndexOf can look names up by binary search; each string owns the

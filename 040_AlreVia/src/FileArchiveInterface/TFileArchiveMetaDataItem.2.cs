@@ -6,19 +6,9 @@ using Borland.Delphi.Exceptions;
 using Borland.Delphi.System;
 using Borland.Delphi.Windows;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.VclRtl;
 using DataProviderInterfaceUnit;
-using DummyFontUnit;
-using FileArchiveWriterInterfaceUnit;
-using NoARKArkivstrukturNoARKPrivate;
 using ReportTypesUnit;
-using ReportUtilsUnit;
-using SysUtils;
-using TestConstantsUnit;
-using TestData;
-using X;
-using USystemUnit;
 
 namespace FileArchiveInterface
 {

@@ -11,7 +11,7 @@ namespace FileArchiveInterface
     /// Holds one directory name and its sorted, duplicate-free file list.
     /// </summary>
     [TUnitName("FileArchiveInterface")]
-    public class TFileArchiveMetaDataItem : IDisposable
+    public partial class TFileArchiveMetaDataItem : IDisposable
     {
         internal string FFileDirName;
         internal TStringList FFiles;

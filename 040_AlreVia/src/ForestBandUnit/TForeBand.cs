@@ -9,7 +9,7 @@ using ForestSecUnit;
 namespace ForestBandUnit
 {
 	[TUnitName("ForestBandUnit")]
-	public abstract class TForeBand: TCustomPanel
+	public abstract partial class TForeBand: TCustomPanel
 	{
 		public abstract void Print();
 		public abstract bool IsPropertyVisible(string PropertyStr);

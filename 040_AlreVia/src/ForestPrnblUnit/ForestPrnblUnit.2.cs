@@ -14,7 +14,7 @@ namespace ForestPrnblUnit
 	/// Caption and Format always hold the same string.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ForestPrnblUnit")]
-	public class TForeTime : ForestPrnblUnit.TForeData
+	public partial class TForeTime : ForestPrnblUnit.TForeData
 	{
 		/// <summary>
 		/// Format has no field of its own; reading it returns whatever Caption currently holds.
@@ -180,7 +180,7 @@ namespace ForestPrnblUnit
 	/// default.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ForestPrnblUnit")]
-	public class TForeParam : ForestPrnblUnit.TForeData
+	public partial class TForeParam : ForestPrnblUnit.TForeData
 	{
 		internal string GetFormat()
 		{
@@ -311,7 +311,7 @@ namespace ForestPrnblUnit
 	/// of its parent.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ForestPrnblUnit")]
-	public class TForePageBreak : ForestPrnblUnit.TForePrintable
+	public partial class TForePageBreak : ForestPrnblUnit.TForePrintable
 	{
 		/// <summary>
 		/// Painting happens only at design time, so the break is invisible at run time.
@@ -374,7 +374,7 @@ namespace ForestPrnblUnit
 	/// result type.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ForestPrnblUnit")]
-	public class TForeExpr : ForestPrnblUnit.TForeData
+	public partial class TForeExpr : ForestPrnblUnit.TForeData
 	{
 		internal MideRex.TCyveviaReportExprEval FExprEval;
 		internal byte FMinDecimals;

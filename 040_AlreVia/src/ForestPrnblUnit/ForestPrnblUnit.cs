@@ -3,19 +3,14 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using ForestReportUnit;
-using MapiMailUnit;
 using PersistantNorteRen;
 using ReportTypesUnit;
 using ForestRptUnit;
 using ForestPrnblUnit.Units;
 using ForestSecUnit;
-using MvUtilitiesUnit;
 using System.Drawing.Imaging;
 using MideRex;
-using CyveviaSetReportExprFunctionsUnit;
 using DataProviderTypesUnit;
-using MvAddressProviderUnit;
-using CyveviaApflMgrUnit;
 namespace ForestPrnblUnit
 {
   [Borland.Delphi.TUnitName("ForestPrnblUnit")]

@@ -6,7 +6,6 @@ using ReportTypesUnit;
 using ForestReportUnit;
 using ForestRptUnit;
 using VelriVo;
-using CyveviaGuiAssembly;
 
 namespace ForestPrnblUnit {
 	/// <summary>
@@ -60,7 +59,7 @@ namespace ForestPrnblUnit {
 	/// 
 	/// 
 	/// </summary>
-	public abstract class TForeData : TForePrintable 
+	public abstract partial class TForeData : TForePrintable 
 	{
 
 		/// <summary>
@@ -386,7 +385,7 @@ namespace ForestPrnblUnit {
 			Canvas.TextOut(R.Left, R.Top, GetStatusStr(((TForeReport) (TComponentHelper.get_Owner(this))).PaintStatus));
 		}
 
-		protected override void Loaded()
+		protected internal override void Loaded()
 		{
 			base.Loaded();
 			// Sizing waits until loading ends, because AdjustBounds does nothing while csReading
@@ -401,7 +400,7 @@ namespace ForestPrnblUnit {
 			return result;
 		}
 
-		protected override void Paint()
+		protected internal override void Paint()
 		{
 			if (((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0) && FParentRow != null)
 			{
@@ -539,7 +538,7 @@ namespace ForestPrnblUnit {
 	/// <summary>
 	/// type EForeSetParamException = class(EForeException)
 	/// </summary>
-	public class EForeSetParamException : EForeException
+	public partial class EForeSetParamException : EForeException
 	{
 		public EForeSetParamException()
 		{

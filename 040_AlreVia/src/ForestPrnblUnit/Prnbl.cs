@@ -21,7 +21,7 @@ namespace ForestPrnblUnit
 namespace ForestPrnblUnit
 {
     [TUnitName("ForestPrnblUnit")]
-    public class TForeTextField : TForeField
+    public partial class TForeTextField : TForeField
     {
         /// <summary>
         /// Design-time text for a text field: a fixed prefix plus the number taken from the
@@ -88,7 +88,7 @@ namespace ForestPrnblUnit
 namespace ForestPrnblUnit
 {
     [TUnitName("ForestPrnblUnit")]
-    public abstract class TForeField : TForeData
+    public abstract partial class TForeField : TForeData
     {
         internal PersistantNorteRen.TPersistantCyveviaAddress FAddress;
         internal bool FTreatAsLabel;
@@ -361,7 +361,7 @@ namespace ForestPrnblUnit
 namespace ForestPrnblUnit
 {
     [TUnitName("ForestPrnblUnit")]
-    public class TForeBoolField : TForeField
+    public partial class TForeBoolField : TForeField
     {
         internal string FTrueText;
         internal string FFalseText;
@@ -467,7 +467,7 @@ namespace ForestPrnblUnit
 namespace ForestPrnblUnit
 {
     [TUnitName("ForestPrnblUnit")]
-    public class TForeNumberField : TForeField
+    public partial class TForeNumberField : TForeField
     {
         internal byte FMinDecimals;
         internal byte FMaxDecimals;
@@ -722,7 +722,7 @@ namespace ForestPrnblUnit
 namespace ForestPrnblUnit
 {
     [TUnitName("ForestPrnblUnit")]
-    public class TForePageNo : TForeData
+    public partial class TForePageNo : TForeData
     {
         internal string GetFormat()
         {
@@ -843,7 +843,7 @@ namespace ForestPrnblUnit
 namespace ForestPrnblUnit
 {
     [TUnitName("ForestPrnblUnit")]
-    public class TForeDate : TForeField
+    public partial class TForeDate : TForeField
     {
         internal bool FDateField;
         internal string GetFormat()

@@ -5,7 +5,6 @@ using ReportTypesUnit;
 using ForestRptUnit;
 using ForestReportUnit;
 using VelriVo;
-using CyveviaGuiAssembly;
 
 namespace ForestPrnblUnit {
 	/// <summary>
@@ -25,7 +24,7 @@ namespace ForestPrnblUnit {
 	/// 
 	/// 
 	/// </summary>
-	public abstract class TForePrintable : TGraphicControl 
+	public abstract partial class TForePrintable : TGraphicControl 
 	{
 
 		/// <summary>

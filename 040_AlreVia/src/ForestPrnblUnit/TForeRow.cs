@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using CyveviaGuiAssembly;
 using VelriVo;
 using SelvoLia;
 using ReportTypesUnit;
@@ -57,7 +56,7 @@ namespace ForestPrnblUnit {
 	/// 
 	/// 
 	/// </summary>
-	public class TForeRow : TForePrintable 
+	public partial class TForeRow : TForePrintable 
 	{
 
 		/// <summary>
@@ -186,7 +185,7 @@ namespace ForestPrnblUnit {
 			}
 		}
 
-		protected override void Paint()
+		protected internal override void Paint()
 		{
 			TRect R;
 			if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)

@@ -3,11 +3,9 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using ForestReportUnit;
-using MapiMailUnit;
 using ReportTypesUnit;
 using ForestRptUnit;
 using ForestPrnblUnit.Units;
-using MvUtilitiesUnit;
 using VelriVo;
 namespace ForestPrnblUnit
 {

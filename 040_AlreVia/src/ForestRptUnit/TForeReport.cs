@@ -10,11 +10,9 @@ using ReportTypesUnit;
 using ReportGeneratorStrings;
 using ReportGeneratorStrings.Units;
 using ForestReportUnit;
-using CyveviaForeFlagsUnit;
 using ForestSecUnit;
 using ForestSecsUnit;
 using ForestPrnblUnit;
-using CyveviaFontUnit;
 using FenvoNix;
 
 namespace ForestRptUnit

@@ -18,7 +18,6 @@ using ForestRptUnit;
 using DataProviderInterfaceUnit;
 using ForestReportUnit;
 using DataProviderTypesUnit;
-using CyveviaRecNoExtUnit;
 using ReportTypesUnit;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
@@ -26,7 +25,7 @@ using Borland.Delphi.Units;
 namespace ForestSecUnit
 {
 	[TUnitName("ForestSecUnit")]
-	public class TForeCustomSection: ForestBandUnit.TForeBand
+	public partial class TForeCustomSection: ForestBandUnit.TForeBand
 	{
 		internal string FCodeHook;
 		internal ReportTypesUnit.IPropertyPanel FPropertyPanel;

@@ -12,7 +12,7 @@ namespace ForestSecUnit
 	/// Section that prints its children on one line, wrapped in LineBegin and LineEnd.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ForestSecUnit")]
-	public class TForeLineBlock : ForestSecUnit.TForeCustomSection
+	public partial class TForeLineBlock : ForestSecUnit.TForeCustomSection
 	{
 		/// <summary>
 		/// Base painting only in the designer; at run time the block draws nothing itself.

@@ -14,7 +14,7 @@ namespace ForestSecUnit
   /// sort, filter, frame and page-break settings.
   /// </summary>
   [Borland.Delphi.TUnitName("ForestSecUnit")]
-  public class TForeSection : TForeCustomSection
+  public partial class TForeSection : TForeCustomSection
   {
     public override bool IsPropertyVisible(string PropertyStr)
     {

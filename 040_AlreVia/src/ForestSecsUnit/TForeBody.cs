@@ -13,7 +13,7 @@ namespace ForestSecsUnit
 	/// Detail body section, marked detail and quick by default; it prints through the base section.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ForestSecsUnit")]
-	public class TForeBody : ForestSecUnit.TForeCustomSection
+	public partial class TForeBody : ForestSecUnit.TForeCustomSection
 	{
 		/// <summary>
 		/// The section frame is painted only at design time.

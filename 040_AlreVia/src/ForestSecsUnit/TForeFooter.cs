@@ -12,7 +12,7 @@ namespace ForestSecsUnit
   /// and draws its frame only at design time.
   /// </summary>
   [Borland.Delphi.TUnitName("ForestSecsUnit")]
-  public class TForeFooter : ForestSecUnit.TForeCustomSection
+  public partial class TForeFooter : ForestSecUnit.TForeCustomSection
   {
     /// <summary>
     /// Outside design mode nothing is drawn, so the footer stays invisible on screen when the

@@ -12,19 +12,8 @@ using ReportGeneratorStrings.Units;
 using ForestRptUnit;
 using MideRex;
 using ForestSecUnit;
-using ForestPanelUnit;
-using ForestExprUnit;
 using ForestPrnblUnit;
-using CyveviaForeFlagsUnit;
-using CyveviaMsgUtils;
-using MsgsStrings;
-using MsgsStrings.Units;
-using CyveviaGraphics;
-using CyveviaCmdUnit;
-using ForestExecReportUnit;
-using CyveviaFontUnit;
 using ForestReportUnit;
-using CyveviaConsts;
 
 namespace ForestSecsUnit
 {

@@ -9,10 +9,7 @@ using System.Drawing.Printing;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System;
 
-using AddressManagerAssembly.Units.AddressManager;
-using VersionValidationAssembly.Units.VersionValidation;
 
 using ReportCommonUnit;
 using DataProviderInterfaceUnit;
@@ -33,6 +30,7 @@ using ReportTypesUnit;
 
 namespace FormLayoutUnit
 {
+#if UNIT_REPEAT // repeat of Units/FormLayoutUnit.cs
 	namespace Units
 	{
 		/// <summary>
@@ -76,6 +74,7 @@ namespace FormLayoutUnit
 			}
 		}
 	}
+#endif
 }
 namespace FormLayoutUnit
 {

@@ -401,8 +401,8 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 	/// keep their place relative to the page. For example, Left going from 10 to 30 adjusts items
 	/// by -20. A change in size only does not move any items.
 	/// </summary>
-	public override void set_Bounds(Borland.Vcl.TRect aBounds)
-    {
+	public override Borland.Vcl.TRect Bounds { get { return base.Bounds; } set
+    { Borland.Vcl.TRect aBounds = value;
     	if (FBounds.Top != aBounds.Top ||
 			FBounds.Left != aBounds.Left)
 		{
@@ -419,7 +419,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
     	// Assigned after the items are adjusted, because the shift is computed from the bounds
     	// still held in FBounds.
     	base.Bounds = aBounds;
-	}
+	} }
 	
 	static TPageFieldLayer()
 	{

@@ -665,7 +665,7 @@ namespace PageGraphicsLayerUnit {
 		/// example, going from Left 100 to Left 40 adds 60 to each x. Changing only the size moves
 		/// nothing.
 		/// </summary>
-		public override void set_Bounds(Borland.Vcl.TRect aBounds) {
+		public override TRect Bounds { get { return base.Bounds; } set { TRect aBounds = value;
 			int I;
 			
 			if (((FBounds.Top != aBounds.Top) || (FBounds.Left != aBounds.Left))) {
@@ -674,7 +674,7 @@ namespace PageGraphicsLayerUnit {
 				}
 			}
 			base.Bounds = aBounds;
-		}
+		} }
 		
 		[Browsable(false)]
 		public ReportCommonUnit.TFontList FontList { 

@@ -7,7 +7,6 @@ using FileArchiveInterface;
 using ReportCommonUnit;
 using PageLayerUnit;
 using PageLayerFactoryInterface;
-using ReportGraphicsUnit;
 using ReportGeneratorStrings.Units;
 using System.Runtime.InteropServices;
 

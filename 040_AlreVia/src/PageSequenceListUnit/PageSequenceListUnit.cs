@@ -9,7 +9,7 @@ namespace PageSequenceListUnit {
 
   /// <summary>Delphi class TPageSequenceItem</summary>
   [TUnitName("PageSequenceListUnit")]
-  public class TPageSequenceItem : IDisposable {
+  public partial class TPageSequenceItem : IDisposable {
     internal string FId;
 
     internal string FPageSequence;

@@ -1,10 +1,8 @@
 #region Uses
 using System;
-using SysUtils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.Delphi.Exceptions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Windows;
@@ -12,9 +10,6 @@ using Borland.Delphi.Graphics;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.ExtCtrls;
 using System.Runtime.InteropServices;
-using Cyvevia.System;
-using X;
-using USystemUnit;
 using ReportCommonUnit;
 #endregion
 namespace PageSequenceListUnit

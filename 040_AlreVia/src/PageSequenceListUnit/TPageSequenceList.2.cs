@@ -1,21 +1,17 @@
 #region Uses
 using System;
-using SysUtils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.Delphi.Exceptions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Windows;
 using Borland.Delphi.Graphics;
-using USystemUnit;
 using ReportTypesUnit;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.ExtCtrls;
 using System.Runtime.InteropServices;
-using Cyvevia.System;
-using SystemQsPlus;using TestData;using ReportCommonUnit;
+using ReportCommonUnit;
 #endregion
 namespace PageSequenceListUnit
 {

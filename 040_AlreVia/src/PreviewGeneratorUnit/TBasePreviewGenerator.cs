@@ -8,7 +8,7 @@ namespace PreviewGeneratorUnit
 {
 	[TUnitNameAttribute("PreviewGeneratorUnit")]
     
-	public abstract class TBasePreviewGenerator : IPageRenderer, IDisposable
+	public abstract partial class TBasePreviewGenerator : IPageRenderer, IDisposable
 	{    
         internal string         FPageSequenceId;
 	    internal Component FPreviewFormOwner;

@@ -9,7 +9,7 @@ using Borland.Vcl.Units;
 using Microsoft.Win32;
 namespace PrintoutGeneratorUnit {
 [TUnitName("PrintoutGeneratorUnit")]
-public class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
+public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
 	{
 
 

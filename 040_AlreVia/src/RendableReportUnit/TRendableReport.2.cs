@@ -1,4 +1,4 @@
-using System;
+using System;using Borland.Delphi;
 using Borland.Vcl.Forms;
 using Borland.Delphi.System;
 using Borland.Delphi.Classes;
@@ -6,24 +6,16 @@ using Borland.Vcl;
 using Borland.Delphi.ExtCtrls;
 using Borland.Vcl.Graphics;
 using ReportTypesUnit;
-using ReportRenderInterface;
-using SysUtils;
 using System.Runtime.InteropServices;
 using Borland.Vcl.ComCtrls;
 using Borland.Delphi.Graphics;
 using FileArchiveInterface;
-using FileArchiveWriterInterfaceUnit;
 using Borland.Vcl.Db;
-using X;using ReportLogoUnit;using RenderOptionsUnit;using WageinfoTypesUnit;using ReportCommonUnit;using DummyFontUnit;using ReportUtilsUnit;using TestData;using USystemUnit;using PageSequenceListUnit;
+using ReportLogoUnit;using RenderOptionsUnit;using ReportCommonUnit;using PageSequenceListUnit;
 using DataProviderInterfaceUnit;
-using Cyvevia.System;
-using CyveviaReportTypesUnit;
-using CyveviaReportConstantsUnit;
 using MideRex;
 using AlreVia.Units;
 using IxreVo;
-using FontInterfaceUnit;
-using CyveviaCollectionsUnit;
 using VelriVo;
 namespace RendableReportUnit
 {

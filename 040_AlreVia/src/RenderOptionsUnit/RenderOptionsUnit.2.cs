@@ -3,7 +3,7 @@ using Borland.Vcl;
 
 namespace RenderOptionsUnit
 {
-    public class TPaperSizeItem
+    public partial class TPaperSizeItem
     {
     }
 
@@ -17,7 +17,7 @@ namespace RenderOptionsUnit
         }
     }
 
-    public class TScalingModeItem
+    public partial class TScalingModeItem
     {
     }
 }

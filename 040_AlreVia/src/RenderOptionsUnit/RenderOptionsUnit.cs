@@ -7,7 +7,7 @@ namespace RenderOptionsUnit
     using System.Runtime.InteropServices;
 
     [TUnitName("RenderOptionsUnit")]
-    public class TPaperTrayList : TStringList, IDisposable
+    public partial class TPaperTrayList : TStringList, IDisposable
     {
         /// <summary>
         /// PaperTrayIndex: -2 -> Manual Paper tray, -1 -> Default Printer PaperTrayIndex </summary>
@@ -257,7 +257,7 @@ namespace RenderOptionsUnit
     }
 
     [TUnitName("RenderOptionsUnit")]
-    public class TPaperSizeList : TObjectList
+    public partial class TPaperSizeList : TObjectList
     {
         public TPaperSizeList()
         {

@@ -12,7 +12,7 @@ namespace ReportCommonUnit
     /// linearly and test each entry's exact type.
     /// </summary>
     [TUnitName("ReportCommonUnit")]
-    public class TFontList : IDisposable
+    public partial class TFontList : IDisposable
     {
         internal SortedIdObjectListUnit.TSortedIdObjectList FList;
         /// <exclude/>

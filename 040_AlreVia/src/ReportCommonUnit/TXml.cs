@@ -1,10 +1,8 @@
 #region Uses
 using System;
-using SysUtils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.Delphi.Exceptions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Windows;
@@ -13,10 +11,6 @@ using System.Xml.XPath;
 using System.Runtime.InteropServices;
 using Borland.Vcl.Graphics;
 using ReportTypesUnit;
-using X;
-using DummyFontUnit;
-using ReportUtilsUnit;
-using USystemUnit;
 #endregion
 namespace ReportCommonUnit
 {

@@ -1,37 +1,23 @@
 using System;
-using SysUtils;
 using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.Delphi.Exceptions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Windows;
 using System.Runtime.InteropServices;
-using Cyvevia.System;
 using DataProviderInterfaceUnit;
-using CyveviaReportTypesUnit;
-using CyveviaInformationRequestResultsUnit;
 using Borland.Vcl.ComCtrls;
 using Borland.Delphi.System;
 using Borland.VclRtl;
 using Borland.Vcl.Controls;
 using ReportTypesUnit;
-using X;
 using ReportCommonUnit;
-using TestConstantsUnit;
 using ReportLogoUnit;
-using ReportRenderInterface;
 using RenderOptionsUnit;
-using WageinfoTypesUnit;
 using RendableReportUnit;
-using DummyFontUnit;
-using ReportUtilsUnit;
-using TestData;
-using USystemUnit;
 using PageSequenceListUnit;
-using EDIReportUnit;
 namespace ReportGeneratorManagerUnit
 {
     [TUnitName("ReportGeneratorManagerUnit")]

@@ -1,6 +1,6 @@
 namespace ReportGeneratorManagerUnit {
     [Borland.Delphi.TUnitNameAttribute("ReportGeneratorManagerUnit")]
-    public class TReportGeneratorManager : System.IDisposable {
+    public partial class TReportGeneratorManager : System.IDisposable {
         internal static TReportGeneratorManager FManager;
         internal RenderOptionsUnit.TRenderOptions FOptions;
         internal PrinterDeviceUnit.TPrinterDevice FPrinterDevice;

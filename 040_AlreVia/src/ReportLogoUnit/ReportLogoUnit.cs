@@ -9,7 +9,7 @@ namespace ReportLogoUnit
     /// is drawn; an instance owns the loaded file, if any.
     /// </summary>
     [Borland.Delphi.TUnitName("ReportLogoUnit")]
-    public class TReportLogo : System.IDisposable
+    public partial class TReportLogo : System.IDisposable
     {
         /// <summary>
         /// These settings are static, so changing one affects every logo, including the height used
@@ -310,7 +310,7 @@ namespace ReportLogoUnit
     /// sizes follow from those.
     /// </summary>
     [Borland.Delphi.TUnitName("ReportLogoUnit")]
-    public abstract class TReportLogoFile
+    public abstract partial class TReportLogoFile
     {
         internal int FWidth;
         internal int FHeight;
@@ -432,7 +432,7 @@ namespace ReportLogoUnit
     /// for it.
     /// </summary>
     [Borland.Delphi.TUnitName("ReportLogoUnit")]
-    public class TReportLogoBMPFile : ReportLogoUnit.TReportLogoFile, System.IDisposable
+    public partial class TReportLogoBMPFile : ReportLogoUnit.TReportLogoFile, System.IDisposable
     {
         internal static string FExtension;
         internal static int FDefaultDpi;

@@ -1,19 +1,14 @@
 #region Uses
 using System;
-using SysUtils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.Delphi.Exceptions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Windows;
 using System.Runtime.InteropServices;
 using Borland.Vcl.Graphics;
 using ReportTypesUnit;
-using MvControls1_0_R_Assembly;
-using X;
-using USystemUnit;
 #endregion
 namespace ReportLogoUnit
 {

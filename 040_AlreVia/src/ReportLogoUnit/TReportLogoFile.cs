@@ -1,16 +1,13 @@
 #region Uses
 using System;
-using SysUtils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Windows;
 using Borland.Delphi.Exceptions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Windows;
 using System.Runtime.InteropServices;
 using Borland.Vcl.Graphics;
-using USystemUnit;
 #endregion
 namespace ReportLogoUnit
 {

@@ -5,7 +5,7 @@ namespace SelvoLia
     /// <summary>
     /// Cell type used by this namespace.
     /// </summary>
-    public class TCell
+    public partial class TCell
     {
     }
 }

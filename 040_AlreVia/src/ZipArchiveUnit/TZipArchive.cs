@@ -11,7 +11,7 @@ namespace ZipArchiveUnit
 /// index entry named by the metadata file name. Public operations open the archive themselves when
 /// it is closed and close it again before returning.
 /// </summary>
-public class TZipArchive : IFileArchive, System.IDisposable
+public partial class TZipArchive : IFileArchive, System.IDisposable
 {
 	internal string FRootPath;
 	internal string FArchiveName;

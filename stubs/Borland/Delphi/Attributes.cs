@@ -80,4 +80,7 @@ namespace Borland.Delphi
     public TextOutput WriteWideString(string s, int Width) { global::System.Console.Write(Width > 0 ? s.PadLeft(Width) : s); return this; }
     public TextOutput WriteLn() { global::System.Console.WriteLine(); return this; }
   }
+  /// <summary>Delphi class helpers: the helper class (static routines taking Self) and the class it helps.</summary>
+  public class TClassHelperBase { }
+  [AttributeUsage(AttributeTargets.Class)] public sealed class TClassHelperAttribute : Attribute { public TClassHelperAttribute(Type Helped) { } }
 }

@@ -23,6 +23,9 @@ namespace Borland.Vcl
 
   public class TCustomPanel : TWinControl
   {
+    public class MetaTCustomPanel : Borland.Delphi.__na21253d601aa31a4612b438b
+    { public MetaTCustomPanel() { FInstanceTypeHandle = typeof(TCustomPanel).TypeHandle; } public static readonly MetaTCustomPanel Instance = new MetaTCustomPanel();
+      public virtual object Create(System.ComponentModel.Component AOwner) { return System.Activator.CreateInstance(InstanceType, AOwner); } }
     public new class __nde9186c65e245920356fb073 : TWinControl.__n5ba6374a88a2a02f3be7817a
     {
       public static new __nde9186c65e245920356fb073 __nb235c1e93c71e7796b98d39c = new __nde9186c65e245920356fb073();

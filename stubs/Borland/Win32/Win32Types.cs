@@ -89,4 +89,6 @@ namespace Borland.Vcl
   public enum THEMESIZE { TS_MIN, TS_TRUE, TS_DRAW }
   public static class ThemeAvailableStatics { public static class Vcl { public static class Values { public static bool ThemeLibraryAvailable; } } }
   public static class ThemeCheckedStatics { public static class Vcl { public static class Values { public static bool ThemeLibraryChecked; } } }
+  // winspool DEVMODE (TPrinterDevice keeps one; its fields are read through the printer API only)
+  public struct _devicemode { }
 }

@@ -14,7 +14,7 @@ namespace FormatListUnit.Units
 	/// Format field types (boolean, integer, float, string, date-time) together with the format
 	/// list and its iterator.
 	/// </summary>
-	public sealed class FormatListUnit
+	public sealed partial class FormatListUnit
 	{
 		#region Entities
 

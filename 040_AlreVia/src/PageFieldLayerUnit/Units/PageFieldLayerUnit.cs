@@ -16,7 +16,6 @@ using IxreVo.Units;
 using NorvaTor.Units;
 using CyveviaExprEvalUnit.Units;
 using CyveviaFormattingUnit.Units;
-using CyveviaFormConstants.Units;
 using MemoTextSplitUnit.Units;
 using PageLayerFactoryInterface.Units;
 using PageLayerUnit.Units;

@@ -9,7 +9,7 @@ using PageLayerFactoryInterface.Units;
 using FormLayoutUnit.Units;
 namespace PageLayerUnit.Units
 {
-public sealed class PageLayerUnit {
+public sealed partial class PageLayerUnit {
   /// <summary>
   /// Layers use the printer, window and control units as well as the factory interface, so those
   /// units are initialized before any TPageLayer is created.

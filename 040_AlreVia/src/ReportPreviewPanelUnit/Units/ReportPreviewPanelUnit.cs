@@ -2,12 +2,10 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using ReportPreviewFormUnit.Units;
 using ReportGeneratorManagerUnit.Units;
 using CYVEVIASettingsUnit.Units;
 using ReportTypesUnit.Units;
 using RenderOptionsUnit.Units;
-using ReportGeneratorExportFormUnit.Units;
 using PreviewGeneratorUnit.Units;
 namespace ReportPreviewPanelUnit.Units
 {
