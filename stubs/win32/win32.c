@@ -1,4 +1,4 @@
-/* Stand-in for the Win32 DLLs (kernel32, user32, gdi32, shell32, advapi32, ole32, winspool, msimg32) that the parts call through DllImport:
+/* Stand-in for the Win32 DLLs (kernel32, user32, gdi32, shell32, advapi32, ole32, winspool, msimg32) and WmfToPdf.dll that the parts call through DllImport:
    only the called functions, each with the declaration's signature (strings as Mono passes CharSet.Ansi/
    Auto ones: UTF-8). Files, time and sizes do the real work; windows, drawing and messages are plain.
    Built by stubs/win32/win32.targets; mapped to the DLL names by <assembly>.dll.config (dllmap). */
@@ -456,3 +456,87 @@ BOOL OpenPrinter(const char *name, void **h, void *defaults) { *h = 0; errno = 1
 BOOL ClosePrinter(void *h) { return 1; }
 int DocumentProperties(void *wnd, void *h, const char *name, void *out, void *in, UINT mode) { return -1; }
 int DeviceCapabilities(const char *device, const char *port, unsigned short cap, void *out, void *mode) { return -1; }
+
+/* WmfToPdf.dll (report PDF export, 040 PdfGeneratorUnit): one page per AddPage; the metafile's text is
+   written as plain text lines (Helvetica), an attachment as a page naming it. The file is written on ClosePdfFile. */
+static char *pdfName; static char **pdfPages; static int pdfCount, pdfPortrait[4096];
+
+static void pdfAdd(char *text, int portrait)
+{
+    if (pdfCount >= 4096) { free(text); return; }
+    pdfPages = realloc(pdfPages, (pdfCount + 1) * sizeof(char *));
+    pdfPortrait[pdfCount] = portrait; pdfPages[pdfCount++] = text;
+}
+
+static void pdfFree(void)
+{
+    int i;
+    for (i = 0; i < pdfCount; i++) free(pdfPages[i]);
+    free(pdfPages); free(pdfName); pdfPages = NULL; pdfName = NULL; pdfCount = 0;
+}
+
+void NewPdfFile(const char *fileName, BOOL autoLaunch) { (void)autoLaunch; pdfFree(); pdfName = path(fileName); }
+BOOL IsPdfDocumentAssigned(void) { return pdfName != NULL; }
+BOOL IsPdfDocumentPrinting(void) { return 0; }
+int GetCurrentPdfPageIndex(void) { return pdfCount; }
+void AbortPdf(void) { pdfFree(); }
+void SetAttachmentOptions(BOOL c, BOOL e, BOOL b, const char *p1, const char *p2, const char *p3, const char *country)
+{ (void)c; (void)e; (void)b; (void)p1; (void)p2; (void)p3; (void)country; }
+
+void AddPage(const char *wmfFile, BOOL portrait, const char *outline)
+{   /* the metafile's runs of printable characters (4 or more) become the page's lines */
+    char *p = path(wmfFile), *t = calloc(1, 1), run[256];
+    size_t n = 0, len = 0; int c;
+    FILE *f = fopen(p, "rb");
+    (void)outline; free(p);
+    while (f && (c = fgetc(f)) != EOF) {
+        if (c >= 32 && c < 127 && n < sizeof run - 1) { run[n++] = (char)c; continue; }
+        if (n >= 4) { t = realloc(t, len + n + 2); memcpy(t + len, run, n); len += n; t[len++] = '\n'; t[len] = 0; }
+        n = 0;
+    }
+    if (n >= 4) { t = realloc(t, len + n + 2); memcpy(t + len, run, n); len += n; t[len++] = '\n'; t[len] = 0; }
+    if (f) fclose(f);
+    pdfAdd(t, portrait);
+}
+
+void AddAttachment(const char *caption, const char *filePath, const char *mimeType, BOOL isLink, const char *url, const char *outline)
+{
+    char *t = malloc(strlen(caption) + strlen(filePath) + strlen(mimeType) + (isLink && url ? strlen(url) : 0) + 8);
+    (void)outline;
+    sprintf(t, "%s\n%s\n%s\n%s", caption, filePath, mimeType, isLink && url ? url : "");
+    pdfAdd(t, 1);
+}
+
+void ClosePdfFile(void)
+{
+    FILE *f; long *off; int i, n, objs;
+    if (!pdfName || !(f = fopen(pdfName, "wb"))) { pdfFree(); return; }
+    objs = 3 + 2 * pdfCount; off = calloc(objs + 1, sizeof(long));
+    fputs("%PDF-1.4\n", f);
+    off[1] = ftell(f); fputs("1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n", f);
+    off[2] = ftell(f); fputs("2 0 obj << /Type /Pages /Kids [", f);
+    for (i = 0; i < pdfCount; i++) fprintf(f, " %d 0 R", 4 + 2 * i);
+    fprintf(f, " ] /Count %d >> endobj\n", pdfCount);
+    off[3] = ftell(f); fputs("3 0 obj << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> endobj\n", f);
+    for (i = 0; i < pdfCount; i++) {
+        char *s = pdfPages[i], *q; size_t cap = 64 + 4 * strlen(s), k = 0; char *body = malloc(cap);
+        int w = pdfPortrait[i] ? 595 : 842, h = pdfPortrait[i] ? 842 : 595;
+        k += sprintf(body, "BT /F1 10 Tf 12 TL 40 %d Td\n(", h - 50);
+        for (q = s; *q; q++) {
+            if (*q == '\n') { k += sprintf(body + k, ") Tj T*\n("); continue; }
+            if (*q == '(' || *q == ')' || *q == '\\') body[k++] = '\\';
+            body[k++] = *q;
+        }
+        k += sprintf(body + k, ") Tj ET\n");
+        off[4 + 2 * i] = ftell(f);
+        fprintf(f, "%d 0 obj << /Type /Page /Parent 2 0 R /MediaBox [0 0 %d %d] /Resources << /Font << /F1 3 0 R >> >> /Contents %d 0 R >> endobj\n", 4 + 2 * i, w, h, 5 + 2 * i);
+        off[5 + 2 * i] = ftell(f);
+        fprintf(f, "%d 0 obj << /Length %lu >> stream\n", 5 + 2 * i, (unsigned long)k);
+        fwrite(body, 1, k, f); fputs("endstream endobj\n", f); free(body);
+    }
+    n = ftell(f);
+    fprintf(f, "xref\n0 %d\n0000000000 65535 f \n", objs + 1);
+    for (i = 1; i <= objs; i++) fprintf(f, "%010ld 00000 n \n", off[i]);
+    fprintf(f, "trailer << /Size %d /Root 1 0 R >>\nstartxref\n%d\n%%%%EOF\n", objs + 1, n);
+    fclose(f); free(off); pdfFree();
+}
