@@ -14,7 +14,7 @@ namespace FileArchiveInterface { partial class TFileArchiveMetaDataItem { intern
 namespace FileArchiveInterface { partial class TFileArchiveMetaData { internal static aj nx; } }
 namespace PageSequenceListUnit { partial class TPageSequenceList { internal static ap od; } }
 namespace PageSequenceListUnit { partial class TPageSequenceItem { internal static aq oe; } }
-namespace RendableReportUnit { partial class TRendableReport { internal static ao oc; } }
+namespace RendableReportUnit { partial class TRendableReport { partial class ao { internal static ao oc; } } }
 namespace RenderOptionsUnit { partial class TRenderOptions { internal static at og; } }
 namespace RenderOptionsUnit { partial class TPaperTrayList { internal static au oh; } }
 namespace RenderOptionsUnit { partial class TPaperTrayData { internal static av oi; } }
@@ -25,7 +25,14 @@ namespace ReportCommonUnit { partial class TFontItem { internal static af nt; } 
 namespace ReportCommonUnit { partial class TFontList { internal static ag nu; } }
 namespace ReportGeneratorManagerUnit { partial class TReportGeneratorManager { internal static ar of; } }
 namespace ReportLogoUnit { partial class TReportLogo { internal static ak ny; } }
-namespace ReportLogoUnit { partial class TReportLogoFile { internal static al nz; } }
+namespace ReportLogoUnit { partial class TReportLogoFile { partial class al { internal static al nz; } } }
 namespace ReportLogoUnit { partial class TReportLogoBMPFile { internal static am oa; } }
 namespace ReportTypesUnit { partial class TInForest { internal static ah nv; } }
 namespace SelvoLia { partial class TCyveviaRowFrame { internal static MetaTCyveviaRowFrame pf; } }
+namespace AlreVia { partial class TPrnObj { partial class bo { internal static readonly bo pd = Instance; } }
+  partial class TPrnTextObj { partial class bx { internal static readonly bx pm = Instance; } }
+  partial class TPrnFieldObj { partial class cv { internal static readonly cv qj = Instance; } } }
+// Class methods called with the class as Self (the methods don't read it); IsPrintingRenderer takes the class as a Type.
+namespace ForestReportUnit { partial class TForestReport { public static class fd { public static readonly TForestReport so = null; } } }
+namespace PdfGeneratorUnit { partial class TPdfGenerator { public static class eg { public static readonly System.Type rr = typeof(TPdfGenerator); } } }
+namespace FormLayoutUnit { partial class TFormLayout { public class dh : MetaTFormLayout { public static readonly dh qv = new dh(); } } }

@@ -8,9 +8,9 @@ using Borland.Delphi;
 namespace CyveviaFormattingUnit
 {
 	/// <summary>Zero shown always, never, or only when the field holds data.</summary>
-	public enum TShowZero { szAlways, szNever, szDefined }
+	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext }
 
-	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom }
+	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext }
 
 	public enum TDecimalSeparator { dsDefault, dsDot, dsComma }
 

@@ -322,12 +322,12 @@ namespace FormatListUnit
     FShowThousandCustom;
     internal bool
     FChangeSign;
-    public TFormatInteger([In] string Id) : base(Id, TAddressType.atInt)
+    public TFormatInteger([In] string Id) : base(Id, TAddressType.atInteger)
     {
     }
 
     [TIdentifier("CreateNoId")]
-    public TFormatInteger(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, [In, DefaultParameterValue(CreateNoId.NoId)] CreateNoId i) : base("", TAddressType.atInt)
+    public TFormatInteger(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, [In, DefaultParameterValue(CreateNoId.NoId)] CreateNoId i) : base("", TAddressType.atInteger)
     {
       FShowZero = ShowZero;
       FShowThousandOptions = ShowThousandOptions;

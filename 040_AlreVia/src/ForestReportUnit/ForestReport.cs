@@ -21,7 +21,7 @@ using ForestReport = ForestReportUnit.Units.ForestReportUnit;
 namespace ForestReportUnit
 {
 	[TUnitName("ForestReportUnit")]
-	public class TForestReport : TCyveviaReport
+	public partial class TForestReport : TCyveviaReport
 	{
 		internal int FListIndex;
 		internal TForm RptForm;

@@ -243,7 +243,7 @@ namespace ForestSecUnit
 			FAnythingInFields = false;
 			FLoopAddress = new TPersistantCyveviaAddress();
 			FSortExprEval = new TCyveviaReportExprEval("", null);
-			FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.dsNone;
+			FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.dpsoNoSorting;
 			FFilterExprEval = new TCyveviaReportExprEval("", null);
 			FFlags = TForeSectionFlagsSet.sfDetail;
 			FPropertyPanel = null;
@@ -371,7 +371,7 @@ namespace ForestSecUnit
                            
 							// Sorting is set only when an order is chosen and the expression is
 							// not empty; either alone leaves the iterator unsorted.
-							if (FSortExprEval != null && FSortOrder != DataProviderTypesUnit.TDataProviderSortOrder.dsNone && FSortExprEval.Expr != "")
+							if (FSortExprEval != null && FSortOrder != DataProviderTypesUnit.TDataProviderSortOrder.dpsoNoSorting && FSortExprEval.Expr != "")
                             {
 							 	FSortExprEval.DataProvider = DataProvider;
                                 (Owner as TForeReport).ForeReport.DataProvider.SetIteratorSorting(FSortExprEval.CyveviaExprEval, FSortOrder);

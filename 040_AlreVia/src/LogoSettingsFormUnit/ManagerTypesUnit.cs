@@ -539,7 +539,7 @@ namespace ReportTypesUnit {
     faMedium, 
     faSmall, 
     faFixedLarge, 
-    faFixedMedium
+    faFixedMedium, faBrand
 }
                       public enum TForestReportFlag : byte {
     pfDetail, 
@@ -578,7 +578,7 @@ namespace ReportTypesUnit {
 }
                       public enum TPageOrientationUsage : byte {
     pouDesigned, 
-    pouChosen
+    pouChosen, pouPerPage
 }
                       public enum TPagePart : byte {
     ppHeader, 
@@ -587,7 +587,7 @@ namespace ReportTypesUnit {
 }
                       public enum TPaperSize : byte {
     psA3, 
-    psA4
+    psA4, psLetter
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
@@ -602,7 +602,7 @@ namespace ReportTypesUnit {
   /// </summary>
   [Flags]
                       public enum TRendableOptions : byte {
-    roAllowedToUse_SetTextAlign = 1
+    roAllowedToUse_SetTextAlign = 1, roNone = 0
 }
                       public enum TRowSpacing : byte {
     rs1, 
@@ -614,7 +614,7 @@ namespace ReportTypesUnit {
     smNoMovingOrScaling, 
     smNoScaling, 
     smSymmetric, 
-    smAsymmetric
+    smAsymmetric, smPhysical
 }
                       public enum TTabAlignment : byte {
     tabLeft, 

@@ -29,7 +29,7 @@ namespace PageFieldLayerUnit
 			this.FTopOffset = -1;
 			this.FFilterExpr = "";
 			this.FSortExpr = "";
-			this.FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.soUnsorted;
+			this.FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.dpsoNoSorting;
 			this.FFieldList = new TObjectList();
 			this.FSortExprEval = null;
 			this.FFilterExprEval = null;
@@ -59,13 +59,13 @@ namespace PageFieldLayerUnit
 			// missing element, loads as unsorted.
 			string s = ReportCommonUnit.TXml.ChildTextValue(DrawElement, "sort-order", "");
 			if (s == "increasing") {
-				FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.soIncreasing;
+				FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.dpsoIncreasing;
 			}
 			else if (s == "decreasing") {
-				FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.soDecreasing;
+				FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.dpsoDecreasing;
 			}
 			else {
-				FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.soUnsorted;
+				FSortOrder = DataProviderTypesUnit.TDataProviderSortOrder.dpsoNoSorting;
 			}
 			TDrawDataList.LoadList(DrawElement, "data-list", FFieldList);
 		}
@@ -100,7 +100,7 @@ namespace PageFieldLayerUnit
 					int rowNo = 1;
 					// Sorting is applied only when there is an expression and the order is not
 					// unsorted. An expression saved with "unsorted" is kept but ignored.
-					if (!string.IsNullOrEmpty(FSortExpr) && FSortOrder != DataProviderTypesUnit.TDataProviderSortOrder.soUnsorted) {
+					if (!string.IsNullOrEmpty(FSortExpr) && FSortOrder != DataProviderTypesUnit.TDataProviderSortOrder.dpsoNoSorting) {
 						// Evaluators are built once, on the first draw, and cached with this
 						// layer's data callbacks. Later draws reuse them and re-evaluate only when
 						// UpdateExpressions asks for it.

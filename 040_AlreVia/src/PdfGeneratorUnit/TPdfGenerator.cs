@@ -12,7 +12,7 @@ using PdfExportSettingsUnit;
 namespace PdfGeneratorUnit
 { 
   [global::Borland.Delphi.TUnitNameAttribute("PdfGeneratorUnit")]
-  public class TPdfGenerator : global::ReportGeneratorExportUnit.TExportMethod, global::ReportTypesUnit.IPageRenderer, IDisposable
+  public partial class TPdfGenerator : global::ReportGeneratorExportUnit.TExportMethod, global::ReportTypesUnit.IPageRenderer, IDisposable
   {
     internal TPdfExportOptions FExportOptions;
     internal int FCountedPageNo;

@@ -1111,7 +1111,7 @@ namespace PrinterDeviceUnit
 			DuplexMode = cDefaultDuplexMode;
 			if (Code != 0)
 			{
-				for (TDuplexMode i = TDuplexMode.duSimplex; (int)i <= (int)TDuplexMode.duVertical; ++i)
+				for (TDuplexMode i = TDuplexMode.dmNoDuplex; (int)i <= (int)TDuplexMode.dmHorizontal; ++i)
 				{
 					if (Code == cDuplexModeCodes[(int)(byte)(i)])
 					{

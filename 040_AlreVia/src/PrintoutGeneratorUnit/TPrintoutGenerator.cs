@@ -157,8 +157,8 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 					 {
 						// In duplex the document is ended only after both sides are filled; with 2
 						// pages per sheet that is every 4 pages instead of every 2.
-						if (Options.DuplexMode == ReportTypesUnit.TDuplexMode.dmSimplex && (NewPageNo - 1) % Options.PagesPerSheet == 0
-						   || Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmSimplex && (NewPageNo - 1) % (2 * Options.PagesPerSheet) == 0)
+						if (Options.DuplexMode == ReportTypesUnit.TDuplexMode.dmNoDuplex && (NewPageNo - 1) % Options.PagesPerSheet == 0
+						   || Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmNoDuplex && (NewPageNo - 1) % (2 * Options.PagesPerSheet) == 0)
 						{
 						   PrinterDevice.EndPrintingDoc();
 						}
@@ -273,7 +273,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 					 SysUtils.FreeAndNil(ref tempRefVar_FCanvas);
 					 FCanvas = (TCanvas) tempRefVar_FCanvas;
 				  }
-						else if (Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmSimplex && ((NewPageNo - 1) - 1) % (2 * Options.PagesPerSheet) < Options.PagesPerSheet)
+						else if (Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmNoDuplex && ((NewPageNo - 1) - 1) % (2 * Options.PagesPerSheet) < Options.PagesPerSheet)
 				  {
 					 //Send empty page to printer to keep landscape/portrait paper orientation in duplex printing
 					 if (Borland.Vcl.Units.Windows.StartPage(MemoryDC) < 1)

@@ -24,7 +24,7 @@ namespace RendableReportUnit
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public new class ao : __na21253d601aa31a4612b438b
+        public new partial class ao : __na21253d601aa31a4612b438b
         {
             public ao()
             {

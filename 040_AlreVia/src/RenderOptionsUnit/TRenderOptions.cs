@@ -854,7 +854,7 @@ namespace RenderOptionsUnit
             if (FValidationOff) Result = true;
             else
             {
-                if (DuplexMode == TDuplexMode.dmNone) Result = true;
+                if (DuplexMode == TDuplexMode.dmNoDuplex) Result = true;
                 else
                 {
                     if (FIsDuplexValid) Result = true;

@@ -338,7 +338,7 @@ namespace ReportLogoUnit
                 // is larger. Height is computed here just for that test and ratio.
                 if (ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtExact
                     || ReportLogoUnit.TReportLogo.UserHeightType
-                    == ReportLogoUnit.TLogoHeightType.lhtMax
+                    == ReportLogoUnit.TLogoHeightType.lhtMaximum
                     && height > ReportLogoUnit.TReportLogo.UserHeight300Dpi)
                 {
                     width = unchecked(
@@ -361,7 +361,7 @@ namespace ReportLogoUnit
             {
                 height = unchecked((int)System.Math.Round(unchecked((double)(FHeight * 300) / (double)FDpi)));
                 if (ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtExact
-                    || ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtMax
+                    || ReportLogoUnit.TReportLogo.UserHeightType == ReportLogoUnit.TLogoHeightType.lhtMaximum
                     && height > ReportLogoUnit.TReportLogo.UserHeight300Dpi)
                 {
                     height = ReportLogoUnit.TReportLogo.UserHeight300Dpi;

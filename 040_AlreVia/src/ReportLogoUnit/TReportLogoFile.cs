@@ -16,7 +16,7 @@ namespace ReportLogoUnit
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public new class al : __na21253d601aa31a4612b438b
+        public new partial class al : __na21253d601aa31a4612b438b
         {
             public al()
             {

@@ -1,4 +1,4 @@
-using FormatListUnit;
+using FormatListUnit; using CyveviaFormattingUnit;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
