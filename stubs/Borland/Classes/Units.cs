@@ -15,6 +15,10 @@ namespace Borland.Vcl.Units
     public static void RegisterClasses(__na21253d601aa31a4612b438b[] AClasses) { foreach (var c in AClasses) RegisterClass(c); }
     public static void UnRegisterClass(__na21253d601aa31a4612b438b AClass) { lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
     public static void UnRegisterClasses(__na21253d601aa31a4612b438b[] AClasses) { foreach (var c in AClasses) UnRegisterClass(c); }
+    // Class arrays typed TClass (Delphi's array of TPersistentClass as some units compile it)
+    public static void RegisterClasses(TClass[] AClasses) { foreach (var c in AClasses) RegisterClass(TObjectHelper.GetMeta(c.InstanceType)); }
+    public static void UnRegisterClasses(TClass[] AClasses) { foreach (var c in AClasses) UnRegisterClass(TObjectHelper.GetMeta(c.InstanceType)); }
+    public static void RegisterComponents(string Page, TClass[] ComponentClasses) => RegisterClasses(ComponentClasses);
     public static __na21253d601aa31a4612b438b GetClass(string AClassName) { lock (FClasses) return FClasses.TryGetValue(AClassName, out var c) ? c : null; }
     public static __na21253d601aa31a4612b438b FindClass(string ClassName) => GetClass(ClassName) ?? throw new EClassNotFound(string.Format("Class {0} not found", ClassName));
     /// <summary>Registers classes on the IDE's component palette: at run time they become streamable classes.</summary>

@@ -114,6 +114,8 @@ namespace Borland.Delphi
     ulong IConvertible.ToUInt64(IFormatProvider p) => (ulong)Value;
   }
 
+  /// <summary>A one-byte (ANSI) character.</summary>
+  public struct AnsiChar { public byte Value; public static explicit operator AnsiChar(int c) { return new AnsiChar { Value = (byte)c }; } }
   /// <summary>Delphi AnsiString: single-byte text (the system code page) kept as bytes.</summary>
   [Serializable]
   public struct AnsiString

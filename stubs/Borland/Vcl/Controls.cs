@@ -336,7 +336,7 @@ namespace Borland.Vcl
   public class TGraphicControl : TControl
   {
     public class MetaTGraphicControl : Borland.Delphi.__na21253d601aa31a4612b438b
-    { public MetaTGraphicControl() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; } public static readonly MetaTGraphicControl Instance = new MetaTGraphicControl();
+    { public MetaTGraphicControl() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; } public static MetaTGraphicControl Instance = new MetaTGraphicControl();
       public virtual object Create(System.ComponentModel.Component AOwner) { return System.Activator.CreateInstance(InstanceType, AOwner); } }
     TCanvas FCanvas;
     public TGraphicControl(Component AOwner) : base(AOwner) { }

@@ -24,7 +24,7 @@ namespace Borland.Vcl
   public class TCustomPanel : TWinControl
   {
     public class MetaTCustomPanel : Borland.Delphi.__na21253d601aa31a4612b438b
-    { public MetaTCustomPanel() { FInstanceTypeHandle = typeof(TCustomPanel).TypeHandle; } public static readonly MetaTCustomPanel Instance = new MetaTCustomPanel();
+    { public MetaTCustomPanel() { FInstanceTypeHandle = typeof(TCustomPanel).TypeHandle; } public static MetaTCustomPanel Instance = new MetaTCustomPanel();
       public virtual object Create(System.ComponentModel.Component AOwner) { return System.Activator.CreateInstance(InstanceType, AOwner); } }
     public new class __nde9186c65e245920356fb073 : TWinControl.__n5ba6374a88a2a02f3be7817a
     {
