@@ -45,10 +45,3 @@ namespace SelvoLia
 {
   partial class TCyveviaRowFrame { internal TObjectList FCellList; internal TNotifyEvent FOnChange; protected internal bool Disposed_; }
 }
-namespace ForestPrnblUnit
-{
-  partial class TForeData { internal VelriVo.TCyveviaFrame FFrame; }
-  partial class TForeRow { internal SelvoLia.TCyveviaRowFrame FFrame; }
-}
-namespace ForestRptUnit { partial class TForeReport { internal FenvoNix.TCyveviaReportFrame FFrame; } }
-namespace ForestSecUnit { partial class TForeCustomSection { internal VelriVo.TCyveviaFrame FFrame; } }

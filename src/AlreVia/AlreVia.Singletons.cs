@@ -9,7 +9,6 @@ namespace AlreVia { partial class TCyveviaReport { partial class TPageOrientatio
 namespace AlreVia { partial class TCyveviaReport { partial class TPageMarginsList { internal static ha ul; }} }
 namespace AlreVia { partial class TCyveviaReport { partial class TPageOrientationList { partial class TPageOrientationObj { internal static hb um; }}} }
 namespace AlreVia { partial class TCyveviaReport { partial class TPageMarginsList { partial class TPageMarginsMMObj { internal static hc un; }}} }
-namespace ExportToWordUnit { partial class TExportWord { internal static gk tv; } }
 namespace FileArchiveInterface { partial class TFileArchiveMetaDataItem { internal static ai nw; } }
 namespace FileArchiveInterface { partial class TFileArchiveMetaData { internal static aj nx; } }
 namespace PageSequenceListUnit { partial class TPageSequenceList { internal static ap od; } }
@@ -33,6 +32,5 @@ namespace AlreVia { partial class TPrnObj { partial class bo { internal static r
   partial class TPrnTextObj { partial class bx { internal static readonly bx pm = Instance; } }
   partial class TPrnFieldObj { partial class cv { internal static readonly cv qj = Instance; } } }
 // Class methods called with the class as Self (the methods don't read it); IsPrintingRenderer takes the class as a Type.
-namespace ForestReportUnit { partial class TForestReport { public static class fd { public static readonly TForestReport so = null; } } }
 namespace PdfGeneratorUnit { partial class TPdfGenerator { public static class eg { public static readonly System.Type rr = typeof(TPdfGenerator); } } }
 namespace FormLayoutUnit { partial class TFormLayout { public class dh : MetaTFormLayout { public static readonly dh qv = new dh(); } } }

@@ -9,18 +9,9 @@ namespace ForestReportUnit
     void Add(TMetaDataItem2 MetaData);
   }
 }
-namespace FormLayoutUnit
-{
-  /// <summary>A report that stores its layouts in a file archive (TFormLayout).</summary>
-  public interface IFileArchivableReport { }
-}
 namespace ForestPrnblUnit.Units
 {
   internal struct TRowHeightScaleFactor { public ReportTypesUnit.TRowSpacing RowSpacing; }
 }
-namespace AlreVia
-{
-  // The locals that TPrnTextObj.Draw and TRowObj.Draw hand to their nested DrawFrame routines.
-  internal struct TDrawContext { public Borland.Vcl.TCanvas aCanvas; public Borland.Vcl.TRect R; }
-  internal struct h { public Borland.Vcl.TCanvas aCanvas; public ushort aPage; }
-}
+// Class methods called with the class as Self (the methods don't read it).
+namespace ForestReportUnit { partial class TForestReport { public static class fd { public static readonly TForestReport so = null; } } }
