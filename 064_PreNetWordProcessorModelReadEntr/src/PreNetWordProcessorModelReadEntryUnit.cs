@@ -508,6 +508,7 @@ namespace PreNetWordProcessorModelReadEntryUnit.Units
 	}
 }
 
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units
 {
 	internal sealed class Windows
@@ -525,3 +526,4 @@ namespace Borland.Vcl.Units
 		}
 	}
 }
+#endif
