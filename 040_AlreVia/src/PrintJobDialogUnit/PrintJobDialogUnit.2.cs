@@ -4,6 +4,7 @@ using ReportTypesUnit;
 
 namespace PrintJobDialogUnit
 {
+#if UNIT_REPEAT // repeat of TPrintJobDialog.cs
     public class TPrintJobDialog : TForm
     {
         /// <summary>
@@ -23,6 +24,7 @@ namespace PrintJobDialogUnit
         }
     }
 
+#endif
     public partial class TPrintJobDialogFactory : IDialogFactory
     {
     }

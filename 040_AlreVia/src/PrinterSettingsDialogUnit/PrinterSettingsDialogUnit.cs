@@ -1,24 +1,13 @@
-using Borland.Delphi.Retired;
 using Borland.Delphi;
 using Borland.Delphi.Data;
 using Borland.Delphi.Classes;
-using Borland.Delphi.Imports;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Registry;
 using Borland.Vcl.Types;
-using Borland.Vcl.VarUtils;
-using Borland.Vcl.WinHelpMapping;
-using Borland.Vcl.WinProcs;
-using Borland.Vcl.WinTypes;
-using Borland.Vcl.Windows;
-using ConfigIniFileUnit;
-using HelpDialog1Unit;
-using HelpSystemTypesUnit;
 using HelpSystemUnit;
-using MvControls1_0_R_Assembly;
 using PrinterDeviceUnit;
 using PrinterSettingsDialogUnit;
 using PrinterSettingsUnit;
@@ -30,6 +19,7 @@ using System.Runtime.InteropServices;
 
 namespace PrinterSettingsDialogUnit
 {
+#if UNIT_REPEAT // repeat of PrinterSettingsDialogUnit.2.cs
 	namespace Units
 	{
 		[Borland.Delphi.TUnitNameAttribute("PrinterSettingsDialogUnit")]
@@ -37,6 +27,7 @@ namespace PrinterSettingsDialogUnit
 		{
 		}
 	}
+#endif
 
 	[Borland.Delphi.TUnitNameAttribute("PrinterSettingsDialogUnit")]
 	public partial class TPrinterSettingsDialog : TForm

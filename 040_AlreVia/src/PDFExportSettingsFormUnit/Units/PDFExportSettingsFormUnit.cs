@@ -5,13 +5,10 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using FormLayoutUnit.Units;
-using FormManagerUnit.Units;
 using HelpSystemUnit.Units;
 using LabeledLine.Units;
 using CYVEVIASettingsUnit.Units;
 using PritaVia.Units;
-using CyveviaCaptions.Units;
-using CyveviaUtils.Units;
 using PdfExportSettingsUnit.Units;
 
 namespace PDFExportSettingsFormUnit.Units

@@ -4,7 +4,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using LabeledLine.Units;
-using CyveviaCaptions.Units;
 using PDFExportSettingsFormUnit.Units;
 using PdfExportSettingsUnit.Units;
 using ReportGeneratorStrings.Units;
