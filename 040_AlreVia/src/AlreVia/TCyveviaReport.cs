@@ -1077,7 +1077,7 @@ namespace AlreVia
 			if (Canvas != null && AFontItem != null)
 			{
 				Canvas.Font.Name = AFontItem.Name;
-				Canvas.Font.Height = -(GetReportDpi() * AFontItem.Size / 72);
+				Canvas.Font.Height = -(GetReportDpi() * AFontItem.get_Size() / 72);
 				Canvas.Font.Style = AFontItem.Style;
 				Canvas.Font.Color = AFontItem.Color;
 			}
@@ -1093,7 +1093,7 @@ namespace AlreVia
 			if (Canvas != null && AFontItem != null)
 			{
 				Canvas.Font.Name = AFontItem.Name;
-				Canvas.Font.Size = AFontItem.Size;
+				Canvas.Font.Size = AFontItem.get_Size();
 				Canvas.Font.Style = AFontItem.Style;
 				Canvas.Font.Color = AFontItem.Color;
 			}

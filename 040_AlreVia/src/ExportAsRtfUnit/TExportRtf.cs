@@ -623,7 +623,7 @@ namespace ExportAsRtfUnit
                 PutString(MainRec.Stream, "\\b" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Bold) != 0) ? 1 : 0)), false);
                 PutString(MainRec.Stream, "\\i" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Italic) != 0) ? 1 : 0)), false);
                 PutString(MainRec.Stream, "\\ul" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Underline) != 0) ? 1 : 0)), false);
-                PutString(MainRec.Stream, "\\fs" + Borland.Vcl.Units.SysUtils.IntToStr(2 * Font.Size), false);
+                PutString(MainRec.Stream, "\\fs" + Borland.Vcl.Units.SysUtils.IntToStr(2 * Font.get_Size()), false);
             };
         }
         

@@ -11,7 +11,7 @@ namespace PrintoutGeneratorUnit
     /// <summary>
     /// Visible only inside this assembly.
     /// </summary>
-    class TReportData
+    partial class TReportData
     {
     }
 }

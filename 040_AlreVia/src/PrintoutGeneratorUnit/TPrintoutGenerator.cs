@@ -1,4 +1,4 @@
-using System;
+using System; using Math = System.Math;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -92,7 +92,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 			DeviceResolution = Report.GetReportDpi();
 			NewPageNo = 1;
 			PrintJobDialog = PrinterDevice.PrintJobDialog as PrintJobDialogUnit.TPrintJobDialog;
-			Msg = ReportGeneratorStrings.Units.ReportGeneratorStrings.PrintInProgressMsg();
+			Msg = ReportGeneratorStrings.Units.ReportGeneratorStrings.PrintInProgressMsg;
 			PrintJobDialog.DialogText = SysUtils.Format(Msg,new object[] { Report.GetId() });
 			try
 			{

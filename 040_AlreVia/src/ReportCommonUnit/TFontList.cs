@@ -160,7 +160,7 @@ namespace ReportCommonUnit
                 i++;
                 do
                 {
-                    if ((this[x] != null) && (this[x].GetType() == typeof(TFontItem)) && StrEquals(Name, this[x].Name) && (Size == this[x].Size) && (Style.Equals(this[x].Style)) && (Color.Equals(this[x].Color)))
+                    if ((this[x] != null) && (this[x].GetType() == typeof(TFontItem)) && StrEquals(Name, this[x].Name) && (Size == this[x].get_Size()) && (Style.Equals(this[x].Style)) && (Color.Equals(this[x].Color)))
                     {
                         if (StrEquals(DefaultFontRef, "") || StrEquals(DefaultFontRef, this[x].DefaultFontRef))
                         {
@@ -252,7 +252,7 @@ namespace ReportCommonUnit
                             {
                                 //// fill values of existing item
                                 ExistingFont.Name = Font.Name;
-                                ExistingFont.Size = Font.Size;
+                                ExistingFont.set_Size(Font.get_Size());
                                 ExistingFont.Style = Font.Style;
                                 ExistingFont.Color = Font.Color;
                                 ExistingFont.DefaultFontRef = Font.DefaultFontRef;

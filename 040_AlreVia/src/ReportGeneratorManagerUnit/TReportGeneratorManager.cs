@@ -497,7 +497,7 @@ namespace ReportGeneratorManagerUnit {
                 // Font height is set negative so it means character height in pixels at the given
                 // resolution, not cell height. Example: 10 pt at 300 dpi gives 10 / 72 * 300 =
                 // 41.67, rounded to 42, so Height = -42.
-                Canvas.Font.Height = (int) ( -System.Math.Round( Font.Size / 72.0 * Dpi ) );
+                Canvas.Font.Height = (int) ( -System.Math.Round( Font.get_Size() / 72.0 * Dpi ) );
                 Canvas.Font.Style = Font.Style;
                 Canvas.Font.Color = Font.Color;
                 // Only these two names get fixed pitch; every other font is asked for variable
@@ -554,7 +554,7 @@ namespace ReportGeneratorManagerUnit {
             // Unlike DrawText there is no null check here, so Font must not be null. Color is not
             // set because only size matters for measuring.
             Canvas.Font.Name = Font.Name;
-            Canvas.Font.Height = (int) ( -System.Math.Round( Font.Size / 72.0 * Dpi ) );
+            Canvas.Font.Height = (int) ( -System.Math.Round( Font.get_Size() / 72.0 * Dpi ) );
             Canvas.Font.Style = Font.Style;
             if( Font.Name == "Courier New" || Font.Name == "Courier" ) {
                 Canvas.Font.Pitch = Borland.Vcl.TFontPitch.fpFixed;
