@@ -105,13 +105,13 @@ public class TPrnGraphObj : TPrnObj, IDisposable {
         base.Draw(aCanvas, aPage, aMaxPage, ExtAndAscent, Descent, MaxTopFrameHeight, MaxBottomFrameHeight);
         // Drawing cannot go ahead without the report's draw callback, so a missing one is raised
         // as an error instead of being skipped.
-        if ( this.CyveviaReport.OnDrawGraph == null ) {
+        if ( this.CyveviaReport.get_OnDrawGraph() == null ) {
             throw new System.Exception("OnDrawGraph not set.");
         }
         // The position is the report's left and top margin offsets plus the X position converted
         // from metrics and the row's saved Y position. The current view scale is passed along so
         // the callback can size its output.
-        this.FCyveviaReport.OnDrawGraph(aCanvas, this.FDataCarrier, (this.FCyveviaReport.AddToLeftMargin() + this.FCyveviaReport.MetricsToPixels(this.FXPos)), (this.FCyveviaReport.AddToTopMargin() + this.ParentRow.SavedYPos), this.FWidth, this.FHeight, this.FCyveviaReport.GetViewPortCurrentScale());
+        this.FCyveviaReport.get_OnDrawGraph()(aCanvas, this.FDataCarrier, (this.FCyveviaReport.AddToLeftMargin() + this.FCyveviaReport.MetricsToPixels(this.FXPos)), (this.FCyveviaReport.AddToTopMargin() + this.ParentRow.SavedYPos), this.FWidth, this.FHeight, this.FCyveviaReport.GetViewPortCurrentScale());
     }
     
     [return: Extended()]
@@ -123,14 +123,14 @@ public class TPrnGraphObj : TPrnObj, IDisposable {
     }
     
     public TPicture GetPicture () {
-        if ( this.CyveviaReport.OnGetGraph == null ) {
+        if ( this.CyveviaReport.get_OnGetGraph() == null ) {
             throw new System.Exception("OnGetGraph not set.");
         }
         TImage imOut = null;
         TPicture GetPicture_result;
         GetPicture_result = new TPicture() ;
         try {
-            imOut = this.FCyveviaReport.OnGetGraph(this.FDataCarrier, this.FWidth, this.FHeight, this.FCyveviaReport.GetViewPortCurrentScale());
+            imOut = this.FCyveviaReport.get_OnGetGraph()(this.FDataCarrier, this.FWidth, this.FHeight, this.FCyveviaReport.GetViewPortCurrentScale());
             // The picture is copied before the image is freed in the finally block, so the result
             // never refers to the freed image.
             GetPicture_result.Assign(imOut.Picture);

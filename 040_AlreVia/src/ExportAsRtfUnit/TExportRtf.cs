@@ -222,7 +222,7 @@ namespace ExportAsRtfUnit
 
         public static void SendAllPagesToRtfFile(ReportTypesUnit.IRendableReportContainer ReportContainer, [In] string FilePath)
         {
-            if (DoOnAppHasSpecialExport(ReportContainer))
+            if (MetaTExportRtf.Instance.DoOnAppHasSpecialExport(ReportContainer))
             {
                 DoOnAppSpecialRtfExport(ReportContainer, FilePath);
             }
@@ -620,9 +620,9 @@ namespace ExportAsRtfUnit
             if (Font != null)
             {
                 PutString(MainRec.Stream, "\\f" + Borland.Vcl.Units.SysUtils.IntToStr(Pos), false);
-                PutString(MainRec.Stream, "\\b" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Bold) != 0) ? 1 : 0)), false);
-                PutString(MainRec.Stream, "\\i" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Italic) != 0) ? 1 : 0)), false);
-                PutString(MainRec.Stream, "\\ul" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Underline) != 0) ? 1 : 0)), false);
+                PutString(MainRec.Stream, "\\b" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32((((int)Font.Style & (int)System.Drawing.FontStyle.Bold) != 0) ? 1 : 0)), false);
+                PutString(MainRec.Stream, "\\i" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32((((int)Font.Style & (int)System.Drawing.FontStyle.Italic) != 0) ? 1 : 0)), false);
+                PutString(MainRec.Stream, "\\ul" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32((((int)Font.Style & (int)System.Drawing.FontStyle.Underline) != 0) ? 1 : 0)), false);
                 PutString(MainRec.Stream, "\\fs" + Borland.Vcl.Units.SysUtils.IntToStr(2 * Font.get_Size()), false);
             };
         }

@@ -274,8 +274,8 @@ namespace ReportCommonUnit
         {
             TFormatSettings FS = default(TFormatSettings);
             FS.__Initialize__();
-            FS.ThousandSeparator = '\x0';
-            FS.DecimalSeparator = '.';
+            FS.ThousandSeparator = "\x0";
+            FS.DecimalSeparator = ".";
             ParentNode.AddChild(ElementName, -1).SetText(Borland.Vcl.Units.SysUtils.FloatToStr(V, FS));
         }
         
@@ -356,7 +356,7 @@ namespace ReportCommonUnit
                     {
                         if ((Borland.Vcl.Units.Variants.VarIsNull(N.GetNodeValue()) == false))
                         {
-                            Result = N.GetNodeValue();
+                            Result = System.Convert.ToString(N.GetNodeValue());
                         }
                     }
                     else
@@ -429,7 +429,7 @@ namespace ReportCommonUnit
             if (((Node != null) 
                         && (Borland.Vcl.Units.Variants.VarIsNull(Node.GetNodeValue()) == false)))
             {
-                Result = Node.GetNodeValue();
+                Result = System.Convert.ToString(Node.GetNodeValue());
             }
             return Result;
         }
@@ -441,7 +441,7 @@ namespace ReportCommonUnit
             if (((Node != null) 
                         && (Borland.Vcl.Units.Variants.VarIsNull(Node.GetNodeValue()) == false)))
             {
-                Result = Node.GetNodeValue();
+                Result = System.Convert.ToInt32(Node.GetNodeValue());
             }
             return Result;
         }
@@ -453,7 +453,7 @@ namespace ReportCommonUnit
             if (((Node != null) 
                         && (Borland.Vcl.Units.Variants.VarIsNull(Node.GetNodeValue()) == false)))
             {
-                Result = Borland.Vcl.Units.SysUtils.SameText(Node.GetNodeValue(), "t");
+                Result = Borland.Vcl.Units.SysUtils.SameText(System.Convert.ToString(Node.GetNodeValue()), "t");
             }
             return Result;
         }
@@ -539,19 +539,19 @@ namespace ReportCommonUnit
             if (((Node != null) 
                         && (Borland.Vcl.Units.Variants.VarIsNull(Node.GetNodeValue()) == false)))
             {
-                if (Borland.Vcl.Units.SysUtils.SameText(Node.GetNodeValue(), "left-justify"))
+                if (Borland.Vcl.Units.SysUtils.SameText(System.Convert.ToString(Node.GetNodeValue()), "left-justify"))
                 {
                     Result = TAlignment.taLeftJustify;
                 }
                 else
                 {
-                    if (Borland.Vcl.Units.SysUtils.SameText(Node.GetNodeValue(), "right-justify"))
+                    if (Borland.Vcl.Units.SysUtils.SameText(System.Convert.ToString(Node.GetNodeValue()), "right-justify"))
                     {
                         Result = TAlignment.taRightJustify;
                     }
                     else
                     {
-                        if (Borland.Vcl.Units.SysUtils.SameText(Node.GetNodeValue(), "center"))
+                        if (Borland.Vcl.Units.SysUtils.SameText(System.Convert.ToString(Node.GetNodeValue()), "center"))
                         {
                             Result = TAlignment.taCenter;
                         }

@@ -13,6 +13,7 @@ namespace Borland.Vcl
 {
   public enum TFloatFormat { ffGeneral, ffExponent, ffFixed, ffNumber, ffCurrency }
   [Flags] public enum TReplaceFlags { rfReplaceAll = 1, rfIgnoreCase = 2 }
+  public enum TReplaceFlag { rfReplaceAll, rfIgnoreCase }
 
   /// <summary>Delphi's locale settings for number, currency and date text.</summary>
   public struct TFormatSettings
