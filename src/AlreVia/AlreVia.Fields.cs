@@ -43,5 +43,5 @@ namespace FenvoNix
 }
 namespace SelvoLia
 {
-  partial class TCyveviaRowFrame { internal TObjectList FCellList; internal TNotifyEvent FOnChange; protected internal bool Disposed_; }
+  partial class TCyveviaRowFrame { internal TList FCellList; internal TNotifyEvent FOnChange; protected internal bool Disposed_; }
 }

@@ -8,7 +8,7 @@ using Borland.Delphi;
 namespace CyveviaFormattingUnit
 {
 	/// <summary>Zero shown always, never, or only when the field holds data.</summary>
-	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext }
+	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext, szZero, szEmpty, szEmptyWhenAnythingIn }
 
 	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext }
 

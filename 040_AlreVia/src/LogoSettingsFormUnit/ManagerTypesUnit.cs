@@ -322,6 +322,7 @@ namespace ReportTypesUnit {
     /// </summary>
     Boolean SetFromOptionsUserControl(UserControl UserControl, ref String Msg);
     Object GetOptions();
+    String get_Id();
   }
   [Guid("CB6B5A53-B345-42FE-AD71-752BA7B02801")]
                       public interface IExportCyveviaReportData {

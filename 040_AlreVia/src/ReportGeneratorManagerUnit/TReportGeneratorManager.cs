@@ -275,7 +275,7 @@ namespace ReportGeneratorManagerUnit {
                     DoPreStartPrintJobEvent();
                     // The renderer is cast to IExportFilter and its Id is used as the export
                     // method id, so the print job and the export job run together.
-                    Result = StartExportJob( ( (ReportTypesUnit.IExportFilter) FPrintingRenderer ).Id, ExportOptions );
+                    Result = StartExportJob( ( (ReportTypesUnit.IExportFilter) FPrintingRenderer ).get_Id(), ExportOptions );
                     DoPostStartPrintJobEvent();
                 }
                 if( !Result ) {
@@ -382,7 +382,7 @@ namespace ReportGeneratorManagerUnit {
             bool Result;
             try {
                 if( InExportJob ) {
-                    Result = ExportContainer( (ReportTypesUnit.IRendableReportContainer) RendableReport, FExportJobOptions, FExportingMethod.Id );
+                    Result = ExportContainer( (ReportTypesUnit.IRendableReportContainer) RendableReport, FExportJobOptions, FExportingMethod.get_Id() );
                 } else {
                     Result = PrintContainer( (ReportTypesUnit.IRendableReportContainer) RendableReport, RendererType );
                 }
@@ -1268,7 +1268,7 @@ namespace ReportGeneratorManagerUnit {
                     do {
                         // Ids are compared case-sensitively and the first registered filter with
                         // that id wins.
-                        if( ExportMethodId == ( (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter ) ).Id ) {
+                        if( ExportMethodId == ( (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter ) ).get_Id() ) {
                             Result = (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter );
                             break;
                         }

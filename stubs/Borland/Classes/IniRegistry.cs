@@ -234,6 +234,7 @@ namespace Borland.Vcl
     public void Open() { }
     public void Close() { }
     public void Clear() => FData.Clear();
+    public void SetTextBuf(string Buffer) { AsText = Buffer; }
     public string AsText { get => FData.TryGetValue(CF_TEXT, out var v) ? (string)v : ""; set { FData.Clear(); FData[CF_TEXT] = value; } }
     public bool HasFormat(uint Format) => FData.ContainsKey(Format);
     public void SetAsHandle(uint Format, object Value) => FData[Format] = Value;

@@ -84,6 +84,6 @@ namespace Borland.Delphi
     public TextOutput WriteLn() { global::System.Console.WriteLine(); return this; }
   }
   /// <summary>Delphi class helpers: the helper class (static routines taking Self) and the class it helps.</summary>
-  public class TClassHelperBase { }
+  public class TClassHelperBase { public object FInstance; }
   [AttributeUsage(AttributeTargets.Class)] public sealed class TClassHelperAttribute : Attribute { public TClassHelperAttribute(Type Helped) { } }
 }
