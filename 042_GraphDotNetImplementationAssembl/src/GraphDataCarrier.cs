@@ -20,12 +20,12 @@ namespace GraphDotNetImplementationAssembly
 
 		public GraphDataCarrier()
 		{
-			ColorSet = GraphUtilityTypesUnit.TColorSet.Default;
+			ColorSet = GraphUtilityTypesUnit.TColorSet.csDefault;
 			UseGradient = false;
 			BubbleSizeMin = 5;
 			BubbleSizeMax = 40;
-			SubTitlePosition = GraphUtilityTypesUnit.TTitlePos.TxtPosUnderTitle;
-			SubTitleAlignment = GraphUtilityTypesUnit.TGraphAlignment.TxtAlignCenter;
+			SubTitlePosition = GraphUtilityTypesUnit.TTitlePos.tpTop;
+			SubTitleAlignment = GraphUtilityTypesUnit.TGraphAlignment.gaCenter;
 			Dpi = 96;
 		}
 

@@ -15,7 +15,7 @@ namespace GraphDotNetImplementationAssembly
 		public GraphModule()
 		{
 			DataCarrier = new GraphDataCarrier();
-			GetDataCarrier().ColorSet = GraphUtilityTypesUnit.TColorSet.Default;
+			GetDataCarrier().ColorSet = GraphUtilityTypesUnit.TColorSet.csDefault;
 		}
 
 		// properties

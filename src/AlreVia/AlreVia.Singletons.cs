@@ -34,3 +34,6 @@ namespace AlreVia { partial class TPrnObj { partial class bo { internal static r
 // Class methods called with the class as Self (the methods don't read it); IsPrintingRenderer takes the class as a Type.
 namespace PdfGeneratorUnit { partial class TPdfGenerator { public static class eg { public static readonly System.Type rr = typeof(TPdfGenerator); } } }
 namespace FormLayoutUnit { partial class TFormLayout { public class dh : MetaTFormLayout { public static readonly dh qv = new dh(); } } }
+// TFormLayout's resource routines are class methods; the first commit passes the class as TResourceType.rtLayer.
+namespace FormLayoutUnit { partial class TFormLayout { public static class TResourceType { public static readonly MetaTFormLayout rtLayer = MetaTFormLayout.Instance; } } }
+namespace PdfGeneratorUnit { partial class TPdfExportOptions { partial class ef { internal static readonly ef rq = Instance; } } }

@@ -426,7 +426,7 @@ namespace FormLayoutUnit
             if (IsRendable(PageIndex, true))
                 Result = (FPageList[PageIndex] as TPageLayout).GetPageMargins(FDesignedPageSize);
             else
-                Result = TPageLayout.GetDefaultPageMargins(TPageLayout.MetaTPageLayout.Instance, FDesignedPageSize, TPrinterOrientation.poPortrait);
+                Result = TPageLayout.GetDefaultPageMargins(FDesignedPageSize, TPrinterOrientation.poPortrait);
             return DoGetPageMarginsEvent(MetaTFormLayout.Instance, this[PageIndex], Result);
         }
 
@@ -437,7 +437,7 @@ namespace FormLayoutUnit
         public override TPrinterOrientation GetPageOrientation(String PageSequenceId, int PageIndex)
         {
             TPrinterOrientation Result;
-            if (IsRendable(PageIndex, true) && (FPrintoutOptions.OrientationUsage == TOrientationUsage.ouLayout))
+            if (IsRendable(PageIndex, true) && (FPrintoutOptions.OrientationUsage == TPageOrientationUsage.pouDesigned))
                 Result = (FPageList[PageIndex] as TPageLayout).Orientation;
             else
                 Result = FPrintoutOptions.PaperOrientation;

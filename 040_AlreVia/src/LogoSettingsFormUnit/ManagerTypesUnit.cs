@@ -147,6 +147,10 @@ namespace AlreVia {
       /// </summary>
       PageLayerUnit.TPageLayer LoadLayer([In] String FormId, [In] IXMLNode RootElement);
       IXMLNode SaveLayer(IXMLNode ParentElement, [In] PageLayerUnit.TPageLayer Layer);
+      PageLayerUnit.TPageLayer CreateLayer(Borland.Delphi.__na21253d601aa31a4612b438b LayerType);
+      Boolean HandlesLayer(Borland.Delphi.__na21253d601aa31a4612b438b LayerType);
+      FileArchiveInterface.IFileArchive InputArchive { get; set; }
+      FileArchiveInterface.IFileArchive OutputArchive { get; set; }
     }
   }
 
@@ -403,6 +407,7 @@ namespace ReportTypesUnit {
   }
   [Guid("A03F664F-0886-4A32-87AE-D33CA192D9DA")]
                       public interface IRendableReportData {
+    System.Collections.Generic.List<String> get_OutlinePath();
                           /// <summary>
                           /// returns a string that identifies the report pages that the report will render
                           /// </summary>

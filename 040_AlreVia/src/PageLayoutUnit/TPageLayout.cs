@@ -82,7 +82,7 @@ namespace PageLayoutUnit
                         IXMLNode layerNode = layerListNode.GetChildNodes().GetNode(i);
                         if (layerNode.GetNodeType() == TNodeType.ntElement && layerNode.GetLocalName() == "layer")
                         {
-                            layer = FormLayoutUnit.TFormLayout.LoadLayer(Form, layerNode);
+                            layer = FormLayoutUnit.TFormLayout.LoadLayer(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, Form, layerNode);
                             if (layer != null)
                             {
                                 // Layers that name no form or page (-1) take this page's form and
@@ -125,7 +125,7 @@ namespace PageLayoutUnit
             int layerCount = FLayerList.Count;
             for (int i = 0; i < layerCount; i++)
             {
-                FormLayoutUnit.TFormLayout.SaveLayer(pageNode, FLayerList.get_Items(i) as PageLayerUnit.TPageLayer);
+                FormLayoutUnit.TFormLayout.SaveLayer(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, pageNode, FLayerList.get_Items(i) as PageLayerUnit.TPageLayer);
             }
         }
 
@@ -137,7 +137,7 @@ namespace PageLayoutUnit
         public virtual bool IsRendable(int LayerIndex, [Optional, DefaultParameterValue(true)] bool DoEvent)
         {
             bool result;
-            if (this[LayerIndex].Properties.IsAnySet(FormLayoutUnit.TFormLayout.ExcludingLayerProperties, true) || !FormLayoutUnit.TFormLayout.ExistingLayerGroupList.IsAnyActive(this[LayerIndex].LayerGroupRefList, true) || DoEvent && !FormLayoutUnit.TFormLayout.DoIsLayerRendableEvent(this[LayerIndex]))
+            if (this[LayerIndex].Properties.IsAnySet(FormLayoutUnit.TFormLayout.ExcludingLayerProperties, true) || !FormLayoutUnit.TFormLayout.ExistingLayerGroupList.IsAnyActive(this[LayerIndex].LayerGroupRefList, true) || DoEvent && !FormLayoutUnit.TFormLayout.DoIsLayerRendableEvent(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, this[LayerIndex]))
             {
                 result = false;
             }
@@ -157,9 +157,9 @@ namespace PageLayoutUnit
                 {
                     // The pre- and post-render events are raised only for layers that are drawn,
                     // and always in pairs around the layer's own drawing.
-                    FormLayoutUnit.TFormLayout.DoPreRenderLayerEvent(this[i], Canvas, Dpi);
+                    FormLayoutUnit.TFormLayout.DoPreRenderLayerEvent(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, this[i], Canvas, Dpi);
                     this[i].RenderPage(Canvas, Dpi);
-                    FormLayoutUnit.TFormLayout.DoPostRenderLayerEvent(this[i], Canvas, Dpi);
+                    FormLayoutUnit.TFormLayout.DoPostRenderLayerEvent(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, this[i], Canvas, Dpi);
                 }
             }
         }

@@ -206,10 +206,10 @@ namespace PdfGeneratorUnit
                         {
                           // The outline entry goes only on the first page of each report; later
                           // pages pass an empty path.
-                          if (pageNo == 1 && report.OutlinePath != null)
+                          if (pageNo == 1 && report.get_OutlinePath() != null)
                           {
 
-                            outlinePath = this.LocalOutlinePath(report.OutlinePath);
+                            outlinePath = this.LocalOutlinePath(report.get_OutlinePath());
                           }
                           global::PdfGeneratorUnit.Units.PdfGeneratorUnit.AddPage(pageFileName, portrait, global::Borland.Vcl.Units.StrUtils
                                                                              .IfThen(pageNo == 1, outlinePath, ""));

@@ -10,13 +10,13 @@ using System.ComponentModel;
 using System.Reflection;
 using Borland.Delphi;
 
-namespace Borland.Vcl.Forms {
-  /// <summary>A scroll bar increment (whole pixels).</summary>
-  public struct TScrollBarInc { int FValue; public static explicit operator TScrollBarInc(double d) { return new TScrollBarInc { FValue = (int)d }; } public static implicit operator int(TScrollBarInc i) { return i.FValue; } } internal static class FormsUnitMarker { } }
+namespace Borland.Vcl.Forms { internal static class FormsUnitMarker { } }
 namespace Borland.Delphi.Forms { internal static class VclFormsUnitMarker { } }
 
 namespace Borland.Vcl
 {
+  /// <summary>A scroll bar increment (whole pixels).</summary>
+  public struct TScrollBarInc { int FValue; public static explicit operator TScrollBarInc(double d) { return new TScrollBarInc { FValue = (int)d }; } public static implicit operator int(TScrollBarInc i) { return i.FValue; } }
   public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
   public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
   public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }

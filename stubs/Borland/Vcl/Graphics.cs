@@ -161,7 +161,7 @@ namespace Borland.Vcl
   }
 
   /// <summary>Canvas drawing into a metafile (used by the report engine to measure text).</summary>
-  public class TMetafileCanvas : TCanvas { public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice, string CreatedBy, string Description, IntPtr Reserved = default(IntPtr)) { } }
+  public class TMetafileCanvas : TCanvas { public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice, string CreatedBy = "", string Description = "", IntPtr Reserved = default(IntPtr)) { } }
   /// <summary>The colour constants as the TColors class names them.</summary>
   public static class TColors { public const TColor clGray = TColor.clGray, clYellow = TColor.clYellow; }
   public class TMetafile : TGraphic

@@ -1,3 +1,4 @@
+using CYVEVIASettingsUnit;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

@@ -19,7 +19,7 @@ namespace PdfGeneratorUnit.Units
     /// ANSI strings and stdcall, and they must match the exported signatures exactly or the stack
     /// is corrupted.
     /// </summary>
-    public sealed class PdfGeneratorUnit
+    public sealed partial class PdfGeneratorUnit
     {
         /// <summary>
         /// Starts a new PDF file; AutoLaunch is passed through to the native writer. Call this

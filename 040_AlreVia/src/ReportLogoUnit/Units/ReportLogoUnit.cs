@@ -1,3 +1,4 @@
+using ReportTypesUnit;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
