@@ -19,3 +19,9 @@ namespace ReportPreviewPanelUnit
     public void Init() { this = default(TPreviewInfo); PrinterName = ""; ExportMethods = ""; }
   }
 }
+namespace ReportPreviewPanelUnit
+{
+  // The scroll actions the preview form passes to ScrollVertical/ScrollHorizontal: the scroll bar codes (SB_...).
+  public enum TVertScrollType { vstLineUp = 0, vstLineDown = 1, vstPageUp = 2, vstPageDown = 3, vstTop = 6, vstBottom = 7 }
+  public enum THorScrollType { hstLineLeft = 0, hstLineRight = 1 }
+}

@@ -187,7 +187,7 @@ namespace AlreVia
 			// With properties rendering, GDI alignment positions the text, and the previous
 			// alignment is restored afterwards. Otherwise, the left-baseline mode is set and the
 			// offset is computed by hand.
-			if ((FCyveviaReport.FRendableOptions & TRendableOptions.roAllowedToUse_SetTextAlign) != 0)
+			if ((FCyveviaReport.FRendableOptions & ReportTypesUnit.TRendableOptions.roAllowedToUse_SetTextAlign) != 0)
 			{
 				uint OldAlign;
 				switch (FTabAlignment)

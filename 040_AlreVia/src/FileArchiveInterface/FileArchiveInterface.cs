@@ -47,6 +47,8 @@ namespace FileArchiveInterface
 
         bool SaveMetaData();
 
+        TFileArchiveMetaData MetaData { get; }
+
         /// <summary>
         /// The event turns the parsed XML document into Obj; the result tells whether loading
         /// succeeded.

@@ -1139,7 +1139,7 @@ namespace FormLayoutUnit
 
             for (Int32 I = 0; I < FLayerFactoryList.Count; I++)
             {
-                Result = (FLayerFactoryList[I] as IPageLayerFactory).CreateLayer(ClassType);
+                Result = (FLayerFactoryList[I] as IPageLayerFactory).CreateLayer(Borland.Delphi.TObjectHelper.GetMeta(ClassType));
                 if (Result != null)
                     break;
             }
@@ -1207,7 +1207,7 @@ namespace FormLayoutUnit
 
             for (Int32 I = 0; I < FLayerFactoryList.Count; I++)
             {
-                if ((FLayerFactoryList[I] as IPageLayerFactory).HandlesLayer(ClassType))
+                if ((FLayerFactoryList[I] as IPageLayerFactory).HandlesLayer(Borland.Delphi.TObjectHelper.GetMeta(ClassType)))
                 {
                     Result = FLayerFactoryList[I] as IPageLayerFactory;
                     break;
