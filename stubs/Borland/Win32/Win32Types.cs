@@ -90,5 +90,5 @@ namespace Borland.Vcl
   public static class ThemeAvailableStatics { public static class Vcl { public static class Values { public static bool ThemeLibraryAvailable; } } }
   public static class ThemeCheckedStatics { public static class Vcl { public static class Values { public static bool ThemeLibraryChecked; } } }
   // winspool DEVMODE (TPrinterDevice keeps one; its fields are read through the printer API only)
-  public struct _devicemode { }
+  public struct _devicemode { public uint dmFields; public string dmDeviceName; }
 }
