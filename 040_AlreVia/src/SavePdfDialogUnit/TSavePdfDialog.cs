@@ -7,6 +7,7 @@ using Borland.Vcl;
 using Borland.Delphi.Units;
 using PDFExportSettingsFormUnit;
 using PdfExportSettingsUnit;
+using SystemFacadeUnit;
 
 namespace SavePdfDialogUnit
 {

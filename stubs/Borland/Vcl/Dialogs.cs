@@ -51,7 +51,9 @@ namespace Borland.Vcl
       return r;
     }
   }
-  public class TSaveDialog : TOpenDialog { public TSaveDialog(Component AOwner) : base(AOwner) { } }
+  public class TSaveDialog : TOpenDialog { public TSaveDialog(Component AOwner) : base(AOwner) { }
+    /// <summary>The dialog window and its static area (none while no dialog is shown).</summary>
+    public IntPtr Handle => IntPtr.Zero; public TRect GetStaticRect() => default(TRect); }
 
   public class TFontDialog : TCommonDialog
   {

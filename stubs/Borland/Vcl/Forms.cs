@@ -222,6 +222,7 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 
   public class TCustomFrame : TScrollingWinControl
