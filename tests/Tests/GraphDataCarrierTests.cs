@@ -20,7 +20,6 @@ namespace Tests
     }
   }
 
-#if GRAPH_CARRIER // needs 040's ReportTypesUnit (TViewportDpiAndScale) in the build
   public class GraphDataCarrierTests
   {
     class Carrier : GraphDataCarrierBaseUnit.TDataCarrierForGraph
@@ -126,5 +125,4 @@ namespace Tests
       Assert.Same(lent, m.GetDataCarrier(false));
     }
   }
-#endif
 }
