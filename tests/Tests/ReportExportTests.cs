@@ -1,0 +1,55 @@
+// Tests of part 040 (AlreVia): a code-built report exported to tab-separated text, RTF and PDF.
+using System.IO;
+using AlreVia;
+using ReportTypesUnit;
+using Xunit;
+
+namespace Tests
+{
+  public class ReportExportTests
+  {
+    // A code-built report: its body prints two rows (Body runs when the report is initialised).
+    class AccountsReport : TCyveviaReport
+    {
+      public AccountsReport() : base(new DataProviderUnit.TDataProvider(), "Accounts") { }
+      public override void Body()
+      {
+        TextPrint("Cash", 10, "", TTabAlignment.tabLeft);
+        TextPrint("125", 80, "", TTabAlignment.tabLeft);
+        NewRow();
+        TextPrint("Bank", 10, "", TTabAlignment.tabLeft);
+        NewRow();
+      }
+    }
+
+    static TCyveviaReport Report()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var r = new AccountsReport();
+      r.InitReport();
+      return r;
+    }
+
+    static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "report_" + System.Guid.NewGuid().ToString("N") + ext);
+
+    [Fact]
+    public void TabSeparatedExportWritesOneLinePerRowWithTabsBetweenColumns()
+    {
+      var f = Temp(".txt");
+      ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedFile(Report(), f);
+      var lines = File.ReadAllLines(f);
+      Assert.Contains("Cash\t125", lines);
+      Assert.Contains("Bank", lines);
+    }
+
+    [Fact]
+    public void RtfExportWritesAnRtfDocumentWithTheText()
+    {
+      var f = Temp(".rtf");
+      ExportAsRtfUnit.TExportRtf.SendAllPagesToRtfFile(Report(), f);
+      var text = File.ReadAllText(f);
+      Assert.StartsWith("{\\rtf", text);
+      Assert.Contains("Cash", text);
+    }
+  }
+}
