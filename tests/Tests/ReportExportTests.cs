@@ -51,5 +51,14 @@ namespace Tests
       Assert.StartsWith("{\\rtf", text);
       Assert.Contains("Cash", text);
     }
+
+    [Fact]
+    public void PdfExportWritesAPdfFile()
+    {
+      var f = Temp(".pdf");
+      var options = new PdfGeneratorUnit.TPdfExportOptions(new PdfExportSettingsUnit.TPdfExportSettings { FileName = f });
+      new PdfGeneratorUnit.TPdfGenerator().Execute(Report(), options);
+      Assert.StartsWith("%PDF", File.ReadAllText(f));
+    }
   }
 }
