@@ -222,7 +222,7 @@ namespace ExportAsRtfUnit
 
         public static void SendAllPagesToRtfFile(ReportTypesUnit.IRendableReportContainer ReportContainer, [In] string FilePath)
         {
-            if (MetaTExportRtf.Instance.DoOnAppHasSpecialExport(ReportContainer))
+            if (new MetaTExportRtf().DoOnAppHasSpecialExport(ReportContainer))
             {
                 DoOnAppSpecialRtfExport(ReportContainer, FilePath);
             }
