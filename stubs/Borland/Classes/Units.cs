@@ -16,8 +16,6 @@ namespace Borland.Vcl.Units
     public static void UnRegisterClass(__na21253d601aa31a4612b438b AClass) { lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
     public static void UnRegisterClasses(__na21253d601aa31a4612b438b[] AClasses) { foreach (var c in AClasses) UnRegisterClass(c); }
     // Class arrays typed TClass (Delphi's array of TPersistentClass as some units compile it)
-    public static void RegisterClasses(TClass[] AClasses) { foreach (var c in AClasses) RegisterClass(TObjectHelper.GetMeta(c.InstanceType)); }
-    public static void UnRegisterClasses(TClass[] AClasses) { foreach (var c in AClasses) UnRegisterClass(TObjectHelper.GetMeta(c.InstanceType)); }
     public static void RegisterComponents(string Page, TClass[] ComponentClasses) => RegisterClasses(ComponentClasses);
     public static void RegisterClasses(TClass[] AClasses) { foreach (var c in AClasses) RegisterClass((__na21253d601aa31a4612b438b)c); }
     public static void UnRegisterClasses(TClass[] AClasses) { foreach (var c in AClasses) UnRegisterClass((__na21253d601aa31a4612b438b)c); }
