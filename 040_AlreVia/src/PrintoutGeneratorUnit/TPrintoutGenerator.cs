@@ -1,4 +1,4 @@
-using System;
+using System; using Math = System.Math;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -9,7 +9,7 @@ using Borland.Vcl.Units;
 using Microsoft.Win32;
 namespace PrintoutGeneratorUnit {
 [TUnitName("PrintoutGeneratorUnit")]
-public class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
+public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
 	{
 
 
@@ -92,7 +92,7 @@ public class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
 			DeviceResolution = Report.GetReportDpi();
 			NewPageNo = 1;
 			PrintJobDialog = PrinterDevice.PrintJobDialog as PrintJobDialogUnit.TPrintJobDialog;
-			Msg = ReportGeneratorStrings.Units.ReportGeneratorStrings.PrintInProgressMsg();
+			Msg = ReportGeneratorStrings.Units.ReportGeneratorStrings.PrintInProgressMsg;
 			PrintJobDialog.DialogText = SysUtils.Format(Msg,new object[] { Report.GetId() });
 			try
 			{
@@ -157,8 +157,8 @@ public class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
 					 {
 						// In duplex the document is ended only after both sides are filled; with 2
 						// pages per sheet that is every 4 pages instead of every 2.
-						if (Options.DuplexMode == ReportTypesUnit.TDuplexMode.dmSimplex && (NewPageNo - 1) % Options.PagesPerSheet == 0
-						   || Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmSimplex && (NewPageNo - 1) % (2 * Options.PagesPerSheet) == 0)
+						if (Options.DuplexMode == ReportTypesUnit.TDuplexMode.dmNoDuplex && (NewPageNo - 1) % Options.PagesPerSheet == 0
+						   || Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmNoDuplex && (NewPageNo - 1) % (2 * Options.PagesPerSheet) == 0)
 						{
 						   PrinterDevice.EndPrintingDoc();
 						}
@@ -273,7 +273,7 @@ public class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDisposable
 					 SysUtils.FreeAndNil(ref tempRefVar_FCanvas);
 					 FCanvas = (TCanvas) tempRefVar_FCanvas;
 				  }
-						else if (Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmSimplex && ((NewPageNo - 1) - 1) % (2 * Options.PagesPerSheet) < Options.PagesPerSheet)
+						else if (Options.DuplexMode != ReportTypesUnit.TDuplexMode.dmNoDuplex && ((NewPageNo - 1) - 1) % (2 * Options.PagesPerSheet) < Options.PagesPerSheet)
 				  {
 					 //Send empty page to printer to keep landscape/portrait paper orientation in duplex printing
 					 if (Borland.Vcl.Units.Windows.StartPage(MemoryDC) < 1)

@@ -1,6 +1,6 @@
 namespace ReportGeneratorManagerUnit {
     [Borland.Delphi.TUnitNameAttribute("ReportGeneratorManagerUnit")]
-    public class TReportGeneratorManager : System.IDisposable {
+    public partial class TReportGeneratorManager : System.IDisposable {
         internal static TReportGeneratorManager FManager;
         internal RenderOptionsUnit.TRenderOptions FOptions;
         internal PrinterDeviceUnit.TPrinterDevice FPrinterDevice;
@@ -275,7 +275,7 @@ namespace ReportGeneratorManagerUnit {
                     DoPreStartPrintJobEvent();
                     // The renderer is cast to IExportFilter and its Id is used as the export
                     // method id, so the print job and the export job run together.
-                    Result = StartExportJob( ( (ReportTypesUnit.IExportFilter) FPrintingRenderer ).Id, ExportOptions );
+                    Result = StartExportJob( ( (ReportTypesUnit.IExportFilter) FPrintingRenderer ).get_Id(), ExportOptions );
                     DoPostStartPrintJobEvent();
                 }
                 if( !Result ) {
@@ -382,7 +382,7 @@ namespace ReportGeneratorManagerUnit {
             bool Result;
             try {
                 if( InExportJob ) {
-                    Result = ExportContainer( (ReportTypesUnit.IRendableReportContainer) RendableReport, FExportJobOptions, FExportingMethod.Id );
+                    Result = ExportContainer( (ReportTypesUnit.IRendableReportContainer) RendableReport, FExportJobOptions, FExportingMethod.get_Id() );
                 } else {
                     Result = PrintContainer( (ReportTypesUnit.IRendableReportContainer) RendableReport, RendererType );
                 }
@@ -497,7 +497,7 @@ namespace ReportGeneratorManagerUnit {
                 // Font height is set negative so it means character height in pixels at the given
                 // resolution, not cell height. Example: 10 pt at 300 dpi gives 10 / 72 * 300 =
                 // 41.67, rounded to 42, so Height = -42.
-                Canvas.Font.Height = (int) ( -System.Math.Round( Font.Size / 72.0 * Dpi ) );
+                Canvas.Font.Height = (int) ( -System.Math.Round( Font.get_Size() / 72.0 * Dpi ) );
                 Canvas.Font.Style = Font.Style;
                 Canvas.Font.Color = Font.Color;
                 // Only these two names get fixed pitch; every other font is asked for variable
@@ -554,7 +554,7 @@ namespace ReportGeneratorManagerUnit {
             // Unlike DrawText there is no null check here, so Font must not be null. Color is not
             // set because only size matters for measuring.
             Canvas.Font.Name = Font.Name;
-            Canvas.Font.Height = (int) ( -System.Math.Round( Font.Size / 72.0 * Dpi ) );
+            Canvas.Font.Height = (int) ( -System.Math.Round( Font.get_Size() / 72.0 * Dpi ) );
             Canvas.Font.Style = Font.Style;
             if( Font.Name == "Courier New" || Font.Name == "Courier" ) {
                 Canvas.Font.Pitch = Borland.Vcl.TFontPitch.fpFixed;
@@ -1268,7 +1268,7 @@ namespace ReportGeneratorManagerUnit {
                     do {
                         // Ids are compared case-sensitively and the first registered filter with
                         // that id wins.
-                        if( ExportMethodId == ( (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter ) ).Id ) {
+                        if( ExportMethodId == ( (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter ) ).get_Id() ) {
                             Result = (ReportTypesUnit.IExportFilter) ( FExportMethodList.get_Items( Index ) as ReportTypesUnit.IExportFilter );
                             break;
                         }

@@ -15,6 +15,8 @@ namespace Borland.Delphi.Forms { internal static class VclFormsUnitMarker { } }
 
 namespace Borland.Vcl
 {
+  /// <summary>A scroll bar increment (whole pixels).</summary>
+  public struct TScrollBarInc { int FValue; public static explicit operator TScrollBarInc(double d) { return new TScrollBarInc { FValue = (int)d }; } public static implicit operator int(TScrollBarInc i) { return i.FValue; } }
   public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
   public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
   public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
@@ -221,6 +223,7 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 
   public class TCustomFrame : TScrollingWinControl
