@@ -115,7 +115,6 @@ namespace Borland.Delphi
   }
 
   /// <summary>A one-byte (ANSI) character.</summary>
-  public struct AnsiChar { public byte Value; public static explicit operator AnsiChar(int c) { return new AnsiChar { Value = (byte)c }; } }
   /// <summary>Delphi AnsiString: single-byte text (the system code page) kept as bytes.</summary>
   [Serializable]
   public struct AnsiString
@@ -201,6 +200,7 @@ namespace Borland.Delphi
     public static implicit operator AnsiChar(char c) => new AnsiChar { Value = (byte)c };
     public static implicit operator char(AnsiChar c) => (char)c.Value;
     public static explicit operator AnsiChar(byte b) => new AnsiChar { Value = b };
+    public static explicit operator AnsiChar(int c) => new AnsiChar { Value = (byte)c };
     public static explicit operator byte(AnsiChar c) => c.Value;
     public static bool operator ==(AnsiChar a, AnsiChar b) => a.Value == b.Value;
     public static bool operator !=(AnsiChar a, AnsiChar b) => a.Value != b.Value;
