@@ -191,7 +191,7 @@ namespace AMAccountingObjectTypeUnit
     {
       String Result;
       TAccountingObjectTypeSortOrder sw;
-      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoNone)
+      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoUnspecified)
       {
         sw = FSortOrder;
         if (sw == TAccountingObjectTypeSortOrder.aotsoUniqueId) 
@@ -252,7 +252,7 @@ namespace AMAccountingObjectTypeUnit
       String Srt;
       Int32 Llt;
       Int32 Lrt;
-      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoNone)
+      if (FSortOrder != TAccountingObjectTypeSortOrder.aotsoUnspecified)
       {
         switch (FSortOrder)
         {
@@ -837,7 +837,7 @@ namespace AMAccountingObjectTypeUnit
     {
     }
 
-    public TAccountingObjectType()
+    public TAccountingObjectType() : base((AccountsDbUnit.TAccountsDatabase)null, "AccountingObjectTypes")
     {
     }
   }
