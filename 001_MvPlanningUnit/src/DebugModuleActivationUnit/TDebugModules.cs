@@ -2,14 +2,11 @@ namespace DebugModuleActivationUnit
 {
 using Borland.Delphi;
 using Borland.Delphi.System;
-using DelphiTypes;
 using CyveviaSystemUtils;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using CYVEVIAMessagesUnit;
 using System;
-using RegistryHandler;
-using CYVEVIALanguageManager;
 
 
 [TUnitName("DebugModuleActivationUnit")]

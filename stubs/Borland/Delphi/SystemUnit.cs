@@ -191,6 +191,7 @@ namespace Borland.Delphi.Units
       if (set == null) return;
       for (int i = 0; i < SysMath.Min(set.Length, sub.Length); i++) set[i] &= (byte)~sub[i];
     }
+    public static void __n49b18a375d8b7f209bd542fc(ref byte[] set, byte[] sub, int size) => __n49b18a375d8b7f209bd542fc(ref set, sub);
     /// <summary>Element test (n in set).</summary>
     public static bool __n46ad78fe9814556cf167f535(byte[] set, int n, int size) =>
       set != null && n >= 0 && n < size * 8 && (n >> 3) < set.Length && (set[n >> 3] & (1 << (n & 7))) != 0;

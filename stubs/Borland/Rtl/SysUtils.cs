@@ -228,6 +228,7 @@ namespace Borland.Vcl.Units
     }
     public static string FloatToStrF(double v, TFloatFormat f, int precision, int digits) => FloatToStrF(v, f, precision, digits, FS);
     public static string CurrToStr(Currency v) => FloatToStr((double)v);
+    public static string CurrToStr(Currency v, TFormatSettings fs) => FloatToStr((double)v, fs);
     public static string CurrToStrF(Currency v, TFloatFormat f, int digits) => FloatToStrF((double)v, f, 19, digits);
     public static string CurrToStrF(Currency v, TFloatFormat f, int digits, TFormatSettings fs) => FloatToStrF((double)v, f, 19, digits, fs);
     /// <summary>Delphi FormatFloat: '#', '0', '.', ',', 'E+', quoted text and ';' sections, with the settings' separators.</summary>

@@ -18,7 +18,6 @@ using Borland.Delphi.Controls;
 using Borland.Delphi.Dialogs;
 using Borland.Delphi.Forms;
 using Borland.Delphi.Runtime;
-using Borland.Delphi.Utils;
 using Borland.Delphi.Variants;
 using Borland.Delphi.Windows;
 using Borland.Delphi.Graphics;
