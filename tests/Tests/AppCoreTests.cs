@@ -40,5 +40,23 @@ namespace Tests
                 foreach (var c in creators) TWpfViewFactory.RemoveFactory(c);
             }
         }
+
+        /// <summary>Multi-user (TAccessManager): an unshared file allows every topic; a shared one only the user's own or new items.</summary>
+        [Fact]
+        public void SharedFileGrantsOnlyTheUsersOwnOrNewTopics()
+        {
+            var am = new ReMultiUser.TAccessManager { OwnerGuid = "me" };
+            var mine = new ReMultiUser.TAccessItem(am, "A", "t1", "Me", "me");
+            var other = new ReMultiUser.TAccessItem(am, "B", "t2", "Other", "other");
+            Assert.True(am.HasAccess("t2"));
+            am.ShareGuid = "share";
+            Assert.True(am.HasAccess("t1"));
+            Assert.False(am.HasAccess("t2"));
+            Assert.False(am.HasAccess("t3"));
+            other.NewItem = true;
+            Assert.True(am.HasAccess("t2"));
+            am.Clear();
+            Assert.Equal(0, am.Count);
+        }
     }
 }
