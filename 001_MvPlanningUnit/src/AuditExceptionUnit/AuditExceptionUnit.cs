@@ -7,7 +7,7 @@ namespace AuditExceptionUnit
     /// <summary>
     /// Raised for a stored file that belongs to a different application.
     /// </summary>
-    public class EStorageWrongApplication : StorageTypes.EStorageException
+    public partial class EStorageWrongApplication : StorageTypes.EStorageException
     {
         public EStorageWrongApplication() : base()
         {
@@ -22,7 +22,7 @@ namespace AuditExceptionUnit
     /// <summary>
     /// Raised for a file version newer than this program can read.
     /// </summary>
-    public class EStorageTooNewVersion : StorageTypes.EStorageException
+    public partial class EStorageTooNewVersion : StorageTypes.EStorageException
     {
         public EStorageTooNewVersion() : base()
         {
@@ -52,7 +52,7 @@ namespace AuditExceptionUnit
     /// <summary>
     /// Raised for a file that is checked out; catching this also catches EStorageSimpleCheckedOut.
     /// </summary>
-    public class EStorageCheckedOut : StorageTypes.EStorageException
+    public partial class EStorageCheckedOut : StorageTypes.EStorageException
     {
         public EStorageCheckedOut() : base()
         {
@@ -67,7 +67,7 @@ namespace AuditExceptionUnit
     /// <summary>
     /// A narrower checked-out case, handled wherever EStorageCheckedOut is.
     /// </summary>
-    public class EStorageSimpleCheckedOut : EStorageCheckedOut
+    public partial class EStorageSimpleCheckedOut : EStorageCheckedOut
     {
         public EStorageSimpleCheckedOut() : base()
         {
