@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
 using DataModelTypes;
 using WpfViewFactoryUnit;
 using Xunit;
@@ -57,6 +61,26 @@ namespace Tests
             Assert.True(am.HasAccess("t2"));
             am.Clear();
             Assert.Equal(0, am.Count);
+        }
+    }
+
+    /// <summary>001's application licence: under the refusing licence stand-in the transaction-analysis add-on stays off.</summary>
+    [Collection("Licence")]
+    public class AppLicenceTests
+    {
+        static string Root([CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", ".."));
+
+        [Fact]
+        public void TransactionAnalysisAddOnIsOffUnderTheRefusingLicence()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ta-lm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string exe = Path.Combine(dir, "LicenceManagerLauncher.exe");
+            File.Copy(Path.Combine(Root(), "stubs", "LicenceManager", "LicenceManagerLauncher.sh"), exe);
+            Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TAMaster.ini"), "[Licence]\nPath=" + dir + "\n");
+            var ta = new ReCustomerinfoUnit.TTaCustomerInfo("TA", "C10209", "\\Software\\TaTest\\Cert", "\\Software\\TaTest\\Update", "TaTest");
+            Assert.False(ta.ApplicationActive);
         }
     }
 }

@@ -2,16 +2,13 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using Borland.Delphi;
 using CustomerInfo2011Unit;
-using CYVEVIALanguageManager;
 using CyveviaSystemTypes;
 using CyveviaSystemUtils;
 using CYVEVIAMessagesUnit;
-using CyveviaException;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Units;
 using Borland.Vcl;
 using System;
-using PostKodValidation;
 
 
 namespace ReCustomerinfoUnit
