@@ -64,6 +64,26 @@ namespace Tests
         }
     }
 
+    /// <summary>Work-paper attributes (AuditWpAttributeUnit): written to a stream and read back by the attribute its creator makes for the id.</summary>
+    public class WpAttributeTests
+    {
+        [Fact]
+        public void WorkPaperAttributeIsWrittenAndReadBackThroughItsCreator()
+        {
+            WordProcessorAttributes.IWordProcessorAttribute a = new AuditWpAttributeUnit.TAuditWpAttribute { LangText = " Kassa ", Lang = "SVE", Reference = "A1", FinancialYearIndex = 2 };
+            var creator = new AuditWpAttributeUnit.TAuditWpAttributeCreator();
+            Assert.Null(creator.CreateWordProcessorAttribute("{other}"));
+            var b = creator.CreateWordProcessorAttribute(AuditWpAttributeUnit.TAuditWpAttribute.Id);
+            var stream = a.Write();
+            stream.Position = 0;
+            b.Read(stream);
+            var r = (AuditWpAttributeUnit.TAuditWpAttribute)b.GetInstance();
+            Assert.Equal(" Kassa ", r.LangText);
+            Assert.Equal("A1", r.Reference);
+            Assert.Equal(2, r.FinancialYearIndex);
+        }
+    }
+
     /// <summary>001's application licence: under the refusing licence stand-in the transaction-analysis add-on stays off.</summary>
     [Collection("Licence")]
     public class AppLicenceTests
