@@ -12,7 +12,7 @@ namespace MvEmptyDocUnit
     /// Tom modell som kan användas av andra produkter som basmodell för vyramverket.
     /// </summary>
     [TUnitName("MvEmptyDocUnit")]
-    public class TEmptyModel : TMEPModel
+    public partial class TEmptyModel : TMEPModel
     {
         /// <summary>
         /// Runs the unit's class constructor so unit-level initialisation is done before the model
