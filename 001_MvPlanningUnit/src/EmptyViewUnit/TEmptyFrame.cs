@@ -5,7 +5,6 @@ using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.SysUtils;
-using Borland.VclCustomModes;
 using DataModelTypes;
 using RenmeNo;
 using MvEmptyDocUnit;
@@ -17,7 +16,7 @@ namespace EmptyViewUnit
     /// Tom vy som kan användas av andra produkter som basvy för vyramverket.
     /// </summary>
     [TUnitName("EmptyViewUnit")]
-    public class TEmptyFrame : TFrame, IMEPView, IMEPModelNotification
+    public partial class TEmptyFrame : TFrame, IMEPView, IMEPModelNotification
     {
         /// <summary>
         /// Null until SetModel is called, and reset to null again in Destroy.
@@ -121,7 +120,7 @@ namespace EmptyViewUnit
         #endregion
 
         #region IInterface Members
-        internal void FreeInterface(out object ObjectReference)
+        public void FreeInterface(out object ObjectReference)
         {
             ObjectReference = this;
         }
