@@ -3,11 +3,8 @@ namespace ReObserverUnit
 	using System;
 	using System.Runtime.InteropServices;
 	using Borland.Vcl;
-	using Xml;
 	using Borland.Delphi;
-	using Afd = DataModelAssembly.AttributeDefinitionHelpers;
 
-	using MyObserver;
 
 	[Borland.Delphi.TUnitNameAttribute("ReObserverUnit")]
 	public partial class TObserverHandler : System.IDisposable
