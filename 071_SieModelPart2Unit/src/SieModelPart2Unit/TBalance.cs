@@ -4,17 +4,13 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using CommonAssembly.Units;
-using CyveviaHelper.Events;
-using CyveviaXmlRtl.Units;
 using Microsoft.Win32;
-using Cyvevia.System;
 using System.Reflection;
 
 namespace SieModelPart2Unit
 {
 	[TUnitNameAttribute("SieModelPart2Unit")]
-	public class TBalance : Component
+	public partial class TBalance : Component
 	{
 		/// <summary>
 		/// Text that is not a valid whole number, including an empty account number, yields 0, so 0
@@ -49,7 +45,7 @@ namespace SieModelPart2Unit
         /// id is stored here, and UniqueId stays unset until it is assigned separately.
         /// </summary>
         [TIdentifier("CreateWithUniqueId")]
-		public TBalance(int AUniqueId2, [DefaultParameterValue(default(TIsGuaranteed))]  [In] TIsGuaranteed AIsGuaranteed)
+		public TBalance(int AUniqueId2, [In] TIsGuaranteed AIsGuaranteed = default(TIsGuaranteed))
 		{
 			TComponentHelper.Create(this, null);
 			FUniqueId2 = AUniqueId2;
@@ -453,7 +449,7 @@ namespace SieModelPart2Unit
             }
             [ComVisible(false)]
             [CLSCompliant(false)]
-            public class aa : TClass
+            public partial class aa : TClass
             {
                 /// <summary>
                 /// The class reference records TBalance's runtime type handle, so that class-level

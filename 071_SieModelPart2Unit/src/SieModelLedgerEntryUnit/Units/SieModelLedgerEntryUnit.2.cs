@@ -1,15 +1,13 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using SieModelTypesUnit;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 using TComponent = System.ComponentModel.Component;
 using TPersistent = System.MarshalByRefObject;
 using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
 namespace SieModelLedgerEntryUnit.Units {
 [Borland.Delphi.TUnitNameAttribute("SieModelLedgerEntryUnit")]
-public class SieModelLedgerEntryUnit {
-	static SieModelLedgerEntryUnit() {}
+public partial class SieModelLedgerEntryUnit {
 }
 }
 namespace SieModelLedgerEntryUnit {
@@ -85,7 +83,7 @@ namespace SieModelLedgerEntryUnit {
 		/// check, and the cast below then dereferences null. ACreationType is accepted but not used
 		/// in this body.
 		/// </summary>
-		[Borland.Delphi.TIdentifier("CreateWithUniqueId")]public TLedgerEntry(TComponent AOwner, int AUniqueId2, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(TLedgerEntry.ct.ctNone)] TLedgerEntry.ct ACreationType) {
+		[Borland.Delphi.TIdentifier("CreateWithUniqueId")]public TLedgerEntry(TComponent AOwner, int AUniqueId2, [System.Runtime.InteropServices.In]TLedgerEntry.ct ACreationType = TLedgerEntry.ct.ctNone) {
 			TComponentHelper.Create(this, null);
 			// The unique id is stored before the owner check, so it is set even when the check
 			// reports an error.
@@ -558,7 +556,7 @@ namespace SieModelLedgerEntryUnit {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class NestedType : TClass {
+		public partial class NestedType : TClass {
 			static NestedType() {
 				// A single shared class reference is created before the ledger entry type itself
 				// is initialised.
