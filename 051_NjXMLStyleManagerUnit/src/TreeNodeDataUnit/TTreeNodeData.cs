@@ -42,11 +42,11 @@ namespace TreeNodeDataUnit
 		}
 	
 		[System.ComponentModel.Browsable(false)]
-		public PelriRexFieldFormatManagerUnit.TPelriRexFieldFormatManager FieldFormatManager
+		public NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager FieldFormatManager
 		{
 			get
 			{
-				PelriRexFieldFormatManagerUnit.TPelriRexFieldFormatManager __Result = GetFieldFormatManager();
+				NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager __Result = GetFieldFormatManager();
 				return __Result;
 			}
 		}
@@ -289,9 +289,9 @@ namespace TreeNodeDataUnit
 			return Result;
 		}
 		
-		internal PelriRexFieldFormatManagerUnit.TPelriRexFieldFormatManager GetFieldFormatManager()
+		internal NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager GetFieldFormatManager()
 		{
-			PelriRexFieldFormatManagerUnit.TPelriRexFieldFormatManager Result = default(PelriRexFieldFormatManagerUnit.TPelriRexFieldFormatManager);
+			NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager Result = default(NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager);
 			Result = ((TTreeNodeDocumentInfoData)TopNode).FieldFormatManager;
 			return Result;
 		}
@@ -464,7 +464,7 @@ namespace TreeNodeDataUnit
 		/// Trims the address and, when something remains, wraps the converted name in brackets.
 		/// Example: "x" becomes "[X']". An empty result stays empty and is not bracketed.
 		/// </summary>
-		internal void ConvertAddress(ref string AddressName, PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager)
+		internal void ConvertAddress(ref string AddressName, NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager)
 		{
 			bool WasConverted = default(bool);
 			AddressName = TreeNodeDataUnit.Units.TreeNodeDataUnit.TrimAddress(AddressName, ref WasConverted);
@@ -472,7 +472,7 @@ namespace TreeNodeDataUnit
 			    AddressName = "[" + AddressManager.GetConvertedName(AddressName) + "]";
 		}
 
-		internal void ConvertAddress([System.Runtime.InteropServices.In()]Borland.Vcl.IXMLNode aDomElement, [System.Runtime.InteropServices.In()]string aAddressAttribute, PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager)
+		internal void ConvertAddress([System.Runtime.InteropServices.In()]Borland.Vcl.IXMLNode aDomElement, [System.Runtime.InteropServices.In()]string aAddressAttribute, NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager)
 		{
 			string AddressName = default(string);
 			AddressName = System.Convert.ToString(aDomElement.GetAttribute(aAddressAttribute));
@@ -489,7 +489,7 @@ namespace TreeNodeDataUnit
 		/// returns. A "[" with no later "]" raises an exception that quotes the whole original
 		/// condition. A "]" with no "[" before it stays as literal text.
 		/// </summary>
-		internal void ConvertCondition(ref string Condition, PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager)
+		internal void ConvertCondition(ref string Condition, NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager)
 		{
 			string Result = default(string);
 			int P = default(int);
@@ -525,7 +525,7 @@ namespace TreeNodeDataUnit
 			Condition = string.Copy(Result);
 		}
 
-		internal void ConvertCondition([System.Runtime.InteropServices.In()]Borland.Vcl.IXMLNode aDomElement, [System.Runtime.InteropServices.In()]string aConditionAttribute, PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager)
+		internal void ConvertCondition([System.Runtime.InteropServices.In()]Borland.Vcl.IXMLNode aDomElement, [System.Runtime.InteropServices.In()]string aConditionAttribute, NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager)
 		{
 			string Condition = default(string);
 			Condition = System.Convert.ToString(aDomElement.GetAttribute(aConditionAttribute));
@@ -882,7 +882,7 @@ namespace TreeNodeDataUnit
 			return Result;
 		}
 		
-		protected internal virtual void DoIterateAddressesEx([System.Runtime.InteropServices.In()]PelriRexAddressManagerUnit.TPelriRexAddressConverter AddressConverter, [System.Runtime.InteropServices.In()]PelriRexStyleManagerUnit.TPelriRexStyleManager StyleManager)
+		protected internal virtual void DoIterateAddressesEx([System.Runtime.InteropServices.In()]NjXMLAddressManagerUnit.TNjXmlAddressConverter AddressConverter, [System.Runtime.InteropServices.In()]NjXMLStyleManagerUnit.TNjXMLStyleManager StyleManager)
 		{
 		}
 		
@@ -892,18 +892,18 @@ namespace TreeNodeDataUnit
 		/// loop address is converted with an empty set. The section data is only rewritten when
 		/// either text changed.
 		/// </summary>
-		protected internal PelriRexAddressManagerUnit.TAddressKinds DoIterateAddressesExSectionData([System.Runtime.InteropServices.In()]PelriRexAddressManagerUnit.TPelriRexAddressConverter AddressConverter)
+		protected internal NjXMLAddressManagerUnit.TAddressKinds DoIterateAddressesExSectionData([System.Runtime.InteropServices.In()]NjXMLAddressManagerUnit.TNjXmlAddressConverter AddressConverter)
 		{
-			PelriRexAddressManagerUnit.TAddressKinds Result = default(PelriRexAddressManagerUnit.TAddressKinds);
+			NjXMLAddressManagerUnit.TAddressKinds Result = default(NjXMLAddressManagerUnit.TAddressKinds);
 			string OldCondition = default(string);
 			string NewCondition = default(string);
 			string OldLoopAddress = default(string);
 			string NewLoopAddress = default(string);
 			bool AnythingInFields = default(bool);
 			GetSectionData(out AnythingInFields, out OldCondition, out OldLoopAddress, AddressConverter.AddressManager);
-			Result = (PelriRexAddressManagerUnit.TAddressKinds)(byte)(1 << (byte)AddressConverter.GetLoopKind(OldLoopAddress));
+			Result = (NjXMLAddressManagerUnit.TAddressKinds)(byte)(1 << (byte)AddressConverter.GetLoopKind(OldLoopAddress));
 			NewCondition = AddressConverter.HandleString(Result, OldCondition);
-			NewLoopAddress = AddressConverter.HandleString(default(PelriRexAddressManagerUnit.TAddressKinds), OldLoopAddress);
+			NewLoopAddress = AddressConverter.HandleString(default(NjXMLAddressManagerUnit.TAddressKinds), OldLoopAddress);
 			if ((SysUtils.CompareStr(NewCondition, OldCondition) != 0 || SysUtils.CompareStr(NewLoopAddress, OldLoopAddress) != 0))
 			    SetSectionData(AnythingInFields, NewCondition, NewLoopAddress, AddressConverter.AddressManager);
 			return Result;
@@ -915,9 +915,9 @@ namespace TreeNodeDataUnit
 			    FParentNode.NotifyNodeModified(Node);
 		}
 
-		protected internal virtual PelriRexPictureManagerUnit.TPelriRexPictureManager GetPictureManager([System.Runtime.InteropServices.In()]string aManagerId)
+		protected internal virtual NjXMLPictureManagerUnit.TNjXMLPictureManager GetPictureManager([System.Runtime.InteropServices.In()]string aManagerId)
 		{
-			PelriRexPictureManagerUnit.TPelriRexPictureManager Result = default(PelriRexPictureManagerUnit.TPelriRexPictureManager);
+			NjXMLPictureManagerUnit.TNjXMLPictureManager Result = default(NjXMLPictureManagerUnit.TNjXMLPictureManager);
 			if ((FParentNode == null))
 			    Result = DGDStream.GetPicManager(aManagerId);
 			else
@@ -1283,7 +1283,7 @@ namespace TreeNodeDataUnit
 		{
 			string NodeName = default(string);
 			var Index = default(int);
-			PelriRexAddressManagerUnit.TPelriRexAddressManager SrcAddressManager = default(PelriRexAddressManagerUnit.TPelriRexAddressManager);
+			NjXMLAddressManagerUnit.TNjXMLAddressManager SrcAddressManager = default(NjXMLAddressManagerUnit.TNjXMLAddressManager);
 			string SectionCondition = default(string);
 			string SectionLoopAddress = default(string);
 			bool AnythingInFields = default(bool);
@@ -1295,7 +1295,7 @@ namespace TreeNodeDataUnit
 			    FNodeElement.GetChildNodes().Remove(FContentElement);
 			    FContentElement = GetChildElement(FNodeElement, NodeName);
 			}
-			SrcAddressManager = new PelriRexAddressManagerUnit.TPelriRexAddressManager();
+			SrcAddressManager = new NjXMLAddressManagerUnit.TNjXMLAddressManager();
 			Source.GetSectionData(out AnythingInFields, out SectionCondition, out SectionLoopAddress, SrcAddressManager);
 			SetSectionData(AnythingInFields, SectionCondition, SectionLoopAddress, SrcAddressManager);
 			SrcAddressManager.Free();
@@ -1423,9 +1423,9 @@ namespace TreeNodeDataUnit
 			NotifyNodeModified(this);
 		}
 
-		public PelriRexPictureManagerUnit.TPelriRexPictureManager GetPictureManager()
+		public NjXMLPictureManagerUnit.TNjXMLPictureManager GetPictureManager()
 		{
-			PelriRexPictureManagerUnit.TPelriRexPictureManager Result = default(PelriRexPictureManagerUnit.TPelriRexPictureManager);
+			NjXMLPictureManagerUnit.TNjXMLPictureManager Result = default(NjXMLPictureManagerUnit.TNjXMLPictureManager);
 			Result = GetPictureManager(NodeId);
 			return Result;
 		}
@@ -1435,7 +1435,7 @@ namespace TreeNodeDataUnit
 		/// texts come back empty when there is no address element, or when both were empty.
 		/// AnythingInFields is kept as read either way.
 		/// </summary>
-		public void GetSectionData(out bool AnythingInFields, out string Condition, out string LoopAddress, PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager)
+		public void GetSectionData(out bool AnythingInFields, out string Condition, out string LoopAddress, NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager)
 		{
 			Borland.Vcl.IXMLNode AddressDomElement = default(Borland.Vcl.IXMLNode);
 			GetRawSectionData(out AnythingInFields, out Condition, out LoopAddress);
@@ -1459,7 +1459,7 @@ namespace TreeNodeDataUnit
 		/// reusing them when they exist. When the condition and the loop address are empty and
 		/// AnythingInFields is false, both elements are removed.
 		/// </summary>
-		public void SetSectionData(bool AnythingInFields, [System.Runtime.InteropServices.In()]string Condition, [System.Runtime.InteropServices.In()]string LoopAddress, PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager)
+		public void SetSectionData(bool AnythingInFields, [System.Runtime.InteropServices.In()]string Condition, [System.Runtime.InteropServices.In()]string LoopAddress, NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager)
 		{
 			Borland.Vcl.IXMLNode SecDomElement = default(Borland.Vcl.IXMLNode);
 			Borland.Vcl.IXMLNode AddressDomElement = default(Borland.Vcl.IXMLNode);
@@ -1492,7 +1492,7 @@ namespace TreeNodeDataUnit
 			}
 		}
 		
-		public void IterateAddresses(PelriRexAddressManagerUnit.TIterateAddressesCallback Callback)
+		public void IterateAddresses(NjXMLAddressManagerUnit.TIterateAddressesCallback Callback)
 		{
 			TIterateAddressesContext Context = default(TIterateAddressesContext);
 			int I = default(int);
@@ -1503,7 +1503,7 @@ namespace TreeNodeDataUnit
 			    ((TTreeNodeData)base.get_Items(I)).IterateAddresses(Context.Callback);
 		}
 		
-		public void IterateAddressesEx([System.Runtime.InteropServices.In()]PelriRexAddressManagerUnit.TPelriRexAddressConverter AddressConverter, [System.Runtime.InteropServices.In()]PelriRexStyleManagerUnit.TPelriRexStyleManager StyleManager)
+		public void IterateAddressesEx([System.Runtime.InteropServices.In()]NjXMLAddressManagerUnit.TNjXmlAddressConverter AddressConverter, [System.Runtime.InteropServices.In()]NjXMLStyleManagerUnit.TNjXMLStyleManager StyleManager)
 		{
 			DoIterateAddressesEx(AddressConverter, StyleManager);
 			for (int I = 0; I < base.Count; I++)
@@ -2042,11 +2042,11 @@ namespace TreeNodeDataUnit
 		/// </summary>
 		private static void Local_CallbackAddressDomElement(ref TIterateAddressesContext Context, Borland.Vcl.IXMLNode aNode)
 		{
-			PelriRexAddressManagerUnit.TPelriRexAddressManager AddressManager = default(PelriRexAddressManagerUnit.TPelriRexAddressManager);
+			NjXMLAddressManagerUnit.TNjXMLAddressManager AddressManager = default(NjXMLAddressManagerUnit.TNjXMLAddressManager);
 			var I = default(int);
 			if ((aNode != null))
 			{
-			    AddressManager = new PelriRexAddressManagerUnit.TPelriRexAddressManager();
+			    AddressManager = new NjXMLAddressManagerUnit.TNjXMLAddressManager();
 			    try
 			    {
 			        AddressManager.ReadXML(aNode, false);
@@ -2122,7 +2122,7 @@ namespace TreeNodeDataUnit
 		/// </summary>
 		private static void Local_CallbackConvertStyle(ref TPreCompileContext Previous, Borland.Vcl.IXMLNode aNode, string aAttribute)
 		{
-			PelriRexStyleManagerUnit.TXMLStyle Style = default(PelriRexStyleManagerUnit.TXMLStyle);
+			NjXMLStyleManagerUnit.TXMLStyle Style = default(NjXMLStyleManagerUnit.TXMLStyle);
 			DGDStreamUnit.TPreCompilePageStyle PageStyle = default(DGDStreamUnit.TPreCompilePageStyle);
 			string StyleName = default(string);
 			StyleName = System.Convert.ToString(aNode.GetAttribute(aAttribute));
@@ -2316,13 +2316,13 @@ namespace TreeNodeDataUnit
 
 		private struct TIterateAddressesContext
 		{
-			public PelriRexAddressManagerUnit.TIterateAddressesCallback Callback;
+			public NjXMLAddressManagerUnit.TIterateAddressesCallback Callback;
 		}
 
 		private struct TPreCompileContext
 		{
 			public DGDStreamUnit.TPreCompileData PreCompileData;
-			public PelriRexPictureManagerUnit.TPelriRexPictureManager PictureManager;
+			public NjXMLPictureManagerUnit.TNjXMLPictureManager PictureManager;
 			public bool InRecursion;
 		}
 

@@ -84,3 +84,8 @@ namespace Borland.Delphi
     public TextOutput WriteLn() { global::System.Console.WriteLine(); return this; }
   }
 }
+namespace Borland.Delphi
+{
+  /// <summary>Method flags some units put in their TMethod marks (class methods).</summary>
+  public enum TMethodFlags { mfClass = 4 }
+}

@@ -1,0 +1,58 @@
+// 051's class references (Delphi "class of" types) that its units name but no file declares: one metaclass per class,
+// with the singleton the callers pass as Self.
+using Borland.Delphi;
+
+namespace DgdHistoryUnit
+{
+  public partial class TDgdHistory
+  {
+    public class TDgdHistoryClass : __na21253d601aa31a4612b438b { public TDgdHistoryClass() : base(typeof(TDgdHistory)) { } }
+    public class TNodeClass : __na21253d601aa31a4612b438b { public TNodeClass() : base(typeof(TNode)) { } }
+    public class TGroupClass : __na21253d601aa31a4612b438b { public TGroupClass() : base(typeof(TGroup)) { } }
+    public class TVersionClass : __na21253d601aa31a4612b438b { public TVersionClass() : base(typeof(TVersion)) { } }
+    public static class cr { public static readonly TDgdHistoryClass kx = new TDgdHistoryClass(); }
+  }
+}
+namespace BookmarkManagerUnit
+{
+  public partial class TBookmark { public class MetaTBookmark : __na21253d601aa31a4612b438b { public MetaTBookmark() : base(typeof(TBookmark)) { } } }
+}
+namespace DgdFrameFactoryUnit
+{
+  public partial class TDgdFrameFactory
+  {
+    public class MetaTDgdFrameFactory : __na21253d601aa31a4612b438b { public MetaTDgdFrameFactory() : base(typeof(TDgdFrameFactory)) { } }
+    internal class MetaTFactory : __na21253d601aa31a4612b438b { public MetaTFactory() : base(typeof(TFactory)) { } }
+    public static class bi { public static readonly MetaTDgdFrameFactory jp = new MetaTDgdFrameFactory(); }
+  }
+  public partial class TFrameParameters { public class MetaTFrameParameters : __na21253d601aa31a4612b438b { public MetaTFrameParameters() : base(typeof(TFrameParameters)) { } } }
+}
+namespace TreeNodeDataUnit
+{
+  public partial class TTreeNodeData
+  {
+    public class MetaTTreeNodeData : __na21253d601aa31a4612b438b { public MetaTTreeNodeData() : base(typeof(TTreeNodeData)) { } public MetaTTreeNodeData(System.Type t) : base(t) { } }
+    /// <summary>The node classes' class-reference chain (each node class' __Fields derives from this one).</summary>
+    public class __Fields : MetaTTreeNodeData { public static __Fields __Instance = new __Fields(); public __Fields() : base(typeof(TTreeNodeData)) { } }
+  }
+}
+namespace AddGroupFormUnit
+{
+  public partial class TAddGroupForm
+  {
+    public class ClassFields : __na21253d601aa31a4612b438b { public ClassFields() : base(typeof(TAddGroupForm)) { } }
+    public static class cf { public static readonly ClassFields kl = new ClassFields(); }
+  }
+}
+namespace AddNodeFormUnit
+{
+  public partial class TAddNodeForm
+  {
+    public class ClassFields : __na21253d601aa31a4612b438b { public ClassFields() : base(typeof(TAddNodeForm)) { } }
+    public static class cg { public static readonly ClassFields km = new ClassFields(); }
+  }
+}
+namespace SelectDGDStyleFormUnit
+{
+  public partial class TSelectDGDStyleForm { public class TMeta : __na21253d601aa31a4612b438b { public static new readonly TMeta Instance = new TMeta(); public TMeta() : base(typeof(TSelectDGDStyleForm)) { } } }
+}
