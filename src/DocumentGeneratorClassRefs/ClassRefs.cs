@@ -56,3 +56,12 @@ namespace SelectDGDStyleFormUnit
 {
   public partial class TSelectDGDStyleForm { public class TMeta : __na21253d601aa31a4612b438b { public static new readonly TMeta Instance = new TMeta(); public TMeta() : base(typeof(TSelectDGDStyleForm)) { } } }
 }
+namespace NjXMLPictureManagerUnit
+{
+  public partial class TNjXMLPictureManager { public static z ie; }
+}
+namespace NjXMLStyleManagerUnit
+{
+  /// <summary>The frame of ReadXMLProperties that its nested routine GetStylePropertyFromXML shares.</summary>
+  internal struct TXMLParagraphStyle_readxmlproperties_Vars { public Borland.Vcl.IXMLNode StylePropertiesElement; }
+}

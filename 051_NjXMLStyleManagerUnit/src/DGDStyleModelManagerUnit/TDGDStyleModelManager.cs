@@ -259,7 +259,7 @@ namespace DGDStyleModelManagerUnit
         /// The Disposed_ guard makes a second Destroy call do nothing. FreeAndNil leaves each field
         /// null.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -272,7 +272,7 @@ namespace DGDStyleModelManagerUnit
                 object MetaDataObject = FMetaData;
                 SysUtils.FreeAndNil(ref MetaDataObject);
                 FMetaData = MetaDataObject as TTemplateMetadata;
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

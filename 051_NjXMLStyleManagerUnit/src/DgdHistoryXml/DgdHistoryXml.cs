@@ -11,12 +11,14 @@ using Borland.Delphi;
 	/// <summary>
 	/// This interface represents the element &lt;group-list&gt;
 	/// </summary>
+#if DGDHISTORYXML_REPEAT // repeat of DgdHistoryXml.pas.cs
 	public interface IXMLGroupListType : IXMLNodeCollection
 	{
 		IXMLGroupItemType this[int Index] { get; }
 		IXMLGroupItemType Add();
 		IXMLGroupItemType Insert(int Index);
 	}
+#endif
 
 	/// <summary>
 	/// This class represents the element &lt;group-list&gt;
@@ -628,6 +630,7 @@ using Borland.Delphi;
 	/// <summary>
 	/// This interface represents the element &lt;group-item&gt;
 	/// </summary>
+#if DGDHISTORYXML_REPEAT // repeat of DgdHistoryXml.pas.cs
 	public interface IXMLGroupItemType : IXMLNode
 	{
 		/// <summary>
@@ -639,6 +642,7 @@ using Borland.Delphi;
 		string Descriptionheader { get; set; }
 		string Description { get; set; }
 	}
+#endif
 
 	/// <summary>
 	/// This class represents the element &lt;group-item&gt;

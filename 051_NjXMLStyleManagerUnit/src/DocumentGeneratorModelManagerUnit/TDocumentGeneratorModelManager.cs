@@ -256,13 +256,13 @@ namespace DocumentGeneratorModelManagerUnit
             FSettings = new TDocumentGeneratorModelManagerSettings();
         }
 
-        public override void Destroy()
+        public override void Dispose()
         {
             // Guards against a second Destroy freeing the settings twice.
             if (!Disposed_)
             {
                 FSettings.Free();
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

@@ -504,7 +504,7 @@ namespace DocumentGeneratorModelUnit
 		/// Disposed_ guards against double destruction. FreeAndNil leaves the fields null, so later
 		/// accesses see no object.
 		/// </summary>
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
@@ -529,7 +529,7 @@ namespace DocumentGeneratorModelUnit
 					SysUtils.DeleteFile(FDgdFileName);
 				}
 				FAttributes = null;
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}

@@ -49,12 +49,12 @@ namespace DocumentGeneratorModelUnit
         /// <summary>
         /// Guarded by Disposed_ so a repeated Destroy frees the attribute list only once.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
                 this.FAttributeIds.Free();
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

@@ -2,7 +2,6 @@ namespace DocumentGeneratorTypes
 {
     using System;
     using global::Borland.Delphi;
-    using global::WordProcessorManager;
 
     [global::Borland.Delphi.TUnitNameAttribute("DocumentGeneratorTypes")]
     public partial class EAbortSaveData : Exception

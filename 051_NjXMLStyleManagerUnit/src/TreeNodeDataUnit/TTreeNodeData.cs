@@ -1055,14 +1055,14 @@ namespace TreeNodeDataUnit
 			FContentElement = GetChildElement(FNodeElement, ContentTagName);
 		}
 		
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
 				// Set before base.Destroy, which calls Clear. Clear must see this flag to leave
 				// the XML alone during teardown.
 				FDestroying = true;
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}

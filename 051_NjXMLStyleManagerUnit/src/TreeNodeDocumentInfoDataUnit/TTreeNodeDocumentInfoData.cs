@@ -207,7 +207,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 			LoadFormats(FFieldFormatManager);
 		}
 		
-		public override void Destroy() {
+		public override void Dispose() {
 			if (!Disposed_) {
 				// Tells the observers about the destruction while the notifier list is still
 				// intact, before this node unhooks from each of them.
@@ -224,7 +224,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 				FDocumentKinds.Free();
 				FFieldFormatManager.Free();
 				XbrlValueDefs.Free();
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}

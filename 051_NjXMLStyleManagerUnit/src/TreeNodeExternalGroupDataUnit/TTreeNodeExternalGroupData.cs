@@ -25,7 +25,7 @@ namespace TreeNodeExternalGroupDataUnit
 			FExternalNotifier.AddObserver(DGDExternalNotifyEvent);
 		}
 		
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
@@ -34,7 +34,7 @@ namespace TreeNodeExternalGroupDataUnit
 				FExternalNotifier.DGDNotify(TDGDExternalNotifyCommand.dncMainNodeDestroyed, this);
 				FExternalNotifier.RemoveObserver(DGDExternalNotifyEvent);
 				FExternalNotifier = null;
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}

@@ -28,7 +28,7 @@ namespace TreeNodeImportGroupDataUnit
 			FExternalNotifier.AddObserver(DGDExternalNotifyEvent);
 		}
 		
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
@@ -40,7 +40,7 @@ namespace TreeNodeImportGroupDataUnit
 				object SaveAddressManager = FSaveAddressManager;
 				SysUtils.FreeAndNil(ref SaveAddressManager);
 				FSaveAddressManager = SaveAddressManager as TNjXMLAddressManager;
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}

@@ -172,6 +172,9 @@ namespace Borland.Vcl
     public virtual void SaveToFile(string FileName, Encoding Encoding) { using (var f = new FileStream(FileName, FileMode.Create)) SaveToStream(f, Encoding); }
     public virtual void SaveToStream(Stream Stream) => SaveToStream(Stream, Encoding.Default);
     public virtual void SaveToStream(Stream Stream, Encoding Encoding) { var b = Encoding.GetBytes(Text); Stream.Write(b, 0, b.Length); }
+    // the VCL's own stream overloads (lists that override them read and write TStreams)
+    public virtual void LoadFromStream(TStream Stream) => LoadFromStream((Stream)Stream);
+    public virtual void SaveToStream(TStream Stream) => SaveToStream((Stream)Stream);
     public string[] ToStringArray() { var a = new string[Count]; for (int i = 0; i < a.Length; i++) a[i] = Get(i); return a; }
     public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return Get(i); }
     public override string ToString() => Text;
@@ -193,6 +196,11 @@ namespace Borland.Vcl
 
   public class TStringList : TStrings
   {
+    public class __nc06299aa81f37dc9f40982cd : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public static new __nc06299aa81f37dc9f40982cd __nb235c1e93c71e7796b98d39c = new __nc06299aa81f37dc9f40982cd();
+      public __nc06299aa81f37dc9f40982cd() { FInstanceTypeHandle = typeof(TStringList).TypeHandle; }
+    }
     readonly List<KeyValuePair<string, object>> FList = new List<KeyValuePair<string, object>>();
     bool FSorted, FCaseSensitive;
     public TStringList() { }

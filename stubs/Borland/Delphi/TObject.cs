@@ -166,3 +166,9 @@ namespace Borland.Delphi
   /// <summary>TObject.Free on any object (classes without their own Free): disposes what is disposable.</summary>
   public static class TObjectFreeHelper { public static void Free(this object Self) => TObjectHelper.Free(Self); }
 }
+namespace Borland.Delphi
+{
+  /// <summary>The class-reference base as decompiled class-reference halves name it (root classes' __Fields): the singleton
+  /// that each derived __Fields sets in its class constructor.</summary>
+  public class __Fields : __na21253d601aa31a4612b438b { public static __Fields __Instance; }
+}

@@ -15,6 +15,8 @@ namespace Borland.Vcl
   public delegate void THintEvent(ref string HintStr, ref bool CanShow);
   public enum THelpType { htKeyword, htContext }
   public class TShortCutList : TStringList { }
+  /// <summary>A shortcut (key and shift flags in one word, as Menus.ShortCut/TextToShortCut give it).</summary>
+  public struct TShortCut { public ushort Value; public static implicit operator TShortCut(ushort v) => new TShortCut { Value = v }; public static implicit operator ushort(TShortCut s) => s.Value; }
   public delegate void TMenuChangeEvent(object Sender, TMenuItem Source, bool Rebuild);
 
   public class TMenuItem : TComponent
