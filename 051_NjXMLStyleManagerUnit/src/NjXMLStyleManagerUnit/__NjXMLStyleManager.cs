@@ -12,7 +12,7 @@ namespace NjXMLStyleManagerUnit
     /// <summary>
     /// Column width style for table columns, with an optional marker for width adjustment.
     /// </summary>
-    public class TXMLColumnStyle : TXMLStyle
+    public partial class TXMLColumnStyle : TXMLStyle
     {
         internal double FWidth;
         internal TAdjustWidthState FAdjustWidthState;
