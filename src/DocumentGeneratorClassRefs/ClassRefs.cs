@@ -65,3 +65,21 @@ namespace NjXMLStyleManagerUnit
   /// <summary>The frame of ReadXMLProperties that its nested routine GetStylePropertyFromXML shares.</summary>
   internal struct TXMLParagraphStyle_readxmlproperties_Vars { public Borland.Vcl.IXMLNode StylePropertiesElement; }
 }
+// fields that the classes' own methods use and no half declares
+namespace TreeNodeDataUnit { public partial class TTreeNodeData { protected internal bool Disposed_; } }
+namespace DocumentGeneratorModelManagerSettingsComponentUnit
+{
+  public partial class TDocumentGeneratorModelManagerSettingsComponent { internal DocumentGeneratorModelManagerSettingsUnit.TDocumentGeneratorModelManagerSettings FSettings; protected internal bool Disposed_; }
+}
+namespace DocumentGeneratorViewOptionsComponentUnit
+{
+  public partial class TDocumentGeneratorViewOptionsComponent { internal DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions FOptions; protected internal bool Disposed_; }
+}
+namespace DocumentGeneratorModelManagerComponentUnit
+{
+  public partial class TDocumentGeneratorModelManagerComponent
+  {
+    internal DocumentGeneratorModelManagerSettingsComponentUnit.TDocumentGeneratorModelManagerSettingsComponent FDefaultSettings;
+    internal DocumentGeneratorViewOptionsComponentUnit.TDocumentGeneratorViewOptionsComponent FDefaultViewOptions;
+  }
+}

@@ -25,16 +25,20 @@ namespace NjXMLStyleManagerUnit
     public TXMLCellInfo BottomXMLCellInfo { get => FInfo[1]; set => FInfo[1] = value; }
     public TXMLCellInfo LeftXMLCellInfo { get => FInfo[2]; set => FInfo[2] = value; }
     public TXMLCellInfo RightXMLCellInfo { get => FInfo[3]; set => FInfo[3] = value; }
+    public TVerticalAlign VerticalAlign;
+    static readonly string[] VAligns = { "top", "middle", "bottom" };
     public TXMLCellStyle(string aStyle, string aBaseStyle) : base(aStyle, aBaseStyle) { for (int i = 0; i < 4; i++) FInfo[i] = g.DefaultCellInfo; }
     public TXMLCellStyle(string aStyle, TXMLCellInfo aCellInfo) : base(aStyle, "") { for (int i = 0; i < 4; i++) FInfo[i] = aCellInfo; }
     public static TXMLCellInfo MakeCellInfo(TExcelCellStyleKind aKind, double aPad, TCellBorderKind aBorder, double aWidth, double aSpacing, double aInnerWidth, double aOuterWidth)
       => new TXMLCellInfo { Kind = aKind, Pad = aPad, Border = aBorder, Width = aWidth, Spacing = aSpacing, InnerWidth = aInnerWidth, OuterWidth = aOuterWidth };
     protected internal override void UpdateInheritance(TXMLStyle OldParentStyle, bool InheritAllFromBaseStyle) { }
     public override TXMLStyle CreateCopy(TXMLStyle NewCopy = null) { var c = NewCopy ?? new TXMLCellStyle(FStyle, FBaseStyle); base.CreateCopy(c); return c; }
-    public override void Assign(TXMLStyle Source) { base.Assign(Source); Array.Copy(((TXMLCellStyle)Source).FInfo, FInfo, 4); }
-    public override bool Equal(TXMLStyle aXMLStyle) { if (!(aXMLStyle is TXMLCellStyle s)) return false; for (int i = 0; i < 4; i++) if (!s.FInfo[i].Equals(FInfo[i])) return false; return true; }
+    public override void Assign(TXMLStyle Source) { base.Assign(Source); Array.Copy(((TXMLCellStyle)Source).FInfo, FInfo, 4); VerticalAlign = ((TXMLCellStyle)Source).VerticalAlign; }
+    public override bool Equal(TXMLStyle aXMLStyle) { if (!(aXMLStyle is TXMLCellStyle s) || s.VerticalAlign != VerticalAlign) return false; for (int i = 0; i < 4; i++) if (!s.FInfo[i].Equals(FInfo[i])) return false; return true; }
     public override void ReadXML(IXMLNode StylePropertiesElement, string TagName)
     {
+      int va = Array.IndexOf(VAligns, Convert.ToString(StylePropertiesElement.GetAttribute("fo:vertical-align")));
+      if (va >= 0) VerticalAlign = (TVerticalAlign)va;
       for (int i = 0; i < 4; i++)
       {
         string pad = Convert.ToString(StylePropertiesElement.GetAttribute("fo:padding-" + Sides[i])), border = Convert.ToString(StylePropertiesElement.GetAttribute("fo:border-" + Sides[i]));
@@ -49,6 +53,7 @@ namespace NjXMLStyleManagerUnit
       e.SetAttributeNS("style:name", "http://openoffice.org/2000/style", FStyle);
       e.SetAttributeNS("style:family", "http://openoffice.org/2000/style", "table-cell");
       IXMLNode p = e.AddChild("style:properties", "http://openoffice.org/2000/style", false, -1);
+      p.SetAttributeNS("fo:vertical-align", "http://www.w3.org/1999/XSL/Format", VAligns[(int)VerticalAlign]);
       for (int i = 0; i < 4; i++)
       {
         p.SetAttributeNS("fo:padding-" + Sides[i], "http://www.w3.org/1999/XSL/Format", FloatToStrWithPoint(FInfo[i].Pad / 10, 2) + "cm");
@@ -74,6 +79,14 @@ namespace NjXMLStyleManagerUnit
       e.SetAttributeNS("style:family", "http://openoffice.org/2000/style", "table");
       e.AddChild("style:properties", "http://openoffice.org/2000/style", false, -1).SetAttributeNS("style:width", "http://openoffice.org/2000/style", FloatToStrWithPoint(Width / 10, 2) + "cm");
     }
+  }
+
+  /// <summary>One tab stop of a paragraph style (position in tenths of a mm as the style holds it, and kind).</summary>
+  public class TXMLTabInfo
+  {
+    public int TabPos; public TTabType TabType;
+    public TXMLTabInfo(int aTabPos, TTabType aTabType) { TabPos = aTabPos; TabType = aTabType; }
+    public bool Equal(TXMLTabInfo a) => a != null && a.TabPos == TabPos && a.TabType == TabType;
   }
 
   public partial class TXMLColumnStyle

@@ -1,4 +1,5 @@
 using System;
+using Math = System.Math;
 using System.ComponentModel;
 
 using Borland.Vcl;
