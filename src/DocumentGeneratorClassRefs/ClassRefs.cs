@@ -21,7 +21,7 @@ namespace DgdFrameFactoryUnit
 {
   public partial class TDgdFrameFactory
   {
-    public class MetaTDgdFrameFactory : __na21253d601aa31a4612b438b { public MetaTDgdFrameFactory() : base(typeof(TDgdFrameFactory)) { } }
+    public class MetaTDgdFrameFactory : __na21253d601aa31a4612b438b { public static new readonly MetaTDgdFrameFactory Instance = new MetaTDgdFrameFactory(); public MetaTDgdFrameFactory() : base(typeof(TDgdFrameFactory)) { } }
     internal class MetaTFactory : __na21253d601aa31a4612b438b { public MetaTFactory() : base(typeof(TFactory)) { } }
     public static class bi { public static readonly MetaTDgdFrameFactory jp = new MetaTDgdFrameFactory(); }
   }
@@ -82,4 +82,40 @@ namespace DocumentGeneratorModelManagerComponentUnit
     internal DocumentGeneratorModelManagerSettingsComponentUnit.TDocumentGeneratorModelManagerSettingsComponent FDefaultSettings;
     internal DocumentGeneratorViewOptionsComponentUnit.TDocumentGeneratorViewOptionsComponent FDefaultViewOptions;
   }
+}
+// the class-reference singletons that the class references' own class constructors set
+namespace DocumentGeneratorTypes
+{
+  public partial class EAbortSaveData { internal static ad ij; }
+  public partial class TDgdViewEvent { internal static ae ik; }
+}
+namespace DocumentGeneratorUtilsUnit
+{
+  public partial class TTestSettings { internal static w ib; }
+  public partial class TDecimalEditField { internal static x ic; }
+  public partial class TPageSizes { internal static y id; internal partial class TPageSize { internal static dn lt; } }
+}
+namespace DocumentGeneratorViewOptionsComponentUnit { public partial class TDocumentGeneratorViewOptionsComponent { internal static dl lr; } }
+namespace NjXMLAddressManagerUnit
+{
+  public partial class TXMLAddress { internal static aa ig; }
+  public partial class TNjXMLAddressManager { internal static ab ih; }
+  public partial class TNjXmlAddressConverter { internal static ac ii; }
+}
+namespace NjXMLStyleManagerUnit
+{
+  public partial class TXMLStyle { internal static af il; }
+  public partial class TXMLParagraphStyle { public class MetaTXMLParagraphStyle : Borland.Delphi.__na21253d601aa31a4612b438b { public static new readonly MetaTXMLParagraphStyle Instance = new MetaTXMLParagraphStyle(); public MetaTXMLParagraphStyle() : base(typeof(TXMLParagraphStyle)) { } } }
+}
+namespace DgdFrameFactoryUnit
+{
+  public partial class TDgdFrameFactory { internal partial class TFactory { internal TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData NodeClass; } }
+}
+namespace BookmarkActions
+{
+  // the actions' class references as the unit registers them: a creator by id and bookmark
+  public partial class TInsertPageBreakBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TInsertPageBreakBookmarkAction(aId, aBookmark); } }
+  public partial class TAddEmptyLineBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TAddEmptyLineBookmarkAction(aId, aBookmark); } }
+  public partial class TRemoveLineBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TRemoveLineBookmarkAction(aId, aBookmark); } }
+  public partial class TModifyColumnsBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TModifyColumnsBookmarkAction(aId, aBookmark); } }
 }
