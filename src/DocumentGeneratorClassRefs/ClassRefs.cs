@@ -105,7 +105,7 @@ namespace NjXMLAddressManagerUnit
 namespace NjXMLStyleManagerUnit
 {
   public partial class TXMLStyle { internal static af il; }
-  public partial class TXMLParagraphStyle { public class MetaTXMLParagraphStyle : Borland.Delphi.__na21253d601aa31a4612b438b { public static new readonly MetaTXMLParagraphStyle Instance = new MetaTXMLParagraphStyle(); public MetaTXMLParagraphStyle() : base(typeof(TXMLParagraphStyle)) { } } }
+  public partial class TXMLParagraphStyle { public class MetaTXMLParagraphStyle : af { public static new readonly MetaTXMLParagraphStyle Instance = new MetaTXMLParagraphStyle(); public MetaTXMLParagraphStyle() { FInstanceTypeHandle = typeof(TXMLParagraphStyle).TypeHandle; } } }
 }
 namespace DgdFrameFactoryUnit
 {
@@ -118,4 +118,20 @@ namespace BookmarkActions
   public partial class TAddEmptyLineBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TAddEmptyLineBookmarkAction(aId, aBookmark); } }
   public partial class TRemoveLineBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TRemoveLineBookmarkAction(aId, aBookmark); } }
   public partial class TModifyColumnsBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TModifyColumnsBookmarkAction(aId, aBookmark); } }
+}
+namespace DocumentGeneratorModelManagerUnit
+{
+  public partial class TDocumentGeneratorModelManager
+  {
+    public class dgc : TorvaVio.TMEPModelManager.__ndb0711e7a195ee77ce18eb08 { public dgc() { FInstanceTypeHandle = typeof(TDocumentGeneratorModelManager).TypeHandle; } }
+    public static class dg { public static readonly dgc lm = new dgc(); }
+  }
+}
+namespace DGDStyleModelManagerUnit
+{
+  public partial class TDGDStyleModelManager
+  {
+    public class MetaClass : TorvaVio.TMEPModelManager.__ndb0711e7a195ee77ce18eb08 { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TDGDStyleModelManager).TypeHandle; } }
+    public static class TMeta { public static readonly MetaClass Instance = MetaClass.Instance; }
+  }
 }

@@ -18,7 +18,7 @@ namespace NjXMLStyleManagerUnit
   public class TXMLCellStyle : TXMLStyle
   {
     public enum TExcelCellStyleKind : byte { ecsExcelDefault }
-    public class MetaTXMLCellStyle : __na21253d601aa31a4612b438b { public static new readonly MetaTXMLCellStyle Instance = new MetaTXMLCellStyle(); public MetaTXMLCellStyle() : base(typeof(TXMLCellStyle)) { } }
+    public class MetaTXMLCellStyle : af { public static new readonly MetaTXMLCellStyle Instance = new MetaTXMLCellStyle(); public MetaTXMLCellStyle() { FInstanceTypeHandle = typeof(TXMLCellStyle).TypeHandle; } }
     static readonly string[] Sides = { "top", "bottom", "left", "right" };
     readonly TXMLCellInfo[] FInfo = new TXMLCellInfo[4];
     public TXMLCellInfo TopXMLCellInfo { get => FInfo[0]; set => FInfo[0] = value; }

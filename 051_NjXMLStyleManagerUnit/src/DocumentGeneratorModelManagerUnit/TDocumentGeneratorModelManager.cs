@@ -32,7 +32,7 @@ using DGDStyleModelManagerUnit;
 namespace DocumentGeneratorModelManagerUnit
 {
     [TUnitName("DocumentGeneratorModelManagerUnit")]
-    public class TDocumentGeneratorModelManager: TMEPModelManager, IStorageWriteEntry
+    public partial class TDocumentGeneratorModelManager: TMEPModelManager, IStorageWriteEntry
     {
         internal const string StorageId = "DocumentGeneratorModelManager";
         internal TDocumentGeneratorModelManagerSettings FSettings;
