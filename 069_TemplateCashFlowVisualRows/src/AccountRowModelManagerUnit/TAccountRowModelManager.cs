@@ -30,7 +30,7 @@ using TClassReference = Borland.Delphi.__na21253d601aa31a4612b438b;
 namespace AccountRowModelManagerUnit
 {
     [Borland.Delphi.TUnitNameAttribute("AccountRowModelManagerUnit")]
-    public class TAccountRowModelManager : TorvaVio.TMEPModelManager, StorageTypes.IStorageWriteEntry
+    public partial class TAccountRowModelManager : TorvaVio.TMEPModelManager, StorageTypes.IStorageWriteEntry
     {
         internal MainAccountListUnit.IMainAccountList FAccountList;
         internal Borland.Vcl.TObjectList FVisualRowManagers;
@@ -117,7 +117,7 @@ namespace AccountRowModelManagerUnit
             this.WriteToIndex(aNode, aSettings);
         }
 
-        internal CustomRuntimeRows.TCustomRuntimeDataRowManager GetDataRowManager(int Index) => (CustomRuntimeRows.TCustomRuntimeDataRowManager)this.get_Models(Index);
+        internal CustomRuntimeRows.TCustomRuntimeDataRowManager GetDataRowManager(int Index) => (CustomRuntimeRows.TCustomRuntimeDataRowManager)this[Index];
         /// <summary>
         /// Extract takes the manager out of the list without freeing it. The manager is already
         /// being destroyed when this notification arrives, so freeing it here would free it twice.
@@ -160,7 +160,7 @@ namespace AccountRowModelManagerUnit
             for (int Index = 0; Index < this.ModelsCount; Index++)
             {
                 CustomRuntimeRows.TCustomRuntimeDataRowManager Manager = this[Index];
-                if (ManagerClass.InstanceType().IsInstanceOfType(Manager) && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.Id, Id))
+                if (ManagerClass.InstanceType.IsInstanceOfType(Manager) && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.Id, Id))
                     return Manager;
             }
 
@@ -176,7 +176,7 @@ namespace AccountRowModelManagerUnit
             for (int Index = 0; Index < this.FVisualRowManagers.Count; Index++)
             {
                 CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager Manager = (CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager)this.FVisualRowManagers.get_Items(Index);
-                if (ManagerClass.InstanceType().IsInstanceOfType(Manager)
+                if (ManagerClass.InstanceType.IsInstanceOfType(Manager)
                     && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.Id, VisualId)
                     && Borland.Vcl.Units.SysUtils.AnsiSameText(Manager.DataRowManager.Id, DataId))
                     return Manager;
@@ -314,7 +314,7 @@ namespace AccountRowModelManagerUnit
         /// Disposed_ makes a second Destroy call do nothing. FreeAndNil leaves the field null, so
         /// later checks see that no template is held.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -322,7 +322,7 @@ namespace AccountRowModelManagerUnit
                 System.Object TempObj1 = FTemplateMetadata;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempObj1);
                 FTemplateMetadata = TempObj1 as TemplateMetadataUnit.TTemplateMetadata;
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }
@@ -449,7 +449,7 @@ namespace AccountRowModelManagerUnit
             Manager = FindRowManager(BalanceSheetId);
             if (Manager != null)
                 CYVEVIAEventUnit.TMEPEventManager.GetInstance().FireEvent(CYVEVIAEventUnit.TMEPEvent.cyveviaBeforeOpenTemplate, Manager);
-            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.fmRead);
+            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.tfmRead);
             DataStream = new Borland.Vcl.TMemoryStream();
             try
             {
@@ -487,9 +487,9 @@ namespace AccountRowModelManagerUnit
             TemplateMetadataUnit.TTemplateMetadata Metadata = default(TemplateMetadataUnit.TTemplateMetadata);
             if (this.FTemplateMetadata == null)
                 CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1907, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:NoTemplateToSave"), "", "");
-            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions.None, ref Metadata, ref TemplateFileName, ""))
+            else if (SelectTemplateFileNameUnit.TSelectTemplateFileName.Execute(FilePath, SearchPath, TemplateExtension, "AccountRowManager", this.FTemplateMetadata, (SelectTemplateFileNameUnit.TSelectTemplateFileName.TOptions)0, out Metadata, ref TemplateFileName, ""))
             {
-                TempTemplateFile = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.fmWrite);
+                TempTemplateFile = new TemplateFileUnit.TTemplateFile(TemplateFileName, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
                 try
                 {
                     TempTemplateFile.Metadata.Assign(Metadata);
@@ -523,7 +523,7 @@ namespace AccountRowModelManagerUnit
                     TempTemplateFile.Free();
                     // Metadata is created by the selection dialog and owned here, so it is freed
                     // along with the file.
-                    Metadata.Free();
+                    Borland.Delphi.TObjectHelper.Free(Metadata);
                 }
             }
 
@@ -536,10 +536,10 @@ namespace AccountRowModelManagerUnit
         /// </summary>
         public void InitTemplateMetaData(string FileName)
         {
-            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.fmRead);
+            TemplateFileUnit.TTemplateFile TemplateFile = new TemplateFileUnit.TTemplateFile(FileName, TemplateFileBaseUnit.TTemplateFileMode.tfmRead);
             try
             {
-                this.FTemplateMetadata.Free();
+                Borland.Delphi.TObjectHelper.Free(this.FTemplateMetadata);
                 this.FTemplateMetadata = TemplateFile.Metadata.CreateCopy();
             }
             finally
@@ -571,12 +571,12 @@ namespace AccountRowModelManagerUnit
             StorageXmlIndexUnit.IXMLFileType RootNode = null;
             try
             {
-                ReadManager.CreateEntriesWithClass("AccountRowModelManager", typeof(AccountRowModelManagerUnit.TAccountRowModelManagerReadEntry), RowManagerStorageList, ref RootNode);
+                ReadManager.CreateEntriesWithClass("AccountRowModelManager", typeof(AccountRowModelManagerUnit.TAccountRowModelManagerReadEntry), RowManagerStorageList, out RootNode);
                 if (RowManagerStorageList.Count > 0)
                     ReadManager.ReadEntry(RowManagerStorageList.get_Items(0) as AccountRowModelManagerUnit.TAccountRowModelManagerReadEntry, aInfo);
                 else
                 {
-                    ReadManager.CreateEntriesWithClass("row-manager-package", typeof(AccountRows.TOldDataRowManagerReadEntry), RowManagerStorageList, ref RootNode);
+                    ReadManager.CreateEntriesWithClass("row-manager-package", typeof(AccountRows.TOldDataRowManagerReadEntry), RowManagerStorageList, out RootNode);
                     // The old layout is imported only when exactly two packages are found. Any
                     // other count imports nothing and raises no error.
                     if (RowManagerStorageList.Count == 2)
