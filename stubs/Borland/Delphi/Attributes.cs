@@ -87,3 +87,8 @@ namespace Borland.Delphi
   public class TClassHelperBase { public object FInstance; }
   [AttributeUsage(AttributeTargets.Class)] public sealed class TClassHelperAttribute : Attribute { public TClassHelperAttribute(Type Helped) { } }
 }
+namespace Borland.Delphi
+{
+  /// <summary>Method flags some units put in their TMethod marks (class methods).</summary>
+  public enum TMethodFlags { mfClass = 4 }
+}

@@ -1,0 +1,137 @@
+// 051's class references (Delphi "class of" types) that its units name but no file declares: one metaclass per class,
+// with the singleton the callers pass as Self.
+using Borland.Delphi;
+
+namespace DgdHistoryUnit
+{
+  public partial class TDgdHistory
+  {
+    public class TDgdHistoryClass : __na21253d601aa31a4612b438b { public TDgdHistoryClass() : base(typeof(TDgdHistory)) { } }
+    public class TNodeClass : __na21253d601aa31a4612b438b { public TNodeClass() : base(typeof(TNode)) { } }
+    public class TGroupClass : __na21253d601aa31a4612b438b { public TGroupClass() : base(typeof(TGroup)) { } }
+    public class TVersionClass : __na21253d601aa31a4612b438b { public TVersionClass() : base(typeof(TVersion)) { } }
+    public static class cr { public static readonly TDgdHistoryClass kx = new TDgdHistoryClass(); }
+  }
+}
+namespace BookmarkManagerUnit
+{
+  public partial class TBookmark { public class MetaTBookmark : __na21253d601aa31a4612b438b { public MetaTBookmark() : base(typeof(TBookmark)) { } } }
+}
+namespace DgdFrameFactoryUnit
+{
+  public partial class TDgdFrameFactory
+  {
+    public class MetaTDgdFrameFactory : __na21253d601aa31a4612b438b { public static new readonly MetaTDgdFrameFactory Instance = new MetaTDgdFrameFactory(); public MetaTDgdFrameFactory() : base(typeof(TDgdFrameFactory)) { } }
+    internal class MetaTFactory : __na21253d601aa31a4612b438b { public MetaTFactory() : base(typeof(TFactory)) { } }
+    public static class bi { public static readonly MetaTDgdFrameFactory jp = new MetaTDgdFrameFactory(); }
+  }
+  public partial class TFrameParameters { public class MetaTFrameParameters : __na21253d601aa31a4612b438b { public MetaTFrameParameters() : base(typeof(TFrameParameters)) { } } }
+}
+namespace TreeNodeDataUnit
+{
+  public partial class TTreeNodeData
+  {
+    public class MetaTTreeNodeData : __na21253d601aa31a4612b438b { public MetaTTreeNodeData() : base(typeof(TTreeNodeData)) { } public MetaTTreeNodeData(System.Type t) : base(t) { } }
+    /// <summary>The node classes' class-reference chain (each node class' __Fields derives from this one).</summary>
+    public class __Fields : MetaTTreeNodeData { public static __Fields __Instance = new __Fields(); public __Fields() : base(typeof(TTreeNodeData)) { } }
+  }
+}
+namespace AddGroupFormUnit
+{
+  public partial class TAddGroupForm
+  {
+    public class ClassFields : __na21253d601aa31a4612b438b { public ClassFields() : base(typeof(TAddGroupForm)) { } }
+    public static class cf { public static readonly ClassFields kl = new ClassFields(); }
+  }
+}
+namespace AddNodeFormUnit
+{
+  public partial class TAddNodeForm
+  {
+    public class ClassFields : __na21253d601aa31a4612b438b { public ClassFields() : base(typeof(TAddNodeForm)) { } }
+    public static class cg { public static readonly ClassFields km = new ClassFields(); }
+  }
+}
+namespace SelectDGDStyleFormUnit
+{
+  public partial class TSelectDGDStyleForm { public class TMeta : __na21253d601aa31a4612b438b { public static new readonly TMeta Instance = new TMeta(); public TMeta() : base(typeof(TSelectDGDStyleForm)) { } } }
+}
+namespace NjXMLPictureManagerUnit
+{
+  public partial class TNjXMLPictureManager { public static z ie; }
+}
+namespace NjXMLStyleManagerUnit
+{
+  /// <summary>The frame of ReadXMLProperties that its nested routine GetStylePropertyFromXML shares.</summary>
+  internal struct TXMLParagraphStyle_readxmlproperties_Vars { public Borland.Vcl.IXMLNode StylePropertiesElement; }
+}
+// fields that the classes' own methods use and no half declares
+namespace TreeNodeDataUnit { public partial class TTreeNodeData { protected internal bool Disposed_; } }
+namespace DocumentGeneratorModelManagerSettingsComponentUnit
+{
+  public partial class TDocumentGeneratorModelManagerSettingsComponent { internal DocumentGeneratorModelManagerSettingsUnit.TDocumentGeneratorModelManagerSettings FSettings; protected internal bool Disposed_; }
+}
+namespace DocumentGeneratorViewOptionsComponentUnit
+{
+  public partial class TDocumentGeneratorViewOptionsComponent { internal DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions FOptions; protected internal bool Disposed_; }
+}
+namespace DocumentGeneratorModelManagerComponentUnit
+{
+  public partial class TDocumentGeneratorModelManagerComponent
+  {
+    internal DocumentGeneratorModelManagerSettingsComponentUnit.TDocumentGeneratorModelManagerSettingsComponent FDefaultSettings;
+    internal DocumentGeneratorViewOptionsComponentUnit.TDocumentGeneratorViewOptionsComponent FDefaultViewOptions;
+  }
+}
+// the class-reference singletons that the class references' own class constructors set
+namespace DocumentGeneratorTypes
+{
+  public partial class EAbortSaveData { internal static ad ij; }
+  public partial class TDgdViewEvent { internal static ae ik; }
+}
+namespace DocumentGeneratorUtilsUnit
+{
+  public partial class TTestSettings { internal static w ib; }
+  public partial class TDecimalEditField { internal static x ic; }
+  public partial class TPageSizes { internal static y id; internal partial class TPageSize { internal static dn lt; } }
+}
+namespace DocumentGeneratorViewOptionsComponentUnit { public partial class TDocumentGeneratorViewOptionsComponent { internal static dl lr; } }
+namespace NjXMLAddressManagerUnit
+{
+  public partial class TXMLAddress { internal static aa ig; }
+  public partial class TNjXMLAddressManager { internal static ab ih; }
+  public partial class TNjXmlAddressConverter { internal static ac ii; }
+}
+namespace NjXMLStyleManagerUnit
+{
+  public partial class TXMLStyle { internal static af il; }
+  public partial class TXMLParagraphStyle { public class MetaTXMLParagraphStyle : af { public static new readonly MetaTXMLParagraphStyle Instance = new MetaTXMLParagraphStyle(); public MetaTXMLParagraphStyle() { FInstanceTypeHandle = typeof(TXMLParagraphStyle).TypeHandle; } } }
+}
+namespace DgdFrameFactoryUnit
+{
+  public partial class TDgdFrameFactory { internal partial class TFactory { internal TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData NodeClass; } }
+}
+namespace BookmarkActions
+{
+  // the actions' class references as the unit registers them: a creator by id and bookmark
+  public partial class TInsertPageBreakBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TInsertPageBreakBookmarkAction(aId, aBookmark); } }
+  public partial class TAddEmptyLineBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TAddEmptyLineBookmarkAction(aId, aBookmark); } }
+  public partial class TRemoveLineBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TRemoveLineBookmarkAction(aId, aBookmark); } }
+  public partial class TModifyColumnsBookmarkAction { public static class MetaClass { public static readonly BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Instance = (aId, aBookmark) => new TModifyColumnsBookmarkAction(aId, aBookmark); } }
+}
+namespace DocumentGeneratorModelManagerUnit
+{
+  public partial class TDocumentGeneratorModelManager
+  {
+    public class dgc : TorvaVio.TMEPModelManager.__ndb0711e7a195ee77ce18eb08 { public dgc() { FInstanceTypeHandle = typeof(TDocumentGeneratorModelManager).TypeHandle; } }
+    public static class dg { public static readonly dgc lm = new dgc(); }
+  }
+}
+namespace DGDStyleModelManagerUnit
+{
+  public partial class TDGDStyleModelManager
+  {
+    public class MetaClass : TorvaVio.TMEPModelManager.__ndb0711e7a195ee77ce18eb08 { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TDGDStyleModelManager).TypeHandle; } }
+    public static class TMeta { public static readonly MetaClass Instance = MetaClass.Instance; }
+  }
+}
