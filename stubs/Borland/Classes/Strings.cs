@@ -199,11 +199,6 @@ namespace Borland.Vcl
     /// <summary>TStringList's metaclass, which the metaclasses of its descendants derive from.</summary>
     public class __nc06299aa81f37dc9f40982cd : Borland.Delphi.__na21253d601aa31a4612b438b
     { public __nc06299aa81f37dc9f40982cd() { FInstanceTypeHandle = typeof(TStringList).TypeHandle; } public static readonly __nc06299aa81f37dc9f40982cd __nb235c1e93c71e7796b98d39c = new __nc06299aa81f37dc9f40982cd(); }
-    public class __nc06299aa81f37dc9f40982cd : Borland.Delphi.__na21253d601aa31a4612b438b
-    {
-      public static new __nc06299aa81f37dc9f40982cd __nb235c1e93c71e7796b98d39c = new __nc06299aa81f37dc9f40982cd();
-      public __nc06299aa81f37dc9f40982cd() { FInstanceTypeHandle = typeof(TStringList).TypeHandle; }
-    }
     readonly List<KeyValuePair<string, object>> FList = new List<KeyValuePair<string, object>>();
     bool FSorted, FCaseSensitive;
     public TStringList() { }
