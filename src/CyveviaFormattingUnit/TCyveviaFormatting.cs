@@ -12,7 +12,7 @@ namespace CyveviaFormattingUnit
 
 	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext }
 
-	public enum TDecimalSeparator { dsDefault, dsDot, dsComma }
+	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot }
 
 	public static class TCyveviaFormatting
 	{

@@ -1,2 +1,5 @@
 // The class references (metaclasses) that the first commit names without declaring.
 namespace PageFieldLayerUnit { partial class TDrawDataList { public new partial class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TDrawDataList).TypeHandle; } public static MetaClass Instance = new MetaClass(); } } }
+// The factory's class-reference overloads as the interface declares them.
+namespace PageFieldLayerUnit { partial class TPageFieldLayerFactory { PageLayerUnit.TPageLayer PageLayerFactoryInterface.IPageLayerFactory.CreateLayer(Borland.Delphi.__na21253d601aa31a4612b438b LayerType) => CreateLayer(LayerType); bool PageLayerFactoryInterface.IPageLayerFactory.HandlesLayer(Borland.Delphi.__na21253d601aa31a4612b438b LayerType) => HandlesLayer(LayerType); } }
+namespace PageFieldLayerUnit { partial class TPageFieldLayer { public new partial class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPageFieldLayer).TypeHandle; } public static MetaClass Instance = new MetaClass(); } } }

@@ -117,7 +117,7 @@ namespace AlreVia
 namespace FormatListUnit
 {
   [TUnitName("FormatListUnit")]
-  public class TFormatFloat : TFormatInteger
+  public partial class TFormatFloat : TFormatInteger
   {
     internal TDecimalSeparator
     FDecSeparator;
@@ -312,7 +312,7 @@ namespace FormatListUnit
   }
 
   [TUnitName("FormatListUnit")]
-  public class TFormatInteger : TFormatFieldData
+  public partial class TFormatInteger : TFormatFieldData
   {
     internal TShowZero
     FShowZero;
@@ -728,7 +728,7 @@ namespace AlreVia
 namespace FormatListUnit
 {
   [TUnitName("FormatListUnit")]
-  public class TFormatBoolean : TFormatFieldData
+  public partial class TFormatBoolean : TFormatFieldData
   {
     internal string
     FTrueText;
@@ -859,7 +859,7 @@ namespace AlreVia
 namespace FormatListUnit
 {
   [TUnitName("FormatListUnit")]
-  public class TFormatDateTime : TFormatFieldData
+  public partial class TFormatDateTime : TFormatFieldData
   {
     internal string
     FFormat;

@@ -10,7 +10,7 @@ namespace EmfPageLayerUnit
   /// in metadata only when they differ from the defaults.
   /// </summary>
   [global::Borland.Delphi.TUnitNameAttribute("EmfPageLayerUnit")]
-  public class TEmfPageLayer : global::PageLayerUnit.TPageLayer
+  public partial class TEmfPageLayer : global::PageLayerUnit.TPageLayer
   {
     internal TMetafile FMeta;
     internal TScale FScale;

@@ -474,7 +474,7 @@ namespace PageFieldLayerUnit
 						Canvas.Font.Name = fi.Name;
 						// Converts points to device pixels; a negative height selects by character
 						// height. For example, 12 pt at 300 dpi gives -50.
-						Canvas.Font.Height = -(int)System.Math.Round(fi.Size / 72.0 * Dpi);
+						Canvas.Font.Height = -(int)System.Math.Round(fi.get_Size() / 72.0 * Dpi);
 						Canvas.Font.Style = fi.Style;
 						Canvas.Font.Color = fi.Color;
 						// Only these two face names are drawn fixed pitch. Any other font is set
@@ -698,7 +698,7 @@ namespace PageFieldLayerUnit
 		
 		public override void Draw(TPageFieldLayer PageLayer, TCanvas Canvas, int Dpi, bool UpdateExpressions, int AddToTop)
 		{
-			FormLayoutUnit.TGetFieldLayerDataEvent OnGetFieldLayerData = FormLayoutUnit.TFormLayout.OnGetFieldLayerDataEvent;
+			FormLayoutUnit.TGetFieldLayerDataEvent OnGetFieldLayerData = FormLayoutUnit.TFormLayout.get_OnGetFieldLayerDataEvent();
 			if (OnGetFieldLayerData != null) {
 				FormatListUnit.TFormatFieldData format;
 				string v = OnGetFieldLayerData(PageLayer.Form, PageLayer.Page, FDataName, "");

@@ -101,7 +101,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 				// reference already present in the default list is never overwritten.
 				if (Borland.Delphi.Units.System.AnsiStringsEqual(FontItem.DefaultFontRef, "") != 0 && FontListRef.Find(FontItem.DefaultFontRef) == null)
 				{
-					FontListRef.Add(new ReportCommonUnit.TFontItem(FontItem.DefaultFontRef, FontItem.Name, FontItem.Size, FontItem.Style, FontItem.Color, ""));
+					FontListRef.Add(new ReportCommonUnit.TFontItem(FontItem.DefaultFontRef, FontItem.Name, FontItem.get_Size(), FontItem.Style, FontItem.Color, ""));
 				}
 				I++;
 			}

@@ -138,7 +138,7 @@ namespace PageFieldLayerUnit
   }
 
   [Borland.Delphi.TUnitNameAttribute("PageFieldLayerUnit")]
-  public class TPageFieldLayerFactory : IPageLayerFactory
+  public partial class TPageFieldLayerFactory : IPageLayerFactory
   {
     internal IFileArchive FInputArchive;
     internal IFileArchive FOutputArchive;

@@ -522,7 +522,7 @@ namespace PageGraphicsLayerUnit {
 	/// "page-graphics-layer" XML file with the "pgl" extension.
 	/// </summary>
 	[TUnitName("PageGraphicsLayerUnit")]
-	public class TPageGraphicsLayer : PageLayerUnit.TPageLayer {
+	public partial class TPageGraphicsLayer : PageLayerUnit.TPageLayer {
 			internal Borland.Vcl.TObjectList FPglObjectList;
 			internal ReportCommonUnit.TFontList FFontList;
 		
@@ -573,7 +573,7 @@ namespace PageGraphicsLayerUnit {
 								// are already there stay as they are.
 								if (((!String.IsNullOrEmpty(Fi.DefaultFontRef)) 
 											&& (DefaultFontList.Find(Fi.DefaultFontRef) == null))) {
-									DefaultFontList.Add(new ReportCommonUnit.TFontItem(Fi.DefaultFontRef, Fi.Name, Fi.Size, Fi.Style, Fi.Color, ""));
+									DefaultFontList.Add(new ReportCommonUnit.TFontItem(Fi.DefaultFontRef, Fi.Name, Fi.get_Size(), Fi.Style, Fi.Color, ""));
 								}
 							}
 						}

@@ -32,6 +32,9 @@ namespace Borland.Delphi
     public static bool operator !=(TClass a, TClass b) => !(a == b);
     // Class references and System.Type stand for each other (callers pass one where the other is declared)
     public static implicit operator Type(TClass c) => c?.InstanceType;
+    public static implicit operator TClass(RuntimeTypeHandle h) => TObjectHelper.GetMeta(Type.GetTypeFromHandle(h));
+    public static bool operator ==(TClass a, RuntimeTypeHandle h) => !ReferenceEquals(a, null) && a.FInstanceTypeHandle.Equals(h);
+    public static bool operator !=(TClass a, RuntimeTypeHandle h) => !(a == h);
     public override string ToString() => ClassName();
   }
 

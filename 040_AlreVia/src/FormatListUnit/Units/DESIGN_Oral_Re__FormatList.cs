@@ -18,7 +18,7 @@ namespace FormatListUnit
 	/// what the base class holds.
 	/// </summary>
 	[TUnitName("FormatListUnit")]
-	public class TFormatString : TFormatFieldData
+	public partial class TFormatString : TFormatFieldData
 	{
 		public enum TNoIdMarker : byte
 		{

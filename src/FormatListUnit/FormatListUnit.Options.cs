@@ -1,0 +1,10 @@
+// The format-option markers that callers (040's page field layer, 001) pass to the "no id" constructors.
+using CyveviaFormattingUnit;
+namespace FormatListUnit
+{
+  partial class TFormatInteger { public enum TFormatOption : byte { fiDefaultBanker } public TFormatInteger(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TFormatOption o) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, CreateNoId.NoId) { } }
+  partial class TFormatFloat { public new enum TFormatOption : byte { ffDefaultBanker, foNone } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, TFormatOption o) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  partial class TFormatBoolean { public enum TFormatOption : byte { fbDisplayTrueOrFalse } public TFormatBoolean(string TrueText, string FalseText, TFormatOption o) : this(TrueText, FalseText, CreateNoId.NoId) { } }
+  partial class TFormatDateTime { public enum TFormatOption : byte { fdPerformFormat } public TFormatDateTime(string Format, TFormatOption o) : this(Format, CreateNoId.NoId) { } }
+  partial class TFormatString { public enum TFormatOption : byte { performFormatAnyway } public TFormatString(TFormatOption o) : this(TNoIdMarker.NoId) { } }
+}
