@@ -1,6 +1,5 @@
 using System;
 using Borland.Delphi;
-using PrintNodeUnit;
 using PrintTreeUnit.Units;
 namespace PrintTreeUnit
 {
@@ -8,7 +7,7 @@ namespace PrintTreeUnit
     /// Holds the group handlers in registration order. Print walks them in this order, so that
     /// order decides which kind of printout goes out first.
     /// </summary>
-    public class TPrintTreeGroupList : System.IDisposable
+    public partial class TPrintTreeGroupList : System.IDisposable
     {
         internal Borland.Vcl.TObjectList FList;
         internal int GetCount() { int Result = FList.Count; return Result; }
@@ -56,7 +55,7 @@ namespace PrintTreeUnit
     /// Top of the print tree. Its direct children are the print nodes, and each registered group
     /// handler runs over all of them.
     /// </summary>
-    public class TPrintTreeRoot : PrintNodeUnit.TPrintNode
+    public partial class TPrintTreeRoot : TPrintNode
     {
         internal TPrintTreeGroupList FGroupManagerList;
         internal bool FIsPDF;
@@ -257,7 +256,7 @@ namespace PrintTreeUnit
             }
         }
     }
-    public class TStandardPrintTreeGroupManager : TPrintTreeGroupManager
+    public partial class TStandardPrintTreeGroupManager : TPrintTreeGroupManager
     {
         /// <summary>
         /// Always accepts, whether printing, previewing or making a PDF.
@@ -271,7 +270,7 @@ namespace PrintTreeUnit
         {
         }
     }
-    public class TExternalDocPrintTreeGroupManager : TPrintTreeGroupManager
+    public partial class TExternalDocPrintTreeGroupManager : TPrintTreeGroupManager
     {
         public override bool InitGroup(TPrintGroupManagerAction Action)
         {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Delphi;
 using ReportTypesUnit;
-using CyveviaGuiUnit;
 
 namespace PrintTreeUnit
 {

@@ -8,14 +8,11 @@ using Borland.Delphi.Sets;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System;
-using CyveviaUtils;
-using Cyvevia.Configuration;
 
 namespace PrintTreeUnit
 {
     [TUnitName("PrintTreeUnit")]
-    public class TPrintNode : TObjectList
+    public partial class TPrintNode : TObjectList
     {
         internal bool FIsHeadline;
         internal int FNumberOfPrintOuts;
@@ -37,7 +34,7 @@ namespace PrintTreeUnit
         /// </summary>
         internal void ExecutePrint([In] string aGroupId, bool Preview)
         {
-            if (Strings.CompareText(this.GroupId, aGroupId) == 0)
+            if (SysUtils.CompareText(this.GroupId, aGroupId) == 0)
             {
                 this.Print(Preview);
             }
@@ -202,7 +199,7 @@ namespace PrintTreeUnit
         {
             int i;
             // A node with an empty GroupId never counts as a preview, even when it is selected.
-            if (!this.HasNumberOfPrintOutsSelection() || !this.PreviewPossible || this.NumberOfPrintOuts <= 0 || Strings.CompareText(this.GroupId, "") == 0)
+            if (!this.HasNumberOfPrintOutsSelection() || !this.PreviewPossible || this.NumberOfPrintOuts <= 0 || SysUtils.CompareText(this.GroupId, "") == 0)
             {
                 i = 0;
             }
@@ -224,7 +221,7 @@ namespace PrintTreeUnit
         {
             int i;
             // Headlines are skipped themselves, but their children are still searched.
-            if (this.IsHeadline || Strings.CompareText(this.GroupId, SearchedGroupId) != 0 || !this.HasNumberOfPrintOutsSelection() || this.NumberOfPrintOuts <= 0)
+            if (this.IsHeadline || SysUtils.CompareText(this.GroupId, SearchedGroupId) != 0 || !this.HasNumberOfPrintOutsSelection() || this.NumberOfPrintOuts <= 0)
             {
                 i = 0;
             }
@@ -245,7 +242,7 @@ namespace PrintTreeUnit
         public virtual bool AnyPreviewInGroup([In] string SearchedGroupId)
         {
             int i;
-            if (this.IsHeadline || Strings.CompareText(this.GroupId, SearchedGroupId) != 0 || !this.HasNumberOfPrintOutsSelection() || !this.PreviewPossible || this.NumberOfPrintOuts <= 0)
+            if (this.IsHeadline || SysUtils.CompareText(this.GroupId, SearchedGroupId) != 0 || !this.HasNumberOfPrintOutsSelection() || !this.PreviewPossible || this.NumberOfPrintOuts <= 0)
             {
                 i = 0;
             }

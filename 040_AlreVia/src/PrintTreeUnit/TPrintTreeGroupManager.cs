@@ -7,12 +7,11 @@ using Borland.Delphi.Sets;
 using Borland.Delphi.System;
 using Borland.Vcl;
 
-using CyveviaUtils;
 
 namespace PrintTreeUnit
 {
     [TUnitName("PrintTreeUnit")]
-    public class TPrintTreeGroupManager
+    public partial class TPrintTreeGroupManager
     {
         public virtual bool UsesOldCyveviaPrinter()
         {

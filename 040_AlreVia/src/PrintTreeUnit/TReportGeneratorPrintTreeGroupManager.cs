@@ -6,19 +6,14 @@ using Borland.Delphi.Classes;
 using Borland.Delphi.Sets;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using CyveviaUtils;
-using Cyvevia.Configuration;
-using ReportGeneratorConstUnit;
-using ReportGeneratorClientInteractionUnit;
 using ReportGeneratorManagerUnit;
-using Cyvevia.System;
 using PrintoutGeneratorUnit;
 
 
 namespace PrintTreeUnit
 {
     [TUnitName("PrintTreeUnit")]
-    public class TReportGeneratorPrintTreeGroupManager : TPrintTreeGroupManager
+    public partial class TReportGeneratorPrintTreeGroupManager : TPrintTreeGroupManager
     {
         public override bool UsesOldCyveviaPrinter()
         {
