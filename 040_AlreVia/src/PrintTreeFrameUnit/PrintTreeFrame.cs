@@ -12,6 +12,7 @@ using DelphiUnityUnit;
 
 namespace PrintTreeFrameUnit
 {
+#if PRINTTREE_COLUMN_REPEAT // repeat of LogoSettingsFormUnit/ManagerTypesUnit.cs (its order: Col3Width is cSettingsText)
     /// <summary>
     /// Logical columns of the print tree, in their left-to-right order when all are shown. A hidden
     /// column drops out of the grid, so a visible grid index is not the same as this value.
@@ -23,12 +24,13 @@ namespace PrintTreeFrameUnit
         cSettingsText,
         cOptionButton
     }
+#endif
 
     /// <summary>
     /// Frame that shows a print tree as a checkable tree grid with a copy count and a settings
     /// column. Tick states are kept consistent between a node, its children and its parents.
     /// </summary>
-    public class TPrintTreeFrame : TFrame
+    public partial class TPrintTreeFrame : TFrame
     {
         /// <summary>
         /// Only columns the user may resize are stored, so a fixed width never overwrites a
@@ -509,7 +511,7 @@ namespace PrintTreeFrameUnit
                 }
                 else
                 {
-                    FHiddenColumns[(byte) aCol] = MvEndless.Columns.get_List(Ind).CreateCopy();
+                    FHiddenColumns[(byte) aCol] = MvEndless.Columns[Ind].CreateCopy();
                     MvEndless.Columns.Delete(Ind);
                 }
 
@@ -602,7 +604,7 @@ namespace PrintTreeFrameUnit
         {
             TMvEndlessColumn retVal;
             if ((get_ColumnsVisible(aCol)))
-                retVal = MvEndless.Columns.get_List(GetVisibleIndex(aCol));
+                retVal = MvEndless.Columns[GetVisibleIndex(aCol)];
             else
                 retVal = FHiddenColumns[(byte) aCol];
 
@@ -649,8 +651,8 @@ namespace PrintTreeFrameUnit
             // cPrintCountColIndex and cSettingsColIndex.
             FGridMd.AddModel(new TColMd("text", new TStrMd("", "")), true);
             TIntMd Md = new TIntMd("", 0);
-            Md.OnVirtualGetData = GetVirtualNumberOfPrintOuts;
-            Md.OnVirtualSetData = SetVirtualNumberOfPrintOuts;
+            Md.set_OnVirtualGetData(GetVirtualNumberOfPrintOuts);
+            Md.set_OnVirtualSetData(SetVirtualNumberOfPrintOuts);
             FGridMd.AddModel(new TColMd("spin", Md), true);
             FGridMd.AddModel(new TColMd("setting", new TStrMd("", "")), true);
             TPrintTreeFrameColumn aCol;

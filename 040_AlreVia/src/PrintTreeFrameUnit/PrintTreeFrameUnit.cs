@@ -4,9 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Delphi;
-using CyveviaGuiUnit;
 using PrintTreeUnit;
-using CyveviaSettingsUnit;
 
 namespace PrintTreeFrameUnit
 {
