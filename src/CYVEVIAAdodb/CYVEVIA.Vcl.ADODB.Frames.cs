@@ -44,4 +44,3 @@ namespace CYVEVIA.Vcl
   }
   public partial class TParameters { internal bool FModified; }
 }
-namespace AMDbUtilsUnit { public partial class TDbUtils { internal CYVEVIA.Vcl.TADOCommand FCmdSource, FCmdDest; } }

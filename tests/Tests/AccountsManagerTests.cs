@@ -1,4 +1,3 @@
-#if WITH020
 // 020: the accounts database through TAccountsManager (issue 6): a new database, a financial year, accounts, a journal with a
 // balanced journal entry and its ledger entries, balances read back, the file written to a stream and read back.
 using System;
@@ -50,4 +49,3 @@ public class AccountsManagerTests
     Assert.Equal((Currency)100m, copy.GetFinancialYearBalance(copy.GetUniqueIdByAccountId("1910"), fy.UniqueId).Closing);
   }
 }
-#endif

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using CYVEVIA.Vcl;
+using Borland.Vcl;
 
 namespace AMDbUtilsUnit
 {

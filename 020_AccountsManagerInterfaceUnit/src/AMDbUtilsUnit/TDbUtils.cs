@@ -1,6 +1,6 @@
 using Borland.Delphi;
 using AccountsManagerInterfaceUnit;
-using CYVEVIA.Vcl;
+using Borland.Vcl;
 using System;
 using System.Runtime.InteropServices;
 using AccountsManagerUnit;
@@ -19,7 +19,7 @@ namespace AMDbUtilsUnit
         internal int FLocaleId;      
 		internal string FNewDbFileName;
 		internal string FTempFileName;
-		internal CYVEVIA.Vcl.TADODataSet FDataSetSource;
+		internal Borland.Vcl.TADODataSet FDataSetSource;
         protected internal bool Disposed_;
 		
 		/// <summary>
@@ -69,7 +69,7 @@ namespace AMDbUtilsUnit
 		/// </summary>
 		internal void RemovePwd([In] string DbName)
 		{
-			CYVEVIA.Vcl.TADOCommand cmdRemovePwd = new CYVEVIA.Vcl.TADOCommand(null);
+			Borland.Vcl.TADOCommand cmdRemovePwd = new Borland.Vcl.TADOCommand(null);
 			try
 			{
 				cmdRemovePwd.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(DbName, "<database-password>", true, (uint)FLocaleId);
@@ -127,7 +127,7 @@ namespace AMDbUtilsUnit
 			// The source command is rebuilt with a fresh connection to the temp copy after
 			// validation, so the work that follows starts from a new connection.
 			this.FCmdSource.Free();
-			this.FCmdSource = new CYVEVIA.Vcl.TADOCommand(null);
+			this.FCmdSource = new Borland.Vcl.TADOCommand(null);
 			this.FCmdSource.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(this.FTempFileName, "", false, (uint)FLocaleId);
 			return result;
 		}
@@ -205,9 +205,9 @@ namespace AMDbUtilsUnit
 			int LastRepeatedId = default(int);
 			bool result = default(bool);
 			string sql = "Select * from AccountingObjectTypes where ObjectTypeId in (Select ObjectTypeId from AccountingObjectTypes group by ObjectTypeId having count(*) >1) order by ObjectTypeId, UniqueId Asc";
-			this.FDataSetSource.LockType = CYVEVIA.Vcl.TADOLockType.ltOptimistic;
-			this.FDataSetSource.CursorType = CYVEVIA.Vcl.TCursorType.ctKeyset;
-			this.FDataSetSource.CommandType = CYVEVIA.Vcl.TCommandType.cmdText;
+			this.FDataSetSource.LockType = Borland.Vcl.TADOLockType.ltOptimistic;
+			this.FDataSetSource.CursorType = Borland.Vcl.TCursorType.ctKeyset;
+			this.FDataSetSource.CommandType = Borland.Vcl.TCommandType.cmdText;
 			this.FDataSetSource.CommandText = sql;
 			try
 			{
@@ -261,9 +261,9 @@ namespace AMDbUtilsUnit
 			int lastrepeatedAccobject = default(int);
 			bool result = default(bool);
 			string sql = "Select AccountingObjects.*  from AccountingObjects inner join (Select AccountingObjectTypeUniqueId, ObjectId from AccountingObjects group by AccountingObjectTypeUniqueId,ObjectId having count(*) >1) T On T.AccountingObjectTypeUniqueId = AccountingObjects.AccountingObjectTypeUniqueId and T.ObjectId =AccountingObjects.ObjectId order by AccountingObjects.ObjectId, AccountingObjects.UniqueId Asc";
-			this.FDataSetSource.LockType = CYVEVIA.Vcl.TADOLockType.ltOptimistic;
-			this.FDataSetSource.CursorType = CYVEVIA.Vcl.TCursorType.ctKeyset;
-			this.FDataSetSource.CommandType = CYVEVIA.Vcl.TCommandType.cmdText;
+			this.FDataSetSource.LockType = Borland.Vcl.TADOLockType.ltOptimistic;
+			this.FDataSetSource.CursorType = Borland.Vcl.TCursorType.ctKeyset;
+			this.FDataSetSource.CommandType = Borland.Vcl.TCommandType.cmdText;
 			this.FDataSetSource.CommandText = sql;
 			try
 			{
@@ -330,9 +330,9 @@ namespace AMDbUtilsUnit
 				this.ExecuteQuerySource(sql);
 			}
 			sql = "Select LedgerEntryUniqueId, AccountingObjectUniqueId from  LedgerEntryObjectAssociations group by LedgerEntryUniqueId, AccountingObjectUniqueId having count(*) > 1";
-			this.FDataSetSource.LockType = CYVEVIA.Vcl.TADOLockType.ltOptimistic;
-			this.FDataSetSource.CursorType = CYVEVIA.Vcl.TCursorType.ctKeyset;
-			this.FDataSetSource.CommandType = CYVEVIA.Vcl.TCommandType.cmdText;
+			this.FDataSetSource.LockType = Borland.Vcl.TADOLockType.ltOptimistic;
+			this.FDataSetSource.CursorType = Borland.Vcl.TCursorType.ctKeyset;
+			this.FDataSetSource.CommandType = Borland.Vcl.TCommandType.cmdText;
 			this.FDataSetSource.CommandText = sql;
 			try
 			{
@@ -453,11 +453,11 @@ namespace AMDbUtilsUnit
 		/// </summary>
 		internal void InitDbConnections()
 		{
-			this.FDataSetSource = new CYVEVIA.Vcl.TADODataSet(null);
+			this.FDataSetSource = new Borland.Vcl.TADODataSet(null);
 			this.FDataSetSource.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(this.FTempFileName, "", false, (uint)FLocaleId);
-			this.FCmdSource = new CYVEVIA.Vcl.TADOCommand(null);
+			this.FCmdSource = new Borland.Vcl.TADOCommand(null);
 			this.FCmdSource.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(this.FTempFileName, "", false, (uint)FLocaleId);
-			this.FCmdDest = new CYVEVIA.Vcl.TADOCommand(null);
+			this.FCmdDest = new Borland.Vcl.TADOCommand(null);
 			this.FCmdDest.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(FAMDest.GetDatabaseFilename(), "<database-password>", false, (uint)FLocaleId);
 		}
 		
@@ -476,13 +476,13 @@ namespace AMDbUtilsUnit
 		internal int GetCountForQuery([In] string sql, [In] string dbName, [In] string Pwd)
 		{
 			int result = default(int);
-			CYVEVIA.Vcl.TADODataSet dsQuery = new CYVEVIA.Vcl.TADODataSet(null);
+			Borland.Vcl.TADODataSet dsQuery = new Borland.Vcl.TADODataSet(null);
 			try
 			{
 				dsQuery.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(dbName, Pwd, false, (uint)FLocaleId);
-				dsQuery.LockType = CYVEVIA.Vcl.TADOLockType.ltOptimistic;
-				dsQuery.CursorType = CYVEVIA.Vcl.TCursorType.ctKeyset;
-				dsQuery.CommandType = CYVEVIA.Vcl.TCommandType.cmdText;
+				dsQuery.LockType = Borland.Vcl.TADOLockType.ltOptimistic;
+				dsQuery.CursorType = Borland.Vcl.TCursorType.ctKeyset;
+				dsQuery.CommandType = Borland.Vcl.TCommandType.cmdText;
 				dsQuery.CommandText = sql;
 				dsQuery.Open();
 				result = dsQuery.Fields.get_Fields(0).AsInteger;
@@ -548,7 +548,7 @@ namespace AMDbUtilsUnit
 			int t = default(int);
 			int NoOfPeriods = default(int);
 			string str = default(string);
-			CYVEVIA.Vcl.TADOCommand cmdTmp = new CYVEVIA.Vcl.TADOCommand(null);
+			Borland.Vcl.TADOCommand cmdTmp = new Borland.Vcl.TADOCommand(null);
 			try
 			{
 				cmdTmp.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(dbName, Pwd, false, (uint)FLocaleId);
@@ -584,8 +584,8 @@ namespace AMDbUtilsUnit
 		/// </summary>
 		internal void FixDecimalsInAmounts([In] string dbName, [In] string Pwd)
 		{
-			CYVEVIA.Vcl.TADOCommand cmdTmp = new CYVEVIA.Vcl.TADOCommand(null);
-			CYVEVIA.Vcl.TADODataSet dsTmp = new CYVEVIA.Vcl.TADODataSet(null);
+			Borland.Vcl.TADOCommand cmdTmp = new Borland.Vcl.TADOCommand(null);
+			Borland.Vcl.TADODataSet dsTmp = new Borland.Vcl.TADODataSet(null);
 			try
 			{
 				cmdTmp.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(dbName, Pwd, false, (uint)FLocaleId);
@@ -663,11 +663,11 @@ namespace AMDbUtilsUnit
 		/// </summary>
 		internal void FixClosingBalance([In] string dbName, [In] string Pwd)
 		{
-			CYVEVIA.Vcl.TADODataSet dsTmp;
+			Borland.Vcl.TADODataSet dsTmp;
 			int i = default(int);
 			Borland.Delphi.Currency TmpUnknownVal = default(Borland.Delphi.Currency);
-			CYVEVIA.Vcl.TADOCommand CmdTmp = new CYVEVIA.Vcl.TADOCommand(null);
-			dsTmp = new CYVEVIA.Vcl.TADODataSet(null);
+			Borland.Vcl.TADOCommand CmdTmp = new Borland.Vcl.TADOCommand(null);
+			dsTmp = new Borland.Vcl.TADODataSet(null);
 			try
 			{
 				CmdTmp.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(dbName, Pwd, false, (uint)FLocaleId);
@@ -736,12 +736,12 @@ namespace AMDbUtilsUnit
 		/// </summary>
 		internal bool CheckPeriodsForYear(int FinancialYearUniqueId, [In] string dbName, [In] string Pwd)
 		{
-			CYVEVIA.Vcl.TADODataSet dsTmp;
+			Borland.Vcl.TADODataSet dsTmp;
 			int i = default(int);
 			bool Initialized = default(bool);
 			Borland.Delphi.TDateTime PrevEndDate = default(Borland.Delphi.TDateTime);
 			bool result = false;
-			dsTmp = new CYVEVIA.Vcl.TADODataSet(null);
+			dsTmp = new Borland.Vcl.TADODataSet(null);
 			try
 			{
 				dsTmp.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(dbName, Pwd, false, (uint)FLocaleId);
@@ -826,11 +826,11 @@ namespace AMDbUtilsUnit
 		/// </summary>
 		internal bool CheckFinancialYears([In] string dbName, [In] string Pwd)
 		{
-			CYVEVIA.Vcl.TADODataSet dsTmp;
+			Borland.Vcl.TADODataSet dsTmp;
 			bool Initialized = default(bool);
 			Borland.Delphi.TDateTime PrevEndDate = default(Borland.Delphi.TDateTime);
 			bool result = false;
-			dsTmp = new CYVEVIA.Vcl.TADODataSet(null);
+			dsTmp = new Borland.Vcl.TADODataSet(null);
 			try
 			{
 				dsTmp.ConnectionString = AMDbUtilsUnit.Units.AMDbUtilsUnit.GetConnectionString(dbName, Pwd, false, (uint)FLocaleId);

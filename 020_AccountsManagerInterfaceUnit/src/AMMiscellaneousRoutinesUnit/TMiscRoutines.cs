@@ -9,7 +9,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using AccountsManagerInterfaceUnit;
-using CYVEVIA.Vcl;
 using CYVEVIACrc32Unit;
 
 namespace AMMiscellaneousRoutinesUnit {

@@ -39,6 +39,8 @@ namespace Borland.Delphi
     public static bool operator >(TDateTime a, TDateTime b) => a.Value > b.Value;
     public static bool operator <=(TDateTime a, TDateTime b) => a.Value <= b.Value;
     public static bool operator >=(TDateTime a, TDateTime b) => a.Value >= b.Value;
+    public static bool operator <(TDateTime a, DateTime b) => a < (TDateTime)b;
+    public static bool operator >(TDateTime a, DateTime b) => a > (TDateTime)b;
     public static int op_Trunc(TDateTime a) => (int)global::System.Math.Truncate(a.Value);
     public override bool Equals(object o) => o is TDateTime d && d.Value == Value;
     public override int GetHashCode() => Value.GetHashCode();

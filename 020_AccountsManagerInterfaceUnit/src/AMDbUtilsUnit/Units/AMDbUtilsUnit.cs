@@ -5,7 +5,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using AccountsManagerInterfaceUnit;
 using AccountsManagerUnit;
-using CYVEVIA.Vcl;
 using AMConstantsUnit;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.DateUtils;
