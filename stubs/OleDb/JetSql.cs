@@ -123,7 +123,8 @@ namespace System.Data.OleDb
         }
 
         /// <summary>SQLite's text for a Jet statement; null when there is nothing left for SQLite to run
-        /// (stored queries, constraint and column-type changes that SQLite does not need).</summary>
+        /// (stored queries, constraint and column-type changes that SQLite does not need, the database password).
+        /// A table read from another file (FROM t IN "file") is read from that file attached.</summary>
         internal static string Translate(SqliteConnection c, string sql)
         {
             string s = (sql ?? "").Trim().TrimEnd(';').Trim();
@@ -150,6 +151,11 @@ namespace System.Data.OleDb
                 s = m.Groups[2].Value.Trim().TrimEnd(';').Trim();
             }
             s = Parameters(s, names);
+            if (Regex.IsMatch(s, @"^ALTER\s+DATABASE\s+PASSWORD\b", Opt)) return null;
+            s = Regex.Replace(s, @"^DELETE\s+\*\s+FROM\b", "DELETE FROM", Opt);
+            m = Regex.Match(s, @"\bFROM\s+(\w+)\s+IN\s+""([^""]*)""", Opt);
+            if (m.Success)
+                return "ATTACH DATABASE '" + m.Groups[2].Value.Replace("'", "''") + "' AS JetIn;" + s.Remove(m.Index, m.Length).Insert(m.Index, "FROM JetIn." + m.Groups[1].Value) + ";DETACH DATABASE JetIn";
 
             if (Regex.IsMatch(s, @"^ALTER\s+TABLE\s+\S+\s+(ADD\s+CONSTRAINT|DROP\s+CONSTRAINT|ALTER\s+COLUMN)\b", Opt)) return null;
             m = Regex.Match(s, @"^(ALTER\s+TABLE\s+\S+\s+)DROP\s+COLUMN\s+(.*)$", Opt);

@@ -48,4 +48,12 @@ public class AccountsManagerTests
     copy.ReadFromStream(stream);
     Assert.Equal((Currency)100m, copy.GetFinancialYearBalance(copy.GetUniqueIdByAccountId("1910"), fy.UniqueId).Closing);
   }
+
+  [Fact]
+  public void RepairCopiesTheDataIntoAFreshDatabase()
+  {
+    var (am, fy, cash, _) = Book(NewPath());
+    Assert.Equal(AMConstantsUnit.TRepairDbStages.rsSuccess, am.RepairAMDatabase().DbRepairResult);
+    Assert.Equal((Currency)100m, am.GetFinancialYearBalance(cash.UniqueId, fy.UniqueId).Closing);
+  }
 }

@@ -98,7 +98,10 @@ namespace Borland.Vcl
         using (var r = cmd.ExecuteReader())
         {
           FRows = new List<object[]>();
-          for (int i = 0; i < r.FieldCount; i++) new TADOField(this, r.GetName(i), r.GetFieldType(i));
+          // Like Jet's recordsets, a name that several columns share (SELECT * over joined tables) is given as "Table.Column".
+          var names = Enumerable.Range(0, r.FieldCount).Select(r.GetName).ToList();
+          for (int i = 0; i < r.FieldCount; i++)
+            new TADOField(this, names.Count(n => string.Equals(n, names[i], StringComparison.OrdinalIgnoreCase)) > 1 ? r.GetSchemaTable().Rows[i]["BaseTableName"] + "." + names[i] : names[i], r.GetFieldType(i));
           while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); FRows.Add(row); }
         }
       }
