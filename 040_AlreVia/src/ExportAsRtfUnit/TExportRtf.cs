@@ -128,7 +128,7 @@ namespace ExportAsRtfUnit
             Borland.Vcl.TSaveDialog pst_SaveDialog = new Borland.Vcl.TSaveDialog(null);
             try
             {
-                pst_SaveDialog.Title = this.Caption;
+                pst_SaveDialog.Title = this.get_Caption();
                 pst_SaveDialog.DefaultExt = ".rtf";
                 pst_SaveDialog.Filter = "RTF-files (*.rtf)|*.RTF";
                 pst_SaveDialog.InitialDir = "";
@@ -166,19 +166,17 @@ namespace ExportAsRtfUnit
             return Result;
         }
 
-        public override string Caption
+        public override string get_Caption()
         {
-            get
-            {
+        {
                 string Result = ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportRtf_Caption;
                 return Result;
             }
         }
 
-        public override string GroupCaption
+        public override string get_GroupCaption()
         {
-            get
-            {
+        {
                 string Result = ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_WordProcessor;
                 return Result;
             }
@@ -224,7 +222,7 @@ namespace ExportAsRtfUnit
 
         public static void SendAllPagesToRtfFile(ReportTypesUnit.IRendableReportContainer ReportContainer, [In] string FilePath)
         {
-            if (DoOnAppHasSpecialExport(ReportContainer))
+            if (new MetaTExportRtf().DoOnAppHasSpecialExport(ReportContainer))
             {
                 DoOnAppSpecialRtfExport(ReportContainer, FilePath);
             }
@@ -622,10 +620,10 @@ namespace ExportAsRtfUnit
             if (Font != null)
             {
                 PutString(MainRec.Stream, "\\f" + Borland.Vcl.Units.SysUtils.IntToStr(Pos), false);
-                PutString(MainRec.Stream, "\\b" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Bold) != 0) ? 1 : 0)), false);
-                PutString(MainRec.Stream, "\\i" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Italic) != 0) ? 1 : 0)), false);
-                PutString(MainRec.Stream, "\\ul" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32(((Font.Style & System.Drawing.FontStyle.Underline) != 0) ? 1 : 0)), false);
-                PutString(MainRec.Stream, "\\fs" + Borland.Vcl.Units.SysUtils.IntToStr(2 * Font.Size), false);
+                PutString(MainRec.Stream, "\\b" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32((((int)Font.Style & (int)System.Drawing.FontStyle.Bold) != 0) ? 1 : 0)), false);
+                PutString(MainRec.Stream, "\\i" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32((((int)Font.Style & (int)System.Drawing.FontStyle.Italic) != 0) ? 1 : 0)), false);
+                PutString(MainRec.Stream, "\\ul" + Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt32((((int)Font.Style & (int)System.Drawing.FontStyle.Underline) != 0) ? 1 : 0)), false);
+                PutString(MainRec.Stream, "\\fs" + Borland.Vcl.Units.SysUtils.IntToStr(2 * Font.get_Size()), false);
             };
         }
         

@@ -9,10 +9,7 @@ using System.Drawing.Printing;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System;
 
-using AddressManagerAssembly.Units.AddressManager;
-using VersionValidationAssembly.Units.VersionValidation;
 
 using ReportCommonUnit;
 using DataProviderInterfaceUnit;
@@ -33,6 +30,7 @@ using ReportTypesUnit;
 
 namespace FormLayoutUnit
 {
+#if UNIT_REPEAT // repeat of Units/FormLayoutUnit.cs
 	namespace Units
 	{
 		/// <summary>
@@ -76,6 +74,7 @@ namespace FormLayoutUnit
 			}
 		}
 	}
+#endif
 }
 namespace FormLayoutUnit
 {
@@ -427,7 +426,7 @@ namespace FormLayoutUnit
             if (IsRendable(PageIndex, true))
                 Result = (FPageList[PageIndex] as TPageLayout).GetPageMargins(FDesignedPageSize);
             else
-                Result = TPageLayout.GetDefaultPageMargins(TPageLayout.MetaTPageLayout.Instance, FDesignedPageSize, TPrinterOrientation.poPortrait);
+                Result = TPageLayout.GetDefaultPageMargins(FDesignedPageSize, TPrinterOrientation.poPortrait);
             return DoGetPageMarginsEvent(MetaTFormLayout.Instance, this[PageIndex], Result);
         }
 
@@ -438,7 +437,7 @@ namespace FormLayoutUnit
         public override TPrinterOrientation GetPageOrientation(String PageSequenceId, int PageIndex)
         {
             TPrinterOrientation Result;
-            if (IsRendable(PageIndex, true) && (FPrintoutOptions.OrientationUsage == TOrientationUsage.ouLayout))
+            if (IsRendable(PageIndex, true) && (FPrintoutOptions.OrientationUsage == TPageOrientationUsage.pouDesigned))
                 Result = (FPageList[PageIndex] as TPageLayout).Orientation;
             else
                 Result = FPrintoutOptions.PaperOrientation;
@@ -1140,7 +1139,7 @@ namespace FormLayoutUnit
 
             for (Int32 I = 0; I < FLayerFactoryList.Count; I++)
             {
-                Result = (FLayerFactoryList[I] as IPageLayerFactory).CreateLayer(ClassType);
+                Result = (FLayerFactoryList[I] as IPageLayerFactory).CreateLayer(Borland.Delphi.TObjectHelper.GetMeta(ClassType));
                 if (Result != null)
                     break;
             }
@@ -1208,7 +1207,7 @@ namespace FormLayoutUnit
 
             for (Int32 I = 0; I < FLayerFactoryList.Count; I++)
             {
-                if ((FLayerFactoryList[I] as IPageLayerFactory).HandlesLayer(ClassType))
+                if ((FLayerFactoryList[I] as IPageLayerFactory).HandlesLayer(Borland.Delphi.TObjectHelper.GetMeta(ClassType)))
                 {
                     Result = FLayerFactoryList[I] as IPageLayerFactory;
                     break;

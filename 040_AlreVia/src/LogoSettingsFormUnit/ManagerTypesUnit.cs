@@ -147,6 +147,10 @@ namespace AlreVia {
       /// </summary>
       PageLayerUnit.TPageLayer LoadLayer([In] String FormId, [In] IXMLNode RootElement);
       IXMLNode SaveLayer(IXMLNode ParentElement, [In] PageLayerUnit.TPageLayer Layer);
+      PageLayerUnit.TPageLayer CreateLayer(Borland.Delphi.__na21253d601aa31a4612b438b LayerType);
+      Boolean HandlesLayer(Borland.Delphi.__na21253d601aa31a4612b438b LayerType);
+      FileArchiveInterface.IFileArchive InputArchive { get; set; }
+      FileArchiveInterface.IFileArchive OutputArchive { get; set; }
     }
   }
 
@@ -322,6 +326,7 @@ namespace ReportTypesUnit {
     /// </summary>
     Boolean SetFromOptionsUserControl(UserControl UserControl, ref String Msg);
     Object GetOptions();
+    String get_Id();
   }
   [Guid("CB6B5A53-B345-42FE-AD71-752BA7B02801")]
                       public interface IExportCyveviaReportData {
@@ -402,6 +407,7 @@ namespace ReportTypesUnit {
   }
   [Guid("A03F664F-0886-4A32-87AE-D33CA192D9DA")]
                       public interface IRendableReportData {
+    System.Collections.Generic.List<String> get_OutlinePath();
                           /// <summary>
                           /// returns a string that identifies the report pages that the report will render
                           /// </summary>
@@ -539,7 +545,7 @@ namespace ReportTypesUnit {
     faMedium, 
     faSmall, 
     faFixedLarge, 
-    faFixedMedium
+    faFixedMedium, faBrand
 }
                       public enum TForestReportFlag : byte {
     pfDetail, 
@@ -578,7 +584,7 @@ namespace ReportTypesUnit {
 }
                       public enum TPageOrientationUsage : byte {
     pouDesigned, 
-    pouChosen
+    pouChosen, pouPerPage
 }
                       public enum TPagePart : byte {
     ppHeader, 
@@ -587,7 +593,7 @@ namespace ReportTypesUnit {
 }
                       public enum TPaperSize : byte {
     psA3, 
-    psA4
+    psA4, psLetter
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
@@ -602,7 +608,7 @@ namespace ReportTypesUnit {
   /// </summary>
   [Flags]
                       public enum TRendableOptions : byte {
-    roAllowedToUse_SetTextAlign = 1
+    roAllowedToUse_SetTextAlign = 1, roNone = 0
 }
                       public enum TRowSpacing : byte {
     rs1, 
@@ -614,7 +620,7 @@ namespace ReportTypesUnit {
     smNoMovingOrScaling, 
     smNoScaling, 
     smSymmetric, 
-    smAsymmetric
+    smAsymmetric, smPhysical
 }
                       public enum TTabAlignment : byte {
     tabLeft, 

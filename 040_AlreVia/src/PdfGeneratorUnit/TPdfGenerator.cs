@@ -12,7 +12,7 @@ using PdfExportSettingsUnit;
 namespace PdfGeneratorUnit
 { 
   [global::Borland.Delphi.TUnitNameAttribute("PdfGeneratorUnit")]
-  public class TPdfGenerator : global::ReportGeneratorExportUnit.TExportMethod, global::ReportTypesUnit.IPageRenderer, IDisposable
+  public partial class TPdfGenerator : global::ReportGeneratorExportUnit.TExportMethod, global::ReportTypesUnit.IPageRenderer, IDisposable
   {
     internal TPdfExportOptions FExportOptions;
     internal int FCountedPageNo;
@@ -206,10 +206,10 @@ namespace PdfGeneratorUnit
                         {
                           // The outline entry goes only on the first page of each report; later
                           // pages pass an empty path.
-                          if (pageNo == 1 && report.OutlinePath != null)
+                          if (pageNo == 1 && report.get_OutlinePath() != null)
                           {
 
-                            outlinePath = this.LocalOutlinePath(report.OutlinePath);
+                            outlinePath = this.LocalOutlinePath(report.get_OutlinePath());
                           }
                           global::PdfGeneratorUnit.Units.PdfGeneratorUnit.AddPage(pageFileName, portrait, global::Borland.Vcl.Units.StrUtils
                                                                              .IfThen(pageNo == 1, outlinePath, ""));

@@ -32,7 +32,7 @@ using DGDStyleModelManagerUnit;
 namespace DocumentGeneratorModelManagerUnit
 {
     [TUnitName("DocumentGeneratorModelManagerUnit")]
-    public class TDocumentGeneratorModelManager: TMEPModelManager, IStorageWriteEntry
+    public partial class TDocumentGeneratorModelManager: TMEPModelManager, IStorageWriteEntry
     {
         internal const string StorageId = "DocumentGeneratorModelManager";
         internal TDocumentGeneratorModelManagerSettings FSettings;
@@ -256,13 +256,13 @@ namespace DocumentGeneratorModelManagerUnit
             FSettings = new TDocumentGeneratorModelManagerSettings();
         }
 
-        public override void Destroy()
+        public override void Dispose()
         {
             // Guards against a second Destroy freeing the settings twice.
             if (!Disposed_)
             {
                 FSettings.Free();
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

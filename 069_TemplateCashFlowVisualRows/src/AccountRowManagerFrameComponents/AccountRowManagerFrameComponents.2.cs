@@ -267,7 +267,7 @@ namespace AccountRowManagerFrameComponents
 		/// Clears a linked component when it is freed. This goes through the property setter, which
 		/// also drops the free notification.
 		/// </summary>
-		protected override void Notification(Component AComponent, TOperation Operation)
+		protected internal override void Notification(Component AComponent, TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
 			if (Operation == TOperation.opRemove)
@@ -925,13 +925,13 @@ namespace AccountRowManagerFrameComponents
 		internal TNotConnectedAccountsFrame.TGetDataRowManagerEvent GetOnGetDataRowManager()
 		{
 			TNotConnectedAccountsFrame.TGetDataRowManagerEvent Result = default(TNotConnectedAccountsFrame.TGetDataRowManagerEvent);
-			Result = FFrame.get_OnGetDataRowManager();
+			Result = FFrame.OnGetDataRowManager;
 			return Result;
 		}
 
 		internal void SetOnGetDataRowManager(TNotConnectedAccountsFrame.TGetDataRowManagerEvent Value)
 		{
-			FFrame.set_OnGetDataRowManager(Value);
+			FFrame.OnGetDataRowManager = Value;
 		}
 
 		public TNotConnectedAccountsComponent(Component aOwner) : base(aOwner)

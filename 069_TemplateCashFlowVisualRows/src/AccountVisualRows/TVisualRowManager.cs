@@ -28,7 +28,7 @@ using AccountRowManagerStrings;
 using RegisterApplicationErrorUnit;
 
     [TUnitNameAttribute("AccountVisualRows")]
-    public class TVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager, RegisterApplicationErrorUnit.IErrorSeeker {
+    public partial class TVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager, RegisterApplicationErrorUnit.IErrorSeeker {
         /// <summary>
         /// Storage entry that, when read, asks the account row model manager to create the visual
         /// row manager for the stored ids.
@@ -390,7 +390,7 @@ using RegisterApplicationErrorUnit;
             return result;
         }
 
-        [System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         public bool ShowAccounts {
             get {
                 return this.FShowAccounts;
@@ -401,7 +401,7 @@ using RegisterApplicationErrorUnit;
             }
         }
 
-        [System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         public TARMValues NonBookedValue {
             get {
                 return this.GetNonBookedValue();

@@ -6,7 +6,6 @@ using CustomVisualRows;
 using RowAccountUnit;
 using RowUnit;
 using CashFlowRows;
-using Borland.Vcl.Generics;
 using Borland.Vcl;
 using RowFrameFactoryUnit;
 using CustomDataRows;
@@ -41,7 +40,7 @@ namespace CashFlowVisualRows
                 if (Source is TCashFlowVisualHeaderSumRow)
                     return TRowZones.rzAsChild;
                 else
-                    return TRowZones.rzNoZone;
+                    return (TRowZones)0;
         }
 
 
@@ -177,7 +176,7 @@ namespace CashFlowVisualRows
                 if (Source is TCashFlowVisualContentRow)
                     return TRowZones.rzAsChild;
                 else
-                    return TRowZones.rzNoZone;
+                    return (TRowZones)0;
         }
 
 
@@ -215,7 +214,7 @@ namespace CashFlowVisualRows
                 else
                     return TRowZones.rzAfter;
             else
-                return TRowZones.rzNoZone;
+                return (TRowZones)0;
         }
 
 

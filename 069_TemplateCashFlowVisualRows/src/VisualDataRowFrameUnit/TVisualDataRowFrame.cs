@@ -85,8 +85,8 @@ namespace VisualDataRowFrameUnit
             TColMd inter = new TColMd("intervall", new TStrMd("", ""));
             grid.AddModel(inter, true);
 
-            ((inter.DefaultValue as TStrMd)).OnVirtualGetData = GetIntervalEvent;
-            ((inter.DefaultValue as TStrMd)).OnVirtualSetData = SetIntervalEvent;
+            ((inter.DefaultValue as TStrMd)).OnVirtualGetData += GetIntervalEvent;
+            ((inter.DefaultValue as TStrMd)).OnVirtualSetData += SetIntervalEvent;
 
             // The first interval copy is the template for the grid columns, so FIntervalDataList
             // must hold at least one entry before this runs; FillModel ensures that through
@@ -179,7 +179,7 @@ namespace VisualDataRowFrameUnit
                     RemoveModel();
 
                 FRowAttributesCopy = new TRowAttributeList();
-                FRowAttributesCopy.set_OnNotify(RowAttributeNotifier);
+                FRowAttributesCopy.OnNotify += RowAttributeNotifier;
                 for (int i = 0; i < FSelectedRow.RowAttributes.Count; i++)
                 {
                     IRowAttribute attribute = FSelectedRow.RowAttributes[i];
@@ -192,7 +192,7 @@ namespace VisualDataRowFrameUnit
                 // sub-rows, that is the first child's list, and SaveChanges writes these defaults
                 // only to the first child.
                 FDefaultAttributesCopy = ((TIntervalData)FIntervalDataList.get_Items(0)).FOwner.DefaultRowAttributes.CreateCopy();
-                FDefaultAttributesCopy.set_OnNotify(RowAttributeNotifier);
+                FDefaultAttributesCopy.OnNotify += RowAttributeNotifier;
 
                 if (ModelManager.Model == null)
                 {

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
-using Cyvevia.System;
 using SieModelUnit;
 using SieReaderMessagesUnit;
 using SieReaderResultFormUnit;
@@ -488,7 +487,7 @@ using SieReaderResultFormUnit;
 		public bool ShowResult(
 			TSieModel ASieModel, 
 			TSieReaderMessages ASieReaderMessages, 
-			[In, DefaultParameterValue(TSieReaderShowResultOptions.srsroNone)] TSieReaderShowResultOptions ASieReaderShowResultOptions, 
+			[In, DefaultParameterValue((TSieReaderShowResultOptions)0)] TSieReaderShowResultOptions ASieReaderShowResultOptions, 
 			[In, DefaultParameterValue(TSieMessageSelectionChoice.smscNormal)] TSieMessageSelectionChoice AMessageSelectionChoice, 
 			[In, DefaultParameterValue("SieReader_SieReaderResultForm")] string AHelpTopicId, 
 			[In, DefaultParameterValue(TSpecialBoolean.sbTrue)] TSpecialBoolean AEnableExtendedView, 

@@ -4,12 +4,11 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using System.ComponentModel;
-using Borland.VclX.Units;
 
 namespace SieWaitFormUnit
 {
     [Borland.Delphi.TUnitName("SieWaitFormUnit")]
-    public class TSieWaitForm : Borland.Vcl.TForm
+    public partial class TSieWaitForm : Borland.Vcl.TForm
     {
         public enum TCreateMarker : byte
         {

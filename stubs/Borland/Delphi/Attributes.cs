@@ -14,7 +14,6 @@ namespace Borland.Delphi
   public sealed class TUnitNameAttribute : DelphiMarkAttribute { public readonly string UnitName; public TUnitNameAttribute(string unitName) { UnitName = unitName; } }
   /// <summary>Kind of a method (class method, static...): callers pass numbers or any of the kind enums.</summary>
   /// <summary>Method kinds some units name in their TMethod marks (class methods are __fastcall, 4).</summary>
-  public enum TMethodImplementationFlags { __fastcall = 4 }
   public sealed class TMethodAttribute : DelphiMarkAttribute
   {
     public enum TStubType { Normal, Stub }
@@ -52,6 +51,7 @@ namespace Borland.Delphi
   public enum EMethodKind { mkClassProcedure, mkClassFunction }
   public enum DelphiMethodKind { Procedure, Function }
   public enum MethodFlag { ccStatic, ccRegister }
+  public enum TMethodImplementationFlags { InlineAsStatic = 1, SkipArgumentCopies = 2, __fastcall = 4 }
 
 }
 
@@ -83,4 +83,12 @@ namespace Borland.Delphi
     public TextOutput WriteWideString(string s, int Width) { global::System.Console.Write(Width > 0 ? s.PadLeft(Width) : s); return this; }
     public TextOutput WriteLn() { global::System.Console.WriteLine(); return this; }
   }
+  /// <summary>Delphi class helpers: the helper class (static routines taking Self) and the class it helps.</summary>
+  public class TClassHelperBase { public object FInstance; }
+  [AttributeUsage(AttributeTargets.Class)] public sealed class TClassHelperAttribute : Attribute { public TClassHelperAttribute(Type Helped) { } }
+}
+namespace Borland.Delphi
+{
+  /// <summary>Method flags some units put in their TMethod marks (class methods).</summary>
+  public enum TMethodFlags { mfClass = 4 }
 }

@@ -116,6 +116,7 @@ namespace Borland.Delphi
     ulong IConvertible.ToUInt64(IFormatProvider p) => (ulong)Value;
   }
 
+  /// <summary>A one-byte (ANSI) character.</summary>
   /// <summary>Delphi AnsiString: single-byte text (the system code page) kept as bytes.</summary>
   [Serializable]
   public struct AnsiString
@@ -191,5 +192,23 @@ namespace Borland.Delphi
     public override bool Equals(object o) => o is WordBool w && w == this;
     public override int GetHashCode() => Value;
     public override string ToString() => ((bool)this).ToString();
+  }
+
+  /// <summary>Delphi's AnsiChar: one byte character (page numbers, codes in packed records).</summary>
+  [Serializable]
+  public struct AnsiChar : IEquatable<AnsiChar>
+  {
+    public byte Value;
+    public static implicit operator AnsiChar(char c) => new AnsiChar { Value = (byte)c };
+    public static implicit operator char(AnsiChar c) => (char)c.Value;
+    public static explicit operator AnsiChar(byte b) => new AnsiChar { Value = b };
+    public static explicit operator AnsiChar(int c) => new AnsiChar { Value = (byte)c };
+    public static explicit operator byte(AnsiChar c) => c.Value;
+    public static bool operator ==(AnsiChar a, AnsiChar b) => a.Value == b.Value;
+    public static bool operator !=(AnsiChar a, AnsiChar b) => a.Value != b.Value;
+    public bool Equals(AnsiChar o) => o.Value == Value;
+    public override bool Equals(object o) => o is AnsiChar a && a.Value == Value;
+    public override int GetHashCode() => Value;
+    public override string ToString() => ((char)Value).ToString();
   }
 }

@@ -13,6 +13,7 @@ namespace Borland.Vcl
 {
   public enum TFloatFormat { ffGeneral, ffExponent, ffFixed, ffNumber, ffCurrency }
   [Flags] public enum TReplaceFlags { rfReplaceAll = 1, rfIgnoreCase = 2 }
+  public enum TReplaceFlag { rfReplaceAll, rfIgnoreCase }
 
   /// <summary>Delphi's locale settings for number, currency and date text.</summary>
   public struct TFormatSettings
@@ -228,6 +229,7 @@ namespace Borland.Vcl.Units
     }
     public static string FloatToStrF(double v, TFloatFormat f, int precision, int digits) => FloatToStrF(v, f, precision, digits, FS);
     public static string CurrToStr(Currency v) => FloatToStr((double)v);
+    public static string CurrToStr(Currency v, TFormatSettings fs) => FloatToStr((double)v, fs);
     public static string CurrToStrF(Currency v, TFloatFormat f, int digits) => FloatToStrF((double)v, f, 19, digits);
     public static string CurrToStrF(Currency v, TFloatFormat f, int digits, TFormatSettings fs) => FloatToStrF((double)v, f, 19, digits, fs);
     /// <summary>Delphi FormatFloat: '#', '0', '.', ',', 'E+', quoted text and ';' sections, with the settings' separators.</summary>

@@ -15,6 +15,8 @@ namespace Borland.Delphi.Forms { internal static class VclFormsUnitMarker { } }
 
 namespace Borland.Vcl
 {
+  /// <summary>A scroll bar increment (whole pixels).</summary>
+  public struct TScrollBarInc { int FValue; public static explicit operator TScrollBarInc(double d) { return new TScrollBarInc { FValue = (int)d }; } public static implicit operator int(TScrollBarInc i) { return i.FValue; } }
   public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
   public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
   public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
@@ -107,6 +109,7 @@ namespace Borland.Vcl
   {
     public IDesignerNotify Designer;
     public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2 }
+    public enum __FormCreateMode { None = 0, CreateNew = 1 }
     public new class __n26bf162959209fe75a5608a7 : TWinControl.__n5ba6374a88a2a02f3be7817a
     {
       public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
@@ -220,6 +223,7 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 
   public class TCustomFrame : TScrollingWinControl
