@@ -8,3 +8,12 @@ namespace FormatListUnit
   partial class TFormatDateTime { public enum TFormatOption : byte { fdPerformFormat } public TFormatDateTime(string Format, TFormatOption o) : this(Format, CreateNoId.NoId) { } }
   partial class TFormatString { public enum TFormatOption : byte { performFormatAnyway } public TFormatString(TFormatOption o) : this(TNoIdMarker.NoId) { } }
 }
+// The same "no id" constructors under the marker names the designed reports (ForestPrnblUnit) pass.
+namespace FormatListUnit
+{
+  partial class TFormatInteger { public enum hd : byte { } public TFormatInteger(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, hd i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, CreateNoId.NoId) { } }
+  partial class TFormatFloat { public enum he : byte { } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, he i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  partial class TFormatBoolean { public enum hf : byte { } public TFormatBoolean(string TrueText, string FalseText, hf i) : this(TrueText, FalseText, CreateNoId.NoId) { } }
+  partial class TFormatDateTime { public enum hg : byte { } public TFormatDateTime(string Format, hg i) : this(Format, CreateNoId.NoId) { } }
+  partial class TFormatString { public enum hh : byte { } public TFormatString(hh i) : this(TNoIdMarker.NoId) { } }
+}

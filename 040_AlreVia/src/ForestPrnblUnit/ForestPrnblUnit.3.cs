@@ -77,7 +77,7 @@ namespace ForestPrnblUnit
 		[ComVisible(false)]
 		[System.CLSCompliant(false)]
 		// Delphi class information
-		public partial class MetaEForeException : Borland.Delphi.TClass
+		public partial class MetaEForeException : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			/// <summary>
 			/// EForeException derives from System.Exception rather than a VCL class, so its

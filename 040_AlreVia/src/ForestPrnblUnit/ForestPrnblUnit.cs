@@ -286,7 +286,7 @@ namespace ForestPrnblUnit
       {
         case global::ForestRptUnit.TForeStatus.fsFieldType:
         {
-          i = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaClass));
+          i = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaTForeMemoField));
           break;
         }
         
@@ -442,7 +442,7 @@ namespace ForestPrnblUnit
       FIntStartPosition = 0;
       FIntEndPosition = 100;
       FAddress = new TPersistantCyveviaAddress();
-      FAddress.OnChange = new TNotifyEvent(AddressChanged);
+      FAddress.set_OnChange(new TNotifyEvent(AddressChanged));
     }
     
     /// <summary>
@@ -468,7 +468,7 @@ namespace ForestPrnblUnit
       ForestReportUnit.TForestReport FForestReportRef;
       string Result = default(string);
       FForestReportRef = (global::Borland.Vcl.TComponentHelper.get_Owner(this) as global::ForestRptUnit.TForeReport).ForeReport;
-      Result = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaClass)) + "\n"
+      Result = global::Borland.Vcl.TControl.ClassName((global::Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TForeMemoField.MetaTForeMemoField)) + "\n"
         + "StartPosition = " + global::Borland.Vcl.Units.SysUtils.FloatToStr(FStartPosition) + " mm" + "\n"
         + "EndPosition   = " + global::Borland.Vcl.Units.SysUtils.FloatToStr(FEndPosition) + " mm" + "\n"
         + "Font alias    = " + FForestReportRef.FontAliasToString(FFontAlias) + "\n"

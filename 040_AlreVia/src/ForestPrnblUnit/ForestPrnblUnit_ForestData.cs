@@ -96,7 +96,7 @@ namespace ForestPrnblUnit {
 		{
 			ShowHint = true;
 			FFrame = new TCyveviaFrame();
-			FFrame.OnChange = FrameChanged;
+			FFrame.set_OnChange(FrameChanged);
 			FTabAlign = TTabAlignment.tabLeft;
 			FAutoSize = true;
 			FPosition = 0;
@@ -146,7 +146,7 @@ namespace ForestPrnblUnit {
 			{
 				FFrame.Free();
 				FFrame = (TCyveviaFrame) AFrame.Duplicate();
-				FFrame.OnChange = FrameChanged;
+				FFrame.set_OnChange(FrameChanged);
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)
 				{
 					AdjustBounds();

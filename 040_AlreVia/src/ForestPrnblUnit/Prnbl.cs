@@ -189,7 +189,7 @@ namespace ForestPrnblUnit
             // FAddress is created here and owned by the field. AddressChanged is hooked up so that
             // edits made through the Address property repaint the field.
             FAddress = new PersistantNorteRen.TPersistantCyveviaAddress();
-            FAddress.OnChange = AddressChanged;
+            FAddress.set_OnChange(AddressChanged);
             FTreatAsLabel = false;
         }
         /// <summary>

@@ -93,7 +93,7 @@ namespace ForestPrnblUnit {
 			FObjects = null;
 			FFrame = new TCyveviaRowFrame();
 			FFrame.Columns = 1;
-			FFrame.OnChange = FrameChanged;
+			FFrame.set_OnChange(FrameChanged);
 		}
 
 		internal TForePrintable GetRowObject(int index)
@@ -130,7 +130,7 @@ namespace ForestPrnblUnit {
 				FFrame.Free();
 				FFrame = (TCyveviaRowFrame) AFrame.Duplicate();
 				// The copy needs the handler again, or frame edits would stop resizing the row.
-				FFrame.OnChange = FrameChanged;
+				FFrame.set_OnChange(FrameChanged);
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)
 				{
 					AdjustHeight();

@@ -223,7 +223,7 @@ namespace ForestRptUnit
             // The frame is created after the margins are set, so any resize triggered by those
             // setters runs before FFrame exists.
             FFrame = new TCyveviaReportFrame();
-            FFrame.OnChange = new TNotifyEvent(FrameChanged);
+            FFrame.set_OnChange(new TNotifyEvent(FrameChanged));
             OnEnter = new TNotifyEvent(DoNotActivateReport);
             FPage = 0;
         }
@@ -243,17 +243,17 @@ namespace ForestRptUnit
 
         public virtual void PrintHeader()
         {
-            Units.ForestRptUnit.PrintBlock(this, TForeHeader.MetaClass.Instance);
+            Units.ForestRptUnit.PrintBlock(this, TForeHeader.MetaTForeHeader.Instance);
         }
 
         public virtual void PrintFooter()
         {
-            Units.ForestRptUnit.PrintBlock(this, TForeFooter.MetaClass.Instance);
+            Units.ForestRptUnit.PrintBlock(this, TForeFooter.MetaTForeFooter.Instance);
         }
 
         public virtual void PrintBody()
         {
-            Units.ForestRptUnit.PrintBlock(this, TForeBody.MetaClass.Instance);
+            Units.ForestRptUnit.PrintBlock(this, TForeBody.MetaTForeBody.Instance);
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace ForestRptUnit
                     {
                         rRow = tForeFromChild as TForeRow;
                     }
-                    else if (rRow != null && tForeFromChild is TForePrintable && ((((tForeFromChild as TForePrintable).ClassType() as TForePrintable.MetaClass).AllowedContainer() & TContainedInSet.ciRow) != 0))
+                    else if (rRow != null && tForeFromChild is TForePrintable && ((((tForeFromChild as TForePrintable).ClassType() as TForePrintable.MetaTForePrintable).AllowedContainer() & TContainedInSet.ciRow) != 0))
                     {
                         // Only printables whose AllowedContainer includes ciRow are attached;
                         // other controls between rows neither attach nor end the current group.

@@ -79,7 +79,7 @@ namespace ForestSecUnit
 
         protected internal override void Paint()
 		{
-			if (((TComponentChildState) ComponentState & TComponentChildState.csDesigning) != (TComponentChildState) 0)
+			if (((TComponentState) ComponentState & TComponentState.csDesigning) != (TComponentState) 0)
 			{
 				base.Paint();
 				Canvas.Pen.Color = TColor.clGray;
@@ -192,7 +192,7 @@ namespace ForestSecUnit
 
         protected internal void SectionResize(object Sender)
 		{
-			if (ReportTypesUnit.TInForest.True && ((TComponentChildState) ComponentState & TComponentChildState.csDesigning) != (TComponentChildState) 0)
+			if (ReportTypesUnit.TInForest.True && ((TComponentState) ComponentState & TComponentState.csDesigning) != (TComponentState) 0)
 			{
 				ReportTypesUnit.TInForest.DoReportResize();
 			}
@@ -698,7 +698,7 @@ namespace ForestSecUnit
                     {
                         // Printables that may only sit in a row are skipped here; only those
                         // allowed outside a row print directly from the section.
-                        if ((((curCtrl as ForestPrnblUnit.TForePrintable).realThis as ForestPrnblUnit.TForePrintable.fk).AllowedContainer() & TContainedInSet.ciRow) == 0)
+                        if ((((ForestPrnblUnit.TForePrintable.MetaTForePrintable)Borland.Delphi.TObjectHelper.ClassType(curCtrl)).AllowedContainer() & TContainedInSet.ciRow) == 0)
                         {
                             (curCtrl as TForePrintable).Print();
                         }

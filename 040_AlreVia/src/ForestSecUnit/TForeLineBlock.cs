@@ -39,7 +39,7 @@ namespace ForestSecUnit
 				if ((ctrl is ForestPrnblUnit.TForePrintable))
 				{
 					// Printables whose allowed containers include ciRow are skipped here.
-					if (((((ForestPrnblUnit.TForePrintable.fk) Borland.Delphi.TObjectHelper.ClassType(ctrl)).AllowedContainer() & ReportTypesUnit.TContainedInSet.ciRow) == 0))
+					if (((((ForestPrnblUnit.TForePrintable.MetaTForePrintable) Borland.Delphi.TObjectHelper.ClassType(ctrl)).AllowedContainer() & ReportTypesUnit.TContainedInSet.ciRow) == 0))
 					{
 						(((ForestPrnblUnit.TForePrintable) ctrl)).Print();
 					}

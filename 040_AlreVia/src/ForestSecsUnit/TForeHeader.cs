@@ -18,7 +18,7 @@ using ForestReportUnit;
 namespace ForestSecsUnit
 {
     [TUnitName("ForestSecsUnit")]
-    public class TForeHeader : TForeCustomSection
+    public partial class TForeHeader : TForeCustomSection
     {
         /// <summary>
         /// Section chrome is drawn only at design time; at run time the header paints nothing of

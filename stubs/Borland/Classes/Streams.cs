@@ -17,6 +17,8 @@ namespace Borland.Vcl
   public abstract class TStream : Stream
   {
     public override bool CanRead => true;
+    /// <summary>Reads a form resource (see Classes.ObjectTextToResource) into Instance.</summary>
+    public System.ComponentModel.Component ReadComponentRes(System.ComponentModel.Component Instance) { var b = new byte[Size - Position]; ReadBuffer(b, b.Length); ObjectText.Read(System.Text.Encoding.Default.GetString(b), Instance); return Instance; }
     public override bool CanSeek => true;
     public override bool CanWrite => true;
     public override void Flush() { }

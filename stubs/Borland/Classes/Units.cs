@@ -9,6 +9,8 @@ namespace Borland.Vcl.Units
   public static class Classes
   {
     public const ushort fmCreate = 0xFFFF;
+    /// <summary>Form text to resource: the resource keeps the text (TStream.ReadComponentRes reads it).</summary>
+    public static void ObjectTextToResource(TStream Input, TStream Output) { var b = new byte[Input.Size - Input.Position]; Input.ReadBuffer(b, b.Length); Output.WriteBuffer(b, b.Length); }
     static readonly Dictionary<string, __na21253d601aa31a4612b438b> FClasses = new Dictionary<string, __na21253d601aa31a4612b438b>(StringComparer.OrdinalIgnoreCase);
     public static void __NamespaceInitializer__() { }
     public static void RegisterClass(__na21253d601aa31a4612b438b AClass) { lock (FClasses) FClasses[AClass.InstanceType.Name] = AClass; }

@@ -356,7 +356,7 @@ namespace Borland.Vcl
 
   public class TGraphicControl : TControl
   {
-    public class MetaTGraphicControl : Borland.Delphi.__na21253d601aa31a4612b438b
+    public class MetaTGraphicControl : TControl.__n4ca8c4fc9c8d6b046098b255
     { public MetaTGraphicControl() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; } public static MetaTGraphicControl Instance = new MetaTGraphicControl();
       public virtual object Create(System.ComponentModel.Component AOwner) { return System.Activator.CreateInstance(InstanceType, AOwner); } }
     TCanvas FCanvas;

@@ -23,7 +23,7 @@ public sealed class ForestRptUnit
     {
       for (int I = 0; I <= ForeReport.ControlCount - 1; I++)
       {
-        if (Block.InstanceType().IsInstanceOfType(ForeReport.get_Controls(I)) ) 
+        if (Block.InstanceType.IsInstanceOfType(ForeReport.get_Controls(I)) ) 
         {
           ((TForeCustomSection) (ForeReport.get_Controls(I))).Print();
           break;
