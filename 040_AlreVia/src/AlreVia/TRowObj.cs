@@ -45,7 +45,7 @@ namespace AlreVia
             {
                 // The row owns its duplicated frame and its item list, so both are freed here;
                 // Disposed_ keeps a second Dispose from freeing them twice.
-                this.FFrame.Free();
+                this.FFrame?.Free();
                 FColumnColl.Free();
                 Disposed_ = true;
             }
