@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using ReportGeneratorUtilsConstantsUnit;
 using ReportGeneratorStrings;
 namespace LogoSettingsFormUnit
 {
@@ -13,7 +12,7 @@ namespace LogoSettingsFormUnit
 	#endregion
 
 	[Borland.Delphi.TUnitName("LogoSettingsFormUnit")]
-	public class TLogoSettings
+	public partial class TLogoSettings
 	{
 		internal const string cShowLogoType = "ShowLogoType";
 		internal const string cLogoTypeFilePath = "LogoTypeFilePath";
@@ -251,7 +250,7 @@ namespace LogoSettingsFormUnit
 
 	#region Forms
 	[Borland.Delphi.TUnitName("LogoSettingsFormUnit")]
-	public class TLogoSettingsForm : Borland.Vcl.TForm
+	public partial class TLogoSettingsForm : Borland.Vcl.TForm
 	{
 		public Borland.Vcl.TCheckBox LogoCheckBox = default(Borland.Vcl.TCheckBox);
 		public Borland.Vcl.TPanel CenterPanel = default(Borland.Vcl.TPanel);
@@ -291,19 +290,19 @@ namespace LogoSettingsFormUnit
 				// Each check asks for confirmation; choosing OK accepts the value as is, and only
 				// Cancel keeps the dialog open and moves focus to the field. All three checks run,
 				// so several prompts can appear in one close.
-				if (LogoCheckBox.Checked && !SysUtils.FileExists(LogoPathEdit.Text) && Dialogs.MessageDlg(ReportGeneratorStrings.ReportGeneratorStrings__ImageNotFound_ErrMsg, TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) == TModalResult.mrCancel)
+				if (LogoCheckBox.Checked && !SysUtils.FileExists(LogoPathEdit.Text) && Dialogs.MessageDlg(ReportGeneratorStrings.Units.ReportGeneratorStrings.ImageNotFound_ErrMsg, TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) == TModalResult.mrCancel)
 				{
 					CanClose = false;
 					LogoPathEdit.SetFocus();
 				}
 				// Hidden combo boxes are skipped, because Init hides a combo box that has no
 				// supported positions.
-				if (VerticalComboBox.Visible && VerticalComboBox.ItemIndex == -1 && Dialogs.MessageDlg(ReportGeneratorStrings.ReportGeneratorStrings__ImageAlignNotSet, TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) == TModalResult.mrCancel)
+				if (VerticalComboBox.Visible && VerticalComboBox.ItemIndex == -1 && Dialogs.MessageDlg(ReportGeneratorStrings.Units.ReportGeneratorStrings.ImageAlignNotSet, TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) == TModalResult.mrCancel)
 				{
 					CanClose = false;
 					VerticalComboBox.SetFocus();
 				}
-				if (HorizontalComboBox.Visible && HorizontalComboBox.ItemIndex == -1 && Dialogs.MessageDlg(ReportGeneratorStrings.ReportGeneratorStrings__ImageAlignNotSet, TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) == TModalResult.mrCancel)
+				if (HorizontalComboBox.Visible && HorizontalComboBox.ItemIndex == -1 && Dialogs.MessageDlg(ReportGeneratorStrings.Units.ReportGeneratorStrings.ImageAlignNotSet, TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) == TModalResult.mrCancel)
 				{
 					CanClose = false;
 					HorizontalComboBox.SetFocus();
@@ -325,11 +324,11 @@ namespace LogoSettingsFormUnit
 				// each item.
 				HorizontalComboBox.Clear();
 				if ((LogoSettings.SupportedHorizontalPositions & TSupportedHorizontalPositions.lhpLeft) != 0)
-					HorizontalComboBox.AddItem(ReportGeneratorStrings.ReportGeneratorStrings__AlignLeft, new TLogoHorizontalPositionExtended(TLogoHorizontalPosition.lhpLeft, 0));
+					HorizontalComboBox.AddItem(ReportGeneratorStrings.Units.ReportGeneratorStrings.AlignLeft, new TLogoHorizontalPositionExtended(TLogoHorizontalPosition.lhpLeft, 0));
 				if ((LogoSettings.SupportedHorizontalPositions & TSupportedHorizontalPositions.lhpCenter) != 0)
-					HorizontalComboBox.AddItem(ReportGeneratorStrings.ReportGeneratorStrings__AlignCenter, new TLogoHorizontalPositionExtended(TLogoHorizontalPosition.lhpCenter, 1));
+					HorizontalComboBox.AddItem(ReportGeneratorStrings.Units.ReportGeneratorStrings.AlignCenter, new TLogoHorizontalPositionExtended(TLogoHorizontalPosition.lhpCenter, 1));
 				if ((LogoSettings.SupportedHorizontalPositions & TSupportedHorizontalPositions.lhpRight) != 0)
-					HorizontalComboBox.AddItem(ReportGeneratorStrings.ReportGeneratorStrings__AlignRight, new TLogoHorizontalPositionExtended(TLogoHorizontalPosition.lhpRight, 2));
+					HorizontalComboBox.AddItem(ReportGeneratorStrings.Units.ReportGeneratorStrings.AlignRight, new TLogoHorizontalPositionExtended(TLogoHorizontalPosition.lhpRight, 2));
 
 				for (int I = 0, _end = HorizontalComboBox.Items.Count - 1; I <= _end; ++I)
 				{
@@ -349,11 +348,11 @@ namespace LogoSettingsFormUnit
 
 				VerticalComboBox.Clear();
 				if ((LogoSettings.SupportedVerticalPositions & TSupportedVerticalPositions.lvpTop) != 0)
-					VerticalComboBox.AddItem(ReportGeneratorStrings.ReportGeneratorStrings__ValignTop, new TLogoVerticalPositionExtended(TLogoVerticalPosition.lvpTop, 0));
+					VerticalComboBox.AddItem(ReportGeneratorStrings.Units.ReportGeneratorStrings.ValignTop, new TLogoVerticalPositionExtended(TLogoVerticalPosition.lvpTop, 0));
 				if ((LogoSettings.SupportedVerticalPositions & TSupportedVerticalPositions.lvpMiddle) != 0)
-					VerticalComboBox.AddItem(ReportGeneratorStrings.ReportGeneratorStrings__ValignMiddle, new TLogoVerticalPositionExtended(TLogoVerticalPosition.lvpMiddle, 1));
+					VerticalComboBox.AddItem(ReportGeneratorStrings.Units.ReportGeneratorStrings.ValignMiddle, new TLogoVerticalPositionExtended(TLogoVerticalPosition.lvpMiddle, 1));
 				if ((LogoSettings.SupportedVerticalPositions & TSupportedVerticalPositions.lvpBottom) != 0)
-					VerticalComboBox.AddItem(ReportGeneratorStrings.ReportGeneratorStrings__ValignBottom, new TLogoVerticalPositionExtended(TLogoVerticalPosition.lvpBottom, 1));
+					VerticalComboBox.AddItem(ReportGeneratorStrings.Units.ReportGeneratorStrings.ValignBottom, new TLogoVerticalPositionExtended(TLogoVerticalPosition.lvpBottom, 1));
 
 				for (int I = 0, _end = VerticalComboBox.Items.Count - 1; I <= _end; ++I)
 				{
@@ -422,7 +421,7 @@ namespace LogoSettingsFormUnit
 		}
 
 		[Borland.Delphi.TMethod(4u)]
-		public static bool Execute(TypeRef Self, ref TLogoSettings LogoSettings)
+		public static bool Execute(gv Self, ref TLogoSettings LogoSettings)
 		{
 			TLogoSettingsForm LogoSettingsForm;
 			bool Result;
@@ -482,7 +481,7 @@ namespace LogoSettingsFormUnit
 	#endregion Forms
 
 	[Borland.Delphi.TUnitName("LogoSettingsFormUnit")]
-	public class TPrintNodeCoverPage : PrintTreeUnit.TPrintNode
+	public partial class TPrintNodeCoverPage : PrintTreeUnit.TPrintNode
 	{
 		internal TLogoSettings FCoverPageLogoSettings;
 		internal bool FPrintSettingsString;

@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Delphi;
-using CyveviaSettingsUnit;
-using CyveviaGuiUnit;
 
 namespace LogoSettingsFormUnit
 {

@@ -5,7 +5,7 @@ namespace LogoSettingsFormUnit
     /// <summary>
     /// Pairs a vertical logo position with an index so both can be kept together.
     /// </summary>
-    public class TLogoVerticalPositionExtended
+    public partial class TLogoVerticalPositionExtended
     {
         internal TLogoVerticalPosition FLogoVerticalPosition;
         internal int FIndex;
@@ -22,7 +22,7 @@ namespace LogoSettingsFormUnit
     /// <summary>
     /// Pairs a horizontal logo position with an index, the same way as the vertical record above.
     /// </summary>
-    public class TLogoHorizontalPositionExtended
+    public partial class TLogoHorizontalPositionExtended
     {
         internal TLogoHorizontalPosition FLogoHorizontalPosition;
         internal int FIndex;

@@ -108,7 +108,7 @@ namespace Borland.Vcl
   public class TCustomForm : TScrollingWinControl
   {
     public IDesignerNotify Designer;
-    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2 }
+    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2, WindowDefaultPosition = 0 }
     public enum __FormCreateMode { None = 0, CreateNew = 1 }
     public new class __n26bf162959209fe75a5608a7 : TWinControl.__n5ba6374a88a2a02f3be7817a
     {
