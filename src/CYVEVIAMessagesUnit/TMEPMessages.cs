@@ -82,6 +82,9 @@ namespace CYVEVIAMessagesUnit
 				Trace.WriteLine(string.Format("{0} {1}: {2} {3}", Kind, ErrorCode, Msg, Action));
 		}
 
+		/// <summary>The same question with the "don't ask again" choice offered (ShowDontAsk).</summary>
+		public static TAskMsgResult AskMsg(int ErrorCode, string Msg, TAskMsgBtn Buttons, bool ShowDontAsk, string Action, string HelpTopic, TAskMsgDefaultBtn DefaultBtn)
+		{ bool dontAsk = false; return FInterface == null ? TAskMsgResult.Cancel : FInterface.AskMsg(ErrorCode, Msg ?? "", Action ?? "", Buttons, HelpTopic ?? "", DefaultBtn, ShowDontAsk, ref dontAsk); }
 		/// <summary>With no interface set nobody can answer: the question counts as cancelled.</summary>
 		public static TAskMsgResult AskMsg(int ErrorCode, string Msg, TAskMsgBtn Buttons = TAskMsgBtn.YesNo, string Action = "",
 			string HelpTopic = "", TAskMsgDefaultBtn DefaultBtn = TAskMsgDefaultBtn.Yes)

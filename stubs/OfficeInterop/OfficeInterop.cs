@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.Excel
 {
   public enum XlHAlign { xlHAlignCenter = -4108, xlHAlignLeft = -4131, xlHAlignRight = -4152 }
-  public interface Range { object AutoFit(); }
-  public interface Worksheet { Range Columns { get; } }
+  public interface Range { object AutoFit(); object this[object RowIndex, object ColumnIndex] { get; set; } }
+  public interface Worksheet { Range Columns { get; } Range Cells { get; } }
   public interface Workbook { object ActiveSheet { get; } }
   public interface Workbooks { Workbook Add(object Template); }
   public interface Application { Workbooks Workbooks { get; } bool Visible { get; set; } }

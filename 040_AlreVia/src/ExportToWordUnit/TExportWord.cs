@@ -54,7 +54,7 @@ namespace ExportToWordUnit
             }
             // When the app reports a special export, the hook replaces the RTF path entirely and
             // no Word checks run.
-            if (DoOnAppHasSpecialExport(ReportContainer))
+            if (((gk)Borland.Delphi.TObjectHelper.ClassType(this)).DoOnAppHasSpecialExport(ReportContainer))
             {
                 DoOnAppSpecialWordExport(ReportContainer);
             }

@@ -302,3 +302,8 @@ namespace Borland.Delphi.Units
     public static string CSkipCR(string s, string with) => (s ?? "").Replace("\r\n", with).Replace("\r", with).Replace("\n", with);
   }
 }
+namespace Borland.Vcl
+{
+  /// <summary>Stand-in for the resource-string lookup by "Unit:Name" key: no resources are linked here, so the key is returned.</summary>
+  public static class Strings { public static string GetString(string Key) => Borland.Delphi.Units.System.LoadResString(null, Key); }
+}
