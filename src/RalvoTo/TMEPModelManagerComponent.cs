@@ -11,6 +11,13 @@ namespace RalvoTo
 {
 	public class TMEPModelManagerComponent : TComponent, IMEPModelManagerInitializator
 	{
+		/// <summary>Class reference of the component, that its descendants' class references derive from (010).</summary>
+		public class __n59444464c7990d2ef4545e18 : Borland.Delphi.__na21253d601aa31a4612b438b
+		{
+			public static __n59444464c7990d2ef4545e18 __nb235c1e93c71e7796b98d39c = new __n59444464c7990d2ef4545e18();
+			public __n59444464c7990d2ef4545e18() { FInstanceTypeHandle = typeof(TMEPModelManagerComponent).TypeHandle; }
+			public virtual object __n44d8890f883820620ec58307(Component AOwner) => new TMEPModelManagerComponent(AOwner);
+		}
 		protected internal Type FModelManagerClass;
 		internal TMEPStorageUnitManagerComponent FStorageUnitManager;
 

@@ -12,3 +12,9 @@ namespace TorvaVio
     }
   }
 }
+
+namespace TorvaVio
+{
+  // Delphi's destructor, that 010's manager overrides: frees the manager.
+  public abstract partial class TMEPModelManager { public virtual void Destroy() { Dispose(); } }
+}

@@ -16,7 +16,7 @@ namespace FinancialYearsComponentUnit
   /// handler.
   /// </summary>
   [TUnitName("FinancialYearsComponentUnit")]
-  public class TFinancialYearsComponent : TMEPModelManagerComponent, IMEPEventListener
+  public partial class TFinancialYearsComponent : TMEPModelManagerComponent, IMEPEventListener
   {
     #region Fields
     internal bool FAllowPeriods = true;
@@ -67,7 +67,7 @@ namespace FinancialYearsComponentUnit
     /// <summary>
     /// Settings that are not a financial-years manager, including null, leave nothing initialised.
     /// </summary>
-    protected override void InitModelManager(object Settings)
+    protected internal override void InitModelManager(object Settings)
     {
       var manager = Settings as TFinancialYearsManager;
       if (manager != null)

@@ -6,43 +6,18 @@ namespace FinancialYearsManagerUnit {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using CommonInterfacesUnit.Units;
     using EventObserverUnit.Units;
-    using FinancialYearsCN.Units;
     using FinancialYearsStrings.Units;
-    using FinancialYearsUtils;
-    using FormStorageUnit.Units;
-    using IndexDocumentCacheUnit.Units;
-    using KeyValueUnit.Units;
-    using CYVEVIAConstants.Units;
-    using CYVEVIACriticalSectionUnit.Units;
-    using MEPCSharpExtensionUnit.Units;
-    using MEPCSTUnit.Units;
-    using MEPCTHUnit.Units;
-    using CYVEVIACultureUnit.Units;
-    using CYVEVIACursorUnit.Units;
-    using CYVEVIADateResourceStr.Units;
     using CYVEVIADateUnit.Units;
-    using CYVEVIAEditorLanguage;
-    using CYVEVIAEventContextUnit.Units;
     using CYVEVIAEventUnit.Units;
-    using CYVEVIAInstanceListUnit.Units;
     using NorteRen.Units;
     using CYVEVIAMessagesUnit.Units;
-    using CYVEVIAModelKeysUnit.Units;
     using NorteTo.Units;
     using TorvaVio.Units;
-    using CYVEVIAStreamUtils.Units;
-    using CYVEVIAStringUtils.Units;
-    using CYVEVIATimerUnit.Units;
-    using CYVEVIATranslateUnit.Units;
-    using MvControls1_0_R_Assembly;
     using MvModelUnit.Units;
     using MvViewUnit.Units;
     using NewPeriodOrFinancialYearGuideDlgUnit.Units;
-    using StorageStringsUnit.Units;
     using StorageTypes.Units;
-    using StorageUnit.Units;
     using StorageXmlIndexUnit.Units;
     
     /// <summary>
@@ -51,7 +26,7 @@ namespace FinancialYearsManagerUnit {
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("FinancialYearsManagerUnit")]
     [System.Runtime.InteropServices.GuidAttribute("BD55ED24-9F91-431C-BBB4-0B96B2538F75")]
-    public interface IFinancialYear {
+    public partial interface IFinancialYear {
         [Borland.Delphi.TDateAttribute()]
         [System.ComponentModel.BrowsableAttribute(false)]
         Borland.Delphi.TDateTime StartDate {

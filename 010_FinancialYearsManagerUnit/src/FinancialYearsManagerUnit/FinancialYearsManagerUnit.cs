@@ -201,7 +201,7 @@ namespace FinancialYearsManagerUnit
 	  }
 	
 	[Borland.Delphi.TUnitNameAttribute("FinancialYearsManagerUnit")]
-	public class TFinancialYearReadEntry : StorageTypes.TStorageReadEntry
+	public partial class TFinancialYearReadEntry : StorageTypes.TStorageReadEntry
 	{
 		/// <summary>
 		/// Reads stored financial year data into the manager that the storage unit passed in aInfo

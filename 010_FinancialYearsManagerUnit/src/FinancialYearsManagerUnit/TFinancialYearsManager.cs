@@ -19,13 +19,13 @@ namespace FinancialYearsManagerUnit
 	using FinancialYearsXml.Units;
 	using EventObserverUnit;
 	using FinancialYearsStrings.Units;
-	public class TFinancialYearsManager : TMEPModelManager, IStorageWriteEntry
+	public partial class TFinancialYearsManager : TMEPModelManager, IStorageWriteEntry
 	{
 		public const byte MaxLengthForFinancialYear = 18;
 		/// <summary>
 		/// This class represents an fiscal year
 		/// </summary>
-		internal class TFinancialYear : IFinancialYear
+		internal partial class TFinancialYear : IFinancialYear
 		{
 			internal TDateTime FEndDate;
 			internal TDateTime FStartDate;
@@ -241,7 +241,7 @@ namespace FinancialYearsManagerUnit
 		/// <summary>
 		/// TObserverList
 		/// </summary>
-		internal class TObserverList : TEventObserver
+		internal partial class TObserverList : TEventObserver
 		{
 			internal TFinancialYearsManager FParentFinancialYearsManager;
 			public TObserverList(TFinancialYearsManager ParentFinancialYearsManager)

@@ -3,9 +3,6 @@ namespace FinancialYearsXml {
     using System.Runtime.InteropServices;
     using Borland.Delphi;
     using Borland.Vcl;
-    using CYVEVIAConstants.Units;
-    using CYVEVIAStringUtils.Units;
-    using XMLHelperUnit.Units;
     
     /// <summary>
     /// The root XML node. Version is stored alongside the list of years so that a reader can tell

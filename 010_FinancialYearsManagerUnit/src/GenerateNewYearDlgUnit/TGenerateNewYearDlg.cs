@@ -9,7 +9,7 @@ using DateUtils = Borland.Vcl.Units.DateUtils;
 namespace GenerateNewYearDlgUnit
 {
 	[Borland.Delphi.TUnitNameAttribute("GenerateNewYearDlgUnit")]
-	public class TGenerateNewYearDlg : Borland.Vcl.TForm
+	public partial class TGenerateNewYearDlg : Borland.Vcl.TForm
 	{
 		private const ushort VK_F1 = 0x70;
 		public Borland.Vcl.TPanel BottomPanel;

@@ -8,7 +8,7 @@ using Borland.Vcl.Units;
 namespace NewPeriodOrFinancialYearGuideDlgUnit
 {
 	[Borland.Delphi.TUnitNameAttribute("NewPeriodOrFinancialYearGuideDlgUnit")]
-	public class TNewPeriodOrFinancialYearDlg : TForm
+	public partial class TNewPeriodOrFinancialYearDlg : TForm
 	{
 		public TPanel BottomPanel;
 		public TPanel ButtonPanel;
@@ -112,7 +112,7 @@ namespace NewPeriodOrFinancialYearGuideDlgUnit
 						{
 							// The manager's own rules have the final say; CanClose stays false
 							// when they reject the range.
-							if (FinancialYearsManagerUnit.TFinancialYearsManager.ValidateFinancialYear(NewStartDate, NewEndDate, true) == FinancialYearsManagerUnit.TValidateFinancialYearError.YearValidated)
+							if (FinancialYearsManagerUnit.TFinancialYearsManager.ValidateFinancialYear(NewStartDate, NewEndDate, true) == FinancialYearsManagerUnit.TFinancialYearError.fyeOk)
 							{
 								CanClose = true;
 							}

@@ -24,7 +24,7 @@ using TModelManager = MvModelUnit.TModelManager;
 using TGridMd = MvModelUnit.TGridMd;
 
 [Borland.Delphi.TUnitNameAttribute("UpdateFinancialYearFormUnit")]
-public class TUpdateFinancialYearForm : Borland.Vcl.TForm
+public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 {
     private const uint WM_VSCROLL = 0x0115;
     private const int SB_BOTTOM = 7;

@@ -4,11 +4,6 @@ namespace FinancialYearsComponentUnit.Units {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using CommonInterfacesUnit.Units;
-    using CYVEVIAConstants.Units;
-    using CYVEVIADateResourceStr.Units;
-    using CYVEVIAModelManagerComponentHelpUnit.Units;
-    using CYVEVIAStringUtils.Units;
     using NewPeriodOrFinancialYearGuideDlgUnit.Units;
     
     /// <summary>

@@ -5,18 +5,7 @@ namespace UpdateFinancialYearFormUnit.Units {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using CommonDataModelUnit.Units;
-    using CommonInterfacesUnit.Units;
-    using ExportHandlerUnit.Units;
-    using FinancialYearsUtils;
     using GenerateNewYearDlgUnit.Units;
-    using CYVEVIAConstants.Units;
-    using CYVEVIADxStringGridUnit.Units;
-    using CYVEVIAEditor;
-    using MvConstants.Units;
-    using MvControls1_0_R_Assembly;
-    using MvLooks.Units;
-    using RepositionFormUnit.Units;
     
     /// <summary>
     /// Static holder for this unit's initialization, so that every unit it depends on is
