@@ -47,3 +47,11 @@ namespace FinancialYearsXml
     public TDateTime EndDate { get => Get("end-date"); set => Set("end-date", value); }
   }
 }
+
+namespace FinancialYearsXml
+{
+  // Each class reference's own shared instance (the first commit's class constructors set Instance).
+  public partial class TXMLFinancialYearsType { public partial class MetaClass { public static new MetaClass Instance; } }
+  public partial class TXMLYearsType { public partial class MetaClass { public static new MetaClass Instance; } }
+  public partial class TXMLYearType { public partial class MetaClass { public static new MetaClass Instance; } }
+}
