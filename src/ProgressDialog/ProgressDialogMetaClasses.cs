@@ -20,6 +20,13 @@ namespace ProgressDialog
       public TMetaClass() { FInstanceTypeHandle = typeof(TProcess).TypeHandle; }
       public virtual object Create(TProcesses Owner) => new TProcess(Owner);
     }
+    /// <summary>The class reference in the form 068 names (__ClassType).</summary>
+    public class __ClassType : TClass
+    {
+      public static new TClass __Instance = new __ClassType();
+      public __ClassType() { FInstanceTypeHandle = typeof(TProcess).TypeHandle; }
+      public virtual object Create(TProcesses Owner) => new TProcess(Owner);
+    }
   }
   public partial class TTask
   {

@@ -15,6 +15,8 @@ namespace Borland.Delphi
     /// <summary>The metaclass singleton that each metaclass' static constructor sets.</summary>
     public static __na21253d601aa31a4612b438b Instance;
     public static __na21253d601aa31a4612b438b MetaClassInstance;
+    /// <summary>The class reference singleton in the form some units name (__ClassType.__Instance).</summary>
+    public static TClass __Instance;
     /// <summary>The metaclass singleton as compiled code reads it through a metaclass type. A static member
     /// cannot tell which metaclass type was named, so it gives nil; ClassParent then falls back on the .NET base type.</summary>
     public static __na21253d601aa31a4612b438b __nb235c1e93c71e7796b98d39c => null;

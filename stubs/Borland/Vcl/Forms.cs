@@ -110,6 +110,8 @@ namespace Borland.Vcl
     public IDesignerNotify Designer;
     public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2 }
     public enum __FormCreateMode { None = 0, CreateNew = 1 }
+    /// <summary>The show mode of the CreateNew constructor (068 names it).</summary>
+    public enum TFormShowMode { Default = 0 }
     public new class __n26bf162959209fe75a5608a7 : TWinControl.__n5ba6374a88a2a02f3be7817a
     {
       public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
@@ -214,6 +216,13 @@ namespace Borland.Vcl
 
   public class TForm : TCustomForm
   {
+    /// <summary>Class reference of TForm in the form some units name (__ClassType, with CreateNew).</summary>
+    public class __ClassType : TClass
+    {
+      public static new TClass __Instance = new __ClassType();
+      public __ClassType() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+      public virtual object CreateNew(Component AOwner, int Dummy = 0, TCustomForm.TFormShowMode AFormShowMode = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, AFormShowMode);
+    }
     public new class __n5b1e0a34e8ae09a62a0eb5a3 : TCustomForm.__n26bf162959209fe75a5608a7
     {
       public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();

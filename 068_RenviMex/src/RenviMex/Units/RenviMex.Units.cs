@@ -122,7 +122,7 @@ namespace RenviMex
 			/// Virtual constructor entry point. Derived form classes override it so callers get the
 			/// right form type from the class record.
 			/// </summary>
-			public override object Create(TCyveviaImportManager AManager)
+			public virtual object Create(TCyveviaImportManager AManager)
 			{
 				object result = new TCyveviaImportForm(AManager);
 				return result;
