@@ -1,5 +1,5 @@
 // AMBalanceUnit: TBalance.Create (DB, Kind, FieldHelper, Reader), the constructor that the other constructors and the readers of
-// the Balances table chain to and that the first commit lacks. A year reads its row (the columns TFieldHelper names) and builds its
+// the Balances table chain to and that the first commit lacks. A year reads its row (the columns TFieldHelper names, and its extended fields) and builds its
 // periods from the row's Credit/Debit/Unknown columns (each period's opening: the year's opening plus the earlier periods), then sums them.
 using System.Data.OleDb;
 using Borland.Delphi;
@@ -20,6 +20,7 @@ namespace AMBalanceUnit
         FUniqueId = FieldHelper.BalanceUniqueId; FAccountUniqueId = FieldHelper.BalanceAccountUniqueId;
         FFinancialYearUniqueId = FieldHelper.FinancialYearUniqueId; FOpening = FieldHelper.OpeningBalance;
         FNumberOfPeriods = FieldHelper.NumberOfPeriods;
+        FExtendedTableInfo.InitializeExtendedFields(Reader);
         if (Reader.ColumnIndex("OpeningQuantity") >= 0) { FOpeningQuantity = FieldHelper.OpeningQuantity; FClosingQuantity = FieldHelper.ClosingQuantity; }
         if (AKind == TBalanceKind.bkYear)
         {

@@ -1,0 +1,41 @@
+// 063: SRU codes on the balances of a TAccountsManager database whose extended description adds SRUCode1..3 to Balances.
+using System;
+using System.IO;
+using AccountsManagerInterfaceUnit;
+using AccountsManagerUnit;
+using AMUtilities_sveUnit;
+using Xunit;
+
+public class SruCodesTests
+{
+  static string Field(string n) => $"<table_field><table_field_name>{n}</table_field_name><table_field_datatype>INTEGER</table_field_datatype><table_field_defaultvalue>0</table_field_defaultvalue><table_field_sql>{n} INTEGER</table_field_sql></table_field>";
+
+  [Fact]
+  public void SruCodesSumOverBalancesAndOutOfRangeIsSkipped()
+  {
+    string dir = Path.Combine(Path.GetTempPath(), "sru" + Guid.NewGuid().ToString("N"));
+    Directory.CreateDirectory(dir);
+    string desc = Path.Combine(dir, "ext.xml");
+    File.WriteAllText(desc, "<wkmep><table-list dbversion=\"1\" country=\"SE\"><table tablename=\"Balances\"><table_field_list>" +
+      Field("SRUCode1") + Field("SRUCode2") + Field("SRUCode3") + "</table_field_list><table_indexes/></table></table-list></wkmep>");
+    IAccountsManager am = new TAccountsManager();
+    am.Init(Path.Combine(dir, "am.mdb"), true, 1053, desc);
+    IFinancialYear fy = am.NewFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+    am.AddOrModifyFinancialYear(fy);
+    IJournal journal = am.NewJournal("A"); am.AddOrModifyJournal(journal);
+    IJournalEntry je = am.NewJournalEntry();
+    je.JournalUniqueId = journal.UniqueId; je.JournalEntryId = "1"; je.JournalEntryDate = new DateTime(2024, 3, 15);
+    am.AddOrModifyJournalEntry(je);
+    int sum = 0;
+    foreach (var (id, amount, sru) in new[] { ("1910", 100m, new[] { 7251, 40000, 2 }), ("3010", -100m, new[] { 7410, 5, 3 }) })
+    {
+      IAccount a = am.NewAccount(); a.AccountId = id; a.AccountName = id; a.AccountType = TAccountType.atBalance; am.AddOrModifyAccount(a);
+      ILedgerEntry le = am.NewLedgerEntry(je); le.AccountUniqueId = a.UniqueId; le.Amount = (Borland.Delphi.Currency)amount; le.LedgerEntryDate = je.JournalEntryDate;
+      am.AddOrModifyLedgerEntry(le);
+      TAMUtilities_sve.SetSruCodes(am, a.UniqueId, fy.UniqueId, sru[0], sru[1], sru[2]);
+      var b = am.GetFinancialYearBalance(a.UniqueId, fy.UniqueId);
+      sum += TAMUtilities_sve.GetSruCode1(b) + TAMUtilities_sve.GetSruCode2(b) + TAMUtilities_sve.GetSruCode3(b);
+    }
+    Assert.Equal(7251 + 0 + 2 + 7410 + 5 + 3, sum);
+  }
+}
