@@ -1,16 +1,4 @@
 using System;
-using BaseAppStorageUnit;
-using AuditDataUnit;
-using CYVEVIAActiveLibsCommon;
-using AccountUnit;
-using AccountRowModelCollectUnit;
-using SieUnit;
-using Cyvevia.CyveviaSql;
-using Cyvevia.System;
-using MailManagerAssembly;
-using Cyvevia.CyveviaWord;
-using MvRaUnit;
-using AuditAppUnit;
 
 namespace AuditBasicUnit
 {

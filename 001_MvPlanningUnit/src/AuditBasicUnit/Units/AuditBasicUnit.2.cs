@@ -1,33 +1,10 @@
 using System.Windows.Forms;
-using AkReg;
 using AuditAppRes.Properties;
-using AuditConstAndResource;
 using AuditConstUnit.Units;
-using AuditStrings.Types;
 using AuditStrings.Units;
-using AuditSystemUtils.Funcs;
-using BaseAppStorageUnit.Units;
-using DateType;
-using Cyvevia.Security;
 using CYVEVIADateUnit.Units;
-using CyveviaDialogsUnit.Units;
-using CyveviaExchange.Internal.CyveviaExchangePackageImpl;
-using CyveviaExchange.Net2.WinformSerializeHelper;
-using CyveviaExchange.Net2.WinformSerializeHelper.CyveviaExchangePackageImpl;
-using CyveviaGuiAssembly.CyveviaGuiUiAssembly;
-using CYVEVIALocalizationAssembly;
 using CyveviaSystemTypes.Units;
 using CYVEVIAZipFileUnit.Units;
-using CYVEVIAZipFileUnit.Utils;
-using CyveviaZipFileUtils.Units;
-using MPOpenXMLUnit;
-using MvUtilsUnit.Units;
-using NJConnectionAssembly.NJConnection;
-using NJMeddelandeAssembly.Funcs;
-using OptionsUnit.Units;
-using ReTypes.Units;
-using RocketDelphiUnit.Units.Rocket;
-using StorageAssembly;
 
 namespace AuditBasicUnit.Units
 {
@@ -35,7 +12,7 @@ namespace AuditBasicUnit.Units
     /// All state is static and shared across the process. The flags start false and
     /// FromOldEngagementLetter starts null until assigned.
     /// </summary>
-    public sealed class AuditBasicUnit
+    public sealed partial class AuditBasicUnit
     {
         public static bool NewPeriode;
         public static bool IfDataInCheckList;

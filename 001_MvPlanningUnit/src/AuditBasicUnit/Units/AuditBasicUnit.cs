@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace AuditBasicUnit.Units
 {
 	[TUnitNameAttribute("AuditBasicUnit")]
-	class AuditBasicUnit
+	partial class AuditBasicUnit
 	{
 	}
 }
