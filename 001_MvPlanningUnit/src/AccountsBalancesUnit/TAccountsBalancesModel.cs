@@ -4,11 +4,8 @@ using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using AccountsTypes;
-using AccountsIntf;
 using DataModelTypes;
 using CYVEVIAModelUnit;
-using StorageUnit;
 
 namespace AccountsBalancesUnit
 {
