@@ -161,3 +161,17 @@ namespace MvModelUnit
   /// <summary>MvTypes: the line break the model files write.</summary>
   internal static class MvTypes { public const string CrLf = "\r\n"; }
 }
+namespace MvModelUnit
+{
+  // the registry's class reference in the forms other units name it (Meta.Instance, __ncfe….__nb23…)
+  public partial class TRegisteredModels
+  {
+    public static class Meta { public static MetaClass Instance => i.dm; }
+    public static class __ncfe382fed0df6903244c284a { public static MetaClass __nb235c1e93c71e7796b98d39c => i.dm; }
+  }
+}
+namespace MvModelUnit
+{
+  // AddModel's NotifyObservers defaults to true (callers leave it out)
+  public partial class TMd { public TMd AddModel(TMd Model) => AddModel(Model, true); }
+}

@@ -17,11 +17,12 @@ using KeyRatioYearModelUnit;
 using KeyRatioYearModelUnit.Units;
 using CYVEVIAMessagesUnit;
 using MvModelUnit;
+using PsEval;
 
 namespace KeyRatioCalculatedValueModelUnit
 {
     [Borland.Delphi.TUnitName("KeyRatioCalculatedValueModelUnit")]
-    public class TKeyRatioCalculatedValueModel : TMd, IObserver
+    public partial class TKeyRatioCalculatedValueModel : TMd, IObserver
     {
         internal TStrMd FTermMd;
         internal TStrMd FNameMd;

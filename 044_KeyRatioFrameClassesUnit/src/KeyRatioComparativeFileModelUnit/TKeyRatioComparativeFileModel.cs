@@ -23,7 +23,7 @@ namespace KeyRatioComparativeFileModelUnit;
 /// </summary>
 /// <see cref="TKeyRatioComparativeValueModel"/>
 [TUnitName("KeyRatioComparativeFileModelUnit")]
-public class TKeyRatioComparativeFileModel : TMd
+public partial class TKeyRatioComparativeFileModel : TMd
 {
     /// <summary>
     /// Builds a new comparative file for one year and kind of figures. Every child model the
@@ -910,7 +910,7 @@ public class TKeyRatioComparativeFileModel : TMd
                                 // after the value is read.
                                 LGradientMeter = TComparativeValuesFrame.GenerateGradientMeter(null, null, Rect(0, 0, 100, 100), LTerm,
                                                  this, 0, LCalcModel);
-                                LModel.Selected = TKeyRatioTemplateMd.AutoSelectTerm(TKeyRatioTemplateMd.TAutoSelectMode.asmHighRisk, LGradientMeter.Value);
+                                LModel.Selected = TKeyRatioTemplateMd.AutoSelectTerm(TKeyRatioTemplateMd.ad.ew, LGradientMeter.Value);
                                 LGradientMeter.Free();
                             }
                         }

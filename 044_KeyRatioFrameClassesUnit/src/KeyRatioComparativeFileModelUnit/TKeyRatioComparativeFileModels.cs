@@ -1,6 +1,6 @@
 namespace KeyRatioComparativeFileModelUnit {
 [Borland.Delphi.TUnitNameAttribute("KeyRatioComparativeFileModelUnit")]
-    public class TKeyRatioComparativeFileModels : MvModelUnit.TIndLstMd {
+    public partial class TKeyRatioComparativeFileModels : MvModelUnit.TIndLstMd {
         private struct TComparativeFileImport {
             public string aFileName;
             public bool UseSNIInFile;

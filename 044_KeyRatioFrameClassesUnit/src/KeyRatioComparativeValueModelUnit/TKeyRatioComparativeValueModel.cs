@@ -218,7 +218,7 @@ namespace KeyRatioComparativeValueModelUnit
                 // The child model is looked up by its address "term" once and cached; later calls
                 // reuse the field. If the lookup returns null, the field stays null and the lookup
                 // is repeated on the next call.
-                this.FTermMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "term", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FTermMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "term", default(TAddress.ce))));
             }
             TStrMd Result = this.FTermMd;
             return Result;
@@ -228,7 +228,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FNameMd == null)
             {
-                this.FNameMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "name", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FNameMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "name", default(TAddress.ce))));
             }
             TStrMd Result = this.FNameMd;
             return Result;
@@ -238,7 +238,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FValueMd == null)
             {
-                this.FValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value", default(TAddress.ce))));
             }
             TFloatMd Result = this.FValueMd;
             return Result;
@@ -248,7 +248,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FHigherValueMd == null)
             {
-                this.FHigherValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FHigherValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value", default(TAddress.ce))));
             }
             TFloatMd Result = this.FHigherValueMd;
             return Result;
@@ -258,7 +258,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FLowerValueMd == null)
             {
-                this.FLowerValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FLowerValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value", default(TAddress.ce))));
             }
             TFloatMd Result = this.FLowerValueMd;
             return Result;
@@ -268,7 +268,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FValueExistsMd == null)
             {
-                this.FValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value-exist", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value-exist", default(TAddress.ce))));
             }
             TBoolMd Result = this.FValueExistsMd;
             return Result;
@@ -278,7 +278,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FHigherValueExistsMd == null)
             {
-                this.FHigherValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value-exist", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FHigherValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value-exist", default(TAddress.ce))));
             }
             TBoolMd Result = this.FHigherValueExistsMd;
             return Result;
@@ -288,7 +288,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FLowerValueExistsMd == null)
             {
-                this.FLowerValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value-exist", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FLowerValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value-exist", default(TAddress.ce))));
             }
             TBoolMd Result = this.FLowerValueExistsMd;
             return Result;
@@ -298,7 +298,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FUnitsMd == null)
             {
-                this.FUnitsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "units", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FUnitsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "units", default(TAddress.ce))));
             }
             TStrMd Result = this.FUnitsMd;
             return Result;
@@ -308,7 +308,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FUserCommentsMd == null)
             {
-                this.FUserCommentsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "user-comts", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FUserCommentsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "user-comts", default(TAddress.ce))));
             }
             TStrMd Result = this.FUserCommentsMd;
             return Result;
@@ -318,7 +318,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FPrintUserCommentsMd == null)
             {
-                this.FPrintUserCommentsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "prt-user-comts", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FPrintUserCommentsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "prt-user-comts", default(TAddress.ce))));
             }
             TBoolMd Result = this.FPrintUserCommentsMd;
             return Result;
@@ -328,7 +328,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             if (this.FSelectedMd == null)
             {
-                this.FSelectedMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "sel", default(TAddress.__nfe5fc5a67987b8b69b9e7ad3))));
+                this.FSelectedMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "sel", default(TAddress.ce))));
             }
             TBoolMd Result = this.FSelectedMd;
             return Result;

@@ -165,7 +165,7 @@ namespace KeyRatioComparativeValuesFrameUnit {
 						TKeyRatioComparativeValueModel ComparativeModel = ComparativeFileModel.GetComparativeModel(Connection.FTerm);
 						//# Automatically check/uncheck new high risk terms
 						if (ComparativeModel != null && !Connection.FComparativeFileModel.TemplateMd.OwnChoicesMd.Value && Connection.FComparativeFileModel.TemplateMd.AddHighRiskTermsMd.Value) {
-							ComparativeModel.Selected = ((HavingTerm(Connection.FTerm, TermList) || TKeyRatioTemplateMd.AutoSelectTerm(TKeyRatioTemplateMd.TTemplateVersion.tvCurrent, Connection.FGraph.Value)) ? 1 : 0) != 0;
+							ComparativeModel.Selected = ((HavingTerm(Connection.FTerm, TermList) || TKeyRatioTemplateMd.AutoSelectTerm(TKeyRatioTemplateMd.ad.ew, Connection.FGraph.Value)) ? 1 : 0) != 0;
 						}
 					}
 				}

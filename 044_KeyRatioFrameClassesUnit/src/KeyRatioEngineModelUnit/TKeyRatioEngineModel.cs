@@ -17,7 +17,7 @@ namespace KeyRatioEngineModelUnit
         /// "sel-template"). The F fields below only cache those lookups.
         /// </summary>
         [Borland.Delphi.TUnitNameAttribute("KeyRatioEngineModelUnit")]
-        public class TKeyRatioEngineModel : MvModelUnit.TMd
+        public partial class TKeyRatioEngineModel : MvModelUnit.TMd
         {
             internal MvModelUnit.TStrMd FSNICode;
 

@@ -8,7 +8,7 @@ using KeyRatioEngineModelUnit.Units;
 
 namespace KeyRatioEngineModelUnit {
 	[TUnitName("KeyRatioEngineModelUnit")]
-	public class TKeyRatioFinancialYearMd : TMd {
+	public partial class TKeyRatioFinancialYearMd : TMd {
 		[TIdentifier("CreateXml")]
 		public TKeyRatioFinancialYearMd(IXMLNode ModelElement, string FileVersion, [DefaultParameterValue(default(TMd.__n61fe8b8c67aa6043a72eb7fa)), In] TMd.__n61fe8b8c67aa6043a72eb7fa b) : base(ModelElement, FileVersion, b) {
 		}

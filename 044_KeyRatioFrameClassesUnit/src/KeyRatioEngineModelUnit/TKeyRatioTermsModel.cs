@@ -9,7 +9,7 @@ using Borland.Vcl.Units;
 namespace KeyRatioEngineModelUnit
 {
     [global::Borland.Delphi.TUnitNameAttribute("KeyRatioEngineModelUnit")]
-    public class TKeyRatioTermsModel : global::MvModelUnit.TMd
+    public partial class TKeyRatioTermsModel : global::MvModelUnit.TMd
     {
 
         

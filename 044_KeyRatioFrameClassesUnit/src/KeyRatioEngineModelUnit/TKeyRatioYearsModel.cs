@@ -13,7 +13,7 @@ namespace KeyRatioEngineModelUnit
 	/// Indexed list model of years; each constructor only passes its arguments to the base,
 	/// including the XML load path.
 	/// </summary>
-	public class TKeyRatioYearsModel : TIndLstMd
+	public partial class TKeyRatioYearsModel : TIndLstMd
 	{
 		public TKeyRatioYearsModel([In] string Id) : base(Id)
 		{

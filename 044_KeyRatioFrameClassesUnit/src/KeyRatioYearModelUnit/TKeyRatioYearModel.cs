@@ -10,7 +10,7 @@ namespace KeyRatioYearModelUnit
     /// string.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("KeyRatioYearModelUnit")]
-    public class TKeyRatioYearModel : global::MvModelUnit.TMd
+    public partial class TKeyRatioYearModel : global::MvModelUnit.TMd
     {
         internal global::MvModelUnit.TFloatMd FValueMd;
         internal global::MvModelUnit.TStrMd FUserCommentsMd;

@@ -9,7 +9,7 @@ namespace KeyRatioYearModelUnit
     /// index.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("KeyRatioYearModelUnit")]
-    public class TKeyRatioYearValuesModel : global::MvModelUnit.TIndLstMd
+    public partial class TKeyRatioYearValuesModel : global::MvModelUnit.TIndLstMd
     {
         static TKeyRatioYearValuesModel()
         {

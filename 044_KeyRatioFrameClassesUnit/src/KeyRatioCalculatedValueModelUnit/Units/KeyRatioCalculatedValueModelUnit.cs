@@ -5,6 +5,7 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using SimpleObjects.Units;
 using MvModelUnit.Units;
+using MvModelUnit;
 using KeyRatioXml.Units;
 using KeyRatioYearModelUnit.Units;
 using ComObj=Borland.Vcl.Units.ComObj;

@@ -8,6 +8,7 @@ using KeyRatioUtilityClassesUnit.Units;
 using KeyRatioYearModelUnit.Units;
 using KeyRatioTemplateModelUnit.Units;
 using MvModelUnit.Units;
+using MvModelUnit;
 
 namespace KeyRatioComparativeFileModelUnit.Units {
     /// <summary>

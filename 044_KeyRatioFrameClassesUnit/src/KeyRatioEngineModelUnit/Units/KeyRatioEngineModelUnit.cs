@@ -29,10 +29,10 @@ namespace KeyRatioEngineModelUnit.Units
         {
             // Each line fetches the registry singleton again, so each registration goes to the
             // same shared instance.
-            global::MvModelUnit.Units.TRegisteredModels.GetInstance(global::MvModelUnit.Units.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.Units.TMd.Meta) TKeyRatioEngineModel.Meta.Instance);
-            global::MvModelUnit.Units.TRegisteredModels.GetInstance(global::MvModelUnit.Units.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.Units.TMd.Meta) TKeyRatioYearsModel.Meta.Instance);
-            global::MvModelUnit.Units.TRegisteredModels.GetInstance(global::MvModelUnit.Units.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.Units.TMd.Meta) TKeyRatioTermsModel.Meta.Instance);
-            global::MvModelUnit.Units.TRegisteredModels.GetInstance(global::MvModelUnit.Units.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.Units.TMd.Meta) TKeyRatioFinancialYearMd.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioEngineModel.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioYearsModel.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioTermsModel.Meta.Instance);
+            global::MvModelUnit.TRegisteredModels.GetInstance(global::MvModelUnit.TRegisteredModels.Meta.Instance).RegisterModel((global::MvModelUnit.TMd.MetaClass) TKeyRatioFinancialYearMd.Meta.Instance);
         }
 
         /// <summary>

@@ -96,9 +96,9 @@ namespace KeyRatioModelManagerClassUnit.Units
         {
             // The key must match the one passed to RegisterEntry exactly, or this entry stays
             // registered.
-            global::StorageEntryFactoryUnit.Units.TStorageEntryFactory.UnregisterEntry("key-ratio-manager-package");
+            global::StorageEntryFactoryUnit.TStorageEntryFactory.UnregisterEntry("key-ratio-manager-package");
             // The manager type's metadata is used as the key, the same object used to register it.
-            global::NorteTo.Units.TMEPModelManagerFactory.UnregisterModelManager((Borland.Delphi.ITypeInfo) TKeyRatioModelManager.Meta.Instance);
+            global::NorteTo.TMEPModelManagerFactory.UnregisterModelManager(typeof(TKeyRatioModelManager));
         }
 
         /// <summary>
@@ -108,11 +108,11 @@ namespace KeyRatioModelManagerClassUnit.Units
         {
             // The creator object builds managers on demand; registering it here does not construct
             // a manager.
-            global::NorteTo.Units.TMEPModelManagerFactory.RegisterModelManager((Borland.Delphi.ITypeInfo) TKeyRatioModelManager.Meta.Instance, (global::NorteTo.Units.IMEPModelManagerCreator) new TKeyRatioModelManagerCreator());
+            global::NorteTo.TMEPModelManagerFactory.RegisterModelManager(typeof(TKeyRatioModelManager), (global::NorteTo.IMEPModelManagerCreator) new TKeyRatioModelManagerCreator());
             // Links the stored-package key to the reader type, so packages saved under this key
             // can be read back. Renaming the key here means Finalization must use the same new
             // key.
-            global::StorageEntryFactoryUnit.Units.TStorageEntryFactory.RegisterEntry("key-ratio-manager-package", (global::StorageTypes.Units.TStorageReadEntry.Meta) TKeyRatioModelManagerReadEntry.Meta.Instance);
+            global::StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("key-ratio-manager-package", typeof(TKeyRatioModelManagerReadEntry));
         }
     }
 }

@@ -4,6 +4,7 @@ using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using MvModelUnit.Units;
+using MvModelUnit;
 using KeyRatioVarAndConstUnit.Units;
 using KeyRatioEngineModelUnit.Units;
 using KeyRatioCalculatedValueModelUnit.Units;
