@@ -1,4 +1,3 @@
-#if WITH020
 // 020: the accounts database through TAccountsManager (issue 6): a new database, a financial year, accounts, a journal with a
 // balanced journal entry and its ledger entries, balances read back, the file written to a stream and read back.
 using System;
@@ -49,5 +48,12 @@ public class AccountsManagerTests
     copy.ReadFromStream(stream);
     Assert.Equal((Currency)100m, copy.GetFinancialYearBalance(copy.GetUniqueIdByAccountId("1910"), fy.UniqueId).Closing);
   }
+
+  [Fact]
+  public void RepairCopiesTheDataIntoAFreshDatabase()
+  {
+    var (am, fy, cash, _) = Book(NewPath());
+    Assert.Equal(AMConstantsUnit.TRepairDbStages.rsSuccess, am.RepairAMDatabase().DbRepairResult);
+    Assert.Equal((Currency)100m, am.GetFinancialYearBalance(cash.UniqueId, fy.UniqueId).Closing);
+  }
 }
-#endif
