@@ -10,7 +10,7 @@ namespace CYVEVIAZipFileUnit
 {
 	public interface IZipFile
 	{
-		string Name { get; }
+		string Name { get; set; }
 		string Password { get; set; }
 		string Comment { get; set; }
 		/// <summary>With UseCache, Zip keeps the entries until ZipCachedEntries (or Close) writes them together.</summary>
@@ -26,6 +26,7 @@ namespace CYVEVIAZipFileUnit
 		void UnZip(Stream Stream, string EntryName);
 		/// <summary>Writes the entry's contents into the file FileName (made or overwritten).</summary>
 		void UnZip(string FileName, string EntryName);
+		void UnZip(string Folder);
 		/// <summary>Stores the whole of Stream as the entry, replacing one of the same name.</summary>
 		void Zip(Stream Stream, string EntryName);
 		/// <summary>Stores a file from disk under its own name.</summary>
@@ -49,7 +50,7 @@ namespace CYVEVIAZipFileUnit
 		ZipFile FZip;
 		readonly Dictionary<string, byte[]> FCache = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 
-		public string Name => FName;
+		public string Name { get => FName; set => FName = value; }
 		public bool UseCache { get; set; }
 		public string Password { get { return FPassword; } set { FPassword = value ?? ""; if (FZip != null) FZip.Password = Pw(FPassword); } }
 		public string Comment
@@ -100,6 +101,12 @@ namespace CYVEVIAZipFileUnit
 		}
 
 		public void UnZip(string FileName, string EntryName) { using (var f = File.Create(FileName)) UnZip(f, EntryName); }
+		/// <summary>Unpacks every entry into Folder (sub-folders as the entry names give them).</summary>
+		public void UnZip(string Folder)
+		{
+			foreach (ZipEntry e in FZip?.Cast<ZipEntry>().Where(e => e.IsFile).ToList() ?? new List<ZipEntry>())
+			{ string f = Path.Combine(Folder, e.Name); Directory.CreateDirectory(Path.GetDirectoryName(f)); UnZip(f, e.Name); }
+		}
 
 		public void Zip(Stream Stream, string EntryName)
 		{

@@ -4,6 +4,7 @@ using Borland.Vcl.Units;
 using LKFormUnit;
 using SniUnit;
 using SniUnit2;
+using CyveviaSystemUtils;
 
 namespace LineInBusinessFileUtilsUnit
 {

@@ -11,7 +11,7 @@ using LineInBusinessFileUtilsUnit;
 namespace LineInBusinessSelectionFormUnit
 {
 	[TUnitName("LineInBusinessSelectionFormUnit")]
-	public class TLineInBusinessSelectionForm : TForm
+	public partial class TLineInBusinessSelectionForm : TForm
 	{
 		private const ushort VK_F1 = 0x70;
 

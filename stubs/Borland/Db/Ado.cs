@@ -133,3 +133,22 @@ namespace Borland.Vcl
   }
   public class TADODataSet : TCustomADODataSet { public TADODataSet(Component AOwner) : base(AOwner) { } }
 }
+namespace Borland.Vcl
+{
+  /// <summary>ADODB's table dataset: opens every row of the named table (044's SNI tables).</summary>
+  public class TADOTable : TCustomADODataSet
+  {
+    public TADOTable(Component AOwner) : base(AOwner) { }
+    string FTableName = "";
+    public string TableName { get => FTableName; set { FTableName = value; CommandText = "SELECT * FROM [" + value + "]"; } }
+  }
+}
+namespace Borland.Vcl
+{
+  /// <summary>DBGrids' data grid (nothing drawn): the data source it shows.</summary>
+  public class TDBGrid : TCustomGrid { public TDBGrid(Component AOwner) : base(AOwner) { } public TDataSource DataSource; }
+}
+namespace Borland.Vcl.Units
+{
+  public static class DBCtrls { } public static class DBGrids { } public static class DBTables { }
+}

@@ -481,7 +481,8 @@ namespace Borland.Vcl
   public class TIntegerField : TNumericField { public TIntegerField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftInteger; } }
   public class TSmallintField : TIntegerField { public TSmallintField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftSmallint; } }
   public class TAutoIncField : TIntegerField { public TAutoIncField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftAutoInc; } }
-  public class TFloatField : TNumericField { public TFloatField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftFloat; } public bool currency; public int Precision = 15; }
+  public partial class TFloatField : TNumericField { public TFloatField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftFloat; } public bool currency; public int Precision = 15; }
+  public partial class TFloatField { public new double Value { get => AsFloat; set => AsFloat = value; } }
   public class TCurrencyField : TFloatField { public TCurrencyField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftCurrency; } }
   public class TBooleanField : TField { public TBooleanField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftBoolean; } }
   public class TDateTimeField : TField { public TDateTimeField(Component AOwner) : base(AOwner) { DataType = TFieldType.ftDateTime; } }
