@@ -65,3 +65,61 @@ namespace KeyRatioCalculatedValueDlgUnit
 		public class MetaClass : Borland.Delphi.MetaClass { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TKeyRatioCalculatedValueDlgForm).TypeHandle; } }
 	}
 }
+namespace KeyRatioComparativeSTFileImportUnit
+{
+	public partial class TKeyRatioComparativeSTFileLoad { public static class ae { public static MetaClass ex => MetaClass.Instance; } }
+}
+namespace KeyRatioComparativeFileImportUnit
+{
+	public partial class TKeyRatioComparativeFileLoad { public static class ag { public static readonly TKeyRatioComparativeFileLoad ez = null; } }
+}
+namespace KeyRatioComparativeFileModelUnit
+{
+	using KeyRatioComparativeSTFileImportUnit;
+	using KeyRatioComparativeFileImportUnit;
+	public partial class TKeyRatioComparativeFileModel
+	{
+		/// <summary>Reads the statistics file into this entry: an ST-format file for the given year, else the plain format.</summary>
+		public bool LoadComparativeValues(string aFileName, string aTerms, int aYear)
+		{
+			TKeyRatioComparativeFileModel Model = this;
+			return TKeyRatioComparativeSTFileLoad.FormatIsST(TKeyRatioComparativeSTFileLoad.ae.ex, aFileName)
+				? TKeyRatioComparativeSTFileLoad.ReadFile(TKeyRatioComparativeSTFileLoad.ae.ex, aYear, aFileName, ref Model, false)
+				: TKeyRatioComparativeFileLoad.ReadFile(TKeyRatioComparativeFileLoad.ag.ez, aFileName, ref Model, false);
+		}
+	}
+}
+namespace KeyRatioConvertOldFormatUnit
+{
+	using Borland.Delphi;
+	using Borland.Vcl;
+	public partial class TKeyRatioConvertOldFormat
+	{
+		internal KeyRatioModelManagerClassUnit.TKeyRatioModelManager FManager;
+		/// <summary>An old-format year: the next financial year of YearList (start and end dates in pairs) is added,
+		/// then each term entry's values go to it.</summary>
+		internal void ReadYear(IXMLNode Node, TDateTime[] YearList)
+		{
+			int N = FEngineModel.Years.ModelCount() * 2;
+			if (YearList != null && N + 1 < YearList.Length) FManager.AddFinancialYear(YearList[N], YearList[N + 1]);
+			IXMLNode Models = Node.GetChildNodes().FindNode("mdl");
+			for (int I = 0; Models != null && I < Models.GetChildNodes().GetCount(); I++)
+				AddTermValues(Models.GetChildNodes().GetNode(I).GetChildNodes().FindNode("id").GetText(), Models.GetChildNodes().GetNode(I));
+		}
+	}
+}
+namespace KeyRatioFrameClassesUnit
+{
+	using System.Linq;
+	using Borland.Vcl;
+	public partial class TKeyRatioFrameFactory
+	{
+		/// <summary>Tabbing runs down each year column in turn: the frame's edits ordered by column, then by row.</summary>
+		internal void ArrangeTabOrder(int aFirstCol, int aLastCol)
+		{
+			var L = new System.Collections.ArrayList(); FTempFrame.GetTabOrderList(L);
+			int Tab = 0;
+			foreach (TWinControl W in L.Cast<TWinControl>().OrderBy(w => w.Left).ThenBy(w => w.Top).ToList()) W.TabOrder = Tab++;
+		}
+	}
+}

@@ -11,7 +11,7 @@ namespace KeyRatioComparativeFileImportUnit
 	/// Loads a comparison statistics file line by line: header keywords fill HeaderRecord, data
 	/// rows become TRecordData items owned by this list, then everything is copied into the model.
 	/// </summary>
-	public class TKeyRatioComparativeFileLoad : TObjectList
+	public partial class TKeyRatioComparativeFileLoad : TObjectList
 	{
 		internal THeaderRecord HeaderRecord;
 		

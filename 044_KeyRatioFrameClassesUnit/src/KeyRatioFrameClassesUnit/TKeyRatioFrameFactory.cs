@@ -10,6 +10,7 @@ using KeyRatioCalculatedValueModelUnit;
 using KeyRatioDataModuleUnit;
 using Borland.Vcl;
 using ScreenCursorStackUnit;
+using CYVEVIADateUnit;
 
 namespace KeyRatioFrameClassesUnit
 {

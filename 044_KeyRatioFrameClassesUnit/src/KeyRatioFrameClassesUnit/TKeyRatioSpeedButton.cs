@@ -15,6 +15,7 @@ using GraphUtilityTypesUnit;
 using KeyRatioUtilityClassesUnit;
 using KeyRatioEngineModelUnit;
 using GraphDataCarrierBaseUnit;
+using CYVEVIADateUnit;
 
 namespace KeyRatioFrameClassesUnit
 {
@@ -42,8 +43,8 @@ namespace KeyRatioFrameClassesUnit
 
             for (Index = 0; Index <= LastIndex; Index++)
             {
-                if (this.Parent.Components[Index] is TKeyRatioFrameFloatMvEdit)
-                    (this.Parent.Components[Index] as TKeyRatioFrameFloatMvEdit).Repaint();
+                if (this.Parent.get_Components(Index) is TKeyRatioFrameFloatMvEdit)
+                    (this.Parent.get_Components(Index) as TKeyRatioFrameFloatMvEdit).Repaint();
             }
         }
         /// <summary>
@@ -90,7 +91,7 @@ namespace KeyRatioFrameClassesUnit
                     }
                 }
                 GraphModule.GraphTitle = FKeyRatioCalculatedValueModel.Term + "  " + FKeyRatioCalculatedValueModel.Name;
-                GraphModule.AddDataSerie(GraphModule.GraphTitle, FKeyRatioCalculatedValueModel.Units, Values, TGraphStyle.gsBar);
+                GraphModule.AddDataSerie(GraphModule.GraphTitle, FKeyRatioCalculatedValueModel.Units, Values, TGraphStyle.gsBarSideBySide);
                 int AxisCount = TimeAxisValues.Count;
                 XAxisValues = new string[System.Math.Max(AxisCount, 0)];
                 int LastAxisValue = TimeAxisValues.Count - 1;

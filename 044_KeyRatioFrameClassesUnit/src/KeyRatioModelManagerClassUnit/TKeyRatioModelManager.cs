@@ -80,7 +80,7 @@ namespace KeyRatioModelManagerClassUnit
         /// </summary>
         internal global::DataModelTypes.TFreeState FreeInterface()
         {
-            return global::DataModelTypes.TFreeState.OnlyShutDown;
+            return global::DataModelTypes.TFreeState.fsObject;
         }
 
         global::DataModelTypes.TFreeState DataModelTypes.IMEPModelManager.FreeInterface()
@@ -796,7 +796,7 @@ namespace KeyRatioModelManagerClassUnit
         public bool FinancialYearExists()
         {
             bool Result;
-            if ((((int)(this.State)) & ((int)(global::DataModelTypes.TModelManagerState.msNull))) != 0)
+            if ((((int)(this.State)) & ((int)(global::DataModelTypes.TModelManagerState.mmsDestroying))) != 0)
             {
                 Result = false;
             }
@@ -813,7 +813,7 @@ namespace KeyRatioModelManagerClassUnit
         public int FinancialYearCount()
         {
             int Result;
-            if ((((int)(this.State)) & ((int)(global::DataModelTypes.TModelManagerState.msNull))) != 0)
+            if ((((int)(this.State)) & ((int)(global::DataModelTypes.TModelManagerState.mmsDestroying))) != 0)
             {
                 Result = 0;
             }
@@ -911,7 +911,7 @@ namespace KeyRatioModelManagerClassUnit
 
         public global::Borland.Vcl.TFrame GetKeyRatioFrame(global::System.ComponentModel.Component aOwner, global::Borland.Vcl.TWinControl aParent, global::KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions aOptions)
         {
-            global::Borland.Vcl.TFrame Result = global::KeyRatioFrameClassesUnit.TKeyRatioFrameFactory.CreateFrame(global::KeyRatioFrameClassesUnit.TKeyRatioFrameFactory.ao.fh, aOwner, aParent, aOptions, this.ModelManager);
+            global::Borland.Vcl.TFrame Result = global::KeyRatioFrameClassesUnit.TKeyRatioFrameFactory.CreateFrame(aOwner, aParent, aOptions, this.ModelManager);
             return Result;
         }
 

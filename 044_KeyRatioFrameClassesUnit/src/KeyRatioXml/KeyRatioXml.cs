@@ -27,7 +27,7 @@ namespace KeyRatioXml
 
 	/* TXMLNamesType */
 	[TUnitName("KeyRatioXml")]
-	public class TXMLNamesType : TXMLNodeCollection, IXMLNamesType, IXMLNode, IXMLNodeCollection
+	public partial class TXMLNamesType : TXMLNodeCollection, IXMLNamesType, IXMLNode, IXMLNodeCollection
 	{
 		/// <summary>
 		/// Indexer from IXMLNamesType; the integer index is wrapped as an OleVariant because the

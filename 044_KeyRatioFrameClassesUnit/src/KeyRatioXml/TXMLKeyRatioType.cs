@@ -15,7 +15,7 @@ namespace KeyRatioXml
     /// existing files.
     /// </summary>
     [Borland.Delphi.TUnitName("KeyRatioXml")]
-    public class TXMLKeyRatioType : TXMLNode, IXMLKeyRatioType, IXMLNode
+    public partial class TXMLKeyRatioType : TXMLNode, IXMLKeyRatioType, IXMLNode
     {	
 
         string IXMLKeyRatioType.Term

@@ -378,6 +378,7 @@ namespace Borland.Vcl
     internal void ItemInserted(TListItem i) { if (OnInsert != null) OnInsert(this, i); }
     internal void ItemDeleted(TListItem i) { if (FSel.Remove(i) && OnSelectItem != null) OnSelectItem(this, i, false); if (FFocused == i) FFocused = null; if (OnDeletion != null) OnDeletion(this, i); }
     internal bool IsSelected(TListItem i) { return FSel.Contains(i); }
+    public void DeleteSelected() { foreach (var i in FSel.ToArray()) FItems.Delete(i.Index); }
     /// <summary>Selecting by code fires OnSelectItem and OnChange as the list view's notifications do.</summary>
     internal void SetSelected(TListItem i, bool v)
     {

@@ -1,0 +1,19 @@
+// CYVEVIAUiUtilsUnit: the bitmap helper that 044's gradient meter calls (its unit class is started by the
+// units that use it). Written from the caller.
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace CYVEVIAUiUtilsUnit
+{
+	public static class TBMPUtils
+	{
+		public class ClassRef : __na21253d601aa31a4612b438b { public static readonly ClassRef Instance = new ClassRef(); }
+		/// <summary>Gives the bitmap a resolution of DPI dots per inch. The VCL stand-in's bitmaps keep no resolution
+		/// (nothing is drawn), so there is nothing to write.</summary>
+		public static void SetBmpDPI(ClassRef Self, TBitmap Bitmap, int DPI) { }
+	}
+}
+namespace CYVEVIAUiUtilsUnit.Units
+{
+	public static class CYVEVIAUiUtilsUnit { public static void Initialize() { } }
+}
