@@ -15,7 +15,8 @@ namespace KeyRatioComparativeValueModelUnit
 {
 	public partial class TKeyRatioComparativeValueModel
 	{
-		public static class be { public static readonly TMd.__n79f14a4544ea1e3731fc84c3 fw = new TMd.__n79f14a4544ea1e3731fc84c3(typeof(TKeyRatioComparativeValueModel)); }
+		public new class MetaClass : TMd.__n79f14a4544ea1e3731fc84c3 { public MetaClass() : base(typeof(TKeyRatioComparativeValueModel)) { } }
+		public static class be { public static readonly TMd.__n79f14a4544ea1e3731fc84c3 fw = new MetaClass(); }
 	}
 }
 namespace KeyRatioConvertOldFormatUnit
@@ -45,22 +46,22 @@ namespace GradientMeterUnit
 }
 namespace KeyRatioEngineModelUnit
 {
-	public partial class TKeyRatioEngineModel { public static class Meta { public static readonly TMd.MetaClass Instance = new TMd.MetaClass(typeof(TKeyRatioEngineModel)); } }
-	public partial class TKeyRatioYearsModel { public new static class Meta { public static readonly TMd.MetaClass Instance = new TMd.MetaClass(typeof(TKeyRatioYearsModel)); } }
-	public partial class TKeyRatioTermsModel { public static class Meta { public static readonly TMd.MetaClass Instance = new TMd.MetaClass(typeof(TKeyRatioTermsModel)); } }
-	public partial class TKeyRatioFinancialYearMd { public static class Meta { public static readonly TMd.MetaClass Instance = new TMd.MetaClass(typeof(TKeyRatioFinancialYearMd)); } }
+	public partial class TKeyRatioEngineModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioEngineModel)) { } } public static class Meta { public static readonly TMd.MetaClass Instance = new MetaClass(); } }
+	public partial class TKeyRatioYearsModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioYearsModel)) { } } public new static class Meta { public static readonly TMd.MetaClass Instance = new MetaClass(); } }
+	public partial class TKeyRatioTermsModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioTermsModel)) { } } public static class Meta { public static readonly TMd.MetaClass Instance = new MetaClass(); } }
+	public partial class TKeyRatioFinancialYearMd { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioFinancialYearMd)) { } } public static class Meta { public static readonly TMd.MetaClass Instance = new MetaClass(); } }
 }
 namespace KeyRatioYearModelUnit
 {
-	public partial class TKeyRatioYearModel { public static class z { public static readonly TMd.MetaClass es = new TMd.MetaClass(typeof(TKeyRatioYearModel)); } }
-	public partial class TKeyRatioYearValuesModel { public static class w { public static readonly TMd.MetaClass ep = new TMd.MetaClass(typeof(TKeyRatioYearValuesModel)); } }
+	public partial class TKeyRatioYearModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioYearModel)) { } } public static class z { public static readonly TMd.MetaClass es = new MetaClass(); } }
+	public partial class TKeyRatioYearValuesModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioYearValuesModel)) { } } public static class w { public static readonly TMd.MetaClass ep = new MetaClass(); } }
 }
 namespace KeyRatioCalculatedValueModelUnit
 {
-	public partial class TKeyRatioCalculatedValueModel { public static class v { public static readonly TMd.MetaClass eo = new TMd.MetaClass(typeof(TKeyRatioCalculatedValueModel)); } }
+	public partial class TKeyRatioCalculatedValueModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioCalculatedValueModel)) { } } public static class v { public static readonly TMd.MetaClass eo = new MetaClass(); } }
 }
 namespace KeyRatioComparativeFileModelUnit
 {
-	public partial class TKeyRatioComparativeFileModel { public static class ac { public static readonly TMd.MetaClass ev = new TMd.MetaClass(typeof(TKeyRatioComparativeFileModel)); } }
-	public partial class TKeyRatioComparativeFileModels { public static class ab { public static readonly TMd.MetaClass eu = new TMd.MetaClass(typeof(TKeyRatioComparativeFileModels)); } }
+	public partial class TKeyRatioComparativeFileModel { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioComparativeFileModel)) { } } public static class ac { public static readonly TMd.MetaClass ev = new MetaClass(); } }
+	public partial class TKeyRatioComparativeFileModels { public new class MetaClass : TMd.MetaClass { public MetaClass() : base(typeof(TKeyRatioComparativeFileModels)) { } } public static class ab { public static readonly TMd.MetaClass eu = new MetaClass(); } }
 }

@@ -1,0 +1,66 @@
+using System.IO;
+using Borland.Delphi;
+using Borland.Vcl;
+using CYVEVIAZipFileUnit;
+using KeyRatioModelManagerClassUnit;
+using Xunit;
+
+public class KeyRatioTests
+{
+  const string Xml = "<KeyRatioDefault Version=\"1\">"
+    + "<KeyRatio><Term>Sales</Term><Name>Sales</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio>"
+    + "<KeyRatio><Term>Profit</Term><Name>Profit</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio>"
+    + "<KeyRatio><Term>Margin</Term><Name>Margin</Name><Formula>Profit/Sales*100</Formula><TypeOfUnit>Percent</TypeOfUnit><Divider>1</Divider></KeyRatio>"
+    + "</KeyRatioDefault>";
+
+  // the default definitions zip (password "KeyRatio") where the manager looks for it
+  internal static TKeyRatioModelManager Manager()
+  {
+    AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+    string Dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
+    Directory.CreateDirectory(Dir);
+    var M = new TKeyRatioModelManager { PathToDefaultFile = Dir };
+    IZipFile Zip = TZipFileFactory.GetZipFile();
+    Zip.Password = "KeyRatio";
+    Zip.Open(Dir + "KeyRatioResourceStrings:rsDefaultFileName", false);
+    Zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(Xml)), "default.xml");
+    Zip.Close();
+    return M;
+  }
+
+  [Fact]
+  public void DefaultRatiosLoadFromTheZip()
+  {
+    var M = Manager();
+    Assert.True(M.LoadDefaultKeyRatio(false, -1));
+    Assert.Equal("Margin", M.GetNameForTerm("Margin"));
+    Assert.Equal("Profit/Sales*100", M.GetTermModel("Margin").Formula);
+  }
+
+  [Fact]
+  public void RatioIsComputedForAYearFromGivenValues()
+  {
+    var M = Manager();
+    M.LoadDefaultKeyRatio(false, -1);
+    Assert.True(M.AddFinancialYear(new TDateTime(2025, 1, 1), new TDateTime(2025, 12, 31)));
+    M.UpdateCalculatedRowByIndex(0, "Sales", 200);
+    M.UpdateCalculatedRowByIndex(0, "Profit", 50);
+    Assert.Equal(25, M.GetValueForYearAndTerm(new TDateTime(2025, 1, 1), new TDateTime(2025, 12, 31), "Margin"), 6);
+  }
+
+  [Fact]
+  public void SavedModelLoadsBack()
+  {
+    var M = Manager();
+    M.LoadDefaultKeyRatio(false, -1);
+    M.AddFinancialYear(new TDateTime(2025, 1, 1), new TDateTime(2025, 12, 31));
+    M.UpdateCalculatedRowByIndex(0, "Sales", 300);
+    var S = new TMemoryStream();
+    Assert.True(M.SaveToStream(S));
+    S.Position = 0;
+    var Loaded = new TKeyRatioModelManager();
+    Assert.True(Loaded.LoadFromStream(S));
+    Assert.Equal(1, Loaded.FinancialYearCount());
+    Assert.Equal(300, Loaded.GetValueForYearAndTerm(0, "Sales"), 6);
+  }
+}
