@@ -14,6 +14,7 @@ using KeyRatioComparativeFileModelUnit;
 using KeyRatioEngineModelUnit;
 using KeyRatioUtilityClassesUnit;
 using HelpSystemUnit;
+using CYVEVIADateUnit;
 
 
 namespace KeyRatioComparativeValuesReportsSettingsDlgUnit

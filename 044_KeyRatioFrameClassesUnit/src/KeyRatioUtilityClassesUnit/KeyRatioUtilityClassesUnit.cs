@@ -54,6 +54,7 @@ namespace KeyRatioUtilityClassesUnit
 	{
 		krtStandard = 0,
 		krtDetailed = 1,
+		krtSummaryReport = 2,
 	}
 
 	/// <summary>
