@@ -23,3 +23,15 @@ namespace RowFrameFactoryUnit
   partial class TRowFrameInfo {
     public class cn : Borland.Delphi.__na21253d601aa31a4612b438b { public cn() { FInstanceTypeHandle = typeof(TRowFrameInfo).TypeHandle; } } }
 }
+namespace CashFlowVisualRows
+{
+  partial class TCashFlowVisualHeaderRow {
+    public class cj : CustomVisualRows.TCustomVisualRow.s { public static cj qu = new cj(); public cj() { FInstanceTypeHandle = typeof(TCashFlowVisualHeaderRow).TypeHandle; } } }
+  partial class TCashFlowVisualHeaderSumRow {
+    public class cl : CustomVisualRows.TCustomVisualRow.s { public static cl qw = new cl(); public cl() { FInstanceTypeHandle = typeof(TCashFlowVisualHeaderSumRow).TypeHandle; } } }
+  partial class TCashFlowVisualManualEntryRow {
+    public class co : CustomVisualRows.TCustomVisualRow.s { public static co qz = new co(); public co() { FInstanceTypeHandle = typeof(TCashFlowVisualManualEntryRow).TypeHandle; } } }
+  partial class TCashFlowVisualChangeRow { public class dt : TCashFlowVisualChangeRowMeta { } }
+  partial class TCashFlowVisualAccountsRow { public class du : TCashFlowVisualAccountsRowMeta { } }
+  partial class TCashFlowVisualAdditionalRow { public class dv : TCashFlowVisualAdditionalRowMeta { } }
+}

@@ -25,3 +25,8 @@ namespace SplitRowAttributeUnit
     }
   }
 }
+namespace SplitRowAttributeUnit
+{
+  partial class TSplitRow {
+    public class fw : CustomVisualRows.TCustomVisualRow.s { public static fw uf = new fw(); public fw() { FInstanceTypeHandle = typeof(TSplitRow).TypeHandle; } } }
+}

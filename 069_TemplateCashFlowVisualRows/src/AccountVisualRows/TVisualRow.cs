@@ -11,7 +11,7 @@ namespace AccountVisualRows {
   /// ranges as drop targets, and forwards other sources to the base data row handling.
   /// </summary>
   [TUnitNameAttribute("AccountVisualRows")]
-  public class TVisualRow : CustomRuntimeVisualRows.TCustomRuntimeVisualDataRow {
+  public partial class TVisualRow : CustomRuntimeVisualRows.TCustomRuntimeVisualDataRow {
     internal protected override void VisualValuesChanged([In]TARMValues OldValues, [In]TARMValues NewValues) {
                 // Attribute observers are only told of value changes while the data row is alive;
                 // the base notification still runs during destruction.

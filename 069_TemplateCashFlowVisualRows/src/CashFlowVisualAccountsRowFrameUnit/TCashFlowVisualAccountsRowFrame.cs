@@ -16,7 +16,7 @@ namespace CashFlowVisualAccountsRowFrameUnit
   /// Represents the TCashFlowVisualAccountsRowFrame class
   /// </summary>
   [TUnitName("CashFlowVisualAccountsRowFrameUnit")]
-  public class TCashFlowVisualAccountsRowFrame : Borland.Vcl.TFrame, IRowFrame
+  public partial class TCashFlowVisualAccountsRowFrame : Borland.Vcl.TFrame, IRowFrame
   {
     
     /// <summary>

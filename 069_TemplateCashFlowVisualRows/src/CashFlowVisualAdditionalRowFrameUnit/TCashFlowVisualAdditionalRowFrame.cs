@@ -16,7 +16,7 @@ namespace CashFlowVisualAdditionalRowFrameUnit
   /// Represents the TCashFlowVisualAdditionalRowFrame class
   /// </summary>
   [TUnitName("CashFlowVisualAdditionalRowFrameUnit")]
-  public class TCashFlowVisualAdditionalRowFrame : Borland.Vcl.TFrame, IRowFrame
+  public partial class TCashFlowVisualAdditionalRowFrame : Borland.Vcl.TFrame, IRowFrame
   {
     
     /// <summary>

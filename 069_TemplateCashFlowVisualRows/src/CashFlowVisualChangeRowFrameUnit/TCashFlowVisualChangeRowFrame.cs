@@ -17,7 +17,7 @@ namespace CashFlowVisualChangeRowFrameUnit
   /// accounts.
   /// </summary>
   [TUnitName("CashFlowVisualChangeRowFrameUnit")]
-  public class TCashFlowVisualChangeRowFrame : Borland.Vcl.TFrame, IRowFrame
+  public partial class TCashFlowVisualChangeRowFrame : Borland.Vcl.TFrame, IRowFrame
   {
     
     /// <summary>

@@ -15,7 +15,7 @@ namespace CashFlowVisualHeaderRowFrameUnit
   /// Represents the TCashFlowVisualHeaderRowFrame class
   /// </summary>
   [TUnitName("CashFlowVisualHeaderRowFrameUnit")]
-  public class TCashFlowVisualHeaderRowFrame : Borland.Vcl.TFrame, IRowFrame
+  public partial class TCashFlowVisualHeaderRowFrame : Borland.Vcl.TFrame, IRowFrame
   {
     
     

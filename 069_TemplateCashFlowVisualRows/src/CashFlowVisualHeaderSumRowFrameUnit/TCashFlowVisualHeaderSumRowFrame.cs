@@ -14,7 +14,7 @@ namespace CashFlowVisualHeaderSumRowFrameUnit
   /// Editing panel for a header sum row, which only carries a caption.
   /// </summary>
   [TUnitName("CashFlowVisualHeaderSumRowFrameUnit")]
-  public class TCashFlowVisualHeaderSumRowFrame : Borland.Vcl.TFrame, IRowFrame
+  public partial class TCashFlowVisualHeaderSumRowFrame : Borland.Vcl.TFrame, IRowFrame
   {
     
     /// <summary>

@@ -15,7 +15,7 @@ namespace CashFlowVisualManualEntryRowFrameUnit
   /// Represents the TCashFlowVisualManualEntryRowFrame class
   /// </summary>
   [TUnitName("CashFlowVisualManualEntryRowFrameUnit")]
-  public class TCashFlowVisualManualEntryRowFrame : Borland.Vcl.TFrame, IRowFrame
+  public partial class TCashFlowVisualManualEntryRowFrame : Borland.Vcl.TFrame, IRowFrame
   {
     
     /// <summary>

@@ -17,7 +17,7 @@ using AccountRowManagerTypes;
 namespace CashFlowVisualRows
 {
     [Borland.Delphi.TUnitNameAttribute("CashFlowVisualRows")]
-    public class TCashFlowVisualHeaderRow : TCashFlowVisualRow
+    public partial class TCashFlowVisualHeaderRow : TCashFlowVisualRow
     {
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace CashFlowVisualRows
 
 
     [Borland.Delphi.TUnitNameAttribute("CashFlowVisualRows")]
-    public class TCashFlowVisualManualEntryRow : TCashFlowVisualContentRow
+    public partial class TCashFlowVisualManualEntryRow : TCashFlowVisualContentRow
     {
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace CashFlowVisualRows
 
 
     [Borland.Delphi.TUnitNameAttribute("CashFlowVisualRows")]
-    public class TCashFlowVisualHeaderSumRow : TCashFlowVisualRow
+    public partial class TCashFlowVisualHeaderSumRow : TCashFlowVisualRow
     {
 
         /// <summary>

@@ -451,7 +451,7 @@ namespace AccountVisualRows
 
 namespace AccountVisualRows
 {
-	public class TVisualAccountRow : CustomRuntimeVisualRows.TRuntimeAccountRow
+	public partial class TVisualAccountRow : CustomRuntimeVisualRows.TRuntimeAccountRow
 	{
 		/// <summary>
 		/// Hidden whenever the manager hides accounts, regardless of the base visibility.

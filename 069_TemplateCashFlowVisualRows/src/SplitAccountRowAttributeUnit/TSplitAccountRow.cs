@@ -21,7 +21,7 @@ namespace SplitAccountRowAttributeUnit
 	/// to.
 	/// </summary>
 	[TUnitName("SplitAccountRowAttributeUnit")]
-	public class TSplitAccountRow : TCustomVisualRow
+	public partial class TSplitAccountRow : TCustomVisualRow
 	{
 		internal TSplitAccountRowAttribute FRowAttribute;
 

@@ -11,7 +11,7 @@ namespace SplitAccountRowFrameUnit
     /// Editor panel for one split account row; edits go to a copy of the row's attributes and reach
     /// the row only on save.
     /// </summary>
-    public class TSplitAccountRowFrame : TFrame, RowFrameFactoryUnit.IRowFrame
+    public partial class TSplitAccountRowFrame : TFrame, RowFrameFactoryUnit.IRowFrame
     {
         public TLabel CaptionLabel;
         public RowAttributesFrameUnit.TRowAttributesFrame RowAttributesFrame;

@@ -23,7 +23,7 @@ namespace SplitRowAttributeUnit {
     /// when a value is too large compared with the parent.
     /// </summary>
     [TUnitNameAttribute("SplitRowAttributeUnit")]
-    public class TSplitRow : CustomVisualRows.TCustomVisualRow {
+    public partial class TSplitRow : CustomVisualRows.TCustomVisualRow {
         
         internal TSplitRowAttribute FRowAttribute;
         

@@ -19,7 +19,7 @@ namespace SplitRowFrameUnit
     using AccountRowManagerTypes;
 
 	[TUnitName("SplitRowFrameUnit")]
-	public class TSplitRowFrame : TFrame, IRowFrame
+	public partial class TSplitRowFrame : TFrame, IRowFrame
 	{
 		public TLabel CaptionLabel;
 		public TRowAttributesFrame RowAttributesFrame;

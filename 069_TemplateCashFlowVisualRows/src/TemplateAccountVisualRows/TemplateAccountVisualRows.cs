@@ -15,7 +15,7 @@ namespace TemplateAccountVisualRows
     /// Visual wrapper for a template data row; it adds nothing to its base class.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("TemplateAccountVisualRows")]
-    public class TTemplateVisualDataRow : CustomTemplateVisualRows.TCustomTemplateVisualDataRow
+    public partial class TTemplateVisualDataRow : CustomTemplateVisualRows.TCustomTemplateVisualDataRow
     {
         public TTemplateVisualDataRow(CustomVisualRows.TCustomVisualRowManager aRowmanager, CustomDataRows.TCustomDataRow aRow, System.Boolean aVisible = true) : base(aRowmanager, aRow, aVisible)
         {

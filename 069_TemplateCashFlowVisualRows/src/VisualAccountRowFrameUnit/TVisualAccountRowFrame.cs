@@ -14,7 +14,7 @@ namespace VisualAccountRowFrameUnit
 	/// copy back only when SaveChanges finds a change.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("VisualAccountRowFrameUnit")]
-	public class TVisualAccountRowFrame : Borland.Vcl.TFrame, RowFrameFactoryUnit.IRowFrame
+	public partial class TVisualAccountRowFrame : Borland.Vcl.TFrame, RowFrameFactoryUnit.IRowFrame
 	{
 		public Borland.Vcl.TLabel CaptionLabel;
 		public Borland.Vcl.TLabel Label2;

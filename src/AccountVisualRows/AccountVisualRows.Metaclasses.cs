@@ -1,0 +1,9 @@
+// AccountVisualRows: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace AccountVisualRows
+{
+  partial class TVisualRow {
+    public class bb : CustomVisualRows.TCustomVisualRow.s { public static bb pn = new bb(); public bb() { FInstanceTypeHandle = typeof(TVisualRow).TypeHandle; } } }
+  partial class TVisualAccountRow {
+    public class fd : CustomVisualRows.TCustomVisualRow.s { public static fd tm = new fd(); public fd() { FInstanceTypeHandle = typeof(TVisualAccountRow).TypeHandle; } } }
+}

@@ -1,0 +1,7 @@
+// CashFlowVisualAccountsRowFrameUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace CashFlowVisualAccountsRowFrameUnit
+{
+  partial class TCashFlowVisualAccountsRowFrame {
+    public class en : Borland.Vcl.TCustomFrame.__nff18e4c0f1c56ea513fc06a7 { public static en sw = new en(); public en() { FInstanceTypeHandle = typeof(TCashFlowVisualAccountsRowFrame).TypeHandle; } } }
+}

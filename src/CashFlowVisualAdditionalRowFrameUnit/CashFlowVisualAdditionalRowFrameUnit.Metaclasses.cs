@@ -1,0 +1,7 @@
+// CashFlowVisualAdditionalRowFrameUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace CashFlowVisualAdditionalRowFrameUnit
+{
+  partial class TCashFlowVisualAdditionalRowFrame {
+    public class eo : Borland.Vcl.TCustomFrame.__nff18e4c0f1c56ea513fc06a7 { public static eo sx = new eo(); public eo() { FInstanceTypeHandle = typeof(TCashFlowVisualAdditionalRowFrame).TypeHandle; } } }
+}

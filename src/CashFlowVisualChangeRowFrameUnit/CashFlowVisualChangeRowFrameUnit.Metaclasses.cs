@@ -1,0 +1,7 @@
+// CashFlowVisualChangeRowFrameUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace CashFlowVisualChangeRowFrameUnit
+{
+  partial class TCashFlowVisualChangeRowFrame {
+    public class em : Borland.Vcl.TCustomFrame.__nff18e4c0f1c56ea513fc06a7 { public static em sv = new em(); public em() { FInstanceTypeHandle = typeof(TCashFlowVisualChangeRowFrame).TypeHandle; } } }
+}

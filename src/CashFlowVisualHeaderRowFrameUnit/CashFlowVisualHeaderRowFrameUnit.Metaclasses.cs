@@ -1,0 +1,7 @@
+// CashFlowVisualHeaderRowFrameUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace CashFlowVisualHeaderRowFrameUnit
+{
+  partial class TCashFlowVisualHeaderRowFrame {
+    public class ej : Borland.Vcl.TCustomFrame.__nff18e4c0f1c56ea513fc06a7 { public static ej ss = new ej(); public ej() { FInstanceTypeHandle = typeof(TCashFlowVisualHeaderRowFrame).TypeHandle; } } }
+}

@@ -1,0 +1,7 @@
+// CashFlowVisualManualEntryRowFrameUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace CashFlowVisualManualEntryRowFrameUnit
+{
+  partial class TCashFlowVisualManualEntryRowFrame {
+    public class el : Borland.Vcl.TCustomFrame.__nff18e4c0f1c56ea513fc06a7 { public static el su = new el(); public el() { FInstanceTypeHandle = typeof(TCashFlowVisualManualEntryRowFrame).TypeHandle; } } }
+}

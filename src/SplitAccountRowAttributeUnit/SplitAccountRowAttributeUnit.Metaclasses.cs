@@ -1,0 +1,7 @@
+// SplitAccountRowAttributeUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace SplitAccountRowAttributeUnit
+{
+  partial class TSplitAccountRow {
+    public class gd : CustomVisualRows.TCustomVisualRow.s { public static gd um = new gd(); public gd() { FInstanceTypeHandle = typeof(TSplitAccountRow).TypeHandle; } } }
+}

@@ -1,0 +1,7 @@
+// VisualDataRowFrameUnit: the class references (metaclasses) that the Delphi compiler generated and the unit initialisers name
+// without declaring: each stands for its class; a singleton field holds the instance that the code passes.
+namespace VisualDataRowFrameUnit
+{
+  partial class TVisualDataRowFrame {
+    public class fi : Borland.Vcl.TCustomFrame.__nff18e4c0f1c56ea513fc06a7 { public static fi tr = new fi(); public fi() { FInstanceTypeHandle = typeof(TVisualDataRowFrame).TypeHandle; } } }
+}
