@@ -7,3 +7,10 @@ namespace AccountRows
   partial class TSaveRowAccount {
     public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TSaveRowAccount).TypeHandle; } } }
 }
+namespace AccountRows
+{
+  partial class TDataRowManager { partial class TReadEntry {
+    public class ig : CustomRuntimeRows.TCustomRuntimeDataRowManager.TCustomReadEntry.iu { public static ig wo = new ig(); public ig() { FInstanceTypeHandle = typeof(TReadEntry).TypeHandle; } } } }
+  partial class TOldDataRowManagerReadEntry {
+    public class fa : StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { public static fa tj = new fa(); public fa() { FInstanceTypeHandle = typeof(TOldDataRowManagerReadEntry).TypeHandle; } } }
+}

@@ -7,3 +7,8 @@ namespace AccountVisualRows
   partial class TVisualAccountRow {
     public class fd : CustomVisualRows.TCustomVisualRow.s { public static fd tm = new fd(); public fd() { FInstanceTypeHandle = typeof(TVisualAccountRow).TypeHandle; } } }
 }
+namespace AccountVisualRows
+{
+  partial class TVisualRowManager { partial class TDataEntry {
+    public class ih : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry.ii { public static ih wp = new ih(); public ih() { FInstanceTypeHandle = typeof(TDataEntry).TypeHandle; } } } }
+}

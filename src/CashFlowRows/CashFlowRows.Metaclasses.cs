@@ -23,3 +23,7 @@ namespace CashFlowRows
     partial class TReadEntry {
       partial class TReadEntryMeta { public static TReadEntryMeta wr; } } }
 }
+namespace CashFlowRows
+{
+  partial class TCashFlowRowManager { partial class TReadEntry { public class ij : TReadEntryMeta { } } }
+}

@@ -35,3 +35,7 @@ namespace CashFlowVisualRows
   partial class TCashFlowVisualAccountsRow { public class du : TCashFlowVisualAccountsRowMeta { } }
   partial class TCashFlowVisualAdditionalRow { public class dv : TCashFlowVisualAdditionalRowMeta { } }
 }
+namespace CashFlowVisualRows
+{
+  partial class TCashFlowVisualRowManager { partial class TDataEntry { public class il : TDataEntryMeta { } } }
+}

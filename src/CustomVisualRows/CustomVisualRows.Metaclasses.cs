@@ -15,3 +15,10 @@ namespace CustomVisualRows
   partial class TColumnInfo {
     public class MetaTColumnInfo : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTColumnInfo() { FInstanceTypeHandle = typeof(TColumnInfo).TypeHandle; } } }
 }
+namespace CustomVisualRows
+{
+  partial class TVisualSumRow {
+    public class MetaTVisualSumRow : TCustomVisualRow.s { public MetaTVisualSumRow() { FInstanceTypeHandle = typeof(TVisualSumRow).TypeHandle; } }
+    /// <summary>The class reference the unit initialiser registers the sum row's frame under.</summary>
+    public static readonly MetaTVisualSumRow VisualSumRowId = new MetaTVisualSumRow(); }
+}

@@ -6,3 +6,8 @@ namespace RowFrameFactoryUnit
     public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TRowFrameFactory).TypeHandle; } }
     public class r : MetaClass { public static r oc = new r(); } }
 }
+namespace RowFrameFactoryUnit
+{
+  /// <summary>The factory's class reference under the name CustomVisualRows' initialiser gives it.</summary>
+  partial class TRowFrameFactory { public static readonly r CalculationSumRow = r.oc; }
+}

@@ -14,6 +14,8 @@ namespace StorageTypes
 		{
 			public static __n7c7a6a82ae39d148cbf8c363 __nb235c1e93c71e7796b98d39c = new __n7c7a6a82ae39d148cbf8c363();
 			public __n7c7a6a82ae39d148cbf8c363() { FInstanceTypeHandle = typeof(TStorageReadEntry).TypeHandle; }
+			/// <summary>The code's `new` of a class reference from another: the same class.</summary>
+			public __n7c7a6a82ae39d148cbf8c363(__n7c7a6a82ae39d148cbf8c363 c) { FInstanceTypeHandle = c.FInstanceTypeHandle; }
 			public virtual object __n44d8890f883820620ec58307(IXMLEntryType aIndexNode, TStorageMetaData MetaData)
 			{
 				return Activator.CreateInstance(InstanceType, aIndexNode, MetaData);

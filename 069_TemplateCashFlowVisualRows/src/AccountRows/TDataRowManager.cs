@@ -424,7 +424,7 @@ using AccountRowModelManagerUnit;
     {
       RuntimeHelpers.RunClassConstructor(typeof(AccountRows.Units.AccountRows).TypeHandle);
     }
-    public class TReadEntry : TCustomRuntimeDataRowManager.TCustomReadEntry
+    public partial class TReadEntry : TCustomRuntimeDataRowManager.TCustomReadEntry
     {
 
 

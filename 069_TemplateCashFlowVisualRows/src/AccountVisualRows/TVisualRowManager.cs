@@ -33,7 +33,7 @@ using RegisterApplicationErrorUnit;
         /// Storage entry that, when read, asks the account row model manager to create the visual
         /// row manager for the stored ids.
         /// </summary>
-        internal class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry {
+        internal partial class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry {
             public TDataEntry( IXMLEntryType aIndexNode, TStorageMetaData MetaData ) : base( aIndexNode, MetaData ) {
             }
 

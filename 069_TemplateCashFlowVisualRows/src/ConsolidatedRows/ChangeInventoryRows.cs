@@ -274,7 +274,7 @@ namespace ConsolidatedRows
             }
         }
         
-        internal class TReadEntry : TCustomRuntimeDataRowManager.TCustomReadEntry
+        internal partial class TReadEntry : TCustomRuntimeDataRowManager.TCustomReadEntry
         {
             protected internal override TCustomRuntimeDataRowManager CreateRowManager(object aInfo, [In] string aId)
             {

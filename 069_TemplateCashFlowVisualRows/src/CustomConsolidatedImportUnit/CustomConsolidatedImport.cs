@@ -82,7 +82,7 @@ namespace ConsolidatedVisualRows
 {
 	public partial class TConsolidatedVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager
 	{
-		internal class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry
+		internal partial class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry
 		{
 			protected internal override CustomVisualRows.TCustomVisualRowManager CreateRowManager(object aInfo, [In] string aId, [In] string aDataId)
 			{
@@ -224,7 +224,7 @@ namespace ConsolidatedVisualRows
 
 namespace AccountRowModelManagerUnit
 {
-	public class TAccountRowModelManagerReadEntry : StorageTypes.TStorageReadEntry
+	public partial class TAccountRowModelManagerReadEntry : StorageTypes.TStorageReadEntry
 	{
 		internal bool FDontReadVisualRowManager;
 
@@ -290,7 +290,7 @@ namespace AccountRowModelManagerUnit
 
 namespace AccountRows
 {
-	public class TOldDataRowManagerReadEntry : StorageTypes.TStorageReadEntry
+	public partial class TOldDataRowManagerReadEntry : StorageTypes.TStorageReadEntry
 	{
 		internal string FId;
 		internal string FTemplateFileName;

@@ -348,7 +348,7 @@ namespace CustomVisualRows {
   /// the parent's data row, chosen by FTotalSum.
   /// </summary>
   [TUnitNameAttribute("CustomVisualRows")]
-  public class TVisualSumRow : TCustomVisualRow {
+  public partial class TVisualSumRow : TCustomVisualRow {
     internal bool FTotalSum;
     internal void ChangedNotification([In]TChangedCommand Command, [In]System.Object Sender, 
                                       [In]System.Object Data) {

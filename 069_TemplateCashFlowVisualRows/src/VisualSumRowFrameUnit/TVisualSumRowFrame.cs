@@ -16,7 +16,7 @@ namespace VisualSumRowFrameUnit {
     /// optional-captions form when the row's parent holds a template data row.
     /// </summary>
     [TUnitNameAttribute("VisualSumRowFrameUnit")]
-    public class TVisualSumRowFrame : Borland.Vcl.TFrame, RowFrameFactoryUnit.IRowFrame {
+    public partial class TVisualSumRowFrame : Borland.Vcl.TFrame, RowFrameFactoryUnit.IRowFrame {
         
         public TEdit CaptionEdit;
         
