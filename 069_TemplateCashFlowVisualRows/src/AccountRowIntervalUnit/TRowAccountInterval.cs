@@ -49,7 +49,7 @@ namespace AccountRowIntervalUnit
             int i2 = 0;
             // The interval kind picks which values matter: ikTotal needs any value, ikPositive
             // needs positive ones and ikNegative needs negative ones.
-            if ((aKind == AccountIntervalUnit.TIntervalInfoKind.ikTotal && aValues.HasValues()) || (aKind == AccountIntervalUnit.TIntervalInfoKind.ikPositive && aValues.HasPositiveValues()) || (aKind == AccountIntervalUnit.TIntervalInfoKind.ikNegative && aValues.HasNegativeValues()))
+            if ((aKind == AccountIntervalUnit.TIntervalInfoKind.iikNormal && aValues.HasValues()) || (aKind == AccountIntervalUnit.TIntervalInfoKind.iikPositiv && aValues.HasPositiveValues()) || (aKind == AccountIntervalUnit.TIntervalInfoKind.iikNegativ && aValues.HasNegativeValues()))
                i2 = 1;
             else
                i2 = 0;

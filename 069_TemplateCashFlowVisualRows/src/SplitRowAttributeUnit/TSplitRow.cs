@@ -95,7 +95,7 @@ namespace SplitRowAttributeUnit {
                 RegisterApplicationErrorUnit.TApplicationErrors App = RegisterApplicationErrorUnit.TApplicationErrors.GetInstance(RegisterApplicationErrorUnit.TApplicationErrors.__n7120e915c90b5e9552865110.__nb235c1e93c71e7796b98d39c);
                 RegisterApplicationErrorUnit.TValidationType Type = RegisterApplicationErrorUnit.TValidationType.vtError;
                 App.UpdateErrorStatus((("{B2D28336-041E-4E3F-8F16-E5027225EAE7}" + this.FRowAttribute.FFromRowId) 
-                            + this.FRowAttribute.FToRowId), "{61F9D936-A40D-4CB9-8D37-31316C22AC80}", ToLarge, Type, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SplitRowAmountError"), new object[] {
+                            + this.FRowAttribute.FToRowId), "{61F9D936-A40D-4CB9-8D37-31316C22AC80}", ToLarge, Type, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SplitRowAmountError"), new object[] {
                             ((TCustomVisualRow)(this.Parent)).Caption}), "", null, null, false);
             }
         }
@@ -214,7 +214,7 @@ namespace SplitRowAttributeUnit {
                 Self.FAlternateCaption = DataRow[Self.RowManager.Language];
             }
             else {
-                Self.FAlternateCaption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SplitCaptionUnknownRow");
+                Self.FAlternateCaption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SplitCaptionUnknownRow");
             }
             Self.Caption = Borland.Vcl.Units.SysUtils.Format(aText, new object[] {
                         Self.FAlternateCaption});

@@ -80,10 +80,10 @@ namespace VisualSumRowFrameUnit {
             if ((this.FSelectedRow != null)) {
                 this.CaptionEdit.Text = this.FSelectedRow.Caption;
                 if (this.FSelectedRow.TotalSum) {
-                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:TotalSumRowLabelCaption");
+                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:TotalSumRowLabelCaption");
                 }
                 else {
-                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SumRowLabelCaption");
+                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SumRowLabelCaption");
                 }
             }
             else {

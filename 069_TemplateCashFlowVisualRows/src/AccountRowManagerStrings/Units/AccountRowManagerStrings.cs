@@ -7,7 +7,7 @@ namespace AccountRowManagerStrings.Units {
   /// colon, then the constant's own name, and the displayed text is looked up by that key at run
   /// time.
   /// </summary>
-  public sealed class AccountRowManagerStrings {
+  public sealed partial class AccountRowManagerStrings {
 
     /// <summary>
     /// Runs this unit's own type initializer and then the Delphi System unit's, so the runtime is
