@@ -21,6 +21,8 @@ namespace MvModelUnit
     public void InsertRow(int Index) => DoInsertRow(Index);
     public void DeleteRow(int Index) => DoDeleteRow(Index, true);
     public void DeleteAllRows() => DoDeleteAllRows();
+    /// <summary>The field model of a cell: row Row of column Col.</summary>
+    public TMd GetCell(int Col, int Row) => GetModel(Col).GetModel(Row);
     /// <summary>True when every field of the row equals its column's default value.</summary>
     public bool EmptyRow(int Row)
     {
