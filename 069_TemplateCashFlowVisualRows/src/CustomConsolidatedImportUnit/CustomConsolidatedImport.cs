@@ -59,7 +59,7 @@ namespace CustomConsolidatedImportUnit
 				FImportList.Delete(0);
 				X = Borland.Delphi.Units.System.Pos(" ", Tag);
 				Data = Tag.Substring(X + 1 - 1, Tag.Length - X);
-				Tag = Tag.Substring(1 - 1, Math.Max(X - 1, 0));
+				Tag = Tag.Substring(1 - 1, System.Math.Max(X - 1, 0));
 				Result = Borland.Delphi.Units.System.Pos("|" + Tag, AllAllowedTags) > 0;
 			}
 			// False only when the list runs out first. Tag and Data then still hold the last line

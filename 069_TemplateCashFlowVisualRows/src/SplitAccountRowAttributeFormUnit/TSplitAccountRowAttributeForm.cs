@@ -270,7 +270,7 @@ namespace SplitAccountRowAttributeFormUnit
 			bool[] vOldSplitAll = SplitAll;
 			SplitAll = new bool[vArraySize < 0 ? 0 : vArraySize];
 			if (vArraySize > 0 && vOldSplitAll != null)
-				System.Array.Copy(vOldSplitAll, SplitAll, Math.Min(vOldSplitAll.Length, vArraySize));
+				System.Array.Copy(vOldSplitAll, SplitAll, System.Math.Min(vOldSplitAll.Length, vArraySize));
 			SplitValues.ClearValues() ;
 			var vMaxYears = FRowAccount.Values.MaxYears;
 			for (int vYear = 1; vYear <= vMaxYears; vYear++)

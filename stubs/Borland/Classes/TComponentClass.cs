@@ -33,6 +33,7 @@ namespace Borland.Vcl
     public void InsertComponent(Component AComponent) => TComponentHelper.InsertComponent(this, AComponent);
     public void RemoveComponent(Component AComponent) => TComponentHelper.RemoveComponent(this, AComponent);
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
+    public void RemoveFreeNotification(Component AComponent) => TComponentHelper.RemoveFreeNotification(this, AComponent);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
     public virtual void Destroy() { Dispose(); }
     protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);

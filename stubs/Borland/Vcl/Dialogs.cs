@@ -110,6 +110,8 @@ namespace Borland.Vcl.Units
     /// <summary>Set by a test: given the message text, returns the modal result the user would give.</summary>
     public static void __NamespaceInitializer__() { }
     public static Func<string, int> MessageHook;
+    /// <summary>The Yes and No buttons (the Dialogs unit's mbYesNo set).</summary>
+    public static readonly TMsgDlgButtons mbYesNo = TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo;
     static readonly int[] BtnResults = { 6, 7, 1, 2, 3, 4, 5, 8, 9, 10, 0 };
     static readonly TMsgDlgBtn[] DefaultOrder = { TMsgDlgBtn.mbOK, TMsgDlgBtn.mbYes, TMsgDlgBtn.mbRetry, TMsgDlgBtn.mbAbort, TMsgDlgBtn.mbIgnore, TMsgDlgBtn.mbNo, TMsgDlgBtn.mbCancel, TMsgDlgBtn.mbAll, TMsgDlgBtn.mbYesToAll, TMsgDlgBtn.mbNoToAll };
     static TMsgDlgButtons ToSet(TMsgDlgBtn[] Buttons) { TMsgDlgButtons s = 0; foreach (var b in Buttons ?? new TMsgDlgBtn[0]) s |= (TMsgDlgButtons)(1 << (int)b); return s; }
