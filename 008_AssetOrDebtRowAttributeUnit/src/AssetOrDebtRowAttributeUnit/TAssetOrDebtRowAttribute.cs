@@ -269,7 +269,7 @@ namespace AssetOrDebtRowAttributeUnit
 							SourceAssetOrDebtRowAttribute = (TAssetOrDebtRowAttribute)attribute.GetInstance();
 							if (SourceAssetOrDebtRowAttribute.ADKind != FKind)
                             {
-								Result = TRowZones.rzNothing;
+								Result = (TRowZones)0;
                             }
                         }
                     }
@@ -988,7 +988,7 @@ namespace AssetOrDebtRowAttributeUnit
 		public override TRowAttributeDataKind GetDataKind()
         {
 			TRowAttributeDataKind Result;
-			Result = TRowAttributeDataKind.radString;
+			Result = TRowAttributeDataKind.radkString;
 			return Result;
 		}
 		
