@@ -1442,7 +1442,7 @@ namespace AccountRowManagerTreeFrameUnit
 			MvModelUnit.TTreeGridMd Result = new MvModelUnit.TTreeGridMd("grid");
 			Result.OnCreateNode += this.CreateARMNodeEvent;
 			Result.OnNodeCollapsedExpanded += this.NodeCollapsedExpandedEvent;
-			Result.SelectionOption = MvModelUnit.TTreeGridSelectionOption.tgoCanSelectMultiple;
+			Result.SelectionOption = MvModelUnit.TTreeGridSelectionOption.tgsoMulti;
 			Result.AddModel(new MvModelUnit.TColMd("caption",new MvModelUnit.TStrMd("","")),true);
 			return Result;
 		}

@@ -300,7 +300,7 @@ namespace ChooseRowManagerRowFrameUnit
 			{
 				ClearSelections();
 				if (Rows.Count > 0)
-					if (FMultiSelection == AccountRowManagerTypes.TChooseRowMultiSelection.msSingleRowSelection)
+					if (FMultiSelection == AccountRowManagerTypes.TChooseRowMultiSelection.msNone)
 						Result = SelectRow(Rows.get_Strings(0));
 					else
 						for (int i = 0, iTo = Rows.Count - 1; i <= iTo; i++)
