@@ -59,7 +59,7 @@ namespace CustomConsolidatedImportUnit
 				FImportList.Delete(0);
 				X = Borland.Delphi.Units.System.Pos(" ", Tag);
 				Data = Tag.Substring(X + 1 - 1, Tag.Length - X);
-				Tag = Tag.Substring(1 - 1, Math.Max(X - 1, 0));
+				Tag = Tag.Substring(1 - 1, System.Math.Max(X - 1, 0));
 				Result = Borland.Delphi.Units.System.Pos("|" + Tag, AllAllowedTags) > 0;
 			}
 			// False only when the list runs out first. Tag and Data then still hold the last line
@@ -82,7 +82,7 @@ namespace ConsolidatedVisualRows
 {
 	public partial class TConsolidatedVisualRowManager : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager
 	{
-		internal class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry
+		internal partial class TDataEntry : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry
 		{
 			protected internal override CustomVisualRows.TCustomVisualRowManager CreateRowManager(object aInfo, [In] string aId, [In] string aDataId)
 			{
@@ -224,7 +224,7 @@ namespace ConsolidatedVisualRows
 
 namespace AccountRowModelManagerUnit
 {
-	public class TAccountRowModelManagerReadEntry : StorageTypes.TStorageReadEntry
+	public partial class TAccountRowModelManagerReadEntry : StorageTypes.TStorageReadEntry
 	{
 		internal bool FDontReadVisualRowManager;
 
@@ -290,7 +290,7 @@ namespace AccountRowModelManagerUnit
 
 namespace AccountRows
 {
-	public class TOldDataRowManagerReadEntry : StorageTypes.TStorageReadEntry
+	public partial class TOldDataRowManagerReadEntry : StorageTypes.TStorageReadEntry
 	{
 		internal string FId;
 		internal string FTemplateFileName;
@@ -451,7 +451,7 @@ namespace AccountVisualRows
 
 namespace AccountVisualRows
 {
-	public class TVisualAccountRow : CustomRuntimeVisualRows.TRuntimeAccountRow
+	public partial class TVisualAccountRow : CustomRuntimeVisualRows.TRuntimeAccountRow
 	{
 		/// <summary>
 		/// Hidden whenever the manager hides accounts, regardless of the base visibility.
