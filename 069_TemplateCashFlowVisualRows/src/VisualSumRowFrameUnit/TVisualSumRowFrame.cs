@@ -16,7 +16,7 @@ namespace VisualSumRowFrameUnit {
     /// optional-captions form when the row's parent holds a template data row.
     /// </summary>
     [TUnitNameAttribute("VisualSumRowFrameUnit")]
-    public class TVisualSumRowFrame : Borland.Vcl.TFrame, RowFrameFactoryUnit.IRowFrame {
+    public partial class TVisualSumRowFrame : Borland.Vcl.TFrame, RowFrameFactoryUnit.IRowFrame {
         
         public TEdit CaptionEdit;
         
@@ -80,10 +80,10 @@ namespace VisualSumRowFrameUnit {
             if ((this.FSelectedRow != null)) {
                 this.CaptionEdit.Text = this.FSelectedRow.Caption;
                 if (this.FSelectedRow.TotalSum) {
-                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:TotalSumRowLabelCaption");
+                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:TotalSumRowLabelCaption");
                 }
                 else {
-                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SumRowLabelCaption");
+                    this.HeaderLabel.Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::AccountRowManagerStrings.Units.AccountRowManagerStrings), "AccountRowManagerStrings:SumRowLabelCaption");
                 }
             }
             else {
