@@ -286,7 +286,7 @@ namespace FileImportFormUnit
             for (int I = 0; I < Count; I++)
             {
                 IExchangeModuleEnumerationItem Item = Enumerator.GetModule(I);
-                if (Item.ModuleType == ModuleType.mtFile)
+                if (Item.ModuleType == ModuleType.File)
                 {
                     FEnums.Add(Enumerator.GetModule(I));
                     // Each entry is followed by "|", so the filter string ends with a separator.

@@ -231,7 +231,7 @@ namespace RenviMex
 				if (FManager.FinancialYearsExists)
 				{
 					// The year of the end date of local financial year 0 is checked by default.
-					FoundItem = FinancialYearsListView.FindCaption(0, Borland.Vcl.Units.SysUtils.IntToStr(Borland.Vcl.Units.DateUtils.YearOf(FManager.FinancialYearsManager.get_FinancialYears(0).GetEndDate())), false, true, false);
+					FoundItem = FinancialYearsListView.FindCaption(0, Borland.Vcl.Units.SysUtils.IntToStr(Borland.Vcl.Units.DateUtils.YearOf(FManager.FinancialYearsManager[0].GetEndDate())), false, true, false);
 					if (FoundItem != null)
 					{
 						FoundItem.Checked = true;

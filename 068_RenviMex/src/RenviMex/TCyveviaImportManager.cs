@@ -225,8 +225,8 @@ namespace RenviMex
 			FFinancialYearQuery = FAccountsManager.@NewFinancialYearQuery();
 			// Years are sorted ascending by end date, so the last list item is the latest year;
 			// AddFinancialYears relies on this.
-			FFinancialYearQuery.@SetSortOrder(AccountsManagerInterfaceUnit.TFinancialYearSortOrder.SortByEndDate);
-			FFinancialYearQuery.@SetSortDirection(AccountsManagerInterfaceUnit.TSortDirection.SortAcending);
+			FFinancialYearQuery.@SetSortOrder(AccountsManagerInterfaceUnit.TFinancialYearSortOrder.fysoEndDate);
+			FFinancialYearQuery.@SetSortDirection(AccountsManagerInterfaceUnit.TSortDirection.sdAscending);
 			FFinancialYearList = FAccountsManager.@GetFinancialYearList(FFinancialYearQuery);
 			FFinancialYearsExists = (FFinancialYearList.@GetCount()>0);
 			FPeriodList = FAccountsManager.@GetPeriodList(FAccountsManager.@NewPeriodQuery());
@@ -235,8 +235,8 @@ namespace RenviMex
 			FProgressDialog = new ProgressDialog.TProgressDialog(null);
 			FProgressDialog.Caption = LanguageStringsUnit._(typeof(BrilaLio.Units.BrilaLio), "BrilaLio:CyveviaExchangeProgressDialogInit");
 			FProgressDialog.ShowCancel = false;
-			FProgressDialog.OnStart = new Borland.Vcl.TNotifyEvent(ImportStart);
-			FProgressDialog.OnEnd = new ProgressDialog.TEndEvent(ImportEnded);
+			FProgressDialog.OnStart += new Borland.Vcl.TNotifyEvent(ImportStart);
+			FProgressDialog.OnEnd += new ProgressDialog.TEndEvent(ImportEnded);
 		}
 		
 		public void Free()
@@ -421,7 +421,7 @@ namespace RenviMex
 		protected internal virtual bool Execute()
 		{
 			bool Result = default(bool);
-			TScreenCursorStack.PushScreenCursor(TCursor.CrHourGlass);
+			TScreenCursorStack.PushScreenCursor(TCursor.crHourGlass);
 			try
 			{
 				FObserversStopped = false;
@@ -486,10 +486,10 @@ namespace RenviMex
 				
 				// Income-statement accounts become period accounts; every other remote type
 				// becomes a permanent account.
-				AccountType = AccountsManagerInterfaceUnit.TAccountType.PermanentType;
-				if (Process.List[Index].@AccountType==Cyvevia.Utils.Exchange.Interfaces.ExchangeAccountType.eatIncomeStatement)
+				AccountType = AccountsManagerInterfaceUnit.TAccountType.atBalance;
+				if (Process.List[Index].@AccountType==Cyvevia.Utils.Exchange.Interfaces.ExchangeAccountType.Income)
 				{
-					AccountType = AccountsManagerInterfaceUnit.TAccountType.PeriodType;
+					AccountType = AccountsManagerInterfaceUnit.TAccountType.atIncome;
 				}
 				
 				Account.@SetAccountName(Process.List[Index].@Name);
@@ -810,8 +810,8 @@ namespace RenviMex
 			AccountsProcess.List = EAccounts;
 			AccountsProcess.Count = EAccounts.@Count;
 			AccountsProcess.Text = LanguageStringsUnit._(typeof(BrilaLio.Units.BrilaLio), "BrilaLio:CyveviaExchangeProgressDialogImportingAccounts");
-			AccountsProcess.OnProgress = new ProgressDialog.TProgressEvent(ImportAccountsProgress);
-			AccountsProcess.OnFinished = new Borland.Vcl.TNotifyEvent(ImportAccountsFinished);
+			AccountsProcess.OnProgress += new ProgressDialog.TProgressEvent(ImportAccountsProgress);
+			AccountsProcess.OnFinished += new Borland.Vcl.TNotifyEvent(ImportAccountsFinished);
 			if (FImportTransactions)
 			{
 				FAccountingObjectList = A.@GetAccountingObjectList(A.@NewAccountingObjectQuery());
@@ -825,8 +825,8 @@ namespace RenviMex
 						Process.List = EObjectsCollection[I];
 						Process.Count = EObjectsCollection[I].@Count;
 						Process.Text = LanguageStringsUnit._(typeof(BrilaLio.Units.BrilaLio), "BrilaLio:CyveviaExchangeProgressDialogImportingObjects");
-						Process.OnFinished = new Borland.Vcl.TNotifyEvent(ImportObjectsFinished);
-						Process.OnProgress = new ProgressDialog.TProgressEvent(ImportObjectsProgress);
+						Process.OnFinished += new Borland.Vcl.TNotifyEvent(ImportObjectsFinished);
+						Process.OnProgress += new ProgressDialog.TProgressEvent(ImportObjectsProgress);
 					}
 					
 				}
@@ -855,7 +855,7 @@ namespace RenviMex
 									LedgersProcess.List = EJournals[J];
 									LedgersProcess.Count = EJournals[J].@Count;
 									LedgersProcess.Text = SysUtils.@Format(LanguageStringsUnit._(typeof(BrilaLio.Units.BrilaLio), "BrilaLio:CyveviaExchangeProgressDialogImportingTransactions"), new object[]{EFinancialYear.@Year});
-									LedgersProcess.OnProgress = new ProgressDialog.TProgressEvent(ImportLedgerEntriesProgress);
+									LedgersProcess.OnProgress += new ProgressDialog.TProgressEvent(ImportLedgerEntriesProgress);
 								}
 								
 							}
@@ -881,7 +881,7 @@ namespace RenviMex
 					BalancesProcess.Count = PredictNumberOfAccounts(EAccounts);
 					BalancesProcess.RemoteBalances = GetRemoteBalances(EFinancialYears[I]);
 					BalancesProcess.Text = SysUtils.@Format(LanguageStringsUnit._(typeof(BrilaLio.Units.BrilaLio), "BrilaLio:CyveviaExchangeProgressDialogImportingBalances"), new object[]{EFinancialYear.@Year});
-					BalancesProcess.OnProgress = new ProgressDialog.TProgressEvent(ImportBalancesProgress);
+					BalancesProcess.OnProgress += new ProgressDialog.TProgressEvent(ImportBalancesProgress);
 					if (FImportEarliestYearOpeningBalance)
 					{
 						if (EFinancialYear.@Year==FEarliestYear)
@@ -908,7 +908,7 @@ namespace RenviMex
 			try
 			{
 				Dups.@Sorted = true;
-				Dups.@Duplicates = TDuplicates.DupIgnore;
+				Dups.@Duplicates = TDuplicates.dupIgnore;
 				// Sorted with duplicates ignored, so Count gives the number of distinct account
 				// ids. FAccountList is also reloaded here as a side effect.
 				AccountsManagerInterfaceUnit.IAccountsManager A = FAccountsManager;

@@ -134,7 +134,7 @@ namespace RenviMex
 			/// </summary>
 			public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.TFormShowMode))] TCustomForm.TFormShowMode AFormShowMode)
 			{
-				object result = new TCyveviaImportForm(AOwner, Dummy, AFormShowMode);
+				object result = new TCyveviaImportForm(AOwner, Dummy, (TCustomForm.__n0be0df517a220723ab663310)AFormShowMode);
 				return result;
 			}
 		}
