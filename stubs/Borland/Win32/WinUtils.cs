@@ -1,4 +1,4 @@
-// placeholder: the WinUtils unit class, which no stand-in owner has written yet.
+// Stand-in for VCL.NET's WinUtils unit (module handle, structure/byte conversions) that the parts call.
 namespace Borland.Vcl.Units
 {
   public static class WinUtils
