@@ -12,3 +12,10 @@ namespace AccountVisualRows
   partial class TVisualRowManager { partial class TDataEntry {
     public class ih : CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager.TCustomDataEntry.ii { public static ih wp = new ih(); public ih() { FInstanceTypeHandle = typeof(TDataEntry).TypeHandle; } } } }
 }
+namespace RegisterApplicationErrorUnit
+{
+  /// <summary>The application-error register's class reference under the names 069's rows give it.</summary>
+  partial class TApplicationErrors {
+    public static class MetaClass { public static TApplicationErrorsMetaClass Instance => TApplicationErrorsMetaClass.Instance; }
+    public static class __n7120e915c90b5e9552865110 { public static TApplicationErrorsMetaClass __nb235c1e93c71e7796b98d39c => TApplicationErrorsMetaClass.Instance; } }
+}

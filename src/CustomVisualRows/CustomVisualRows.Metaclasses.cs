@@ -3,7 +3,7 @@
 namespace CustomVisualRows
 {
   partial class TCustomVisualRow {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TCustomVisualRow).TypeHandle; } } }
+    public new class MetaClass : RowUnit.TCustomRow.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TCustomVisualRow).TypeHandle; } } }
   partial class TCustomVisualRow {
     public class s : TCustomVisualRow.MetaClass { public static s od = new s(); public s() { FInstanceTypeHandle = typeof(TCustomVisualRow).TypeHandle; } } }
   partial class TCustomVisualDataRow {

@@ -73,7 +73,7 @@ namespace MvModelUnit
           IXMLNode CX = X.GetChildNodes().GetNode(C);
           if (CX.GetNodeName() != "c") continue;
           TTreeGridNode Child = DoCreateNode();
-          ((TRow)N).AddChild(Child);
+          ((TCustomRow)N).AddChild(Child);
           LoadNode(Child, CX);
         }
       }
@@ -87,7 +87,7 @@ namespace RowUnit
   {
     protected internal void DoAddChild(TCustomRow aRow) => AddChild(aRow);
     /// <summary>False when the row can't go there (onto itself or below itself).</summary>
-    protected internal bool DoMoveTo(TRow aDest, TRMAttachMode aAttachMode)
+    protected internal bool DoMoveTo(TCustomRow aDest, TRMAttachMode aAttachMode)
     {
       for (var p = aDest; p != null; p = p.Parent) if (p == this) return false;
       MoveTo(aDest, aAttachMode);
@@ -104,7 +104,7 @@ namespace RowUnit
 
   public static class TRowListHelper
   {
-    public static TRow get_Items(this System.Collections.Generic.List<TRow> List, int Index) => List[Index];
-    public static void set_Items(this System.Collections.Generic.List<TRow> List, int Index, TRow Value) => List[Index] = Value;
+    public static TCustomRow get_Items(this System.Collections.Generic.List<TCustomRow> List, int Index) => List[Index];
+    public static void set_Items(this System.Collections.Generic.List<TCustomRow> List, int Index, TCustomRow Value) => List[Index] = Value;
   }
 }

@@ -7,3 +7,9 @@ namespace RowExclusionAttributeUnit
   partial class TRowExclusionAttributeMetaData {
     public class at : Borland.Delphi.__na21253d601aa31a4612b438b { public static at pf = new at(); public at() { FInstanceTypeHandle = typeof(TRowExclusionAttributeMetaData).TypeHandle; } } }
 }
+namespace RowExclusionAttributeUnit
+{
+  /// <summary>The class methods as their callers call them (without the class reference).</summary>
+  partial class TRowExclusionAttributeConstructor { public static TRowExclusionAttributeConstructor GetInstance() => GetInstance((ar)null); }
+  partial class TRowExclusionAttributeMetaData { public static TRowExclusionAttributeMetaData GetInstance(CustomDataRows.TCustomDataRowManager aRowManager, bool AutoCreate) => GetInstance(at.pf, aRowManager, AutoCreate); }
+}

@@ -1,6 +1,8 @@
-// RowUnit: the row tree that the account row managers (069), the XBRL presentation tree (023) and the
-// planning unit (001) build on. Written from its callers: a manager owns a Root row; rows have a parent and
-// ordered children; rows are added, inserted, moved and deleted, and the manager is told of each change.
+// RowUnit: the row tree that the account row managers (069), the XBRL presentation tree (023), the tree grid model
+// (015) and the planning unit (001) build on. Written from its callers: a manager owns a Root row; rows have a parent
+// and ordered children; rows are added, inserted, moved and deleted, and the manager is told of each change.
+// TCustomRow / TCustomRowManager hold the tree; TRow / TRowManager publish it with their own types (callers cast
+// a TRow to TCustomRow, and the tree grid's nodes derive from TCustomRow directly).
 using System;
 using System.Collections.Generic;
 using Borland.Delphi;
@@ -11,50 +13,53 @@ namespace RowUnit
   public enum TRMAttachMode { amBefore, amAfter, amChild }
 
   [TUnitName("RowUnit")]
-  public class TRow : IDisposable
+  public partial class TCustomRow : IDisposable
   {
-    internal TRowManager FRowManager;
-    internal TRow FParent;
-    internal readonly List<TRow> FChildren = new List<TRow>();
+    internal TCustomRowManager FRowManager;
+    internal TCustomRow FParent;
+    internal readonly List<TCustomRow> FChildren = new List<TCustomRow>();
     protected bool Disposed_;
 
-    public TRow(TRowManager aRowManager) { FRowManager = aRowManager; }
+    public TCustomRow(TCustomRowManager aRowManager) { FRowManager = aRowManager; }
 
-    public TRowManager RowManager => FRowManager;
-    public TRow Parent => FParent;
+    public TCustomRowManager RowManager => FRowManager;
+    public TCustomRow Parent => FParent;
     public int ChildCount => FChildren.Count;
-    public TRow get_Children(int Index) => FChildren[Index];
-    public TRow this[int Index] => FChildren[Index];
+    public TCustomRow get_Children(int Index) => FChildren[Index];
+    public TCustomRow this[int Index] => FChildren[Index];
     public int ListIndex => FParent == null ? -1 : FParent.FChildren.IndexOf(this);
     public int Level { get { int l = -1; for (var p = FParent; p != null; p = p.FParent) l++; return l; } }
     public bool HasChildren() => FChildren.Count > 0;
-    public TRow GetNextRow() => FRowManager.GetNextRow(this);
-    public TRow GetPrevRow() => FRowManager.GetPrevRow(this);
+    public TCustomRow GetNextRow() => FRowManager.GetNextRow(this);
+    public TCustomRow GetPrevRow() => FRowManager.GetPrevRow(this);
     /// <summary>True when this row is aRow's parent, grandparent... (not aRow itself).</summary>
-    public bool IsParentTo(TRow aRow) { for (var p = aRow?.FParent; p != null; p = p.FParent) if (p == this) return true; return false; }
-    public TRow NextSibling()
+    public bool IsParentTo(TCustomRow aRow) { for (var p = aRow?.FParent; p != null; p = p.FParent) if (p == this) return true; return false; }
+    public TCustomRow NextSibling()
     {
       if (FParent == null) return null;
       int i = ListIndex + 1;
       return i < FParent.FChildren.Count ? FParent.FChildren[i] : null;
     }
-    public TRow PrevSibling() { int i = ListIndex - 1; return i >= 0 ? FParent.FChildren[i] : null; }
+    public TCustomRow PrevSibling() { int i = ListIndex - 1; return i >= 0 ? FParent.FChildren[i] : null; }
+    public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
+    public static string ClassName(TClass aClass) => TObjectHelper.ClassName(aClass);
+    public class MetaClass : __na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TCustomRow).TypeHandle; } }
 
     /// <summary>Puts aRow at position Index among the children (detaching it from where it was).</summary>
-    public void InsertChild(int Index, TRow aRow)
+    public void InsertChild(int Index, TCustomRow aRow)
     {
       aRow.Detach();
       if (Index < 0 || Index > FChildren.Count) Index = FChildren.Count;
       FChildren.Insert(Index, aRow);
       aRow.FParent = this;
-      FRowManager?.RowChanged(TRowCommand.rcAdd, aRow);
+      FRowManager?.Notify(TRowCommand.rcAdd, aRow);
     }
-    public void AddChild(TRow aRow) => InsertChild(FChildren.Count, aRow);
-    public void InsertBefore(TRow aRow) => FParent.InsertChild(ListIndex, aRow);
-    public void InsertAfter(TRow aRow) { if (aRow == this) return; aRow.Detach(); FParent.InsertChild(ListIndex + 1, aRow); }
+    public void AddChild(TCustomRow aRow) => InsertChild(FChildren.Count, aRow);
+    public void InsertBefore(TCustomRow aRow) => FParent.InsertChild(ListIndex, aRow);
+    public void InsertAfter(TCustomRow aRow) { if (aRow == this) return; aRow.Detach(); FParent.InsertChild(ListIndex + 1, aRow); }
 
     /// <summary>Moves this row before, after or under aDest.</summary>
-    public void MoveTo(TRow aDest, TRMAttachMode aAttachMode)
+    public void MoveTo(TCustomRow aDest, TRMAttachMode aAttachMode)
     {
       if (aDest == this) return;
       for (var p = aDest; p != null; p = p.FParent) if (p == this) return;
@@ -81,7 +86,7 @@ namespace RowUnit
     {
       if (Disposed_) return;
       DeleteChildren();
-      FRowManager?.RowChanged(TRowCommand.rcDelete, this);
+      FRowManager?.Notify(TRowCommand.rcDelete, this);
       Detach();
       Disposed_ = true;
     }
@@ -90,23 +95,36 @@ namespace RowUnit
   }
 
   [TUnitName("RowUnit")]
-  public abstract class TRowManager : IDisposable
+  public class TRow : TCustomRow
   {
-    internal TRow FRoot;
+    public TRow(TCustomRowManager aRowManager) : base(aRowManager) { }
+    public new TRowManager RowManager => FRowManager as TRowManager;
+    public new TRow Parent => FParent as TRow;
+    public new TRow get_Children(int Index) => (TRow)FChildren[Index];
+    public new TRow this[int Index] => (TRow)FChildren[Index];
+    public new TRow GetNextRow() => (TRow)base.GetNextRow();
+    public new TRow GetPrevRow() => (TRow)base.GetPrevRow();
+    public new TRow NextSibling() => (TRow)base.NextSibling();
+    public new TRow PrevSibling() => (TRow)base.PrevSibling();
+  }
+
+  [TUnitName("RowUnit")]
+  public partial class TCustomRowManager : IDisposable
+  {
+    internal TCustomRow FRoot;
     protected bool Disposed_;
 
-    protected TRowManager() { }
-
-    /// <summary>The invisible top row; created on first use by CreateRoot.</summary>
-    public TRow Root { get { if (FRoot == null) FRoot = CreateRoot(); return FRoot; } }
+    /// <summary>The invisible top row; created on first use by DoCreateRoot.</summary>
+    public TCustomRow Root { get { if (FRoot == null) FRoot = DoCreateRoot(); return FRoot; } }
     public bool RootExists => FRoot != null;
 
-    protected internal virtual TRow CreateRoot() => new TRow(this);
-    /// <summary>Told of every row added to or deleted from the tree.</summary>
-    protected internal virtual void RowChanged(TRowCommand Command, TRow aRow) { }
+    protected internal virtual TCustomRow DoCreateRoot() => new TCustomRow(this);
+    /// <summary>A row about to be deleted comes as rcDeleting (it is still in the tree).</summary>
+    internal virtual void Notify(TRowCommand Command, TCustomRow aRow) => RowChanged(Command == TRowCommand.rcDelete ? TRowCommand.rcDeleting : Command, aRow);
+    protected internal virtual void RowChanged(TRowCommand Command, TCustomRow aRow) { }
 
     /// <summary>Depth-first pre-order walk below Root: null gives the first row, the last row gives null.</summary>
-    public TRow GetNextRow(TRow aRow)
+    public TCustomRow GetNextRow(TCustomRow aRow)
     {
       if (aRow == null) return FRoot == null || FRoot.FChildren.Count == 0 ? null : FRoot.FChildren[0];
       if (aRow.FChildren.Count > 0) return aRow.FChildren[0];
@@ -119,9 +137,9 @@ namespace RowUnit
     }
 
     /// <summary>The walk of GetNextRow backwards: null gives the last row.</summary>
-    public TRow GetPrevRow(TRow aRow)
+    public TCustomRow GetPrevRow(TCustomRow aRow)
     {
-      TRow r;
+      TCustomRow r;
       if (aRow == null) r = FRoot;
       else
       {
@@ -137,9 +155,9 @@ namespace RowUnit
 
     /// <summary>Orders the children of every row below Root by Compare (a stable sort, level by level).</summary>
     public void SortChildren(Borland.Vcl.TListSortCompare Compare) { if (FRoot != null) SortRows(FRoot, Compare); }
-    static void SortRows(TRow aRow, Borland.Vcl.TListSortCompare Compare)
+    static void SortRows(TCustomRow aRow, Borland.Vcl.TListSortCompare Compare)
     {
-      var sorted = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(aRow.FChildren, r => r, Comparer<TRow>.Create((a, b) => Compare(a, b))));
+      var sorted = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(aRow.FChildren, r => r, Comparer<TCustomRow>.Create((a, b) => Compare(a, b))));
       aRow.FChildren.Clear(); aRow.FChildren.AddRange(sorted);
       foreach (var c in sorted) SortRows(c, Compare);
     }
@@ -160,6 +178,20 @@ namespace RowUnit
     }
     public void Free() => Destroy();
     public void Dispose() => Destroy();
+  }
+
+  [TUnitName("RowUnit")]
+  public abstract class TRowManager : TCustomRowManager
+  {
+    protected TRowManager() { }
+    public new TRow Root => (TRow)base.Root;
+    protected internal sealed override TCustomRow DoCreateRoot() => CreateRoot();
+    protected internal virtual TRow CreateRoot() => new TRow(this);
+    internal override void Notify(TRowCommand Command, TCustomRow aRow) => RowChanged(Command, (TRow)aRow);
+    /// <summary>Told of every row added to or deleted from the tree.</summary>
+    protected internal virtual void RowChanged(TRowCommand Command, TRow aRow) { }
+    public TRow GetNextRow(TRow aRow) => (TRow)base.GetNextRow(aRow);
+    public TRow GetPrevRow(TRow aRow) => (TRow)base.GetPrevRow(aRow);
   }
 }
 

@@ -5,3 +5,8 @@ namespace SplitAccountRowAttributeUnit
   partial class TSplitAccountRow {
     public class gd : CustomVisualRows.TCustomVisualRow.s { public static gd um = new gd(); public gd() { FInstanceTypeHandle = typeof(TSplitAccountRow).TypeHandle; } } }
 }
+namespace SplitAccountRowAttributeFormUnit
+{
+  /// <summary>The Self that ShowDlg's callers pass (ShowDlg creates its own form).</summary>
+  partial class TSplitAccountRowAttributeForm { public static class gf { public static TSplitAccountRowAttributeForm uo => null; } }
+}

@@ -17,3 +17,9 @@ namespace TemplateCashFlowVisualRows
   partial class TTemplateCashFlowVisualManualEntryRow {
     partial class TTemplateCashFlowVisualManualEntryRowMeta { public static TTemplateCashFlowVisualManualEntryRowMeta so; } }
 }
+namespace TemplateCashFlowVisualRows
+{
+  /// <summary>The additional row's class reference (its .2.cs half, a lesser repeat, is left out).</summary>
+  partial class TTemplateCashFlowVisualAdditionalRow {
+    public class TTemplateCashFlowVisualAdditionalRowMeta : TTemplateCashFlowVisualRow.ep { public static TTemplateCashFlowVisualAdditionalRowMeta sr = new TTemplateCashFlowVisualAdditionalRowMeta(); public TTemplateCashFlowVisualAdditionalRowMeta() { FInstanceTypeHandle = typeof(TTemplateCashFlowVisualAdditionalRow).TypeHandle; } } }
+}

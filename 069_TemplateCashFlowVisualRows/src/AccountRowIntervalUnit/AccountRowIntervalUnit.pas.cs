@@ -329,7 +329,7 @@ namespace AccountRows {
 	/// <summary>
 	/// A report row whose account ranges are kept in a TRowAccountIntervalList owned by the row.
 	/// </summary>
-	public class TDataRow : CustomRuntimeRows.TCustomRuntimeDataRow {
+	public partial class TDataRow : CustomRuntimeRows.TCustomRuntimeDataRow {
 		internal AccountRowIntervalUnit.TRowAccountIntervalList FAccountIntervals;
 		internal AccountRows.TDataRowManager GetRowManager() {
 			return FRowManager as AccountRows.TDataRowManager;
@@ -514,7 +514,7 @@ namespace TemplateAccountRows {
 	/// <summary>
 	/// Template row holding its own list of charts of accounts rather than a single interval list.
 	/// </summary>
-	public class TTemplateDataRow : CustomTemplateRows.TCustomTemplateDataRow {
+	public partial class TTemplateDataRow : CustomTemplateRows.TCustomTemplateDataRow {
 		internal ChartOfAccountsUnit.TChartOfAccountList FChartOfAccounts;
 		internal TemplateAccountRows.TTemplateDataRowManager GetRowManager() {
 			return FRowManager as TemplateAccountRows.TTemplateDataRowManager;

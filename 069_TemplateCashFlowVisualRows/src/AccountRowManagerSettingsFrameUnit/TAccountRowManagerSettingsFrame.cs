@@ -78,7 +78,7 @@ namespace AccountRowManagerSettingsFrameUnit {
 				CustomVisualRows.TCustomVisualRow Row = FAccountRowManagerTreeFrame.GetSelectedRow();
 				if (Row != null) {
 					if (Row is CustomVisualRows.TCustomVisualDataRow) {
-						SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm.Execute(SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm.TSelectMode.smSelect, FRowManager.DataRowManager, (CustomVisualRows.TCustomVisualDataRow)(Row));
+						SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm.Execute(FRowManager.DataRowManager, (CustomVisualRows.TCustomVisualDataRow)(Row));
 						InitRoundRowText();
 					} else CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1901, AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_NotAIntervalRowSelectedForRoundRow._(), "", "");
 				} else CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1900, AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_NoRowSelectedForRoundRow._(), "", "");

@@ -2118,7 +2118,7 @@ namespace AccountRowManagerTreeFrameUnit
 				aVisualOptions = RowAttributeUnit.TRowAttributeVisualOptions.ravoAlignRight | RowAttributeUnit.TRowAttributeVisualOptions.ravoReadOnly;
 			else
 				aVisualOptions = RowAttributeUnit.TRowAttributeVisualOptions.ravoAlignRight;
-			aInfo = new TAvailableColumnInfo(TagValue,ColumnType,YearIndex,aWidth,aVisualOptions,default(TAvailableColumnInfo.jd));
+			aInfo = new TAvailableColumnInfo(TagValue,ColumnType,YearIndex,aWidth,aVisualOptions);
 			aInfo.Caption = aHeader;
 			aInfo.InitVisible(Self.FKeyToRegistry,(Borland.Vcl.TComponentHelper.get_ComponentState(Self) & Borland.Vcl.TComponentState.csDesigning) != 0);
 			bool Result = aInfo.Equal(((TAvailableColumnInfo) Self.FAvailableColumns[TagValue - 1]));
@@ -2186,7 +2186,7 @@ namespace AccountRowManagerTreeFrameUnit
 				aVisualOptions = RowAttributeUnit.TRowAttributeVisualOptions.ravoAlignRight | RowAttributeUnit.TRowAttributeVisualOptions.ravoReadOnly;
 			else
 				aVisualOptions = RowAttributeUnit.TRowAttributeVisualOptions.ravoAlignRight;
-			aInfo = new TAvailableColumnInfo(TagValue,ColumnType,YearIndex,aWidth,aVisualOptions,default(TAvailableColumnInfo.jd));
+			aInfo = new TAvailableColumnInfo(TagValue,ColumnType,YearIndex,aWidth,aVisualOptions);
 			aInfo.Caption = aHeader;
 			aInfo.InitVisible(Self.FKeyToRegistry,(Borland.Vcl.TComponentHelper.get_ComponentState(Self) & Borland.Vcl.TComponentState.csDesigning) != 0);
 			Self.FAvailableColumns.Add(aInfo);

@@ -44,7 +44,7 @@ namespace AccountRowModelManagerUnit
 		
 		public _TClass ClassType()
 		{
-			return TObjectHelper.ClassType(this);
+			return TObjectHelper.ClassType(this) as _TClass;
 		}
 		
 		[TMethodAttribute(4u)]
@@ -63,7 +63,7 @@ namespace AccountRowModelManagerUnit
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(_TClass))]
 		public static _TClass ClassParent(TAccountRowModelManagerCreator.MetaClass Self)
 		{
-			return TObjectHelper.ClassParent(Self);
+			return TObjectHelper.ClassParent(Self) as _TClass;
 		}
 		
 		[TMethodAttribute(4u)]

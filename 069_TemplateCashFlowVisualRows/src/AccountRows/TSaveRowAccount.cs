@@ -54,7 +54,7 @@ namespace AccountRows
 		
 		public _TClass ClassType()
 		{
-			return TObjectHelper.ClassType(this);
+			return TObjectHelper.ClassType(this) as _TClass;
 		}
 		
 		[TMethodAttribute(4u)]
@@ -73,7 +73,7 @@ namespace AccountRows
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(_TClass))]
 		public static _TClass ClassParent(TSaveRowAccount.MetaClass Self)
 		{
-			return TObjectHelper.ClassParent(Self);
+			return TObjectHelper.ClassParent(Self) as _TClass;
 		}
 		
 		[TMethodAttribute(4u)]

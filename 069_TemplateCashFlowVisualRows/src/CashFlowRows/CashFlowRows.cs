@@ -13,7 +13,7 @@ namespace CashFlowRows
     /// A row in a cash flow statement. Its CFKind decides which TCFData subclass FData holds.
     /// Optional adjustment values are saved with the row and carried into a new financial year.
     /// </summary>
-    public class TCashFlowRow : global::CustomRuntimeRows.TCustomRuntimeDataRow
+    public partial class TCashFlowRow : global::CustomRuntimeRows.TCustomRuntimeDataRow
     {
         public enum TCFKind : byte
         {

@@ -375,7 +375,7 @@ namespace TemplateAccountRows
 
 namespace AccountRowIntervalUnit
 {
-	internal class TModifyAccountHelpClass
+	internal partial class TModifyAccountHelpClass
 	{
 		[TMethod(4)]
 		internal static TRowAccountIntervalList GetRowAccountIntervalList(TModifyAccountHelpClass Self, TRowAccountList RowAccountList)

@@ -183,7 +183,7 @@ namespace CustomDataRows
 			int Result;
 			
 			Result = 0;
-			if (Command == RowAttributeUnit.TRowAttributeCommand.rmrCustomDataRowManager)
+			if (Command == RowAttributeUnit.TRowAttributeCommand.racGetRowManager)
 				Data = this;
 			return Result;
 		}

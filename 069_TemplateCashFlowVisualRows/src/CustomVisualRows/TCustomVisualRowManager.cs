@@ -328,7 +328,7 @@ namespace CustomVisualRows
         internal int RowAttributeErrorNotifier(RowAttributeUnit.TAttributeError Sender, RowAttributeUnit.TRowAttributeErrorCommand Command, ref object Data)
         {
             int result = 0;
-            if (Command == RowAttributeUnit.TRowAttributeErrorCommand.raecGetOwner)
+            if (Command == RowAttributeUnit.TRowAttributeErrorCommand.raecGetVisualRowManager)
                 Data = this;
             else if (Command == RowAttributeUnit.TRowAttributeErrorCommand.raecErrorsChanged)
                 NotifyObservers(TVisualRowManagerCommand.vrmcAttributeErrorsChanged, null);
@@ -338,7 +338,7 @@ namespace CustomVisualRows
         internal int RowAttributeSettingNotifier(RowAttributeUnit.IRowAttributeSetting Sender, RowAttributeUnit.TRowAttributeSettingCommand Command, ref object Data)
         {
             int result = 0;
-            if (Command == RowAttributeUnit.TRowAttributeSettingCommand.rascGetOwner)
+            if (Command == RowAttributeUnit.TRowAttributeSettingCommand.rascGetRowMananger)
                 Data = this;
             return result;
         }

@@ -203,7 +203,9 @@ namespace RowAttributeUnit
 	{
 		racGetRowManager,
 		racValueChanged,
-		racGetDataRow
+		racGetDataRow,
+		racDestroying,
+		racUpdateContents
 	}
 
 	/// <summary>

@@ -65,7 +65,7 @@ namespace RowAttributeUnit
             // The error gets the list's current notifier, so it can query the row manager later.
             // Errors added before set_Notifier keep the old notifier, which may be null.
             aError.FNotifier = FNotifier;
-            DoNotify(aError, TRowAttributeErrorCommand.raecChange);
+            DoNotify(aError, TRowAttributeErrorCommand.raecErrorsChanged);
         }
 
         public void Delete(int Index)
@@ -76,7 +76,7 @@ namespace RowAttributeUnit
         public void Remove(TAttributeError aError)
         {
             FList.Remove(aError);
-            DoNotify(aError, TRowAttributeErrorCommand.raecChange);
+            DoNotify(aError, TRowAttributeErrorCommand.raecErrorsChanged);
         }
 
         [System.Runtime.CompilerServices.IndexerName("Error")]

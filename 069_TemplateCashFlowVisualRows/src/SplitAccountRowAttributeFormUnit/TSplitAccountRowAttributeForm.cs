@@ -10,7 +10,7 @@ namespace SplitAccountRowAttributeFormUnit
 	/// Dialog for moving some or all of one account's yearly balances to another report row. It
 	/// also edits an existing move, keeping that move's unique id.
 	/// </summary>
-	public class TSplitAccountRowAttributeForm : TForm
+	public partial class TSplitAccountRowAttributeForm : TForm
 	{
 		public TLabel SplitAccountLabel;
 		

@@ -194,7 +194,7 @@ namespace SplitRowAttributeUnit
         public void Free() { TObjectHelper.Free(this); }
 
         [return: TAliasType(typeof(_TClass))]
-        public _TClass ClassType() { return TObjectHelper.ClassType(this); }
+        public _TClass ClassType() { return TObjectHelper.ClassType(this) as _TClass; }
 
         [TMethod(4u)]
         public static string ClassName(TMetaClass Self) { return TObjectHelper.ClassName(Self); }
@@ -204,7 +204,7 @@ namespace SplitRowAttributeUnit
 
         [TMethod(4u)]
         [return: TAliasType(typeof(_TClass))]
-        public static _TClass ClassParent(TMetaClass Self) { return TObjectHelper.ClassParent(Self); }
+        public static _TClass ClassParent(TMetaClass Self) { return TObjectHelper.ClassParent(Self) as _TClass; }
 
         [TMethod(4u)]
         public static Type ClassInfo(TMetaClass Self) { return TObjectHelper.ClassInfo(Self); }

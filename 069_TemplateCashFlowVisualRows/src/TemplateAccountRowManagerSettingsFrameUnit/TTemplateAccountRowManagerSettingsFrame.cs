@@ -65,7 +65,7 @@ namespace TemplateAccountRowManagerSettingsFrameUnit {
 			if (FAccountRowManagerTreeFrame != null && FRowManager != null) {
 				CustomVisualRows.TCustomVisualRow Row = FAccountRowManagerTreeFrame.GetSelectedRow();
 				if (Row != null) {
-					if (Row is CustomVisualRows.TCustomVisualDataRow) SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm.Execute(SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm.TSelectMode.smSelect, FRowManager.DataRowManager, (CustomVisualRows.TCustomVisualDataRow)(Row));
+					if (Row is CustomVisualRows.TCustomVisualDataRow) SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm.Execute(FRowManager.DataRowManager, (CustomVisualRows.TCustomVisualDataRow)(Row));
 					else CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1905, AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_NotAIntervalRowSelectedForRoundRow._(), "", "");
 				} else CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 1906, AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_NoRowSelectedForRoundRow._(), "", "");
 			}

@@ -24,7 +24,7 @@ namespace TemplateCashFlowVisualRows
     /// The TTemplateCashFlowVisualAdditionalRow class.
     /// </summary>
     [TUnitName("TemplateCashFlowVisualRows")]
-    public class TTemplateCashFlowVisualAdditionalRow : TTemplateCashFlowVisualContentRow
+    public partial class TTemplateCashFlowVisualAdditionalRow : TTemplateCashFlowVisualContentRow
     {
         /// <summary>
         /// Inherits the drag rules of content rows unchanged.

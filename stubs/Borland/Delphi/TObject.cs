@@ -61,7 +61,7 @@ namespace Borland.Delphi
   public partial class __na21253d601aa31a4612b438b { protected static __na21253d601aa31a4612b438b __VmtStaticBlock; }
   public class ___Root : __na21253d601aa31a4612b438b { }
   public class Meta : __na21253d601aa31a4612b438b { }
-  public class _TClass : __na21253d601aa31a4612b438b { }
+  public class _TClass : __na21253d601aa31a4612b438b { public _TClass() { } public _TClass(Type t) : base(t) { } }
   public class ClassReference : __na21253d601aa31a4612b438b { }
   /// <summary>The metaclass base as some decompiled units name it (TAliasType, TObjectClass).</summary>
   public class TAliasType : __na21253d601aa31a4612b438b { }

@@ -105,12 +105,12 @@ namespace TemplateCashFlowVisualRows.Units
 		/// </summary>
 		public static void Finalization()
 		{
-			TRowFrameFactory.UnregisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualHeaderRow.MetaClass.Instance);
-			TRowFrameFactory.UnregisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualHeaderSumRow.MetaClass.Instance);
-			TRowFrameFactory.UnregisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualManualEntryRow.MetaClass.Instance);
-			TRowFrameFactory.UnregisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualChangeRow.MetaClass.Instance);
-			TRowFrameFactory.UnregisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualAccountsRow.MetaClass.Instance);
-			TRowFrameFactory.UnregisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualAdditionalRow.MetaClass.Instance);
+			global::RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualHeaderRow.TTemplateCashFlowVisualHeaderRowMeta.sk);
+			global::RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualHeaderSumRow.TTemplateCashFlowVisualHeaderSumRowMeta.sl);
+			global::RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualManualEntryRow.TTemplateCashFlowVisualManualEntryRowMeta.so);
+			global::RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualChangeRow.TTemplateCashFlowVisualChangeRowMeta.sp);
+			global::RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualAccountsRow.TTemplateCashFlowVisualAccountsRowMeta.sq);
+			global::RowFrameFactoryUnit.TRowFrameFactory.UnregisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualAdditionalRow.TTemplateCashFlowVisualAdditionalRowMeta.sr);
 		}
 		/// <summary>
 		/// Binds each template cash-flow row type to the frame class that draws it, under the
@@ -122,12 +122,12 @@ namespace TemplateCashFlowVisualRows.Units
 		{
 			// Both arguments are metaclass instances, not objects, so the factory can create the
 			// frame for a row of this type later.
-			TRowFrameFactory.RegisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualHeaderRow.MetaClass.Instance, TCashFlowVisualHeaderRowFrame.MetaClass.Instance);
-			TRowFrameFactory.RegisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualHeaderSumRow.MetaClass.Instance, TCashFlowVisualHeaderSumRowFrame.MetaClass.Instance);
-			TRowFrameFactory.RegisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualManualEntryRow.MetaClass.Instance, TCashFlowVisualManualEntryRowFrame.MetaClass.Instance);
-			TRowFrameFactory.RegisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualChangeRow.MetaClass.Instance, TCashFlowVisualChangeRowFrame.MetaClass.Instance);
-			TRowFrameFactory.RegisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualAccountsRow.MetaClass.Instance, TCashFlowVisualAccountsRowFrame.MetaClass.Instance);
-			TRowFrameFactory.RegisterFrame(TRowFrameFactoryType.rfCTTemplateVisual, TTemplateCashFlowVisualAdditionalRow.MetaClass.Instance, TCashFlowVisualAdditionalRowFrame.MetaClass.Instance);
+			global::RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualHeaderRow.TTemplateCashFlowVisualHeaderRowMeta.sk, global::CashFlowVisualHeaderRowFrameUnit.TCashFlowVisualHeaderRowFrame.ej.ss);
+			global::RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualHeaderSumRow.TTemplateCashFlowVisualHeaderSumRowMeta.sl, global::CashFlowVisualHeaderSumRowFrameUnit.TCashFlowVisualHeaderSumRowFrame.ek.st);
+			global::RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualManualEntryRow.TTemplateCashFlowVisualManualEntryRowMeta.so, global::CashFlowVisualManualEntryRowFrameUnit.TCashFlowVisualManualEntryRowFrame.el.su);
+			global::RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualChangeRow.TTemplateCashFlowVisualChangeRowMeta.sp, global::CashFlowVisualChangeRowFrameUnit.TCashFlowVisualChangeRowFrame.em.sv);
+			global::RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualAccountsRow.TTemplateCashFlowVisualAccountsRowMeta.sq, global::CashFlowVisualAccountsRowFrameUnit.TCashFlowVisualAccountsRowFrame.en.sw);
+			global::RowFrameFactoryUnit.TRowFrameFactory.RegisterFrame(global::RowFrameFactoryUnit.TRowFrameFactory.r.oc, TTemplateCashFlowVisualAdditionalRow.TTemplateCashFlowVisualAdditionalRowMeta.sr, global::CashFlowVisualAdditionalRowFrameUnit.TCashFlowVisualAdditionalRowFrame.eo.sx);
 		}
 	}
 }
