@@ -55,6 +55,9 @@ namespace RowUnit
       FRowManager?.Notify(TRowCommand.rcAdd, aRow);
     }
     public void AddChild(TCustomRow aRow) => InsertChild(FChildren.Count, aRow);
+    public void AddChildFirst(TCustomRow aRow) => InsertChild(0, aRow);
+    /// <summary>True when the row sits under another row (not directly under the invisible root).</summary>
+    public bool HasParentRow() => FParent != null && FParent.FParent != null;
     public void InsertBefore(TCustomRow aRow) => FParent.InsertChild(ListIndex, aRow);
     public void InsertAfter(TCustomRow aRow) { if (aRow == this) return; aRow.Detach(); FParent.InsertChild(ListIndex + 1, aRow); }
 

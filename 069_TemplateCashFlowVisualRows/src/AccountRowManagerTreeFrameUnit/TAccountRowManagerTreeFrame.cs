@@ -436,7 +436,7 @@ namespace AccountRowManagerTreeFrameUnit
 					FScrollCount++;
 					if ((FScrollCount % 8) == 0)
 					{
-						ScrollTimer.Interval = (uint) Borland.Vcl.Units.Windows.MulDiv((int) ScrollTimer.Interval,5,6);
+						ScrollTimer.Interval = (int) Borland.Vcl.Units.Windows.MulDiv((int) ScrollTimer.Interval,5,6);
 					}
 				}
 				// Below Windows major version 6, the grid is forced to repaint after each scroll

@@ -61,7 +61,8 @@ namespace AccountRowManagerTypes
     public enum TDataRowManagerStates : byte
     {
         drmsDestroying = 1,
-        drmsSaveAsTemplate = 2
+        drmsSaveAsTemplate = 2,
+        dsStandardChartOfAccountsCompress = 4
     }
     /// <summary>
     /// Values are the negative number of decimals, so dTwo is -2, read as a power of ten: 10^-2

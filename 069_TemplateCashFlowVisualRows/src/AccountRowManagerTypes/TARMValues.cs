@@ -224,7 +224,7 @@ namespace AccountRowManagerTypes
     /// Assign values to the ARM row values from another ARM row values, notifying only
     ///  if the values have changed.
     ///</summary>
-    public void Assign(TARMValues Source, [DefaultParameterValue(-1)] int MaximumYears)
+    public void Assign(TARMValues Source, [Optional, DefaultParameterValue(-1)] int MaximumYears)
     {
       InitOldValues();
       InternalAssign(Source, MaximumYears);

@@ -108,7 +108,7 @@ namespace ChooseRowManagerRowFrameUnit
 				{
 					
 					// I. Grab all container lines and units lines recursively
-					AddChildren(FRowManager.Root, null);
+					AddChildren((CustomVisualRows.TCustomVisualRow)FRowManager.Root, null);
 					
 					// II. Remove invalid rows top-rows
 					RemoveInvalidTopRows();

@@ -329,7 +329,7 @@ namespace ConsolidatedRows
             }
         }
         
-        internal class TImport : TCustomConsolidatedImport
+        internal partial class TImport : TCustomConsolidatedImport
         {
             internal TConsolidatedRowManager FManager;
             

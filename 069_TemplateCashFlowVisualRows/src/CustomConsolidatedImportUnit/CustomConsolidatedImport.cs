@@ -239,7 +239,7 @@ namespace AccountRowModelManagerUnit
 			{
 				Lmanager = (TAccountRowModelManager)((PelviZo.TMEPStorageUnit)aInfo).InsertModelManager(TAccountRowModelManager.MetaTAccountRowModelManager.Instance);
 				Lmanager.FTemplateMetadata.Free();
-				Lmanager.FTemplateMetadata = new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tmkNormal, "");
+				Lmanager.FTemplateMetadata = new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, "");
 				Lmanager.FTemplateMetadata.Read(aStream, true);
 			}
 		}

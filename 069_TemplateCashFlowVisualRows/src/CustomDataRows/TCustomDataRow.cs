@@ -390,7 +390,7 @@ namespace CustomDataRows
 			CustomDataRows.TCustomDataRow CheckRow = null;
 			// Zones ordered before rzAppend are checked against the parent, rzAsChild against this
 			// row; any other zone has no check row and is always allowed.
-			if (aZone < AccountRowManagerTypes.TRowZone.rzAppend)
+			if (aZone < AccountRowManagerTypes.TRowZone.rzAsChild)
 				CheckRow = (CustomDataRows.TCustomDataRow)Parent;
 			else if (aZone == AccountRowManagerTypes.TRowZone.rzAsChild)
 				CheckRow = this;
@@ -412,7 +412,7 @@ namespace CustomDataRows
 							ChildRowOption = ChildRowOptionFormUnit.TChildRowOptionForm.Execute(ChildRowOptionFormUnit.TChildRowOptionForm.DefaultOptions);
 						else
 							ChildRowOption = ChildRowOptionFormUnit.TChildRowOptionForm.TChildRowOption.croOwnerAsHeader;
-						if (ChildRowOption != ChildRowOptionFormUnit.TChildRowOptionForm.TChildRowOption.croNone)
+						if (ChildRowOption != ChildRowOptionFormUnit.TChildRowOptionForm.TChildRowOption.croCancel)
 						{
 							Result = true;
 							CheckRow.ClearIntervals();

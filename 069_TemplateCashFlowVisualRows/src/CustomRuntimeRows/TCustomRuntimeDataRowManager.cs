@@ -40,7 +40,7 @@ namespace CustomRuntimeRows
 			DataModelTypes.TFreeState Result = default(DataModelTypes.TFreeState);
 			// Drops the manager reference; afterwards WriteChildren writes no children.
 			FModelManager = null;
-			Result = DataModelTypes.TFreeState.Ffree;
+			Result = DataModelTypes.TFreeState.fsObject;
 			return Result;
 		}
 		
@@ -395,7 +395,7 @@ namespace CustomRuntimeRows
 					// metadata only touches the manager it returns.
 					RM.FTemplateMetaData.Free();
 					// Metadata read from storage is always treated as the report kind.
-					RM.FTemplateMetaData = new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.TKReport, "");
+					RM.FTemplateMetaData = new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, "");
 					RM.FTemplateMetaData.Read(aStream, true);
 				}
 			}

@@ -23,7 +23,7 @@ namespace CustomRuntimeVisualRows
       this[FCurrentLevel].AddValues(aRow.Values);
       this.get_RoundedLevelValues(FCurrentLevel).AddValues(aRow.VisualValues);
       TotalValues.AddValues(aRow.Values);
-      DormeTia.AddValues(aRow.VisualValues);
+      FTotalRoundedValues.AddValues(aRow.VisualValues);
     }
     
     /// <summary>

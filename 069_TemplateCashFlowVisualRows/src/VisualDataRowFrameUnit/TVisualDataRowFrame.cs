@@ -167,9 +167,7 @@ namespace VisualDataRowFrameUnit
                 else
                 {
                     AddIntervalData(FSelectedRow.DataRow);
-                    IntervalMvEndless.EndlessOptions = TEndlessOptionsSet.eoChangeRowAttri |
-                                                       TEndlessOptionsSet.eoSortColumn |
-                                                       TEndlessOptionsSet.eoRemoveColumn;
+                    IntervalMvEndless.EndlessOptions = (TEndlessOptionsSet)(8 | 16 | 32); // eoChangeRowAttri, eoSortColumn, eoRemoveColumn: not among 015's TEndlessOptionsSet values
                 }
 
                 // Rebuild the model when its sub-row column no longer matches the selected row. If

@@ -20,6 +20,7 @@ namespace Borland.Vcl
   public enum TSearchDirection { sdLeft, sdRight, sdAbove, sdBelow, sdAll }
   public enum TListColumnKind { lckNone }
   public enum TNodeAttachMode { naAdd, naAddFirst, naAddChild, naAddChildFirst, naInsert }
+  public enum THitTest { htAbove, htBelow, htNowhere, htOnItem, htOnButton, htOnIcon, htOnIndent, htOnLabel, htOnRight, htOnStateIcon, htToLeft, htToRight }
   [Flags] public enum THitTests { None = 0, htAbove = 1, htBelow = 2, htNowhere = 4, htOnItem = 8, htOnButton = 16, htOnIcon = 32, htOnIndent = 64, htOnLabel = 128, htOnRight = 256, htOnStateIcon = 512, htToLeft = 1024, htToRight = 2048 }
   public enum TDateTimeKind { dtkDate, dtkTime }
   public enum TDTDateFormat { dfShort, dfLong }

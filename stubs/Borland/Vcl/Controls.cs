@@ -285,6 +285,7 @@ namespace Borland.Vcl
     public virtual void CNKeyDown(ref TWMKey Message) { }
     public virtual void WMCommand(ref TWMCommand Message) { }
     public virtual void WMKillFocus(ref TWMKillFocus Message) { }
+    public virtual void WMSetFocus(ref TWMSetFocus Message) { }
     public new class __n5ba6374a88a2a02f3be7817a : TControl.__n4ca8c4fc9c8d6b046098b255
     {
       public static new __n5ba6374a88a2a02f3be7817a __nb235c1e93c71e7796b98d39c = new __n5ba6374a88a2a02f3be7817a();
