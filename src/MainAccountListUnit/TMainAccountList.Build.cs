@@ -31,7 +31,9 @@ namespace MainAccountListUnit
         FRowAccountList.Clear();
         if (FAccountsManager == null) return;
         FFinancialYearList = FAccountsManager.GetLastXFinancialYearList(FNoOfYears);
-        var Accounts = FAccountsManager.GetAccountList(null);
+        var Query = FAccountsManager.NewAccountQuery();
+        Query.FinancialYearList = FFinancialYearList;
+        var Accounts = FAccountsManager.GetAccountList(Query);
         for (int I = 0; I < Accounts.Count; I++) AddAccount(Accounts[I]);
       }
       finally { StartObservers(); }
