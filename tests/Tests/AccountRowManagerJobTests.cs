@@ -44,5 +44,31 @@ namespace Tests
       Assert.Equal((Currency)180m, vrm.FindVisualRow(costs, true).Values[0]);
       Assert.Equal((Currency)60m, vrm.FindVisualRow(result, true).SumRow.Values[0]);
     }
+
+    [Fact]
+    public void RowManagerIsWrittenAsXmlAndReadBackWithItsAccounts()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var list = new MainAccountListUnit.TMainAccountList(Book(), 1);
+      var rm = new AccountRows.TDataRowManager(list, null);
+      rm.Languages.Add("sv");
+      var sales = new AccountRows.TDataRow(rm) { HasSum = true }; rm.Root.AddChild(sales); rm.AddAccounts("3000-3999", sales);
+      sales["sv"] = "Intäkter";
+      new AccountVisualRows.TVisualRowManager(rm, null).SetDefaultSettings();
+      var stream = new Borland.Vcl.TMemoryStream();
+      rm.SaveStream(stream);
+      stream.Position = 0;
+      var copy = new AccountRows.TDataRowManager(list, null);
+      copy.LoadStream(stream);
+      var row = (AccountRows.TDataRow)copy.Root[0];
+      Assert.Equal("Intäkter", row["sv"]);
+      Assert.True(row.HasSum);
+      var accounts = new Borland.Vcl.TObjectList(false);
+      copy.GetRowsForAccount("3020", accounts);
+      Assert.Equal(1, accounts.Count);
+      // a file of a newer version than the reader knows is refused
+      var xml = System.Text.Encoding.UTF8.GetString(stream.ToArray());
+      Assert.ThrowsAny<Exception>(() => copy.LoadStream(new Borland.Vcl.TStringStream(System.Text.RegularExpressions.Regex.Replace(xml, "xml-version=\"[^\"]*\"", "xml-version=\"1.8\""), System.Text.Encoding.UTF8)));
+    }
   }
 }
