@@ -70,5 +70,28 @@ namespace Tests
       var xml = System.Text.Encoding.UTF8.GetString(stream.ToArray());
       Assert.ThrowsAny<Exception>(() => copy.LoadStream(new Borland.Vcl.TStringStream(System.Text.RegularExpressions.Regex.Replace(xml, "xml-version=\"[^\"]*\"", "xml-version=\"1.8\""), System.Text.Encoding.UTF8)));
     }
+
+    [Fact]
+    public void CashFlowTemplateRowsKeepTheirKindsAndGetTheirFrames()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var rm = new TemplateCashFlowRows.TTemplateCashFlowRowManager();
+      rm.Languages.Add("sv");
+      var header = rm.CreateNewRow(CashFlowRows.TCashFlowRow.TCFKind.cfHeader, "Löpande verksamhet"); rm.Root.AddChild(header);
+      header.AddChild(rm.CreateNewRow(CashFlowRows.TCashFlowRow.TCFKind.cfManualEntry, "Justering"));
+      new TemplateCashFlowVisualRows.TTemplateCashFlowVisualRowManager(rm).SetDefaultSettings();
+      var stream = new Borland.Vcl.TMemoryStream();
+      rm.SaveStream(stream);
+      stream.Position = 0;
+      var copy = new TemplateCashFlowRows.TTemplateCashFlowRowManager();
+      copy.LoadStream(stream);
+      var row = (TemplateCashFlowRows.TTemplateCashFlowRow)copy.Root[0];
+      Assert.Equal("Löpande verksamhet", row["sv"]);
+      Assert.Equal(CashFlowRows.TCashFlowRow.TCFKind.cfManualEntry, ((TemplateCashFlowRows.TTemplateCashFlowRow)row[0]).CFKind);
+      var vrm = new TemplateCashFlowVisualRows.TTemplateCashFlowVisualRowManager(copy);
+      var visual = vrm.FindVisualRow(row, true);
+      Assert.IsType<TemplateCashFlowVisualRows.TTemplateCashFlowVisualHeaderRow>(visual);
+      Assert.IsType<CashFlowVisualHeaderRowFrameUnit.TCashFlowVisualHeaderRowFrame>(RowFrameFactoryUnit.TRowFrameFactory.GetFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc, visual));
+    }
   }
 }
