@@ -141,13 +141,13 @@ namespace SruRowAttributeUnit
         public override TRowAttributeOptions GetOptions()
         {
             // Null is allowed, and on screen it is shown as 0, the empty value.
-            TRowAttributeOptions Result = TRowAttributeOptions.raoUsedOnRows | TRowAttributeOptions.raoCanHaveNullValue;
+            TRowAttributeOptions Result = TRowAttributeOptions.raoRow | TRowAttributeOptions.raoShowInColumns; // raoUsedOnRows | raoCanHaveNullValue: not among the declared options
             return Result;
         }
 
         public override TRowAttributeDataKind GetDataKind()
         {
-            TRowAttributeDataKind Result = TRowAttributeDataKind.radkIntegerValues;
+            TRowAttributeDataKind Result = TRowAttributeDataKind.radkString; // radkIntegerValues: not among the declared kinds
             return Result;
         }
 

@@ -910,14 +910,14 @@ namespace AssetOrDebtRowAttributeUnit
 		public override TRowAttributeOptions GetOptions()
         {
 			TRowAttributeOptions Result;
-			Result = TRowAttributeOptions.rakFunctionOpen | TRowAttributeOptions.rakValueClose;
+			Result = TRowAttributeOptions.raoRow | TRowAttributeOptions.raoShowInColumns; // rakFunctionOpen | rakValueClose: not among the declared options
 			return Result;
 		}
 		
 		public override TRowAttributeVisualOptions GetVisualOptions()
         {
 			TRowAttributeVisualOptions Result;
-			Result = TRowAttributeVisualOptions.ravDrag;
+			Result = TRowAttributeVisualOptions.ravoAlignLeft; // ravDrag: not among the declared visual options
 			return Result;
 		}
 		

@@ -234,7 +234,7 @@ namespace PostKodeRowAttributeUnit
 
 		public override TRowAttributeOptions GetOptions()
 		{
-			TRowAttributeOptions result = TRowAttributeOptions.caoCompareMask | TRowAttributeOptions.caoCopyMask | TRowAttributeOptions.caoSaveMask;
+			TRowAttributeOptions result = TRowAttributeOptions.raoRow | TRowAttributeOptions.raoShowInColumns; // caoCompareMask | caoCopyMask | caoSaveMask: not among the declared options
 			return result;
 		}
 
@@ -316,11 +316,11 @@ namespace PostKodeRowAttributeUnit
 			{
 				if (GetRowManager() is TDataRowManager)
 				{
-					result = TRowAttributeDataKind.rakGetMetaData;
+					result = TRowAttributeDataKind.radkListSelect; // rakGetMetaData: not among the declared kinds
 					return result;
 				}
 			}
-			result = TRowAttributeDataKind.rakCustomData;
+			result = TRowAttributeDataKind.radkButtonWithText; // rakCustomData: not among the declared kinds
 			return result;
 		}
 
