@@ -205,7 +205,7 @@ namespace ChartOfAccountsUnit
 namespace TemplateAccountRows
 {
 	[TUnitName("TemplateAccountRows")]
-	public class TTemplateDataRowManager : TCustomTemplateDataRowManager
+	public partial class TTemplateDataRowManager : TCustomTemplateDataRowManager
 	{
 		internal TCOAIntervalInfoList FCOAIntervalInfoList = null;
 

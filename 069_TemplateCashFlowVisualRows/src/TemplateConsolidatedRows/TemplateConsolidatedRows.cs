@@ -6,7 +6,7 @@ namespace TemplateConsolidatedRows
 	// TTemplateConsolidatedRowManager
 	// ------------------------------
 	[TUnitName("TemplateConsolidatedRows")]
-	public class TTemplateConsolidatedRowManager : CustomTemplateRows.TCustomTemplateDataRowManager
+	public partial class TTemplateConsolidatedRowManager : CustomTemplateRows.TCustomTemplateDataRowManager
 	{
 		// CreateRoot
 		// CreateRow
