@@ -9,7 +9,7 @@ namespace Tests
 {
   public class AccountRowManagerJobTests
   {
-    static IAccountsManager Book()
+    internal static IAccountsManager Book()
     {
       IAccountsManager am = new TAccountsManager();
       am.Init(Path.Combine(Path.GetTempPath(), "arm" + Guid.NewGuid().ToString("N") + ".mdb"), true, 1053);

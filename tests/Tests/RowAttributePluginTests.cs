@@ -37,5 +37,41 @@ namespace Tests
       sru2.SetValue("", null, "x"); // not a number: no code
       Assert.Equal("", sru2.GetValue("", null));
     }
+
+    [Fact]
+    public void AssetRowWithANegativeAccountGetsAWarning()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var list = new MainAccountListUnit.TMainAccountList(AccountRowManagerJobTests.Book(), 1);
+      var rm = new AccountRows.TDataRowManager(list, null);
+      var cash = new AccountRows.TDataRow(rm); rm.Root.AddChild(cash); rm.AddAccounts("1900-1999", cash);
+      var attr = TRowAttributeFactory.GetAttribute(AssetOrDebtRowAttributeUnit.TAssetOrDebtRowAttribute.Id, TRowAttributeKind.rakRow);
+      ((AssetOrDebtRowAttributeUnit.TAssetOrDebtRowAttribute)attr.GetInstance()).ADKind = AssetOrDebtRowAttributeUnit.TAssetOrDebtKind.adkAsset;
+      rm.AddRowAttribute(attr);
+      cash.RowAttributes.Add(attr);
+      var vrm = new AccountVisualRows.TVisualRowManager(rm, null);
+      var row = vrm.FindVisualRow(cash, true);
+      attr.SeekErrors(row, TARMTimePoint.rtpEndEdit);
+      Assert.Equal(1, vrm.AttributeErrors.Count);
+      ((AssetOrDebtRowAttributeUnit.TAssetOrDebtRowAttribute)attr.GetInstance()).ADKind = AssetOrDebtRowAttributeUnit.TAssetOrDebtKind.adkDebt;
+      attr.SeekErrors(row, TARMTimePoint.rtpDoEdit);
+      attr.SeekErrors(row, TARMTimePoint.rtpEndEdit);
+      attr.SeekErrors(row, TARMTimePoint.rtpValueChanged); // a debt at -60 is right: the warning goes
+      Assert.Equal(0, vrm.AttributeErrors.Count);
+    }
+
+    [Fact]
+    public void PostCodesAreKeptPerFileOnATemplateRow()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var attr = TRowAttributeFactory.GetAttribute("{C760D13F-783B-4AAE-84F9-DFE3ACF63F8A}", TRowAttributeKind.rakRow);
+      var pk = (PostKodeRowAttributeUnit.TPostKodeRowAttribute)attr.GetInstance();
+      pk.SetPostKode("0110", "postkode2023a.xml");
+      pk.SetPostKode("0120", "postkode2024a.xml");
+      var back = (PostKodeRowAttributeUnit.TPostKodeRowAttribute)SavedAndReadBack(attr).GetInstance();
+      Assert.Equal("0120", back.GetPostKode("postkode2024a.xml"));
+      Assert.Equal("0110", back.GetPostKode("postkode2023a.xml"));
+      Assert.False(back.UseParentPostKode);
+    }
   }
 }
