@@ -93,5 +93,25 @@ namespace Tests
       Assert.IsType<TemplateCashFlowVisualRows.TTemplateCashFlowVisualHeaderRow>(visual);
       Assert.IsType<CashFlowVisualHeaderRowFrameUnit.TCashFlowVisualHeaderRowFrame>(RowFrameFactoryUnit.TRowFrameFactory.GetFrame(RowFrameFactoryUnit.TRowFrameFactory.r.oc, visual));
     }
+
+    [Fact]
+    public void ConsolidatedRowsAreImportedFromAnExportFile()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var file = Path.Combine(Path.GetTempPath(), "cons" + Guid.NewGuid().ToString("N") + ".txt");
+      File.WriteAllLines(file, new[] { "#BokslutVersion 1.0", "#Version 1", "#Rowtype Header", "#ChildCount 2", "#GUID {H}", "#Rowtext Rörelsen",
+        "#Rowtype Row", "#Rowkind OT", "#GUID {A}", "#Rowtext Nettoomsättning", "#ThisYearValue 1000", "#LastYearValue 900,50",
+        "#Rowtype Row", "#Rowkind KS", "#GUID {B}", "#Rowtext Kostnader", "#ThisYearValue 300" });
+      var rm = new ConsolidatedRows.TConsolidatedRowManager(null);
+      rm.Import(file, "2.0", "sv", r => { });
+      var header = (ConsolidatedRows.TConsolidatedRow)rm.Root[0];
+      Assert.Equal("Rörelsen", header["sv"]);
+      Assert.Equal(2, header.ChildCount);
+      var sales = (ConsolidatedRows.TConsolidatedRow)header[0];
+      Assert.Equal("{A}", sales.ID);
+      Assert.Equal((Currency)1000m, sales.Values[0]);
+      Assert.Equal((Currency)900.5m, sales.Values[1]);
+      Assert.Equal((Currency)(-300m), ((ConsolidatedRows.TConsolidatedRow)header[1]).Values[0]); // KS rows come with the sign reversed
+    }
   }
 }
