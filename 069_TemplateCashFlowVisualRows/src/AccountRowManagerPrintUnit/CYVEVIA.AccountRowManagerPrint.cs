@@ -601,14 +601,14 @@ namespace AccountRowManagerPrintUnit
 			base.FontList.Add(new ReportCommonUnit.TFontItem(cFontPercent, "Arial", 6, 0, (TColor)0u, ""));
 		}
 
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
 				object SumsToCompareTo = FSumsToCompareTo;
 				SysUtils.FreeAndNil(ref SumsToCompareTo);
 				FSumsToCompareTo = SumsToCompareTo as TARMValues;
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
