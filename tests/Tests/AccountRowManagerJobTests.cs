@@ -113,5 +113,22 @@ namespace Tests
       Assert.Equal((Currency)900.5m, sales.Values[1]);
       Assert.Equal((Currency)(-300m), ((ConsolidatedRows.TConsolidatedRow)header[1]).Values[0]); // KS rows come with the sign reversed
     }
+
+    [Fact]
+    public void RoundRowsOfEachYearAreSavedAndFoundAgain()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var rm = new TemplateAccountRows.TTemplateDataRowManager { DefaultSettingsXml = "<default-visual-settings/>", UseRoundRow = true, SameRoundRow = false };
+      var a = new TemplateAccountRows.TTemplateDataRow(rm); rm.Root.AddChild(a);
+      var b = new TemplateAccountRows.TTemplateDataRow(rm); rm.Root.AddChild(b);
+      rm[0] = a; rm[1] = b;
+      var stream = new Borland.Vcl.TMemoryStream();
+      rm.SaveStream(stream);
+      stream.Position = 0;
+      var copy = new TemplateAccountRows.TTemplateDataRowManager();
+      copy.LoadStream(stream);
+      Assert.Equal(a.ID, copy[0].ID);
+      Assert.Equal(b.ID, copy[1].ID);
+    }
   }
 }
