@@ -130,5 +130,31 @@ namespace Tests
       Assert.Equal(a.ID, copy[0].ID);
       Assert.Equal(b.ID, copy[1].ID);
     }
+
+    [Fact]
+    public void ModelManagerOpensAnArmTemplateIntoItsIncomeStatementAndBalanceSheet()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var file = Path.Combine(Path.GetTempPath(), "t" + Guid.NewGuid().ToString("N") + ".arm");
+      var arm = new TemplateFileUnit.TTemplateFile(file, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
+      arm.Metadata.Name = "Standard";
+      foreach (var (part, caption) in new[] { ("IncomeStatement.xml", "Intäkter"), ("BalanceSheet.xml", "Tillgångar") })
+      {
+        var rm = new AccountRows.TDataRowManager(null, null) { DefaultSettingsXml = "<default-visual-settings/>" };
+        rm.Languages.Add("sv");
+        var row = new AccountRows.TDataRow(rm); rm.Root.AddChild(row); row["sv"] = caption;
+        var data = new Borland.Vcl.TMemoryStream();
+        rm.SaveAsTemplate(data);
+        arm.AddDataStream(part, data);
+      }
+      arm.WriteMetadata();
+      arm.Dispose();
+      var mm = new AccountRowModelManagerUnit.TAccountRowModelManager();
+      mm.OpenTemplate(file, false);
+      Assert.True(mm.IsTemplateLoaded());
+      Assert.Equal("Standard", mm.TemplateMetaData.Name);
+      Assert.Equal("Intäkter", ((CustomDataRows.TCustomDataRow)mm.FindRowManager(AccountRowModelManagerUnit.TAccountRowModelManager.IncomeStatementId).Root[0])["sv"]);
+      Assert.Equal("Tillgångar", ((CustomDataRows.TCustomDataRow)mm.FindRowManager(AccountRowModelManagerUnit.TAccountRowModelManager.BalanceSheetId).Root[0])["sv"]);
+    }
   }
 }

@@ -117,7 +117,7 @@ namespace AccountRowModelManagerUnit
             this.WriteToIndex(aNode, aSettings);
         }
 
-        internal CustomRuntimeRows.TCustomRuntimeDataRowManager GetDataRowManager(int Index) => (CustomRuntimeRows.TCustomRuntimeDataRowManager)this[Index];
+        internal CustomRuntimeRows.TCustomRuntimeDataRowManager GetDataRowManager(int Index) => (CustomRuntimeRows.TCustomRuntimeDataRowManager)base[Index];
         /// <summary>
         /// Extract takes the manager out of the list without freeing it. The manager is already
         /// being destroyed when this notification arrives, so freeing it here would free it twice.
