@@ -13,15 +13,15 @@ using CYVEVIASettingsUnit;
 namespace DalriBex
 {
 	[TUnitNameAttribute("DalriBex")]
-	public partial class TAkRegCompanySearchForm : TForm
+	public partial class TZalviNorCompanySearchForm : TForm
 	{
-		public TAkRegCompanySearchForm(System.ComponentModel.Component AOwner) : 
+		public TZalviNorCompanySearchForm(System.ComponentModel.Component AOwner) : 
 				base(AOwner)
 		{
 		}
 		
 		[TIdentifierAttribute("CreateNew")]
-		public TAkRegCompanySearchForm(System.ComponentModel.Component AOwner, [DefaultParameterValueAttribute(0)] int Dummy, [InAttribute(), DefaultParameterValueAttribute(TCustomForm.TAutoFreeFlag.afDontCare)] TCustomForm.TAutoFreeFlag e) : 
+		public TZalviNorCompanySearchForm(System.ComponentModel.Component AOwner, [DefaultParameterValueAttribute(0)] int Dummy, [InAttribute(), DefaultParameterValueAttribute(TCustomForm.TAutoFreeFlag.afDontCare)] TCustomForm.TAutoFreeFlag e) : 
 				base(AOwner, Dummy, e)
 		{
 		}
@@ -110,7 +110,7 @@ namespace DalriBex
 				this.FVelvoZo.Free();
 			}
 			// The untrimmed edit texts are sent; trimming above only affects the length check.
-			this.FVelvoZo = TAkRegManager.MetaTAkRegManager.Instance.GetInstance().QueryCompany(this.FModule, this.NameEdit.Text, this.AddressEdit.Text, this.ZipCodeEdit.Text, this.CityEdit.Text, false);
+			this.FVelvoZo = TZalviNorManager.MetaTZalviNorManager.Instance.GetInstance().QueryCompany(this.FModule, this.NameEdit.Text, this.AddressEdit.Text, this.ZipCodeEdit.Text, this.CityEdit.Text, false);
 			this.Populate();
 			this.CompaniesListView.SetFocus();
 		}
@@ -174,7 +174,7 @@ namespace DalriBex
 			int first;
 			int index;
 			int stop;
-			TAkRegCompanyXml company;
+			TZalviNorCompanyXml company;
 			listView = this.CompaniesListView;
 			listView.Items.BeginUpdate();
 
@@ -195,9 +195,9 @@ namespace DalriBex
 					{
 						// Items that are not companies are skipped, so the list can hold fewer
 						// rows than Count.
-						if (this.FVelvoZo.get_Items(index) is TAkRegCompanyXml)
+						if (this.FVelvoZo.get_Items(index) is TZalviNorCompanyXml)
 						{
-							company = ((TAkRegCompanyXml)(this.FVelvoZo.get_Items(index)));
+							company = ((TZalviNorCompanyXml)(this.FVelvoZo.get_Items(index)));
 							item = CompaniesListView.Items.Add();
 							item.Caption = company.OrgNo;
 							// Data keeps a reference to the company object so ShowDlg can hand
@@ -236,11 +236,11 @@ namespace DalriBex
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool ShowDlg(TAkRegCompanySearchForm.MetaTAkRegCompanySearchForm Self, string AModule, string AName, string AAddress, string AZipCode, string ACity, ref TVelvoZo AVelvoZo)
+		public static bool ShowDlg(TZalviNorCompanySearchForm.MetaClass Self, string AModule, string AName, string AAddress, string AZipCode, string ACity, ref TVelvoZo AVelvoZo)
 		{
-			TAkRegCompanySearchForm form;
+			TZalviNorCompanySearchForm form;
 			bool result;
-			form = new TAkRegCompanySearchForm(Forms.Application);
+			form = new TZalviNorCompanySearchForm(Forms.Application);
 			try 
 			{
 				form.FModule = AModule;
@@ -255,7 +255,7 @@ namespace DalriBex
 					if (AVelvoZo == null) {
 						AVelvoZo = new TVelvoZo(null);
 					}
-					(form.CompaniesListView.Selected.Data as TAkRegCompanyXml).Owner = AVelvoZo;
+					(form.CompaniesListView.Selected.Data as TZalviNorCompanyXml).Owner = AVelvoZo;
 				}
 			}
 			finally

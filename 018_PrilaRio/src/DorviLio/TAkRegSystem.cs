@@ -15,7 +15,8 @@ namespace DorviLio
 		sysDokument = 4,
 		sysAnalyse = 5,
 		sysBureau = 6,
-		sysKonsern = 7
+		sysKonsern = 7,
+		sysEnd = 8
 	}
 	#endregion
 }

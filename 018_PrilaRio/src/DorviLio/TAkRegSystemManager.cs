@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using DorviLio.Units;
 using Borland.Delphi;
 using Borland.Delphi.Units;
+using MetaType = Borland.Delphi.TClass;
 
 namespace DorviLio
 {
@@ -41,7 +42,7 @@ namespace DorviLio
 			{
 				// AkRegSystemIds must have an entry for every value from sysInvalid to sysEnd - 1,
 				// indexed by the enum's integer value.
-				if (string.CompareOrdinal(DorviLio.Units.DorviLio.AkRegSystemIds[(int)result], ASystemId) == 0) {
+				if (string.CompareOrdinal(DorviLio.Units.DorviLio.ZalviNorSystemIds[(int)result], ASystemId) == 0) {
 					break;
 				}
 				result = (TAkRegSystem)((int)(result) + 1);
@@ -54,7 +55,7 @@ namespace DorviLio
 			string result;
 			// No range check: the enum value is used directly as an index, so it must lie within
 			// AkRegSystemIds.
-			result = DorviLio.Units.DorviLio.AkRegSystemIds[(int)ASystem];
+			result = DorviLio.Units.DorviLio.ZalviNorSystemIds[(int)ASystem];
 			return result;
 		}
 		
@@ -70,7 +71,7 @@ namespace DorviLio
 		public string FindSystemName(TAkRegSystem ASystem)
 		{
 			string result;
-			result = DorviLio.Units.DorviLio.AkRegSystemNames[(int)ASystem];
+			result = DorviLio.Units.DorviLio.ZalviNorSystemNames[(int)ASystem];
 			return result;
 		}
 		

@@ -1,3 +1,4 @@
+using MetaTTrackingConfirmationForm = TrackingConfirmationFormUnit.TTrackingConfirmationForm.y;
 namespace TrackingConfirmationFormUnit
 {
 	using Borland.Vcl;

@@ -1,3 +1,4 @@
+using MetaTTrackingManager = TrackingManagerUnit.TTrackingManager.z;
 using System;
 using System.Runtime.InteropServices;
 
@@ -10,6 +11,7 @@ namespace TrackingManagerUnit
 	using CyveviaSystemTypes;
 	using CYVEVIASettingsUnit;
 	using Borland.Delphi;
+	using _TClass = Borland.Delphi.TClass;
 	
     [TUnitNameAttribute("TrackingManagerUnit")]
     public abstract partial class TTrackingManager

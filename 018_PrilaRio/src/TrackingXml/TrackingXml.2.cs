@@ -5,7 +5,6 @@ using System.Runtime.InteropServices.Expando;
 using Borland.Delphi.Classes;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using XmlDocUnit;
 using XmlObject;
 namespace TrackingXml
 {

@@ -1,6 +1,6 @@
 namespace VelvoZo {
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorPersonXml : TVelvoZoObject {
+    public partial class TZalviNorPersonXml : TVelvoZoObject {
         
         internal string FLastName;
         
@@ -274,7 +274,7 @@ namespace VelvoZo {
     }
     
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorCompanyXml : TVelvoZoObject {
+    public partial class TZalviNorCompanyXml : TVelvoZoObject {
         
         internal string FManagingDirectorSsn;
         
@@ -930,7 +930,7 @@ namespace VelvoZo {
     }
     
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorBoardMemberXml : TVelvoZoObject {
+    public partial class TZalviNorBoardMemberXml : TVelvoZoObject {
         
         internal string FName;
         
@@ -992,7 +992,7 @@ namespace VelvoZo {
     }
     
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorChairmanXml : TVelvoZoObject {
+    public partial class TZalviNorChairmanXml : TVelvoZoObject {
         
         internal string FProcuration;
         
@@ -1077,7 +1077,7 @@ namespace VelvoZo {
     }
     
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorKeyPersonXml : TVelvoZoObject {
+    public partial class TZalviNorKeyPersonXml : TVelvoZoObject {
         
         internal string FName;
         
@@ -1152,7 +1152,7 @@ namespace VelvoZo {
     }
     
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorOwnerCompanyXml : TVelvoZoObject {
+    public partial class TZalviNorOwnerCompanyXml : TVelvoZoObject {
         
         internal string FName;
         
@@ -1219,7 +1219,7 @@ namespace VelvoZo {
     /// subsidiaries are counted and looked up apart from the owner.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorSubsidiaryCompanyXml : TZalviNorOwnerCompanyXml {
+    public partial class TZalviNorSubsidiaryCompanyXml : TZalviNorOwnerCompanyXml {
         static TZalviNorSubsidiaryCompanyXml() {
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::VelvoZo.Units.VelvoZo).TypeHandle);
         }
@@ -1234,7 +1234,7 @@ namespace VelvoZo {
     /// entries.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("VelvoZo")]
-    public class TZalviNorEmploeesXml : TVelvoZoObject {
+    public partial class TZalviNorEmploeesXml : TVelvoZoObject {
         
         internal int FYear;
 

@@ -150,6 +150,7 @@ namespace Borland.Vcl
       public static new __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
       public __n4ca8c4fc9c8d6b046098b255() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
       public virtual object __n44d8890f883820620ec58307(Component AOwner) { return CreateInstance(AOwner); }
+      public object Create(Component AOwner) { return __n44d8890f883820620ec58307(AOwner); }
       /// <summary>The same virtual constructor under the name some callers' class factories override.</summary>
       public virtual object CreateInstance(Component AOwner) { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner); }
     }

@@ -131,6 +131,9 @@ namespace Borland.Vcl
     /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
     public enum TCreateMode { cmNormal = 0 }
     public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
+    /// <summary>The CreateNew option as 018's company search form names it.</summary>
+    public enum TAutoFreeFlag { afDontCare = 0 }
+    public TCustomForm(Component AOwner, int Dummy, TAutoFreeFlag e) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)e) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -232,6 +235,7 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TAutoFreeFlag e) : base(AOwner, Dummy, e) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 

@@ -8,7 +8,7 @@ namespace ZalriVel.Units
 		/// <summary>
 		/// One shared form instance. It stays null until something assigns it.
 		/// </summary>
-		public static TAkRegPersonSearchForm AkRegPersonSearchForm;
+		public static TZalviNorPersonSearchForm AkRegPersonSearchForm;
 		/// <summary>
 		/// Field names for the person list, kept in this order. readonly fixes only the array
 		/// reference; its items can still be overwritten.
