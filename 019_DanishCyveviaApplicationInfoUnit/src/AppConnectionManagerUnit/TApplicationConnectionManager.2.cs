@@ -2,10 +2,8 @@ using System.Runtime.InteropServices;
 using System;
 using System.Runtime.CompilerServices;
 using AppConnectionServerNetToComAPI;
-using NJServerConnectionAssembly;
 using Borland.Delphi.Classes;
 using Borland.Delphi;
-using Cyvevia.System;
 namespace AppConnectionManagerUnit {
     /// <summary>Class TApplicationConnectionManager</summary>
     [TUnitName("AppConnectionManagerUnit")]

@@ -14,25 +14,13 @@ using Borland.Vcl.Dialogs;
 using Borland.Vcl.Stdctrls;
 using Borland.Vcl.FilCtrl;
 using Borland.Vcl.Grids;
-using Borland.Vcl.Windows;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.StrUtils;
 using SavePdfDialogUnit;
-using Streams;
-using tiMemoryContainer;
-using CyveviaSavePdfTypeUnit;
-using ConvertUnit;
-using ClientConversionUnit;
 using NJServerConnectionStrings;
-using CloseDialogUnit;
-using StorageUtilityUnit;
 using CYVEVIAMessagesUnit;
-using OutlookFolderCombo;
-using Document;
-using LongStringListUnit;
 using CyveviaSystemUtils;
 using tiTigerConnectionUnit;
-using OutlookMailer;
 
 namespace BureauSaveFileDialogUnit
 {

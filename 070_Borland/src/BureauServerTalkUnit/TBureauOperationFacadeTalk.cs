@@ -4,7 +4,6 @@ using Borland.Delphi;
 using Borland.Vcl.Units;
 using Borland.Vcl;
 using ComToDotNetHelpersUnit;
-using NJFacadeHandlerUnit;
 
 namespace BureauServerTalkUnit
 {

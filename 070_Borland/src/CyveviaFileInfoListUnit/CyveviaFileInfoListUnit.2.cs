@@ -5,7 +5,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Contnrs;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Controls;
-using Borland.Vcl.StdConvs;
 using Borland.Vcl.Forms;
 namespace CyveviaFileInfoListUnit
 {

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Vcl.Shdocvw;
 using NjConstUnit;
 namespace KlientDefinitionsUnit
 {

@@ -6,7 +6,7 @@ using Borland.Vcl.SysUtils;
 using Borland.Vcl.DateUtils;
 namespace PeriodDescriptionUnit
 {
-	public class TPeriodDescriptionHelper : TObject
+	public partial class TPeriodDescriptionHelper : TObject
 	{
 	}
 }

@@ -7,7 +7,7 @@ namespace PeriodDescriptionUnit
     using System.Runtime.InteropServices;
 
     [TUnitName("PeriodDescriptionUnit")]
-    public class TPeriodDescriptionHelper
+    public partial class TPeriodDescriptionHelper
     {
         /// <summary>
         /// Reads a description such as "2023-01-01-2023-12-31". Copy counts from 1, so the first

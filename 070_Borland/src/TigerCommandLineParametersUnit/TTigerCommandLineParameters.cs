@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 namespace TigerCommandLineParametersUnit
 {
     [TUnitName("TigerCommandLineParametersUnit")]
-    public class TTigerCommandLineParameters : TCommandLineParameters
+    public partial class TTigerCommandLineParameters : TCommandLineParameters
     {
         public TTigerCommandLineParameters(TStrings aCmds) : base(aCmds)
         {

@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using PasswordDlgUnit;
 using CommandLineParametersUnit;
-using CloseDialogUnit;
-using tiNodeItemUnit;
 using Borland.Vcl.Contnrs;
 using Borland.Vcl.StrUtils;
 using Borland.Vcl.SysUtils;

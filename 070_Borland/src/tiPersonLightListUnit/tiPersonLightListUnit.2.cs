@@ -16,9 +16,7 @@ using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Extctrls;
 using Borland.Vcl.FilCtrl;
 using Borland.Vcl.Grids;
-using Borland.Vcl.ValEdit;
 using Borland.Vcl.Toolwin;
-using Borland.Vcl.Outline;
 namespace tiPersonLightListUnit
 {
 	/// <summary>

@@ -2,13 +2,8 @@ namespace tiStatusListUnit {
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using System.Reflection;
-	using ComboxOrdlistUnit;
-	using tiCommUnit;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using tiLightListUnit;
-	using StructureUtilsUnit;
-	using tiTigerTypesUnit;
 	[Borland.Delphi.TUnitNameAttribute("tiStatusListUnit")]
 	public partial class TTiStagesListItem {
 		

@@ -2,7 +2,6 @@ using Borland.Delphi;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using tiCustomClientUnit.Units;
-using tiPersonLightListUnit.Units;
 
 namespace TiShowPersonsFormUnit.Units
 {

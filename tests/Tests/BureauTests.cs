@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using Borland.Delphi;
+using Borland.Vcl;
+using LoggerUnit;
+using PeriodDescriptionUnit;
+using TigerCommandLineParametersUnit;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>Part 070: the bureau register (command line, log, periods).</summary>
+  public class BureauTests
+  {
+    [Fact]
+    public void CommandLineIsReadFromItsSwitches_AndBuiltWithQuotedValues()
+    {
+      var cmds = new TStringList();
+      foreach (var c in new[] { "/C\"42\"", "/PE\"2023-01-01-2023-12-31\"", "/ST7", "/#AI=5", "/_StartInBackground" }) cmds.Add(c);
+      var p = new TTigerCommandLineParameters(cmds);
+      Assert.Equal("42", p.Klient_Id);
+      Assert.Equal("2023-01-01-2023-12-31", p.Period_Id);
+      Assert.Equal("7", p.Stage_Id);
+      Assert.Equal("5", p.Admin_Id);
+      Assert.True(p.StartInBackground);
+      Assert.False(p.StartFileImport);
+      Assert.True(TTigerCommandLineParameters.isValidCommands(cmds));
+      var none = new TStringList(); none.Add("/ST7"); none.Add("/debug");
+      Assert.False(TTigerCommandLineParameters.isValidCommands(none));
+
+      p.Klient_Id = "7";
+      p.UserName = "ann";
+      Assert.Equal(" \"ann\" /C\"7\"", p.GetParameters());
+      Assert.Equal("", p.GetParameters());
+    }
+
+    [Fact]
+    public void PeriodDescriptionRoundTrips_AndShortens()
+    {
+      string d = TPeriodDescriptionHelper.ToPeriodDescription(new TDateTime(2023, 7, 1), new TDateTime(2024, 6, 30));
+      Assert.Equal("2023-07-01-2024-06-30", d);
+      TDateTime s, e;
+      TPeriodDescriptionHelper.FromPeriodDescription(d, out s, out e);
+      Assert.Equal(new TDateTime(2024, 6, 30), e);
+      Assert.Equal("230701-240630", TPeriodDescriptionHelper.ToShortPeriodDescription(d));
+      Assert.True(TPeriodDescriptionHelper.IsPeriodInsideDates(d, (TDateTime)0, new TDateTime(2024, 12, 31)));
+      Assert.Equal("", TPeriodDescriptionHelper.ToPeriodDescription((TDateTime)0, e));
+    }
+
+    [Fact]
+    public void LogIsWrittenOnlyWhenItsFolderExists()
+    {
+      string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TelroVo SE", "Bureau", "Logs");
+      string app = "pg-" + Guid.NewGuid().ToString("N");
+      if (Directory.Exists(folder)) Directory.Delete(folder, true);
+      TLogger.InitLog(TLogger.dn.lk, app, "(pg) ", 100, 5);
+      TLogger.Log(TLogger.dn.lk, "not written");
+      Assert.False(File.Exists(Path.Combine(folder, app + ".log")));
+      Directory.CreateDirectory(folder);
+      TLogger.Log(TLogger.dn.lk, "opened %s", "file.cyv");
+      Assert.Contains("(pg) opened file.cyv", File.ReadAllText(Path.Combine(folder, app + ".log")));
+    }
+  }
+}
