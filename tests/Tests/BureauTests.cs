@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Borland.Delphi;
 using Borland.Vcl;
+using BureauServerTalkUnit;
 using LoggerUnit;
 using PeriodDescriptionUnit;
 using TigerCommandLineParametersUnit;
@@ -59,6 +60,15 @@ namespace Tests
       Directory.CreateDirectory(folder);
       TLogger.Log(TLogger.dn.lk, "opened %s", "file.cyv");
       Assert.Contains("(pg) opened file.cyv", File.ReadAllText(Path.Combine(folder, app + ".log")));
+    }
+
+    [Fact]
+    public void BureauServerTalk_FailsWithItsMessage_WhenTheComServerIsNotInstalled()
+    {
+      var e = Assert.Throws<Exception>(() => TBureauBasicFacadeTalk.GetInstance().AdministratorLogin("ADM", "secret"));
+      Assert.Contains("InitBureauErrorStr", e.Message);
+      Assert.Throws<Exception>(() => TBureauOperationFacadeTalk.GetInstance().IsBureauFile("a.cyv"));
+      Assert.False(TBureauFacadeHandler.GetInstance().HandleComException(new Exception("other")));
     }
   }
 }

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
+using TTypeInfo = Borland.Delphi.TClass;
 using Borland.Vcl.Units;
 using AppCommandInstanceUnit.Units;
 namespace AppCommandInstanceUnit
@@ -55,7 +56,7 @@ namespace AppCommandInstanceUnit
 
 		internal WordBool FIsHandled;
 
-		public TApplicationCommandInstance([In] string aApplicationId, [In] string aApplicationVersion, int aProcessId, int aProcessStatus, string aAdminLoginId, string aCommandStr, string aDirectiveStr, string aClientGuid, string aFiscalYear, string aOperationPeriod, string aFilePath, string aNewFileFolderPath, int aOperationTypeId, string aAdminSignature, string aAdminPassword, int aServiceId, int aStageId, string aSessionId, [DefaultParameterValue(0)] WordBool aIsHandled)
+		public TApplicationCommandInstance([In] string aApplicationId, [In] string aApplicationVersion, int aProcessId, int aProcessStatus, string aAdminLoginId, string aCommandStr, string aDirectiveStr, string aClientGuid, string aFiscalYear, string aOperationPeriod, string aFilePath, string aNewFileFolderPath, int aOperationTypeId, string aAdminSignature, string aAdminPassword, int aServiceId, int aStageId, string aSessionId, WordBool aIsHandled)
 		{
 			FApplicationId = aApplicationId;
 			FApplicationVersion = aApplicationVersion;
@@ -96,7 +97,7 @@ namespace AppCommandInstanceUnit
 			FIsHandled = aIsHandled;
 		}
 
-		public TApplicationCommandInstance([In] string aApplicationId, [In] string aApplicationVersion, [In] string aCommandStr, [In] string aDirectiveStr, [In] string aClientGuid, [In] string aFiscalYear, [In] string aOperationPeriod, [In] string aFilePath, [In] string aNewFileFolderPath, int aOperationTypeId, string aAdminSignature, string aAdminPassword, int aServiceId, int aStageId, string aSessionId, [DefaultParameterValue(0)] WordBool aIsHandled)
+		public TApplicationCommandInstance([In] string aApplicationId, [In] string aApplicationVersion, [In] string aCommandStr, [In] string aDirectiveStr, [In] string aClientGuid, [In] string aFiscalYear, [In] string aOperationPeriod, [In] string aFilePath, [In] string aNewFileFolderPath, int aOperationTypeId, string aAdminSignature, string aAdminPassword, int aServiceId, int aStageId, string aSessionId, WordBool aIsHandled)
 			: this(aApplicationId, aApplicationVersion, -1, 1, "", aCommandStr, aDirectiveStr, aClientGuid, aFiscalYear, aOperationPeriod, aFilePath, aNewFileFolderPath, aOperationTypeId, aAdminSignature, aAdminPassword, aServiceId, aStageId, aSessionId, aIsHandled)
 		{
 		}

@@ -7,7 +7,7 @@ using Borland.Delphi;
 namespace AppConnectionManagerUnit {
     /// <summary>Class TApplicationConnectionManager</summary>
     [TUnitName("AppConnectionManagerUnit")]
-    public class TApplicationConnectionManager : AppConnectionServerNetToComAPI.IApplicationConnectionEvents, IDisposable {
+    public partial class TApplicationConnectionManager : AppConnectionServerNetToComAPI.IApplicationConnectionEvents, IDisposable {
         /// <summary>
         /// Class object for TApplicationConnectionManager; unlike the application kinds it sets no
         /// FClassParent.

@@ -14,7 +14,7 @@ namespace AppConnectionManagerUnit
   /// Delphi type reference.
   /// </summary>
   [Borland.Delphi.TUnitName("AppConnectionManagerUnit")]
-  public class TApplicationConnectionManager : IApplicationConnectionEvents, IDisposable
+  public partial class TApplicationConnectionManager : IApplicationConnectionEvents, IDisposable
   {
     #region Member Fields
     internal static TApplicationConnectionManager FInstance;

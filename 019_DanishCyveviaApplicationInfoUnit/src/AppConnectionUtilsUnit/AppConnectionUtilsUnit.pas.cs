@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
+using TTypeInfo = Borland.Delphi.TClass;
 using Borland.Vcl.Units;
 using AppConnectionUtilsUnit.Units;
 namespace AppConnectionUtilsUnit

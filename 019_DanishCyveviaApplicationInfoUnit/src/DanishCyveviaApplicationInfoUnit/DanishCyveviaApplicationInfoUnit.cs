@@ -11,7 +11,7 @@ namespace DanishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TDanishClientView : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
+  public partial class TDanishClientView : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
   {
     #region Member Fields
     /// <summary>
@@ -47,7 +47,7 @@ namespace DanishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TDanishBokslut : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
+  public partial class TDanishBokslut : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
   {
     #region Member Fields
     public const string AppId = "TelroVoÅrsafslutning";
@@ -78,7 +78,7 @@ namespace DanishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TDanishSkatt : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
+  public partial class TDanishSkatt : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
   {
     #region Member Fields
     public const string AppId = "TelroVoSkat";
@@ -159,7 +159,7 @@ namespace DanishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TDanishRevision : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
+  public partial class TDanishRevision : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
   {
     #region Member Fields
     public const string AppId = "TelroVoRevision";
@@ -190,7 +190,7 @@ namespace DanishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TDanishDokument : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
+  public partial class TDanishDokument : DanishCyveviaApplicationInfoUnit.TDanishCyveviaApplicationInfo
   {
     #region Member Fields
     public const string AppId = "TelroVoDokument";
@@ -221,7 +221,7 @@ namespace DanishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TDanishCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
+  public partial class TDanishCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
   {
     #region Member Fields
     #endregion Member Fields

@@ -6,7 +6,7 @@ using Borland.Delphi;
 namespace DanishCyveviaApplicationInfoUnit {
     /// <summary>Class TDanishClientView</summary>
     [TUnitName("DanishCyveviaApplicationInfoUnit")]
-    public class TDanishClientView : TDanishCyveviaApplicationInfo {
+    public partial class TDanishClientView : TDanishCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TDanishClientView, derived from the Danish base's class object
         /// so a caller holding that base can create a TDanishClientView.

@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace DanishCyveviaApplicationInfoUnit {
     /// <summary>Class TDanishDokument</summary>
     [TUnitName("DanishCyveviaApplicationInfoUnit")]
-    public class TDanishDokument : TDanishCyveviaApplicationInfo {
+    public partial class TDanishDokument : TDanishCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TDanishDokument, derived from the Danish base's class object so
         /// a caller holding that base can create a TDanishDokument.

@@ -7,7 +7,7 @@ namespace DanishCyveviaApplicationInfoUnit
 {
     /// <summary>Class TDanishRevision</summary>
     [TUnitName("DanishCyveviaApplicationInfoUnit")]
-public class TDanishRevision : TDanishCyveviaApplicationInfo  {
+public partial class TDanishRevision : TDanishCyveviaApplicationInfo  {
 
     /// <summary>
     /// Nested class object for TDanishRevision, derived from the Danish base's class object.

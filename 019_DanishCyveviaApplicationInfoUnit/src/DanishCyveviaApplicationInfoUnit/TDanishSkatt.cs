@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace DanishCyveviaApplicationInfoUnit {
     /// <summary>Class TDanishSkatt</summary>
     [TUnitName("DanishCyveviaApplicationInfoUnit")]
-    public class TDanishSkatt : TDanishCyveviaApplicationInfo {
+    public partial class TDanishSkatt : TDanishCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TDanishSkatt, derived from the Danish base's class object so a
         /// caller holding that base can create a TDanishSkatt.

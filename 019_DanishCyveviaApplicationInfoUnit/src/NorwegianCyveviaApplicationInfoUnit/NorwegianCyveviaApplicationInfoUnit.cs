@@ -10,7 +10,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TNorwegianBureau : NorwegianCyveviaApplicationInfoUnit.TNorwegianCyveviaApplicationInfo
+  public partial class TNorwegianBureau : NorwegianCyveviaApplicationInfoUnit.TNorwegianCyveviaApplicationInfo
   {
     #region Member Fields
     /// <summary>
@@ -45,7 +45,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TNorwegianOkonomianalyse : NorwegianCyveviaApplicationInfoUnit.TNorwegianCyveviaApplicationInfo
+  public partial class TNorwegianOkonomianalyse : NorwegianCyveviaApplicationInfoUnit.TNorwegianCyveviaApplicationInfo
   {
     #region Member Fields
     /// <summary>
@@ -79,7 +79,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TNorwegianKoncern : NorwegianCyveviaApplicationInfoUnit.TNorwegianCyveviaApplicationInfo
+  public partial class TNorwegianKoncern : NorwegianCyveviaApplicationInfoUnit.TNorwegianCyveviaApplicationInfo
   {
     #region Member Fields
     /// <summary>

@@ -7,7 +7,7 @@ using NorwegianCyveviaApplicationInfoUnit;
 namespace NorwegianCyveviaApplicationInfoUnit {
     /// <summary>Class TNorwegianBureau</summary>
     [TUnitName("NorwegianCyveviaApplicationInfoUnit")]
-    public class TNorwegianBureau : TNorwegianCyveviaApplicationInfo {
+    public partial class TNorwegianBureau : TNorwegianCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TNorwegianBureau, derived from the Norwegian class object p.
         /// </summary>

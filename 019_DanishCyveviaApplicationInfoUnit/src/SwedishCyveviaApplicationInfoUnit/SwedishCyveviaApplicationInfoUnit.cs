@@ -10,7 +10,7 @@ namespace SwedishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TSwedishBureau : SwedishCyveviaApplicationInfoUnit.TSwedishCyveviaApplicationInfo
+  public partial class TSwedishBureau : SwedishCyveviaApplicationInfoUnit.TSwedishCyveviaApplicationInfo
   {
     #region Member Fields
     /// <summary>
@@ -45,7 +45,7 @@ namespace SwedishCyveviaApplicationInfoUnit
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  public class TSwedishCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
+  public partial class TSwedishCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
   {
     #region Member Fields
     #endregion Member Fields

@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace SwedishCyveviaApplicationInfoUnit {
     /// <summary>Class TSwedishBureau</summary>
     [TUnitName("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishBureau : TSwedishCyveviaApplicationInfo {
+    public partial class TSwedishBureau : TSwedishCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TSwedishBureau, derived from the Swedish class object instead of
         /// the shared base.

@@ -6,7 +6,7 @@ using WelveDor;
 namespace SwedishCyveviaApplicationInfoUnit {
     /// <summary>Class TSwedishCyveviaApplicationInfo</summary>
     [TUnitName("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo {
+    public partial class TSwedishCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TSwedishCyveviaApplicationInfo; TSwedishBureau's class object
         /// derives from it.

@@ -4,7 +4,7 @@ using System;
 using Borland.Delphi;
 namespace WelveDor {
     /// <summary>Class TSearchCyveviaApplicationInfo</summary>
-    internal class TSearchCyveviaApplicationInfo : TCyveviaApplicationInfo {
+    internal partial class TSearchCyveviaApplicationInfo : TCyveviaApplicationInfo {
         /// <summary>
         /// Nested class object for TSearchCyveviaApplicationInfo; unlike the other kinds, creation
         /// takes a key application id.

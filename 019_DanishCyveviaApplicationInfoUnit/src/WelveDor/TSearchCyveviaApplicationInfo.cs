@@ -14,7 +14,7 @@ namespace WelveDor
   /// <summary>
   /// Delphi type reference.
   /// </summary>
-  internal class TSearchCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
+  internal partial class TSearchCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
   {
     #region Member Fields
     #endregion Member Fields

@@ -16,7 +16,7 @@ using SortedObjectListUnit;
 namespace WelveDor
 {
     [TUnitNameAttribute("WelveDor")]
-    public class TCyveviaApplications : System.IDisposable
+    public partial class TCyveviaApplications : System.IDisposable
     {
         internal static TCyveviaApplications FInstance;
         internal TSortedObjectList FApps;
@@ -222,7 +222,7 @@ namespace WelveDor
 namespace WelveDor
 {
     [TUnitNameAttribute("WelveDor")]
-    public class TCyveviaApplicationInfo
+    public partial class TCyveviaApplicationInfo
     {
         protected internal string FApplicationId;
         protected internal int FSystemTypeId;
@@ -416,7 +416,7 @@ namespace WelveDor
 namespace SwedishCyveviaApplicationInfoUnit
 {
     [TUnitNameAttribute("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishBokslut : TSwedishCyveviaApplicationInfo
+    public partial class TSwedishBokslut : TSwedishCyveviaApplicationInfo
     {
         public const string AppId = "RenbenorBokslut";
         public const string AppRegistryId = "Bokslut";
@@ -431,7 +431,7 @@ namespace SwedishCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishSkatt : TSwedishCyveviaApplicationInfo
+    public partial class TSwedishSkatt : TSwedishCyveviaApplicationInfo
     {
         public const string AppId = "RenbenorSkatt";
         public const string AppRegistryId = "Skatt";
@@ -489,7 +489,7 @@ namespace SwedishCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishRevision : TSwedishCyveviaApplicationInfo
+    public partial class TSwedishRevision : TSwedishCyveviaApplicationInfo
     {
         public const string AppId = "RenbenorRevision";
         /// <summary>
@@ -508,7 +508,7 @@ namespace SwedishCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishDokument : TSwedishCyveviaApplicationInfo
+    public partial class TSwedishDokument : TSwedishCyveviaApplicationInfo
     {
         public const string AppId = "RenbenorDokument";
         public const string AppRegistryId = "Dokument";
@@ -524,7 +524,7 @@ namespace SwedishCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishTransaktionsanalys : TSwedishCyveviaApplicationInfo
+    public partial class TSwedishTransaktionsanalys : TSwedishCyveviaApplicationInfo
     {
         public const string AppId = "RenbenorTransaktionsanalys";
         public const string AppRegistryId = "Transaktionsanalys";
@@ -540,7 +540,7 @@ namespace SwedishCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("SwedishCyveviaApplicationInfoUnit")]
-    public class TSwedishKoncern : TSwedishCyveviaApplicationInfo
+    public partial class TSwedishKoncern : TSwedishCyveviaApplicationInfo
     {
         public const string AppId = "RenbenorKoncern";
         public const string AppRegistryId = "Koncern";
@@ -558,7 +558,7 @@ namespace SwedishCyveviaApplicationInfoUnit
 namespace NorwegianCyveviaApplicationInfoUnit
 {
     [TUnitNameAttribute("NorwegianCyveviaApplicationInfoUnit")]
-    public class TNorwegianBokslut : TNorwegianCyveviaApplicationInfo
+    public partial class TNorwegianBokslut : TNorwegianCyveviaApplicationInfo
     {
         public const string AppId = "RalrenorÅrsavslutning";
         public const string AppRegistryId = "Årsavslutning";
@@ -576,7 +576,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("NorwegianCyveviaApplicationInfoUnit")]
-    public class TNorwegianCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
+    public partial class TNorwegianCyveviaApplicationInfo : WelveDor.TCyveviaApplicationInfo
     {
         public TNorwegianCyveviaApplicationInfo()
         {
@@ -587,7 +587,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("NorwegianCyveviaApplicationInfoUnit")]
-    public class TNorwegianSkatt : TNorwegianCyveviaApplicationInfo
+    public partial class TNorwegianSkatt : TNorwegianCyveviaApplicationInfo
     {
         public const string AppId = "RalrenorSkatt";
         public const string AppRegistryId = "Skatt";
@@ -616,7 +616,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("NorwegianCyveviaApplicationInfoUnit")]
-    public class TNorwegianRevision : TNorwegianCyveviaApplicationInfo
+    public partial class TNorwegianRevision : TNorwegianCyveviaApplicationInfo
     {
         public const string AppId = "RalrenorRevisjon";
         public const string AppRegistryId = "WeltaTix";
@@ -631,7 +631,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     }
 
     [TUnitNameAttribute("NorwegianCyveviaApplicationInfoUnit")]
-    public class TNorwegianDokument : TNorwegianCyveviaApplicationInfo
+    public partial class TNorwegianDokument : TNorwegianCyveviaApplicationInfo
     {
         public const string AppId = "RalrenorDokument";
         public const string AppRegistryId = "Dokument";

@@ -75,7 +75,7 @@ namespace BureauServerTalkUnit {
     public IBureauOperationStatusFacade OperationStatusFacade { 
       get { return FOperationStatusFacade;}}
 
-    public static TBureauFacadeHandler GetInstance(TBureauFacadeHandlerClass Self)
+    public static TBureauFacadeHandler GetInstance(TBureauFacadeHandlerClass Self = null)
     {
       TBureauFacadeHandler Result;
       try {

@@ -9,7 +9,6 @@ namespace AppCommandInstanceUnit.Units
 	using Windows = global::Borland.Vcl.Units.Windows;
 	using static Borland.Vcl.Units.Types;
 	using static global::AppConnectionUtilsUnit.Units.AppConnectionUtilsUnit;
-	using static global::LoggerInterfaceUnit.Units.LoggerInterfaceUnit;
 	
 	/// <summary>
 	/// Unit for command instances sent to a connected application.

@@ -15,7 +15,6 @@ namespace AppCommandsUnit.Units
 	using static Borland.Vcl.Units.Types;
 	using static global::AppConnectionUtilsUnit.Units.AppConnectionUtilsUnit;
 	using static global::ApplicationConnectionStrings.Units.ApplicationConnectionStrings;
-	using static global::LoggerInterfaceUnit.Units.LoggerInterfaceUnit;
 	using static global::tiTigerConnectionUnit.Units.tiTigerConnectionUnit;
 	
 	/// <summary>

@@ -10,7 +10,6 @@ namespace AppConnectionUtilsUnit.Units
 	using Windows = global::Borland.Vcl.Units.Windows;
 	using static global::Borland.Vcl.Units.SysUtils;
 	using static Borland.Vcl.Units.Types;
-	using static global::LoggerInterfaceUnit.Units.LoggerInterfaceUnit;
 	
 	/// <summary>
 	/// Shared constants for locating and attaching to a running server application.

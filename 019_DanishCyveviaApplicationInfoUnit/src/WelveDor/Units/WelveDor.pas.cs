@@ -12,7 +12,6 @@ namespace WelveDor.Units
 	using static Borland.Vcl.Units.Types;
 	using static global::AppConnectionUtilsUnit.Units.AppConnectionUtilsUnit;
 	using static global::ApplicationConnectionStrings.Units.ApplicationConnectionStrings;
-	using static global::LoggerInterfaceUnit.Units.LoggerInterfaceUnit;
 	
 	/// <summary>
 	/// Unit holding the shared registry of applications across all three markets.
