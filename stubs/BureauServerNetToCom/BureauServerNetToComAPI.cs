@@ -85,20 +85,35 @@ namespace BureauServerNetToComAPI
     bool SetCheckpointActivated(int Id, bool IsActivated, ref string ErrorMessage);
   }
 
-  public interface IBureauPerson { }
-  public interface IBureauAddress { }
-  public interface IBureauPhoneNumber { }
-  public interface IBureauClientOfficial { }
-  public interface IBureauTimeTrackedClient { }
-  public interface BureauPerson : IBureauPerson { }
-  public interface BureauAddress : IBureauAddress { }
-  public interface BureauPhoneNumber : IBureauPhoneNumber { }
-  public interface BureauClientOfficial : IBureauClientOfficial { }
+  // The server's records: a record interface, its coclass interface and the creatable coclass, which throws as the
+  // server is not registered. (Classes here, so that each record's members are declared once.)
+  public class IBureauPerson { protected IBureauPerson() { } public string PersonGuid { get; set; } public string AdministratorGuid { get; set; } public string ManagementResponsibleGuid { get; set; } public string ClientNumber { get; set; } public string FirstName { get; set; } public string LastName { get; set; } public string CompanyName { get; set; } public string Ssn { get; set; } public string MNENumber { get; set; } public string Email { get; set; } public string Url { get; set; } public string BranchOfTrade { get; set; } public string HeadQuarter { get; set; } public string ParentCompanySsn { get; set; } public string LkfCode { get; set; } public string LkfCityOfResidence { get; set; } public string LkfMunicipality { get; set; } public string LkfParish { get; set; } public string TaxAuthorityName { get; set; } public string TaxAuthorityAddress { get; set; } public string TaxAuthorityPostalAddress { get; set; } public int TaxAuthorityCode { get; set; } public int AccountingClassId { get; set; } public int CompanyTypeId { get; set; } public int FiscalYearTypeId { get; set; } public int NoOfAStocks { get; set; } public int NoOfAStockVotes { get; set; } public int NoOfBStocks { get; set; } public int NoOfBStockVotes { get; set; } public int NoOfEmployeesFemale { get; set; } public int NoOfEmployeesMale { get; set; } public bool IsClient { get; set; } public bool IsActiveClient { get; set; } public bool IsClientOfficial { get; set; } public bool IsLiquidated { get; set; } public double TotalShareCapital { get; set; } public double TurnOver { get; set; } public DateTime CompanyRegistrationDate { get; set; } }
+  public class BureauPerson : IBureauPerson { protected BureauPerson() { } }
+  public class BureauPersonClass : BureauPerson { public BureauPersonClass() { TComClassStandIn.NotRegistered(); } }
+  public class IBureauAddress { protected IBureauAddress() { } public string AddressGuid { get; set; } public string AddressLine0 { get; set; } public string AddressLine1 { get; set; } public string City { get; set; } public string Country { get; set; } public string PostalCode { get; set; } public int AddressTypeId { get; set; } }
+  public class BureauAddress : IBureauAddress { protected BureauAddress() { } }
+  public class BureauAddressClass : BureauAddress { public BureauAddressClass() { TComClassStandIn.NotRegistered(); } }
+  public class IBureauPhoneNumber { protected IBureauPhoneNumber() { } public string PhoneNumberGuid { get; set; } public string Area { get; set; } public string Country { get; set; } public string Description { get; set; } public string Extension { get; set; } public string Number { get; set; } public int PhoneTypeId { get; set; } }
+  public class BureauPhoneNumber : IBureauPhoneNumber { protected BureauPhoneNumber() { } }
+  public class BureauPhoneNumberClass : BureauPhoneNumber { public BureauPhoneNumberClass() { TComClassStandIn.NotRegistered(); } }
+  public class IBureauClientOfficial { protected IBureauClientOfficial() { } public string PersonGuid { get; set; } public string CustomText { get; set; } public int AuditorTypeId { get; set; } public int CompanyRoleTypeId { get; set; } public int ElectionStatusId { get; set; } public int PresidentTypeId { get; set; } public int NumberOfAStocks { get; set; } public int NumberOfBStocks { get; set; } public int Votes { get; set; } public bool IsChairMan { get; set; } public bool IsContactPerson { get; set; } public bool IsServiceablePerson { get; set; } public bool IsSignatureHolder { get; set; } public bool IsWorkerRepresentative { get; set; } public DateTime ElectionDate { get; set; } public DateTime FromDate { get; set; } public DateTime ToDate { get; set; } public object ClientOfficialRoleList { get; set; } }
+  public class BureauClientOfficial : IBureauClientOfficial { protected BureauClientOfficial() { } }
+  public class BureauClientOfficialClass : BureauClientOfficial { public BureauClientOfficialClass() { TComClassStandIn.NotRegistered(); } }
+  public class IBureauClientOfficialRole { protected IBureauClientOfficialRole() { } public string CustomTypeName { get; set; } public int ClientOfficialTypeId { get; set; } public DateTime FromDate { get; set; } public DateTime ToDate { get; set; } }
+  public class BureauClientOfficialRole : IBureauClientOfficialRole { protected BureauClientOfficialRole() { } }
+  public class BureauClientOfficialRoleClass : BureauClientOfficialRole { public BureauClientOfficialRoleClass() { TComClassStandIn.NotRegistered(); } }
+  public class IBureauAdministrator { protected IBureauAdministrator() { } public string PersonGuid { get; set; } public string Name { get; set; } public string Signature { get; set; } public string EmploymentNumber { get; set; } }
+  public class IBureauCyveviaDocumentInfo { protected IBureauCyveviaDocumentInfo() { } public string AbsoluteFilePath { get; set; } public string ClientFullName { get; set; } public string ClientGuid { get; set; } public string ClientNumber { get; set; } public string ClientSsn { get; set; } public string CreatedBy { get; set; } public string Description { get; set; } public string FiscalYearDescription { get; set; } public string PeriodDescription { get; set; } public DateTime LatestUpdateDate { get; set; } }
+  public class IBureauPersonData { protected IBureauPersonData() { } public string PersonGuid { get; set; } public string Name { get; set; } public string Ssn { get; set; } }
+  public class IBureauTimeTrackedClient { protected IBureauTimeTrackedClient() { } }
+  public class BureauTimeTrackedClient : IBureauTimeTrackedClient { protected BureauTimeTrackedClient() { } }
+  public class BureauTimeTrackedClientClass : BureauTimeTrackedClient { public BureauTimeTrackedClientClass() { TComClassStandIn.NotRegistered(); } }
 
   /// <summary>Creating a coclass of the server: the server is not registered on this machine.</summary>
   public abstract class TComClassStandIn
   {
-    protected TComClassStandIn() { throw new COMException("Class not registered (BureauServerNetToCom)", unchecked((int)0x80040154)); }
+    protected TComClassStandIn() { NotRegistered(); }
+    internal static void NotRegistered() { throw new COMException("Class not registered (BureauServerNetToCom)", unchecked((int)0x80040154)); }
   }
   public class BureauBasicFacadeClass : TComClassStandIn, IBureauBasicFacade
   {

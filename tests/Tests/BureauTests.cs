@@ -70,5 +70,23 @@ namespace Tests
       Assert.Throws<Exception>(() => TBureauOperationFacadeTalk.GetInstance().IsBureauFile("a.cyv"));
       Assert.False(TBureauFacadeHandler.GetInstance().HandleComException(new Exception("other")));
     }
+
+    [Fact]
+    public void ClientInfoKeepsOneStatusPerStage_AndOnePhoneIdPerType()
+    {
+      var info = new TiClientInfoUnit.TTiClientInfo();
+      info.AddStageId(-4, -1);
+      info.AddStageId(-4, -10);
+      info.SetStatusId(-6, -5); // an unknown stage is not added
+      Assert.Equal(-10, info.GetStatusId(-4));
+      Assert.Equal(0, info.GetStatusId(-6));
+      int stage, status;
+      Assert.False(info.GetStageIdAndStatusId(1, out stage, out status));
+      info.DelStageId(-4);
+      Assert.False(info.GetStageIdAndStatusId(0, out stage, out status));
+      info.set_PhoneNumberId(-5, "a");
+      info.set_PhoneNumberId(-5, "b");
+      Assert.Equal("b", info.get_PhoneNumberId(-5));
+    }
   }
 }

@@ -3,6 +3,7 @@ namespace BureauCheckListFrameUnit {
 	using Borland.Delphi;
 	using System.Reflection;
 	using System.Runtime.InteropServices;
+	using tiCommUnit;
 	using BureauServerTalkUnit;
 	using BureauServerNetToComAPI;
 	[Borland.Delphi.TUnitNameAttribute("BureauCheckListFrameUnit")]

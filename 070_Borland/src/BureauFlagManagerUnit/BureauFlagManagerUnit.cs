@@ -17,6 +17,7 @@ using Borland.Vcl.Db;
 using tiTigerConnectionUnit;
 namespace BureauFlagManagerUnit
 {
+#if OBSERVER_EVENT_REPEAT // repeat of the event types in ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs (the delegates the callers use)
 	public class TBooleanObserverEvent : ProcBase
 	{
 		public /* event */ RefProc ObserverEvent = null;
@@ -45,6 +46,7 @@ namespace BureauFlagManagerUnit
 			return result;
 		}
 	}
+#endif
 	
 	public partial class TBureauFlagManager : TObject
 	{

@@ -24,6 +24,7 @@ using tiTigerConnectionUnit;
 
 namespace BureauSaveFileDialogUnit
 {
+#if SAVE_DIALOG_REPEAT // repeat of the event types in ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs and of TBureauSaveFileDialog in CyveviaFileInfoListUnit/CyveviaFileInfoListUnit.cs
 	public class TGetCyveviaFileNamesEvent : ProcBase
 	{
 		public /* event */ RefProc GetCyveviaFileNamesEvent = null;
@@ -36,6 +37,7 @@ namespace BureauSaveFileDialogUnit
 	public partial class TBureauSaveFileDialog : TObject
 	{
 	}
+#endif
 }
 namespace BureauSaveFileDialogUnit.Units
 {

@@ -8,6 +8,7 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 namespace CyveviaFileInfoListUnit
 {
+#if FILE_INFO_REPEAT // empty repeats of TCyveviaFileInfo.cs, CyveviaFileInfoListUnit.cs (TCyveviaFileInfoQueryArgs), TCyveviaFileInfoList.cs
 	public class TCyveviaFileInfo : TObject
 	{
 	}
@@ -19,6 +20,7 @@ namespace CyveviaFileInfoListUnit
 	public class TCyveviaFileInfoList : TObject
 	{
 	}
+#endif
 }
 namespace CyveviaFileInfoListUnit.Units
 {

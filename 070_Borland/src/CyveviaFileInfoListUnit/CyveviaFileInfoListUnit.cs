@@ -265,7 +265,7 @@ namespace BureauFlagManagerUnit {
         /// Returns the shared instance; this stays null unless it is assigned elsewhere.
         /// </summary>
         [Borland.Delphi.TMethodAttribute(0x4)]
-        public static TBureauFlagManager GetInstance(aq Self) {
+        public static TBureauFlagManager GetInstance(aq Self = null) {
             return FInstance;
         }
         /// <summary>

@@ -4,6 +4,7 @@ using Borland.Delphi.System;
 using NjConstUnit;
 namespace KlientDefinitionsUnit
 {
+#if KLIENT_ENUM_REPEAT // repeat of the enums in ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs (the members the callers use)
 	/// <summary>
 	/// None and Postal share -1, so a stored -1 cannot tell "no type" from postal, and converting
 	/// -1 back to a name gives whichever member the runtime picks.
@@ -88,6 +89,7 @@ namespace KlientDefinitionsUnit
 		Novmars = 11,
 		DecTill_Nov = 12
 	}
+#endif
 }
 namespace KlientDefinitionsUnit.Units
 {

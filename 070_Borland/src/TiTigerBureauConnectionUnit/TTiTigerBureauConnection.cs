@@ -29,7 +29,7 @@ namespace TiTigerBureauConnectionUnit
 	using static KlientDefinitionsUnit.Units.KlientDefinitionsUnit;
 	using static tiTigerConnectionUnit.Units.tiTigerConnectionUnit;
 
-	public class TTiTigerBureauConnection : TTiTigerProtoConnection
+	public partial class TTiTigerBureauConnection : TTiTigerProtoConnection
 	{
 		internal int FServerMajorVersion;
 
@@ -1690,7 +1690,7 @@ namespace TiTigerBureauConnectionUnit
 			if (!Result) {
 				string UserName = AdministratorName;
 				string UserPassword = AdministratorPassword;
-				Result = TTiPasswordDlg.ShowDlg(this, 
+				Result = TTiPasswordDlg.ShowDlg(TTiPasswordDlg.MetaTTiPasswordDlg.Instance, this, 
 					ref UserName, ref UserPassword);
 				if (Result) {
 					AdministratorName = UserName;

@@ -21,7 +21,7 @@ namespace TiTigerProtoConnectionUnit
 	/// lookups, and concrete connections fill them and implement the server calls.
 	/// </summary>
 	[TUnitName("TiTigerProtoConnectionUnit")]
-	public abstract class TTiTigerProtoConnection : IDisposable
+	public abstract partial class TTiTigerProtoConnection : IDisposable
 	{
         protected internal abstract bool GetFolderStructureIsActive();
 

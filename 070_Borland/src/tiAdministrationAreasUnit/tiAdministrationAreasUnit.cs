@@ -12,7 +12,7 @@ namespace tiAdministrationAreasUnit
 	/// Cache of services, each holding its stages and their statuses. All lookups go through it.
 	/// </summary>
 	[TUnitName("tiAdministrationAreasUnit")]
-	public class TAdministrationAreas : IDisposable
+	public partial class TAdministrationAreas : IDisposable
 	{
 		public TTigerServiceList Services;
 	    protected internal bool Disposed_;

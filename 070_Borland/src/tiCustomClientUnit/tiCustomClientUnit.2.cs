@@ -24,6 +24,7 @@ using tiFiscalYearUnit;
 using TiCompanyRoleUnit;
 namespace tiCustomClientUnit
 {
+#if CLIENT_CLASS_REPEAT // repeat of ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs (TPersonType) and of the client classes of TtiCustomClient.cs, TtiNaturalPerson.cs, TtiJuridicalPerson.cs, tiCustomClient2.cs, tiCustomClientUnit.cs
 	/// <summary>
 	/// Ordinals are positional: each value indexes cPersonTypeNames, so a new member must be added
 	/// at the matching position in that array or every later name shifts by one.
@@ -249,6 +250,7 @@ namespace tiCustomClientUnit
 	public class TtiSelskabMedBegraensetAnsvarDk : TtiCustomClient
 	{
 	}
+#endif
 }
 namespace tiCustomClientUnit.Units
 {

@@ -6,7 +6,7 @@ using Borland.Vcl.Units;
 
 namespace tiTigerConnectionUnit {
 
-  public class TTigerConnection : System.IDisposable {
+  public partial class TTigerConnection : System.IDisposable {
     internal TiTigerProtoConnectionUnit.TTiTigerProtoConnection FConnection;
     internal bool FUseCountryInPhoneNumber;
     internal bool FUsePhoneExtension;

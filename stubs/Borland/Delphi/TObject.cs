@@ -177,16 +177,3 @@ namespace Borland.Delphi
   /// that each derived __Fields sets in its class constructor.</summary>
   public class __Fields : __na21253d601aa31a4612b438b { public static __Fields __Instance; }
 }
-
-namespace Borland.Delphi
-{
-  /// <summary>The compiler's holders of a "procedure/function of object" event field (070's observer events).</summary>
-  public delegate void RefProc(object Sender);
-  public delegate object RefFunc(object Sender);
-  public class ProcBase { }
-  public class FuncBase
-  {
-    /// <summary>Calls the handler (none: false) and takes its result as a Boolean.</summary>
-    protected bool ExecuteFuncAsBoolean(RefFunc Func, object Sender) => Func != null && Convert.ToBoolean(Func(Sender));
-  }
-}

@@ -195,6 +195,10 @@ namespace Borland.Vcl
     public TRect ItemRect(int Index) { int y = (Index - TopIndex) * ItemHeight; return new TRect(0, y, Width, y + ItemHeight); }
   }
   public class TListBox : TCustomListBox { public TListBox(Component AOwner) : base(AOwner) { } }
+  /// <summary>The Outline unit's tree of text lines (070 names it in a file-content event).</summary>
+  public class TOutline : TCustomListBox { public TOutline(Component AOwner) : base(AOwner) { } }
+  /// <summary>OLE automation interface (System.IDispatch in Delphi for .NET).</summary>
+  public interface IDispatch { }
 
   /// <summary>A list box with a check box per item; OnClickCheck fires on a user's toggle (ToggleItem).</summary>
   public class TCheckListBox : TCustomListBox

@@ -3,7 +3,6 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using tiTigerConnectionUnit.Units;
 using tiCustomClientUnit.Units;
 
 namespace TiCompanyRoleUnit.Units

@@ -4,7 +4,6 @@ using Borland.Delphi.Units;
 using TiTigerProtoConnectionUnit.Units;
 using CYVEVIAMessagesUnit.Units;
 using NJServerConnectionStrings.Units;
-using tiTigerConnectionUnit.Units;
 
 namespace TiPasswordDlgUnit.Units
 {

@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using tiTigerConnectionUnit.Units;
 
 namespace TiTigerProtoConnectionUnit.Units
 {

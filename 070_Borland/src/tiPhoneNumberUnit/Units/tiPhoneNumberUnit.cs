@@ -1,7 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using tiTigerConnectionUnit.Units;
 
 namespace tiPhoneNumberUnit.Units
 {

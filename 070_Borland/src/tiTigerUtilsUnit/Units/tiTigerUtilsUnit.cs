@@ -3,9 +3,6 @@ using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using tiTigerConnectionUnit.Units;
-using TiTigerBureauConnectionUnit.Units;
-using TiTigerBureauConnectionUnit;
 
 namespace tiTigerUtilsUnit.Units
 {

@@ -1,0 +1,2 @@
+// CyveviaFileInfoListUnit: class references (metaclasses) of the classes CyveviaFileInfoListUnit.cs declares, under the names their callers use.
+namespace tiAddressUnit { partial class TtiAddressType { public new partial class ap : Borland.Delphi.__na21253d601aa31a4612b438b { public ap() { FInstanceTypeHandle = typeof(TtiAddressType).TypeHandle; } public static new readonly ap Instance = new ap(); } } }

@@ -1,0 +1,4 @@
+// TiCompanyRoleUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace TiCompanyRoleUnit { partial class TTiClientOfficialRole { public new partial class ak : Borland.Delphi.__na21253d601aa31a4612b438b { public ak() { FInstanceTypeHandle = typeof(TTiClientOfficialRole).TypeHandle; } public static new readonly ak Instance = new ak(); } } }
+namespace TiCompanyRoleUnit { partial class TTiClientOfficialRoleList { public new partial class aj : Borland.Delphi.__na21253d601aa31a4612b438b { public aj() { FInstanceTypeHandle = typeof(TTiClientOfficialRoleList).TypeHandle; } public static new readonly aj Instance = new aj(); } } }
+namespace TiCompanyRoleUnit { partial class TTiCompanyRole { public new partial class ai : Borland.Delphi.__na21253d601aa31a4612b438b { public ai() { FInstanceTypeHandle = typeof(TTiCompanyRole).TypeHandle; } public static new readonly ai Instance = new ai(); } } }

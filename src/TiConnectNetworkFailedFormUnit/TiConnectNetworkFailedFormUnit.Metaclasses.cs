@@ -1,0 +1,2 @@
+// TiConnectNetworkFailedFormUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace TiConnectNetworkFailedFormUnit { partial class TTiConnectNetworkFailedForm { public new partial class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TTiConnectNetworkFailedForm).TypeHandle; } public static new readonly MetaClass Instance = new MetaClass(); } } }

@@ -1,0 +1,2 @@
+// TiPasswordDlgUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace TiPasswordDlgUnit { partial class TTiPasswordDlg { public new partial class MetaTTiPasswordDlg : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTiPasswordDlg() { FInstanceTypeHandle = typeof(TTiPasswordDlg).TypeHandle; } public static new readonly MetaTTiPasswordDlg Instance = new MetaTTiPasswordDlg(); } } }

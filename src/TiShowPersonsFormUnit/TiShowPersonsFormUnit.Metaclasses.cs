@@ -1,0 +1,2 @@
+// TiShowPersonsFormUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace TiShowPersonsFormUnit { partial class TTiPersonForm { public new partial class MetaTTiPersonForm : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTiPersonForm() { FInstanceTypeHandle = typeof(TTiPersonForm).TypeHandle; } public static new readonly MetaTTiPersonForm Instance = new MetaTTiPersonForm(); } } }

@@ -1,0 +1,5 @@
+// tiCustomClientUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace tiCustomClientUnit
+{
+  partial class TtiCustomClient { public new partial class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TtiCustomClient).TypeHandle; } public static new readonly MetaClass Instance = new MetaClass(); } }
+}

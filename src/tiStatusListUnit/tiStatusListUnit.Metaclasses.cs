@@ -1,0 +1,2 @@
+// tiStatusListUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace tiStatusListUnit { partial class TTiStagesListItem { public new partial class MetaTTiStagesListItem : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTiStagesListItem() { FInstanceTypeHandle = typeof(TTiStagesListItem).TypeHandle; } public static new readonly MetaTTiStagesListItem Instance = new MetaTTiStagesListItem(); } } }

@@ -1,0 +1,2 @@
+// tiTigerConnectionUnit: class references (metaclasses) of its classes under the names their callers use.
+namespace tiTigerConnectionUnit { partial class ECompisInterfaceNotSupportedException { public new partial class di : Borland.Delphi.__na21253d601aa31a4612b438b { public di() { FInstanceTypeHandle = typeof(ECompisInterfaceNotSupportedException).TypeHandle; } public static new readonly di Instance = new di(); } } }
