@@ -97,7 +97,10 @@ namespace CYVEVIAMessagesUnit
 			}
 			return FInterface.AskMsg(ErrorCode, Msg ?? "", Action ?? "", Buttons, HelpTopic ?? "", DefaultBtn, false, ref dontAsk);
 		}
+		/// <summary>The question with an icon instead of an error code (051's merge): asked as code 0.</summary>
+		public static TAskMsgResult AskMsg(TAskMsgIcon Icon, string Msg, TAskMsgBtn Buttons, string Action = "", string HelpTopic = "", TAskMsgDefaultBtn DefaultBtn = TAskMsgDefaultBtn.Yes) { return AskMsg(0, Msg, Buttons, Action, HelpTopic, DefaultBtn); }
 	}
+	public enum TAskMsgIcon { amiQuestion, amiWarning, amiInformation, amiError }
 }
 
 namespace CYVEVIAMessagesUnit.Units

@@ -60,7 +60,12 @@ namespace DGDStreamUnit
       FRootTreeNodeData = TTreeNodeData.CreateNewNode(FDocument.GetDocumentElement(), this);
       FRootTreeNodeData?.LoadChildren();
     }
-    public void SaveToFile(string aFileName) => FDocument?.SaveToFile(aFileName);
+    /// <summary>False when there is no document to save or writing fails.</summary>
+    public bool SaveToFile(string aFileName)
+    {
+      if (FDocument == null) return false;
+      try { FDocument.SaveToFile(aFileName); return true; } catch (System.IO.IOException) { return false; } catch (UnauthorizedAccessException) { return false; }
+    }
     /// <summary>A node is left out when one of the kinds it is excluded from is a kind this document is made for.</summary>
     public bool IsDocumentKindsExcluded(string aExcludedKinds)
     {

@@ -135,3 +135,21 @@ namespace DGDStyleModelManagerUnit
     public static class TMeta { public static readonly MetaClass Instance = MetaClass.Instance; }
   }
 }
+// the storage read entries' class references, by which the unit initialisers register them
+namespace DGDStyleModelManagerUnit
+{
+  public partial class TDGDStyleModelManager { internal partial class TReader { public class MetaClass : StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TReader).TypeHandle; } } } }
+}
+namespace DocumentGeneratorModelManagerUnit
+{
+  public partial class TDocumentGeneratorModelManager { internal partial class TReadEntry { public static class ed { public static readonly StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 mi = new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { FInstanceTypeHandle = typeof(TReadEntry).TypeHandle }; } } }
+}
+namespace DocumentGeneratorModelUnit
+{
+  internal partial class TDocumentGeneratorModelReadEntry { public static class di { public static readonly StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 lo = new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { FInstanceTypeHandle = typeof(TDocumentGeneratorModelReadEntry).TypeHandle }; } }
+}
+namespace BookmarkActionsFactoryUnit
+{
+  // the registered action's class reference, which CreateAction calls with the id and the bookmark
+  public partial class TBookmarkActionsFactory { internal partial class TItem { internal BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Action; } }
+}

@@ -47,6 +47,8 @@ namespace TemplateXml
 namespace TemplateManagerUnit
 {
   public partial class TTemplateManager { public class MetaClass : __na21253d601aa31a4612b438b { public MetaClass() : base(typeof(TTemplateManager)) { } } }
+  // the class reference 072's template combo box passes as Self
+  public partial class TTemplateManager { public static class n { public static readonly MetaClass bc = new MetaClass(); } }
 }
 namespace SelectTemplateFileUtilsUnit
 {

@@ -11,6 +11,7 @@ namespace WordProcessorAttributes
 		static TWordProcessorAttributeFactory Instance { get { return FInstance ?? (FInstance = new TWordProcessorAttributeFactory()); } }
 
 		public static void RegisterCreator(string aId, IWordProcessorAttributeCreator Creator) { Instance.FCreators[aId] = Creator; }
+		public static void UnregisterCreator(string aId) { Instance.FCreators.Remove(aId); }
 		/// <summary>The attribute of that id from its registered creator; null when no creator has the id.</summary>
 		public static IWordProcessorAttribute CreateAttribute(string aId)
 		{

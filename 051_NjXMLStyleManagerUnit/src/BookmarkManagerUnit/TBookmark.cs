@@ -42,7 +42,7 @@ namespace BookmarkManagerUnit
         /// Built from XML, the bookmark has no stream and an empty node bookmark id, so GetNode
         /// cannot be used on it.
         /// </summary>
-        public TBookmark([In] IXMLNode aNode) : this(aNode.GetAttribute("id"), "", null)
+        public TBookmark([In] IXMLNode aNode) : this((string)aNode.GetAttribute("id"), "", null)
         {
         }
 

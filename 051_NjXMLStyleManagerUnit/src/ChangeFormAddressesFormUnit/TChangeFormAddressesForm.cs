@@ -59,7 +59,7 @@ public class TChangeFormAddressesForm : TForm
 			{
 				if (Address.Kind == TXMLAddressKind.akCA)
 				{
-					Address.CaAddress.GetPropertyValue(default(TPropertyId), ref this.FOldFormName);
+					Address.CaAddress.GetPropertyValue(default(TPropertyId), out this.FOldFormName);
 				}
 			}
 		}
@@ -83,7 +83,7 @@ public class TChangeFormAddressesForm : TForm
 		}
 		else
 		{
-			if ((Address.Kind == TXMLAddressKind.akCA) && Address.CaAddress.GetPropertyValue(default(TPropertyId), ref s) && Borland.Vcl.Units.SysUtils.AnsiSameText(s, this.OldEdit.Text))
+			if ((Address.Kind == TXMLAddressKind.akCA) && Address.CaAddress.GetPropertyValue(default(TPropertyId), out s) && Borland.Vcl.Units.SysUtils.AnsiSameText(s, this.OldEdit.Text))
 			{
 				Address.CaAddress.SetPropertyValue(default(TPropertyId), this.NewEdit.Text);
 			}

@@ -181,7 +181,7 @@ public partial class TDGDStyleFrame : TFrame
 		this.TemplateComboBox.TemplateFileMask = "*." + this.FDGDStyleModelManager.Setting.TemplateExtension;
 		this.TemplateComboBox.TemplateType = this.FDGDStyleModelManager.Setting.TemplateType;
 		this.TemplateComboBox.TemplateLawOf = this.FDGDStyleModelManager.Setting.TemplateLawOf;
-		this.TemplateComboBox.TemplateKind = TemplateMetadataUnit.TTemplateKind.tkReference;
+		this.TemplateComboBox.TemplateKind = TemplateMetadataUnit.TTemplateKind.tkFile;
 		this.TemplateComboBox.UpdateMetadataList("");
 		if (this.FDGDStyleModelManager.TemplateLoaded())
 		{
@@ -193,7 +193,7 @@ public partial class TDGDStyleFrame : TFrame
 		this.FDGDStyleModelManager.StyleManager.NotifyObservers(NjXMLStyleManagerUnit.TDGDStyleCommand.dscBeforeShowStyles, null);
 		// Without a handler for setting the default, the button is hidden whatever
 		// ShowDefaultButton was set to.
-		if (this.FDGDStyleModelManager.Setting.OnSetDefaultTemplate == null)
+		if (this.FDGDStyleModelManager.Setting.get_OnSetDefaultTemplate() == null)
 		{
 			this.SetDefaultSpeedButton.Visible = false;
 		}

@@ -374,18 +374,18 @@ namespace DGDStyleModelManagerUnit
                     SearchFolder = this.Setting.SearchPath;
                 }
 
-                TSelectTemplateFileName.TOptions TemplateFileSaveDialogOptions = TSelectTemplateFileName.TOptions.toCustomMetaData;
+                TSelectTemplateFileName.TOptions TemplateFileSaveDialogOptions = TSelectTemplateFileName.TOptions.oShowLongDescription;
                 if (this.FSetting.SystemTemplate)
                 {
-                    TemplateFileSaveDialogOptions |= TSelectTemplateFileName.TOptions.toSysTemplate;
+                    TemplateFileSaveDialogOptions |= TSelectTemplateFileName.TOptions.oOverWriteSystemTemplate;
                 }
 
-                Result = TSelectTemplateFileName.Execute(SuggestFolder, SearchFolder, this.Setting.TemplateExtension, this.Setting.TemplateType, this.MetaData, TemplateFileSaveDialogOptions, ref NewMetaData, ref SelectedFileName, "SaveStyleTemplate_DLG");
+                Result = TSelectTemplateFileName.Execute(SuggestFolder, SearchFolder, this.Setting.TemplateExtension, this.Setting.TemplateType, this.MetaData, TemplateFileSaveDialogOptions, out NewMetaData, ref SelectedFileName, "SaveStyleTemplate_DLG");
                 if (Result)
                 {
                     try
                     {
-                        TemplateFile = new TTemplateFile(SelectedFileName, TTemplateFileMode.tfmCreate);
+                        TemplateFile = new TTemplateFile(SelectedFileName, TTemplateFileMode.tfmWrite);
                         try
                         {
                             TemplateFile.Metadata.Assign(NewMetaData);
@@ -498,7 +498,7 @@ namespace DGDStyleModelManagerUnit
         /// </summary>
         public static void SaveStyleManagerToTemplate(TTemplateMetadata MetaData, TNjXMLStyleManager StyleManager)
         {
-            TTemplateFile TemplateFile = new TTemplateFile(MetaData.Filename, TTemplateFileMode.tfmCreate);
+            TTemplateFile TemplateFile = new TTemplateFile(MetaData.Filename, TTemplateFileMode.tfmWrite);
             try
             {
                 TemplateFile.Metadata.Assign(MetaData);
@@ -794,8 +794,8 @@ namespace DGDStyleModelManagerUnit
                 TObjectList MetaDataList = new TObjectList();
                 try
                 {
-                    TTemplateManager.GetTemplateList(TTemplateManager.TMeta.Instance, Setting.SearchPath, "*." + Setting.TemplateExtension, Setting.TemplateType, Setting.TemplateLawOf, TTemplateKind.tkStandard, MetaDataList, "");
-                    if (MetaData.State == TemplateXml.TTemplateState.tsDeprecated)
+                    TTemplateManager.GetTemplateList(TTemplateManager.MetaTTemplateManager.Instance, Setting.SearchPath, "*." + Setting.TemplateExtension, Setting.TemplateType, Setting.TemplateLawOf, TTemplateKind.tkFile, MetaDataList, "");
+                    if (MetaData.State == TemplateXml.TTemplateState.tsUser)
                     {
                         UpdateStylesFromTemplate(MetaDataList, MetaData.BasedOnName);
                     }
@@ -870,7 +870,7 @@ namespace DGDStyleModelManagerUnit
                             // saved, so FMetaData stays null.
                             if (aStream.Size > 0L)
                             {
-                                StyleManager.FMetaData = new TTemplateMetadata(TTemplateKind.tkStandard, "");
+                                StyleManager.FMetaData = new TTemplateMetadata(TTemplateKind.tkFile, "");
                                 StyleManager.FMetaData.Read(aStream, true);
                             }
                             break;

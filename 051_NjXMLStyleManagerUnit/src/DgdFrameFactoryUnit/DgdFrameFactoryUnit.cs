@@ -112,7 +112,7 @@ namespace DgdFrameFactoryUnit
 			// shadows the subclass.
 			for (I = 0; I <= FList.Count-1; I++)
 			{
-				if (((TDgdFrameFactory.TFactory)FList[I]).NodeClass.InstanceType().IsInstanceOfType((object)aNode))
+				if (((TDgdFrameFactory.TFactory)FList[I]).NodeClass.InstanceType.IsInstanceOfType((object)aNode))
 				{
 					Result = ((TDgdFrameFactory.TFactory)FList[I]).FactoryMethod(aNode, AOwner, aFrameParameters);
 					return Result;

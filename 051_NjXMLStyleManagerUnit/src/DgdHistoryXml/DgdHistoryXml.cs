@@ -69,7 +69,7 @@ using Borland.Delphi;
       // Each "group-item" child is bound to TXMLGroupitemType. This is why the cast in the
       // indexer, Add and Insert can treat every list entry as IXMLGroupItemType. If this
       // registration is removed, or the tag string changes, those casts can fail at run time.
-      RegisterChildNode("group-item", TXMLGroupitemType.Define(), "");
+      RegisterChildNode("group-item", typeof(TXMLGroupitemType), "");
       // ItemTag names the element that AddItem creates and that the collection counts as an item.
       // It must match the tag passed to RegisterChildNode above. Otherwise new items and indexed
       // items refer to different elements.

@@ -86,9 +86,9 @@ namespace DgdHistoryXml
 		/// </summary>
 		public override void AfterConstruction()
 		{
-			RegisterChildNode("node-list", TXMLNodelistType.MetaClass.Instance, "");
-			RegisterChildNode("version-list", TXMLVersionlistType.MetaClass.Instance, "");
-			RegisterChildNode("group-list", TXMLGrouplistType.MetaClass.Instance, "");
+			RegisterChildNode("node-list", typeof(TXMLNodelistType), "");
+			RegisterChildNode("version-list", typeof(TXMLVersionlistType), "");
+			RegisterChildNode("group-list", typeof(TXMLGrouplistType), "");
 			base.AfterConstruction();
 		}
 		static TXMLHistorydataType()

@@ -64,7 +64,7 @@ namespace DgdMergeFileDataUnit
 			return Result;
 		}
 
-		public TDgdMergeNodeData(TCustomRowManager aRowManager)
+		public TDgdMergeNodeData(TRowManager aRowManager)
 			: base(aRowManager)
 		{
 		}

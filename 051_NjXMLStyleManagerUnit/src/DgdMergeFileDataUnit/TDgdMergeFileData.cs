@@ -4,7 +4,7 @@ using Borland.Vcl;
 namespace DgdMergeFileDataUnit
 {
     [Borland.Delphi.TUnitNameAttribute("DgdMergeFileDataUnit")]
-    public class TDgdMergeFileData : MergeFileDataUnit.TMergeFileData
+    public partial class TDgdMergeFileData : MergeFileDataUnit.TMergeFileData
     {
         internal DGDStreamUnit.TDGDStream FOldDgdStream;
         internal DGDStreamUnit.TDGDStream FNewDgdStream;
@@ -259,7 +259,7 @@ namespace DgdMergeFileDataUnit
                 this.FDeletedNodeTree = new TDgdMergeNodeDataManager();
                 this.FNewHistoryData = new DgdHistoryUnit.TDgdHistory();
                 try {
-                    TextStream = TemplateManagerUnit.TTemplateManager.GetStreamFromTemplate(TemplateManagerUnit.TTemplateManager.TTemplateKind.ExistingTemplate, aNewDgdFileName, "__history.xml");
+                    TextStream = TemplateManagerUnit.TTemplateManager.GetStreamFromTemplate(TemplateManagerUnit.TTemplateManager.MetaTTemplateManager.Instance, aNewDgdFileName, "__history.xml");
                     try {
                         TextStream.Position = 0L;
                         this.FNewHistoryData.ReadData(TextStream);
@@ -298,7 +298,7 @@ namespace DgdMergeFileDataUnit
                 this.FNewDgdStream.ResetExternal();
                 OldTemplateFileName = CyveviaSystemUtils.TFileUtils.GetTempFileName(true, "");
                 try {
-                    TemplateManagerUnit.TTemplateManager.GetFileFromTemplate(TemplateManagerUnit.TTemplateManager.TTemplateKind.ExistingTemplate, aOldTemplateFileName, OldTemplateFileName, aWpDataFileName);
+                    TemplateManagerUnit.TTemplateManager.GetFileFromTemplate(TemplateManagerUnit.TTemplateManager.MetaTTemplateManager.Instance, aOldTemplateFileName, OldTemplateFileName, aWpDataFileName);
                     this.FOldDgdStream = new DGDStreamUnit.TDGDStream("", OldTemplateFileName, aSystemTemplate, true, aStyleManager);
                 }
                 finally {

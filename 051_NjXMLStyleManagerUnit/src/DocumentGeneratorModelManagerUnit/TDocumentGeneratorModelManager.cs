@@ -85,7 +85,7 @@ namespace DocumentGeneratorModelManagerUnit
                     // The extension of the old file becomes the search mask, so a template saved
                     // as .dot is only replaced by another .dot template.
                     SubDir = SysUtils.ExtractFileExt(MetaData.Filename);
-                    TTemplateManager.GetTemplateList(DocumentPath, "*" + SubDir, MetaData.TemplateType, "", MetaData.Kind, MetaDatalist, "");
+                    TTemplateManager.GetTemplateList(TTemplateManager.MetaTTemplateManager.Instance, DocumentPath, "*" + SubDir, MetaData.TemplateType, "", MetaData.Kind, MetaDatalist, "");
                     // An exact name match is preferred; only when that fails does the template it
                     // was based on stand in.
                     TTemplateMetadata TempMetaData = GetMetaDataWithName(MetaDatalist, MetaData.Name);
@@ -128,13 +128,13 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal TDocumentGeneratorModel Get_DocumentGeneratorModel(int Index)
         {
-            TDocumentGeneratorModel result = (TDocumentGeneratorModel)(object)(base.get_Models(Index));
+            TDocumentGeneratorModel result = (TDocumentGeneratorModel)(object)(base[Index]);
             return result;
         }
 
         internal string GetDescription()
         {
-            string result = StringsGettext.GetPluralText("DocumentGeneratorStrings:DgdManagerStorageDescription", "");
+            string result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(DocumentGeneratorStrings.Units.DocumentGeneratorStrings), "DocumentGeneratorStrings:DgdManagerStorageDescription");
             return result;
         }
 
@@ -380,7 +380,7 @@ namespace DocumentGeneratorModelManagerUnit
             WpManager = (TWordProcessorModelManager)StorageUnit.FindModelManager(typeof(TWordProcessorModelManager));
             // Skipped while the word-processor manager is still loading from storage, because the
             // links to its models may not be in place yet.
-            if (WpManager != null && (WpManager.State & TMEPModelState.msStorageLoading) == 0)
+            if (WpManager != null && (WpManager.State & DataModelTypes.TModelManagerState.mmsReading) == 0)
             {
                 var WpModel = GetWpModel(Model, false);
                 if (WpModel != null)
@@ -482,7 +482,7 @@ namespace DocumentGeneratorModelManagerUnit
             }
         }
 
-        internal class TReadEntry : TStorageReadEntry
+        internal partial class TReadEntry : TStorageReadEntry
         {
             internal Boolean FUseSumFieldAddress;
 
@@ -498,7 +498,7 @@ namespace DocumentGeneratorModelManagerUnit
                     Manager = (TDocumentGeneratorModelManager)(aInfo);
                 for (Index = 0; Index <= ChildCount - 1; ++Index)
                 {
-                    aReadManager.ReadEntry(ChildEntries[Index], Manager);
+                    aReadManager.ReadEntry(this[Index], Manager);
                 }
                 // The flag and the template metadata are only applied after all child models have
                 // been read, so every model takes part in the update.

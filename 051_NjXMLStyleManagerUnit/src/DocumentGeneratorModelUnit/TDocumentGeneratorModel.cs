@@ -206,8 +206,8 @@ namespace DocumentGeneratorModelUnit
 		/// </summary>
 		internal virtual void WriteToIndex(IXMLNode aNode, TWriteSettings aSettings)
 		{
-			aNode.SetAttribute("version", (OleVariant) '1');
-			aNode.SetAttribute("ID", (OleVariant) SysUtils.IntToStr(Identifier));
+			aNode.SetAttribute("version", '1');
+			aNode.SetAttribute("ID", SysUtils.IntToStr(Identifier));
 			if (FMetaData != null)
 			{
 				aNode.AddChild("DataFileName_In_MetaData", -1).SetNodeValue(FDataFileName_In_MetaData);
@@ -325,7 +325,7 @@ namespace DocumentGeneratorModelUnit
 			if (FMetaData != null)
 			{
 				result = TFileUtils.GetTempFileName(true, "");
-				TemplateFile = new TTemplateFile(FMetaData.Filename, TTemplateFileMode.tfmLoadFromFile);
+				TemplateFile = new TTemplateFile(FMetaData.Filename, TTemplateFileMode.tfmRead);
 				try
 				{
 					TemplateFile.ExtractFile(FDataFileName_In_MetaData, result);
@@ -591,7 +591,7 @@ namespace DocumentGeneratorModelUnit
 			string XMLFileName;
 			TTemplateFile TemplateFile;
 			XMLFileName = TFileUtils.GetTempFileName(true, "");
-			TemplateFile = new TTemplateFile(TemplateFileName, TTemplateFileMode.tfmLoadFromFile);
+			TemplateFile = new TTemplateFile(TemplateFileName, TTemplateFileMode.tfmRead);
 			try
 			{
 				FMetaData.Free();
@@ -717,7 +717,7 @@ namespace DocumentGeneratorModelUnit
 		public void SaveTemplate(string TemplateFileName, string DataFileName, [DefaultParameterValue(null)] TTemplateMetadata NewMetaData)
 		{
 			TTemplateFile TemplateFile;
-			TemplateFile = new TTemplateFile(TemplateFileName, TTemplateFileMode.tfmCreate);
+			TemplateFile = new TTemplateFile(TemplateFileName, TTemplateFileMode.tfmWrite);
 			try
 			{
 				string tempStr;
@@ -729,10 +729,10 @@ namespace DocumentGeneratorModelUnit
 						return;
 					}
 					NewMetaData = FMetaData.CreateCopy();
-					if (FMetaData.State == TTemplateState.tsSaved)
+					if (FMetaData.State == TTemplateState.tsUser)
 					{
 						NewMetaData.BasedOnName = FMetaData.Name;
-						NewMetaData.State = TTemplateState.tsBasedOnSaved;
+						NewMetaData.State = TTemplateState.tsUser;
 					}
 					
 					TemplateFile.Metadata.Assign(NewMetaData);
@@ -834,7 +834,7 @@ namespace DocumentGeneratorModelUnit
 						try
 						{
 							LManager.Settings.DoGetDataProvider(this, DataProvider);
-							TReportCompilerAPI_Net.GetInstance(TReportCompilerAPI_Net.dd.lj).CompileFile(ModelManager, FileName, DestRtfFileName, InterfacesUsed, DocumentInstance, "", DefaultCompileInstance, "", DataProvider, FNumericDivider, LManager.Settings.UseSumFieldAddress);
+							TReportCompilerAPI_Net.GetInstance().CompileFile(ModelManager, FileName, DestRtfFileName, InterfacesUsed, DocumentInstance, "", DefaultCompileInstance, "", DataProvider, FNumericDivider, LManager.Settings.UseSumFieldAddress);
 							NewRtfFileGenerated = true;
 						}
 						finally

@@ -16,7 +16,7 @@ namespace DocumentGeneratorModelUnit
     /// Reads one stored template model entry; stream index 0 creates the model, 1 is the data file,
     /// 2 the metadata, 3 the edit history, and every higher index one formatting attribute.
     /// </summary>
-    internal class TDocumentGeneratorModelReadEntry : TStorageReadEntry
+    internal partial class TDocumentGeneratorModelReadEntry : TStorageReadEntry
     {
         internal int FVersion;
         internal int FIdentifier;
@@ -38,8 +38,8 @@ namespace DocumentGeneratorModelUnit
             {
                 this.FAttributeIds.Clear();
             }
-            this.FVersion = SysUtils.StrToInt(aNode.GetAttribute("version"));
-            this.FIdentifier = SysUtils.StrToInt(aNode.GetAttribute("ID"));
+            this.FVersion = SysUtils.StrToInt((string)aNode.GetAttribute("version"));
+            this.FIdentifier = SysUtils.StrToInt((string)aNode.GetAttribute("ID"));
             // The comma-separated ids are consumed in order by the default branch of ReadData, one
             // per attribute stream, so their order must match the order of those streams.
             this.FAttributeIds.CommaText = aNode.GetChildNodes().GetNode("attributes").GetText();
@@ -108,7 +108,7 @@ namespace DocumentGeneratorModelUnit
                         FModel.FMetaData = obj2 as TTemplateMetadata;
                         if (aStream.Size > 0L)
                         {
-                            FModel.FMetaData = new TTemplateMetadata(TTemplateKind.tkDgd, "");
+                            FModel.FMetaData = new TTemplateMetadata(TTemplateKind.tkFile, "");
                             FModel.FMetaData.Read(aStream, true);
                             // An index entry without a data file name falls back to "data.dgd".
                             if (string.IsNullOrEmpty(FDataFileName_In_MetaData))

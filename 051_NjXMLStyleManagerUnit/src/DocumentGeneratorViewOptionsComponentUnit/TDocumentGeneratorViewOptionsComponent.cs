@@ -21,7 +21,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         internal TSaveTemplateEvent GetOnSaveTemplateEvent()
         {
             TSaveTemplateEvent result = default(TSaveTemplateEvent);
-            result = FOptions.get_OnSaveTemplateEvent();
+            result = FOptions.OnSaveTemplateEvent;
             return result;
         }
 
@@ -31,7 +31,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
         /// </summary>
         internal void SetOnSaveTemplateEvent(TSaveTemplateEvent Value)
         {
-            FOptions.set_OnSaveTemplateEvent(Value);
+            FOptions.OnSaveTemplateEvent = Value;
         }
 
         internal bool GetShowAddFieldButton()
@@ -96,7 +96,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
             Destination.ShowNoPageBreak = this.ShowNoPageBreak;
             // The handler is read through the synchronized accessor, so the value copied is the
             // one held in FOptions at the moment of the call.
-            Destination.set_OnSaveTemplateEvent(this.get_OnSaveTemplateEvent());
+            Destination.OnSaveTemplateEvent = this.get_OnSaveTemplateEvent();
             Destination.ShowAddFieldButton = this.ShowAddFieldButton;
         }
 

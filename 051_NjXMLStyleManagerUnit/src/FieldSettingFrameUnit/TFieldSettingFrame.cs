@@ -88,7 +88,7 @@ namespace FieldSettingFrameUnit {
             if (CaKindComboBox.ItemIndex > -1) {
                 FCaAddrFrame = null;
                 CaScrollBox.DestroyComponents();
-                TCyveviaAddressFactory CyveviaAddressFactory = TCyveviaAddressManager.GetInstance().get_Factories(CaKindComboBox.ItemIndex);
+                TCyveviaAddressFactory CyveviaAddressFactory = TCyveviaAddressManager.GetInstance()[CaKindComboBox.ItemIndex];
                 Borland.Vcl.TFrame AddressFrame = CyveviaAddressFactory.GetAddressFrame(CaScrollBox);
                 if (AddressFrame != null) {
                     AddressFrame.Parent = CaScrollBox;
@@ -197,14 +197,14 @@ namespace FieldSettingFrameUnit {
                 AddressKindComboboxChange(null);
                 CaKindComboBox.Clear();
                 for (int i = 0; i < CyveviaAddressManager.Count; i++) {
-                    CaKindComboBox.Items.Add(CyveviaAddressManager.get_Factories(i).Caption);
+                    CaKindComboBox.Items.Add(CyveviaAddressManager[i].Caption);
                 }
                 // When several factories share the FactoryId, the last match wins. With no match,
                 // ItemIndex stays -1, no frame is built, and FCaAddrFrame.Init is then called on
                 // null.
                 if (aXMLAddress != null && aXMLAddress.Kind == TXMLAddressKind.akCA) {
                     for (int i = 0; i < CyveviaAddressManager.Count; i++) {
-                        if (CyveviaAddressManager.get_Factories(i).FactoryId == aXMLAddress.CaAddress.FactoryId)
+                        if (CyveviaAddressManager[i].FactoryId == aXMLAddress.CaAddress.FactoryId)
                             CaKindComboBox.ItemIndex = i;
                     }
                     CaKindComboBoxChange(null);

@@ -858,7 +858,7 @@ namespace NjXMLStyleManagerUnit
          for (i = 0; i <= Last; i++)
          {
             // Matches subclasses as well, so a base style class lists every derived style.
-            if (StyleType.InstanceType().IsInstanceOfType((object)this[i]))
+            if (StyleType.InstanceType.IsInstanceOfType((object)this[i]))
             {
                aStrings.Add(this[i].FStyle);
             }

@@ -856,7 +856,7 @@ namespace NjXMLStyleManagerUnit
                     KeepTogether = FOldParentStyle.KeepTogether;
             }
             else
-                FParagraphStylesUsed = TXMLParagraphStylesUsed.xpNone;
+                FParagraphStylesUsed = 0;
         }
 
         /// <summary>
@@ -1138,7 +1138,7 @@ namespace NjXMLStyleManagerUnit
             // A style without a base name keeps its font flags, since it has nothing to inherit
             // from.
             if ((FBaseStyle != ""))
-                FStylesUsed = TXMLFontStylesUsed.xsNone;
+                FStylesUsed = 0;
         }
 
 

@@ -65,14 +65,14 @@ namespace SaveDocumentTemplateFormUnit
 				// with ok false.
 				if (1 == ShowModal())
 				{
-					ok = FUtils.CheckExistingTemplates(false, ref MetaData, FileNameEdit.Text);
+					ok = FUtils.CheckExistingTemplates(false, out MetaData, FileNameEdit.Text);
 					
 					if (ok)
 					{
 						// A null MetaData after the check means no existing template matched, so a
 						// new file name is built from the entered text.
 						if (null == MetaData)
-							ok = FUtils.BuildFileName(ref TemplateFileName, FileNameEdit.Text, "");
+							ok = FUtils.BuildFileName(out TemplateFileName, FileNameEdit.Text, "");
 						else
 							TemplateFileName = MetaData.Filename;
 						
@@ -94,7 +94,7 @@ namespace SaveDocumentTemplateFormUnit
                     MetaData = FCurrentMetaData.CreateCopy();
                     // BasedOnName is set only when copying a standard template; a copy of a
                     // customised template keeps what CreateCopy gives it.
-                    if (FCurrentMetaData.State == TemplateXml.TTemplateState.tsStandard)
+                    if (FCurrentMetaData.State == TemplateXml.TTemplateState.tsSystem)
                         MetaData.BasedOnName = FCurrentMetaData.Name;
 					
 				    MetaData.Name = FileNameEdit.Text;
@@ -104,7 +104,7 @@ namespace SaveDocumentTemplateFormUnit
 			    // Both new and overwritten templates are stamped with the current time and marked
 			    // customised.
 			    MetaData.CreationDate = Borland.Vcl.Units.SysUtils.Now();
-			    MetaData.State = TemplateXml.TTemplateState.tsCustomized;
+			    MetaData.State = TemplateXml.TTemplateState.tsUser;
 				// With no history group, aReuseHistoryData and the change texts are left
 				// untouched.
 				if (null != aGroup)

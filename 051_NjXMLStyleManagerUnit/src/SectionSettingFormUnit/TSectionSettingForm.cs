@@ -225,7 +225,7 @@ namespace SectionSettingFormUnit
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TSectionSettingForm(Component AOwner, [DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy, 0)
+		public TSectionSettingForm(Component AOwner, [DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy, (TCustomForm.TCreateMode)0)
 		{
 		}
 		

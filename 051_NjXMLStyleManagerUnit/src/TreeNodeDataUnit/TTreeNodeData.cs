@@ -1583,7 +1583,7 @@ namespace TreeNodeDataUnit
 			TTreeNodeData Result = default(TTreeNodeData);
 			Borland.Vcl.IXMLNodeList SiblingsList = default(Borland.Vcl.IXMLNodeList);
 			TNodeKind MerNodeKind = FNodeKind;
-			if (MerNodeKind >= TNodeKind.nkDocument && MerNodeKind <= TNodeKind.nkGroup)
+			if (MerNodeKind >= TNodeKind.nkDocumentInfo && MerNodeKind <= TNodeKind.nkGroup)
 			{
 			    NodeElement.GetChildNodes().Add(aNodeElement);
 			    // Fresh ids are written before CreateNewNode reads the id attribute into NodeId.
@@ -1786,7 +1786,7 @@ namespace TreeNodeDataUnit
 		{
 			bool Result = default(bool);
 			int IntermediateResult = 0;
-			if (NotRecursiveOwnership(DraggedNode) && (DraggedNode.NodeKind >= TNodeKind.nkText && DraggedNode.NodeKind <= TNodeKind.nkTable || (DraggedNode.NodeKind == TNodeKind.nkGroup && ((DraggedNode is TTreeNodeGroupData) || (DraggedNode is TTreeNodeImportGroupData) || (DraggedNode is TTreeNodeExternalGroupData) || (DraggedNode is TTreeNodeHeadFootGroupData)))))
+			if (NotRecursiveOwnership(DraggedNode) && (DraggedNode.NodeKind >= TNodeKind.nkXMLTable && DraggedNode.NodeKind <= TNodeKind.nkWpTool || (DraggedNode.NodeKind == TNodeKind.nkGroup && ((DraggedNode is TTreeNodeGroupData) || (DraggedNode is TTreeNodeImportGroupData) || (DraggedNode is TTreeNodeExternalGroupData) || (DraggedNode is TTreeNodeHeadFootGroupData)))))
 			    IntermediateResult = 1;
 			else
 			    IntermediateResult = 0;

@@ -223,7 +223,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 				FExternalNotifiers = null;
 				FDocumentKinds.Free();
 				FFieldFormatManager.Free();
-				XbrlValueDefs.Free();
+				XbrlValueDefs.Dispose();
 				base.Dispose();
 				Disposed_ = true;
 			}
@@ -487,8 +487,8 @@ namespace TreeNodeDocumentInfoDataUnit {
 			// depth-first and returns the first one found in child order, or null when there is
 			// none.
 			switch (Node.NodeKind) {
-				case TreeNodeDataUnit.TNodeKind.nkTocMaster:
-				case TreeNodeDataUnit.TNodeKind.nkDataMaster:
+				case TreeNodeDataUnit.TNodeKind.nkTOC:
+				case TreeNodeDataUnit.TNodeKind.nkWpTool:
 					return Node;
 			}
 			Result = null;

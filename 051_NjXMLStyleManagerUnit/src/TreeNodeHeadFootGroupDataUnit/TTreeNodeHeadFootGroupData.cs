@@ -47,7 +47,7 @@ namespace TreeNodeHeadFootGroupDataUnit
 			IXMLNode NewNodeElement = XmlDoc.GetDocumentElement().CloneNode(true);
 			if (CurrentNode.NodeKind == TreeNodeDataUnit.TNodeKind.nkDocumentInfo
 				|| (CurrentNode.NodeKind == TreeNodeDataUnit.TNodeKind.nkGroup
-					&& TMEPMessages.AskMsg(3001, SysUtils.Format(DocumentGeneratorStrings.Units.DocumentGeneratorStrings.DocumentGeneratorStrings_AddHeadFootAsChildStr, new object[] { CurrentNode.Name, CurrentNode.Name }), TAskMsgBtn.mbYesNo) == TAskMsgResult.maYes))
+					&& TMEPMessages.AskMsg(3001, SysUtils.Format(DocumentGeneratorStrings.Units.DocumentGeneratorStrings.AddHeadFootAsChildStr, new object[] { CurrentNode.Name, CurrentNode.Name }), TAskMsgBtn.mbYesNo) == TAskMsgResult.maYes))
 				AddAsChild = true;
 			else
 				AddAsChild = false;

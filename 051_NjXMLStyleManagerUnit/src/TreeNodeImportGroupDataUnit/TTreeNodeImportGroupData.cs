@@ -122,7 +122,7 @@ namespace TreeNodeImportGroupDataUnit
 						{
 							for (; NodeEnumerator.MoveNext(); )
 							{
-								TreeNodeDataUnit.TTreeNodeData Node = (TreeNodeDataUnit.TTreeNodeData) NodeEnumerator.get_Current();
+								TreeNodeDataUnit.TTreeNodeData Node = (TreeNodeDataUnit.TTreeNodeData) NodeEnumerator.Current;
 								// Children are deep copies, so the imported stream's XML is never
 								// shared with this document.
 								NodeElement.GetChildNodes().Add(Node.NodeElement.CloneNode(true));

@@ -87,7 +87,18 @@ namespace Borland.Vcl
       }
     }
     protected virtual void Notify(object Ptr, TListNotification Action) { }
-    public IEnumerator GetEnumerator() => FList.GetEnumerator();
+    public Enumerator GetEnumerator() => new Enumerator(this);
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    /// <summary>TListEnumerator: walks the items by index (callers call MoveNext/get_Current and Free it).</summary>
+    public class Enumerator : IEnumerator
+    {
+      readonly TList FOwner; int FIndex = -1;
+      public Enumerator(TList AList) { FOwner = AList; }
+      public bool MoveNext() => ++FIndex < FOwner.Count;
+      public object Current => FOwner[FIndex];
+      public void Reset() => FIndex = -1;
+      public void Free() { }
+    }
     public void Free() => Clear();
     public virtual void Dispose() => Clear();
     protected internal bool Disposed_; public virtual void Destroy() => Clear();

@@ -32,6 +32,7 @@ namespace Borland.Vcl
     public Component FindComponent(string AName) => TComponentHelper.FindComponent(this, AName);
     public void InsertComponent(Component AComponent) => TComponentHelper.InsertComponent(this, AComponent);
     public void RemoveComponent(Component AComponent) => TComponentHelper.RemoveComponent(this, AComponent);
+    public void DestroyComponents() => TComponentHelper.DestroyComponents(this);
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
     public void RemoveFreeNotification(Component AComponent) => TComponentHelper.RemoveFreeNotification(this, AComponent);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);

@@ -166,6 +166,7 @@ namespace Borland.Delphi
   public struct LongBool
   {
     public int Value;
+    public const int False = 0;
     public static implicit operator LongBool(bool b) => new LongBool { Value = b ? -1 : 0 };
     public static implicit operator bool(LongBool b) => b.Value != 0;
     public static implicit operator LongBool(int v) => new LongBool { Value = v };

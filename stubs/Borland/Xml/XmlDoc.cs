@@ -291,8 +291,11 @@ namespace Borland.Vcl
   }
 
   /// <summary>A node of an XML document; the base class of the generated data-binding classes.</summary>
-  public class TXMLNode : IXMLNode
+  /// <summary>The node's access to wrapping a DOM node as one of its children (XmlDoc's IXMLNodeAccess).</summary>
+  public interface IXMLNodeAccess { IXMLNode CreateChildNode(IDOMNode ADOMNode); }
+  public class TXMLNode : IXMLNode, IXMLNodeAccess
   {
+    public IXMLNode CreateChildNode(IDOMNode ADOMNode) { return WrapChild(ADOMNode.Node); }
     /// <summary>The (unused) second argument of the hosted constructor.</summary>
     public enum __n067d0dea821bcc8cf9e4e63a { Default }
 

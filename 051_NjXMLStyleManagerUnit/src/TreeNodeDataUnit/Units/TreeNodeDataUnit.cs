@@ -83,7 +83,7 @@ namespace TreeNodeDataUnit.Units {
 		/// replace the caller's value. The result is the dialog's return value.
 		/// </summary>
 		public static bool ShowExcludedList(ref string ExcludedKinds, [System.Runtime.InteropServices.In] TStrings DocumentKinds) {
-			bool _ShowExcludedList = ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm.ShowDlg(ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm.ce.kk, ref ExcludedKinds, DocumentKinds);
+			bool _ShowExcludedList = ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm.ShowDlg(ref ExcludedKinds, DocumentKinds);
 			return _ShowExcludedList;
 		}
 		/// <summary>
