@@ -413,7 +413,7 @@ namespace Borland.Vcl
       CheckWrite();
       if (Value == null || Value is DBNull) { Elem.RemoveAttribute(AttrName); return; }
       int i = AttrName.IndexOf(':');
-      if (i > 0) Elem.SetAttribute(AttrName.Substring(i + 1), FindNamespaceURI(AttrName.Substring(0, i)), ToText(Value));
+      if (i > 0 && AttrName.Substring(0, i) != "xmlns") Elem.SetAttribute(AttrName.Substring(i + 1), FindNamespaceURI(AttrName.Substring(0, i)), ToText(Value));
       else Elem.SetAttribute(AttrName, ToText(Value));
     }
     public void SetAttributeNS(string AttrName, string NamespaceURI, object Value)
@@ -506,6 +506,9 @@ namespace Borland.Vcl
     {
       CheckWrite();
       XmlDocument d = FNode as XmlDocument ?? FNode.OwnerDocument;
+      // an unprefixed name in a namespace takes the prefix declared for it (as XmlDoc's AddChild)
+      string pfx = string.IsNullOrEmpty(NamespaceURI) || TagName.IndexOf(':') >= 0 ? "" : FNode.GetPrefixOfNamespace(NamespaceURI);
+      if (!string.IsNullOrEmpty(pfx)) TagName = pfx + ":" + TagName;
       XmlElement e = d.CreateElement(TagName, NamespaceURI ?? "");
       XmlNode before = Index >= 0 && Index < FNode.ChildNodes.Count ? FNode.ChildNodes[Index] : null;
       FNode.InsertBefore(e, before);

@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using Borland.Vcl;
+using BookmarkManagerUnit;
+using DataModelTypes;
+using DgdHistoryUnit;
+using DGDStreamUnit;
+using DocumentGeneratorModelManagerUnit;
+using NjXMLStyleManagerUnit;
+using PelviZo;
+using TreeNodeDataUnit;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>Part 051: the document generator (DGD templates, styles, bookmarks, history).</summary>
+  public class DocumentGeneratorTests
+  {
+    class Init : IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
+    const string Dgd = "<dordarex:document xmlns:dordarex=\"http://www.dordarex.se\" xmlns:njab=\"http://www.njab.se\" dordarex:id=\"{R}\" dordarex:name=\"Report\">"
+      + "<dordarex:documentdata/><dordarex:group dordarex:id=\"{G}\" dordarex:name=\"Intro\"><njab:groupdata/>"
+      + "<dordarex:node dordarex:id=\"{T}\" dordarex:name=\"Text\" dordarex:node_kind=\"text\"><njab:content/></dordarex:node></dordarex:group></dordarex:document>";
+
+    static DocumentGeneratorTests() { AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); }
+
+    static TDGDStream NewStream()
+    {
+      string f = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dgd");
+      File.WriteAllText(f, Dgd);
+      return new TDGDStream("", f, false, false, new TNjXMLStyleManager(true));
+    }
+
+    [Fact]
+    public void ModelManagerIsStoredThroughItsEntriesAndReadBack()
+    {
+      var unit = new TMEPStorageUnit(new Init(), false);
+      var mgr = (TDocumentGeneratorModelManager)unit.InsertModelManager(typeof(TDocumentGeneratorModelManager));
+      File.WriteAllText(mgr.InsertModel(5).DgdFileName, Dgd);
+      string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cyv");
+      var writers = new TInterfaceList();
+      writers.Add(unit);
+      StorageManagerUnit.TStorageManager.SaveFile(writers, new StorageTypes.TStorageMetaData(), file, null, null);
+
+      var loaded = new TMEPStorageUnit(new Init(), false);
+      StorageManagerUnit.TStorageManager.LoadFile(file, null, loaded);
+      var back = ((TDocumentGeneratorModelManager)loaded.FindModelManager(typeof(TDocumentGeneratorModelManager))).FindModel(5);
+      Assert.Equal("Intro", ((TTreeNodeData)back.DGDStream.RootTreeNodeData[0]).Name);
+    }
+
+    [Fact]
+    public void TemplateIsPreCompiledIntoTheCompilersZip()
+    {
+      TDGDStream s = NewStream();
+      string zip = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zip");
+      s.PreCompileXML(zip, null, new TBookmarkManager(""), 0);
+      var z = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile(zip);
+      Assert.True(z.EntryExists("njab.xml") && z.EntryExists("content.xml") && z.EntryExists("styles.xml"));
+      z.Close();
+    }
+
+    [Fact]
+    public void HeadFootGroupIsAddedWithItsHeaderAndFooter()
+    {
+      TDGDStream s = NewStream();
+      var hf = TreeNodeHeadFootGroupDataUnit.TTreeNodeHeadFootGroupData.CreateHeaderFooter(s.RootTreeNodeData);
+      Assert.Same(hf, s.RootTreeNodeData[s.RootTreeNodeData.Count - 1]);
+      Assert.True(hf.UseHeader && hf.UseFooter);
+      Assert.IsType<TreeNodeHeaderGroupDataUnit.TTreeNodeHeaderGroupData>(hf[0]);
+      Assert.IsType<TreeNodeFooterGroupDataUnit.TTreeNodeFooterGroupData>(hf[1]);
+    }
+
+    [Fact]
+    public void SectionDataIsStoredOnTheNode()
+    {
+      TTreeNodeData g = (TTreeNodeData)NewStream().RootTreeNodeData[0];
+      Assert.False(g.HasNodeSectionData());
+      g.SetSectionData(true, "", "", new NjXMLAddressManagerUnit.TNjXMLAddressManager());
+      Assert.True(g.HasNodeSectionData());
+    }
+
+    [Fact]
+    public void ParagraphTabStopsAreReadFromStyleXml()
+    {
+      const string xml = "<dordarex:styles xmlns:dordarex=\"http://www.docstyles.example\" xmlns:style=\"http://openoffice.org/2000/style\" xmlns:fo=\"http://www.w3.org/1999/XSL/Format\">"
+        + "<style:style style:name=\"Tabs\" style:family=\"paragraph\" style:parent-style-name=\"Normal\"><style:properties><style:tab-stops>"
+        + "<style:tab-stop style:position=\"2.5cm\" style:type=\"right\"/><style:tab-stop style:position=\"4cm\"/></style:tab-stops></style:properties></style:style></dordarex:styles>";
+      var m = new TNjXMLStyleManager(true);
+      m.ReadXMLFromStream(new TStringStream(xml));
+      var p = (TXMLParagraphStyle)m.FindStyle("Tabs");
+      Assert.Equal(2, p.NrOfTabs);
+      Assert.Equal(25, p.get_TabPos(0));
+      Assert.Equal(TTabType.ttRight, p[0]);
+      Assert.Equal(TTabType.ttLeft, p[1]);
+    }
+
+    [Fact]
+    public void StylesAreWrittenAndReadBack()
+    {
+      var m = new TNjXMLStyleManager(true);
+      var f = new TXMLFontStyle("", "Normal");
+      f.FontName = "Arial"; f.FontBold = 1;
+      m.AddNewStyle("Strong", f);
+      var s = new TMemoryStream();
+      m.WriteXMLToStream(s);
+      s.Position = 0;
+      var back = new TNjXMLStyleManager(false);
+      back.ReadXMLFromStream(s);
+      var r = (TXMLFontStyle)back.FindStyle("Strong");
+      Assert.Equal("Arial", r.FontName);
+      Assert.Equal(1, r.FontBold);
+      Assert.NotNull(back.FindStyle("Normal"));
+    }
+
+    [Fact]
+    public void BookmarkActionsAreWrittenAndReadBack()
+    {
+      var doc = Borland.Vcl.Units.XmlDoc.NewXMLDocument("1.0");
+      doc.SetDocumentElement(doc.CreateElement("bms", ""));
+      var b = new TBookmark("B1", "", null);
+      b.AddAction(BookmarkActionsFactoryUnit.TBookmarkActionsFactory.CreateAction("AEL", b));
+      var node = doc.GetDocumentElement().AddChild("bm", -1);
+      b.Write(node);
+      var back = new TBookmark(node);
+      back.ReadActions(node);
+      Assert.Equal("B1", back.Id);
+      Assert.IsType<BookmarkActions.TAddEmptyLineBookmarkAction>(back[0]);
+    }
+
+    [Fact]
+    public void HistoryKeepsNodesAndVersionsAndDropsNodesLeftTheTree()
+    {
+      var h = new TDgdHistory();
+      h.AddNode("{T}", false); h.AddNode("{X}", false);
+      h.AddVersion(new TDgdHistory.TVersion("{T}", "1.1", false));
+      h.AddVersion(new TDgdHistory.TVersion("{X}", "1.0", false));
+      DgdMergeFileDataUnit.TDgdMergeFileData.RemoveDeletedNodesFromHistory(h, (TreeNodeDocumentInfoDataUnit.TTreeNodeDocumentInfoData)NewStream().RootTreeNodeData, null);
+      var s = new TMemoryStream();
+      h.WriteData(s);
+      s.Position = 0;
+      var back = new TDgdHistory();
+      back.ReadData(s);
+      Assert.Equal(1, back.NodeCount);
+      Assert.Equal("{T}", back[0].Id);
+      int i;
+      Assert.Equal("1.1", back.GetHighestVersion("{T}", out i).Version);
+    }
+  }
+}
