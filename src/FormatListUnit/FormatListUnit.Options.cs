@@ -17,3 +17,8 @@ namespace FormatListUnit
   partial class TFormatDateTime { public enum hg : byte { } public TFormatDateTime(string Format, hg i) : this(Format, CreateNoId.NoId) { } }
   partial class TFormatString { public enum hh : byte { } public TFormatString(hh i) : this(TNoIdMarker.NoId) { } }
 }
+// The float format without a marker (028's journal entry report) and under the marker name 028's base report passes.
+namespace FormatListUnit
+{
+  partial class TFormatFloat { public enum __nee0afb030fe0274152779b8c : byte { } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, __nee0afb030fe0274152779b8c i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+}

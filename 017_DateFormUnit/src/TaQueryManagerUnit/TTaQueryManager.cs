@@ -18,6 +18,7 @@ using CustomVisualRows;
 using DataModelTypes;
 using DataProviderInterfaceUnit;
 using FinancialYearsManagerUnit;
+using IFinancialYear = AccountsManagerInterfaceUnit.IFinancialYear;
 using JournalEntryQueryFormUnit;
 using JournalEntryStatementReportTypeFormUnit;
 using JournalEntryStatementUnit;

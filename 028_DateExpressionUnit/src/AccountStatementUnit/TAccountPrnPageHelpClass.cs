@@ -120,7 +120,7 @@ namespace AccountStatementUnit
 					Row.Columns = 1;
 					// The single-column frame is passed to NewRow, so both heading lines are drawn
 					// on the grey background.
-					Row.get_Cells(0).GrayBackground = 30;
+					Row[0].GrayBackground = 30;
 
 					if (FShowPeriodReport)
 					{
@@ -214,8 +214,8 @@ namespace AccountStatementUnit
 
 				// Counts print with no decimals and money amounts with exactly two, both with
 				// thousand separators.
-				FormatListUnit.TFormatFloat LedgerEntryCountFormat = new FormatListUnit.TFormatFloat(TShowZero.swNone, TShowThousandOptions.swOn, "", false, TDecimalSeparator.swNeverUse, 0, 0, 0);
-				FormatListUnit.TFormatFloat NumberFormat = new FormatListUnit.TFormatFloat(TShowZero.swNone, TShowThousandOptions.swOn, "", false, TDecimalSeparator.swNeverUse, 2, 2, 0);
+				FormatListUnit.TFormatFloat LedgerEntryCountFormat = new FormatListUnit.TFormatFloat(CyveviaFormattingUnit.TShowZero.szNever, CyveviaFormattingUnit.TShowThousandOptions.stoDefault, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault, 0, 0);
+				FormatListUnit.TFormatFloat NumberFormat = new FormatListUnit.TFormatFloat(CyveviaFormattingUnit.TShowZero.szNever, CyveviaFormattingUnit.TShowThousandOptions.stoDefault, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault, 2, 2);
 
 				if (FShowPeriodReport)
 				{

@@ -144,7 +144,7 @@ namespace AccountStatementUnit {
         AccountReportData = new TAccountReportData();
         AccountReportData.AccountId = Account.AccountId;
         AccountReportData.AccountName = Account.GetAccountName();
-        AccountReportData.IsAssetOrLiabilityAccount = Account.GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.satAssetOrLiability;
+        AccountReportData.IsAssetOrLiabilityAccount = Account.GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atBalance;
         Hit = FAccountIdExpression.Evaluate(AppData, AccountReportData.AccountId);
         if (Hit) {
           if (AllAccountData == null) {

@@ -126,7 +126,7 @@ namespace AmountExpressionUnit {
             OpeningBalanceAmount = 0;
             // The opening balance is read only for closing-total accounts. Any other account type
             // is tested with an opening balance of 0.
-            if (Account.GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atClosingTotal) {
+            if (Account.GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atBalance) {
                 OpeningBalanceAmount = Account.GetFinancialYearBalance(FinancialYearUniqueId).GetOpening();
             }
             if (!ContainsSomething()) {

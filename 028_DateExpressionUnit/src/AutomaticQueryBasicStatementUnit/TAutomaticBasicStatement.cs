@@ -11,7 +11,6 @@ using System.Data;
 using Borland.Delphi.Data;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl.SysUtils;
-using OptionsUnit;
 
 namespace AutomaticQueryBasicStatementUnit
 {

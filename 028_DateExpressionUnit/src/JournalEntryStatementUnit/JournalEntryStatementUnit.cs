@@ -6,7 +6,6 @@ using Borland.Vcl;
 using Borland.Delphi.Classes;
 using JournalEntryTestUnit;
 using TransactionAnalysisStrings;
-using OptionsUnit;
 using SelvoLia;
 using FrameTypesUnit;
 using FormatListUnit;
@@ -192,7 +191,7 @@ namespace JournalEntryStatementUnit
                 try
                 {
                     DetailRows.Columns = 1;
-                    DetailRows.Cells[0].GrayBackground = 30;
+                    DetailRows[0].GrayBackground = 30;
                     PrnPage.NewRow(DetailRows);
                 }
                 finally
@@ -218,11 +217,11 @@ namespace JournalEntryStatementUnit
 
             LineRows = new SelvoLia.TCyveviaRowFrame();
             {
-                LineRows.Cells[0].Borders = TBorderSet.bsTop;
+                LineRows[0].Borders = TBorderSet.bsTop;
             }
             FormatListUnit.TFormatFloat Nmbr2 = new FormatListUnit.TFormatFloat(
-                CyveviaFormattingUnit.TShowZero.szHide,
-                CyveviaFormattingUnit.TShowThousandOptions.stLayout, "",
+                CyveviaFormattingUnit.TShowZero.szNever,
+                CyveviaFormattingUnit.TShowThousandOptions.stoDefault, "",
                 false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault
                 , 2, 2);
             // Grouping is decided from the first item only: a JournalEntryGroupIdJ of 0 there
@@ -266,7 +265,7 @@ namespace JournalEntryStatementUnit
                     try
                     {
                         DetailRows.Columns = 1;
-                        DetailRows.Cells[0].GrayBackground = 10;
+                        DetailRows[0].GrayBackground = 10;
                         PrnPage.NewRow(DetailRows);
                     }
                     finally
@@ -377,14 +376,14 @@ namespace JournalEntryStatementUnit
                 {
                     if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltNotGrouped)
                     {
-                        PrnPage.NewRow(TRowSpacing.rs1_3, 3, null);
+                        PrnPage.NewRow(TRowSpacing.rsUserDefinedPoints, 3, null);
                     }
                     if (FReportLayoutType == TransactionAnalysisTypes.TReportLayoutType.jesrltGrouped)
                     {
-                        PrnPage.NewRow(TRowSpacing.rs1_3, 12, LineRows);
+                        PrnPage.NewRow(TRowSpacing.rsUserDefinedPoints, 12, LineRows);
                     } else
                     {
-                        PrnPage.NewRow(TRowSpacing.rs1_3, 6, LineRows);
+                        PrnPage.NewRow(TRowSpacing.rsUserDefinedPoints, 6, LineRows);
                     }
                 }
                 // Closes the per-entry block opened above under the same condition.

@@ -10,11 +10,12 @@ namespace TaBaseReportUnit
     using AlreVia;
     using NaNorteRen;
     using ReportTypesUnit;
+    using CyveviaFormattingUnit;
     using TaQueryMiscellaneousRoutinesUnit.Units;
     using TaStatementUnit;
 
     [Borland.Delphi.TUnitName("TaBaseReportUnit")]
-    public class TTaBaseReport : TCyveviaReport
+    public partial class TTaBaseReport : TCyveviaReport
     {
         /// <summary>
         /// Replaces the contents of AStringList with one entry per CRLF-separated segment of
@@ -83,12 +84,13 @@ namespace TaBaseReportUnit
         /// The Disposed_ flag makes repeated calls harmless, so the expression list is freed only
         /// once.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose() { Destroy(); }
+        public virtual void Destroy()
         {
             if (!this.Disposed_)
             {
                 this.FExpressionList.Free();
-                base.Destroy();
+                base.Dispose();
                 this.Disposed_ = true;
             }
         }

@@ -626,6 +626,7 @@ namespace ReportTypesUnit {
     tabLeft, 
     tabCenter, 
     tabRight
+    , taLeftJustify = tabLeft, taRightJustify = tabRight, taLeft = tabLeft, taRight = tabRight, taCenter = tabCenter // the names most callers use (028, 029, 044, 001)
 }
                       public enum TViewPortType : byte {
     vptPrinter, 
