@@ -37,6 +37,7 @@ namespace CountExpressionUnit
 		}
 
 		public bool ContainsSomething() => FOperator != TOperatorInExpression.oieNoExpression;
+		public void EmptyExpression() { FOperator = TOperatorInExpression.oieNoExpression; FCount1 = 0; FCount2 = 0; }
 
 		public string ExpressionAsText(bool ShowInReport, ITaNotifyApp TaNotifyApp, bool AExtensive = false)
 		{
@@ -104,7 +105,6 @@ namespace CountExpressionUnit
 			return !ContainsSomething() || EvaluateInternal(LedgerEntryCount);
 		}
 
-		public void EmptyExpression() { FOperator = TOperatorInExpression.oieNoExpression; FCount1 = 0; FCount2 = 0; }
 	}
 
 	/// <summary>Number of ledger entries in a journal entry.</summary>

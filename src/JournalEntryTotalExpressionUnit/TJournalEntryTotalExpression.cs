@@ -36,6 +36,7 @@ namespace JournalEntryTotalExpressionUnit
 		}
 
 		public bool ContainsSomething() => FOperator != TOperatorInExpression.oieNoExpression;
+		public void EmptyExpression() { FOperator = TOperatorInExpression.oieNoExpression; FJournalEntryTotal1 = 0; FJournalEntryTotal2 = 0; }
 
 		public string ExpressionAsText(bool ShowInReport, ITaNotifyApp TaNotifyApp, bool AExtensive = false)
 		{

@@ -68,7 +68,7 @@ namespace AccountIdFormUnit
         public void StartTimerTimer(object Sender)
         {
             StartTimer.Enabled = false;
-            if (FSpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.Undefined)
+            if (FSpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone)
                 OKButton.Click();
         }
 
@@ -130,10 +130,10 @@ namespace AccountIdFormUnit
 
                 // New COAT stuff
                 // ----------------------
-                ValidateAccountIdListErrorCode = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.ValidateAccountIdList(FNewCOATAccountIdsFrame.COATAccountIds.AccountIds, ref AccountId, ref InvalidAccountIdIndexInAccountIdList, ref SelStart, FTaQueryManager.DoAdvancedValidationOfFiveDigitAccountIds && !CheckCtrlKeyIsDown);
+                ValidateAccountIdListErrorCode = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.ValidateAccountIdList(FNewCOATAccountIdsFrame.COATAccountIds.AccountIds, out AccountId, out InvalidAccountIdIndexInAccountIdList, out SelStart, FTaQueryManager.DoAdvancedValidationOfFiveDigitAccountIds && !CheckCtrlKeyIsDown);
                 // An empty list counts as valid, so either chart-of-accounts type may be left
                 // blank. Any other error code asks the user to retry, ignore or cancel.
-                if (!((ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListIsProper) || (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListOrReportingTotalIdListIsEmpty)))
+                if (!((ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecSucceeded) || (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecEmpty)))
                 {
                     switch (TaMiscellaneousRoutinesUnit.Units.TaMiscellaneousRoutinesUnit.ShowValidateAccountIdListErrorMessage(ValidateAccountIdListErrorCode, AccountId, InvalidAccountIdIndexInAccountIdList, Borland.Vcl.Units.SysUtils.Format(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrErrorInAccounts, new object[] { TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrNameOfNewChartOfAccountsType })))
                     {
@@ -146,7 +146,7 @@ namespace AccountIdFormUnit
                             // An illegal character selects just that one character. Otherwise the
                             // whole offending id is selected, but only when the validator reported
                             // a nonzero index. With index 0 the caret is placed with no selection.
-                            if (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListContainsIllegalCharacter)
+                            if (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecInvalidCharacter)
                                 FNewCOATAccountIdsFrame.COATAccountIdsMemo.SelLength = 1;
                             else
                                 if (InvalidAccountIdIndexInAccountIdList != 0)
@@ -170,15 +170,15 @@ namespace AccountIdFormUnit
                 {
                     // Old COAT stuff
                     // ----------------------
-                    ValidateAccountIdListErrorCode = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.ValidateAccountIdList(FOldCOATAccountIdsFrame.COATAccountIds.AccountIds, ref AccountId, ref InvalidAccountIdIndexInAccountIdList, ref SelStart, FTaQueryManager.DoAdvancedValidationOfFiveDigitAccountIds && !CheckCtrlKeyIsDown);
-                    if (!((ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListIsProper) || (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListOrReportingTotalIdListIsEmpty)))
+                    ValidateAccountIdListErrorCode = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.ValidateAccountIdList(FOldCOATAccountIdsFrame.COATAccountIds.AccountIds, out AccountId, out InvalidAccountIdIndexInAccountIdList, out SelStart, FTaQueryManager.DoAdvancedValidationOfFiveDigitAccountIds && !CheckCtrlKeyIsDown);
+                    if (!((ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecSucceeded) || (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecEmpty)))
                     {
                         switch (TaMiscellaneousRoutinesUnit.Units.TaMiscellaneousRoutinesUnit.ShowValidateAccountIdListErrorMessage(ValidateAccountIdListErrorCode, AccountId, InvalidAccountIdIndexInAccountIdList, Borland.Vcl.Units.SysUtils.Format(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrErrorInAccounts, new object[] { TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrNameOfOldChartOfAccountsType })))
                         {
                             case CYVEVIAMessagesUnit.TAskMsgResult.amrRetry:
                                 FOldCOATAccountIdsFrame.SetFocus();
                                 FOldCOATAccountIdsFrame.COATAccountIdsMemo.SelStart = Math.Max(SelStart - 1, 0);
-                                if (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListContainsIllegalCharacter)
+                                if (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecInvalidCharacter)
                                     FOldCOATAccountIdsFrame.COATAccountIdsMemo.SelLength = 1;
                                 else
                                     if (InvalidAccountIdIndexInAccountIdList != 0)
@@ -274,7 +274,7 @@ namespace AccountIdFormUnit
             // For a special query not yet shown, both lists are first replaced by the query's
             // preset ids. This happens before the frames are created, so the frames start out
             // showing those preset ids.
-            if (AExpression.SpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.Undefined)
+            if (AExpression.SpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone)
             {
                 AExpression.NewCOATAccountIds.Assign(AExpression.SpecialCreateAndEditQueryNewCOATAccountIds);
                 AExpression.OldCOATAccountIds.Assign(AExpression.SpecialCreateAndEditQueryOldCOATAccountIds);
@@ -283,12 +283,12 @@ namespace AccountIdFormUnit
             FNewCOATAccountIdsFrame = new AccountIdsFrameUnit.TAccountIdsFrame(NewCOATAccountIdsPanel);
             FNewCOATAccountIdsFrame.Parent = NewCOATAccountIdsPanel;
             FNewCOATAccountIdsFrame.Align = Borland.Vcl.TAlign.alClient;
-            FNewCOATAccountIdsFrame.Init(TaQueryManager, NewCOATCaption, "Välj ur konto&förteckning", "&Töm", "&Ändra", AccountIdExpressionUnit.TCoatType.New, AExpression.NewCOATAccountIds);
+            FNewCOATAccountIdsFrame.Init(TaQueryManager, NewCOATCaption, "Välj ur konto&förteckning", "&Töm", "&Ändra", AccountIdExpressionUnit.TCoatType.ctNew, AExpression.NewCOATAccountIds);
 
             FOldCOATAccountIdsFrame = new AccountIdsFrameUnit.TAccountIdsFrame(OldCOATAccountIdsPanel);
             FOldCOATAccountIdsFrame.Parent = OldCOATAccountIdsPanel;
             FOldCOATAccountIdsFrame.Align = Borland.Vcl.TAlign.alClient;
-            FOldCOATAccountIdsFrame.Init(TaQueryManager, OldCOATCaption, "Välj ur kontofö&rteckning", "T&öm", "Ä&ndra", AccountIdExpressionUnit.TCoatType.Old, AExpression.OldCOATAccountIds);
+            FOldCOATAccountIdsFrame.Init(TaQueryManager, OldCOATCaption, "Välj ur kontofö&rteckning", "T&öm", "Ä&ndra", AccountIdExpressionUnit.TCoatType.ctOld, AExpression.OldCOATAccountIds);
 
             // Clear-both is enabled only if at least one of the two lists has ids.
             ClearBothCOATAccountIdButton.Enabled = !(AExpression.NewCOATAccountIds.IsEmpty() && AExpression.OldCOATAccountIds.IsEmpty());
@@ -392,16 +392,16 @@ namespace AccountIdFormUnit
             // The memo text is normalised first and stored back into AccountIds before validation.
             // The list is therefore rewritten even if the user later cancels.
             AccountIds.AccountIds = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.MakeAccountIdListProper(Memo.Text);
-            ValidateAccountIdListErrorCode = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.ValidateAccountIdList(AccountIds.AccountIds, ref AccountId, ref InvalidAccountIdIndexInAccountIdList, ref SelStart, TaQueryManager.DoAdvancedValidationOfFiveDigitAccountIds && !CheckCtrlKeyIsDown);
+            ValidateAccountIdListErrorCode = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.ValidateAccountIdList(AccountIds.AccountIds, out AccountId, out InvalidAccountIdIndexInAccountIdList, out SelStart, TaQueryManager.DoAdvancedValidationOfFiveDigitAccountIds && !CheckCtrlKeyIsDown);
             // Uses the same rules as FormCloseQuery. The error message always names the new
             // chart-of-accounts type, whichever list the memo holds.
-            if (!((ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListIsProper) || (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListOrReportingTotalIdListIsEmpty)))
+            if (!((ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecSucceeded) || (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecEmpty)))
                 switch (TaMiscellaneousRoutinesUnit.Units.TaMiscellaneousRoutinesUnit.ShowValidateAccountIdListErrorMessage(ValidateAccountIdListErrorCode, AccountId, InvalidAccountIdIndexInAccountIdList, Borland.Vcl.Units.SysUtils.Format(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrErrorInAccounts, new object[] { TransactionAnalysisStrings.Units.TransactionAnalysisStrings.cMessageStrNameOfNewChartOfAccountsType })))
                 {
                     case CYVEVIAMessagesUnit.TAskMsgResult.amrRetry:
                         Memo.SetFocus();
                         Memo.SelStart = Math.Max(SelStart - 1, 0);
-                        if (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.AccountIdListContainsIllegalCharacter)
+                        if (ValidateAccountIdListErrorCode == SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecInvalidCharacter)
                             Memo.SelLength = 1;
                         else
                             if (InvalidAccountIdIndexInAccountIdList != 0)

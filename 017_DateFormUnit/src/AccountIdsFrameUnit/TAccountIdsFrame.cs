@@ -132,7 +132,7 @@ namespace AccountIdsFrameUnit
 			FCOATAccountIds.Assign(COATAccountIds);
 			// Picking from the account list only works when the chart type this panel edits is
 			// active in the query manager.
-			SelectCOATAccountIdInAccountIdListButton.Enabled = (((CoatType == AccountIdExpressionUnit.TCoatType.catNews) && FTaQueryManager.NewChartOfAccountsTypeActive()) || ((CoatType == AccountIdExpressionUnit.TCoatType.catOld) && FTaQueryManager.OldChartOfAccountsTypeActive()));
+			SelectCOATAccountIdInAccountIdListButton.Enabled = (((CoatType == AccountIdExpressionUnit.TCoatType.ctNew) && FTaQueryManager.NewChartOfAccountsTypeActive()) || ((CoatType == AccountIdExpressionUnit.TCoatType.ctOld) && FTaQueryManager.OldChartOfAccountsTypeActive()));
 			UpdateUI();
 		}
 		

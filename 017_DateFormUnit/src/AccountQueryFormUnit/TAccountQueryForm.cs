@@ -345,7 +345,7 @@ namespace AccountQueryFormUnit
 				ExecuteOptions.Init();
 				// The report is previewed only on success; on failure the error text filled in by
 				// Execute is shown in a message with this form's message number.
-				if (FQuery.Execute(FTaQueryManager, ExecuteOptions, ref RendableReportData, ref ErrorString, false))
+				if (FQuery.Execute(FTaQueryManager, ExecuteOptions, out RendableReportData, out ErrorString, false))
 				{
 					TReportGeneratorManager.GetInstance().Preview(RendableReportData);
 				}
@@ -1330,13 +1330,13 @@ namespace AccountQueryFormUnit
 			// Any value other than the three named ones shows the "neither" text.
 			switch (FAccountStatement.ChartOfAccountsTypesStatementCanBeUsedWith())
 			{
-				case TChartOfAccountsTypesStatementCanBeUsedWith.cfOnlyForOldChartOfAccountsTypes:
+				case TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwOld:
 					ForChartOfAccountsTypeLabel.Caption = TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrOnlyForOldChartOfAccountsType;
 					break;
-				case TChartOfAccountsTypesStatementCanBeUsedWith.cfOnlyForNewChartOfAccountsTypes:
+				case TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwNew:
 					ForChartOfAccountsTypeLabel.Caption = TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrOnlyForNewChartOfAccountsType;
 					break;
-				case TChartOfAccountsTypesStatementCanBeUsedWith.cfBothForNewAndOldChartOfAccountsTypes:
+				case TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth:
 					ForChartOfAccountsTypeLabel.Caption = TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrBothForNewAndOldChartOfAccountsType;
 					break;
 				default:

@@ -123,7 +123,7 @@ namespace AmountFormUnit
           {
             try
             {
-              decimal T = SysUtils.StrToCurr( TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.DeleteThousandSeparators( AmountEdit1.Text ) ) ;
+              decimal T = (decimal)SysUtils.StrToCurr( TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.DeleteThousandSeparators( AmountEdit1.Text ) ) ;
               if ( T < 0 )
               {
                 Amount1IsValid = false ;
@@ -141,7 +141,7 @@ namespace AmountFormUnit
             {
             try
             {
-              decimal T = SysUtils.StrToCurr( TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.DeleteThousandSeparators( AmountEdit2.Text ) ) ;
+              decimal T = (decimal)SysUtils.StrToCurr( TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.DeleteThousandSeparators( AmountEdit2.Text ) ) ;
               if ( T < 0 )
               {
                 Amount2IsValid = false ;
@@ -235,10 +235,10 @@ namespace AmountFormUnit
 
       switch ( AExpression.AmountDebitCreditChoice )
       {
-        case TAmountDebitCreditChoice.adccDebitAmounts:
+        case TAmountDebitCreditChoice.adccDebit:
           AmountDebitCreditComboBox.ItemIndex = 1 ;
           break ;
-        case TAmountDebitCreditChoice.adccCreditAmounts:
+        case TAmountDebitCreditChoice.adccCredit:
           AmountDebitCreditComboBox.ItemIndex = 2 ;
           break ;
         default:
@@ -248,28 +248,28 @@ namespace AmountFormUnit
 
       switch ( LOperator )
       {
-        case TOperatorInExpression.opEqual:
+        case TOperatorInExpression.oieEqualTo:
           OperatorComboBox.ItemIndex = 1 ;
           break ;
-        case TOperatorInExpression.opNotEqual:
+        case TOperatorInExpression.oieNotEqualTo:
           OperatorComboBox.ItemIndex = 2 ;
           break ;
-        case TOperatorInExpression.opGreaterThan:
+        case TOperatorInExpression.oieGreatherThan:
           OperatorComboBox.ItemIndex = 3 ;
           break ;
-        case TOperatorInExpression.opGreaterOrEqual:
+        case TOperatorInExpression.oieGreatherThanOrEqualTo:
           OperatorComboBox.ItemIndex = 4 ;
           break ;
-        case TOperatorInExpression.opLessThan:
+        case TOperatorInExpression.oieLessThan:
           OperatorComboBox.ItemIndex = 5 ;
           break ;
-        case TOperatorInExpression.opLessOrEqual:
+        case TOperatorInExpression.oieLessThanOrEqualTo:
           OperatorComboBox.ItemIndex = 6 ;
           break ;
-        case TOperatorInExpression.opInRange:
+        case TOperatorInExpression.oieInInterval:
           OperatorComboBox.ItemIndex = 7 ;
           break ;
-        case TOperatorInExpression.opNotInRange:
+        case TOperatorInExpression.oieNotInInterval:
           OperatorComboBox.ItemIndex = 8 ;
           break ;
         default:
@@ -301,44 +301,44 @@ namespace AmountFormUnit
       switch ( AmountDebitCreditComboBox.ItemIndex )
       {
         case 1:
-          AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccDebitAmounts ;
+          AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccDebit ;
           break ;
         case 2:
-          AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccCreditAmounts ;
+          AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccCredit ;
           break ;
         default:
-          AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccNoChoice ;
+          AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccAmount ;
           break ;
       }
 
       switch ( OperatorComboBox.ItemIndex )
       {
         case 1:
-          AExpression.Operator = TOperatorInExpression.opEqual ;
+          AExpression.Operator = TOperatorInExpression.oieEqualTo ;
           break ;
         case 2:
-          AExpression.Operator = TOperatorInExpression.opNotEqual ;
+          AExpression.Operator = TOperatorInExpression.oieNotEqualTo ;
           break ;
         case 3:
-          AExpression.Operator = TOperatorInExpression.opGreaterThan ;
+          AExpression.Operator = TOperatorInExpression.oieGreatherThan ;
           break ;
         case 4:
-          AExpression.Operator = TOperatorInExpression.opGreaterOrEqual ;
+          AExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo ;
           break ;
         case 5:
-          AExpression.Operator = TOperatorInExpression.opLessThan ;
+          AExpression.Operator = TOperatorInExpression.oieLessThan ;
           break ;
         case 6:
-          AExpression.Operator = TOperatorInExpression.opLessOrEqual ;
+          AExpression.Operator = TOperatorInExpression.oieLessThanOrEqualTo ;
           break ;
         case 7:
-          AExpression.Operator = TOperatorInExpression.opInRange ;
+          AExpression.Operator = TOperatorInExpression.oieInInterval ;
           break ;
         case 8:
-          AExpression.Operator = TOperatorInExpression.opNotInRange ;
+          AExpression.Operator = TOperatorInExpression.oieNotInInterval ;
           break ;
         default:
-          AExpression.Operator = TOperatorInExpression.opNullOperator ;
+          AExpression.Operator = TOperatorInExpression.oieNoExpression ;
           break ;
       }
 
@@ -359,16 +359,16 @@ namespace AmountFormUnit
 
           if ( AExpression.Amount1.IsEqual( AExpression.Amount2 ) )
           {
-            if ( AExpression.Operator == TOperatorInExpression.opInRange )
-              AExpression.Operator = TOperatorInExpression.opEqual ;
-            if ( AExpression.Operator == TOperatorInExpression.opNotInRange )
-              AExpression.Operator = TOperatorInExpression.opNotEqual ;
+            if ( AExpression.Operator == TOperatorInExpression.oieInInterval )
+              AExpression.Operator = TOperatorInExpression.oieEqualTo ;
+            if ( AExpression.Operator == TOperatorInExpression.oieNotInInterval )
+              AExpression.Operator = TOperatorInExpression.oieNotEqualTo ;
           }
         }
       }
       else
       {
-        AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccNoChoice ;
+        AExpression.AmountDebitCreditChoice = TAmountDebitCreditChoice.adccAmount ;
       }
 
     }

@@ -197,7 +197,7 @@ namespace AuditSamplingFormUnit
       if (AExpression.ContainsSomething())
         AOperatorInExpression = AExpression.Operator;
       else
-        AOperatorInExpression = global::TaExpressionUnit.TOperatorInExpression.MonetaryUnitSampling;
+        AOperatorInExpression = global::TaExpressionUnit.TOperatorInExpression.oieMonetaryUnitSampling;
       // All panels are stacked at (0, 48). Only visibility decides which one the user sees.
       MonetaryUnitSamplingPanel.Color = global::Borland.Vcl.TColor.Btnface;
       MonetaryUnitSamplingPanel.Left = 0;
@@ -220,19 +220,19 @@ namespace AuditSamplingFormUnit
       MUSSampleAmountIntervalEdit.Text = global::Borland.Vcl.Units.SysUtils.EmptyStr;
       LEPUSSampleCountEdit.Text = global::Borland.Vcl.Units.SysUtils.EmptyStr;
       JEPUSSampleCountEdit.Text = global::Borland.Vcl.Units.SysUtils.EmptyStr;
-      if (AExpression.SpecialCreateAndEditQueryThatHasNotBeenShown != global::TransactionAnalysisTypes.TSpecialCreateAndEditQuery.SpecifyWhichPartOfQueryNotBeenDefined)
+      if (AExpression.SpecialCreateAndEditQueryThatHasNotBeenShown != global::TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone)
       {
         TransactionAnalysisTypes.TSpecialCreateAndEditQuery SpecialCreateAndEditQueryThatHasNotBeenShown = AExpression.SpecialCreateAndEditQueryThatHasNotBeenShown;
         switch (SpecialCreateAndEditQueryThatHasNotBeenShown)
         {
-          case global::TransactionAnalysisTypes.TSpecialCreateAndEditQuery.CreateExactRanges:
-            AOperatorInExpression = global::TaExpressionUnit.TOperatorInExpression.MonetaryUnitSampling;
+          case global::TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqMUSAuditSamplingExpressionQuery:
+            AOperatorInExpression = global::TaExpressionUnit.TOperatorInExpression.oieMonetaryUnitSampling;
             ActiveControl = MUSSampleAmountIntervalEdit;
             MUSSampleAmountIntervalEdit.SelStart = 1;
             MUSSampleAmountIntervalEdit.SelLength = MUSSampleAmountIntervalEdit.Text?.Length ?? 0;
             break;
-          case global::TransactionAnalysisTypes.TSpecialCreateAndEditQuery.CreateFixedSizeIntervals:
-            AOperatorInExpression = global::TaExpressionUnit.TOperatorInExpression.JEPhysicalUnitSampling;
+          case global::TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqJEPUSAuditSamplingExpressionQuery:
+            AOperatorInExpression = global::TaExpressionUnit.TOperatorInExpression.oieJEPhysicalUnitSampling;
             ActiveControl = JEPUSSampleCountEdit;
             JEPUSSampleCountEdit.SelStart = 1;
             JEPUSSampleCountEdit.SelLength = JEPUSSampleCountEdit.Text?.Length ?? 0;
@@ -248,19 +248,19 @@ namespace AuditSamplingFormUnit
 
       switch (AOperatorInExpression)
       {
-        case global::TaExpressionUnit.TOperatorInExpression.MonetaryUnitSampling:
+        case global::TaExpressionUnit.TOperatorInExpression.oieMonetaryUnitSampling:
           OperatorComboBox.ItemIndex = 1;
           break;
-        case global::TaExpressionUnit.TOperatorInExpression.NJMonetaryUnitSampling:
+        case global::TaExpressionUnit.TOperatorInExpression.oieNJMonetaryUnitSampling:
           OperatorComboBox.ItemIndex = 3;
           break;
-        case global::TaExpressionUnit.TOperatorInExpression.LEPhysicalUnitSampling:
+        case global::TaExpressionUnit.TOperatorInExpression.oieLEPhysicalUnitSampling:
           OperatorComboBox.ItemIndex = 4;
           break;
-        case global::TaExpressionUnit.TOperatorInExpression.JEPhysicalUnitSampling:
+        case global::TaExpressionUnit.TOperatorInExpression.oieJEPhysicalUnitSampling:
           OperatorComboBox.ItemIndex = 2;
           break;
-        case global::TaExpressionUnit.TOperatorInExpression.JEGPhysicalUnitSampling:
+        case global::TaExpressionUnit.TOperatorInExpression.oieJEGPhysicalUnitSampling:
           OperatorComboBox.ItemIndex = 5;
           break;
         default:
@@ -273,19 +273,19 @@ namespace AuditSamplingFormUnit
       if (AExpression.ContainsSomething())
         switch (AOperatorInExpression)
         {
-          case global::TaExpressionUnit.TOperatorInExpression.MonetaryUnitSampling:
+          case global::TaExpressionUnit.TOperatorInExpression.oieMonetaryUnitSampling:
             MUSSampleAmountIntervalEdit.Text = global::Borland.Vcl.Units.SysUtils.IntToStr(AExpression.SampleAmountInterval);
             break;
-          case global::TaExpressionUnit.TOperatorInExpression.NJMonetaryUnitSampling:
+          case global::TaExpressionUnit.TOperatorInExpression.oieNJMonetaryUnitSampling:
             NJMUSSampleCountEdit.Text = global::Borland.Vcl.Units.SysUtils.IntToStr(AExpression.SampleCount);
             break;
-          case global::TaExpressionUnit.TOperatorInExpression.LEPhysicalUnitSampling:
+          case global::TaExpressionUnit.TOperatorInExpression.oieLEPhysicalUnitSampling:
             LEPUSSampleCountEdit.Text = global::Borland.Vcl.Units.SysUtils.IntToStr(AExpression.SampleCount);
             break;
-          case global::TaExpressionUnit.TOperatorInExpression.JEPhysicalUnitSampling:
+          case global::TaExpressionUnit.TOperatorInExpression.oieJEPhysicalUnitSampling:
             JEPUSSampleCountEdit.Text = global::Borland.Vcl.Units.SysUtils.IntToStr(AExpression.SampleCount);
             break;
-          case global::TaExpressionUnit.TOperatorInExpression.JEGPhysicalUnitSampling:
+          case global::TaExpressionUnit.TOperatorInExpression.oieJEGPhysicalUnitSampling:
             JEGPUSSampleCountEdit.Text = global::Borland.Vcl.Units.SysUtils.IntToStr(AExpression.SampleCount);
             break;
           default:
@@ -322,23 +322,23 @@ namespace AuditSamplingFormUnit
       switch (OperatorComboBox.ItemIndex)
       {
         case 1:
-          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.MonetaryUnitSampling;
+          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.oieMonetaryUnitSampling;
           break;
         case 3:
-          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.NJMonetaryUnitSampling;
+          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.oieNJMonetaryUnitSampling;
           break;
         case 4:
-          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.LEPhysicalUnitSampling;
+          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.oieLEPhysicalUnitSampling;
           break;
         case 2:
-          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.JEPhysicalUnitSampling;
+          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.oieJEPhysicalUnitSampling;
           break;
         case 5:
-          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.JEGPhysicalUnitSampling;
+          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.oieJEGPhysicalUnitSampling;
           break;
         case 0:
         default:
-          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.NoOperator;
+          AExpression.Operator = global::TaExpressionUnit.TOperatorInExpression.oieNoExpression;
           break;
       }
 

@@ -14,7 +14,7 @@ namespace ChooseQueryTypeFormUnit
   /// FChosenQueryType when OK is clicked.
   /// </summary>
   [Borland.Delphi.TUnitNameAttribute("ChooseQueryTypeFormUnit")]
-  public class TChooseQueryTypeForm : Borland.Vcl.TForm
+  public partial class TChooseQueryTypeForm : Borland.Vcl.TForm
   {
     public Borland.Vcl.TRadioButton AccountQueryRadioButton;
     public Borland.Vcl.TRadioButton JournalEntryQueryRadioButton;
@@ -38,9 +38,9 @@ namespace ChooseQueryTypeFormUnit
       // query, including neither button checked. On Cancel, FChosenQueryType keeps its earlier
       // value.
       if (AccountQueryRadioButton.Checked)
-        FChosenQueryType = TransactionAnalysisTypes.TQueryType.AccountQuery;
+        FChosenQueryType = TransactionAnalysisTypes.TQueryType.qtAccount;
       else
-        FChosenQueryType = TransactionAnalysisTypes.TQueryType.JournalEntryQuery;
+        FChosenQueryType = TransactionAnalysisTypes.TQueryType.qtJournalEntry;
     }
 
     public void HelpButtonClick(System.Object Sender)

@@ -7,6 +7,7 @@ using DateExpressionUnit;
 using CYVEVIAMessagesUnit;
 using TaExpressionUnit;
 using AccountsManagerInterfaceUnit;
+using CYVEVIADateUnit;
 namespace DateFormUnit
 {
 	[TUnitName("DateFormUnit")]
@@ -52,7 +53,7 @@ namespace DateFormUnit
 			{
 				return "";
 			}
-			return S.Substring(Index - 1, Math.Min(Count, S.Length - Index + 1));
+			return S.Substring(Index - 1, global::System.Math.Min(Count, S.Length - Index + 1));
 		}
 		internal void DateRadioButtonClick(System.Object Sender)
 		{
@@ -279,7 +280,7 @@ namespace DateFormUnit
 			}
 			else
 			{
-				lOperatorInExpression = TOperatorInExpression.oeBetweenValues;
+				lOperatorInExpression = TOperatorInExpression.oieInInterval;
 			}
 			TDateTime lDate1InExpression, lDate2InExpression;
 			if (FTaQueryManager != null)
@@ -316,31 +317,31 @@ namespace DateFormUnit
 			// order of the DateOperatorComboBoxParameterCount table.
 			switch (lOperatorInExpression)
 			{
-				case TOperatorInExpression.oeEquals: 
+				case TOperatorInExpression.oieEqualTo: 
 					FDateOperatorComboBox.ItemIndex = 1;
 					break;
-				case TOperatorInExpression.oeEarlierThan: 
+				case TOperatorInExpression.oieNotEqualTo: 
 					FDateOperatorComboBox.ItemIndex = 2;
 					break;
-				case TOperatorInExpression.oeEarlierThanOrEquals: 
+				case TOperatorInExpression.oieGreatherThan: 
 					FDateOperatorComboBox.ItemIndex = 3;
 					break;
-				case TOperatorInExpression.oeLaterThan: 
+				case TOperatorInExpression.oieGreatherThanOrEqualTo: 
 					FDateOperatorComboBox.ItemIndex = 4;
 					break;
-				case TOperatorInExpression.oeLaterThanOrEquals: 
+				case TOperatorInExpression.oieLessThan: 
 					FDateOperatorComboBox.ItemIndex = 5;
 					break;
-				case TOperatorInExpression.oeContainedInInterval: 
+				case TOperatorInExpression.oieLessThanOrEqualTo: 
 					FDateOperatorComboBox.ItemIndex = 6;
 					break;
-				case TOperatorInExpression.oeBetweenValues: 
+				case TOperatorInExpression.oieInInterval: 
 					FDateOperatorComboBox.ItemIndex = 7;
 					break;
-				case TOperatorInExpression.oeOutsideInterval: 
+				case TOperatorInExpression.oieNotInInterval: 
 					FDateOperatorComboBox.ItemIndex = 8;
 					break;
-				case TOperatorInExpression.oeOvertime: 
+				case TOperatorInExpression.oieMissingOrInvalid: 
 					FDateOperatorComboBox.ItemIndex = 9;
 					break;
 				default: 
@@ -349,33 +350,33 @@ namespace DateFormUnit
 			}
 			switch (lOperatorInExpression)
 			{
-				case TOperatorInExpression.oeEquals: 
+				case TOperatorInExpression.oieEqualTo: 
 					FDayNumberOperatorComboBox.ItemIndex = 1;
 					break;
-				case TOperatorInExpression.oeEarlierThan: 
+				case TOperatorInExpression.oieNotEqualTo: 
 					FDayNumberOperatorComboBox.ItemIndex = 2;
 					break;
-				case TOperatorInExpression.oeEarlierThanOrEquals: 
+				case TOperatorInExpression.oieGreatherThan: 
 					FDayNumberOperatorComboBox.ItemIndex = 3;
 					break;
-				case TOperatorInExpression.oeLaterThan: 
+				case TOperatorInExpression.oieGreatherThanOrEqualTo: 
 					FDayNumberOperatorComboBox.ItemIndex = 4;
 					break;
-				case TOperatorInExpression.oeLaterThanOrEquals: 
+				case TOperatorInExpression.oieLessThan: 
 					FDayNumberOperatorComboBox.ItemIndex = 5;
 					break;
-				case TOperatorInExpression.oeContainedInInterval: 
+				case TOperatorInExpression.oieLessThanOrEqualTo: 
 					FDayNumberOperatorComboBox.ItemIndex = 6;
 					break;
-				case TOperatorInExpression.oeBetweenValues: 
+				case TOperatorInExpression.oieInInterval: 
 					FDayNumberOperatorComboBox.ItemIndex = 7;
 					break;
-				case TOperatorInExpression.oeOutsideInterval: 
+				case TOperatorInExpression.oieNotInInterval: 
 					FDayNumberOperatorComboBox.ItemIndex = 8;
 					break;
 				// The day-number list has no overtime entry, so oeOvertime falls back to index 0
 				// here.
-				case TOperatorInExpression.oeOvertime: 
+				case TOperatorInExpression.oieMissingOrInvalid: 
 					FDayNumberOperatorComboBox.ItemIndex = 0;
 					break;
 				default: 
@@ -384,33 +385,33 @@ namespace DateFormUnit
 			}
 			switch (lOperatorInExpression)
 			{
-				case TOperatorInExpression.oeEquals: 
+				case TOperatorInExpression.oieEqualTo: 
 					FPeriodOperatorComboBox.ItemIndex = 1;
 					break;
-				case TOperatorInExpression.oeEarlierThan: 
+				case TOperatorInExpression.oieNotEqualTo: 
 					FPeriodOperatorComboBox.ItemIndex = 2;
 					break;
-				case TOperatorInExpression.oeEarlierThanOrEquals: 
+				case TOperatorInExpression.oieGreatherThan: 
 					FPeriodOperatorComboBox.ItemIndex = 3;
 					break;
-				case TOperatorInExpression.oeLaterThan: 
+				case TOperatorInExpression.oieGreatherThanOrEqualTo: 
 					FPeriodOperatorComboBox.ItemIndex = 4;
 					break;
-				case TOperatorInExpression.oeLaterThanOrEquals: 
+				case TOperatorInExpression.oieLessThan: 
 					FPeriodOperatorComboBox.ItemIndex = 5;
 					break;
-				case TOperatorInExpression.oeContainedInInterval: 
+				case TOperatorInExpression.oieLessThanOrEqualTo: 
 					FPeriodOperatorComboBox.ItemIndex = 6;
 					break;
-				case TOperatorInExpression.oeBetweenValues: 
+				case TOperatorInExpression.oieInInterval: 
 					FPeriodOperatorComboBox.ItemIndex = 7;
 					break;
-				case TOperatorInExpression.oeOutsideInterval: 
+				case TOperatorInExpression.oieNotInInterval: 
 					FPeriodOperatorComboBox.ItemIndex = 8;
 					break;
 				// The period list has no overtime entry either, so oeOvertime falls back to index
 				// 0.
-				case TOperatorInExpression.oeOvertime: 
+				case TOperatorInExpression.oieMissingOrInvalid: 
 					FPeriodOperatorComboBox.ItemIndex = 0;
 					break;
 				default: 
@@ -501,11 +502,11 @@ namespace DateFormUnit
 			lPeriod2 = AExpression.Period2;
 			// Periods default to 1 unless the expression is a period condition. ItemIndex is set
 			// as period - 1.
-			if (! (AExpression.ContainsSomething()) || AExpression.DateExpressionType != TDateExpressionType.detPeriodNumber)
+			if (! (AExpression.ContainsSomething()) || AExpression.DateExpressionType != TDateExpressionType.detPeriod)
 			{
 				lPeriod1 = 1;
 			}
-			if (! (AExpression.ContainsSomething()) || AExpression.DateExpressionType != TDateExpressionType.detPeriodNumber || DateFormUnit.Units.DateFormUnit.PeriodOperatorComboBoxParameterCount[FPeriodOperatorComboBox.ItemIndex] == 1)
+			if (! (AExpression.ContainsSomething()) || AExpression.DateExpressionType != TDateExpressionType.detPeriod || DateFormUnit.Units.DateFormUnit.PeriodOperatorComboBoxParameterCount[FPeriodOperatorComboBox.ItemIndex] == 1)
 			{
 				lPeriod2 = 1;
 				if (lFinancialYear != null && TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(lFinancialYear.GetBeginDate()) && TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.IsValidDate(lFinancialYear.GetEndDate()))
@@ -549,31 +550,31 @@ namespace DateFormUnit
 				switch (FDayNumberOperatorComboBox.ItemIndex)
 				{
 					case 1: 
-						AExpression.Operator = TOperatorInExpression.oeEquals;
+						AExpression.Operator = TOperatorInExpression.oieEqualTo;
 						break;
 					case 2: 
-						AExpression.Operator = TOperatorInExpression.oeEarlierThan;
+						AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
 						break;
 					case 3: 
-						AExpression.Operator = TOperatorInExpression.oeEarlierThanOrEquals;
+						AExpression.Operator = TOperatorInExpression.oieGreatherThan;
 						break;
 					case 4: 
-						AExpression.Operator = TOperatorInExpression.oeLaterThan;
+						AExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
 						break;
 					case 5: 
-						AExpression.Operator = TOperatorInExpression.oeLaterThanOrEquals;
+						AExpression.Operator = TOperatorInExpression.oieLessThan;
 						break;
 					case 6: 
-						AExpression.Operator = TOperatorInExpression.oeContainedInInterval;
+						AExpression.Operator = TOperatorInExpression.oieLessThanOrEqualTo;
 						break;
 					case 7: 
-						AExpression.Operator = TOperatorInExpression.oeBetweenValues;
+						AExpression.Operator = TOperatorInExpression.oieInInterval;
 						break;
 					case 8: 
-						AExpression.Operator = TOperatorInExpression.oeOutsideInterval;
+						AExpression.Operator = TOperatorInExpression.oieNotInInterval;
 						break;
 					default: 
-						AExpression.Operator = TOperatorInExpression.oeNone;
+						AExpression.Operator = TOperatorInExpression.oieNoExpression;
 						break;
 				}
 				try
@@ -602,13 +603,13 @@ namespace DateFormUnit
 					// becomes equals, and outside becomes earlier-than.
 					if (AExpression.DayNumber1 == AExpression.DayNumber2)
 					{
-						if (AExpression.Operator == TOperatorInExpression.oeBetweenValues)
+						if (AExpression.Operator == TOperatorInExpression.oieInInterval)
 						{
-							AExpression.Operator = TOperatorInExpression.oeEquals;
+							AExpression.Operator = TOperatorInExpression.oieEqualTo;
 						}
-						if (AExpression.Operator == TOperatorInExpression.oeOutsideInterval)
+						if (AExpression.Operator == TOperatorInExpression.oieNotInInterval)
 						{
-							AExpression.Operator = TOperatorInExpression.oeEarlierThan;
+							AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
 						}
 					}
 				}
@@ -621,35 +622,35 @@ namespace DateFormUnit
 			}
 			else if (FPeriodRadioButton.Checked)
 			{
-				AExpression.DateExpressionType = TDateExpressionType.detPeriodNumber;
+				AExpression.DateExpressionType = TDateExpressionType.detPeriod;
 				switch (FPeriodOperatorComboBox.ItemIndex)
 				{
 					case 1: 
-						AExpression.Operator = TOperatorInExpression.oeEquals;
+						AExpression.Operator = TOperatorInExpression.oieEqualTo;
 						break;
 					case 2: 
-						AExpression.Operator = TOperatorInExpression.oeEarlierThan;
+						AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
 						break;
 					case 3: 
-						AExpression.Operator = TOperatorInExpression.oeEarlierThanOrEquals;
+						AExpression.Operator = TOperatorInExpression.oieGreatherThan;
 						break;
 					case 4: 
-						AExpression.Operator = TOperatorInExpression.oeLaterThan;
+						AExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
 						break;
 					case 5: 
-						AExpression.Operator = TOperatorInExpression.oeLaterThanOrEquals;
+						AExpression.Operator = TOperatorInExpression.oieLessThan;
 						break;
 					case 6: 
-						AExpression.Operator = TOperatorInExpression.oeContainedInInterval;
+						AExpression.Operator = TOperatorInExpression.oieLessThanOrEqualTo;
 						break;
 					case 7: 
-						AExpression.Operator = TOperatorInExpression.oeBetweenValues;
+						AExpression.Operator = TOperatorInExpression.oieInInterval;
 						break;
 					case 8: 
-						AExpression.Operator = TOperatorInExpression.oeOutsideInterval;
+						AExpression.Operator = TOperatorInExpression.oieNotInInterval;
 						break;
 					default: 
-						AExpression.Operator = TOperatorInExpression.oeNone;
+						AExpression.Operator = TOperatorInExpression.oieNoExpression;
 						break;
 				}
 				try
@@ -674,13 +675,13 @@ namespace DateFormUnit
 					// and outside becomes earlier-than.
 					if (AExpression.Period1 == AExpression.Period2)
 					{
-						if (AExpression.Operator == TOperatorInExpression.oeBetweenValues)
+						if (AExpression.Operator == TOperatorInExpression.oieInInterval)
 						{
-							AExpression.Operator = TOperatorInExpression.oeEquals;
+							AExpression.Operator = TOperatorInExpression.oieEqualTo;
 						}
-						if (AExpression.Operator == TOperatorInExpression.oeOutsideInterval)
+						if (AExpression.Operator == TOperatorInExpression.oieNotInInterval)
 						{
-							AExpression.Operator = TOperatorInExpression.oeEarlierThan;
+							AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
 						}
 					}
 				}
@@ -696,34 +697,34 @@ namespace DateFormUnit
 				switch (FDateOperatorComboBox.ItemIndex)
 				{
 					case 1: 
-						AExpression.Operator = TOperatorInExpression.oeEquals;
+						AExpression.Operator = TOperatorInExpression.oieEqualTo;
 						break;
 					case 2: 
-						AExpression.Operator = TOperatorInExpression.oeEarlierThan;
+						AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
 						break;
 					case 3: 
-						AExpression.Operator = TOperatorInExpression.oeEarlierThanOrEquals;
+						AExpression.Operator = TOperatorInExpression.oieGreatherThan;
 						break;
 					case 4: 
-						AExpression.Operator = TOperatorInExpression.oeLaterThan;
+						AExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
 						break;
 					case 5: 
-						AExpression.Operator = TOperatorInExpression.oeLaterThanOrEquals;
+						AExpression.Operator = TOperatorInExpression.oieLessThan;
 						break;
 					case 6: 
-						AExpression.Operator = TOperatorInExpression.oeContainedInInterval;
+						AExpression.Operator = TOperatorInExpression.oieLessThanOrEqualTo;
 						break;
 					case 7: 
-						AExpression.Operator = TOperatorInExpression.oeBetweenValues;
+						AExpression.Operator = TOperatorInExpression.oieInInterval;
 						break;
 					case 8: 
-						AExpression.Operator = TOperatorInExpression.oeOutsideInterval;
+						AExpression.Operator = TOperatorInExpression.oieNotInInterval;
 						break;
 					case 9: 
-						AExpression.Operator = TOperatorInExpression.oeOvertime;
+						AExpression.Operator = TOperatorInExpression.oieMissingOrInvalid;
 						break;
 					default: 
-						AExpression.Operator = TOperatorInExpression.oeNone;
+						AExpression.Operator = TOperatorInExpression.oieNoExpression;
 						break;
 				}
 				lDate = new TCyveviaDate();
@@ -739,13 +740,13 @@ namespace DateFormUnit
 						// becomes earlier-than.
 						if (AExpression.Date1 == AExpression.Date2)
 						{
-							if (AExpression.Operator == TOperatorInExpression.oeBetweenValues)
+							if (AExpression.Operator == TOperatorInExpression.oieInInterval)
 							{
-								AExpression.Operator = TOperatorInExpression.oeEquals;
+								AExpression.Operator = TOperatorInExpression.oieEqualTo;
 							}
-							if (AExpression.Operator == TOperatorInExpression.oeOutsideInterval)
+							if (AExpression.Operator == TOperatorInExpression.oieNotInInterval)
 							{
-								AExpression.Operator = TOperatorInExpression.oeEarlierThan;
+								AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
 							}
 						}
 					}
@@ -762,7 +763,7 @@ namespace DateFormUnit
 			}
 			// When no operator is chosen, the type is reset to plain date, whichever tab was
 			// active.
-			if (AExpression.Operator == TOperatorInExpression.oeNone)
+			if (AExpression.Operator == TOperatorInExpression.oieNoExpression)
 			{
 				AExpression.DateExpressionType = TDateExpressionType.detDate;
 			}

@@ -42,7 +42,7 @@ namespace EditAccountIdsDlgUnit {
     }
 
     public void GetFromListCoatButtonClick(object Sender) {
-      if (TAccountIdsFrame.ChooseFromAccountList(TAccountIdsFrame.Meta.Instance, FTaQueryManager, FCOATAccountIds)) {
+      if (TAccountIdsFrame.ChooseFromAccountList(null, FTaQueryManager, FCOATAccountIds)) {
         FixedAccountIdsMemo.Text = FCOATAccountIds.AccountIds;
       }
     }

@@ -82,37 +82,37 @@ namespace JournalEntryIdFormUnit {
 			}
 			else
 			{
-				Operator = TaExpressionUnit.TOperatorInExpression.oQuaternary;
+				Operator = TaExpressionUnit.TOperatorInExpression.oieInInterval;
 			}
 			// Combo indices 1 to 9 follow the operator order used in GetData; any operator not
 			// listed falls back to index 0.
 			switch (Operator)
 			{
-				case TaExpressionUnit.TOperatorInExpression.oDummy:
+				case TaExpressionUnit.TOperatorInExpression.oieEqualTo:
 				this.FOperatorComboBox.ItemIndex = 1;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oUnary:
+				case TaExpressionUnit.TOperatorInExpression.oieNotEqualTo:
 				this.FOperatorComboBox.ItemIndex = 2;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oUnaryBackwards:
+				case TaExpressionUnit.TOperatorInExpression.oieGreatherThan:
 				this.FOperatorComboBox.ItemIndex = 3;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oBinary:
+				case TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo:
 				this.FOperatorComboBox.ItemIndex = 4;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oBinaryBackwards:
+				case TaExpressionUnit.TOperatorInExpression.oieLessThan:
 				this.FOperatorComboBox.ItemIndex = 5;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oTernary:
+				case TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo:
 				this.FOperatorComboBox.ItemIndex = 6;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oQuaternary:
+				case TaExpressionUnit.TOperatorInExpression.oieInInterval:
 				this.FOperatorComboBox.ItemIndex = 7;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oQuaternaryBackwards:
+				case TaExpressionUnit.TOperatorInExpression.oieNotInInterval:
 				this.FOperatorComboBox.ItemIndex = 8;
 				break;
-				case TaExpressionUnit.TOperatorInExpression.oQuinary:
+				case TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntryId:
 				this.FOperatorComboBox.ItemIndex = 9;
 				break;
 				default:
@@ -144,34 +144,34 @@ namespace JournalEntryIdFormUnit {
 			switch (this.FOperatorComboBox.ItemIndex)
 			{
 				case 1:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oDummy;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
 				break;
 				case 2:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oUnary;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
 				break;
 				case 3:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oUnaryBackwards;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieGreatherThan;
 				break;
 				case 4:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oBinary;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo;
 				break;
 				case 5:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oBinaryBackwards;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieLessThan;
 				break;
 				case 6:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oTernary;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo;
 				break;
 				case 7:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oQuaternary;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieInInterval;
 				break;
 				case 8:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oQuaternaryBackwards;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotInInterval;
 				break;
 				case 9:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oQuinary;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntryId;
 				break;
 				default:
-				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oNotSelected;
+				AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNoExpression;
 				break;
 			} // switch
 
@@ -183,43 +183,43 @@ namespace JournalEntryIdFormUnit {
 			{
 				switch (AExpression.Operator)
 				{
-					case TaExpressionUnit.TOperatorInExpression.oUnaryBackwards: 
+					case TaExpressionUnit.TOperatorInExpression.oieGreatherThan: 
 					{
-						AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oUnary;
+						AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
 						break;
 					}
-					case TaExpressionUnit.TOperatorInExpression.oBinary: 
-					case TaExpressionUnit.TOperatorInExpression.oBinaryBackwards: 
+					case TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo: 
+					case TaExpressionUnit.TOperatorInExpression.oieLessThan: 
 					{
-						AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oNotSelected;
+						AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNoExpression;
 						break;
 					}
-					case TaExpressionUnit.TOperatorInExpression.oTernary: 
+					case TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo: 
 					{
-						AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oDummy;
+						AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
 						break;
 					}
 				} // switch
 			} // if
 			// From here the parameter count of the resulting operator is used, not that of the
 			// combo item, because the operator may have been reduced above.
-			if (Units.TaExpressionUnit.OperatorParameterCount[(int)AExpression.Operator] > 0)
+			if (TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)AExpression.Operator] > 0)
 			{
 				AExpression.JournalEntryId1 = this.FJournalEntryIdEdit1.Text;
-				if (Units.TaExpressionUnit.OperatorParameterCount[(int)AExpression.Operator] > 1)
+				if (TaExpressionUnit.Units.TaExpressionUnit.OperatorParameterCount[(int)AExpression.Operator] > 1)
 				{
 					AExpression.JournalEntryId2 = this.FJournalEntryIdEdit2.Text;
 					// Equal first and second entries turn a two-value operator into its one-value
 					// counterpart, so a range from 5 to 5 is stored as a single entry.
 					if (System.String.Compare(AExpression.JournalEntryId1, AExpression.JournalEntryId2, System.StringComparison.Ordinal) == 0)
 					{
-						if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.oQuaternary)
+						if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.oieInInterval)
 						{
-							AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oDummy;
+							AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
 						}
-						if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.oQuaternaryBackwards)
+						if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.oieNotInInterval)
 						{
-							AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oUnary;
+							AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
 						}
 					}
 				}

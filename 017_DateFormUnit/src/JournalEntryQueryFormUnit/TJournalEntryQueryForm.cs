@@ -242,7 +242,7 @@ public class TJournalEntryQueryForm : TForm
 		{
 			TaStatementExecuteOptions.Init(    );
 			if ( FQuery.Execute(FTaQueryManager, TaStatementExecuteOptions       , 
-				                       ref QueryResult, ref ErrMsg, false) ) 
+				                       out QueryResult, out ErrMsg, false) ) 
 			{
 				TReportGeneratorManager.GetInstance().Preview(QueryResult);
 			} else 
@@ -500,8 +500,8 @@ public class TJournalEntryQueryForm : TForm
 			// In these two modes the sampling expression is derived from the account ids just set.
 			// The sampling tab (index 4) is shown and its button clicked so the user goes straight
 			// on to it.
-			if ( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely == TSpecialCreateAndEditQuery.stsceqSpecialAuditSamplingQueryAccountIdsPagNumDeducedFromLedgerEntryAccountIdExpression
-				|| FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely == TSpecialCreateAndEditQuery.stsceqSpecialAuditSamplingQueryAccountIdsNumRangeEqualsLedgerEntryAccountIdExpressionFixedDown) 
+			if ( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely == TSpecialCreateAndEditQuery.scaeqMUSAuditSamplingExpressionQuery
+				|| FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely == TSpecialCreateAndEditQuery.scaeqJEPUSAuditSamplingExpressionQuery) 
 			{
 				PageControl.ActivePageIndex = 4;
 				AuditSamplingButton.SetFocus(    );
@@ -965,7 +965,7 @@ public class TJournalEntryQueryForm : TForm
 	// then automatically show the account id form.
 		if( FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely != TSpecialCreateAndEditQuery.scaeqNone) {
 			if(  FSpecialCreateAndEditQueryThatHasNotBeenShownCompletely
-				 == TSpecialCreateAndEditQuery.stsceqSpecialAuditSamplingQueryAccountIdsNumRangeEqualsLedgerEntryAccountIdExpression
+				 == TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery
 				&&  !FJournalEntryStatement.LedgerEntryAccountIdExpression.SpecialCreateAndEditQueryContainsSomething(    ) ) {
 				FJournalEntryStatement.LedgerEntryAccountIdExpression.ClearSpecialCreateAndEditQueryExpression(    );
 			} else {
@@ -1340,9 +1340,9 @@ public class TJournalEntryQueryForm : TForm
 	internal void UpdateForChartOfAccountsTypeLabel()
 	{
 		switch (FJournalEntryStatement.ChartOfAccountsTypesStatementCanBeUsedWith(    )) {
-			case TChartOfAccountsTypesStatementCanBeUsedWith.forOldChartOfAccountsType: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrOnlyForOldChartOfAccountsType"); break ; 
-			case TChartOfAccountsTypesStatementCanBeUsedWith.forNewChartOfAccountsType: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrOnlyForNewChartOfAccountsType"); break ; 
-			case TChartOfAccountsTypesStatementCanBeUsedWith.forNewOrOldChartOfAccountsType: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrBothForNewAndOldChartOfAccountsType"); break ; 
+			case TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwOld: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrOnlyForOldChartOfAccountsType"); break ; 
+			case TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwNew: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrOnlyForNewChartOfAccountsType"); break ; 
+			case TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrBothForNewAndOldChartOfAccountsType"); break ; 
 			default: ForChartOfAccountsTypeLabel.Caption =   Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d( typeof(TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrNeitherForNewNorOldChartOfAccountsType"); break ; 
 		}
 	}
@@ -1740,17 +1740,17 @@ public class TJournalEntryQueryForm : TForm
 	
 		// Only this result blocks. A statement limited to old-only or new-only charts still
 		// passes.
-		if(  FJournalEntryStatement.ChartOfAccountsTypesStatementCanBeUsedWith(    ) == TChartOfAccountsTypesStatementCanBeUsedWith.forNoChartOfAccountsType ) {
-			if(  FJournalEntryStatement.JournalEntryRelationshipExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.exprForNewOrOldChartOfAccountsType ) {
+		if(  FJournalEntryStatement.ChartOfAccountsTypesStatementCanBeUsedWith(    ) == TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwNone ) {
+			if(  FJournalEntryStatement.JournalEntryRelationshipExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.coatecbuwBoth ) {
 				PageControl.ActivePage = TabSheet1;
 				ActiveControl = JournalEntryRelationshipButton;
-			} else if ( FJournalEntryStatement.LedgerEntryAccountIdExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.exprForNewOrOldChartOfAccountsType ) {
+			} else if ( FJournalEntryStatement.LedgerEntryAccountIdExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.coatecbuwBoth ) {
 				PageControl.ActivePage = TabSheet2;
 				ActiveControl = LedgerEntryAccountIdButton;
-			} else if ( FJournalEntryStatement.SecondLedgerEntryAccountIdExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.exprForNewOrOldChartOfAccountsType ) {
+			} else if ( FJournalEntryStatement.SecondLedgerEntryAccountIdExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.coatecbuwBoth ) {
 				PageControl.ActivePage = TabSheet3;
 				ActiveControl = SecondLedgerEntryAccountIdButton;
-			} else if ( FJournalEntryStatement.LedgerEntryRelationshipExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.exprForNewOrOldChartOfAccountsType ) {
+			} else if ( FJournalEntryStatement.LedgerEntryRelationshipExpression.ChartOfAccountsTypesExpressionCanBeUsedWith(    ) != TChartOfAccountsTypesExpressionCanBeUsedWith.coatecbuwBoth ) {
 				PageControl.ActivePage = TabSheet4;
 				ActiveControl = LedgerEntryRelationshipButton;
 			}

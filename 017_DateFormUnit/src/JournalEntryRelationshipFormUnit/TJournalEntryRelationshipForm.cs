@@ -225,7 +225,7 @@ namespace JournalEntryRelationshipFormUnit
             if (AExpression.ContainsSomething())
                 operatorInExpression = AExpression.Operator;
             else
-                operatorInExpression = TaExpressionUnit.TOperatorInExpression.SecondJournalEntryMustNotExist;
+                operatorInExpression = TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntry;
             // The same system color constant is used for both panels, so they keep matching.
             DoubleJournalEntryPanel.Color = unchecked((Borland.Vcl.TColor)(-16777201));
             AccountIdPanel.Color = unchecked((Borland.Vcl.TColor)(-16777201));
@@ -242,16 +242,16 @@ namespace JournalEntryRelationshipFormUnit
             FNewCOATAccountIdsFrame = new AccountIdsFrameUnit.TAccountIdsFrame(NewCOATAccountIdsPanel);
             FNewCOATAccountIdsFrame.Parent = (Borland.Vcl.TWinControl)NewCOATAccountIdsPanel;
             FNewCOATAccountIdsFrame.Align = Borland.Vcl.TAlign.alClient;
-            FNewCOATAccountIdsFrame.Init(TaQueryManager, S, "Välj ur konto&förteckning", "&Töm", "&Ändra", AccountIdExpressionUnit.TCoatType.NewCOAT, AExpression.NewCOATAccountIds);
-            FNewCOATAccountIdsFrame.OnChange = new Borland.Vcl.TNotifyEvent(NewCOATAccountIdsMemoChange);
+            FNewCOATAccountIdsFrame.Init(TaQueryManager, S, "Välj ur konto&förteckning", "&Töm", "&Ändra", AccountIdExpressionUnit.TCoatType.ctNew, AExpression.NewCOATAccountIds);
+            FNewCOATAccountIdsFrame.OnChange += new Borland.Vcl.TNotifyEvent(NewCOATAccountIdsMemoChange);
             FOldCOATAccountIdsFrame = new AccountIdsFrameUnit.TAccountIdsFrame(OldCOATAccountIdsPanel);
             FOldCOATAccountIdsFrame.Parent = (Borland.Vcl.TWinControl)OldCOATAccountIdsPanel;
             FOldCOATAccountIdsFrame.Align = Borland.Vcl.TAlign.alClient;
-            FOldCOATAccountIdsFrame.Init(TaQueryManager, oldCoatCaptionString, "Välj ur kontofö&rteckning", "T&öm", "Ä&ndra", AccountIdExpressionUnit.TCoatType.OldCOAT, AExpression.OldCOATAccountIds);
-            FOldCOATAccountIdsFrame.OnChange = new Borland.Vcl.TNotifyEvent(OldCOATAccountIdsMemoChange);
+            FOldCOATAccountIdsFrame.Init(TaQueryManager, oldCoatCaptionString, "Välj ur kontofö&rteckning", "T&öm", "Ä&ndra", AccountIdExpressionUnit.TCoatType.ctOld, AExpression.OldCOATAccountIds);
+            FOldCOATAccountIdsFrame.OnChange += new Borland.Vcl.TNotifyEvent(OldCOATAccountIdsMemoChange);
             // ItemIndex 1 means "must not exist" and any other index means "must exist"; GetData
             // reads it back with the same mapping.
-            if (operatorInExpression == TaExpressionUnit.TOperatorInExpression.SecondJournalEntryMustNotExist)
+            if (operatorInExpression == TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntry)
                 OperatorComboBox.ItemIndex = 1;
             else
                 OperatorComboBox.ItemIndex = 0;
@@ -309,9 +309,9 @@ namespace JournalEntryRelationshipFormUnit
         {
             int itemIndex = OperatorComboBox.ItemIndex;
             if (itemIndex == 1)
-                AExpression.Operator = TaExpressionUnit.TOperatorInExpression.SecondJournalEntryMustNotExist;
+                AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieDoubleJournalEntry;
             else
-                AExpression.Operator = TaExpressionUnit.TOperatorInExpression.SecondJournalEntryMustExist;
+                AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNoExpression;
             AExpression.LedgerEntryAccountIdMustBeInAccordance = LedgerEntryAccountIdMustBeInAccordanceCheckBox.Checked;
             AExpression.LedgerEntryAmountMustBeInAccordance = LedgerEntryAmountMustBeInAccordanceCheckBox.Checked;
             AExpression.LedgerEntryTextMustBeInAccordance = LedgerEntryTextMustBeInAccordanceCheckBox.Checked;

@@ -12,7 +12,7 @@ namespace JournalEntryStatementReportTypeFormUnit
   /// with debit and credit optionally in separate columns. The caller reads the controls directly.
   /// </summary>
   [Borland.Delphi.TUnitNameAttribute("JournalEntryStatementReportTypeFormUnit")]
-  public class TJournalEntryStatementReportTypeForm : Borland.Vcl.TForm
+  public partial class TJournalEntryStatementReportTypeForm : Borland.Vcl.TForm
   {
     public Borland.Vcl.TRadioButton FullReportRadioButton;
     public Borland.Vcl.TRadioButton RowOnlyRadioButton;

@@ -186,7 +186,7 @@ namespace JournalEntryTotalFormUnit {
                 OperatorInExpression = AExpression.Operator;
             }
             else {
-                OperatorInExpression = TaExpressionUnit.TOperatorInExpression.EqualOrGreater;
+                OperatorInExpression = TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo;
             }
             // Both label positions must be captured before OperatorComboBoxChange at the end of
             // Init moves CurrencyLabel. With one amount, the currency label takes the slot where
@@ -194,34 +194,34 @@ namespace JournalEntryTotalFormUnit {
             this.FCurrencyLabelPlace1 = this.ToLabel.Left;
             this.FCurrencyLabelPlace2 = this.CurrencyLabel.Left;
             switch (OperatorInExpression) {
-                case TaExpressionUnit.TOperatorInExpression.Equal:
+                case TaExpressionUnit.TOperatorInExpression.oieEqualTo:
                     this.OperatorComboBox.ItemIndex = 1;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.Different:
+                case TaExpressionUnit.TOperatorInExpression.oieNotEqualTo:
                     this.OperatorComboBox.ItemIndex = 2;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.Greater:
+                case TaExpressionUnit.TOperatorInExpression.oieGreatherThan:
                     this.OperatorComboBox.ItemIndex = 3;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.EqualOrGreater:
+                case TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo:
                     this.OperatorComboBox.ItemIndex = 4;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.Smaller:
+                case TaExpressionUnit.TOperatorInExpression.oieLessThan:
                     this.OperatorComboBox.ItemIndex = 5;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.EqualOrSmaller:
+                case TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo:
                     this.OperatorComboBox.ItemIndex = 6;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.Between:
+                case TaExpressionUnit.TOperatorInExpression.oieInInterval:
                     this.OperatorComboBox.ItemIndex = 7;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.Inside:
+                case TaExpressionUnit.TOperatorInExpression.oieNotInInterval:
                     this.OperatorComboBox.ItemIndex = 8;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.InsideOrEqual:
+                case TaExpressionUnit.TOperatorInExpression.oieUnbalancedJournalEntry:
                     this.OperatorComboBox.ItemIndex = 9;
                     break;
-                case TaExpressionUnit.TOperatorInExpression.Null:
+                case TaExpressionUnit.TOperatorInExpression.oieNoExpression:
                 default:
                     this.OperatorComboBox.ItemIndex = 0;
                     break;
@@ -245,35 +245,35 @@ namespace JournalEntryTotalFormUnit {
             // This mapping must mirror the switch in Init. Item 0 and unknown indexes store Null.
             switch (this.OperatorComboBox.ItemIndex) {
                 case 1:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Equal;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
                     break;
                 case 2:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Different;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
                     break;
                 case 3:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Greater;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieGreatherThan;
                     break;
                 case 4:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.EqualOrGreater;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo;
                     break;
                 case 5:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Smaller;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieLessThan;
                     break;
                 case 6:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.EqualOrSmaller;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo;
                     break;
                 case 7:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Between;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieInInterval;
                     break;
                 case 8:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Inside;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotInInterval;
                     break;
                 case 9:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.InsideOrEqual;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieUnbalancedJournalEntry;
                     break;
                 case 0:
                 default:
-                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Null;
+                    AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNoExpression;
                     break;
             }
             // Both totals are zeroed first, so an operator with fewer amounts never leaves a value
@@ -291,11 +291,11 @@ namespace JournalEntryTotalFormUnit {
                     // becomes Equal 5, and Inside with 5 and 5 becomes Different 5. This happens
                     // after the operator switch above, so it overrides the chosen item.
                     if (AExpression.JournalEntryTotal1 == AExpression.JournalEntryTotal2) {
-                        if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.Between) {
-                            AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Equal;
+                        if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.oieInInterval) {
+                            AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
                         }
-                        if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.Inside) {
-                            AExpression.Operator = TaExpressionUnit.TOperatorInExpression.Different;
+                        if (AExpression.Operator == TaExpressionUnit.TOperatorInExpression.oieNotInInterval) {
+                            AExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
                         }
                     }
                 }

@@ -144,36 +144,36 @@ namespace JournalIdFormUnit {
     public void Init(TJournalIdExpression AExpression) {
       // A new, empty expression gets "equal" when a default is wanted; otherwise its stored
       // operator is shown, and unknown operators fall back to item 0.
-      switch (AExpression.ContainsSomething() || ( ! this.FSetDefaultOperator) ? AExpression.Operator : TOperatorInExpression.isEqual) {
-        case TOperatorInExpression.isEqual: {
+      switch (AExpression.ContainsSomething() || ( ! this.FSetDefaultOperator) ? AExpression.Operator : TOperatorInExpression.oieEqualTo) {
+        case TOperatorInExpression.oieEqualTo: {
           this.FOperatorComboBox.ItemIndex = 1;
           break;
         }
-        case TOperatorInExpression.isNotEqual: {
+        case TOperatorInExpression.oieNotEqualTo: {
           this.FOperatorComboBox.ItemIndex = 2;
           break;
         }
-        case TOperatorInExpression.isBiggerThan: {
+        case TOperatorInExpression.oieGreatherThan: {
           this.FOperatorComboBox.ItemIndex = 3;
           break;
         }
-        case TOperatorInExpression.isSmallerThan: {
+        case TOperatorInExpression.oieGreatherThanOrEqualTo: {
           this.FOperatorComboBox.ItemIndex = 4;
           break;
         }
-        case TOperatorInExpression.isBiggerOrEqual: {
+        case TOperatorInExpression.oieLessThan: {
           this.FOperatorComboBox.ItemIndex = 5;
           break;
         }
-        case TOperatorInExpression.isSmallerOrEqual: {
+        case TOperatorInExpression.oieLessThanOrEqualTo: {
           this.FOperatorComboBox.ItemIndex = 6;
           break;
         }
-        case TOperatorInExpression.isBetween: {
+        case TOperatorInExpression.oieInInterval: {
           this.FOperatorComboBox.ItemIndex = 7;
           break;
         }
-        case TOperatorInExpression.isNotBetween: {
+        case TOperatorInExpression.oieNotInInterval: {
           this.FOperatorComboBox.ItemIndex = 8;
           break;
         }
@@ -204,39 +204,39 @@ namespace JournalIdFormUnit {
       // both mappings.
       switch (this.FOperatorComboBox.ItemIndex) {
         case 1: {
-          AExpression.Operator = TOperatorInExpression.isEqual;
+          AExpression.Operator = TOperatorInExpression.oieEqualTo;
           break;
         }
         case 2: {
-          AExpression.Operator = TOperatorInExpression.isNotEqual;
+          AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
           break;
         }
         case 3: {
-          AExpression.Operator = TOperatorInExpression.isBiggerThan;
+          AExpression.Operator = TOperatorInExpression.oieGreatherThan;
           break;
         }
         case 4: {
-          AExpression.Operator = TOperatorInExpression.isSmallerThan;
+          AExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
           break;
         }
         case 5: {
-          AExpression.Operator = TOperatorInExpression.isBiggerOrEqual;
+          AExpression.Operator = TOperatorInExpression.oieLessThan;
           break;
         }
         case 6: {
-          AExpression.Operator = TOperatorInExpression.isSmallerOrEqual;
+          AExpression.Operator = TOperatorInExpression.oieLessThanOrEqualTo;
           break;
         }
         case 7: {
-          AExpression.Operator = TOperatorInExpression.isBetween;
+          AExpression.Operator = TOperatorInExpression.oieInInterval;
           break;
         }
         case 8: {
-          AExpression.Operator = TOperatorInExpression.isNotBetween;
+          AExpression.Operator = TOperatorInExpression.oieNotInInterval;
           break;
         }
         default: {
-          AExpression.Operator = TOperatorInExpression.isNone;
+          AExpression.Operator = TOperatorInExpression.oieNoExpression;
           break;
         }
       }
@@ -248,17 +248,17 @@ namespace JournalIdFormUnit {
       // drop the condition.
       if (0 == SystemUnit.StrCompS(this.FJournalIdEdit1.Text, SysUtilsUnit.EmptyStr)) {
         switch (AExpression.Operator) {
-          case TOperatorInExpression.isBiggerThan: {
-            AExpression.Operator = TOperatorInExpression.isNotEqual;
+          case TOperatorInExpression.oieGreatherThan: {
+            AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
             break;
           }
-          case TOperatorInExpression.isSmallerThan:
-          case TOperatorInExpression.isBiggerOrEqual: {
-            AExpression.Operator = TOperatorInExpression.isNone;
+          case TOperatorInExpression.oieGreatherThanOrEqualTo:
+          case TOperatorInExpression.oieLessThan: {
+            AExpression.Operator = TOperatorInExpression.oieNoExpression;
             break;
           }
-          case TOperatorInExpression.isSmallerOrEqual: {
-            AExpression.Operator = TOperatorInExpression.isEqual;
+          case TOperatorInExpression.oieLessThanOrEqualTo: {
+            AExpression.Operator = TOperatorInExpression.oieEqualTo;
             break;
           }
         }
@@ -274,12 +274,12 @@ namespace JournalIdFormUnit {
           AExpression.JournalId2 = this.FJournalIdEdit2.Text;
           // A range whose ends are equal collapses, e.g. between A and A becomes equal A.
           if (0 == SystemUnit.StrCompS(AExpression.JournalId1, AExpression.JournalId2)) {
-            if (TOperatorInExpression.isBetween == AExpression.Operator) {
-              AExpression.Operator = TOperatorInExpression.isEqual;
+            if (TOperatorInExpression.oieInInterval == AExpression.Operator) {
+              AExpression.Operator = TOperatorInExpression.oieEqualTo;
             }
 
-            if (TOperatorInExpression.isNotBetween == AExpression.Operator) {
-              AExpression.Operator = TOperatorInExpression.isNotEqual;
+            if (TOperatorInExpression.oieNotInInterval == AExpression.Operator) {
+              AExpression.Operator = TOperatorInExpression.oieNotEqualTo;
             }
           }
         }

@@ -26,6 +26,7 @@ using CYVEVIAMessagesUnit;
 using TorvaVio;
 using CYVEVIAZipFileUnit;
 using CyveviaSystemTypes;
+using CyveviaSystemUtils;
 using RenameQueryOrFolderFormUnit;
 using StorageTypes;
 using StorageXmlIndexUnit;
@@ -219,7 +220,7 @@ namespace TaQueryManagerUnit {
                             i = Node.ChildCount - 1;
                             if (i>=0) {
                                 do {
-                                    Result = DeleteTreeNode(Node.get_Child(i), AccessLevelCheck);
+                                    Result = DeleteTreeNode(Node[i], AccessLevelCheck);
                                     if (!Result) break;
                                     i--;
                                 } while (!(i == -1));
@@ -343,10 +344,10 @@ namespace TaQueryManagerUnit {
             else {
                 Result = null;
                 FinancialYearsManager = GetFinancialYearsManager();
-                if ((FinancialYearsManager != null) && (FinancialYearsManager.Count > 0) && (FinancialYearsManager.get_FinancialYears(0).GetStartDate() != (TDateTime)0)) {
+                if ((FinancialYearsManager != null) && (FinancialYearsManager.Count > 0) && (FinancialYearsManager[0].GetStartDate() != (TDateTime)0)) {
                     FinancialYearQuery = GetAccountsManager().NewFinancialYearQuery();
-                    FinancialYearQuery.SetBeginDate(FinancialYearsManager.get_FinancialYears(0).GetStartDate());
-                    FinancialYearQuery.SetEndDate(FinancialYearsManager.get_FinancialYears(0).GetEndDate());
+                    FinancialYearQuery.SetBeginDate(FinancialYearsManager[0].GetStartDate());
+                    FinancialYearQuery.SetEndDate(FinancialYearsManager[0].GetEndDate());
                     FinancialYearList = GetAccountsManager().GetFinancialYearList(FinancialYearQuery);
                     if (FinancialYearList.GetCount() == 1) {
                         FCurrentFinancialYear = FinancialYearList.GetFinancialYear(0);
@@ -542,7 +543,7 @@ namespace TaQueryManagerUnit {
                     NodeLocalName = Node.GetLocalName();
                     if (NodeLocalName == "Query") {
                         if (Context.QueryAccessLevel == TQueryAccessLevel.qalSystem)
-                            Context.CurrentQueryTreeNode.Add(TQueryAddOption.qaoAdd, new TTaQueryTreeNode(new TTaQuery(Node, ref Context.DummyCategory, ref Context.DummyIndex)));
+                            Context.CurrentQueryTreeNode.Add(TQueryAddOption.qaoAsChild, new TTaQueryTreeNode(new TTaQuery(Node, out Context.DummyCategory, out Context.DummyIndex)));
                         else
                             MergeQuery(Node, Context.QueryAccessLevel);
                     }
@@ -553,8 +554,8 @@ namespace TaQueryManagerUnit {
                         // own stored position.
                         TemporaryQueryTreeNode = Context.CurrentQueryTreeNode;
                         if (Context.QueryAccessLevel == TQueryAccessLevel.qalSystem) {
-                            Context.CurrentQueryTreeNode = new TTaQueryTreeNode(Context.QueryAccessLevel, Node, ref Context.DummyCategory, ref Context.DummyIndex);
-                            TemporaryQueryTreeNode.Add(TQueryAddOption.qaoAdd, Context.CurrentQueryTreeNode);
+                            Context.CurrentQueryTreeNode = new TTaQueryTreeNode(Context.QueryAccessLevel, Node, out Context.DummyCategory, out Context.DummyIndex);
+                            TemporaryQueryTreeNode.Add(TQueryAddOption.qaoAsChild, Context.CurrentQueryTreeNode);
                         }
                         else
                             MergeQueryTreeNode(Context.QueryAccessLevel, Node);
@@ -612,16 +613,16 @@ namespace TaQueryManagerUnit {
             int TemporaryQueryIndex = 0;
             TTaQuery Query;
             TTaQueryTreeNode TemporaryQueryTreeNode;
-            Query = new TTaQuery(Node, ref TemporaryQueryIndexer, ref TemporaryQueryIndex);
+            Query = new TTaQuery(Node, out TemporaryQueryIndexer, out TemporaryQueryIndex);
             if (AccessLevel != TQueryAccessLevel.qalCompany) {
                 TemporaryQueryTreeNode = QueryRootNode.FindNode(TemporaryQueryIndexer);
                 if (TemporaryQueryTreeNode != null)
                     TemporaryQueryTreeNode.AddChildAt(TemporaryQueryIndex,new TTaQueryTreeNode(Query));
                 else
-                    QueryRootNode.Add(TQueryAddOption.qaoAdd,new TTaQueryTreeNode(Query));
+                    QueryRootNode.Add(TQueryAddOption.qaoAsChild,new TTaQueryTreeNode(Query));
             }
             else
-                CompanyQueryFolderNode.Add(TQueryAddOption.qaoAdd, new TTaQueryTreeNode(Query));
+                CompanyQueryFolderNode.Add(TQueryAddOption.qaoAsChild, new TTaQueryTreeNode(Query));
         }
         
         internal void MergeQueryTreeNode(TQueryAccessLevel QueryAccessLevel, IXMLNode Node) {
@@ -629,16 +630,16 @@ namespace TaQueryManagerUnit {
             int TemporaryQueryIndex = 0;
             string TemporaryQueryIndexer = "";
             {
-                TemporaryQueryTreeNode = new TTaQueryTreeNode(QueryAccessLevel, Node, ref TemporaryQueryIndexer, ref TemporaryQueryIndex);
+                TemporaryQueryTreeNode = new TTaQueryTreeNode(QueryAccessLevel, Node, out TemporaryQueryIndexer, out TemporaryQueryIndex);
                 if (QueryAccessLevel != TQueryAccessLevel.qalCompany) {
                     TemporaryQueryTreeNode1 = QueryRootNode.FindNode(TemporaryQueryIndexer);
                     if (TemporaryQueryTreeNode1 != null)
                         TemporaryQueryTreeNode1.AddChildAt(TemporaryQueryIndex,TemporaryQueryTreeNode);
                     else
-                        QueryRootNode.Add(TQueryAddOption.qaoAdd,TemporaryQueryTreeNode);
+                        QueryRootNode.Add(TQueryAddOption.qaoAsChild,TemporaryQueryTreeNode);
                 }
                 else
-                    CompanyQueryFolderNode.Add(TQueryAddOption.qaoAdd, TemporaryQueryTreeNode);
+                    CompanyQueryFolderNode.Add(TQueryAddOption.qaoAsChild, TemporaryQueryTreeNode);
             }
         }
         
@@ -775,7 +776,7 @@ namespace TaQueryManagerUnit {
         
         internal TFinancialYearsManager GetFinancialYearsManager() {
             TFinancialYearsManager Result;
-            Result = (TFinancialYearsManager)base.StorageUnit.FindModelManager(TFinancialYearsManager.EntryType, null);
+            Result = (TFinancialYearsManager)base.StorageUnit.FindModelManager(typeof(TFinancialYearsManager));
             return Result;
         }
         
@@ -1056,7 +1057,7 @@ namespace TaQueryManagerUnit {
             stop = QueryRootNode.ChildCount - 1;
             {
                 i = 0;
-                for (; i<=stop; i++) QueryRootNode.get_Child(i).Write(XMLDocument.GetDocumentElement(), "", i, QueryAccessLevel);
+                for (; i<=stop; i++) QueryRootNode[i].Write(XMLDocument.GetDocumentElement(), "", i, QueryAccessLevel);
             }
             SetQueryIndex(XMLDocument, QueryAccessLevel);
         }
@@ -1132,13 +1133,13 @@ namespace TaQueryManagerUnit {
                 if (TChooseQueryTypeForm.ShowDialog(this, ref QueryType)) {
                     if (!LocalNewRMCOATAccountIds.IsEmpty() || !LocalOldRMCOATAccountIds.IsEmpty()) {
                         if (QueryType == TQueryType.qtJournalEntry)
-                            this.CreateAndEditQuery(TSpecialCreateAndEditQuery.secqJournalEntryQueryForJournalEntryComparison, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
+                            this.CreateAndEditQuery(TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
                         else
-                            this.CreateAndEditQuery(TSpecialCreateAndEditQuery.secqAccountQueryForYearPriorAnalysis, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
+                            this.CreateAndEditQuery(TSpecialCreateAndEditQuery.scaeqAccountIdExpressionQuery, ANewRMCOATAccountIds, AOldRMCOATAccountIds);
                         RebuildQueryTree();
                     }
                     else {
-                        Query = new TTaQuery(TQueryRunType.qrtActive, TQueryAccessLevel.qalCompany, QueryType);
+                        Query = new TTaQuery(TQueryRunType.qrtManual, TQueryAccessLevel.qalCompany, QueryType);
                         EditQueryTreeNode(null, Query);
                     }
                 }
@@ -1153,16 +1154,16 @@ namespace TaQueryManagerUnit {
         public void CreateAndEditQuery(TSpecialCreateAndEditQuery ASpecialCreateAndEditQuery, TAccountIdList ANewRMCOATAccountIds, TAccountIdList AOldRMCOATAccountIds) {
             TTaQuery Query,NewQuery;
             switch (ASpecialCreateAndEditQuery) {
-                case TSpecialCreateAndEditQuery.secqCompareQuery:
-                case TSpecialCreateAndEditQuery.secqTrialBalanceReportWithYearPriorAnalysis:
-                case TSpecialCreateAndEditQuery.secqJournalEntryQueryForJournalEntryComparison:
-                    Query = new TTaQuery(TQueryRunType.qrtActive, TQueryAccessLevel.qalCompany, TQueryType.qtJournalEntry);
+                case TSpecialCreateAndEditQuery.scaeqMUSAuditSamplingExpressionQuery:
+                case TSpecialCreateAndEditQuery.scaeqJEPUSAuditSamplingExpressionQuery:
+                case TSpecialCreateAndEditQuery.scaeqLedgerEntryAccountIdExpressionQuery:
+                    Query = new TTaQuery(TQueryRunType.qrtManual, TQueryAccessLevel.qalCompany, TQueryType.qtJournalEntry);
                     break;
-                case TSpecialCreateAndEditQuery.secqAccountQueryForYearPriorAnalysis:
-                    Query = new TTaQuery(TQueryRunType.qrtActive, TQueryAccessLevel.qalCompany, TQueryType.qtAccount);
+                case TSpecialCreateAndEditQuery.scaeqAccountIdExpressionQuery:
+                    Query = new TTaQuery(TQueryRunType.qrtManual, TQueryAccessLevel.qalCompany, TQueryType.qtAccount);
                     break;
                 default:
-                    TConvert.@AssertError("Error in TQueryManager.CreateAndEditQuery. Code for this special create and edit query type is missing.");
+                    Borland.Delphi.Units.System.Assert(false, "Error in TQueryManager.CreateAndEditQuery. Code for this special create and edit query type is missing.");
                     Query = null;
                     break;
             }
@@ -1175,7 +1176,7 @@ namespace TaQueryManagerUnit {
                     if (NewQuery.AccessLevel != TQueryAccessLevel.qalCompany) {
                         TTaQuery DuplicatedNewQuery=NewQuery.Duplicate(false);
                         DuplicatedNewQuery.AccessLevel = TQueryAccessLevel.qalCompany;
-                        AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAdd, ref DuplicatedNewQuery);
+                        AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAsChild, ref DuplicatedNewQuery);
                     }
                     else
                         NewQuery.SaveData(this);
@@ -1185,7 +1186,7 @@ namespace TaQueryManagerUnit {
                     string DefaultNameOfNewQuery=TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrDefaultNameOfNewQuery;
                     if (Dialogs.InputQuery(Borland.Vcl.Units.Forms.Application.Title, TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrMsg235, ref DefaultNameOfNewQuery)) {
                         NewQuery.Name = DefaultNameOfNewQuery;
-                        AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAdd, ref NewQuery);
+                        AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAsChild, ref NewQuery);
                     }
                     else
                         NewQuery.Free();
@@ -1261,13 +1262,13 @@ namespace TaQueryManagerUnit {
             // Locked queries and queries that refuse editing are ignored. The ownership handling
             // that follows matches CreateAndEditQuery.
             if (Query?.OkToEdit(this) == true)
-                if (Query.RunType != TQueryRunType.qrtLocked)
+                if (Query.RunType != TQueryRunType.qrtAuto)
                     if (EditQuery(Query, out NewQuery, TSpecialCreateAndEditQuery.scaeqNone, null, null))
                         if (FindQueryTreeNode(NewQuery.Id) != null) {
                             if (NewQuery.AccessLevel != TQueryAccessLevel.qalCompany) {
                                 TTaQuery DuplicatedNewQuery = NewQuery.Duplicate(false);
                                 DuplicatedNewQuery.AccessLevel = TQueryAccessLevel.qalCompany;
-                                AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAdd, ref DuplicatedNewQuery);
+                                AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAsChild, ref DuplicatedNewQuery);
                             }
                             else
                                 NewQuery.SaveData(this);
@@ -1277,7 +1278,7 @@ namespace TaQueryManagerUnit {
                             string DefaultNameOfNewQuery = TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrDefaultNameOfNewQuery;
                             if (Dialogs.InputQuery(Borland.Vcl.Units.Forms.Application.Title, TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings.cMessageStrMsg235, ref DefaultNameOfNewQuery)) {
                                 NewQuery.Name = DefaultNameOfNewQuery;
-                                AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAdd, ref NewQuery);
+                                AddQuery(CompanyQueryFolderNode, TQueryAddOption.qaoAsChild, ref NewQuery);
                             }
                             else
                                 NewQuery.Free();
@@ -1295,7 +1296,7 @@ namespace TaQueryManagerUnit {
                 FinancialYear = GetCurrentFinancialYear();
                 // Notes are keyed by query and by the current financial year's dates. This assumes
                 // GetCurrentFinancialYear returns a year.
-                GetQueryData().set_Note(QueryId, FinancialYear.GetBeginDate(), FinancialYear.GetEndDate(), Comment);
+                GetQueryData()[QueryId, FinancialYear.GetBeginDate(), FinancialYear.GetEndDate()] = Comment;
             }
         }
         

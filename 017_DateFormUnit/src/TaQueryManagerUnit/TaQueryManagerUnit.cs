@@ -8,6 +8,7 @@ using NorteTo;
 using PelviZo;
 using StorageTypes;
 using StorageXmlIndexUnit;
+using CyveviaSystemUtils;
 
 namespace TaQueryManagerUnit
 {
@@ -88,7 +89,7 @@ namespace TaQueryManagerUnit
 	}
 
 	[TUnitName("TaQueryManagerUnit")]
-	public class TTaQueryManagerStorageReadEntry : TStorageReadEntry
+	public partial class TTaQueryManagerStorageReadEntry : TStorageReadEntry
 	{
 		/// <summary>
 		/// Index 0 restores the query file from the stream and index 1 restores the query data; any

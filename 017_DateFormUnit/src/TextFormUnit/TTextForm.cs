@@ -33,7 +33,7 @@ namespace TextFormUnit {
 		public void FormKeyDown(object Sender, ref ushort Key, TShiftState Shift)
 		{
 			// Only F1 with no modifier keys opens help, so Shift+F1 and similar keys pass through.
-			if (Key == VirtKeys.VK_F1 && Shift == new TShiftState())
+			if (Key == Borland.Vcl.Units.Windows.VK_F1 && Shift == new TShiftState())
 			{
 				this.HelpButtonClick(Sender);
 			}

@@ -113,74 +113,74 @@ namespace TextFormUnit {
 			}
 			else
 			{
-				operatorInExpression=TaExpressionUnit.TOperatorInExpression.TEXT_CONTAINS;
+				operatorInExpression=TaExpressionUnit.TOperatorInExpression.oieContains;
 			}
 			FTextLabel.Caption=AExpression.EditExpressionTextLabelCaption;
 			// This ItemIndex order must match the switch in GetData and the lookup tables indexed
 			// by ItemIndex. TEXT_IS_EMPTY and unknown operators map to item 0.
 			switch(operatorInExpression)
 			{
-				case TaExpressionUnit.TOperatorInExpression.ANY_TEXT:
+				case TaExpressionUnit.TOperatorInExpression.oieEqualTo:
 				{
 					FOperatorComboBox.ItemIndex=1;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_IS_NOT_EMPTY:
+				case TaExpressionUnit.TOperatorInExpression.oieNotEqualTo:
 				{
 					FOperatorComboBox.ItemIndex=2;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_CONTAINS:
+				case TaExpressionUnit.TOperatorInExpression.oieContains:
 				{
 					FOperatorComboBox.ItemIndex=3;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_CONTAIN:
+				case TaExpressionUnit.TOperatorInExpression.oieContainsNot:
 				{
 					FOperatorComboBox.ItemIndex=4;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_BEGINS_WITH:
+				case TaExpressionUnit.TOperatorInExpression.oieBeginsWith:
 				{
 					FOperatorComboBox.ItemIndex=5;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_BEGIN_WITH:
+				case TaExpressionUnit.TOperatorInExpression.oieBeginsNotWith:
 				{
 					FOperatorComboBox.ItemIndex=6;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_ENDS_WITH:
+				case TaExpressionUnit.TOperatorInExpression.oieEndsWith:
 				{
 					FOperatorComboBox.ItemIndex=7;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_END_WITH:
+				case TaExpressionUnit.TOperatorInExpression.oieEndsNotWith:
 				{
 					FOperatorComboBox.ItemIndex=8;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.NOT_EQUAL_TEXT:
+				case TaExpressionUnit.TOperatorInExpression.oieGreatherThan:
 				{
 					FOperatorComboBox.ItemIndex=9;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.EQUAL_TEXT:
+				case TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo:
 				{
 					FOperatorComboBox.ItemIndex=10;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_EQUALS_COMPLETELY:
+				case TaExpressionUnit.TOperatorInExpression.oieLessThan:
 				{
 					FOperatorComboBox.ItemIndex=11;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_MATCHES_PATTERN:
+				case TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo:
 				{
 					FOperatorComboBox.ItemIndex=12;
 					break;
 				}
-				case TaExpressionUnit.TOperatorInExpression.TEXT_IS_EMPTY:
+				case TaExpressionUnit.TOperatorInExpression.oieNoExpression:
 				default:
 				{
 					FOperatorComboBox.ItemIndex=0;
@@ -209,68 +209,68 @@ namespace TextFormUnit {
 			{
 				case 1:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.ANY_TEXT;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieEqualTo;
 					break;
 				}
 				case 2:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_IS_NOT_EMPTY;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
 					break;
 				}
 				case 3:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_CONTAINS;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieContains;
 					break;
 				}
 				case 4:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_CONTAIN;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieContainsNot;
 					break;
 				}
 				case 5:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_BEGINS_WITH;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieBeginsWith;
 					break;
 				}
 				case 6:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_BEGIN_WITH;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieBeginsNotWith;
 					break;
 				}
 				case 7:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_ENDS_WITH;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieEndsWith;
 					break;
 				}
 				case 8:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_END_WITH;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieEndsNotWith;
 					break;
 				}
 				case 9:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.NOT_EQUAL_TEXT;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieGreatherThan;
 					break;
 				}
 				case 10:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.EQUAL_TEXT;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo;
 					break;
 				}
 				case 11:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_EQUALS_COMPLETELY;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieLessThan;
 					break;
 				}
 				case 12:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_MATCHES_PATTERN;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo;
 					break;
 				}
 				case 0:
 				default:
 				{
-					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_IS_EMPTY;
+					AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieNoExpression;
 					break;
 				}
 			}
@@ -281,26 +281,26 @@ namespace TextFormUnit {
 			{
 				switch(AExpression.Operator)
 				{
-					case TaExpressionUnit.TOperatorInExpression.TEXT_MATCHES_PATTERN:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_BEGINS_WITH:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_ENDS_WITH:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_CONTAINS:
+					case TaExpressionUnit.TOperatorInExpression.oieLessThanOrEqualTo:
+					case TaExpressionUnit.TOperatorInExpression.oieBeginsWith:
+					case TaExpressionUnit.TOperatorInExpression.oieEndsWith:
+					case TaExpressionUnit.TOperatorInExpression.oieContains:
 					{
-						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.ANY_TEXT;
+						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieEqualTo;
 						break;
 					}
-					case TaExpressionUnit.TOperatorInExpression.NOT_EQUAL_TEXT:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_BEGIN_WITH:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_END_WITH:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_CONTAIN:
+					case TaExpressionUnit.TOperatorInExpression.oieGreatherThan:
+					case TaExpressionUnit.TOperatorInExpression.oieBeginsNotWith:
+					case TaExpressionUnit.TOperatorInExpression.oieEndsNotWith:
+					case TaExpressionUnit.TOperatorInExpression.oieContainsNot:
 					{
-						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_IS_NOT_EMPTY;
+						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieNotEqualTo;
 						break;
 					}
-					case TaExpressionUnit.TOperatorInExpression.EQUAL_TEXT:
-					case TaExpressionUnit.TOperatorInExpression.TEXT_EQUALS_COMPLETELY:
+					case TaExpressionUnit.TOperatorInExpression.oieGreatherThanOrEqualTo:
+					case TaExpressionUnit.TOperatorInExpression.oieLessThan:
                                         {
-                                            AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_IS_EMPTY;
+                                            AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieNoExpression;
                                             break;
                                         }
 				}
@@ -319,17 +319,17 @@ namespace TextFormUnit {
 			// after the text is stored, so it sees the trimmed text.
 			if(Borland.Delphi.Units.System.Copy(AExpression.Text, 1, 1)=="*")
 			{
-				if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.TEXT_BEGINS_WITH
+				if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.oieBeginsWith
 				 ||
-				AExpression.Operator==TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_BEGIN_WITH)
+				AExpression.Operator==TaExpressionUnit.TOperatorInExpression.oieBeginsNotWith)
 				{
-					if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.TEXT_BEGINS_WITH)
+					if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.oieBeginsWith)
 					{
-						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_CONTAINS;
+						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieContains;
 					}
 					else
 					{
-						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_CONTAIN;
+						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieContainsNot;
 					}
 				}
 			}
@@ -337,17 +337,17 @@ namespace TextFormUnit {
 			// does-not-end-with into does-not-contain.
 			if(Borland.Delphi.Units.System.Copy(AExpression.Text, Borland.Delphi.Units.System.Length(AExpression.Text), 1)=="*")
 			{
-				if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.TEXT_ENDS_WITH
+				if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.oieEndsWith
 				 ||
-				AExpression.Operator==TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_END_WITH)
+				AExpression.Operator==TaExpressionUnit.TOperatorInExpression.oieEndsNotWith)
 				{
-					if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.TEXT_ENDS_WITH)
+					if(AExpression.Operator==TaExpressionUnit.TOperatorInExpression.oieEndsWith)
 					{
-						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_CONTAINS;
+						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieContains;
 					}
 					else
 					{
-						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.TEXT_DOES_NOT_CONTAIN;
+						AExpression.Operator=TaExpressionUnit.TOperatorInExpression.oieContainsNot;
 					}
 				}
 			}

@@ -92,7 +92,7 @@ namespace AccountIdExpressionUnit {
 		/// list. With AOnlyCurrentChartOfAccountsType set, only the list of the active chart is
 		/// described and the chart name is left out.
 		/// </summary>
-		public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [DefaultParameterValue(false)]bool AOnlyCurrentChartOfAccountsType, [DefaultParameterValue(false)]bool AExtensive)
+		public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, bool AOnlyCurrentChartOfAccountsType = false, bool AExtensive = false)
 		{
 			string ExpressionAsText = SysUtils.EmptyStr;
 			string HeadText;

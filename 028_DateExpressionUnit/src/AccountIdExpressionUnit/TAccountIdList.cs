@@ -168,7 +168,7 @@ namespace AccountIdExpressionUnit {
               }
 
               if ( KeepFieldInfo ) {
-                Result = Result + "[" + (this[ I ] as NorteRen.TCyveviaAddress).get_Caption() + "]" + "\r\n";
+                Result = Result + "[" + this[ I ].Caption + "]" + "\r\n";
               }
 
               Result = Result + TempValueAsString;
@@ -191,7 +191,7 @@ namespace AccountIdExpressionUnit {
             Result = Result + ", ";
           }
 
-          Result = Result + "{" + (this[ I ] as NorteRen.TCyveviaAddress).get_Caption() + "}";
+          Result = Result + "{" + this[ I ].Caption + "}";
         };
         return Result;
       }  //  GetAsText

@@ -324,7 +324,7 @@ namespace AmountExpressionUnit
 		/// Builds the Swedish description of the condition for reports. With AExtensive it adds a
 		/// heading naming what the amount refers to and indents the text under it.
 		/// </summary>
-		public string ExpressionAsText(bool ShowInReport, ITaNotifyApp TaNotifyApp, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AExtensive)
+		public string ExpressionAsText(bool ShowInReport, ITaNotifyApp TaNotifyApp, bool AExtensive = false)
 		{
 			string Result;
 			string ExpressionAfterAmountDebitCreditText;

@@ -352,7 +352,7 @@ using System.Runtime.InteropServices;
 		/// Builds the long report text: the property name, the operator text in lower case, and the
 		/// value or values in the format that matches the date type.
 		/// </summary>
-		public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [DefaultParameterValue(false)] bool AExtensive)
+		public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, bool AExtensive = false)
 		{
 			string PreviousDateAsText = default, UpToDateAsText = default, PropertyName = default;
 			string Result, TextCopy;

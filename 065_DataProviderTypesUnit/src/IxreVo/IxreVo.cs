@@ -44,5 +44,6 @@ namespace IxreVo
 		bool SetPropertyValue(TPropertyId PropertyId, string Value);
 		string FactoryId { get; }
 		string ProviderId { get; set; }
+		string Caption { get; } // read by 017, 028 (TCyveviaAddress.get_Caption)
 	}
 }

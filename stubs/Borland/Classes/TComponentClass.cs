@@ -34,6 +34,7 @@ namespace Borland.Vcl
     public void RemoveComponent(Component AComponent) => TComponentHelper.RemoveComponent(this, AComponent);
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
     public void RemoveFreeNotification(Component AComponent) => TComponentHelper.RemoveFreeNotification(this, AComponent);
+    public void DestroyComponents() => TComponentHelper.DestroyComponents(this);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
     public virtual void Destroy() { Dispose(); }
     protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);

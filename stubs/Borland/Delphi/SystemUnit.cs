@@ -95,6 +95,8 @@ namespace Borland.Delphi.Units
     public static int __n5c13c701d68c16d38d30a747(string a, string b) => string.CompareOrdinal(a ?? "", b ?? "");
     public static int CompareStr(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
     public static int WStrCmp(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
+    public static int StrCompS(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
+    public static string StringMid(string s, int index, int count) => Copy(s, index, count);
     public static int StrCmp(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
     public static int StrComp(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
     public static int StringCompare(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);

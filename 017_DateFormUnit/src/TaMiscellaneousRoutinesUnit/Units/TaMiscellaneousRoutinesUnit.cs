@@ -36,67 +36,67 @@ namespace TaMiscellaneousRoutinesUnit.Units
       // ErrorPositionWhenDescribing is not used in any branch.
       switch (ValidateAccountIdListErrorCode)
       {
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecEmptyList:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecEmpty:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr51"), new object[]{MessagePrefix}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecInvalidCharacter:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecInvalidCharacter:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr43"), new object[]{MessagePrefix, ErrorText}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecListStartsWithSeparator:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecExcludedAccountsBeginningDelimiterWithoutEndDelimiter:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr44"), new object[]{MessagePrefix}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecListEndsWithSeparator:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecExcludedAccountsEndDelimiterWithoutBeginningDelimiter:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr45"), new object[]{MessagePrefix}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecDoubleSeparator:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecAccountIntervalSymbolWithoutAnAccountBeforeIt:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr46"), new object[]{MessagePrefix}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecIncompleteInterval:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecAccountIntervalSymbolWithoutAnAccountAfterIt:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr47"), new object[]{MessagePrefix}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecInvalidAccountId:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecAccountIntervalSymbolsOnBothSidesOfAnAccount:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr48"), new object[]{MessagePrefix, ErrorText}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecAccountIdTooLong:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecTwoAccountsDirectlyAfterEachOther:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr49"), new object[]{MessagePrefix, ErrorText}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecInvalidInterval:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecInvalidAccountId:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr50"), new object[]{MessagePrefix, ErrorText}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecAccountIdNotFound:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecFirstAccountIdEqualToSecondAccountIdInInterval:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr106"), new object[]{MessagePrefix, ErrorText}), "", "");
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecIntervalStartGreaterThanEnd:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecFirstAccountIdGreatherThanSecondAccountIdInInterval:
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 1001, Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStr107"), new object[]{MessagePrefix, ErrorText}), "", "");
           break;
@@ -104,7 +104,7 @@ namespace TaMiscellaneousRoutinesUnit.Units
 
         // From here on the cases are questions rather than errors, and the answer from AskMsg
         // becomes the result.
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecAccountExcludedWithoutBeingIncluded:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecAccountExcludedWithoutBeeingIncluded:
         {
           DetailedMessageString = Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageIdAccountExcludedWithoutBeeingIncluded"), new object[]{MessagePrefix, ErrorText});
           Buttons = CYVEVIAMessagesUnit.TAskMsgBtn.ambYesNo;
@@ -112,7 +112,7 @@ namespace TaMiscellaneousRoutinesUnit.Units
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecAccountIncludedMultipleTimes:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecAccountIncludedMultipleTimes:
         {
           DetailedMessageString = Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrAccountIncludedMultipleTimes"), new object[]{MessagePrefix, ErrorText});
           Buttons = CYVEVIAMessagesUnit.TAskMsgBtn.ambYesNo;
@@ -120,7 +120,7 @@ namespace TaMiscellaneousRoutinesUnit.Units
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecAccountExcludedMultipleTimes:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecAccountExcludedMultipleTimes:
         {
           DetailedMessageString = Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrAccountExcludedMultipleTimes"), new object[]{MessagePrefix, ErrorText});
           Buttons = CYVEVIAMessagesUnit.TAskMsgBtn.ambYesNo;
@@ -128,7 +128,7 @@ namespace TaMiscellaneousRoutinesUnit.Units
           break;
         }
 
-        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vecSameAccountIncludedInBothLists:
+        case SuperAccountIdExpressionUnit.TValidateAccountIdListErrorCode.vailecSameAccountIncludedInBothLists:
         {
           DetailedMessageString = Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (TransactionAnalysisUIStrings.Units.TransactionAnalysisUIStrings), "TransactionAnalysisUIStrings:cMessageStrSameAccountIncludedInBothLists"), new object[]{MessagePrefix, ErrorText});
           Buttons = CYVEVIAMessagesUnit.TAskMsgBtn.ambYesNo;
