@@ -21,6 +21,7 @@ namespace EditAccountIdsAddressDlgUnit
 	public partial class TEditAccountIdsAddressForm
 	{
 		public class Meta : TForm.__n5b1e0a34e8ae09a62a0eb5a3 { public static readonly Meta Instance = new Meta(); public Meta() { FInstanceTypeHandle = typeof(TEditAccountIdsAddressForm).TypeHandle; } }
+		public static class TChangeType { public static Meta ctNew => Meta.Instance; } // the form 027's TEditAccountsForm names the class reference in
 	}
 }
 namespace EditAccountIdsDlgUnit

@@ -21,5 +21,9 @@ namespace XmlUnit
     public static class Meta { public static MetaTXml Instance => MetaTXml.Instance; }
     public static class Settings { public static MetaTXml Default => MetaTXml.Instance; }
     public partial class k { public static k userdata => fy; }
+    // 027's forms: TXml.XMLExpected.ATTRIBUTES, TXml.TFilterCrLfMode.fmDecode, TXml.TAttrDefault.FileVersionBelow
+    public static class XMLExpected { public static MetaTXml ATTRIBUTES => MetaTXml.Instance; }
+    public static class TFilterCrLfMode { public static MetaTXml fmDecode => MetaTXml.Instance; }
+    public static class TAttrDefault { public static MetaTXml FileVersionBelow => MetaTXml.Instance; }
   }
 }

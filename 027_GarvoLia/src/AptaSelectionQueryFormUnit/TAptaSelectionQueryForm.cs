@@ -435,14 +435,14 @@ namespace AptaSelectionQueryFormUnit
 			// together.
 			switch (((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice)
 			{
-			case TaExpressionUnit.TAmountDebitCreditChoice.adDebit:
+			case TaExpressionUnit.TAmountDebitCreditChoice.adccDebit:
 				{
 					AmountDebitCreditComboBox.ItemIndex = 1;
 					break;
 				}
 
 				
-			case TaExpressionUnit.TAmountDebitCreditChoice.adCredit:
+			case TaExpressionUnit.TAmountDebitCreditChoice.adccCredit:
 				{
 					AmountDebitCreditComboBox.ItemIndex = 2;
 					break;
@@ -461,7 +461,7 @@ namespace AptaSelectionQueryFormUnit
 			// The dialog can only edit an equality on the amount. An expression with any other
 			// operator is shown as empty, and saving it replaces it with either nothing or an
 			// equality.
-			if (((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Operator == TaExpressionUnit.TOperatorInExpression.oEqual)
+			if (((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Operator == TaExpressionUnit.TOperatorInExpression.oieEqualTo)
 			{
 				FTmpLedgerEntryAmount.Assign(((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Amount1);
 				// Assign may copy an empty state from the source, so the value is forced to count
@@ -509,7 +509,7 @@ namespace AptaSelectionQueryFormUnit
 			if (FTmpLedgerEntryAmount.IsNothing)
 			{
 				FQuery.LedgerEntryAmountExpression.EmptyExpression();
-				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adDebitOrCredit;
+				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccAmount;
 			}
 			else
 			{
@@ -517,14 +517,14 @@ namespace AptaSelectionQueryFormUnit
 				{
 				case 1:
 					{
-						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adDebit;
+						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccDebit;
 						break;
 					}
 
 					
 				case 2:
 					{
-						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adCredit;
+						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccCredit;
 						break;
 					}
 
@@ -532,12 +532,12 @@ namespace AptaSelectionQueryFormUnit
 				
 				default: 
 					{
-						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adDebitOrCredit;
+						((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).AmountDebitCreditChoice = TaExpressionUnit.TAmountDebitCreditChoice.adccAmount;
 						break;
 					}
 				
 				}
-				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Operator = TaExpressionUnit.TOperatorInExpression.oEqual;
+				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Operator = TaExpressionUnit.TOperatorInExpression.oieEqualTo;
 				((AmountExpressionUnit.TAmountExpression)FQuery.LedgerEntryAmountExpression).Amount1.Assign(FTmpLedgerEntryAmount);
 			}
 			// The sampling value is cleared rather than assigned when it is empty.

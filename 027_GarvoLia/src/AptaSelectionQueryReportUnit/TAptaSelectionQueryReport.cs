@@ -34,7 +34,7 @@ namespace AptaSelectionQueryReportUnit
 			{
 				// Sampling is only added when the rounded amount is positive; with zero or a
 				// negative amount the statement keeps its default sampling expression.
-				JEStatement.AuditSamplingExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieAmountInterval;
+				JEStatement.AuditSamplingExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieMonetaryUnitSampling;
 				// The amount is recomputed from the data provider rather than reusing
 				// UsedMusAmount, then cast to int, so a value of 1234.56 becomes an interval of
 				// 1235.

@@ -243,7 +243,7 @@ namespace AptaTestQueryFormUnit
 			{
 				if (Period2 == "")
 				{
-					if (! TryStrToInt(Period1, out Period1No) || Period1No < 1 || Period1No > MaxLength)
+					if (! SysUtils.TryStrToInt(Period1, out Period1No) || Period1No < 1 || Period1No > MaxLength)
 					{
 						__result = false;
 					}
@@ -256,7 +256,7 @@ namespace AptaTestQueryFormUnit
 						CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.EInformation, 8591, AptaQueryManagerStringsUnit.Units.AptaQueryManagerStringsUnit.cInvalidAptaTestPeriod, "", "");
 					}
 				}
-				else if (! TryStrToInt(Period1, out Period1No) || ! TryStrToInt(Period2, out Period2No) || Period1No < 1 || Period2No < 1 || Period1No > MaxLength || Period2No > MaxLength || Period1No > Period2No)
+				else if (! SysUtils.TryStrToInt(Period1, out Period1No) || ! SysUtils.TryStrToInt(Period2, out Period2No) || Period1No < 1 || Period2No < 1 || Period1No > MaxLength || Period2No > MaxLength || Period1No > Period2No)
 				{
 					CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.EInformation, 8591, AptaQueryManagerStringsUnit.Units.AptaQueryManagerStringsUnit.cInvalidAptaTestPeriod, "", "");
 					__result = false;

@@ -39,8 +39,8 @@ namespace AptaTestReportUnit
 			// here.
 			if (AptaQuestions.FromPeriod > 0 && AptaQuestions.ToPeriod >= AptaQuestions.FromPeriod)
 			{
-				JEStatement.JournalEntryDateExpression.DateExpressionType = TaExpressionUnit.TDateExpressionType.DEByPeriod;
-				JEStatement.JournalEntryDateExpression.Operator = TaExpressionUnit.TOperatorInExpression.OperatorBetween;
+				JEStatement.JournalEntryDateExpression.DateExpressionType = TaExpressionUnit.TDateExpressionType.detPeriod;
+				JEStatement.JournalEntryDateExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieInInterval;
 				JEStatement.JournalEntryDateExpression.Period1 = AptaQuestions.FromPeriod;
 				JEStatement.JournalEntryDateExpression.Period2 = AptaQuestions.ToPeriod;
 			}
@@ -65,12 +65,12 @@ namespace AptaTestReportUnit
 				JEStatement.LedgerEntryRelationshipExpression.Percentage1 = AptaQuestions.FromPercentage.Amount;
 				if (AptaQuestions.ToPercentage.IsNothing == false)
 				{
-					JEStatement.LedgerEntryRelationshipExpression.Operator = TaExpressionUnit.TOperatorInExpression.OperatorInInterval;
+					JEStatement.LedgerEntryRelationshipExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieInInterval;
 					JEStatement.LedgerEntryRelationshipExpression.Percentage2 = AptaQuestions.ToPercentage.Amount;
 				}
 				else
 				{
-					JEStatement.LedgerEntryRelationshipExpression.Operator = TaExpressionUnit.TOperatorInExpression.OperatorBigger;
+					JEStatement.LedgerEntryRelationshipExpression.Operator = TaExpressionUnit.TOperatorInExpression.oieGreatherThan;
 				}
 			}
 		} //FillTaStatementFromAptaTestQuestion

@@ -110,7 +110,7 @@ public partial class TAptaTestQuery : System.IDisposable
             this.FAptaTestQueryResult.Init();
             this.FBaseAccountsNewCOAT = new AccountIdExpressionUnit.TAccountIdList();
             this.FBaseAccountsOldCOAT = new AccountIdExpressionUnit.TAccountIdList();
-            this.FDebitOrCredit = TaExpressionUnit.TBothDebitCreditChoice.DebitCreditNothing;
+            this.FDebitOrCredit = TaExpressionUnit.TBothDebitCreditChoice.bdccBoth;
             this.FSmallestSumBaseAccount = new AmountExpressionUnit.TAmountValue();
             this.FJournalIdExpression = new JournalIdExpressionUnit.TJournalIdExpression();
             this.FContraAccountsNewCOAT = new AccountIdExpressionUnit.TAccountIdList();
@@ -516,17 +516,17 @@ public partial class TAptaTestQuery : System.IDisposable
             TaExpressionUnit.TBothDebitCreditChoice Result ;
             if ((Borland.Delphi.Units.System.StrCmp(S, "+") == 0))
             {
-                Result = TaExpressionUnit.TBothDebitCreditChoice.DebitCreditBoth;
+                Result = TaExpressionUnit.TBothDebitCreditChoice.bdccDebit;
             }
             else
             {
                 if ((Borland.Delphi.Units.System.StrCmp(S, "-") == 0))
                 {
-                    Result = TaExpressionUnit.TBothDebitCreditChoice.DebitCreditEither;
+                    Result = TaExpressionUnit.TBothDebitCreditChoice.bdccCredit;
                 }
                 else
                 {
-                    Result = TaExpressionUnit.TBothDebitCreditChoice.DebitCreditNothing;
+                    Result = TaExpressionUnit.TBothDebitCreditChoice.bdccBoth;
                 }
             }
             return Result;
@@ -540,13 +540,13 @@ public partial class TAptaTestQuery : System.IDisposable
             string Result = default;
             switch (DebitOrCredit)
             {
-                case TaExpressionUnit.TBothDebitCreditChoice.DebitCreditNothing:
+                case TaExpressionUnit.TBothDebitCreditChoice.bdccBoth:
                     Result = "";
                     break;
-                case TaExpressionUnit.TBothDebitCreditChoice.DebitCreditBoth:
+                case TaExpressionUnit.TBothDebitCreditChoice.bdccDebit:
                     Result = "+";
                     break;
-                case TaExpressionUnit.TBothDebitCreditChoice.DebitCreditEither:
+                case TaExpressionUnit.TBothDebitCreditChoice.bdccCredit:
                     Result = "-";
                     break;
             }
