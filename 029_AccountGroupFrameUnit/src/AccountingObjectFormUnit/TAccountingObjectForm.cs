@@ -114,7 +114,7 @@ namespace AccountingObjectFormUnit
             FAM = aAccountsManager;
             FAccountingObject = aAccountingObject;
             TypeQuery = FAM.NewAccountingObjectTypeQuery();
-            TypeQuery.SetSortOrder(TAccountingObjectTypeSortOrder.aostName);
+            TypeQuery.SetSortOrder(TAccountingObjectTypeSortOrder.aotsoObjectTypeName);
             FTypeList = FAM.GetAccountingObjectTypeList(TypeQuery);
             Result = FTypeList.GetCount() > 0;
             if (Result)
