@@ -122,6 +122,7 @@ namespace CyveviaSystemUtils
 		{
 			string S = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
 			if (S == "") S = Path.GetPathRoot(Path.GetTempPath());
+			if (S.TrimEnd(Path.DirectorySeparatorChar) == "") S = Path.GetTempPath(); // no Windows folder here: a folder whose first two characters callers take as its drive
 			return TrailingDelimiter ? WithDelimiter(S) : S.TrimEnd(Path.DirectorySeparatorChar);
 		}
 

@@ -10,3 +10,4 @@ namespace SieReaderMessagesUnit
 }
 namespace SieReaderPart2Unit { public class MetaTCRCCalculator : Borland.Delphi.__na21253d601aa31a4612b438b { } }
 namespace SieReaderUnit { public partial class TSieReader { public class bv : Borland.Delphi.__na21253d601aa31a4612b438b { } } }
+namespace ExtendedAccountTypeComboboxUnit { public partial class TExtendedAccountTypeCombobox { public class MetaTExtendedAccountTypeCombobox : Borland.Delphi.__na21253d601aa31a4612b438b { public static new readonly MetaTExtendedAccountTypeCombobox Instance = new MetaTExtendedAccountTypeCombobox(); MetaTExtendedAccountTypeCombobox() { FInstanceTypeHandle = typeof(TExtendedAccountTypeCombobox).TypeHandle; } } } }

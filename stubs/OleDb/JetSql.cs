@@ -174,6 +174,7 @@ namespace System.Data.OleDb
             m = Regex.Match(s, @"^SELECT\s+(.*?)\s+INTO\s+(\w+)\s+FROM\s+(.*)$", Opt);
             if (m.Success) s = "CREATE TABLE " + m.Groups[2].Value + " AS SELECT " + m.Groups[1].Value + " FROM " + m.Groups[3].Value;
             if (Regex.IsMatch(s, @"^UPDATE\s", Opt)) s = Update(s);
+            s = Regex.Replace(s, @"\bSpace\s*\(\s*(\d+)\s*-\s*Len\s*\(\s*([\w.]+)\s*\)\s*\)\s*\+\s*\2\b", "printf('%${1}s', $2)", Opt); // Jet left-padding: Space(n - Len(x)) + x
             return Regex.Replace(s, @"\bLen\s*\(", "length(", Opt);
         }
 

@@ -9,6 +9,7 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -187,7 +188,7 @@ namespace System.Data.OleDb
                 var cmd = Build() ?? Connection.Inner.CreateCommand();
                 if (string.IsNullOrEmpty(cmd.CommandText)) cmd.CommandText = "SELECT 0 WHERE 0";
                 return new OleDbDataReader(cmd.ExecuteReader(behavior & ~CommandBehavior.CloseConnection),
-                    (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null);
+                    (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null) { QualifyRepeats = cmd.CommandText.Contains(".*") };
             });
         }
     }
@@ -209,8 +210,19 @@ namespace System.Data.OleDb
         public override bool Read() { return JetSql.Wrap(() => inner.Read()); }
         public override bool NextResult() { return inner.NextResult(); }
         public override void Close() { inner.Close(); if (closeWith != null) closeWith.Close(); }
-        public override string GetName(int ordinal) { return inner.GetName(ordinal); }
-        public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
+        // A join that selects Table.* gives a column that several tables hold as "Table.Column" (SQLite gives the bare name each time).
+        internal bool QualifyRepeats;
+        string[] names;
+        string[] Names()
+        {
+            if (names != null || !QualifyRepeats) return names ?? (names = Enumerable.Range(0, inner.FieldCount).Select(inner.GetName).ToArray());
+            var bare = Enumerable.Range(0, inner.FieldCount).Select(inner.GetName).ToArray();
+            DataTable schema = null;
+            return names = bare.Select((n, i) => bare.Count(b => string.Equals(b, n, StringComparison.OrdinalIgnoreCase)) < 2 ? n
+                : (schema = schema ?? inner.GetSchemaTable()).Rows[i]["BaseTableName"] + "." + n).ToArray();
+        }
+        public override string GetName(int ordinal) { return Names()[ordinal]; }
+        public override int GetOrdinal(string name) { int i = Array.FindIndex(Names(), n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)); return i >= 0 ? i : inner.GetOrdinal(name); }
         public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
         public override Type GetFieldType(int ordinal) { return JetSql.ClrType(inner.GetDataTypeName(ordinal)) ?? typeof(object); }
         public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }

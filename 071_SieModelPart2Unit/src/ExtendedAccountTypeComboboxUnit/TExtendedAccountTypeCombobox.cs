@@ -113,10 +113,10 @@ namespace ExtendedAccountTypeComboboxUnit
                     Result = AccountsManagerInterfaceUnit.TAccountType.atBalance;
                     break;
                 case TAccountType.atIncome:
-                    Result = AccountsManagerInterfaceUnit.TAccountType.atResult;
+                    Result = AccountsManagerInterfaceUnit.TAccountType.atIncome;
                     break;
                 case TAccountType.atCost:
-                    Result = AccountsManagerInterfaceUnit.TAccountType.atResult;
+                    Result = AccountsManagerInterfaceUnit.TAccountType.atIncome;
                     break;
                 default:
                     // Only reached if the field holds a value outside atUnknown..atCost, for

@@ -3,6 +3,7 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
+using OleVariant = System.String; // the variants here carry attribute and node names
 
 namespace SieExtendedTypeInfoUnit
 {
@@ -94,7 +95,7 @@ namespace SieExtendedTypeInfoUnit
                 case AccountsManagerInterfaceUnit.TAccountType.atBalance:
                     Result = "B";
                     break;
-                case AccountsManagerInterfaceUnit.TAccountType.atResult:
+                case AccountsManagerInterfaceUnit.TAccountType.atIncome:
                     Result = "I";
                     break;
                 default:
@@ -113,7 +114,7 @@ namespace SieExtendedTypeInfoUnit
             else
             {
                 if (string.CompareOrdinal(Str, "I") == 0) {
-                    Result = AccountsManagerInterfaceUnit.TAccountType.atResult;
+                    Result = AccountsManagerInterfaceUnit.TAccountType.atIncome;
                 }
                 else
                 {
@@ -197,8 +198,8 @@ namespace SieExtendedTypeInfoUnit
             AccountIntervalUnit.TCustomIntervalInfo FoundAccount = null;
             SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData GroupData;
             for (int Index = FIntervalDataList.Count - 1; Index >= 0; Index += -1) {
-                SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData IntervalData = (SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData)(FIntervalDataList.get_Intervals(Index));
-                if (FGroupDataList.ContainsAccount(IntervalData.StartId, ref FoundAccount, true)) {
+                SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData IntervalData = (SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData)(FIntervalDataList[Index]);
+                if (FGroupDataList.ContainsAccount(IntervalData.StartId, out FoundAccount, true)) {
                     GroupData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount));
                     if (GroupData.FExtendedAccountType == IntervalData.FExtendedAccountType && GroupData.FAccountType == IntervalData.FAccountType) {
                         FIntervalDataList.Delete(Index);
@@ -214,12 +215,12 @@ namespace SieExtendedTypeInfoUnit
             FIntervalDataList = new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TDataList(true);
             FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("1", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
             FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("2", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atLiability)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("3", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atIncome)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("4", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("5", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("6", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("7", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
-            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("8", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atResult, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("3", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atIncome)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("4", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("5", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("6", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("7", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
+            FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("8", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atIncome, SieModelPart2Unit.TAccountType.atCost)));
             FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("9", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
             FGroupDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData("0", AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountsManagerInterfaceUnit.TAccountType.atBalance, SieModelPart2Unit.TAccountType.atAsset)));
         }
@@ -245,7 +246,7 @@ namespace SieExtendedTypeInfoUnit
             SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData GroupData = default(SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData);
             AccountIntervalUnit.TCustomIntervalInfo FoundAccount = null;
             Result = SieModelPart2Unit.TAccountType.atUnknown;
-            if (FIntervalDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+            if (FIntervalDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                 IntervalData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData)(FoundAccount));
                 if (IntervalData.FAccountType == AccountType) {
                     Result = IntervalData.FExtendedAccountType;
@@ -256,7 +257,7 @@ namespace SieExtendedTypeInfoUnit
                     object FreedInterval = IntervalData;
                     SysUtils.FreeAndNil(ref FreedInterval);
                     IntervalData = FreedInterval as SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData;
-                    if (FGroupDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+                    if (FGroupDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                         GroupData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount));
                         if (GroupData.FAccountType == AccountType) {
                             Result = GroupData.FExtendedAccountType;
@@ -269,7 +270,7 @@ namespace SieExtendedTypeInfoUnit
             }
             else
             {
-                if (FGroupDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+                if (FGroupDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                     GroupData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount));
                     if (GroupData.FAccountType == AccountType) {
                         Result = GroupData.FExtendedAccountType;
@@ -286,12 +287,12 @@ namespace SieExtendedTypeInfoUnit
         {
             SieModelPart2Unit.TAccountType Result = new SieModelPart2Unit.TAccountType();
             AccountIntervalUnit.TCustomIntervalInfo FoundAccount = null;
-            if (FIntervalDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+            if (FIntervalDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                 Result = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData)(FoundAccount)).FExtendedAccountType;
             }
             else
             {
-                if (FGroupDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+                if (FGroupDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                     Result = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount)).FExtendedAccountType;
                 }
                 else
@@ -309,14 +310,14 @@ namespace SieExtendedTypeInfoUnit
             SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData IntervalData = default(SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData);
             SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData GroupData = default(SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData);
             AccountIntervalUnit.TCustomIntervalInfo FoundAccount = null;
-            if (FIntervalDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+            if (FIntervalDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                 IntervalData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData)(FoundAccount));
                 IntervalData.FAccountType = AccountType;
                 IntervalData.FExtendedAccountType = ExtendedAccountType;
             }
             else
             {
-                if (FGroupDataList.ContainsAccount(AccountId, ref FoundAccount, true)) {
+                if (FGroupDataList.ContainsAccount(AccountId, out FoundAccount, true)) {
                     GroupData = ((SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TGroupData)(FoundAccount));
                     if (GroupData.FAccountType != AccountType || GroupData.FExtendedAccountType != ExtendedAccountType) {
                         FIntervalDataList.Add((AccountIntervalUnit.TCustomIntervalInfo)(new SieExtendedTypeInfoUnit.TSieExtendedTypeInfo.TIntervalData(AccountId, AccountId, AccountIntervalUnit.TIntervalInfoKind.iikNormal, AccountType, ExtendedAccountType)));

@@ -82,7 +82,7 @@ namespace SieReaderMessagesUnit
 		{
 			TObjectHelper.Free(this);
 		}
-		public _TClass ClassType()
+		public TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -94,7 +94,7 @@ namespace SieReaderMessagesUnit
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static _TClass ClassParent(MetaTMessageItem Self)
+		public static TClass ClassParent(MetaTMessageItem Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

@@ -90,7 +90,7 @@ namespace SieReaderPart2Unit
 		{
 			TObjectHelper.Free(this);
 		}
-		public _TClass ClassType()
+		public TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -102,7 +102,7 @@ namespace SieReaderPart2Unit
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static _TClass ClassParent(MetaTCRCCalculator Self)
+		public static TClass ClassParent(MetaTCRCCalculator Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

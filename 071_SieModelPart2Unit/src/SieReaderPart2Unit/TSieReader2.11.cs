@@ -161,7 +161,7 @@ namespace SieReaderPart2Unit
                     // Any choice other than BAS96 or New is stored as Other.
                     switch (iChosenChartOfAccountsType)
                     {
-                        case SieChartOfAccountsTypeFormUnit.TChosenChartOfAccountsType.ccoatBAS96:
+                        case SieChartOfAccountsTypeFormUnit.TChosenChartOfAccountsType.ccoatOld:
                             Self.FSieModel.ChartOfAccountsType = SieModelPart2Unit.TChartOfAccountsType.coatBAS96;
                             break;
                         case SieChartOfAccountsTypeFormUnit.TChosenChartOfAccountsType.ccoatNew:

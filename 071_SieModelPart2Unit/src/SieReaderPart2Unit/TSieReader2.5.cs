@@ -255,7 +255,7 @@ namespace SieReaderPart2Unit {
                                         + (" " 
                                         + DelphiSystem.LoadResString(typeof(SieStringsUnit.Units.SieStringsUnit), "SieStringsUnit:ReadsTheSieFileWaitMessageTextPart2Str")))), 
                                     DelphiSystem.LoadResString(typeof(SieStringsUnit.Units.SieStringsUnit), "SieStringsUnit:ReadsTheSieFileWaitCaptionTextStr"), FUse16ColorIcons, 
-                                    true, TSieWaitForm.TWaitControl.wcPercent);
+                                    true, TSieWaitForm.TCreateMarker.Default);
                         FSieWaitForm.Show();
                         FSieWaitForm.Refresh();
                     }

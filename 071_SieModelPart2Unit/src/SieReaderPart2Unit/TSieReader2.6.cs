@@ -32,7 +32,7 @@ namespace SieReaderPart2Unit
         private static Int32 ShowCodePageConversionForm([In] TSieReader2 Self)
         {
             String helpTopicId = Self.FHelpTopicIdForCodePageConversionForm;
-            SieCodePageConversionFormUnit.Units.SieCodePageConversionFormUnit.SieCodePageConversionForm = new SieCodePageConversionFormUnit.TSieCodePageConversionForm((Component)null, helpTopicId, Self.FShowHelpButton && !String.IsNullOrEmpty(Self.FHelpTopicIdForCodePageConversionForm), Self.FUse16ColorIcons, default(SieCodePageConversionFormUnit.TSieCodePageConversionForm.cx));
+            SieCodePageConversionFormUnit.Units.SieCodePageConversionFormUnit.SieCodePageConversionForm = new SieCodePageConversionFormUnit.TSieCodePageConversionForm((Component)null, helpTopicId, Self.FShowHelpButton && !String.IsNullOrEmpty(Self.FHelpTopicIdForCodePageConversionForm), Self.FUse16ColorIcons, SieCodePageConversionFormUnit.TSieCodePageConversionForm.CreateMarker.Default);
             if (Self.FSieWaitForm != null)
             {
                 Self.FSieWaitForm.Hide();

@@ -304,7 +304,7 @@ namespace SieReaderPart2Unit
       {
         ShowHelpButton = true;
       }
-      SieLastFinancialYearDatesFormUnit.Units.SieLastFinancialYearDatesFormUnit.SieLastFinancialYearDatesForm = new SieLastFinancialYearDatesFormUnit.TSieLastFinancialYearDatesForm(null, LastYearFirstBookKeepingDate, LastYearLastBookKeepingDate, HelpTopicId, ShowHelpButton, Self.FUse16ColorIcons, SieLastFinancialYearDatesFormUnit.TSieLastFinancialYearDatesForm.TFormVersion.verOriginal);
+      SieLastFinancialYearDatesFormUnit.Units.SieLastFinancialYearDatesFormUnit.SieLastFinancialYearDatesForm = new SieLastFinancialYearDatesFormUnit.TSieLastFinancialYearDatesForm(null, LastYearFirstBookKeepingDate, LastYearLastBookKeepingDate, HelpTopicId, ShowHelpButton, Self.FUse16ColorIcons, SieLastFinancialYearDatesFormUnit.TSieLastFinancialYearDatesForm.TConstructorKind.Standard);
       // The wait form is hidden and messages are processed so the modal dialog is not covered. The
       // wait form is shown again afterwards whatever the dialog result.
       if (Self.FSieWaitForm != null)

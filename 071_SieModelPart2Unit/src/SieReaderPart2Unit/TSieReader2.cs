@@ -1,5 +1,6 @@
 using System;
 using System.Security.Cryptography;
+using Math = System.Math;
 using Borland.Vcl.Units;
 using Borland.Delphi.Classes;
 using Borland.Delphi;

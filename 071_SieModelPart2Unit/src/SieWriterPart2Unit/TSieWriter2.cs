@@ -1465,7 +1465,7 @@ namespace SieWriterPart2Unit
       if ((FSieType == SieWriterTypesUnit.TSieType.stSieType3) || (((FSieType == SieWriterTypesUnit.TSieType.stSieType4I) || (FSieType == SieWriterTypesUnit.TSieType.stSieType4E)) && FSieWriter.ExportObjects))
       {
         Query = FSieWriter.AccountsManager.NewAccountingObjectQuery();
-        Query.SetSortOrder(AccountsManagerInterfaceUnit.TAccountingObjectSortOrder.aosoObjectTypeIdAndObjectId);
+        Query.SetSortOrder(AccountsManagerInterfaceUnit.TAccountingObjectSortOrder.aosoObjectTypeIdObjectId);
         Query.SetFetchAccountingObjectTypes(true);
         AccountingObjectList = FSieWriter.AccountsManager.GetAccountingObjectList(Query);
         for (ObjectIndex = 0; ObjectIndex <= AccountingObjectList.GetCount() - 1; ObjectIndex++)
@@ -1574,7 +1574,7 @@ namespace SieWriterPart2Unit
           for (AccountIndex = 0; AccountIndex <= FAccounts.GetCount() - 1; AccountIndex++)
           {
             AccountIdTrimmed = SysUtils.Trim(FAccounts.GetAccount(AccountIndex).AccountId);
-            if (FAccounts.GetAccount(AccountIndex).GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atBalanceAccount)
+            if (FAccounts.GetAccount(AccountIndex).GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atBalance)
             {
               ExtraOpeningClosingAmount = FAccounts.GetAccount(AccountIndex).GetFinancialYearBalance(FinancialYear.GetUniqueId()).GetOpening();
               // Zero amounts are skipped, so an account with no balance writes no record.
@@ -1587,7 +1587,7 @@ namespace SieWriterPart2Unit
           for (AccountIndex = 0; AccountIndex <= FAccounts.GetCount() - 1; AccountIndex++)
           {
             AccountIdTrimmed = SysUtils.Trim(FAccounts.GetAccount(AccountIndex).AccountId);
-            if (FAccounts.GetAccount(AccountIndex).GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atBalanceAccount)
+            if (FAccounts.GetAccount(AccountIndex).GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atBalance)
             {
               ExtraOpeningClosingAmount = FAccounts.GetAccount(AccountIndex).GetFinancialYearBalance(FinancialYear.GetUniqueId()).GetClosing();
               if (ExtraOpeningClosingAmount != 0)
@@ -1599,7 +1599,7 @@ namespace SieWriterPart2Unit
           for (AccountIndex = 0; AccountIndex <= FAccounts.GetCount() - 1; AccountIndex++)
           {
             AccountIdTrimmed = SysUtils.Trim(FAccounts.GetAccount(AccountIndex).AccountId);
-            if (FAccounts.GetAccount(AccountIndex).GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atResultAccount)
+            if (FAccounts.GetAccount(AccountIndex).GetAccountType() == AccountsManagerInterfaceUnit.TAccountType.atIncome)
             {
               ExtraOpeningClosingAmount = FAccounts.GetAccount(AccountIndex).GetFinancialYearBalance(FinancialYear.GetUniqueId()).GetClosing();
               if (ExtraOpeningClosingAmount != 0)
@@ -1803,7 +1803,7 @@ namespace SieWriterPart2Unit
             // set up with zero counts.
             if ((FSieType == SieWriterTypesUnit.TSieType.stSieType4I) || (FSieType == SieWriterTypesUnit.TSieType.stSieType4E))
             {
-              FSieWriter.AccountsManager.GetJournalEntryCountAndLedgerEntryCount(FJournalEntryDateAsFrom, FJournalEntryDateUpTo, FSieWriter.JournalIdAsFrom, FSieWriter.JournalIdUpTo, FJournalIdAsFromIsSet, FJournalIdUpToIsSet, FSieWriter.JournalEntryOriginalIdAsFrom, FSieWriter.JournalEntryOriginalIdUpTo, FArrayOfJournalEntryOriginUniqueId, ref JournalEntryCount, ref LedgerEntryCount);
+              FSieWriter.AccountsManager.GetJournalEntryCountAndLedgerEntryCount(FJournalEntryDateAsFrom, FJournalEntryDateUpTo, FSieWriter.JournalIdAsFrom, FSieWriter.JournalIdUpTo, FJournalIdAsFromIsSet, FJournalIdUpToIsSet, FSieWriter.JournalEntryOriginalIdAsFrom, FSieWriter.JournalEntryOriginalIdUpTo, FArrayOfJournalEntryOriginUniqueId, out JournalEntryCount, out LedgerEntryCount);
             }
             
             this.FSieWriterWaitForm.Init(JournalEntryCount, LedgerEntryCount);

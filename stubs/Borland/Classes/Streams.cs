@@ -58,6 +58,7 @@ namespace Borland.Vcl
     public void ReadBuffer(byte[] Buffer, int Count) { if (Count != 0 && Read(Buffer, 0, Count) != Count) throw new EReadError("Stream read error"); }
     public void ReadBuffer(ref byte[] Buffer, int Count) => ReadBuffer(Buffer, Count);
     public void ReadBuffer<T>(ref T Buffer, int Count) where T : unmanaged { if (Count != 0 && Read(ref Buffer, Count) != Count) throw new EReadError("Stream read error"); }
+    public void ReadBuffer<T>(ref T Buffer) where T : unmanaged => ReadBuffer(ref Buffer, System.Runtime.InteropServices.Marshal.SizeOf<T>());
     public void WriteBuffer(byte[] Buffer, int Count) => Write(Buffer, 0, Count);
     public void WriteBuffer<T>(T Buffer, int Count) where T : unmanaged => Write(Buffer, Count);
     /// <summary>Component streaming: the class name, then each published (Browsable(true)) property of the

@@ -307,3 +307,13 @@ namespace Borland.Vcl
   /// <summary>Stand-in for the resource-string lookup by "Unit:Name" key: no resources are linked here, so the key is returned.</summary>
   public static class Strings { public static string GetString(string Key) => Borland.Delphi.Units.System.LoadResString(null, Key); }
 }
+namespace Borland.Delphi
+{
+  /// <summary>Pos in the method form some decompiled units write (S.Pos(SubStr) = Pos(SubStr, S), 1-based, 0 when absent).</summary>
+  public static class StringPosHelper { public static int Pos(this string S, string SubStr) => string.IsNullOrEmpty(S) || string.IsNullOrEmpty(SubStr) ? 0 : S.IndexOf(SubStr, global::System.StringComparison.Ordinal) + 1; }
+}
+namespace Borland.Delphi.Systems
+{
+  /// <summary>The compiler's string comparison helpers (ssNE: not equal, ordinal).</summary>
+  public static class Utility { public static bool ssNE(string A, string B) => !string.Equals(A ?? "", B ?? "", global::System.StringComparison.Ordinal); }
+}
