@@ -17,3 +17,17 @@ namespace CYVEVIAUiUtilsUnit.Units
 {
 	public static class CYVEVIAUiUtilsUnit { public static void Initialize() { } }
 }
+namespace CYVEVIAUiUtilsUnit
+{
+	/// <summary>UI helpers of the CYVEVIA library (written from their callers).</summary>
+	public static class TMEPUiUtils
+	{
+		/// <summary>Shows an HTML help text in a rich edit: line and paragraph ends become line breaks, tags are dropped,
+		/// entities decoded (the stand-in's rich edit keeps plain text). AUnit names the unit whose resources the text's images come from.</summary>
+		public static void SetRichEditFromHtml(System.Type AUnit, TCustomRichEdit ARichEdit, string AHtml)
+		{
+			string text = System.Text.RegularExpressions.Regex.Replace(AHtml ?? "", @"<\s*(br|/p|/li|/h\d)\s*/?>", "\r\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			ARichEdit.Lines.Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", ""));
+		}
+	}
+}

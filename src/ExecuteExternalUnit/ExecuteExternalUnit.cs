@@ -9,6 +9,9 @@ namespace ExecuteExternalUnit
         public static void StartHtmlBrowser(string Url) { Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true }); }
 
         public static void OpenWithNotepad(string FileName) { Process.Start("notepad.exe", "\"" + FileName + "\""); }
+
+        /// <summary>Opens the folder (or the file's folder with the file selected) in the Explorer.</summary>
+        public static void ExploreFolder(string Path, bool SelectFile, bool NewWindow) { Process.Start("explorer.exe", (NewWindow ? "/n," : "") + (SelectFile ? "/select," : "") + "\"" + Path + "\""); }
     }
 }
 

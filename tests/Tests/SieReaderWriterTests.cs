@@ -82,4 +82,25 @@ public class SieReaderWriterTests
     Assert.Equal(new[] { TSieMessageCode.smcSieFileDoesNotExist }, Codes(messages));
     Assert.False(messages.IsAllowedToUse());
   }
+
+  [Fact]
+  public void ImportWizardAsksForTheCompanyNameWhenTheFileNamesAnother()
+  {
+    var model = new TSieModel(null);
+    model.AddCompanyName("Exempel AB");
+    var options = new SieImportDlgUnit.TSieImportOptions("Own", "Other AB", "", new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), null, model,
+      SieImportDlgUnit.TNotDefinedBool.ndbNotSet, SieImportDlgUnit.TNotDefinedBool.ndbNotSet);
+    bool asked = false;
+    Borland.Vcl.TCustomForm.ShowModalHook = f =>
+    {
+      var form = (SieImportDlgUnit.TSieImportForm)f;
+      asked = form.PageIndexEnabled(form.PageIndex(form.CompanyNameNotSameTabSheet));
+      form.SpeedButton2Click(null); // take the file's name
+      f.ModalResult = Borland.Vcl.TModalResult.mrOk;
+    };
+    try { Assert.True(SieImportDlgUnit.TSieImportForm.ExecuteDlg(null, ref options)); }
+    finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+    Assert.True(asked);
+    Assert.Equal("Exempel AB", options.NewCompanyName);
+  }
 }

@@ -666,7 +666,7 @@ namespace SieFileSelectionFormUnit
 						try
 						{
 							TFileUtils.GetFilesInDirectory(FPath, FileExtentionComboBox.Text, "", vFileList, true, RecrusiveCheckBox.Checked);
-							vWaitForm = new TSieWaitForm(null, SieString("SieStringsUnit:PreparesFileSelectionWaitMessageTextPart1Str") + " " + SysUtils.IntToStr(vFileList.Count) + " " + SieString("SieStringsUnit:PreparesFileSelectionWaitMessageTextPart2Str"), SieString("SieStringsUnit:PreparesFileSelectionWaitCaptionTextStr"), FUse16ColorIcons, true, default(TSieWaitForm.cv));
+							vWaitForm = new TSieWaitForm(null, SieString("SieStringsUnit:PreparesFileSelectionWaitMessageTextPart1Str") + " " + SysUtils.IntToStr(vFileList.Count) + " " + SieString("SieStringsUnit:PreparesFileSelectionWaitMessageTextPart2Str"), SieString("SieStringsUnit:PreparesFileSelectionWaitCaptionTextStr"), FUse16ColorIcons, true, TSieWaitForm.TCreateMarker.Default);
 							// The wait form is shown only for 10 files or more. Smaller scans
 							// finish without it.
 							if (vFileList.Count >= 10 && SysUtils.IntToStr(10) != "0")

@@ -13,6 +13,7 @@ using Borland.Delphi.SysUtils;
 using Borland.Delphi.Types;
 using Borland.Vcl.ComCtrls;
 using HelpSystemUnit;
+using CYVEVIAUiUtilsUnit;
 using SieImportDlgUnit.Units;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.Dialogs;

@@ -48,7 +48,9 @@ namespace SieReaderResultFormUnit
     public enum TSieReaderShowResultOptions : byte
     {
         srsroNotImmediatelyAfterFileReading = 1, srsroShowAllAvailableLineNumbers = 2, srsroDoNotShowValidation = 4, srsroUse16ColorIcons = 8, srsroShowHelpButton = 16,
-        srsroValueNotGiven = 32
+        srsroValueNotGiven = 32,
+        // the form names the options also so:
+        srsroNone = 0, srsDoNotTryToUseAsMuchInformationAsPossible = srsroNotImmediatelyAfterFileReading, srsDoNotShowValidation = srsroDoNotShowValidation, srsWindows1252 = srsroUse16ColorIcons, srsShowHelpButton = srsroShowHelpButton, srsShowTextLocationColumn = srsroShowAllAvailableLineNumbers
     }
     #endregion //CENTRAL TYPE DEFINITIONS
 }

@@ -81,7 +81,8 @@ namespace Borland.Vcl
     public TImageList Images;
     public int PageCount { get { return FPages.Count; } }
     public TTabSheet get_Pages(int Index) { return FPages[Index]; }
-    public TTabSheet ActivePage { get { return FActive; } set { if (value == null || value.PageControl == this) FActive = value; } }
+    /// <summary>A sheet the missing layout (.dfm) would have put in this control joins it when made active.</summary>
+    public TTabSheet ActivePage { get { return FActive; } set { if (value != null && value.PageControl == null) value.PageControl = this; if (value == null || value.PageControl == this) FActive = value; } }
     public int ActivePageIndex { get { return FActive == null ? -1 : FPages.IndexOf(FActive); } set { FActive = value >= 0 && value < FPages.Count ? FPages[value] : null; } }
     public int TabIndex { get { return FActive == null ? -1 : FActive.TabIndex; } set { } }
     public TNotifyEvent OnChange { get; set; }

@@ -56,7 +56,8 @@ namespace Borland.Vcl
     readonly List<TCellItem> FList = new List<TCellItem>();
     public int Count { get { return FList.Count; } }
     public TCellItem Add() { var c = new TCellItem { Index = FList.Count }; FList.Add(c); return c; }
-    public TCellItem get_Items(int Index) { return FList[Index]; }
+    /// <summary>The rows and columns come from the form's layout (.dfm), which is not here: one asked for is made.</summary>
+    public TCellItem get_Items(int Index) { while (FList.Count <= Index && Index < 64) Add(); return FList[Index]; }
     public TCellItem this[int Index] { get { return FList[Index]; } }
     public void Delete(int Index) { FList.RemoveAt(Index); }
     public void Clear() { FList.Clear(); }

@@ -131,6 +131,7 @@ namespace Borland.Vcl
     /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
     public enum TCreateMode { cmNormal = 0 }
     public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
+    public TCustomForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -232,6 +233,7 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 
