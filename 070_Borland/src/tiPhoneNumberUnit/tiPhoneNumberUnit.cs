@@ -306,9 +306,9 @@ public class TtiPhonenumber
     {
         string tvResult;
         string CalcArea;
-        if (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.UseCountryInPhoneNumber && (SysUtils.Copy(fArea,  1,  1) == "0"))
+        if (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.UseCountryInPhoneNumber && (Borland.Delphi.Units.System.Copy(fArea,  1,  1) == "0"))
         {
-            CalcArea = SysUtils.Copy(fArea,  2,  fArea.Length - 1);
+            CalcArea = Borland.Delphi.Units.System.Copy(fArea,  2,  fArea.Length - 1);
         }
         else
         {

@@ -35,7 +35,6 @@ namespace Borland.Vcl
     public void DestroyComponents() => TComponentHelper.DestroyComponents(this);
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
     public void RemoveFreeNotification(Component AComponent) => TComponentHelper.RemoveFreeNotification(this, AComponent);
-    public void DestroyComponents() => TComponentHelper.DestroyComponents(this);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
     public virtual void Destroy() { Dispose(); }
     protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);

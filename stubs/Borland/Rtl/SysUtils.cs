@@ -89,8 +89,6 @@ namespace Borland.Vcl.Units
 {
   public static partial class SysUtils
   {
-    /// <summary>System.Copy as 070 names it through SysUtils (1-based).</summary>
-    public static string Copy(string s, int index, int count) => Borland.Delphi.Units.System.Copy(s, index, count);
     public const string EmptyStr = "";
     public const string PathDelim = "\\";
     public const string DriveDelim = ":";
