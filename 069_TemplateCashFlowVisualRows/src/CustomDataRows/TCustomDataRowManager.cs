@@ -183,7 +183,7 @@ namespace CustomDataRows
 			int Result;
 			
 			Result = 0;
-			if (Command == RowAttributeUnit.TRowAttributeCommand.rmrCustomDataRowManager)
+			if (Command == RowAttributeUnit.TRowAttributeCommand.racGetRowManager)
 				Data = this;
 			return Result;
 		}
@@ -739,7 +739,7 @@ namespace CustomDataRows
 			}
 			finally
 			{
-				Intervals.Free();
+				Intervals?.Free();
 				EndUpdate();
 			}
 			// Reinitialize is sent only after EndUpdate, and it is not sent when reading throws.

@@ -134,6 +134,7 @@ namespace Borland.Vcl
     /// <summary>The CreateNew option as 018's company search form names it.</summary>
     public enum TAutoFreeFlag { afDontCare = 0 }
     public TCustomForm(Component AOwner, int Dummy, TAutoFreeFlag e) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)e) { }
+    public TCustomForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -236,6 +237,7 @@ namespace Borland.Vcl
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TAutoFreeFlag e) : base(AOwner, Dummy, e) { }
+    public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 

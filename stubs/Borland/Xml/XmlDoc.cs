@@ -291,8 +291,12 @@ namespace Borland.Vcl
   }
 
   /// <summary>A node of an XML document; the base class of the generated data-binding classes.</summary>
-  public class TXMLNode : IXMLNode
+  /// <summary>XMLDoc's IXMLNodeAccess: makes the node object for a DOM node of the document (a child to be added).</summary>
+  /// <summary>The node's access to wrapping a DOM node as one of its children (XmlDoc's IXMLNodeAccess).</summary>
+  public interface IXMLNodeAccess { IXMLNode CreateChildNode(IDOMNode ADOMNode); }
+  public class TXMLNode : IXMLNode, IXMLNodeAccess
   {
+    public IXMLNode CreateChildNode(IDOMNode ADOMNode) { return WrapChild(ADOMNode.Node); }
     /// <summary>The (unused) second argument of the hosted constructor.</summary>
     public enum __n067d0dea821bcc8cf9e4e63a { Default }
 
@@ -410,7 +414,7 @@ namespace Borland.Vcl
       CheckWrite();
       if (Value == null || Value is DBNull) { Elem.RemoveAttribute(AttrName); return; }
       int i = AttrName.IndexOf(':');
-      if (i > 0) Elem.SetAttribute(AttrName.Substring(i + 1), FindNamespaceURI(AttrName.Substring(0, i)), ToText(Value));
+      if (i > 0 && AttrName.Substring(0, i) != "xmlns") Elem.SetAttribute(AttrName.Substring(i + 1), FindNamespaceURI(AttrName.Substring(0, i)), ToText(Value));
       else Elem.SetAttribute(AttrName, ToText(Value));
     }
     public void SetAttributeNS(string AttrName, string NamespaceURI, object Value)
@@ -503,6 +507,9 @@ namespace Borland.Vcl
     {
       CheckWrite();
       XmlDocument d = FNode as XmlDocument ?? FNode.OwnerDocument;
+      // an unprefixed name in a namespace takes the prefix declared for it (as XmlDoc's AddChild)
+      string pfx = string.IsNullOrEmpty(NamespaceURI) || TagName.IndexOf(':') >= 0 ? "" : FNode.GetPrefixOfNamespace(NamespaceURI);
+      if (!string.IsNullOrEmpty(pfx)) TagName = pfx + ":" + TagName;
       XmlElement e = d.CreateElement(TagName, NamespaceURI ?? "");
       XmlNode before = Index >= 0 && Index < FNode.ChildNodes.Count ? FNode.ChildNodes[Index] : null;
       FNode.InsertBefore(e, before);
