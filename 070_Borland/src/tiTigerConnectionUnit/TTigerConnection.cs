@@ -756,7 +756,7 @@ namespace tiTigerConnectionUnit {
             tiTigerConnectionUnit.Units.tiTigerConnectionUnit.tiIn + " &" + NJServerConnectionStrings.Units.NJServerConnectionStrings.NJBureauStr
       };
 
-      switch (RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm.Execute(Headline, Question, Buttons, DefaultBtn, "", true)) {
+      switch (RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm.Execute(RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm.TMetaClass.Instance, Headline, Question, Buttons, DefaultBtn, "", true)) {
         case 0:
           return CYVEVIAMessagesUnit.TAskMsgResult.mrNO;
         case 1:
