@@ -70,13 +70,13 @@ namespace PreNetWordProcessorModelReadEntryUnit
 		internal string FDataFileName_In_MetaData;
 		internal WordProcessorTypes.TWPDocumentKind FDocumentKind;
 		
-		public override void Destroy()
+		public override void Dispose()
 		{
 			// Disposed_ makes sure FAttributeIds is freed once, even if Destroy is called again.
 			if (!Disposed_)
 			{
 				this.FAttributeIds.Free();
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
@@ -211,7 +211,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 							FDgdModel.TemplateMetaData = null;
 							if (aStream.Size > 0)
 							{
-								FDgdModel.TemplateMetaData = new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.dgdTemplateDesign, "");
+								FDgdModel.TemplateMetaData = new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, "");
 								FDgdModel.TemplateMetaData.Read(aStream, true);
 								if (global::System.String.IsNullOrEmpty(FDataFileName_In_MetaData))
 								{
@@ -373,7 +373,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			bool result;
 			// True for wpkTemplateHighEdit and the two kinds after it: if that kind is n, then n,
 			// n+1 and n+2 pass and n+3 does not.
-			result = (((int)(DocumentKind) >= (int)(WordProcessorTypes.TWPDocumentKind.wpkTemplateHighEdit)) && ((int)(DocumentKind) < (int)((int)(WordProcessorTypes.TWPDocumentKind.wpkTemplateHighEdit) + 3)));
+			result = (((int)(DocumentKind) >= (int)(WordProcessorTypes.TWPDocumentKind.dkFEDocument)) && ((int)(DocumentKind) < (int)((int)(WordProcessorTypes.TWPDocumentKind.dkFEDocument) + 3)));
 			return result;
 		} //IsHighEditSource
 		
@@ -395,21 +395,21 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			// model updates.
 			switch (Self.FDocumentKind)
 			{
-				case WordProcessorTypes.TWPDocumentKind.wpkDocument:
+				case WordProcessorTypes.TWPDocumentKind.dkNormal:
 				{
 					Self.FWpModel = Context.WPMM.InsertModel(Self.FIdentifier);
 					break;
 				}
 				
-				case WordProcessorTypes.TWPDocumentKind.wpkTemplate:
-				case WordProcessorTypes.TWPDocumentKind.wpkTemplate + 1:
+				case WordProcessorTypes.TWPDocumentKind.dkDGDocument:
+				case WordProcessorTypes.TWPDocumentKind.dkDGDocument + 1:
 				{
 					Self.FWpModel = Context.WPMM.InsertModel(Self.FIdentifier);
-					DGDMM = ((Context.WPMM as TorvaVio.TMEPModelManager).StorageUnit.InsertModelManager(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager.__Class.Instance) as DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager);
+					DGDMM = ((Context.WPMM as TorvaVio.TMEPModelManager).StorageUnit.InsertModelManager(typeof(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)) as DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager);
 					Self.FDgdModel = DGDMM.InsertModel(Self.FIdentifier, "");
 					// Pre-compilation is enabled only for wpkTemplate, not for the kind that
 					// follows it.
-					Self.FDgdModel.UsePreCompile = Self.FDocumentKind == WordProcessorTypes.TWPDocumentKind.wpkTemplate;
+					Self.FDgdModel.UsePreCompile = Self.FDocumentKind == WordProcessorTypes.TWPDocumentKind.dkDGDocument;
 					// This attribute ties the word-processor model to the document-generator model
 					// by the shared identifier.
 					Self.FWpModel.Attributes.Add(new DocumentGeneratorModelManagerUnit.TDocumentGeneratorWordProcessorAttribute(Self.FIdentifier));
