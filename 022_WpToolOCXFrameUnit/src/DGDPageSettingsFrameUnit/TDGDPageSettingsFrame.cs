@@ -13,7 +13,7 @@ namespace DGDPageSettingsFrameUnit
 	/// Edits one section's page size, orientation and margins, all in centimetres; call Init before
 	/// SaveData, which writes straight back into the node passed to Init.
 	/// </summary>
-	public class TDGDPageSettingsFrame : TFrame
+	public partial class TDGDPageSettingsFrame : TFrame
 	{
 		public TGroupBox GroupBox1;
 		public TGroupBox GroupBox2;

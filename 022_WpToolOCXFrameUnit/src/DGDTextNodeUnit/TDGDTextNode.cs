@@ -10,7 +10,7 @@ namespace DGDTextNodeUnit
 	/// TDGDTextNode ist eine eingebettete Textverarbeitung auf Basis von OCX.
 	/// </summary>
 	[TUnitName("DGDTextNodeUnit")]
-	public class TDGDTextNode : TWinControl
+	public partial class TDGDTextNode : TWinControl
 	{
 		/// <summary>
 		/// Owned frame; created and parented in the constructor, so every member here assumes it is

@@ -27,7 +27,7 @@ namespace DgdWinFormContainer
 	/// from echoing a change back and forth.
 	/// </summary>
 	[Borland.Delphi.TUnitName("DgdWinFormContainer")]
-	public class TDgdWinFormContainer : TWinControl
+	public partial class TDgdWinFormContainer : TWinControl
 	{
 		/// <summary>
 		/// Forces the unit class's static constructor to run before this type is used, so

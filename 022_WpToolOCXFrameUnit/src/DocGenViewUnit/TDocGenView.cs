@@ -531,7 +531,7 @@ namespace DocGenViewUnit
             this.SaveDataToModel();
         }
         
-        internal void FreeInterface(out System.Object ObjectReference)
+        public void FreeInterface(out System.Object ObjectReference)
         {
             ObjectReference = this;
         }
@@ -626,7 +626,7 @@ namespace DocGenViewUnit
         /// This reports whether a toggle command can run and, through Checked, its current state.
         /// Commands not listed here always report false.
         /// </summary>
-        internal bool CanExecuteCheckedCommand(DocGenViewCommandsUnit.TDocGenViewCommand aCommand, ref bool Checked)
+        public bool CanExecuteCheckedCommand(DocGenViewCommandsUnit.TDocGenViewCommand aCommand, ref bool Checked)
         {
             bool Result = default(bool);
             switch (aCommand)

@@ -15,7 +15,7 @@ namespace HeadFootGroupFrameUnit
 	/// Edit frame for a header/footer group node. It puts together page settings, header and footer
 	/// use, and node settings, and writes them all back in SaveData.
 	/// </summary>
-	public class THeadFootGroupFrame : IdBaseFrameUnit.TIdBaseFrame
+	public partial class THeadFootGroupFrame : IdBaseFrameUnit.TIdBaseFrame
 	{
 		public DGDPageSettingsFrameUnit.TDGDPageSettingsFrame DGDPageSettingsFrame;
 		public TPanel Panel1;

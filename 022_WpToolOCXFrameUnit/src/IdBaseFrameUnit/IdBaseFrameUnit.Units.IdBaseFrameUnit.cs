@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 namespace IdBaseFrameUnit
 {
     [Borland.Delphi.TUnitName("IdBaseFrameUnit")]
-    public abstract class TIdBaseFrame : TFrame, DgdFrameFactoryUnit.IDgdNodeFrame
+    public abstract partial class TIdBaseFrame : TFrame, DgdFrameFactoryUnit.IDgdNodeFrame
     {
         /// <summary>
         /// Win32 message and virtual-key codes used by Delete, Cut, Copy and Paste to forward edit

@@ -26,7 +26,7 @@ namespace WpToolNetOCXFrameUnit
 	/// client area.
 	/// </summary>
 	[Borland.Delphi.TUnitName("WpToolNetOCXFrameUnit")]
-	public class TWpToolNetOCXFrame : TFrame
+	public partial class TWpToolNetOCXFrame : TFrame
 	{
 		static TWpToolNetOCXFrame()
 		{

@@ -5,7 +5,7 @@ using Borland.Delphi.Units;
 namespace XmlTableNetOCXFrameUnit
 {
 	[TUnitName("XmlTableNetOCXFrameUnit")]
-	public class TXmlTableNetOCXFrame : TFrame
+	public partial class TXmlTableNetOCXFrame : TFrame
 	{
 
 		internal System.Windows.Forms.Form FForm;

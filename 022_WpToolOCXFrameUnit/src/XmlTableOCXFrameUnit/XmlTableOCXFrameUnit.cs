@@ -8,7 +8,6 @@ using IdBaseFrameUnit;
 using AxDocumentGeneratorOCX;
 using XmlTableNetOCXFrameUnit;
 using DgdFrameFactoryUnit;
-using NjXMLConstsUnit;
 using TreeNodeXMLTableDataUnit;
 using DocumentGeneratorUITypes;
 using HelpSystemUnit;
@@ -16,7 +15,6 @@ using NjXMLStyleManagerUnit;
 using NjXMLAddressManagerUnit;
 using BookmarkManagerUnit;
 using NjXMLFieldFormatManagerUnit;
-using NjXMLFieldFormatUnit;
 using NjXMLPictureManagerUnit;
 using DGDStreamUnit;
 using TreeNodeDataUnit;
@@ -777,7 +775,7 @@ return this.GetInstance();
 
 namespace DGDTableNodeUnit{
 [Borland.Delphi.TUnitName("DGDTableNodeUnit")]
-public  class TDGDTableNode : TWinControl
+public partial class TDGDTableNode : TWinControl
 {
 internal  TXmlTableOCXFrame FFrame = null;
 internal bool GetAnythingChanged()

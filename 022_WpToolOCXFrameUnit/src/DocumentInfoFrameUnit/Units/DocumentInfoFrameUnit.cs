@@ -2,7 +2,6 @@ namespace DocumentInfoFrameUnit.Units
 {
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Vcl.Windows;
     using Borland.Delphi.System;
     using System.Drawing;
     using Borland.Vcl.Forms;
@@ -17,7 +16,7 @@ namespace DocumentInfoFrameUnit.Units
     using NjXMLFieldFormatManagerUnit.Units;
     using DocumentGeneratorTypes.Units;
     using Borland.Vcl.XmlIntf;
-    using XbrlProjectUnit.Units;
+    using XbrlProjectUnit;
     using XbrlValueDefinitionUnit.Units;
     using DGDStreamUnit.Units;
     using TreeNodeDocumentInfoDataUnit.Units;

@@ -2,7 +2,6 @@ namespace HeadFootGroupFrameUnit.Units
 {
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Vcl.Windows;
     using Borland.Delphi.System;
     using System.Drawing;
     using Borland.Vcl.Forms;

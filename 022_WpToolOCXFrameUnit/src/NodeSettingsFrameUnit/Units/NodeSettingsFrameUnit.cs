@@ -3,7 +3,6 @@ namespace NodeSettingsFrameUnit.Units
     using Borland.Delphi;
     using Borland.Vcl;
     using MideRex.Units;
-    using Borland.Vcl.Windows;
     using Borland.Delphi.System;
     using System.Drawing;
     using Borland.Vcl.Forms;
