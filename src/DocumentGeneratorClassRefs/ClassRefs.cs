@@ -153,3 +153,13 @@ namespace BookmarkActionsFactoryUnit
   // the registered action's class reference, which CreateAction calls with the id and the bookmark
   public partial class TBookmarkActionsFactory { internal partial class TItem { internal BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Action; } }
 }
+namespace DocumentGeneratorUtilsUnit
+{
+  // Free, as 022's page settings frame releases the page sizes
+  public partial class TPageSizes { public void Free() => Dispose(); }
+}
+namespace DGDStyleFrameUnit
+{
+  // the style frame's class reference, which 022's component registration puts on the palette
+  public partial class TSelectDGDStyle { public class __ne8bbe8d4d6446632e866b2ac : Borland.Delphi.__na21253d601aa31a4612b438b { public static readonly __ne8bbe8d4d6446632e866b2ac __nb235c1e93c71e7796b98d39c = new __ne8bbe8d4d6446632e866b2ac(); public __ne8bbe8d4d6446632e866b2ac() : base(typeof(TSelectDGDStyle)) { } } }
+}

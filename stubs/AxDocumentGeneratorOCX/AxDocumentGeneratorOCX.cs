@@ -40,7 +40,7 @@ namespace AxDocumentGeneratorOCX
     public bool CanExecuteCommand(int Command) => false;
     public bool CanExecuteCheckedCommand(int Command, ref bool Checked) => false;
     public void DoUpdateActions() { }
-    public int DoPerformMsg(int Msg, int WParam, int LParam) => 0;
+    public int DoPerformMsg(uint Msg, int WParam, int LParam) => 0;
   }
 
   public class AxWpToolFrameOCX : AxFrameOCXBase

@@ -113,10 +113,10 @@ namespace DocumentInfoFrameUnit
 			NoPageBreakCheckBox.Enabled = true;
 			switch (FDocumentInfoData.NoPageBreak)
 			{
-				case DocumentGeneratorTypes.TNoPageBreak.npbAlways:
+				case DocumentGeneratorTypes.TNoPageBreak.npbYes:
 					NoPageBreakCheckBox.State = TCheckBoxState.cbChecked;
 					break;
-				case DocumentGeneratorTypes.TNoPageBreak.npbNever:
+				case DocumentGeneratorTypes.TNoPageBreak.npbNo:
 					NoPageBreakCheckBox.State = TCheckBoxState.cbUnchecked;
 					break;
 				default:
@@ -167,10 +167,10 @@ namespace DocumentInfoFrameUnit
 			switch (NoPageBreakCheckBox.State)
 			{
 				case TCheckBoxState.cbChecked:
-					FDocumentInfoData.NoPageBreak = DocumentGeneratorTypes.TNoPageBreak.npbAlways;
+					FDocumentInfoData.NoPageBreak = DocumentGeneratorTypes.TNoPageBreak.npbYes;
 					break;
 				case TCheckBoxState.cbUnchecked:
-					FDocumentInfoData.NoPageBreak = DocumentGeneratorTypes.TNoPageBreak.npbNever;
+					FDocumentInfoData.NoPageBreak = DocumentGeneratorTypes.TNoPageBreak.npbNo;
 					break;
 			}
 			// Writing back, notifying observers, raising the version and then clearing the flag

@@ -111,7 +111,7 @@ namespace ExternalGroupFrameUnit
 				CommentMemo.ReadOnly = true;
 			}
 			DocumentGeneratorTypes.TNodeSettingsFrameData NodeSettings = new DocumentGeneratorTypes.TNodeSettingsFrameData();
-			FExternalGroupData.GetSectionData(ref NodeSettings.AnythingInFields, ref NodeSettings.Condition, ref NodeSettings.LoopAddress, FAddressManager);
+			FExternalGroupData.GetSectionData(out NodeSettings.AnythingInFields, out NodeSettings.Condition, out NodeSettings.LoopAddress, FAddressManager);
 			NodeSettings.ExcludedDocumentKind = FExternalGroupData.ExcludedDocumentKind;
 			NodeSettings.ResetSumFields = FExternalGroupData.ResetSumFields;
 			NodeSettings.ResetSubTotalSumFields = FExternalGroupData.ResetSubTotalSumFields;
@@ -122,7 +122,7 @@ namespace ExternalGroupFrameUnit
 			NodeSettingsFrameViewOptions.ShowSystemTemplateSettings = FExternalGroupData.DGDStream.SystemTemplate;
 			// The handler is hooked up before InitFrame, so changes made in the child feed this
 			// frame's flag; the reset below clears whatever initialisation set.
-			NodeSettingsFrame.OnSetAnythingChanged = EditChanged;
+			NodeSettingsFrame.set_OnSetAnythingChanged(EditChanged);
 			NodeSettingsFrame.InitFrame(NodeSettings, FDocumentKinds, NodeSettingsFrameViewOptions);
 			AnythingChanged = false;
 		}

@@ -76,7 +76,7 @@ namespace GroupFrameUnit
 			DocumentGeneratorTypes.TNodeSettingsFrameData NodeSettings = new DocumentGeneratorTypes.TNodeSettingsFrameData();
 			// The same address manager is later handed to SetSectionData, so it must not be
 			// cleared between Init and SaveData.
-			FGroupData.GetSectionData(ref NodeSettings.AnythingInFields, ref NodeSettings.Condition, ref NodeSettings.LoopAddress, FAddressManager);
+			FGroupData.GetSectionData(out NodeSettings.AnythingInFields, out NodeSettings.Condition, out NodeSettings.LoopAddress, FAddressManager);
 			NodeSettings.ExcludedDocumentKind = FGroupData.ExcludedDocumentKind;
 			NodeSettings.ResetSumFields = FGroupData.ResetSumFields;
 			NodeSettings.ResetSubTotalSumFields = FGroupData.ResetSubTotalSumFields;
@@ -87,7 +87,7 @@ namespace GroupFrameUnit
 			NodeSettingsFrameViewOptions.ShowSystemTemplateSettings = GroupData.DGDStream.SystemTemplate;
 			// The handler is hooked up before InitFrame, so changes made in the child feed this
 			// frame's flag; the reset below clears whatever initialisation set.
-			NodeSettingsFrame.OnSetAnythingChanged = EditChanged;
+			NodeSettingsFrame.set_OnSetAnythingChanged(EditChanged);
 			NodeSettingsFrame.InitFrame(NodeSettings, FDocumentKinds, NodeSettingsFrameViewOptions);
 			// Outside a system template the comment is read-only, and it is hidden when empty.
 			if (!GroupData.DGDStream.SystemTemplate)

@@ -92,7 +92,7 @@ namespace HeadFootGroupFrameUnit
 			UseFooterCheckBox.Checked = FNodeData.UseFooter;
 			DGDPageSettingsFrame.Init(HeadFootData);
 			TNodeSettingsFrameData Data = default(TNodeSettingsFrameData);
-			FNodeData.GetSectionData(ref Data.AnythingInFields, ref Data.Condition, ref Data.LoopAddress, FAddressManager);
+			FNodeData.GetSectionData(out Data.AnythingInFields, out Data.Condition, out Data.LoopAddress, FAddressManager);
 			Data.ExcludedDocumentKind = FNodeData.ExcludedDocumentKind;
 			Data.ResetSumFields = FNodeData.ResetSumFields;
 			Data.ResetSubTotalSumFields = FNodeData.ResetSubTotalSumFields;
@@ -102,7 +102,7 @@ namespace HeadFootGroupFrameUnit
 			NodeSettingsFrameUnit.TNodeSettingsFrameViewOptions ViewOptions;
 			ViewOptions.ShowStartWithPageBreak = false;
 			// Page-break options are always hidden for header/footer groups.
-			ViewOptions.ShowNoPageBreak = TShowNoPageBreak.snpHide;
+			ViewOptions.ShowNoPageBreak = TShowNoPageBreak.nbNo;
 			ViewOptions.ShowSystemTemplateSettings = FNodeData.DGDStream.SystemTemplate;
 			NodeSettingsFrame.InitFrame(Data, DocumentKinds, ViewOptions);
 			AnythingChanged = false;

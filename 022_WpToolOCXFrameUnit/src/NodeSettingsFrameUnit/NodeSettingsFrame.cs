@@ -213,22 +213,22 @@ namespace NodeSettingsFrameUnit
 		{
 			PageBreakPanel.Visible = ViewOptions.ShowStartWithPageBreak;
 			PageBreakCheckBox.Checked = Data.StartWithPageBreak;
-			NoPageBreakCheckBox.Visible = (ViewOptions.ShowNoPageBreak == TShowNoPageBreak.snpShow)
+			NoPageBreakCheckBox.Visible = (ViewOptions.ShowNoPageBreak == TShowNoPageBreak.nbYes)
 			||
 			(
-			(ViewOptions.ShowNoPageBreak == TShowNoPageBreak.snpShowIfActive)
+			(ViewOptions.ShowNoPageBreak == TShowNoPageBreak.nbIfChecked)
 			&&
-			(Data.NoPageBreak == TNoPageBreak.npbSelf)
+			(Data.NoPageBreak == TNoPageBreak.npbYes)
 			);
 			NoPageBreakCheckBox.Enabled = true;
 			// Any value other than npbNormal or npbSelf shows greyed and disabled, so the user
 			// cannot change it.
 			switch (Data.NoPageBreak)
 			{
-				case TNoPageBreak.npbNormal:
+				case TNoPageBreak.npbNo:
 					NoPageBreakCheckBox.State = TCheckBoxState.cbUnchecked;
 					break;
-				case TNoPageBreak.npbSelf:
+				case TNoPageBreak.npbYes:
 					NoPageBreakCheckBox.State = TCheckBoxState.cbChecked;
 					break;
 				default:
@@ -263,10 +263,10 @@ namespace NodeSettingsFrameUnit
 			switch (NoPageBreakCheckBox.State)
 			{
 				case TCheckBoxState.cbUnchecked:
-					Data.NoPageBreak = TNoPageBreak.npbNormal;
+					Data.NoPageBreak = TNoPageBreak.npbNo;
 					break;
 				case TCheckBoxState.cbChecked:
-					Data.NoPageBreak = TNoPageBreak.npbSelf;
+					Data.NoPageBreak = TNoPageBreak.npbYes;
 					break;
 			}
 			Data.Condition = GetGroupCondition();

@@ -50,7 +50,7 @@ namespace TOCFieldSettingFormUnit
             RET = false;
             if (string.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(TextEntryEdit.Text)))
             {
-                CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 3006, DocumentGeneratorStrings.Units.DocumentGeneratorStrings.InvalidTocField_TextEntry, "", "");
+                CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 3006, global::DocumentGeneratorStrings.Units.DocumentGeneratorStrings.InvalidTocField_TextEntry, "", "");
             }
             else
             {
@@ -58,7 +58,7 @@ namespace TOCFieldSettingFormUnit
                 // "10" and "x" are rejected, while "1" to "9" pass.
                 if (!Borland.Vcl.Units.Math.InRange(Borland.Vcl.Units.SysUtils.StrToIntDef(LevelEdit.Text, 0), 1, 9))
                 {
-                    CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 3007, DocumentGeneratorStrings.Units.DocumentGeneratorStrings.InvalidTocField_Level, "", "");
+                    CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 3007, global::DocumentGeneratorStrings.Units.DocumentGeneratorStrings.InvalidTocField_Level, "", "");
                 }
                 else
                 {

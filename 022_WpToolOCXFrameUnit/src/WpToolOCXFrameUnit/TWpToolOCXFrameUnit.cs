@@ -65,7 +65,7 @@ namespace WpToolOCXFrameUnit
 			{
 				// Edits are saved when style editing ends, so the template tree holds the current
 				// text before styles are applied elsewhere.
-				case NjXMLStyleManagerUnit.TDGDStyleCommand.dgdesEditingFinished:
+				case NjXMLStyleManagerUnit.TDGDStyleCommand.dscBeforeShowStyles:
 					if(AnythingChanged)
 					{
 						SaveData();
@@ -75,7 +75,7 @@ namespace WpToolOCXFrameUnit
 					break;
 				
 				// The OCX receives the complete style set as XML, not just the changed style.
-				case NjXMLStyleManagerUnit.TDGDStyleCommand.dgdesStylesChanged:
+				case NjXMLStyleManagerUnit.TDGDStyleCommand.dscAfterShowStyles:
 					Borland.Vcl.TStringStream Stream = new Borland.Vcl.TStringStream("");
 					FStyleManager.WriteXMLToStream(Stream);
 					Frame.StylesChanged(Stream.DataString);

@@ -14,7 +14,7 @@ namespace XmlTableNetOCXFrameUnit
 		protected internal override void WndProc(ref Borland.Vcl.TMessage Message)
 		{
 			int MessageId;
-			MessageId = Message.Msg;
+			MessageId = (int)Message.Msg;
 			// Dialog-code and special-key queries are answered by the OCX, so Tab, arrows and
 			// Enter reach the embedded table editor instead of the VCL dialog handling.
 			if(((MessageId == 135/*WM_GETDLGCODE*/) || (MessageId == 45061/*CM_DIALOGKEY*/)) || (MessageId == 45086/*CM_WANTSPECIALKEY*/))

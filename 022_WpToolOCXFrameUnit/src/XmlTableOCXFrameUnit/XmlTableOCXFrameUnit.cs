@@ -112,7 +112,7 @@ internal void DGDStyleEvent(TNjXMLStyleManager Sender, TDGDStyleCommand Command,
 {
 switch (Command)
 {
-case TDGDStyleCommand.dcStyleSheetChanging:
+case TDGDStyleCommand.dscBeforeShowStyles:
 // Before the style sheet changes, unsaved edits are written back so they are stored against the
 // old styles rather than being lost or reinterpreted.
 if (AnythingChanged)
@@ -121,7 +121,7 @@ SaveData();
 AnythingChanged = false;
 }
 break;
-case TDGDStyleCommand.dcStyleSheetChanged:
+case TDGDStyleCommand.dscAfterShowStyles:
 // After the change, the full style sheet is serialised and resent, since the editor holds its own
 // copy of the styles.
 TStringStream Stream = new TStringStream("");

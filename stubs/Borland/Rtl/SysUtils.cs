@@ -589,3 +589,8 @@ namespace Borland.Vcl.Units
     public static Guid StringToGUID(string s) => Guid.TryParseExact((s ?? "").Trim(), "B", out var g) ? g : throw new EConvertError("'" + s + "' is not a valid GUID value");
   }
 }
+namespace Borland.Vcl.Units
+{
+  /// <summary>The RTLConsts unit's resource strings that callers name.</summary>
+  public static class RTLConsts { public const string SNoConstructorFound = "No constructor found for %s"; }
+}

@@ -142,6 +142,8 @@ namespace Borland.Vcl
     public IntPtr Perform(uint Msg, IntPtr WParam, ref object LParam) { return Perform(Msg, WParam, IntPtr.Zero); }
     public virtual void DefaultHandler(ref object Message) { }
     public virtual void CMTextChanged(ref TMessage Message) { }
+    public virtual void CMEnabledChanged(ref TMessage Message) { }
+    public virtual void CMVisibleChanged(ref TMessage Message) { }
     public virtual void CMMouseEnter(ref TMessage Message) { }
     public virtual void CMFontChanged(ref TMessage Message) { }
     public virtual void WMLButtonDblClk(ref TWMMouse Message) { }
@@ -390,6 +392,7 @@ namespace Borland.Vcl.Units
   public static class Controls
   {
     public const int CM_ENTER = 0xB000 + 18, CM_EXIT = 0xB000 + 19;
+    public const int CM_DIALOGKEY = 0xB000 + 5, CM_WANTSPECIALKEY = 0xB000 + 30;
     public static bool NewStyleControls = true;
     public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
     public const TCursor crDefault = TCursor.crDefault, crArrow = TCursor.crArrow, crHourGlass = TCursor.crHourGlass, crHandPoint = TCursor.crHandPoint, crIBeam = TCursor.crIBeam, crSQLWait = TCursor.crSQLWait, crDrag = TCursor.crDrag, crNoDrop = TCursor.crNoDrop;
