@@ -632,11 +632,11 @@ namespace DocGenViewUnit
             switch (aCommand)
             {
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcUsePageBreakNode:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcUsePageBreakNode:
                     Result = ((FCurrentFrame != null) && FCurrentFrame.CanUsePageBreakNode(ref Checked));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcUseTableHeader:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcUseTableHeader:
                     Result = ((FCurrentFrame != null) 
                                 && ((FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame) 
                                 && ((FCurrentFrame as XmlTableOCXFrameUnit.TXmlTableOCXFrame).CanToggleUseTableHeader(ref Checked))));
@@ -661,85 +661,85 @@ namespace DocGenViewUnit
             switch (aCommand)
             {
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcAddRow:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcAddTableRow:
                     Result = ((FCurrentFrame != null) 
                                 && ((FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame) 
                                 && ((FCurrentFrame as XmlTableOCXFrameUnit.TXmlTableOCXFrame).CanAddRow())));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcDeleteField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDeleteField:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanDeleteField());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcDeleteSection:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDeleteSection:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanDeleteSection());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcDeleteRow:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDeleteTableRow:
                     Result = ((FCurrentFrame != null) 
                                 && ((FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame) 
                                 && ((FCurrentFrame as XmlTableOCXFrameUnit.TXmlTableOCXFrame).CanDeleteRow())));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcEditNodeSettings:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcEditNodeSettings:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanEditNodeSettings());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcEditColumnSettings:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcEditTableColumnSettings:
                     Result = ((FCurrentFrame != null) 
                                 && (FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertEnumeratField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertEnumeratField:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanInsertEnumeratField());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertField:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanInsertField());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertPageBreak:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertPageBreak:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanInsertPageBreak());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertPicture:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertPicture:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanInsertPicture());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertSection:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertSection:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanInsertSection());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertTableSum:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertTotalSumField:
                     Result = ((FCurrentFrame != null) 
                                 && (FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertRow:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertTableRow:
                     Result = ((FCurrentFrame != null) 
                                 && ((FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame) 
                                 && ((FCurrentFrame as XmlTableOCXFrameUnit.TXmlTableOCXFrame).CanInsertRow())));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertTOCField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertTOCField:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanInsertTOCField());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertColumnSum:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertSumField:
                     Result = ((FCurrentFrame != null) 
                                 && (FCurrentFrame is XmlTableOCXFrameUnit.TXmlTableOCXFrame));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcModifyField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcModifyField:
                     // Modify field is enabled if any of the three field kinds can be modified.
                     // ExecuteCommand tries them in the same order.
                     Result = ((FCurrentFrame != null) 
@@ -748,32 +748,32 @@ namespace DocGenViewUnit
                                         || FCurrentFrame.CanModifyTOCField())));
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcModifySection:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcModifySection:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanModifySection());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowCellDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowCellDialog:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanShowCellDialog());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowFontDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowFontDialog:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanShowFontDialog());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowParagraphDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowParagraphDialog:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanShowParagraphDialog());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowTabDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowTabDialog:
                     Result = ((FCurrentFrame != null) 
                                 && FCurrentFrame.CanShowTabDialog());
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcRestoreFromTemplate:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcRestoreFromTemplate:
                     Result = ((SelectedNode() != null) 
                                 && SelectedNode().CanRestoreFromTemplate());
                     break;
@@ -800,7 +800,7 @@ namespace DocGenViewUnit
             switch (aCommand)
             {
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcdelete:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDelete:
                     if ((FCurrentFrame != null))
                     {
                         FCurrentFrame.Delete();
@@ -808,7 +808,7 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvccopy:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcCopy:
                     // While the tree has focus, clipboard commands go as window messages to the
                     // focused control, which is usually the in-place node editor. Otherwise they
                     // go to the editing frame.
@@ -827,7 +827,7 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvccut:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcCut:
                     if (TreeView.Focused())
                     {
                         Borland.Vcl.Units.Windows.SendMessage(Borland.Vcl.Units.Windows.GetFocus(), WM_CUT, IntPtr.Zero, IntPtr.Zero);
@@ -843,7 +843,7 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcpaste:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcPaste:
                     if (TreeView.Focused())
                     {
                         Borland.Vcl.Units.Windows.SendMessage(Borland.Vcl.Units.Windows.GetFocus(), WM_PASTE, IntPtr.Zero, IntPtr.Zero);
@@ -859,11 +859,11 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcAddRow:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcAddTableRow:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).AddRow();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcDeleteField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDeleteField:
                     if ((FCurrentFrame != null))
                     {
                         FCurrentFrame.DeleteField();
@@ -871,7 +871,7 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcDeleteSection:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDeleteSection:
                     if ((FCurrentFrame != null))
                     {
                         FCurrentFrame.DeleteSection();
@@ -879,19 +879,19 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcDeleteRow:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcDeleteTableRow:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).DeleteRow();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcEditNodeSettings:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcEditNodeSettings:
                     FCurrentFrame.EditNodeSettings();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcEditColumnSettings:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcEditTableColumnSettings:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).EditColumnSettings();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertEnumeratField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertEnumeratField:
                     if ((FCurrentFrame != null))
                     {
                         FCurrentFrame.InsertEnumeratField();
@@ -899,7 +899,7 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertField:
                     if ((FCurrentFrame != null))
                     {
                         FCurrentFrame.InsertField();
@@ -907,39 +907,39 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertPageBreak:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertPageBreak:
                     FCurrentFrame.InsertPageBreak();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertPageNumber:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertPageNumberField:
                     FCurrentFrame.InsertPageNumberField();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertPicture:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertPicture:
                     FCurrentFrame.InsertPicture();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertSection:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertSection:
                     FCurrentFrame.InsertSection();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertTableSum:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertTotalSumField:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).InsertSumField(false);
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertRow:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertTableRow:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).InsertRow();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertTOCField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertTOCField:
                     FCurrentFrame.InsertTOCField();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcInsertColumnSum:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcInsertSumField:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).InsertSumField(true);
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcModifyField:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcModifyField:
                     if (FCurrentFrame.CanModifyField())
                     {
                         FCurrentFrame.ModifyField();
@@ -963,27 +963,27 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcModifySection:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcModifySection:
                     FCurrentFrame.ModifySection();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowCellDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowCellDialog:
                     FCurrentFrame.ShowCellDialog();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowFontDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowFontDialog:
                     FCurrentFrame.ShowFontDialog();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowParagraphDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowParagraphDialog:
                     FCurrentFrame.ShowParagraphDialog();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcShowTabDialog:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcShowTabDialog:
                     FCurrentFrame.ShowTabDialog();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcToggleUsePageBreakNode:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcToggleUsePageBreakNode:
                     if ((FCurrentFrame != null))
                     {
                         FCurrentFrame.ToggleUsePageBreakNode();
@@ -991,11 +991,11 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcToggleUseTableHeader:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcToggleUseTableHeader:
                     ((XmlTableOCXFrameUnit.TXmlTableOCXFrame)(FCurrentFrame)).ToggleUseTableHeader();
                     break;
                 
-                case DocGenViewCommandsUnit.TDocGenViewCommand.dvcRestoreFromTemplate:
+                case DocGenViewCommandsUnit.TDocGenViewCommand.dgvcRestoreFromTemplate:
                     // Pending edits are saved before the restore so they are not mixed into it.
                     // The frame is then rebuilt from the restored data.
                     SaveCurrentNodeEx(false);
