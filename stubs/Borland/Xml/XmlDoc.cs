@@ -413,7 +413,9 @@ namespace Borland.Vcl
       CheckWrite();
       if (Value == null || Value is DBNull) { Elem.RemoveAttribute(AttrName); return; }
       int i = AttrName.IndexOf(':');
-      if (i > 0 && AttrName.Substring(0, i) != "xmlns") Elem.SetAttribute(AttrName.Substring(i + 1), FindNamespaceURI(AttrName.Substring(0, i)), ToText(Value));
+      string ns = i > 0 && AttrName.Substring(0, i) != "xmlns" ? FindNamespaceURI(AttrName.Substring(0, i)) : null;
+      // a prefixed name keeps its prefix (the attribute is found again by the name it was set under)
+      if (!string.IsNullOrEmpty(ns)) (Elem.GetAttributeNode(AttrName.Substring(i + 1), ns) ?? Elem.SetAttributeNode(FNode.OwnerDocument.CreateAttribute(AttrName, ns))).Value = ToText(Value);
       else Elem.SetAttribute(AttrName, ToText(Value));
     }
     public void SetAttributeNS(string AttrName, string NamespaceURI, object Value)
