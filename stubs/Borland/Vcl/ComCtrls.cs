@@ -20,6 +20,7 @@ namespace Borland.Vcl
   public enum TSearchDirection { sdLeft, sdRight, sdAbove, sdBelow, sdAll }
   public enum TListColumnKind { lckNone }
   public enum TNodeAttachMode { naAdd, naAddFirst, naAddChild, naAddChildFirst, naInsert }
+  public enum THitTest { htAbove, htBelow, htNowhere, htOnItem, htOnButton, htOnIcon, htOnIndent, htOnLabel, htOnRight, htOnStateIcon, htToLeft, htToRight }
   [Flags] public enum THitTests { None = 0, htAbove = 1, htBelow = 2, htNowhere = 4, htOnItem = 8, htOnButton = 16, htOnIcon = 32, htOnIndent = 64, htOnLabel = 128, htOnRight = 256, htOnStateIcon = 512, htToLeft = 1024, htToRight = 2048 }
   public enum TDateTimeKind { dtkDate, dtkTime }
   public enum TDTDateFormat { dfShort, dfLong }
@@ -81,7 +82,8 @@ namespace Borland.Vcl
     public TImageList Images;
     public int PageCount { get { return FPages.Count; } }
     public TTabSheet get_Pages(int Index) { return FPages[Index]; }
-    public TTabSheet ActivePage { get { return FActive; } set { if (value == null || value.PageControl == this) FActive = value; } }
+    /// <summary>A sheet the missing layout (.dfm) would have put in this control joins it when made active.</summary>
+    public TTabSheet ActivePage { get { return FActive; } set { if (value != null && value.PageControl == null) value.PageControl = this; if (value == null || value.PageControl == this) FActive = value; } }
     public int ActivePageIndex { get { return FActive == null ? -1 : FPages.IndexOf(FActive); } set { FActive = value >= 0 && value < FPages.Count ? FPages[value] : null; } }
     public int TabIndex { get { return FActive == null ? -1 : FActive.TabIndex; } set { } }
     public TNotifyEvent OnChange { get; set; }

@@ -291,6 +291,7 @@ namespace Borland.Vcl
   }
 
   /// <summary>A node of an XML document; the base class of the generated data-binding classes.</summary>
+  /// <summary>XMLDoc's IXMLNodeAccess: makes the node object for a DOM node of the document (a child to be added).</summary>
   /// <summary>The node's access to wrapping a DOM node as one of its children (XmlDoc's IXMLNodeAccess).</summary>
   public interface IXMLNodeAccess { IXMLNode CreateChildNode(IDOMNode ADOMNode); }
   public class TXMLNode : IXMLNode, IXMLNodeAccess
