@@ -131,13 +131,13 @@ namespace DocGenViewUnit
             lTreeNodeData = ((TreeNodeDataUnit.TTreeNodeData)(Node.Data));
             switch (lTreeNodeData.NodeKind)
             {
-                case TreeNodeDataUnit.TNodeKind.nkTemplateInfo:
+                case TreeNodeDataUnit.TNodeKind.nkDocumentInfo:
                     Node.ImageIndex = 5;
                     Node.SelectedIndex = 5;
                     Node.StateIndex = (-1);
                     break;
                 
-                case TreeNodeDataUnit.TNodeKind.nkDocGenDefinition:
+                case TreeNodeDataUnit.TNodeKind.nkTOC:
                     Node.ImageIndex = 2;
                     Node.SelectedIndex = 2;
                     Node.StateIndex = (-1);
@@ -149,7 +149,7 @@ namespace DocGenViewUnit
                     Node.StateIndex = (-1);
                     break;
                 
-                case TreeNodeDataUnit.TNodeKind.nkFolder:
+                case TreeNodeDataUnit.TNodeKind.nkXMLTable:
                     Node.ImageIndex = 4;
                     Node.SelectedIndex = 4;
                     if (lTreeNodeData.HasNodeSectionData())
@@ -163,7 +163,7 @@ namespace DocGenViewUnit
                     
                     break;
                 
-                case TreeNodeDataUnit.TNodeKind.nkNode:
+                case TreeNodeDataUnit.TNodeKind.nkWpTool:
                     Node.ImageIndex = 3;
                     Node.SelectedIndex = 3;
                     if (lTreeNodeData.HasNodeSectionData())
@@ -1183,7 +1183,7 @@ namespace DocGenViewUnit
                     // The parameters object is freed in the finally block whether or not the
                     // factory throws. The frame that comes back must not depend on it beyond
                     // construction.
-                    lNewFrame = ((IdBaseFrameUnit.TIdBaseFrame)(DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.TFrameMode.fmEdit, lTreeNodeData, EmbedPanel, lFrameParameters).GetInstance()));
+                    lNewFrame = ((IdBaseFrameUnit.TIdBaseFrame)(DgdFrameFactoryUnit.TDgdFrameFactory.GetFrame(DgdFrameFactoryUnit.TDgdFrameFactory.MetaTDgdFrameFactory.Instance, lTreeNodeData, EmbedPanel, lFrameParameters).GetInstance()));
                 }
                 finally
                 {

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 namespace DocumentGeneratorViewOptionsUnit
 {
     [TUnitName("DocumentGeneratorViewOptionsUnit")]
-    public class TDocumentGeneratorViewOptions
+    public partial class TDocumentGeneratorViewOptions
     {
         internal TShowNoPageBreak FShowNoPageBreak;
         internal TSaveTemplateEvent FOnSaveTemplateEvent;

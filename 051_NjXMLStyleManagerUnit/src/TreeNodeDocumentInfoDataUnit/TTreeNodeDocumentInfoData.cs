@@ -11,7 +11,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 	using XbrlValueBaseUnit;
 	using XbrlValueDefinitionUnit;
 	
-	public class TTreeNodeDocumentInfoData : TreeNodePageSettingsDataUnit.TTreeNodePageSettingsData {
+	public partial class TTreeNodeDocumentInfoData : TreeNodePageSettingsDataUnit.TTreeNodePageSettingsData {
 		internal DGDStreamUnit.TDGDStream FDGDStream;
 		internal Borland.Vcl.TStringList FDocumentKinds;
 		internal NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager FFieldFormatManager;

@@ -13,7 +13,7 @@ namespace TreeNodeExternalGroupDataUnit
 {
 	/// <summary>Represents a Tree  Node Data Unit</summary>
 	[TUnitName("TreeNodeExternalGroupDataUnit")]
-	public class TTreeNodeExternalGroupData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeExternalGroupData : TreeNodeDataUnit.TTreeNodeData
 	{
 		/// <summary>
 		/// Group whose content is filled from an external source found by its external address; the

@@ -16,7 +16,7 @@ namespace TreeNodeImportGroupDataUnit
 {
 	/// <summary>Represents a Tree  Node Data Unit</summary>
 	[TUnitName("TreeNodeImportGroupDataUnit")]
-	public class TTreeNodeImportGroupData : TreeNodeDataUnit.TTreeNodeData
+	public partial class TTreeNodeImportGroupData : TreeNodeDataUnit.TTreeNodeData
 	{
 		/// <summary>
 		/// Group whose children are copies of another template's tree, read from ImportFileName;

@@ -303,6 +303,19 @@ namespace Borland.Vcl
     public TControl FindChildControl(string ControlName) { return FControls.Find(c => string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)); }
     public void GetTabOrderList(System.Collections.IList List) { foreach (var c in FControls) if (c is TWinControl w) { if (w.TabStop) List.Add(w); w.GetTabOrderList(List); } }
     public void GetTabOrderList(TList List) { var l = new System.Collections.ArrayList(); GetTabOrderList(l); foreach (var c in l) List.Add(c); }
+    /// <summary>The windowed control after (or before) CurControl among all below this one, in child order, wrapping round.</summary>
+    public TWinControl FindNextControl(TWinControl CurControl, bool GoForward, bool CheckTabStop, bool CheckParent)
+    {
+      var l = new List<TWinControl>(); CollectWinControls(this, l);
+      int i = l.IndexOf(CurControl);
+      for (int n = 0; n < l.Count; n++)
+      {
+        i = GoForward ? (i + 1) % l.Count : (i <= 0 ? l.Count - 1 : i - 1);
+        if ((!CheckTabStop || l[i].TabStop) && (!CheckParent || l[i].Parent == this)) return l[i];
+      }
+      return null;
+    }
+    static void CollectWinControls(TWinControl p, List<TWinControl> l) { foreach (var c in p.FControls) if (c is TWinControl w) { l.Add(w); CollectWinControls(w, l); } }
     public void DisableAlign() { } public void EnableAlign() { } public void Realign() { }
     public void UpdateBounds() { }
     public IntPtr Handle { get { return IntPtr.Zero; } }
