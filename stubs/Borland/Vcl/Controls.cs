@@ -142,6 +142,8 @@ namespace Borland.Vcl
     public IntPtr Perform(uint Msg, IntPtr WParam, ref object LParam) { return Perform(Msg, WParam, IntPtr.Zero); }
     public virtual void DefaultHandler(ref object Message) { }
     public virtual void CMTextChanged(ref TMessage Message) { }
+    public virtual void CMEnabledChanged(ref TMessage Message) { }
+    public virtual void CMVisibleChanged(ref TMessage Message) { }
     public virtual void CMMouseEnter(ref TMessage Message) { }
     public virtual void CMFontChanged(ref TMessage Message) { }
     public virtual void WMLButtonDblClk(ref TWMMouse Message) { }
@@ -301,6 +303,19 @@ namespace Borland.Vcl
     public TControl FindChildControl(string ControlName) { return FControls.Find(c => string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)); }
     public void GetTabOrderList(System.Collections.IList List) { foreach (var c in FControls) if (c is TWinControl w) { if (w.TabStop) List.Add(w); w.GetTabOrderList(List); } }
     public void GetTabOrderList(TList List) { var l = new System.Collections.ArrayList(); GetTabOrderList(l); foreach (var c in l) List.Add(c); }
+    /// <summary>The windowed control after (or before) CurControl among all below this one, in child order, wrapping round.</summary>
+    public TWinControl FindNextControl(TWinControl CurControl, bool GoForward, bool CheckTabStop, bool CheckParent)
+    {
+      var l = new List<TWinControl>(); CollectWinControls(this, l);
+      int i = l.IndexOf(CurControl);
+      for (int n = 0; n < l.Count; n++)
+      {
+        i = GoForward ? (i + 1) % l.Count : (i <= 0 ? l.Count - 1 : i - 1);
+        if ((!CheckTabStop || l[i].TabStop) && (!CheckParent || l[i].Parent == this)) return l[i];
+      }
+      return null;
+    }
+    static void CollectWinControls(TWinControl p, List<TWinControl> l) { foreach (var c in p.FControls) if (c is TWinControl w) { l.Add(w); CollectWinControls(w, l); } }
     public void DisableAlign() { } public void EnableAlign() { } public void Realign() { }
     public void UpdateBounds() { }
     public IntPtr Handle { get { return IntPtr.Zero; } }
@@ -392,6 +407,7 @@ namespace Borland.Vcl.Units
   public static class Controls
   {
     public const int CM_ENTER = 0xB000 + 18, CM_EXIT = 0xB000 + 19;
+    public const int CM_DIALOGKEY = 0xB000 + 5, CM_WANTSPECIALKEY = 0xB000 + 30;
     public static bool NewStyleControls = true;
     public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
     public const TCursor crDefault = TCursor.crDefault, crArrow = TCursor.crArrow, crHourGlass = TCursor.crHourGlass, crHandPoint = TCursor.crHandPoint, crIBeam = TCursor.crIBeam, crSQLWait = TCursor.crSQLWait, crDrag = TCursor.crDrag, crNoDrop = TCursor.crNoDrop;
