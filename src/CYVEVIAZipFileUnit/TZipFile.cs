@@ -68,7 +68,7 @@ namespace CYVEVIAZipFileUnit
 		{
 			Close();
 			FName = FileName; FReadOnly = ReadOnly; FComment = null;
-			if (File.Exists(FileName)) Load();
+			if (File.Exists(FileName) && new FileInfo(FileName).Length > 0) Load(); // an empty file (created with fmCreate) is an empty archive
 			else if (ReadOnly) throw new FileNotFoundException("Zip file not found", FileName);
 		}
 
