@@ -35,5 +35,6 @@ public class TAccountListReportAddressFrame: Borland.Vcl.TFrame, AddressFrameInt
     IxreVo.ICyveviaAddress result = new AccountListReportAddressUnit.TAccountListReportAddress(GetKind());
 		return result;
   }
+  IxreVo.ICyveviaAddress AddressFrameInterfaceUnit.IAddressFrame.Address => get_Address();
   }
 }

@@ -178,7 +178,7 @@ namespace AccountingObjectSettingsFormUnit
             // Sorting by type groups objects of the same type together in the grid. Row positions
             // follow this order, so row-to-item mapping is only valid against the FList fetched
             // here.
-            AccountingObjectQuery.SetSortOrder(AccountsManagerInterfaceUnit.TAccountingObjectSortOrder.aosoObjectType);
+            AccountingObjectQuery.SetSortOrder(AccountsManagerInterfaceUnit.TAccountingObjectSortOrder.aosoObjectTypeNameObjectId);
             // FList is replaced on every refill; the draw, edit, delete and update handlers all
             // index into this latest list.
             FList = FAM.GetAccountingObjectList(AccountingObjectQuery);

@@ -100,7 +100,7 @@ namespace AccountingObjectTypeFormUnit
             int ItemIndex;
             ItemIndex = 0;
             Query = FAM.NewAccountingObjectTypeQuery();
-            Query.SetSortOrder(TAccountingObjectTypeSortOrder.aostName);
+            Query.SetSortOrder(TAccountingObjectTypeSortOrder.aotsoObjectTypeName);
             FAllObjectTypes = FAM.GetAccountingObjectTypeList(Query);
             ParentTypeNameComboBox.Items.Clear();
             ParentTypeNameComboBox.Items.Add(string.Concat("(", Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerUIStrings.Units.AccountsManagerUIStrings), "AccountsManagerUIStrings:NoneStr"), ")"));
@@ -111,7 +111,7 @@ namespace AccountingObjectTypeFormUnit
                     if (FAllObjectTypes.GetAccountingObjectType(I).GetUniqueId() == FObjectType.GetUniqueId())
                     {
                         FCurrentObjectTypeIndex = I;
-                        Next();
+                        continue;
                     }
                     else
                         ParentTypeNameComboBox.Items.Add(FAllObjectTypes.GetAccountingObjectType(I).GetObjectTypeName());

@@ -140,7 +140,7 @@ namespace AccountingObjectTypeSettingsFormUnit
             StringGrid.RowCount = 1;
 
             ObjectQuery = FAM.NewAccountingObjectTypeQuery();
-            ObjectQuery.SetSortOrder(TAccountingObjectTypeSortOrder.aostName);
+            ObjectQuery.SetSortOrder(TAccountingObjectTypeSortOrder.aotsoObjectTypeName);
             FList = FAM.GetAccountingObjectTypeList(ObjectQuery);
             int __stop1 = (int)(FList.GetCount() - 1);
             for (I = 0; I <= __stop1; ++I)

@@ -83,7 +83,7 @@ public class TChooseOrAddAccountForm2 : TForm
     public TChooseOrAddAccountForm2(System.ComponentModel.Component AOwner,
     [DefaultParameterValue(0), Optional]
     int Dummy, 
-    [In, Optional, DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.@default)]
+    [In, Optional, DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)]
     TCustomForm.__n0be0df517a220723ab663310 Signature) : base(AOwner, Dummy, 
     Signature)
     {

@@ -43,7 +43,7 @@ namespace SelectAccountingObjectTypeFormUnit
             bool b;
             int j;
             IAccountingObjectTypeQuery Q = AM.NewAccountingObjectTypeQuery();
-            Q.SetSortOrder(TAccountingObjectTypeSortOrder.aosoObjectTypeName);
+            Q.SetSortOrder(TAccountingObjectTypeSortOrder.aotsoObjectTypeName);
             IAccountingObjectTypeList AccountingObjectTypeList = AM.GetAccountingObjectTypeList(Q);
             IAccountingObjectType AccountingObjectType;
             for (j = 0; j <= AccountingObjectTypeList.GetCount() - 1; j++) {

@@ -290,14 +290,14 @@ namespace SelectJournalEntryFormUnit
 					JournalEntryQuery.SetJournalIdUpTo(FJournalUpTo);
 				}
 			}
-			JournalEntryQuery.SetCancelled(TExtendedBoolean.xbBoth);
+			JournalEntryQuery.SetCancelled(TExtendedBoolean.ebBoth);
 			JournalEntryQuery.SetJournalEntryDateAsFrom(FinancialYear.GetBeginDate());
 			// A null or empty origin array applies no origin filter.
 			if (FJEOriginUniqueIdArray != null && FJEOriginUniqueIdArray.Length > 0)
 			{
 				JournalEntryQuery.SetArrayOfJournalEntryOriginUniqueId(FJEOriginUniqueIdArray);
 			}
-			JournalEntryQuery.SetSortOrder(TJournalEntrySortOrder.jesoJournalIdJournalEntryDate);
+			JournalEntryQuery.SetSortOrder(TJournalEntrySortOrder.jesoJournalIdJournalEntryIdJournalEntryDateEtc);
 			FJournalEntryList = FAM.GetJournalEntryList(JournalEntryQuery);
 			ListView.Items.Count = FJournalEntryList.GetCount();
 			ListView.Invalidate();
@@ -321,7 +321,7 @@ namespace SelectJournalEntryFormUnit
 			IJournalEntryList JournalEntryList;
 			IJournalEntryQuery JournalEntryQuery = FAM.NewJournalEntryQuery();
 			JournalEntryQuery.SetArrayOfJournalEntryOriginUniqueId(FJEOriginUniqueIdArray);
-			JournalEntryQuery.SetCancelled(TExtendedBoolean.xbBoth);
+			JournalEntryQuery.SetCancelled(TExtendedBoolean.ebBoth);
 			int NextNumber;
 			ILedgerEntryList LedgerEntryList;
 			ILedgerEntry LedgerEntry;
