@@ -48,3 +48,12 @@ namespace FieldNotesModelManagerComponentUnit
 {
   public partial class TFieldNotesModelManagerComponent { public class o : __na21253d601aa31a4612b438b { public static readonly o aw = new o(); public o() : base(typeof(TFieldNotesModelManagerComponent)) { } } }
 }
+namespace FieldNoteUnit
+{
+  // the class references RalveRio's field notes derive theirs from
+  public abstract partial class TFieldNote { public class __Class : __na21253d601aa31a4612b438b { public static __Class Instance = new __Class(); public __Class() : base(typeof(TFieldNote)) { } } }
+}
+namespace FieldNoteListUnit
+{
+  public abstract partial class TFieldNoteList { public class __Class : __na21253d601aa31a4612b438b { public static __Class Instance = new __Class(); public __Class() : base(typeof(TFieldNoteList)) { } } }
+}

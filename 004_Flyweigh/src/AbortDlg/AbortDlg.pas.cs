@@ -46,18 +46,18 @@ namespace AbortDlg
 		/// <summary>
 		/// Repaints at once so the new text shows while printing keeps the message loop busy.
 		/// </summary>
-		public void SetMessage([System.Runtime.InteropServices.In] string Value)
+		public void SetMessage([global::System.Runtime.InteropServices.In] string Value)
     {
       LblMessage.Caption = AbortDlg.Units.AbortDlg.Printing_PrinterAbortDlg + " " + Value;
       LblMessage.Repaint();
     }
 
-		public TPrinterAbortDialog(System.ComponentModel.Component AOwner) : base(AOwner)
+		public TPrinterAbortDialog(global::System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TPrinterAbortDialog(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None), In] TCustomForm.__n0be0df517a220723ab663310 a) : base (AOwner, Dummy, a)
+		public TPrinterAbortDialog(global::System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None), In] TCustomForm.__n0be0df517a220723ab663310 a) : base (AOwner, Dummy, a)
 		{
 		}
 	}

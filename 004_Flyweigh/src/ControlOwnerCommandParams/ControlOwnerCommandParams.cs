@@ -35,6 +35,7 @@ namespace ControlOwnerCommandParams
 	} /* class TNotifyMessageParam */
 }
 
+#if UNIT_REPEAT // empty shell, repeat of Units/ControlOwnerCommandParams.cs
 namespace ControlOwnerCommandParams.Units
 {
 	[TUnitName("ControlOwnerCommandParams")]
@@ -42,3 +43,4 @@ namespace ControlOwnerCommandParams.Units
 	{
 	} /* class ControlOwnerCommandParams; */
 }
+#endif

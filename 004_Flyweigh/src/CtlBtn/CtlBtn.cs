@@ -28,7 +28,7 @@ namespace CtlBtn
   //  "TSpeedCtrl"
 
   [TUnitName("CtlBtn")]
-  public class TSpeedCtrl : TSpeedButton, IDelfControl
+  public partial class TSpeedCtrl : TSpeedButton, IDelfControl
   {
     //  "TSpeedCtrl.Create"
     public TSpeedCtrl(Component AnOwner) : base(AnOwner)

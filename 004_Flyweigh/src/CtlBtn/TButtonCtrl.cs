@@ -23,7 +23,7 @@ using TFlatButtonUnit;
 namespace CtlBtn
 {
 	[TUnitName("CtlBtn")]
-	public class TButtonCtrl : TFlatButtonUnit.TFlatButton, DelfControlUnit.IDelfControl
+	public partial class TButtonCtrl : TFlatButtonUnit.TFlatButton, DelfControlUnit.IDelfControl
 	{
 		private const int CM_DIALOGKEY = 0xB005;
 		private const int CM_DIALOGCHAR = 0xB006;

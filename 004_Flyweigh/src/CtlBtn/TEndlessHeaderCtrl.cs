@@ -17,7 +17,7 @@ namespace CtlBtn
     /// reports its Command to the view bridge when clicked.
     /// </summary>
     [TUnitName("CtlBtn")]
-    public class TEndlessHeaderCtrl : TSpeedButton, IDelfControl
+    public partial class TEndlessHeaderCtrl : TSpeedButton, IDelfControl
     {
         internal bool FButtonFace;
 

@@ -19,7 +19,7 @@ namespace CtlCol
     /// 9–17 are read as TFieldCtrl and 24 as TToggleCtrl.
     /// </summary>
     [TUnitName("CtlCol")]
-    public class TColumnCtrl : TWinControl
+    public partial class TColumnCtrl : TWinControl
     {
         public enum TCreateColOption : byte
         {
@@ -347,7 +347,7 @@ namespace CtlCol
         /// Streams the cell first, then the header, matching the child order that ReadState expects
         /// (cell at 0, header at 1). The cell is moved to the column position before it is written.
         /// </summary>
-        public override void GetChildren(TGetChildProc Proc, Component Root)
+        protected internal override void GetChildren(TGetChildProc Proc, Component Root)
         {
             CellCtrl.Top = Top;
             CellCtrl.Left = Left;

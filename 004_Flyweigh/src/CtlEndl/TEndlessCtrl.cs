@@ -20,7 +20,7 @@ namespace CtlEndl {
   using Math = Borland.Vcl.Units.Math;
 
   [Borland.Delphi.TUnitNameAttribute("CtlEndl")]
-  public class TEndlessCtrl : TCustomControl, IDelfControl
+  public partial class TEndlessCtrl : TCustomControl, IDelfControl
   {
     private const int CM_DRAWFRAME = 12288;
     private const int CM_SETCURRENT = 12291;
@@ -1374,7 +1374,7 @@ namespace CtlEndl {
       }
     }
 
-    public override void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
+    protected internal override void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
     {
       int I = 0;
 

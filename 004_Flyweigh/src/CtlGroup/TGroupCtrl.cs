@@ -16,7 +16,7 @@ namespace CtlGroup
 	/// restrictions as string lists it owns.
 	/// </summary>
 	[TUnitNameAttribute("CtlGroup")]
-	public class TGroupCtrl : TControl
+	public partial class TGroupCtrl : TControl
 	{
 		internal TStringList FComment;
 		internal TStringList FFields;

@@ -9,7 +9,7 @@ namespace CtlMemo
   using CtlType;
 
 	[  Borland.Delphi.TUnitNameAttribute("CtlMemo")  ]
-	public class TMemoCtrl: TFlatMemoUnit.TFlatMemo, DelfControlUnit.IDelfControl
+	public partial class TMemoCtrl: TFlatMemoUnit.TFlatMemo, DelfControlUnit.IDelfControl
 	{
 	internal int FValueAddress;
 	internal int FEnabledAddress;

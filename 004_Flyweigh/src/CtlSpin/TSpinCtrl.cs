@@ -11,9 +11,9 @@ namespace CtlSpin
     /// first.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("CtlSpin")] 
-    public class TSpinCtrl : global::Borland.Vcl.TSpinButton, global::DelfControlUnit.IDelfControl
+    public partial class TSpinCtrl : global::Borland.Vcl.TSpinButton, global::DelfControlUnit.IDelfControl
     {
-        internal global::TUDAlignButton FAlignButton;
+        internal TUDAlignButton FAlignButton;
         internal global::Borland.Vcl.TControl FAssociate;
         internal string FAssociateIdent;
         internal global::DelfViewBridgeUnit.IDelfViewBridge FDelfViewBridge;
@@ -71,13 +71,13 @@ namespace CtlSpin
         /// example, an associate at Left 100, Width 80 with a 15-wide button gives Left 85 or Left
         /// 180.
         /// </summary>
-        internal void SetAlignButton(global::TUDAlignButton Value) 
+        internal void SetAlignButton(TUDAlignButton Value) 
         {
             FAlignButton = Value;
             if (FAssociate != null)
             {
                 this.Top = FAssociate.Top;
-                if (FAlignButton == global::TUDAlignButton.udLeft)
+                if (FAlignButton == TUDAlignButton.udLeft)
                 {
                     this.Left = FAssociate.Left - this.Width;
                 }
@@ -424,7 +424,7 @@ namespace CtlSpin
             this.ParentFont = false;
             FIsActive = false;
             Tag = (global::System.Object)(global::Borland.Vcl.VariantHelper.op_Implicit((global::System.SByte)(23)));
-            FAlignButton = global::TUDAlignButton.udRight;
+            FAlignButton = TUDAlignButton.udRight;
             this.Increment = "1";
             this.Max = "100";
             this.Min = "0";
@@ -536,7 +536,7 @@ namespace CtlSpin
         /// </summary>
         [global::System.ComponentModel.DefaultValue((short)(1))] 
         [global::System.ComponentModel.Browsable(true)] 
-        public global::TUDAlignButton AlignButton
+        public TUDAlignButton AlignButton
         {
             get
             {

@@ -14,7 +14,6 @@ namespace CtlSru
 	using Borland.Vcl;
 	using Borland.Vcl.Graphics;
 	using Borland.Vcl.Units;
-	using Borland.Vcl.Units.StdCtrls;
 
 	using CyveviaSystemUtils;
 

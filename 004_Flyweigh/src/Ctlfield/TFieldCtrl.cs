@@ -14,6 +14,7 @@ using CtlPanelUnit;
 using CtlParentField;
 using CtlSru;
 using CtlType;
+using TFieldKind = CtlType.TFieldKind;
 using DelfAttributesUnit;
 using DelfControlCommandParams;
 using DelfControlUnit;

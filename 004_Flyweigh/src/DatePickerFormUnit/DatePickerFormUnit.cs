@@ -94,6 +94,7 @@ public class TDatePickerForm : TForm {
   } // Win8orHigher
 } // end TDatePickerForm
 
+#if UNIT_REPEAT // repeat of Units/DatePickerFormUnit.cs
 static /* package private */ class Units {
   public static DatePickerFormUnit s = new DatePickerFormUnit();
   public class DatePickerFormUnit : UnitProgram {
@@ -104,5 +105,6 @@ static /* package private */ class Units {
     }
   }
 }
+#endif
 
 } // namespace DatePickerFormUnit

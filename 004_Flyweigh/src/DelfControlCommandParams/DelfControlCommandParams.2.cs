@@ -44,9 +44,11 @@ namespace DelfControlCommandParams
 	} /* class TActivateControlParam */
 }
 
+#if UNIT_REPEAT // empty shell, repeat of Units/DelfControlCommandParams.cs (BelvaLin/Units/BelvaLin.cs for DelfControlCommandParams)
 namespace DelfControlCommandParams.Units
 {
 	static partial class DelfControlCommandParams
 	{
 	} /* class DelfControlCommandParams; */
 }
+#endif

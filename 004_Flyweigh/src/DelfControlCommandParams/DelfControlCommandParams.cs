@@ -74,6 +74,7 @@ namespace DelfControlCommandParams
 	} /* class TRedrawParam */
 }
 
+#if UNIT_REPEAT // empty shell, repeat of Units/DelfControlCommandParams.cs (BelvaLin/Units/BelvaLin.cs for DelfControlCommandParams)
 namespace DelfControlCommandParams.Units
 {
 	[TUnitName("DelfControlCommandParams")]
@@ -81,3 +82,4 @@ namespace DelfControlCommandParams.Units
 	{
 	} /* class DelfControlCommandParams */
 }
+#endif

@@ -204,10 +204,10 @@ namespace DelfModelManagerUnit
       ModelManagerInitializator.InitModelManager(FSettings);
     } // Init
 
-    protected internal override Borland.Vcl.TFormClass GetModalFormClass(DataModelTypes.IMEPModel Model, object Options)
+    protected internal override Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 GetModalFormClass(DataModelTypes.IMEPModel Model, object Options)
     {
-      Borland.Vcl.TFormClass result = default;
-      result = (Borland.Vcl.TFormClass)Borland.Delphi.Units.System._GetMetaFromHandle(typeof(DelfViewModalFormUnit.TDelfViewModalForm).TypeHandle);
+      Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 result = default;
+      result = (Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3)Borland.Delphi.Units.System._GetMetaFromHandle(typeof(DelfViewModalFormUnit.TDelfViewModalForm).TypeHandle);
       return result;
     } // GetModalFormClass
     

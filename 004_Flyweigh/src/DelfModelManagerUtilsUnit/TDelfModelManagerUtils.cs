@@ -15,7 +15,6 @@ namespace DelfModelManagerUtilsUnit
 	using Borland.Delphi.Forms;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	using Borland.Vcl.Units.StdCtrls;
 
 	using CyveviaFormattingUnit;
 

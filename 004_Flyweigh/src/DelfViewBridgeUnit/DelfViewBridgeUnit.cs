@@ -19,6 +19,7 @@ public class TDelfViewBridgeFactory {
   } // CreateBridge
 } // end TDelfViewBridgeFactory
 
+#if UNIT_REPEAT // repeat of Units/DelfViewBridgeUnit.cs
 static /* package private */ class Units {
   public static DelfViewBridgeUnit s = new DelfViewBridgeUnit();
   public class DelfViewBridgeUnit : UnitProgram {
@@ -29,5 +30,6 @@ static /* package private */ class Units {
     }
   }
 }
+#endif
 
 } // namespace DelfViewBridgeUnit

@@ -76,6 +76,7 @@ public class TDelfViewFlyWeights : System.IDisposable {
   protected internal bool Disposed_ = false;
 } // end TDelfViewFlyWeights
 
+#if UNIT_REPEAT // repeat of Units/DelfViewFlyWeightsUnit.cs
 static /* package private */ class Units {
   public static DelfViewFlyWeightsUnit s = new DelfViewFlyWeightsUnit();
   public class DelfViewFlyWeightsUnit : UnitProgram {
@@ -86,5 +87,6 @@ static /* package private */ class Units {
     }
   }
 }
+#endif
 
 } // namespace DelfViewFlyWeightsUnit

@@ -289,6 +289,7 @@ class TDelfViewNavigator : ViewNavigatorUnit.TViewNavigator, System.IDisposable 
   internal DelfViewOptionsUnit.TDelfViewOptions FOptions = null;
   protected internal bool Disposed_ = false;
 } // end TDelfViewNavigator
+#if UNIT_REPEAT // repeat of Units/DelfViewUnit.cs
 static /* package private */ class Units {
   public static DelfViewUnit s = new DelfViewUnit();
   public class DelfViewUnit : UnitProgram {
@@ -299,5 +300,6 @@ static /* package private */ class Units {
     }
   }
 }
+#endif
 
 } // namespace DelfViewUnit

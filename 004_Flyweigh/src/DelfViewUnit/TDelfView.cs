@@ -208,7 +208,7 @@ namespace DelfViewUnit
             this.Embed(Container);
         }
 
-        internal void FreeInterface(out object ObjectReference)
+        public void FreeInterface(out object ObjectReference)
         {
             ObjectReference = this;
         }

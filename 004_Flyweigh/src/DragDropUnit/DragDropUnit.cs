@@ -60,6 +60,7 @@ namespace DragDropUnit
 	} /* class TDropKind */
 }
 
+#if UNIT_REPEAT // empty shell, repeat of Units/DragDropUnit.cs
 namespace DragDropUnit.Units
 {
 	[TUnitName("DragDropUnit")]
@@ -67,3 +68,4 @@ namespace DragDropUnit.Units
 	{
 	} /* class DragDropUnit; */
 }
+#endif

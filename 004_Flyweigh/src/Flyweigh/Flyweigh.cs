@@ -175,7 +175,7 @@ namespace Flyweigh
 			SelLength = 0;
 		}
 
-		protected override void CreateParams(ref TCreateParams Params)
+		protected internal override void CreateParams(ref TCreateParams Params)
 		{
 			base.CreateParams(ref Params);
 			// With MaxLength 0, auto horizontal scroll is turned off in the window style.
@@ -183,7 +183,7 @@ namespace Flyweigh
 				Params.Style = Params.Style & ~(uint)Windows.ES_AUTOHSCROLL;
 		}
 
-		protected override void WndProc(ref TMessage Message)
+		protected internal override void WndProc(ref TMessage Message)
 		{
 			// The owner sees every message first while visible and not being destroyed; the owner
 			// may change the message before it is handled here.

@@ -239,14 +239,14 @@ namespace Flyweigh
 			Parent = null;
 		}
 
-		protected override void CreateParams(ref Borland.Vcl.TCreateParams Params)
+		protected internal override void CreateParams(ref Borland.Vcl.TCreateParams Params)
 		{
 			base.CreateParams(ref Params);
 			// Adds WS_EX_TRANSPARENT so the field underneath still paints.
 			Params.ExStyle = Params.ExStyle | 0x20u;
 		}
 
-		protected override void WndProc(ref Borland.Vcl.TMessage Message)
+		protected internal override void WndProc(ref Borland.Vcl.TMessage Message)
 		{
 			// Every message is forwarded to the owner while visible, except during destruction,
 			// when the owner may already be gone.

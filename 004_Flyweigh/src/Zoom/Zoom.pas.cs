@@ -160,12 +160,12 @@ namespace Zoom
       set { FUseVIFZoom = value; }
     }
 
-		public TZoomDlg(System.ComponentModel.Component AOwner) : base(AOwner)
+		public TZoomDlg(global::System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TZoomDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None), In] TCustomForm.__n0be0df517a220723ab663310 a) : base (AOwner, Dummy, a)
+		public TZoomDlg(global::System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None), In] TCustomForm.__n0be0df517a220723ab663310 a) : base (AOwner, Dummy, a)
 		{
 		}
 	}

@@ -21,7 +21,7 @@ namespace RalveRio
   // Type: RalveRio.TDelfFieldNote
 
   [TUnitName("RalveRio")]
-  public class TDelfFieldNote : TFieldNote
+  public partial class TDelfFieldNote : TFieldNote
   {
     internal IDelfAddress FAddress;
     internal uint FFieldNo;
@@ -576,7 +576,7 @@ namespace RalveRio
   // Type: RalveRio.TDelfFieldNoteList
 
   [TUnitName("RalveRio")]
-  public class TDelfFieldNoteList : TFieldNoteList
+  public partial class TDelfFieldNoteList : TFieldNoteList
   {
     internal static TObjectList FExistingFieldNoteLists;
     internal string FFormId;
@@ -648,7 +648,7 @@ namespace RalveRio
     // Procedure: RalveRio.TDelfFieldNoteList.Destroy
 
     private bool Disposed_;
-    public override void Destroy()
+    public override void Dispose()
     {
       if (!Disposed_)
       {
@@ -670,7 +670,7 @@ namespace RalveRio
         SysUtils.FreeAndNil(ref ___tmp2);
         FRemovedFieldNotes = ___tmp2 as TObjectList;
 
-        base.Destroy();
+        base.Dispose();
         Disposed_ = true;
       }
     }

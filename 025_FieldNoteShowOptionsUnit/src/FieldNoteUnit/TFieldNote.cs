@@ -9,7 +9,7 @@ using FieldNotesTypes;
 namespace FieldNoteUnit
 {
 	[Borland.Delphi.TUnitName("FieldNoteUnit")]
-	public abstract class TFieldNote : IFieldNote, System.IDisposable
+	public abstract partial class TFieldNote : IFieldNote, System.IDisposable
 	{
 		internal object FOwner;
 		internal bool FAnythingChanged;

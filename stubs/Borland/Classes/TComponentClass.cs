@@ -46,6 +46,8 @@ namespace Borland.Vcl
     protected internal virtual void SetName(string NewName) => TComponentHelper.SetName(this, NewName);
     protected internal virtual void GetChildren(TGetChildProc Proc, Component Root) { }
     protected internal virtual void ValidateInsert(Component AComponent) { }
+    protected internal virtual void ReadState(TReader Reader) { }
+    protected internal virtual Component GetChildOwner() => null;
     void __n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root) => GetChildren(Proc, Root);
     Component __n540d45434920155a96117943.GetChildOwner() => null;
     Component __n540d45434920155a96117943.GetChildParent() => this;

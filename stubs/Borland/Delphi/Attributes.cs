@@ -92,3 +92,9 @@ namespace Borland.Delphi
   /// <summary>Method flags some units put in their TMethod marks (class methods).</summary>
   public enum TMethodFlags { mfClass = 4 }
 }
+namespace Borland.Delphi
+{
+  /// <summary>Compiler marks of Delphi subrange types (the range an enum-coded subrange may take).</summary>
+  [AttributeUsage(AttributeTargets.All)] public sealed class TSubrangeAttribute : Attribute { }
+  [AttributeUsage(AttributeTargets.All)] public sealed class TUInt32SubrangeAttribute : Attribute { public TUInt32SubrangeAttribute(uint Min, uint Max, Type Base) { } }
+}

@@ -256,6 +256,8 @@ namespace Borland.Vcl
     protected internal virtual void MouseMove(TShiftState Shift, int X, int Y) { if (OnMouseMove != null) OnMouseMove(this, Shift, X, Y); }
     protected internal virtual void ChangeScale(int M, int D) { }
     protected internal virtual void WndProc(ref TMessage Message) { }
+    protected internal virtual bool DoMouseWheelDown(TShiftState Shift, TPoint MousePos) => false;
+    protected internal virtual bool DoMouseWheelUp(TShiftState Shift, TPoint MousePos) => false;
     public virtual void Dispatch(ref TMessage Message) { WndProc(ref Message); }
     public IntPtr Perform(uint Msg, IntPtr WParam, IntPtr LParam) { var m = new TMessage(Msg, WParam, LParam); WndProc(ref m); return m.Result; }
     public IntPtr Perform(uint Msg, int WParam, int LParam) { return Perform(Msg, new IntPtr(WParam), new IntPtr(LParam)); }

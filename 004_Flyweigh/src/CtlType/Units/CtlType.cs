@@ -381,7 +381,7 @@ namespace CtlType.Units {
 		/// from one side to the next, so the pattern continues around a corner instead of
 		/// restarting.
 		/// </summary>
-		internal static void PaintDottedLine([In] ref p DotState, int Start, int Stop, int Level, bool Vertical)
+		internal static void PaintDottedLine([In] ref PaintDotInfo DotState, int Start, int Stop, int Level, bool Vertical)
 		{
 			bool DrawVertical = true;
 
@@ -418,7 +418,7 @@ namespace CtlType.Units {
 			
 			// Top and Right form one continuous path, and Left and Bottom form a second one that
 			// starts at the top-left corner.
-			p DotState;
+			PaintDotInfo DotState;
 
 			DotState.Canvas = Canvas;
 			DotState.PaintDot = true;

@@ -50,7 +50,7 @@ public sealed class FlatUtilitys
 	/// Rect must already be shrunk by one on the right and bottom so that BottomRight lies inside
 	/// the area.
 	/// </summary>
-	internal static void DrawFrameLines([In] ref f RefP1)
+	internal static void DrawFrameLines([In] ref FrameColorParams RefP1)
 	{
 		TPoint tPoint = new TPoint(RefP1.Rect.Right, RefP1.Rect.Top);
 		TPoint tPoint2 = new TPoint(RefP1.Rect.Left, RefP1.Rect.Bottom);
@@ -80,7 +80,7 @@ public sealed class FlatUtilitys
 	/// </summary>
 	public static void Frame3DBorder(TCanvas Canvas, TRect Rect, TColor TopColor, TColor BottomColor, int Width)
 	{
-		f RefP1 = default(f);
+		FrameColorParams RefP1 = default(FrameColorParams);
 		RefP1.BottomColor = BottomColor;
 		RefP1.TopColor = TopColor;
 		RefP1.Rect = Rect;

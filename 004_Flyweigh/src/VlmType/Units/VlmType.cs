@@ -93,7 +93,7 @@ namespace VlmType.Units
         /// Finds how many characters fit between Cur.X and Finish.X. Where possible it breaks at
         /// the last space, or moves the break past a run of spaces.
         /// </summary>
-        internal static void FindLineEnd([In] ref TPrnRec Prn, [In] ref z Line, ref int LineEndPos, ref Borland.Vcl.TSize Extent)
+        internal static void FindLineEnd([In] ref TPrnRec Prn, [In] ref TextPart Line, ref int LineEndPos, ref Borland.Vcl.TSize Extent)
         {
             int TextLen;
             int WordEndPos;
@@ -124,7 +124,7 @@ namespace VlmType.Units
         }
         internal static void PrnOutStr(ref TPrnRec Prn, string Text, int Len, int LineSpacing)
         {
-            z Line;
+            TextPart Line;
             int LineLen;
             Borland.Vcl.TSize Extent;
             Line.Len = Len;
@@ -152,7 +152,7 @@ namespace VlmType.Units
         /// Prints the pending run, then removes it and the control character that ended it from the
         /// text.
         /// </summary>
-        internal static void FlushSegment([In] ref TPrnRec Prn, [In] ref w Pending)
+        internal static void FlushSegment([In] ref TPrnRec Prn, [In] ref TextLineInfo Pending)
         {
             if (Pending.L != 0) PrnOutStr(ref Prn, Pending.Text, Pending.L, Pending.LineSpacing);
             Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Pending.Text, 1, (int)Pending.L);
@@ -163,7 +163,7 @@ namespace VlmType.Units
         }
         internal static void PrnString(ref TPrnRec Prn, string Text, int Len, int LineSpacing)
         {
-            w Pending;
+            TextLineInfo Pending;
             ushort TabWidth;
             Pending.LineSpacing = LineSpacing;
             Pending.Len = Len;
