@@ -804,7 +804,7 @@ namespace CtlBtn
       [param: Variant]
       set  // Setter  TSpeedCtrl.set_Tag
       {
-        base.Tag = value; // Variant
+        base.Tag = global::System.Convert.ToInt32(value); // Variant
       } // TSpeedCtrl.set_Tag
     }
     [DefaultValue(0)]

@@ -730,7 +730,7 @@ namespace CtlBtn
 			[return: Borland.Vcl.Variant]
 			get { return base.Tag; }
 			[param: Borland.Vcl.Variant]
-			set { base.Tag = value; }
+			set { base.Tag = global::System.Convert.ToInt32(value); }
 		}
 
 

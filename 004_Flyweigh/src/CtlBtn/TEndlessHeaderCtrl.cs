@@ -434,7 +434,7 @@ namespace CtlBtn
             [param: Variant]
             set
             {
-                base.Tag = value;
+                base.Tag = global::System.Convert.ToInt32(value);
             }
         }
 

@@ -797,7 +797,7 @@ namespace CtlCol
             [param: Variant]
             set
             {
-                base.Tag = value;
+                base.Tag = global::System.Convert.ToInt32(value);
             }
         }
     }

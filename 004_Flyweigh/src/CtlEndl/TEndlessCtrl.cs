@@ -2171,7 +2171,7 @@ namespace CtlEndl {
       [param: Variant]
       set
       {
-        base.Tag = value;
+        base.Tag = global::System.Convert.ToInt32(value);
       }
     }
 

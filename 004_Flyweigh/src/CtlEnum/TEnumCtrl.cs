@@ -871,7 +871,7 @@ namespace CtlEnum
 			[param: Variant]
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 

@@ -82,7 +82,7 @@ namespace CtlExtendedInfo
 			[param: Variant]
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 	}

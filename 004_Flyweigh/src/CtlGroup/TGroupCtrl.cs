@@ -220,7 +220,7 @@ namespace CtlGroup
 			[param: Variant()]
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 		[Browsable(true)]

@@ -703,7 +703,7 @@ namespace CtlLabel
 			[param: Variant]
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 		[Browsable(true)]

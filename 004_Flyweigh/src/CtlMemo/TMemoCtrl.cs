@@ -623,7 +623,7 @@ namespace CtlMemo
 	  // the enabled and visible checks. Only the first data item is used.
 	  if (pathAttr == FValueAddress)
 	  {
-		base.Text = Param.BinMsgArgObj.BinDataList.get_Items(0).Value.VStrOrEncoded;
+		base.Text = Param.BinMsgArgObj.BinDataList[0].Value.VStrOrEncoded;
 	  }
 	  else if (pathAttr == FEnabledAddress || pathAttr == FVisibleAddress)
 	  {
@@ -1026,7 +1026,7 @@ namespace CtlMemo
 	/// <p>Tag property</p>
 	/// </summary>
 	[  Browsable(true), Borland.Vcl.Variant  ] 
-	public object Tag{[return: Borland.Vcl.Variant] get => base.Tag; [param: Borland.Vcl.Variant] set => base.Tag = value;}
+	public object Tag{[return: Borland.Vcl.Variant] get => base.Tag; [param: Borland.Vcl.Variant] set => base.Tag = global::System.Convert.ToInt32(value);}
 	/// <summary>
 	/// <p>TextStyle property</p>
 	/// </summary>

@@ -790,7 +790,7 @@ namespace CtlPanelUnit
             [param: Variant]
             set
             {
-                base.Tag = value;
+                base.Tag = global::System.Convert.ToInt32(value);
             }
         }
         [Browsable(true)]

@@ -145,7 +145,7 @@ namespace CtlProxy
 			[param: Variant]
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 		

@@ -683,7 +683,7 @@ namespace CtlSpin
             [param: global::Borland.Vcl.Variant]
             set
             {
-                base.Tag = value;
+                base.Tag = global::System.Convert.ToInt32(value);
             }
         }
         [global::System.ComponentModel.Browsable(true)] 

@@ -1752,7 +1752,7 @@ namespace CtlToggl
 			}
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 		/// <summary>

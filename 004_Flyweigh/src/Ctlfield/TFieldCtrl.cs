@@ -1095,7 +1095,7 @@ namespace Ctlfield
                 else
                 {
                     // Only the first data item of the message is used.
-                    DelfDataRec = Param.BinMsgArgObj.BinDataList.get_Items(0).Value;
+                    DelfDataRec = Param.BinMsgArgObj.BinDataList[0].Value;
                     if (Param.BinMsgArgObj.BinPath.Attribute == FValueAddress)
                     {
                         if (IsTransferField)
@@ -2131,7 +2131,7 @@ namespace Ctlfield
                     if (FDelfViewBridge.UsesDcEngine())
                     {
                         BinMsgArgObj = TDelfAttributes.GetData(GetControlHandle(ValueAddress).Address());
-                        Param = BinMsgArgObj.BinDataList.get_Items(0);
+                        Param = BinMsgArgObj.BinDataList[0];
                         if (IsTransferField)
                         {
                             TransferOn = !Param.ValueLocked;
@@ -2429,7 +2429,7 @@ namespace Ctlfield
                         // Issue an error message if the SSN number could not be converted
                         if (!string.IsNullOrEmpty(Text) && Data.IsValidSsn() && string.IsNullOrEmpty(TSsnRules.GetInstance().ConvertSsnToRule(Data, (int)SSNRuleUsed)))
                         {
-                            TMEPMessages.ErrMsg(TErrMsgKind.emkError, 3507, SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(DelfModelManagerStrings.Units.DelfModelManagerStrings), "DelfModelManagerStrings:BadSSNFormatStr"), new object[] { TSsnRules.GetInstance().get_ShowRules((int)SSNRuleUsed) }), "", "");
+                            TMEPMessages.ErrMsg(TErrMsgKind.emkError, 3507, SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(DelfModelManagerStrings.Units.DelfModelManagerStrings), "DelfModelManagerStrings:BadSSNFormatStr"), new object[] { TSsnRules.GetInstance()[(int)SSNRuleUsed] }), "", "");
                             Text = "";
                             newString = "";
                             FDelfViewBridge.UpdateTextField(GetControlHandle(ValueAddress), TempFieldNo, FCtrlSOn, newString);
@@ -3432,7 +3432,7 @@ namespace Ctlfield
             [param: Variant]
             set
             {
-                base.Tag = value;
+                base.Tag = global::System.Convert.ToInt32(value);
             }
         }
 

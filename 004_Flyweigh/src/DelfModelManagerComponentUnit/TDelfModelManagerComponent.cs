@@ -9,7 +9,7 @@ namespace DelfModelManagerComponentUnit
     /// component.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("DelfModelManagerComponentUnit")] 
-    public class TDelfModelManagerComponent : global::RalvoTo.TMEPModelManagerComponent
+    public partial class TDelfModelManagerComponent : global::RalvoTo.TMEPModelManagerComponent
     {
         /// <summary>
         /// Base initialisation runs first. Delf settings are then merged into FDefaultSettings;

@@ -29,7 +29,7 @@ namespace DelfModelManagerUnit
     internal DelfModelUnit.TDelfModel GetModels(int Index)
     {
       DelfModelUnit.TDelfModel result = default;
-      result = ((DelfModelUnit.TDelfModel)(base.get_Models(Index)));
+      result = ((DelfModelUnit.TDelfModel)(base[Index]));
       return result;
     } // GetModels
     
@@ -49,9 +49,9 @@ namespace DelfModelManagerUnit
       TalnoVan.TMEPStorageUnitManager ModelStorageManager = TalnoVan.TMEPStorageUnitManager.GetInstance();
       for (I = 0; I < ModelStorageManager.StorageUnitsCount; I++)
       {
-        if (ModelStorageManager.get_StorageUnits(I).FindModelManager(Borland.Delphi.Units.System._GetMetaFromHandle(typeof(TDelfModelManager).TypeHandle)) != null)
+        if (ModelStorageManager[I].FindModelManager(Borland.Delphi.Units.System._GetMetaFromHandle(typeof(TDelfModelManager).TypeHandle)) != null)
         {
-          ModelStorageManager.get_StorageUnits(I).DeleteModelManager(Borland.Delphi.Units.System._GetMetaFromHandle(typeof(TDelfModelManager).TypeHandle));
+          ModelStorageManager[I].DeleteModelManager(Borland.Delphi.Units.System._GetMetaFromHandle(typeof(TDelfModelManager).TypeHandle));
         }
       }
     } // DeleteAllInstances
@@ -84,11 +84,11 @@ namespace DelfModelManagerUnit
     {
       if (this.FSettings.DoGetUseFileValidation(base.StorageUnit))
       {
-        aWriteManager.GetSettings().set_Attribute("SaveDelfRootCrc", "True");
+        aWriteManager.GetSettings()["SaveDelfRootCrc"] = "True";
       }
       else
       {
-        aWriteManager.GetSettings().set_Attribute("SaveDelfRootCrc", "");
+        aWriteManager.GetSettings()["SaveDelfRootCrc"] = "";
       }
       if (!this.FSettings.SaveAsXml)
       {
@@ -140,7 +140,7 @@ namespace DelfModelManagerUnit
       {
         for (I = 0; I < FormInstanceList.Count; I++)
         {
-          for (J = 1; DelfTypesUnit.TStrToBinMsgArgObj.LongPathToBinExt(PackageId, RootId, FormInstanceList.get_Items(I).FormId, FormInstanceList.get_Items(I).DelfAddress.Instance, "sid" + SysUtils.IntToStr(J), "", "", -1, "", "FieldNotes", ref DelfStrToBinMsgArgObj) ; ++J)
+          for (J = 1; DelfTypesUnit.TStrToBinMsgArgObj.LongPathToBinExt(PackageId, RootId, FormInstanceList[I].FormId, FormInstanceList[I].DelfAddress.Instance, "sid" + SysUtils.IntToStr(J), "", "", -1, "", "FieldNotes", ref DelfStrToBinMsgArgObj) ; ++J)
           {
             {
               // Only the path result of the probe is needed, so the arg object is freed at once.
@@ -149,13 +149,13 @@ namespace DelfModelManagerUnit
               DelfStrToBinMsgArgObj = ArgObj as DelfTypesUnit.TStrToBinMsgArgObj;
             }
             FieldNoteList = new RalveRio.TDelfFieldNoteList();
-            FieldNoteList.FillList(PackageId, RootId, FormInstanceList.get_Items(I).FormId, FormInstanceList.get_Items(I).DelfAddress.Instance, J);
+            FieldNoteList.FillList(PackageId, RootId, FormInstanceList[I].FormId, FormInstanceList[I].DelfAddress.Instance, J);
             if (FieldNoteList.Count > 0)
             {
               int K = 0;
               for (K = 0; K < ((FieldNoteListUnit.TFieldNoteList)(FieldNoteList)).Count; K++)
               {
-                ((FieldNoteListUnit.TFieldNoteList)(FieldNoteList)).get_FieldNotes(K).GeographicTitle = FSettings.DoGetFieldNoteGeographicTitle(FormInstanceList.get_Items(I).FormId, FormInstanceList.get_Items(I).DelfAddress.Instance, J);
+                ((FieldNoteListUnit.TFieldNoteList)(FieldNoteList))[K].GeographicTitle = FSettings.DoGetFieldNoteGeographicTitle(FormInstanceList[I].FormId, FormInstanceList[I].DelfAddress.Instance, J);
               }
               aList.Add(((FieldNoteListUnit.TFieldNoteList)(FieldNoteList)), true);
             }
@@ -246,7 +246,7 @@ namespace DelfModelManagerUnit
       }
       // Registration happens only after the root exists, because the constructor throws before
       // this point if root creation fails.
-      RalveRio.TDelfFieldNoteList.OnUpdateField = UpdateFieldNoteField;
+      RalveRio.TDelfFieldNoteList.set_OnUpdateField(UpdateFieldNoteField);
       DelfInterfaceUnit.TDelfInterface.GetInstance(0).NotifyAppObserverList.Add(this);
     } // Create
     
@@ -272,7 +272,7 @@ namespace DelfModelManagerUnit
           SysUtils.FreeAndNil(ref ChangedListObj);
           this.FAnythingChangedList = ChangedListObj as TStringList;
         }
-        RalveRio.TDelfFieldNoteList.OnUpdateField = null;
+        RalveRio.TDelfFieldNoteList.set_OnUpdateField(null);
         base.Destroy();
         Disposed_ = true;
       }
@@ -396,7 +396,7 @@ namespace DelfModelManagerUnit
       SURoot = TalnoVan.TMEPStorageUnitManager.GetInstance();
       for (I = 0; I < SURoot.StorageUnitsCount; I++)
       {
-        ModelManager = ((TDelfModelManager)(SURoot.get_StorageUnits(I).FindModelManager(Borland.Delphi.Units.System._GetMetaFromHandle(typeof(TDelfModelManager).TypeHandle))));
+        ModelManager = ((TDelfModelManager)(SURoot[I].FindModelManager(Borland.Delphi.Units.System._GetMetaFromHandle(typeof(TDelfModelManager).TypeHandle))));
         if (ModelManager?.RootId == aRootId)
         {
           result = ModelManager;

@@ -313,7 +313,7 @@ namespace DelfViewBridgeUnit
             {
                 // A missing OnOkToDeleteEndlessRow callback counts as consent. A callback
                 // returning false cancels the delete, and nothing is injected.
-                if (FViewOptions.OnOkToDeleteEndlessRow == null || FViewOptions.OnOkToDeleteEndlessRow(FModel, FPageIndex, FieldNo, ControlHandle.Address()))
+                if (FViewOptions.get_OnOkToDeleteEndlessRow() == null || FViewOptions.get_OnOkToDeleteEndlessRow()(FModel, FPageIndex, FieldNo, ControlHandle.Address()))
                 {
                     // The current field number is masked to its low 16 bits. The event is injected
                     // before the engine deletes the row, so handlers still see the row that is
@@ -331,17 +331,17 @@ namespace DelfViewBridgeUnit
         /// </summary>
         public void PostProcPage()
         {
-            if (FViewOptions != null && FViewOptions.OnPostProcPage != null)
+            if (FViewOptions != null && FViewOptions.get_OnPostProcPage() != null)
             {
-                FViewOptions.OnPostProcPage(FModel, FPageIndex);
+                FViewOptions.get_OnPostProcPage()(FModel, FPageIndex);
             }
             SetFormIsVisible(false);
         }
         public void PostSelectPage()
         {
-            if (FViewOptions != null && FViewOptions.OnPostSelectPage != null)
+            if (FViewOptions != null && FViewOptions.get_OnPostSelectPage() != null)
             {
-                FViewOptions.OnPostSelectPage(FModel, FPageIndex);
+                FViewOptions.get_OnPostSelectPage()(FModel, FPageIndex);
             }
         }
         /// <summary>
@@ -353,13 +353,13 @@ namespace DelfViewBridgeUnit
             bool NextExist = false;
             bool PrevExist = false;
             int PageIndex = 0;
-            if (FViewOptions != null && FViewOptions.OnPreSelectPage != null)
+            if (FViewOptions != null && FViewOptions.get_OnPreSelectPage() != null)
             {
                 PageIndex = FPageIndex;
                 NextExist = GetNextPrevIndex(ref PageIndex, true);
                 PageIndex = FPageIndex;
                 PrevExist = GetNextPrevIndex(ref PageIndex, false);
-                FViewOptions.OnPreSelectPage(FModel, FPageIndex, PrevExist, NextExist);
+                FViewOptions.get_OnPreSelectPage()(FModel, FPageIndex, PrevExist, NextExist);
             }
         }
         /// <summary>
@@ -367,9 +367,9 @@ namespace DelfViewBridgeUnit
         /// </summary>
         public void ProcessField(uint FieldNo)
         {
-            if (FViewOptions != null && FViewOptions.OnProcessField != null)
+            if (FViewOptions != null && FViewOptions.get_OnProcessField() != null)
             {
-                FViewOptions.OnProcessField(FModel, FPageIndex, (int)FieldNo);
+                FViewOptions.get_OnProcessField()(FModel, FPageIndex, (int)FieldNo);
             }
             ((TDelfModelManager)((TDelfModelManager)FModel.ModelManager)).SetAnythingChangeOnForm(FModel.FormId, FModel.Instance, true);
         }
@@ -396,9 +396,9 @@ namespace DelfViewBridgeUnit
         {
             string result = "";
             result = "0123456789,-"; 
-            if (FViewOptions != null && FViewOptions.OnGetAllowedEnclConInputChars != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetAllowedEnclConInputChars() != null)
             {
-                result = FViewOptions.OnGetAllowedEnclConInputChars();
+                result = FViewOptions.get_OnGetAllowedEnclConInputChars()();
             }
             return result;
         }
@@ -518,9 +518,9 @@ namespace DelfViewBridgeUnit
         public string GetEnclCon(TBinParamObj ParamObj)
         {
             string result = "";
-            if (FViewOptions != null && FViewOptions.OnGetEnclosureConnectionStr != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetEnclosureConnectionStr() != null)
             {
-                result = FViewOptions.OnGetEnclosureConnectionStr(ParamObj);
+                result = FViewOptions.get_OnGetEnclosureConnectionStr()(ParamObj);
             }
             else if (ParamObj != null && ParamObj.ValueType == TBinValueTypes.bvtEncoded)
             {
@@ -539,9 +539,9 @@ namespace DelfViewBridgeUnit
         public string GetEnclNo(TBinParamObj ParamObj)
         {
             string result = "";
-            if (FViewOptions != null && FViewOptions.OnGetEnclosureStr != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetEnclosureStr() != null)
             {
-                result = FViewOptions.OnGetEnclosureStr(ParamObj);
+                result = FViewOptions.get_OnGetEnclosureStr()(ParamObj);
             }
             else if (ParamObj != null && ParamObj.ValueType == TBinValueTypes.bvtInteger)
             {
@@ -556,9 +556,9 @@ namespace DelfViewBridgeUnit
         public string GetEnclosureDescription()
         {
             string result = "";
-            if (FViewOptions != null && FViewOptions.OnGetEnclosureDescription != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetEnclosureDescription() != null)
             {
-                result = FViewOptions.OnGetEnclosureDescription(FModel, FPageIndex);
+                result = FViewOptions.get_OnGetEnclosureDescription()(FModel, FPageIndex);
             }
             else
             {
@@ -612,9 +612,9 @@ namespace DelfViewBridgeUnit
         public bool GetFormReadOnly()
         {
             bool result = false;
-            if (FViewOptions != null && FViewOptions.OnGetFormReadOnly != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetFormReadOnly() != null)
             {
-                result = FViewOptions.OnGetFormReadOnly(FModel, FPageIndex);
+                result = FViewOptions.get_OnGetFormReadOnly()(FModel, FPageIndex);
             }
             else
             {
@@ -717,9 +717,9 @@ namespace DelfViewBridgeUnit
             string result = "";
             result = TDelfPackageData.GetInstance().GetDefaultPageTitle(FModel.FormId + "-" + SysUtils.IntToStr(FPageIndex));
             AddInstance = true;
-            if (FViewOptions != null && FViewOptions.OnGetPageTitle != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetPageTitle() != null)
             {
-                FViewOptions.OnGetPageTitle(FModel, FPageIndex, ref result, ref AddInstance);
+                FViewOptions.get_OnGetPageTitle()(FModel, FPageIndex, ref result, ref AddInstance);
             }
             return result;
         }
@@ -825,9 +825,9 @@ namespace DelfViewBridgeUnit
         {
             bool result = false;
             result = false;
-            if (FViewOptions != null && FViewOptions.OnLeftButtonDoubleClicked != null)
+            if (FViewOptions != null && FViewOptions.get_OnLeftButtonDoubleClicked() != null)
             {
-                FViewOptions.OnLeftButtonDoubleClicked(FModel, FPageIndex, FieldNo, ref result);
+                FViewOptions.get_OnLeftButtonDoubleClicked()(FModel, FPageIndex, FieldNo, ref result);
             }
             return result;
         }
@@ -840,9 +840,9 @@ namespace DelfViewBridgeUnit
         public bool PageLocked(byte PageIndex)
         {
             bool result = false;
-            if (FViewOptions != null && FViewOptions.OnGetPageLocked != null)
+            if (FViewOptions != null && FViewOptions.get_OnGetPageLocked() != null)
             {
-                result = FViewOptions.OnGetPageLocked(FModel, PageIndex);
+                result = FViewOptions.get_OnGetPageLocked()(FModel, PageIndex);
             }
             else
             {
@@ -853,9 +853,9 @@ namespace DelfViewBridgeUnit
         public void PreProcPage()
         {
             SetFormIsVisible(true);
-            if (FViewOptions != null && FViewOptions.OnPreProcPage != null)
+            if (FViewOptions != null && FViewOptions.get_OnPreProcPage() != null)
             {
-                FViewOptions.OnPreProcPage(FModel, FPageIndex);
+                FViewOptions.get_OnPreProcPage()(FModel, FPageIndex);
             }
         }
         /// <summary>
@@ -886,11 +886,11 @@ namespace DelfViewBridgeUnit
         {
             bool result = false;
             bool CommandHandled = false;
-            if (FViewOptions != null && FViewOptions.OnProcessButton != null)
+            if (FViewOptions != null && FViewOptions.get_OnProcessButton() != null)
             {
                 // The callback may rewrite CommandStr, and the default handling uses the rewritten
                 // string.
-                FViewOptions.OnProcessButton(FModel, FPageIndex, Command, ref CommandStr, Address, ref CommandHandled);
+                FViewOptions.get_OnProcessButton()(FModel, FPageIndex, Command, ref CommandStr, Address, ref CommandHandled);
             }
             // The default handling runs only when the OnProcessButton callback did not set
             // CommandHandled. A command that is not handled by default is mapped to an event name
@@ -923,9 +923,9 @@ namespace DelfViewBridgeUnit
         }
         public void RightButtonClicked(uint FieldNo)
         {
-            if (FViewOptions != null && FViewOptions.OnRightButtonClicked != null)
+            if (FViewOptions != null && FViewOptions.get_OnRightButtonClicked() != null)
             {
-                FViewOptions.OnRightButtonClicked(FModel, FPageIndex, FieldNo);
+                FViewOptions.get_OnRightButtonClicked()(FModel, FPageIndex, FieldNo);
             }
         }
         /// <summary>
@@ -1099,9 +1099,9 @@ namespace DelfViewBridgeUnit
         public string UpdateEnclConField(IControlDataHandle ControlHandle, uint FieldNo, bool Overridden, string Value)
         {
             string result = "";
-            if (FViewOptions != null && FViewOptions.OnSetEnclosureConnectionStr != null)
+            if (FViewOptions != null && FViewOptions.get_OnSetEnclosureConnectionStr() != null)
             {
-                FViewOptions.OnSetEnclosureConnectionStr(FModel, ControlHandle.Address(), Value);
+                FViewOptions.get_OnSetEnclosureConnectionStr()(FModel, ControlHandle.Address(), Value);
             }
             else
             {
@@ -1117,9 +1117,9 @@ namespace DelfViewBridgeUnit
         /// </summary>
         public void UpdateEnclNoField(IControlDataHandle ControlHandle, uint FieldNo, bool Overridden, string Value)
         {
-            if (FViewOptions != null && FViewOptions.OnSetEnclosureStr != null)
+            if (FViewOptions != null && FViewOptions.get_OnSetEnclosureStr() != null)
             {
-                FViewOptions.OnSetEnclosureStr(FModel, ControlHandle.Address(), Value);
+                FViewOptions.get_OnSetEnclosureStr()(FModel, ControlHandle.Address(), Value);
             }
             else
             {
@@ -1166,16 +1166,16 @@ namespace DelfViewBridgeUnit
         }
         public void PreProcessModule()
         {
-            if (FViewOptions != null && FViewOptions.OnPreProcessModule != null)
+            if (FViewOptions != null && FViewOptions.get_OnPreProcessModule() != null)
             {
-                FViewOptions.OnPreProcessModule(FModel, FPageIndex);
+                FViewOptions.get_OnPreProcessModule()(FModel, FPageIndex);
             }
         }
         public void PostProcessModule()
         {
-            if (FViewOptions != null && FViewOptions.OnPostProcessModule != null)
+            if (FViewOptions != null && FViewOptions.get_OnPostProcessModule() != null)
             {
-                FViewOptions.OnPostProcessModule(FModel, FPageIndex);
+                FViewOptions.get_OnPostProcessModule()(FModel, FPageIndex);
             }
         }
         /// <summary>
@@ -1197,9 +1197,9 @@ namespace DelfViewBridgeUnit
         }
         public void EndlessHeaderClicked(int Command)
         {
-            if (FViewOptions.OnEndlessHeaderClicked != null)
+            if (FViewOptions.get_OnEndlessHeaderClicked() != null)
             {
-                FViewOptions.OnEndlessHeaderClicked(FModel, FPageIndex, Command);
+                FViewOptions.get_OnEndlessHeaderClicked()(FModel, FPageIndex, Command);
             }
         }
 

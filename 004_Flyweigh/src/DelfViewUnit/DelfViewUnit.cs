@@ -100,7 +100,7 @@ public class TDelfViewCommands {
     if (Found != null) {
       // The note's transfer type and print handlers come from the owning model manager's settings.
       ModelManager = (DelfModelManagerUnit.TDelfModelManager)((DelfModelUnit.TDelfModel)FView.GetModel()).ModelManager;
-      Param = new DelfControlCommandParams.TShowFieldNoteParam(ModelManager.Settings.FieldNotesTransferType , ModelManager.Settings.OnPrintFieldNote , ModelManager.Settings.OnPrintFieldNoteHeader);
+      Param = new DelfControlCommandParams.TShowFieldNoteParam(ModelManager.Settings.FieldNotesTransferType , ModelManager.Settings.get_OnPrintFieldNote() , ModelManager.Settings.get_OnPrintFieldNoteHeader());
       Found.DoCommand(DelfControlUnit.TDelfControlCommand.dccShowFieldNote, Param);
       Param.Free();
     };

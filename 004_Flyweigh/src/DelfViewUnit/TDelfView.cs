@@ -1355,7 +1355,7 @@ namespace DelfViewUnit
                 // carried in the first data item.
                 if (BinMsgArgObj.BinPath.Attribute == FFormProxy.CurrentField)
                 {
-                    FCommands.ChangeField(BinMsgArgObj.BinDataList.get_Items(0).AsInteger);
+                    FCommands.ChangeField(BinMsgArgObj.BinDataList[0].AsInteger);
                 }
                 Index = 0;
                 Handled = false;

@@ -144,8 +144,8 @@ namespace Flyweigh
 			}
 			else
 			{
-				((TModernComboFlyWeight)FOwnerCombo).OnKeyPress = new TKeyPressEvent(EditKeyPress);
-				((TModernComboFlyWeight)FOwnerCombo).OnKeyDown = new TKeyEvent(EditKeyDown);
+				((TModernComboFlyWeight)FOwnerCombo).set_OnKeyPress(new TKeyPressEvent(EditKeyPress));
+				((TModernComboFlyWeight)FOwnerCombo).set_OnKeyDown(new TKeyEvent(EditKeyDown));
 			}
 		}
 
@@ -450,7 +450,7 @@ namespace Flyweigh
 						// The box is narrowed so the field's spin button stays visible and
 						// clickable.
 						FOwner.Width = FOwner.Width - FocusedFieldCtrl.SpinButtonWidth;
-						FFocusedFieldCtrl.OnSpinButtonClicked = new TNotifyEvent(SpinButtonEvent);
+						FFocusedFieldCtrl.set_OnSpinButtonClicked(new TNotifyEvent(SpinButtonEvent));
 					}
 					FEditMode = false;
 					if (FOwnerIsEdit)

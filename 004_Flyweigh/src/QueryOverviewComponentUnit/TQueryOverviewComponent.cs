@@ -9,7 +9,7 @@ namespace QueryOverviewComponentUnit
 {
   // see QueryOverviewFrameUnit for TQueryOverviewFrame method documentation
   [TUnitName("QueryOverviewComponentUnit")]
-  public class TQueryOverviewComponent : TWinControl
+  public partial class TQueryOverviewComponent : TWinControl
   {
     internal TQueryOverviewFrame FFrame;
 

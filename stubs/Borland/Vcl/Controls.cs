@@ -401,3 +401,8 @@ namespace Borland.Vcl.Units
     public static void __NamespaceInitializer__() { }
   }
 }
+namespace Borland.Vcl
+{
+  /// <summary>The members of TShiftState by ordinal (Delphi's enum behind the set): bit n of the set is member n.</summary>
+  public enum TShiftStateEnum { ssShift, ssAlt, ssCtrl, ssLeft, ssRight, ssMiddle, ssDouble }
+}
