@@ -13,13 +13,20 @@ namespace RalveRio
   {
     public override void SetFieldValue(double Value)
     {
-      if (TDelfAttributes.GetKind(FAddress) == TDelfAttributeKind.AttrKindInt) TDelfAttributes.SetIntAttribute(FAddress, (int)Math.Round(Value));
-      else if (TDelfAttributes.GetKind(FAddress) == TDelfAttributeKind.AttrKindFloat) TDelfAttributes.SetFloatAttribute(FAddress, Value);
+      if (TDelfAttributes.GetKind(FAddress) == TDelfAttributeKind.dakInt) TDelfAttributes.SetIntAttribute(FAddress, (int)Math.Round(Value));
+      else if (TDelfAttributes.GetKind(FAddress) == TDelfAttributeKind.dakFloat) TDelfAttributes.SetFloatAttribute(FAddress, Value);
     }
   }
 
   public partial class TDelfFieldNoteList
   {
+    /// <summary>The note of a field number, or null.</summary>
+    public TDelfFieldNote FindFieldNote(uint FieldNo)
+    {
+      for (int I = 0; I < Count; I++) if (this[I].FFieldNo == FieldNo) return this[I];
+      return null;
+    }
+
     /// <summary>Loads the notes of one page; false when the page has no field-note attribute.</summary>
     public bool FillList(string Package, int Root, string FormId, int Instance, int PageIndex)
     {

@@ -226,7 +226,7 @@ namespace RalveRio
       // tuple.
       for (I = 0; I <= ItemsCount - 1; I++)
       {
-        if (!string.IsNullOrEmpty(get_Items(I).Text) || get_Items(I).Value != 0.0F)
+        if (!string.IsNullOrEmpty(this[I].Text) || this[I].Value != 0.0F)
         {
           if (CreateNumExpr != "")
           {
@@ -235,11 +235,11 @@ namespace RalveRio
 
           // Values go through FloatToStr and are read back through StrToFloat, so the decimal
           // separator must match between write and read.
-          string S = DelphiSystem.FloatToStr(get_Items(I).Value);
+          string S = DelphiSystem.FloatToStr(this[I].Value);
 
           // Only the label is escaped. The value is expected to contain no ',' or '#'.
           CreateNumExpr +=
-            EncodedNumExprString(get_Items(I).Text) +
+            EncodedNumExprString(this[I].Text) +
             "," +
             S;
         }
@@ -336,11 +336,11 @@ namespace RalveRio
       // An attribute kind other than int or float reads as 0.
       switch (DelfAttributesUnit.TDelfAttributes.GetKind(FAddress))
       {
-        case DelfAttributesUnit.TDelfAttributeKind.AttrKindInt:
+        case DelfAttributesUnit.TDelfAttributeKind.dakInt:
           GetFieldValue = DelfAttributesUnit.TDelfAttributes.GetIntAttribute(FAddress);
           break;
 
-        case DelfAttributesUnit.TDelfAttributeKind.AttrKindFloat:
+        case DelfAttributesUnit.TDelfAttributeKind.dakFloat:
           GetFieldValue = DelfAttributesUnit.TDelfAttributes.GetFloatAttribute(FAddress);
           break;
 
@@ -589,7 +589,7 @@ namespace RalveRio
     {
       TDelfFieldNote GetFieldNoteObj = default(TDelfFieldNote);
 
-      GetFieldNoteObj = (TDelfFieldNote)(object)(get_FieldNotes(Index).GetInstance());
+      GetFieldNoteObj = (TDelfFieldNote)(object)(base[Index].GetInstance());
       return GetFieldNoteObj;
     }
 
@@ -750,7 +750,7 @@ namespace RalveRio
 
       switch (KindAttr)
       {
-        case DelfAttributesUnit.TDelfAttributeKind.AttrKindInt:
+        case DelfAttributesUnit.TDelfAttributeKind.dakInt:
           Value =
             (Currency)
             (
@@ -762,7 +762,7 @@ namespace RalveRio
 
           break;
 
-        case DelfAttributesUnit.TDelfAttributeKind.AttrKindFloat:
+        case DelfAttributesUnit.TDelfAttributeKind.dakFloat:
           Value =
             (Currency)
             (
@@ -781,16 +781,16 @@ namespace RalveRio
 
       switch (KindAttr)
       {
-        case DelfAttributesUnit.TDelfAttributeKind.AttrKindInt:
-        case DelfAttributesUnit.TDelfAttributeKind.AttrKindFloat:
+        case DelfAttributesUnit.TDelfAttributeKind.dakInt:
+        case DelfAttributesUnit.TDelfAttributeKind.dakFloat:
           CreateShowOptions =
             new TFieldNoteShowOptions
             (
-              TFieldNoteKind.FieldNoteCurrency,
+              TFieldNoteKind.fnkNumeric,
               PrintFieldNote,
               OnPrintFieldNoteHeader,
               Value,
-              TTransferType.Do
+              TTransferType.ttTransfer
             );
 
           break;
@@ -799,11 +799,11 @@ namespace RalveRio
           CreateShowOptions =
             new TFieldNoteShowOptions
             (
-              TFieldNoteKind.FieldNoteString,
+              TFieldNoteKind.fnkText,
               PrintFieldNote,
               OnPrintFieldNoteHeader,
               (Currency)0,
-              TTransferType.Do
+              TTransferType.ttTransfer
             );
 
           break;

@@ -307,3 +307,18 @@ namespace Borland.Vcl
   /// <summary>Stand-in for the resource-string lookup by "Unit:Name" key: no resources are linked here, so the key is returned.</summary>
   public static class Strings { public static string GetString(string Key) => Borland.Delphi.Units.System.LoadResString(null, Key); }
 }
+namespace Borland.Delphi.Units
+{
+  // the converted code's string/char conversions and number routines (AnsiString kept as bytes)
+  public static partial class System
+  {
+    public static byte[] PChar_to_AnsiString(string S) => __nb13b4484d67b9c3774c37499(S ?? "");
+    public static string AnsiString_to_PChar(byte[] Data) => Data == null ? "" : __n433a4fb8f6cf7cb9320e9275(Data);
+    public static char AnsiChar_to_Char(Borland.Delphi.AnsiChar C) => C;
+    public static string FloatToStr(double Value) => Borland.Vcl.Units.SysUtils.FloatToStr(Value);
+    /// <summary>Reads a number written by FloatToStr; Code is 0 when it reads, else 1 and the result 0.</summary>
+    public static double StrToFloat(string S, ref int Code) { Code = Borland.Vcl.Units.SysUtils.TryStrToFloat((S ?? "").Trim(), out double v) ? 0 : 1; return Code == 0 ? v : 0; }
+    /// <summary>Puts C at the 0-based position Index of S.</summary>
+    public static void ReplaceChar(ref string S, int Index, char C) { if (S != null && Index >= 0 && Index < S.Length) S = S.Substring(0, Index) + C + S.Substring(Index + 1); }
+  }
+}
