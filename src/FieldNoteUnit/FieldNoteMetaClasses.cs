@@ -57,3 +57,12 @@ namespace FieldNoteListUnit
 {
   public abstract partial class TFieldNoteList { public class __Class : __na21253d601aa31a4612b438b { public static __Class Instance = new __Class(); public __Class() : base(typeof(TFieldNoteList)) { } } }
 }
+namespace FieldNotesDlgUnit
+{
+  // the CreateNew constructors the forms' class references call
+  public partial class TFieldNotesDlg { public TFieldNotesDlg(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.TCreateMode aCreateMode) : base(AOwner, Dummy, aCreateMode) { } }
+}
+namespace AllFieldNotesFormUnit
+{
+  public partial class TAllFieldNotesForm { public TAllFieldNotesForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.TCreateMode aCreateMode) : base(AOwner, Dummy, aCreateMode) { } }
+}

@@ -38,10 +38,10 @@ namespace AllFieldNotesFormUnit
             static Meta()
             {
                 TAllFieldNotesForm.Meta.Instance = new TAllFieldNotesForm.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TAllFieldNotesForm).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TAllFieldNotesForm).TypeHandle);
             }
             
-            public override object Create(System.ComponentModel.Component AOwner)
+            public override object Create(global::System.ComponentModel.Component AOwner)
             {
                 object result = new TAllFieldNotesForm(AOwner);
                 return result;
@@ -51,7 +51,7 @@ namespace AllFieldNotesFormUnit
             /// Builds the form with no form resource loaded, passing Dummy and the create mode
             /// through.
             /// </summary>
-            public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]
+            public override object CreateNew(global::System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]
             int Dummy, [In(), DefaultParameterValue(TCustomForm.TCreateMode.cmNormal)]
             TCustomForm.TCreateMode aCreateMode)
             {
@@ -73,7 +73,7 @@ namespace AllFieldNotesFormUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>
@@ -87,7 +87,7 @@ namespace AllFieldNotesFormUnit
             static Meta()
             {
                 TFieldNotePair.Meta.Instance = new TFieldNotePair.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotePair).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotePair).TypeHandle);
             }
             
             /// <summary>

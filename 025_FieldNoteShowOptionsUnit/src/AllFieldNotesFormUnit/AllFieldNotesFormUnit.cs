@@ -17,7 +17,7 @@ using FieldNoteListListUnit;
 namespace AllFieldNotesFormUnit
 {
 	[TUnitNameAttribute("AllFieldNotesFormUnit")]
-	public class TAllFieldNotesForm : TForm
+	public partial class TAllFieldNotesForm : TForm
 	{
 		public TAllFieldNotesForm(Component AOwner)
 			: base(AOwner)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Vcl;
-using Cyvevia.System;
 namespace FieldNoteListListUnit
 {
     using Borland.Delphi.Units;
@@ -17,7 +16,7 @@ namespace FieldNoteListListUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>
@@ -31,7 +30,7 @@ namespace FieldNoteListListUnit
             static Meta()
             {
                 TFieldNoteListList.Meta.Instance = new TFieldNoteListList.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteListList).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteListList).TypeHandle);
             }
             
             public virtual object Create()
@@ -46,7 +45,7 @@ namespace FieldNoteListListUnit
             
             [ComVisible(false)]
             [CLSCompliant(false)]
-            public partial class Meta : TClass
+            public partial class Meta : __na21253d601aa31a4612b438b
             {
                 
                 /// <summary>
@@ -60,7 +59,7 @@ namespace FieldNoteListListUnit
                 static Meta()
                 {
                     TFieldNoteListList.TFieldNoteListListItem.Meta.Instance = new TFieldNoteListList.TFieldNoteListListItem.Meta();
-                    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteListList.TFieldNoteListListItem).TypeHandle);
+                    global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteListList.TFieldNoteListListItem).TypeHandle);
                 }
                 
                 /// <summary>

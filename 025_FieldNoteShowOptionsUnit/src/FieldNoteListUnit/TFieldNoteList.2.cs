@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Vcl;
-using Cyvevia.System;
 namespace FieldNoteListUnit
 {
     using DataModelTypes;
@@ -20,7 +19,7 @@ namespace FieldNoteListUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>
@@ -34,7 +33,7 @@ namespace FieldNoteListUnit
             static Meta()
             {
                 TFieldNoteList.Meta.Instance = new TFieldNoteList.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteList).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteList).TypeHandle);
             }
             
             /// <summary>

@@ -16,7 +16,7 @@ namespace FieldNoteShowOptionsUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>
@@ -30,7 +30,7 @@ namespace FieldNoteShowOptionsUnit
             static Meta()
             {
                 TFieldNoteShowOptions.Meta.Instance = new TFieldNoteShowOptions.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteShowOptions).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteShowOptions).TypeHandle);
             }
             
             /// <summary>

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Vcl;
-using Cyvevia.System;
 namespace FieldNoteUnit
 {
     using DataModelTypes;
@@ -17,7 +16,7 @@ namespace FieldNoteUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>
@@ -31,7 +30,7 @@ namespace FieldNoteUnit
             static Meta()
             {
                 TFieldNoteItem.Meta.Instance = new TFieldNoteItem.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteItem).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNoteItem).TypeHandle);
             }
             
             public virtual object Create(string aText, double aValue)

@@ -13,7 +13,6 @@ namespace FieldNotesDlgUnit
     using FieldNotesModelManagerSettingsUnit;
     using FieldNotesTypes;
     using FieldNoteUnit;
-    using FormOptionsCalculatorUnit;
     
     
     [TUnitName("FieldNotesDlgUnit")]
@@ -38,10 +37,10 @@ namespace FieldNotesDlgUnit
             static Meta()
             {
                 TFieldNotesDlg.Meta.Instance = new TFieldNotesDlg.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesDlg).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesDlg).TypeHandle);
             }
             
-            public override object Create(System.ComponentModel.Component AOwner)
+            public override object Create(global::System.ComponentModel.Component AOwner)
             {
                 object result = new TFieldNotesDlg(AOwner);
                 return result;
@@ -50,7 +49,7 @@ namespace FieldNotesDlgUnit
             /// <summary>
             /// Dummy and aCreateMode are passed through unchanged to the matching form constructor.
             /// </summary>
-            public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]
+            public override object CreateNew(global::System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]
             int Dummy, [In(), DefaultParameterValue(TCustomForm.TCreateMode.cmNormal)]
             TCustomForm.TCreateMode aCreateMode)
             {
@@ -65,14 +64,13 @@ namespace FieldNotesDlgUnit
 {
     using DataModelTypes;
     using FieldNoteListUnit;
-    using FormDefinesUnit;
     
     
     /// <summary>
     /// Concrete field note that the dialog unit can build with no arguments, unlike the abstract
     /// TFieldNote.
     /// </summary>
-    internal class TDummyFieldNote : FieldNoteUnit.TFieldNote
+    internal partial class TDummyFieldNote : FieldNoteUnit.TFieldNote
     {
         
         [ComVisible(false)]
@@ -91,7 +89,7 @@ namespace FieldNotesDlgUnit
             static Meta()
             {
                 TDummyFieldNote.Meta.Instance = new TDummyFieldNote.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TDummyFieldNote).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TDummyFieldNote).TypeHandle);
             }
             
             public virtual object Create()
@@ -114,7 +112,7 @@ namespace FieldNoteUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             public Meta()
@@ -125,7 +123,7 @@ namespace FieldNoteUnit
             static Meta()
             {
                 TFieldNote.Meta.Instance = new TFieldNote.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNote).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNote).TypeHandle);
             }
             
             /// <summary>

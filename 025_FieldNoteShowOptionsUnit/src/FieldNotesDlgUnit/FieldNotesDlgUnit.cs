@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 namespace FieldNotesDlgUnit
 {
 	[Borland.Delphi.TUnitName("FieldNotesDlgUnit")]
-	public class TFieldNotesDlg : TForm
+	public partial class TFieldNotesDlg : TForm
 	{
 		private const uint DT_RIGHT = 2;
 		
@@ -329,7 +329,7 @@ namespace FieldNotesDlgUnit
 	/// <summary>
 	/// Holds note data only; field access throws because it has no form field behind it.
 	/// </summary>
-	internal class TDummyFieldNote : TFieldNote
+	internal partial class TDummyFieldNote : TFieldNote
 	{
 		
 		public override IFieldNote Clone()

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Vcl;
-using Cyvevia.System;
 namespace FieldNotesManagerUnit
 {
     using Borland.Delphi.Units;
@@ -14,12 +13,12 @@ namespace FieldNotesManagerUnit
     /// Manager type whose metaclass is shown here; it is built with no arguments.
     /// </summary>
     [TUnitName("FieldNotesManagerUnit")]
-    public class TFieldNotesManager
+    public partial class TFieldNotesManager
     {
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             public Meta()
@@ -30,7 +29,7 @@ namespace FieldNotesManagerUnit
             static Meta()
             {
                 TFieldNotesManager.Meta.Instance = new TFieldNotesManager.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesManager).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesManager).TypeHandle);
             }
             
             public virtual object Create()

@@ -7,7 +7,7 @@ using AllFieldNotesFormUnit;
 namespace FieldNotesManagerUnit
 {
 	[Borland.Delphi.TUnitName("FieldNotesManagerUnit")]
-	public class TFieldNotesManager
+	public partial class TFieldNotesManager
 	{
 		/// <summary>
 		/// Returns true only when the user confirmed the dialog with OK; a null Options is passed

@@ -12,8 +12,6 @@ namespace FieldNotesModelManagerSettingsUnit
     using FieldNoteListUnit;
     using FieldNotesTypes;
     using FieldNoteUnit;
-    using FormDefinesUnit;
-    using UnitTypes;
     
     
     [TUnitName("FieldNotesModelManagerSettingsUnit")]
@@ -22,7 +20,7 @@ namespace FieldNotesModelManagerSettingsUnit
         
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class Meta : TClass
+        public partial class Meta : __na21253d601aa31a4612b438b
         {
             
             /// <summary>
@@ -37,7 +35,7 @@ namespace FieldNotesModelManagerSettingsUnit
             static Meta()
             {
                 TFieldNotesModelManagerSettings.Meta.Instance = new TFieldNotesModelManagerSettings.Meta();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesModelManagerSettings).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFieldNotesModelManagerSettings).TypeHandle);
             }
             
             /// <summary>

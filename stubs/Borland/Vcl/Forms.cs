@@ -216,6 +216,13 @@ namespace Borland.Vcl
 
   public class TForm : TCustomForm
   {
+    /// <summary>Class reference of TForm as the forms' metaclass halves derive theirs (Meta, with Create/CreateNew).</summary>
+    public class Meta : __n5b1e0a34e8ae09a62a0eb5a3
+    {
+      public Meta() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+      public virtual object CreateNew(Component AOwner, int Dummy, TCustomForm.TCreateMode aCreateMode) => Activator.CreateInstance(InstanceType, AOwner, Dummy, aCreateMode);
+    }
     /// <summary>Class reference of TForm in the form some units name (__ClassType, with CreateNew).</summary>
     public class __ClassType : TClass
     {
