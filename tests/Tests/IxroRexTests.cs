@@ -54,5 +54,23 @@ namespace Tests
 			Assert.Equal("C:\\", TQGUtils.RemoveSlashInPath("C:\\"));
 			Assert.Equal("C:\\Data", TQGUtils.RemoveSlashInPath("C:\\Data\\"));
 		}
+
+		[Fact]
+		public void NewFolderDialogMakesTheFolderOnOkAndRefusesAnInvalidName()
+		{
+			string Dir = Path.Combine(Path.GetTempPath(), "nd" + Guid.NewGuid());
+			Directory.CreateDirectory(Dir);
+			var F = new NewDirUnit.TNewDirForm(null);
+			F.OutDirList.Directory = Dir; F.ModalResult = Borland.Vcl.TModalResult.mrOk;
+			bool CanClose = false;
+			F.EdtNewDir.Text = "a|b";
+			F.FormCloseQuery(F, ref CanClose);
+			Assert.False(CanClose);
+			F.EdtNewDir.Text = "Case2026";
+			F.FormCloseQuery(F, ref CanClose);
+			Assert.True(CanClose);
+			Assert.True(Directory.Exists(Path.Combine(Dir, "Case2026")));
+			Directory.Delete(Dir, true);
+		}
 	}
 }

@@ -232,3 +232,9 @@ namespace Borland.Vcl
     public void SetParams(int APosition, int AMin, int AMax) { Min = AMin; Max = AMax; Position = APosition; }
   }
 }
+namespace Borland.Vcl
+{
+  /// <summary>FileCtrl's drive combo box and directory list (plain: they keep the chosen drive and directory).</summary>
+  public class TDriveComboBox : TCustomComboBox { public TDriveComboBox(Component AOwner) : base(AOwner) { } public char Drive { get; set; } }
+  public class TDirectoryListBox : TWinControl { public TDirectoryListBox(Component AOwner) : base(AOwner) { } public string Directory { get; set; } = ""; }
+}
