@@ -7,6 +7,8 @@ namespace TFlatButtonUnit
   public class TFlatButton : TButton
   {
     public TFlatButton(System.ComponentModel.Component AOwner) : base(AOwner) { }
+    protected internal TButtonState FState; protected internal bool MouseOver; public TCanvas Canvas = new TCanvas();
+    public TColor ColorFocused, ColorDown, ColorBorder, ColorHighLight, ColorShadow;
     public virtual void IdleUpdates() { }
     protected internal virtual void Paint() { }
     protected internal virtual void FocusChanged(TWinControl NewFocusControl) { }
@@ -30,5 +32,6 @@ namespace TFlatComboBoxUnit
   public class TFlatComboBox : TComboBox
   {
     public TFlatComboBox(System.ComponentModel.Component AOwner) : base(AOwner) { }
+    public TColor ColorArrow, ColorArrowBackground, ColorBorder;
   }
 }

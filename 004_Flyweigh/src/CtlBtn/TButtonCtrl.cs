@@ -492,7 +492,7 @@ namespace CtlBtn
 			if ((Message.CharCode == VK_RETURN && FActive) ||
 				 (Message.CharCode == VK_ESCAPE && FCancel))
 			{
-				if (Borland.Vcl.Units.Forms.KeyDataToShiftState((int)Message.KeyData.ToInt64()) == 0 && CanFocus())
+				if (Borland.Vcl.Units.Forms.KeyDataToShiftState(Message.KeyData) == 0 && CanFocus())
 				{
 					Click();
 					Message.Result = new IntPtr(1);

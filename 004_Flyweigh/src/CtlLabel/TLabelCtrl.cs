@@ -538,7 +538,7 @@ namespace CtlLabel
 					// saved format.
 					Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e( ref ParamBuf , 255 , Extract.CommandParam );
 					LCommandParam.Data = ParamBuf;
-					LabelObj = new TLabelObj(LCommandKind, LCommand, LCommandParam, Extract.MResult, Extract.IsLink, TLabelObj.TLabelEntryKind.vle_Default);
+					LabelObj = new TLabelObj(LCommandKind, LCommand, LCommandParam, Extract.MResult, Extract.IsLink, TLabelObj.CtorMarker.Default);
 					FTextList.AddObject(Extract.NextWord, LabelObj);
 				}
 			}

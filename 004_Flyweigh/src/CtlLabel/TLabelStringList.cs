@@ -93,12 +93,12 @@ namespace CtlLabel
 				// text color, so the font's own color and disabled gray are replaced here.
 				if (LO.IsLink)
 				{
-					ACanvas.Font.Color = EvdeVel.TEvsalioStyleManager.GetInstance(EvdeVel.TEvsalioStyleManager.TStyleKind.skDefault).ColorMap.HyperText;
+					ACanvas.Font.Color = EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.TStyleKind.skDefault).ColorMap.HyperText;
 					ACanvas.Font.Style = ACanvas.Font.Style | (TFontStyles)fsUnderlineFlag;
 				}
 				else
 				{
-					ACanvas.Font.Color = EvdeVel.TEvsalioStyleManager.GetInstance(EvdeVel.TEvsalioStyleManager.TStyleKind.skDefault).ColorMap.EnabledText;
+					ACanvas.Font.Color = EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.TStyleKind.skDefault).ColorMap.EnabledText;
 					ACanvas.Font.Style = ACanvas.Font.Style & unchecked((TFontStyles)~fsUnderlineFlag);
 				}
 				Windows.DrawText(ACanvas.Handle, S, S?.Length ?? 0, ref ControlRect, Flags);

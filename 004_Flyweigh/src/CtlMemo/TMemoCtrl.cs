@@ -645,7 +645,7 @@ namespace CtlMemo
 	  {
 		// Clearing bit 64 (ES_AUTOVSCROLL in the edit style) when not scrollable stops the edit
 		// from scrolling vertically as text is typed, so input is held to the visible rows.
-		Params.Style = (uint) (Params.Style & -65);
+		Params.Style = (int) (Params.Style & -65);
 	  }
 
 	}
@@ -680,7 +680,7 @@ namespace CtlMemo
 
 	  ControlOwnerCommandParams.TAskForFocusParam Info;
 	  SimpleObjects.TIntegerObject Obj;
-	  int objectPtr = Message.Msg;
+	  int objectPtr = (int)Message.Msg;
 	  if (objectPtr != Windows.WM_SETFOCUS)
 	  {
 		if (objectPtr != Windows.WM_KILLFOCUS)

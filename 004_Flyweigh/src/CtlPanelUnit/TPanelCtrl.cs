@@ -380,7 +380,7 @@ namespace CtlPanelUnit
             // Unless the panel is scrollable, one window style bit is cleared from the style the
             // base class produced. The mask XORs that bit out of all ones.
             if (!(FScrollable))
-                Params.Style = Params.Style & ((unchecked((uint)0xffffffff)) ^ 0x00000040);
+                Params.Style = (int)(Params.Style & ((unchecked((uint)0xffffffff)) ^ 0x00000040));
         }
         protected internal override void WndProc(ref TMessage Message)
         {
@@ -390,7 +390,7 @@ namespace CtlPanelUnit
                 ControlOwnerCommandParams.TNotifyMessageParam.Execute(FControlOwner, ref Message);
             ControlOwnerCommandParams.TAskForFocusParam AskForFocusParam;
             SimpleObjects.TIntegerObject IntParam;
-            int EXPR = Message.Msg;
+            int EXPR = (int)Message.Msg;
             if (EXPR == 7)
             {
                 // Default handling runs first, so the window has already taken the message before

@@ -450,7 +450,7 @@ namespace CtlSpin
         {
             if (Source is global::CtlSpin.TSpinCtrl)
             {
-                global::CtlType.Units.CtlType.AssignControl(this, (global::System.Object)(Source as global::Borland.Vcl.TWinControl));
+                global::CtlType.Units.CtlType.AssignControl(this, (Source as global::Borland.Vcl.TWinControl));
                 global::CtlSpin.TSpinCtrl NewCtrl = ((global::CtlSpin.TSpinCtrl)(Source as global::CtlSpin.TSpinCtrl));
                 {
                     FAssociate = NewCtrl.Associate;

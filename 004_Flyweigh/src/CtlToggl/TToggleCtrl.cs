@@ -308,10 +308,10 @@ namespace CtlToggl
 		{
 			// BoolText is refreshed even when the value does not change, so it stays in line with
 			// the argument on every call.
-			BoolText = CtlToggl.Units.CtlToggl.CheckText[(int)(sbyte)((Value ? 1 : 0))];
+			set_BoolText(CtlToggl.Units.CtlToggl.CheckText[(int)(sbyte)((Value ? 1 : 0))]);
 			// Nothing below runs if the value is already current, which avoids redundant data
 			// writes and repaints.
-			if (Value != Checked)
+			if (Value != get_Checked())
 			{
 				if (Value)
 				{
@@ -331,7 +331,7 @@ namespace CtlToggl
 				// state.
 				if (FIsActive)
 				{
-					((Flyweigh.TToggleFlyWeight)GetFlyWeight()).Checked = Checked;
+					((Flyweigh.TToggleFlyWeight)GetFlyWeight()).Checked = get_Checked();
 				}
 				Invalidate();
 			}
@@ -360,7 +360,7 @@ namespace CtlToggl
 				FFalseText = Value;
 				// Re-measuring is needed only when the text currently displayed changes; the false
 				// text is shown when the control is not checked.
-				if (!Checked)
+				if (!get_Checked())
 				{
 					AdjustBounds();
 					Invalidate();
@@ -416,7 +416,7 @@ namespace CtlToggl
 			if (FKind == TToggleKind.tkCustomText || (Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentState.csReading) != 0)
 			{
 				FTrueText = Value;
-				if (Checked)
+				if (get_Checked())
 				{
 					AdjustBounds();
 					Invalidate();
@@ -462,7 +462,7 @@ namespace CtlToggl
 					}
 					// The column number identifies the cell within the row; ushort and uint casts
 					// assume the values fit.
-					param.EndlessSequence =(uint)( ColumnNo);
+					param.EndlessSequence =(int)( ColumnNo);
 					param.Locked = !Enabled;
 					// The panel bounds are converted to the repeating control's parent coordinates
 					// by adding the repeating control's own offset.
@@ -579,7 +579,7 @@ namespace CtlToggl
 				case TDelfControlCommand.dccFeRedraw:
 					// Re-reads the value from the data and applies it, which can also write it
 					// back to the bridge.
-					Checked = GetDataChecked();
+					set_Checked(GetDataChecked());
 					break;
 				case TDelfControlCommand.dccRedraw:
 					Result =( DoRedraw( (TRedrawParam)(Param)));
@@ -690,7 +690,7 @@ namespace CtlToggl
 				{
 					State = TCheckBoxState.cbUnchecked;
 				}
-				FBoolText = CtlToggl.Units.CtlToggl.CheckText[(int)(sbyte)((Checked ? 1 : 0))];
+				FBoolText = CtlToggl.Units.CtlToggl.CheckText[(int)(sbyte)((get_Checked() ? 1 : 0))];
 				Cursor = TCursor.crArrow;
 				Invalidate();
 			}
@@ -1008,7 +1008,7 @@ namespace CtlToggl
 				{
 					// Toggling writes the value through SetChecked before ProcessField runs the
 					// form's processing for this field.
-					Checked = !Checked;
+					set_Checked(!get_Checked());
 					ProcessField();
 				}
 			}
@@ -1048,7 +1048,7 @@ namespace CtlToggl
 			FTrueText = "X";
 			// Index 0 is the unchecked text, matching the unchecked default state.
 			FBoolText = CtlToggl.Units.CtlToggl.CheckText[0];
-			Tag = (Variant)(24);
+			Tag = 24;
 			ShowHint = true;
 			FSaveHint = "";
 			FValueAddress = 0;
@@ -1084,7 +1084,7 @@ namespace CtlToggl
 		public void DelEndlessRow()
 		{
 			// Clearing a deleted row writes false to the data and then runs field processing.
-			Checked = false;
+			set_Checked(false);
 			FDelfViewBridge.ProcessField((uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName,0));
 		}
 		/// <summary>

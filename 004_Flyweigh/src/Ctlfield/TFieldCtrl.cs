@@ -726,7 +726,7 @@ namespace Ctlfield
             }
             else
             {
-                ColorEnabled = TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.Enabled;
+                set_ColorEnabled(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.Enabled);
                 Refresh();
             }
         }
@@ -740,11 +740,11 @@ namespace Ctlfield
                 FTransferOn = Value;
                 if (FTransferOn)
                 {
-                    ColorEnabled = TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOn;
+                    set_ColorEnabled(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOn);
                 }
                 else
                 {
-                    ColorEnabled = TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOff;
+                    set_ColorEnabled(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOff);
                 }
                 R = BoundsRect;
                 // Invalidates the area in the parent, because the colour change also affects the
@@ -1120,7 +1120,7 @@ namespace Ctlfield
                                 if (FKind == TFieldKind.fkDate)
                                 {
                                     DateString = TEncodedParser.RemoveDateAndSsnSyntax(DelfDataRec.VStrOrEncoded);
-                                    if (!string.IsNullOrEmpty(DateString) && TDelfFormatting.DcDateStrFormatToDate(DateString, ref DateValue))
+                                    if (!string.IsNullOrEmpty(DateString) && TDelfFormatting.DcDateStrFormatToDate(DateString, out DateValue))
                                     {
                                         // A date that cannot be parsed, or an empty one, shows as
                                         // empty rather than as raw encoded text.
@@ -1592,7 +1592,7 @@ namespace Ctlfield
 
                 if (BorderStyle != TBorderStyle.bsNone)
                 {
-                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 0, GrayBit, ColorEnabled);
+                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 0, GrayBit, get_ColorEnabled());
                 }
 
                 if (SpinButton)
@@ -1608,7 +1608,7 @@ namespace Ctlfield
                     R2.Top = ClientRect.Top + 1;
                     R2.Left = ClientRect.Right - SpinButtonWidth;
                     R2.Bottom = ClientRect.Bottom - 2;
-                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, R2, 2, GrayBit, ColorEnabled);
+                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, R2, 2, GrayBit, get_ColorEnabled());
                 }
                 else
                 {
@@ -1618,7 +1618,7 @@ namespace Ctlfield
 
                 if (HasFieldNote)
                 {
-                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 1, GrayBit, ColorEnabled);
+                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 1, GrayBit, get_ColorEnabled());
                 }
             }
         }
@@ -2208,7 +2208,7 @@ namespace Ctlfield
                                     Date = new TCyveviaDate();
                                     try
                                     {
-                                        if (TDelfFormatting.DcDateStrFormatToDate(TEncodedParser.RemoveDateAndSsnSyntax(Param.AsEncoded), ref TempDateTime))
+                                        if (TDelfFormatting.DcDateStrFormatToDate(TEncodedParser.RemoveDateAndSsnSyntax(Param.AsEncoded), out TempDateTime))
                                         {
                                             Date.DelphiDateFactor = TempDateTime;
                                             Result = TDateRules.GetInstance().ConvertDateToMask(Date, (byte)DateRuleUsed);

@@ -59,7 +59,7 @@ public class TDatePickerForm : TForm {
     ClientHeight = Calendar.Height;
     VisualStyle = TVifStyleManager.GetInstance(TVifStyleManager.MetaTVifStyleManager.Instance).VisualStyleMode;
     // Older visual styles get explicit calendar colours; modern styles keep the defaults.
-    if (VisualStyle < TVIFVisualStyle.vfsModern) {
+    if (VisualStyle < TVIFVisualStyle.vvsModern) {
       Colors = Calendar.CalColors;
       Colors.BackColor = Graphics.clSilver;
       Colors.MonthBackColor = Graphics.clSilver;

@@ -64,7 +64,7 @@ namespace DelfModelManagerComponentUnit
             ViewOptions.ModalView = global::DelfPackageDataUnit.TDelfPackageData.GetInstance().GetPageData((string)(Id + "-" + global::Borland.Vcl.Units.SysUtils.IntToStr((global::System.Int32)(ViewOptions.PageIndex)))).Modal;
             if (ViewOptions.ModalView)
             {
-                base.ViewManager.ShowViewModal(GetCurrentModelManager().InsertModel(Id, aInstance), ViewOptions);
+                ((global::ValsaRen.TMEPViewManager)base.ViewManager).ShowViewModal(GetCurrentModelManager().InsertModel(Id, aInstance), ViewOptions);
             }
             else
             {

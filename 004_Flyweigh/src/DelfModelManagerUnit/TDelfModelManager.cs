@@ -13,7 +13,7 @@ namespace DelfModelManagerUnit
   /// form instances changed, and supplies field notes and storage output for the root.
   /// </summary>
   [TUnitName("DelfModelManagerUnit")]
-  public class TDelfModelManager : TorvaVio.TMEPModelManager, FieldNotesProviderUnit.IFieldNotesProvider, StorageTypes.IStorageWriter, DelfInterfaceUnit.INotifyApp
+  public partial class TDelfModelManager : TorvaVio.TMEPModelManager, FieldNotesProviderUnit.IFieldNotesProvider, StorageTypes.IStorageWriter, DelfInterfaceUnit.INotifyApp
   {
     
     QuaroDor.TDelfModelManagerSettings FSettings;
@@ -140,7 +140,7 @@ namespace DelfModelManagerUnit
       {
         for (I = 0; I < FormInstanceList.Count; I++)
         {
-          for (J = 1; DelfTypesUnit.TStrToBinMsgArgObj.LongPathToBinExt(PackageId, RootId, FormInstanceList[I].FormId, FormInstanceList[I].DelfAddress.Instance, "sid" + SysUtils.IntToStr(J), "", "", -1, "", "FieldNotes", ref DelfStrToBinMsgArgObj) ; ++J)
+          for (J = 1; DelfTypesUnit.TStrToBinMsgArgObj.LongPathToBinExt(PackageId, RootId, FormInstanceList[I].FormId, FormInstanceList[I].DelfAddress.Instance, "sid" + SysUtils.IntToStr(J), "", "", -1, "", "FieldNotes", out DelfStrToBinMsgArgObj) ; ++J)
           {
             {
               // Only the path result of the probe is needed, so the arg object is freed at once.

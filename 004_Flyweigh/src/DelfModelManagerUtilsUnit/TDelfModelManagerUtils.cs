@@ -83,7 +83,7 @@ namespace DelfModelManagerUtilsUnit
 				case 5:
 					// Negative width or precision is clamped to 0. The text uses the invariant
 					// culture, so the decimal point is always '.'.
-					Result = Value.VDouble.ToString("F" + Math.Max(precision, 0), CultureInfo.InvariantCulture).PadLeft(Math.Max(width, 0));
+					Result = Value.VDouble.ToString("F" + global::System.Math.Max(precision, 0), CultureInfo.InvariantCulture).PadLeft(global::System.Math.Max(width, 0));
 					break;
 				case 6:
 					Result = SysUtils.Format(@"%15.0f", new object[] { Value.VCurrency });

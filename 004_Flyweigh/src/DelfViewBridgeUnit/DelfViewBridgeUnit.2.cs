@@ -41,6 +41,7 @@ namespace DelfViewBridgeUnit
     bool FlagOn(IControlDataHandle ControlHandle, int AFlag);
     void SetFlags(IControlDataHandle ControlHandle, int AFlag, bool Enable);
     bool GetFormReadOnly();
+    bool get_FormActive(); void set_FormActive(bool Value);
     [return: Extended]
     double GetFloat(IControlDataHandle ControlHandle);
     string GetDate(IControlDataHandle ControlHandle, ushort DateRuleUsed);

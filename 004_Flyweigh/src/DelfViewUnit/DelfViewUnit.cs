@@ -69,7 +69,7 @@ public class TDelfViewCommands {
     // user can select the required zoom
     if (Zoom.TZoomDlg.Execute(true)) {
       FView.Bridge.PostSelectPage();
-      FView.Bridge.FormActive = false;
+      FView.Bridge.set_FormActive(false);
       FView.Bridge.PostProcPage();
       FView.ActivePage = FView.ActivePage;
     }

@@ -139,7 +139,7 @@ namespace DelfViewUnit
                     // the new page. SelectFirstPage, SelectLastPage, SwitchPage and
                     // QueryOverviewGotoPage follow the same order.
                     FDelfViewBridge.PostSelectPage();
-                    FDelfViewBridge.FormActive = false;
+                    FDelfViewBridge.set_FormActive(false);
                     FDelfViewBridge.PostProcPage();
                     ActivePage = NewPage;
                 }
@@ -168,11 +168,11 @@ namespace DelfViewUnit
                 }
                 // PreSelectPage runs only when the form becomes active and only outside modal
                 // views. FrameExit mirrors this with PostSelectPage.
-                if (!FDelfViewBridge.FormActive && !FOptions.ModalView)
+                if (!FDelfViewBridge.get_FormActive() && !FOptions.ModalView)
                 {
                     FDelfViewBridge.PreSelectPage();
                 }
-                FDelfViewBridge.FormActive = true;
+                FDelfViewBridge.set_FormActive(true);
             }
         }
 
@@ -184,7 +184,7 @@ namespace DelfViewUnit
                 {
                     FDelfViewBridge.PostSelectPage();
                 }
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
             }
         }
 
@@ -316,11 +316,11 @@ namespace DelfViewUnit
                     FocusControl(null, 0);
                     if (FDelfViewBridge != null)
                     {
-                        if (FDelfViewBridge.FormActive)
+                        if (FDelfViewBridge.get_FormActive())
                         {
                             FDelfViewBridge.PostSelectPage();
                         }
-                        FDelfViewBridge.FormActive = false;
+                        FDelfViewBridge.set_FormActive(false);
                         FDelfViewBridge.PostProcPage();
                         FDelfViewBridge.PostProcessModule();
                         if (FOptions.ModalView)
@@ -922,7 +922,7 @@ namespace DelfViewUnit
                 if (NewPageNo != 0)
                 {
                     FDelfViewBridge.PostSelectPage();
-                    FDelfViewBridge.FormActive = false;
+                    FDelfViewBridge.set_FormActive(false);
                     FDelfViewBridge.PostProcPage();
                     ActivePage = NewPageNo;
                 }
@@ -977,7 +977,7 @@ namespace DelfViewUnit
             {
                 FDelfViewBridge.SetPageAttributes(FFormProxy.PageIsFocusedAttr, FFormProxy.PageIsVisibleAttr);
             }
-            FDelfViewBridge.FormActive = true;
+            FDelfViewBridge.set_FormActive(true);
             FDelfViewBridge.PreProcPage();
             FDelfViewBridge.PreSelectPage();
             UpdateTabPageSelector();
@@ -1220,7 +1220,7 @@ namespace DelfViewUnit
             if (NewPageNo != 0)
             {
                 FDelfViewBridge.PostSelectPage();
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
                 FDelfViewBridge.PostProcPage();
                 ActivePage = NewPageNo;
             }
@@ -1233,7 +1233,7 @@ namespace DelfViewUnit
             if (NewPageNo != 0)
             {
                 FDelfViewBridge.PostSelectPage();
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
                 FDelfViewBridge.PostProcPage();
                 ActivePage = NewPageNo;
             }
@@ -1246,7 +1246,7 @@ namespace DelfViewUnit
             if (NewPageNo != 0)
             {
                 FDelfViewBridge.PostSelectPage();
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
                 FDelfViewBridge.PostProcPage();
                 ActivePage = NewPageNo;
             }

@@ -31,7 +31,7 @@ namespace DelfViewUnit  {
 			object result;
 			uint fieldNo;
 			if ( FView.FCurrentControl != null ) {
-				result = FView.Bridge.FindField(FView.FCurrentControl.GetFieldNo());
+				result = FView.Bridge.FindField((uint)FView.FCurrentControl.GetFieldNo());
 			} else {
 				fieldNo = FView.Bridge.GetCurrField();
 				if ( fieldNo != 0U ) {

@@ -50,7 +50,7 @@ namespace FatScrollBar
         {
             if ((Value > 0) && (Value < 10000))
             {
-                FScrollTimer.Interval = (uint)Value;
+                FScrollTimer.Interval = Value;
             }
         }
 

@@ -122,7 +122,7 @@ namespace Flyweigh
 		/// bounds unchanged. Otherwise it is inset, e.g. look 0 gives Left+3, Top+2, Width-5,
 		/// Height-4.
 		/// </summary>
-		private void InitBounds()
+		internal void InitBounds()
 		{
 			int captionOffset;
 			TRect bounds;
@@ -180,7 +180,7 @@ namespace Flyweigh
 			base.CreateParams(ref Params);
 			// With MaxLength 0, auto horizontal scroll is turned off in the window style.
 			if (FHelpClass.FFocusedFieldCtrl != null && FHelpClass.FFocusedFieldCtrl.MaxLength == 0)
-				Params.Style = Params.Style & ~(uint)Windows.ES_AUTOHSCROLL;
+				Params.Style = (int)(Params.Style & ~(uint)Windows.ES_AUTOHSCROLL);
 		}
 
 		protected internal override void WndProc(ref TMessage Message)

@@ -7,6 +7,7 @@ using CompRtti;
 using ControlOwnerUnit;
 using ControlOwnerCommandParams;
 using CtlType;
+    using TFieldKind = CtlType.TFieldKind;
 using Ctlfield;
 using DelfModelManagerUtilsUnit;
 using CYVEVIAMessagesUnit;
@@ -144,8 +145,8 @@ namespace Flyweigh
 			}
 			else
 			{
-				((TModernComboFlyWeight)FOwnerCombo).set_OnKeyPress(new TKeyPressEvent(EditKeyPress));
-				((TModernComboFlyWeight)FOwnerCombo).set_OnKeyDown(new TKeyEvent(EditKeyDown));
+				((TModernComboFlyWeight)FOwnerCombo).OnKeyPress = new TKeyPressEvent(EditKeyPress);
+				((TModernComboFlyWeight)FOwnerCombo).OnKeyDown = new TKeyEvent(EditKeyDown);
 			}
 		}
 

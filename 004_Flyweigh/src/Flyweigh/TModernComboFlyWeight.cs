@@ -153,9 +153,9 @@ namespace Flyweigh {
                 TempCanvas.Handle = TempPaintStruct.hdc;
                 TempCanvas.Pen.Style = Borland.Vcl.TPenStyle.psSolid;
                 TempCanvas.Pen.Width = 1;
-                TempCanvas.Pen.Color = TEvsalioStyleManager.GetInstance(TEvsalioStyleManager.TStyleType.stDefault).ColorMap.FieldFocused;
+                TempCanvas.Pen.Color = TVifStyleManager.GetInstance(TVifStyleManager.TStyleType.stDefault).ColorMap.FieldFocused;
                 TempCanvas.Brush.Style = Borland.Vcl.TBrushStyle.bsSolid;
-                TempCanvas.Brush.Color = TEvsalioStyleManager.GetInstance(TEvsalioStyleManager.TStyleType.stDefault).ColorMap.FieldFocused;
+                TempCanvas.Brush.Color = TVifStyleManager.GetInstance(TVifStyleManager.TStyleType.stDefault).ColorMap.FieldFocused;
                 Borland.Vcl.Units.Windows.GetClientRect(this.EditHandle, out TempRect);
                 // Outside endless rows the fill is widened by one pixel each side to cover the
                 // edit's edge.
@@ -257,7 +257,7 @@ namespace Flyweigh {
         protected internal override void CreateParams(ref Borland.Vcl.TCreateParams Params) {
             base.CreateParams(ref Params);
             // Drop-down style with variable height owner-drawn items
-            Params.Style = (Params.Style & 0xFFFFFFFC);
+            Params.Style = (int)(Params.Style & 0xFFFFFFFC);
             Params.Style = (Params.Style | (0x2 | 0x20));
         }
         
@@ -430,12 +430,12 @@ namespace Flyweigh {
             this.ParentFont = false;
             this.AutoSize = false;
             this.Ctl3D = false;
-            this.Color = TEvsalioStyleManager.GetInstance(TEvsalioStyleManager.TStyleType.stDefault).ColorMap.Enabled;
+            this.Color = TVifStyleManager.GetInstance(TVifStyleManager.TStyleType.stDefault).ColorMap.Enabled;
             // Starts hidden until it is placed over a field.
             this.Visible = false;
             this.ColorArrow = Borland.Vcl.Units.Graphics.clBlack;
-            this.ColorArrowBackground = TEvsalioStyleManager.GetInstance(TEvsalioStyleManager.TStyleType.stDefault).ColorMap.ComboArrowBackground;
-            this.ColorBorder = TEvsalioStyleManager.GetInstance(TEvsalioStyleManager.TStyleType.stDefault).ColorMap.FieldFrame;
+            this.ColorArrowBackground = TVifStyleManager.GetInstance(TVifStyleManager.TStyleType.stDefault).ColorMap.ComboArrowBackground;
+            this.ColorBorder = TVifStyleManager.GetInstance(TVifStyleManager.TStyleType.stDefault).ColorMap.FieldFrame;
             this.Name = "ModernComboFlyWeight";
         }
         

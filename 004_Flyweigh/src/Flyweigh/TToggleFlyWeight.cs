@@ -35,13 +35,13 @@ namespace Flyweigh
 			{
 				// The first letter of TrueText only sets the value and never clears it. With
 				// TrueText "Yes", typing Y or y checks an unchecked field.
-				if (Borland.Delphi.Units.System.Pos(Key.ToString(), FTrueChars) > 0 && !FFocusedToggleCtrl.Checked)
+				if (Borland.Delphi.Units.System.Pos(Key.ToString(), FTrueChars) > 0 && !FFocusedToggleCtrl.get_Checked())
 				{
 					Clicked(null);
 				}
 				else
 				{
-					if (Borland.Delphi.Units.System.Pos(Key.ToString(), FFalseChars) > 0 && FFocusedToggleCtrl.Checked)
+					if (Borland.Delphi.Units.System.Pos(Key.ToString(), FFalseChars) > 0 && FFocusedToggleCtrl.get_Checked())
 					{
 						Clicked(null);
 					}
@@ -139,16 +139,16 @@ namespace Flyweigh
 			bool newChecked;
 			if (FFocusedToggleCtrl != null && !FFocusedToggleCtrl.ReadOnly)
 			{
-				newChecked = !FFocusedToggleCtrl.Checked;
+				newChecked = !FFocusedToggleCtrl.get_Checked();
 				// A keyboard toggle stores the new value directly, so no check message is sent. A
 				// mouse toggle goes through the Checked setter below, which sends FCheckMsgID if
 				// the value changed.
 				if (Sender == null)
 					FChecked = newChecked;
-				FFocusedToggleCtrl.Checked = newChecked;
+				FFocusedToggleCtrl.set_Checked(newChecked);
 				FFocusedToggleCtrl.ProcessField();
 				if (Sender != null)
-					Checked = FFocusedToggleCtrl.Checked;
+					Checked = FFocusedToggleCtrl.get_Checked();
 				if (FFocusedToggleCtrl != null && FFocusedToggleCtrl.InsideEndless)
 				{
 					BoundsRect = FFocusedToggleCtrl.BoundsRect;
@@ -171,7 +171,7 @@ namespace Flyweigh
 					Deactivate();
 					FFocusedToggleCtrl = FocusedToggleCtrl;
 					FNo = (uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FocusedToggleCtrl.FieldName, 0);
-					FChecked = FFocusedToggleCtrl.Checked;
+					FChecked = FFocusedToggleCtrl.get_Checked();
 					// Announces the focus change before bounds and key sets are rebuilt for the
 					// new field.
 					Borland.Vcl.Units.Windows.SendMessage(Handle, FFocusMsgID, System.IntPtr.Zero, System.IntPtr.Zero);
@@ -243,7 +243,7 @@ namespace Flyweigh
 		{
 			base.CreateParams(ref Params);
 			// Adds WS_EX_TRANSPARENT so the field underneath still paints.
-			Params.ExStyle = Params.ExStyle | 0x20u;
+			Params.ExStyle = (int)(Params.ExStyle | 0x20u);
 		}
 
 		protected internal override void WndProc(ref Borland.Vcl.TMessage Message)

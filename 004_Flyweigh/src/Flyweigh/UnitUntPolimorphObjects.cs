@@ -757,7 +757,7 @@ namespace Flyweigh
         {
             base.CreateParams(ref Params);
             // Clears the two lowest style bits, then sets the bits this combo needs.
-            Params.Style = Params.Style & 0xfffffffc;
+            Params.Style = (int)(Params.Style & 0xfffffffc);
             Params.Style = Params.Style | 0x00000002 | 0x20;
         }
 
@@ -800,8 +800,8 @@ namespace Flyweigh
 
             switch (Message.Msg)
             {
-                case Borland.Vcl.Messages.WM_PAINT:
-                    if (this.EditMode == false && ((Borland.Vcl.TCustomCombo)this).Focused())
+                case Borland.Vcl.Units.Messages.WM_PAINT:
+                    if (this.EditMode == false && ((Borland.Vcl.TCustomComboBox)this).Focused())
                     {
                         PaintCombo();
                     }
@@ -810,7 +810,7 @@ namespace Flyweigh
                             base.ComboWndProc(ref Message, ComboWnd, ComboProc);
                     }
                     break;
-                case Borland.Vcl.Messages.WM_WINDOWPOSCHANGING:
+                case Borland.Vcl.Units.Messages.WM_WINDOWPOSCHANGING:
                     {
                         // Default handling runs first, and then the edit's position and size are
                         // forced back to the stored values. This keeps anything else from moving
@@ -825,12 +825,12 @@ namespace Flyweigh
                         WindowPosMsg.WindowPos = WindowPos;
                         break;
                     }
-                case Borland.Vcl.Messages.WM_CHAR:
+                case Borland.Vcl.Units.Messages.WM_CHAR:
                     {
                         Borland.Vcl.TWMKey KeyMsg = new Borland.Vcl.TWMKey(Message);
                         // Enter while the list is open switches to edit mode before the key
                         // reaches default handling.
-                        if (KeyMsg.CharCode == (ushort)Borland.Vcl.Key.VK_RETURN
+                        if (KeyMsg.CharCode == (ushort)Borland.Vcl.Units.Windows.VK_RETURN
                             && this.DroppedDown)
                         {
                             this.EditMode = true;
@@ -918,7 +918,7 @@ namespace Flyweigh
             base.CNCommand(ref Message);	//  call inherited
             switch (Message.NotifyCode)
             {
-                case Borland.Vcl.Messages.CBN_SELENDCANCEL:
+                case Borland.Vcl.Units.Messages.CBN_SELENDCANCEL:
                     // While activating, a cancelled selection is ignored. A zero width means the
                     // combo is not placed on a field.
                     if (this.FHelpClass.FActivating == false && this.Width > 0)
@@ -928,7 +928,7 @@ namespace Flyweigh
                     }
                     break;
 
-                case Borland.Vcl.Messages.CBN_SELENDOK:
+                case Borland.Vcl.Units.Messages.CBN_SELENDOK:
                     if (this.Width > 0)
                     {
                         // A confirmed selection enters edit mode before FieldNo is assigned again.

@@ -99,16 +99,16 @@ namespace Borland.Vcl
     public ushort CharCode { get { return (ushort)WParam.ToInt64(); } set { WParam = new IntPtr(value); } }
   }
   public class TWMNoParams : TMessage { }
-  public class TWMKey : TMessage { public int KeyData { get { return (int)LParam.ToInt64(); } } }
+  public class TWMKey : TMessage { public TWMKey() { } public TWMKey(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public int KeyData { get { return (int)LParam.ToInt64(); } } }
   public class TWMKillFocus : TMessage { public IntPtr FocusedWnd { get { return WParam; } } }
   public class TWMSetFocus : TMessage { public IntPtr FocusedWnd { get { return WParam; } } }
   public class TWMCommand : TMessage { public ushort ItemID { get { return (ushort)WParam.ToInt64(); } } public ushort NotifyCode { get { return (ushort)(WParam.ToInt64() >> 16); } } public IntPtr Ctl { get { return LParam; } } }
   public class TWMSize : TMessage { public int SizeType { get { return (int)WParam.ToInt64(); } } public ushort Width { get { return (ushort)LParam.ToInt64(); } } public ushort Height { get { return (ushort)(LParam.ToInt64() >> 16); } } }
   public class TWMPaint : TMessage { public IntPtr DC { get { return WParam; } } }
-  public class TWMEraseBkgnd : TMessage { public IntPtr DC { get { return WParam; } } }
-  public class TWMMouse : TMessage { public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
+  public class TWMEraseBkgnd : TMessage { public TMessage OriginalMessage => this; public IntPtr DC { get { return WParam; } } }
+  public class TWMMouse : TMessage { public TWMMouse() { } public TWMMouse(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
   public class TWMMeasureItem : TMessage { public IntPtr MeasureItemStruct { get { return LParam; } } }
-  public class TWMWindowPosMsg : TMessage { public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
+  public class TWMWindowPosMsg : TMessage { public TWMWindowPosMsg() { } public TWMWindowPosMsg(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
   public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, ref bool Handled);
   /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
   public struct TBevelWidth { readonly int V; TBevelWidth(int v) { V = v; } public static implicit operator TBevelWidth(int v) { return new TBevelWidth(v); } public static implicit operator int(TBevelWidth t) { return t.V; } }
@@ -280,6 +280,8 @@ namespace Borland.Vcl
 
   public class TWinControl : TControl
   {
+    public TBrush Brush = new TBrush(); protected internal bool FDoubleBuffered;
+    public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message) { }
     public virtual void WMSize(ref TWMSize Message) { }
     public virtual void CMEnter(ref TWMNoParams Message) { }
     public virtual void CMExit(ref TWMNoParams Message) { }
@@ -405,4 +407,9 @@ namespace Borland.Vcl
 {
   /// <summary>The members of TShiftState by ordinal (Delphi's enum behind the set): bit n of the set is member n.</summary>
   public enum TShiftStateEnum { ssShift, ssAlt, ssCtrl, ssLeft, ssRight, ssMiddle, ssDouble }
+}
+namespace Borland.Vcl
+{
+  /// <summary>The drawing state of a speed or bitmap button (Buttons unit).</summary>
+  public enum TButtonState { bsUp, bsDisabled, bsDown, bsExclusive }
 }

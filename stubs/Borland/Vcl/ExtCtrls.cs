@@ -146,6 +146,7 @@ namespace Borland.Vcl
 
   public class TSpeedButton : TGraphicControl
   {
+    protected internal TButtonState FState;
     readonly TBitmap FGlyph = new TBitmap();
     public TSpeedButton(Component AOwner) : base(AOwner) { }
     public TBitmap Glyph { get { return FGlyph; } set { FGlyph.Assign(value); } }

@@ -142,6 +142,8 @@ namespace Borland.Vcl.Units
   /// <summary>The Menus unit's routines.</summary>
   public static class Menus
   {
+    /// <summary>The hot key of a caption: the character after a single '&amp;' ("&amp;&amp;" is a plain ampersand), else "".</summary>
+    public static string GetHotkey(string Text) { var s = Text ?? ""; for (int i = 0; i < s.Length - 1; i++) { if (s[i] != '&') continue; if (s[i + 1] != '&') return s[i + 1].ToString(); i++; } return ""; }
     public static void __NamespaceInitializer__() { }
     public static ushort ShortCut(ushort Key, TShiftState Shift)
     {

@@ -36,6 +36,7 @@ namespace Borland.Vcl
   public class TCustomEdit : TWinControl
   {
     public TCustomEdit(Component AOwner) : base(AOwner) { }
+    public virtual void WMPaint(ref TWMPaint Message) { }
     public bool Modified, ReadOnly, AutoSelect = true, HideSelection = true, OEMConvert;
     public int MaxLength; public char PasswordChar;
     public TEditCharCase CharCase; public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
@@ -156,6 +157,7 @@ namespace Borland.Vcl
   public class TCustomComboBox : TCustomListControl
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
+    public IntPtr EditHandle; public virtual void CNCommand(ref TWMCommand Message) { }
     public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength, AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
     protected internal virtual void ComboWndProc(ref TMessage Message, IntPtr ComboWnd, IntPtr ComboProc) { }
     protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }

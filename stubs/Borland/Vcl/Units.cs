@@ -133,3 +133,8 @@ namespace Borland.Vcl.FilCtrl { internal static class VclFilCtrlNsMarker { } }
 namespace Borland.Vcl.Design.VCLDesignEditors { internal static class VclDesignEditorsNsMarker { } }
 namespace Borland.Vcl.Design.MultilineStrEditor { internal static class VclMultilineStrEditorNsMarker { } }
 namespace Borland.Vcl.Design.ColnEdit { internal static class VclColnEditNsMarker { } }
+namespace Borland.Vcl.Units
+{
+  /// <summary>The Consts unit (VCL resource strings) as unit initialisers name it.</summary>
+  public static class Consts { }
+}

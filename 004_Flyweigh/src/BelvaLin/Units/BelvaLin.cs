@@ -104,7 +104,7 @@ namespace LogUnit.Units
     {
       // This creates the log file at a fixed path, truncating any earlier contents. The handle is
       // closed at once, so later writes go through AppendLog.
-      System.IO.FileStream FFile = SysUtils.FileCreate("C:\\ViperLog.txt");
+      int FFile = SysUtils.FileCreate("C:\\ViperLog.txt");
       SysUtils.FileClose(FFile);
     }
     /// <summary>

@@ -29,7 +29,7 @@ namespace CtlType.Units {
 	/// <summary>
 	/// This class defines a sub set of Delphi unit CtlType
 	/// </summary>
-	public sealed class CtlType {
+	public sealed partial class CtlType {
 
 #region Delphi CONST definitions
                                        		

@@ -52,7 +52,7 @@ public sealed class DelfModelManagerUnit {
       RuntimeHelpers.RunClassConstructor(typeof(FieldNotesTypes).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(Contnrs).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(MelneDex).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(NorteTo.Units.NorteTo).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(global::NorteTo.Units.NorteTo).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(StorageTypes).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(StorageXmlIndexUnit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(DelfInterfaceUnit).TypeHandle);
@@ -139,7 +139,7 @@ public sealed class DelfModelUnit {
     static DelfModelUnit() {
       RuntimeHelpers.RunClassConstructor(typeof(DelfModelUnit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(CYVEVIAModelUnit).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(CYVEVIAModelUnit.Units.CYVEVIAModelUnit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(DataModelTypes).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(DelfPackageDataUnit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(DelfAddressUnit).TypeHandle);

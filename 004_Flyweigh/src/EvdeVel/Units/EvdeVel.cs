@@ -54,8 +54,8 @@ namespace EvdeVel.Units
         /// </summary>
         private class fe
         {
-            private TVIFVisualStyle TVIFVisualStyle = null;
-            private TVIFFieldStyle TVIFFieldStyle = null;
+            private TVIFVisualStyle TVIFVisualStyle = default;
+            private TVIFFieldStyle TVIFFieldStyle = default;
             private TVifStyleManager TVifStyleManager = null;
         }
     }

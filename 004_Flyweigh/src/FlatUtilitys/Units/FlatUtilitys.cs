@@ -125,7 +125,7 @@ public sealed class FlatUtilitys
 			// Copying a colour bitmap into a monochrome one turns pixels that match the source's
 			// background colour white and all others black, which gives the mask. The old
 			// background colour is restored straight after.
-			uint bkColor = Windows.SetBkColor(Bmp.Canvas.Handle, Graphics.ColorToRGB(clTransparent));
+			uint bkColor = Windows.SetBkColor(Bmp.Canvas.Handle, (uint)Graphics.ColorToRGB(clTransparent));
 			Windows.BitBlt(Image.Canvas.Handle, 0, 0, Bmp.Width, Bmp.Height, Bmp.Canvas.Handle, 0, 0, 13369376u);
 			Windows.SetBkColor(Bmp.Canvas.Handle, bkColor);
 			tBitmap.Width = Bmp.Width;
@@ -248,7 +248,7 @@ public sealed class FlatUtilitys
 			int l = 0;
 			HSLUtils.Units.HSLUtils.RGBtoHSLRange((TColor)Graphics.ColorToRGB(ParentColor), ref h, ref s, ref l);
 			l += 10;
-			if (ColorType == TColorCalcType.ccLight)
+			if (ColorType == TColorCalcType.lighten)
 			{
 				if (l + Percent > 100)
 				{
