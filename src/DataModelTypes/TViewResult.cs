@@ -2,5 +2,5 @@
 namespace DataModelTypes
 {
   [Borland.Delphi.TUnitName("DataModelTypes")]
-  public enum TViewResult : byte { vrNone, vrOk, vrCancel }
+  public enum TViewResult : byte { vrNone, vrOk, vrCancel, vrIgnore }
 }

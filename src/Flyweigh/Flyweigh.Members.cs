@@ -73,3 +73,23 @@ namespace Flyweigh
     public static void AdjustControlInPanel(TAdjustType Kind, ref TRect Bounds, TControl Control) => AdjustControlInPanel(ref Bounds, Control);
   }
 }
+namespace DelfModelUnit
+{
+  /// <summary>The model's notifications to its views (DelfModelUnit's dvRepaintField/dvChangeField codes).</summary>
+  public enum TdvCommand : byte { dvRepaintField, dvChangeField }
+}
+namespace DelfTypesUnit
+{
+  /// <summary>The engine's value type codes (TBinParamObj.ValueType).</summary>
+  public static class TBinValueTypes { public const ushort bvtInteger = 3, bvtEncoded = 257; }
+}
+namespace DelfControlUnit
+{
+  /// <summary>The control flags the bridge reads (FlagOn).</summary>
+  public static class TDelfFlags { public const int dcfEnabled = 2, dcfVisible = 4; }
+}
+/// <summary>The program's screen helpers that the visual styles ask.</summary>
+public static class TMEPUiUtils
+{
+  public static bool IsScreenMoreThan256Color() => System.Windows.Forms.Screen.PrimaryScreen == null || System.Windows.Forms.Screen.PrimaryScreen.BitsPerPixel > 8;
+}

@@ -5,6 +5,13 @@ namespace UIHelpMethodsUnit
   public static class TUIHelpMethods
   {
     public enum TScreenTarget { ActiveScreen, PrimaryScreen }
+    public enum TScreenRectFlag { srfWhole }
+    /// <summary>The bounds of the monitor the window is on (the Delf view keeps its forms inside them).</summary>
+    public static void GetScreenRect(TScreenRectFlag Flag, ref Borland.Vcl.TRect R, System.IntPtr Wnd)
+    {
+      var m = Borland.Vcl.Units.Forms.Screen.MonitorFromWindow(Wnd);
+      R = Borland.Vcl.Units.Types.Rect(m.Left, m.Top, m.Left + m.Width, m.Top + m.Height);
+    }
     /// <summary>Centres the window on the monitor of the reference window (or the primary monitor).</summary>
     public static void CenterAndMoveWindow(TScreenTarget Target, System.IntPtr Wnd, System.IntPtr RefWnd)
     {

@@ -74,6 +74,7 @@ namespace BelvaLin
   public enum TVifFieldLook : byte
   {
     vfl3D,
-    vflFlat
+    vflFlat,
+    vflButtons
   }
 }

@@ -121,7 +121,7 @@ namespace CtlEndl {
       TRect TempRect;
 
       TempRect = Borland.Vcl.Units.Types.Rect(0, 0, this.Width, this.Height);
-      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vflStandard)
+      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vfl3D)
         CtlType.Units.CtlType.Draw3DFrame(this.Canvas, TempRect, true, false, TColor.clBlack);
       else
       {
@@ -1432,7 +1432,7 @@ namespace CtlEndl {
       // Spacing is reset to 4 on every layout, so any other value set earlier does not last past
       // the next call.
       ColumnSpacing = 4;
-      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vflStandard)
+      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vfl3D)
         Border = 1;
       else
         Border = 0;

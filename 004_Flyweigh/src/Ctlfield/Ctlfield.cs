@@ -11,7 +11,8 @@ namespace Ctlfield
   {
     faDefault,
     faRightJustify,
-    faLeftJustify
+    faLeftJustify,
+    NoneAlign
   }
 
   /// <summary>

@@ -1277,7 +1277,7 @@ namespace Ctlfield
                 // requested.
                 if (ReadOnly)
                 {
-                    TransferType = TTransferType.ttRead;
+                    TransferType = TTransferType.ttNeverTransfer;
                 }
                 else
                 {

@@ -45,7 +45,9 @@ namespace DelfControlUnit
     dccDeleteKey,
     dccInsertKey,
     dccEditKey,
-    dccIsEnabled
+    dccIsEnabled,
+    dccFocused,
+    dccFocusLost
   }
 
   /// <summary>

@@ -453,7 +453,7 @@ namespace DelfViewUnit
 
                 case ControlOwnerUnit.TControlOwnerCommand.cocCloseForm:
                 {
-                    TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcCloseView, ((TIntegerObject)(Param)));
+                    TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcCloseModal, ((TIntegerObject)(Param)));
                     break;
                 }
 
@@ -1005,7 +1005,7 @@ namespace DelfViewUnit
             UpdateButtonStatus();
             if (FModel.FEPtr == null)
             {
-                TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcNavigatorChanged, new TDelfViewNavigator(FModel, FDelfViewBridge.GetPageIndex(), FOptions));
+                TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcAddViewNavigator, new TDelfViewNavigator(FModel, FDelfViewBridge.GetPageIndex(), FOptions));
             }
         }
 
@@ -1190,7 +1190,7 @@ namespace DelfViewUnit
             }
             Caption = Title;
             CaptionObj = new TStringObject(Caption);
-            TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcCaptionChanged, CaptionObj);
+            TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcUpdateTitle, CaptionObj);
             CaptionObj.Free();
             Caption = Title;
         }

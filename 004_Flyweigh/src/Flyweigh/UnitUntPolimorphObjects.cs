@@ -178,7 +178,7 @@ namespace Flyweigh
         {
             // The style is read only here. The matching else-branches everywhere else assume the
             // non-classic field was filled.
-            if (EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.Meta.Instance).VisualStyle.EndlessScrollBarType == EvdeVel.EndlessScrollBarTypes.Classic)
+            if (EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.Meta.Instance).VisualStyle.EndlessScrollBarType == BelvaLin.TEndlessScrollBarType.estSystem)
             {
                 this.FClassicComboFlyWeight = new TClassicComboFlyWeight(AOwner, aUseEnter, this);
             }

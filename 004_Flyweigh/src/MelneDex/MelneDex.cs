@@ -78,6 +78,7 @@ namespace MelneDex
     fsSummation = 8,
     fsShowDec = 16,
     fsAlignOpposit = 32,
+    fsNotSummation = 64,
   }
 
   /// <summary>

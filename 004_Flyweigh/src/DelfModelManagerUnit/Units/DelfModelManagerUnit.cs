@@ -453,7 +453,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 [TUnitName("CompRtti")]
 public enum TCtlExtraInfoKind : byte {
-  eikSru
+  eikSru, Normal
 }
 
 [TUnitName("CompRtti")]
@@ -730,7 +730,10 @@ namespace CtlType
     /// fkInstanceNo is last, so it gets the highest ordinal; new kinds should be added after it so
     /// stored or compared ordinals keep their meaning.
     /// </summary>
-    fkNumeric, fkAmount, fkCurrency, fkDate, fkEnclCon, fkEnclNo, fkPercent, fkShare, fkSSN, fkText, fkInstanceNo
+    fkNumeric, fkAmount, fkCurrency, fkDate, fkEnclCon, fkEnclNo, fkPercent, fkShare, fkSSN, fkText, fkInstanceNo,
+    // the kinds the fly-weight editors name
+    fkInteger, fkCardinal, fkReference, fkYear, fkDecimal, fk2Decimal, fkZone, fkShortCnt1, fkShortCnt2,
+    tfkString, tfkNumber, tfkMemo, tfkDMS, tfkEnum, tfkLineBreak
   }
 
   [TUnitName("CtlType")]
@@ -772,7 +775,8 @@ namespace CtlType
     /// psNone has ordinal 0, so a default-initialized TPrintState means no printing is taking
     /// place.
     /// </summary>
-    psNone, psLayout, psFieldLayout, psDraft, psDraftNoFrames
+    psNone, psLayout, psFieldLayout, psDraft, psDraftNoFrames,
+    psData, psLongList, psPrlInTable, psPrlInForm, tpsControl, tpsForm // the print states the controls name
   }
 
   [TUnitName("CtlType")]
