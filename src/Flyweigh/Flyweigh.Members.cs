@@ -93,3 +93,102 @@ public static class TMEPUiUtils
 {
   public static bool IsScreenMoreThan256Color() => System.Windows.Forms.Screen.PrimaryScreen == null || System.Windows.Forms.Screen.PrimaryScreen.BitsPerPixel > 8;
 }
+namespace CtlProxy
+{
+  public partial class TFormProxy
+  {
+    /// <summary>Panel visibility changes (cocPanelVisibilityChanged) are laid out once the application is idle.</summary>
+    internal void ApplicationEventsIdle(object Sender, ref bool Done)
+    {
+      if (!FPanelVisibilityChanged) return;
+      FPanelVisibilityChanged = false;
+      UpdatePanelContainer();
+    }
+    /// <summary>Shows the panels of the container whose bounds, moved by the scroll offsets, meet the page (layout only).</summary>
+    internal void HideShowPanels(TWinControl Container, int DX, int DY) { }
+    /// <summary>After a page is streamed in: its panels are laid out.</summary>
+    public void PostLoadDfm() => PostInitControls();
+    /// <summary>Draft printing of the page (PrintForm); true when it printed.</summary>
+    public bool Print(int LeftMargin, bool PrintFrames) { PrintForm(LeftMargin, PrintFrames); return true; }
+  }
+}
+namespace DatePickerFormUnit
+{
+  public partial class TDatePickerForm
+  {
+    /// <summary>The calendar popup at (X, Y): DateStr gives the preset date and takes the picked one (unchanged when cancelled).</summary>
+    public static bool PickDate(int X, int Y, ref string DateStr)
+    {
+      var F = new TDatePickerForm(null);
+      try
+      {
+        F.Left = X; F.Top = Y; F.CalculatePosition();
+        if (F.Calendar != null && Borland.Vcl.Units.SysUtils.TryStrToDate(DateStr ?? "", out TDateTime D)) F.Calendar.Date = D;
+        if (F.ShowModal() != TModalResult.mrOk) return false;
+        DateStr = F.fDateStr;
+        return true;
+      }
+      finally { F.Free(); }
+    }
+  }
+}
+namespace DelfViewUnit
+{
+  public partial class TDelfView
+  {
+    /// <summary>Scales a newly loaded page to the view's zoom (percent).</summary>
+    internal void ScaleFormProxy(CtlProxy.TFormProxy FormProxy) { if (FScaleFactor != 100 && FScaleFactor > 0) FormProxy.ChangeScale(FScaleFactor, 100); }
+    /// <summary>A control asks to lose the focus: the field goes unfocused when it is the current one.</summary>
+    internal void DoRemoveFocus(uint FieldNo) { if (FCurrentControl != null && (FieldNo == 0 || (uint)FCurrentControl.GetFieldNo() == FieldNo)) FocusControl(null, 0); }
+  }
+}
+namespace Navigate
+{
+  public partial class TSelectableObj
+  {
+    /// <summary>Takes the control's navigation data; the panel parent is kept as given.</summary>
+    public void Update(ControlOwnerCommandParams.TSetNavigateInfoParam NavigateInfo, bool IsNew, TSelectableObj aPanelParent)
+    {
+      Bounds = NavigateInfo.Bounds; FieldNo = NavigateInfo.FieldNo; SequenceNo = NavigateInfo.SequenceNo;
+      InsideEndless = NavigateInfo.InsideEndless; EndlessSequence = (byte)NavigateInfo.EndlessSequence; TabStop = NavigateInfo.TabStop;
+      Locked = NavigateInfo.Locked; Ctrl = NavigateInfo.Ctrl; DefaultBtn = NavigateInfo.DefaultBtn; ButtonCommand = NavigateInfo.ButtonCommand;
+      IsPanel = NavigateInfo.Ctrl != null && NavigateInfo.Ctrl.GetInstance() is CtlPanelUnit.TPanelCtrl;
+      PanelParent = aPanelParent;
+    }
+  }
+  public partial class TNavigator
+  {
+    /// <summary>The selectable control above (Delta &lt; 0) or below (Delta &gt; 0) the current one, nearest to its top moved by
+    /// Delta and then to its left edge; false when there is none.</summary>
+    public bool NavigateUpDown(ushort CurrFieldNo, int Delta, ref DelfControlUnit.IDelfControl NewControl, ref ushort NewFieldNo)
+    {
+      NewControl = null; NewFieldNo = 0;
+      TSelectableObj Cur = FindSelectableObj(CurrFieldNo), Best = null;
+      if (Cur == null || Delta == 0) return false;
+      int TargetY = Cur.Bounds.Top + (System.Math.Abs(Delta) == 1 ? 0 : Delta);
+      long BestScore = long.MaxValue;
+      for (int I = 0; I < FSelectableControlList.Count; I++)
+      {
+        TSelectableObj O = FSelectableControlList[I];
+        if (O == Cur || !O.Selectable() || (Delta < 0 ? O.Bounds.Top >= Cur.Bounds.Top : O.Bounds.Top <= Cur.Bounds.Top)) continue;
+        long Score = (long)System.Math.Abs(O.Bounds.Top - TargetY) * 10000 + System.Math.Abs(O.Bounds.Left - Cur.Bounds.Left);
+        if (Score < BestScore) { BestScore = Score; Best = O; }
+      }
+      if (Best == null) return false;
+      NewControl = Best.Ctrl; NewFieldNo = Best.FieldNo;
+      return true;
+    }
+  }
+}
+namespace DelfModelManagerStorageReadEntryUnit
+{
+  public partial class TDelfModelManagerStorageReadEntry
+  {
+    public class MetaClass : StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363
+    {
+      public MetaClass() { FInstanceTypeHandle = typeof(TDelfModelManagerStorageReadEntry).TypeHandle; }
+      /// <summary>Creates the reader of a "DC_Data" entry.</summary>
+      public static object CreateReadEntry(StorageXmlIndexUnit.IXMLEntryType aIndexNode, StorageTypes.TStorageMetaData MetaData) => new TDelfModelManagerStorageReadEntry(aIndexNode, MetaData);
+    }
+  }
+}

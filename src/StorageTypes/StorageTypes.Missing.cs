@@ -62,3 +62,16 @@ namespace StorageTypes
 		public class t : __na21253d601aa31a4612b438b { public t() { FInstanceTypeHandle = typeof(ECorruptFileException).TypeHandle; } }
 	}
 }
+namespace StorageTypes
+{
+	public partial class TStorageReadEntry
+	{
+		/// <summary>A class reference made from a creating function (the form some units register their entries in).</summary>
+		public class TCreateReadEntry : __n7c7a6a82ae39d148cbf8c363
+		{
+			readonly Func<IXMLEntryType, TStorageMetaData, object> FCreate;
+			public TCreateReadEntry(Func<IXMLEntryType, TStorageMetaData, object> Create) { FCreate = Create; }
+			public override object __n44d8890f883820620ec58307(IXMLEntryType aIndexNode, TStorageMetaData MetaData) => FCreate(aIndexNode, MetaData);
+		}
+	}
+}

@@ -286,8 +286,8 @@ namespace CtlSpin
             UpdateState();
             // Click handlers are wired only here, so an uninitialized control does not react to
             // the arrow buttons.
-            this.OnUpClick = new global::Borland.Vcl.TNotifyEvent(UpClicked);
-            this.OnDownClick = new global::Borland.Vcl.TNotifyEvent(DownClicked);
+            this.set_OnUpClick(new global::Borland.Vcl.TNotifyEvent(UpClicked));
+            this.set_OnDownClick(new global::Borland.Vcl.TNotifyEvent(DownClicked));
             this.Cursor = unchecked((global::Borland.Vcl.TCursor)(-2));
         }
         /// <summary>

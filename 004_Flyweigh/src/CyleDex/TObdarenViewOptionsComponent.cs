@@ -1332,7 +1332,7 @@ namespace CyleDex
 		public TObjectClass ClassType()
 		{
 			TObjectClass result;
-			result = TObjectHelper.ClassType(this); // function result
+			result = (TObjectClass)TObjectHelper.ClassType(this); // function result
 			return result;
 		}
 		/// <summary>
@@ -1358,7 +1358,7 @@ namespace CyleDex
 		public static TObjectClass ClassParent(MetaTDelfViewOptionsComponent Self)
 		{
 			TObjectClass result;
-			result = TObjectHelper.ClassParent(Self); // function result
+			result = (TObjectClass)TObjectHelper.ClassParent(Self); // function result
 			return result;
 		}
 		[TMethod(4)]

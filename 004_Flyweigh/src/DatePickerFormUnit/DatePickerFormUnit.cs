@@ -7,7 +7,7 @@ using EvdeVel;
 using ColorManagerUnit;
 
 [Borland.Delphi.TUnitNameAttribute("DatePickerFormUnit")]
-public class TDatePickerForm : TForm {
+public partial class TDatePickerForm : TForm {
   /// <summary>
   /// Losing focus closes the popup as cancelled, so clicking elsewhere dismisses it.
   /// </summary>

@@ -14,7 +14,7 @@ namespace DelfModelManagerStorageReadEntryUnit
 	/// unit's model manager.
 	/// </summary>
 	[TUnitNameAttribute("DelfModelManagerStorageReadEntryUnit")]
-	public class TDelfModelManagerStorageReadEntry : TDelfStorageReadEntry
+	public partial class TDelfModelManagerStorageReadEntry : TDelfStorageReadEntry
 	{
 		/// <summary>
 		/// aInfo must be a TMEPStorageUnit, otherwise the casts in the getters throw.

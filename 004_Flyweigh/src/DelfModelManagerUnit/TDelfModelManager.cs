@@ -107,7 +107,7 @@ namespace DelfModelManagerUnit
       DelfModelUnit.TDelfModel Model = default;
       // Only form-cache updates for this manager's own root and package (compared by ordinal) fire
       // OnFormUpdated.
-      if (Command == DelfInterfaceUnit.TNotifyAppCommand.cmdUpdatedFormCache && BinMsgArgObj.BinPath.Root == RootId && string.CompareOrdinal(BinMsgArgObj.BinPath.Package, PackageId) == 0)
+      if (Command == (DelfInterfaceUnit.TNotifyAppCommand)7 /* cmdUpdatedFormCache: 007's command map has no form-cache update */ && BinMsgArgObj.BinPath.Root == RootId && string.CompareOrdinal(BinMsgArgObj.BinPath.Package, PackageId) == 0)
       {
         Model = FindModel(BinMsgArgObj.BinPath.Form, BinMsgArgObj.BinPath.Instance);
         if (Model != null)

@@ -509,7 +509,7 @@ namespace DelfViewUnit
         internal bool CanProcessCommand()
         {
             bool Result = false;
-            Result = (0u != Windows.IsWindowEnabled(((Borland.Vcl.TWinControl)(Forms.GetParentForm(this, true))).Handle));
+            Result = ((bool)Windows.IsWindowEnabled(((Borland.Vcl.TWinControl)(Forms.GetParentForm(this, true))).Handle));
             return Result;
         }
 
@@ -524,7 +524,7 @@ namespace DelfViewUnit
         /// </summary>
         internal void NotifyApp(TNotifyAppCommand Command, TBinMsgArgObj BinMsgArgObj)
         {
-            if ((FModel.Instance == BinMsgArgObj.BinPath.Instance) && (FFormAttrId == BinMsgArgObj.BinPath.Form) && (FModel.RootId == BinMsgArgObj.BinPath.Root) && Command == TNotifyAppCommand.AppMsgRedrawAccum)
+            if ((FModel.Instance == BinMsgArgObj.BinPath.Instance) && (FFormAttrId == BinMsgArgObj.BinPath.Form) && (FModel.RootId == BinMsgArgObj.BinPath.Root) && Command == TNotifyAppCommand.nacRedraw)
             {
                 DoRedraw(BinMsgArgObj);
             }
@@ -760,7 +760,7 @@ namespace DelfViewUnit
                 try
                 {
                     // Field 0 is always accepted, so that clearing focus cannot fail.
-                    if (NewFieldNo == 0 || FNavigator.OkToSelect(((uint)(TFieldNoRec.GetX(NewFieldNo)))))
+                    if (NewFieldNo == 0 || FNavigator.OkToSelect(((ushort)(TFieldNoRec.GetX(NewFieldNo)))))
                     {
                         if (NewControl != null || NewFieldNo != 0)
                         {

@@ -171,7 +171,7 @@ namespace FatScrollBar
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TObject.TClass))]
         public Borland.Delphi.TObject.TClass ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType(this);
+            return (Borland.Delphi.TObject.TClass)Borland.Delphi.TObjectHelper.ClassType(this);
         }
         
         static TStyleProperty()
@@ -234,7 +234,7 @@ namespace FatScrollBar
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TObject.TClass))]
         public static Borland.Delphi.TObject.TClass ClassParent(cm Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent(Self);
+            return (Borland.Delphi.TObject.TClass)Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -610,7 +610,7 @@ namespace FatScrollBar
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TObject.TClass))]
         public Borland.Delphi.TObject.TClass ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType(this);
+            return (Borland.Delphi.TObject.TClass)Borland.Delphi.TObjectHelper.ClassType(this);
         }
         
         static TStateStyleProperty()
@@ -665,7 +665,7 @@ namespace FatScrollBar
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TObject.TClass))]
         public static Borland.Delphi.TObject.TClass ClassParent(cn Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent(Self);
+            return (Borland.Delphi.TObject.TClass)Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]

@@ -145,8 +145,8 @@ namespace Flyweigh
 			}
 			else
 			{
-				((TModernComboFlyWeight)FOwnerCombo).OnKeyPress = new TKeyPressEvent(EditKeyPress);
-				((TModernComboFlyWeight)FOwnerCombo).OnKeyDown = new TKeyEvent(EditKeyDown);
+				((TModernComboFlyWeight)FOwnerCombo).OnKeyPress += new TKeyPressEvent(EditKeyPress);
+				((TModernComboFlyWeight)FOwnerCombo).OnKeyDown += new TKeyEvent(EditKeyDown);
 			}
 		}
 

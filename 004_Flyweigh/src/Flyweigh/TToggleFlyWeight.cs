@@ -1,3 +1,4 @@
+using Borland.Delphi;
 namespace Flyweigh
 {
 	public class TToggleFlyWeight : Borland.Vcl.TWinControl

@@ -918,7 +918,7 @@ namespace Flyweigh
             base.CNCommand(ref Message);	//  call inherited
             switch (Message.NotifyCode)
             {
-                case Borland.Vcl.Units.Messages.CBN_SELENDCANCEL:
+                case (ushort)Borland.Vcl.Units.Messages.CBN_SELENDCANCEL:
                     // While activating, a cancelled selection is ignored. A zero width means the
                     // combo is not placed on a field.
                     if (this.FHelpClass.FActivating == false && this.Width > 0)
@@ -928,7 +928,7 @@ namespace Flyweigh
                     }
                     break;
 
-                case Borland.Vcl.Units.Messages.CBN_SELENDOK:
+                case (ushort)Borland.Vcl.Units.Messages.CBN_SELENDOK:
                     if (this.Width > 0)
                     {
                         // A confirmed selection enters edit mode before FieldNo is assigned again.

@@ -82,3 +82,39 @@ namespace Borland.Vcl
     }
   }
 }
+namespace Borland.Vcl
+{
+  /// <summary>TReader.OnSetName: lets the reader's user rename each component read (DFM name prefixes).</summary>
+  public delegate void TSetNameEvent(TReader Reader, Component Component, ref string Name);
+  // a root component with the components it owns (a form page: the page and its controls)
+  public partial class TWriter
+  {
+    public void WriteRootComponent(TComponent Root)
+    {
+      WriteComponent(Root);
+      for (int i = 0; i < Root.ComponentCount; i++) { var c = Root.get_Components(i); WriteString(TComponentHelper.get_Name(c)); WriteComponent(c); }
+      WriteListEnd();
+    }
+  }
+  public partial class TReader
+  {
+    public TSetNameEvent OnSetName;
+    /// <summary>Reads what WriteRootComponent wrote into Root: its properties, then its components, created with Root as
+    /// owner (and parent, for controls) and named through OnSetName.</summary>
+    public Component ReadRootComponent(Component Root)
+    {
+      Owner = Root;
+      ReadComponent(Root);
+      while (NextValue() == TValueType.vaUTF8String)
+      {
+        string Name = ReadString();
+        var c = ReadComponent(null);
+        OnSetName?.Invoke(this, c, ref Name);
+        TComponentHelper.set_Name(c, Name);
+        if (c is TControl ctl && Root is TWinControl w) ctl.Parent = w;
+      }
+      ReadListEnd();
+      return Root;
+    }
+  }
+}

@@ -107,7 +107,7 @@ namespace Borland.Vcl
   public class TWMPaint : TMessage { public IntPtr DC { get { return WParam; } } }
   public class TWMEraseBkgnd : TMessage { public TMessage OriginalMessage => this; public IntPtr DC { get { return WParam; } } }
   public class TWMMouse : TMessage { public TWMMouse() { } public TWMMouse(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
-  public class TWMMeasureItem : TMessage { public IntPtr MeasureItemStruct { get { return LParam; } } }
+  public class TWMMeasureItem : TMessage { public tagMEASUREITEMSTRUCT MeasureItemStruct { get { return LParam == IntPtr.Zero ? default(tagMEASUREITEMSTRUCT) : (tagMEASUREITEMSTRUCT)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagMEASUREITEMSTRUCT)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
   public class TWMWindowPosMsg : TMessage { public TWMWindowPosMsg() { } public TWMWindowPosMsg(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
   public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, ref bool Handled);
   /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
