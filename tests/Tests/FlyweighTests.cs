@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using Borland.Vcl;
+using CYVEVIAZipFileUnit;
+using DataModelTypes;
+using DelfInterfaceUnit;
+using DelfModelManagerUnit;
+using DelfPackageDataUnit;
+using PelviZo;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>004: the Delf model manager (a storage unit's plug-in) on the engine of tests/Rules (form 1, Sum = A + B) and
+	/// a form package written by the part's own Save methods.</summary>
+	[Collection("DelfEngine")]
+	public class FlyweighTests
+	{
+		class Init : IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
+		class PackageWriter : TDelfPackageData
+		{
+			public void Write(string FileName)
+			{
+				FZipArchive = TZipFileFactory.GetZipFile(FileName);
+				FDelfForms.Add(new TDelfFormData(null) { FormId = "1", FormDescription = "Sum", NumberOfPages = 1 });
+				FDelfPages.Add(new TDelfPageData(null) { ModuleId = (MelneDex.TModuleTyp)1, PageNo = '1', PageId = "1-0", Caption = "Page 1" });
+				SaveDelfPages(); SaveDelfForms(); SaveDelfTargets(); SaveDelfEndless();
+				Dispose();
+			}
+		}
+
+		public FlyweighTests()
+		{
+			Cyvevia.Engines.Delf.Base.DomKnow.standalone = true;
+			AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+			if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
+				((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.GetValue(AppDomain.CurrentDomain)).ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
+			TDelfInterface.GetInstance(126);
+			Root.mkRoot();
+		}
+
+		[Fact]
+		public void ModelManagerFromTheFactoryKeepsOneModelPerFormInstance()
+		{
+			string Dir = Path.Combine(Path.GetTempPath(), "delf" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+			Directory.CreateDirectory(Dir);
+			new PackageWriter().Write(Dir + "TDelfData.dat");
+			TDelfPackageData.GetInstance().LoadData(Dir, "T");
+			try
+			{
+				var Unit = new TMEPStorageUnit(new Init(), false);
+				var Mgr = (TDelfModelManager)Unit.InsertModelManager(typeof(TDelfModelManager));
+				var M = Mgr.InsertModel("1", 0);
+				Assert.Same(M, Mgr.InsertModel("1", 0));
+				Assert.Same(M, Mgr.FindModel("1", 0));
+				Assert.ThrowsAny<Exception>(() => Mgr.InsertModel("9", 0)); // no such form in the package
+				Mgr.DeleteModel("1", 0);
+				Assert.Null(Mgr.FindModel("1", 0));
+				// the unit initialisation registered the "DC_Data" entry: a second registration is refused
+				Assert.ThrowsAny<Exception>(() => StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("DC_Data", typeof(DelfModelManagerStorageReadEntryUnit.TDelfModelManagerStorageReadEntry)));
+			}
+			finally { TDelfPackageData.GetInstance().ClearData(); Directory.Delete(Dir, true); }
+		}
+	}
+}
