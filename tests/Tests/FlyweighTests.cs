@@ -55,6 +55,10 @@ namespace Tests
 				Assert.Same(M, Mgr.InsertModel("1", 0));
 				Assert.Same(M, Mgr.FindModel("1", 0));
 				Assert.ThrowsAny<Exception>(() => Mgr.InsertModel("9", 0)); // no such form in the package
+				// a view on the model gets its bridge (the page itself needs the rules' page sections, which tests/Rules lacks)
+				var V = new DelfViewUnit.TDelfView(null);
+				((IMEPView)V).SetModel(M, new DelfViewOptionsUnit.TDelfViewOptions());
+				Assert.Same(M, ((IMEPView)V).GetModel());
 				Mgr.DeleteModel("1", 0);
 				Assert.Null(Mgr.FindModel("1", 0));
 				// the unit initialisation registered the "DC_Data" entry: a second registration is refused

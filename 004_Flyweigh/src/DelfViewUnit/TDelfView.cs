@@ -253,7 +253,7 @@ namespace DelfViewUnit
             FModel = ((TDelfModel)(aModel));
             // The view owns its options object. The previous one is freed here, and the new one
             // becomes owned by the view.
-            FOptions.Free();
+            FOptions?.Free(); // Free on nil does nothing (the first model)
 
             FOptions = ((TDelfViewOptions)(aOptions));
             if (FModel != null && (FModel.FormAddress != null))

@@ -76,7 +76,7 @@ namespace EvdeVel {
 		{
 			// The old style is freed before the new one replaces it, so the manager owns every
 			// style passed in, including one set through the VisualStyle property.
-			this.FVisualStyle.Free();
+			this.FVisualStyle?.Free(); // Free on nil does nothing (the first style)
 			this.FVisualStyle = VisualStyle;
 		}
 

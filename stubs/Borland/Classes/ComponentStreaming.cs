@@ -16,7 +16,7 @@ namespace Borland.Vcl
       .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false
         && (p.PropertyType == typeof(string) || p.PropertyType.IsEnum || p.PropertyType.IsPrimitive || p.PropertyType == typeof(Currency) || p.PropertyType == typeof(TDateTime)
           || IsPersistent(p.PropertyType)))
-      .Where(p => p.DeclaringType != typeof(Component) && p.Name != "Tag").ToArray();
+      .Where(p => p.DeclaringType != typeof(Component) && p.Name != "Tag" && p.PropertyType != typeof(IntPtr) && p.PropertyType != typeof(UIntPtr)).ToArray();
     /// <summary>A persistent (not a component) property: streamed nested, as Delphi streams a published TPersistent.</summary>
     internal static bool IsPersistent(Type t) => typeof(__n55dcf512b8b3d981086a5e3e).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t);
     static MethodInfo DefineMethod(object o) => o.GetType().GetMethod("DefineProperties", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(TFiler) }, null);
