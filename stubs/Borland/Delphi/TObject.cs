@@ -61,7 +61,7 @@ namespace Borland.Delphi
   public partial class __na21253d601aa31a4612b438b { protected static __na21253d601aa31a4612b438b __VmtStaticBlock; }
   public class ___Root : __na21253d601aa31a4612b438b { }
   public class Meta : __na21253d601aa31a4612b438b { }
-  public class _TClass : __na21253d601aa31a4612b438b { }
+  public class _TClass : __na21253d601aa31a4612b438b { public _TClass() { } public _TClass(Type t) : base(t) { } }
   public class ClassReference : __na21253d601aa31a4612b438b { }
   /// <summary>The metaclass base as some decompiled units name it (TAliasType, TObjectClass).</summary>
   public class TAliasType : __na21253d601aa31a4612b438b { }
@@ -176,4 +176,17 @@ namespace Borland.Delphi
   /// <summary>The class-reference base as decompiled class-reference halves name it (root classes' __Fields): the singleton
   /// that each derived __Fields sets in its class constructor.</summary>
   public class __Fields : __na21253d601aa31a4612b438b { public static __Fields __Instance; }
+}
+
+namespace Borland.Delphi
+{
+  /// <summary>The compiler's holders of a "procedure/function of object" event field (070's observer events).</summary>
+  public delegate void RefProc(object Sender);
+  public delegate object RefFunc(object Sender);
+  public class ProcBase { }
+  public class FuncBase
+  {
+    /// <summary>Calls the handler (none: false) and takes its result as a Boolean.</summary>
+    protected bool ExecuteFuncAsBoolean(RefFunc Func, object Sender) => Func != null && Convert.ToBoolean(Func(Sender));
+  }
 }
