@@ -16,7 +16,7 @@ namespace Borland.Vcl
       .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false
         && (p.PropertyType == typeof(string) || p.PropertyType.IsEnum || p.PropertyType.IsPrimitive || p.PropertyType == typeof(Currency) || p.PropertyType == typeof(TDateTime)
           || IsPersistent(p.PropertyType)))
-      .Where(p => p.DeclaringType != typeof(Component) && p.Name != "Tag").ToArray();
+      .Where(p => p.DeclaringType != typeof(Component) && p.Name != "Tag" && p.PropertyType != typeof(IntPtr) && p.PropertyType != typeof(UIntPtr)).ToArray();
     /// <summary>A persistent (not a component) property: streamed nested, as Delphi streams a published TPersistent.</summary>
     internal static bool IsPersistent(Type t) => typeof(__n55dcf512b8b3d981086a5e3e).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t);
     static MethodInfo DefineMethod(object o) => o.GetType().GetMethod("DefineProperties", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(TFiler) }, null);
@@ -79,6 +79,42 @@ namespace Borland.Vcl
       }
       ComponentStreaming.DefineProperties(Instance, this);
       ReadListEnd();
+    }
+  }
+}
+namespace Borland.Vcl
+{
+  /// <summary>TReader.OnSetName: lets the reader's user rename each component read (DFM name prefixes).</summary>
+  public delegate void TSetNameEvent(TReader Reader, Component Component, ref string Name);
+  // a root component with the components it owns (a form page: the page and its controls)
+  public partial class TWriter
+  {
+    public void WriteRootComponent(TComponent Root)
+    {
+      WriteComponent(Root);
+      for (int i = 0; i < Root.ComponentCount; i++) { var c = Root.get_Components(i); WriteString(TComponentHelper.get_Name(c)); WriteComponent(c); }
+      WriteListEnd();
+    }
+  }
+  public partial class TReader
+  {
+    public TSetNameEvent OnSetName;
+    /// <summary>Reads what WriteRootComponent wrote into Root: its properties, then its components, created with Root as
+    /// owner (and parent, for controls) and named through OnSetName.</summary>
+    public Component ReadRootComponent(Component Root)
+    {
+      Owner = Root;
+      ReadComponent(Root);
+      while (NextValue() == TValueType.vaUTF8String)
+      {
+        string Name = ReadString();
+        var c = ReadComponent(null);
+        OnSetName?.Invoke(this, c, ref Name);
+        TComponentHelper.set_Name(c, Name);
+        if (c is TControl ctl && Root is TWinControl w) ctl.Parent = w;
+      }
+      ReadListEnd();
+      return Root;
     }
   }
 }
