@@ -157,6 +157,8 @@ namespace System.Data.OleDb
             if (m.Success)
                 return "ATTACH DATABASE '" + m.Groups[2].Value.Replace("'", "''") + "' AS JetIn;" + s.Remove(m.Index, m.Length).Insert(m.Index, "FROM JetIn." + m.Groups[1].Value) + ";DETACH DATABASE JetIn";
 
+            // SQLite keeps its foreign keys: a dropped constraint becomes a check deferred to the commit (what the code drops them for)
+            if (Regex.IsMatch(s, @"^ALTER\s+TABLE\s+\S+\s+DROP\s+CONSTRAINT\b", Opt)) return "PRAGMA defer_foreign_keys = ON";
             if (Regex.IsMatch(s, @"^ALTER\s+TABLE\s+\S+\s+(ADD\s+CONSTRAINT|DROP\s+CONSTRAINT|ALTER\s+COLUMN)\b", Opt)) return null;
             m = Regex.Match(s, @"^(ALTER\s+TABLE\s+\S+\s+)DROP\s+COLUMN\s+(.*)$", Opt);
             if (m.Success)

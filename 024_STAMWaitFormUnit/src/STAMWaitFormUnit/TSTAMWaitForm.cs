@@ -8,7 +8,7 @@ namespace STAMWaitFormUnit
 	using SysUtils = Borland.Vcl.Units.SysUtils;
 	using Windows = Borland.Vcl.Units.Windows;
 
-	public class TSTAMWaitForm : TForm
+	public partial class TSTAMWaitForm : TForm
 	{
 		public TImage MainImage;
 		public TLabel PleaseWaitLabel;
@@ -236,7 +236,7 @@ namespace STAMWaitFormUnit
         }
         
         [Borland.Delphi.TIdentifierAttribute("CreateNew")]
-        public TSTAMWaitForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]Int32 Dummy, [DefaultParameterValue(0), In]TCustomForm.__n0be0df517a220723ab663310 ADummy) : base(AOwner, Dummy, ADummy)
+        public TSTAMWaitForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)]Int32 Dummy, [DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310)), In]TCustomForm.__n0be0df517a220723ab663310 ADummy) : base(AOwner, Dummy, ADummy)
         {
         }
 		

@@ -188,14 +188,14 @@ JournalEntryCount = 0;
 int lastFinancialYearIndex = state.ASieModel.FinancialYearCollection.Count-1;
 for (int financialYearIndex = 0; financialYearIndex<=lastFinancialYearIndex; financialYearIndex++) {
 if (!state.ATransferOnlyLastYear || financialYearIndex==state.SMLastFinancialYearIndex) {
-JournalEntryCount = checked(JournalEntryCount+state.ASieModel.GetJournalEntryCount(state.ASieModel.FinancialYearCollection.get_Items(financialYearIndex).UniqueId2));
+JournalEntryCount = checked(JournalEntryCount+state.ASieModel.GetJournalEntryCount(state.ASieModel.FinancialYearCollection[financialYearIndex].UniqueId2));
 }
 }
 LedgerEntryCount = 0;
 lastFinancialYearIndex = state.ASieModel.FinancialYearCollection.Count-1;
 for (int financialYearIndex = 0; financialYearIndex<=lastFinancialYearIndex; financialYearIndex++) {
 if (!state.ATransferOnlyLastYear || financialYearIndex==state.SMLastFinancialYearIndex) {
-LedgerEntryCount = checked(LedgerEntryCount+state.ASieModel.GetLedgerEntryCount(state.ASieModel.FinancialYearCollection.get_Items(financialYearIndex).UniqueId2));
+LedgerEntryCount = checked(LedgerEntryCount+state.ASieModel.GetLedgerEntryCount(state.ASieModel.FinancialYearCollection[financialYearIndex].UniqueId2));
 }
 }
 }
@@ -226,7 +226,7 @@ try {
 bool anyAccountsExist = state.AAccountsManager.AnyAccountsExist();
 int lastAccountIndex = state.ASieModel.AccountCollection.Count-1;
 for (int accountIndex = 0; accountIndex<=lastAccountIndex; accountIndex++) {
-SieModelPart2Unit.TAccount sieAccount = state.ASieModel.AccountCollection.get_Items(accountIndex);
+SieModelPart2Unit.TAccount sieAccount = state.ASieModel.AccountCollection[accountIndex];
 AccountsManagerInterfaceUnit.IAccount account;
 if (anyAccountsExist) {
 account = state.AAccountsManager.GetAccount(sieAccount.AccountId);
@@ -251,14 +251,14 @@ account.SetAccountName(sieAccount.AccountName);
 if (isNewAccount) {
 SieModelPart2Unit.TAccountType sieAccountType = sieAccount.AccountType;
 // A missing type in the model is looked up in the extended type info, if one was supplied.
-if ((object)state.AExtendedTypeInfo!=null && sieAccountType==SieModelPart2Unit.TAccountType.atNone) {
+if ((object)state.AExtendedTypeInfo!=null && sieAccountType==SieModelPart2Unit.TAccountType.atUnknown) {
 sieAccountType = state.AExtendedTypeInfo.GetTypeUnvalidated(account.AccountId);
 }
 if (sieAccountType==SieModelPart2Unit.TAccountType.atAsset || sieAccountType==SieModelPart2Unit.TAccountType.atLiability) {
 account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atBalance);
 }
 else if (sieAccountType==SieModelPart2Unit.TAccountType.atCost || sieAccountType==SieModelPart2Unit.TAccountType.atIncome) {
-account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atResult);
+account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atIncome);
 }
 else {
 // Without an explicit type, the first digit of the account id decides. In Sweden, "1930" is a
@@ -273,7 +273,7 @@ if (firstDigit=='1' || firstDigit=='2') {
 account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atBalance);
 }
 else {
-account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atResult);
+account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atIncome);
 }
 }
 break;
@@ -284,7 +284,7 @@ if (firstDigit=='0' || firstDigit=='1' || firstDigit=='2' || firstDigit=='9') {
 account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atBalance);
 }
 else {
-account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atResult);
+account.SetAccountType(AccountsManagerInterfaceUnit.TAccountType.atIncome);
 }
 }
 break;
@@ -297,7 +297,7 @@ if (firstDigit=='0' || firstDigit=='9') {
 account.SetInternal(true);
 }
 }
-if ((object)state.AExtendedTypeInfo!=null && sieAccountType!=SieModelPart2Unit.TAccountType.atNone) {
+if ((object)state.AExtendedTypeInfo!=null && sieAccountType!=SieModelPart2Unit.TAccountType.atUnknown) {
 state.AExtendedTypeInfo.SetType(account.AccountId, account.GetAccountType(), sieAccountType);
 }
 }
@@ -325,7 +325,7 @@ bool anyObjectTypesExist = state.AAccountsManager.AnyAccountingObjectTypesExist(
 bool[] isNewObjectType = new bool[state.ASieModel.SieObjectTypeCollection.Count];
 int lastObjectTypeIndex = state.ASieModel.SieObjectTypeCollection.Count-1;
 for (int objectTypeIndex = 0; objectTypeIndex<=lastObjectTypeIndex; objectTypeIndex++) {
-SieModelPart2Unit.TSieObjectType sieObjectType = state.ASieModel.SieObjectTypeCollection.get_Items(objectTypeIndex);
+SieModelPart2Unit.TSieObjectType sieObjectType = state.ASieModel.SieObjectTypeCollection[objectTypeIndex];
 AccountsManagerInterfaceUnit.IAccountingObjectType objectType;
 if (anyObjectTypesExist) {
 objectType = state.AAccountsManager.GetAccountingObjectTypeByObjectTypeId(sieObjectType.ObjectTypeId, false);
@@ -350,7 +350,7 @@ state.AAccountsManager.AddOrModifyAccountingObjectType(objectType);
 }
 lastObjectTypeIndex = state.ASieModel.SieObjectTypeCollection.Count-1;
 for (int objectTypeIndex = 0; objectTypeIndex<=lastObjectTypeIndex; objectTypeIndex++) {
-SieModelPart2Unit.TSieObjectType sieObjectType = state.ASieModel.SieObjectTypeCollection.get_Items(objectTypeIndex);
+SieModelPart2Unit.TSieObjectType sieObjectType = state.ASieModel.SieObjectTypeCollection[objectTypeIndex];
 if (!string.IsNullOrEmpty(sieObjectType.ParentObjectTypeId)) {
 if (isNewObjectType[objectTypeIndex] || state.AUdateNonYearDependentInfo) {
 AccountsManagerInterfaceUnit.IAccountingObjectType objectType = state.AAccountsManager.GetAccountingObjectTypeByObjectTypeId(sieObjectType.ObjectTypeId, false);
@@ -370,7 +370,7 @@ try {
 bool anyObjectsExist = state.AAccountsManager.AnyAccountingObjectsExist();
 int lastObjectIndex = state.ASieModel.SieObjectCollection.Count-1;
 for (int objectIndex = 0; objectIndex<=lastObjectIndex; objectIndex++) {
-SieModelPart2Unit.TSieObject sieObject = state.ASieModel.SieObjectCollection.get_Items(objectIndex);
+SieModelPart2Unit.TSieObject sieObject = state.ASieModel.SieObjectCollection[objectIndex];
 AccountsManagerInterfaceUnit.IAccountingObject accountingObject;
 if (anyObjectsExist) {
 accountingObject = state.AAccountsManager.GetAccountingObject(sieObject.ObjectId, sieObject.ObjectTypeId, false);
@@ -415,14 +415,14 @@ try {
 int lastFinancialYearIndex = state.ASieModel.FinancialYearCollection.Count-1;
 for (int financialYearIndex = 0; financialYearIndex<=lastFinancialYearIndex; financialYearIndex++) {
 if (!state.ATransferOnlyLastYear || financialYearIndex==state.SMLastFinancialYearIndex) {
-SieModelPart2Unit.TFinancialYear financialYear = state.ASieModel.FinancialYearCollection.get_Items(financialYearIndex);
+SieModelPart2Unit.TFinancialYear financialYear = state.ASieModel.FinancialYearCollection[financialYearIndex];
 int lastJournalIndex = financialYear.JournalCollection.Count-1;
 for (int journalIndex = 0; journalIndex<=lastJournalIndex; journalIndex++) {
-SieModelPart2Unit.TJournal journal = financialYear.JournalCollection.get_Items(journalIndex);
+SieModelPart2Unit.TJournal journal = financialYear.JournalCollection[journalIndex];
 int journalUniqueId = state.AAccountsManager.AddJournalIfNotExistsGetUniqueId(journal.JournalId);
 int lastJournalEntryIndex = journal.JournalEntryCollection.Count-1;
 for (int journalEntryIndex = 0; journalEntryIndex<=lastJournalEntryIndex; journalEntryIndex++) {
-SieModelJournalEntryUnit.TJournalEntry sieJournalEntry = journal.JournalEntryCollection.get_Items(journalEntryIndex);
+SieModelJournalEntryUnit.TJournalEntry sieJournalEntry = journal.JournalEntryCollection[journalEntryIndex];
 AccountsManagerInterfaceUnit.IJournalEntry journalEntry = state.AAccountsManager.NewJournalEntry();
 journalEntry.SetJournalUniqueId(journalUniqueId);
 // An origin of 0 is set on every imported voucher.
@@ -436,13 +436,13 @@ journalEntry.SetJournalEntrySignature(sieJournalEntry.JournalEntrySignature);
 switch (state.ACountry) {
 case TCountry.cNorway:
 case TCountry.cSweden:
-((AccountsManagerInterfaceUnit.IExtendedTableInfo)journalEntry).GetExtendedField("IsNotVATTransference").SetValue(sieJournalEntry.VATTransference==SieModelJournalEntryUnit.TVATTransference.vtNotVATTransference);
+((AccountsManagerInterfaceUnit.IExtendedTableInfo)journalEntry).GetExtendedField("IsNotVATTransference").SetValue(sieJournalEntry.VATTransference==SieModelJournalEntryUnit.TVATTransference.vtShallBeHandledLikeANonVATTransference);
 break;
 }
 state.AAccountsManager.AddOrModifyJournalEntry(journalEntry);
 int lastLedgerEntryIndex = sieJournalEntry.LedgerEntryCollection.Count-1;
 for (int ledgerEntryIndex = 0; ledgerEntryIndex<=lastLedgerEntryIndex; ledgerEntryIndex++) {
-SieModelLedgerEntryUnit.TLedgerEntry sieLedgerEntry = sieJournalEntry.LedgerEntryCollection.get_Items(ledgerEntryIndex);
+SieModelLedgerEntryUnit.TLedgerEntry sieLedgerEntry = sieJournalEntry.LedgerEntryCollection[ledgerEntryIndex];
 AccountsManagerInterfaceUnit.ILedgerEntry ledgerEntry = state.AAccountsManager.NewLedgerEntry(journalEntry);
 ledgerEntry.SetOrderNumberWithinJournalEntry(sieLedgerEntry.OrderNumberWithinJournalEntry);
 ledgerEntry.SetAccountUniqueId(Borland.Vcl.Units.SysUtils.StrToInt(state.AccountIdToUniqueIdList.get_Values(sieLedgerEntry.AccountId)));
@@ -455,7 +455,7 @@ if (sieLedgerEntry.Status==SieModelLedgerEntryUnit.TLedgerEntryStatus.lesNormal)
 ledgerEntry.SetLedgerEntryStatus(AccountsManagerInterfaceUnit.TLedgerEntryStatus.lesNormal);
 }
 else {
-ledgerEntry.SetLedgerEntryStatus(AccountsManagerInterfaceUnit.TLedgerEntryStatus.lesCorrection);
+ledgerEntry.SetLedgerEntryStatus(AccountsManagerInterfaceUnit.TLedgerEntryStatus.lesAdded);
 }
 switch (state.ACountry) {
 case TCountry.cNorway:
@@ -490,7 +490,7 @@ state.AAccountsManager.BeginTrans();
 try {
 int lastAssociationIndex = state.ASieModel.LedgerEntryObjectAssociationCollection.Count-1;
 for (int associationIndex = 0; associationIndex<=lastAssociationIndex; associationIndex++) {
-SieModelPart2Unit.TLedgerEntryObjectAssociation association = state.ASieModel.LedgerEntryObjectAssociationCollection.get_Items(associationIndex);
+SieModelPart2Unit.TLedgerEntryObjectAssociation association = state.ASieModel.LedgerEntryObjectAssociationCollection[associationIndex];
 // The maps read here were filled by TransferAccountingObjects and TransferJournalEntries. A row
 // that was not transferred, for example one from an earlier year when only the last year is
 // imported, maps to 0.
@@ -521,7 +521,7 @@ SieModelPart2Unit.TAccount sieAccount = state.ASieModel.AccountCollection.FindAc
 int lastFinancialYearIndex = state.ASieModel.FinancialYearCollection.Count-1;
 for (int financialYearIndex = 0; financialYearIndex<=lastFinancialYearIndex; financialYearIndex++) {
 if (!state.ATransferOnlyLastYear || financialYearIndex==state.SMLastFinancialYearIndex) {
-SieModelPart2Unit.TFinancialYear financialYear = state.ASieModel.FinancialYearCollection.get_Items(financialYearIndex);
+SieModelPart2Unit.TFinancialYear financialYear = state.ASieModel.FinancialYearCollection[financialYearIndex];
 int financialYearUniqueId = AMUtilitiesUnit.TAMUtilities.GetFinancialYearUniqueIdByDates(financialYear.BeginningDate, financialYear.EndDate, state.AAccountsManager);
 // Years in the model with no matching database year (-1) get no balance row.
 if (financialYearUniqueId!=-1) {

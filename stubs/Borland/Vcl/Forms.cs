@@ -117,6 +117,7 @@ namespace Borland.Vcl
       public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
       public __n26bf162959209fe75a5608a7() { FInstanceTypeHandle = typeof(TCustomForm).TypeHandle; }
       public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
+      public virtual object CreateInstance(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
       public virtual object CreateInstanceWithOptions(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, CreateMode); }
     }
