@@ -22,4 +22,34 @@ public class FinancialYearsTests
     Assert.Equal(2, copy.Count);
     Assert.Equal(new DateTime(2024, 12, 31), copy[1].EndDate.ToDateTime());
   }
+
+  [Fact]
+  public void NewYearDialogProposesTheNextYearAndRefusesAnEndBeforeTheStart()
+  {
+    var m = new TFinancialYearsManager();
+    m.AddFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+    TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk;
+    string format = Borland.Vcl.Units.SysUtils.ShortDateFormat, separator = Borland.Vcl.Units.SysUtils.DateSeparator;
+    Borland.Vcl.Units.SysUtils.ShortDateFormat = "yyyy/mm/dd"; Borland.Vcl.Units.SysUtils.DateSeparator = "-"; // the Swedish system dates the dialog reads
+    try
+    {
+      Assert.True(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out var start, out var end, out _));
+      Assert.Equal(new DateTime(2025, 1, 1), start.ToDateTime());
+      Assert.Equal(new DateTime(2025, 12, 31), end.ToDateTime());
+      TCustomForm.ShowModalHook = f => { ((GenerateNewYearDlgUnit.TGenerateNewYearDlg)f).EndDateEdit.Text = Borland.Vcl.Units.SysUtils.DateToStr(new DateTime(2024, 6, 1)); f.ModalResult = TModalResult.mrOk; };
+      Assert.False(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out _, out _, out _));
+    }
+    finally { TCustomForm.ShowModalHook = null; Borland.Vcl.Units.SysUtils.ShortDateFormat = format; Borland.Vcl.Units.SysUtils.DateSeparator = separator; }
+  }
+
+  [Fact]
+  public void UpdateFormAddsTheYearBeforeTheEarliest()
+  {
+    var m = new TFinancialYearsManager();
+    m.AddFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+    TCustomForm.ShowModalHook = f => { var form = (UpdateFinancialYearFormUnit.TUpdateFinancialYearForm)f; form.AddButtonClick(null); form.SaveButtonClick(null); };
+    try { Assert.True(UpdateFinancialYearFormUnit.TUpdateFinancialYearForm.ShowDlg(m, false, false, "")); }
+    finally { TCustomForm.ShowModalHook = null; }
+    Assert.Equal(2, m.Count);
+  }
 }

@@ -59,13 +59,13 @@ namespace GenerateNewYearDlgUnit
 					{
 						if (DateUtils.CompareDate(StartDate, EndDate) == Borland.Vcl.TValueRelationship.GreaterThanValue)
 						{
-							CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 2608, FinancialYearsStrings.Units.FinancialYearsStrings.FinancialYearsStrings_EndDateBeforeStartDate, "", "");
+							CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 2608, FinancialYearsStrings.Units.FinancialYearsStrings.EndDateBeforeStartDate, "", "");
 						}
 						else
 						{
 							// Only an error-free result from the manager's check lets the dialog
 							// close.
-							if (TFinancialYearsManager.ValidateFinancialYear(StartDate, EndDate, true) == TErrorKind.NoError)
+							if (TFinancialYearsManager.ValidateFinancialYear(StartDate, EndDate, true) == TFinancialYearError.fyeOk)
 							{
 								CanClose = true;
 							}
@@ -73,7 +73,7 @@ namespace GenerateNewYearDlgUnit
 					}
 					else
 					{
-						CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 2607, FinancialYearsStrings.Units.FinancialYearsStrings.FinancialYearsStrings_InvalidStartDate, "", "");
+						CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Error, 2607, FinancialYearsStrings.Units.FinancialYearsStrings.InvalidStartDate, "", "");
 					}
 				}
 			}

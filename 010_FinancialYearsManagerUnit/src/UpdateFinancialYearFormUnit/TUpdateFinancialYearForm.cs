@@ -415,7 +415,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 							    || (EndDateCyveviaDate.DelphiDateFactor < FFinancialYears[Row-1].StartDate)) 
 					    {
 						    TMEPMessages.ErrMsg(TErrMsgKind.ekInformation, 2609, 
-                                                FinancialYearsStrings.Units.FinancialYearsStrings.NoCompleteChangesOnFinancialYear, "", "");
+                                                global::FinancialYearsStrings.Units.FinancialYearsStrings.NoCompleteChangesOnFinancialYear, "", "");
 						    ValidateGrid = false;
 						    return ValidateGrid;
 					    }
@@ -426,7 +426,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 					    {
 						    if (FOkToMakeCurrentYearShorter) 
 						    {
-							    if (TMEPMessages.AskMsg(2604, FinancialYearsStrings.Units.FinancialYearsStrings.QuestionWhenFinancialYearIsMadeShorter, TAskMsgBtn.abYes) == TAskMsgResult.rsNo) 
+							    if (TMEPMessages.AskMsg(2604, global::FinancialYearsStrings.Units.FinancialYearsStrings.QuestionWhenFinancialYearIsMadeShorter, TAskMsgBtn.abYes) == TAskMsgResult.rsNo) 
 							    {
 								    ValidateGrid = false;
 								    return ValidateGrid;
@@ -435,7 +435,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 						    else 
 						    {
 							    TMEPMessages.ErrMsg(TErrMsgKind.ekInformation, 2604, 
-                                                    FinancialYearsStrings.Units.FinancialYearsStrings.NoChangesOnEndDateError, "", "");
+                                                    global::FinancialYearsStrings.Units.FinancialYearsStrings.NoChangesOnEndDateError, "", "");
 							    ValidateGrid = false;
 							    return ValidateGrid;
                             }
@@ -446,7 +446,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 					    {
 						    if (FOkToMakeCurrentYearShorter) 
 						    {
-							    if (TMEPMessages.AskMsg(2610, FinancialYearsStrings.Units.FinancialYearsStrings.QuestionWhenFinancialYearIsMadeShorter2,
+							    if (TMEPMessages.AskMsg(2610, global::FinancialYearsStrings.Units.FinancialYearsStrings.QuestionWhenFinancialYearIsMadeShorter2,
                                                     TAskMsgBtn.abYes) == TAskMsgResult.rsNo) 
 							    {
 									ValidateGrid = false;
@@ -456,7 +456,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 						    else 
 						    {
 							    TMEPMessages.ErrMsg(TErrMsgKind.ekInformation, 2611, 
-                                                    FinancialYearsStrings.Units.FinancialYearsStrings.NoChangesOnStartDateError, "", "");
+                                                    global::FinancialYearsStrings.Units.FinancialYearsStrings.NoChangesOnStartDateError, "", "");
 							    ValidateGrid = false;
 							    return ValidateGrid;
                             }
@@ -478,7 +478,7 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 		    if ((EndDateCyveviaDate.DelphiDateFactor > (TDateTime)0) && (EndDateCyveviaDate.DaysInPeriod(StartDateCyveviaDate) != 1)) 
 		    {
 			    DateRules = TDateRules.GetInstance();
-			    Text = Borland.Vcl.Units.SysUtils.Format(FinancialYearsStrings.Units.FinancialYearsStrings.NotAlignedYearsError,
+			    Text = Borland.Vcl.Units.SysUtils.Format(global::FinancialYearsStrings.Units.FinancialYearsStrings.NotAlignedYearsError,
 					    new object[]
 					    {
 						    DateRules.ConvertDateToMask(GetEndlessStartDate(Row), (byte)1), 

@@ -69,6 +69,7 @@ public enum TEndlessOptionsSet : byte
     eoAllowDeleteRow = 1,
     eoAllowInsertRow = 2,
     eoAllowAddRow = 4,
+    eoIndicator = 8, eoStartInEdit = 16, // the grid options 010 sets (row indicator, editing from the start)
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvEndlessControlUnit")]

@@ -59,6 +59,9 @@ namespace Borland.Vcl
         foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
         {
           var ft = f.FieldType;
+          // non-VCL components the .dfm holds too (model managers and the like: a Component with an owner constructor)
+          if (!typeof(TComponent).IsAssignableFrom(ft) && typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && f.GetValue(this) == null && ft.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo owned)
+          { f.SetValue(this, owned.Invoke(new object[] { this })); continue; }
           if (!typeof(TComponent).IsAssignableFrom(ft) || ft.IsAbstract || typeof(TCustomForm).IsAssignableFrom(ft) || f.GetValue(this) != null) continue;
           var ctor = ft.GetConstructor(new[] { typeof(Component) });
           if (ctor == null) continue;
