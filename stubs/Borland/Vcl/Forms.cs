@@ -59,6 +59,9 @@ namespace Borland.Vcl
         foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
         {
           var ft = f.FieldType;
+          // non-VCL components the .dfm holds too (model managers and the like: a Component with an owner constructor)
+          if (!typeof(TComponent).IsAssignableFrom(ft) && typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && f.GetValue(this) == null && ft.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo owned)
+          { f.SetValue(this, owned.Invoke(new object[] { this })); continue; }
           if (!typeof(TComponent).IsAssignableFrom(ft) || ft.IsAbstract || typeof(TCustomForm).IsAssignableFrom(ft) || f.GetValue(this) != null) continue;
           var ctor = ft.GetConstructor(new[] { typeof(Component) });
           if (ctor == null) continue;
@@ -117,6 +120,7 @@ namespace Borland.Vcl
       public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
       public __n26bf162959209fe75a5608a7() { FInstanceTypeHandle = typeof(TCustomForm).TypeHandle; }
       public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
+      public virtual object CreateInstance(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
       public virtual object CreateInstanceWithOptions(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, CreateMode); }
     }
