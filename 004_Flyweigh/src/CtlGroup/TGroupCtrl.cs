@@ -16,7 +16,7 @@ namespace CtlGroup
 	/// restrictions as string lists it owns.
 	/// </summary>
 	[TUnitNameAttribute("CtlGroup")]
-	public class TGroupCtrl : TControl
+	public partial class TGroupCtrl : TControl
 	{
 		internal TStringList FComment;
 		internal TStringList FFields;
@@ -220,7 +220,7 @@ namespace CtlGroup
 			[param: Variant()]
 			set
 			{
-				base.Tag = value;
+				base.Tag = global::System.Convert.ToInt32(value);
 			}
 		}
 		[Browsable(true)]

@@ -9,7 +9,7 @@ namespace CtlMemo
   using CtlType;
 
 	[  Borland.Delphi.TUnitNameAttribute("CtlMemo")  ]
-	public class TMemoCtrl: TFlatMemoUnit.TFlatMemo, DelfControlUnit.IDelfControl
+	public partial class TMemoCtrl: TFlatMemoUnit.TFlatMemo, DelfControlUnit.IDelfControl
 	{
 	internal int FValueAddress;
 	internal int FEnabledAddress;
@@ -623,7 +623,7 @@ namespace CtlMemo
 	  // the enabled and visible checks. Only the first data item is used.
 	  if (pathAttr == FValueAddress)
 	  {
-		base.Text = Param.BinMsgArgObj.BinDataList.get_Items(0).Value.VStrOrEncoded;
+		base.Text = Param.BinMsgArgObj.BinDataList[0].Value.VStrOrEncoded;
 	  }
 	  else if (pathAttr == FEnabledAddress || pathAttr == FVisibleAddress)
 	  {
@@ -645,7 +645,7 @@ namespace CtlMemo
 	  {
 		// Clearing bit 64 (ES_AUTOVSCROLL in the edit style) when not scrollable stops the edit
 		// from scrolling vertically as text is typed, so input is held to the visible rows.
-		Params.Style = (uint) (Params.Style & -65);
+		Params.Style = (int) (Params.Style & -65);
 	  }
 
 	}
@@ -680,7 +680,7 @@ namespace CtlMemo
 
 	  ControlOwnerCommandParams.TAskForFocusParam Info;
 	  SimpleObjects.TIntegerObject Obj;
-	  int objectPtr = Message.Msg;
+	  int objectPtr = (int)Message.Msg;
 	  if (objectPtr != Windows.WM_SETFOCUS)
 	  {
 		if (objectPtr != Windows.WM_KILLFOCUS)
@@ -1026,7 +1026,7 @@ namespace CtlMemo
 	/// <p>Tag property</p>
 	/// </summary>
 	[  Browsable(true), Borland.Vcl.Variant  ] 
-	public object Tag{[return: Borland.Vcl.Variant] get => base.Tag; [param: Borland.Vcl.Variant] set => base.Tag = value;}
+	public object Tag{[return: Borland.Vcl.Variant] get => base.Tag; [param: Borland.Vcl.Variant] set => base.Tag = global::System.Convert.ToInt32(value);}
 	/// <summary>
 	/// <p>TextStyle property</p>
 	/// </summary>

@@ -7,7 +7,7 @@ using EvdeVel;
 using ColorManagerUnit;
 
 [Borland.Delphi.TUnitNameAttribute("DatePickerFormUnit")]
-public class TDatePickerForm : TForm {
+public partial class TDatePickerForm : TForm {
   /// <summary>
   /// Losing focus closes the popup as cancelled, so clicking elsewhere dismisses it.
   /// </summary>
@@ -59,7 +59,7 @@ public class TDatePickerForm : TForm {
     ClientHeight = Calendar.Height;
     VisualStyle = TVifStyleManager.GetInstance(TVifStyleManager.MetaTVifStyleManager.Instance).VisualStyleMode;
     // Older visual styles get explicit calendar colours; modern styles keep the defaults.
-    if (VisualStyle < TVIFVisualStyle.vfsModern) {
+    if (VisualStyle < TVIFVisualStyle.vvsModern) {
       Colors = Calendar.CalColors;
       Colors.BackColor = Graphics.clSilver;
       Colors.MonthBackColor = Graphics.clSilver;
@@ -94,6 +94,7 @@ public class TDatePickerForm : TForm {
   } // Win8orHigher
 } // end TDatePickerForm
 
+#if UNIT_REPEAT // repeat of Units/DatePickerFormUnit.cs
 static /* package private */ class Units {
   public static DatePickerFormUnit s = new DatePickerFormUnit();
   public class DatePickerFormUnit : UnitProgram {
@@ -104,5 +105,6 @@ static /* package private */ class Units {
     }
   }
 }
+#endif
 
 } // namespace DatePickerFormUnit

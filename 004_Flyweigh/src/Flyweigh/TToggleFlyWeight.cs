@@ -1,3 +1,4 @@
+using Borland.Delphi;
 namespace Flyweigh
 {
 	public class TToggleFlyWeight : Borland.Vcl.TWinControl
@@ -35,13 +36,13 @@ namespace Flyweigh
 			{
 				// The first letter of TrueText only sets the value and never clears it. With
 				// TrueText "Yes", typing Y or y checks an unchecked field.
-				if (Borland.Delphi.Units.System.Pos(Key.ToString(), FTrueChars) > 0 && !FFocusedToggleCtrl.Checked)
+				if (Borland.Delphi.Units.System.Pos(Key.ToString(), FTrueChars) > 0 && !FFocusedToggleCtrl.get_Checked())
 				{
 					Clicked(null);
 				}
 				else
 				{
-					if (Borland.Delphi.Units.System.Pos(Key.ToString(), FFalseChars) > 0 && FFocusedToggleCtrl.Checked)
+					if (Borland.Delphi.Units.System.Pos(Key.ToString(), FFalseChars) > 0 && FFocusedToggleCtrl.get_Checked())
 					{
 						Clicked(null);
 					}
@@ -139,16 +140,16 @@ namespace Flyweigh
 			bool newChecked;
 			if (FFocusedToggleCtrl != null && !FFocusedToggleCtrl.ReadOnly)
 			{
-				newChecked = !FFocusedToggleCtrl.Checked;
+				newChecked = !FFocusedToggleCtrl.get_Checked();
 				// A keyboard toggle stores the new value directly, so no check message is sent. A
 				// mouse toggle goes through the Checked setter below, which sends FCheckMsgID if
 				// the value changed.
 				if (Sender == null)
 					FChecked = newChecked;
-				FFocusedToggleCtrl.Checked = newChecked;
+				FFocusedToggleCtrl.set_Checked(newChecked);
 				FFocusedToggleCtrl.ProcessField();
 				if (Sender != null)
-					Checked = FFocusedToggleCtrl.Checked;
+					Checked = FFocusedToggleCtrl.get_Checked();
 				if (FFocusedToggleCtrl != null && FFocusedToggleCtrl.InsideEndless)
 				{
 					BoundsRect = FFocusedToggleCtrl.BoundsRect;
@@ -171,7 +172,7 @@ namespace Flyweigh
 					Deactivate();
 					FFocusedToggleCtrl = FocusedToggleCtrl;
 					FNo = (uint)CtlType.Units.CtlType.GetFieldNoFromFieldName(FocusedToggleCtrl.FieldName, 0);
-					FChecked = FFocusedToggleCtrl.Checked;
+					FChecked = FFocusedToggleCtrl.get_Checked();
 					// Announces the focus change before bounds and key sets are rebuilt for the
 					// new field.
 					Borland.Vcl.Units.Windows.SendMessage(Handle, FFocusMsgID, System.IntPtr.Zero, System.IntPtr.Zero);
@@ -239,14 +240,14 @@ namespace Flyweigh
 			Parent = null;
 		}
 
-		protected override void CreateParams(ref Borland.Vcl.TCreateParams Params)
+		protected internal override void CreateParams(ref Borland.Vcl.TCreateParams Params)
 		{
 			base.CreateParams(ref Params);
 			// Adds WS_EX_TRANSPARENT so the field underneath still paints.
-			Params.ExStyle = Params.ExStyle | 0x20u;
+			Params.ExStyle = (int)(Params.ExStyle | 0x20u);
 		}
 
-		protected override void WndProc(ref Borland.Vcl.TMessage Message)
+		protected internal override void WndProc(ref Borland.Vcl.TMessage Message)
 		{
 			// Every message is forwarded to the owner while visible, except during destruction,
 			// when the owner may already be gone.

@@ -99,16 +99,16 @@ namespace Borland.Vcl
     public ushort CharCode { get { return (ushort)WParam.ToInt64(); } set { WParam = new IntPtr(value); } }
   }
   public class TWMNoParams : TMessage { }
-  public class TWMKey : TMessage { public int KeyData { get { return (int)LParam.ToInt64(); } } }
+  public class TWMKey : TMessage { public TWMKey() { } public TWMKey(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public int KeyData { get { return (int)LParam.ToInt64(); } } }
   public class TWMKillFocus : TMessage { public IntPtr FocusedWnd { get { return WParam; } } }
   public class TWMSetFocus : TMessage { public IntPtr FocusedWnd { get { return WParam; } } }
   public class TWMCommand : TMessage { public ushort ItemID { get { return (ushort)WParam.ToInt64(); } } public ushort NotifyCode { get { return (ushort)(WParam.ToInt64() >> 16); } } public IntPtr Ctl { get { return LParam; } } }
   public class TWMSize : TMessage { public int SizeType { get { return (int)WParam.ToInt64(); } } public ushort Width { get { return (ushort)LParam.ToInt64(); } } public ushort Height { get { return (ushort)(LParam.ToInt64() >> 16); } } }
   public class TWMPaint : TMessage { public IntPtr DC { get { return WParam; } } }
-  public class TWMEraseBkgnd : TMessage { public IntPtr DC { get { return WParam; } } }
-  public class TWMMouse : TMessage { public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
-  public class TWMMeasureItem : TMessage { public IntPtr MeasureItemStruct { get { return LParam; } } }
-  public class TWMWindowPosMsg : TMessage { public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
+  public class TWMEraseBkgnd : TMessage { public TMessage OriginalMessage => this; public IntPtr DC { get { return WParam; } } }
+  public class TWMMouse : TMessage { public TWMMouse() { } public TWMMouse(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public int Keys { get { return (int)WParam.ToInt64(); } } public short XPos { get { return (short)LParam.ToInt64(); } } public short YPos { get { return (short)(LParam.ToInt64() >> 16); } } }
+  public class TWMMeasureItem : TMessage { public tagMEASUREITEMSTRUCT MeasureItemStruct { get { return LParam == IntPtr.Zero ? default(tagMEASUREITEMSTRUCT) : (tagMEASUREITEMSTRUCT)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagMEASUREITEMSTRUCT)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
+  public class TWMWindowPosMsg : TMessage { public TWMWindowPosMsg() { } public TWMWindowPosMsg(TMessage M) : base(M.Msg, M.WParam, M.LParam) { } public tagWINDOWPOS WindowPos { get { return LParam == IntPtr.Zero ? default(tagWINDOWPOS) : (tagWINDOWPOS)System.Runtime.InteropServices.Marshal.PtrToStructure(LParam, typeof(tagWINDOWPOS)); } set { if (LParam != IntPtr.Zero) System.Runtime.InteropServices.Marshal.StructureToPtr(value, LParam, false); } } }
   public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, ref bool Handled);
   /// <summary>Delphi integer subrange types (bevel/border width, image index): convert to and from int.</summary>
   public struct TBevelWidth { readonly int V; TBevelWidth(int v) { V = v; } public static implicit operator TBevelWidth(int v) { return new TBevelWidth(v); } public static implicit operator int(TBevelWidth t) { return t.V; } }
@@ -142,6 +142,8 @@ namespace Borland.Vcl
     public IntPtr Perform(uint Msg, IntPtr WParam, ref object LParam) { return Perform(Msg, WParam, IntPtr.Zero); }
     public virtual void DefaultHandler(ref object Message) { }
     public virtual void CMTextChanged(ref TMessage Message) { }
+    public virtual void CMEnabledChanged(ref TMessage Message) { }
+    public virtual void CMVisibleChanged(ref TMessage Message) { }
     public virtual void CMMouseEnter(ref TMessage Message) { }
     public virtual void CMFontChanged(ref TMessage Message) { }
     public virtual void WMLButtonDblClk(ref TWMMouse Message) { }
@@ -257,6 +259,8 @@ namespace Borland.Vcl
     protected internal virtual void MouseMove(TShiftState Shift, int X, int Y) { if (OnMouseMove != null) OnMouseMove(this, Shift, X, Y); }
     protected internal virtual void ChangeScale(int M, int D) { }
     protected internal virtual void WndProc(ref TMessage Message) { }
+    protected internal virtual bool DoMouseWheelDown(TShiftState Shift, TPoint MousePos) => false;
+    protected internal virtual bool DoMouseWheelUp(TShiftState Shift, TPoint MousePos) => false;
     public virtual void Dispatch(ref TMessage Message) { WndProc(ref Message); }
     public IntPtr Perform(uint Msg, IntPtr WParam, IntPtr LParam) { var m = new TMessage(Msg, WParam, LParam); WndProc(ref m); return m.Result; }
     public IntPtr Perform(uint Msg, int WParam, int LParam) { return Perform(Msg, new IntPtr(WParam), new IntPtr(LParam)); }
@@ -279,6 +283,8 @@ namespace Borland.Vcl
 
   public class TWinControl : TControl
   {
+    public TBrush Brush = new TBrush(); protected internal bool FDoubleBuffered;
+    public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message) { }
     public virtual void WMSize(ref TWMSize Message) { }
     public virtual void CMEnter(ref TWMNoParams Message) { }
     public virtual void CMExit(ref TWMNoParams Message) { }
@@ -301,6 +307,19 @@ namespace Borland.Vcl
     public TControl FindChildControl(string ControlName) { return FControls.Find(c => string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)); }
     public void GetTabOrderList(System.Collections.IList List) { foreach (var c in FControls) if (c is TWinControl w) { if (w.TabStop) List.Add(w); w.GetTabOrderList(List); } }
     public void GetTabOrderList(TList List) { var l = new System.Collections.ArrayList(); GetTabOrderList(l); foreach (var c in l) List.Add(c); }
+    /// <summary>The windowed control after (or before) CurControl among all below this one, in child order, wrapping round.</summary>
+    public TWinControl FindNextControl(TWinControl CurControl, bool GoForward, bool CheckTabStop, bool CheckParent)
+    {
+      var l = new List<TWinControl>(); CollectWinControls(this, l);
+      int i = l.IndexOf(CurControl);
+      for (int n = 0; n < l.Count; n++)
+      {
+        i = GoForward ? (i + 1) % l.Count : (i <= 0 ? l.Count - 1 : i - 1);
+        if ((!CheckTabStop || l[i].TabStop) && (!CheckParent || l[i].Parent == this)) return l[i];
+      }
+      return null;
+    }
+    static void CollectWinControls(TWinControl p, List<TWinControl> l) { foreach (var c in p.FControls) if (c is TWinControl w) { l.Add(w); CollectWinControls(w, l); } }
     public void DisableAlign() { } public void EnableAlign() { } public void Realign() { }
     public void UpdateBounds() { }
     public IntPtr Handle { get { return IntPtr.Zero; } }
@@ -392,6 +411,7 @@ namespace Borland.Vcl.Units
   public static class Controls
   {
     public const int CM_ENTER = 0xB000 + 18, CM_EXIT = 0xB000 + 19;
+    public const int CM_DIALOGKEY = 0xB000 + 5, CM_WANTSPECIALKEY = 0xB000 + 30;
     public static bool NewStyleControls = true;
     public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
     public const TCursor crDefault = TCursor.crDefault, crArrow = TCursor.crArrow, crHourGlass = TCursor.crHourGlass, crHandPoint = TCursor.crHandPoint, crIBeam = TCursor.crIBeam, crSQLWait = TCursor.crSQLWait, crDrag = TCursor.crDrag, crNoDrop = TCursor.crNoDrop;
@@ -400,4 +420,14 @@ namespace Borland.Vcl.Units
     public static TWinControl FindControl(IntPtr Handle) { return null; }
     public static void __NamespaceInitializer__() { }
   }
+}
+namespace Borland.Vcl
+{
+  /// <summary>The members of TShiftState by ordinal (Delphi's enum behind the set): bit n of the set is member n.</summary>
+  public enum TShiftStateEnum { ssShift, ssAlt, ssCtrl, ssLeft, ssRight, ssMiddle, ssDouble }
+}
+namespace Borland.Vcl
+{
+  /// <summary>The drawing state of a speed or bitmap button (Buttons unit).</summary>
+  public enum TButtonState { bsUp, bsDisabled, bsDown, bsExclusive }
 }

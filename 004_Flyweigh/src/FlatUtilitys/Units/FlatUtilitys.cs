@@ -50,7 +50,7 @@ public sealed class FlatUtilitys
 	/// Rect must already be shrunk by one on the right and bottom so that BottomRight lies inside
 	/// the area.
 	/// </summary>
-	internal static void DrawFrameLines([In] ref f RefP1)
+	internal static void DrawFrameLines([In] ref FrameColorParams RefP1)
 	{
 		TPoint tPoint = new TPoint(RefP1.Rect.Right, RefP1.Rect.Top);
 		TPoint tPoint2 = new TPoint(RefP1.Rect.Left, RefP1.Rect.Bottom);
@@ -80,7 +80,7 @@ public sealed class FlatUtilitys
 	/// </summary>
 	public static void Frame3DBorder(TCanvas Canvas, TRect Rect, TColor TopColor, TColor BottomColor, int Width)
 	{
-		f RefP1 = default(f);
+		FrameColorParams RefP1 = default(FrameColorParams);
 		RefP1.BottomColor = BottomColor;
 		RefP1.TopColor = TopColor;
 		RefP1.Rect = Rect;
@@ -125,7 +125,7 @@ public sealed class FlatUtilitys
 			// Copying a colour bitmap into a monochrome one turns pixels that match the source's
 			// background colour white and all others black, which gives the mask. The old
 			// background colour is restored straight after.
-			uint bkColor = Windows.SetBkColor(Bmp.Canvas.Handle, Graphics.ColorToRGB(clTransparent));
+			uint bkColor = Windows.SetBkColor(Bmp.Canvas.Handle, (uint)Graphics.ColorToRGB(clTransparent));
 			Windows.BitBlt(Image.Canvas.Handle, 0, 0, Bmp.Width, Bmp.Height, Bmp.Canvas.Handle, 0, 0, 13369376u);
 			Windows.SetBkColor(Bmp.Canvas.Handle, bkColor);
 			tBitmap.Width = Bmp.Width;
@@ -248,7 +248,7 @@ public sealed class FlatUtilitys
 			int l = 0;
 			HSLUtils.Units.HSLUtils.RGBtoHSLRange((TColor)Graphics.ColorToRGB(ParentColor), ref h, ref s, ref l);
 			l += 10;
-			if (ColorType == TColorCalcType.ccLight)
+			if (ColorType == TColorCalcType.lighten)
 			{
 				if (l + Percent > 100)
 				{
