@@ -14,6 +14,7 @@ using CtlPanelUnit;
 using CtlParentField;
 using CtlSru;
 using CtlType;
+using TFieldKind = CtlType.TFieldKind;
 using DelfAttributesUnit;
 using DelfControlCommandParams;
 using DelfControlUnit;
@@ -725,7 +726,7 @@ namespace Ctlfield
             }
             else
             {
-                ColorEnabled = TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.Enabled;
+                set_ColorEnabled(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.Enabled);
                 Refresh();
             }
         }
@@ -739,11 +740,11 @@ namespace Ctlfield
                 FTransferOn = Value;
                 if (FTransferOn)
                 {
-                    ColorEnabled = TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOn;
+                    set_ColorEnabled(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOn);
                 }
                 else
                 {
-                    ColorEnabled = TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOff;
+                    set_ColorEnabled(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).ColorMap.TransferOff);
                 }
                 R = BoundsRect;
                 // Invalidates the area in the parent, because the colour change also affects the
@@ -1094,7 +1095,7 @@ namespace Ctlfield
                 else
                 {
                     // Only the first data item of the message is used.
-                    DelfDataRec = Param.BinMsgArgObj.BinDataList.get_Items(0).Value;
+                    DelfDataRec = Param.BinMsgArgObj.BinDataList[0].Value;
                     if (Param.BinMsgArgObj.BinPath.Attribute == FValueAddress)
                     {
                         if (IsTransferField)
@@ -1119,7 +1120,7 @@ namespace Ctlfield
                                 if (FKind == TFieldKind.fkDate)
                                 {
                                     DateString = TEncodedParser.RemoveDateAndSsnSyntax(DelfDataRec.VStrOrEncoded);
-                                    if (!string.IsNullOrEmpty(DateString) && TDelfFormatting.DcDateStrFormatToDate(DateString, ref DateValue))
+                                    if (!string.IsNullOrEmpty(DateString) && TDelfFormatting.DcDateStrFormatToDate(DateString, out DateValue))
                                     {
                                         // A date that cannot be parsed, or an empty one, shows as
                                         // empty rather than as raw encoded text.
@@ -1276,7 +1277,7 @@ namespace Ctlfield
                 // requested.
                 if (ReadOnly)
                 {
-                    TransferType = TTransferType.ttRead;
+                    TransferType = TTransferType.ttNeverTransfer;
                 }
                 else
                 {
@@ -1591,7 +1592,7 @@ namespace Ctlfield
 
                 if (BorderStyle != TBorderStyle.bsNone)
                 {
-                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 0, GrayBit, ColorEnabled);
+                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 0, GrayBit, get_ColorEnabled());
                 }
 
                 if (SpinButton)
@@ -1607,7 +1608,7 @@ namespace Ctlfield
                     R2.Top = ClientRect.Top + 1;
                     R2.Left = ClientRect.Right - SpinButtonWidth;
                     R2.Bottom = ClientRect.Bottom - 2;
-                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, R2, 2, GrayBit, ColorEnabled);
+                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, R2, 2, GrayBit, get_ColorEnabled());
                 }
                 else
                 {
@@ -1617,7 +1618,7 @@ namespace Ctlfield
 
                 if (HasFieldNote)
                 {
-                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 1, GrayBit, ColorEnabled);
+                    TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).VisualStyle.PaintFieldCtrl(Canvas, ClientRect, 1, GrayBit, get_ColorEnabled());
                 }
             }
         }
@@ -2130,7 +2131,7 @@ namespace Ctlfield
                     if (FDelfViewBridge.UsesDcEngine())
                     {
                         BinMsgArgObj = TDelfAttributes.GetData(GetControlHandle(ValueAddress).Address());
-                        Param = BinMsgArgObj.BinDataList.get_Items(0);
+                        Param = BinMsgArgObj.BinDataList[0];
                         if (IsTransferField)
                         {
                             TransferOn = !Param.ValueLocked;
@@ -2207,7 +2208,7 @@ namespace Ctlfield
                                     Date = new TCyveviaDate();
                                     try
                                     {
-                                        if (TDelfFormatting.DcDateStrFormatToDate(TEncodedParser.RemoveDateAndSsnSyntax(Param.AsEncoded), ref TempDateTime))
+                                        if (TDelfFormatting.DcDateStrFormatToDate(TEncodedParser.RemoveDateAndSsnSyntax(Param.AsEncoded), out TempDateTime))
                                         {
                                             Date.DelphiDateFactor = TempDateTime;
                                             Result = TDateRules.GetInstance().ConvertDateToMask(Date, (byte)DateRuleUsed);
@@ -2428,7 +2429,7 @@ namespace Ctlfield
                         // Issue an error message if the SSN number could not be converted
                         if (!string.IsNullOrEmpty(Text) && Data.IsValidSsn() && string.IsNullOrEmpty(TSsnRules.GetInstance().ConvertSsnToRule(Data, (int)SSNRuleUsed)))
                         {
-                            TMEPMessages.ErrMsg(TErrMsgKind.emkError, 3507, SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(DelfModelManagerStrings.Units.DelfModelManagerStrings), "DelfModelManagerStrings:BadSSNFormatStr"), new object[] { TSsnRules.GetInstance().get_ShowRules((int)SSNRuleUsed) }), "", "");
+                            TMEPMessages.ErrMsg(TErrMsgKind.emkError, 3507, SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(DelfModelManagerStrings.Units.DelfModelManagerStrings), "DelfModelManagerStrings:BadSSNFormatStr"), new object[] { TSsnRules.GetInstance()[(int)SSNRuleUsed] }), "", "");
                             Text = "";
                             newString = "";
                             FDelfViewBridge.UpdateTextField(GetControlHandle(ValueAddress), TempFieldNo, FCtrlSOn, newString);
@@ -3431,7 +3432,7 @@ namespace Ctlfield
             [param: Variant]
             set
             {
-                base.Tag = value;
+                base.Tag = global::System.Convert.ToInt32(value);
             }
         }
 

@@ -2,14 +2,12 @@ using System.Runtime.InteropServices;
 using System;
 using System.Runtime.CompilerServices;
 using AppConnectionServerNetToComAPI;
-using NJServerConnectionAssembly;
 using Borland.Delphi.Classes;
 using Borland.Delphi;
-using Cyvevia.System;
 namespace AppConnectionManagerUnit {
     /// <summary>Class TApplicationConnectionManager</summary>
     [TUnitName("AppConnectionManagerUnit")]
-    public class TApplicationConnectionManager : AppConnectionServerNetToComAPI.IApplicationConnectionEvents, IDisposable {
+    public partial class TApplicationConnectionManager : AppConnectionServerNetToComAPI.IApplicationConnectionEvents, IDisposable {
         /// <summary>
         /// Class object for TApplicationConnectionManager; unlike the application kinds it sets no
         /// FClassParent.

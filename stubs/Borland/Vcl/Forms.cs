@@ -59,6 +59,9 @@ namespace Borland.Vcl
         foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
         {
           var ft = f.FieldType;
+          // non-VCL components the .dfm holds too (model managers and the like: a Component with an owner constructor)
+          if (!typeof(TComponent).IsAssignableFrom(ft) && typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && f.GetValue(this) == null && ft.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo owned)
+          { f.SetValue(this, owned.Invoke(new object[] { this })); continue; }
           if (!typeof(TComponent).IsAssignableFrom(ft) || ft.IsAbstract || typeof(TCustomForm).IsAssignableFrom(ft) || f.GetValue(this) != null) continue;
           var ctor = ft.GetConstructor(new[] { typeof(Component) });
           if (ctor == null) continue;
@@ -117,6 +120,7 @@ namespace Borland.Vcl
       public static new __n26bf162959209fe75a5608a7 __nb235c1e93c71e7796b98d39c = new __n26bf162959209fe75a5608a7();
       public __n26bf162959209fe75a5608a7() { FInstanceTypeHandle = typeof(TCustomForm).TypeHandle; }
       public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
+      public virtual object CreateInstance(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode) { return CreateInstanceWithOptions(AOwner, Dummy, CreateMode); }
       public virtual object CreateInstanceWithOptions(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 CreateMode = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, CreateMode); }
     }
@@ -131,6 +135,10 @@ namespace Borland.Vcl
     /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
     public enum TCreateMode { cmNormal = 0 }
     public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
+    /// <summary>The CreateNew option as 018's company search form names it.</summary>
+    public enum TAutoFreeFlag { afDontCare = 0 }
+    public TCustomForm(Component AOwner, int Dummy, TAutoFreeFlag e) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)e) { }
+    public TCustomForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -216,6 +224,13 @@ namespace Borland.Vcl
 
   public class TForm : TCustomForm
   {
+    /// <summary>Class reference of TForm as the forms' metaclass halves derive theirs (Meta, with Create/CreateNew).</summary>
+    public class Meta : __n5b1e0a34e8ae09a62a0eb5a3
+    {
+      public Meta() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+      public virtual object CreateNew(Component AOwner, int Dummy, TCustomForm.TCreateMode aCreateMode) => Activator.CreateInstance(InstanceType, AOwner, Dummy, aCreateMode);
+    }
     /// <summary>Class reference of TForm in the form some units name (__ClassType, with CreateNew).</summary>
     public class __ClassType : TClass
     {
@@ -232,6 +247,8 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TAutoFreeFlag e) : base(AOwner, Dummy, e) { }
+    public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
 
