@@ -156,5 +156,19 @@ namespace Tests
       Assert.Equal("Intäkter", ((CustomDataRows.TCustomDataRow)mm.FindRowManager(AccountRowModelManagerUnit.TAccountRowModelManager.IncomeStatementId).Root[0])["sv"]);
       Assert.Equal("Tillgångar", ((CustomDataRows.TCustomDataRow)mm.FindRowManager(AccountRowModelManagerUnit.TAccountRowModelManager.BalanceSheetId).Root[0])["sv"]);
     }
+
+    [Fact]
+    public void AccountsInNoRowAreListedAsNotConnected()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var list = new MainAccountListUnit.TMainAccountList(Book(), 1);
+      var rm = new AccountRows.TDataRowManager(list, null);
+      var sales = new AccountRows.TDataRow(rm); rm.Root.AddChild(sales); rm.AddAccounts("3000-3999", sales);
+      var ids = new System.Collections.Generic.List<string>();
+      for (int i = 0; i < list.GetNotConnected().Count; i++) ids.Add(((RowAccountUnit.TRowAccount)list.GetNotConnected()[i]).AccountId);
+      Assert.Equal(new[] { "1910", "4010" }, ids);
+      var more = new AccountRows.TDataRow(rm); rm.Root.AddChild(more); rm.AddAccounts("3010", more); // 3010 now in two rows
+      Assert.Equal(1, list.GetMultipleConnected().Count);
+    }
   }
 }
