@@ -170,5 +170,23 @@ namespace Tests
       var more = new AccountRows.TDataRow(rm); rm.Root.AddChild(more); rm.AddAccounts("3010", more); // 3010 now in two rows
       Assert.Equal(1, list.GetMultipleConnected().Count);
     }
+
+    [Fact]
+    public void VisualRowManagersAreKeptInStep()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var a = new AccountVisualRows.TVisualRowManager(new AccountRows.TDataRowManager(null, null), null);
+      var b = new AccountVisualRows.TVisualRowManager(new AccountRows.TDataRowManager(null, null), null);
+      var told = new System.Collections.Generic.List<SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges>();
+      CustomVisualRows.ISyncronizeVisualRowManagers sync = new SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers((c, rm) => told.Add(c));
+      sync.AddRowManager(a); sync.AddRowManager(b);
+      a.Decimals = AccountRowManagerTypes.TDecimals.dNone; b.Decimals = AccountRowManagerTypes.TDecimals.dTwo;
+      a.ValueScale = AccountRowManagerTypes.TValueScale.vsThousend;
+      sync.Syncronize(a);
+      Assert.Equal(AccountRowManagerTypes.TDecimals.dNone, b.Decimals);
+      Assert.Equal(AccountRowManagerTypes.TValueScale.vsThousend, b.ValueScale);
+      sync.Syncronize(a); // nothing differs any more: no event
+      Assert.Equal(SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges.cDecimals | SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges.cValueScale, Assert.Single(told));
+    }
   }
 }
