@@ -47,12 +47,12 @@ namespace AxDocumentGeneratorOCX
   {
     public event IWpToolFrameOCXEvents_OnSetAnythingChangedEventHandler OnSetAnythingChanged;
     public event IWpToolFrameOCXEvents_OnIterateAddressesExCallbackEventHandler OnIterateAddressesExCallback;
-    bool FModified;
-    public bool Modified { get => FModified; set { FModified = value; OnSetAnythingChanged?.Invoke(this, new IWpToolFrameOCXEvents_OnSetAnythingChangedEvent { value = value }); } }
+    /// <summary>Set by the host without an event; the editor reports its own changes (here: an imported text) through OnSetAnythingChanged.</summary>
+    public bool Modified { get; set; }
     public short WPLayoutMode { get; set; }
     public bool ShowAddFieldButton { get; set; }
     public string Rtf = "";
-    public void ImportRtf(string aRtf) { Rtf = aRtf ?? ""; Modified = true; }
+    public void ImportRtf(string aRtf) { Rtf = aRtf ?? ""; Modified = true; OnSetAnythingChanged?.Invoke(this, new IWpToolFrameOCXEvents_OnSetAnythingChangedEvent { value = true }); }
     public void SetFocusHere() => Focus();
   }
 
@@ -70,11 +70,11 @@ namespace AxDocumentGeneratorOCX
     public bool ReadOnly { get; private set; }
     public int TableWidth { get; private set; }
     public bool GetAnythingChanged() => FAnythingChanged;
-    public void SetAnythingChanged(bool Value) { FAnythingChanged = Value; OnSetAnythingChanged?.Invoke(this, new IXMLTableFrameOCXEvents_OnSetAnythingChangedEvent { value = Value }); }
+    public void SetAnythingChanged(bool Value) => FAnythingChanged = Value;
     public void SetReadOnly(bool Value) => ReadOnly = Value;
     public void SetTableWidth(int aWidth) => TableWidth = aWidth;
     public void AddTab(int aPos) => FTabs.Add(aPos);
-    public void AddTextInCell(int aRow, int aCol, string aText, string aStyle) { Cells[(aRow, aCol)] = (aText, aStyle); SetAnythingChanged(true); }
+    public void AddTextInCell(int aRow, int aCol, string aText, string aStyle) { Cells[(aRow, aCol)] = (aText, aStyle); FAnythingChanged = true; }
     public void AddTextInCell2(int aRow, int aCol, string aText, string aBaseParagraphStyle, string aStyleXML) => AddTextInCell(aRow, aCol, aText, aBaseParagraphStyle);
     public void SetCellStyle(int aRow, int aCol, string aStyle) { Cells.TryGetValue((aRow, aCol), out var c); Cells[(aRow, aCol)] = (c.Text, aStyle); }
     public void SetCellStyle2(int aRow, int aCol, string aStyleXML) => SetCellStyle(aRow, aCol, aStyleXML);
@@ -85,7 +85,7 @@ namespace AxDocumentGeneratorOCX
       var Moved = new Dictionary<(int, int), (string, string)>();
       foreach (var c in Cells) Moved[c.Key.Item1 >= From ? (c.Key.Item1 + By, c.Key.Item2) : c.Key] = c.Value;
       Cells.Clear(); foreach (var c in Moved) Cells[c.Key] = c.Value;
-      SetAnythingChanged(true);
+      FAnythingChanged = true;
     }
     public int GetColumnCount(bool aHeader) { int n = 0; foreach (var k in FWidths.Keys) if (k.Item1 == aHeader && k.Item2 >= n) n = k.Item2 + 1; foreach (var k in Cells.Keys) if (k.Item2 >= n) n = k.Item2 + 1; return n; }
     public double GetColumnWidth(int Index, bool aHeader) => FWidths.TryGetValue((aHeader, Index), out var w) ? w : 0;

@@ -37,5 +37,22 @@ namespace Tests
       frame.SaveData();
       Assert.Equal("Edited", ((TTreeNodeData)((TTreeNodeData)s.RootTreeNodeData[0])[0]).Name);
     }
-  }
+  
+    class Init : DataModelTypes.IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
+
+    // the view factory (registered by the view unit) makes the document generator view for a model, with its tree
+    [Fact]
+    public void ViewFactoryMakesTheDocGenViewWithTheTemplateTree()
+    {
+      var unit = new PelviZo.TMEPStorageUnit(new Init(), false);
+      var mgr = (DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)unit.InsertModelManager(typeof(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager));
+      var model = mgr.InsertModel(2);
+      File.WriteAllText(model.DgdFileName, Dgd);
+      var view = DocumentGeneratorViewFactoryUnit.TDocumentGeneratorViewFactory.CreateView(model, null, null, null);
+      var docGen = Assert.IsType<DocGenViewUnit.TDocGenView>(view.GetInstance());
+      view.SetModel(model, new DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions());
+      view.ViewOpen();
+      Assert.True(docGen.TreeView.Items.Count >= 3);
+    }
+}
 }
