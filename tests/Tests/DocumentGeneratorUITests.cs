@@ -54,5 +54,24 @@ namespace Tests
       view.ViewOpen();
       Assert.True(docGen.TreeView.Items.Count >= 3);
     }
+
+    // an edit-tree command (051's TDocGenViewCommands through the view): a head/foot group is added after the selected group
+    [Fact]
+    public void AddHeadFootGroupCommandAddsASectionAfterTheSelectedGroup()
+    {
+      var unit = new PelviZo.TMEPStorageUnit(new Init(), false);
+      var mgr = (DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)unit.InsertModelManager(typeof(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager));
+      var model = mgr.InsertModel(3);
+      File.WriteAllText(model.DgdFileName, Dgd);
+      var view = DocumentGeneratorViewFactoryUnit.TDocumentGeneratorViewFactory.CreateView(model, null, null, null);
+      view.SetModel(model, new DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions());
+      view.ViewOpen();
+      var docGen = (DocGenViewUnit.TDocGenView)view.GetInstance();
+      var root = model.DGDStream.RootTreeNodeData;
+      docGen.TreeView.Selected = docGen.TreeView.Items[1];
+      docGen.Commands.AddHeadFootGroup();
+      Assert.Equal(2, root.Count);
+      Assert.IsType<TreeNodeHeadFootGroupDataUnit.TTreeNodeHeadFootGroupData>(root[1]);
+    }
 }
 }
