@@ -36,6 +36,7 @@ namespace Borland.Vcl
   public class TCustomEdit : TWinControl
   {
     public TCustomEdit(Component AOwner) : base(AOwner) { }
+    public virtual void WMPaint(ref TWMPaint Message) { }
     public bool Modified, ReadOnly, AutoSelect = true, HideSelection = true, OEMConvert;
     public int MaxLength; public char PasswordChar;
     public TEditCharCase CharCase; public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
@@ -156,6 +157,7 @@ namespace Borland.Vcl
   public class TCustomComboBox : TCustomListControl
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
+    public IntPtr EditHandle; public virtual void CNCommand(ref TWMCommand Message) { }
     public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength; public uint AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
     protected internal virtual void ComboWndProc(ref TMessage Message, IntPtr ComboWnd, IntPtr ComboProc) { }
     protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }
@@ -195,6 +197,10 @@ namespace Borland.Vcl
     public TRect ItemRect(int Index) { int y = (Index - TopIndex) * ItemHeight; return new TRect(0, y, Width, y + ItemHeight); }
   }
   public class TListBox : TCustomListBox { public TListBox(Component AOwner) : base(AOwner) { } }
+  /// <summary>The Outline unit's tree of text lines (070 names it in a file-content event).</summary>
+  public class TOutline : TCustomListBox { public TOutline(Component AOwner) : base(AOwner) { } }
+  /// <summary>OLE automation interface (System.IDispatch in Delphi for .NET).</summary>
+  public interface IDispatch { }
 
   /// <summary>A list box with a check box per item; OnClickCheck fires on a user's toggle (ToggleItem).</summary>
   public class TCheckListBox : TCustomListBox
@@ -231,4 +237,10 @@ namespace Borland.Vcl
     public int Position { get { return FPosition; } set { value = System.Math.Max(Min, System.Math.Min(Max, value)); if (FPosition != value) { FPosition = value; if (OnChange != null) OnChange(this); } } }
     public void SetParams(int APosition, int AMin, int AMax) { Min = AMin; Max = AMax; Position = APosition; }
   }
+}
+namespace Borland.Vcl
+{
+  /// <summary>FileCtrl's drive combo box and directory list (plain: they keep the chosen drive and directory).</summary>
+  public class TDriveComboBox : TCustomComboBox { public TDriveComboBox(Component AOwner) : base(AOwner) { } public char Drive { get; set; } }
+  public class TDirectoryListBox : TWinControl { public TDirectoryListBox(Component AOwner) : base(AOwner) { } public string Directory { get; set; } = ""; }
 }
