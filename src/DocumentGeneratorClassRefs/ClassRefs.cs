@@ -176,3 +176,24 @@ namespace TreeNodeHeadFootGroupDataUnit { public partial class TTreeNodeHeadFoot
 namespace TreeNodeTOCDataUnit { public partial class TTreeNodeTOCData { public static class __n74d2ea34dde33d18e20298fb { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeTOCData)); } } }
 namespace DgdFrameFactoryUnit { public partial class TDgdFrameFactory { public static class __n5d0c7fddd604bd3d80ab7767 { public static readonly MetaTDgdFrameFactory __nb235c1e93c71e7796b98d39c = MetaTDgdFrameFactory.Instance; } } }
 namespace DocumentGeneratorViewOptionsUnit { public partial class TDocumentGeneratorViewOptions { public void Free() => Borland.Delphi.TObjectHelper.Free(this); } }
+// the class-reference bases (__Fields) that 051's class-reference halves (.2.cs) derive from, and the CreateNew
+// constructors their form class references call
+namespace BookmarkManagerUnit
+{
+  public abstract partial class TBookmarkAction
+  {
+    public class __Fields : __na21253d601aa31a4612b438b
+    {
+      public static __Fields __Instance = new __Fields(typeof(TBookmarkAction));
+      public __Fields() { } protected __Fields(System.Type t) : base(t) { }
+      public virtual object __Create(string aId, TBookmark aBookmark) => System.Activator.CreateInstance(InstanceType, aId, aBookmark);
+    }
+  }
+}
+namespace NjXMLCellStyleFormUnit { public partial class TNjXMLCellStyleForm { public TNjXMLCellStyleForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }
+namespace NjXMLStyleCharacterFormUnit { public partial class TNjXMLStyleCharacterForm { public TNjXMLStyleCharacterForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }
+namespace NjXMLStyleParagraphFormUnit { public partial class TNjXMLStyleParagraphForm { public TNjXMLStyleParagraphForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }
+namespace NjXMLTabFormUnit { public partial class TNjXMLTabForm { public TNjXMLTabForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }
+namespace SelectDGDStyleFormUnit { public partial class TSelectDGDStyleForm { public TSelectDGDStyleForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }
+namespace XMLStyleFormUnit { public partial class TXMLStyleForm { public TXMLStyleForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }
+namespace XMLStyleListFormUnit { public partial class TXMLStyleListForm { public TXMLStyleListForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.TCustomForm.__CreateNewMarker Dummy1) : base(AOwner, Dummy, Dummy1) { } } }

@@ -75,3 +75,16 @@ namespace StorageTypes
 		}
 	}
 }
+namespace StorageTypes
+{
+  // the class-reference base (__Fields) that read entries' class-reference halves derive from: creates the entry for an index node
+  public partial class TStorageReadEntry
+  {
+    public class __Fields : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public static __Fields __Instance = new __Fields(typeof(TStorageReadEntry));
+      public __Fields() { } protected __Fields(System.Type t) : base(t) { }
+      public virtual object __Create(StorageXmlIndexUnit.IXMLEntryType aIndexNode, TStorageMetaData MetaData) => System.Activator.CreateInstance(InstanceType, aIndexNode, MetaData);
+    }
+  }
+}

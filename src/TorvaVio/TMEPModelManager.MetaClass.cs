@@ -18,3 +18,8 @@ namespace TorvaVio
   // Delphi's destructor, that 010's manager overrides: frees the manager.
   public abstract partial class TMEPModelManager { public virtual void Destroy() { Dispose(); } }
 }
+namespace TorvaVio
+{
+  // the class-reference base (__Fields) that model managers' class-reference halves derive from
+  public abstract partial class TMEPModelManager { public class __Fields : Borland.Delphi.__na21253d601aa31a4612b438b { public static __Fields __Instance = new __Fields(typeof(TMEPModelManager)); public __Fields() { } protected __Fields(System.Type t) : base(t) { } } }
+}

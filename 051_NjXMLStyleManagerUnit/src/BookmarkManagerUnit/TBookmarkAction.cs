@@ -10,7 +10,7 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 [TUnitName("BookmarkManagerUnit")]
-public abstract class TBookmarkAction
+public abstract partial class TBookmarkAction
 {
 	
 	public delegate TBookmarkAction TBookmarkActionClass([In] string aId, TBookmark aBookmark);

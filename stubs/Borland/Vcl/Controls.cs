@@ -292,6 +292,13 @@ namespace Borland.Vcl
     public virtual void WMCommand(ref TWMCommand Message) { }
     public virtual void WMKillFocus(ref TWMKillFocus Message) { }
     public virtual void WMSetFocus(ref TWMSetFocus Message) { }
+    /// <summary>The class reference under the name class-reference halves derive from: creates the control with its owner.</summary>
+    public class __Fields : __na21253d601aa31a4612b438b
+    {
+      public static __Fields __Instance = new __Fields(typeof(TWinControl));
+      public __Fields() { } protected __Fields(Type t) : base(t) { }
+      public virtual object __Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+    }
     public new class __n5ba6374a88a2a02f3be7817a : TControl.__n4ca8c4fc9c8d6b046098b255
     {
       public static new __n5ba6374a88a2a02f3be7817a __nb235c1e93c71e7796b98d39c = new __n5ba6374a88a2a02f3be7817a();

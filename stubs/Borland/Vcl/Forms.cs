@@ -132,6 +132,9 @@ namespace Borland.Vcl
     public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
     /// <summary>CreateNew: a form without its .dfm components.</summary>
     public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
+    /// <summary>The marker type of the CreateNew constructors that class-reference halves call.</summary>
+    public struct __CreateNewMarker { }
+    public TCustomForm(Component AOwner, int Dummy, __CreateNewMarker Marker) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { }
     /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
     public enum TCreateMode { cmNormal = 0 }
     public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
@@ -250,6 +253,14 @@ namespace Borland.Vcl
     public TForm(Component AOwner, int Dummy, TAutoFreeFlag e) : base(AOwner, Dummy, e) { }
     public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
+    public TForm(Component AOwner, int Dummy, __CreateNewMarker Marker) : base(AOwner, Dummy, Marker) { }
+    /// <summary>The class reference under the name class-reference halves derive from: creates the form (or a new one).</summary>
+    public new class __Fields : TWinControl.__Fields
+    {
+      public static new __Fields __Instance = new __Fields(typeof(TForm));
+      public __Fields() { } protected __Fields(Type t) : base(t) { }
+      public virtual object __Create(Component AOwner, int Dummy = 0, __CreateNewMarker Dummy1 = default(__CreateNewMarker)) => Activator.CreateInstance(InstanceType, AOwner, Dummy, Dummy1);
+    }
   }
 
   public class TCustomFrame : TScrollingWinControl
@@ -264,6 +275,8 @@ namespace Borland.Vcl
 
   public class TFrame : TCustomFrame
   {
+    /// <summary>The class reference under the name class-reference halves derive from.</summary>
+    public new class __Fields : TWinControl.__Fields { public static new __Fields __Instance = new __Fields(typeof(TFrame)); public __Fields() { } protected __Fields(Type t) : base(t) { } }
     public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TFrame));
     public new class __nfdc455896f880c51fe8dffc6 : TCustomFrame.__nff18e4c0f1c56ea513fc06a7
     {
