@@ -1,7 +1,8 @@
 // 051's style manager (NjXMLStyleManagerUnit): what its classes call and the first commit lacks, written from the
 // callers: the full paragraph style constructor (the manager's default "Normal"), the tab stops of a paragraph
-// style (inherited as a whole list, read from <style:tab-stops>), its RTF stylesheet entry, and the manager's
-// WriteXML that its WriteXMLToStream calls (the inverse of ReadXML: default style names and one element a style).
+// style (inherited as a whole list, read from <style:tab-stops>), the paragraph properties' writer (the inverse of
+// ReadXMLProperties; the font style's writer is all the first commit has), its RTF stylesheet entry, and the
+// manager's WriteXML that its WriteXMLToStream calls (the inverse of ReadXML: default style names, one element a style).
 using Borland.Vcl;
 using Borland.Vcl.Units;
 
@@ -45,6 +46,36 @@ namespace NjXMLStyleManagerUnit
           Self.SetNrOfTabs(n + 1);
           Self.SetTabPos(n, (int)System.Math.Round(Units.NjXMLStyleManagerUnit.StrInCmToFloat(System.Convert.ToString(Tab.GetAttribute("style:position"))) * 10));
           Self.SetTabType(n, Kind == "right" ? TTabType.ttRight : Kind == "center" ? TTabType.ttCenter : Kind == "char" ? TTabType.ttDecimal : TTabType.ttLeft);
+        }
+      }
+    }
+
+    /// <summary>The properties this style sets itself (all of them with UseDefaults), as ReadXMLProperties reads them.</summary>
+    protected internal override void WriteXMLProperties(IXMLNode P, bool UseDefaults)
+    {
+      base.WriteXMLProperties(P, UseDefaults);
+      const string Fo = "http://www.w3.org/1999/XSL/Format", St = "http://openoffice.org/2000/style";
+      System.Func<TXMLParagraphStyleUsed, bool> Own = u => UseDefaults || (FParagraphStylesUsed & (TXMLParagraphStylesUsed)(1 << (int)u)) != 0;
+      System.Func<int, string> Cm = v => Units.NjXMLStyleManagerUnit.FloatToStrWithPoint(v / 10.0, 2) + "cm";
+      if (Own(TXMLParagraphStyleUsed.xpAlignment)) P.SetAttributeNS("fo:text-align", Fo, new[] { "start", "end", "center", "justify" }[System.Math.Max(0, System.Math.Min(3, FStyleAlignment))]);
+      if (Own(TXMLParagraphStyleUsed.xpIndentFirstLine)) P.SetAttributeNS("fo:text-indent", Fo, Cm(FIndentFirstLine));
+      if (Own(TXMLParagraphStyleUsed.xpIndentLeft)) P.SetAttributeNS("fo:margin-left", Fo, Cm(FIndentLeft));
+      if (Own(TXMLParagraphStyleUsed.xpIndentRight)) P.SetAttributeNS("fo:margin-right", Fo, Cm(FIndentRight));
+      if (Own(TXMLParagraphStyleUsed.xpIndentTop)) P.SetAttributeNS("fo:margin-top", Fo, Cm(FIndentTop));
+      if (Own(TXMLParagraphStyleUsed.xpIndentBottom)) P.SetAttributeNS("fo:margin-bottom", Fo, Cm(FIndentBottom));
+      if (FLineSpacing == TLineSpacing.lsFree ? Own(TXMLParagraphStyleUsed.xpLineSpace) : Own(TXMLParagraphStyleUsed.xpLineSpacing))
+        P.SetAttributeNS("fo:line-height", Fo, FLineSpacing == TLineSpacing.lsFree ? Cm(FLineSpace) : FLineSpacing == TLineSpacing.lsDouble ? "200%" : FLineSpacing == TLineSpacing.lsOneAndHalf ? "150%" : "100%");
+      if (FBreakBefore) P.SetAttributeNS("fo:break-before", Fo, "page");
+      if (FKeepWithNext) P.SetAttributeNS("fo:keep-with-next", Fo, "always");
+      if (FKeepTogether) P.SetAttributeNS("fo:break-inside", Fo, "avoid");
+      if (Own(TXMLParagraphStyleUsed.xpTabs) && FTabList != null && FTabList.Count > 0)
+      {
+        IXMLNode Tabs = P.AddChild("style:tab-stops", St);
+        foreach (TXMLTabInfo t in FTabList.List)
+        {
+          IXMLNode Tab = Tabs.AddChild("style:tab-stop", St);
+          Tab.SetAttributeNS("style:position", St, Cm(t.TabPos));
+          Tab.SetAttributeNS("style:type", St, t.TabType == TTabType.ttRight ? "right" : t.TabType == TTabType.ttCenter ? "center" : t.TabType == TTabType.ttDecimal ? "char" : "left");
         }
       }
     }

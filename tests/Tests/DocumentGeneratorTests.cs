@@ -100,6 +100,10 @@ namespace Tests
       var f = new TXMLFontStyle("", "Normal");
       f.FontName = "Arial"; f.FontBold = 1;
       m.AddNewStyle("Strong", f);
+      var p = new TXMLParagraphStyle("", "Normal");
+      p.StyleAlignment = 2; p.IndentLeft = 5; p.NrOfTabs = 1; p.set_TabPos(0, 30); p[0] = TTabType.ttRight;
+      p.ParagraphStylesUsed |= TXMLParagraphStylesUsed.xpTabs;
+      m.AddNewStyle("Centred", p);
       var s = new TMemoryStream();
       m.WriteXMLToStream(s);
       s.Position = 0;
@@ -108,6 +112,11 @@ namespace Tests
       var r = (TXMLFontStyle)back.FindStyle("Strong");
       Assert.Equal("Arial", r.FontName);
       Assert.Equal(1, r.FontBold);
+      var q = (TXMLParagraphStyle)back.FindStyle("Centred");
+      Assert.Equal(2, q.StyleAlignment);
+      Assert.Equal(5, q.IndentLeft);
+      Assert.Equal(30, q.get_TabPos(0));
+      Assert.Equal(TTabType.ttRight, q[0]);
       Assert.NotNull(back.FindStyle("Normal"));
     }
 
