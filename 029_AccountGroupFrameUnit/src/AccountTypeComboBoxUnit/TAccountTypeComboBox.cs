@@ -104,7 +104,7 @@ namespace AccountTypeComboBoxUnit {
     /// applied again once loading ends, or the control would show the value from the constructor
     /// instead of the streamed one.
     /// </summary>
-    protected override void Loaded() {
+    protected internal override void Loaded() {
       base.Loaded();
       this.SetSelectedAccountType(this.FSelectedAccountType);
     }

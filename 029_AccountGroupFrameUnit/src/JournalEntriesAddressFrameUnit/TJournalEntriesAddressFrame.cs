@@ -54,6 +54,7 @@ namespace JournalEntriesAddressFrameUnit
             ICyveviaAddress Result = new TJournalEntriesAddress(GetKind(), Borland.Vcl.Units.SysUtils.StrToIntDef(AccountingObjectTypeVisibleIndexEdit.Text, -1));
             return Result;
         }
+        ICyveviaAddress IAddressFrame.Address => get_Address();
 
         //--- TJournalEntriesAddressFrame ---
 

@@ -29,6 +29,7 @@ namespace JournalEntriesAddressLoopIteratorUnit
 	using AccountsManagerUnit;
 
 	using JournalEntriesAddressUnit;
+	using CyveviaExprEvalUnit;
 
 	using JournalEntriesAddressFactoryUnit;
 

@@ -4,6 +4,7 @@ namespace AccountListReportAddressFactoryUnit.Units {
 		/// Registration runs once, the first time this class is touched.
 		/// </summary>
 		static AccountListReportAddressFactoryUnit() {
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(NorvaTor.Units.NorvaTor).TypeHandle); // the used unit first: its initialization empties the address manager
 			Initialization();
 		}
 		public static void Finalization() {
