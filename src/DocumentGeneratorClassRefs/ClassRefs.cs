@@ -135,3 +135,44 @@ namespace DGDStyleModelManagerUnit
     public static class TMeta { public static readonly MetaClass Instance = MetaClass.Instance; }
   }
 }
+// the storage read entries' class references, by which the unit initialisers register them
+namespace DGDStyleModelManagerUnit
+{
+  public partial class TDGDStyleModelManager { internal partial class TReader { public class MetaClass : StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TReader).TypeHandle; } } } }
+}
+namespace DocumentGeneratorModelManagerUnit
+{
+  public partial class TDocumentGeneratorModelManager { internal partial class TReadEntry { public static class ed { public static readonly StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 mi = new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { FInstanceTypeHandle = typeof(TReadEntry).TypeHandle }; } } }
+}
+namespace DocumentGeneratorModelUnit
+{
+  internal partial class TDocumentGeneratorModelReadEntry { public static class di { public static readonly StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 lo = new StorageTypes.TStorageReadEntry.__n7c7a6a82ae39d148cbf8c363 { FInstanceTypeHandle = typeof(TDocumentGeneratorModelReadEntry).TypeHandle }; } }
+}
+namespace BookmarkActionsFactoryUnit
+{
+  // the registered action's class reference, which CreateAction calls with the id and the bookmark
+  public partial class TBookmarkActionsFactory { internal partial class TItem { internal BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Action; } }
+}
+namespace DocumentGeneratorUtilsUnit
+{
+  // Free, as 022's page settings frame releases the page sizes
+  public partial class TPageSizes { public void Free() => Dispose(); }
+}
+namespace DGDStyleFrameUnit
+{
+  // the style frame's class reference, which 022's component registration puts on the palette
+  public partial class TSelectDGDStyle { public class __ne8bbe8d4d6446632e866b2ac : Borland.Delphi.__na21253d601aa31a4612b438b { public static readonly __ne8bbe8d4d6446632e866b2ac __nb235c1e93c71e7796b98d39c = new __ne8bbe8d4d6446632e866b2ac(); public __ne8bbe8d4d6446632e866b2ac() : base(typeof(TSelectDGDStyle)) { } } }
+}
+// the node classes' class references, by which 022's view registers and unregisters a frame for each node class
+namespace TreeNodeDocumentInfoDataUnit { public partial class TTreeNodeDocumentInfoData { public static class __ncf27b62ebdff56b1db5c7e39 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeDocumentInfoData)); } } }
+namespace TreeNodeGroupDataUnit { public partial class TTreeNodeGroupData { public static class __nf30477d009b19e97c6c4f47c { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeGroupData)); } } }
+namespace TreeNodeExternalGroupDataUnit { public partial class TTreeNodeExternalGroupData { public static class __na37d347eba99610e5544b1d0 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeExternalGroupData)); } } }
+namespace TreeNodeFooterGroupDataUnit { public partial class TTreeNodeFooterGroupData { public static class __n39a68439a100c434830bac4e { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeFooterGroupData)); } } }
+namespace TreeNodeHeaderGroupDataUnit { public partial class TTreeNodeHeaderGroupData { public static class __n81a3eed1189d6f8381bd99de { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeHeaderGroupData)); } } }
+namespace TreeNodeImportGroupDataUnit { public partial class TTreeNodeImportGroupData { public static class __nddcfd70bdbfbe5645d7dea8c { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeImportGroupData)); } } }
+namespace TreeNodeXMLTableDataUnit { public partial class TTreeNodeXMLTableData { public static class __n839006b39bf0524375b7683b { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeXMLTableData)); } } }
+namespace TreeNodeWpToolDataUnit { public partial class TTreeNodeWpToolData { public static class __nc25c9811455bf24cc202d979 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeWpToolData)); } } }
+namespace TreeNodeHeadFootGroupDataUnit { public partial class TTreeNodeHeadFootGroupData { public static class __n81c248ee3b4c5ebe52207f76 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeHeadFootGroupData)); } } }
+namespace TreeNodeTOCDataUnit { public partial class TTreeNodeTOCData { public static class __n74d2ea34dde33d18e20298fb { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeTOCData)); } } }
+namespace DgdFrameFactoryUnit { public partial class TDgdFrameFactory { public static class __n5d0c7fddd604bd3d80ab7767 { public static readonly MetaTDgdFrameFactory __nb235c1e93c71e7796b98d39c = MetaTDgdFrameFactory.Instance; } } }
+namespace DocumentGeneratorViewOptionsUnit { public partial class TDocumentGeneratorViewOptions { public void Free() => Borland.Delphi.TObjectHelper.Free(this); } }

@@ -5,10 +5,10 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Contnrs;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Controls;
-using Borland.Vcl.StdConvs;
 using Borland.Vcl.Forms;
 namespace CyveviaFileInfoListUnit
 {
+#if FILE_INFO_REPEAT // empty repeats of TCyveviaFileInfo.cs, CyveviaFileInfoListUnit.cs (TCyveviaFileInfoQueryArgs), TCyveviaFileInfoList.cs
 	public class TCyveviaFileInfo : TObject
 	{
 	}
@@ -20,6 +20,7 @@ namespace CyveviaFileInfoListUnit
 	public class TCyveviaFileInfoList : TObject
 	{
 	}
+#endif
 }
 namespace CyveviaFileInfoListUnit.Units
 {

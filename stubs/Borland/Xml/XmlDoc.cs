@@ -292,6 +292,7 @@ namespace Borland.Vcl
 
   /// <summary>A node of an XML document; the base class of the generated data-binding classes.</summary>
   /// <summary>XMLDoc's IXMLNodeAccess: makes the node object for a DOM node of the document (a child to be added).</summary>
+  /// <summary>The node's access to wrapping a DOM node as one of its children (XmlDoc's IXMLNodeAccess).</summary>
   public interface IXMLNodeAccess { IXMLNode CreateChildNode(IDOMNode ADOMNode); }
   public class TXMLNode : IXMLNode, IXMLNodeAccess
   {
@@ -413,7 +414,9 @@ namespace Borland.Vcl
       CheckWrite();
       if (Value == null || Value is DBNull) { Elem.RemoveAttribute(AttrName); return; }
       int i = AttrName.IndexOf(':');
-      if (i > 0) Elem.SetAttribute(AttrName.Substring(i + 1), FindNamespaceURI(AttrName.Substring(0, i)), ToText(Value));
+      string ns = i > 0 && AttrName.Substring(0, i) != "xmlns" ? FindNamespaceURI(AttrName.Substring(0, i)) : null;
+      // a prefixed name keeps its prefix (the attribute is found again by the name it was set under)
+      if (!string.IsNullOrEmpty(ns)) (Elem.GetAttributeNode(AttrName.Substring(i + 1), ns) ?? Elem.SetAttributeNode(FNode.OwnerDocument.CreateAttribute(AttrName, ns))).Value = ToText(Value);
       else Elem.SetAttribute(AttrName, ToText(Value));
     }
     public void SetAttributeNS(string AttrName, string NamespaceURI, object Value)
@@ -506,6 +509,9 @@ namespace Borland.Vcl
     {
       CheckWrite();
       XmlDocument d = FNode as XmlDocument ?? FNode.OwnerDocument;
+      // an unprefixed name in a namespace takes the prefix declared for it (as XmlDoc's AddChild)
+      string pfx = string.IsNullOrEmpty(NamespaceURI) || TagName.IndexOf(':') >= 0 ? "" : FNode.GetPrefixOfNamespace(NamespaceURI);
+      if (!string.IsNullOrEmpty(pfx)) TagName = pfx + ":" + TagName;
       XmlElement e = d.CreateElement(TagName, NamespaceURI ?? "");
       XmlNode before = Index >= 0 && Index < FNode.ChildNodes.Count ? FNode.ChildNodes[Index] : null;
       FNode.InsertBefore(e, before);
