@@ -89,5 +89,49 @@ namespace Tests
 			Assert.Equal(TOperatorInExpression.oieEqualTo, back.JournalEntryDateExpression.Operator);
 			Assert.Equal(new TDateTime(2024, 3, 15), back.JournalEntryDateExpression.Date1);
 		}
+
+		/// <summary>The query host's answers a run asks for, by member name (others give their type's default).</summary>
+		sealed class HostProxy : System.Runtime.Remoting.Proxies.RealProxy
+		{
+			readonly System.Collections.Generic.Dictionary<string, object> Answers;
+			public HostProxy(System.Collections.Generic.Dictionary<string, object> A) : base(typeof(TaStatementUnit.ITaNotifyApp)) { Answers = A; }
+			public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+			{
+				var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+				var ret = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+				object r = Answers.TryGetValue(call.MethodName, out var v) ? v : ret.IsValueType && ret != typeof(void) ? Activator.CreateInstance(ret) : null;
+				return new System.Runtime.Remoting.Messaging.ReturnMessage(r, null, 0, call.LogicalCallContext, call);
+			}
+		}
+
+		[Fact]
+		public void JournalEntryStatementRunFindsTheHitsInTheLedger()
+		{
+			AccountsManagerInterfaceUnit.IAccountsManager am = new AccountsManagerUnit.TAccountsManager();
+			am.Init(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ta" + Guid.NewGuid().ToString("N") + ".mdb"), true, 1053);
+			AccountsManagerInterfaceUnit.IFinancialYear fy = am.NewFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+			am.AddOrModifyFinancialYear(fy);
+			var cash = am.NewAccount(); cash.AccountId = "1910"; cash.AccountName = "Kassa"; cash.AccountType = AccountsManagerInterfaceUnit.TAccountType.atBalance; am.AddOrModifyAccount(cash);
+			var sales = am.NewAccount(); sales.AccountId = "3010"; sales.AccountName = "Försäljning"; sales.AccountType = AccountsManagerInterfaceUnit.TAccountType.atIncome; am.AddOrModifyAccount(sales);
+			var journal = am.NewJournal("A"); am.AddOrModifyJournal(journal);
+			foreach (var (id, day, amount) in new[] { ("1", 15, 100m), ("2", 20, 5000m), ("3", 25, 7000m) })
+			{
+				var je = am.NewJournalEntry(); je.JournalUniqueId = journal.UniqueId; je.JournalEntryId = id; je.JournalEntryDate = new DateTime(2024, 3, day); am.AddOrModifyJournalEntry(je);
+				foreach (var (acc, a) in new[] { (cash, amount), (sales, -amount) })
+				{ var le = am.NewLedgerEntry(je); le.AccountUniqueId = acc.UniqueId; le.Amount = (Currency)a; le.LedgerEntryDate = je.JournalEntryDate; am.AddOrModifyLedgerEntry(le); }
+			}
+			var host = (TaStatementUnit.ITaNotifyApp)new HostProxy(new System.Collections.Generic.Dictionary<string, object> {
+				["GetAccountsManager"] = am, ["GetCurrentFinancialYear"] = fy, ["GetCurrentFinancialYearUniqueId"] = fy.UniqueId }).GetTransparentProxy();
+			// journal entries from 18 March with a ledger entry of at least 6000
+			var st = new TJournalEntryStatement();
+			st.JournalEntryDateExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
+			st.JournalEntryDateExpression.Date1 = new DateTime(2024, 3, 18);
+			st.LedgerEntryAmountExpression.Operator = TOperatorInExpression.oieGreatherThanOrEqualTo;
+			st.LedgerEntryAmountExpression.Amount1.Amount = 6000;
+			string err = "";
+			var hits = st.CreateHitsList(host, ref err);
+			Assert.Equal("", err);
+			Assert.Equal(new[] { "3" }, Enumerable.Range(0, hits.Count).Select(i => ((JournalEntryStatementResultItemUnit.TJournalEntryStatementResultItem)hits.get_Items(i)).JournalEntry.JournalEntryId).ToArray());
+		}
 	}
 }
