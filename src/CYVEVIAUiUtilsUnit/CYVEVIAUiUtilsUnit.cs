@@ -22,6 +22,8 @@ namespace CYVEVIAUiUtilsUnit
 	/// <summary>UI helpers of the CYVEVIA library (written from their callers).</summary>
 	public static class TMEPUiUtils
 	{
+		/// <summary>True when the screen shows more than 256 colours (the visual styles fall back to classic otherwise).</summary>
+		public static bool IsScreenMoreThan256Color() => System.Windows.Forms.Screen.PrimaryScreen == null || System.Windows.Forms.Screen.PrimaryScreen.BitsPerPixel > 8;
 		/// <summary>Shows an HTML help text in a rich edit: line and paragraph ends become line breaks, tags are dropped,
 		/// entities decoded (the stand-in's rich edit keeps plain text). AUnit names the unit whose resources the text's images come from.</summary>
 		public static void SetRichEditFromHtml(System.Type AUnit, TCustomRichEdit ARichEdit, string AHtml)

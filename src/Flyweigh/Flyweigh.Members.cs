@@ -88,11 +88,6 @@ namespace DelfControlUnit
   /// <summary>The control flags the bridge reads (FlagOn).</summary>
   public static class TDelfFlags { public const int dcfEnabled = 2, dcfVisible = 4; }
 }
-/// <summary>The program's screen helpers that the visual styles ask.</summary>
-public static class TMEPUiUtils
-{
-  public static bool IsScreenMoreThan256Color() => System.Windows.Forms.Screen.PrimaryScreen == null || System.Windows.Forms.Screen.PrimaryScreen.BitsPerPixel > 8;
-}
 namespace CtlProxy
 {
   public partial class TFormProxy

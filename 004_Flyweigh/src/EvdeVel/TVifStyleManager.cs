@@ -5,6 +5,7 @@ namespace EvdeVel {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using System.Reflection;
+	using CYVEVIAUiUtilsUnit;
 
 	[TUnitName("EvdeVel")]
 	public partial class TVifStyleManager : System.IDisposable

@@ -323,6 +323,7 @@ namespace Borland.Delphi.Units
     /// <summary>Puts C at the 0-based position Index of S.</summary>
     public static void ReplaceChar(ref string S, int Index, char C) { if (S != null && Index >= 0 && Index < S.Length) S = S.Substring(0, Index) + C + S.Substring(Index + 1); }
   }
+}
 namespace Borland.Delphi
 {
   /// <summary>Pos in the method form some decompiled units write (S.Pos(SubStr) = Pos(SubStr, S), 1-based, 0 when absent).</summary>

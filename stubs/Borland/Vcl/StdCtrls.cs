@@ -158,7 +158,6 @@ namespace Borland.Vcl
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
     public IntPtr EditHandle; public virtual void CNCommand(ref TWMCommand Message) { }
-    public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength, AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
     public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength; public uint AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
     protected internal virtual void ComboWndProc(ref TMessage Message, IntPtr ComboWnd, IntPtr ComboProc) { }
     protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }
