@@ -123,3 +123,15 @@ namespace DelfTypesUnit.Units
   [System.Flags] public enum cp : byte { TypetagInt = 1, TypetagAmount = 8 }
   [System.Flags] public enum cq : ushort { TypetagDouble = 32, TypetagShare = 64, TypetagPercent = 128, TypetagCurrency = 256 }
 }
+namespace DelfTypesUnit
+{
+  public abstract partial class TDelfStackObject
+  {
+    /// <summary>TDelfStackObject's class reference, which the stack objects of the query guide derive theirs from.</summary>
+    public class __n40c11c540033d7b245503016 : __na21253d601aa31a4612b438b
+    {
+      public static new readonly __n40c11c540033d7b245503016 __nb235c1e93c71e7796b98d39c = new __n40c11c540033d7b245503016();
+      public __n40c11c540033d7b245503016() { FInstanceTypeHandle = typeof(TDelfStackObject).TypeHandle; }
+    }
+  }
+}

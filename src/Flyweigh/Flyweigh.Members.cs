@@ -187,3 +187,15 @@ namespace DelfModelManagerStorageReadEntryUnit
     }
   }
 }
+namespace DelfModelManagerUnit
+{
+  public partial class TDelfModelManager
+  {
+    /// <summary>The model manager's class reference as the query guide names it.</summary>
+    public class DelfModelManagerClass : Borland.Delphi.ComponentDescriptor
+    {
+      public DelfModelManagerClass() : base(typeof(TDelfModelManager)) { }
+      public static new readonly DelfModelManagerClass ClassObject = new DelfModelManagerClass();
+    }
+  }
+}

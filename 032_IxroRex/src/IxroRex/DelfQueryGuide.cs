@@ -305,7 +305,7 @@ namespace IxroRex
 
         public void NotifyApp([In] TNotifyAppCommand Command, [In] TBinMsgArgObj BinMsgArgObj)
         {
-            if (Command == TNotifyAppCommand.DelfQChangeForm)
+            if (Command == TNotifyAppCommand.nacCreateForm)
             {
                 IDelfAddress FormAddress;
 
@@ -313,14 +313,14 @@ namespace IxroRex
 
                 // The DelfStartup bit is tested so that children are not created, and the event is
                 // not raised, while startup is in progress.
-                if (TDelfQueryGuide.IsCaseParent(FormAddress) && (((Int32)TDelfInterface.GetInstance(0).DelfStates & (1 << (Int32)TDelfState.DelfStartup)) == 0))
+                if (TDelfQueryGuide.IsCaseParent(FormAddress) && (((Int32)TDelfInterface.GetInstance(0).DelfStates & (Int32)TDelfInterfaceStateSet.disReadDataState) == 0))
                 {
                     TDelfQueryGuide.CreateQChildren(FormAddress);
                 }
 
                 // Runs after CreateQChildren, so handlers see the parent with its children already
                 // created.
-                if ((FOnDelfQueryCreateForm != null) && (((Int32)TDelfInterface.GetInstance(0).DelfStates & (1 << (Int32)TDelfState.DelfStartup)) == 0))
+                if ((FOnDelfQueryCreateForm != null) && (((Int32)TDelfInterface.GetInstance(0).DelfStates & (Int32)TDelfInterfaceStateSet.disReadDataState) == 0))
                 {
                     get_OnDelfQueryCreateForm().Invoke(this, FormAddress);
                 }

@@ -23,7 +23,7 @@ namespace IxroRex
 	///   </para>
 	/// </param>
 	[Borland.Delphi.TUnitNameAttribute("IxroRex")]
-	public delegate void TOnObdarenQueryCreateForm(Object Sender, ObdarenAddressUnit.IObdarenAddress FormAddress);
+	public delegate void TOnDelfQueryCreateForm(Object Sender, DelfAddressUnit.IDelfAddress FormAddress);
 }
 namespace IxroRex.Units
 {
@@ -43,19 +43,19 @@ namespace IxroRex.Units
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(IxroRex).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenAddressUnit.Units.ObdarenAddressUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfAddressUnit.Units.DelfAddressUnit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(PelviZo.Units.PelviZo).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenAttributesUnit.Units.ObdarenAttributesUnit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenInterfaceUnit.Units.ObdarenInterfaceUnit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenTypesUnit.Units.ObdarenTypesUnit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenFormsUnit.Units.ObdarenFormsUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfAttributesUnit.Units.DelfAttributesUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfInterfaceUnit.Units.DelfInterfaceUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfTypesUnit.Units.DelfTypesUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfFormsUnit.Units.DelfFormsUnit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenEncodedUnit.Units.ObdarenEncodedUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfEncodedUnit.Units.DelfEncodedUnit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Dialogs).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenModelManagerUnit.Units.ObdarenModelManagerUnit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenPackageDataUnit.Units.ObdarenPackageDataUnit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ObdarenConstantUnit.Units.ObdarenConstantUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfModelManagerUnit.Units.DelfModelManagerUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfPackageDataUnit.Units.DelfPackageDataUnit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DelfConstantUnit.Units.DelfConstantUnit).TypeHandle);
 			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(Finalization);
 			UnitInitialization();
 		}
@@ -73,9 +73,9 @@ namespace IxroRex.Units
 		/// </summary>
 		private class m
 		{
-			private TOnObdarenQueryCreateForm TOnObdarenQueryCreateForm;
-			private TObdarenQueryGuide TObdarenQueryGuide;
-			private TObdarenInterfaceListner TObdarenInterfaceListner;
+			private TOnDelfQueryCreateForm TOnDelfQueryCreateForm;
+			private TDelfQueryGuide TDelfQueryGuide;
+			private TDelfInterfaceListner TDelfInterfaceListner;
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace QueryGuideManagerUnit
 /// text by default.
 /// </summary>
 [TUnitName("QueryGuideManagerUnit")]
-public class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
+public partial class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
 {
     /// <summary>
     /// WpId defaults to -1 when the caller gives none.
@@ -145,7 +145,7 @@ public class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
 /// <summary>
 /// Queued form-created or form-deleted notice, replayed later against the manager singleton.
 /// </summary>
-internal class TAODelfStackObject : DelfTypesUnit.TDelfStackObject
+internal partial class TAODelfStackObject : DelfTypesUnit.TDelfStackObject
 {
     public TAODelfStackObject(DelfAddressUnit.IDelfAddress FormAddress, DelfInterfaceUnit.TNotifyAppCommand Command)
     {
@@ -161,10 +161,10 @@ internal class TAODelfStackObject : DelfTypesUnit.TDelfStackObject
         // Commands other than form created and form deleted are ignored.
         switch (fCommand)
         {
-        case DelfInterfaceUnit.TNotifyAppCommand.ncDelfFormCreated :
+        case DelfInterfaceUnit.TNotifyAppCommand.nacCreateForm :
             QueryGuideManagerUnit.TQueryGuideManager.GetInstance().DelfFormCreated(FFormAddress);
             break;
-        case DelfInterfaceUnit.TNotifyAppCommand.ncDelfFormDeleted :
+        case DelfInterfaceUnit.TNotifyAppCommand.nacDeleteForm :
             QueryGuideManagerUnit.TQueryGuideManager.GetInstance().DelfFormDeleted(FFormAddress);
             break;
         }
@@ -179,7 +179,7 @@ internal class TAODelfStackObject : DelfTypesUnit.TDelfStackObject
 /// from the form resource string.
 /// </summary>
 [TUnitName("QueryGuideManagerUnit")]
-public class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
+public partial class TQueryGuideVlmItem : QueryGuideManagerUnit.TQueryGuideItem
 {
     /// <summary>
     /// VlmId defaults to -1 when the caller gives none.

@@ -22,13 +22,12 @@ namespace QueryGuideManagerUnit
 	using DelfTypesUnit;
 	using ContentManagerUnit;
 	using System.Runtime.InteropServices;
-	using TypesUnit;
 	using System.Runtime.CompilerServices;
 	using System.ComponentModel;
 	using Borland.Vcl;
 
 	[TUnitName("QueryGuideManagerUnit")]
-	public class TQueryGuideManager : IMEPEventListener, INotifyApp
+	public partial class TQueryGuideManager : IMEPEventListener, INotifyApp
 		, IDisposable
 	{
 		#region Declarations
@@ -456,7 +455,7 @@ namespace QueryGuideManagerUnit
 			int I = 0;
 			while (I <= Last)
 			{
-				SUItem = new TQueryGuideStorageUnitItem(null, TMEPStorageUnitManager.GetInstance().get_StorageUnits(I));
+				SUItem = new TQueryGuideStorageUnitItem(null, TMEPStorageUnitManager.GetInstance()[I]);
 				FChildItems.Add(SUItem);
 				SUItem.Build();
 				I++;
@@ -683,16 +682,16 @@ namespace QueryGuideManagerUnit
 			IDelfAddress Address;
 			switch (Command)
 			{
-				case TNotifyAppCommand.nacInstanceCreated:
+				case TNotifyAppCommand.nacCreateForm:
 					Address = TDelfAddressFactory.New(BinMsgArgObj.BinPath, true);
 					// Nothing is handled here. The address is pushed onto the Delf interface stack
 					// for later processing, tagged with the command that produced it. Commands
 					// other than these two are ignored.
-					TDelfInterface.GetInstance(0).Stack.Push(new TAODelfStackObject(Address, TNotifyAppCommand.nacInstanceCreated));
+					TDelfInterface.GetInstance(0).Stack.Push(new TAODelfStackObject(Address, TNotifyAppCommand.nacCreateForm));
 					break;
-				case TNotifyAppCommand.nacDestroy:
+				case TNotifyAppCommand.nacDeleteForm:
 					Address = TDelfAddressFactory.New(BinMsgArgObj.BinPath, true);
-					TDelfInterface.GetInstance(0).Stack.Push(new TAODelfStackObject(Address, TNotifyAppCommand.nacDestroy));
+					TDelfInterface.GetInstance(0).Stack.Push(new TAODelfStackObject(Address, TNotifyAppCommand.nacDeleteForm));
 					break;
 			}
 		}
@@ -784,7 +783,7 @@ namespace QueryGuideManagerUnit
 	/// <summary>
 	/// Holds one update callback so it can be kept in an object list.
 	/// </summary>
-	internal class TAOUpdateEventObj
+	internal partial class TAOUpdateEventObj
 	{
 		internal TAOUpdateEvent FCallback;
 

@@ -4,17 +4,12 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using ContentManagerUnit;
-using DataModelUnit;
 using DelfModelUnit;
-using DelfMessagesUnit;
 using DelfInterfaceUnit;
 using IxroRex;
-using ManagerUnit;
 using DelfAddressUnit;
 using DelfModelManagerUnit;
-using FilteredReportPrintManagerUnit;
 using PelviZo;
-using CyveviaStorageNavigatorOperationsUnit;
 
 namespace QueryGuideManagerUnit
 {
@@ -22,7 +17,7 @@ namespace QueryGuideManagerUnit
 	/// Top node of one open data file. Its child items are the file's top-level forms.
 	/// </summary>
 	[TUnitName("QueryGuideManagerUnit")]
-	public class TQueryGuideStorageUnitItem : TQueryGuideItem
+	public partial class TQueryGuideStorageUnitItem : TQueryGuideItem
 	{
 		internal TQueryGuideItem FActiveSubItem;
 		internal TMEPStorageUnit FStorageUnit;

@@ -4,28 +4,15 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Cyvevia.System;
-using Cyvevia.System.Xml;
 using ContentManagerUnit;
-using DataModelUnit;
 using DelfModelUnit;
-using DelfProtocolUnit;
 using DelfPackageDataUnit;
 using IxroRex;
 using DelfFormsUnit;
-using DelfMessagesUnit;
 using DelfInterfaceUnit;
 using DelfModelManagerUnit;
 using PelviZo;
-using DelfStorageUnit;
-using QueryGuideCommonUnit;
-using CyveviaStorageNavigatorOperationsUnit;
-using CyveviaStorageNavigatorEmbeddedUnit;
 using DelfAddressUnit;
-using ManagerUnit;
-using ReportPrintManagerUnit;
-using FilteredReportPrintManagerUnit;
-using DelfExternalPrintComponentUnit;
 
 namespace QueryGuideManagerUnit
 {
@@ -34,7 +21,7 @@ namespace QueryGuideManagerUnit
 	/// case forms nested under it.
 	/// </summary>
 	[TUnitName("QueryGuideManagerUnit")]
-	public class TQueryGuideDelfItem : TQueryGuideItem
+	public partial class TQueryGuideDelfItem : TQueryGuideItem
 	{
 		internal IDelfAddress FDelfAddress;
 		internal string FFormName;

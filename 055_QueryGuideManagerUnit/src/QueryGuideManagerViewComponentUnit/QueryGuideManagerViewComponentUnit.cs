@@ -12,7 +12,7 @@ namespace QueryGuideManagerViewComponentUnit
     /// event and the popup setting forward straight to the inner frame, which holds the real state.
     /// </summary>
     [TUnitName("QueryGuideManagerViewComponentUnit")]
-    public class TQueryGuideManagerViewComponent : TWinControl
+    public partial class TQueryGuideManagerViewComponent : TWinControl
     {
         internal TQueryGuideManagerView FFrame;
 
@@ -280,6 +280,7 @@ namespace QueryGuideManagerViewComponentUnit
     }
 }
 
+#if WIN32_UNIT_REPEAT // repeat of 004_Flyweigh/src/Borland/Vcl/Units/Windows.cs
 namespace Borland.Vcl.Units
 {
     using System.Runtime.CompilerServices;
@@ -299,3 +300,4 @@ namespace Borland.Vcl.Units
         }
     }
 }
+#endif

@@ -42,7 +42,9 @@ namespace Borland.Delphi
 
   /// <summary>The metaclass base that each class' nested MetaClass derives from (TClass in Delphi).</summary>
   /// <summary>Class-reference type some units name (TClassType), with its method-kind marks.</summary>
-  public class TClassType : TClass
+  /// <summary>The class-reference base under the name some units give it (ComponentDescriptor): every metaclass is one.</summary>
+  public class ComponentDescriptor : TClass { public ComponentDescriptor() { } public ComponentDescriptor(Type t) : base(t) { } public static ComponentDescriptor ClassObject; }
+  public class TClassType : ComponentDescriptor
   {
     public const int clsStatic = 4;
     public TClassType() { }

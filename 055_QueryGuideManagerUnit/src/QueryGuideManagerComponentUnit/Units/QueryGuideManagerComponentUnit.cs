@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using QueryGuideCommonUnit.Units;
 using CYVEVIAStorageUnitManagerComponentUnit.Units;
 using DelfModelManagerComponentUnit.Units;
 using QueryGuideManagerUnit.Units;

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using QueryGuideCommonUnit.Units;
 using CYVEVIAEventUnit.Units;
 using CYVEVIAModelUnit.Units;
 using ValsaRen.Units;
