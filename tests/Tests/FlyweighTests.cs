@@ -16,8 +16,8 @@ namespace Tests
 	[Collection("DelfEngine")]
 	public class FlyweighTests
 	{
-		class Init : IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
-		class PackageWriter : TDelfPackageData
+		internal class Init : IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
+		internal class PackageWriter : TDelfPackageData
 		{
 			public void Write(string FileName)
 			{

@@ -240,7 +240,7 @@ namespace DelfFormsUnit
                 if (TStrToBinMsgArgObj.LongPathToBinExt(
                     Package, Root, Form, Instance, "", "", "", -1, "", "Requires", out TStrToBinMsgArgObj StrToBin))
                     result = TDelfAttributes.GetEncodedAttribute(TDelfAddressFactory.New(StrToBin.BinParam.Meta.BinPath, true));
-                StrToBin.Free();
+                StrToBin?.Free(); // null when the form has no Requires attribute (Free on nil does nothing)
             }
             return result;
         }

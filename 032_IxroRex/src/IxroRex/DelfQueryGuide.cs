@@ -305,7 +305,7 @@ namespace IxroRex
 
         public void NotifyApp([In] TNotifyAppCommand Command, [In] TBinMsgArgObj BinMsgArgObj)
         {
-            if (Command == TNotifyAppCommand.nacCreateForm)
+            if (Command == (TNotifyAppCommand)8 /* DelfQChangeForm (a query form created): 007's command map has none */)
             {
                 IDelfAddress FormAddress;
 
