@@ -33,7 +33,13 @@ namespace Tests
 				Assert.Equal("1", Mgr[0].FormId);
 				Assert.False(Guides.CreateQueryGuide("9", Unit, false)); // a form the package does not hold
 			}
-			finally { TDelfPackageData.GetInstance().ClearData(); Directory.Delete(Dir, true); }
+			finally
+			{
+				// the query guide's manager lives in the query-guide program only: the other tests' storage units are not its own
+				foreach (var E in new[] { CYVEVIAEventUnit.TMEPEvent.evStorageUnitManagerStorageUnitAdded, CYVEVIAEventUnit.TMEPEvent.evStorageUnitManagerStorageUnitDeleted, CYVEVIAEventUnit.TMEPEvent.evModelManagerModelInserted })
+					CYVEVIAEventUnit.TMEPEventManager.GetInstance().RemoveListener(E, TQueryGuideManager.GetInstance());
+				TDelfPackageData.GetInstance().ClearData(); Directory.Delete(Dir, true);
+			}
 		}
 	}
 }
