@@ -41,5 +41,15 @@ namespace Tests
 				TDelfPackageData.GetInstance().ClearData(); Directory.Delete(Dir, true);
 			}
 		}
+
+		[Fact]
+		public void FormWithoutQueryAttributesIsNoQueryDocument()
+		{
+			int R = -1;
+			Assert.True(DelfPackageUnit.TDelfPackage.CreateRoot("P", ref R));
+			var Form = DelfAddressUnit.TDelfAddressFactory.New("P", R, "1", 0, "", "", "", -1, "", "");
+			Assert.False(IxroRex.TDelfQueryGuide.IsQueryForm(Form));
+			Assert.ThrowsAny<Exception>(() => IxroRex.TDelfQueryGuide.IsCaseParent(Form));
+		}
 	}
 }
