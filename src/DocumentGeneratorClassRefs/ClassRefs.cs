@@ -153,3 +153,26 @@ namespace BookmarkActionsFactoryUnit
   // the registered action's class reference, which CreateAction calls with the id and the bookmark
   public partial class TBookmarkActionsFactory { internal partial class TItem { internal BookmarkManagerUnit.TBookmarkAction.TBookmarkActionClass Action; } }
 }
+namespace DocumentGeneratorUtilsUnit
+{
+  // Free, as 022's page settings frame releases the page sizes
+  public partial class TPageSizes { public void Free() => Dispose(); }
+}
+namespace DGDStyleFrameUnit
+{
+  // the style frame's class reference, which 022's component registration puts on the palette
+  public partial class TSelectDGDStyle { public class __ne8bbe8d4d6446632e866b2ac : Borland.Delphi.__na21253d601aa31a4612b438b { public static readonly __ne8bbe8d4d6446632e866b2ac __nb235c1e93c71e7796b98d39c = new __ne8bbe8d4d6446632e866b2ac(); public __ne8bbe8d4d6446632e866b2ac() : base(typeof(TSelectDGDStyle)) { } } }
+}
+// the node classes' class references, by which 022's view registers and unregisters a frame for each node class
+namespace TreeNodeDocumentInfoDataUnit { public partial class TTreeNodeDocumentInfoData { public static class __ncf27b62ebdff56b1db5c7e39 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeDocumentInfoData)); } } }
+namespace TreeNodeGroupDataUnit { public partial class TTreeNodeGroupData { public static class __nf30477d009b19e97c6c4f47c { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeGroupData)); } } }
+namespace TreeNodeExternalGroupDataUnit { public partial class TTreeNodeExternalGroupData { public static class __na37d347eba99610e5544b1d0 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeExternalGroupData)); } } }
+namespace TreeNodeFooterGroupDataUnit { public partial class TTreeNodeFooterGroupData { public static class __n39a68439a100c434830bac4e { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeFooterGroupData)); } } }
+namespace TreeNodeHeaderGroupDataUnit { public partial class TTreeNodeHeaderGroupData { public static class __n81a3eed1189d6f8381bd99de { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeHeaderGroupData)); } } }
+namespace TreeNodeImportGroupDataUnit { public partial class TTreeNodeImportGroupData { public static class __nddcfd70bdbfbe5645d7dea8c { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeImportGroupData)); } } }
+namespace TreeNodeXMLTableDataUnit { public partial class TTreeNodeXMLTableData { public static class __n839006b39bf0524375b7683b { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeXMLTableData)); } } }
+namespace TreeNodeWpToolDataUnit { public partial class TTreeNodeWpToolData { public static class __nc25c9811455bf24cc202d979 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeWpToolData)); } } }
+namespace TreeNodeHeadFootGroupDataUnit { public partial class TTreeNodeHeadFootGroupData { public static class __n81c248ee3b4c5ebe52207f76 { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeHeadFootGroupData)); } } }
+namespace TreeNodeTOCDataUnit { public partial class TTreeNodeTOCData { public static class __n74d2ea34dde33d18e20298fb { public static readonly TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData __nb235c1e93c71e7796b98d39c = new TreeNodeDataUnit.TTreeNodeData.MetaTTreeNodeData(typeof(TTreeNodeTOCData)); } } }
+namespace DgdFrameFactoryUnit { public partial class TDgdFrameFactory { public static class __n5d0c7fddd604bd3d80ab7767 { public static readonly MetaTDgdFrameFactory __nb235c1e93c71e7796b98d39c = MetaTDgdFrameFactory.Instance; } } }
+namespace DocumentGeneratorViewOptionsUnit { public partial class TDocumentGeneratorViewOptions { public void Free() => Borland.Delphi.TObjectHelper.Free(this); } }
