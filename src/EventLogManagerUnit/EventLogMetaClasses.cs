@@ -67,3 +67,6 @@ namespace EventInfoFactoryUnit
     public partial class __Class { public static __Class EventInfoFactory; }
   }
 }
+namespace EventUnit { public partial class TEvent { public partial class __Class { public static __Class Event; } } }
+namespace EventListUnit { public partial class TEventList { public partial class __Class { public static __Class EventList; } } }
+namespace PackageListUnit { public partial class TPackageList { public partial class __Class { public static __Class PackageList; } } }

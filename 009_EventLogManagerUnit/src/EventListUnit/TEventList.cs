@@ -42,7 +42,7 @@ namespace EventListUnit
             /// Rebuilds an event list from saved XML. Version describes the saved format, and
             /// BuildType defaults to btRelease when omitted.
             /// </summary>
-            public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TBuildType.btRelease)] TBuildType BuildType)
+            public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TCreateXmlKind.Default)] TCreateXmlKind BuildType)
             {
                 var instance = new TEventList(ParentNode, Version, BuildType);
 

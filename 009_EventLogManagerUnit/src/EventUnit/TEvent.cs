@@ -44,7 +44,7 @@ namespace EventUnit
             /// Rebuilds an event from saved XML. Version describes the saved format, and BuildType
             /// defaults to btRelease.
             /// </summary>
-            public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TBuildType.btRelease)] TBuildType BuildType)
+            public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TCreateXmlKind.Default)] TCreateXmlKind BuildType)
             {
                 var instance = new TEvent(ParentNode, Version, BuildType);
 

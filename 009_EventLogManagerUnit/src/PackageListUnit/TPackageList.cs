@@ -43,7 +43,7 @@ namespace PackageListUnit
             /// Rebuilds a package list from saved XML. Version describes the saved format, and
             /// BuildType defaults to btRelease when omitted.
             /// </summary>
-            public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TBuildType.btRelease)] TBuildType BuildType)
+            public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TOverloadMarker.Default)] TOverloadMarker BuildType)
             {
                 var instance = new TPackageList(ParentNode, Version, BuildType);
 
