@@ -264,7 +264,7 @@ namespace RecentUsedFilesFrameUnit
 						// of the panel and not counted.
 						if (aFilePath != null && aFilePath.Length > 0 && !CyveviaSystemUtils.TFileUtils.IsRemovableDisk(aFilePath[0])
 							 && StorageManagerUnit.TStorageManager.GetFileMetaData(aFilePath + aFileName, aMetaData, null) == StorageTypes.TArchiveStatus
-							.Ok) {
+							.asOk) {
 							string aDateAsString;
 							string aFileNameAsString;
 							string aHint;
@@ -272,7 +272,7 @@ namespace RecentUsedFilesFrameUnit
 
 							// Files flagged with Bureau "1" show only the file name in their
 							// hints, never the folder.
-							if (aMetaData.get_MetaData("Bureau") == "1") {
+							if (aMetaData["Bureau"] == "1") {
 								aHint = aFileName;
 								aHintFileName = "";
 							} else {

@@ -91,11 +91,11 @@ namespace SniFormUnit
 
                     for (I = 0; I <= (Index.RowCount - 1); ++I)
                     {
-                        IndexRow = Index.get_Rows(I);
+                        IndexRow = Index[I];
 
-                        IndexColCode = IndexRow.get_Cells(0).ToString();
+                        IndexColCode = IndexRow[0].ToString();
 
-                        Node = TreeView.Items.Add(null, IndexColCode + "  " + IndexRow.get_Cells(1).ToString());
+                        Node = TreeView.Items.Add(null, IndexColCode + "  " + IndexRow[1].ToString());
                         Node.Expanded = false;
 
                         IndexLen = IndexColCode.Length;
@@ -104,9 +104,9 @@ namespace SniFormUnit
                         // once, and the next group resumes where the last one stopped.
                         for (; IDataIndex < Data.RowCount; IDataIndex++)
                         {
-                            DataRow = Data.get_Rows(IDataIndex);
+                            DataRow = Data[IDataIndex];
 
-                            s = DataRow.get_Cells(0).ToString();
+                            s = DataRow[0].ToString();
 
                             // A data row belongs to the current group until its code prefix sorts
                             // after the index code. For example, with index "12", "123" has prefix
@@ -121,7 +121,7 @@ namespace SniFormUnit
                             {
                                 // The stored object is the row's position in Data, and it is
                                 // returned as SniRowIndex.
-                                TreeView.Items.AddChildObject(Node, s + "  " + DataRow.get_Cells(1).ToString(), new TIntegerObject(IDataIndex));
+                                TreeView.Items.AddChildObject(Node, s + "  " + DataRow[1].ToString(), new TIntegerObject(IDataIndex));
                             }
                         }
                     }

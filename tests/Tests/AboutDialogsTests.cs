@@ -1,0 +1,16 @@
+// 033: the path dialog (EditPathDlgUnit.TChangePathForm.Execute) creates a folder that does not exist yet when asked to.
+using Borland.Vcl;
+using Xunit;
+
+public class AboutDialogsTests
+{
+	[Fact]
+	public void PathDialogCreatesAMissingFolder()
+	{
+		string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "path" + System.Guid.NewGuid().ToString("N"));
+		TCustomForm.ShowModalHook = f => { f.ModalResult = TModalResult.mrOk; ((EditPathDlgUnit.TChangePathForm)f).OKButtonClick(null); };
+		try { Assert.True(EditPathDlgUnit.TChangePathForm.Execute(ref path, null, true, null)); }
+		finally { TCustomForm.ShowModalHook = null; }
+		Assert.True(System.IO.Directory.Exists(path));
+	}
+}
