@@ -44,5 +44,17 @@ namespace Tests
       licensed.ReadContent(file); // no module definitions: every document
       Assert.True(Valid(licensed, "B1"));
     }
+  
+    [Fact]
+    public void ComponentLoadsItsFileIntoTheSharedManager()
+    {
+      var component = new ContentManagerComponentUnit.TContentManagerComponent(null) { FileName = ContentFile() };
+      try
+      {
+        component.StartLoad();
+        Assert.True(TContentManager.GetInstance().DocExist("B1"));
+      }
+      finally { component.Dispose(); }
+    }
   }
 }

@@ -32,7 +32,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         }
         else
         {
-            Result = TContentManager.GetInstance().get_OnIsModuleActive();
+            Result = TContentManager.GetInstance().OnIsModuleActive;
         }
         return Result;
     }
@@ -49,7 +49,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         }
         else
         {
-            TContentManager.GetInstance().set_OnIsModuleActive(Value);
+            TContentManager.GetInstance().OnIsModuleActive = Value;
         }
     }
 
@@ -66,7 +66,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         }
         else
         {
-            Result = TContentManager.GetInstance().get_OnIsHideModule();
+            Result = TContentManager.GetInstance().OnIsHideModule;
         }
         return Result;
     }
@@ -82,7 +82,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         }
         else
         {
-            TContentManager.GetInstance().set_OnIsHideModule(Value);
+            TContentManager.GetInstance().OnIsHideModule = Value;
         }
     }
 
@@ -99,7 +99,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         }
         else
         {
-            Result = TContentManager.GetInstance().get_OnIsDemo();
+            Result = TContentManager.GetInstance().OnIsDemo;
         }
         return Result;
     }
@@ -116,7 +116,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         }
         else
         {
-            TContentManager.GetInstance().set_OnIsDemo(Value);
+            TContentManager.GetInstance().OnIsDemo = Value;
         }
     }
 

@@ -268,7 +268,7 @@ namespace ContentManagerFrameUnit
                     Obj = TContentManager.GetInstance().get_ListIndex(i);
                     // The hide callback takes Hide by reference and also returns it; ModuleNr is
                     // carried from one entry to the next.
-                    Hide = TContentManager.GetInstance().get_OnIsHideModule().Invoke(Obj, ref ModuleNr, ref Hide);
+                    Hide = TContentManager.GetInstance().OnIsHideModule.Invoke(Obj, ref ModuleNr, ref Hide);
                     if (Hide && !AnyHidden)
                     {
                         AnyHidden = true;

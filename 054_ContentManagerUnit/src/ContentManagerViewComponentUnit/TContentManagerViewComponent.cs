@@ -8,7 +8,7 @@ using ContentManagerFrameUnit;
 namespace ContentManagerViewComponentUnit
 {
     [TUnitNameAttribute("ContentManagerViewComponentUnit")]
-    public class TContentManagerViewComponent : TWinControl
+    public partial class TContentManagerViewComponent : TWinControl
     {
         internal TContentManagerFrame FFrame;
 

@@ -26,6 +26,7 @@ namespace Borland.Vcl.Units
     /// <summary>Registers classes on the IDE's component palette: at run time they become streamable classes.</summary>
     public static void RegisterComponents(string Page, __na21253d601aa31a4612b438b[] ComponentClasses) => RegisterClasses(ComponentClasses);
     public static void RegisterComponents(string Page, Type[] ComponentClasses) { foreach (var t in ComponentClasses) RegisterClass(TObjectHelper.GetMeta(t)); }
+    public static void RegisterComponents(string Page, object[] ComponentClasses) { foreach (var c in ComponentClasses) RegisterClass(c as __na21253d601aa31a4612b438b ?? TObjectHelper.GetMeta((Type)c)); }
   }
   public class EClassNotFound : Exception { public EClassNotFound(string Msg) : base(Msg) { } }
   public static class Contnrs { public static void __NamespaceInitializer__() { } }
