@@ -23,6 +23,8 @@ namespace MvModelUnit
     public void DeleteAllRows() => DoDeleteAllRows();
     /// <summary>The field model of a cell: row Row of column Col.</summary>
     public TMd GetCell(int Col, int Row) => GetModel(Col).GetModel(Row);
+    /// <summary>The same by column id.</summary>
+    public TMd GetCell(string Col, int Row) => FindModel(Col, false).GetModel(Row);
     /// <summary>True when every field of the row equals its column's default value.</summary>
     public bool EmptyRow(int Row)
     {

@@ -204,8 +204,8 @@ namespace LocalizationFrameUnit
     internal MvModelUnit.TStrMd CreateStrMd(MvModelUnit.TGetStrValueEvent GetEvent, MvModelUnit.TSetStrValueEvent SetEvent)
     {
       MvModelUnit.TStrMd result = new MvModelUnit.TStrMd("", "");
-      result.OnVirtualGetData = GetEvent;
-      result.OnVirtualSetData = SetEvent;
+      result.OnVirtualGetData += GetEvent;
+      result.OnVirtualSetData += SetEvent;
       return result;
     }
 
