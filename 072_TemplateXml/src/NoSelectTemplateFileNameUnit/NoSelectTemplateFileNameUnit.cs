@@ -54,7 +54,7 @@ namespace NoSelectTemplateFileNameUnit
         {
           // Templates in state tsNone are kept in FTemplates for the name check but are not
           // offered in the combo box.
-          if (((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).State != TemplateXml.TTemplateState.tsNone)
+          if (((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).State != TemplateXml.TTemplateState.tsSystem)
           {
             this.TemplateNameComboBox.Items.Add(((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).Description);
           }
@@ -123,7 +123,7 @@ namespace NoSelectTemplateFileNameUnit
         if (MetaData == null)
         {
           MetaData = this.FCurrentMetaData.CreateCopy();
-          if (this.FCurrentMetaData.State == TemplateXml.TTemplateState.tsNone)
+          if (this.FCurrentMetaData.State == TemplateXml.TTemplateState.tsSystem)
           {
             MetaData.BasedOnName = this.FCurrentMetaData.Name;
           }
@@ -167,7 +167,7 @@ namespace NoSelectTemplateFileNameUnit
           if (global::Borland.Vcl.Units.SysUtils.AnsiSameText(TemplateName, ((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).Description))
           {
             Result = false;
-            if (((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).State == TemplateXml.TTemplateState.tsNone && !OverWriteSystemTemplate)
+            if (((TemplateMetadataUnit.TTemplateMetadata)(((Borland.Vcl.TList)this.FTemplates).get_Items(_TemplateApply))).State == TemplateXml.TTemplateState.tsSystem && !OverWriteSystemTemplate)
             {
               global::CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 3901, global::Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(TemplateManagementStrings.Units.TemplateManagementStrings), "TemplateManagementStrings:SameTemplateNameAsSystem"), new Func<object[]>(() => { object[] X; X = new object[1]; X[0] = TemplateName; return X; }).Invoke()), "", "");
             }

@@ -8,7 +8,7 @@ using TemplateComboBoxUnit;
 namespace TemplateComboBoxUnit
 {
 	[TUnitName("TemplateComboBoxUnit")]
-	public class TTemplateComboBox : TCustomComboBox
+	public partial class TTemplateComboBox : TCustomComboBox
 	{
 		internal string FTemplateFileMask;
 

@@ -6,7 +6,7 @@ namespace TemplateGroupCheckListBoxUnit
 {
 
   [Borland.Delphi.TUnitName("TemplateGroupCheckListBoxUnit")]
-  public class TTemplateGroupCheckListBox : Borland.Vcl.TCheckListBox
+  public partial class TTemplateGroupCheckListBox : Borland.Vcl.TCheckListBox
   {
     internal Borland.Vcl.TObjectList FListBoxData;
 

@@ -156,7 +156,7 @@ namespace Borland.Vcl
   public class TCustomComboBox : TCustomListControl
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
-    public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength, AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
+    public TComboBoxStyle Style; public int DropDownCount = 8, MaxLength; public uint AutoCompleteDelay = 500; public bool DroppedDown, AutoComplete = true, AutoDropDown, AutoCloseUp;
     protected internal virtual void ComboWndProc(ref TMessage Message, IntPtr ComboWnd, IntPtr ComboProc) { }
     protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }
     public TEditCharCase CharCase;
