@@ -12,7 +12,7 @@ namespace NjFormActionUnit
   /// OnShowForm handler.
   /// </summary>
   [TUnitName("NjFormActionUnit")]
-  public class TNjFormAction : TAction
+  public partial class TNjFormAction : TAction
   {
     #region Event dispatch methods
     protected internal override void AssignTo(MarshalByRefObject Dest)
