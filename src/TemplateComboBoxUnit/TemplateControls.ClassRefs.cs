@@ -1,6 +1,4 @@
-// 072's class references that its pickers and palette registration name and no file declares: TTemplateManager's
-// singleton n.bc (the form GetTemplateList takes), the two controls' Meta.
-namespace TemplateManagerUnit { partial class TTemplateManager { public static class n { public static readonly MetaClass bc = MetaTTemplateManager.Instance; } } }
+// 072's class references that its palette registration names and no file declares: the two controls' Meta.
 namespace TemplateComboBoxUnit
 {
   partial class TTemplateComboBox { public class Meta : Borland.Delphi.__na21253d601aa31a4612b438b { public static readonly Meta Instance = new Meta(); Meta() { FInstanceTypeHandle = typeof(TTemplateComboBox).TypeHandle; } } }

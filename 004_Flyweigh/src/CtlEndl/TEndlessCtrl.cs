@@ -20,7 +20,7 @@ namespace CtlEndl {
   using Math = Borland.Vcl.Units.Math;
 
   [Borland.Delphi.TUnitNameAttribute("CtlEndl")]
-  public class TEndlessCtrl : TCustomControl, IDelfControl
+  public partial class TEndlessCtrl : TCustomControl, IDelfControl
   {
     private const int CM_DRAWFRAME = 12288;
     private const int CM_SETCURRENT = 12291;
@@ -121,7 +121,7 @@ namespace CtlEndl {
       TRect TempRect;
 
       TempRect = Borland.Vcl.Units.Types.Rect(0, 0, this.Width, this.Height);
-      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vflStandard)
+      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vfl3D)
         CtlType.Units.CtlType.Draw3DFrame(this.Canvas, TempRect, true, false, TColor.clBlack);
       else
       {
@@ -1374,7 +1374,7 @@ namespace CtlEndl {
       }
     }
 
-    public override void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
+    protected internal override void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
     {
       int I = 0;
 
@@ -1432,7 +1432,7 @@ namespace CtlEndl {
       // Spacing is reset to 4 on every layout, so any other value set earlier does not last past
       // the next call.
       ColumnSpacing = 4;
-      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vflStandard)
+      if(TVifStyleManager.GetInstance(TVifStyleManager.ay.jg).FieldLook == BelvaLin.TVifFieldLook.vfl3D)
         Border = 1;
       else
         Border = 0;
@@ -2171,7 +2171,7 @@ namespace CtlEndl {
       [param: Variant]
       set
       {
-        base.Tag = value;
+        base.Tag = global::System.Convert.ToInt32(value);
       }
     }
 

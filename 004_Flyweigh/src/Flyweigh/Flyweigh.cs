@@ -122,7 +122,7 @@ namespace Flyweigh
 		/// bounds unchanged. Otherwise it is inset, e.g. look 0 gives Left+3, Top+2, Width-5,
 		/// Height-4.
 		/// </summary>
-		private void InitBounds()
+		internal void InitBounds()
 		{
 			int captionOffset;
 			TRect bounds;
@@ -175,15 +175,15 @@ namespace Flyweigh
 			SelLength = 0;
 		}
 
-		protected override void CreateParams(ref TCreateParams Params)
+		protected internal override void CreateParams(ref TCreateParams Params)
 		{
 			base.CreateParams(ref Params);
 			// With MaxLength 0, auto horizontal scroll is turned off in the window style.
 			if (FHelpClass.FFocusedFieldCtrl != null && FHelpClass.FFocusedFieldCtrl.MaxLength == 0)
-				Params.Style = Params.Style & ~(uint)Windows.ES_AUTOHSCROLL;
+				Params.Style = (int)(Params.Style & ~(uint)Windows.ES_AUTOHSCROLL);
 		}
 
-		protected override void WndProc(ref TMessage Message)
+		protected internal override void WndProc(ref TMessage Message)
 		{
 			// The owner sees every message first while visible and not being destroyed; the owner
 			// may change the message before it is handled here.

@@ -7,6 +7,7 @@ using CompRtti;
 using ControlOwnerUnit;
 using ControlOwnerCommandParams;
 using CtlType;
+    using TFieldKind = CtlType.TFieldKind;
 using Ctlfield;
 using DelfModelManagerUtilsUnit;
 using CYVEVIAMessagesUnit;
@@ -144,8 +145,8 @@ namespace Flyweigh
 			}
 			else
 			{
-				((TModernComboFlyWeight)FOwnerCombo).OnKeyPress = new TKeyPressEvent(EditKeyPress);
-				((TModernComboFlyWeight)FOwnerCombo).OnKeyDown = new TKeyEvent(EditKeyDown);
+				((TModernComboFlyWeight)FOwnerCombo).OnKeyPress += new TKeyPressEvent(EditKeyPress);
+				((TModernComboFlyWeight)FOwnerCombo).OnKeyDown += new TKeyEvent(EditKeyDown);
 			}
 		}
 
@@ -450,7 +451,7 @@ namespace Flyweigh
 						// The box is narrowed so the field's spin button stays visible and
 						// clickable.
 						FOwner.Width = FOwner.Width - FocusedFieldCtrl.SpinButtonWidth;
-						FFocusedFieldCtrl.OnSpinButtonClicked = new TNotifyEvent(SpinButtonEvent);
+						FFocusedFieldCtrl.set_OnSpinButtonClicked(new TNotifyEvent(SpinButtonEvent));
 					}
 					FEditMode = false;
 					if (FOwnerIsEdit)

@@ -205,7 +205,7 @@ namespace ChartOfAccountsUnit
 namespace TemplateAccountRows
 {
 	[TUnitName("TemplateAccountRows")]
-	public class TTemplateDataRowManager : TCustomTemplateDataRowManager
+	public partial class TTemplateDataRowManager : TCustomTemplateDataRowManager
 	{
 		internal TCOAIntervalInfoList FCOAIntervalInfoList = null;
 
@@ -375,7 +375,7 @@ namespace TemplateAccountRows
 
 namespace AccountRowIntervalUnit
 {
-	internal class TModifyAccountHelpClass
+	internal partial class TModifyAccountHelpClass
 	{
 		[TMethod(4)]
 		internal static TRowAccountIntervalList GetRowAccountIntervalList(TModifyAccountHelpClass Self, TRowAccountList RowAccountList)

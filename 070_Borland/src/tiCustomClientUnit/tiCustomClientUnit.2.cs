@@ -16,20 +16,15 @@ using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Extctrls;
 using Borland.Vcl.FilCtrl;
 using Borland.Vcl.Grids;
-using Borland.Vcl.ValEdit;
 using Borland.Vcl.Toolwin;
-using Borland.Vcl.Outline;
-using LKFUnit;
 using tiLKFUnit;
-using tiLKFUtilityUnit;
-using AddressUnit;
 using tiAddressUnit;
-using PhoneNumberUnit;
 using tiPhoneNumberUnit;
 using tiFiscalYearUnit;
 using TiCompanyRoleUnit;
 namespace tiCustomClientUnit
 {
+#if CLIENT_CLASS_REPEAT // repeat of ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs (TPersonType) and of the client classes of TtiCustomClient.cs, TtiNaturalPerson.cs, TtiJuridicalPerson.cs, tiCustomClient2.cs, tiCustomClientUnit.cs
 	/// <summary>
 	/// Ordinals are positional: each value indexes cPersonTypeNames, so a new member must be added
 	/// at the matching position in that array or every later name shifts by one.
@@ -255,6 +250,7 @@ namespace tiCustomClientUnit
 	public class TtiSelskabMedBegraensetAnsvarDk : TtiCustomClient
 	{
 	}
+#endif
 }
 namespace tiCustomClientUnit.Units
 {

@@ -6,7 +6,7 @@ using Borland.Vcl.Units;
 
 namespace tiTigerConnectionUnit {
 
-  public class TTigerConnection : System.IDisposable {
+  public partial class TTigerConnection : System.IDisposable {
     internal TiTigerProtoConnectionUnit.TTiTigerProtoConnection FConnection;
     internal bool FUseCountryInPhoneNumber;
     internal bool FUsePhoneExtension;
@@ -756,7 +756,7 @@ namespace tiTigerConnectionUnit {
             tiTigerConnectionUnit.Units.tiTigerConnectionUnit.tiIn + " &" + NJServerConnectionStrings.Units.NJServerConnectionStrings.NJBureauStr
       };
 
-      switch (RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm.Execute(Headline, Question, Buttons, DefaultBtn, "", true)) {
+      switch (RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm.Execute(RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm.TMetaClass.Instance, Headline, Question, Buttons, DefaultBtn, "", true)) {
         case 0:
           return CYVEVIAMessagesUnit.TAskMsgResult.mrNO;
         case 1:

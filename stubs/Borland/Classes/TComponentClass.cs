@@ -32,6 +32,7 @@ namespace Borland.Vcl
     public Component FindComponent(string AName) => TComponentHelper.FindComponent(this, AName);
     public void InsertComponent(Component AComponent) => TComponentHelper.InsertComponent(this, AComponent);
     public void RemoveComponent(Component AComponent) => TComponentHelper.RemoveComponent(this, AComponent);
+    public void DestroyComponents() => TComponentHelper.DestroyComponents(this);
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
     public void RemoveFreeNotification(Component AComponent) => TComponentHelper.RemoveFreeNotification(this, AComponent);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
@@ -46,6 +47,8 @@ namespace Borland.Vcl
     protected internal virtual void SetName(string NewName) => TComponentHelper.SetName(this, NewName);
     protected internal virtual void GetChildren(TGetChildProc Proc, Component Root) { }
     protected internal virtual void ValidateInsert(Component AComponent) { }
+    protected internal virtual void ReadState(TReader Reader) { }
+    protected internal virtual Component GetChildOwner() => null;
     void __n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root) => GetChildren(Proc, Root);
     Component __n540d45434920155a96117943.GetChildOwner() => null;
     Component __n540d45434920155a96117943.GetChildParent() => this;

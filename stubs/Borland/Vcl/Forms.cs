@@ -135,6 +135,9 @@ namespace Borland.Vcl
     /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
     public enum TCreateMode { cmNormal = 0 }
     public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
+    /// <summary>The CreateNew option as 018's company search form names it.</summary>
+    public enum TAutoFreeFlag { afDontCare = 0 }
+    public TCustomForm(Component AOwner, int Dummy, TAutoFreeFlag e) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)e) { }
     public TCustomForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
@@ -221,6 +224,13 @@ namespace Borland.Vcl
 
   public class TForm : TCustomForm
   {
+    /// <summary>Class reference of TForm as the forms' metaclass halves derive theirs (Meta, with Create/CreateNew).</summary>
+    public class Meta : __n5b1e0a34e8ae09a62a0eb5a3
+    {
+      public Meta() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+      public virtual object CreateNew(Component AOwner, int Dummy, TCustomForm.TCreateMode aCreateMode) => Activator.CreateInstance(InstanceType, AOwner, Dummy, aCreateMode);
+    }
     /// <summary>Class reference of TForm in the form some units name (__ClassType, with CreateNew).</summary>
     public class __ClassType : TClass
     {
@@ -237,6 +247,7 @@ namespace Borland.Vcl
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
+    public TForm(Component AOwner, int Dummy, TAutoFreeFlag e) : base(AOwner, Dummy, e) { }
     public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
   }
