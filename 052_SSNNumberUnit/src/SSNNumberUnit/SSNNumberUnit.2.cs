@@ -20,7 +20,10 @@ namespace SSNNumberUnit
 		ctAktiebolag,
 		ctHandelsBolag,
 		ctEkonomiskForening,
-		ctStiftelse
+		ctStiftelse,
+		stNonProfitOrganisation, // 070's name for a kind the rules do not report; below, 070's names for the kinds above
+		ctNaturalPerson = ctPerson, stPersonalId = ctPerson, stCompany = ctAktiebolag, stPartnership = ctHandelsBolag,
+		stFundation = ctStiftelse, stNotAQualifiedOrg = ctUndetermined
 	} 
 
 	/// <summary>

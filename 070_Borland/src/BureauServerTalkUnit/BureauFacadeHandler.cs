@@ -15,7 +15,7 @@ namespace BureauServerTalkUnit {
   ///  that are common to the Bureau server business.
   /// </remarks>
   [TUnitName("BureauServerTalkUnit")]
-  public class TBureauFacadeHandler {
+  public partial class TBureauFacadeHandler {
     internal static TBureauFacadeHandler FInstance;
 
     internal IBureauBasicFacade FBasicFacade;

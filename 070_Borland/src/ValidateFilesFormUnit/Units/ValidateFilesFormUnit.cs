@@ -319,7 +319,8 @@ namespace KlientDefinitionsUnit
 		setBokslut = 0,
 		setRevision = 1,
 		setSkatt = 2,
-		setDokument = 3
+		setDokument = 3,
+		setAbdDokument = setDokument, setSkattDeklaration = setSkatt // newer callers' names for the services the id tables hold
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("KlientDefinitionsUnit")]
@@ -337,7 +338,8 @@ namespace KlientDefinitionsUnit
 		stSkattPreliminardeklaration = 9,
 		stSkattSkattOAvgiftsanmalan = 10,
 		stSkattStaendeJamkning = 11,
-		stDokumentDokument = 12
+		stDokumentDokument = 12,
+		stAbdDokumentDokblock = stDokumentDokument, stSkattDeklarationNE = stSkattDeklaration // newer callers' names for stages the id tables hold
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("KlientDefinitionsUnit")]
