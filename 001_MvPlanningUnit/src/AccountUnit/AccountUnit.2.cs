@@ -2,14 +2,10 @@ using System;
 using System.Runtime.InteropServices;
 
 using AccountRowManagerTypes;
-using AccountStorageTypes;
 using BaseAppStorageUnit;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using StorageSupportUnit;
-using StrUtils;
 using Borland.Vcl;
-using StrUtil;
 namespace AccountUnit { //file: AccountUnit.pas
 	/// <summary>
 	/// <para>new</para>

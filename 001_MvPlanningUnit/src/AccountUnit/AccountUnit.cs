@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using AccountManager;
 
 namespace AccountUnit
 {

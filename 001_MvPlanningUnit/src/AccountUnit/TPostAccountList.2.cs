@@ -1,6 +1,4 @@
 using System;
-using CYVEVIAActiveLibsCommon;
-using Cyvevia.CyveviaSql;
 using ReTypes;
 using BaseAppStorageUnit;
 

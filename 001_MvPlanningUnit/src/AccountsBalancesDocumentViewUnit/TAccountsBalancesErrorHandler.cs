@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
-using Borland.VclCustomModes;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
@@ -13,42 +12,18 @@ using Borland.Delphi.Messages;
 using Borland.Delphi.Consts;
 using Borland.Delphi.Graphics;
 using Borland.Delphi.Types;
-using AccountsTypes;
-using AccountsIntf;
-using Graph;
 using RenmeNo;
 using DataModelTypes;
 using ErrorRegistrationUnit;
-using CYVEVIAStandardViewUnit;
-using CyveviaStandardViewRes;
-using AuditStorageService;
-using AuditStructureLockingServiceAgent;
 using ContextInformationManagerAgent;         // för TContextInformationManagerAgent
-using AddressManagerAgent;
 using AuditAppRes;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
-using TextStatementAppRes;
-using CYVEVIAFramebuilderRes;
-using CYVEVIAViewLangRes;
-using SruAssemblyFinder;
-using CYVEVIADataModuleUnit;
 using AccountsBalancesUnit;
-using CyveviaStandardReportOptions;
 using AdminMessagingServiceAgent;           // För TAdministratorMessagingServiceAgent
-using CyveviaCommonObjectPlugin;
-using AccountsManagerUI;
-using SruCommonObjectPlugin;
 using NavigationViewTypesUnit;
-using AccountTwoPageViewUnit;
 using AccountsManagerUnit;
-using Accounts_sveAssemblyManager;
-using AccountsFrameWorkRes;
-using TransactionAnalysisApi;
-using PageSetupSchema;
-using XMLRoutinesUnit;
 using TInterfaceList = MvBase.TInterfaceList;
-using Cyvevia.System;
 
 
 namespace AccountsBalancesDocumentViewUnit

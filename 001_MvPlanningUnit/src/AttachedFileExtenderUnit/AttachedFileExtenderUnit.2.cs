@@ -4,36 +4,20 @@ namespace AttachedFileExtenderUnit
 	using System.Runtime.InteropServices;
 	using System.Xml;
 	using Borland.Vcl;
-	using StorageController;
 	using Borland.Delphi;
-	using MvAttachmentsIntf;
-	using AttachmentIntrface;
 	using MvNavigationTreeUnit;
-	using CYVEVIAModelUnitInterface;
-	using ENavigationTreeTypes;
 	using MvModelUnit;
-	using NavigationInterface;
-	using TableMergerUnit;
-	using NavigationInterfaceHandle;
 	using AccountsManagerUnit;
-	using DataModelAssembly;
-	using MvMoveItemEnum;
 	using AccountsManagerInterfaceUnit;
 
-	using DataModelIntrface;
 	using DataModelTypes;
 	using AccountsManagerUIInterfaceUnit;
 	using AuditModelManagerUnit;
-	using MvApplicationData;
 	using ReObserverUnit;
 	using ReTypes;
-	using MvFilter;
 
-	using MvStepAction;
 
-	using MvExtenderHandlerUnit;
 
-	using MvAttachmentsExtenderUnit;
 
 	[Borland.Delphi.TUnitNameAttribute("AttachedFileExtenderUnit")]
 	public partial class TAttachedFilesExtender : MvModelUnit.IMvExtender, System.IDisposable

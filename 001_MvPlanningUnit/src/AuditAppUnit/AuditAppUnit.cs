@@ -1,15 +1,9 @@
 using System;
 
 using CompDataUnit;
-using CsvDataTransferManagerUnit;
-using CsvTypes;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using SettingsValidationTypes;
-using SqlTransactionManagerUnit;
-using TransactionSettingsUnit;
 using Borland.Vcl;
-using WordingConstantsTypesUnit;
 namespace AuditAppUnit { //file: AuditAppUnit.pas
 	/// <summary>
 	/// <para>This unit is the unit that controls the "behavior" of the complete audit application. It holds the code for handling and controlling the error messages, document storage unit, active navigator plus many others.</para>

@@ -8,7 +8,6 @@ using static AuditMessageDlg.Units.AuditMessageDlg;
 using ARM_RowToAddressFactoryUnit;
 using AppConnectionManagerUnit;
 using AuditBasicUnit;
-using AuditExtendedFunctionsUnit;
 using AuditStorageUnit;
 using AuditStorageUnitList;
 using BaseAppStorageUnit;

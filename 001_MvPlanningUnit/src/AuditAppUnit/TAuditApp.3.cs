@@ -17,18 +17,14 @@ namespace AuditAppUnit
     using CYVEVIAMessagesUnit;
     using CyveviaSystemTypes;
     using CyveviaSystemUtils;
-    using Cyvevia.Security;
-    using Cyvevia.System;
     using NavigationViewInterface;
     using ReCustomerinfoUnit;
-    using ReLicenseDefineLocalization;
     using SieImportUnit;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using tiTigerConnectionUnit;
     using TigerConnectionUnit;
-    using TigerMessagesUnit;
     using ViewUtils;
 
     public abstract partial class TAuditApp : IMEPModelManagerInitializator, IDisposable

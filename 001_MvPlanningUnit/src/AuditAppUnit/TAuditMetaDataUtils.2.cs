@@ -2,15 +2,9 @@ namespace AuditAppUnit {
     using System;
     using Borland.Delphi;
     using Borland.Vcl;
-    using AuditFinancialYearUnit;
     using AccountsManagerUnit;
-    using AuditModelUnit;
-    using NavigationTreeUnit;
-    using AccountRowManagerUnit;
-    using AccountProxyUnit;
     using AuditTreeHelperUnit;
     using AuditWpTemplateFunctionsUnit;
-    using BaseAppStorageIntf;
     using BaseAppStorageUnit;
     using ReSimpleTypesUnit;
     using StorageTypes;

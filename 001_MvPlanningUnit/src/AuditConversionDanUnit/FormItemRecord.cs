@@ -1,14 +1,9 @@
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
-using AadBasicTypesUnit;
 using AuditBasicUnit;
 using AuditConversionDanUnit;
-using AadSystemUnit;
 using MvNavigationTreeUnit;
-using MvEditorBasicUnit;
-using N_Db;
-using N_Info;
 
 namespace AuditConversionDanUnit
 {

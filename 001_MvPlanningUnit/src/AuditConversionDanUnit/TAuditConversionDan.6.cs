@@ -10,7 +10,6 @@ namespace AuditConversionDanUnit {
   using MvFundamentalDataUnit;
   using MvModelUnit;
   using MvNavigationTreeUnit;
-  using MvSharedCodeUnit;
 
   public partial class TAuditConversionDan : TAuditConversion {
 

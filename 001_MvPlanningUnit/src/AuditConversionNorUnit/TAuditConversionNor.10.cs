@@ -2,7 +2,6 @@ using Borland.Delphi.Units;
 using System;
 using System.Windows.Forms;
 
-using AddressManagerAssembly.Units.AddressType;
 
 using AuditAppRes.Properties;
 
@@ -15,50 +14,30 @@ using AuditStorageUnit;
 
 using BaseAppStorageUnit;
 
-using BaseDocumentNavigationUnit;
 
-using BaseInterfaceUnit;
 
-using DelfModelAssembly;
-using DelfModelAssembly.Units.DelfModelUnit;
-using DelfModelAssembly.Units.MvAttrModelUnit;
-using DelfModelAssembly.Units.MvModelUnit;
 
-using FinancialYearUnit;
 
-using GuiConstantsAssembly.Units.Translation;
 
-using MDIFormUnit;
 
-using CyveviaDialogsAssembly;
 
 using MvCompanyDescriptionUnit;
 
-using MvControls1_0_R_Assembly;
 
-using MvDelfUnit;
 
 using MvDocumentationGuideUnit;
 
-using MvInterfaceDelfUnit;
 
-using MvModelConvertUnit;
 
-using MvModelOptionUnit;
 
 using MvNavigationTreeUnit;
 
-using MvQueryModelUnit;
 
 using MvRoutineDescriptionUnit;
 
-using MvTranslationAddressUnit;
 
-using MvWorkpageBackupUnit;
 
-using MvWorkPageInterfaceUnit;
 
-using MvWorkPageModelUnit;
 
 using NavigationViewTypesUnit;
 

@@ -1,14 +1,11 @@
 namespace AuditConversionNorUnit {
   #region Imports
-  using AccountsManagerUIUnit;
   using AuditConversionUnit;
   using AuditStorageUnit;
   using BasicFunctionsUnit;
-  using CompanyEnvironmentDataUnit;
   using CountrySpecificBaseUnit;
   using LogNetUnit;
   using IxreVo;
-  using MvAppStorageUnit;
   using MvAuditStepModelsUnit;
   using MvCompanyDescriptionUnit;
   using MvModelUnit;
@@ -19,10 +16,8 @@ namespace AuditConversionNorUnit {
   using MvSummaryReviewUnit;
   using NavigationViewTypesUnit;
   using PostKodeRowAttributeUnit;
-  using ReportTemplateManageUnit;
   using SystemFacadeUnit;
   using System;
-  using WordProcessorAuditConversion;
   #endregion Imports
   
   #region Type Declarations

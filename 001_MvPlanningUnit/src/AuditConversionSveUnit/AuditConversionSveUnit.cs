@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
-using AadBasicTypesUnit;
 using AccountRowIntervalUnit;
 using AuditBasicUnit;
 using AuditConversionSveUnit;

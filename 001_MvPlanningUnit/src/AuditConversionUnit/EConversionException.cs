@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Comp;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Messages;

@@ -11,8 +11,6 @@ using Borland.Delphi;
 
 namespace AuditDelphiContentViewFrameUnit
 {
-    using ApplicationConnectionUnit;
-    using CyveviaUtilsUnit;
     using AuditStorageUnit;
 
 

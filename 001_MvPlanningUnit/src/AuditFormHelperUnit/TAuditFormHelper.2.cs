@@ -2,7 +2,6 @@ namespace AuditFormHelperUnit {
     using System;
     using Borland.Delphi;
     using Borland.Vcl;
-    using MvOpenFileEx2Unit;
     
     
     [Borland.Delphi.TUnitNameAttribute("AuditFormHelperUnit")]

@@ -5,46 +5,22 @@ namespace AuditFormMdUnit
 
 	using Borland.Vcl;
 
-	using Xml;
 	using PrintTreeUnit;
-	using PrintInterfaceUnit;
 	using MvUtilsUnit;
 	using AuditStorageUnit;
 	using AuditModelManagerUnit;
 	using CYVEVIAModelUnit;
-	using DataModelMetas;
 	using DataModelAssembly;
-	using DataModelMetaAttributeForm;
-	using DataModelVisitorBase;
 	using RecordAdapter;
-	using FileVersionControl;
 	using Borland.Delphi;
 	using StorageTypes;
 	using MvModelUnit;
-	using AuditVisitorUnit;
-	using DataModelTypesLow;
 	using SruRowAttributeUnit;
-	using ReportRowAttributeUnit;
-	using sRuRowAttributesIntf;
 	using AccountsManagerInterfaceUnit;
-	using NavigationInterface;
-	using DataModelIntrface;
-	using NavigatorIntreface;
 	using MvNavigationTreeUnit;
-	using FormManagerIntreface;
-	using SQLiteDBLinkIntreface;
-	using SQLiteDBLinkUnit;
 	using DataModelTypes;
-	using FormControllerIntreface;
-	using GUIEnum;
-	using DataTransferIntreface;
-	using ReFormControllerUnit;
-	using SruRowAttributeFilterUnit;
-	using MvFilter;
 	using RePrintTreeClassUnit;
-	using AuditRowAttributeFilterUnit;
 
-	using MvAttributeMetaData;
 
 	using ReTypes;
 	using Akf = DataModelAssembly.AttributeKeyFlags;
@@ -57,80 +33,33 @@ namespace AuditFormMdUnit
 
 	using Field = RecordAdapter.MvDelphiFieldAdapterUnit;
 
-	using DataModelGenericTypes;
 
-	using SessionGlobals;
 
-	using AttributeMetaKeys;
 
-	using ApplicationConnectionInfo;
 
-	using RowAttributesCompUnit;
 
-	using RowAttributeCompUnit;
 
-	using PrintThisComponentUnit;
-	using SpecializedDataModelAssembly;
-	using DataTransferAssembly;
-	using MvForm;
-	using MvReplyDocumentsUnit;
-	using ReSruReportsUnit;
-	using WordProcessorInterfaceUnit;
-	using ReSign;
 
 	using Sig = SignatureLevelCommandUnit;
 
-	using MvTaxGroupDataUnit;
 
-	using MvAttachmentsUnit;
 
-	using SieRowAttrManagerUnit;
 
-	using SruRowAttributeBase;
 
-	using MvTaxGroupPrintUnit;
 
-	using MvPreparationsUnit;
-	using MvPreparationsUnit.Intf;
-	using SieRowAttributeUnit;
 
-	using MvRowAttributeFilterUnit;
-	using SieRowAttrManagerIntf;
-	using RowAttributeFilterAssembly;
 
-	using MvFile;
-	using MvFilesUnit;
-	using ChangeMade;
 
-	using MvCompanyTaxesContainerUnit;
-	using AssetOrDebtRowAttribute;
 
-	using MvAttachmentsIntf;
 
-	using MvAttachmentsExtenderUnit;
-	using DataModelExtenderUnit;
-	using RowAttributeCompIntf;
 
-	using RowAttributesCompIntf;
 
-	using AccountRowManagerIntf;
 	using ISieImportControlServiceUnit;
-	using StampInformationHtmlInterface;
 
-	using GroupItemCommandHandler;
 
-	using CommandCollections;
 
-	using CommandInterfaces;
 
-	using DataModelExtenderIntf;
-	using AsSieAccountRowManagerExtender;
 
-	using WorkpageRowAttribute;
-	using PostKodRowAttribute;
-	using KeyRatioRowAttribute;
-	using AccountRowManagerAssembly;
-	using TemplateManagementUnit;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditFormMdUnit")]
 	public partial class TAuditFormMd : MvModelUnit.TMd

@@ -1,11 +1,8 @@
 namespace AuditFormMdUnit {
   using Borland.Delphi;
   using Borland.Vcl;
-  using CYVEVIARuntimeComponents;
   using CyveviaSystemTypes;
-  using CyveviaUtilsUnit;
   using MvModelUnit;
-  using MvMultiPageDialogUnit;
   using MvNavigationTreeUnit;
   using MvUtilsUnit;
   using System;

@@ -7,13 +7,8 @@ namespace AuditKeyRatioSveUnit
 	using Borland.Vcl;
 	using AccountsManagerUnit;
 	using Borland.Delphi;
-	using TransactionUnit;
 	using Bas = DataModelAssembly.AttributeFilterHelpers;
 	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using SruRowAttribute;
-	using KeyRatioRowAttribute;
-	using AccountRowManagerAssembly;
-	using SessionGlobals;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditKeyRatioSveUnit")]
 	public partial class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
@@ -66,10 +61,6 @@ namespace AuditKeyRatioUnit
 	using Borland.Delphi;
 	using Bas = DataModelAssembly.AttributeFilterHelpers;
 	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using SruRowAttribute;
-	using KeyRatioRowAttribute;
-	using AccountRowManagerAssembly;
-	using SessionGlobals;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditKeyRatioUnit")]
 	public abstract partial class TCountryKeyRatio

@@ -1,7 +1,5 @@
 namespace AuditKeyRatioSveUnit {
-    using Borland.VclAdoDb;
     using BaseAppStorageUnit;
-    using KeyRatioUnit;
     
     /// <summary>
     /// Period bounds for key ratios: this year and last year, plus the storage to read from.

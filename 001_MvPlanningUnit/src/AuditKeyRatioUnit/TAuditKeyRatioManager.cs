@@ -5,12 +5,7 @@ namespace AuditKeyRatioUnit
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using AccountsManagerUnit;
-	using AdministrationProperties;
 	using AppStorageUnit = BaseAppStorageUnit;
-	using SaveDialog;
-	using TransactionReport;
-	using TransactionSplitHistoryFunk;
-	using MvFileUnit;
 
 	using SruRowAttributeUnit;
 

@@ -5,53 +5,19 @@ namespace AuditModelManagerUnit
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using TorvaVio;
-	using CYVEVIAModelUnitInterface;
 	using StorageTypes;
-	using DataModelAssembly;
 	using SruRowAttributeUnit;
-	using ReAuditModel;
 	using MvModelUnit;
-	using NavigatorIntreface;
 	using MvNavigationTreeUnit;
-	using MvFilter;
-	using NavigationInterface;
-	using ENavigationTreeTypes;
 
-	using DataModelIntrface;
 	using DataModelTypes;
 	using ReTypes;
 	using MvFundamentalDataUnit;
-	using MvTaxGroupDataUnit;
-	using MvTaxAssessmentUnit;
-	using ReportSruDataUnit;
-	using MvGeneralDataUnit;
-	using TotalAmounts;
-	using MvTaxReturnItemsUnit;
-	using MvTaxDepConUnit;
-	using MvLockedTaxReturnItems;
-	using MvAttachmentsUnit;
 	using MvAuditStepModelsUnit;
-	using MvAuditTypesUnit;
-	using MvRowAttributeFilterUnit;
-	using RowAttributeFilterAssembly;
-	using MvAttributeMetaData;
-	using Infomations;
 
-	using SwitchToYearUnit;
-	using AuditSvTypesFunk;
-	using MvStepAction;
 
-	using WinApi;
 
-	using SruRowAttributeBase;
 
-	using SruRowAttributeAssembly;
-	using AssetOrDebtRowAttribute;
-	using WorkpageRowAttribute;
-	using PostKodRowAttribute;
-	using KeyRatioRowAttribute;
-	using AccountRowManagerAssembly;
-	using CyveviaTypeContainers;
 
 
 

@@ -6,17 +6,11 @@ namespace AuditMvModelUnit
 	using ReTypes;
 	using MvNavigationTreeUnit;
 	using StorageTypes;
-	using Xml;
 	using Borland.Delphi;
 	using AuditStorageUnit;
-	using MvFilter;
 	using CYVEVIAModelUnit;
 	using MvModelUnit;
-	using DataModelAssembly;
 	using DataModelTypes;
-	using DataModelMetas;
-	using RowAttributeFilterAssembly;
-	using AccountRowManagerAssembly;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditMvModelUnit")]
 	public partial class TAuditMvModel : CYVEVIAModelUnit.TMEPModel

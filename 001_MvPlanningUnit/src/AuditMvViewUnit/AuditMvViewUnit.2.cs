@@ -3,7 +3,6 @@ namespace AuditMvViewUnit {
     using BaseAppStorageUnit;
     using AuditFormMdUnit;
     using Borland.Vcl;
-    using Borland.VclAdoDb;
     using System.Runtime.InteropServices;
     
     /// <summary>

@@ -6,64 +6,28 @@ namespace AuditMvViewUnit
 	using DataModelTypes;
 	using System.ComponentModel;
 	using StorageTypes;
-	using CYVEVIAModelViewUnit;
-	using AxCtlist;
-	using Xml;
 	using PrintTreeUnit;
-	using RePrintTree;
-	using AuditRowAttributeFilterUnit;
 	using Borland.Delphi;
 	using MvFundamentalDataUnit;
 	using MvTaxGroupDataUnit;
-	using MvTaxAssessmentUnit;
-	using ReportSruDataUnit;
-	using MvGeneralDataUnit;
-	using TotalAmounts;
-	using MvTaxReturnItemsUnit;
-	using MvTaxDepConUnit;
-	using MvFormContainerUnit;
-	using MvLockedTaxReturnItems;
-	using MvAttachmentsUnit;
 	using MvAuditStepModelsUnit;
-	using MvAuditTypesUnit;
-	using DataModelMetas;
-	using MvAttributeMetaData;
-	using IAuthoriseLevel;
 	using Afh = DataModelAssembly.AttributeFilterHelpers;
 	using Atf = DataModelAssembly.TAttributeMetaKeys.ofType2a;
-	using MvRowAttributeFilterUnit;
-	using RowAttributeFilterAssembly;
-	using AuditFileManagementUnit;
 
-	using MvFilesUnit;
 
 	using SruRowAttributeUnit;
 	using AuditStorageUnitList;
 	using ReTypes;
 	using US = UpdateSignature;
-	using EOIdentityEnum;
-	using MvFundamentalData;
-	using MvGeneralData;
-	using MvFormUtil;
-	using SessionGlobals;
-	using SelectFormFilterUnit;
 
-	using MvForm;
 
-	using MvStepAction;
 
 	using AHandler = DelphiSqlAdapterUnitHandler;
-	using MvControls;
-	using MvMemoUnit;
-	using AssetOrDebtRowAttribute;
 
 	using MvNavigationTreeUnit;
 	using Atg = MvTaxGroupDataUnit.TMvTaxGroupDataModel;
 
-	using MvFilterVisitor;
 
-	using MvRowAttributeFilterIntf;
-	using NavigatorIntreface;
 	[Borland.Delphi.TUnitNameAttribute("AuditMvViewUnit")]
 
 	public partial class TAuditMvView : Borland.Vcl.TFrame, DataModelTypes.IMEPView, DataModelTypes.IMEPModelNotification

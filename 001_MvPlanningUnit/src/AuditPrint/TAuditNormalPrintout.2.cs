@@ -6,12 +6,9 @@ using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Controls;
 #pragma warning disable 109
-using SvdUtils;
 using System.Windows.Forms;
-using AppEnv;
 using BaseAppStorageUnit;
 using AlreVia;
-using ReportPreviewListType;
 
 namespace AuditPrint
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
 

@@ -1,5 +1,4 @@
 namespace AuditStepSelectionQueriesFrameUnit {
-    using Borland.VclAdoDb;
     using Borland.Vcl;
     using TaStatementUnit;
     

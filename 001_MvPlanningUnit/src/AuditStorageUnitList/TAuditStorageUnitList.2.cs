@@ -7,12 +7,8 @@ namespace AuditStorageUnitList
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using AccountsManagerUnit;
-	using AdministrationProperties;
-	using IAdministrationProperties;
 	using AuditModelManagerUnit;
-	using MvFileUnit;
 
-	using SetUnit;
 	using SieToAccountsManagerUnit;
 
 

@@ -3,7 +3,6 @@ namespace AuditViewNavigatorUnit
 	using AuditAppUnit.Units;
 	using AuditStorageUnit;
 	using DataModelTypes;
-	using CYVEVIANavigationUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
 	using System;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DataModelTypes;
 using MvNavigationTreeUnit;
 using AuditAppUnit.Units;
-using CYVEVIANavigationUnit;
 namespace AuditWpNavigatorUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpNavigatorUnit")]

@@ -9,7 +9,6 @@ using TList = System.Collections.Generic.List<string>;
 using AuditAppUnit.Units;
 using AuditStorageUnit;
 using CyveviaSystemTypes;
-using StorageUnit;
 using StructuredInfoUnit;
 using WordProcessorModelUnit;
 namespace AuditWpRoutinesUnit

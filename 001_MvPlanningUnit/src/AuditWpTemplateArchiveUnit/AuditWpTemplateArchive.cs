@@ -2,15 +2,7 @@ using System;
 using System.Windows.Forms;
 using Borland.Delphi;
 using Cyvevia.Utils;
-using QueryManagementUnit;
 using SimpleCheckoutConstUnit;
-using SimpleCheckoutUnit;
-using StandardCheckoutUnit;
-using TableOfContentUnit;
-using UtilUnit;
-using WordProcessorUiConstUnit;
-using WordProcessorUIUnit;
-using WPFormUnit;
 
 namespace AuditWpTemplateArchiveUnit
 {

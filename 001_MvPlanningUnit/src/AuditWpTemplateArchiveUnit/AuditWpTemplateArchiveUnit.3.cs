@@ -1,14 +1,8 @@
 namespace AuditWpTemplateArchiveUnit {
     using System;
     using Borland.Delphi;
-    using ZLib;
-    using AccountsManager_sveUnit;
     using AuditWpTemplateFunctionsUnit;
-    using ReAppManagerUnit;
-    using ReStorageSettingsUnit;
-    using ReSieTemplateBuilderUnit;
     using ReSimpleTypesUnit;
-    using StorageInterfaceUnit;
     using VersionUnit;
     
     

@@ -1,8 +1,6 @@
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using StorageUnit;
 using System.Runtime.CompilerServices;
-using WpTemplatesFilesAssortUnit;
 namespace AuditWpTemplateArchiveUnit
 {
     /// <summary>

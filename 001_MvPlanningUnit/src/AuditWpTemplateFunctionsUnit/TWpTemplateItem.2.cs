@@ -3,13 +3,8 @@ namespace AuditWpTemplateFunctionsUnit {
     using Borland.Delphi;
     using Borland.Vcl;
     using ReSimpleTypesUnit;
-    using MallUnit;
     using VersionUnit;
     using SieToAccountsManagerUnit;
-    using ReSieTemplateBuilderUnit;
-    using ReUtilsExUnit;
-    using RepotTemplatesGuiUnit;
-    using ReLStorageUserUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("AuditWpTemplateFunctionsUnit")]

@@ -1,6 +1,5 @@
 namespace COAInfoFormUnit
 {
-	using NJApi;
 	using SysUtils = Borland.Vcl.Units.SysUtils;
 	using CYVEVIAMessagesUnit;
 	using HelpSystemUnit;

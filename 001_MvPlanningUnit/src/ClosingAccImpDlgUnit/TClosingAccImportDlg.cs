@@ -1,20 +1,14 @@
 namespace ClosingAccImpDlgUnit
 {
-	using AkRegAssembly;
 	using AuditAppUnit.Units;
 	using Borland.Vcl;
-	using BSDialogUnit;
 	using tiTigerConnectionUnit.Units;
 	using System;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using CompDataUnit;
-	using DocViewHandlerSveUnit;
 	using FileSelectionDlgUnit;
-	using InfoPanelHandlerUnit;
 	using LogNetUnit;
-	using CyveviaDialogsUnit;
-	using RejsareDlgUnit;
 	using RePaths.Units;
 	using SieImportUnit;
 	using Borland.Vcl.Units;

@@ -1,12 +1,9 @@
 namespace ClosingOfBooksImportUnit {
     using System;
-    using MvClosingOfBooksModelUnit;
     using Borland.Delphi;
     using StorageTypes;
     using StorageXmlIndexUnit;
-    using AuditModelUnit;
     using StructuredInfoUnit;
-    using MvStorageMasterModelUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("ClosingOfBooksImportUnit")]

@@ -1,8 +1,5 @@
 using System;
-using MvCompDataConnectionUnit;
-using CYVEVIAActiveLibsCommon;
 using ReTypes;
-using Cyvevia.Dialogs;
 
 namespace CompDataUnit
 {

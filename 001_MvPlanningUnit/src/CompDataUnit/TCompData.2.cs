@@ -4,8 +4,6 @@ namespace CompDataUnit {
 	using Amf = DataModelAssembly.TAttributeMetaKeys;
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using SessionGlobals;
-	using SruRowAttributeBase;
 
 	using AccountsManagerUnit;
 

@@ -2,7 +2,6 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AppStorageAssembly;
 using BaseAppStorageUnit;
 using AuditStorageUnit;
 using MvModelUnit;
@@ -10,22 +9,9 @@ using MvUtilsUnit;
 using MvNavigationTreeUnit;
 using MvFundamentalDataUnit;
 using MvModelViewControlsUnit;
-using ApplicationConfigUnit;
-using MvConnectionsUnit;
-using GeneralViewManagerUnit;
-using MvViewManagerUnit.ViewManagerConsts;
-using StorageStructUnit;
-using StringUtilsUnit;
 using SignatureFrameUnit;
-using AssignmentManagerUnit;
-using AkRegUnit;
 using AMUtilitiesUnit;
 using CYVEVIADateUnit;
-using MvModelCreatorUnit;
-using XslConnectionUnit;
-using CoreTransactionReportConsts;
-using TransactionAnalysisUnit;
-using DataModelUnit;
 
 namespace CompDataUnit
 {

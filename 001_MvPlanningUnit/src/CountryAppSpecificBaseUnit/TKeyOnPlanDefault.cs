@@ -1,10 +1,6 @@
 using DataProviderInterfaceUnit;
 using MvModelUnit;
-using Cyvevia.Fusion.CtTools;
-using MvModelStringsUnit;
 using ReportTypesUnit;
-using ButtonObjectPointersInterfaceUnit;
-using European;
 using CountryAppSpecificBaseUnit.Units;
 
 namespace CountryAppSpecificBaseUnit

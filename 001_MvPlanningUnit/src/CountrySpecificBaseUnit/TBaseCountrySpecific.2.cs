@@ -11,16 +11,11 @@ namespace CountrySpecificBaseUnit
 	using AppStorageUnit = BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using SessionGlobals;
 
 	using AccountsManagerUIInterfaceUnit;
 
-	using SruStorageBaseUnit;
 
-	using WorkPageStorageBaseUnit;
 
-	using PostKodStorageBaseUnit;
-	using AccountsManagerUIUnit;
 
 
 	[Borland.Delphi.TUnitNameAttribute("CountrySpecificBaseUnit")]

@@ -4,20 +4,12 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 using Borland.Delphi.NI;
-using Cyvevia.Localization;
 
-using Cyvevia.System;
-using MvApplicationModel;
 using MvDocumentationGuideUnit;
 
 using CountrySpecificBaseUnit;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
-using MvStandardModuleVersionUnit;
-using AuditReConst;
-using Borland.NJng;
-using Cyvevia.System.Licensing;
-using MvLicenseConst;
 using AuditStorageUnit;
 
 namespace CountrySpecificDanUnit

@@ -14,22 +14,7 @@ namespace CountrySpecificSveUnit
 	using CountrySpecificBaseUnit;
 	using ReTypes;
 	using MvFundamentalDataUnit;
-	using MvAuditTypesUnit;
-	using ReportSruDataUnit;
-	using MvTaxReturnItemsUnit;
-	using MvTaxDepConUnit;
-	using MvSamverkanAdressUnit;
-	using AddressTypes;
-	using Language;
-	using MyOwnReport;
-	using DialogUtils;
-	using DelfApi;
-	using MvAttachmentsUnit;
-	using MvFilter;
-	using StampInformationHtmlInterface;
 	using AccountsManagerInterfaceUnit;
-	using sRuRowAttributesIntf;
-	using SessionGlobals;
 	using AccountsManagerUIInterfaceUnit;
 
 	[Borland.Delphi.TUnitNameAttribute("CountrySpecificSveUnit")]

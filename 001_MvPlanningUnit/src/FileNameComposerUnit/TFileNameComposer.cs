@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using AuditAppUnit.Units;
-using AuditAppResDefinitions;
 using Borland.Delphi.Classes;
 using Borland.Delphi.SysUtils;
 using Borland.Delphi;

@@ -1,4 +1,3 @@
-using Borland.Delphi.Exception;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using CustomDataRows.Units;

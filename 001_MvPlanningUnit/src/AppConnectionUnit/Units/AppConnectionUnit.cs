@@ -21,7 +21,6 @@ using AuditAppUnit.Units;
 using MvNavigationTreeUnit.Units;
 using MvFundamentalDataUnit.Units;
 using CommandQueueUnit.Units;
-using ItemMdQueueCommand.Units;
 using MvUtilsUnit.Units;
 using TigerConnectionUnit.Units;
 using CompDataUnit.Units;

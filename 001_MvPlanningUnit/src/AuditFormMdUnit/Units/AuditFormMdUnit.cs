@@ -4,7 +4,6 @@ using Borland.Vcl;
 using MvModelUnit;
 using PrintTreeUnit;
 using MvNavigationTreeUnit;
-using MvMetaModelUnit;
 using BaseAppStorageUnit;
 using CyveviaSystemTypes;
 using PrintOwnReportUnit;

@@ -3,19 +3,12 @@ using Borland.Delphi;
 using Borland.Vcl;
 using MvModelUnit;
 using MvNavigationTreeUnit;
-using MvMetaModelUnit;
 using AuditStorageUnit;
 using ReTypes;
-using MvAssignmentModelUnit;
 using MvAssignmentEntryUnit;
 using MvAuditStepModelsUnit;
 using MvUtilsUnit;
-using CyveviaUtils;
 using PrintOwnReportUnit;
-using AuditNodeUnit;
-using RiskNodeUnit;
-using MvAccountModelUnit;
-using MvAccountingFrameUnit;
 using AuditFormMdUnit;
 
 namespace AuditReportGeneratorUnit.Units

@@ -7,7 +7,6 @@ using Borland.Vcl.Units;
 using CyveviaSystemTypes.Units;
 using CyveviaSystemTypes;
 using AuditAppUnit;
-using AppSymbols;
 using StdDialogUnit.Units;
 using StdDialogUnit;
 namespace CSVTextDataTransferManagerUnit.Units { //file: AuditExport/CSVTextDataTransferManagerUnit.pas

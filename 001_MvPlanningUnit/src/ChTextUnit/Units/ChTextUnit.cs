@@ -3,11 +3,7 @@ namespace ChTextUnit.Units {
     using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using CYVEVIALocalizationUnit.Units;
-    using CYVEVIAToolLocalizationBaseUnit.Units;
-    using TranslationFormUnit.Units;
     using ReSimpleTypesUnit.Units;
-    using ReSimpleTypesResourcesUnit.Units;
     using HelpSystemUnit.Units;
     
     

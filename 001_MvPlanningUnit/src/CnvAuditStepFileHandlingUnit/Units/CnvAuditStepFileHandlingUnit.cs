@@ -4,22 +4,10 @@ namespace CnvAuditStepFileHandlingUnit.Units {
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using StorageTypes.Units;
-    using StorageTypesResources.Units;
     using AuditStorageUnit.Units;
     using AuditExceptionUnit.Units;
     using AuditStrings.Units;
-    using StructuredInfo.Units;
-    using SieUnit.Units;
-    using TransactionRowAttributeUnit.Units;
-    using AuditStepInfoUnit.Units;
-    using MvSelectFormUnit.Units;
     using Borland.Vcl.Samples;
-    using MvStepSelectionFormUnit.Units;
-    using MvControls.Units;
-    using CyveviaExchange.Utils.Exchange.Net2.Delphi;
-    using CyveviaExchange.Utils.Exchange.Net2.Delphi.Units;
-    using InternetAccess.Units;
-    using DataModelUnit.Units;
     using AuditBasicUnit.Units;
     using AuditAppUnit.Units;
     

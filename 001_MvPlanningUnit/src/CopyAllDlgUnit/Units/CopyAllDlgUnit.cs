@@ -10,14 +10,12 @@ namespace CopyAllDlgUnit.Units
   using Borland.Delphi.Exceptions;
   using Borland.Vcl.Dialogs;
   using Borland.Vcl.SysUtils;
-  using Borland.Vcl.Windows;
   using Borland.Vcl.Messages;
   using Borland.Vcl.Classes;
   using Borland.Vcl.Graphics;
   using Borland.Vcl.Controls;
   using Borland.Vcl.Forms;
   using Borland.Vcl.StdCtrls;
-  using Borland.Vcl.FileCtrl;
   using Borland.Vcl.ExtCtrls;
 
   using HelpSystemUnit.Units;

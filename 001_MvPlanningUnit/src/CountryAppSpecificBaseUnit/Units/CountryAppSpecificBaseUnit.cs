@@ -34,7 +34,6 @@ namespace CountryAppSpecificBaseUnit.Units {
 	using global::MvModelUnit.Units;
 	using global::DataModelTypes.Units;
 	using global::CYVEVIAModelUnit.Units;
-	using global::DornerelAppUnit.Units;
 	using global::AuditAppUnit.Units;
 	using global::BaseAppStorageUnit.Units;
 	using global::AuditStorageUnit.Units;
@@ -52,7 +51,6 @@ namespace CountryAppSpecificBaseUnit.Units {
 	using global::MvModelUnit.Units;
 	using global::DataModelTypes.Units;
 	using global::CYVEVIAModelUnit.Units;
-	using global::DornerelAppUnit.Units;
 	using global::MvModelUnit.Units;
 	using global::DataModelTypes.Units;
 	using global::MvModelUnit.Units;
@@ -63,8 +61,6 @@ namespace CountryAppSpecificBaseUnit.Units {
 	using global::AccountUnit.Units;
 	using global::MvModelUnit.Units;
 	using global::DataModelTypes.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
 	using global::ReTypes.Units;
 	using global::OptionsUnit.Units;
 	using global::ReTypes.Units;
@@ -72,7 +68,6 @@ namespace CountryAppSpecificBaseUnit.Units {
 	using global::ReTypes.Units;
 	using global::AuditStorageUnit.Units;
 	using global::AccountUnit.Units;
-	using global::KeyRatioUnit.Standard.Units;
 
 	/// <summary>
 	/// Unit shell for the country-specific defaults. These cover the key-on-plan default and the

@@ -9,20 +9,12 @@ namespace CountrySpecificBaseUnit.Units
 	using MvDocumentationGuideUnit.Units;
 	using AccountsManagerInterfaceUnit.Units;
 	using AccountsManagerUIInterfaceUnit.Units;
-	using AccountsManagerTypes.Units;
-	using MvConstUnit.Units;
-	using AccountsManagerRowsInterfaceUnit.Units;
-	using MenuActionListCreatorInterfaceUnit.Units;
-	using AccountsManagerDatatypes.Units;
-	using CyveviaUtilsUnit.Units;
 	using BaseAppStorageUnit.Units;
 	using MvModelUnit.Units;
 	using ReSimpleTypesUnit.Units;
-	using MvModelClassesUnit.Units;
 	using AuditStorageUnit.Units;
 	using AuditAppUnit.Units;
 	using MvUtilsUnit.Units;
-	using MvDocumentTypesUnit.Units;
 
 	/// <summary>
 	/// Holds fixed identifiers for audit pages, page groups, views and actions that the
