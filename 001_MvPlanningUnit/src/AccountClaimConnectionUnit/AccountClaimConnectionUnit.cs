@@ -157,7 +157,7 @@ namespace AccountClaimConnectionUnit
     /// when a model is given, otherwise from the string passed in.
     /// </summary>
     [TUnitName("AccountClaimConnectionUnit")]
-    public class TAccountClaimConnections
+    public partial class TAccountClaimConnections
         : IAccountClaimConnections,
           IDisposable
     {

@@ -23,7 +23,6 @@ using AccountsBalancesUnit;
 using AdminMessagingServiceAgent;           // För TAdministratorMessagingServiceAgent
 using NavigationViewTypesUnit;
 using AccountsManagerUnit;
-using TInterfaceList = MvBase.TInterfaceList;
 
 
 namespace AccountsBalancesDocumentViewUnit

@@ -24,7 +24,7 @@ using MvModelUnit;
 /// FUrl). Embedded documents are matched by the "uniqueid" element of their metadata.
 /// </summary>
 [Borland.Delphi.TUnitName("AttachedFileExtenderUnit")]
-public class TAttachedFile : IDisposable
+public partial class TAttachedFile : IDisposable
 {
     #region Fields
 

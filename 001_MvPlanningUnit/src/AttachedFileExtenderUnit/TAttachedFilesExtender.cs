@@ -11,7 +11,7 @@ using Borland.Vcl;
 namespace AttachedFileExtenderUnit
 {
     [TUnitName("AttachedFileExtenderUnit")]
-    public class TAttachedFilesExtender : IMvExtender, IDisposable
+    public partial class TAttachedFilesExtender : IMvExtender, IDisposable
     {
         internal TMd FOwnerMd;
         internal TObjectList FExternalList;

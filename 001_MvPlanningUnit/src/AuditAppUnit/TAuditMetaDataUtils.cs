@@ -8,7 +8,7 @@ namespace AuditAppUnit
     /// <summary>
     /// Metadata hooks for audit files; the real work is in AuditApp.
     /// </summary>
-    public class TAuditMetaDataUtils : IMetaDataUtils
+    public partial class TAuditMetaDataUtils : IMetaDataUtils
     {
         internal TBaseAppStorageUnit FAppStorageUnit;
         internal bool FDoPreReadData;

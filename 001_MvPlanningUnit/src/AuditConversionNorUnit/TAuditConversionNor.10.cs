@@ -48,7 +48,7 @@ namespace AuditConversionNorUnit
 	/// Converts user files to be able to be opened in this program
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("AuditConversionNorUnit")]
-	public class TAuditConversionNor : AuditConversionUnit.TAuditConversion
+	public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
 	{
 		
 		/// <summary>

@@ -13,7 +13,6 @@ using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.SysUtils;
 
-using Control = Borland.Vcl.Controls.Control;
 
 using ReSimpleTypesUnit;
 using LogNetUnit;

@@ -1,8 +1,5 @@
 using bd = global::Borland.Delphi.Units.System;
 using bv = global::Borland.Vcl.Units.SysUtils;
-using mz = global::MvIconsUnit;
-using nv = global::Borland.Delphi.Units.Windows;
-using om = global::MvFrameUnit;
 using pz = global::MvModelUnit;
 using px = global::MvViewUnit;
 

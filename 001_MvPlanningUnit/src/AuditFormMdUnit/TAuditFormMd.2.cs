@@ -10,8 +10,6 @@ namespace AuditFormMdUnit
 	using AuditStorageUnit;
 	using AuditModelManagerUnit;
 	using CYVEVIAModelUnit;
-	using DataModelAssembly;
-	using RecordAdapter;
 	using Borland.Delphi;
 	using StorageTypes;
 	using MvModelUnit;
@@ -23,15 +21,7 @@ namespace AuditFormMdUnit
 
 
 	using ReTypes;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
 	using AppStorageUnit = BaseAppStorageUnit;
-	using Da = DataModelAssembly.AttributeFilterHelpers;
-
-	using AHandler = DelphiSqlAdapterUnitHandler;
-
-	using Field = RecordAdapter.MvDelphiFieldAdapterUnit;
 
 
 
@@ -40,7 +30,8 @@ namespace AuditFormMdUnit
 
 
 
-	using Sig = SignatureLevelCommandUnit;
+
+
 
 
 

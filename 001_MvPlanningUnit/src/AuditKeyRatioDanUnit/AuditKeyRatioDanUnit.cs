@@ -19,7 +19,7 @@ namespace AuditKeyRatioDanUnit
     }
 
     [Borland.Delphi.TUnitName("AuditKeyRatioDanUnit")]
-    public class TAuditKeyRatioDan : AuditKeyRatioUnit.TCountryKeyRatio
+    public partial class TAuditKeyRatioDan : AuditKeyRatioUnit.TCountryKeyRatio
     {
         /// <summary>
         /// The default rows are a comma-separated list of ratio ids, and the order in the string is

@@ -15,7 +15,7 @@ namespace AuditKeyRatioEnuUnit
     }
 
     [Borland.Delphi.TUnitName("AuditKeyRatioEnuUnit")]
-    public class TAuditKeyRatioEnu : AuditKeyRatioUnit.TCountryKeyRatio
+    public partial class TAuditKeyRatioEnu : AuditKeyRatioUnit.TCountryKeyRatio
     {
         public override string GetDefaultRows()
         {

@@ -16,7 +16,7 @@ namespace AuditKeyRatioNorUnit
 	}
 
 	[TUnitName("AuditKeyRatioNorUnit")]
-	public class TAuditKeyRatioNor : AuditKeyRatioUnit.TCountryKeyRatio
+	public partial class TAuditKeyRatioNor : AuditKeyRatioUnit.TCountryKeyRatio
 	{
 		#region unit AuditKeyRatioNorUnit
 		public override string GetDefaultRows()

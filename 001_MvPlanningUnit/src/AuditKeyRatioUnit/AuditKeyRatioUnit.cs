@@ -21,7 +21,7 @@ using Borland.Delphi.Units;
 namespace AuditKeyRatioUnit
 {
     [TUnitNameAttribute("AuditKeyRatioUnit")]
-    public class TAuditKeyRatioManager : IDisposable
+    public partial class TAuditKeyRatioManager : IDisposable
     {
         internal TBaseAppStorageUnit FAppStorageUnit;
         internal TModelManager FTmpModelManager;
@@ -360,7 +360,7 @@ namespace AuditKeyRatioSveUnit
     } // TIdText
 
     [TUnitNameAttribute("AuditKeyRatioSveUnit")]
-    public class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
+    public partial class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
     {
         public override string GetDefaultRows()
         {
@@ -465,7 +465,7 @@ namespace AuditKeyRatioSveUnit
 namespace AuditKeyRatioUnit
 {
     [TUnitNameAttribute("AuditKeyRatioUnit")]
-    public abstract class TCountryKeyRatio
+    public abstract partial class TCountryKeyRatio
     {
         internal TBaseAppStorageUnit FAppStorageUnit;
         public abstract string GetDefaultRows();

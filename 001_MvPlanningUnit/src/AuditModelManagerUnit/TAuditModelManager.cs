@@ -58,7 +58,7 @@ namespace AuditModelManagerUnit
     /// adds its own entries to the archive when the file is written.
     /// </summary>
     [TUnitName("AuditModelManagerUnit")]
-    public class TAuditModelManager : TMEPModelManager, IStorageWriteEntry, IStorageWriter
+    public partial class TAuditModelManager : TMEPModelManager, IStorageWriteEntry, IStorageWriter
     {
         internal TModelManager FModelManager;
         internal TAccessManager FAccessManager;

@@ -9,24 +9,18 @@ namespace AuditMvViewUnit
 	using PrintTreeUnit;
 	using Borland.Delphi;
 	using MvFundamentalDataUnit;
-	using MvTaxGroupDataUnit;
 	using MvAuditStepModelsUnit;
-	using Afh = DataModelAssembly.AttributeFilterHelpers;
-	using Atf = DataModelAssembly.TAttributeMetaKeys.ofType2a;
 
 
 	using SruRowAttributeUnit;
 	using AuditStorageUnitList;
 	using ReTypes;
-	using US = UpdateSignature;
 
 
 
 
-	using AHandler = DelphiSqlAdapterUnitHandler;
 
 	using MvNavigationTreeUnit;
-	using Atg = MvTaxGroupDataUnit.TMvTaxGroupDataModel;
 
 
 

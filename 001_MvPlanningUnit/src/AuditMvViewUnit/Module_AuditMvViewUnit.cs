@@ -22,7 +22,7 @@ namespace AuditMvViewUnit
 	using System.ComponentModel;
 
 	[TUnitName("AuditMvViewUnit")]
-	public class TAuditMvView : TFrame, IMEPView, IMEPModelNotification
+	public partial class TAuditMvView : TFrame, IMEPView, IMEPModelNotification
 	{
 		/// <summary>Internal reference to the registered GUIs for the different AuditFormMd's</summary>
 		internal static TObjectList FRegisterdGUIs;
@@ -297,7 +297,7 @@ namespace AuditMvModelUnit
 	using System.ComponentModel;
 
 	[TUnitName("AuditMvModelUnit")]
-	public class TAuditMvModel : TMEPModel
+	public partial class TAuditMvModel : TMEPModel
 	{
 		#region Class instance fields
 
@@ -372,7 +372,7 @@ namespace AuditMvViewUnit
 	using System.ComponentModel;
 
 	[TUnitName("AuditMvViewUnit")]
-	public class TAuditMvViewOptions
+	public partial class TAuditMvViewOptions
 	{
 		/// <summary>Reference to the ReadOnly state</summary>
 		internal bool FReadOnly;
@@ -432,7 +432,7 @@ namespace NavigationViewInterface
 	using MvModelUnit;
 
 	[TUnitName("NavigationViewInterface")]
-	public class TNavigationViewServices
+	public partial class TNavigationViewServices
 	{
 		/// <summary>A generalized class to access ones set abstracted Navigation view</summary>
 		internal static INavigationView FNavigationView;
@@ -490,7 +490,7 @@ namespace ViewUtils
 	}
 
 	[TUnitName("ViewUtils")]
-	public class TViewUtils
+	public partial class TViewUtils
 	{
 		public static void CloseAllViews()
 		{

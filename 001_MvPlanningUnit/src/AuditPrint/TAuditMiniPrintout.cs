@@ -7,7 +7,7 @@ namespace AuditPrint {
   using CompDataUnit;
 
   [TUnitName("AuditPrint")]
-  public class TAuditMiniPrintout : TAuditNormalPrintout {
+  public partial class TAuditMiniPrintout : TAuditNormalPrintout {
 
     public TAuditMiniPrintout(string ReportName, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string Ind, string SignStr, string DateStr)
       : base(ReportName, AppStorageUnit, Ind, SignStr, DateStr) {

@@ -10,7 +10,7 @@ namespace AuditReportDanDocumentUnit
     /// Audit report data model. It derives straight from the audit form model, not from the
     /// planning model, so it sets its own navigation group.
     /// </summary>
-    public class TMvAuditReportDanModel : AuditFormMdUnit.TAuditFormMd
+    public partial class TMvAuditReportDanModel : AuditFormMdUnit.TAuditFormMd
     {
         /// <summary>
         /// Navigation group for the audit report data.

@@ -7,7 +7,7 @@ namespace AuditReportDanDocumentUnit
     /// TMvAuditReportDanModel
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("AuditReportDanDocumentUnit")]
-    public class TMvAuditReportDanModel : global::AuditFormMdUnit.TAuditFormMd
+    public partial class TMvAuditReportDanModel : global::AuditFormMdUnit.TAuditFormMd
     {
         public const string cSignerList = "signer-list";
         

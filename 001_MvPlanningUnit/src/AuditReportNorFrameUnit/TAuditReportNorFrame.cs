@@ -9,7 +9,7 @@ namespace AuditReportNorFrameUnit {
 	using Borland.Vcl;
 	using GetStaffForSigningFormUnit;
 	[Borland.Delphi.TUnitNameAttribute("AuditReportNorFrameUnit")]
-	public class TAuditReportNorFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui {
+	public partial class TAuditReportNorFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui {
 		public Borland.Vcl.TPanel MainTopPanel;
 		public Borland.Vcl.TScrollBox BottomScrollBox;
 		public Borland.Vcl.TGridPanel BottomGridPanel;

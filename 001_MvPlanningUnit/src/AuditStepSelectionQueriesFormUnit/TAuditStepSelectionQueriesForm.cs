@@ -7,7 +7,7 @@ using AuditStepSelectionQueriesFrameUnit;
 
 namespace AuditStepSelectionQueriesFormUnit {
   [TUnitName("AuditStepSelectionQueriesFormUnit")]
-  public class TAuditStepSelectionQueriesForm : TForm {
+  public partial class TAuditStepSelectionQueriesForm : TForm {
     public TPanel ButtonPanel;
     public TButton HelpButton;
     public TButton CloseButton;

@@ -7,7 +7,7 @@ using MvModelUnit;
 namespace AuditStepStructureBaseUnit
 {
     [Borland.Delphi.TUnitName("AuditStepStructureBaseUnit")]
-    public class TAuditStepStructureHandler
+    public partial class TAuditStepStructureHandler
     {
 	internal static void AddSweAuditStepStructure(TBaseAppStorageUnit AppStorageUnit)
 	{

@@ -2,7 +2,6 @@ namespace AuditStorageUnitList
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
 	using AppStorageUnit = BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Delphi;

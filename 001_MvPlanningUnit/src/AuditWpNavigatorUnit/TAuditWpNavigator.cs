@@ -8,7 +8,7 @@ using AuditAppUnit.Units;
 namespace AuditWpNavigatorUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpNavigatorUnit")]
-    public class TAuditWpNavigator : TMEPNavigatorItem
+    public partial class TAuditWpNavigator : TMEPNavigatorItem
     {
         // Fields
         internal int FStorageUnitId;

@@ -14,7 +14,7 @@ using WordProcessorModelUnit;
 namespace AuditWpRoutinesUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpRoutinesUnit")]
-    public class TWpDlg
+    public partial class TWpDlg
     {
         // Fields
         internal static IWpDlg FInstance;

@@ -20,7 +20,7 @@ namespace AuditWpTemplateArchiveUnit {
     using WordProcessorModelManagerUnit;
     using WordProcessorModelUnit;
     
-    public abstract class TBaseWpTemplateArchive : IDisposable {
+    public abstract partial class TBaseWpTemplateArchive : IDisposable {
         
         internal WpMetadataUnit.TWpMetadata FMetadata;
         
@@ -159,7 +159,7 @@ namespace AuditWpTemplateArchiveUnit {
     /// <summary>
     /// Manages TAudit document template archive reading and writing.
     /// To be able to manage an specific archive, it must be open</summary>
-    public class TWpTemplateArchive : TBaseWpTemplateArchive {
+    public partial class TWpTemplateArchive : TBaseWpTemplateArchive {
         
         internal CYVEVIAZipFileUnit.IZipFile FUnZip;
 

@@ -8,7 +8,7 @@ namespace AuditWpTemplateArchiveUnit
     /// for EWpTemplate catch it as well.
     /// </summary>
     [Borland.Delphi.TUnitName ("AuditWpTemplateArchiveUnit")]
-    public class EWpTemplateCanNotConvert : EWpTemplate
+    public partial class EWpTemplateCanNotConvert : EWpTemplate
     {
         static EWpTemplateCanNotConvert ()
         {
@@ -31,7 +31,7 @@ namespace AuditWpTemplateArchiveUnit
     /// handler.
     /// </summary>
     [Borland.Delphi.TUnitName ("AuditWpTemplateArchiveUnit")]
-    public class EWpTemplate : System.Exception
+    public partial class EWpTemplate : System.Exception
     {
         static EWpTemplate ()
         {

@@ -6,7 +6,7 @@ using DataModelTypes;
 namespace AuditWpTemplateFunctionsUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpTemplateFunctionsUnit")]
-    public class TWpTemplateFunctions
+    public partial class TWpTemplateFunctions
     {
         // Fields
         internal static IWpTemplateFunctions FTemplateFunctions;

@@ -15,7 +15,7 @@ namespace AuditWpUtilsUnit
 	/// <summary>
 	/// Specifies that the attribut is to be serialezed
 	/// </summary>
-	public class TReWordProcessorAttribute : WordProcessorAttributes.IWordProcessorAttribute, IDisposable
+	public partial class TReWordProcessorAttribute : WordProcessorAttributes.IWordProcessorAttribute, IDisposable
 	{
 		internal const byte cFileVersion = 3;
 		internal int FReWpFlags;

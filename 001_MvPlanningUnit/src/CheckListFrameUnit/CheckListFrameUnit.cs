@@ -14,7 +14,7 @@ namespace CheckListFrameUnit
 		/// Holds the element and column names used by the checklist frame, and starts up the units
 		/// it depends on.
 		/// </summary>
-		public sealed class CheckListFrameUnit
+		public sealed partial class CheckListFrameUnit
 		{
 			
 			#region Constants

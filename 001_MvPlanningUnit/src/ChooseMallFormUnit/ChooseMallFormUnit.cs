@@ -15,7 +15,7 @@ namespace ChooseMallFormUnit
     /// <summary>
     /// Entry shown in the template list; Date stays null when the file time cannot be formatted.
     /// </summary>
-    internal class TMallObj
+    internal partial class TMallObj
     {
         public string FileNamePath;
         public string Date;
@@ -26,7 +26,7 @@ namespace ChooseMallFormUnit
     /// Template picker: the user chooses a template file, signature, date and which sections to
     /// update; ShowDlg is the entry point.
     /// </summary>
-    public class TChooseMallForm : TForm
+    public partial class TChooseMallForm : TForm
     {
         /// <summary>
         /// Inches: at 96 DPI this is 6 pixels of padding inside each header column, at 144 DPI 9

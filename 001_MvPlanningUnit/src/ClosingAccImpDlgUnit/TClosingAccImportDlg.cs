@@ -23,7 +23,7 @@ namespace ClosingAccImpDlgUnit
 	/// file. ShowDlg creates, shows and frees the form itself.
 	/// </summary>
 	[TUnitName("ClosingAccImpDlgUnit")]
-	public class TClosingAccImportDlg : TForm
+	public partial class TClosingAccImportDlg : TForm
 	{
 		/* IDE-managed Components */
 		public TRadioButton impBKS_RadioButton;

@@ -8,7 +8,7 @@ using MvModelUnit;
 namespace CnvToIncludeProcessUnit
 {
     [TUnitName("CnvToIncludeProcessUnit")]
-    public class TAuditStepWithProcessHandler
+    public partial class TAuditStepWithProcessHandler
     {
 	internal static void AddSweProcesses(TMd AuditProcessList)
 	{

@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace CommandQueueUnit
 {
 	[Borland.Delphi.TUnitName("CommandQueueUnit")]
-    public abstract class TQueueCommand
+    public abstract partial class TQueueCommand
     {
 	public abstract void Execute();
 

@@ -1,7 +1,5 @@
 namespace CompDataUnit {
 	using System;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
 	using Borland.Vcl;
 	using Borland.Delphi;
 

@@ -20,7 +20,7 @@ namespace CompDataUnit
 	/// Company data lives under /root/years[1]/fundamentaldata, and financial years are 1-based
 	/// entries under /root/years.
 	/// </summary>
-	public class TCompData
+	public partial class TCompData
 	{
 		/// <summary>
 		/// Ensures the fundamental-data form model is built before it is written to. Without this

@@ -7,11 +7,9 @@ using Borland.Delphi.Units;
 using Borland.Delphi;
 using System.Windows.Forms;
 using Cyvevia;
-using CyveviaResources;
 using Borland.Delphi.System;
 
 namespace CountrySpecificDanUnit {
-	using _ts = CyveviaResources.String1_R2;
 
 	[Borland.Delphi.TUnitName("CountrySpecificDanUnit")]
 	public partial class TDanCountrySpecific : CountrySpecificBaseUnit.TBaseCountrySpecific {

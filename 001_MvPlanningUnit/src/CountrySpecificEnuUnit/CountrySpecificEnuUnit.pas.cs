@@ -26,7 +26,7 @@ using ReTypes;
 namespace CountrySpecificEnuUnit
 {
   [Borland.Delphi.TUnitName("CountrySpecificEnuUnit")]
-  public class TEnuCountrySpecific
+  public partial class TEnuCountrySpecific
     : CountrySpecificBaseUnit.TBaseCountrySpecific
   {
     public TEnuCountrySpecific(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)

@@ -6,8 +6,6 @@ using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.Classes;
-using db = Borland.Data.Db;
-using cu = Borland.Delphi.System.CompilerUtility;
 
 
 namespace CountrySpecificNorUnit

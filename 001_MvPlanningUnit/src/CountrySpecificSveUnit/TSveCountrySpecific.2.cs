@@ -2,12 +2,8 @@ namespace CountrySpecificSveUnit
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
 	using AkBase = AuditKeyRatioUnit;
 	using AkCountry = AuditKeyRatioSveUnit;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
-	using Da = DataModelAssembly.AttributeFilterHelpers;
 	using AppStorageUnit = BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Delphi;

@@ -45,7 +45,7 @@ namespace CountrySpecificSveUnit
     /// chart-of-accounts lookups. Tree GUIDs are matched literally in IsFormInPageGroup and
     /// GetAuditReportSettingsItemMdGuid, so changing one here means changing it there too.
     /// </summary>
-    public class TSveCountrySpecific : TBaseCountrySpecific
+    public partial class TSveCountrySpecific : TBaseCountrySpecific
     {
         /// <summary>
         /// Maps a chart-of-accounts record to an account info object. SRU codes go into

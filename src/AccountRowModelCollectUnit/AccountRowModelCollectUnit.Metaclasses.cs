@@ -1,0 +1,3 @@
+// AccountRowModelCollectUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AccountRowModelCollectUnit { partial class TAccountRowModelCollect { public partial class hx : Borland.Delphi.__na21253d601aa31a4612b438b { public hx() { FInstanceTypeHandle = typeof(TAccountRowModelCollect).TypeHandle; } public static readonly hx bpd = new hx(); } } }

@@ -1,0 +1,3 @@
+// AddPositionDlgUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AddPositionDlgUnit { partial class TAddPositionDlg { public partial class xd : Borland.Delphi.__na21253d601aa31a4612b438b { public xd() { FInstanceTypeHandle = typeof(TAddPositionDlg).TypeHandle; } public static readonly xd ceb = new xd(); } } }

@@ -1,0 +1,3 @@
+// AuditReportDanDocumentUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AuditReportDanDocumentUnit { partial class TMvAuditReportDanModel { public partial class mu : Borland.Delphi.__na21253d601aa31a4612b438b { public mu() { FInstanceTypeHandle = typeof(TMvAuditReportDanModel).TypeHandle; } public static readonly mu btv = new mu(); } } }

@@ -1,0 +1,3 @@
+// AuditReportDanFrameUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AuditReportDanFrameUnit { partial class TAuditReportDanFrame { public partial class mv : Borland.Delphi.__na21253d601aa31a4612b438b { public mv() { FInstanceTypeHandle = typeof(TAuditReportDanFrame).TypeHandle; } public static readonly mv btw = new mv(); } } }

@@ -1,0 +1,3 @@
+// AuditReportNorFrameUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AuditReportNorFrameUnit { partial class TAuditReportNorFrame { public partial class sd : Borland.Delphi.__na21253d601aa31a4612b438b { public sd() { FInstanceTypeHandle = typeof(TAuditReportNorFrame).TypeHandle; } public static readonly sd bzb = new sd(); } } }

@@ -1,0 +1,3 @@
+// CSVTextDataTransferManagerUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace CSVTextDataTransferManagerUnit { partial class TCSVTextDataTransferManager { public partial class Meta : Borland.Delphi.__na21253d601aa31a4612b438b { public Meta() { FInstanceTypeHandle = typeof(TCSVTextDataTransferManager).TypeHandle; } public static readonly Meta Instance = new Meta(); } } }

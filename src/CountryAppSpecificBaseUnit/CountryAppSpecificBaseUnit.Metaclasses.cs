@@ -1,0 +1,3 @@
+// CountryAppSpecificBaseUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace CountryAppSpecificBaseUnit { partial class TBaseCountryAppUtils { public partial class ff : Borland.Delphi.__na21253d601aa31a4612b438b { public ff() { FInstanceTypeHandle = typeof(TBaseCountryAppUtils).TypeHandle; } public static readonly ff bml = new ff(); } } }
