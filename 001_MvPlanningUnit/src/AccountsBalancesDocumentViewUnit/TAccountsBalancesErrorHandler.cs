@@ -33,7 +33,7 @@ namespace AccountsBalancesDocumentViewUnit
     /// Error seeker for the trial balance: raises or clears a warning on the audit storage unit
     /// when debit and credit do not balance.
     /// </summary>
-    internal class TAccountsBalancesErrorHandler : IErrorSeeker
+    internal partial class TAccountsBalancesErrorHandler : IErrorSeeker
     {
         #region IErrorSeeker Members
 

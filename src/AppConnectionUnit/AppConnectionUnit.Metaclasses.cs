@@ -1,0 +1,3 @@
+// AppConnectionUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AppConnectionUnit { partial class TAuditApplicationConnection { public partial class ConnectionSelf : Borland.Delphi.__na21253d601aa31a4612b438b { public ConnectionSelf() { FInstanceTypeHandle = typeof(TAuditApplicationConnection).TypeHandle; } public static readonly ConnectionSelf bob = new ConnectionSelf(); } } }

@@ -1,0 +1,3 @@
+// AuditKeyRatioSveUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AuditKeyRatioSveUnit { partial class TCalcFromBasKeyRatio { public partial class TMeta : Borland.Delphi.__na21253d601aa31a4612b438b { public TMeta() { FInstanceTypeHandle = typeof(TCalcFromBasKeyRatio).TypeHandle; } public static readonly TMeta Instance = new TMeta(); } } }

@@ -1,0 +1,3 @@
+// AuditStepSelectionQueriesFrameUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace AuditStepSelectionQueriesFrameUnit { partial class TAuditStepSelectionQueriesFrame { public partial class MetaTAuditStepSelectionQueriesFrame : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTAuditStepSelectionQueriesFrame() { FInstanceTypeHandle = typeof(TAuditStepSelectionQueriesFrame).TypeHandle; } public static readonly MetaTAuditStepSelectionQueriesFrame Instance = new MetaTAuditStepSelectionQueriesFrame(); } } }

@@ -1,0 +1,3 @@
+// ChangeAccountNoDlgUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace ChangeAccountNoDlgUnit { partial class TChangeAccountNoDlg { public partial class uh : Borland.Delphi.__na21253d601aa31a4612b438b { public uh() { FInstanceTypeHandle = typeof(TChangeAccountNoDlg).TypeHandle; } public static readonly uh cbf = new uh(); } } }

@@ -1,0 +1,3 @@
+// CheckListEditorFormUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace CheckListEditorFormUnit { partial class TCheckListItem { public partial class adh : Borland.Delphi.__na21253d601aa31a4612b438b { public adh() { FInstanceTypeHandle = typeof(TCheckListItem).TypeHandle; } } } }

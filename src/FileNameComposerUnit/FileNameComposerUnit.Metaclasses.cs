@@ -1,0 +1,3 @@
+// FileNameComposerUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
+// without declaring: each stands for its class; the static field the code names holds the one instance.
+namespace FileNameComposerUnit { partial class TFileNameComposer { public partial class TFileNameComposerMeta : Borland.Delphi.__na21253d601aa31a4612b438b { public TFileNameComposerMeta() { FInstanceTypeHandle = typeof(TFileNameComposer).TypeHandle; } } } }
