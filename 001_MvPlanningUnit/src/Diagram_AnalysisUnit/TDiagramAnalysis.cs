@@ -11,7 +11,6 @@ using AuditStorageUnit;
 using BaseAppStorageUnit;
 using CompDataUnit;
 using Diagram_AnalysisEngineUnit;
-using Diagram_AnalysisSharedUnit.Units;
 using MvModelUnit;
 using MvUtilsUnit;
 

@@ -1,5 +1,4 @@
 namespace ErrorRegistrationUnit {
-  using SysUtils_Object_;
   using System.ComponentModel;
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;

@@ -3,20 +3,11 @@ using Borland.Vcl.Controls;
 using System.Windows.Forms;
 using Borland.Vcl.ComCtrls;
 
-using MvControls1_0_R_Namespace;
 using BaseAppStorageUnit;
-using SvdUtils;
-using DataModel;
-using AuditModels;
 using AuditAppRes;
-using Cyvevia.System.Text;
 using MvNavigationTreeUnit;
 using NavigationViewTypesUnit;
-using MvSummaryReviewModelsUnit;
 using MvRoutineDescriptionUnit;
-using AuditInformation;
-using AuditMainUnit;
-using TransactionAnalysisUI;
 using Cyvevia.Utils.Exchange.Net2;
 
 namespace ErrorRegistrationUnit

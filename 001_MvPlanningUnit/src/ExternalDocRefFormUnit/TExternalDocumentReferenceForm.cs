@@ -7,7 +7,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using AuditAppUnit;
 using Borland.Vcl.Design;
-using SaveConfigUnit;
 using AuditAppUnit.Units;
 using static AuditAppUnit.Units.AuditAppUnit;
 using HelpSystemUnit;

@@ -1,41 +1,15 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ACompClasses;
-using ApplicationConnection;
-using TellanexClasses;
-using TellanexInformation;
 using ZalteVan;
-using TellanexReport;
-using AuditInformation;
 using AuditMvViewUnit;
 using AuditPrint;
 using BaseAppStorageUnit;
-using BitmapHandler;
-using DCPcrypt;
-using DropTargetUnit;
-using ExternalDocumentHandler;
 using ExternalDocumentUnit;
-using FileHandlingMessage;
-using FileUtils;
-using INamelessClassHandler;
-using LanguageHandler;
-using CyveviaCopyDocDataUnit;
-using MessageBoxHandler;
-using MessageIf;
 using Microsoft.Win32;
-using MvControls1_0_R_Namespace;
 using MvModelUnit;
 using MvNavigationTreeUnit;
-using MwFormProfileUnit;
 using NavigationViewTypesUnit;
-using ResDialogHandlerUnit;
-using SelectDocFormViewUnit;
-using SvdUtils;
-using SystemUtils;
-using WordAppAidUnit;
-using WordAppMainUnit;
-using XmlFuncUnit;
 
 
 namespace ISAKeyOnPlanUnit

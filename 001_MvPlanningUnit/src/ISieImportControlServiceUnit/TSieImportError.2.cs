@@ -3,11 +3,6 @@ namespace ISieImportControlServiceUnit {
 	using Borland.Vcl;
 	using System.Windows.Forms;
 	using Borland.Delphi;
-	using SieStorage;
-	using RsImportControlService;
-	using SieParser;
-	using RsImportControlServiceIntf;
-	using UnicodeFileCreatorFunk;
 
 	[Borland.Delphi.TUnitNameAttribute("ISieImportControlServiceUnit")]
 	public abstract partial class TSieImportError

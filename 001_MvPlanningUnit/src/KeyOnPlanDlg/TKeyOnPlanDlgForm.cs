@@ -10,21 +10,15 @@ namespace KeyOnPlanDlg
   using BaseAppStorageUnit;
   using AuditStorageUnit;
   using AuditBasicUnit;
-  using AccountsManagerUIUnit;
   using CYVEVIAMessagesUnit;
-  using BasicFormUnit;
   using MvModelViewControlsUnit;
   using MvViewUnit;
   using MvModelUnit;
-  using SetStandardKeytextUnit;
   using HelpSystemUnit;
   using AuditMessageDlg.Units;
   using static global::AuditMessageDlg.Units.AuditMessageDlg;
   using ColorStyleUnit;
-  using KeyFigureGraphSettingDlgUnit;
   using KeyOnPlanReportUnit;
-  using MvReportUnit;
-  using StandardFigureGraphUnit;
 
   [TUnitNameAttribute(@"KeyOnPlanDlg")]
   public partial class TKeyOnPlanDlgForm : TForm

@@ -6,22 +6,9 @@ using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Controls;
 #pragma warning disable 109
-using SvdUtils;
-using SystemUtils;
-using Borland.Vcl.Qrprntr;
 using AlreVia;
 using BaseAppStorageUnit;
-using AppEnv;
-using ReportPreviewListType;
 using KeyOnPlanDlg;
-using TellanexIncomeStatementUnit;
-using TellanexBalanceSheetUnit;
-using AccountRowHandler;
-using TellanexAccountRowUnit;
-using TellanexSruUnit;
-using CyveviaExcelHandler;
-using LanguageHandler;
-using TellanexAccountsManagerUnit;
 using MvSummaryReviewViewUnit;
 
 namespace KeyOnPlanReportUnit

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 
-using AppEnv;
 using ZalteVan;
 using AuditPrint;
 using BaseAppStorageUnit;
-using SvdUtils;
-using SystemUtils;
 
 
 namespace MideTec

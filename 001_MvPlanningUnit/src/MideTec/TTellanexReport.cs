@@ -10,8 +10,6 @@ using CyveviaFormattingUnit;
 using AuditPrint;
 using ReportTypesUnit;
 using VelriVo;
-using DataModelAssembly;
-using FinancialYearsAssembly;
 using MideTec.Units;
 using static AuditPrint.Units.AuditPrint;
 using static AuditAppUnit.Units.AuditAppUnit;

@@ -1,8 +1,5 @@
 using System;
 using MvModelUnit;
-using CYVEVIAActiveLibsCommon;
-using Cyvevia.System;
-using TranslationHandlerUnit;
 
 namespace MvAccountReferenceModelUnit
 {

@@ -4,21 +4,11 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 using Borland.Delphi.NI;
-using Cyvevia.Localization;
 
-using MvApplicationModel;
 using MvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
-using AccountsManagementControlTypes;
-using AccountsManagement;
-using NJv;
-using AuditReConst;
-using NJS;
-using Borland.NJng;
-using ReConst;
 using MvAssesmTopFrameUnit;
 
 namespace MvAssesmTopUnit

@@ -6,7 +6,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using MvModelUnit;
-using MvGlobalsUnit;
 
 namespace MvAssessmentUnit {
   public partial class TMvAssessmentModel : AuditFormMdUnit.TAuditFormMd {

@@ -5,13 +5,9 @@ namespace MvAuditStepModelsUnit
 	using System.Runtime.InteropServices;
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using MvDataAudit;
 	using MvModelUnit;
 	using DataModelTypes;
-	using DataModelAssembly;
-	using SessionGlobals;
 
-	using Xml;
 
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public partial class TWhen

@@ -3,29 +3,16 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Mvx2Unit;
 using CustMsgUnit;
-using CustomNewTypes;
-using MvBasicUnit;
 using MvModelUnit;
 using MvUtilsUnit;
-using InspectShow_Form;
 using ReTypes;
 using BasicXmlUnit;
 using AuditAppStorageUnit;
-using AppStorageUnit;
-using ProcessRowUnit;
-using AuditAttributeValueUnit;
-using ProcessAttributeUnit;
 using AccountUnit;
 using CustomVisualRows;
-using ApplicationConnectionFrameUnit;
 using PostConnectionUnit;
 using CompDataUnit;
-using GenericRowModelCollectUnit;
-using AccountAttributeUnit;
-using GenericRowAttributeUnit;
-using ProcessRowUnit.NetTypes;
 
 namespace MvAuditStepModelsUnit
 {

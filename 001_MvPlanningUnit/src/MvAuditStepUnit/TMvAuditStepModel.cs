@@ -1,26 +1,11 @@
-using AddressRowManagerUnit;
 using AuditAppUnit.Units;
-using AuditDelphiEnums;
-using AuditDelphiUIStrings;
-using AuditFileHandlingUnit;
-using AuditObjectUnit;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
 using Borland.Delphi;
-using DatabaseManagerUnit;
 using DataModelTypes;
-using CYVEVIAAppUnit;
-using CYVEVIADialogsUnit;
-using CYVEVIAInternationalizationUnit;
 using CYVEVIAModelUnit;
 using MvAuditStepModelsUnit;
-using StorageAccessHandlingUnit;
-using StorageTableColumnUnit;
-using StorageTableRowUnit;
-using StorageTableUnit;
 using System.ComponentModel;
-using TAuditFile = AuditFileUnit.TAuditFile;
-using TAuditTransactionsRowItem = TransactionAnalysisTransactionsRowUnit.TAuditTransactionsRowItem;
 
 namespace MvAuditStepUnit
 {

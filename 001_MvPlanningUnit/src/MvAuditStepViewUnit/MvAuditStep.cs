@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Borland.Delphi;
 using CYVEVIAModelUnit;
-using CYVEVIANavigationUnit;
 using MvAuditStepModelsUnit;
 using AuditStorageUnit;
 

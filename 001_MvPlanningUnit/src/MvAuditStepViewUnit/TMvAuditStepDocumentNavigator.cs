@@ -4,7 +4,6 @@ namespace MvAuditStepViewUnit
 	
 	using Borland.Delphi;
 	using DataModelTypes;
-    using CYVEVIANavigationUnit;
 
 
     internal partial class TMvAuditStepDocumentNavigator : TMEPNavigatorItem

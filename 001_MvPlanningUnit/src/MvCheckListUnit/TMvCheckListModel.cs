@@ -1,18 +1,11 @@
 using System;
 using System.Windows.Forms;
 using AuditFormMdUnit;
-using CYVEVIAActiveLibsCommon;
 using ReTypes;
 using MvNavigationTreeUnit;
 using BaseAppStorageUnit;
-using Cyvevia.CyveviaSql;
-using Cyvevia.CyveviaFile;
-using Cyvevia.SQLXMLUtils;
-using Cyvevia.Xml;
 using AuditAppRes.Properties;
-using Cyvevia.System;
 using DataModelTypes;
-using MDModelMngr;
 using AuditAppUnit;
 using MvModelUnit;
 

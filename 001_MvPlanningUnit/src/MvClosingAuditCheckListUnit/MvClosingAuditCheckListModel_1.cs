@@ -2,13 +2,10 @@ using System;
 using Borland.Delphi;
 using AuditFormMdUnit;
 using MvNavigationTreeUnit;
-using NewsDataManagerUnit;
-using MvUnitManagerUnit;
 using System.Windows.Forms;
 using MvModelUnit;
 using Borland.Vcl;
 using BaseAppStorageUnit;
-using MvAccountReconciliationUnit;
 namespace MvClosingAuditCheckListUnit
 {
 	#region TMvClosingAuditHeadModel

@@ -1,8 +1,6 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using MvIntegratedAuditInterfaceLib_TLB;
-using BasePlanningShellUnit;
 using AuditMvViewUnit;
 using Borland.Delphi.System;
 using MvClosingAuditCheckListUnit;

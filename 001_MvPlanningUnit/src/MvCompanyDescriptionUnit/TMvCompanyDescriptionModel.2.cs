@@ -5,16 +5,8 @@ using AuditFormMdUnit;
 using BaseAppStorageUnit;
 using ReTypes;
 using System.Windows.Forms;
-using CYVEVIAActiveLibsCommon;
-using Cyvevia.SQLXMLUtils;
-using Cyvevia.Xml;
 using AuditAppRes.Properties;
-using TranslationHandlerUnit;
-using StorageInformation;
 using DataModelTypes;
-using MDModelMngr;
-using Cyvevia.CyveviaSql;
-using AuditReportUnit;
 using AuditAppUnit;
 
 namespace MvCompanyDescriptionUnit

@@ -1,16 +1,9 @@
 using System;
 using ReTypes;
-using Cyvevia.CyveviaSql;
 using MvNavigationTreeUnit;
 using BaseAppStorageUnit;
-using StorageInformation;
-using CYVEVIAActiveLibsCommon;
 using AuditAppRes.Properties;
-using AuditGuiUnit;
-using TranslationHandlerUnit;
-using Cyvevia.CyveviaByteStrings;
 using AuditFormMdUnit;
-using Cyvevia.SQLXMLUtils;
 using MvModelUnit;
 
 namespace MvCompanyDescriptionUnit

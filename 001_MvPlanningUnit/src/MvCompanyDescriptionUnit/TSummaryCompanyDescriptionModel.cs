@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 
-using MvAccountingUnit;
 
 namespace MvCompanyDescriptionUnit
 {

@@ -3,11 +3,8 @@ namespace MvCompanyDescriptionViewUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
 	using AuditMvViewUnit;
 	using AuditFormMdUnit;
-	using AuditGuiUnit;
-	using AuditFormGuiUnit;
 	using MvModelUnit;
 	
 	/// <summary>
@@ -64,18 +61,9 @@ namespace MvCompanyDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using AuditFormMdUnit;
-	using CheckListGroupClaimsUnit;
-	using GroupedQuestionUnit;
-	using HotfixCommonUnit;
-	using KeyRatioUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
-	using ProcessUnit;
-	using RiskConcernUnit;
 	using Cyvevia.Utils.Exchange;
 	
 	/// <summary>
@@ -142,9 +130,6 @@ namespace CheckListAnswer_InfoSystBaseUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
 	
@@ -194,9 +179,6 @@ namespace CheckListAnswer_InfoSystSveUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -242,9 +224,6 @@ namespace CheckListAnswer_InfoSystNorUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -287,9 +266,6 @@ namespace CheckListAnswer_InfoSystDanUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -333,18 +309,9 @@ namespace MvCompanyDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using AuditFormMdUnit;
-	using CheckListGroupClaimsUnit;
-	using GroupedQuestionUnit;
-	using HotfixCommonUnit;
-	using KeyRatioUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
-	using ProcessUnit;
-	using RiskConcernUnit;
 	using Cyvevia.Utils.Exchange;
 	
 	/// <summary>
@@ -399,9 +366,6 @@ namespace CheckListAnswer_InfoSystDan2Unit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -446,9 +410,6 @@ namespace ControlUtilsUnit
 	using System.ComponentModel;
 	using Borland.Vcl;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
-	using AuditGuiUnit;
 	
 	/// <summary>
 	/// Utility class for controls. Its class-reference has no parent link.
@@ -487,7 +448,6 @@ namespace MvRichEditFormUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
 	
 	/// <summary>
 	/// Rich-text editing form.
@@ -534,12 +494,7 @@ namespace MvRoutineDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using AuditFormMdUnit;
-	using GroupedQuestionUnit;
-	using HotfixCommonUnit;
 	using MvAuditStepModelsUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
@@ -641,8 +596,6 @@ namespace MvAuditStepModelsUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using HotfixCommonUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
 	
@@ -786,8 +739,6 @@ namespace PostConnectionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
 	using MvAuditStepModelsUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
@@ -853,9 +804,6 @@ namespace MvRoutineDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
-	using HotfixCommonUnit;
 	
 	/// <summary>
 	/// One post's text and its sum. The sum is a double, so amounts are not stored exactly; for
@@ -921,8 +869,6 @@ namespace ApplicationsConnectedToProcessFormUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
 	using MvModelUnit;
 	using MvRoutineDescriptionUnit;
 	
@@ -967,12 +913,8 @@ namespace RiskFrameUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using MvModelUnit;
 	using MvRoutineDescriptionUnit;
-	using TransactionAnalysisUnit;
 	
 	/// <summary>
 	/// Risk holder built from a caption. It is disposable.
@@ -1122,10 +1064,6 @@ namespace AccountClaimConnectionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AccountClaimRowManagerUnit;
-	using AccountClaimRowUnit;
-	using CheckListGroupClaimsUnit;
 	using Cyvevia.Utils.Exchange;
 	
 	/// <summary>

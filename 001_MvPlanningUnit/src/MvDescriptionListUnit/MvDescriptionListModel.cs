@@ -1,23 +1,15 @@
 using System;
-using Bdn = Borland.Delphi.Nullable;
 using Pas = Borland.Delphi.Units;
 using BD = Borland.Delphi;
-using ADF = Borland.Delphi.Funcs;
 using BS = Borland.Vcl.SysUtils;
 using BF = Borland.Vcl.Forms;
-using Bel = Borland.Delphi.Literals;
-using Bsm = Borland.Vcl.SimpleSetMembership;
-using BMs = Borland.Vcl.MemSupport;
 using BCL = Borland.Vcl.Classes;
-using BMa = Borland.Vcl.Masks;
-using Pxn = Borland.Vcl.XmlNodeList;
 using Bvx = Borland.Vcl;
 using Cyvevia.Utils;
 using AuditStorageUnit;
 using MvUtilsUnit;
 using MvModelUnit;
 using ExtentEndlessFrameUnit;
-using DataModelUnit;
 using MvDescriptionListUnit;
 
 namespace MvDescriptionListUnit {

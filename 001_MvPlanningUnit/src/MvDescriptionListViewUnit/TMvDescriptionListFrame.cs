@@ -1,18 +1,11 @@
 using System;
-using Bdn = Borland.Delphi.Nullable;
 using Pas = Borland.Delphi.Units;
 using BD = Borland.Delphi;
-using ADF = Borland.Delphi.Funcs;
 using BS = Borland.Vcl.SysUtils;
 using BF = Borland.Vcl.Forms;
-using Bel = Borland.Delphi.Literals;
-using Bsm = Borland.Vcl.SimpleSetMembership;
-using BMs = Borland.Vcl.MemSupport;
 using BCL = Borland.Vcl.Classes;
-using BMa = Borland.Vcl.Masks;
 using Borland.Delphi;
 using Cyvevia.Utils;
-using Cyvevia.Utils.UtilConsts;
 using Borland.Vcl;
 using AuditAppRes.Properties;
 using MvDescriptionListUnit;

@@ -20,7 +20,6 @@ using AuditMvViewUnit;
 using CyveviaSystemUtils;
 using MvViewUnit;
 using AuditBasicUnit;
-using MvUtilsDataStructuresUnit;
 using Borland.Vcl.Units;
 using AuditAppUnit.Units;
 using CompDataUnit;

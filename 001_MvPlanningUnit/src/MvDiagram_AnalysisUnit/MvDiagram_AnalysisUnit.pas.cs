@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AccountsManagerUIUnit;
-using ApplicationConnectionUnit;
 using AuditBasicUnit;
 using AuditMvViewUnit;
 using Borland.Delphi;
@@ -10,24 +8,12 @@ using Borland.Delphi.Forms;
 using Borland.Delphi.Graphics;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using DataModelUnit;
-using DelfUnit;
-using DocumentGeneratorUnit;
-using MvControls1_0_R_Unit;
-using MvInterningsViewUnit;
-using MvLinkLabel1_0_R_Unit;
 using MvModelUnit;
-using MvModelViewControlsUnit_TLB;
 using MvNavigationTreeUnit;
-using MvViewRTLUnit;
 using MvViewUnit;
-using NavigationTreeAssembly;
-using RegObjectsUnit;
 using TopPanelFrameUnit;
-using WordProcessorDataModelUnit;
 using BaseAppStorageUnit;
 using Array = System.Array;
-using MvMessagesUnit;
 
 namespace MvDiagram_AnalysisUnit
 {

@@ -1,17 +1,11 @@
 using System;
 using AuditFormMdUnit;
-using CYVEVIAActiveLibsCommon;
 using MvModelUnit;
 using MvNavigationTreeUnit;
 using BaseAppStorageUnit;
 using System.Windows.Forms;
-using Cyvevia.CyveviaSql;
 using ReTypes;
-using Cyvevia.CyveviaFile;
-using Cyvevia.System;
-using MDModelMngr;
 using DataModelTypes;
-using DelfModelManagerAssembly;
 using AuditAppUnit;
 
 namespace MvDocumentationGuideUnit

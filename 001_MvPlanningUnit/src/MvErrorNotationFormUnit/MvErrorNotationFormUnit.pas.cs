@@ -14,7 +14,6 @@ namespace MvErrorNotationFormUnit
   using HelpSystemUnit;
   using CYVEVIAMessagesUnit;
   using CyveviaSystemTypes;
-  using ModelDebugUnit;
   using MvCompanyDescriptionUnit;
   using MvEndlessControlUnit;
   using MvModelUnit;

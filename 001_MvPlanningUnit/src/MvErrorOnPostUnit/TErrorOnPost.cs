@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Cyvevia.System;
 using MvErrorOnPostUnit.Units;
 using MvModelUnit;
 using MvViewUnit;

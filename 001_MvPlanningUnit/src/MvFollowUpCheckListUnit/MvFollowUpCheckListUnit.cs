@@ -26,7 +26,6 @@ using RiskFrameUnit.Units;
 using TemplatesUnit.Units;
 using ModifyedAuditReportHandlerUnit.Units;
 using MvUtilsUnit.Units;
-using CustMsgUnit.Units;
 using PrintEvaluationOfAchievedAuditUnit.Units;
 using AuditReportDanDocumentUnit.Units;
 using MvSummaryReviewUnit.Units;

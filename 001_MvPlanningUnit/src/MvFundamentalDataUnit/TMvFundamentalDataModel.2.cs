@@ -5,28 +5,13 @@ namespace MvFundamentalDataUnit
 	using Borland.Vcl;
 	using StorageTypes;
 	using Borland.Delphi;
-	using AuditVisitorUnit;
-	using RecordAdapter;
-	using DataModelMetas;
-	using DataModelAssembly;
-	using Afh = DataModelAssembly.AttributeFilterHelpers;
-	using AttributeDefEnums;
-	using Asm = DataModelAssembly.TAttributeMetaKeys.ofType2a;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
-	using Afe = DataModelAssembly.AttributeEmptyHelpers;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using AddressTypes;
 	using AccountsManagerUnit;
 
 	using MvNavigationTreeUnit;
 
-	using MvRowAttributeFilterUnit;
 
-	using DelfApi;
 
-	using SvReports;
 
-	using Language;
 
 	[Borland.Delphi.TUnitNameAttribute("MvFundamentalDataUnit")]
 	public partial class TMvFundamentalDataModel : AuditFormMdUnit.TAuditFormMd

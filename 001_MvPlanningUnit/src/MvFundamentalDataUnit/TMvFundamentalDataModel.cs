@@ -1,9 +1,6 @@
 namespace MvFundamentalDataUnit {
   using Borland.Delphi;
-  using Borland.Delphi.Arrays;
   using Borland.Delphi.Classes;
-  using Borland.Delphi.Literals;
-  using Borland.Delphi.SetLiterals;
   using Borland.Delphi.Strings;
   using Borland.Delphi.Units;
   using Borland.Vcl;

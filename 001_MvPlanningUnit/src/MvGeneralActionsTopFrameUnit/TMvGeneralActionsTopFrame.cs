@@ -8,7 +8,6 @@ using Borland.Vcl.Samples;
 using MvViewUnit;
 using AuditMvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
 

@@ -5,19 +5,10 @@ using Borland.Vcl;
 
 using Borland.Delphi.NI;
 
-using MvApplicationModel;
 using MvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
-using AccountsManagementControlTypes;
-using AccountsManagement;
-using NJv;
-using AuditReConst;
-using NJS;
-using Borland.NJng;
-using ReConst;
 using MvGeneralActionsTopFrameUnit;
 
 namespace MvGeneralActionsTopUnit

@@ -3,22 +3,9 @@ using Borland.Delphi;
 using Borland.Vcl;
 using AuditFormMdUnit;
 using MvNavigationTreeUnit;
-using DocumentGeneratorDotNetImplementationAssembly;
-using IncomingBalanceDataModuleUnit;
-using MvStructuredInfoUnit;
 using MvModelUnit;
-using AuditModelValidatorUnit;
-using SvDocumentGeneratorFactoryUnit;
-using AuditResourceUnit;
-using MvDataModuleUnit;
-using StrategyCollectorUnit;
-using StructuredInfoReportGeneratorUnit;
-using SvNodeListApplyStrategyUnit;
 using PrivaRel;
-using StructuredInfoUtilsUnit;
-using MvMergeUtilityUnit;
 using Microsoft.Win32;
-using RegistryHandlerUnit;
 
 namespace MvIncommingBalanceUnit
 {

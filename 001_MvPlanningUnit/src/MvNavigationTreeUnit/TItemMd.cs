@@ -4,17 +4,9 @@ namespace MvNavigationTreeUnit
 	using System.Runtime.InteropServices;
 	using ReTypes;
 	using AccountsManagerUIInterfaceUnit;
-	using WordProcessorInterfaceUnit;
 	using Borland.Vcl;
 	using AccountsManagerInterfaceUnit;
 	using Borland.Delphi;
-	using Afh = DataModelAssembly.AttributeFilterHelpers;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
-	using AppCollectionsUnit;
-	using AppCollectionsIntf;
-	using SessionGlobals;
 	using System.Windows.Forms;
 	using MvAuditStepModelsUnit;
 

@@ -1,6 +1,5 @@
 using System;
 using ReTypes;
-using CYVEVIAActiveLibsCommon;
 
 namespace MvNavigationTreeUnit
 {

@@ -4,30 +4,16 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AppErrorManagerUnit;
-using Audit;
-using AuditAarsResUnit;
 using AuditBasicUnit;
 using AuditFormMdUnit;
-using AuditProgramGeneratorUnit;
 using AuditReportGeneratorUnit;
-using AuditReportGeneratorWUnit;
 using AuditStorageUnit;
-using BallongAppController;
 using BaseAppStorageUnit;
-using BaseMessageUnit;
 using CompDataUnit;
-using ConnectionInterfaceUnit;
 using CustMsgUnit;
-using DelfMisc;
 using CYVEVIADateUnit;
-using CYVEVIAMisc;
-using CYVEVIARegionalSettings;
-using MacroExpanderUnit;
-using MiscUnit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
-using MvNavigationGUIUnit;
 
 namespace MvOtherInformationTopUnit
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AccountsManagerUIUnit;
-using ApplicationConnectionUnit;
 using AuditBasicUnit;
 using AuditMvViewUnit;
 using AuditReportGeneratorUnit;
@@ -12,25 +10,13 @@ using Borland.Delphi.Forms;
 using Borland.Delphi.Graphics;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using DataModelUnit;
-using DelfUnit;
-using DocumentGeneratorUnit;
-using MvControls1_0_R_Unit;
-using MvInterningsViewUnit;
-using MvLinkLabel1_0_R_Unit;
 using MvModelUnit;
-using MvModelViewControlsUnit_TLB;
 using MvNavigationTreeUnit;
-using MvViewRTLUnit;
 using MvViewUnit;
-using NavigationTreeAssembly;
 using PrintOwnReportUnit;
-using RegObjectsUnit;
 using ReTypes;
 using TopPanelFrameUnit;
-using WordProcessorDataModelUnit;
 using Array = System.Array;
-using MvMessagesUnit;
 using MvPlanning_EngagementLetterViewUnit;
 
 

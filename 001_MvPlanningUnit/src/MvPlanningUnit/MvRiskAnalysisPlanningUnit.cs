@@ -3,33 +3,18 @@ using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using MvModelUnit;
 using MvModelUnit.Units;
-using MvHistoryUnit.Units;
-using MvModelUnitExt.Units;
-using ApplicationPath.Units;
-using FileSystemServicesUnit;
-using ModelEvents;
 using System;
 using MvNavigationTreeUnit;
 using MvPlanning_RiskAnalysisViewUnit;
-using MvAuditViewUnit;
-using MultipleViewUnit;
-using MvArjaViewUnit;
 using System.ComponentModel;
 using PrintOwnReportUnit;
 using MvModelViewControlsUnit;
-using SystemTypesUnit;
-using AuditAppResUnit;
-using MvPlanning_AnalysisAndEvaluationViewUnit;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
 using CustMsgUnit;
 using AuditMvViewUnit;
 using ColorStyleUnit;
-using HelpManagerInterfaceUnit;
 using MvViewUnit;
-using MvNarrativeUnit;
-using DialogsUnit;
-using LocalizationUnit;
 using MvUtilsUnit;
 using AuditReportGeneratorUnit;
 
@@ -43,8 +28,6 @@ namespace MvPlanningUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
 
   [TUnitName("MvPlanningUnit")]
@@ -127,8 +110,6 @@ namespace MvPlanningUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
   using MvPlanning_EvalEmphasisAndMethodViewUnit;
 
@@ -212,12 +193,10 @@ namespace MvPlanning_EvalEmphasisAndMethodViewUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
   using MvViewUnit;
   using AuditMvViewUnit;
   using BaseAppStorageUnit;
   using MvModelUnit;
-  using helpform;
   using MvPlanningUnit;
   using MvModelUnit.Units;
   using CustMsgUnit;
@@ -301,9 +280,7 @@ namespace MvPlanningUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
 	using MvModelUnit;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
 
   [TUnitName("MvPlanningUnit")]
@@ -378,12 +355,10 @@ namespace MvPlanning_SelectionViewUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
   using MvViewUnit;
   using AuditMvViewUnit;
   using BaseAppStorageUnit;
   using MvModelUnit;
-  using helpform;
   using MvPlanningUnit;
   using MvModelUnit.Units;
   using AuditFormMdUnit;
@@ -463,8 +438,6 @@ namespace MvClosingAuditCheckListUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
 
   [TUnitName("MvClosingAuditCheckListUnit")]

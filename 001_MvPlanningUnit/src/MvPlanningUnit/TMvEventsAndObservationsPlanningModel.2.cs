@@ -1,16 +1,11 @@
 using System.Windows.Forms;
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
 using AuditPrint;
 using BaseAppStorageUnit;
-using MvSummaryReviewModelsUnit;
 using MvSummaryReviewUnit;
-using IAccountRowManagerUnit;
-using TellanexAuditEnums;
 using ZalteVan;
-using AccountRowHandler;
 using NavigationViewTypesUnit;
 
 namespace MvPlanningUnit

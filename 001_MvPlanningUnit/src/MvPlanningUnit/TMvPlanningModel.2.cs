@@ -1,5 +1,4 @@
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 
 namespace MvPlanningUnit

@@ -1,18 +1,13 @@
 using System.Windows.Forms;
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
 using AuditPrint;
 using BaseAppStorageUnit;
-using MvSummaryReviewModelsUnit;
 using MvSummaryReviewUnit;
-using IAccountRowManagerUnit;
-using TellanexAuditEnums;
 using MvPlanning_SummaryViewUnit;
 using MvPlanning_EventsAndObservationsPlanningViewUnit;
 using ZalteVan;
-using AccountRowHandler;
 using NavigationViewTypesUnit;
 
 namespace MvPlanningUnit

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AccountsManagerUIUnit;
-using ApplicationConnectionUnit;
 using AuditBasicUnit;
 using AuditFormMdUnit;
 using AuditMvViewUnit;
@@ -14,22 +12,11 @@ using Borland.Delphi.Graphics;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
 using CompDataUnit;
-using DataModelUnit;
-using DelfUnit;
-using DocumentGeneratorUnit;
-using MvControls1_0_R_Unit;
-using MvInterningsViewUnit;
-using MvLinkLabel1_0_R_Unit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
-using MvViewRTLUnit;
 using MvViewUnit;
 using ColorStyleUnit;
-using NavigationTreeAssembly;
-using RegObjectsUnit;
 using TopPanelFrameUnit;
-using WordProcessorDataModelUnit;
-using MvMessagesUnit;
 using MvPlanningUnit;
 
 namespace MvPlanning_InstructionsViewUnit

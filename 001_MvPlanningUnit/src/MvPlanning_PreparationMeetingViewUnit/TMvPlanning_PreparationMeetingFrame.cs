@@ -23,10 +23,8 @@ using System;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Comp;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Messages;
-using Borland.VclX;
 
 namespace MvPlanning_PreparationMeetingViewUnit
 {

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AccountsManagerUIUnit;
-using ApplicationConnectionUnit;
 using AuditFormMdUnit;
 using AuditMvViewUnit;
 using AuditStorageUnit;
@@ -14,22 +12,12 @@ using Borland.Delphi.SysUtils;
 using Borland.Vcl;
 using CompDataUnit;
 using ExternalDocumentUnit;
-using DataModelUnit;
-using DocumentGeneratorUnit;
 using global::MvPlanningUnit;
-using MvControls1_0_R_Unit;
-using MvInterningsViewUnit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
-using MvViewRTLUnit;
 using MvViewUnit;
 using ColorStyleUnit;
-using NavigationTreeAssembly;
-using RegObjectsUnit;
 using TopPanelFrameUnit;
-using DelfUnit;
-using MvMessagesUnit;
-using WordProcessorDataModelUnit;
 
 namespace MvPlanning_RelationLetterViewUnit
 {

@@ -2,11 +2,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using AuditMvViewUnit;
-using MvControls1_0_R_Namespace;
 using BaseAppStorageUnit;
 using MvNavigationTreeUnit;
 using MvModelUnit;
-using AuditModels;
 
 
 namespace MvRoutineDescriptionConsiderFrameUnit

@@ -1,8 +1,5 @@
 using MvModelUnit;
 using MvNavigationTreeUnit;
-using AuditModels;
-using TellanexSummaryUnit;
-using DataModel;
 
 
 namespace MvRoutineDescriptionUnit

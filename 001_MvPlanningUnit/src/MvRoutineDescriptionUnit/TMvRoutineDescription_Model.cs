@@ -1,35 +1,21 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Cyvevia.System;
 using Borland.Vcl;
 using Borland.Delphi;
-using InformasjonDialogMemoUnit;
 
 namespace MvRoutineDescriptionUnit
 {
     using BaseAppStorageUnit;
-    using MvBaseClassesUnit;
-    using MvDateTimeUtilUnit;
-    using MvMandatoryTextUnit;
     using AuditReportGeneratorUnit;
     using MvNavigationTreeUnit;
     using MvAuditStepModelsUnit;
     using MvModelUnit;
-    using MvReportGeneratorFormUnit;
-    using MvLocalizationClasses;
     using MvUtilsUnit;
     using MvCompanyDescriptionUnit;
     using MvDocumentationGuideUnit;
     using MvRoutineDescriptionViewUnit;
-    using MvVersionUnit;
-    using MvVersionNumberUnit;
-    using MvAuditReportUnit;
     using PrintOwnReportUnit;
-    using MyDialogs;
-    using MvOwnReportModelUnit;
-    using MvXmlToModelMapperUnit;
-    using MvGridFilterUnit;
 
     [TUnitName("MvRoutineDescriptionUnit")]
     public partial class TMvRoutineDescription_Model : TMvRoutineDescriptionModel

@@ -11,15 +11,10 @@ namespace MvStartPlanningeHeadFrameUnit
     using CompDataUnit;
     using CustMsgUnit;
     using FormCheckListFrameUnit;
-    using ImageToColorManagerUnit;
-    using CYVEVIALocalizationUnit;
-    using Cyvevia.System;
-    using MvDataControlsUnit;
     using MvModelUnit;
     using MvModelViewControlsUnit;
     using MvNavigationTreeUnit;
     using MvStartPlanningHeadUnit;
-    using MvTypes;
     using MvUtilsUnit;
     using MvViewUnit;
     using ReTypes;

@@ -1,15 +1,10 @@
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
-using TellanexClasses;
-using TellanexAuditEnums;
 using MvAuditStepModelsUnit;
 using AuditMvViewUnit;
 using SieToAccountsManagerUnit;
-using TellanexSummaryUnit;
 using MvSummaryReviewViewUnit;
-using StructuredInfo_otherEventsAndObservationsUnit;
 
 
 namespace MvSummaryReviewUnit

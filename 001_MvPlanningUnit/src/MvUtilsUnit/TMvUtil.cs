@@ -2,10 +2,7 @@ namespace MvUtilsUnit
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using RsSessions;
-	using RsSessionsIntf;
 	using Borland.Vcl;
-	using StorageController;
 	using BaseAppStorageUnit;
 	using Borland.Delphi;
 	using AuditStorageUnit;
@@ -14,24 +11,9 @@ namespace MvUtilsUnit
 	using AuditModelManagerUnit;
 	using TorvaVio;
 	using MvFundamentalDataUnit;
-	using MvTaxGroupDataUnit;
-	using MvStepAction;
 	using DataModelTypes;
-	using MvReportViewUnit;
-	using MvTaxAssessmentUnit;
-	using MvAuditTypesUnit;
-	using MvGeneralDataUnit;
-	using MvTaxReturnItemsUnit;
-	using MvTaxDepConUnit;
 	using AuditMvModelUnit;
-	using NavigatorIntreface;
-	using MyOwnReport;
-	using AuditRowAttrManagerUnit;
-	using MvNeedSigningIntf;
-	using AssetOrDebtRowAttribute;
 	using AuditKeyRatioSveUnit;
-	using DataModelIntrface;
-	using RowManageExtenderUnit;
 	using ReTypes;
 
 	[Borland.Delphi.TUnitNameAttribute("MvUtilsUnit")]

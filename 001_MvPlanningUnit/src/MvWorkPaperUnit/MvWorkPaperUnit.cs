@@ -1,42 +1,21 @@
-using ACMEReportGeneratorModelUnit;
-using AddressRowManagerUnit;
 using AuditAppUnit.Units;
-using AuditDelphiEnums;
-using AuditDelphiUIStrings;
-using AuditFileHandlingUnit;
-using AuditObjectUnit;
 using AuditStorageUnit;
 using AuditWpAttributeUnit;
 using AuditWpRoutinesUnit;
 using BaseAppStorageUnit;
 using Borland.Delphi;
 using Borland.Vcl;
-using DatabaseManagerUnit;
 using DataModelTypes;
 using ExternalDocumentUnit;
-using CYVEVIAAppUnit;
-using CYVEVIADialogsUnit;
-using CYVEVIAInternationalizationUnit;
 using CYVEVIAModelUnit;
 using MvAuditStepModelsUnit;
 using MvWorkPaperUnit.Units;
-using MvWorkpageAttributeRoutinesUnit;
-using ReportGeneratorModelUnit;
-using ReportGeneratorModelUnit.Units;
-using StorageAccessHandlingUnit;
-using StorageTableColumnUnit;
-using StorageTableRowUnit;
-using StorageTableUnit;
 using GarvoLia;
-using AptaSelectionDataModelUnit;
-using CYVEVIAModelTypes;
 using WordProcessorModelUnit;
 using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using TAuditFile = AuditFileUnit.TAuditFile;
-using TAuditTransactionsRowItem = TransactionAnalysisTransactionsRowUnit.TAuditTransactionsRowItem;
 
 
 namespace MvWorkPaperUnit

@@ -2,17 +2,10 @@ using System;
 using System.Windows.Forms;
 using MvModelUnit;
 using AuditFormMdUnit;
-using CYVEVIAActiveLibsCommon;
 using MvNavigationTreeUnit;
 using BaseAppStorageUnit;
-using AuditAdUnit;
 using ReTypes;
-using Cyvevia.CyveviaSql;
-using Cyvevia.CyveviaFile;
-using Cyvevia.System;
 using DataModelTypes;
-using MDModelMngr;
-using DelfModelManagerAssembly;
 using AuditAppUnit;
 
 namespace MvWorkPaperUnit

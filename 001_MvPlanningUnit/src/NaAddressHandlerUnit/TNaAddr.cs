@@ -12,23 +12,15 @@ using NaNorteRen;
 using LoopIteratorStackUnit;
 using ProviderDefaultListUnit;
 using IxreVo;
-using WordProcessorAddressUnit;
-using WordProcessorAppUnit;
 using BaseAppStorageUnit;
-using LoopIteratorUnit;
 using LoopIteratorInterfaceUnit;
 using CompDataUnit;
 using AuditStorageUnit;
 using MvModelUnit;
-using ModelManagerUnit;
-using AuditReportDlg_frmUnit;
-using AuditReportHandlerUnit;
 using ModifyedAuditReportHandlerUnit;
 using QualifiedOpininionHandlerUnit;
-using AnalysisLoopIteratorUnit;
 using DataProviderItemInterfaceUnit;
 using DataProviderInterfaceUnit;
-using DataProviderListUnit;
 using NaJalreRix;
 /// <summary>
 /// Supplies values for template placeholders whose addresses come from the factory checked in

@@ -1,5 +1,4 @@
 namespace NavigationViewTypesUnit {
-  using SysUtils_Object_;
   using System.Runtime.InteropServices;
   using AuditAppUnit;
   using BaseAppStorageUnit;

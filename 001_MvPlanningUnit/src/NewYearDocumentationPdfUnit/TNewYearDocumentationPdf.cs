@@ -2,12 +2,6 @@ namespace NewYearDocumentationPdfUnit {
     using System;
     using Borland.Delphi;
     using AccountsManagerUnit;
-    using AccountManagerUnit;
-    using AuditFinancialYearUnit;
-    using AuditModelUnit;
-    using AuditTypesUnit;
-    using MvDocumentationProgressReporterUnit;
-    using MvExceptionsUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("NewYearDocumentationPdfUnit")]

@@ -6,7 +6,6 @@ namespace OpenDgdTemplatesUnit
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.Runtime.CompilerServices;
-    using CyveviaExchange.Net2;
     using Borland.Vcl.Units;
     using System.Resources;
 

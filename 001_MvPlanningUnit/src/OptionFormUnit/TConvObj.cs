@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Borland.Delphi;
-using DocumentGeneratorUIUnit;
-using DocumentGeneratorUnit;
-using UtilUnit;
 
 namespace OptionFormUnit
 {

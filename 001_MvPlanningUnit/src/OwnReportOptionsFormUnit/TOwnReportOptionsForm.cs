@@ -7,15 +7,8 @@ using Borland.Vcl.Units;
 using Borland.Vcl;
 using Borland.Vcl.Controls;
 using RePaths.Units;
-using DelfModelManager.Units;
-using NJMvAssignDel.Units;
-using StampaUnit;
-using MCHelpers.Units.MatrixReportResultSpec;
-using FactoryMakeMCForExport.Units;
 using AuditStorageUnit;
 using ReTypes;
-using ReportBaseFormUnit;
-using AppStorage_sveUnit;
 using BaseAppStorageUnit;
 
 namespace OwnReportOptionsFormUnit

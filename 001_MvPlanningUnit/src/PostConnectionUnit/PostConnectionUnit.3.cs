@@ -1,11 +1,6 @@
 using System;
 using DataModelTypes;
-using MvRaUnit;
 using BaseAppStorageUnit;
-using Cyvevia.CyveviaSql;
-using Cyvevia.System;
-using CYVEVIAActiveLibsCommon;
-using DocumentGeneratorAssembly;
 using AuditAppUnit;
 
 namespace PostConnectionUnit

@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Borland.Vcl;
 using ReTypes;
-using BaseControlsUnit;
-using ReUnit;
-using MvRaUnit;
 using BaseAppStorageUnit;
-using Cyvevia.CyveviaGui;
 
 namespace PostConnectionsFormUnit
 {

@@ -2,8 +2,6 @@ using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using AuditPrint;
-using Borland.VclAdoDb;
-using MvControls;
 using BaseAppStorageUnit;
 using RePaths.Units;
 using MvModelUnit;

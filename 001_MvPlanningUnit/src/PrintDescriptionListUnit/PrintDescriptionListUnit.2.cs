@@ -6,7 +6,6 @@ using MvModelUnit;
 using MvNavigationTreeUnit;
 using ExtentEndlessFrameUnit;
 using AuditStorageUnit;
-using ModelRemovalFrameUnit;
 using ReportTypesUnit;
 using Borland.Vcl;
 using AuditPrint;

@@ -1,7 +1,6 @@
 using Borland.Vcl;
 using Borland.Delphi;
 using AuditPrint;
-using MvControls;
 using BaseAppStorageUnit;
 using RePaths.Units;
 using MvModelUnit;

@@ -2,7 +2,6 @@ namespace PrintEvaluationOfAchievedAuditUnit
 {
 	using Borland.Delphi;
 	using Borland.Vcl;
-	using PrintOutUnit;
 	using BaseAppStorageUnit;
 	using MvNavigationTreeUnit;
 	using MvModelUnit;

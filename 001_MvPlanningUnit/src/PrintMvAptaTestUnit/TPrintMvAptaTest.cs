@@ -1,7 +1,6 @@
 namespace PrintMvAptaTestUnit {
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.VclX;
 using System.Runtime.InteropServices;
 
 [TUnitName("PrintMvAptaTestUnit")]

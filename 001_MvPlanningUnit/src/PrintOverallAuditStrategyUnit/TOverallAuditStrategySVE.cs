@@ -2,7 +2,6 @@ using System;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
-using Borland.VclRtl.MEPRTL;
 namespace PrintOverallAuditStrategyUnit {
 [Borland.Delphi.TUnitName("PrintOverallAuditStrategyUnit")]
 public class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {

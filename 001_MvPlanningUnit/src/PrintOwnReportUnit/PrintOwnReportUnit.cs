@@ -1,18 +1,9 @@
 using System;
-using AuditPrintDummyUnit;
-using Cyvevia.CyveviaSql;
-using Cyvevia.CyveviaByteStrings;
-using Cyvevia.SQLXMLUtils;
-using Cyvevia.System;
-using CYVEVIAActiveLibsCommon;
 using ReTypes;
 using MvCompanyDescriptionUnit;
-using AuditGuiUnit;
 using MvNavigationTreeUnit;
-using TranslationHandlerUnit;
 using PrintTreeUnit;
 using BaseAppStorageUnit;
-using AuditDataUnit;
 using AuditAppUnit;
 
 namespace PrintOwnReportUnit

@@ -1,20 +1,10 @@
 namespace ReConvertAccountsUnit {
     using System;
-    using ZipForge_TLB;
     using Borland.Delphi;
     using Borland.Vcl;
-    using MallUnit;
-    using ReUserMessagesUnit;
-    using ReViewUtilsUnit;
-    using AuditWpTemplateArchiveProviderInterfaceUnit;
-    using ReSieTemplateBuilderUnit;
     using ReSimpleTypesUnit;
-    using StorageInterfaceUnit;
     using VersionUnit;
-    using ConstantsUnit;
     using ReUtilsUnit;
-    using AccountManagerUnit;
-    using ReAkMergerUtilsUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("ReConvertAccountsUnit")]

@@ -1,14 +1,10 @@
 namespace ReCustomerinfoUnit
 {
-using RePathsAssembly;
 
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Delphi.System;
 using Borland.Delphi.Classes;
-using Borland.Delphi.ModelSupport;
-using Borland.Delphi.Imports;
-using DelphiTypes;
 using CustomerInfoUnit;
 using Borland.Vcl.Units;
 using Borland.Vcl;
@@ -19,9 +15,6 @@ using CyveviaSystemUtils;
 using CYVEVIAMessagesUnit;
 using AuditBasicUnit;
 using DebugModuleActivationUnit;
-using RegistryHandler;
-using TransactionAnalysisCreation;
-using CYVEVIALanguageManager;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using CustomerInfo2011Unit;

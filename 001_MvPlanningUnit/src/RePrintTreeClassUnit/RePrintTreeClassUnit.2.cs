@@ -1,16 +1,9 @@
 using System;
 using BaseAppStorageUnit;
-using Cyvevia.CyveviaSql;
 using System.Windows.Forms;
 using MvNavigationTreeUnit;
 using ReTypes;
-using Cyvevia.CyveviaGui;
-using CYVEVIAActiveLibsCommon;
-using TranslationHandlerUnit;
 using PrintTreeUnit;
-using ReSizeArticleObjectUnit;
-using CyveviaDialogs;
-using Cyvevia.System;
 using AuditAppUnit;
 
 namespace RePrintTreeClassUnit

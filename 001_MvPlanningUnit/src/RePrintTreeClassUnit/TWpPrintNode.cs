@@ -7,10 +7,7 @@ using System.Runtime.CompilerServices;
 using System;
 using Array = System.Array;
 using AuditAppUnit.Units;
-using CyveviaExchange.Utils.Exchange.NET_2;
 using CyveviaSystemTypes;
-using PageRangeDlgUnit;
-using StorageUnit;
 using StructuredInfoUnit;
 using WordProcessorModelUnit;
 namespace RePrintTreeClassUnit

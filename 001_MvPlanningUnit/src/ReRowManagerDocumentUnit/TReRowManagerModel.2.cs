@@ -1,10 +1,5 @@
 using System;
-using CYVEVIAActiveLibsCommon;
-using Cyvevia.CyveviaSql;
-using Cyvevia.CyveviaFile;
-using Cyvevia.System;
 using ReTypes;
-using DelfModelManagerAssembly;
 using AuditAppUnit;
 
 namespace ReRowManagerDocumentUnit

@@ -1,5 +1,4 @@
 using AccountVisualRows;
-using SRegnskapInterfaceUnit;
 using System;
 using System.Runtime.InteropServices;
 namespace ReSRegnskap

@@ -1,19 +1,12 @@
 namespace ReTypes
 {
-	using MvFilter;
 	using System;
 	using System.Runtime.InteropServices;
 	using Borland.Vcl;
-	using Xml;
 	using Borland.Delphi;
 	using MvFundamentalDataUnit;
-	using MvTaxReturnItemsUnit;
-	using MvTaxDepConUnit;
-	using MvLockedTaxReturnItems;
 
-	using MyOwnReport;
 
-	using ReportSruDataAssembly;
 
 
 	[Borland.Delphi.TUnitNameAttribute("ReTypes")]

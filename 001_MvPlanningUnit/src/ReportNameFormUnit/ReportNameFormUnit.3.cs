@@ -2,15 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Borland.Vcl;
-using CommandUnit;
-using k_findqueryformunit;
-using CyveviaGuiAssembly;
-using MvControls;
 using MvModelUnit;
-using reportnameunit;
-using res_auditwp;
-using TranslationHandlerAssembly;
-using TranslationHelpersAssembly;
 
 namespace ReportNameFormUnit {
     [Borland.Delphi.TUnitName("ReportNameFormUnit")]
@@ -84,17 +76,13 @@ namespace ReportNameFormUnit {
 
 namespace ExecuteWpItemWithIdCommand {
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
     using AuditWpNavigatorUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using CommandQueueUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
     using MvNavigationTreeUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
@@ -175,91 +163,47 @@ namespace CommandQueueUnit {
 }
 
 namespace MvNavigationTreeUnit {
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
     using AuditWpUtilsUnit;
     using DataModelTypes;
     using DocumentGeneratorModelUnit;
-    using ExceptionsUnit;
-    using CYVEVIALocalization;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvWpManagementUnit;
-    using Resources;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using WordProcessorGuiControlsUnit;
     using WordProcessorModelUnit;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
-    using BslUtilityUnit;
     using CommandQueueUnit;
-    using ControlActionUnit;
-    using ExceptionsUnit;
     using ExecuteWpItemWithIdCommand;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using CYVEVIANavigationUnit;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
-    using MvGuiPopupControllerUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using res_auditwp;
-    using WordProcessorGuiControlsUnit;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvViewModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditListCacheUnit;
     using Borland.Vcl;
     using Borland.Delphi.Classes;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -331,39 +275,22 @@ namespace MvNavigationTreeUnit {
 }
 
 namespace AuditWpNavigatorUnit {
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
-    using ControlActionUnit;
     using DataModelTypes;
-    using CYVEVIANavigationUnit;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -404,12 +331,10 @@ namespace AuditWpNavigatorUnit {
 }
 
 namespace AuditWpTemplateFunctionsUnit {
-    using AuditAppRes.Resources;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using res_auditwp;
     
     /// <summary>
     ///  @created(Feb 8, 2007)
@@ -436,13 +361,10 @@ namespace AuditWpTemplateFunctionsUnit {
 }
 
 namespace WpMetadataUnit {
-    using AuditAppRes.Resources;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using WordProcessorMetadataUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -474,18 +396,11 @@ namespace WpMetadataUnit {
 }
 
 namespace AuditWpTemplateArchiveUnit {
-    using AuditAppRes.Resources;
-    using CoreLocalizationUnit;
-    using WordProcessorTemplateInterfaceUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using CoreLocalizationUnit;
-    using IOUtilityUnit;
     using CYVEVIAMessagesUnit;
-    using WordProcessorTemplateInterfaceUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -577,7 +492,6 @@ namespace AuditWpTemplateArchiveUnit {
 }
 
 namespace RePrintTreeClassUnit {
-    using AuditDocPropertyUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using MvNavigationTreeUnit;
@@ -587,25 +501,15 @@ namespace RePrintTreeClassUnit {
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDocPropertyUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using MvNavigationTreeUnit;
-    using AuditDocPropertyUnit;
-    using AuditWpListManagerUnit;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -713,17 +617,11 @@ namespace AuditWpRoutinesUnit {
 }
 
 namespace MvErrorOnPostFormUnit {
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using LanguageHandlerUnit;
-    using CYVEVIALocalization;
-    using CyveviaGuiAssembly;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using AuditAppRes.Resources;
 
     [Borland.Delphi.TUnitName("MvErrorOnPostFormUnit")]
     public partial class TErrorOnPostForm : Borland.Vcl.TForm {
@@ -808,7 +706,6 @@ namespace MvAuditStepModelsUnit {
     using MvModelUnit;
     using MvNavigationTreeUnit;
     using System;
-    using MvDataModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
@@ -858,10 +755,8 @@ namespace MvAuditStepModelsUnit {
 
 namespace CnvToIncludeProcessUnit {
     using Borland.Vcl;
-    using AuditAppRes.Resources;
     using AuditStorageUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
     using MvModelUnit;
     using System;
@@ -870,14 +765,9 @@ namespace CnvToIncludeProcessUnit {
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
     using AuditStorageUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
-    using MvDataModelUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvUtilData;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -934,25 +824,17 @@ namespace CnvToIncludeProcessUnit {
 }
 
 namespace AuditStepStructureBaseUnit {
-    using AuditDocPropertyUnit;
-    using AuditStepTypesUnit;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using System.ComponentModel;
-    using WordProcessorTemplateInterfaceUnit;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditStepTypesUnit;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
-    using BslUtilityUnit;
     using DataModelTypes;
     using CYVEVIAMessagesUnit;
-    using WordProcessorTemplateInterfaceUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -985,14 +867,8 @@ namespace AuditStepStructureBaseUnit {
 }
 
 namespace AuditConversionUnit {
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditStepTypesUnit;
-    using ImportCommandUnit;
-    using CYVEVIAErrorLoggerUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using CYVEVIAPathScanner;
     using CyveviaSystemTypes;
     using MvModelUnit;
     using System;
@@ -1000,7 +876,6 @@ namespace AuditConversionUnit {
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
 
     /// <summary>
@@ -1121,16 +996,12 @@ namespace AuditConversionUnit {
 }
 
 namespace MvAuditStepModelsUnit {
-    using AuditDataModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDataModelUnit;
-    using MvCopyWithReferenceUnit;
     using MvModelUnit;
-    using MvUtilData;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
@@ -1190,24 +1061,16 @@ namespace MvAuditStepModelsUnit {
 }
 
 namespace MvPlanningUnit {
-    using AuditTypesUnit;
     using DataModelTypes;
-    using GuiModelViewInterfaceUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvViewModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditCalendarUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
@@ -1264,13 +1127,8 @@ namespace MvPlanningUnit {
 }
 
 namespace MvPlanning_PreparationMeetingViewUnit {
-    using AuditDataModelUnit;
     using AuditMvViewUnit;
-    using AuditTypesUnit;
     using AuditUtilsUnit;
-    using MvDialogTemplatesUnit;
-    using MvGuiDialogParserUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvPlanningUnit;
     using System;
@@ -1309,32 +1167,18 @@ namespace AuditWpUtilsUnit {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AbstractAuditAppIF;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
-    using ExceptionsUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using MvCommandControllerUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvWpManagementUnit;
-    using MvWpRunROUnit;
     using MvModelUnit;
-    using MvViewModelUnit;
-    using MvWpRunROUnit;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AuditStepTypesUnit;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
-    using BslUtilityUnit;
     using DataModelTypes;
     using WordProcessorAttributes;
     using Borland.Vcl;
@@ -1346,8 +1190,6 @@ namespace AuditWpUtilsUnit {
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using GuiModelViewInterfaceUnit;
     using WordProcessorAttributes;
     
     [Borland.Delphi.TUnitName("AuditWpUtilsUnit")]
@@ -1375,52 +1217,28 @@ namespace AuditWpUtilsUnit {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AuditTypesUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using DataModelTypes;
     using DocumentGeneratorModelUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvUtilData;
-    using MvWpManagementUnit;
-    using Settings;
     using WordProcessorModelUnit;
     using DataModelTypes;
-    using AuditTypesUnit;
-    using MvUtilData;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AbstractAuditAppIF;
-    using AuditFormTemplateUnit;
     using AuditStorageUnit;
-    using AuditTypesUnit;
     using AuditUtilsUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using DataModelTypes;
-    using DecisionModelUnit;
-    using IOUtilityUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
     using CyveviaSystemTypes;
-    using MvFileVersionManagerUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvUtilData;
-    using MvUtilDataTypes;
-    using MvWpManagementUnit;
-    using Settings;
     using WordProcessorAttributes;
-    using WordProcessorTemplateInterfaceUnit;
-    using AbstractAuditAppIF;
-    using AuditTypesUnit;
     using AuditWpRoutinesUnit;
     using MvModelUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
@@ -1428,7 +1246,6 @@ namespace AuditWpUtilsUnit {
     using AuditWpUtilsUnit;
     using DataModelTypes;
     using MvModelUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
@@ -1460,24 +1277,16 @@ namespace AuditWpUtilsUnit {
 }
 
 namespace MvPlanningUnit {
-    using AuditTypesUnit;
     using DataModelTypes;
-    using GuiModelViewInterfaceUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvViewModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
     using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditCalendarUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;

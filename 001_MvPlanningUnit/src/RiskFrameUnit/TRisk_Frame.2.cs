@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Borland.Vcl;
 using ReTypes;
-using Cyvevia.Xml;
-using BaseUnit;
 
 namespace RiskFrameUnit
 {

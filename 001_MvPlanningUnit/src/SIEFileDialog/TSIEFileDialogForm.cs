@@ -5,12 +5,6 @@ namespace SIEFileDialog
 	using BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	using EnvironmentDlgUnit;
-	using Exchange;
-	using ExchangeStorageUnit;
-	using InfoPanelHandlerUnit;
-	using CyveviaDialogsUnit;
-	using CYVEVIALocalizationUnit;
 	using RePaths.Units;
 	using System.ComponentModel;
 	using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
-using Borland.VclCustomModes;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
@@ -15,8 +14,6 @@ using Borland.Delphi.Consts;
 using Borland.Delphi.Graphics;
 using Borland.Delphi.Types;
 using HelpSystemUnit;
-using StringResourceHandlerUnit;
-using PermissionsRes;
 
 namespace SelectAuditStepPrintoutOptionsFormUnit
 {

@@ -1,31 +1,8 @@
 namespace ServiceProviderUnit {
 	using System;
 	using System.Runtime.InteropServices;
-	using PostKodStorageUnit;
-	using RsSessions;
-	using RsSessionsIntf;
-	using SieRowManager;
-	using SieRowAttrManagerIntf;
-	using VatChangeToGsuUnit;
-	using Infomations;
-	using TBRAct_AdjustDueDate;
-	using TBRAct_AdjustReturnDateOBS;
-	using TBRAct_SaveCorrection;
-	using TBRAct_SaveCorrectionOBS;
-	using TBRAct_ImportAddedChanged;
-	using TBRAct_AddNewYear;
-	using TBRAct_SaveAmmendment;
-	using TBRAct_SaveAmmendmentOBS;
-	using TBRAct_RequestTransferSend;
-	using TBRAct_RequestTransferSendOBS;
 	using Borland.Delphi;
-	using AppSettingsUnit;
-	using MvRowAttributeFilterUnit;
-	using RowAttributeFilterAssembly;
 	using AccountsManagerUnit;
-	using YearAndIndex;
-	using YearAndIndexIntf;
-	using SessionGlobals;
 
 	[Borland.Delphi.TUnitNameAttribute("ServiceProviderUnit")]
 	public partial class TServiceProvider

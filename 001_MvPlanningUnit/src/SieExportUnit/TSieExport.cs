@@ -1,5 +1,4 @@
 using AccountsManagerInterfaceUnit;
-using AccountsManagerSieSupppotUnit;
 using AMUtilities_sveUnit;
 using AuditAppUnit;
 using AuditBasicUnit;
@@ -10,7 +9,6 @@ using CyveviaSystemUtils;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using CYVEVIAMessagesUnit;
-using Cyvevia.Security;
 using RePaths.Units;
 using System;
 using System.Runtime.InteropServices;

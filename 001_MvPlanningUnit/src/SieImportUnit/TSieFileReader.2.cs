@@ -1,14 +1,9 @@
 namespace SieImportUnit {
     using System;
     using Borland.Delphi;
-    using MvExceptionsUnit;
-    using AuditTypesUnit;
     using AccountsManagerUnit;
     using VersionUnit;
-    using AkReConvertAccountsUnit;
     using ReConvertAccountsUnit;
-    using MvDocumentationProgressReporterUnit;
-    using TransactionUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("SieImportUnit")]

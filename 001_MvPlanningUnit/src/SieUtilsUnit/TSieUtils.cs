@@ -6,7 +6,6 @@ using Borland.Vcl.Units;
 using CompDataUnit;
 using LogNetUnit;
 using CYVEVIAMessagesUnit;
-using Cyvevia.Security;
 using NavigationViewInterface;
 using SieImportUnit;
 

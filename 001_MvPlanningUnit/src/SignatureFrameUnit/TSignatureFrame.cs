@@ -11,8 +11,6 @@
     using MvUtilsUnit;
     using MvNavigationTreeUnit;
     using AuditStorageUnit;
-    using Borland.Vcl.Windows;
-    using AppStorageUnitFactoryUnit;
     using AuditMessageDlg;
     using Borland.Delphi;
     using Borland.Delphi.Units;
@@ -20,7 +18,6 @@
     using MvAssignmentEntryUnit;
     using AuditFormMdUnit;
     using AuditAppRes.Properties;
-    using AssetOrDebtFormMdUnit;
     using AuditBasicUnit;
     using AuditAppUnit;
     using AuditAppUnit.Units;

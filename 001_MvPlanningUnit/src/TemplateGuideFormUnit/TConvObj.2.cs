@@ -1,20 +1,9 @@
 namespace TemplateGuideFormUnit {
     using System;
-    using ZipForge_TLB;
     using Borland.Delphi;
     using Borland.Vcl;
-    using MallUnit;
-    using MallSettingsUnit;
     using ReSimpleTypesUnit;
-    using ReMallNamesUnit;
-    using ReSieTemplateBuilderUnit;
     using VersionUnit;
-    using ReUtilsExUnit;
-    using ReUserMessagesUnit;
-    using AuditWpTemplateArchiveProviderInterfaceUnit;
-    using StorageInterfaceUnit;
-    using RepotTemplatesGuiUnit;
-    using RepotTemplatesBaseFunctionsUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("TemplateGuideFormUnit")]

@@ -4,8 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using TDateTime = Borland.Delphi.Extensions.TDateTimeEx;
-using PDateTime = Borland.Delphi.Extensions.TDateTimeExPtr;
 using AnsiString = Borland.Delphi.AnsiString;
 using AnsiChar = System.Char;
 using WideString = System.String;

@@ -1,4 +1,3 @@
-using AuditFileHandlingUnit;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
 using Borland.Delphi;
@@ -6,7 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using TAuditFile = AuditFileUnit.TAuditFile;
 
 namespace TemplatesUnit
 {

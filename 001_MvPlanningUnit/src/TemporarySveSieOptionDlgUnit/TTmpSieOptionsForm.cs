@@ -2,7 +2,6 @@ namespace TemporarySveSieOptionDlgUnit {
     using System;
     using Borland.Delphi;
     using Borland.Vcl;
-    using SveSieFormDirectorUnit;
     
     
     [Borland.Delphi.TUnitNameAttribute("TemporarySveSieOptionDlgUnit")]

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using Borland.Vcl;
 using tiCustomClientUnit;
 using TiClientInfoUnit;
-using TiPersonUnit;
 namespace TigerConnectionUnit
 {
   /// <summary>

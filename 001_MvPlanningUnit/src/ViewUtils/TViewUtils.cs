@@ -5,9 +5,6 @@ namespace ViewUtils
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using AuditStorageUnit;
-	using SpecializedDataModelAssembly;
-	using AccountRowManagerAssembly;
-	using AccountRowManagerIntf;
 
 	[Borland.Delphi.TUnitNameAttribute("ViewUtils")]
 	public partial class TViewUtils

@@ -5,14 +5,11 @@ using Borland.Vcl;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System;
-using FolderUnit;
 using DataModelTypes;
 using CyveviaSystemTypes;
 using ReSimpleTypesUnit;
 using VersionUnit;
 using WpTemplateFilesUnit;
-using RealStatsSimpleTypesUnit;
-using CyveviaDataModelDataModuleUnit;
 namespace WpMetadataUnit
 {
     [Borland.Delphi.TUnitName ("WpMetadataUnit")]

@@ -1,10 +1,6 @@
-using SystemUtils;
-using SvdUtils;
 using System.Windows.Forms;
-using AppEnv;
 using AuditPrint;
 using BaseAppStorageUnit;
-using ReportPreviewListType;
 
 
 namespace ZalteVan

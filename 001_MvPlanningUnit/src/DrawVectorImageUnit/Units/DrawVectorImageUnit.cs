@@ -5,7 +5,6 @@ namespace DrawVectorImageUnit.Units {
 	using Graphics = Borland.Vcl.Graphics;
 	using Borland.Delphi.Types;
 	using Borland.Delphi.Windows;
-	using Borland.Vcl.Windows;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
 	

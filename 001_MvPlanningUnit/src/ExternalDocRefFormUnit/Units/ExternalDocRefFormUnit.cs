@@ -6,20 +6,12 @@ namespace ExternalDocRefFormUnit.Units {
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using ReSimpleTypesUnit.Units;
-    using ReSimpleTypesResourcesUnit.Units;
-    using CYVEVIALocalizationUnit.Units;
-    using CYVEVIAToolLocalizationBaseUnit.Units;
-    using DocumentExtenderUnit.Units;
     using ExternalDocumentUnit.Units;
-    using AttachedFileExtenderUnit.Units;
     using AuditConstUnit.Units;
     using AuditBasicUnit.Units;
     using AuditExceptionUnit.Units;
     using AuditStrings.Units;
     using AuditStorageUnit.Units;
-    using CyveviaExchange.Utils.Exchange.Net2.Delphi;
-    using CyveviaExchange.Utils.Exchange.Net2.Delphi.Units;
-    using DataModelUnit.Units;
     using HelpSystemUnit.Units;
     using AuditAppUnit.Units;
     

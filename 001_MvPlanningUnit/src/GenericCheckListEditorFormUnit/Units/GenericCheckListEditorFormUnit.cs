@@ -22,7 +22,6 @@ using Borland.Vcl.XmlDom;
 using Borland.Vcl.XmlIntf;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.ComCtrls;
-using Borland.Vcl.ComObj;
 using TemplatesUnit.Units;
 using Borland.Vcl.StrUtils;
 using MvModelUnit.Units;

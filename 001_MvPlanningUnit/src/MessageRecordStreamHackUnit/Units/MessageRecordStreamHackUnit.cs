@@ -11,7 +11,6 @@ namespace MessageRecordStreamHackUnit.Units
   using Borland.Vcl.Classes;
   using Borland.Vcl.Forms;
   using Borland.Vcl.SysUtils;
-  using Borland.Vcl.Windows;
 
   using SortedObjectListUnit.Units;
 

@@ -3,25 +3,12 @@ namespace MvAccountReferenceModelUnit.Units
 {
 	using System.Runtime.CompilerServices;
 	using Borland.Delphi;
-	using ReTypesInterfaceUnit.Units;
 	using ReTypes.Units;
-	using MvModelTreeInterfaceUnit.Units;
 	using MvModelUnit.Units;
-	using BaseModelNodeAttributes.Units;
-	using AuditAccountsInterfaceUnit.Units;
-	using AuditAccountsUnit.Units;
-	using MvClasses.Units;
-	using MvModelGuidesUnit.Units;
 	using BaseAppStorageUnit.Units;
-	using ModelEnumUnit.Units;
-	using ModelNodeHolderRecordUnit.Units;
 	using TorvaVio.Units;
-	using CyveviaStrings.Units;
 	using StructuredInfoUnit.Units;
 	using CompDataUnit.Units;
-	using AccountsManagerRowsInterfaceUnit.Units;
-	using SumFuncWithLimits.Units;
-	using SumTypes.Units;
 
 	/// <summary>
 	/// Holds the model name for the account reference model. The initialization section is empty,

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Cyvevia.System;
 using Borland.Vcl; 
 using Borland.Vcl.Units;
 using MvModelUnit;

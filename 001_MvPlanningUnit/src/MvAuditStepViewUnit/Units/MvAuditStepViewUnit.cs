@@ -31,7 +31,6 @@ using CyveviaSystemTypes;
 using AuditModelManagerUnit;
 using AuditBasicUnit;
 using AuditConstUnit;
-using CYVEVIANavigationUnit;
 using RePrintAuditStepUnit;
 using SelectAuditStepPrintoutOptionsFormUnit;
 using MvNavigationTreeUnit;

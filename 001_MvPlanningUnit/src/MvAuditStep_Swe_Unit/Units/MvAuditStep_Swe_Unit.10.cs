@@ -3,7 +3,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using MvAuditStepModelsUnit;
 using MvAuditStepModelsUnit.Units;
-using MvAuditStepUnit.Units;
 using AuditStrings.Units;
 using ReTypes.Units;
 using AuditStorageUnit;

@@ -15,7 +15,6 @@ using Borland.Vcl.ComCtrls;
 
 
 
-using MvAuditAppRes;
 using MvAuditStepModelsUnit;
 
 using System.Runtime.InteropServices;

@@ -7,7 +7,6 @@ namespace MvAuditStep_Swe_Unit.Units
     using Borland.Vcl;
     using Cyvevia.Utils.Exchange.Net2;
     using MvAuditStepModelsUnit;
-    using Cyvevia.System;
 
     public sealed partial class MvAuditStep_Swe_Unit
     {

@@ -1,6 +1,5 @@
 namespace MvAuditStep_Swe_Unit.Units
 {
-    using MvAuditModelsUnit;
     using MvAuditStepModelsUnit;
     using System.Runtime.InteropServices;
 

@@ -13,7 +13,6 @@ namespace MvCompanyDescriptionViewUnit.Units
   using TopPanelFrameUnit.Units;
   using RiskPanelFrameUnit.Units;
   using FormCheckListFrameUnit.Units;
-  using AccountClaimConnectionUnit.Units;
   using CSharpApplicationEventsUnit.Units;
   using HelpSystemUnit.Units;
   using MvRichEditFormUnit.Units;
@@ -27,9 +26,7 @@ namespace MvCompanyDescriptionViewUnit.Units
   using MvNavigationTreeUnit.Units;
   using MvUtilsUnit.Units;
   using RiskFrameUnit.Units;
-  using PostConnectionsFormUnit.Units;
   using AuditStorageUnit.Units;
-  using AccountClaimConnectionFormUnit.Units;
   using ReTypes.Units;
   using AuditConstUnit.Units;
   using AuditBasicUnit.Units;

@@ -1,5 +1,4 @@
 namespace MvErrorOnPostUnit.Units {
-	using StorageAssembly;
 	using AuditAppUnit.Units;
 	using AuditConstUnit.Units;
 	using AuditFormMdUnit.Units;
@@ -11,12 +10,10 @@ namespace MvErrorOnPostUnit.Units {
 	using MvViewUnit.Units;
 	using MvWorkPaperUnit.Units;
 	using Borland.Delphi.Windows;
-	using Borland.Vcl.Windows;
 	using MvCompanyDescriptionUnit.Units;
 	using System.Windows.Forms;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	using LicenseAssembly;
 
 	/// <summary>
 	/// Names for the per-account error folder, its grid columns and the prior-year error totals.

@@ -13,7 +13,6 @@ namespace MvIncommingBalanceUnit.Units
   using BaseAppStorageUnit.Units;
   using AuditFormMdUnit.Units;
   using Borland.Vcl.Units;
-  using CustMsgUnit.Units;
   using MvUtilsUnit.Units;
   using TopPanelFrameUnit.Units;
   using PrintIncommingBalanceUnit.Units;

@@ -10,7 +10,6 @@ namespace MvRoutineDescriptionUnit.Units
     using AuditReportGeneratorUnit.Units;
     using SignatureFrameUnit.Units;
     using MvAuditStepModelsUnit.Units;
-    using PostConnectionUnit.Units;
     using NavigationUtilsUnit.Units;
     using MvNavigationTreeUnit.Units;
     using PrintOwnReportUnit.Units;
@@ -24,13 +23,8 @@ namespace MvRoutineDescriptionUnit.Units
     using CompDataUnit.Units;
     using MvUtilsUnit.Units;
     using TopPanelFrameUnit.Units;
-    using CustMsgUnit.Units;
-    using PrintRoutineDescriptionUnit.Units;
     using PrintPlanningUnit.Units;
-    using ApplicationsConnectedToProcessFormUnit.Units;
-    using MvRoutineDescriptionConsiderFrameUnit.Units;
     using RePaths.Units;
-    using MvRoutineDescriptionHeadFrameUnit.Units;
     using AccountRowModelCollectUnit.Units;
     using AuditStorageUnit.Units;
     using AuditConstUnit.Units;

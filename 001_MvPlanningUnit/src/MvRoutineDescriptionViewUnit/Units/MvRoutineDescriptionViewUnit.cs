@@ -7,7 +7,6 @@ namespace MvRoutineDescriptionViewUnit.Units {
 	using Variants = Borland.Delphi.Variants;
 	using Windows = Borland.Vcl.Windows;
 	using Borland.Delphi.Variants;
-	using Borland.Vcl.Windows;
 	using Borland.Vcl.Messages;
 	using AuditStorageUnit.Units;
 	using BaseAppStorageUnit.Units;
@@ -32,9 +31,6 @@ namespace MvRoutineDescriptionViewUnit.Units {
 	using AuditStrings.Units;
 	using MvRichEditFormUnit.Units;
 	using ControlUtilsUnit.Units;
-	using PostConnectionUnit.Units;
-	using DocumentGeneratorAssembly;
-	using ReportGeneratorAssembly;
 	
 	
 	/// <summary>

@@ -6,12 +6,9 @@ namespace MvSummaryReviewUnit.Units
     using AuditStrings.Units;
     using Borland.Delphi;
     using Borland.Delphi.Classes;
-    using Borland.Delphi.ComCtrls;
     using Borland.Delphi.Consts;
     using Borland.Delphi.Dialogs;
     using Borland.Delphi.Graphics;
-    using Borland.Delphi.NativeXml;
-    using Borland.Delphi.Numerics;
     using Borland.Delphi.StdCtrls;
     using Borland.Delphi.StrConst;
     using Borland.Delphi.SysInit;
@@ -21,10 +18,7 @@ namespace MvSummaryReviewUnit.Units
     using Borland.Vcl.Units;
     using ControlUtilsUnit.Units;
     using ErrorRegistrationUnit.Units;
-    using ExternalDocumentAccess.Units;
-    using ExternalDocumentRepository.Units;
     using CYVEVIAMessagesUnit.Units;
-    using CyveviaSystemTypes.Properties;
     using CyveviaSystemTypes.Units;
     using MvAuditStepModelsUnit.Units;
     using MvCompanyDescriptionUnit.Units;
@@ -40,13 +34,9 @@ namespace MvSummaryReviewUnit.Units
     using RePaths.Units;
     using ReTypes.Units;
     using RiskFrameUnit.Units;
-    using Serializer;
     using SignatureFrameUnit.Units;
-    using SkfUnit.Units;
     using System.Windows.Forms;
     using TopPanelFrameUnit.Units;
-    using XmlCommonUnit.Units;
-    using XmlFrameUnit.Units;
     
     
     /// <summary>

@@ -1,8 +1,6 @@
 namespace MvSummaryReviewViewUnit.Units
 {
-    using AddNoteDialogUnit.Units;
     using AuditConstUnit.Units;
-    using AuditFrameUnit.Units;
     using AuditFormMdUnit.Units;
     using AuditMvViewUnit.Units;
     using AuditReportGeneratorUnit.Units;
@@ -13,8 +11,6 @@ namespace MvSummaryReviewViewUnit.Units
     using Borland.Delphi.Consts;
     using Borland.Delphi.Dialogs;
     using Borland.Delphi.Graphics;
-    using Borland.Delphi.Grids;
-    using Borland.Delphi.Stan;
     using Borland.Delphi.StdCtrls;
     using Borland.Delphi.StrConst;
     using Borland.Delphi.SysInit;
@@ -25,11 +21,7 @@ namespace MvSummaryReviewViewUnit.Units
     using Borland.Vcl.Units;
     using ColorStyleUnit.Units;
     using ControlUtilsUnit.Units;
-    using DecimalUtilsUnit.Units;
-    using ExternalDocumentAccess.Units;
-    using ExternalDocumentRepository.Units;
     using CYVEVIAMessagesUnit.Units;
-    using CyveviaSystemTypes.Properties;
     using CyveviaSystemTypes.Units;
     using MvCompanyDescriptionUnit.Units;
     using MvDocumentationGuideUnit.Units;
@@ -44,10 +36,8 @@ namespace MvSummaryReviewViewUnit.Units
     using ReTypes.Units;
     using RiskFrameUnit.Units;
     using ScaleUtilsUnit.Units;
-    using Serializer;
     using System.Windows.Forms;
     using TopPanelFrameUnit.Units;
-    using XmlCommonUnit.Units;
     
     
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using static MvWorkPaperViewUnit.Units.MvWorkPaperViewUnit;
 using static Borland.Delphi.Units.System;
-using static Borland.Delphi.Units.System__;
 using static Borland.Vcl.Units.Windows;
 using static Borland.Vcl.Units.Messages;
 using static Borland.Vcl.Units.SysUtils;
@@ -78,7 +77,6 @@ using static AuditWpAttributeUnit.Units.AuditWpAttributeUnit;
 using static ReportGeneratorManagerUnit.Units.ReportGeneratorManagerUnit;
 using static MvDocumentationGuideUnit.Units.MvDocumentationGuideUnit;
 using static BasicFunctionsUnit.Units.BasicFunctionsUnit;
-using static PostConnectionUnit.Units.PostConnectionUnit;
 using static ScaleUtilsUnit.Units.ScaleUtilsUnit;
 using static MainFormInterface.Units.MainFormInterface;
 using static WordProcessorModelManagerUnit.Units.WordProcessorModelManagerUnit;

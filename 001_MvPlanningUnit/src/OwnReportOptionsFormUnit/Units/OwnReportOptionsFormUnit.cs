@@ -2,7 +2,6 @@ namespace OwnReportOptionsFormUnit.Units {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using Borland.Vcl.Workaround;
     using BaseAppStorageUnit.Units;
     using MvNavigationTreeUnit.Units;
     using CyveviaSystemUtils.Units;

@@ -5,7 +5,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using CyveviaSystemTypes.Units;
 using CyveviaSystemTypes;
-using AppSymbols;
 namespace PrintAnalysisHeadUnit.Units { //file: AuditAnalysis/PrintAnalysisHeadUnit.pas
 	/// <summary>
 	/// <para>new</para>

@@ -1,8 +1,5 @@
 namespace PrintAssignmentEntryUnit.Units
 {
-    using AddNoteActionUnit.Units;
-    using AddNoteDialogUnit.Units;
-    using AssignmentTypeUnit.Units;
     using AuditConstUnit.Units;
     using AuditPrint.Units;
     using AuditReportGeneratorUnit.Units;
@@ -12,19 +9,13 @@ namespace PrintAssignmentEntryUnit.Units
     using Borland.Delphi.Classes;
     using Borland.Delphi.Consts;
     using Borland.Delphi.Graphics;
-    using Borland.Delphi.RTLConsts;
     using Borland.Delphi.StrConst;
     using Borland.Delphi.SysInit;
     using Borland.Delphi.SysUtils;
     using Borland.Delphi.Units;
     using Borland.Vcl.Units;
     using CountrySpecificBaseUnit.Units;
-    using CustMsgUnit.Units;
-    using ExternalDocumentAccess.Units;
-    using ExternalDocumentRepository.Units;
     using FrameTypesUnit.Units;
-    using JLFnuttUnit.Units;
-    using CyveviaSystemTypes.Properties;
     using CyveviaSystemTypes.Units;
     using MvAssignmentEntryUnit.Units;
     using MvModelUnit.Units;
@@ -32,13 +23,10 @@ namespace PrintAssignmentEntryUnit.Units
     using MvPlanningUnit.Units;
     using MvUtilsUnit.Units;
     using PrintPlanningUnit.Units;
-    using PrintSuperUnit.Units;
     using RePaths.Units;
     using ReportTypesUnit.Units;
-    using Serializer;
     using SignatureFrameUnit.Units;
     using System.Windows.Forms;
-    using XmlCommonUnit.Units;
     
     
     /// <summary>

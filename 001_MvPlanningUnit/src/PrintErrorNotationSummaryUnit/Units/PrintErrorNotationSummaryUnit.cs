@@ -1,11 +1,7 @@
 namespace PrintErrorNotationSummaryUnit.Units
 {
-    using AddNoteActionUnit.Units;
-    using AddNoteDialogUnit.Units;
-    using AssignmentTypeUnit.Units;
     using AuditConstUnit.Units;
     using AuditFormMdUnit.Units;
-    using AuditFrameUnit.Units;
     using AuditPrint.Units;
     using AuditReportGeneratorUnit.Units;
     using AuditStorageUnit.Units;
@@ -14,31 +10,18 @@ namespace PrintErrorNotationSummaryUnit.Units
     using Borland.Delphi.Classes;
     using Borland.Delphi.Consts;
     using Borland.Delphi.Graphics;
-    using Borland.Delphi.RTLConsts;
     using Borland.Delphi.StrConst;
     using Borland.Delphi.SysInit;
     using Borland.Delphi.SysUtils;
     using Borland.Delphi.Units;
     using Borland.Vcl.Units;
-    using CustMsgUnit.Units;
-    using DecimalUtilsUnit.Units;
-    using CyveviaSystemTypes.Properties;
     using CyveviaSystemTypes.Units;
-    using MvErrorCommentUnit.Units;
     using MvErrorNotationSummaryDocumentUnit.Units;
-    using MvMainErrorUnit.Units;
     using MvModelUnit.Units;
     using MvNavigationTreeUnit.Units;
-    using MvTreeFrameUnit.Units;
-    using PrintSuperUnit.Units;
     using RePaths.Units;
     using ReTypes.Units;
-    using Serializer;
     using System.Windows.Forms;
-    using TrendUtilsUnit.Units;
-    using XmlCommonUnit.Units;
-    using XmlCompUnit.Units;
-    using XmlFrameUnit.Units;
     
     
     /// <summary>

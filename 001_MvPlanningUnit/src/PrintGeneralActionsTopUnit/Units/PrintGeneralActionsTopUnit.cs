@@ -5,7 +5,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using CyveviaSystemTypes.Units;
 using CyveviaSystemTypes;
-using AppSymbols;
 namespace PrintGeneralActionsTopUnit.Units { //file: AuditGeneralActions/PrintGeneralActionsTopUnit.pas
 	/// <summary>
 	/// <para>new</para>

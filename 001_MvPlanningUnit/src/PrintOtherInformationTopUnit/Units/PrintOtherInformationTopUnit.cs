@@ -5,7 +5,6 @@ using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using CyveviaSystemTypes.Units;
 using CyveviaSystemTypes;
-using AppSymbols;
 namespace PrintOtherInformationTopUnit.Units { //file: AuditOtherInformation/PrintOtherInformationTopUnit.pas
 	/// <summary>
 	/// <para>new</para>

@@ -6,12 +6,10 @@ namespace PrintReportGeneratorSettingsFormUnit.Units {
     using Borland.Vcl.Units;
     using PrintReportGeneratorUnit.Units;
     using AuditReportGeneratorUnit.Units;
-    using Borland.Vcl.Workaround;
     using BaseAppStorageUnit.Units;
     using MvModelUnit.Units;
     using CyveviaSystemUtils.Units;
     using CyveviaSystemTypes.Units;
-    using AttachedFileExtenderUnit.Units;
     using MvUtilsUnit.Units;
     using MvNavigationTreeUnit.Units;
     using CountrySpecificSveUnit.Units;

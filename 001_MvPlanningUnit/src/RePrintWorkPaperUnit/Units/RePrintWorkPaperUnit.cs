@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using static RePrintWorkPaperUnit.Units.RePrintWorkPaperUnit;
 using static MvModelUnit.Units.MvModelUnit;
 using static Borland.Delphi.Units.System;
-using static Borland.Delphi.Units.System__;
 using static Borland.Vcl.Units.Windows;
 using static Borland.Vcl.Units.Messages;
 using static Borland.Vcl.Units.Variants;
@@ -45,7 +44,6 @@ using static MvWorkPaperViewUnit.Units.MvWorkPaperViewUnit;
 using static AuditAppUnit.Units.AuditAppUnit;
 using static AuditConstUnit.Units.AuditConstUnit;
 using static BasicFunctionsUnit.Units.BasicFunctionsUnit;
-using static PostConnectionUnit.Units.PostConnectionUnit;
 using static AlreVia.Units.AlreVia;
 
 namespace RePrintWorkPaperUnit.Units

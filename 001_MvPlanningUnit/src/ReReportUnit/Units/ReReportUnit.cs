@@ -12,7 +12,6 @@ namespace ReReportUnit.Units
   using Borland.Vcl.Controls;
   using Borland.Vcl.Forms;
   using Borland.Vcl.Dialogs;
-  using Borland.Vcl.Windows;
   using Borland.Vcl.SysUtils;
   using Borland.Vcl.Graphics;
   using Borland.Vcl.Classes;

@@ -6,7 +6,6 @@ namespace ReSrBImp.Units
     using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using SieReaderUnit.Units;
     using SieReaderMessagesUnit.Units;
     using SieModelUnit.Units;
     using FileSelectionDlgUnit.Units;

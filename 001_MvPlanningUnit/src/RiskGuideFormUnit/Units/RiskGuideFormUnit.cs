@@ -15,7 +15,6 @@ namespace RiskGuideFormUnit.Units
     using Borland.Delphi.Variants;
     using Borland.Delphi.Windows;
     using Borland.Vcl.Units;
-    using CustMsgUnit.Units;
     using HelpSystemUnit.Units;
     using CyveviaSystemTypes.Units;
     using MvAuditStepModelsUnit.Units;

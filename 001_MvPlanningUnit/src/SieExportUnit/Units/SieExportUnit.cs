@@ -7,7 +7,6 @@ using Borland.Delphi.Exceptions;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.Windows;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Contnrs;

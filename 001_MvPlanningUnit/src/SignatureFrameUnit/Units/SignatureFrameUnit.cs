@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Cyvevia.System;
 using Borland.Vcl; 
 using MvAssignmentEntryUnit;
 using MvModelViewControlsUnit;

@@ -2,7 +2,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using BureauCheckListFrameUnit;
-using ReTigerConnectionUnit;
 
 namespace TigerConnectionUnit.Units
 {

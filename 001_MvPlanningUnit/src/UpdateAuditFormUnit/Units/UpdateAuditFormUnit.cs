@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using MvAuditStepModelsUnit.Units;
-using MvAuditStepUnit.Units;
 using MvModelUnit.Units;
 using MvUtilsUnit.Units;
 using MvNavigationTreeUnit.Units;

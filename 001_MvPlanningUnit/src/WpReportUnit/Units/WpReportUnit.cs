@@ -17,7 +17,6 @@ namespace WpReportUnit.Units
   using Borland.Vcl.StrUtils;
   using Borland.Vcl.Printers;
   using Borland.Vcl.Graphics;
-  using Borland.Vcl.Windows;
   using Borland.Vcl.Contnrs;
 
   using ReportTypesUnit.Units;
