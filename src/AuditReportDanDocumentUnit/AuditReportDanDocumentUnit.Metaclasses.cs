@@ -1,3 +1,15 @@
-// AuditReportDanDocumentUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
-// without declaring: each stands for its class; the static field the code names holds the one instance.
-namespace AuditReportDanDocumentUnit { partial class TMvAuditReportDanModel { public partial class mu : Borland.Delphi.__na21253d601aa31a4612b438b { public mu() { FInstanceTypeHandle = typeof(TMvAuditReportDanModel).TypeHandle; } public static readonly mu btv = new mu(); } } }
+// AuditReportDanDocumentUnit (001): the class reference of TMvAuditReportDanModel that the first commit names without declaring,
+// with the navigation group and form id that TMvAuditReportDanModel.2.cs (a repeat of the class, left out) gives it.
+namespace AuditReportDanDocumentUnit
+{
+  partial class TMvAuditReportDanModel
+  {
+    public partial class mu : AuditFormMdUnit.TAuditFormMd.gb
+    {
+      public static readonly mu btv = new mu();
+      public mu() { FInstanceTypeHandle = typeof(TMvAuditReportDanModel).TypeHandle; FClassParent = AuditFormMdUnit.TAuditFormMd.gb.bnh; }
+      public override string GroupString() => "report-data";
+      public override string HardCodedFormId() => "audit-report-data";
+    }
+  }
+}

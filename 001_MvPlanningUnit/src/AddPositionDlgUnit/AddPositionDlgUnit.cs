@@ -85,6 +85,6 @@ namespace AddPositionDlgUnit.Units {
     using Borland.Vcl;
     
     [CompilerGlobalScopeAttribute()]
-    public sealed class AddPositionDlgUnit {
+    public sealed partial class AddPositionDlgUnit {
     }
 }

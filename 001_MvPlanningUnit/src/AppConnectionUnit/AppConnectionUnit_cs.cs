@@ -497,7 +497,7 @@ namespace AppConnectionUnit.Units
     using System.Reflection;
 
 
-    public class AppConnectionUnit
+    public partial class AppConnectionUnit
     {
     }
 }

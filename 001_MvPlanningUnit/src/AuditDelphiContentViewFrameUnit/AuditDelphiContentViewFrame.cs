@@ -16,7 +16,7 @@ namespace AuditDelphiContentViewFrameUnit
 
     namespace Units
     {
-        public class AuditDelphiContentViewFrameUnit
+        public partial class AuditDelphiContentViewFrameUnit
         {
         }
     }

@@ -20,7 +20,7 @@ namespace AuditPrint
   
   
 [TUnitName("AuditPrint")]
-public class TAttachment : ReportTypesUnit.IAttachment
+public partial class TAttachment : ReportTypesUnit.IAttachment
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

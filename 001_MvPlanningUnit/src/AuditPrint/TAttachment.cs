@@ -7,7 +7,7 @@ namespace AuditPrint
     /// Immutable description of a report attachment; the fields are set once in the constructor and
     /// only read afterwards.
     /// </summary>
-    public class TAttachment : IAttachment
+    public partial class TAttachment : IAttachment
     {
         internal string FCaption;
         internal string FFilePath;

@@ -17,7 +17,7 @@ namespace AuditPrint
     /// Shared base for the audit printouts shown here. It only narrows the report base to the
     /// five-argument constructor, so the printouts derived from it build the same way.
     /// </summary>
-    public class TAuditNormalPrintout : TCyveviaReport
+    public partial class TAuditNormalPrintout : TCyveviaReport
     {
         /// <summary>
         /// Each argument goes straight to the report base with nothing checked or changed. Empty or

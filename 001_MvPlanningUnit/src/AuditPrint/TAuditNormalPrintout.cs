@@ -38,7 +38,7 @@ namespace AuditPrint
   /// shown in the standard header.
   /// </summary>
   [TUnitName("AuditPrint")]
-  public class TAuditNormalPrintout : TCyveviaReport
+  public partial class TAuditNormalPrintout : TCyveviaReport
   {
 
     internal TBaseAppStorageUnit FAppStorageUnit;

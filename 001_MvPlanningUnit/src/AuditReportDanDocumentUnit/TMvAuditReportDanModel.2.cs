@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using MvModelUnit;
+using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
 
@@ -10,7 +11,7 @@ namespace AuditReportDanDocumentUnit
     /// Audit report data model. It derives straight from the audit form model, not from the
     /// planning model, so it sets its own navigation group.
     /// </summary>
-    public partial class TMvAuditReportDanModel : AuditFormMdUnit.TAuditFormMd
+    public class TMvAuditReportDanModel : AuditFormMdUnit.TAuditFormMd
     {
         /// <summary>
         /// Navigation group for the audit report data.

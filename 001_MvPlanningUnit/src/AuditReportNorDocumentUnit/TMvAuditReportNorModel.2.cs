@@ -14,19 +14,19 @@ namespace AuditReportNorDocumentUnit
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : AuditFormMdUnit.TAuditFormMd.gb
+        public partial class sc : AuditFormMdUnit.TAuditFormMd.gb
         {
-            public MetaClass()
+            public sc()
             {
             FInstanceTypeHandle = typeof(TMvAuditReportNorModel).TypeHandle;
             FClassParent = AuditFormMdUnit.TAuditFormMd.gb.bnh;
             }
 
-            static MetaClass()
+            static sc()
             {
             // Keeps the single metaclass instance in bza and runs the model's static constructor
             // before first use.
-            bza = new TMvAuditReportNorModel.MetaClass();
+            bza = new TMvAuditReportNorModel.sc();
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TMvAuditReportNorModel).TypeHandle);
             }
 

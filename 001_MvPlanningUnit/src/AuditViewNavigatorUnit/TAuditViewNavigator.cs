@@ -3,6 +3,7 @@ namespace AuditViewNavigatorUnit
 	using AuditAppUnit.Units;
 	using AuditStorageUnit;
 	using DataModelTypes;
+	using CYVEVIANavigationUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
 	using System;

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using DataModelTypes;
 using MvNavigationTreeUnit;
 using AuditAppUnit.Units;
+using CYVEVIANavigationUnit;
 namespace AuditWpNavigatorUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpNavigatorUnit")]

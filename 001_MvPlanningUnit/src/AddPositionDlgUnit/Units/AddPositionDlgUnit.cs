@@ -10,7 +10,7 @@ namespace AddPositionDlgUnit.Units
 	/// Static unit class for the add-position dialog. Its static constructor starts the listed
 	/// modules in order.
 	/// </summary>
-	public sealed class AddPositionDlgUnit
+	public sealed partial class AddPositionDlgUnit
 	{
 		#region Initialization
 		static AddPositionDlgUnit()

@@ -29,7 +29,7 @@ using MvModelUnit.Units;
 
 namespace AppConnectionUnit.Units
 {
-	public sealed class AppConnectionUnit
+	public sealed partial class AppConnectionUnit
 	{
 		/// <summary>
 		/// Each key joins the unit name and constant name with a colon. Messages are looked up by

@@ -19,7 +19,7 @@ namespace AuditDelphiContentViewFrameUnit.Units
     /// Start-up unit for the content view frame. It holds no state; loading the type is what makes
     /// its dependency units initialize first.
     /// </summary>
-    public sealed class AuditDelphiContentViewFrameUnit
+    public sealed partial class AuditDelphiContentViewFrameUnit
     {
         /// <summary>
         /// Each call runs that type's static constructor at most once per application domain, and a
