@@ -6,7 +6,7 @@ namespace ARM_RowToAddressFrameUnit
 	using Borland.Delphi;
 	using Borland.Vcl;
 	[TUnitName("ARM_RowToAddressFrameUnit")]
-	public class TARM_RowToAccountIdAddressFrame : TFrame, AddressFrameInterfaceUnit.IAddressFrame
+	public partial class TARM_RowToAccountIdAddressFrame : TFrame, AddressFrameInterfaceUnit.IAddressFrame
 	{
 		public  TEdit CaptionOfRowEdit;
 		public  TLabel CaptionOfRowLabel;

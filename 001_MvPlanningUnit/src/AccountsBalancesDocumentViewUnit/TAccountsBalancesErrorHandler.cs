@@ -15,12 +15,10 @@ using Borland.Delphi.Types;
 using RenmeNo;
 using DataModelTypes;
 using ErrorRegistrationUnit;
-using ContextInformationManagerAgent;         // för TContextInformationManagerAgent
 using AuditAppRes;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
 using AccountsBalancesUnit;
-using AdminMessagingServiceAgent;           // För TAdministratorMessagingServiceAgent
 using NavigationViewTypesUnit;
 using AccountsManagerUnit;
 

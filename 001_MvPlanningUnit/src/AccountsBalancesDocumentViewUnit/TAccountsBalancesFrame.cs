@@ -673,7 +673,7 @@ namespace AccountsBalancesDocumentViewUnit
 			FViewObserverList.Remove(Observer);
 		}
 
-		internal void FreeInterface(out Object ObjectReference) 
+		public void FreeInterface(out Object ObjectReference) 
 		{
 			ObjectReference = this;
 		}

@@ -352,7 +352,7 @@ public partial class TAttachedFile : IDisposable
     }
     
     [Borland.Delphi.TIdentifier("CreateExternalFileReference")]
-    public TAttachedFile( TAttachedFilesExtender Owner, string FilePath, string Description, int Year = 0, string Category = "", ReferenceOptions _ = ReferenceOptions.None ) : this(Owner, FilePath, Description, Year, Category, ExternalFileOptions.None)
+    public TAttachedFile( TAttachedFilesExtender Owner, string FilePath, string Description, int Year = 0, string Category = "", ExternalFileReferenceOptions _ = ExternalFileReferenceOptions.None ) : this(Owner, FilePath, Description, Year, Category, ExternalFileOptions.None)
 	=> FIsReference = true ;
 
     public enum ReferenceOpenOptions : byte

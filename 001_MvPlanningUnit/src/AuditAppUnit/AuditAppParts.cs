@@ -20,7 +20,7 @@ namespace AuditAppUnit
 
   
   
-internal class TAuditToolTipWindow : THintWindow
+internal partial class TAuditToolTipWindow : THintWindow
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
@@ -55,7 +55,7 @@ internal class TAuditToolTipWindow : THintWindow
 }
 
 
-internal class TReDateFormatHandler : MvModelViewControlsUnit.IDateFormatHandler
+internal partial class TReDateFormatHandler : MvModelViewControlsUnit.IDateFormatHandler
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

@@ -7,8 +7,6 @@ namespace AuditKeyRatioSveUnit
 	using Borland.Vcl;
 	using AccountsManagerUnit;
 	using Borland.Delphi;
-	using Bas = DataModelAssembly.AttributeFilterHelpers;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditKeyRatioSveUnit")]
 	public partial class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
@@ -59,8 +57,6 @@ namespace AuditKeyRatioUnit
 	using Borland.Vcl;
 	using AccountsManagerUnit;
 	using Borland.Delphi;
-	using Bas = DataModelAssembly.AttributeFilterHelpers;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditKeyRatioUnit")]
 	public abstract partial class TCountryKeyRatio

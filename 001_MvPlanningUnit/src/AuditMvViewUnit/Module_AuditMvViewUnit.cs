@@ -182,7 +182,7 @@ namespace AuditMvViewUnit
 		#endregion
 
 		/// <summary>Returns this view as the object reference</summary>
-		internal void FreeInterface(out object ObjectReference)
+		public void FreeInterface(out object ObjectReference)
 		{
 			ObjectReference = this;
 		}

@@ -1,6 +1,5 @@
 namespace AuditReportDanDocumentUnit
 {
-    using AwfSharedUnit;
     
     
     /// <summary>
@@ -101,9 +100,9 @@ namespace AuditReportDanDocumentUnit
         /// Always returns annual revision; AppStorageUnit is not used.
         /// </summary>
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
-        public static global::AwfSharedUnit.TRbStatementType GetDefaultStatementType(global::AuditReportDanDocumentUnit.TMvAuditReportDanModel.mu Self, global::BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
+        public static global::AuditReportDanDocumentUnit.TRbStatementType GetDefaultStatementType(global::AuditReportDanDocumentUnit.TMvAuditReportDanModel.mu Self, global::BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
-            return global::AwfSharedUnit.TRbStatementType.stAnnualRevision;
+            return global::AuditReportDanDocumentUnit.TRbStatementType.stAnnualRevision;
         }
         
         /// <summary>
@@ -149,43 +148,43 @@ namespace AuditReportDanDocumentUnit
         /// string.
         /// </summary>
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
-        public static string StatementTypeToStr(global::AuditReportDanDocumentUnit.TMvAuditReportDanModel.mu Self, [global::System.Runtime.InteropServices.InAttribute()] global::AwfSharedUnit.TRbStatementType StatementType)
+        public static string StatementTypeToStr(global::AuditReportDanDocumentUnit.TMvAuditReportDanModel.mu Self, [global::System.Runtime.InteropServices.InAttribute()] global::AuditReportDanDocumentUnit.TRbStatementType StatementType)
         {
             switch (StatementType)
             {
-                case global::AwfSharedUnit.TRbStatementType.stAnnualRevision:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stAnnualRevision:
                 {
                     return "Erklæring om revision af årsregnskab";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stAnnualReview:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stAnnualReview:
                 {
                     return "Erklæring om review af regnskab";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stAccountingReview:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stAccountingReview:
                 {
                     return "Erklæring om review af perioderegnskab";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stBudgetReview:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stBudgetReview:
                 {
                     return "Erklæring om undersøgelse af budget";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stAccountingAssist:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stAccountingAssist:
                 {
                     return "Erklæring om assistance med regnskabsopstilling";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stTaxAssist:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stTaxAssist:
                 {
                     return "Erklæring om opstilling af bilag til selvangivelsen";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stTaxReview:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stTaxReview:
                 {
                     return "Erklæring om review af bilag til selvangivelse";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stExtendedReview:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stExtendedReview:
                 {
                     return "Erklæring om udvidet gennemgang af årsregnskab";
                 }
-                case global::AwfSharedUnit.TRbStatementType.stVatTaxAssist:
+                case global::AuditReportDanDocumentUnit.TRbStatementType.stVatTaxAssist:
                 {
                     return "Erklæring om Skatte og momstjek";
                 }

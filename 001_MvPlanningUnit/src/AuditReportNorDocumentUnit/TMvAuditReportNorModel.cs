@@ -145,7 +145,7 @@ namespace AuditReportNorDocumentUnit
 		}
 		
 		[Borland.Delphi.TIdentifier("CreateXml")]
-		public TMvAuditReportNorModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__refType.Value)] MvModelUnit.TMd.__refType a) : base(ModelElement, FileVersion, a)
+		public TMvAuditReportNorModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.None)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base(ModelElement, FileVersion, a)
 		{
 		}
 		

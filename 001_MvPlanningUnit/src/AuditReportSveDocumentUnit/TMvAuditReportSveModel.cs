@@ -372,7 +372,7 @@ namespace AuditReportSveDocumentUnit
 		}
 
 		[TIdentifier("CreateXml")]
-		public TMvAuditReportSveModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.TMdKind ModelKind = MvModelUnit.TMd.TMdKind.MkComponent)
+		public TMvAuditReportSveModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa ModelKind = MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.None)
 : base(ModelElement, FileVersion, ModelKind)
 {
 		}

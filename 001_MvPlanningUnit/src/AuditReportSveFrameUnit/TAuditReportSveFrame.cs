@@ -365,7 +365,7 @@ public class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditVi
         }
     }
     
-    protected override void ChangeScale(System.Int32 M, System.Int32 D)
+    protected internal override void ChangeScale(System.Int32 M, System.Int32 D)
     {
         // ChangeScale runs when the DPI scales the frame. The ratio is M/D, so scaling from 96 to
         // 144 gives 1.5 and a 20-pixel row becomes 30.

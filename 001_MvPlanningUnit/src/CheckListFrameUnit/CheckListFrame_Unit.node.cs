@@ -431,7 +431,7 @@ namespace CheckListFrameUnit
 namespace CheckListFrameUnit.Units
 {
 	[Borland.Delphi.TUnitName(@"CheckListFrameUnit")]
-	public static partial class CheckListFrameUnit
+	public partial class CheckListFrameUnit
 	{
 		
 		

@@ -20,7 +20,7 @@ namespace CountryAppSpecificSveUnit
   
   
 [TUnitName("CountryAppSpecificSveUnit")]
-public class TSveAppUtils : CountryAppSpecificBaseUnit.TBaseCountryAppUtils
+public partial class TSveAppUtils : CountryAppSpecificBaseUnit.TBaseCountryAppUtils
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

@@ -1,0 +1,13 @@
+// AuditPrint (001): the class reference of TAuditNormalPrintout that its printouts' class references derive from and name as
+// their parent (bsz), which the first commit names without declaring.
+namespace AuditPrint
+{
+  partial class TAuditNormalPrintout
+  {
+    public new partial class lx : AlreVia.TCyveviaReport.an
+    {
+      public static readonly lx bsz = new lx();
+      public lx() { FInstanceTypeHandle = typeof(TAuditNormalPrintout).TypeHandle; FClassParent = AlreVia.TCyveviaReport.ob; }
+    }
+  }
+}
