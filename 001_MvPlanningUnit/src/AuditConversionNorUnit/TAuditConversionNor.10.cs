@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using AuditAppRes.Properties;
 
 using AuditBasicUnit;
-using AuditBasicUnit.Units.AuditBasicUnit;
+using static AuditBasicUnit.Units.AuditBasicUnit;
 
 using AuditConversionUnit;
 

@@ -179,7 +179,7 @@ namespace ClosingAccImpDlgUnit
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TClosingAccImportDlg(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 a) : 
+		public TClosingAccImportDlg(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 a) : 
 			base(AOwner, Dummy, a)
 		{
 		}
