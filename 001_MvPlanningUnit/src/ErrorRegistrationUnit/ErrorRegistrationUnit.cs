@@ -11,7 +11,7 @@ namespace ErrorRegistrationUnit {
   /// Shared registry of validation errors and hints, keyed by ErrorGuid; registered views are told
   /// after every change to the list.
   /// </summary>
-  public class TRegisterError : global::System.IDisposable {
+  public partial class TRegisterError : global::System.IDisposable {
     internal Borland.Vcl.TObjectList FList;
 
     internal Borland.Vcl.TInterfaceList FViewList;
@@ -161,7 +161,7 @@ namespace ErrorRegistrationUnit {
   /// One registered message together with the command run when the user picks it; ErrorGuid and
   /// AppStorageUnit are fixed when the entry is created.
   /// </summary>
-  public class TErrorInfo {
+  public partial class TErrorInfo {
     internal TBaseAppStorageUnit FAppStorageUnit;
 
     internal string FErrorGuid;

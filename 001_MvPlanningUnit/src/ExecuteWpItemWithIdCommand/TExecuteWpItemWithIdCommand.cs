@@ -9,7 +9,7 @@ namespace ExecuteWpItemWithIdCommand
 	/// identifier.
 	/// </summary>
 	[Borland.Delphi.TUnitName("ExecuteWpItemWithIdCommand")]
-    public class TExecuteWpItemWithIdCommand : CommandQueueUnit.TQueueCommand
+    public partial class TExecuteWpItemWithIdCommand : CommandQueueUnit.TQueueCommand
     {
 	internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
 	internal int FWpId;

@@ -20,7 +20,7 @@ namespace FieldNoteExtenderUnit
   
   
 [TUnitName("FieldNoteExtenderUnit")]
-public class TFieldNoteExtender : MvModelUnit.IMvExtender
+public partial class TFieldNoteExtender : MvModelUnit.IMvExtender
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
@@ -53,7 +53,7 @@ public class TFieldNoteExtender : MvModelUnit.IMvExtender
 
 
 [TUnitName("FieldNoteExtenderUnit")]
-public class TFieldNoteExtenderFactory : MvModelUnit.IMvExtenderFactory
+public partial class TFieldNoteExtenderFactory : MvModelUnit.IMvExtenderFactory
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

@@ -11,7 +11,7 @@ namespace FormCheckListFrameUnit
 	/// FormObjList, and writes each tick back to the item's ManuallyChecked flag.
 	/// </summary>
 	[TUnitName("FormCheckListFrameUnit")]
-	public class TFormCheckList_Frame : TFrame
+	public partial class TFormCheckList_Frame : TFrame
 	{
 		public void FormList_GridPanelClick(object Sender)
 		{
@@ -182,7 +182,7 @@ namespace FormCheckListFrameUnit
 	/// acts as the list that holds these entries.
 	/// </summary>
 	[TUnitName("FormCheckListFrameUnit")]
-	public class TItemCheckBoxList : TObjectList
+	public partial class TItemCheckBoxList : TObjectList
 	{
 		public string ChkBName;
 		public MvNavigationTreeUnit.TItemMd Item;

@@ -1,7 +1,6 @@
 namespace GenericCheckListEditorFormUnit
 {
   using Borland.Delphi;
-  using Borland.Delphi.Units;
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using System;

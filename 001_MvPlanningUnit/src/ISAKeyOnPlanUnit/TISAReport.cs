@@ -16,7 +16,7 @@ namespace ISAKeyOnPlanUnit
     /// <summary>
     /// Represents the ISA report class.
     /// </summary>
-    internal class TISAReport : TAuditNormalPrintout
+    internal partial class TISAReport : TAuditNormalPrintout
     {
         /// <summary>
         /// Must be assigned through Form before the report prints; Body reads every figure from it

@@ -19,7 +19,7 @@ namespace ISAKeyOnPlanUnit
     /// Form shell for the ISA key-on-plan view. It sits in the ISAKeyOnPlanUnit namespace, not in
     /// the folder-named one, so callers have to import that namespace.
     /// </summary>
-    public class TKeyOnPlanISAForm : Borland.Vcl.TForm
+    public partial class TKeyOnPlanISAForm : Borland.Vcl.TForm
     {
         /// <summary>
         /// Owner-only constructor, handed straight to the VCL form base.
@@ -36,7 +36,7 @@ namespace ISAKeyOnPlanUnit
     /// other normal printouts, it just forwards all five constructor arguments to the audit
     /// printout base.
     /// </summary>
-    internal class TISAReport : TAuditNormalPrintout
+    internal partial class TISAReport : TAuditNormalPrintout
     {
         /// <summary>
         /// Argument order must match the audit printout base, because every parameter is a plain

@@ -17,7 +17,7 @@ namespace ISieImportControlServiceUnit
     /// XML node, and print one report row using the given column positions.
     /// </summary>
     [TUnitName("ISieImportControlServiceUnit")]
-    public abstract class TSieImportError
+    public abstract partial class TSieImportError
     {
         public abstract void Write(XmlNode Element);
         public abstract void Read(XmlNode Element);

@@ -18,7 +18,7 @@ namespace KeyOnPlanDlg
     /// Dialog form shell used by the key-on-plan report, whose constructor takes this exact type.
     /// Renaming or moving it breaks that report.
     /// </summary>
-    public class TKeyOnPlanDlgForm : Borland.Vcl.TForm
+    public partial class TKeyOnPlanDlgForm : Borland.Vcl.TForm
     {
         /// <summary>
         /// Owner-only constructor, handed straight to the VCL form base.

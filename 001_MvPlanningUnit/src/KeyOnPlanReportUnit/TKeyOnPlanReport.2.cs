@@ -18,7 +18,7 @@ namespace KeyOnPlanReportUnit
     /// Report built from the key-on-plan dialog form rather than from the five-string printout
     /// arguments, so it derives straight from the report base.
     /// </summary>
-    public class TKeyOnPlanReport : TCyveviaReport
+    public partial class TKeyOnPlanReport : TCyveviaReport
     {
         /// <summary>
         /// Passes the form, the storage unit and the fixed values 30 and 0 to the base. ReportName

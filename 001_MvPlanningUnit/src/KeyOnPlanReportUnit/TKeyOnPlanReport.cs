@@ -16,7 +16,7 @@ using MvModelViewControlsUnit;
 namespace KeyOnPlanReportUnit
 {
   [Borland.Delphi.TUnitNameAttribute("KeyOnPlanReportUnit")]
-  public class TKeyOnPlanReport : TCyveviaReport
+  public partial class TKeyOnPlanReport : TCyveviaReport
   {
     /// <summary>
     /// Run the unit's class constructor before first use, so that unit-level initialisation of

@@ -20,7 +20,7 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
   
   
 [TUnitName("KeyRatioReportsHelperUnit_NoMonitor_UseFromApp")]
-public class TKeyRatioReportHelper
+public partial class TKeyRatioReportHelper
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

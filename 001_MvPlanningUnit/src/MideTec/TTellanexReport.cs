@@ -20,7 +20,7 @@ namespace MideTec
 	/// Materiality worksheet printout. Each figure is read from FForm at print time, so Form must
 	/// be assigned before printing starts or Body will fail on the first value.
 	/// </summary>
-	internal class TTellanexReport : TAuditNormalPrintout
+	internal partial class TTellanexReport : TAuditNormalPrintout
 	{
 		internal TTellanexISAForm FForm;
 		/// <summary>

@@ -232,7 +232,7 @@ namespace MvAccountReferenceModelUnit
 
 
 	[TUnitName("MvAccountReferenceModelUnit")]
-	public class TAccountReference
+	public partial class TAccountReference
 	{
 		internal string FAccountId;
 		internal string FReference;
@@ -273,7 +273,7 @@ namespace MvAccountReferenceModelUnit
 namespace CompDataUnit
 {
 	[TUnitName("CompDataUnit")]
-	public class TAccountConnections
+	public partial class TAccountConnections
 	{
 		public static string GetVisualPost(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [In] string Post)
 		{
@@ -320,7 +320,7 @@ namespace CompDataUnit
 namespace RePrintTreeClassUnit
 {
 	[TUnitName("RePrintTreeClassUnit")]
-	public class TAuditFormPrintNode : TRePrintNode
+	public partial class TAuditFormPrintNode : TRePrintNode
 	{
 		protected internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
 		protected internal MvNavigationTreeUnit.TMvFormItemMd FMvFormItemMd;
@@ -423,7 +423,7 @@ namespace RePrintTreeClassUnit
 
 
 	[TUnitName("RePrintTreeClassUnit")]
-	public class TRePrintNode : PrintTreeUnit.TPrintNode
+	public partial class TRePrintNode : PrintTreeUnit.TPrintNode
 	{
 		public override bool AnyPrintoutInGroup([In] string SearchedGroupId)
 		{

@@ -20,7 +20,7 @@ using System.Runtime.CompilerServices;
 namespace MvAnalysisHeadFrameUnit
 {
     [Borland.Delphi.TUnitNameAttribute("MvAnalysisHeadFrameUnit")]
-    public class TMvAnalysisHeadFrame : TFrame, IAuditViewGui
+    public partial class TMvAnalysisHeadFrame : TFrame, IAuditViewGui
     {
         public TPanel BasePanel;
         public TScrollBox BottomScrollBox;

@@ -14,7 +14,7 @@ using System.Runtime.InteropServices;
 namespace MvAnalysisHeadUnit
 {
     [Borland.Delphi.TUnitNameAttribute("MvAnalysisHeadUnit")]
-    public class TMvAnalysisHeadModel : TMvRoutineDescriptionModel
+    public partial class TMvAnalysisHeadModel : TMvRoutineDescriptionModel
     {
         public const string cDescriptionMemo = "description-memo";
         

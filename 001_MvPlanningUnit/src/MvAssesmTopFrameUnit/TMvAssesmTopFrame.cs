@@ -14,7 +14,7 @@ using BaseAppStorageUnit;
 namespace MvAssesmTopFrameUnit
 {
   [TUnitName("MvAssesmTopFrameUnit")]
-  public class TMvAssesmTopFrame : Borland.Vcl.TFrame, IAuditViewGui
+  public partial class TMvAssesmTopFrame : Borland.Vcl.TFrame, IAuditViewGui
   {
     public TPanel BasePanel;
     public TPanel FormCheckList_Panel;

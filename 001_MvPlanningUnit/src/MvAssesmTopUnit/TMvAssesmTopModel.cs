@@ -14,7 +14,7 @@ using MvAssesmTopFrameUnit;
 namespace MvAssesmTopUnit
 {
   [TUnitName("MvAssesmTopUnit")]
-  public class TMvAssesmTopModel : AuditFormMdUnit.TAuditFormMd
+  public partial class TMvAssesmTopModel : AuditFormMdUnit.TAuditFormMd
   {
     public const string cConclusionMemo = "conclusion-memo";
     internal string aHelpText;

@@ -8,7 +8,7 @@ namespace MvAssessmentUnit {
   /// This is the shared base for the concrete assessment pages, which all build their page through
   /// AssessmentPageFactory.
   /// </summary>
-  public class TMvAssessment_Model : TMvAssessmentModel {
+  public partial class TMvAssessment_Model : TMvAssessmentModel {
     public TMvAssessment_Model(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) {
     }
     

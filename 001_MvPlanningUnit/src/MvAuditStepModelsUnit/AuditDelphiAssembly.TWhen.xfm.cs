@@ -1,7 +1,7 @@
 namespace MvAuditStepModelsUnit {
 
 [Borland.Delphi.TUnitName("MvAuditStepModelsUnit")]
-public class TWhen {
+public partial class TWhen {
   internal string FWhenRef;
   internal string FNote;
   internal string FPeriodNumber;

@@ -11,7 +11,7 @@ namespace MvAuditStepModelsUnit
     /// Groups a post's audit steps by post category. Buckets follow the post-type model's order,
     /// and each category gets a bucket even when it has no steps.
     /// </summary>
-    public class TSortedStepsList
+    public partial class TSortedStepsList
     {
 	internal TObjectList FList;
 
@@ -93,7 +93,7 @@ namespace MvAuditStepModelsUnit
 	public int Count { get { return GetCount(); } }
     }
 
-    public class TStepListUnderPostType
+    public partial class TStepListUnderPostType
     {
 	internal TShortStrMd FPostTypeItem;
 	internal TObjectList FList;

@@ -14,7 +14,7 @@ namespace MvAuditStepModelsUnit;
 /// writing the same value never marks the model dirty.
 /// </summary>
 [TUnitName("MvAuditStepModelsUnit")]
-public class TCtrlMd : TMd
+public partial class TCtrlMd : TMd
 {
     internal bool FIsOn;
     internal bool FSpecialRisk;

@@ -12,7 +12,7 @@ namespace MvAuditStepModelsUnit
 	/// The class TGuidColMd declares a model for a guid column
 	/// </summary>
 	[global::Borland.Delphi.TUnitName("MvAuditStepModelsUnit")]
-	public class TGuidColMd : pz.TColMd
+	public partial class TGuidColMd : pz.TColMd
 	{
 		/// <summary>
 		/// Forces the unit's class constructor to run before the first use of this column model.

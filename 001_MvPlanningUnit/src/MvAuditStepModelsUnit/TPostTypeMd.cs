@@ -12,7 +12,7 @@ namespace MvAuditStepModelsUnit;
 /// "multiple" elements. Setters flag Changed only on a real change.
 /// </summary>
 [TUnitName("MvAuditStepModelsUnit")]
-public class TPostTypeMd : TMd
+public partial class TPostTypeMd : TMd
 {
     internal string FGuid;
     internal bool FSort;

@@ -24,7 +24,7 @@ namespace MvAuditStepModelsUnit
     /// element in the XML.
     /// </summary>
     [TUnitName("MvAuditStepModelsUnit")]
-    public class TShortStrMd
+    public partial class TShortStrMd
         : TStrMd
     {
         // Fields and Constants

@@ -13,7 +13,7 @@ namespace MvAuditStepModelsUnit;
 /// references as one string, and a list of referenced control ids.
 /// </summary>
 [TUnitName("MvAuditStepModelsUnit")]
-public class TWcgwMd : TMd
+public partial class TWcgwMd : TMd
 {
     /// <summary>
     /// Guid is kept in this class's own field and written as its own "guid" element, separate from

@@ -9,7 +9,7 @@ namespace MvAuditStepViewUnit {
   /// Navigation entry that remembers a step view by storage unit id, year and post, so the view can
   /// be reopened later without keeping the model alive.
   /// </summary>
-  internal class TMvAuditStepDocumentNavigator : TMEPNavigatorItem {
+  internal partial class TMvAuditStepDocumentNavigator : TMEPNavigatorItem {
     internal int FStorageUnitId;
     internal string FYear;
     internal string FPost;
@@ -54,7 +54,7 @@ namespace MvAuditStepViewUnit {
   /// One printed or displayed row for a step: its header text, its step model and a height that
   /// starts at zero until set.
   /// </summary>
-  internal class TRow {
+  internal partial class TRow {
     internal int FHeight;
     internal string FHeader;
     internal TStepMd FStepModel;

@@ -59,7 +59,7 @@ namespace MvAuditStepViewUnit
 		}
 	}
 
-	public class TAuditStepFrame : TFrame, IMEPView, IMEPModelNotification
+	public partial class TAuditStepFrame : TFrame, IMEPView, IMEPModelNotification
 	{
 		public TImageList ImageList;
 

@@ -20,7 +20,7 @@ namespace MvClosingAuditCheckListUnit
   
   
 [TUnitName("MvClosingAuditCheckListUnit")]
-public class TMvAdministrationCACheckListModel : TMvBaseClosingAuditCheckListModel
+public partial class TMvAdministrationCACheckListModel : TMvBaseClosingAuditCheckListModel
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
@@ -73,7 +73,7 @@ public class TMvAdministrationCACheckListModel : TMvBaseClosingAuditCheckListMod
 
 
 [TUnitName("MvClosingAuditCheckListUnit")]
-public class TMvCommunicationCACheckListModel : TMvBaseClosingAuditCheckListModel
+public partial class TMvCommunicationCACheckListModel : TMvBaseClosingAuditCheckListModel
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

@@ -158,6 +158,6 @@ namespace MvClosingAuditCheckListViewUnit.Units {
     using System.Drawing;
     
     [CompilerGlobalScopeAttribute()]
-    public sealed class MvClosingAuditCheckListViewUnit {
+    public sealed partial class MvClosingAuditCheckListViewUnit {
     }
 }

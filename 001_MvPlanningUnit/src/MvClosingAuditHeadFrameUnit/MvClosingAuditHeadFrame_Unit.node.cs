@@ -15,7 +15,7 @@ namespace MvClosingAuditHeadFrameUnit
 	/// through IAuditViewGui.
 	/// </summary>
 	[Borland.Delphi.TUnitName(@"MvClosingAuditHeadFrameUnit")]
-	public class TMvClosingAuditHeadFrame : Borland.Vcl.TFrame, IAuditViewGui
+	public partial class TMvClosingAuditHeadFrame : Borland.Vcl.TFrame, IAuditViewGui
 	{
 		public Borland.Vcl.TPanel BasePanel;
 		public Borland.Vcl.TPanel FormCheckList_Panel;

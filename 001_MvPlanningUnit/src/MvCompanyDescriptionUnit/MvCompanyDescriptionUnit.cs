@@ -15,7 +15,7 @@ namespace MvCompanyDescriptionUnit
 	/// conclusion flags, and inherent-risk rows.
 	/// </summary>
 	[TUnitName("MvCompanyDescriptionUnit")]
-	public class TInregularityAndErrorsCompanyDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TInregularityAndErrorsCompanyDescriptionModel : TMvCompanyDescriptionModel
 	{
 		public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] string FormCaption)
 		{
@@ -180,7 +180,7 @@ namespace MvCompanyDescriptionUnit
 	/// and a summary with conclusion flags.
 	/// </summary>
 	[TUnitName("MvCompanyDescriptionUnit")]
-	public class TItEnvironmentCompanyDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TItEnvironmentCompanyDescriptionModel : TMvCompanyDescriptionModel
 	{
 		public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] string FormCaption)
 		{

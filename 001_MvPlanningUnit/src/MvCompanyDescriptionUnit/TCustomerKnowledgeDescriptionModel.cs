@@ -5,7 +5,7 @@ using Borland.Delphi;
 namespace MvCompanyDescriptionUnit
 {
   [Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionUnit")]
-  public class TCustomerKnowledgeDescriptionModel : TMvCompanyDescriptionModel
+  public partial class TCustomerKnowledgeDescriptionModel : TMvCompanyDescriptionModel
   {
     // -----------------------
     public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] string FormCaption)

@@ -19,7 +19,7 @@ using ReTypes;
 namespace MvCompanyDescriptionUnit
 {
 	[Borland.Delphi.TUnitName("MvCompanyDescriptionUnit")]
-	public class TMvCompanyDescriptionModel:AuditFormMdUnit.TAuditFormMd
+	public partial class TMvCompanyDescriptionModel:AuditFormMdUnit.TAuditFormMd
 	{
 		public MvCheckListUnit.TMvCheckListModel CheckListModel;
 		/// <summary>

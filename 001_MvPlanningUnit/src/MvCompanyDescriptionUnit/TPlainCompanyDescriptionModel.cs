@@ -5,7 +5,7 @@ using Borland.Vcl;
 namespace MvCompanyDescriptionUnit
 {
     [Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionUnit")]
-    unsafe public  class TPlainCompanyDescriptionModel : TMvCompanyDescriptionModel
+    unsafe public  partial class TPlainCompanyDescriptionModel : TMvCompanyDescriptionModel
     {
         #region Constructors and destructors
         public  TPlainCompanyDescriptionModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd)

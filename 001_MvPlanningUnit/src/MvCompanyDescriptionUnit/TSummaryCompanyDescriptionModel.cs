@@ -6,7 +6,7 @@ using Borland.Delphi.System;
 namespace MvCompanyDescriptionUnit
 {
 	[TUnitNameAttribute("MvCompanyDescriptionUnit")]
-	public class TSummaryCompanyDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TSummaryCompanyDescriptionModel : TMvCompanyDescriptionModel
 	{
 		public const string cDescriptiontextMemo = "descriptiontext-memo";
 

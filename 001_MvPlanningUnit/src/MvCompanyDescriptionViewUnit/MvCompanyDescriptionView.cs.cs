@@ -5,7 +5,7 @@ namespace MvCompanyDescriptionViewUnit {
   using Borland.Vcl;
 
   [global::Borland.Delphi.TUnitName("MvCompanyDescriptionViewUnit")]
-  public class TMvCompanyDescriptionFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui {
+  public partial class TMvCompanyDescriptionFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui {
     public global::Borland.Vcl.TScrollBox BottomScrollBox;
     public global::Borland.Vcl.TPanel RiskPanel;
     public global::Borland.Vcl.TPanel MultCompanyPanel;

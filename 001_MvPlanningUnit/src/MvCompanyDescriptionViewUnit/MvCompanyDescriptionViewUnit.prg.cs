@@ -12,7 +12,7 @@ namespace MvCompanyDescriptionViewUnit
 	/// unit name resolve to this class.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionViewUnit")]
-	public class TMvCompanyDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+	public partial class TMvCompanyDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
 	{
 		/// <summary>
 		/// Class-reference object for TMvCompanyDescriptionFrame. It records the instance type and
@@ -188,7 +188,7 @@ namespace CheckListAnswer_InfoSystSveUnit
 	/// class-reference bpy.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystSveUnit")]
-	public class TChLiAnswer_InfoSysSve : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysSve : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -232,7 +232,7 @@ namespace CheckListAnswer_InfoSystNorUnit
 	/// Norwegian-suffixed checklist answer variant. It is built in the same way as the Sve variant.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystNorUnit")]
-	public class TChLiAnswer_InfoSysNor : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysNor : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -274,7 +274,7 @@ namespace CheckListAnswer_InfoSystDanUnit
 	/// Danish-suffixed checklist answer variant.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystDanUnit")]
-	public class TChLiAnswer_InfoSysDan : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysDan : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -319,7 +319,7 @@ namespace MvCompanyDescriptionUnit
 	/// class-reference bpj with TInformationSystemCompanyDescriptionModel.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionUnit")]
-	public class TCustomerKnowledgeDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TCustomerKnowledgeDescriptionModel : TMvCompanyDescriptionModel
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -375,7 +375,7 @@ namespace CheckListAnswer_InfoSystDan2Unit
 	/// TChLiAnswer_InfoSysDan, so each has its own class-reference and factory.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystDan2Unit")]
-	public class TChLiAnswer_InfoSysDan2 : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysDan2 : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -453,7 +453,7 @@ namespace MvRichEditFormUnit
 	/// Rich-text editing form.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRichEditFormUnit")]
-	public class TMvRichEditForm : Borland.Vcl.TForm
+	public partial class TMvRichEditForm : Borland.Vcl.TForm
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -505,7 +505,7 @@ namespace MvRoutineDescriptionUnit
 	/// TMvRoutineDescriptionModel, so it inherits the group "routine-description".
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TMvRoutineDescription_Model : TMvRoutineDescriptionModel
+	public partial class TMvRoutineDescription_Model : TMvRoutineDescriptionModel
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -636,7 +636,7 @@ namespace MvAuditStepModelsUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TCtrlMd : MvModelUnit.TMd
+	public partial class TCtrlMd : MvModelUnit.TMd
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -668,7 +668,7 @@ namespace MvAuditStepModelsUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TWcgwMd : MvModelUnit.TMd
+	public partial class TWcgwMd : MvModelUnit.TMd
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -703,7 +703,7 @@ namespace MvAuditStepModelsUnit
 	/// Post-type model. The Sort and Multiple flags are passed to the constructor as given.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TPostTypeMd : MvModelUnit.TMd
+	public partial class TPostTypeMd : MvModelUnit.TMd
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -748,7 +748,7 @@ namespace PostConnectionUnit
 	/// Memo list that implements IFormMemoList and IDisposable. Owners must dispose it.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("PostConnectionUnit")]
-	public class TFormMemoList : AuditFormGuiUnit.IFormMemoList, System.IDisposable
+	public partial class TFormMemoList : AuditFormGuiUnit.IFormMemoList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -774,7 +774,7 @@ namespace PostConnectionUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("PostConnectionUnit")]
-	public class TFormMemo
+	public partial class TFormMemo
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -810,7 +810,7 @@ namespace MvRoutineDescriptionUnit
 	/// example, 0.1 + 0.2 does not equal 0.3.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TPostSum
+	public partial class TPostSum
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -839,7 +839,7 @@ namespace MvRoutineDescriptionUnit
 	/// Application list tied to one process id. IsItProcess is passed straight to the constructor.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TApplicationManager : AuditFormGuiUnit.IApplicationProcessList, System.IDisposable
+	public partial class TApplicationManager : AuditFormGuiUnit.IApplicationProcessList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -920,7 +920,7 @@ namespace RiskFrameUnit
 	/// Risk holder built from a caption. It is disposable.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TFormRisks : System.IDisposable
+	public partial class TFormRisks : System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -950,7 +950,7 @@ namespace RiskFrameUnit
 	/// bqs.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TRiskObj
+	public partial class TRiskObj
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1003,7 +1003,7 @@ namespace RiskFrameUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TControlRiskObj : TRiskObj
+	public partial class TControlRiskObj : TRiskObj
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1034,7 +1034,7 @@ namespace RiskFrameUnit
 	/// does not hide or replace the one in the base class-reference.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TFormRiskList : AuditCheckListUnit.IFormRiskList, System.IDisposable
+	public partial class TFormRiskList : AuditCheckListUnit.IFormRiskList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1071,7 +1071,7 @@ namespace AccountClaimConnectionUnit
 	/// names and a checked flag.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("AccountClaimConnectionUnit")]
-	public class TAccountClaimConnection
+	public partial class TAccountClaimConnection
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]

@@ -85,7 +85,7 @@ namespace MvDescriptionListUnit
     /// Beskrivning av uppdraget
     /// </summary>
     [TUnitName("MvDescriptionListUnit")]
-    public class TMvDescriptionListModel : AuditFormMdUnit.TAuditFormMd
+    public partial class TMvDescriptionListModel : AuditFormMdUnit.TAuditFormMd
     {
         /// <summary>
         /// TMvDescriptionListModel.PageFactory(ItemMd: MvNavigationTreeUnit.TMvFormItemMd;

@@ -21,7 +21,7 @@ namespace MvDiagram_AnalysisUnit
     /// Head model of the analysis page. It adds a conclusion memo and its three routing flags on
     /// top of the base page fields.
     /// </summary>
-    public class TMvDiagram_AnalysisHead_Model : TMvDiagram_AnalysisModel
+    public partial class TMvDiagram_AnalysisHead_Model : TMvDiagram_AnalysisModel
     {
         public TMvDiagram_AnalysisHead_Model(TMvFormItemMd ItemMd) : base(ItemMd)
         {

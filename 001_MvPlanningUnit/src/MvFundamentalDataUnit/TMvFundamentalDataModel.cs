@@ -2,7 +2,6 @@ namespace MvFundamentalDataUnit {
   using Borland.Delphi;
   using Borland.Delphi.Classes;
   using Borland.Delphi.Strings;
-  using Borland.Delphi.Units;
   using Borland.Vcl;
   using Borland.Vcl.Design.DesignIntf;
   using Borland.Vcl.Samples.Spin;

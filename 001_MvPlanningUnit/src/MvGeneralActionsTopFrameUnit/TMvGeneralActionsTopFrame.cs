@@ -14,7 +14,7 @@ using BaseAppStorageUnit;
 namespace MvGeneralActionsTopFrameUnit
 {
   [TUnitName("MvGeneralActionsTopFrameUnit")]
-  public class TMvGeneralActionsTopFrame : Borland.Vcl.TFrame, IAuditViewGui
+  public partial class TMvGeneralActionsTopFrame : Borland.Vcl.TFrame, IAuditViewGui
   {
     public TPanel BasePanel;
     public TPanel FormCheckList_Panel;

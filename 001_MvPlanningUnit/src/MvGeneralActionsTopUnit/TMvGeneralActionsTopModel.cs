@@ -14,7 +14,7 @@ using MvGeneralActionsTopFrameUnit;
 namespace MvGeneralActionsTopUnit
 {
   [TUnitName("MvGeneralActionsTopUnit")]
-  public class TMvGeneralActionsTopModel : AuditFormMdUnit.TAuditFormMd
+  public partial class TMvGeneralActionsTopModel : AuditFormMdUnit.TAuditFormMd
   {
     public const string cConclusionMemo = "conclusion-memo";
     internal string aHelpText;

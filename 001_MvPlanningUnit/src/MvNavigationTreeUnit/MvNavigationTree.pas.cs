@@ -30,7 +30,7 @@ namespace MvNavigationTreeUnit
   /// subtree.
   /// </summary>
   [TUnitName("MvNavigationTreeUnit")]
-  public class TItemMd : TMd
+  public partial class TItemMd : TMd
   {
     internal bool FIsMenu;
     internal bool FIsDefault;

@@ -20,7 +20,7 @@ namespace MvNavigationTreeUnit
   
   
 [TUnitName("MvNavigationTreeUnit")]
-public class TActionItemMd : TItemMd
+public partial class TActionItemMd : TItemMd
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

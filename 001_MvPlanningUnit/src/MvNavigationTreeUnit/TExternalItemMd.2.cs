@@ -20,7 +20,7 @@ namespace MvNavigationTreeUnit
   
   
 [TUnitName("MvNavigationTreeUnit")]
-public class TExternalItemMd : TItemMd
+public partial class TExternalItemMd : TItemMd
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

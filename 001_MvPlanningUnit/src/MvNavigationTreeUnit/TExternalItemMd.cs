@@ -15,7 +15,7 @@ namespace MvNavigationTreeUnit
   /// reference or a URL. All accessors read entry 0 of the attached-files list, so every
   /// constructor must add exactly that entry.
   /// </summary>
-  public class TExternalItemMd : TItemMd
+  public partial class TExternalItemMd : TItemMd
   {
     internal IMvExtender FExternalFiles;
 

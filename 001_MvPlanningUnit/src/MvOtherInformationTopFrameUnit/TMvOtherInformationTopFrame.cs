@@ -19,7 +19,7 @@ using TopPanelFrameUnit;
 namespace MvOtherInformationTopFrameUnit
 {
 	[Borland.Delphi.TUnitName("MvOtherInformationTopFrameUnit")]
-	public class TMvOtherInformationTopFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+	public partial class TMvOtherInformationTopFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
 	{
 		public Borland.Vcl.TPanel BasePanel;
 		public Borland.Vcl.TPanel FormCheckList_Panel;

@@ -26,7 +26,7 @@ namespace MvPlanningUnit
     /// Model for the instructions to other auditors. Only "annotations" feeds the reports; "sent"
     /// and "received" are stored but not reported here.
     /// </summary>
-    public class TMvInstructionsPlanningModel : TMvPlanningModel
+    public partial class TMvInstructionsPlanningModel : TMvPlanningModel
     {
         public TMvInstructionsPlanningModel(TMvFormItemMd ItemMd) : base(ItemMd)
         {

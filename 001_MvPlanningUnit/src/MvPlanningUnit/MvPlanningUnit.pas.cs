@@ -27,7 +27,7 @@ namespace MvPlanningUnit
     /// Model for the engagement letter page. The field keys here must match the strings used in the
     /// report methods below and the bindings in TMvPlanning_EngagementLetterFrame.
     /// </summary>
-    public class TMvEngagementLetterModel : TMvPlanningModel
+    public partial class TMvEngagementLetterModel : TMvPlanningModel
     {
         public TMvEngagementLetterModel(TMvFormItemMd ItemMd) : base(ItemMd)
         {

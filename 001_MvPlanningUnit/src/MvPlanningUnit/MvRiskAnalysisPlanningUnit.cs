@@ -31,7 +31,7 @@ namespace MvPlanningUnit
   using AuditFormMdUnit;
 
   [TUnitName("MvPlanningUnit")]
-  public class TMvRiskAnalysisPlanningModel : TMvPlanningModel {
+  public partial class TMvRiskAnalysisPlanningModel : TMvPlanningModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base factory runs first so the shared planning nodes exist before the page-specific
@@ -114,7 +114,7 @@ namespace MvPlanningUnit
   using MvPlanning_EvalEmphasisAndMethodViewUnit;
 
   [TUnitName("MvPlanningUnit")]
-  public class TMvEvalEmphasisAndMethodPlanningModel : TMvPlanningModel {
+  public partial class TMvEvalEmphasisAndMethodPlanningModel : TMvPlanningModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base nodes are created before the text and the two inclusion flags, which the report
@@ -206,7 +206,7 @@ namespace MvPlanning_EvalEmphasisAndMethodViewUnit
 	/// A GUI form for viewing and editing the evaluation emphasis/method planning node.
 	/// </summary>
   [TUnitName("MvPlanning_EvalEmphasisAndMethodViewUnit")]
-  public class TEvalEmphasisAndMethodPlanningFrame : TFrame, IAuditViewGui {
+  public partial class TEvalEmphasisAndMethodPlanningFrame : TFrame, IAuditViewGui {
 
     public TScrollBox BottomScrollBox;
     public TPanel BottomPanel;
@@ -284,7 +284,7 @@ namespace MvPlanningUnit
   using AuditFormMdUnit;
 
   [TUnitName("MvPlanningUnit")]
-  public class TMvSelectionPlanningModel : TMvPlanningModel {
+  public partial class TMvSelectionPlanningModel : TMvPlanningModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base nodes come first. "descript" and the two flags added after them are the names the
@@ -367,7 +367,7 @@ namespace MvPlanning_SelectionViewUnit
 	/// A GUI form for viewing and editing the selection planning node.
 	/// </summary>
   [TUnitName("MvPlanning_SelectionViewUnit")]
-  public class TMvPlanning_SelectionFrame : TFrame, IAuditViewGui {
+  public partial class TMvPlanning_SelectionFrame : TFrame, IAuditViewGui {
 
     public TScrollBox BottomScrollBox;
     public TPanel BottomPanel;
@@ -441,7 +441,7 @@ namespace MvClosingAuditCheckListUnit
   using AuditFormMdUnit;
 
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvBookkeepingCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvBookkeepingCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base page is built before the checklist content. The checklist is keyed by
@@ -469,7 +469,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvBookkeepingCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvMoneyCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvMoneyCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The order and keying are as in the other checklist pages: base nodes first, then the
@@ -495,7 +495,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvMoneyCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvEvaluationCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvEvaluationCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -519,7 +519,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvEvaluationCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvRelatedCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvRelatedCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -543,7 +543,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvRelatedCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvServiceCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvServiceCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -567,7 +567,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvServiceCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvUsingCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvUsingCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -591,7 +591,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvUsingCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvEventCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvEventCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -615,7 +615,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvEventCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvGoingCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvGoingCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -639,7 +639,7 @@ namespace MvClosingAuditCheckListUnit
 	} /* TMvGoingCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvStatementCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvStatementCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);

@@ -20,7 +20,7 @@ namespace MvPlanningUnit
   
   
 [TUnitName("MvPlanningUnit")]
-public class TMvEvalOfInternalControlPlanningModel : TMvPlanningModel
+public partial class TMvEvalOfInternalControlPlanningModel : TMvPlanningModel
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

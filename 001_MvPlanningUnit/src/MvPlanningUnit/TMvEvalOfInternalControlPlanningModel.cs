@@ -11,7 +11,7 @@ using ReTypes;
 
 namespace MvPlanningUnit
 {
-  public class TMvEvalOfInternalControlPlanningModel : TMvPlanningModel
+  public partial class TMvEvalOfInternalControlPlanningModel : TMvPlanningModel
   {
     public override void PageFactory(TMvFormItemMd ItemMd, string FormCaption)
     {

@@ -9,7 +9,7 @@ using System.Security.Permissions;
 namespace MvPlanningUnit
 {
 /*  MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel  */
-public class TMvEvalOfMaterialityAndRiskPlanningModel : TMvPlanningModel
+public partial class TMvEvalOfMaterialityAndRiskPlanningModel : TMvPlanningModel
 {
 	internal string FLastActivePost;
 	internal bool FHideRowsWithoutBalance;

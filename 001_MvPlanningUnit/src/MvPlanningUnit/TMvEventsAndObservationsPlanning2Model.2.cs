@@ -16,7 +16,7 @@ namespace MvPlanningUnit
     /// Planning model for the second events-and-observations form. It overrides the group, so it is
     /// listed under starting documents, not under planning.
     /// </summary>
-    public class TMvEventsAndObservationsPlanning2Model : TMvPlanningModel
+    public partial class TMvEventsAndObservationsPlanning2Model : TMvPlanningModel
     {
         /// <summary>
         /// Fixed form identifier, which must stay distinct from the "EventsAndObservations"

@@ -9,7 +9,7 @@ namespace MvPlanningUnit {
 	/// Planning page model holding the observations text and three report flags: PM, letter and
 	/// modified.
 	/// </summary>
-	public class TMvEventsAndObservationsPlanning2Model : TMvPlanningModel {
+	public partial class TMvEventsAndObservationsPlanning2Model : TMvPlanningModel {
 
 		public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, string FormCaption) {
 			base.PageFactory(ItemMd, FormCaption);

@@ -15,7 +15,7 @@ namespace MvPlanningUnit
     /// Planning model for the first events-and-observations form. It keeps the inherited "planning"
     /// navigation group.
     /// </summary>
-    public class TMvEventsAndObservationsPlanningModel : TMvPlanningModel
+    public partial class TMvEventsAndObservationsPlanningModel : TMvPlanningModel
     {
         /// <summary>
         /// Fixed form identifier. It differs from the second model's only by the missing suffix.

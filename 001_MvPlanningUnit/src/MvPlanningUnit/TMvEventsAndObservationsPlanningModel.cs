@@ -16,7 +16,7 @@ namespace MvPlanningUnit {
   /// Planning page for events and observations whose two notes flow into the own report and into
   /// the generated report.
   /// </summary>
-  public class TMvEventsAndObservationsPlanningModel : TMvPlanningModel {
+  public partial class TMvEventsAndObservationsPlanningModel : TMvPlanningModel {
     public override void PageFactory(TMvFormItemMd ItemMd, [In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
       // These model addresses are referenced by string in AddOwnReportData and GenerateReport, so

@@ -8,7 +8,7 @@ namespace MvPlanningUnit
     /// Base model for the planning forms. Derived models inherit the "planning" navigation group
     /// unless they override it.
     /// </summary>
-    public class TMvPlanningModel : AuditFormMdUnit.TAuditFormMd
+    public partial class TMvPlanningModel : AuditFormMdUnit.TAuditFormMd
     {
         /// <summary>
         /// Navigation group shared by the planning models.

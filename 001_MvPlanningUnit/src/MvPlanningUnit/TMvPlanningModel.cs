@@ -4,7 +4,7 @@ using VG_System=System;
 using Borland.Delphi;
 using Borland.Vcl;
 [Borland.Delphi.TUnitNameAttribute("MvPlanningUnit")]
-public class TMvPlanningModel : AuditFormMdUnit.TAuditFormMd {
+public partial class TMvPlanningModel : AuditFormMdUnit.TAuditFormMd {
   /// <summary>
   /// The guide text is looked up by the item's guide text number. The approval and sign blocks
   /// start empty with a zero date.

@@ -16,7 +16,7 @@ namespace MvPlanningUnit
     /// <summary>
     /// Planning model for the summary form. It stays in the inherited "planning" navigation group.
     /// </summary>
-    public class TMvSummaryPlanningModel : TMvPlanningModel
+    public partial class TMvSummaryPlanningModel : TMvPlanningModel
     {
         /// <summary>
         /// Fixed form identifier. "Summary" is also the start of the summary review identifiers, so

@@ -9,7 +9,7 @@ namespace MvPlanningUnit {
 	/// Planning summary model with a controls grid, text fields and three report flags. The
 	/// modified flag key here is "add-to-modified-description", not "add-to-modified".
 	/// </summary>
-	public class TMvSummaryPlanningModel : TMvPlanningModel {
+	public partial class TMvSummaryPlanningModel : TMvPlanningModel {
 
 		public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, string FormCaption) {
 			base.PageFactory(ItemMd, FormCaption);

@@ -21,7 +21,7 @@ using MvPlanningUnit;
 
 namespace MvPlanning_EngagementLetterViewUnit
 {
-    public class TMvPlanning_EngagementLetterFrame : TFrame, IAuditViewGui
+    public partial class TMvPlanning_EngagementLetterFrame : TFrame, IAuditViewGui
     {
         /// <summary>
         /// Engagement letter page: one conclusion memo with the three routing checkboxes, and a

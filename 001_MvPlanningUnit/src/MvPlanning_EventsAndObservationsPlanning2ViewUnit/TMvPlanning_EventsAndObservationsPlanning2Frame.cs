@@ -15,7 +15,7 @@ namespace MvPlanning_EventsAndObservationsPlanning2ViewUnit {
 	/// Frame for the second observations page. It shows only the conclusion memo and its three
 	/// report check boxes.
 	/// </summary>
-	public class TMvPlanning_EventsAndObservationsPlanning2Frame : TFrame, AuditMvViewUnit.IAuditViewGui
+	public partial class TMvPlanning_EventsAndObservationsPlanning2Frame : TFrame, AuditMvViewUnit.IAuditViewGui
 	{
 		public TScrollBox BottomScrollBox;
 		public TPanel BottomPanel;

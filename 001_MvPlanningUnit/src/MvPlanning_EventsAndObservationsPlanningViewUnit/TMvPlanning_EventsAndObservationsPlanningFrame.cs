@@ -20,7 +20,7 @@ namespace MvPlanning_EventsAndObservationsPlanningViewUnit {
 	/// year's review texts; ticking EditCheckBox swaps it for OwnTextMvMemo and its report flag
 	/// check boxes.
 	/// </summary>
-	public class TMvPlanning_EventsAndObservationsPlanningFrame : TFrame, AuditMvViewUnit.IAuditViewGui
+	public partial class TMvPlanning_EventsAndObservationsPlanningFrame : TFrame, AuditMvViewUnit.IAuditViewGui
 	{
 		public TScrollBox BottomScrollBox;
 		public TPanel BottomPanel;

@@ -24,7 +24,7 @@ namespace MvPlanning_InstructionsViewUnit
 	/// <summary>
 	/// Instructions page: three memos plus the annotations routing checkboxes.
 	/// </summary>
-	public class TMvPlanning_InstructionsFrame : TFrame, IAuditViewGui
+	public partial class TMvPlanning_InstructionsFrame : TFrame, IAuditViewGui
 	{
         public TScrollBox BottomScrollBox;
         public TPanel BottomPanel;

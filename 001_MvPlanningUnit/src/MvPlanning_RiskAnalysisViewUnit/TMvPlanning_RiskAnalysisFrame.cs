@@ -6,7 +6,6 @@ namespace MvPlanning_RiskAnalysisViewUnit
     using System.Drawing;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Samples;
     using Borland.VclXmlRtl;

@@ -12,7 +12,7 @@ using ScaleUtilsUnit;
 namespace MvPlanning_SummaryViewUnit
 {
     [TUnitName("MvPlanning_SummaryViewUnit")]
-    public class TMvPlanning_SummaryFrame : TFrame, IAuditViewGui
+    public partial class TMvPlanning_SummaryFrame : TFrame, IAuditViewGui
     {
         public TScrollBox BottomScrollBox;
         public TPanel FormFields_Panel;

@@ -5,7 +5,6 @@ namespace MvReviewAccountsHeadFrameUnit
     using System.Drawing;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Samples;
     using Borland.VclXmlRtl;

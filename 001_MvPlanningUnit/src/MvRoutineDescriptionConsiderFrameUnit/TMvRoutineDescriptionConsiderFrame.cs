@@ -8,7 +8,7 @@ namespace MvRoutineDescriptionConsiderFrameUnit
     /// TMvRoutineDescriptionConsiderFrame
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionConsiderFrameUnit")]
-    public class TMvRoutineDescriptionConsiderFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui
+    public partial class TMvRoutineDescriptionConsiderFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui
     {
         
         public global::Borland.Vcl.TScrollBox ConsiderScrollBox;

@@ -11,7 +11,7 @@ namespace MvRoutineDescriptionHeadFrameUnit {
 	/// View for the routine description header page, bound to the model through its base address.
 	/// </summary>
 	[TUnitName("MvRoutineDescriptionHeadFrameUnit")]
-	public class TMvRoutineDescriptionHeadFrame : TFrame, AuditMvViewUnit.IAuditViewGui {
+	public partial class TMvRoutineDescriptionHeadFrame : TFrame, AuditMvViewUnit.IAuditViewGui {
 		public TPanel BasePanel;
 		public TPanel FormCheckList_Panel;
 		public TScrollBox BottomScrollBox;

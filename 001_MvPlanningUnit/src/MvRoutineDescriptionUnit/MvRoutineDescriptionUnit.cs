@@ -18,7 +18,7 @@ namespace MvRoutineDescriptionUnit
 	/// negative or NaN.
 	/// </summary>
 	[TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TPostSum
+	public partial class TPostSum
 	{
 		
 		internal System.String FPost;
@@ -89,7 +89,7 @@ namespace MvRoutineDescriptionUnit
 	/// and must free.
 	/// </summary>
 	[TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TApplicationManager : System.IDisposable, IApplicationProcessList
+	public partial class TApplicationManager : System.IDisposable, IApplicationProcessList
 	{
 		
 		internal TBaseAppStorageUnit FAppStorageUnit;

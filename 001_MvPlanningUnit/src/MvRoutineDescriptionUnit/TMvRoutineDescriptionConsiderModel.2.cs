@@ -9,7 +9,7 @@ namespace MvRoutineDescriptionUnit
     /// Routine-description model for the consider form. It inherits its navigation group from the
     /// routine-description base.
     /// </summary>
-    public class TMvRoutineDescriptionConsiderModel : TMvRoutineDescriptionModel
+    public partial class TMvRoutineDescriptionConsiderModel : TMvRoutineDescriptionModel
     {
 
         /// <summary>

@@ -10,7 +10,7 @@ using MvRoutineDescriptionConsiderFrameUnit;
 namespace MvRoutineDescriptionUnit
 {
     [TUnitName("MvRoutineDescriptionUnit")]
-    public class TMvRoutineDescriptionConsiderModel : TMvRoutineDescriptionModel
+    public partial class TMvRoutineDescriptionConsiderModel : TMvRoutineDescriptionModel
     {
         /// <summary>
         /// Adds the conclusion memo, last-year text and two report flags. The flags default to

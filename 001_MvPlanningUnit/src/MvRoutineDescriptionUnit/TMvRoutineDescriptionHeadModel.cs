@@ -11,7 +11,7 @@ namespace MvRoutineDescriptionUnit {
 	/// each with its own three tick boxes.
 	/// </summary>
 	[TUnitName("MvRoutineDescriptionUnit")]
-	public class TMvRoutineDescriptionHeadModel : TMvRoutineDescriptionModel {
+	public partial class TMvRoutineDescriptionHeadModel : TMvRoutineDescriptionModel {
 		public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] string FormCaption) {
 			base.PageFactory(ItemMd, FormCaption);
 			this.AddModel(new MvModelUnit.TStrMd("descriptiontext-memo", ""), true);

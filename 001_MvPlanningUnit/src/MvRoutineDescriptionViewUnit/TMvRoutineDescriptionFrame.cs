@@ -39,7 +39,7 @@ using TopPanelFrameUnit;
 
 namespace MvRoutineDescriptionViewUnit
 {
-    public class TMvRoutineDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+    public partial class TMvRoutineDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
     {
         public MvViewUnit.TView DescriptionModelView;
         public Borland.Vcl.TImageList ImageList;

@@ -12,7 +12,7 @@ namespace MvStartPlanningHeadUnit
     /// Huvudslagsidan för Start- och planeringsmötet
     /// </summary>
     [TUnitName("MvStartPlanningHeadUnit")]
-    public class TMvStartPlanningHeadModel : AuditFormMdUnit.TAuditFormMd
+    public partial class TMvStartPlanningHeadModel : AuditFormMdUnit.TAuditFormMd
     {
         internal string aHelpText;
 

@@ -5,7 +5,7 @@ namespace MvSummaryReviewUnit
     /// <summary>
     /// TExtraStepsObj
     /// </summary>
-    internal class TExtraStepsObj
+    internal partial class TExtraStepsObj
     {
         
         internal string FPost;
@@ -96,7 +96,7 @@ namespace MvSummaryReviewUnit
     /// TMvSummaryReviewHeadModel
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("MvSummaryReviewUnit")]
-    public class TMvSummaryReviewHeadModel : global::MvSummaryReviewUnit.TMvSummaryReviewModel
+    public partial class TMvSummaryReviewHeadModel : global::MvSummaryReviewUnit.TMvSummaryReviewModel
     {
         /// <summary>
         /// The base pages are built first, then the head document adds the conclusion text and its

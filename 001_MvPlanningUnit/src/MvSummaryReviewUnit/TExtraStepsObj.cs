@@ -6,7 +6,7 @@ namespace MvSummaryReviewUnit
     /// <summary>
     /// Pairs a post with a step model. Neither value is kept in the part shown.
     /// </summary>
-    internal class TExtraStepsObj
+    internal partial class TExtraStepsObj
     {
 
         public TExtraStepsObj(

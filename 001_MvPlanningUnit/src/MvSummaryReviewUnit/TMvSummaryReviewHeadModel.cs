@@ -14,7 +14,7 @@ namespace MvSummaryReviewUnit
     /// Model for the summary review head form. Its form identifier has to differ from the one the
     /// one-model returns, or the two forms could not be told apart.
     /// </summary>
-    public class TMvSummaryReviewHeadModel : TMvSummaryReviewModel
+    public partial class TMvSummaryReviewHeadModel : TMvSummaryReviewModel
     {
        
         /// <summary>

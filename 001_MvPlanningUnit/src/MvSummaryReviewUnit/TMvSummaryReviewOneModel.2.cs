@@ -14,7 +14,7 @@ namespace MvSummaryReviewUnit
     /// Model for the summary review form. Its identifier differs from the head model's only by the
     /// missing " Head".
     /// </summary>
-    public class TMvSummaryReviewOneModel : TMvSummaryReviewModel
+    public partial class TMvSummaryReviewOneModel : TMvSummaryReviewModel
     {
        
         /// <summary>

@@ -25,7 +25,7 @@ namespace MvWorkPaperUnit {
 	using SignatureFrameUnit;
 	using TopPanelFrameUnit;
 
-public class TMvWorkPaperModel: TAuditFormMd {
+public partial class TMvWorkPaperModel: TAuditFormMd {
 	internal enum TStepChoice : byte {
 		scAll = 0,
 		scRR = 1,

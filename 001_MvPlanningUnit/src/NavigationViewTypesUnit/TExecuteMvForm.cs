@@ -11,7 +11,7 @@ namespace NavigationViewTypesUnit {
   /// Turns a form identifier into a navigation-tree address once, at construction, and opens that
   /// item on Execute.
   /// </summary>
-  public class TExecuteMvForm : IExecuteCommand {
+  public partial class TExecuteMvForm : IExecuteCommand {
     internal string FAddress;
 
     public TExecuteMvForm([In] string FormId) : base() {

@@ -3,7 +3,7 @@ using Borland.Vcl;
 
 namespace OpenDgdTemplatesService
 {
-    public class TOpenDgdTemplatesService
+    public partial class TOpenDgdTemplatesService
     {
         public static TOpenDgdTemplatesServiceEvent OpenDgdTemplatesServiceEventHandler;
         public static void Notify(TOpenDgdTemplatesEvent OpenDgdTemplatesEvent, object Sender)

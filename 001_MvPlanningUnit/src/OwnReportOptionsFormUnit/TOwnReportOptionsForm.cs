@@ -14,7 +14,7 @@ using BaseAppStorageUnit;
 namespace OwnReportOptionsFormUnit
 {
   [TUnitNameAttribute("OwnReportOptionsFormUnit")]
-  public class TOwnReportOptionsForm : TForm
+  public partial class TOwnReportOptionsForm : TForm
   {
     public TMemo HeadLineMemoCol1;
     public TMemo HelpTextMemoCol2;

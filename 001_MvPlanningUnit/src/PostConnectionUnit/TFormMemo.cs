@@ -12,7 +12,7 @@ namespace PostConnectionUnit
 	/// only exposed through read-only properties.
 	/// </summary>
 	[TUnitNameAttribute("PostConnectionUnit")]
-	public class TFormMemo
+	public partial class TFormMemo
 	{
 		
 		internal System.String FFormCaption;

@@ -12,7 +12,7 @@ namespace PostConnectionUnit;
 /// rich edit or a string list.
 /// </summary>
 [TUnitName("PostConnectionUnit")]
-public class TFormMemoList : IFormMemoList, IDisposable
+public partial class TFormMemoList : IFormMemoList, IDisposable
 {
     internal TObjectList? FList;
     protected internal bool Disposed_;

@@ -27,7 +27,7 @@ namespace PrintDlgUnit {
     ///  This dialog is used to chose what should be printed.
     /// </summary>
     [TUnitName("PrintDlgUnit")]
-    public class TPrintDlgForm : TForm {
+    public partial class TPrintDlgForm : TForm {
         /// <summary>
         ///  This dialog is used to chose what should be printed.
         /// </summary>

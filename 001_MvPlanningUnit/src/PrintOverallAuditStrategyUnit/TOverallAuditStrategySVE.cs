@@ -4,7 +4,7 @@ using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 namespace PrintOverallAuditStrategyUnit {
 [Borland.Delphi.TUnitName("PrintOverallAuditStrategyUnit")]
-public class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {
+public partial class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {
   internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
   internal const string cFontSizeNormal = "NM";
   internal const string cFontSizeCaption = "BM";

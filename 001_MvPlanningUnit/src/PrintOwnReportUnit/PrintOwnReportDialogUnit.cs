@@ -8,7 +8,7 @@ using MvNavigationTreeUnit;
 namespace PrintOwnReportUnit
 {
 	[TUnitName("PrintOwnReportUnit")]
-    public class TOwnReportPage : IDisposable
+    public partial class TOwnReportPage : IDisposable
     {
         internal string FCaption;
         internal TItemMd FTreeMd;
@@ -236,7 +236,7 @@ namespace PrintOwnReportUnit
     }
     
     [TUnitName("PrintOwnReportUnit")]
-    public class TOwnReportAuditStep
+    public partial class TOwnReportAuditStep
     {
         internal string FHeader;
         internal string FNote;
@@ -263,7 +263,7 @@ namespace PrintOwnReportUnit
     }
     
     [TUnitName("PrintOwnReportUnit")]
-    public class TOwnReportNote
+    public partial class TOwnReportNote
     {
         internal string FCaption;
         internal string FNote;
@@ -282,7 +282,7 @@ namespace PrintOwnReportUnit
     }
     
     [TUnitName("PrintOwnReportUnit")]
-    public class TOwnReportRiskNote
+    public partial class TOwnReportRiskNote
     {
         internal string FText;
         internal string FPosts;

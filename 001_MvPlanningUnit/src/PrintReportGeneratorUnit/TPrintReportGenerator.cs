@@ -33,7 +33,7 @@ using System;
 namespace PrintReportGeneratorUnit
 {
     [TUnitName("PrintReportGeneratorUnit")]
-    public class TPrintReportGenerator : TAuditPrintout
+    public partial class TPrintReportGenerator : TAuditPrintout
     {
         #region Fields: concrete
 

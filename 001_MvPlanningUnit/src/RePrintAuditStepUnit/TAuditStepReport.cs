@@ -12,7 +12,7 @@ namespace RePrintAuditStepUnit {
   using CompDataUnit;
 
   [TUnitName("RePrintAuditStepUnit")]
-  public class TAuditStepReport : TAuditMiniPrintout {
+  public partial class TAuditStepReport : TAuditMiniPrintout {
     internal string FPost;
     internal SelectAuditStepPrintoutOptionsFormUnit.TAuditStepPrintoutOptions FOptions;
 

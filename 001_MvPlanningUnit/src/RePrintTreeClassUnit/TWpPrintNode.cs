@@ -13,7 +13,7 @@ using WordProcessorModelUnit;
 namespace RePrintTreeClassUnit
 {
     [Borland.Delphi.TUnitName ("RePrintTreeClassUnit")]
-    public class TWpPrintNode : TRePrintNode
+    public partial class TWpPrintNode : TRePrintNode
     {
         protected internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
         protected internal int FId;

@@ -20,7 +20,7 @@ namespace ReReportUnit
   
   
 [TUnitName("ReReportUnit")]
-public class TReReport : System.IDisposable
+public partial class TReReport : System.IDisposable
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

@@ -4,7 +4,7 @@ using Borland.Delphi;
 namespace ReRowManagerDocumentUnit
 {
     [TUnitNameAttribute("ReRowManagerDocumentUnit")]
-    public class TReRowManagerModel : CYVEVIAModelUnit.TMEPModel
+    public partial class TReRowManagerModel : CYVEVIAModelUnit.TMEPModel
     {
         internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
         internal int FLastSelectRowManagerComboBoxIndex;

@@ -85,7 +85,6 @@ namespace ExecuteWpItemWithIdCommand {
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     /// <summary>
@@ -133,7 +132,6 @@ namespace CommandQueueUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     
     [Borland.Delphi.TUnitName("CommandQueueUnit")]
@@ -173,14 +171,12 @@ namespace MvNavigationTreeUnit {
     using System.Windows.Forms;
     using WordProcessorModelUnit;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using DataModelTypes;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using AuditWpRoutinesUnit;
@@ -192,22 +188,18 @@ namespace MvNavigationTreeUnit {
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Delphi.Classes;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     [Borland.Delphi.TUnitName("MvNavigationTreeUnit")]
@@ -282,19 +274,16 @@ namespace AuditWpNavigatorUnit {
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using DataModelTypes;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -333,7 +322,6 @@ namespace AuditWpNavigatorUnit {
 namespace AuditWpTemplateFunctionsUnit {
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -363,12 +351,10 @@ namespace AuditWpTemplateFunctionsUnit {
 namespace WpMetadataUnit {
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -398,13 +384,11 @@ namespace WpMetadataUnit {
 namespace AuditWpTemplateArchiveUnit {
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -453,7 +437,6 @@ namespace AuditWpTemplateArchiveUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -499,7 +482,6 @@ namespace RePrintTreeClassUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
@@ -507,13 +489,11 @@ namespace RePrintTreeClassUnit {
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -589,7 +569,6 @@ namespace AuditWpRoutinesUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -620,7 +599,6 @@ namespace MvErrorOnPostFormUnit {
     using AuditAppRes.Properties;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     [Borland.Delphi.TUnitName("MvErrorOnPostFormUnit")]
@@ -656,13 +634,11 @@ namespace MvAuditStepModelsUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
@@ -672,7 +648,6 @@ namespace MvAuditStepModelsUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -708,22 +683,18 @@ namespace MvAuditStepModelsUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -763,7 +734,6 @@ namespace CnvToIncludeProcessUnit {
     using System.ComponentModel;
     using System.Linq;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditStorageUnit;
     using DataModelTypes;
@@ -771,13 +741,11 @@ namespace CnvToIncludeProcessUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     /// <summary>
@@ -829,7 +797,6 @@ namespace AuditStepStructureBaseUnit {
     using BaseAppStorageUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
@@ -838,7 +805,6 @@ namespace AuditStepStructureBaseUnit {
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     /// <summary>
@@ -874,7 +840,6 @@ namespace AuditConversionUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
 
@@ -957,7 +922,6 @@ namespace AuditConversionUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -999,12 +963,10 @@ namespace MvAuditStepModelsUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1067,14 +1029,12 @@ namespace MvPlanningUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using DataModelTypes;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1135,7 +1095,6 @@ namespace MvPlanning_PreparationMeetingViewUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     [Borland.Delphi.TUnitName("MvPlanning_PreparationMeetingViewUnit")]
@@ -1182,13 +1141,11 @@ namespace AuditWpUtilsUnit {
     using DataModelTypes;
     using WordProcessorAttributes;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using DataModelTypes;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using WordProcessorAttributes;
     
@@ -1241,14 +1198,12 @@ namespace AuditWpUtilsUnit {
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditWpUtilsUnit;
     using DataModelTypes;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1283,14 +1238,12 @@ namespace MvPlanningUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditAppRes.Properties;
     using DataModelTypes;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1343,7 +1296,6 @@ namespace RemFileOptionsUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>

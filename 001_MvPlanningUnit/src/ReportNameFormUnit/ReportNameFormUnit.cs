@@ -8,7 +8,7 @@ using Borland.Delphi;
 namespace ReportNameFormUnit
 {
 	[Borland.Delphi.TUnitName("ReportNameFormUnit")]
-    public class TReportNameForm : Borland.Vcl.TForm
+    public partial class TReportNameForm : Borland.Vcl.TForm
     {
 	public Borland.Vcl.TButton OkButton;
 	public Borland.Vcl.TButton CancelButton;
@@ -209,7 +209,7 @@ namespace ReportNameFormUnit
     /// <summary>
     /// Boxes an int so it can be stored as an object beside a list entry.
     /// </summary>
-    internal class TInteger
+    internal partial class TInteger
     {
 	internal int FValue;
 	public TInteger(int Value)

@@ -12,7 +12,7 @@ namespace RiskFrameUnit
 	/// Groups the risk notes of one form under a caption; the list owns its risk objects.
 	/// </summary>
 	[TUnitNameAttribute("RiskFrameUnit")]
-	public class TFormRisks : System.IDisposable
+	public partial class TFormRisks : System.IDisposable
 	{
 		
 		internal System.String FCaption;
@@ -109,7 +109,7 @@ namespace RiskFrameUnit
 	/// A risk note with an optional type label; Notation joins them for display.
 	/// </summary>
 	[TUnitNameAttribute("RiskFrameUnit")]
-	public class TRiskObj
+	public partial class TRiskObj
 	{
 		
 		internal System.String FTypeOfRisk;
@@ -222,7 +222,7 @@ namespace RiskFrameUnit
 	/// risks.
 	/// </summary>
 	[TUnitNameAttribute("RiskFrameUnit")]
-	public class TControlRiskObj : TRiskObj
+	public partial class TControlRiskObj : TRiskObj
 	{
 		
 		static TControlRiskObj() {

@@ -30,7 +30,7 @@ namespace RiskFrameUnit
     /// memo, a rich edit or a string list. The list owns the groups and frees them in Dispose.
     /// </summary>
     [TUnitName("RiskFrameUnit")]
-    public class TFormRiskList
+    public partial class TFormRiskList
         : IFormRiskList,
           IDisposable
     {

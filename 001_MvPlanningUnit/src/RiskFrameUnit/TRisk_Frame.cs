@@ -31,7 +31,7 @@ using ScaleUtilsUnit;
 namespace RiskFrameUnit
 {
 	[TUnitName("RiskFrameUnit")]
-	public class TRisk_Frame : TFrame
+	public partial class TRisk_Frame : TFrame
 	{
 		// IDE-managed Components
 		public TPanel BasePanel;

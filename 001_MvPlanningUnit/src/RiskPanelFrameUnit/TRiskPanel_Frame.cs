@@ -13,7 +13,7 @@ namespace RiskPanelFrameUnit
     using Borland.Vcl;
 
     [Borland.Delphi.TUnitNameAttribute("RiskPanelFrameUnit")]
-    public class TRiskPanel_Frame : TFrame
+    public partial class TRiskPanel_Frame : TFrame
     {
         public TPanel Panel;
 

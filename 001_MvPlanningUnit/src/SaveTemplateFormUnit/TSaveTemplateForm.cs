@@ -14,7 +14,7 @@ namespace SaveTemplateFormUnit {
     ///  Dialog for saving template
     /// </summary>
     [TUnitName("SaveTemplateFormUnit")]
-    public class TSaveTemplateForm : TForm {
+    public partial class TSaveTemplateForm : TForm {
         /// <summary>
         ///  Dialog for saving template
         /// </summary>

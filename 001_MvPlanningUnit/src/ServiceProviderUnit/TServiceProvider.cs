@@ -13,7 +13,7 @@ namespace ServiceProviderUnit
     /// Process-wide registry of service implementations. It is created lazily and has no locking.
     /// </summary>
     [TUnitName("ServiceProviderUnit")]
-    public class TServiceProvider
+    public partial class TServiceProvider
     {
         internal static TServiceProvider FInstance;
         internal ITaServices FTaServices;

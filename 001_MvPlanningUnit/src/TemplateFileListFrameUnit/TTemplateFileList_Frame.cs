@@ -24,7 +24,7 @@ namespace TemplateFileListFrameUnit {
     /// archive list only once.
     /// </summary>
     [TUnitName("TemplateFileListFrameUnit")]
-    public class TTemplateFileList_Frame : TFrame {
+    public partial class TTemplateFileList_Frame : TFrame {
         public TPanel Panel1;
         public TCheckBox LeaveTemplate_CheckBox;
         public TComboBox TemplateArchivesComboBox;

@@ -5,7 +5,7 @@ namespace TemplateGuideFormUnit {
     /// Holds one conversion option for the template guide: its type, label, help text and whether
     /// it is checked.
     /// </summary>
-    public class TConvObj {
+    public partial class TConvObj {
         
         public OptionsUnit.TConvType ConvType;
         

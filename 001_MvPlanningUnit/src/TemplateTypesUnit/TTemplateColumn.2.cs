@@ -20,7 +20,7 @@ namespace TemplateTypesUnit
   
   
 [TUnitName("TemplateTypesUnit")]
-public class TTemplateColumn
+public partial class TTemplateColumn
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

@@ -20,7 +20,7 @@ namespace TemplateTypesUnit
   
   
 [TUnitName("TemplateTypesUnit")]
-public class TTemplateData : System.IDisposable
+public partial class TTemplateData : System.IDisposable
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

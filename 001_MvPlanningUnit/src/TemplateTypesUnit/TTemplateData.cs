@@ -7,7 +7,7 @@ namespace TemplateTypesUnit
     /// Owns its column list; Dispose frees the list, and any access to columns after disposal is
     /// undefined.
     /// </summary>
-    public class TTemplateData : System.IDisposable
+    public partial class TTemplateData : System.IDisposable
     {
         internal string FName;
         internal string FAddress;

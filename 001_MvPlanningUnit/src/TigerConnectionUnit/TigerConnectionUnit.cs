@@ -23,14 +23,13 @@ namespace TigerConnectionUnit
 	using StdDialogUnit;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	
 	/// <summary>
 	/// Company record that holds the type, the person type, a default flag and the previous type.
 	/// The remaining members pass straight through to TObjectHelper.
 	/// </summary>
 	[TUnitName("TigerConnectionUnit")]
-	public class TCompanyObj
+	public partial class TCompanyObj
 	{
 		public string CompanyType;
 		
@@ -78,7 +77,7 @@ namespace TigerConnectionUnit
 	/// Base info about a company file. It owns its two TCyveviaDate objects and frees them in Dispose.
 	/// </summary>
 	[TUnitName("TigerConnectionUnit")]
-	public class TBasInfoObj : IDisposable
+	public partial class TBasInfoObj : IDisposable
 	{
 		public string OrgNumber;
 		

@@ -11,7 +11,7 @@ using AuditBasicUnit;
 namespace ToggleActiveWhenFormUnit {
 
   [TUnitName("ToggleActiveWhenFormUnit")]
-  public class TToggleActiveWhenForm : TForm {
+  public partial class TToggleActiveWhenForm : TForm {
     public TLabel InfoLabel;
     public TRadioGroup OptionsRadioGroup;
     public TButton OkButton;

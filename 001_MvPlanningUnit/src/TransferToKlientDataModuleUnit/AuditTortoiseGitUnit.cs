@@ -3,7 +3,7 @@ using Borland.Vcl.Units;
 
 namespace TransferToKlientDataModuleUnit {
     [TUnitName("TransferToKlientDataModuleUnit")]
-    public class TFiscalYearInfo {
+    public partial class TFiscalYearInfo {
         public TDateTime StartDate;
         public TDateTime EndDate;
         public bool ToCreate;
@@ -17,7 +17,7 @@ namespace TransferToKlientDataModuleUnit {
 
 
     [TUnitName("TransferToKlientDataModuleUnit")]
-    public class EBaseInfoException : System.Exception {
+    public partial class EBaseInfoException : System.Exception {
         public EBaseInfoException() { }
         public EBaseInfoException(string message) : base(message) { }
         public EBaseInfoException(string message, System.Exception innerException) : base(message, innerException) { }
@@ -26,7 +26,7 @@ namespace TransferToKlientDataModuleUnit {
 
 namespace CountryAppSpecificSveUnit {
     [TUnitName("CountryAppSpecificSveUnit")]
-    public class TSveAppUtils : CountryAppSpecificBaseUnit.TBaseCountryAppUtils {
+    public partial class TSveAppUtils : CountryAppSpecificBaseUnit.TBaseCountryAppUtils {
         public override string GetStatusLineFileConnectionText(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) {
             string Result = "Lokal fil";
             // This is a direct cast, so a storage unit of another type throws instead of becoming
@@ -170,7 +170,7 @@ namespace CountryAppSpecificSveUnit {
 }
 
 namespace AuditAppUnit {
-    internal class TAuditToolTipWindow : Borland.Vcl.THintWindow {
+    internal partial class TAuditToolTipWindow : Borland.Vcl.THintWindow {
         public TAuditToolTipWindow(System.ComponentModel.Component AOwner) : base(AOwner) {
         }
 
@@ -183,7 +183,7 @@ namespace AuditAppUnit {
         }
     }
 
-    internal class TReDateFormatHandler : MvModelViewControlsUnit.IDateFormatHandler {
+    internal partial class TReDateFormatHandler : MvModelViewControlsUnit.IDateFormatHandler {
         public TDateTime GetDate(string DateString) {
             // When the parsed date is invalid or before zero, the result is 0. Only a string that
             // cannot be parsed throws.
@@ -210,7 +210,7 @@ namespace AuditAppUnit {
 
 namespace ReReportUnit {
     [TUnitName("ReReportUnit")]
-    public class TReReport : System.IDisposable {
+    public partial class TReReport : System.IDisposable {
         internal static ReReportUnit.TReReport FReport;
         internal PrintoutGeneratorUnit.TPrintoutGenerator FPrintoutGenerator;
         internal PreviewGeneratorUnit.TPreviewGenerator FPreviewGenerator;

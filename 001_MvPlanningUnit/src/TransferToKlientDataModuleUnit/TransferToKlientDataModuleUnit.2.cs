@@ -22,7 +22,7 @@ namespace TransferToKlientDataModuleUnit
   
   
 [TUnitName("TransferToKlientDataModuleUnit")]
-public class TTransferToKlientDataModule : TDataModule
+public partial class TTransferToKlientDataModule : TDataModule
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
@@ -66,7 +66,7 @@ public class TTransferToKlientDataModule : TDataModule
 
 
 [TUnitName("TransferToKlientDataModuleUnit")]
-public class TBaseInfoList : SortedObjectListUnit.TSortedObjectList
+public partial class TBaseInfoList : SortedObjectListUnit.TSortedObjectList
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
@@ -99,7 +99,7 @@ public class TBaseInfoList : SortedObjectListUnit.TSortedObjectList
 
 
 [TUnitName("TransferToKlientDataModuleUnit")]
-public class TBaseInfoObj : System.IDisposable
+public partial class TBaseInfoObj : System.IDisposable
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
@@ -130,7 +130,7 @@ public class TBaseInfoObj : System.IDisposable
 
 
 [TUnitName("TransferToKlientDataModuleUnit")]
-public class TFiscalYearInfo
+public partial class TFiscalYearInfo
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
@@ -163,7 +163,7 @@ public class TFiscalYearInfo
 
 
 [TUnitName("TransferToKlientDataModuleUnit")]
-public class EBaseInfoException : System.Exception
+public partial class EBaseInfoException : System.Exception
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

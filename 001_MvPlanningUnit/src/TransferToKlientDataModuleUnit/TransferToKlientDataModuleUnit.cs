@@ -40,7 +40,7 @@ using Borland.Vcl;
 namespace TransferToKlientDataModuleUnit
 {
 	[Borland.Delphi.TUnitName("TransferToKlientDataModuleUnit")]
-	public class TTransferToKlientDataModule : TDataModule
+	public partial class TTransferToKlientDataModule : TDataModule
 	{
 		public TFileImportManager KlientImportManager;
 		public TFileImportManager StorageImportManager;
@@ -315,7 +315,7 @@ namespace TransferToKlientDataModuleUnit
 	}
 	
 	[Borland.Delphi.TUnitName("TransferToKlientDataModuleUnit")]
-	public class TBaseInfoList : TSortedObjectList
+	public partial class TBaseInfoList : TSortedObjectList
 	{
 		/// <summary>
 		/// Every list of file infos starts from an empty storage cache, so no storage left over
@@ -454,7 +454,7 @@ namespace TransferToKlientDataModuleUnit
 	}
 
 	[Borland.Delphi.TUnitName("TransferToKlientDataModuleUnit")]
-	public class TBaseInfoObj : IDisposable
+	public partial class TBaseInfoObj : IDisposable
 	{
 		public string OrgNumber, CompanyName, FilePath;
 		public TObjectList OldFiscalYears;

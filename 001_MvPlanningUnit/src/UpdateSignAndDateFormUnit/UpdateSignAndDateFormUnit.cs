@@ -6,7 +6,6 @@ namespace UpdateSignAndDateFormUnit {
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using System.Drawing;
     
@@ -158,11 +157,10 @@ namespace UpdateSignAndDateFormUnit.Units {
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using System.Drawing;
     
     [CompilerGlobalScopeAttribute()]
-    public sealed class UpdateSignAndDateFormUnit {
+    public sealed partial class UpdateSignAndDateFormUnit {
     }
 }

@@ -21,7 +21,7 @@ namespace WorkInProgressMessageFormUnit
   
   
 [TUnitName("WorkInProgressMessageFormUnit")]
-public class TWorkInProgressMessageForm : TForm
+public partial class TWorkInProgressMessageForm : TForm
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

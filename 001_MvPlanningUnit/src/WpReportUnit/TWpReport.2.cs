@@ -20,7 +20,7 @@ namespace WpReportUnit
   
   
 [TUnitName("WpReportUnit")]
-public class TWpReport : RendableReportUnit.TRendableReport
+public partial class TWpReport : RendableReportUnit.TRendableReport
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

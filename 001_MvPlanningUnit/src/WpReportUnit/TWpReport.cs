@@ -17,7 +17,7 @@ using WordProcessorModelUnit;
 namespace WpReportUnit
 {
   [TUnitName("WpReportUnit")]
-  public class TWpReport : TRendableReport
+  public partial class TWpReport : TRendableReport
   {
     internal TBaseAppStorageUnit FAppStorageUnit;
     internal int FPageCount;

@@ -1,7 +1,6 @@
 namespace ISAKeyOnPlanUnit.Units
 {
   using System;
-  using Borland.Delphi.Units;
   using Borland.Vcl.Units;
   using MvViewUnit.Units;
   using MvModelViewControlsUnit.Units;

@@ -69,7 +69,7 @@ namespace MvAptaTestFrameUnit.Units
     /// <summary>
     /// Unit holder for the test frame; the static constructor runs the empty initialization once.
     /// </summary>
-    public sealed class MvAptaTestFrameUnit
+    public sealed partial class MvAptaTestFrameUnit
     {
         static MvAptaTestFrameUnit()
         {

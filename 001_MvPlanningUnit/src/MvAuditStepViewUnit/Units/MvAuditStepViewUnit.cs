@@ -50,7 +50,7 @@ namespace MvAuditStepViewUnit.Units
     /// these units. It also loads the selection queries form and toggle-active-when form units
     /// shown in this program, so those initialize before this unit finishes.
     /// </summary>
-    public sealed class MvAuditStepViewUnit
+    public sealed partial class MvAuditStepViewUnit
     {
         /// <summary>
         /// The eight margin and tab position values below are plain static ints. Nothing in this

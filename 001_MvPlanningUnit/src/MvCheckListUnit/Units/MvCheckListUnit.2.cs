@@ -25,7 +25,7 @@ namespace MvCheckListUnit.Units
     /// Element and column names for the checklist screens. They are stored keys, so their values
     /// must stay stable.
     /// </summary>
-    public sealed class MvCheckListUnit
+    public sealed partial class MvCheckListUnit
     {
         public const string cCheckListModels = "check-lists";
         /// <summary>

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace MvCheckListUnit.Units
 {
 	[TUnitNameAttribute("MvCheckListUnit")]
-	class MvCheckListUnit
+	partial class MvCheckListUnit
 	{
 	}
 }

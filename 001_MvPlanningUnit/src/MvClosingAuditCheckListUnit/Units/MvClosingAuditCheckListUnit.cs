@@ -3,7 +3,7 @@ namespace MvClosingAuditCheckListUnit.Units {
     /// Holds the storage keys and the XML path for the closing-audit checklist. It has no instances
     /// and no state, only constants and the unit start-up hook.
     /// </summary>
-    public sealed class MvClosingAuditCheckListUnit {
+    public sealed partial class MvClosingAuditCheckListUnit {
         public const string cClosingAuditCheckListModels = "closing-audit-action";
         /// <summary>
         /// Absolute path into the stored document. It names only the first "years" element, so

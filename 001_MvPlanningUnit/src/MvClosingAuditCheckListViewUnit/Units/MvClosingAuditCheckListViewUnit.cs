@@ -5,7 +5,7 @@ namespace MvClosingAuditCheckListViewUnit.Units
 	/// frame, memo editor, signature and assignment-entry units are all started before
 	/// Initialization.
 	/// </summary>
-	public sealed class MvClosingAuditCheckListViewUnit
+	public sealed partial class MvClosingAuditCheckListViewUnit
 	{
 		static MvClosingAuditCheckListViewUnit()
 		{

@@ -6,7 +6,7 @@ namespace MvClosingAuditHeadFrameUnit.Units
     /// <summary>
     /// Holds no members.
     /// </summary>
-    public sealed class MvClosingAuditHeadFrameUnit
+    public sealed partial class MvClosingAuditHeadFrameUnit
     {
     }
 }

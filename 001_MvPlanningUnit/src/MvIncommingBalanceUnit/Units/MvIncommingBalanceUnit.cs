@@ -1,7 +1,6 @@
 namespace MvIncommingBalanceUnit.Units
 {
   using System;
-  using Borland.Delphi.Units;
   using MvModelUnit.Units;
   using NjFormActionUnit.Units;
   using AuditReportGeneratorUnit.Units;
@@ -22,7 +21,7 @@ namespace MvIncommingBalanceUnit.Units
   using AuditStrings.Units;
   using MvFundamentalDataUnit.Units;
 
-  public sealed class MvIncommingBalanceUnit
+  public sealed partial class MvIncommingBalanceUnit
   {
     /// <summary>
     /// Storage key of the opening-balance model. The memo and option keys below are named relative

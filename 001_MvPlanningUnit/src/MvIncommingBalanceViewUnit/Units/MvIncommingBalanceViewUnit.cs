@@ -21,7 +21,7 @@ namespace MvIncommingBalanceViewUnit.Units
   /// <summary>
   /// Empty class. The view code for the opening-balance step is reached through this namespace.
   /// </summary>
-  public sealed class MvIncommingBalanceViewUnit
+  public sealed partial class MvIncommingBalanceViewUnit
   {
   }
 }

@@ -4,7 +4,7 @@ namespace ParameterList_DebugWindowUnit.Units
 /// <summary>
 /// Holds one program-wide reference to the parameter list debug window.
 /// </summary>
-public sealed class ParameterList_DebugWindowUnit
+public sealed partial class ParameterList_DebugWindowUnit
 {
 
 /// <summary>

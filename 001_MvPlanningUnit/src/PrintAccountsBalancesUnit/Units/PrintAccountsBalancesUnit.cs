@@ -4,7 +4,7 @@ namespace PrintAccountsBalancesUnit.Units
 	/// Unit holder class whose static constructor runs the initialization of every unit this one
 	/// depends on, in the listed order, before any code here is used.
 	/// </summary>
-	public sealed class PrintAccountsBalancesUnit
+	public sealed partial class PrintAccountsBalancesUnit
 	{
 		/// <summary>
 		/// These fields are never read; they only keep a reference to each type declared by the

@@ -9,7 +9,7 @@ namespace ReMultiUserUnit.Units
 	/// Static unit class for this module. Referencing it, or calling cov, runs its static
 	/// constructor, which first starts every module listed below.
 	/// </summary>
-	public sealed class ReMultiUserUnit
+	public sealed partial class ReMultiUserUnit
 	{
 		static ReMultiUserUnit()
 		{

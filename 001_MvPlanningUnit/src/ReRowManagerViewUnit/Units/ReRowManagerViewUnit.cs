@@ -7,7 +7,7 @@ namespace ReRowManagerViewUnit.Units
     /// Static holder for the row manager view unit; loading it sets up every unit listed in its
     /// static constructor before InitializeUnit.
     /// </summary>
-    public sealed class ReRowManagerViewUnit
+    public sealed partial class ReRowManagerViewUnit
     {
         // Nested Types
         private static class UnitTypes

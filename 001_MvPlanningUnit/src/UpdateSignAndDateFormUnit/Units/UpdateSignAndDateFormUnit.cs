@@ -1,6 +1,6 @@
 namespace UpdateSignAndDateFormUnit.Units {
     using System.Runtime.CompilerServices;
-    public sealed class UpdateSignAndDateFormUnit {
+    public sealed partial class UpdateSignAndDateFormUnit {
         static UpdateSignAndDateFormUnit() {
             // Returns at once, because this type's own initialiser is already running on this
             // thread.

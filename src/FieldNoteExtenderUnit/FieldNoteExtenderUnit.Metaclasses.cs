@@ -1,0 +1,12 @@
+// FieldNoteExtenderUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace FieldNoteExtenderUnit
+{
+  partial class TFieldNoteExtender
+  {
+    public class ClassRef : Borland.Delphi.__na21253d601aa31a4612b438b { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtender).TypeHandle; } public static readonly ClassRef Instance = new ClassRef(); }
+  }
+  partial class TFieldNoteExtenderFactory
+  {
+    public class ClassRef : Borland.Delphi.__na21253d601aa31a4612b438b { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtenderFactory).TypeHandle; } }
+  }
+}

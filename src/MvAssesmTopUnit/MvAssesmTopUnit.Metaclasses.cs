@@ -1,0 +1,8 @@
+// MvAssesmTopUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvAssesmTopUnit
+{
+  partial class TMvAssesmTopModel
+  {
+    public class sh : AuditFormMdUnit.TAuditFormMd.gb { public sh() { FInstanceTypeHandle = typeof(TMvAssesmTopModel).TypeHandle; } public static readonly sh bzf = new sh(); }
+  }
+}

@@ -1,0 +1,15 @@
+// MvNavigationTreeUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvNavigationTreeUnit
+{
+  partial class TExternalItemMd
+  {
+    public enum afe { None }
+    public enum aff { None }
+    public enum afg { None }
+    public enum afh { None }
+  }
+  partial class TMvFormItemMd
+  {
+    public class fk : Borland.Delphi.__na21253d601aa31a4612b438b { public fk() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } public static readonly fk bmq = new fk(); }
+  }
+}

@@ -1,0 +1,8 @@
+// MvOtherInformationTopUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvOtherInformationTopUnit
+{
+  partial class TMvOtherInformationTopModel
+  {
+    public class sa : AuditFormMdUnit.TAuditFormMd.gb { public sa() { FInstanceTypeHandle = typeof(TMvOtherInformationTopModel).TypeHandle; } public static readonly sa byy = new sa(); }
+  }
+}

@@ -1,0 +1,8 @@
+// PrintAnalysisHeadUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintAnalysisHeadUnit
+{
+  partial class TPrintAnalysisHead
+  {
+    public class Meta : Borland.Delphi.__na21253d601aa31a4612b438b { public Meta() { FInstanceTypeHandle = typeof(TPrintAnalysisHead).TypeHandle; } public static readonly Meta Instance = new Meta(); }
+  }
+}

@@ -1,0 +1,8 @@
+// PrintAssignmentEntryUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintAssignmentEntryUnit
+{
+  partial class TPrintAssignmentEntry
+  {
+    public class aac : Borland.Delphi.__na21253d601aa31a4612b438b { public aac() { FInstanceTypeHandle = typeof(TPrintAssignmentEntry).TypeHandle; } public static readonly aac cha = new aac(); }
+  }
+}

@@ -1,0 +1,8 @@
+// PrintFollowUpUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintFollowUpUnit
+{
+  partial class TPrintFollowUP
+  {
+    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintFollowUP).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+  }
+}

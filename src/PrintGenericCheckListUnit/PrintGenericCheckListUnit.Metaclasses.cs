@@ -1,0 +1,8 @@
+// PrintGenericCheckListUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintGenericCheckListUnit
+{
+  partial class TPrintGenericCheckList
+  {
+    public class aap : Borland.Delphi.__na21253d601aa31a4612b438b { public aap() { FInstanceTypeHandle = typeof(TPrintGenericCheckList).TypeHandle; } public static readonly aap chn = new aap(); }
+  }
+}

@@ -1,0 +1,8 @@
+// PrintReportGeneratorUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintReportGeneratorUnit
+{
+  partial class TPrintReportGenerator
+  {
+    public class aca : Borland.Delphi.__na21253d601aa31a4612b438b { public aca() { FInstanceTypeHandle = typeof(TPrintReportGenerator).TypeHandle; } }
+  }
+}

@@ -1,0 +1,12 @@
+// PrintSummaryReviewUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintSummaryReviewUnit
+{
+  partial class TPrintSummaryReviewHead
+  {
+    public class aaq : Borland.Delphi.__na21253d601aa31a4612b438b { public aaq() { FInstanceTypeHandle = typeof(TPrintSummaryReviewHead).TypeHandle; } public static readonly aaq cho = new aaq(); }
+  }
+  partial class TPrintSummaryReviewOneDoc
+  {
+    public class aar : Borland.Delphi.__na21253d601aa31a4612b438b { public aar() { FInstanceTypeHandle = typeof(TPrintSummaryReviewOneDoc).TypeHandle; } public static readonly aar chp = new aar(); }
+  }
+}
