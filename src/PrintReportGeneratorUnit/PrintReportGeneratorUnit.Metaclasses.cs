@@ -6,3 +6,10 @@ namespace PrintReportGeneratorUnit
     public class aca : Borland.Delphi.__na21253d601aa31a4612b438b { public aca() { FInstanceTypeHandle = typeof(TPrintReportGenerator).TypeHandle; } }
   }
 }
+namespace PrintReportGeneratorUnit
+{
+  partial class TBuildReport
+  {
+    public class acb : Borland.Delphi.__na21253d601aa31a4612b438b { public acb() { FInstanceTypeHandle = typeof(TBuildReport).TypeHandle; } public static readonly acb ciz = new acb(); }
+  }
+}

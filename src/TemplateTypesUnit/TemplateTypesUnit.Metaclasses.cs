@@ -14,3 +14,10 @@ namespace TemplateTypesUnit
     public enum afc { Load, None }
   }
 }
+namespace TemplateTypesUnit
+{
+  partial class TTemplateColumn
+  {
+    public class MetaTTemplateColumn : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTemplateColumn() { FInstanceTypeHandle = typeof(TTemplateColumn).TypeHandle; } }
+  }
+}

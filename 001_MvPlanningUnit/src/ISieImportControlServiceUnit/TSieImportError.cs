@@ -4,10 +4,6 @@ namespace ISieImportControlServiceUnit
 {
 
     using global::Borland.Delphi;
-    using global::CyveviaSsi;
-    using global::SifUnit;
-    using global::ImportControlDataUnit;
-    using global::SieUnit;
     using System.Xml;
     using global::AlreVia;
     using Borland.Vcl;

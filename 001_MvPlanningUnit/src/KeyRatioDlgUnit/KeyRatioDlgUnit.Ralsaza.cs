@@ -18,7 +18,7 @@ using System.ComponentModel;
 namespace KeyRatioDlgUnit
 {
   [TUnitName("KeyRatioDlgUnit")]
-  public class TKeyRatioDlgForm : Borland.Vcl.TForm
+  public partial class TKeyRatioDlgForm : Borland.Vcl.TForm
   {
     public  TPanel ButtonsPanel;
     public  TButton CloseButton;

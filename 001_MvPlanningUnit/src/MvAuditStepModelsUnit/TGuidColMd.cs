@@ -1,4 +1,3 @@
-using fn = global::AccountsFormUnit;
 using pz = global::MvModelUnit;
 
 using System.Runtime.InteropServices;

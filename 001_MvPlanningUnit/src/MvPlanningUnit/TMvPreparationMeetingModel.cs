@@ -1,27 +1,13 @@
-using ab = global::AccountsManagerModelUnit;
-using an = global::AccountBalanceFormUnit;
 using aq = global::AuditFormMdUnit;
-using ar = global::AuditPageModelUnit;
 using av = global::AuditReportGeneratorUnit;
 using bd = global::Borland.Delphi.Units.System;
-using fn = global::AccountsFormUnit;
-using io = global::CommentModelUnit;
-using mh = global::MvFrameWorkpageCommentUnit;
-using mn = global::MvPrintPreviewUnit;
 using mv = global::MvNavigationTreeUnit;
-using nr = global::MvPlanning_PlanningAuditSpecificQuestionsFrameUnit;
 using ny = global::MvPlanning_PreparationMeetingViewUnit;
-using om = global::MvFrameUnit;
 using pm = global::MvAttributeIdUnit;
-using pu = global::MvQuestionFrameUnit;
 using px = global::MvViewUnit;
 using pz = global::MvModelUnit;
-using qb = global::MvRiskAreaExplanationText_FrameUnit;
-using rr = global::MvWorkpage_MaterialityViewUnit;
 using rt = global::ReTypes;
-using ru = global::ReportSettingsFrameUnit;
 using to = global::TextSplashScreenFrameUnit;
-using uc = global::TextViewModelUnit;
 
 using System.Runtime.InteropServices;
 

@@ -1,23 +1,12 @@
-using an = global::AccountBalanceFormUnit;
 using aq = global::AuditFormMdUnit;
 using at = global::AuditMvViewUnit;
 using av = global::AuditReportGeneratorUnit;
 using aw = global::AuditStorageUnit;
 using bd = global::Borland.Delphi.Units.System;
-using fn = global::AccountsFormUnit;
-using io = global::CommentModelUnit;
-using nv = global::Borland.Delphi.Units.Windows;
-using om = global::MvFrameUnit;
-using pk = global::MvContainerModelViewControlsUnit;
-using pm = global::MvAttributeIdUnit;
-using pu = global::MvQuestionFrameUnit;
 using px = global::MvViewUnit;
 using pz = global::MvModelUnit;
 using pf = global::MvModelViewControlsUnit;
-using qb = global::MvRiskAreaExplanationText_FrameUnit;
-using qc = global::QuestionCountryFlagForFormIdUnit;
 using rt = global::ReTypes;
-using ru = global::ReportSettingsFrameUnit;
 
 using System;
 

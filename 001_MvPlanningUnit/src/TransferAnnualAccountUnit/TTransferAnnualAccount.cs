@@ -20,7 +20,7 @@ namespace TransferAnnualAccountUnit
     public const string TxOldRowMan = "/OLDROWMAN";
     public const string TxAccMan = "TXACCMAN";
     public const string TxRowMan = "TXROWMAN";
-    private struct TTransferContext
+    private partial struct TTransferContext
     {
       public System.Boolean ExecuteFromAudit;
       public AuditStorageUnit.TAuditStorageUnit LAuditStorageUnit;

@@ -5,7 +5,6 @@ namespace MvRoutineDescriptionViewUnit.Units {
 	using MvViewUnit.Units;
 	using Types = Borland.Vcl.Types;
 	using Variants = Borland.Delphi.Variants;
-	using Windows = Borland.Vcl.Windows;
 	using Borland.Delphi.Variants;
 	using Borland.Vcl.Messages;
 	using AuditStorageUnit.Units;

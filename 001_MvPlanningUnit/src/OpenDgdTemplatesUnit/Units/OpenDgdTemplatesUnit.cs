@@ -7,43 +7,18 @@ namespace OpenDgdTemplatesUnit.Units {
 	using global::Borland.Vcl.Units;
 	using global::Borland.Vcl.Units;
 	using global::AuditAppUnit.Units;
-	using global::DGrids.Units;
 	using global::DataModelTypes.Units;
 	using global::NavigationViewInterface.Units;
 	using global::NavigationViewTypesUnit.Units;
-	using global::MteMultiTextEditorUnit.Units;
-	using global::MteMultiTextEditorSourceUnit.Units;
-	using global::CyveviaGuiInterface.Units;
-	using global::CyveviaGuiTypes.Units;
 	using global::Borland.Vcl.Units;
 	using global::DataModelTypes.Units;
 	using global::System;
 	using global::DataModelTypes.Units;
 	using global::CyveviaSystemTypes.Units;
 	using global::DataModelTypes.Units;
-	using global::DGridsKernel.Units;
 	using global::Borland.Vcl.Units;
-	using global::DGridsKernel.Units;
 	using global::System;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
 	using global::System;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
-	using global::DGridsKernel.Units;
 
 	/// <summary>
 	/// Unit shell for opening document templates and managing their storage units. It holds no

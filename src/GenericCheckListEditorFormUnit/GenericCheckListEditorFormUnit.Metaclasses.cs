@@ -1,0 +1,8 @@
+// GenericCheckListEditorFormUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace GenericCheckListEditorFormUnit
+{
+  partial class TCheckListItem
+  {
+    public class adq : Borland.Delphi.__na21253d601aa31a4612b438b { public adq() { FInstanceTypeHandle = typeof(TCheckListItem).TypeHandle; } }
+  }
+}
