@@ -5,13 +5,11 @@ using AuditStorageUnit;
 using BaseAppStorageUnit;
 using MvModelUnit;
 using CompDataUnit;
-using BaseMainWindow;
 using AuditAppUnit;
 using MvCompanyDescriptionUnit;
 using AuditConversionUnit;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using FoundationUnit;
 using SimpleObjects;
 using AuditKeyRatioDanUnit;
 using AuditKeyRatioEnuUnit;
@@ -23,7 +21,7 @@ using Borland.Delphi.Units;
 namespace AuditKeyRatioUnit
 {
     [TUnitNameAttribute("AuditKeyRatioUnit")]
-    public class TAuditKeyRatioManager : IDisposable
+    public partial class TAuditKeyRatioManager : IDisposable
     {
         internal TBaseAppStorageUnit FAppStorageUnit;
         internal TModelManager FTmpModelManager;
@@ -362,7 +360,7 @@ namespace AuditKeyRatioSveUnit
     } // TIdText
 
     [TUnitNameAttribute("AuditKeyRatioSveUnit")]
-    public class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
+    public partial class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
     {
         public override string GetDefaultRows()
         {
@@ -467,7 +465,7 @@ namespace AuditKeyRatioSveUnit
 namespace AuditKeyRatioUnit
 {
     [TUnitNameAttribute("AuditKeyRatioUnit")]
-    public abstract class TCountryKeyRatio
+    public abstract partial class TCountryKeyRatio
     {
         internal TBaseAppStorageUnit FAppStorageUnit;
         public abstract string GetDefaultRows();

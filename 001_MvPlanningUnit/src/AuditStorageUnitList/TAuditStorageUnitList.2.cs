@@ -2,17 +2,12 @@ namespace AuditStorageUnitList
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
 	using AppStorageUnit = BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using AccountsManagerUnit;
-	using AdministrationProperties;
-	using IAdministrationProperties;
 	using AuditModelManagerUnit;
-	using MvFileUnit;
 
-	using SetUnit;
 	using SieToAccountsManagerUnit;
 
 

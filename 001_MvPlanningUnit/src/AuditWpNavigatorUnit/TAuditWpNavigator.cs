@@ -5,11 +5,10 @@ using System.ComponentModel;
 using DataModelTypes;
 using MvNavigationTreeUnit;
 using AuditAppUnit.Units;
-using CYVEVIANavigationUnit;
 namespace AuditWpNavigatorUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpNavigatorUnit")]
-    public class TAuditWpNavigator : TMEPNavigatorItem
+    public partial class TAuditWpNavigator : TMEPNavigatorItem
     {
         // Fields
         internal int FStorageUnitId;

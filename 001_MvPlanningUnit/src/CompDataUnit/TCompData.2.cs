@@ -1,11 +1,7 @@
 namespace CompDataUnit {
 	using System;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using SessionGlobals;
-	using SruRowAttributeBase;
 
 	using AccountsManagerUnit;
 

@@ -2,25 +2,16 @@ namespace CountrySpecificBaseUnit
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
 	using AkBase = AuditKeyRatioUnit;
 	using AkCountry = AuditKeyRatioSveUnit;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
-	using Da = DataModelAssembly.AttributeFilterHelpers;
 	using AppStorageUnit = BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using SessionGlobals;
 
 	using AccountsManagerUIInterfaceUnit;
 
-	using SruStorageBaseUnit;
 
-	using WorkPageStorageBaseUnit;
 
-	using PostKodStorageBaseUnit;
-	using AccountsManagerUIUnit;
 
 
 	[Borland.Delphi.TUnitNameAttribute("CountrySpecificBaseUnit")]
