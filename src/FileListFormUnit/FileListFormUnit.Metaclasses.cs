@@ -6,3 +6,10 @@ namespace FileListFormUnit
     public class TFilterListClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TFilterListClass() { FInstanceTypeHandle = typeof(TFilterList).TypeHandle; } }
   }
 }
+namespace FileListFormUnit
+{
+  partial class TFileInfo
+  {
+    public class TFileInfoClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TFileInfoClass() { FInstanceTypeHandle = typeof(TFileInfo).TypeHandle; } }
+  }
+}

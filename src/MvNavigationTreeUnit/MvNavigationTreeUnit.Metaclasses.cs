@@ -28,3 +28,10 @@ namespace MvNavigationTreeUnit
     public class TMvFormItemMdClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TMvFormItemMdClass() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } }
   }
 }
+namespace MvNavigationTreeUnit
+{
+  partial class TReportToWp
+  {
+    public class bo : Borland.Delphi.__na21253d601aa31a4612b438b { public bo() { FInstanceTypeHandle = typeof(TReportToWp).TypeHandle; } }
+  }
+}

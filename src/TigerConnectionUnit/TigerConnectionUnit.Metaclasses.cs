@@ -14,3 +14,10 @@ namespace TigerConnectionUnit
     public class gt : Borland.Delphi.__na21253d601aa31a4612b438b { public gt() { FInstanceTypeHandle = typeof(TReTigerConnection).TypeHandle; } public static readonly gt bnz = new gt(); }
   }
 }
+namespace TigerConnectionUnit
+{
+  partial class TCurrentClientIDS
+  {
+    public class gu : Borland.Delphi.__na21253d601aa31a4612b438b { public gu() { FInstanceTypeHandle = typeof(TCurrentClientIDS).TypeHandle; } }
+  }
+}

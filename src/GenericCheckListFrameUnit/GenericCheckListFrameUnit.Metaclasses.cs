@@ -1,0 +1,8 @@
+// GenericCheckListFrameUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace GenericCheckListFrameUnit
+{
+  partial class TGenericCheckListFrame
+  {
+    public class MetaClass : Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6 { public MetaClass() { FInstanceTypeHandle = typeof(TGenericCheckListFrame).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+  }
+}

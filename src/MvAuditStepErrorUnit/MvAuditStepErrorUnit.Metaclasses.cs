@@ -1,0 +1,8 @@
+// MvAuditStepErrorUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvAuditStepErrorUnit
+{
+  partial class TExecuteAuditStep
+  {
+    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TExecuteAuditStep).TypeHandle; } }
+  }
+}

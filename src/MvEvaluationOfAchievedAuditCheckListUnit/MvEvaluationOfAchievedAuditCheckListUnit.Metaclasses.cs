@@ -1,0 +1,8 @@
+// MvEvaluationOfAchievedAuditCheckListUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvEvaluationOfAchievedAuditCheckListUnit
+{
+  partial class TMvEvaluationOfAchievedAuditCheckListModel
+  {
+    public class TMeta : AuditFormMdUnit.TAuditFormMd.gb { public TMeta() { FInstanceTypeHandle = typeof(TMvEvaluationOfAchievedAuditCheckListModel).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
+  }
+}

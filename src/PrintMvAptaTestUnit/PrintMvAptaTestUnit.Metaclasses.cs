@@ -1,0 +1,8 @@
+// PrintMvAptaTestUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace PrintMvAptaTestUnit
+{
+  partial class TPrintMvAptaTest
+  {
+    public class TMeta : Borland.Delphi.__na21253d601aa31a4612b438b { public TMeta() { FInstanceTypeHandle = typeof(TPrintMvAptaTest).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
+  }
+}
