@@ -52,9 +52,10 @@ namespace Borland.Vcl
     }
   }
   public class TSaveDialog : TOpenDialog { public TSaveDialog(Component AOwner) : base(AOwner) { }
-  public class TSavePictureDialog : TSaveDialog { public TSavePictureDialog(Component AOwner) : base(AOwner) { } }
     /// <summary>The dialog window and its static area (none while no dialog is shown).</summary>
     public IntPtr Handle => IntPtr.Zero; public TRect GetStaticRect() => default(TRect); }
+  /// <summary>ExtDlgs' picture save dialog (001's frames hold one): a save dialog.</summary>
+  public class TSavePictureDialog : TSaveDialog { public TSavePictureDialog(Component AOwner) : base(AOwner) { } }
 
   public class TFontDialog : TCommonDialog
   {

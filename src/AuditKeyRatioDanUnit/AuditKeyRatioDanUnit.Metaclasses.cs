@@ -1,0 +1,2 @@
+// AuditKeyRatioDanUnit (001): the class reference (metaclass) of TCalcFromBasKeyRatio that the first commit names without declaring.
+namespace AuditKeyRatioDanUnit { partial class TCalcFromBasKeyRatio { public partial class MetaClass : Borland.Delphi.TMetaClass { public static readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TCalcFromBasKeyRatio).TypeHandle; } } } }

@@ -1,0 +1,2 @@
+// AuditKeyRatioNorUnit (001): the class reference (metaclass) of TCalcFromBasKeyRatio that the first commit names without declaring.
+namespace AuditKeyRatioNorUnit { partial class TCalcFromBasKeyRatio { public partial class MetaClass : Borland.Delphi.TMetaClass { public static readonly MetaClass Instance = new MetaClass(); public MetaClass() { FInstanceTypeHandle = typeof(TCalcFromBasKeyRatio).TypeHandle; } } } }
