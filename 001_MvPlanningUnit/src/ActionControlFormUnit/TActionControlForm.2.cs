@@ -39,7 +39,7 @@ namespace ActionControlFormUnit
             /// <summary>
             /// All three arguments go to the matching constructor; Dummy defaults to 0.
             /// </summary>
-            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.TPositionScreenCenter))] Borland.Vcl.TCustomForm.TPositionScreenCenter a)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310))] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a)
             {
                 return new TActionControlForm(AOwner, Dummy, a);
             }

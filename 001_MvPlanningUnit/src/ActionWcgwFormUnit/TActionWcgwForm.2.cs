@@ -40,7 +40,7 @@ namespace ActionWcgwFormUnit
             /// This builds the form through the CreateNew path; Dummy and the position argument are
             /// forwarded as given.
             /// </summary>
-            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.TPositionScreenCenter))] Borland.Vcl.TCustomForm.TPositionScreenCenter a)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310))] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a)
             {
                 return new TActionWcgwForm(AOwner, Dummy, a);
             }

@@ -228,6 +228,13 @@ namespace Borland.Vcl
       public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
       public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
     }
+    /// <summary>Class reference of TForm in the form 001's dialogs name (_Class): Create and CreateNew by class reference.</summary>
+    public class _Class : __n5b1e0a34e8ae09a62a0eb5a3
+    {
+      public static _Class Instance = new _Class();
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+      public virtual object CreateNew(Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
+    }
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
