@@ -56,7 +56,7 @@ namespace AddPositionDlgUnit {
             }
         }
         
-        [Borland.Delphi.TMethodAttribute(((System.Byte)(4)))]
+        [Borland.Delphi.TMethodAttribute(((global::System.Byte)(4)))]
         public static string ShowDlg(TAddPositionDlg.xd Self) {
             TAddPositionDlg Dlg = new TAddPositionDlg(null);
             string ResultStr = default(string);

@@ -123,7 +123,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 		}
 		
 		[TIdentifierAttribute("CreateNew")]
-		public TApplicationToProcessEditForm(System.ComponentModel.Component AOwner, [DefaultParameterValueAttribute(((System.Int32)(0)))] System.Int32 Dummy, [In, DefaultParameterValueAttribute(default(TCustomForm.TBorderIcons))] TCustomForm.TBorderIcons BorderIcons) : 
+		public TApplicationToProcessEditForm(System.ComponentModel.Component AOwner, [DefaultParameterValueAttribute(((System.Int32)(0)))] System.Int32 Dummy, [In, DefaultParameterValueAttribute(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 BorderIcons) : 
 				base(AOwner, Dummy, BorderIcons)
 		{
 		}

@@ -1,21 +1,13 @@
 namespace AuditConversionNorUnit {
   using System;
-  using AuditStorageUnit = Cyvevia.Administration.Storage.AuditStorageUnit;
   using Borland.Delphi;
-  using MvModelUnit = Cyvevia.MvControls.Kernel.MvModelUnit;
   using Sysutils = Borland.Vcl.SysUtils;
   using Math = System.Math;
-  using MvNavigationTreeUnit = Cyvevia.MvControls.Kernel.MvNavigationTreeUnit;
   using StrUtils = Borland.Vcl.StrUtils;
-  using CountrySpecificBaseUnit = Cyvevia.Administration.CountrySpecificBaseUnit;
-  using MvDocumentationGuideUnit = Cyvevia.MvControls.Kernel.MvDocumentationGuideUnit;
   using StdCtrls = Borland.Vcl.StdCtrls;
   using Comctrls = Borland.Vcl.ComCtrls;
   using Extctrls = Borland.Vcl.ExtCtrls;
   using Graphics = Borland.Vcl.Graphics;
-  using MvSummaryReviewUnit = Cyvevia.MvControls.Kernel.MvSummaryReviewUnit;
-  using MvPlanningUnit = Cyvevia.MvControls.Kernel.MvPlanningUnit;
-  using NavigationViewTypesUnit = Cyvevia.MvControls.Kernel.NavigationViewTypesUnit;
 
   public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion {
     internal void Cnv2016_3_TO_2017_1() {

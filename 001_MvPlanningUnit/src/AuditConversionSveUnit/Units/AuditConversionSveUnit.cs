@@ -9,7 +9,6 @@ namespace AuditConversionSveUnit.Units {
     using MvModelUnit.Units;
     using MvNavigationTreeUnit.Units;
     using RowAttributeUnit.Units;
-    using AuditConversionSveUnit.Units;
     using AccountRows.Units;
     using CustomDataRows.Units;
     using AuditStorageUnit.Units;
