@@ -30,7 +30,7 @@ namespace AccountClaimConnectionUnit
     /// state reports back to the owning collection.
     /// </summary>
     [TUnitName("AccountClaimConnectionUnit")]
-    public class TAccountClaimConnection
+    public partial class TAccountClaimConnection
     {
         // Fields and Constants
         #region Variables

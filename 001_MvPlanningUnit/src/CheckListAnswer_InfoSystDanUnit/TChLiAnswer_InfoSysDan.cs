@@ -6,7 +6,7 @@ using Borland.Vcl.Units;
 namespace CheckListAnswer_InfoSystDanUnit
 {
   [Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystDanUnit")]
-  public class TChLiAnswer_InfoSysDan : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+  public partial class TChLiAnswer_InfoSysDan : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
   {
     // -----------------------
     protected internal override string GetLocalLanguage() { return "dan"; }	//Land

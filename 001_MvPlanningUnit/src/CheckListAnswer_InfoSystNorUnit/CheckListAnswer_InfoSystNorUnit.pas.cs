@@ -13,7 +13,7 @@ namespace CheckListAnswer_InfoSystNorUnit
     /// row ranges as the Swedish version, and only the texts differ. A change to the logic has to
     /// be made in both.
     /// </summary>
-    [TUnitNameAttribute("CheckListAnswer_InfoSystNorUnit")]public class TChLiAnswer_InfoSysNor : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+    [TUnitNameAttribute("CheckListAnswer_InfoSystNorUnit")]public partial class TChLiAnswer_InfoSysNor : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		protected internal override string GetLocalLanguage()
 		{

@@ -12,7 +12,7 @@ namespace CheckListAnswer_InfoSystSveUnit
     /// Swedish rules for which rows of the IT-systems checklist are enabled, plus the guidance
     /// shown for the current answers.
     /// </summary>
-    [TUnitNameAttribute("CheckListAnswer_InfoSystSveUnit")]public class TChLiAnswer_InfoSysSve : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+    [TUnitNameAttribute("CheckListAnswer_InfoSystSveUnit")]public partial class TChLiAnswer_InfoSysSve : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		protected internal override string GetLocalLanguage()
 		{

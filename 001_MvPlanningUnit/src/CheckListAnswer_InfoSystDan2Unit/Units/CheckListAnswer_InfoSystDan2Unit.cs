@@ -15,7 +15,7 @@ namespace CheckListAnswer_InfoSystDan2Unit {
   using System.Runtime.CompilerServices;
 
   [TUnitName("CheckListAnswer_InfoSystDan2Unit")]
-  public class TChLiAnswer_InfoSysDan2 : TChLiAnswer_InfoSysBase {
+  public partial class TChLiAnswer_InfoSysDan2 : TChLiAnswer_InfoSysBase {
     protected internal override string GetLocalLanguage() => "dan";
 
     /// <summary>
