@@ -32,36 +32,36 @@ namespace AuditAppUnit
                 {
                     // Metadata flags are stored as strings; only an exact "1" counts as set, so an
                     // absent or differently written value reads as false.
-                    l.IsBureauFile = System.String.Compare(rMD.get_MetaData("Bureau"), "1") == 0;
+                    l.IsBureauFile = System.String.Compare(rMD["Bureau"], "1") == 0;
                     // Client IDs are copied only when the file is a bureau file and carries a
                     // person id; otherwise ClientInfo keeps whatever it already held.
-                    if (l.IsBureauFile && (System.String.Compare(rMD.get_MetaData("buPersonid"), "") != 0))
+                    if (l.IsBureauFile && (System.String.Compare(rMD["buPersonid"], "") != 0))
                     {
-                        l.ClientInfo.PersonId = rMD.get_MetaData("buPersonid");
-                        l.ClientInfo.PeriodId = rMD.get_MetaData("buPeriodid");
+                        l.ClientInfo.PersonId = rMD["buPersonid"];
+                        l.ClientInfo.PeriodId = rMD["buPeriodid"];
                         // StrToInt throws if "buServiceid" is empty or not numeric, which aborts
                         // the read for a bureau file written without a service id.
-                        l.ClientInfo.ServiceId = Borland.Vcl.Units.SysUtils.StrToInt(rMD.get_MetaData("buServiceid"));
+                        l.ClientInfo.ServiceId = Borland.Vcl.Units.SysUtils.StrToInt(rMD["buServiceid"]);
                     }
-                    l.UserHasLockedFile = System.String.Compare(rMD.get_MetaData("FISLocked"), "1") == 0;
+                    l.UserHasLockedFile = System.String.Compare(rMD["FISLocked"], "1") == 0;
                     // The lock date is cleared when the file is not locked so a stale date from an
                     // earlier read cannot survive into the next save.
                     if (l.UserHasLockedFile)
-                        l.UserHasLockedFileDate = rMD.get_MetaData("FISLockedDate");
+                        l.UserHasLockedFileDate = rMD["FISLockedDate"];
                     else
                         l.UserHasLockedFileDate = "";
-                    FileVersion.ParseVersion(rMD.get_MetaData("FileVersion"));
+                    FileVersion.ParseVersion(rMD["FileVersion"]);
 
                     // Two separate checkout markers are honoured: the "SCO_CHECKEDOUT" key with
                     // the value "LOCKED", and the "CheckedOut" key with "True". Each has its own
                     // name and time keys.
-                    if (System.String.Compare(rMD.get_MetaData("SCO_CHECKEDOUT"), "LOCKED") == 0)
+                    if (System.String.Compare(rMD["SCO_CHECKEDOUT"], "LOCKED") == 0)
                     {
                         // The user is offered a read-only open only when FOpenCheckedOutFiles is
                         // set; otherwise the read is always aborted by the exception.
                         if (this.FOpenCheckedOutFiles && (l != null))
                         {
-                            string s = "Filen är utcheckad av " + rMD.get_MetaData("SCO_CHECKEDOUT_NAME") + ", " + rMD.get_MetaData("SCO_CHECKEDOUT_TIME") + ". " + "\r\nDu kan öppna filen och titta i den men inte spara den. Vill du öppna den ändå?";
+                            string s = "Filen är utcheckad av " + rMD["SCO_CHECKEDOUT_NAME"] + ", " + rMD["SCO_CHECKEDOUT_TIME"] + ". " + "\r\nDu kan öppna filen och titta i den men inte spara den. Vill du öppna den ändå?";
                             {
                                 if (TMEPMessages.AskMsg(10657, s, TAskMsgBtn.ambYesNo) == TAskMsgResult.amrYes)
                                 {
@@ -71,30 +71,30 @@ namespace AuditAppUnit
                                     l.CheckedOut = true;
                                 }
                                 else
-                                    throw new EStorageSimpleCheckedOut("Utcheckad av: " + rMD.get_MetaData("SCO_CHECKEDOUT_NAME") + ", " + rMD.get_MetaData("SCO_CHECKEDOUT_TIME"));
+                                    throw new EStorageSimpleCheckedOut("Utcheckad av: " + rMD["SCO_CHECKEDOUT_NAME"] + ", " + rMD["SCO_CHECKEDOUT_TIME"]);
                             }
                         }
                         else
-                            throw new EStorageSimpleCheckedOut("Utcheckad av: " + rMD.get_MetaData("SCO_CHECKEDOUT_NAME") + ", " + rMD.get_MetaData("SCO_CHECKEDOUT_TIME"));
+                            throw new EStorageSimpleCheckedOut("Utcheckad av: " + rMD["SCO_CHECKEDOUT_NAME"] + ", " + rMD["SCO_CHECKEDOUT_TIME"]);
                     }
 
-                    if (System.String.Compare(rMD.get_MetaData("CheckedOut"), "True") == 0)
+                    if (System.String.Compare(rMD["CheckedOut"], "True") == 0)
                     {
 
                         if (this.FOpenCheckedOutFiles && (l != null))
                         {
-                            string s = "Filen är utcheckad av " + rMD.get_MetaData("Handläggare") + ", " + rMD.get_MetaData("CheckedOutTime") + ". " + "\r\nDu kan öppna filen och titta i den men inte spara den. Vill du öppna den ändå?";
+                            string s = "Filen är utcheckad av " + rMD["Handläggare"] + ", " + rMD["CheckedOutTime"] + ". " + "\r\nDu kan öppna filen och titta i den men inte spara den. Vill du öppna den ändå?";
                             {
                                 if (TMEPMessages.AskMsg(10657, s, TAskMsgBtn.ambYesNo) == TAskMsgResult.amrYes)
                                 {
                                     l.CheckedOut = true;
                                 }
                                 else if (!TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger.IsImporting)
-                                    throw new EStorageCheckedOut("Utcheckad av: " + rMD.get_MetaData("Handläggare") + ", " + rMD.get_MetaData("CheckedOutTime"));
+                                    throw new EStorageCheckedOut("Utcheckad av: " + rMD["Handläggare"] + ", " + rMD["CheckedOutTime"]);
                             }
                         }
                         else if (!TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger.IsImporting)
-                            throw new EStorageCheckedOut("Utcheckad av: " + rMD.get_MetaData("Handläggare") + ", " + rMD.get_MetaData("CheckedOutTime"));
+                            throw new EStorageCheckedOut("Utcheckad av: " + rMD["Handläggare"] + ", " + rMD["CheckedOutTime"]);
                     }
 
                     // The converter is set up with the version parsed from the file so that older
@@ -336,36 +336,36 @@ namespace AuditAppUnit
         {
             TLog.Msg(TLog.ev.bmb, "{FB1997D7-774F-410D-9723-D25B4ADEA1FA}", TLogLevel.llState, TLogType.ltInfo, "start");
 
-            MetaData.set_MetaData("BaseId", Borland.Vcl.Units.SysUtils.IntToStr(CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId.Data));
-            MetaData.set_MetaData("FileVersion", this.FVersion.Internal.ToString());
+            MetaData["BaseId"] = Borland.Vcl.Units.SysUtils.IntToStr(CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId.Data);
+            MetaData["FileVersion"] = this.FVersion.Internal.ToString();
             MetaData.Password = "";
             MetaData.Description = GetStorageDescription(this.FWriteAuditStorageUnit);
-            MetaData.set_MetaData("SSN", TCompData.GetCompanyIdNo(this.FWriteAuditStorageUnit));
-            MetaData.set_MetaData("FinancialYear", TCompData.GetWholeFinancialYear(this.FWriteAuditStorageUnit, 1));
+            MetaData["SSN"] = TCompData.GetCompanyIdNo(this.FWriteAuditStorageUnit);
+            MetaData["FinancialYear"] = TCompData.GetWholeFinancialYear(this.FWriteAuditStorageUnit, 1);
             // Written as "1"/"0" to match the exact "1" comparison in FS_PreRead.
-            MetaData.set_MetaData("Bureau", Borland.Vcl.Units.StrUtils.IfThen(this.FWriteAuditStorageUnit.IsBureauFile, "1", "0"));
+            MetaData["Bureau"] = Borland.Vcl.Units.StrUtils.IfThen(this.FWriteAuditStorageUnit.IsBureauFile, "1", "0");
             if (this.FWriteAuditStorageUnit.IsBureauFile && (System.String.Compare(this.FWriteAuditStorageUnit.ClientInfo.PersonId, "") != 0))
             {
-                MetaData.set_MetaData("buPersonid", this.FWriteAuditStorageUnit.ClientInfo.PersonId);
-                MetaData.set_MetaData("buPeriodid", this.FWriteAuditStorageUnit.ClientInfo.PeriodId);
-                MetaData.set_MetaData("buServiceid", Borland.Vcl.Units.SysUtils.IntToStr(this.FWriteAuditStorageUnit.ClientInfo.ServiceId));
+                MetaData["buPersonid"] = this.FWriteAuditStorageUnit.ClientInfo.PersonId;
+                MetaData["buPeriodid"] = this.FWriteAuditStorageUnit.ClientInfo.PeriodId;
+                MetaData["buServiceid"] = Borland.Vcl.Units.SysUtils.IntToStr(this.FWriteAuditStorageUnit.ClientInfo.ServiceId);
             }
             if (this.FWriteAuditStorageUnit.AccessManager != null)
-                MetaData.set_MetaData("shareguid", this.FWriteAuditStorageUnit.AccessManager.ShareGuid);
+                MetaData["shareguid"] = this.FWriteAuditStorageUnit.AccessManager.ShareGuid;
             else
-                MetaData.set_MetaData("shareguid", "");
+                MetaData["shareguid"] = "";
 
-            MetaData.set_MetaData("FISLocked", Borland.Vcl.Units.StrUtils.IfThen(FWriteAuditStorageUnit.UserHasLockedFile, "1", "0"));
+            MetaData["FISLocked"] = Borland.Vcl.Units.StrUtils.IfThen(FWriteAuditStorageUnit.UserHasLockedFile, "1", "0");
             // The lock date is stamped only once, on the first save after locking; later saves
             // keep the original date.
             if (this.FWriteAuditStorageUnit.UserHasLockedFile && (System.String.Compare(this.FWriteAuditStorageUnit.UserHasLockedFileDate, "") == 0))
             {
                 this.FWriteAuditStorageUnit.UserHasLockedFileDate = TCompData.TodayDateXXXX_YY_ZZ(TCompData.fz.bnf) + "-" + TAuditBasic.TimeStr();
-                MetaData.set_MetaData("FISLockedDate", FWriteAuditStorageUnit.UserHasLockedFileDate);
+                MetaData["FISLockedDate"] = FWriteAuditStorageUnit.UserHasLockedFileDate;
             }
-            MetaData.set_MetaData("CompileLang", FCompileLang);
+            MetaData["CompileLang"] = FCompileLang;
 
-            MetaData.set_MetaData("VisualVerNo", this.FVersion.Visual);
+            MetaData["VisualVerNo"] = this.FVersion.Visual;
 
             TLog.Msg(TLog.ev.bmb, "{2F4B5DB1-F079-4CE1-A1A7-FA13B6362730}", TLogLevel.llState, TLogType.ltInfo, "end");
         }
