@@ -10,3 +10,8 @@ namespace FieldNoteExtenderUnit
     public class ClassRef : Borland.Delphi.__na21253d601aa31a4612b438b { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtenderFactory).TypeHandle; } }
   }
 }
+namespace FieldNoteExtenderUnit
+{
+  partial class TFieldNoteExtender { partial class we { public static we cdc; } }
+  partial class TFieldNoteExtenderFactory { partial class wf { public static wf cdd; } }
+}

@@ -21,3 +21,8 @@ namespace TemplateTypesUnit
     public class MetaTTemplateColumn : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTemplateColumn() { FInstanceTypeHandle = typeof(TTemplateColumn).TypeHandle; } }
   }
 }
+namespace TemplateTypesUnit
+{
+  partial class TTemplateColumn { partial class vp { public static vp ccn; } }
+  partial class TTemplateData { partial class vo { public static vo ccm; } }
+}

@@ -24,7 +24,7 @@ public partial class TFieldNoteExtender : MvModelUnit.IMvExtender
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class we : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class we : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public we()
@@ -57,7 +57,7 @@ public partial class TFieldNoteExtenderFactory : MvModelUnit.IMvExtenderFactory
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class wf : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class wf : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public wf()

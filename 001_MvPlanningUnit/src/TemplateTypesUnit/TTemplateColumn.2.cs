@@ -24,7 +24,7 @@ public partial class TTemplateColumn
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vp : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vp : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vp()

@@ -24,7 +24,7 @@ public partial class TTemplateData : System.IDisposable
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vo : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vo : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vo()

@@ -12,7 +12,6 @@ namespace MessageRecordStreamHackUnit.Units
   using Borland.Vcl.Forms;
   using Borland.Vcl.SysUtils;
 
-  using SortedObjectListUnit.Units;
 
   /// <summary>
   /// Support unit for the message record stream: cache size, stream format version, message file

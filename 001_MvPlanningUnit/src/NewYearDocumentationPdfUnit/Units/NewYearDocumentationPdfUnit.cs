@@ -14,8 +14,6 @@ namespace NewYearDocumentationPdfUnit.Units
   using Borland.Vcl.StdCtrls;
   using Borland.Vcl.Forms;
 
-  using CyveviaSystemStrings.Units;
-  using CYVEVIASettingsUnit.Units;
 
   /// <summary>
   /// Static holder whose only job is to force the units it depends on to initialize before code in

@@ -8,8 +8,6 @@ namespace RecordStreamMessageDatabaseUnit.Units
   using Borland.Delphi.Classes;
   using Borland.Delphi.Exceptions;
 
-  using MessageRecordStreamHackUnit.Units;
-  using CYVEVIAMessagesUnit.Units;
 
   /// <summary>
   /// Owns the shared message record stream in TRecordStreamMessageDatabase.MessageRecordStream: it
