@@ -519,7 +519,7 @@ namespace MvAssignmentEntryUnit
         }
 
         public TMvAssignmentEntryModel(IXMLNode ModelElement, string FileVersion,
-         [In] MvModelUnit.TMd.TCreateXmlOption aOption = default)
+         [In] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa aOption = default)
             : base(ModelElement, FileVersion, aOption)
         {
         }

@@ -103,7 +103,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TIdentifier("CreateXml")]
-        public TShortStrMd(IXMLNode ModelElement, string FileVersion, [In] [Optional] [DefaultParameterValue(MvModelUnit.TMd.TWriteXmlParam.wxpNone)] MvModelUnit.TMd.TWriteXmlParam Param)
+        public TShortStrMd(IXMLNode ModelElement, string FileVersion, [In] [Optional] [DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.wxpNone)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Param)
             : base(ModelElement, FileVersion, Param)
         {
         }

@@ -51,7 +51,7 @@ namespace MvCompanyDescriptionUnit
             /// This restores the section from XML; the file version is passed on so the constructor
             /// can read older files.
             /// </summary>
-            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.TOptionalMdCopy))] MvModelUnit.TMd.TOptionalMdCopy a)
+            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa))] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
             {
                 return new TInregularityAndErrorsCompanyDescriptionModel(ModelElement, FileVersion, a);
             }
@@ -103,7 +103,7 @@ namespace MvCompanyDescriptionUnit
             /// This restores the section from stored XML with the given file version and copy
             /// option.
             /// </summary>
-            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.TOptionalMdCopy))] MvModelUnit.TMd.TOptionalMdCopy a)
+            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa))] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
             {
                 return new TItEnvironmentCompanyDescriptionModel(ModelElement, FileVersion, a);
             }
@@ -154,7 +154,7 @@ namespace MvCompanyDescriptionUnit
             /// <summary>
             /// This restores the summary section from XML.
             /// </summary>
-            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.TOptionalMdCopy))] MvModelUnit.TMd.TOptionalMdCopy a)
+            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa))] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
             {
                 return new TSummaryCompanyDescriptionModel(ModelElement, FileVersion, a);
             }
@@ -205,7 +205,7 @@ namespace MvCompanyDescriptionUnit
             /// <summary>
             /// This restores the section from XML using the given file version and copy option.
             /// </summary>
-            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.TOptionalMdCopy))] MvModelUnit.TMd.TOptionalMdCopy a)
+            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa))] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
             {
                 return new TBookkeepingPrinciplesCompanyDescriptionModel(ModelElement, FileVersion, a);
             }

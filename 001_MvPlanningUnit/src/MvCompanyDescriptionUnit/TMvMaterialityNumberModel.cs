@@ -77,7 +77,7 @@ namespace MvCompanyDescriptionUnit
     /// Builds the model from a saved XML element; lDataHandling defaults to New.
     /// </summary>
     [TIdentifierAttribute("CreateXml")]
-    public TMvMaterialityNumberModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In()][DefaultParameterValue(TMd.TDataHandling.New)]TMd.TDataHandling lDataHandling) : 
+    public TMvMaterialityNumberModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In()][DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.New)]TMd.__n61fe8b8c67aa6043a72eb7fa lDataHandling) : 
             base(ModelElement, FileVersion, lDataHandling)
     {
     }

@@ -28,7 +28,7 @@ namespace MvDiagram_AnalysisUnit
         }
 
         public TMvDiagram_AnalysisHead_Model(IXMLNode ModelElement, string FileVersion,
-            TMd.TCreateXmlOptions Options = 0) : base(ModelElement, FileVersion, Options)
+            TMd.__n61fe8b8c67aa6043a72eb7fa Options = 0) : base(ModelElement, FileVersion, Options)
         {
         }
 

@@ -79,7 +79,7 @@ namespace MvDocumentationGuideUnit
 		{
 		}
 
-		[TIdentifier("CreateXml")]public TMvDocumentationGuideModel(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.TXmlCreateMode.Normal)]TMd.TXmlCreateMode Mode) : base(ModelElement, FileVersion, Mode)
+		[TIdentifier("CreateXml")]public TMvDocumentationGuideModel(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.Normal)]TMd.__n61fe8b8c67aa6043a72eb7fa Mode) : base(ModelElement, FileVersion, Mode)
 		{
 		}
 

@@ -135,7 +135,7 @@ namespace MvErrorNotationSummaryDocumentUnit
 
         [Borland.Delphi.TIdentifierAttribute("CreateXml")]
 
-        public TMvErrorNotationSummaryModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.TMdVersionType.mvEqual)] MvModelUnit.TMd.TMdVersionType a)
+        public TMvErrorNotationSummaryModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mvEqual)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
             : base(ModelElement, FileVersion, a)
         {
         }

@@ -22,7 +22,7 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit {
 		}
 
         [TIdentifier("CreateXml")]
-		public TMvFirstEACheckListModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.TModelHandling.mhNormal)] TMd.TModelHandling a)
+		public TMvFirstEACheckListModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.mhNormal)] TMd.__n61fe8b8c67aa6043a72eb7fa a)
 			: base(ModelElement, FileVersion, a)
 		{
 		}

@@ -312,8 +312,8 @@ namespace MvNavigationTreeUnit
     /// </summary>
     [TIdentifier("CreateXml")]
     public TItemMd(IXMLNode ModelElement, string FileVersion,
-        [In] TMd.TInitEmpty InitEmpty = TMd.TInitEmpty.ieNotEmpty)
-      : base(ModelElement, FileVersion, TMd.TInitEmpty.ieNotEmpty)
+        [In] TMd.__n61fe8b8c67aa6043a72eb7fa InitEmpty = TMd.__n61fe8b8c67aa6043a72eb7fa.ieNotEmpty)
+      : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.ieNotEmpty)
     {
       // Booleans are stored as "t"/"f"; any other value, including a missing node, reads as false.
       FIsMenu = CompareStrings(ChildTextValue(MetaOf(this), ModelElement,

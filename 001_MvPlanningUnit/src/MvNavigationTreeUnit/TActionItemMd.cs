@@ -42,7 +42,7 @@ namespace MvNavigationTreeUnit
         // procedure CreateXml(const ModelElement: Cyvevia.Fusion.CtTools.IXMLNode;
         //  const FileVersion: string; VersionOption: TVersionChecking = vchHigher); override;
         [Borland.Delphi.TIdentifier("CreateXml")]
-        public TActionItemMd(IXMLNode ModelElement, string FileVersion, [System.Runtime.InteropServices.In] TMd.TVersionChecking VersionOption = TMd.TVersionChecking.vchHigher) : base(ModelElement, FileVersion, TMd.TVersionChecking.vchHigher)
+        public TActionItemMd(IXMLNode ModelElement, string FileVersion, [System.Runtime.InteropServices.In] TMd.__n61fe8b8c67aa6043a72eb7fa VersionOption = TMd.__n61fe8b8c67aa6043a72eb7fa.vchHigher) : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.vchHigher)
         {
             // A missing "action" or "category-id" child is read as whatever ChildTextValue returns
             // for an absent element, and the later write step relies on that for the category.

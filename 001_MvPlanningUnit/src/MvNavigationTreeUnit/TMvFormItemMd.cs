@@ -160,8 +160,8 @@ namespace MvNavigationTreeUnit
 		/// throws if the year or guide text node does not hold an integer.
 		/// </summary>
 		[TIdentifier("CreateXml")]
-		public TMvFormItemMd([In] IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.TCreateXmlOption.cnDefault)] TMd.TCreateXmlOption CreateOption)
-			: base(ModelElement, FileVersion, TMd.TCreateXmlOption.cnDefault)
+		public TMvFormItemMd([In] IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.cnDefault)] TMd.__n61fe8b8c67aa6043a72eb7fa CreateOption)
+			: base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.cnDefault)
 		{
 			FReDocTypeStr = ChildTextValue(ClassRef, ModelElement, "re-doc-type");
 			FAuditFormMdStr = ChildTextValue(ClassRef, ModelElement, "audit-form-md-str");

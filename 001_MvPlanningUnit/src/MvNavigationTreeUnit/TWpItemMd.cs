@@ -17,7 +17,7 @@ namespace MvNavigationTreeUnit
 	internal string FWpId;
 	internal TWpMdType FWpMdType;
 	[Borland.Delphi.TIdentifier("CreateXml")]
-	public TWpItemMd(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, Optional, DefaultParameterValue(MvModelUnit.TMd.LoadFromXmlOption.lxoNone)] MvModelUnit.TMd.LoadFromXmlOption LoadOptions) : base(ModelElement, FileVersion, MvModelUnit.TMd.LoadFromXmlOption.lxoNone)
+	public TWpItemMd(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, Optional, DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.lxoNone)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa LoadOptions) : base(ModelElement, FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.lxoNone)
 	{
 		FWpId = ChildTextValue(ModelElement, "wp-id");
 		FWpMdType = StrToWpMdType(ChildTextValue(ModelElement, "wp-md-type"));

@@ -125,7 +125,7 @@ namespace MvOtherInformationTopUnit
 		}
 		
 		[Borland.Delphi.TIdentifier("CreateXml")]
-		public TMvOtherInformationTopModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__refType.Value)] MvModelUnit.TMd.__refType a) : base(ModelElement, FileVersion, a)
+		public TMvOtherInformationTopModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.Value)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base(ModelElement, FileVersion, a)
 		{
 		}
 		

@@ -34,7 +34,7 @@ namespace MvPlanningUnit
         }
 
         public TMvEngagementLetterModel(IXMLNode ModelElement, string FileVersion,
-            TMd.TCreateXmlOptions Options = 0) : base(ModelElement, FileVersion, Options)
+            TMd.__n61fe8b8c67aa6043a72eb7fa Options = 0) : base(ModelElement, FileVersion, Options)
         {
         }
 

@@ -86,7 +86,7 @@ namespace MvPlanningUnit
 		}
     
 		[TIdentifierAttribute("CreateXml")]
-		public TMvRiskAnalysisPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.HardNodes.hnUndefined)] TMd.HardNodes a) 
+		public TMvRiskAnalysisPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined)] TMd.__n61fe8b8c67aa6043a72eb7fa a) 
 			: base(ModelElement, FileVersion, a) {
 		}
 
@@ -169,7 +169,7 @@ namespace MvPlanningUnit
 		}
 
 		[TIdentifierAttribute("CreateXml")]
-		public TMvEvalEmphasisAndMethodPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.HardNodes.hnUndefined)] TMd.HardNodes a) 
+		public TMvEvalEmphasisAndMethodPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined)] TMd.__n61fe8b8c67aa6043a72eb7fa a) 
 			: base(ModelElement, FileVersion, a) {
 		}
 
@@ -333,7 +333,7 @@ namespace MvPlanningUnit
 		}
 
 		[TIdentifierAttribute("CreateXml")]
-		public TMvSelectionPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.HardNodes.hnUndefined)] TMd.HardNodes a) 
+		public TMvSelectionPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined)] TMd.__n61fe8b8c67aa6043a72eb7fa a) 
 			: base(ModelElement, FileVersion, a) {
 		}
 
@@ -463,7 +463,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvBookkeepingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvBookkeepingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvBookkeepingCACheckListModel */
@@ -489,7 +489,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvMoneyCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvMoneyCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvMoneyCACheckListModel */
@@ -513,7 +513,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvEvaluationCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvEvaluationCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvEvaluationCACheckListModel */
@@ -537,7 +537,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvRelatedCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvRelatedCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvRelatedCACheckListModel */
@@ -561,7 +561,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvServiceCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvServiceCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvServiceCACheckListModel */
@@ -585,7 +585,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvUsingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvUsingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvUsingCACheckListModel */
@@ -609,7 +609,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvEventCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvEventCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvEventCACheckListModel */
@@ -633,7 +633,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvGoingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvGoingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvGoingCACheckListModel */
@@ -657,7 +657,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvStatementCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvStatementCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvStatementCACheckListModel */

@@ -72,7 +72,7 @@ namespace MvPlanningUnit {
 		}
 
 		[Borland.Delphi.TIdentifierAttribute("CreateXml")]
-		public TMvSummaryPlanningModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.TCopyMemberType Swhat = default(MvModelUnit.TMd.TCopyMemberType)) : base(ModelElement, FileVersion, Swhat) {
+		public TMvSummaryPlanningModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Swhat = default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)) : base(ModelElement, FileVersion, Swhat) {
 		}
 
 		/// <summary>

@@ -51,7 +51,7 @@ namespace MvReviewAccountsUnit {
 		}
 
         [TIdentifier("CreateXml")]
-		public TMvReviewAccountsHeadModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.TModelHandling.mhNormal)] TMd.TModelHandling a)
+		public TMvReviewAccountsHeadModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.mhNormal)] TMd.__n61fe8b8c67aa6043a72eb7fa a)
 			: base(ModelElement, FileVersion, a)
 		{
 		}
@@ -306,7 +306,7 @@ namespace MvReviewAccountsUnit {
 		}
 
         [TIdentifier("CreateXml")]
-		public TMvReviewAccountsModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.TModelHandling.mhNormal)] TMd.TModelHandling a)
+		public TMvReviewAccountsModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.mhNormal)] TMd.__n61fe8b8c67aa6043a72eb7fa a)
 			: base(ModelElement, FileVersion, a)
 		{
 		}
@@ -344,7 +344,7 @@ namespace MvReviewAccountsUnit {
 		}
 
         [TIdentifier("CreateXml")]
-		public TMvReviewAccountsMModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.TModelHandling.mhNormal)] TMd.TModelHandling a)
+		public TMvReviewAccountsMModel(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.mhNormal)] TMd.__n61fe8b8c67aa6043a72eb7fa a)
 			: base(ModelElement, FileVersion, a)
 		{
 		}
@@ -359,7 +359,7 @@ namespace MvReviewAccountsUnit {
 		}
 
         [TIdentifier("CreateXml")]
-		public TMvReviewAccounts_Model(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.TModelHandling.mhNormal)] TMd.TModelHandling a)
+		public TMvReviewAccounts_Model(IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.mhNormal)] TMd.__n61fe8b8c67aa6043a72eb7fa a)
 			: base(ModelElement, FileVersion, a)
 		{
 		}

@@ -45,7 +45,7 @@ namespace MvSummaryReviewUnit
         public TMvSummaryReviewHeadModel(
             Borland.Vcl.IXMLNode ModelElement,
             string FileVersion,
-            MvModelUnit.TMd.TLoadOptions LoadOptions = default(MvModelUnit.TMd.TLoadOptions)
+            MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa LoadOptions = default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)
         ) : base(
             ModelElement,
             FileVersion,
