@@ -10,3 +10,7 @@ namespace MvAuditStepModelsUnit
     public enum aeq { __n31b70e07c9f9bbd8e36c504f }
   }
 }
+namespace MvAuditStepModelsUnit
+{
+  partial class TShortStrMd { partial class _Class { public static new _Class Instance; } }
+}

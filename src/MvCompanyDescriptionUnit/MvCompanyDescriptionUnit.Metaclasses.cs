@@ -20,3 +20,10 @@ namespace MvCompanyDescriptionUnit
     public class ku : Borland.Delphi.__na21253d601aa31a4612b438b { public ku() { FInstanceTypeHandle = typeof(TBookkeepingPrinciplesCompanyDescriptionModel).TypeHandle; } public static readonly ku brw = new ku(); }
   }
 }
+namespace MvCompanyDescriptionUnit
+{
+  partial class TInregularityAndErrorsCompanyDescriptionModel { partial class _Class { public static new _Class Instance; } }
+  partial class TItEnvironmentCompanyDescriptionModel { partial class _Class { public static new _Class Instance; } }
+  partial class TSummaryCompanyDescriptionModel { partial class _Class { public static new _Class Instance; } }
+  partial class TBookkeepingPrinciplesCompanyDescriptionModel { partial class _Class { public static new _Class Instance; } }
+}

@@ -6,3 +6,7 @@ namespace NavigationViewTypesUnit
     public class kd : Borland.Delphi.__na21253d601aa31a4612b438b { public kd() { FInstanceTypeHandle = typeof(TNavigationViewTypesConverter).TypeHandle; } }
   }
 }
+namespace NavigationViewTypesUnit
+{
+  partial class TNavigationViewTypesConverter { partial class _Class { public static new _Class Instance; } }
+}

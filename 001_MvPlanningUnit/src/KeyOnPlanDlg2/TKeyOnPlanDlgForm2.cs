@@ -175,7 +175,7 @@ namespace KeyOnPlanDlg2
     }
     
     [TIdentifierAttribute("CreateNew")]
-    public TKeyOnPlanDlgForm2(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In()][DefaultParameterValue(TCustomForm.TCreateNewKind.ctNew)]TCustomForm.TCreateNewKind CreateNew) : 
+    public TKeyOnPlanDlgForm2(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In()][DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.ctNew)]TCustomForm.__n0be0df517a220723ab663310 CreateNew) : 
             base(AOwner, Dummy, CreateNew)
     {
     }

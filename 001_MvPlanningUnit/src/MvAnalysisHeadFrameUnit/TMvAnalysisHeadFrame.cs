@@ -61,7 +61,7 @@ namespace MvAnalysisHeadFrameUnit
         /// NaN, and that raises OverflowException instead of storing the value. For example, M =
         /// 144, D = 96 gives 1.5.
         /// </summary>
-        protected override void ChangeScale(int M, int D)
+        protected internal override void ChangeScale(int M, int D)
         {
             double NewScaleRatio;
             NewScaleRatio = ((double)M / D);

@@ -723,7 +723,7 @@ internal void UpdateAllRowsFromTestQueries() {
 /// Column widths are scaled from their current values, so each call multiplies again. For example,
 /// a 200 px column scaled by 3/2 becomes 300 px.
 /// </summary>
-protected override void ChangeScale(int M, int D) {
+protected internal override void ChangeScale(int M, int D) {
     FScaleRatio = (double)M / D;
     base.ChangeScale(M, D);
     // 18 * 1.5 = 27 pixels at 150%.

@@ -1309,7 +1309,7 @@ namespace MvAuditStepViewUnit
 		/// height and both image lists from their unscaled sources. InitPost runs again here
 		/// because row heights depend on FScaleRatio.
 		/// </summary>
-		protected override void ChangeScale(int M, int D)
+		protected internal override void ChangeScale(int M, int D)
 		{
 			this.FScaleRatio = (double)M / (double)D;
 			base.ChangeScale(M, D);

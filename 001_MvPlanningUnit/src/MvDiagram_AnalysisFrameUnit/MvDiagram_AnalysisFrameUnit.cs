@@ -261,7 +261,7 @@ namespace MvDiagram_AnalysisFrameUnit
     /// The diagram is an image at a fixed pixel size, so it has to be rendered again after the
     /// frame is rescaled.
     /// </summary>
-    protected override void ChangeScale(int M, int D)
+    protected internal override void ChangeScale(int M, int D)
     {
       FScaleRatio = M / (double)D;
       base.ChangeScale(M, D);

@@ -543,7 +543,7 @@ namespace MvFundamentalDataViewUnit
     
     void AuditMvViewUnit.ILockView.AfterLock() => AfterLock();
     
-    protected override void ChangeScale(int M, int D)
+    protected internal override void ChangeScale(int M, int D)
     {
       // M/D is the new scale relative to the current one, for example M = 144, D = 96 gives 1.5. D
       // = 0 gives infinity, or NaN when M is also 0, and the throw happens before anything is

@@ -1593,7 +1593,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
     #endregion
 
     #region Scaling
-    protected override void ChangeScale(int M, int D)
+    protected internal override void ChangeScale(int M, int D)
     {
       TStream TempStreamMainText;
       TStream TempStreamWcgw;

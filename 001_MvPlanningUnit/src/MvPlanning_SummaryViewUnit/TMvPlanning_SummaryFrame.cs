@@ -341,7 +341,7 @@ namespace MvPlanning_SummaryViewUnit
         /// Rich edit content is saved to RTF before base scaling and reloaded afterwards, so
         /// formatted text survives the rescale.
         /// </summary>
-        protected override void ChangeScale(int M, int D)
+        protected internal override void ChangeScale(int M, int D)
         {
             int i;
             this.FScaleRatio = (double)M / (double)D;

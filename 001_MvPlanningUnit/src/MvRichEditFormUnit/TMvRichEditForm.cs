@@ -64,7 +64,7 @@ namespace MvRichEditFormUnit
         }
         [TIdentifier("CreateNew")]
 
-        public TMvRichEditForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] TCustomForm.__Delphi7CreateHelper_n5 dummy)
+        public TMvRichEditForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] TCustomForm.__n0be0df517a220723ab663310 dummy)
             : base(AOwner, Dummy, dummy)
         {
 

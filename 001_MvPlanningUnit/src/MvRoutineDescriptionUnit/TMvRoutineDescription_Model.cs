@@ -161,7 +161,7 @@ namespace MvRoutineDescriptionUnit
         }
         [TIdentifier("CreateXml")]
 
-         public TMvRoutineDescription_Model(IXMLNode ModelElement, String FileVersion, [In] TMd.__Delphi7CreateHelper_n7 dummy)
+         public TMvRoutineDescription_Model(IXMLNode ModelElement, String FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa dummy)
             : base(ModelElement, FileVersion, dummy)
         {
 

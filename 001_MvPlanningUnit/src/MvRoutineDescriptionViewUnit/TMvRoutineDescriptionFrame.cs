@@ -1469,7 +1469,7 @@ namespace MvRoutineDescriptionViewUnit
             }
         }
 
-        protected override void ChangeScale(int M, int D)
+        protected internal override void ChangeScale(int M, int D)
         {
             // The ratio is stored for later layout code such as UpdateSpecialRisk, which computes
             // panel heights from it after scaling has happened.

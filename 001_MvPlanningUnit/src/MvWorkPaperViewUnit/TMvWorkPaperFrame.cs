@@ -2231,7 +2231,7 @@ namespace MvWorkPaperViewUnit
       AfterLock();
     }
 
-    protected override void ChangeScale(int M, int D)
+    protected internal override void ChangeScale(int M, int D)
     {
       int I;
       int StrWidth;

@@ -380,7 +380,7 @@ public class TReRowManagerFrame : Borland.Vcl.TFrame, IMEPView, ILockView, IMEPM
     else
       return null;
   }
-  protected override void ChangeScale(int M, int D)
+  protected internal override void ChangeScale(int M, int D)
   {
     // Integer M and D would give integer division, so the ratio is computed as a double. For
     // example, M=144 and D=96 gives 1.5.

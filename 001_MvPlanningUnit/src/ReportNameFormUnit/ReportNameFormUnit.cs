@@ -201,7 +201,7 @@ namespace ReportNameFormUnit
 	{
 	}
 	[Borland.Delphi.TIdentifier("CreateNew")]
-	public TReportNameForm(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(Borland.Vcl.TCustomForm.CreateNewOptionType.cnoNormal)] Borland.Vcl.TCustomForm.CreateNewOptionType CreateNewOption) : base(AOwner, Dummy, CreateNewOption)
+	public TReportNameForm(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.cnoNormal)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateNewOption) : base(AOwner, Dummy, CreateNewOption)
 	{
 	}
     }

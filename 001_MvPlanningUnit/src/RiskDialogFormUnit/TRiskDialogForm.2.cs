@@ -38,7 +38,7 @@ namespace RiskDialogFormUnit
             /// <summary>
             /// This forwards the owner, Dummy (default 0) and the position argument.
             /// </summary>
-            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.TPositionScreenCenter))] Borland.Vcl.TCustomForm.TPositionScreenCenter a)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310))] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a)
             {
                 return new TRiskDialogForm(AOwner, Dummy, a);
             }

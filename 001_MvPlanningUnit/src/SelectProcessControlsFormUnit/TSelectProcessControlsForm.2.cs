@@ -40,7 +40,7 @@ namespace SelectProcessControlsFormUnit
             /// Dummy defaults to 0 and is passed on together with the owner and the position
             /// argument.
             /// </summary>
-            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.TPositionScreenCenter))] Borland.Vcl.TCustomForm.TPositionScreenCenter a)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] System.Int32 Dummy, [DefaultParameterValue(default(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310))] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a)
             {
                 return new TSelectProcessControlsForm(AOwner, Dummy, a);
             }

@@ -223,7 +223,7 @@
             /// Rounding means repeated scaling can drift by a unit. For example, 100 at 144/96
             /// becomes 150.
             /// </summary>
-            protected override void ChangeScale(int M, int D)
+            protected internal override void ChangeScale(int M, int D)
             {
                 this.FScaleRatio = checked((double)M / (double)D);
                 int I = 0;

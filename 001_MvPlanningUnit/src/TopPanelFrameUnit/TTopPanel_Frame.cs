@@ -106,7 +106,7 @@ namespace TopPanelFrameUnit
 			}
 		}
 
-		protected override void ChangeScale(int M, int D)
+		protected internal override void ChangeScale(int M, int D)
 		{
 			// FScaleRatio is stored before the base call so that a scale of M/D, e.g. 144/96 =
 			// 1.5, is known to later height calculations.

@@ -17,7 +17,7 @@ namespace WorkInProgressMessageFormUnit
 
         [Borland.Delphi.TIdentifier("CreateNew")]
         public TWorkInProgressMessageForm(System.ComponentModel.Component AOwner, int Dummy = 0,
-            [System.Runtime.InteropServices.In] Borland.Vcl.TCustomForm.TCreateNewMarker Marker = 0
+            [System.Runtime.InteropServices.In] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 Marker = 0
         ) : base(AOwner, Dummy, Marker)
         {
         }

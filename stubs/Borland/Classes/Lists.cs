@@ -110,6 +110,8 @@ namespace Borland.Vcl
   {
     public TObjectList() { OwnsObjects = true; }
     public TObjectList(bool AOwnsObjects) { OwnsObjects = AOwnsObjects; }
+    /// <summary>TObjectList's class reference as some decompiled halves name it (_Class, with Instance and Create).</summary>
+    public class _Class : __nbc038c68219c841419d8eb42 { public static _Class Instance = new _Class(); public virtual object Create() => System.Activator.CreateInstance(InstanceType); }
     /// <summary>TObjectList's metaclass, which the metaclasses of its descendants derive from.</summary>
     public class __nbc038c68219c841419d8eb42 : Borland.Delphi.__na21253d601aa31a4612b438b
     {

@@ -108,7 +108,7 @@ namespace Borland.Vcl
   public class TCustomForm : TScrollingWinControl
   {
     public IDesignerNotify Designer;
-    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2, WindowDefaultPosition = 0 }
+    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2, WindowDefaultPosition = 0, ctNew = 0, cnoNormal = 0 }
     public enum __FormCreateMode { None = 0, CreateNew = 1 }
     /// <summary>The show mode of the CreateNew constructor (068 names it).</summary>
     public enum TFormShowMode { Default = 0 }
@@ -228,6 +228,13 @@ namespace Borland.Vcl
       public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
       public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
     }
+    /// <summary>TForm's class reference as some decompiled halves name it (_Class, with Instance, Create and CreateNew).</summary>
+    public class _Class : __n5b1e0a34e8ae09a62a0eb5a3
+    {
+      public static _Class Instance = new _Class();
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+      public virtual object CreateNew(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
+    }
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
@@ -252,6 +259,12 @@ namespace Borland.Vcl
     {
       public static new __nfdc455896f880c51fe8dffc6 __nb235c1e93c71e7796b98d39c = new __nfdc455896f880c51fe8dffc6();
       public __nfdc455896f880c51fe8dffc6() { FInstanceTypeHandle = typeof(TFrame).TypeHandle; }
+    }
+    /// <summary>TFrame's class reference as some decompiled halves name it (_Class, with Instance and Create).</summary>
+    public class _Class : __nfdc455896f880c51fe8dffc6
+    {
+      public static _Class Instance = new _Class();
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
     }
     public TFrame(Component AOwner) : base(AOwner) { }
   }
