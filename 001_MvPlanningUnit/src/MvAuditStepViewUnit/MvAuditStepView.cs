@@ -37,6 +37,7 @@ using AuditSRUApp = AuditAppUnit.Units.AuditAppUnit;
 
 namespace MvAuditStepViewUnit
 {
+#if GRABBAG_REPEAT // repeat of Units/MvAuditStepViewUnit.cs (the unit's layout constants)
 	namespace Units
 	{
 		public class MvAuditStepViewUnit
@@ -58,6 +59,7 @@ namespace MvAuditStepViewUnit
 			public static int cMarkRightMargin;
 		}
 	}
+#endif
 
 	public partial class TAuditStepFrame : TFrame, IMEPView, IMEPModelNotification
 	{

@@ -71,7 +71,7 @@ namespace MvCompanyDescriptionUnit
 	/// TCustomerKnowledgeDescriptionModel only in its form id and in the type it constructs.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionUnit")]
-	public class TInformationSystemCompanyDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TInformationSystemCompanyDescriptionModel : TMvCompanyDescriptionModel
 	{
 		/// <summary>
 		/// Class-reference object for TInformationSystemCompanyDescriptionModel, chained to the
@@ -138,7 +138,7 @@ namespace CheckListAnswer_InfoSystBaseUnit
 	/// shown here are Sve, Nor, Dan and Dan2.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystBaseUnit")]
-	abstract public class TChLiAnswer_InfoSysBase
+	abstract public partial class TChLiAnswer_InfoSysBase
 	{
 		/// <summary>
 		/// Class-reference object for the abstract base. It sets no FClassParent, so the parent
@@ -415,7 +415,7 @@ namespace ControlUtilsUnit
 	/// Utility class for controls. Its class-reference has no parent link.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ControlUtilsUnit")]
-	public class TCtrlUtils
+	public partial class TCtrlUtils
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -552,7 +552,7 @@ namespace MvRoutineDescriptionUnit
 	/// TMvRoutineDescription_Model report.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TMvRoutineDescriptionModel : AuditFormMdUnit.TAuditFormMd
+	public partial class TMvRoutineDescriptionModel : AuditFormMdUnit.TAuditFormMd
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -604,7 +604,7 @@ namespace MvAuditStepModelsUnit
 	/// from XML.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TProcessMd : MvModelUnit.TMd
+	public partial class TProcessMd : MvModelUnit.TMd
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -877,7 +877,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 	/// of TMvRichEditForm.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ApplicationsConnectedToProcessFormUnit")]
-	public class TApplicationToProcessEditForm : Borland.Vcl.TForm
+	public partial class TApplicationToProcessEditForm : Borland.Vcl.TForm
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -976,7 +976,7 @@ namespace RiskFrameUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TInherentRiskObj : TRiskObj
+	public partial class TInherentRiskObj : TRiskObj
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]

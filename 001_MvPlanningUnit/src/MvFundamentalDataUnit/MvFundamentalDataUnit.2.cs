@@ -11,7 +11,7 @@ namespace MvFundamentalDataUnit
         /// Holds the element names and storage paths for company master data under the first year
         /// of the document, together with the startup order of the units it depends on.
         /// </summary>
-        public sealed class MvFundamentalDataUnit
+        public sealed partial class MvFundamentalDataUnit
         {
             /// <summary>
             /// This is the parent node shared with the documentation guide, whose paths are built

@@ -18,7 +18,7 @@ namespace MvFundamentalDataUnit
 
 	namespace Units
 	{
-		public class MvFundamentalDataUnit
+		public partial class MvFundamentalDataUnit
 		{
 		}
 	}

@@ -13,7 +13,7 @@ namespace ParameterList_DebugWindowUnit
 {
     namespace Units
     {
-        public class ParameterList_DebugWindowUnit
+        public partial class ParameterList_DebugWindowUnit
         {
         }
     }

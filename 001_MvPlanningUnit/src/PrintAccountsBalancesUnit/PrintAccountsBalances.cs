@@ -26,7 +26,7 @@ namespace PrintAccountsBalancesUnit
 {
 namespace Units
 {
-	public static class PrintAccountsBalancesUnit
+	public static partial class PrintAccountsBalancesUnit
 	{
 	}
 }

@@ -14,7 +14,7 @@ using StorageXmlIndexUnit;
 #region ReConvertAccountsUnit
 namespace ReConvertAccountsUnit
 {
-    public class TReConvertAccounts : IDisposable
+    public partial class TReConvertAccounts : IDisposable
     {
         internal static TReConvertAccounts FInstance;
         internal TConvertAccountManager FManager;
@@ -233,7 +233,7 @@ namespace TemporarySveSieOptionDlgUnit
 #region ClosingOfBooksImportUnit
 namespace ClosingOfBooksImportUnit
 {
-    public class TStorageReadClosingOfBooks : TStorageReadEntry
+    public partial class TStorageReadClosingOfBooks : TStorageReadEntry
     {
         internal string FTempFileName;
 
@@ -271,6 +271,7 @@ namespace ClosingOfBooksImportUnit
 }
 #endregion
 
+#if GRABBAG_REPEAT // repeat of AuditExceptionUnit/EStorageWrongPassword.cs
 #region AuditExceptionUnit
 namespace AuditExceptionUnit
 {
@@ -290,6 +291,7 @@ namespace AuditExceptionUnit
     }
 }
 #endregion
+#endif
 
 #region NewYearDocumentationPdfUnit
 namespace NewYearDocumentationPdfUnit

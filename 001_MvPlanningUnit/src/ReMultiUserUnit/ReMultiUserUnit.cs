@@ -12,7 +12,7 @@ namespace ReMultiUserUnit
 {
     namespace Units
     {
-        public class ReMultiUserUnit
+        public partial class ReMultiUserUnit
         {
         }
     }

@@ -31,7 +31,7 @@ namespace ReRowManagerViewUnit
 {
 namespace Units
 {
-	public static class ReRowManagerViewUnit
+	public static partial class ReRowManagerViewUnit
 	{
 	}
 }
