@@ -3,7 +3,7 @@ namespace MvAccountReferenceModelUnit
 {
   partial class TMvAccountReferenceModel
   {
-    public class hy : Borland.Delphi.__na21253d601aa31a4612b438b { public hy() { FInstanceTypeHandle = typeof(TMvAccountReferenceModel).TypeHandle; } public static readonly hy bpe = new hy(); }
+    public class hy : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 { public hy() { FInstanceTypeHandle = typeof(TMvAccountReferenceModel).TypeHandle; } public static readonly hy bpe = new hy(); }
   }
 }
 namespace RePrintTreeClassUnit

@@ -3,7 +3,7 @@ namespace MvAuditStepModelsUnit
 {
   partial class TPostMd
   {
-    public class hl : Borland.Delphi.__na21253d601aa31a4612b438b { public hl() { FInstanceTypeHandle = typeof(TPostMd).TypeHandle; } public static readonly hl bor = new hl(); }
+    public class hl : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 { public hl() { FInstanceTypeHandle = typeof(TPostMd).TypeHandle; } public static readonly hl bor = new hl(); }
   }
   partial class TWhen
   {

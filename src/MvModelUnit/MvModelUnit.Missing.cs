@@ -23,7 +23,7 @@ namespace MvModelUnit
     {
       None = 0, none = 0, cdNone = 0, cdNormal = 0, AddAsNew = 0, Created = 0, LoadSchemeCallerIsFile = 0, __nc2bddfe52801e65e35bc1261 = 0,
       bqy = 0, cDefaultFileVersion = 0, clu = 0, lxtvUnknown = 0, mdUsePassedFileVersion = 0, nmOpenModelInViewState = 0, otelementl = 0,
-      hnUndefined = 0, lxoNone = 0, cnDefault = 0, New = 0, ieNotEmpty = 0, mvEqual = 0, mhNormal = 0, wxpNone = 0, Normal = 0, Value = 0, vchHigher = 0
+      hnUndefined = 0, lxoNone = 0, cnDefault = 0, New = 0, ieNotEmpty = 0, mvEqual = 0, mhNormal = 0, wxpNone = 0, Normal = 0, Value = 0, vchHigher = 0, mk_default = 0
     }
 
     /// <summary>Class reference of a model class: creates the class' models, from XML through its XML constructor.</summary>

@@ -3,27 +3,27 @@ namespace PrintCompanyDescriptionUnit
 {
   partial class TPrintSummaryCompanyDescription
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintSummaryCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public MetaClass() { FInstanceTypeHandle = typeof(TPrintSummaryCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintBusinessDescription
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintBusinessDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public MetaClass() { FInstanceTypeHandle = typeof(TPrintBusinessDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintOwnerManagementDescription
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintOwnerManagementDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public MetaClass() { FInstanceTypeHandle = typeof(TPrintOwnerManagementDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintPlainCompanyDescription
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintPlainCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public MetaClass() { FInstanceTypeHandle = typeof(TPrintPlainCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintBookkeepingPrinciplesCompanyDescription
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintBookkeepingPrinciplesCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public MetaClass() { FInstanceTypeHandle = typeof(TPrintBookkeepingPrinciplesCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintInformationSystemCompanyDescription
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintInformationSystemCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public MetaClass() { FInstanceTypeHandle = typeof(TPrintInformationSystemCompanyDescription).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintCompanyDescriptionBase
   {
@@ -31,6 +31,6 @@ namespace PrintCompanyDescriptionUnit
   }
   partial class TPrintKeyRatio
   {
-    public class TMetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintKeyRatio).TypeHandle; } public static readonly TMetaClass Instance = new TMetaClass(); }
+    public class TMetaClass : TPrintCompanyDescriptionBase.MetaTPrintCompanyDescriptionBase { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintKeyRatio).TypeHandle; } public static readonly TMetaClass Instance = new TMetaClass(); }
   }
 }

@@ -102,9 +102,9 @@ public partial class TCtrlMd : TMd
     public TCtrlMd(
         IXMLNode ModelElement,
         string FileVersion,
-        [DefaultParameterValue(TFromXml.mk_default)] TFromXml a
+        [DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mk_default)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a
     )
-        : base(ModelElement, FileVersion, TFromXml.mk_default)
+        : base(ModelElement, FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mk_default)
     {
         // A missing or non-text "on" element reads as false rather than failing, so files without
         // this flag load with the control off.

@@ -56,9 +56,9 @@ public partial class TPostTypeMd : TMd
     public TPostTypeMd(
         IXMLNode ModelElement,
         string FileVersion,
-        [DefaultParameterValue(TFromXml.mk_default)] TFromXml a
+        [DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mk_default)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a
     )
-        : base(ModelElement, FileVersion, TFromXml.mk_default)
+        : base(ModelElement, FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mk_default)
     {
         FGuid = BasicXmlUnit.TXml.GetTextElement(ModelElement, "guid");
         FSort = StrToBoolean(BasicXmlUnit.TXml.GetTextElement(ModelElement, "sort"));

@@ -84,9 +84,9 @@ public partial class TWcgwMd : TMd
     public TWcgwMd(
         IXMLNode ModelElement,
         string FileVersion,
-        [DefaultParameterValue(TFromXml.mk_default)] TFromXml a
+        [DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mk_default)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a
     )
-        : base(ModelElement, FileVersion, TFromXml.mk_default)
+        : base(ModelElement, FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.mk_default)
     {
         // GetNode is used here, not FindNode, so the "guid" element is expected to be present; the
         // other elements are looked up as optional.

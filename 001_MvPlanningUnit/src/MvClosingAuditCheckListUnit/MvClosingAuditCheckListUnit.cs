@@ -11,7 +11,7 @@ namespace MvClosingAuditCheckListUnit
         /// <summary>
         /// Holder for unit-level initialisation, shared by the three model classes below.
         /// </summary>
-        static partial class MvClosingAuditCheckListUnit
+        partial class MvClosingAuditCheckListUnit
         {
         }
     }

@@ -99,7 +99,7 @@ namespace MvClosingAuditHeadFrameUnit
 namespace MvClosingAuditHeadFrameUnit.Units
 {
 	[Borland.Delphi.TUnitName(@"MvClosingAuditHeadFrameUnit")]
-	public static partial class MvClosingAuditHeadFrameUnit
+	public partial class MvClosingAuditHeadFrameUnit
 	{
 		
 		

@@ -38,6 +38,7 @@ namespace MvErrorOnPostUnit
       add {
         set_OnChanged(value);
       }
+      remove { }
     }
     
     /// <summary>

@@ -12,7 +12,7 @@ namespace MvIncommingBalanceUnit
         /// Holder for unit-level initialisation. The static constructors of the classes in this
         /// unit force it to run before either type is first used.
         /// </summary>
-        static partial class MvIncommingBalanceUnit
+        partial class MvIncommingBalanceUnit
         {
         }
     }

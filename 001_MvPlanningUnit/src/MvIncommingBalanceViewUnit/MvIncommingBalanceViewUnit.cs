@@ -13,7 +13,7 @@ namespace MvIncommingBalanceViewUnit
         /// <summary>
         /// Holder for unit-level initialisation, run from the frame's static constructor.
         /// </summary>
-        static partial class MvIncommingBalanceViewUnit
+        partial class MvIncommingBalanceViewUnit
         {
         }
     }

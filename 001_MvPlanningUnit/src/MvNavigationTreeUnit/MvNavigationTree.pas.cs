@@ -267,8 +267,8 @@ namespace MvNavigationTreeUnit
     /// </summary>
     static int CompareStrings(string S1, string S2) => string.CompareOrdinal(S1 ?? "", S2 ?? "");
 
-    static TMd.MetaTMd MetaOf(object Obj) =>
-        (TMd.MetaTMd) Borland.Delphi.Units.System.GetMetaFromObject(Obj);
+    static TMd.MetaClass MetaOf(object Obj) =>
+        (TMd.MetaClass) Borland.Delphi.Units.System.GetMetaFromObject(Obj);
 
     protected internal void PostData()
     {

@@ -26,7 +26,7 @@ namespace PrintAccountsBalancesUnit
 {
 namespace Units
 {
-	public static partial class PrintAccountsBalancesUnit
+	public partial class PrintAccountsBalancesUnit
 	{
 	}
 }

@@ -2,7 +2,6 @@ namespace ReCustomerinfoUnit
 {
 
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Delphi.System;
 using Borland.Delphi.Classes;
 using CustomerInfoUnit;

@@ -745,7 +745,7 @@ namespace ReMultiUserUnit
         }
     }
     [TUnitName("ReMultiUserUnit")]
-    public class TTopicTreeNode : TTreeNode
+    public partial class TTopicTreeNode : TTreeNode
     {
         internal string FUserGuid;
 

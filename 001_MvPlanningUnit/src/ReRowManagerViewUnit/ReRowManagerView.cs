@@ -31,7 +31,7 @@ namespace ReRowManagerViewUnit
 {
 namespace Units
 {
-	public static partial class ReRowManagerViewUnit
+	public partial class ReRowManagerViewUnit
 	{
 	}
 }
@@ -322,7 +322,7 @@ public class TReRowManagerFrame : Borland.Vcl.TFrame, IMEPView, ILockView, IMEPM
     RemoveObserver(Observer);
   }
   
-  internal void FreeInterface(out object ObjectReference)
+  public void FreeInterface(out object ObjectReference)
   {
     ObjectReference = this;
   }

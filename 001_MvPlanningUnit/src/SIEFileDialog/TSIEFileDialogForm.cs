@@ -44,7 +44,7 @@ namespace SIEFileDialog
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TSIEFileDialogForm(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 a) : 
+		public TSIEFileDialogForm(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 a) : 
 			base(AOwner, Dummy, a)
 		{
 		}

@@ -308,7 +308,7 @@ namespace TransferToKlientDataModuleUnit
 		}
 		
 		[Borland.Delphi.TIdentifier("CreateNew")]
-		public TTransferToKlientDataModule(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In][DefaultParameterValue(0)]TDataModule.__nd1a772a4158d8e747f033a34 a)
+		public TTransferToKlientDataModule(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In][DefaultParameterValue(default(TDataModule.__nd1a772a4158d8e747f033a34))]TDataModule.__nd1a772a4158d8e747f033a34 a)
 			: base(AOwner, Dummy, a)
 		{
 		}

@@ -52,6 +52,12 @@ namespace Borland.Delphi
   public enum DelphiMethodKind { Procedure, Function }
   public enum MethodFlag { ccStatic, ccRegister }
   public enum TMethodImplementationFlags { InlineAsStatic = 1, SkipArgumentCopies = 2, __fastcall = 4 }
+  public enum DelphiCallingConvention { Register }
+  public enum TMethodOptions { IsPublic }
+  public enum TIdentFunKind { ikProc }
+  /// <summary>Names the event a handler method is wired to (001's frames).</summary>
+  public sealed class TIdentFunAttribute : DelphiMarkAttribute { public TIdentFunAttribute(string name, TIdentFunKind kind) : base(name, kind) { } }
+  public sealed class IdentifierAttribute : DelphiMarkAttribute { public IdentifierAttribute(string name) : base(name) { } }
 
 }
 

@@ -119,6 +119,8 @@ namespace Borland.Vcl
   {
     internal TTreeNodes FOwner; internal TTreeNode FParent; internal readonly List<TTreeNode> FChildren = new List<TTreeNode>();
     public TTreeNode(TTreeNodes AOwner) { FOwner = AOwner; }
+    /// <summary>The node class reference a tree view creates its nodes from (OnCreateNodeClass).</summary>
+    public class MetaTTreeNode : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTreeNode() { FInstanceTypeHandle = typeof(TTreeNode).TypeHandle; } }
     public string Text = ""; public object Data;
     public int ImageIndex = -1, SelectedIndex = -1, StateIndex = -1, OverlayIndex = -1;
     public bool Expanded, Cut, DropTarget, Enabled = true; bool FHasChildren;

@@ -400,6 +400,7 @@ namespace Borland.Vcl
     {
       public static __ncd3e8ee23cdc877b289c611b __nb235c1e93c71e7796b98d39c = new __ncd3e8ee23cdc877b289c611b();
       public __ncd3e8ee23cdc877b289c611b() { FInstanceTypeHandle = typeof(TDataModule).TypeHandle; }
+      public virtual object __n44d8890f883820620ec58307(Component AOwner) => Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner);
       public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __nd1a772a4158d8e747f033a34 Marker = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, Marker); }
     }

@@ -3,6 +3,6 @@ namespace MvAptaTestFrameUnit.Units {
 /// Empty unit holder; the frame's static constructor forces this class to initialise before the
 /// frame is used.
 /// </summary>
-public static partial class MvAptaTestFrameUnit {
+public partial class MvAptaTestFrameUnit {
 }
 }

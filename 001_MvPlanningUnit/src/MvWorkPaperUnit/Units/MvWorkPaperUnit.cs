@@ -19,7 +19,6 @@ namespace MvWorkPaperUnit.Units {
     using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using Borland.Vcl.Units.Contnrs;
     using CompDataUnit.Units;
     using ControlUtilsUnit.Units;
     using CustomVisualRows.Units;
@@ -36,7 +35,6 @@ namespace MvWorkPaperUnit.Units {
     using MvModelUnit.Units;
     using MvNavigationTreeUnit.Units;
     using MvUtilsUnit.Units;
-    using MvWorkPaperUnit.Units;
     using MvWorkPaperViewUnit.Units;
     using NavigationUtilsUnit.Units;
     using PrintOwnReportUnit.Units;
