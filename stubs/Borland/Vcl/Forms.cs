@@ -229,11 +229,13 @@ namespace Borland.Vcl
       public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
     }
     /// <summary>TForm's class reference as some decompiled halves name it (_Class, with Instance, Create and CreateNew).</summary>
+    /// <summary>Class reference of TForm in the form 001's dialogs name (_Class): Create and CreateNew by class reference.</summary>
     public class _Class : __n5b1e0a34e8ae09a62a0eb5a3
     {
       public static _Class Instance = new _Class();
       public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
       public virtual object CreateNew(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
+      public virtual object CreateNew(Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
     }
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
