@@ -9,7 +9,7 @@ namespace DelfModelManagerComponentUnit
     /// component.
     /// </summary>
     [global::Borland.Delphi.TUnitNameAttribute("DelfModelManagerComponentUnit")] 
-    public class TDelfModelManagerComponent : global::RalvoTo.TMEPModelManagerComponent
+    public partial class TDelfModelManagerComponent : global::RalvoTo.TMEPModelManagerComponent
     {
         /// <summary>
         /// Base initialisation runs first. Delf settings are then merged into FDefaultSettings;
@@ -64,7 +64,7 @@ namespace DelfModelManagerComponentUnit
             ViewOptions.ModalView = global::DelfPackageDataUnit.TDelfPackageData.GetInstance().GetPageData((string)(Id + "-" + global::Borland.Vcl.Units.SysUtils.IntToStr((global::System.Int32)(ViewOptions.PageIndex)))).Modal;
             if (ViewOptions.ModalView)
             {
-                base.ViewManager.ShowViewModal(GetCurrentModelManager().InsertModel(Id, aInstance), ViewOptions);
+                ((global::ValsaRen.TMEPViewManager)base.ViewManager).ShowViewModal(GetCurrentModelManager().InsertModel(Id, aInstance), ViewOptions);
             }
             else
             {

@@ -1,12 +1,10 @@
 using System;
 using System.Xml.Serialization;
-using btTimerUnit;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Registry;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.ComObj;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Dialogs;
 using EventObserverUnit;
@@ -14,13 +12,12 @@ using NjConstUnit;
 using CYVEVIASettingsUnit;
 using CommandLineParametersUnit;
 using ScreenCursorStackUnit;
-using DependencyObserverUnit;
-using HintManagerUnit;
 using NJServerConnectionStrings;
 using Borland.Vcl.Db;
 using tiTigerConnectionUnit;
 namespace BureauFlagManagerUnit
 {
+#if OBSERVER_EVENT_REPEAT // repeat of the event types in ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs (the delegates the callers use)
 	public class TBooleanObserverEvent : ProcBase
 	{
 		public /* event */ RefProc ObserverEvent = null;
@@ -49,6 +46,7 @@ namespace BureauFlagManagerUnit
 			return result;
 		}
 	}
+#endif
 	
 	public partial class TBureauFlagManager : TObject
 	{
