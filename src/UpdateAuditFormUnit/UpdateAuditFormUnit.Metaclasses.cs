@@ -18,6 +18,6 @@ namespace UpdateAuditFormUnit
   }
   partial class TRow
   {
-    public class TRowClass : TCustomRow.MetaClass { public TRowClass() { FInstanceTypeHandle = typeof(TRow).TypeHandle; } }
+    public class TRowClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TRowClass() { FInstanceTypeHandle = typeof(TRow).TypeHandle; } }
   }
 }

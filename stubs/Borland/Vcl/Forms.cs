@@ -250,7 +250,6 @@ namespace Borland.Vcl
       public static _Class Instance = new _Class();
       public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
       public virtual object CreateNew(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
-      public virtual object CreateNew(Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
     }
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
