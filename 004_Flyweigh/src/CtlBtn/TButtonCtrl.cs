@@ -23,7 +23,7 @@ using TFlatButtonUnit;
 namespace CtlBtn
 {
 	[TUnitName("CtlBtn")]
-	public class TButtonCtrl : TFlatButtonUnit.TFlatButton, DelfControlUnit.IDelfControl
+	public partial class TButtonCtrl : TFlatButtonUnit.TFlatButton, DelfControlUnit.IDelfControl
 	{
 		private const int CM_DIALOGKEY = 0xB005;
 		private const int CM_DIALOGCHAR = 0xB006;
@@ -492,7 +492,7 @@ namespace CtlBtn
 			if ((Message.CharCode == VK_RETURN && FActive) ||
 				 (Message.CharCode == VK_ESCAPE && FCancel))
 			{
-				if (Borland.Vcl.Units.Forms.KeyDataToShiftState((int)Message.KeyData.ToInt64()) == 0 && CanFocus())
+				if (Borland.Vcl.Units.Forms.KeyDataToShiftState(Message.KeyData) == 0 && CanFocus())
 				{
 					Click();
 					Message.Result = new IntPtr(1);
@@ -730,7 +730,7 @@ namespace CtlBtn
 			[return: Borland.Vcl.Variant]
 			get { return base.Tag; }
 			[param: Borland.Vcl.Variant]
-			set { base.Tag = value; }
+			set { base.Tag = global::System.Convert.ToInt32(value); }
 		}
 
 

@@ -69,7 +69,7 @@ public class TDelfViewCommands {
     // user can select the required zoom
     if (Zoom.TZoomDlg.Execute(true)) {
       FView.Bridge.PostSelectPage();
-      FView.Bridge.FormActive = false;
+      FView.Bridge.set_FormActive(false);
       FView.Bridge.PostProcPage();
       FView.ActivePage = FView.ActivePage;
     }
@@ -100,7 +100,7 @@ public class TDelfViewCommands {
     if (Found != null) {
       // The note's transfer type and print handlers come from the owning model manager's settings.
       ModelManager = (DelfModelManagerUnit.TDelfModelManager)((DelfModelUnit.TDelfModel)FView.GetModel()).ModelManager;
-      Param = new DelfControlCommandParams.TShowFieldNoteParam(ModelManager.Settings.FieldNotesTransferType , ModelManager.Settings.OnPrintFieldNote , ModelManager.Settings.OnPrintFieldNoteHeader);
+      Param = new DelfControlCommandParams.TShowFieldNoteParam(ModelManager.Settings.FieldNotesTransferType , ModelManager.Settings.get_OnPrintFieldNote() , ModelManager.Settings.get_OnPrintFieldNoteHeader());
       Found.DoCommand(DelfControlUnit.TDelfControlCommand.dccShowFieldNote, Param);
       Param.Free();
     };
@@ -289,6 +289,7 @@ class TDelfViewNavigator : ViewNavigatorUnit.TViewNavigator, System.IDisposable 
   internal DelfViewOptionsUnit.TDelfViewOptions FOptions = null;
   protected internal bool Disposed_ = false;
 } // end TDelfViewNavigator
+#if UNIT_REPEAT // repeat of Units/DelfViewUnit.cs
 static /* package private */ class Units {
   public static DelfViewUnit s = new DelfViewUnit();
   public class DelfViewUnit : UnitProgram {
@@ -299,5 +300,6 @@ static /* package private */ class Units {
     }
   }
 }
+#endif
 
 } // namespace DelfViewUnit

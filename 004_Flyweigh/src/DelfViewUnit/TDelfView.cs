@@ -139,7 +139,7 @@ namespace DelfViewUnit
                     // the new page. SelectFirstPage, SelectLastPage, SwitchPage and
                     // QueryOverviewGotoPage follow the same order.
                     FDelfViewBridge.PostSelectPage();
-                    FDelfViewBridge.FormActive = false;
+                    FDelfViewBridge.set_FormActive(false);
                     FDelfViewBridge.PostProcPage();
                     ActivePage = NewPage;
                 }
@@ -168,11 +168,11 @@ namespace DelfViewUnit
                 }
                 // PreSelectPage runs only when the form becomes active and only outside modal
                 // views. FrameExit mirrors this with PostSelectPage.
-                if (!FDelfViewBridge.FormActive && !FOptions.ModalView)
+                if (!FDelfViewBridge.get_FormActive() && !FOptions.ModalView)
                 {
                     FDelfViewBridge.PreSelectPage();
                 }
-                FDelfViewBridge.FormActive = true;
+                FDelfViewBridge.set_FormActive(true);
             }
         }
 
@@ -184,7 +184,7 @@ namespace DelfViewUnit
                 {
                     FDelfViewBridge.PostSelectPage();
                 }
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
             }
         }
 
@@ -208,7 +208,7 @@ namespace DelfViewUnit
             this.Embed(Container);
         }
 
-        internal void FreeInterface(out object ObjectReference)
+        public void FreeInterface(out object ObjectReference)
         {
             ObjectReference = this;
         }
@@ -253,7 +253,7 @@ namespace DelfViewUnit
             FModel = ((TDelfModel)(aModel));
             // The view owns its options object. The previous one is freed here, and the new one
             // becomes owned by the view.
-            FOptions.Free();
+            FOptions?.Free(); // Free on nil does nothing (the first model)
 
             FOptions = ((TDelfViewOptions)(aOptions));
             if (FModel != null && (FModel.FormAddress != null))
@@ -316,11 +316,11 @@ namespace DelfViewUnit
                     FocusControl(null, 0);
                     if (FDelfViewBridge != null)
                     {
-                        if (FDelfViewBridge.FormActive)
+                        if (FDelfViewBridge.get_FormActive())
                         {
                             FDelfViewBridge.PostSelectPage();
                         }
-                        FDelfViewBridge.FormActive = false;
+                        FDelfViewBridge.set_FormActive(false);
                         FDelfViewBridge.PostProcPage();
                         FDelfViewBridge.PostProcessModule();
                         if (FOptions.ModalView)
@@ -453,7 +453,7 @@ namespace DelfViewUnit
 
                 case ControlOwnerUnit.TControlOwnerCommand.cocCloseForm:
                 {
-                    TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcCloseView, ((TIntegerObject)(Param)));
+                    TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcCloseModal, ((TIntegerObject)(Param)));
                     break;
                 }
 
@@ -509,7 +509,7 @@ namespace DelfViewUnit
         internal bool CanProcessCommand()
         {
             bool Result = false;
-            Result = (0u != Windows.IsWindowEnabled(((Borland.Vcl.TWinControl)(Forms.GetParentForm(this, true))).Handle));
+            Result = ((bool)Windows.IsWindowEnabled(((Borland.Vcl.TWinControl)(Forms.GetParentForm(this, true))).Handle));
             return Result;
         }
 
@@ -524,7 +524,7 @@ namespace DelfViewUnit
         /// </summary>
         internal void NotifyApp(TNotifyAppCommand Command, TBinMsgArgObj BinMsgArgObj)
         {
-            if ((FModel.Instance == BinMsgArgObj.BinPath.Instance) && (FFormAttrId == BinMsgArgObj.BinPath.Form) && (FModel.RootId == BinMsgArgObj.BinPath.Root) && Command == TNotifyAppCommand.AppMsgRedrawAccum)
+            if ((FModel.Instance == BinMsgArgObj.BinPath.Instance) && (FFormAttrId == BinMsgArgObj.BinPath.Form) && (FModel.RootId == BinMsgArgObj.BinPath.Root) && Command == TNotifyAppCommand.nacRedraw)
             {
                 DoRedraw(BinMsgArgObj);
             }
@@ -760,7 +760,7 @@ namespace DelfViewUnit
                 try
                 {
                     // Field 0 is always accepted, so that clearing focus cannot fail.
-                    if (NewFieldNo == 0 || FNavigator.OkToSelect(((uint)(TFieldNoRec.GetX(NewFieldNo)))))
+                    if (NewFieldNo == 0 || FNavigator.OkToSelect(((ushort)(TFieldNoRec.GetX(NewFieldNo)))))
                     {
                         if (NewControl != null || NewFieldNo != 0)
                         {
@@ -922,7 +922,7 @@ namespace DelfViewUnit
                 if (NewPageNo != 0)
                 {
                     FDelfViewBridge.PostSelectPage();
-                    FDelfViewBridge.FormActive = false;
+                    FDelfViewBridge.set_FormActive(false);
                     FDelfViewBridge.PostProcPage();
                     ActivePage = NewPageNo;
                 }
@@ -977,7 +977,7 @@ namespace DelfViewUnit
             {
                 FDelfViewBridge.SetPageAttributes(FFormProxy.PageIsFocusedAttr, FFormProxy.PageIsVisibleAttr);
             }
-            FDelfViewBridge.FormActive = true;
+            FDelfViewBridge.set_FormActive(true);
             FDelfViewBridge.PreProcPage();
             FDelfViewBridge.PreSelectPage();
             UpdateTabPageSelector();
@@ -1005,7 +1005,7 @@ namespace DelfViewUnit
             UpdateButtonStatus();
             if (FModel.FEPtr == null)
             {
-                TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcNavigatorChanged, new TDelfViewNavigator(FModel, FDelfViewBridge.GetPageIndex(), FOptions));
+                TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcAddViewNavigator, new TDelfViewNavigator(FModel, FDelfViewBridge.GetPageIndex(), FOptions));
             }
         }
 
@@ -1190,7 +1190,7 @@ namespace DelfViewUnit
             }
             Caption = Title;
             CaptionObj = new TStringObject(Caption);
-            TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcCaptionChanged, CaptionObj);
+            TMEPView.NotifyObservers(FViewObserverList, TMEPViewCommand.mvcUpdateTitle, CaptionObj);
             CaptionObj.Free();
             Caption = Title;
         }
@@ -1220,7 +1220,7 @@ namespace DelfViewUnit
             if (NewPageNo != 0)
             {
                 FDelfViewBridge.PostSelectPage();
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
                 FDelfViewBridge.PostProcPage();
                 ActivePage = NewPageNo;
             }
@@ -1233,7 +1233,7 @@ namespace DelfViewUnit
             if (NewPageNo != 0)
             {
                 FDelfViewBridge.PostSelectPage();
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
                 FDelfViewBridge.PostProcPage();
                 ActivePage = NewPageNo;
             }
@@ -1246,7 +1246,7 @@ namespace DelfViewUnit
             if (NewPageNo != 0)
             {
                 FDelfViewBridge.PostSelectPage();
-                FDelfViewBridge.FormActive = false;
+                FDelfViewBridge.set_FormActive(false);
                 FDelfViewBridge.PostProcPage();
                 ActivePage = NewPageNo;
             }
@@ -1355,7 +1355,7 @@ namespace DelfViewUnit
                 // carried in the first data item.
                 if (BinMsgArgObj.BinPath.Attribute == FFormProxy.CurrentField)
                 {
-                    FCommands.ChangeField(BinMsgArgObj.BinDataList.get_Items(0).AsInteger);
+                    FCommands.ChangeField(BinMsgArgObj.BinDataList[0].AsInteger);
                 }
                 Index = 0;
                 Handled = false;

@@ -8,7 +8,6 @@ using IdBaseFrameUnit;
 using AxDocumentGeneratorOCX;
 using XmlTableNetOCXFrameUnit;
 using DgdFrameFactoryUnit;
-using NjXMLConstsUnit;
 using TreeNodeXMLTableDataUnit;
 using DocumentGeneratorUITypes;
 using HelpSystemUnit;
@@ -16,7 +15,6 @@ using NjXMLStyleManagerUnit;
 using NjXMLAddressManagerUnit;
 using BookmarkManagerUnit;
 using NjXMLFieldFormatManagerUnit;
-using NjXMLFieldFormatUnit;
 using NjXMLPictureManagerUnit;
 using DGDStreamUnit;
 using TreeNodeDataUnit;
@@ -114,7 +112,7 @@ internal void DGDStyleEvent(TNjXMLStyleManager Sender, TDGDStyleCommand Command,
 {
 switch (Command)
 {
-case TDGDStyleCommand.dcStyleSheetChanging:
+case TDGDStyleCommand.dscBeforeShowStyles:
 // Before the style sheet changes, unsaved edits are written back so they are stored against the
 // old styles rather than being lost or reinterpreted.
 if (AnythingChanged)
@@ -123,7 +121,7 @@ SaveData();
 AnythingChanged = false;
 }
 break;
-case TDGDStyleCommand.dcStyleSheetChanged:
+case TDGDStyleCommand.dscAfterShowStyles:
 // After the change, the full style sheet is serialised and resent, since the editor holds its own
 // copy of the styles.
 TStringStream Stream = new TStringStream("");
@@ -777,7 +775,7 @@ return this.GetInstance();
 
 namespace DGDTableNodeUnit{
 [Borland.Delphi.TUnitName("DGDTableNodeUnit")]
-public  class TDGDTableNode : TWinControl
+public partial class TDGDTableNode : TWinControl
 {
 internal  TXmlTableOCXFrame FFrame = null;
 internal bool GetAnythingChanged()

@@ -14,28 +14,17 @@ using Borland.Vcl.Dialogs;
 using Borland.Vcl.Stdctrls;
 using Borland.Vcl.FilCtrl;
 using Borland.Vcl.Grids;
-using Borland.Vcl.Windows;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.StrUtils;
 using SavePdfDialogUnit;
-using Streams;
-using tiMemoryContainer;
-using CyveviaSavePdfTypeUnit;
-using ConvertUnit;
-using ClientConversionUnit;
 using NJServerConnectionStrings;
-using CloseDialogUnit;
-using StorageUtilityUnit;
 using CYVEVIAMessagesUnit;
-using OutlookFolderCombo;
-using Document;
-using LongStringListUnit;
 using CyveviaSystemUtils;
 using tiTigerConnectionUnit;
-using OutlookMailer;
 
 namespace BureauSaveFileDialogUnit
 {
+#if SAVE_DIALOG_REPEAT // repeat of the event types in ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs and of TBureauSaveFileDialog in CyveviaFileInfoListUnit/CyveviaFileInfoListUnit.cs
 	public class TGetCyveviaFileNamesEvent : ProcBase
 	{
 		public /* event */ RefProc GetCyveviaFileNamesEvent = null;
@@ -48,6 +37,7 @@ namespace BureauSaveFileDialogUnit
 	public partial class TBureauSaveFileDialog : TObject
 	{
 	}
+#endif
 }
 namespace BureauSaveFileDialogUnit.Units
 {

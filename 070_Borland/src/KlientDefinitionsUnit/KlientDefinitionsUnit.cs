@@ -1,10 +1,10 @@
 using System.Xml.Serialization;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Vcl.Shdocvw;
 using NjConstUnit;
 namespace KlientDefinitionsUnit
 {
+#if KLIENT_ENUM_REPEAT // repeat of the enums in ValidateFilesFormUnit/Units/ValidateFilesFormUnit.cs (the members the callers use)
 	/// <summary>
 	/// None and Postal share -1, so a stored -1 cannot tell "no type" from postal, and converting
 	/// -1 back to a name gives whichever member the runtime picks.
@@ -89,6 +89,7 @@ namespace KlientDefinitionsUnit
 		Novmars = 11,
 		DecTill_Nov = 12
 	}
+#endif
 }
 namespace KlientDefinitionsUnit.Units
 {

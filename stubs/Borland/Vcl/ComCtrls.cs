@@ -82,7 +82,8 @@ namespace Borland.Vcl
     public TImageList Images;
     public int PageCount { get { return FPages.Count; } }
     public TTabSheet get_Pages(int Index) { return FPages[Index]; }
-    public TTabSheet ActivePage { get { return FActive; } set { if (value == null || value.PageControl == this) FActive = value; } }
+    /// <summary>A sheet the missing layout (.dfm) would have put in this control joins it when made active.</summary>
+    public TTabSheet ActivePage { get { return FActive; } set { if (value != null && value.PageControl == null) value.PageControl = this; if (value == null || value.PageControl == this) FActive = value; } }
     public int ActivePageIndex { get { return FActive == null ? -1 : FPages.IndexOf(FActive); } set { FActive = value >= 0 && value < FPages.Count ? FPages[value] : null; } }
     public int TabIndex { get { return FActive == null ? -1 : FActive.TabIndex; } set { } }
     public TNotifyEvent OnChange { get; set; }
@@ -119,6 +120,8 @@ namespace Borland.Vcl
   {
     internal TTreeNodes FOwner; internal TTreeNode FParent; internal readonly List<TTreeNode> FChildren = new List<TTreeNode>();
     public TTreeNode(TTreeNodes AOwner) { FOwner = AOwner; }
+    /// <summary>The node class reference a tree view creates its nodes from (OnCreateNodeClass).</summary>
+    public class MetaTTreeNode : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTTreeNode() { FInstanceTypeHandle = typeof(TTreeNode).TypeHandle; } }
     public string Text = ""; public object Data;
     public int ImageIndex = -1, SelectedIndex = -1, StateIndex = -1, OverlayIndex = -1;
     public bool Expanded, Cut, DropTarget, Enabled = true; bool FHasChildren;
