@@ -2,8 +2,10 @@ namespace BuildPrintTreeUnit.Units {
 	using global::System;
 	using global::NavigationViewTypesUnit.Units;
 	using global::BaseAppStorageUnit.Units;
+	using global::BaseAppStorageUnit;
 	using global::NavigationViewInterface.Units;
 	using global::PrintTreeUnit.Units;
+	using global::PrintTreeUnit;
 	using global::MvNavigationTreeUnit.Units;
 
 	public sealed class BuildPrintTreeUnit {
