@@ -1,4 +1,3 @@
-using AptaInterfacesManager;
 using AppCommandsUnit;
 using AppCommandInstanceUnit;
 using AppConnectionManagerUnit;
@@ -13,24 +12,11 @@ namespace AppConnectionUnit
     using System;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using FormsUnit;
-    using CYVEVIALocalizationDBUnit;
-    using HistoryAppStorageUnit;
-    using BaseAccountRowUnit;
     using Borland.Delphi;
-    using DialogSupportUnit;
-    using SIEClassesUnit;
     using SieToAccountsManagerUnit;
     using BaseAppStorageUnit;
     using CYVEVIAMessagesUnit;
-    using NJProcessManagerUnit;
-    using WaitDialogUnit;
-    using WordProcessorUnit;
-    using DocumentGeneratorUnit;
-    using AptaInterfacesManager;
-    using StorageUnit;
     using AppConnectionUtilsUnit;
-    using AccountsManagerUIUnit;
     using System.Reflection;
     using MvNavigationTreeUnit;
     using MvFundamentalDataUnit;
@@ -511,7 +497,7 @@ namespace AppConnectionUnit.Units
     using System.Reflection;
 
 
-    public class AppConnectionUnit
+    public partial class AppConnectionUnit
     {
     }
 }

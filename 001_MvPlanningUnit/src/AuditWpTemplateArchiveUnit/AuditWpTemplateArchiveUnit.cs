@@ -1,8 +1,6 @@
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using StorageUnit;
 using System.Runtime.CompilerServices;
-using WpTemplatesFilesAssortUnit;
 namespace AuditWpTemplateArchiveUnit
 {
     /// <summary>
@@ -10,7 +8,7 @@ namespace AuditWpTemplateArchiveUnit
     /// for EWpTemplate catch it as well.
     /// </summary>
     [Borland.Delphi.TUnitName ("AuditWpTemplateArchiveUnit")]
-    public class EWpTemplateCanNotConvert : EWpTemplate
+    public partial class EWpTemplateCanNotConvert : EWpTemplate
     {
         static EWpTemplateCanNotConvert ()
         {
@@ -33,7 +31,7 @@ namespace AuditWpTemplateArchiveUnit
     /// handler.
     /// </summary>
     [Borland.Delphi.TUnitName ("AuditWpTemplateArchiveUnit")]
-    public class EWpTemplate : System.Exception
+    public partial class EWpTemplate : System.Exception
     {
         static EWpTemplate ()
         {

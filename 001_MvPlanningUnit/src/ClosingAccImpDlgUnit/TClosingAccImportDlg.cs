@@ -1,20 +1,14 @@
 namespace ClosingAccImpDlgUnit
 {
-	using AkRegAssembly;
 	using AuditAppUnit.Units;
 	using Borland.Vcl;
-	using BSDialogUnit;
 	using tiTigerConnectionUnit.Units;
 	using System;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using CompDataUnit;
-	using DocViewHandlerSveUnit;
 	using FileSelectionDlgUnit;
-	using InfoPanelHandlerUnit;
 	using LogNetUnit;
-	using CyveviaDialogsUnit;
-	using RejsareDlgUnit;
 	using RePaths.Units;
 	using SieImportUnit;
 	using Borland.Vcl.Units;
@@ -29,7 +23,7 @@ namespace ClosingAccImpDlgUnit
 	/// file. ShowDlg creates, shows and frees the form itself.
 	/// </summary>
 	[TUnitName("ClosingAccImpDlgUnit")]
-	public class TClosingAccImportDlg : TForm
+	public partial class TClosingAccImportDlg : TForm
 	{
 		/* IDE-managed Components */
 		public TRadioButton impBKS_RadioButton;
@@ -185,7 +179,7 @@ namespace ClosingAccImpDlgUnit
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TClosingAccImportDlg(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 a) : 
+		public TClosingAccImportDlg(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 a) : 
 			base(AOwner, Dummy, a)
 		{
 		}

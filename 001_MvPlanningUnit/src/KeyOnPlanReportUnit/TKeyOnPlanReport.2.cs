@@ -6,22 +6,9 @@ using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Controls;
 #pragma warning disable 109
-using SvdUtils;
-using SystemUtils;
-using Borland.Vcl.Qrprntr;
 using AlreVia;
 using BaseAppStorageUnit;
-using AppEnv;
-using ReportPreviewListType;
 using KeyOnPlanDlg;
-using TellanexIncomeStatementUnit;
-using TellanexBalanceSheetUnit;
-using AccountRowHandler;
-using TellanexAccountRowUnit;
-using TellanexSruUnit;
-using CyveviaExcelHandler;
-using LanguageHandler;
-using TellanexAccountsManagerUnit;
 using MvSummaryReviewViewUnit;
 
 namespace KeyOnPlanReportUnit
@@ -31,7 +18,7 @@ namespace KeyOnPlanReportUnit
     /// Report built from the key-on-plan dialog form rather than from the five-string printout
     /// arguments, so it derives straight from the report base.
     /// </summary>
-    public class TKeyOnPlanReport : TCyveviaReport
+    public partial class TKeyOnPlanReport : TCyveviaReport
     {
         /// <summary>
         /// Passes the form, the storage unit and the fixed values 30 and 0 to the base. ReportName

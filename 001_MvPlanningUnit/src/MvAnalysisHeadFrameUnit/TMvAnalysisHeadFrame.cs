@@ -20,7 +20,7 @@ using System.Runtime.CompilerServices;
 namespace MvAnalysisHeadFrameUnit
 {
     [Borland.Delphi.TUnitNameAttribute("MvAnalysisHeadFrameUnit")]
-    public class TMvAnalysisHeadFrame : TFrame, IAuditViewGui
+    public partial class TMvAnalysisHeadFrame : TFrame, IAuditViewGui
     {
         public TPanel BasePanel;
         public TScrollBox BottomScrollBox;
@@ -61,7 +61,7 @@ namespace MvAnalysisHeadFrameUnit
         /// NaN, and that raises OverflowException instead of storing the value. For example, M =
         /// 144, D = 96 gives 1.5.
         /// </summary>
-        protected override void ChangeScale(int M, int D)
+        protected internal override void ChangeScale(int M, int D)
         {
             double NewScaleRatio;
             NewScaleRatio = ((double)M / D);

@@ -8,14 +8,13 @@ using Borland.Vcl.Samples;
 using MvViewUnit;
 using AuditMvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
 
 namespace MvAssesmTopFrameUnit
 {
   [TUnitName("MvAssesmTopFrameUnit")]
-  public class TMvAssesmTopFrame : Borland.Vcl.TFrame, IAuditViewGui
+  public partial class TMvAssesmTopFrame : Borland.Vcl.TFrame, IAuditViewGui
   {
     public TPanel BasePanel;
     public TPanel FormCheckList_Panel;

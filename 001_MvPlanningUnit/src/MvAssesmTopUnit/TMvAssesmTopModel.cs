@@ -4,27 +4,17 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 using Borland.Delphi.NI;
-using Cyvevia.Localization;
 
-using MvApplicationModel;
 using MvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
-using AccountsManagementControlTypes;
-using AccountsManagement;
-using NJv;
-using AuditReConst;
-using NJS;
-using Borland.NJng;
-using ReConst;
 using MvAssesmTopFrameUnit;
 
 namespace MvAssesmTopUnit
 {
   [TUnitName("MvAssesmTopUnit")]
-  public class TMvAssesmTopModel : AuditFormMdUnit.TAuditFormMd
+  public partial class TMvAssesmTopModel : AuditFormMdUnit.TAuditFormMd
   {
     public const string cConclusionMemo = "conclusion-memo";
     internal string aHelpText;

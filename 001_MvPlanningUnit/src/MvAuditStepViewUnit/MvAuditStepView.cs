@@ -37,6 +37,7 @@ using AuditSRUApp = AuditAppUnit.Units.AuditAppUnit;
 
 namespace MvAuditStepViewUnit
 {
+#if GRABBAG_REPEAT // repeat of Units/MvAuditStepViewUnit.cs (the unit's layout constants)
 	namespace Units
 	{
 		public class MvAuditStepViewUnit
@@ -58,8 +59,9 @@ namespace MvAuditStepViewUnit
 			public static int cMarkRightMargin;
 		}
 	}
+#endif
 
-	public class TAuditStepFrame : TFrame, IMEPView, IMEPModelNotification
+	public partial class TAuditStepFrame : TFrame, IMEPView, IMEPModelNotification
 	{
 		public TImageList ImageList;
 
@@ -1309,7 +1311,7 @@ namespace MvAuditStepViewUnit
 		/// height and both image lists from their unscaled sources. InitPost runs again here
 		/// because row heights depend on FScaleRatio.
 		/// </summary>
-		protected override void ChangeScale(int M, int D)
+		protected internal override void ChangeScale(int M, int D)
 		{
 			this.FScaleRatio = (double)M / (double)D;
 			base.ChangeScale(M, D);

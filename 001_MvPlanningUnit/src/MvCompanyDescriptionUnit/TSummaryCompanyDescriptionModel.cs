@@ -2,12 +2,11 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 
-using MvAccountingUnit;
 
 namespace MvCompanyDescriptionUnit
 {
 	[TUnitNameAttribute("MvCompanyDescriptionUnit")]
-	public class TSummaryCompanyDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TSummaryCompanyDescriptionModel : TMvCompanyDescriptionModel
 	{
 		public const string cDescriptiontextMemo = "descriptiontext-memo";
 

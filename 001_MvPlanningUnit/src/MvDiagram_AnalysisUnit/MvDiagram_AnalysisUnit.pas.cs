@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AccountsManagerUIUnit;
-using ApplicationConnectionUnit;
 using AuditBasicUnit;
 using AuditMvViewUnit;
 using Borland.Delphi;
@@ -10,24 +8,12 @@ using Borland.Delphi.Forms;
 using Borland.Delphi.Graphics;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using DataModelUnit;
-using DelfUnit;
-using DocumentGeneratorUnit;
-using MvControls1_0_R_Unit;
-using MvInterningsViewUnit;
-using MvLinkLabel1_0_R_Unit;
 using MvModelUnit;
-using MvModelViewControlsUnit_TLB;
 using MvNavigationTreeUnit;
-using MvViewRTLUnit;
 using MvViewUnit;
-using NavigationTreeAssembly;
-using RegObjectsUnit;
 using TopPanelFrameUnit;
-using WordProcessorDataModelUnit;
 using BaseAppStorageUnit;
 using Array = System.Array;
-using MvMessagesUnit;
 
 namespace MvDiagram_AnalysisUnit
 {
@@ -35,14 +21,14 @@ namespace MvDiagram_AnalysisUnit
     /// Head model of the analysis page. It adds a conclusion memo and its three routing flags on
     /// top of the base page fields.
     /// </summary>
-    public class TMvDiagram_AnalysisHead_Model : TMvDiagram_AnalysisModel
+    public partial class TMvDiagram_AnalysisHead_Model : TMvDiagram_AnalysisModel
     {
         public TMvDiagram_AnalysisHead_Model(TMvFormItemMd ItemMd) : base(ItemMd)
         {
         }
 
         public TMvDiagram_AnalysisHead_Model(IXMLNode ModelElement, string FileVersion,
-            TMd.TCreateXmlOptions Options = 0) : base(ModelElement, FileVersion, Options)
+            TMd.__n61fe8b8c67aa6043a72eb7fa Options = 0) : base(ModelElement, FileVersion, Options)
         {
         }
 

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using AccountingGuideTextsApp;
-using AccountWorkPaperUnit;
-using AccountWorkPaperUnit.Units;
 using AuditAppRes.Properties;
 using AuditFormMdUnit;
 using AuditStorageUnit;
@@ -10,60 +7,18 @@ using BaseAppStorageUnit;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using CellValueTypeClasses;
-using EdgarOnlineUnit.Units;
 using CountrySpecificBaseUnit;
-using CurrencyUnit;
 using CustMsgUnit;
-using CustomVisualUnit;
-using CustomVisualRowTypeUnit;
-using DCBaseForm1Unit;
-using DCBaseForm2Unit;
-using DataGridColAndRowUnit;
-using DataModelUnit;
-using DataVisualRowTypeUnit;
-using DocumentationUtilsUnit;
-using ExcelProcessUnit;
-using FormChoiceUnit;
-using FormResUnit;
-using GuideTextsVisualAppUnit;
-using MakeAllFormsOnAccountsUnit;
-using MateriallyValueUnit;
-using CyveviaXMLUtilsUnit;
 using MvCheckListUnit;
 using MvDocumentationGuideUnit;
 using MvDocumentationGuideUnit.Units;
-using MvGuideLeadSheetUnit;
-using MvGuideUnit;
 using MvModelUnit;
 using MvModelUnit.Units;
-using MvMsgUnit;
-using MvMsgUnit.Units;
 using MvNavigationTreeUnit;
-using MvOrderUnit;
 using MvUtilsUnit;
 using MvWorkPaperUnit;
 using MvWorkPaperUnit.Units;
-using MvYearMdElementUnit;
-using NewDIUnit;
-using OleObjectManagerUnit;
-using OutsideChangeUnit;
-using PrintUnit;
-using RiskUnit;
-using RiskUnitUnit;
-using RiskUnitUnit.Units;
-using RuleoutUnit;
-using RuleoutUnit.Units;
-using StructuredInfoWordUnit;
-using SubCustomVisualsUnit;
-using TemplateMgmtFormUnit;
-using TemplateMgmtFormUnit.Units;
 using TopPanelFrameUnit;
-using Cyvevia.GuiLib;
-using Cyvevia.GuiLib.Components;
-using Cyvevia.System;
-using XMLTformUnit;
-using ZipMgrStrategyUnit;
 
 namespace MvDocumentationGuideUnit
 {
@@ -124,7 +79,7 @@ namespace MvDocumentationGuideUnit
 		{
 		}
 
-		[TIdentifier("CreateXml")]public TMvDocumentationGuideModel(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.TXmlCreateMode.Normal)]TMd.TXmlCreateMode Mode) : base(ModelElement, FileVersion, Mode)
+		[TIdentifier("CreateXml")]public TMvDocumentationGuideModel(IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.Normal)]TMd.__n61fe8b8c67aa6043a72eb7fa Mode) : base(ModelElement, FileVersion, Mode)
 		{
 		}
 

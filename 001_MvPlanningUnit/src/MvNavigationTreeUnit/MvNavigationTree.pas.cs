@@ -30,7 +30,7 @@ namespace MvNavigationTreeUnit
   /// subtree.
   /// </summary>
   [TUnitName("MvNavigationTreeUnit")]
-  public class TItemMd : TMd
+  public partial class TItemMd : TMd
   {
     internal bool FIsMenu;
     internal bool FIsDefault;
@@ -267,8 +267,8 @@ namespace MvNavigationTreeUnit
     /// </summary>
     static int CompareStrings(string S1, string S2) => string.CompareOrdinal(S1 ?? "", S2 ?? "");
 
-    static TMd.MetaTMd MetaOf(object Obj) =>
-        (TMd.MetaTMd) Borland.Delphi.Units.System.GetMetaFromObject(Obj);
+    static TMd.MetaClass MetaOf(object Obj) =>
+        (TMd.MetaClass) Borland.Delphi.Units.System.GetMetaFromObject(Obj);
 
     protected internal void PostData()
     {
@@ -312,8 +312,8 @@ namespace MvNavigationTreeUnit
     /// </summary>
     [TIdentifier("CreateXml")]
     public TItemMd(IXMLNode ModelElement, string FileVersion,
-        [In] TMd.TInitEmpty InitEmpty = TMd.TInitEmpty.ieNotEmpty)
-      : base(ModelElement, FileVersion, TMd.TInitEmpty.ieNotEmpty)
+        [In] TMd.__n61fe8b8c67aa6043a72eb7fa InitEmpty = TMd.__n61fe8b8c67aa6043a72eb7fa.ieNotEmpty)
+      : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.ieNotEmpty)
     {
       // Booleans are stored as "t"/"f"; any other value, including a missing node, reads as false.
       FIsMenu = CompareStrings(ChildTextValue(MetaOf(this), ModelElement,

@@ -9,11 +9,7 @@ using AuditStorageUnit;
 using BaseAppStorageUnit;
 using ColorStyleUnit;
 using CompDataUnit;
-using CustomStdPackUnit;
 using FormCheckListFrameUnit;
-using CYVEVIAGuiStandards;
-using MacroExpanderUnit;
-using MiscUnit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
 using MvOtherInformationTopUnit;
@@ -23,7 +19,7 @@ using TopPanelFrameUnit;
 namespace MvOtherInformationTopFrameUnit
 {
 	[Borland.Delphi.TUnitName("MvOtherInformationTopFrameUnit")]
-	public class TMvOtherInformationTopFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+	public partial class TMvOtherInformationTopFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
 	{
 		public Borland.Vcl.TPanel BasePanel;
 		public Borland.Vcl.TPanel FormCheckList_Panel;

@@ -4,30 +4,16 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using AppErrorManagerUnit;
-using Audit;
-using AuditAarsResUnit;
 using AuditBasicUnit;
 using AuditFormMdUnit;
-using AuditProgramGeneratorUnit;
 using AuditReportGeneratorUnit;
-using AuditReportGeneratorWUnit;
 using AuditStorageUnit;
-using BallongAppController;
 using BaseAppStorageUnit;
-using BaseMessageUnit;
 using CompDataUnit;
-using ConnectionInterfaceUnit;
 using CustMsgUnit;
-using DelfMisc;
 using CYVEVIADateUnit;
-using CYVEVIAMisc;
-using CYVEVIARegionalSettings;
-using MacroExpanderUnit;
-using MiscUnit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
-using MvNavigationGUIUnit;
 
 namespace MvOtherInformationTopUnit
 {
@@ -139,7 +125,7 @@ namespace MvOtherInformationTopUnit
 		}
 		
 		[Borland.Delphi.TIdentifier("CreateXml")]
-		public TMvOtherInformationTopModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__refType.Value)] MvModelUnit.TMd.__refType a) : base(ModelElement, FileVersion, a)
+		public TMvOtherInformationTopModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.Value)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base(ModelElement, FileVersion, a)
 		{
 		}
 		

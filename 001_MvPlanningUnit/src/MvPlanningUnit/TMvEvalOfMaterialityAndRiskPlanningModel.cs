@@ -9,7 +9,7 @@ using System.Security.Permissions;
 namespace MvPlanningUnit
 {
 /*  MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel  */
-public class TMvEvalOfMaterialityAndRiskPlanningModel : TMvPlanningModel
+public partial class TMvEvalOfMaterialityAndRiskPlanningModel : TMvPlanningModel
 {
 	internal string FLastActivePost;
 	internal bool FHideRowsWithoutBalance;
@@ -95,7 +95,7 @@ public class TMvEvalOfMaterialityAndRiskPlanningModel : TMvPlanningModel
 	}
 
 	[TIdentifier("CreateXml")]
-	public TMvEvalOfMaterialityAndRiskPlanningModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, Optional, DefaultParameterValue(0)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base (ModelElement, FileVersion, a)
+	public TMvEvalOfMaterialityAndRiskPlanningModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, Optional, DefaultParameterValue(default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa))] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base (ModelElement, FileVersion, a)
 	{
 	}
 }

@@ -9,7 +9,7 @@ namespace MvPlanningUnit {
 	/// Planning page model holding the observations text and three report flags: PM, letter and
 	/// modified.
 	/// </summary>
-	public class TMvEventsAndObservationsPlanning2Model : TMvPlanningModel {
+	public partial class TMvEventsAndObservationsPlanning2Model : TMvPlanningModel {
 
 		public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, string FormCaption) {
 			base.PageFactory(ItemMd, FormCaption);
@@ -60,7 +60,7 @@ namespace MvPlanningUnit {
 		}
 
 		[Borland.Delphi.TIdentifierAttribute("CreateXml")]
-		public TMvEventsAndObservationsPlanning2Model(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.TCopyMemberType Swhat = default(MvModelUnit.TMd.TCopyMemberType)) : base(ModelElement, FileVersion, Swhat) {
+		public TMvEventsAndObservationsPlanning2Model(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Swhat = default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)) : base(ModelElement, FileVersion, Swhat) {
 		}
 	}
 }

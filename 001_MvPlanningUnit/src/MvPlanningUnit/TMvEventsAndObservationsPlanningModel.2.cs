@@ -1,16 +1,11 @@
 using System.Windows.Forms;
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
 using AuditPrint;
 using BaseAppStorageUnit;
-using MvSummaryReviewModelsUnit;
 using MvSummaryReviewUnit;
-using IAccountRowManagerUnit;
-using TellanexAuditEnums;
 using ZalteVan;
-using AccountRowHandler;
 using NavigationViewTypesUnit;
 
 namespace MvPlanningUnit
@@ -20,7 +15,7 @@ namespace MvPlanningUnit
     /// Planning model for the first events-and-observations form. It keeps the inherited "planning"
     /// navigation group.
     /// </summary>
-    public class TMvEventsAndObservationsPlanningModel : TMvPlanningModel
+    public partial class TMvEventsAndObservationsPlanningModel : TMvPlanningModel
     {
         /// <summary>
         /// Fixed form identifier. It differs from the second model's only by the missing suffix.

@@ -10,56 +10,36 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Linq;
 using AccountUnit;
-using AllBasicFunctionsUnit;
-using AuditAppConstantsUnit.Units;
-using AuditAppResources;
 using AuditAppUnit;
 using AuditAppUnit.Units;
-using AuditAppViewUnit.Units;
 using AuditBasicUnit;
-using AuditDelphiAssembly;
 using AuditFormMdUnit;
-using AuditMvModelAndViewUnit;
 using AuditMvViewUnit;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
 using BasicFunctionsUnit;
-using CheckBoxUtilsUnit;
 using ColorStyleUnit;
 using CompDataUnit;
 using ControlUtilsUnit;
-using DataModelAssembly;
 using DrawVectorImageUnit;
-using GeneralGuiFunctionalityUnit;
-using LabelUtilsUnit.Units;
 using CYVEVIA.LocalizationDelphi;
-using CyveviaControls.Controls;
 using CYVEVIAMessagesUnit;
-using ModelLicenseUnit;
 using MvAuditStepModelsUnit;
-using MvCheckBoxUtilsUnit;
-using MvCommandSetsUnit;
 using MvCompanyDescriptionUnit;
-using MvControls325_Assembly;
-using MvControls336_Assembly;
-using MvControlUtilsUnit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
 using MvRoutineDescriptionUnit;
-using MvTreeIterationUnit;
-using MvUpPubUtilsUnit;
 using MvUtilsUnit;
 using MvViewUnit;
 using MvWorkPaperUnit;
 using ReTypes;
 using RiskFrameUnit;
 using ScaleUtilsUnit;
-using SubMenuUnit;
 using TopPanelFrameUnit;
 
 namespace MvRoutineDescriptionViewUnit
 {
-    public class TMvRoutineDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+    public partial class TMvRoutineDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
     {
         public MvViewUnit.TView DescriptionModelView;
         public Borland.Vcl.TImageList ImageList;
@@ -1489,7 +1469,7 @@ namespace MvRoutineDescriptionViewUnit
             }
         }
 
-        protected override void ChangeScale(int M, int D)
+        protected internal override void ChangeScale(int M, int D)
         {
             // The ratio is stored for later layout code such as UpdateSpecialRisk, which computes
             // panel heights from it after scaling has happened.

@@ -8,7 +8,7 @@ using Borland.Delphi;
 namespace ReportNameFormUnit
 {
 	[Borland.Delphi.TUnitName("ReportNameFormUnit")]
-    public class TReportNameForm : Borland.Vcl.TForm
+    public partial class TReportNameForm : Borland.Vcl.TForm
     {
 	public Borland.Vcl.TButton OkButton;
 	public Borland.Vcl.TButton CancelButton;
@@ -201,7 +201,7 @@ namespace ReportNameFormUnit
 	{
 	}
 	[Borland.Delphi.TIdentifier("CreateNew")]
-	public TReportNameForm(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(Borland.Vcl.TCustomForm.CreateNewOptionType.cnoNormal)] Borland.Vcl.TCustomForm.CreateNewOptionType CreateNewOption) : base(AOwner, Dummy, CreateNewOption)
+	public TReportNameForm(Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.cnoNormal)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateNewOption) : base(AOwner, Dummy, CreateNewOption)
 	{
 	}
     }
@@ -209,7 +209,7 @@ namespace ReportNameFormUnit
     /// <summary>
     /// Boxes an int so it can be stored as an object beside a list entry.
     /// </summary>
-    internal class TInteger
+    internal partial class TInteger
     {
 	internal int FValue;
 	public TInteger(int Value)

@@ -11,8 +11,6 @@
     using MvUtilsUnit;
     using MvNavigationTreeUnit;
     using AuditStorageUnit;
-    using Borland.Vcl.Windows;
-    using AppStorageUnitFactoryUnit;
     using AuditMessageDlg;
     using Borland.Delphi;
     using Borland.Delphi.Units;
@@ -20,7 +18,6 @@
     using MvAssignmentEntryUnit;
     using AuditFormMdUnit;
     using AuditAppRes.Properties;
-    using AssetOrDebtFormMdUnit;
     using AuditBasicUnit;
     using AuditAppUnit;
     using AuditAppUnit.Units;
@@ -226,7 +223,7 @@
             /// Rounding means repeated scaling can drift by a unit. For example, 100 at 144/96
             /// becomes 150.
             /// </summary>
-            protected override void ChangeScale(int M, int D)
+            protected internal override void ChangeScale(int M, int D)
             {
                 this.FScaleRatio = checked((double)M / (double)D);
                 int I = 0;
