@@ -61,5 +61,21 @@ namespace Tests
       Assert.True(back.ContainsDataFile("report.dgd"));
       Assert.Throws<System.Exception>(() => back.AddFileMetadata("en", new TFileMetadata(null)));
     }
+
+    [Fact]
+    public void SavingWithoutPickingMakesAUserTemplateBasedOnTheSystemOne()
+    {
+      string dir = NewDir();
+      MakeTemplate(Path.Combine(dir, "a.tpl"), "K3 client", "accounts=K3", "k3-data");
+      var list = new TObjectList();
+      TTemplateManager.GetTemplateList(null, dir, "*.tpl", "client", "", TTemplateKind.tkFile, list, "");
+      var current = (TTemplateMetadata)list[0];
+      string fileName = "";
+      TCustomForm.ShowModalHook = f => { ((NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName)f).TemplateNameComboBox.Text = "My client"; f.ModalResult = TModalResult.mrOk; };
+      try { Assert.True(NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName.Execute(dir, dir, "tpl", "client", current, 0, out var meta, ref fileName)
+        && meta.Name == "My client" && meta.BasedOnName == "K3 client" && meta.State == TemplateXml.TTemplateState.tsUser); }
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.NotEqual("", fileName);
+    }
   }
 }
