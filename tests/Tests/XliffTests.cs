@@ -77,5 +77,18 @@ namespace Tests
       Assert.True(p.UpdateFromDictionary(d, "sv", TDuplicateOption.doIgnore));
       Assert.Equal("Spara", p.Target);
     }
+
+    [Fact]
+    public void FrameCopiesTheSourceIntoTheSelectedTargets()
+    {
+      var list = new TLocalizationPropertyList();
+      list.Add(new TLocalizationProperty("Form1.Caption", "Open", "Öppna", TLocalizationPropertyStatus.lpsTranslated));
+      list.Add(new TLocalizationProperty("Form1.Label", "Close", "", TLocalizationPropertyStatus.lpsUntranslated));
+      var frame = new LocalizationFrameUnit.TLocalizationFrame(null);
+      frame.Init(list);
+      frame.SelectAll();
+      frame.CopyFromSource();
+      Assert.Equal("Close", ((TLocalizationProperty)list[1]).Target);
+    }
   }
 }
