@@ -88,5 +88,23 @@ namespace Tests
       info.set_PhoneNumberId(-5, "b");
       Assert.Equal("b", info.get_PhoneNumberId(-5));
     }
+
+    class YesToAll : CYVEVIAMessagesUnit.IMEPMessages
+    {
+      public CYVEVIAMessagesUnit.TAskMsgResult AskMsg(int c, string m, string a, CYVEVIAMessagesUnit.TAskMsgBtn b, string h, CYVEVIAMessagesUnit.TAskMsgDefaultBtn d, bool s, ref bool dont) { return CYVEVIAMessagesUnit.TAskMsgResult.Yes; }
+      public void ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) { }
+    }
+
+    [Fact]
+    public void TigerConnection_RefusesTheBureau_WhenItsComServerIsMissing()
+    {
+      var old = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
+      var tiger = new tiTigerConnectionUnit.TTigerConnection();
+      CYVEVIAMessagesUnit.TMEPMessages.SetInterface(new YesToAll());
+      try { Assert.False(tiger.AskTryConnectToBureau()); }
+      finally { CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; }
+      Assert.Equal(tiTigerConnectionUnit.TServerState.ssNoConnection, tiger.ServerState);
+      Assert.False(tiger.Login());
+    }
   }
 }

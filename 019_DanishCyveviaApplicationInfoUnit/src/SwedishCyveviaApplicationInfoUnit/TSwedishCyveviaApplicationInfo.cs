@@ -13,7 +13,7 @@ namespace SwedishCyveviaApplicationInfoUnit {
         /// </summary>
         [ComVisibleAttribute(false)]
         [CLSCompliant(false)]
-        public class ab : WelveDor.TCyveviaApplicationInfo.h {
+        public partial class ab : WelveDor.TCyveviaApplicationInfo.h {
             public  ab() {
                 FInstanceTypeHandle = typeof(TSwedishCyveviaApplicationInfo).TypeHandle;
                 // The parent is the general TCyveviaApplicationInfo class object, so the Swedish kind

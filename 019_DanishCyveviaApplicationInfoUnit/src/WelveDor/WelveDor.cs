@@ -609,7 +609,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
 
             // The version is the calendar year of the fiscal period's end date, so a period ending
             // in 2024 gives "2024" even when it began in 2023.
-            PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(FiscalYear, ref FromDate, ref ToDate);
+            PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(FiscalYear, out FromDate, out ToDate);
             TaxYear = DateUtils.YearOf(ToDate);
             Version1 = SysUtils.IntToStr(TaxYear);
         }

@@ -213,3 +213,12 @@ namespace Borland.Delphi
     public override string ToString() => ((char)Value).ToString();
   }
 }
+
+namespace Borland.Delphi
+{
+  /// <summary>The compiler's string operators: StringEquals compares as Delphi does (nil equals ''), 0 when equal.</summary>
+  public static class Operators
+  {
+    public static int StringEquals(string A, string B) => string.CompareOrdinal(A ?? "", B ?? "");
+  }
+}

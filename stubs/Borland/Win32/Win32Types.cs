@@ -91,4 +91,6 @@ namespace Borland.Vcl
   public static class ThemeCheckedStatics { public static class Vcl { public static class Values { public static bool ThemeLibraryChecked; } } }
   // winspool DEVMODE (TPrinterDevice keeps one; its fields are read through the printer API only)
   public struct _devicemode { public uint dmFields; public string dmDeviceName; }
+  // the Windows unit's registry access rights (REGSAM)
+  public static class tagREGSAM { public const uint KEY_READ = 0x20019; }
 }

@@ -54,7 +54,7 @@ namespace DanishCyveviaApplicationInfoUnit.Units
 
 			if (__n5c13c701d68c16d38d30a747(fiscalYear, global::Borland.Vcl.Units.SysUtils.EmptyStr) != 0)
 			{
-				global::PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(fiscalYear, ref periodStart, ref periodEnd);
+				global::PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(fiscalYear, out periodStart, out periodEnd);
 				// The end date, not the start, decides the version, so a split fiscal year maps to
 				// the year it closes in.
 				result = global::Borland.Vcl.Units.DateUtils.YearOf(periodEnd);
