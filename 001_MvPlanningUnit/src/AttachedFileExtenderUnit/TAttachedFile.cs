@@ -24,7 +24,7 @@ using MvModelUnit;
 /// FUrl). Embedded documents are matched by the "uniqueid" element of their metadata.
 /// </summary>
 [Borland.Delphi.TUnitName("AttachedFileExtenderUnit")]
-public class TAttachedFile : IDisposable
+public partial class TAttachedFile : IDisposable
 {
     #region Fields
 
@@ -352,7 +352,7 @@ public class TAttachedFile : IDisposable
     }
     
     [Borland.Delphi.TIdentifier("CreateExternalFileReference")]
-    public TAttachedFile( TAttachedFilesExtender Owner, string FilePath, string Description, int Year = 0, string Category = "", ReferenceOptions _ = ReferenceOptions.None ) : this(Owner, FilePath, Description, Year, Category, ExternalFileOptions.None)
+    public TAttachedFile( TAttachedFilesExtender Owner, string FilePath, string Description, int Year = 0, string Category = "", ExternalFileReferenceOptions _ = ExternalFileReferenceOptions.None ) : this(Owner, FilePath, Description, Year, Category, ExternalFileOptions.None)
 	=> FIsReference = true ;
 
     public enum ReferenceOpenOptions : byte

@@ -3,36 +3,15 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using AkReg;
-using AkRegGUI;
-using AptaQueryManagerIntf;
 using BaseAppStorageUnit;
-using BaseAttributeUnit;
-using BaseDBModuleUnit;
-using BaseFileExtenderPointUnit;
-using BaseMvTypesUnit;
-using BaseTypeUnit;
-using BaseUtilsUnit;
-using CleanStringUnit;
-using DBUnitUtilityMethods;
-using MvAppAliasUnit;
-using MvCommonTypesUnit;
-using MvControlTypesUnit;
-using MvExtenderUnit;
-using MvFileExtenderPointUnit;
 using MvModelUnit;
-using MvMultiViewUnit;
-using MvUtilityMethodsUnit;
 using MvUtilsUnit;
-using MyClientInformationUnit;
-using MyDistributionPackageInformationUnit;
-using StorageMethodsUnit;
 using Borland.Vcl;
 
 namespace AttachedFileExtenderUnit
 {
     [TUnitName("AttachedFileExtenderUnit")]
-    public class TAttachedFilesExtender : IMvExtender, IDisposable
+    public partial class TAttachedFilesExtender : IMvExtender, IDisposable
     {
         internal TMd FOwnerMd;
         internal TObjectList FExternalList;

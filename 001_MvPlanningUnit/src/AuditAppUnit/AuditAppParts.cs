@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using TDateTime = Borland.Delphi.Extensions.TDateTimeEx;
-using PDateTime = Borland.Delphi.Extensions.TDateTimeExPtr;
 using AnsiString = Borland.Delphi.AnsiString;
 using AnsiChar = System.Char;
 using WideString = System.String;
@@ -22,7 +20,7 @@ namespace AuditAppUnit
 
   
   
-internal class TAuditToolTipWindow : THintWindow
+internal partial class TAuditToolTipWindow : THintWindow
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
@@ -57,7 +55,7 @@ internal class TAuditToolTipWindow : THintWindow
 }
 
 
-internal class TReDateFormatHandler : MvModelViewControlsUnit.IDateFormatHandler
+internal partial class TReDateFormatHandler : MvModelViewControlsUnit.IDateFormatHandler
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

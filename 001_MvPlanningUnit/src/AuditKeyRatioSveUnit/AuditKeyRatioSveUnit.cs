@@ -7,13 +7,6 @@ namespace AuditKeyRatioSveUnit
 	using Borland.Vcl;
 	using AccountsManagerUnit;
 	using Borland.Delphi;
-	using TransactionUnit;
-	using Bas = DataModelAssembly.AttributeFilterHelpers;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using SruRowAttribute;
-	using KeyRatioRowAttribute;
-	using AccountRowManagerAssembly;
-	using SessionGlobals;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditKeyRatioSveUnit")]
 	public partial class TAuditKeyRatioSve : AuditKeyRatioUnit.TCountryKeyRatio
@@ -64,12 +57,6 @@ namespace AuditKeyRatioUnit
 	using Borland.Vcl;
 	using AccountsManagerUnit;
 	using Borland.Delphi;
-	using Bas = DataModelAssembly.AttributeFilterHelpers;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
-	using SruRowAttribute;
-	using KeyRatioRowAttribute;
-	using AccountRowManagerAssembly;
-	using SessionGlobals;
 
 	[Borland.Delphi.TUnitNameAttribute("AuditKeyRatioUnit")]
 	public abstract partial class TCountryKeyRatio

@@ -6,12 +6,9 @@ using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Controls;
 #pragma warning disable 109
-using SvdUtils;
 using System.Windows.Forms;
-using AppEnv;
 using BaseAppStorageUnit;
 using AlreVia;
-using ReportPreviewListType;
 
 namespace AuditPrint
 {
@@ -20,7 +17,7 @@ namespace AuditPrint
     /// Shared base for the audit printouts shown here. It only narrows the report base to the
     /// five-argument constructor, so the printouts derived from it build the same way.
     /// </summary>
-    public class TAuditNormalPrintout : TCyveviaReport
+    public partial class TAuditNormalPrintout : TCyveviaReport
     {
         /// <summary>
         /// Each argument goes straight to the report base with nothing checked or changed. Empty or

@@ -5,39 +5,18 @@ using System.Data;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Audit;
-using AuditAarsResUnit;
 using AuditFormMdUnit;
-using AuditReportFrameUnit;
 using AuditReportGeneratorUnit;
-using AuditReportGeneratorWUnit;
 using AuditStorageUnit;
-using Authenticode;
 using BaseAppStorageUnit;
-using CheckListUnit;
 using CompDataUnit;
 using CustMsgUnit;
-using DelfMisc;
-using FormCheckListAppUnit;
-using GradeLogUnit;
 using CYVEVIADateUnit;
-using CYVEVIAMisc;
-using CYVEVIARegionalSettings;
-using MapUnit;
-using MvConstUnit;
-using MvMapUnit;
 using MvModelUnit;
 using MvModelViewControlsUnit;
-using MvNavigationGUIUnit;
 using MvNavigationTreeUnit;
-using MvSearchUnit;
-using MvTreeUnit;
 using MvUtilsUnit;
 using MvViewUnit;
-using MvWordReportSettingSaveUnit;
-using SveAmrUnit;
-using SveInfoUnit;
-using TemplateUnitSave;
 
 namespace AuditReportNorDocumentUnit
 {
@@ -166,7 +145,7 @@ namespace AuditReportNorDocumentUnit
 		}
 		
 		[Borland.Delphi.TIdentifier("CreateXml")]
-		public TMvAuditReportNorModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__refType.Value)] MvModelUnit.TMd.__refType a) : base(ModelElement, FileVersion, a)
+		public TMvAuditReportNorModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.None)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base(ModelElement, FileVersion, a)
 		{
 		}
 		

@@ -9,13 +9,12 @@ using TList = System.Collections.Generic.List<string>;
 using AuditAppUnit.Units;
 using AuditStorageUnit;
 using CyveviaSystemTypes;
-using StorageUnit;
 using StructuredInfoUnit;
 using WordProcessorModelUnit;
 namespace AuditWpRoutinesUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpRoutinesUnit")]
-    public class TWpDlg
+    public partial class TWpDlg
     {
         // Fields
         internal static IWpDlg FInstance;

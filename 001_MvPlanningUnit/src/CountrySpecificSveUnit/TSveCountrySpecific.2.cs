@@ -2,34 +2,15 @@ namespace CountrySpecificSveUnit
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using Akf = DataModelAssembly.AttributeKeyFlags;
 	using AkBase = AuditKeyRatioUnit;
 	using AkCountry = AuditKeyRatioSveUnit;
-	using Amf = DataModelAssembly.TAttributeMetaKeys;
-	using Amft = DataModelAssembly.TAttributeMetaKeys.ofType1;
-	using Da = DataModelAssembly.AttributeFilterHelpers;
 	using AppStorageUnit = BaseAppStorageUnit;
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using CountrySpecificBaseUnit;
 	using ReTypes;
 	using MvFundamentalDataUnit;
-	using MvAuditTypesUnit;
-	using ReportSruDataUnit;
-	using MvTaxReturnItemsUnit;
-	using MvTaxDepConUnit;
-	using MvSamverkanAdressUnit;
-	using AddressTypes;
-	using Language;
-	using MyOwnReport;
-	using DialogUtils;
-	using DelfApi;
-	using MvAttachmentsUnit;
-	using MvFilter;
-	using StampInformationHtmlInterface;
 	using AccountsManagerInterfaceUnit;
-	using sRuRowAttributesIntf;
-	using SessionGlobals;
 	using AccountsManagerUIInterfaceUnit;
 
 	[Borland.Delphi.TUnitNameAttribute("CountrySpecificSveUnit")]

@@ -4,10 +4,6 @@ namespace ISieImportControlServiceUnit
 {
 
     using global::Borland.Delphi;
-    using global::CyveviaSsi;
-    using global::SifUnit;
-    using global::ImportControlDataUnit;
-    using global::SieUnit;
     using System.Xml;
     using global::AlreVia;
     using Borland.Vcl;
@@ -17,7 +13,7 @@ namespace ISieImportControlServiceUnit
     /// XML node, and print one report row using the given column positions.
     /// </summary>
     [TUnitName("ISieImportControlServiceUnit")]
-    public abstract class TSieImportError
+    public abstract partial class TSieImportError
     {
         public abstract void Write(XmlNode Element);
         public abstract void Read(XmlNode Element);

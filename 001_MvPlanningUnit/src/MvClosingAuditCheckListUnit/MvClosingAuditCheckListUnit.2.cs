@@ -4,8 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using TDateTime = Borland.Delphi.Extensions.TDateTimeEx;
-using PDateTime = Borland.Delphi.Extensions.TDateTimeExPtr;
 using AnsiString = Borland.Delphi.AnsiString;
 using AnsiChar = System.Char;
 using WideString = System.String;
@@ -22,7 +20,7 @@ namespace MvClosingAuditCheckListUnit
   
   
 [TUnitName("MvClosingAuditCheckListUnit")]
-public class TMvAdministrationCACheckListModel : TMvBaseClosingAuditCheckListModel
+public partial class TMvAdministrationCACheckListModel : TMvBaseClosingAuditCheckListModel
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
@@ -75,7 +73,7 @@ public class TMvAdministrationCACheckListModel : TMvBaseClosingAuditCheckListMod
 
 
 [TUnitName("MvClosingAuditCheckListUnit")]
-public class TMvCommunicationCACheckListModel : TMvBaseClosingAuditCheckListModel
+public partial class TMvCommunicationCACheckListModel : TMvBaseClosingAuditCheckListModel
 {
   [ComVisible(false)]
   [CLSCompliant(false)]

@@ -2,52 +2,24 @@ using System;
 using System.ComponentModel;
 using BorlandSysUtils = Borland.Vcl.Units.SysUtils;
 using System.Windows.Forms;
-using MvBaseApptExchangeUnit;
-using MvKeyRatioUnit;
-using DocumentGeneratorUnit;
 using TopPanelFrameUnit;
 using RiskFrameUnit;
-using MvMaterialityNumberUnit;
 using GenericCheckListFrameUnit;
-using MvDocumentHandlerUnit;
-using ReportGeneratorUnit;
-using AuditAppLogUnit;
-using DropDownUnit;
-using WorkPageFrameUnit;
-using MvExchangeIntegrationUnit;
-using MvSharedConnectionsUnit;
-using SpreadFrameUnit;
-using ChartFrameUnit;
 using KeyRatioFrameUnit;
-using WordProcessorUnit;
-using MvRiskAnalysisTableUnit;
 using MvPlanning_KeyRatioViewUnit;
-using MvFlatFileWrapperUnit;
-using MvDataMigrationUnit;
-using DataModelUnit;
-using ExportBasUnit;
-using ExportWorkingPaperUnit;
 using PostConnectionUnit;
-using MvEditsAndListsUnit;
-using DelfUtilsUnit;
-using MvConstantsUnit;
 using MvPlanning_MaterialityNumberViewUnit;
-using MvTemplateMgmtsUnit;
 using AuditStorageUnit;
-using FinanclYearUnit;
-using NewSupportDialogUnit;
 using AuditReportGeneratorUnit;
 using MvModelUnit;
 using MvNavigationTreeUnit;
 using MvUtilsUnit;
 using CustMsgUnit;
-using MvPlanning_CompanyDescriptionViewUnit;
 using ReTypes;
-using AuditExportBasUnit;
 namespace MvCompanyDescriptionUnit
 {
 	[Borland.Delphi.TUnitName("MvCompanyDescriptionUnit")]
-	public class TMvCompanyDescriptionModel:AuditFormMdUnit.TAuditFormMd
+	public partial class TMvCompanyDescriptionModel:AuditFormMdUnit.TAuditFormMd
 	{
 		public MvCheckListUnit.TMvCheckListModel CheckListModel;
 		/// <summary>

@@ -3,11 +3,8 @@ namespace MvCompanyDescriptionViewUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
 	using AuditMvViewUnit;
 	using AuditFormMdUnit;
-	using AuditGuiUnit;
-	using AuditFormGuiUnit;
 	using MvModelUnit;
 	
 	/// <summary>
@@ -15,7 +12,7 @@ namespace MvCompanyDescriptionViewUnit
 	/// unit name resolve to this class.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionViewUnit")]
-	public class TMvCompanyDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+	public partial class TMvCompanyDescriptionFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
 	{
 		/// <summary>
 		/// Class-reference object for TMvCompanyDescriptionFrame. It records the instance type and
@@ -64,18 +61,9 @@ namespace MvCompanyDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using AuditFormMdUnit;
-	using CheckListGroupClaimsUnit;
-	using GroupedQuestionUnit;
-	using HotfixCommonUnit;
-	using KeyRatioUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
-	using ProcessUnit;
-	using RiskConcernUnit;
 	using Cyvevia.Utils.Exchange;
 	
 	/// <summary>
@@ -83,7 +71,7 @@ namespace MvCompanyDescriptionUnit
 	/// TCustomerKnowledgeDescriptionModel only in its form id and in the type it constructs.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionUnit")]
-	public class TInformationSystemCompanyDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TInformationSystemCompanyDescriptionModel : TMvCompanyDescriptionModel
 	{
 		/// <summary>
 		/// Class-reference object for TInformationSystemCompanyDescriptionModel, chained to the
@@ -142,9 +130,6 @@ namespace CheckListAnswer_InfoSystBaseUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
 	
@@ -153,7 +138,7 @@ namespace CheckListAnswer_InfoSystBaseUnit
 	/// shown here are Sve, Nor, Dan and Dan2.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystBaseUnit")]
-	abstract public class TChLiAnswer_InfoSysBase
+	abstract public partial class TChLiAnswer_InfoSysBase
 	{
 		/// <summary>
 		/// Class-reference object for the abstract base. It sets no FClassParent, so the parent
@@ -194,9 +179,6 @@ namespace CheckListAnswer_InfoSystSveUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -206,7 +188,7 @@ namespace CheckListAnswer_InfoSystSveUnit
 	/// class-reference bpy.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystSveUnit")]
-	public class TChLiAnswer_InfoSysSve : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysSve : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -242,9 +224,6 @@ namespace CheckListAnswer_InfoSystNorUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -253,7 +232,7 @@ namespace CheckListAnswer_InfoSystNorUnit
 	/// Norwegian-suffixed checklist answer variant. It is built in the same way as the Sve variant.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystNorUnit")]
-	public class TChLiAnswer_InfoSysNor : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysNor : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -287,9 +266,6 @@ namespace CheckListAnswer_InfoSystDanUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -298,7 +274,7 @@ namespace CheckListAnswer_InfoSystDanUnit
 	/// Danish-suffixed checklist answer variant.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystDanUnit")]
-	public class TChLiAnswer_InfoSysDan : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysDan : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -333,18 +309,9 @@ namespace MvCompanyDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using AuditFormMdUnit;
-	using CheckListGroupClaimsUnit;
-	using GroupedQuestionUnit;
-	using HotfixCommonUnit;
-	using KeyRatioUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
-	using ProcessUnit;
-	using RiskConcernUnit;
 	using Cyvevia.Utils.Exchange;
 	
 	/// <summary>
@@ -352,7 +319,7 @@ namespace MvCompanyDescriptionUnit
 	/// class-reference bpj with TInformationSystemCompanyDescriptionModel.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvCompanyDescriptionUnit")]
-	public class TCustomerKnowledgeDescriptionModel : TMvCompanyDescriptionModel
+	public partial class TCustomerKnowledgeDescriptionModel : TMvCompanyDescriptionModel
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -399,9 +366,6 @@ namespace CheckListAnswer_InfoSystDan2Unit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditXKnowledgeUnit;
 	using CheckListAnswer_InfoSystBaseUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
@@ -411,7 +375,7 @@ namespace CheckListAnswer_InfoSystDan2Unit
 	/// TChLiAnswer_InfoSysDan, so each has its own class-reference and factory.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("CheckListAnswer_InfoSystDan2Unit")]
-	public class TChLiAnswer_InfoSysDan2 : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
+	public partial class TChLiAnswer_InfoSysDan2 : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -446,15 +410,12 @@ namespace ControlUtilsUnit
 	using System.ComponentModel;
 	using Borland.Vcl;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
-	using AuditGuiUnit;
 	
 	/// <summary>
 	/// Utility class for controls. Its class-reference has no parent link.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ControlUtilsUnit")]
-	public class TCtrlUtils
+	public partial class TCtrlUtils
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -487,13 +448,12 @@ namespace MvRichEditFormUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
 	
 	/// <summary>
 	/// Rich-text editing form.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRichEditFormUnit")]
-	public class TMvRichEditForm : Borland.Vcl.TForm
+	public partial class TMvRichEditForm : Borland.Vcl.TForm
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -534,12 +494,7 @@ namespace MvRoutineDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using AuditFormMdUnit;
-	using GroupedQuestionUnit;
-	using HotfixCommonUnit;
 	using MvAuditStepModelsUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
@@ -550,7 +505,7 @@ namespace MvRoutineDescriptionUnit
 	/// TMvRoutineDescriptionModel, so it inherits the group "routine-description".
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TMvRoutineDescription_Model : TMvRoutineDescriptionModel
+	public partial class TMvRoutineDescription_Model : TMvRoutineDescriptionModel
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -597,7 +552,7 @@ namespace MvRoutineDescriptionUnit
 	/// TMvRoutineDescription_Model report.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TMvRoutineDescriptionModel : AuditFormMdUnit.TAuditFormMd
+	public partial class TMvRoutineDescriptionModel : AuditFormMdUnit.TAuditFormMd
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -641,8 +596,6 @@ namespace MvAuditStepModelsUnit
 {
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using HotfixCommonUnit;
 	using MvModelUnit;
 	using Cyvevia.Utils.Exchange;
 	
@@ -651,7 +604,7 @@ namespace MvAuditStepModelsUnit
 	/// from XML.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TProcessMd : MvModelUnit.TMd
+	public partial class TProcessMd : MvModelUnit.TMd
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -683,7 +636,7 @@ namespace MvAuditStepModelsUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TCtrlMd : MvModelUnit.TMd
+	public partial class TCtrlMd : MvModelUnit.TMd
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -715,7 +668,7 @@ namespace MvAuditStepModelsUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TWcgwMd : MvModelUnit.TMd
+	public partial class TWcgwMd : MvModelUnit.TMd
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -750,7 +703,7 @@ namespace MvAuditStepModelsUnit
 	/// Post-type model. The Sort and Multiple flags are passed to the constructor as given.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvAuditStepModelsUnit")]
-	public class TPostTypeMd : MvModelUnit.TMd
+	public partial class TPostTypeMd : MvModelUnit.TMd
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -786,8 +739,6 @@ namespace PostConnectionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
 	using MvAuditStepModelsUnit;
 	using MvModelUnit;
 	using MvNavigationTreeUnit;
@@ -797,7 +748,7 @@ namespace PostConnectionUnit
 	/// Memo list that implements IFormMemoList and IDisposable. Owners must dispose it.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("PostConnectionUnit")]
-	public class TFormMemoList : AuditFormGuiUnit.IFormMemoList, System.IDisposable
+	public partial class TFormMemoList : AuditFormGuiUnit.IFormMemoList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -823,7 +774,7 @@ namespace PostConnectionUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("PostConnectionUnit")]
-	public class TFormMemo
+	public partial class TFormMemo
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -853,16 +804,13 @@ namespace MvRoutineDescriptionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
-	using HotfixCommonUnit;
 	
 	/// <summary>
 	/// One post's text and its sum. The sum is a double, so amounts are not stored exactly; for
 	/// example, 0.1 + 0.2 does not equal 0.3.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TPostSum
+	public partial class TPostSum
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -891,7 +839,7 @@ namespace MvRoutineDescriptionUnit
 	/// Application list tied to one process id. IsItProcess is passed straight to the constructor.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public class TApplicationManager : AuditFormGuiUnit.IApplicationProcessList, System.IDisposable
+	public partial class TApplicationManager : AuditFormGuiUnit.IApplicationProcessList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -921,8 +869,6 @@ namespace ApplicationsConnectedToProcessFormUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditFormGuiUnit;
 	using MvModelUnit;
 	using MvRoutineDescriptionUnit;
 	
@@ -931,7 +877,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 	/// of TMvRichEditForm.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ApplicationsConnectedToProcessFormUnit")]
-	public class TApplicationToProcessEditForm : Borland.Vcl.TForm
+	public partial class TApplicationToProcessEditForm : Borland.Vcl.TForm
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -967,18 +913,14 @@ namespace RiskFrameUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AuditCheckListUnit;
-	using AuditFormGuiUnit;
 	using MvModelUnit;
 	using MvRoutineDescriptionUnit;
-	using TransactionAnalysisUnit;
 	
 	/// <summary>
 	/// Risk holder built from a caption. It is disposable.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TFormRisks : System.IDisposable
+	public partial class TFormRisks : System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1008,7 +950,7 @@ namespace RiskFrameUnit
 	/// bqs.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TRiskObj
+	public partial class TRiskObj
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1034,7 +976,7 @@ namespace RiskFrameUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TInherentRiskObj : TRiskObj
+	public partial class TInherentRiskObj : TRiskObj
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1061,7 +1003,7 @@ namespace RiskFrameUnit
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TControlRiskObj : TRiskObj
+	public partial class TControlRiskObj : TRiskObj
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1092,7 +1034,7 @@ namespace RiskFrameUnit
 	/// does not hide or replace the one in the base class-reference.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public class TFormRiskList : AuditCheckListUnit.IFormRiskList, System.IDisposable
+	public partial class TFormRiskList : AuditCheckListUnit.IFormRiskList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1122,10 +1064,6 @@ namespace AccountClaimConnectionUnit
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Runtime.InteropServices;
-	using SystemRtl;
-	using AccountClaimRowManagerUnit;
-	using AccountClaimRowUnit;
-	using CheckListGroupClaimsUnit;
 	using Cyvevia.Utils.Exchange;
 	
 	/// <summary>
@@ -1133,7 +1071,7 @@ namespace AccountClaimConnectionUnit
 	/// names and a checked flag.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("AccountClaimConnectionUnit")]
-	public class TAccountClaimConnection
+	public partial class TAccountClaimConnection
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AccountsManagerUIUnit;
-using ApplicationConnectionUnit;
 using AuditBasicUnit;
 using AuditMvViewUnit;
 using AuditReportGeneratorUnit;
@@ -12,25 +10,13 @@ using Borland.Delphi.Forms;
 using Borland.Delphi.Graphics;
 using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using DataModelUnit;
-using DelfUnit;
-using DocumentGeneratorUnit;
-using MvControls1_0_R_Unit;
-using MvInterningsViewUnit;
-using MvLinkLabel1_0_R_Unit;
 using MvModelUnit;
-using MvModelViewControlsUnit_TLB;
 using MvNavigationTreeUnit;
-using MvViewRTLUnit;
 using MvViewUnit;
-using NavigationTreeAssembly;
 using PrintOwnReportUnit;
-using RegObjectsUnit;
 using ReTypes;
 using TopPanelFrameUnit;
-using WordProcessorDataModelUnit;
 using Array = System.Array;
-using MvMessagesUnit;
 using MvPlanning_InstructionsViewUnit;
 
 
@@ -40,14 +26,14 @@ namespace MvPlanningUnit
     /// Model for the instructions to other auditors. Only "annotations" feeds the reports; "sent"
     /// and "received" are stored but not reported here.
     /// </summary>
-    public class TMvInstructionsPlanningModel : TMvPlanningModel
+    public partial class TMvInstructionsPlanningModel : TMvPlanningModel
     {
         public TMvInstructionsPlanningModel(TMvFormItemMd ItemMd) : base(ItemMd)
         {
         }
 
         public TMvInstructionsPlanningModel(IXMLNode ModelElement, string FileVersion,
-            TMd.TCreateXmlOptions Options = 0) : base(ModelElement, FileVersion, Options)
+            TMd.__n61fe8b8c67aa6043a72eb7fa Options = 0) : base(ModelElement, FileVersion, Options)
         {
         }
 

@@ -1,18 +1,13 @@
 using System.Windows.Forms;
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
 using AuditPrint;
 using BaseAppStorageUnit;
-using MvSummaryReviewModelsUnit;
 using MvSummaryReviewUnit;
-using IAccountRowManagerUnit;
-using TellanexAuditEnums;
 using MvPlanning_SummaryViewUnit;
 using MvPlanning_EventsAndObservationsPlanningViewUnit;
 using ZalteVan;
-using AccountRowHandler;
 using NavigationViewTypesUnit;
 
 namespace MvPlanningUnit
@@ -21,7 +16,7 @@ namespace MvPlanningUnit
     /// <summary>
     /// Planning model for the summary form. It stays in the inherited "planning" navigation group.
     /// </summary>
-    public class TMvSummaryPlanningModel : TMvPlanningModel
+    public partial class TMvSummaryPlanningModel : TMvPlanningModel
     {
         /// <summary>
         /// Fixed form identifier. "Summary" is also the start of the summary review identifiers, so

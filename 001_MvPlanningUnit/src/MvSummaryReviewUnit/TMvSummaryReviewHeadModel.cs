@@ -1,15 +1,10 @@
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
-using TellanexClasses;
-using TellanexAuditEnums;
 using MvAuditStepModelsUnit;
 using AuditMvViewUnit;
 using SieToAccountsManagerUnit;
-using TellanexSummaryUnit;
 using MvSummaryReviewViewUnit;
-using StructuredInfo_otherEventsAndObservationsUnit;
 
 
 namespace MvSummaryReviewUnit
@@ -19,7 +14,7 @@ namespace MvSummaryReviewUnit
     /// Model for the summary review head form. Its form identifier has to differ from the one the
     /// one-model returns, or the two forms could not be told apart.
     /// </summary>
-    public class TMvSummaryReviewHeadModel : TMvSummaryReviewModel
+    public partial class TMvSummaryReviewHeadModel : TMvSummaryReviewModel
     {
        
         /// <summary>
@@ -50,7 +45,7 @@ namespace MvSummaryReviewUnit
         public TMvSummaryReviewHeadModel(
             Borland.Vcl.IXMLNode ModelElement,
             string FileVersion,
-            MvModelUnit.TMd.TLoadOptions LoadOptions = default(MvModelUnit.TMd.TLoadOptions)
+            MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa LoadOptions = default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)
         ) : base(
             ModelElement,
             FileVersion,

@@ -12,23 +12,15 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.ColnEdit;
 using Borland.Vcl.Design.MultilineStrEditor;
-using Bde.Dbtables;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Forms;
 using Borland.Delphi.System;
 using Borland.Vcl.Adodb;
-using Borland.Vcl.Adoint;
-using Borland.Vcl.AxCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Db;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Mask;
-using Borland.Vcl.Shlobj;
-using Borland.Vcl.Stdvcl;
-using Borland.Vcl.Wintypes;
-using Borland.Vcl.Windows;
-using Borland.Vcl.Wintypes.Variants;
 using Borland.Vcl.Xmldom;
 using Borland.Vcl.Xmlintf;
 using Borland.Vcl.Xmlxform;
@@ -39,7 +31,7 @@ namespace ReRowManagerViewUnit
 {
 namespace Units
 {
-	public static class ReRowManagerViewUnit
+	public partial class ReRowManagerViewUnit
 	{
 	}
 }
@@ -330,7 +322,7 @@ public class TReRowManagerFrame : Borland.Vcl.TFrame, IMEPView, ILockView, IMEPM
     RemoveObserver(Observer);
   }
   
-  internal void FreeInterface(out object ObjectReference)
+  public void FreeInterface(out object ObjectReference)
   {
     ObjectReference = this;
   }
@@ -388,7 +380,7 @@ public class TReRowManagerFrame : Borland.Vcl.TFrame, IMEPView, ILockView, IMEPM
     else
       return null;
   }
-  protected override void ChangeScale(int M, int D)
+  protected internal override void ChangeScale(int M, int D)
   {
     // Integer M and D would give integer division, so the ratio is computed as a double. For
     // example, M=144 and D=96 gives 1.5.

@@ -21,7 +21,6 @@ using AuditAppUnit.Units;
 using MvNavigationTreeUnit.Units;
 using MvFundamentalDataUnit.Units;
 using CommandQueueUnit.Units;
-using ItemMdQueueCommand.Units;
 using MvUtilsUnit.Units;
 using TigerConnectionUnit.Units;
 using CompDataUnit.Units;
@@ -30,7 +29,7 @@ using MvModelUnit.Units;
 
 namespace AppConnectionUnit.Units
 {
-	public sealed class AppConnectionUnit
+	public sealed partial class AppConnectionUnit
 	{
 		/// <summary>
 		/// Each key joins the unit name and constant name with a colon. Messages are looked up by

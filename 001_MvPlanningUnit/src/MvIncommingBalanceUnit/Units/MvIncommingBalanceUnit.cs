@@ -1,7 +1,6 @@
 namespace MvIncommingBalanceUnit.Units
 {
   using System;
-  using Borland.Delphi.Units;
   using MvModelUnit.Units;
   using NjFormActionUnit.Units;
   using AuditReportGeneratorUnit.Units;
@@ -13,7 +12,6 @@ namespace MvIncommingBalanceUnit.Units
   using BaseAppStorageUnit.Units;
   using AuditFormMdUnit.Units;
   using Borland.Vcl.Units;
-  using CustMsgUnit.Units;
   using MvUtilsUnit.Units;
   using TopPanelFrameUnit.Units;
   using PrintIncommingBalanceUnit.Units;
@@ -23,7 +21,7 @@ namespace MvIncommingBalanceUnit.Units
   using AuditStrings.Units;
   using MvFundamentalDataUnit.Units;
 
-  public sealed class MvIncommingBalanceUnit
+  public sealed partial class MvIncommingBalanceUnit
   {
     /// <summary>
     /// Storage key of the opening-balance model. The memo and option keys below are named relative
