@@ -30,6 +30,26 @@ namespace Tests
       Assert.True(done);
     }
 
+    class Said : CYVEVIAMessagesUnit.IMEPMessages
+    {
+      public string Msg;
+      public CYVEVIAMessagesUnit.TAskMsgResult AskMsg(int c, string m, string a, CYVEVIAMessagesUnit.TAskMsgBtn b, string h, CYVEVIAMessagesUnit.TAskMsgDefaultBtn d, bool s, ref bool dont) { return CYVEVIAMessagesUnit.TAskMsgResult.No; }
+      public void ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) { Msg = m; }
+    }
+
+    [Fact]
+    public void CommandRefusedForAnOpenDialog_IsReportedOnIdle()
+    {
+      var said = new Said();
+      var commands = new TApplicationCommands();
+      commands.PostErrorDialogOpen();
+      CYVEVIAMessagesUnit.TMEPMessages.SetInterface(said);
+      bool done = false;
+      try { commands.IdleAction(null, ref done); }
+      finally { CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+      Assert.Contains("rsCommandNotAvailable", said.Msg);
+    }
+
     [Fact]
     public void ServerConnectionIsNotOk_WithoutTheServer()
     {
