@@ -479,9 +479,9 @@ namespace AccountRowManagerPrintUnit
 		/// </summary>
 		internal void PrintSum(TVisualSumRow Row)
 		{
-			base.TextPrint(Row.Caption, 0d, cFontNormal, ReportTypesUnit.TTabAlignment.stLeft, 85d);
+			base.TextPrint(Row.Caption, 0d, cFontNormal, ReportTypesUnit.TTabAlignment.tabLeft, 85d);
 			this.PrintValuesInColumns((TCustomVisualRow)Row);
-			base.NewRow(ReportTypesUnit.TRowSpacing.srSmall);
+			base.NewRow(ReportTypesUnit.TRowSpacing.rs1);
 		}
 
 		/// <summary>
@@ -495,14 +495,14 @@ namespace AccountRowManagerPrintUnit
 			{
 				if (Row.Values.HasValues() || !FSettings.SkipRowsWithNoValues)
 				{
-					base.TextPrint(Row.Caption, 0d, cFontNormal, ReportTypesUnit.TTabAlignment.stLeft, 85d);
+					base.TextPrint(Row.Caption, 0d, cFontNormal, ReportTypesUnit.TTabAlignment.tabLeft, 85d);
 					this.PrintValuesInColumns(Row);
 					base.NewRow();
 				}
 			}
 			else
 			{
-				base.TextPrint(Row.Caption, 0d, cFontBold, ReportTypesUnit.TTabAlignment.stLeft);
+				base.TextPrint(Row.Caption, 0d, cFontBold, ReportTypesUnit.TTabAlignment.tabLeft);
 				base.NewRow();
 			}
 		}
@@ -532,20 +532,20 @@ namespace AccountRowManagerPrintUnit
 						{
 							// The value is right-aligned 7 units before its column's right edge.
 							// With FColWidth 40 and year 1, that is 90 + 80 - 7 = 163.
-							base.NumberPrint((double)TempValues[Year], unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontNormal, ReportTypesUnit.TTabAlignment.stRight, FFormatFloat);
+							base.NumberPrint((double)TempValues[Year], unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontNormal, ReportTypesUnit.TTabAlignment.tabRight, FFormatFloat);
 							// The percentage is skipped when there is no total for the year, or
 							// when that total is zero, which avoids dividing by zero. For example,
 							// 250 out of 1000 prints as 25.0.
 							if (FSumsToCompareTo.MaxYears > Year && FSumsToCompareTo[Year] != 0)
 							{
-								base.NumberPrint((double)TempValues[Year] / (double)FSumsToCompareTo[Year] * 100.0, (double)(90 + FColWidth * (Year + 1)), cFontPercent, ReportTypesUnit.TTabAlignment.stRight, FFormatProcentFloat);
+								base.NumberPrint((double)TempValues[Year] / (double)FSumsToCompareTo[Year] * 100.0, (double)(90 + FColWidth * (Year + 1)), cFontPercent, ReportTypesUnit.TTabAlignment.tabRight, FFormatProcentFloat);
 							}
 						}
 						else
 						{
 							// Years that lie beyond the row's stored values are printed as 0,
 							// which the hide-zero format shows as blank.
-							base.NumberPrint(0d, unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontNormal, ReportTypesUnit.TTabAlignment.stRight, FFormatFloat);
+							base.NumberPrint(0d, unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontNormal, ReportTypesUnit.TTabAlignment.tabRight, FFormatFloat);
 						}
 						Year++;
 					}
@@ -572,7 +572,7 @@ namespace AccountRowManagerPrintUnit
 			{
 				// The space between the label area and the right margin is shared evenly between
 				// the years. For example, (190 - 90) / 4 = 25.
-				FColWidth = (int)Math.Round((double)(GlueToRightMargin() - 90) / (double)FSettings.NumberOfYears);
+				FColWidth = (int)System.Math.Round((double)(GlueToRightMargin() - 90) / (double)FSettings.NumberOfYears);
 			}
 			else
 			{
@@ -618,30 +618,30 @@ namespace AccountRowManagerPrintUnit
 			base.Header(aPage);
 			int Year;
 			// The same date format object is used for every year header and is freed in finally.
-			TFormatDateTime Format = new TFormatDateTime("%C%Y-%M-%D", 0);
+			TFormatDateTime Format = new TFormatDateTime("%C%Y-%M-%D");
 			try
 			{
 				// The name, ID number, date, page numbers and the two rows of financial-year dates
 				// are all read from the data provider, so without one only the caption is printed.
 				if (base.DataProvider != null)
 				{
-					base.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0d, "BM", ReportTypesUnit.TTabAlignment.stLeft, false, -1d, null);
+					base.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0d, "BM", ReportTypesUnit.TTabAlignment.tabLeft, false, -1d, null);
 					CYVEVIADateUnit.TCyveviaDate Date = new CYVEVIADateUnit.TCyveviaDate();
 					Date.CurrentDate();
-					base.TextPrint(CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(Date, 2), (double)GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.stRight);
+					base.TextPrint(CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(Date, 2), (double)GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.tabRight);
 					Date.Free();
 					base.NewRow();
-					base.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0d, "BM", ReportTypesUnit.TTabAlignment.stLeft, false, -1d, null);
+					base.TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0d, "BM", ReportTypesUnit.TTabAlignment.tabLeft, false, -1d, null);
 					// %P is replaced with the current page and %T with the total number of pages.
-					base.PageNumberPrint("%P (%T)", (double)GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.stRight, null);
+					base.PageNumberPrint("%P (%T)", (double)GlueToRightMargin(), "NM", ReportTypesUnit.TTabAlignment.tabRight, null);
 					base.NewRow();
 					base.NewRow();
 				}
-				base.TextPrint(FSettings.Caption, 0d, "H2", ReportTypesUnit.TTabAlignment.stLeft);
+				base.TextPrint(FSettings.Caption, 0d, "H2", ReportTypesUnit.TTabAlignment.tabLeft);
 				base.NewRow();
 				if (base.DataProvider != null)
 				{
-					base.TextPrint(" ", 0d, cFontBold, ReportTypesUnit.TTabAlignment.stLeft);
+					base.TextPrint(" ", 0d, cFontBold, ReportTypesUnit.TTabAlignment.tabLeft);
 					int FirstStartYear = 0;
 					int StopStartYear = FSettings.NumberOfYears - 1;
 					Year = FirstStartYear;
@@ -653,14 +653,14 @@ namespace AccountRowManagerPrintUnit
 							// The start and end dates line up with the value columns because they
 							// use the same x positions as PrintValuesInColumns; the percent column
 							// gets a blank on this line.
-							base.DateTimeFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year-start[" + SysUtils.IntToStr(Year) + "]"), unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontBold, ReportTypesUnit.TTabAlignment.stRight, Format, false, null);
-							base.TextPrint(" ", (double)(90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.stRight);
+							base.DateTimeFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year-start[" + SysUtils.IntToStr(Year) + "]"), unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontBold, ReportTypesUnit.TTabAlignment.tabRight, Format, false, null);
+							base.TextPrint(" ", (double)(90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.tabRight);
 							Year++;
 						}
 						while (Year != StopStartYear);
 					}
 					base.NewRow();
-					base.TextPrint(" ", 0d, cFontBold, ReportTypesUnit.TTabAlignment.stLeft);
+					base.TextPrint(" ", 0d, cFontBold, ReportTypesUnit.TTabAlignment.tabLeft);
 					int FirstEndYear = 0;
 					int StopEndYear = FSettings.NumberOfYears - 1;
 					Year = FirstEndYear;
@@ -669,10 +669,10 @@ namespace AccountRowManagerPrintUnit
 						StopEndYear++;
 						do
 						{
-							base.DateTimeFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year-end[" + SysUtils.IntToStr(Year) + "]"), unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontBold, ReportTypesUnit.TTabAlignment.stRight, Format, false, null);
+							base.DateTimeFieldPrint(new NaNorteRen.TNaCyveviaAddress("financial-year-end[" + SysUtils.IntToStr(Year) + "]"), unchecked(90 + (double)(FColWidth * (Year + 1)) - 7), cFontBold, ReportTypesUnit.TTabAlignment.tabRight, Format, false, null);
 							// The "%" label sits in the percent column, which ends at the column's
 							// right edge.
-							base.TextPrint("%", (double)(90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.stRight);
+							base.TextPrint("%", (double)(90 + FColWidth * (Year + 1)), cFontBold, ReportTypesUnit.TTabAlignment.tabRight);
 							Year++;
 						}
 						while (Year != StopEndYear);
@@ -691,8 +691,8 @@ namespace AccountRowManagerPrintUnit
 			base.Body();
 			// The number formats exist only while Body runs, since the row printers use them; they
 			// are freed afterwards.
-			FFormatFloat = new TFormatFloat(CyveviaFormattingUnit.TShowZero.szHide, CyveviaFormattingUnit.TShowThousandOptions.stUsingSeparator, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsUseLocalSetting, FSettings.MaxDecimals, FSettings.MinDecimals, 0);
-			FFormatProcentFloat = new TFormatFloat(CyveviaFormattingUnit.TShowZero.szHide, CyveviaFormattingUnit.TShowThousandOptions.stUsingSeparator, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsUseLocalSetting, 1, 1, 0);
+			FFormatFloat = new TFormatFloat(CyveviaFormattingUnit.TShowZero.szNever, CyveviaFormattingUnit.TShowThousandOptions.stoDefault, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault, FSettings.MaxDecimals, FSettings.MinDecimals);
+			FFormatProcentFloat = new TFormatFloat(CyveviaFormattingUnit.TShowZero.szNever, CyveviaFormattingUnit.TShowThousandOptions.stoDefault, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault, 1, 1);
 			// FRowManager is used here with no null check, unlike in the constructor.
 			TCustomVisualRow Row = FRowManager.GetNextRow(null) as TCustomVisualRow;
 			if (Row != null)

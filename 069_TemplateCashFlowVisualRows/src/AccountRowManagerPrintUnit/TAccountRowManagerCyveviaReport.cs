@@ -66,7 +66,7 @@ namespace AccountRowManagerPrintUnit
 			// The caption width shrinks by one indent step per level, so deeper captions stop
 			// earlier and never run into the first value column at cTab1. At level 2 the text
 			// starts at 10 and is 75 wide.
-			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
+			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
 			PrintValuesInColumns(Row);
 			NewRow();
 		}
@@ -79,14 +79,14 @@ namespace AccountRowManagerPrintUnit
 			{
 				return;
 			}
-			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
+			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
 			PrintValuesInColumns(Row);
 			NewRow();
 		}
 
 		internal void PrintSum(TVisualSumRow Row)
 		{
-			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
+			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
 			PrintValuesInColumns(Row);
 			NewRow();
 		}
@@ -97,19 +97,19 @@ namespace AccountRowManagerPrintUnit
 			// caption is printed bold with no width limit.
 			if (Row is TCustomVisualDataRow && ((TCustomVisualDataRow) Row).DataRow.AccountsAllowed())
 			{
-				TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
+				TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
 				PrintValuesInColumns(Row);
 			}
 			else
 			{
-				TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontBold, TTabAlignment.alignLeft);
+				TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontBold, TTabAlignment.tabLeft);
 			}
 			NewRow();
 		}
 
 		internal void PrintVisualRoundRow(TVisualRoundRow Row)
 		{
-			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.alignLeft);
+			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.tabLeft);
 			NewRow();
 		}
 
@@ -131,15 +131,15 @@ namespace AccountRowManagerPrintUnit
 					if ((i % 2) == 0)
 					{
 						PreviousValue = aRow.Values[i];
-						NumberPrint((double) PreviousValue, cTab1 + cValueColWidth * (i + 1), cFontNormal, TTabAlignment.alignRight, FFormatFloat);
+						NumberPrint((double) PreviousValue, cTab1 + cValueColWidth * (i + 1), cFontNormal, TTabAlignment.tabRight, FFormatFloat);
 					}
 					else
 					{
 						Currency Value;
 
 						Value = aRow.Values[i];
-						NumberPrint((double) Value, cTab1 + cValueColWidth * (i + 2), cFontNormal, TTabAlignment.alignRight, FFormatFloat);
-						NumberPrint((double) (PreviousValue - Value), cTab1 + cValueColWidth * (i + 1), cFontNormal, TTabAlignment.alignRight, FFormatFloat);
+						NumberPrint((double) Value, cTab1 + cValueColWidth * (i + 2), cFontNormal, TTabAlignment.tabRight, FFormatFloat);
+						NumberPrint((double) (PreviousValue - Value), cTab1 + cValueColWidth * (i + 1), cFontNormal, TTabAlignment.tabRight, FFormatFloat);
 						// Reset so that an odd year without a printed even partner is compared
 						// against 0.
 						PreviousValue = 0;
@@ -151,16 +151,16 @@ namespace AccountRowManagerPrintUnit
 			// same layout.
 			if (aRow.Values.MaxYears == 0)
 			{
-				NumberPrint(0, cTab1 + cValueColWidth * (0 + 1), cFontNormal, TTabAlignment.alignRight, FFormatFloat);
-				NumberPrint(0, cTab1 + cValueColWidth * (0 + 2), cFontNormal, TTabAlignment.alignRight, FFormatFloat);
-				NumberPrint(0, cTab1 + cValueColWidth * (0 + 3), cFontNormal, TTabAlignment.alignRight, FFormatFloat);
+				NumberPrint(0, cTab1 + cValueColWidth * (0 + 1), cFontNormal, TTabAlignment.tabRight, FFormatFloat);
+				NumberPrint(0, cTab1 + cValueColWidth * (0 + 2), cFontNormal, TTabAlignment.tabRight, FFormatFloat);
+				NumberPrint(0, cTab1 + cValueColWidth * (0 + 3), cFontNormal, TTabAlignment.tabRight, FFormatFloat);
 			}
 
 		}
 
 		internal void PrintCashFlowVisualHeader(TCashFlowVisualHeaderRow aRow)
 		{
-			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
+			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
 			PrintValuesInColumns(aRow);
 			NewRow();
 		}
@@ -171,21 +171,21 @@ namespace AccountRowManagerPrintUnit
 			{
 				return;
 			}
-			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
+			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
 			PrintValuesInColumns(aRow);
 			NewRow();
 		}
 
 		internal void PrintCashFlowVisualHeaderSum(TCashFlowVisualHeaderSumRow aRow)
 		{
-			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
+			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
 			PrintValuesInColumns(aRow);
 			NewRow();
 		}
 
 		internal void PrintCashFlowVisualAccounts(TCashFlowVisualAccountsRow aRow)
 		{
-			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
+			TextPrint(aRow.Caption, cIndSpace * LevelInTree(aRow), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(aRow) + 1));
 			PrintValuesInColumns(aRow);
 			NewRow();
 		}
@@ -211,28 +211,28 @@ namespace AccountRowManagerPrintUnit
 			{
 				if (DataProvider != null)
 				{
-					TextFieldPrint(new TNaCyveviaAddress("name"), 0, "BM", TTabAlignment.alignLeft);
+					TextFieldPrint(new TNaCyveviaAddress("name"), 0, "BM", TTabAlignment.tabLeft, false, -1d, null);
 					{
 						TCyveviaDate with_1 = new TCyveviaDate();
 						with_1.CurrentDate();
-						TextPrint(TDateRules.GetInstance().ConvertDateToMask(with_1, 2), GlueToRightMargin(), "NM", TTabAlignment.alignRight);
+						TextPrint(TDateRules.GetInstance().ConvertDateToMask(with_1, 2), GlueToRightMargin(), "NM", TTabAlignment.tabRight);
 						with_1.Free();
 					}
 					NewRow();
-					TextFieldPrint(new TNaCyveviaAddress("ssn"), 0, "BM", TTabAlignment.alignLeft);
-					PageNumberPrint("%P (%T)", GlueToRightMargin(), "NM", TTabAlignment.alignRight);
+					TextFieldPrint(new TNaCyveviaAddress("ssn"), 0, "BM", TTabAlignment.tabLeft, false, -1d, null);
+					PageNumberPrint("%P (%T)", GlueToRightMargin(), "NM", TTabAlignment.tabRight, null);
 					NewRow();
 					NewRow();
 				}
-				TextPrint(FSettings.Caption, 0, "H2", TTabAlignment.alignLeft);
+				TextPrint(FSettings.Caption, 0, "H2", TTabAlignment.tabLeft);
 				NewRow();
 				if (DataProvider != null)
 				{
 					// The year-end date sits over the first value column and the year-start date
 					// over the third, matching the two year columns that PrintValuesInColumns lays
 					// out.
-					DateTimeFieldPrint(new TNaCyveviaAddress("financial-year-end[0]"), cTab1 + cValueColWidth * (0 + 1), cFontBold, TTabAlignment.alignRight, FormatDate);
-					DateTimeFieldPrint(new TNaCyveviaAddress("financial-year-start[0]"), cTab1 + cValueColWidth * (0 + 3), cFontBold, TTabAlignment.alignRight, FormatDate);
+					DateTimeFieldPrint(new TNaCyveviaAddress("financial-year-end[0]"), cTab1 + cValueColWidth * (0 + 1), cFontBold, TTabAlignment.tabRight, FormatDate, false, null);
+					DateTimeFieldPrint(new TNaCyveviaAddress("financial-year-start[0]"), cTab1 + cValueColWidth * (0 + 3), cFontBold, TTabAlignment.tabRight, FormatDate, false, null);
 					NewRow();
 				}
 			}
@@ -254,7 +254,7 @@ namespace AccountRowManagerPrintUnit
 			base.Body();
 			// Zeros are suppressed and a thousands separator and period decimal are used; the
 			// decimal count comes from the settings.
-			FFormatFloat = new TFormatFloat(TShowZero.stSuppressZero, TShowThousandOptions.stThousandCharacter, String.Empty, false, TDecimalSeparator.dstPeriod, FSettings.MaxDecimals, FSettings.MinDecimals, TFormatFloat.FormatFloatType.fstMinSize);
+			FFormatFloat = new TFormatFloat(TShowZero.szNever, TShowThousandOptions.stoDefault, String.Empty, false, TDecimalSeparator.dsPeriod, FSettings.MaxDecimals, FSettings.MinDecimals, TFormatFloat.FormatFloatType.fstMinSize);
 			Row = (TCustomVisualRow) FRowManager.GetNextRow(null);
 			if (Row != null)
 			{
@@ -305,7 +305,7 @@ namespace AccountRowManagerPrintUnit
 
 		public void PrintCaptionAndValuesInColumns(TCustomVisualRow Row)
 		{
-			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.alignLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
+			TextPrint(Row.Caption, cIndSpace * LevelInTree(Row), cFontNormal, TTabAlignment.tabLeft, cTab1 - cIndSpace * (LevelInTree(Row) + 1));
 			PrintValuesInColumns(Row);
 			NewRow();
 		}
