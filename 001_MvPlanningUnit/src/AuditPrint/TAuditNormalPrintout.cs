@@ -5,52 +5,31 @@ using Borland.Delphi.Classes;
 using Borland.Delphi.Forms;
 using ReportTypesUnit;
 using CyveviaFormattingUnit;
-using HelpDialogUnit;
-using ReportParametersUnit;
 using MvModelUnit;
-using DataBasicUnit;
 using AuditBasicUnit;
-using MvClasses;
 using CompDataUnit;
 using AlreVia;
-using CBaseClassesUnit;
 
 namespace AuditPrint
 {
   using Borland.Delphi.Units;
   using AuditBasicUnit;
-  using AuditDialogs.Units;
-  using AuditPluginSystemUnit;
   using AuditPrint.Units;
   using AuditStorageUnit;
   using Borland.Delphi;
   using Borland.Vcl;
   using Borland.Vcl.Units;
-  using CBaseClassesUnit;
   using CompDataUnit;
-  using CountryModuleUnit;
-  using DataBasicUnit;
-  using CyveviaCustomNumberUnit;
   using CyveviaFormattingUnit;
   using VelriVo;
   using AlreVia;
-  using CyveviaSettingsUnit;
   using CYVEVIADateUnit;
   using CyveviaSystemTypes;
-  using MvClasses;
   using MvModelUnit;
-  using PageControlUnit;
-  using ReportListUnit;
-  using ReportParametersUnit;
   using ReportTypesUnit;
-  using ReportUnit;
-  using StorageAssembly.VersionModules.Units;
-  using SysUnit;
   using System;
   using System.Runtime;
   using System.Runtime.CompilerServices;
-  using TemplateManagementUnit;
-  using WordBasicUnit;
   using BaseAppStorageUnit;
   using static AuditPrint.Units.AuditPrint;
 
@@ -59,7 +38,7 @@ namespace AuditPrint
   /// shown in the standard header.
   /// </summary>
   [TUnitName("AuditPrint")]
-  public class TAuditNormalPrintout : TCyveviaReport
+  public partial class TAuditNormalPrintout : TCyveviaReport
   {
 
     internal TBaseAppStorageUnit FAppStorageUnit;

@@ -2,26 +2,14 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using ReTypes;
-using Ssn;
-using AccountsManagerUI;
-using FixedNames;
-using TAptaUtil;
-using TransactionAnalysisUI;
-using Delfapi;
-using Conversion;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using AdminSystemTypes;
-using AkReg;
 using Borland.Delphi;
 using System.Windows.Forms;
-using AptaGui;
 using Cyvevia;
-using CyveviaResources;
 using Borland.Delphi.System;
 
 namespace CountrySpecificDanUnit {
-	using _ts = CyveviaResources.String1_R2;
 
 	[Borland.Delphi.TUnitName("CountrySpecificDanUnit")]
 	public partial class TDanCountrySpecific : CountrySpecificBaseUnit.TBaseCountrySpecific {

@@ -4,8 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using TDateTime = Borland.Delphi.Extensions.TDateTimeEx;
-using PDateTime = Borland.Delphi.Extensions.TDateTimeExPtr;
 using AnsiString = Borland.Delphi.AnsiString;
 using AnsiChar = System.Char;
 using WideString = System.String;
@@ -22,11 +20,11 @@ namespace FieldNoteExtenderUnit
   
   
 [TUnitName("FieldNoteExtenderUnit")]
-public class TFieldNoteExtender : MvModelUnit.IMvExtender
+public partial class TFieldNoteExtender : MvModelUnit.IMvExtender
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class we : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class we : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public we()
@@ -55,11 +53,11 @@ public class TFieldNoteExtender : MvModelUnit.IMvExtender
 
 
 [TUnitName("FieldNoteExtenderUnit")]
-public class TFieldNoteExtenderFactory : MvModelUnit.IMvExtenderFactory
+public partial class TFieldNoteExtenderFactory : MvModelUnit.IMvExtenderFactory
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class wf : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class wf : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public wf()

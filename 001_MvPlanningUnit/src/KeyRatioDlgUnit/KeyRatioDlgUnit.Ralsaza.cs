@@ -5,46 +5,20 @@ using Borland.Delphi.System;
 using Borland.Delphi.Classes;
 using Borland.Vcl.Comctrls;
 using Borland.Vcl.Buttons;
-using Borland.Vcl.stdctrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Mask;
 using Borland.Vcl.Extctrls;
-using StringGridUnit;
 using AuditStorageUnit;
 using KeyRatioUtilityClassesUnit;
 using CompDataUnit;
-using SgTextControlExUnit;
-using AuditManagerClassUnit;
 using BaseAppStorageUnit;
-using BaseDataManagerUnit;
-using MomoryRWUnit;
-using CyveviaAppRes;
-using AreaUtilUnit;
-using CyveviaCheckUtilsUnit;
-using CyveviaGlobalUtilityFunctionsUnit;
-using CyveviaExceptions;
-using BaseAppDataProviderUnit;
-using TerminalManagerClassUnit;
-using PrefixMathematiClassUnit;
-using SgMiscUnit;
-using ExternalDocumentsManagerUnit;
-using Print_HEAD_UNIT;
-using MkKeyRatioManagerUnit;
-using KeyRatioListOfKeyRatioGroupsUnit;
-using CompanySupportedReportsUnit;
-using TransactionAnalysisUIUnit;
-using MkFinancialSituationYearListUnit;
-using AccountQueryReportManager;
-using SimpleWindowManagerUnit;
-using AccDocDomesticAccount;
-using AccDocForeignCurrencyCache;
 using KeyRatioListOfKeyRatioGroupsUnitSVE;
 
 using System.ComponentModel;
 namespace KeyRatioDlgUnit
 {
   [TUnitName("KeyRatioDlgUnit")]
-  public class TKeyRatioDlgForm : Borland.Vcl.TForm
+  public partial class TKeyRatioDlgForm : Borland.Vcl.TForm
   {
     public  TPanel ButtonsPanel;
     public  TButton CloseButton;

@@ -3,33 +3,18 @@ using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using MvModelUnit;
 using MvModelUnit.Units;
-using MvHistoryUnit.Units;
-using MvModelUnitExt.Units;
-using ApplicationPath.Units;
-using FileSystemServicesUnit;
-using ModelEvents;
 using System;
 using MvNavigationTreeUnit;
 using MvPlanning_RiskAnalysisViewUnit;
-using MvAuditViewUnit;
-using MultipleViewUnit;
-using MvArjaViewUnit;
 using System.ComponentModel;
 using PrintOwnReportUnit;
 using MvModelViewControlsUnit;
-using SystemTypesUnit;
-using AuditAppResUnit;
-using MvPlanning_AnalysisAndEvaluationViewUnit;
 using AuditStorageUnit;
 using BaseAppStorageUnit;
 using CustMsgUnit;
 using AuditMvViewUnit;
 using ColorStyleUnit;
-using HelpManagerInterfaceUnit;
 using MvViewUnit;
-using MvNarrativeUnit;
-using DialogsUnit;
-using LocalizationUnit;
 using MvUtilsUnit;
 using AuditReportGeneratorUnit;
 
@@ -43,12 +28,10 @@ namespace MvPlanningUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
 
   [TUnitName("MvPlanningUnit")]
-  public class TMvRiskAnalysisPlanningModel : TMvPlanningModel {
+  public partial class TMvRiskAnalysisPlanningModel : TMvPlanningModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base factory runs first so the shared planning nodes exist before the page-specific
@@ -103,7 +86,7 @@ namespace MvPlanningUnit
 		}
     
 		[TIdentifierAttribute("CreateXml")]
-		public TMvRiskAnalysisPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.HardNodes.hnUndefined)] TMd.HardNodes a) 
+		public TMvRiskAnalysisPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined)] TMd.__n61fe8b8c67aa6043a72eb7fa a) 
 			: base(ModelElement, FileVersion, a) {
 		}
 
@@ -127,13 +110,11 @@ namespace MvPlanningUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
   using MvPlanning_EvalEmphasisAndMethodViewUnit;
 
   [TUnitName("MvPlanningUnit")]
-  public class TMvEvalEmphasisAndMethodPlanningModel : TMvPlanningModel {
+  public partial class TMvEvalEmphasisAndMethodPlanningModel : TMvPlanningModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base nodes are created before the text and the two inclusion flags, which the report
@@ -188,7 +169,7 @@ namespace MvPlanningUnit
 		}
 
 		[TIdentifierAttribute("CreateXml")]
-		public TMvEvalEmphasisAndMethodPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.HardNodes.hnUndefined)] TMd.HardNodes a) 
+		public TMvEvalEmphasisAndMethodPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined)] TMd.__n61fe8b8c67aa6043a72eb7fa a) 
 			: base(ModelElement, FileVersion, a) {
 		}
 
@@ -212,12 +193,10 @@ namespace MvPlanning_EvalEmphasisAndMethodViewUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
   using MvViewUnit;
   using AuditMvViewUnit;
   using BaseAppStorageUnit;
   using MvModelUnit;
-  using helpform;
   using MvPlanningUnit;
   using MvModelUnit.Units;
   using CustMsgUnit;
@@ -227,7 +206,7 @@ namespace MvPlanning_EvalEmphasisAndMethodViewUnit
 	/// A GUI form for viewing and editing the evaluation emphasis/method planning node.
 	/// </summary>
   [TUnitName("MvPlanning_EvalEmphasisAndMethodViewUnit")]
-  public class TEvalEmphasisAndMethodPlanningFrame : TFrame, IAuditViewGui {
+  public partial class TEvalEmphasisAndMethodPlanningFrame : TFrame, IAuditViewGui {
 
     public TScrollBox BottomScrollBox;
     public TPanel BottomPanel;
@@ -301,13 +280,11 @@ namespace MvPlanningUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
 	using MvModelUnit;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
 
   [TUnitName("MvPlanningUnit")]
-  public class TMvSelectionPlanningModel : TMvPlanningModel {
+  public partial class TMvSelectionPlanningModel : TMvPlanningModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base nodes come first. "descript" and the two flags added after them are the names the
@@ -356,7 +333,7 @@ namespace MvPlanningUnit
 		}
 
 		[TIdentifierAttribute("CreateXml")]
-		public TMvSelectionPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.HardNodes.hnUndefined)] TMd.HardNodes a) 
+		public TMvSelectionPlanningModel(IXMLNode ModelElement, string FileVersion, [global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined)] TMd.__n61fe8b8c67aa6043a72eb7fa a) 
 			: base(ModelElement, FileVersion, a) {
 		}
 
@@ -378,12 +355,10 @@ namespace MvPlanning_SelectionViewUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
   using MvViewUnit;
   using AuditMvViewUnit;
   using BaseAppStorageUnit;
   using MvModelUnit;
-  using helpform;
   using MvPlanningUnit;
   using MvModelUnit.Units;
   using AuditFormMdUnit;
@@ -392,7 +367,7 @@ namespace MvPlanning_SelectionViewUnit
 	/// A GUI form for viewing and editing the selection planning node.
 	/// </summary>
   [TUnitName("MvPlanning_SelectionViewUnit")]
-  public class TMvPlanning_SelectionFrame : TFrame, IAuditViewGui {
+  public partial class TMvPlanning_SelectionFrame : TFrame, IAuditViewGui {
 
     public TScrollBox BottomScrollBox;
     public TPanel BottomPanel;
@@ -463,12 +438,10 @@ namespace MvClosingAuditCheckListUnit
   using Borland.Vcl;
   using Borland.Vcl.Units;
   using Borland.Delphi.Units;
-	using ModelEvents;
-  using AuditUpdaterBaseUnit;
   using AuditFormMdUnit;
 
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvBookkeepingCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvBookkeepingCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The base page is built before the checklist content. The checklist is keyed by
@@ -490,13 +463,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvBookkeepingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvBookkeepingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvBookkeepingCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvMoneyCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvMoneyCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       // The order and keying are as in the other checklist pages: base nodes first, then the
@@ -516,13 +489,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvMoneyCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvMoneyCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvMoneyCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvEvaluationCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvEvaluationCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -540,13 +513,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvEvaluationCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvEvaluationCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvEvaluationCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvRelatedCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvRelatedCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -564,13 +537,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvRelatedCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvRelatedCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvRelatedCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvServiceCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvServiceCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -588,13 +561,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvServiceCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvServiceCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvServiceCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvUsingCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvUsingCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -612,13 +585,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvUsingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvUsingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvUsingCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvEventCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvEventCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -636,13 +609,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvEventCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvEventCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvEventCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvGoingCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvGoingCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -660,13 +633,13 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvGoingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvGoingCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvGoingCACheckListModel */
   
   [TUnitName("MvClosingAuditCheckListUnit")]
-  public class TMvStatementCACheckListModel : TMvBaseClosingAuditCheckListModel {
+  public partial class TMvStatementCACheckListModel : TMvBaseClosingAuditCheckListModel {
     
 		public override void PageFactory(TMvFormItemMd ItemMd, [global::System.Runtime.InteropServices.In] string FormCaption) {
       base.PageFactory(ItemMd, FormCaption);
@@ -684,7 +657,7 @@ namespace MvClosingAuditCheckListUnit
 		}
 
     [TIdentifierAttribute("CreateXml")]
-    public TMvStatementCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.HardNodes a = TMd.HardNodes.hnUndefined) 
+    public TMvStatementCACheckListModel(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa a = TMd.__n61fe8b8c67aa6043a72eb7fa.hnUndefined) 
 			: base(ModelElement, FileVersion, a) {
 		}
 	} /* TMvStatementCACheckListModel */

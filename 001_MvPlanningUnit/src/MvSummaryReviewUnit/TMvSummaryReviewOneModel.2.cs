@@ -1,15 +1,10 @@
 using MvModelUnit;
-using AuditModels;
 using MvNavigationTreeUnit;
 using Borland.Vcl.Controls;
-using TellanexClasses;
-using TellanexAuditEnums;
 using MvAuditStepModelsUnit;
 using AuditMvViewUnit;
 using SieToAccountsManagerUnit;
-using TellanexSummaryUnit;
 using MvSummaryReviewViewUnit;
-using StructuredInfo_otherEventsAndObservationsUnit;
 
 
 namespace MvSummaryReviewUnit
@@ -19,7 +14,7 @@ namespace MvSummaryReviewUnit
     /// Model for the summary review form. Its identifier differs from the head model's only by the
     /// missing " Head".
     /// </summary>
-    public class TMvSummaryReviewOneModel : TMvSummaryReviewModel
+    public partial class TMvSummaryReviewOneModel : TMvSummaryReviewModel
     {
        
         /// <summary>

@@ -9,23 +9,15 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.ColnEdit;
 using Borland.Vcl.Design.MultilineStrEditor;
-using Bde.Dbtables;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Forms;
 using Borland.Delphi.System;
 using Borland.Vcl.Adodb;
-using Borland.Vcl.Adoint;
-using Borland.Vcl.AxCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Db;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Mask;
-using Borland.Vcl.Shlobj;
-using Borland.Vcl.Stdvcl;
-using Borland.Vcl.Wintypes;
-using Borland.Vcl.Windows;
-using Borland.Vcl.Wintypes.Variants;
 using Borland.Vcl.Xmldom;
 using Borland.Vcl.Xmlintf;
 using Borland.Vcl.Xmlxform;
@@ -34,7 +26,7 @@ namespace PrintAccountsBalancesUnit
 {
 namespace Units
 {
-	public static class PrintAccountsBalancesUnit
+	public partial class PrintAccountsBalancesUnit
 	{
 	}
 }

@@ -2,10 +2,9 @@ using System;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
-using Borland.VclRtl.MEPRTL;
 namespace PrintOverallAuditStrategyUnit {
 [Borland.Delphi.TUnitName("PrintOverallAuditStrategyUnit")]
-public class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {
+public partial class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {
   internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
   internal const string cFontSizeNormal = "NM";
   internal const string cFontSizeCaption = "BM";

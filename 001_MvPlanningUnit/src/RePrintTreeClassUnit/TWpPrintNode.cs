@@ -7,16 +7,13 @@ using System.Runtime.CompilerServices;
 using System;
 using Array = System.Array;
 using AuditAppUnit.Units;
-using CyveviaExchange.Utils.Exchange.NET_2;
 using CyveviaSystemTypes;
-using PageRangeDlgUnit;
-using StorageUnit;
 using StructuredInfoUnit;
 using WordProcessorModelUnit;
 namespace RePrintTreeClassUnit
 {
     [Borland.Delphi.TUnitName ("RePrintTreeClassUnit")]
-    public class TWpPrintNode : TRePrintNode
+    public partial class TWpPrintNode : TRePrintNode
     {
         protected internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
         protected internal int FId;

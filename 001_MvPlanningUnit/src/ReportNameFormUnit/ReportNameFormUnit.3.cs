@@ -2,15 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Borland.Vcl;
-using CommandUnit;
-using k_findqueryformunit;
-using CyveviaGuiAssembly;
-using MvControls;
 using MvModelUnit;
-using reportnameunit;
-using res_auditwp;
-using TranslationHandlerAssembly;
-using TranslationHelpersAssembly;
 
 namespace ReportNameFormUnit {
     [Borland.Delphi.TUnitName("ReportNameFormUnit")]
@@ -84,20 +76,15 @@ namespace ReportNameFormUnit {
 
 namespace ExecuteWpItemWithIdCommand {
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
     using AuditWpNavigatorUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using CommandQueueUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
     using MvNavigationTreeUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     /// <summary>
@@ -145,7 +132,6 @@ namespace CommandQueueUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     
     [Borland.Delphi.TUnitName("CommandQueueUnit")]
@@ -175,95 +161,45 @@ namespace CommandQueueUnit {
 }
 
 namespace MvNavigationTreeUnit {
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
     using AuditWpUtilsUnit;
     using DataModelTypes;
     using DocumentGeneratorModelUnit;
-    using ExceptionsUnit;
-    using CYVEVIALocalization;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvWpManagementUnit;
-    using Resources;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using WordProcessorGuiControlsUnit;
     using WordProcessorModelUnit;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
-    using BslUtilityUnit;
     using CommandQueueUnit;
-    using ControlActionUnit;
-    using ExceptionsUnit;
     using ExecuteWpItemWithIdCommand;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using CYVEVIANavigationUnit;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
-    using MvGuiPopupControllerUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using res_auditwp;
-    using WordProcessorGuiControlsUnit;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvViewModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditListCacheUnit;
     using Borland.Vcl;
     using Borland.Delphi.Classes;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     [Borland.Delphi.TUnitName("MvNavigationTreeUnit")]
@@ -331,43 +267,23 @@ namespace MvNavigationTreeUnit {
 }
 
 namespace AuditWpNavigatorUnit {
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
-    using ControlActionUnit;
     using DataModelTypes;
-    using CYVEVIANavigationUnit;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -404,12 +320,9 @@ namespace AuditWpNavigatorUnit {
 }
 
 namespace AuditWpTemplateFunctionsUnit {
-    using AuditAppRes.Resources;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using res_auditwp;
     
     /// <summary>
     ///  @created(Feb 8, 2007)
@@ -436,17 +349,12 @@ namespace AuditWpTemplateFunctionsUnit {
 }
 
 namespace WpMetadataUnit {
-    using AuditAppRes.Resources;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using WordProcessorMetadataUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -474,22 +382,13 @@ namespace WpMetadataUnit {
 }
 
 namespace AuditWpTemplateArchiveUnit {
-    using AuditAppRes.Resources;
-    using CoreLocalizationUnit;
-    using WordProcessorTemplateInterfaceUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using CoreLocalizationUnit;
-    using IOUtilityUnit;
     using CYVEVIAMessagesUnit;
-    using WordProcessorTemplateInterfaceUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -538,7 +437,6 @@ namespace AuditWpTemplateArchiveUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -577,7 +475,6 @@ namespace AuditWpTemplateArchiveUnit {
 }
 
 namespace RePrintTreeClassUnit {
-    using AuditDocPropertyUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using MvNavigationTreeUnit;
@@ -585,31 +482,18 @@ namespace RePrintTreeClassUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDocPropertyUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using MvNavigationTreeUnit;
-    using AuditDocPropertyUnit;
-    using AuditWpListManagerUnit;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
-    using CYVEVIALocalization;
-    using MvDialogTemplatesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -685,7 +569,6 @@ namespace AuditWpRoutinesUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -713,17 +596,10 @@ namespace AuditWpRoutinesUnit {
 }
 
 namespace MvErrorOnPostFormUnit {
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using LanguageHandlerUnit;
-    using CYVEVIALocalization;
-    using CyveviaGuiAssembly;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using AuditAppRes.Resources;
 
     [Borland.Delphi.TUnitName("MvErrorOnPostFormUnit")]
     public partial class TErrorOnPostForm : Borland.Vcl.TForm {
@@ -758,13 +634,11 @@ namespace MvAuditStepModelsUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
@@ -774,7 +648,6 @@ namespace MvAuditStepModelsUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -808,25 +681,20 @@ namespace MvAuditStepModelsUnit {
     using MvModelUnit;
     using MvNavigationTreeUnit;
     using System;
-    using MvDataModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -858,36 +726,26 @@ namespace MvAuditStepModelsUnit {
 
 namespace CnvToIncludeProcessUnit {
     using Borland.Vcl;
-    using AuditAppRes.Resources;
     using AuditStorageUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
     using MvModelUnit;
     using System;
     using System.ComponentModel;
     using System.Linq;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
     using AuditStorageUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
-    using MvDataModelUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvUtilData;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using CYVEVIAMessagesUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     /// <summary>
@@ -934,29 +792,19 @@ namespace CnvToIncludeProcessUnit {
 }
 
 namespace AuditStepStructureBaseUnit {
-    using AuditDocPropertyUnit;
-    using AuditStepTypesUnit;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using System.ComponentModel;
-    using WordProcessorTemplateInterfaceUnit;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditStepTypesUnit;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
-    using BslUtilityUnit;
     using DataModelTypes;
     using CYVEVIAMessagesUnit;
-    using WordProcessorTemplateInterfaceUnit;
     using MvModelUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
 
     /// <summary>
@@ -985,22 +833,14 @@ namespace AuditStepStructureBaseUnit {
 }
 
 namespace AuditConversionUnit {
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditStepTypesUnit;
-    using ImportCommandUnit;
-    using CYVEVIAErrorLoggerUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using CYVEVIAPathScanner;
     using CyveviaSystemTypes;
     using MvModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
 
     /// <summary>
@@ -1082,7 +922,6 @@ namespace AuditConversionUnit {
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1121,19 +960,13 @@ namespace AuditConversionUnit {
 }
 
 namespace MvAuditStepModelsUnit {
-    using AuditDataModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditDataModelUnit;
-    using MvCopyWithReferenceUnit;
     using MvModelUnit;
-    using MvUtilData;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1190,28 +1023,18 @@ namespace MvAuditStepModelsUnit {
 }
 
 namespace MvPlanningUnit {
-    using AuditTypesUnit;
     using DataModelTypes;
-    using GuiModelViewInterfaceUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvViewModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditCalendarUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1264,20 +1087,14 @@ namespace MvPlanningUnit {
 }
 
 namespace MvPlanning_PreparationMeetingViewUnit {
-    using AuditDataModelUnit;
     using AuditMvViewUnit;
-    using AuditTypesUnit;
     using AuditUtilsUnit;
-    using MvDialogTemplatesUnit;
-    using MvGuiDialogParserUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvPlanningUnit;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     [Borland.Delphi.TUnitName("MvPlanning_PreparationMeetingViewUnit")]
@@ -1309,45 +1126,27 @@ namespace AuditWpUtilsUnit {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AbstractAuditAppIF;
-    using AuditDocPropertyUnit;
-    using AuditListCacheUnit;
-    using AuditTypesUnit;
     using AuditWpRoutinesUnit;
     using AuditWpUtilsUnit;
-    using ExceptionsUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using MvCommandControllerUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvWpManagementUnit;
-    using MvWpRunROUnit;
     using MvModelUnit;
-    using MvViewModelUnit;
-    using MvWpRunROUnit;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AuditStepTypesUnit;
     using AuditStorageUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
-    using BslUtilityUnit;
     using DataModelTypes;
     using WordProcessorAttributes;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using DataModelTypes;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Resources;
-    using GuiModelViewInterfaceUnit;
     using WordProcessorAttributes;
     
     [Borland.Delphi.TUnitName("AuditWpUtilsUnit")]
@@ -1375,63 +1174,36 @@ namespace AuditWpUtilsUnit {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AuditTypesUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using DataModelTypes;
     using DocumentGeneratorModelUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvUtilData;
-    using MvWpManagementUnit;
-    using Settings;
     using WordProcessorModelUnit;
     using DataModelTypes;
-    using AuditTypesUnit;
-    using MvUtilData;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using AbstractAuditAppIF;
-    using AuditFormTemplateUnit;
     using AuditStorageUnit;
-    using AuditTypesUnit;
     using AuditUtilsUnit;
     using AuditWpUtilsUnit;
     using BaseAppStorageUnit;
     using DataModelTypes;
-    using DecisionModelUnit;
-    using IOUtilityUnit;
-    using CYVEVIALocalization;
     using CYVEVIAMessagesUnit;
     using CyveviaSystemTypes;
-    using MvFileVersionManagerUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
-    using MvUtilData;
-    using MvUtilDataTypes;
-    using MvWpManagementUnit;
-    using Settings;
     using WordProcessorAttributes;
-    using WordProcessorTemplateInterfaceUnit;
-    using AbstractAuditAppIF;
-    using AuditTypesUnit;
     using AuditWpRoutinesUnit;
     using MvModelUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     using AuditWpUtilsUnit;
     using DataModelTypes;
     using MvModelUnit;
-    using MvWpManagementUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1460,28 +1232,18 @@ namespace AuditWpUtilsUnit {
 }
 
 namespace MvPlanningUnit {
-    using AuditTypesUnit;
     using DataModelTypes;
-    using GuiModelViewInterfaceUnit;
-    using MvGuiFormDataUnit;
     using MvModelUnit;
     using MvNavigationTreeUnit;
-    using MvViewModelUnit;
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
-    using AuditAppRes.Languages;
     using AuditAppRes.Properties;
-    using AuditCalendarUnit;
-    using AuditTypesUnit;
     using DataModelTypes;
-    using CYVEVIALocalization;
     using MvNavigationTreeUnit;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>
@@ -1534,7 +1296,6 @@ namespace RemFileOptionsUnit {
     using System;
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.Delphi.Units;
     using Borland.Delphi;
     
     /// <summary>

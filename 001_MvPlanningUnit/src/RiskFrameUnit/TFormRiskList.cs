@@ -11,78 +11,17 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Dialogs;
 using Borland.Delphi;
-using MvSieSettingsManager_Net2;
 using AccountClaimConnectionUnit;
-using AuditInterfacesUnit;
 using AuditBasicUnit;
 using MvModelUnit;
 using BaseAppStorageUnit;
 using MvAuditStepModelsUnit;
-using MvAppStorageManagerUnit;
 using MvUtilsUnit;
-using MvAuditUnit;
 using AuditAppUnit;
-using SequenceInfoUnit;
 using AccountUnit;
-using AccountManagerUnit;
-using PostKodUnit;
-using AddressManagerUnit;
-using SruUnit;
-using NotationUnit;
-using ManagerStepUnit;
-using StepManagerUnit;
-using KeyRatioUnit;
-using MandatoryAuditDocumentUnit;
-using MandatoryAuditDocumentManagerUnit;
-using AuditCommentUnit;
-using AuditCommentManagerUnit;
-using WorkpaperUnit;
-using WorkpaperManagerUnit;
-using SequenceUnit;
-using SequenceManagerUnit;
-using AccountClaimUnit;
-using AccountClaimManagerUnit;
-using AuditPostTypeUnit;
-using AuditPostTypeManagerUnit;
-using AuditPostTypeMomentUnit;
-using AuditPostTypeMomentManagerUnit;
-using AuditPostUnit;
-using AuditPostManagerUnit;
-using WorkpaperUUUUUnit;
-using WorkpaperUUUUManagerUnit;
-using WorkpaperTTTTUnit;
-using WorkpaperTTTTManagerUnit;
-using WorkpaperSSSSUnit;
-using WorkpaperSSSSManagerUnit;
-using WorkpaperMessageUnit;
-using WorkpaperMessageManagerUnit;
 using RiskFrameUnit;
-using Delf_DataModelUnit;
-using WordBasicUnit;
-using WordApplicationUnit;
 using AuditAppRes.Properties;
-using AuditTypeUnit;
-using AuditTypeManagerUnit;
 using AuditAppRes;
-using AuditPostTypeBasicUnit;
-using AuditPostTypeBasicManagerUnit;
-using AuditPostTypeInherentRiskUnit;
-using AuditPostTypeInherentRiskManagerUnit;
-using AuditStepUnit;
-using AuditStepManagerUnit;
-using AuditStepAppUnit;
-using KeyRatioSetUnit;
-using KeyRatioSetManagerUnit;
-using SruSetUnit;
-using SruSetManagerUnit;
-using AuditErrorUnit;
-using AuditErrorManagerUnit;
-using AccountClaimConfigurationUnit;
-using AccountClaimConfigurationManagerUnit;
-using KeyRatioRefusedDescriptionUnit;
-using KeyRatioRefusedDescriptionManagerUnit;
-using SruRefusedDescriptionUnit;
-using SruRefusedDescriptionManagerUnit;
 
 namespace RiskFrameUnit
 {
@@ -91,7 +30,7 @@ namespace RiskFrameUnit
     /// memo, a rich edit or a string list. The list owns the groups and frees them in Dispose.
     /// </summary>
     [TUnitName("RiskFrameUnit")]
-    public class TFormRiskList
+    public partial class TFormRiskList
         : IFormRiskList,
           IDisposable
     {

@@ -4,8 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using TDateTime = Borland.Delphi.Extensions.TDateTimeEx;
-using PDateTime = Borland.Delphi.Extensions.TDateTimeExPtr;
 using AnsiString = Borland.Delphi.AnsiString;
 using AnsiChar = System.Char;
 using WideString = System.String;
@@ -22,11 +20,11 @@ namespace TemplateTypesUnit
   
   
 [TUnitName("TemplateTypesUnit")]
-public class TTemplateColumn
+public partial class TTemplateColumn
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vp : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vp : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vp()

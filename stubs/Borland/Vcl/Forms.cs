@@ -111,7 +111,7 @@ namespace Borland.Vcl
   public class TCustomForm : TScrollingWinControl
   {
     public IDesignerNotify Designer;
-    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2, WindowDefaultPosition = 0 }
+    public enum __n0be0df517a220723ab663310 { None = 0, Uninitialized = 0, CreateNew = 1, bafNone = 0, coDefault = 0, poDesigned = 0, __n1f8692cd4bc094632cd81599 = 2, WindowDefaultPosition = 0, ctNew = 0, cnoNormal = 0 }
     public enum __FormCreateMode { None = 0, CreateNew = 1 }
     /// <summary>The show mode of the CreateNew constructor (068 names it).</summary>
     public enum TFormShowMode { Default = 0 }
@@ -132,6 +132,9 @@ namespace Borland.Vcl
     public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
     /// <summary>CreateNew: a form without its .dfm components.</summary>
     public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
+    /// <summary>The marker type of the CreateNew constructors that class-reference halves call.</summary>
+    public struct __CreateNewMarker { }
+    public TCustomForm(Component AOwner, int Dummy, __CreateNewMarker Marker) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { }
     /// <summary>The create mode as forms name it in their CreateNew constructors (TCustomForm.TCreateMode).</summary>
     public enum TCreateMode { cmNormal = 0 }
     public TCustomForm(Component AOwner, int Dummy, TCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
@@ -243,6 +246,14 @@ namespace Borland.Vcl
       public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
       public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
     }
+    /// <summary>TForm's class reference as some decompiled halves name it (_Class, with Instance, Create and CreateNew).</summary>
+    /// <summary>Class reference of TForm in the form 001's dialogs name (_Class): Create and CreateNew by class reference.</summary>
+    public class _Class : __n5b1e0a34e8ae09a62a0eb5a3
+    {
+      public static _Class Instance = new _Class();
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
+      public virtual object CreateNew(Component AOwner, int Dummy = 0, __n0be0df517a220723ab663310 a = 0) => Activator.CreateInstance(InstanceType, AOwner, Dummy, a);
+    }
     public TForm(Component AOwner) : base(AOwner) { }
     public TForm() : this((Component)null) { }
     public TForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner, Dummy, CreateMode) { }
@@ -250,6 +261,14 @@ namespace Borland.Vcl
     public TForm(Component AOwner, int Dummy, TAutoFreeFlag e) : base(AOwner, Dummy, e) { }
     public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
+    public TForm(Component AOwner, int Dummy, __CreateNewMarker Marker) : base(AOwner, Dummy, Marker) { }
+    /// <summary>The class reference under the name class-reference halves derive from: creates the form (or a new one).</summary>
+    public new class __Fields : TWinControl.__Fields
+    {
+      public static new __Fields __Instance = new __Fields(typeof(TForm));
+      public __Fields() { } protected __Fields(Type t) : base(t) { }
+      public virtual object __Create(Component AOwner, int Dummy = 0, __CreateNewMarker Dummy1 = default(__CreateNewMarker)) => Activator.CreateInstance(InstanceType, AOwner, Dummy, Dummy1);
+    }
   }
 
   public class TCustomFrame : TScrollingWinControl
@@ -264,11 +283,19 @@ namespace Borland.Vcl
 
   public class TFrame : TCustomFrame
   {
+    /// <summary>The class reference under the name class-reference halves derive from.</summary>
+    public new class __Fields : TWinControl.__Fields { public static new __Fields __Instance = new __Fields(typeof(TFrame)); public __Fields() { } protected __Fields(Type t) : base(t) { } }
     public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TFrame));
     public new class __nfdc455896f880c51fe8dffc6 : TCustomFrame.__nff18e4c0f1c56ea513fc06a7
     {
       public static new __nfdc455896f880c51fe8dffc6 __nb235c1e93c71e7796b98d39c = new __nfdc455896f880c51fe8dffc6();
       public __nfdc455896f880c51fe8dffc6() { FInstanceTypeHandle = typeof(TFrame).TypeHandle; }
+    }
+    /// <summary>TFrame's class reference as some decompiled halves name it (_Class, with Instance and Create).</summary>
+    public class _Class : __nfdc455896f880c51fe8dffc6
+    {
+      public static _Class Instance = new _Class();
+      public virtual object Create(Component AOwner) => Activator.CreateInstance(InstanceType, AOwner);
     }
     public TFrame(Component AOwner) : base(AOwner) { }
   }
@@ -404,6 +431,7 @@ namespace Borland.Vcl
     {
       public static __ncd3e8ee23cdc877b289c611b __nb235c1e93c71e7796b98d39c = new __ncd3e8ee23cdc877b289c611b();
       public __ncd3e8ee23cdc877b289c611b() { FInstanceTypeHandle = typeof(TDataModule).TypeHandle; }
+      public virtual object __n44d8890f883820620ec58307(Component AOwner) => Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner);
       public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __nd1a772a4158d8e747f033a34 Marker = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, Marker); }
     }
