@@ -35,12 +35,13 @@ namespace SplitRowAttributeUnit
   /// <summary>The split kind as TSplitRow names it: the amount check applies to the row the amount is split from.</summary>
   static class TSplitKind { public const TSplitRowAttributeKind skAmount = TSplitRowAttributeKind.srakFrom; }
   partial class TSplitRow {
-    /// <summary>A visual row that shows a split attribute's values; it follows the attribute's changes.</summary>
+    /// <summary>A visual row that shows a split attribute's values (taken at once); it follows the attribute's changes.</summary>
     public TSplitRow(CustomVisualRows.TCustomVisualRowManager aRowManager, TSplitRowAttribute aRowAttribute) : base(aRowManager)
     {
       FRowAttribute = aRowAttribute;
       FRowAttribute.FObservers.AddObserver(new AccountRowManagerTypes.TChangedNotification(ChangedNotification));
       FRowAttribute.FValueObservers.AddObserver(new AccountRowManagerTypes.TValueChangedNotification(ValueChangedNotification));
+      UpdateValues(FRowAttribute.Values, FRowAttribute.Values);
     }
   }
 }

@@ -188,5 +188,22 @@ namespace Tests
       sync.Syncronize(a); // nothing differs any more: no event
       Assert.Equal(SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges.cDecimals | SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges.cValueScale, Assert.Single(told));
     }
+
+    [Fact]
+    public void SplittingMovesAnAmountFromOneRowToAnother()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var list = new MainAccountListUnit.TMainAccountList(Book(), 1);
+      var rm = new AccountRows.TDataRowManager(list, null);
+      var result = new AccountRows.TDataRow(rm) { HasSum = true }; rm.Root.AddChild(result);
+      var sales = new AccountRows.TDataRow(rm); result.AddChild(sales); rm.AddAccounts("3000-3999", sales);
+      var costs = new AccountRows.TDataRow(rm); result.AddChild(costs); rm.AddAccounts("4000-4999", costs);
+      var vrm = new AccountVisualRows.TVisualRowManager(rm, new AccountRowManagerSummation.TIncomeStatementSummation());
+      SplitRowAttributeUnit.TSplitRowAttribute.Split(SplitRowAttributeUnit.TSplitRowAttribute.fx.ug, sales, costs, new AccountRowManagerTypes.TARMValues(new Currency[] { 20 }));
+      vrm.Summation();
+      Assert.Equal((Currency)(-140m), vrm.FindVisualRow(sales, true).Values[0]);
+      Assert.Equal((Currency)200m, vrm.FindVisualRow(costs, true).Values[0]);
+      Assert.Equal((Currency)60m, vrm.FindVisualRow(result, true).SumRow.Values[0]); // the total is unchanged
+    }
   }
 }
