@@ -199,10 +199,11 @@ namespace Tests
       var sales = new AccountRows.TDataRow(rm); result.AddChild(sales); rm.AddAccounts("3000-3999", sales);
       var costs = new AccountRows.TDataRow(rm); result.AddChild(costs); rm.AddAccounts("4000-4999", costs);
       var vrm = new AccountVisualRows.TVisualRowManager(rm, new AccountRowManagerSummation.TIncomeStatementSummation());
-      SplitRowAttributeUnit.TSplitRowAttribute.Split(SplitRowAttributeUnit.TSplitRowAttribute.fx.ug, sales, costs, new AccountRowManagerTypes.TARMValues(new Currency[] { 20 }));
+      // 20 of the income (a credit, -20) moves to the other row
+      SplitRowAttributeUnit.TSplitRowAttribute.Split(SplitRowAttributeUnit.TSplitRowAttribute.fx.ug, sales, costs, new AccountRowManagerTypes.TARMValues(new Currency[] { -20 }));
       vrm.Summation();
-      Assert.Equal((Currency)(-140m), vrm.FindVisualRow(sales, true).Values[0]);
-      Assert.Equal((Currency)200m, vrm.FindVisualRow(costs, true).Values[0]);
+      Assert.Equal((Currency)(-100m), vrm.FindVisualRow(sales, true).Values[0]);
+      Assert.Equal((Currency)160m, vrm.FindVisualRow(costs, true).Values[0]);
       Assert.Equal((Currency)60m, vrm.FindVisualRow(result, true).SumRow.Values[0]); // the total is unchanged
     }
   }
