@@ -54,6 +54,7 @@ public enum TEndlessOptions : byte
     eoAllowDeleteRow,
     eoAllowInsertRow,
     eoAllowAddRow,
+    eoIndicator, eoStartInEdit, eoChangeRowAttri, eoSortColumn, eoRemoveColumn, // the options 010 and 069 set
 }
 
 /// <summary>
@@ -69,7 +70,7 @@ public enum TEndlessOptionsSet : byte
     eoAllowDeleteRow = 1,
     eoAllowInsertRow = 2,
     eoAllowAddRow = 4,
-    eoIndicator = 8, eoStartInEdit = 16, // the grid options 010 sets (row indicator, editing from the start)
+    eoIndicator = 8, eoStartInEdit = 16, eoChangeRowAttri = 32, eoSortColumn = 64, eoRemoveColumn = 128, // the options 010 and 069 set
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvEndlessControlUnit")]

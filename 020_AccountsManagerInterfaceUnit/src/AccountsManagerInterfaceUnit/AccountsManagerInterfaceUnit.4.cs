@@ -726,6 +726,7 @@ public enum TAMGlobalNotify : byte {
     amgnStartObserving = 0,
     amgnStopObserving = 1,
     amgnDestroying = 2,
+    amGmUndo = 3, // the undo notification 069's account list reacts to
 }
 
 /// <summary>

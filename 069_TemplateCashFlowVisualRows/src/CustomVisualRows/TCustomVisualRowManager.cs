@@ -1052,7 +1052,7 @@ namespace CustomVisualRows
                 return setting.GetVisible();
             RowAttributeUnit.IRowAttributeMetaData metaData = FDataRowManager.RowAttributesMetaData[aAttributeId];
             if (metaData != null)
-                return true; // the metadata carries no visibility in this version (was metaData.Visible)
+                return metaData.GetVisible();
             return true;
         }
 

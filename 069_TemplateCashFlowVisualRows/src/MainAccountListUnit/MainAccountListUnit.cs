@@ -606,7 +606,7 @@ namespace MainAccountListUnit
         {
             // After an undo, all rows are rebuilt, because single events are not sent for each
             // change that was reverted.
-            if (Command == (TAMGlobalNotify)3) // amGmUndo: not among 020's TAMGlobalNotify values
+            if (Command == TAMGlobalNotify.amGmUndo)
                 FMainAccountList.UpdateAllAccounts();
         }
 

@@ -85,6 +85,7 @@ namespace RowAttributeUnit
 	{
 		object GetInstance();
 		string GetId();
+		bool GetVisible();
 
         void WriteData(IXMLAttributeMetaData XMLAttributeMetaData);
 

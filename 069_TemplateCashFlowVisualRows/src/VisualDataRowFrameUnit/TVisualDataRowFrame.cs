@@ -167,7 +167,9 @@ namespace VisualDataRowFrameUnit
                 else
                 {
                     AddIntervalData(FSelectedRow.DataRow);
-                    IntervalMvEndless.EndlessOptions = (TEndlessOptionsSet)(8 | 16 | 32); // eoChangeRowAttri, eoSortColumn, eoRemoveColumn: not among 015's TEndlessOptionsSet values
+                    IntervalMvEndless.EndlessOptions = TEndlessOptionsSet.eoChangeRowAttri |
+                                                       TEndlessOptionsSet.eoSortColumn |
+                                                       TEndlessOptionsSet.eoRemoveColumn;
                 }
 
                 // Rebuild the model when its sub-row column no longer matches the selected row. If
