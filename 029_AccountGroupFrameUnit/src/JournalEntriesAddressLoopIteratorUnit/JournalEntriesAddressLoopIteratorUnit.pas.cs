@@ -242,7 +242,7 @@ namespace JournalEntriesAddressLoopIteratorUnit
 			bool Result = true;
 			for (int i = 0; i < PrevLoopIterators.Count; i++)
 			{
-				ICyveviaAddress PrevAddress = PrevLoopIterators.get_Items(i).LoopAddress;
+				ICyveviaAddress PrevAddress = PrevLoopIterators[i].LoopAddress;
 				if (PrevAddress.FactoryId == TJournalEntriesAddressFactory.FactoryId())
 				{
 					TLoopKinds Kind = (TLoopKinds)(1 << (int)((TJournalEntriesAddress)PrevAddress.GetAsObject()).Kind);

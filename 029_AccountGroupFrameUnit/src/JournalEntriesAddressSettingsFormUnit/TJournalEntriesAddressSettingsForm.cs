@@ -331,7 +331,7 @@ namespace JournalEntriesAddressSettingsFormUnit
             }
             finally
             {
-                TempSettings.Free();
+                TempSettings.Dispose();
             }
             return Result;
         }

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using CyveviaSystemUtils;
 
 namespace JournalEntriesDataProviderItemUnit
 {
@@ -254,7 +255,7 @@ namespace JournalEntriesDataProviderItemUnit
 				Query.SetJournalEntryDateAsFrom(JournalEntryDateAsFrom);
 				Query.SetJournalEntryDateUpTo(JournalEntryDateUpTo);
 				// Undefined asks for entries whether cancelled or not.
-				Query.SetCancelled(TExtendedBoolean.xbUndefined);
+				Query.SetCancelled(TExtendedBoolean.ebBoth);
 				if (UseJournalEntryOriginIds)
 				{
 					Query.SetArrayOfJournalEntryOriginUniqueId(JournalEntryOriginUniqueIds);
@@ -1272,7 +1273,7 @@ namespace JournalEntriesDataProviderItemUnit
 				case TJournalEntriesAddress.TKind.kLoopJournalEntry:
 				case TJournalEntriesAddress.TKind.kLoopLedgerEntry:
 				{
-					result = TAddressType.atInt;
+					result = TAddressType.atInteger;
 					break;
 				}
 

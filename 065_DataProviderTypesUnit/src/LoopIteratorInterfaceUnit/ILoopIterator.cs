@@ -18,5 +18,7 @@ namespace LoopIteratorInterfaceUnit
 		/// Points the address at the record the iterator is currently on.
 		/// </summary>
 		void UpdateAddress(ICyveviaAddress Address);
+		ICyveviaAddress LoopAddress { get; } // read through the loop stack by 029's iterators (TCyveviaAddressIterator has both)
+		string ProviderId { get; }
 	}
 }
