@@ -204,7 +204,7 @@ namespace AccountListReportDataProviderItemUnit {
 				case TAccountListReportAddress.TKind.kLedgerEntryDate:
 					if (AccountListReportAddress.LedgerData != null && AccountListReportAddress.LedgerData.LedgerRow == TAccountListReportAddress.TLedgerRow.lrLedgerEntry
 						&& AccountListReportAddress.LedgerData.JournalEntry != null) {
-					  result = TDateTime.op_Implicit(AccountListReportAddress.LedgerData.JournalEntry.GetJournalEntryDate());
+					  result = (TDateTime)(AccountListReportAddress.LedgerData.JournalEntry.GetJournalEntryDate());
 					}
 				break;
 			}
@@ -325,7 +325,7 @@ namespace AccountListReportDataProviderItemUnit {
 			{
 				case TAccountListReportAddress.TKind.kLoopAccount:
 				case TAccountListReportAddress.TKind.kLoopLedgerEntry:
-					return TAddressType.atProgram;
+					return TAddressType.atUnknown;
 				case TAccountListReportAddress.TKind.kAccountId:
 				case TAccountListReportAddress.TKind.kAccountName:
 				case TAccountListReportAddress.TKind.kJournalId:
@@ -334,7 +334,7 @@ namespace AccountListReportDataProviderItemUnit {
 				case TAccountListReportAddress.TKind.kLedgerEntryText:
 					return TAddressType.atString;
 				case TAccountListReportAddress.TKind.kLedgerEntryDate:
-					return TAddressType.atDate;
+					return TAddressType.atDateTime;
 				case TAccountListReportAddress.TKind.kLedgerEntryDebit:
 				case TAccountListReportAddress.TKind.kLedgerEntryCredit:
 				case TAccountListReportAddress.TKind.kLedgerEntryDebitSum:

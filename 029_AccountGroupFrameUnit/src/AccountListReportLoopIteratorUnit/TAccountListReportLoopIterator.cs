@@ -12,6 +12,8 @@ namespace AccountListReportLoopIteratorUnit
   using LoopIteratorStackUnit;
   using AccountListReportAddressUnit;
   using AccountsManagerInterfaceUnit;
+  using TValidateState = AccountListReportLoopIteratorUnit.LoopIteratorLocals; // the unit's names for them
+  using TKindSet = AccountListReportLoopIteratorUnit.TAccountListReportKindSet;
 
   [Borland.Delphi.TUnitName("AccountListReportLoopIteratorUnit")]
   public partial class TAccountListReportLoopIterator : ILoopIterator, IDisposable
@@ -163,7 +165,7 @@ namespace AccountListReportLoopIteratorUnit
       // the list and is freed below; the list owns the others.
       do {
         LedgerData = new TAccountListReportAddress.TLedgerData(TAccountListReportAddress.TLedgerRow.lrLedgerEntry, (Currency)0);
-        LedgerData.LedgerEntry = FAccountListReport.GetNextLedgerEntry(ref LedgerData.Journal, ref LedgerData.JournalEntry);
+        LedgerData.LedgerEntry = FAccountListReport.GetNextLedgerEntry(out LedgerData.Journal, out LedgerData.JournalEntry);
         if (LedgerData.LedgerEntry != null) {
           FLedgerDataList.Add(LedgerData);
         }
@@ -239,8 +241,8 @@ namespace AccountListReportLoopIteratorUnit
     {
       bool Result = true;
       for (int Index = 0; Index <= aRef_.PrevLoopIterators.Count - 1; Index++) {
-        if (string.CompareOrdinal(aRef_.PrevLoopIterators.get_Items(Index).LoopAddress.FactoryId, AccountListReportAddressFactoryUnit.TAccountListReportAddressFactory.FactoryId()) == 0) {
-          TAccountListReportAddress.TKind Kind = ((TAccountListReportAddress)(aRef_.PrevLoopIterators.get_Items(Index).LoopAddress.GetAsObject())).Kind;
+        if (string.CompareOrdinal(aRef_.PrevLoopIterators[Index].LoopAddress.FactoryId, AccountListReportAddressFactoryUnit.TAccountListReportAddressFactory.FactoryId()) == 0) {
+          TAccountListReportAddress.TKind Kind = ((TAccountListReportAddress)(aRef_.PrevLoopIterators[Index].LoopAddress.GetAsObject())).Kind;
           // Kinds at 16 or above cannot be held in the 16-bit set and are always treated as not
           // allowed.
           if ((Convert.ToInt32(Kind) < 16) ? (((UInt16)AllowedKinds) & (1 << Convert.ToInt32(Kind))) != 0 : false) {

@@ -69,7 +69,7 @@ namespace AccountListReportSettingsFormUnit
             this.ClearFinancialYearComboBox();
             int num = 0;
             IFinancialYearQuery query = AM.NewFinancialYearQuery();
-            query.SetSortOrder(TFinancialYearSortOrder.fyDateBeginDate);
+            query.SetSortOrder(TFinancialYearSortOrder.fysoBeginDate);
             query.SetSortDirection(TSortDirection.sdDescending);
             IFinancialYearList list = AM.GetFinancialYearList(query);
             int num3 = 0;
@@ -237,7 +237,7 @@ namespace AccountListReportSettingsFormUnit
         }
 
         [TIdentifier("CreateNew")]
-        public TAccountListReportSettingsForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 Reserved) : base(AOwner, Dummy, Reserved)
+        public TAccountListReportSettingsForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 Reserved) : base(AOwner, Dummy, Reserved)
         {
         }
 
