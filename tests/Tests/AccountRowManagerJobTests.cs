@@ -113,5 +113,80 @@ namespace Tests
       Assert.Equal((Currency)900.5m, sales.Values[1]);
       Assert.Equal((Currency)(-300m), ((ConsolidatedRows.TConsolidatedRow)header[1]).Values[0]); // KS rows come with the sign reversed
     }
+
+    [Fact]
+    public void RoundRowsOfEachYearAreSavedAndFoundAgain()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var rm = new TemplateAccountRows.TTemplateDataRowManager { DefaultSettingsXml = "<default-visual-settings/>", UseRoundRow = true, SameRoundRow = false };
+      var a = new TemplateAccountRows.TTemplateDataRow(rm); rm.Root.AddChild(a);
+      var b = new TemplateAccountRows.TTemplateDataRow(rm); rm.Root.AddChild(b);
+      rm[0] = a; rm[1] = b;
+      var stream = new Borland.Vcl.TMemoryStream();
+      rm.SaveStream(stream);
+      stream.Position = 0;
+      var copy = new TemplateAccountRows.TTemplateDataRowManager();
+      copy.LoadStream(stream);
+      Assert.Equal(a.ID, copy[0].ID);
+      Assert.Equal(b.ID, copy[1].ID);
+    }
+
+    [Fact]
+    public void ModelManagerOpensAnArmTemplateIntoItsIncomeStatementAndBalanceSheet()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var file = Path.Combine(Path.GetTempPath(), "t" + Guid.NewGuid().ToString("N") + ".arm");
+      var arm = new TemplateFileUnit.TTemplateFile(file, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
+      arm.Metadata.Name = "Standard";
+      foreach (var (part, caption) in new[] { ("IncomeStatement.xml", "Intäkter"), ("BalanceSheet.xml", "Tillgångar") })
+      {
+        var rm = new AccountRows.TDataRowManager(null, null) { DefaultSettingsXml = "<default-visual-settings/>" };
+        rm.Languages.Add("sv");
+        var row = new AccountRows.TDataRow(rm); rm.Root.AddChild(row); row["sv"] = caption;
+        var data = new Borland.Vcl.TMemoryStream();
+        rm.SaveAsTemplate(data);
+        arm.AddDataStream(part, data);
+      }
+      arm.WriteMetadata();
+      arm.Dispose();
+      var mm = new AccountRowModelManagerUnit.TAccountRowModelManager();
+      mm.OpenTemplate(file, false);
+      Assert.True(mm.IsTemplateLoaded());
+      Assert.Equal("Standard", mm.TemplateMetaData.Name);
+      Assert.Equal("Intäkter", ((CustomDataRows.TCustomDataRow)mm.FindRowManager(AccountRowModelManagerUnit.TAccountRowModelManager.IncomeStatementId).Root[0])["sv"]);
+      Assert.Equal("Tillgångar", ((CustomDataRows.TCustomDataRow)mm.FindRowManager(AccountRowModelManagerUnit.TAccountRowModelManager.BalanceSheetId).Root[0])["sv"]);
+    }
+
+    [Fact]
+    public void AccountsInNoRowAreListedAsNotConnected()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var list = new MainAccountListUnit.TMainAccountList(Book(), 1);
+      var rm = new AccountRows.TDataRowManager(list, null);
+      var sales = new AccountRows.TDataRow(rm); rm.Root.AddChild(sales); rm.AddAccounts("3000-3999", sales);
+      var ids = new System.Collections.Generic.List<string>();
+      for (int i = 0; i < list.GetNotConnected().Count; i++) ids.Add(((RowAccountUnit.TRowAccount)list.GetNotConnected()[i]).AccountId);
+      Assert.Equal(new[] { "1910", "4010" }, ids);
+      var more = new AccountRows.TDataRow(rm); rm.Root.AddChild(more); rm.AddAccounts("3010", more); // 3010 now in two rows
+      Assert.Equal(1, list.GetMultipleConnected().Count);
+    }
+
+    [Fact]
+    public void VisualRowManagersAreKeptInStep()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var a = new AccountVisualRows.TVisualRowManager(new AccountRows.TDataRowManager(null, null), null);
+      var b = new AccountVisualRows.TVisualRowManager(new AccountRows.TDataRowManager(null, null), null);
+      var told = new System.Collections.Generic.List<SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges>();
+      CustomVisualRows.ISyncronizeVisualRowManagers sync = new SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers((c, rm) => told.Add(c));
+      sync.AddRowManager(a); sync.AddRowManager(b);
+      a.Decimals = AccountRowManagerTypes.TDecimals.dNone; b.Decimals = AccountRowManagerTypes.TDecimals.dTwo;
+      a.ValueScale = AccountRowManagerTypes.TValueScale.vsThousend;
+      sync.Syncronize(a);
+      Assert.Equal(AccountRowManagerTypes.TDecimals.dNone, b.Decimals);
+      Assert.Equal(AccountRowManagerTypes.TValueScale.vsThousend, b.ValueScale);
+      sync.Syncronize(a); // nothing differs any more: no event
+      Assert.Equal(SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges.cDecimals | SyncronizeVisualRowManagersUnit.TSyncronizeVisualRowManagers.TChanges.cValueScale, Assert.Single(told));
+    }
   }
 }

@@ -11,14 +11,12 @@ using Borland.Delphi;
 
 namespace AuditDelphiContentViewFrameUnit
 {
-    using ApplicationConnectionUnit;
-    using CyveviaUtilsUnit;
     using AuditStorageUnit;
 
 
     namespace Units
     {
-        public class AuditDelphiContentViewFrameUnit
+        public partial class AuditDelphiContentViewFrameUnit
         {
         }
     }

@@ -9,7 +9,7 @@ using CYVEVIANavigationUnit;
 namespace AuditWpNavigatorUnit
 {
     [Borland.Delphi.TUnitName ("AuditWpNavigatorUnit")]
-    public class TAuditWpNavigator : TMEPNavigatorItem
+    public partial class TAuditWpNavigator : TMEPNavigatorItem
     {
         // Fields
         internal int FStorageUnitId;

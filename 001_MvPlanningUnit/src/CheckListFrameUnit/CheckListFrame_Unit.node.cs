@@ -1,12 +1,9 @@
 using Borland.Delphi;
 using Borland.Delphi.Classes;
-using Borland.Xml;
-using Borland.Xml.DOM;
 using Borland.Delphi.SysUtils;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.VclRtl;
-using Borland.VclX;
 using Borland.Vcl.Design;
 using Borland.Delphi.Exceptions;
 using TemplatesUnit;
@@ -15,8 +12,6 @@ using MvModelUnit;
 using MvViewUnit;
 using MvModelViewControlsUnit;
 using AuditMessageDlg;
-using IdentificationUnit;
-using Interfaces;
 using MvUtilsUnit;
 using Borland.Delphi.Forms;
 using BaseAppStorageUnit;
@@ -436,7 +431,7 @@ namespace CheckListFrameUnit
 namespace CheckListFrameUnit.Units
 {
 	[Borland.Delphi.TUnitName(@"CheckListFrameUnit")]
-	public static partial class CheckListFrameUnit
+	public partial class CheckListFrameUnit
 	{
 		
 		

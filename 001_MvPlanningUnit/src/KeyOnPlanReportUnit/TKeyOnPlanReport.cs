@@ -3,9 +3,6 @@ using AuditBasicUnit;
 using ReportTypesUnit;
 using ReportGeneratorManagerUnit;
 using AlreVia;
-using ApplicationConnectionUnit;
-using CyveviaGuiUnit;
-using CyveviaTypesUnit;
 using AuditPrint.Units;
 using FormatListUnit;
 using CyveviaFormattingUnit;
@@ -19,7 +16,7 @@ using MvModelViewControlsUnit;
 namespace KeyOnPlanReportUnit
 {
   [Borland.Delphi.TUnitNameAttribute("KeyOnPlanReportUnit")]
-  public class TKeyOnPlanReport : TCyveviaReport
+  public partial class TKeyOnPlanReport : TCyveviaReport
   {
     /// <summary>
     /// Run the unit's class constructor before first use, so that unit-level initialisation of

@@ -12,37 +12,9 @@ using Borland.Vcl.Dialogs;
 using Borland.Delphi;
 using MvAuditStepModelsUnit;
 using MvModelUnit;
-using MvAppStorageManagerUnit;
 using BaseAppStorageUnit;
-using ComponentUnit;
-using DefinitionsUnit;
-using MandatoryAuditDocumentValuesUnit;
-using MandatoryAuditDocumentValueObjUnit;
-using MandatoryAuditDocumentValueArrayObjUnit;
-using AccountClaimUnit;
-using AccountClaimObjUnit;
-using AuditPostTypeMomentUnit;
-using AuditPostTypeMomentObjUnit;
-using AuditPostTypeUnit;
-using AuditPostTypeObjUnit;
-using WorkpaperUnit;
-using WorkpaperObjUnit;
-using WorkpaperUUUUUnit;
-using WorkpaperUUUUObjUnit;
-using WorkpaperTTTTUnit;
-using WorkpaperTTTTObjUnit;
-using WorkpaperSSSSUnit;
-using WorkpaperSSSSObjUnit;
-using AuditPostUnit;
-using AuditPostObjUnit;
-using ManagerStepUnit;
-using ManagerStepObjUnit;
 using RiskFrameUnit;
-using AddressDataUnit;
-using AddressOnlyRowObjUnit;
-using AddressRowObjUnit;
 using AccountClaimConnectionUnit;
-using Delf_DataModelUnit;
 using MvUtilsUnit;
 
 namespace MvAuditStepModelsUnit
@@ -52,7 +24,7 @@ namespace MvAuditStepModelsUnit
     /// element in the XML.
     /// </summary>
     [TUnitName("MvAuditStepModelsUnit")]
-    public class TShortStrMd
+    public partial class TShortStrMd
         : TStrMd
     {
         // Fields and Constants
@@ -131,7 +103,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TIdentifier("CreateXml")]
-        public TShortStrMd(IXMLNode ModelElement, string FileVersion, [In] [Optional] [DefaultParameterValue(MvModelUnit.TMd.TWriteXmlParam.wxpNone)] MvModelUnit.TMd.TWriteXmlParam Param)
+        public TShortStrMd(IXMLNode ModelElement, string FileVersion, [In] [Optional] [DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.wxpNone)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Param)
             : base(ModelElement, FileVersion, Param)
         {
         }

@@ -8,14 +8,13 @@ using Borland.Vcl.Samples;
 using MvViewUnit;
 using AuditMvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
 
 namespace MvGeneralActionsTopFrameUnit
 {
   [TUnitName("MvGeneralActionsTopFrameUnit")]
-  public class TMvGeneralActionsTopFrame : Borland.Vcl.TFrame, IAuditViewGui
+  public partial class TMvGeneralActionsTopFrame : Borland.Vcl.TFrame, IAuditViewGui
   {
     public TPanel BasePanel;
     public TPanel FormCheckList_Panel;

@@ -5,25 +5,16 @@ using Borland.Vcl;
 
 using Borland.Delphi.NI;
 
-using MvApplicationModel;
 using MvViewUnit;
 
-using Cyvevia.System;
 using AuditAppRes.Properties;
 using BaseAppStorageUnit;
-using AccountsManagementControlTypes;
-using AccountsManagement;
-using NJv;
-using AuditReConst;
-using NJS;
-using Borland.NJng;
-using ReConst;
 using MvGeneralActionsTopFrameUnit;
 
 namespace MvGeneralActionsTopUnit
 {
   [TUnitName("MvGeneralActionsTopUnit")]
-  public class TMvGeneralActionsTopModel : AuditFormMdUnit.TAuditFormMd
+  public partial class TMvGeneralActionsTopModel : AuditFormMdUnit.TAuditFormMd
   {
     public const string cConclusionMemo = "conclusion-memo";
     internal string aHelpText;

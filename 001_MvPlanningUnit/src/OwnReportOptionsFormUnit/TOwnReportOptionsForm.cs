@@ -7,21 +7,14 @@ using Borland.Vcl.Units;
 using Borland.Vcl;
 using Borland.Vcl.Controls;
 using RePaths.Units;
-using DelfModelManager.Units;
-using NJMvAssignDel.Units;
-using StampaUnit;
-using MCHelpers.Units.MatrixReportResultSpec;
-using FactoryMakeMCForExport.Units;
 using AuditStorageUnit;
 using ReTypes;
-using ReportBaseFormUnit;
-using AppStorage_sveUnit;
 using BaseAppStorageUnit;
 
 namespace OwnReportOptionsFormUnit
 {
   [TUnitNameAttribute("OwnReportOptionsFormUnit")]
-  public class TOwnReportOptionsForm : TForm
+  public partial class TOwnReportOptionsForm : TForm
   {
     public TMemo HeadLineMemoCol1;
     public TMemo HelpTextMemoCol2;

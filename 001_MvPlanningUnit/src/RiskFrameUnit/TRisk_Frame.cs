@@ -13,26 +13,12 @@ using Borland.Vcl.Menus;
 using Borland.Vcl.Samples.Spin;
 using Borland.Vcl.Units;
 using Borland.VclRtl;
-using KeyRatioUnit;
 using CYVEVIAMessagesUnit;
 using Cyvevia.Utils;
-using CYVEVIA_UTILS;
-using CyveviaDialogForms;
-using CyveviaExchange;
-using CyveviaGui;
-using CyveviaGui.Controls;
-using MvChildControlsUnit;
-using MvCollectionControlsUnit;
-using MvControlRtlUnit;
-using MvControlsUnit;
-using MvControlUnit;
 using MvEndlessControlUnit;
-using MvModalFormsUnit;
 using MvModelViewControlsUnit;
 using MvModelUnit;
-using MvSingleControlUnit;
 using MvViewUnit;
-using MvWordProcessor;
 using MvUtilsUnit;
 using BaseAppStorageUnit;
 using ControlUtilsUnit;
@@ -45,7 +31,7 @@ using ScaleUtilsUnit;
 namespace RiskFrameUnit
 {
 	[TUnitName("RiskFrameUnit")]
-	public class TRisk_Frame : TFrame
+	public partial class TRisk_Frame : TFrame
 	{
 		// IDE-managed Components
 		public TPanel BasePanel;

@@ -1,70 +1,35 @@
 namespace TigerConnectionUnit
 {
-	using AccountListObjectUnit;
-	using AppStorageMgrUnit;
 	using AuditAppUnit.Units;
 	using AuditStorageUnit;
 	using AuditWpRoutinesUnit;
 	using BaseAppStorageUnit;
-	using BaseCompDataUnit;
 	using Borland.Vcl;
 	using Borland.Vcl.Samples.Spin;
 	using Borland.Vcl.Units;
-	using BSDialogUnit;
-	using bt07_taxIndataUnit;
-	using BundleTransferUnit;
-	using ChartBuilderUnit;
 	using CompDataUnit;
-	using CustomDialogUnit;
 	using DataModelTypes;
-	using DelfiQueryManagerUnit;
 	using FileSelectionDlgUnit;
 	using tiTigerConnectionUnit.Units;
-	using FileUtilsSveUnit;
-	using FinancialYearsUnit;
-	using HogiaConnectionUnit.Units;
-	using IProgressDialogUnit;
 	using LogNetUnit;
 	using CYVEVIADateUnit;
-	using CYVEVIAFileVersionUnit;
-	using CYVEVIALocalizationUnit;
-	using CYVEVIAReportsUIUnit;
-	using CyveviaDialogsUnit;
-	using MvControls_R_Unit;
 	using MvModelUnit;
 	using MvUtilsUnit;
-	using NJClientConnectionUnit;
-	using RejsareDlgUnit;
 	using RePaths.Units;
-	using ReplaceVarsUnit;
 	using SieImportUnit;
 	using System;
 	using System.Windows.Forms;
 	using Borland.Vcl.Units;
 	using StdDialogUnit;
-	using TigerOpcodesUnit;
-	using TigerStatesUnit;
-	using TigerTypesUnit;
-	using TigerUtilsAuditUnit;
-	using TigerUtilsUnit;
-	using tiLockUnit;
-	using tiCyveviaReportQueryUnit;
-	using tiQueryManagerUnit;
-	using tiQueryManagerUnit.Units;
-	using tiStandardVariablesUnit;
-	using tiTigerMessageCanceledUnit;
-	using UtilDataSetsUnit;
-	using VersionsUtilitiesUpdateUnit;
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	
 	/// <summary>
 	/// Company record that holds the type, the person type, a default flag and the previous type.
 	/// The remaining members pass straight through to TObjectHelper.
 	/// </summary>
 	[TUnitName("TigerConnectionUnit")]
-	public class TCompanyObj
+	public partial class TCompanyObj
 	{
 		public string CompanyType;
 		
@@ -112,7 +77,7 @@ namespace TigerConnectionUnit
 	/// Base info about a company file. It owns its two TCyveviaDate objects and frees them in Dispose.
 	/// </summary>
 	[TUnitName("TigerConnectionUnit")]
-	public class TBasInfoObj : IDisposable
+	public partial class TBasInfoObj : IDisposable
 	{
 		public string OrgNumber;
 		

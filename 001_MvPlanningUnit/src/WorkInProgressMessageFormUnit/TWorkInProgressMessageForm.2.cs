@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using TDateTime = Borland.Delphi.Extensions.TDateTimeEx;
-using PDateTime = Borland.Delphi.Extensions.TDateTimeExPtr;
 using AnsiString = Borland.Delphi.AnsiString;
 using AnsiChar = System.Char;
 using WideString = System.String;
@@ -23,7 +21,7 @@ namespace WorkInProgressMessageFormUnit
   
   
 [TUnitName("WorkInProgressMessageFormUnit")]
-public class TWorkInProgressMessageForm : TForm
+public partial class TWorkInProgressMessageForm : TForm
 {
   [CLSCompliant(false)]
   [ComVisible(false)]

@@ -11,9 +11,7 @@ namespace MessageRecordStreamHackUnit.Units
   using Borland.Vcl.Classes;
   using Borland.Vcl.Forms;
   using Borland.Vcl.SysUtils;
-  using Borland.Vcl.Windows;
 
-  using SortedObjectListUnit.Units;
 
   /// <summary>
   /// Support unit for the message record stream: cache size, stream format version, message file

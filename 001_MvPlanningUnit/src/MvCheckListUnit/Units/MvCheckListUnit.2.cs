@@ -3,21 +3,14 @@ using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using MvModelUnit.Units;
 using NjFormActionUnit.Units;
-using MvCheckListMetaUnit.Units;
 using MvAuditStepModelsUnit.Units;
-using MvAuditStepUnit.Units;
 using AuditConstUnit.Units;
 using AuditStrings.Units;
 using ReTypes.Units;
 using BaseAppStorageUnit.Units;
-using AkListUnit.Units;
 using AuditFormMdUnit.Units;
 using MvNavigationTreeUnit.Units;
-using SruRowAttributeAssembly;
-using DataModelAssembly;
-using AccountRowManagerAssembly;
 using MvUtilsUnit.Units;
-using TemplateDateUnit.Units;
 using AuditStorageUnit.Units;
 using AuditAppUnit.Units;
 using TemplatesUnit.Units;
@@ -32,7 +25,7 @@ namespace MvCheckListUnit.Units
     /// Element and column names for the checklist screens. They are stored keys, so their values
     /// must stay stable.
     /// </summary>
-    public sealed class MvCheckListUnit
+    public sealed partial class MvCheckListUnit
     {
         public const string cCheckListModels = "check-lists";
         /// <summary>

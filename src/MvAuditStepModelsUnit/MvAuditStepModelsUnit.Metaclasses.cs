@@ -1,0 +1,16 @@
+// MvAuditStepModelsUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvAuditStepModelsUnit
+{
+  partial class TPostMd
+  {
+    public class hl : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 { public hl() { FInstanceTypeHandle = typeof(TPostMd).TypeHandle; } public static readonly hl bor = new hl(); }
+  }
+  partial class TWhen
+  {
+    public enum aeq { __n31b70e07c9f9bbd8e36c504f }
+  }
+}
+namespace MvAuditStepModelsUnit
+{
+  partial class TShortStrMd { partial class _Class { public static new _Class Instance; } }
+}

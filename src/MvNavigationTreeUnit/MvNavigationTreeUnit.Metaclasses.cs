@@ -1,0 +1,37 @@
+// MvNavigationTreeUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
+namespace MvNavigationTreeUnit
+{
+  partial class TExternalItemMd
+  {
+    public enum afe { None }
+    public enum aff { None }
+    public enum afg { None }
+    public enum afh { None }
+  }
+  partial class TMvFormItemMd
+  {
+    public class fk : TItemMd.fl { public fk() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } public static readonly fk bmq = new fk(); }
+  }
+}
+namespace MvNavigationTreeUnit
+{
+  partial class TReportToWp
+  {
+    public class bn : TItemMd.fl { public bn() { FInstanceTypeHandle = typeof(TReportToWp).TypeHandle; } }
+  }
+  partial class TActionItemMd
+  {
+    public class MetaTActionItemMd : TItemMd.fl { public MetaTActionItemMd() { FInstanceTypeHandle = typeof(TActionItemMd).TypeHandle; } }
+  }
+  partial class TMvFormItemMd
+  {
+    public class TMvFormItemMdClass : TItemMd.fl { public TMvFormItemMdClass() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } }
+  }
+}
+namespace MvNavigationTreeUnit
+{
+  partial class TReportToWp
+  {
+    public class bo : TItemMd.fl { public bo() { FInstanceTypeHandle = typeof(TReportToWp).TypeHandle; } }
+  }
+}
