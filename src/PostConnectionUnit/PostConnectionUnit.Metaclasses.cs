@@ -14,3 +14,17 @@ namespace PostConnectionUnit
     public class im : Borland.Delphi.__na21253d601aa31a4612b438b { public im() { FInstanceTypeHandle = typeof(TSortedFormMdGroupList).TypeHandle; } }
   }
 }
+namespace PostConnectionUnit
+{
+  /// <summary>A list of form models grouped and sorted by post: its count and its forms by index (callers read only these).</summary>
+  public interface ISortedFormMdGroupList
+  {
+    int FormCount { get; }
+    AuditFormMdUnit.TAuditFormMd this[int I] { get; }
+  }
+  partial class TSortedFormMdGroupList
+  {
+    public int FormCount => get_FormCount();
+    public AuditFormMdUnit.TAuditFormMd this[int I] => get_Forms(I);
+  }
+}

@@ -37,5 +37,44 @@ namespace Tests
             finally { OpenDgdTemplatesService.TOpenDgdTemplatesService.OpenDgdTemplatesServiceEventHandler = svc; }
             Assert.Equal(OpenDgdTemplatesService.TOpenDgdTemplatesEvent.odteListSaved, got);
         }
+        [Fact]
+        public void PostConnectionIsReadBackFromItsXml()
+        {
+            var post = new ReTellanexSelectionTypeUnit.TPostConnection("24B");
+            post.Queries.Add("q1");
+            var step = new ReTellanexSelectionTypeUnit.TStepConnection("{S1}");
+            step.Queries.Add("q2");
+            post.StepConnections.Add(step);
+            var posts = Borland.Vcl.Units.XmlDoc.NewXMLDocument().AddChild("posts");
+            post.SaveToXml(posts);
+            var back = new ReTellanexSelectionTypeUnit.TPostConnection();
+            back.LoadFromXml(posts.GetChildNodes().FindNode("post-connection"));
+            Assert.Equal("24B", back.Post);
+            Assert.Equal("q1", back.Queries.get_Strings(0));
+            var backStep = (ReTellanexSelectionTypeUnit.TStepConnection)back.StepConnections.get_Items(0);
+            Assert.Equal("{S1}", backStep.StepGuid);
+            Assert.Equal("q2", backStep.Queries.get_Strings(0));
+        }
+
+        [Fact]
+        public void WorkInProgressMessageShowsTheTextUntilHidden()
+        {
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.HideMessage(null);
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.ShowMessage(null, "Sparar...");
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm form = null;
+            var screen = Borland.Vcl.TControl.Screen;
+            for (int i = 0; i < screen.CustomFormCount; i++)
+                form = screen.get_CustomForms(i) as WorkInProgressMessageFormUnit.TWorkInProgressMessageForm ?? form;
+            Assert.Equal("Sparar...", form.MessageLabel.Caption);
+            Assert.True(form.Visible);
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.HideMessage(null);
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void CancelledParameterListDialogReportsNoChange()
+        {
+            Assert.False(ParameterList_DebugWindowUnit.TParameterListForm.ShowDlg(null, "a=1"));
+        }
     }
 }

@@ -6,7 +6,7 @@ public partial class TWhen {
   internal string FNote;
   internal string FPeriodNumber;
   internal string FAmount;
-  internal MvAuditStepModelsUnit.ReTypes.TWhenStatusSet FStatus;
+  internal ReTypes.TWhenStatusSet FStatus;
   internal string FStatusSign;
   internal Borland.Delphi.TDateTime FStatusDate;
   internal string FReferens;
@@ -53,7 +53,7 @@ internal void SetReferens(string Value)
   }
 }  // SetReferens;
 
-internal void SetStatus(MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Value)
+internal void SetStatus(ReTypes.TWhenStatusSet Value)
 {
   if (this.FStatus != Value)
   {
@@ -92,7 +92,7 @@ internal void SetWhenRef(string Value)
 /// A new entry marks its owner as changed straight away. The sign and date are left at their
 /// defaults.
 /// </summary>
-public TWhen(MvAuditStepModelsUnit.TStepMd Owner, string WhenRef, string Note, string PeriodNumber, string Amount, MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Status, string Referens, bool SpecialRisk)
+public TWhen(MvAuditStepModelsUnit.TStepMd Owner, string WhenRef, string Note, string PeriodNumber, string Amount, ReTypes.TWhenStatusSet Status, string Referens, bool SpecialRisk)
 {
   this.FOwner = Owner;
   this.FWhenRef = WhenRef;
@@ -309,7 +309,7 @@ public string Amount
 ///---- (t) SubElement
 ///</summary>
 [System.ComponentModel.Browsable(false)]
-public MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Status
+public ReTypes.TWhenStatusSet Status
 {
   get
   {
@@ -411,13 +411,13 @@ public static string CnvStatus(string Status)
 }  // CnvStatus;
 
 [Borland.Delphi.TMethod(4)]
-public static bool IsOptionalInStatusSet(MvAuditStepModelsUnit.ReTypes.TWhenStatus Status)
+public static bool IsOptionalInStatusSet(ReTypes.TWhenStatus Status)
 {
   int TempTemp;
   bool Temp;
   // This is a range check on enum order. It is true only for statuses whose ordinals lie between
   // wsToAuditMemo and wsNotApplicable, so reordering the enum changes which statuses are optional.
-  if ((Status >= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsToAuditMemo) && (Status <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotApplicable))
+  if ((Status >= ReTypes.TWhenStatus.wsToAuditMemo) && (Status <= ReTypes.TWhenStatus.wsNotApplicable))
   {
     TempTemp = 1;
   }
@@ -430,14 +430,14 @@ public static bool IsOptionalInStatusSet(MvAuditStepModelsUnit.ReTypes.TWhenStat
 }  // IsOptionalInStatusSet;
 
 [Borland.Delphi.TMethod(4)]
-public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet ApplyStatusChange(MvAuditStepModelsUnit.ReTypes.TWhenStatusSet OrginalStatus, MvAuditStepModelsUnit.ReTypes.TWhenStatus Changes)
+public static ReTypes.TWhenStatusSet ApplyStatusChange(ReTypes.TWhenStatusSet OrginalStatus, ReTypes.TWhenStatus Changes)
 {
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus i;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Temp;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Result;
+  ReTypes.TWhenStatus i;
+  ReTypes.TWhenStatusSet Temp;
+  ReTypes.TWhenStatusSet Result;
   // The set is a bitmask with one bit per enum ordinal. For example, a status with ordinal 3 gives
   // mask 8.
-  MvAuditStepModelsUnit.ReTypes.TWhenStatusSet ChangesSet = (MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)Changes);
+  ReTypes.TWhenStatusSet ChangesSet = (ReTypes.TWhenStatusSet)(1 << (int)Changes);
   // Optional statuses (Memo to N/A) toggle on their own and can be combined. A status outside that
   // range is exclusive: setting it clears every other non-optional bit first, and applying it
   // again when already set clears it.
@@ -463,11 +463,11 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet ApplyStatusChange(MvA
     {
       // The loop runs wsNotSet through wsModification. This relies on wsModification being the
       // last enum value, so adding a status after it means widening every such loop in this class.
-      for (i = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; i <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; i++)
+      for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
       {
         if (!(MvAuditStepModelsUnit.TWhen.IsOptionalInStatusSet(i)))
         {
-          Temp = Temp & ~((MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)i));
+          Temp = Temp & ~((ReTypes.TWhenStatusSet)(1 << (int)i));
         }  // if
       }//for
       Temp = Temp | ChangesSet;
@@ -478,17 +478,17 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet ApplyStatusChange(MvA
 }  // ApplyStatusChange;
 
 [Borland.Delphi.TMethod(4)]
-public static string WhenStatusSetToStr(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Status, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(false)] bool LanguageIndependentText)
+public static string WhenStatusSetToStr(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, ReTypes.TWhenStatusSet Status, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(false)] bool LanguageIndependentText)
 {
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus i;
+  ReTypes.TWhenStatus i;
   Borland.Vcl.TStringList Temp;
   string Result = "";
   Temp = new Borland.Vcl.TStringList();
   try
   {
-    for (i = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; i <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; i++)
+    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
     {
-      if ((((MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)i)) & Status) != 0)
+      if ((((ReTypes.TWhenStatusSet)(1 << (int)i)) & Status) != 0)
       {
         if (LanguageIndependentText)
         {
@@ -513,32 +513,32 @@ public static string WhenStatusSetToStr(BaseAppStorageUnit.TBaseAppStorageUnit A
 }  // WhenStatusSetToStr;
 
 [Borland.Delphi.TMethod(4)]
-public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet StrToWhenStatusSet(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string StatusStr, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(false)] bool LanguageIndependentText)
+public static ReTypes.TWhenStatusSet StrToWhenStatusSet(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string StatusStr, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(false)] bool LanguageIndependentText)
 {
   int TempI;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus t;
+  ReTypes.TWhenStatus t;
   Borland.Vcl.TStringList Temp;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Result = 0;
+  ReTypes.TWhenStatusSet Result = 0;
   Temp = new Borland.Vcl.TStringList();
   // Comma text splits on commas and unquoted spaces and honours quotes. Each item is matched
   // against every status without regard to case, and unknown items are dropped.
   Temp.CommaText = StatusStr;
   for (TempI = 0; TempI <= (Temp.Count - 1); TempI++)
   {
-    for (t = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; t <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; t++)
+    for (t = ReTypes.TWhenStatus.wsNotSet; t <= ReTypes.TWhenStatus.wsModification; t++)
     {
       if (LanguageIndependentText)
       {
         if (Borland.Vcl.Units.SysUtils.AnsiSameText(MvAuditStepModelsUnit.TWhen.StatusAsLanguageIndependentStr(t), Temp[TempI]))
         {
-          Result = Result | (MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)t);
+          Result = Result | (ReTypes.TWhenStatusSet)(1 << (int)t);
         }  // if
       }  // if
       else
       {
         if (Borland.Vcl.Units.SysUtils.AnsiSameText(((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).CountrySpecific.GetStatusAsString(t, false), Temp[TempI]))
         {
-          Result = Result | (MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)t);
+          Result = Result | (ReTypes.TWhenStatusSet)(1 << (int)t);
         }  // if
       }  // else
     }//for
@@ -550,11 +550,11 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet StrToWhenStatusSet(Ba
 ///Kan endast ta emot en status
 ///</summary>
 [Borland.Delphi.TMethod(4)]
-public static MvAuditStepModelsUnit.ReTypes.TWhenStatus StrToWhenStatus(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string S)
+public static ReTypes.TWhenStatus StrToWhenStatus(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string S)
 {
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus i;
+  ReTypes.TWhenStatus i;
   Borland.Vcl.TStringList Temp;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus Result = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet;
+  ReTypes.TWhenStatus Result = ReTypes.TWhenStatus.wsNotSet;
   Temp = new Borland.Vcl.TStringList();
   Temp.CommaText = Borland.Vcl.Units.SysUtils.Trim(S);
   // More than one item is refused. An empty or blank input gives wsNotSet, and text that matches
@@ -565,11 +565,11 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatus StrToWhenStatus(BaseAppS
   }  // if
   if (Borland.Delphi.System.StringUtils.Compare(Borland.Vcl.Units.SysUtils.Trim(S), "") == 0)
   {
-    Result = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet;
+    Result = ReTypes.TWhenStatus.wsNotSet;
   }  // if
   else
   {
-    for (i = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; i <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; i++)
+    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
     {
       if (Borland.Vcl.Units.SysUtils.AnsiSameText(((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).CountrySpecific.GetStatusAsString(i, false), Temp[0]))
       {
@@ -582,35 +582,35 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatus StrToWhenStatus(BaseAppS
 }  // StrToWhenStatus;
 
 [Borland.Delphi.TMethod(4)]
-public static string StatusAsLanguageIndependentStr(MvAuditStepModelsUnit.ReTypes.TWhenStatus Status)
+public static string StatusAsLanguageIndependentStr(ReTypes.TWhenStatus Status)
 {
   // These names are what newer files store, so changing one stops saved files from reading back.
   // wsNotSet maps to the empty string.
   switch (Status)
   {
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet:
+    case ReTypes.TWhenStatus.wsNotSet:
       return "";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsToAuditMemo:
+    case ReTypes.TWhenStatus.wsToAuditMemo:
       return "Memo";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNoRemark:
+    case ReTypes.TWhenStatus.wsNoRemark:
       return "N.R.";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotApplicable:
+    case ReTypes.TWhenStatus.wsNotApplicable:
       return "N/A";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNoAuditAction:
+    case ReTypes.TWhenStatus.wsNoAuditAction:
       return "No Act.";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsRemark:
+    case ReTypes.TWhenStatus.wsRemark:
       return "Remark";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsYes:
+    case ReTypes.TWhenStatus.wsYes:
       return "Yes";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNo:
+    case ReTypes.TWhenStatus.wsNo:
       return "No";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotApplicableChklst:
+    case ReTypes.TWhenStatus.wsNotApplicableChklst:
       return "NA";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNote:
+    case ReTypes.TWhenStatus.wsNote:
       return "Note";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsLetterToBoardOfDirectors:
+    case ReTypes.TWhenStatus.wsLetterToBoardOfDirectors:
       return "LTB";
-    case MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification:
+    case ReTypes.TWhenStatus.wsModification:
       return "MR";
     default:
       // Any value outside the enum's named members lands here and throws.
@@ -619,12 +619,12 @@ public static string StatusAsLanguageIndependentStr(MvAuditStepModelsUnit.ReType
 }  // StatusAsLanguageIndependentStr;
 
 [Borland.Delphi.TMethod(4)]
-public static MvAuditStepModelsUnit.ReTypes.TWhenStatus LanguageIndependentStrToWhenStatus(string StatusStr)
+public static ReTypes.TWhenStatus LanguageIndependentStrToWhenStatus(string StatusStr)
 {
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus i;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus Result = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet;
+  ReTypes.TWhenStatus i;
+  ReTypes.TWhenStatus Result = ReTypes.TWhenStatus.wsNotSet;
   // The first match wins. Text that is unknown or empty gives wsNotSet.
-  for (i = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; i <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; i++)
+  for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
   {
     if (Borland.Vcl.Units.SysUtils.AnsiSameText(MvAuditStepModelsUnit.TWhen.StatusAsLanguageIndependentStr(i), StatusStr))
     {
@@ -636,12 +636,12 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatus LanguageIndependentStrTo
 }  // LanguageIndependentStrToWhenStatus;
 
 [Borland.Delphi.TMethod(4)]
-public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet LanguageIndependentStrToWhenStatusSet(string StatusStr)
+public static ReTypes.TWhenStatusSet LanguageIndependentStrToWhenStatusSet(string StatusStr)
 {
   int TempI;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus i;
+  ReTypes.TWhenStatus i;
   Borland.Vcl.TStringList Temp;
-  MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Result = 0;
+  ReTypes.TWhenStatusSet Result = 0;
   Temp = new Borland.Vcl.TStringList();
   try
   {
@@ -650,11 +650,11 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet LanguageIndependentSt
     // empty set.
     for (TempI = 0; TempI <= (Temp.Count - 1); TempI++)
     {
-      for (i = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; i <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; i++)
+      for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
       {
         if (Borland.Vcl.Units.SysUtils.AnsiSameText(MvAuditStepModelsUnit.TWhen.StatusAsLanguageIndependentStr(i), Temp[TempI]))
         {
-          Result = Result | (MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)i);
+          Result = Result | (ReTypes.TWhenStatusSet)(1 << (int)i);
         }  // if
       }//for
     }//for
@@ -667,9 +667,9 @@ public static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet LanguageIndependentSt
 }  // LanguageIndependentStrToWhenStatusSet;
 
 [Borland.Delphi.TMethod(4)]
-public static string WhenStatusSetToLanguageIndependentStr(MvAuditStepModelsUnit.ReTypes.TWhenStatusSet StatusSet)
+public static string WhenStatusSetToLanguageIndependentStr(ReTypes.TWhenStatusSet StatusSet)
 {
-  MvAuditStepModelsUnit.ReTypes.TWhenStatus i;
+  ReTypes.TWhenStatus i;
   Borland.Vcl.TStringList Temp;
   string Result = "";
   Temp = new Borland.Vcl.TStringList();
@@ -677,9 +677,9 @@ public static string WhenStatusSetToLanguageIndependentStr(MvAuditStepModelsUnit
   {
     // Output follows enum order, whatever order the statuses were set in, so for example Memo then
     // N/A.
-    for (i = MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsNotSet; i <= MvAuditStepModelsUnit.ReTypes.TWhenStatus.wsModification; i++)
+    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
     {
-      if ((((MvAuditStepModelsUnit.ReTypes.TWhenStatusSet)(1 << (int)i)) & StatusSet) != 0)
+      if ((((ReTypes.TWhenStatusSet)(1 << (int)i)) & StatusSet) != 0)
       {
         Temp.Add(MvAuditStepModelsUnit.TWhen.StatusAsLanguageIndependentStr(i));
       }  // if
@@ -717,9 +717,9 @@ static TWhen()
 /// <summary>
 ///Converts "PM" status to "Memo", "U.a" to "N.R.", "E/T" to "N/A", "U.åtg" to "No Act.", "Anm" to "Remark", "Ja" to "Yes" and "Nej" to "No"
 ///</summary>
-private static MvAuditStepModelsUnit.ReTypes.TWhenStatusSet OldStatusChangesToLanguageIndependent(string StatusStr)
+private static ReTypes.TWhenStatusSet OldStatusChangesToLanguageIndependent(string StatusStr)
 {
-  MvAuditStepModelsUnit.ReTypes.TWhenStatusSet Result = 0;
+  ReTypes.TWhenStatusSet Result = 0;
   string S;
   if (Borland.Vcl.Units.SysUtils.AnsiSameText(StatusStr, "PM"))
   {

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using static Borland.Vcl.Units.Forms;

@@ -6,6 +6,7 @@ namespace ReAptaSelectionTypeUnit
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
+	using ReTellanexSelectionTypeUnit;
 
 	using XmlUnit = XmlUnit;
 

@@ -4,7 +4,6 @@ namespace ReTypes
 	using System.Runtime.InteropServices;
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using MvFundamentalDataUnit;
 
 
 

@@ -25,7 +25,7 @@ public partial class TWorkInProgressMessageForm : TForm
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vq : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+  public new partial class vq : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
   {
     
     public vq()

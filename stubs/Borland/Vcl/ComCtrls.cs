@@ -30,6 +30,7 @@ namespace Borland.Vcl
   public enum TTrackBarOrientation { trHorizontal, trVertical }
   public enum TUDOrientation { udHorizontal, udVertical }
   public enum TUDBtnType { btNext, btPrev }
+  public enum TUpDownDirection { updNone, updUp, updDown }
   public enum TStatusPanelStyle { psText, psOwnerDraw }
   public delegate void TTabChangingEvent(object Sender, ref bool AllowChange);
   public delegate void TTVChangedEvent(object Sender, TTreeNode Node);

@@ -38,6 +38,8 @@ namespace Borland.Vcl
     protected internal virtual void Paint() { }
   }
   public enum TVerticalAlignment { taAlignTop, taAlignBottom, taVerticalCenter }
+  /// <summary>ExtCtrls' TNotebook: pages of which one (PageIndex) shows; nothing is drawn.</summary>
+  public class TNotebook : TCustomControl { public int PageIndex; public TNotebook(System.ComponentModel.Component AOwner) : base(AOwner) { } }
   public class TPanel : TCustomPanel
   {
     public static readonly Borland.Delphi.__na21253d601aa31a4612b438b RttiInfo = new Borland.Delphi.__na21253d601aa31a4612b438b(typeof(TPanel));

@@ -296,6 +296,8 @@ namespace Borland.Vcl
   }
 
   /// <summary>The running application: its title, main form and message routines; nothing is pumped.</summary>
+  /// <summary>What a hint shows (OnShowHint): the control under the mouse, where and how long.</summary>
+  public struct THintInfo { public TControl HintControl; public TPoint HintPos; public int HideTimeout; public string HintStr; }
   public class TApplication : TComponent
   {
     public TApplication(Component AOwner) : base(AOwner) { }

@@ -1,4 +1,5 @@
 using Borland.Delphi;
+using ReTellanexSelectionTypeUnit;
 
 namespace ReAptaSelectionTypeUnit.Units
 {
