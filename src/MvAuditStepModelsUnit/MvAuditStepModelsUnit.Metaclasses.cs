@@ -14,3 +14,10 @@ namespace MvAuditStepModelsUnit
 {
   partial class TShortStrMd { partial class _Class { public static new _Class Instance; } }
 }
+namespace MvAuditStepModelsUnit.Units
+{
+  /// <summary>A materiality level's option: its text, whether it is used, and whether the customer file overrides the use.</summary>
+  public struct TMaterialityOptionRec { public string Text; public bool UseMateriality; public bool CustomerOverridesUse; }
+  /// <summary>An inherent-risk level's option: its text, whether it is used, and whether the customer file overrides the use.</summary>
+  public struct TInherentRiskOptionRec { public string Text; public bool UseRisk; public bool CustomerOverridesUse; }
+}

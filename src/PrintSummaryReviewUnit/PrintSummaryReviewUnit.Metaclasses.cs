@@ -10,3 +10,8 @@ namespace PrintSummaryReviewUnit
     public class aar : Borland.Delphi.__na21253d601aa31a4612b438b { public aar() { FInstanceTypeHandle = typeof(TPrintSummaryReviewOneDoc).TypeHandle; } public static readonly aar chp = new aar(); }
   }
 }
+namespace PrintSummaryReviewUnit
+{
+  // the report shared by PrintBodyContentToReport and its nested PrintOneReportText
+  partial class TPrintSummaryReviewOneDoc { public struct dh { public AuditPrint.TAuditMvPrintout Report; } }
+}

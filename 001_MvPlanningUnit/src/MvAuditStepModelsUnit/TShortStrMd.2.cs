@@ -58,7 +58,7 @@ namespace MvAuditStepModelsUnit {
             /// Called when a model is rebuilt from a stored XML node; the node, the file version
             /// and the copy option go straight to the constructor.
             /// </summary>
-            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.TOptionalMdCopy))] MvModelUnit.TMd.TOptionalMdCopy a)
+            public override object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, System.String FileVersion, [DefaultParameterValue(default(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa))] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a)
             {
                 return new TShortStrMd(ModelElement, FileVersion, a);
             }
