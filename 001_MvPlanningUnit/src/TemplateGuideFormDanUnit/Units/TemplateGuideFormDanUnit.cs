@@ -27,7 +27,7 @@ namespace TemplateGuideFormDanUnit.Units {
         /// True when the file has at least one financial year and year 1 has a start date after
         /// zero; an unset start date counts as no subsystem.
         /// </summary>
-        internal static bool UseSubSystem(BaseAppStorageUnit.Units.BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
+        internal static bool UseSubSystem(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
             bool a= false;
             if (CompDataUnit.Units.CompDataUnit.TCompData.GetFinancialYearCount(AppStorageUnit) > 0)
@@ -42,7 +42,7 @@ namespace TemplateGuideFormDanUnit.Units {
         /// Returns true only when the dialog was confirmed, any needed conversion succeeded and
         /// UpdateFromTemplate finished without throwing.
         /// </summary>
-        public static bool ExecTemplateGuide(BaseAppStorageUnit.Units.BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, bool aLockToNewestChartOfAccount, ReSimpleTypesUnit.Units.ReSimpleTypesUnit.TCalledFromType CalledFrom, string Version = "")
+        public static bool ExecTemplateGuide(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, bool aLockToNewestChartOfAccount, TCalledFromType CalledFrom, string Version = "")
         {
             AuditStorageUnit.Units.AuditStorageUnit.TAuditStorageUnit aStorageUnit = 
                 (AuditStorageUnit.Units.AuditStorageUnit.TAuditStorageUnit)(Object)AppStorageUnit;
@@ -60,8 +60,8 @@ namespace TemplateGuideFormDanUnit.Units {
                 // Only the exact version strings 2006.1 and 2006.2 mark the old file type; the
                 // empty default does not.
                 TemplateGuide.OldAuditFileType = (string.CompareOrdinal(Version, "2006.1") == 0) || (string.CompareOrdinal(Version, "2006.2") == 0);
-                TemplateGuide.CalledFromNew = CalledFrom == ReSimpleTypesUnit.Units.ReSimpleTypesUnit.TCalledFromType.cftNew;
-                TemplateGuide.CalledFromNewYear = CalledFrom == ReSimpleTypesUnit.Units.ReSimpleTypesUnit.TCalledFromType.cftNewFinancialYear;
+                TemplateGuide.CalledFromNew = CalledFrom == TCalledFromType.cftNew;
+                TemplateGuide.CalledFromNewYear = CalledFrom == TCalledFromType.cftNewFinancialYear;
                 TemplateGuide.LockToNewestChartOfAccount = aLockToNewestChartOfAccount;
                 TemplateGuide.NewChartOfAccounts = "";
                 TemplateGuide.NewChartOfAccountsFilter = "";
