@@ -3,7 +3,7 @@ namespace ColorStyleUnit
 	using Borland.Vcl;
 	using TVifStyleManager = EvdeVel.TVifStyleManager;
 
-	public class TColorStyle
+	public partial class TColorStyle
 	{
 		/// <summary>
 		/// Always true, so every getter below returns its first constant and the style-manager
