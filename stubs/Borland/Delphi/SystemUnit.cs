@@ -94,6 +94,8 @@ namespace Borland.Delphi.Units
     /// <summary>Ordinal string compare (CompareStr); nil and '' are equal.</summary>
     public static int __n5c13c701d68c16d38d30a747(string a, string b) => string.CompareOrdinal(a ?? "", b ?? "");
     public static int CompareStr(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
+    /// <summary>The string comparison in the form 001's core names it (System.CompareString): ordinal, empty for nil.</summary>
+    public static int CompareString(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
     public static int WStrCmp(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
     public static int StrCompS(string a, string b) => __n5c13c701d68c16d38d30a747(a, b);
     public static string StringMid(string s, int index, int count) => Copy(s, index, count);

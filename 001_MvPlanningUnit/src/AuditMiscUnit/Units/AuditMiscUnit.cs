@@ -1,6 +1,5 @@
 namespace AuditMiscUnit.Units {
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using ReSimpleTypesUnit.Units;
     
     

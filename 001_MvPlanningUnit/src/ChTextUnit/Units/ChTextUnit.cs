@@ -1,6 +1,5 @@
 namespace ChTextUnit.Units {
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using ReSimpleTypesUnit.Units;

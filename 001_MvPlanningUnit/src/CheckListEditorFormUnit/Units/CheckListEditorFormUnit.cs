@@ -2,7 +2,6 @@ namespace CheckListEditorFormUnit.Units {
     using System.Drawing;
     using System.Windows.Forms;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using ReSimpleTypesUnit.Units;

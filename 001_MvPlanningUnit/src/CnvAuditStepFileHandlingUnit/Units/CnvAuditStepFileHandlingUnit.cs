@@ -1,6 +1,5 @@
 namespace CnvAuditStepFileHandlingUnit.Units {
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using StorageTypes.Units;
