@@ -18,3 +18,12 @@ namespace ReSRegnskap
     public class TSRegnskapReportClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TSRegnskapReportClass() { FInstanceTypeHandle = typeof(TSRegnskapReport).TypeHandle; } }
   }
 }
+namespace ReSRegnskap
+{
+  // the shared locals (frame) of BuildLineList and its nested routines: the account row being read, its index in
+  // AllAccounts and the report item being filled
+  partial class TSRegnskapReport
+  {
+    public struct TSubNodeAccounts { public AccountVisualRows.TVisualAccountRow Child; public int Index; public TSRegnskapReportItem SRegnskapReportItem; }
+  }
+}
