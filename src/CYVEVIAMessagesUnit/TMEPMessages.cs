@@ -105,5 +105,5 @@ namespace CYVEVIAMessagesUnit
 
 namespace CYVEVIAMessagesUnit.Units
 {
-	public sealed class CYVEVIAMessagesUnit { }
+	public sealed class CYVEVIAMessagesUnit { public static void __NamespaceInitializer__() { } }
 }

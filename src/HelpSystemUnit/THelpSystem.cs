@@ -20,5 +20,5 @@ namespace HelpSystemUnit
 
 namespace HelpSystemUnit.Units
 {
-	public sealed class HelpSystemUnit { }
+	public sealed class HelpSystemUnit { public static void __NamespaceInitializer__() { } }
 }

@@ -727,6 +727,7 @@ public enum TAMGlobalNotify : byte {
     amgnStopObserving = 1,
     amgnDestroying = 2,
     amGmUndo = 3, // the undo notification 069's account list reacts to
+    agn_DatabaseOpened = amgnStartObserving, agn_DatabaseClosed = amgnStopObserving, // 029's account list names them so
 }
 
 /// <summary>
@@ -776,6 +777,7 @@ public enum TAMNotifyEvent : byte {
     amneInsert = 0,
     amneModify = 1,
     amneDelete = 2,
+    an_Insert = amneInsert, an_Edit = amneModify, an_Delete = amneDelete, // 029's names
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
@@ -787,12 +789,14 @@ public enum TAccountSortOrder : byte {
     asoAccountType = 4,
     asoInternal = 5,
     asoSRUCode = 6,
+    aso_SortOrderId = asoAccountId, aso_SortOrderName = asoAccountName, aso_SortOrderType = asoAccountType, aoAccountNumber = asoAccountId, // 029's names
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
 public enum TAccountType : byte {
     atBalance = 0,
     atIncome = 1,
+    at_Balance = atBalance, at_Income = atIncome, atBalanceSheet = atBalance, atProfitAndLoss = atIncome, // 029's names
 }
 
 /// <summary>
@@ -850,6 +854,7 @@ public enum TFinancialYearSortOrder : byte {
     fysoUniqueId = 1,
     fysoBeginDate = 2,
     fysoEndDate = 3,
+    fyso_SortOrderEndDate = fysoEndDate, foBeginDate = fysoBeginDate, // 029's names
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
@@ -908,6 +913,7 @@ public enum TPeriodSortOrder : byte {
     psoOrderNumberWithinFinancialYear = 2,
     psoBeginDate = 3,
     psoEndDate = 4,
+    psoByCode = psoOrderNumberWithinFinancialYear, psDate = psoBeginDate, pso_SortOrderBeginDate = psoBeginDate, // 029's names
 }
 
 /// <summary>
@@ -929,5 +935,6 @@ public enum TSetOfLedgerEntryStatus : byte {
 public enum TSortDirection : byte {
     sdAscending = 0,
     sdDescending = 1,
+    aso_Ascending = sdAscending, aso_Descending = sdDescending, // 029's names
 }
 }

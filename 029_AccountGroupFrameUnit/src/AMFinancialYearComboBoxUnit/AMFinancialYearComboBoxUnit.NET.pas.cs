@@ -936,6 +936,7 @@ namespace AMFinancialYearComboBoxUnit
     
   }
   
+#if UNIT_REPEAT // repeat of AMFinancialYearComboBoxUnit.cs
   namespace Units
   {
     sealed class AMFinancialYearComboBoxUnit
@@ -947,4 +948,5 @@ namespace AMFinancialYearComboBoxUnit
   }
   
 }
+#endif
 }

@@ -48,9 +48,9 @@ if (!ShowJournalField)
     q.SetFinancialYearUniqueId(FinancialYearUniqueId);
     q.SetJournalUniqueId(JournalUniqueId);
     // Cancelled entries are included so a cancelled number is never handed out again.
-    q.SetCancelled(TExtendedBoolean.UnknownKind);
+    q.SetCancelled(TExtendedBoolean.ebBoth);
     // Ascending order makes the last item the highest id, which is the one incremented below.
-    q.SetSortOrder(TJournalEntrySortOrder.JournalEntryIdAscending);
+    q.SetSortOrder(TJournalEntrySortOrder.jesoJournalEntryId);
     List = AM.GetJournalEntryList(q);
 }
 else
@@ -187,7 +187,7 @@ else
                 }
             }
         }
-        AI.Free();
+        AI.Dispose();
     }
 }
 return Result;
@@ -208,7 +208,7 @@ if (ChartOfAccounts != null)
         Account.SetAccountName(Object.AccountName);
         Account.SetAccountType(Object.AccountType);
         Account.SetInternal(Object.Internal);
-        Object.Free();
+        Object.Dispose();
     }
     else
     {

@@ -1,24 +1,14 @@
 namespace AccountGroupFrameUnit {
 
-using APP = AccountsPlusPlus.AccountsPlusPlus;
-using CONFIG = ConfigurationInterfaceUnit;
 using Borland.Delphi;
-using FMTBCD = Borland.Data.FMTBcd;
 using Borland.Vcl;
 using SYSTEM = System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using ADDRESSMANAGERINTERFACE = AddressManagerInterfaceUnit;
 using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
-using DATABASEINTERFACE = DatabaseInterfaceUnit;
-using GLOBALDM = GlobalDMUnit;
-using GRIDLIB = gridlib;
-using GLOBALDDD = GlobalDDD;
-using MEPENGINE = CyveviaEngineInterfaceUnit;
-using MEPDB = CyveviaEngineDatabaseInterfaceUnit;
 
 	[TUnitName("AccountGroupFrameUnit")]
-	public class TAccountGroupDataList : SYSTEM.IDisposable {
+	public partial class TAccountGroupDataList : SYSTEM.IDisposable {
 		/// <summary>
 		/// The list stores TAccountGroupData items added through Add, and releasing the list also
 		/// releases them.
@@ -150,7 +140,7 @@ using MEPDB = CyveviaEngineDatabaseInterfaceUnit;
 	} // TAccountGroupDataList
 
 	[TUnitName("AccountGroupFrameUnit")]
-	public class TAccountGroupData : SYSTEM.IDisposable {
+	public partial class TAccountGroupData : SYSTEM.IDisposable {
 		internal int FAccountUniqueId;
 		internal string FAccountId;
 		internal string FAccountName;
@@ -458,7 +448,7 @@ using MEPDB = CyveviaEngineDatabaseInterfaceUnit;
 	} // TAccountGroupData
 
 	[TUnitName("AccountGroupFrameUnit")]
-	public class TPeriodBalance {
+	public partial class TPeriodBalance {
 		internal int FPeriodUniqueId;
 		internal Currency FOpening;
 		internal Currency FKnownLedgers;

@@ -9,6 +9,7 @@ namespace AccountGroupFrameUnit
 	using Borland.Vcl.Units;
 	using System.Data.OleDb;
 	using AccountsManagerInterfaceUnit;
+	using SortedInterfaceListUnit;
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
 	using System.Resources;
@@ -403,7 +404,7 @@ namespace AccountGroupFrameUnit
 		/// Column widths come from the shared static array once the streamed properties are loaded.
 		/// The array must have at least ColCount entries.
 		/// </summary>
-		protected override void Loaded()
+		protected internal override void Loaded()
 		{
 			base.Loaded();
 			for (int I = 0; I <= ((TDrawGrid)AccountGroupStringGrid).ColCount - 1; I++)
@@ -1104,7 +1105,7 @@ namespace AccountGroupFrameUnit
 		/// here too. For example, M=120 and D=96 gives a ratio of 1.25, so the 16 px row height
 		/// becomes 20.
 		/// </summary>
-		protected override void ChangeScale(int M, int D)
+		protected internal override void ChangeScale(int M, int D)
 		{
 			FScaleRatio = M / (double) D;
 			base.ChangeScale(M, D);

@@ -59,7 +59,8 @@ namespace AccountsListFrameUnit
         /// Marks a column whose content comes from the extended column class below rather than a
         /// fixed kind.
         /// </summary>
-        alfExtended
+        alfExtended,
+        alfRegularDebit = alfWKLedgerDeb, alfRegularCredit = alfWKLedgerCred, alfRegularBalance = alfWKLedger, alfDebitRestBalance = alfUnknownAndNotWKLedgerDeb, alfCreditRestBalance = alfUnknownAndNotWKLedgerCred, alfDifference = alfUnknownAndNotWKLedger
     }
 
     [Borland.Delphi.TUnitNameAttribute("AccountsListFrameUnit")]

@@ -5,6 +5,7 @@ namespace AccountsListFrameUnit
     using Borland.Vcl.Units;
     using CYVEVIASettingsUnit;
     using System;
+    using Math = System.Math;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
@@ -467,7 +468,7 @@ namespace AccountsListFrameUnit
             }
         }
 
-        public TALFColumns(TAccountsListFrame AOwner) : base(typeof(TALFColumn))
+        public TALFColumns(TAccountsListFrame AOwner) : base(new __na21253d601aa31a4612b438b(typeof(TALFColumn)))
         {
             this.FOwner = AOwner;
         }
@@ -556,6 +557,7 @@ namespace AccountsListFrameUnit
 //--- AccountsListFrameUnit Types
 namespace AccountsListFrameUnit
 {
+#if ALF_REPEAT // repeat of AccountsListFrameUnit.3.cs (the enum TAccountsListFrame reads; its aliases there name these columns)
     [Borland.Delphi.TUnitNameAttribute("AccountsListFrameUnit")]
     public enum TALFColumnContentType : byte
     {
@@ -587,4 +589,5 @@ namespace AccountsListFrameUnit
         alfContactName = 25,
         alfClosingBeforeWKLedger = 26
     }
+#endif
 }

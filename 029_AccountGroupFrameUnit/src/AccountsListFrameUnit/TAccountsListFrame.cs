@@ -6,7 +6,7 @@ using Borland.Vcl;
 
 namespace AccountsListFrameUnit
 {
-	public class TAccountsListFrame : Borland.Vcl.TFrame, AccountsManagerInterfaceUnit.IAccountNotify, AccountsManagerInterfaceUnit.IBalanceNotify, AccountsManagerInterfaceUnit.IAccountsManagerNotify, AccountsManagerInterfaceUnit.ILedgerEntryNotify
+	public partial class TAccountsListFrame : Borland.Vcl.TFrame, AccountsManagerInterfaceUnit.IAccountNotify, AccountsManagerInterfaceUnit.IBalanceNotify, AccountsManagerInterfaceUnit.IAccountsManagerNotify, AccountsManagerInterfaceUnit.ILedgerEntryNotify
 	{
 		/// <summary>
 		/// Win32 message ids, and ComponentState bit flags tested by HasComponentState.
@@ -62,7 +62,7 @@ namespace AccountsListFrameUnit
 			this.ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
 			// The idle handler keeps the list enabled only while a manager is set and keeps the
 			// checksum panels aligned with the columns.
-			this.ApplicationEvents.OnIdle = new Borland.Vcl.TIdleEvent(this.ApplicationEventsIdle);
+			this.ApplicationEvents.set_OnIdle(new Borland.Vcl.TIdleEvent(this.ApplicationEventsIdle));
 			this.Init();
 		}
 		private bool HasComponentState(int StateFlag)

@@ -10,6 +10,8 @@ using AccountsListFrameUnit;
 using SelvoLia;
 using DataProviderInterfaceUnit;
 using FormatListUnit;
+using CyveviaFormattingUnit;
+using CYVEVIADateUnit;
 using VelriVo;
 
 namespace AccountsListFrameUnit
@@ -52,7 +54,7 @@ namespace AccountsListFrameUnit
 				Result = true;
 				if (Alignment == Borland.Vcl.TAlignment.taRightJustify)
 				{
-					TFormatFloat XFormat = new TFormatFloat(TShowZero.szBlank, TShowThousandOptions.stRight, "", false, TDecimalSeparator.dpDot, 2, 2, TFormatFloat.__nee0afb030fe0274152779b8c.taRight);
+					TFormatFloat XFormat = new TFormatFloat(TShowZero.szEmpty, TShowThousandOptions.stoDefault, "", false, TDecimalSeparator.dsDot, 2, 2);
 					// Right-aligned text is anchored at the column's right edge, so CurrPos moves
 					// before printing. Left-aligned text moves it after printing.
 					CurrPos = CurrPos + Columns[ColumnIndex].PrintWidth;
@@ -125,7 +127,7 @@ namespace AccountsListFrameUnit
 			TCyveviaRowFrame Line = new TCyveviaRowFrame();
 			try
 			{
-				Line.get_Cells(0).GrayBackground = 10;
+				Line[0].GrayBackground = 10;
 				NewRow(Line);
 			}
 			finally

@@ -550,7 +550,7 @@ namespace AccountsManagerUIComponents
 		/// </summary>
 		public void Print(IDataProvider DataProvider, [In] string Caption, [DefaultParameterValue(false)] bool aPreview)
 		{
-			FAccountsListFrame.Print(DataProvider, Caption, aPreview, (TReportType)1);
+			FAccountsListFrame.Print(DataProvider, Caption, aPreview, 1);
 		}
 
 		/// <summary>

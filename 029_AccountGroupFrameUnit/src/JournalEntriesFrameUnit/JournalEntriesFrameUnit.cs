@@ -357,7 +357,7 @@ namespace JournalEntriesFrameUnit
     }
 
     [Borland.Delphi.TUnitNameAttribute("JournalEntriesFrameUnit")]
-    public class TJournalEntryListItem : Borland.Vcl.TListItem
+    public partial class TJournalEntryListItem : Borland.Vcl.TListItem
     {
         internal AccountsManagerInterfaceUnit.ILedgerEntry FLedgerEntry;
         internal AccountsManagerInterfaceUnit.IAccount FAccount;

@@ -11,12 +11,14 @@ namespace JournalEntryFormMainFrameUnit
 {
     #region units
 
+#if UNIT_REPEAT // repeat of Units/JournalEntryFormMainFrameUnit.cs
     namespace Units
     {
         public class JournalEntryFormMainFrameUnit
         {
         }
     }
+#endif
 
     #endregion
 }
@@ -1067,7 +1069,7 @@ namespace JournalEntryFormMainFrameUnit
 
         #region method protected
         #region Notification
-        protected override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+        protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
         {
             base.Notification(AComponent, Operation);
 

@@ -332,7 +332,7 @@ namespace JournalEntryFormUnit
 		}
 
 		[TIdentifier("CreateNew")]
-		public TJournalEntryForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 AFlags) : base(AOwner, Dummy, AFlags)
+		public TJournalEntryForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 AFlags) : base(AOwner, Dummy, AFlags)
 		{
 		}
 	}

@@ -44,7 +44,7 @@ namespace Borland.Vcl
   public delegate void TLVCompareEvent(object Sender, TListItem Item1, TListItem Item2, int Data, ref int Compare);
   public delegate void TLVNotifyEvent(object Sender, TListItem Item);
   public delegate void TLVOwnerDataEvent(object Sender, TListItem Item);
-  public delegate void TLVCreateItemClassEvent(object Sender, ref Type ItemClass);
+  public delegate void TLVCreateItemClassEvent(TCustomListView Sender, ref TListItem.MetaClass ItemClass);
   public delegate void TUDClickEvent(object Sender, TUDBtnType Button);
   public delegate void TUDChangingEvent(object Sender, ref bool AllowChange);
   [Flags] public enum TCustomDrawState { None = 0, cdsSelected = 1, cdsGrayed = 2, cdsDisabled = 4, cdsChecked = 8, cdsFocused = 16, cdsDefault = 32, cdsHot = 64, cdsMarked = 128, cdsIndeterminate = 256 }
@@ -317,6 +317,7 @@ namespace Borland.Vcl
   {
     internal TListItems FOwner;
     public TListItem(TListItems AOwner) { FOwner = AOwner; }
+    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass(Type t) : base(t) { } }
     public string Caption = ""; public object Data; public int ImageIndex = -1, StateIndex = -1, OverlayIndex = -1, Indent, Tag;
     public readonly TStrings SubItems = new TStringList();
     public bool Checked, Cut, DropTarget;
@@ -377,8 +378,8 @@ namespace Borland.Vcl
     public Delegate OnDataFind { get; set; }
     protected internal virtual TListItem CreateListItem()
     {
-      Type t = typeof(TListItem); if (OnCreateItemClass != null) OnCreateItemClass(this, ref t);
-      return (TListItem)Activator.CreateInstance(t, FItems);
+      var m = new TListItem.MetaClass(typeof(TListItem)); if (OnCreateItemClass != null) OnCreateItemClass(this, ref m);
+      return (TListItem)Activator.CreateInstance(m.InstanceType, FItems);
     }
     internal void ItemInserted(TListItem i) { if (OnInsert != null) OnInsert(this, i); }
     internal void ItemDeleted(TListItem i) { if (FSel.Remove(i) && OnSelectItem != null) OnSelectItem(this, i, false); if (FFocused == i) FFocused = null; if (OnDeletion != null) OnDeletion(this, i); }

@@ -127,8 +127,13 @@ namespace Borland.Vcl
 
   public class TActionList : TCustomActionList { public TActionList(Component AOwner) : base(AOwner) { } }
   // ActnMan / ActnMenus / XPActnCtrls: the action bars and the XP-style popup menu (plain: nothing pops up).
-  public class TCustomActionBar : TWinControl { public TCustomActionBar(Component AOwner) : base(AOwner) { } public TPoint ClientOrigin { get { return ClientToScreen(new TPoint(0, 0)); } } }
+  public partial class TCustomActionBar : TWinControl { public TCustomActionBar(Component AOwner) : base(AOwner) { } public TPoint ClientOrigin { get { return ClientToScreen(new TPoint(0, 0)); } } }
   public class TCustomActionControl : TGraphicControl { public TCustomActionControl(Component AOwner) : base(AOwner) { } }
+  public class TActionManager : TCustomActionList { public TActionManager(Component AOwner) : base(AOwner) { } }
+  // the main menu bar of an action manager; its action controls (one per menu item) are made when first asked for
+  public class TActionMainMenuBar : TCustomActionBar { public TActionMainMenuBar(Component AOwner) : base(AOwner) { } }
+  public partial class TCustomActionBar { System.Collections.Generic.List<TCustomActionControl> FActionControls = new System.Collections.Generic.List<TCustomActionControl>();
+    public TCustomActionControl get_ActionControls(int Index) { while (FActionControls.Count <= Index) FActionControls.Add(new TCustomActionControl(this)); return FActionControls[Index]; } }
   public class TXPStylePopupMenu : TCustomActionBar
   {
     public TXPStylePopupMenu(Component AOwner) : base(AOwner) { }

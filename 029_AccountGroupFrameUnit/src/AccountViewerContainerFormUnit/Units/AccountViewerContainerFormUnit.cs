@@ -44,7 +44,7 @@ namespace AccountViewerContainerFormUnit.Units
 		/// Shared form reference that starts as null; nothing shown here creates or frees it, so
 		/// callers must check it before use.
 		/// </summary>
-		public static AccountViewerContainerFormUnit.TAccountViewerContainerForm AccountViewerContainerForm;
+		public static global::AccountViewerContainerFormUnit.TAccountViewerContainerForm AccountViewerContainerForm;
 		#endregion
 	}
 }

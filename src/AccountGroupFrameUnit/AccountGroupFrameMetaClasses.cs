@@ -1,0 +1,17 @@
+// The class references (metaclasses) of 029's account views that their class methods take as Self.
+using Borland.Delphi;
+
+namespace AccountGroupFrameUnit
+{
+	public partial class TAccountGroupDataList { public class t : __na21253d601aa31a4612b438b { public t() : base(typeof(TAccountGroupDataList)) { } } }
+	public partial class TAccountGroupData { public class u : __na21253d601aa31a4612b438b { public u() : base(typeof(TAccountGroupData)) { } } }
+	public partial class TPeriodBalance { public class v : __na21253d601aa31a4612b438b { public v() : base(typeof(TPeriodBalance)) { } } }
+}
+namespace AccountLedgerEntryFrameUnit
+{
+	public partial class TAccountLedgerData { public class ae : __na21253d601aa31a4612b438b { public ae() : base(typeof(TAccountLedgerData)) { } } }
+}
+namespace JournalEntriesFrameUnit
+{
+	public partial class TJournalEntryListItem { public new class MetaClass : Borland.Vcl.TListItem.MetaClass { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() : base(typeof(TJournalEntryListItem)) { } } }
+}
