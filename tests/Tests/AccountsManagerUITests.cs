@@ -1,4 +1,6 @@
 // 029: the accounts manager screens; the journal's first journal entry id takes digits only.
+using System.Linq;
+using Borland.Delphi;
 using Borland.Vcl;
 using AccountListReportAddressUnit;
 using FirstJournalEntryIdFormUnit;
@@ -35,5 +37,29 @@ public class AccountsManagerUITests
     AddressFrameInterfaceUnit.IAddressFrame frame = new AccountListReportAddressFrameUnit.TAccountListReportAddressFrame(null);
     frame.Init(b, false);
     Assert.Equal(b.Kind, ((TAccountListReportAddress)frame.Address).Kind);
+  }
+}
+
+public class AccountsListTests
+{
+  [Fact]
+  public void AccountsListShowsTheYearsAccountsAndHidesZeroOnes()
+  {
+    AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+    AccountsManagerInterfaceUnit.IAccountsManager am = new AccountsManagerUnit.TAccountsManager();
+    am.Init(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "al" + System.Guid.NewGuid().ToString("N") + ".mdb"), true, 1053);
+    var fy = am.NewFinancialYear(new System.DateTime(2024, 1, 1), new System.DateTime(2024, 12, 31)); am.AddOrModifyFinancialYear(fy);
+    foreach (var id in new[] { "1910", "3010", "1930" })
+    { var a = am.NewAccount(); a.AccountId = id; a.AccountName = id; a.AccountType = id == "3010" ? AccountsManagerInterfaceUnit.TAccountType.atIncome : AccountsManagerInterfaceUnit.TAccountType.atBalance; am.AddOrModifyAccount(a); }
+    var j = am.NewJournal("A"); am.AddOrModifyJournal(j);
+    var je = am.NewJournalEntry(); je.JournalUniqueId = j.UniqueId; je.JournalEntryId = "1"; je.JournalEntryDate = new System.DateTime(2024, 3, 15); am.AddOrModifyJournalEntry(je);
+    foreach (var (id, amount) in new[] { ("1910", 100m), ("3010", -100m) })
+    { var le = am.NewLedgerEntry(je); le.AccountUniqueId = am.GetUniqueIdByAccountId(id); le.Amount = (Currency)amount; le.LedgerEntryDate = je.JournalEntryDate; am.AddOrModifyLedgerEntry(le); }
+    var list = new AccountsManagerUIComponents.TAccountsListComponent(new TForm((System.ComponentModel.Component)null));
+    list.AccountsManager = am;
+    list.FinancialYearUniqueId = fy.UniqueId;
+    var items = list.AccountsListFrame.AccountsListListView.Items;
+    // 1930 has no balance and no entries: hidden while HideZeroAccounts (the default) is on
+    Assert.Equal(new[] { "1910", "3010" }, System.Linq.Enumerable.Range(0, items.Count).Select(i => ((AccountsListFrameUnit.TAccountsListFrame.TListObj)items[i].Data).Account.AccountId).ToArray());
   }
 }
