@@ -32,5 +32,6 @@ namespace CYVEVIAUiUtilsUnit
 			string text = System.Text.RegularExpressions.Regex.Replace(AHtml ?? "", @"<\s*(br|/p|/li|/h\d)\s*/?>", "\r\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 			ARichEdit.Lines.Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", ""));
 		}
+		public static void SetRichEditFromHtml(TCustomRichEdit ARichEdit, string AHtml) { SetRichEditFromHtml(null, ARichEdit, AHtml); }
 	}
 }

@@ -207,7 +207,7 @@ namespace SelectAccountsFormUnit
             Ids.Free();
             Ids = AccountsListComponent.SelectedAccountIds;
             if (Ids == null || Ids.Count == 0)
-              TMEPMessages.ErrMsg(TErrMsgKind.ekFormatF, 2555, Data.AccountsDoesNotExistsMsg, true, "", "");
+              TMEPMessages.ErrMsg(TErrMsgKind.ekFormatF, 2555, Data.AccountsDoesNotExistsMsg, "", "");
           }
           Ids.Free();
         }
@@ -224,7 +224,7 @@ namespace SelectAccountsFormUnit
             Ids.Free();
             Ids = AccountsListComponent.SelectedAccountIds;
             if (Ids == null || Ids.Count == 0)
-              TMEPMessages.ErrMsg(TErrMsgKind.ekFormatF, 2555, Data.AccountsDoesNotExistsMsg, true, "", "");
+              TMEPMessages.ErrMsg(TErrMsgKind.ekFormatF, 2555, Data.AccountsDoesNotExistsMsg, "", "");
           }
           Ids.Free();
           // For an interval the list was filled only to test that the range matches accounts, so

@@ -3,6 +3,8 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using DataProviderInterfaceUnit;
+using CyveviaFormattingUnit;
+using CYVEVIAUiUtilsUnit;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -45,7 +45,7 @@ namespace UnknownLedgerEntriesFrameUnit.Units
 			RuntimeHelpers.RunClassConstructor(typeof(CYVEVIAUiUtilsUnit.Units.CYVEVIAUiUtilsUnit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(AccountsDbUnit.Units.AccountsDbUnit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(AMTaDbQueryUnit.Units.AMTaDbQueryUnit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(CYVEVIA.Vcl.Units.ADODB).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ADODB).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(CyveviaFormattingUnit.Units.CyveviaFormattingUnit).TypeHandle);
 			UnitInit();
 		}
