@@ -47,7 +47,7 @@ namespace ConvertAccountManagerUnit {
       // Accounts come sorted by id, and the year list set on the query is reused below for the
       // balance check.
       IAccountQuery Query = FAM.NewAccountQuery();
-      Query.SetSortOrder(TAccountSortOrder.asoOnId);
+      Query.SetSortOrder(TAccountSortOrder.asoAccountId);
       Query.SetFinancialYearList(FAM.GetFinancialYearList(FAM.NewFinancialYearQuery()));
       AccountList = FAM.GetAccountList(Query);
       _ = (AccountList.GetCount() - 1);
@@ -90,7 +90,7 @@ namespace ConvertAccountManagerUnit {
       TConvertAccount Result;
       int Index = default(int);
       try {
-        AItemRow = FConvertTable.FindRow(OriginalAccount.AccountId, ref Index);
+        AItemRow = FConvertTable.FindRow(OriginalAccount.AccountId, out Index);
         string NewName = "";
         if (((AItemRow != null) 
               && (AItemRow.GetValue(1).ToString(null, "") != ""))) {
@@ -99,15 +99,15 @@ namespace ConvertAccountManagerUnit {
         else {
           // When no row matches exactly, the row before Index is tried. At Index 0 the first row
           // is tried instead, if the table has any rows.
-          AItemRow = FConvertGroupTable.FindRow(OriginalAccount.AccountId, ref Index);
+          AItemRow = FConvertGroupTable.FindRow(OriginalAccount.AccountId, out Index);
           if ((AItemRow == null)) {
             if ((Index == 0)) {
               if ((FConvertGroupTable.RowCount > 0)) {
-                AItemRow = FConvertGroupTable.get_Rows(Index);
+                AItemRow = FConvertGroupTable[Index];
               }
             }
             else {
-              AItemRow = FConvertGroupTable.get_Rows((Index - 1));
+              AItemRow = FConvertGroupTable[(Index - 1)];
             }
           }
           // Pos = 1 means the row key starts the account id. For example, key "40" matches "4010"
@@ -119,7 +119,7 @@ namespace ConvertAccountManagerUnit {
           else {
             // Falls back to the row at Index when Index is the last row.
             if ((Index == (FConvertGroupTable.RowCount - 1))) {
-              AItemRow = FConvertGroupTable.get_Rows(Index);
+              AItemRow = FConvertGroupTable[Index];
               if ((Borland.Delphi.Units.System.Pos(AItemRow.GetValue(0).ToString(null, ""), OriginalAccount.AccountId) == 1)) {
                 NewName = AItemRow.GetValue(1).ToString(null, "");
               }
@@ -200,7 +200,7 @@ namespace ConvertAccountManagerUnit {
       TConvertAccount OldAccount;
       bool CacheUsed;
       IPeriodQuery Query = FAM.NewPeriodQuery();
-      Query.SetSortOrder(TPeriodSortOrder.psoOnStartDate);
+      Query.SetSortOrder(TPeriodSortOrder.psoBeginDate);
       Query.SetSortDirection(TSortDirection.sdAscending);
       IPeriodList Periods = FAM.GetPeriodList(Query);
       // The cache is opened only when the first real merge happens. It is closed in the finally

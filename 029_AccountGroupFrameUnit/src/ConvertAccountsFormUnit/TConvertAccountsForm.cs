@@ -1,6 +1,9 @@
 using System;
 
 using Borland.Vcl;
+using Borland.Delphi;
+using static Borland.Vcl.Units.Controls;
+using static Borland.Vcl.Units.Windows;
 namespace ConvertAccountsFormUnit
 {
 public class TConvertAccountsForm : Borland.Vcl.TForm, MvModelUnit.IObserver
@@ -65,7 +68,7 @@ MvEndless.StopEditing();
 ReportTypesUnit.IRendableReportData Rep = new TReport(this);
 try
 {
-ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Rep);
+ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Rep, null);
 }
 finally
 {
@@ -119,7 +122,7 @@ if (!FChanging) {
 			    ConvA.NewName = AccountInfo.AccountName;
 			    MvEndless.Invalidate();
 		          }
-		          AccountInfo?.Free();
+		          AccountInfo?.Dispose();
 		        }
 		}
 	}
@@ -175,18 +178,18 @@ MvModelUnit.TMd M = new MvModelUnit.TMd("base");
 MvModelUnit.TGridMd GridMd = new MvModelUnit.TGridMd("grid");
 M.AddModel(GridMd, true);
 MvModelUnit.TColMd ColMd = new MvModelUnit.TColMd("account", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).OnVirtualGetData = GetAccountIdEvent;
+((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualGetData(GetAccountIdEvent);
 GridMd.AddModel(ColMd, true);
 ColMd = new MvModelUnit.TColMd("account-name", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).OnVirtualGetData = GetAccountNameEvent;
+((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualGetData(GetAccountNameEvent);
 GridMd.AddModel(ColMd, true);
 MvModelUnit.TColMd NewAccountColMd = new MvModelUnit.TColMd("new-account", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)((NewAccountColMd).DefaultValue)).OnVirtualGetData = GetNewAccountIdEvent;
-((MvModelUnit.TStrMd)((NewAccountColMd).DefaultValue)).OnVirtualSetData = SetNewAccountIdEvent;
+((MvModelUnit.TStrMd)((NewAccountColMd).DefaultValue)).set_OnVirtualGetData(GetNewAccountIdEvent);
+((MvModelUnit.TStrMd)((NewAccountColMd).DefaultValue)).set_OnVirtualSetData(SetNewAccountIdEvent);
 GridMd.AddModel(NewAccountColMd, true);
 ColMd = new MvModelUnit.TColMd("new-account-name", new MvModelUnit.TStrMd(""));
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).OnVirtualGetData = GetNewAccountNameEvent;
-((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).OnVirtualSetData = SetNewAccountNameEvent;
+((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualGetData(GetNewAccountNameEvent);
+((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(ColMd)).DefaultValue)).set_OnVirtualSetData(SetNewAccountNameEvent);
 GridMd.AddModel(ColMd, true);
 int i;
 int M2Index;
@@ -323,7 +326,7 @@ int i;
 // One caption per grid column, for the four columns built in BuildModel, at the matching PosColArr
 // offset.
 for (i = 0; i <= 3; i ++) {
-  TextPrint(FForm.MvEndless.Columns.get_List(i).Caption, PosColArr[i], "BM", ReportTypesUnit.TTabAlignment.taLeft);
+  TextPrint(FForm.MvEndless.Columns[i].Caption, PosColArr[i], "BM", ReportTypesUnit.TTabAlignment.taLeft);
 }
 NewRow();
 }

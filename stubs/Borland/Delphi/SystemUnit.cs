@@ -28,6 +28,8 @@ namespace Borland.Delphi
   }
   /// <summary>Resource strings of a unit: a lookup returns its key (the product's resources are not decoded).</summary>
   public static class TResourceManager { public static object GetStringResource(SysType Unit, string Key) => Key; }
+  /// <summary>The compiler's string comparison (Delphi compares strings ordinally; nil is the empty string).</summary>
+  public static class StringType { public static int StringCmp(string S1, string S2) => string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
 }
 
 namespace Borland.Delphi.Units
