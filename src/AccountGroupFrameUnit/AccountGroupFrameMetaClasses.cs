@@ -11,7 +11,3 @@ namespace AccountLedgerEntryFrameUnit
 {
 	public partial class TAccountLedgerData { public class ae : __na21253d601aa31a4612b438b { public ae() : base(typeof(TAccountLedgerData)) { } } }
 }
-namespace JournalEntriesFrameUnit
-{
-	public partial class TJournalEntryListItem { public new class MetaClass : Borland.Vcl.TListItem.MetaClass { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() : base(typeof(TJournalEntryListItem)) { } } }
-}

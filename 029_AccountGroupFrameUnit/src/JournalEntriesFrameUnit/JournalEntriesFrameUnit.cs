@@ -1,3 +1,4 @@
+using Borland.Delphi;
 namespace JournalEntriesFrameUnit
 {
     [Borland.Delphi.TUnitNameAttribute("JournalEntriesFrameUnit")]
@@ -491,7 +492,7 @@ namespace JournalEntriesFrameUnit
         {
             // The date format is created per header and freed in the finally block, even if
             // printing throws.
-            FormatListUnit.TFormatDateTime formatDateTime = new FormatListUnit.TFormatDateTime(Borland.Delphi.Units.System.LoadResString(typeof(JournalEntriesFrameUnit.Units.JournalEntriesFrameUnit), "JournalEntriesFrameUnit:PrintTimeFormat"), 0);
+            FormatListUnit.TFormatDateTime formatDateTime = new FormatListUnit.TFormatDateTime(Borland.Delphi.Units.System.LoadResString(typeof(JournalEntriesFrameUnit.Units.JournalEntriesFrameUnit), "JournalEntriesFrameUnit:PrintTimeFormat"), FormatListUnit.TFormatDateTime.CreateNoId.NoId);
             {
                 try
                 {
@@ -537,7 +538,7 @@ namespace JournalEntriesFrameUnit
             FormatListUnit.TFormatFloat formatFloat = new FormatListUnit.TFormatFloat("");
             formatFloat.MaxDec = 2;
             formatFloat.MinDec = 2;
-            formatFloat.ShowThousandOptions = CyveviaFormattingUnit.TShowThousandOptions.stoAlways;
+            formatFloat.ShowThousandOptions = CyveviaFormattingUnit.TShowThousandOptions.stoDefault;
             int firstIndex = 0;
             int endIndex = FListView.Items.Count - 1;
             int index = firstIndex;
@@ -555,10 +556,10 @@ namespace JournalEntriesFrameUnit
                     TextPrint(journalEntryListItem.Account.AccountId, 0.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                     // Prints only when the first wrapped line starts with plain text. An empty
                     // name yields no lines and leaves the cell blank.
-                    if (accountNameLines.Count > 0 && accountNameLines.get_Items(0).Count > 0 && accountNameLines.get_Items(0).get_Items(0) is MemoTextSplitUnit.TMemoText)
-                        TextPrint(Borland.Vcl.Units.SysUtils.Trim((accountNameLines.get_Items(0).get_Items(0) as MemoTextSplitUnit.TMemoText).Text), 20.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
-                    if (ledgerEntryTextLines.Count > 0 && ledgerEntryTextLines.get_Items(0).Count > 0 && ledgerEntryTextLines.get_Items(0).get_Items(0) is MemoTextSplitUnit.TMemoText)
-                        TextPrint(Borland.Vcl.Units.SysUtils.Trim((ledgerEntryTextLines.get_Items(0).get_Items(0) as MemoTextSplitUnit.TMemoText).Text), 80.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
+                    if (accountNameLines.Count > 0 && accountNameLines[0].Count > 0 && accountNameLines[0][0] is MemoTextSplitUnit.TMemoText)
+                        TextPrint(Borland.Vcl.Units.SysUtils.Trim((accountNameLines[0][0] as MemoTextSplitUnit.TMemoText).Text), 20.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
+                    if (ledgerEntryTextLines.Count > 0 && ledgerEntryTextLines[0].Count > 0 && ledgerEntryTextLines[0][0] is MemoTextSplitUnit.TMemoText)
+                        TextPrint(Borland.Vcl.Units.SysUtils.Trim((ledgerEntryTextLines[0][0] as MemoTextSplitUnit.TMemoText).Text), 80.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                     if (journalEntryListItem.LedgerEntry.GetAmount() > (Borland.Delphi.Currency)0.0)
                     {
                         NumberPrint((double)journalEntryListItem.LedgerEntry.GetAmount(), GlueToRightMargin() - 25.0, "NM", ReportTypesUnit.TTabAlignment.taRight, formatFloat);
@@ -589,11 +590,11 @@ namespace JournalEntriesFrameUnit
                             // column.
                             TextPrint("", 0.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                             if (line < accountNameLines.Count)
-                                TextPrint(Borland.Vcl.Units.SysUtils.Trim(accountNameLines.get_Items(line).JustGetText()), 20.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
+                                TextPrint(Borland.Vcl.Units.SysUtils.Trim(accountNameLines[line].JustGetText()), 20.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                             else
                                 TextPrint("", 20.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                             if (line < ledgerEntryTextLines.Count)
-                                TextPrint(Borland.Vcl.Units.SysUtils.Trim(ledgerEntryTextLines.get_Items(line).JustGetText()), 80.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
+                                TextPrint(Borland.Vcl.Units.SysUtils.Trim(ledgerEntryTextLines[line].JustGetText()), 80.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                             else
                                 TextPrint("", 80.0, "NM", ReportTypesUnit.TTabAlignment.taLeft);
                             NewRow();
