@@ -1,4 +1,4 @@
-// 008/026/037: row-attribute plug-ins, created by 069's TRowAttributeFactory from the ids their unit initialisers
+// 008/026/037/041: row-attribute plug-ins, created by 069's TRowAttributeFactory from the ids their unit initialisers
 // register, kept on template rows and saved with the row manager's XML.
 using System;
 using AccountRowManagerTypes;
@@ -72,6 +72,17 @@ namespace Tests
       Assert.Equal("0120", back.GetPostKode("postkode2024a.xml"));
       Assert.Equal("0110", back.GetPostKode("postkode2023a.xml"));
       Assert.False(back.UseParentPostKode);
+    }
+
+    [Fact]
+    public void ProcessesAreKeptOnATemplateRow()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var selected = new Borland.Vcl.TStringList(); selected.Add("P1"); selected.Add("P2");
+      var back = (ProcessRowAttributeUnit.TProcessRowAttribute)SavedAndReadBack(new ProcessRowAttributeUnit.TProcessRowAttribute(TRowAttributeKind.rakRow, selected, false)).GetInstance();
+      Assert.True(back.ProcessSelected("P2"));
+      Assert.False(back.ProcessSelected("P3"));
+      Assert.Equal("$P1P2", back.GetEqualString());
     }
   }
 }

@@ -46,20 +46,20 @@ namespace EditProcessFormUnit {
       // 
       ColMd1 = new MvModelUnit.TColMd( "process-id" , new MvModelUnit.TStrMd( "" , "" ) ) ;
       GridMd1.AddModel ( ColMd1 , true ) ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualGetData = GetProcessIdEvent ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualSetData = SetProcessIdEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualGetData += GetProcessIdEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualSetData += SetProcessIdEvent ;
       ColMd1 = new MvModelUnit.TColMd( "caption" , new MvModelUnit.TStrMd( "" , "" ) ) ;
       GridMd1.AddModel ( ColMd1 , true ) ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualGetData = GetCaptionEvent ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualSetData = SetCaptionEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualGetData += GetCaptionEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualSetData += SetCaptionEvent ;
       ColMd1 = new MvModelUnit.TColMd( "shortname" , new MvModelUnit.TStrMd( "" , "" ) ) ;
       GridMd1.AddModel ( ColMd1 , true ) ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualGetData = GetShortNameEvent ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualSetData = SetShortNameEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualGetData += GetShortNameEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TStrMd ) ).OnVirtualSetData += SetShortNameEvent ;
       ColMd1 = new MvModelUnit.TColMd( "selectable" , new MvModelUnit.TBoolMd( "" , "" ) ) ;
       GridMd1.AddModel ( ColMd1 , true ) ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TBoolMd ) ).OnVirtualGetData = GetSelectableEvent ;
-      ( ( ColMd1.DefaultValue as MvModelUnit.TBoolMd ) ).OnVirtualSetData = SetSelectableEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TBoolMd ) ).OnVirtualGetData += GetSelectableEvent ;
+      ( ( ColMd1.DefaultValue as MvModelUnit.TBoolMd ) ).OnVirtualSetData += SetSelectableEvent ;
       
       // 
       // data

@@ -316,18 +316,18 @@ namespace EditWorkPagesFormUnit
 
 			aColMd = new MvModelUnit.TColMd("page-id", new MvModelUnit.TStrMd("", ""));
 			aGridMd.AddModel(aColMd, true);
-			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(GetPostIdEvent);
-			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualSetData = new MvModelUnit.TSetStrValueEvent(SetPostIdEvent);
+			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(GetPostIdEvent);
+			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(SetPostIdEvent);
 
 			aColMd = new MvModelUnit.TColMd("visual-post", new MvModelUnit.TStrMd("", ""));
 			aGridMd.AddModel(aColMd, true);
-			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(GetVisualPostEvent);
-			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualSetData = new MvModelUnit.TSetStrValueEvent(SetVisualPostEvent);
+			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(GetVisualPostEvent);
+			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(SetVisualPostEvent);
 
 			aColMd = new MvModelUnit.TColMd("caption", new MvModelUnit.TStrMd("", ""));
 			aGridMd.AddModel(aColMd, true);
-			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(GetCaptionEvent);
-			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualSetData = new MvModelUnit.TSetStrValueEvent(SetCaptionEvent);
+			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(GetCaptionEvent);
+			(aColMd.DefaultValue as MvModelUnit.TStrMd).OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(SetCaptionEvent);
 
 			// The loop runs zero times when there are no pages; only the trailing row is then
 			// created.

@@ -143,7 +143,7 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
     int i;
     string tempResult_7;
     // Code section
-    if (Kind != TRowAttributeKind.ltStatic && FUseParentProcesses)
+    if (Kind != TRowAttributeKind.rakUnknown && FUseParentProcesses)
       tempResult_7 = "P$";
     else
     {
@@ -167,7 +167,7 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
   {
     TRowAttributeOptions tempResult_8;
     tempResult_8 =(TRowAttributeOptions
-     ) (((byte )TRowAttributeOptions.raUse)|((byte )TRowAttributeOptions.raHaveColumnValue)|((byte )TRowAttributeOptions.raCondition));
+     ) (((byte )TRowAttributeOptions.raoRow)|((byte )TRowAttributeOptions.raoShowInColumns)|((byte )TRowAttributeOptions.raoInterval)); // raUse, raHaveColumnValue, raCondition: the declared row, column and interval options
     return tempResult_8;
   }
   
@@ -190,7 +190,7 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
     if (CompareInfo.GetInstance() is TProcessRowAttribute)
     {
       CompareProcess = (TProcessRowAttribute) CompareInfo.GetInstance();
-      if (Kind != TRowAttributeKind.ltStatic)
+      if (Kind != TRowAttributeKind.rakUnknown)
       {
         // In non-static kinds, two attributes that both use the parent processes are equal
         // whatever they select. A mismatch in FUseParentProcesses is never equal.
@@ -228,7 +228,7 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
     int i;
     IXMLNode Ids;
     // Code section
-    if (Kind != TRowAttributeKind.ltStatic && FUseParentProcesses)
+    if (Kind != TRowAttributeKind.rakUnknown && FUseParentProcesses)
       XMLNode.AddChild("or", -1).SetNodeValue('1');
     else
     {
@@ -251,7 +251,7 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
   {
     TRowAttributeDataKind tempResult_14;
     tempResult_14 =(TRowAttributeDataKind
-     ) (((byte )TRowAttributeDataKind.dkString)|((byte )TRowAttributeDataKind.dkMultitype));
+     ) (((byte )TRowAttributeDataKind.radkString)|((byte )TRowAttributeDataKind.radkButton)); // dkString|dkMultitype: text and button (= radkButtonWithText)
     return tempResult_14;
   }
   
@@ -277,7 +277,7 @@ public partial class TProcessRowAttribute : TCustomRowAttribute, System.IDisposa
   {
     // The dialog edits FSelectedProcesses directly. The parent option is offered only for
     // non-static kinds, and the choice is written back through the ref argument.
-    TSelectProcessesForm.ShowDlg(TSelectProcessesForm.g.aa, (Row as TCustomVisualRow).RowManager.Language, GetProcesses(), FSelectedProcesses, ! (Kind == TRowAttributeKind.ltStatic), ref FUseParentProcesses);
+    TSelectProcessesForm.ShowDlg(TSelectProcessesForm.g.aa, (Row as TCustomVisualRow).RowManager.Language, GetProcesses(), FSelectedProcesses, ! (Kind == TRowAttributeKind.rakUnknown), ref FUseParentProcesses);
   }
   
   public override TAction GetTemplateMenuAction(object aRowManager, int Counter)

@@ -67,7 +67,7 @@ namespace ProcessRowAttributeUnit
     internal void EditProcessExecute(object Sender)
     {
       IRowAttributeMetaData metaData = default(IRowAttributeMetaData);
-      metaData = FTemplateRowManager.RowAttributesMetaData.get_MetaData("{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}");
+      metaData = FTemplateRowManager.RowAttributesMetaData["{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}"];
       if (metaData == null)
       {
         metaData = new TProcessRowAttributeMetaData();
@@ -82,7 +82,7 @@ namespace ProcessRowAttributeUnit
       localFEditProcessAction = FEditProcessAction;
       // The action is disabled until a template manager is set and that manager already has
       // process metadata. Execute itself can also create that metadata.
-      if (FTemplateRowManager == null || FTemplateRowManager.RowAttributesMetaData.get_MetaData("{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}") == null)
+      if (FTemplateRowManager == null || FTemplateRowManager.RowAttributesMetaData["{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}"] == null)
       {
         localFEditProcessAction.Enabled = false;
       }
@@ -95,7 +95,7 @@ namespace ProcessRowAttributeUnit
     public TProcessRowAttributeConstructor()
     {
       FEditProcessAction = new TAction(null);
-      FEditProcessAction.Caption = WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.EditProcessActionCaption();
+      FEditProcessAction.Caption = WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.EditProcessActionCaption;
       FEditProcessAction.OnExecute = EditProcessExecute;
       FEditProcessAction.OnUpdate = EditProcessUpdate;
       FInstance = this;
@@ -232,10 +232,10 @@ namespace ProcessRowAttributeUnit
     /// </summary>
     internal void ProcessesUpdated()
     {
-      if (Notifier != null)
+      if (get_Notifier() != null)
       {
         object obj = null;
-        Notifier(this, TRowAttributeMetaDataCommand.racUpdated, ref obj);
+        get_Notifier()(this, TRowAttributeMetaDataCommand.ramdcAttributeChanged, ref obj);
       }
     }
     

@@ -40,6 +40,7 @@ using ProcessRowAttributeUnit;
 
 
 using Borland.Vcl;
+using SysUtils = Borland.Vcl.Units.SysUtils;
 
 
 
@@ -123,7 +124,7 @@ namespace WorkPageRowAttributeUnit
       Cnt = Row.AccountIntervals.Count;
       for (i = 0; i <= Cnt - 1; i ++)
       {
-        RowAttr = Row.AccountIntervals.get_AccountInterval(i).RowAttributes.ContainsId("{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}");
+        RowAttr = Row.AccountIntervals[i].RowAttributes.ContainsId("{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}");
         if (RowAttr != null)
         {
           ((TProcessRowAttribute) RowAttr.GetInstance()).AddSelectedProcesses(Strings);
@@ -169,7 +170,7 @@ namespace WorkPageRowAttributeUnit
     public override TRowAttributeOptions GetOptions()
     {
       TRowAttributeOptions Result = default(TRowAttributeOptions);
-      Result = TRowAttributeOptions.raRemovable | TRowAttributeOptions.raVisibleOnPageView;
+      Result = TRowAttributeOptions.raoRow | TRowAttributeOptions.raoShowInColumns; // raRemovable | raVisibleOnPageView: the declared row and column options
       return Result;
     }
     
@@ -228,7 +229,7 @@ namespace WorkPageRowAttributeUnit
         // A non-numeric index becomes -1 and fails the range check, leaving FPostId as it was.
         // WorkPagesList is dereferenced without a null check, so this branch needs metadata to be
         // present.
-        ind = SysUtils.StrToIntDef(((IXMLNode) XMLNode).GetChildNodes().GetNode(new OleVariant("list-index")).GetText(), -1);
+        ind = SysUtils.StrToIntDef(((IXMLNode) XMLNode).GetChildNodes().GetNode(OleVariantHelper.op_Implicit("list-index")).GetText(), -1);
         WorkPagesList = GetWorkPages();
         if (ind >= 0 && ind < WorkPagesList.Count)
         {
@@ -237,19 +238,19 @@ namespace WorkPageRowAttributeUnit
       }
       else
       {
-        FPostId = ((IXMLNode) XMLNode).GetChildNodes().GetNode(new OleVariant("post-id")).GetText();
+        FPostId = ((IXMLNode) XMLNode).GetChildNodes().GetNode(OleVariantHelper.op_Implicit("post-id")).GetText();
       }
     }
     
     public override void WriteData(IXMLRowAttributeType XMLNode, [InAttribute] TDataRowManagerStates State)
     {
-      ((IXMLNode) XMLNode).GetChildNodes().GetNode(new OleVariant("post-id")).SetText(FPostId);
+      ((IXMLNode) XMLNode).GetChildNodes().GetNode(OleVariantHelper.op_Implicit("post-id")).SetText(FPostId);
     }
     
     public override TRowAttributeDataKind GetDataKind()
     {
       TRowAttributeDataKind Result = default(TRowAttributeDataKind);
-      Result = TRowAttributeDataKind.rakGetValue;
+      Result = TRowAttributeDataKind.radkString; // rakGetValue: the declared text kind (GetValue shows the work page)
       return Result;
     }
     
@@ -299,7 +300,7 @@ namespace WorkPageRowAttributeUnit
     public override string GetColumnCaption(string aLanguage)
     {
       string Result = default(string);
-      Result = WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.WorkPageColumnCaption();
+      Result = WorkpageRowAttributeStrings.Units.WorkpageRowAttributeStrings.WorkPageColumnCaption;
       return Result;
     }
     
@@ -348,7 +349,7 @@ namespace WorkPageRowAttributeUnit
       string Result = default(string);
       TWorkPageRowAttributeMetaData attrMetaData = default(TWorkPageRowAttributeMetaData);
       IRowAttributeMetaData rowAttrMetaData = default(IRowAttributeMetaData);
-      rowAttrMetaData = RowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+      rowAttrMetaData = RowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
       if (rowAttrMetaData != null)
       {
         attrMetaData = ((TWorkPageRowAttributeMetaData) rowAttrMetaData.GetInstance());
@@ -373,7 +374,7 @@ namespace WorkPageRowAttributeUnit
     public static void SetPostCaption(MetaClass Self, [InAttribute] TCustomDataRowManager RowManager, [InAttribute] string Post, [InAttribute] string Language, string NewValue)
     {
       IRowAttributeMetaData rowAttrMetaData = default(IRowAttributeMetaData);
-      rowAttrMetaData = RowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+      rowAttrMetaData = RowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
       if (rowAttrMetaData != null)
       {
         ((TWorkPageRowAttributeMetaData) rowAttrMetaData.GetInstance()).SetPostCaption(Language, Post, NewValue);
@@ -385,7 +386,7 @@ namespace WorkPageRowAttributeUnit
     {
       string Result = default(string);
       IRowAttributeMetaData rowAttrMetaData = default(IRowAttributeMetaData);
-      rowAttrMetaData = RowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+      rowAttrMetaData = RowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
       if (rowAttrMetaData != null)
       {
         Result = ((TWorkPageRowAttributeMetaData) rowAttrMetaData.GetInstance()).GetPostVisualPost(Language, Post);
@@ -401,7 +402,7 @@ namespace WorkPageRowAttributeUnit
     public static void SetPostVisualPost(MetaClass Self, [InAttribute] TCustomDataRowManager RowManager, [InAttribute] string Language, [InAttribute] string Post, [InAttribute] string newPost)
     {
       IRowAttributeMetaData rowAttrMetaData = default(IRowAttributeMetaData);
-      rowAttrMetaData = RowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+      rowAttrMetaData = RowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
       if (rowAttrMetaData != null)
       {
         ((TWorkPageRowAttributeMetaData) rowAttrMetaData.GetInstance()).SetPostVisualPost(Language, Post, newPost);

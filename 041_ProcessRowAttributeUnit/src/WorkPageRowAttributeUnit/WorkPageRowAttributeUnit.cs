@@ -16,7 +16,7 @@ namespace WorkPageRowAttributeUnit {
     internal  void EditWorkPageExecute ( System.Object Sender ) {
       // The metadata entry for this attribute is made on first edit, so editing works even for a
       // template that never had work pages.
-      RowAttributeUnit.IRowAttributeMetaData MetaData = FTemplateRowManager.RowAttributesMetaData.get_MetaData ( "{2E18B8B9-020A-41D6-9B21-E5068E55B934}" ) ;
+      RowAttributeUnit.IRowAttributeMetaData MetaData = FTemplateRowManager.RowAttributesMetaData[ "{2E18B8B9-020A-41D6-9B21-E5068E55B934}" ] ;
       if ( MetaData == null ) {
         MetaData = new TWorkPageRowAttributeMetaData() ;
         FTemplateRowManager.RowAttributesMetaData.AddMetaData ( (RowAttributeUnit.IRowAttributeMetaData)MetaData ) ;
@@ -28,7 +28,7 @@ namespace WorkPageRowAttributeUnit {
     internal  void EditWorkPageUpdate ( System.Object Sender ) {
       // The action is enabled only when a row manager is set and the metadata already exists, even
       // though Execute could create it; Execute also assumes FTemplateRowManager is set.
-      FEditWorkPageAction.Enabled =  ( FTemplateRowManager != null &&  ( FTemplateRowManager.RowAttributesMetaData.get_MetaData ( "{2E18B8B9-020A-41D6-9B21-E5068E55B934}" ) != null ) ) ;
+      FEditWorkPageAction.Enabled =  ( FTemplateRowManager != null &&  ( FTemplateRowManager.RowAttributesMetaData[ "{2E18B8B9-020A-41D6-9B21-E5068E55B934}" ] != null ) ) ;
     }
     
     //***************************************************
@@ -149,7 +149,7 @@ namespace WorkPageRowAttributeUnit {
   }
   
   [Borland.Delphi.TUnitName("WorkPageRowAttributeUnit")]
-  public class TWorkPageRowAttributeMetaData : RowAttributeUnit.TCustomRowAttributeMetaData,IDisposable {
+  public partial class TWorkPageRowAttributeMetaData : RowAttributeUnit.TCustomRowAttributeMetaData,IDisposable {
     internal TObjectList FWorkPages ;
     internal TStringList FPostCaptionsLists ;
     protected internal bool Disposed_;
@@ -182,9 +182,9 @@ namespace WorkPageRowAttributeUnit {
     /// </summary>
     internal  void WorkPagesUpdated ( ) {
       ClearPostCaptionsLists () ;
-      if ( Notifier != null ) {
+      if ( get_Notifier() != null ) {
         System.Object Param = null ;
-        Notifier ( (RowAttributeUnit.IRowAttributeMetaData)this , RowAttributeUnit.TRowAttributeMetaDataCommand.racmdDataChanged , ref Param ) ;
+        get_Notifier() ( (RowAttributeUnit.IRowAttributeMetaData)this , RowAttributeUnit.TRowAttributeMetaDataCommand.ramdcAttributeChanged , ref Param ) ;
       }
     }
     
