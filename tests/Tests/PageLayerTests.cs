@@ -1,8 +1,10 @@
-// Tests of part 040's page layers: a graphics layer saved and loaded through its factory and a directory archive.
+// Tests of part 040's page layers: a report page saved and loaded through the layer factories that the units'
+// initialisers register, with the archive handed to them as the program does (TFormLayout.SetInput/OutputArchive).
 using System.IO;
 using Borland.Vcl;
 using FormLayoutUnit;
 using PageGraphicsLayerUnit;
+using PageLayoutUnit;
 using Xunit;
 
 namespace Tests
@@ -10,23 +12,28 @@ namespace Tests
   public class PageLayerTests
   {
     [Fact]
-    public void GraphicsLayerSavedThroughItsFactoryLoadsBackFromTheArchive()
+    public void PageSavedThroughTheRegisteredFactoriesLoadsBackFromTheArchive()
     {
       AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
       var dir = Path.Combine(Path.GetTempPath(), "layers_" + System.Guid.NewGuid().ToString("N"));
       Directory.CreateDirectory(dir);
       var archive = new DirectoryArchiveUnit.TDirectoryArchive(dir, "", "meta.xml");
       var meta = TFormLayout.MetaTFormLayout.Instance;
-      TFormLayout.ClearLayerFactoryItems(meta);
-      TFormLayout.RegisterLayerFactory(meta, new TPageGraphicsLayerFactory(archive, archive));
+      Assert.True(TFormLayout.LayerFactoryCount >= 4);
+      TFormLayout.SetInputArchive(meta, archive);
+      TFormLayout.SetOutputArchive(meta, archive);
+      var page = new TPageLayout(null, "form1", 1) { Id = "form1-1" };
       var layer = new TPageGraphicsLayer { Href = "graphics.xml" };
       layer.AddObject(new TRectPglObject());
-      var root = Borland.Vcl.Units.XmlDoc.NewXMLDocument().AddChild("layers");
-      TFormLayout.SaveLayer(meta, root, layer);
+      page.AddLayer(layer);
+      var root = Borland.Vcl.Units.XmlDoc.NewXMLDocument().AddChild("form");
+      page.SaveToMetadata(root);
       Assert.Contains("page-graphics-layer", File.ReadAllText(Path.Combine(dir, "graphics.xml")));
-      var loaded = TFormLayout.LoadLayer(meta, "form1", root.GetChildNodes().GetNode(0));
-      Assert.IsType<TPageGraphicsLayer>(loaded);
-      Assert.Equal("graphics.xml", loaded.Href);
+      var loaded = new TPageLayout(null, "form1", 0);
+      loaded.LoadFromMetadata(root.GetChildNodes().GetNode(0));
+      Assert.Equal(1, loaded.PageNo);
+      Assert.IsType<TPageGraphicsLayer>(loaded[0]);
+      Assert.Equal("graphics.xml", loaded[0].Href);
     }
   }
 }

@@ -37,7 +37,7 @@ public sealed class BmpPageLayerUnit {
     InitializeUnit();
   }
   
-  public static void InitializeUnit() {}
+  public static void InitializeUnit() { FormLayoutUnit.TFormLayout.RegisterLayerFactory(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, new TBmpPageLayerFactory(null, null)); }
   
   /// <summary>
   /// Groups the bitmap layer with the factory that creates it.

@@ -53,6 +53,7 @@ namespace EmfPageLayerUnit.Units
 
         public static void Clinit()
         {
+            FormLayoutUnit.TFormLayout.RegisterLayerFactory(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, new TEmfPageLayerFactory(null, null));
         }
 
         private class FieldsBlock0

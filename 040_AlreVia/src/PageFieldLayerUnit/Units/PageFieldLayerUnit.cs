@@ -80,6 +80,7 @@ namespace PageFieldLayerUnit.Units
 
         public static void Clinit()
         {
+            FormLayoutUnit.TFormLayout.RegisterLayerFactory(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, new TPageFieldLayerFactory(null, null));
             // Clears the default format list hook at startup. Until a handler is assigned, layers
             // get no default formats from it.
             TPageFieldLayer.set_OnInitDefaultFormatListEvent(null);

@@ -78,6 +78,7 @@ namespace PageGraphicsLayerUnit.Units
 
         public static void Clinit()
         {
+            FormLayoutUnit.TFormLayout.RegisterLayerFactory(FormLayoutUnit.TFormLayout.MetaTFormLayout.Instance, new TPageGraphicsLayerFactory(null, null));
         }
 
         private class FieldsBlock0
