@@ -11,7 +11,7 @@ namespace KeyRatioListOfKeyRatioGroupsUnitNor
   /// instead of a result object.
   /// </summary>
   [TUnitName("KeyRatioListOfKeyRatioGroupsUnitNor")]
-  public class TLSKeyRatioValueNor {
+  public partial class TLSKeyRatioValueNor {
     
     internal FinancialYearsManagerUnit.TFinancialYearsManager FinancialYearsManager;
     

@@ -11,7 +11,7 @@ namespace KeyRatioListOfKeyRatioGroupsUnitSVE
   /// steps in one place.
   /// </summary>
   [TUnitName("KeyRatioListOfKeyRatioGroupsUnitSVE")]
-  public class TLSKeyRatioValueSVE {
+  public partial class TLSKeyRatioValueSVE {
     
     internal FinancialYearsManagerUnit.TFinancialYearsManager FinancialYearsManager;
     

@@ -4,7 +4,6 @@ using ReportTypesUnit;
 using KeyRatioEngineModelUnit;
 using KeyRatioUtilityClassesUnit;
 using CYVEVIASettingsUnit;
-using KeyRatioReportsUnit;
 using KeyRatioResourceStrings;
 using System.Runtime.InteropServices;
 using Borland.Vcl.Units;

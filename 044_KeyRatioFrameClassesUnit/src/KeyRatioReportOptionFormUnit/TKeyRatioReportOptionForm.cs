@@ -2,7 +2,6 @@ using Borland.Delphi;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using KeyRatioEngineModelUnit;
-using KeyRatioReportsUnit;
 using KeyRatioResourceStrings;
 using CYVEVIASettingsUnit;
 using ReportGeneratorManagerUnit;

@@ -1,0 +1,35 @@
+// 044: the Swedish key-ratio group lists (report type -> settings section and groups) and the Swedish/Norwegian
+// tax-rate term LS that the ratio engine asks of them.
+using System;
+using FinancialYearsManagerUnit;
+using KeyRatioListOfKeyRatioGroupsUnitNor;
+using KeyRatioListOfKeyRatioGroupsUnitSVE;
+using Xunit;
+using Sve = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE;
+
+public class KeyRatioGroupListTests
+{
+  [Fact]
+  public void CashFlowReportListsItsGroupsUnderItsOwnSection()
+  {
+    var groups = Sve.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgCashFlow, out var name);
+    Assert.False(string.IsNullOrEmpty(name));
+    Assert.Equal("CashFlowReport", Sve.GetSectionInRegistrySVE(TKeyRatioGroupsTypeSVE.krgCashFlow));
+    Assert.Equal("Kassaflöde från den löpande verksamheten", ((KeyRatioUtilityClassesUnit.TKeyRatioGroup)groups[3]).Caption);
+  }
+
+  [Fact]
+  public void TaxRateFollowsTheYearEnd()
+  {
+    var years = new TFinancialYearsManager();
+    years.AddFinancialYear(new DateTime(2008, 1, 1), new DateTime(2008, 12, 31));
+    years.AddFinancialYear(new DateTime(2013, 1, 1), new DateTime(2013, 12, 31));
+    var sve = new TLSKeyRatioValueSVE(years);
+    double Rate(int year) { var v = new SimpleObjects.TDoubleObject(0); var r = new SimpleObjects.TBooleanObject(false); sve.LSFuncExtCalc("LS", year, v, r); Assert.True(r.Value); return v.Value; }
+    Assert.Equal(26.3, Rate(0));
+    Assert.Equal(22, Rate(1));
+    Assert.Equal(28, Rate(5));
+    double nor = 0;
+    Assert.False(new TLSKeyRatioValueNor(years).LSFuncExtCalc("K1", 0, ref nor));
+  }
+}
