@@ -8,7 +8,7 @@ namespace ValsaRen {
     using SimpleObjects;
     using ViewNavigatorUnit;
     [Borland.Delphi.TUnitNameAttribute("ValsaRen")]
-    public class TMEPViewManager : Borland.Vcl.TWinControl, DataModelTypes.IViewManager, CYVEVIAEventUnit.IMEPEventListener, DataModelTypes.IMEPViewObserver {
+    public partial class TMEPViewManager : Borland.Vcl.TWinControl, DataModelTypes.IViewManager, CYVEVIAEventUnit.IMEPEventListener, DataModelTypes.IMEPViewObserver {
         /// <summary>
         /// Shared by every manager; holds the managers currently shown in modal dialogs, innermost
         /// on top. ShowViewModal pushes before ShowModal and pops in a finally block, so the depth

@@ -5,7 +5,7 @@ using ValsaRen;
 
 namespace ViewNavigatorUnit {
     [TUnitNameAttribute("ViewNavigatorUnit")]
-    public class TViewNavigatorAction : TCustomAction {
+    public partial class TViewNavigatorAction : TCustomAction {
         internal TMEPViewManager FViewManager;
         internal bool FGoNext;
 

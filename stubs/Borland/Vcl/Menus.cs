@@ -79,6 +79,8 @@ namespace Borland.Vcl
       public static new __nfdebea2152116c89e6d8a893 __nb235c1e93c71e7796b98d39c = new __nfdebea2152116c89e6d8a893();
       public __nfdebea2152116c89e6d8a893() { FInstanceTypeHandle = typeof(TBasicAction).TypeHandle; }
     }
+    /// <summary>The action class reference as ActnList.RegisterActions callers name it.</summary>
+    public new class MetaClass : __nfdebea2152116c89e6d8a893 { }
     public TBasicAction(Component AOwner) : base(AOwner) { }
     public TNotifyEvent OnExecute { get; set; }
     public TNotifyEvent OnUpdate { get; set; }
