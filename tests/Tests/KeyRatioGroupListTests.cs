@@ -1,9 +1,10 @@
-// 044: the Swedish key-ratio group lists (report type -> settings section and groups) and the Swedish/Norwegian
-// tax-rate term LS that the ratio engine asks of them.
+// 044: the Swedish key-ratio group lists (report type -> settings section and groups), the Swedish/Norwegian
+// tax-rate term LS that the ratio engine asks of them, and the detailed print settings dialog.
 using System;
 using FinancialYearsManagerUnit;
 using KeyRatioListOfKeyRatioGroupsUnitNor;
 using KeyRatioListOfKeyRatioGroupsUnitSVE;
+using KeyRatioPrintSettingsDetailedDlgUnit;
 using Xunit;
 using Sve = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE;
 
@@ -31,5 +32,22 @@ public class KeyRatioGroupListTests
     Assert.Equal(28, Rate(5));
     double nor = 0;
     Assert.False(new TLSKeyRatioValueNor(years).LSFuncExtCalc("K1", 0, ref nor));
+  }
+
+  [Fact]
+  public void DetailedPrintSettingsAreTakenOnlyOnOk()
+  {
+    var options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(null, "");
+    options.NumberOfDecimalsMoney = 2;
+    try
+    {
+      Borland.Vcl.TCustomForm.ShowModalHook = f => { ((TKeyRatioPrintSettingsDetailed)f).DecimalsCurrencySpinEdit.Value = 0; f.ModalResult = Borland.Vcl.TModalResult.mrCancel; };
+      Assert.False(TKeyRatioPrintSettingsDetailed.Excecute(null, options));
+      Assert.Equal(2, options.NumberOfDecimalsMoney);
+      Borland.Vcl.TCustomForm.ShowModalHook = f => { ((TKeyRatioPrintSettingsDetailed)f).DecimalsCurrencySpinEdit.Value = 0; f.ModalResult = Borland.Vcl.TModalResult.mrOk; };
+      Assert.True(TKeyRatioPrintSettingsDetailed.Excecute(null, options));
+      Assert.Equal(0, options.NumberOfDecimalsMoney);
+    }
+    finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
   }
 }
