@@ -12,7 +12,7 @@ namespace Cyvevia.Engines.ReportCompiler {
   /// Places a picture at a fixed position given in centimetres; it takes no height in the flow, so
   /// getHeightDpi and printToReport both return 0.
   /// </summary>
-  public class AjImage : AjPrintObjectInterface {
+  public partial class AjImage : AjPrintObjectInterface {
 	  internal System.Uri imageUrl = null;
 	  internal string inZipFile = null;
 	  internal System.Drawing.Image image = null;

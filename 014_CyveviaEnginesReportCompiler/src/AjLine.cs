@@ -10,7 +10,7 @@ namespace Cyvevia.Engines.ReportCompiler {
   /// printer lines it was broken into when wrapped.
   /// </summary>
   [Serializable()]
-  public class AjLine : System.Collections.ArrayList {
+  public partial class AjLine : System.Collections.ArrayList {
 
 	  public AjLine(AjParagraph p):base() {
 		  this.parent = p;

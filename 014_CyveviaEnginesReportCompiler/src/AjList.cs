@@ -13,7 +13,7 @@ namespace Cyvevia.Engines.ReportCompiler {
   /// A bullet or numbered list whose items may hold paragraphs and nested lists. prevLevelNumbers
   /// holds the current number of each level, up to MAX_LEVELS.
   /// </summary>
-  public class AjList : AjPrintObjectInterface {
+  public partial class AjList : AjPrintObjectInterface {
 	  internal AjFontTemplate fontTemplate;
       internal string[] prevLevelNumbers = new string[5];
 	  internal int sequence = 0;

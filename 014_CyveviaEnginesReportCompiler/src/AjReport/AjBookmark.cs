@@ -4,7 +4,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
     /// Marks the start or end of the bookmark with this id. Kind is meant to be START or END, but
     /// any int is stored unchecked.
     /// </summary>
-    public class AjBookmark
+    public partial class AjBookmark
     {
         public const int START = 0;
         public const int END = 1;

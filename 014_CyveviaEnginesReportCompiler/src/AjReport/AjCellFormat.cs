@@ -7,7 +7,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
     /// indexed by LEFT_LINE to BOTTOM_LINE (0 to 3), and any other index throws
     /// IndexOutOfRangeException.
     /// </summary>
-    public class AjCellFormat
+    public partial class AjCellFormat
     {
         public const int LEFT_LINE = 0;
         public const int TOP_LINE = 1;

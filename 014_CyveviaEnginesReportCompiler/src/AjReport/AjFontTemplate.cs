@@ -9,13 +9,13 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
     /// through ParentTemplate and fall back to the DEFAULT_ values at the root. The chain must not
     /// loop, because each level adds one recursive call.
     /// </summary>
-    public class AjFontTemplate:AjBaseTemplate, ICloneable
+    public partial class AjFontTemplate:AjBaseTemplate, ICloneable
     {
         /// <summary>
         /// Result of an attribute lookup. Used says whether some template in the chain set the
         /// attribute. StateOn is true only when it was set and is on.
         /// </summary>
-        public class FontState
+        public partial class FontState
         {
             private void  InitBlock(AjFontTemplate enclosingInstance)
             {

@@ -12,7 +12,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 	/// A paragraph is a list of lines (AjLine). All formatting comes from its own copy of a
 	/// paragraph template.
 	/// </summary>
-	public class AjParagraph:AjPrintObjectInterface
+	public partial class AjParagraph:AjPrintObjectInterface
 	{
 		public virtual AjParagraphTemplate FontTemplate
 		{

@@ -2,7 +2,7 @@ using System;
 
 namespace Cyvevia.Engines.ReportCompiler.AjReport
 {
-	public class AjTabDefinition : ICloneable
+	public partial class AjTabDefinition : ICloneable
 	{
 		internal char decChar;
 		internal double positionCm;
