@@ -54,6 +54,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
       target = page.Header; header(false);
       target = page.Footer; footer(false);
       target = page.Body; body();
+      if (page.Body.Count == 0 || !(page.Body[0] is AjDocumentSection)) page.Body.Insert(0, leadingSection());
       foreach (object o in page.Body.ToArray())
         if (o is AjDocumentSection s)
         {
@@ -65,6 +66,19 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
       book.Add(page);
       if (outputer.splitReportBeforeOutput()) outputer.outputReport(book);
       else outputer.outputReport(page, new PageSettings { Landscape = PaperSize.Landscape });
+    }
+
+    /// <summary>The report's own page geometry as the body's leading section: the outputers take the page size
+    /// and margins from a leading section, and else from the printer's PageSettings (which needs an installed
+    /// printer).</summary>
+    AjDocumentSection leadingSection()
+    {
+      AjDocumentSection s = new AjDocumentSection("Standard", this);
+      s.PageWidthCm = PaperSize.WidthCm; s.PageHeightCm = PaperSize.HeightCm;
+      s.PageLeftMarginCm = MarginLeftCm; s.PageRightMarginCm = MarginRightCm; s.PageTopMarginCm = MarginTopCm; s.PageBottomMarginCm = MarginBottomCm;
+      s.Page.HeaderHeightCm = HeaderHeightCm; s.Page.HeaderBottomMarginCm = HeaderBottomMarginCm;
+      s.Page.FooterHeightCm = FooterHeightCm; s.Page.FooterTopMarginCm = FooterTopMarginCm;
+      return s;
     }
 
     /// <summary>Drawing works in points (the library's "Dpi" is 1/72 inch).</summary>
