@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>014: an OpenOffice report read into the AjReport layout model (XmlToAjReport) and written as RTF and HTML.</summary>
+	/// <summary>014: a zipped OpenOffice template compiled (CompileFile) into the AjReport layout model (XmlToAjReport) and written as RTF and HTML.</summary>
 	public class ReportLayoutTests
 	{
 		const string Ns = "xmlns:office=\"http://openoffice.org/2000/office\" xmlns:style=\"http://openoffice.org/2000/style\" xmlns:text=\"http://openoffice.org/2000/text\" xmlns:table=\"http://openoffice.org/2000/table\" xmlns:fo=\"http://www.w3.org/1999/XSL/Format\"";
@@ -17,6 +17,7 @@ namespace Tests
 		{
 			string zip = Path.Combine(dir, "in.sxw");
 			IZipFile z = TZipFileFactory.GetZipFile(zip);
+			z.Zip(new MemoryStream(Encoding.UTF8.GetBytes("<njab><special-field-addresses/><special-field-formats/></njab>")), "njab.xml");
 			z.Zip(new MemoryStream(Encoding.UTF8.GetBytes("<office:document-content " + Ns + "><office:automatic-styles>"
 				+ "<style:style style:name=\"P1\" style:family=\"paragraph\"/><style:style style:name=\"T1\" style:family=\"table\"/><style:style style:name=\"C1\" style:family=\"table-column\"><style:properties style:column-width=\"4cm\"/></style:style>"
 				+ "<style:style style:name=\"D1\" style:family=\"table-cell\"><style:properties fo:padding=\"0.1cm\" fo:border=\"0.05pt solid #000000\"/></style:style>"
@@ -36,7 +37,7 @@ namespace Tests
 			Directory.CreateDirectory(dir);
 			string zip = Template(dir), rtf = Path.Combine(dir, "out.rtf"), html = Path.Combine(dir, "out.html");
 
-			new AjXmlReport(new OpenOfficeCompiledDocuments(zip)).generateOutput(new AjRtfOutputer(rtf));
+			Assert.True(ReportCompilerManager.INSTANCE.CompileFile(zip, rtf, ReportCompilerManager.iuCA, 1, "F1", 0, "", 0, 1, false));
 			new AjXmlReport(new OpenOfficeCompiledDocuments(zip)).generateOutput(new AjHtmlOutputer(html));
 
 			string r = File.ReadAllText(rtf), h = File.ReadAllText(html);
