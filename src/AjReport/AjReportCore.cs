@@ -241,7 +241,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
     public const int JUSTIFY_LEFT = 0, JUSTIFY_CENTER = 1, JUSTIFY_RIGHT = 2, JUSTIFY_BOTH = 3;
     public const int UNDERLINE_NONE = AjFontTemplate.UNDERLINED_NOT_USED;
     public const int TAB_LEFT = AjTabDefinition.LEFT_TAB, TAB_CENTER = AjTabDefinition.CENTER_TAB, TAB_RIGHT = AjTabDefinition.RIGHT_TAB;
-    public const int VERTICAL_JUSTIFY_TOP = 0, VERTICAL_JUSTIFY_MIDDLE = 1, VERTICAL_JUSTIFY_BOTTOM = 2;
+    public const int VERTICAL_JUSTIFY_MIDDLE = 1, VERTICAL_JUSTIFY_BOTTOM = 2;
   }
   public static class AjEnums
   {
@@ -258,7 +258,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
   }
   /// <summary>Message texts; a missing text returns its key.</summary>
   public static class Translator { public static string getString(string key) { return key; } }
-  public static class AjReportServer { public const int FILETYPE_PNG = AjImageChar.IMAGE_FILE_TYPE_PNG, FILETYPE_JPG = AjImageChar.IMAGE_FILE_TYPE_JPG, FILETYPE_GIF = 2; }
+  public static class AjReportServer { public const int FILETYPE_JPG = AjImageChar.IMAGE_FILE_TYPE_JPG, FILETYPE_GIF = 2; }
 
   // Codes the outputers name on the model classes.
   public partial class AjParagraph { public enum JustifyEnum { LEFT = 0, CENTER = 1, RIGHT = 2, BLOCK = 3 } }
@@ -266,9 +266,9 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
   public partial class AjBookmark
   {
     public const int Start = START, End = END;
-    public enum BookmarkType { BEGIN = AjBookmark.START, END = AjBookmark.END }
+    public enum BookmarkType { BEGIN = AjBookmark.START }
   }
-  public partial class AjImageChar { public enum ImagelCharTypeEnum { BULLET = BULET_IMAGE, SQUARE = SQUARE_IMAGE, DIAMOND = DIAMOND_IMAGE, PICTURE = IMAGE_IMAGE } }
+  public partial class AjImageChar { public enum ImagelCharTypeEnum { PICTURE = IMAGE_IMAGE } }
   public partial class AjImage { public const int IMAGE_AS_PNG = AjImageChar.IMAGE_FILE_TYPE_PNG, IMAGE_AS_JPG = AjImageChar.IMAGE_FILE_TYPE_JPG; }
   public partial class AjCellFormat
   {
