@@ -5,3 +5,11 @@ namespace BureauServerTalkUnit {
     public static TBureauFacadeHandler GetInstance(TBureauFacadeType FacadeType) { return GetInstance(); }
   }
 }
+// The class references under the names the check list and notes units pass to GetInstance.
+namespace BureauServerTalkUnit {
+  partial class TBureauFacadeHandler { public static class MetaClass { public static readonly TBureauFacadeHandlerClass Instance = TBureauFacadeHandlerClass.This; } }
+  partial class TBureauOperationStatusFacadeTalk {
+    public static class MetaClass { public static readonly TBureauOperationStatusFacadeTalkClass Instance = TBureauOperationStatusFacadeTalkClass.This; }
+    public static class MetaTBureauOperationStatusFacadeTalk { public static readonly TBureauOperationStatusFacadeTalkClass Instance = TBureauOperationStatusFacadeTalkClass.This; }
+  }
+}

@@ -4,10 +4,7 @@ using Borland.Delphi;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using BureauCheckListDownloadThreadUnit.Units;
 using BureauServerNetToComAPI;
-using NJServerConnectionUnit.Units;
-using idCheckListFrameUnit.Units;
 
 namespace BureauCheckListFrameUnit
 {

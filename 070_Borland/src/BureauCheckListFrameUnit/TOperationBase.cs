@@ -3,7 +3,6 @@ namespace BureauCheckListFrameUnit {
 	using Borland.Delphi;
 	using System.Reflection;
 	using System.Runtime.InteropServices;
-	using tiCommUnit;
 	using BureauServerTalkUnit;
 	using BureauServerNetToComAPI;
 	[Borland.Delphi.TUnitNameAttribute("BureauCheckListFrameUnit")]

@@ -5,7 +5,6 @@ namespace BureauNotesFrameUnit {
 	using BureauServerTalkUnit;
 	using BureauCheckListFrameUnit;
 	using System.ComponentModel;
-	using StructureUtilsUnit;
 	using System.Runtime.InteropServices;
 	using tiPersonLightListUnit;
 	[Borland.Delphi.TUnitNameAttribute("BureauNotesFrameUnit")]

@@ -7,7 +7,7 @@ namespace BureauServerTalkUnit {
   using BureauServerNetToComAPI;
 
   [TUnitName("BureauServerTalkUnit")]
-  public class TBureauOperationStatusFacadeTalk {
+  public partial class TBureauOperationStatusFacadeTalk {
     internal static TBureauOperationStatusFacadeTalk FFacadeTalk;
 
     /// <summary>

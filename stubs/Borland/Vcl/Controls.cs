@@ -126,6 +126,8 @@ namespace Borland.Vcl
     public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, System.Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
   public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; }
 
+  /// <summary>TConstraintSize: the integer type of the size constraints (casts to and from int).</summary>
+  public struct TConstraintSize { int v; public static implicit operator int(TConstraintSize c) { return c.v; } public static implicit operator TConstraintSize(int i) { return new TConstraintSize { v = i }; } }
   public class TSizeConstraints : TPersistent
   {
     public int MinWidth, MinHeight, MaxWidth, MaxHeight;
@@ -146,6 +148,7 @@ namespace Borland.Vcl
     public virtual void CMVisibleChanged(ref TMessage Message) { }
     public virtual void CMMouseEnter(ref TMessage Message) { }
     public virtual void CMFontChanged(ref TMessage Message) { }
+    public virtual void CMShowingChanged(ref TMessage Message) { }
     public virtual void WMLButtonDblClk(ref TWMMouse Message) { }
     public class __n4ca8c4fc9c8d6b046098b255 : __na21253d601aa31a4612b438b
     {
