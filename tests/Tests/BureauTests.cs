@@ -106,5 +106,72 @@ namespace Tests
       Assert.Equal(tiTigerConnectionUnit.TServerState.ssNoConnection, tiger.ServerState);
       Assert.False(tiger.Login());
     }
+  
+
+    // The bureau server's check list facade, as the server answers: one operation type, a parent step with a child.
+    class Op : BureauServerNetToComAPI.IBureauOperationBase
+    {
+      public int Id { get; set; } public bool IsChecked { get; set; } public bool IsTemplate { get; set; } public bool IsActivated { get; set; } = true;
+      public string Name { get; set; } public string ClosingDate { get; set; } public string CommentedDate { get; set; } public string Comment { get; set; } public string ToolTip { get; set; }
+      public BureauServerNetToComAPI.IBureauOperationAdministrator ClosedBy { get; set; } public BureauServerNetToComAPI.IBureauOperationAdministrator CommentedBy { get; set; }
+      public object Children { get; set; } = new object[0, 1];
+    }
+    class OpType : BureauServerNetToComAPI.IBureauOperationType { public int Id { get { return 3; } } public bool PeriodBound { get { return true; } } public string Name { get { return "Bokslut"; } } }
+    class StatusFacade : BureauServerNetToComAPI.IBureauOperationStatusFacade
+    {
+      public string Saved = ""; public Op Child = new Op { Id = 11, Name = "Avstämning" };
+      public string GetLatestExceptionMessage() { return ""; }
+      public string ClientGuid { get; set; } public string AdministratorSignature { get; set; } public int SystemTypeId { get; set; } public int OperationTypeId { get; set; }
+      public object OperationTypes { get { return new object[,] { { new OpType() } }; } }
+      public object Operations { get { return new object[,] { { new Op { Id = 10, Name = "Bokslut", IsTemplate = true, Children = new object[,] { { Child } } } } }; } }
+      public string ClientNumber() { return "17"; } public string Name() { return "AB Test"; } public string Ssn() { return "5560001234"; }
+      public bool SuggestFiscalYear(DateTime s, DateTime e) { return true; } public string CurrentFiscalYearName() { return "2023"; }
+      public bool NextFiscalYearExists() { return false; } public bool PreviousFiscalYearExists() { return true; } public void MoveNextFiscalYear() { } public void MovePreviousFiscalYear() { }
+      public bool SetOperationStatus(int id, bool s) { Saved += id + "=" + s + ";"; return true; }
+      public bool SetOperationAdditionalInfo(int id, string c) { Saved += id + ":" + c + ";"; return true; }
+      public bool SetCheckpointActivated(int id, bool a, ref string err) { return true; }
+    }
+
+    [Fact]
+    public void CheckListIsReadFromTheServer_ItemsTicked_AndNotesSaved()
+    {
+      var fake = new StatusFacade();
+      var h = TBureauFacadeHandler.GetInstance();
+      var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+      Action<string, object> set = (f, v) => typeof(TBureauFacadeHandler).GetField(f, flags).SetValue(h, v);
+      set("FOperationStatusFacade", fake);
+      set("FBasicFacade", System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BureauServerNetToComAPI.BureauBasicFacadeClass)));
+      set("FOperationFacade", System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BureauServerNetToComAPI.BureauOperationFacadeClass)));
+      var old = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
+      tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = new tiTigerConnectionUnit.TTigerConnection();
+      try
+      {
+        var frame = new BureauCheckListFrameUnit.TBureauCheckListFrame(null);
+        frame.Init(new BureauCheckListFrameUnit.TBureauChecklistSettings { ClientGuid = "g1" });
+        Assert.Equal("AB Test", frame.NameLabel.Caption);
+        Assert.Equal(1, frame.OperationComboBox.Items.Count);
+        Assert.Equal(2, frame.TreeView.Items.Count);
+        TTreeNode parent = frame.TreeView.Items[0], child = frame.TreeView.Items[1];
+        Assert.Equal(-1, parent.StateIndex); // a template has no check box
+        Assert.Equal(1, child.StateIndex);
+        frame.TreeView.Selected = child;
+        ushort space = 32;
+        frame.TreeViewKeyDown(frame.TreeView, ref space, default(TShiftState));
+        Assert.Equal(2, child.StateIndex);
+        Assert.Equal("11=True;", fake.Saved);
+
+        var op = (BureauCheckListFrameUnit.TOperationBase)child.Data;
+        TCustomForm.ShowModalHook = f => { ((TMemo)f.ActiveControl).Text = "klart"; f.ModalResult = TModalResult.mrOk; };
+        Assert.True(BureauNotesFormUnit.TBureauNotesForm.ShowDlg(BureauNotesFormUnit.TBureauNotesForm.MetaClass.Instance, op, false));
+        Assert.Equal("klart", op.Comment.TrimEnd());
+        Assert.Contains("11:klart", fake.Saved);
+      }
+      finally
+      {
+        TCustomForm.ShowModalHook = null;
+        tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old;
+        set("FOperationStatusFacade", null); set("FBasicFacade", null); set("FOperationFacade", null);
+      }
+    }
   }
 }

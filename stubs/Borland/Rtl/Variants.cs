@@ -44,8 +44,8 @@ namespace Borland.Vcl
     public static object op_Implicit(byte[] v) => v;
     public static TVariantValue op_Implicit(object v) => new TVariantValue(v is TVariantValue t ? t.Value : v);
     public static object Implicit(string v) => v;
-    public static object get_Items(object arr, int[] idx) => ((Array)arr).GetValue(idx);
-    public static void set_Items(object arr, int[] idx, object value) => ((Array)arr).SetValue(value is TVariantValue t ? t.Value : value, idx);
+    public static object get_Items(object arr, int[] idx) => ((Array)(arr is TVariantValue w ? w.Value : arr)).GetValue(idx);
+    public static void set_Items(object arr, int[] idx, object value) => ((Array)(arr is TVariantValue w ? w.Value : arr)).SetValue(value is TVariantValue t ? t.Value : value, idx);
     public static int VarType(object v) => Units.Variants.VarType(v);
     public static bool IsError(object v) => v is Exception;
     public static object op_LogicalAnd(object a, object b) => Convert.ToBoolean(a) && Convert.ToBoolean(b);
