@@ -921,16 +921,16 @@ namespace FileImportManagerUnit
         {
             StorageTypes.TStorageMetaData MetaData;
             StorageTypes.IReadManager Reader = StorageManagerUnit.TStorageManager.GetReadManager(NewFileName);
-			if (Reader.GetArchiveStatus() == TArchiveStatus.asNoError)
+			if (Reader.GetArchiveStatus() == TArchiveStatus.asOk)
 				try
 				{
 					MetaData = Reader.GetMetaData();
-                    if (SameStr(MetaData.get_MetaData("CheckedOut"), "True"))
+                    if (SameStr(MetaData["CheckedOut"], "True"))
 					{
-						MetaData.set_MetaData("CheckedOut", SysUtils.EmptyStr);
-						MetaData.set_MetaData("CheckedOutTime", SysUtils.EmptyStr);
-						MetaData.set_MetaData("Handläggare", SysUtils.EmptyStr);
-						MetaData.set_MetaData("RootCrc", SysUtils.EmptyStr);
+						MetaData["CheckedOut"] = SysUtils.EmptyStr;
+						MetaData["CheckedOutTime"] = SysUtils.EmptyStr;
+						MetaData["Handläggare"] = SysUtils.EmptyStr;
+						MetaData["RootCrc"] = SysUtils.EmptyStr;
 						ImportFileInfoItem.WriteToImportInfoLog(ResString("RemoveCheckedOutInfoWarningStr"),
 							TMsgState.msWarning);
 					}
@@ -1524,7 +1524,7 @@ namespace FileImportManagerUnit
 		}
 		
 		[Browsable(true)]
-		[DefaultValue(TImportDestination.idSsn)]
+		[DefaultValue(TImportDestination.idRenbenorKlient)]
 		public TImportDestination ImportDestination
 		{
 			get { return FImportDestination;}

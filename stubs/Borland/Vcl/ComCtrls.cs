@@ -476,6 +476,7 @@ namespace Borland.Vcl
   {
     public TCustomRichEdit(Component AOwner) : base(AOwner) { }
     public readonly TTextAttributes SelAttributes = new TTextAttributes(), DefAttributes = new TTextAttributes();
+    public int GetTextLen() { return (Text ?? "").Length; }
     public readonly TParaAttributes Paragraph = new TParaAttributes();
     public bool PlainText, HideScrollBars = true;
     public TNotifyEvent OnSelectionChange { get; set; }

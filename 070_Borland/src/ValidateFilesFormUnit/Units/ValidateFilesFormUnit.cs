@@ -176,6 +176,7 @@ namespace FileImportTypesUnit
 	public enum TMsgState : byte
 	{
 		msOk = 0,
+		msInfo = msOk, msDefault = msOk, // the names the import manager and its log form use
 		msWarning = 1,
 		msError = 2
 	}
