@@ -173,5 +173,32 @@ namespace Tests
         set("FOperationStatusFacade", null); set("FBasicFacade", null); set("FOperationFacade", null);
       }
     }
+  
+
+    [Fact]
+    public void FileImport_ReadsTheFolder_AndValidatesEachFileBeforeTheImport()
+    {
+      string dir = Path.Combine(Path.GetTempPath(), "imp-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(Path.Combine(dir, "sub"));
+      foreach (var f in new[] { "a.cyv", "b.cyv", "c.txt", Path.Combine("sub", "d.cyv") }) File.WriteAllText(Path.Combine(dir, f), "x");
+      var m = new FileImportManagerUnit.TFileImportManager(null);
+      m.FilePath = dir;
+      m.IncludeFileMask = "*.cyv";
+      m.IncludeSubFolders = FileImportTypesUnit.TWizardAttributeSet.Visible; // not checked: this folder only
+      m.ReadListOfFiles();
+      Assert.Equal(2, m.FileList.Count);
+      Assert.Throws<Exception>(() => m.ImportFiles(m, null)); // the reading events are required
+
+      m.OnReadFile += delegate (FileImportManagerUnit.TFileImportManager s, string f, FileImportTypesUnit.TImportFileInfoItem i, ref bool x, ref FileImportTypesUnit.TFileImportStatus r, out string id, out string ssn, out string n, out tiCustomClientUnit.TPersonType t) { id = ssn = n = ""; t = default(tiCustomClientUnit.TPersonType); };
+      m.OnGetClientData += delegate (FileImportManagerUnit.TFileImportManager s, tiCustomClientUnit.TtiCustomClient c, FileImportTypesUnit.TImportFileInfoItem i, ref bool x, ref FileImportTypesUnit.TFileImportStatus r) { };
+      m.OnGetServiceStage += delegate (FileImportManagerUnit.TFileImportManager s, FileImportTypesUnit.TImportFileInfoItem i, string g, ref string d, out string p, out int sv, out int st, out int ns, out string a, out string c, out string u) { p = a = c = u = ""; sv = st = ns = 0; return false; };
+      m.OnValidateFile += (s, f, i) => f.EndsWith("b.cyv") ? FileImportTypesUnit.TFileImportStatus.fisError : FileImportTypesUnit.TFileImportStatus.fisOk;
+      int steps = 0;
+      m.ImportFiles(m, delegate (FileImportManagerUnit.TFileImportManager s, ref bool quit, int v, string title) { steps++; quit = title == "" && v == 2; });
+      Assert.Equal(3, steps);
+      Assert.Equal(1, m.FileCountNotImported);
+      Assert.Equal(FileImportTypesUnit.TFileImportStatus.fisError, ((FileImportTypesUnit.TImportFileInfoItem)m.FileInfoList[1]).FileImportStatus);
+      Directory.Delete(dir, true);
+    }
   }
 }

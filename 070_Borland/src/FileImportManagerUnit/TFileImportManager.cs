@@ -30,7 +30,7 @@ namespace FileImportManagerUnit
 
 		private static string ResString(string Name)
 		{
-			return StringResources.GetString("NJServerConnectionStrings:" + Name);
+			return Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:" + Name); // the unit's resource strings, as its log form reads them
 		}
 
 		private static bool SameStr(string A, string B)
