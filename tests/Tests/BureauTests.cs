@@ -200,5 +200,31 @@ namespace Tests
       Assert.Equal(FileImportTypesUnit.TFileImportStatus.fisError, ((FileImportTypesUnit.TImportFileInfoItem)m.FileInfoList[1]).FileImportStatus);
       Directory.Delete(dir, true);
     }
+  
+
+    [Fact]
+    public void FileImportWizard_StaysOnTheFolderPage_UntilTheFolderExists_AndTheManagerMayVetoTheStep()
+    {
+      var m = new FileImportManagerUnit.TFileImportManager(null);
+      string steps = "";
+      m.OnBeforePageChange += delegate (FileImportManagerUnit.TFileImportManager s, int from, int to, ref bool cancel) { steps += from + ">" + to + ";"; cancel = true; };
+      int page = -1;
+      TCustomForm.ShowModalHook = f =>
+      {
+        var w = (FileImportWizardFormUnit.TFileImportWizardForm)f;
+        for (int i = 0; i < 6; i++) new TTabSheet(w) { PageControl = w.PageControl1 }; // the pages its layout (.dfm, not here) holds
+        w.PageControl1.ActivePageIndex = 0;
+        w.PathEdit.Text = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N"));
+        w.NextButtonClick(null);
+        Assert.Equal("", steps);
+        w.PathEdit.Text = Path.GetTempPath();
+        w.NextButtonClick(null);
+        page = w.PageControl1.ActivePageIndex;
+      };
+      try { FileImportWizardFormUnit.TFileImportWizardForm.OpenWizard(m); }
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.Equal("0>1;", steps);
+      Assert.Equal(0, page);
+    }
   }
 }
