@@ -166,14 +166,14 @@ namespace FileSelectionDlgUnit {
         }
         
         public void ConvertAllActionExecute(object Sender) {
-            if ((FSettings.OnConvertAll != null)) {
-                FSettings.OnConvertAll();
+            if ((FSettings.get_OnConvertAll() != null)) {
+                FSettings.get_OnConvertAll()();
                 this.UpdateList(true);
             }
         }
         
         public void ConvertAllActionUpdate(object Sender) {
-            ConvertAllAction.Enabled = (FSettings.OnConvertAll != null);
+            ConvertAllAction.Enabled = (FSettings.get_OnConvertAll() != null);
         }
         
         /// <summary>
@@ -242,19 +242,19 @@ namespace FileSelectionDlgUnit {
         }
         
         public void OpenSingleFormActionExecute(object Sender) {
-            if (((FSettings.OnOpenSingleForm != null) 
+            if (((FSettings.get_OnOpenSingleForm() != null) 
                         && ((ListView.Selected != null) 
                         && (ListView.Selected.Data != null)))) {
                 CyveviaFileInfoListUnit.TCyveviaFileInfo fCyveviaFileInfo;
                 fCyveviaFileInfo = (ListView.Selected.Data as CyveviaFileInfoListUnit.TCyveviaFileInfo);
                 // Uses the outline's SelectedItem text, so the outline must hold the content
                 // loaded by ListViewSelectItem for this file.
-                FSettings.OnOpenSingleForm(fCyveviaFileInfo.AbsoluteFilePath, FileContentOutline.get_Items(FileContentOutline.SelectedItem).Text, VisualVersionLabel.Caption);
+                FSettings.get_OnOpenSingleForm()(fCyveviaFileInfo.AbsoluteFilePath, FileContentOutline.get_Items(FileContentOutline.SelectedItem).Text, VisualVersionLabel.Caption);
             }
         }
         
         public void OpenSingleFormActionUpdate(object Sender) {
-            OpenSingleFormAction.Enabled = (FSettings.OnOpenSingleForm != null);
+            OpenSingleFormAction.Enabled = (FSettings.get_OnOpenSingleForm() != null);
         }
         
         public void AnalysisReportActionExecute(object Sender) {
@@ -278,8 +278,8 @@ namespace FileSelectionDlgUnit {
                         while ((i != _stop1));
                     }
                 }
-                if ((FSettings.OnAnalysisReport != null)) {
-                    FSettings.OnAnalysisReport(sl);
+                if ((FSettings.get_OnAnalysisReport() != null)) {
+                    FSettings.get_OnAnalysisReport()(sl);
                     this.UpdateList(true);
                 }
             }
@@ -289,16 +289,16 @@ namespace FileSelectionDlgUnit {
         }
         
         public void AnalysisReportActionUpdate(object Sender) {
-            AnalysisReportAction.Enabled = ((FSettings.OnAnalysisReport != null) 
-                        && ((FSettings.OnAnalysisReportEnabled != null) 
-                        && FSettings.OnAnalysisReportEnabled()));
+            AnalysisReportAction.Enabled = ((FSettings.get_OnAnalysisReport() != null) 
+                        && ((FSettings.get_OnAnalysisReportEnabled() != null) 
+                        && FSettings.get_OnAnalysisReportEnabled()()));
         }
         
         public void EmailActionExecute(object Sender) {
-            if ((FSettings.OnEmailAction != null)) {
+            if ((FSettings.get_OnEmailAction() != null)) {
                 // Assumes a selection; EmailActionUpdate enables the action only when exactly one
                 // item is selected.
-                FSettings.OnEmailAction((ListView.Selected.Data as CyveviaFileInfoListUnit.TCyveviaFileInfo).AbsoluteFilePath);
+                FSettings.get_OnEmailAction()((ListView.Selected.Data as CyveviaFileInfoListUnit.TCyveviaFileInfo).AbsoluteFilePath);
             }
         }
         
@@ -314,11 +314,11 @@ namespace FileSelectionDlgUnit {
         public void PrintActionExecute(object Sender) {
             // OnPrint is not checked here; PrintActionUpdate keeps the action disabled while it is
             // null.
-            FSettings.OnPrint(ListView);
+            FSettings.get_OnPrint()(ListView);
         }
         
         public void PrintActionUpdate(object Sender) {
-            PrintAction.Enabled = ((FSettings.OnPrint != null) 
+            PrintAction.Enabled = ((FSettings.get_OnPrint() != null) 
                         && (ListView.Items.Count > 0));
         }
         
@@ -335,19 +335,19 @@ namespace FileSelectionDlgUnit {
         /// needed; with it, refiltering the loaded list is enough.
         /// </summary>
         public void FinancialYearEndYearComboBoxChange(object Sender) {
-            this.UpdateList((FSettings.OnFillList3 == null));
+            this.UpdateList((FSettings.get_OnFillList3() == null));
         }
         
         public void FinancialYearEndDateComboBoxChange(object Sender) {
-            this.UpdateList((FSettings.OnFillList3 == null));
+            this.UpdateList((FSettings.get_OnFillList3() == null));
         }
         
         public void PresentYearRadioButtonClick(object Sender) {
-            this.UpdateList((FSettings.OnFillList3 == null));
+            this.UpdateList((FSettings.get_OnFillList3() == null));
         }
         
         public void PreviousYearRadioButtonClick(object Sender) {
-            this.UpdateList((FSettings.OnFillList3 == null));
+            this.UpdateList((FSettings.get_OnFillList3() == null));
         }
         
         public void FileExtentionComboBoxChange(object Sender) {
@@ -446,13 +446,13 @@ namespace FileSelectionDlgUnit {
             fCyveviaFileInfo = (ListView.Selected.Data as CyveviaFileInfoListUnit.TCyveviaFileInfo);
             // Closes the dialog only when the handler reports success; the dialog otherwise stays
             // open.
-            if (FSettings.OnOpenSingleFormDlg(fCyveviaFileInfo.AbsoluteFilePath)) {
+            if (FSettings.get_OnOpenSingleFormDlg()(fCyveviaFileInfo.AbsoluteFilePath)) {
                 this.ModalResult = Borland.Vcl.Units.Controls.mrOk;
             }
         }
         
         public void OpenSingleFormDlgActionUpdate(object Sender) {
-            OpenSingleFormDlgAction.Enabled = ((FSettings.OnOpenSingleFormDlg != null) 
+            OpenSingleFormDlgAction.Enabled = ((FSettings.get_OnOpenSingleFormDlg() != null) 
                         && (ListView.SelCount == 1));
         }
         
@@ -621,15 +621,15 @@ namespace FileSelectionDlgUnit {
             TypeOfFileLabel.Enabled = (FileExtentionComboBox.Items.Count > 0);
             // These lines only ever hide controls: a control stays visible only when it was
             // visible before and its filter callback exists.
-            OnlyShowFilesWithFormXXLabel.Visible = (FSettings.OnFillList1 != null 
+            OnlyShowFilesWithFormXXLabel.Visible = (FSettings.get_OnFillList1() != null 
                         && OnlyShowFilesWithFormXXLabel.Visible);
-            OnlyShowFilesWithFormXXEdit.Visible = (FSettings.OnFillList1 != null 
+            OnlyShowFilesWithFormXXEdit.Visible = (FSettings.get_OnFillList1() != null 
                         && OnlyShowFilesWithFormXXEdit.Visible);
-            OnlyShowFilesWithAdminIdEdit.Visible = (FSettings.OnFillList1 != null 
+            OnlyShowFilesWithAdminIdEdit.Visible = (FSettings.get_OnFillList1() != null 
                         && OnlyShowFilesWithAdminIdEdit.Visible);
-            OnlyShowFilesWithAdminIdLabel.Visible = (FSettings.OnFillList1 != null 
+            OnlyShowFilesWithAdminIdLabel.Visible = (FSettings.get_OnFillList1() != null 
                         && OnlyShowFilesWithAdminIdLabel.Visible);
-            OnlyShowFilesWithAHCheckBox.Visible = (FSettings.OnFillList2 != null 
+            OnlyShowFilesWithAHCheckBox.Visible = (FSettings.get_OnFillList2() != null 
                         && OnlyShowFilesWithAHCheckBox.Visible);
         }
         
@@ -717,7 +717,7 @@ namespace FileSelectionDlgUnit {
             // The width after rearranging becomes the minimum, so the user cannot shrink the form
             // below its laid-out size.
             this.Constraints.MinWidth = this.Width;
-            if ((FSettings.OnPrint == null)) {
+            if ((FSettings.get_OnPrint() == null)) {
                 PrintButton.Visible = false;
                 CloseButton.Left = PrintButton.Left;
             }
@@ -800,7 +800,7 @@ namespace FileSelectionDlgUnit {
                 // On a full update with OnFillList3 set, the stored FiscalYearEndMonth replaces
                 // the YearMonth built from the controls; the combo values still reach OnFillList3
                 // through convertedYear and monthIndex.
-                if ((FullUpdate && (FSettings.OnFillList3 != null))) {
+                if ((FullUpdate && (FSettings.get_OnFillList3() != null))) {
                     YearMonth = FSettings.FiscalYearEndMonth;
                 }
                 if (FullUpdate) {
@@ -810,12 +810,12 @@ namespace FileSelectionDlgUnit {
                     // filter loop below would read a freed list.
                     FFileList.Free();
                     if (FDirectSearch) {
-                        if ((FSettings.OnGetFileInfoList != null)) {
+                        if ((FSettings.get_OnGetFileInfoList() != null)) {
                             // Direct search passes an empty path and uses the search text, with
                             // the placeholder prompt mapped to an empty string, plus the dialog
                             // filter mapped to the Tiger filter code and the administrator guid.
                             query.PutValues(FSettings.FileExtensions.get_Strings(FileExtentionComboBox.ItemIndex), FSettings.Ssn, "", YearMonth, ConvertSearchText(SearchTextEdit.Text), MapDlgFilterToTigerFilter(FilterRadioGroup.ItemIndex), FAdminGuid);
-                            FFileList = FSettings.OnGetFileInfoList(query);
+                            FFileList = FSettings.get_OnGetFileInfoList()(query);
                         }
                     }
                     else {
@@ -827,9 +827,9 @@ namespace FileSelectionDlgUnit {
                         else {
                             searchPath = FSettings.LocalPath;
                         }
-                        if ((FSettings.OnGetFileInfoList != null)) {
+                        if ((FSettings.get_OnGetFileInfoList() != null)) {
                             query.PutValues(FSettings.FileExtensions.get_Strings(FileExtentionComboBox.ItemIndex), FSettings.Ssn, searchPath, YearMonth, "", 0, "");
-                            FFileList = FSettings.OnGetFileInfoList(query);
+                            FFileList = FSettings.get_OnGetFileInfoList()(query);
                         }
                     }
                 }
@@ -846,17 +846,17 @@ namespace FileSelectionDlgUnit {
                             // Each filter overwrites fileOk, so when several OnFillList callbacks
                             // are set only the last one assigned decides whether the file is
                             // shown; the earlier results are discarded.
-                            if ((FSettings.OnFillList1 != null)) {
-                                fileOk = FSettings.OnFillList1(cyveviaFileInfo.AbsoluteFilePath, OnlyShowFilesWithFormXXEdit.Text, OnlyShowFilesWithAdminIdEdit.Text);
+                            if ((FSettings.get_OnFillList1() != null)) {
+                                fileOk = FSettings.get_OnFillList1()(cyveviaFileInfo.AbsoluteFilePath, OnlyShowFilesWithFormXXEdit.Text, OnlyShowFilesWithAdminIdEdit.Text);
                             }
-                            if ((FSettings.OnFillList2 != null)) {
-                                fileOk = FSettings.OnFillList2(cyveviaFileInfo.AbsoluteFilePath, PreviousYearRadioButton.Checked, OnlyShowFilesWithAHCheckBox.Checked);
+                            if ((FSettings.get_OnFillList2() != null)) {
+                                fileOk = FSettings.get_OnFillList2()(cyveviaFileInfo.AbsoluteFilePath, PreviousYearRadioButton.Checked, OnlyShowFilesWithAHCheckBox.Checked);
                             }
-                            if ((FSettings.OnFillList3 != null)) {
-                                fileOk = FSettings.OnFillList3(cyveviaFileInfo.AbsoluteFilePath, convertedYear, monthIndex);
+                            if ((FSettings.get_OnFillList3() != null)) {
+                                fileOk = FSettings.get_OnFillList3()(cyveviaFileInfo.AbsoluteFilePath, convertedYear, monthIndex);
                             }
-                            if ((FSettings.OnFillList4 != null)) {
-                                fileOk = FSettings.OnFillList4(cyveviaFileInfo.AbsoluteFilePath, K3CheckBox.Checked);
+                            if ((FSettings.get_OnFillList4() != null)) {
+                                fileOk = FSettings.get_OnFillList4()(cyveviaFileInfo.AbsoluteFilePath, K3CheckBox.Checked);
                             }
                             if (fileOk) {
                                 item = ListView.Items.Add();
@@ -952,7 +952,7 @@ namespace FileSelectionDlgUnit {
         }
         
         [Borland.Delphi.TIdentifierAttribute("CreateNew")]
-        public TFileSelectionForm(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TCustomForm.Createmode CreateMode = default(Borland.Vcl.TCustomForm.Createmode)) : 
+        public TFileSelectionForm(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TCustomForm.TCreateMode CreateMode = default(Borland.Vcl.TCustomForm.TCreateMode)) : 
                 base(AOwner, Dummy, CreateMode) {
         }
     }

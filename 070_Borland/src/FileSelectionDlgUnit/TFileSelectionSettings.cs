@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
-using SsnUnit;
-using GenericWebServiceUnit;
-using SsnParameterDlgUnit;
 using Borland.Vcl;
 
 namespace FileSelectionDlgUnit

@@ -198,7 +198,9 @@ namespace Borland.Vcl
   }
   public class TListBox : TCustomListBox { public TListBox(Component AOwner) : base(AOwner) { } }
   /// <summary>The Outline unit's tree of text lines (070 names it in a file-content event).</summary>
-  public class TOutline : TCustomListBox { public TOutline(Component AOwner) : base(AOwner) { } }
+  public partial class TOutline : TCustomListBox { public TOutline(Component AOwner) : base(AOwner) { } }
+  /// <summary>TOutline's selected node (1-based, 0 none) and its nodes by index, read from the lines.</summary>
+  public partial class TOutline { public int SelectedItem; public class TOutlineNode { public string Text; } public TOutlineNode get_Items(int Index) => new TOutlineNode { Text = Items[Index - 1] }; }
   /// <summary>OLE automation interface (System.IDispatch in Delphi for .NET).</summary>
   public interface IDispatch { }
 
