@@ -226,5 +226,27 @@ namespace Tests
       Assert.Equal("0>1;", steps);
       Assert.Equal(0, page);
     }
+
+    [Fact]
+    public void FileSelection_ShowsTheFilesTheSettingsFilterKeeps_AndReturnsTheOpenedOne()
+    {
+      var dir = Path.Combine(Path.GetTempPath(), "fsel" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(dir);
+      var old = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
+      tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = new tiTigerConnectionUnit.TTigerConnection();
+      try
+      {
+        foreach (var n in new[] { "a.aud", "b.aud" }) File.WriteAllText(Path.Combine(dir, n), "");
+        var exts = new TStringList(); exts.Add("aud");
+        var settings = new FileSelectionDlgUnit.TFileSelectionSettings(exts, FileSelectionDlgUnit.TFileType.ftAudit) { IsBureauUsed = false, LocalPath = dir };
+        settings.set_OnGetFileInfoList(q => { var l = new CyveviaFileInfoListUnit.TCyveviaFileInfoList(); foreach (var f in Directory.GetFiles(dir, "*.aud")) l.Add(new CyveviaFileInfoListUnit.TCyveviaFileInfo { AbsoluteFilePath = f }); return l; });
+        settings.set_OnFillList1((f, form, id) => f.EndsWith("b.aud"));
+        int shown = -1;
+        TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; shown = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenActionExecute(d); };
+        var path = FileSelectionDlgUnit.TFileSelectionForm.ShowDlg(FileSelectionDlgUnit.TFileSelectionForm.__ndddad33696ae691286f69165.__nb235c1e93c71e7796b98d39c, settings);
+        Assert.Equal(1, shown);
+        Assert.EndsWith("b.aud", path);
+      }
+      finally { TCustomForm.ShowModalHook = null; tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; Directory.Delete(dir, true); }
+    }
   }
 }
