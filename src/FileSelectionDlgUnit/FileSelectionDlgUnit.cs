@@ -14,10 +14,8 @@ namespace FileSelectionDlgUnit
 {
   partial class TFileSelectionForm
   {
-    /// <summary>The column/field mask of the file type (GetMask) that SetAvailableFields lays over the controls' Tags.</summary>
-    internal struct TFieldMaskInfo { public int Mask; }
     /// <summary>A filter control stays only if its Tag has every bit of the mask, as the list columns do.</summary>
-    internal static void CorrectElementBoundsForCtl(TFileSelectionForm Self, ref TFieldMaskInfo Info, Borland.Vcl.TControl Ctl)
+    internal static void CorrectElementBoundsForCtl(TFileSelectionForm Self, ref TFileMaskRecord Info, Borland.Vcl.TControl Ctl)
     { if ((Ctl.Tag & Info.Mask) != Info.Mask) Ctl.Visible = false; }
     /// <summary>Enables the actions by their settings' handlers (the actions' own Update handlers).</summary>
     internal void SetAvailableActions()

@@ -576,7 +576,7 @@ namespace FileSelectionDlgUnit {
         }
         
         internal void SetAvailableFields() {
-            TFieldMaskInfo Info;
+            TFileMaskRecord Info;
             Info.Mask = GetMask();
             int i;
             int _stop1;
