@@ -6,6 +6,7 @@ using DelfConstantUnit.Units;
 using DelfInterfaceUnit.Units;
 using DelfTypesUnit.Units;
 using DelfExternalFunctionUnit.Units;
+using DelfExternalFunctionUnit;
 using DelfAttributesUnit.Units;
 using SSNNumberUnit.Units;
 using DelfEncodedUnit.Units;

@@ -58,10 +58,10 @@ namespace StandardExternalFunctionsUnit
 	}
 
 	/// <summary>
-	/// Registers the rule name only; no dispatch override appears in this class, so calls use the
-	/// base class behaviour.
+	/// Registers the rule name; its DispatchFunction override is in
+	/// StandardExternalFunctionsUnit.Dispatch.cs.
 	/// </summary>
-	internal class TMuteModeExternalFunction : TDelfExternalFunction
+	internal partial class TMuteModeExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtMuteModeFunc = "MuteMode";
 
@@ -77,7 +77,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TSSNCheckExternalFunction : TDelfExternalFunction
+	internal partial class TSSNCheckExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtSSNCheckFunc = "PnrOk";
 
@@ -93,7 +93,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TDateCheckExternalFunction : TDelfExternalFunction
+	internal partial class TDateCheckExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtDateCheckFunc = "DateOk";
 
@@ -109,7 +109,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TStrToIntExternalFunction : TDelfExternalFunction
+	internal partial class TStrToIntExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtStrToInt = "StrToInt";
 
@@ -125,7 +125,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TStrToFloatExternalFunction : TDelfExternalFunction
+	internal partial class TStrToFloatExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtStrToFloat = "StrToFloat";
 
@@ -141,7 +141,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TSharesExternalFunction : TDelfExternalFunction
+	internal partial class TSharesExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtSharesFunc = "GetShares";
 
@@ -186,7 +186,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TStringToSsnExternalFunction : TDelfExternalFunction
+	internal partial class TStringToSsnExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtStringToSsn = "StringToSSN";
 
@@ -201,7 +201,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TConvertSsnToRuleExternalFunction : TDelfExternalFunction
+	internal partial class TConvertSsnToRuleExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtExternalConvertSsnToRule = "ExternalConvertSsnToRule";
 
@@ -216,7 +216,7 @@ namespace StandardExternalFunctionsUnit
 		}
 	}
 
-	internal class TDeleteEndlessRowExternalFunction : TDelfExternalFunction
+	internal partial class TDeleteEndlessRowExternalFunction : TDelfExternalFunction
 	{
 		internal const string txtDeleteEndlessRow = "DeleteEndlessRow";
 
