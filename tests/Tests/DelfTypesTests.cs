@@ -87,6 +87,25 @@ namespace Tests
 			TDelfExternalFunctionManager.GetInstance().Delete("Twice");
 		}
 
+		/// <summary>The standard rule functions (registered by StandardExternalFunctionsUnit): PnrOk by the SSN rules, StrToInt.</summary>
+		[Fact]
+		public void StandardFunctionsCheckAnSsnAndConvertAString()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(StandardExternalFunctionsUnit.Units.StandardExternalFunctionsUnit).TypeHandle);
+			TBinMsgArgObj Call(string Func, string Arg)
+			{
+				var Msg = new TBinMsgArgObj();
+				Msg.BinDataList.AddNew().AsString = Func;
+				Msg.BinDataList.AddNew().AsString = Arg;
+				Delf.NotifyApp(TNotifyAppCommand.nacExternalFunction, Msg);
+				return Msg;
+			}
+			Assert.True(Call("PnrOk", "811218-9876").BinDataList[0].AsBoolean);
+			Assert.False(Call("PnrOk", "811218-9877").BinDataList[0].AsBoolean);
+			Assert.Equal(47, Call("StrToInt", "47").BinDataList[0].AsInteger);
+			Assert.Equal(258, Call("StrToInt", "4x7").BinDataList[0].ValueType); // not a number: nothing
+		}
+
 		[Fact]
 		public void CommandLineSwitchesViperAndStartForm()
 		{
