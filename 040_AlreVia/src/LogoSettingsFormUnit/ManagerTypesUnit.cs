@@ -615,6 +615,7 @@ namespace ReportTypesUnit {
     rs15, 
     rs2, 
     rsUserDefinedPoints
+    , rsSingle = rs1, rsDouble = rs2, rsAsIs = rsUserDefinedPoints, rsSmall = rsUserDefinedPoints // 044's names; alias: rsAsIs/rsSmall come with their points (6, 8), so the given points
 }
                       public enum TScalingMode : byte {
     smNoMovingOrScaling, 

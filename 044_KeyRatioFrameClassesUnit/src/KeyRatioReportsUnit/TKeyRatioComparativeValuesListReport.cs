@@ -65,7 +65,7 @@ namespace KeyRatioReportsUnit
         // This frame gives the line-of-business row a gray first cell. It lives only for this
         // header and is freed at the end of the method.
         SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
-        RowFrame.get_Cells(0).GrayBackground = 10;
+        RowFrame[0].GrayBackground = 10;
         PrintUnderlinedHeader(KeyRatioReportsUnit.Units.KeyRatioReportsUnit.ComparativeValuesListReportHeader, FontMainHeadline(), GlueToRightMargin());
         NewRow(RowFrame);
         base.TextPrint(KeyRatioResourceStrings.Units.KeyRatioResourceStrings.rsLineOfBusiness, 0, FontSmallHeadline(), ReportTypesUnit.TTabAlignment.taLeft);
@@ -134,7 +134,7 @@ namespace KeyRatioReportsUnit
               {
                 base.TextPrint(Borland.Vcl.Units.StrUtils.IfThen((I == 0), Borland.Vcl.Units.SysUtils.IntToStr(File.Year), ""), 5, FontText(), ReportTypesUnit.TTabAlignment.taLeft);
                 base.TextPrint(Borland.Vcl.Units.StrUtils.IfThen((I == 0), FEngineModel.ComparativeFiles.TypeOfComparativeValuesToStr(File.TypeOfComparativeValues), ""), 15, FontText(), ReportTypesUnit.TTabAlignment.taLeft);
-                base.TextPrint(Lines.get_Items(I).JustGetText(), 45, FontText(), ReportTypesUnit.TTabAlignment.taLeft);
+                base.TextPrint(Lines[I].JustGetText(), 45, FontText(), ReportTypesUnit.TTabAlignment.taLeft);
                 NewRow(ReportTypesUnit.TRowSpacing.rsSingle);
                 I++;
               }

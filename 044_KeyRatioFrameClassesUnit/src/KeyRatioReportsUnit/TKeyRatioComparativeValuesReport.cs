@@ -10,6 +10,7 @@ using MvModelUnit;
 using DataProviderInterfaceUnit;
 using ReportGeneratorManagerUnit;
 using ReportTypesUnit;
+using CyveviaFormattingUnit;
 using FormatListUnit;
 using KeyRatioComparativeFileModelUnit;
 using IxreVo;
@@ -546,7 +547,7 @@ namespace KeyRatioReportsUnit
 		public override void Header(int aPage)
 		{
 			base.Header(aPage);
-			base.PageNumberPrint("%P (%T)", GlueToRightMargin(), FontText(), TTabAlignment.taRightJustify);
+			base.PageNumberPrint("%P (%T)", GlueToRightMargin(), FontText(), TTabAlignment.taRightJustify, null);
 			base.NewRow();
 			NewRowSpaceParagraph(this);
 			base.TextFieldPrint(new TNaCyveviaAddress("name"), 0, FontSmallHeadline(), TTabAlignment.taLeftJustify, false, -1, null);
@@ -599,7 +600,7 @@ namespace KeyRatioReportsUnit
 			{
 				for (int I = 1; I <= aNoOfPrintOuts; I++)
 				{
-					TReportGeneratorManager.GetInstance().Print(Report);
+					TReportGeneratorManager.GetInstance().Print(Report, null);
 				}
 			}
 		}

@@ -1,0 +1,2 @@
+// The year value indexer the key-ratio reports read (Values[Index] in the unit), over GetValue/SetValue. Named as the unit's other indexer (C# wants one name).
+namespace KeyRatioCalculatedValueModelUnit { public partial class TKeyRatioCalculatedValueModel { [System.Runtime.CompilerServices.IndexerName("Names")] public new double this[int Index] { get => GetValue(Index); set => SetValue(Index, value); } } }
