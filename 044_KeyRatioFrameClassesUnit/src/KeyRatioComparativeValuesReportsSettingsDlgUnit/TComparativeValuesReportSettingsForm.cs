@@ -20,7 +20,7 @@ using CYVEVIADateUnit;
 namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
 {
     [TUnitName("KeyRatioComparativeValuesReportsSettingsDlgUnit")]
-    public class TComparativeValuesReportSettingsForm : TForm
+    public partial class TComparativeValuesReportSettingsForm : TForm
     {
         public TButton OKButton;
         public TButton CancelButton;
@@ -149,7 +149,7 @@ namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
         }
 
         [TMethod(4u)]
-        public static bool ShowDlg(TComparativeValuesReportSettingsForm Self, TKeyRatioVisualOptions aKeyRatioVisualOptions, TKeyRatioEngineModel aKeyRatioEngineModel, TKeyRatioReportType aKeyRatioReportType, [DefaultParameterValue(true)] bool aUseRegistry, [DefaultParameterValue(false)] bool aForceDlgOpen)
+        public static bool ShowDlg(TComparativeValuesReportSettingsForm.TMetaClass Self, TKeyRatioVisualOptions aKeyRatioVisualOptions, TKeyRatioEngineModel aKeyRatioEngineModel, TKeyRatioReportType aKeyRatioReportType, [DefaultParameterValue(true)] bool aUseRegistry, [DefaultParameterValue(false)] bool aForceDlgOpen)
         {
             bool dispatchResult = true;
             TComparativeValuesReportSettingsForm ComparativeValuesReportSettingsForm;

@@ -16,7 +16,7 @@ namespace KeyRatioPrintTreeUnit
   /// dialog and no settings string.
   /// </summary>
   [TUnitNameAttribute("KeyRatioPrintTreeUnit")]
-  public class TComparativeValuesListPrintTree : TPrintNode
+  public partial class TComparativeValuesListPrintTree : TPrintNode
   {
     #region Static code
     static TComparativeValuesListPrintTree()
@@ -45,7 +45,7 @@ namespace KeyRatioPrintTreeUnit
     /// Starts with zero print-outs, so the node prints nothing until a count is set.
     /// </summary>
     public TComparativeValuesListPrintTree(IDataProvider aDataProvider, string aCaption, TModelManager aModelManager) : 
-        base(aCaption, false, 0, TReportGeneratorPrintTreeGroupManager.Instance.KeyRatioGroup.GroupId())
+        base(aCaption, false, 0, TReportGeneratorPrintTreeGroupManager.GroupId())
     {
       FDataProvider = aDataProvider;
       FModelManager = aModelManager;

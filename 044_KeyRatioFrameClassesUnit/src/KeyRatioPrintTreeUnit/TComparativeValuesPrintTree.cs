@@ -18,7 +18,7 @@ namespace KeyRatioPrintTreeUnit
   /// given.
   /// </summary>
   [TUnitNameAttribute("KeyRatioPrintTreeUnit")]
-  public class TComparativeValuesPrintTree : TPrintNode
+  public partial class TComparativeValuesPrintTree : TPrintNode
   {
     #region Static code
     /// <summary>
@@ -69,7 +69,7 @@ namespace KeyRatioPrintTreeUnit
     }
 
     public TComparativeValuesPrintTree(IDataProvider aDataProvider, string aCaption, TKeyRatioVisualOptions aKeyRatioFrameOptions, TModelManager aModelManager, TKeyRatioReportType aKeyRatioReportType, [System.Runtime.InteropServices.DefaultParameterValue(0)] int NoOfPrintOuts) : 
-        base(aCaption, false, NoOfPrintOuts, TReportGeneratorPrintTreeGroupManager.Instance.KeyRatioGroup.GroupId())
+        base(aCaption, false, NoOfPrintOuts, TReportGeneratorPrintTreeGroupManager.GroupId())
     {
       FDataProvider = aDataProvider;
       FModelManager = aModelManager;
@@ -119,7 +119,7 @@ namespace KeyRatioPrintTreeUnit
       bool result;
       TAddress lAddress;
       TKeyRatioEngineModel lKeyRatioEngineModel;
-      lAddress = new TAddress("", "key-ratio-engine", TAddress.TAddressScope.Global);
+      lAddress = new TAddress("", "key-ratio-engine");
       lKeyRatioEngineModel = (TKeyRatioEngineModel)FModelManager.GetModelWithAddress(lAddress);
       result = TComparativeValuesReportSettingsForm.ShowDlg(TComparativeValuesReportSettingsForm.TMetaClass.Instance, FKeyRatioVisualOptions, lKeyRatioEngineModel, FKeyRatioReportType, false, true);
       if (result)

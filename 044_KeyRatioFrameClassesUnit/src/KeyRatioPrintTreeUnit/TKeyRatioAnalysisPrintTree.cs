@@ -18,7 +18,7 @@ namespace KeyRatioPrintTreeUnit
   /// frees them in Destroy.
   /// </summary>
   [TUnitNameAttribute("KeyRatioPrintTreeUnit")]
-  public class TKeyRatioAnalysisPrintTree : TPrintNode
+  public partial class TKeyRatioAnalysisPrintTree : TPrintNode
   {
     #region Static code
     /// <summary>
@@ -132,7 +132,7 @@ namespace KeyRatioPrintTreeUnit
     /// once, so the caption line is correct before any dialog has been opened.
     /// </summary>
     public TKeyRatioAnalysisPrintTree(IDataProvider aDataProvider, string aCaption, TKeyRatioVisualOptions aKeyRatioFrameOptions, TModelManager aModelManager, TKeyRatioReportType aKeyRatioReportType, [System.Runtime.InteropServices.DefaultParameterValue(0)] int NoOfPrintOuts, [System.Runtime.InteropServices.DefaultParameterValue(null)] TAction aAction) : 
-        base(aCaption, false, NoOfPrintOuts, TReportGeneratorPrintTreeGroupManager.Instance.KeyRatioGroup.GroupId())
+        base(aCaption, false, NoOfPrintOuts, TReportGeneratorPrintTreeGroupManager.GroupId())
     {
       FDataProvider = aDataProvider;
       FModelManager = aModelManager;
