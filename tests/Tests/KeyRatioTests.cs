@@ -64,3 +64,24 @@ public class KeyRatioTests
     Assert.Equal(300, Loaded.GetValueForYearAndTerm(0, "Sales"), 6);
   }
 }
+
+public class KeyRatioReportTests
+{
+  // with "print only selected rows" a group has rows to print only once one of its ratios is selected
+  [Fact]
+  public void GroupHasRowsOnlyWhenARatioIsSelected()
+  {
+    var M = KeyRatioTests.Manager();
+    M.LoadDefaultKeyRatio(false, -1);
+    M.AddFinancialYear(new TDateTime(2025, 1, 1), new TDateTime(2025, 12, 31));
+    var Options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(null, "", false) { PrintOnlySelectedRows = true };
+    var Settings = new KeyRatioUtilityClassesUnit.TKeyRatioSettingList();
+    Settings.Add(new KeyRatioUtilityClassesUnit.TKeyRatioSetting("Margin", false));
+    var Rows = typeof(KeyRatioReportsUnit.TKeyRatioReport).GetMethod("IsThereRowsToPrint", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+    object[] Args = { null, Settings, M.KeyRatioEngineModel(), Options };
+    M.GetTermModel("Margin").Selected = false;
+    Assert.False((bool)Rows.Invoke(null, Args));
+    M.GetTermModel("Margin").Selected = true;
+    Assert.True((bool)Rows.Invoke(null, Args));
+  }
+}
