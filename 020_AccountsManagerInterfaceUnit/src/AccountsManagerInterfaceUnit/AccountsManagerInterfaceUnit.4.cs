@@ -797,6 +797,7 @@ public enum TAccountType : byte {
     atBalance = 0,
     atIncome = 1,
     at_Balance = atBalance, at_Income = atIncome, atBalanceSheet = atBalance, atProfitAndLoss = atIncome, // 029's names
+    ltResultAccount = atIncome, // 029 (JournalEntryFormMainFrameUnit)
 }
 
 /// <summary>
@@ -879,6 +880,7 @@ public enum TJournalEntrySortOrder : byte {
     jesoJournalEntryDate = 9,
     jesoJournalEntryRegisteredDate = 10,
     jesoJournalEntrySignature = 11,
+    jesoInvoiceNumberDown = 12, // 029 (JournalEntryFormMainFrameUnit)
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]

@@ -640,7 +640,7 @@ namespace JournalEntryFormMainFrameUnit
             ObjectTypeColumnCountRet = 0;
             for (I = LEMvEndless.Columns.Count - 1; I >= 0; I--)
             {
-                Col = LEMvEndless.Columns.get_List(I);
+                Col = LEMvEndless.Columns[I];
                 if (IsAccountingObjectsMd(Col.Control))
                 {
                     ObjectTypeColumnCountRet++;
@@ -1103,7 +1103,7 @@ namespace JournalEntryFormMainFrameUnit
             // The design-time grid width and text column width are kept as the targets and the
             // upper limit that HandleObjectColumns restores.
             FMaxEndlessWidth = LEMvEndless.ClientWidth;
-            FMaxTextColumnWidth = LEMvEndless.Columns.get_List(1).Width;
+            FMaxTextColumnWidth = LEMvEndless.Columns[1].Width;
 
             FJournalsFilter = new Borland.Vcl.TStringList();
 
@@ -1111,7 +1111,7 @@ namespace JournalEntryFormMainFrameUnit
             // explicitly.
             ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
 
-            ApplicationEvents.OnIdle = ApplicationEventsIdle;
+            ApplicationEvents.OnIdle += ApplicationEventsIdle;
 
         }
 
@@ -1244,7 +1244,7 @@ namespace JournalEntryFormMainFrameUnit
 
                 for (I = 0, Last = LEMvEndless.Columns.Count - 1; I <= Last; I++)
                     {
-                    FOriginalColumnsWidth[I] = LEMvEndless.Columns.get_List(I).Width;
+                    FOriginalColumnsWidth[I] = LEMvEndless.Columns[I].Width;
                     }
 
                 if (JournalEntry == null)
@@ -1572,7 +1572,7 @@ namespace JournalEntryFormMainFrameUnit
 
             var ClientWidth = LEMvEndless.ClientWidth;
             var ColIndex = ObjectTypeColumnCount() + 1;
-            var TextColumnWidth = LEMvEndless.Columns.get_List(ColIndex).Width;
+            var TextColumnWidth = LEMvEndless.Columns[ColIndex].Width;
             // The text column absorbs the width change from adding or removing object columns, so
             // the grid keeps its design width.
             if (ClientWidth > FMaxEndlessWidth)
@@ -1589,7 +1589,7 @@ namespace JournalEntryFormMainFrameUnit
             // becomes 100, and a width above the design width falls back to the design width.
             TextColumnWidth = Borland.Vcl.Units.Math.MinIntValue(new int[] { Borland.Vcl.Units.Math.MaxIntValue(new int[] { TextColumnWidth, 100 }), FMaxTextColumnWidth });
 
-            LEMvEndless.Columns.get_List(ColIndex).Width = TextColumnWidth;
+            LEMvEndless.Columns[ColIndex].Width = TextColumnWidth;
 
             LEMvEndless.ClientWidth = FMaxEndlessWidth;
         }
@@ -2258,7 +2258,7 @@ namespace JournalEntryFormMainFrameUnit
 
                             for (J = 0, LastColumn = LEMvEndless.Columns.Count - 1; J <= LastColumn; J++)
                                 {
-                                AccountingObjectColumn = LEMvEndless.Columns.get_List(J);
+                                AccountingObjectColumn = LEMvEndless.Columns[J];
 
                                 if (IsAccountingObjectsMd(AccountingObjectColumn.Control))
                                     {
