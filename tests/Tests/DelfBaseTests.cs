@@ -6,40 +6,12 @@ using DType = Cyvevia.Engines.Delf.Base.Type;
 
 namespace Tests
 {
-	/// <summary>The Delf engine base (045) driven as the host does: a small rule root like the generated Root.dll, commands through DomKnow.run_dcNotify.</summary>
+	/// <summary>The Delf engine base (045) driven as the host does: the rules root of tests/Rules (as the generated Root.dll), commands through DomKnow.run_dcNotify.</summary>
 	[Collection("DelfEngine")]
 	public class DelfBaseTests
 	{
-		// One form "F": A and B are entered, Sum = A + B is computed.
-		class TForm : Form
-		{
-			public Attr a, b, sum;
-			public TForm() : base(null, null, null, 0)
-			{
-				name = new[] { "F" };
-				node = new Section[10]; attr = new Attr[10];
-				__FormDep = new Attr(this, this, "_Dep", 1, DType.typeInt);
-				__FormDepNotUnusedConstants = new Attr(this, this, "_DepNUC", 2, DType.typeInt);
-				_RootNo = new Attr(this, this, "_RootNo", 3, DType.typeInt);
-				_MultNo = new Attr(this, this, "_MultNo", 4, DType.typeInt);
-				a = new Attr(this, this, "A", 5, DType.typeInt);
-				b = new Attr(this, this, "B", 6, DType.typeInt);
-				sum = new Attr(this, this, "Sum", 7, DType.typeInt);
-				sum.setExpr(new ExprAddInt(new VariableAttr(a), new VariableAttr(b)));
-				a.observers = b.observers = new AttrRef[] { sum };
-				subNode = new Section[] { a, b, sum };
-				initHeaderAttr();
-			}
-		}
-
-		class TRoot : DomKnow
-		{
-			public TForm f;
-			public TRoot() { droot = this; f = new TForm(); subNode = new Section[] { f }; subNodeName = new[] { "F" }; f.buildRef(); }
-		}
-
 		static int nextRoot = 1000; // clear of the roots that DelfTypesTests make through TRootIdManager (0, 1, ...)
-		readonly TRoot root;
+		readonly global::Root root; // tests/Rules' rules root: one form, Sum = A + B
 		readonly int r;
 
 		public DelfBaseTests()
@@ -47,7 +19,7 @@ namespace Tests
 			DomKnow.standalone = true;
 			Callback.OnDoBCallback = null;
 			AttrValue.undoEnabled = false;
-			root = new TRoot();
+			root = new global::Root();
 			r = nextRoot++;
 			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBCreateRoot, r, -1, -1, -1, -1, null)));
 		}
@@ -58,9 +30,9 @@ namespace Tests
 		[Fact]
 		public void FormTreeAndMetaFindTheAttributeByPathAndNumbers()
 		{
-			SectionEnv se = root.findPath(r + " F 0 Sum");
+			SectionEnv se = root.findPath(r + " B1 0 Sum");
 			Assert.Same(root.f.sum, se.section);
-			Assert.Equal(r + " F 0", new Meta(r, 0, -1, 0, -1).Path);
+			Assert.Equal(r + " B1 0", new Meta(r, 0, -1, 0, -1).Path);
 			Assert.Equal(new[] { 0 }, root.f.getInstanceNo(new Env(r)));
 		}
 
@@ -130,9 +102,9 @@ namespace Tests
 		[Fact]
 		public void PathTextAndBinaryPathConvertBothWays()
 		{
-			BParam p = BParam.strToBin(r + " F 0");
+			BParam p = BParam.strToBin(r + " B1 0");
 			Assert.Equal(new[] { r, 0, 0 }, new[] { p.Meta.Root, p.Meta.Form, p.Meta.Inst });
-			Assert.Null(BParam.strToBin(r + " F 7"));
+			Assert.Null(BParam.strToBin(r + " B1 7"));
 		}
 
 		[Fact]
