@@ -32,11 +32,11 @@ namespace AccountRowModelCollectUnit {
 					// Non-data rows count only if closing or opening is non-zero; data rows are
 					// always searched.
 					if (!(childRow is CustomVisualRows.TCustomVisualDataRow)) {
-						include = (childRow.VisualValues.get_Values(0) != (Borland.Delphi.Currency)0) || (childRow.VisualValues.get_Values(1) != (Borland.Delphi.Currency)0);
+						include = (childRow.VisualValues[0] != (Borland.Delphi.Currency)0) || (childRow.VisualValues[1] != (Borland.Delphi.Currency)0);
 					}
 					if (include) {
 						if (childRow is AccountVisualRows.TVisualAccountRow && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((CustomRuntimeVisualRows.TRuntimeAccountRow)(AccountVisualRows.TVisualAccountRow)(object)childRow).RowAccount.AccountId, AccountNo) == 0) {
-							Closing = (double)childRow.VisualValues.get_Values(0);
+							Closing = (double)childRow.VisualValues[0];
 							Result = true;
 						}
 						else if (childRow is CustomVisualRows.TCustomVisualDataRow) {
@@ -96,14 +96,14 @@ namespace AccountRowModelCollectUnit {
 					include = true;
 					// Zero rows that are not data rows are skipped.
 					if (!(childRow is CustomVisualRows.TCustomVisualDataRow)) {
-						include = (childRow.VisualValues.get_Values(0) != (Borland.Delphi.Currency)0) || (childRow.VisualValues.get_Values(1) != (Borland.Delphi.Currency)0);
+						include = (childRow.VisualValues[0] != (Borland.Delphi.Currency)0) || (childRow.VisualValues[1] != (Borland.Delphi.Currency)0);
 					}
 					if (include) {
 						MvAccountReferenceModelUnit.TMvAccountReferenceModel referenceModel;
 						string reference, accountId;
 						if (childRow is AccountVisualRows.TVisualAccountRow && ((RowUnit.TRow)childRow).HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)childRow).Parent)) {
 							accountId = ((CustomRuntimeVisualRows.TRuntimeAccountRow)(AccountVisualRows.TVisualAccountRow)(object)childRow).RowAccount.AccountId;
-							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, accountId, AccountRowModelCollectUnit.TAccountRowModelCollect.FormatAccountCaption(accountId, childRow.Caption), (double)childRow.VisualValues.get_Values(0), (double)childRow.VisualValues.get_Values(1), ref ClosingSum, ref OpeningSum);
+							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, accountId, AccountRowModelCollectUnit.TAccountRowModelCollect.FormatAccountCaption(accountId, childRow.Caption), (double)childRow.VisualValues[0], (double)childRow.VisualValues[1], ref ClosingSum, ref OpeningSum);
 						}
 						else if (childRow is SplitAccountRowAttributeUnit.TSplitAccountRow && ((RowUnit.TRow)childRow).HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)childRow).Parent)) {
 							// A split account gets its own grid key (account id plus a marker
@@ -122,18 +122,18 @@ namespace AccountRowModelCollectUnit {
 								AccountRowModelCollectUnit.TAccountRowModelCollect.GetAccountRowClosing(Self, StartRow, accountId, ref splitClosing);
 								// Compares a double against a float literal 0; only an exact zero
 								// matches.
-								if (splitClosing == 0.0f && childRow.VisualValues.get_Values(0) != (Borland.Delphi.Currency)0) {
+								if (splitClosing == 0.0f && childRow.VisualValues[0] != (Borland.Delphi.Currency)0) {
 									reference = referenceModel.GetReference(accountId);
 									referenceModel.SetReference(markedId, reference);
 									referenceModel.SetReference(accountId, "");
 								}
 							}
-							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, markedId, AccountRowModelCollectUnit.TAccountRowModelCollect.FormatAccountCaption(accountId, childRow.Caption), (double)childRow.VisualValues.get_Values(0), (double)childRow.VisualValues.get_Values(1), ref ClosingSum, ref OpeningSum);
+							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, markedId, AccountRowModelCollectUnit.TAccountRowModelCollect.FormatAccountCaption(accountId, childRow.Caption), (double)childRow.VisualValues[0], (double)childRow.VisualValues[1], ref ClosingSum, ref OpeningSum);
 						}
 						else if (childRow is SplitRowAttributeUnit.TSplitRow && ((RowUnit.TRow)childRow).HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)childRow).Parent)) {
 							// Split rows have no account id, so the account cell is empty and the
 							// reference falls back to the caption later.
-							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, "", childRow.Caption, (double)childRow.VisualValues.get_Values(0), (double)childRow.VisualValues.get_Values(1), ref ClosingSum, ref OpeningSum);
+							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, "", childRow.Caption, (double)childRow.VisualValues[0], (double)childRow.VisualValues[1], ref ClosingSum, ref OpeningSum);
 						}
 						else if (childRow is CustomVisualRows.TCustomVisualDataRow)
 							AccountRowModelCollectUnit.TAccountRowModelCollect.AddRowsToAccountGrid(Self, AppStorageUnit, childRow, StartRow, Grid, ref ClosingSum, ref OpeningSum, Id);

@@ -45,7 +45,7 @@ namespace AccountUnit
         internal static void GetAllAccounts(TAccountManagerClass Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, IPostAccountList aPostAccountList, CustomDataRows.TCustomDataRowManager RowManager, int StartYear, int NoOfYears) {
             Borland.Vcl.TStrings PostIds;
             WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData WorkPageMetaData;
-            RowAttributeUnit.IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+            RowAttributeUnit.IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
             if (MetaData != null) {
                 WorkPageMetaData = (WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData)MetaData.GetInstance();
                 PostIds = WorkPageMetaData.GetPostIdList();
@@ -113,7 +113,7 @@ namespace AccountUnit
                             for (int Year = 0; Year < RowAccount.Values.MaxYears; Year++) {
                                 // Stored year index 0 becomes year 1, since TAccountYears is
                                 // one-based.
-                                AccountYears.SetUB(Year + 1, (double)RowAccount.Values.get_Values(Year));
+                                AccountYears.SetUB(Year + 1, (double)RowAccount.Values[Year]);
                             }
                         }
                     } finally {
@@ -166,7 +166,7 @@ namespace AccountUnit
                                 // Maps stored indexes onto caller years so the first audited year
                                 // lands on StartYear. Example: StartYear 1, first index 2 gives
                                 // years 1, 2, 3 for indexes 2, 3, 4.
-                                AccountYears.SetUB(StartYear + Index - Frame.AuditsFirstYearIndex, (double)Frame.ARMValues.get_Values(Index));
+                                AccountYears.SetUB(StartYear + Index - Frame.AuditsFirstYearIndex, (double)Frame.ARMValues[Index]);
                             }
                         }
                     }
@@ -256,7 +256,7 @@ namespace AccountUnit
         private static bool HasNonZeroValue(ref TYearValuesFrame Frame) {
             bool HasValue = false;
             for (int Index = Frame.AuditsFirstYearIndex; Index <= Frame.AuditsLastHoldIndex; Index++) {
-                HasValue = Frame.ARMValues.get_Values(Index) != (Currency)0;
+                HasValue = Frame.ARMValues[Index] != (Currency)0;
                 if (HasValue) {
                     break;
                 }
@@ -306,7 +306,7 @@ namespace AccountUnit
             Borland.Vcl.TStrings PostIds;
             bool HasPost = false;
             WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData WorkPageMetaData;
-            RowAttributeUnit.IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+            RowAttributeUnit.IRowAttributeMetaData MetaData = RowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
             if (MetaData != null) {
                 WorkPageMetaData = (WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData)MetaData.GetInstance();
                 PostIds = WorkPageMetaData.GetPostIdList();

@@ -178,7 +178,7 @@ public partial class TAttachedFile : IDisposable
      // checks 0, 1 and 2. An empty manager skips the loop and returns null.
      do
         {
-            ExternalDocument = AuditStorageUnit.ExternalDocumentManager.get_Documents(AtIndex1);
+            ExternalDocument = AuditStorageUnit.ExternalDocumentManager[AtIndex1];
             FileUniqueId = TXml.GetTextElement(ExternalDocument.MetaData.GetDocumentElement(), "uniqueid");
             // The comparison ignores case and the first match wins. A duplicate unique id in the
             // manager is never reached.
@@ -502,7 +502,7 @@ public partial class TAttachedFile : IDisposable
             AtEnd++;
             do
                 {
-                    ExternalDocument = AuditStorageUnit.ExternalDocumentManager.get_Documents(AtIndex);
+                    ExternalDocument = AuditStorageUnit.ExternalDocumentManager[AtIndex];
                     if ( SysUtils.AnsiSameText(FUniqueId, TXml.GetTextElement(ExternalDocument.MetaData.GetDocumentElement(), "uniqueid")) )
                     {
                         Attrs = Windows.GetFileAttributes(ExternalDocument.TempFile);
@@ -646,7 +646,7 @@ public partial class TAttachedFile : IDisposable
     {
         TExternalDocument ExternalDocument;
 
-        ExternalDocument = ((TAuditStorageUnit)(object)AppStorageUnit).ExternalDocumentManager.get_Documents(Index);
+        ExternalDocument = ((TAuditStorageUnit)(object)AppStorageUnit).ExternalDocumentManager[Index];
         return TXml.GetTextElement(ExternalDocument.MetaData.GetDocumentElement(), "uniqueid");
     }
 
@@ -667,7 +667,7 @@ public partial class TAttachedFile : IDisposable
             Count = AuditStorageUnit.ExternalDocumentManager.Count;
             for ( AtIndex = 0; AtIndex < Count; AtIndex++ )
             {
-                ExternalDocument = AuditStorageUnit.ExternalDocumentManager.get_Documents(AtIndex);
+                ExternalDocument = AuditStorageUnit.ExternalDocumentManager[AtIndex];
                 // Only the file name part of the stored original path is compared, ignoring case.
                 // Files with the same name from different folders match the first one found.
                 if ( SysUtils.AnsiSameText(FileName, SysUtils.ExtractFileName(ExternalDocument.OriginalFilename)) )

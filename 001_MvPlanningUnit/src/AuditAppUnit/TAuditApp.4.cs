@@ -437,7 +437,7 @@ namespace AuditAppUnit
 			// Only the first document generator model is shown.
 			if (DgdModelManager.ModelsCount > 0)
 			{
-				DgdModel = DgdModelManager.get_Models(0);
+				DgdModel = DgdModelManager[0];
 				if (DgdModel != null)
 				{
 					DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions ViewOptions = new DocumentGeneratorViewOptionsUnit.TDocumentGeneratorViewOptions();

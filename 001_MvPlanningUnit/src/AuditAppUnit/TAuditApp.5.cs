@@ -349,7 +349,7 @@ namespace AuditAppUnit
 			   {
 			   	string Value;
 			   	VersionUnit.TBuildVersion FileVersion = default;
-			   	FileVersion.ParseVersion(Frame.MetaData.get_MetaData("FileVersion"));
+			   	FileVersion.ParseVersion(Frame.MetaData["FileVersion"]);
 			   	if (FileVersion.LessThan("2015.1"))
 			   	{
 			   		Value = Frame.MetaData.Password;

@@ -62,7 +62,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
     //Endre tekst for sjekkliste for årets revisjon
     for(i = sto.WpModelManager.ModelsCount - 1;i >= 0;i += -1){
 
-      wp = sto.WpModelManager.get_Models(i);
+      wp = sto.WpModelManager[i];
       attr = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(wp);
       // Only work papers whose category matches this exact misspelled text, compared ordinally and
       // so case-sensitively, are changed. Other categories are left alone.
@@ -164,7 +164,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
       }//for
       for(i = 0;i <= sto.WpModelManager.ModelsCount - 1;i ++){
 
-        attr = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(sto.WpModelManager.get_Models(i));
+        attr = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(sto.WpModelManager[i]);
         // SameText compares case-insensitively, so any casing of the old category name is renamed.
         if( Borland.Vcl.Units.SysUtils.SameText(((string)( attr.Category)), "Avtalebrev"))  attr.Category = "Engasjementbrev";//er avtalebrev
       }//for

@@ -62,7 +62,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
                 // from.
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // The small and medium captions must match exactly. Any other first caption,
                 // including text that was edited, falls through to the large checklist.
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Krav for små foretak") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "accounting-note-small";
@@ -98,7 +98,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Only the exact large caption maps to "assesm-large". "Generelle krav" is shared
                 // by the small and medium lists, so row 5 of the grid decides between them. Any
                 // other caption leaves the file name unchanged.
@@ -108,7 +108,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
                     // keeps its default value, which never matches the medium caption, so the
                     // branch picks "assesm-small".
                     if (fm.RowCount() > 6){
-                        nestefelt = ((MvModelUnit.TStrMd)fm_col.get_Value(5)).Value;
+                        nestefelt = ((MvModelUnit.TStrMd)fm_col[5]).Value;
                     };
                     // A row 5 caption of "Krav iht RL §3-3, små foretak" means "assesm-medium".
                     // Any other value, including the unread default, means "assesm-small".
@@ -142,7 +142,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Same mapping as the notes section: the small and medium captions must match
                 // exactly, and everything else becomes "cashflow-large".
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Små foretak kan unnlate å utarbeide kontantstrømoppstilling") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "cashflow-small";
@@ -171,7 +171,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Only the "Eksisterende kunder" caption keeps the existing-customer checklist.
                 // Every other caption maps to "data-evaluation-new".
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Eksisterende kunder") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "data-evaluation";
@@ -198,7 +198,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Only "Ordinær revisjon" maps to "fscp-small". Any other caption maps to
                 // "fscp-medium".
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Ordinær revisjon") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "fscp-small";
@@ -228,7 +228,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // The caption must include the trailing colon. Without an exact match the file is
                 // treated as a new engagement.
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Fortsettelse av oppdraget:") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "Incomming balance";
@@ -260,7 +260,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // The medium caption is long and must match in full. A shortened caption maps to
                 // "koncern-large".
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Små foretak kan unnlate å utarbeide konsernregnskap") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "koncern-small";
@@ -295,7 +295,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
                 MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
-                string act_capt = ((MvModelUnit.TStrMd)fm_col.get_Value(0)).Value;
+                string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Notekrav for små foretak, RL §§ 7-35 - 7-45") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "Note-small";
                 else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Notekrav for øvrige foretak") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "Note-medium";
                 else ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "Note-large";
@@ -325,7 +325,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
         revidx = ((TorvaVio.TMEPModelManager)mdlstore.WpModelManager).ModelsCount - 1;
         if (revidx >= 0){
             do{
-                wpmdl = mdlstore.WpModelManager.get_Models(revidx);
+                wpmdl = mdlstore.WpModelManager[revidx];
                 wpa = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(wpmdl);
                 // Only the category decides the match. The title may contain the old text
                 // anywhere, and every occurrence of it is replaced.

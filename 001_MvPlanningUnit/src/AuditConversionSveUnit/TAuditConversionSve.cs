@@ -50,13 +50,13 @@ namespace AuditConversionSveUnit
 			WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData WorkPageMetaData;
 			if (aDataRowManager != null)
 			{
-				RowAttributeUnit.IRowAttributeMetaData localMetaData = aDataRowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+				RowAttributeUnit.IRowAttributeMetaData localMetaData = aDataRowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
 				WorkPageMetaData = (WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData)localMetaData.GetInstance();
 				// The new post goes right after the first post whose id matches PostToInsertAfter.
 				// If there is no match, nothing is inserted.
 				for (miPost = 0, LoopUntil_0 = WorkPageMetaData.PostItemsCount - 1; miPost <= LoopUntil_0; miPost++)
 				{
-					if (WorkPageMetaData.get_PostItems(miPost).PostId == PostToInsertAfter)
+					if (WorkPageMetaData[miPost].PostId == PostToInsertAfter)
 					{
 						WorkPageMetaData.InsertPost(AuditStorageUnit.LocalLanguage, NewPost, NewPostCaption, miPost + 1);
 						break;
@@ -77,11 +77,11 @@ namespace AuditConversionSveUnit
 			bool lbFound = false; // Not Found !
 			if (aDataRowManager != null)
 			{
-				RowAttributeUnit.IRowAttributeMetaData localMetaData = aDataRowManager.RowAttributesMetaData.get_MetaData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+				RowAttributeUnit.IRowAttributeMetaData localMetaData = aDataRowManager.RowAttributesMetaData["{2E18B8B9-020A-41D6-9B21-E5068E55B934}"];
 				WorkPageMetaData = (WorkPageRowAttributeUnit.TWorkPageRowAttributeMetaData)localMetaData.GetInstance();
 				for (miPost = 0, LoopUntil_0 = WorkPageMetaData.PostItemsCount - 1; miPost <= LoopUntil_0; miPost++)
 				{
-					if (WorkPageMetaData.get_PostItems(miPost).PostId == aPost)
+					if (WorkPageMetaData[miPost].PostId == aPost)
 					{
 						lbFound = true;
 						break;
@@ -594,7 +594,7 @@ namespace AuditConversionSveUnit
 				{
 					for (I = 0, LoopUntil_1 = ((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount - 1; I <= LoopUntil_1; I++)
 					{
-						WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(AuditStorageUnit.WpModelManager.get_Models(I));
+						WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(AuditStorageUnit.WpModelManager[I]);
 						if (SysUtils.SameText(WpAttribute.Category, "Övergripande revisionsplan")) //Old Wp Category name
 							WpAttribute.Category = "Övergripande revisionsstrategi"; //New name
 					}
@@ -638,7 +638,7 @@ namespace AuditConversionSveUnit
 			if (((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount > 0)
 				for (loop1 = ((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount - 1; loop1 >= 0; loop1--)
 				{
-					WpModel = AuditStorageUnit.WpModelManager.get_Models(loop1);
+					WpModel = AuditStorageUnit.WpModelManager[loop1];
 					WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
 					if (WpAttribute.IsConnectedToFinancialYear)
 						if (WpAttribute.FinancialYearIndex >= 2) AuditStorageUnit.WpModelManager.DeleteModel(WpModel.Identifier);
@@ -1791,7 +1791,7 @@ namespace AuditConversionSveUnit
 			// revisited.
 			for (LoopUntil_0 = localDn.Intervals.Count - 1; LoopUntil_0 >= 0; LoopUntil_0--) // Loop until -1
 			{
-				interval = localDn.Intervals.get_AccountInterval(LoopUntil_0);
+				interval = localDn.Intervals[LoopUntil_0];
 				RowAttributeUnit.IRowAttribute keyRatioAttribute = interval.RowAttributes.ContainsId("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}");
 				// Only intervals tagged with key ratio R5.1 are split. The copied attributes are
 				// retagged R5.2, and the selected sub-range moves onto that copy.

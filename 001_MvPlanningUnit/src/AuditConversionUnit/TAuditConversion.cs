@@ -490,7 +490,7 @@ namespace AuditConversionUnit
 				{
 					for( I = count__ - 1; I >= 0; I -= 1)
 					{
-						ExternalDocument = S.ExternalDocumentManager.get_Documents(I);
+						ExternalDocument = S.ExternalDocumentManager[I];
 						MvUtilsUnit.TMvUtil.DeleteAttachedPhysicalFile(ExternalDocument, AppStorageUnit);
 					} // for
 				}
@@ -519,7 +519,7 @@ namespace AuditConversionUnit
 				Storage = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 				for( I = ((TorvaVio.TMEPModelManager)(Storage.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
 				{
-					WpModel = Storage.WpModelManager.get_Models(I);
+					WpModel = Storage.WpModelManager[I];
 					if( ! AuditWpRoutinesUnit.TWpRoutines.IsWpConnectedToTemplate(WpModel) )
 					{
 						Storage.WpModelManager.DeleteModel(WpModel.Identifier);
@@ -543,7 +543,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(Storage.WpModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				WpModel = Storage.WpModelManager.get_Models(I);
+				WpModel = Storage.WpModelManager[I];
 				if( AuditWpRoutinesUnit.TWpRoutines.IsWpConnectedToTemplate(WpModel) )
 				{
 					WpModel.DoNotCompile = false;
@@ -856,7 +856,7 @@ namespace AuditConversionUnit
 			// Walks backwards because models are deleted during the loop.
 			for( I = ((TorvaVio.TMEPModelManager)(Storage.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
 			{
-				WpModel = Storage.WpModelManager.get_Models(I);
+				WpModel = Storage.WpModelManager[I];
 				Attribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
 				switch( Attribute.ReportType )
 				{
@@ -899,7 +899,7 @@ namespace AuditConversionUnit
 			{
 				for( I = count__ - 1; I >= 0; I -= 1)
 				{
-					ExternalDocument = Storage.ExternalDocumentManager.get_Documents(I);
+					ExternalDocument = Storage.ExternalDocumentManager[I];
 					if( ExternalDocument != null )
 					{
 						TempYearNo = AttachedFileExtenderUnit.TAttachedFile.GetExternalDocumentYear(ExternalDocument);
@@ -1095,7 +1095,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				Model = S.DgdModelManager.get_Models(I);
+				Model = S.DgdModelManager[I];
 				Attribute = AuditWpRoutinesUnit.TWpRoutines.GetWpTemplateAttribute(Model);
 				OtherModel = AuditWpRoutinesUnit.TWpRoutines.FindWpConnectedToTemplate(S, Model);
 				WinWpAttribute = AuditWpUtilsUnit.TWpUtils.UseOnlyInCnv_GetAttribute(OtherModel);
@@ -1127,7 +1127,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				WpModel = S.WpModelManager.get_Models(I);
+				WpModel = S.WpModelManager[I];
 				WinWpAttribute = AuditWpUtilsUnit.TWpUtils.UseOnlyInCnv_GetAttribute(WpModel);
 				Attribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
 
@@ -1164,7 +1164,7 @@ namespace AuditConversionUnit
 			for( I = 0; I <= stop__; I ++ )
 			{
 				// Binary location for Indent_TReWordProcessorAttribute!
-				S.WpModelManager.get_Models(I).DeleteAttribute("{FBDEAE1D-93B7-4C18-A04F-E534869127F7}");
+				S.WpModelManager[I].DeleteAttribute("{FBDEAE1D-93B7-4C18-A04F-E534869127F7}");
 			} // for
 
 		}
@@ -1196,7 +1196,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				WpModel = S.WpModelManager.get_Models(I);
+				WpModel = S.WpModelManager[I];
 				WinWpAttribute = AuditWpUtilsUnit.TWpUtils.UseOnlyInCnv_GetAttribute(WpModel);
 				Attribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
 				// The && binds tighter than ||, so this runs when both Category and ReWpGuid are
@@ -1253,7 +1253,7 @@ namespace AuditConversionUnit
 			for( I = 0; I <= stop__; I ++ )
 			{
 				// Binary location for Indent_TReWordProcessorAttribute!
-				S.WpModelManager.get_Models(I).DeleteAttribute("{FBDEAE1D-93B7-4C18-A04F-E534869127F7}");
+				S.WpModelManager[I].DeleteAttribute("{FBDEAE1D-93B7-4C18-A04F-E534869127F7}");
 			} // for
 
 		}
@@ -1276,7 +1276,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				WpModel = S.WpModelManager.get_Models(I);
+				WpModel = S.WpModelManager[I];
 				if(
 					StartId <= WpModel.Identifier && 
 					WpModel.Identifier <= StopId && 
@@ -1303,7 +1303,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				DgdModel = S.DgdModelManager.get_Models(I);
+				DgdModel = S.DgdModelManager[I];
 				if(
 					StartId <= DgdModel.Identifier && 
 					DgdModel.Identifier <= StopId && 
@@ -1335,7 +1335,7 @@ namespace AuditConversionUnit
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 			for( I = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
 			{
-				WpModel = S.WpModelManager.get_Models(I);
+				WpModel = S.WpModelManager[I];
 				if( 0 <= WpModel.Identifier && WpModel.Identifier <= 999 )
 				{
 					S.WpModelManager.DeleteModel(WpModel.Identifier);
@@ -1343,7 +1343,7 @@ namespace AuditConversionUnit
 			} // for
 			for( I = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1; I >= 0; I -= 1)
 			{
-				DgdModel = S.DgdModelManager.get_Models(I);
+				DgdModel = S.DgdModelManager[I];
 				if( 0 <= DgdModel.Identifier && DgdModel.Identifier <= 999 )
 				{
 					S.DgdModelManager.DeleteModel(DgdModel.Identifier);
@@ -1352,7 +1352,7 @@ namespace AuditConversionUnit
 			
 			for( I = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
 			{
-				WpModel = S.WpModelManager.get_Models(I);
+				WpModel = S.WpModelManager[I];
 				if( AuditWpUtilsUnit.TWpUtils.UseOnlyInCnv_InRange(WpModel, ReSimpleTypesUnit.TWpRange.wprWithConnect, 0) )
 				{
 					DgdModel = AuditWpRoutinesUnit.TWpRoutines.FindTemplateConnectedToWp(S, WpModel);
@@ -1380,7 +1380,7 @@ namespace AuditConversionUnit
 			int stop__ = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				DgdModel = S.DgdModelManager.get_Models(I);
+				DgdModel = S.DgdModelManager[I];
 				if( AuditWpRoutinesUnit.TWpRoutines.GetWpTemplateAttribute(DgdModel).MakePureWp )
 				{
 					WpModel = AuditWpRoutinesUnit.TWpRoutines.FindWpConnectedToTemplate(S, DgdModel);
@@ -1831,7 +1831,7 @@ namespace AuditConversionUnit
 						if( TempModel != null && Col != null && TempModel.ValueAsString().CompareTo("") != 0 )
 						{
 							I_4 = 0;
-							EditStr = (MvModelUnit.TStrMd)(Col.get_Value(I_4));
+							EditStr = (MvModelUnit.TStrMd)(Col[I_4]);
 							// The old control text is appended to the first row only. That row
 							// must already exist; in the new-grid branch, AddRow creates it.
 							EditStr.Value = EditStr.Value + "" + TempModel.ValueAsString();
@@ -1853,7 +1853,7 @@ namespace AuditConversionUnit
 						if( TempModel != null && Col != null && TempModel.ValueAsString().CompareTo("") != 0 )
 						{
 							I_4 = 0;
-							EditStr = (MvModelUnit.TStrMd)(Col.get_Value(I_4));
+							EditStr = (MvModelUnit.TStrMd)(Col[I_4]);
 							EditStr.Value = EditStr.Value + "" + TempModel.ValueAsString();
 						}
 					}

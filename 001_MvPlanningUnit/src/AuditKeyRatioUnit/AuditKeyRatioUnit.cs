@@ -250,17 +250,17 @@ namespace AuditKeyRatioUnit
         /// </summary>
         public TStrMd GetId(TGridMd GridMd, int Row)
         {
-            return (TStrMd)(((TColMd)(GridMd.GetModel(0))).get_Value(Row));
+            return (TStrMd)(((TColMd)(GridMd.GetModel(0)))[Row]);
         }
 
         public TStrMd GetName(TGridMd GridMd, int Row)
         {
-            return (TStrMd)(((TColMd)(GridMd.GetModel(1))).get_Value(Row));
+            return (TStrMd)(((TColMd)(GridMd.GetModel(1)))[Row]);
         }
 
         public TFloatMd GetValue(TGridMd GridMd, int Row, int Year)
         {
-            return (TFloatMd)(((TColMd)GridMd.GetModel(2 + Year)).get_Value(Row));
+            return (TFloatMd)(((TColMd)GridMd.GetModel(2 + Year))[Row]);
         }
 
         public string GetNameFromId([In] string Id)
@@ -315,10 +315,10 @@ namespace AuditKeyRatioUnit
                     // year3 reads it. Example: 5, 4, 3, 2 becomes 0, 5, 4, 3.
                     for (LRow = 0; LRow <= LGridMd.RowCount() - 1; ++LRow)
                     {
-                        ((TFloatMd)LCol4.get_Value(LRow)).Value = ((TFloatMd)LCol3.get_Value(LRow)).Value;
-                        ((TFloatMd)LCol3.get_Value(LRow)).Value = ((TFloatMd)LCol2.get_Value(LRow)).Value;
-                        ((TFloatMd)LCol2.get_Value(LRow)).Value = ((TFloatMd)LCol1.get_Value(LRow)).Value;
-                        ((TFloatMd)LCol1.get_Value(LRow)).Value = 0;
+                        ((TFloatMd)LCol4[LRow]).Value = ((TFloatMd)LCol3[LRow]).Value;
+                        ((TFloatMd)LCol3[LRow]).Value = ((TFloatMd)LCol2[LRow]).Value;
+                        ((TFloatMd)LCol2[LRow]).Value = ((TFloatMd)LCol1[LRow]).Value;
+                        ((TFloatMd)LCol1[LRow]).Value = 0;
                     }
                 }
             }

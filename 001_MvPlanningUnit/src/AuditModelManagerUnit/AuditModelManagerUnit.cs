@@ -312,7 +312,7 @@ namespace AuditModelManagerUnit
             IXMLDocument XMLDoc = null;
             StorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.AuditStorageUnitList.Find((aInfo as PelviZo.TMEPStorageUnit).Id);
             MetaData = base.MetaData;
-            string FileVersion = MetaData.get_MetaData("FileVersion");
+            string FileVersion = MetaData["FileVersion"];
             // The comparison is ordinal and character by character, so it matches numeric order
             // only while versions keep the same shape, e.g. "2014.2" < "2015.1".
             if ((MetaData != null) && string.CompareOrdinal(FileVersion, "2015.1") < 0)

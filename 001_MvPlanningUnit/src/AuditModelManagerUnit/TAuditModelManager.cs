@@ -452,9 +452,9 @@ namespace AuditModelManagerUnit
             for (int batchI = 0; batchI < batchCount; batchI++)
             {
                 I = batchI;
-                if (this.get_Models(I) is TAuditMvModel && (this.get_Models(I) as TAuditMvModel).IsEqual(base.StorageUnit.Id, FormAddress))
+                if (this[I] is TAuditMvModel && (this[I] as TAuditMvModel).IsEqual(base.StorageUnit.Id, FormAddress))
                 {
-                    Result = (TAuditMvModel)this.get_Models(I);
+                    Result = (TAuditMvModel)this[I];
                     return Result;
                 }
             }
@@ -541,9 +541,9 @@ namespace AuditModelManagerUnit
             for (int batchI = 0; batchI < batchCount; batchI++)
             {
                 I = batchI;
-                if (this.get_Models(I) is TMvAuditStepModel)
+                if (this[I] is TMvAuditStepModel)
                 {
-                    lModel = this.get_Models(I) as TMvAuditStepModel;
+                    lModel = this[I] as TMvAuditStepModel;
                     lModel.Post = Post;
                     Result = lModel;
                     return Result;
@@ -565,9 +565,9 @@ namespace AuditModelManagerUnit
             for (int batchI = 0; batchI < batchCount; batchI++)
             {
                 I = batchI;
-                if (this.get_Models(I) is TEmptyModel)
+                if (this[I] is TEmptyModel)
                 {
-                    Result = this.get_Models(I) as TEmptyModel;
+                    Result = this[I] as TEmptyModel;
                     return Result;
                 }
             }
@@ -583,9 +583,9 @@ namespace AuditModelManagerUnit
             for (int batchI = 0; batchI < batchCount; batchI++)
             {
                 I = batchI;
-                if (this.get_Models(I) is TAccountsBalancesModel)
+                if (this[I] is TAccountsBalancesModel)
                 {
-                    Result = this.get_Models(I) as TAccountsBalancesModel;
+                    Result = this[I] as TAccountsBalancesModel;
                     return Result;
                 }
             }
@@ -601,9 +601,9 @@ namespace AuditModelManagerUnit
             for (int batchI = 0; batchI < batchCount; batchI++)
             {
                 I = batchI;
-                if (this.get_Models(I) is TReRowManagerModel)
+                if (this[I] is TReRowManagerModel)
                 {
-                    Result = this.get_Models(I) as TReRowManagerModel;
+                    Result = this[I] as TReRowManagerModel;
                     return Result;
                 }
             }
@@ -620,9 +620,9 @@ namespace AuditModelManagerUnit
             for (int batchI = 0; batchI < batchCount; batchI++)
             {
                 I = batchI;
-                if (this.get_Models(I) is TImportControlModel)
+                if (this[I] is TImportControlModel)
                 {
-                    lModel = (TImportControlModel)this.get_Models(I);
+                    lModel = (TImportControlModel)this[I];
                     Result = lModel;
                     return Result;
                 }

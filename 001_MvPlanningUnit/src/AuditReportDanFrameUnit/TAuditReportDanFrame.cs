@@ -111,9 +111,9 @@ public partial class TAuditReportDanFrame : TFrame, AuditMvViewUnit.IAuditViewGu
               // The new row is the last one, so its index is RowCount - 1. Columns 0, 1 and 3 are
               // filled; column 2 is left at its default.
               Row = GridMd.RowCount() - 1;
-              ((GridMd.GetModel(0) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value = SignerItem.FirstName;
-              ((GridMd.GetModel(1) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value = SignerItem.LastName;
-              ((GridMd.GetModel(3) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value = SignerItem.MneNo;
+              ((GridMd.GetModel(0) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = SignerItem.FirstName;
+              ((GridMd.GetModel(1) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = SignerItem.LastName;
+              ((GridMd.GetModel(3) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = SignerItem.MneNo;
             }
             // If the grid already had one empty placeholder row at index 0 and signers were
             // appended, that placeholder is dropped. The check needs more than one row, so a grid

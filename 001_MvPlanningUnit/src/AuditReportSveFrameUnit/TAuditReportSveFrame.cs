@@ -161,8 +161,8 @@ public class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditVi
                     // AddRow appends the new row, so its index is RowCount - 1. Columns 0 and 1
                     // hold the first and last name.
                     rix = (SignerGridMd.RowCount() - 1);
-                    ((MvModelUnit.TStrMd) ((MvModelUnit.TColMd) (SignerGridMd.GetModel(0))).get_Value(rix)).Value = NewSigner.FirstName;
-                    ((MvModelUnit.TStrMd) ((MvModelUnit.TColMd) (SignerGridMd.GetModel(1))).get_Value(rix)).Value = NewSigner.LastName;
+                    ((MvModelUnit.TStrMd) ((MvModelUnit.TColMd) (SignerGridMd.GetModel(0)))[rix]).Value = NewSigner.FirstName;
+                    ((MvModelUnit.TStrMd) ((MvModelUnit.TColMd) (SignerGridMd.GetModel(1)))[rix]).Value = NewSigner.LastName;
                 }
             }
             // A grid starts with one blank row. When signers are added and that first row is still

@@ -98,7 +98,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			if (ARow < Queries().Count)
 			{
 				int Correction;
-				string Caption = ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.GetSelectionQueryCaption(ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.MetaTAptaSelectionQueriesHandler.Instance, FAppStorageUnit, Queries().get_Items(ARow));
+				string Caption = ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.GetSelectionQueryCaption(ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.MetaTAptaSelectionQueriesHandler.Instance, FAppStorageUnit, Queries()[ARow]);
 				// The measured caption height plus a 4 pixel gap moves the description below the
 				// bold caption.
 				Correction = AllSelectionQueriesDrawGrid_DrawText(this, Canvas, Caption, true)+4;
@@ -109,13 +109,13 @@ namespace AuditStepSelectionQueriesFrameUnit
 				// UpdateRowCountAndHeightsOfQueryList. If it is larger than the stored row height,
 				// the mismatch is only written to the debugger output. The row is not resized
 				// here.
-				Correction = 8+Correction+AllSelectionQueriesDrawGrid_DrawText(this, Canvas, Queries().get_Items(ARow).Description, false)+8;
+				Correction = 8+Correction+AllSelectionQueriesDrawGrid_DrawText(this, Canvas, Queries()[ARow].Description, false)+8;
 				if (Correction > AllSelectionQueriesDrawGrid.get_RowHeights(ARow))
 				{
 					string S = Borland.Vcl.Units.SysUtils.IntToStr(Correction)+" <> "+Borland.Vcl.Units.SysUtils.IntToStr(AllSelectionQueriesDrawGrid.get_RowHeights(ARow));
 					Borland.Vcl.Units.Windows.OutputDebugString(S);
 				}
-				AllSelectionQueriesDrawGrid_DrawSmallText(Canvas, Rect, Queries().get_Items(ARow).Description);
+				AllSelectionQueriesDrawGrid_DrawSmallText(Canvas, Rect, Queries()[ARow].Description);
 			}
 			Canvas.Free();
 		}
@@ -126,7 +126,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 		{
 			if (FTemplateMode && AllSelectionQueriesDrawGrid.Row < Queries().Count)
 			{
-				FActiveQuery = Queries().get_Items(AllSelectionQueriesDrawGrid.Row);
+				FActiveQuery = Queries()[AllSelectionQueriesDrawGrid.Row];
 				BottomPageControl.ActivePage = QueryTabSheet;
 				UpdateQueryGridWithActiveQuery();
 			}
@@ -179,9 +179,9 @@ namespace AuditStepSelectionQueriesFrameUnit
 					// shows wherever it is linked. Otherwise a copy from Duplicate(true) is
 					// attached, so the step gets its own query.
 					if (FTemplateMode)
-						Md.SelectionQueries.Add(Queries().get_Items(AllSelectionQueriesDrawGrid.Row));
+						Md.SelectionQueries.Add(Queries()[AllSelectionQueriesDrawGrid.Row]);
 					else 
-						Md.SelectionQueries.Add(Queries().get_Items(AllSelectionQueriesDrawGrid.Row).Duplicate(true));
+						Md.SelectionQueries.Add(Queries()[AllSelectionQueriesDrawGrid.Row].Duplicate(true));
 					// The child nodes are rebuilt from the model list. This keeps the node order
 					// equal to the SelectionQueries order, which DeleteUserQuerySpeedButtonClick
 					// relies on when it deletes by node index.
@@ -194,9 +194,9 @@ namespace AuditStepSelectionQueriesFrameUnit
 				{
 					MvAuditStepModelsUnit.TStepMd Md = (MvAuditStepModelsUnit.TStepMd)AuditStepTreeView.Selected.Data;
 					if (FTemplateMode)
-						Md.SelectionQueries.Add(Queries().get_Items(AllSelectionQueriesDrawGrid.Row));
+						Md.SelectionQueries.Add(Queries()[AllSelectionQueriesDrawGrid.Row]);
 					else 
-						Md.SelectionQueries.Add(Queries().get_Items(AllSelectionQueriesDrawGrid.Row).Duplicate(true));
+						Md.SelectionQueries.Add(Queries()[AllSelectionQueriesDrawGrid.Row].Duplicate(true));
 					AuditStepTreeView.Selected.DeleteChildren();
 					AddAuditStepConnectedQueries(AuditStepTreeView.Selected, Md);
 					AuditStepTreeView.Selected.Expand(true);
@@ -294,7 +294,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 				if (ActiveRow >= 0 && Queries().Count > 0)
 				{
 					GarvoLia.TAptaSelectionQuery Query;
-					Query = Queries().get_Items(ActiveRow);
+					Query = Queries()[ActiveRow];
 					if (CYVEVIAMessagesUnit.TMEPMessages.AskMsg(8000, AuditAppRes.Properties.Resources.AuditStepSelectionQueriesFrame_AskRemoveSelectionQueryFromTemplate, CYVEVIAMessagesUnit.TAskMsgBtn.amYesNo) == CYVEVIAMessagesUnit.TAskMsgResult.amrYes)
 					{
 						FActiveQuery = null;
@@ -309,7 +309,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 							ActiveRow = Queries().Count-1;
 						if (ActiveRow >= 0)
 						{
-							FActiveQuery = Queries().get_Items(ActiveRow);
+							FActiveQuery = Queries()[ActiveRow];
 							AllSelectionQueriesDrawGrid.Row = ActiveRow;
 						}
 						// The tree is rebuilt because RemoveSelectionQuery may have removed links
@@ -363,7 +363,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			if (!FTemplateMode && AllSelectionQueriesDrawGrid.Row >= 0)
 			{
 				MvAuditStepModelsUnit.TAuditStepHandler.InsertTemplateConnections(FAppStorageUnit, FPost, FTemplateMode);
-				Queries().get_Items(AllSelectionQueriesDrawGrid.Row).Duplicate(true);
+				Queries()[AllSelectionQueriesDrawGrid.Row].Duplicate(true);
 			}
 		}
 		public void AddAllQueriesToItsDefaultStepsSpeedButtonClick(object Sender)
@@ -416,7 +416,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			GarvoLia.TAptaSelectionQuery SelectionQuery;
 			for (Q = 0; Q <= PostMd.SelectionQueries.Count-1; Q++)
 			{
-				SelectionQuery = PostMd.SelectionQueries.get_Items(Q);
+				SelectionQuery = PostMd.SelectionQueries[Q];
 				string Caption;
 				Caption = ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.GetSelectionQueryCaption(ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.MetaTAptaSelectionQueriesHandler.Instance, FAppStorageUnit, SelectionQuery);
 				Node = AuditStepTreeView.Items.AddChildObject(PostNode, Caption, SelectionQuery);
@@ -431,7 +431,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			GarvoLia.TAptaSelectionQuery SelectionQuery;
 			for (Q = 0; Q <= StepMd.SelectionQueries.Count-1; Q++)
 			{
-				SelectionQuery = StepMd.SelectionQueries.get_Items(Q);
+				SelectionQuery = StepMd.SelectionQueries[Q];
 				string Caption;
 				Caption = ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.GetSelectionQueryCaption(ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.MetaTAptaSelectionQueriesHandler.Instance, FAppStorageUnit, SelectionQuery);
 				Node = AuditStepTreeView.Items.AddChildObject(StepNode, Caption, SelectionQuery);
@@ -456,13 +456,13 @@ namespace AuditStepSelectionQueriesFrameUnit
 				if (RowIndex < Queries().Count)
 				{
 					string Caption;
-					Caption = ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.GetSelectionQueryCaption(ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.MetaTAptaSelectionQueriesHandler.Instance, FAppStorageUnit, Queries().get_Items(RowIndex));
+					Caption = ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.GetSelectionQueryCaption(ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler.MetaTAptaSelectionQueriesHandler.Instance, FAppStorageUnit, Queries()[RowIndex]);
 					// The row height is 8 top margin, plus the bold caption height, plus a 4 gap,
 					// plus the description height, plus an 8 bottom margin. For example, a 16
 					// caption and a 32 description give 8+16+4+32+8 = 68. This must match the
 					// layout in AllSelectionQueriesDrawGridDrawCell, or the text there gets cut
 					// off.
-					AllSelectionQueriesDrawGrid.set_RowHeights(RowIndex, 8+AllSelectionQueriesDrawGrid_GetTextHeight(this, Canvas, Format, Caption, true)+4+AllSelectionQueriesDrawGrid_GetTextHeight(this, Canvas, Format, Queries().get_Items(RowIndex).Description, false)+8);
+					AllSelectionQueriesDrawGrid.set_RowHeights(RowIndex, 8+AllSelectionQueriesDrawGrid_GetTextHeight(this, Canvas, Format, Caption, true)+4+AllSelectionQueriesDrawGrid_GetTextHeight(this, Canvas, Format, Queries()[RowIndex].Description, false)+8);
 				}
 				else 
 					AllSelectionQueriesDrawGrid.set_RowHeights(RowIndex, AllSelectionQueriesDrawGrid.DefaultRowHeight);

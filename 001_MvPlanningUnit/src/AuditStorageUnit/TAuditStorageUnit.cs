@@ -337,7 +337,7 @@ namespace AuditStorageUnit
                     if (object.Equals(RowManager, rowModelManager.FindVisualRowManager("IncomeStatement", "keyratio"))
                         || object.Equals(RowManager, rowModelManager.FindVisualRowManager("BalanceSheet", "keyratio")))
                     {
-                        RowAttributeUnit.IRowAttributeSetting setting = RowManager.AttributeSettings.get_Setting("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}");
+                        RowAttributeUnit.IRowAttributeSetting setting = RowManager.AttributeSettings["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"];
                         // The setting is added only once per manager, but the key-ratio model
                         // manager is assigned to it again on every call.
                         if (setting == null)

@@ -79,7 +79,7 @@ namespace AuditWpRoutinesUnit
             {
                 do
                 {
-                    DgdModel = DgdModelManager.get_Models(I);
+                    DgdModel = DgdModelManager[I];
                     // GetWpTemplateAttribute attaches a new default attribute when the model has
                     // none. Reading the flag can therefore change the model before it is deleted.
                     if (!GetWpTemplateAttribute(DgdModel).MakePureWp)
@@ -113,7 +113,7 @@ namespace AuditWpRoutinesUnit
             {
                 do
                 {
-                    DgdModel = DgdModelManager.get_Models(I);
+                    DgdModel = DgdModelManager[I];
                     AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute WpTemplateAttr = GetWpTemplateAttribute(DgdModel);
                     System.String HelpText = WpTemplateAttr.TemplateDocCaption + "  -  " + WpTemplateAttr.TemplateArchiveName;
                     // Templates without MakePureWp also lose their linked document. Flagged
@@ -201,7 +201,7 @@ namespace AuditWpRoutinesUnit
             int LastIndex = (AuditAppStorage.WpModelManager.ModelsCount - 1);
             for (int I = 0; I <= LastIndex; I++)
             {
-                Model = AuditAppStorage.WpModelManager.get_Models(I);
+                Model = AuditAppStorage.WpModelManager[I];
                 if (!IsWpConnectedToTemplate(Model))
                 {
                     AuditWpAttributeUnit.TAuditWpAttribute WpAttr = GetWpAttribute(Model);
@@ -258,7 +258,7 @@ namespace AuditWpRoutinesUnit
             int LastIndex = (DgdMM.ModelsCount - 1);
             for (int J = 0; J <= LastIndex; J++)
             {
-                DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel = DgdMM.get_Models(J);
+                DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel = DgdMM[J];
                 System.String TemplateIdGuid = GetWpTemplateAttribute(DgdModel).TemplateDocIdGuid;
                 if ((System.String.Compare(TemplateIdGuid, TemplateDocIdGuid) == 0))
                 {
@@ -287,7 +287,7 @@ namespace AuditWpRoutinesUnit
             int LastIndex = (AuditAppStorage.WpModelManager.ModelsCount - 1);
             for (int I = 0; I <= LastIndex; I++)
             {
-                WordProcessorModelUnit.TWordProcessorModel WpModel = AuditAppStorage.WpModelManager.get_Models(I);
+                WordProcessorModelUnit.TWordProcessorModel WpModel = AuditAppStorage.WpModelManager[I];
                 AuditWpAttributeUnit.TAuditWpAttribute AuditWpAttr = GetWpAttribute(WpModel);
                 if ((System.String.Compare(AuditWpAttr.UniqueGuid, Guid) == 0))
                 {
@@ -305,7 +305,7 @@ namespace AuditWpRoutinesUnit
             int LastIndex = (AuditAppStorage.DgdModelManager.ModelsCount - 1);
             for (int I = 0; I <= LastIndex; I++)
             {
-                DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel = AuditAppStorage.DgdModelManager.get_Models(I);
+                DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel = AuditAppStorage.DgdModelManager[I];
                 AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute DgdAttr = GetWpTemplateAttribute(DgdModel);
                 if ((System.String.Compare(DgdAttr.UniqueGuid, Guid) == 0))
                 {
@@ -334,7 +334,7 @@ namespace AuditWpRoutinesUnit
                 AuditStorageUnit.TAuditStorageUnit AuditAppStorage = ((AuditStorageUnit.TAuditStorageUnit )(AppStorageUnit));
                 if ((AuditAppStorage.DgdModelManager.ModelsCount > 0))
                 {
-                    DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel = AuditAppStorage.DgdModelManager.get_Models(0);
+                    DocumentGeneratorModelUnit.TDocumentGeneratorModel DgdModel = AuditAppStorage.DgdModelManager[0];
                     AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute AuditWpTemplateAttr = GetWpTemplateAttribute(DgdModel);
                     if ((AuditWpTemplateAttr != null))
                     {

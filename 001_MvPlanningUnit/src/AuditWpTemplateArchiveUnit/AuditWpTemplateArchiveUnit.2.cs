@@ -197,7 +197,7 @@ namespace AuditWpTemplateArchiveUnit {
             if (((TemplateDgdManager != null) 
                         && (TemplateDgdManager.ModelsCount > 0))) {
                 // if it is a valid manager
-                curMod = TemplateDgdManager.get_Models(0);
+                curMod = TemplateDgdManager[0];
                 WpTemplateAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpTemplateAttribute(curMod);
                 // get the own information from the first in list
                 if ((WpTemplateAttribute.TemplateArchiveVersion.Compare("2007.1") 
@@ -245,7 +245,7 @@ namespace AuditWpTemplateArchiveUnit {
                         Zip.Delete(Zip.get_Entry(0).Name);
                     }
                     for (int I = 0; I < TemplateDgdManager.ModelsCount; I++) {
-                        curMod = TemplateDgdManager.get_Models(I);
+                        curMod = TemplateDgdManager[I];
                         WpTemplateAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpTemplateAttribute(curMod);
                         // saveit
                         IXMLNode XmlTemp = XmlTemps.AddChild("template", -(1));

@@ -30,7 +30,7 @@ namespace CheckListAnswer_InfoSystDanUnit
         MvModelUnit.TColMd answerModel = ((MvModelUnit.TColMd)checklistModel.FindModel("answer", false));
         // Each branch tests answers in row order and the first match wins, so a later row's answer
         // only counts once every earlier row is settled.
-        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(0)).Value, "no") == 0)
+        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[0]).Value, "no") == 0)
         {
           UpdateIndex = 1;
           // A "no" on row 0 ends the checklist: rows 0 and 1 stay open, rows 2 and above are
@@ -38,42 +38,42 @@ namespace CheckListAnswer_InfoSystDanUnit
           Disable = ARow > 1;
           AnswerStr = "<b>Dokumentation:</b> Ingen\r\nDokumentation udover en kort sammenfatning baseret på denne tjekliste. Baserer sig på manuelle regnskabssystemer og tilhørende prosesser. Dette dokumenteres separat";
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(0)).Value, "yes") != 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[0]).Value, "yes") != 0)
         {
           UpdateIndex = 2;
           Disable = ARow > 1;
           AnswerStr = "<i>Påstand</i> 1 skal besvares før 2-7";
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(1)).Value, "yes") != 0 &&Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(1)).Value, "no") != 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[1]).Value, "yes") != 0 &&Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[1]).Value, "no") != 0)
         {
           UpdateIndex = 4;
           Disable = ARow > 2;
           AnswerStr = "<i>Påstand</i> 2 skal besvares før 3-7";
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(2)).Value, "no") == 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[2]).Value, "no") == 0)
         {
           UpdateIndex = 5;
           Disable = ARow > 3;
           AnswerStr = "<b>Dokumentation:</b> Liste over de systemer som anvendes. Sammenfatning baseret på denne tjekliste. Dokumentation og test generelle IT kontroller efter behov.";
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(2)).Value, "yes") != 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[2]).Value, "yes") != 0)
         {
           UpdateIndex = 6;
           Disable = ARow > 3;
           AnswerStr = "<i>Påstand</i> 3 skal besvares før 4-7";
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(3)).Value, "no") == 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[3]).Value, "no") == 0)
         {
           // Row 3 "no" skips rows 4 and 5 but leaves row 6 open, so rows 0-4 and 6 stay editable
           // while 5 and 7 onward lock.
           Disable = (ARow >= 5 && ARow < 7) || (ARow > 7);
           // With rows 4 and 5 skipped, the guidance now depends only on row 6.
-          if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(6)).Value, "no") == 0)
+          if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[6]).Value, "no") == 0)
           {
             UpdateIndex = 7;
             AnswerStr = "<b>Dokumentation:</b> Fuld dokumentation af IT-systemer."+"<br><b>Revisionshandlinger:</b> IT-kontroller dokumenteres og testes fuldt ud.";
           }
-          else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(6)).Value, "yes") != 0)
+          else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[6]).Value, "yes") != 0)
           {
             UpdateIndex = 8;
             AnswerStr = "<i>Påstand</i> 7 må besvares";
@@ -87,24 +87,24 @@ namespace CheckListAnswer_InfoSystDanUnit
               "gennem benchmarking, versionskontrol e.l. Ændringshåndteringen testes ikke på ny. Dokumentation og test af generelle IT kontroller efter behov.";
           }
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(3)).Value, "yes") != 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[3]).Value, "yes") != 0)
         {
           UpdateIndex = 10;
           AnswerStr = "<i>Påstand</i> 4 må besvares";
           Disable = ARow > 4;
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(4)).Value, "no") == 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[4]).Value, "no") == 0)
         {
           // Cleared first so any later reader of AnswerStr sees nothing stale; every nested branch
           // below sets it again.
           AnswerStr = "";
-          if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(5)).Value, "no") == 0)
+          if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[5]).Value, "no") == 0)
           {
             UpdateIndex = 11;
             Disable = ARow > 6;
             AnswerStr = "<b>Dokumentation:</b> Fuld dokumentation af IT-systemer."+"<br><b>Revisionshandlinger:</b> IT-kontroller dokumenteres og testes fuldt ud";
           }
-          else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(5)).Value, "yes") != 0)
+          else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[5]).Value, "yes") != 0)
           {
             UpdateIndex = 12;
             Disable = ARow > 6;
@@ -117,7 +117,7 @@ namespace CheckListAnswer_InfoSystDanUnit
             AnswerStr = "<b>Dokumentation:</b> Liste over de systemer som anvendes. Sammenfatning baseret på denne tjekliste."+ "<br><b>Revisionshandlinger:</b> Dokumenter og test af generelle IT kontroller efter behov. " + "Substanstest af programmerede kontroller efter behov i arbejdspapirer på relevante steder.";
           }
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel.get_Value(4)).Value, "yes") != 0)
+        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)answerModel[4]).Value, "yes") != 0)
         {
           UpdateIndex = 14;
           Disable = ARow > 5;

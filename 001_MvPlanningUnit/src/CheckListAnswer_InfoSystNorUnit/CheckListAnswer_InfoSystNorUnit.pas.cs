@@ -44,48 +44,48 @@ namespace CheckListAnswer_InfoSystNorUnit
                 ColMd = Result as TColMd;
                 // "No" to statement 1 locks rows 2-7, because the manual systems are documented
                 // separately.
-                if ((ColMd.get_Value(0) as TStrMd).Value == "no")
+                if ((ColMd[0] as TStrMd).Value == "no")
                 {
                     UpdateIndex = 1;
                     result = ARow > 1;
                     AnswerStr = "<b>Dokumentasjon:</b> Ingen\r\nDokumentasjon utover en kort oppsummering basert på denne sjekklisten. Baserer seg på manuelle regnskapssystemer og tilhørende prosesser. Dette dokumenteres separat";
                 }
-                else if ((ColMd.get_Value(0) as TStrMd).Value != "yes")
+                else if ((ColMd[0] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 2;
                     result = ARow > 1;
                     AnswerStr = "<i>Påstand</i> 1 skal besvares før 2-7";
                 }
-                else if ((ColMd.get_Value(1) as TStrMd).Value != "yes" && (ColMd.get_Value(1) as TStrMd).Value != "no")
+                else if ((ColMd[1] as TStrMd).Value != "yes" && (ColMd[1] as TStrMd).Value != "no")
                 {
                     UpdateIndex = 4;
                     result = ARow > 2;
                     AnswerStr = "<i>Påstand</i> 2 skal besvares før 3-7";
                 }
-                else if ((ColMd.get_Value(2) as TStrMd).Value == "no")
+                else if ((ColMd[2] as TStrMd).Value == "no")
                 {
                     UpdateIndex = 5;
                     result = ARow > 3;
                     AnswerStr = "<b>Dokumentasjon:</b> Det legges inn en liste over systemene som selskapet benytter. I tillegg genereres en oppsummering av denne sjekklisten. Dokumentasjon og testing av tilgangskontroller og drift etter behov.";
                 }
-                else if ((ColMd.get_Value(2) as TStrMd).Value != "yes")
+                else if ((ColMd[2] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 6;
                     result = ARow > 3;
                     AnswerStr = "<i>Påstand</i> 3 skal besvares før 4-7";
                 }
-                else if ((ColMd.get_Value(3) as TStrMd).Value == "no")
+                else if ((ColMd[3] as TStrMd).Value == "no")
                 {
                     // Statement 4 is "no": rows 5-6 and rows above 7 are locked, and only row 7
                     // stays open. For example, ARow 7 gives false and ARow 8 gives true.
                     result = ARow >= 5 && ARow < 7 || ARow > 7;
-                    if ((ColMd.get_Value(6) as TStrMd).Value == "no")
+                    if ((ColMd[6] as TStrMd).Value == "no")
                     {
                         UpdateIndex = 7;
                         AnswerStr = "<b>Dokumentasjon:</b> Full dokumentasjon av IT-systemer.";
                         AnswerStr = AnswerStr + "<br><b>Revisjonshandlinger:</b> IT-kontroller dokumenteres og testes fullt ut.";
                     }
-                    else if ((ColMd.get_Value(6) as TStrMd).Value != "yes")
+                    else if ((ColMd[6] as TStrMd).Value != "yes")
                     {
                         UpdateIndex = 8;
                         AnswerStr = "<i>Påstand</i> 7 må besvares";
@@ -97,17 +97,17 @@ namespace CheckListAnswer_InfoSystNorUnit
                         AnswerStr = AnswerStr + "<br><b>Revisjonshandlinger:</b> Verifisering at det ikke har vært endringer i systemene gjennom benchmarking, versjonskontroll e.l. Endringshåndtering testes ikke på nytt. Dokumentasjon og testing av tilgangskontroller og drift etter behov.";
                     }
                 }
-                else if ((ColMd.get_Value(3) as TStrMd).Value != "yes")
+                else if ((ColMd[3] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 10;
                     AnswerStr = "<i>Påstand</i> 4 må besvares";
                     result = ARow > 4;
                 }
-                else if ((ColMd.get_Value(4) as TStrMd).Value == "no")
+                else if ((ColMd[4] as TStrMd).Value == "no")
                 {
                     // Every nested branch below replaces this text.
                     AnswerStr = "";
-                    if ((ColMd.get_Value(5) as TStrMd).Value == "no")
+                    if ((ColMd[5] as TStrMd).Value == "no")
                     {
                         UpdateIndex = 11;
                         // When statement 5 is "no", rows up to 6 stay open and row 7 is locked.
@@ -115,7 +115,7 @@ namespace CheckListAnswer_InfoSystNorUnit
                         AnswerStr = "<b>Dokumentasjon:</b> Full dokumentasjon av IT-systemer.";
                         AnswerStr = AnswerStr + "<br><b>Revisjonshandlinger:</b> IT-kontroller dokumenteres og testes fullt ut";
                     }
-                    else if ((ColMd.get_Value(5) as TStrMd).Value != "yes")
+                    else if ((ColMd[5] as TStrMd).Value != "yes")
                     {
                         UpdateIndex = 12;
                         result = ARow > 6;
@@ -129,7 +129,7 @@ namespace CheckListAnswer_InfoSystNorUnit
                         AnswerStr = AnswerStr + "<br><b>Revisjonshandlinger:</b> Endringshåndtering testes ikke. Dokumentasjon og testing av tilgangskontroller og drift etter behov. Substanstesting av programmerte kontroller etter behov i arbeidspapirer på relevante steder.";
                     }
                 }
-                else if ((ColMd.get_Value(4) as TStrMd).Value != "yes")
+                else if ((ColMd[4] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 14;
                     result = ARow > 5;

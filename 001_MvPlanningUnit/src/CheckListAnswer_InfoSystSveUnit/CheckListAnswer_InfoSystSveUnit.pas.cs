@@ -47,50 +47,50 @@ namespace CheckListAnswer_InfoSystSveUnit
                 ColMd = Result as TColMd;
                 // "No" to statement 1 ends the checklist. Rows 2-7 are locked and only a short
                 // summary is required.
-                if ((ColMd.get_Value(0) as TStrMd).Value == "no")
+                if ((ColMd[0] as TStrMd).Value == "no")
                 {
                     UpdateIndex = 1;
                     result = ARow > 1;
                     AnswerStr = "<b>Dokumentation:</b> Ingen\r\ndokumentation upprättas utöver en kort summering baserad på denna checklista.";
                 }
-                else if ((ColMd.get_Value(0) as TStrMd).Value != "yes")
+                else if ((ColMd[0] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 2;
                     result = ARow > 1;
                     AnswerStr = "<i>Påstående</i> 1 skall besvaras före 2-7";
                 }
-                else if ((ColMd.get_Value(1) as TStrMd).Value != "yes" && (ColMd.get_Value(1) as TStrMd).Value != "no")
+                else if ((ColMd[1] as TStrMd).Value != "yes" && (ColMd[1] as TStrMd).Value != "no")
                 {
                     UpdateIndex = 4;
                     result = ARow > 2;
                     AnswerStr = "<i>Påstående</i> 2 skall besvaras före  3-7";
                 }
-                else if ((ColMd.get_Value(2) as TStrMd).Value == "no")
+                else if ((ColMd[2] as TStrMd).Value == "no")
                 {
                     UpdateIndex = 5;
                     result = ARow > 3;
                     AnswerStr = "<b>Dokumentation:</b> Det upprättas en lista över systemen som företaget använder. Ytterligare skapas en sammanfattning av denna checklista. Dokumentation och test av tillgångskontroller och drift görs vid behov.";
                 }
-                else if ((ColMd.get_Value(2) as TStrMd).Value != "yes")
+                else if ((ColMd[2] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 6;
                     result = ARow > 3;
                     AnswerStr = "<i>Påstående</i> 3 skall besvaras före 4-7";
                 }
-                else if ((ColMd.get_Value(3) as TStrMd).Value == "no")
+                else if ((ColMd[3] as TStrMd).Value == "no")
                 {
                     // Here statement 4 is "no", so statements 5 and 6 do not apply. Rows 5 and 6
                     // are locked, row 7 stays open, and rows 8 and up are locked. For example,
                     // ARow 7 gives false and ARow 6 gives true.
                     result = ARow >= 5 && ARow < 7 || ARow > 7;
                     // Statement 7 is read from index 6 and only in this branch.
-                    if ((ColMd.get_Value(6) as TStrMd).Value == "no")
+                    if ((ColMd[6] as TStrMd).Value == "no")
                     {
                         UpdateIndex = 7;
                         AnswerStr = "<b>Dokumentation:</b> Full dokumentation görs av IT-systemen.";
                         AnswerStr = AnswerStr + "<br><b>Revisionsåtgärder:</b> IT-kontroller dokumenteras och testas fullt ut.";
                     }
-                    else if ((ColMd.get_Value(6) as TStrMd).Value != "yes")
+                    else if ((ColMd[6] as TStrMd).Value != "yes")
                     {
                         UpdateIndex = 8;
                         AnswerStr = "<i>Påstående</i> 7 skall besvaras";
@@ -102,18 +102,18 @@ namespace CheckListAnswer_InfoSystSveUnit
                         AnswerStr = AnswerStr + "<br><b>Revisionsåtgärder:</b> Verifiering av att det inte skett förändringar av systemen genom benchmarking, versionskontroll eller liknande. Ändringshantering testas inte på nytt. Dokumentation och test av tillgångskontroller och drift görs vid behov.";
                     }
                 }
-                else if ((ColMd.get_Value(3) as TStrMd).Value != "yes")
+                else if ((ColMd[3] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 10;
                     AnswerStr = "<i>Påstående</i> 4 skall besvaras";
                     result = ARow > 4;
                 }
-                else if ((ColMd.get_Value(4) as TStrMd).Value == "no")
+                else if ((ColMd[4] as TStrMd).Value == "no")
                 {
                     // Cleared before the nested test, although every sub-branch below sets its own
                     // text.
                     AnswerStr = "";
-                    if ((ColMd.get_Value(5) as TStrMd).Value == "no")
+                    if ((ColMd[5] as TStrMd).Value == "no")
                     {
                         UpdateIndex = 11;
                         // Statement 5 is "no", so statement 6 is needed. Rows 1-6 stay open
@@ -122,7 +122,7 @@ namespace CheckListAnswer_InfoSystSveUnit
                         AnswerStr = "<b>Dokumentation:</b> Full dokumentation görs av IT-systemen.";
                         AnswerStr = AnswerStr + "<br><b>Revisionsåtgärder:</b> IT-kontroller dokumenteras och testas fullt ut.";
                     }
-                    else if ((ColMd.get_Value(5) as TStrMd).Value != "yes")
+                    else if ((ColMd[5] as TStrMd).Value != "yes")
                     {
                         UpdateIndex = 12;
                         result = ARow > 6;
@@ -136,7 +136,7 @@ namespace CheckListAnswer_InfoSystSveUnit
                         AnswerStr = AnswerStr + "<br><b>Revisionsåtgärder:</b> Ändringshantering testas inte. Dokumentation och test av tillgångskontroller och drift görs vid behov. Substanstest av programmerade kontroller görs vid behov i arbetspapper på relevanta ställen.";
                     }
                 }
-                else if ((ColMd.get_Value(4) as TStrMd).Value != "yes")
+                else if ((ColMd[4] as TStrMd).Value != "yes")
                 {
                     UpdateIndex = 14;
                     // Statement 5 is unanswered, so rows 6-7 stay locked until it is given.

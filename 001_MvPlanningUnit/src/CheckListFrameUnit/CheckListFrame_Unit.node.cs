@@ -303,16 +303,16 @@ namespace CheckListFrameUnit
 								GridMd.AddRow();
 								string Id = default(string);
 								Id = GetChildNodeText(Node2, "id");
-								/* with */((((TMd)(GridMd)).GetModel(0) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value = Id;
-								/* with */((((TMd)(GridMd)).GetModel(1) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TBoolMd).Value = GetChildNodeText(Node2, "menu") == "t";
-								/* with */((((TMd)(GridMd)).GetModel(2) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "caption");
-								/* with */((((TMd)(GridMd)).GetModel(3) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "text");
+								/* with */((((TMd)(GridMd)).GetModel(0) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = Id;
+								/* with */((((TMd)(GridMd)).GetModel(1) as MvModelUnit.TColMd)[Row] as MvModelUnit.TBoolMd).Value = GetChildNodeText(Node2, "menu") == "t";
+								/* with */((((TMd)(GridMd)).GetModel(2) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "caption");
+								/* with */((((TMd)(GridMd)).GetModel(3) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "text");
 								// Each question with no id raises a dialog naming its caption, but
 								// the row is kept.
 								if (string.IsNullOrEmpty(Id))
 								{
 									string Msg = default(string);
-									Msg = "This question has no unique GUID. Make a mark on this Caption: " + /* with */((((TMd)(GridMd)).GetModel(2) as MvModelUnit.TColMd).get_Value(Row) as MvModelUnit.TStrMd).Value;
+									Msg = "This question has no unique GUID. Make a mark on this Caption: " + /* with */((((TMd)(GridMd)).GetModel(2) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value;
 									AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Msg, Borland.Vcl.TMsgDlgType.mtConfirmation, new Borland.Vcl.TMsgDlgBtn[]{Borland.Vcl.TMsgDlgBtn.mbYes}, 0);
 								}
 								// Row counts only item elements, so other nodes in the list do not

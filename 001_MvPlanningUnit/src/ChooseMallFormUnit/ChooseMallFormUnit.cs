@@ -330,7 +330,7 @@ namespace ChooseMallFormUnit
             State.Metadata.Reset();
             try
             {
-                if (AuditApp.OkToReadFile(FileNamePathToAdd, State.Metadata) && (string.CompareOrdinal(State.Metadata.get_MetaData("FileVersion"), "2005.1") >= 0))
+                if (AuditApp.OkToReadFile(FileNamePathToAdd, State.Metadata) && (string.CompareOrdinal(State.Metadata["FileVersion"], "2005.1") >= 0))
                 {
                     State.MallObj = new TMallObj();
                     State.MallObj.FileNamePath = FileNamePathToAdd;

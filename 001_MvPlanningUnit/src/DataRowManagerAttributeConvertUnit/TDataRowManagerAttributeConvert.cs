@@ -291,7 +291,7 @@ namespace DataRowManagerAttributeConvertUnit {
 		private static RowAttributeUnit.TRowAttributeList GetIntervalAttributes(AccountRowIntervalUnit.TRowAccountIntervalList Intervals, int Index)
 		{
 			if (Index < Intervals.Count)
-				return Intervals.get_AccountInterval(Index).RowAttributes;
+				return Intervals[Index].RowAttributes;
 			else
 				return null;
 		}

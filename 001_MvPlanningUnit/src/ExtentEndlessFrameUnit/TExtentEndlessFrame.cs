@@ -159,10 +159,10 @@ namespace ExtentEndlessFrameUnit
 								do {
 									if (ItemNode.GetLocalName() == "item") {
 										ExtentModel.AddRow();
-										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(0) as global::MvModelUnit.TColMd).get_Value(I)).Value = GetFieldAsText(ItemNode, "id");
-										((global::MvModelUnit.TBoolMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(1) as global::MvModelUnit.TColMd).get_Value(I)).Value = GetFieldAsText(ItemNode, "menu") == "t";
-										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(2) as global::MvModelUnit.TColMd).get_Value(I)).Value = GetFieldAsText(ItemNode, "caption");
-										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(3) as global::MvModelUnit.TColMd).get_Value(I)).Value = GetFieldAsText(ItemNode, "text");
+										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(0) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "id");
+										((global::MvModelUnit.TBoolMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(1) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "menu") == "t";
+										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(2) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "caption");
+										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(3) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "text");
 										++I;
 									}
 									ItemNode = ItemNode.NextSibling();

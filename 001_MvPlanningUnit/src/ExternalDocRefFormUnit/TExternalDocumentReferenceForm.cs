@@ -56,7 +56,7 @@ namespace ExternalDocRefFormUnit
 		// document's id is used.
 		for (i = 0; i <= (AuditApp.ActiveStorageUnit.ExternalDocumentManager.Count - 1); i++)
 		{
-		TheDoc = AuditApp.ActiveStorageUnit.ExternalDocumentManager.get_Documents(i);
+		TheDoc = AuditApp.ActiveStorageUnit.ExternalDocumentManager[i];
 		if (TheDoc == (TExternalDocument)(ExtDocListBox.Items.get_Objects(ExtDocListBox.ItemIndex)))
 		{
 		item = i;
@@ -86,7 +86,7 @@ namespace ExternalDocRefFormUnit
 		// put the list in a sorted stringlist
 		for (i = 0; i <= (AuditApp.ActiveStorageUnit.ExternalDocumentManager.Count - 1); i++)
 		{
-		TheDoc = AuditApp.ActiveStorageUnit.ExternalDocumentManager.get_Documents(i);
+		TheDoc = AuditApp.ActiveStorageUnit.ExternalDocumentManager[i];
 		SortedDocList.AddObject(TheDoc.OriginalFilename, (System.Object)(TheDoc));
 		}
 		SortedDocList.Sort();

@@ -59,10 +59,10 @@ namespace GenericCheckListDocumentUnit
                 // loop entirely.
                 for (LastRow++; (LastRow != Row); Row++)
                 {
-                    if (((TBoolMd) ((TColMd) Md.FindModel("add-to-pm", false)).get_Value(Row)).Value)
+                    if (((TBoolMd) ((TColMd) Md.FindModel("add-to-pm", false))[Row]).Value)
                     {
-                        string Caption1 = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) Md.FindModel("caption", false)).get_Value(Row)).Value);
-                        string Conclusion1 = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) Md.FindModel("col-note", false)).get_Value(Row)).Value);
+                        string Caption1 = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) Md.FindModel("caption", false))[Row]).Value);
+                        string Conclusion1 = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) Md.FindModel("col-note", false))[Row]).Value);
                         // Rows marked for the report but with a blank note after trimming are left
                         // out, so a caption never goes out alone.
                         if (!string.IsNullOrEmpty(Conclusion1))

@@ -549,7 +549,7 @@ namespace GenericCheckListFrameUnit
 				Column = (MvModelUnit.TColMd)(NormalMd.FindModel("answer"));
 				for (I = 0; I <= NormalMd.RowCount() - 1; I++)
 				{
-					((MvModelUnit.TStrMd)(Column.get_Value(I))).Value = "";
+					((MvModelUnit.TStrMd)(Column[I])).Value = "";
 				}
 			}
 			else if (Clear == UpdateAllegationsUnit.TAskResultUpdateAllegation.uaAllNotes)
@@ -559,8 +559,8 @@ namespace GenericCheckListFrameUnit
 				acceptCol = (MvModelUnit.TColMd)(NormalMd.FindModel("add-to-pm"));
 				for (I = 0; I <= NormalMd.RowCount() - 1; I++)
 				{
-					((MvModelUnit.TStrMd)(Column.get_Value(I))).Value = "";
-					((MvModelUnit.TBoolMd)(acceptCol.get_Value(I))).Value = false;
+					((MvModelUnit.TStrMd)(Column[I])).Value = "";
+					((MvModelUnit.TBoolMd)(acceptCol[I])).Value = false;
 				}
 			}
 			((Borland.Vcl.TWinControl)(ChecklistMvEndless)).SetFocus();
@@ -761,8 +761,8 @@ namespace GenericCheckListFrameUnit
 				}
 				else
 				{
-					NormalId = ((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(NormalMd.GetModel(FNormalIdIndex))).get_Value(I))).Value;
-					TemplateId = ((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(TemplateMd.GetModel(FTemplateIdIndex))).get_Value(J))).Value;
+					NormalId = ((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(NormalMd.GetModel(FNormalIdIndex)))[I])).Value;
+					TemplateId = ((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(TemplateMd.GetModel(FTemplateIdIndex)))[J])).Value;
 					if (string.Equals(NormalId, TemplateId))
 					{
 						UpdateRowVirtualData(VirtualIndex, I, J);
@@ -903,7 +903,7 @@ namespace GenericCheckListFrameUnit
 			Index = GridMd.FindIndex("id");
 			for (I = 0; I <= GridMd.RowCount() - 1; I++)
 			{
-				if (string.Equals(((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(GridMd.GetModel(Index))).get_Value(I))).Value, Guid))
+				if (string.Equals(((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(GridMd.GetModel(Index)))[I])).Value, Guid))
 				{
 					Result = true;
 					break;
@@ -925,7 +925,7 @@ namespace GenericCheckListFrameUnit
 			Index = GridMd.FindIndex("id");
 			for (I = 0; I <= GridMd.RowCount() - 1; I++)
 			{
-				if (string.Equals(((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(GridMd.GetModel(Index))).get_Value(I))).Value, Guid))
+				if (string.Equals(((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(GridMd.GetModel(Index)))[I])).Value, Guid))
 				{
 					Result = I;
 					break;
@@ -1095,43 +1095,43 @@ namespace GenericCheckListFrameUnit
 			NormalMd = GetNormalGrid();
 			TemplateMd = GetTemplateGrid();
 			VirtualMd = GetVirtualGrid();
-			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIdIndex)).get_Value(VirtualIndex);
+			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIdIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalIdIndex)).get_Value(NormalIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalIdIndex))[NormalIndex];
 			}
 			else
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateIdIndex)).get_Value(TemplateIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateIdIndex))[TemplateIndex];
 			}
 			NormalStrMd.OnVirtualGetData = GetIdCol;
 			NormalStrMd.OnVirtualSetData = SetIdCol;
-			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualVerIndex)).get_Value(VirtualIndex);
+			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualVerIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalVerIndex)).get_Value(NormalIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalVerIndex))[NormalIndex];
 			}
 			else
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateVerIndex)).get_Value(TemplateIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateVerIndex))[TemplateIndex];
 			}
 			NormalStrMd.OnVirtualGetData = GetVersionCol;
 			NormalStrMd.OnVirtualSetData = SetVersionCol;
-			NormalBoolMd = (MvModelUnit.TBoolMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIsMenuIndex)).get_Value(VirtualIndex);
+			NormalBoolMd = (MvModelUnit.TBoolMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIsMenuIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalIsMenuIndex)).get_Value(NormalIndex);
+				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalIsMenuIndex))[NormalIndex];
 			}
 			else
 			{
-				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateIsMenuIndex)).get_Value(TemplateIndex);
+				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateIsMenuIndex))[TemplateIndex];
 			}
 			NormalBoolMd.OnVirtualGetData = GetIsMenuCol;
 			NormalBoolMd.OnVirtualSetData = SetIsMenuCol;
-			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualCaptionIndex)).get_Value(VirtualIndex);
+			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualCaptionIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalCaptionIndex)).get_Value(NormalIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalCaptionIndex))[NormalIndex];
 			}
 			else
 			{
@@ -1143,10 +1143,10 @@ namespace GenericCheckListFrameUnit
 			NormalStrMd.OnVirtualSetData = SetCaptionCol;
 			// The template caption always comes from the template row. It is empty for rows that
 			// exist only in the normal grid.
-			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualTemplateCaptionIndex)).get_Value(VirtualIndex);
+			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualTemplateCaptionIndex))[VirtualIndex];
 			if (TemplateIndex >= 0)
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateCaptionIndex)).get_Value(TemplateIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateCaptionIndex))[TemplateIndex];
 			}
 			else
 			{
@@ -1156,10 +1156,10 @@ namespace GenericCheckListFrameUnit
 			NormalStrMd.OnVirtualSetData = SetTemplateCaptionCol;
 			// Answer, note and to-PM exist only in the normal model. For template-only rows they
 			// read as "" or false, and edits to them are dropped.
-			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualAnswerIndex)).get_Value(VirtualIndex);
+			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualAnswerIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalAnswerIndex)).get_Value(NormalIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalAnswerIndex))[NormalIndex];
 			}
 			else
 			{
@@ -1167,10 +1167,10 @@ namespace GenericCheckListFrameUnit
 			}
 			NormalStrMd.OnVirtualGetData = GetAnswerCol;
 			NormalStrMd.OnVirtualSetData = SetAnswerCol;
-			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualCommentIndex)).get_Value(VirtualIndex);
+			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualCommentIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalCommentIndex)).get_Value(NormalIndex);
+				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalCommentIndex))[NormalIndex];
 			}
 			else
 			{
@@ -1178,10 +1178,10 @@ namespace GenericCheckListFrameUnit
 			}
 			NormalStrMd.OnVirtualGetData = GetCommentCol;
 			NormalStrMd.OnVirtualSetData = SetCommentCol;
-			NormalBoolMd = (MvModelUnit.TBoolMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualAddToPmIndex)).get_Value(VirtualIndex);
+			NormalBoolMd = (MvModelUnit.TBoolMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualAddToPmIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
-				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalAddToPmIndex)).get_Value(NormalIndex);
+				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)NormalMd.GetModel(FNormalAddToPmIndex))[NormalIndex];
 			}
 			else
 			{
@@ -1189,7 +1189,7 @@ namespace GenericCheckListFrameUnit
 			}
 			NormalBoolMd.OnVirtualGetData = GetToPmCol;
 			NormalBoolMd.OnVirtualSetData = SetToPmCol;
-			((MvModelUnit.TBoolMd)(((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIsOnlyTemplateIndex)).get_Value(VirtualIndex))).Value = (NormalIndex == -1);
+			((MvModelUnit.TBoolMd)(((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIsOnlyTemplateIndex))[VirtualIndex])).Value = (NormalIndex == -1);
 		}
 		
 		internal string GetIdCol(MvModelUnit.TStrMd Md)
@@ -1953,19 +1953,19 @@ namespace GenericCheckListFrameUnit
 									{
 										GridMd.AddRow();
 										TempStr = ReadNode(xx, "id");
-										((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(id)).get_Value(I)).Value = TempStr;
+										((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(id))[I]).Value = TempStr;
 										if (ver != -1)
 										{
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(ver)).get_Value(I)).Value = ReadNode(xx, "ver");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(ver))[I]).Value = ReadNode(xx, "ver");
 										}
-										((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)GridMd.GetModel(ismenu)).get_Value(I)).Value = string.Equals(ReadNode(xx, "menu"), "t");
-										((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(caption)).get_Value(I)).Value = ReadNode(xx, "caption");
+										((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)GridMd.GetModel(ismenu))[I]).Value = string.Equals(ReadNode(xx, "menu"), "t");
+										((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(caption))[I]).Value = ReadNode(xx, "caption");
 										// Items without an id cannot be matched against saved
 										// rows, so the user is warned and the caption is shown.
 										// The row is still added.
 										if (string.Equals(TempStr, ""))
 										{
-											TempStr = "This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(caption)).get_Value(I)).Value;
+											TempStr = "This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(caption))[I]).Value;
 											AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(TempStr, Borland.Vcl.TMsgDlgType.mtConfirmation, new Borland.Vcl.TMsgDlgBtn[]{Borland.Vcl.TMsgDlgBtn.mbYes}, 0);
 										}
 										I += 1;
@@ -2190,8 +2190,8 @@ namespace GenericCheckListFrameUnit
 				{
 					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("add-to-pm")).get_Value(I)).Value)
 					{
-						MyCaption = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("caption", false)).get_Value(I)).Value);
-						MyText = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("col-note", false)).get_Value(I)).Value);
+						MyCaption = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("caption", false))[I]).Value);
+						MyText = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("col-note", false))[I]).Value);
 						if (!string.Equals(MyText, ""))
 						{
 							Result.AddComment(MyCaption, MyText);

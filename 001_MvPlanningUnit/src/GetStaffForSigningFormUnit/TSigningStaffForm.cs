@@ -58,7 +58,7 @@ namespace GetStaffForSigningFormUnit {
                     _TmpPos61++;
                     do {
                         // Only first and last name are read; MneNo is never filled here.
-                        SignerObject = new TSigner(((MvModelUnit.TStrMd)first_name_col_model.get_Value(i)).Value, ((MvModelUnit.TStrMd)last_name_col_model.get_Value(i)).Value);
+                        SignerObject = new TSigner(((MvModelUnit.TStrMd)first_name_col_model[i]).Value, ((MvModelUnit.TStrMd)last_name_col_model[i]).Value);
                         // Displayed as "Last, First"; the signer object is attached to the item so
                         // it can be recovered on close.
                         this.SignerCheckListBox.Items.AddObject(SignerObject.LastName + ", " + SignerObject.FirstName, (object)SignerObject);

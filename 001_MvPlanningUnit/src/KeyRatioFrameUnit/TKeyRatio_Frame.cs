@@ -287,7 +287,7 @@ namespace KeyRatioFrameUnit {
                         (Borland.Vcl.TComponentHelper.get_Components(this, j) as TMvEndless).Options = (TGridOptions) (1 << (int) TGridOption.goFixedVertLine | 1 << (int) TGridOption.goFixedHorzLine | 1 << (int) TGridOption.goVertLine | 1 << (int) TGridOption.goHorzLine);
                 }}
             for (Column = 1; Column <= 4; Column++) {
-                this.KeyRatioMvEndless.Columns.get_List(Column).Caption = CompDataUnit.TCompData.GetEndFinancialYear(this.FAppStorageUnit, Column);
+                this.KeyRatioMvEndless.Columns[Column].Caption = CompDataUnit.TCompData.GetEndFinancialYear(this.FAppStorageUnit, Column);
             }
             this.Date1MvEdit.Visible = !this.FReadOnly;
             this.Date2MvEdit.Visible = !this.FReadOnly;
@@ -322,27 +322,27 @@ namespace KeyRatioFrameUnit {
             // empty, or when the remembered value is non-empty and differs from that column's
             // caption. Because && binds tighter than ||, an empty edit is always overwritten, even
             // with an empty value.
-            if (System.String.IsNullOrEmpty(this.Date3MvEdit.Text) || System.String.CompareOrdinal(this.Year3Value, this.KeyRatioMvEndless.Columns.get_List(3).Caption) != 0 && !System.String.IsNullOrEmpty(this.Year3Value))
+            if (System.String.IsNullOrEmpty(this.Date3MvEdit.Text) || System.String.CompareOrdinal(this.Year3Value, this.KeyRatioMvEndless.Columns[3].Caption) != 0 && !System.String.IsNullOrEmpty(this.Year3Value))
                 this.Date3MvEdit.Text = this.Year3Value;
-            if (System.String.IsNullOrEmpty(this.Date2MvEdit.Text) || System.String.CompareOrdinal(this.Year2Value, this.KeyRatioMvEndless.Columns.get_List(2).Caption) != 0 && !System.String.IsNullOrEmpty(this.Year2Value))
+            if (System.String.IsNullOrEmpty(this.Date2MvEdit.Text) || System.String.CompareOrdinal(this.Year2Value, this.KeyRatioMvEndless.Columns[2].Caption) != 0 && !System.String.IsNullOrEmpty(this.Year2Value))
                 this.Date2MvEdit.Text = this.Year2Value;
-            if (System.String.IsNullOrEmpty(this.Date4MvEdit.Text) || System.String.CompareOrdinal(this.Year4Value, this.KeyRatioMvEndless.Columns.get_List(4).Caption) != 0 && !System.String.IsNullOrEmpty(this.Year4Value))
+            if (System.String.IsNullOrEmpty(this.Date4MvEdit.Text) || System.String.CompareOrdinal(this.Year4Value, this.KeyRatioMvEndless.Columns[4].Caption) != 0 && !System.String.IsNullOrEmpty(this.Year4Value))
                 this.Date4MvEdit.Text = this.Year4Value;
             // Columns 1 to 4 hold the financial years in order, and captions are rewritten from
             // the company data on every call. An edit is refilled from its caption only while it
             // is empty and not marked as manually changed. Date1 is also overwritten when it
             // equals Date2, regardless of the manual flag.
             for (Column = 1; Column <= 4; Column++) {
-                this.KeyRatioMvEndless.Columns.get_List(Column).Caption = CompDataUnit.TCompData.GetEndFinancialYear(this.FAppStorageUnit, Column);
+                this.KeyRatioMvEndless.Columns[Column].Caption = CompDataUnit.TCompData.GetEndFinancialYear(this.FAppStorageUnit, Column);
                 if (System.String.CompareOrdinal(this.Date1MvEdit.Text, this.Date2MvEdit.Text) == 0 || System.String.IsNullOrEmpty(this.Date1MvEdit.Text) || System.String.IsNullOrEmpty(this.Date2MvEdit.Text) || System.String.IsNullOrEmpty(this.Date3MvEdit.Text) || System.String.IsNullOrEmpty(this.Date4MvEdit.Text))
                     if (Column == 1 && System.String.IsNullOrEmpty(this.Date1MvEdit.Text) && !this.FManuallyChangedPeriod1 || System.String.CompareOrdinal(this.Date1MvEdit.Text, this.Date2MvEdit.Text) == 0)
-                        this.Date1MvEdit.Text = this.KeyRatioMvEndless.Columns.get_List(1).Caption;
+                        this.Date1MvEdit.Text = this.KeyRatioMvEndless.Columns[1].Caption;
                     else if (Column == 2 && System.String.IsNullOrEmpty(this.Date2MvEdit.Text) && !this.FManuallyChangedPeriod2)
-                        this.Date2MvEdit.Text = this.KeyRatioMvEndless.Columns.get_List(2).Caption;
+                        this.Date2MvEdit.Text = this.KeyRatioMvEndless.Columns[2].Caption;
                     else if (Column == 3 && System.String.IsNullOrEmpty(this.Date3MvEdit.Text) && !this.FManuallyChangedPeriod3)
-                        this.Date3MvEdit.Text = this.KeyRatioMvEndless.Columns.get_List(3).Caption;
+                        this.Date3MvEdit.Text = this.KeyRatioMvEndless.Columns[3].Caption;
                     else if (Column == 4 && System.String.IsNullOrEmpty(this.Date4MvEdit.Text) && !this.FManuallyChangedPeriod4)
-                        this.Date4MvEdit.Text = this.KeyRatioMvEndless.Columns.get_List(4).Caption;
+                        this.Date4MvEdit.Text = this.KeyRatioMvEndless.Columns[4].Caption;
             }
             this.Date1MvEdit.Value = TKeyRatio_Frame.GetDate(this.Date1MvEdit.Text);
             this.Date2MvEdit.Value = TKeyRatio_Frame.GetDate(this.Date2MvEdit.Text);

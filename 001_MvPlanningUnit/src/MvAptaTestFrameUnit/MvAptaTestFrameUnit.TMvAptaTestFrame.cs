@@ -434,7 +434,7 @@ public void GenerateTestReportOptionPopupMenuPopup(object Sender) {
         if (I<= Mtsti2_) {
             Mtsti2_ = Mtsti2_ + 1;
             do {
-                Wp = AppStorage.WpModelManager.get_Models(I);
+                Wp = AppStorage.WpModelManager[I];
                 if (TWpRoutines.GetWpAttribute(Wp).TemplateDocIdGuid == "{56DBB6F3-73E6-4ED7-BB53-04B4CE09851D}") {
                     // Every tagged document goes into FTestWpDocs, but only the unconnected ones
                     // get menu items. The Tag counter ATIDs is therefore the item's index, not its

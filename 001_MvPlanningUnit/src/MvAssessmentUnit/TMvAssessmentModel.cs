@@ -66,14 +66,14 @@ namespace MvAssessmentUnit {
                   if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(node.GetLocalName(), "item") == 0) {
                     Checklist.AddRow();
                     var id = ChildText( node, "id");
-                    ((TStrMd)((TColMd) Checklist.GetModel(0)).get_Value(ChecklistRowNo)).Value = id;
-                    ((TBoolMd)((TColMd) Checklist.GetModel(1)).get_Value(ChecklistRowNo)).Value = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ChildText( node, "menu"), "t") == 0;
-                    ((TStrMd)((TColMd) Checklist.GetModel(2)).get_Value(ChecklistRowNo)).Value = ChildText( node, "caption");
-                    ((TStrMd)((TColMd) Checklist.GetModel(3)).get_Value(ChecklistRowNo)).Value = ChildText( node, "text");
+                    ((TStrMd)((TColMd) Checklist.GetModel(0))[ChecklistRowNo]).Value = id;
+                    ((TBoolMd)((TColMd) Checklist.GetModel(1))[ChecklistRowNo]).Value = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ChildText( node, "menu"), "t") == 0;
+                    ((TStrMd)((TColMd) Checklist.GetModel(2))[ChecklistRowNo]).Value = ChildText( node, "caption");
+                    ((TStrMd)((TColMd) Checklist.GetModel(3))[ChecklistRowNo]).Value = ChildText( node, "text");
                     // An item without an id is still added, and the reviewer is shown its caption
                     // so it can be found in the template.
                     if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(id,  "") == 0) {
-                      var Msg = "This question has no unique GUID. Make a mark on this Caption: " + ((TStrMd)((TColMd) Checklist.GetModel(2)).get_Value(ChecklistRowNo)).Value;
+                      var Msg = "This question has no unique GUID. Make a mark on this Caption: " + ((TStrMd)((TColMd) Checklist.GetModel(2))[ChecklistRowNo]).Value;
                       var DlgTyp = TMsgDlgType.mtConfirmation;
                       var Buttons =  new  TMsgDlgBtn[]{TMsgDlgBtn.mbYes  };
                       AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Msg, DlgTyp, Buttons, 0);

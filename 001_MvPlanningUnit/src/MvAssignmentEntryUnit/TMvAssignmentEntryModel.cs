@@ -495,9 +495,9 @@ namespace MvAssignmentEntryUnit
                     int lTempForLimit5 = lGridMd.RowCount() - 1;
                     for (i = 0; i <= lTempForLimit5; i++)
                     {
-                        ((TStrMd)lStDateMd.get_Value(i)).Value = ((TStrMd)lStDateMd.DefaultValue).Value;
-                        ((TStrMd)lEndDateMd.get_Value(i)).Value = ((TStrMd)lEndDateMd.DefaultValue).Value;
-                        ((TFloatMd)lCostThisYearMd.get_Value(i)).Value = ((TFloatMd)lCostMd.get_Value(i)).Value;
+                        ((TStrMd)lStDateMd[i]).Value = ((TStrMd)lStDateMd.DefaultValue).Value;
+                        ((TStrMd)lEndDateMd[i]).Value = ((TStrMd)lEndDateMd.DefaultValue).Value;
+                        ((TFloatMd)lCostThisYearMd[i]).Value = ((TFloatMd)lCostMd[i]).Value;
                         int lTempForLimit6 = lGridMd.ModelCount() - 1;
                         for (t = 0; t <= lTempForLimit6; t++)
                         {

@@ -718,8 +718,8 @@ namespace MvAssignmentEntryViewUnit {
 					var assignment_StaffmvEndless = AssignmentStaff_MvEndless;
 					assignment_StaffmvEndless.Columns.Delete(3);
 					assignment_StaffmvEndless.Columns.Delete(4);
-					assignment_StaffmvEndless.Columns.get_List(3).Width = 178;
-					{ assignment_StaffmvEndless.Width = assignment_StaffmvEndless.Columns.get_List(0).Width + assignment_StaffmvEndless.Columns.get_List(1).Width + assignment_StaffmvEndless.Columns.get_List(2).Width + assignment_StaffmvEndless.Columns.get_List(3).Width + 22; }
+					assignment_StaffmvEndless.Columns[3].Width = 178;
+					{ assignment_StaffmvEndless.Width = assignment_StaffmvEndless.Columns[0].Width + assignment_StaffmvEndless.Columns[1].Width + assignment_StaffmvEndless.Columns[2].Width + assignment_StaffmvEndless.Columns[3].Width + 22; }
 				}
 				Shape1.Width = AssignmentStaff_MvEndless.Width + 8;
 			}
@@ -1322,9 +1322,9 @@ namespace MvAssignmentEntryViewUnit {
 			ExternalDocumentUnit.TExternalDocument Result = null;
 			string UnicId = BasicXmlUnit.TXml.GetTextElement(AExternalDocument.MetaData.GetDocumentElement(), "uniqueid");
 			for (i = 0; i <= AExternalDocumentManager.Count - 1; i++) {
-				string LUnicId = BasicXmlUnit.TXml.GetTextElement(AExternalDocumentManager.get_Documents(i).MetaData.GetDocumentElement(), "uniqueid");
+				string LUnicId = BasicXmlUnit.TXml.GetTextElement(AExternalDocumentManager[i].MetaData.GetDocumentElement(), "uniqueid");
 				if (string.Equals(LUnicId ?? "", UnicId ?? "")) {
-					Result = AExternalDocumentManager.get_Documents(i);
+					Result = AExternalDocumentManager[i];
 					break;
 				}
 
@@ -1439,7 +1439,7 @@ namespace MvAssignmentEntryViewUnit {
 				SignatureFrameUnit.TSignatureFrame.AssignmentstaffSignersFromGuid(Self.FAppStorageUnit, LGuid, out LAssignmentPerson);
 				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Address = "/root/years[1]/fundamentaldata/AssignmentEntry/budget-grid/" + LGuid;
 				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Enabled = true;
-				Self.BudgetMvEndless.Columns.get_List(2 + Column).Caption = LAssignmentPerson.Sign;
+				Self.BudgetMvEndless.Columns[2 + Column].Caption = LAssignmentPerson.Sign;
 				if (!string.IsNullOrEmpty(LAssignmentPerson.Sign)) {
 					((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Address = LAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(LAssignmentPerson.FoundInRow) + "]";
 					((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Enabled = true;
@@ -1452,7 +1452,7 @@ namespace MvAssignmentEntryViewUnit {
 			else {
 				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Address = "";
 				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Enabled = false;
-				Self.BudgetMvEndless.Columns.get_List(2 + Column).Caption = "";
+				Self.BudgetMvEndless.Columns[2 + Column].Caption = "";
 				PositionLabel.Caption = "";
 				PositionLabel.ShowHint = false;
 				((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Address = "";

@@ -415,7 +415,7 @@ namespace MvAuditStepModelsUnit
             // The loop runs backwards so that deleting an entry does not shift the indices still
             // to be visited. All matching entries are removed, not only the first.
             for (i = FSelectionQueries.Count - 1;i >= 0;--i)
-                if (Object.Equals(FSelectionQueries.get_Items(i), SelectionQuery)) FSelectionQueries.Delete(i);
+                if (Object.Equals(FSelectionQueries[i], SelectionQuery)) FSelectionQueries.Delete(i);
             // The same query is also removed from every step in the audit step list.
             MvModelUnit.TMd stepListTemp = FindStepListMd();
             int LastIndex = stepListTemp.ModelCount() - 1;

@@ -819,7 +819,7 @@ namespace MvAuditStepViewUnit
 						TWhen TmpWhen = FindWhenOrNull(StepModel, ListModel.GetModel(I).Id);
 						((TGridMd)this.TmpModelManager.Model).AddRow();
 						((TFldMd)(((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(0).GetModel(I) as TBoolMd)).VirtualData = ListModel.GetModel(I);
-						(((TColMd)((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(1)).get_Value(I) as TStrMd).Value = ((TShortStrMd)(ListModel.GetModel(I))).Value;
+						(((TColMd)((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(1))[I] as TStrMd).Value = ((TShortStrMd)(ListModel.GetModel(I))).Value;
 						((TFldMd)(((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(2).GetModel(I) as TStrMd)).VirtualData = ListModel.GetModel(I);
 						((TFldMd)(((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(3).GetModel(I) as TStrMd)).VirtualData = ListModel.GetModel(I);
 					}

@@ -435,7 +435,7 @@ namespace MvCompanyDescriptionViewUnit {
         // 1. The guard compares RowCount with that index using >=.
         if ((Grid.RowCount() >= this.InherentRiskWithSRMvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("postconnectionlist-str", false)));
-          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column.get_Value(this.InherentRiskWithSRMvEndless.Row - 1)));
+          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
           bool  EditState = false;
           if (global::PostConnectionsFormUnit.TPostConnectionsForm.ShowPostConnections(global::PostConnectionsFormUnit.TPostConnectionsForm.ClassRef, this.FAppStorageUnit, ref Value, ref EditState)) {
@@ -465,7 +465,7 @@ namespace MvCompanyDescriptionViewUnit {
       global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).GetModelWithAddress("connections")));
       // The view row includes the fixed header rows, so FixedRows is subtracted to get the model
       // index.
-      string  tempString = ((global::MvModelUnit.TStrMd)(Column.get_Value((Row - this.ApplicationMvEndless.FixedRows))) )
+      string  tempString = ((global::MvModelUnit.TStrMd)(Column[(Row - this.ApplicationMvEndless.FixedRows)]) )
       .Value;
       // Returning false cancels the deletion. The user is asked only when the application has
       // connections; otherwise the row is deleted without a prompt.
@@ -508,7 +508,7 @@ namespace MvCompanyDescriptionViewUnit {
       if ((Grid != null)) {
         if ((Grid.RowCount() >= this.Control_MvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("posts-edit", false)));
-          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column.get_Value(this.Control_MvEndless.Row - 1)));
+          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.Control_MvEndless.Row - 1]));
           string  Value = Cell.Value;
           bool  EditState = false;
           if (global::PostConnectionsFormUnit.TPostConnectionsForm.ShowPostConnections(global::PostConnectionsFormUnit.TPostConnectionsForm.ClassRef, this.FAppStorageUnit, ref Value, ref EditState)) {
@@ -528,7 +528,7 @@ namespace MvCompanyDescriptionViewUnit {
       if ((Grid != null)) {
         if ((Grid.RowCount() >= this.InherentRiskWithSRMvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaims-edit", false)));
-          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column.get_Value(this.InherentRiskWithSRMvEndless.Row - 1)));
+          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
           // Row - 1 + 1 equals Row. The cell helper takes the view row, while Column.get_Value
           // takes the zero-based model index.
@@ -547,7 +547,7 @@ namespace MvCompanyDescriptionViewUnit {
       if ((Grid != null)) {
         if ((Grid.RowCount() >= this.Control_MvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaims-edit", false)));
-          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column.get_Value(this.Control_MvEndless.Row - 1)));
+          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.Control_MvEndless.Row - 1]));
           string  Value = Cell.Value;
           string  PostId = global::MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "posts-edit", (this.Control_MvEndless.Row - 1 + 1));
           if (global::AccountClaimConnectionFormUnit.TAccountClaimConnectionsForm.ShowAccountClaimConnections(global::AccountClaimConnectionFormUnit.TAccountClaimConnectionsForm.ClassRef, this.FAppStorageUnit, ref Value, this.CurrentRow_FirstPost(PostId))) {
@@ -571,7 +571,7 @@ namespace MvCompanyDescriptionViewUnit {
       if ((Grid != null)) {
         if ((Grid.RowCount() >= this.InherentRiskWithSRMvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaimconnection-str", false)));
-          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column.get_Value(this.InherentRiskWithSRMvEndless.Row - 1)));
+          global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
           // Here the post list comes from "postconnectionlist-str" and the result is stored in
           // "accountclaimconnection-str". These are different columns from the ones used by the
@@ -597,7 +597,7 @@ namespace MvCompanyDescriptionViewUnit {
         RowIndex = this.InherentRiskWithSRMvEndless.Row - 1;
         if ((Grid.RowCount() >= RowIndex)) {
           Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("postconnectionlist-str", false)));
-          Cell = ((global::MvModelUnit.TStrMd)(Column.get_Value(RowIndex)));
+          Cell = ((global::MvModelUnit.TStrMd)(Column[RowIndex]));
           Value = Cell.Value;
           // As in ConnectedPostsButtonClick, only the text before the first comma is passed on.
           if (global::Borland.Delphi.Units.System.Pos(",", Value) > 0) {

@@ -119,7 +119,7 @@ namespace MvDocumentationGuideUnit
 						{
 							string Question = TXml.FilterCrLf(TXml.MetaClass.Instance, Node.GetText());
 							CheckList.AddRow();
-							((TStrMd)QuestionCol.get_Value(Row)).Value = Question;
+							((TStrMd)QuestionCol[Row]).Value = Question;
 							Row++;
 						}
 						Node = Node.NextSibling();

@@ -153,25 +153,25 @@ namespace MvErrorOnPostUnit
                 for (int I = RowPtr; I <= ErrorEndlessModel.RowCount() - 1; I++)
                 {
                     // The "value-diff" flag decides which set of sums a row contributes to.
-                    bool NomatchColError = ((ValueDifferencesModel.get_Value(I) as TBoolMd).Value);
+                    bool NomatchColError = ((ValueDifferencesModel[I] as TBoolMd).Value);
                 
                     if (NomatchColError)
                     {
-                        SumValueDifferencesDevError += (DeviationModel.get_Value(I) as TIntMd).Value;
-                        SumCorrectedValueDifferencesDevError += (CorrDeviationModel.get_Value(I) as TIntMd).Value;
-                        SumValueDifferencesClassError += (ClassModel.get_Value(I) as TIntMd).Value;
-                        SumCorrectedValueDifferencesClassError += (CorrClassModel.get_Value(I) as TIntMd).Value;
+                        SumValueDifferencesDevError += (DeviationModel[I] as TIntMd).Value;
+                        SumCorrectedValueDifferencesDevError += (CorrDeviationModel[I] as TIntMd).Value;
+                        SumValueDifferencesClassError += (ClassModel[I] as TIntMd).Value;
+                        SumCorrectedValueDifferencesClassError += (CorrClassModel[I] as TIntMd).Value;
                         // Value-difference rows also go into the confirmed deviation total. That
                         // amount is subtracted again when the confirmed total is stored, so the
                         // stored confirmed figure covers only the rows without value differences.
-                        SumConfirmedDevError += (DeviationModel.get_Value(I) as TIntMd).Value;
+                        SumConfirmedDevError += (DeviationModel[I] as TIntMd).Value;
                     }
                     else
                     {
-                        SumConfirmedDevError += (DeviationModel.get_Value(I) as TIntMd).Value;
-                        SumCorrectedDevError += (CorrDeviationModel.get_Value(I) as TIntMd).Value;
-                        SumConfirmedClassError += (ClassModel.get_Value(I) as TIntMd).Value;
-                        SumCorrectedClassError += (CorrClassModel.get_Value(I) as TIntMd).Value;
+                        SumConfirmedDevError += (DeviationModel[I] as TIntMd).Value;
+                        SumCorrectedDevError += (CorrDeviationModel[I] as TIntMd).Value;
+                        SumConfirmedClassError += (ClassModel[I] as TIntMd).Value;
+                        SumCorrectedClassError += (CorrClassModel[I] as TIntMd).Value;
                     }
                 }
             }
@@ -254,9 +254,9 @@ namespace MvErrorOnPostUnit
 
                 for (int I = RowPtr; I <= ErrorEndlessModel.RowCount() - 1; I++)
                 {
-                    int SizeofSel = (SizeofSelModel.get_Value(I) as TIntMd).Value;
-                    int Population = (PopulationModel.get_Value(I) as TIntMd).Value;
-                    int Deviation = (DeviationModel.get_Value(I) as TIntMd).Value;
+                    int SizeofSel = (SizeofSelModel[I] as TIntMd).Value;
+                    int Population = (PopulationModel[I] as TIntMd).Value;
+                    int Deviation = (DeviationModel[I] as TIntMd).Value;
                     // Rows with a zero sample size are skipped, which avoids dividing by zero.
                     // Rows whose sample is larger than the population are also skipped, so no row
                     // can add a negative projection. The projection is the deviation scaled up to

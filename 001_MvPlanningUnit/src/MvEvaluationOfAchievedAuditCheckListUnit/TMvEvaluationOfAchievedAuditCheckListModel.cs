@@ -88,16 +88,16 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 										{
 											p.AddRow();
 											string Id = GetNodeText(ItemNode, "id");
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(0)).get_Value((int)i)).Value = Id;
-											((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)p.GetModel(1)).get_Value((int)i)).Value = (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetNodeText(ItemNode, "menu"), "t"));
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2)).get_Value((int)i)).Value = GetNodeText(ItemNode, "caption");
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(3)).get_Value((int)i)).Value = GetNodeText(ItemNode, "text");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(0))[(int)i]).Value = Id;
+											((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)p.GetModel(1))[(int)i]).Value = (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetNodeText(ItemNode, "menu"), "t"));
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2))[(int)i]).Value = GetNodeText(ItemNode, "caption");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(3))[(int)i]).Value = GetNodeText(ItemNode, "text");
 											// An item with an empty id still gets its row. The
 											// user is only warned, and the warning names the
 											// item's caption so the item can be found.
 											if (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Id, ""))
 											{
-												string Msg = "This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2)).get_Value((int)i)).Value;
+												string Msg = "This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2))[(int)i]).Value;
 												TMsgDlgType Icon = TMsgDlgType.mtConfirmation;
 												Borland.Vcl.TMsgDlgBtn[] Buttons = new TMsgDlgBtn[1];
 												Buttons[0] = TMsgDlgBtn.mbYes;

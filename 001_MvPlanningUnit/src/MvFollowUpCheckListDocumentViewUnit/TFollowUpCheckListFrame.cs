@@ -470,7 +470,7 @@ public class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
         int result = -1;
         for (rowIdx = 0; rowIdx <= lastRow; rowIdx++)
         {
-            if (System.String.Compare((((MvModelUnit.TMd)GridMd).GetModel(0) as MvModelUnit.TColMd).get_Value(rowIdx) is MvModelUnit.TStrMd cellMd ? cellMd.Value : null, SourceText, StringComparison.Ordinal) == 0)
+            if (System.String.Compare((((MvModelUnit.TMd)GridMd).GetModel(0) as MvModelUnit.TColMd)[rowIdx] is MvModelUnit.TStrMd cellMd ? cellMd.Value : null, SourceText, StringComparison.Ordinal) == 0)
             {
                 result = rowIdx;
                 break;
@@ -492,7 +492,7 @@ public class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
         today = Borland.Vcl.Units.DateUtils.Today();
         if ((((MvModelUnit.TMd)(((MvModelUnit.TMd)(endlessMd)).GetModel(index) as MvModelUnit.TColMd)).ModelCount()) > (int)(0))
         {
-            (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(endlessMd)).GetModel(index) as MvModelUnit.TColMd)).get_Value(FActiveRow) as MvModelUnit.TStrMd))).Value = CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " " + Borland.Vcl.Units.SysUtils.DateToStr(today);
+            (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(endlessMd)).GetModel(index) as MvModelUnit.TColMd))[FActiveRow] as MvModelUnit.TStrMd))).Value = CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " " + Borland.Vcl.Units.SysUtils.DateToStr(today);
         }
     }
     internal void EnableDisabe_ModifyedText_Button()
@@ -664,8 +664,8 @@ public class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
                                 // The new row is filled at the end of the grid and then moved up
                                 // to LineIdx, so it lands in finding order.
                                 jobGridMd.AddRow();
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(0) as MvModelUnit.TColMd)).get_Value(Self.FRowInc) as MvModelUnit.TStrMd))).Value = rowCaption;
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(1) as MvModelUnit.TColMd)).get_Value(Self.FRowInc) as MvModelUnit.TStrMd))).Value = comment.Text;
+                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(0) as MvModelUnit.TColMd))[Self.FRowInc] as MvModelUnit.TStrMd))).Value = rowCaption;
+                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(1) as MvModelUnit.TColMd))[Self.FRowInc] as MvModelUnit.TStrMd))).Value = comment.Text;
                                 if (LineIdx != Self.FRowInc)
                                     jobGridMd.Move(Self.FRowInc, LineIdx, false);
                                 // The deletion flags grow by one for each added row, so they stay
@@ -675,8 +675,8 @@ public class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
                             }
                             else
                             {
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(0) as MvModelUnit.TColMd)).get_Value(existingRow) as MvModelUnit.TStrMd))).Value = rowCaption;
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(1) as MvModelUnit.TColMd)).get_Value(existingRow) as MvModelUnit.TStrMd))).Value = comment.Text;
+                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(0) as MvModelUnit.TColMd))[existingRow] as MvModelUnit.TStrMd))).Value = rowCaption;
+                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(1) as MvModelUnit.TColMd))[existingRow] as MvModelUnit.TStrMd))).Value = comment.Text;
                                 if (LineIdx != existingRow)
                                     jobGridMd.Move(existingRow, LineIdx, false);
                             }

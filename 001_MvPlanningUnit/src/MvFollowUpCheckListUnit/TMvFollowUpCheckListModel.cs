@@ -119,16 +119,16 @@ namespace MvFollowUpCheckListUnit
 										// RowCounter is its index.
 										gm.AddRow();
 										string QuestionId = GetNodeValue(QuestionNode, "id");
-										(((MvModelUnit.TColMd) gm.GetModel(0)).get_Value(RowCounter) as MvModelUnit.TStrMd).Value = QuestionId;
-										(((MvModelUnit.TColMd) gm.GetModel(1)).get_Value(RowCounter) as MvModelUnit.TBoolMd).Value = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetNodeValue(QuestionNode, "menu"), "t") == 0;
-										(((MvModelUnit.TColMd) gm.GetModel(2)).get_Value(RowCounter) as MvModelUnit.TStrMd).Value = GetNodeValue(QuestionNode, "caption");
+										(((MvModelUnit.TColMd) gm.GetModel(0))[RowCounter] as MvModelUnit.TStrMd).Value = QuestionId;
+										(((MvModelUnit.TColMd) gm.GetModel(1))[RowCounter] as MvModelUnit.TBoolMd).Value = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetNodeValue(QuestionNode, "menu"), "t") == 0;
+										(((MvModelUnit.TColMd) gm.GetModel(2))[RowCounter] as MvModelUnit.TStrMd).Value = GetNodeValue(QuestionNode, "caption");
 										
 										// A question without an id only raises a message. The row
 										// stays in the grid and the loop continues.
 										if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(QuestionId, "") == 0)
 										{
 											AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(
-												(string)"This question has no unique GUID. Make a mark on this Caption: " + (((MvModelUnit.TColMd) gm.GetModel(2)).get_Value(RowCounter) as MvModelUnit.TStrMd).Value, 
+												(string)"This question has no unique GUID. Make a mark on this Caption: " + (((MvModelUnit.TColMd) gm.GetModel(2))[RowCounter] as MvModelUnit.TStrMd).Value, 
 												Borland.Vcl.TMsgDlgType.mtConfirmation, 
 												new Borland.Vcl.TMsgDlgBtn[1]{Borland.Vcl.TMsgDlgBtn.mbYes}, 
 												0);

@@ -1218,8 +1218,8 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
         {
           TRiskObj RiskObj = FormRisk[RowI];
           MdGrid.AddRow();
-          ((MdGrid.GetModel(0) as TColMd).get_Value(RowNo) as TStrMd).Value = RiskObj.RiskNote;
-          ((MdGrid.GetModel(1) as TColMd).get_Value(RowNo) as TBoolMd).Value = (RiskObj as TInherentRiskObj).SpecialRisk;
+          ((MdGrid.GetModel(0) as TColMd)[RowNo] as TStrMd).Value = RiskObj.RiskNote;
+          ((MdGrid.GetModel(1) as TColMd)[RowNo] as TBoolMd).Value = (RiskObj as TInherentRiskObj).SpecialRisk;
           RowNo = RowNo + 1;
         }
       }
@@ -1286,17 +1286,17 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
                   // row count stays the same while the contents are hidden.
                   if (GridEnabled)
                   {
-                    ((MdGrid.GetModel(0) as TColMd).get_Value(WcgwRowCount) as TStrMd).Value = WcgwMd.Guid;
-                    ((MdGrid.GetModel(1) as TColMd).get_Value(WcgwRowCount) as TStrMd).Value = WcgwMd.Text;
-                    ((MdGrid.GetModel(2) as TColMd).get_Value(WcgwRowCount) as TStrMd).Value = TAuditStepHandler.GetPostTypeListText(FAppStorageUnit, ProcessMd.PostTypeRef, WcgwMd.AccountClaimRefs);
-                    ((MdGrid.GetModel(3) as TColMd).get_Value(WcgwRowCount) as TBoolMd).Value = ProcessMd.HasWcgwControlsInCompany(WcgwMd);
+                    ((MdGrid.GetModel(0) as TColMd)[WcgwRowCount] as TStrMd).Value = WcgwMd.Guid;
+                    ((MdGrid.GetModel(1) as TColMd)[WcgwRowCount] as TStrMd).Value = WcgwMd.Text;
+                    ((MdGrid.GetModel(2) as TColMd)[WcgwRowCount] as TStrMd).Value = TAuditStepHandler.GetPostTypeListText(FAppStorageUnit, ProcessMd.PostTypeRef, WcgwMd.AccountClaimRefs);
+                    ((MdGrid.GetModel(3) as TColMd)[WcgwRowCount] as TBoolMd).Value = ProcessMd.HasWcgwControlsInCompany(WcgwMd);
                   }
                   else
                   {
-                    ((MdGrid.GetModel(0) as TColMd).get_Value(WcgwRowCount) as TStrMd).Value = "";
-                    ((MdGrid.GetModel(1) as TColMd).get_Value(WcgwRowCount) as TStrMd).Value = "";
-                    ((MdGrid.GetModel(2) as TColMd).get_Value(WcgwRowCount) as TStrMd).Value = "";
-                    ((MdGrid.GetModel(3) as TColMd).get_Value(WcgwRowCount) as TBoolMd).Value = false;
+                    ((MdGrid.GetModel(0) as TColMd)[WcgwRowCount] as TStrMd).Value = "";
+                    ((MdGrid.GetModel(1) as TColMd)[WcgwRowCount] as TStrMd).Value = "";
+                    ((MdGrid.GetModel(2) as TColMd)[WcgwRowCount] as TStrMd).Value = "";
+                    ((MdGrid.GetModel(3) as TColMd)[WcgwRowCount] as TBoolMd).Value = false;
                   }
                   WcgwRowCount = WcgwRowCount + 1;
                 }
@@ -1442,7 +1442,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       // The post grid is made as wide as the span from its left edge to the right edge of the
       // internal-control box.
       CtrlWidth = (InternalControlRichEdit.Width + InternalControlRichEdit.Left - EndlessRef.Left);
-      PostMvEndless.Columns.get_List(4).Width = 35;
+      PostMvEndless.Columns[4].Width = 35;
       TCtrlUtils.UpdateEndlessControlWidth(TCtrlUtils.MetaTCtrlUtils.Instance, PostMvEndless, CtrlWidth, 0);
 
       EndlessRef = AccountClaimMvEndless;
@@ -1462,7 +1462,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       EndlessRef.ColorOddRow = TColorStyle.GetEndlessOddRowColor(TColorStyle.MetaTColorStyle.Instance);
       EndlessRef.FixedColor = TColorStyle.GetEndlessFixedColor(TColorStyle.MetaTColorStyle.Instance);
       EndlessRef.DefaultRowHeight = 18;
-      InherentRiskMvEndless.Columns.get_List(1).Width = 45;
+      InherentRiskMvEndless.Columns[1].Width = 45;
       TCtrlUtils.UpdateEndlessControlWidth(TCtrlUtils.MetaTCtrlUtils.Instance, InherentRiskMvEndless, InternalControlRichEdit.Width, 0);
       InherentRiskSRMvCheckBox.Caption = "";
 

@@ -135,16 +135,16 @@ namespace MvReviewAccountsUnit {
 									{
 										gridModel.AddRow();
 										string value = NodeValue(itemNode, "id");
-										((TStrMd)((TColMd)((TMd)gridModel).GetModel(0)).get_Value(row)).Value = value;
-										((TBoolMd)((TColMd)((TMd)gridModel).GetModel(1)).get_Value(row)).Value = NodeValue(itemNode, "menu") == "t";
-										((TStrMd)((TColMd)((TMd)gridModel).GetModel(2)).get_Value(row)).Value = NodeValue(itemNode, "caption");
-										((TStrMd)((TColMd)((TMd)gridModel).GetModel(3)).get_Value(row)).Value = NodeValue(itemNode, "text");
+										((TStrMd)((TColMd)((TMd)gridModel).GetModel(0))[row]).Value = value;
+										((TBoolMd)((TColMd)((TMd)gridModel).GetModel(1))[row]).Value = NodeValue(itemNode, "menu") == "t";
+										((TStrMd)((TColMd)((TMd)gridModel).GetModel(2))[row]).Value = NodeValue(itemNode, "caption");
+										((TStrMd)((TColMd)((TMd)gridModel).GetModel(3))[row]).Value = NodeValue(itemNode, "text");
 										// An item without an id still gets a row, but the user is
 										// shown its caption so the template can be given an id.
 										if (string.IsNullOrEmpty(value))
 										{
 											string text = "This question has no unique GUID. Make a mark on this Caption: " +
-												((TStrMd)((TColMd)((TMd)gridModel).GetModel(2)).get_Value(row)).Value;
+												((TStrMd)((TColMd)((TMd)gridModel).GetModel(2))[row]).Value;
 											AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(text, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[1] { TMsgDlgBtn.mbYes }, 0);
 										}
 										row++;

@@ -909,10 +909,10 @@ namespace MvRoutineDescriptionViewUnit
                                             if (SumUBasDouble != 0.0f || SumIBasDouble != 0.0f)
                                             {
                                                 GridMdL.AddRow();
-                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
-                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd).get_Value(Row) as MvModelUnit.TFloatMd)).Value = SumUBasDouble;
+                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
+                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = SumUBasDouble;
 
-                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd).get_Value(Row) as MvModelUnit.TFloatMd)).Value = SumIBasDouble;
+                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = SumIBasDouble;
                                                 Row = Row + 1;
 
                                             }
@@ -924,10 +924,10 @@ namespace MvRoutineDescriptionViewUnit
                             else if (this.FindSumOfPost(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false)) != 0.0f || Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value) == 0)
                             {
                                 GridMdL.AddRow();
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd).get_Value(Row) as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
                                 Md = AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.MetaTAccountRowModelCollect.Instance, this.FAppStorageUnit, GetConnectedPostAccountTypes(this, PostStr), PostStr);
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd).get_Value(Row) as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
                                 Row = Row + 1;
 
                             }
@@ -935,10 +935,10 @@ namespace MvRoutineDescriptionViewUnit
                         else if (this.FindSumOfPost(PostStr) != 0.0f)
                         {
                             GridMdL.AddRow();
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(PostStr);
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd).get_Value(Row) as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(PostStr);
+                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(PostStr);
+                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(PostStr);
                             Md = AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.MetaTAccountRowModelCollect.Instance, this.FAppStorageUnit, GetConnectedPostAccountTypes(this, PostStr), PostStr);
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd).get_Value(Row) as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
+                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
                             Row = Row + 1;
                         }
                     }
@@ -968,10 +968,10 @@ namespace MvRoutineDescriptionViewUnit
                             if (UpdateWcgw)
                             {
                                 GridMdL.AddRow();
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = WcgwMD.Guid;
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = WcgwMD.Text;
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(this.FAppStorageUnit, this.FProcessMd.PostTypeRef, WcgwMD.AccountClaimRefs);
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(3) as TColMd).get_Value(Row) as MvModelUnit.TBoolMd)).Value = this.FProcessMd.HasWcgwControlsInCompany(WcgwMD);
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = WcgwMD.Guid;
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = WcgwMD.Text;
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(this.FAppStorageUnit, this.FProcessMd.PostTypeRef, WcgwMD.AccountClaimRefs);
+                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(3) as TColMd)[Row] as MvModelUnit.TBoolMd)).Value = this.FProcessMd.HasWcgwControlsInCompany(WcgwMD);
                             }
                             if (WcgwMD.IsOn)
                             {
@@ -1032,9 +1032,9 @@ namespace MvRoutineDescriptionViewUnit
                         if (CtrlMD.IsOn && !CtrlMD.SpecialRisk)
                         {
                             GridMdL.AddRow();
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = CtrlMD.Id;
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd).get_Value(Row) as MvModelUnit.TStrMd)).Value = CtrlMD.Text;
-                            ((((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd).get_Value(Row) as MvModelUnit.TStrMd))).VirtualData = CtrlMD;
+                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Id;
+                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Text;
+                            ((((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TStrMd))).VirtualData = CtrlMD;
                             Row = Row + 1;
                         }
                     }

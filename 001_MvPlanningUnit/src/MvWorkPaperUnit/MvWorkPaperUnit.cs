@@ -155,7 +155,7 @@ namespace MvWorkPaperUnit
                 return;
             for (int QueryIndex = 0; QueryIndex < Queries.Count; QueryIndex++)
             {
-                TAptaSelectionQuery Query = Queries.get_Items(QueryIndex);
+                TAptaSelectionQuery Query = Queries[QueryIndex];
                 List.Insert(Index, new TMvWorkPaperStepItem(StepRow, Query, null, ""));
                 Index++;
                 if (StepItemViewOption == TStepItemViewOption.sivoStepSelectionQueryAndReport)
@@ -169,7 +169,7 @@ namespace MvWorkPaperUnit
                         int ModelsCount = AuditStorageUnit.WpModelManager.ModelsCount;
                         for (int ModelIndex = 0; ModelIndex < ModelsCount; ModelIndex++)
                         {
-                            TWordProcessorModel WpModel = AuditStorageUnit.WpModelManager.get_Models(ModelIndex);
+                            TWordProcessorModel WpModel = AuditStorageUnit.WpModelManager[ModelIndex];
                             TAuditWpAttribute WpAttribute = TWpRoutines.GetWpAttribute(WpModel);
                             // Only reports no longer connected to their template are listed, and
                             // every such match is added, so one query can produce several report

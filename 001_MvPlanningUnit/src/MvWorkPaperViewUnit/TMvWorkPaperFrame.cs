@@ -1250,8 +1250,8 @@ namespace MvWorkPaperViewUnit
       FTabSheet1_PanelDefaultHeight = TabSheet1_Panel.Height;
       FMainTopPanelDefaultHeight = MainTopPanel.Height;
       ShowJudgmentCheckBox.Checked = TMEPSettings.GetInstance().ReadBool("WorkPaperSetting", "ShowJudgment", false, false);
-      AccountCompilation_MvEndless.Columns.get_List(2).Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 1);
-      AccountCompilation_MvEndless.Columns.get_List(4).Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 2);
+      AccountCompilation_MvEndless.Columns[2].Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 1);
+      AccountCompilation_MvEndless.Columns[4].Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 2);
       ClearAllButton.Left = FullfillAllButton.Left;
       AccountCompilation_MvEndless.DefaultRowHeight = 16;
       IntermediateGoal_MvEndless.DefaultRowHeight = 18;
@@ -1299,8 +1299,8 @@ namespace MvWorkPaperViewUnit
         PeriodStartSumFloatMvEdit.ReconnectToView(FAccountEndlessView);
       }
       else {
-        AccountCompilation_MvEndless.Columns.get_List(2).Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 1);
-        AccountCompilation_MvEndless.Columns.get_List(4).Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 2);
+        AccountCompilation_MvEndless.Columns[2].Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 1);
+        AccountCompilation_MvEndless.Columns[4].Caption = TCompData.GetEndFinancialYear(FAppStorageUnit, 2);
         FAccountEndlessModelManager.Model = TAccountRowModelCollect.CreateAccountGridModel(TAccountRowModelCollect.hx.bpd, FAppStorageUnit, GetPostAccountTypes(this), FFormData.Id);
         FAccountEndlessView.BaseAddress = FAccountEndlessModelManager.Model.Id;
       }
@@ -1999,7 +1999,7 @@ namespace MvWorkPaperViewUnit
           queryRow = new TQueryRow(PostMd);
           FQueryList.Add(queryRow);
           for (i = 0; i <= PostMd.SelectionQueries.Count - 1; i++) {
-            SelectionQuery = PostMd.SelectionQueries.get_Items(i);
+            SelectionQuery = PostMd.SelectionQueries[i];
             queryRow = new TQueryRow(SelectionQuery);
             WPGuid = SelectionQuery.Attributes.get_Attribute("wp-guid");
             if (!string.IsNullOrEmpty(WPGuid))
@@ -2014,7 +2014,7 @@ namespace MvWorkPaperViewUnit
             queryRow = new TQueryRow(StepModel);
             FQueryList.Add(queryRow);
             for (j = 0; j <= StepModel.SelectionQueries.Count - 1; j++) {
-              SelectionQuery = StepModel.SelectionQueries.get_Items(j);
+              SelectionQuery = StepModel.SelectionQueries[j];
               queryRow = new TQueryRow(SelectionQuery);
               WPGuid = SelectionQuery.Attributes.get_Attribute("wp-guid");
               if (!string.IsNullOrEmpty(WPGuid))
@@ -2034,7 +2034,7 @@ namespace MvWorkPaperViewUnit
       int index;
       storageUnit = FAppStorageUnit as TAuditStorageUnit;
       for (index = 0; index <= storageUnit.WpModelManager.ModelsCount - 1; index++) {
-        WordProcessorModel = storageUnit.WpModelManager.get_Models(index);
+        WordProcessorModel = storageUnit.WpModelManager[index];
         wpAttribute = TWpRoutines.GetWpAttribute(WordProcessorModel);
         // Only documents that are not connected to a template count as reports of this query.
         if ((wpAttribute.TemplateDocIdGuid ?? "") == (WpGuid ?? "") && !TWpRoutines.IsWpConnectedToTemplate(WordProcessorModel))

@@ -554,7 +554,7 @@ namespace NoTextImportFormUnit
                 Offset = (int)Kind - (int)TImportColumnKind.icAmountThisYear;
                 if (((AuditStorageUnit.TAuditStorageUnit) FAppStorageUnit).FinancialYears.Count > 0)
                 {
-                    Year = Borland.Vcl.Units.DateUtils.YearOf(((AuditStorageUnit.TAuditStorageUnit) FAppStorageUnit).FinancialYears.get_FinancialYears(0).GetStartDate()) - Offset;
+                    Year = Borland.Vcl.Units.DateUtils.YearOf(((AuditStorageUnit.TAuditStorageUnit) FAppStorageUnit).FinancialYears[0].GetStartDate()) - Offset;
                     TCurrentDate = new CYVEVIADateUnit.TCyveviaDate();
                     TCurrentDate.CurrentDate();
                     // Start dates at or before 1899 are treated as unset, so the caption falls

@@ -44,7 +44,7 @@ namespace OpenDgdTemplatesUnit
         /// </summary>
         internal TMEPStorageUnit GetStorageUnit()
         {
-            return FStorageUnitManager.get_StorageUnits(0);
+            return FStorageUnitManager[0];
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace OpenDgdTemplatesUnit
         public TDocumentGeneratorModel GetDgdTemplate(Int32 I)
         {
             if (DgdModelManager != null)
-                return DgdModelManager.get_Models(I);
+                return DgdModelManager[I];
             else
                 return null;
         }

@@ -33,10 +33,10 @@ namespace PrintAssignmentEntryUnit {
           AuditPrint.TAuditPrintout.InitRowFrame(Self, ref RowFrame, 4);
           // Cell ends are cumulative. With a margin of 800 they become 200, 480, 500 and 800:
           // first name 25 %, surname 35 %, initials a fixed 20, and the position takes the rest.
-          RowFrame.get_Cells(0).EndPosition = checked((int)System.Math.Round(Report.GlueToRightMargin() * 0.25));
-          RowFrame.get_Cells(1).EndPosition = RowFrame.get_Cells(0).EndPosition + checked((int)System.Math.Round(Report.GlueToRightMargin() * 0.35));
-          RowFrame.get_Cells(2).EndPosition = RowFrame.get_Cells(1).EndPosition + 20;
-          RowFrame.get_Cells(3).EndPosition = Report.GlueToRightMargin();
+          RowFrame[0].EndPosition = checked((int)System.Math.Round(Report.GlueToRightMargin() * 0.25));
+          RowFrame[1].EndPosition = RowFrame[0].EndPosition + checked((int)System.Math.Round(Report.GlueToRightMargin() * 0.35));
+          RowFrame[2].EndPosition = RowFrame[1].EndPosition + 20;
+          RowFrame[3].EndPosition = Report.GlueToRightMargin();
           Report.AnythingInFieldsBegin();
           Grid = (MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "extent-endless");
           MvModelUnit.TColMd LabelCol = (MvModelUnit.TColMd)((MvModelUnit.TMd)Grid).GetModelWithAddress("labeltext-edit");
@@ -48,8 +48,8 @@ namespace PrintAssignmentEntryUnit {
           for (int i = 0; i <= j; ++i) {
             // Here the check column holds the text "yes" and is compared ordinally, so case
             // matters. The other-services grid below reads its check column as a boolean instead.
-            if (String.CompareOrdinal((((MvModelUnit.TStrMd)CheckCol.get_Value(i))).Value, "yes") == 0) {
-              Report.TextPrint(((MvModelUnit.TStrMd)LabelCol.get_Value(i)).Value, RowFrame.get_Cells(1).EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+            if (String.CompareOrdinal((((MvModelUnit.TStrMd)CheckCol[i])).Value, "yes") == 0) {
+              Report.TextPrint(((MvModelUnit.TStrMd)LabelCol[i]).Value, RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
               Report.NewRow((ReportTypesUnit.TRowSpacing)0);
             }
           }
@@ -61,9 +61,9 @@ namespace PrintAssignmentEntryUnit {
           Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(1), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
           Report.NewRow((ReportTypesUnit.TRowSpacing)0);
           Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(2), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(3), RowFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(4), RowFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(5), RowFrame.get_Cells(2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(3), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(4), RowFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(5), RowFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
           // Passing RowFrame draws the header cell borders. Every staff row below reuses the same
           // frame.
           Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
@@ -73,9 +73,9 @@ namespace PrintAssignmentEntryUnit {
           // empty grid prints only the header.
           for (int Row = 1; Row <= StaffCount; ++Row) {
             Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "first-name-edit", Row), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "surname-edit", Row), RowFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "initials-edit", Row), RowFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "value-position-strcombo", Row), RowFrame.get_Cells(2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "surname-edit", Row), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "initials-edit", Row), RowFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "value-position-strcombo", Row), RowFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
             // Only the last staff row switches to the closing frame style. The frame is changed in
             // place and is not reset afterwards.
             if (Row == Grid.RowCount())
@@ -90,7 +90,7 @@ namespace PrintAssignmentEntryUnit {
           // a start date, and is not checked on its own.
           if (StartDate != (Borland.Delphi.TDateTime)0) {
             Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(6), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-            Report.TextPrint(SysUtils.DateToStr(StartDate) + " - " + SysUtils.DateToStr(EndDate), RowFrame.get_Cells(1).EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+            Report.TextPrint(SysUtils.DateToStr(StartDate) + " - " + SysUtils.DateToStr(EndDate), RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
             Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, (SelvoLia.TCyveviaRowFrame)null);
           }
           Report.AnythingInFieldsBegin();
@@ -107,8 +107,8 @@ namespace PrintAssignmentEntryUnit {
           if (LabelCol != null && CheckCol != null) {
             int n = Grid.RowCount() - 1;
             for (int m = 0; m <= n; ++m) {
-              if ((((MvModelUnit.TBoolMd)CheckCol.get_Value(m))).Value) {
-                Report.TextPrint(((MvModelUnit.TStrMd)LabelCol.get_Value(m)).Value, RowFrame.get_Cells(1).EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+              if ((((MvModelUnit.TBoolMd)CheckCol[m])).Value) {
+                Report.TextPrint(((MvModelUnit.TStrMd)LabelCol[m]).Value, RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
                 Report.NewRow((ReportTypesUnit.TRowSpacing)0);
               }
             }
@@ -282,10 +282,10 @@ namespace PrintAssignmentEntryUnit {
     /// Must run before SetupAssignmentCells, which chains its first end position onto cell 1.
     /// </summary>
     private static void SetupFixedCells(ref BudgetContext Ctx, SelvoLia.TCyveviaRowFrame RowFrame, FrameTypesUnit.TBorderSet Borders) {
-      RowFrame.get_Cells(0).Borders = Borders;
-      RowFrame.get_Cells(1).Borders = Borders;
-      RowFrame.get_Cells(0).EndPosition = TPrintAssignmentEntry.df.cCodeWidth;
-      RowFrame.get_Cells(1).EndPosition = RowFrame.get_Cells(0).EndPosition + Ctx.DescriptionUsedWidth;
+      RowFrame[0].Borders = Borders;
+      RowFrame[1].Borders = Borders;
+      RowFrame[0].EndPosition = TPrintAssignmentEntry.df.cCodeWidth;
+      RowFrame[1].EndPosition = RowFrame[0].EndPosition + Ctx.DescriptionUsedWidth;
     }
 
     /// <summary>
@@ -295,8 +295,8 @@ namespace PrintAssignmentEntryUnit {
     private static void SetupAssignmentCells(int StartCol, int NoOfCols, SelvoLia.TCyveviaRowFrame RowFrame, FrameTypesUnit.TBorderSet Borders) {
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
-        RowFrame.get_Cells(2 + Col - StartCol).Borders = Borders;
-        RowFrame.get_Cells(2 + Col - StartCol).EndPosition = RowFrame.get_Cells(2 + Col - StartCol - 1).EndPosition + TPrintAssignmentEntry.df.cAssignmentWidt;
+        RowFrame[2 + Col - StartCol].Borders = Borders;
+        RowFrame[2 + Col - StartCol].EndPosition = RowFrame[2 + Col - StartCol - 1].EndPosition + TPrintAssignmentEntry.df.cAssignmentWidt;
       }
     }
 
@@ -307,16 +307,16 @@ namespace PrintAssignmentEntryUnit {
     private static void SetupSumCells(bool WriteSums, int NoOfCols, SelvoLia.TCyveviaRowFrame RowFrame, FrameTypesUnit.TBorderSet Borders) {
       if (!WriteSums)
         return;
-      RowFrame.get_Cells(2 + NoOfCols).Borders = Borders;
-      RowFrame.get_Cells(2 + NoOfCols + 1).Borders = Borders;
-      RowFrame.get_Cells(2 + NoOfCols + 2).Borders = Borders;
-      RowFrame.get_Cells(2 + NoOfCols + 3).Borders = Borders;
-      RowFrame.get_Cells(2 + NoOfCols + 4).Borders = Borders;
-      RowFrame.get_Cells(2 + NoOfCols).EndPosition = RowFrame.get_Cells(2 + NoOfCols - 1).EndPosition + TPrintAssignmentEntry.df.cTotalTimeWidt;
-      RowFrame.get_Cells(2 + NoOfCols + 1).EndPosition = RowFrame.get_Cells(2 + NoOfCols).EndPosition + TPrintAssignmentEntry.df.cStartDateWidt;
-      RowFrame.get_Cells(2 + NoOfCols + 2).EndPosition = RowFrame.get_Cells(2 + NoOfCols + 1).EndPosition + TPrintAssignmentEntry.df.cEndDateWidt;
-      RowFrame.get_Cells(2 + NoOfCols + 3).EndPosition = RowFrame.get_Cells(2 + NoOfCols + 2).EndPosition + TPrintAssignmentEntry.df.cMoneyThisYearWidt;
-      RowFrame.get_Cells(2 + NoOfCols + 4).EndPosition = RowFrame.get_Cells(2 + NoOfCols + 3).EndPosition + TPrintAssignmentEntry.df.cMoneyPrevYearWidt;
+      RowFrame[2 + NoOfCols].Borders = Borders;
+      RowFrame[2 + NoOfCols + 1].Borders = Borders;
+      RowFrame[2 + NoOfCols + 2].Borders = Borders;
+      RowFrame[2 + NoOfCols + 3].Borders = Borders;
+      RowFrame[2 + NoOfCols + 4].Borders = Borders;
+      RowFrame[2 + NoOfCols].EndPosition = RowFrame[2 + NoOfCols - 1].EndPosition + TPrintAssignmentEntry.df.cTotalTimeWidt;
+      RowFrame[2 + NoOfCols + 1].EndPosition = RowFrame[2 + NoOfCols].EndPosition + TPrintAssignmentEntry.df.cStartDateWidt;
+      RowFrame[2 + NoOfCols + 2].EndPosition = RowFrame[2 + NoOfCols + 1].EndPosition + TPrintAssignmentEntry.df.cEndDateWidt;
+      RowFrame[2 + NoOfCols + 3].EndPosition = RowFrame[2 + NoOfCols + 2].EndPosition + TPrintAssignmentEntry.df.cMoneyThisYearWidt;
+      RowFrame[2 + NoOfCols + 4].EndPosition = RowFrame[2 + NoOfCols + 3].EndPosition + TPrintAssignmentEntry.df.cMoneyPrevYearWidt;
     }
 
     /// <summary>
@@ -337,12 +337,12 @@ namespace PrintAssignmentEntryUnit {
         string CellText = SignatureFrameUnit.TSignatureFrame.ShortPosition(person, false);
         // Cell 1 + k is the cell before this column, so its end + 1 is the left edge of this
         // column.
-        Ctx.Report.TextPrint(CellText, RowFrame.get_Cells(2 + Col - StartCol - 1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(CellText, RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
       }
       // Changes the border of the first sum cell after its text is placed but before NewRow draws
       // the frame.
       if (WriteSums)
-        RowFrame.get_Cells(2 + NoOfCols).Borders = (FrameTypesUnit.TBorderSet)1;
+        RowFrame[2 + NoOfCols].Borders = (FrameTypesUnit.TBorderSet)1;
       Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
       RowFrame.Free();
     }
@@ -363,16 +363,16 @@ namespace PrintAssignmentEntryUnit {
         // TariffArray has AssignmentCount entries and Col stays below StartCol + NoOfCols, which
         // is at most AssignmentCount.
         Ctx.TariffArray[Col] = GridCellFloatValue;
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.TariffArray[Col], (Borland.Vcl.TFloatFormat)4, 10, 0), RowFrame.get_Cells(2 + Col - StartCol - 1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.TariffArray[Col], (Borland.Vcl.TFloatFormat)4, 10, 0), RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
       }
       // Line 8 of the text file labels the cost columns. The label is placed in the cell after the
       // end date and is printed only when the sum columns are present.
       if (WriteSums && Ctx.StringList.Count > 8) {
         if (NoOfCols > 0)
-          RowFrame.get_Cells(2 + NoOfCols).Borders = (FrameTypesUnit.TBorderSet)1;
-        RowFrame.get_Cells(2 + NoOfCols + 3).Borders = (FrameTypesUnit.TBorderSet)3;
-        RowFrame.get_Cells(2 + NoOfCols + 4).Borders = (FrameTypesUnit.TBorderSet)6;
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(8), RowFrame.get_Cells(2 + NoOfCols + 2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          RowFrame[2 + NoOfCols].Borders = (FrameTypesUnit.TBorderSet)1;
+        RowFrame[2 + NoOfCols + 3].Borders = (FrameTypesUnit.TBorderSet)3;
+        RowFrame[2 + NoOfCols + 4].Borders = (FrameTypesUnit.TBorderSet)6;
+        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(8), RowFrame[2 + NoOfCols + 2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
       }
       Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
       RowFrame.Free();
@@ -392,16 +392,16 @@ namespace PrintAssignmentEntryUnit {
       // lines or fewer.
       if (Ctx.StringList.Count > 9) {
         Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(0), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(1), RowFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(1), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
         int i = StartCol;
         for (int j = StartCol + NoOfCols - 1; i <= j; ++i)
-          Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "initials-edit", i + 1), RowFrame.get_Cells(1 + i - StartCol).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "initials-edit", i + 1), RowFrame[1 + i - StartCol].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
         if (WriteSums) {
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(3), RowFrame.get_Cells(1 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(5), RowFrame.get_Cells(2 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(6), RowFrame.get_Cells(3 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(9), RowFrame.get_Cells(4 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(9), RowFrame.get_Cells(5 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(3), RowFrame[1 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(5), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(6), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(9), RowFrame[4 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(9), RowFrame[5 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
         }
       }
       Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
@@ -419,17 +419,17 @@ namespace PrintAssignmentEntryUnit {
       TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
       Ctx.Report.TextPrint("", 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint("", RowFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+      Ctx.Report.TextPrint("", RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col)
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(2 + Col - StartCol - 1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
       if (Ctx.StringList.Count > 11) {
         if (WriteSums) {
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(4), RowFrame.get_Cells(1 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(7), RowFrame.get_Cells(2 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(7), RowFrame.get_Cells(3 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(10), RowFrame.get_Cells(4 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(11), RowFrame.get_Cells(5 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(4), RowFrame[1 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(7), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(7), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(10), RowFrame[4 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(11), RowFrame[5 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
         }
       }
       Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
@@ -447,7 +447,7 @@ namespace PrintAssignmentEntryUnit {
       TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
       Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "code", Row), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "text", Row), RowFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+      Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "text", Row), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
         string Anchorn = MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "guid", Col + 1);
@@ -457,17 +457,17 @@ namespace PrintAssignmentEntryUnit {
         Ctx.SumTimeArray[Col] = Ctx.SumTimeArray[Col] + GridCellFloatValue;
         // Alignment 2 with EndPosition - 1 right-aligns the number against the cell's right
         // border.
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(2 + Col - StartCol).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + Col - StartCol].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
       }
       if (WriteSums) {
         double GridCellFloatValue1 = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.GridModel, "tot-operation-hours", Row);
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue1, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(2 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "start", Row), RowFrame.get_Cells(2 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "end", Row), RowFrame.get_Cells(3 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue1, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "start", Row), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "end", Row), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
         double GridCellFloatValue2 = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.GridModel, "cost", Row);
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue2, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(5 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue2, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[5 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
         double GridCellFloatValue3 = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.GridModel, "cost-last-year", Row);
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue3, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(6 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue3, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[6 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
         // Row totals are only added when the sum columns are printed. That happens in a single
         // block, so each row is counted once.
         Ctx.SumBudgetOperationHours = Ctx.SumBudgetOperationHours + GridCellFloatValue1;
@@ -490,16 +490,16 @@ namespace PrintAssignmentEntryUnit {
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
       if (Ctx.StringList.Count > 12)
         Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(12), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint("", RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+      Ctx.Report.TextPrint("", RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col)
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumTimeArray[Col], (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(2 + Col - StartCol).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumTimeArray[Col], (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + Col - StartCol].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
       if (WriteSums) {
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationHours, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(2 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(2 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(3 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(5 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(6 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationHours, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[5 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint("", RowFrame[6 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
       }
       Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
       RowFrame.Free();
@@ -517,20 +517,20 @@ namespace PrintAssignmentEntryUnit {
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
       if (Ctx.StringList.Count > 13)
         Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(13), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint("", RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+      Ctx.Report.TextPrint("", RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
         // Relies on PrintBudgetRow and PrintTariffRow having run for this block first. Otherwise
         // the sum or tariff is still 0.
         double Value = Ctx.SumTimeArray[Col] * Ctx.TariffArray[Col];
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Value, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(2 + Col - StartCol).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Value, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + Col - StartCol].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
       }
       if (WriteSums) {
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(2 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(2 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint("", RowFrame.get_Cells(3 + NoOfCols).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationCost, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(5 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationCostLastYear, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame.get_Cells(6 + NoOfCols).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationCost, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[5 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationCostLastYear, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[6 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
       }
       Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
       RowFrame.Free();

@@ -282,21 +282,21 @@ namespace PrintCompanyDescriptionUnit {
                     RowFrame = new TCyveviaRowFrame();
                     try {
                         TAuditPrintout.InitRowFrame(Self, ref RowFrame, 3);
-                        RowFrame.get_Cells(2).EndPosition = Report.GlueToRightMargin();
+                        RowFrame[2].EndPosition = Report.GlueToRightMargin();
                         // Columns are laid out from the right margin inward, each 50 units wide.
                         // For example, a right margin at 500 gives cell 2 ending at 500, cell 1 at
                         // 450 and cell 0 at 400, so the risk description takes everything left of
                         // 400.
-                        RowFrame.get_Cells(1).EndPosition = (RowFrame.get_Cells(2).EndPosition - 50);
-                        RowFrame.get_Cells(0).EndPosition = (RowFrame.get_Cells(1).EndPosition - 50);
+                        RowFrame[1].EndPosition = (RowFrame[2].EndPosition - 50);
+                        RowFrame[0].EndPosition = (RowFrame[1].EndPosition - 50);
                         // Column headings are printed only when the common text file has more than
                         // 11 lines.
                         if ((DataList.Count > 11)) {
                             Report.TextPrint(DataList.get_Strings(10), 1, 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
-                            Report.TextPrint(DataList.get_Strings(11), (double)((RowFrame.get_Cells(0).EndPosition + 1)), 
+                            Report.TextPrint(DataList.get_Strings(11), (double)((RowFrame[0].EndPosition + 1)), 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
-                            Report.TextPrint(DataList.get_Strings(16), (double)((RowFrame.get_Cells(1).EndPosition + 1)), 
+                            Report.TextPrint(DataList.get_Strings(16), (double)((RowFrame[1].EndPosition + 1)), 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
                         }
                         // This row closes the heading line with the three-cell frame so that the
@@ -327,14 +327,14 @@ namespace PrintCompanyDescriptionUnit {
                                 if ((InherentRisk.RiskNote != "")) {
                                     // Description text wraps between x = 1 and just left of the
                                     // first column border.
-                                    RiskDescriptionLines = Report.LongTextSplit(InherentRisk.RiskNote, 1, (double)((RowFrame.get_Cells(0).EndPosition - 1)), 
+                                    RiskDescriptionLines = Report.LongTextSplit(InherentRisk.RiskNote, 1, (double)((RowFrame[0].EndPosition - 1)), 
                                             AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                                 }
                                 else {
                                     RiskDescriptionLines = new TMemoLines();
                                 }
                                 if ((InherentRisk.PostConnections != "")) {
-                                    PostLines = Report.LongTextSplit(InherentRisk.PostConnections, ((RowFrame.get_Cells(0).EndPosition + 1)), ((RowFrame.get_Cells(1).EndPosition - 1)), 
+                                    PostLines = Report.LongTextSplit(InherentRisk.PostConnections, ((RowFrame[0].EndPosition + 1)), ((RowFrame[1].EndPosition - 1)), 
                                             AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                                 }
                                 else {
@@ -344,7 +344,7 @@ namespace PrintCompanyDescriptionUnit {
                                     // Account claim connections are printed as a comma-separated
                                     // short list, wrapped to the third column.
                                     IAccountClaimConnections AccountClaimConnections = new TAccountClaimConnections(Report.AppStorageUnit, InherentRisk.AccountClaimConnections);
-                                    AccountLines = Report.LongTextSplit(AccountClaimConnections.MakeShortValueCommaList(), ((RowFrame.get_Cells(1).EndPosition + 1)), ((RowFrame.get_Cells(2).EndPosition - 1)), 
+                                    AccountLines = Report.LongTextSplit(AccountClaimConnections.MakeShortValueCommaList(), ((RowFrame[1].EndPosition + 1)), ((RowFrame[2].EndPosition - 1)), 
                                             AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                                 }
                                 else {
@@ -358,13 +358,13 @@ namespace PrintCompanyDescriptionUnit {
                                     for (LoopCounter = 0; (LoopCounter 
                                                 <= (global::System.Math.Max(RiskDescriptionLines.Count, global::System.Math.Max(PostLines.Count, AccountLines.Count)) - 1)); LoopCounter++) {
                                         if ((LoopCounter < RiskDescriptionLines.Count)) {
-                                            Report.TextPrint(RiskDescriptionLines.get_Items(LoopCounter).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
+                                            Report.TextPrint(RiskDescriptionLines[LoopCounter].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                                         }
                                         if ((LoopCounter < PostLines.Count)) {
-                                            Report.TextPrint(PostLines.get_Items(LoopCounter).JustGetText(), (double)((RowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
+                                            Report.TextPrint(PostLines[LoopCounter].JustGetText(), (double)((RowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                                         }
                                         if ((LoopCounter < AccountLines.Count)) {
-                                            Report.TextPrint(AccountLines.get_Items(LoopCounter).JustGetText(), (double)((RowFrame.get_Cells(1).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
+                                            Report.TextPrint(AccountLines[LoopCounter].JustGetText(), (double)((RowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                                         }
                                         // Only the first physical row of a risk uses the initial
                                         // frame; continuation rows switch to the second-row frame

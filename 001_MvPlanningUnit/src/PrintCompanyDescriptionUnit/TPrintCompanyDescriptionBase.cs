@@ -116,24 +116,24 @@ namespace PrintCompanyDescriptionUnit
                 // Columns are laid out from the right margin leftwards, so the note column gets
                 // whatever width remains. Example: with the margin at 190, cells end at 190, 153
                 // (width 37), 128 (width 25) and 91 (width 37).
-                aCyveviaRowFrame.get_Cells(3).EndPosition = Report.GlueToRightMargin();
-                aCyveviaRowFrame.get_Cells(2).EndPosition = (aCyveviaRowFrame.get_Cells(3).EndPosition - 37);
-                aCyveviaRowFrame.get_Cells(1).EndPosition = (aCyveviaRowFrame.get_Cells(2).EndPosition - 25);
-                aCyveviaRowFrame.get_Cells(0).EndPosition = (aCyveviaRowFrame.get_Cells(1).EndPosition - 37);
+                aCyveviaRowFrame[3].EndPosition = Report.GlueToRightMargin();
+                aCyveviaRowFrame[2].EndPosition = (aCyveviaRowFrame[3].EndPosition - 37);
+                aCyveviaRowFrame[1].EndPosition = (aCyveviaRowFrame[2].EndPosition - 25);
+                aCyveviaRowFrame[0].EndPosition = (aCyveviaRowFrame[1].EndPosition - 37);
                 Report.TextPrint(TempStrings.get_Strings(2), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
                 // The special-risk mark is drawn 10 units inside its column rather than at its
                 // left edge.
-                NotePos = (((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)) + 10);
-                PostPos = (aCyveviaRowFrame.get_Cells(0).EndPosition + 1);
-                AccPos = (aCyveviaRowFrame.get_Cells(2).EndPosition + 1);
+                NotePos = (((aCyveviaRowFrame[1].EndPosition + 1)) + 10);
+                PostPos = (aCyveviaRowFrame[0].EndPosition + 1);
+                AccPos = (aCyveviaRowFrame[2].EndPosition + 1);
                 // Heading 4 sits over the post column (cell 1) and heading 3 over the special-risk
                 // column (cell 2). This differs from the order in which the heading lines are
                 // stored.
-                Report.TextPrint(TempStrings.get_Strings(4), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
+                Report.TextPrint(TempStrings.get_Strings(4), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
                 ;
-                Report.TextPrint(TempStrings.get_Strings(3), ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
+                Report.TextPrint(TempStrings.get_Strings(3), ((aCyveviaRowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
                 ;
-                Report.TextPrint(TempStrings.get_Strings(16), ((aCyveviaRowFrame.get_Cells(2).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
+                Report.TextPrint(TempStrings.get_Strings(16), ((aCyveviaRowFrame[2].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
                 ;
                 Report.NewRow(TRowSpacing.rsSingle, aCyveviaRowFrame);
                 // One-based grid rows, up to and including the last row with a note. Rows with a
@@ -146,15 +146,15 @@ namespace PrintCompanyDescriptionUnit
                     // Each text column is wrapped to its own cell width, from one unit after the
                     // previous cell's end to one unit before its own end. This keeps the text
                     // clear of the frame lines.
-                    NoteTextLines = Report.LongTextSplit(TempStr, 1, (aCyveviaRowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                    NoteTextLines = Report.LongTextSplit(TempStr, 1, (aCyveviaRowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                     TempStr = SysUtils.Trim(TMvUtil.GetGridCellStrValue(GridModel, "postconnectionlist-str", i));
-                    PostLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), (aCyveviaRowFrame.get_Cells(1).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                    PostLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[0].EndPosition + 1)), (aCyveviaRowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                     TempStr = SysUtils.Trim(TMvUtil.GetGridCellStrValue(GridModel, "accountclaimconnection-str", i));
                     // The stored account-claim value is turned into a short comma list before
                     // wrapping, so the printed text is not the raw cell content.
                     AccountClaimConnectionUnit.IAccountClaimConnections AccountClImpl = new AccountClaimConnectionUnit.TAccountClaimConnections(Report.AppStorageUnit, TempStr);
                     TempStr = AccountClImpl.MakeShortValueCommaList();
-                    AccountClaimLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(2).EndPosition + 1)), (aCyveviaRowFrame.get_Cells(3).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                    AccountClaimLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[2].EndPosition + 1)), (aCyveviaRowFrame[3].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                     {
                       try
                       {
@@ -168,7 +168,7 @@ namespace PrintCompanyDescriptionUnit
                           j = iterator2;
                           if (j < NoteTextLines.Count)
                           {
-                            Report.TextPrint(NoteTextLines.get_Items(j).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft, -1, null, true);
+                            Report.TextPrint(NoteTextLines[j].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft, -1, null, true);
                           }
                           else
                           {
@@ -176,7 +176,7 @@ namespace PrintCompanyDescriptionUnit
                           }
                           if (j < PostLines.Count)
                           {
-                            Report.TextPrint(PostLines.get_Items(j).JustGetText(), PostPos, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft, -1, null, true);
+                            Report.TextPrint(PostLines[j].JustGetText(), PostPos, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft, -1, null, true);
                           }
                           else
                           {
@@ -194,7 +194,7 @@ namespace PrintCompanyDescriptionUnit
                           }
                           if (j < AccountClaimLines.Count)
                           {
-                            Report.TextPrint(AccountClaimLines.get_Items(j).JustGetText(), AccPos, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft, -1, null, true);
+                            Report.TextPrint(AccountClaimLines[j].JustGetText(), AccPos, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft, -1, null, true);
                           }
                           else
                           {
@@ -315,24 +315,24 @@ namespace PrintCompanyDescriptionUnit
           {
             GridModel = ((TGridMd) ((TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(aGridAddress));
             TAuditPrintout.InitRowFrame(Self, ref aCyveviaRowFrame, 3);
-            aCyveviaRowFrame.get_Cells(2).EndPosition = Report.GlueToRightMargin();
+            aCyveviaRowFrame[2].EndPosition = Report.GlueToRightMargin();
             // Three equal columns: cell 0 ends at a third of the width and cell 1 at twice that
             // (the shift left by one doubles it). Example: a right edge of 180 gives ends at 60,
             // 120 and 180. Integer division drops any remainder from the first two columns.
-            aCyveviaRowFrame.get_Cells(0).EndPosition = (aCyveviaRowFrame.get_Cells(2).EndPosition / 3);
-            aCyveviaRowFrame.get_Cells(1).EndPosition = (aCyveviaRowFrame.get_Cells(0).EndPosition << 1);
+            aCyveviaRowFrame[0].EndPosition = (aCyveviaRowFrame[2].EndPosition / 3);
+            aCyveviaRowFrame[1].EndPosition = (aCyveviaRowFrame[0].EndPosition << 1);
             int stop1 = GridModel.RowCount();
             for (int iterator1 = 1; iterator1 <= stop1; iterator1++)
             {
               row = iterator1;
               TempStr = TMvUtil.GetGridCellStrValue(GridModel, "press", row);
-              PressLines = Report.LongTextSplit(TempStr, 1, (aCyveviaRowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+              PressLines = Report.LongTextSplit(TempStr, 1, (aCyveviaRowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
               TempStr = TMvUtil.GetGridCellStrValue(GridModel, "reason", row);
-              ReasonLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), (aCyveviaRowFrame.get_Cells(1).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+              ReasonLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[0].EndPosition + 1)), (aCyveviaRowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
               TempStr = TMvUtil.GetGridCellStrValue(GridModel, "behaviour", row);
               // Subtracting -(1) adds one, so the behaviour text is wrapped up to one unit past
               // cell 2's end. The other columns stop one unit before their cell end.
-              BehaviourLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)),((aCyveviaRowFrame.get_Cells(2).EndPosition - -(1))), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+              BehaviourLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[1].EndPosition + 1)),((aCyveviaRowFrame[2].EndPosition - -(1))), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
               {
                 try
                 {
@@ -361,8 +361,8 @@ namespace PrintCompanyDescriptionUnit
                     if (TempStrings.Count > 9)
                     {
                       Report.TextPrint(TempStrings.get_Strings(7), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
-                      Report.TextPrint(TempStrings.get_Strings(8), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
-                      Report.TextPrint(TempStrings.get_Strings(9), ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
+                      Report.TextPrint(TempStrings.get_Strings(8), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
+                      Report.TextPrint(TempStrings.get_Strings(9), ((aCyveviaRowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
                     }
                     Report.NewRow(TRowSpacing.rsSingle, aCyveviaRowFrame);
                     First = true;
@@ -373,15 +373,15 @@ namespace PrintCompanyDescriptionUnit
                   {
                     if (j < PressLines.Count)
                     {
-                      Report.TextPrint(PressLines.get_Items(j).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                      Report.TextPrint(PressLines[j].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                     }
                     if (j < ReasonLines.Count)
                     {
-                      Report.TextPrint(ReasonLines.get_Items(j).JustGetText(), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                      Report.TextPrint(ReasonLines[j].JustGetText(), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                     }
                     if (j < BehaviourLines.Count)
                     {
-                      Report.TextPrint(BehaviourLines.get_Items(j).JustGetText(), ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                      Report.TextPrint(BehaviourLines[j].JustGetText(), ((aCyveviaRowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                     }
                     if (j > 0)
                     {
@@ -476,16 +476,16 @@ namespace PrintCompanyDescriptionUnit
           try
           {
             TAuditPrintout.InitRowFrame(Self, ref aCyveviaRowFrame, 2);
-            aCyveviaRowFrame.get_Cells(1).EndPosition = Report.GlueToRightMargin();
+            aCyveviaRowFrame[1].EndPosition = Report.GlueToRightMargin();
             // The two columns split the width evenly. Example: a right edge of 190 puts the
             // divider at 95.
-            aCyveviaRowFrame.get_Cells(0).EndPosition = (aCyveviaRowFrame.get_Cells(1).EndPosition / 2);
+            aCyveviaRowFrame[0].EndPosition = (aCyveviaRowFrame[1].EndPosition / 2);
             // Column headings need lines 10 and 11, so the file must have more than eleven lines
             // for them to be printed.
             if (TempStrings.Count > 11)
             {
               Report.TextPrint(TempStrings.get_Strings(10), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
-              Report.TextPrint(TempStrings.get_Strings(11), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
+              Report.TextPrint(TempStrings.get_Strings(11), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
             }
             Report.NewRow(TRowSpacing.rsSingle, aCyveviaRowFrame);
             rows = 0;
@@ -510,7 +510,7 @@ namespace PrintCompanyDescriptionUnit
                     // line loop below still works with two valid lists.
                     if (Risk.RiskNote != "")
                     {
-                      PressLines = Report.LongTextSplit(Risk.RiskNote, 1, (aCyveviaRowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                      PressLines = Report.LongTextSplit(Risk.RiskNote, 1, (aCyveviaRowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                     }
                     else
                     {
@@ -518,7 +518,7 @@ namespace PrintCompanyDescriptionUnit
                     }
                     if (Risk.PostConnections != "")
                     {
-                      PostLines = Report.LongTextSplit(Risk.PostConnections, ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), (aCyveviaRowFrame.get_Cells(1).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                      PostLines = Report.LongTextSplit(Risk.PostConnections, ((aCyveviaRowFrame[0].EndPosition + 1)), (aCyveviaRowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                     }
                     else
                     {
@@ -531,11 +531,11 @@ namespace PrintCompanyDescriptionUnit
                         {
                           if (j < PressLines.Count)
                           {
-                            Report.TextPrint(PressLines.get_Items(j).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                            Report.TextPrint(PressLines[j].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                           }
                           if (j < PostLines.Count)
                           {
-                            Report.TextPrint(PostLines.get_Items(j).JustGetText(), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                            Report.TextPrint(PostLines[j].JustGetText(), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                           }
                           if (j > 0)
                           {
@@ -650,7 +650,7 @@ namespace PrintCompanyDescriptionUnit
                     Report.TextPrint(FormRisks.Caption, 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
                     Report.NewRow(TRowSpacing.rsSingle);
                   }
-                  Report.TextPrint(aMemoSplitLines.get_Items(LineIdx).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                  Report.TextPrint(aMemoSplitLines[LineIdx].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                   Report.NewRow(TRowSpacing.rsSingle);
                 }
               }
@@ -712,18 +712,18 @@ namespace PrintCompanyDescriptionUnit
               // Columns are laid out from the right margin leftwards with widths 33, 30 and 50,
               // leaving the rest for the description. Example: with the margin at 190, cells end
               // at 190, 157, 127 and 77.
-              aCyveviaRowFrame.get_Cells(3).EndPosition = Report.GlueToRightMargin();
-              aCyveviaRowFrame.get_Cells(2).EndPosition = (aCyveviaRowFrame.get_Cells(3).EndPosition - 33);
-              aCyveviaRowFrame.get_Cells(1).EndPosition = (aCyveviaRowFrame.get_Cells(2).EndPosition - 30);
-              aCyveviaRowFrame.get_Cells(0).EndPosition = (aCyveviaRowFrame.get_Cells(1).EndPosition - 50);
+              aCyveviaRowFrame[3].EndPosition = Report.GlueToRightMargin();
+              aCyveviaRowFrame[2].EndPosition = (aCyveviaRowFrame[3].EndPosition - 33);
+              aCyveviaRowFrame[1].EndPosition = (aCyveviaRowFrame[2].EndPosition - 30);
+              aCyveviaRowFrame[0].EndPosition = (aCyveviaRowFrame[1].EndPosition - 50);
               // Headings use lines 12, 14, 15 and 16 of the text file. Line 13 is not used here,
               // and the headings are printed only when the file has more than fourteen lines.
               if (TempStrings.Count > 14)
               {
                 Report.TextPrint(TempStrings.get_Strings(12), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
-                Report.TextPrint(TempStrings.get_Strings(14), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
-                Report.TextPrint(TempStrings.get_Strings(15), ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
-                Report.TextPrint(TempStrings.get_Strings(16), ((aCyveviaRowFrame.get_Cells(2).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
+                Report.TextPrint(TempStrings.get_Strings(14), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
+                Report.TextPrint(TempStrings.get_Strings(15), ((aCyveviaRowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
+                Report.TextPrint(TempStrings.get_Strings(16), ((aCyveviaRowFrame[2].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
               }
               Report.NewRow(TRowSpacing.rsSingle, aCyveviaRowFrame);
               int stop4 = GridModel.RowCount();
@@ -731,19 +731,19 @@ namespace PrintCompanyDescriptionUnit
               {
                 i = iterator4;
                 TempStr = TMvUtil.GetGridCellStrValue(GridModel, "description-edit", i);
-                DescrTextLines = Report.LongTextSplit(TempStr, 1, (aCyveviaRowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                DescrTextLines = Report.LongTextSplit(TempStr, 1, (aCyveviaRowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                 TempStr = TMvUtil.GetGridCellStrValue(GridModel, "planned-edit", i);
-                PlannedLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), (aCyveviaRowFrame.get_Cells(1).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                PlannedLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[0].EndPosition + 1)), (aCyveviaRowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                 TempStr = TMvUtil.GetGridCellStrValue(GridModel, "posts-edit", i);
                 // As in the risk-factor grid, subtracting -(1) extends the post and account-claim
                 // wrap one unit past the cell end.
-                PostLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)), ((aCyveviaRowFrame.get_Cells(2).EndPosition - -(1))), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                PostLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[1].EndPosition + 1)), ((aCyveviaRowFrame[2].EndPosition - -(1))), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                 // Account claims are trimmed and turned into a short comma list before wrapping,
                 // as in the inherent-risk table.
                 TempStr = SysUtils.Trim(TMvUtil.GetGridCellStrValue(GridModel, "accountclaims-edit", i));
                 AccountClaimConnectionUnit.IAccountClaimConnections AccountClImpl = new AccountClaimConnectionUnit.TAccountClaimConnections(Report.AppStorageUnit, TempStr);
                 TempStr = AccountClImpl.MakeShortValueCommaList();
-                AccountClaimLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame.get_Cells(2).EndPosition + 1)), ((aCyveviaRowFrame.get_Cells(3).EndPosition - -(1))), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+                AccountClaimLines = Report.LongTextSplit(TempStr, ((aCyveviaRowFrame[2].EndPosition + 1)), ((aCyveviaRowFrame[3].EndPosition - -(1))), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                 {
                   try
                   {
@@ -755,19 +755,19 @@ namespace PrintCompanyDescriptionUnit
                       j = iterator5;
                       if (j < DescrTextLines.Count)
                       {
-                        Report.TextPrint(DescrTextLines.get_Items(j).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                        Report.TextPrint(DescrTextLines[j].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                       }
                       if (j < PlannedLines.Count)
                       {
-                        Report.TextPrint(PlannedLines.get_Items(j).JustGetText(), ((aCyveviaRowFrame.get_Cells(0).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                        Report.TextPrint(PlannedLines[j].JustGetText(), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                       }
                       if (j < PostLines.Count)
                       {
-                        Report.TextPrint(PostLines.get_Items(j).JustGetText(), ((aCyveviaRowFrame.get_Cells(1).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                        Report.TextPrint(PostLines[j].JustGetText(), ((aCyveviaRowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                       }
                       if (j < AccountClaimLines.Count)
                       {
-                        Report.TextPrint(AccountClaimLines.get_Items(j).JustGetText(), ((aCyveviaRowFrame.get_Cells(2).EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+                        Report.TextPrint(AccountClaimLines[j].JustGetText(), ((aCyveviaRowFrame[2].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
                       }
                       if (j > 0)
                       {

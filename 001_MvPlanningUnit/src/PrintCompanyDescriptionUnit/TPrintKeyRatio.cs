@@ -46,13 +46,13 @@ namespace PrintCompanyDescriptionUnit
           // Layout: the name column takes the first 40% of the printable width, and the remaining
           // 60% is split evenly into four year columns. With a right margin of 2000, cell 0 ends
           // at 800, the step is 300, and cells 1 to 4 end at 1100, 1400, 1700 and 2000.
-          rowFrame.get_Cells(0).EndPosition = (int) System.Math.Round(Report.GlueToRightMargin() * 0.4);
+          rowFrame[0].EndPosition = (int) System.Math.Round(Report.GlueToRightMargin() * 0.4);
           // The last cell is pinned to the margin so that the remainder lost by the integer
           // division goes to the last column.
-          rowFrame.get_Cells(4).EndPosition = Report.GlueToRightMargin();
-          int columnWidth = (rowFrame.get_Cells(4).EndPosition - rowFrame.get_Cells(0).EndPosition) / 4;
+          rowFrame[4].EndPosition = Report.GlueToRightMargin();
+          int columnWidth = (rowFrame[4].EndPosition - rowFrame[0].EndPosition) / 4;
           for (int column = 1; column <= 3; column++)
-            rowFrame.get_Cells(column).EndPosition = rowFrame.get_Cells(column - 1).EndPosition + columnWidth;
+            rowFrame[column].EndPosition = rowFrame[column - 1].EndPosition + columnWidth;
 
           if (texts.Count > 0)
           {
@@ -72,7 +72,7 @@ namespace PrintCompanyDescriptionUnit
             // is shown. A null result from LeftPart skips the header.
             string dateText = LeftPart(dateModel.Value.ToString(), 10);
             if (dateText != null)
-              Report.TextPrint(dateText, rowFrame.get_Cells(column).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
+              Report.TextPrint(dateText, rowFrame[column].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
           }
           Report.NewRow(ReportTypesUnit.TRowSpacing.rsNormal, rowFrame);
 
@@ -81,12 +81,12 @@ namespace PrintCompanyDescriptionUnit
           {
             // The name is clipped at the end of cell 0, less one, so it cannot run into the first
             // year column.
-            Report.TextPrint(keyRatioManager.GetName(grid, row).Value, 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft, rowFrame.get_Cells(0).EndPosition - 1, (VelriVo.TCyveviaFrame) null);
+            Report.TextPrint(keyRatioManager.GetName(grid, row).Value, 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft, rowFrame[0].EndPosition - 1, (VelriVo.TCyveviaFrame) null);
             for (int year = 0; year < 4; year++)
             {
               // Zero values are left blank, and the number format also hides zero.
               if (keyRatioManager.GetValue(grid, row, year).Value != 0f)
-                Report.NumberPrint(keyRatioManager.GetValue(grid, row, year).Value, rowFrame.get_Cells(year + 1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taRight, numberFormat, (VelriVo.TCyveviaFrame) null);
+                Report.NumberPrint(keyRatioManager.GetValue(grid, row, year).Value, rowFrame[year + 1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taRight, numberFormat, (VelriVo.TCyveviaFrame) null);
             }
             // The last row switches the frame before its NewRow, so that the closing frame line is
             // drawn under the final row only.

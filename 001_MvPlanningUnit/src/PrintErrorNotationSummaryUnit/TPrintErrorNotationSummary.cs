@@ -97,7 +97,7 @@ namespace PrintErrorNotationSummaryUnit
 					// Both sides are coalesced to empty and compared ordinally, so a null account
 					// equals an empty one. On the first row PrevAcc is empty, so a first row with
 					// a null or empty account gets no heading at all.
-					if (string.CompareOrdinal(PrevAcc ?? "", ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("post")).get_Value(I)).Value ?? "") != 0)
+					if (string.CompareOrdinal(PrevAcc ?? "", ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("post"))[I]).Value ?? "") != 0)
 					{
 						// Skipping I == 0 keeps a subtotal from printing before the first account,
 						// when the sums are still zero.
@@ -121,17 +121,17 @@ namespace PrintErrorNotationSummaryUnit
 							SumCorrDev = 0;
 							SumCorrClass = 0;
 						}
-						PrevAcc = ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("post")).get_Value(I)).Value;
+						PrevAcc = ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("post"))[I]).Value;
 						Report.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(Report.AppStorageUnit, PrevAcc), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.BoldDataInput), ReportTypesUnit.TTabAlignment.Left);
 						Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);
 					}
 					// The error text is wrapped to width 70, not to the gap before ValueDiffCol.
 					// Its first line shares the row with the numbers, and any further lines follow
 					// below them.
-					TheSplit = Report.LongTextSplit(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("text")).get_Value(I)).Value, SubsCol, 70, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), false);
+					TheSplit = Report.LongTextSplit(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("text"))[I]).Value, SubsCol, 70, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), false);
 					if (TheSplit.Count > 0)
 					{
-						Report.TextPrint(TheSplit.get_Items(0).JustGetText(), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
+						Report.TextPrint(TheSplit[0].JustGetText(), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 					}
 					else
 					{
@@ -139,7 +139,7 @@ namespace PrintErrorNotationSummaryUnit
 						// column before the numbers on the same row.
 						Report.TextPrint("", SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 					}
-					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("value-diff")).get_Value(I)).Value)
+					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("value-diff"))[I]).Value)
 					{
 						Report.TextPrint("X", ValueDiffCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 					}
@@ -149,26 +149,26 @@ namespace PrintErrorNotationSummaryUnit
 					}
 					// Counter is a double so each integer cell can go to NumberPrint and into the
 					// running double sums without a separate cast.
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("sizeofsel")).get_Value(I)).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("sizeofsel"))[I]).Value;
 					Report.NumberPrint(Counter, SelectionCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("population")).get_Value(I)).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("population"))[I]).Value;
 					Report.NumberPrint(Counter, PopulationCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("deviation")).get_Value(I)).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("deviation"))[I]).Value;
 					SumDev = SumDev + Counter;
 					Report.NumberPrint(Counter, DevCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("corr-deviation")).get_Value(I)).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("corr-deviation"))[I]).Value;
 					SumCorrDev = SumCorrDev + Counter;
 					Report.NumberPrint(Counter, CorrDevCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("class")).get_Value(I)).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("class"))[I]).Value;
 					SumClass = SumClass + Counter;
 					Report.NumberPrint(Counter, ClassCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("corr-class")).get_Value(I)).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("corr-class"))[I]).Value;
 					SumCorrClass = SumCorrClass + Counter;
 					Report.NumberPrint(Counter, CorrClassCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
 					Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);
 					for (J = 1; J <= TheSplit.Count - 1; J++)
 					{
-						Report.TextPrint(TheSplit.get_Items(J).JustGetText(), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
+						Report.TextPrint(TheSplit[J].JustGetText(), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 						Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);
 					}
 					// FreeAndNil takes an object by ref, so the split is passed through an object
@@ -198,31 +198,31 @@ namespace PrintErrorNotationSummaryUnit
 				// CellWidth is (200 - 70) / 4 = 32 by integer division, and the cells end at 102,
 				// 134, 166 and 198. Up to 3 units of remainder are left unused on the right.
 				RowFrame.Columns = 5;
-				RowFrame.get_Cells(0).EndPosition = checked((int)System.Math.Round(Report.GlueToRightMargin() * 0.35));
-				CellWidth = (Report.GlueToRightMargin() - RowFrame.get_Cells(0).EndPosition) / 4;
-				RowFrame.get_Cells(1).EndPosition = RowFrame.get_Cells(0).EndPosition + CellWidth;
-				RowFrame.get_Cells(2).EndPosition = RowFrame.get_Cells(1).EndPosition + CellWidth;
-				RowFrame.get_Cells(3).EndPosition = RowFrame.get_Cells(2).EndPosition + CellWidth;
-				RowFrame.get_Cells(4).EndPosition = RowFrame.get_Cells(3).EndPosition + CellWidth;
-				RowFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.LeftRight;
-				RowFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.LeftRight;
-				RowFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.LeftRight;
-				RowFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.LeftRightTop;
+				RowFrame[0].EndPosition = checked((int)System.Math.Round(Report.GlueToRightMargin() * 0.35));
+				CellWidth = (Report.GlueToRightMargin() - RowFrame[0].EndPosition) / 4;
+				RowFrame[1].EndPosition = RowFrame[0].EndPosition + CellWidth;
+				RowFrame[2].EndPosition = RowFrame[1].EndPosition + CellWidth;
+				RowFrame[3].EndPosition = RowFrame[2].EndPosition + CellWidth;
+				RowFrame[4].EndPosition = RowFrame[3].EndPosition + CellWidth;
+				RowFrame[1].Borders = FrameTypesUnit.TBorderSet.LeftRight;
+				RowFrame[2].Borders = FrameTypesUnit.TBorderSet.LeftRight;
+				RowFrame[3].Borders = FrameTypesUnit.TBorderSet.LeftRight;
+				RowFrame[4].Borders = FrameTypesUnit.TBorderSet.LeftRightTop;
 				// The header frame shares the first three cell ends with RowFrame so its borders
 				// line up with the number columns. Its fourth cell is left at its default end.
 				HeaderFrame.Columns = 4;
-				HeaderFrame.get_Cells(0).EndPosition = RowFrame.get_Cells(0).EndPosition;
-				HeaderFrame.get_Cells(1).EndPosition = RowFrame.get_Cells(1).EndPosition;
-				HeaderFrame.get_Cells(2).EndPosition = RowFrame.get_Cells(2).EndPosition;
-				HeaderFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.Left;
-				HeaderFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.LeftTop;
-				HeaderFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.LeftTop;
-				HeaderFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Top;
+				HeaderFrame[0].EndPosition = RowFrame[0].EndPosition;
+				HeaderFrame[1].EndPosition = RowFrame[1].EndPosition;
+				HeaderFrame[2].EndPosition = RowFrame[2].EndPosition;
+				HeaderFrame[3].Borders = FrameTypesUnit.TBorderSet.Left;
+				HeaderFrame[2].Borders = FrameTypesUnit.TBorderSet.LeftTop;
+				HeaderFrame[1].Borders = FrameTypesUnit.TBorderSet.LeftTop;
+				HeaderFrame[0].Borders = FrameTypesUnit.TBorderSet.Top;
 				// Headings 0 and 1 are centred on the end of cells 1 and 3, which is the boundary
 				// between each pair of columns. One heading sits over the current-year pair and
 				// the other over the prior-year pair.
-				Report.TextPrint(Strings.get_Strings(0), RowFrame.get_Cells(1).EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
-				Report.TextPrint(Strings.get_Strings(1), RowFrame.get_Cells(3).EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
+				Report.TextPrint(Strings.get_Strings(0), RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
+				Report.TextPrint(Strings.get_Strings(1), RowFrame[3].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);
 				// Description and cause are wrapped to one cell's width and repeated under both
 				// pairs of columns. The loop runs to the longer of the two, so the shorter one
@@ -236,13 +236,13 @@ namespace PrintErrorNotationSummaryUnit
 					{
 						if (I < DescriptionText.Count)
 						{
-							Report.TextPrint(DescriptionText.get_Items(I).JustGetText(), RowFrame.get_Cells(0).EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
-							Report.TextPrint(DescriptionText.get_Items(I).JustGetText(), RowFrame.get_Cells(2).EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
+							Report.TextPrint(DescriptionText[I].JustGetText(), RowFrame[0].EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
+							Report.TextPrint(DescriptionText[I].JustGetText(), RowFrame[2].EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
 						}
 						if (I < CauseText.Count)
 						{
-							Report.TextPrint(CauseText.get_Items(I).JustGetText(), RowFrame.get_Cells(1).EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
-							Report.TextPrint(CauseText.get_Items(I).JustGetText(), RowFrame.get_Cells(3).EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
+							Report.TextPrint(CauseText[I].JustGetText(), RowFrame[1].EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
+							Report.TextPrint(CauseText[I].JustGetText(), RowFrame[3].EndPosition + CellWidth / 2, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Center);
 						}
 						Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);
 						I = I + 1;
@@ -258,82 +258,82 @@ namespace PrintErrorNotationSummaryUnit
 				Report.TextPrint(Strings.get_Strings(4), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 				// Numbers are right-aligned one unit inside each cell end so they do not touch the
 				// cell's right border.
-				Report.NumberPrint(ErrorOnPosts.SumConfirmedDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumConfirmedClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumConfirmedDevError_PrevYears . Value, RowFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumConfirmedClassError_PrevYears . Value, RowFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumConfirmedDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumConfirmedClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumConfirmedDevError_PrevYears . Value, RowFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumConfirmedClassError_PrevYears . Value, RowFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				Report.TextPrint(Strings.get_Strings(5), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedDevError_PrevYears . Value, RowFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedClassError_PrevYears . Value, RowFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedDevError_PrevYears . Value, RowFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedClassError_PrevYears . Value, RowFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				Report.TextPrint(Strings.get_Strings(6), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesDevError_PrevYears . Value, RowFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesClassError_PrevYears . Value, RowFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesDevError_PrevYears . Value, RowFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumValueDifferencesClassError_PrevYears . Value, RowFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				Report.TextPrint(Strings.get_Strings(7), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesDevError_PrevYears . Value, RowFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesClassError_PrevYears . Value, RowFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesDevError_PrevYears . Value, RowFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumCorrectedValueDifferencesClassError_PrevYears . Value, RowFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				Report.TextPrint(Strings.get_Strings(8), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumRemainingDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumRemainingClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumRemainingDevError_PrevYears . Value, RowFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumRemainingClassError_PrevYears . Value, RowFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumRemainingDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumRemainingClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumRemainingDevError_PrevYears . Value, RowFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumRemainingClassError_PrevYears . Value, RowFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				// Cells 3 and 4 drop their left borders before the separator line because the rows
 				// below fill only the current-year columns.
-				RowFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.Right;
-				RowFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.Right;
+				RowFrame[3].Borders = FrameTypesUnit.TBorderSet.Right;
+				RowFrame[4].Borders = FrameTypesUnit.TBorderSet.Right;
 				Report.NewRow(ReportTypesUnit.TRowSpacing.WithLine, 9, RowFrame);
 				Report.TextPrint(Strings.get_Strings(20), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumEstimatedDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumEstimatedDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				// Borders are set for the next row before NewRow is called, because NewRow draws
 				// the frame as it stands at that moment. Moving these assignments after the call
 				// would change which row gets the borders.
-				RowFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.No;
-				RowFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.No;
-				RowFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.No;
-				RowFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.LeftTop;
+				RowFrame[3].Borders = FrameTypesUnit.TBorderSet.No;
+				RowFrame[4].Borders = FrameTypesUnit.TBorderSet.No;
+				RowFrame[2].Borders = FrameTypesUnit.TBorderSet.No;
+				RowFrame[1].Borders = FrameTypesUnit.TBorderSet.LeftTop;
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
-				RowFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.No;
-				RowFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.No;
-				RowFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.LeftRightTop;
-				RowFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.LeftRightTop;
+				RowFrame[3].Borders = FrameTypesUnit.TBorderSet.No;
+				RowFrame[4].Borders = FrameTypesUnit.TBorderSet.No;
+				RowFrame[2].Borders = FrameTypesUnit.TBorderSet.LeftRightTop;
+				RowFrame[1].Borders = FrameTypesUnit.TBorderSet.LeftRightTop;
 				Report.TextPrint(Strings.get_Strings(21), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumDevErrorBeforeConsideringLastYear . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumClassErrorBeforeConsideringLastYear . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumDevErrorBeforeConsideringLastYear . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumClassErrorBeforeConsideringLastYear . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.WithLine, 9, RowFrame);
 				Report.TextPrint(Strings.get_Strings(9), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumDevErrorsFromPrevYear . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumClassErrorsFromPrevYear . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumDevErrorsFromPrevYear . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumClassErrorsFromPrevYear . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				// These rows close with HeaderFrame instead of RowFrame to draw its top-only and
 				// left-top borders for the prior-year and total lines.
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, HeaderFrame);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.WithLine, 9, RowFrame);
 				Report.TextPrint(Strings.get_Strings(10), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.SumDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.SumClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.SumClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, HeaderFrame);
 				Report.TextPrint(Strings.get_Strings(11), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.AcceptedDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.AcceptedClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.AcceptedDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.AcceptedClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, RowFrame);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.WithLine, 9, RowFrame);
 				// The margin row closes the box: cell 1 gets left and bottom borders, and cell 2
 				// gets left, top and bottom.
-				HeaderFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.LeftBottom;
-				HeaderFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.LeftTopBottom;
+				HeaderFrame[1].Borders = FrameTypesUnit.TBorderSet.LeftBottom;
+				HeaderFrame[2].Borders = FrameTypesUnit.TBorderSet.LeftTopBottom;
 				Report.TextPrint(Strings.get_Strings(12), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
-				Report.NumberPrint(ErrorOnPosts.MarginDevError . Value, RowFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
-				Report.NumberPrint(ErrorOnPosts.MarginClassError . Value, RowFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.MarginDevError . Value, RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
+				Report.NumberPrint(ErrorOnPosts.MarginClassError . Value, RowFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger );
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, HeaderFrame);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.Normal, null);
 				// The note is read from the form's "note" node under BasicAddress. The cast

@@ -135,40 +135,40 @@ namespace PrintFollowUpUnit
 					if (HasFollowUpEdit)
 					{
 						RFrame.Columns = 6;
-						RFrame.get_Cells(0).EndPosition = 30;
+						RFrame[0].EndPosition = 30;
 						// Each of the three wide columns takes 20% of the right-margin position,
 						// after a fixed 30-unit first column. If GlueToRightMargin() returned 500,
 						// the ends would be 30, 130, 230, 330, 360 and 500. The last column
 						// absorbs the rounding remainder.
-						RFrame.get_Cells(1).EndPosition = ((int)(RFrame.get_Cells(0).EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.2)))));
-						RFrame.get_Cells(2).EndPosition = ((int)(RFrame.get_Cells(1).EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.2)))));
-						RFrame.get_Cells(3).EndPosition = ((int)(RFrame.get_Cells(2).EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.2)))));
+						RFrame[1].EndPosition = ((int)(RFrame[0].EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.2)))));
+						RFrame[2].EndPosition = ((int)(RFrame[1].EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.2)))));
+						RFrame[3].EndPosition = ((int)(RFrame[2].EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.2)))));
 						// The column before the last is a fixed 30 units wide, measured from the
 						// previous end rather than from the margin.
-						RFrame.get_Cells(4).EndPosition = RFrame.get_Cells(3).EndPosition + 30;
-						RFrame.get_Cells(5).EndPosition = Report.GlueToRightMargin();
-						RFrame.get_Cells(0).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(1).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(2).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(3).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(5).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop | TBorderSet.BorderRight;
+						RFrame[4].EndPosition = RFrame[3].EndPosition + 30;
+						RFrame[5].EndPosition = Report.GlueToRightMargin();
+						RFrame[0].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[1].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[2].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[3].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[5].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop | TBorderSet.BorderRight;
 					}
 					else
 					{
 						RFrame.Columns = 5;
-						RFrame.get_Cells(0).EndPosition = 30;
+						RFrame[0].EndPosition = 30;
 						// In the five-column layout the two wide columns take 30% each. With a
 						// margin of 500 the ends are 30, 180, 330, 360 and 500.
-						RFrame.get_Cells(1).EndPosition = ((int)(RFrame.get_Cells(0).EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.3)))));
-						RFrame.get_Cells(2).EndPosition = ((int)(RFrame.get_Cells(1).EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.3)))));
-						RFrame.get_Cells(3).EndPosition = RFrame.get_Cells(2).EndPosition + 30;
-						RFrame.get_Cells(4).EndPosition = Report.GlueToRightMargin();
-						RFrame.get_Cells(0).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(1).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(2).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(3).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
-						RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop | TBorderSet.BorderRight;
+						RFrame[1].EndPosition = ((int)(RFrame[0].EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.3)))));
+						RFrame[2].EndPosition = ((int)(RFrame[1].EndPosition + checked(unchecked((long)Math.Round(Report.GlueToRightMargin() * 0.3)))));
+						RFrame[3].EndPosition = RFrame[2].EndPosition + 30;
+						RFrame[4].EndPosition = Report.GlueToRightMargin();
+						RFrame[0].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[1].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[2].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[3].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop;
+						RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderTop | TBorderSet.BorderRight;
 					}
 				}
 				// The file must hold at least six lines: line 0 is the summary caption used after
@@ -178,15 +178,15 @@ namespace PrintFollowUpUnit
 				{
 					if (HasFollowUpEdit)
 					{
-						Header1Lines = Report.LongTextSplit(StringList.get_Strings(1), 1d, RFrame.get_Cells(0).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header2Lines = Report.LongTextSplit(StringList.get_Strings(2), RFrame.get_Cells(0).EndPosition, RFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header3Lines = Report.LongTextSplit(StringList.get_Strings(3), RFrame.get_Cells(1).EndPosition + 1, RFrame.get_Cells(2).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header1Lines = Report.LongTextSplit(StringList.get_Strings(1), 1d, RFrame[0].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header2Lines = Report.LongTextSplit(StringList.get_Strings(2), RFrame[0].EndPosition, RFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header3Lines = Report.LongTextSplit(StringList.get_Strings(3), RFrame[1].EndPosition + 1, RFrame[2].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
 						// In the six-column layout the fourth heading is fixed text. File lines 4
 						// and 5 then move to the fifth and sixth columns, so the same file serves
 						// both layouts.
-						Header4Lines = Report.LongTextSplit("Redigerad text f\u00f6r brev", RFrame.get_Cells(2).EndPosition + 1, RFrame.get_Cells(3).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header5Lines = Report.LongTextSplit(StringList.get_Strings(4), RFrame.get_Cells(3).EndPosition + 1, RFrame.get_Cells(4).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header6Lines = Report.LongTextSplit(StringList.get_Strings(5), RFrame.get_Cells(4).EndPosition + 1, RFrame.get_Cells(5).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header4Lines = Report.LongTextSplit("Redigerad text f\u00f6r brev", RFrame[2].EndPosition + 1, RFrame[3].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header5Lines = Report.LongTextSplit(StringList.get_Strings(4), RFrame[3].EndPosition + 1, RFrame[4].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header6Lines = Report.LongTextSplit(StringList.get_Strings(5), RFrame[4].EndPosition + 1, RFrame[5].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
 						Max = 0;
 						UpdateMax(Header1Lines, ref Max);
 						UpdateMax(Header2Lines, ref Max);
@@ -197,11 +197,11 @@ namespace PrintFollowUpUnit
 					}
 					else
 					{
-						Header1Lines = Report.LongTextSplit(StringList.get_Strings(1), 1d, RFrame.get_Cells(0).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header2Lines = Report.LongTextSplit(StringList.get_Strings(2), RFrame.get_Cells(0).EndPosition, RFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header3Lines = Report.LongTextSplit(StringList.get_Strings(3), RFrame.get_Cells(1).EndPosition + 1, RFrame.get_Cells(2).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header4Lines = Report.LongTextSplit(StringList.get_Strings(4), RFrame.get_Cells(2).EndPosition + 1, RFrame.get_Cells(3).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
-						Header5Lines = Report.LongTextSplit(StringList.get_Strings(5), RFrame.get_Cells(3).EndPosition + 1, RFrame.get_Cells(4).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header1Lines = Report.LongTextSplit(StringList.get_Strings(1), 1d, RFrame[0].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header2Lines = Report.LongTextSplit(StringList.get_Strings(2), RFrame[0].EndPosition, RFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header3Lines = Report.LongTextSplit(StringList.get_Strings(3), RFrame[1].EndPosition + 1, RFrame[2].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header4Lines = Report.LongTextSplit(StringList.get_Strings(4), RFrame[2].EndPosition + 1, RFrame[3].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
+						Header5Lines = Report.LongTextSplit(StringList.get_Strings(5), RFrame[3].EndPosition + 1, RFrame[4].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), true);
 						Max = 0;
 						UpdateMax(Header1Lines, ref Max);
 						UpdateMax(Header2Lines, ref Max);
@@ -223,46 +223,46 @@ namespace PrintFollowUpUnit
 						// wraps to several lines ends up closed top and bottom.
 						if (Index == 1)
 						{
-							RFrame.get_Cells(0).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-							RFrame.get_Cells(1).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-							RFrame.get_Cells(2).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-							RFrame.get_Cells(3).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+							RFrame[0].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+							RFrame[1].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+							RFrame[2].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+							RFrame[3].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
 							if (HasFollowUpEdit)
 							{
-								RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-								RFrame.get_Cells(5).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
+								RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+								RFrame[5].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
 							}
 							else
-								RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
+								RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
 						}
 						// Blank or missing heading lines still print an empty string at the same
 						// tab, so every column occupies its slot on the row.
-						if (Header1Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header1Lines.get_Items(Index).JustGetText())))
-							Report.TextPrint(Header1Lines.get_Items(Index).JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+						if (Header1Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header1Lines[Index].JustGetText())))
+							Report.TextPrint(Header1Lines[Index].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						else
 							Report.TextPrint("", 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
-						if (Header2Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header2Lines.get_Items(Index).JustGetText())))
-							Report.TextPrint(Header2Lines.get_Items(Index).JustGetText(), RFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+						if (Header2Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header2Lines[Index].JustGetText())))
+							Report.TextPrint(Header2Lines[Index].JustGetText(), RFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						else
-							Report.TextPrint("", RFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
-						if (Header3Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header3Lines.get_Items(Index).JustGetText())))
-							Report.TextPrint(Header3Lines.get_Items(Index).JustGetText(), RFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+							Report.TextPrint("", RFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+						if (Header3Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header3Lines[Index].JustGetText())))
+							Report.TextPrint(Header3Lines[Index].JustGetText(), RFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						else
-							Report.TextPrint("", RFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
-						if (Header4Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header4Lines.get_Items(Index).JustGetText())))
-							Report.TextPrint(Header4Lines.get_Items(Index).JustGetText(), RFrame.get_Cells(2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+							Report.TextPrint("", RFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+						if (Header4Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header4Lines[Index].JustGetText())))
+							Report.TextPrint(Header4Lines[Index].JustGetText(), RFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						else
-							Report.TextPrint("", RFrame.get_Cells(2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
-						if (Header5Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header5Lines.get_Items(Index).JustGetText())))
-							Report.TextPrint(Header5Lines.get_Items(Index).JustGetText(), RFrame.get_Cells(3).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+							Report.TextPrint("", RFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+						if (Header5Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header5Lines[Index].JustGetText())))
+							Report.TextPrint(Header5Lines[Index].JustGetText(), RFrame[3].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						else
-							Report.TextPrint("", RFrame.get_Cells(3).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+							Report.TextPrint("", RFrame[3].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						if (HasFollowUpEdit)
 						{
-							if (Header6Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header6Lines.get_Items(Index).JustGetText())))
-								Report.TextPrint(Header6Lines.get_Items(Index).JustGetText(), RFrame.get_Cells(4).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+							if (Header6Lines.Count > Index && !string.IsNullOrEmpty(SysUtils.Trim(Header6Lines[Index].JustGetText())))
+								Report.TextPrint(Header6Lines[Index].JustGetText(), RFrame[4].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 							else
-								Report.TextPrint("", RFrame.get_Cells(4).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
+								Report.TextPrint("", RFrame[4].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.BoldLarge), TTabAlignment.tlLeft);
 						}
 						Report.NewRow(TRowSpacing.rsSINGLE, 14, RFrame);
 					}
@@ -271,20 +271,20 @@ namespace PrintFollowUpUnit
 				{
 					// Each cell value is read as a string model at the row index. Long text is
 					// wrapped to the cell's width, so one item can span several printed lines.
-					string Col1Text = ((TStrMd)(aCol1Md.get_Value(Index))).Value;
-					Col1Lines = Report.LongTextSplit(Col1Text, 1d, RFrame.get_Cells(0).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
-					string Col2Text = ((TStrMd)(aCol2Md.get_Value(Index))).Value;
-					Col2Lines = Report.LongTextSplit(Col2Text, RFrame.get_Cells(0).EndPosition, RFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
-					string Col3Text = ((TStrMd)(aCol3Md.get_Value(Index))).Value;
-					Col3Lines = Report.LongTextSplit(Col3Text, RFrame.get_Cells(1).EndPosition + 1, RFrame.get_Cells(2).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
-					string Col4Text = ((TStrMd)(aCol4Md.get_Value(Index))).Value;
-					Col4Lines = Report.LongTextSplit(Col4Text, RFrame.get_Cells(2).EndPosition + 1, RFrame.get_Cells(3).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
-					string Col5Text = ((TStrMd)(aCol5Md.get_Value(Index))).Value;
-					Col5Lines = Report.LongTextSplit(Col5Text, RFrame.get_Cells(3).EndPosition + 1, RFrame.get_Cells(4).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
+					string Col1Text = ((TStrMd)(aCol1Md[Index])).Value;
+					Col1Lines = Report.LongTextSplit(Col1Text, 1d, RFrame[0].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
+					string Col2Text = ((TStrMd)(aCol2Md[Index])).Value;
+					Col2Lines = Report.LongTextSplit(Col2Text, RFrame[0].EndPosition, RFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
+					string Col3Text = ((TStrMd)(aCol3Md[Index])).Value;
+					Col3Lines = Report.LongTextSplit(Col3Text, RFrame[1].EndPosition + 1, RFrame[2].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
+					string Col4Text = ((TStrMd)(aCol4Md[Index])).Value;
+					Col4Lines = Report.LongTextSplit(Col4Text, RFrame[2].EndPosition + 1, RFrame[3].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
+					string Col5Text = ((TStrMd)(aCol5Md[Index])).Value;
+					Col5Lines = Report.LongTextSplit(Col5Text, RFrame[3].EndPosition + 1, RFrame[4].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
 					if (aCol6Md != null)
 					{
-						string Col6Text = ((TStrMd)(aCol6Md.get_Value(Index))).Value;
-						Col6Lines = Report.LongTextSplit(Col6Text, RFrame.get_Cells(4).EndPosition + 1, RFrame.get_Cells(5).EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
+						string Col6Text = ((TStrMd)(aCol6Md[Index])).Value;
+						Col6Lines = Report.LongTextSplit(Col6Text, RFrame[4].EndPosition + 1, RFrame[5].EndPosition + 1 - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), false);
 					}
 
 					try
@@ -292,17 +292,17 @@ namespace PrintFollowUpUnit
 						// Borders are reset to left-only for each item. Only the item's last
 						// printed line gets a bottom border, which draws one separating line per
 						// item.
-						RFrame.get_Cells(0).Borders = TBorderSet.BorderLeft;
-						RFrame.get_Cells(1).Borders = TBorderSet.BorderLeft;
-						RFrame.get_Cells(2).Borders = TBorderSet.BorderLeft;
-						RFrame.get_Cells(3).Borders = TBorderSet.BorderLeft;
+						RFrame[0].Borders = TBorderSet.BorderLeft;
+						RFrame[1].Borders = TBorderSet.BorderLeft;
+						RFrame[2].Borders = TBorderSet.BorderLeft;
+						RFrame[3].Borders = TBorderSet.BorderLeft;
 						if (HasFollowUpEdit)
 						{
-							RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft;
-							RFrame.get_Cells(5).Borders = TBorderSet.BorderLeft | TBorderSet.BorderRight;
+							RFrame[4].Borders = TBorderSet.BorderLeft;
+							RFrame[5].Borders = TBorderSet.BorderLeft | TBorderSet.BorderRight;
 						}
 						else
-							RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderRight;
+							RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderRight;
 						int PrintCounter = 0;
 						// An item keeps printing lines while the listed columns still have text. A
 						// column that runs out earlier simply prints nothing on the remaining
@@ -310,20 +310,20 @@ namespace PrintFollowUpUnit
 						while (PrintCounter < Col1Lines.Count || PrintCounter < Col2Lines.Count || PrintCounter < Col4Lines.Count || PrintCounter < Col5Lines.Count)
 						{
 							if (PrintCounter < Col1Lines.Count)
-								Report.TextPrint(Col1Lines.get_Items(PrintCounter).JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
+								Report.TextPrint(Col1Lines[PrintCounter].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
 							if (PrintCounter < Col2Lines.Count)
-								Report.TextPrint(Col2Lines.get_Items(PrintCounter).JustGetText(), RFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
+								Report.TextPrint(Col2Lines[PrintCounter].JustGetText(), RFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
 							if (PrintCounter < Col3Lines.Count)
-								Report.TextPrint(Col3Lines.get_Items(PrintCounter).JustGetText(), RFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
+								Report.TextPrint(Col3Lines[PrintCounter].JustGetText(), RFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
 							if (PrintCounter < Col4Lines.Count)
-								Report.TextPrint(Col4Lines.get_Items(PrintCounter).JustGetText(), RFrame.get_Cells(2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
+								Report.TextPrint(Col4Lines[PrintCounter].JustGetText(), RFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
 							if (PrintCounter < Col5Lines.Count)
-								Report.TextPrint(Col5Lines.get_Items(PrintCounter).JustGetText(), RFrame.get_Cells(3).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
+								Report.TextPrint(Col5Lines[PrintCounter].JustGetText(), RFrame[3].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
 							if (HasFollowUpEdit)
 							{
 								if (PrintCounter < Col6Lines.Count)
 								{
-									Report.TextPrint(Col6Lines.get_Items(PrintCounter).JustGetText(), RFrame.get_Cells(4).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
+									Report.TextPrint(Col6Lines[PrintCounter].JustGetText(), RFrame[4].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
 								}
 							}
 							PrintCounter = PrintCounter + 1;
@@ -331,18 +331,18 @@ namespace PrintFollowUpUnit
 							// border lands exactly on the row that ends the loop.
 							if (PrintCounter >= Col1Lines.Count && PrintCounter >= Col2Lines.Count && PrintCounter >= Col4Lines.Count && PrintCounter >= Col5Lines.Count)
 							{
-								RFrame.get_Cells(0).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-								RFrame.get_Cells(1).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-								RFrame.get_Cells(2).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-								RFrame.get_Cells(3).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+								RFrame[0].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+								RFrame[1].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+								RFrame[2].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+								RFrame[3].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
 								if (HasFollowUpEdit)
 								{
-									RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
-									RFrame.get_Cells(5).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
+									RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
+									RFrame[5].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
 								}
 								else
 								{
-									RFrame.get_Cells(4).Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
+									RFrame[4].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom | TBorderSet.BorderRight;
 								}
 								Report.NewRow(TRowSpacing.rsSINGLE, 14, RFrame);
 							}

@@ -310,66 +310,66 @@ namespace PrintFundamentalDataUnit
 						if (LanguageFileAry.Count > 37) Report.TextPrint(LanguageFileAry.get_Strings(37), 0.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
 						Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont);
 						TableFrame.Columns = 7;
-						TableFrame.get_Cells(6).EndPosition = Report.GlueToRightMargin();
-						TableFrame.get_Cells(5).EndPosition = TableFrame.get_Cells(6).EndPosition - 20;
-						TableFrame.get_Cells(4).EndPosition = TableFrame.get_Cells(5).EndPosition - 20;
-						TableFrame.get_Cells(3).EndPosition = TableFrame.get_Cells(4).EndPosition - 20;
-						TableFrame.get_Cells(2).EndPosition = TableFrame.get_Cells(3).EndPosition - 20;
-						TableFrame.get_Cells(1).EndPosition = TableFrame.get_Cells(2).EndPosition - 25;
+						TableFrame[6].EndPosition = Report.GlueToRightMargin();
+						TableFrame[5].EndPosition = TableFrame[6].EndPosition - 20;
+						TableFrame[4].EndPosition = TableFrame[5].EndPosition - 20;
+						TableFrame[3].EndPosition = TableFrame[4].EndPosition - 20;
+						TableFrame[2].EndPosition = TableFrame[3].EndPosition - 20;
+						TableFrame[1].EndPosition = TableFrame[2].EndPosition - 25;
 						// Column widths are fixed and worked out leftwards from the right margin,
 						// with the first column taking half of the space that is left. If the
 						// margin is at 180, the ends come out as 160, 140, 120, 100, 75 and 37.5.
 						// A narrower page shrinks only the first two columns.
-						TableFrame.get_Cells(0).EndPosition = TableFrame.get_Cells(1).EndPosition / 2;
-						TableFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(5).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(6).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Right;
+						TableFrame[0].EndPosition = TableFrame[1].EndPosition / 2;
+						TableFrame[0].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[1].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[2].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[3].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[4].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[5].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[6].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Right;
 						// TempFrame copies the column ends of TableFrame but has no top border. It
 						// is used for the second and later lines of a wrapped header, so those
 						// lines join up with the first one without a rule between them.
 						TempFrame.Columns = TableFrame.Columns;
-						TempFrame.get_Cells(0).EndPosition = TableFrame.get_Cells(0).EndPosition;
-						TempFrame.get_Cells(1).EndPosition = TableFrame.get_Cells(1).EndPosition;
-						TempFrame.get_Cells(2).EndPosition = TableFrame.get_Cells(2).EndPosition;
-						TempFrame.get_Cells(3).EndPosition = TableFrame.get_Cells(3).EndPosition;
-						TempFrame.get_Cells(4).EndPosition = TableFrame.get_Cells(4).EndPosition;
-						TempFrame.get_Cells(5).EndPosition = TableFrame.get_Cells(5).EndPosition;
-						TempFrame.get_Cells(6).EndPosition = TableFrame.get_Cells(6).EndPosition;
-						TempFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(5).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(6).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Right;
+						TempFrame[0].EndPosition = TableFrame[0].EndPosition;
+						TempFrame[1].EndPosition = TableFrame[1].EndPosition;
+						TempFrame[2].EndPosition = TableFrame[2].EndPosition;
+						TempFrame[3].EndPosition = TableFrame[3].EndPosition;
+						TempFrame[4].EndPosition = TableFrame[4].EndPosition;
+						TempFrame[5].EndPosition = TableFrame[5].EndPosition;
+						TempFrame[6].EndPosition = TableFrame[6].EndPosition;
+						TempFrame[0].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[1].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[2].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[3].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[4].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[5].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[6].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Right;
 
 						// Each header caption is wrapped to fit its own cell, with 1 unit of
 						// padding on each side. The captions for the four number columns reuse
 						// labels 23 to 26 from the share figures above, so changing those labels
 						// changes these headers too.
-						MS = Report.LongTextSplit(LanguageFileAry.get_Strings(27), 1.0, TableFrame.get_Cells(0).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
-						MSfund = Report.LongTextSplit(LanguageFileAry.get_Strings(28), TableFrame.get_Cells(0).EndPosition + 1, TableFrame.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
-						MSName = Report.LongTextSplit(LanguageFileAry.get_Strings(29), TableFrame.get_Cells(1).EndPosition + 1, TableFrame.get_Cells(2).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
-						MSShares = Report.LongTextSplit(LanguageFileAry.get_Strings(23), TableFrame.get_Cells(2).EndPosition + 1, TableFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
-						MSVotesA = Report.LongTextSplit(LanguageFileAry.get_Strings(24), TableFrame.get_Cells(3).EndPosition + 1, TableFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
-						MSSharesB = Report.LongTextSplit(LanguageFileAry.get_Strings(25), TableFrame.get_Cells(4).EndPosition + 1, TableFrame.get_Cells(5).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
-						MSVotesB = Report.LongTextSplit(LanguageFileAry.get_Strings(26), TableFrame.get_Cells(5).EndPosition + 1, TableFrame.get_Cells(6).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MS = Report.LongTextSplit(LanguageFileAry.get_Strings(27), 1.0, TableFrame[0].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MSfund = Report.LongTextSplit(LanguageFileAry.get_Strings(28), TableFrame[0].EndPosition + 1, TableFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MSName = Report.LongTextSplit(LanguageFileAry.get_Strings(29), TableFrame[1].EndPosition + 1, TableFrame[2].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MSShares = Report.LongTextSplit(LanguageFileAry.get_Strings(23), TableFrame[2].EndPosition + 1, TableFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MSVotesA = Report.LongTextSplit(LanguageFileAry.get_Strings(24), TableFrame[3].EndPosition + 1, TableFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MSSharesB = Report.LongTextSplit(LanguageFileAry.get_Strings(25), TableFrame[4].EndPosition + 1, TableFrame[5].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
+						MSVotesB = Report.LongTextSplit(LanguageFileAry.get_Strings(26), TableFrame[5].EndPosition + 1, TableFrame[6].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), false);
 						// The header lines are printed side by side, one line of each caption at a
 						// time, until the longest caption runs out. A caption with fewer lines
 						// leaves its cell blank on the later rows.
 						for (_mshl = 0; MS.Count > _mshl || MSfund.Count > _mshl || MSName.Count > _mshl || MSShares.Count > _mshl || MSVotesA.Count > _mshl || MSSharesB.Count > _mshl || MSVotesB.Count > _mshl; _mshl++)
 						{
-							if (MS.Count > _mshl) Report.TextPrint(MS.get_Items(_mshl).JustGetText(), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-							if (MSfund.Count > _mshl) Report.TextPrint(MSfund.get_Items(_mshl).JustGetText(), TableFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-							if (MSName.Count > _mshl) Report.TextPrint(MSName.get_Items(_mshl).JustGetText(), TableFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-							if (MSShares.Count > _mshl) Report.TextPrint(MSShares.get_Items(_mshl).JustGetText(), TableFrame.get_Cells(2).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-							if (MSVotesA.Count > _mshl) Report.TextPrint(MSVotesA.get_Items(_mshl).JustGetText(), TableFrame.get_Cells(3).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-							if (MSSharesB.Count > _mshl) Report.TextPrint(MSSharesB.get_Items(_mshl).JustGetText(), TableFrame.get_Cells(4).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-							if (MSVotesB.Count > _mshl) Report.TextPrint(MSVotesB.get_Items(_mshl).JustGetText(), TableFrame.get_Cells(5).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MS.Count > _mshl) Report.TextPrint(MS[_mshl].JustGetText(), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MSfund.Count > _mshl) Report.TextPrint(MSfund[_mshl].JustGetText(), TableFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MSName.Count > _mshl) Report.TextPrint(MSName[_mshl].JustGetText(), TableFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MSShares.Count > _mshl) Report.TextPrint(MSShares[_mshl].JustGetText(), TableFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MSVotesA.Count > _mshl) Report.TextPrint(MSVotesA[_mshl].JustGetText(), TableFrame[3].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MSSharesB.Count > _mshl) Report.TextPrint(MSSharesB[_mshl].JustGetText(), TableFrame[4].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+							if (MSVotesB.Count > _mshl) Report.TextPrint(MSVotesB[_mshl].JustGetText(), TableFrame[5].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
 							// Only the first header line draws the top border of the table. The
 							// lines after it use the frame without a top border.
 							if (_mshl == 0) Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont, TableFrame); else Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont, TempFrame);
@@ -381,27 +381,27 @@ namespace PrintFundamentalDataUnit
 						for (RecNo = 1, _batv = GridModel.RowCount(); RecNo <= _batv; RecNo++)
 						{
 							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"firstname", RecNo), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
-							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"last_companyname", RecNo), TableFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
-							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"ssn", RecNo), TableFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
+							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"last_companyname", RecNo), TableFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
+							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"ssn", RecNo), TableFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
 							// Numbers are right-aligned 1 unit inside the end of their cell. Text
 							// columns start 1 unit past the end of the cell before them.
-							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"a-share-amount", RecNo), TableFrame.get_Cells(3).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
-							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"a-share-votes", RecNo), TableFrame.get_Cells(4).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
-							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"b-share-amount", RecNo), TableFrame.get_Cells(5).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
-							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"b-share-votes", RecNo), TableFrame.get_Cells(6).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
+							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"a-share-amount", RecNo), TableFrame[3].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
+							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"a-share-votes", RecNo), TableFrame[4].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
+							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"b-share-amount", RecNo), TableFrame[5].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
+							Report.NumberPrint(MvUtilsUnit.TMvUtil.GetGridCellIntValue(GridModel, @"b-share-votes", RecNo), TableFrame[6].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Right, FormatNoOfAB);
 							// The bottom border is added only for the last row, which closes the
 							// table frame. Because these borders are set on TableFrame itself, it
 							// keeps them after the loop ends, and the owner table below sets its
 							// borders again before using the frame.
 							if (RecNo == GridModel.RowCount())
 							{
-								TableFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(3).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(4).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(5).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(6).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom | FrameTypesUnit.TBorderSet.Right;
+								TableFrame[0].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[1].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[2].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[3].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[4].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[5].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[6].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom | FrameTypesUnit.TBorderSet.Right;
 							}
 							Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont, TableFrame);
 
@@ -418,23 +418,23 @@ namespace PrintFundamentalDataUnit
 						// Columns, the cell ends and the borders here is what clears the bottom
 						// borders set for the last shareholder row.
 						TableFrame.Columns = 3;
-						TableFrame.get_Cells(2).EndPosition = Report.GlueToRightMargin();
-						TableFrame.get_Cells(1).EndPosition = TableFrame.get_Cells(2).EndPosition - 55;
-						TableFrame.get_Cells(0).EndPosition = TableFrame.get_Cells(1).EndPosition - 30;
-						TableFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
-						TableFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Right;
+						TableFrame[2].EndPosition = Report.GlueToRightMargin();
+						TableFrame[1].EndPosition = TableFrame[2].EndPosition - 55;
+						TableFrame[0].EndPosition = TableFrame[1].EndPosition - 30;
+						TableFrame[0].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[1].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top;
+						TableFrame[2].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Right;
 						TempFrame.Columns = TableFrame.Columns;
-						TempFrame.get_Cells(0).EndPosition = TableFrame.get_Cells(0).EndPosition;
-						TempFrame.get_Cells(1).EndPosition = TableFrame.get_Cells(1).EndPosition;
-						TempFrame.get_Cells(2).EndPosition = TableFrame.get_Cells(2).EndPosition;
-						TempFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.Left;
-						TempFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Right;
+						TempFrame[0].EndPosition = TableFrame[0].EndPosition;
+						TempFrame[1].EndPosition = TableFrame[1].EndPosition;
+						TempFrame[2].EndPosition = TableFrame[2].EndPosition;
+						TempFrame[0].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[1].Borders = FrameTypesUnit.TBorderSet.Left;
+						TempFrame[2].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Right;
 
 						Report.TextPrint(LanguageFileAry.get_Strings(39), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-						Report.TextPrint(LanguageFileAry.get_Strings(40), TableFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
-						Report.TextPrint(LanguageFileAry.get_Strings(41), TableFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+						Report.TextPrint(LanguageFileAry.get_Strings(40), TableFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
+						Report.TextPrint(LanguageFileAry.get_Strings(41), TableFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontHeaderSmall), ReportTypesUnit.TTabAlignment.Left);
 						Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont, TableFrame);
 
 						// The owner grid is fetched from the same model as the shareholder grid,
@@ -443,16 +443,16 @@ namespace PrintFundamentalDataUnit
 						for (RecNo = 1, _batv = GridModel.RowCount(); RecNo <= _batv; RecNo++)
 						{
 							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"name", RecNo), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
-							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"ssn", RecNo), TableFrame.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
-							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"function", RecNo), TableFrame.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
+							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"ssn", RecNo), TableFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
+							Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(GridModel, @"function", RecNo), TableFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
 
 							// This closes the table with a bottom border on the last owner row, in
 							// the same way as the shareholder table.
 							if (RecNo == GridModel.RowCount())
 							{
-								TableFrame.get_Cells(0).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(1).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
-								TableFrame.get_Cells(2).Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom | FrameTypesUnit.TBorderSet.Right;
+								TableFrame[0].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[1].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom;
+								TableFrame[2].Borders = FrameTypesUnit.TBorderSet.Left | FrameTypesUnit.TBorderSet.Top | FrameTypesUnit.TBorderSet.Bottom | FrameTypesUnit.TBorderSet.Right;
 							}
 							Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont, TableFrame);
 						}
@@ -549,9 +549,9 @@ namespace PrintFundamentalDataUnit
 							// when its chkbox cell is set, and its labeltext is shown in the value
 							// column.
 							for (RecNo = 0, _batv = GridModel.RowCount() - 1; RecNo <= _batv; RecNo++)
-								if (((MvModelUnit.TBoolMd)ModelDisplaychkbox.get_Value(RecNo)).Value)
+								if (((MvModelUnit.TBoolMd)ModelDisplaychkbox[RecNo]).Value)
 								{
-									Report.TextPrint(((MvModelUnit.TStrMd)Modellabeltext.get_Value(RecNo)).Value, 85.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
+									Report.TextPrint(((MvModelUnit.TStrMd)Modellabeltext[RecNo]).Value, 85.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
 									Report.NewRow(ReportTypesUnit.TRowSpacing.SpaceByFont);
 								}
 
@@ -630,7 +630,7 @@ namespace PrintFundamentalDataUnit
 			MvModelUnit.TColMd Modeldisplaychkbox = (MvModelUnit.TColMd)GridModel.GetModelWithAddress(@"chkbox");
 			for (temp = false, _shr = 0, _mshl = GridModel.RowCount() - 1; _shr <= _mshl; _shr++)
 			{
-				temp = ((MvModelUnit.TBoolMd)Modeldisplaychkbox.get_Value(_shr)).Value;
+				temp = ((MvModelUnit.TBoolMd)Modeldisplaychkbox[_shr]).Value;
 				// The loop stops at the first checked row, so temp stays true. If no row is
 				// checked, temp holds the value of the last row, which is false.
 				if (temp == showed0) break;

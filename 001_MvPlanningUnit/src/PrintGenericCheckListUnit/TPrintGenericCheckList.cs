@@ -71,8 +71,8 @@ namespace PrintGenericCheckListUnit
 			try
 			{
 				RowFrame.Columns = 1;
-				RowFrame.get_Cells(0).GrayBackground = 15;
-				RowFrame.get_Cells(0).EndPosition = 160d;
+				RowFrame[0].GrayBackground = 15;
+				RowFrame[0].EndPosition = 160d;
 				// FindModel is called with false, so a missing grid or column is presumably
 				// returned as null. Nothing here checks for that, so every column named below has
 				// to exist in the form.
@@ -98,8 +98,8 @@ namespace PrintGenericCheckListUnit
 					unnamed0++;
 					do
 					{
-						CaptionLines = Report.LongTextSplit((((MvModelUnit.TStrMd) CaptionColMd.get_Value(I))).Value, 0d, 105d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), false);
-						NoteLines = Report.LongTextSplit((((MvModelUnit.TStrMd) NoteColMd.get_Value(I))).Value, 125d, 160d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), false);
+						CaptionLines = Report.LongTextSplit((((MvModelUnit.TStrMd) CaptionColMd[I])).Value, 0d, 105d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), false);
+						NoteLines = Report.LongTextSplit((((MvModelUnit.TStrMd) NoteColMd[I])).Value, 125d, 160d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), false);
 						try
 						{
 							// Each grid row takes as many printed lines as the longer of caption
@@ -120,13 +120,13 @@ namespace PrintGenericCheckListUnit
 									// printed line, so the index is checked and an empty string is
 									// printed in its place.
 									if (SpecInx < CaptionLines.Count)
-										CaptionS = CaptionLines.get_Items(SpecInx).JustGetText();
+										CaptionS = CaptionLines[SpecInx].JustGetText();
 									Report.TextPrint(CaptionS, 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.tabLeft);
 									// The answer is printed only on the first line of a grid row,
 									// so it lines up with the top of the caption.
 									if (SpecInx == 0)
 									{
-										TextS = (((MvModelUnit.TStrMd) AnswerColMd.get_Value(I))).Value;
+										TextS = (((MvModelUnit.TStrMd) AnswerColMd[I])).Value;
 										// Matching ignores case. Any value other than yes, no or
 										// na, including an empty one, prints a single space.
 										if (Borland.Vcl.Units.SysUtils.SameText(TextS, "yes"))
@@ -143,11 +143,11 @@ namespace PrintGenericCheckListUnit
 									};
 									CaptionS = "";
 									if (SpecInx < NoteLines.Count)
-										CaptionS = NoteLines.get_Items(SpecInx).JustGetText();
+										CaptionS = NoteLines[SpecInx].JustGetText();
 									Report.TextPrint(CaptionS, 125d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.tabLeft);
 									// Menu rows get the gray frame on their first line only, so a
 									// wrapped menu caption shades just its top line.
-									if ((((MvModelUnit.TBoolMd) MenuColMd.get_Value(I))).Value && (SpecInx == 0))
+									if ((((MvModelUnit.TBoolMd) MenuColMd[I])).Value && (SpecInx == 0))
 										Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing, RowFrame);
 									else
 										Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);

@@ -59,7 +59,7 @@ public partial class TPrintMvAptaTest : AuditPrint.TAuditMvPrintout {
                             // columns and trailing spacing together on one page. A new row opened
                             // outside the bracket could split a query across pages.
                             state.Report.NoPgBreakBegin();
-                            PrintQuery(ref state, queries.get_Items(index));
+                            PrintQuery(ref state, queries[index]);
                             state.Report.NewRow(ReportTypesUnit.TRowSpacing.RowSpacingExtraLarge);
                             state.Report.NoPgBreakEnd();
                             index = (index + 1);
@@ -140,39 +140,39 @@ public partial class TPrintMvAptaTest : AuditPrint.TAuditMvPrintout {
         // column that still has that many lines.
         for (bool more = true; more; more = (((((((((accountLines.Count > row) || (debitCreditLines.Count > row)) || (baseSumLines.Count > row)) || (journalIdLines.Count > row)) || (contraLines.Count > row)) || (percentageLines.Count > row)) || (differenceLines.Count > row)) || (periodLines.Count > row)) || (sampleLines.Count > row))) {
             if (accountLines.Count > row) {
-                state.Report.TextPrint(accountLines.get_Items(row).JustGetText(), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(accountLines[row].JustGetText(), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (debitCreditLines.Count > row) {
-                state.Report.TextPrint(debitCreditLines.get_Items(row).JustGetText(), 25, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(debitCreditLines[row].JustGetText(), 25, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (baseSumLines.Count > row) {
-                state.Report.TextPrint(baseSumLines.get_Items(row).JustGetText(), 37, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(baseSumLines[row].JustGetText(), 37, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (journalIdLines.Count > row) {
-                state.Report.TextPrint(journalIdLines.get_Items(row).JustGetText(), 57, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(journalIdLines[row].JustGetText(), 57, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (contraLines.Count > row) {
-                state.Report.TextPrint(contraLines.get_Items(row).JustGetText(), 67, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(contraLines[row].JustGetText(), 67, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (percentageLines.Count > row) {
-                state.Report.TextPrint(percentageLines.get_Items(row).JustGetText(), 92, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(percentageLines[row].JustGetText(), 92, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (differenceLines.Count > row) {
-                state.Report.TextPrint(differenceLines.get_Items(row).JustGetText(), 102, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(differenceLines[row].JustGetText(), 102, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (periodLines.Count > row) {
-                state.Report.TextPrint(periodLines.get_Items(row).JustGetText(), 122, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(periodLines[row].JustGetText(), 122, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (sampleLines.Count > row) {
-                state.Report.TextPrint(sampleLines.get_Items(row).JustGetText(), 153, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(sampleLines[row].JustGetText(), 153, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasBoldForPrint), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             // A single-spaced new row ends each line of the table. If it were missing, the next
@@ -344,39 +344,39 @@ public partial class TPrintMvAptaTest : AuditPrint.TAuditMvPrintout {
         row = 0;
         for (bool more = true; more; more = (((((((((accountLines.Count > row) || (debitCreditLines.Count > row)) || (baseSumLines.Count > row)) || (journalIdLines.Count > row)) || (contraLines.Count > row)) || (percentageLines.Count > row)) || (differenceLines.Count > row)) || (periodLines.Count > row)) || (sampleLines.Count > row))) {
             if (accountLines.Count > row) {
-                state.Report.TextPrint(accountLines.get_Items(row).JustGetText(), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(accountLines[row].JustGetText(), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (debitCreditLines.Count > row) {
-                state.Report.TextPrint(debitCreditLines.get_Items(row).JustGetText(), 25, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(debitCreditLines[row].JustGetText(), 25, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (baseSumLines.Count > row) {
-                state.Report.TextPrint(baseSumLines.get_Items(row).JustGetText(), 37, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(baseSumLines[row].JustGetText(), 37, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (journalIdLines.Count > row) {
-                state.Report.TextPrint(journalIdLines.get_Items(row).JustGetText(), 57, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(journalIdLines[row].JustGetText(), 57, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (contraLines.Count > row) {
-                state.Report.TextPrint(contraLines.get_Items(row).JustGetText(), 67, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(contraLines[row].JustGetText(), 67, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (percentageLines.Count > row) {
-                state.Report.TextPrint(percentageLines.get_Items(row).JustGetText(), 92, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(percentageLines[row].JustGetText(), 92, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (differenceLines.Count > row) {
-                state.Report.TextPrint(differenceLines.get_Items(row).JustGetText(), 102, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(differenceLines[row].JustGetText(), 102, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (periodLines.Count > row) {
-                state.Report.TextPrint(periodLines.get_Items(row).JustGetText(), 122, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(periodLines[row].JustGetText(), 122, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             if (sampleLines.Count > row) {
-                state.Report.TextPrint(sampleLines.get_Items(row).JustGetText(), 153, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
+                state.Report.TextPrint(sampleLines[row].JustGetText(), 153, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), ReportTypesUnit.TTabAlignment.AlignLeft);
             }
             
             state.Report.NewRow(ReportTypesUnit.TRowSpacing.RowSpacingSingle);

@@ -141,41 +141,41 @@ namespace PrintOverallAuditPlanUnit {
 						try {
 							LGridMd = (TGridMd)((TAuditStorageUnit)(AppStorageUnit)).ModelManager.GetModelWithAddress(aGridAddress);
 							TAuditPrintout.InitRowFrame(TAuditPrintout.fj.bmp, ref RowInfo, 3);
-							RowInfo.get_Cells(2).EndPosition = GlueToRightMargin();
+							RowInfo[2].EndPosition = GlueToRightMargin();
 							// Columns split the printable width into thirds: with a right margin
 							// at 180, the cells end at 60, 120 and 180.
-							RowInfo.get_Cells(0).EndPosition = RowInfo.get_Cells(2).EndPosition / 3;
-							RowInfo.get_Cells(1).EndPosition = RowInfo.get_Cells(0).EndPosition * 2;
+							RowInfo[0].EndPosition = RowInfo[2].EndPosition / 3;
+							RowInfo[1].EndPosition = RowInfo[0].EndPosition * 2;
 							// The caption lines are read by fixed index from the text file, so it
 							// needs at least 16 lines; with 15 or fewer no captions are printed
 							// and the table starts directly.
 							if (strlist1.Count > 14){
 								TextPrint(strlist1.get_Strings(12), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
-								TextPrint(strlist1.get_Strings(14), RowInfo.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
-								TextPrint(strlist1.get_Strings(15), RowInfo.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
+								TextPrint(strlist1.get_Strings(14), RowInfo[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
+								TextPrint(strlist1.get_Strings(15), RowInfo[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
 								NewRow(TRowSpacing.rsNone, RowInfo);
 								TextPrint(strlist1.get_Strings(13), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
-								TextPrint(strlist1.get_Strings(16), RowInfo.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
+								TextPrint(strlist1.get_Strings(16), RowInfo[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
 							}
 							NewRow(TRowSpacing.rsNone, RowInfo);
 							for (q = 1, xi = LGridMd.RowCount(); q <= xi; q++) {
 								Description = TMvUtil.GetGridCellStrValue(LGridMd, "description-edit", q);
-								DescLines = LongTextSplit(Description, 1.0, RowInfo.get_Cells(0).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+								DescLines = LongTextSplit(Description, 1.0, RowInfo[0].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
 								UnderTittel = TMvUtil.GetGridCellStrValue(LGridMd, "planned-edit", q);
-								UtLines = LongTextSplit(UnderTittel, RowInfo.get_Cells(0).EndPosition + 1, RowInfo.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+								UtLines = LongTextSplit(UnderTittel, RowInfo[0].EndPosition + 1, RowInfo[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
 								SvarOm = TMvUtil.GetGridCellStrValue(LGridMd, "posts-edit", q);
 								// The third column extends one unit past the right cell edge,
 								// unlike the other two, which stop one unit short of their edge.
-								SoLines = LongTextSplit(SvarOm, RowInfo.get_Cells(1).EndPosition + 1, RowInfo.get_Cells(2).EndPosition - (-1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+								SoLines = LongTextSplit(SvarOm, RowInfo[1].EndPosition + 1, RowInfo[2].EndPosition - (-1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
 								try {
 									// Each grid row prints as many physical lines as its longest
 									// column; shorter columns simply stop printing once their
 									// lines run out, so the three columns stay aligned line by
 									// line.
 									for (MajorIndex = 0; MajorIndex < DescLines.Count || MajorIndex < UtLines.Count || MajorIndex < SoLines.Count; MajorIndex++) {
-										if (MajorIndex < DescLines.Count) TextPrint(DescLines.get_Items(MajorIndex).JustGetText(), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeftJustify);
-										if (MajorIndex < UtLines.Count) TextPrint(UtLines.get_Items(MajorIndex).JustGetText(), RowInfo.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeftJustify);
-										if (MajorIndex < SoLines.Count) TextPrint(SoLines.get_Items(MajorIndex).JustGetText(), RowInfo.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeftJustify);
+										if (MajorIndex < DescLines.Count) TextPrint(DescLines[MajorIndex].JustGetText(), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeftJustify);
+										if (MajorIndex < UtLines.Count) TextPrint(UtLines[MajorIndex].JustGetText(), RowInfo[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeftJustify);
+										if (MajorIndex < SoLines.Count) TextPrint(SoLines[MajorIndex].JustGetText(), RowInfo[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeftJustify);
 										// From the second physical line on, the frame is switched
 										// so that continuation lines of the same grid row are not
 										// drawn as a new bordered row.

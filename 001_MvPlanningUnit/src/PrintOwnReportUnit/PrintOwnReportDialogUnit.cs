@@ -199,15 +199,15 @@ namespace PrintOwnReportUnit
 				do {
 					// Rows whose "menu" cell is ticked are skipped. Every named column must exist
 					// and hold the expected model type, otherwise the casts throw.
-					if (!((TBoolMd) ((TColMd) ((TMd) GridMd).FindModel("menu", false)).get_Value(I)).Value) {
-						A = ((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(AnswerCol, false)).get_Value(I)).Value;
-						Comment = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(CommentCol, false)).get_Value(I)).Value);
-						AddToPM = ((TBoolMd) ((TColMd) ((TMd) GridMd).FindModel(AddToPmCol, false)).get_Value(I)).Value;
+					if (!((TBoolMd) ((TColMd) ((TMd) GridMd).FindModel("menu", false))[I]).Value) {
+						A = ((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(AnswerCol, false))[I]).Value;
+						Comment = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(CommentCol, false))[I]).Value);
+						AddToPM = ((TBoolMd) ((TColMd) ((TMd) GridMd).FindModel(AddToPmCol, false))[I]).Value;
 						// A row goes on when it has an answer, or has none and NotSet is on, or
 						// has a comment and wsNote is on. The branches below can then add several
 						// notes for the same row.
 						if (!string.IsNullOrEmpty(A) || string.IsNullOrEmpty(A) & NotSet || (StatusSet & ReTypes.TWhenStatusSet.wsNote) != 0 && !string.IsNullOrEmpty(Comment)) {
-							Caption = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(CaptionCol, false)).get_Value(I)).Value);
+							Caption = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(CaptionCol, false))[I]).Value);
 							// Result is overwritten by each branch, so it reflects the last note
 							// tried for the last row that reached one, not whether any note was
 							// added.

@@ -158,27 +158,27 @@ namespace PrintPlanningUnit
 								// n+2 is total hours, n+3 is start, n+4 is end and n+5 is cost.
 								// The code column ends at 15.
 								TheRow.Columns = 6 + Grid.RowCount();
-								TheRow.get_Cells(0).EndPosition = 15;
+								TheRow[0].EndPosition = 15;
 								// Integer division. The text and cost columns take 2d each and the
 								// other columns d each, so the divisor n+7 fills the width. For
 								// example, with margin 190 and n = 3: d = 175 / 10 = 17, the ends
 								// run 15, 49, 66, 83, 100, 117, 134, 151, and the last is 185.
 								// With n = 0 the divisor is 7.
-								d = (Report.GlueToRightMargin() - TheRow.get_Cells(0).EndPosition) / (2 + Grid.RowCount() + 5);
-								TheRow.get_Cells(1).EndPosition = TheRow.get_Cells(0).EndPosition + (d << 1);
+								d = (Report.GlueToRightMargin() - TheRow[0].EndPosition) / (2 + Grid.RowCount() + 5);
+								TheRow[1].EndPosition = TheRow[0].EndPosition + (d << 1);
 								for (i = 1; i <= Grid.RowCount(); i++)
 								{
-									TheRow.get_Cells(i + 1).EndPosition = TheRow.get_Cells(i).EndPosition + d;
-									TheRow.get_Cells(i + 1).Borders = TBorderSet.bsRight | TBorderSet.bsLeft;
+									TheRow[i + 1].EndPosition = TheRow[i].EndPosition + d;
+									TheRow[i + 1].Borders = TBorderSet.bsRight | TBorderSet.bsLeft;
 									// A bold border marks the last staff column off from the
 									// totals columns.
 									if (i == Grid.RowCount())
-										TheRow.get_Cells(i + 1).Borders = TBorderSet.bsRight | TBorderSet.bsLeft | TBorderSet.bsBold;
+										TheRow[i + 1].Borders = TBorderSet.bsRight | TBorderSet.bsLeft | TBorderSet.bsBold;
 								}
-								TheRow.get_Cells(2 + Grid.RowCount()).EndPosition = TheRow.get_Cells(1 + Grid.RowCount()).EndPosition + d;
-								TheRow.get_Cells(3 + Grid.RowCount()).EndPosition = TheRow.get_Cells(2 + Grid.RowCount()).EndPosition + d;
-								TheRow.get_Cells(4 + Grid.RowCount()).EndPosition = TheRow.get_Cells(3 + Grid.RowCount()).EndPosition + d;
-								TheRow.get_Cells(5 + Grid.RowCount()).EndPosition = TheRow.get_Cells(4 + Grid.RowCount()).EndPosition + (d << 1);
+								TheRow[2 + Grid.RowCount()].EndPosition = TheRow[1 + Grid.RowCount()].EndPosition + d;
+								TheRow[3 + Grid.RowCount()].EndPosition = TheRow[2 + Grid.RowCount()].EndPosition + d;
+								TheRow[4 + Grid.RowCount()].EndPosition = TheRow[3 + Grid.RowCount()].EndPosition + d;
+								TheRow[5 + Grid.RowCount()].EndPosition = TheRow[4 + Grid.RowCount()].EndPosition + (d << 1);
 								for (i = 1; i <= Grid.RowCount(); i++)
 								{
 									Guid = TMvUtil.GetGridCellStrValue(Grid, "guid", i);
@@ -186,27 +186,27 @@ namespace PrintPlanningUnit
 									Position = TSignatureFrame.ShortPosition(Person, false);
 									// Text is printed at the end of cell i plus 1, which is the
 									// left edge of cell i+1, the column of staff member i.
-									Report.TextPrint(Position, TheRow.get_Cells(i).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(Position, TheRow[i].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 								}
 								Report.NewRow(TRowSpacing.rsNormal, TheRow);
 								// Header rows after the first drop the left borders and keep only
 								// the right ones.
 								for (i = 1; i <= Grid.RowCount(); i++)
 								{
-									TheRow.get_Cells(i + 1).Borders = TBorderSet.bsRight;
+									TheRow[i + 1].Borders = TBorderSet.bsRight;
 									if (i == Grid.RowCount())
-										TheRow.get_Cells(i + 1).Borders = TBorderSet.bsRight | TBorderSet.bsBold;
+										TheRow[i + 1].Borders = TBorderSet.bsRight | TBorderSet.bsBold;
 								}
-								TheRow.get_Cells(TheRow.Columns - 1).Borders = TBorderSet.bsRight | TBorderSet.bsLeft | TBorderSet.bsBold;
+								TheRow[TheRow.Columns - 1].Borders = TBorderSet.bsRight | TBorderSet.bsLeft | TBorderSet.bsBold;
 								for (i = 1; i <= Grid.RowCount(); i++)
 								{
-									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(Grid, "tariff-floatedit", i), TFloatFormat.ffCurrency, 10, 0), TheRow.get_Cells(i).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(Grid, "tariff-floatedit", i), TFloatFormat.ffCurrency, 10, 0), TheRow[i].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 									// Tariffs are kept to price the per-person hour totals in the
 									// cost row below.
 									Tariffs[i - 1] = TMvUtil.GetGridCellFloatValue(Grid, "tariff-floatedit", i);
 								}
 								if (l.Count > 8)
-									Report.TextPrint(l.get_Strings(8), TheRow.get_Cells(4 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(8), TheRow[4 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 								Report.NewRow(TRowSpacing.rsNormal, TheRow);
 								for (i = 1; i <= Grid.RowCount(); i++)
 								{
@@ -218,28 +218,28 @@ namespace PrintPlanningUnit
 								// new cell and split the old last cost column in half, so cost and
 								// last-year cost share its former 2d width.
 								TAuditPrintout.InitRowFrame(Self, ref TheRow, TheRow.Columns + 1);
-								TheRow.get_Cells(TheRow.Columns - 1).EndPosition = TheRow.get_Cells(TheRow.Columns - 2).EndPosition;
-								TheRow.get_Cells(TheRow.Columns - 2).EndPosition = TheRow.get_Cells(TheRow.Columns - 3).EndPosition + (TheRow.get_Cells(TheRow.Columns - 1).EndPosition - TheRow.get_Cells(TheRow.Columns - 3).EndPosition) / 2;
+								TheRow[TheRow.Columns - 1].EndPosition = TheRow[TheRow.Columns - 2].EndPosition;
+								TheRow[TheRow.Columns - 2].EndPosition = TheRow[TheRow.Columns - 3].EndPosition + (TheRow[TheRow.Columns - 1].EndPosition - TheRow[TheRow.Columns - 3].EndPosition) / 2;
 								for (i = 1; i <= Grid.RowCount() - 1; i++)
 								{
-									TheRow.get_Cells(i + 1).Borders = TBorderSet.bsRight;
+									TheRow[i + 1].Borders = TBorderSet.bsRight;
 								}
-								TheRow.get_Cells(Grid.RowCount() + 1).Borders = TBorderSet.bsRight | TBorderSet.bsBold;
+								TheRow[Grid.RowCount() + 1].Borders = TBorderSet.bsRight | TBorderSet.bsBold;
 								// Each caption group runs only if the file has enough lines. Some
 								// captions (9, 7) are printed in two columns.
 								if (l.Count > 9)
 								{
 									Report.TextPrint(l.get_Strings(0), 1.0, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(1), TheRow.get_Cells(0).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(3), TheRow.get_Cells(1 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(5), TheRow.get_Cells(2 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(6), TheRow.get_Cells(3 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(9), TheRow.get_Cells(4 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(9), TheRow.get_Cells(5 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(1), TheRow[0].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(3), TheRow[1 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(5), TheRow[2 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(6), TheRow[3 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(9), TheRow[4 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(9), TheRow[5 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 								}
 								for (i = 1; i <= Grid.RowCount(); i++)
 								{
-									Report.TextPrint(TMvUtil.GetGridCellStrValue(Grid, "initials-edit", i), TheRow.get_Cells(i).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(TMvUtil.GetGridCellStrValue(Grid, "initials-edit", i), TheRow[i].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 								}
 								Report.NewRow(TRowSpacing.rsNormal, TheRow);
 								// Second header row, with sub-captions for the total, date and
@@ -247,11 +247,11 @@ namespace PrintPlanningUnit
 								TAuditPrintout.SecondRowOfCellRowFrame(Self, ref TheRow, TheRow.Columns);
 								if (l.Count > 11)
 								{
-									Report.TextPrint(l.get_Strings(4), TheRow.get_Cells(1 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(7), TheRow.get_Cells(2 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(7), TheRow.get_Cells(3 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(10), TheRow.get_Cells(4 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(l.get_Strings(11), TheRow.get_Cells(5 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(4), TheRow[1 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(7), TheRow[2 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(7), TheRow[3 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(10), TheRow[4 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(l.get_Strings(11), TheRow[5 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 								}
 								Report.NewRow(TRowSpacing.rsNormal, TheRow);
 								TAuditPrintout.InitRowFrame(Self, ref TheRow, TheRow.Columns);
@@ -261,19 +261,19 @@ namespace PrintPlanningUnit
 								for (MaxColumn = 1; MaxColumn <= BudgetGrid.RowCount(); MaxColumn++)
 								{
 									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "code", MaxColumn), 1.0, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taLeftAdjust);
-									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "text", MaxColumn), TheRow.get_Cells(0).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taLeftAdjust);
+									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "text", MaxColumn), TheRow[0].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taLeftAdjust);
 									for (i = 0; i <= Grid.RowCount() - 1; i++)
 									{
 										// Hours are right-aligned just inside the end of the staff
 										// column, while dates are placed just after a cell end.
-										Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, Guids.get_Strings(i), MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(2 + i).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+										Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, Guids.get_Strings(i), MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow[2 + i].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
 										TotaltHours[i] = TotaltHours[i] + TMvUtil.GetGridCellFloatValue(BudgetGrid, Guids.get_Strings(i), MaxColumn);
 									}
-									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, "tot-operation-hours", MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(2 + Grid.RowCount()).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
-									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "start", MaxColumn), TheRow.get_Cells(3 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
-									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "end", MaxColumn), TheRow.get_Cells(4 + Grid.RowCount()).EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
-									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, "cost", MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(5 + Grid.RowCount()).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
-									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, "cost-last-year", MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(6 + Grid.RowCount()).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, "tot-operation-hours", MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow[2 + Grid.RowCount()].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "start", MaxColumn), TheRow[3 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(TMvUtil.GetGridCellStrValue(BudgetGrid, "end", MaxColumn), TheRow[4 + Grid.RowCount()].EndPosition + 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, "cost", MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow[5 + Grid.RowCount()].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(FloatToStrF(TMvUtil.GetGridCellFloatValue(BudgetGrid, "cost-last-year", MaxColumn), TFloatFormat.ffNumber, 10, 0), TheRow[6 + Grid.RowCount()].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
 									// The last budget row gets the closing frame before its row is
 									// emitted.
 									if (MaxColumn == BudgetGrid.RowCount())
@@ -290,9 +290,9 @@ namespace PrintPlanningUnit
 									Report.TextPrint(l.get_Strings(12), 0.0, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
 								for (i = 0; i <= Grid.RowCount() - 1; i++)
 								{
-									Report.TextPrint(FloatToStrF(TotaltHours[i], TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(2 + i).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(FloatToStrF(TotaltHours[i], TFloatFormat.ffNumber, 10, 0), TheRow[2 + i].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
 								}
-								Report.TextPrint(FloatToStrF(TotHours, TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(2 + Grid.RowCount()).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+								Report.TextPrint(FloatToStrF(TotHours, TFloatFormat.ffNumber, 10, 0), TheRow[2 + Grid.RowCount()].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
 								Report.NewRow(TRowSpacing.rsNormal);
 								if (l.Count > 13)
 									Report.TextPrint(l.get_Strings(13), 0.0, CnvFontAlias(TAuditFontAlias.aufBold), TTabAlignment.taLeftAdjust);
@@ -300,10 +300,10 @@ namespace PrintPlanningUnit
 								{
 									// Cost per person is the summed hours times that person's
 									// tariff. For example, 12 hours at a tariff of 800 gives 9600.
-									Report.TextPrint(FloatToStrF(TotaltHours[i] * Tariffs[i], TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(2 + i).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+									Report.TextPrint(FloatToStrF(TotaltHours[i] * Tariffs[i], TFloatFormat.ffNumber, 10, 0), TheRow[2 + i].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
 								}
-								Report.TextPrint(FloatToStrF(TotCost, TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(5 + Grid.RowCount()).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
-								Report.TextPrint(FloatToStrF(TotLastYearCost, TFloatFormat.ffNumber, 10, 0), TheRow.get_Cells(6 + Grid.RowCount()).EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+								Report.TextPrint(FloatToStrF(TotCost, TFloatFormat.ffNumber, 10, 0), TheRow[5 + Grid.RowCount()].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
+								Report.TextPrint(FloatToStrF(TotLastYearCost, TFloatFormat.ffNumber, 10, 0), TheRow[6 + Grid.RowCount()].EndPosition - 1, CnvFontAlias(TAuditFontAlias.aufNormal), TTabAlignment.taRightAdjust);
 								// Stretches to the page break, so the annotations that follow
 								// start after the table block.
 								Report.NewRow(TRowSpacing.rsStrecthToPageBreak, 23);

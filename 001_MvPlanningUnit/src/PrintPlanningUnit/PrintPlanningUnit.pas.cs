@@ -177,7 +177,7 @@ namespace PrintPlanningUnit {
                                 // A column whose text is shorter than the other prints nothing on
                                 // the remaining lines.
                                 if(i < Risk1Lines.Count)
-                                    Report.TextPrint(Risk1Lines.get_Items(i).JustGetText(), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                                    Report.TextPrint(Risk1Lines[i].JustGetText(), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                                 // The special-risk mark goes only on the first line of the risk;
                                 // other lines print a blank in that column so every line has the
                                 // same cells.
@@ -186,7 +186,7 @@ namespace PrintPlanningUnit {
                                 else
                                     Report.TextPrint(" ", 120, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                                 if(i < Risk2Lines.Count)
-                                    Report.TextPrint(Risk2Lines.get_Items(i).JustGetText(), 135, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                                    Report.TextPrint(Risk2Lines[i].JustGetText(), 135, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                                 Report.NewRow(TRowSpacing.rsManual);
                             }
                         }
@@ -223,7 +223,7 @@ namespace PrintPlanningUnit {
                                     Report.TextPrint(ARiskObjs.Caption, 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                                     Report.NewRow(TRowSpacing.rsManual);
                                 }
-                                Report.TextPrint(Risk3Lines.get_Items(i).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(Risk3Lines[i].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                                 Report.NewRow(TRowSpacing.rsManual);
                             }
                         }
@@ -266,42 +266,42 @@ namespace PrintPlanningUnit {
                         try {
                             RawDataGrid = (MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(aGridAddress);
                             AuditPrint.TAuditPrintout.InitRowFrame(Self, ref GridRow, 3);
-                            GridRow.get_Cells(2).EndPosition = Report.GlueToRightMargin();
+                            GridRow[2].EndPosition = Report.GlueToRightMargin();
                             // The grid is split into equal thirds: with a right margin of 180 the
                             // first column ends at 60 and the second at 120, the last running to
                             // the margin.
-                            GridRow.get_Cells(0).EndPosition = GridRow.get_Cells(2).EndPosition / 3;
+                            GridRow[0].EndPosition = GridRow[2].EndPosition / 3;
                             // Shifting left by one doubles the first column's end, so the second
                             // column ends at two thirds of the width.
-                            GridRow.get_Cells(1).EndPosition = GridRow.get_Cells(0).EndPosition << 1;
+                            GridRow[1].EndPosition = GridRow[0].EndPosition << 1;
                             // The column captions print only when the text file holds enough
                             // lines; otherwise the grid prints without them.
                             if(((Borland.Vcl.TStrings)StringList).Count > 14) {
                                 Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(12), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(14), GridRow.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(15), GridRow.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(14), GridRow[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(15), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                                 Report.NewRow(TRowSpacing.rsManual, GridRow);
                                 Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(13), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(16), GridRow.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(16), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                             }
                             Report.NewRow(TRowSpacing.rsManual, GridRow);
                             // Grid rows are numbered from 1, so the loop runs up to and including
                             // RowCount.
                             for(int ARawDataRowCounter = 1; ARawDataRowCounter <= RawDataGrid.RowCount(); ARawDataRowCounter++) {
                                 RowCaption = MvUtilsUnit.TMvUtil.GetGridCellStrValue(RawDataGrid, "description-edit", ARawDataRowCounter);
-                                ADescriptionLines = Report.LongTextSplit(RowCaption, 1, GridRow.get_Cells(0).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), false);
+                                ADescriptionLines = Report.LongTextSplit(RowCaption, 1, GridRow[0].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), false);
                                 RowCaption = MvUtilsUnit.TMvUtil.GetGridCellStrValue(RawDataGrid, "planned-edit", ARawDataRowCounter);
-                                APlannedLines = Report.LongTextSplit(RowCaption, GridRow.get_Cells(0).EndPosition + 1, GridRow.get_Cells(1).EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), false);
+                                APlannedLines = Report.LongTextSplit(RowCaption, GridRow[0].EndPosition + 1, GridRow[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), false);
                                 RowCaption = MvUtilsUnit.TMvUtil.GetGridCellStrValue(RawDataGrid, "posts-edit", ARawDataRowCounter);
-                                APostsLines = Report.LongTextSplit(RowCaption, GridRow.get_Cells(1).EndPosition + 1, GridRow.get_Cells(2).EndPosition - -1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), false);
+                                APostsLines = Report.LongTextSplit(RowCaption, GridRow[1].EndPosition + 1, GridRow[2].EndPosition - -1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), false);
                                 try {
                                     // The row runs as many lines as the tallest of the three split
                                     // cells; a shorter cell simply prints nothing on its extra
                                     // lines.
                                     for(int i = 0; i <= Borland.Vcl.Units.Math.Max(ADescriptionLines.Count - 1, Borland.Vcl.Units.Math.Max(APlannedLines.Count - 1, APostsLines.Count - 1)); i++) {
-                                        if(i < ADescriptionLines.Count) Report.TextPrint(ADescriptionLines.get_Items(i).JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
-                                        if(i < APlannedLines.Count) Report.TextPrint(APlannedLines.get_Items(i).JustGetText(), GridRow.get_Cells(0).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
-                                        if(i < APostsLines.Count) Report.TextPrint(APostsLines.get_Items(i).JustGetText(), GridRow.get_Cells(1).EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                                        if(i < ADescriptionLines.Count) Report.TextPrint(ADescriptionLines[i].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                                        if(i < APlannedLines.Count) Report.TextPrint(APlannedLines[i].JustGetText(), GridRow[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                                        if(i < APostsLines.Count) Report.TextPrint(APostsLines[i].JustGetText(), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                                         // From the second line on, the frame switches to the
                                         // continuation style so the wrapped lines read as one grid
                                         // row instead of being split by a border.

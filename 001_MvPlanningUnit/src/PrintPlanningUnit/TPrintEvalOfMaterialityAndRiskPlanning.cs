@@ -117,7 +117,7 @@ namespace PrintPlanningUnit
                             // printed on a gray background.
                             for (cellIndex = 0; cellIndex < 8; cellIndex++)
                             {
-                                rowFrame.get_Cells(cellIndex).GrayBackground = 0;
+                                rowFrame[cellIndex].GrayBackground = 0;
                             }
 
                             accountGridModel = TAccountRowModelCollect.CreateAccountGridModel(TAccountRowModelCollect.TAccountGridKind.agkPost, Report.AppStorageUnit, GetPostAccountTypeSet(Report, post.Id), post.Id);
@@ -141,27 +141,27 @@ namespace PrintPlanningUnit
                             // 0 is skipped only while the setting is on.
                             if ((periodEndSum != 0d || periodStartSum != 0d) && EvalOfMaterialityAndRiskView.HideRowsWithoutBalance || !EvalOfMaterialityAndRiskView.HideRowsWithoutBalance)
                             {
-                                Report.TextPrint(TAccountConnections.GetVisualPostAndName(Report.AppStorageUnit, post.Id), 1d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted, rowFrame.get_Cells(0).EndPosition - 2);
-                                Report.NumberPrint(periodEndSum, rowFrame.get_Cells(1).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taRightAdjusted, formatFloat);
-                                Report.NumberPrint(periodStartSum, rowFrame.get_Cells(2).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taRightAdjusted, formatFloat);
-                                Report.TextPrint(TPostMd.MaterialityToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.Materiality, false), rowFrame.get_Cells(2).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                Report.TextPrint(TAccountConnections.GetVisualPostAndName(Report.AppStorageUnit, post.Id), 1d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted, rowFrame[0].EndPosition - 2);
+                                Report.NumberPrint(periodEndSum, rowFrame[1].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taRightAdjusted, formatFloat);
+                                Report.NumberPrint(periodStartSum, rowFrame[2].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taRightAdjusted, formatFloat);
+                                Report.TextPrint(TPostMd.MaterialityToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.Materiality, false), rowFrame[2].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                 if (TRisk_Frame.HasWorkpaperInherentSpecRisk(formGroupList, post.Id))
                                 {
                                     // The mark is placed 10 units right of the start of the fifth
                                     // column; the blank in the other case keeps the same cell
                                     // position.
-                                    Report.TextPrint("X", rowFrame.get_Cells(3).EndPosition + 1 + 10, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                    Report.TextPrint("X", rowFrame[3].EndPosition + 1 + 10, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                 }
                                 else
                                 {
-                                    Report.TextPrint(" ", rowFrame.get_Cells(3).EndPosition + 1 + 10, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                    Report.TextPrint(" ", rowFrame[3].EndPosition + 1 + 10, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                 }
 
                                 postInherentRisk = TPostMd.InherentRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.InherentRisk, false);
                                 postControlRisk = TPostMd.ControlRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.ControlRisk, false);
-                                Report.TextPrint(TPostMd.InherentRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.InherentRisk, false), rowFrame.get_Cells(4).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
-                                Report.TextPrint(TPostMd.ControlRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.ControlRisk, false), rowFrame.get_Cells(5).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
-                                Report.TextPrint(TPostMd.CombinedRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.CombinedRisk, false), rowFrame.get_Cells(6).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                Report.TextPrint(TPostMd.InherentRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.InherentRisk, false), rowFrame[4].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                Report.TextPrint(TPostMd.ControlRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.ControlRisk, false), rowFrame[5].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                Report.TextPrint(TPostMd.CombinedRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.CombinedRisk, false), rowFrame[6].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                 Report.NewRow(TRowSpacing.rsSingle, rowFrame);
                                 claims = post.AccountClaimList;
                                 if (claims.Count > 0)
@@ -170,8 +170,8 @@ namespace PrintPlanningUnit
                                     try
                                     {
                                         claimFrame.Columns = 2;
-                                        claimFrame.get_Cells(0).EndPosition = 20;
-                                        claimFrame.get_Cells(1).EndPosition = Report.GlueToRightMargin();
+                                        claimFrame[0].EndPosition = 20;
+                                        claimFrame[1].EndPosition = Report.GlueToRightMargin();
                                         grayRow = true;
                                         claimHeaderPrinted = false;
                                         for (claimIndex = 0; claimIndex < claims.Count; claimIndex++)
@@ -216,11 +216,11 @@ namespace PrintPlanningUnit
                                                     // flip the shade.
                                                     if (grayRow)
                                                     {
-                                                        claimFrame.get_Cells(1).GrayBackground = 5;
+                                                        claimFrame[1].GrayBackground = 5;
                                                     }
                                                     else
                                                     {
-                                                        claimFrame.get_Cells(1).GrayBackground = 0;
+                                                        claimFrame[1].GrayBackground = 0;
                                                     }
 
                                                     postTypeItemRef = claims[claimIndex].PostTypeItemRef;
@@ -230,8 +230,8 @@ namespace PrintPlanningUnit
                                                     // inherent and control risk columns.
                                                     Report.NoPgBreakBegin();
                                                     Report.TextPrint(postTypeItem.Value, 20d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
-                                                    Report.TextPrint(TPostMd.InherentRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, claims[claimIndex].InherentRisk, false), rowFrame.get_Cells(4).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
-                                                    Report.TextPrint(TPostMd.ControlRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, claims[claimIndex].ControlRisk, false), rowFrame.get_Cells(5).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                                    Report.TextPrint(TPostMd.InherentRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, claims[claimIndex].InherentRisk, false), rowFrame[4].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                                    Report.TextPrint(TPostMd.ControlRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, claims[claimIndex].ControlRisk, false), rowFrame[5].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                                     Report.NoPgBreakEnd();
                                                     Report.NewRow(TRowSpacing.rs__0_5Line, claimFrame);
                                                     grayRow = !grayRow;
@@ -261,7 +261,7 @@ namespace PrintPlanningUnit
 
                                                 for (lineIndex = 0; lineIndex < lines.Count; lineIndex++)
                                                 {
-                                                    Report.TextPrint(lines.get_Items(lineIndex).JustGetText(), 20d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                                    Report.TextPrint(lines[lineIndex].JustGetText(), 20d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                                     Report.NewRow(TRowSpacing.rsSingle, claimFrame);
                                                 }
                                             }
@@ -297,7 +297,7 @@ namespace PrintPlanningUnit
 
                                                     for (lineIndex = 0; lineIndex < lines.Count; lineIndex++)
                                                     {
-                                                        Report.TextPrint(lines.get_Items(lineIndex).JustGetText(), 20d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
+                                                        Report.TextPrint(lines[lineIndex].JustGetText(), 20d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                                         Report.NewRow(TRowSpacing.rsSingle, claimFrame);
                                                     }
                                                 }
@@ -372,19 +372,19 @@ namespace PrintPlanningUnit
             RowFrame.Columns = 8;
             for (int cellIndex = 0; cellIndex < 8; cellIndex++)
             {
-                RowFrame.get_Cells(cellIndex).GrayBackground = 0;
+                RowFrame[cellIndex].GrayBackground = 0;
             }
 
-            RowFrame.get_Cells(7).EndPosition = Report.GlueToRightMargin();
-            int columnWidth = (RowFrame.get_Cells(7).EndPosition - RowFrame.get_Cells(0).EndPosition) / 8;
-            RowFrame.get_Cells(0).EndPosition = columnWidth + 30;
-            RowFrame.get_Cells(1).EndPosition = RowFrame.get_Cells(0).EndPosition + columnWidth;
-            RowFrame.get_Cells(2).EndPosition = RowFrame.get_Cells(1).EndPosition + columnWidth;
-            RowFrame.get_Cells(3).EndPosition = RowFrame.get_Cells(2).EndPosition + columnWidth - 5;
-            RowFrame.get_Cells(4).EndPosition = RowFrame.get_Cells(3).EndPosition + columnWidth;
-            RowFrame.get_Cells(5).EndPosition = RowFrame.get_Cells(4).EndPosition + columnWidth - 6;
-            RowFrame.get_Cells(6).EndPosition = RowFrame.get_Cells(5).EndPosition + columnWidth - 3;
-            RowFrame.get_Cells(7).EndPosition = RowFrame.get_Cells(6).EndPosition + columnWidth - 4;
+            RowFrame[7].EndPosition = Report.GlueToRightMargin();
+            int columnWidth = (RowFrame[7].EndPosition - RowFrame[0].EndPosition) / 8;
+            RowFrame[0].EndPosition = columnWidth + 30;
+            RowFrame[1].EndPosition = RowFrame[0].EndPosition + columnWidth;
+            RowFrame[2].EndPosition = RowFrame[1].EndPosition + columnWidth;
+            RowFrame[3].EndPosition = RowFrame[2].EndPosition + columnWidth - 5;
+            RowFrame[4].EndPosition = RowFrame[3].EndPosition + columnWidth;
+            RowFrame[5].EndPosition = RowFrame[4].EndPosition + columnWidth - 6;
+            RowFrame[6].EndPosition = RowFrame[5].EndPosition + columnWidth - 3;
+            RowFrame[7].EndPosition = RowFrame[6].EndPosition + columnWidth - 4;
         }
 
         /// <summary>
@@ -405,10 +405,10 @@ namespace PrintPlanningUnit
                 InitTableFrameNoPageBreak(Self, rowFrame, Report);
                 for (column = 0; column < 8; column++)
                 {
-                    rowFrame.get_Cells(column).GrayBackground = 0;
+                    rowFrame[column].GrayBackground = 0;
                 }
 
-                lines = Report.LongTextSplit(PrintStrings.get_Strings(16), 1d, rowFrame.get_Cells(0).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
+                lines = Report.LongTextSplit(PrintStrings.get_Strings(16), 1d, rowFrame[0].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
                 // Column 0 is split only to be freed; its line count is not used, and two rows is
                 // the minimum height.
                 rowCount = 2;
@@ -417,7 +417,7 @@ namespace PrintPlanningUnit
                 lines = linesObject as TMemoLines;
                 for (column = 1; column < 8; column++)
                 {
-                    lines = Report.LongTextSplit(PrintStrings.get_Strings(column + 16), rowFrame.get_Cells(column - 1).EndPosition + 1, rowFrame.get_Cells(column).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
+                    lines = Report.LongTextSplit(PrintStrings.get_Strings(column + 16), rowFrame[column - 1].EndPosition + 1, rowFrame[column].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
                     try
                     {
                         if (rowCount < lines.Count)
@@ -436,9 +436,9 @@ namespace PrintPlanningUnit
                     for (column = 0; column < 8; column++)
                     {
                         if (column == 0)
-                            lines = Report.LongTextSplit(PrintStrings.get_Strings(column + 16), 1d, rowFrame.get_Cells(column).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
+                            lines = Report.LongTextSplit(PrintStrings.get_Strings(column + 16), 1d, rowFrame[column].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
                         else
-                            lines = Report.LongTextSplit(PrintStrings.get_Strings(column + 16), rowFrame.get_Cells(column - 1).EndPosition + 1, rowFrame.get_Cells(column).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
+                            lines = Report.LongTextSplit(PrintStrings.get_Strings(column + 16), rowFrame[column - 1].EndPosition + 1, rowFrame[column].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), false);
                         try
                         {
                             if (lines.Count > row)
@@ -447,14 +447,14 @@ namespace PrintPlanningUnit
                                 // balance columns are aligned right against their cell end, and
                                 // the rest are aligned left from the previous cell's end.
                                 if (column == 0)
-                                    Report.TextPrint(lines.get_Items(row).JustGetText(), 1d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taLeftAdjusted);
+                                    Report.TextPrint(lines[row].JustGetText(), 1d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taLeftAdjusted);
                                 else if (column < 3)
-                                    Report.TextPrint(lines.get_Items(row).JustGetText(), rowFrame.get_Cells(column).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taRightAdjusted);
+                                    Report.TextPrint(lines[row].JustGetText(), rowFrame[column].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taRightAdjusted);
                                 else
-                                    Report.TextPrint(lines.get_Items(row).JustGetText(), rowFrame.get_Cells(column - 1).EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taLeftAdjusted);
+                                    Report.TextPrint(lines[row].JustGetText(), rowFrame[column - 1].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taLeftAdjusted);
                             }
                             else
-                                Report.TextPrint("", rowFrame.get_Cells(column).EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taRightAdjusted);
+                                Report.TextPrint("", rowFrame[column].EndPosition - 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faHeader), TTabAlignment.taRightAdjusted);
                         }
                         finally
                         {

@@ -43,8 +43,8 @@ namespace PrintReportGeneratorUnit
 								// comment; stop ends the scan there.
 								for (a = 0; !stop && a < GridMd.RowCount(); a++)
 								{
-									string col2Val = (((GridMd as TMd).GetModelWithAddress("caption") as TColMd).get_Value(a) as TStrMd).Value;
-									string str = (((GridMd as TMd).GetModelWithAddress("col-edit") as TColMd).get_Value(a) as TStrMd).Value;
+									string col2Val = (((GridMd as TMd).GetModelWithAddress("caption") as TColMd)[a] as TStrMd).Value;
+									string str = (((GridMd as TMd).GetModelWithAddress("col-edit") as TColMd)[a] as TStrMd).Value;
 									// A row matches when its caption contains "form caption,
 									// comment header", e.g. "Cash, Count" inside "Cash, Count of
 									// cash". A row with empty edited text is passed over even if

@@ -727,7 +727,7 @@ namespace PrintReportGeneratorUnit
                 // value changes from the previous row.
                 for (int t = 0; t <= totalErrors.AllErrorsGrid.RowCount() - 1; t++)
                 {
-                    if (accountString != ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("post")).get_Value(t)).Value)
+                    if (accountString != ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("post"))[t]).Value)
                     {
                         // The subtotal of the previous post is printed before the next post's
                         // heading; nothing is printed before the first row.
@@ -751,13 +751,13 @@ namespace PrintReportGeneratorUnit
                             corrClassError = 0;
                         }
 
-                        accountString = ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("post")).get_Value(t)).Value;
+                        accountString = ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("post"))[t]).Value;
                         this.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(AppStorageUnit, accountString), (double)firstColumnForText,
                                     CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                         this.NewRow(TRowSpacing.rs_single);
                     }
 
-                    string temp2 = ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("text")).get_Value(t)).Value;
+                    string temp2 = ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("text"))[t]).Value;
                     // Only the first wrapped line shares the row with the numbers; the remaining
                     // lines follow underneath after the numbers are printed.
                     TMemoLines memoTextSplit = this.LongTextSplit(temp2, (double)firstColumnForText, 70, CnvFontAlias(TAuditFontAlias.fntCour), false);
@@ -768,30 +768,30 @@ namespace PrintReportGeneratorUnit
                     else
                         this.TextPrint("", (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                    if (((TBoolMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("value-diff")).get_Value(t)).Value)
+                    if (((TBoolMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("value-diff"))[t]).Value)
                         this.TextPrint("X", (double)startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                     else
                         this.TextPrint(" ", (double)startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("sizeofsel")).get_Value(t)).Value;
+                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("sizeofsel"))[t]).Value;
                     this.NumberPrint((double)error, (double)startingColumnForSelectionSize, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("population")).get_Value(t)).Value;
+                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("population"))[t]).Value;
                     this.NumberPrint((double)error, (double)startingColumnForPopulationSize, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("deviation")).get_Value(t)).Value;
+                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("deviation"))[t]).Value;
                     maxDeviation += error;
                     this.NumberPrint((double)error, (double)startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-deviation")).get_Value(t)).Value;
+                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-deviation"))[t]).Value;
                     corrDeviation = error;
                     this.NumberPrint((double)error, (double)startingColumnForCorrDeviation, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("class")).get_Value(t)).Value;
+                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("class"))[t]).Value;
                     classError += error;
                     this.NumberPrint((double)error, (double)startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-class")).get_Value(t)).Value;
+                    error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-class"))[t]).Value;
                     corrClassError += error;
                     this.NumberPrint((double)error, (double)rightMargin, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 

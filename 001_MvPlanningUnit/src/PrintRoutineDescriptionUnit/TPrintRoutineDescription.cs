@@ -93,14 +93,14 @@ namespace PrintRoutineDescriptionUnit
 										state.Report.TextPrint(captions.get_Strings(1), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
 										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
 										AuditPrint.TAuditPrintout.InitRowFrame(Self, ref rowFrame, 2);
-										rowFrame.get_Cells(1).EndPosition = state.Report.GlueToRightMargin();
+										rowFrame[1].EndPosition = state.Report.GlueToRightMargin();
 										// The check-mark column is a fixed 30 units wide at the
 										// right margin. For example, with the right margin at 500,
 										// cell 0 ends at 470 and the "X" is printed at 470 + 1 +
 										// 13 = 484.
-										rowFrame.get_Cells(0).EndPosition = rowFrame.get_Cells(1).EndPosition - 30;
+										rowFrame[0].EndPosition = rowFrame[1].EndPosition - 30;
 										state.Report.TextPrint(captions.get_Strings(2), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.TextPrint(captions.get_Strings(3), (rowFrame.get_Cells(0).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+										state.Report.TextPrint(captions.get_Strings(3), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
 										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
 										int rowCount = grid.RowCount();
 										// Grid rows are addressed 1-based here, so the loop runs
@@ -113,19 +113,19 @@ namespace PrintRoutineDescriptionUnit
 												// The blank is printed in the same column as the "X"
 												// so that every row still writes into the second
 												// cell.
-												state.Report.TextPrint("X", (rowFrame.get_Cells(0).EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+												state.Report.TextPrint("X", (rowFrame[0].EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
 											}
 											else
 											{
-												state.Report.TextPrint(" ", (rowFrame.get_Cells(0).EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+												state.Report.TextPrint(" ", (rowFrame[0].EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
 											}
 											applicationText = (MvUtilsUnit.TMvUtil.GetGridCellStrValue(grid, "application", rowIndex));
-											leftLines = (state.Report.LongTextSplit(applicationText, 1d, (rowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
+											leftLines = (state.Report.LongTextSplit(applicationText, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
 											try
 											{
 												for (lineIndex = 0; lineIndex < leftLines.Count; lineIndex = lineIndex + 1)
 												{
-													state.Report.TextPrint(leftLines.get_Items(lineIndex).JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+													state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
 													// The first wrapped line keeps the frame set up by
 													// InitRowFrame, and each later line switches to the
 													// continuation frame so no horizontal rule is drawn
@@ -184,20 +184,20 @@ namespace PrintRoutineDescriptionUnit
 								state.Report.TextPrint(captions.get_Strings(15), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
 								state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
 								rowFrame.Columns = 3;
-								rowFrame.get_Cells(0).Borders = (FrameTypesUnit.TBorderSet)11;
-								rowFrame.get_Cells(1).Borders = (FrameTypesUnit.TBorderSet)13;
-								rowFrame.get_Cells(2).Borders = (FrameTypesUnit.TBorderSet)15;
-								rowFrame.get_Cells(2).EndPosition = state.Report.GlueToRightMargin();
+								rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
+								rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)13;
+								rowFrame[2].Borders = (FrameTypesUnit.TBorderSet)15;
+								rowFrame[2].EndPosition = state.Report.GlueToRightMargin();
 								// The account column ends at 60% of the usable width, and the last
 								// 33 units hold the period-start sum. Cell 0 is set after cell 1,
 								// so cell 0 ends right of cell 1, and the caption at cell 0's end
 								// + 1 lands in that last strip. For example, with the margin at
 								// 500, cell 1 ends at 300 and cell 0 ends at 467.
-								rowFrame.get_Cells(1).EndPosition = ((int)(System.Math.Round((rowFrame.get_Cells(2).EndPosition * 0.6))));
-								rowFrame.get_Cells(0).EndPosition = rowFrame.get_Cells(2).EndPosition - 33;
+								rowFrame[1].EndPosition = ((int)(System.Math.Round((rowFrame[2].EndPosition * 0.6))));
+								rowFrame[0].EndPosition = rowFrame[2].EndPosition - 33;
 								state.Report.TextPrint(captions.get_Strings(17), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-								state.Report.TextPrint(captions.get_Strings(26), (rowFrame.get_Cells(0).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-								state.Report.TextPrint(captions.get_Strings(27), (rowFrame.get_Cells(1).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+								state.Report.TextPrint(captions.get_Strings(26), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+								state.Report.TextPrint(captions.get_Strings(27), (rowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
 								state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
 								// The post sums are loaded once into this list so GetPostSum can
 								// look each one up. The list lives in the state and is freed in
@@ -221,13 +221,13 @@ namespace PrintRoutineDescriptionUnit
 											// The post sum is right-aligned 35 units left of the
 											// period-start sum, which is right-aligned at the
 											// table edge.
-											state.Report.NumberPrint(GetPostSum(ref state, postId), (rowFrame.get_Cells(2).EndPosition - 1 - 35), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(2)), numberFormat);
+											state.Report.NumberPrint(GetPostSum(ref state, postId), (rowFrame[2].EndPosition - 1 - 35), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(2)), numberFormat);
 											accountGridModel = (AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.hx.bpd, state.Report.AppStorageUnit, GetPostAccountTypeSet(ref state, postId), postId));
 											// The period-start value is rounded to a whole number
 											// before printing. The checked cast to long throws
 											// OverflowException for values beyond the long range,
 											// and that skips the rest of the section.
-											state.Report.NumberPrint(((double)checked((long)(System.Math.Round(((MvModelUnit.TFloatMd)(accountGridModel.GetModelWithAddress("periodstartsum-floatedit"))).Value)))), (rowFrame.get_Cells(2).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(2)), numberFormat);
+											state.Report.NumberPrint(((double)checked((long)(System.Math.Round(((MvModelUnit.TFloatMd)(accountGridModel.GetModelWithAddress("periodstartsum-floatedit"))).Value)))), (rowFrame[2].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(2)), numberFormat);
 											state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
 										}
 									}
@@ -303,20 +303,20 @@ namespace PrintRoutineDescriptionUnit
 										if (process != null)
 										{
 											rowFrame.Columns = 3;
-											rowFrame.get_Cells(0).Borders = (FrameTypesUnit.TBorderSet)11;
-											rowFrame.get_Cells(1).Borders = (FrameTypesUnit.TBorderSet)11;
-											rowFrame.get_Cells(2).Borders = (FrameTypesUnit.TBorderSet)15;
-											rowFrame.get_Cells(2).EndPosition = state.Report.GlueToRightMargin();
+											rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
+											rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)11;
+											rowFrame[2].Borders = (FrameTypesUnit.TBorderSet)15;
+											rowFrame[2].EndPosition = state.Report.GlueToRightMargin();
 											// Here cell 0 gets 60% of the width for the WCGW text,
 											// and cell 1 ends 20 units before the margin. The "X"
 											// at cell 1's end + 1 + 8 sits in that last 20-unit
 											// column. For example, with the margin at 500, cell 0
 											// ends at 300 and cell 1 ends at 480.
-											rowFrame.get_Cells(0).EndPosition = ((int)(System.Math.Round((rowFrame.get_Cells(2).EndPosition * 0.6))));
-											rowFrame.get_Cells(1).EndPosition = rowFrame.get_Cells(2).EndPosition - 20;
+											rowFrame[0].EndPosition = ((int)(System.Math.Round((rowFrame[2].EndPosition * 0.6))));
+											rowFrame[1].EndPosition = rowFrame[2].EndPosition - 20;
 											state.Report.TextPrint(captions.get_Strings(5), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-											state.Report.TextPrint(captions.get_Strings(6), (rowFrame.get_Cells(0).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-											state.Report.TextPrint(captions.get_Strings(7), (rowFrame.get_Cells(1).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+											state.Report.TextPrint(captions.get_Strings(6), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+											state.Report.TextPrint(captions.get_Strings(7), (rowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
 											state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
 											int wcgwCount = process.WcgwCount;
 											for (wcgwIndex = 0; wcgwIndex < wcgwCount; wcgwIndex = wcgwIndex + 1)
@@ -332,14 +332,14 @@ namespace PrintRoutineDescriptionUnit
 												{
 													if (process.HasWcgwControlsInCompany(wcgw))
 													{
-														state.Report.TextPrint("X", (rowFrame.get_Cells(1).EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+														state.Report.TextPrint("X", (rowFrame[1].EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
 													}
 													else
 													{
-														state.Report.TextPrint(" ", (rowFrame.get_Cells(1).EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+														state.Report.TextPrint(" ", (rowFrame[1].EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
 													}
-													leftLines = (state.Report.LongTextSplit(wcgw.Text, 1d, (rowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
-													rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(state.Report.AppStorageUnit, process.PostTypeRef, wcgw.AccountClaimRefs)), (rowFrame.get_Cells(0).EndPosition + 1), (rowFrame.get_Cells(1).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
+													leftLines = (state.Report.LongTextSplit(wcgw.Text, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
+													rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(state.Report.AppStorageUnit, process.PostTypeRef, wcgw.AccountClaimRefs)), (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
 													try
 													{
 														// The text and account columns can wrap to different
@@ -350,11 +350,11 @@ namespace PrintRoutineDescriptionUnit
 														{
 															if (lineIndex < leftLines.Count)
 															{
-																state.Report.TextPrint(leftLines.get_Items(lineIndex).JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+																state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
 															}
 															if (lineIndex < rightLines.Count)
 															{
-																state.Report.TextPrint(rightLines.get_Items(lineIndex).JustGetText(), (rowFrame.get_Cells(0).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+																state.Report.TextPrint(rightLines[lineIndex].JustGetText(), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
 															}
 															// Unlike the applications table, the continuation
 															// frame is set on every line, including the first,
@@ -500,15 +500,15 @@ namespace PrintRoutineDescriptionUnit
 									try
 									{
 										rowFrame.Columns = 2;
-										rowFrame.get_Cells(0).Borders = (FrameTypesUnit.TBorderSet)11;
-										rowFrame.get_Cells(1).Borders = (FrameTypesUnit.TBorderSet)15;
-										rowFrame.get_Cells(1).EndPosition = state.Report.GlueToRightMargin();
+										rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
+										rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)15;
+										rowFrame[1].EndPosition = state.Report.GlueToRightMargin();
 										// The control text takes 70% of the width and the control
 										// type fills the rest up to the margin. For example, with
 										// the margin at 500, cell 0 ends at 350.
-										rowFrame.get_Cells(0).EndPosition = ((int)(System.Math.Round((rowFrame.get_Cells(1).EndPosition * 0.7))));
+										rowFrame[0].EndPosition = ((int)(System.Math.Round((rowFrame[1].EndPosition * 0.7))));
 										state.Report.TextPrint(captions.get_Strings(9), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.TextPrint(captions.get_Strings(10), (rowFrame.get_Cells(0).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+										state.Report.TextPrint(captions.get_Strings(10), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
 										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
 										int controlRefCount = controlRefs.Count;
 										for (itemIndex = 0; itemIndex < controlRefCount; itemIndex = itemIndex + 1)
@@ -522,19 +522,19 @@ namespace PrintRoutineDescriptionUnit
 											// because they belong to the special-risk part above.
 											if (control.IsOn && !control.SpecialRisk)
 											{
-												leftLines = (state.Report.LongTextSplit(control.Text, 1d, (rowFrame.get_Cells(0).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
-												rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TCtrlMd.TypeOfControlStr(MvAuditStepModelsUnit.TCtrlMd.jh.bqj, control.TypeOfControl, false)), (rowFrame.get_Cells(0).EndPosition + 1), (rowFrame.get_Cells(1).EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
+												leftLines = (state.Report.LongTextSplit(control.Text, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
+												rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TCtrlMd.TypeOfControlStr(MvAuditStepModelsUnit.TCtrlMd.jh.bqj, control.TypeOfControl, false)), (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
 												try
 												{
 													for (lineIndex = 0; lineIndex < leftLines.Count || lineIndex < rightLines.Count; lineIndex = lineIndex + 1)
 													{
 														if (lineIndex < leftLines.Count)
 														{
-															state.Report.TextPrint(leftLines.get_Items(lineIndex).JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+															state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
 														}
 														if (lineIndex < rightLines.Count)
 														{
-															state.Report.TextPrint(rightLines.get_Items(lineIndex).JustGetText(), (rowFrame.get_Cells(0).EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+															state.Report.TextPrint(rightLines[lineIndex].JustGetText(), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
 														}
 														if (leftLines.Count > 1 || rightLines.Count > 1)
 														{

@@ -78,8 +78,8 @@ namespace PrintSummaryJudgement
 			try
 			{
 				rowFrame.Columns = 1;
-				rowFrame.get_Cells(0).GrayBackground = 15;
-				rowFrame.get_Cells(0).EndPosition = 160;
+				rowFrame[0].GrayBackground = 15;
+				rowFrame[0].EndPosition = 160;
 				grid = (TGridMd) FormMd.FindModel("toplist-endless", false);
 				menuColumn = (TColMd) grid.FindModel("menu", false);
 				labelColumn = (TColMd) grid.FindModel("labeltext-edit", false);
@@ -91,14 +91,14 @@ namespace PrintSummaryJudgement
 				{
 					// The label is wrapped at 105 units, so the answer text placed at 125 never
 					// overlaps it.
-					lines = Report.LongTextSplit(((TStrMd) labelColumn.get_Value(rowIndex)).Value, 0d, 105d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
+					lines = Report.LongTextSplit(((TStrMd) labelColumn[rowIndex]).Value, 0d, 105d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
 					try
 					{
 						int lastLine = lines.Count - 1;
 						for (int lineIndex = 0; lineIndex <= lastLine; lineIndex++)
 						{
 							lineText = "";
-							if (lineIndex < lines.Count) lineText = lines.get_Items(lineIndex).JustGetText();
+							if (lineIndex < lines.Count) lineText = lines[lineIndex].JustGetText();
 							Report.TextPrint(lineText, 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
 							rowSuffix = "[" + SysUtils.IntToStr(rowIndex + 1) + "]";
 							// The yes/no answer is printed only beside the first wrapped line of a
@@ -116,7 +116,7 @@ namespace PrintSummaryJudgement
 							lineText = "";
 							// A marked row gets the gray framed cell only on its first line;
 							// continuation lines use a plain row.
-							if (((TBoolMd) menuColumn.get_Value(rowIndex)).Value && lineIndex == 0) Report.NewRow(TRowSpacing.rsNormal, rowFrame);
+							if (((TBoolMd) menuColumn[rowIndex]).Value && lineIndex == 0) Report.NewRow(TRowSpacing.rsNormal, rowFrame);
 							else Report.NewRow(TRowSpacing.rsNormal);
 						}
 					}

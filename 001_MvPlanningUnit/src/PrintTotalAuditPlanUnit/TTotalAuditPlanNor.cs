@@ -206,21 +206,21 @@ namespace PrintTotalAuditPlanUnit
                 // 350, colWidth is (1000 - 350) / 4 = 162, and the cells end at 512, 674, 836 and
                 // 998. Because of the integer division, the last cell can stop a little short of
                 // the margin.
-                frame.get_Cells(0).EndPosition = (int)global::System.Math.Round(GlueToRightMargin() * 0.35);
-                var colWidth = (GlueToRightMargin() - frame.get_Cells(0).EndPosition) / 4;
-                frame.get_Cells(1).EndPosition = frame.get_Cells(0).EndPosition + colWidth;
-                frame.get_Cells(2).EndPosition = frame.get_Cells(1).EndPosition + colWidth;
-                frame.get_Cells(3).EndPosition = frame.get_Cells(2).EndPosition + colWidth;
-                frame.get_Cells(4).EndPosition = frame.get_Cells(3).EndPosition + colWidth;
+                frame[0].EndPosition = (int)global::System.Math.Round(GlueToRightMargin() * 0.35);
+                var colWidth = (GlueToRightMargin() - frame[0].EndPosition) / 4;
+                frame[1].EndPosition = frame[0].EndPosition + colWidth;
+                frame[2].EndPosition = frame[1].EndPosition + colWidth;
+                frame[3].EndPosition = frame[2].EndPosition + colWidth;
+                frame[4].EndPosition = frame[3].EndPosition + colWidth;
                 // subFrame copies the first three boundaries of frame. Nothing in this method
                 // prints through it, and it is freed with the other objects.
                 subFrame.Columns = 4;
-                subFrame.get_Cells(0).EndPosition = frame.get_Cells(0).EndPosition;
-                subFrame.get_Cells(1).EndPosition = frame.get_Cells(1).EndPosition;
-                subFrame.get_Cells(2).EndPosition = frame.get_Cells(2).EndPosition;
-                TextPrint(texts.get_Strings(0), frame.get_Cells(1).EndPosition,
+                subFrame[0].EndPosition = frame[0].EndPosition;
+                subFrame[1].EndPosition = frame[1].EndPosition;
+                subFrame[2].EndPosition = frame[2].EndPosition;
+                TextPrint(texts.get_Strings(0), frame[1].EndPosition,
                     cFontSizeCaption, ReportTypesUnit.TTabAlignment.Middle);
-                TextPrint(texts.get_Strings(1), frame.get_Cells(3).EndPosition,
+                TextPrint(texts.get_Strings(1), frame[3].EndPosition,
                     cFontSizeCaption, ReportTypesUnit.TTabAlignment.Middle);
                 NewRow();
                 var devLines = new MemoTextSplitUnit.TMemoLines();
@@ -240,20 +240,20 @@ namespace PrintTotalAuditPlanUnit
                     {
                         if (index < devLines.Count)
                         {
-                            TextPrint(devLines.get_Items(index).JustGetText(),
-                                frame.get_Cells(0).EndPosition + colWidth / 2,
+                            TextPrint(devLines[index].JustGetText(),
+                                frame[0].EndPosition + colWidth / 2,
                                 cFontSizeNormal, ReportTypesUnit.TTabAlignment.Middle);
-                            TextPrint(devLines.get_Items(index).JustGetText(),
-                                frame.get_Cells(2).EndPosition + colWidth / 2,
+                            TextPrint(devLines[index].JustGetText(),
+                                frame[2].EndPosition + colWidth / 2,
                                 cFontSizeNormal, ReportTypesUnit.TTabAlignment.Middle);
                         }
                         if (index < classLines.Count)
                         {
-                            TextPrint(classLines.get_Items(index).JustGetText(),
-                                frame.get_Cells(1).EndPosition + colWidth / 2,
+                            TextPrint(classLines[index].JustGetText(),
+                                frame[1].EndPosition + colWidth / 2,
                                 cFontSizeNormal, ReportTypesUnit.TTabAlignment.Middle);
-                            TextPrint(classLines.get_Items(index).JustGetText(),
-                                frame.get_Cells(3).EndPosition + colWidth / 2,
+                            TextPrint(classLines[index].JustGetText(),
+                                frame[3].EndPosition + colWidth / 2,
                                 cFontSizeNormal, ReportTypesUnit.TTabAlignment.Middle);
                         }
                         NewRow();
@@ -271,76 +271,76 @@ namespace PrintTotalAuditPlanUnit
                 // and 2, and the previous-years amounts in cells 3 and 4, all right-aligned at the
                 // cell end.
                 NumberPrint(errors.SumConfirmedDevError.Value,
-                    frame.get_Cells(1).EndPosition, cFontSizeNormal,
+                    frame[1].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumConfirmedClassError.Value,
-                    frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumConfirmedDevError_PrevYears.Value,
-                    frame.get_Cells(3).EndPosition, cFontSizeNormal,
+                    frame[3].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumConfirmedClassError_PrevYears.Value,
-                    frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                    frame[4].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 TextPrint(texts.get_Strings(5), 0.0, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Left);
                 NumberPrint(errors.SumCorrectedDevError.Value,
-                    frame.get_Cells(1).EndPosition, cFontSizeNormal,
+                    frame[1].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumCorrectedClassError.Value,
-                    frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumCorrectedDevError_PrevYears.Value,
-                    frame.get_Cells(3).EndPosition, cFontSizeNormal,
+                    frame[3].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumCorrectedClassError_PrevYears.Value,
-                    frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                    frame[4].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 TextPrint(texts.get_Strings(6), 0.0, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Left);
                 NumberPrint(errors.SumValueDifferencesDevError.Value,
-                    frame.get_Cells(1).EndPosition, cFontSizeNormal,
+                    frame[1].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumValueDifferencesClassError.Value,
-                    frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumValueDifferencesDevError_PrevYears.Value,
-                    frame.get_Cells(3).EndPosition, cFontSizeNormal,
+                    frame[3].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumValueDifferencesClassError_PrevYears.Value,
-                    frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                    frame[4].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 TextPrint(texts.get_Strings(7), 0.0, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Left);
                 NumberPrint(errors.SumCorrectedValueDifferencesDevError.Value,
-                    frame.get_Cells(1).EndPosition,
+                    frame[1].EndPosition,
                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumCorrectedValueDifferencesClassError.Value,
-                    frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumCorrectedValueDifferencesDevError_PrevYears.Value,
-                    frame.get_Cells(3).EndPosition, cFontSizeNormal,
+                    frame[3].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumCorrectedValueDifferencesClassError_PrevYears.Value,
-                    frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                    frame[4].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 TextPrint(texts.get_Strings(8), 0.0, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Left);
                 NumberPrint(errors.SumRemainingDevError.Value,
-                    frame.get_Cells(1).EndPosition,
+                    frame[1].EndPosition,
                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumRemainingClassError.Value,
-                    frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumRemainingDevError_PrevYears.Value,
-                    frame.get_Cells(3).EndPosition, cFontSizeNormal,
+                    frame[3].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumRemainingClassError_PrevYears.Value,
-                    frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                    frame[4].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 NewRow();
@@ -349,7 +349,7 @@ namespace PrintTotalAuditPlanUnit
                     ReportTypesUnit.TTabAlignment.Left);
                 // This line has only one amount, printed in the current-year deviation column.
                 NumberPrint(errors.SumDevErrorsFromPrevYear2.Value,
-                    frame.get_Cells(1).EndPosition, cFontSizeNormal,
+                    frame[1].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 NewRow();
@@ -357,25 +357,25 @@ namespace PrintTotalAuditPlanUnit
                     ReportTypesUnit.TTabAlignment.Left);
                 // The total, accepted and margin rows fill only the two current-year columns.
                 NumberPrint(errors.SumDevError.Value,
-                    frame.get_Cells(1).EndPosition, cFontSizeNormal,
+                    frame[1].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NumberPrint(errors.SumClassError.Value,
-                    frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 TextPrint(texts.get_Strings(11), 0.0, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Left);
-                NumberPrint(errors.AcceptedDevError.Value, frame.get_Cells(1).EndPosition,
+                NumberPrint(errors.AcceptedDevError.Value, frame[1].EndPosition,
                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, floatFormat);
-                NumberPrint(errors.AcceptedClassError.Value, frame.get_Cells(2).EndPosition,
+                NumberPrint(errors.AcceptedClassError.Value, frame[2].EndPosition,
                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 NewRow();
                 TextPrint(texts.get_Strings(12), 0.0, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Left);
-                NumberPrint(errors.MarginDevError.Value, frame.get_Cells(1).EndPosition,
+                NumberPrint(errors.MarginDevError.Value, frame[1].EndPosition,
                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, floatFormat);
-                NumberPrint(errors.MarginClassError.Value, frame.get_Cells(2).EndPosition,
+                NumberPrint(errors.MarginClassError.Value, frame[2].EndPosition,
                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 NewRow();
@@ -404,13 +404,13 @@ namespace PrintTotalAuditPlanUnit
                 // hold the amounts. The -3, +6 and -3 adjustments shift width between the amount
                 // columns but cancel out, so cell 5 still ends at cell 1 + 4 * colWidth.
                 frame.Columns = 6;
-                frame.get_Cells(0).EndPosition = (int)global::System.Math.Round(GlueToRightMargin() * 0.3);
-                frame.get_Cells(1).EndPosition = frame.get_Cells(0).EndPosition + 10;
-                colWidth = (GlueToRightMargin() - frame.get_Cells(1).EndPosition) / 4;
-                frame.get_Cells(2).EndPosition = frame.get_Cells(1).EndPosition + colWidth;
-                frame.get_Cells(3).EndPosition = frame.get_Cells(2).EndPosition + colWidth - 3;
-                frame.get_Cells(4).EndPosition = frame.get_Cells(3).EndPosition + colWidth + 6;
-                frame.get_Cells(5).EndPosition = frame.get_Cells(4).EndPosition + colWidth - 3;
+                frame[0].EndPosition = (int)global::System.Math.Round(GlueToRightMargin() * 0.3);
+                frame[1].EndPosition = frame[0].EndPosition + 10;
+                colWidth = (GlueToRightMargin() - frame[1].EndPosition) / 4;
+                frame[2].EndPosition = frame[1].EndPosition + colWidth;
+                frame[3].EndPosition = frame[2].EndPosition + colWidth - 3;
+                frame[4].EndPosition = frame[3].EndPosition + colWidth + 6;
+                frame[5].EndPosition = frame[4].EndPosition + colWidth - 3;
 
                 if (texts.Count > 13)
                 {
@@ -424,19 +424,19 @@ namespace PrintTotalAuditPlanUnit
                 // and 5).
                 if (texts.Count > 17)
                 {
-                    TextPrint(texts.get_Strings(14), frame.get_Cells(0).EndPosition + 1,
+                    TextPrint(texts.get_Strings(14), frame[0].EndPosition + 1,
                         cFontSizeCaption,
                         ReportTypesUnit.TTabAlignment.Left);
-                    TextPrint(texts.get_Strings(15), frame.get_Cells(2).EndPosition,
+                    TextPrint(texts.get_Strings(15), frame[2].EndPosition,
                         cFontSizeCaption,
                         ReportTypesUnit.TTabAlignment.Right);
-                    TextPrint(texts.get_Strings(16), frame.get_Cells(3).EndPosition,
+                    TextPrint(texts.get_Strings(16), frame[3].EndPosition,
                         cFontSizeCaption,
                         ReportTypesUnit.TTabAlignment.Right);
-                    TextPrint(texts.get_Strings(17), frame.get_Cells(4).EndPosition,
+                    TextPrint(texts.get_Strings(17), frame[4].EndPosition,
                         cFontSizeCaption,
                         ReportTypesUnit.TTabAlignment.Right);
-                    TextPrint(texts.get_Strings(16), frame.get_Cells(5).EndPosition,
+                    TextPrint(texts.get_Strings(16), frame[5].EndPosition,
                         cFontSizeCaption,
                         ReportTypesUnit.TTabAlignment.Right);
                     NewRow();
@@ -451,7 +451,7 @@ namespace PrintTotalAuditPlanUnit
                 {
                     if (currentPost != ((MvModelUnit.TStrMd)
                             ((MvModelUnit.TColMd)
-                                errors.AllErrorsGrid.GetModelWithAddress("post")).get_Value(index)).Value)
+                                errors.AllErrorsGrid.GetModelWithAddress("post"))[index]).Value)
                     {
                         // Before the first group there is no subtotal to close, so row 0 only
                         // prints the account heading.
@@ -460,9 +460,9 @@ namespace PrintTotalAuditPlanUnit
                             if (texts.Count > 19)
                                 TextPrint(texts.get_Strings(19), 0.0, cFontSizeNormal,
                                     ReportTypesUnit.TTabAlignment.Left);
-                            NumberPrint(sumDeviation, frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                            NumberPrint(sumDeviation, frame[2].EndPosition, cFontSizeNormal,
                                 ReportTypesUnit.TTabAlignment.Right, floatFormat);
-                            NumberPrint(sumClass, frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                            NumberPrint(sumClass, frame[4].EndPosition, cFontSizeNormal,
                                 ReportTypesUnit.TTabAlignment.Right, floatFormat);
                             NewRow();
                             NewRow();
@@ -473,7 +473,7 @@ namespace PrintTotalAuditPlanUnit
                         }
                         currentPost = ((MvModelUnit.TStrMd)
                             ((MvModelUnit.TColMd)
-                                errors.AllErrorsGrid.GetModelWithAddress("post")).get_Value(index)).Value;
+                                errors.AllErrorsGrid.GetModelWithAddress("post"))[index]).Value;
                         TextPrint(
                             CompDataUnit.TAccountConnections.GetVisualPostAndName(auditStorageUnit, currentPost),
                             0.0, cFontSizeCaption,
@@ -482,12 +482,12 @@ namespace PrintTotalAuditPlanUnit
                     }
                     var errorText = ((MvModelUnit.TStrMd)
                         ((MvModelUnit.TColMd)
-                            errors.AllErrorsGrid.GetModelWithAddress("text")).get_Value(index))
+                            errors.AllErrorsGrid.GetModelWithAddress("text"))[index])
                         .Value;
                     // The error text is cut at cell 0 minus 1, so it cannot run into the mark
                     // column that follows.
                     TextPrint(errorText, 0.0, cFontSizeNormal,
-                        ReportTypesUnit.TTabAlignment.Left, frame.get_Cells(0).EndPosition - 1);
+                        ReportTypesUnit.TTabAlignment.Left, frame[0].EndPosition - 1);
 
                     // Rows flagged "value-diff" get an X in the narrow column after the text.
                     // Other rows print a blank in its place.
@@ -496,39 +496,39 @@ namespace PrintTotalAuditPlanUnit
                                 errors.AllErrorsGrid.GetModelWithAddress("value-diff")).get_Value(
                                 index)).Value)
                     {
-                        TextPrint(" X", frame.get_Cells(0).EndPosition + 1,
+                        TextPrint(" X", frame[0].EndPosition + 1,
                             cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
                     }
                     else
-                        TextPrint(" ", frame.get_Cells(0).EndPosition + 1,
+                        TextPrint(" ", frame[0].EndPosition + 1,
                             cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
                     var amount = ((MvModelUnit.TIntMd)
                         ((MvModelUnit.TColMd)
-                            errors.AllErrorsGrid.GetModelWithAddress("deviation")).get_Value(index))
+                            errors.AllErrorsGrid.GetModelWithAddress("deviation"))[index])
                         .Value;
                     // Only the deviation and class amounts are added to the subtotals. The
                     // corrected amounts are printed per row but never summed.
                     sumDeviation = sumDeviation + amount;
-                    NumberPrint(amount, frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                    NumberPrint(amount, frame[2].EndPosition, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     amount = ((MvModelUnit.TIntMd)
                         ((MvModelUnit.TColMd)
                             errors.AllErrorsGrid.GetModelWithAddress("corr-deviation")).get_Value(
                             index)).Value;
-                    NumberPrint(amount, frame.get_Cells(3).EndPosition, cFontSizeNormal,
+                    NumberPrint(amount, frame[3].EndPosition, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     amount = ((MvModelUnit.TIntMd)
                         ((MvModelUnit.TColMd)
-                            errors.AllErrorsGrid.GetModelWithAddress("class")).get_Value(index))
+                            errors.AllErrorsGrid.GetModelWithAddress("class"))[index])
                         .Value;
                     sumClass = sumClass + amount;
-                    NumberPrint(amount, frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                    NumberPrint(amount, frame[4].EndPosition, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     amount = ((MvModelUnit.TIntMd)
                         ((MvModelUnit.TColMd)
                             errors.AllErrorsGrid.GetModelWithAddress("corr-class")).get_Value(
                             index)).Value;
-                    NumberPrint(amount, frame.get_Cells(5).EndPosition, cFontSizeNormal,
+                    NumberPrint(amount, frame[5].EndPosition, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     NewRow();
                 }
@@ -537,9 +537,9 @@ namespace PrintTotalAuditPlanUnit
                 if (texts.Count > 19)
                     TextPrint(texts.get_Strings(19), 0.0, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Left);
-                NumberPrint(sumDeviation, frame.get_Cells(2).EndPosition, cFontSizeNormal,
+                NumberPrint(sumDeviation, frame[2].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
-                NumberPrint(sumClass, frame.get_Cells(4).EndPosition, cFontSizeNormal,
+                NumberPrint(sumClass, frame[4].EndPosition, cFontSizeNormal,
                     ReportTypesUnit.TTabAlignment.Right, floatFormat);
                 NewRow();
                 NewRow();
@@ -648,12 +648,12 @@ namespace PrintTotalAuditPlanUnit
                     // Column 1 takes 33% of the width. Columns 2 and 3 are 40 units each, column 4
                     // is 18 units, and column 5 runs to the right margin. For example, with a
                     // margin of 1000, the cells end at 330, 370, 410, 428 and 1000.
-                    frame.get_Cells(0).EndPosition =
+                    frame[0].EndPosition =
                         (int)global::System.Math.Round(GlueToRightMargin() * 0.33);
-                    frame.get_Cells(1).EndPosition = frame.get_Cells(0).EndPosition + 40;
-                    frame.get_Cells(2).EndPosition = frame.get_Cells(1).EndPosition + 40;
-                    frame.get_Cells(3).EndPosition = frame.get_Cells(2).EndPosition + 18;
-                    frame.get_Cells(4).EndPosition = GlueToRightMargin();
+                    frame[1].EndPosition = frame[0].EndPosition + 40;
+                    frame[2].EndPosition = frame[1].EndPosition + 40;
+                    frame[3].EndPosition = frame[2].EndPosition + 18;
+                    frame[4].EndPosition = GlueToRightMargin();
                 }
                 headerLines1 = new MemoTextSplitUnit.TMemoLines();
                 headerLines2 = new MemoTextSplitUnit.TMemoLines();
@@ -672,73 +672,73 @@ namespace PrintTotalAuditPlanUnit
                     headerLines1 =
                         LongTextSplit(StringList.get_Strings(1),
                             1.0,
-                            frame.get_Cells(0).EndPosition - 1,
+                            frame[0].EndPosition - 1,
                             "NM");
                     headerLines2 = LongTextSplit(StringList.get_Strings(2),
-                        frame.get_Cells(0).EndPosition,
-                        frame.get_Cells(1).EndPosition - 1, "NM");
+                        frame[0].EndPosition,
+                        frame[1].EndPosition - 1, "NM");
                     headerLines3 = LongTextSplit(StringList.get_Strings(3),
-                        frame.get_Cells(1).EndPosition + 1,
-                        frame.get_Cells(2).EndPosition + 1 - 1, "NM");
+                        frame[1].EndPosition + 1,
+                        frame[2].EndPosition + 1 - 1, "NM");
                     headerLines4 = LongTextSplit(StringList.get_Strings(4),
-                        frame.get_Cells(2).EndPosition + 1,
-                        frame.get_Cells(3).EndPosition + 1 - 1, "NM");
+                        frame[2].EndPosition + 1,
+                        frame[3].EndPosition + 1 - 1, "NM");
                     headerLines5 = LongTextSplit(StringList.get_Strings(5),
-                        frame.get_Cells(3).EndPosition + 1,
-                        frame.get_Cells(4).EndPosition + 1 - 1, "NM");
+                        frame[3].EndPosition + 1,
+                        frame[4].EndPosition + 1 - 1, "NM");
                     // The header loop runs over the lines of header 2 only. Lines of other headers
                     // beyond that count are dropped, and an empty header 2 prints no header at
                     // all.
                     for (int index = 0; index <= headerLines2.Count - 1; ++index)
                     {
                         if (headerLines1.Count > index)
-                            TextPrint(headerLines1.get_Items(index).JustGetText(), 1.0,
+                            TextPrint(headerLines1[index].JustGetText(), 1.0,
                                 cFontSizeCaption,
                                 ReportTypesUnit.TTabAlignment.Left);
-                        TextPrint(headerLines2.get_Items(index).JustGetText(),
-                            frame.get_Cells(0).EndPosition + 1,
+                        TextPrint(headerLines2[index].JustGetText(),
+                            frame[0].EndPosition + 1,
                             cFontSizeCaption, ReportTypesUnit.TTabAlignment.Left);
                         if (headerLines3.Count > index)
-                            TextPrint(headerLines3.get_Items(index).JustGetText(),
-                                frame.get_Cells(1).EndPosition + 1,
+                            TextPrint(headerLines3[index].JustGetText(),
+                                frame[1].EndPosition + 1,
                                 cFontSizeCaption, ReportTypesUnit.TTabAlignment.Left);
                         if (headerLines4.Count > index)
-                            TextPrint(headerLines4.get_Items(index).JustGetText(),
-                                frame.get_Cells(2).EndPosition + 1,
+                            TextPrint(headerLines4[index].JustGetText(),
+                                frame[2].EndPosition + 1,
                                 cFontSizeCaption, ReportTypesUnit.TTabAlignment.Left);
                         if (headerLines5.Count > index)
-                            TextPrint(headerLines5.get_Items(index).JustGetText(),
-                                frame.get_Cells(3).EndPosition + 1,
+                            TextPrint(headerLines5[index].JustGetText(),
+                                frame[3].EndPosition + 1,
                                 cFontSizeCaption, ReportTypesUnit.TTabAlignment.Left);
                         NewRow();
                     }
                 }
                 for (int index = 0; index <= aNumberOfRows - 1; ++index)
                 {
-                    var text1 = ((MvModelUnit.TStrMd)aCol1Md.get_Value(index)).Value;
+                    var text1 = ((MvModelUnit.TStrMd)aCol1Md[index]).Value;
                     // LongTextSplit returns new lists and replaces the empty ones created above.
                     // Those are not freed.
                     colLines1 =
-                        LongTextSplit(text1, 1.0, frame.get_Cells(0).EndPosition - 1, cFontSizeNormal);
-                    var text2 = ((MvModelUnit.TStrMd)aCol2Md.get_Value(index)).Value;
+                        LongTextSplit(text1, 1.0, frame[0].EndPosition - 1, cFontSizeNormal);
+                    var text2 = ((MvModelUnit.TStrMd)aCol2Md[index]).Value;
                     colLines2 =
-                        LongTextSplit(text2, frame.get_Cells(0).EndPosition,
-                            frame.get_Cells(1).EndPosition - 1,
+                        LongTextSplit(text2, frame[0].EndPosition,
+                            frame[1].EndPosition - 1,
                             cFontSizeNormal);
-                    var text3 = ((MvModelUnit.TStrMd)aCol3Md.get_Value(index)).Value;
+                    var text3 = ((MvModelUnit.TStrMd)aCol3Md[index]).Value;
                     colLines3 =
-                        LongTextSplit(text3, frame.get_Cells(1).EndPosition + 1,
-                            frame.get_Cells(2).EndPosition + 1 - 1,
+                        LongTextSplit(text3, frame[1].EndPosition + 1,
+                            frame[2].EndPosition + 1 - 1,
                             cFontSizeNormal);
-                    var text4 = ((MvModelUnit.TStrMd)aCol4Md.get_Value(index)).Value;
+                    var text4 = ((MvModelUnit.TStrMd)aCol4Md[index]).Value;
                     colLines4 =
-                        LongTextSplit(text4, frame.get_Cells(2).EndPosition + 1,
-                            frame.get_Cells(3).EndPosition + 1 - 1,
+                        LongTextSplit(text4, frame[2].EndPosition + 1,
+                            frame[3].EndPosition + 1 - 1,
                             cFontSizeNormal);
-                    var text5 = ((MvModelUnit.TStrMd)aCol5Md.get_Value(index)).Value;
+                    var text5 = ((MvModelUnit.TStrMd)aCol5Md[index]).Value;
                     colLines5 =
-                        LongTextSplit(text5, frame.get_Cells(3).EndPosition + 1,
-                            frame.get_Cells(4).EndPosition + 1 - 1,
+                        LongTextSplit(text5, frame[3].EndPosition + 1,
+                            frame[4].EndPosition + 1 - 1,
                             cFontSizeNormal);
                     try
                     {
@@ -752,24 +752,24 @@ namespace PrintTotalAuditPlanUnit
                             lineIndex < colLines5.Count)
                         {
                             if (lineIndex < colLines1.Count)
-                                TextPrint(colLines1.get_Items(lineIndex).JustGetText(), 1.0,
+                                TextPrint(colLines1[lineIndex].JustGetText(), 1.0,
                                     cFontSizeNormal,
                                     ReportTypesUnit.TTabAlignment.Left);
                             if (lineIndex < colLines2.Count)
-                                TextPrint(colLines2.get_Items(lineIndex).JustGetText(),
-                                    frame.get_Cells(0).EndPosition + 1,
+                                TextPrint(colLines2[lineIndex].JustGetText(),
+                                    frame[0].EndPosition + 1,
                                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
                             if (lineIndex < colLines3.Count)
-                                TextPrint(colLines3.get_Items(lineIndex).JustGetText(),
-                                    frame.get_Cells(1).EndPosition + 1,
+                                TextPrint(colLines3[lineIndex].JustGetText(),
+                                    frame[1].EndPosition + 1,
                                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
                             if (lineIndex < colLines4.Count)
-                                TextPrint(colLines4.get_Items(lineIndex).JustGetText(),
-                                    frame.get_Cells(2).EndPosition + 1,
+                                TextPrint(colLines4[lineIndex].JustGetText(),
+                                    frame[2].EndPosition + 1,
                                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
                             if (lineIndex < colLines5.Count)
-                                TextPrint(colLines5.get_Items(lineIndex).JustGetText(),
-                                    frame.get_Cells(3).EndPosition + 1,
+                                TextPrint(colLines5[lineIndex].JustGetText(),
+                                    frame[3].EndPosition + 1,
                                     cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
                             ++lineIndex;
                             // Both branches call NewRow, so every printed line moves exactly one

@@ -101,7 +101,7 @@ namespace RePrintAuditStepUnit {
       TCyveviaRowFrame Frame = new TCyveviaRowFrame();
       try
       {
-        Frame.get_Cells(0).GrayBackground = 10;
+        Frame[0].GrayBackground = 10;
         NewRow(ReportTypesUnit.TRowSpacing.rsNone);
         TextPrint(S, 5, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgFramlabel), 0);
         NewRow(ReportTypesUnit.TRowSpacing.rsNone, Frame);

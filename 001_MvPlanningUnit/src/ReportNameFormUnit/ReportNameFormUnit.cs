@@ -125,7 +125,7 @@ namespace ReportNameFormUnit
 		var _with2 = PrevReportsCheckListBox;
 		for (I = 0; I <= ((AuditStorageUnit.TAuditStorageUnit) AppStorageUnit).WpModelManager.ModelsCount - 1; I++)
 		{
-			WpModel = ((AuditStorageUnit.TAuditStorageUnit) AppStorageUnit).WpModelManager.get_Models(I);
+			WpModel = ((AuditStorageUnit.TAuditStorageUnit) AppStorageUnit).WpModelManager[I];
 			WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
 			if (!AuditWpRoutinesUnit.TWpRoutines.IsWpConnectedToTemplate(WpModel) && string.Compare(TemplateGuid, WpAttribute.TemplateDocIdGuid) == 0)
 			{

@@ -137,7 +137,7 @@ namespace RiskFrameUnit
 					if (RiskGridMd.RowCount() >= RowIdx)
 					{
 						ColMd = (TColMd)RiskGridMd.FindModel("postconnectionlist-str", false);
-						PostStrMd = (TStrMd)ColMd.get_Value(RowIdx);
+						PostStrMd = (TStrMd)ColMd[RowIdx];
 						PostId = PostStrMd.Value;
 
 						// Pos is one-based, so Pos - 1 is exactly the length of the text before
@@ -260,10 +260,10 @@ namespace RiskFrameUnit
 			Int32 CaptionWidth;
 			Int32 I;
 
-			CaptionWidth = InherentRisk_MvEndless.Columns.get_List(1).Width;
+			CaptionWidth = InherentRisk_MvEndless.Columns[1].Width;
 
 			TStringList StringList = new TStringList();
-			StringList.Text = InherentRisk_MvEndless.Columns.get_List(1).Caption;
+			StringList.Text = InherentRisk_MvEndless.Columns[1].Caption;
 
 			TControlCanvas TheCanvas = new TControlCanvas();
 			TheCanvas.Control = InherentRisk_MvEndless;
@@ -419,7 +419,7 @@ namespace RiskFrameUnit
 
 			theResult = Height;
 
-			InherentRisk_MvEndless.Columns.get_List(1).Width = GetSrCaptionWidth();
+			InherentRisk_MvEndless.Columns[1].Width = GetSrCaptionWidth();
 			TCtrlUtils.UpdateEndlessControlWidth(TCtrlUtils.jc.bqe, InherentRisk_MvEndless, InherentRisk_MvEndless.Width, 0);
 
 			return theResult;
@@ -1197,10 +1197,10 @@ namespace RiskFrameUnit
 			GridModel.AddRow();
 			RowIdx = GridModel.RowCount() - 1;
 
-			((GridModel.GetModel(NotIdx) as TColMd).get_Value(RowIdx) as TStrMd).Value = NotStr;
-			((GridModel.GetModel(PostIdx) as TColMd).get_Value(RowIdx) as TStrMd).Value = PostList;
-			((GridModel.GetModel(AccountIdx) as TColMd).get_Value(RowIdx) as TStrMd).Value = Accs;
-			((GridModel.GetModel(RiskIdx) as TColMd).get_Value(RowIdx) as TBoolMd).Value = Risk;
+			((GridModel.GetModel(NotIdx) as TColMd)[RowIdx] as TStrMd).Value = NotStr;
+			((GridModel.GetModel(PostIdx) as TColMd)[RowIdx] as TStrMd).Value = PostList;
+			((GridModel.GetModel(AccountIdx) as TColMd)[RowIdx] as TStrMd).Value = Accs;
+			((GridModel.GetModel(RiskIdx) as TColMd)[RowIdx] as TBoolMd).Value = Risk;
 		}
 
 		/// <summary>

@@ -75,8 +75,8 @@ namespace RowManagerPrintoutUnit
 					// Amounts print on the caption's last line, right-aligned at 135 and 170.
 					if (Row is TVisualRow && ((TVisualRow)Row).DataRow.AccountsAllowed() || (Row is TVisualAccountRow || Row is TVisualSumRow))
 					{
-						Self.NumberPrint((double)Row.VisualValues.get_Values(0), 135, FontName, TTabAlignment.taRight, Format, null);
-						Self.NumberPrint((double)Row.VisualValues.get_Values(1), 170, FontName, TTabAlignment.taRight, Format, null);
+						Self.NumberPrint((double)Row.VisualValues[0], 135, FontName, TTabAlignment.taRight, Format, null);
+						Self.NumberPrint((double)Row.VisualValues[1], 170, FontName, TTabAlignment.taRight, Format, null);
 					}
 					Self.NewRow(TRowSpacing.rsNormal);
 					FORLIM = Row.ChildCount - 1;

@@ -232,7 +232,7 @@ namespace SharedFileListFormUnit
                             {
                                 StorageManagerUnit.TStorageManager.GetFileMetaData(InPath + FileName, MetaData, new AuditAppUnit.TAuditMetaDataUtils(null, false));
                                 (MetaData as StorageTypes.TStorageMetaData).set_MetaData("shareguid", InTargetShareGuid);
-                                if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData).get_MetaData("shareguid") ?? ""))
+                                if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData)["shareguid"] ?? ""))
                                     Found = true;
                             }
                         }
@@ -244,7 +244,7 @@ namespace SharedFileListFormUnit
                         if (!Borland.Vcl.Units.SysUtils.AnsiSameText(InCurrFileName, FileName))
                         {
                             StorageManagerUnit.TStorageManager.GetFileMetaData(InPath + FileName, MetaData, new AuditAppUnit.TAuditMetaDataUtils(null, false));
-                            if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData).get_MetaData("shareguid") ?? ""))
+                            if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData)["shareguid"] ?? ""))
                                 Found = true;
                         }
                     }

@@ -1175,7 +1175,7 @@ namespace TemplateGuideFormDanUnit
       {
         for (int i = 0; i < LoDataStore.DgdModelManager.ModelsCount; i++)
         {
-          TDocumentGeneratorModel LoModel = LoDataStore.DgdModelManager.get_Models(i);
+          TDocumentGeneratorModel LoModel = LoDataStore.DgdModelManager[i];
           TAuditWpTemplateAttribute lWpTemplate = TWpRoutines.GetWpTemplateAttribute(LoModel);
           CurrentTemplatesList_CheckListBox.Items.Add(lWpTemplate.TemplateDocCaption + "  -  " + lWpTemplate.TemplateArchiveName);
           // Audit reports are listed but disabled, so they cannot be checked for deletion.

@@ -197,8 +197,8 @@ namespace TigerConnectionUnit {
             // leaves the address fields untouched.
             if (!((object)(Client.Addresses) is null)) {
                 tiAddressUnit.TtiAddress Post = null;
-                if (ClientInfo.get_AddressId(-1) != "") {
-                    int LAddresIndex = Client.Addresses.GetAddressIndex(ClientInfo.get_AddressId(-1));
+                if (ClientInfo[-1] != "") {
+                    int LAddresIndex = Client.Addresses.GetAddressIndex(ClientInfo[-1]);
                     if (LAddresIndex != -1) {
                         Post = ((tiAddressUnit.TtiAddress)(((Borland.Vcl.TList)(Client.Addresses)).get_Items(LAddresIndex)));
                     }
@@ -316,14 +316,14 @@ namespace TigerConnectionUnit {
                     Result.Location = CompDataUnit.TCompData.GetFirmAddress_Town(AppStorageUnit);
                     Result.Country = CompDataUnit.TCompData.GetFirmAddress_Country(AppStorageUnit);
                     Result.AddressType_id = (-1);
-                    Result.Address_StrGuid = ClientInfo.get_AddressId(-1);
+                    Result.Address_StrGuid = ClientInfo[-1];
                 }
                 else {
                     tiAddressUnit.TtiAddress TmpPost;
                     try {
                         // StringToGUID raises on an empty or malformed id. That case is caught and
                         // treated as "no existing address", so a fresh address is built.
-                        TmpPost = Person.Addresses.GetAddress(Borland.Vcl.Units.SysUtils.StringToGUID(ClientInfo.get_AddressId(-1)));
+                        TmpPost = Person.Addresses.GetAddress(Borland.Vcl.Units.SysUtils.StringToGUID(ClientInfo[-1]));
                     }
                     catch (System.Exception) {
                         TmpPost = null;
@@ -342,8 +342,8 @@ namespace TigerConnectionUnit {
                     Result.AddressType_id = (-1);
                     // An empty id is never copied, so an Assign from an existing address keeps its
                     // own guid.
-                    if (((string)(ClientInfo.get_AddressId(-1)) != "")) {
-                        Result.Address_StrGuid = ClientInfo.get_AddressId(-1);
+                    if (((string)(ClientInfo[-1]) != "")) {
+                        Result.Address_StrGuid = ClientInfo[-1];
                     }
                 }
             }
@@ -963,7 +963,7 @@ namespace TigerConnectionUnit {
             int Result = -1;
             int LastIndex = (CompanyRole.ClientOfficialRoleList.Count - 1);
             for (int RoleIndex = 0; RoleIndex <= LastIndex; RoleIndex++) {
-                TiCompanyRoleUnit.TTiClientOfficialRole ClientOfficialRole = CompanyRole.ClientOfficialRoleList.get_Items(RoleIndex);
+                TiCompanyRoleUnit.TTiClientOfficialRole ClientOfficialRole = CompanyRole.ClientOfficialRoleList[RoleIndex];
                 int SignatoryNo;
                 switch (ClientOfficialRole.ClientOfficialType) {
                     case TiCompanyRoleUnit.TClientOfficialType.lrf_Ordforande:
@@ -1015,7 +1015,7 @@ namespace TigerConnectionUnit {
             string Result = "";
             int LastIndex = (CompanyRole.ClientOfficialRoleList.Count - 1);
             for (int RoleIndex = 0; RoleIndex <= LastIndex; RoleIndex++) {
-                ClientOfficialRole = CompanyRole.ClientOfficialRoleList.get_Items(RoleIndex);
+                ClientOfficialRole = CompanyRole.ClientOfficialRoleList[RoleIndex];
                 switch (ClientOfficialRole.ClientOfficialType) {
                     case TiCompanyRoleUnit.TClientOfficialType.enf_Ledamot:
                     case TiCompanyRoleUnit.TClientOfficialType.enf_Suppleant:
@@ -1062,7 +1062,7 @@ namespace TigerConnectionUnit {
             bool Result = false;
             int LastIndex = (CompanyRole.ClientOfficialRoleList.Count - 1);
             for (int RoleIndex = 0; RoleIndex <= LastIndex; RoleIndex++) {
-                ClientOfficialRole = CompanyRole.ClientOfficialRoleList.get_Items(RoleIndex);
+                ClientOfficialRole = CompanyRole.ClientOfficialRoleList[RoleIndex];
                 if ((ClientOfficialRole.ClientOfficialType == TiCompanyRoleUnit.TClientOfficialType.enf_Firmatecknare) 
                             || (ClientOfficialRole.ClientOfficialType == TiCompanyRoleUnit.TClientOfficialType.lgf_Fullmektig)) {
                     Result = true;

@@ -519,7 +519,7 @@ namespace TransferAnnualAccountUnit
                   }
                 } LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{C23F5F7F-73CC-4712-B8C3-92D1A57E052C}"
                 , LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "AccMan - TTransferAnnualAccount.TransferDataFromAnnualAccountProgram 2"
-                ); while (Context.LAuditStorageUnit.FinancialYears.get_FinancialYears(0).GetEndDate() <
+                ); while (Context.LAuditStorageUnit.FinancialYears[0].GetEndDate() <
                 InTheBKSFinancialYearList.GetFinancialYear(nInTheBKSFinancialYearsCount - 1).GetEndDate()) { try { Context.LAuditStorageUnit.FinancialYears.DeleteLastFinancialYear(
                 ); } catch (System.Exception) { } }
                 LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{150EC30E-9A23-442C-B65C-8E52153BD05E}",
@@ -534,7 +534,7 @@ namespace TransferAnnualAccountUnit
                     // A year 0 whose end date is zero is taken as a placeholder. It is rewritten
                     // in place, and another pass of the outer loop is asked for.
                     if (YearIndex == 0 && Context.LAuditStorageUnit
-                    .FinancialYears.get_FinancialYears(0)
+                    .FinancialYears[0]
                     .GetEndDate() == (Borland.Delphi.TDateTime)0) {
                       Context.LAuditStorageUnit.FinancialYears.ChangeFinancialYear(InTheBKSFinancialYear
                       .GetBeginDate(), InTheBKSFinancialYear.GetEndDate(), 0
@@ -596,7 +596,7 @@ namespace TransferAnnualAccountUnit
               System.Int32 loopEnd = Context.LAuditStorageUnit.AccountRowModelManager.ModelsCount -
               1;
               for (System.Int32 ModelIndex = 0; ModelIndex <= loopEnd; ModelIndex++) {
-                TemplateMetadataUnit.TTemplateMetadata M = Context.LAuditStorageUnit.AccountRowModelManager.get_RowManagers(ModelIndex).TemplateMetaData;
+                TemplateMetadataUnit.TTemplateMetadata M = Context.LAuditStorageUnit.AccountRowModelManager[ModelIndex].TemplateMetaData;
                 if (M != null)
                 {
                   Context.LAuditStorageUnit.AccountRowModelManager.TemplateMetaData.Assign(M.CreateCopy()

@@ -616,9 +616,9 @@ namespace TransferToKlientDataModuleUnit
 				result = new TtiAddress();
 				try
 				{
-					if(AppStorage.ClientInfo.get_AddressId(-1).CompareTo("") != 0)
+					if(AppStorage.ClientInfo[-1].CompareTo("") != 0)
 						_Address =
-							Person.Addresses.GetAddress(SysUtils.StringToGUID(AppStorage.ClientInfo.get_AddressId(-1)));
+							Person.Addresses.GetAddress(SysUtils.StringToGUID(AppStorage.ClientInfo[-1]));
 				}
 				catch(Exception)
 				{
@@ -633,7 +633,7 @@ namespace TransferToKlientDataModuleUnit
 				result.Country = TCompData.GetFirmAddress_Country(AppStorage);
 				result.AddressType_id =
 					TiGerConstants.Tiger.AddressTypeTextToId("Postadress");
-				result.Address_StrGuid = AppStorage.ClientInfo.get_AddressId(-1);
+				result.Address_StrGuid = AppStorage.ClientInfo[-1];
 			}
 			
 			return result;

@@ -47,7 +47,7 @@ namespace CheckListAnswer_InfoSystDan2Unit {
 
         // Assumes each answer cell holds a TStrMd; any other cell type fails the cast. Only the
         // exact strings "yes" and "no" count as answered.
-        string AnswerAt(int index) => (answerColumnModel.get_Value(index) as MvModelUnit.TStrMd).Value;
+        string AnswerAt(int index) => (answerColumnModel[index] as MvModelUnit.TStrMd).Value;
         bool IsYes(int index) => AnswerAt(index) == "yes";
         bool IsNo(int index) => AnswerAt(index) == "no";
         bool IsOpen(int index) => !IsYes(index) && !IsNo(index);

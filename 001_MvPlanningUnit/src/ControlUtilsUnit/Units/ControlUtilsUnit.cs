@@ -28,12 +28,12 @@ namespace ControlUtilsUnit {
     public static void UpdateEndlessControlWidth(jc Self, TMvEndless Endless, int DesiredWidth, int ColumnToChange) {
       int columnsWidth = 0;
       for (int i = 0; i < Endless.Columns.Count; i++)
-        columnsWidth += Endless.Columns.get_List(i).Width;
-      int width = Endless.Columns.get_List(ColumnToChange).Width;
+        columnsWidth += Endless.Columns[i].Width;
+      int width = Endless.Columns[ColumnToChange].Width;
       // GetSystemMetrics(2) is SM_CXVSCROLL, the width of the vertical scrollbar.
       int scrollWidth = Windows.GetSystemMetrics(2);
       ((TControl)Endless).Width = DesiredWidth;
-      Endless.Columns.get_List(ColumnToChange).Width = width + DesiredWidth - (columnsWidth + scrollWidth + Endless.Columns.Count + 1);
+      Endless.Columns[ColumnToChange].Width = width + DesiredWidth - (columnsWidth + scrollWidth + Endless.Columns.Count + 1);
     }
 
     [TMethod(4u)]

@@ -157,17 +157,17 @@ namespace MvCheckListUnit
 											// is always at ChecklistIndex even when other child
 											// nodes sit between items.
 											System.String Key_value =  ReadNodeText(Checklist_node, "id");
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(0)).get_Value(ChecklistIndex)).Value = Key_value;
-											((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)GridMd.GetModel(1)).get_Value(ChecklistIndex)).Value = ReadNodeText(Checklist_node, "menu") == "t";
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(2)).get_Value(ChecklistIndex)).Value =  ReadNodeText(Checklist_node, "caption");
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(3)).get_Value(ChecklistIndex)).Value =  ReadNodeText(Checklist_node, "text");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(0))[ChecklistIndex]).Value = Key_value;
+											((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)GridMd.GetModel(1))[ChecklistIndex]).Value = ReadNodeText(Checklist_node, "menu") == "t";
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(2))[ChecklistIndex]).Value =  ReadNodeText(Checklist_node, "caption");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(3))[ChecklistIndex]).Value =  ReadNodeText(Checklist_node, "text");
 											// An item without an id still gets a row; the user is
 											// only shown its caption so the template can be
 											// marked, and loading goes on.
 											if (string.IsNullOrEmpty(Key_value))
 											{
 												System.String Spara_text = 
-													"This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(2)).get_Value(ChecklistIndex)).Value;
+													"This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)GridMd.GetModel(2))[ChecklistIndex]).Value;
 												Borland.Vcl.TMsgDlgType TypeOfMsg = 
 													Borland.Vcl.TMsgDlgType.mtConfirmation;
 												Borland.Vcl.TMsgDlgBtn[] Buttons = 

@@ -66,7 +66,7 @@ namespace UpdateIntervalsUnit.Units
                         // A matching row with no intervals leaves Interval unchanged, though the
                         // search at that level still stops.
                         if (dataRow.AccountIntervals.Count > 0)
-                            frame.Interval = dataRow.AccountIntervals.get_AccountInterval(0).GetInterval();
+                            frame.Interval = dataRow.AccountIntervals[0].GetInterval();
                         break;
                     }
                     FindOldInterval(ref frame, child);
@@ -172,7 +172,7 @@ namespace UpdateIntervalsUnit.Units
                         AccountRows.TDataRow dataRow = (AccountRows.TDataRow)child.DataRow;
                         AccountRows.TDataRowManager rowManager = (AccountRows.TDataRowManager)dataRow.RowManager;
                         if (dataRow.AccountIntervals.Count > 0)
-                            interval = dataRow.AccountIntervals.get_AccountInterval(0).GetInterval();
+                            interval = dataRow.AccountIntervals[0].GetInterval();
                         // With no current interval, the whole old interval text is handed to
                         // AddAccounts unparsed.
                         if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(interval, "") == 0)
