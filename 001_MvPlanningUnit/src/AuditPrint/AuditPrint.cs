@@ -15,7 +15,7 @@ namespace AuditPrint {
     /// Print settings; InitFonts sets up the fonts named by TAuditFontAlias.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("AuditPrint")]
-    public interface IAuditPrintSettings {
+    public partial interface IAuditPrintSettings {
         
         void InitFonts();
     }

@@ -7,7 +7,7 @@ using ReportCommonUnit;
 namespace AuditPrint
 {
 	[TUnitNameAttribute("AuditPrint")]
-	public class TAuditPrintSettings: IAuditPrintSettings, System.IDisposable
+	public partial class TAuditPrintSettings: IAuditPrintSettings, System.IDisposable
 	{
 		public TAuditPrintSettings()
 		{

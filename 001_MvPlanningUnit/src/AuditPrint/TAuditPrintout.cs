@@ -82,11 +82,11 @@ namespace AuditPrint {
                 {
                     if (i == (NoOfColumns - 1))
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     }
                     else
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine;
                     }
                 }
             }
@@ -102,11 +102,11 @@ namespace AuditPrint {
                 {
                     if (i == (NoOfColumns - 1))
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                     }
                     else
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine;
                     }
                 }
             }
@@ -122,11 +122,11 @@ namespace AuditPrint {
                 {
                     if (i == (NoOfColumns - 1))
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
                     }
                     else
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
                     }
                 }
             }
@@ -142,11 +142,11 @@ namespace AuditPrint {
                 {
                     if (i == (NoOfColumns - 1))
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
                     }
                     else
                     {
-                        RowFrame.Cells[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                        RowFrame[i].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
                     }
                 }
             }
@@ -191,15 +191,15 @@ namespace AuditPrint {
                     // The header frame is laid out from the right margin. The right cell is 20
                     // units wide, the signer cell 45 units wide, and the first cell takes the
                     // rest. For a right margin of 170, the edges are 105, 150 and 170.
-                    RowFrame.Cells[2].EndPosition = this.GlueToRightMargin();
-                    RowFrame.Cells[1].EndPosition = RowFrame.Cells[2].EndPosition - 20;
-                    RowFrame.Cells[0].EndPosition = RowFrame.Cells[1].EndPosition - 0x2d;
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                    RowFrame[2].EndPosition = this.GlueToRightMargin();
+                    RowFrame[1].EndPosition = RowFrame[2].EndPosition - 20;
+                    RowFrame[0].EndPosition = RowFrame[1].EndPosition - 0x2d;
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     // When signer boxes are hidden, the middle cell keeps only the matching top or
                     // bottom rule. The header then still reads as one band across the page,
                     // without vertical lines around the empty signer area.
-                    RowFrame.Cells[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                    RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     // Prints an empty string in the header font before the captions. This is the
                     // only text in the first cell of the first row.
                     base.TextPrint("", 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
@@ -207,55 +207,55 @@ namespace AuditPrint {
                     // the signer cell's end. They are printed only when signer boxes are visible.
                     PrintSignerCaptions(RowFrame, this, VisibleCell, "Utfört av:", "Datum:");
                     // The right-cell captions start 1 unit past the signer cell's edge.
-                    base.TextPrint("Index", (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                    base.TextPrint("Index", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     // The header is built as three pairs of rows. The first row of each pair has
                     // top lines and carries captions. The second row of each pair has side lines
                     // only and carries values. The last pair closes with bottom lines.
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
-                    RowFrame.Cells[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine, default(TBorderSet));
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                    RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine, default(TBorderSet));
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                     base.TextPrint(TMEPGlobal.GetInstance().CustomerInfo.Info[0], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                     this.PrintCreatedBy(RowFrame);
                     // The taller spacing on the value rows gives room for the signature drawn by
                     // the descendant hooks.
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 0x10, RowFrame);
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
-                    RowFrame.Cells[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                    RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     base.TextPrint("Kund: ", 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.TextPrint("Orgnr.", 30.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.TextPrint(TCompData.GetCompanyIdNo(this.FAppStorageUnit), 40.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader2), TTabAlignment.tabLeft);
                     base.TextPrint("Kundnr", 67.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.TextPrint(TCompData.GetClientNo(this.FAppStorageUnit), 80.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader2), TTabAlignment.tabLeft);
                     PrintSignerCaptions(RowFrame, this, VisibleCell, "Godkänt av:", "Datum:");
-                    base.TextPrint("Sida:", (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                    base.TextPrint("Sida:", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
-                    RowFrame.Cells[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine, default(TBorderSet));
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                    RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine, default(TBorderSet));
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                     // The firm name is limited to 3 units before the first cell's edge, so a long
                     // name does not run into the signer cell.
-                    base.TextPrint(TCompData.GetFirmName(this.FAppStorageUnit), 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft, (double)(RowFrame.Cells[0].EndPosition - 3));
+                    base.TextPrint(TCompData.GetFirmName(this.FAppStorageUnit), 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft, (double)(RowFrame[0].EndPosition - 3));
                     this.PrintSignature1(RowFrame);
                     // The page number is right-aligned 1 unit inside the right edge of the last
                     // cell. "%P (%T)" is the format passed to PageNumberPrint.
-                    base.PageNumberPrint("%P (%T)", (double)(RowFrame.Cells[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight, null);
+                    base.PageNumberPrint("%P (%T)", (double)(RowFrame[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight, null);
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 0x10, RowFrame);
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
-                    RowFrame.Cells[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
+                    RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     base.TextPrint(this.FHeaderGroupText, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     PrintSignerCaptions(RowFrame, this, VisibleCell, "Godkänt av:", "Datum:");
-                    base.TextPrint("Räkenskapsår:", (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                    base.TextPrint("Räkenskapsår:", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
-                    RowFrame.Cells[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine, TBorderSet.bsBottomLine);
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
-                    base.TextPrint(this.FReportName, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft, (double)(RowFrame.Cells[0].EndPosition - 1));
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
+                    RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine, TBorderSet.bsBottomLine);
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
+                    base.TextPrint(this.FReportName, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft, (double)(RowFrame[0].EndPosition - 1));
                     this.PrintSignature2(RowFrame);
                     // The financial year is right-aligned against the inner edge of the last cell.
-                    base.TextPrint(TCompData.GetFinancialYearOnlyAsYear(this.FAppStorageUnit, 1), (double)(RowFrame.Cells[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight);
+                    base.TextPrint(TCompData.GetFinancialYearOnlyAsYear(this.FAppStorageUnit, 1), (double)(RowFrame[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight);
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 0x10, RowFrame);
                     // A spacer row with no frame separates the header band from the body.
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 6, null);
@@ -400,9 +400,9 @@ namespace AuditPrint {
                     base.NewRow(TRowSpacing.rsNoneExtra);
                 }
                 RowFrame.Columns = 1;
-                RowFrame.Cells[0].EndPosition = this.GlueToRightMargin();
+                RowFrame[0].EndPosition = this.GlueToRightMargin();
                 // The gray value 20 shades every wrapped line of the headline.
-                RowFrame.Cells[0].GrayBackground = 20;
+                RowFrame[0].GrayBackground = 20;
                 int lastIndex = Lines.Count - 1;
                 for (int i = 0; i <= lastIndex; i++)
                 {
@@ -416,9 +416,9 @@ namespace AuditPrint {
                 base.TextPrint("Utfört av: " + FormatSignInfo(ApprovedSignDate, ApprovedSign), 0.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                 base.TextPrint("Godkänt av: " + FormatSignInfo(AuditRespSignDate, AuditRespSign), 60.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                 base.TextPrint("Godkänt av: " + FormatSignInfo(ClientRespDate, ClientRespSign), 120.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
-                RowFrame1.Cells[0].GrayBackground = 20;
-                RowFrame1.Cells[1].GrayBackground = 20;
-                RowFrame1.Cells[2].GrayBackground = 20;
+                RowFrame1[0].GrayBackground = 20;
+                RowFrame1[1].GrayBackground = 20;
+                RowFrame1[2].GrayBackground = 20;
                 base.NewRow(TRowSpacing.rsNoneExtra, RowFrame1);
                 base.NewRow(TRowSpacing.rsHalfPixelExtra, 8);
             }
@@ -436,8 +436,8 @@ namespace AuditPrint {
             try
             {
                 RowFrame.Columns = 1;
-                RowFrame.Cells[0].EndPosition = this.GlueToRightMargin();
-                RowFrame.Cells[0].GrayBackground = 20;
+                RowFrame[0].EndPosition = this.GlueToRightMargin();
+                RowFrame[0].GrayBackground = 20;
                 int lastIndex = Lines.Count - 1;
                 for (int i = 0; i <= lastIndex; i++)
                 {
@@ -572,14 +572,14 @@ namespace AuditPrint {
                         // unit. The yes and no columns are 16 units each, and the comment column
                         // takes the rest. For a right margin of 170, the edges fall at 82, 98, 114
                         // and 170.
-                        RowFrame.Cells[0].EndPosition = (int)global::System.Math.Round((double)(this.GlueToRightMargin() * 0.48));
-                        RowFrame.Cells[1].EndPosition = RowFrame.Cells[0].EndPosition + 0x10;
-                        RowFrame.Cells[2].EndPosition = RowFrame.Cells[1].EndPosition + 0x10;
-                        RowFrame.Cells[3].EndPosition = this.GlueToRightMargin();
-                        RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                        RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                        RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                        RowFrame.Cells[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[0].EndPosition = (int)global::System.Math.Round((double)(this.GlueToRightMargin() * 0.48));
+                        RowFrame[1].EndPosition = RowFrame[0].EndPosition + 0x10;
+                        RowFrame[2].EndPosition = RowFrame[1].EndPosition + 0x10;
+                        RowFrame[3].EndPosition = this.GlueToRightMargin();
+                        RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
                     }
                     else
                     {
@@ -587,12 +587,12 @@ namespace AuditPrint {
                         // Without a comment column, the edges are laid out from the right: the two
                         // answer columns take the last 32 units and the question column gets
                         // everything to their left.
-                        RowFrame.Cells[2].EndPosition = this.GlueToRightMargin();
-                        RowFrame.Cells[1].EndPosition = RowFrame.Cells[2].EndPosition - 0x10;
-                        RowFrame.Cells[0].EndPosition = RowFrame.Cells[1].EndPosition - 0x10;
-                        RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                        RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                        RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[2].EndPosition = this.GlueToRightMargin();
+                        RowFrame[1].EndPosition = RowFrame[2].EndPosition - 0x10;
+                        RowFrame[0].EndPosition = RowFrame[1].EndPosition - 0x10;
+                        RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                        RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
                     }
                     // Header captions come from the shared text file and are printed only when it
                     // loaded at least four lines. Otherwise the header row is drawn empty.
@@ -601,11 +601,11 @@ namespace AuditPrint {
                         base.TextPrint(Strings[1], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                         // The yes and no header captions are taken from entries 9 and 10 of the
                         // shared text list.
-                        base.TextPrint(Strings[9], (double)(RowFrame.Cells[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[10], (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[9], (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[10], (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                         if (aCol4Md != null)
                         {
-                            base.TextPrint(Strings[4], (double)(RowFrame.Cells[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                            base.TextPrint(Strings[4], (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                         }
                     }
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
@@ -616,12 +616,12 @@ namespace AuditPrint {
                         // holds at least aNumberOfRows entries. Otherwise the cast or the indexer
                         // fails.
                         questionText = ((TStrMd)aCol1Md.Value[i]).Value;
-                        questionLines = base.LongTextSplit(questionText, 1.0, (double)(RowFrame.Cells[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                        questionLines = base.LongTextSplit(questionText, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         answer = ((TStrMd)aCol2_3Md.Value[i]).Value;
                         if (aCol4Md != null)
                         {
                             commentText = ((TStrMd)aCol4Md.Value[i]).Value;
-                            commentLines = base.LongTextSplit(commentText, (double)(RowFrame.Cells[2].EndPosition + 1), (double)(RowFrame.Cells[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                            commentLines = base.LongTextSplit(commentText, (double)(RowFrame[2].EndPosition + 1), (double)(RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         }
                         else
                         {
@@ -635,29 +635,29 @@ namespace AuditPrint {
                             // These borders are set before any answer text is printed, because the
                             // frame is passed to NewRow and each row uses the borders current at
                             // that call. The header row above used top and bottom lines.
-                            RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine;
-                            RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine;
+                            RowFrame[0].Borders = TBorderSet.bsLeftLine;
+                            RowFrame[1].Borders = TBorderSet.bsLeftLine;
                             if (aCol4Md != null)
                             {
-                                RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine;
-                                RowFrame.Cells[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                                RowFrame[2].Borders = TBorderSet.bsLeftLine;
+                                RowFrame[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                             }
                             else
                             {
-                                RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                                RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                             }
                             // Only the exact lowercase values "yes" and "no" place a mark. Any
                             // other answer, including an empty one, leaves both answer cells
                             // blank.
                             if (answer == "yes")
                             {
-                                base.TextPrint(" X", (double)(RowFrame.Cells[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
-                                base.TextPrint("", (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint("", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             else if (answer == "no")
                             {
-                                base.TextPrint("", (double)(RowFrame.Cells[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
-                                base.TextPrint(" X", (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint("", (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             int lineIndex = 0;
                             // Prints the question and comment side by side, one wrapped line per
@@ -672,7 +672,7 @@ namespace AuditPrint {
                                 }
                                 if ((aCol4Md != null) && (lineIndex < commentLines.Count))
                                 {
-                                    base.TextPrint(commentLines[lineIndex].JustGetText(), (double)(RowFrame.Cells[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                    base.TextPrint(commentLines[lineIndex].JustGetText(), (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                                 }
                                 lineIndex++;
                                 // On the last physical line, the borders switch to include a
@@ -681,16 +681,16 @@ namespace AuditPrint {
                                 // the wrapped lines.
                                 if ((lineIndex >= questionLines.Count) && (lineIndex >= commentLines.Count))
                                 {
-                                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
-                                    RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                                    RowFrame[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
                                     if (aCol4Md != null)
                                     {
-                                        RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
-                                        RowFrame.Cells[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine | TBorderSet.bsRightLine;
+                                        RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                                        RowFrame[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine | TBorderSet.bsRightLine;
                                     }
                                     else
                                     {
-                                        RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine | TBorderSet.bsRightLine;
+                                        RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine | TBorderSet.bsRightLine;
                                     }
                                     // The taller spacing after the final line separates this
                                     // question from the next one. The borders are reset to side
@@ -744,50 +744,50 @@ namespace AuditPrint {
                     // Uses the same layout scheme as the question table, but the action column
                     // takes 45% of the width, followed by columns of 20 and 10 units. For a right
                     // margin of 170, the edges fall at 77, 97, 107 and 170.
-                    RowFrame.Cells[0].EndPosition = (int)global::System.Math.Round((double)(this.GlueToRightMargin() * 0.45));
-                    RowFrame.Cells[1].EndPosition = RowFrame.Cells[0].EndPosition + 20;
-                    RowFrame.Cells[2].EndPosition = RowFrame.Cells[1].EndPosition + 10;
-                    RowFrame.Cells[3].EndPosition = this.GlueToRightMargin();
-                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                    RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
-                    RowFrame.Cells[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                    RowFrame[0].EndPosition = (int)global::System.Math.Round((double)(this.GlueToRightMargin() * 0.45));
+                    RowFrame[1].EndPosition = RowFrame[0].EndPosition + 20;
+                    RowFrame[2].EndPosition = RowFrame[1].EndPosition + 10;
+                    RowFrame[3].EndPosition = this.GlueToRightMargin();
+                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                    RowFrame[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
+                    RowFrame[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsTopLine | TBorderSet.bsBottomLine;
                     if (Strings.Count >= 4)
                     {
                         // The four column captions for this table are entries 5 to 8 of the shared
                         // text list.
                         base.TextPrint(Strings[5], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[6], (double)(RowFrame.Cells[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[7], (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[8], (double)(RowFrame.Cells[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[6], (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[7], (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[8], (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                     }
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
                     int lastRow = aNumberOfRows - 1;
                     for (int i = 0; i <= lastRow; i++)
                     {
                         actionText = ((TStrMd)aCol1Md.Value[i]).Value;
-                        actionLines = base.LongTextSplit(actionText, 1.0, (double)(RowFrame.Cells[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                        actionLines = base.LongTextSplit(actionText, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         controlledBy = ((TStrMd)aCol2_3Md.Value[i]).Value;
                         // This table always has a note column, so the note column must not be null
                         // here.
                         noteText = ((TStrMd)aCol4Md.Value[i]).Value;
-                        noteLines = base.LongTextSplit(noteText, (double)(RowFrame.Cells[2].EndPosition + 1), (double)(RowFrame.Cells[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                        noteLines = base.LongTextSplit(noteText, (double)(RowFrame[2].EndPosition + 1), (double)(RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         try
                         {
-                            RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine;
-                            RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine;
-                            RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine;
-                            RowFrame.Cells[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
+                            RowFrame[0].Borders = TBorderSet.bsLeftLine;
+                            RowFrame[1].Borders = TBorderSet.bsLeftLine;
+                            RowFrame[2].Borders = TBorderSet.bsLeftLine;
+                            RowFrame[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                             // A "yes" value puts the mark in the second column and a "no" value in
                             // the third. Any other value leaves both empty. Unlike the question
                             // table, no empty text is printed into the other cell.
                             if (controlledBy == "yes")
                             {
-                                base.TextPrint(" X", (double)(RowFrame.Cells[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             else if (controlledBy == "no")
                             {
-                                base.TextPrint(" X", (double)(RowFrame.Cells[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             int lineIndex = 0;
                             // The action and note texts are interleaved line by line, as in the
@@ -801,15 +801,15 @@ namespace AuditPrint {
                                 }
                                 if (lineIndex < noteLines.Count)
                                 {
-                                    base.TextPrint(noteLines[lineIndex].JustGetText(), (double)(RowFrame.Cells[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                    base.TextPrint(noteLines[lineIndex].JustGetText(), (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                                 }
                                 lineIndex++;
                                 if ((lineIndex >= actionLines.Count) && (lineIndex >= noteLines.Count))
                                 {
-                                    RowFrame.Cells[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
-                                    RowFrame.Cells[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
-                                    RowFrame.Cells[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
-                                    RowFrame.Cells[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine | TBorderSet.bsRightLine;
+                                    RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                                    RowFrame[1].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                                    RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine;
+                                    RowFrame[3].Borders = TBorderSet.bsLeftLine | TBorderSet.bsBottomLine | TBorderSet.bsRightLine;
                                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 14, RowFrame);
                                 }
                                 else
@@ -863,8 +863,8 @@ namespace AuditPrint {
             try
             {
                 RowFrame.Columns = 1;
-                RowFrame.Cells[0].EndPosition = this.GlueToRightMargin();
-                RowFrame.Cells[0].Borders = TBorderSet.bsBottomLine;
+                RowFrame[0].EndPosition = this.GlueToRightMargin();
+                RowFrame[0].Borders = TBorderSet.bsBottomLine;
                 // Draws five ruled blank lines, for handwritten notes.
                 for (int i = 1; i <= 5; i++)
                 {
@@ -925,7 +925,7 @@ namespace AuditPrint {
                     // The frame is created by the caller, so the helper's null check never skips
                     // here. The helper's first parameter is not used and is passed as null.
                     InitRowFrame(null, ref RowFrame, 1);
-                    RowFrame.Cells[0].EndPosition = this.GlueToRightMargin();
+                    RowFrame[0].EndPosition = this.GlueToRightMargin();
                     base.TextPrint(aHeadline, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
                     if (aTextColMd != null)
@@ -936,7 +936,7 @@ namespace AuditPrint {
                         // lines only, so a wrapped cell reads as one box.
                         for (row = 0; row <= lastRow; row++)
                         {
-                            lines = base.LongTextSplit(((TStrMd)aTextColMd.Value[row]).Value, 1.0, (double)(RowFrame.Cells[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                            lines = base.LongTextSplit(((TStrMd)aTextColMd.Value[row]).Value, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                             try
                             {
                                 int lastLine = lines.Count - 1;
@@ -1000,11 +1000,11 @@ namespace AuditPrint {
             try
             {
                 RowFrame.Columns = 1;
-                RowFrame.Cells[0].GrayBackground = 15;
+                RowFrame[0].GrayBackground = 15;
                 // The grid uses a fixed layout in page units rather than the margins: the caption
                 // runs from 0 to 105, the answer sits at 110, and the note runs from 125 to 160.
                 // The gray frame spans the same 160 units.
-                RowFrame.Cells[0].EndPosition = 160;
+                RowFrame[0].EndPosition = 160;
                 TColMd menuColMd = (TColMd)GridMd.FindModel("menu", false);
                 TColMd captionColMd = (TColMd)GridMd.FindModel("caption", false);
                 TColMd answerColMd = (TColMd)GridMd.FindModel("answer", false);
@@ -1143,8 +1143,8 @@ namespace AuditPrint {
         {
             if (IsVisible)
             {
-                Self.TextPrint(ApprovedBy, (double)(RowFrame.Cells[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
-                Self.TextPrint(ApprovedDate, (double)(RowFrame.Cells[1].EndPosition - 0x12), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                Self.TextPrint(ApprovedBy, (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                Self.TextPrint(ApprovedDate, (double)(RowFrame[1].EndPosition - 0x12), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
             }
         }
 

@@ -1,7 +1,6 @@
 namespace PrintCompanyDescriptionUnit {
     using AccountClaimConnectionUnit;
     using AuditPrint;
-    using AuditPrint.Units;
     using AuditStorageUnit;
     using BaseAppStorageUnit;
     using Borland.Delphi;

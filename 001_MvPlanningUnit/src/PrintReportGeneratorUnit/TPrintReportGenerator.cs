@@ -197,17 +197,17 @@ namespace PrintReportGeneratorUnit
         {
             TCyveviaRowFrame rowFrame = new TCyveviaRowFrame();
             rowFrame.Columns = 3;
-            rowFrame.Cells[0].EndPosition = 100;
-            rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-            rowFrame.Cells[1].EndPosition = 140;
-            rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-            rowFrame.Cells[2].EndPosition = 160;
-            rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+            rowFrame[0].EndPosition = 100;
+            rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+            rowFrame[1].EndPosition = 140;
+            rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+            rowFrame[2].EndPosition = 160;
+            rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
 			TReportGeneratorData Data = null;
 			TCyveviaRowFrame emptyRowframe = new TCyveviaRowFrame();
             emptyRowframe.Columns = 1;
-            emptyRowframe.Cells[0].EndPosition = 160;
-            emptyRowframe.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+            emptyRowframe[0].EndPosition = 160;
+            emptyRowframe[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
 			TReportGeneratorRisk risk = null;
 			bool newLineRow = false;
 			int i, j;
@@ -229,17 +229,17 @@ namespace PrintReportGeneratorUnit
                     this.TextPrint(theStringList[1], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                     // Column headings start one unit inside each cell: cell 0 spans 0–100, cell 1
                     // 100–140 and cell 2 140–160.
-                    this.TextPrint(theStringList[2], (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                    this.TextPrint(theStringList[6], (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(theStringList[2], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(theStringList[6], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
 
 
                     // With no entries the header frame keeps full borders so an empty box still
                     // shows as a closed row.
                     if (FList.Count == 0)
                     {  //Hvis ingen poster, vis en stripet linje som ellers...
-                        rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                        rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                        rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+                        rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                        rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                        rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
                     }
                     this.NewRow(TRowSpacing.rs_single, rowFrame);
 
@@ -256,17 +256,17 @@ namespace PrintReportGeneratorUnit
                                 // widths, and the row count of the block is the larger of the two,
                                 // so the shorter column is padded with empty text.
                                 leftRows = this.LongTextSplit(Data.Header + ": " + risk.Text,
-                                            (double)(1), (double)(rowFrame.Cells[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (double)(1), (double)(rowFrame[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 rightRows = this.LongTextSplit(risk.Posts, 
-                                                (double)(rowFrame.Cells[0].EndPosition + 1), (double)(rowFrame.Cells[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                                (double)(rowFrame[0].EndPosition + 1), (double)(rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 try
                                 {    
                                     // The account claim list is printed only on the first row of
                                     // the block and is limited to the width between cell 1 and the
                                     // right margin.
                                     this.TextPrint(GetShortValueCommaList(this, risk.AccountClaimRefs),
-                                                (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left, 
-                                                (double)(this.GlueToRightMargin() - rowFrame.Cells[1].EndPosition - 1));
+                                                (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left, 
+                                                (double)(this.GlueToRightMargin() - rowFrame[1].EndPosition - 1));
                                     int cnt = Borland.Vcl.Units.Math.Max(leftRows.Count, rightRows.Count);
                                     for (int j2 = 0; j2 <= cnt - 1; j2++)
                                     {
@@ -279,27 +279,27 @@ namespace PrintReportGeneratorUnit
                                                     (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
                                                     (double)(-1), null, false);
 
-                                        double rigtPos = rowFrame.Cells[0].EndPosition + 1;
+                                        double rigtPos = rowFrame[0].EndPosition + 1;
                                         if (j2 < rightRows.Count)
                                             this.TextPrint(rightRows[j2].JustGetText(),
                                                     rigtPos, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
                                                     (double)(-1), null, true);
                                         else
                                             this.TextPrint("",
-                                                    (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                    (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
                                                     (double)(-1), null, false);
 
                                         // Inner rows get only side borders so the wrapped lines of
                                         // one risk read as one cell; the final row adds a bottom
                                         // border to close it.
-                                        rowFrame.Cells[0].Borders = TBorderSet.bs_left;
-                                        rowFrame.Cells[1].Borders = TBorderSet.bs_left;
-                                        rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
+                                        rowFrame[0].Borders = TBorderSet.bs_left;
+                                        rowFrame[1].Borders = TBorderSet.bs_left;
+                                        rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
                                         if (j2 == cnt - 1)
                                         {
-                                            rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
-                                            rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
-                                            rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
+                                            rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
+                                            rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
+                                            rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
                                         }
                                         this.NewRow(TRowSpacing.rs_single, rowFrame);
                                         newLineRow = true;
@@ -314,9 +314,9 @@ namespace PrintReportGeneratorUnit
                             }
                         }
                     }
-                    rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                    rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                    rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+                    rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                    rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                    rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
 
                     // If no special risk was printed, an empty bordered row is still emitted so
                     // the box is closed under its header.
@@ -330,21 +330,21 @@ namespace PrintReportGeneratorUnit
                     this.AnythingInFieldsEnd();
                     this.AnythingInFieldsBegin();
 
-                    rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                    rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                    rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+                    rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                    rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                    rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
 
                     if (TestIfOwnDoc)
                     {	//Vis overskrifter for kontrollrisiko og neste post
                         this.TextPrint(theStringList[3], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                        this.TextPrint(theStringList[2], (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                        this.TextPrint(theStringList[6], (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                        this.TextPrint(theStringList[2], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                        this.TextPrint(theStringList[6], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                     }
                     if (FList.Count == 0)
                     {  //Hvis ingen poster, vis en stripet linje som ellers...
-                        rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                        rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                        rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+                        rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                        rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                        rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
                     }
                     this.NewRow(TRowSpacing.rs_single, rowFrame);
 
@@ -358,9 +358,9 @@ namespace PrintReportGeneratorUnit
                             if (risk.Kind == TReportGeneratorRiskKind.rgrkInherent)
                             {
                                 leftRows = this.LongTextSplit(Data.Header + ": " + risk.Text,
-                                            (double)(1), (double)(rowFrame.Cells[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (double)(1), (double)(rowFrame[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 rightRows = this.LongTextSplit(risk.Posts, 
-                                                (double)(rowFrame.Cells[0].EndPosition + 1), (double)(rowFrame.Cells[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                                (double)(rowFrame[0].EndPosition + 1), (double)(rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 try
                                 {
                                    // In the embedded form (not own document) a separate
@@ -370,13 +370,13 @@ namespace PrintReportGeneratorUnit
                                        this.TextPrint("Annen iboende risiko",
                                                (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                        this.TextPrint(theStringList[2],
-                                               (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                               (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                        this.TextPrint(theStringList[6],
-                                               (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                               (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                        this.NewRow(TRowSpacing.rs_single, rowFrame);
                                    }
                                    this.TextPrint(GetShortValueCommaList(this, risk.AccountClaimRefs),
-                                                (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                                    // In own-document mode every inherent risk is printed;
                                    // otherwise only those with non-empty posts, and risks without
                                    // posts print only their account list.
@@ -396,11 +396,11 @@ namespace PrintReportGeneratorUnit
 
                                            if (j2 < rightRows.Count)
                                                this.TextPrint(rightRows[j2].JustGetText(),
-                                                       (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                       (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
                                                        (double)(-1), null, true);
                                            else
                                                this.TextPrint("",
-                                                       (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                       (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
                                                        (double)(-1), null, false);
 
                                            // Unlike the special-risk loop, the last line is not
@@ -409,16 +409,16 @@ namespace PrintReportGeneratorUnit
                                            // text.
                                            if (j2 < cnt - 1)
                                            {
-                                               rowFrame.Cells[0].Borders = TBorderSet.bs_left;
-                                               rowFrame.Cells[1].Borders = TBorderSet.bs_left;
-                                               rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
+                                               rowFrame[0].Borders = TBorderSet.bs_left;
+                                               rowFrame[1].Borders = TBorderSet.bs_left;
+                                               rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
                                                this.NewRow(TRowSpacing.rs_single, rowFrame);
                                            }
                                            newLineRow = true;
                                        }
-                                       rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
-                                       rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
-                                       rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
+                                       rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
+                                       rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
+                                       rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
                                        this.NewRow(TRowSpacing.rs_single, rowFrame);
                                    }
                                 }
@@ -429,9 +429,9 @@ namespace PrintReportGeneratorUnit
                             }
                         }
                     }
-                    rowFrame.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                    rowFrame.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
-                    rowFrame.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
+                    rowFrame[0].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                    rowFrame[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom;
+                    rowFrame[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_bottom | TBorderSet.bs_right;
 
                     // risk holds the last risk visited in any entry, not necessarily an inherent
                     // one, so this closing spacing depends on which risk kind came last in FList.
@@ -472,7 +472,7 @@ namespace PrintReportGeneratorUnit
                         {
                             // Borders are reset for every risk, so each control risk forms its own
                             // cell closed by a bottom border on its last wrapped line.
-                            emptyRowframe.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
+                            emptyRowframe[0].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
                             risk = (TReportGeneratorRisk)Data.Risks[j];
                             if (risk.Kind == TReportGeneratorRiskKind.rgrkControl)
                             {
@@ -488,7 +488,7 @@ namespace PrintReportGeneratorUnit
                                                 (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
                                                 (double)(-1), null, true);
                                         if (j2 == leftRows.Count - 1)
-                                            emptyRowframe.Cells[0].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
+                                            emptyRowframe[0].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
                                         this.NewRow(TRowSpacing.rs_single, emptyRowframe);
                                     }
                                 }
@@ -548,23 +548,23 @@ namespace PrintReportGeneratorUnit
                         {
                             gridModel = (TGridMd)((TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress(aGridAddress);
                             InitRowFrame(this, ref rowFrame, 3);
-                            rowFrame.Cells[2].EndPosition = this.GlueToRightMargin();
+                            rowFrame[2].EndPosition = this.GlueToRightMargin();
                             // Columns split the usable width into equal thirds; with a right
                             // margin of 180, cells end at 60, 120 and 180.
-                            rowFrame.Cells[0].EndPosition = rowFrame.Cells[2].EndPosition / 3;
-                            rowFrame.Cells[1].EndPosition = rowFrame.Cells[0].EndPosition * 2;
+                            rowFrame[0].EndPosition = rowFrame[2].EndPosition / 3;
+                            rowFrame[1].EndPosition = rowFrame[0].EndPosition * 2;
 
                             // Indexes up to 16 are read, so the file needs at least 17 lines even
                             // though the check only guarantees 15.
                             if (theStringList.Count > 14)
                             {
                                 this.TextPrint(theStringList[12], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                                this.TextPrint(theStringList[14], (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                                this.TextPrint(theStringList[15], (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[14], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[15], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                 this.NewRow(TRowSpacing.rs_single, rowFrame);
 
                                 this.TextPrint(theStringList[13], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                                this.TextPrint(theStringList[16], (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[16], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                             }
                             this.NewRow(TRowSpacing.rs_single, rowFrame);
 
@@ -574,15 +574,15 @@ namespace PrintReportGeneratorUnit
                             {
                                 s = TMvUtil.GetGridCellStrValue(gridModel, "description-edit", i);
                                 leftRows = this.LongTextSplit(s,
-                                            (double)(1), rowFrame.Cells[0].EndPosition - 1, CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (double)(1), rowFrame[0].EndPosition - 1, CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                                 s = TMvUtil.GetGridCellStrValue(gridModel, "planned-edit", i);
                                 middleRows = this.LongTextSplit(s,
-                                            (double)(rowFrame.Cells[0].EndPosition + 1), (double)(rowFrame.Cells[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (double)(rowFrame[0].EndPosition + 1), (double)(rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                                 s = TMvUtil.GetGridCellStrValue(gridModel, "posts-edit", i);
                                 rightRows = this.LongTextSplit(s,
-                                            (double)(rowFrame.Cells[1].EndPosition + 1), (double)(rowFrame.Cells[2].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (double)(rowFrame[1].EndPosition + 1), (double)(rowFrame[2].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                                 try
                                 {
@@ -594,11 +594,11 @@ namespace PrintReportGeneratorUnit
 
                                         if (j2 < middleRows.Count)
                                             this.TextPrint(middleRows[j2].JustGetText(),
-                                                    (double)(rowFrame.Cells[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                    (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                                         if (j2 < rightRows.Count)
                                             this.TextPrint(rightRows[j2].JustGetText(),
-                                                    (double)(rowFrame.Cells[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                    (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                                         // Continuation lines of a wrapped row get the second-row
                                         // frame so the cell borders join without a line between
@@ -824,37 +824,37 @@ namespace PrintReportGeneratorUnit
                 // The label column takes 35 % of the width and the rest is split into four equal
                 // value columns; with a right margin of 180 the label ends at 63 and each column
                 // is 29 wide, ending at 92, 121, 150 and 179.
-                squeezeframe.Cells[0].EndPosition = (int)System.Math.Round(rightMargin * 0.35d);
-                int columnWidth = (rightMargin - squeezeframe.Cells[0].EndPosition) / 4;
-                squeezeframe.Cells[1].EndPosition = squeezeframe.Cells[0].EndPosition + columnWidth;
-                squeezeframe.Cells[2].EndPosition = squeezeframe.Cells[1].EndPosition + columnWidth;
-                squeezeframe.Cells[3].EndPosition = squeezeframe.Cells[2].EndPosition + columnWidth;
-                squeezeframe.Cells[4].EndPosition = squeezeframe.Cells[3].EndPosition + columnWidth;
+                squeezeframe[0].EndPosition = (int)System.Math.Round(rightMargin * 0.35d);
+                int columnWidth = (rightMargin - squeezeframe[0].EndPosition) / 4;
+                squeezeframe[1].EndPosition = squeezeframe[0].EndPosition + columnWidth;
+                squeezeframe[2].EndPosition = squeezeframe[1].EndPosition + columnWidth;
+                squeezeframe[3].EndPosition = squeezeframe[2].EndPosition + columnWidth;
+                squeezeframe[4].EndPosition = squeezeframe[3].EndPosition + columnWidth;
 
-                squeezeframe.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top;
-                squeezeframe.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top;
-                squeezeframe.Cells[3].Borders = TBorderSet.bs_left | TBorderSet.bs_top;
-                squeezeframe.Cells[4].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
+                squeezeframe[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top;
+                squeezeframe[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top;
+                squeezeframe[3].Borders = TBorderSet.bs_left | TBorderSet.bs_top;
+                squeezeframe[4].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
 
                 // Column headers
                 squeezeframe2.Columns = 4;
-                squeezeframe2.Cells[0].EndPosition = squeezeframe.Cells[0].EndPosition;
+                squeezeframe2[0].EndPosition = squeezeframe[0].EndPosition;
 
-                squeezeframe2.Cells[1].EndPosition = squeezeframe.Cells[1].EndPosition;
-                squeezeframe2.Cells[2].EndPosition = squeezeframe.Cells[2].EndPosition;
+                squeezeframe2[1].EndPosition = squeezeframe[1].EndPosition;
+                squeezeframe2[2].EndPosition = squeezeframe[2].EndPosition;
 
-                squeezeframe2.Cells[3].Borders = TBorderSet.bs_left;
-                squeezeframe2.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
-                squeezeframe2.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
-                squeezeframe2.Cells[0].Borders = TBorderSet.bs_right;
+                squeezeframe2[3].Borders = TBorderSet.bs_left;
+                squeezeframe2[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
+                squeezeframe2[1].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
+                squeezeframe2[0].Borders = TBorderSet.bs_right;
 
                 // The two group headings are centred on the boundaries between columns 1/2 and
                 // 3/4, so each spans a pair of columns.
                 this.TextPrint(noteList[0],
-                            (double)(squeezeframe.Cells[1].EndPosition), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                            (double)(squeezeframe[1].EndPosition), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
 
                 this.TextPrint(noteList[1],
-                            (double)(squeezeframe.Cells[3].EndPosition), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                            (double)(squeezeframe[3].EndPosition), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
 
                 this.NewRow(TRowSpacing.rs_single);
 
@@ -871,17 +871,17 @@ namespace PrintReportGeneratorUnit
                         if (i <= headerRows.Count - 1)
                         {
                             this.TextPrint(headerRows[i].JustGetText(),
-                                        (double)(squeezeframe.Cells[0].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (double)(squeezeframe[0].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                             this.TextPrint(headerRows[i].JustGetText(),
-                                        (double)(squeezeframe.Cells[2].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (double)(squeezeframe[2].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                         }
 
                         if (i <= headerRows2.Count - 1)
                         {
                             this.TextPrint(headerRows2[i].JustGetText(),
-                                        (double)(squeezeframe.Cells[1].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (double)(squeezeframe[1].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                             this.TextPrint(headerRows2[i].JustGetText(),
-                                        (double)(squeezeframe.Cells[3].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (double)(squeezeframe[3].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                         }
 
                         this.NewRow(TRowSpacing.rs_single);
@@ -897,116 +897,116 @@ namespace PrintReportGeneratorUnit
 
                 // Numbers are right-aligned one unit left of each column end so they stay inside
                 // the cell border.
-                this.NumberPrint((double)totalErrors.SumConfirmedDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumConfirmedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumConfirmedClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumConfirmedClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumConfirmedDevError_PrevYears.Value, (double)(squeezeframe.Cells[3].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumConfirmedDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumConfirmedClassError_PrevYears.Value, (double)(squeezeframe.Cells[4].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumConfirmedClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
                 this.TextPrint(noteList[5], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedDevError_PrevYears.Value, (double)(squeezeframe.Cells[3].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedClassError_PrevYears.Value, (double)(squeezeframe.Cells[4].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
                 this.TextPrint(noteList[6], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumValueDifferencesDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumValueDifferencesClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesDevError_PrevYears.Value, (double)(squeezeframe.Cells[3].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumValueDifferencesDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesClassError_PrevYears.Value, (double)(squeezeframe.Cells[4].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumValueDifferencesClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
                 this.TextPrint(noteList[7], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesDevError_PrevYears.Value, (double)(squeezeframe.Cells[3].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesClassError_PrevYears.Value, (double)(squeezeframe.Cells[4].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
                 this.TextPrint(noteList[8], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumRemainingDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumRemainingDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumRemainingClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumRemainingClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumRemainingDevError_PrevYears.Value, (double)(squeezeframe.Cells[3].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumRemainingDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumRemainingClassError_PrevYears.Value, (double)(squeezeframe.Cells[4].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumRemainingClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
                 // Only the top border is kept on the last two columns to close the previous-year
                 // part of the table without drawing a bottom line.
-                squeezeframe.Cells[3].Borders = TBorderSet.bs_top; //do not force bottom
-                squeezeframe.Cells[4].Borders = TBorderSet.bs_top;
+                squeezeframe[3].Borders = TBorderSet.bs_top; //do not force bottom
+                squeezeframe[4].Borders = TBorderSet.bs_top;
 
                 this.NewRow(TRowSpacing.rs_row, 9, squeezeframe);
 
                 this.TextPrint(noteList[20], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumEstimatedDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumEstimatedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 // From here only the first value column is boxed; the previous-year columns have
                 // no borders.
-                squeezeframe.Cells[3].Borders = TBorderSet.bs_none;
-                squeezeframe.Cells[4].Borders = TBorderSet.bs_none;
-                squeezeframe.Cells[2].Borders = TBorderSet.bs_none;
-                squeezeframe.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
+                squeezeframe[3].Borders = TBorderSet.bs_none;
+                squeezeframe[4].Borders = TBorderSet.bs_none;
+                squeezeframe[2].Borders = TBorderSet.bs_none;
+                squeezeframe[1].Borders = TBorderSet.bs_left | TBorderSet.bs_right;
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
-                squeezeframe.Cells[3].Borders = TBorderSet.bs_none;
-                squeezeframe.Cells[4].Borders = TBorderSet.bs_none;
-                squeezeframe.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
-                squeezeframe.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
+                squeezeframe[3].Borders = TBorderSet.bs_none;
+                squeezeframe[4].Borders = TBorderSet.bs_none;
+                squeezeframe[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
+                squeezeframe[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
 
                 this.TextPrint(noteList[21], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumDevErrorBeforeConsideringLastYear.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumDevErrorBeforeConsideringLastYear.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumClassErrorBeforeConsideringLastYear.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumClassErrorBeforeConsideringLastYear.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
@@ -1015,10 +1015,10 @@ namespace PrintReportGeneratorUnit
 
                 this.TextPrint(noteList[9], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumDevErrorsFromPrevYear.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumDevErrorsFromPrevYear.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumClassErrorsFromPrevYear.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumClassErrorsFromPrevYear.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 // squeezeframe2 gives side borders on the two value columns without a top line,
@@ -1029,20 +1029,20 @@ namespace PrintReportGeneratorUnit
 
                 this.TextPrint(noteList[10], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.SumClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe2);
 
                 this.TextPrint(noteList[11], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.AcceptedDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.AcceptedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.AcceptedClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.AcceptedClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
@@ -1051,15 +1051,15 @@ namespace PrintReportGeneratorUnit
 
                 // Bottom borders are added before the margin row so the box closes under the last
                 // values.
-                squeezeframe2.Cells[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
-                squeezeframe2.Cells[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
+                squeezeframe2[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
+                squeezeframe2[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
 
                 this.TextPrint(noteList[12], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.MarginDevError.Value, (double)(squeezeframe.Cells[1].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.MarginDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.MarginClassError.Value, (double)(squeezeframe.Cells[2].EndPosition - 1),
+                this.NumberPrint((double)totalErrors.MarginClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe2);

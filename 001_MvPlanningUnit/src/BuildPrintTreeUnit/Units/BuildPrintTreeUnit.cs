@@ -7,6 +7,7 @@ namespace BuildPrintTreeUnit.Units {
 	using global::PrintTreeUnit.Units;
 	using global::PrintTreeUnit;
 	using global::MvNavigationTreeUnit.Units;
+	using global::MvNavigationTreeUnit;
 
 	public sealed class BuildPrintTreeUnit {
 		static BuildPrintTreeUnit() {

@@ -18,8 +18,6 @@ namespace PrintReportGeneratorSettingsFormUnit.Units {
     using CountrySpecificBaseUnit.Units;
     using AuditStorageUnit.Units;
     using AuditStrings.Units;
-    using CYVEVIAMessagesUnit.Units;
-    using AuditBasicUnit.Units;
     using AuditWpRoutinesUnit.Units;
     using AuditAppUnit.Units;
     using ScreenCursorStackUnit.Units;

@@ -17,34 +17,6 @@ namespace ReReportUnit.Units
   using Borland.Vcl.Classes;
   using Borland.Vcl.Contnrs;
 
-  using ReportCommonUnit.Units;
-  using ReportTypesUnit.Units;
-  using FormLayoutUnit.Units;
-  using FileArchiveInterface.Units;
-  using PrinterSettingsUnit.Units;
-  using PageLayoutUnit.Units;
-  using PrinterDeviceUnit.Units;
-  using RenderOptionsUnit.Units;
-  using ReportPreviewPanelUnit.Units;
-  using PdfExportSettingsUnit.Units;
-  using IxreVo.Units;
-  using FormatListUnit.Units;
-  using DataProviderInterfaceUnit.Units;
-  using PrintoutGeneratorUnit.Units;
-  using PreviewGeneratorUnit.Units;
-  using PdfGeneratorUnit.Units;
-  using ReportGeneratorManagerUnit.Units;
-  using ExportAsRtfUnit.Units;
-  using ExportToExcelUnit.Units;
-  using ExportToWordUnit.Units;
-  using ExportToFile_TabSeparated_Unit.Units;
-  using ExportToClipboard_TabSeparated_Unit.Units;
-  using CyveviaSystemUtils.Units;
-  using WpReportUnit.Units;
-  using WordProcessorModelUnit.Units;
-  using LogNetUnit.Units;
-  using PrinterSettingsDialogUnit.Units;
-  using ReportGeneratorExportUnit.Units;
 
   /// <summary>
   /// Owns the shared TReReport instance held in TReReport.FReport: it is reset when the unit loads

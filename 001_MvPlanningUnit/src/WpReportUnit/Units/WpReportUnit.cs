@@ -19,22 +19,6 @@ namespace WpReportUnit.Units
   using Borland.Vcl.Graphics;
   using Borland.Vcl.Contnrs;
 
-  using ReportTypesUnit.Units;
-  using RendableReportUnit.Units;
-  using WordProcessorModelUnit.Units;
-  using ValsaRen.Units;
-  using DataProviderUnit.Units;
-  using DataProviderInterfaceUnit.Units;
-  using WordProcessorModelManagerUnit.Units;
-  using BaseAppStorageUnit.Units;
-  using MvNavigationTreeUnit.Units;
-  using WordProcessorViewOptionsUnit.Units;
-  using AuditWpUtilsUnit.Units;
-  using AuditWpAttributeUnit.Units;
-  using AuditStorageUnit.Units;
-  using AuditWpRoutinesUnit.Units;
-  using AuditPrint.Units;
-  using CountrySpecificBaseUnit.Units;
 
   /// <summary>
   /// Forces the VCL graphics, printing and word processor units to load before report output uses
