@@ -11,3 +11,6 @@ namespace AuditPrint
     }
   }
 }
+// TAuditMiniPrintout's class reference keeps its shared instance in cax (set by its class constructor), which TAuditStepReport's
+// class reference names as its parent.
+namespace AuditPrint { partial class TAuditMiniPrintout { partial class tz { public static tz cax; } } }

@@ -3,6 +3,6 @@ namespace PrintAccountsBalancesUnit
 {
   partial class TPrintAccountsBalances
   {
-    public class TPrintAccountsBalancesClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TPrintAccountsBalancesClass() { FInstanceTypeHandle = typeof(TPrintAccountsBalances).TypeHandle; } }
+    public class TPrintAccountsBalancesClass : AuditPrint.TAuditPrintout.TAuditPrintoutMeta { public TPrintAccountsBalancesClass() { FInstanceTypeHandle = typeof(TPrintAccountsBalances).TypeHandle; } }
   }
 }

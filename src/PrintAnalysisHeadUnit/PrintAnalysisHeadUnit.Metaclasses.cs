@@ -3,6 +3,6 @@ namespace PrintAnalysisHeadUnit
 {
   partial class TPrintAnalysisHead
   {
-    public class Meta : Borland.Delphi.__na21253d601aa31a4612b438b { public Meta() { FInstanceTypeHandle = typeof(TPrintAnalysisHead).TypeHandle; } public static readonly Meta Instance = new Meta(); }
+    public class Meta : AuditPrint.TAuditMvPrintout.MetaClass { public Meta() { FInstanceTypeHandle = typeof(TPrintAnalysisHead).TypeHandle; } public static readonly Meta Instance = new Meta(); }
   }
 }

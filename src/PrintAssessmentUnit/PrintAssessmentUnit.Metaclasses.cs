@@ -3,10 +3,10 @@ namespace PrintAssessmentUnit
 {
   partial class TPrintBaseAssessment
   {
-    public class TMetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintBaseAssessment).TypeHandle; } }
+    public class TMetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintBaseAssessment).TypeHandle; } }
   }
   partial class TPrintAssessmentHead
   {
-    public class TMetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintAssessmentHead).TypeHandle; } public static readonly TMetaClass Instance = new TMetaClass(); }
+    public class TMetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintAssessmentHead).TypeHandle; } public static readonly TMetaClass Instance = new TMetaClass(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintAssignmentEntryUnit
 {
   partial class TPrintAssignmentEntry
   {
-    public class aac : Borland.Delphi.__na21253d601aa31a4612b438b { public aac() { FInstanceTypeHandle = typeof(TPrintAssignmentEntry).TypeHandle; } public static readonly aac cha = new aac(); }
+    public class aac : AuditPrint.TAuditMvPrintout.MetaClass { public aac() { FInstanceTypeHandle = typeof(TPrintAssignmentEntry).TypeHandle; } public static readonly aac cha = new aac(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintAuditReportSettingsSveUnit
 {
   partial class TPrintAuditReportSettingsSve
   {
-    public class adt : Borland.Delphi.__na21253d601aa31a4612b438b { public adt() { FInstanceTypeHandle = typeof(TPrintAuditReportSettingsSve).TypeHandle; } public static readonly adt ckq = new adt(); }
+    public class adt : AuditPrint.TAuditMvPrintout.MetaClass { public adt() { FInstanceTypeHandle = typeof(TPrintAuditReportSettingsSve).TypeHandle; } public static readonly adt ckq = new adt(); }
   }
 }

@@ -27,7 +27,9 @@ namespace PrintCompanyDescriptionUnit
   }
   partial class TPrintCompanyDescriptionBase
   {
-    public class MetaTPrintCompanyDescriptionBase : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTPrintCompanyDescriptionBase() { FInstanceTypeHandle = typeof(TPrintCompanyDescriptionBase).TypeHandle; } }
+    public class MetaTPrintCompanyDescriptionBase : AuditPrint.TAuditMvPrintout.MetaClass { public MetaTPrintCompanyDescriptionBase() { FInstanceTypeHandle = typeof(TPrintCompanyDescriptionBase).TypeHandle; } }
+    // the class reference that the descriptions without one of their own (materiality, IT environment, irregularities) name
+    public new class MetaClass : MetaTPrintCompanyDescriptionBase { public static new readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintKeyRatio
   {

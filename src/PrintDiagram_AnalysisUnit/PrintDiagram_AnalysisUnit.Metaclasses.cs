@@ -3,10 +3,10 @@ namespace PrintDiagram_AnalysisUnit
 {
   partial class TPrintDiagram_Analysis
   {
-    public class TMeta : Borland.Delphi.__na21253d601aa31a4612b438b { public TMeta() { FInstanceTypeHandle = typeof(TPrintDiagram_Analysis).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
+    public class TMeta : AuditPrint.TAuditMvPrintout.MetaClass { public TMeta() { FInstanceTypeHandle = typeof(TPrintDiagram_Analysis).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
   }
   partial class TPrintDiagram_AnalysisHead
   {
-    public class TMeta : Borland.Delphi.__na21253d601aa31a4612b438b { public TMeta() { FInstanceTypeHandle = typeof(TPrintDiagram_AnalysisHead).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
+    public class TMeta : AuditPrint.TAuditMvPrintout.MetaClass { public TMeta() { FInstanceTypeHandle = typeof(TPrintDiagram_AnalysisHead).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintDlgUnit
 {
   partial class TNoPageBreakReport
   {
-    public class fh : Borland.Delphi.__na21253d601aa31a4612b438b { public fh() { FInstanceTypeHandle = typeof(TNoPageBreakReport).TypeHandle; } }
+    public class fh : AuditPrint.TAuditMvPrintout.MetaClass { public fh() { FInstanceTypeHandle = typeof(TNoPageBreakReport).TypeHandle; } }
   }
 }

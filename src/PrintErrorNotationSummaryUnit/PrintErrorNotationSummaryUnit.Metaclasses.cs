@@ -3,6 +3,6 @@ namespace PrintErrorNotationSummaryUnit
 {
   partial class TPrintErrorNotationSummary
   {
-    public class MetaTPrintErrorNotationSummary : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTPrintErrorNotationSummary() { FInstanceTypeHandle = typeof(TPrintErrorNotationSummary).TypeHandle; } public static readonly MetaTPrintErrorNotationSummary Instance = new MetaTPrintErrorNotationSummary(); }
+    public class MetaTPrintErrorNotationSummary : AuditPrint.TAuditMvPrintout.MetaClass { public MetaTPrintErrorNotationSummary() { FInstanceTypeHandle = typeof(TPrintErrorNotationSummary).TypeHandle; } public static readonly MetaTPrintErrorNotationSummary Instance = new MetaTPrintErrorNotationSummary(); }
   }
 }

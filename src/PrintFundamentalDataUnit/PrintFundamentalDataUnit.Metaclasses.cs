@@ -3,6 +3,6 @@ namespace PrintFundamentalDataUnit
 {
   partial class TPrintFundamentalData
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintFundamentalData).TypeHandle; } }
+    public class MetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TPrintFundamentalData).TypeHandle; } public static new readonly MetaClass Instance = new MetaClass(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintGenericCheckListUnit
 {
   partial class TPrintGenericCheckList
   {
-    public class aap : Borland.Delphi.__na21253d601aa31a4612b438b { public aap() { FInstanceTypeHandle = typeof(TPrintGenericCheckList).TypeHandle; } public static readonly aap chn = new aap(); }
+    public class aap : AuditPrint.TAuditMvPrintout.MetaClass { public aap() { FInstanceTypeHandle = typeof(TPrintGenericCheckList).TypeHandle; } public static readonly aap chn = new aap(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintIncommingBalanceUnit
 {
   partial class TPrintIncommingBalance
   {
-    public class TMetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintIncommingBalance).TypeHandle; } public static readonly TMetaClass Instance = new TMetaClass(); }
+    public class TMetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public TMetaClass() { FInstanceTypeHandle = typeof(TPrintIncommingBalance).TypeHandle; } public static readonly TMetaClass Instance = new TMetaClass(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintKeyRatioSummaryReviewUnit
 {
   partial class TPrintKeyRatioSummaryReview
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintKeyRatioSummaryReview).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TPrintKeyRatioSummaryReview).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
 }

@@ -3,6 +3,6 @@ namespace PrintMvAptaTestUnit
 {
   partial class TPrintMvAptaTest
   {
-    public class TMeta : Borland.Delphi.__na21253d601aa31a4612b438b { public TMeta() { FInstanceTypeHandle = typeof(TPrintMvAptaTest).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
+    public class TMeta : AuditPrint.TAuditMvPrintout.MetaClass { public TMeta() { FInstanceTypeHandle = typeof(TPrintMvAptaTest).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
   }
 }

@@ -3,7 +3,7 @@ namespace PrintReportGeneratorUnit
 {
   partial class TPrintReportGenerator
   {
-    public class aca : Borland.Delphi.__na21253d601aa31a4612b438b { public aca() { FInstanceTypeHandle = typeof(TPrintReportGenerator).TypeHandle; } }
+    public class aca : AuditPrint.TAuditPrintout.TAuditPrintoutMeta { public aca() { FInstanceTypeHandle = typeof(TPrintReportGenerator).TypeHandle; } }
   }
 }
 namespace PrintReportGeneratorUnit

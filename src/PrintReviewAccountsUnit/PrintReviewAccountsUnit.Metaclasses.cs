@@ -3,10 +3,10 @@ namespace PrintReviewAccountsUnit
 {
   partial class TPrintReviewAccountsHead
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintReviewAccountsHead).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TPrintReviewAccountsHead).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintReviewAccounts
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintReviewAccounts).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TPrintReviewAccounts).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
 }

@@ -3,14 +3,14 @@ namespace PrintRoutineDescriptionUnit
 {
   partial class TPrintRoutineDescription
   {
-    public class aau : Borland.Delphi.__na21253d601aa31a4612b438b { public aau() { FInstanceTypeHandle = typeof(TPrintRoutineDescription).TypeHandle; } public static readonly aau chs = new aau(); }
+    public class aau : AuditPrint.TAuditMvPrintout.MetaClass { public aau() { FInstanceTypeHandle = typeof(TPrintRoutineDescription).TypeHandle; } public static readonly aau chs = new aau(); }
   }
   partial class TPrintRoutineDescriptionHead
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintRoutineDescriptionHead).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TPrintRoutineDescriptionHead).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
   partial class TPrintRoutineDescriptionConsider
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TPrintRoutineDescriptionConsider).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
+    public class MetaClass : AuditPrint.TAuditMvPrintout.MetaClass { public MetaClass() { FInstanceTypeHandle = typeof(TPrintRoutineDescriptionConsider).TypeHandle; } public static readonly MetaClass Instance = new MetaClass(); }
   }
 }

@@ -3,11 +3,11 @@ namespace PrintSummaryReviewUnit
 {
   partial class TPrintSummaryReviewHead
   {
-    public class aaq : Borland.Delphi.__na21253d601aa31a4612b438b { public aaq() { FInstanceTypeHandle = typeof(TPrintSummaryReviewHead).TypeHandle; } public static readonly aaq cho = new aaq(); }
+    public class aaq : AuditPrint.TAuditMvPrintout.MetaClass { public aaq() { FInstanceTypeHandle = typeof(TPrintSummaryReviewHead).TypeHandle; } public static readonly aaq cho = new aaq(); }
   }
   partial class TPrintSummaryReviewOneDoc
   {
-    public class aar : Borland.Delphi.__na21253d601aa31a4612b438b { public aar() { FInstanceTypeHandle = typeof(TPrintSummaryReviewOneDoc).TypeHandle; } public static readonly aar chp = new aar(); }
+    public class aar : AuditPrint.TAuditMvPrintout.MetaClass { public aar() { FInstanceTypeHandle = typeof(TPrintSummaryReviewOneDoc).TypeHandle; } public static readonly aar chp = new aar(); }
   }
 }
 namespace PrintSummaryReviewUnit

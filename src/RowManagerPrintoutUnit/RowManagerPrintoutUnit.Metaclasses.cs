@@ -3,6 +3,6 @@ namespace RowManagerPrintoutUnit
 {
   partial class TRowManagerPrintout
   {
-    public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaClass() { FInstanceTypeHandle = typeof(TRowManagerPrintout).TypeHandle; } }
+    public class MetaClass : AuditPrint.TAuditPrintout.TAuditPrintoutMeta { public MetaClass() { FInstanceTypeHandle = typeof(TRowManagerPrintout).TypeHandle; } }
   }
 }

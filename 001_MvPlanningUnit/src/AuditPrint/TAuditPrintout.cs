@@ -30,7 +30,7 @@ namespace AuditPrint {
     using SignatureFrameUnit;
 
     [TUnitName("AuditPrint")]
-    public class TAuditPrintout : TCyveviaReport
+    public partial class TAuditPrintout : TCyveviaReport
     {
         internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
         internal IAuditPrintSettings FSettings;
@@ -345,8 +345,8 @@ namespace AuditPrint {
                         // The caption, date and time are right-aligned at 28 units, 10 units and 0
                         // units from the right margin, in that order from left to right.
                         base.TextPrint("Utskrift:", (double)(this.GlueToRightMargin() - 0x1c), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight);
-                        base.DateTimePrint((double)(this.GlueToRightMargin() - 10), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, DF);
-                        base.DateTimePrint((double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, tt);
+                        base.DateTimePrint((double)(this.GlueToRightMargin() - 10), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, DF, null);
+                        base.DateTimePrint((double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, tt, null);
                         base.NewRow(TRowSpacing.rsNoneExtra);
                     }
                     finally
@@ -894,17 +894,17 @@ namespace AuditPrint {
                     for (int i = 0; i <= lastRow; i++)
                     {
                         flag = false;
-                        if (aCheckboxColMd.Value[i] is TBoolMd)
+                        if (aCheckboxColMd[i] is TBoolMd)
                         {
-                            flag = ((TBoolMd)aCheckboxColMd.Value[i]).Value;
+                            flag = ((TBoolMd)aCheckboxColMd[i]).Value;
                         }
-                        else if (aCheckboxColMd.Value[i] is TStrMd)
+                        else if (aCheckboxColMd[i] is TStrMd)
                         {
-                            flag = ((TStrMd)aCheckboxColMd.Value[i]).Value == "yes";
+                            flag = ((TStrMd)aCheckboxColMd[i]).Value == "yes";
                         }
                         if (flag)
                         {
-                            base.TextPrint(((TStrMd)aTextColMd.Value[i]).Value, 0.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                            base.TextPrint(((TStrMd)aTextColMd[i]).Value, 0.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             base.NewRow(TRowSpacing.rsNoneExtra);
                         }
                     }
@@ -936,7 +936,7 @@ namespace AuditPrint {
                         // lines only, so a wrapped cell reads as one box.
                         for (row = 0; row <= lastRow; row++)
                         {
-                            lines = base.LongTextSplit(((TStrMd)aTextColMd.Value[row]).Value, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                            lines = base.LongTextSplit(((TStrMd)aTextColMd[row]).Value, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                             try
                             {
                                 int lastLine = lines.Count - 1;
@@ -1018,8 +1018,8 @@ namespace AuditPrint {
                 int lastRow = GridMd.RowCount() - 1;
                 for (int i = 0; i <= lastRow; i++)
                 {
-                    TMemoLines lines = base.LongTextSplit(((TStrMd)captionColMd.Value[i]).Value, 0.0, 105.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
-                    TMemoLines lines2 = base.LongTextSplit(((TStrMd)noteColMd.Value[i]).Value, 125.0, 160.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                    TMemoLines lines = base.LongTextSplit(((TStrMd)captionColMd[i]).Value, 0.0, 105.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                    TMemoLines lines2 = base.LongTextSplit(((TStrMd)noteColMd[i]).Value, 125.0, 160.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                     try
                     {
                         // The row height in lines follows the longer of the caption and note
@@ -1035,7 +1035,7 @@ namespace AuditPrint {
                             base.TextPrint(lineText, 0.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             if (lineIndex == 0)
                             {
-                                string answerText = ((TStrMd)answerColMd.Value[i]).Value;
+                                string answerText = ((TStrMd)answerColMd[i]).Value;
                                 // The answer comparison ignores case, unlike the other tables.
                                 // "yes", "no" and "na" map to entries 3, 4 and 5 of the given
                                 // list. Anything else prints a single space.
@@ -1065,7 +1065,7 @@ namespace AuditPrint {
                             base.TextPrint(lineText, 125.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             // Rows flagged as menu rows get the gray frame on their first line
                             // only, which shades that line as a section caption.
-                            if (((TBoolMd)menuColMd.Value[i]).Value && (lineIndex == 0))
+                            if (((TBoolMd)menuColMd[i]).Value && (lineIndex == 0))
                             {
                                 base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
                             }
@@ -1131,7 +1131,7 @@ namespace AuditPrint {
             }
         }
 
-        public class TAuditPrintoutMeta
+        public partial class TAuditPrintoutMeta
         {
         }
 

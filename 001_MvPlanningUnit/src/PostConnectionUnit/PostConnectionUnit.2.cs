@@ -9,7 +9,7 @@ namespace PostConnectionUnit
   /// </summary>
   [Borland.Delphi.TUnitName("PostConnectionUnit")]
   [Guid("7A0F8194-6081-4B11-817D-42F8F67A0462")]
-  public interface IFormMemoList
+  public partial interface IFormMemoList
   {
     [SpecialName]
     string get_Memos(int I);
@@ -34,7 +34,7 @@ namespace PostConnectionUnit
   /// Interface
   /// </summary>
   [Borland.Delphi.TUnitName("PostConnectionUnit")]
-  public interface IPostConnections
+  public partial interface IPostConnections
   {
     /// <summary>
     /// Returns the connections joined into one comma-separated string.

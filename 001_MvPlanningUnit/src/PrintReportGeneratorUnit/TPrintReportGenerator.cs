@@ -547,7 +547,7 @@ namespace PrintReportGeneratorUnit
                         try
                         {
                             gridModel = (TGridMd)((TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress(aGridAddress);
-                            InitRowFrame(this, ref rowFrame, 3);
+                            InitRowFrame(Borland.Delphi.Units.System.GetMetaFromObject(this) as TAuditPrintoutMeta, ref rowFrame, 3);
                             rowFrame[2].EndPosition = this.GlueToRightMargin();
                             // Columns split the usable width into equal thirds; with a right
                             // margin of 180, cells end at 60, 120 and 180.
@@ -604,7 +604,7 @@ namespace PrintReportGeneratorUnit
                                         // frame so the cell borders join without a line between
                                         // them.
                                         if (j2 > 0)
-                                            SecondRowOfCellRowFrame(this, ref rowFrame, 3);
+                                            SecondRowOfCellRowFrame(Borland.Delphi.Units.System.GetMetaFromObject(this) as TAuditPrintoutMeta, ref rowFrame, 3);
 
                                         if (j2 < leftRows.Count - 1 || j2 < middleRows.Count - 1 || j2 < rightRows.Count - 1)
                                             this.NewRow(TRowSpacing.rs_single, rowFrame);
@@ -614,14 +614,14 @@ namespace PrintReportGeneratorUnit
                                     // several lines.
                                     if (i == gridModel.RowCount())
                                         if (leftRows.Count > 1 || middleRows.Count > 1 || rightRows.Count > 1)
-                                            LastRowNoTopLineRowFrame(this, ref rowFrame, 3);
+                                            LastRowNoTopLineRowFrame(Borland.Delphi.Units.System.GetMetaFromObject(this) as TAuditPrintoutMeta, ref rowFrame, 3);
                                         else
-                                            LastRowRowFrame(this, ref rowFrame, 3);
+                                            LastRowRowFrame(Borland.Delphi.Units.System.GetMetaFromObject(this) as TAuditPrintoutMeta, ref rowFrame, 3);
                                     this.NewRow(TRowSpacing.rs_single, 14, rowFrame);
 
                                     // The frame is reset after each row because the helpers above
                                     // change its borders.
-                                    InitRowFrame(this, ref rowFrame, 3);
+                                    InitRowFrame(Borland.Delphi.Units.System.GetMetaFromObject(this) as TAuditPrintoutMeta, ref rowFrame, 3);
 
                                     if (firstTime)
                                     {

@@ -493,8 +493,8 @@ namespace PrintTotalAuditPlanUnit
                     // Other rows print a blank in its place.
                     if (((MvModelUnit.TBoolMd)
                             ((MvModelUnit.TColMd)
-                                errors.AllErrorsGrid.GetModelWithAddress("value-diff")).get_Value(
-                                index)).Value)
+                                errors.AllErrorsGrid.GetModelWithAddress("value-diff"))[
+                                index]).Value)
                     {
                         TextPrint(" X", frame[0].EndPosition + 1,
                             cFontSizeNormal, ReportTypesUnit.TTabAlignment.Left);
@@ -513,8 +513,8 @@ namespace PrintTotalAuditPlanUnit
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     amount = ((MvModelUnit.TIntMd)
                         ((MvModelUnit.TColMd)
-                            errors.AllErrorsGrid.GetModelWithAddress("corr-deviation")).get_Value(
-                            index)).Value;
+                            errors.AllErrorsGrid.GetModelWithAddress("corr-deviation"))[
+                            index]).Value;
                     NumberPrint(amount, frame[3].EndPosition, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     amount = ((MvModelUnit.TIntMd)
@@ -526,8 +526,8 @@ namespace PrintTotalAuditPlanUnit
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     amount = ((MvModelUnit.TIntMd)
                         ((MvModelUnit.TColMd)
-                            errors.AllErrorsGrid.GetModelWithAddress("corr-class")).get_Value(
-                            index)).Value;
+                            errors.AllErrorsGrid.GetModelWithAddress("corr-class"))[
+                            index]).Value;
                     NumberPrint(amount, frame[5].EndPosition, cFontSizeNormal,
                         ReportTypesUnit.TTabAlignment.Right, floatFormat);
                     NewRow();

@@ -10,7 +10,7 @@ namespace RiskFrameUnit
   /// </summary>
   [Borland.Delphi.TUnitName("RiskFrameUnit")]
   [Guid("3895A6FF-5FA5-4B61-8A8F-40F849D4F0D0")]
-  public interface IFormRiskList
+  public partial interface IFormRiskList
   {
     /// <summary>
     /// Clear defaults to true, so the memo's old content is replaced unless false is passed.
