@@ -4,6 +4,8 @@ namespace PrintReportGeneratorUnit
   partial class TPrintReportGenerator
   {
     public class aca : AuditPrint.TAuditPrintout.TAuditPrintoutMeta { public aca() { FInstanceTypeHandle = typeof(TPrintReportGenerator).TypeHandle; } }
+    // the class reference as the settings form passes it to Print and CreateRtf (the audit report generator's printout)
+    public static class TReportProduct { public static readonly aca rpAudit = new aca(); }
   }
 }
 namespace PrintReportGeneratorUnit

@@ -615,12 +615,12 @@ namespace AuditPrint {
                         // Assumes every value in these columns is a TStrMd and that each column
                         // holds at least aNumberOfRows entries. Otherwise the cast or the indexer
                         // fails.
-                        questionText = ((TStrMd)aCol1Md.Value[i]).Value;
+                        questionText = ((TStrMd)aCol1Md[i]).Value;
                         questionLines = base.LongTextSplit(questionText, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
-                        answer = ((TStrMd)aCol2_3Md.Value[i]).Value;
+                        answer = ((TStrMd)aCol2_3Md[i]).Value;
                         if (aCol4Md != null)
                         {
-                            commentText = ((TStrMd)aCol4Md.Value[i]).Value;
+                            commentText = ((TStrMd)aCol4Md[i]).Value;
                             commentLines = base.LongTextSplit(commentText, (double)(RowFrame[2].EndPosition + 1), (double)(RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         }
                         else
@@ -765,12 +765,12 @@ namespace AuditPrint {
                     int lastRow = aNumberOfRows - 1;
                     for (int i = 0; i <= lastRow; i++)
                     {
-                        actionText = ((TStrMd)aCol1Md.Value[i]).Value;
+                        actionText = ((TStrMd)aCol1Md[i]).Value;
                         actionLines = base.LongTextSplit(actionText, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
-                        controlledBy = ((TStrMd)aCol2_3Md.Value[i]).Value;
+                        controlledBy = ((TStrMd)aCol2_3Md[i]).Value;
                         // This table always has a note column, so the note column must not be null
                         // here.
-                        noteText = ((TStrMd)aCol4Md.Value[i]).Value;
+                        noteText = ((TStrMd)aCol4Md[i]).Value;
                         noteLines = base.LongTextSplit(noteText, (double)(RowFrame[2].EndPosition + 1), (double)(RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         try
                         {

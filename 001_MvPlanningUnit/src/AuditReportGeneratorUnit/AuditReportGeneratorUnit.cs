@@ -12,6 +12,8 @@ namespace AuditReportGeneratorUnit {
         rgrkSpecial,
         
         rgrkControl,
+        
+        rgrkInherent = rgrkNormal, // the Norwegian report generator's name for the (non-special) inherent risk
     }
     
     /// <summary>

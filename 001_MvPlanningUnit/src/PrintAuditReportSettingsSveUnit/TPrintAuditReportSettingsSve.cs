@@ -139,7 +139,7 @@ namespace PrintAuditReportSettingsSveUnit
 			// The signer list is cast to TGridMd, and each cell is cast to TStrMd below. A cell of
 			// any other type throws. Columns 0 to 2 are first name, last name and title, printed
 			// at 0, 50 and 100 under the matching headings.
-			TGridMd signers = (TGridMd)Report.MM.GetModelWithAddress(new TAddress(BasicAddress, "signer-list", TAddress.AddressType.atPath));
+			TGridMd signers = (TGridMd)Report.MM.GetModelWithAddress(new TAddress(BasicAddress, "signer-list"));
 			int rowCount = signers.RowCount();
 			for (int row = 0; row < rowCount; row++)
 			{
@@ -164,7 +164,7 @@ namespace PrintAuditReportSettingsSveUnit
 
 		private static void PrintMark(ref TPrintContext Context, bool InvertOn, string Addr, int LeftPos, string Text, bool NewRow)
 		{
-			TMd model = Context.Report.MM.GetModelWithAddress(new TAddress(Context.BasicAddress, Addr, TAddress.AddressType.atPath));
+			TMd model = Context.Report.MM.GetModelWithAddress(new TAddress(Context.BasicAddress, Addr));
 			// A missing model or a non-boolean model counts as false. The plain mark then stays
 			// blank and the inverted mark gets an X.
 			bool flag = model is TBoolMd && (model as TBoolMd).Value;
@@ -196,7 +196,7 @@ namespace PrintAuditReportSettingsSveUnit
 		/// </summary>
 		private static string GetModelText(ref TPrintContext Context, string Addr)
 		{
-			TMd model = Context.Report.MM.GetModelWithAddress(new TAddress(Context.BasicAddress, Addr, TAddress.AddressType.atPath));
+			TMd model = Context.Report.MM.GetModelWithAddress(new TAddress(Context.BasicAddress, Addr));
 			if (model is TStrMd)
 			{
 				return ((TStrMd)model).Value;

@@ -586,7 +586,7 @@ namespace PrintReportGeneratorUnit
 
                                 try
                                 {
-                                    for (int j2 = 0; j2 <= Math.Max(leftRows.Count, Math.Max(middleRows.Count, rightRows.Count)) - 1; j2++)
+                                    for (int j2 = 0; j2 <= System.Math.Max(leftRows.Count, System.Math.Max(middleRows.Count, rightRows.Count)) - 1; j2++)
                                     {
                                         if (j2 < leftRows.Count)
                                             this.TextPrint(leftRows[j2].JustGetText(),

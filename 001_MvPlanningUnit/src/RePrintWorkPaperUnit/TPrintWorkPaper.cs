@@ -79,13 +79,13 @@ namespace RePrintWorkPaperUnit {
                         if (((LStringList.Count > 37) 
                                     && (PostMd != null))) {
                             Report.TextPrint(LStringList[6], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.MaterialityToStr(TPostMd.hl.bor, PostMd.Materiality), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.MaterialityToStr(TPostMd.hl.bor, PostMd.Materiality, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.TextPrint(LStringList[7], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.InherentRiskToStr(TPostMd.hl.bor, PostMd.InherentRisk), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.InherentRiskToStr(TPostMd.hl.bor, PostMd.InherentRisk, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.TextPrint(LStringList[8], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.ControlRiskToStr(TPostMd.hl.bor, PostMd.ControlRisk), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.ControlRiskToStr(TPostMd.hl.bor, PostMd.ControlRisk, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.TextPrint(LStringList[37], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             // With the NOR local language, the form id is converted by
@@ -102,7 +102,7 @@ namespace RePrintWorkPaperUnit {
                             }
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.TextPrint(LStringList[9], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.CombinedRiskToStr(TPostMd.hl.bor, PostMd.CombinedRisk), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.CombinedRiskToStr(TPostMd.hl.bor, PostMd.CombinedRisk, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsExtraSmall, 23, null);
                         }
                     }

@@ -61,14 +61,14 @@ namespace RowManagerPrintoutUnit
 						// The caption wraps at width 115 starting from the indent, so any
 						// continuation lines keep the same left edge.
 						Lines = Self.LongTextSplit(Row.Caption, xPos, 115, FontName, false);
-						Self.TextPrint(Lines.get_Items(0).JustGetText(), xPos, FontName, TTabAlignment.taLeft);
+						Self.TextPrint(Lines[0].JustGetText(), xPos, FontName, TTabAlignment.taLeft);
 						if (Lines.Count > 1)
 						{
 							FORLIM = Lines.Count - 1;
 							for (int I = 1; I <= FORLIM; I++)
 							{
 								Self.NewRow(TRowSpacing.rsNormal);
-								Self.TextPrint(Lines.get_Items(I).JustGetText(), xPos, FontName, TTabAlignment.taLeft);
+								Self.TextPrint(Lines[I].JustGetText(), xPos, FontName, TTabAlignment.taLeft);
 							}
 						}
 					}

@@ -587,7 +587,7 @@ namespace FormatListUnit
   }
 
   [TUnitName("FormatListUnit")]
-  public class TFormatFieldData
+  public partial class TFormatFieldData
   {
     internal string
     FId;
