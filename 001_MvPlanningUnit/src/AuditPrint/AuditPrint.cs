@@ -45,6 +45,21 @@ namespace AuditPrint {
         faNormalBold,
         
         faFooter,
+        // The names of the callers' other versions, by the font each means (InitFonts: afnNormal 10, afnHeading1 16 bold,
+        // afnHeading2/3 12 bold, afnSmall 10 italic, afnBig 13 bold, afnUltraSmall 9, afnTableHead 9 bold, afnEmphasize 10 bold, afnReallySmall 9)
+        afnNormal = faNormal, afnHeading1 = faLargeHeadline, afnHeading2 = faHeadline, afnHeading3 = faSubHeadline, afnSmall = faHelpText,
+        afnBig = faCompanyName, afnUltraSmall = faHeaderSmall, afnTableHead = faHeaderSmallNoneStatic, afnEmphasize = faNormalBold, afnReallySmall = faFooter,
+        Normal = faNormal, afNormal = faNormal, aufNormal = faNormal, af_normal = faNormal, apafNormal = faNormal, fanDefault = faNormal, FontDefault = faNormal,
+        afDefault = faNormal, DefaultFontAlias = faNormal, NormalTextFontAlias = faNormal, AuditFontAliasRegular = faNormal, TT11 = faNormal,
+        afArial010 = faNormal, Formula = faNormal, fntCour = faNormal, afaSmall = faNormal, Small = faNormal,
+        afBold = faNormalBold, aufBold = faNormalBold, af_bold = faNormalBold, afBold2 = faNormalBold, BoldTextFontAlias = faNormalBold,
+        AuditFontAliasBoldForPrint = faNormalBold, fanDefaultBold = faNormalBold, BoldDataInput = faNormalBold, fntBoldish = faNormalBold,
+        fntCourMedium = faNormalBold, apafEmph = faNormalBold, afaHighStressSmall = faNormalBold, faBoldHeadline2 = faNormalBold,
+        afTitle = faLargeHeadline, afHeadline = faLargeHeadline, fntCourBold = faLargeHeadline,
+        faHeadline2 = faHeadline, afHeader = faHeadline, FontHeader = faHeadline, afaHeader1Grayscale = faHeadline,
+        afSubHeading = faSubHeadline, afSubHeadline = faSubHeadline, SubHeader1FontAlias = faSubHeadline, faSubHeader = faSubHeadline,
+        faBoldHeadline = faSubHeadline, faHeading = faSubHeadline, afHeading = faSubHeadline, faHeader = faSubHeadline,
+        BoldLarge = faCompanyName, faHeader1 = faHeaderSmall, FontHeaderSmall = faHeaderSmall, faHeader2 = faHeaderSmallNoneStatic,
     }
     
     /// <summary>

@@ -56,6 +56,13 @@ namespace MvAuditStepModelsUnit
 		asOff = 0x0, // 0
 		asTemplate = 0x1,
 		asForcedToWorkpaper = 0x2,
+		// The names of the callers' other versions: each step unit names two values, the one of its "m" steps (as _0:
+		// asOff) and the one of its "e"/"o" steps (as _1: asTemplate).
+		_0 = asOff, None = asOff, asNone = asOff, Inactive = asOff, Disabled = asOff, Complete = asOff, Final = asOff, P1 = asOff,
+		alwAll = asOff, stpGeneral = asOff,
+		_1 = asTemplate, All = asTemplate, asFinal = asTemplate, Active = asTemplate, Enabled = asTemplate, Planning = asTemplate,
+		Interim = asTemplate, P2 = asTemplate, DirectSource = asTemplate, alwSelectedPost = asTemplate, astAudit = asTemplate,
+		st1only = asTemplate, kaAlways = asTemplate,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TCombinedRisk : byte
@@ -157,6 +164,10 @@ namespace MvAuditStepModelsUnit
 		tocManualControlsItDependent = 0x2,
 		tocApplicationControls = 0x3,
 		tocGeneralItControls = 0x4,
+		// The names of the callers' other versions (the same controls, by GUID, across the Nor/Enu/Swe units)
+		tocNormalControl = tocBlank, tcManual = tocManualControls, ManualControl = tocManualControls, ANALYTICAL = tocManualControls,
+		tcItDependentManual = tocManualControlsItDependent, ManualAutomaticControl = tocManualControlsItDependent, MIX = tocManualControlsItDependent,
+		tcAutomatic = tocApplicationControls, AutomaticControl = tocApplicationControls, PROCEDURAL = tocApplicationControls,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TUpdateStages : byte

@@ -108,6 +108,19 @@ namespace MvNavigationTreeUnit
 		itRoadMap = 0x9,
 		itExternalDoc = 0xA,
 		itReportAsWp = 0xB,
+		// The names of the callers' other versions. Each tree-building unit passes one name to nearly every item (the
+		// default, itForm) and another to the group heads that are forms themselves (itActiveForms); the audit report
+		// command is the report shown as a page (itReportAsWp).
+		itNormal = itForm, itbLevel1 = itForm, tmNothing = itForm, Folder = itForm, ntPrintAble = itForm, Child = itForm, itLeaf = itForm,
+		itCommand = itForm, itChangeableItem = itForm, itDataSource = itForm, itFile = itForm, itRunCommand = itForm, itMap = itForm,
+		itModule = itForm, ptNone = itForm, mvNavigationItemModel = itForm, item = itForm, itReport = itForm, itField = itForm,
+		itScript = itForm, itManual = itForm, itUnDefined = itForm,
+		tmHead = itActiveForms, Header = itActiveForms, itTop = itActiveForms, ntPrintAbleHead = itActiveForms, itbLevel2 = itActiveForms,
+		itRTF = itActiveForms, bmq = itActiveForms, itProgram = itActiveForms, itOptionalTreeBranch = itActiveForms, itItem = itActiveForms,
+		itPreview = itActiveForms, itPerm = itActiveForms, itReportSubject = itActiveForms, itShowForm = itActiveForms,
+		ChildWithModel = itActiveForms, itNode = itActiveForms,
+		itHeadForm = itForm, itSpecialForm = itActiveForms, // bounds of the plain forms: a child outside [itHeadForm, itSpecialForm) makes a head form
+		itbLevel3 = itReportAsWp, itRepLink = itReportAsWp, mvNavigationItemModelWithForm = itReportAsWp,
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TReportId : byte
@@ -188,6 +201,13 @@ namespace MvNavigationTreeUnit
 		vsNotSet = 0x0, // 0
 		vsOff = 0x1,
 		vsOn = 0x2,
+		// The names of the callers' other versions. The tree-building units pass one name to every item (the
+		// constructor's default, not set); only explicit on/yes and no/off names mean vsOn and vsOff.
+		vsDefault = vsNotSet, Default = vsNotSet, vbDefault = vsNotSet, visUnknown = vsNotSet, tvNothing = vsNotSet, tvNextPos = vsNotSet,
+		tvDocument = vsNotSet, IfNotEmpty = vsNotSet, result = vsNotSet, doShowForWorkPages = vsNotSet, tiVisibleInBothDocumentationModes = vsNotSet,
+		ntvAlways = vsNotSet, viAlways = vsNotSet, vAlways = vsNotSet, visAlways = vsNotSet, vsAll = vsNotSet, visAny = vsNotSet,
+		visAlwaysEnabled = vsNotSet, show = vsNotSet, Visible = vsNotSet, visVisible = vsNotSet, Yes = vsNotSet, VisibleNone = vsNotSet,
+		On = vsOn, vbYes = vsOn, visYes = vsOn, tvNo = vsOff, visNo = vsOff,
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TWpMdType : byte

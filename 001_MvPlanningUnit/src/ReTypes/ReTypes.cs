@@ -48,6 +48,10 @@ namespace ReTypes
         pkSK,
         pkRR,
         pkAR
+        // The names of the callers' other versions: balance-sheet work papers (10-29) are the normal kind, income-statement
+        // ones (30-90) pkRR
+        , wpkBalance = pkNormal, wpkNothing = pkNormal, mvwGeneral = pkNormal, wkNone = pkNormal, wpkNull = pkNormal,
+        wpkResult = pkRR, wpkTransaction = pkRR, mvwAccount = pkRR
     }
     /// <summary>
     /// Enum

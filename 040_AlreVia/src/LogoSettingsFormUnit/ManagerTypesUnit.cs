@@ -546,6 +546,14 @@ namespace ReportTypesUnit {
     faSmall, 
     faFixedLarge, 
     faFixedMedium, faBrand
+    // the names of 001's callers' other versions: the short codes of AuditPrint.CnvFontAlias, and the report families by size/weight
+    , faH0 = faHeader0, faH1 = faHeader1, faH2 = faHeader2, faBL = faBoldLarge, faBM = faBoldMedium, faBS = faBoldSmall, faIL = faItalicLarge,
+    faIM = faItalicMedium, faIS = faItalicSmall, faNL = faLarge, faNM = faMedium, faNS = faSmall, faFL = faFixedLarge, faFM = faFixedMedium,
+    fgHeader1 = faHeader1, fnHeading1 = faHeader1, aHeader1 = faHeader1, fgHeader2 = faHeader2, fnHeading2 = faHeader2, RepHeadMed = faHeader2,
+    falargebold = faBoldLarge, fnHeading3 = faBoldMedium, RepNormalBold = faBoldMedium, faArial9Bold = faBoldSmall, faTahoma7Bold = faBoldSmall,
+    falargenormal = faLarge, falargeraffnormal = faLarge, Large = faLarge, fgRowText = faMedium, fnNormal = faMedium, Normal = faMedium,
+    RepNormalText = faMedium, aNormal = faMedium, aData = faMedium, fanormalbnormal = faSmall, fgFramlabel = faSmall, faTahoma6 = faSmall,
+    RepBottom = faSmall, aSmall = faSmall
 }
                       public enum TForestReportFlag : byte {
     pfDetail, 
@@ -616,6 +624,16 @@ namespace ReportTypesUnit {
     rs2, 
     rsUserDefinedPoints
     , rsSingle = rs1, rsDouble = rs2, rsAsIs = rsUserDefinedPoints, rsSmall = rsUserDefinedPoints // 044's names; alias: rsAsIs/rsSmall come with their points (6, 8), so the given points
+    // 001's callers' other names: a plain row (text rows, LongTextPrint) is rs1; gaps named custom/fixed/extra or given with their points are the given points
+    , rsNormal = rs1, Normal = rs1, rs_single = rs1, single = rs1, singleSpacing = rs1, RowSpacingSingle = rs1, rsSINGLE = rs1, LineSpace100 = rs1,
+    rs100 = rs1, rsDefault = rs1, tsDefaultSpacing = rs1, SpaceByFont = rs1, rsNone = rs1, rsNoneExtra = rs1, rsZero = rs1, rs_punktlista = rs1,
+    rs__0_5Line = rs1, onAndHalfSpacing = rs15, rsHalfBlankRow = rs15, rsMedium = rs15, rsDOUBLE = rs2, RowSpacingExtraLarge = rs2,
+    Custom = rsUserDefinedPoints, rsCustom = rsUserDefinedPoints, rsManual = rsUserDefinedPoints, rsFixed = rsUserDefinedPoints,
+    heightSpacing = rsUserDefinedPoints, WithLine = rsUserDefinedPoints, SpaceByTouchedFont = rsUserDefinedPoints, rsExtraSmall = rsUserDefinedPoints,
+    rsNoRowSpacing = rsUserDefinedPoints, rsHalfPixelExtra = rsUserDefinedPoints, rs_row = rsUserDefinedPoints, rsRow = rsUserDefinedPoints,
+    rs_NewPageBeforeRow = rsUserDefinedPoints, rsStrecthToPageBreak = rsUserDefinedPoints, tsExtraWhitespace = rsUserDefinedPoints,
+    rsBigger = rsUserDefinedPoints, rsLarge = rsUserDefinedPoints, rs__2_5_Lines = rsUserDefinedPoints, rsHalf = rsUserDefinedPoints,
+    rsEmpty = rsUserDefinedPoints, rs_blank = rsUserDefinedPoints
 }
                       public enum TScalingMode : byte {
     smNoMovingOrScaling, 
@@ -628,6 +646,11 @@ namespace ReportTypesUnit {
     tabCenter, 
     tabRight
     , taLeftJustify = tabLeft, taRightJustify = tabRight, taLeft = tabLeft, taRight = tabRight, taCenter = tabCenter // the names most callers use (028, 029, 044, 001)
+    // the names of 001's callers' other versions
+    , Left = tabLeft, AlignLeft = tabLeft, align_left = tabLeft, ta_left = tabLeft, tlLeft = tabLeft, taLeftAdjust = tabLeft, taLeftAdjusted = tabLeft,
+    taLeftTab = tabLeft, taLeftBottom = tabLeft, LeftAlignment = tabLeft, taLeftAlignment = tabLeft, taBoth = tabLeft,
+    Right = tabRight, AlignRight = tabRight, align_right = tabRight, RightJustify = tabRight, taRightAdjust = tabRight, taRightAdjusted = tabRight,
+    taRightTab = tabRight, taRightBottom = tabRight, taAbsoluteBehaviour = tabRight, Center = tabCenter, Middle = tabCenter, align_center = tabCenter
 }
                       public enum TViewPortType : byte {
     vptPrinter, 
