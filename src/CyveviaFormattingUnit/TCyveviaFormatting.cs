@@ -9,12 +9,19 @@ namespace CyveviaFormattingUnit
 {
 	/// <summary>Zero shown always, never, or only when the field holds data.</summary>
 	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext, szZero, szEmpty, szEmptyWhenAnythingIn,
-		sz_Yes = szAlways, zNoZeroIntegers = szNever } // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
+		sz_Yes = szAlways, zNoZeroIntegers = szNever, // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
+		ShowZero = szAlways, ShowZeroAsZero = szAlways, szShow = szAlways, szYes = szAlways, szOn = szAlways, szBoth = szAlways, SHOW_ZERO_DUMMY = szAlways,
+		zeroFormat = szAlways, No = szNever, szNo = szNever, szHide = szNever, szDoNotShow = szNever, AsSpaces = szNever } // 001's names
 
 	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext,
-		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault } // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
+		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault, // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
+		Always = stoDefault, stoAlways = stoDefault, ShowThousand = stoDefault, ShowThousands2 = stoDefault, hfThousands = stoDefault, Decimals = stoDefault,
+		STO_THOUSAND_SEP_WITH_NEG_SIGN = stoDefault, tsMinus = stoDefault, stoOnNoDecimals = stoDefault, stoSmallSpace = stoSpace, stBlankShowAll = stoSpace,
+		ThousandWithNoSepChar = stoNo } // 001's names
 
-	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma } // 044's names
+	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma, // 044's names
+		CommaDecimalSeparator = dsComma, DecComma = dsComma, Default = dsDefault, hfDefault = dsDefault, dsSystem = dsDefault, None = dsDefault,
+		dsRightAlway = dsDefault, TwoDigitDecimalSeparator = dsDefault, DotСommaSeparator = dsDefault } // 001's names (the last with a Cyrillic С as its callers write it)
 
 	public static class TCyveviaFormatting
 	{

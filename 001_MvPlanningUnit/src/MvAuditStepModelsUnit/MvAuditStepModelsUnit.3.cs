@@ -35,6 +35,7 @@ namespace MvAuditStepModelsUnit
 	{
 		accoClearRisk = 0x1,
 		accoClearEvaluation = 0x2,
+		accoNothing = 0, // a caller's other name of the empty set
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TAccountClaimStatus : byte
@@ -76,6 +77,7 @@ namespace MvAuditStepModelsUnit
 		cmrMedium = 0x3,
 		cmrHigher = 0x4,
 		cmrHighest = 0x5,
+		crMediumHigh = cmrHigher, // a caller's other name: the lowest of the combined risks that count as high
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TControlRisk : byte
@@ -87,6 +89,7 @@ namespace MvAuditStepModelsUnit
 		crLow = 0x1,
 		crMedium = 0x2,
 		crHigh = 0x3,
+		ctUnknown = crBlank, crlFR = crBlank, crAboveHigh = crHigh, // the callers' other names (unset claims; the top of the scale)
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInherentRisk : byte
@@ -98,6 +101,7 @@ namespace MvAuditStepModelsUnit
 		irLow = 0x1,
 		irMedium = 0x2,
 		irHigh = 0x3,
+		ihUnknown = irBlank, irlFR = irBlank, // the callers' other names of an unset claim's risk
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInternalControl : byte

@@ -88,6 +88,7 @@ namespace MvNavigationTreeUnit
 		amFull_Full = 0x20,
 		amFull_Add = 0x40,
 		amFull_Acc = 0x80,
+		amEmpty = 0, doNone = 0, // the callers' other names of the empty set
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TItemType : byte
@@ -133,6 +134,7 @@ namespace MvNavigationTreeUnit
 		riOverallAuditPlan = 0x1,
 		riTotalAuditPlan = 0x2,
 		riNone = 0x3,
+		itNoReports = riNone, // a caller's other name
 	}
 	[Flags]
 	[TSetElementTypeAttribute(typeof(MvNavigationTreeUnit.TReportId))]
