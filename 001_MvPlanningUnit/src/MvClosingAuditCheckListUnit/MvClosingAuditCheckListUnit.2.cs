@@ -24,7 +24,7 @@ public partial class TMvAdministrationCACheckListModel : TMvBaseClosingAuditChec
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class wg : TMvBaseClosingAuditCheckListModel.rt
+  public new partial class wg : TMvBaseClosingAuditCheckListModel.rt
   {
     
     public wg()
@@ -77,7 +77,7 @@ public partial class TMvCommunicationCACheckListModel : TMvBaseClosingAuditCheck
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class wh : TMvBaseClosingAuditCheckListModel.rt
+  public new partial class wh : TMvBaseClosingAuditCheckListModel.rt
   {
     
     public wh()

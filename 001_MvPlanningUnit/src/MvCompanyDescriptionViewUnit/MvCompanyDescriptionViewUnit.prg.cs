@@ -20,7 +20,7 @@ namespace MvCompanyDescriptionViewUnit
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class iu : Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6
+		new public partial class iu : Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6
 		{
 			public iu() : base()
 			{
@@ -79,7 +79,7 @@ namespace MvCompanyDescriptionUnit
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class iv : TMvCompanyDescriptionModel.ie
+		new public partial class iv : TMvCompanyDescriptionModel.ie
 		{
 			public iv() : base()
 			{
@@ -323,7 +323,7 @@ namespace MvCompanyDescriptionUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class ja : TMvCompanyDescriptionModel.ie
+		new public partial class ja : TMvCompanyDescriptionModel.ie
 		{
 			public ja() : base()
 			{
@@ -509,7 +509,7 @@ namespace MvRoutineDescriptionUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class je : TMvRoutineDescriptionModel.jf
+		new public partial class je : TMvRoutineDescriptionModel.jf
 		{
 			public je() : base()
 			{
@@ -556,7 +556,7 @@ namespace MvRoutineDescriptionUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class jf : AuditFormMdUnit.TAuditFormMd.gb
+		new public partial class jf : AuditFormMdUnit.TAuditFormMd.gb
 		{
 			public jf() : base()
 			{
@@ -608,7 +608,7 @@ namespace MvAuditStepModelsUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jg : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
+		new public partial class jg : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
 		{
 			public jg() : base()
 			{
@@ -640,7 +640,7 @@ namespace MvAuditStepModelsUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jh : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
+		new public partial class jh : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
 		{
 			public jh() : base()
 			{
@@ -672,7 +672,7 @@ namespace MvAuditStepModelsUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class ji : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
+		new public partial class ji : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
 		{
 			public ji() : base()
 			{
@@ -707,7 +707,7 @@ namespace MvAuditStepModelsUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class jj : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
+		new public partial class jj : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3
 		{
 			public jj() : base()
 			{

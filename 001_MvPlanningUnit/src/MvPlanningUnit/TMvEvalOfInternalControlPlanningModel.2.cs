@@ -24,7 +24,7 @@ public partial class TMvEvalOfInternalControlPlanningModel : TMvPlanningModel
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class wj : TMvPlanningModel.me
+  public new partial class wj : TMvPlanningModel.me
   {
     
     public wj()

@@ -1,0 +1,6 @@
+// MvDocumentationGuideUnit (001): the class references (metaclasses) that the conversion and class-registration units name and the
+// first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
+namespace MvDocumentationGuideUnit
+{
+  partial class TMvDocumentationGuideModel { public static new class Meta { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel Instance => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } public static class hu { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel bpa => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } partial class MetaTMvDocumentationGuideModel { public static MetaTMvDocumentationGuideModel bpa; } }
+}

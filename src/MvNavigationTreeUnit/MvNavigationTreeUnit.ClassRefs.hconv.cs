@@ -1,0 +1,13 @@
+// MvNavigationTreeUnit (001): the class references (metaclasses) that the conversion and class-registration units name and the
+// first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
+namespace MvNavigationTreeUnit
+{
+  partial class TActionItemMd { public static new class Meta { public static TActionItemMd.vl Instance => TActionItemMd.vl.ccj; } partial class vl { public static vl ccj; } }
+  partial class TCommandItemMd { public class Meta : MvNavigationTreeUnit.TItemMd.fl { public Meta() { FInstanceTypeHandle = typeof(TCommandItemMd).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+  partial class TExternalItemMd { public static new class Meta { public static TExternalItemMd.wi Instance => TExternalItemMd.wi.cdg; } partial class wi { public static wi cdg; } }
+  partial class TItemMd { public static new class Meta { public static TItemMd.fl Instance => TItemMd.fl.bmr; } partial class fl { public static fl bmr; } }
+  partial class TMvFormItemMd { public static new class Meta { public static TMvFormItemMd.fk Instance => TMvFormItemMd.fk.bmq; } }
+  partial class TReportToWp { public static new class Meta { public static TReportToWp.ro Instance => TReportToWp.ro.bym; } partial class ro { public static ro bym; } }
+  partial class TWorkpaperItemMd { public static new class Meta { public static TWorkpaperItemMd.MetaTWorkpaperItemMd Instance => TWorkpaperItemMd.MetaTWorkpaperItemMd.bpc; } partial class MetaTWorkpaperItemMd { public static MetaTWorkpaperItemMd bpc; } }
+  partial class TWpItemMd { public static new class Meta { public static TWpItemMd.of Instance => TWpItemMd.of.bvg; } partial class of { public static of bvg; } }
+}

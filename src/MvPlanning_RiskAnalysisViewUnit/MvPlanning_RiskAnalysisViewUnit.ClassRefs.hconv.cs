@@ -1,0 +1,6 @@
+// MvPlanning_RiskAnalysisViewUnit (001): the class references (metaclasses) that the conversion and class-registration units name and the
+// first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
+namespace MvPlanning_RiskAnalysisViewUnit
+{
+  partial class TMvPlanning_RiskAnalysisFrame { public class Meta : Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6 { public Meta() { FInstanceTypeHandle = typeof(TMvPlanning_RiskAnalysisFrame).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+}

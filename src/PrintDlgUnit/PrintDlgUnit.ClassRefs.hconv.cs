@@ -1,0 +1,6 @@
+// PrintDlgUnit (001): the class references (metaclasses) that the conversion and class-registration units name and the
+// first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
+namespace PrintDlgUnit
+{
+  partial class TPrintDlgForm { partial class pk { public static pk bwi; } }
+}
