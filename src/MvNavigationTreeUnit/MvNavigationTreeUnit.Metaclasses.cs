@@ -10,7 +10,7 @@ namespace MvNavigationTreeUnit
   }
   partial class TMvFormItemMd
   {
-    public class fk : TItemMd.fl { public fk() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } public static readonly fk bmq = new fk(); }
+    public class fk : TMvFormItemMdClass { public fk() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } public static readonly fk bmq = new fk(); }
   }
 }
 namespace MvNavigationTreeUnit

@@ -34,7 +34,7 @@ public partial class TAuditConversionDan : TAuditConversion
   private static void AddSpecialRiskMemo(TAuditConversionDan Self, string Page)
   {
     // A null result means the page has no routine description model, and the memo is then skipped.
-    TMvRoutineDescriptionModel model = TMvRoutineDescription_Model.GetRoutineDescriptionModel(Self.AppStorageUnit, "/root/years[1]/", Page);
+    TMvRoutineDescriptionModel model = TMvRoutineDescription_Model.GetRoutineDescriptionModel(TMvRoutineDescription_Model.je.bqg, Self.AppStorageUnit, "/root/years[1]/", Page);
     if (model != null)
       model.AddModel(new TStrMd("ctrls-with-special-risk-memo", ""), true);
   }

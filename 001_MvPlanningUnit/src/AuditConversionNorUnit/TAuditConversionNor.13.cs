@@ -20,6 +20,7 @@ namespace AuditConversionNorUnit
 	using AttachedFileExtenderUnit;
 	using ExternalDocumentUnit;
 	using BasicFunctionsUnit;
+	using TActiveStages = MvAuditStepModelsUnit.TActiveStages;
 	public partial class TAuditConversionNor : TAuditConversion
 	{
 		internal void ConvertTree2010_1(TBuildVersion FileVersion)

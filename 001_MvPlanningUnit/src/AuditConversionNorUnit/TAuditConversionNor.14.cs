@@ -378,9 +378,9 @@ namespace AuditConversionNorUnit
             {
                 Result = aNode.ManuallyChecked == MvNavigationTreeUnit.TVisible.vsOn;
                 if (!Result)
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler).AddVisibleInMinimalDoc(Id))
+                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).AddVisibleInMinimalDoc(Id))
                         Result = true;
-                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler).RemoveAsVisibleInLimitedDoc(Id))
+                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).RemoveAsVisibleInLimitedDoc(Id))
                         Result = true;
                     else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "full") == 0)
                         Result = true;
@@ -400,19 +400,19 @@ namespace AuditConversionNorUnit
             if (ParentNode != null)
             {
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "minimal"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amMinimal);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amMinimal);
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "limited"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amLimited);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amLimited);
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "full"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull);
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "fullmin"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min);
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "fulllim"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim);
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "fullfull"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full);
                 if (IsVisibleInDocumentation(Self, Item, Item.Id, "fullacc"))
-                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler.Instance, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc);
+                    CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, Item, MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc);
                 int LoopStart = 0;
                 int LoopEnd = Item.ModelCount() - 1;
                 if (LoopEnd >= LoopStart)
@@ -530,7 +530,7 @@ namespace AuditConversionNorUnit
 
         private static void AddSpecialRiskMemo([System.Runtime.InteropServices.In] TAuditConversionNor Self, string Page)
         {
-            MvRoutineDescriptionUnit.TMvRoutineDescriptionModel Answer = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel((MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.RoutineDescriptionKind) MvRoutineDescriptionUnit.TMvRoutineDescription_Model.RoutineDescriptionModelKind.Instance, Self.AppStorageUnit, "/root/years[1]/", Page);
+            MvRoutineDescriptionUnit.TMvRoutineDescriptionModel Answer = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescription_Model.je.bqg, Self.AppStorageUnit, "/root/years[1]/", Page);
             if (Answer != null)
             {
                 // Idempotent: the empty memo field is added only when missing. Pages without a
@@ -602,9 +602,9 @@ namespace AuditConversionNorUnit
             {
                 Result = aNode.ManuallyChecked == MvNavigationTreeUnit.TVisible.vsOn;
                 if (!Result)
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler).AddVisibleInMinimalDoc(Id))
+                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).AddVisibleInMinimalDoc(Id))
                         Result = true;
-                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.CountrySpecificHandler).RemoveAsVisibleInLimitedDoc(Id))
+                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).RemoveAsVisibleInLimitedDoc(Id))
                         Result = true;
                     else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "full") == 0)
                         Result = true;
