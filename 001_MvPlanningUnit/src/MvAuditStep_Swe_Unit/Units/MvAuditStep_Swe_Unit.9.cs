@@ -1,3 +1,4 @@
+using TStepBuildContext = MvAuditStep_Swe_Unit.Units.ay;
 using MvAuditStepModelsUnit;
 
 namespace MvAuditStep_Swe_Unit.Units {
