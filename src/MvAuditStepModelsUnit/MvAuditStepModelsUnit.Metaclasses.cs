@@ -3,7 +3,9 @@ namespace MvAuditStepModelsUnit
 {
   partial class TPostMd
   {
-    public class hl : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 { public hl() { FInstanceTypeHandle = typeof(TPostMd).TypeHandle; } public static readonly hl bor = new hl(); }
+    public abstract class hl : MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 { public hl() { FInstanceTypeHandle = typeof(TPostMd).TypeHandle; } public static hl bor => MetaTPostMd.Instance; }
+    /// <summary>The same class reference as the frames and printouts name it (TPostMd.MetaTPostMd.Instance).</summary>
+    public class MetaTPostMd : hl { public static readonly MetaTPostMd Instance = new MetaTPostMd(); }
   }
   partial class TWhen
   {
