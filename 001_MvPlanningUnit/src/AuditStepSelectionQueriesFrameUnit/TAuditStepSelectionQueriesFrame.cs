@@ -585,7 +585,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 		{
 			// Created without an owner, so Destroy must free it explicitly.
 			ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(((System.ComponentModel.Component)(null)));
-			ApplicationEvents.OnIdle = new Borland.Vcl.TIdleEvent(this.ApplicationEvents1Idle);
+			ApplicationEvents.OnIdle += new Borland.Vcl.TIdleEvent(this.ApplicationEvents1Idle);
 		}
 		public override void Destroy()
 		{

@@ -771,39 +771,39 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       // VirtualData, and the getters and setters read it and write it directly, so edits in the
       // grid go straight to the post model.
       Md = new TColMd("materiality", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetMateriality;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetMateriality;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetMateriality;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetMateriality;
       FPostManager.AddModel(MdGrid, Md);
 
       // The special-risk column is read-only in practice, because its setter does nothing.
       Md = new TColMd("special-risk", new TBoolMd("", false, true));
-      (Md.DefaultValue as TBoolMd).OnVirtualGetData = GetSpecialRisk;
-      (Md.DefaultValue as TBoolMd).OnVirtualSetData = SetSpecialRisk;
+      (Md.DefaultValue as TBoolMd).OnVirtualGetData += GetSpecialRisk;
+      (Md.DefaultValue as TBoolMd).OnVirtualSetData += SetSpecialRisk;
       FPostManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("inherent-risk", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetInherentRisk;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetInherentRisk;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetInherentRisk;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetInherentRisk;
       FPostManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("control-risk", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetControlRisk;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetControlRisk;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetControlRisk;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetControlRisk;
       FPostManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("combined-risk", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetCombinedRisk;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetCombinedRisk;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetCombinedRisk;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetCombinedRisk;
       FPostManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("substantive-testing", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetSubstantiveTesting;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetSubstantiveTesting;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetSubstantiveTesting;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetSubstantiveTesting;
       FPostManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("post-memo", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetPostMemo;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetPostMemo;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetPostMemo;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetPostMemo;
       FPostManager.AddModel(MdGrid, Md);
 
       // The substantive-testing items are added in a fixed order. InitGui picks index 1 for the
@@ -1091,18 +1091,18 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       FAccountClaimManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("inherent-risk", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetInherentRiskAccountClaim;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetInherentRiskAccountClaim;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetInherentRiskAccountClaim;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetInherentRiskAccountClaim;
       FAccountClaimManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("control-risk", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetControlRiskAccountClaim;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetControlRiskAccountClaim;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetControlRiskAccountClaim;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetControlRiskAccountClaim;
       FAccountClaimManager.AddModel(MdGrid, Md);
 
       Md = new TColMd("memo", new TStrMd("", ""));
-      (Md.DefaultValue as TStrMd).OnVirtualGetData = GetMemoAccountClaim;
-      (Md.DefaultValue as TStrMd).OnVirtualSetData = SetMemoAccountClaim;
+      (Md.DefaultValue as TStrMd).OnVirtualGetData += GetMemoAccountClaim;
+      (Md.DefaultValue as TStrMd).OnVirtualSetData += SetMemoAccountClaim;
       FAccountClaimManager.AddModel(MdGrid, Md);
 
       // Posts without claim risks get an empty grid, with the risk combos and the memo disabled.

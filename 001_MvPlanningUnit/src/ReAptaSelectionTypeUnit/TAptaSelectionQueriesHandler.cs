@@ -20,7 +20,7 @@ namespace ReAptaSelectionTypeUnit
 	/// XML file.
 	/// </summary>
 	[TUnitNameAttribute("ReAptaSelectionTypeUnit")]
-	public class TAptaSelectionQueriesHandler : IDisposable
+	public partial class TAptaSelectionQueriesHandler : IDisposable
 	{
 		internal TAptaSelectionQueries FQueries;
 		internal TObjectList FPostConnections;

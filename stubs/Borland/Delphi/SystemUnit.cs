@@ -338,3 +338,8 @@ namespace Borland.Delphi.Systems
   /// <summary>The compiler's string comparison helpers (ssNE: not equal, ordinal).</summary>
   public static class Utility { public static bool ssNE(string A, string B) => !string.Equals(A ?? "", B ?? "", global::System.StringComparison.Ordinal); }
 }
+namespace Borland.Delphi.System
+{
+  /// <summary>The compiler's string comparison as the property setters call it (StringUtils.Compare: ordinal, nil = '').</summary>
+  public static class StringUtils { public static int Compare(string A, string B) => Borland.Delphi.Units.System.Compare(A, B); }
+}

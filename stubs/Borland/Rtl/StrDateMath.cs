@@ -145,6 +145,10 @@ namespace Borland.Vcl.Units
     public static double DegToRad(double d) => d * System.Math.PI / 180;
     public static int RandomRange(int from, int to) => from + Borland.Delphi.Units.System.Random(to - from);
     public static int Sign(double v) => System.Math.Sign(v);
+    /// <summary>System.Math's Round and Abs, as the code reaches them where the Math unit's name hides System.Math.</summary>
+    public static double Round(double v) => System.Math.Round(v);
+    public static long Abs(long v) => System.Math.Abs(v);
+    public static double Abs(double v) => System.Math.Abs(v);
     public static double Sum(double[] a) => a.Sum();
     public static bool IsZero(double v, double eps = 1e-12) => System.Math.Abs(v) <= eps;
     public static bool SameValue(double a, double b, double eps = 0) => System.Math.Abs(a - b) <= (eps == 0 ? System.Math.Max(System.Math.Min(System.Math.Abs(a), System.Math.Abs(b)) * 1e-12, 1e-12) : eps);

@@ -1,0 +1,9 @@
+// ScaleUtilsUnit: TScaleUtils' class reference (he.bok) under the names that the planning frames use.
+namespace ScaleUtilsUnit
+{
+  partial class TScaleUtils
+  {
+    public static he ScopeSelector => he.bok;
+    public static class MetaTScaleUtils { public static he Instance => he.bok; }
+  }
+}
