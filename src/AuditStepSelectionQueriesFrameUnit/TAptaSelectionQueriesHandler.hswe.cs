@@ -11,6 +11,6 @@ namespace ReAptaSelectionTypeUnit
       public MetaTAptaSelectionQueriesHandler() { FInstanceTypeHandle = typeof(TAptaSelectionQueriesHandler).TypeHandle; }
       public static readonly MetaTAptaSelectionQueriesHandler Instance = new MetaTAptaSelectionQueriesHandler();
     }
-    public static string GetSelectionQueryCaption(MetaTAptaSelectionQueriesHandler Self, TBaseAppStorageUnit AppStorageUnit, TAptaSelectionQuery Query) => GetSelectionQueryCaption(AppStorageUnit, Query);
+    public static string GetSelectionQueryCaption(MetaTAptaSelectionQueriesHandler Self, TBaseAppStorageUnit AppStorageUnit, GarvoLia.TAptaSelectionQuery Query) => GetSelectionQueryCaption(AppStorageUnit, Query);
   }
 }
