@@ -38,5 +38,6 @@ namespace BaseAppStorageUnit {
         mdAuditStepTemplateName,
         
         mdWWSystemFile,
+        mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
     }
 }

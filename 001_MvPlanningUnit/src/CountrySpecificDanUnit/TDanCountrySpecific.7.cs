@@ -8,7 +8,7 @@ namespace CountrySpecificDanUnit
   {
     #region fm
 		[ComVisible(false), CLSCompliant(false)]
-		public partial class se : CountrySpecificBaseUnit.TBaseCountrySpecific.fm
+		public partial class se : MetaTDanCountrySpecific
 		{
 			/// <summary>
 			/// Ties this metadata object to TDanCountrySpecific and names the base class's metadata

@@ -12,7 +12,7 @@ namespace CountrySpecificNorUnit
   {
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public new class rx : TBaseCountrySpecific.fm
+    public new class rx : MetaTNorCountrySpecific
     {
       public rx() : base()
       {

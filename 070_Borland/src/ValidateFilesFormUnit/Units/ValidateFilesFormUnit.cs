@@ -578,6 +578,7 @@ namespace tiTigerConnectionUnit
 		ssNetwork = 1,
 		ssLocal = 2,
 		ssBureau = 3,
-		ssKlient = 4
+		ssKlient = 4,
+		scOffline = ssNoConnection, scNetwork = ssNetwork, scLocal = ssLocal, // 001 (CountryAppSpecific*)
 	}
 }
