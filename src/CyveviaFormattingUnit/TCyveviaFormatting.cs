@@ -10,16 +10,6 @@ namespace CyveviaFormattingUnit
 	/// <summary>Zero shown always, never, or only when the field holds data.</summary>
 	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext, szZero, szEmpty, szEmptyWhenAnythingIn,
 		sz_Yes = szAlways, zNoZeroIntegers = szNever, // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
-		szShow = szAlways, szOn = szAlways, szYes = szAlways, ShowZero = szAlways, ShowZeroAsZero = szAlways, // 001's printouts' names
-		szDoNotShow = szNever, szHide = szNever, szNo = szNever, No = szNever, AsSpaces = szNever }
-
-	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext,
-		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault, // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
-		stoAlways = stoDefault, Always = stoDefault, ShowThousand = stoDefault, stoOnNoDecimals = stoDefault, tsMinus = stoDefault, Decimals = stoDefault, // 001's printouts' names
-		stBlankShowAll = stoSpace }
-
-	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma, // 044's names
-		dsSystem = dsDefault, Default = dsDefault, dsRightAlway = dsDefault, DotСommaSeparator = dsDefault, DecComma = dsComma } // 001's printouts' names
 		ShowZero = szAlways, ShowZeroAsZero = szAlways, szShow = szAlways, szYes = szAlways, szOn = szAlways, szBoth = szAlways, SHOW_ZERO_DUMMY = szAlways,
 		zeroFormat = szAlways, No = szNever, szNo = szNever, szHide = szNever, szDoNotShow = szNever, AsSpaces = szNever } // 001's names
 
