@@ -21,7 +21,7 @@ namespace AuditPrint {
     public override void Header(int aPage) {
       TextPrint(TCompData.GetFirmName(FAppStorageUnit), 0, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgRowText), 0);
       TextPrint("Utfört av", 120, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgFramlabel), 0);
-      PageNumberPrint("%P (%T)", 168, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgFramlabel), ReportTypesUnit.TTabAlignment.taAbsoluteBehaviour);NewRow(ReportTypesUnit.TRowSpacing.rsNone);
+      PageNumberPrint("%P (%T)", 168, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgFramlabel), ReportTypesUnit.TTabAlignment.taAbsoluteBehaviour, null);NewRow(ReportTypesUnit.TRowSpacing.rsNone);
       TextPrint(TCompData.GetCompanyIdNo(FAppStorageUnit), 0, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgRowText), 0);
       TextPrint("Sign", 120, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgFramlabel), 0);
       TextPrint("Datum", 140, AuditPrintUnit.CnvFontAlias(ReportTypesUnit.TFontAlias.fgFramlabel), 0);NewRow(ReportTypesUnit.TRowSpacing.rsNone);

@@ -30,14 +30,11 @@ namespace AuditPrint
             string SignStr,
             string DateStr
         ) : base(
-            ReportName,
-            AppStorageUnit,
-            Ind,
-            SignStr,
-            DateStr
+            (AppStorageUnit as AuditStorageUnit.TAuditStorageUnit)?.GetDataProvider(),
+            ReportName
         )
         {
-
+            FAppStorageUnit = AppStorageUnit; FIndex = Ind; FSignStr = SignStr; FDateStr = DateStr;
         } // }}
     }
 }

@@ -215,7 +215,7 @@ namespace AuditPrint {
                     RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                     RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine, default(TBorderSet));
                     RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
-                    base.TextPrint(TMEPGlobal.GetInstance().CustomerInfo.Info[0], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                    base.TextPrint(TMEPGlobal.GetInstance().CustomerInfo[0], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                     this.PrintCreatedBy(RowFrame);
                     // The taller spacing on the value rows gives room for the signature drawn by
                     // the descendant hooks.
@@ -316,7 +316,7 @@ namespace AuditPrint {
                     TFontItem item = this.FSettings.FontList[i];
                     // The copies take only the id, name, size and style. The remaining two values
                     // are fixed at 0 and an empty string.
-                    TFontItem copy = new TFontItem(item.Id, item.Name, item.Size, item.Style, 0, "");
+                    TFontItem copy = new TFontItem(item.Id, item.Name, item.get_Size(), item.Style, 0, "");
                     base.FontList.Add(copy);
                 }
             }

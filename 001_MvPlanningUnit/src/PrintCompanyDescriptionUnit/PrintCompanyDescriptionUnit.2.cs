@@ -370,7 +370,7 @@ namespace PrintCompanyDescriptionUnit {
                                         // so that no horizontal line is drawn between the wrapped
                                         // lines of one risk.
                                         if ((LoopCounter > 0)) {
-                                            TAuditPrintout.SecondRowOfCellRowFrame((Borland.Delphi.Units.System.GetMetaFromObject(Report) as TAuditPrintout.MetaClass), ref RowFrame, 3);
+                                            TAuditPrintout.SecondRowOfCellRowFrame((Borland.Delphi.Units.System.GetMetaFromObject(Report) as TAuditPrintout.TAuditPrintoutMeta), ref RowFrame, 3);
                                         }
                                         // A new row is started only while some column still has
                                         // lines left. The final line of a risk is advanced by the

@@ -72,7 +72,7 @@ namespace PrintGenericCheckListUnit
 			{
 				RowFrame.Columns = 1;
 				RowFrame[0].GrayBackground = 15;
-				RowFrame[0].EndPosition = 160d;
+				RowFrame[0].EndPosition = 160;
 				// FindModel is called with false, so a missing grid or column is presumably
 				// returned as null. Nothing here checks for that, so every column named below has
 				// to exist in the form.

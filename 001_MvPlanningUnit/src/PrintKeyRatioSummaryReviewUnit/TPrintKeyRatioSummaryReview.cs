@@ -37,7 +37,7 @@ namespace PrintKeyRatioSummaryReviewUnit
 			TAuditKeyRatioManager AuditKeyRatioManager = ((TAuditStorageUnit)(Report.AppStorageUnit)).AuditKeyRatioManager;
 			TGridMd KeyRatioGrid = AuditKeyRatioManager.GetGrid(AuditKeyRatioManager.GetKeyRatioParentModel(true));
 			TStringList LocalStringList = new TStringList();
-			FormatListUnit.TFormatFloat LocalFormatFloat = new FormatListUnit.TFormatFloat(((CyveviaFormattingUnit.TShowZero)(0)), ((CyveviaFormattingUnit.TShowThousandOptions)(2)), " ", false, ((CyveviaFormattingUnit.TDecimalSeparator)(0)), 0, 0, ((TFormatFieldData.TTextOptions)(0)));
+			FormatListUnit.TFormatFloat LocalFormatFloat = new FormatListUnit.TFormatFloat(((CyveviaFormattingUnit.TShowZero)(0)), ((CyveviaFormattingUnit.TShowThousandOptions)(2)), " ", false, ((CyveviaFormattingUnit.TDecimalSeparator)(0)), 0, 0);
 			try
 			{
 				AuditPrint.Units.AuditPrint.FillStringListFromFile(LocalStringList, "KeyRatioSummaryReview.txt");

@@ -147,7 +147,7 @@ namespace PrintTotalAuditPlanUnit
         {
             TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("name"), 0d,
                 cFontSizeCaption, ReportTypesUnit.TTabAlignment.Left, false, -1.0, null);
-            PageNumberPrint("%P (%T)", GlueToRightMargin(), cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right);
+            PageNumberPrint("%P (%T)", GlueToRightMargin(), cFontSizeNormal, ReportTypesUnit.TTabAlignment.Right, null);
             NewRow();
             TextFieldPrint(new NaNorteRen.TNaCyveviaAddress("ssn"), 0d, cFontSizeCaption,
                 ReportTypesUnit.TTabAlignment.Left, false, -1.0, null);

@@ -602,6 +602,7 @@ namespace ReportTypesUnit {
                       public enum TPaperSize : byte {
     psA3, 
     psA4, psLetter
+    , A4Size = psA4 // 001's word-processor report's name
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
