@@ -14,3 +14,5 @@ namespace AuditPrint
 // TAuditMiniPrintout's class reference keeps its shared instance in cax (set by its class constructor), which TAuditStepReport's
 // class reference names as its parent.
 namespace AuditPrint { partial class TAuditMiniPrintout { partial class tz { public static tz cax; } } }
+// TAttachment's class reference keeps its shared instance in cck (set by its class constructor).
+namespace AuditPrint { partial class TAttachment { partial class vm { public static vm cck; } } }

@@ -24,7 +24,7 @@ public partial class TAttachment : ReportTypesUnit.IAttachment
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vm : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vm : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vm()

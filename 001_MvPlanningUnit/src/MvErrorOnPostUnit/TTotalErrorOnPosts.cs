@@ -18,7 +18,7 @@ namespace MvErrorOnPostUnit
 	/// limits.
 	/// </summary>
 	[TUnitNameAttribute("MvErrorOnPostUnit")]
-	public class TTotalErrorOnPosts :  System.IDisposable 
+	public partial class TTotalErrorOnPosts :  System.IDisposable 
 	{
 		internal BaseAppStorageUnit.TBaseAppStorageUnit FAppStorageUnit;
 		internal MvModelUnit.TModelManager FErrorModelManager;

@@ -18,7 +18,7 @@ namespace MvRoutineDescriptionUnit
 	/// </summary>
 	[Guid("523AFA12-D20F-4FA8-81A8-61AC95EA821C")]
 	[TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public interface IApplicationProcessList
+	public partial interface IApplicationProcessList
 	{
 		void UpdateApplicationConnections();
 	}

@@ -333,7 +333,7 @@ public partial class TPrintMvAptaTest : AuditPrint.TAuditMvPrintout {
         AptaTestTypesUnit.TAptaTestQueryResult queryResult = default(AptaTestTypesUnit.TAptaTestQueryResult);
         // The sample count is shown only once the query has a result. Otherwise an empty split is
         // still made, so sampleLines is never left unassigned for the loop and the Free below.
-        if (Query.GetResult(ref queryResult)) {
+        if (Query.GetResult(out queryResult)) {
             text = CountText(queryResult.NumberOfJournalEntriesAfterSampling);
             sampleLines = state.Report.LongTextSplit(text, 153, 168, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.AuditFontAliasRegular), false);
         }

@@ -523,7 +523,7 @@ namespace PrintRoutineDescriptionUnit
 											if (control.IsOn && !control.SpecialRisk)
 											{
 												leftLines = (state.Report.LongTextSplit(control.Text, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
-												rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TCtrlMd.TypeOfControlStr(MvAuditStepModelsUnit.TCtrlMd.jh.bqj, control.TypeOfControl, false)), (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
+												rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TCtrlMd.TypeOfControlStr(control.TypeOfControl, false)), (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
 												try
 												{
 													for (lineIndex = 0; lineIndex < leftLines.Count || lineIndex < rightLines.Count; lineIndex = lineIndex + 1)

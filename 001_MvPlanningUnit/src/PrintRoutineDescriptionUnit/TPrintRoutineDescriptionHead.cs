@@ -12,7 +12,6 @@ using AccountsManagerUnit;
 using SruRowAttributeUnit;
 using PostKodeRowAttributeUnit;
 using StructuredInfoUnit;
-using KeyRatioRowAttributeUnit;
 using AssetOrDebtRowAttributeUnit;
 
 namespace PrintRoutineDescriptionUnit

@@ -190,7 +190,7 @@ namespace PrintTotalAuditPlanUnit
             AuditStorageUnit.TAuditStorageUnit auditStorageUnit = (AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit;
             var errors = new MvErrorOnPostUnit.TTotalErrorOnPosts(auditStorageUnit, null);
             MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame ErrorSummaryFrame =
-                new MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame();
+                new MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame(null);
             ErrorSummaryFrame.InitData(errors, errors.ErrorView);
             var floatFormat = new FormatListUnit.TFormatFloat(CyveviaFormattingUnit.TShowZero.ShowZeroAsZero);
             try

@@ -24,7 +24,7 @@ public partial class TReReport : System.IDisposable
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vz : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vz : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vz()

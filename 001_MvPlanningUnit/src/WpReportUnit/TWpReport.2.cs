@@ -24,7 +24,7 @@ public partial class TWpReport : RendableReportUnit.TRendableReport
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class wa : RendableReportUnit.TRendableReport.__n4ae4ec7e38888d7119370700
+  public new partial class wa : RendableReportUnit.TRendableReport.__n4ae4ec7e38888d7119370700
   {
     
     public wa()

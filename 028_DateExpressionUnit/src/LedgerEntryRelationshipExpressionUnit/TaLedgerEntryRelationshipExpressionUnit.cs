@@ -178,6 +178,7 @@ namespace TaExpressionUnit
 		bdccBoth,
 		bdccDebit,
 		bdccCredit,
+		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit, // 001's Apta printout's names
 	}
 
 	/// <summary>

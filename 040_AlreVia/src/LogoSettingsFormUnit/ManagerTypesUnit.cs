@@ -464,6 +464,7 @@ namespace ReportTypesUnit {
     atUrl, 
     atExternalFile, 
     atLinkToFile
+    , atLink = atLinkToFile, atFile = atExternalFile // 001's print dialog's names
 }
                       public enum TCompMove : byte {
     dsMove, 
