@@ -2,6 +2,7 @@ namespace ExternalDocRefFormUnit.Units {
     using System.Drawing;
     using Borland.Delphi;
     using Borland.Delphi.Units;
+    using System = global::System; // the System unit class that Borland.Delphi.Units brings in would hide the namespace
     using System.Windows.Forms;
     using Borland.Vcl;
     using Borland.Vcl.Units;

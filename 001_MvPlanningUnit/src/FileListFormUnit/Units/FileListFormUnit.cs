@@ -3,6 +3,7 @@ namespace FileListFormUnit.Units {
     using System.Drawing;
     using Borland.Delphi;
     using Borland.Delphi.Units;
+    using System = global::System; // the System unit class that Borland.Delphi.Units brings in would hide the namespace
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using System.Windows.Forms;

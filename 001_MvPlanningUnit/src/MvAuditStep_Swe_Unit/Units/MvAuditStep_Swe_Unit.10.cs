@@ -1,3 +1,4 @@
+using ay = MvAuditStep_Swe_Unit.StepContext;
 using System.Windows.Forms;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
@@ -92,44 +93,44 @@ namespace MvAuditStep_Swe_Unit.Units
                     assertionType.AddModel(((TMd)new TShortStrMd("d7", "Presentation och upplysning", "PU")), true);
                     // Areas are added in this fixed sequence, which sets their order in the list.
                     // 89A and 89B come last.
-                    cuf(ref p);
-                    cug(ref p);
-                    cuh(ref p);
-                    cui(ref p);
-                    cuj(ref p);
-                    cuk(ref p);
+                    AddIntangibleAssetSteps(ref p);
+                    AddBuildingAndLandSteps(ref p);
+                    AddMachineryAndEquipmentSteps(ref p);
+                    AddSubsidiarySharesSteps(ref p);
+                    AddAssociatedCompanySharesSteps(ref p);
+                    AddOtherSecuritiesSteps(ref p);
                     cul(ref p);
-                    cum(ref p);
+                    AddInventorySteps(ref p);
                     cun(ref p);
                     cuo(ref p);
-                    cup(ref p);
-                    cuq(ref p);
+                    AddAccountsReceivableSteps(ref p);
+                    AddOtherReceivablesSteps(ref p);
                     cur(ref p);
                     cus(ref p);
                     cut(ref p);
                     cuu(ref p);
                     cuv(ref p);
-                    cuw(ref p);
-                    cux(ref p);
-                    cuy(ref p);
-                    cuz(ref p);
+                    CreatewAccId22(ref p);
+                    CreatewAccId23A(ref p);
+                    CreatewAccId23B(ref p);
+                    CreatewAccId24A(ref p);
                     cva(ref p);
                     cvb(ref p);
                     cvc(ref p);
                     cvd(ref p);
-                    cve(ref p);
-                    cvf(ref p);
-                    cvg(ref p);
-                    cvh(ref p);
-                    cvi(ref p);
-                    cvj(ref p);
-                    cvk(ref p);
-                    cvl(ref p);
-                    cvm(ref p);
+                    AddAccruedExpenseSteps(ref p);
+                    AddNetSalesSteps(ref p);
+                    AddOtherIncomeSteps(ref p);
+                    AddGoodsCostSteps(ref p);
+                    AddOtherExternalCostSteps(ref p);
+                    AddPersonnelCostSteps(ref p);
+                    AddDepreciationSteps(ref p);
+                    AddFinancialItemSteps(ref p);
+                    AddAppropriationSteps(ref p);
                     AddPost89A(ref p);
                     AddPost89B(ref p);
                 }
-                cuc(ref p, postListWasEmpty);
+                CheckDuplicatedGuids(ref p, postListWasEmpty);
             };
         }
     }

@@ -1,3 +1,4 @@
+using ay = MvAuditStep_Swe_Unit.StepContext;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 

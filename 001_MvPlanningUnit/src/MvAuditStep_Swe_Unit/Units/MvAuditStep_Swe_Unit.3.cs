@@ -1,3 +1,4 @@
+using TStepModelContext = MvAuditStep_Swe_Unit.StepContext;
 using System.Linq.Expressions;
 using AuditAppRes.Properties;
 

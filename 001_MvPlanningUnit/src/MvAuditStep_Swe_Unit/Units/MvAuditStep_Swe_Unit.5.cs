@@ -1,3 +1,4 @@
+using ay = MvAuditStep_Swe_Unit.StepContext;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
 using Borland.Delphi.Graphics;

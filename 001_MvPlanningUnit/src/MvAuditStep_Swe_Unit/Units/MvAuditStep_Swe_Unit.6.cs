@@ -1,3 +1,4 @@
+using VclObject = MvAuditStep_Swe_Unit.StepContext;
 using System.Runtime.InteropServices;
 
 using MvAuditStepModelsUnit;

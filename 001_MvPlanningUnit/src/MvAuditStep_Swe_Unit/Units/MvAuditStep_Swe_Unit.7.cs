@@ -1,3 +1,4 @@
+using TAccData = MvAuditStep_Swe_Unit.StepContext;
 using MvAuditStepModelsUnit;
 
 namespace MvAuditStep_Swe_Unit.Units

@@ -1,3 +1,4 @@
+using ay = MvAuditStep_Swe_Unit.StepContext;
 using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Vcl.Units;
@@ -43,7 +44,7 @@ namespace MvAuditStep_Swe_Unit.Units
     /// when the application is started from the IDE, so end users never see the dialog or get the
     /// file. PostsAreInserted only changes the wording of the message.
     /// </summary>
-    internal static void CheckDuplicatedGuids(ref global::MvAuditStep_Swe_Unit.Units.ay a, bool PostsAreInserted)
+    internal static void CheckDuplicatedGuids(ref ay a, bool PostsAreInserted)
     {
       int stepHigh, stepIndex;
 
@@ -141,7 +142,7 @@ namespace MvAuditStep_Swe_Unit.Units
     /// Appends StepMd to the step list of the post with id Post and attaches its phase references.
     /// Steps appear in the order of the calls.
     /// </summary>
-    internal static void AddStep(ref global::MvAuditStep_Swe_Unit.Units.ay a, string Post, MvAuditStepModelsUnit.TStepMd StepMd, string WRef)
+    internal static void AddStep(ref ay a, string Post, MvAuditStepModelsUnit.TStepMd StepMd, string WRef)
     {
       MvModelUnit.TMd stepList;
       MvAuditStepModelsUnit.TPostMd postMd;
@@ -180,7 +181,7 @@ namespace MvAuditStep_Swe_Unit.Units
     /// Adds the post to the post list, then refreshes its account claims. It also makes sure the
     /// post owns a step list, so AddStep can find one by the post id.
     /// </summary>
-    internal static void AddPost(ref global::MvAuditStep_Swe_Unit.Units.ay a, MvModelUnit.TMd PostListMd, MvAuditStepModelsUnit.TPostMd PostMd)
+    internal static void AddPost(ref ay a, MvModelUnit.TMd PostListMd, MvAuditStepModelsUnit.TPostMd PostMd)
     {
       // The post is added to the list before UpdateAccountClaimList runs, so the update sees it in
       // place.
@@ -199,7 +200,7 @@ namespace MvAuditStep_Swe_Unit.Units
     /// Builds post "10" and its audit steps. Every AddStep call here passes "10", which must match
     /// the id given to TPostMd, or the steps end up under another post.
     /// </summary>
-    internal static void AddIntangibleAssetSteps(ref global::MvAuditStep_Swe_Unit.Units.ay a)
+    internal static void AddIntangibleAssetSteps(ref ay a)
     {
       // a.PostMd and a.Step are reused for each new model. Each instance is handed to AddPost or
       // AddStep once, before being replaced.
@@ -251,7 +252,7 @@ namespace MvAuditStep_Swe_Unit.Units
     /// Builds post "11" and its audit steps. The id passed to AddStep must stay "11" to match the
     /// post created here.
     /// </summary>
-    internal static void AddBuildingAndLandSteps(ref global::MvAuditStep_Swe_Unit.Units.ay a)
+    internal static void AddBuildingAndLandSteps(ref ay a)
     {
       a.PostMd = new MvAuditStepModelsUnit.TPostMd(@"11", @"", @"p1");
       AddPost(ref a,a.PostList,a.PostMd);

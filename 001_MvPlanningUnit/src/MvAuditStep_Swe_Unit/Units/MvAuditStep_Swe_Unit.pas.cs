@@ -1,3 +1,4 @@
+using ay = MvAuditStep_Swe_Unit.StepContext;
 namespace MvAuditStep_Swe_Unit.Units
 {
     using System.Runtime.InteropServices;
