@@ -123,7 +123,7 @@ namespace DocumentGeneratorModelManagerUnit
 {
   public partial class TDocumentGeneratorModelManager
   {
-    public class dgc : TorvaVio.TMEPModelManager.__ndb0711e7a195ee77ce18eb08 { public dgc() { FInstanceTypeHandle = typeof(TDocumentGeneratorModelManager).TypeHandle; } }
+    public partial class dgc : TorvaVio.TMEPModelManager.__ndb0711e7a195ee77ce18eb08 { public dgc() { FInstanceTypeHandle = typeof(TDocumentGeneratorModelManager).TypeHandle; } }
     public static class dg { public static readonly dgc lm = new dgc(); }
   }
 }

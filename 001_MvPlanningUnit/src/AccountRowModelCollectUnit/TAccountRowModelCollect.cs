@@ -221,8 +221,8 @@ namespace AccountRowModelCollectUnit {
 				grid.AddRow();
 			result.AddModel(grid, true);
 			referenceModel = MvAccountReferenceModelUnit.TMvAccountReferenceModel.GetReferenceModel(MvAccountReferenceModelUnit.TMvAccountReferenceModel.hy.bpe, (BaseAppStorageUnit.TBaseAppStorageUnit)storageUnit);
-			((MvModelUnit.TStrMd)(object)refColumn.DefaultValue).OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(referenceModel.GetVirtualReferenceEvent);
-			((MvModelUnit.TStrMd)(object)refColumn.DefaultValue).OnVirtualSetData = new MvModelUnit.TSetStrValueEvent(referenceModel.SetVirtualReferenceEvent);
+			((MvModelUnit.TStrMd)(object)refColumn.DefaultValue).OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(referenceModel.GetVirtualReferenceEvent);
+			((MvModelUnit.TStrMd)(object)refColumn.DefaultValue).OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(referenceModel.SetVirtualReferenceEvent);
 			lastIndex = ((MvModelUnit.TMd)accountColumn).ModelCount() - 1;
 			index = 0;
 			if (lastIndex >= index) {
@@ -234,8 +234,8 @@ namespace AccountRowModelCollectUnit {
 					refField.Value = ((MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)accountColumn).GetModel(index)).Value;
 					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(refField.Value, "") == 0)
 						refField.Value = ((MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)grid).GetModel(1).GetModel(index)).Value;
-					refField.OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(referenceModel.GetVirtualReferenceEvent);
-					refField.OnVirtualSetData = new MvModelUnit.TSetStrValueEvent(referenceModel.SetVirtualReferenceEvent);
+					refField.OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(referenceModel.GetVirtualReferenceEvent);
+					refField.OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(referenceModel.SetVirtualReferenceEvent);
 					index = index + 1;
 				} while (index != lastIndex);
 			}

@@ -794,7 +794,7 @@ namespace AccountsBalancesDocumentViewUnit
 		{
 			//***Constructor create ***
 			ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
-			ApplicationEvents.OnIdle = ApplicationEventsIdle;
+			ApplicationEvents.OnIdle += ApplicationEventsIdle;
 			FModel = null;
 			FViewObserverList = new TInterfaceList();
 		}

@@ -422,7 +422,7 @@ namespace AuditAppUnit
 		public TAuditApp()
 		{
 			CApplicationEvents = new TCSharpApplicationEvents(null);
-			CApplicationEvents.OnIdle = CApplicationEventsIdle;
+			CApplicationEvents.OnIdle += CApplicationEventsIdle;
 			// The mutex is requested with initial ownership; if another process already created
 			// it, the handle returned still refers to that mutex but is not owned, so the field is
 			// cleared to mark this process as not the first instance.
@@ -522,30 +522,30 @@ namespace AuditAppUnit
 			FFileStorageOptionsComponent.DefaultFileExtention = ".wka";
 			FFileStorageOptionsComponent.AddToMRUOnSave = true;
 			FFileStorageOptionsComponent.AddToMRUOnOpen = false;
-			FFileStorageOptionsComponent.OnOkToWrite = FS_OkToWrite;
-			FFileStorageOptionsComponent.OnInitFileName = FS_InitFileName;
+			FFileStorageOptionsComponent.OnOkToWrite += FS_OkToWrite;
+			FFileStorageOptionsComponent.OnInitFileName += FS_InitFileName;
 			
-			FFileStorageOptionsComponent.OnInitMetaData = FS_InitMetaData;
-			FFileStorageOptionsComponent.OnPreSave = FS_PreSave;
+			FFileStorageOptionsComponent.OnInitMetaData += FS_InitMetaData;
+			FFileStorageOptionsComponent.OnPreSave += FS_PreSave;
 			
-			FFileStorageOptionsComponent.OnPostSave = FS_PostSave;
+			FFileStorageOptionsComponent.OnPostSave += FS_PostSave;
 			
-			FFileStorageOptionsComponent.OnValidate = FS_ValidateMetadata;
-			FFileStorageOptionsComponent.OnKeepOldValues = FS_KeepOldValues;
-			FFileStorageOptionsComponent.OnOkToOverwriteEvent = FS_OkToOverwrite;
+			FFileStorageOptionsComponent.OnValidate += FS_ValidateMetadata;
+			FFileStorageOptionsComponent.OnKeepOldValues += FS_KeepOldValues;
+			FFileStorageOptionsComponent.OnOkToOverwriteEvent += FS_OkToOverwrite;
 			
-			FFileStorageOptionsComponent.OnPreOpen = FS_PreOpen;
-			FFileStorageOptionsComponent.OnPostOpen = FS_PostOpen;
-			FFileStorageOptionsComponent.OnPreRead = FS_PreRead;
+			FFileStorageOptionsComponent.OnPreOpen += FS_PreOpen;
+			FFileStorageOptionsComponent.OnPostOpen += FS_PostOpen;
+			FFileStorageOptionsComponent.OnPreRead += FS_PreRead;
 			
-			FFileStorageOptionsComponent.OnPostRead = FS_PostRead;
+			FFileStorageOptionsComponent.OnPostRead += FS_PostRead;
 			
-			FFileStorageOptionsComponent.OnUseExtPathCompose = FS_UseExtPathCompose;
-			FFileStorageOptionsComponent.OnPostPath = FS_PostPath;
+			FFileStorageOptionsComponent.OnUseExtPathCompose += FS_UseExtPathCompose;
+			FFileStorageOptionsComponent.OnPostPath += FS_PostPath;
 
 			FStorageUnitManagerComponent = new TMEPStorageUnitManagerComponent(null);
 			FStorageUnitManagerComponent.FileStorageOptions = FFileStorageOptionsComponent;
-			FStorageUnitManagerComponent.OnInitModelManager = InitModelManager;
+			FStorageUnitManagerComponent.OnInitModelManager += InitModelManager;
 		}
 
 		

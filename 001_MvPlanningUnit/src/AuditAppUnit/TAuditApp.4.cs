@@ -113,7 +113,7 @@ namespace AuditAppUnit
 				{
 					FileExtList.CommaText = ".wka,.~wk";
 					FileSelectionSettings = new FileSelectionDlgUnit.TFileSelectionSettings(FileExtList, FileSelectionDlgUnit.TFileType.ud_LocalAndNetwork);
-					FileSelectionSettings.OnGetFileInfoList = new FileSelectionDlgUnit.TOnGetFileInfoList(tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.GetFileInfoList);
+					FileSelectionSettings.OnGetFileInfoList += new FileSelectionDlgUnit.TOnGetFileInfoList(tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.GetFileInfoList);
 					// This passes the current year times 100, for example 2024 becomes 202400.
 					FileSelectionSettings.FiscalYearEndMonth = Borland.Vcl.Units.SysUtils.CurrentYear() * 100;
 					string FileName = FileSelectionDlgUnit.TFileSelectionForm.ShowDlg(FileSelectionDlgUnit.TFileSelectionForm.__ndddad33696ae691286f69165.__nb235c1e93c71e7796b98d39c, FileSelectionSettings);
@@ -508,21 +508,21 @@ namespace AuditAppUnit
 		{
 			DgdSettings.SystemTemplate = false;
 			DgdSettings.ExtendedEdit = false;
-			DgdSettings.OnGetInterfacesUsed = new DocumentGeneratorModelManagerSettingsUnit.TGetInterfacesUsed(InterfacesUsed);
-			DgdSettings.OnGetImportGroupSettings = null;
-			DgdSettings.OnGetExternalGroupSettings = null;
-			DgdSettings.OnGetTemplatePaths = new DocumentGeneratorModelManagerSettingsUnit.TOnGetTemplatePaths(AuditWpRoutinesUnit.TWpRoutines.GetWpTemplatePaths);
-			DgdSettings.OnGetTemplateDgdFile = new DocumentGeneratorModelManagerSettingsUnit.TOnGetTemplateDgdFile(GetTemplateDgdFile);
-			DgdSettings.OnHasTemplateDgdFile = new DocumentGeneratorModelManagerSettingsUnit.TOnHasTemplateDgdFile(HasTemplateDgdFile);
-			DgdSettings.OnPreCompileEvent = null;
-			DgdSettings.OnPostCompileEvent = null;
-			DgdSettings.OnGetDataProvider = new DocumentGeneratorModelManagerSettingsUnit.TOnGetDataProvider(GetDataProvider);
+			DgdSettings.OnGetInterfacesUsed += new DocumentGeneratorModelManagerSettingsUnit.TGetInterfacesUsed(InterfacesUsed);
+			DgdSettings.OnGetImportGroupSettings += null;
+			DgdSettings.OnGetExternalGroupSettings += null;
+			DgdSettings.OnGetTemplatePaths += new DocumentGeneratorModelManagerSettingsUnit.TOnGetTemplatePaths(AuditWpRoutinesUnit.TWpRoutines.GetWpTemplatePaths);
+			DgdSettings.OnGetTemplateDgdFile += new DocumentGeneratorModelManagerSettingsUnit.TOnGetTemplateDgdFile(GetTemplateDgdFile);
+			DgdSettings.OnHasTemplateDgdFile += new DocumentGeneratorModelManagerSettingsUnit.TOnHasTemplateDgdFile(HasTemplateDgdFile);
+			DgdSettings.OnPreCompileEvent += null;
+			DgdSettings.OnPostCompileEvent += null;
+			DgdSettings.OnGetDataProvider += new DocumentGeneratorModelManagerSettingsUnit.TOnGetDataProvider(GetDataProvider);
 			DgdSettings.UseTextLogo = false;
-			DgdSettings.OnGetDelfRootId = new DocumentGeneratorModelManagerSettingsUnit.TOnGetDelfRootId(OnGetDelfRootId);
+			DgdSettings.OnGetDelfRootId += new DocumentGeneratorModelManagerSettingsUnit.TOnGetDelfRootId(OnGetDelfRootId);
 			DgdSettings.UseSumFieldAddress = false;
-			DgdSettings.OnOkToWrite = null;
-			DgdSettings.OnModelCreated = new DocumentGeneratorModelManagerSettingsUnit.TOnDgdModelCreated(DgdCreatedNotification);
-			DgdSettings.OnModelDeleted = new DocumentGeneratorModelManagerSettingsUnit.TOnDgdModelDeleted(DgdDeletedNotification);
+			DgdSettings.OnOkToWrite += null;
+			DgdSettings.OnModelCreated += new DocumentGeneratorModelManagerSettingsUnit.TOnDgdModelCreated(DgdCreatedNotification);
+			DgdSettings.OnModelDeleted += new DocumentGeneratorModelManagerSettingsUnit.TOnDgdModelDeleted(DgdDeletedNotification);
 		}
 		public virtual WpItemMdTreeBuilderInterfaceUnit.IWpItemMdTreeBuilder WpItemMdTreeBuilderFactory(AuditStorageUnit.TAuditStorageUnit AuditStorageUnit)
 		{

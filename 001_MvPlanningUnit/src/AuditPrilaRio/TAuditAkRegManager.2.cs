@@ -24,7 +24,7 @@ public partial class TAuditAkRegManager : PrilaRio.TAkRegManager
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class wb : PrilaRio.TAkRegManager.__n9049b98d0e2582d997f15008
+  public new partial class wb : PrilaRio.TAkRegManager.__n9049b98d0e2582d997f15008
   {
     
     public wb()

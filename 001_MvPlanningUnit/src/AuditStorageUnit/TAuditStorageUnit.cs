@@ -560,8 +560,8 @@ namespace AuditStorageUnit
                 {
                     // The handlers are removed before anything is freed, so no change event or
                     // load event reaches a half-torn-down object.
-                    this.ModelManager.OnChanged = null;
-                    this.ModelManager.OnManagerLoaded = null;
+                    this.ModelManager.OnChanged += null;
+                    this.ModelManager.OnManagerLoaded += null;
                     this.FAptaSelectionQueriesHandler.Free();
                     keyRatioModelmgr = KeyRatioManager;
                     // The key-ratio manager holds a reference to a method of AuditKeyRatioManager.
@@ -592,8 +592,8 @@ namespace AuditStorageUnit
         {
             // The change and load handlers are attached before the model tree is built. The model
             // additions below, and any later change, therefore go through them.
-            this.ModelManager.OnChanged = new MvModelUnit.TManagerChangeEvent(this.ModelManagerChanged);
-            this.ModelManager.OnManagerLoaded = new MvModelUnit.TManagerLoadedEvent(this.ModelManagerManagerLoaded);
+            this.ModelManager.OnChanged += new MvModelUnit.TManagerChangeEvent(this.ModelManagerChanged);
+            this.ModelManager.OnManagerLoaded += new MvModelUnit.TManagerLoadedEvent(this.ModelManagerManagerLoaded);
             // This replaces the root model. Everything below is added under the new root.
             this.ModelManager.Model = new MvModelUnit.TMd("root");
             this.ModelManager.AddModel(this.ModelManager.Model, new MvModelUnit.TIntMd("language-id", "", CyveviaSystemTypes.TMEPGlobal.GetInstance().LocaleId));
@@ -1622,10 +1622,10 @@ namespace AuditStorageUnit
             if (FMainAccountList == null)
                 FMainAccountList = new MainAccountListUnit.TMainAccountList(AccountsManager, NoOfYearInMAccL);
             aManager.AccountList = FMainAccountList;
-            aManager.OnGetSummationObj = new AccountRowModelManagerUnit.TOnGetSummationObj(this.OnGetSummationObj);
-            aManager.OnRowManagerCreated = new AccountRowModelManagerUnit.TOnRowManagerCreated(this.OnRowManagerCreated);
-            aManager.OnVisualRowManagerCreated = new AccountRowModelManagerUnit.TOnVisualRowManagerCreated(this.OnVisualRowManagerCreated);
-            aManager.OnGetTemplatePaths = new AccountRowModelManagerUnit.TGetTemplatePathsEvent(this.OnGetRowManagerPaths);
+            aManager.OnGetSummationObj += new AccountRowModelManagerUnit.TOnGetSummationObj(this.OnGetSummationObj);
+            aManager.OnRowManagerCreated += new AccountRowModelManagerUnit.TOnRowManagerCreated(this.OnRowManagerCreated);
+            aManager.OnVisualRowManagerCreated += new AccountRowModelManagerUnit.TOnVisualRowManagerCreated(this.OnVisualRowManagerCreated);
+            aManager.OnGetTemplatePaths += new AccountRowModelManagerUnit.TGetTemplatePathsEvent(this.OnGetRowManagerPaths);
         }
         public void InitFinancialYearsManager(FinancialYearsManagerUnit.TFinancialYearsManager aManager)
         {
@@ -1635,8 +1635,8 @@ namespace AuditStorageUnit
             // With virtual data the years manager keeps no list of its own. The count and each
             // year are read from CompData through the two callbacks below.
             aManager.VirtualData = true;
-            aManager.OnGetFinancialYearsCount = new FinancialYearsManagerUnit.TOnGetFinancialYearsCount(this.GetFinancialYearsCount);
-            aManager.OnGetFinancialYear = new FinancialYearsManagerUnit.TOnGetFinancialYear(this.GetFinancialYear);
+            aManager.OnGetFinancialYearsCount += new FinancialYearsManagerUnit.TOnGetFinancialYearsCount(this.GetFinancialYearsCount);
+            aManager.OnGetFinancialYear += new FinancialYearsManagerUnit.TOnGetFinancialYear(this.GetFinancialYear);
         }
         public void InitAccountsManager(AccountsManagerUnit.TAccountsManager aManager, [DefaultParameterValue(false)] bool ReInit)
         {

@@ -85,7 +85,7 @@ namespace ClosingAccImpDlgUnit
 								// and their tilde backup variants.
 								InputFilterFile.CommaText = ".bks,.pbs,.~bk,.~pb";
 								FileSelectionSettings = new TFileSelectionSettings(InputFilterFile, TFileType.ftPapersBookedFromFileExport);
-								FileSelectionSettings.OnGetFileInfoList = tiTigerConnectionUnit.Tiger.GetFileInfoList;
+								FileSelectionSettings.OnGetFileInfoList += tiTigerConnectionUnit.Tiger.GetFileInfoList;
 
 								ushort Month1;
 								ushort Day1;

@@ -1104,8 +1104,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateIdIndex))[TemplateIndex];
 			}
-			NormalStrMd.OnVirtualGetData = GetIdCol;
-			NormalStrMd.OnVirtualSetData = SetIdCol;
+			NormalStrMd.OnVirtualGetData += GetIdCol;
+			NormalStrMd.OnVirtualSetData += SetIdCol;
 			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualVerIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
@@ -1115,8 +1115,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalStrMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateVerIndex))[TemplateIndex];
 			}
-			NormalStrMd.OnVirtualGetData = GetVersionCol;
-			NormalStrMd.OnVirtualSetData = SetVersionCol;
+			NormalStrMd.OnVirtualGetData += GetVersionCol;
+			NormalStrMd.OnVirtualSetData += SetVersionCol;
 			NormalBoolMd = (MvModelUnit.TBoolMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIsMenuIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
@@ -1126,8 +1126,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalBoolMd.VirtualData = ((MvModelUnit.TColMd)TemplateMd.GetModel(FTemplateIsMenuIndex))[TemplateIndex];
 			}
-			NormalBoolMd.OnVirtualGetData = GetIsMenuCol;
-			NormalBoolMd.OnVirtualSetData = SetIsMenuCol;
+			NormalBoolMd.OnVirtualGetData += GetIsMenuCol;
+			NormalBoolMd.OnVirtualSetData += SetIsMenuCol;
 			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualCaptionIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
@@ -1139,8 +1139,8 @@ namespace GenericCheckListFrameUnit
 				// returns "" and the setter does nothing, so typing here cannot reach any model.
 				NormalStrMd.VirtualData = null;
 			}
-			NormalStrMd.OnVirtualGetData = GetCaptionCol;
-			NormalStrMd.OnVirtualSetData = SetCaptionCol;
+			NormalStrMd.OnVirtualGetData += GetCaptionCol;
+			NormalStrMd.OnVirtualSetData += SetCaptionCol;
 			// The template caption always comes from the template row. It is empty for rows that
 			// exist only in the normal grid.
 			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualTemplateCaptionIndex))[VirtualIndex];
@@ -1152,8 +1152,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalStrMd.VirtualData = null;
 			}
-			NormalStrMd.OnVirtualGetData = GetTemplateCaptionCol;
-			NormalStrMd.OnVirtualSetData = SetTemplateCaptionCol;
+			NormalStrMd.OnVirtualGetData += GetTemplateCaptionCol;
+			NormalStrMd.OnVirtualSetData += SetTemplateCaptionCol;
 			// Answer, note and to-PM exist only in the normal model. For template-only rows they
 			// read as "" or false, and edits to them are dropped.
 			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualAnswerIndex))[VirtualIndex];
@@ -1165,8 +1165,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalStrMd.VirtualData = null;
 			}
-			NormalStrMd.OnVirtualGetData = GetAnswerCol;
-			NormalStrMd.OnVirtualSetData = SetAnswerCol;
+			NormalStrMd.OnVirtualGetData += GetAnswerCol;
+			NormalStrMd.OnVirtualSetData += SetAnswerCol;
 			NormalStrMd = (MvModelUnit.TStrMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualCommentIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
@@ -1176,8 +1176,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalStrMd.VirtualData = null;
 			}
-			NormalStrMd.OnVirtualGetData = GetCommentCol;
-			NormalStrMd.OnVirtualSetData = SetCommentCol;
+			NormalStrMd.OnVirtualGetData += GetCommentCol;
+			NormalStrMd.OnVirtualSetData += SetCommentCol;
 			NormalBoolMd = (MvModelUnit.TBoolMd)((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualAddToPmIndex))[VirtualIndex];
 			if (NormalIndex >= 0)
 			{
@@ -1187,8 +1187,8 @@ namespace GenericCheckListFrameUnit
 			{
 				NormalBoolMd.VirtualData = null;
 			}
-			NormalBoolMd.OnVirtualGetData = GetToPmCol;
-			NormalBoolMd.OnVirtualSetData = SetToPmCol;
+			NormalBoolMd.OnVirtualGetData += GetToPmCol;
+			NormalBoolMd.OnVirtualSetData += SetToPmCol;
 			((MvModelUnit.TBoolMd)(((MvModelUnit.TColMd)VirtualMd.GetModel(FVirtualIsOnlyTemplateIndex))[VirtualIndex])).Value = (NormalIndex == -1);
 		}
 		

@@ -134,14 +134,14 @@ namespace MvAccountReferenceModelUnit
 			string result;
 			// The event is detached while reading so that reading Md.Value does not re-enter this
 			// handler; the finally block always reattaches it, even if the lookup throws.
-			Md.OnVirtualGetData = ((MvModelUnit.TGetStrValueEvent)(null));
+			Md.OnVirtualGetData += ((MvModelUnit.TGetStrValueEvent)(null));
 			try
 			{
 				result = GetReference(Md.Value);
 			}
 			finally
 			{
-				Md.OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(GetVirtualReferenceEvent);
+				Md.OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(GetVirtualReferenceEvent);
 			}
 			return result;
 		}
@@ -177,7 +177,7 @@ namespace MvAccountReferenceModelUnit
 		{
 			// The event is detached for the same reason as in the getter. The finally block
 			// reattaches the getter here, not this setter.
-			Md.OnVirtualGetData = ((MvModelUnit.TGetStrValueEvent)(null));
+			Md.OnVirtualGetData += ((MvModelUnit.TGetStrValueEvent)(null));
 			try
 			{
 				// An empty account id is ignored, so no entry with an empty key is ever added
@@ -189,7 +189,7 @@ namespace MvAccountReferenceModelUnit
 			}
 			finally
 			{
-				Md.OnVirtualGetData = new MvModelUnit.TGetStrValueEvent(GetVirtualReferenceEvent);
+				Md.OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(GetVirtualReferenceEvent);
 			}
 		}
 

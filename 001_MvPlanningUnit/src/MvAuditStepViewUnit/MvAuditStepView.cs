@@ -798,18 +798,18 @@ namespace MvAuditStepViewUnit
 				// callbacks, keyed by the when model stored in VirtualData.
 				this.TmpModelManager.Model = new TGridMd("tmp");
 				Col = new TColMd("on", new TBoolMd("", false, true));
-				((TBoolMd)Col.DefaultValue).OnVirtualGetData = new TGetBoolValueEvent(this.GetChecked);
-				((TBoolMd)Col.DefaultValue).OnVirtualSetData = new TSetBoolValueEvent(this.SetChecked);
+				((TBoolMd)Col.DefaultValue).OnVirtualGetData += new TGetBoolValueEvent(this.GetChecked);
+				((TBoolMd)Col.DefaultValue).OnVirtualSetData += new TSetBoolValueEvent(this.SetChecked);
 				this.TmpModelManager.AddModel(this.TmpModelManager.Model, Col);
 				Col = new TColMd("text", new TStrMd("", ""));
 				this.TmpModelManager.AddModel(this.TmpModelManager.Model, Col);
 				Col = new TColMd("period", new TStrMd("", ""));
-				((TStrMd)Col.DefaultValue).OnVirtualGetData = new TGetStrValueEvent(this.GetPeriodNumber);
-				((TStrMd)Col.DefaultValue).OnVirtualSetData = new TSetStrValueEvent(this.SetPeriodNumber);
+				((TStrMd)Col.DefaultValue).OnVirtualGetData += new TGetStrValueEvent(this.GetPeriodNumber);
+				((TStrMd)Col.DefaultValue).OnVirtualSetData += new TSetStrValueEvent(this.SetPeriodNumber);
 				this.TmpModelManager.AddModel(this.TmpModelManager.Model, Col);
 				Col = new TColMd("amount", new TStrMd("", ""));
-				((TStrMd)Col.DefaultValue).OnVirtualGetData = new TGetStrValueEvent(this.GetAmountPost);
-				((TStrMd)Col.DefaultValue).OnVirtualSetData = new TSetStrValueEvent(this.SetAmountPost);
+				((TStrMd)Col.DefaultValue).OnVirtualGetData += new TGetStrValueEvent(this.GetAmountPost);
+				((TStrMd)Col.DefaultValue).OnVirtualSetData += new TSetStrValueEvent(this.SetAmountPost);
 				this.TmpModelManager.AddModel(this.TmpModelManager.Model, Col);
 				ListModel = TMvUtil.GetModel(this.FAppStorageUnit, "/root/years[1]/", "audit-template/when-list");
 				if (ListModel != null)

@@ -1222,7 +1222,7 @@ namespace MvCompanyDescriptionViewUnit {
       this.FScaleRatio = 1.0;
       // The idle handler is connected here, before InitGui runs.
       this.ApplicationEvents = new global::CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
-      this.ApplicationEvents.OnIdle = this.ApplicationEventsIdle;
+      this.ApplicationEvents.OnIdle += this.ApplicationEventsIdle;
     }
     
     static TMvCompanyDescriptionFrame() {

@@ -77,7 +77,7 @@ namespace MvErrorOnPostUnit
 			// A null ErrorOnPost is allowed. Then no change callback is hooked, and the totals
 			// only refresh when Update is called directly.
 			if (FErrorOnPost != null)
-				@FErrorOnPost.OnPostErrorChanged = PostErrorChanged;
+				@FErrorOnPost.OnPostErrorChanged += PostErrorChanged;
 			this.FErrorModelManager = new MvModelUnit.TModelManager(null);
 			this.FErrorView = new MvViewUnit.TView(null);
 			FErrorView.ModelManager = this.FErrorModelManager;

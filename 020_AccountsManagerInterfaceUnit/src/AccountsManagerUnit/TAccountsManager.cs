@@ -18,7 +18,7 @@ namespace AccountsManagerUnit
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class cl : __na21253d601aa31a4612b438b
+		public partial class cl : __na21253d601aa31a4612b438b
 		{
 			public cl()
 			{

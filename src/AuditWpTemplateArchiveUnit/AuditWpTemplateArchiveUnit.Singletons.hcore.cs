@@ -1,0 +1,2 @@
+// AuditWpTemplateArchiveUnit (001): the shared instances that the class references' class constructors set and other units name.
+namespace AuditWpTemplateArchiveUnit { partial class TBaseWpTemplateArchive { partial class pt { internal static pt bwr; } } }

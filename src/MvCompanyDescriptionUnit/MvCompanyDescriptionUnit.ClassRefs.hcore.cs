@@ -1,0 +1,10 @@
+// MvCompanyDescriptionUnit (001): the class references under the names that the 001 units use for them (the shared instance of the declared one).
+namespace MvCompanyDescriptionUnit
+{
+  partial class TBookkeepingPrinciplesCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
+  partial class TInformationSystemCompanyDescriptionModel { public static iv ClassRef => iv.bpx; }
+  partial class TInregularityAndErrorsCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
+  partial class TItEnvironmentCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
+  partial class TSummaryCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
+  partial class TMvCompanyDescriptionModel { public static MetaTMvCompanyDescriptionModel ClassRef => MetaTMvCompanyDescriptionModel.bpj; }
+}
