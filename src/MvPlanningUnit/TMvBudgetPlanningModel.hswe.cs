@@ -7,7 +7,6 @@ namespace MvPlanningUnit
 {
   partial class TMvBudgetPlanningModel
   {
-    partial class pc { public static pc bwa; }
     public static void UpdateAssignmentStaffInBudget(pc Self, TBaseAppStorageUnit AppStorageUnit) => TMvAssignmentEntryModel.UpdateAssignmentStaffInBudget(AppStorageUnit);
     public static int NumberOfAssignmentStaffInBudget(pc Self, TBaseAppStorageUnit AppStorageUnit) => TMvAssignmentEntryModel.NumberOfAssignmentStaffInBudget(AppStorageUnit);
     public static string GetGuidForAssignmentStaffPerson(pc Self, TBaseAppStorageUnit AppStorageUnit, int Index) => TMvAssignmentEntryModel.GetGuidForAssignmentStaffPerson(AppStorageUnit, Index);
