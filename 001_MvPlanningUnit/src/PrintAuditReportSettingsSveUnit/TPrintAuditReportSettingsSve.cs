@@ -33,7 +33,7 @@ namespace PrintAuditReportSettingsSveUnit
 			// The cast assumes the model at BasicAddress is a TMvAuditReportSveModel; any other
 			// model type throws here.
 			TMvAuditReportSveModel model = (TMvAuditReportSveModel)Report.MM.GetModelWithAddress(BasicAddress);
-			TRbCompanyType rbCompanyType = TAuditReportSveFrame.GetCompanyType(TAuditReportSveFrame.le.bsg, model);
+			TRbCompanyType rbCompanyType = TAuditReportSveFrame.GetCompanyType(null, model);
 			Report.TextPrint("Företagsform:", 0.0, AuditPrintUnit.CnvFontAlias(TAuditFontAlias.faHeading), ReportTypesUnit.TTabAlignment.taLeft);
 			Report.NewRow(ReportTypesUnit.TRowSpacing.rsDefault);
 			Report.TextPrint(TMvAuditReportSveModel.CompanyTypeToStr(TMvAuditReportSveModel.ld.bsf, rbCompanyType), 0.0, AuditPrintUnit.CnvFontAlias(TAuditFontAlias.faNormal), ReportTypesUnit.TTabAlignment.taLeft);

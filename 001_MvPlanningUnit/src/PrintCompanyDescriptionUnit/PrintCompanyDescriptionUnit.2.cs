@@ -307,7 +307,7 @@ namespace PrintCompanyDescriptionUnit {
                         // The risk list is limited to the irregularities-and-errors description of
                         // this form item. When no model is found, the list is left empty and no
                         // risk rows are printed.
-                        TMvCompanyDescriptionModel CompanyDescriptionModel = TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.TDescriptionType.dtInregularityAndErrors, aMvFormItemMd);
+                        TMvCompanyDescriptionModel CompanyDescriptionModel = TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.ie.bpj, aMvFormItemMd);
                         if ((CompanyDescriptionModel != null)) {
                             RiskFormList.Add(CompanyDescriptionModel);
                         }

@@ -311,7 +311,7 @@ namespace PrintCompanyDescriptionUnit
               // T and Row are passed by ref and filled by IsDisabledRow. T is the only output used
               // here, and Row starts at 1 to match the 1 passed before them.
               Int32 Row = ((Int32) (1));
-              MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.IsDisabledRow(MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.MetaClass.Instance, Report.AppStorageUnit, 1, ref T, ref Row);
+              MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.IsDisabledRow(MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.iv.bpx, Report.AppStorageUnit, 1, ref T, ref Row);
               // T is cleaned of simple markup before printing, because PrintMemo would otherwise
               // show the tags literally.
               Report.PrintMemo("", StringReplace(T));

@@ -51,7 +51,7 @@ namespace PrintCompanyDescriptionUnit
     {
       // The section prints only when the risk panel applies to the current model type and this
       // form. Otherwise nothing is written, not even the title.
-      if (TMvCompanyDescriptionModel.UseRiskPanel(TMvCompanyDescriptionModel.Current.ModelType, aMvFormItemMd.FormId))
+      if (TMvCompanyDescriptionModel.UseRiskPanel(TMvCompanyDescriptionModel.ie.bpj, aMvFormItemMd.FormId))
       {
         // Initialize local variables
         int i = 0;
@@ -491,7 +491,7 @@ namespace PrintCompanyDescriptionUnit
             rows = 0;
             // Only risks of type rtInherentSpecRisk are collected, grouped per form in the
             // group-sorted form order of the current model type.
-            RiskFrameUnit.IFormRiskList FormRiskList = TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtInherentSpecRisk, TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.Current.ModelType, Report.AppStorageUnit), "", true, "");
+            RiskFrameUnit.IFormRiskList FormRiskList = TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtInherentSpecRisk, TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit), "", true, "");
             {
               int stop2 = (FormRiskList.FormRiskCount - 1);
               for (int iterator2 = 0; iterator2 <= stop2; iterator2++)
@@ -618,7 +618,7 @@ namespace PrintCompanyDescriptionUnit
       int i = 0;
       int LineIdx = 0;
       TFormRisks FormRisks = default(TFormRisks);
-      RiskFrameUnit.IFormRiskList FormRiskList = TRisk_Frame.GetRisksByRiskTypeStrList(AppStorageUnit, ReTypes.TRiskTypes.rtControlRisk, TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.Current.ModelType, AppStorageUnit), "", true, "");
+      RiskFrameUnit.IFormRiskList FormRiskList = TRisk_Frame.GetRisksByRiskTypeStrList(AppStorageUnit, ReTypes.TRiskTypes.rtControlRisk, TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit), "", true, "");
       if (FormRiskList.FormRiskCount > 0)
       {
         Report.TextPrint(HeaderText, 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);

@@ -29,7 +29,7 @@ namespace PrintDescriptionListUnit
             {
                 AuditPrint.Units.AuditPrint.FillStringListFromFile(_, "AI_VestedInterest.txt");
 
-                TGridMd Grid = TExtentEndlessFrame.GetExtentGrid(TExtentEndlessFrame.MetaClass.Instance, Report.AppStorageUnit);
+                TGridMd Grid = TExtentEndlessFrame.GetExtentGrid(TExtentEndlessFrame.hi.boo, Report.AppStorageUnit);
                 
                 // The checklist grid prints only when the caption file has at least one line and
                 // the endless extent grid exists; otherwise the section goes straight to the top

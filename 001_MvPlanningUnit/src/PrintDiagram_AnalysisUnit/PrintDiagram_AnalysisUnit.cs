@@ -77,7 +77,7 @@ public partial class TPrintDiagram_Analysis : AuditPrint.TAuditMvPrintout {
                     // Only the first diagram in the list is printed.
                     MvModelUnit.TMd diagramModel = diagramList.GetModel(0);
                     GraphDotNetImplementationAssembly.GraphDataCarrier dataCarrier = default(GraphDotNetImplementationAssembly.GraphDataCarrier);
-                    MvDiagram_AnalysisFrameUnit.TMvDiagram_AnalysisFrame.CreateADiagram(MvDiagram_AnalysisFrameUnit.TMvDiagram_AnalysisFrame.TMeta.Instance, diagramModel, out dataCarrier);
+                    MvDiagram_AnalysisFrameUnit.TMvDiagram_AnalysisFrame.CreateADiagram(null, diagramModel, out dataCarrier);
                     // The Dpi set here is read back when the picture is sized below.
                     dataCarrier.Dpi = ((double)(300));
                     dataCarrier.UseGradient = false;

@@ -428,7 +428,7 @@ namespace PrintDlgUnit {
             } else {
                 // Any earlier scaled list is freed before it is replaced.
                 FScaledImageList.Free();
-                FScaledImageList = TScaleUtils.ScaleImageList(TScaleUtils.EGraphicsType.egtDocuments, ImageList1, Forms.Screen.PixelsPerInch / 96D, 1, TColor.clWindow);
+                FScaledImageList = TScaleUtils.ScaleImageList(TScaleUtils.he.bok, ImageList1, Forms.Screen.PixelsPerInch / 96D, 1, TColor.clWindow);
                 PrintOutTreeFrame.MvEndless.Images = FScaledImageList;
             }
 

@@ -22,13 +22,13 @@ namespace PrintPlanningUnit {
                 if (AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "SummaryPlanning.txt") && ((Borland.Vcl.TStrings)StringList).Count > 11) {
                     // The key ratio memo is read from the first year's key ratio form, addressed
                     // through the company description group.
-                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.MetaClass)MvCompanyDescriptionUnit.TMvKeyRatioModel.MetaClass.Instance).GroupString() + "/" + MvCompanyDescriptionUnit.TMvKeyRatioModel.MetaClass.Instance.HardCodedFormId() + "/" + "annotations");
+                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie)MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa).GroupString() + "/" + MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa.HardCodedFormId() + "/" + "annotations");
                     // Memos print only when they hold text, so empty fields leave no caption
                     // behind.
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
                         Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(1), StrMd.Value);
                     }
-                    FormMd = Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.MetaClass.Instance.GroupString() + "/" + MvCompanyDescriptionUnit.TMvMaterialityNumberModel.MetaClass.Instance.HardCodedFormId());
+                    FormMd = Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj.GroupString() + "/" + MvCompanyDescriptionUnit.TMvMaterialityNumberModel.ls.bsu.HardCodedFormId());
                     // The materiality block, with its heading and closing gap, is skipped as a
                     // whole when the materiality form is missing; each figure inside prints only
                     // if its field exists.
@@ -67,11 +67,11 @@ namespace PrintPlanningUnit {
                         // that follow.
                         Report.NewRow(TRowSpacing.rsFixed, 23);
                     }
-                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.MetaClass.Instance.GroupString() + "/" + MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.MetaClass.Instance.HardCodedFormId() + "/" + "summary-memo");
+                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj.GroupString() + "/" + MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.ks.bru.HardCodedFormId() + "/" + "summary-memo");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
                         Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(7), StrMd.Value);
                     }
-                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.MetaClass)MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.MetaClass.Instance).GroupString() + "/" + MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.MetaClass.Instance.HardCodedFormId() + "/" + "conclusion-memo");
+                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf)MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance).GroupString() + "/" + MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance.HardCodedFormId() + "/" + "conclusion-memo");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
                         Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(8), StrMd.Value);
                     }
@@ -81,13 +81,13 @@ namespace PrintPlanningUnit {
                     PrintInherentRisk(Self, StringList, Report);
                     // The conclusion is looked up by form id and this fixed text, so the text must
                     // stay the same as the one the conclusion is stored under.
-                    ReTypes.TCaptionValueBox AdjustmentMemo = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetConclusionText(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.MetaClass.Instance, Report.AppStorageUnit, MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel.MetaClass.Instance.HardCodedFormId(), "Bedömning av risk för oegentligheter\r\n- Slutsats samt motivering om intäktsredovisningen inte är identifierad som en risk för oegentligheter");
+                    ReTypes.TCaptionValueBox AdjustmentMemo = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetConclusionText(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit, MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel.kr.brt.HardCodedFormId(), "Bedömning av risk för oegentligheter\r\n- Slutsats samt motivering om intäktsredovisningen inte är identifierad som en risk för oegentligheter");
                     if(AdjustmentMemo != null && !string.IsNullOrEmpty(AdjustmentMemo.StrValue)) {
                         Report.PrintMemo(AdjustmentMemo.Caption, AdjustmentMemo.StrValue);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     // The IT environment text is printed under caption line 10.
-                    PropName = MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.GetControl_EndlessText(MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.MetaClass.Instance, Report.AppStorageUnit);
+                    PropName = MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.GetControl_EndlessText(MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.ks.bru, Report.AppStorageUnit);
                     if(!string.IsNullOrEmpty(PropName)) {
                         Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(10), PropName);
                     }
@@ -139,7 +139,7 @@ namespace PrintPlanningUnit {
         public static void PrintInherentRisk(TPrintSummaryPlanning.MetaClass Self, Borland.Vcl.TStringList StringList, AuditPrint.TAuditMvPrintout Report) {
             // The list covers both inherent and special inherent risks, drawn from the company
             // description forms in their group order.
-            RiskFrameUnit.IFormRiskList ARiskList = RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtInherentRisk | ReTypes.TRiskTypes.rtInherentSpecRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.MetaClass.Instance, Report.AppStorageUnit), "", true, "");
+            RiskFrameUnit.IFormRiskList ARiskList = RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtInherentRisk | ReTypes.TRiskTypes.rtInherentSpecRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit), "", true, "");
             // With no forms holding inherent or special inherent risks, neither the heading nor
             // the table is printed.
             if(ARiskList.FormRiskCount > 0) {
@@ -204,7 +204,7 @@ namespace PrintPlanningUnit {
         /// column 1 to the right margin.
         /// </summary>
         public static void PrintControlRisk(TPrintSummaryPlanning.MetaClass Self, Borland.Vcl.TStringList StringList, AuditPrint.TAuditMvPrintout Report) {
-            RiskFrameUnit.IFormRiskList ARiskList = RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtControlRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.MetaClass.Instance, Report.AppStorageUnit), "", true, "");
+            RiskFrameUnit.IFormRiskList ARiskList = RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtControlRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit), "", true, "");
             // With no forms holding control risks, nothing is printed, not even the heading.
             if(ARiskList.FormRiskCount > 0) {
                 Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(10), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);

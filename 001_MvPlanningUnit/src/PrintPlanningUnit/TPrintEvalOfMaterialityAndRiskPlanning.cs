@@ -96,7 +96,7 @@ namespace PrintPlanningUnit
                 // FPrintStrings, not the local list.
                 Report.IsPrintingTable = true;
 
-                formGroupList = TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.TFormGroupKind.fgkPlanning, Report.AppStorageUnit);
+                formGroupList = TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit);
                 postList = TAuditStepHandler.FindAuditPostList(Report.AppStorageUnit, 1);
                 for (postIndex = 0; postIndex < postList.ModelCount(); postIndex++)
                 {
@@ -120,7 +120,7 @@ namespace PrintPlanningUnit
                                 rowFrame[cellIndex].GrayBackground = 0;
                             }
 
-                            accountGridModel = TAccountRowModelCollect.CreateAccountGridModel(TAccountRowModelCollect.TAccountGridKind.agkPost, Report.AppStorageUnit, GetPostAccountTypeSet(Report, post.Id), post.Id);
+                            accountGridModel = TAccountRowModelCollect.CreateAccountGridModel(TAccountRowModelCollect.hx.bpd, Report.AppStorageUnit, GetPostAccountTypeSet(Report, post.Id), post.Id);
                             // The closing balance is rounded to a whole number (halves go to the
                             // even neighbour) before it is tested or printed, so a balance such as
                             // 0.4 becomes 0 and counts as having no balance for the hide setting;
@@ -133,7 +133,7 @@ namespace PrintPlanningUnit
                             // The hide setting is read again for every item from the first year's
                             // planning form, and the result is copied into the shared view flag
                             // before that flag is tested.
-                            hideSetting = modelManager.GetModelWithAddress("/root/years[1]/planning/" + TMvEvalOfMaterialityAndRiskPlanningModel.TPlanningForm.pfEvalOfMaterialityAndRisk.HardCodedFormId() + "/" + "hide-posts-without-balance");
+                            hideSetting = modelManager.GetModelWithAddress("/root/years[1]/planning/" + TMvEvalOfMaterialityAndRiskPlanningModel.rn.byl.HardCodedFormId() + "/" + "hide-posts-without-balance");
                             hideRowsWithoutBalance = hideSetting.ValueAsBoolean();
                             EvalOfMaterialityAndRiskView.HideRowsWithoutBalance = hideRowsWithoutBalance;
                             // An item is printed when hiding is off, or when hiding is on and at

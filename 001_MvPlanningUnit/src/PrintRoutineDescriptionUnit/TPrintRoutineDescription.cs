@@ -70,7 +70,7 @@ namespace PrintRoutineDescriptionUnit
 					}
 					if (AuditPrint.Units.AuditPrint.FillStringListFromFile(captions, captionFile))
 					{
-						if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsDescriptionPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+						if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsDescriptionPanelOn(null, state.Report.AppStorageUnit, model))
 						{
 							text = ((MvModelUnit.TStrMd)(state.Report.MM.GetModelWithAddress(global::System.String.Concat(BasicAddress, "/", "descriptiontext-memo")))).Value;
 							if (!string.IsNullOrEmpty(text))
@@ -82,7 +82,7 @@ namespace PrintRoutineDescriptionUnit
 						try
 						{
 							MvModelUnit.TMd useActionListModel, accountGridModel;
-							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsApplicationPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsApplicationPanelOn(null, state.Report.AppStorageUnit, model))
 							{
 								applicationList = ((MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, MvFormItemMd).GetApplicationProcessList(state.Report.AppStorageUnit)));
 								grid = (applicationList.Grid);
@@ -179,7 +179,7 @@ namespace PrintRoutineDescriptionUnit
 									state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(3)), 14, default(SelvoLia.TCyveviaRowFrame));
 								}
 							}
-							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsPostConnectionsPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsPostConnectionsPanelOn(null, state.Report.AppStorageUnit, model))
 							{
 								state.Report.TextPrint(captions.get_Strings(15), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
 								state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
@@ -238,7 +238,7 @@ namespace PrintRoutineDescriptionUnit
 								}
 								state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(3)), 23, default(SelvoLia.TCyveviaRowFrame));
 							}
-							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsPrevSpecialRiskPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsPrevSpecialRiskPanelOn(null, state.Report.AppStorageUnit, model))
 							{
 								risks = new Borland.Vcl.TStringList();
 								try
@@ -288,7 +288,7 @@ namespace PrintRoutineDescriptionUnit
 									risks.Free();
 								}
 							}
-							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsWcgwPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsWcgwPanelOn(null, state.Report.AppStorageUnit, model))
 							{
 								// AnythingInFieldsBegin and AnythingInFieldsEnd must stay paired,
 								// so End sits in a finally block and runs even when printing
@@ -420,7 +420,7 @@ namespace PrintRoutineDescriptionUnit
 							// printed.
 							if ((((byte)(state.Report.Settings.Options)) & 32) != 0)
 							{
-								if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsInternalControlForSrPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+								if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsInternalControlForSrPanelOn(null, state.Report.AppStorageUnit, model))
 								{
 									state.Report.AnythingInFieldsBegin();
 									try
@@ -471,7 +471,7 @@ namespace PrintRoutineDescriptionUnit
 										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
 									}
 								}
-								if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsInternalControlForNormalRiskPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+								if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsInternalControlForNormalRiskPanelOn(null, state.Report.AppStorageUnit, model))
 								{
 									if (process != null)
 									{
@@ -581,22 +581,22 @@ namespace PrintRoutineDescriptionUnit
 						// their panel is switched on. Each one takes its heading from captions 11
 						// to 14.
 						text = ((MvModelUnit.TStrMd)(state.Report.MM.GetModelWithAddress(global::System.String.Concat(BasicAddress, "/", "walk-through-text")))).Value;
-						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsWalkThroughPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsWalkThroughPanelOn(null, state.Report.AppStorageUnit, model))
 						{
 							state.Report.PrintMemo(captions.get_Strings(11), text);
 						}
 						text = ((MvModelUnit.TStrMd)(state.Report.MM.GetModelWithAddress(global::System.String.Concat(BasicAddress, "/", "test-plan-ic")))).Value;
-						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsTestOfControlsPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsTestOfControlsPanelOn(null, state.Report.AppStorageUnit, model))
 						{
 							state.Report.PrintMemo(captions.get_Strings(12), text);
 						}
 						text = ((MvModelUnit.TStrMd)(state.Report.MM.GetModelWithAddress(global::System.String.Concat(BasicAddress, "/", "conclusion-of-tests")))).Value;
-						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsConclusionOfMadeTestsPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsConclusionOfMadeTestsPanelOn(null, state.Report.AppStorageUnit, model))
 						{
 							state.Report.PrintMemo(captions.get_Strings(13), text);
 						}
 						text = ((MvModelUnit.TStrMd)(state.Report.MM.GetModelWithAddress(global::System.String.Concat(BasicAddress, "/", "observations")))).Value;
-						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsConnectObservationPanelOn(MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.jx.bqz, state.Report.AppStorageUnit, model))
+						if (!string.IsNullOrEmpty(text) && MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsConnectObservationPanelOn(null, state.Report.AppStorageUnit, model))
 						{
 							state.Report.PrintMemo(captions.get_Strings(14), text);
 						}

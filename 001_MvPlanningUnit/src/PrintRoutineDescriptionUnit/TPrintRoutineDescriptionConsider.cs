@@ -21,7 +21,7 @@ namespace PrintRoutineDescriptionUnit
                 {
                     if (AuditPrint.Units.AuditPrint.FillStringListFromFile(S, "RoutineDescriptionConsider.txt"))
                     {
-                        IFormMemoList MemoList = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionConclusionOfTestsAndObservations(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.MetaClass.Instance, Report.AppStorageUnit, "");
+                        IFormMemoList MemoList = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionConclusionOfTestsAndObservations(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, Report.AppStorageUnit, "");
                         string Heading = "";
                         // The section heading is printed only when a memo list exists; the
                         // conclusion memo and attachments below still print without it.

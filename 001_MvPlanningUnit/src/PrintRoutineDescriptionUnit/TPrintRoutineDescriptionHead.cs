@@ -50,7 +50,7 @@ public partial class TPrintRoutineDescriptionHead: AuditPrint.TAuditMvPrintout
         Report.PrintMemo(StringList.get_Strings(1), ConclusionText);
     }
     String s = "";
-    PostConnectionUnit.IFormMemoList MemoList = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionConclusionOfTestsAndObservations(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.MetaClass.Instance, Report.AppStorageUnit, "");
+    PostConnectionUnit.IFormMemoList MemoList = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionConclusionOfTestsAndObservations(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, Report.AppStorageUnit, "");
     if (StringList.Count > 2 && MemoList != null) {
       Report.TextPrint(StringList.get_Strings(2), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.TT11), ReportTypesUnit.TTabAlignment.LeftAlignment);
       Report.NewRow();

@@ -561,7 +561,7 @@ namespace RePrintWorkPaperUnit {
                                         if (StepRow.StepRow.When.SpecialRisk) {
                                             Report.TextPrint("X", ((double)((CyveviaRowFrame[4].EndPosition - 5))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight);
                                         }
-                                        Report.TextPrint(TWhen.WhenStatusSetToStr(TWhen.fo.bmu, Report.AppStorageUnit, StepRow.StepRow.When.Status), ((double)(CyveviaRowFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint(TWhen.WhenStatusSetToStr(Report.AppStorageUnit, StepRow.StepRow.When.Status), ((double)(CyveviaRowFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         if (ShowDateAndName) {
                                             Report.TextPrint(StepRow.StepRow.WhenText, ((double)(CyveviaRowFrame[5].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         }
