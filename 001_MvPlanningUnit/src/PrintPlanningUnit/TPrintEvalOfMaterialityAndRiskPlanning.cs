@@ -526,9 +526,9 @@ namespace PrintPlanningUnit
         private static TPostAccountTypeSet GetPostAccountTypeSet(TAuditMvPrintout Report, string PostId)
         {
             TPostAccountTypeSet accountTypes = (TPostAccountTypeSet)0;
-            if (TAccountManager.GetPostAccountType(TAccountManager.TAccountYearSelection.aysCurrentYear, Report.AppStorageUnit, PostId) == TPostAccountType.pacBalance)
+            if (TAccountManager.GetPostAccountType(TAccountManager.hp.bov, Report.AppStorageUnit, PostId) == TPostAccountType.pacBalance)
                 accountTypes = TPostAccountTypeSet.pacBalance;
-            else if (TAccountManager.GetPostAccountType(TAccountManager.TAccountYearSelection.aysCurrentYear, Report.AppStorageUnit, PostId) == TPostAccountType.pacIncome)
+            else if (TAccountManager.GetPostAccountType(TAccountManager.hp.bov, Report.AppStorageUnit, PostId) == TPostAccountType.pacIncome)
                 accountTypes = TPostAccountTypeSet.pacIncome;
             return accountTypes;
         }

@@ -633,7 +633,7 @@ namespace PrintRoutineDescriptionUnit
 		private static ReTypes.TPostAccountTypeSet GetPostAccountTypeSet([System.Runtime.InteropServices.In] ref PrintState state, string PostId)
 		{
 			ReTypes.TPostAccountTypeSet accountTypes = default(ReTypes.TPostAccountTypeSet);
-			if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(MvWorkPaperUnit.TMvWorkPaperModel.hv.bpb, state.Report.AppStorageUnit, PostId) == ((ReTypes.TPostAccountType)(0))) accountTypes = ReTypes.TPostAccountTypeSet.pacBalance; else if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(MvWorkPaperUnit.TMvWorkPaperModel.hv.bpb, state.Report.AppStorageUnit, PostId) == ReTypes.TPostAccountType.pacIncome) accountTypes = ReTypes.TPostAccountTypeSet.pacIncome;
+			if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(state.Report.AppStorageUnit, PostId) == ((ReTypes.TPostAccountType)(0))) accountTypes = ReTypes.TPostAccountTypeSet.pacBalance; else if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(state.Report.AppStorageUnit, PostId) == ReTypes.TPostAccountType.pacIncome) accountTypes = ReTypes.TPostAccountTypeSet.pacIncome;
 			return accountTypes;
 		}
 
