@@ -20,5 +20,11 @@ namespace FormatListUnit
 // The float format without a marker (028's journal entry report) and under the marker name 028's base report passes.
 namespace FormatListUnit
 {
-  partial class TFormatFloat { public enum __nee0afb030fe0274152779b8c : byte { fmFloat /* 044's marker name */ } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, __nee0afb030fe0274152779b8c i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  partial class TFormatFloat { public enum __nee0afb030fe0274152779b8c : byte { fmFloat /* 044's marker name */, flSumCredit /* 029's */ } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, __nee0afb030fe0274152779b8c i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+}
+// The "no id" constructors under the marker names 029's reports pass.
+namespace FormatListUnit
+{
+  partial class TFormatFloat { public enum TNumberLayout : byte { nlsDefault } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, TNumberLayout i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  partial class TFormatDateTime { public enum __n70abf4b4c7bcb25c2806b24e : byte { dtShortDate } public TFormatDateTime(string Format, __n70abf4b4c7bcb25c2806b24e i) : this(Format, CreateNoId.NoId) { } }
 }

@@ -21,6 +21,8 @@ namespace SortedInterfaceListUnit
   {
     bool FSorted;
     public TInterfaceListSortCompare Compare { get; set; }
+    /// <summary>While Sorted, what Add does with an item equal to one in the list (dupIgnore: keeps the one there).</summary>
+    public TDuplicates Duplicates { get; set; } = TDuplicates.dupAccept;
 
     /// <summary>Setting Sorted sorts the list by Compare.</summary>
     public bool Sorted { get => FSorted; set { if (value && !FSorted) Sort(); FSorted = value; } }
@@ -51,7 +53,8 @@ namespace SortedInterfaceListUnit
     {
       if (!FSorted || Compare == null) return base.Add(Item);
       int i = 0;
-      Search(Item, ref i);
+      if (Search(Item, ref i) && Duplicates != TDuplicates.dupAccept)
+      { if (Duplicates == TDuplicates.dupIgnore) return i; throw new EListError("List does not allow duplicates"); }
       while (i < Count && Compare(Get(i), Item) == 0) i++;
       Insert(i, Item);
       return i;

@@ -12,7 +12,7 @@ namespace AMFinancialYearComboBoxUnit
     ///  Used to display a list of FinancialYears to the user.
     ///</para></summary>
     [Borland.Delphi.TUnitNameAttribute("AMFinancialYearComboBoxUnit")]
-    public class TAMFinancialYearComboBox : TCustomComboBox
+    public partial class TAMFinancialYearComboBox : TCustomComboBox
   {
       internal AccountsManagerInterfaceUnit.IFinancialYearList FFinancialYearList;
       internal AccountsManagerUIComponents.TAccountsListComponent FAccountsListComponent;

@@ -15,7 +15,7 @@ namespace AMPeriodComboBoxUnit
 	/// component.
 	/// </summary>
 	[TUnitNameAttribute("AMPeriodComboBoxUnit")]
-	public class TAMPeriodComboBox : TCustomComboBox
+	public partial class TAMPeriodComboBox : TCustomComboBox
 	{
 		
 		/// <summary>

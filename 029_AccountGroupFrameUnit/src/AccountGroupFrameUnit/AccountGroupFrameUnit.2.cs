@@ -39,7 +39,8 @@ namespace AccountGroupFrameUnit
     {
         agcFinancialYearDebitCredit,
         agcPeriodChange,
-        agcPeriodClosing
+        agcPeriodClosing,
+        Details = agcFinancialYearDebitCredit // the sort's name for the debit/credit/closing columns
     }
 
     /// <summary>

@@ -251,7 +251,7 @@ using ACCOUNTSMANAGERINTERFACE = AccountsManagerInterfaceUnit;
 				int I=0;
 				Currency TotalClosingDebit=(Currency)0;
 				Currency TotalClosingCredit=(Currency)0;
-				ACCOUNTSMANAGERINTERFACE.IBalancePeriod BalancePeriod = null;
+				ACCOUNTSMANAGERINTERFACE.IBalance BalancePeriod = null;
 				query  =  AccountsManager.NewBalanceQuery();
 				query.SetAccountUniqueId(AccountUniqueId);
 				query.SetFinancialYearUniqueId(FinancialYear.GetUniqueId());

@@ -21,13 +21,14 @@ namespace AccountGroupFrameUnit
 	using ReportTypesUnit;
 	using PdfExportSettingsUnit;
 	using PdfGeneratorUnit;
+	using CyveviaFormattingUnit;
 
 	/// <summary>
 	/// Grid frame listing a chosen set of accounts for one financial year. Columns 0 and 1 are
 	/// always account id and name; column 2 is the opening balance when FShowOpeningBalance is set;
 	/// the columns after that depend on FShowColumnData.
 	/// </summary>
-	public class TAccountGroupFrame : TFrame
+	public partial class TAccountGroupFrame : TFrame
 	{
 		
 		public TStringGrid AccountGroupStringGrid = null;

@@ -11,6 +11,8 @@ using VelriVo;
 using MemoTextSplitUnit;
 using NaNorteRen;
 using ReportTypesUnit;
+using CyveviaFormattingUnit;
+using CYVEVIADateUnit;
 
 namespace AccountGroupFrameUnit
 {
@@ -36,7 +38,7 @@ namespace AccountGroupFrameUnit
 			string periodPart1, periodPart2, periodPart3, periodName, columnHeader;
 
 			// The header row is shaded darker (30) than the alternate body rows (10).
-			headerRow.get_Cells(0).GrayBackground = 30;
+			headerRow[0].GrayBackground = 30;
 			// These positions must match those in GeneratePeriodChange. The threshold of twelve
 			// periods, the starts 80/95 and 15/28 and the steps 15 and 13 are the same in both
 			// methods. A null period list falls to the compact branch, which then prints only the
@@ -98,7 +100,7 @@ namespace AccountGroupFrameUnit
 			TCyveviaRowFrame shadedRow;
 
 			shadedRow = new TCyveviaRowFrame();
-			shadedRow.get_Cells(0).GrayBackground = 10;
+			shadedRow[0].GrayBackground = 10;
 			// Up to twelve periods fit one row per account: opening balance at 80, periods from 95
 			// in steps of 15, closing after the last period. With 12 periods the last period sits
 			// at 95 + 11*15 = 260 and the closing balance at 95 + 12*15 = 275.
@@ -125,7 +127,7 @@ namespace AccountGroupFrameUnit
 						if (lineIndex == 0)
 						{
 							TextPrint(accountData.AccountId, 0, "NM", TTabAlignment.taLeftJustify);
-							TextPrint(nameLines.get_Items(lineIndex).JustGetText(), 15, "NM", TTabAlignment.taLeftJustify);
+							TextPrint(nameLines[lineIndex].JustGetText(), 15, "NM", TTabAlignment.taLeftJustify);
 							NumberPrint((double)TAccountGroupFrame.JustifyForThousands(TAccountGroupFrame.s.gx, accountData.OpeningBalance, FShowInThousands), 80, "NM", TTabAlignment.taRightJustify, numberFormat);
 							for (periodIndex = 0, lastPeriod = FPeriodList.GetCount() - 1; periodIndex <= lastPeriod; periodIndex++)
 							{
@@ -146,7 +148,7 @@ namespace AccountGroupFrameUnit
 							// An empty text at the id position keeps the id column empty on
 							// continuation lines.
 							TextPrint("", 0, "NM", TTabAlignment.taLeftJustify);
-							TextPrint(nameLines.get_Items(lineIndex).JustGetText(), 15, "NM", TTabAlignment.taLeftJustify);
+							TextPrint(nameLines[lineIndex].JustGetText(), 15, "NM", TTabAlignment.taLeftJustify);
 						}
 						NewRow(rowFrame);
 					}

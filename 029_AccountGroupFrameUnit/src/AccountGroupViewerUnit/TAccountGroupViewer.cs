@@ -6,7 +6,7 @@ namespace AccountGroupViewerUnit {
 	using DataProviderInterfaceUnit;
 	
 	[Borland.Delphi.TUnitNameAttribute("AccountGroupViewerUnit")]
-	public class TAccountGroupViewer: Borland.Vcl.TCustomPanel {
+	public partial class TAccountGroupViewer : Borland.Vcl.TCustomPanel {
 		/// <summary>
 		/// Created in the constructor and never replaced, so every accessor below assumes it is not
 		/// null.

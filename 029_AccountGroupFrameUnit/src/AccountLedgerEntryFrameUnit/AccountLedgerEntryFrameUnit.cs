@@ -1,3 +1,4 @@
+using Borland.Delphi;
 namespace AccountLedgerEntryFrameUnit {
 	#region AccountLedgerEntryFrameUnit
 	#region TAccountLedgerData

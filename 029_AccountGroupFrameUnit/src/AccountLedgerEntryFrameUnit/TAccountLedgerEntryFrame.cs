@@ -576,7 +576,7 @@ namespace AccountLedgerEntryFrameUnit {
 			// word. Here that is 3 | (3 << 16), which is 0x00030003.
 			Windows.SendMessage(Editor.Handle, EM_SETMARGINS, new IntPtr(EC_LEFTMARGIN | EC_RIGHTMARGIN), new IntPtr((EditorMargin << 16) | EditorMargin));
 			ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
-			ApplicationEvents.OnIdle = ApplicationEventsIdle;
+			ApplicationEvents.OnIdle += ApplicationEventsIdle;
 			FSortedColumn = 1;
 			FSortDirection = AccountsManagerInterfaceUnit.TSortDirection.sdAscending;
 

@@ -3,7 +3,7 @@ namespace AccountLedgerEntryViewerUnit {
 /// Panel that hosts one ledger-entry frame filling its whole client area; every account, period and
 /// data property is forwarded to that frame and holds no state here, except Locked.
 /// </summary>
-public class TAccountLedgerEntryViewer: Borland.Vcl.TCustomPanel {
+public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   public TAccountLedgerEntryViewer(System.ComponentModel.Component AOwner) : base(AOwner) {
     // The frame is created in the constructor, so FFrame is never null for the forwarding members
     // below.

@@ -6,7 +6,7 @@ namespace AccountTypeComboBoxUnit {
   /// Represents the Windows combo box control.
   /// </summary>
   [Borland.Delphi.TUnitName("AccountTypeComboBoxUnit")]
-  public class TAccountTypeComboBox : Borland.Vcl.TCustomComboBox {
+  public partial class TAccountTypeComboBox : Borland.Vcl.TCustomComboBox {
     
     /// <summary>
     /// ComponentState is tested bitwise against this mask. While the bit is set the control is in

@@ -21,7 +21,7 @@ namespace AccountViewerContainerUnit {
 /// viewer. Shared settings set here are pushed down to the child viewers.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("AccountViewerContainerUnit")]
-public class TAccountViewerContainer : TCustomPanel {
+public partial class TAccountViewerContainer : TCustomPanel {
     /// <summary>
     /// Matches the height set in the constructor; nothing in this class reads it.
     /// </summary>

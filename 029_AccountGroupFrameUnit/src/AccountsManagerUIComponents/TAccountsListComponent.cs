@@ -18,7 +18,7 @@ using DataProviderInterfaceUnit;
 namespace AccountsManagerUIComponents
 {
 	[TUnitNameAttribute("AccountsManagerUIComponents")]
-	public class TAccountsListComponent : TCustomPanel
+	public partial class TAccountsListComponent : TCustomPanel
 	{
 		internal TAccountsListFrame FAccountsListFrame;
 		internal TOnModifySelectedAccount FOnModifySelectedAccount;

@@ -12,7 +12,7 @@ namespace JournalEntriesViewerUnit {
 /// it, so the frame can be placed like a plain control.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("JournalEntriesViewerUnit")]
-public class TJournalEntriesViewer : TCustomPanel {
+public partial class TJournalEntriesViewer : TCustomPanel {
     internal TJournalEntriesFrame FFrame;
     // TJournalEntriesFrame
 

@@ -10,7 +10,7 @@ namespace JournalEntryFormFrame2ViewerUnit
     using JournalEntryFormFrame2Unit;
 
     [TUnitName("JournalEntryFormFrame2ViewerUnit")]
-    public class TJournalEntryFormFrame2Viewer : TCustomPanel
+    public partial class TJournalEntryFormFrame2Viewer : TCustomPanel
     {
         /// <summary>
         /// Created in the constructor and never replaced, so every forwarding member can use it

@@ -18,7 +18,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 	/// work with a plain panel component.
 	/// </summary>
 	[Borland.Delphi.TUnitName("JournalEntryFormMainFrameViewerUnit")]
-	public class TJournalEntryFormMainFrameViewer : TCustomPanel
+	public partial class TJournalEntryFormMainFrameViewer : TCustomPanel
 	{
 		/// <summary>
 		/// Created in the constructor and parented to this panel; every forwarding member assumes

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 namespace UnknownLedgerEntriesViewUnit
 {
     [TUnitName("UnknownLedgerEntriesViewUnit")]
-    public class TUnknownLedgerEntriesViewer : TCustomPanel
+    public partial class TUnknownLedgerEntriesViewer : TCustomPanel
     {
         internal TUnknownLedgerEntriesFrame FFrame;
 
