@@ -9,12 +9,12 @@ namespace CyveviaFormattingUnit
 {
 	/// <summary>Zero shown always, never, or only when the field holds data.</summary>
 	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext, szZero, szEmpty, szEmptyWhenAnythingIn,
-		sz_Yes = szAlways, zNoZeroIntegers = szNever, ssAlways = szAlways, szOnlyWithData = szDefined } // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
+		sz_Yes = szAlways, zNoZeroIntegers = szNever, ssAlways = szAlways, szOnlyWithData = szDefined, zsNo = szNever, szShowZero = szAlways, kShowZero = szAlways, sz_Shown = szAlways, sz_Hidden = szNever } // 029's reports: the rest // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
 
 	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext,
-		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault, sthNever = stoNo, stShowPlaceholder = stoDefault } // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
+		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault, sthNever = stoNo, stShowPlaceholder = stoDefault, stsYes = stoDefault, stoShowSeparator = stoDefault, kShowThousand = stoDefault, sto_AlwaysShown = stoDefault } // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
 
-	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma, sdsStandard = dsDefault, dsShowPlaceholder = dsDefault } // 044's names
+	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma, sdsStandard = dsDefault, dsShowPlaceholder = dsDefault, dsAuto = dsDefault, kPeriod = dsDot, sep_Comma = dsComma } // 044's names
 
 	public static class TCyveviaFormatting
 	{

@@ -26,5 +26,10 @@ namespace FormatListUnit
 namespace FormatListUnit
 {
   partial class TFormatFloat { public enum TNumberLayout : byte { nlsDefault } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, TNumberLayout i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  partial class TFormatFloat { public enum TFormatFloatType : byte { fftNormal } public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, TFormatFloatType i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  partial class TFormatDateTime { public enum TGmtOffSetMode : byte { NoOffSet } public TFormatDateTime(string Format, TGmtOffSetMode i) : this(Format, CreateNoId.NoId) { } public TFormatDateTime(string Format, TFormatDateTimeStyle i) : this(Format, CreateNoId.NoId) { } }
+  partial class TFormatFloat { public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, TFormatFloatStyle i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
+  public enum TFormatDateTimeStyle : byte { kStandard } public enum TFormatFloatStyle : byte { kStandard }
+  partial class TFormatDateTime { public TFormatDateTime(string Format, int NoId) : this(Format, CreateNoId.NoId) { } } // the marker passed as 0
   partial class TFormatDateTime { public enum __n70abf4b4c7bcb25c2806b24e : byte { dtShortDate } public TFormatDateTime(string Format, __n70abf4b4c7bcb25c2806b24e i) : this(Format, CreateNoId.NoId) { } }
 }

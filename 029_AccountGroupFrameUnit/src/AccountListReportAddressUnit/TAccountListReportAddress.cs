@@ -218,6 +218,11 @@ public class TAccountListReportAddress: NorteRen.TCyveviaAddress {
     kClosingBalanceDebit = 13,
     kClosingBalanceCredit = 14,
     kLedgerEntryRowBalance = 15,
+    // the names 029's account statement and general ledger reports use
+    kLoopJournal = kLoopAccount, kPageUID = kLoopAccount, kLedgerTransUID = kLoopLedgerEntry, kLedgerTransRef = kAccountId, kLedgerTransText = kAccountName,
+    kLedgerEntryUID = kJournalIdAndJournalEntryId, kJournalEntryDate = kLedgerEntryDate, kLedgerEntryAccountId = kAccountId,
+    kLedgerEntryAmount = kLedgerEntryDebit, kLedgerEntryAmountCredit = kLedgerEntryCredit, kLedgerEntrySum = kLedgerEntryDebitSum, kLedgerEntrySumCredit = kLedgerEntryCreditSum,
+    kLedgerEntryBalance = kClosingBalanceDebit, kLedgerEntryBalanceCredit = kClosingBalanceCredit, kLedgerEntryDebitBalance = kClosingBalanceDebit, kLedgerEntryCreditBalance = kClosingBalanceCredit,
   }
   public enum TLedgerRow: byte {
     lrOpeningBalance = 0,

@@ -20,6 +20,7 @@ using ReportGeneratorManagerUnit;
 using Borland.Delphi.Units;
 using AccountStatementReportUnit.Units;
 using RendableReportUnit;
+using CyveviaFormattingUnit;
 
 [TUnitNameAttribute(@"AccountStatementReportUnit")]
 public class TAccountStatementReport : TCyveviaReport

@@ -5,6 +5,7 @@ namespace GeneralLedgerReportUnit
     using AlreVia;
     using NaNorteRen;
     using ReportTypesUnit;
+    using CyveviaFormattingUnit;
 
     /// <remarks>
     /// KeyWords  GeneralLedgerReport
@@ -200,7 +201,7 @@ namespace GeneralLedgerReportUnit
                 // formatted with the date format Fmt.
                 DateTimeFieldPrint(
                     new AccountListReportAddressUnit.TAccountListReportAddress(
-                        AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLedgerEntryAccountingObjectName), 20.0
+                        AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLedgerEntryDate), 20.0
                     , "NM", TTabAlignment.ta_Left, Fmt);
                 NumberFieldPrint(
                     new AccountListReportAddressUnit.TAccountListReportAddress(
@@ -216,7 +217,7 @@ namespace GeneralLedgerReportUnit
                 if (ShowBalanceRowCol)
                     NumberFieldPrint(
                         new AccountListReportAddressUnit.TAccountListReportAddress(
-                            AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLedgerEntryAmount)
+                            AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLedgerEntryRowBalance)
                         , GlueToRightMargin(), "NM",
                         TTabAlignment.ta_Right, ZeroAllowedTwoDecimalFmt);
                 // The memo runs from 40 to the right margin less the text offset, so a long text

@@ -36,6 +36,16 @@ namespace JournalEntriesAddressUnit
             , kLedgerEntryCredit = kLedgerEntryDebit + 1 // 14
             , kLedgerEntryAccountingObjectId = kLedgerEntryCredit + 1 // 15
             , kLedgerEntryAccountingObjectName = kLedgerEntryAccountingObjectId + 1 // 16
+            // the names 029's voucher report (TJournalVoucherReport) and journal entries report (TLedgerEntryReport) use;
+            // the three loops by their nesting (journal, journal entry, ledger entry)
+            , Date = kJournalEntryDate, Identity = kJournalIdAndJournalEntryId, Name = kJournalEntryText, AccountNoAndName = kLedgerEntryAccountId
+            , Debet = kLedgerEntryDebit, Credit = kLedgerEntryCredit, Description = kLedgerEntryText, SumDebet = kLedgerEntryDebitSum, SumCredit = kLedgerEntryCreditSum
+            , AccountingObjectLongNameByType = kLedgerEntryAccountingObjectName, AccountingObjectIdByType = kLedgerEntryAccountingObjectId
+            , JournalEntrySection = kLoopJournal, JournalSection = kLoopJournalEntry, JournalEntryId = kLoopLedgerEntry
+            , aeaLedgerParIdSortKeyPart = kJournalIdAndJournalEntryId, aeaLedgerParIdDate = kJournalEntryDate, aeaLedgerParIdText = kJournalEntryText
+            , aeaLedgerParPlusAccountId = kLedgerEntryAccountId, aeaLedgerParPlusAmount = kLedgerEntryDebit, aeaLedgerParMinusAmount = kLedgerEntryCredit, aeaAccountName = kLedgerEntryText
+            , aeaAccountingObjectLongName = kLedgerEntryAccountingObjectName, aeaAccountingObjectShortName = kLedgerEntryAccountingObjectId
+            , aeaLedgerParIdJournalSerial = kLoopJournal, aeaLedgerParIdJournalEntryNo = kLoopJournalEntry, aeaLedgerParPlusRow = kLoopLedgerEntry
         }
 
         internal TJournalEntriesAddress.TKind FKind;

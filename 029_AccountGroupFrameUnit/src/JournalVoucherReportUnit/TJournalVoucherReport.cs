@@ -10,6 +10,8 @@ using ReportGeneratorManagerUnit;
 using ReportTypesUnit.Units;
 using System;
 using System.Runtime.InteropServices;
+using Borland.Delphi;
+using CyveviaFormattingUnit;
 namespace JournalVoucherReportUnit
 {
     /// <summary>
@@ -199,7 +201,7 @@ namespace JournalVoucherReportUnit
         /// </summary>
         public override void Header(int aPage)
         {
-            TFormatDateTime FormatDateTime = new TFormatDateTime("Utskriven: %C%Y-%M-%D, %TH:%TM");
+            TFormatDateTime FormatDateTime = new TFormatDateTime("Utskriven: %C%Y-%M-%D, %TH:%TM", TFormatDateTime.CreateNoId.NoId);
             try {
                 TextFieldPrint( new TNaCyveviaAddress("name"),0,"BM",ReportTypesUnit.TTabAlignment.taLeftJustify,false,-1,null);
                 PageNumberPrint("%P (%T)",GlueToRightMargin(),"NM",ReportTypesUnit.TTabAlignment.taRightJustify,null);
@@ -241,7 +243,7 @@ namespace JournalVoucherReportUnit
             // Amounts with two decimals and thousand separators. Zero is not shown, so an empty
             // debit or credit column stays blank.
             TFormatFloat FormatFloat = new TFormatFloat(TShowZero.zsNo,TShowThousandOptions.stsYes,"",false,TDecimalSeparator.dsAuto,2,2);
-            TFormatDateTime FormatDateTime = new TFormatDateTime("Datum: %C%Y-%M-%D");
+            TFormatDateTime FormatDateTime = new TFormatDateTime("Datum: %C%Y-%M-%D", TFormatDateTime.CreateNoId.NoId);
             try {
                 LoopSectionBegin();
                 LoopSectionBegin();

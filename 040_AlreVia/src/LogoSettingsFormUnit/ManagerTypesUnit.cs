@@ -615,7 +615,7 @@ namespace ReportTypesUnit {
     rs15, 
     rs2, 
     rsUserDefinedPoints
-    , rsSingle = rs1, rsDouble = rs2, rsAsIs = rsUserDefinedPoints, rsSmall = rsUserDefinedPoints // 044's names; alias: rsAsIs/rsSmall come with their points (6, 8), so the given points
+    , rsSingle = rs1, rsDouble = rs2, rsAsIs = rsUserDefinedPoints, rsSmall = rsUserDefinedPoints, rsStandard = rs1, kNewRow = rs1 /* 029's reports */ // 044's names; alias: rsAsIs/rsSmall come with their points (6, 8), so the given points
 }
                       public enum TScalingMode : byte {
     smNoMovingOrScaling, 
@@ -628,6 +628,7 @@ namespace ReportTypesUnit {
     tabCenter, 
     tabRight
     , taLeftJustify = tabLeft, taRightJustify = tabRight, taLeft = tabLeft, taRight = tabRight, taCenter = tabCenter // the names most callers use (028, 029, 044, 001)
+    , kLeft = tabLeft, kRight = tabRight, ta_Left = tabLeft, ta_Right = tabRight // 029's account statement and general ledger reports
 }
                       public enum TViewPortType : byte {
     vptPrinter, 

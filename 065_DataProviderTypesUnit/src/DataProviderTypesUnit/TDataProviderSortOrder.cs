@@ -8,5 +8,6 @@ namespace DataProviderTypesUnit
 		/// dpsoNoSorting comes first, so a zeroed value means no sorting.
 		/// </summary>
 		dpsoNoSorting, dpsoIncreasing, dpsoDecreasing
+		, dpsoNone = dpsoNoSorting, soAscending = dpsoIncreasing, kInsensitive = dpsoIncreasing // 029's reports' names
 	};
 }
