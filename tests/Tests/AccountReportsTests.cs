@@ -1,0 +1,59 @@
+// 029: the printed reports of the accounts manager, through the report generator's data items and a tab-separated export.
+using System.IO;
+using System.Linq;
+using Borland.Delphi;
+using AccountsManagerInterfaceUnit;
+using Xunit;
+
+public class AccountReportsTests
+{
+  // A year's ledger: journal A, entry 1 on 2024-03-15 moves 100 from 3010 to 1910; 1930 has nothing.
+  internal static (IAccountsManager am, IFinancialYear fy) Ledger()
+  {
+    AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+    IAccountsManager am = new AccountsManagerUnit.TAccountsManager();
+    am.Init(Path.Combine(Path.GetTempPath(), "ar" + System.Guid.NewGuid().ToString("N") + ".mdb"), true, 1053);
+    var fy = am.NewFinancialYear(new System.DateTime(2024, 1, 1), new System.DateTime(2024, 12, 31)); am.AddOrModifyFinancialYear(fy);
+    foreach (var id in new[] { "1910", "3010", "1930" })
+    { var a = am.NewAccount(); a.AccountId = id; a.AccountName = "Name" + id; a.AccountType = id == "3010" ? TAccountType.atIncome : TAccountType.atBalance; am.AddOrModifyAccount(a); }
+    var j = am.NewJournal("A"); am.AddOrModifyJournal(j);
+    var je = am.NewJournalEntry(); je.JournalUniqueId = j.UniqueId; je.JournalEntryId = "1"; je.JournalEntryDate = new System.DateTime(2024, 3, 15); je.JournalEntryText = "Sale"; am.AddOrModifyJournalEntry(je);
+    foreach (var (id, amount) in new[] { ("1910", 100m), ("3010", -100m) })
+    { var le = am.NewLedgerEntry(je); le.AccountUniqueId = am.GetUniqueIdByAccountId(id); le.Amount = (Currency)amount; le.LedgerEntryDate = je.JournalEntryDate; am.AddOrModifyLedgerEntry(le); }
+    return (am, fy);
+  }
+
+  static string[] Lines(AlreVia.TCyveviaReport r)
+  {
+    r.InitReport();
+    var f = Path.Combine(Path.GetTempPath(), "ar" + System.Guid.NewGuid().ToString("N") + ".txt");
+    ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedFile(r, f);
+    return File.ReadAllLines(f);
+  }
+
+  [Fact]
+  public void JournalEntriesListPrintsEachEntryWithItsLedgerRows()
+  {
+    var (am, fy) = Ledger();
+    var settings = new JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TSettings(am) { UseJournalEntryOriginIds = false };
+    var dp = new DataProviderUnit.TDataProvider();
+    dp.Add("", new JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem(am, settings));
+    var lines = Lines(new JournalEntriesReportUnit.TLedgerEntryReport(dp, settings));
+    Assert.Contains("A 1", lines);
+    Assert.Contains(lines, l => l.StartsWith("2024-03-15") && l.Contains("Sale"));
+    Assert.Contains(lines, l => l.Contains("1910") && l.Contains("100"));
+  }
+
+  [Fact]
+  public void GeneralLedgerPrintsEachAccountWithItsEntriesAndSums()
+  {
+    var (am, fy) = Ledger();
+    var settings = new AccountListReportDataProviderItemUnit.TAccountListReportDataProviderItem.TSettings { FinancialYearUniqueId = fy.UniqueId };
+    var dp = new DataProviderUnit.TDataProvider();
+    dp.Add("", new AccountListReportDataProviderItemUnit.TAccountListReportDataProviderItem(am, settings));
+    var lines = Lines(new GeneralLedgerReportUnit.TGeneralLedgerReport(dp, settings));
+    Assert.Contains(lines, l => l.StartsWith("1910"));
+    Assert.Contains(lines, l => l.StartsWith("A 1\t") && l.Contains("2024-03-15"));
+    Assert.DoesNotContain(lines, l => l.StartsWith("1930"));
+  }
+}
