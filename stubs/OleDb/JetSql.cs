@@ -176,8 +176,39 @@ namespace System.Data.OleDb
             m = Regex.Match(s, @"^SELECT\s+(.*?)\s+INTO\s+(\w+)\s+FROM\s+(.*)$", Opt);
             if (m.Success) s = "CREATE TABLE " + m.Groups[2].Value + " AS SELECT " + m.Groups[1].Value + " FROM " + m.Groups[3].Value;
             if (Regex.IsMatch(s, @"^UPDATE\s", Opt)) s = Update(s);
+            if (s.Contains(".*") && Regex.IsMatch(s, @"\bFROM\s*\(", Opt)) s = DerivedTableNames(c, s);
             s = Regex.Replace(s, @"\bSpace\s*\(\s*(\d+)\s*-\s*Len\s*\(\s*([\w.]+)\s*\)\s*\)\s*\+\s*\2\b", "printf('%${1}s', $2)", Opt); // Jet left-padding: Space(n - Len(x)) + x
             return Regex.Replace(s, @"\bLen\s*\(", "length(", Opt);
+        }
+
+        /// <summary>Jet's names through a derived table whose select list is Table.* of several tables: Alias.Table.Column is
+        /// the column SQLite names "Column:k" (k: the earlier tables of that list that hold Column too); an outer ORDER BY
+        /// Table.Column, where Table is only inside a derived table, orders by Column.</summary>
+        static string DerivedTableNames(SqliteConnection c, string s)
+        {
+            var cols = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+            Func<string, HashSet<string>> Cols = t =>
+            {
+                if (cols.TryGetValue(t, out var h)) return h;
+                cols[t] = h = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                using (var cmd = c.CreateCommand()) { cmd.CommandText = "PRAGMA table_info(\"" + t + "\")"; using (var r = cmd.ExecuteReader()) while (r.Read()) h.Add(r.GetString(1)); }
+                return h;
+            };
+            var lists = Regex.Matches(s, @"SELECT\s+(\w+\.\*(?:\s*,\s*\w+\.\*)*)", Opt).Cast<Match>()
+                .Select(m => Regex.Matches(m.Groups[1].Value, @"(\w+)\.\*").Cast<Match>().Select(x => x.Groups[1].Value).ToList()).ToList();
+            s = Regex.Replace(s, @"\b([A-Za-z_]\w*)\.([A-Za-z_]\w*)\.([A-Za-z_]\w*)\b", m =>
+            {
+                var list = lists.FirstOrDefault(l => l.Contains(m.Groups[2].Value, StringComparer.OrdinalIgnoreCase));
+                if (list == null) return m.Value;
+                int k = list.TakeWhile(t => !string.Equals(t, m.Groups[2].Value, StringComparison.OrdinalIgnoreCase)).Count(t => Cols(t).Contains(m.Groups[3].Value));
+                return m.Groups[1].Value + ".\"" + m.Groups[3].Value + (k > 0 ? ":" + k : "") + "\"";
+            });
+            Match ob = Regex.Match(s, @"\bORDER\s+BY\s+([^()]*)$", Opt);
+            if (!ob.Success) return s;
+            string outer = s.Substring(0, ob.Index), prev;
+            do { prev = outer; outer = Regex.Replace(outer, @"\([^()]*\)", " "); } while (outer != prev);
+            var scope = new HashSet<string>(Regex.Matches(outer, @"\b(?:FROM|JOIN|AS)\s+(\w+)", Opt).Cast<Match>().Select(m => m.Groups[1].Value), StringComparer.OrdinalIgnoreCase);
+            return s.Substring(0, ob.Groups[1].Index) + Regex.Replace(ob.Groups[1].Value, @"\b(\w+)\.(\w+)\b", m => scope.Contains(m.Groups[1].Value) ? m.Value : m.Groups[2].Value);
         }
 
         /// <summary>Jet's parameters as @p0, @p1...: '?' and ':Name' markers by position, and the names a

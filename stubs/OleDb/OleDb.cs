@@ -10,6 +10,7 @@ using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -218,8 +219,9 @@ namespace System.Data.OleDb
             if (names != null || !QualifyRepeats) return names ?? (names = Enumerable.Range(0, inner.FieldCount).Select(inner.GetName).ToArray());
             var bare = Enumerable.Range(0, inner.FieldCount).Select(inner.GetName).ToArray();
             DataTable schema = null;
-            return names = bare.Select((n, i) => bare.Count(b => string.Equals(b, n, StringComparison.OrdinalIgnoreCase)) < 2 ? n
-                : (schema = schema ?? inner.GetSchemaTable()).Rows[i]["BaseTableName"] + "." + n).ToArray();
+            Func<string, string> B = n => Regex.Replace(n, @":\d+$", ""); // SQLite's "Column:k" of a derived table's repeats
+            return names = bare.Select((n, i) => bare.Count(b => string.Equals(B(b), B(n), StringComparison.OrdinalIgnoreCase)) < 2 ? n
+                : (schema = schema ?? inner.GetSchemaTable()).Rows[i]["BaseTableName"] + "." + B(n)).ToArray();
         }
         public override string GetName(int ordinal) { return Names()[ordinal]; }
         public override int GetOrdinal(string name) { int i = Array.FindIndex(Names(), n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)); return i >= 0 ? i : inner.GetOrdinal(name); }

@@ -13,6 +13,10 @@ public class AccountReportsTests
     AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
     IAccountsManager am = new AccountsManagerUnit.TAccountsManager();
     am.Init(Path.Combine(Path.GetTempPath(), "ar" + System.Guid.NewGuid().ToString("N") + ".mdb"), true, 1053);
+    // the extended fields the program's database description adds (the ledger line's comment, the entry's VAT flag)
+    var db = (AccountsDbUnit.TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)am).GetAccountsDatabase();
+    db.ExecuteNonQueryCommand("ALTER TABLE LedgerEntries ADD COLUMN Comment TEXT(255)");
+    db.ExecuteNonQueryCommand("ALTER TABLE JournalEntries ADD COLUMN IsNotVATTransference BIT");
     var fy = am.NewFinancialYear(new System.DateTime(2024, 1, 1), new System.DateTime(2024, 12, 31)); am.AddOrModifyFinancialYear(fy);
     foreach (var id in new[] { "1910", "3010", "1930" })
     { var a = am.NewAccount(); a.AccountId = id; a.AccountName = "Name" + id; a.AccountType = id == "3010" ? TAccountType.atIncome : TAccountType.atBalance; am.AddOrModifyAccount(a); }
@@ -45,6 +49,18 @@ public class AccountReportsTests
   }
 
   [Fact]
+  public void VoucherPrintsTheEntrysAccountsDebitCreditAndSums()
+  {
+    var (am, fy) = Ledger();
+    var settings = new JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TSettings(am) { UseJournalEntryOriginIds = false };
+    var dp = new DataProviderUnit.TDataProvider();
+    dp.Add("", new JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem(am, settings));
+    var lines = Lines(new JournalVoucherReportUnit.TJournalVoucherReport(dp, settings));
+    Assert.Contains(lines, l => l.StartsWith("Datum: 2024-03-15") && l.Contains("A 1"));
+    Assert.Contains(lines, l => l.StartsWith("Summa"));
+  }
+
+  [Fact]
   public void GeneralLedgerPrintsEachAccountWithItsEntriesAndSums()
   {
     var (am, fy) = Ledger();
@@ -52,8 +68,22 @@ public class AccountReportsTests
     var dp = new DataProviderUnit.TDataProvider();
     dp.Add("", new AccountListReportDataProviderItemUnit.TAccountListReportDataProviderItem(am, settings));
     var lines = Lines(new GeneralLedgerReportUnit.TGeneralLedgerReport(dp, settings));
-    Assert.Contains(lines, l => l.StartsWith("1910"));
-    Assert.Contains(lines, l => l.StartsWith("A 1\t") && l.Contains("2024-03-15"));
+    // 1910's row: date, text, debit, credit, running balance (decimal comma); then its sums; 1930 (no entries) prints nothing
+    Assert.Contains("1910\t2024-03-15\tSale\t100,00\t0,00\t100,00", lines);
+    Assert.Contains("Summa\t\t\t100,00\t0,00", lines);
     Assert.DoesNotContain(lines, l => l.StartsWith("1930"));
+  }
+
+  [Fact]
+  public void AccountStatementPrintsEachAccountOnItsOwnPage()
+  {
+    var (am, fy) = Ledger();
+    var settings = new AccountListReportDataProviderItemUnit.TAccountListReportDataProviderItem.TSettings { FinancialYearUniqueId = fy.UniqueId };
+    var dp = new DataProviderUnit.TDataProvider();
+    dp.Add("", new AccountListReportDataProviderItemUnit.TAccountListReportDataProviderItem(am, settings));
+    var lines = Lines(new AccountStatementReportUnit.TAccountStatementReport(dp, settings));
+    Assert.Contains("1910\tName1910", lines);
+    Assert.Contains("3010\tName3010", lines);
+    Assert.Contains(lines, l => l.StartsWith("A 1\t2024-03-15"));
   }
 }

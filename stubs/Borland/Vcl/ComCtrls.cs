@@ -340,10 +340,12 @@ namespace Borland.Vcl
     internal readonly TCustomListView FOwner; internal readonly List<TListItem> FList = new List<TListItem>();
     public TListItems(TCustomListView AOwner) { FOwner = AOwner; }
     public TCustomListView Owner { get { return FOwner; } }
-    public int Count { get { return FList.Count; } set { } }
-    public TListItem get_Item(int Index) { return FList[Index]; }
+    // Setting Count makes the list virtual (OwnerData, as the .dfm sets it): an item is filled by the owner's OnData when read.
+    bool FVirtual;
+    public int Count { get { return FList.Count; } set { FVirtual = true; while (FList.Count < value) FList.Add(New()); if (FList.Count > value) FList.RemoveRange(value, FList.Count - value); } }
+    public TListItem get_Item(int Index) { var i = FList[Index]; if ((FVirtual || FOwner?.OwnerData == true) && FOwner?.OnData != null) FOwner.OnData(FOwner, i); return i; }
     public void set_Item(int Index, TListItem Value) { FList[Index].Assign(Value); }
-    [System.Runtime.CompilerServices.IndexerName("ItemAt")] public TListItem this[int Index] { get { return FList[Index]; } }
+    [System.Runtime.CompilerServices.IndexerName("ItemAt")] public TListItem this[int Index] { get { return get_Item(Index); } }
     TListItem New() { var i = FOwner != null ? FOwner.CreateListItem() : new TListItem(this); i.FOwner = this; return i; }
     public TListItem Add() { var i = New(); FList.Add(i); if (FOwner != null) FOwner.ItemInserted(i); return i; }
     public TListItem AddItem(TListItem Item, int Index = -1) { var i = New(); if (Item != null) i.Assign(Item); FList.Insert(Index < 0 ? FList.Count : Index, i); if (FOwner != null) FOwner.ItemInserted(i); return i; }
