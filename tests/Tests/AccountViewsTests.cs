@@ -43,3 +43,15 @@ public class AccountViewsTests
     Assert.Equal(CyveviaFormattingUnit.TCyveviaFormatting.FormatNumber(100, false, 2, 2, true), frame.SumCreditValueLabel.Caption);
   }
 }
+
+public class AccountsManagerPaletteTests
+{
+  [Fact]
+  public void RegisterPutsTheViewersAndComboBoxesOnThePalette()
+  {
+    AccountsManagerUIRegisterComponentsUnit.Units.AccountsManagerUIRegisterComponentsUnit.Register();
+    // the palette's classes can then be found by name, as a form's stream names them
+    Assert.Equal(typeof(AccountViewerContainerUnit.TAccountViewerContainer), Borland.Vcl.Units.Classes.FindClass("TAccountViewerContainer").InstanceType);
+    Assert.Equal(typeof(AccountTypeComboBoxUnit.TAccountTypeComboBox), Borland.Vcl.Units.Classes.FindClass("TAccountTypeComboBox").InstanceType);
+  }
+}
