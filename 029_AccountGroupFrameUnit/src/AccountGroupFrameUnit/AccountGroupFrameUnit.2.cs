@@ -40,7 +40,8 @@ namespace AccountGroupFrameUnit
         agcFinancialYearDebitCredit,
         agcPeriodChange,
         agcPeriodClosing,
-        Details = agcFinancialYearDebitCredit // the sort's name for the debit/credit/closing columns
+        Details = agcFinancialYearDebitCredit, // the sort's name for the debit/credit/closing columns
+        agcPeriodData = agcPeriodChange // 001's accounts-balances frame's name for the per-period figures
     }
 
     /// <summary>
