@@ -1,5 +1,4 @@
-// The class references of TMvRichEditForm, TCtrlUtils and TMvRoutineDescriptionModel under the names that the planning
-// frames use (MetaTX.Instance, ScopeSelector); one shared instance each.
+// The class reference of TMvRichEditForm under the names that the planning frames use (MetaTX.Instance, ScopeSelector).
 namespace MvRichEditFormUnit
 {
   partial class TMvRichEditForm
@@ -7,12 +6,4 @@ namespace MvRichEditFormUnit
     public static class MetaTMvRichEditForm { public static readonly Meta Instance = new Meta(); }
     public static Meta ScopeSelector => MetaTMvRichEditForm.Instance;
   }
-}
-namespace ControlUtilsUnit
-{
-  partial class TCtrlUtils { public static class MetaTCtrlUtils { public static readonly jc Instance = new jc(); } }
-}
-namespace MvRoutineDescriptionUnit
-{
-  partial class TMvRoutineDescriptionModel { public static class MetaTMvRoutineDescriptionModel { public static readonly jf Instance = new jf(); } }
 }
