@@ -636,6 +636,7 @@ namespace ReportTypesUnit {
     rs_NewPageBeforeRow = rsUserDefinedPoints, rsStrecthToPageBreak = rsUserDefinedPoints, tsExtraWhitespace = rsUserDefinedPoints,
     rsBigger = rsUserDefinedPoints, rsLarge = rsUserDefinedPoints, rs__2_5_Lines = rsUserDefinedPoints, rsHalf = rsUserDefinedPoints,
     rsEmpty = rsUserDefinedPoints, rs_blank = rsUserDefinedPoints
+    , rsStandard = rs1, kNewRow = rs1 // 029's reports
 }
                       public enum TScalingMode : byte {
     smNoMovingOrScaling, 
@@ -653,6 +654,7 @@ namespace ReportTypesUnit {
     taLeftTab = tabLeft, taLeftBottom = tabLeft, LeftAlignment = tabLeft, taLeftAlignment = tabLeft, taBoth = tabLeft,
     Right = tabRight, AlignRight = tabRight, align_right = tabRight, RightJustify = tabRight, taRightAdjust = tabRight, taRightAdjusted = tabRight,
     taRightTab = tabRight, taRightBottom = tabRight, taAbsoluteBehaviour = tabRight, Center = tabCenter, Middle = tabCenter, align_center = tabCenter
+    , kLeft = tabLeft, kRight = tabRight, ta_Left = tabLeft, ta_Right = tabRight // 029's account statement and general ledger reports
 }
                       public enum TViewPortType : byte {
     vptPrinter, 
