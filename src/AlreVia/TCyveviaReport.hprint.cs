@@ -1,12 +1,10 @@
 // AlreVia (040): the forms of TCyveviaReport's members that 001's printouts use and 040 does not declare: LongTextSplit
-// without its DeleteTrim flag (its declared default, false; a dozen callers), TextPrint without its alignment (left; some
-// eighty callers in three printouts), and TCyveviaReport's class reference under the
+// without its DeleteTrim flag (its declared default, false; a dozen callers), and TCyveviaReport's class reference under the
 // obfuscated name (with its shared instance) that TOverallAuditStrategySVE's class reference derives from.
 namespace AlreVia
 {
   partial class TCyveviaReport
   {
-    public void TextPrint(string aTxt, double aXPos, string aFont) => TextPrint(aTxt, aXPos, aFont, ReportTypesUnit.TTabAlignment.tabLeft);
     public MemoTextSplitUnit.TMemoLines LongTextSplit(string aTxt, double aFrXPos, double aToXPos, string aFont) => LongTextSplit(aTxt, aFrXPos, aToXPos, aFont, false);
 
     public class __n14561de634756e06ffd199b7 : an

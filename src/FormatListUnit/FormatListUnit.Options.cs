@@ -31,5 +31,5 @@ namespace FormatListUnit
   partial class TFormatFloat { public TFormatFloat(TShowZero ShowZero, TShowThousandOptions ShowThousandOptions, string ShowThousandCustom, bool ChangeSign, TDecimalSeparator DecSeparator, int MaxDec, int MinDec, TFormatFloatStyle i) : this(ShowZero, ShowThousandOptions, ShowThousandCustom, ChangeSign, DecSeparator, MaxDec, MinDec, CreateNoId.NoId) { } }
   public enum TFormatDateTimeStyle : byte { kStandard } public enum TFormatFloatStyle : byte { kStandard }
   partial class TFormatDateTime { public TFormatDateTime(string Format, int NoId) : this(Format, CreateNoId.NoId) { } } // the marker passed as 0
-  partial class TFormatDateTime { public enum __n70abf4b4c7bcb25c2806b24e : byte { dtShortDate } public TFormatDateTime(string Format, __n70abf4b4c7bcb25c2806b24e i) : this(Format, CreateNoId.NoId) { } }
+  partial class TFormatDateTime { public enum __n70abf4b4c7bcb25c2806b24e : byte { dtShortDate, ftFormat /* 001's strategy printout's name */ } public TFormatDateTime(string Format, __n70abf4b4c7bcb25c2806b24e i) : this(Format, CreateNoId.NoId) { } }
 }

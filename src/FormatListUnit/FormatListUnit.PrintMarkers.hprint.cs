@@ -22,8 +22,6 @@ namespace FormatListUnit
   partial class TFormatDateTime
   {
     public const CreateNoId fmtTSimple = CreateNoId.NoId;
-    public enum __n70abf4b4c7bcb25c2806b24e : byte { ftFormat }
-    public TFormatDateTime(string Format, __n70abf4b4c7bcb25c2806b24e i) : this(Format, CreateNoId.NoId) { }
   }
   partial class TFormatFieldData { public void Free() => Borland.Delphi.TObjectHelper.Free(this); }
 }
