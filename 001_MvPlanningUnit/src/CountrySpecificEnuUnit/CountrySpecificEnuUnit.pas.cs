@@ -74,18 +74,18 @@ namespace CountrySpecificEnuUnit
         "{1C502C59-9E13-4772-B21E-6ABC3D5642B6}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       // Command items name a view to show by string, not a model class. The string must match a
       // command known elsewhere.
-      InfoDataItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      InfoDataItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TCommandItemMd(
         "ShowAccountBalanceView",
         "Accounts balance",
         MvNavigationTreeUnit.TItemType.tmNothing,
-        "{0BE86A1B-AD4C-484B-8367-87D37CB92DD9}", false, false, false), true), true));
-      InfoDataItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{0BE86A1B-AD4C-484B-8367-87D37CB92DD9}", false, false, false), true), true);
+      InfoDataItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TCommandItemMd(
         "ShowAccountRowManagerView",
         "Accountsections",
         MvNavigationTreeUnit.TItemType.tmNothing,
-        "{C49DA2CE-2719-4155-B19A-8022D9DB08DA}", false, false, false), true), true));
+        "{C49DA2CE-2719-4155-B19A-8022D9DB08DA}", false, false, false), true), true);
     }
 
     /// <summary>
@@ -197,25 +197,25 @@ namespace CountrySpecificEnuUnit
         "Description of the business/summary",
         1018,
         "{9CBDAC89-FCE4-4414-A80B-3D474355CBA6}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true), true), true);
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TBusinessDescriptionModel))),
         "business",
         "Activities and business operations",
         914,
-        "{0FB35BC5-4C43-4266-8D42-7551D61B7961}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{0FB35BC5-4C43-4266-8D42-7551D61B7961}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TOwnerManagementDescriptionModel))),
         "owner-and-management",
         "Stakeholders interests and general conditions",
         915,
         "{E1AE7843-CE7F-43B1-B47E-A0FF4DA0B26F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvKeyRatioModel))),
         "Ratios",
         1165,
-        "{28E899DD-7883-40D9-BA88-32A768CEE3C3}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
+        "{28E899DD-7883-40D9-BA88-32A768CEE3C3}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
         "historical-development",
@@ -234,13 +234,13 @@ namespace CountrySpecificEnuUnit
         "Long-term plans",
         917,
         "{E6869588-7EA3-4416-97E8-48ED8387A099}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
         "business-situation",
         "Market conditions and critical success factors",
         918,
-        "{EC73C668-2649-45E2-8843-CB82CF6DF507}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{EC73C668-2649-45E2-8843-CB82CF6DF507}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
         "organization",
@@ -271,49 +271,49 @@ namespace CountrySpecificEnuUnit
         "Products/production/services",
         951,
         "{81956062-7436-4F4B-8B5E-0ADF811FB5A5}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
         "financial-control",
         "Accountancy and financial management",
         953,
-        "{5675914F-85C4-41E3-98EA-C8CD2D551242}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{5675914F-85C4-41E3-98EA-C8CD2D551242}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TBookkeepingPrinciplesCompanyDescriptionModel))),
         "Accounting principles and other matters",
         911,
-        "{E7D3D0EE-29C1-4F19-BF0B-0D88F78507D2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{E7D3D0EE-29C1-4F19-BF0B-0D88F78507D2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TInformationSystemCompanyDescriptionModel))),
         "IT systems",
         954,
-        "{87A46439-2DE1-4F76-A7DD-438A9B53A601}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
+        "{87A46439-2DE1-4F76-A7DD-438A9B53A601}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
         "other",
         "Other knowledge about the company",
         955,
         "{7B18ABB3-4B8F-4DAB-9D04-852F23D11318}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvMaterialityNumberModel))),
         "Materiality and tolerable error",
         1168,
-        "{0FE2733A-CE54-40C3-964C-3049C5222EE2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{0FE2733A-CE54-40C3-964C-3049C5222EE2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TItEnvironmentCompanyDescriptionModel))),
         "Evaluating internal control on a company level",
         1321,
-        "{FA24AD49-1F97-4E86-A67C-C3BA173EB432}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
-      CompanyDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{FA24AD49-1F97-4E86-A67C-C3BA173EB432}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
+      CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TInregularityAndErrorsCompanyDescriptionModel))),
         "Evaluating the risk of fraud",
         1315,
-        "{0B0012CD-7AA0-4229-BE89-C504D4CC6105}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
+        "{0B0012CD-7AA0-4229-BE89-C504D4CC6105}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       MvNavigationTreeUnit.TItemMd GeneralRoutineDescriptionItem;
       // The transaction-flow head holds one TMvRoutineDescription_Model per upper-case key, such
       // as PURCHASE or SALE. The key alone tells these forms apart.
@@ -326,40 +326,40 @@ namespace CountrySpecificEnuUnit
         "Description of flows of transactions with \"what could go wrongs\"",
         1355,
         "{B76488B0-B456-4078-8C72-AB91D6C1C3D6}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "PURCHASE",
         "Purchases",
         964,
-        "{B6D95957-1371-4A6E-8EF5-833ADCE33FC9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{B6D95957-1371-4A6E-8EF5-833ADCE33FC9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "SALE",
         "Sales",
         965,
-        "{ACE7BD0C-A098-43BF-AAD9-453706349263}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{ACE7BD0C-A098-43BF-AAD9-453706349263}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "SALARY",
         "Payroll",
         966,
-        "{BBFC27C6-7C3E-4AD0-A122-E31A8F46E19B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{BBFC27C6-7C3E-4AD0-A122-E31A8F46E19B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "STOCK",
         "Inventory",
         1110,
         "{72A5C5C8-4D98-461C-8309-68E74E373FC5}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "PAYMENT",
         "Cash and bank accounts",
         967,
-        "{137232C8-A4FF-431A-81B1-7A25F56015E2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{137232C8-A4FF-431A-81B1-7A25F56015E2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "OTHER",
@@ -367,27 +367,27 @@ namespace CountrySpecificEnuUnit
         968,
         "{C6AA6E19-E639-490D-B8A4-B64568FAFE9C}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       // ACCOUNTING and IT-PROCESS set the first flag to true, unlike the other flows.
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "ACCOUNTING",
         "Financial statement close process",
         963,
-        "{97588A67-7A27-4482-BC74-EEBDE72066C9}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{97588A67-7A27-4482-BC74-EEBDE72066C9}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
         "IT-PROCESS",
         "General IT controls",
         1316,
-        "{B06352EC-82C4-46BB-B079-2904C5A9C494}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
-      GeneralRoutineDescriptionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{B06352EC-82C4-46BB-B079-2904C5A9C494}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
+      GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescriptionConsiderModel))),
         "consider",
         "Summary of internal control on transaction classes",
         1317,
-        "{DB819544-6EE1-436F-8359-43BC68E394BB}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{DB819544-6EE1-436F-8359-43BC68E394BB}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       MvNavigationTreeUnit.TItemMd PlanningSummaryItem;
       // The audit strategy head groups the risk analysis, prior-year issues, budget, instructions
       // and sampling forms.
@@ -400,40 +400,40 @@ namespace CountrySpecificEnuUnit
         "Audit strategy/summary (ASM)",
         1173,
         "{D0773E93-70D1-4AC7-80DC-FE5DE03D49A9}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true), true), true);
-      PlanningSummaryItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRiskAnalysisPlanningModel))),
         "Risk analysis",
         1363,
-        "{2DC44B55-22F2-4E1D-9307-BB15F373FAA9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
-      PlanningSummaryItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{2DC44B55-22F2-4E1D-9307-BB15F373FAA9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
+      PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvEventsAndObservationsPlanningModel))),
         "Issues from prior year audits",
         1169,
-        "{1F8D8DDC-75CA-486B-A282-29B9365AAD6F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
+        "{1F8D8DDC-75CA-486B-A282-29B9365AAD6F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       PlanningSummaryItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvEvalEmphasisAndMethodPlanningModel))),
         "Other qualitative considerations",
         1171,
         "{9DA805FB-29A8-47E2-83C7-5B894F5D75E8}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
-      PlanningSummaryItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvBudgetPlanningModel))),
         "Audit budget",
         1172,
-        "{BACDD4CF-6423-47AA-BC33-7DA8F431D501}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
+        "{BACDD4CF-6423-47AA-BC33-7DA8F431D501}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       PlanningSummaryItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvInstructionsPlanningModel))),
         "Instructions to/from other auditors",
         1318,
         "{B0DA4CEF-39B3-461C-9EF4-00C3BE63ECEA}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
-      PlanningSummaryItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvSelectionPlanningModel))),
         "Sampling tests and methods",
         1361,
-        "{52DACA35-8497-4F36-9C97-FAACC9A08946}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
+        "{52DACA35-8497-4F36-9C97-FAACC9A08946}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       // The variable is reassigned to attach the combined risk assessment directly under TreeItem.
       // Nothing is added beneath it.
       PlanningSummaryItem = (MvNavigationTreeUnit.TItemMd
@@ -833,43 +833,43 @@ namespace CountrySpecificEnuUnit
         "Program for general audit procedures",
         1342,
         "{FF09814C-C886-49AC-B435-A958D0913B31}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvBookkeepingCACheckListModel))),
         "bookkeeping-act",
         "Bookkeeping rules",
         0,
-        "{912A25E8-B91A-4784-8914-42F53011C27B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{912A25E8-B91A-4784-8914-42F53011C27B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvMoneyCACheckListModel))),
         "money-laundering",
         "The \"money laundering\" regulation",
         0,
-        "{5CD1BE06-040C-4383-8DAD-689450CB8ABB}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{5CD1BE06-040C-4383-8DAD-689450CB8ABB}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvEvaluationCACheckListModel))),
         "evaluation-of-irregularity-and-errors",
         "Assessment of fraud and errors",
         0,
-        "{A8BEE98D-3BFF-4F21-853E-502086E591C3}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
+        "{A8BEE98D-3BFF-4F21-853E-502086E591C3}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       // This entry reuses TMvEvaluationCACheckListModel. The key "communication" keeps it apart
       // from the fraud assessment entry above.
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvEvaluationCACheckListModel))),
         "communication",
         "Communication of audit matters",
         0,
-        "{C89FD493-DCD3-4AD4-AA45-E3B49B42ED6A}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{C89FD493-DCD3-4AD4-AA45-E3B49B42ED6A}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvRelatedCACheckListModel))),
         "related-party",
         "Related parties",
         0,
-        "{4D3D1AEB-FFE6-4B0B-BDDE-0783E4ED8504}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
+        "{4D3D1AEB-FFE6-4B0B-BDDE-0783E4ED8504}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       // This entry passes two integers, 0 and 0, using the constructor form seen at "Team
       // members".
       ClosingAuditItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
@@ -885,27 +885,27 @@ namespace CountrySpecificEnuUnit
         "The work of related auditors and other auditors",
         0,
         "{2AEF1150-8E0B-43DE-BA53-7E99141242DD}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true);
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvEventCACheckListModel))),
         "event-after-the-balance-sheet-date",
         "Subsequent events",
         0,
-        "{597CFCA2-3C8C-469B-BE24-29CC16952328}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{597CFCA2-3C8C-469B-BE24-29CC16952328}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvGoingCACheckListModel))),
         "going-on-concern",
         "Going concern",
         0,
-        "{439CFDA2-BE9B-4734-BBC3-C550FAC88A70}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
-      ClosingAuditItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{439CFDA2-BE9B-4734-BBC3-C550FAC88A70}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
+      ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvStatementCACheckListModel))),
         "written-statement-from-the-board-of-directors",
         "Management representations",
         0,
-        "{EAF239D4-173E-45AC-8F05-166FBA40150E}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true));
+        "{EAF239D4-173E-45AC-8F05-166FBA40150E}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       MvNavigationTreeUnit.TItemMd AssessorItem;
       // The review heads use the keyed constructor form with the key "head". They are attached to
       // TreeItem beside the workpaper groups.
@@ -919,14 +919,14 @@ namespace CountrySpecificEnuUnit
         0,
         0,
         "{8F5878DC-382F-45CA-8AB8-82F2EA9B8DAE}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
-      AssessorItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      AssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvAssessMModel))),
         "assesm",
         "The board of directors report",
         0,
         0,
-        "{396D5E57-5C0B-47BD-9D4B-664CCFF2A38B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{396D5E57-5C0B-47BD-9D4B-664CCFF2A38B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       AssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvAccountingNoteModel))),
@@ -968,14 +968,14 @@ namespace CountrySpecificEnuUnit
         1350,
         "{0F4B6E3F-E426-4487-947E-B7FBAFD621F6}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       // SetSmallDocumentation is applied twice to the same item, each time with true.
-      FinalAssessorItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      FinalAssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvReviewAccountsMModel))),
         "Accounts",
         "Review",
         0,
-        "{F1DA8AD0-61FB-4979-BEC5-E4043AB7B079}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true), true));
+        "{F1DA8AD0-61FB-4979-BEC5-E4043AB7B079}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true), true);
     }
 
     /// <summary>
@@ -992,33 +992,33 @@ namespace CountrySpecificEnuUnit
         "Conclusion",
         1356,
         "{CE1689C6-E175-487F-B1F0-7A2B5F1C297D}", true, true, MvNavigationTreeUnit.TItemType.tmHead, true), true), true);
-      ConclusionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+      ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvErrorNotationSummaryModel))),
         "total-error",
         "Summary of audit differences",
         1360,
-        "{15414AD5-3CD9-4C64-8AAF-7F7C43726413}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
-      ConclusionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{15414AD5-3CD9-4C64-8AAF-7F7C43726413}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
+      ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvKeyRatioSummaryReviewModel))),
         "Ratio analysis",
         1358,
-        "{4A20083F-2D6D-4C67-9AFA-5D7B8A0C850F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
-      ConclusionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{4A20083F-2D6D-4C67-9AFA-5D7B8A0C850F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
+      ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvSummaryReviewOneModel))),
         "Summary of audit procedures",
         1343,
-        "{E8E97DB5-22E0-43FA-AE92-185C780FE27B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true));
-      ConclusionItem.AddModel((TEnuCountrySpecific.SetSmallDocumentation
+        "{E8E97DB5-22E0-43FA-AE92-185C780FE27B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
+      ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
         TMd.ClassName(TMd.MetaOf(typeof(TMvFirstEACheckListModel))),
         "reviewing-audit-summery",
         "Summary review memorandum",
         0,
         0,
-        "{B3B862F5-11DE-40A2-90F7-6F36BFF090DF}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true));
+        "{B3B862F5-11DE-40A2-90F7-6F36BFF090DF}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
     }
 
     /// <summary>

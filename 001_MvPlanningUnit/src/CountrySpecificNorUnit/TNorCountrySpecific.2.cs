@@ -30,7 +30,7 @@ namespace CountrySpecificNorUnit {
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc),
-                true);
+                true) as MvNavigationTreeUnit.TItemMd;
 
             // Only this call keeps its result in vMdJudg. The node is still added under vMd
             // whether or not the variable is read.
@@ -42,7 +42,7 @@ namespace CountrySpecificNorUnit {
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc),
-                true);
+                true) as MvNavigationTreeUnit.TItemMd;
 
             // The string "data-evaluation" is the key passed along with the shared checklist model
             // class. It ties this node to its data, so renaming it separates the node from
@@ -128,7 +128,7 @@ namespace CountrySpecificNorUnit {
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc),
-                true);
+                true) as MvNavigationTreeUnit.TItemMd;
 
             // Many company description items share one model class and differ only by the key
             // string, such as "business" here or "historical-development" below. The key must stay
@@ -332,7 +332,7 @@ namespace CountrySpecificNorUnit {
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc),
-                true);
+                true) as MvNavigationTreeUnit.TItemMd;
             // This runs after the head exists and before the routine forms are added. Whatever it
             // adds under vMd therefore comes ahead of PURCHASE and the other processes. Moving the
             // call after them changes where those nodes appear.
@@ -425,7 +425,7 @@ namespace CountrySpecificNorUnit {
                     MvNavigationTreeUnit.TAmountOfDocumentationSet.amMinimal | MvNavigationTreeUnit.TAmountOfDocumentationSet.amLimited
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full),
-                true);
+                true) as MvNavigationTreeUnit.TItemMd;
 
             // The last top-level node, shown at Minimal, Limited, Full and Full_Full only. It is
             // hidden at Full_Min, Full_Lim and Full_Acc. Nothing is added under it after this
@@ -436,7 +436,7 @@ namespace CountrySpecificNorUnit {
                     "{19F99288-442A-4C57-B34A-FA73E494E9FF}", false, false, MvNavigationTreeUnit.TItemType.itForm, true),
                     MvNavigationTreeUnit.TAmountOfDocumentationSet.amMinimal | MvNavigationTreeUnit.TAmountOfDocumentationSet.amLimited
                     | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full),
-                true);
+                true) as MvNavigationTreeUnit.TItemMd;
         }
     }
 }

@@ -612,7 +612,7 @@ namespace CountrySpecificSveUnit
         
         public override string GetCurrentAuditReportGuid()
         {
-            return TMvAuditReportSveModel.GetCurrentAuditReportGuid(FAppStorageUnit);
+            return TMvAuditReportSveModel.GetCurrentAuditReportGuid(TMvAuditReportSveModel.ld.bsf, FAppStorageUnit);
         } // GetCurrentAuditReportGuid
         
         public override string GetAuditReportSettingsItemMdGuid()
@@ -633,10 +633,10 @@ namespace CountrySpecificSveUnit
             TRbCompanyType CompanyTypeSve;
             
             Result = "";
-            tmp = TMvAuditReportSveModel.GetAuditReportModel(FAppStorageUnit, TCompData.MakeYearsStr(1), TMvAuditReportSveModel.HardCodedFormId());
+            tmp = TMvAuditReportSveModel.GetAuditReportModel(TMvAuditReportSveModel.ld.bsf, FAppStorageUnit, TCompData.MakeYearsStr(1), TMvAuditReportSveModel.ld.bsf.HardCodedFormId());
             if (tmp != null) {
-                CompanyTypeSve = TAuditReportSveFrame.GetCompanyType(tmp);
-                Result = TMvAuditReportSveModel.CompanyTypeToStr(CompanyTypeSve);
+                CompanyTypeSve = TAuditReportSveFrame.GetCompanyType(TAuditReportSveFrame.le.bsg, tmp);
+                Result = TMvAuditReportSveModel.CompanyTypeToStr(TMvAuditReportSveModel.ld.bsf, CompanyTypeSve);
                 if (string.IsNullOrEmpty(Result)) Result = Guid;
             }
             return Result;

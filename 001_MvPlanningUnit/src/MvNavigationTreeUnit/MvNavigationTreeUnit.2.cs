@@ -120,6 +120,7 @@ namespace MvNavigationTreeUnit
 		riOverallAuditPlan = 0x1,
 		riTotalAuditPlan = 0x2,
 		riNone = 0x3,
+		itNoReports = riNone, // TSveCountrySpecific's name
 	}
 	[Flags]
 	[TSetElementTypeAttribute(typeof(MvNavigationTreeUnit.TReportId))]

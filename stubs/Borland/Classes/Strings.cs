@@ -11,9 +11,10 @@ namespace Borland.Vcl
   public enum TDuplicates { dupIgnore, dupAccept, dupError }
   public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
 
-  public abstract class TStrings : MarshalByRefObject, IEnumerable
+  public abstract class TStrings : MarshalByRefObject, IEnumerable, IDisposable
   {
     public void Free() { Clear(); }
+    public void Dispose() { Free(); }
     int FUpdateCount;
     public TStrings() { }
     public abstract int Count { get; }
