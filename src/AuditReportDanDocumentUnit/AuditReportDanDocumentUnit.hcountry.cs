@@ -4,7 +4,6 @@ namespace AuditReportDanDocumentUnit
 {
   partial class TMvAuditReportDanModel
   {
-    public abstract class MetaTMvAuditReportDanModel : mu { public static new mu Instance => mu.btv; }
-    public abstract class ClassRef : MetaTMvAuditReportDanModel { }
+    public abstract class ClassRef : mu { public static new mu Instance => mu.btv; }
   }
 }

@@ -5,6 +5,5 @@ namespace MvAnalysisHeadUnit
   partial class TMvAnalysisHeadModel
   {
     public abstract class ClassRef : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TMvAnalysisHeadModel)); }
-    public abstract class Meta : ClassRef { }
   }
 }

@@ -6,14 +6,12 @@ namespace MvDiagram_AnalysisUnit
   {
     public new abstract class MetaClass : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TMvDiagram_AnalysisHead_Model)); }
     public abstract class ClassRef : MetaClass { }
-    public abstract class Meta : MetaClass { }
     public static MvModelUnit.TMd.MetaClass MvDiagram_AnalysisHead_ModelClass() => MetaClass.Instance;
   }
   partial class TMvDiagram_Analysis_Model
   {
     public new abstract class MetaClass : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TMvDiagram_Analysis_Model)); }
     public abstract class ClassRef : MetaClass { }
-    public abstract class Meta : MetaClass { }
     public static MvModelUnit.TMd.MetaClass MvDiagram_Analysis_ModelClass() => MetaClass.Instance;
   }
 }

@@ -26,8 +26,4 @@ namespace MvPlanningUnit
   {
     public abstract class MetaTMvRelationLetterModel : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TMvRelationLetterModel)); }
   }
-  partial class TMvSummaryPlanningModel
-  {
-    public abstract class MetaTMvSummaryPlanningModel : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TMvSummaryPlanningModel)); }
-  }
 }

@@ -635,7 +635,7 @@ namespace CountrySpecificSveUnit
             Result = "";
             tmp = TMvAuditReportSveModel.GetAuditReportModel(TMvAuditReportSveModel.ld.bsf, FAppStorageUnit, TCompData.MakeYearsStr(1), TMvAuditReportSveModel.ld.bsf.HardCodedFormId());
             if (tmp != null) {
-                CompanyTypeSve = TAuditReportSveFrame.GetCompanyType(TAuditReportSveFrame.le.bsg, tmp);
+                CompanyTypeSve = TAuditReportSveFrame.GetCompanyType(null, tmp);
                 Result = TMvAuditReportSveModel.CompanyTypeToStr(TMvAuditReportSveModel.ld.bsf, CompanyTypeSve);
                 if (string.IsNullOrEmpty(Result)) Result = Guid;
             }

@@ -1,9 +1,0 @@
-// MvKeyRatioSummaryReviewUnit (001): the class references of its classes under the names the country navigation trees (CountrySpecific*) use;
-// each stands for the class' own class reference (abstract, so the class keeps its own).
-namespace MvKeyRatioSummaryReviewUnit
-{
-  partial class TMvKeyRatioSummaryReviewModel
-  {
-    public abstract class MetaTMvKeyRatioSummaryReviewModel : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TMvKeyRatioSummaryReviewModel)); }
-  }
-}
