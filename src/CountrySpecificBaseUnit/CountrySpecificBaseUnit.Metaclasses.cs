@@ -1,10 +1,12 @@
-// CountrySpecificBaseUnit (001): the class methods in the form the country trees call them
+// CountrySpecificBaseUnit (001): the unit's own class reference (Globals.Instance: TBaseCountrySpecific's, which the navigation
+// tree items call the class methods on); the class methods in the form the country trees call them
 // (without the class reference, which they do not read, or without the flag, which is true then).
 using MvNavigationTreeUnit;
 namespace CountrySpecificBaseUnit
 {
   partial class TBaseCountrySpecific
   {
+    public static class Globals { public static fm Instance => fm.bms; }
     public static TItemMd SetSmallDocumentation(fm Self, TItemMd aItem) => SetSmallDocumentation(Self, aItem, true);
     public static TItemMd SetAptaDocumentationDependent(fm Self, TItemMd aItem) => SetAptaDocumentationDependent(Self, aItem, true);
     public static TItemMd SetSmallDocumentation(TItemMd aItem, bool smallDoc = true) => SetSmallDocumentation(fm.bms, aItem, smallDoc);
