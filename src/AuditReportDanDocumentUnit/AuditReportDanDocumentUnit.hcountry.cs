@@ -5,6 +5,5 @@ namespace AuditReportDanDocumentUnit
   partial class TMvAuditReportDanModel
   {
     public abstract class ClassRef : mu { public static new mu Instance => mu.btv; }
-    public abstract class ClassRef : mu { }
   }
 }

@@ -1,4 +1,4 @@
-// CountrySpecificBaseUnit (001): the unit's own class reference (Globals.Instance: TBaseCountrySpecific's, which the navigation
+// CountrySpecificBaseUnit (001): the shared instance of the class reference fm (its class constructor sets it), the unit's own class reference (Globals.Instance: TBaseCountrySpecific's, which the navigation
 // tree items call the class methods on); the class methods in the form the country trees call them
 // (without the class reference, which they do not read, or without the flag, which is true then).
 using MvNavigationTreeUnit;
@@ -6,6 +6,7 @@ namespace CountrySpecificBaseUnit
 {
   partial class TBaseCountrySpecific
   {
+    partial class fm { public static fm bms; }
     public static class Globals { public static fm Instance => fm.bms; }
     public static TItemMd SetSmallDocumentation(fm Self, TItemMd aItem) => SetSmallDocumentation(Self, aItem, true);
     public static TItemMd SetAptaDocumentationDependent(fm Self, TItemMd aItem) => SetAptaDocumentationDependent(Self, aItem, true);

@@ -1,4 +1,4 @@
-// MvNavigationTreeUnit: the report node for a report id (captioned with the id's name), TItemMd's Tellanex dependence under the name the country classes use (Apta); the work paper item's constructor from a form id (the post) and a work paper kind, which the
+// MvNavigationTreeUnit: TItemMd's Tellanex dependence under the name the country classes use (Apta); the work paper item's constructor from a form id (the post) and a work paper kind, which the
 // metaclass and the country navigation trees call; the item opens a TMvWorkPaperModel (as the conversions set it).
 namespace MvNavigationTreeUnit
 {
@@ -9,5 +9,4 @@ namespace MvNavigationTreeUnit
     { FKind = Kind; }
   }
   partial class TItemMd { public bool AptaDocumentationDependent { get => TellanexDocumentationDependent; set => TellanexDocumentationDependent = value; } }
-  partial class TReportToWp { public TReportToWp(TReportId ReportId) : base(TReportIdToString(ReportId), "") { FReportId = ReportId; } }
 }
