@@ -4,6 +4,6 @@ namespace AuditReportDanDocumentUnit
 {
   partial class TMvAuditReportDanModel
   {
-    public abstract class ClassRef : mu { }
+    public abstract class ClassRef : mu { public static new mu Instance => mu.btv; }
   }
 }
