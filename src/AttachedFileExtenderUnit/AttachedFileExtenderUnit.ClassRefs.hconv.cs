@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace AttachedFileExtenderUnit
 {
-  partial class TAttachedFilesExtender { public static new class Meta { public static TAttachedFilesExtender.gj Instance => TAttachedFilesExtender.gj.bnp; } partial class gj { public static gj bnp; } }
+  partial class TAttachedFilesExtender { public static new class Meta { public static TAttachedFilesExtender.gj Instance => TAttachedFilesExtender.gj.bnp; } partial class gj { public static gj bnp; } public static string GetUniqueExtenderId(gj Self) => GetUniqueExtenderId(); }
 }

@@ -10,5 +10,8 @@ namespace AuditConversionDanUnit
       Self.FindTreeNodeAndFormMd(Guid, out ItemMd, out FormMd);
       if (FormMd != null) foreach (string Key in Keys) FormMd.AddModel(new MvModelUnit.TBoolMd(Key, false, true), false);
     }
+    // CnvTreeItemAndFormModel's names for the form record's routines
+    private static string GetFormModelAddress(ref TFormConversion Conversion) => GetFormPath(ref Conversion);
+    private static void ConvertFormModel(ref TFormConversion Conversion, MvModelUnit.TMd OldFormMd) => ReplaceOldFormMd(ref Conversion, OldFormMd);
   }
 }

@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace FieldNoteExtenderUnit
 {
-  partial class TFieldNoteExtender { public static new class Meta { public static TFieldNoteExtender.we Instance => TFieldNoteExtender.we.cdc; } }
+  partial class TFieldNoteExtender { public static new class Meta { public static ClassRef Instance => ClassRef.Instance; } }
 }

@@ -4,3 +4,12 @@ namespace MvDocumentationGuideUnit
 {
   partial class TMvDocumentationGuideModel { public static new class Meta { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel Instance => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } public static class hu { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel bpa => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } partial class MetaTMvDocumentationGuideModel { public static MetaTMvDocumentationGuideModel bpa; } }
 }
+namespace MvDocumentationGuideUnit
+{
+  // the class methods as the conversion units call them, without the class reference (Self is not read)
+  partial class TMvDocumentationGuideModel
+  {
+    public static bool LargeDocumentation(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => LargeDocumentation((MetaClass)null, AppStorageUnit);
+    public static bool MinimalDocumentation(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => MinimalDocumentation((MetaClass)null, AppStorageUnit);
+  }
+}

@@ -4,3 +4,11 @@ namespace MvErrorNotationSummaryDocumentUnit
 {
   partial class TMvErrorNotationSummaryModel { public class ln : AuditFormMdUnit.TAuditFormMd.gb { public ln() { FInstanceTypeHandle = typeof(TMvErrorNotationSummaryModel).TypeHandle; } public static readonly ln bsp = new ln(); } public static new class Meta { public static TMvErrorNotationSummaryModel.ln Instance => TMvErrorNotationSummaryModel.ln.bsp; } public static new class MetaTMvErrorNotationSummaryModel { public static TMvErrorNotationSummaryModel.ln Instance => TMvErrorNotationSummaryModel.ln.bsp; } }
 }
+namespace MvErrorNotationSummaryDocumentUnit
+{
+  partial class TMvErrorNotationSummaryModel
+  {
+    // with the class reference the callers hold (Self is not read)
+    public static TMvErrorNotationSummaryModel GetErrorNotationSummaryModel(ln Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => GetErrorNotationSummaryModel((Borland.Delphi.TMetaClass)null, AppStorageUnit);
+  }
+}

@@ -39,7 +39,7 @@ namespace AuditConversionDanUnit
             MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 OldFormMdClass
         )
         {
-            TCnvTreeItemFrame V = new TCnvTreeItemFrame();
+            TFormConversion V = new TFormConversion();
 
             V.OldFormMdClass = OldFormMdClass;
             V.FormId = FormId;

@@ -11,7 +11,7 @@ namespace AuditConversionNorUnit
     /// Same fields as the Danish form record; a default instance holds null for both.
     /// </summary>
     [StructLayout(LayoutKind.Auto)]
-    internal struct FormItemRecordNorwegian
+    internal partial struct FormItemRecordNorwegian
     {
         public string FormId;
         public TMvFormItemMd FormItemMd;

@@ -32,7 +32,7 @@ namespace AuditConversionNorUnit
         protected internal override void FileNeedsConversion(VersionUnit.TBuildVersion FileVersion, VersionUnit.TBuildVersion AppVersion)
         {
             AuditStorageUnit.TAuditStorageUnit AuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit) this.AppStorageUnit;
-            LogNetUnit.TLog.Msg(LogNetUnit.TLog.LogEventKind.Instance, "{243BCF93-CA10-4CB1-8089-D49E52348134}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, System.String.Concat(Borland.Vcl.Units.SysUtils.Format("TAuditConversionNor.FileNeedsConversion START [%S] [%S] [", (object[]) new System.Object[]{(object) FileVersion.ToString(), (object) AppVersion.ToString()}), AuditBasicUnit.TAuditBasic.StorageUnitToString(AuditBasicUnit.TAuditBasic.StorageUnitKind.Instance, AuditStorageUnit), "]"));
+            LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{243BCF93-CA10-4CB1-8089-D49E52348134}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, System.String.Concat(Borland.Vcl.Units.SysUtils.Format("TAuditConversionNor.FileNeedsConversion START [%S] [%S] [", (object[]) new System.Object[]{(object) FileVersion.ToString(), (object) AppVersion.ToString()}), AuditBasicUnit.TAuditBasic.StorageUnitToString(AuditBasicUnit.TAuditBasic.StorageUnitKind.Instance, AuditStorageUnit), "]"));
             // Starts as "Error" and becomes "Ok" only after every step has returned. The END log
             // in the finally block therefore reports failure for any exception, including one
             // thrown while logging.
@@ -141,7 +141,7 @@ namespace AuditConversionNorUnit
                 }
                 catch (System.Exception E)
                 {
-                    LogNetUnit.TLog.Msg(LogNetUnit.TLog.LogEventKind.Instance, "{9D51023A-E6C5-43D2-AF1B-11324E814C84}", LogNetUnit.TLogLevel.llError, LogNetUnit.TLogType.ltError, Borland.Vcl.Units.SysUtils.Format("FileNeedsConversion Exception [Class=%S] \"%S\" \"%S\"", (object[]) new System.Object[]{(object) Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) E)), (object) E.Message, (object) E.StackTrace}));
+                    LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{9D51023A-E6C5-43D2-AF1B-11324E814C84}", LogNetUnit.TLogLevel.llError, LogNetUnit.TLogType.ltError, Borland.Vcl.Units.SysUtils.Format("FileNeedsConversion Exception [Class=%S] \"%S\" \"%S\"", (object[]) new System.Object[]{(object) Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) E)), (object) E.Message, (object) E.StackTrace}));
                     // The exception is logged with its class, message and stack trace, and then
                     // rethrown unchanged. Callers still see the failure, and the finally block
                     // still logs END with "Error".
@@ -151,7 +151,7 @@ namespace AuditConversionNorUnit
             }
             finally
             {
-                LogNetUnit.TLog.Msg(LogNetUnit.TLog.LogEventKind.Instance, "{2ED5B212-0378-4D7C-8830-1413681CE010}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, System.String.Concat(new string[] {"TAuditConversionNor.FileNeedsConversion END [", ConversionStatus, "] [", AuditBasicUnit.TAuditBasic.StorageUnitToString(AuditBasicUnit.TAuditBasic.StorageUnitKind.Instance, AuditStorageUnit), "]"}));
+                LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{2ED5B212-0378-4D7C-8830-1413681CE010}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, System.String.Concat(new string[] {"TAuditConversionNor.FileNeedsConversion END [", ConversionStatus, "] [", AuditBasicUnit.TAuditBasic.StorageUnitToString(AuditBasicUnit.TAuditBasic.StorageUnitKind.Instance, AuditStorageUnit), "]"}));
             }
         }
 
@@ -555,7 +555,7 @@ namespace AuditConversionNorUnit
             // Only replaces the form when the old model's class name differs from the new class,
             // compared case-insensitively. A null OldFormMd or a matching class leaves the tree
             // untouched. OldFormMd must have an Owner.
-            if (OldFormMd != null && !Borland.Vcl.Units.SysUtils.SameText(MvModelUnit.TMd.ClassName(a.OldFormMdClass), MvModelUnit.TMd.ClassName((MvModelUnit.TMd.ModelClassRef) a.NewModelClass)))
+            if (OldFormMd != null && !Borland.Vcl.Units.SysUtils.SameText(MvModelUnit.TMd.ClassName(a.OldFormMdClass), MvModelUnit.TMd.ClassName(a.NewModelClass)))
             {
                 MvModelUnit.TMd OldModel = OldFormMd.Owner;
                 // The old form is extracted from its owner first and freed last. SwapModelList
@@ -564,7 +564,7 @@ namespace AuditConversionNorUnit
                 // The new form model comes from FormDataNeeded on the form item, not from
                 // NewModelClass directly.
                 MvModelUnit.TMd FormMdSingelton = a.FormItemMd.FormDataNeeded();
-                MvModelUnit.TMd.SwapModelList(MvModelUnit.TMd.ModelClassRef.Instance, OldFormMd, FormMdSingelton);
+                MvModelUnit.TMd.SwapModelList(MvModelUnit.TMd.j.dn, OldFormMd, FormMdSingelton);
                 OldFormMd.Free();
             }
         }
