@@ -14,5 +14,8 @@ namespace AuditConversionNorUnit
     private void AddDocumentModelStr(string Guid, string[] Keys) => AddModelStr(Guid, Keys);
     /// <summary>The applications grid (id "applications-fillin") that a routine description form holds, with its empty row.</summary>
     private static MvModelUnit.TGridMd bkk(string Id) => MvRoutineDescriptionUnit.TMvRoutineDescription_Model.ApplicationGridFactory(MvRoutineDescriptionUnit.TMvRoutineDescription_Model.Meta.Instance, true);
+    // CnvTreeItemAndFormModel's names for the form record's routines
+    private static string FormModelAddress(ref FormItemRecordNorwegian a) => GetFormAddress(ref a);
+    private static void CnvFoundFormModel(ref FormItemRecordNorwegian a, MvModelUnit.TMd OldFormMd) => ReplaceOldFormModel(ref a, OldFormMd);
   }
 }

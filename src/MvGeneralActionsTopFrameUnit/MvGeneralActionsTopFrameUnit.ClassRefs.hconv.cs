@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvGeneralActionsTopFrameUnit
 {
-  partial class TMvGeneralActionsTopFrame { public class Meta : Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6 { public Meta() { FInstanceTypeHandle = typeof(TMvGeneralActionsTopFrame).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+  partial class TMvGeneralActionsTopFrame { public static new class Meta { public static sg Instance => sg.bze; } partial class sg { public static sg bze; } }
 }

@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvGeneralActionsTopUnit
 {
-  partial class TMvGeneralActionsTopModel { public class Meta : AuditFormMdUnit.TAuditFormMd.gb { public Meta() { FInstanceTypeHandle = typeof(TMvGeneralActionsTopModel).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+  partial class TMvGeneralActionsTopModel { public static new class Meta { public static sf Instance => sf.bzd; } partial class sf { public static sf bzd; } public static sf ClassRef => sf.bzd; }
 }

@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvOtherInformationTopUnit
 {
-  partial class TMvOtherInformationTopModel { public static new class Meta { public static TMvOtherInformationTopModel.sa Instance => TMvOtherInformationTopModel.sa.byy; } }
+  partial class TMvOtherInformationTopModel { public static new class Meta { public static TMvOtherInformationTopModel.sa Instance => TMvOtherInformationTopModel.sa.byy; } public static sa ClassRef => sa.byy; }
 }

@@ -14,7 +14,7 @@ namespace AuditConversionNorUnit {
     /// so that entry must still carry its old values when this runs.
     /// </summary>
     internal void CnvTreeItemAndFormModel(global::AuditFormMdUnit.TAuditFormMd.gb NewModelClass, string FormId, string OldDocName, global::MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3 OldFormMdClass) {
-      TCnvTreeItemFrame frame = default(TCnvTreeItemFrame);
+      FormItemRecordNorwegian frame = default(FormItemRecordNorwegian);
       frame.OldFormMdClass = OldFormMdClass;
       frame.FormId = FormId;
       frame.NewModelClass = NewModelClass;

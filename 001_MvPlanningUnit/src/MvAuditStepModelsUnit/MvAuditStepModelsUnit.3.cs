@@ -80,6 +80,7 @@ namespace MvAuditStepModelsUnit
 		crLow = 0x1,
 		crMedium = 0x2,
 		crHigh = 0x3,
+		ctUnknown = crBlank,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInherentRisk : byte
@@ -91,6 +92,7 @@ namespace MvAuditStepModelsUnit
 		irLow = 0x1,
 		irMedium = 0x2,
 		irHigh = 0x3,
+		ihUnknown = irBlank,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInternalControl : byte

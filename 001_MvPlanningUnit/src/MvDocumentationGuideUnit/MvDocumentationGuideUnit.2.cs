@@ -24,6 +24,7 @@ namespace MvDocumentationGuideUnit
 	[Serializable]
 	public enum TDocumentationOptionSet : byte
 	{
+		amNone = 0x0,
 		doRisksAreSetOnAccountClaims = 0x1,
 		doUseAptaDocumentation = 0x2,
 	}

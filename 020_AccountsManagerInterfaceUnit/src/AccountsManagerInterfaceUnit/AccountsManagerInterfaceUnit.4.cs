@@ -855,6 +855,7 @@ public enum TFinancialYearSortOrder : byte {
     fysoUniqueId = 1,
     fysoBeginDate = 2,
     fysoEndDate = 3,
+    fyoEndDate = fysoEndDate, // the conversion units (001)
     fyso_SortOrderEndDate = fysoEndDate, foBeginDate = fysoBeginDate, // 029's names
 }
 
