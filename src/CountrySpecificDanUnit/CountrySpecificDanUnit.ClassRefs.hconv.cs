@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace CountrySpecificDanUnit
 {
-  partial class TDanCountrySpecific { public static new class Meta { public static se Instance => se.bzc; } partial class se { public static se bzc; } }
+  partial class TDanCountrySpecific { public static new class Meta { public static se Instance => se.bzc; } }
 }

@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvAnalysisHeadUnit
 {
-  partial class TMvAnalysisHeadModel { public static new class Meta { public static TMvAnalysisHeadModel.pf Instance => TMvAnalysisHeadModel.pf.bwd; } partial class pf { public static pf bwd; } }
+  partial class TMvAnalysisHeadModel { partial class pf { public static pf bwd; } }
 }

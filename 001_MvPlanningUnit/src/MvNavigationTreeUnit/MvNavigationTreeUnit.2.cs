@@ -80,7 +80,6 @@ namespace MvNavigationTreeUnit
 	[Serializable]
 	public enum TAmountOfDocumentationSet : byte
 	{
-		amEmpty = 0x0,
 		amMinimal = 0x1,
 		amLimited = 0x2,
 		amFull = 0x4,
