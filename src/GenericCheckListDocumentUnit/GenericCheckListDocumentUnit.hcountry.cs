@@ -5,6 +5,6 @@ namespace GenericCheckListDocumentUnit
   partial class TGenericCheckListModel
   {
     public abstract class MetaTGenericCheckListModel : MvModelUnit.TMd.MetaClass { public static new MvModelUnit.TMd.MetaClass Instance => MvModelUnit.TMd.MetaOf(typeof(TGenericCheckListModel)); }
-    public abstract class kk : MetaTGenericCheckListModel { public static MvModelUnit.TMd.MetaClass brm => Instance; }
+    public abstract class kk : MetaTGenericCheckListModel { public static Meta brm => Meta.Instance; }
   }
 }

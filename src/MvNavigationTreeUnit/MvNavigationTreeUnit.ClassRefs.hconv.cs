@@ -11,3 +11,11 @@ namespace MvNavigationTreeUnit
   partial class TWorkpaperItemMd { public static new class Meta { public static TWorkpaperItemMd.MetaTWorkpaperItemMd Instance => TWorkpaperItemMd.MetaTWorkpaperItemMd.bpc; } partial class MetaTWorkpaperItemMd { public static MetaTWorkpaperItemMd bpc; } }
   partial class TWpItemMd { public static new class Meta { public static TWpItemMd.of Instance => TWpItemMd.of.bvg; } partial class of { public static of bvg; } }
 }
+namespace MvNavigationTreeUnit
+{
+  partial class TMvFormItemMd
+  {
+    // with the class references the conversion units hold (the two classes are only handed down the search)
+    public static TMvFormItemMd FindFormItemMd_Cnv(TMvFormItemMdClass Self, MvModelUnit.TMd.MetaClass NewModelClass, string FormId, string OldDocName, MvModelUnit.TMd.MetaClass OldFormMdClass, TItemMd StartNode) => FindFormItemMd_Cnv(Self, (MvModelUnit.TMd.TMdClass)null, FormId, OldDocName, null, StartNode);
+  }
+}

@@ -17,3 +17,11 @@ namespace MvPlanningUnit
   partial class TMvSelectionPlanningModel { public static new class Meta { public static TMvSelectionPlanningModel.TMvSelectionPlanningModelMeta Instance => TMvSelectionPlanningModel.TMvSelectionPlanningModelMeta.bzl; } partial class TMvSelectionPlanningModelMeta { public static TMvSelectionPlanningModelMeta bzl; } }
   partial class TMvSummaryPlanningModel { public class mo : MvPlanningUnit.TMvPlanningModel.me { public mo() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly mo btp = new mo(); } public static new class Meta { public static TMvSummaryPlanningModel.mo Instance => TMvSummaryPlanningModel.mo.btp; } }
 }
+namespace MvPlanningUnit
+{
+  partial class TMvBudgetPlanningModel
+  {
+    /// <summary>The budget grid of the first year's planning budget form (as its notes sit beside it); null when the file has none.</summary>
+    public static MvModelUnit.TGridMd GetBudgetGrid(pc Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, "/root/years[1]/planning/" + Self.HardCodedFormId() + "/budget-grid") as MvModelUnit.TGridMd;
+  }
+}
