@@ -4,3 +4,11 @@ namespace AuditConversionUnit
 {
   partial class TAuditConversion { partial class ov { public static ov bvt; } }
 }
+namespace AuditConversionUnit
+{
+  partial class TAuditConversion
+  {
+    // the handler in the form of the conversion manager's OnConversionTag event (the sender is the manager)
+    internal bool ReConvertionTag(object Sender, MvModelUnit.TModelManager Data, Borland.Vcl.IXMLNode Node) => ReConvertionTag((MvConversionUnit.TConversionManager)Sender, Data, Node);
+  }
+}

@@ -2,7 +2,7 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvDocumentationGuideUnit
 {
-  partial class TMvDocumentationGuideModel { public static new class Meta { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel Instance => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } public static class hu { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel bpa => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } public static class TToCreate { public static MetaTMvDocumentationGuideModel bpa => MetaTMvDocumentationGuideModel.bpa; } partial class MetaTMvDocumentationGuideModel { public static MetaTMvDocumentationGuideModel bpa; } }
+  partial class TMvDocumentationGuideModel { public static new class Meta { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel Instance => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } public static class hu { public static TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel bpa => TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel.bpa; } public static class TToCreate { public static MetaTMvDocumentationGuideModel bpa => MetaTMvDocumentationGuideModel.bpa; } public static class DocumentationGuideKind { public static MetaTMvDocumentationGuideModel Instance => MetaTMvDocumentationGuideModel.bpa; } partial class MetaTMvDocumentationGuideModel { public static MetaTMvDocumentationGuideModel bpa; } }
 }
 namespace MvDocumentationGuideUnit
 {

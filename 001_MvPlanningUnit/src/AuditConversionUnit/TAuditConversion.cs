@@ -798,7 +798,7 @@ namespace AuditConversionUnit
 			{
 				// Only "create-form" tags are handled here; ReConvertionTag returns false for any
 				// other tag.
-				ConversionManager.OnConversionTag = ReConvertionTag;
+				ConversionManager.OnConversionTag += ReConvertionTag;
 				ConversionManager.ConvertTag(CurrentStorageUnit.ModelManager, TMEPGlobal.GetInstance().ProgramPath + "YearCnv.xml", "convert-financial-year");
 				// This global flag stays set after the method returns. Nothing here resets it.
 				AuditBasicUnit.Units.AuditBasicUnit.FromYearConvert = true;
