@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace AuditReportDanDocumentUnit
 {
-  partial class TMvAuditReportDanModel { }
+  partial class TMvAuditReportDanModel { public static new class MetaTMvAuditReportDanModel { public static mu Instance => mu.btv; } }
 }

@@ -10,8 +10,6 @@ namespace CountrySpecificBaseUnit
   partial class TBaseCountrySpecific
   {
     public static fm ClassRef => fm.bms;
-    public static MvNavigationTreeUnit.TItemMd SetSmallDocumentation(fm Self, MvNavigationTreeUnit.TItemMd aItem) => SetSmallDocumentation(Self, aItem, true);
-    public static MvNavigationTreeUnit.TItemMd SetSmallDocumentation(MvNavigationTreeUnit.TItemMd aItem, bool smallDoc = true) => SetSmallDocumentation(fm.bms, aItem, smallDoc);
     public static MvNavigationTreeUnit.TItemMd SetAmountOfDocumentation(MvNavigationTreeUnit.TItemMd aItem, MvNavigationTreeUnit.TAmountOfDocumentationSet DocAmountSetList) => SetAmountOfDocumentation(fm.bms, aItem, DocAmountSetList);
     public static MvNavigationTreeUnit.TItemMd RemoveAmountOfDocumentation(MvNavigationTreeUnit.TItemMd aItem, MvNavigationTreeUnit.TAmountOfDocumentationSet DocAmountSetList) => RemoveAmountOfDocumentation(fm.bms, aItem, DocAmountSetList);
     public bool AddVisibleInMinimalDoc(string NodeGuid) => ((fm)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).AddVisibleInMinimalDoc(NodeGuid);

@@ -2,6 +2,5 @@
 // first commit does not declare: Meta names the Danish class reference se (see CountrySpecificDanUnit.Metaclasses.cs).
 namespace CountrySpecificDanUnit
 {
-  partial class TDanCountrySpecific { public static new class Meta { public static se Instance => se.bzc; } }
   partial class TDanCountrySpecific { public abstract class Meta : MetaTDanCountrySpecific { } }
 }

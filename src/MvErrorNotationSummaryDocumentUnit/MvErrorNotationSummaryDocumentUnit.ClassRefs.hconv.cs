@@ -2,7 +2,7 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvErrorNotationSummaryDocumentUnit
 {
-  partial class TMvErrorNotationSummaryModel { public class ln : AuditFormMdUnit.TAuditFormMd.gb { public ln() { FInstanceTypeHandle = typeof(TMvErrorNotationSummaryModel).TypeHandle; } public static readonly ln bsp = new ln(); } public static new class Meta { public static TMvErrorNotationSummaryModel.ln Instance => TMvErrorNotationSummaryModel.ln.bsp; } }
+  partial class TMvErrorNotationSummaryModel { public class ln : AuditFormMdUnit.TAuditFormMd.gb { public ln() { FInstanceTypeHandle = typeof(TMvErrorNotationSummaryModel).TypeHandle; } public static readonly ln bsp = new ln(); } public static new class Meta { public static TMvErrorNotationSummaryModel.ln Instance => TMvErrorNotationSummaryModel.ln.bsp; } public static new class MetaTMvErrorNotationSummaryModel { public static ln Instance => ln.bsp; } }
 }
 namespace MvErrorNotationSummaryDocumentUnit
 {

@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvFollowUpCheckListUnit
 {
-  partial class TMvFollowUpCheckListModel { public static new class Meta { public static TMvFollowUpCheckListModel.lk Instance => TMvFollowUpCheckListModel.lk.bsm; } }
+  partial class TMvFollowUpCheckListModel { public static new class Meta { public static TMvFollowUpCheckListModel.lk Instance => TMvFollowUpCheckListModel.lk.bsm; } public static new class MetaTMvFollowUpCheckListModel { public static lk Instance => lk.bsm; } }
 }

@@ -2,5 +2,5 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvKeyRatioSummaryReviewUnit
 {
-  partial class TMvKeyRatioSummaryReviewModel { public static new class Meta { public static TMvKeyRatioSummaryReviewModel.pe Instance => TMvKeyRatioSummaryReviewModel.pe.bwc; } partial class pe { public static pe bwc; } }
+  partial class TMvKeyRatioSummaryReviewModel { public static new class Meta { public static TMvKeyRatioSummaryReviewModel.pe Instance => TMvKeyRatioSummaryReviewModel.pe.bwc; } partial class pe { public static pe bwc; } public static new class MetaTMvKeyRatioSummaryReviewModel { public static pe Instance => pe.bwc; } }
 }

@@ -2,7 +2,7 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvPlanningUnit
 {
-  partial class TMvBudgetPlanningModel { public static new class Meta { public static TMvBudgetPlanningModel.pc Instance => TMvBudgetPlanningModel.pc.bwa; } }
+  partial class TMvBudgetPlanningModel { public static new class Meta { public static TMvBudgetPlanningModel.pc Instance => TMvBudgetPlanningModel.pc.bwa; } partial class pc { public static pc bwa; } }
   partial class TMvEngagementLetterModel { public static new class Meta { public static TMvEngagementLetterModel.rd Instance => TMvEngagementLetterModel.rd.byb; } partial class rd { public static rd byb; } }
   partial class TMvEvalEmphasisAndMethodPlanningModel { public static new class Meta { public static TMvEvalEmphasisAndMethodPlanningModel.TMvEvalEmphasisAndMethodPlanningModelMeta Instance => TMvEvalEmphasisAndMethodPlanningModel.TMvEvalEmphasisAndMethodPlanningModelMeta.bzj; } partial class TMvEvalEmphasisAndMethodPlanningModelMeta { public static TMvEvalEmphasisAndMethodPlanningModelMeta bzj; } }
   partial class TMvEvalOfInternalControlPlanningModel { public static new class Meta { public static TMvEvalOfInternalControlPlanningModel.wj Instance => TMvEvalOfInternalControlPlanningModel.wj.cdh; } partial class wj { public static wj cdh; } }
@@ -15,7 +15,7 @@ namespace MvPlanningUnit
   partial class TMvRelationLetterModel { public class rb : MvPlanningUnit.TMvPlanningModel.me { public rb() { FInstanceTypeHandle = typeof(TMvRelationLetterModel).TypeHandle; } public static readonly rb bxz = new rb(); } public static new class Meta { public static TMvRelationLetterModel.rb Instance => TMvRelationLetterModel.rb.bxz; } }
   partial class TMvRiskAnalysisPlanningModel { public static new class Meta { public static TMvRiskAnalysisPlanningModel.TMvRiskAnalysisPlanningModelMeta Instance => TMvRiskAnalysisPlanningModel.TMvRiskAnalysisPlanningModelMeta.bzi; } partial class TMvRiskAnalysisPlanningModelMeta { public static TMvRiskAnalysisPlanningModelMeta bzi; } }
   partial class TMvSelectionPlanningModel { public static new class Meta { public static TMvSelectionPlanningModel.TMvSelectionPlanningModelMeta Instance => TMvSelectionPlanningModel.TMvSelectionPlanningModelMeta.bzl; } partial class TMvSelectionPlanningModelMeta { public static TMvSelectionPlanningModelMeta bzl; } }
-  partial class TMvSummaryPlanningModel { public class mo : MvPlanningUnit.TMvPlanningModel.me { public mo() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly mo btp = new mo(); } public static new class Meta { public static TMvSummaryPlanningModel.mo Instance => TMvSummaryPlanningModel.mo.btp; } }
+  partial class TMvSummaryPlanningModel { public class mo : MvPlanningUnit.TMvPlanningModel.me { public mo() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly mo btp = new mo(); } public static new class Meta { public static TMvSummaryPlanningModel.mo Instance => TMvSummaryPlanningModel.mo.btp; } public static new class MetaTMvSummaryPlanningModel { public static mo Instance => mo.btp; } }
 }
 namespace MvPlanningUnit
 {
