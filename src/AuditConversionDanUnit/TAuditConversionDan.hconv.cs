@@ -13,5 +13,16 @@ namespace AuditConversionDanUnit
     // CnvTreeItemAndFormModel's names for the form record's routines
     private static string GetFormModelAddress(ref TFormConversion Conversion) => GetFormPath(ref Conversion);
     private static void ConvertFormModel(ref TFormConversion Conversion, MvModelUnit.TMd OldFormMd) => ReplaceOldFormMd(ref Conversion, OldFormMd);
+    /// <summary>Adds the step under the post (creating the post's step list when missing), as AddAuditStep does.</summary>
+    private static void CreateAndAddNewStep(ref AuditStorageUnit.TAuditStorageUnit Store, string Post, MvAuditStepModelsUnit.TStepMd StepMd, string WRef)
+    {
+      TConversionFrame Frame = new TConversionFrame { AuditStorageUnit = Store };
+      AddAuditStep(ref Frame, Post, StepMd, WRef);
+    }
+    /// <summary>Puts the new post at position Index of the post list (at its end when the list is shorter).</summary>
+    private static void CreateAndInsertNewPost(ref AuditStorageUnit.TAuditStorageUnit Store, int Index, MvModelUnit.TMd PostList, MvAuditStepModelsUnit.TPostMd Post)
+    {
+      if (Index < PostList.ModelCount()) PostList.InsertModel(Index, Post, true); else PostList.AddModel(Post, true);
+    }
   }
 }

@@ -17,5 +17,20 @@ namespace AuditConversionNorUnit
     // CnvTreeItemAndFormModel's names for the form record's routines
     private static string FormModelAddress(ref FormItemRecordNorwegian a) => GetFormAddress(ref a);
     private static void CnvFoundFormModel(ref FormItemRecordNorwegian a, MvModelUnit.TMd OldFormMd) => ReplaceOldFormModel(ref a, OldFormMd);
+    /// <summary>Adds the step under the post (creating the post's step list when missing) unless a step with its guid is there.</summary>
+    private static void AddAssertionIfNotExistsCus(ref TAuditStorageGlobals Globals, string Post, MvAuditStepModelsUnit.TStepMd StepMd, string WRef)
+    {
+      MvModelUnit.TMd List = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(Globals.AuditStorage, Post, 1);
+      if (List == null)
+      {
+        MvAuditStepModelsUnit.TPostMd PostMd = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(Globals.AuditStorage, Post, 1);
+        if (PostMd == null) return;
+        List = PostMd.AddModel(new MvModelUnit.TIndLstMd("audit-step-list"), true);
+      }
+      for (int I = 0; I < List.ModelCount(); I++)
+        if (List.GetModel(I) is MvAuditStepModelsUnit.TStepMd Step && Step.Guid == StepMd.Guid) return;
+      List.AddModel(StepMd, true);
+      StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, WRef, "", "", "", default(ReTypes.TWhenStatusSet), "", false));
+    }
   }
 }
