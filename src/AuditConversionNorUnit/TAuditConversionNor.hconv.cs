@@ -32,5 +32,9 @@ namespace AuditConversionNorUnit
       List.AddModel(StepMd, true);
       StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, WRef, "", "", "", default(ReTypes.TWhenStatusSet), "", false));
     }
+    /// <summary>The transfer marks of one work paper (the 2018 conversions' AddModelStr).</summary>
+    private static void bjt(TAuditConversionNor Self, string Guid, string[] Keys) => Self.AddModelStr(Guid, Keys);
+    /// <summary>The tree item with the documentation amounts it shows in (TBaseCountrySpecific.SetAmountOfDocumentation).</summary>
+    private static MvNavigationTreeUnit.TItemMd WithAmountOfDocumentation(MvNavigationTreeUnit.TItemMd Item, MvNavigationTreeUnit.TAmountOfDocumentationSet DocAmountSetList) => CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(Item, DocAmountSetList);
   }
 }
