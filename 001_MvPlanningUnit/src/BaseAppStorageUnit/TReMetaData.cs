@@ -38,5 +38,7 @@ namespace BaseAppStorageUnit {
         mdAuditStepTemplateName,
         
         mdWWSystemFile,
+        // the callers' other names: the Apta form of the Tellanex flag, and the last value (the loop's end)
+        mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, mdLastMetaData = mdWWSystemFile,
     }
 }

@@ -31,5 +31,10 @@ namespace KeyRatioListOfKeyRatioGroupsUnitSVE
 		krgKeyRatioG1_G16_Trade,
 		krgKeyRatioT1_T27_Trade,
 		krgCashFlow,
+		// 001's names (the Swedish key-ratio dialog's tabs): key ratios, income statement and balance sheet, each
+		// plain and with its calculations, and the tax return's additional information
+		krgtKeyRatio = krgKeyRatioG1_G16, krgtKeyRatioCalculation = krgKeyRatioT1_T27, krgtKeyRatioBalance = krgKeyRatioT31_T49,
+		krgtIncomeStatement = krgResult, krgtIncomeStatementCalculation = krgResultExtra, krgtBalanceSheet = krgBalance,
+		krgtBalanceSheetCalculation = krgBalanceExtra, krgtAllForTaxationForm = krgAdditionalInfo,
 	}
 }
