@@ -55,5 +55,7 @@ namespace ErrorRegistrationUnit {
         vcWarning,
         
         vcHint,
+        // the callers' other names: an error the user may dismiss is a hint, the others a warning
+        ValidError = vcWarning, ValidIgnore = vcHint,
     }
 }

@@ -53,5 +53,8 @@ namespace MvWorkPaperUnit
 		sivoStep = 0,
 		sivoStepAndSelectionQuery = 1,
 		sivoStepSelectionQueryAndReport = 2,
+		// the callers' other names; sivoDocumentation is the next part, the end of the range that adds selection queries
+		sivoStepSelectionQuery = sivoStepAndSelectionQuery, sivoStepAndSelectionQueries = sivoStepAndSelectionQuery,
+		sivoSelectionQueries = sivoStepSelectionQueryAndReport, sivoDocumentation = 3,
 	}
 }

@@ -798,6 +798,7 @@ public enum TAccountType : byte {
     atIncome = 1,
     at_Balance = atBalance, at_Income = atIncome, atBalanceSheet = atBalance, atProfitAndLoss = atIncome, // 029's names
     ltResultAccount = atIncome, // 029 (JournalEntryFormMainFrameUnit)
+    atPL = atIncome, atResult = atIncome, // 001's names
 }
 
 /// <summary>

@@ -178,6 +178,9 @@ namespace TaExpressionUnit
 		bdccBoth,
 		bdccDebit,
 		bdccCredit,
+		// 001's names
+		bdcBoth = bdccBoth, bdcDebit = bdccDebit, bdcCredit = bdccCredit,
+		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit,
 	}
 
 	/// <summary>

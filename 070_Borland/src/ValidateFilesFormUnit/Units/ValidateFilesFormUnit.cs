@@ -155,6 +155,7 @@ namespace FileImportTypesUnit
 		fisDuplicate = 2,
 		fisOlderFY = 3,
 		fisDoNotImport = 4
+		, Valid = fisOk, Invalid = fisError // 001's names
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("FileImportTypesUnit")]
@@ -179,6 +180,7 @@ namespace FileImportTypesUnit
 		msInfo = msOk, msDefault = msOk, // the names the import manager and its log form use
 		msWarning = 1,
 		msError = 2
+		, mtError = msError // 001's name
 	}
 	
 	/// <summary>
