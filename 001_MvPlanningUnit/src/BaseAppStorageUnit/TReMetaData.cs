@@ -38,7 +38,7 @@ namespace BaseAppStorageUnit {
         mdAuditStepTemplateName,
         
         mdWWSystemFile,
-        // the callers' other names: the Apta form of the Tellanex flag, and the last value (the loop's end)
-        mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, mdLastMetaData = mdWWSystemFile,
+        mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
+        mdLastMetaData = mdWWSystemFile, // a caller's name of the last value (the loop's end)
     }
 }
