@@ -89,7 +89,7 @@ namespace MvNavigationTreeUnit
 		amFull_Full = 0x20,
 		amFull_Add = 0x40,
 		amFull_Acc = 0x80,
-		amEmpty = 0, doNone = 0, // the callers' other names of the empty set
+		doNone = 0, // a caller's other name of the empty set
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TItemType : byte
