@@ -12,6 +12,7 @@ namespace AuditReportGeneratorUnit {
         rgrkSpecial,
         
         rgrkControl,
+        rgrkInherent = rgrkNormal, // a caller's name: the ordinary (inherent) risks beside the special and control ones
     }
     
     /// <summary>

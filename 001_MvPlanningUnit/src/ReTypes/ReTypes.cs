@@ -249,5 +249,7 @@ namespace ReTypes
         wsNo = 512,
         wsNotApplicableChklst = 1024,
         wsNote = 2048
+        // the callers' short names: PM (audit memo), RTF (report to the management), RB (note to the audit report)
+        , PM = wsToAuditMemo, RTF = wsLetterToBoardOfDirectors, RB = wsModification
     }
 }

@@ -166,6 +166,7 @@ namespace TaExpressionUnit
 		adccAmount,
 		adccDebit,
 		adccCredit,
+		Both = adccAmount, Debit = adccDebit, Credit = adccCredit, // 001's names (both sides: the signed amount)
 	}
 
 	/// <summary>

@@ -7,7 +7,8 @@ namespace AboutFormUnit {
 	public enum TAboutCheckBoxState : byte {
 		acbHidden,
 		acbChecked,
-		acbUnchecked}
+		acbUnchecked
+		, acbsHidden = acbHidden, acbsChecked = acbChecked, acbsUnchecked = acbUnchecked} // 001's names
 	;
 	[TUnitName("AboutFormUnit")]
 	public delegate void TSysInfoProcedure(string aHelpTag);

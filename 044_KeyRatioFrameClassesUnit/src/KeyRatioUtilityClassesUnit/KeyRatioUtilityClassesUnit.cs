@@ -55,6 +55,8 @@ namespace KeyRatioUtilityClassesUnit
 		krtStandard = 0,
 		krtDetailed = 1,
 		krtSummaryReport = 2,
+		// 001's names: the plain report, and the whole key-ratio report whose option form may turn it detailed
+		rtNormal = krtStandard, TheWholeEnchilada_KeyRatios = krtStandard,
 	}
 
 	/// <summary>
