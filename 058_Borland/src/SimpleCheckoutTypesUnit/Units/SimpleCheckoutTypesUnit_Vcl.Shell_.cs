@@ -72,6 +72,9 @@ public enum TSimpleCheckoutState : byte
   /// The file is checked out to the local folder and worked on offline.
   /// </summary>
   scsLocalCheckout = 2
+  // 001's names: off; checked out on the network (online); checked out to the local folder (offline)
+  , scsvOff = scsNoCheckout, scsvNetwork = scsNetworkCheckout, scAuthorized = scsNetworkCheckout, sscsInternetOnline = scsNetworkCheckout,
+  scsvLocal = scsLocalCheckout, scLocal = scsLocalCheckout, sscsInternetOffline = scsLocalCheckout, scsCheckedOut = scsLocalCheckout
 };
 }
 namespace SimpleCheckoutTypesUnit
