@@ -112,6 +112,7 @@ public enum TObserverEvent : byte
     oeValueChanged, oeUpdated, oeDestroyed, oeInsertedIndex, oeCreated, oeChangedRow,
     oeWhenChangeField, oeNewRow, oeModelDataChanged, oeModelChanged, oeInsertAt, oeDestroyRow,
     evRowPressed, evSelectNodePressed,
+    omeRedraw = oeModelDataChanged, // a caller's name (an extender telling its owner's views its data changed, as TAttachedFilesExtender does)
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvModelUnit")]

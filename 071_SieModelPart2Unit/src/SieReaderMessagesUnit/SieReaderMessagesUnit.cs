@@ -114,6 +114,12 @@ namespace SieReaderMessagesUnit
       smcIncorrectSieType = smcSieTypeInvalid, smcSieTypeNotExpected = smcWrongSieType, smcSieTypeConsideredAsSieType4 = smcNotSieType4ButContainsJournalEntriesHasBeenRead, scReaderStoppedByUser = smcLastFinancialYearDatesByRequestOfTheUserWasTheReadingCancelled,
       sm00045 = smcNoFinancialYearsExist, sm00046 = smcLastFinancialYearDoesNotExist, sm00047 = smcFinancialYearNumberInterruption, sm00048 = smcFinancialYearNumberInterruptionButWeHandledThat, sm00049 = smcSeveralEqualFinancialYearNumbers, smcAccountNumberIsTooLong = smcTooLongAccountNumbersExist,
       smcObjectListTooLong = smcMoreThanOneObjectInObjectList, smcObjectListIncomplete = smcOneItemInsteadOfTwoInObjectList, smcInvalidFlagValue = smcImportFlagInvalid, mcFlagRecordNotExpected = smcImportFlagInWrongPartOfFile
+      // 001's names: the message number is the code's ordinal (as sm00045..sm00049 above)
+      , um00003 = smcFileIsNotASieFile, um00004 = smcFileContainsAsciiCodeZero, um00005 = smcCannotReadSieFile, um00006 = smcSieFileDoesNotExist,
+      um00007 = smcSieFileIsEmpty, um00014 = smcWrongSieTypeNoSieTypeRecordItIsSieType1, um00020 = smcCheckSumExaminedIsInvalid,
+      um00027 = smcSpecifiedNumberOfNonSieLinesReached, um00039 = smcMultipleOccurrencesOfSameObjectTypeInLedgerEntry, um00041 = smcWrongSieType,
+      um00045 = smcNoFinancialYearsExist, um00046 = smcLastFinancialYearDoesNotExist, um00047 = smcFinancialYearNumberInterruption,
+      um00049 = smcSeveralEqualFinancialYearNumbers, um00050 = smcTooLongAccountNumbersExist
     };
 
     /// <summary>
