@@ -4,6 +4,5 @@ namespace ScaleUtilsUnit
   partial class TScaleUtils
   {
     public static he ScopeSelector => he.bok;
-    public static class MetaTScaleUtils { public static he Instance => he.bok; }
   }
 }

@@ -39,7 +39,9 @@ namespace AccountGroupFrameUnit
     {
         agcFinancialYearDebitCredit,
         agcPeriodChange,
-        agcPeriodClosing
+        agcPeriodClosing,
+        Details = agcFinancialYearDebitCredit, // the sort's name for the debit/credit/closing columns
+        agcPeriodData = agcPeriodChange // 001's accounts-balances frame's name for the per-period figures
     }
 
     /// <summary>
