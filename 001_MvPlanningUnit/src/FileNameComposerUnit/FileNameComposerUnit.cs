@@ -22,6 +22,7 @@ namespace FileNameComposerUnit {
         fnfCustNo_Name_FinancialYear,
         
         fnfSSN_Name_FinancialYear,
+        fnfNum_Name = fnfSSN_Name_FinancialYear, // a caller's name of the last format (the end of its loop over all)
     }
     
     /// <summary>

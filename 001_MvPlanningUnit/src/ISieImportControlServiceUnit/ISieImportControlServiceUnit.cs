@@ -135,6 +135,7 @@ namespace ISieImportControlServiceUnit
 		/// Marks an import whose method text is kept in LatestOtherImportMethodText.
 		/// </summary>
 		imOtherImportMethod = 0x3,
+		imSieImport = imSieFile, // a caller's name
 	}
 	[TUnitNameAttribute("ISieImportControlServiceUnit")]
 	public enum TSieImportControlTabIndex : sbyte

@@ -43,5 +43,6 @@ namespace LogNetUnit
 		ltInfo = 2,
 		ltException = 3,
 		ltExecuted = 4,
+		lmtException = ltException, // a caller's name
 	}
 }

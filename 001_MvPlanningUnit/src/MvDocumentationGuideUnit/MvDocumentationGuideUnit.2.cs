@@ -26,5 +26,6 @@ namespace MvDocumentationGuideUnit
 	{
 		doRisksAreSetOnAccountClaims = 0x1,
 		doUseAptaDocumentation = 0x2,
+		amNone = 0, doUseTellanexDocumentation = doUseAptaDocumentation, // the callers' other names (the empty set; the Tellanex form)
 	}
 }

@@ -149,6 +149,7 @@ namespace ReTypes
         pgPageGroup8,
         pgPageGroup9,
         pgPageGroup10
+        , pgNotUsed // a caller's name of the value after the page groups, the end of its loop over them (its bit is never set)
     }
     /// <summary>
     /// Set

@@ -464,6 +464,7 @@ namespace ReportTypesUnit {
     atUrl, 
     atExternalFile, 
     atLinkToFile
+    , atFile = atExternalFile, atLink = atLinkToFile // 001's names (PrintDlg)
 }
                       public enum TCompMove : byte {
     dsMove, 
@@ -602,6 +603,7 @@ namespace ReportTypesUnit {
                       public enum TPaperSize : byte {
     psA3, 
     psA4, psLetter
+    , A4Size = psA4 // 001's name (TWpReport)
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
