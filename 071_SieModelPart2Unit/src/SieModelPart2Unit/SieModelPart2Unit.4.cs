@@ -32,7 +32,9 @@ namespace SieModelPart2Unit
     /// determined.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public enum TChartOfAccountsType : byte { coatUnknown, coatOther, coatBAS95, coatBAS96, coatEUBAS97, coatBAS2000 }
+    public enum TChartOfAccountsType : byte { coatUnknown, coatOther, coatBAS95, coatBAS96, coatEUBAS97, coatBAS2000,
+        // 001's names, in the same order: its SIE import puts unknown and K1-K3 on the old BAS chart, K4-K5 (EU-BAS 97, BAS 2000) on the new one
+        catUnknown = coatUnknown, catK1 = coatOther, catK2 = coatBAS95, catK3 = coatBAS96, catK4 = coatEUBAS97, catK5 = coatBAS2000 }
 
     /// <summary>
     /// Three states so an absent value (Unknown, the default) is not read as false.
