@@ -13,5 +13,7 @@ namespace RePrintTreeClassUnit
         ptsNormal,
         ptsNoPagebreak,
         ptsNoPageBreak_ReportsThatMustBeSeparated
+        // the account-reference node's names: every form printed as a report of its own, or all bound into one book
+        , ptsAll = ptsNormal, ptsBookOnly = ptsNoPagebreak
     }
 }
