@@ -9,6 +9,7 @@ namespace TemplateMetadataUnit
 	{
 		tkFile,
 		tkGroup
+		, tktStandard = tkFile // 001's name (the Danish template guide lists its single .arm template files)
 	}
 
 	public partial class TTemplateMetadata : IDisposable
