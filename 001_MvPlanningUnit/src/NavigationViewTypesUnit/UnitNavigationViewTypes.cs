@@ -18,6 +18,7 @@ namespace NavigationViewTypesUnit
         asConclusion,
         asReporting,
         asAnalysis
+        , asOrder // a caller's name of the value after the last stage (cLastActiveStage), the end of its walk over the stages
     }
     /// <summary>
     /// Set
