@@ -12,7 +12,8 @@ namespace AuditReportGeneratorUnit {
         rgrkSpecial,
         
         rgrkControl,
-        rgrkInherent = rgrkNormal, // a caller's name: the ordinary (inherent) risks beside the special and control ones
+        
+        rgrkInherent = rgrkNormal, // the Norwegian report generator's name for the (non-special) inherent risk
     }
     
     /// <summary>
@@ -42,6 +43,5 @@ namespace AuditReportGeneratorUnit {
         rgsLetterToBoard = 2,
         
         rgsToModified = 4,
-        rgsNone = 0, // a caller's name of the empty set
     }
 }

@@ -307,7 +307,7 @@ namespace PrintCompanyDescriptionUnit {
                         // The risk list is limited to the irregularities-and-errors description of
                         // this form item. When no model is found, the list is left empty and no
                         // risk rows are printed.
-                        TMvCompanyDescriptionModel CompanyDescriptionModel = TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.TDescriptionType.dtInregularityAndErrors, aMvFormItemMd);
+                        TMvCompanyDescriptionModel CompanyDescriptionModel = TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.ie.bpj, aMvFormItemMd);
                         if ((CompanyDescriptionModel != null)) {
                             RiskFormList.Add(CompanyDescriptionModel);
                         }
@@ -370,7 +370,7 @@ namespace PrintCompanyDescriptionUnit {
                                         // so that no horizontal line is drawn between the wrapped
                                         // lines of one risk.
                                         if ((LoopCounter > 0)) {
-                                            TAuditPrintout.SecondRowOfCellRowFrame((Borland.Delphi.Units.System.GetMetaFromObject(Report) as TAuditPrintout.MetaClass), ref RowFrame, 3);
+                                            TAuditPrintout.SecondRowOfCellRowFrame((Borland.Delphi.Units.System.GetMetaFromObject(Report) as TAuditPrintout.TAuditPrintoutMeta), ref RowFrame, 3);
                                         }
                                         // A new row is started only while some column still has
                                         // lines left. The final line of a risk is advanced by the

@@ -166,7 +166,6 @@ namespace TaExpressionUnit
 		adccAmount,
 		adccDebit,
 		adccCredit,
-		Both = adccAmount, Debit = adccDebit, Credit = adccCredit, // 001's names (both sides: the signed amount)
 	}
 
 	/// <summary>
@@ -179,9 +178,8 @@ namespace TaExpressionUnit
 		bdccBoth,
 		bdccDebit,
 		bdccCredit,
-		// 001's names
-		bdcBoth = bdccBoth, bdcDebit = bdccDebit, bdcCredit = bdccCredit,
-		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit,
+		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit, // 001's Apta printout's names
+		bdcBoth = bdccBoth, bdcDebit = bdccDebit, bdcCredit = bdccCredit, // 001's Apta test frame's names
 	}
 
 	/// <summary>

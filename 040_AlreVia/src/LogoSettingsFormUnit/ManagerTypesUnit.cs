@@ -464,7 +464,7 @@ namespace ReportTypesUnit {
     atUrl, 
     atExternalFile, 
     atLinkToFile
-    , atFile = atExternalFile, atLink = atLinkToFile // 001's names (PrintDlg)
+    , atLink = atLinkToFile, atFile = atExternalFile // 001's print dialog's names
 }
                       public enum TCompMove : byte {
     dsMove, 
@@ -603,7 +603,7 @@ namespace ReportTypesUnit {
                       public enum TPaperSize : byte {
     psA3, 
     psA4, psLetter
-    , A4Size = psA4 // 001's name (TWpReport)
+    , A4Size = psA4 // 001's word-processor report's name
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
