@@ -179,6 +179,7 @@ namespace TaExpressionUnit
 		bdccDebit,
 		bdccCredit,
 		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit, // 001's Apta printout's names
+		bdcBoth = bdccBoth, bdcDebit = bdccDebit, bdcCredit = bdccCredit, // 001's Apta test frame's names
 	}
 
 	/// <summary>
