@@ -23,3 +23,10 @@ namespace MvAuditStepModelsUnit.Units
   /// <summary>An inherent-risk level's option: its text, whether it is used, and whether the customer file overrides the use.</summary>
   public struct TInherentRiskOptionRec { public string Text; public bool UseRisk; public bool CustomerOverridesUse; }
 }
+namespace MvAuditStepModelsUnit
+{
+  // the fields that the class references' class constructors set (their one instance each)
+  partial class TWhen { partial class fo { public static fo bmu; } }
+  partial class TStepMd { partial class fp { public static fp bmv; } }
+  partial class TGuiReadList { partial class fq { public static fq bmw; } }
+}
