@@ -41,5 +41,6 @@ namespace AuditReportGeneratorUnit {
         rgsLetterToBoard = 2,
         
         rgsToModified = 4,
+        rgsNone = 0,
     }
 }

@@ -35,6 +35,7 @@ namespace MvAuditStepModelsUnit
 	{
 		accoClearRisk = 0x1,
 		accoClearEvaluation = 0x2,
+		accoNothing = 0,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TAccountClaimStatus : byte

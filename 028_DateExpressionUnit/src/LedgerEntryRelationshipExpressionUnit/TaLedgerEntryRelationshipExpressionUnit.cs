@@ -166,6 +166,7 @@ namespace TaExpressionUnit
 		adccAmount,
 		adccDebit,
 		adccCredit,
+		Both = adccAmount, Debit = adccDebit, Credit = adccCredit,
 	}
 
 	/// <summary>
