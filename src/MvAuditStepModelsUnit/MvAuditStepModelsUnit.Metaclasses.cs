@@ -27,6 +27,5 @@ namespace MvAuditStepModelsUnit
 {
   // the fields that the class references' class constructors set (their one instance each)
   partial class TWhen { partial class fo { public static fo bmu; } }
-  partial class TStepMd { partial class fp { public static fp bmv; } }
   partial class TGuiReadList { partial class fq { public static fq bmw; } }
 }

@@ -1,4 +1,4 @@
-// The class references of TMvRichEditForm, TCtrlUtils and TMvRoutineDescriptionModel under the names that the planning
+// The class references of TMvRichEditForm and TCtrlUtils under the names that the planning
 // frames use (MetaTX.Instance, ScopeSelector); one shared instance each.
 namespace MvRichEditFormUnit
 {
@@ -11,8 +11,4 @@ namespace MvRichEditFormUnit
 namespace ControlUtilsUnit
 {
   partial class TCtrlUtils { public static class MetaTCtrlUtils { public static readonly jc Instance = new jc(); } }
-}
-namespace MvRoutineDescriptionUnit
-{
-  partial class TMvRoutineDescriptionModel { public static class MetaTMvRoutineDescriptionModel { public static readonly jf Instance = new jf(); } }
 }

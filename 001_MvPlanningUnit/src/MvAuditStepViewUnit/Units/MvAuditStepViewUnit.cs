@@ -31,6 +31,7 @@ using CyveviaSystemTypes;
 using AuditModelManagerUnit;
 using AuditBasicUnit;
 using AuditConstUnit;
+using CYVEVIANavigationUnit;
 using RePrintAuditStepUnit;
 using SelectAuditStepPrintoutOptionsFormUnit;
 using MvNavigationTreeUnit;
