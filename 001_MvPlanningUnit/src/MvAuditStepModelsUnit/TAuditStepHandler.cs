@@ -25,6 +25,7 @@ namespace MvAuditStepModelsUnit
     using MvUtilsUnit;
 
     using ReAptaSelectionTypeUnit;
+    using ReTellanexSelectionTypeUnit;
 
     using ReTypes;
 
@@ -35,7 +36,7 @@ namespace MvAuditStepModelsUnit
     /// with n starting at 1; most lookups default to year 1, and ConvertFinancialYear also works on
     /// year 2.
     /// </summary>
-    public class TAuditStepHandler
+    public partial class TAuditStepHandler
     {
         /// <summary>
         /// Value stored in the template's metadata "file-version" node. GetAuditStepVersion

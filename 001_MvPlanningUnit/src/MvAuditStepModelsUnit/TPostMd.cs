@@ -575,7 +575,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static bool ExistsPostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [DefaultParameterValue(1)]  int Year)
+        public static bool ExistsPostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             bool result = false;
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
@@ -595,7 +595,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [DefaultParameterValue(1)]  int Year)
+        public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
             int LastIndex = myAuditPostList.ModelCount() - 1;
