@@ -1,2 +1,14 @@
-// RePrintAuditStepUnit (001): the field that the class reference's class constructor sets (its one instance).
-namespace RePrintAuditStepUnit { partial class TAuditStepReport { partial class ty { public static ty caw; } } }
+// RePrintAuditStepUnit (001): the class reference's instance field (set by its class constructor) and SelectPrintout/Print in
+// the class-method form (Self first) that the audit step view calls.
+using SelectAuditStepPrintoutOptionsFormUnit;
+
+namespace RePrintAuditStepUnit
+{
+  partial class TAuditStepReport
+  {
+    partial class ty { public static ty caw; }
+    public static bool SelectPrintout(ty Self, ref TAuditStepPrintoutOptions Options) => SelectPrintout(ref Options);
+    public static void Print(ty Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string Post, TAuditStepPrintoutOptions Options, CyveviaSystemTypes.TReportBehaviour ReportBehaviour, int NoOfPrintOuts) =>
+      Print(AppStorageUnit, Post, Options, ReportBehaviour, NoOfPrintOuts);
+  }
+}
