@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace MvMemoEditFormUnit
 {
   [TUnitName("MvMemoEditFormUnit")]
-  public class TMvMemoEditForm : TForm
+  public partial class TMvMemoEditForm : TForm
   {
     public TMemo Memo;
     public TButton OKButton, CancelButton;

@@ -14,3 +14,12 @@ namespace MvPlanningUnit
       TMvAssignmentEntryModel.CalculateNamedColumn(AppStorageUnit, ColumnName, MultiplyFactor, NoOfDecimals);
   }
 }
+namespace MvPlanningUnit
+{
+  // the budget model's constructors (new and from XML), which its class reference calls (the model's unit file is not in the repository)
+  partial class TMvBudgetPlanningModel
+  {
+    public TMvBudgetPlanningModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
+    public TMvBudgetPlanningModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) : base(ModelElement, FileVersion, a) { }
+  }
+}

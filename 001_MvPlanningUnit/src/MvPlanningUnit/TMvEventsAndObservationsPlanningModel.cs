@@ -1,3 +1,4 @@
+using TRestoreType = MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa;
 namespace MvPlanningUnit {
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;

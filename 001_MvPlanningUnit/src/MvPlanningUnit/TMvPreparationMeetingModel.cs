@@ -3,11 +3,9 @@ using av = global::AuditReportGeneratorUnit;
 using bd = global::Borland.Delphi.Units.System;
 using mv = global::MvNavigationTreeUnit;
 using ny = global::MvPlanning_PreparationMeetingViewUnit;
-using pm = global::MvAttributeIdUnit;
 using px = global::MvViewUnit;
 using pz = global::MvModelUnit;
 using rt = global::ReTypes;
-using to = global::TextSplashScreenFrameUnit;
 
 using System.Runtime.InteropServices;
 

@@ -73,7 +73,7 @@ namespace MvPlanningUnit {
       return Result;
     }
 
-    static TMvRelationLetterModel() => RuntimeHelpers.RunClassConstructor(typeof(MvPlanningUnit.Units.MvPlanningUnit).TypeHandle);
+    static TMvRelationLetterModel() => RuntimeHelpers.RunClassConstructor(typeof(global::MvPlanningUnit.Units.MvPlanningUnit).TypeHandle);
 
     public TMvRelationLetterModel(TMvFormItemMd ItemMd) : base(ItemMd) { }
     

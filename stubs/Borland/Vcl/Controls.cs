@@ -162,6 +162,8 @@ namespace Borland.Vcl
     public static string ClassName(__na21253d601aa31a4612b438b AClass) { return AClass == null ? "" : Type.GetTypeFromHandle(FieldOf(AClass)).Name; }
     static RuntimeTypeHandle FieldOf(__na21253d601aa31a4612b438b c) { return (RuntimeTypeHandle)typeof(__na21253d601aa31a4612b438b).GetField("FInstanceTypeHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c); }
     public string ClassName() { return GetType().Name; }
+    /// <summary>ClassName called with the control itself as Self (the frames' help-id lookups).</summary>
+    public static string ClassName(TControl Self) { return Self == null ? "" : Self.GetType().Name; }
     public static Type ClassInfo(__na21253d601aa31a4612b438b AClass) { return Type.GetTypeFromHandle(FieldOf(AClass)); }
 
     public static readonly TApplication Application = new TApplication(null);
