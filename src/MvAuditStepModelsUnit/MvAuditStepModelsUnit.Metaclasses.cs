@@ -14,7 +14,12 @@ namespace MvAuditStepModelsUnit
 }
 namespace MvAuditStepModelsUnit
 {
-  partial class TShortStrMd { partial class _Class { public static new _Class Instance; } }
+  partial class TShortStrMd
+  {
+    partial class _Class { public static new _Class Instance; }
+    // the parameterless constructor its class reference's Create calls: a model without an id
+    public TShortStrMd() : this("") { }
+  }
 }
 namespace MvAuditStepModelsUnit.Units
 {
@@ -26,6 +31,11 @@ namespace MvAuditStepModelsUnit.Units
 namespace MvAuditStepModelsUnit
 {
   // the fields that the class references' class constructors set (their one instance each)
-  partial class TWhen { partial class fo { public static fo bmu; } }
+  partial class TWhen
+  {
+    partial class fo { public static fo bmu; }
+    // the XML constructor as the class reference and TStepMd call it, with the marker aeq
+    public TWhen(TStepMd Owner, Borland.Vcl.IXMLNode ModelElement, string FileVersion, aeq a) : this(Owner, ModelElement, FileVersion, TCreateXmlOverload.coDefault) { }
+  }
   partial class TGuiReadList { partial class fq { public static fq bmw; } }
 }

@@ -246,7 +246,7 @@ namespace MvAuditStepModelsUnit
                         // silently.
                         if (CompareStr(tmpNode.GetLocalName(), "ac") == 0)
                             if (CountryAppSpecificBaseUnit.TBaseCountryAppUtils.CheckACtoPostInRange(CountryAppSpecificBaseUnit.TBaseCountryAppUtils.ff.bml, this.Id, PostTypeItemRef))
-                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.aew)0));
+                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.TXmlCreateTag)0));
                         tmpNode = tmpNode.NextSibling();
                     }
                     while (!(tmpNode == null));

@@ -154,7 +154,9 @@ namespace Borland.Vcl
   }
 
   /// <summary>A combo box: ItemIndex picks Text from Items; OnChange fires only on a user's change (Change()).</summary>
-  public class TCustomComboBox : TCustomListControl
+  /// <summary>The combo base class (TCustomCombo) that some callers cast to.</summary>
+  public class TCustomCombo : TCustomListControl { public TCustomCombo(Component AOwner) : base(AOwner) { } }
+  public class TCustomComboBox : TCustomCombo
   {
     public TCustomComboBox(Component AOwner) : base(AOwner) { }
     public IntPtr EditHandle; public virtual void CNCommand(ref TWMCommand Message) { }
