@@ -1,14 +1,21 @@
 // The class references of TMvRichEditForm and TCtrlUtils under the names that the planning
-// frames use (MetaTX.Instance, ScopeSelector); one shared instance each.
+// frames use (MetaTX.Instance, ScopeSelector), the fields their class constructors set (jd.bqf, jc.bqe),
+// and CreateModal with the rich-edit form's other class reference (jd) as Self.
 namespace MvRichEditFormUnit
 {
   partial class TMvRichEditForm
   {
     public static class MetaTMvRichEditForm { public static readonly Meta Instance = new Meta(); }
     public static Meta ScopeSelector => MetaTMvRichEditForm.Instance;
+    partial class jd { public static jd bqf; }
+    public static void CreateModal(jd Self, Borland.Vcl.TRichEdit RichEdit) => CreateModal(MetaTMvRichEditForm.Instance, RichEdit);
   }
 }
 namespace ControlUtilsUnit
 {
-  partial class TCtrlUtils { public static class MetaTCtrlUtils { public static readonly jc Instance = new jc(); } }
+  partial class TCtrlUtils
+  {
+    public static class MetaTCtrlUtils { public static readonly jc Instance = new jc(); }
+    partial class jc { public static jc bqe; }
+  }
 }

@@ -419,7 +419,7 @@ namespace ControlUtilsUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class jc : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class jc : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jc()
 			{
@@ -457,7 +457,7 @@ namespace MvRichEditFormUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class jd : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		new public partial class jd : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
 			public jd() : base()
 			{
