@@ -1,6 +1,7 @@
 // The class references of TMvRichEditForm and TCtrlUtils under the names that the planning
 // frames use (MetaTX.Instance, ScopeSelector), the fields their class constructors set (jd.bqf, jc.bqe),
 // and CreateModal with the rich-edit form's other class reference (jd) as Self.
+// The class reference of TMvRichEditForm under the names that the planning frames use (MetaTX.Instance, ScopeSelector).
 namespace MvRichEditFormUnit
 {
   partial class TMvRichEditForm

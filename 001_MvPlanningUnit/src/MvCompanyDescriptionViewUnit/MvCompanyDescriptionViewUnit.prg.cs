@@ -146,7 +146,7 @@ namespace CheckListAnswer_InfoSystBaseUnit
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class iw : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class iw : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public iw()
 			{
@@ -954,7 +954,7 @@ namespace RiskFrameUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jq : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jq : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jq()
 			{

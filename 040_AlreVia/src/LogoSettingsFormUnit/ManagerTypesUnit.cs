@@ -464,6 +464,7 @@ namespace ReportTypesUnit {
     atUrl, 
     atExternalFile, 
     atLinkToFile
+    , atLink = atLinkToFile, atFile = atExternalFile // 001's print dialog's names
 }
                       public enum TCompMove : byte {
     dsMove, 
@@ -602,6 +603,7 @@ namespace ReportTypesUnit {
                       public enum TPaperSize : byte {
     psA3, 
     psA4, psLetter
+    , A4Size = psA4 // 001's word-processor report's name
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
@@ -634,6 +636,7 @@ namespace ReportTypesUnit {
     rs_NewPageBeforeRow = rsUserDefinedPoints, rsStrecthToPageBreak = rsUserDefinedPoints, tsExtraWhitespace = rsUserDefinedPoints,
     rsBigger = rsUserDefinedPoints, rsLarge = rsUserDefinedPoints, rs__2_5_Lines = rsUserDefinedPoints, rsHalf = rsUserDefinedPoints,
     rsEmpty = rsUserDefinedPoints, rs_blank = rsUserDefinedPoints
+    , rsStandard = rs1, kNewRow = rs1 // 029's reports
 }
                       public enum TScalingMode : byte {
     smNoMovingOrScaling, 
@@ -651,6 +654,7 @@ namespace ReportTypesUnit {
     taLeftTab = tabLeft, taLeftBottom = tabLeft, LeftAlignment = tabLeft, taLeftAlignment = tabLeft, taBoth = tabLeft,
     Right = tabRight, AlignRight = tabRight, align_right = tabRight, RightJustify = tabRight, taRightAdjust = tabRight, taRightAdjusted = tabRight,
     taRightTab = tabRight, taRightBottom = tabRight, taAbsoluteBehaviour = tabRight, Center = tabCenter, Middle = tabCenter, align_center = tabCenter
+    , kLeft = tabLeft, kRight = tabRight, ta_Left = tabLeft, ta_Right = tabRight // 029's account statement and general ledger reports
 }
                       public enum TViewPortType : byte {
     vptPrinter, 
