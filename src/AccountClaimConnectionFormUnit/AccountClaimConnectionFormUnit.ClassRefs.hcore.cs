@@ -1,5 +1,5 @@
 // AccountClaimConnectionFormUnit (001): the class references under the names that the 001 units use for them (the shared instance of the declared one).
 namespace AccountClaimConnectionFormUnit
 {
-  partial class TAccountClaimConnectionsForm { public static _Class ClassRef => _Class.Instance; }
+  partial class TAccountClaimConnectionsForm { public static ki ClassRef => ki.brk; }
 }

@@ -1,5 +1,5 @@
-// AuditBasicUnit (001): the class references under the names that the 001 units use for them (the shared instance of the declared one).
+// AuditBasicUnit (001): TCustomerExtensions' class reference under the name TMeta (the shared instance ih.bpl).
 namespace AuditBasicUnit
 {
-  partial class TCustomerExtensions { public static class MetaClass { public static MetaTCustomerExtensions Instance => MetaTCustomerExtensions.bpl; } public static class TMeta { public static MetaTCustomerExtensions Instance => MetaTCustomerExtensions.bpl; } }
+  partial class TCustomerExtensions { public static class TMeta { public static Borland.Delphi.MetaClass Instance => ih.bpl; } }
 }

@@ -6,5 +6,5 @@ namespace MvCompanyDescriptionUnit
   partial class TInregularityAndErrorsCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
   partial class TItEnvironmentCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
   partial class TSummaryCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
-  partial class TMvCompanyDescriptionModel { public static MetaTMvCompanyDescriptionModel ClassRef => MetaTMvCompanyDescriptionModel.bpj; }
+  partial class TMvCompanyDescriptionModel { public static ie ClassRef => ie.bpj; }
 }

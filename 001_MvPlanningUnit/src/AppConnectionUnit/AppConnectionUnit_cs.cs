@@ -228,7 +228,7 @@ namespace AppConnectionUnit
                         if (isNewFile)
                         {
                             AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.TgStage_id = stageId;
-                            PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(period, ref startDate, ref endDate);
+                            PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(period, out startDate, out endDate);
                             storageUnit.NewPeriod(startDate, endDate);
                             AuditAppUnit.Units.AuditAppUnit.AuditApp.NewFileFromBureau = true;
                         }
@@ -305,7 +305,7 @@ namespace AppConnectionUnit
             // fails.
             if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FiscalYear, "")) != 0))
             {
-                PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(FiscalYear, ref StartDate, ref EndDate);
+                PeriodDescriptionUnit.TPeriodDescriptionHelper.FromPeriodDescription(FiscalYear, out StartDate, out EndDate);
                 if ((StartDate != 0) && (EndDate != 0))
                 {
                     if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(CompDataUnit.TCompData.GetStartFinancialYear(AuditStorageUnit, 1), "")) == 0)

@@ -392,9 +392,9 @@ namespace AuditAppUnit
 			   			CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emkError, 
 			   				1464, "Du öppnar en fil som ligger utanför de mappar som in-/utcheckningen hanterar.", "", "");
 			   		}
-			   		else if (internalNetworkPath && Self.SimpleCheckoutManager.IsCheckedOut(Value, ref CheckedOutBy, ref CheckedOutAt))
+			   		else if (internalNetworkPath && Self.SimpleCheckoutManager.IsCheckedOut(Value, out CheckedOutBy, out CheckedOutAt))
 			   		{
-			   			Self.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(SavePath, Value, ref LocalFilePath);
+			   			Self.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(SavePath, Value, out LocalFilePath);
 			   			// The user is only offered the local copy when it exists and was checked
 			   			// out under the same name, compared without regard to case. Checkouts by
 			   			// others open the network file without a question.

@@ -115,7 +115,7 @@ namespace AuditWpTemplateArchiveUnit {
             string UserName = AuditAppUnit.Units.AuditAppUnit.AuditApp.UserName ?? "";
             // Keeps at most six characters of the user name, e.g. "ANDERSSON" gives "RWANDERS";
             // shorter names are used whole.
-            return "RW" + UserName.Substring(0, Math.Min(6, UserName.Length));
+            return "RW" + UserName.Substring(0, global::System.Math.Min(6, UserName.Length));
         }
         
         /// <summary>

@@ -3,6 +3,7 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using System;
+using Math = System.Math; // Borland.Vcl.Units brings a Math unit class too; these calls are System.Math's Min/Max
 using System.ComponentModel;
 using System.Text;
 using BasicXmlUnit;

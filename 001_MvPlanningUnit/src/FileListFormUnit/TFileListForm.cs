@@ -255,7 +255,7 @@ namespace FileListFormUnit
               else
               {
                   string User = null; TDateTime DateTime = default(TDateTime);
-                  if (AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.IsCheckedOut(ReFileInfo.FilePath, ref User, ref DateTime))
+                  if (AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.IsCheckedOut(ReFileInfo.FilePath, out User, out DateTime))
                       TMEPMessages.ErrMsg(TErrMsgKind.CyveviaInfo, 1470, Format("Det går ej att ta bort fil som är utcheckad. Filen är utcheckad av %0:S %1:S %2:S.", new object[] { User, DateToStr(DateTime), TimeToStr(DateTime) }), "", "");
                   else
                   {
@@ -491,7 +491,7 @@ namespace FileListFormUnit
 				else
 					if (AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.FileInNetworkPath(GetNetworkPath(), ReFileInfo.FilePath))
 					{
-						AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(GetNetworkPath(), ReFileInfo.FilePath, ref FilePath);
+						AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(GetNetworkPath(), ReFileInfo.FilePath, out FilePath);
 						b = FileExists(FilePath);
 					}
 			}
@@ -534,7 +534,7 @@ namespace FileListFormUnit
 					NetworkPath = GetNetworkPath();
 					if (AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.FileInNetworkPath(NetworkPath, ReFileInfo.FilePath))
 					{
-						AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(NetworkPath, ReFileInfo.FilePath, ref LocalPath);
+						AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(NetworkPath, ReFileInfo.FilePath, out LocalPath);
 						ReFileInfo.CheckedOutFileExists = FileExists(LocalPath);
 					}
 					else
@@ -746,7 +746,7 @@ namespace FileListFormUnit
 				ReFileInfo.CheckedOutFileExists = false;
 				if ((AuditAppUnit.Units.AuditAppUnit.AuditApp != null) && (AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager != null) && AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.FileInNetworkPath(NetworkPath, ReFileInfo.FilePath))
 				{
-					AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(NetworkPath, ReFileInfo.FilePath, ref LocalPath);
+					AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetLocalFilePathFromNetworkFilePath(NetworkPath, ReFileInfo.FilePath, out LocalPath);
 					ReFileInfo.CheckedOutFileExists = FileExists(LocalPath);
 				}
 			}

@@ -661,7 +661,7 @@ internal void UpdateQueryValuesInRow(int GridRowIndex, TAptaTestQuery AptaTestQu
     else TestQuestionsStringGrid.set_Cells(8, GridRowIndex, "");
     TAptaTestQueryResult AptaTestResult = new TAptaTestQueryResult();
     // The column stays empty until the query has a result.
-    if (AptaTestQuestion.GetResult(ref AptaTestResult)) TestQuestionsStringGrid.set_Cells(10, GridRowIndex, IntToPresentation(AptaTestResult.NumberOfJournalEntriesAfterSampling));
+    if (AptaTestQuestion.GetResult(out AptaTestResult)) TestQuestionsStringGrid.set_Cells(10, GridRowIndex, IntToPresentation(AptaTestResult.NumberOfJournalEntriesAfterSampling));
     
     else TestQuestionsStringGrid.set_Cells(10, GridRowIndex, "");
     TLog.Msg(TLog.ev.bmb, "{6FCB4D3B-81D0-4E7D-B2B1-18D9D5B745F7}", TLogLevel.llNormal, TLogType.ltNone, "UpdateQueryValuesInRow END");

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using Borland.Delphi;
 using CYVEVIAModelUnit;
+using CYVEVIANavigationUnit;
 using MvAuditStepModelsUnit;
 using AuditStorageUnit;
 

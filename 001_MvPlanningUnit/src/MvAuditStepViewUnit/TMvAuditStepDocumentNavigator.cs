@@ -4,6 +4,7 @@ namespace MvAuditStepViewUnit
 	
 	using Borland.Delphi;
 	using DataModelTypes;
+	using CYVEVIANavigationUnit;
 
 
     internal partial class TMvAuditStepDocumentNavigator : TMEPNavigatorItem

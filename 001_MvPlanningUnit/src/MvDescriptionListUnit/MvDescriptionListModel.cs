@@ -47,7 +47,7 @@ namespace MvDescriptionListUnit {
     /// </summary>
     public override bool IsVestedInterest() => true;
 
-    static TAI_VestedInterest() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_VestedInterest() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_VestedInterest(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -72,7 +72,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_SelfInterest() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_SelfInterest() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_SelfInterest(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -108,7 +108,7 @@ namespace MvDescriptionListUnit {
     /// </summary>
     public override bool IsInternalScrutiny() => true;
 
-    static TAI_InternalScrutiny() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_InternalScrutiny() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_InternalScrutiny(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -133,7 +133,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_PartnerStanding() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_PartnerStanding() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_PartnerStanding(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -154,7 +154,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_Friendship() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_Friendship() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_Friendship(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -175,7 +175,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_Fright() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_Fright() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_Fright(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -196,7 +196,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_Other() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_Other() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_Other(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     

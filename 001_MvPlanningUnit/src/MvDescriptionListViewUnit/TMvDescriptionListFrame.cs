@@ -286,7 +286,7 @@ namespace MvDescriptionListViewUnit {
       return "Friendship_MONITOR";
     }
 
-    static TMvDescriptionListFrame() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListViewUnit.Units.MvDescriptionListViewUnit).TypeHandle);
+    static TMvDescriptionListFrame() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListViewUnit.Units.MvDescriptionListViewUnit).TypeHandle);
 
     public TMvDescriptionListFrame(System.ComponentModel.Component AOwner) : base(AOwner) { }
   }

@@ -6,7 +6,7 @@ using Borland.Vcl.Units;
 namespace MvModelUnit;
 
 [TUnitName("MvModelUnit")]
-public class TXml: Object
+public partial class TXml: Object
 {
     /// <summary>
     /// Normalises line breaks to CR LF. For example "a\nb" becomes "a\r\nb", and "a\rb\r\nc"

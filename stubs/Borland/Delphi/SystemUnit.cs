@@ -338,3 +338,8 @@ namespace Borland.Delphi.Systems
   /// <summary>The compiler's string comparison helpers (ssNE: not equal, ordinal).</summary>
   public static class Utility { public static bool ssNE(string A, string B) => !string.Equals(A ?? "", B ?? "", global::System.StringComparison.Ordinal); }
 }
+namespace Borland.Delphi.System
+{
+  /// <summary>The compiler's string compare in the form some 001 units name it (ordinal; nil and '' are equal).</summary>
+  public static class StringUtils { public static int Compare(string a, string b) => Borland.Delphi.Units.System.Compare(a, b); }
+}

@@ -17,6 +17,8 @@ namespace Borland.Delphi
     public static implicit operator double(TDateTime d) => d.Value;
     public static implicit operator TDateTime(DateTime d) => new TDateTime(FromDateTime(d));
     public static implicit operator DateTime(TDateTime d) => ToDateTime(d.Value);
+    /// <summary>The string form Delphi gives a TDateTime (DateTimeToStr: date only when there is no time).</summary>
+    public static explicit operator string(TDateTime d) => d.ToString();
     public static double FromDateTime(DateTime d)
     {
       double days = (d.Date - Epoch).TotalDays, t = d.TimeOfDay.TotalDays;

@@ -23,12 +23,12 @@ namespace ARM_RowToAccountAddressUnit.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlDoc).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlDom).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlIntf).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(IxreVo.Units.IxreVo).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(NorteRen.Units.NorteRen).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::IxreVo.Units.IxreVo).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::NorteRen.Units.NorteRen).TypeHandle);
             // This unit and ARM_RowToAddressFactoryUnit initialize each other. The runtime does
             // not rerun a static constructor already in progress on this thread, so whichever
             // starts first is seen by the other before it has finished.
-            RuntimeHelpers.RunClassConstructor(typeof(ARM_RowToAddressFactoryUnit.Units.ARM_RowToAddressFactoryUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ARM_RowToAddressFactoryUnit.Units.ARM_RowToAddressFactoryUnit).TypeHandle);
             RunAccountAddressInitialization();
         }
         

@@ -28,16 +28,16 @@ namespace ARM_RowToAddressFactoryUnit.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(JalreRix.Units.JalreRix).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(IxreVo.Units.IxreVo).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AccountVisualRows.Units.AccountVisualRows).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::JalreRix.Units.JalreRix).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::IxreVo.Units.IxreVo).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AccountVisualRows.Units.AccountVisualRows).TypeHandle);
             // Finalization looks up the address manager's instance, so that unit must be
             // initialized here.
-            RuntimeHelpers.RunClassConstructor(typeof(NorvaTor.Units.NorvaTor).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ARM_RowToAccountAddressUnit.Units.ARM_RowToAccountAddressUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ARM_RowToAddressFrameUnit.Units.ARM_RowToAddressFrameUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AppRegisterFieldUnit.Units.AppRegisterFieldUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AuditStrings.Units.AuditStrings).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::NorvaTor.Units.NorvaTor).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ARM_RowToAccountAddressUnit.Units.ARM_RowToAccountAddressUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ARM_RowToAddressFrameUnit.Units.ARM_RowToAddressFrameUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AppRegisterFieldUnit.Units.AppRegisterFieldUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AuditStrings.Units.AuditStrings).TypeHandle);
             // Hands Finalization to the Delphi System unit as a finalize handler, so the factory
             // is unregistered on shutdown. This happens only after every dependency above has been
             // initialized.

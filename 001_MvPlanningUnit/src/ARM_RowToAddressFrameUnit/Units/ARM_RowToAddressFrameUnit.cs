@@ -40,20 +40,20 @@ namespace ARM_RowToAddressFrameUnit.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Dialogs).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.StdCtrls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AddressFrameInterfaceUnit.Units.AddressFrameInterfaceUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(IxreVo.Units.IxreVo).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AddressFrameInterfaceUnit.Units.AddressFrameInterfaceUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::IxreVo.Units.IxreVo).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ComCtrls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AccountVisualRows.Units.AccountVisualRows).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(CustomVisualRows.Units.CustomVisualRows).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AccountVisualRows.Units.AccountVisualRows).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::CustomVisualRows.Units.CustomVisualRows).TypeHandle);
             // ARM_RowToAddressFactoryUnit also initializes this unit, forming a cycle. If that
             // unit started first, this call returns at once and its statics may not be fully set
             // yet.
-            RuntimeHelpers.RunClassConstructor(typeof(ARM_RowToAddressFactoryUnit.Units.ARM_RowToAddressFactoryUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(RowUnit.Units.RowUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ARM_RowToAddressFactoryUnit.Units.ARM_RowToAddressFactoryUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::RowUnit.Units.RowUnit).TypeHandle);
             // ARM_RowToAccountAddressUnit initializes the factory unit in turn, so the cycle can
             // also be entered through it.
-            RuntimeHelpers.RunClassConstructor(typeof(ARM_RowToAccountAddressUnit.Units.ARM_RowToAccountAddressUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(NorteRen.Units.NorteRen).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ARM_RowToAccountAddressUnit.Units.ARM_RowToAccountAddressUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::NorteRen.Units.NorteRen).TypeHandle);
             // Runs after every listed constructor has returned, which for units in the cycle does
             // not mean they have finished.
             RunRowToAddressFrameInitialization();

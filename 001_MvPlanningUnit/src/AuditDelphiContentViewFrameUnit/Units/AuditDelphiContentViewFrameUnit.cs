@@ -46,12 +46,12 @@ namespace AuditDelphiContentViewFrameUnit.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ExtCtrls).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ComCtrls).TypeHandle);
             // Application units come after all the VCL units above.
-            RuntimeHelpers.RunClassConstructor(typeof(MvEndlessControlUnit.Units.MvEndlessControlUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(SentenceMenuBuilderUnit.Units.SentenceMenuBuilderUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AuditAppUnit.Units.AuditAppUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(AuditBasicUnit.Units.AuditBasicUnit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(MainFormInterface.Units.MainFormInterface).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(DataModelTypes.Units.DataModelTypes).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::MvEndlessControlUnit.Units.MvEndlessControlUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::SentenceMenuBuilderUnit.Units.SentenceMenuBuilderUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AuditAppUnit.Units.AuditAppUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::AuditBasicUnit.Units.AuditBasicUnit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::MainFormInterface.Units.MainFormInterface).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::DataModelTypes.Units.DataModelTypes).TypeHandle);
             // Runs only once every unit listed above has been initialized.
             RunDelphiContentViewInitialization();
         }

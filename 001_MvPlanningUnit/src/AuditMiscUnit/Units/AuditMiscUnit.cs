@@ -20,7 +20,7 @@ namespace AuditMiscUnit.Units {
         static AuditMiscUnit() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AuditMiscUnit).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ReSimpleTypesUnit.Units.ReSimpleTypesUnit).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ReSimpleTypesUnit.Units.ReSimpleTypesUnit).TypeHandle);
             dbz();
         }
         

@@ -26,7 +26,7 @@ namespace MvAuditStep_NO_Unit.Units
         /// </summary>
         public static String GetAuditVersionNr() { return "4"; }
 
-        internal static void Act2_4_12_1_47_ProcessSpecific(ref TAuditBasic a, Boolean PostsAreInserted)
+        internal static void Act2_4_12_1_47_ProcessSpecific(ref global::MvAuditStep_NO_Unit.PostStorageContext a, Boolean PostsAreInserted)
         {
             TMd PostListMd; TMd StepListMd; Int32 I; Int32 Z;
             Int32 Index = 0;
@@ -69,7 +69,7 @@ namespace MvAuditStep_NO_Unit.Units
         /// Returns null in "all" mode, where the step goes under its post; otherwise returns
         /// TestMd2 holding the step.
         /// </summary>
-        internal static TMd Act2_4_12_1_47_SpecificWhoSelector(ref TAuditBasic a, String Post, TStepMd StepMd, String WRef)
+        internal static TMd Act2_4_12_1_47_SpecificWhoSelector(ref global::MvAuditStep_NO_Unit.PostStorageContext a, String Post, TStepMd StepMd, String WRef)
         {
             TMd StepListMd; TMd Result; TPostMd PostMd;
 
@@ -111,7 +111,7 @@ namespace MvAuditStep_NO_Unit.Units
         /// In "all" mode posts get an "audit-step-list", otherwise a "template-audit-step-list"; an
         /// existing list is never added twice.
         /// </summary>
-        internal static void Act2_4_12_1_47_SpecificPhaseAndPostSelector(ref TAuditBasic a, TMd PostListMd, TPostMd PostMd)
+        internal static void Act2_4_12_1_47_SpecificPhaseAndPostSelector(ref global::MvAuditStep_NO_Unit.PostStorageContext a, TMd PostListMd, TPostMd PostMd)
         {
             if (a.CurrPost != "all")
             {

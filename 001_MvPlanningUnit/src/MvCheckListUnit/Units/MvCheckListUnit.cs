@@ -77,7 +77,7 @@ namespace MvCheckListUnit
 			int ChecklistIndex;
 			Borland.Vcl.IXMLNode Section_node;
 			Borland.Vcl.TStream Template_stream;
-			System.String FilePath =  AuditBasicUnit.TCustomerExtensions.GetFileName( AuditBasicUnit.TCustomerExtensions.MetaClass.Instance, TemplateName);
+			System.String FilePath =  AuditBasicUnit.TCustomerExtensions.GetFileName( AuditBasicUnit.TCustomerExtensions.ih.bpl, TemplateName);
 			if (!string.IsNullOrEmpty(FilePath))
 			{
 				Template_stream =  TemplatesUnit.TTemplateHandler.GetDataStreamFromFile( TemplatesUnit.TTemplateHandler.hj.bop, FilePath);

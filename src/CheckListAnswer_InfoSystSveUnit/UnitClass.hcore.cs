@@ -1,0 +1,2 @@
+// CheckListAnswer_InfoSystSveUnit (001): the unit class that the class constructors of its users run (Delphi unit initialisation order); the first commit does not hold it.
+namespace CheckListAnswer_InfoSystSveUnit.Units { public static class CheckListAnswer_InfoSystSveUnit { } }

@@ -1,0 +1,2 @@
+// PostConnectionUnit (001): the unit class that the class constructors of its users run (Delphi unit initialisation order); the first commit does not hold it.
+namespace PostConnectionUnit.Units { public static class PostConnectionUnit { } }
