@@ -3,7 +3,7 @@ namespace ColorStyleUnit
 {
   partial class TColorStyle
   {
-    public static class MetaTColorStyle { public static hg Instance => hg.bom; }
+   
     public static class TColorContext { public static hg ccDialog => hg.bom; }
     public static class TStyleKind { public static hg skDefault => hg.bom; }
     public static class ColorStyleId { public static hg Default => hg.bom; public static hg bom => hg.bom; }

@@ -2,10 +2,9 @@
 namespace CustMsgUnit.Units { public static class CustMsgUnit { } }
 namespace CustMsgUnit
 {
-	// TCustomerOverrideMsg's class reference, passed as Self to its class methods (as hh.bon, MetaClass.Instance and TMetaClass.Instance).
+	// TCustomerOverrideMsg's class reference, passed as Self to its class methods (hh.bon) under the names MetaClass.Instance and TMetaClass.Instance.
 	partial class TCustomerOverrideMsg
 	{
-		public class hh : Borland.Delphi.__na21253d601aa31a4612b438b { public static readonly hh bon = new hh(); public hh() { FInstanceTypeHandle = typeof(TCustomerOverrideMsg).TypeHandle; } }
 		public static class MetaClass { public static hh Instance => hh.bon; }
 		public static class TMetaClass { public static hh Instance => hh.bon; }
 	}

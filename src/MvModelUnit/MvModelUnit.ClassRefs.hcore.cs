@@ -5,7 +5,6 @@ namespace MvModelUnit
 }
 namespace MvModelUnit
 {
-  partial class TMd { public static MetaClass ModelXmlDocVersions => j.dn; public static MetaClass svcq => j.dn; }
 }
 namespace MvModelUnit
 {

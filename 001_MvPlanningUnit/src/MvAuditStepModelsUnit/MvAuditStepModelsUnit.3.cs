@@ -35,6 +35,7 @@ namespace MvAuditStepModelsUnit
 	{
 		accoClearRisk = 0x1,
 		accoClearEvaluation = 0x2,
+		accoNothing = 0, // a caller's other name of the empty set
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TAccountClaimStatus : byte
@@ -56,6 +57,13 @@ namespace MvAuditStepModelsUnit
 		asOff = 0x0, // 0
 		asTemplate = 0x1,
 		asForcedToWorkpaper = 0x2,
+		// The names of the callers' other versions: each step unit names two values, the one of its "m" steps (as _0:
+		// asOff) and the one of its "e"/"o" steps (as _1: asTemplate).
+		_0 = asOff, None = asOff, asNone = asOff, Inactive = asOff, Disabled = asOff, Complete = asOff, Final = asOff, P1 = asOff,
+		alwAll = asOff, stpGeneral = asOff,
+		_1 = asTemplate, All = asTemplate, asFinal = asTemplate, Active = asTemplate, Enabled = asTemplate, Planning = asTemplate,
+		Interim = asTemplate, P2 = asTemplate, DirectSource = asTemplate, alwSelectedPost = asTemplate, astAudit = asTemplate,
+		st1only = asTemplate, kaAlways = asTemplate,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TCombinedRisk : byte
@@ -69,6 +77,7 @@ namespace MvAuditStepModelsUnit
 		cmrMedium = 0x3,
 		cmrHigher = 0x4,
 		cmrHighest = 0x5,
+		crMediumHigh = cmrHigher, // a caller's other name: the lowest of the combined risks that count as high
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TControlRisk : byte
@@ -80,6 +89,7 @@ namespace MvAuditStepModelsUnit
 		crLow = 0x1,
 		crMedium = 0x2,
 		crHigh = 0x3,
+		ctUnknown = crBlank, crlFR = crBlank, crAboveHigh = crHigh, // the callers' other names (unset claims; the top of the scale)
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInherentRisk : byte
@@ -91,6 +101,7 @@ namespace MvAuditStepModelsUnit
 		irLow = 0x1,
 		irMedium = 0x2,
 		irHigh = 0x3,
+		ihUnknown = irBlank, irlFR = irBlank, // the callers' other names of an unset claim's risk
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInternalControl : byte
@@ -157,6 +168,10 @@ namespace MvAuditStepModelsUnit
 		tocManualControlsItDependent = 0x2,
 		tocApplicationControls = 0x3,
 		tocGeneralItControls = 0x4,
+		// The names of the callers' other versions (the same controls, by GUID, across the Nor/Enu/Swe units)
+		tocNormalControl = tocBlank, tcManual = tocManualControls, ManualControl = tocManualControls, ANALYTICAL = tocManualControls,
+		tcItDependentManual = tocManualControlsItDependent, ManualAutomaticControl = tocManualControlsItDependent, MIX = tocManualControlsItDependent,
+		tcAutomatic = tocApplicationControls, AutomaticControl = tocApplicationControls, PROCEDURAL = tocApplicationControls,
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TUpdateStages : byte

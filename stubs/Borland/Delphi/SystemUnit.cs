@@ -340,6 +340,6 @@ namespace Borland.Delphi.Systems
 }
 namespace Borland.Delphi.System
 {
-  /// <summary>The compiler's string compare in the form some 001 units name it (ordinal; nil and '' are equal).</summary>
-  public static class StringUtils { public static int Compare(string a, string b) => Borland.Delphi.Units.System.Compare(a, b); }
+  /// <summary>The compiler's string comparison as the property setters call it (StringUtils.Compare: ordinal, nil = '').</summary>
+  public static class StringUtils { public static int Compare(string A, string B) => Borland.Delphi.Units.System.Compare(A, B); }
 }

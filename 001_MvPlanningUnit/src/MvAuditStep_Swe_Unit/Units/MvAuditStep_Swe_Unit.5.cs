@@ -1,4 +1,3 @@
-using ay = MvAuditStep_Swe_Unit.StepContext;
 using Borland.Delphi.System;
 using Borland.Delphi.SysUtils;
 using Borland.Delphi.Graphics;

@@ -1,4 +1,3 @@
-using ay = MvAuditStep_Swe_Unit.StepContext;
 using System.Runtime.InteropServices;
 using MvAuditStepModelsUnit;
 namespace MvAuditStep_Swe_Unit.Units

@@ -1,4 +1,3 @@
-using ay = MvAuditStep_Swe_Unit.StepContext;
 namespace MvAuditStep_Swe_Unit.Units
 {
     using MvAuditStepModelsUnit;
