@@ -1,6 +1,6 @@
 // AttachedFileExtenderUnit (001): the class references (metaclasses) that the Delphi compiler generated and the first commit names
 // without declaring: each stands for its class; the static field the code names holds the one instance.
-namespace AttachedFileExtenderUnit { partial class TTAttachedFilesExtenderFactory { public partial class ClassRef : Borland.Delphi.__na21253d601aa31a4612b438b { public ClassRef() { FInstanceTypeHandle = typeof(TTAttachedFilesExtenderFactory).TypeHandle; } } } }
+namespace AttachedFileExtenderUnit { partial class TTAttachedFilesExtenderFactory { public partial class ClassRef : Borland.Delphi.TMetaClass { public ClassRef() { FInstanceTypeHandle = typeof(TTAttachedFilesExtenderFactory).TypeHandle; } } } }
 namespace AttachedFileExtenderUnit
 {
   // The overload markers that TAttachedFile's class reference (AttachedFileExtenderUnit.2.cs) passes to pick a named constructor;

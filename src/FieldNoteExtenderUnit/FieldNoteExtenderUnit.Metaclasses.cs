@@ -3,11 +3,11 @@ namespace FieldNoteExtenderUnit
 {
   partial class TFieldNoteExtender
   {
-    public class ClassRef : Borland.Delphi.__na21253d601aa31a4612b438b { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtender).TypeHandle; } public static readonly ClassRef Instance = new ClassRef(); }
+    public class ClassRef : Borland.Delphi.TMetaClass { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtender).TypeHandle; } public static readonly ClassRef Instance = new ClassRef(); }
   }
   partial class TFieldNoteExtenderFactory
   {
-    public class ClassRef : Borland.Delphi.__na21253d601aa31a4612b438b { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtenderFactory).TypeHandle; } }
+    public class ClassRef : Borland.Delphi.TMetaClass { public ClassRef() { FInstanceTypeHandle = typeof(TFieldNoteExtenderFactory).TypeHandle; } }
   }
 }
 namespace FieldNoteExtenderUnit

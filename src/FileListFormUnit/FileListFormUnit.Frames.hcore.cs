@@ -5,3 +5,8 @@ namespace FileListFormUnit
   internal struct TScanFilesInDirFrame { public TOnInsertFileInfo OnInsertFileInfo; public TOnItemScand OnFileScand; public SortedObjectListUnit.TSortedObjectList FileInfoList; public string SearchPath; public Borland.Vcl.TSearchRec SearchRec; }
   internal struct TBodyFrame { public string CurrentPath; public int I; }
 }
+namespace FileListFormUnit
+{
+  // TFileInfo's class reference as the file list form passes it (Self) to GetDirs and ScanFilesInDir
+  partial class TFileInfo { public static class TScanMode { public static readonly TFileInfoClass Default = new TFileInfoClass(); } }
+}

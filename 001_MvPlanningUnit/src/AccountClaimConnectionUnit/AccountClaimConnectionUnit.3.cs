@@ -11,7 +11,7 @@ namespace AccountClaimConnectionUnit { //file: AccountClaimConnectionUnit.pas
 	/// </summary>
 	[Guid("136C82AF-3B48-42A4-9843-FD2AF1BB66D6")]
 	[TUnitName("AccountClaimConnectionUnit")]
-	public interface IAccountClaimConnections {
+	public partial interface IAccountClaimConnections {
 		/// <summary>
 		/// Returns the connections as a single string, with the values separated by commas as the
 		/// name states.

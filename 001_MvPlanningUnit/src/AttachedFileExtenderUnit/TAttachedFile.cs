@@ -16,6 +16,7 @@ using AuditStorageUnit;
 using NavigationViewInterface;
 using AuditBasicUnit;
 using MvModelUnit;
+using TXml = BasicXmlUnit.TXml; // both BasicXmlUnit and MvModelUnit declare a TXml; these calls are BasicXmlUnit's
 
 /// <summary>
 /// One attachment on a working paper. There are four kinds: a link to a file on disk (FIsLink), an

@@ -27,7 +27,7 @@ namespace AttachedFileExtenderUnit
 
     public TMetaClass ClassType()
     {
-      return TObjectHelper.ClassType((object) this);
+      return (TMetaClass)TObjectHelper.ClassType((object) this);
     }
 
     /// <summary>

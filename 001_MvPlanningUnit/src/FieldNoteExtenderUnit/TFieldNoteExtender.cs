@@ -89,7 +89,7 @@ namespace FieldNoteExtenderUnit
 
     public TMetaClass ClassType()
     {
-      return TObjectHelper.ClassType((object) this);
+      return (TMetaClass)TObjectHelper.ClassType((object) this);
     }
 
     public static string ClassName(TFieldNoteExtender.ClassRef Self)

@@ -216,7 +216,7 @@ namespace GenericCheckListFrameUnit
 				if (ACol == 0)
 				{
 					S = MvUtilsUnit.TMvUtil.GetGridCellStrValue(GetVirtualGrid(), "caption", ARow);
-					GridCanvas.Font.Style = new Borland.Vcl.TFontStyles(new Borland.Vcl.TFontStyle[]{Borland.Vcl.TFontStyle.fsBold});
+					GridCanvas.Font.Style = Borland.Vcl.TFontStyles.fsBold;
 					GridCanvas.FillRect(ARect);
 					// Centres a single line vertically within the default row height.
 					TextH = (ChecklistMvEndless.DefaultRowHeight - GridCanvas.TextHeight(S)) / 2;
@@ -228,7 +228,7 @@ namespace GenericCheckListFrameUnit
 					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (uint)(Borland.Vcl.Units.Windows.DT_CALCRECT | Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
 					ChecklistMvEndless.RowHeights[ARow] = ARect.Bottom - ARect.Top + 3;
 					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (uint)(Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
-					GridCanvas.Font.Style = new Borland.Vcl.TFontStyles(new Borland.Vcl.TFontStyle[]{});
+					GridCanvas.Font.Style = Borland.Vcl.TFontStyles.None;
 				}
 				else
 				{
@@ -1463,8 +1463,8 @@ namespace GenericCheckListFrameUnit
 						MyNewLabel.ActiveFont.Color = Borland.Vcl.TColor.clBlue;
 						MyNewLabel.InActiveFont.Height = -11;
 						MyNewLabel.InActiveFont.Color = Borland.Vcl.TColor.clBlue;
-						MyNewLabel.InActiveFont.Style = new Borland.Vcl.TFontStyles(new Borland.Vcl.TFontStyle[]{Borland.Vcl.TFontStyle.fsBold});
-						MyNewLabel.ActiveFont.Style = new Borland.Vcl.TFontStyles(new Borland.Vcl.TFontStyle[]{Borland.Vcl.TFontStyle.fsBold, Borland.Vcl.TFontStyle.fsUnderline});
+						MyNewLabel.InActiveFont.Style = Borland.Vcl.TFontStyles.fsBold;
+						MyNewLabel.ActiveFont.Style = Borland.Vcl.TFontStyles.fsBold | Borland.Vcl.TFontStyles.fsUnderline;
 						MyNewLabel.Top = 10 * J + 10;
 						MyNewLabel.Left = 16;
 						MyNewLabel.Align = Borland.Vcl.TAlign.alLeft;
@@ -1521,8 +1521,8 @@ namespace GenericCheckListFrameUnit
 						MyNewLabel.ActiveFont.Color = Borland.Vcl.TColor.clBlue;
 						MyNewLabel.InActiveFont.Height = -11;
 						MyNewLabel.InActiveFont.Color = Borland.Vcl.TColor.clBlue;
-						MyNewLabel.InActiveFont.Style = new Borland.Vcl.TFontStyles(new Borland.Vcl.TFontStyle[]{Borland.Vcl.TFontStyle.fsBold});
-						MyNewLabel.ActiveFont.Style = new Borland.Vcl.TFontStyles(new Borland.Vcl.TFontStyle[]{Borland.Vcl.TFontStyle.fsBold, Borland.Vcl.TFontStyle.fsUnderline});
+						MyNewLabel.InActiveFont.Style = Borland.Vcl.TFontStyles.fsBold;
+						MyNewLabel.ActiveFont.Style = Borland.Vcl.TFontStyles.fsBold | Borland.Vcl.TFontStyles.fsUnderline;
 						MyNewLabel.Top = 10 * J + 10;
 						MyNewLabel.Left = 16;
 						MyNewLabel.Align = Borland.Vcl.TAlign.alLeft;

@@ -99,7 +99,7 @@ namespace MvAuditStepModelsUnit
         public TProcessMd(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.AddAsNew)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) :
             base(ModelElement, FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.AddAsNew)
         {
-            this.FPostTypeRef = (System.String)(TXml.GetTextElement(ModelElement, "pt-ref"));
+            this.FPostTypeRef = (System.String)(BasicXmlUnit.TXml.GetTextElement(ModelElement, "pt-ref"));
         }
 
         /// <summary>

@@ -748,7 +748,7 @@ namespace PostConnectionUnit
 	/// Memo list that implements IFormMemoList and IDisposable. Owners must dispose it.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("PostConnectionUnit")]
-	public partial class TFormMemoList : AuditFormGuiUnit.IFormMemoList, System.IDisposable
+	public partial class TFormMemoList : IFormMemoList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -839,7 +839,7 @@ namespace MvRoutineDescriptionUnit
 	/// Application list tied to one process id. IsItProcess is passed straight to the constructor.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvRoutineDescriptionUnit")]
-	public partial class TApplicationManager : AuditFormGuiUnit.IApplicationProcessList, System.IDisposable
+	public partial class TApplicationManager : IApplicationProcessList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
@@ -1034,7 +1034,7 @@ namespace RiskFrameUnit
 	/// does not hide or replace the one in the base class-reference.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("RiskFrameUnit")]
-	public partial class TFormRiskList : AuditCheckListUnit.IFormRiskList, System.IDisposable
+	public partial class TFormRiskList : IFormRiskList, System.IDisposable
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]

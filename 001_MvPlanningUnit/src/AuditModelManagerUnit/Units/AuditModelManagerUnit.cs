@@ -53,7 +53,6 @@ namespace AuditModelManagerUnit.Units
 	using BasicXmlUnit.Units;
 	using ServiceProviderUnit.Units;
 	using WpfViewFactoryUnit.Units;
-	using KeyRatioRowAttributeUnit.Units;
 	using AuditStorageUnitList.Units;
 
 	/// <summary>
