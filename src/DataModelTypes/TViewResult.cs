@@ -2,5 +2,5 @@
 namespace DataModelTypes
 {
   [Borland.Delphi.TUnitName("DataModelTypes")]
-  public enum TViewResult : byte { vrNone, vrOk, vrCancel, vrIgnore }
+  public enum TViewResult : byte { vrNone, vrOk, vrCancel, vrIgnore, vrOK = vrOk /* 001 (AuditMvViewUnit) */ }
 }

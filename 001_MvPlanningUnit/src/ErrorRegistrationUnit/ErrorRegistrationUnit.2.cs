@@ -55,5 +55,6 @@ namespace ErrorRegistrationUnit {
         vcWarning,
         
         vcHint,
+        ValidError = vcWarning, ValidIgnore = vcHint, // MvAuditStepErrorUnit's names
     }
 }

@@ -33,6 +33,7 @@ namespace LogNetUnit
 		llFull = 1,
 		llState = 2,
 		llCritical = 3,
+		ll0 = llNormal, llError = llCritical, // other units' names
 	}
 	[TUnitNameAttribute("LogNetUnit")]
 	public enum TLogType : byte

@@ -73,7 +73,8 @@ namespace StorageTypes {
 	}
 	[TUnitName("StorageTypes")]
 	public enum TArchiveStatus: byte {
-		asOk, asUnknownError, asWrongFormat, asWriteDenied, asLocked, asReadOnly, asDontExist
+		asOk, asUnknownError, asWrongFormat, asWriteDenied, asLocked, asReadOnly, asDontExist,
+		asLoadError = asUnknownError, asEmpty = asDontExist, // 001 (TAuditApp: the load errors lie in [asLoadError, asEmpty))
 	}
 	[StructLayout(LayoutKind.Auto)]
 	internal struct NameValuePair {

@@ -790,6 +790,7 @@ public enum TAccountSortOrder : byte {
     asoInternal = 5,
     asoSRUCode = 6,
     aso_SortOrderId = asoAccountId, aso_SortOrderName = asoAccountName, aso_SortOrderType = asoAccountType, aoAccountNumber = asoAccountId, // 029's names
+    Number = asoAccountId, // 001 (TDiagramAnalysEngine)
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]

@@ -7,7 +7,9 @@ namespace AboutFormUnit {
 	public enum TAboutCheckBoxState : byte {
 		acbHidden,
 		acbChecked,
-		acbUnchecked}
+		acbUnchecked,
+		acbsChecked = acbChecked, acbsUnchecked = acbUnchecked // 001 (TAuditApp)
+		}
 	;
 	[TUnitName("AboutFormUnit")]
 	public delegate void TSysInfoProcedure(string aHelpTag);

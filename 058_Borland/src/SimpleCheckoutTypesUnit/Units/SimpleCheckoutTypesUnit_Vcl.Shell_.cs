@@ -71,7 +71,8 @@ public enum TSimpleCheckoutState : byte
   /// <summary>
   /// The file is checked out to the local folder and worked on offline.
   /// </summary>
-  scsLocalCheckout = 2
+  scsLocalCheckout = 2,
+  sscsInternetOnline = scsNetworkCheckout, sscsInternetOffline = scsLocalCheckout, scAuthorized = scsNetworkCheckout, scLocal = scsLocalCheckout, // 001 (TAuditApp, file list)
 };
 }
 namespace SimpleCheckoutTypesUnit

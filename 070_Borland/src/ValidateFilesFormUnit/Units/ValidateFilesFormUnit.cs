@@ -580,5 +580,6 @@ namespace tiTigerConnectionUnit
 		ssBureau = 3,
 		ssKlient = 4,
 		scOffline = ssNoConnection, scNetwork = ssNetwork, scLocal = ssLocal, // 001 (CountryAppSpecific*)
+		Network = ssNetwork, NetworkEA = ssBureau, StandAlone = ssLocal, tssWmsAvailable = ssBureau, tssNoContact = ssNoConnection, ssOffline = ssNoConnection, tsClientMode = ssKlient, // 001 (TAuditApp, TAuditStorageUnit)
 	}
 }
