@@ -316,8 +316,8 @@ namespace NetGraphFrameUnit
 				DataCarrier.GraphWidth = checked((int) System.Math.Round((double) GraphImage.Width / Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 96.0));
 				DataCarrier.GraphHeight = checked((int) System.Math.Round((double) GraphImage.Height / Borland.Vcl.Units.Forms.Screen.PixelsPerInch * 96.0));
 				DataCarrier.ShowLegend = false;
-				DataCarrier.TitleColor = Color.Black;
-				DataCarrier.TitleColorTo = Color.Black;
+				DataCarrier.TitleColor = global::System.Drawing.Color.Black;
+				DataCarrier.TitleColorTo = global::System.Drawing.Color.Black;
 				DataCarrier.TitleTitleFont = new Font("Times New Roman", 12f);
 				// Every carrier property has to be set before this call, because later changes are
 				// not passed on to the graph module here.

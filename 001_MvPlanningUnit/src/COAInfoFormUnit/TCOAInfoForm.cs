@@ -255,7 +255,7 @@ namespace COAInfoFormUnit
 					}
 					else
 					{
-						TMEPMessages.ErrMsg(TErrMsgKind.ecDeveloper, 2529, AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountAlreadyExistsMsgStr);
+						TMEPMessages.ErrMsg(TErrMsgKind.ecDeveloper, 2529, global::AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountAlreadyExistsMsgStr);
 						AccountNoEdit.Text = "";
 					}
 					
@@ -447,7 +447,7 @@ namespace COAInfoFormUnit
 					// box is disabled.
 					if (FCommand == TAccountCommand.acAdd && FIAM.GetAccount(Entry) != null)
 					{
-						TMEPMessages.ErrMsg(TErrMsgKind.ecUser, 2505, AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountAlreadyExistsMsgStr);
+						TMEPMessages.ErrMsg(TErrMsgKind.ecUser, 2505, global::AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountAlreadyExistsMsgStr);
 						FAccountValid = false;
 					}
 					
@@ -475,9 +475,9 @@ namespace COAInfoFormUnit
 					if (Entry != "")
 					{
 						if (!FIAM.AccountIdHasValidLength(Entry))
-							TMEPMessages.ErrMsg(TErrMsgKind.ecUser, 2504, AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountIdHasInvalidLengthMsgStr);
+							TMEPMessages.ErrMsg(TErrMsgKind.ecUser, 2504, global::AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountIdHasInvalidLengthMsgStr);
 						else
-							TMEPMessages.ErrMsg(TErrMsgKind.ecUser, 2528, AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountIdContainsInvalidCharactersMsgStr);
+							TMEPMessages.ErrMsg(TErrMsgKind.ecUser, 2528, global::AccountsManagerUIStrings.Units.AccountsManagerUIStrings.AccountIdContainsInvalidCharactersMsgStr);
 					}
 				}
 

@@ -25,6 +25,7 @@ namespace MvAuditStepModelsUnit
     using MvUtilsUnit;
 
     using ReAptaSelectionTypeUnit;
+    using ReTellanexSelectionTypeUnit;
 
     using ReTypes;
 

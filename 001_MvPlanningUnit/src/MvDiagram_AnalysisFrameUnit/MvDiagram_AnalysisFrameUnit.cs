@@ -197,8 +197,8 @@ namespace MvDiagram_AnalysisFrameUnit
       // physical size at any screen dpi; for example 288 px at 144 dpi gives a width of 192.
       Data.GraphWidth = (int)System.Math.Round(PolynomialDiagramImage.Width / (double)Screen.PixelsPerInch * 96);
       Data.GraphHeight = (int)System.Math.Round(PolynomialDiagramImage.Height / (double)Screen.PixelsPerInch * 96);
-      Data.TitleColor = Color.Black;
-      Data.TitleColorTo = Color.Black;
+      Data.TitleColor = global::System.Drawing.Color.Black;
+      Data.TitleColorTo = global::System.Drawing.Color.Black;
       Data.TitleTitleFont = new Font("Times New Roman", 12);
 
       GraphMod.SetDataCarrier(Data);

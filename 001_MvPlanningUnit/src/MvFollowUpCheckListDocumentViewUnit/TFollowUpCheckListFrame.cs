@@ -1,5 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using NaturalNumber = System.Int32; // VCL's NaturalNumber (1..High(Integer)), the splitters' MinSize
 using System;
 using System.ComponentModel;
 

@@ -1,0 +1,12 @@
+// MvAssessmentUnit (001): the shared instances of the assessment models' class references (MvAssesmTopUnit.2.cs's metaclasses)
+// and the names (ta, tb) the assessment model files give them.
+namespace MvAssessmentUnit
+{
+  partial class TMvAssessmentModel { partial class TMvAssessmentModelMeta { internal static TMvAssessmentModelMeta bzx; } }
+  partial class TMvAssessment_Model
+  {
+    partial class TMvAssessment_ModelMeta { internal static TMvAssessment_ModelMeta bzz; }
+    public static class tb { public static TMvAssessment_ModelMeta bzz => TMvAssessment_ModelMeta.bzz; }
+  }
+  partial class TMvAssessMModel { public static class ta { public static TMvAssessMModelMeta bzy => TMvAssessMModelMeta.bzy; } }
+}
