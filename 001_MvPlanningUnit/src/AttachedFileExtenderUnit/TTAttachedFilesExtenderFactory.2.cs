@@ -24,7 +24,7 @@ public partial class TTAttachedFilesExtenderFactory : MvModelUnit.IMvExtenderFac
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class wd : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class wd : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public wd()

@@ -24,7 +24,7 @@ internal partial class TAuditToolTipWindow : THintWindow
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vx : Borland.Vcl.THintWindow.__n217e352e9b8b2769e62aaf87
+  public new partial class vx : Borland.Vcl.THintWindow.__n217e352e9b8b2769e62aaf87
   {
     
     public vx()
@@ -59,7 +59,7 @@ internal partial class TReDateFormatHandler : MvModelViewControlsUnit.IDateForma
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vy : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vy : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vy()

@@ -14,7 +14,7 @@ namespace AuditReportNorFrameUnit
         /// </summary>
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : TFrame.__nfdc455896f880c51fe8dffc6
+        public partial class MetaClass : TFrame.__nfdc455896f880c51fe8dffc6
         {
             public MetaClass()
             {

@@ -24,7 +24,7 @@ public partial class TKeyRatioReportHelper
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vn : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vn : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vn()

@@ -192,7 +192,7 @@ namespace CheckListAnswer_InfoSystSveUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class ix : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
+		new public partial class ix : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
 		{
 			public ix() : base()
 			{
@@ -236,7 +236,7 @@ namespace CheckListAnswer_InfoSystNorUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class iy : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
+		new public partial class iy : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
 		{
 			public iy() : base()
 			{
@@ -278,7 +278,7 @@ namespace CheckListAnswer_InfoSystDanUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class iz : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
+		new public partial class iz : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
 		{
 			public iz() : base()
 			{
@@ -379,7 +379,7 @@ namespace CheckListAnswer_InfoSystDan2Unit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class jb : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
+		new public partial class jb : CheckListAnswer_InfoSystBaseUnit.TChLiAnswer_InfoSysBase.iw
 		{
 			public jb() : base()
 			{
@@ -752,7 +752,7 @@ namespace PostConnectionUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jk : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jk : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jk()
 			{
@@ -778,7 +778,7 @@ namespace PostConnectionUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jl : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jl : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jl()
 			{
@@ -814,7 +814,7 @@ namespace MvRoutineDescriptionUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jm : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jm : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jm()
 			{
@@ -843,7 +843,7 @@ namespace MvRoutineDescriptionUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jn : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jn : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jn()
 			{
@@ -881,7 +881,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jo : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		new public partial class jo : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
 			public jo() : base()
 			{
@@ -924,7 +924,7 @@ namespace RiskFrameUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jp : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jp : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jp()
 			{
@@ -980,7 +980,7 @@ namespace RiskFrameUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jr : TRiskObj.jq
+		new public partial class jr : TRiskObj.jq
 		{
 			public jr() : base()
 			{
@@ -1007,7 +1007,7 @@ namespace RiskFrameUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class js : TRiskObj.jq
+		new public partial class js : TRiskObj.jq
 		{
 			public js() : base()
 			{
@@ -1038,7 +1038,7 @@ namespace RiskFrameUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class jt : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class jt : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jt()
 			{
@@ -1075,7 +1075,7 @@ namespace AccountClaimConnectionUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public class ju : Borland.Delphi.__na21253d601aa31a4612b438b
+		new public partial class ju : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public ju()
 			{

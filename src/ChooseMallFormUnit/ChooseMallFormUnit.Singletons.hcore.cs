@@ -1,0 +1,2 @@
+// ChooseMallFormUnit (001): the shared instances that the class references' class constructors set and other units name.
+namespace ChooseMallFormUnit { partial class TMallObj { partial class qb { internal static qb bwz; } } }
