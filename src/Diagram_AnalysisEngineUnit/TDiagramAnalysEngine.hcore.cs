@@ -11,3 +11,7 @@ namespace Diagram_AnalysisEngineUnit
     public static string TrendToStr(TTrend aTrend) => TrendToStr(xz.cex, aTrend);
   }
 }
+namespace Diagram_AnalysisEngineUnit
+{
+  partial class TDiagramAnalysEngine { public static MvModelUnit.TMd CreatePeriodChartModelList(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, TGraphSetting GraphSetting, Borland.Vcl.TObjectList DiagramDataList) => CreatePeriodChartModelList(xz.cex, AppStorageUnit, GraphSetting, DiagramDataList); }
+}

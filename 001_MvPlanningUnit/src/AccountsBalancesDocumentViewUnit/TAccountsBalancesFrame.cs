@@ -516,9 +516,9 @@ namespace AccountsBalancesDocumentViewUnit
 
 			FAccountGroupViewer.ShowInThousands = true;
 			FAccountGroupViewer.Decimals = 0;
-			FAccountGroupViewer.OnActiveAccountChange = AccountsChangedEvent;
-			FAccountGroupViewer.OnFinancialYearChange = AccountsChangedEvent;
-			FAccountGroupViewer.OnPeriodChange = AccountsChangedEvent;
+			FAccountGroupViewer.OnActiveAccountChange += AccountsChangedEvent;
+			FAccountGroupViewer.OnFinancialYearChange += AccountsChangedEvent;
+			FAccountGroupViewer.OnPeriodChange += AccountsChangedEvent;
 			// The ledger viewer is read-only under the same conditions that disable editing of
 			// codes and accounts.
 			var Locked = storageUnit.AccessManager.FileShared() || storageUnit.UserControlHandler.LockAccountManipulation() || storageUnit.UserHasLockedFile || storageUnit.AccountsManager == null;
@@ -528,8 +528,8 @@ namespace AccountsBalancesDocumentViewUnit
 			FLedgerEntryViewer.Parent = DetailPanel;
 			FLedgerEntryViewer.Align = TAlign.alTop;
 			FLedgerEntryViewer.Height = DetailPanel.Height / 2;
-			FLedgerEntryViewer.OnActiveLedgerEntryChange = LedgerEntryChanged;
-			FLedgerEntryViewer.OnFinancialYearChange = LedgerEntryChanged;
+			FLedgerEntryViewer.OnActiveLedgerEntryChange += LedgerEntryChanged;
+			FLedgerEntryViewer.OnFinancialYearChange += LedgerEntryChanged;
 			FLedgerEntryViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
 			FLedgerEntryViewer.Locked = Locked;
 			FLedgerEntryViewer.Init();

@@ -45,7 +45,7 @@ namespace AttachedFileExtenderUnit
 
     public static TMetaClass ClassParent(TTAttachedFilesExtenderFactory.ClassRef Self)
     {
-      return TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
     }
 
     public static System.Type ClassInfo(TTAttachedFilesExtenderFactory.ClassRef Self)

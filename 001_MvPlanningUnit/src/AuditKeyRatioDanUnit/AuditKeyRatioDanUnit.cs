@@ -218,7 +218,7 @@ namespace AuditKeyRatioDanUnit
         [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TMetaClass))]
         public Borland.Delphi.TMetaClass ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType(this);
+            return (Borland.Delphi.TMetaClass)Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [Borland.Delphi.TMethod(4)]
@@ -237,7 +237,7 @@ namespace AuditKeyRatioDanUnit
         [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TMetaClass))]
         public static Borland.Delphi.TMetaClass ClassParent(TCalcFromBasKeyRatio.MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TMetaClass)Self);
+            return (Borland.Delphi.TMetaClass)Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TMetaClass)Self);
         }
 
         [Borland.Delphi.TMethod(4)]

@@ -123,7 +123,7 @@ namespace AuditKeyRatioNorUnit
         [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TMetaClass))]
         public Borland.Delphi.TMetaClass ClassType()
         {
-            return Borland.Delphi.TObjectHelper.ClassType(this);
+            return (Borland.Delphi.TMetaClass)Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [Borland.Delphi.TMethod(4)]
@@ -142,7 +142,7 @@ namespace AuditKeyRatioNorUnit
         [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TMetaClass))]
         public static Borland.Delphi.TMetaClass ClassParent(TCalcFromBasKeyRatio.MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TMetaClass)Self);
+            return (Borland.Delphi.TMetaClass)Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TMetaClass)Self);
         }
 
         [Borland.Delphi.TMethod(4)]

@@ -274,7 +274,7 @@ namespace AuditMvViewUnit
 				// Matches by instance type. A form of a subclass matches a registration for its
 				// base class, and the earliest matching registration wins, so register more
 				// specific types first.
-				if (Gui.FAnyAuditFormMd.InstanceType().IsInstanceOfType(FormMd))
+				if (Gui.FAnyAuditFormMd.InstanceType.IsInstanceOfType(FormMd))
 				{
 					result = Gui.FGuiType;
 					break;

@@ -104,7 +104,7 @@ namespace FieldNoteExtenderUnit
 
     public static TMetaClass ClassParent(TFieldNoteExtender.ClassRef Self)
     {
-      return TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
     }
 
     public static System.Type ClassInfo(TFieldNoteExtender.ClassRef Self)

@@ -26,7 +26,7 @@ namespace FieldNoteExtenderUnit
 
     public TMetaClass ClassType()
     {
-      return TObjectHelper.ClassType((object) this);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassType((object) this);
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ namespace FieldNoteExtenderUnit
 
     public static TMetaClass ClassParent(TFieldNoteExtenderFactory.ClassRef Self)
     {
-      return TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
     }
 
     public static System.Type ClassInfo(TFieldNoteExtenderFactory.ClassRef Self)

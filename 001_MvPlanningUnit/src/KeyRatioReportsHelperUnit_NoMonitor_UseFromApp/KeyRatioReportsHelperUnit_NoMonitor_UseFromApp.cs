@@ -45,7 +45,7 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
 		public TClass ClassType()
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassType(this);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
 			return Result;
 		}
 
@@ -70,7 +70,7 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
 		public static TClass ClassParent(MetaTKeyRatioComparativeValuesReportHelper Self)
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassParent(Self);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
 			return Result;
 		}
 
@@ -147,7 +147,7 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
 		public TClass ClassType()
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassType(this);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
 			return Result;
 		}
 
@@ -172,7 +172,7 @@ namespace KeyRatioReportsHelperUnit_NoMonitor_UseFromApp
 		public static TClass ClassParent(MetaTKeyRatioComparativeValuesListReportHelper Self)
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassParent(Self);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
 			return Result;
 		}
 

@@ -163,7 +163,7 @@ namespace MvCalculationUnit
 		public TClass ClassType()
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassType(this);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
 			return Result;
 		}
 
@@ -188,7 +188,7 @@ namespace MvCalculationUnit
 		public static TClass ClassParent(MetaTExprCalculation Self)
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassParent(Self);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
 			return Result;
 		}
 

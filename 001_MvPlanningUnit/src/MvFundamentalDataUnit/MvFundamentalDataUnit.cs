@@ -51,7 +51,7 @@ namespace MvFundamentalDataUnit
 		public TClass ClassType()
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassType(this);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassType(this);
 			return Result;
 		}
 
@@ -76,7 +76,7 @@ namespace MvFundamentalDataUnit
 		public static TClass ClassParent(MetaTFundamentalDataErrorHandler Self)
 		{
 			TClass Result;
-			Result = TObjectHelper.ClassParent(Self);
+			Result = (Borland.Delphi._TClass)TObjectHelper.ClassParent(Self);
 			return Result;
 		}
 

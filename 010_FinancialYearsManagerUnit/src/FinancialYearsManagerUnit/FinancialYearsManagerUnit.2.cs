@@ -97,6 +97,10 @@ namespace FinancialYearsManagerUnit {
         fyecNewPeriod = 7,
         fyecPreNewPeriod = 8,
         fyecPostNewPeriod = 9,
+        // 001's TAuditStorageUnit names them (its switch follows this order)
+        ec_AddFinancialYears = fyecAddFinancialYear, ec_ChangeFinancialYears = fyecFinancialYearChanged, ec_AfterChangeFinancialYears = fyecCanDeleteFinancialYear,
+        ec_DeleteFinancialYears = fyecDeleteFinancialYear, ec_UpdateFinancialYears = fyecNewFinancialYear, ec_PreNewFinancialYear = fyecPreNewFinancialYear,
+        ec_PostNewFinancialYear = fyecPostNewFinancialYear, ec_AfterNewFinancialYear = fyecNewPeriod, ec_PreNewFinancialPeriod = fyecPreNewPeriod, ec_PostNewFinancialPeriod = fyecPostNewPeriod,
     }
     
     [Borland.Delphi.TUnitNameAttribute("FinancialYearsManagerUnit")]
