@@ -467,7 +467,7 @@ namespace AuditAppUnit
 
 			FOpenDgdTemplates = null;
 			NoOfAutoStorageAttempts = 0;
-			TARM_RowToAccountIdAddressFactory.RegisterFactroy(TARM_RowToAccountIdAddressFactory.my.btz, GetIncomeStatementRowManager, GetBalanceSheetRowManager);
+			TARM_RowToAccountIdAddressFactory.RegisterFactroy(GetIncomeStatementRowManager, GetBalanceSheetRowManager);
 		}
 
 		public virtual void LogCompileInfoAndCulture()
@@ -500,7 +500,7 @@ namespace AuditAppUnit
 				// Autostore files are deleted before the sentence templates are saved; the END log
 				// always runs and reports "Error" if either step throws.
 				DeleteAutoStoreFiles(false);
-				TSentenceHandler.GetInstance(TSentenceHandler.ns.but).Save(RePaths.Units.RePaths.GetTemplatesPath(true));
+				TSentenceHandler.GetInstance().Save(RePaths.Units.RePaths.GetTemplatesPath(true));
 				sRes = "Ok";
 			}
 			finally
