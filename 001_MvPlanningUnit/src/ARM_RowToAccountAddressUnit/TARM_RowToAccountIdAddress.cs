@@ -11,7 +11,7 @@ namespace ARM_RowToAccountAddressUnit
     /// Address naming a report-section row by its unique id. The id is stored in a "row" child node
     /// in XML.
     /// </summary>
-    public class TARM_RowToAccountIdAddress : NorteRen.TCyveviaAddress
+    public partial class TARM_RowToAccountIdAddress : NorteRen.TCyveviaAddress
     {
         internal string FRowUniqueId;
 

@@ -281,7 +281,7 @@ namespace AuditStorageUnit
         internal void ChangeFinancialYear([In, Borland.Delphi.TDate] TDateTime NewStartDate, [In, Borland.Delphi.TDate] TDateTime NewEndDate, [In, Borland.Delphi.TDate] TDateTime OldStartDate, [In, Borland.Delphi.TDate] TDateTime OldEndDate)
         {
             int i;
-            i = CompDataUnit.TCompData.FindFinancialYearIndex(this, (string)OldStartDate, (string)OldEndDate);
+            i = CompDataUnit.TCompData.FindFinancialYearIndex(this, OldStartDate, OldEndDate);
             // CompData indexes start at 1, so a value below 1 means the old year was not found.
             if (i >= 1)
             {
@@ -302,7 +302,7 @@ namespace AuditStorageUnit
             int i;
             // The index is passed on without a check, so a year that is not found goes to
             // DeleteFinancialYear with whatever value FindFinancialYearIndex returns.
-            i = CompDataUnit.TCompData.FindFinancialYearIndex(this, (string)StartDate, (string)EndDate);
+            i = CompDataUnit.TCompData.FindFinancialYearIndex(this, StartDate, EndDate);
             CompDataUnit.TCompData.DeleteFinancialYear(this, i);
         }
         internal void PreNewFinancialYearOrPeriod([Borland.Delphi.TDate] TDateTime NewStartDate, [Borland.Delphi.TDate] TDateTime NewEndDate, bool NewPeriod)

@@ -39,5 +39,6 @@ namespace BaseAppStorageUnit {
         
         mdWWSystemFile,
         mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
+        mdLastMetaData = mdWWSystemFile, // the last key (TAuditStorageUnit walks the keys up to it)
     }
 }

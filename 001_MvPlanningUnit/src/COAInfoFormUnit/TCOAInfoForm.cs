@@ -260,7 +260,7 @@ namespace COAInfoFormUnit
 					}
 					
 					// The info object is freed here whichever branch ran above.
-					ACCInfo.Free();
+					Borland.Delphi.TObjectHelper.Free(ACCInfo);
 				}
 				else
 				{
@@ -464,7 +464,7 @@ namespace COAInfoFormUnit
 							SRU1Edit.Text = FormatSRUCode(ACCInfo.ExtendedInfo.Values["SRUCode1"]);
 							SRU2Edit.Text = FormatSRUCode(ACCInfo.ExtendedInfo.Values["SRUCode2"]);
 							
-							ACCInfo.Free();
+							Borland.Delphi.TObjectHelper.Free(ACCInfo);
 						}
 					}
 				}

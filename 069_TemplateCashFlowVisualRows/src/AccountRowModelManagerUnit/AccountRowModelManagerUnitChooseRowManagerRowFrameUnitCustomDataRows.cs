@@ -84,7 +84,8 @@ namespace CustomDataRows
         rmcDestroying = 13,
         rmcRowDestroying = 14,
         rmcSummation = 15,
-        rmcDoRebuild = 16
+        rmcDoRebuild = 16,
+        rmi_RowManagerChangedByUser = rmcDataChanged, // 001 (TAuditStorageUnit)
     }
     /// <summary>
     /// aData is untyped; what it holds depends on aCommand.
@@ -153,7 +154,8 @@ namespace CustomVisualRows
         vrmcReinitialized,
         vrmcRowDblClicked,
         vrmcGetCurrentRow,
-        vrmcUpdateMetadataColumns
+        vrmcUpdateMetadataColumns,
+        rmi_RowChangedByUser = vrmcRowChanged, // 001 (TAuditStorageUnit)
     }
     [Serializable]
     [Flags]

@@ -1,0 +1,2 @@
+// WordProcessorModelManagerUnit: TWordProcessorModelManager's class reference under the name 001's TAuditStorageUnit passes to InsertModelManager (the class's registered metaclass).
+namespace WordProcessorModelManagerUnit { partial class TWordProcessorModelManager { public static class MetaTWordProcessorModelManager { public static Borland.Delphi.__na21253d601aa31a4612b438b Instance => Borland.Delphi.TObjectHelper.GetMeta(typeof(TWordProcessorModelManager)); } } }
