@@ -1,4 +1,4 @@
-// MvNavigationTreeUnit: the work paper item's constructor from a form id (the post) and a work paper kind, which the
+// MvNavigationTreeUnit: TItemMd's Tellanex dependence under the name the country classes use (Apta); the work paper item's constructor from a form id (the post) and a work paper kind, which the
 // metaclass and the country navigation trees call; the item opens a TMvWorkPaperModel (as the conversions set it).
 namespace MvNavigationTreeUnit
 {
@@ -8,4 +8,5 @@ namespace MvNavigationTreeUnit
       : base("TMvWorkPaperModel", FormId, "", GuideTextNumber, Guid, false, IsDefault, ItemType, Signable, TVisible.vsNotSet)
     { FKind = Kind; }
   }
+  partial class TItemMd { public bool AptaDocumentationDependent { get => TellanexDocumentationDependent; set => TellanexDocumentationDependent = value; } }
 }
