@@ -495,7 +495,7 @@ namespace AccountsBalancesDocumentViewUnit
 			FAccountGroupViewer.ShowModeButtonVisible = false;
 			FAccountGroupViewer.ShowColumnData = AccountGroupFrameUnit.TAccountGroupColumns.agcPeriodData;
 			FAccountGroupViewer.ShowToolbar = false;
-			FAccountGroupViewer.DataProvider = (DataProviderTypes.IDataProvider)((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetDataProvider();
+			FAccountGroupViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetDataProvider();
 			FAccountGroupViewer.ColorOnOpeningBalanceColumn = (TColor)0xE0E0E0;
 			FAccountGroupViewer.ColorOnClosingBalanceColumn = (TColor)0xE0E0E0;
             FAccountGroupViewer.CaptionColor = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.hg.bom); // PLATTAN
@@ -530,7 +530,7 @@ namespace AccountsBalancesDocumentViewUnit
 			FLedgerEntryViewer.Height = DetailPanel.Height / 2;
 			FLedgerEntryViewer.OnActiveLedgerEntryChange += LedgerEntryChanged;
 			FLedgerEntryViewer.OnFinancialYearChange += LedgerEntryChanged;
-			FLedgerEntryViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
+			FLedgerEntryViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
 			FLedgerEntryViewer.Locked = Locked;
 			FLedgerEntryViewer.Init();
 			//*** AccountLedgerEntryViewer end ****
@@ -550,14 +550,14 @@ namespace AccountsBalancesDocumentViewUnit
             FJournalEntriesViewer = new JournalEntriesViewerUnit.TJournalEntriesViewer(this);
 			FJournalEntriesViewer.Parent = DetailPanel;
 			FJournalEntriesViewer.Align = TAlign.alClient;
-			FJournalEntriesViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
+			FJournalEntriesViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
 			//*** JournalEntriesViewer end **
 
             //*** UnknownLedgerEntriesViewer init **
             FUnknownLedgerEntriesViewer = new UnknownLedgerEntriesViewUnit.TUnknownLedgerEntriesViewer(this);
 			FUnknownLedgerEntriesViewer.Parent = DetailPanel;
 			FUnknownLedgerEntriesViewer.Align = TAlign.alClient;
-			FUnknownLedgerEntriesViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
+			FUnknownLedgerEntriesViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
 			FUnknownLedgerEntriesViewer.Visible = false;
 			//*** UnknownLedgerEntriesViewer end **
 

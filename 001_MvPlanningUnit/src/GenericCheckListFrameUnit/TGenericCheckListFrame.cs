@@ -226,7 +226,7 @@ namespace GenericCheckListFrameUnit
 					// wrapped text. Its height sets the row height, and the second call then draws
 					// into the measured rect.
 					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (uint)(Borland.Vcl.Units.Windows.DT_CALCRECT | Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
-					ChecklistMvEndless.RowHeights[ARow] = ARect.Bottom - ARect.Top + 3;
+					ChecklistMvEndless.set_RowHeights(ARow, ARect.Bottom - ARect.Top + 3);
 					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (uint)(Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
 					GridCanvas.Font.Style = Borland.Vcl.TFontStyles.None;
 				}
@@ -652,7 +652,7 @@ namespace GenericCheckListFrameUnit
 			// The loop runs up to and including Rows.
 			for (I = 0; I <= ChecklistMvEndless.Rows; I++)
 			{
-				Result += ChecklistMvEndless.RowHeights[I];
+				Result += ChecklistMvEndless.get_RowHeights(I);
 			}
 			Result = Result + (2 * 19);
 			if (Result > Max)

@@ -352,7 +352,7 @@ namespace MvCompanyDescriptionUnit
 			MvNavigationTreeUnit.TMvFormItemMd Item = null;
 			if (DescriptionGroupMenu != null)
 			{
-				if ((DescriptionGroupMenu as MvNavigationTreeUnit.TBaseItemMd).ItemType == MvNavigationTreeUnit.TItemType.itActiveForms)
+				if ((DescriptionGroupMenu as MvNavigationTreeUnit.TItemMd).ItemType == MvNavigationTreeUnit.TItemType.itActiveForms)
 				{
 					// The group node's own address is resolved only when it is an active form;
 					// otherwise only its children contribute.
@@ -655,7 +655,7 @@ namespace MvCompanyDescriptionUnit
 			Item = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{E7D3D0EE-29C1-4F19-BF0B-0D88F78507D2}", AStore.GetTreeModel(true));
 			if (Item != null)
 			{
-				(Item as MvNavigationTreeUnit.TBaseItemMd).SmallDocumentation = true;
+				(Item as MvNavigationTreeUnit.TItemMd).SmallDocumentation = true;
 			}
 		}
 		/// <summary>
