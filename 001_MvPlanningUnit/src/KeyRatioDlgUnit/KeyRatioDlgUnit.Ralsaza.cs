@@ -148,7 +148,7 @@ namespace KeyRatioDlgUnit
                                                                                                           FKeyRatioVisualOptions,
                                                                                                           TKeyRatioReportType.rtNormal,
                                                                                                           "",
-                                                                                                          TReportBehaviour.rbPreviewNormal,
+                                                                                                          CyveviaSystemTypes.TReportBehaviour.rbPreviewNormal,
                                                                                                           1,
                                                                                                           null);
     }

@@ -356,7 +356,7 @@ namespace MvCompanyDescriptionUnit
 				{
 					// The group node's own address is resolved only when it is an active form;
 					// otherwise only its children contribute.
-					aModel = (AppStorageUnit as AuditStorageUnit.TAuditStorageUnit).ModelManager.GetModelWithAddress(((DescriptionGroupMenu as MvNavigationTreeUnit.TMvFormItemMd) as MvNavigationTreeUnit.TMvItemMd).GetMvAddress());
+					aModel = (AppStorageUnit as AuditStorageUnit.TAuditStorageUnit).ModelManager.GetModelWithAddress((DescriptionGroupMenu as MvNavigationTreeUnit.TMvFormItemMd).GetMvAddress());
 					if (aModel != null && aModel is TMvCompanyDescriptionModel)
 					{
 						Result.Add(aModel as TMvCompanyDescriptionModel);
