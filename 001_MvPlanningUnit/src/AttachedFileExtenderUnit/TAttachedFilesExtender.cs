@@ -99,19 +99,19 @@ namespace AttachedFileExtenderUnit
 
         public void AddFileReference([In] string FileName, [In] string Description, [DefaultParameterValue(0)] int Year)
         {
-            FExternalList.Add(new TAttachedFile(this, FileName, Description, Year, System.String.Empty, default(TAttachedFile.FileReferenceMarker)));
+            FExternalList.Add(new TAttachedFile(this, FileName, Description, Year, System.String.Empty, default(TAttachedFile.ExternalFileReferenceOptions)));
             DoAttachedFilesChanged();
         }
 
         public void AddUrl([In] string Url, [In] string Description)
         {
-            FExternalList.Add(new TAttachedFile(this, Url, Description, default(TAttachedFile.UrlMarker)));
+            FExternalList.Add(new TAttachedFile(this, Url, Description, default(TAttachedFile.UrlOptions)));
             DoAttachedFilesChanged();
         }
 
         public void AddReference([In] string UniqueId, [In] string Description)
         {
-            FExternalList.Add(new TAttachedFile(this, UniqueId, Description, default(TAttachedFile.ReferenceMarker)));
+            FExternalList.Add(new TAttachedFile(this, UniqueId, Description, default(TAttachedFile.ReferenceOpenOptions)));
             DoAttachedFilesChanged();
         }
 

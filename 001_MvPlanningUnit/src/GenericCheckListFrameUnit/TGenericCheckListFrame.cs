@@ -1557,7 +1557,7 @@ namespace GenericCheckListFrameUnit
 			MultipleModel = FBaseModel.GetModelWithAddress("multichecklist-list");
 			if (MultipleModel != null)
 			{
-				((Borland.Vcl.TCustomCombo)ChooseNewOldMvComboBox).Clear();
+				((Borland.Vcl.TCustomComboBox)ChooseNewOldMvComboBox).Clear();
 				for (I = 0; I <= MultipleModel.ModelCount() - 1; I++)
 				{
 					ItemModel = MultipleModel.GetModel(I);

@@ -641,7 +641,7 @@ namespace MvAuditStepViewUnit
 
 		internal void UpdateProgrammeList(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
 		{
-			((TCustomCombo)this.ProgrammeComboBox).Clear();
+			((TCustomComboBox)this.ProgrammeComboBox).Clear();
 			this.FPostList.Clear();
 			// FPostList holds the item ids in the same order as the combo entries, so a combo
 			// index maps straight to an id.
