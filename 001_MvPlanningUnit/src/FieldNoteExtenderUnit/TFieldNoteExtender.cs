@@ -89,7 +89,7 @@ namespace FieldNoteExtenderUnit
 
     public TMetaClass ClassType()
     {
-      return TObjectHelper.ClassType((object) this);
+      return (TMetaClass)TObjectHelper.ClassType((object) this);
     }
 
     public static string ClassName(TFieldNoteExtender.ClassRef Self)
@@ -104,7 +104,7 @@ namespace FieldNoteExtenderUnit
 
     public static TMetaClass ClassParent(TFieldNoteExtender.ClassRef Self)
     {
-      return TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
     }
 
     public static System.Type ClassInfo(TFieldNoteExtender.ClassRef Self)

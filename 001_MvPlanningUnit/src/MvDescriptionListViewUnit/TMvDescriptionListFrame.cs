@@ -23,7 +23,7 @@ namespace MvDescriptionListViewUnit {
    * <summary>MvDescriptionListFrame</summary>
    */
   [BD.TUnitName("MvDescriptionListViewUnit")]
-  public class TMvDescriptionListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
+  public partial class TMvDescriptionListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
   {
     
     public Borland.Vcl.TPanel MainTopPanel;
@@ -286,7 +286,7 @@ namespace MvDescriptionListViewUnit {
       return "Friendship_MONITOR";
     }
 
-    static TMvDescriptionListFrame() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListViewUnit.Units.MvDescriptionListViewUnit).TypeHandle);
+    static TMvDescriptionListFrame() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListViewUnit.Units.MvDescriptionListViewUnit).TypeHandle);
 
     public TMvDescriptionListFrame(System.ComponentModel.Component AOwner) : base(AOwner) { }
   }

@@ -1,11 +1,12 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using NaturalNumber = System.Int32; // VCL's NaturalNumber (1..High(Integer)), the splitters' MinSize
 using System;
 using System.ComponentModel;
 
 namespace MvFollowUpCheckListDocumentViewUnit
 {
-public class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
+public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
 {
     internal struct TFillEndlessData
     {
