@@ -108,7 +108,7 @@ namespace AuditModelManagerUnit
         }
     }
 
-    internal class TAuditModelManagerReadEntry : StorageTypes.TStorageReadEntry
+    internal partial class TAuditModelManagerReadEntry : StorageTypes.TStorageReadEntry
     {
         static TAuditModelManagerReadEntry()
         {
@@ -131,7 +131,7 @@ namespace AuditModelManagerUnit
         
     }
 
-    internal class TMvXmlFormArchiveReadEntry : StorageTypes.TStorageReadEntry
+    internal partial class TMvXmlFormArchiveReadEntry : StorageTypes.TStorageReadEntry
     {
         static TMvXmlFormArchiveReadEntry()
         {
@@ -155,7 +155,7 @@ namespace AuditModelManagerUnit
         }
     }
 
-    internal class TAccessArchiveReadEntry : StorageTypes.TStorageReadEntry
+    internal partial class TAccessArchiveReadEntry : StorageTypes.TStorageReadEntry
     {
         static TAccessArchiveReadEntry()
         {
@@ -289,7 +289,7 @@ namespace AuditModelManagerUnit
         }
     }
 
-    internal class TClientInfoArchiveReadEntry : StorageTypes.TStorageReadEntry
+    internal partial class TClientInfoArchiveReadEntry : StorageTypes.TStorageReadEntry
     {
         static TClientInfoArchiveReadEntry()
         {
@@ -330,7 +330,7 @@ namespace AuditModelManagerUnit
         }
     }
 
-    internal class TImportHistoryArchiveReadEntry : StorageTypes.TStorageReadEntry
+    internal partial class TImportHistoryArchiveReadEntry : StorageTypes.TStorageReadEntry
     {
         static TImportHistoryArchiveReadEntry()
         {

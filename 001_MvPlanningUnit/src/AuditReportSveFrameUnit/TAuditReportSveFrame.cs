@@ -22,7 +22,7 @@ using AuditFormMdUnit;
 
 
 [Borland.Delphi.TUnitNameAttribute("AuditReportSveFrameUnit")]
-public class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+public partial class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
 {
     public Borland.Vcl.TPanel MainTopPanel;
     public Borland.Vcl.TScrollBox BottomScrollBox;

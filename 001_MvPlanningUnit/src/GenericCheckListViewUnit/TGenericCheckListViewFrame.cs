@@ -11,7 +11,7 @@ using Borland.Vcl.SysInit;
 namespace GenericCheckListViewUnit
 {
   [Borland.Delphi.TUnitNameAttribute("GenericCheckListViewUnit")]
-  public class TGenericCheckListViewFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+  public partial class TGenericCheckListViewFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
   {
     public Borland.Vcl.TScrollBox BottomScrollBox;
     public Borland.Vcl.TPanel FormCheckListPanel;

@@ -12,7 +12,7 @@ using Borland.Vcl.SysInit;
 namespace MvAssessmentHeadFrameUnit
 {
   [Borland.Delphi.TUnitNameAttribute("MvAssessmentHeadFrameUnit")]
-  public class TMvAssessmentHeadFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+  public partial class TMvAssessmentHeadFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
   {
     public Borland.Vcl.TPanel BasePanel;
     public Borland.Vcl.TPanel FormCheckListPanel;

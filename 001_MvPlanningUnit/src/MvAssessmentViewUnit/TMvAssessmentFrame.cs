@@ -12,7 +12,7 @@ using Borland.Vcl.SysInit;
 namespace MvAssessmentViewUnit
 {
   [Borland.Delphi.TUnitNameAttribute("MvAssessmentViewUnit")]
-  public class TMvAssessmentFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+  public partial class TMvAssessmentFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
   {
     public Borland.Vcl.TPopupMenu Assessment_PopupMenu;
     public Borland.Vcl.TMenuItem Restoreallquestions1;

@@ -11,7 +11,7 @@ using SignatureFrameUnit;
 namespace MvAssignmentEntryUnit
 {
     [TUnitNameAttribute("MvAssignmentEntryUnit")]
-    public class TMvAssignmentEntryModel : AuditFormMdUnit.TAuditFormMd
+    public partial class TMvAssignmentEntryModel : AuditFormMdUnit.TAuditFormMd
     {
         public const string cBudgetGrid = "budget-grid";
         public const string cBudgetOperationCode = "code";

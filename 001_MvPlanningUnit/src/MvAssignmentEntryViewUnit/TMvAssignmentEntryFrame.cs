@@ -7,7 +7,7 @@ using Borland.Vcl;
 namespace MvAssignmentEntryViewUnit {
 
 	[Borland.Delphi.TUnitNameAttribute("MvAssignmentEntryViewUnit")]
-	public class TMvAssignmentEntryFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui, AuditMvViewUnit.ILockView {
+	public partial class TMvAssignmentEntryFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui, AuditMvViewUnit.ILockView {
 		public Borland.Vcl.TPanel MainTopPanel;
 		public Borland.Vcl.TPanel PageControl_Panel;
 		public Borland.Vcl.TPageControl AssignmetEntry_PageControl;

@@ -8,7 +8,7 @@ namespace MvCheckListViewUnit
     /// <summary>
     /// Class TMvCheckListViewFrame.</summary>
     [global::Borland.Delphi.TUnitName("MvCheckListViewUnit")]
-    public class TMvCheckListViewFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui
+    public partial class TMvCheckListViewFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui
     {
         public global::Borland.Vcl.TScrollBox BottomScrollBox;
         public global::Borland.Vcl.TPanel CheckListPanel;

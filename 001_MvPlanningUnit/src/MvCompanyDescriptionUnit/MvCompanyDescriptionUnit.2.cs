@@ -19,7 +19,7 @@ namespace MvCompanyDescriptionUnit {
     /// Model for the business description page: three memo texts, each with three flags choosing
     /// whether it goes into the pm, letter or modified output.
     /// </summary>
-    public class TBusinessDescriptionModel : TMvCompanyDescriptionModel {
+    public partial class TBusinessDescriptionModel : TMvCompanyDescriptionModel {
         static TBusinessDescriptionModel() {
             // Runs the unit's class constructor before this type is first used, so unit-level
             // state is initialized.
@@ -108,7 +108,7 @@ namespace MvCompanyDescriptionUnit {
     /// Model for the ownership and management page: two memos, special interest and general
     /// condition, each with pm, letter and modified include flags.
     /// </summary>
-    public class TOwnerManagementDescriptionModel : TMvCompanyDescriptionModel {
+    public partial class TOwnerManagementDescriptionModel : TMvCompanyDescriptionModel {
         static TOwnerManagementDescriptionModel() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MvCompanyDescriptionUnit.Units.MvCompanyDescriptionUnit).TypeHandle);
         }
@@ -168,7 +168,7 @@ namespace MvCompanyDescriptionUnit {
     /// Model for the key ratios page. Its models are set up by the key-ratio frame rather than
     /// listed here.
     /// </summary>
-    public class TMvKeyRatioModel : TMvCompanyDescriptionModel {
+    public partial class TMvKeyRatioModel : TMvCompanyDescriptionModel {
         static TMvKeyRatioModel() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MvCompanyDescriptionUnit.Units.MvCompanyDescriptionUnit).TypeHandle);
         }

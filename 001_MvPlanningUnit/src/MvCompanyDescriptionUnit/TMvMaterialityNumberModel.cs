@@ -9,7 +9,7 @@ using MvNavigationTreeUnit;
 namespace MvCompanyDescriptionUnit
 {
   [TUnitNameAttribute("MvCompanyDescriptionUnit")]
-  public class TMvMaterialityNumberModel : TMvCompanyDescriptionModel
+  public partial class TMvMaterialityNumberModel : TMvCompanyDescriptionModel
   {
     /// <summary>
     /// Registers the fields of the materiality page on FormMd. The dialog's percent field is added

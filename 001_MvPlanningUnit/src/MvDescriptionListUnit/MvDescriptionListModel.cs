@@ -21,7 +21,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_VestedInterest</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_VestedInterest : TMvDescriptionListModel {
+  public partial class TAI_VestedInterest : TMvDescriptionListModel {
     
     /// <summary>
     /// Vested-interest page. Besides the base models it sets up the extent models, a top yes/no
@@ -59,7 +59,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_SelfInterest</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_SelfInterest : TMvDescriptionListModel {
+  public partial class TAI_SelfInterest : TMvDescriptionListModel {
     
     /// <summary>
     /// Self-interest page, with only the shared bottom question. It adds no top list rows, so the
@@ -84,7 +84,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_InternalScrutiny</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_InternalScrutiny : TMvDescriptionListModel {
+  public partial class TAI_InternalScrutiny : TMvDescriptionListModel {
     
     /// <summary>
     /// Internal-scrutiny page. Three questions go into the same top list, in the order they appear.
@@ -120,7 +120,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_PartnerStanding</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_PartnerStanding : TMvDescriptionListModel {
+  public partial class TAI_PartnerStanding : TMvDescriptionListModel {
     
     /// <summary>
     /// Partner-standing page, with one top question and the shared bottom question.
@@ -142,7 +142,7 @@ namespace MvDescriptionListUnit {
   }
   
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_Friendship : TMvDescriptionListModel {
+  public partial class TAI_Friendship : TMvDescriptionListModel {
     
     /// <summary>
     /// Friendship page, with only the shared bottom question.
@@ -163,7 +163,7 @@ namespace MvDescriptionListUnit {
   }
   
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_Fright : TMvDescriptionListModel {
+  public partial class TAI_Fright : TMvDescriptionListModel {
     
     /// <summary>
     /// Intimidation page, with only the shared bottom question.
@@ -184,7 +184,7 @@ namespace MvDescriptionListUnit {
   }
   
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_Other : TMvDescriptionListModel {
+  public partial class TAI_Other : TMvDescriptionListModel {
     
     /// <summary>
     /// Page for other threats, with only the shared bottom question.

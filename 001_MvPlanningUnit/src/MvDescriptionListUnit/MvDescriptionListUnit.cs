@@ -22,7 +22,7 @@ namespace MvDescriptionListUnit
     /// TAI_SummaryJudgement
     /// </summary>
     [TUnitName("MvDescriptionListUnit")]
-    public class TAI_SummaryJudgement : TMvDescriptionListModel
+    public partial class TAI_SummaryJudgement : TMvDescriptionListModel
     {
         /// <summary>
         /// The base PageFactory runs first, so the description memo and sign-off models exist

@@ -23,7 +23,7 @@ namespace MvDescriptionListViewUnit {
    * <summary>MvDescriptionListFrame</summary>
    */
   [BD.TUnitName("MvDescriptionListViewUnit")]
-  public class TMvDescriptionListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
+  public partial class TMvDescriptionListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
   {
     
     public Borland.Vcl.TPanel MainTopPanel;

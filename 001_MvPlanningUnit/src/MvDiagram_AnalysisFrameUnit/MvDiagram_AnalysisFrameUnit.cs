@@ -30,7 +30,7 @@ using CYVEVIAMessagesUnit;
 
 namespace MvDiagram_AnalysisFrameUnit
 {
-  public class TMvDiagram_AnalysisFrame : TFrame, IAuditViewGui
+  public partial class TMvDiagram_AnalysisFrame : TFrame, IAuditViewGui
   {
     // components
     public TPanel MainTopPanel;

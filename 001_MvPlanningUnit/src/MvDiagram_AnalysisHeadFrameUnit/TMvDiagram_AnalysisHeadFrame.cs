@@ -7,7 +7,7 @@ namespace MvDiagram_AnalysisHeadFrameUnit
     /// <summary>
     /// Class TMvDiagram_AnalysisHeadFrame.</summary>
     [global::Borland.Delphi.TUnitName("MvDiagram_AnalysisHeadFrameUnit")]
-    public class TMvDiagram_AnalysisHeadFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui
+    public partial class TMvDiagram_AnalysisHeadFrame : global::Borland.Vcl.TFrame, global::AuditMvViewUnit.IAuditViewGui
     {
         public global::Borland.Vcl.TPanel BasePanel;
         public global::Borland.Vcl.TScrollBox BottomScrollBox;

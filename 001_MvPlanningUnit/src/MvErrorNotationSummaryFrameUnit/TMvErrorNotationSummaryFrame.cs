@@ -20,7 +20,7 @@ using VersionUnit;
 
 namespace MvErrorNotationSummaryFrameUnit {
     [TUnitName("MvErrorNotationSummaryFrameUnit")]
-    public class TMvErrorNotationSummaryFrame: TFrame, AuditMvViewUnit.IAuditViewGui {
+    public partial class TMvErrorNotationSummaryFrame: TFrame, AuditMvViewUnit.IAuditViewGui {
 
         [TFormControl("SummaryPanel", 43, 832, 136, 24)]
         public TPanel SummaryPanel;

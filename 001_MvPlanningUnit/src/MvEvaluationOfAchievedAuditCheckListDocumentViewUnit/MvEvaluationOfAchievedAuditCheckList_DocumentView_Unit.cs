@@ -31,7 +31,7 @@ namespace MvEvaluationOfAchievedAuditCheckListDocumentViewUnit
 	}
 
 	[TUnitName("MvEvaluationOfAchievedAuditCheckListDocumentViewUnit")]
-	public class TEvaluationOfAchievedAuditCheckListFrame : TFrame, IAuditViewGui
+	public partial class TEvaluationOfAchievedAuditCheckListFrame : TFrame, IAuditViewGui
 	{
 		public TScrollBox BottomScrollBox;
 		public TPanel CheckListPanel;

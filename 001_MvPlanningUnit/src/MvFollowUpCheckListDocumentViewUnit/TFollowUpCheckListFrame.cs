@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace MvFollowUpCheckListDocumentViewUnit
 {
-public class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
+public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditViewGui
 {
     internal struct TFillEndlessData
     {

@@ -11,7 +11,7 @@ using Borland.Vcl.Units;
 namespace MvFundamentalDataViewUnit
 {
   [TUnitName("MvFundamentalDataViewUnit")]
-  public class TMvFundamentalDataFrame : TFrame, AuditMvViewUnit.IAuditViewGui, AuditMvViewUnit.ILockView
+  public partial class TMvFundamentalDataFrame : TFrame, AuditMvViewUnit.IAuditViewGui, AuditMvViewUnit.ILockView
   {
     public MvViewUnit.TView FundamentalDataModelView = null;
     public TPanel MainTopPanel = null;

@@ -15,7 +15,7 @@ using AuditAppUnit;
 namespace MvKeyRatioSummaryReviewViewUnit
 {
     [TUnitName("MvKeyRatioSummaryReviewViewUnit")]
-    public class TMvKeyRatioSummaryReviewFrame : TFrame, IAuditViewGui
+    public partial class TMvKeyRatioSummaryReviewFrame : TFrame, IAuditViewGui
     {
         public TScrollBox BottomScrollBox;
         public TView KeyRatioSummaryReviewModelView;

@@ -28,7 +28,7 @@ namespace MvNavigationTreeUnit
 	/// XML as the "action" child.
 	/// </summary>
 	[TUnitName("MvNavigationTreeUnit")]
-	public class TCommandItemMd : TItemMd
+	public partial class TCommandItemMd : TItemMd
 	{
 		internal string FCommandName;
 		public TCommandItemMd(string CommandName, string Caption, TItemType ItemType, string Guid, [Optional, DefaultParameterValue(false)] bool IsMenu

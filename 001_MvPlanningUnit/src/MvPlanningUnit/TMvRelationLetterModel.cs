@@ -25,7 +25,7 @@ namespace MvPlanningUnit {
    <summary>TMvRelationLetterModel</summary>
   */
   [BD.TUnitName("MvPlanningUnit")]
-  public class TMvRelationLetterModel : TMvPlanningModel {
+  public partial class TMvRelationLetterModel : TMvPlanningModel {
     
     /// <summary>
     /// Besides the base planning models, it adds the two text fields and the three output flags.

@@ -20,7 +20,7 @@ using AuditAppUnit;
 namespace MvPlanning_BudgetViewUnit
 {
     [TUnitName("MvPlanning_BudgetViewUnit")]
-    public class TMvPlanning_BudgetFrame : TFrame, IAuditViewGui
+    public partial class TMvPlanning_BudgetFrame : TFrame, IAuditViewGui
     {
         public TScrollBox BottomScrollBox;
         public TPanel BottomPanel;

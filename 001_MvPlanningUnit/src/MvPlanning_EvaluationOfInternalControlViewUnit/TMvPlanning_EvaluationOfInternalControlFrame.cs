@@ -16,7 +16,7 @@ using AuditAppUnit;
 namespace MvPlanning_EvaluationOfInternalControlViewUnit
 {
     [TUnitName("MvPlanning_EvaluationOfInternalControlViewUnit")]
-    public class TMvPlanning_EvaluationOfInternalControlFrame : TFrame, IAuditViewGui
+    public partial class TMvPlanning_EvaluationOfInternalControlFrame : TFrame, IAuditViewGui
     {
         public TScrollBox BottomScrollBox;
         public TPanel BottomPanel;

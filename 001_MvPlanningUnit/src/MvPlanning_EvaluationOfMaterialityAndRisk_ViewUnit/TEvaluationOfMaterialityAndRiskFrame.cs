@@ -44,7 +44,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
   using AuditAppRes;
 
   [TUnitNameAttribute("MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit")]
-  public class TEvaluationOfMaterialityAndRiskFrame : TFrame, IAuditViewGui, ILockView
+  public partial class TEvaluationOfMaterialityAndRiskFrame : TFrame, IAuditViewGui, ILockView
   {
     #region Event handlers
 

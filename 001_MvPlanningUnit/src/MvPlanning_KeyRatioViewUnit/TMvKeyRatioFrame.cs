@@ -8,7 +8,7 @@ namespace MvPlanning_KeyRatioViewUnit
 {   
 
     [TUnitName("MvPlanning_KeyRatioViewUnit")]
-    public class TMvKeyRatioFrame: TFrame, AuditMvViewUnit.IAuditViewGui
+    public partial class TMvKeyRatioFrame: TFrame, AuditMvViewUnit.IAuditViewGui
     {
         static TMvKeyRatioFrame()
         {

@@ -8,7 +8,7 @@ using AuditStorageUnit;
 namespace MvPlanning_MaterialityNumberViewUnit
 {
 	[Borland.Delphi.TUnitNameAttribute("MvPlanning_MaterialityNumberViewUnit")]
-    public class TMvMaterialityNumberFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+    public partial class TMvMaterialityNumberFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
     {
         /// <summary>
         /// Design fields

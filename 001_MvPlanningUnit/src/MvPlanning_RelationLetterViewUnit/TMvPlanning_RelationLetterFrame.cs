@@ -25,7 +25,7 @@ namespace MvPlanning_RelationLetterViewUnit
     /// Relation letter page. Three checkboxes route the conclusion memo to the planning memo, the
     /// board letter or the modified report.
     /// </summary>
-    public class TMvPlanning_RelationLetterFrame : TFrame, IAuditViewGui
+    public partial class TMvPlanning_RelationLetterFrame : TFrame, IAuditViewGui
     {
         public TScrollBox BottomScrollBox;
         public TPanel BottomPanel;

@@ -31,7 +31,7 @@ namespace MvPlanning_RiskAnalysisViewUnit
     /// related company and routine descriptions each time a tab is activated.
     /// </summary>
     [Borland.Delphi.TUnitName("MvPlanning_RiskAnalysisViewUnit")]
-    public class TMvPlanning_RiskAnalysisFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+    public partial class TMvPlanning_RiskAnalysisFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
     {
         public Borland.Vcl.TScrollBox BottomScrollBox;
         public Borland.Vcl.TPanel BottomPanel;

@@ -29,7 +29,7 @@ namespace MvReviewAccountsHeadFrameUnit
     /// latest template after the user confirms.
     /// </summary>
     [Borland.Delphi.TUnitName("MvReviewAccountsHeadFrameUnit")]
-    public class TMvReviewAccountsHeadFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
+    public partial class TMvReviewAccountsHeadFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui
     {
         public Borland.Vcl.TPanel BasePanel;
         public Borland.Vcl.TScrollBox BottomScrollBox;

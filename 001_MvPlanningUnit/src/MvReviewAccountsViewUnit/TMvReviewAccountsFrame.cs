@@ -1,6 +1,6 @@
 namespace MvReviewAccountsViewUnit {
   [Borland.Delphi.TUnitNameAttribute("MvReviewAccountsViewUnit")]
-  public class TMvReviewAccountsFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui {
+  public partial class TMvReviewAccountsFrame : Borland.Vcl.TFrame, AuditMvViewUnit.IAuditViewGui {
     public Borland.Vcl.TScrollBox BottomScrollBox;
     public Borland.Vcl.TPanel ChecklistMvEndless_Panel;
     public Borland.Vcl.TSpeedButton UpdateQuestionsSpeedButton;

@@ -29,7 +29,7 @@ namespace MvStartPlanningeHeadFrameUnit
     /// Skärmbildsblad för Start- och planeringsmötet
     /// </summary>
     [TUnitName("MvStartPlanningeHeadFrameUnit")]
-    public class TMvStartplanningheadFrame : Borland.Vcl.TFrame, IAuditViewGui
+    public partial class TMvStartplanningheadFrame : Borland.Vcl.TFrame, IAuditViewGui
     {
         public TPanel BasePanel;
 

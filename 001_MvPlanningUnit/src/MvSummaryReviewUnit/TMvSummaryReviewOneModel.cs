@@ -22,7 +22,7 @@ namespace MvSummaryReviewUnit
 	/// TMvSummaryReviewOneModel
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("MvSummaryReviewUnit")]
-	public  class TMvSummaryReviewOneModel: TMvSummaryReviewModel
+	public  partial class TMvSummaryReviewOneModel: TMvSummaryReviewModel
 	{
 		public override void PageFactory(TMvFormItemMd ItemMd, [In] String FormCaption)
 		{
