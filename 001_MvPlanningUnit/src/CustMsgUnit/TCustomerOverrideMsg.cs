@@ -4,7 +4,7 @@ namespace CustMsgUnit
 	using Forms = Borland.Vcl.Units.Forms;
 	using SysUtils = Borland.Vcl.Units.SysUtils;
 
-	public class TCustomerOverrideMsg
+	public partial class TCustomerOverrideMsg
 	{
 		/// <summary>
 		/// Only message numbers in this table can be overridden; any other number gives an empty

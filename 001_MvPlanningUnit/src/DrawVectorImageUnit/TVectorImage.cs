@@ -10,7 +10,7 @@ namespace DrawVectorImageUnit
 	/// Builds bitmaps from proportional coordinates so the same shape stays sharp at any size; the
 	/// caller owns each returned bitmap.
 	/// </summary>
-	public class TVectorImage
+	public partial class TVectorImage
 	{
 		/// <summary>
 		/// Converts typographic points (1/72 inch) to device pixels, e.g. 1.5 pt at 96 dpi is

@@ -419,7 +419,7 @@ namespace ControlUtilsUnit
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class jc : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class jc : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			public jc()
 			{
@@ -457,7 +457,7 @@ namespace MvRichEditFormUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class jd : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		new public partial class jd : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
 			public jd() : base()
 			{
@@ -509,7 +509,7 @@ namespace MvRoutineDescriptionUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class je : TMvRoutineDescriptionModel.jf
+		new public partial class je : TMvRoutineDescriptionModel.jf
 		{
 			public je() : base()
 			{
@@ -556,7 +556,7 @@ namespace MvRoutineDescriptionUnit
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class jf : AuditFormMdUnit.TAuditFormMd.gb
+		new public partial class jf : AuditFormMdUnit.TAuditFormMd.gb
 		{
 			public jf() : base()
 			{

@@ -24,7 +24,7 @@ public partial class TActionItemMd : TItemMd
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vl : MvNavigationTreeUnit.TItemMd.fl
+  public new partial class vl : MvNavigationTreeUnit.TItemMd.fl
   {
     
     public vl()

@@ -24,7 +24,7 @@ public partial class TExternalItemMd : TItemMd
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class wi : TItemMd.fl
+  public new partial class wi : TItemMd.fl
   {
     
     public wi()

@@ -15,7 +15,7 @@ namespace MvOtherInformationTopFrameUnit
         /// </summary>
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : TFrame.__nfdc455896f880c51fe8dffc6
+        public partial class MetaClass : TFrame.__nfdc455896f880c51fe8dffc6
         {
             public MetaClass()
             {

@@ -14,7 +14,7 @@ namespace MvOtherInformationTopUnit
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : AuditFormMdUnit.TAuditFormMd.gb
+        public partial class MetaClass : AuditFormMdUnit.TAuditFormMd.gb
         {
             public MetaClass()
             {

@@ -13,7 +13,7 @@ namespace MvSummaryJudgeMentListUnit
   {
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public new class ry : TAuditFormMd.gb
+    public new partial class ry : TAuditFormMd.gb
     {
       public ry() : base()
       {

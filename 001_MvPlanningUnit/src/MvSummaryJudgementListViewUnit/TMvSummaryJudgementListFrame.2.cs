@@ -11,7 +11,7 @@ namespace MvSummaryJudgementListViewUnit
   {
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public new class rz : TFrame.__nfdc455896f880c51fe8dffc6
+    public new partial class rz : TFrame.__nfdc455896f880c51fe8dffc6
     {
       public rz() : base()
       {

@@ -554,7 +554,7 @@ namespace MvWorkPaperViewUnit
           break;
       }
       N2.Visible = ErrornoteMenuItem.Visible;
-      TSentenceMenuBuilder.GetInstance(TSentenceMenuBuilder.nr.bus).ReplaceMenuItem(VendorsSentenceMenuItem, UserSentenceMenuItem);
+      TSentenceMenuBuilder.GetInstance().ReplaceMenuItem(VendorsSentenceMenuItem, UserSentenceMenuItem);
     }
 
     public void ShowPUCheckBoxClick(object Sender)
@@ -741,7 +741,7 @@ namespace MvWorkPaperViewUnit
           SelectionImageList.Draw(frame.Canvas, Rect.Left + 10, Rect.Top, 5, true);
           frame.TextOffset = SelectionImageList.Width + 10 + 2;
           query = QueryRow(frame.ARow - 1).RowItem as TAptaSelectionQuery;
-          caption = TAptaSelectionQueriesHandler.GetSelectionQueryCaption(TAptaSelectionQueriesHandler.nq.bur, FAppStorageUnit, query);
+          caption = TAptaSelectionQueriesHandler.GetSelectionQueryCaption(FAppStorageUnit, query);
         }
         if (!string.IsNullOrEmpty(caption)) {
           // The caption is drawn bold above the cell text, and the top of the cell is moved down
@@ -2060,7 +2060,7 @@ namespace MvWorkPaperViewUnit
               Query = QueryRow(frame.Row - 1).RowItem as TAptaSelectionQuery;
               // A query cell is as high as its bold caption plus its text, because both are drawn
               // one above the other in column 0. Each row is at least 18 pixels high.
-              rowHeight = Math.Max(rowHeight, CalcRowTextHeight(this, ref frame, TAptaSelectionQueriesHandler.GetSelectionQueryCaption(TAptaSelectionQueriesHandler.nq.bur, FAppStorageUnit, Query), true, true) + CalcRowTextHeight(this, ref frame, SelectionQueriesStringGrid.get_Cells(frame.Col, frame.Row), false, true));
+              rowHeight = Math.Max(rowHeight, CalcRowTextHeight(this, ref frame, TAptaSelectionQueriesHandler.GetSelectionQueryCaption(FAppStorageUnit, Query), true, true) + CalcRowTextHeight(this, ref frame, SelectionQueriesStringGrid.get_Cells(frame.Col, frame.Row), false, true));
             }
             else rowHeight = Math.Max(rowHeight, CalcRowTextHeight(this, ref frame, SelectionQueriesStringGrid.get_Cells(frame.Col, frame.Row), true, false));
           }

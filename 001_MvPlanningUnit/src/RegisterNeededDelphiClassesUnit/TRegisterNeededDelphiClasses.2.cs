@@ -24,7 +24,7 @@ public partial class TRegisterNeededDelphiClasses
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class wc : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class wc : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public wc()

@@ -26,7 +26,7 @@ public partial class TTransferToKlientDataModule : TDataModule
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vr : Borland.Vcl.TDataModule.__ncd3e8ee23cdc877b289c611b
+  public new partial class vr : Borland.Vcl.TDataModule.__ncd3e8ee23cdc877b289c611b
   {
     
     public vr()
@@ -70,7 +70,7 @@ public partial class TBaseInfoList : SortedObjectListUnit.TSortedObjectList
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vs : SortedObjectListUnit.TSortedObjectList.__nfc644e9d1568c363e14b4e80
+  public new partial class vs : SortedObjectListUnit.TSortedObjectList.__nfc644e9d1568c363e14b4e80
   {
     
     public vs()
@@ -103,7 +103,7 @@ public partial class TBaseInfoObj : System.IDisposable
 {
   [ComVisible(false)]
   [CLSCompliant(false)]
-  public new class vt : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vt : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vt()
@@ -134,7 +134,7 @@ public partial class TFiscalYearInfo
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vu : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vu : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vu()
@@ -167,7 +167,7 @@ public partial class EBaseInfoException : System.Exception
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new class vv : Borland.Delphi.__na21253d601aa31a4612b438b
+  public new partial class vv : Borland.Delphi.__na21253d601aa31a4612b438b
   {
     
     public vv()
