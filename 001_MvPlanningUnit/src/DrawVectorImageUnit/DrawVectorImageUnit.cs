@@ -19,6 +19,8 @@ namespace DrawVectorImageUnit {
         UnCheckedCheckBox,
         
         CheckedCheckBox,
+        GreenCircle,
+        GreenCheckMark,
     }
     
     /// <summary>

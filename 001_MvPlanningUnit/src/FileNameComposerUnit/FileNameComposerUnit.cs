@@ -22,6 +22,7 @@ namespace FileNameComposerUnit {
         fnfCustNo_Name_FinancialYear,
         
         fnfSSN_Name_FinancialYear,
+        fnfNum_Name // the last format the options dialog lists
     }
     
     /// <summary>

@@ -130,6 +130,7 @@ namespace ISieImportControlServiceUnit
 		/// </summary>
 		imNotSet = 0x0, // 0
 		imSieFile = 0x1,
+		imSieImport = imSieFile, // the name TSieFileReader gives it
 		imTextFile = 0x2,
 		/// <summary>
 		/// Marks an import whose method text is kept in LatestOtherImportMethodText.

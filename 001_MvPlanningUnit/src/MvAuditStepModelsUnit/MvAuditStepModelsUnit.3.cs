@@ -69,6 +69,7 @@ namespace MvAuditStepModelsUnit
 		cmrMedium = 0x3,
 		cmrHigher = 0x4,
 		cmrHighest = 0x5,
+		crMediumHigh = cmrHigher, // TWorkpaperItemMd: shown from this risk up
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TControlRisk : byte
@@ -80,6 +81,7 @@ namespace MvAuditStepModelsUnit
 		crLow = 0x1,
 		crMedium = 0x2,
 		crHigh = 0x3,
+		crlFR = crBlank, // the reset claims' risk (TUpdateAuditForm): not yet assessed
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInherentRisk : byte
@@ -91,6 +93,7 @@ namespace MvAuditStepModelsUnit
 		irLow = 0x1,
 		irMedium = 0x2,
 		irHigh = 0x3,
+		irlFR = irBlank, // the reset claims' risk (TUpdateAuditForm): not yet assessed
 	}
 	[TUnitNameAttribute("MvAuditStepModelsUnit")]
 	public enum TInternalControl : byte

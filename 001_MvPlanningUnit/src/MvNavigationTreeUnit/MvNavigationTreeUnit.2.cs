@@ -88,6 +88,7 @@ namespace MvNavigationTreeUnit
 		amFull_Full = 0x20,
 		amFull_Add = 0x40,
 		amFull_Acc = 0x80,
+		doNone = 0, // the empty set
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TItemType : byte

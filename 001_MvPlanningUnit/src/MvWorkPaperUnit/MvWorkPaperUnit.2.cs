@@ -53,5 +53,10 @@ namespace MvWorkPaperUnit
 		sivoStep = 0,
 		sivoStepAndSelectionQuery = 1,
 		sivoStepSelectionQueryAndReport = 2,
+		// the names MvWorkPaperUnit gives them; sivoDocumentation ends the options that add queries
+		sivoStepSelectionQuery = sivoStepAndSelectionQuery,
+		sivoStepAndSelectionQueries = sivoStepAndSelectionQuery,
+		sivoDocumentation = 3,
+		sivoSelectionQueries = 4
 	}
 }

@@ -17,7 +17,8 @@ namespace NavigationViewTypesUnit
         asExamening,
         asConclusion,
         asReporting,
-        asAnalysis
+        asAnalysis,
+        asOrder // after the last stage: FillPrintTree walks the stages up to it
     }
     /// <summary>
     /// Set

@@ -22,7 +22,8 @@ namespace OptionsUnit
         ctRinseExtDoc,
         ctCreatePDF,
         ctLockFile,
-        ctRinseLYExtDoc
+        ctRinseLYExtDoc,
+        ctAccountListSorting // the last conversion the options dialog lists
     }
     /// <summary>
     /// Set

@@ -12,7 +12,8 @@ namespace ReTypes
         /// Ordinal n matches flag 1 shl n in TAuditStepTempVersions.
         /// </summary>
         astvVer100,
-        astvVer101
+        astvVer101,
+        astvNo // no audit step template yet (TemplateGuideFormUnit)
     }
     /// <summary>
     /// Set
@@ -144,7 +145,8 @@ namespace ReTypes
         pgPageGroup7,
         pgPageGroup8,
         pgPageGroup9,
-        pgPageGroup10
+        pgPageGroup10,
+        pgNotUsed // after the last group (TOwnReportOptions walks the groups up to it)
     }
     /// <summary>
     /// Set
@@ -244,6 +246,10 @@ namespace ReTypes
         wsYes = 256,
         wsNo = 512,
         wsNotApplicableChklst = 1024,
-        wsNote = 2048
+        wsNote = 2048,
+        // the short names the work paper gives them: PM (audit memo), RTF (report to the management), RB (note to the audit report)
+        PM = wsToAuditMemo,
+        RTF = wsLetterToBoardOfDirectors,
+        RB = wsModification
     }
 }

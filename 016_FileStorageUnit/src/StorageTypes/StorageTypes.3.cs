@@ -73,7 +73,8 @@ namespace StorageTypes {
 	}
 	[TUnitName("StorageTypes")]
 	public enum TArchiveStatus: byte {
-		asOk, asUnknownError, asWrongFormat, asWriteDenied, asLocked, asReadOnly, asDontExist
+		asOk, asUnknownError, asWrongFormat, asWriteDenied, asLocked, asReadOnly, asDontExist,
+		asReadOk = asOk, asReadCompressed = 7, asReadWrite = 8 // the readable states the SIE import names
 	}
 	[StructLayout(LayoutKind.Auto)]
 	internal struct NameValuePair {

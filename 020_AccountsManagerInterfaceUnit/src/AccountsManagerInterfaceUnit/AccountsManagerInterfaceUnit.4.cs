@@ -798,6 +798,7 @@ public enum TAccountType : byte {
     atIncome = 1,
     at_Balance = atBalance, at_Income = atIncome, atBalanceSheet = atBalance, atProfitAndLoss = atIncome, // 029's names
     ltResultAccount = atIncome, // 029 (JournalEntryFormMainFrameUnit)
+    atResult = atIncome, // 001 (TNoTextImportForm)
 }
 
 /// <summary>
@@ -847,6 +848,7 @@ public enum TExtendedBoolean : byte {
     ebFalse = 0,
     ebTrue = 1,
     ebBoth = 2,
+    ebEither = ebBoth, // 001's name (PreserveBKJournalInfoUnit)
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]

@@ -23,7 +23,8 @@ namespace SSNNumberUnit
 		ctStiftelse,
 		stNonProfitOrganisation, // 070's name for a kind the rules do not report; below, 070's names for the kinds above
 		ctNaturalPerson = ctPerson, stPersonalId = ctPerson, stCompany = ctAktiebolag, stPartnership = ctHandelsBolag,
-		stFundation = ctStiftelse, stNotAQualifiedOrg = ctUndetermined
+		stFundation = ctStiftelse, stNotAQualifiedOrg = ctUndetermined,
+		ctCorporation = ctAktiebolag, ctPartnership = ctHandelsBolag, ctEconomicalAssociation = ctEkonomiskForening, ctFoundation = ctStiftelse, ctAssociation = stNonProfitOrganisation // 001's names
 	} 
 
 	/// <summary>

@@ -11,7 +11,8 @@ namespace IxreVo
 		/// atUnknown comes first, so a zeroed value means the type has not been determined.
 		/// </summary>
 		atUnknown, atBoolean, atInteger, atFloat,
-		atString, atDateTime
+		atString, atDateTime,
+		atNoType = atUnknown // TNaAddr's name
 	};
 	[TUnitName("IxreVo")]
 	public enum TPropertyId : byte

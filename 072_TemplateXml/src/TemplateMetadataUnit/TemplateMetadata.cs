@@ -8,6 +8,7 @@ namespace TemplateMetadataUnit
 	public enum TTemplateKind : byte
 	{
 		tkFile,
+		tktStandard = tkFile, // the name 001 gives the standard (file) templates
 		tkGroup
 	}
 

@@ -48,7 +48,7 @@ namespace Borland.Vcl
   public delegate void TUDClickEvent(object Sender, TUDBtnType Button);
   public delegate void TUDChangingEvent(object Sender, ref bool AllowChange);
   [Flags] public enum TCustomDrawState { None = 0, cdsSelected = 1, cdsGrayed = 2, cdsDisabled = 4, cdsChecked = 8, cdsFocused = 16, cdsDefault = 32, cdsHot = 64, cdsMarked = 128, cdsIndeterminate = 256 }
-  public enum TCustomDrawStage { cdPrePaint, cdPostPaint, cdPreErase, cdPostErase }
+  public enum TCustomDrawStage { cdPrePaint, cdPostPaint, cdPreErase, cdPostErase, cdsPrePaint = cdPrePaint }
   public enum TItemChange { ctText, ctImage, ctState }
 
   public class TTabSheet : TWinControl

@@ -98,6 +98,7 @@ namespace SieToAccountsManagerUnit
 		/// </summary>
 		cNorway,
 		cSweden,
+		tcSweden = cSweden, // the name 001 (TSieFileReader) gives it
 	}
 
 	/// <summary>

@@ -71,7 +71,12 @@ public enum TSimpleCheckoutState : byte
   /// <summary>
   /// The file is checked out to the local folder and worked on offline.
   /// </summary>
-  scsLocalCheckout = 2
+  scsLocalCheckout = 2,
+  // the names 001 gives the states (scsv*), and the checked-out state it asks for
+  scsvOff = scsNoCheckout,
+  scsvNetwork = scsNetworkCheckout,
+  scsvLocal = scsLocalCheckout,
+  scsCheckedOut = 3
 };
 }
 namespace SimpleCheckoutTypesUnit

@@ -154,7 +154,10 @@ namespace FileImportTypesUnit
 		fisError = 1,
 		fisDuplicate = 2,
 		fisOlderFY = 3,
-		fisDoNotImport = 4
+		fisDoNotImport = 4,
+		// the names 001 gives them
+		Valid = fisOk,
+		Invalid = fisError
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("FileImportTypesUnit")]
@@ -178,7 +181,8 @@ namespace FileImportTypesUnit
 		msOk = 0,
 		msInfo = msOk, msDefault = msOk, // the names the import manager and its log form use
 		msWarning = 1,
-		msError = 2
+		msError = 2,
+		mtError = msError // the name 001 gives it
 	}
 	
 	/// <summary>
@@ -558,7 +562,10 @@ namespace tiCustomClientUnit
 		ptMedarbejderinvesteringsselskabDK = 45,
 		ptOffentligEjetVirksomhedDK = 46,
 		ptPartnerselskabDK = 47,
-		ptSelskabMedBegraensetAnsvarDK = 48
+		ptSelskabMedBegraensetAnsvarDK = 48,
+		// the names 001 (TReTigerConnection) gives the kinds; PtPrivatePersNoTrace: the other natural-person kind
+		PtUnknownPerson = ptUnknown, PtPrivatePerson = ptNatural, PtPrivatePersNoTrace = ptPrivatePerson, PtCorporation = ptCorporation, PtPartnership = ptPartership,
+		PtForeningsEkonomiskForening = ptEconomicAssociation, PtAssociation = ptAssociation, PtForeningFoundation = ptFoundation, PtJuridicalPerson = ptOtherLegalPerson
 	}
 }
 namespace tiTigerConnectionUnit
@@ -578,6 +585,15 @@ namespace tiTigerConnectionUnit
 		ssNetwork = 1,
 		ssLocal = 2,
 		ssBureau = 3,
-		ssKlient = 4
+		ssKlient = 4,
+		// the names 001 (TReTigerConnection, TOptions) gives the states; the client-local, phantom and local-internet-user states are kept apart
+		ssNone = ssNoConnection,
+		ssDisconnected = ssNoConnection,
+		ssConnected = ssNetwork,
+		ssStandalone = ssLocal,
+		ssClient = ssKlient,
+		ssClientLocal = 5,
+		tsPhantom = 6,
+		tsLocalInternetUser = 7
 	}
 }
