@@ -2,6 +2,9 @@ using System;
 
 namespace ReSrBImp.Units
 {
+    // the unit classes the usings below import hide these namespaces of the same names
+    using System = global::System; using AuditAppUnit = global::AuditAppUnit; using SieImportUnit = global::SieImportUnit; using SIEFileDialog = global::SIEFileDialog; using tiTigerConnectionUnit = global::tiTigerConnectionUnit; using ClosingAccImpDlgUnit = global::ClosingAccImpDlgUnit;
+    using TSieFileReader = global::SieImportUnit.TSieFileReader; using TCompData = global::CompDataUnit.TCompData;
     using Borland.Delphi;
     using Borland.Delphi.Units;
     using Borland.Vcl;

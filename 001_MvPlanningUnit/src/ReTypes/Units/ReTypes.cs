@@ -1,4 +1,5 @@
 namespace ReTypes.Units {
+    using System = global::System; // Borland.Delphi.Units.System, imported below, hides the namespace
     using Borland.Delphi;
     using Borland.Delphi.Units;
     using Borland.Vcl;
