@@ -10,6 +10,7 @@ namespace NavigationViewInterface.Units
 
   using MvNavigationTreeUnit.Units;
   using NavigationViewTypesUnit.Units;
+  using MvNavigationTreeUnit = global::MvNavigationTreeUnit; using NavigationViewTypesUnit = global::NavigationViewTypesUnit; // the imported unit classes hide these namespaces
 
   /// <summary>
   /// Makes the navigation tree and navigation view types available before this interface is used.

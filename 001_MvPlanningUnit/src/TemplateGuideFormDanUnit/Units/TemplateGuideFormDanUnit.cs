@@ -5,6 +5,7 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 namespace TemplateGuideFormDanUnit.Units {
+    using AuditFormMdUnit = global::AuditFormMdUnit; using AuditStorageUnit = global::AuditStorageUnit; using AuditWpRoutinesUnit = global::AuditWpRoutinesUnit; using BaseAppStorageUnit = global::BaseAppStorageUnit; using CompDataUnit = global::CompDataUnit; using MvAuditStepModelsUnit = global::MvAuditStepModelsUnit; using MvCompanyDescriptionUnit = global::MvCompanyDescriptionUnit; using MvDocumentationGuideUnit = global::MvDocumentationGuideUnit; using MvModelUnit = global::MvModelUnit; using MvNavigationTreeUnit = global::MvNavigationTreeUnit; using MvRoutineDescriptionUnit = global::MvRoutineDescriptionUnit; using ReConvertAccountsUnit = global::ReConvertAccountsUnit; using ReSimpleTypesUnit = global::ReSimpleTypesUnit; using ReTypes = global::ReTypes; using RiskFrameUnit = global::RiskFrameUnit; using TemplateGuideTypeUnit = global::TemplateGuideTypeUnit; // the imported unit classes hide these namespaces
     /// <summary>
     /// Flag bits used to choose which template parts to handle; tcAll sets every bit of the 16.
     /// </summary>

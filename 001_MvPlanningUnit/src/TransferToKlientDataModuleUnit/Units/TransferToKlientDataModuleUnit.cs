@@ -2,6 +2,7 @@ using System;
 
 namespace TransferToKlientDataModuleUnit.Units
 {
+    using System = global::System; // the imported unit classes hide these namespaces
     using Borland.Delphi;
     using Borland.Delphi.Units;
     using Borland.Vcl;
