@@ -17,7 +17,8 @@ namespace MvNavigationTreeUnit
 {
   partial class TReportToWp
   {
-    public class bn : TItemMd.fl { public bn() { FInstanceTypeHandle = typeof(TReportToWp).TypeHandle; } }
+    // the frames of the nested routines: the XML read (bci) and the report document (CreateReportData)
+    internal struct bn { public Borland.Vcl.IXMLNode ModelElement; }
   }
   partial class TActionItemMd
   {
@@ -32,6 +33,6 @@ namespace MvNavigationTreeUnit
 {
   partial class TReportToWp
   {
-    public class bo : TItemMd.fl { public bo() { FInstanceTypeHandle = typeof(TReportToWp).TypeHandle; } }
+    internal struct bo { public AuditStorageUnit.TAuditStorageUnit AuditStorageUnit; }
   }
 }
