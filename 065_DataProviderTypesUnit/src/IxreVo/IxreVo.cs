@@ -12,6 +12,7 @@ namespace IxreVo
 		/// </summary>
 		atUnknown, atBoolean, atInteger, atFloat,
 		atString, atDateTime,
+		atUnusedInUse = atUnknown,
 		atNoType = atUnknown // TNaAddr's name
 	};
 	[TUnitName("IxreVo")]

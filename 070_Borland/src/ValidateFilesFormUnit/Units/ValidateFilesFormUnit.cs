@@ -586,6 +586,7 @@ namespace tiTigerConnectionUnit
 		ssLocal = 2,
 		ssBureau = 3,
 		ssKlient = 4,
+		scOffline = ssNoConnection, scNetwork = ssNetwork, scLocal = ssLocal, // 001 (CountryAppSpecific*)
 		// the names 001 (TReTigerConnection, TOptions) gives the states; the client-local, phantom and local-internet-user states are kept apart
 		ssNone = ssNoConnection,
 		ssDisconnected = ssNoConnection,
