@@ -9,16 +9,6 @@ namespace CyveviaFormattingUnit
 {
 	/// <summary>Zero shown always, never, or only when the field holds data.</summary>
 	public enum TShowZero { szAlways, szNever, szDefined, szShowDependOnContext, szZero, szEmpty, szEmptyWhenAnythingIn,
-		sz_Yes = szAlways, zNoZeroIntegers = szNever,
-		ShowZero = szAlways, szBoth = szAlways, SHOW_ZERO_DUMMY = szDefined /* 001's names */
-		} // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
-
-	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext,
-		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault,
-		hfThousands = stoDefault, ShowThousands2 = stoDefault, stoSmallSpace = stoSpace, STO_THOUSAND_SEP_WITH_NEG_SIGN = stoDefault /* 001's names */
-		} // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
-
-	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma, hfDefault = dsDefault, CommaDecimalSeparator = dsComma, TwoDigitDecimalSeparator = dsDefault /* 001's names */ } // 044's names
 		sz_Yes = szAlways, zNoZeroIntegers = szNever, // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
 		ShowZero = szAlways, ShowZeroAsZero = szAlways, szShow = szAlways, szYes = szAlways, szOn = szAlways, szBoth = szAlways, SHOW_ZERO_DUMMY = szAlways,
 		zeroFormat = szAlways, No = szNever, szNo = szNever, szHide = szNever, szDoNotShow = szNever, AsSpaces = szNever } // 001's names
