@@ -1,5 +1,4 @@
 // AttachedFileExtenderUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace AttachedFileExtenderUnit
 {
-  partial class TAttachedFilesExtender { partial class gj { public static gj bnp = new gj(); } }
 }

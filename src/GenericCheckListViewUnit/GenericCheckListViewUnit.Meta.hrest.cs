@@ -1,5 +1,4 @@
 // GenericCheckListViewUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
 namespace GenericCheckListViewUnit
 {
-  partial class TGenericCheckListViewFrame { public new class Meta : global::Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6 { public Meta() { FInstanceTypeHandle = typeof(TGenericCheckListViewFrame).TypeHandle; } public static readonly new Meta Instance = new Meta(); } }
 }

@@ -1,5 +1,4 @@
 // MvAssignmentEntryUnit: the class references that callers read through a holder (X.h.f): each the class's own metaclass.
 namespace MvAssignmentEntryUnit
 {
-  partial class TMvAssignmentEntryModel { public static class ha { public static readonly Meta bog = Meta.Instance; } }
 }

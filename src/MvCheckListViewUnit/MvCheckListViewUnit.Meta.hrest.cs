@@ -1,5 +1,4 @@
 // MvCheckListViewUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
 namespace MvCheckListViewUnit
 {
-  partial class TMvCheckListViewFrame { public new class Meta : global::Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6 { public Meta() { FInstanceTypeHandle = typeof(TMvCheckListViewFrame).TypeHandle; } public static readonly new Meta Instance = new Meta(); } }
 }

@@ -1,5 +1,4 @@
 // MvDocumentationGuideUnit: the class references that callers read through a holder (X.h.f): each the class's own metaclass.
 namespace MvDocumentationGuideUnit
 {
-  partial class TMvDocumentationGuideModel { public static class hu { public static readonly Meta bpa = Meta.Instance; } }
 }

@@ -1,5 +1,4 @@
 // MvIncommingBalanceUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace MvIncommingBalanceUnit
 {
-  partial class TMvIncommingBalanceModel { partial class rq { public static rq byo; } }
 }

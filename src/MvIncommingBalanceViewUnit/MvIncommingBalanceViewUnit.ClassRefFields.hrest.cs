@@ -1,5 +1,4 @@
 // MvIncommingBalanceViewUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace MvIncommingBalanceViewUnit
 {
-  partial class TMvIncommingBalanceFrame { partial class rr { public static rr byp; } }
 }

@@ -1,5 +1,4 @@
 // MvKeyRatioSummaryReviewUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace MvKeyRatioSummaryReviewUnit
 {
-  partial class TMvKeyRatioSummaryReviewModel { partial class pe { public static pe bwc; } }
 }

@@ -1,5 +1,4 @@
 // MvPlanning_MaterialityNumberViewUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
 namespace MvPlanning_MaterialityNumberViewUnit
 {
-  partial class TMvMaterialityNumberFrame { public new class Meta : global::Borland.Vcl.TFrame.__nfdc455896f880c51fe8dffc6 { public Meta() { FInstanceTypeHandle = typeof(TMvMaterialityNumberFrame).TypeHandle; } public static readonly new Meta Instance = new Meta(); } }
 }

@@ -2,5 +2,4 @@
 namespace MvRichEditFormUnit
 {
   partial class TMvRichEditForm { public new class TMetaClass : global::MvRichEditFormUnit.TMvRichEditForm.Meta { public static readonly new TMetaClass Instance = new TMetaClass(); } }
-  partial class TMvRichEditForm { public new class MetaTMvRichEditForm : global::MvRichEditFormUnit.TMvRichEditForm.Meta { public static readonly new MetaTMvRichEditForm Instance = new MetaTMvRichEditForm(); } }
 }

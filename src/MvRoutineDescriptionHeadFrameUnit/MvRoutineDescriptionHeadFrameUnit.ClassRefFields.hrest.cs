@@ -1,5 +1,4 @@
 // MvRoutineDescriptionHeadFrameUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace MvRoutineDescriptionHeadFrameUnit
 {
-  partial class TMvRoutineDescriptionHeadFrame { partial class rl { public static rl byj; } }
 }

@@ -1,5 +1,4 @@
 // MvSummaryJudgeMentListUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace MvSummaryJudgeMentListUnit
 {
-  partial class TMvSummaryJudgementListModel { partial class ry { public static ry byw; } }
 }

@@ -1,5 +1,4 @@
 // MvSummaryJudgementListViewUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace MvSummaryJudgementListViewUnit
 {
-  partial class TMvSummaryJudgementListFrame { partial class rz { public static rz byx; } }
 }

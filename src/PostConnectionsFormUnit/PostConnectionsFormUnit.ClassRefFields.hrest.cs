@@ -1,5 +1,4 @@
 // PostConnectionsFormUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace PostConnectionsFormUnit
 {
-  partial class TPostConnectionsForm { partial class MetaTPostConnectionsForm { public static MetaTPostConnectionsForm bpn; } }
 }

@@ -1,5 +1,4 @@
 // ReportNameFormUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
 namespace ReportNameFormUnit
 {
-  partial class TReportNameForm { partial class ob { public static ob bvc = new ob(); } }
 }

@@ -2,5 +2,4 @@
 namespace ScaleUtilsUnit
 {
   partial class TScaleUtils { public new class TMetaClass : global::ScaleUtilsUnit.TScaleUtils.he { public static readonly new TMetaClass Instance = new TMetaClass(); } }
-  partial class TScaleUtils { public new class MetaTScaleUtils : global::ScaleUtilsUnit.TScaleUtils.he { public static readonly new MetaTScaleUtils Instance = new MetaTScaleUtils(); } }
 }

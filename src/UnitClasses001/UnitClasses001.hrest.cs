@@ -7,7 +7,6 @@ namespace ExecuteWpItemWithIdCommand.Units { public sealed class ExecuteWpItemWi
 namespace PrintOverallAuditPlanUnit.Units { public sealed class PrintOverallAuditPlanUnit { } }
 namespace PrintTotalAuditPlanUnit.Units { public sealed class PrintTotalAuditPlanUnit { } }
 namespace PrintOverallAuditStrategyUnit.Units { public sealed class PrintOverallAuditStrategyUnit { } }
-namespace PostConnectionUnit.Units { public sealed class PostConnectionUnit { } }
 namespace PostConnectionsFormUnit.Units { public sealed class PostConnectionsFormUnit { } }
 namespace SelectAuditStepPrintoutOptionsFormUnit.Units { public sealed class SelectAuditStepPrintoutOptionsFormUnit { } }
 namespace NotConnectedAccountsFrameUnit.Units { public sealed class NotConnectedAccountsFrameUnit { } }
