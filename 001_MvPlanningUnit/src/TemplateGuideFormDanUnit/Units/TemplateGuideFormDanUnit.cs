@@ -5,7 +5,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 namespace TemplateGuideFormDanUnit.Units {
-    using AuditFormMdUnit = global::AuditFormMdUnit; using AuditStorageUnit = global::AuditStorageUnit; using AuditWpRoutinesUnit = global::AuditWpRoutinesUnit; using BaseAppStorageUnit = global::BaseAppStorageUnit; using CompDataUnit = global::CompDataUnit; using MvAuditStepModelsUnit = global::MvAuditStepModelsUnit; using MvCompanyDescriptionUnit = global::MvCompanyDescriptionUnit; using MvDocumentationGuideUnit = global::MvDocumentationGuideUnit; using MvModelUnit = global::MvModelUnit; using MvNavigationTreeUnit = global::MvNavigationTreeUnit; using MvRoutineDescriptionUnit = global::MvRoutineDescriptionUnit; using ReConvertAccountsUnit = global::ReConvertAccountsUnit; using ReSimpleTypesUnit = global::ReSimpleTypesUnit; using ReTypes = global::ReTypes; using RiskFrameUnit = global::RiskFrameUnit; using TemplateGuideTypeUnit = global::TemplateGuideTypeUnit; // the imported unit classes hide these namespaces
     /// <summary>
     /// Flag bits used to choose which template parts to handle; tcAll sets every bit of the 16.
     /// </summary>
@@ -31,9 +30,9 @@ namespace TemplateGuideFormDanUnit.Units {
         internal static bool UseSubSystem(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
             bool a= false;
-            if (CompDataUnit.Units.CompDataUnit.TCompData.GetFinancialYearCount(AppStorageUnit) > 0)
+            if (CompDataUnit.TCompData.GetFinancialYearCount(AppStorageUnit) > 0)
             {
-                a = CompDataUnit.Units.CompDataUnit.TCompData.GetStartFinancialYearTDateTime(AppStorageUnit, 1) 
+                a = CompDataUnit.TCompData.GetStartFinancialYearTDateTime(AppStorageUnit, 1) 
                     > (TDateTime)0;
             }
             return a;
@@ -45,14 +44,14 @@ namespace TemplateGuideFormDanUnit.Units {
         /// </summary>
         public static bool ExecTemplateGuide(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, bool aLockToNewestChartOfAccount, TCalledFromType CalledFrom, string Version = "")
         {
-            AuditStorageUnit.Units.AuditStorageUnit.TAuditStorageUnit aStorageUnit = 
-                (AuditStorageUnit.Units.AuditStorageUnit.TAuditStorageUnit)(Object)AppStorageUnit;
-                TemplateGuideTypeUnit.Units.TemplateGuideTypeUnit.TTemplateGuideRec TemplateGuide=default(TemplateGuideTypeUnit.Units.TemplateGuideTypeUnit.TTemplateGuideRec);
-                MvNavigationTreeUnit.Units.MvNavigationTreeUnit.TItemMd TemoMvFormItemMd=null;
-                MvModelUnit.Units.MvModelUnit.TMd TemoMvModel=null;
+            AuditStorageUnit.TAuditStorageUnit aStorageUnit = 
+                (AuditStorageUnit.TAuditStorageUnit)(Object)AppStorageUnit;
+                TemplateGuideTypeUnit.TTemplateGuideRec TemplateGuide=default(TemplateGuideTypeUnit.TTemplateGuideRec);
+                MvNavigationTreeUnit.TItemMd TemoMvFormItemMd=null;
+                MvModelUnit.TMd TemoMvModel=null;
             bool a= false;
-            ReTypes.Units.ReTypes.TAuditStepTempVersion Current;
-            ReSimpleTypesUnit.Units.ReSimpleTypesUnit.TTemplateType TemplateType;
+            ReTypes.TAuditStepTempVersion Current;
+            ReSimpleTypesUnit.TTemplateType TemplateType;
             string StrTempName, FullWpPath;
             
             try
@@ -71,31 +70,31 @@ namespace TemplateGuideFormDanUnit.Units {
                 TemplateGuide.NewAccountsManagerDescription = "";
                 TemplateGuide.KeepIntervals = false;
 
-                Current = MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(aStorageUnit);
-                TemplateGuide.AuditStepStatus = TemplateGuideTypeUnit.Units.TemplateGuideTypeUnit.TAuditStepOptions.asoKeepAuditSteps;
-                TemplateGuide.AuditStepTemplate = TemplateGuideTypeUnit.Units.TemplateGuideTypeUnit.TAuditStepOptions.asoKeepAuditSteps;
+                Current = MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(aStorageUnit);
+                TemplateGuide.AuditStepStatus = TemplateGuideTypeUnit.TAuditStepOptions.asoKeepAuditSteps;
+                TemplateGuide.AuditStepTemplate = TemplateGuideTypeUnit.TAuditStepOptions.asoKeepAuditSteps;
                 
                 // With no audit-step template in the file yet, a template must be offered: the
                 // review one for large documentation, otherwise the revision one.
-                if (MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplate(aStorageUnit)== null)
+                if (MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplate(aStorageUnit)== null)
                 {
-                    if (MvDocumentationGuideUnit.Units.MvDocumentationGuideUnit.TMvDocumentationGuideModel.LargeDocumentation(
-                        MvDocumentationGuideUnit.Units.MvDocumentationGuideUnit.TMvDocumentationGuideModel.ClassRef.Instance, 
+                    if (MvDocumentationGuideUnit.TMvDocumentationGuideModel.LargeDocumentation(
+                        MvDocumentationGuideUnit.TMvDocumentationGuideModel.ClassRef.Instance, 
                         aStorageUnit))
-                        TemplateGuide.AuditStepTemplate = TemplateGuideTypeUnit.Units.TemplateGuideTypeUnit.TAuditStepOptions.asoOpenReviewAuditStepTemplate;
+                        TemplateGuide.AuditStepTemplate = TemplateGuideTypeUnit.TAuditStepOptions.asoOpenReviewAuditStepTemplate;
                     else
                         TemplateGuide.AuditStepTemplate = 
-                            TemplateGuideTypeUnit.Units.TemplateGuideTypeUnit.TAuditStepOptions.asoOpenRevisionAuditStepTemplate;
+                            TemplateGuideTypeUnit.TAuditStepOptions.asoOpenRevisionAuditStepTemplate;
                 }
                 // Selection queries are on only when the documentation is in use and such queries
                 // exist. Visibility depends on the first condition alone, so the option can show
                 // unchecked.
                 TemplateGuide.UseSelectionQueries = AuditAppUnit.Units.AuditAppUnit.AuditApp.GetUseTellanexDocumentation(aStorageUnit) &&
-                    MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit.TAuditStepHandler.SelectionQueriesExists(
-                    MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit.TAuditStepHandler.AuditStepQueryFilterType.oasqListSelectionQueries, aStorageUnit);
+                    MvAuditStepModelsUnit.TAuditStepHandler.SelectionQueriesExists(
+                    MvAuditStepModelsUnit.TAuditStepHandler.AuditStepQueryFilterType.oasqListSelectionQueries, aStorageUnit);
                 TemplateGuide.UseSelectionQueriesVisible = AuditAppUnit.Units.AuditAppUnit.AuditApp.GetUseTellanexDocumentation(aStorageUnit);
 
-                TemplateGuide.OldWpTemplateExist = AuditWpRoutinesUnit.Units.AuditWpRoutinesUnit.TWpRoutines.WpTemplateExist(
+                TemplateGuide.OldWpTemplateExist = AuditWpRoutinesUnit.TWpRoutines.WpTemplateExist(
                     TemplateGuide.AppStorageUnit, out TemplateGuide.OldWpVersion, out TemplateType, out StrTempName, out FullWpPath);
                 TemplateGuide.NewWpMallName = "";
                 TemplateGuide.NewWpFilePath = "";
@@ -105,9 +104,9 @@ namespace TemplateGuideFormDanUnit.Units {
                 // The dialog gets the documentation-guide model only when the model at this
                 // address is a TAuditFormMd; otherwise it gets null.
                 TemoMvModel = AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.AuditManager.ModelManager.GetModelWithAddress("/root/years[1]/fundamentaldata/documentation-guide");
-                AuditFormMdUnit.Units.AuditFormMdUnit.TAuditFormMd AuditMd=null;
-                if (TemoMvModel is AuditFormMdUnit.Units.AuditFormMdUnit.TAuditFormMd)
-                    AuditMd = (AuditFormMdUnit.Units.AuditFormMdUnit.TAuditFormMd)TemoMvModel;
+                AuditFormMdUnit.TAuditFormMd AuditMd=null;
+                if (TemoMvModel is AuditFormMdUnit.TAuditFormMd)
+                    AuditMd = (AuditFormMdUnit.TAuditFormMd)TemoMvModel;
                 if (TTemplateGuideDanForm.ShowDlg(TTemplateGuideDanForm.TConvObj.Instance, ref TemplateGuide, 
                     AuditMd))
                 {
@@ -118,7 +117,7 @@ namespace TemplateGuideFormDanUnit.Units {
                     // conversion, the templates are not updated and the function returns false.
                     if ((TemplateGuide.CalledFromNewYear && UseSubSystem(TemplateGuide.AppStorageUnit) && 
                         (string.CompareOrdinal(
-                        aStorageUnit.GetMetadataValue(BaseAppStorageUnit.Units.BaseAppStorageUnit.TReMetaData.mdChartOfAccounts),
+                        aStorageUnit.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts),
                         "{8B553F4E-3A1E-4A35-A598-23FE092199C4}") == 0) && 
                         (string.CompareOrdinal(
                         TemplateGuide.NewChartOfAccounts, "{49CA4231-9E8F-4146-BFDB-3D2636DDB83B}") == 0)) || 
@@ -126,9 +125,9 @@ namespace TemplateGuideFormDanUnit.Units {
                         (string.CompareOrdinal(TemplateGuide.NewChartOfAccounts, 
                         "{49CA4231-9E8F-4146-BFDB-3D2636DDB83B}") == 0) && UseSubSystem(TemplateGuide.AppStorageUnit) && 
                         (string.CompareOrdinal(
-                        aStorageUnit.GetMetadataValue(BaseAppStorageUnit.Units.BaseAppStorageUnit.TReMetaData.mdChartOfAccounts), 
+                        aStorageUnit.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts), 
                         "{8B553F4E-3A1E-4A35-A598-23FE092199C4}") == 0)))
-                        Convert = ReConvertAccountsUnit.Units.ReConvertAccountsUnit.TReConvertAccounts.Convert();
+                        Convert = ReConvertAccountsUnit.TReConvertAccounts.Convert();
 
                     if (Convert)
                     {
@@ -165,27 +164,27 @@ namespace TemplateGuideFormDanUnit.Units {
             // The usage event is sent even when the dialog was cancelled, so it reports the
             // template version the file holds after this run, whether or not it changed.
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.AnalyticSendSingleEvent(
-                "TemplateGuide_NewATG", MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplateFileVersion(aStorageUnit), "", "");
+                "TemplateGuide_NewATG", MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplateFileVersion(aStorageUnit), "", "");
 
             // Risks are converted only when this run moved the audit steps from astvVer0 to
             // astvVer101; Current was read before the dialog, so a file that was already on
             // astvVer101 is left alone.
-            if (Current == ReTypes.Units.ReTypes.TAuditStepTempVersion.astvVer0 && MvAuditStepModelsUnit.Units.MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(aStorageUnit) == ReTypes.Units.ReTypes.TAuditStepTempVersion.astvVer101)
+            if (Current == ReTypes.TAuditStepTempVersion.astvVer0 && MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(aStorageUnit) == ReTypes.TAuditStepTempVersion.astvVer101)
             {
-                RiskFrameUnit.Units.RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, 
-                    MvCompanyDescriptionUnit.Units.MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(
-                    MvCompanyDescriptionUnit.Units.MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ClassRef.Instance, AppStorageUnit));
-                RiskFrameUnit.Units.RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, 
-                    MvRoutineDescriptionUnit.Units.MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetGroupSortedFormList(
-                    MvRoutineDescriptionUnit.Units.MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.ClassRef.Instance, AppStorageUnit));
+                RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, 
+                    MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(
+                    MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ClassRef.Instance, AppStorageUnit));
+                RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, 
+                    MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetGroupSortedFormList(
+                    MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.ClassRef.Instance, AppStorageUnit));
             }
 
             // The documentation guide is opened through the command queue, so it runs after this
             // method returns; it is skipped when the tree holds no such form.
-            TemoMvFormItemMd = MvNavigationTreeUnit.Units.MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(
+            TemoMvFormItemMd = MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(
                     AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.GetTreeModel(true), 
-                    MvModelUnit.Units.MvModelUnit.TMd.ClassName(
-                    MvDocumentationGuideUnit.Units.MvDocumentationGuideUnit.TMvDocumentationGuideModel.ClassRef.Instance));
+                    MvModelUnit.TMd.ClassName(
+                    MvDocumentationGuideUnit.TMvDocumentationGuideModel.ClassRef.Instance));
             if (TemoMvFormItemMd != null)
             {
                 AuditAppUnit.Units.AuditAppUnit.AuditApp.EnqueueCommand("ExecuteItemMdCommand", TemoMvFormItemMd.GetAddress().GetAsString());
