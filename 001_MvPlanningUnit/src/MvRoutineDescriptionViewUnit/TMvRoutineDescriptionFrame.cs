@@ -555,8 +555,8 @@ namespace MvRoutineDescriptionViewUnit
             // Column order matters because ReconnectEndless fills cells by position. Here 0 is
             // guid, 1 is control and 2 is type-of-control.
             md2M = new MvModelUnit.TColMd("type-of-control", new MvModelUnit.TStrMd("type-of-control", ""));
-            ((md2M.DefaultValue as MvModelUnit.TStrMd)).OnVirtualGetData = this.GetTypeOfControl;
-            ((md2M.DefaultValue as MvModelUnit.TStrMd)).OnVirtualSetData = this.SetTypeOfControl;
+            ((md2M.DefaultValue as MvModelUnit.TStrMd)).OnVirtualGetData += this.GetTypeOfControl;
+            ((md2M.DefaultValue as MvModelUnit.TStrMd)).OnVirtualSetData += this.SetTypeOfControl;
             this.FVirtualMM.AddModel(mdL, md2M);
 
             this.ReconnectEndless(true);

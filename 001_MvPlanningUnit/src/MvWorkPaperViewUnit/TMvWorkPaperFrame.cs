@@ -1664,7 +1664,7 @@ namespace MvWorkPaperViewUnit
         FIntermediateGoalView = new TView(null);
         FIntermediateGoalModelManager = new TModelManager(null);
         FIntermediateGoalView.ModelManager = FIntermediateGoalModelManager;
-        FIntermediateGoalModelManager.OnChanged = IntermediateGoalModelManagerChanged;
+        FIntermediateGoalModelManager.OnChanged += IntermediateGoalModelManagerChanged;
       }
       FIntermediateGoalModelManager.Model = FFormData.CreateIntermediateGoalModel(FAppStorageUnit);
       // Changed is reset after the model is loaded, so that loading it does not count as a user
@@ -2265,7 +2265,7 @@ namespace MvWorkPaperViewUnit
         : base(AOwner)
     {
       ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
-      ApplicationEvents.OnIdle = ApplicationEventsIdle;
+      ApplicationEvents.OnIdle += ApplicationEventsIdle;
     }
 
     public override void Destroy()

@@ -191,7 +191,7 @@ namespace NoTextImportFormUnit
                         Process = FProgressDialog.Processes.Add(TImportProcess.um.cbk);
                         Process.Count = FAccountList.GetCount();
                         Process.Text = System.String.Concat("Nullstiller saldobalanse for ", Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy", FFinancialYears.GetFinancialYear(YearIndex).GetBeginDate()), "...");
-                        Process.OnProgress = ResetBalancesProgress;
+                        Process.OnProgress += ResetBalancesProgress;
                         ((TImportProcess)Process).Kind = ColumnKind;
                         ((TImportProcess)Process).YearIndex = YearIndex;
                     };
@@ -203,8 +203,8 @@ namespace NoTextImportFormUnit
             Process = FProgressDialog.Processes.Add();
             Process.Count = FData.Count;
             Process.Text = "Importerer kontoer...";
-            Process.OnProgress = ImportAccountsProgress;
-            Process.OnFinished = ImportAccountsFinished;
+            Process.OnProgress += ImportAccountsProgress;
+            Process.OnFinished += ImportAccountsFinished;
             for (ColumnKind = TImportColumnKind.icAmountPreviousYear9; ColumnKind > TImportColumnKind.icAccountName; ColumnKind--)
             {
                 System.Int32 YearIndex;
@@ -214,7 +214,7 @@ namespace NoTextImportFormUnit
                     Process = FProgressDialog.Processes.Add(TImportProcess.um.cbk);
                     Process.Count = FData.Count;
                     Process.Text = System.String.Concat("Importerer saldobalanse for ", Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy", FFinancialYears.GetFinancialYear(YearIndex).GetBeginDate()), "...");
-                    Process.OnProgress = ImportBalancesProgress;
+                    Process.OnProgress += ImportBalancesProgress;
                     ((TImportProcess)Process).Kind = ColumnKind;
                     ((TImportProcess)Process).YearIndex = YearIndex;
                 } else
@@ -224,7 +224,7 @@ namespace NoTextImportFormUnit
                     Process.Count = 1;
                     ((TBalanceFixProcess)Process).GetBalancesToRestore(FAccountsManager, FAccountList);
                     Process.Text = "...";
-                    Process.OnProgress = ((TBalanceFixProcess)Process).RestoreSomeBalancesFix;
+                    Process.OnProgress += ((TBalanceFixProcess)Process).RestoreSomeBalancesFix;
                     ((TBalanceFixProcess)Process).YearUniqueId = FFinancialYears.GetFinancialYear(YearIndex).GetUniqueId();
                 };
             }

@@ -180,7 +180,7 @@ public class TReRowManagerFrame : Borland.Vcl.TFrame, IMEPView, ILockView, IMEPM
       // just selected.
       CustomVisualRows.TCustomVisualRowManager VisualRowManager = AccountRowManagerTreeComponent.VisualRowManager;
       NotConnectedAccountsComponent.AccountList = ((ReRowManagerDocumentUnit.TReRowManagerModel) FModel).MainAccountList;
-      NotConnectedAccountsComponent.OnGetDataRowManager = GetDataRowManagerEvent;
+      NotConnectedAccountsComponent.OnGetDataRowManager += GetDataRowManagerEvent;
       AttributeErrorComponent.RowManager = VisualRowManager;
       PosNegAttributeErrorComponent.RowManager = VisualRowManager;
       base.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.TColorStyleEnum.csMainPanel);

@@ -179,7 +179,7 @@ public sealed class TemplateGuideFormUnit : System.Object {
 	/// the menu is rebuilt, the post connection list is converted, an analytics event is sent and
 	/// the documentation guide command is queued.
 	/// </summary>
-	static public Boolean ExecTemplateGuide(TBaseAppStorageUnit AppStorageUnit, Boolean aLockToNewestChartOfAccount, TCalledFromType CalledFrom, [DefaultParameterValue("")] String Version) {Boolean result = default;
+	static public Boolean ExecTemplateGuide(TBaseAppStorageUnit AppStorageUnit, Boolean aLockToNewestChartOfAccount, TCalledFromType CalledFrom, String Version = "") {Boolean result = default;
 		// A new financial year sets the global NewPeriode flag before the dialog opens, so code
 		// run during the guide can see it.
 		if (CalledFrom == TCalledFromType.cftNewFinancialYear) {

@@ -226,8 +226,8 @@ namespace ReReportUnit {
             ExportAsRtfUnit.TExportRtf.OnAppHasSpecialExport = Callback_AppHasSpecialExport;
             ExportAsRtfUnit.TExportRtf.OnAppSpecialRtfExport = Callback_AppSpecialRtfExport;
             ExportToWordUnit.TExportWord aWordExport = new ExportToWordUnit.TExportWord();
-            ExportToWordUnit.TExportWord.OnAppHasSpecialExport = Callback_AppHasSpecialExport;
-            ExportToWordUnit.TExportWord.OnAppSpecialWordExport = Callback_AppSpecialWordExport;
+            ExportToWordUnit.TExportWord.OnAppHasSpecialExport += Callback_AppHasSpecialExport;
+            ExportToWordUnit.TExportWord.OnAppSpecialWordExport += Callback_AppSpecialWordExport;
             // The RTF and Word exporters are registered after their static handlers are set. The
             // remaining exporters are registered with no app-specific hooks.
             ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().RegisterExportMethod(aRtfExport);
