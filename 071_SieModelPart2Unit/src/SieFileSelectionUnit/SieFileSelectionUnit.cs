@@ -41,7 +41,8 @@ namespace SieFileSelectionUnit
     public enum TSieFileCreationProgramsWhenLookingAtFileExtension : byte {
         sfcpwlafeNoDemandOnSieFileCreationProgram,
         sfcpwlafeRenbenorBookBalancing,
-        sfcpwlafeRenbenorBookkeepingAndVismaBookkeeping
+        sfcpwlafeRenbenorBookkeepingAndVismaBookkeeping,
+        cfAuditBookClosing = sfcpwlafeRenbenorBookBalancing, cfCompact = sfcpwlafeRenbenorBookkeepingAndVismaBookkeeping // 001's names
     }
 
     /// <summary>

@@ -32,7 +32,9 @@ namespace SieModelPart2Unit
     /// determined.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public enum TChartOfAccountsType : byte { coatUnknown, coatOther, coatBAS95, coatBAS96, coatEUBAS97, coatBAS2000 }
+    public enum TChartOfAccountsType : byte { coatUnknown, coatOther, coatBAS95, coatBAS96, coatEUBAS97, coatBAS2000,
+        catUnknown = coatUnknown, catK1 = 6, catK2, catK3, catK4, catK5 // 001's names (TSieFileReader): the K1-K5 regulations' charts, which this reader does not tell
+    }
 
     /// <summary>
     /// Three states so an absent value (Unknown, the default) is not read as false.

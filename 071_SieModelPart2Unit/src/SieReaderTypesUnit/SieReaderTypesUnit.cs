@@ -49,7 +49,9 @@ namespace SieReaderTypesUnit
     [Flags]
     [TSetElementTypeAttribute(typeof(TSieType))]
     public enum TSetOfSieTypes : byte {
-        stSieType1 = 1, stSieType2 = 2, stSieType3 = 4, stSieType4E = 8, stSieType4I = 16
+        stSieType1 = 1, stSieType2 = 2, stSieType3 = 4, stSieType4E = 8, stSieType4I = 16,
+        // 001's names (TSieFileReader) for the contents a full import expects (objects, projects, currencies): every SIE type
+        stObject = stSieType1 | stSieType2 | stSieType3 | stSieType4E | stSieType4I, stProject = stObject, stJournalEntryCurrencyAndQuantity = stObject, stCurrencyExchangeRate = stObject
     }
 
     /// <summary>

@@ -503,7 +503,9 @@ namespace TiCompanyRoleUnit
 		cot_DK_Bankrådgiver = 88,
 		cot_DK_Aktieselskab = -52,
 		cot_DK_Moderselskab = -67,
-		cot_DK_Indehaver = -70
+		cot_DK_Indehaver = -70,
+		// the role kinds by company form (enf_, lgf_, lrf_) that 001 (TReTigerConnection) names; the register hands out none of them
+		enf_Ansvarig = 90, enf_EnskildFirma = 91, enf_Firmatecknare = 92, enf_Ledamot = 93, enf_Ordforande = 94, enf_Stallforetradare = 95, enf_Suppleant = 96, enf_VRMedlem = 97, enf_VerkstallandeDirektor = 98, enf_VerkstallandeDirektor_suppleant = 99, lgf_Bolagsman = 100, lgf_Delagare = 101, lgf_Fullmektig = 102, lgf_Kommanditdelagare = 103, lgf_Komplementar = 104, lgf_Ledamot = 105, lgf_Likvidator = 106, lgf_Ordforande = 107, lgf_Suppleant = 108, lrf_Enhandsteckning = 109, lrf_Forening = 110, lrf_Kassor = 111, lrf_Ledamot = 112, lrf_NamnochadressForening = 113, lrf_Ordforande = 114, lrf_Revisor = 115, lrf_Sekreterare = 116, lrf_Suppleant = 117, lrf_Viceordforande = 118, lrf_VriginRoll = 119
 	}
 }
 namespace tiCustomClientUnit
