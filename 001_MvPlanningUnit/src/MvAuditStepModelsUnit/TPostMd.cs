@@ -873,7 +873,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static string InherentRiskToStr(TPostMd.hl Self, TInherentRisk Risk, [DefaultParameterValue(false)]  bool LanguageIndependentText)
+        public static string InherentRiskToStr(TPostMd.hl Self, TInherentRisk Risk, [System.Runtime.InteropServices.Optional, DefaultParameterValue(false)] bool LanguageIndependentText)
         {
             string result = default(String);
             if (LanguageIndependentText)
@@ -946,7 +946,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static string ControlRiskToStr(TPostMd.hl Self, TControlRisk Risk, [DefaultParameterValue(false)]  bool LanguageIndependentText)
+        public static string ControlRiskToStr(TPostMd.hl Self, TControlRisk Risk, [System.Runtime.InteropServices.Optional, DefaultParameterValue(false)] bool LanguageIndependentText)
         {
             string result = default(String);
             if (LanguageIndependentText)

@@ -274,7 +274,7 @@ namespace SentenceEditFormUnit
 		/// list for the caller to save.
 		/// </summary>
 		[TMethod(4u)]
-		public static void ShowDlg(nv Self,SentenceHandlerUnit.TSentenceList SentenceList, [In][DefaultParameterValue("")] string StartText)
+		public static void ShowDlg(nv Self,SentenceHandlerUnit.TSentenceList SentenceList, [In][System.Runtime.InteropServices.Optional, DefaultParameterValue("")] string StartText)
 		{
 			TSentenceEditForm F;
 			F = new TSentenceEditForm(null);

@@ -276,7 +276,7 @@ namespace TopPanelFrameUnit
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static void EstablishClientRespSignAndDateMd(hb Self, MvModelUnit.TMd aModel, string Sign, string Position, Borland.Delphi.TDateTime Date, [DefaultParameterValue(false)]bool ShowWarning)
+		public static void EstablishClientRespSignAndDateMd(hb Self, MvModelUnit.TMd aModel, string Sign, string Position, Borland.Delphi.TDateTime Date, [System.Runtime.InteropServices.Optional, DefaultParameterValue(false)] bool ShowWarning)
 		{
 			SignatureFrameUnit.TSignatureFrame.UpdateClientRespSignAndDate(aModel, Sign, Position, Date, ShowWarning);
 		}
@@ -294,7 +294,7 @@ namespace TopPanelFrameUnit
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static void EstablishAuditRespSignAndDateMd(hb Self, MvModelUnit.TMd aModel, string Sign, string Position, Borland.Delphi.TDateTime Date, [DefaultParameterValue(false)]bool ShowWarning)
+		public static void EstablishAuditRespSignAndDateMd(hb Self, MvModelUnit.TMd aModel, string Sign, string Position, Borland.Delphi.TDateTime Date, [System.Runtime.InteropServices.Optional, DefaultParameterValue(false)] bool ShowWarning)
 		{
 			SignatureFrameUnit.TSignatureFrame.UpdateAuditRespSignAndDate(aModel, Sign, Position, Date, ShowWarning);
 		}

@@ -8,7 +8,7 @@ public partial class TSieToAccountsManager {
 /// The busy cursor, the disabled main form and stopped observers are all restored in finally
 /// blocks, even when the import throws.
 /// </summary>
-public static void Transfer(SieModelUnit.TSieModel ASieModel, AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager, TCountry ACountry, bool ATransferOnlyLastYear, bool AUdateNonYearDependentInfo, [System.Runtime.InteropServices.DefaultParameterValue(null)] SieExtendedTypeInfoUnit.TSieExtendedTypeInfo AExtendedTypeInfo) {
+public static void Transfer(SieModelUnit.TSieModel ASieModel, AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager, TCountry ACountry, bool ATransferOnlyLastYear, bool AUdateNonYearDependentInfo, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue(null)] SieExtendedTypeInfoUnit.TSieExtendedTypeInfo AExtendedTypeInfo) {
 ImportState state = default(ImportState);
 state.AExtendedTypeInfo = AExtendedTypeInfo;
 state.AUdateNonYearDependentInfo = AUdateNonYearDependentInfo;

@@ -126,7 +126,7 @@ namespace SieModelPart2Unit {
             return result;
         }
         
-        public TFinancialYear FindFinancialYearByUniqueId(int AUniqueId2, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AFindLastFinancialYearInsteadIfUniqueIdIsSymbolForNoFinancialYearUniqueId) {
+        public TFinancialYear FindFinancialYearByUniqueId(int AUniqueId2, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue(false)] bool AFindLastFinancialYearInsteadIfUniqueIdIsSymbolForNoFinancialYearUniqueId) {
             TFinancialYear result;
             int FCollectionIndex;
             int FLoopEnd;

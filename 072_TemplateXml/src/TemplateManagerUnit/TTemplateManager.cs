@@ -14,7 +14,7 @@ public partial class TTemplateManager {
   /// AppVersion compares ordinally lower are skipped. For example, "2.10" is lower than "2.9".
   /// </summary>
   [TMethod(4u)]
-  public static void GetTemplateList(TTemplateManager.MetaClass Self, String Path, String FileMask, String aTemplateType, String aLawOfTemplate, TemplateMetadataUnit.TTemplateKind TemplateKind, TObjectList MetaDataList, [DefaultParameterValue("")]String OldestAppVersion) {
+  public static void GetTemplateList(TTemplateManager.MetaClass Self, String Path, String FileMask, String aTemplateType, String aLawOfTemplate, TemplateMetadataUnit.TTemplateKind TemplateKind, TObjectList MetaDataList, [System.Runtime.InteropServices.Optional, DefaultParameterValue("")] String OldestAppVersion) {
     int i = 0;
     TStringList SingleFiles;
     TemplateMetadataUnit.TTemplateMetadata MetaData = null;
