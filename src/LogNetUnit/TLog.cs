@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace LogNetUnit
 {
-	public class TLog
+	public partial class TLog
 	{
 		public class MetaTLog { public static readonly MetaTLog Instance = new MetaTLog(); }
 		public static class ev { public static readonly MetaTLog bmb = MetaTLog.Instance; }

@@ -4,6 +4,8 @@ namespace MvModelUnit
 {
   public partial class TMd
   {
+    // the element's text as TWpItemMd reads it, without the class reference
+    public static string ChildTextValue(Borland.Vcl.IXMLNode ParentNode, string ElementName) => ChildTextValue(null, ParentNode, ElementName);
     public partial class TMdClass
     {
       public static implicit operator MetaClass(TMdClass C) => C == null ? null : new MetaClass(C.InstanceType);

@@ -19,6 +19,16 @@ namespace MvNavigationTreeUnit
     public TMvFormItemMd([In] string Id, [In] string Caption) : base(Id, Caption) { }
     public TMvFormItemMd() { }
   }
+  partial class TExternalItemMd
+  {
+    // the metaclass's factories name the constructors by their marker types afe..afh: link, external file, reference, url
+    public TExternalItemMd(string LinkedFilePath, string ACaption, afe Marker) : this(LinkedFilePath, ACaption, TLinkTag.Default) { }
+    public TExternalItemMd(string FilePath, string ACaption, aff Marker) : this(FilePath, ACaption, TExternalFileTag.Default) { }
+    public TExternalItemMd(string UniqueId, string ACaption, afg Marker) : this(UniqueId, ACaption, TReferenceTag.Default) { }
+    public TExternalItemMd(string Url, string ACaption, afh Marker) : this(Url, ACaption, TUrlTag.Default) { }
+  }
+  // TWorkpaperItemMd's class reference under the name its XML read casts to
+  partial class TWorkpaperItemMd { public class hw : MetaTWorkpaperItemMd { } }
   partial class TReportToWp
   {
     /// <summary>A link to the report ReportId; its id is the report's name.</summary>

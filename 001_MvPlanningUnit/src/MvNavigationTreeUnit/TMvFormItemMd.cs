@@ -64,7 +64,7 @@ namespace MvNavigationTreeUnit
 		}
 		internal string GetFormId()
 		{
-			TAuditFormMd.TAuditFormMdClass Md;
+			TAuditFormMd.gb Md;
 			string result = "";
 			// An explicit FFormId wins. Otherwise the id comes from the registered form type for
 			// FAuditFormMdStr, and an unregistered or blank type string throws.
@@ -124,7 +124,7 @@ namespace MvNavigationTreeUnit
 			AuditStorageUnit = (TAuditStorageUnit)(MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(this));
 			if ((AuditAppUnit.Units.AuditAppUnit.AuditApp != null) && (AuditStorageUnit != null))
 			{
-				TAuditFormMd.TAuditFormMdClass Md = TAuditMvView.GetFormMdType(FAuditFormMdStr);
+				TAuditFormMd.gb Md = TAuditMvView.GetFormMdType(FAuditFormMdStr);
 				if (Md != null)
 				{
 					// The group model is fetched for the year string and the form type's group.
@@ -250,7 +250,7 @@ namespace MvNavigationTreeUnit
 			string Result = "";
 			if (string.Compare(FAuditFormMdStr, "") != 0)
 			{
-				TAuditFormMd.TAuditFormMdClass Md = TAuditMvView.GetFormMdType(FAuditFormMdStr);
+				TAuditFormMd.gb Md = TAuditMvView.GetFormMdType(FAuditFormMdStr);
 				if (Md != null)
 					GroupStr = SysUtils.Trim(Md.GroupString());
 				else
@@ -275,7 +275,7 @@ namespace MvNavigationTreeUnit
 			// The print node comes from the data model's own class. It is null when no data exists
 			// yet.
 			if (AuditFormMd != null)
-				return (Borland.Delphi.Units.System.GetMetaFromObject(AuditFormMd) as TAuditFormMd.TAuditFormMdClass).ReturnPrintNode(Caption, this);
+				return (Borland.Delphi.Units.System.GetMetaFromObject(AuditFormMd) as TAuditFormMd.gb).ReturnPrintNode(Caption, this);
 			else
 				return null;
 		}
