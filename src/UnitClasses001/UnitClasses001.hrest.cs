@@ -4,9 +4,7 @@ namespace CustMsgUnit.Units { public sealed class CustMsgUnit { } }
 namespace ItemMdQueueCommand.Units { public sealed class ItemMdQueueCommand { } }
 namespace AuditWpNavigatorUnit.Units { public sealed class AuditWpNavigatorUnit { } }
 namespace ExecuteWpItemWithIdCommand.Units { public sealed class ExecuteWpItemWithIdCommand { } }
-namespace PrintOverallAuditPlanUnit.Units { public sealed class PrintOverallAuditPlanUnit { } }
 namespace PrintTotalAuditPlanUnit.Units { public sealed class PrintTotalAuditPlanUnit { } }
-namespace PrintOverallAuditStrategyUnit.Units { public sealed class PrintOverallAuditStrategyUnit { } }
 namespace PostConnectionsFormUnit.Units { public sealed class PostConnectionsFormUnit { } }
 namespace SelectAuditStepPrintoutOptionsFormUnit.Units { public sealed class SelectAuditStepPrintoutOptionsFormUnit { } }
 namespace NotConnectedAccountsFrameUnit.Units { public sealed class NotConnectedAccountsFrameUnit { } }
