@@ -4,7 +4,6 @@ namespace CustMsgUnit.Units { public sealed class CustMsgUnit { } }
 namespace ItemMdQueueCommand.Units { public sealed class ItemMdQueueCommand { } }
 namespace AuditWpNavigatorUnit.Units { public sealed class AuditWpNavigatorUnit { } }
 namespace ExecuteWpItemWithIdCommand.Units { public sealed class ExecuteWpItemWithIdCommand { } }
-namespace PrintTotalAuditPlanUnit.Units { public sealed class PrintTotalAuditPlanUnit { } }
 namespace PostConnectionsFormUnit.Units { public sealed class PostConnectionsFormUnit { } }
 namespace SelectAuditStepPrintoutOptionsFormUnit.Units { public sealed class SelectAuditStepPrintoutOptionsFormUnit { } }
 namespace NotConnectedAccountsFrameUnit.Units { public sealed class NotConnectedAccountsFrameUnit { } }
