@@ -4,6 +4,7 @@ namespace MvSummaryJudgementListViewUnit {
     using Borland.Vcl;
     using Borland.Vcl.Design;
     using Borland.Vcl.Units;
+    using Math = System.Math; // Borland.Vcl.Units.Math, imported above, has the same name
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -5,6 +5,7 @@ namespace MvWorkPaperUnit {
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
+	using Math = System.Math; // Borland.Vcl.Units.Math, imported above, has the same name
 
 	using AccountRowModelCollectUnit;
 	using AccountUnit;

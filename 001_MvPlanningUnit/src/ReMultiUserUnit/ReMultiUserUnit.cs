@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Math = System.Math; // Borland.Vcl.Units.Math, imported above, has the same name
 using ColorStyleUnit;
 
 namespace ReMultiUserUnit

@@ -15,6 +15,7 @@
     using Borland.Delphi;
     using Borland.Delphi.Units;
     using Borland.Vcl.Units;
+    using Math = System.Math; // Borland.Vcl.Units.Math, imported above, has the same name
     using MvAssignmentEntryUnit;
     using AuditFormMdUnit;
     using AuditAppRes.Properties;

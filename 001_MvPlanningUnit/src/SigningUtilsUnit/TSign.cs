@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Borland.Delphi;
 using Borland.Vcl.Units;
+using Math = System.Math; // Borland.Vcl.Units.Math, imported above, has the same name
 
 namespace SigningUtilsUnit
 {
