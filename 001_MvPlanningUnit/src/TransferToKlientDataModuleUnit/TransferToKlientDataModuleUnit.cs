@@ -3,7 +3,6 @@ using SysUtils = Borland.Vcl.Units.SysUtils;
 using TFileImportManager = FileImportManagerUnit.TFileImportManager;
 using TFileTransferWizardForm = FileTransferWizardFormUnit.TFileTransferWizardForm;
 using TFileImportWizardForm = FileImportWizardFormUnit.TFileImportWizardForm;
-using NJServerConnectionStrings = NJServerConnectionStrings.Units.NJServerConnectionStrings;
 using TMsgState = FileImportTypesUnit.TMsgState;
 using TImportFileInfoItem = FileImportTypesUnit.TImportFileInfoItem;
 using TFileImportStatus = FileImportTypesUnit.TFileImportStatus;
@@ -39,6 +38,7 @@ using System.ComponentModel;
 using Borland.Vcl;
 namespace TransferToKlientDataModuleUnit
 {
+	using NJServerConnectionStrings = global::NJServerConnectionStrings.Units.NJServerConnectionStrings; // inside: at the top the alias would clash with the namespace of the same name
 	[Borland.Delphi.TUnitName("TransferToKlientDataModuleUnit")]
 	public partial class TTransferToKlientDataModule : TDataModule
 	{
