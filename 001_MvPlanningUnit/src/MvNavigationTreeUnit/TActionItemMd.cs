@@ -46,8 +46,8 @@ namespace MvNavigationTreeUnit
         {
             // A missing "action" or "category-id" child is read as whatever ChildTextValue returns
             // for an absent element, and the later write step relies on that for the category.
-            FActionName = ChildTextValue(ClassType() as TMd.MetaClass, ModelElement, "action");
-            FCategoryId = ChildTextValue(ClassType() as TMd.MetaClass, ModelElement, "category-id");
+            FActionName = ChildTextValue(Borland.Delphi.Units.System.GetMetaFromObject(this) as TMd.MetaClass, ModelElement, "action");
+            FCategoryId = ChildTextValue(Borland.Delphi.Units.System.GetMetaFromObject(this) as TMd.MetaClass, ModelElement, "category-id");
         }
 
         // function ToXmlElement(ParentElement: Cyvevia.Fusion.CtTools.IXMLNode;
@@ -55,12 +55,12 @@ namespace MvNavigationTreeUnit
         public override IXMLNode ToXmlElement(IXMLNode ParentElement, TWriteXmlParam Param = null) 
         {
             IXMLNode Result = base.ToXmlElement(ParentElement, Param);
-            AppendTextNode(ClassType() as TMd.MetaClass, Result, "action", FActionName);
+            AppendTextNode(Borland.Delphi.Units.System.GetMetaFromObject(this) as TMd.MetaClass, Result, "action", FActionName);
             // The category element is written only when non-empty, so an empty id and an absent
             // element round-trip the same way.
             if (FCategoryId != "")
             {
-                AppendTextNode(ClassType() as TMd.MetaClass, Result, "category-id", FCategoryId);
+                AppendTextNode(Borland.Delphi.Units.System.GetMetaFromObject(this) as TMd.MetaClass, Result, "category-id", FCategoryId);
             }
             return Result;
         }

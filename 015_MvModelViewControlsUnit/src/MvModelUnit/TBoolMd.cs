@@ -140,12 +140,12 @@ public partial class TBoolMd : TFldMd
         Defined = false;
     }
 
-    public TBoolMd(string Id, bool DefaultValue, [DefaultParameterValue(true)] bool aDefined) : this(Id, "", DefaultValue, aDefined) { }
+    public TBoolMd(string Id, bool DefaultValue, [System.Runtime.InteropServices.Optional, DefaultParameterValue(true)] bool aDefined) : this(Id, "", DefaultValue, aDefined) { }
 
     /// <summary>
     /// The Caption argument is not passed to the base here; only Id is.
     /// </summary>
-    public TBoolMd(string Id, string Caption, bool DefaultValue, [DefaultParameterValue(true)] bool aDefined) : base(Id)
+    public TBoolMd(string Id, string Caption, bool DefaultValue, [System.Runtime.InteropServices.Optional, DefaultParameterValue(true)] bool aDefined) : base(Id)
     {
         FValue = DefaultValue;
         if (FValue)
