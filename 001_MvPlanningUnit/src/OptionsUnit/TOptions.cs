@@ -480,7 +480,7 @@ namespace OptionsUnit
             // user with a checked-out file gets the checkout folder. Only otherwise is the stored
             // "Save" path used. ForceNetworkPath skips both special cases.
             if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger != null && TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger.ServerState == tiTigerConnectionUnit.TServerState.tsPhantom && !ForceNetworkPath)
-                Result = CyveviaSystemUtils.TFileUtils.GetSpecialFolder(SpecialFolder.sfPersonal);
+                Result = CyveviaSystemUtils.TFileUtils.GetSpecialFolder(CyveviaSystemUtils.TFileUtils.TSpecialFolder.sfPersonal);
             else if (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger != null && tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.ServerState == tiTigerConnectionUnit.TServerState.tsLocalInternetUser
                 && AuditAppUnit.Units.AuditAppUnit.AuditApp != null && AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.State == SimpleCheckoutTypesUnit.TSimpleCheckoutState.scsCheckedOut && !ForceNetworkPath)
                 Result = AuditAppUnit.Units.AuditAppUnit.AuditApp.SimpleCheckoutManager.GetCheckoutFolder(true);
