@@ -10,7 +10,7 @@ namespace RemovedModels_SVE2006_Unit
 	/// beyond the inherited ones are added.
 	/// </summary>
 	[TUnitName("RemovedModels_SVE2006_Unit")]
-	public class TMvDescriptionModel : TMd
+	public partial class TMvDescriptionModel : TMd
 	{
 		/// <summary>
 		/// These identifiers are the child addresses used in stored data. Changing a string stops
@@ -56,7 +56,7 @@ namespace RemovedModels_SVE2006_Unit
 	/// behaviour of its own.
 	/// </summary>
 	[TUnitName("RemovedModels_SVE2006_Unit")]
-	public class TMvQuotationModel : TIndLstMd
+	public partial class TMvQuotationModel : TIndLstMd
 	{
 		static TMvQuotationModel() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(RemovedModels_SVE2006_Unit.Units.RemovedModels_SVE2006_Unit).TypeHandle);
 
@@ -82,7 +82,7 @@ namespace RemovedModels_SVE2006_Unit
 	}
 
 	[TUnitName("RemovedModels_SVE2006_Unit")]
-	public class TMvCompanyInfoModel : TMd
+	public partial class TMvCompanyInfoModel : TMd
 	{
 		/// <summary>
 		/// These strings must match the ids written in stored data for this model. Renaming any of

@@ -100,7 +100,7 @@ namespace ReSrBImp.Units
                 // The import runs only after the user has confirmed, and it forces an active
                 // storage unit to exist first.
                 if (CheckWithUser(fileName) 
-                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.Units.SieImportUnit.TSieImportType.sitBokslut, fileName) == false))
+                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.TSieImportType.sitBokslut, fileName) == false))
                 {
                     Result = false;
                 }
@@ -119,11 +119,11 @@ namespace ReSrBImp.Units
         public static bool ImportCompact()
         {
             bool Result = true;
-            string fileName = TSieFileReader.GetFileName(SieImportUnit.Units.SieImportUnit.TSieImportType.sitCompact);
+            string fileName = TSieFileReader.GetFileName(SieImportUnit.TSieImportType.sitCompact);
             if ((System.String.CompareOrdinal(fileName, Borland.Vcl.Units.SysUtils.EmptyStr) != 0))
             {
                 if (CheckWithUser(fileName) 
-                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.Units.SieImportUnit.TSieImportType.sitCompact, fileName) == false))
+                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.TSieImportType.sitCompact, fileName) == false))
                 {
                     Result = false;
                 }
