@@ -398,10 +398,13 @@ namespace Borland.Vcl
   }
 
   public class TControlCanvas : TCanvas { public TControl Control; }
-  public class TImageList : TComponent
+  public enum TDrawingStyle { dsFocus, dsSelected, dsNormal, dsTransparent }
+  public class TImageList : TCustomImageList { public TImageList(Component AOwner) : base(AOwner) { } }
+  /// <summary>The image list's base, as callers cast to it (ScaleUtilsUnit).</summary>
+  public class TCustomImageList : TComponent
   {
-    public int Width = 16, Height = 16, Count; public bool Masked = true; public int DrawingStyle;
-    public TImageList(Component AOwner) : base(AOwner) { }
+    public int Width = 16, Height = 16, Count; public bool Masked = true; public TDrawingStyle DrawingStyle = TDrawingStyle.dsNormal;
+    public TCustomImageList(Component AOwner) : base(AOwner) { }
     public bool GetBitmap(int Index, TBitmap Image) { return Index >= 0 && Index < Count; }
     public void GetIcon(int Index, TIcon Image) { }
     public int Add(TBitmap Image, TBitmap Mask) { return Count++; }
@@ -411,7 +414,7 @@ namespace Borland.Vcl
     public void Remove(int Index) { Delete(Index); }
     public void Clear() { Count = 0; }
     public void Draw(TCanvas Canvas, int X, int Y, int Index, bool Enabled = true) { }
-    public override void Assign(MarshalByRefObject Source) { var s = Source as TImageList; if (s != null) { Width = s.Width; Height = s.Height; Count = s.Count; } }
+    public override void Assign(MarshalByRefObject Source) { var s = Source as TCustomImageList; if (s != null) { Width = s.Width; Height = s.Height; Count = s.Count; } }
   }
 }
 
