@@ -77,7 +77,7 @@ namespace ReFileImportFormUnit
                 global::AccountsManagerInterfaceUnit.IFinancialYearList lFinancialYears = AccountsManager.GetLastXFinancialYearList(1);
                 if (lFinancialYears.GetCount() > 0)
                 {
-                    lYear = global::Borland.Vcl.Units.DateUtils.YearOf(global::Borland.Delphi.TDateTime.op_Implicit(lFinancialYears.GetFinancialYear(0).GetEndDate()))
+                    lYear = global::Borland.Vcl.Units.DateUtils.YearOf((global::Borland.Delphi.TDateTime)(lFinancialYears.GetFinancialYear(0).GetEndDate()))
                     ;
                 }
                 else

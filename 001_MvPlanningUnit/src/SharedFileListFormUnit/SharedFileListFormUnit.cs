@@ -231,7 +231,7 @@ namespace SharedFileListFormUnit
                             if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Text, DlgType, Buttons, 0) == ModalResultYes)
                             {
                                 StorageManagerUnit.TStorageManager.GetFileMetaData(InPath + FileName, MetaData, new AuditAppUnit.TAuditMetaDataUtils(null, false));
-                                (MetaData as StorageTypes.TStorageMetaData).set_MetaData("shareguid", InTargetShareGuid);
+                                (MetaData as StorageTypes.TStorageMetaData)["shareguid"] = InTargetShareGuid;
                                 if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData)["shareguid"] ?? ""))
                                     Found = true;
                             }
