@@ -304,6 +304,8 @@ namespace Borland.Vcl
     readonly List<TListColumn> FList = new List<TListColumn>();
     public int Count { get { return FList.Count; } }
     public TListColumn Add() { var c = new TListColumn(); c.Index = FList.Count; FList.Add(c); return c; }
+    /// <summary>Adds a column of a derived class (a column created with its collection).</summary>
+    public TListColumn Add(TListColumn Column) { Column.Index = FList.Count; FList.Add(Column); return Column; }
     public TListColumn Insert(int Index) { var c = new TListColumn(); FList.Insert(Index, c); Renumber(); return c; }
     public TListColumn get_Items(int Index) { return FList[Index]; }
     public TListColumn this[int Index] { get { return FList[Index]; } }
