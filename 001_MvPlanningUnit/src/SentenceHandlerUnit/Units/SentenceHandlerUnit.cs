@@ -41,8 +41,8 @@ namespace SentenceHandlerUnit.Units {
         /// before ("B","A").
         /// </summary>
         internal static int SortOrder(object Item1, object Item2) {
-            Units.TSentence A = (Item1 as Units.TSentence);
-            Units.TSentence L = (Item2 as Units.TSentence);
+            TSentence A = (Item1 as TSentence);
+            TSentence L = (Item2 as TSentence);
             // String.Compare uses the current culture, and a null string sorts before any non-null
             // one. The order can therefore differ between machines with different culture
             // settings.
