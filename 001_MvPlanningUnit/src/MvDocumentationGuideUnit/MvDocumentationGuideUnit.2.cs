@@ -24,7 +24,9 @@ namespace MvDocumentationGuideUnit
 	[Serializable]
 	public enum TDocumentationOptionSet : byte
 	{
+		amNone = 0x0,
 		doRisksAreSetOnAccountClaims = 0x1,
 		doUseAptaDocumentation = 0x2,
+		amNone = 0, doUseTellanexDocumentation = doUseAptaDocumentation, // the callers' other names (the empty set; the Tellanex form)
 	}
 }

@@ -53,10 +53,8 @@ namespace MvWorkPaperUnit
 		sivoStep = 0,
 		sivoStepAndSelectionQuery = 1,
 		sivoStepSelectionQueryAndReport = 2,
-		// the names MvWorkPaperUnit gives them; sivoDocumentation ends the options that add queries
-		sivoStepSelectionQuery = sivoStepAndSelectionQuery,
-		sivoStepAndSelectionQueries = sivoStepAndSelectionQuery,
-		sivoDocumentation = 3,
-		sivoSelectionQueries = 4
+		// the callers' other names; sivoDocumentation is the next part, the end of the range that adds selection queries
+		sivoStepSelectionQuery = sivoStepAndSelectionQuery, sivoStepAndSelectionQueries = sivoStepAndSelectionQuery,
+		sivoSelectionQueries = sivoStepSelectionQueryAndReport, sivoDocumentation = 3,
 	}
 }

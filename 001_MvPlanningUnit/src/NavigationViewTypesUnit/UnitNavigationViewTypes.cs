@@ -17,8 +17,8 @@ namespace NavigationViewTypesUnit
         asExamening,
         asConclusion,
         asReporting,
-        asAnalysis,
-        asOrder // after the last stage: FillPrintTree walks the stages up to it
+        asAnalysis
+        , asOrder // a caller's name of the value after the last stage (cLastActiveStage), the end of its walk over the stages
     }
     /// <summary>
     /// Set

@@ -149,8 +149,8 @@ namespace ReTypes
         pgPageGroup7,
         pgPageGroup8,
         pgPageGroup9,
-        pgPageGroup10,
-        pgNotUsed // after the last group (TOwnReportOptions walks the groups up to it)
+        pgPageGroup10
+        , pgNotUsed // a caller's name of the value after the page groups, the end of its loop over them (its bit is never set)
     }
     /// <summary>
     /// Set
@@ -250,10 +250,8 @@ namespace ReTypes
         wsYes = 256,
         wsNo = 512,
         wsNotApplicableChklst = 1024,
-        wsNote = 2048,
-        // the short names the work paper gives them: PM (audit memo), RTF (report to the management), RB (note to the audit report)
-        PM = wsToAuditMemo,
-        RTF = wsLetterToBoardOfDirectors,
-        RB = wsModification
+        wsNote = 2048
+        // the callers' short names: PM (audit memo), RTF (report to the management), RB (note to the audit report)
+        , PM = wsToAuditMemo, RTF = wsLetterToBoardOfDirectors, RB = wsModification
     }
 }

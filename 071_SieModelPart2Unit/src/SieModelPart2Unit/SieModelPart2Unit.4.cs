@@ -33,8 +33,8 @@ namespace SieModelPart2Unit
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
     public enum TChartOfAccountsType : byte { coatUnknown, coatOther, coatBAS95, coatBAS96, coatEUBAS97, coatBAS2000,
-        catUnknown = coatUnknown, catK1 = 6, catK2, catK3, catK4, catK5 // 001's names (TSieFileReader): the K1-K5 regulations' charts, which this reader does not tell
-    }
+        // 001's names, in the same order: its SIE import puts unknown and K1-K3 on the old BAS chart, K4-K5 (EU-BAS 97, BAS 2000) on the new one
+        catUnknown = coatUnknown, catK1 = coatOther, catK2 = coatBAS95, catK3 = coatBAS96, catK4 = coatEUBAS97, catK5 = coatBAS2000 }
 
     /// <summary>
     /// Three states so an absent value (Unknown, the default) is not read as false.

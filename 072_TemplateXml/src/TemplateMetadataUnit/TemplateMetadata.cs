@@ -8,8 +8,8 @@ namespace TemplateMetadataUnit
 	public enum TTemplateKind : byte
 	{
 		tkFile,
-		tktStandard = tkFile, // the name 001 gives the standard (file) templates
 		tkGroup
+		, tktStandard = tkFile // 001's name (the Danish template guide lists its single .arm template files)
 	}
 
 	public partial class TTemplateMetadata : IDisposable

@@ -71,12 +71,10 @@ public enum TSimpleCheckoutState : byte
   /// <summary>
   /// The file is checked out to the local folder and worked on offline.
   /// </summary>
-  scsLocalCheckout = 2,
-  // the names 001 gives the states (scsv*), and the checked-out state it asks for
-  scsvOff = scsNoCheckout,
-  scsvNetwork = scsNetworkCheckout,
-  scsvLocal = scsLocalCheckout,
-  scsCheckedOut = 3
+  scsLocalCheckout = 2
+  // 001's names: off; checked out on the network (online); checked out to the local folder (offline)
+  , scsvOff = scsNoCheckout, scsvNetwork = scsNetworkCheckout, scAuthorized = scsNetworkCheckout, sscsInternetOnline = scsNetworkCheckout,
+  scsvLocal = scsLocalCheckout, scLocal = scsLocalCheckout, sscsInternetOffline = scsLocalCheckout, scsCheckedOut = scsLocalCheckout
 };
 }
 namespace SimpleCheckoutTypesUnit

@@ -154,10 +154,8 @@ namespace FileImportTypesUnit
 		fisError = 1,
 		fisDuplicate = 2,
 		fisOlderFY = 3,
-		fisDoNotImport = 4,
-		// the names 001 gives them
-		Valid = fisOk,
-		Invalid = fisError
+		fisDoNotImport = 4
+		, Valid = fisOk, Invalid = fisError // 001's names
 	}
 	
 	[Borland.Delphi.TUnitNameAttribute("FileImportTypesUnit")]
@@ -181,8 +179,8 @@ namespace FileImportTypesUnit
 		msOk = 0,
 		msInfo = msOk, msDefault = msOk, // the names the import manager and its log form use
 		msWarning = 1,
-		msError = 2,
-		mtError = msError // the name 001 gives it
+		msError = 2
+		, mtError = msError // 001's name
 	}
 	
 	/// <summary>
