@@ -12,7 +12,8 @@ namespace ReTypes
         /// Ordinal n matches flag 1 shl n in TAuditStepTempVersions.
         /// </summary>
         astvVer100,
-        astvVer101
+        astvVer101,
+        astvNo // no audit step template yet (TemplateGuideFormUnit)
     }
     /// <summary>
     /// Set

@@ -849,6 +849,7 @@ public enum TExtendedBoolean : byte {
     ebFalse = 0,
     ebTrue = 1,
     ebBoth = 2,
+    ebEither = ebBoth, // 001's name (PreserveBKJournalInfoUnit)
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]

@@ -12,7 +12,8 @@ namespace IxreVo
 		/// </summary>
 		atUnknown, atBoolean, atInteger, atFloat,
 		atString, atDateTime,
-		atUnusedInUse = atUnknown
+		atUnusedInUse = atUnknown,
+		atNoType = atUnknown // TNaAddr's name
 	};
 	[TUnitName("IxreVo")]
 	public enum TPropertyId : byte

@@ -2,6 +2,9 @@ using System;
 
 namespace ReSrBImp.Units
 {
+    // the unit classes the usings below import hide these namespaces of the same names
+    using System = global::System; using AuditAppUnit = global::AuditAppUnit; using SieImportUnit = global::SieImportUnit; using SIEFileDialog = global::SIEFileDialog; using tiTigerConnectionUnit = global::tiTigerConnectionUnit; using ClosingAccImpDlgUnit = global::ClosingAccImpDlgUnit;
+    using TSieFileReader = global::SieImportUnit.TSieFileReader; using TCompData = global::CompDataUnit.TCompData;
     using Borland.Delphi;
     using Borland.Delphi.Units;
     using Borland.Vcl;
@@ -97,7 +100,7 @@ namespace ReSrBImp.Units
                 // The import runs only after the user has confirmed, and it forces an active
                 // storage unit to exist first.
                 if (CheckWithUser(fileName) 
-                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.Units.SieImportUnit.TSieImportType.sitBokslut, fileName) == false))
+                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.TSieImportType.sitBokslut, fileName) == false))
                 {
                     Result = false;
                 }
@@ -116,11 +119,11 @@ namespace ReSrBImp.Units
         public static bool ImportCompact()
         {
             bool Result = true;
-            string fileName = TSieFileReader.GetFileName(SieImportUnit.Units.SieImportUnit.TSieImportType.sitCompact);
+            string fileName = TSieFileReader.GetFileName(SieImportUnit.TSieImportType.sitCompact);
             if ((System.String.CompareOrdinal(fileName, Borland.Vcl.Units.SysUtils.EmptyStr) != 0))
             {
                 if (CheckWithUser(fileName) 
-                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.Units.SieImportUnit.TSieImportType.sitCompact, fileName) == false))
+                            && (TSieFileReader.Import(AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit, SieImportUnit.TSieImportType.sitCompact, fileName) == false))
                 {
                     Result = false;
                 }
