@@ -4,7 +4,6 @@ namespace CnvToIncludeProcessUnit
 {
   partial class TAuditStepWithProcessHandler
   {
-    partial class ot { public static ot bvr; }
     public static void AddProcessStructure(ot Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => AddProcessStructure(AppStorageUnit);
   }
 }

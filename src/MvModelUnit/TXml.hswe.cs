@@ -9,6 +9,7 @@ namespace MvModelUnit
     {
       public __n98d5c0b1cda6f83f5e964a9f() { FInstanceTypeHandle = typeof(TXml).TypeHandle; }
       public static new readonly __n98d5c0b1cda6f83f5e964a9f Instance = new __n98d5c0b1cda6f83f5e964a9f();
+      public static __n98d5c0b1cda6f83f5e964a9f __nb235c1e93c71e7796b98d39c => Instance;
     }
     public static __n98d5c0b1cda6f83f5e964a9f idiy => __n98d5c0b1cda6f83f5e964a9f.Instance;
     public static class TFilterMode { public static __n98d5c0b1cda6f83f5e964a9f fmTrimLen => __n98d5c0b1cda6f83f5e964a9f.Instance; }

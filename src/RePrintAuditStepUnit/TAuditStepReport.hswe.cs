@@ -6,7 +6,6 @@ namespace RePrintAuditStepUnit
 {
   partial class TAuditStepReport
   {
-    partial class ty { public static ty caw; }
     public static bool SelectPrintout(ty Self, ref TAuditStepPrintoutOptions Options) => SelectPrintout(ref Options);
     public static void Print(ty Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string Post, TAuditStepPrintoutOptions Options, CyveviaSystemTypes.TReportBehaviour ReportBehaviour, int NoOfPrintOuts) =>
       Print(AppStorageUnit, Post, Options, ReportBehaviour, NoOfPrintOuts);

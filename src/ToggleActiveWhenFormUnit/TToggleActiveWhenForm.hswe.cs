@@ -4,7 +4,6 @@ namespace ToggleActiveWhenFormUnit
 {
   partial class TToggleActiveWhenForm
   {
-    partial class tw { public static tw cau; }
     public static bool ShowDlg(tw Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvAuditStepModelsUnit.TStepMd StepMd, string UncheckedWhenId, out TCheckWhenOption Option, out string NewWhenId) =>
       ShowDlg(AppStorageUnit, StepMd, UncheckedWhenId, out Option, out NewWhenId);
   }

@@ -5,7 +5,5 @@ namespace ItemMdQueueCommand.Units { public sealed class ItemMdQueueCommand { } 
 namespace AuditWpNavigatorUnit.Units { public sealed class AuditWpNavigatorUnit { } }
 namespace ExecuteWpItemWithIdCommand.Units { public sealed class ExecuteWpItemWithIdCommand { } }
 namespace PostConnectionsFormUnit.Units { public sealed class PostConnectionsFormUnit { } }
-namespace SelectAuditStepPrintoutOptionsFormUnit.Units { public sealed class SelectAuditStepPrintoutOptionsFormUnit { } }
 namespace NotConnectedAccountsFrameUnit.Units { public sealed class NotConnectedAccountsFrameUnit { } }
 namespace ModifyedAuditReportEditFormUnit.Units { public sealed class ModifyedAuditReportEditFormUnit { } }
-namespace AuditConversionUnit.Units { public sealed class AuditConversionUnit { } }

@@ -27,6 +27,6 @@ namespace MvDocumentationGuideUnit
 		amNone = 0x0,
 		doRisksAreSetOnAccountClaims = 0x1,
 		doUseAptaDocumentation = 0x2,
-		amNone = 0, doUseTellanexDocumentation = doUseAptaDocumentation, // the callers' other names (the empty set; the Tellanex form)
+		doUseTellanexDocumentation = doUseAptaDocumentation, // the callers' other names (the empty set; the Tellanex form)
 	}
 }
