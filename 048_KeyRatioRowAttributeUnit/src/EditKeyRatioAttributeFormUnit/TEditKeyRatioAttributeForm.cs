@@ -43,7 +43,7 @@ namespace EditKeyRatioAttributeFormUnit
                 // cell unchanged.
                 List.CommaText = ((global::MvModelUnit.TStrMd)Grid.GetCell(3, I)).Value;
                 if (global::RowExclusionAttributeFormUnit.TRowExclusionAttributeForm.
-                  Execute(global::RowExclusionAttributeFormUnit.TRowExclusionAttributeForm.RowExclusionFormFactory.Instance, FRowManager, List))
+                  Execute(FRowManager, List))
                 {
                     ((global::MvModelUnit.TStrMd)Grid.GetCell(3, I)).Value = List.CommaText;
                 };

@@ -266,11 +266,11 @@ namespace KeyRatioNorUnit
 					// statement only when the balance sheet has none.
 					if (HasKeyRatioMetaData(ref State, State.BalanceSheetVisualRowManager))
 					{
-						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) State.BalanceSheetVisualRowManager).DataRowManager).RowAttributesMetaData.get_MetaData("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}").GetInstance();
+						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) State.BalanceSheetVisualRowManager).DataRowManager).RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"].GetInstance();
 					} else
 						if (HasKeyRatioMetaData(ref State, IncomeStatementVisualRowManager))
 					{
-						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) IncomeStatementVisualRowManager).DataRowManager).RowAttributesMetaData.get_MetaData("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}").GetInstance();
+						KeyRatioRowAttributeMetaData = (TKeyRatioRowAttributeMetaData) ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) IncomeStatementVisualRowManager).DataRowManager).RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"].GetInstance();
 					}
 					if (KeyRatioRowAttributeMetaData != null)
 					{
@@ -357,7 +357,7 @@ namespace KeyRatioNorUnit
 		private static bool HasKeyRatioMetaData(ref BalanceSheetRowState State, TVisualRowManager RowManager)
 		{
 			bool Result = default(bool);
-			Result = (RowManager != null && ((TCustomRuntimeVisualRowManager) RowManager).DataRowManager != null) && ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) RowManager).DataRowManager).RowAttributesMetaData.get_MetaData("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}") != null;
+			Result = (RowManager != null && ((TCustomRuntimeVisualRowManager) RowManager).DataRowManager != null) && ((TCustomDataRowManager) ((TCustomRuntimeVisualRowManager) RowManager).DataRowManager).RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null;
 			return Result;
 		}
 		static TKeyRatioNorUtils()
@@ -379,6 +379,7 @@ namespace KeyRatioNorUnit
 	}
 	;
 //----------------------------------------------------------------------------
+#if ROW_UNIT_REPEAT // repeat: the unit class KeyRatioNorUnit.Units.KeyRatioNorUnit is built from Units/KeyRatioNor.dpk.cs
 	[TUnitName("KeyRatioNorUnit")]
 	public class Units
 	{
@@ -389,4 +390,5 @@ namespace KeyRatioNorUnit
 			}
 		}
 	}
+#endif
 }

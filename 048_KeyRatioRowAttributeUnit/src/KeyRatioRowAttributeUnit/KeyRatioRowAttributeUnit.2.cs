@@ -63,7 +63,7 @@ public partial class TKeyRatioRowAttributeSetting: TCustomRowAttributeSetting, S
     // Clearing first means a setting whose metadata is missing ends with an empty list, and every
     // term lookup returns null.
     FValues.Clear();
-    aRAMD = RowManager.DataRowManager.RowAttributesMetaData.get_MetaData("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}");
+    aRAMD = RowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"];
     if (aRAMD != null)
     {
       aMD = (KeyRatioRowAttributeMetaData)aRAMD.GetInstance();
@@ -135,7 +135,7 @@ public partial class TKeyRatioRowAttributeSetting: TCustomRowAttributeSetting, S
       aKeyRatio = GetKeyRatioValue(aTerm);
       if (aKeyRatio != null)
       {
-        aValue.Value = ((System.Double)(aKeyRatio.Values.get_Values(aYear)));
+        aValue.Value = ((System.Double)(aKeyRatio.Values[aYear]));
         // Terms flagged ChangeSign are stored with the sign of the statement row and negated for
         // the engine, matching SetValueToManager in the other direction.
         if (aKeyRatio.FChangeSign == true)
@@ -185,7 +185,7 @@ public partial class TKeyRatioRowAttributeSetting: TCustomRowAttributeSetting, S
       for (i = 0, iTemp1 = vlist.Count - 1; i <= iTemp1; i++)
       {
         var iList = ((TCustomVisualRowManager)vlist.get_Items(i));
-        irowsetting = iList.AttributeSettings.get_Setting("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}");
+        irowsetting = iList.AttributeSettings["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"];
         if (irowsetting != null)
           ((KeyRatioRowAttributeSetting)(irowsetting.GetInstance())).FTermsChanged = true;
       }
@@ -311,7 +311,7 @@ public partial class TKeyRatioRowAttributeSetting: TCustomRowAttributeSetting, S
     TKeyRatioRowAttributeSetting result;
   RowAttributeUnit.IRowAttributeSetting irowsetting;
   {
-    irowsetting = RowManager.AttributeSettings.get_Setting("{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}");
+    irowsetting = RowManager.AttributeSettings["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"];
     if ((irowsetting == null) && AutoCreate)
     {
       irowsetting = new TKeyRatioRowAttributeSetting();
@@ -372,7 +372,7 @@ public partial class TKeyRatioRowAttributeSetting: TCustomRowAttributeSetting, S
     }
   }
   }
-  public override void ReadData([In] IXMLAttributeSetting XMLAttributeSetting)
+  protected internal override void ReadData([In] IXMLAttributeSetting XMLAttributeSetting)
   {
     base.ReadData(XMLAttributeSetting);
   }
@@ -396,9 +396,9 @@ public partial class TKeyRatioValue: System.IDisposable
       IndexType iTemp1;
       for (iI = ((IndexType)0), iTemp1 = ((IndexType)(NewValues.MaxYears - 1)); iI <= iTemp1; iI++)
       {
-        if (OldValues.get_Values(iI) != NewValues.get_Values(iI))
+        if (OldValues[iI] != NewValues[iI])
         {
-          SetValueToManager(iI, NewValues.get_Values(iI));
+          SetValueToManager(iI, NewValues[iI]);
         }
       }
     }

@@ -16,7 +16,7 @@ using MvViewUnit;
 
 using KeyRatioRowAttribute = KeyRatioRowAttributeUnit.TKeyRatioRowAttribute;
 using KeyRatioRowAttributeMetaData = KeyRatioRowAttributeUnit.TKeyRatioRowAttributeMetaData;
-public class TSelectKeyRatioForm: Borland.Vcl.TForm
+public partial class TSelectKeyRatioForm: Borland.Vcl.TForm
 {
   public Borland.Vcl.TButton OkButton;
   public MvViewUnit.TView View;
@@ -52,7 +52,7 @@ public class TSelectKeyRatioForm: Borland.Vcl.TForm
 
     // Kinds entries have the form name=value; the combo shows the values, and GetData turns a
     // value back into its name by position in this list.
-    aRM = TRowExclusionAttributeMetaData.GetInstance(TRowExclusionAttributeMetaData.ExclusionMetaDataScope.KindsMetaDataKey, (TCustomDataRowManager)FAttr.GetRowManager(), true);
+    aRM = TRowExclusionAttributeMetaData.GetInstance(TRowExclusionAttributeMetaData.at.pf, (TCustomDataRowManager)FAttr.GetRowManager(), true);
     for (I = 0, iTemp1 = aRM.Kinds.Count - 1; I <= iTemp1; I++)
       KindStrMvComboBox.Items.Add(aRM.Kinds.get_ValueFromIndex(I));
   }
@@ -82,7 +82,7 @@ public class TSelectKeyRatioForm: Borland.Vcl.TForm
     TGridMd aRows;
 
   {
-    aRM = RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.GetInstance(RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.ExclusionMetaDataScope.KindsMetaDataKey, (TCustomDataRowManager)FAttr.GetRowManager(), true);
+    aRM = RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.GetInstance(RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.at.pf, (TCustomDataRowManager)FAttr.GetRowManager(), true);
     aMD = (KeyRatioRowAttributeUnit.TKeyRatioRowAttributeMetaData)(FAttr.GetMetaData());
     // Model addresses match the names given in BuildModel: base, then default and grid.
     aValue = (TStrMd)(ModelManager.GetModelWithAddress("/base/default"));
@@ -118,7 +118,7 @@ public class TSelectKeyRatioForm: Borland.Vcl.TForm
     string strKind, strTerm;
 
   {
-    aRM = RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.GetInstance(RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.ExclusionMetaDataScope.KindsMetaDataKey, (TCustomDataRowManager)FAttr.GetRowManager(), true);
+    aRM = RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.GetInstance(RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.at.pf, (TCustomDataRowManager)FAttr.GetRowManager(), true);
     aMD = (KeyRatioRowAttributeUnit.TKeyRatioRowAttributeMetaData)(FAttr.GetMetaData());
     FAttr.SetValueEx(((TStrMd)(ModelManager.GetModelWithAddress("/base/default"))).Value, true);
     aRows = ((TGridMd)(ModelManager.GetModelWithAddress("/base/grid")));

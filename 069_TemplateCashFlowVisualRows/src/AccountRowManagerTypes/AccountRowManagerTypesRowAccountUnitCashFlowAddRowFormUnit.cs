@@ -100,7 +100,8 @@ namespace AccountRowManagerTypes
         rakRow,
         rakInterval,
         rakAccount,
-        rakSum
+        rakSum,
+        araDynamicNavigation = rakUnknown // 048's name
     }
     /// <summary>
     /// Set of TRowAttributeKind.

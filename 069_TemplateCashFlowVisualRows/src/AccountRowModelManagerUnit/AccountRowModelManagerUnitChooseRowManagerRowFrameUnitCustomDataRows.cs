@@ -84,7 +84,8 @@ namespace CustomDataRows
         rmcDestroying = 13,
         rmcRowDestroying = 14,
         rmcSummation = 15,
-        rmcDoRebuild = 16
+        rmcDoRebuild = 16,
+        ecBeginCalcAtt = rmcBeginUpdate, ecEndCalcAtt = rmcEndUpdate // 048's names
     }
     /// <summary>
     /// aData is untyped; what it holds depends on aCommand.

@@ -220,6 +220,7 @@ namespace RowAttributeUnit
 	public enum TRowAttributeSettingCommand : byte
 	{
 		rascGetRowMananger,
+		sncGetOwner = rascGetRowMananger, // 048's name
 	}
 
 	[TUnitName("RowAttributeUnit")]

@@ -51,7 +51,9 @@ namespace Borland.Delphi
     public TClassType(Type t) : base(t) { }
   }
 
-  public partial class __na21253d601aa31a4612b438b : TClassType
+  /// <summary>Class reference as some units name it (ClassReference): the base of every metaclass.</summary>
+  public class ClassReference : TClassType { public ClassReference() { } public ClassReference(Type t) : base(t) { } }
+  public partial class __na21253d601aa31a4612b438b : ClassReference
   {
     public __na21253d601aa31a4612b438b() { }
     public __na21253d601aa31a4612b438b(Type t) : base(t) { }
@@ -64,7 +66,6 @@ namespace Borland.Delphi
   public class ___Root : __na21253d601aa31a4612b438b { }
   public class Meta : __na21253d601aa31a4612b438b { }
   public class _TClass : __na21253d601aa31a4612b438b { public _TClass() { } public _TClass(Type t) : base(t) { } }
-  public class ClassReference : __na21253d601aa31a4612b438b { }
   /// <summary>The metaclass base as some decompiled units name it (TAliasType, TObjectClass).</summary>
   public class TAliasType : __na21253d601aa31a4612b438b { }
   public class TObjectClass : __na21253d601aa31a4612b438b { }

@@ -142,6 +142,8 @@ namespace Borland.Vcl
     public enum TAutoFreeFlag { afDontCare = 0 }
     public TCustomForm(Component AOwner, int Dummy, TAutoFreeFlag e) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)e) { }
     public TCustomForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : this(AOwner, Dummy, (__n0be0df517a220723ab663310)CreateMode) { }
+    /// <summary>The CreateNew option as 048's forms name it.</summary>
+    public enum CreateNewOptions { None = 0 }
 
     public TModalResult ModalResult { get { return FModalResult; } set { FModalResult = value; } }
     public TWinControl ActiveControl
@@ -262,6 +264,7 @@ namespace Borland.Vcl
     public TForm(Component AOwner, int Dummy, __FormCreateMode CreateMode) : base(AOwner, Dummy, CreateMode) { }
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
     public TForm(Component AOwner, int Dummy, __CreateNewMarker Marker) : base(AOwner, Dummy, Marker) { }
+    public TForm(Component AOwner, int Dummy, CreateNewOptions o) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)o) { }
     /// <summary>The class reference under the name class-reference halves derive from: creates the form (or a new one).</summary>
     public new class __Fields : TWinControl.__Fields
     {
