@@ -47,7 +47,8 @@ namespace KeyRatioRowAttributeUnit
     public override string GetId() => Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId;
     public override string GetDescription() => "Key ratio";
     public override string GetEqualString() => FTerm + "$" + FOptionalTerms.CommaText;
-    public override TRowAttributeOptions GetOptions() => TRowAttributeOptions.raoRow | TRowAttributeOptions.raoInterval | TRowAttributeOptions.raoSum | TRowAttributeOptions.raoShowInColumns;
+    /// <summary>Every row, interval (the account rows show them) and sum row carries one: "*" until a term is chosen.</summary>
+    public override TRowAttributeOptions GetOptions() => TRowAttributeOptions.raoAllRows | TRowAttributeOptions.raoRow | TRowAttributeOptions.raoInterval | TRowAttributeOptions.raoSum | TRowAttributeOptions.raoShowInColumns;
     public override TRowAttributeDataKind GetDataKind() => TRowAttributeDataKind.radkButtonWithText;
     public override int GetColumnWidth() => 50;
     public override string GetColumnCaption(string aLanguage) => Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(KeyRatioRowAttributeStrings.Units.KeyRatioRowAttributeStrings), KeyRatioRowAttributeStrings.Units.KeyRatioRowAttributeStrings.ColumnCaptionStr);

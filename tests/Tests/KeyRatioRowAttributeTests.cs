@@ -1,0 +1,79 @@
+// 048: the key-ratio row attribute (registered with 069's TRowAttributeFactory by its unit initialiser), the
+// key-ratio setting that collects the rows' values per term, the Swedish/Norwegian term utilities and the forms.
+using AccountRowManagerTypes;
+using Borland.Delphi;
+using Borland.Vcl;
+using KeyRatioRowAttributeUnit;
+using RowAttributeFactoryUnit;
+using RowAttributeUnit;
+using Xunit;
+
+namespace Tests
+{
+  public class KeyRatioRowAttributeTests
+  {
+    /// <summary>An income statement: a result row tagged R1 over sales (3000-3999, no attribute) and costs (4000-4999, tagged costsTerm).</summary>
+    static (AccountRows.TDataRowManager, AccountRows.TDataRow, AccountRows.TDataRow, AccountVisualRows.TVisualRowManager) Statement(string costsTerm)
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var rm = new AccountRows.TDataRowManager(new MainAccountListUnit.TMainAccountList(AccountRowManagerJobTests.Book(), 1), null);
+      var md = TKeyRatioRowAttributeMetaData.GetInstance(rm, true);
+      md.AddKeyRatioItem(new TKeyRatioItem("R1", "Nettoomsättning", false));
+      md.AddKeyRatioItem(new TKeyRatioItem("R2", "Kostnader", true));
+      var result = new AccountRows.TDataRow(rm) { HasSum = true }; rm.Root.AddChild(result);
+      var sales = new AccountRows.TDataRow(rm); result.AddChild(sales); rm.AddAccounts("3000-3999", sales);
+      var costs = new AccountRows.TDataRow(rm); result.AddChild(costs); rm.AddAccounts("4000-4999", costs);
+      rm.AddRowAttribute(TRowAttributeFactory.GetAttribute(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId, TRowAttributeKind.rakRow));
+      Tag(result, "R1"); Tag(costs, costsTerm);
+      return (rm, sales, costs, new AccountVisualRows.TVisualRowManager(rm, new AccountRowManagerSummation.TIncomeStatementSummation()));
+    }
+
+    /// <summary>Every row got the attribute from the row manager ("*": its parent's term); this row's is set.</summary>
+    static TKeyRatioRowAttribute Tag(AccountRows.TDataRow row, string value)
+    {
+      IRowAttribute attr = row.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId);
+      attr.SetValue("", null, value);
+      return (TKeyRatioRowAttribute)attr.GetInstance();
+    }
+
+    [Fact]
+    public void KeyRatioAttributeGivesItsRowsValueToItsTerm()
+    {
+      var (rm, sales, costs, vrm) = Statement("Kostnader"); // chosen by caption
+      Assert.Equal("R2", ((TKeyRatioRowAttribute)costs.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId).GetInstance()).GetTerm());
+      var setting = TKeyRatioRowAttributeSetting.GetInstance(vrm, true);
+      vrm.Summation();
+      Assert.Equal((Currency)180m, setting.GetKeyRatioValue("r2").Values[0]);
+      Assert.True(setting.GetKeyRatioValue("R2").ChangeSign);
+      Assert.Null(setting.GetKeyRatioValue("R9"));
+    }
+
+    [Fact]
+    public void TermUtilitiesReturnTheAccountsOfATerm()
+    {
+      var (rm, sales, costs, vrm) = Statement("R1.1");
+      vrm.Summation();
+      // costs carry a sub-term of R1: left out of R1 unless sub-terms are asked for; sales inherit R1 from the result row
+      Assert.Equal("3010,3020", KeyRatioSveUnit.TKeyRatioSveUtils.GetAccountsConnectedToTerm("R1", vrm).CommaText);
+      Assert.Equal("3010,3020,4010", KeyRatioSveUnit.TKeyRatioSveUtils.GetAccountsConnectedToTermIncSubTerms("R1", vrm).CommaText);
+      Assert.Equal("4010", KeyRatioNorUnit.TKeyRatioNorUtils.GetAccountsConnectedToTerm("R1.1", vrm).CommaText);
+    }
+
+    [Fact]
+    public void SelectFormSetsTheRowsTermOnlyOnOk()
+    {
+      var (rm, sales, costs, vrm) = Statement("R2");
+      var attr = (TKeyRatioRowAttribute)sales.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId).GetInstance();
+      try
+      {
+        TCustomForm.ShowModalHook = f => { ((MvModelUnit.TStrMd)((SelectKeyRatioFormUnit.TSelectKeyRatioForm)f).ModelManager.GetModelWithAddress("/base/default")).Value = "Nettoomsättning"; f.ModalResult = TModalResult.mrOk; };
+        Assert.True(SelectKeyRatioFormUnit.TSelectKeyRatioForm.Execute(attr));
+        Assert.Equal("R1", attr.GetTerm());
+        TCustomForm.ShowModalHook = f => ((MvModelUnit.TStrMd)((SelectKeyRatioFormUnit.TSelectKeyRatioForm)f).ModelManager.GetModelWithAddress("/base/default")).Value = "Kostnader";
+        Assert.False(SelectKeyRatioFormUnit.TSelectKeyRatioForm.Execute(attr));
+        Assert.Equal("R1", attr.GetTerm());
+      }
+      finally { TCustomForm.ShowModalHook = null; }
+    }
+  }
+}
