@@ -75,5 +75,29 @@ namespace Tests
       }
       finally { TCustomForm.ShowModalHook = null; }
     }
+
+    [Fact]
+    public void EditFormRewritesTheKeyRatioItemsOnOk()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var items = new TObjectList(); items.Add(new TKeyRatioItem("R1", "Nettoomsättning", false)); items.Add(new TKeyRatioItem("R2", "Kostnader", true));
+      bool useParent = true;
+      try
+      {
+        TCustomForm.ShowModalHook = f =>
+        {
+          var form = (EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm)f;
+          var grid = (MvModelUnit.TGridMd)form.ModelManager.GetModelWithAddress("/root/grid");
+          ((MvModelUnit.TStrMd)grid.GetCell(1, 0)).Value = "Omsättning";
+          ((MvModelUnit.TStrMd)grid.GetCell(1, 1)).Value = ""; // an item without caption is dropped
+          form.UseParentRowCheckBox.Checked = false;
+          f.ModalResult = TModalResult.mrOk;
+        };
+        Assert.True(EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm.ShowDlg(EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm.EditFormFactory.ap, new AccountRows.TDataRowManager(null, null), items, ref useParent));
+      }
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.False(useParent);
+      Assert.Equal("Omsättning", ((TKeyRatioItem)Assert.Single(items)).Caption);
+    }
   }
 }
