@@ -46,6 +46,15 @@ namespace Tests
       Assert.Equal((Currency)180m, setting.GetKeyRatioValue("r2").Values[0]);
       Assert.True(setting.GetKeyRatioValue("R2").ChangeSign);
       Assert.Null(setting.GetKeyRatioValue("R9"));
+      // the terms and the key-ratio items are saved with the row manager and read back
+      vrm.SetDefaultSettings();
+      var stream = new TMemoryStream();
+      rm.SaveStream(stream);
+      stream.Position = 0;
+      var copy = new AccountRows.TDataRowManager(null, null);
+      copy.LoadStream(stream);
+      var row = (AccountRows.TDataRow)copy.Root[0][1];
+      Assert.Equal("Kostnader", row.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId).GetValue("", null));
     }
 
     [Fact]
