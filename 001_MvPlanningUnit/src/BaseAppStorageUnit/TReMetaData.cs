@@ -39,5 +39,6 @@ namespace BaseAppStorageUnit {
         
         mdWWSystemFile,
         mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
+        mdLastMetaData = mdWWSystemFile, // a caller's name of the last value (the loop's end)
     }
 }

@@ -149,6 +149,7 @@ namespace ReTypes
         pgPageGroup8,
         pgPageGroup9,
         pgPageGroup10
+        , pgNotUsed // a caller's name of the value after the page groups, the end of its loop over them (its bit is never set)
     }
     /// <summary>
     /// Set
@@ -249,5 +250,7 @@ namespace ReTypes
         wsNo = 512,
         wsNotApplicableChklst = 1024,
         wsNote = 2048
+        // the callers' short names: PM (audit memo), RTF (report to the management), RB (note to the audit report)
+        , PM = wsToAuditMemo, RTF = wsLetterToBoardOfDirectors, RB = wsModification
     }
 }

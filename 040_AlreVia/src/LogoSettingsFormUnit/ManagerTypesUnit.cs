@@ -464,6 +464,7 @@ namespace ReportTypesUnit {
     atUrl, 
     atExternalFile, 
     atLinkToFile
+    , atLink = atLinkToFile, atFile = atExternalFile // 001's print dialog's names
 }
                       public enum TCompMove : byte {
     dsMove, 
@@ -602,6 +603,7 @@ namespace ReportTypesUnit {
                       public enum TPaperSize : byte {
     psA3, 
     psA4, psLetter
+    , A4Size = psA4 // 001's word-processor report's name
 }
                       public enum TPrintPageOption : byte {
     ppoAll, 
