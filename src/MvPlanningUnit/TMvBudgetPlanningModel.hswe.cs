@@ -1,4 +1,4 @@
-// MvPlanningUnit: the budget model's class reference instance and its class methods on the budget grid, which the budget
+// MvPlanningUnit: the budget model's class methods on the budget grid, which the budget
 // frame calls; the budget grid's code is TMvAssignmentEntryModel's (GetBudgetGrid), so these hand over to it.
 using BaseAppStorageUnit;
 using MvAssignmentEntryUnit;
@@ -12,5 +12,14 @@ namespace MvPlanningUnit
     public static string GetGuidForAssignmentStaffPerson(pc Self, TBaseAppStorageUnit AppStorageUnit, int Index) => TMvAssignmentEntryModel.GetGuidForAssignmentStaffPerson(AppStorageUnit, Index);
     public static string CalculateNamedColumn(pc Self, TBaseAppStorageUnit AppStorageUnit, string ColumnName, double MultiplyFactor, int NoOfDecimals) =>
       TMvAssignmentEntryModel.CalculateNamedColumn(AppStorageUnit, ColumnName, MultiplyFactor, NoOfDecimals);
+  }
+}
+namespace MvPlanningUnit
+{
+  // the budget model's constructors (new and from XML), which its class reference calls (the model's unit file is not in the repository)
+  partial class TMvBudgetPlanningModel
+  {
+    public TMvBudgetPlanningModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
+    public TMvBudgetPlanningModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) : base(ModelElement, FileVersion, a) { }
   }
 }

@@ -246,7 +246,7 @@ namespace MvAuditStepModelsUnit
                         // silently.
                         if (CompareStr(tmpNode.GetLocalName(), "ac") == 0)
                             if (CountryAppSpecificBaseUnit.TBaseCountryAppUtils.CheckACtoPostInRange(CountryAppSpecificBaseUnit.TBaseCountryAppUtils.ff.bml, this.Id, PostTypeItemRef))
-                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.aew)0));
+                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.TXmlCreateTag)0));
                         tmpNode = tmpNode.NextSibling();
                     }
                     while (!(tmpNode == null));
@@ -575,7 +575,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static bool ExistsPostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [DefaultParameterValue(1)]  int Year)
+        public static bool ExistsPostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             bool result = false;
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
@@ -595,7 +595,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [DefaultParameterValue(1)]  int Year)
+        public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
             int LastIndex = myAuditPostList.ModelCount() - 1;
