@@ -5,6 +5,6 @@ namespace LogNetUnit
 	partial class TLog
 	{
 		public static class Globals { public static readonly MetaTLog Instance = MetaTLog.Instance; }
-		public static class TLogEvent { public static readonly MetaTLog Default = MetaTLog.Instance; }
+		public static partial class TLogEvent { public static readonly MetaTLog Default = MetaTLog.Instance; }
 	}
 }

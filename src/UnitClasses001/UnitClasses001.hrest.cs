@@ -1,11 +1,5 @@
 // 001: the unit classes (Delphi units) that other units name for their initialisation order (typeof(X.Units.X)) and
 // that the first commit does not declare; these units have no initialisation of their own.
-namespace CustMsgUnit.Units { public sealed class CustMsgUnit { } }
-namespace ItemMdQueueCommand.Units { public sealed class ItemMdQueueCommand { } }
-namespace AuditWpNavigatorUnit.Units { public sealed class AuditWpNavigatorUnit { } }
-namespace ExecuteWpItemWithIdCommand.Units { public sealed class ExecuteWpItemWithIdCommand { } }
 namespace PostConnectionsFormUnit.Units { public sealed class PostConnectionsFormUnit { } }
-namespace SelectAuditStepPrintoutOptionsFormUnit.Units { public sealed class SelectAuditStepPrintoutOptionsFormUnit { } }
 namespace NotConnectedAccountsFrameUnit.Units { public sealed class NotConnectedAccountsFrameUnit { } }
 namespace ModifyedAuditReportEditFormUnit.Units { public sealed class ModifyedAuditReportEditFormUnit { } }
-namespace AuditConversionUnit.Units { public sealed class AuditConversionUnit { } }
