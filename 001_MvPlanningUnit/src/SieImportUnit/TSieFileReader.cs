@@ -759,7 +759,7 @@ namespace SieImportUnit
                     SieImportControlService.CheckBalanceError(ErrorMessages, AppStorageUnit, SieModels);
 
                     TDateTime LastLedgerEntryDate = default(TDateTime);
-                    SieModels.FindLastLedgerEntryDate(SMLastFinancialYear.UniqueId2, ref LastLedgerEntryDate);
+                    SieModels.FindLastLedgerEntryDate(SMLastFinancialYear.UniqueId2, out LastLedgerEntryDate);
 
                     AuditStorageUnitLocal.AuditManager.ImportHistory.Add(ErrorMessages, !SieConvertOptionUniqueNumbers, SieModels.SourceFileName, CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName, SieModels.SieFileInfo.SoftwareProduct + " " + SieModels.SieFileInfo.SoftwareVersion, ISieImportControlServiceUnit.TImportMethod.imSieImport, "", SMLastFinancialYear.BeginningDate, SMLastFinancialYear.EndDate, SieModels.GetJournalEntryCount(SMLastFinancialYear.UniqueId2), SieModels.GetLedgerEntryCount(SMLastFinancialYear.UniqueId2), LastLedgerEntryDate, GetJournalInfoList(SieModels, SMLastFinancialYear.UniqueId2));
 
@@ -810,7 +810,7 @@ namespace SieImportUnit
                 case StorageTypes.TArchiveStatus.asReadOk:
                 case StorageTypes.TArchiveStatus.asReadWrite:
                     {
-                        ReadManager.CreateEntriesWithClass("BkSieExport", typeof(ClosingOfBooksImportUnit.TStorageReadClosingOfBooks), MyStorageList, ref XmlFileType);
+                        ReadManager.CreateEntriesWithClass("BkSieExport", typeof(ClosingOfBooksImportUnit.TStorageReadClosingOfBooks), MyStorageList, out XmlFileType);
 
                         if (MyStorageList.Count > 0)
                         {

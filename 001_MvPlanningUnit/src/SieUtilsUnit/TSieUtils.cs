@@ -8,6 +8,7 @@ using LogNetUnit;
 using CYVEVIAMessagesUnit;
 using NavigationViewInterface;
 using SieImportUnit;
+using Cyvevia.Security;
 
 namespace SieUtilsUnit
 {

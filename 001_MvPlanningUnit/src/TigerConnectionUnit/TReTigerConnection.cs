@@ -84,7 +84,7 @@ namespace TigerConnectionUnit {
             // and phones instead of adding new ones.
             tiAddressUnit.TtiAddress LCurrentPostAddress = Person.Addresses.GetAddress(-1);
             if (!((object)(LCurrentPostAddress) is null)) {
-                ClientInfo.set_AddressId(-1, LCurrentPostAddress.Address_StrGuid);
+                ClientInfo[-1] = LCurrentPostAddress.Address_StrGuid;
             }
             int LIndex = Person.Phonenumbers.GetPhonenumberIndex(-1);
             if (LIndex != -1) {
@@ -215,7 +215,7 @@ namespace TigerConnectionUnit {
                     // With SetAllData false the guids in ClientInfo are kept. WriteDataToTiger
                     // uses that mode so its later write does not rebind to different records.
                     if (SetAllData) {
-                        ClientInfo.set_AddressId(-1, Post.Address_StrGuid);
+                        ClientInfo[-1] = Post.Address_StrGuid;
                     }
                 }
             }

@@ -474,7 +474,7 @@ namespace TransferAnnualAccountUnit
                 bStorageUnitFileExists = false;
                 LReadManager.CreateEntriesWithClass("accounts-manager-package",
                 typeof(AccountsManagerUnit.TAMStorageReadEntry), LEntryList,
-                ref XmlFileType);
+                out XmlFileType);
                 XmlFileType = null;
                 LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{4DF1B566-7346-439F-BFD6-DA7EE7E813BB}",
                 LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "AccMan Assigned LEntryList: "
@@ -555,7 +555,7 @@ namespace TransferAnnualAccountUnit
             LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{DCC0FC19-5614-4DFE-8445-21966B89586B}",
             LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "RowMan - TTransferAnnualAccount.TransferDataFromAnnualAccountProgram START"
             ); LReadManager.CreateEntriesWithClass("AccountRowModelManager", typeof(AccountRowModelManagerUnit
-            .TAccountRowModelManagerReadEntry), LEntryList, ref XmlFileType);
+            .TAccountRowModelManagerReadEntry), LEntryList, out XmlFileType);
             XmlFileType = null;
             LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{F9463539-EF3A-4B47-87F9-70F2221EB105}",
             LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "RowMan Assigned LEntryList1: "
@@ -624,7 +624,7 @@ namespace TransferAnnualAccountUnit
             LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{38EA0142-B3DA-4841-8A11-D2F76070A294}",
             LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "SyncBas - TTransferAnnualAccount.TransferDataFromAnnualAccountProgram START"
             ); LReadManager.CreateEntriesWithClass(cBasExport, typeof(TBasExportReadEntry),
-            LEntryList, ref XmlFileType);
+            LEntryList, out XmlFileType);
             XmlFileType = null;
             bSearching = true;
             for (System.Int32 Present_ = 0; bSearching && Present_ <

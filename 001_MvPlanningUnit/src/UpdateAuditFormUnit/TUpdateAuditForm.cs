@@ -837,7 +837,7 @@ namespace UpdateAuditFormUnit
                         try
                         {
                             Manager.LoadFromStream("", DataStream);
-                            LoadModel = Manager.LoadModel("", DataStream, ref Name);
+                            LoadModel = Manager.LoadModel("", DataStream, out Name);
                         }
                         finally
                         {
@@ -1776,7 +1776,7 @@ namespace UpdateAuditFormUnit
                 try
                 {
                     Manager.LoadFromStream("", DataStream);
-                    LoadModel = Manager.LoadModel("", DataStream, ref LName);
+                    LoadModel = Manager.LoadModel("", DataStream, out LName);
                     if (LoadModel != null)
                     {
                         FConvertToVer101 = false;
