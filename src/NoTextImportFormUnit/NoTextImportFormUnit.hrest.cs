@@ -2,7 +2,7 @@
 namespace NoTextImportFormUnit
 {
   /// <summary>A column of the import list view, created into the view's columns, with the kind of data it holds.</summary>
-  public class TImportColumn : Borland.Vcl.TListColumn
+  public partial class TImportColumn : Borland.Vcl.TListColumn
   {
     public TImportColumnKind Kind;
     public TImportColumn(Borland.Vcl.TListColumns Columns) { Columns.Add(this); }

@@ -20,6 +20,7 @@ namespace SeparatedStringList
     public string get_Lines(int Index) => FLines[Index];
     public void set_Lines(int Index, string Value) => FLines[Index] = Value;
     /// <summary>Field Field (0-based) of line Index; empty past the line's last field.</summary>
+    public string this[int Index, int Field] => get_Strings(Index, Field);
     public string get_Strings(int Index, int Field)
     {
       var f = Fields(Index);

@@ -3,7 +3,7 @@ using System;
 namespace NoTextImportFormUnit
 {
     [Borland.Delphi.TUnitNameAttribute("NoTextImportFormUnit")]
-    public class TNoTextImportForm : Borland.Vcl.TForm
+    public partial class TNoTextImportForm : Borland.Vcl.TForm
         {
         public Borland.Vcl.TOpenDialog OpenDialog;
         public Borland.Vcl.TPanel EmbeddedHelpPanel;
