@@ -20,7 +20,7 @@ namespace MideTec
 	/// Form shell in this namespace, separate from the key-on-plan and base forms. It has no
 	/// members of its own, so all behaviour comes from the VCL form base.
 	/// </summary>
-	public class TTellanexISAForm : Borland.Vcl.TForm
+	public partial class TTellanexISAForm : Borland.Vcl.TForm
     {
         /// <summary>
         /// The owner is handed to the VCL base unchanged. The base decides what happens to the

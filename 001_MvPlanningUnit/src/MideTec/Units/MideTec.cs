@@ -21,7 +21,7 @@ namespace MideTec.Units
 
 		private static class AptaIsaFormHolder
 		{
-			private static TAptaISAForm Form;
+			private static TTellanexISAForm Form;
 		}
 	}
 }
