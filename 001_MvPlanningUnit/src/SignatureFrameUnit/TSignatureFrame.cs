@@ -325,7 +325,7 @@
                 TGridMd AssignmentGridModel = default;
                 int I = default;
                 bool Result = false;
-                AssignmentPerson.Clear();
+                AssignmentPerson = default; AssignmentPerson.Clear();
                 // Staff rows are always read from the first year's assignment entry. Rows are
                 // 1-based up to RowCount, and the first match wins.
                 AssignmentGridModel = TMvUtil.GetGridModel(AppStorageUnit, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
@@ -353,7 +353,7 @@
                 TGridMd AssignmentGridModel = default;
                 int I = default;
                 bool Result = false;
-                AssignmentPerson.Clear();
+                AssignmentPerson = default; AssignmentPerson.Clear();
                 // Matches on the full position text, case-sensitively, and returns the first staff
                 // member holding that position.
                 AssignmentGridModel = TMvUtil.GetGridModel(AppStorageUnit, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
@@ -381,7 +381,7 @@
                 TGridMd AssignmentGridModel = default;
                 int I = default;
                 bool Result = false;
-                AssignmentPerson.Clear();
+                AssignmentPerson = default; AssignmentPerson.Clear();
                 AssignmentGridModel = TMvUtil.GetGridModel(AppStorageUnit, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
                 if (AssignmentGridModel != null)
                 {

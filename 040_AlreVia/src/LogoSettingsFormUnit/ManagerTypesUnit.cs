@@ -73,7 +73,8 @@ namespace FenvoNix {
     borLinesBetweenParts = 2, 
     borOnHeader = 4, 
     borOnBody = 8, 
-    borOnFooter = 16
+    borOnFooter = 16,
+    bor3 = borAroundReport | borLinesBetweenParts // 001 (the APTA printout's frame): set value 3
 }
 }
 
