@@ -4,7 +4,7 @@ using Borland.Delphi;
 namespace AccountRowManagerTypes
 {
   /// <summary>Kind of row manager; the order is that of ARMKindStrings/ARMKindXmlStr (Other, IS, BS).</summary>
-  public enum TARMKind : byte { armOther, armIncomeStatement, armBalanceSheet, armExpenditureAccount }
+  public enum TARMKind : byte { armOther, armIncomeStatement, armBalanceSheet, armExpenditureAccount, tkAccount = armOther }
 
   /// <summary>When a row attribute is asked to seek errors (SeekErrors).</summary>
   public enum TARMTimePoint

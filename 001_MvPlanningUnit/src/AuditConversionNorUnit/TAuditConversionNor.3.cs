@@ -146,7 +146,7 @@ namespace AuditConversionNorUnit
 			// Walks backwards so deleting item i does not shift the items still to be visited.
 			for (i = KeyRatioRowAttributeMetaData.KeyRatioItemsCount - 1; i >= 0; i--)
 			{
-				var s = KeyRatioRowAttributeMetaData.get_KeyRatioItems(i).Term;
+				var s = KeyRatioRowAttributeMetaData[i].Term;
 				var termCount = Terms != null ? Terms.Length : 0;
 				for (var j = 0; j < termCount; j++)
 				{

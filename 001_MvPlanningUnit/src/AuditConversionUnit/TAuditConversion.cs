@@ -1496,7 +1496,7 @@ namespace AuditConversionUnit
 			int stop__ = ManagerRowAttribute.KeyRatioItemsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				if( ManagerRowAttribute.get_KeyRatioItems(I).Term.CompareTo(TermToInsertAfter) == 0 )
+				if( ManagerRowAttribute[I].Term.CompareTo(TermToInsertAfter) == 0 )
 				{
 					ManagerRowAttribute.InsertKeyRatioItem(new KeyRatioRowAttributeUnit.TKeyRatioItem(NewTerm, NewTermCaption, false), I + 1);
 					break;
@@ -1513,9 +1513,9 @@ namespace AuditConversionUnit
 			int stop__ = ManagerRowAttribute.KeyRatioItemsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
-				if( ManagerRowAttribute.get_KeyRatioItems(I).Term.CompareTo(Term) == 0 )
+				if( ManagerRowAttribute[I].Term.CompareTo(Term) == 0 )
 				{
-					ManagerRowAttribute.get_KeyRatioItems(I).Caption = NewTermCaption;
+					ManagerRowAttribute[I].Caption = NewTermCaption;
 					break;
 				}
 			} // for
@@ -1534,7 +1534,7 @@ namespace AuditConversionUnit
 			KeyRatioRowAttributeUnit.TKeyRatioRowAttributeMetaData ManagerRowAttribute = KeyRatioRowAttributeUnit.TKeyRatioRowAttributeMetaData.GetInstance(RowManager, true);
 			for( I = ManagerRowAttribute.KeyRatioItemsCount - 1; I >= 0; I -= 1)
 			{
-				T = ManagerRowAttribute.get_KeyRatioItems(I).Term;
+				T = ManagerRowAttribute[I].Term;
 				int stop__ = (Terms != null ? Terms.Length : 0) - 1;
 				for( J = 0; J <= stop__; J ++ )
 				{

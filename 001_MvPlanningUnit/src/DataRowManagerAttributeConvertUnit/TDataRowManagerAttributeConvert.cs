@@ -49,9 +49,9 @@ namespace DataRowManagerAttributeConvertUnit {
 			// which reads TemplateMetaData.Filename and so needs it non-null.
 			if (TemplateMetaData != null && UseSystemTemplate != false && !string.IsNullOrEmpty(TemplateMetaData.BasedOnName))
 			{
-				if (TemplateManagerUnit.TTemplateManager.GetTemplateByName(TemplateManagerUnit.TTemplateManager.TTemplateSource.tsSystem, CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath, 
+				if (TemplateManagerUnit.TTemplateManager.GetTemplateByName(TemplateManagerUnit.TTemplateManager.MetaTTemplateManager.Instance, CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath, 
 							"*" + SysUtils.ExtractFileExt(TemplateMetaData.Filename), TemplateMetaData.TemplateType, TemplateMetaData.BasedOnName, TemplateMetaData.Kind, 
-							ref Template))
+							out Template))
 				{
 					Filename = Template.Filename;
 					// Only the file name is kept, so the template object is freed here rather than

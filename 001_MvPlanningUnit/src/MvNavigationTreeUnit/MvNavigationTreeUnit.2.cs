@@ -89,6 +89,7 @@ namespace MvNavigationTreeUnit
 		amFull_Add = 0x40,
 		amFull_Acc = 0x80,
 		doNone = 0, // the callers' other names of the empty set
+		amEmpty = 0,
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TItemType : byte
