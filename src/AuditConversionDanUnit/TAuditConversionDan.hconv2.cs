@@ -9,6 +9,8 @@ namespace AuditConversionDanUnit
     /// <summary>The stage's items (Stage under Root): documents the new program has and the file lacks are created.</summary>
     private static void InsertItemAfter(TAuditConversionDan Self, TItemMd Root, TItemMd Stage, bool SubItems) => CreateMissingFormModels(Stage, SubItems);
     private static void InsertAuditItemAfter(TAuditConversionDan Self, TItemMd Root, TItemMd Stage, bool SubItems) => CreateMissingFormModels(Stage, SubItems);
+    /// <summary>Adds the "add-to-..." transfer marks Keys to the form of tree node Guid (Nor's bjt with the same node and keys).</summary>
+    private static void ModifyGeneralControlAuditManaging(TAuditConversionDan Self, string Guid, string[] Keys) => InsertDocTypes(Self, Guid, Keys);
     private static void RenameMenuItemAndSubItems(TAuditConversionDan Self, TItemMd Root, TItemMd Stage, bool SubItems) => CreateMissingFormModels(Stage, SubItems);
   }
 }

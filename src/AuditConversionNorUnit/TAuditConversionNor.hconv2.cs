@@ -8,5 +8,11 @@ namespace AuditConversionNorUnit
     private static void ConvRoutineToModel(TAuditConversionNor Self, string Key) => Self.CreateRoutineFormModel(Key);
     /// <summary>The stage's documents that the new program has and the file lacks are created.</summary>
     private static void AddExistingMissingDocuments(TItemMd Root, TItemMd Stage, bool SubItems) => CreateMissingFormModels(Stage, SubItems);
+    /// <summary>2013.1: the bookkeeping principles go to the common layout (as Dan's 2013.1 step) and the assertions are converted.</summary>
+    internal void Cnv2012_4_TO_2013_1()
+    {
+      BookkeepingPrinciplesNorToCommon();
+      Cnv2013_1_TO_2013_1();
+    }
   }
 }

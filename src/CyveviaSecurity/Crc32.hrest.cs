@@ -2,7 +2,7 @@
 // import keeps to tell whether the same file is imported again. Computed with SharpZipLib's CRC-32, as 8 hex digits.
 namespace Cyvevia.Security
 {
-  public static class Crc32
+  public static partial class Crc32
   {
     public static string Crc(string FileName)
     {

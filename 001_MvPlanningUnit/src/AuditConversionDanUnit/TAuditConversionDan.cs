@@ -300,7 +300,7 @@ namespace AuditConversionDanUnit
             // not get a computed value. Only an existing checksum is converted to the form
             // produced by Crc32.Win32CrcConversion.
             if (!string.IsNullOrEmpty(VStr))
-                CompDataUnit.TCompData.SetFileImport_CheckSum(AuditDataWrapper, Crc32.Win32CrcConversion(VStr));
+                CompDataUnit.TCompData.SetFileImport_CheckSum(AuditDataWrapper, Cyvevia.Security.Crc32.Win32CrcConversion(VStr));
             TLog.Msg(TLog.ev.bmb, "{3126039B-40E9-4C76-A66A-1B962809CC7A}", TLogLevel.llNormal, TLogType.ltInfo, "FromWIN32_2013_1_TO_NET_2014_1 END");
 
             // Report nodes are pruned before the menus are renamed, so the renaming pass never

@@ -1836,7 +1836,7 @@ namespace AuditConversionSveUnit
 			{
 				// Exclude takes the given range out of this interval and returns the excluded part
 				// as text. lastInterval is set when nothing of the original interval remains.
-				nextInterval = aInterval.Exclude(aStartId, aStopId, ref lastInterval);
+				nextInterval = aInterval.Exclude(aStartId, aStopId, out lastInterval);
 				// Setting the interval to null through the ref parameter stops the caller's later
 				// ConvertInterval calls from touching an interval that no longer has accounts.
 				if (lastInterval) aInterval = null;

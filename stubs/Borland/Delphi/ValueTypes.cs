@@ -30,6 +30,7 @@ namespace Borland.Delphi
       return Epoch.AddDays(day).AddMilliseconds(global::System.Math.Round(frac * 86400000.0));
     }
     public DateTime ToDateTime() => ToDateTime(Value);
+    public int Year() => ToDateTime(Value).Year;
     public static TDateTime operator +(TDateTime a, TDateTime b) => new TDateTime(a.Value + b.Value);
     public static TDateTime operator -(TDateTime a, TDateTime b) => new TDateTime(a.Value - b.Value);
     public static TDateTime operator -(TDateTime a) => new TDateTime(-a.Value);
