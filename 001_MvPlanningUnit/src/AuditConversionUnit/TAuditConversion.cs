@@ -1593,11 +1593,11 @@ namespace AuditConversionUnit
 					{
 						if( (AskResultNewYearDocumentationPdf & NewYearDocumentationPdfUnit.TAskResultNewYearDocumentationPdf.nydoPdf) != 0 )
 						{
-							TPrintDlgForm.CreateFullDokPDF(TPrintDlgForm.pk.bwi, ActiveStorageUnit, PrtTree, false);
+							TPrintDlgForm.CreateFullDokPDF(ActiveStorageUnit, PrtTree, false);
 						}
 						if( (AskResultNewYearDocumentationPdf & NewYearDocumentationPdfUnit.TAskResultNewYearDocumentationPdf.nydoPdfWithExtDoc) != 0 )
 						{
-							TPrintDlgForm.CreateFullDokPDF(TPrintDlgForm.pk.bwi, ActiveStorageUnit, PrtTree, true);
+							TPrintDlgForm.CreateFullDokPDF(ActiveStorageUnit, PrtTree, true);
 						}
 					}
 				}

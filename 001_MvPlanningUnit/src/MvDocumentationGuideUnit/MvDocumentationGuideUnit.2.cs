@@ -14,6 +14,7 @@ namespace MvDocumentationGuideUnit
 		/// </summary>
 		doRisksAreSetOnAccountClaims = 0x0, // 0
 		doUseAptaDocumentation = 0x1,
+		doUseTellanexDocumentation = doUseAptaDocumentation, // the callers' other name (the Tellanex form)
 	}
 	/// <summary>
 	/// Bit set of TDocumentationOption; both options set gives 0x3.

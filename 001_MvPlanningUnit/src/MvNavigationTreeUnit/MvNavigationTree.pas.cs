@@ -659,6 +659,7 @@ namespace MvNavigationTreeUnit
     public TStatus Status
     {
       get => FStatus;
+      set => FStatus = value;
     }
 
     /// <summary>
