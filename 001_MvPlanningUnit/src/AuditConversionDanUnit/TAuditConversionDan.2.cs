@@ -55,7 +55,7 @@ namespace AuditConversionDanUnit
 		    {
 		        mdTemp = (MvNavigationTreeUnit.TItemMd)itemMdTemp.GetModel(I);
 		        hlpItemMd1.AddModel(MvModelUnit.TModelManager.DuplicateByStreaming(
-		            ((MvModelUnit.TModelManager)(auditStorage.ModelManager)) as MvModelUnit.TModelManager.__n00ca5fbdb601a7949bc39aac, 
+		            Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((MvModelUnit.TModelManager)(auditStorage.ModelManager)) as MvModelUnit.TModelManager.__n00ca5fbdb601a7949bc39aac, 
 		            mdTemp, ""), true);
 		    }
 		    // This runs only after the copy loop has finished. Removing the item first would leave

@@ -520,7 +520,7 @@ namespace AuditConversionSveUnit
 				{
 					MvDocumentationGuideUnit.TMvDocumentationGuideModel documentationGuideModel = (MvDocumentationGuideUnit.TMvDocumentationGuideModel)auditFormMd;
 					// Load question list from file
-					documentationGuideModel.LoadQuestionList((MvDocumentationGuideUnit.TMvDocumentationGuideModel.QuestionFilePath(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(documentationGuideModel) as MvDocumentationGuideUnit.TMvDocumentationGuideModel.hu)));
+					documentationGuideModel.LoadQuestionList((MvDocumentationGuideUnit.TMvDocumentationGuideModel.QuestionFilePath(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(documentationGuideModel) as MvDocumentationGuideUnit.TMvDocumentationGuideModel.MetaClass)));
 					// Update help text for form
 					TopPanelFrameUnit.TTopPanel_Frame.SetHelpText(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, documentationGuideModel, CustMsgUnit.TCustomerOverrideMsg.GetMsg(CustMsgUnit.TCustomerOverrideMsg.hh.bon, fullItemMd.GuideTextNumber));
 				}
