@@ -1,22 +1,11 @@
-// The class references of TMvRichEditForm and TCtrlUtils under the names that the planning
-// frames use (MetaTX.Instance, ScopeSelector), the fields their class constructors set (jd.bqf, jc.bqe),
-// and CreateModal with the rich-edit form's other class reference (jd) as Self.
-// The class reference of TMvRichEditForm under the names that the planning frames use (MetaTX.Instance, ScopeSelector).
+// The class reference of TMvRichEditForm under the names that the planning frames use (MetaTMvRichEditForm.Instance,
+// ScopeSelector), and CreateModal with the form's other class reference (jd) as Self.
 namespace MvRichEditFormUnit
 {
   partial class TMvRichEditForm
   {
     public static class MetaTMvRichEditForm { public static readonly Meta Instance = new Meta(); }
     public static Meta ScopeSelector => MetaTMvRichEditForm.Instance;
-    partial class jd { public static jd bqf; }
     public static void CreateModal(jd Self, Borland.Vcl.TRichEdit RichEdit) => CreateModal(MetaTMvRichEditForm.Instance, RichEdit);
-  }
-}
-namespace ControlUtilsUnit
-{
-  partial class TCtrlUtils
-  {
-    public static class MetaTCtrlUtils { public static readonly jc Instance = new jc(); }
-    partial class jc { public static jc bqe; }
   }
 }
