@@ -14,7 +14,7 @@ namespace MvMemoEditFormUnit
     public class MetaTMvMemoEditForm : __na21253d601aa31a4612b438b { public static readonly MetaTMvMemoEditForm Instance = new MetaTMvMemoEditForm(); }
     public static class jd { public static readonly MetaTMvMemoEditForm bqf = MetaTMvMemoEditForm.Instance; }
     public static class hz { public static readonly MetaTMvMemoEditForm boj = MetaTMvMemoEditForm.Instance; }
-    public static class __nc95882dab095eb541ceb7056 { public static readonly MetaTMvMemoEditForm __nb235c1e93c71e7796b98d39c = MetaTMvMemoEditForm.Instance; }
+    public class __nc95882dab095eb541ceb7056 : MetaTMvMemoEditForm { public static new readonly __nc95882dab095eb541ceb7056 __nb235c1e93c71e7796b98d39c = new __nc95882dab095eb541ceb7056(); }
     /// <summary>Shows Text in the memo; true (with the edited text in Text) when an editable memo is confirmed.</summary>
     public static bool CreateModal(MetaTMvMemoEditForm Self, bool ReadOnly, ref string Text)
     {
