@@ -495,7 +495,7 @@ namespace AccountsBalancesDocumentViewUnit
 			FAccountGroupViewer.ShowModeButtonVisible = false;
 			FAccountGroupViewer.ShowColumnData = AccountGroupFrameUnit.TAccountGroupColumns.agcPeriodData;
 			FAccountGroupViewer.ShowToolbar = false;
-			FAccountGroupViewer.DataProvider = (DataProviderTypes.IDataProvider)((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetDataProvider();
+			FAccountGroupViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetDataProvider();
 			FAccountGroupViewer.ColorOnOpeningBalanceColumn = (TColor)0xE0E0E0;
 			FAccountGroupViewer.ColorOnClosingBalanceColumn = (TColor)0xE0E0E0;
             FAccountGroupViewer.CaptionColor = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.hg.bom); // PLATTAN
@@ -516,9 +516,9 @@ namespace AccountsBalancesDocumentViewUnit
 
 			FAccountGroupViewer.ShowInThousands = true;
 			FAccountGroupViewer.Decimals = 0;
-			FAccountGroupViewer.OnActiveAccountChange = AccountsChangedEvent;
-			FAccountGroupViewer.OnFinancialYearChange = AccountsChangedEvent;
-			FAccountGroupViewer.OnPeriodChange = AccountsChangedEvent;
+			FAccountGroupViewer.OnActiveAccountChange += AccountsChangedEvent;
+			FAccountGroupViewer.OnFinancialYearChange += AccountsChangedEvent;
+			FAccountGroupViewer.OnPeriodChange += AccountsChangedEvent;
 			// The ledger viewer is read-only under the same conditions that disable editing of
 			// codes and accounts.
 			var Locked = storageUnit.AccessManager.FileShared() || storageUnit.UserControlHandler.LockAccountManipulation() || storageUnit.UserHasLockedFile || storageUnit.AccountsManager == null;
@@ -528,9 +528,9 @@ namespace AccountsBalancesDocumentViewUnit
 			FLedgerEntryViewer.Parent = DetailPanel;
 			FLedgerEntryViewer.Align = TAlign.alTop;
 			FLedgerEntryViewer.Height = DetailPanel.Height / 2;
-			FLedgerEntryViewer.OnActiveLedgerEntryChange = LedgerEntryChanged;
-			FLedgerEntryViewer.OnFinancialYearChange = LedgerEntryChanged;
-			FLedgerEntryViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
+			FLedgerEntryViewer.OnActiveLedgerEntryChange += LedgerEntryChanged;
+			FLedgerEntryViewer.OnFinancialYearChange += LedgerEntryChanged;
+			FLedgerEntryViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
 			FLedgerEntryViewer.Locked = Locked;
 			FLedgerEntryViewer.Init();
 			//*** AccountLedgerEntryViewer end ****
@@ -550,14 +550,14 @@ namespace AccountsBalancesDocumentViewUnit
             FJournalEntriesViewer = new JournalEntriesViewerUnit.TJournalEntriesViewer(this);
 			FJournalEntriesViewer.Parent = DetailPanel;
 			FJournalEntriesViewer.Align = TAlign.alClient;
-			FJournalEntriesViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
+			FJournalEntriesViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
 			//*** JournalEntriesViewer end **
 
             //*** UnknownLedgerEntriesViewer init **
             FUnknownLedgerEntriesViewer = new UnknownLedgerEntriesViewUnit.TUnknownLedgerEntriesViewer(this);
 			FUnknownLedgerEntriesViewer.Parent = DetailPanel;
 			FUnknownLedgerEntriesViewer.Align = TAlign.alClient;
-			FUnknownLedgerEntriesViewer.DataProvider = (DataProviderTypes.IDataProvider)storageUnit.GetDataProvider();
+			FUnknownLedgerEntriesViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
 			FUnknownLedgerEntriesViewer.Visible = false;
 			//*** UnknownLedgerEntriesViewer end **
 

@@ -21,7 +21,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_VestedInterest</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_VestedInterest : TMvDescriptionListModel {
+  public partial class TAI_VestedInterest : TMvDescriptionListModel {
     
     /// <summary>
     /// Vested-interest page. Besides the base models it sets up the extent models, a top yes/no
@@ -47,7 +47,7 @@ namespace MvDescriptionListUnit {
     /// </summary>
     public override bool IsVestedInterest() => true;
 
-    static TAI_VestedInterest() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_VestedInterest() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_VestedInterest(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -59,7 +59,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_SelfInterest</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_SelfInterest : TMvDescriptionListModel {
+  public partial class TAI_SelfInterest : TMvDescriptionListModel {
     
     /// <summary>
     /// Self-interest page, with only the shared bottom question. It adds no top list rows, so the
@@ -72,7 +72,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_SelfInterest() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_SelfInterest() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_SelfInterest(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -84,7 +84,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_InternalScrutiny</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_InternalScrutiny : TMvDescriptionListModel {
+  public partial class TAI_InternalScrutiny : TMvDescriptionListModel {
     
     /// <summary>
     /// Internal-scrutiny page. Three questions go into the same top list, in the order they appear.
@@ -108,7 +108,7 @@ namespace MvDescriptionListUnit {
     /// </summary>
     public override bool IsInternalScrutiny() => true;
 
-    static TAI_InternalScrutiny() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_InternalScrutiny() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_InternalScrutiny(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -120,7 +120,7 @@ namespace MvDescriptionListUnit {
    * <summary>TAI_PartnerStanding</summary>
    */
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_PartnerStanding : TMvDescriptionListModel {
+  public partial class TAI_PartnerStanding : TMvDescriptionListModel {
     
     /// <summary>
     /// Partner-standing page, with one top question and the shared bottom question.
@@ -133,7 +133,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_PartnerStanding() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_PartnerStanding() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_PartnerStanding(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -142,7 +142,7 @@ namespace MvDescriptionListUnit {
   }
   
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_Friendship : TMvDescriptionListModel {
+  public partial class TAI_Friendship : TMvDescriptionListModel {
     
     /// <summary>
     /// Friendship page, with only the shared bottom question.
@@ -154,7 +154,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_Friendship() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_Friendship() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_Friendship(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -163,7 +163,7 @@ namespace MvDescriptionListUnit {
   }
   
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_Fright : TMvDescriptionListModel {
+  public partial class TAI_Fright : TMvDescriptionListModel {
     
     /// <summary>
     /// Intimidation page, with only the shared bottom question.
@@ -175,7 +175,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_Fright() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_Fright() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_Fright(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     
@@ -184,7 +184,7 @@ namespace MvDescriptionListUnit {
   }
   
   [BD.TUnitName("MvDescriptionListUnit")]
-  public class TAI_Other : TMvDescriptionListModel {
+  public partial class TAI_Other : TMvDescriptionListModel {
     
     /// <summary>
     /// Page for other threats, with only the shared bottom question.
@@ -196,7 +196,7 @@ namespace MvDescriptionListUnit {
       YNGridListFactory(StorageUnit, this, "bottomlist-endless", "Detta påverkar bedömningen av oberoendet?", false);
     }
 
-    static TAI_Other() => RuntimeHelpers.RunClassConstructor(typeof(MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
+    static TAI_Other() => RuntimeHelpers.RunClassConstructor(typeof(global::MvDescriptionListUnit.Units.MvDescriptionListUnit).TypeHandle);
 
     public TAI_Other(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) { }
     

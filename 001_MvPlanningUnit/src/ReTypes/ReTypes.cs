@@ -12,7 +12,8 @@ namespace ReTypes
         /// Ordinal n matches flag 1 shl n in TAuditStepTempVersions.
         /// </summary>
         astvVer100,
-        astvVer101
+        astvVer101,
+        astvNo // no audit step template yet (TemplateGuideFormUnit)
     }
     /// <summary>
     /// Set
@@ -149,6 +150,7 @@ namespace ReTypes
         pgPageGroup8,
         pgPageGroup9,
         pgPageGroup10
+        , pgNotUsed // a caller's name of the value after the page groups, the end of its loop over them (its bit is never set)
     }
     /// <summary>
     /// Set
@@ -249,5 +251,7 @@ namespace ReTypes
         wsNo = 512,
         wsNotApplicableChklst = 1024,
         wsNote = 2048
+        // the callers' short names: PM (audit memo), RTF (report to the management), RB (note to the audit report)
+        , PM = wsToAuditMemo, RTF = wsLetterToBoardOfDirectors, RB = wsModification
     }
 }

@@ -48,7 +48,7 @@ namespace Borland.Vcl
   public delegate void TUDClickEvent(object Sender, TUDBtnType Button);
   public delegate void TUDChangingEvent(object Sender, ref bool AllowChange);
   [Flags] public enum TCustomDrawState { None = 0, cdsSelected = 1, cdsGrayed = 2, cdsDisabled = 4, cdsChecked = 8, cdsFocused = 16, cdsDefault = 32, cdsHot = 64, cdsMarked = 128, cdsIndeterminate = 256 }
-  public enum TCustomDrawStage { cdPrePaint, cdPostPaint, cdPreErase, cdPostErase }
+  public enum TCustomDrawStage { cdPrePaint, cdPostPaint, cdPreErase, cdPostErase, cdsPrePaint = cdPrePaint }
   public enum TItemChange { ctText, ctImage, ctState }
 
   public class TTabSheet : TWinControl
@@ -304,6 +304,8 @@ namespace Borland.Vcl
     readonly List<TListColumn> FList = new List<TListColumn>();
     public int Count { get { return FList.Count; } }
     public TListColumn Add() { var c = new TListColumn(); c.Index = FList.Count; FList.Add(c); return c; }
+    /// <summary>Adds a column of a derived class (a column created with its collection).</summary>
+    public TListColumn Add(TListColumn Column) { Column.Index = FList.Count; FList.Add(Column); return Column; }
     public TListColumn Insert(int Index) { var c = new TListColumn(); FList.Insert(Index, c); Renumber(); return c; }
     public TListColumn get_Items(int Index) { return FList[Index]; }
     public TListColumn this[int Index] { get { return FList[Index]; } }
