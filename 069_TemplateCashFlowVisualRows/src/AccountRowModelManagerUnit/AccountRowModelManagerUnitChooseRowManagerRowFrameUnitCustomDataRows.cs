@@ -86,6 +86,7 @@ namespace CustomDataRows
         rmcSummation = 15,
         rmcDoRebuild = 16,
         rmi_RowManagerChangedByUser = rmcDataChanged, // 001 (TAuditStorageUnit)
+        ecBeginCalcAtt = rmcBeginUpdate, ecEndCalcAtt = rmcEndUpdate // 048's names
     }
     /// <summary>
     /// aData is untyped; what it holds depends on aCommand.
