@@ -1,4 +1,5 @@
-// CnvToIncludeProcessUnit (001): AddProcessStructure in the class-method form (Self first) that the audit step handler calls.
+// CnvToIncludeProcessUnit (001): the class reference's instance field (set by its class constructor) and AddProcessStructure
+// in the class-method form (Self first) that the audit step handler calls.
 namespace CnvToIncludeProcessUnit
 {
   partial class TAuditStepWithProcessHandler

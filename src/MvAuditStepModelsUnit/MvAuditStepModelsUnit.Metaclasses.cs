@@ -30,9 +30,12 @@ namespace MvAuditStepModelsUnit.Units
 }
 namespace MvAuditStepModelsUnit
 {
+  // the fields that the class references' class constructors set (their one instance each)
   partial class TWhen
   {
+    partial class fo { public static fo bmu; }
     // the XML constructor as the class reference and TStepMd call it, with the marker aeq
     public TWhen(TStepMd Owner, Borland.Vcl.IXMLNode ModelElement, string FileVersion, aeq a) : this(Owner, ModelElement, FileVersion, TCreateXmlOverload.coDefault) { }
   }
+  partial class TGuiReadList { partial class fq { public static fq bmw; } }
 }

@@ -1,5 +1,3 @@
-// The class reference of TMvRichEditForm under the names that the planning frames use (MetaTMvRichEditForm.Instance,
-// ScopeSelector), and CreateModal with the form's other class reference (jd) as Self.
 // The class reference of TMvRichEditForm under the names that the planning frames use (MetaTX.Instance, ScopeSelector),
 // and CreateModal with the rich-edit form's other class reference (jd) as Self.
 namespace MvRichEditFormUnit

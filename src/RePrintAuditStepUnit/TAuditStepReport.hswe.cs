@@ -1,4 +1,5 @@
-// RePrintAuditStepUnit (001): SelectPrintout/Print in the class-method form (Self first) that the audit step view calls.
+// RePrintAuditStepUnit (001): the class reference's instance field (set by its class constructor) and SelectPrintout/Print in
+// the class-method form (Self first) that the audit step view calls.
 using SelectAuditStepPrintoutOptionsFormUnit;
 
 namespace RePrintAuditStepUnit

@@ -1,4 +1,5 @@
-// ToggleActiveWhenFormUnit (001): ShowDlg in the class-method form (Self first) that the audit step view calls.
+// ToggleActiveWhenFormUnit (001): the class reference's instance field (set by its class constructor) and ShowDlg in the
+// class-method form (Self first) that the audit step view calls.
 namespace ToggleActiveWhenFormUnit
 {
   partial class TToggleActiveWhenForm
