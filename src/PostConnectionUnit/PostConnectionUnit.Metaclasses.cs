@@ -24,7 +24,7 @@ namespace PostConnectionUnit
   }
   partial class TSortedFormMdGroupList
   {
-    public int FormCount => get_FormCount();
+    int ISortedFormMdGroupList.FormCount => get_FormCount();
     public AuditFormMdUnit.TAuditFormMd this[int I] => get_Forms(I);
   }
 }
