@@ -4,7 +4,7 @@ namespace MvCompanyDescriptionUnit
   partial class TBookkeepingPrinciplesCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
   partial class TInformationSystemCompanyDescriptionModel { public static iv ClassRef => iv.bpx; }
   partial class TInregularityAndErrorsCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
-  partial class TItEnvironmentCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
+  partial class TItEnvironmentCompanyDescriptionModel { public static ks ClassRef => ks.bru; }
   partial class TSummaryCompanyDescriptionModel { public static _Class ClassRef => _Class.Instance; }
   partial class TMvCompanyDescriptionModel { public static ie ClassRef => ie.bpj; }
 }

@@ -91,9 +91,9 @@ namespace AttachedFileExtenderUnit
             // Unlike Add, these helpers never check that FOwnerMd is set, so Init must be called
             // before any of them or the notification after the add dereferences a null owner.
             if (AsLink)
-                FExternalList.Add(new TAttachedFile(this, FileName, Description, default(TAttachedFile.LinkedFileMarker)));
+                FExternalList.Add(new TAttachedFile(this, FileName, Description, default(TAttachedFile.LinkOptions)));
             else
-                FExternalList.Add(new TAttachedFile(this, FileName, Description, 0, System.String.Empty, default(TAttachedFile.EmbeddedFileMarker)));
+                FExternalList.Add(new TAttachedFile(this, FileName, Description, 0, System.String.Empty, default(TAttachedFile.ExternalFileOptions)));
             DoAttachedFilesChanged();
         }
 
