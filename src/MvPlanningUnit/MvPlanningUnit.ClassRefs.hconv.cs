@@ -15,5 +15,13 @@ namespace MvPlanningUnit
   partial class TMvRelationLetterModel { public class rb : MvPlanningUnit.TMvPlanningModel.me { public rb() { FInstanceTypeHandle = typeof(TMvRelationLetterModel).TypeHandle; } public static readonly rb bxz = new rb(); } public static new class Meta { public static TMvRelationLetterModel.rb Instance => TMvRelationLetterModel.rb.bxz; } }
   partial class TMvRiskAnalysisPlanningModel { public static new class Meta { public static TMvRiskAnalysisPlanningModel.TMvRiskAnalysisPlanningModelMeta Instance => TMvRiskAnalysisPlanningModel.TMvRiskAnalysisPlanningModelMeta.bzi; } partial class TMvRiskAnalysisPlanningModelMeta { public static TMvRiskAnalysisPlanningModelMeta bzi; } }
   partial class TMvSelectionPlanningModel { public static new class Meta { public static TMvSelectionPlanningModel.TMvSelectionPlanningModelMeta Instance => TMvSelectionPlanningModel.TMvSelectionPlanningModelMeta.bzl; } partial class TMvSelectionPlanningModelMeta { public static TMvSelectionPlanningModelMeta bzl; } }
-  partial class TMvSummaryPlanningModel { public class mo : MvPlanningUnit.TMvPlanningModel.me { public mo() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly mo btp = new mo(); } public static new class Meta { public static TMvSummaryPlanningModel.mo Instance => TMvSummaryPlanningModel.mo.btp; } public static new class MetaTMvSummaryPlanningModel { public static TMvSummaryPlanningModel.mo Instance => TMvSummaryPlanningModel.mo.btp; } }
+  partial class TMvSummaryPlanningModel { public class mo : MvPlanningUnit.TMvPlanningModel.me { public mo() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly mo btp = new mo(); } public static new class Meta { public static TMvSummaryPlanningModel.mo Instance => TMvSummaryPlanningModel.mo.btp; } public static new class MetaTMvSummaryPlanningModel { public static mo Instance => mo.btp; } }
+}
+namespace MvPlanningUnit
+{
+  partial class TMvBudgetPlanningModel
+  {
+    /// <summary>The budget grid of the first year's planning budget form (as its notes sit beside it); null when the file has none.</summary>
+    public static MvModelUnit.TGridMd GetBudgetGrid(pc Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, "/root/years[1]/planning/" + Self.HardCodedFormId() + "/budget-grid") as MvModelUnit.TGridMd;
+  }
 }

@@ -12,6 +12,8 @@ namespace AuditReportGeneratorUnit {
         rgrkSpecial,
         
         rgrkControl,
+        
+        rgrkInherent = rgrkNormal, // the Norwegian report generator's name for the (non-special) inherent risk
     }
     
     /// <summary>
@@ -41,5 +43,6 @@ namespace AuditReportGeneratorUnit {
         rgsLetterToBoard = 2,
         
         rgsToModified = 4,
+        rgsNone = 0,
     }
 }

@@ -39,6 +39,6 @@ namespace BaseAppStorageUnit {
         
         mdWWSystemFile,
         mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
-        mdLastMetaData = mdWWSystemFile, // the last key (TAuditStorageUnit walks the keys up to it)
+        mdLastMetaData = mdWWSystemFile, // a caller's name of the last value (the loop's end)
     }
 }

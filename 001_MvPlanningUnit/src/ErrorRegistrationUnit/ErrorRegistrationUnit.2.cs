@@ -55,6 +55,7 @@ namespace ErrorRegistrationUnit {
         vcWarning,
         
         vcHint,
-        ValidError = vcWarning, ValidIgnore = vcHint, // MvAuditStepErrorUnit's names
+        // the callers' other names: an error the user may dismiss is a hint, the others a warning
+        ValidError = vcWarning, ValidIgnore = vcHint,
     }
 }

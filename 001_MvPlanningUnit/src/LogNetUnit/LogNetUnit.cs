@@ -33,7 +33,7 @@ namespace LogNetUnit
 		llFull = 1,
 		llState = 2,
 		llCritical = 3,
-		ll0 = llNormal, llError = llCritical, // other units' names
+		ll0 = llNormal, llError = llCritical, // the callers' other names
 	}
 	[TUnitNameAttribute("LogNetUnit")]
 	public enum TLogType : byte
@@ -43,5 +43,6 @@ namespace LogNetUnit
 		ltInfo = 2,
 		ltException = 3,
 		ltExecuted = 4,
+		lmtException = ltException, // a caller's name
 	}
 }

@@ -246,7 +246,7 @@ namespace MvAuditStepModelsUnit
                         // silently.
                         if (CompareStr(tmpNode.GetLocalName(), "ac") == 0)
                             if (CountryAppSpecificBaseUnit.TBaseCountryAppUtils.CheckACtoPostInRange(CountryAppSpecificBaseUnit.TBaseCountryAppUtils.ff.bml, this.Id, PostTypeItemRef))
-                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.aew)0));
+                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.TXmlCreateTag)0));
                         tmpNode = tmpNode.NextSibling();
                     }
                     while (!(tmpNode == null));
@@ -575,7 +575,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static bool ExistsPostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [DefaultParameterValue(1)]  int Year)
+        public static bool ExistsPostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             bool result = false;
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
@@ -595,7 +595,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [DefaultParameterValue(1)]  int Year)
+        public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
             int LastIndex = myAuditPostList.ModelCount() - 1;
@@ -873,7 +873,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static string InherentRiskToStr(TPostMd.hl Self, TInherentRisk Risk, [DefaultParameterValue(false)]  bool LanguageIndependentText)
+        public static string InherentRiskToStr(TPostMd.hl Self, TInherentRisk Risk, [System.Runtime.InteropServices.Optional, DefaultParameterValue(false)] bool LanguageIndependentText)
         {
             string result = default(String);
             if (LanguageIndependentText)
@@ -946,7 +946,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TMethod(4)]
-        public static string ControlRiskToStr(TPostMd.hl Self, TControlRisk Risk, [DefaultParameterValue(false)]  bool LanguageIndependentText)
+        public static string ControlRiskToStr(TPostMd.hl Self, TControlRisk Risk, [System.Runtime.InteropServices.Optional, DefaultParameterValue(false)] bool LanguageIndependentText)
         {
             string result = default(String);
             if (LanguageIndependentText)

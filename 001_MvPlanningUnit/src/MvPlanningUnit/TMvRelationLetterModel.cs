@@ -25,7 +25,7 @@ namespace MvPlanningUnit {
    <summary>TMvRelationLetterModel</summary>
   */
   [BD.TUnitName("MvPlanningUnit")]
-  public class TMvRelationLetterModel : TMvPlanningModel {
+  public partial class TMvRelationLetterModel : TMvPlanningModel {
     
     /// <summary>
     /// Besides the base planning models, it adds the two text fields and the three output flags.
@@ -73,7 +73,7 @@ namespace MvPlanningUnit {
       return Result;
     }
 
-    static TMvRelationLetterModel() => RuntimeHelpers.RunClassConstructor(typeof(MvPlanningUnit.Units.MvPlanningUnit).TypeHandle);
+    static TMvRelationLetterModel() => RuntimeHelpers.RunClassConstructor(typeof(global::MvPlanningUnit.Units.MvPlanningUnit).TypeHandle);
 
     public TMvRelationLetterModel(TMvFormItemMd ItemMd) : base(ItemMd) { }
     

@@ -166,6 +166,7 @@ namespace TaExpressionUnit
 		adccAmount,
 		adccDebit,
 		adccCredit,
+		Both = adccAmount, Debit = adccDebit, Credit = adccCredit,
 	}
 
 	/// <summary>
@@ -178,6 +179,8 @@ namespace TaExpressionUnit
 		bdccBoth,
 		bdccDebit,
 		bdccCredit,
+		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit, // 001's Apta printout's names
+		bdcBoth = bdccBoth, bdcDebit = bdccDebit, bdcCredit = bdccCredit, // 001's Apta test frame's names
 	}
 
 	/// <summary>

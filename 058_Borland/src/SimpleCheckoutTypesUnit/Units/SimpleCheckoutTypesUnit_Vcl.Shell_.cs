@@ -71,8 +71,10 @@ public enum TSimpleCheckoutState : byte
   /// <summary>
   /// The file is checked out to the local folder and worked on offline.
   /// </summary>
-  scsLocalCheckout = 2,
-  sscsInternetOnline = scsNetworkCheckout, sscsInternetOffline = scsLocalCheckout, scAuthorized = scsNetworkCheckout, scLocal = scsLocalCheckout, // 001 (TAuditApp, file list)
+  scsLocalCheckout = 2
+  // 001's names: off; checked out on the network (online); checked out to the local folder (offline)
+  , scsvOff = scsNoCheckout, scsvNetwork = scsNetworkCheckout, scAuthorized = scsNetworkCheckout, sscsInternetOnline = scsNetworkCheckout,
+  scsvLocal = scsLocalCheckout, scLocal = scsLocalCheckout, sscsInternetOffline = scsLocalCheckout, scsCheckedOut = scsLocalCheckout
 };
 }
 namespace SimpleCheckoutTypesUnit
