@@ -4,5 +4,4 @@ namespace DataModelTypes
   [Borland.Delphi.TUnitName("DataModelTypes")]
   public enum TViewResult : byte { vrNone, vrOk, vrCancel, vrIgnore,
     vrOK = vrOk } // 001's spelling
-  public enum TViewResult : byte { vrNone, vrOk, vrCancel, vrIgnore, vrOK = vrOk /* 001 (AuditMvViewUnit) */ }
 }

@@ -5,7 +5,7 @@ namespace MvModelUnit
 {
   partial class TXml
   {
-    public class __n98d5c0b1cda6f83f5e964a9f : Borland.Delphi.__na21253d601aa31a4612b438b
+    public partial class __n98d5c0b1cda6f83f5e964a9f : Borland.Delphi.__na21253d601aa31a4612b438b
     {
       public __n98d5c0b1cda6f83f5e964a9f() { FInstanceTypeHandle = typeof(TXml).TypeHandle; }
       public static new readonly __n98d5c0b1cda6f83f5e964a9f Instance = new __n98d5c0b1cda6f83f5e964a9f();

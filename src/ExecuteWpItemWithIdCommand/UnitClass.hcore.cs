@@ -1,2 +1,0 @@
-// ExecuteWpItemWithIdCommand (001): the unit class that the class constructors of its users run (Delphi unit initialisation order); the first commit does not hold it.
-namespace ExecuteWpItemWithIdCommand.Units { public static class ExecuteWpItemWithIdCommand { } }
