@@ -72,7 +72,7 @@ namespace KeyRatioDlgUnit
     switch (FKeyRatioDialogType) {
   case TKeyRatioDialogType.krdtAdditionalInfoNeeded:
                 {
-                KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtAllForTaxationForm, ref ErrorString);
+                KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtAllForTaxationForm, out ErrorString);
                 FKeyRatioVisualOptions = new TKeyRatioVisualOptions(KeyRatioListOfKeyRatioGroups, "", true);
                 FKeyRatioVisualOptions.ShowCalcSignsColumn = true;
                 FKeyRatioVisualOptions.LastFinancialYearEnd = TCompData.GetEndFinancialYearTDateTime(FAppStorageUnit, 1);
@@ -170,17 +170,17 @@ namespace KeyRatioDlgUnit
                 switch (KeyRatioTabControl.TabIndex) {
   case 0:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtKeyRatio, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtKeyRatio, out ErrorString);
     break;
     }
   case 1:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtKeyRatioCalculation, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtKeyRatioCalculation, out ErrorString);
     break;
     }
   case 2:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtKeyRatioBalance, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtKeyRatioBalance, out ErrorString);
     break;
     }
   }
@@ -195,12 +195,12 @@ namespace KeyRatioDlgUnit
                 switch (ResultTabControl.TabIndex) {
   case 0:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtIncomeStatement, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtIncomeStatement, out ErrorString);
     break;
     }
   case 1:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtIncomeStatementCalculation, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtIncomeStatementCalculation, out ErrorString);
     break;
     }
   }
@@ -213,12 +213,12 @@ namespace KeyRatioDlgUnit
                 switch (BalanceTabControl.TabIndex) {
   case 0:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtBalanceSheet, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtBalanceSheet, out ErrorString);
     break;
     }
   case 1:
     {
-    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtBalanceSheetCalculation, ref ErrorString);
+    KeyRatioListOfKeyRatioGroups = KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(TKeyRatioGroupsTypeSVE.krgtBalanceSheetCalculation, out ErrorString);
     break;
     }
   }
