@@ -3,6 +3,7 @@ namespace AccountUnit
 {
   partial class TAccountManager
   {
+    public static class hp { public static readonly TAccountManagerClass bov = new TAccountManagerClass(); }
     public static class MetaClass { public static TAccountManagerClass Instance => hp.bov; }
   }
 }
