@@ -520,7 +520,7 @@ namespace AuditConversionSveUnit
 				{
 					MvDocumentationGuideUnit.TMvDocumentationGuideModel documentationGuideModel = (MvDocumentationGuideUnit.TMvDocumentationGuideModel)auditFormMd;
 					// Load question list from file
-					documentationGuideModel.LoadQuestionList((MvDocumentationGuideUnit.TMvDocumentationGuideModel.QuestionFilePath(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(documentationGuideModel) as MvDocumentationGuideUnit.TMvDocumentationGuideModel.hu)));
+					documentationGuideModel.LoadQuestionList((MvDocumentationGuideUnit.TMvDocumentationGuideModel.QuestionFilePath(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(documentationGuideModel) as MvDocumentationGuideUnit.TMvDocumentationGuideModel.MetaClass)));
 					// Update help text for form
 					TopPanelFrameUnit.TTopPanel_Frame.SetHelpText(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, documentationGuideModel, CustMsgUnit.TCustomerOverrideMsg.GetMsg(CustMsgUnit.TCustomerOverrideMsg.hh.bon, fullItemMd.GuideTextNumber));
 				}
@@ -1836,7 +1836,7 @@ namespace AuditConversionSveUnit
 			{
 				// Exclude takes the given range out of this interval and returns the excluded part
 				// as text. lastInterval is set when nothing of the original interval remains.
-				nextInterval = aInterval.Exclude(aStartId, aStopId, ref lastInterval);
+				nextInterval = aInterval.Exclude(aStartId, aStopId, out lastInterval);
 				// Setting the interval to null through the ref parameter stops the caller's later
 				// ConvertInterval calls from touching an interval that no longer has accounts.
 				if (lastInterval) aInterval = null;
