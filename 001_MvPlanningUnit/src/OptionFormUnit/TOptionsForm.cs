@@ -613,7 +613,7 @@ namespace OptionFormUnit
 				{
                     CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.msgError
                         , 5408
-                        , SimpleCheckoutStringsUnit.Units.SimpleCheckoutStringsUnit.SimpleCheckoutStringsUnit_NetworkAndLocalPathsMayNotBePartOfEachOverMsg, "", "");
+                        , SimpleCheckoutStringsUnit.Units.SimpleCheckoutStringsUnit.NetworkAndLocalPathsMayNotBePartOfEachOverMsg, "", "");
                     NewSimpleCheckoutState = SimpleCheckoutTypesUnit.TSimpleCheckoutState.scsvOff;
 				}
 				else if (NetworkCheckOutRadioButton.Checked)
