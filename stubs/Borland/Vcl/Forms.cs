@@ -265,6 +265,7 @@ namespace Borland.Vcl
     public TForm(Component AOwner, int Dummy, TFormStyle FormStyle) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { this.FormStyle = FormStyle; }
     public TForm(Component AOwner, int Dummy, __CreateNewMarker Marker) : base(AOwner, Dummy, Marker) { }
     public TForm(Component AOwner, int Dummy, CreateNewOptions o) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)o) { }
+    public TForm(Component AOwner, int Dummy, TBorderStyle b) : base(AOwner, Dummy, (__n0be0df517a220723ab663310)0) { }
     /// <summary>The class reference under the name class-reference halves derive from: creates the form (or a new one).</summary>
     public new class __Fields : TWinControl.__Fields
     {
