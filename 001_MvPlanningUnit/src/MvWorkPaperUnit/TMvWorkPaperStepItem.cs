@@ -13,7 +13,7 @@ namespace MvWorkPaperUnit
     {
         internal Int32 FHeight;
         internal TMvWorkPaperRow FStepRow;
-        internal GarvoLia.TTellanexSelectionQuery
+        internal GarvoLia.TAptaSelectionQuery
             FSelectionQuery;
 
         internal WordProcessorModelUnit.TWordProcessorModel FReportWpModel;
@@ -26,7 +26,7 @@ namespace MvWorkPaperUnit
         protected internal Boolean Disposed_;
 
         public TMvWorkPaperStepItem(TMvWorkPaperRow
-            StepRow, [System.Runtime.InteropServices.DefaultParameterValue(null)] GarvoLia.TTellanexSelectionQuery
+            StepRow, [System.Runtime.InteropServices.DefaultParameterValue(null)] GarvoLia.TAptaSelectionQuery
             SelectionQuery, [System.Runtime.InteropServices.DefaultParameterValue(null)] WordProcessorModelUnit.TWordProcessorModel
             ReportWpModel, [System.Runtime.InteropServices.DefaultParameterValue("")] String Reference)
         {
@@ -118,7 +118,7 @@ namespace MvWorkPaperUnit
         }
 
         [System.ComponentModel.Browsable(false)]
-        public GarvoLia.TTellanexSelectionQuery SelectionQuery
+        public GarvoLia.TAptaSelectionQuery SelectionQuery
         {
             get
             {

@@ -199,7 +199,7 @@ namespace ReRowManagerDocumentUnit
 							Limit = Limit + 1;
 							do
 							{
-								RoundChild = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) RoundParent).Children[ChildIndex]);
+								RoundChild = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) RoundParent)[ChildIndex]);
 								// Matched by caption, so renaming the row's caption disables the
 								// rounding adjustment. If several children match, the last one
 								// wins.
@@ -216,7 +216,7 @@ namespace ReRowManagerDocumentUnit
 				{
 					// Only the first value column is compared, and the same holds for the two sum
 					// rows below.
-					OutRoundBS = ((double) TopColumn.Values.Values[0]);
+					OutRoundBS = ((double) TopColumn.Values[0]);
 				}
 				OutBS = ((double) 0);
 				Row = AuditStorageUnit.BalanceSheetVisualRowManager.FindRow("SUM{63C25E58-29DA-42AF-A314-1275BA428194}");
@@ -224,13 +224,13 @@ namespace ReRowManagerDocumentUnit
 				// as balanced.
 				if (Row != null)
 				{
-					OutBS = ((double) Row.Values.Values[0]);
+					OutBS = ((double) Row.Values[0]);
 				}
 				InBS = ((double) 0);
 				Row = AuditStorageUnit.BalanceSheetVisualRowManager.FindRow("SUM{AA257EC3-36EF-4EFD-8D21-C0AF05A533D1}");
 				if (Row != null)
 				{
-					InBS = ((double) Row.Values.Values[0]);
+					InBS = ((double) Row.Values[0]);
 				}
 				// Exact floating-point comparison. Any residue, however small, raises the warning.
 				if (OutBS + InBS != 0)
@@ -325,7 +325,7 @@ namespace ReRowManagerDocumentUnit
 					BalanceLimit = BalanceLimit + 1;
 					do
 					{
-						ChildRow = ((CustomVisualRows.TCustomVisualRow) BalanceRoot.Children[i]);
+						ChildRow = ((CustomVisualRows.TCustomVisualRow) BalanceRoot[i]);
 						bool CheckRow = true;
 						// Summary rows that are not data rows are checked only when one of their
 						// first two values is non-zero. Data rows are always checked.
@@ -334,7 +334,7 @@ namespace ReRowManagerDocumentUnit
 							int HasValue;
 							// The non-short-circuit | reads both values on every pass, so each row
 							// needs at least two value columns.
-							if (ChildRow.VisualValues.Values[0] != ((Borland.Delphi.Currency) 0) | ChildRow.VisualValues.Values[1] != ((Borland.Delphi.Currency) 0)) HasValue = 1;
+							if (ChildRow.VisualValues[0] != ((Borland.Delphi.Currency) 0) | ChildRow.VisualValues[1] != ((Borland.Delphi.Currency) 0)) HasValue = 1;
 							else HasValue = 0;
 							CheckRow = (HasValue != 0);
 						}
@@ -363,12 +363,12 @@ namespace ReRowManagerDocumentUnit
 					IncomeLimit = IncomeLimit + 1;
 					do
 					{
-						ChildRow = ((CustomVisualRows.TCustomVisualRow) IncomeRoot.Children[i]);
+						ChildRow = ((CustomVisualRows.TCustomVisualRow) IncomeRoot[i]);
 						bool CheckRow = true;
 						if (!((ChildRow as CustomVisualRows.TCustomVisualDataRow) != null))
 						{
 							int HasValue;
-							if (ChildRow.VisualValues.Values[0] != ((Borland.Delphi.Currency) 0) | ChildRow.VisualValues.Values[1] != ((Borland.Delphi.Currency) 0)) HasValue = 1;
+							if (ChildRow.VisualValues[0] != ((Borland.Delphi.Currency) 0) | ChildRow.VisualValues[1] != ((Borland.Delphi.Currency) 0)) HasValue = 1;
 							else HasValue = 0;
 							CheckRow = (HasValue != 0);
 						}
@@ -428,27 +428,27 @@ namespace ReRowManagerDocumentUnit
 					LastII = ((RowUnit.TRow) ChildRow).ChildCount - 1 - 1;
 					for (II = 0; II <= LastII; II++)
 					{
-						VisualAccountRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) ChildRow).Children[II]);
+						VisualAccountRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) ChildRow)[II]);
 						LastJJ = ((RowUnit.TRow) VisualAccountRow).ChildCount - 1 - 1;
 						for (JJ = 0; JJ <= LastJJ; JJ++)
 						{
-							CategoryRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) VisualAccountRow).Children[JJ]);
+							CategoryRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) VisualAccountRow)[JJ]);
 							LastKK = ((RowUnit.TRow) CategoryRow).ChildCount - 1 - 1;
 							for (KK = 0; KK <= LastKK; KK++)
 							{
-								GroupRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) CategoryRow).Children[KK]);
+								GroupRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) CategoryRow)[KK]);
 								LastLL = ((RowUnit.TRow) GroupRow).ChildCount - 1 - 1;
 								for (LL = 0; LL <= LastLL; LL++)
 								{
-									SubChildRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) GroupRow).Children[LL]);
+									SubChildRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) GroupRow)[LL]);
 									LastMM = ((RowUnit.TRow) SubChildRow).ChildCount - 1 - 1;
 									for (MM = 0; MM <= LastMM; MM++)
 									{
-										WantingRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) SubChildRow).Children[MM]);
+										WantingRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) SubChildRow)[MM]);
 										LastNN = ((RowUnit.TRow) WantingRow).ChildCount - 1;
 										for (NN = 0; NN <= LastNN; NN++)
 										{
-											LeafRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) WantingRow).Children[NN]);
+											LeafRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) WantingRow)[NN]);
 											// The checks are tried outermost first. If SubChildRow
 											// is an account row, it is checked again on every pass
 											// through the inner loops, and only when those loops
