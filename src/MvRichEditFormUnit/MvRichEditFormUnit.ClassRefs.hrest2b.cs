@@ -1,5 +1,6 @@
-// MvRichEditFormUnit: the class reference under the obfuscated name (jd.bqf) that the work-paper and routine frames use.
+// MvRichEditFormUnit: the field that the class reference jd's static constructor fills (MvCompanyDescriptionViewUnit.prg.cs)
+// and that the work-paper and routine frames pass as Self.
 namespace MvRichEditFormUnit
 {
-  partial class TMvRichEditForm { public static class jd { public static readonly Meta bqf = MetaTMvRichEditForm.Instance; } }
+  partial class TMvRichEditForm { partial class jd { public static jd bqf; } }
 }

@@ -22,7 +22,6 @@ using ColorStyleUnit;
 using CompDataUnit;
 using ControlUtilsUnit;
 using DrawVectorImageUnit;
-using CYVEVIA.LocalizationDelphi;
 using CYVEVIAMessagesUnit;
 using MvAuditStepModelsUnit;
 using MvCompanyDescriptionUnit;
@@ -1367,7 +1366,7 @@ namespace MvRoutineDescriptionViewUnit
             // Scrolls the bottom scroll box back to the top after the panel layout has been
             // rebuilt, so the form always opens at the description section whatever scroll
             // position the previous form left behind.
-            Borland.Vcl.Units.Windows.SendMessage(this.BottomScrollBox.Handle, WM_VSCROLL, (Borland.Vcl.THandleHelper)SB_TOP, IntPtr.Zero);
+            Borland.Vcl.Units.Windows.SendMessage(this.BottomScrollBox.Handle, WM_VSCROLL, Borland.Vcl.THandleHelper.op_Implicit(SB_TOP), IntPtr.Zero);
 
             this.ApplicationMvEndless.Invalidate();
 
@@ -1502,8 +1501,8 @@ namespace MvRoutineDescriptionViewUnit
             FSingleLineHeight = checked((int)Math.Round(18.0d * this.FScaleRatio));
             // Tree view item height follows the scale ratio so the rows fit the scaled 14-pixel
             // icons. Example: a ratio of 1.5 gives rows 27 pixels high.
-            this.CompanysWcgwTreeView.Perform(TVM_SETITEMHEIGHT, (Borland.Vcl.THandleHelper)(FSingleLineHeight), IntPtr.Zero);
-            this.WCGWTreeView.Perform(TVM_SETITEMHEIGHT, (Borland.Vcl.THandleHelper)(FSingleLineHeight), IntPtr.Zero);
+            this.CompanysWcgwTreeView.Perform(TVM_SETITEMHEIGHT, Borland.Vcl.THandleHelper.op_Implicit(FSingleLineHeight), IntPtr.Zero);
+            this.WCGWTreeView.Perform(TVM_SETITEMHEIGHT, Borland.Vcl.THandleHelper.op_Implicit(FSingleLineHeight), IntPtr.Zero);
             // The image list is rebuilt at the new size on every scale change. Index 0 is the
             // green circle (off) and index 1 the green check mark (on), which is the order
             // SetImageOnNode relies on with "IsOn ? 1 : 0".

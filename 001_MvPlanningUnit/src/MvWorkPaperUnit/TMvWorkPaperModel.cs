@@ -49,7 +49,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 		if (ItemMd == null) {
 			// ItemMd is looked up once, on first use, from the tree model and is then reused.
 			TItemMd TreeMd = ((TAuditStorageUnit)TMvUtil.GetAppStorageUnitFromModel(this)).GetTreeModel(true);
-			ItemMd = TMvFormItemMd.FindFormItemMd(GetType().Name, Id, TreeMd);
+			ItemMd = TMvFormItemMd.FindFormItemMd(TMvFormItemMd.fk.bmq, GetType().Name, Id, TreeMd);
 		}
 		// Anything other than a TWorkpaperItemMd raises an exception, so Kind is valid only for
 		// workpaper tree items.
@@ -144,7 +144,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 	}
 	
 	internal void SetDate (TDateMd Md, TDateTime Value) {
-		if (Md.VirtualData != null && ((TAccountClaim)Md.VirtualData).Date != (DateTime)Value) {
+		if (Md.VirtualData != null && ((TAccountClaim)Md.VirtualData).Date != Value) {
 			((TAccountClaim)Md.VirtualData).Date = Value;
 			Md.Changed = true;
 		}
@@ -267,7 +267,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 										// 0, ahead of every heading row, so in a sorted list it
 										// comes out above the first heading.
 										if (RefsList.Count == 0)
-											TMvWorkPaperRow.AddInList(AppStorageUnit, Result, 0, Id, "", StepMd, StepItemViewOption, WhenRef);
+											TMvWorkPaperRow.AddInList(TMvWorkPaperRow.TMvWorkPaperRowClass.Instance, AppStorageUnit, Result, 0, Id, "", StepMd, StepItemViewOption, WhenRef);
 										else {
 											int RefsCount = RefsList.Count;
 											for (int j = 0; j < RefsCount; j++)
@@ -292,7 +292,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 						for (int i = 0; i < StepCount; i++) {
 							StepMd = (TStepMd)StepList[i];
 							if (StepMd.ShowOnWorkpaper(PostMd))
-								TMvWorkPaperRow.AddInList(AppStorageUnit, Result, Result.Count, Id, "", StepMd, StepItemViewOption, WhenRef);
+								TMvWorkPaperRow.AddInList(TMvWorkPaperRow.TMvWorkPaperRowClass.Instance, AppStorageUnit, Result, Result.Count, Id, "", StepMd, StepItemViewOption, WhenRef);
 						}
 					}
 					if (ExtraList.Count > 0) {
@@ -303,7 +303,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 						int ExtraCount = ExtraList.Count;
 						for (int i = 0; i < ExtraCount; i++) {
 							TExtraStepsObj ExtraStep = ExtraList[i] as TExtraStepsObj;
-							TMvWorkPaperRow.AddInList(AppStorageUnit, Result, Result.Count, ExtraStep.FPost, "", ExtraStep.FStepModel, StepItemViewOption, WhenRef);
+							TMvWorkPaperRow.AddInList(TMvWorkPaperRow.TMvWorkPaperRowClass.Instance, AppStorageUnit, Result, Result.Count, ExtraStep.FPost, "", ExtraStep.FStepModel, StepItemViewOption, WhenRef);
 						}
 					}
 				}
@@ -318,7 +318,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 					string Caption = string.Format(AuditAppRes.Properties.Resources.ReAptaSelectionType_QueryTreesPostConnectionString, PostMd.Id);
 					TMvWorkPaperRow HeaderRow = new TMvWorkPaperRow(AppStorageUnit, "", Caption, null, null);
 					Result.Add(new TMvWorkPaperStepItem(HeaderRow, null, null, ""));
-					TMvWorkPaperRow.AddSelectionQueryAndReportInList(AppStorageUnit, Result, Result.Count, HeaderRow, PostMd.SelectionQueries, StepItemViewOption);
+					TMvWorkPaperRow.AddSelectionQueryAndReportInList(TMvWorkPaperRow.TMvWorkPaperRowClass.Instance, AppStorageUnit, Result, Result.Count, HeaderRow, PostMd.SelectionQueries, StepItemViewOption);
 				}
 			}
 		}
@@ -588,7 +588,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 		}
 		// The account grid is built only for this check and is freed once the result is known. A
 		// grid whose first row is empty counts as having no data.
-		TMd AccountGridModel = TAccountRowModelCollect.CreateAccountGridModel(AppStorageUnit, GetPostAccountTypeSet(AppStorageUnit, PostId), PostId);
+		TMd AccountGridModel = TAccountRowModelCollect.CreateAccountGridModel(TAccountRowModelCollect.hx.bpd, AppStorageUnit, GetPostAccountTypeSet(AppStorageUnit, PostId), PostId);
 		TGridMd Grid = (TGridMd)AccountGridModel.GetModelWithAddress("accountcompilation-model-endless");
 		// A single row is enough as long as that row is not empty.
 		bool Result = Grid.RowCount() > 0 && !Grid.EmptyRow(0);
@@ -662,7 +662,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 			// The step goes directly after the first heading whose text equals S. If no heading
 			// matches, the step is not added.
 			if (StepItem.IsPostTypeModelRow() && StepItem.StepRow.FHeader == S) {
-				TMvWorkPaperRow.AddInList(AppStorageUnit, aStepsList, i + 1, Id, "", StepModel, StepItemViewOption, aWhenRef);
+				TMvWorkPaperRow.AddInList(TMvWorkPaperRow.TMvWorkPaperRowClass.Instance, AppStorageUnit, aStepsList, i + 1, Id, "", StepModel, StepItemViewOption, aWhenRef);
 				break;
 			}
 		}
