@@ -42,7 +42,7 @@ namespace MvReviewAccountsUnit {
 			// plus ".xcl"; LoadTemplateFile compares against exactly this name to pick the
 			// "checklisten" grid, so both places must build it the same way.
 			TMvReviewAccountsModel.LoadTemplateFile(TMvReviewAccountsModel.MetaClass.Instance, TMvReviewAccountsMModel.MetaClass.Instance.HardCodedFormId()+
-				"-"+((TMvReviewAccountsHeadModel.MetaClass)Borland.Delphi.Units.System.GetMetaFromObject(this)).HardCodedFormId()+".xcl", this);
+				"-"+((TMvReviewAccountsHeadModel.tg)Borland.Delphi.Units.System.GetMetaFromObject(this)).HardCodedFormId()+".xcl", this);
 		}
 
         public TMvReviewAccountsHeadModel(TMvFormItemMd ItemMd)
@@ -76,7 +76,7 @@ namespace MvReviewAccountsUnit {
 			{
 				gridModel = (TGridMd)FormMd.FindModel("checklisten", false);
 			}
-			string fileName = TCustomerExtensions.GetFileName(TCustomerExtensions.MetaClass.Instance, TemplateName);
+			string fileName = TCustomerExtensions.GetFileName(TCustomerExtensions.TMeta.Instance, TemplateName);
 			// An empty file name means no template is found; the form keeps its empty models and
 			// the grid stays without rows.
 			if (!string.IsNullOrEmpty(fileName))
@@ -335,7 +335,7 @@ namespace MvReviewAccountsUnit {
 	{
 		public override void PageFactory(TMvFormItemMd ItemMd, [In] string FormCaption)
 		{
-			ReviewAccountsPageFactory(TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((TMvReviewAccountsMModel.MetaClass)Borland.Delphi.Units.System.GetMetaFromObject(this)).HardCodedFormId());
+			ReviewAccountsPageFactory(TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((TMvReviewAccountsMModel.ti)Borland.Delphi.Units.System.GetMetaFromObject(this)).HardCodedFormId());
 		}
 
         public TMvReviewAccountsMModel(TMvFormItemMd ItemMd)

@@ -45,7 +45,7 @@ namespace MvReviewAccountsViewUnit {
         
         // The template file name comes from the model's "caption-label" value with ".xcl"
         // appended.
-        MvReviewAccountsUnit.TMvReviewAccountsModel.LoadTemplateFile(FFormData.ClassType() as MvReviewAccountsUnit.TMvReviewAccountsModel.th, MvUtilsUnit.TMvUtil.GetStrModelValue(FFormData, "caption-label") + ".xcl", FFormData);
+        MvReviewAccountsUnit.TMvReviewAccountsModel.LoadTemplateFile(Borland.Delphi.Units.System.GetMetaFromObject(FFormData) as MvReviewAccountsUnit.TMvReviewAccountsModel.th, MvUtilsUnit.TMvUtil.GetStrModelValue(FFormData, "caption-label") + ".xcl", FFormData);
         // Moves focus away from the grid after it has been rebuilt.
         MvMemo2.SetFocus();
       }
