@@ -158,7 +158,7 @@ namespace MvRoutineDescriptionConsiderFrameUnit
             ListFromAddress = global::MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionConclusionOfTestsAndObservations(global::MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, this.FAppStorageUnit, "");
             // Fills the read-only rich edit with the conclusions of tests and observations, using
             // the value 8 and true as passed.
-            ListFromAddress.FillControl(((global::Borland.Vcl.TControl)(this.ElementsRichEdit)), 8, true);
+            ListFromAddress.FillControl(this.ElementsRichEdit, 8, true);
         }
         
         public void DoneGui()

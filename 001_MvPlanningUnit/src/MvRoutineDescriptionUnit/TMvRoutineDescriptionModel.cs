@@ -463,7 +463,7 @@ namespace MvRoutineDescriptionUnit
         public IApplicationProcessList GetApplicationProcessList(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
             IApplicationProcessList result = default(IApplicationProcessList);
-            result = (PostConnectionUnit.IApplicationProcessList)(new TApplicationManager(AppStorageUnit, base.Id, this.IsItProcess()));
+            result = (IApplicationProcessList)(new TApplicationManager(AppStorageUnit, base.Id, this.IsItProcess()));
             return result;
         }
 
