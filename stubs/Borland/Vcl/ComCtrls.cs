@@ -131,7 +131,7 @@ namespace Borland.Vcl
     public TCustomTreeView TreeView { get { return FOwner == null ? null : FOwner.FOwner; } }
     public int Count { get { return FChildren.Count; } }
     public TTreeNode get_Item(int Index) { return FChildren[Index]; }
-    [System.Runtime.CompilerServices.IndexerName("ItemAt")] public TTreeNode this[int Index] { get { return FChildren[Index]; } }
+    [System.Runtime.CompilerServices.IndexerName("ItemAt")] public TTreeNode this[int Index] { get { return FChildren[Index]; } set { FChildren[Index].Assign(value); } }
     public bool HasChildren { get { return FHasChildren || FChildren.Count > 0; } set { FHasChildren = value; } }
     public int Level { get { int l = 0; for (var p = FParent; p != null; p = p.FParent) l++; return l; } }
     public int Index { get { return Siblings.IndexOf(this); } }
