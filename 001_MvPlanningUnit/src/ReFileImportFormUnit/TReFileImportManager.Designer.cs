@@ -5,7 +5,7 @@ namespace ReFileImportFormUnit
     using global::Borland.Delphi;
 
     [global::Borland.Delphi.TUnitNameAttribute("ReFileImportFormUnit")]
-    public class TReFileImportManager : global::FileImportFormUnit.TFileImportManager
+    public partial class TReFileImportManager : global::FileImportFormUnit.TFileImportManager
     {
         internal global::AuditStorageUnit.TAuditStorageUnit FAuditStorageUnit;
         internal string FFileName;
