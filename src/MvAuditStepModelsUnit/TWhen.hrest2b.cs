@@ -6,7 +6,6 @@ namespace MvAuditStepModelsUnit
   partial class TWhen
   {
     public static TWhenStatusSet ApplyStatusChange(fo Self, TWhenStatusSet OrginalStatus, TWhenStatus Changes) => ApplyStatusChange(OrginalStatus, Changes);
-    public static string WhenStatusSetToStr(fo Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, TWhenStatusSet Status, bool LanguageIndependentText = false) => WhenStatusSetToStr(AppStorageUnit, Status, LanguageIndependentText);
     public static string StatusAsLanguageIndependentStr(fo Self, TWhenStatus Status) => StatusAsLanguageIndependentStr(Status);
     public static TWhenStatus LanguageIndependentStrToWhenStatus(fo Self, string StatusStr) => LanguageIndependentStrToWhenStatus(StatusStr);
     public static TWhenStatusSet LanguageIndependentStrToWhenStatusSet(fo Self, string StatusStr) => LanguageIndependentStrToWhenStatusSet(StatusStr);
