@@ -15,6 +15,7 @@ namespace GraphDotNetImplementationAssembly
 		Exponent,
 		Logarithmic,
 		Power,
-		Fourier
+		Fourier,
+		ttLinear = Polynomial // 001 (MvDiagram_AnalysisFrameUnit)
 	}
 }

@@ -157,6 +157,7 @@ namespace CustomVisualRows
         vrmcGetCurrentRow,
         vrmcUpdateMetadataColumns,
         rmi_RowChangedByUser = vrmcRowChanged, // 001 (TAuditStorageUnit)
+        DoAddRow = vrmcRowAndChildrenChanged, DoDeleteRow = vrmcRowDeleted, DoEnd = vrmcUpdateAll, DoAddPeriod = vrmcReinitialized, DoDeletePeriod = vrmcUpdateMetadataColumns, // 001 (TPostAccountList)
     }
     [Serializable]
     [Flags]
