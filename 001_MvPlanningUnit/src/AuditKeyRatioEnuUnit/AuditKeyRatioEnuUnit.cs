@@ -63,7 +63,7 @@ namespace AuditKeyRatioEnuUnit
         /// </summary>
         public override double Calculate(string Id, int Year)
         {
-            return TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.MetaClass.Instance, AppStorageUnit, Id, Year);
+            return TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.ts.caq, AppStorageUnit, Id, Year);
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace AuditKeyRatioNorUnit
 
 		public override double Calculate([In] string Id, int Year)
 		{
-			return TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.TMeta.Instance, AppStorageUnit, Id, Year);
+			return TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.MetaClass.Instance, AppStorageUnit, Id, Year);
 		}
 
 		public override bool BasKeyRatioEvent(string aTerm, int aIndex, ref double Value)

@@ -414,7 +414,7 @@ namespace AuditKeyRatioSveUnit
         {
             double LValue;
 
-            LValue = TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.tm.cak,AppStorageUnit,Id,Year);
+            LValue = TCalcFromBasKeyRatio.Calc(TCalcFromBasKeyRatio.TMeta.Instance,AppStorageUnit,Id,Year);
 
             return LValue;
         }

@@ -2188,7 +2188,7 @@ namespace GenericCheckListFrameUnit
 			{
 				for (I = 0; I <= ChecklistGridMd.RowCount() - 1; I++)
 				{
-					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("add-to-pm")).get_Value(I)).Value)
+					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("add-to-pm"))[I]).Value)
 					{
 						MyCaption = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("caption", false))[I]).Value);
 						MyText = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ChecklistGridMd.FindModel("col-note", false))[I]).Value);

@@ -63,7 +63,7 @@ namespace MvAssignmentEntryUnit
 
             AuditStorageUnit.TAuditStorageUnit lAppStorageUnit = ((MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd)) as AuditStorageUnit.TAuditStorageUnit);
             ExtentEndlessFrameUnit.TExtentEndlessFrame.EstablishModels(ExtentEndlessFrameUnit.TExtentEndlessFrame.hi.boo
-                          , lAppStorageUnit, this, TMvAssignmentEntryModel.HardCodedFormId());
+                          , lAppStorageUnit, this, TMvAssignmentEntryModel.Meta.Instance.HardCodedFormId());
             MvModelUnit.TGridMd GridMd = AssignmentGridModelFactory(lModel,
               "assignmentstaff-model-endless");
             lModel.AddModel(GridMd, true);
@@ -139,8 +139,8 @@ namespace MvAssignmentEntryUnit
         public static TMvAssignmentEntryModel GetAssignmentEntryModel(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit,
          string aYear)
         {
-            return (TMvAssignmentEntryModel)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, SysUtils.AnsiLowerCase(aYear + TMvAssignmentEntryModel.GroupString() +
-              "/" + TMvAssignmentEntryModel.HardCodedFormId())));
+            return (TMvAssignmentEntryModel)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, SysUtils.AnsiLowerCase(aYear + TMvAssignmentEntryModel.Meta.Instance.GroupString() +
+              "/" + TMvAssignmentEntryModel.Meta.Instance.HardCodedFormId())));
         }
 
         public static TMvAssignmentEntryModel GetAssignmentEntryModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd)
@@ -230,7 +230,7 @@ namespace MvAssignmentEntryUnit
             {
                 MvModelUnit.TMd lMd;
                 MvNavigationTreeUnit.TMvFormItemMd lAssignEntryMd;
-                lAssignEntryMd = (MvNavigationTreeUnit.TMvFormItemMd)(lAuditStorageUnit.AuditManager.FormItems[TMvAssignmentEntryModel.GroupString() + "/" + TMvAssignmentEntryModel.HardCodedFormId()]);
+                lAssignEntryMd = (MvNavigationTreeUnit.TMvFormItemMd)(lAuditStorageUnit.AuditManager.FormItems[TMvAssignmentEntryModel.Meta.Instance.GroupString() + "/" + TMvAssignmentEntryModel.Meta.Instance.HardCodedFormId()]);
 
                 lMd = TMvAssignmentEntryModel.GetAssignmentEntryModel(lAssignEntryMd);
                 if ((object)lMd != null)

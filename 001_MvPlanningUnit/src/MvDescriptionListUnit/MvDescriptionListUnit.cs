@@ -157,7 +157,7 @@ namespace MvDescriptionListUnit
             AuditReportGeneratorUnit.TReportGeneratorData rgd;
             rgd = null; // no report model
             // The frame is created only to read its label captions and is freed in finally.
-            NavigationFrameUnit.TNavigationFrame frame = new MvDescriptionListViewUnit.TMvDescriptionListFrame(null);
+            Borland.Vcl.TFrame frame = new MvDescriptionListViewUnit.TMvDescriptionListFrame(null);
             try
             {
                 if (frame != null)
@@ -202,7 +202,7 @@ namespace MvDescriptionListUnit
         public override void AddOwnReportData(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvNavigationTreeUnit.TItemMd
             TreeMd, ReTypes.TOwnReportOptions ReportOptions, PrintOwnReportUnit.TOwnReportPage ReportPage)
         {
-            NavigationFrameUnit.TNavigationFrame frame = new MvDescriptionListViewUnit.TMvDescriptionListFrame(null);
+            Borland.Vcl.TFrame frame = new MvDescriptionListViewUnit.TMvDescriptionListFrame(null);
             try
             {
                 if (frame != null)

@@ -295,10 +295,10 @@ namespace MvErrorOnPostUnit
 			// The accepted limits are read from the materiality form of year 1. If the group or
 			// the form is absent, both limits stay 0, so each margin becomes minus the absolute
 			// total.
-			AccountingYearModel = MvUtilsUnit.TMvUtil.GetModel(FAppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1) + MvCompanyDescriptionUnit.TMvMaterialityNumberModel.GroupString());
+			AccountingYearModel = MvUtilsUnit.TMvUtil.GetModel(FAppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1) + MvCompanyDescriptionUnit.TMvMaterialityNumberModel.Meta.Instance.GroupString());
 			if (AccountingYearModel != null)
 			{
-				AccountingYearModel = AccountingYearModel.GetModelWithAddress(MvCompanyDescriptionUnit.TMvMaterialityNumberModel.HardCodedFormId());
+				AccountingYearModel = AccountingYearModel.GetModelWithAddress(MvCompanyDescriptionUnit.TMvMaterialityNumberModel.Meta.Instance.HardCodedFormId());
 				if (AccountingYearModel != null)
 				{
 					// The accepted deviation limit is stored as a float and is rounded to the

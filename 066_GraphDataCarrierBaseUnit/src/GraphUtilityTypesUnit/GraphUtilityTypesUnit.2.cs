@@ -44,7 +44,8 @@ namespace GraphUtilityTypesUnit // Namespace and unit of this file
         /// <summary>
         /// With no explicit numbers, tpTop is 0 and is what an unassigned title position holds.
         /// </summary>
-        tpTop, tpBottom
+        tpTop, tpBottom,
+        tp_auto = tpTop // 001 (TKeyRatio_Frame): the unassigned position
     }
 
     // TYAxisPos defines all available positions for the main and second y-axis

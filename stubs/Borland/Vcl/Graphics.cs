@@ -163,7 +163,7 @@ namespace Borland.Vcl
   /// <summary>Canvas drawing into a metafile (used by the report engine to measure text).</summary>
   public class TMetafileCanvas : TCanvas { public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice, string CreatedBy = "", string Description = "", IntPtr Reserved = default(IntPtr)) { } }
   /// <summary>The colour constants as the TColors class names them.</summary>
-  public static class TColors { public const TColor clGray = TColor.clGray, clYellow = TColor.clYellow, clPurple = TColor.clPurple, clBlack = TColor.clBlack; }
+  public static class TColors { public const TColor clGray = TColor.clGray, clYellow = TColor.clYellow, clPurple = TColor.clPurple, clBlack = TColor.clBlack, clWindow = TColor.clWindow; }
   public class TMetafile : TGraphic
   {
     public bool Enhanced = true; public int Inch = 96, MMWidth, MMHeight;
