@@ -77,7 +77,7 @@ namespace AuditWpNavigatorUnit
 			{
 				// Passing true asks the storage unit for its tree model; if no paper with this id
 				// is found, nothing is executed.
-				wpItem = TWpItemMd.FindWpItem(TWpItemMd.of.bvg, FWpId, storageUnit.GetTreeModel(true));
+				wpItem = TWpItemMd.FindWpItem(FWpId, storageUnit.GetTreeModel(true));
 				if (wpItem != null)
 				{
 					if (wpItem != null)

@@ -125,7 +125,7 @@ namespace MvErrorNotationFormUnit
       MvWorkPaperUnit.TErrorNotationSum oNewErrorSum = new MvWorkPaperUnit.TErrorNotationSum();
       // If no sum can be read the old item sum stays in the year total and the unused new object
       // is freed, so totals never drop this item.
-      if (MvWorkPaperUnit.TMvWorkPaperModel.GetErrorSum(MvWorkPaperUnit.TMvWorkPaperModel.MetaTMvWorkPaperModel.Instance, FErrorModel, oNewErrorSum))
+      if (MvWorkPaperUnit.TMvWorkPaperModel.GetErrorSum(FErrorModel, oNewErrorSum))
       {
         FTotalErrorSum.Sub(FErrorSum);
         FErrorSum.Free();
@@ -177,8 +177,8 @@ namespace MvErrorNotationFormUnit
 
       FErrorSum = new MvWorkPaperUnit.TErrorNotationSum();
       FTotalErrorSum = new MvWorkPaperUnit.TErrorNotationSum();
-      MvWorkPaperUnit.TMvWorkPaperModel.GetErrorSum(MvWorkPaperUnit.TMvWorkPaperModel.MetaTMvWorkPaperModel.Instance, FErrorModel, FErrorSum);
-      MvWorkPaperUnit.TMvWorkPaperModel.GetErrorTotals(MvWorkPaperUnit.TMvWorkPaperModel.MetaTMvWorkPaperModel.Instance, FAppStorageUnit, FYear, FTotalErrorSum);
+      MvWorkPaperUnit.TMvWorkPaperModel.GetErrorSum(FErrorModel, FErrorSum);
+      MvWorkPaperUnit.TMvWorkPaperModel.GetErrorTotals(FAppStorageUnit, FYear, FTotalErrorSum);
 
       // Without materiality figures for the year both limits are 0, so the margins are measured
       // against zero.
@@ -240,7 +240,7 @@ namespace MvErrorNotationFormUnit
       lClassificationMargin = FTotalErrorSum.GetClassificationMargin(FAcceptableClassificationError);
       SetModelValue(this, "class-error-difference", lClassificationMargin);
 
-      MarginLabel.Caption = MvWorkPaperUnit.TErrorNotationSum.GetMarginText(MvWorkPaperUnit.TErrorNotationSum.MetaTErrorNotationSum.Instance, lDeviationMargin, lClassificationMargin);
+      MarginLabel.Caption = MvWorkPaperUnit.TErrorNotationSum.GetMarginText(lDeviationMargin, lClassificationMargin);
     } //UpdateSums
 
     /// <summary>
