@@ -79,7 +79,7 @@ namespace AuditModelManagerUnit
         {
             uint Result;
             TIntMd lMd;
-            Result = CyveviaSystemTypes.TMEPGlobal.GetInstance().LocaleId;
+            Result = (uint)CyveviaSystemTypes.TMEPGlobal.GetInstance().LocaleId;
             // Guarding here matters because Destroy sets FModelManager to nil, and the language
             // can still be asked for after that.
             if (this.ModelManager != null)

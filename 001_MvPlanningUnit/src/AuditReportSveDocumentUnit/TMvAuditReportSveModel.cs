@@ -80,7 +80,7 @@ namespace AuditReportSveDocumentUnit
 			// The default type is stored as text through CompanyTypeToStr, not as the client's own
 			// text. For example, a client stored as "Stiftelse" gets "Stiftelse - Upprättar
 			// årsredovisning" here.
-			AddModel(new MvModelUnit.TStrMd(cCompanyType, CompanyTypeToStr(MetaClass.Instance, GetDefaultCompanyType(MetaClass.Instance, AppStorageUnit))), true);
+			AddModel(new MvModelUnit.TStrMd(cCompanyType, CompanyTypeToStr(Meta.Instance, GetDefaultCompanyType(Meta.Instance, AppStorageUnit))), true);
 			// The end date is compared as a string with an ordinal compare. This only sorts like a
 			// date when both sides are "YYYY-MM-DD", e.g. "2016-06-30" < "2016-12-31" gives true.
 			// An empty end date also compares lower, so it gives true.
@@ -205,7 +205,7 @@ namespace AuditReportSveDocumentUnit
 			TMvAuditReportSveModel AuditReportModel;
 
 			Result = "";
-			AuditReportModel = GetAuditReportModel(Self, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), MetaClass.Instance.HardCodedFormId());
+			AuditReportModel = GetAuditReportModel(Self, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), Meta.Instance.HardCodedFormId());
 			if (AuditReportModel != null)
  {
 				Result = AuditReportSveFrameUnit.TAuditReportSveFrame.TemplateGuidFromCompanyType(AuditReportSveFrameUnit.TAuditReportSveFrame.MetaClass.Instance, AppStorageUnit, AuditReportModel);
@@ -226,7 +226,7 @@ namespace AuditReportSveDocumentUnit
 		public static TMvAuditReportSveModel GetAuditReportModel(TMvAuditReportSveModel.MetaClass Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string aYear, string FormId)
 {
 			TMvAuditReportSveModel Result;
-			Result = (TMvAuditReportSveModel)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + MetaClass.Instance.GroupString() + "/" + FormId)));
+			Result = (TMvAuditReportSveModel)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + Meta.Instance.GroupString() + "/" + FormId)));
 			return Result;
 		}
 

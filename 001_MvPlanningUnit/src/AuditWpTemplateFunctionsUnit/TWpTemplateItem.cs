@@ -29,7 +29,7 @@ namespace AuditWpTemplateFunctionsUnit {
         [TMethod(4)]
         public static int SelectCompare(pr Self, object Obj1, object Obj2) {
             int Compare;
-            Compare = ((TWpTemplateItem)(Obj1)).Version.Compare(((TWpTemplateItem)(Obj2)).Version);
+            Compare = (int)((TWpTemplateItem)(Obj1)).Version.Compare(((TWpTemplateItem)(Obj2)).Version);
             if ((Compare == 0)) {
                 // Subtracts Obj1 from Obj2, so a true flag on Obj1 gives -1 and Obj1 sorts first.
                 Compare = (((TWpTemplateItem)(Obj2)).System ? 1 : 0) - (((TWpTemplateItem)(Obj1)).System ? 1 : 0);

@@ -183,11 +183,11 @@ namespace GenericCheckListFrameUnit
 		{
 			if ((IsMenu(ARow) && ShowSelectedQuestionsRadioButton.Checked) || (Locked()))
 			{
-				ChecklistMvEndless.Options = ChecklistMvEndless.Options & ~(Borland.Vcl.TGridOption.goEditing);
+				ChecklistMvEndless.Options = ChecklistMvEndless.Options & ~(Borland.Vcl.TGridOptions.goEditing);
 			}
 			else
 			{
-				ChecklistMvEndless.Options = ChecklistMvEndless.Options | Borland.Vcl.TGridOption.goEditing;
+				ChecklistMvEndless.Options = ChecklistMvEndless.Options | Borland.Vcl.TGridOptions.goEditing;
 			}
 			CanSelect = true;
 		}
@@ -1853,7 +1853,7 @@ namespace GenericCheckListFrameUnit
 						Borland.Vcl.IXMLDocument MyXMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
 						MyXMLDoc.SetOptions(new Borland.Vcl.TXMLDocOptions());
 						MyXMLDoc.SetActive(true);
-						MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() + Borland.Vcl.TParseOption.poPreserveWhiteSpace);
+						MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 						((Borland.Vcl.IDOMParseOptions)MyXMLDoc.GetDOMDocument()).preserveWhiteSpace = true;
 						MyXMLDoc.LoadFromStream(Stream, Borland.Vcl.TXMLEncodingType.xetUnknown);
 						if (MyXMLDoc.GetDocumentElement() != null)
@@ -2010,7 +2010,7 @@ namespace GenericCheckListFrameUnit
 					MyXMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
 					MyXMLDoc.SetOptions(new Borland.Vcl.TXMLDocOptions());
 					MyXMLDoc.SetActive(true);
-					MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() + Borland.Vcl.TParseOption.poPreserveWhiteSpace);
+					MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 					((Borland.Vcl.IDOMParseOptions)MyXMLDoc.GetDOMDocument()).preserveWhiteSpace = true;
 					MyXMLDoc.LoadFromFile(FilePath);
 					if (MyXMLDoc.GetDocumentElement() != null)
@@ -2067,7 +2067,7 @@ namespace GenericCheckListFrameUnit
 						Borland.Vcl.IXMLDocument MyXMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
 						MyXMLDoc.SetOptions(new Borland.Vcl.TXMLDocOptions());
 						MyXMLDoc.SetActive(true);
-						MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() + Borland.Vcl.TParseOption.poPreserveWhiteSpace);
+						MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 						((Borland.Vcl.IDOMParseOptions)MyXMLDoc.GetDOMDocument()).preserveWhiteSpace = true;
 						MyXMLDoc.LoadFromStream(Stream, Borland.Vcl.TXMLEncodingType.xetUnknown);
 						if (MyXMLDoc.GetDocumentElement() != null)

@@ -182,7 +182,7 @@ namespace MvCompanyDescriptionUnit {
             // Registers the key-ratio models on this model using the bsb class. The "annotations"
             // model and its flags read in AddOwnReportData are expected to come from here, since
             // this class adds none itself.
-            KeyRatioFrameUnit.TKeyRatio_Frame.EstablishModels(KeyRatioFrameUnit.TKeyRatio_Frame.EstablishModelClass.bsb, AuditStorageUnit, this, true);
+            KeyRatioFrameUnit.TKeyRatio_Frame.EstablishModels(KeyRatioFrameUnit.TKeyRatio_Frame.kz.bsb, AuditStorageUnit, this, true);
         }
         
         public override void AddOwnReportData(TBaseAppStorageUnit AppStorageUnit, MvNavigationTreeUnit.TItemMd TreeMd, ReTypes.TOwnReportOptions ReportOptions, PrintOwnReportUnit.TOwnReportPage ReportPage) {

@@ -52,7 +52,7 @@ namespace MvCompanyDescriptionUnit
 			this.AddModel(new MvModelUnit.TBoolMd("add-to-modified-conclusion", false, true), true);
 			// The file name is the form id plus ".xcl". It depends on the runtime class, so a
 			// subclass loads its own template.
-			MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(MvCheckListUnit.TMvCheckListModel.ig.bpk, (Borland.Delphi.TObjectHelper.ClassType(this) as TInformationSystemCompanyDescriptionModel.iv).HardCodedFormId() + ".xcl", this, null);
+			MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(MvCheckListUnit.TMvCheckListModel.MetaTMvCheckListModel.bpk, (Borland.Delphi.TObjectHelper.ClassType(this) as TInformationSystemCompanyDescriptionModel.iv).HardCodedFormId() + ".xcl", this, null);
 		}
         
 		/// <summary>

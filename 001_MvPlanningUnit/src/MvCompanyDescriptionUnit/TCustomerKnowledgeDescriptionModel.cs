@@ -40,7 +40,7 @@ namespace MvCompanyDescriptionUnit
       AddModel(checklistGrid, true);
       // Template rows fill the grid's columns, so the grid has to be added before loading. The
       // template name is the form id plus ".xcl".
-      MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(MvCheckListUnit.TMvCheckListModel.ig.bpk, ((TCustomerKnowledgeDescriptionModel.ja)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId()+ ".xcl", this);
+      MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(MvCheckListUnit.TMvCheckListModel.MetaTMvCheckListModel.bpk, ((TCustomerKnowledgeDescriptionModel.ja)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId()+ ".xcl", this, null);
     }
     //-------------------------
     public override void AddOwnReportData(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvNavigationTreeUnit.TItemMd TreeMd, ReTypes.TOwnReportOptions ReportOptions, PrintOwnReportUnit.TOwnReportPage ReportPage)

@@ -45,7 +45,7 @@ namespace MvDocumentationGuideUnit
 			OptionsModel.Value = DocumentationOptionsToStr(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaClass, Value);
 			if (RequiresSelectionQueriesRecalculation)
 			{
-				TMvWorkPaperModel.ChangeStateOnUseSelectionQueries(TMvWorkPaperModel.MetaClass.Instance, TMvUtil.GetAppStorageUnitFromModel(this), RequiresSelectionQueriesRecalculation);
+				TMvWorkPaperModel.ChangeStateOnUseSelectionQueries(TMvUtil.GetAppStorageUnitFromModel(this), RequiresSelectionQueriesRecalculation);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace MvDocumentationGuideUnit
 						// without taking a row, so Row always matches the last added row.
 						if (Borland.Delphi.Units.System.StrCmp(Node.GetLocalName(), "question") == 0)
 						{
-							string Question = TXml.FilterCrLf(TXml.MetaClass.Instance, Node.GetText());
+							string Question = TXml.FilterCrLf(Node.GetText());
 							CheckList.AddRow();
 							((TStrMd)QuestionCol[Row]).Value = Question;
 							Row++;
@@ -159,7 +159,7 @@ namespace MvDocumentationGuideUnit
 		[TMethod(4u)]public static TMvDocumentationGuideModel GetDocumentationGuideModel(MetaClass Self, TBaseAppStorageUnit AppStorageUnit, string aYear)
 		{
 			// The address is lower case: year path, group string, a slash, then the form id.
-			return (TMvDocumentationGuideModel)(TMvUtil.GetModel(AppStorageUnit, SysUtils.AnsiLowerCase(aYear + MetaClass.Instance.GroupString() + "/" + MetaClass.Instance.HardCodedFormId())));
+			return (TMvDocumentationGuideModel)(TMvUtil.GetModel(AppStorageUnit, SysUtils.AnsiLowerCase(aYear + Meta.Instance.GroupString() + "/" + Meta.Instance.HardCodedFormId())));
 		}
 
 		[TMethod(4u)]public static TMvDocumentationGuideModel GetDocumentationGuideModel(MetaClass Self, TMvFormItemMd ItemMd)
@@ -271,7 +271,7 @@ namespace MvDocumentationGuideUnit
 		{
 			bool result = true;
 			TMvDocumentationGuideModel Documentation;
-			Documentation = GetDocumentationGuideModel(MetaClass.Instance, AppStorageUnit, "/root/years[1]/");
+			Documentation = GetDocumentationGuideModel(Meta.Instance, AppStorageUnit, "/root/years[1]/");
 			if (Documentation != null)  result = !SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "limited");
 			return result;
 		}
@@ -283,7 +283,7 @@ namespace MvDocumentationGuideUnit
 		[TMethod(4u)]public static bool MinimalDocumentation(MetaClass Self, TBaseAppStorageUnit AppStorageUnit)
 		{
 			TMvDocumentationGuideModel Documentation;
-			Documentation = GetDocumentationGuideModel(MetaClass.Instance, AppStorageUnit, "/root/years[1]/");
+			Documentation = GetDocumentationGuideModel(Meta.Instance, AppStorageUnit, "/root/years[1]/");
 			if (Documentation != null)  return !(SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "limited") || SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "full") || SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "fullmin") || SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "fulllim") || SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "fullfull") || SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "fullacc") || SysUtils.AnsiSameText(TMvUtil.GetStrModelValue(Documentation, "amount-of-doc"), "fulladd")); else return false;
 		}
 
@@ -295,7 +295,7 @@ namespace MvDocumentationGuideUnit
 		{
 			TDocumentationOptionSet DocumentationOptionSet;
 			TMvDocumentationGuideModel Documentation;
-			Documentation = GetDocumentationGuideModel(MetaClass.Instance, AppStorageUnit, "/root/years[1]/");
+			Documentation = GetDocumentationGuideModel(Meta.Instance, AppStorageUnit, "/root/years[1]/");
 			if (Documentation != null) {
 				TMd MyMd = Documentation.FindModel("documentation-options", false);
 				if (MyMd != null && ((MyMd is TStrMd))) {

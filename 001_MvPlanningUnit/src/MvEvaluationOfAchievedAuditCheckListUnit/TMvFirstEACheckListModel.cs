@@ -13,7 +13,7 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit {
 		{
 			// The page is built by the shared checklist factory, using this class's hard-coded
 			// form id as the template file name.
-			CheckListPageFactory(TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((TMvFirstEACheckListModel.MetaClass)Borland.Delphi.Units.System.GetMetaFromObject(this)).HardCodedFormId());
+			CheckListPageFactory(TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((AuditFormMdUnit.TAuditFormMd.gb)Borland.Delphi.Units.System.GetMetaFromObject(this)).HardCodedFormId());
 		}
 
         public TMvFirstEACheckListModel(TMvFormItemMd ItemMd)

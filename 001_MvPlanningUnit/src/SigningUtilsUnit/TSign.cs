@@ -8,7 +8,7 @@ using Math = System.Math; // Borland.Vcl.Units.Math, imported above, has the sam
 namespace SigningUtilsUnit
 {
     [TUnitName("SigningUtilsUnit")]
-    public class TSign
+    public partial class TSign
     {
         internal static void PlaneringSetSignumAndDate(TClass Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string Signum, string Position, string Date)
         {

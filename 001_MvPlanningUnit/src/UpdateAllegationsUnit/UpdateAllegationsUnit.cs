@@ -14,7 +14,8 @@ namespace UpdateAllegationsUnit
     uaAll,
     uaAllCb,
     uaAllNotes,
-    uaCancel
+    uaCancel,
+    uaDefault = uaAll, // 001 (TGenericCheckListFrame): the full update
   }
   /// <summary>
   /// Interface

@@ -209,7 +209,7 @@ namespace MvCheckListUnit
 
 			// The lookup key is year, group string, "/" and the form id, lowercased, e.g.
 			// "2023grp/abc" for year "2023", group "Grp" and form id "Abc".
-			result = (TMvCheckListModel)MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + Self.GroupString() + "/" + aAction.FormID));
+			result = (TMvCheckListModel)MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + ((AuditFormMdUnit.TAuditFormMd.gb)Self).GroupString() + "/" + aAction.FormID));
 			return result;
 		}
 
@@ -218,7 +218,7 @@ namespace MvCheckListUnit
 		{
 			// The key here has no "/" and form id, only year and group; nothing is changed when no
 			// model is found or it has no approved-by section.
-			MvModelUnit.TMd FormMd = MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(Year + Self.GroupString()));
+			MvModelUnit.TMd FormMd = MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(Year + ((AuditFormMdUnit.TAuditFormMd.gb)Self).GroupString()));
 			if ((object)(FormMd) != 
 				null)
 			{
