@@ -50,7 +50,6 @@ namespace Borland.Delphi
     public int CompareTo(object o) => Value.CompareTo(o is TDateTime d ? d.Value : Convert.ToDouble(o));
     public override string ToString() => Borland.Vcl.Units.SysUtils.DateTimeToStr(this);
     public string ToString(string format, IFormatProvider p) => ToDateTime(Value).ToString(format, p);
-    public int Year() => ToDateTime(Value).Year;
     public void DecodeDate(out ushort y, out ushort m, out ushort d) { var x = ToDateTime(Value); y = (ushort)x.Year; m = (ushort)x.Month; d = (ushort)x.Day; }
     TypeCode IConvertible.GetTypeCode() => TypeCode.Double;
     bool IConvertible.ToBoolean(IFormatProvider p) => Value != 0;
