@@ -1120,7 +1120,7 @@ namespace AuditStorageUnit
             // Each line is the model class name in braces followed by the model address, for
             // example "{TStrMd}" followed by the address. The lines are written depth-first from
             // the root.
-            Line = Borland.Vcl.Units.SysUtils.Format("{%S}%S\r\n", new System.Object[] { MvModelUnit.TMd.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(Md) as MvModelUnit.TMd.MetaTMd), Md.GetAddress().GetAsString() });
+            Line = Borland.Vcl.Units.SysUtils.Format("{%S}%S\r\n", new System.Object[] { MvModelUnit.TMd.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(Md) as MvModelUnit.TMd.MetaClass), Md.GetAddress().GetAsString() });
             Borland.Delphi.AnsiString AnsiLine = new Borland.Delphi.AnsiString();
             // The line is encoded in the system default ANSI code page before it is written.
             AnsiLine.Data = System.Text.Encoding.Default.GetBytes(Line);

@@ -240,7 +240,7 @@ namespace MvFundamentalDataViewUnit
       int Row = 0;
       // The dialog returns a row index. A negative index means nothing was chosen, so the field is
       // left unchanged.
-      if (SniFormUnit.TSniForm.ShowDlg(SniFormUnit.TSniForm.MetaTSniForm.Instance, StructuredInfoUnit.TStructuredInfoManager.GetInstance().GetModel("sni2007index.xml", null, true), StructuredInfoUnit.TStructuredInfoManager.GetInstance().GetModel("sni2007.xml", null, true), ref Row) && (Row >= 0))
+      if (SniFormUnit.TSniForm.ShowDlg(StructuredInfoUnit.TStructuredInfoManager.GetInstance().GetModel("sni2007index.xml", null, true), StructuredInfoUnit.TStructuredInfoManager.GetInstance().GetModel("sni2007.xml", null, true), out Row) && (Row >= 0))
         BusinessCode_StrMvEdit.Value = StructuredInfoUnit.TStructuredInfoManager.GetInstance().GetModel("sni2007.xml", null, true)[Row].ToString(" ");
     }
     
