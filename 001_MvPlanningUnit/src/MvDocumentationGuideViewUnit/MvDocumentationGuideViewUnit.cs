@@ -216,7 +216,7 @@ namespace MvDocumentationGuideViewUnit {
                     R = new TRadioButton(this);
                     R.Parent = DocLimitationPanel;
                     R.SetBounds(8, ((i * 15) + extraV), 400, 15);
-                    R.Tag = ((global::System.Object)(Borland.Vcl.VariantHelper.op_Implicit(i)));
+                    R.Tag = ((System.Object)(Borland.Vcl.VariantHelper.op_Implicit(i)));
                     R.Caption = CountrySpecific.AmountOfDocumentationId(i, false);
                     // The button matching the stored value is checked, and the comparison ignores
                     // case. If no entry matches, no button is checked.
