@@ -53,13 +53,13 @@ namespace CountrySpecificEnuUnit
       // where the other entries of this constructor form pass -1.
       InfoDataItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvDocumentationGuideModel))),
+        TMd.ClassName(typeof(TMvDocumentationGuideModel)),
         "Guide to documentation",
         1313,
         "{7BA7A806-CAA3-4E16-9E40-122893B74339}", false, true, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       InfoDataItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvFundamentalDataModel))),
+        TMd.ClassName(typeof(TMvFundamentalDataModel)),
         "Company information",
         -1,
         "{EA5FACBE-1D72-43FF-819C-D160BD1467E6}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -67,7 +67,7 @@ namespace CountrySpecificEnuUnit
       // Here that integer is 0.
       InfoDataItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvAssignmentEntryModel))),
+        TMd.ClassName(typeof(TMvAssignmentEntryModel)),
         "Team members",
         0,
         962,
@@ -109,7 +109,7 @@ namespace CountrySpecificEnuUnit
       IndependenceItem = (MvNavigationTreeUnit.TItemMd
         )PlanningDataItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_SummaryJudgement))),
+        TMd.ClassName(typeof(TAI_SummaryJudgement)),
         "Assessment of independence",
         0,
         990,
@@ -117,43 +117,43 @@ namespace CountrySpecificEnuUnit
       // These threat forms are added without SetSmallDocumentation, unlike most entries in this
       // method.
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_VestedInterest))),
+        TMd.ClassName(typeof(TAI_VestedInterest)),
         "Scope of engagement",
         0,
         984,
         "{DADC948E-CDBA-4142-8903-342453491C11}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_InternalScrutiny))),
+        TMd.ClassName(typeof(TAI_InternalScrutiny)),
         "Self-review threat",
         0,
         985,
         "{07F6A8D0-A085-490C-8D78-7D408953E09B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_PartnerStanding))),
+        TMd.ClassName(typeof(TAI_PartnerStanding)),
         "Advocacy threat",
         0,
         986,
         "{D8AD59B1-4984-4907-97F1-9931B8ABB7DB}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_Friendship))),
+        TMd.ClassName(typeof(TAI_Friendship)),
         "Familiarity threat",
         0,
         987,
         "{B70BD2F5-F0AB-4A08-9F6E-109C61FA56A8}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_Fright))),
+        TMd.ClassName(typeof(TAI_Fright)),
         "Intimidation threat",
         0,
         988,
         "{10FA2B41-5561-4DDC-8CFE-FBC4696B9924}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_SelfInterest))),
+        TMd.ClassName(typeof(TAI_SelfInterest)),
         "Self-interest threat",
         0,
         1357,
         "{261F6821-9B99-40D9-9982-29FAD40D3F5C}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       IndependenceItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TAI_Other))),
+        TMd.ClassName(typeof(TAI_Other)),
         "Other matters",
         0,
         989,
@@ -164,7 +164,7 @@ namespace CountrySpecificEnuUnit
         (MvNavigationTreeUnit.TItemMd)PlanningDataItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRelationLetterModel))),
+        TMd.ClassName(typeof(TMvRelationLetterModel)),
         "Engagement letter",
         1353,
         "{84B17F1E-6D0A-4957-BECA-D8B5918C9F29}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -173,7 +173,7 @@ namespace CountrySpecificEnuUnit
         )PlanningDataItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEngagementLetterModel))),
+        TMd.ClassName(typeof(TMvEngagementLetterModel)),
         "Engagement evaluation",
         1354,
         "{CF8BFC09-0844-4994-BEE4-6962B0746F80}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -183,7 +183,7 @@ namespace CountrySpecificEnuUnit
         )PlanningDataItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEventsAndObservationsPlanning2Model))),
+        TMd.ClassName(typeof(TMvEventsAndObservationsPlanning2Model)),
         "Significant events",
         1351,
         "{96DB7CD1-B733-4A5C-A12A-F240C2ABB34A}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -193,124 +193,124 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TSummaryCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TSummaryCompanyDescriptionModel)),
         "Description of the business/summary",
         1018,
         "{9CBDAC89-FCE4-4414-A80B-3D474355CBA6}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true), true), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TBusinessDescriptionModel))),
+        TMd.ClassName(typeof(TBusinessDescriptionModel)),
         "business",
         "Activities and business operations",
         914,
         "{0FB35BC5-4C43-4266-8D42-7551D61B7961}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TOwnerManagementDescriptionModel))),
+        TMd.ClassName(typeof(TOwnerManagementDescriptionModel)),
         "owner-and-management",
         "Stakeholders interests and general conditions",
         915,
         "{E1AE7843-CE7F-43B1-B47E-A0FF4DA0B26F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvKeyRatioModel))),
+        TMd.ClassName(typeof(TMvKeyRatioModel)),
         "Ratios",
         1165,
         "{28E899DD-7883-40D9-BA88-32A768CEE3C3}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "historical-development",
         "Historic/financial development",
         916,
         "{04E23631-CF28-4328-890C-38ECE9D30CA4}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "financial-situation",
         "Financial situation",
         952,
         "{25346112-F9EC-482B-B59F-C930E9C354E4}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "long-term-planning",
         "Long-term plans",
         917,
         "{E6869588-7EA3-4416-97E8-48ED8387A099}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "business-situation",
         "Market conditions and critical success factors",
         918,
         "{EC73C668-2649-45E2-8843-CB82CF6DF507}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "organization",
         "Organization",
         919,
         "{F3C7C091-140A-4D95-8B42-644F3223C220}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "personnel",
         "Personnel situation",
         920,
         "{5ADCA2FA-D9D3-4E04-A1D9-9F2DDF06FDB8}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "customers-and-sales",
         "Customers and sales",
         921,
         "{E7F93E40-5F3A-48F9-AF17-6E64E0A85DC9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "contractor-and-purchasing",
         "Suppliers and purchases",
         922,
         "{4185EC06-4AEC-4B73-AD0F-5A582E73ECBA}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "production-services",
         "Products/production/services",
         951,
         "{81956062-7436-4F4B-8B5E-0ADF811FB5A5}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "financial-control",
         "Accountancy and financial management",
         953,
         "{5675914F-85C4-41E3-98EA-C8CD2D551242}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TBookkeepingPrinciplesCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TBookkeepingPrinciplesCompanyDescriptionModel)),
         "Accounting principles and other matters",
         911,
         "{E7D3D0EE-29C1-4F19-BF0B-0D88F78507D2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TInformationSystemCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TInformationSystemCompanyDescriptionModel)),
         "IT systems",
         954,
         "{87A46439-2DE1-4F76-A7DD-438A9B53A601}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TPlainCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TPlainCompanyDescriptionModel)),
         "other",
         "Other knowledge about the company",
         955,
         "{7B18ABB3-4B8F-4DAB-9D04-852F23D11318}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvMaterialityNumberModel))),
+        TMd.ClassName(typeof(TMvMaterialityNumberModel)),
         "Materiality and tolerable error",
         1168,
         "{0FE2733A-CE54-40C3-964C-3049C5222EE2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TItEnvironmentCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TItEnvironmentCompanyDescriptionModel)),
         "Evaluating internal control on a company level",
         1321,
         "{FA24AD49-1F97-4E86-A67C-C3BA173EB432}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       CompanyDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TInregularityAndErrorsCompanyDescriptionModel))),
+        TMd.ClassName(typeof(TInregularityAndErrorsCompanyDescriptionModel)),
         "Evaluating the risk of fraud",
         1315,
         "{0B0012CD-7AA0-4229-BE89-C504D4CC6105}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -321,47 +321,47 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescriptionHeadModel))),
+        TMd.ClassName(typeof(TMvRoutineDescriptionHeadModel)),
         "head",
         "Description of flows of transactions with \"what could go wrongs\"",
         1355,
         "{B76488B0-B456-4078-8C72-AB91D6C1C3D6}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "PURCHASE",
         "Purchases",
         964,
         "{B6D95957-1371-4A6E-8EF5-833ADCE33FC9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "SALE",
         "Sales",
         965,
         "{ACE7BD0C-A098-43BF-AAD9-453706349263}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "SALARY",
         "Payroll",
         966,
         "{BBFC27C6-7C3E-4AD0-A122-E31A8F46E19B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "STOCK",
         "Inventory",
         1110,
         "{72A5C5C8-4D98-461C-8309-68E74E373FC5}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "PAYMENT",
         "Cash and bank accounts",
         967,
         "{137232C8-A4FF-431A-81B1-7A25F56015E2}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "OTHER",
         "Other processes",
         968,
@@ -369,21 +369,21 @@ namespace CountrySpecificEnuUnit
       // ACCOUNTING and IT-PROCESS set the first flag to true, unlike the other flows.
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "ACCOUNTING",
         "Financial statement close process",
         963,
         "{97588A67-7A27-4482-BC74-EEBDE72066C9}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescription_Model))),
+        TMd.ClassName(typeof(TMvRoutineDescription_Model)),
         "IT-PROCESS",
         "General IT controls",
         1316,
         "{B06352EC-82C4-46BB-B079-2904C5A9C494}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       GeneralRoutineDescriptionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRoutineDescriptionConsiderModel))),
+        TMd.ClassName(typeof(TMvRoutineDescriptionConsiderModel)),
         "consider",
         "Summary of internal control on transaction classes",
         1317,
@@ -396,41 +396,41 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvSummaryPlanningModel))),
+        TMd.ClassName(typeof(TMvSummaryPlanningModel)),
         "Audit strategy/summary (ASM)",
         1173,
         "{D0773E93-70D1-4AC7-80DC-FE5DE03D49A9}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true), true), true);
       PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRiskAnalysisPlanningModel))),
+        TMd.ClassName(typeof(TMvRiskAnalysisPlanningModel)),
         "Risk analysis",
         1363,
         "{2DC44B55-22F2-4E1D-9307-BB15F373FAA9}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEventsAndObservationsPlanningModel))),
+        TMd.ClassName(typeof(TMvEventsAndObservationsPlanningModel)),
         "Issues from prior year audits",
         1169,
         "{1F8D8DDC-75CA-486B-A282-29B9365AAD6F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       PlanningSummaryItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEvalEmphasisAndMethodPlanningModel))),
+        TMd.ClassName(typeof(TMvEvalEmphasisAndMethodPlanningModel)),
         "Other qualitative considerations",
         1171,
         "{9DA805FB-29A8-47E2-83C7-5B894F5D75E8}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvBudgetPlanningModel))),
+        TMd.ClassName(typeof(TMvBudgetPlanningModel)),
         "Audit budget",
         1172,
         "{BACDD4CF-6423-47AA-BC33-7DA8F431D501}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       PlanningSummaryItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvInstructionsPlanningModel))),
+        TMd.ClassName(typeof(TMvInstructionsPlanningModel)),
         "Instructions to/from other auditors",
         1318,
         "{B0DA4CEF-39B3-461C-9EF4-00C3BE63ECEA}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true);
       PlanningSummaryItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvSelectionPlanningModel))),
+        TMd.ClassName(typeof(TMvSelectionPlanningModel)),
         "Sampling tests and methods",
         1361,
         "{52DACA35-8497-4F36-9C97-FAACC9A08946}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -441,7 +441,7 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEvalOfMaterialityAndRiskPlanningModel))),
+        TMd.ClassName(typeof(TMvEvalOfMaterialityAndRiskPlanningModel)),
         "Combined risk assessment",
         1170,
         "{19F99288-442A-4C57-B34A-FA73E494E9FF}", true, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
@@ -458,7 +458,7 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvIncommingBalanceModel))),
+        TMd.ClassName(typeof(TMvIncommingBalanceModel)),
         "Incomming balance",
         "Opening balance",
         1345,
@@ -828,28 +828,28 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvClosingAuditHeadModel))),
+        TMd.ClassName(typeof(TMvClosingAuditHeadModel)),
         "head",
         "Program for general audit procedures",
         1342,
         "{FF09814C-C886-49AC-B435-A958D0913B31}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvBookkeepingCACheckListModel))),
+        TMd.ClassName(typeof(TMvBookkeepingCACheckListModel)),
         "bookkeeping-act",
         "Bookkeeping rules",
         0,
         "{912A25E8-B91A-4784-8914-42F53011C27B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvMoneyCACheckListModel))),
+        TMd.ClassName(typeof(TMvMoneyCACheckListModel)),
         "money-laundering",
         "The \"money laundering\" regulation",
         0,
         "{5CD1BE06-040C-4383-8DAD-689450CB8ABB}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEvaluationCACheckListModel))),
+        TMd.ClassName(typeof(TMvEvaluationCACheckListModel)),
         "evaluation-of-irregularity-and-errors",
         "Assessment of fraud and errors",
         0,
@@ -858,14 +858,14 @@ namespace CountrySpecificEnuUnit
       // from the fraud assessment entry above.
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEvaluationCACheckListModel))),
+        TMd.ClassName(typeof(TMvEvaluationCACheckListModel)),
         "communication",
         "Communication of audit matters",
         0,
         "{C89FD493-DCD3-4AD4-AA45-E3B49B42ED6A}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvRelatedCACheckListModel))),
+        TMd.ClassName(typeof(TMvRelatedCACheckListModel)),
         "related-party",
         "Related parties",
         0,
@@ -873,35 +873,35 @@ namespace CountrySpecificEnuUnit
       // This entry passes two integers, 0 and 0, using the constructor form seen at "Team
       // members".
       ClosingAuditItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvServiceCACheckListModel))),
+        TMd.ClassName(typeof(TMvServiceCACheckListModel)),
         "service-organization",
         "Service organizations",
         0,
         0,
         "{27E11E41-4685-43A2-9F18-421870EE882B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true);
       ClosingAuditItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvUsingCACheckListModel))),
+        TMd.ClassName(typeof(TMvUsingCACheckListModel)),
         "using-other-experts-work",
         "The work of related auditors and other auditors",
         0,
         "{2AEF1150-8E0B-43DE-BA53-7E99141242DD}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvEventCACheckListModel))),
+        TMd.ClassName(typeof(TMvEventCACheckListModel)),
         "event-after-the-balance-sheet-date",
         "Subsequent events",
         0,
         "{597CFCA2-3C8C-469B-BE24-29CC16952328}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvGoingCACheckListModel))),
+        TMd.ClassName(typeof(TMvGoingCACheckListModel)),
         "going-on-concern",
         "Going concern",
         0,
         "{439CFDA2-BE9B-4734-BBC3-C550FAC88A70}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, false, MvNavigationTreeUnit.TVisible.tvNextPos), true), true);
       ClosingAuditItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvStatementCACheckListModel))),
+        TMd.ClassName(typeof(TMvStatementCACheckListModel)),
         "written-statement-from-the-board-of-directors",
         "Management representations",
         0,
@@ -913,7 +913,7 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvAssessmentHeadModel))),
+        TMd.ClassName(typeof(TMvAssessmentHeadModel)),
         "head",
         "Review of the financial statements",
         0,
@@ -921,7 +921,7 @@ namespace CountrySpecificEnuUnit
         "{8F5878DC-382F-45CA-8AB8-82F2EA9B8DAE}", true, false, MvNavigationTreeUnit.TItemType.tmHead, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       AssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvAssessMModel))),
+        TMd.ClassName(typeof(TMvAssessMModel)),
         "assesm",
         "The board of directors report",
         0,
@@ -929,7 +929,7 @@ namespace CountrySpecificEnuUnit
         "{396D5E57-5C0B-47BD-9D4B-664CCFF2A38B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       AssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvAccountingNoteModel))),
+        TMd.ClassName(typeof(TMvAccountingNoteModel)),
         "accounting-note",
         "The financial statements",
         0,
@@ -937,21 +937,21 @@ namespace CountrySpecificEnuUnit
         "{2D32F5B1-1201-499E-853C-95AA837362C5}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       AssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvNoteModel))),
+        TMd.ClassName(typeof(TMvNoteModel)),
         "note",
         "The notes to the financial statements",
         0,
         0,
         "{CF7EB761-0FE7-4C20-B07E-03087E0F50AF}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       AssessorItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvCashFlowModel))),
+        TMd.ClassName(typeof(TMvCashFlowModel)),
         "cashflow",
         "Cash flow",
         0,
         0,
         "{8A9D47A1-9A1B-4D02-BAF1-022F106304B5}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true);
       AssessorItem.AddModel(new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvKoncernModel))),
+        TMd.ClassName(typeof(TMvKoncernModel)),
         "koncern",
         "Group review",
         0,
@@ -962,7 +962,7 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvReviewAccountsHeadModel))),
+        TMd.ClassName(typeof(TMvReviewAccountsHeadModel)),
         "head",
         "Review of the tax report and related documents",
         1350,
@@ -971,7 +971,7 @@ namespace CountrySpecificEnuUnit
       FinalAssessorItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvReviewAccountsMModel))),
+        TMd.ClassName(typeof(TMvReviewAccountsMModel)),
         "Accounts",
         "Review",
         0,
@@ -988,32 +988,32 @@ namespace CountrySpecificEnuUnit
         )TreeItem.AddModel(
         TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvSummaryReviewHeadModel))),
+        TMd.ClassName(typeof(TMvSummaryReviewHeadModel)),
         "Conclusion",
         1356,
         "{CE1689C6-E175-487F-B1F0-7A2B5F1C297D}", true, true, MvNavigationTreeUnit.TItemType.tmHead, true), true), true);
       ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvErrorNotationSummaryModel))),
+        TMd.ClassName(typeof(TMvErrorNotationSummaryModel)),
         "total-error",
         "Summary of audit differences",
         1360,
         "{15414AD5-3CD9-4C64-8AAF-7F7C43726413}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true, MvNavigationTreeUnit.TVisible.tvNothing), true), true);
       ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvKeyRatioSummaryReviewModel))),
+        TMd.ClassName(typeof(TMvKeyRatioSummaryReviewModel)),
         "Ratio analysis",
         1358,
         "{4A20083F-2D6D-4C67-9AFA-5D7B8A0C850F}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvSummaryReviewOneModel))),
+        TMd.ClassName(typeof(TMvSummaryReviewOneModel)),
         "Summary of audit procedures",
         1343,
         "{E8E97DB5-22E0-43FA-AE92-185C780FE27B}", false, false, MvNavigationTreeUnit.TItemType.tmNothing, true), true), true);
       ConclusionItem.AddModel(TEnuCountrySpecific.SetSmallDocumentation
         (new MvNavigationTreeUnit.TMvFormItemMd(
-        TMd.ClassName(TMd.MetaOf(typeof(TMvFirstEACheckListModel))),
+        TMd.ClassName(typeof(TMvFirstEACheckListModel)),
         "reviewing-audit-summery",
         "Summary review memorandum",
         0,
