@@ -1,5 +1,5 @@
 // MvAssessmentUnit (001): the shared instances of the assessment models' class references (MvAssesmTopUnit.2.cs's metaclasses)
-// and the names (ta, tb) the assessment model files give them.
+// and the names (ta, tb, sy, tc) the assessment model files give them.
 namespace MvAssessmentUnit
 {
   partial class TMvAssessmentModel { partial class TMvAssessmentModelMeta { internal static TMvAssessmentModelMeta bzx; } }
@@ -9,4 +9,6 @@ namespace MvAssessmentUnit
     public static class tb { public static TMvAssessment_ModelMeta bzz => TMvAssessment_ModelMeta.bzz; }
   }
   partial class TMvAssessMModel { public static class ta { public static TMvAssessMModelMeta bzy => TMvAssessMModelMeta.bzy; } }
+  partial class TMvAssessmentHeadModel { public static class sy { public static TMvAssessmentHeadModelMeta bzw => TMvAssessmentHeadModelMeta.bzw; } }
+  partial class TMvAccountingNoteModel { public static class tc { public static TMvAccountingNoteModelMeta caa => TMvAccountingNoteModelMeta.caa; } }
 }

@@ -3,6 +3,6 @@ namespace MvCalculationUnit
 {
   partial class TExprCalculation
   {
-    public class MetaTExprCalculation : Borland.Delphi.__na21253d601aa31a4612b438b { public MetaTExprCalculation() { FInstanceTypeHandle = typeof(TExprCalculation).TypeHandle; } }
+    public class MetaTExprCalculation : Borland.Delphi._TClass { public MetaTExprCalculation() { FInstanceTypeHandle = typeof(TExprCalculation).TypeHandle; } }
   }
 }

@@ -57,7 +57,7 @@ namespace MvAssessmentHeadFrameUnit
         aGridMd.DeleteAllRows();
         // The template file name is built from two form ids joined by "-" and ending in ".xcl",
         // rather than from this form's own Id.
-        MvAssessmentUnit.TMvAssessmentModel.LoadTemplateFile(FFormData.ClassType() as MvAssessmentUnit.TMvAssessmentModel.sz, 
+        MvAssessmentUnit.TMvAssessmentModel.LoadTemplateFile(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(FFormData) as MvAssessmentUnit.TMvAssessmentModel.sz, 
                                                              String.Concat(MvAssessmentUnit.TMvAssessMModel.ta.bzy.HardCodedFormId(), "-", MvAssessmentUnit.TMvAssessmentHeadModel.sy.bzw.HardCodedFormId(),
                                                              ".xcl"), FFormData);
         ConclusionTextMvMemo.SetFocus();

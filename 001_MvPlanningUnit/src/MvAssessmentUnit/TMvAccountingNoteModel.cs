@@ -13,7 +13,7 @@ namespace MvAssessmentUnit {
     /// The form id is used as the template name, so the matching .xcl file must carry that id.
     /// </summary>
     public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] String FormCaption) {
-      AssessmentPageFactory(MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((tc)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId());
+      AssessmentPageFactory(MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((TMvAccountingNoteModelMeta)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId());
     }
 
     public TMvAccountingNoteModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) {

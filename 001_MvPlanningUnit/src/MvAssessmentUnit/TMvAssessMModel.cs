@@ -14,7 +14,7 @@ namespace MvAssessmentUnit {
     /// field and the "checklist" grid.
     /// </summary>
     public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] String FormCaption) {
-      AssessmentPageFactory(MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((ta)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId());
+      AssessmentPageFactory(MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd, ((TMvAssessMModelMeta)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId());
     }
 
     public TMvAssessMModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) {

@@ -38,7 +38,7 @@ namespace MvAssessmentUnit {
       AddModel(new TBoolMd("add-to-letter-conclusion", false, true), true);
       // The template name joins the M form's id and this head form's id with a hyphen;
       // LoadTemplateFile matches this exact name to fill "checklisten" instead of "checklist".
-      LoadTemplateFile(sz.bzx, TMvAssessMModel.ta.bzy.HardCodedFormId()+ "-" +((sy)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId()+".xcl", this);
+      LoadTemplateFile(sz.bzx, TMvAssessMModel.ta.bzy.HardCodedFormId()+ "-" +((TMvAssessmentHeadModelMeta)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)).HardCodedFormId()+".xcl", this);
     }
 
     public TMvAssessmentHeadModel(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd) {

@@ -60,7 +60,7 @@ namespace MvAssessmentViewUnit
         if (aGridMd != null)
         aGridMd.DeleteAllRows();
         // The template file is named after this form's Id with the ".xcl" extension.
-        MvAssessmentUnit.TMvAssessmentModel.LoadTemplateFile(FFormData.ClassType() as MvAssessmentUnit.TMvAssessmentModel.sz, 
+        MvAssessmentUnit.TMvAssessmentModel.LoadTemplateFile(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(FFormData) as MvAssessmentUnit.TMvAssessmentModel.sz, 
                                                              String.Concat(FFormData.Id, ".xcl"), FFormData);
         MvMemo2.SetFocus();
       } //if

@@ -680,7 +680,7 @@ namespace MvAuditStepViewUnit
 			int Ofs = 0;
 			// For version 101 templates on account items, the check list skips the first 6
 			// assertion models, so the list index is shifted by 6 to reach the model.
-			if (TAuditStepHandler.GetAuditStepVersion(this.FAppStorageUnit) == TAuditStepTempVersion.astvVer101) if (TAccountManager.GetPostAccountType(TAccountManager.hp.bov, this.FAppStorageUnit, this.FPost) == TAccountType.atAccount) Ofs = 6; else Ofs = 0; else Ofs = 0;
+			if (TAuditStepHandler.GetAuditStepVersion(this.FAppStorageUnit) == TAuditStepTempVersion.astvVer101) if (TAccountManager.GetPostAccountType(TAccountManager.hp.bov, this.FAppStorageUnit, this.FPost) == TPostAccountType.pacBalance) Ofs = 6; else Ofs = 0; else Ofs = 0;
 			TMd Md = null;
 			string PostTypeRef = "";
 			Md = TAuditStepHandler.FindPostTypeModel(this.FAppStorageUnit, this.FPost, 1);

@@ -90,7 +90,7 @@ namespace MvClosingAuditCheckListUnit
             TopPanelFrameUnit.TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh,
                 this, "", "", (double) (0.0), false);
             if (!string.IsNullOrEmpty(XclFileName))
-                CheckListFrameUnit.TCheckListFrame.EstablishModels(CheckListFrameUnit.TCheckListFrame.rw.byu,
+                CheckListFrameUnit.TCheckListFrame.EstablishModels(
                     this, XclFileName, false);
         }
 

@@ -996,7 +996,7 @@ namespace MvCompanyDescriptionViewUnit {
           // FLastIndex is passed by ref and may be changed by the model. When it changes, other
           // rows may have changed their disabled state too, so the whole grid is repainted.
           OldLastIndex = this.FLastIndex;
-          result = global::MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.IsDisabledRow(this.FFormData.ClassType() as global::MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.TClassRef, this.FAppStorageUnit, ARow, ref AnswerStr, ref this.FLastIndex);
+          result = global::MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.IsDisabledRow(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this.FFormData) as global::MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.iv, this.FAppStorageUnit, ARow, ref AnswerStr, ref this.FLastIndex);
           if (this.FLastIndex != OldLastIndex) {
             this.CompanyMvEndless.Invalidate();
           }
@@ -1008,7 +1008,7 @@ namespace MvCompanyDescriptionViewUnit {
               // TempClick is cleared after use, so one click forces exactly one fresh lookup.
               if ( this.TempClick || ARow != this.TempARow ) {
                 OldLastIndex = this.FLastIndex;
-                result = global::MvCompanyDescriptionUnit.TCustomerKnowledgeDescriptionModel.IsDisabledRow(this.FFormData.ClassType() as global::MvCompanyDescriptionUnit.TCustomerKnowledgeDescriptionModel.TClassRef, this.FAppStorageUnit, ARow, ref AnswerStr, ref this.FLastIndex);
+                result = global::MvCompanyDescriptionUnit.TCustomerKnowledgeDescriptionModel.IsDisabledRow(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this.FFormData) as global::MvCompanyDescriptionUnit.TCustomerKnowledgeDescriptionModel.ja, this.FAppStorageUnit, ARow, ref AnswerStr, ref this.FLastIndex);
                 if (this.FLastIndex != OldLastIndex) {
                   this.CustomerKnowledgeMvEndless.Invalidate();
                 }

@@ -13,6 +13,7 @@ namespace ReTypes
         /// </summary>
         astvVer100,
         astvVer101,
+        astvVer99, // a template older than 1.0.0 (MvAuditStepView); GetAuditStepVersion does not return it
         astvNo // no audit step template yet (TemplateGuideFormUnit)
     }
     /// <summary>
