@@ -9,6 +9,6 @@ namespace MvDescriptionListUnit
   partial class TAI_PartnerStanding { public class Meta : MvDescriptionListUnit.TMvDescriptionListModel.qs { public Meta() { FInstanceTypeHandle = typeof(TAI_PartnerStanding).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
   partial class TAI_SelfInterest { public class Meta : MvDescriptionListUnit.TMvDescriptionListModel.qs { public Meta() { FInstanceTypeHandle = typeof(TAI_SelfInterest).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
   partial class TAI_SummaryJudgement { public class Meta : MvDescriptionListUnit.TMvDescriptionListModel.qs { public Meta() { FInstanceTypeHandle = typeof(TAI_SummaryJudgement).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
-  partial class TAI_VestedInterest { public class Meta : MvDescriptionListUnit.TMvDescriptionListModel.qs { public Meta() { FInstanceTypeHandle = typeof(TAI_VestedInterest).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+  partial class TAI_VestedInterest { public class Meta : MvDescriptionListUnit.TMvDescriptionListModel.qs { public Meta() { FInstanceTypeHandle = typeof(TAI_VestedInterest).TypeHandle; } public static readonly Meta Instance = new Meta(); } public static class qu { public static Meta bxs => Meta.Instance; } }
   partial class TMvDescriptionListModel { public static new class Meta { public static TMvDescriptionListModel.qs Instance => TMvDescriptionListModel.qs.bxq; } }
 }

@@ -208,11 +208,11 @@ namespace AuditReportSveDocumentUnit
 			AuditReportModel = GetAuditReportModel(Self, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), Meta.Instance.HardCodedFormId());
 			if (AuditReportModel != null)
  {
-				Result = AuditReportSveFrameUnit.TAuditReportSveFrame.TemplateGuidFromCompanyType(AuditReportSveFrameUnit.TAuditReportSveFrame.MetaClass.Instance, AppStorageUnit, AuditReportModel);
+				Result = AuditReportSveFrameUnit.TAuditReportSveFrame.TemplateGuidFromCompanyType(null, AppStorageUnit, AuditReportModel);
 			}
 			else
  {
-				Result = AuditReportSveFrameUnit.TAuditReportSveFrame.TemplateGuidFromCompanyType(AuditReportSveFrameUnit.TAuditReportSveFrame.MetaClass.Instance, GetDefaultCompanyType(Self, AppStorageUnit));
+				Result = AuditReportSveFrameUnit.TAuditReportSveFrame.TemplateGuidFromCompanyType(null, GetDefaultCompanyType(Self, AppStorageUnit));
 			}
 			return Result;
 		}

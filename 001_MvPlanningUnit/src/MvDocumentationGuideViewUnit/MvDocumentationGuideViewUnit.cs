@@ -80,7 +80,7 @@ namespace MvDocumentationGuideViewUnit {
                 // If the checklist model is not found, the deletion is skipped and the reload
                 // still runs.
                 Grid_Md?.DeleteAllRows();
-                FFormData.LoadQuestionList(MvDocumentationGuideUnit.TMvDocumentationGuideModel.QuestionFilePath(Borland.Delphi.Units.System.Cast<MvDocumentationGuideUnit.TMvDocumentationGuideModel.hu>(FFormData)));
+                FFormData.LoadQuestionList(MvDocumentationGuideUnit.TMvDocumentationGuideModel.QuestionFilePath(Borland.Delphi.Units.System.Cast<MvDocumentationGuideUnit.TMvDocumentationGuideModel.MetaTMvDocumentationGuideModel>(FFormData)));
                 this.NotationMvMemo.SetFocus();
             }
         }
@@ -216,7 +216,7 @@ namespace MvDocumentationGuideViewUnit {
                     R = new TRadioButton(this);
                     R.Parent = DocLimitationPanel;
                     R.SetBounds(8, ((i * 15) + extraV), 400, 15);
-                    R.Tag = ((System.Object)(Borland.Vcl.VariantHelper.op_Implicit(i)));
+                    R.Tag = i;
                     R.Caption = CountrySpecific.AmountOfDocumentationId(i, false);
                     // The button matching the stored value is checked, and the comparison ignores
                     // case. If no entry matches, no button is checked.
@@ -305,7 +305,7 @@ namespace MvDocumentationGuideViewUnit {
         public string GetHelpId() {
             string HelpId;
             string Id = default(string);
-            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, Borland.Vcl.TControl.ClassName(((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.Cast<TMvDocumentationGuideFrame.xf>(this)))), 0, out Id)) {
+            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, Borland.Vcl.TControl.ClassName(((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.Cast<TMvDocumentationGuideFrame.Meta>(this)))), 0, out Id)) {
                 HelpId = Id;
             }
             else {

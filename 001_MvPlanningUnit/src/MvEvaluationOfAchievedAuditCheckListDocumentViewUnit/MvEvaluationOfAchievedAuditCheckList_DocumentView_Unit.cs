@@ -87,7 +87,7 @@ namespace MvEvaluationOfAchievedAuditCheckListDocumentViewUnit
 					modelGridEvaluationOfAchievedAuditCheckList.DeleteAllRows();
 
 				// The template file name is the form's Id followed by ".xcl".
-				TMvEvaluationOfAchievedAuditCheckListModel.LoadTemplateFile(TObjectHelper.ClassType(FFormData) as TMvEvaluationOfAchievedAuditCheckListModel.TL,
+				TMvEvaluationOfAchievedAuditCheckListModel.LoadTemplateFile(TObjectHelper.ClassType(FFormData) as TMvEvaluationOfAchievedAuditCheckListModel.TMeta,
 					FFormData.Id.ToString() + ".xcl", FFormData);
 				MvMemo1.SetFocus();
 			}
@@ -222,7 +222,7 @@ namespace MvEvaluationOfAchievedAuditCheckListDocumentViewUnit
 		{
 			// The model is read from the "/root/years[1]/" entry for the same form Id; if it is
 			// not found, nothing changes.
-			TMd conclusionMd = TMvEvaluationOfAchievedAuditCheckListModel.GetEvaluationOfAchievedAuditCheckListModel(TMvEvaluationOfAchievedAuditCheckListModel.TL.AuditRoot, (TBaseAppStorageUnit)FAppStorageUnit, "/root/years[1]/", ((TAuditFormMd)FFormData).Id);
+			TMd conclusionMd = TMvEvaluationOfAchievedAuditCheckListModel.GetEvaluationOfAchievedAuditCheckListModel(TMvEvaluationOfAchievedAuditCheckListModel.TMeta.Instance, (TBaseAppStorageUnit)FAppStorageUnit, "/root/years[1]/", ((TAuditFormMd)FFormData).Id);
 			if (conclusionMd != null)
 			{
 				conclusionMd = conclusionMd.GetModelWithAddress(aAddress);

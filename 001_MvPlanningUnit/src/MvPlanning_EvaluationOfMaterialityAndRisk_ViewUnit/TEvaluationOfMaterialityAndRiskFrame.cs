@@ -232,7 +232,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       TPostsMaterialityEvaluation PostsMaterialityEval;
       TRiskGuideOptions Options = default(TRiskGuideOptions);
 
-      if (TRiskGuideForm.ShowDlg(TRiskGuideForm.MetaTRiskGuideForm.Instance, FAppStorageUnit, ref Options))
+      if (TRiskGuideForm.ShowDlg(null, FAppStorageUnit, ref Options))
       {
         // Both lists are filled once and shared by every step below. This lets all the automatic
         // updates work from the same balances.
@@ -1480,7 +1480,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       LimitForEssentialPostFloatMvEdit.Color = TColorStyle.GetDisabledColor(TColorStyle.MetaTColorStyle.Instance);
       // The limit is read from the materiality-number form for year 1, under its
       // limit-balance-sheet-item field.
-      LimitForEssentialPostFloatMvEdit.Address = CompDataUnit.TCompData.MakeYearsStr(1) + TMvMaterialityNumberModel.MetaTMvMaterialityNumberModel.Instance.GroupString() + "/" + TMvMaterialityNumberModel.MetaTMvMaterialityNumberModel.Instance.HardCodedFormId() + "/" + "limit-balance-sheet-item";
+      LimitForEssentialPostFloatMvEdit.Address = CompDataUnit.TCompData.MakeYearsStr(1) + TMvMaterialityNumberModel.Meta.Instance.GroupString() + "/" + TMvMaterialityNumberModel.Meta.Instance.HardCodedFormId() + "/" + "limit-balance-sheet-item";
 
       UpdateRisksAreSetOnAccountClaim();
 

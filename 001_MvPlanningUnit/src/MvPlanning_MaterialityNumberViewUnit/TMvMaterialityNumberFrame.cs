@@ -108,7 +108,7 @@ namespace MvPlanning_MaterialityNumberViewUnit
                     IntMvEdit4.SetFocus();
                     // Unlike the other dialogs, this one also reads and returns overall working
                     // materiality.
-                    if (MideTec.TAptaISAForm.ShowDlg(MideTec.TAptaISAForm.ly.bta, FAppStorageUnit,
+                    if (MideTec.TTellanexISAForm.ShowDlg(MideTec.TTellanexISAForm.ly.bta, FAppStorageUnit,
                         ModelView.GetModel(""), FloatMvEdit1.Value, out frmData1Float, CalculatedFloatMvEdit.Value,
                         out frmData2Float, OverallWorkMateriality_FloatMvEdit.Value, out frmData3Float))
                     {

@@ -1,0 +1,5 @@
+// MvRoutineDescriptionUnit (001): the consider model's class reference under the name the planning frames use (mq.btr).
+namespace MvRoutineDescriptionUnit
+{
+  partial class TMvRoutineDescriptionConsiderModel { public static class mq { public static Meta btr => Meta.Instance; } }
+}
