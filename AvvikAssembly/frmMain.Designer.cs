@@ -1,6 +1,6 @@
 // 003's frmMain (UserControl) calls InitializeComponent and has no designer file: rebuilt from 002's
 // frmMain.2.designer.cs (same controls; chk_section_2/3_BR/RR are CheckBoxes here) without the Form-only settings, the notes and spell-check controls
-// and their KeyUp handlers, plus 003's going-concern ("fortsatt drift") text box, its label and result boxes.
+// and their KeyUp handlers, plus 003's going-concern ("fortsatt drift") text box, its label and result boxes, and Section6_MsgBox.
 namespace AvvikRB
 {
     partial class frmMain
@@ -726,6 +726,12 @@ namespace AvvikRB
             this.groupBox2.Controls.Add(this.radio_section6_ansvarsfrihet_not_ok);
             this.groupBox2.Controls.Add(this.radio_section6_ansvarsfrihet_neither_ok_or_not);
             this.groupBox2.Controls.Add(this.radio_section6_ansvarsfrihet_ok);
+            this.Section6_MsgBox = new System.Windows.Forms.RichTextBox(); // 003's discharge alert (its text is not in the repository)
+            this.Section6_MsgBox.Location = new System.Drawing.Point(260, 40);
+            this.Section6_MsgBox.Size = new System.Drawing.Size(430, 42);
+            this.Section6_MsgBox.ReadOnly = true;
+            this.Section6_MsgBox.Visible = false;
+            this.groupBox2.Controls.Add(this.Section6_MsgBox);
             this.groupBox2.Location = new System.Drawing.Point(11, 168);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(700, 88);

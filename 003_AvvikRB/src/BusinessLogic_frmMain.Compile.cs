@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Collections;
 using VIBlend.WinForms.Controls;
 
-using AuditDelphiAssembly;
 
 namespace AvvikRB
 {

@@ -9,8 +9,6 @@ using System.Runtime.CompilerServices;
 using System.Management;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using MvControls;
-using AuditDelphiAssembly;
 
 namespace AvvikRB
 {

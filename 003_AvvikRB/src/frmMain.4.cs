@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MvControls1_0_R_Assembly;
 
 
 namespace AvvikRB

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VIBlend.WinForms.Controls;
 using VIBlend.Utilities;
-using MvControls;
 
 
 namespace AvvikRB

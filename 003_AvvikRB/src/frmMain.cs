@@ -9,7 +9,6 @@ using System.Resources;
 using System.Diagnostics;
 using System.Xml;
 using System.Xml.XPath;
-using AuditDelphiAssembly;
 using CompDataUnit;
 using AuditStorageUnit;
 namespace AvvikRB 
