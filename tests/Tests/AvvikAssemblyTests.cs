@@ -1,0 +1,98 @@
+extern alias avvik003;
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using AuditStorageUnit;
+using CompDataUnit;
+using MvModelUnit;
+using QualifiedOpininionHandlerUnit;
+using Xunit;
+using frmMain = avvik003::AvvikRB.frmMain;
+
+// 003 AvvikAssembly: the wizard as the control 073 hosts; it reads the company data from the active audit storage and
+// saves its texts back into it. Built with -p:With001=true -p:With003=true only (it needs 001's TAuditApp).
+public class AvvikAssemblyTests
+{
+    static TAuditStorageUnit Storage;
+    class Host : AuditAppUnit.TAuditApp { } // the abstract application with its own behaviour (073's WPF one does not run on Mono)
+
+    static frmMain Open()
+    {
+        AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+        if (AuditAppUnit.Units.AuditAppUnit.AuditApp == null)
+            AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host();
+        Storage = AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit;
+        TCompData.SetFirmName(Storage, "Test AB");
+        TCompData.SetCompanyIdNo(Storage, "556677-8899");
+        TCompData.SetFinancialYear(Storage, "2023-01-01", "2023-12-31");
+        // The audit report form's data, with the qualified-opinion blocks under it, as LaunchDialog makes them
+        TMd report = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel), Storage.GetTreeModel(true)).FormDataNeeded();
+        TQualifiedOpininionHandler.EstablishBasicMd(TQualifiedOpininionHandler.Meta.Instance, report);
+        return new frmMain();
+    }
+
+    static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+    static void Errors(frmMain f, string text)
+    {
+        Get<RadioButton>(f, "radio_section1_errors").Checked = true;
+        Get<TextBox>(f, "txt_section1").Text = text;
+    }
+
+    [Fact]
+    public void ReadsCompanyDataFromTheAuditStorage()
+    {
+        using (var f = Open())
+        {
+            Assert.Equal("556677-8899", Get<TextBox>(f, "txtOrgNo").Text);
+            Assert.Equal("Test AB", Get<TextBox>(f, "txtCompanyName").Text);
+            Assert.Equal("2023-01-01", Get<TextBox>(f, "txtYearStartDate").Text);
+            Assert.Equal("2023-12-31", Get<TextBox>(f, "txtYearEndDate").Text);
+        }
+    }
+
+    [Fact]
+    public void GoingConcernGetsItsOwnBlockInTheResult()
+    {
+        using (var f = Open())
+        {
+            Get<RadioButton>(f, "radio_section4_need_for_information").Checked = true;
+            Get<TextBox>(f, "txt_section4_fortsatt_drift").Text = "Bolagets kortfristiga skulder överstiger dess tillgångar.";
+            Call(f, "SetResult");
+            Assert.Equal("Väsentlig osäkerhetsfaktor avseende antagandet om fortsatt drift", Get<TextBox>(f, "result_1FortsattDriftR").Text);
+            Assert.Equal("Bolagets kortfristiga skulder överstiger dess tillgångar.", Get<TextBox>(f, "result_1FortsattDriftT").Text);
+        }
+    }
+
+    [Fact]
+    public void AutoGenerateTextWritesTheNotes()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "avvikassembly-notes.txt");
+        using (var f = Open())
+        {
+            Errors(f, "Varulagret är övervärderat.");
+            f.AutoGenerateText(path);
+            Assert.Contains("Varulagret är övervärderat.", File.ReadAllText(path, System.Text.Encoding.GetEncoding(1252)));
+        }
+    }
+
+    [Fact]
+    public void CloseSavesTheTextBlocksIntoTheAuditStorage()
+    {
+        using (var f = Open())
+        {
+            bool closed = false;
+            f.CloseFormEvent += (s, e) => closed = true;
+            Errors(f, "Varulagret är övervärderat.");
+            Call(f, "btnClose_Click", null, EventArgs.Empty);
+            TMd q = MvUtilsUnit.TMvUtil.GetModel(Storage, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
+            Assert.Equal("Grund för uttalande med reservation", ((TStrMd)q.FindModel("m1-textblock", false)).Value);
+            Assert.True(((TBoolMd)q.FindModel("m1-use-block", false)).Value);
+            Assert.Contains("Varulagret är övervärderat.", ((TStrMd)q.FindModel("m2-textblock", false)).Value);
+            Assert.Contains("Varulagret är övervärderat.", ((TStrMd)q.FindModel("user-input", false)).Value);
+            Assert.True(closed);
+        }
+    }
+}
