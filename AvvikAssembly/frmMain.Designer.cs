@@ -1156,6 +1156,7 @@ namespace AvvikRB
             this.txt_section4_fortsatt_drift.Name = "txt_section4_fortsatt_drift";
             this.txt_section4_fortsatt_drift.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txt_section4_fortsatt_drift.Size = new System.Drawing.Size(685, 71);
+            this.txt_section4_fortsatt_drift.Text = this.FortsDriftDefaultText; // the box starts with the default Reset puts back
             this.txt_section4_fortsatt_drift.Click += new System.EventHandler(this.SetDirty);
             this.txt_section4_fortsatt_drift.TextChanged += new System.EventHandler(this.txt_section4_fortsatt_drift_TextChanged);
             this.tab_resultat_del1.Controls.Add(this.result_1FortsattDriftT);
