@@ -465,7 +465,7 @@ namespace Borland.Vcl
   {
     public TToolBar(Component AOwner) : base(AOwner) { }
     public int ButtonHeight = 22, ButtonWidth = 23, Indent; public bool Flat = true, ShowCaptions, List, Wrapable = true, Transparent, EdgeInner;
-    public TImageList Images, DisabledImages, HotImages;
+    public TCustomImageList Images; public TImageList DisabledImages, HotImages;
     public int ButtonCount { get { int n = 0; foreach (var c in FControls) if (c is TToolButton) n++; return n; } }
   }
 

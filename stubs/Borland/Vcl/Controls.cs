@@ -124,7 +124,9 @@ namespace Borland.Vcl
       public __n217e352e9b8b2769e62aaf87() { FInstanceTypeHandle = typeof(THintWindow).TypeHandle; }
     }
     public THintWindow(Component AOwner) : base(AOwner) { } public virtual void ActivateHint(TRect Rect, string AHint) { Caption = AHint; } public virtual TRect CalcHintRect(int MaxWidth, string AHint, object AData) { return new TRect(0, 0, System.Math.Min(MaxWidth, (AHint ?? "").Length * 7), 16); } public void ReleaseHandle() { } }
-  public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; }
+  public struct TCreateParams { public string Caption; public int Style, ExStyle, X, Y, Width, Height; public IntPtr WndParent; public TWndClassInfo WindowClass; }
+  /// <summary>The window class part of TCreateParams (its class style bits, CS_...).</summary>
+  public struct TWndClassInfo { public uint style; }
 
   /// <summary>TConstraintSize: the integer type of the size constraints (casts to and from int).</summary>
   public struct TConstraintSize { int v; public static implicit operator int(TConstraintSize c) { return c.v; } public static implicit operator TConstraintSize(int i) { return new TConstraintSize { v = i }; } }
@@ -433,6 +435,7 @@ namespace Borland.Vcl.Units
     public static TMouse Mouse = new TMouse();
     public static TCustomForm GetParentForm(TControl Control) { return TWinControl.GetParentForm(Control); }
     public static TWinControl FindControl(IntPtr Handle) { return null; }
+    public static TWinControl FindVCLWindow(TPoint Pos) { return null; }
     public static void __NamespaceInitializer__() { }
   }
 }

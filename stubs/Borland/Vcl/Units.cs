@@ -21,6 +21,8 @@ namespace Borland.Vcl
   }
   /// <summary>Delphi's integer width subrange: converts to and from int.</summary>
   public struct TWidth { readonly int V; TWidth(int v) { V = v; } public static implicit operator TWidth(int v) { return new TWidth(v); } public static implicit operator int(TWidth t) { return t.V; } }
+  /// <summary>TypInfo's set of type kinds that GetPropInfo may filter by (callers pass the empty set: any kind).</summary>
+  [Flags] public enum TTypeKinds { }
 }
 namespace Borland.Vcl.Messages { internal static class MessagesUnitMarker { } }
 namespace Borland.Vcl.Stdctrls { internal static class StdctrlsUnitMarker2 { } }
