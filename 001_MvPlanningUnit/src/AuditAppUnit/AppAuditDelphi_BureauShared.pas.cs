@@ -336,7 +336,7 @@ namespace AuditAppUnit
         {
             TLog.Msg(TLog.ev.bmb, "{FB1997D7-774F-410D-9723-D25B4ADEA1FA}", TLogLevel.llState, TLogType.ltInfo, "start");
 
-            MetaData["BaseId"] = Borland.Vcl.Units.SysUtils.IntToStr(CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId.Data);
+            MetaData["BaseId"] = CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId.ToString();
             MetaData["FileVersion"] = this.FVersion.Internal.ToString();
             MetaData.Password = "";
             MetaData.Description = GetStorageDescription(this.FWriteAuditStorageUnit);

@@ -17,6 +17,7 @@ namespace AuditAppUnit
     using CYVEVIAMessagesUnit;
     using CyveviaSystemTypes;
     using CyveviaSystemUtils;
+    using Cyvevia.Security;
     using NavigationViewInterface;
     using ReCustomerinfoUnit;
     using SieImportUnit;

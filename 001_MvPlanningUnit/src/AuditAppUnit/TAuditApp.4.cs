@@ -603,7 +603,7 @@ namespace AuditAppUnit
 				TempUserName = "MASTER";
 			// The extension is the application id plus "~" for the live auto-store file or "_" for
 			// its backup, so both sets share one folder but never match the same mask.
-			Result = new string(CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId.Data) + Borland.Vcl.Units.StrUtils.IfThen(AutoStoreBackup, "_", "~");
+			Result = CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId.ToString() + Borland.Vcl.Units.StrUtils.IfThen(AutoStoreBackup, "_", "~");
 			if (Number < 0)
 				return AuditBasicUnit.TAuditBasic.AddFileNameToPath(OptionsUnit.TOptions.GetInstance().GetAutoStorePath(), TempUserName + "_*" + "." + Result);
 			else

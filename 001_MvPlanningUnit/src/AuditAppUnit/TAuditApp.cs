@@ -402,7 +402,7 @@ namespace AuditAppUnit
               tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.AskTryConnectToBureau();
             else
               if (TmpState == TServerState.Network)
-                TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger.ServerState = TiConnectNetworkFailedFormUnit.TTiConnectNetworkFailedForm.ShowDialog(TiConnectNetworkFailedFormUnit.TTiConnectNetworkFailedForm.v.c_onnect__y_login__t_nknown);
+                TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger.ServerState = TiConnectNetworkFailedFormUnit.TTiConnectNetworkFailedForm.ShowDialog(TiConnectNetworkFailedFormUnit.TTiConnectNetworkFailedForm.MetaClass.Instance);
               else
                 TMEPMessages.ErrMsg(TErrMsgKind.ErrorMsg, 851, "Uppstart av kopplingen till Klient gick fel. Revisionsprogrammet har, för att kunna starta, plockat bort kopplingen till Klient. Kopplingen hittar du under Verktyg/Inställningar.", "", "");
         // The state in effect, not the requested one, is written whether or not the connection

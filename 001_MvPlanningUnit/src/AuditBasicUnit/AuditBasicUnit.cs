@@ -121,7 +121,7 @@ namespace CopyAllDlgUnit
       bool Result;
       TCopyAllDlg CopyAllDlg;
       {
-        TDlgCopyAllFrame Obj = new TDlgCopyAllFrame();
+        HistoryContext Obj = new HistoryContext();
         Obj.FromHistId = FromHistId;
         CopyAllDlg = new TCopyAllDlg(null);
         try

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 namespace AuditStorageUnit
 {
     [Borland.Delphi.TUnitNameAttribute("AuditStorageUnit")]
-    public class TAuditStorageUnit : BaseAppStorageUnit.TBaseAppStorageUnit, TaStatementUnit.IAppData
+    public partial class TAuditStorageUnit : BaseAppStorageUnit.TBaseAppStorageUnit, TaStatementUnit.IAppData
     {
         internal bool FAutoWriteFailed;
         internal MainAccountListUnit.IMainAccountList FMainAccountList;

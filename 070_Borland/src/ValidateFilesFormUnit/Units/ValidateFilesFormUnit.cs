@@ -235,7 +235,8 @@ namespace FileSelectionDlgUnit
 		ftCompanyGroup = 2,
 		ftDocument = 3,
 		ftTax = 4,
-		ftTransactionAnalysis = 5
+		ftTransactionAnalysis = 5,
+		ud_LocalAndNetwork = ftAudit, ftPapersBookedFromFileExport = ftClosingOfBooks
 	}
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
 	internal struct TFileMaskRecord
