@@ -210,7 +210,7 @@ namespace ARM_RowToAccountAddressHandlerUnit
 			// The address must wrap a TARM_RowToAccountIdAddress. A null Address throws before the
 			// lookup runs.
 			string rowUniqueId = ((ARM_RowToAccountAddressUnit.TARM_RowToAccountIdAddress) Address.GetAsObject()).RowUniqueId;
-			return AccountUnit.TAccountManager.GetTaAccountListFromAccountRowManager(AppStorageUnit, rowUniqueId);
+			return AccountUnit.TAccountManager.GetTaAccountListFromAccountRowManager(AccountUnit.TAccountManager.hp.bov, AppStorageUnit, rowUniqueId);
 		}
 		public static void PatchAddress(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, LoopIteratorStackUnit.TLoopIteratorStack PrevLoopIterators, ProviderDefaultListUnit.TProviderDefaultList ProviderDefaultList, NaNorteRen.TNaCyveviaAddress Address)
 		{

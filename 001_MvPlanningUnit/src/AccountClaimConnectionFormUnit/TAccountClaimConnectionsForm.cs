@@ -32,7 +32,7 @@ namespace AccountClaimConnectionFormUnit
 			System.Int32 PostDiff;
 			// For this step version and account type, the list skips the first 6 connections, so
 			// list positions are shifted by PostDiff to reach FConnections.
-			if (MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(FAppStorageUnit) == ReTypes.TAuditStepTempVersion.astvVer101 && AccountUnit.TAccountManager.GetPostAccountType(AccountUnit.TAccountManager.hp.bov, FAppStorageUnit, FPost) == AccountType.bok)
+			if (MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(FAppStorageUnit) == ReTypes.TAuditStepTempVersion.astvVer101 && AccountUnit.TAccountManager.GetPostAccountType(AccountUnit.TAccountManager.hp.bov, FAppStorageUnit, FPost) == ReTypes.TPostAccountType.pacBalance)
 			{
 				PostDiff = 6;
 			}

@@ -164,7 +164,7 @@ namespace ActionControlListFormUnit
 				// factor of 1.5.
 				if (Borland.Vcl.Units.Forms.Screen.PixelsPerInch > 96)
 				{
-					var tmpImageList = TScaleUtils.ScaleImageList(TScaleUtils.ModuleClass.Instance, ImageList, System.Convert.ToDouble(Borland.Vcl.Units.Forms.Screen.PixelsPerInch) / 96, 1, TColor.clWindow);
+					var tmpImageList = TScaleUtils.ScaleImageList(TScaleUtils.he.bok, ImageList, System.Convert.ToDouble(Borland.Vcl.Units.Forms.Screen.PixelsPerInch) / 96, 1, TColor.clWindow);
 						tmpImageList.Draw(Canvas, Rect.Left + 4, Rect.Top + 2, (LIsOn?1:0), true);
 				}
 				else

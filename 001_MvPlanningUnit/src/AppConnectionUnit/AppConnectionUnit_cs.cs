@@ -84,7 +84,7 @@ namespace AppConnectionUnit
             internal void GotoBas()
             {
 
-                TItemMd item = TMvFormItemMd.FindMvForm_FromModelClass(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.GetTreeModel(true), MvModelUnit.TMd.ClassName(TMvFundamentalDataModel.FundamentalDataRegistry.bng));
+                TItemMd item = TMvFormItemMd.FindMvForm_FromModelClass(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.GetTreeModel(true), MvModelUnit.TMd.ClassName(TMvFundamentalDataModel.ga.bng));
                 if (item != null)
                     AuditAppUnit.Units.AuditAppUnit.AuditApp.EnqueueCommand("ExecuteItemMdCommand", item.GetAddress().GetAsString());
             }

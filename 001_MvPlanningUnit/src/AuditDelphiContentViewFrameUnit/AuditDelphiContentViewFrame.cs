@@ -123,7 +123,7 @@ namespace AuditDelphiContentViewFrameUnit
         {
             // The sentence menu items are replaced only when a view is open and not locked.
             if (AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.GetView() != null && !AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewLocked)
-                SentenceMenuBuilderUnit.TSentenceMenuBuilder.GetInstance(SentenceMenuBuilderUnit.TSentenceMenuBuilder.TSentenceMenuKind.View).ReplaceMenuItem(VendorsSentenceMenuItem, UserSentenceMenuItem);
+                SentenceMenuBuilderUnit.TSentenceMenuBuilder.GetInstance().ReplaceMenuItem(VendorsSentenceMenuItem, UserSentenceMenuItem);
 
             if (CutMenuItem != null)
                 CutMenuItem.Enabled = Forms.Screen.ActiveControl != null;

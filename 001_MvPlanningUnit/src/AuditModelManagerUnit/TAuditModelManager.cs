@@ -180,7 +180,7 @@ namespace AuditModelManagerUnit
         internal TDGDStyleModelManager GetStyleManager()
         {
             TDGDStyleModelManager Result;
-            Result = (TDGDStyleModelManager)base.StorageUnit.InsertModelManager(TDGDStyleModelManager.Get_TDGDStyleModelManager());
+            Result = (TDGDStyleModelManager)base.StorageUnit.InsertModelManager(TDGDStyleModelManager.TMeta.Instance);
             return Result;
         }
         /// <summary>

@@ -567,7 +567,7 @@ namespace ViewUtils
 			// of them is left as it is, but its children are still visited below.
 			for (i = 0; i <= 5; i++)
 			{
-				if (g.ExcludeControls[i].InstanceType().IsInstanceOfType(AParent)) { DoLock = true; break; }
+				if (g.ExcludeControls[i].InstanceType.IsInstanceOfType(AParent)) { DoLock = true; break; }
 			}
 			if (!DoLock)
 			{

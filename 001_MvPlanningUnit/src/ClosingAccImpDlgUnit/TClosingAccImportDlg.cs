@@ -103,7 +103,7 @@ namespace ClosingAccImpDlgUnit
 								FileSelectionSettings.Ssn = TCompData.GetCompanyIdNo(AuditApp.ForceActiveStorageUnit);
 
 								// An empty name from the selection form means cancel.
-								FileName = TFileSelectionForm.ShowDlg(TFileSelectionForm.FilterIndex.filterAll, FileSelectionSettings);
+								FileName = TFileSelectionForm.ShowDlg(TFileSelectionForm.__ndddad33696ae691286f69165.__nb235c1e93c71e7796b98d39c, FileSelectionSettings);
 								if (!String.Equals(FileName, ""))
 									Result = true;
 							}
@@ -126,7 +126,7 @@ namespace ClosingAccImpDlgUnit
 							// Index 2 preselects the BKS filter. The filter string lists "all
 							// files" first and BKS second.
 							Int32 FilterIndex = 2;
-							if (TStdDialog.FileOpenDlg(StdDialogUnit.TStdDialog.FilterIndex.filterAll, "Ange bokslutsfil", "", 
+							if (TStdDialog.FileOpenDlg(StdDialogUnit.TStdDialog.v.Instance, "Ange bokslutsfil", "", 
 								"Alla filer (*.*)|*.*|BKS-filer (*.BKS)|*.bks", 0, default(Byte), ref SavePath, ref Filename, ref FilterIndex))
 							{
 								// IncludeTrailingPathDelimiter prevents the directory and the file

@@ -61,7 +61,7 @@ namespace ControlUtilsUnit {
             TControl Control;
             int stop__1 = ParentControl.ControlCount - 1;
             for (I = 0; I <= stop__1; I++) {
-                Control = ParentControl.Controls[I];
+                Control = ParentControl.get_Controls(I);
                 // Only the four edge alignments add an entry; a child that matches an alignment
                 // with no case below (for example client or none) is skipped.
                 if (Control.Align == Align) {

@@ -340,7 +340,7 @@ namespace Diagram_AnalysisEngineUnit {
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Borland.Delphi.TDateTime GetFirstPeriod(TDiagramAnalysEngine.xz Self, AccountsManagerInterfaceUnit.IAccountsManager aAccountsManager, string aAccountList) {
-            TDiagramAnalysEngine.ct Frame;
+            TDiagramAnalysEngine.ct Frame = default(TDiagramAnalysEngine.ct);
             int Period;
             System.Data.OleDb.OleDbDataReader bal;
             bool FirstBalancedPeriod;

@@ -389,7 +389,7 @@ public class TDiagramAnalysis
     string result;
     
     result = "";
-    result = TAccountManager.GetTaAccountListFromAccountRowManager(AppStorageUnit, GetRowAsGUID(AppStorageUnit, aRow));
+    result = TAccountManager.GetTaAccountListFromAccountRowManager(TAccountManager.hp.bov, AppStorageUnit, GetRowAsGUID(AppStorageUnit, aRow));
     return result;
   }
   

@@ -52,13 +52,13 @@ namespace TransferToKlientDataModuleUnit
 
 		public void KlientImportManagerOpenWizard(TFileImportManager FileImportManager)
 		{
-			TFileTransferWizardForm.OpenWizard(TFileTransferWizardForm.Path,
+			TFileTransferWizardForm.OpenWizard(
 				FileImportManager);
 		}
 
 		public void StorageImportManagerOpenWizard(TFileImportManager FileImportManager)
 		{
-			TFileImportWizardForm.OpenWizard(TFileImportWizardForm.Path,
+			TFileImportWizardForm.OpenWizard(
 				FileImportManager);
 		}
 

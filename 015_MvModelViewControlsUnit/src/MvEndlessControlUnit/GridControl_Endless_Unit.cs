@@ -71,6 +71,7 @@ public enum TEndlessOptionsSet : byte
     eoAllowInsertRow = 2,
     eoAllowAddRow = 4,
     eoIndicator = 8, eoStartInEdit = 16, eoChangeRowAttri = 32, eoSortColumn = 64, eoRemoveColumn = 128, // the options 010 and 069 set
+    clFillOnResize = eoAllowDeleteRow | eoAllowInsertRow | eoAllowAddRow, // the row editing a locked view takes away
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvEndlessControlUnit")]

@@ -74,7 +74,8 @@ namespace FenvoNix {
     borOnHeader = 4, 
     borOnBody = 8, 
     borOnFooter = 16,
-    bor3 = borAroundReport | borLinesBetweenParts // 001 (the APTA printout's frame): set value 3
+    bor3 = borAroundReport | borLinesBetweenParts, // 001 (the APTA printout's frame): set value 3
+    Left = bor3 // 001 (the ISA key printout, printed like the APTA form)
 }
 }
 

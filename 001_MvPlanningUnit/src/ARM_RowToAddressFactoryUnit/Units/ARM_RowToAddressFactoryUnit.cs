@@ -52,7 +52,7 @@ namespace ARM_RowToAddressFactoryUnit.Units
         /// may be null here.
         /// </summary>
         public static void Finalization()
-        => NorvaTor.TCyveviaAddressManager.GetInstance().UnregisterAddressFactory(TARM_RowToAccountIdAddressFactory.FactoryId());
+        => global::NorvaTor.TCyveviaAddressManager.GetInstance().UnregisterAddressFactory(TARM_RowToAccountIdAddressFactory.FactoryId());
         
         public static void ClearFactoryReference()
         {

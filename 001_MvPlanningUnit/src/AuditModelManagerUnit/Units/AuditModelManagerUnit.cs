@@ -130,7 +130,7 @@ namespace AuditModelManagerUnit.Units
 			// The finalizer is queued before the initialization section runs, so Finalization is
 			// registered even if a registration below throws partway through. In that case
 			// Finalization may try to unregister entries that were never added.
-			global::Borland.Delphi.Units.System.__Finalize(new _FinalizeHandler(AuditModelManagerUnit.Finalization));
+			global::Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(AuditModelManagerUnit.Finalization));
 			// Registration happens only after every listed dependency has been initialized,
 			// because the factories being called here belong to those units.
 			InitializationSection();

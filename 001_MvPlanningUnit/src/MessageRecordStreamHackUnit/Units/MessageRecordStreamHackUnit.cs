@@ -17,7 +17,7 @@ namespace MessageRecordStreamHackUnit.Units
   /// Support unit for the message record stream: cache size, stream format version, message file
   /// name and string helpers.
   /// </summary>
-  public sealed class MessageRecordStreamHackUnit
+  public sealed partial class MessageRecordStreamHackUnit
   {
     /// <summary>
     /// Capacity of the stored message cache; being a byte, it cannot exceed 255.
