@@ -65,7 +65,7 @@ namespace AuditConversionNorUnit
 		/// </summary>
 		internal void ConvertKeyRatio(bool fromNew = false)
 		{
-			var frame = new TConvertKeyRatioFrame();
+			var frame = new KeyRatioConversionContext();
 			frame.AuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
 			if (!fromNew)
 			{
@@ -122,7 +122,7 @@ namespace AuditConversionNorUnit
 				var yearCount = System.Math.Min(financialYears.Count, 6);
 				for (int i = 0; i < yearCount; i++)
 				{
-					frame.AuditStorageUnit.KeyRatioManager.AddFinancialYear(financialYears.get_FinancialYears(i).GetStartDate(), financialYears.get_FinancialYears(i).GetEndDate());
+					frame.AuditStorageUnit.KeyRatioManager.AddFinancialYear(financialYears[i].GetStartDate(), financialYears[i].GetEndDate());
 				}
 			}
 			finally

@@ -183,7 +183,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
     }
     // This runs even when the source item was not found. It then moves whatever work papers
     // already carry the new category.
-    MoveConnectedWpTo(sto, new string[]{ "Engasjementbrev"});
+    MoveConnectedWpTo(sto, new string[]{ "Engasjementbrev"}, "Engasjementbrev");
   }
 }
 

@@ -20,11 +20,11 @@ namespace AuditPrilaRio
   
   
 [TUnitName("AuditPrilaRio")]
-public partial class TAuditAkRegManager : PrilaRio.TAkRegManager
+public partial class TAuditAkRegManager : PrilaRio.TZalviNorManager
 {
   [CLSCompliant(false)]
   [ComVisible(false)]
-  public new partial class wb : PrilaRio.TAkRegManager.__n9049b98d0e2582d997f15008
+  public new partial class wb : PrilaRio.TZalviNorManager.__n9049b98d0e2582d997f15008
   {
     
     public wb()
@@ -33,7 +33,7 @@ public partial class TAuditAkRegManager : PrilaRio.TAkRegManager
       FInstanceTypeHandle = typeof( TAuditAkRegManager ).TypeHandle;
       // The parent link points at the TAkRegManager metaclass, so inheritance checks on class
       // references pass through TAkRegManager.
-      FClassParent = PrilaRio.TAkRegManager.__n9049b98d0e2582d997f15008.__nb235c1e93c71e7796b98d39c;
+      FClassParent = PrilaRio.TZalviNorManager.__n9049b98d0e2582d997f15008.__nb235c1e93c71e7796b98d39c;
     }
     
     static wb()
@@ -47,7 +47,7 @@ public partial class TAuditAkRegManager : PrilaRio.TAkRegManager
     /// </summary>
     public override void Init()
     {
-      PrilaRio.TAkRegManager.FInstance = new TAuditAkRegManager();
+      PrilaRio.TZalviNorManager.FInstance = new TAuditAkRegManager();
     }
 
     public override object __n44d8890f883820620ec58307()

@@ -7,7 +7,7 @@ using CyveviaSystemTypes;
 namespace AuditPrilaRio
 {
   [TUnitName("AuditPrilaRio")]
-  public partial class TAuditAkRegManager : TAkRegManager
+  public partial class TAuditAkRegManager : TZalviNorManager
   {
     protected internal override string GetCustomerNo()
     {
@@ -30,7 +30,7 @@ namespace AuditPrilaRio
       return Result;
     }
 
-    public override string GetSystemId()
+    protected internal override string GetSystemId()
     {
       string Result;
       // The identifier is always looked up for the arsInfoDelfi system entry.

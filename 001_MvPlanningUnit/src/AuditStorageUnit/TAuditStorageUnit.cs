@@ -134,7 +134,7 @@ namespace AuditStorageUnit
         }
         internal void ModelManagerManagerLoaded(MvModelUnit.TModelManager sender, string AppVersion, string FileAppVersion)
         {
-            (Borland.Delphi.Units.System.GetMetaFromObject(AuditAppUnit.Units.AuditAppUnit.AuditApp.Cnv) as AuditConversionUnit.TAuditConversion.MetaTAuditConversion).RunCnvFile(this, AppVersion, FileAppVersion);
+            (Borland.Delphi.Units.System.GetMetaFromObject(AuditAppUnit.Units.AuditAppUnit.AuditApp.Cnv) as AuditConversionUnit.TAuditConversion.ov).RunCnvFile(this, AppVersion, FileAppVersion);
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal CountrySpecificBaseUnit.TBaseCountrySpecific GetCountrySpecific()
@@ -956,6 +956,9 @@ namespace AuditStorageUnit
                     break;
                 case BaseAppStorageUnit.TReMetaData.mdWWSystemFile:
                     Result = "wwsystem-file";
+                    break;
+                case BaseAppStorageUnit.TReMetaData.mdNewInInternalWp:
+                    Result = "new-in-internal-wp";
                     break;
             }
             return Result;

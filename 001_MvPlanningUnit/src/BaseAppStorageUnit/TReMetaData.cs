@@ -38,7 +38,8 @@ namespace BaseAppStorageUnit {
         mdAuditStepTemplateName,
         
         mdWWSystemFile,
+        mdNewInInternalWp,
         mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
-        mdLastMetaData = mdWWSystemFile, // a caller's name of the last value (the loop's end)
+        mdLastMetaData = mdNewInInternalWp, // a caller's name of the last value (the loop's end)
     }
 }

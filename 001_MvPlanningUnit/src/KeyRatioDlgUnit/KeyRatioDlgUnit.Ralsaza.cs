@@ -13,6 +13,7 @@ using KeyRatioUtilityClassesUnit;
 using CompDataUnit;
 using BaseAppStorageUnit;
 using KeyRatioListOfKeyRatioGroupsUnitSVE;
+using TMkKeyRatioManager = KeyRatioModelManagerClassUnit.TKeyRatioModelManager;
 
 using System.ComponentModel;
 namespace KeyRatioDlgUnit

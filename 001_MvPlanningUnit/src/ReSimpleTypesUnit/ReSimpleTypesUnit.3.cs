@@ -13,7 +13,9 @@ namespace ReSimpleTypesUnit
         /// </summary>
         wtNormal,
         wtSelectionQueryReport,
-        wtTestQueryReport
+        wtTestQueryReport,
+        wpWpAudDocAgree,
+        wpWpAuditSummary
     }
     /// <summary>
     /// Enum

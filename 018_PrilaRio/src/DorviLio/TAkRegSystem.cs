@@ -12,6 +12,7 @@ namespace DorviLio
 		sysSkatt = 1,
 		sysAkslutt = 2,
 		sysRevisjon = 3,
+		arsInfoDelfi = sysRevisjon,
 		sysDokument = 4,
 		sysAnalyse = 5,
 		sysBureau = 6,
