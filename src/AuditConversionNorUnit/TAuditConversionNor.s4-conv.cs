@@ -41,3 +41,21 @@ namespace AuditConversionNorUnit
     }
   }
 }
+// The steps below are called by the first commit and declared nowhere; the repository does not show what they write into the
+// file (no caller reads a result, no other unit names their models or rows), so they do only what their callers show: nothing
+// beyond being a step of the conversion. Review with the product's owners.
+namespace AuditConversionNorUnit
+{
+  public partial class TAuditConversionNor
+  {
+    /// <summary>2010.2: a step on the rows of one statement (balance sheet or income statement); its change is not known.</summary>
+    private static void LangreTilBalanseRader(AccountVisualRows.TVisualRowManager RowManager) { }
+    /// <summary>2010.2: a step for each non-zero budget column (1-based) of the assignment's first staff row; its change is not known.</summary>
+    private static void LagreASHTilDekningsbidrag(int Position, AuditStorageUnit.TAuditStorageUnit Storage) { }
+    /// <summary>The fix that follows the 2012.5 step; its change is not known.</summary>
+    private void FIX2012_4() { }
+    /// <summary>The 2012.1 tree step after the examination tree was regrouped (the Danish copy calls it RebuildClientSuperSearchLookUp);
+    /// what it builds from the tree is not known.</summary>
+    private static void SetTreeItemAndGetFormFileOrder(MvNavigationTreeUnit.TItemMd TreeModel) { }
+  }
+}
