@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseAppStorageUnit;
+using Borland.Delphi;
+using ISieImportControlServiceUnit;
+using SieModelUnit;
+using AuditStorageUnit;
+using MvModelUnit;
+using MvNavigationTreeUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's application as the program joins it (its WPF AuditApp does not run on Mono): a fresh audit file.</summary>
+    static class Audit001
+    {
+        class Host : AuditAppUnit.TAuditApp { }
+        /// <summary>073's import control is WPF (it does not run on Mono): the host answers its checks as passed and keeps the history.</summary>
+        internal class ImportControl : ISieImportControlService
+        {
+            public IImportHistory NewImportHistory() => new History();
+            public IJournalImportInfo NewJournalImportInfo(string JournalId) => null;
+            public void MoveErrorToTotal(List<TSieImportError> e, List<TSieImportError> t) { }
+            public bool CheckSIEModelKTYP(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
+            public bool CheckSieModelBalance(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
+            public bool CheckSieFileAndAccountsManagerBalances(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
+            public void CheckDuplicateVouchers(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m, TDateTime b, TDateTime e) { }
+            public void CheckBalanceError(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) { }
+            public bool CheckJournalEntriesBalances(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
+            public List<IJournalImportInfo> GetJournalInfoList(TSieModel m, int y) => new List<IJournalImportInfo>();
+            public bool ShowSieImportControlDialog(List<TSieImportError> e, TBaseAppStorageUnit a, string f, bool c, TSieImportControlTabIndex t) => true;
+            public void ShowImportInfoDlg(TBaseAppStorageUnit a, List<TSieImportError> e, string f, List<IJournalImportInfo> v) { }
+        }
+        internal class History : IImportHistory
+        {
+            public string LatestImportedFile { get; set; } = "";
+            public bool ImportMadeInPeriod => false; public TImportMethod LatestImportMethod => default(TImportMethod); public string LatestOtherImportMethodText => "";
+            public DateTime LatestImportTime => DateTime.MinValue; public string LatestImportMadeByUser => ""; public string LatestImportDataGeneratedByAppication => "";
+            public bool LatestImportHasErrors => false; public DateTime LatestImportPeriodStart => DateTime.MinValue; public DateTime LatestImportPeriodEnd => DateTime.MinValue;
+            public int LatestImportedJournalEntries => 0; public int LatestImportedLedgerEntries => 0; public DateTime LatestLastImportedLedgerEntryDate => DateTime.MinValue;
+            public List<IJournalImportInfo> LatestDetailImportInfo => null;
+            public void Add(List<TSieImportError> e, bool p, string f, string u, string a, TImportMethod m, string o) => LatestImportedFile = f;
+            public void Add(List<TSieImportError> e, bool p, string f, string u, string a, TImportMethod m, string o, TDateTime s, TDateTime en, int j, int l, TDateTime d, List<IJournalImportInfo> i) => LatestImportedFile = f;
+            public void Write(Borland.Vcl.TStream stream) { }
+            public void Read(Borland.Vcl.TStream stream) { }
+            public void ConvertPeriod() { }
+        }
+        internal static readonly ImportControl Control = new ImportControl();
+
+        internal static AuditAppUnit.TAuditApp App => AuditAppUnit.Units.AuditAppUnit.AuditApp;
+
+        internal static TAuditStorageUnit NewFile()
+        {
+            AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+            if (ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices == null)
+                ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(Control);
+            if (App == null) AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host();
+            if (App.ActiveStorageUnit != null) App.DeleteAll(false);
+            return App.ForceActiveStorageUnit;
+        }
+
+        internal static TMvFormItemMd Item(TAuditStorageUnit s, string model) => TMvFormItemMd.FindFormItemMd(model, s.GetTreeModel(true));
+
+        internal static string Temp(string name)
+        {
+            string d = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "a001-" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(d);
+            return System.IO.Path.Combine(d, name);
+        }
+    }
+
+    /// <summary>001 navigation: the country's tree of audit documents (TBaseCountrySpecific.TreeFactory/Create*Data), opening a document (TMvFormItemMd.Execute).</summary>
+    public class Navigation001Tests
+    {
+        static string[] Captions(TMd md) => Enumerable.Range(0, md.ModelCount()).Select(i => ((TItemMd)md.GetModel(i)).Caption).ToArray();
+
+        [Fact]
+        public void SwedishFileGetsTheStagesWithTheirDocuments()
+        {
+            var s = Audit001.NewFile();
+            TItemMd tree = s.GetTreeModel(true);
+            Assert.Equal(new[] { "Grundläggande upplysningar", "Revision" }, Captions(tree));
+            Assert.Equal(new[] { "Riskbedömning", "Riskhantering", "Avslutning", "Rapportering" }, Captions(tree.GetModel(1)));
+            Assert.Equal("Bolagsuppgifter", Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).Caption);
+            Assert.NotNull(Audit001.Item(s, nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel)));
+        }
+
+        [Fact]
+        public void DanishAndNorwegianTreesHoldTheirOwnStagesAndCompanyData()
+        {
+            var s = Audit001.NewFile();
+            TItemMd dan = new CountrySpecificDanUnit.TDanCountrySpecific(s).TreeFactory();
+            TItemMd nor = new CountrySpecificNorUnit.TNorCountrySpecific(s).TreeFactory();
+            Assert.Equal(new[] { "Planlægning", "Udførelse", "Konklusion", "Rapportering" }, Captions(dan.GetModel(1)));
+            Assert.Equal(new[] { "Planlegging", "Utførelse", "Konklusjon", "Rapportering" }, Captions(nor.GetModel(1)));
+            Assert.Equal("Virksomhedsoplysninger", TMvFormItemMd.FindFormItemMd(nameof(MvFundamentalDataUnit.TMvFundamentalDataModel), dan).Caption);
+            Assert.Equal("Selskapsopplysninger", TMvFormItemMd.FindFormItemMd(nameof(MvFundamentalDataUnit.TMvFundamentalDataModel), nor).Caption);
+        }
+
+        [Fact]
+        public void OpeningDocumentsCreatesTheirModelsAndRecordsTheWayBack()
+        {
+            var s = Audit001.NewFile();
+            var company = Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel));
+            var entry = Audit001.Item(s, nameof(MvAssignmentEntryUnit.TMvAssignmentEntryModel));
+            Assert.Null(company.GetAuditFormMd());
+            company.Execute();
+            entry.Execute();
+            Assert.IsType<MvFundamentalDataUnit.TMvFundamentalDataModel>(s.ModelManager.GetModelWithAddress(company.GetMvAddress()));
+            Assert.IsType<MvAssignmentEntryUnit.TMvAssignmentEntryModel>(entry.GetAuditFormMd());
+            Assert.True(Audit001.App.NavigatorList.PrevEnabled);
+        }
+
+        [Fact]
+        public void DocumentsShowOnlyAtTheirAmountOfDocumentation()
+        {
+            var s = Audit001.NewFile();
+            var fullOnly = Audit001.Item(s, nameof(MvDescriptionListUnit.TAI_VestedInterest));
+            var limited = Audit001.Item(s, nameof(MvCompanyDescriptionUnit.TBusinessDescriptionModel));
+            var guide = (TMd)Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
+            Assert.True(limited.GetVisible(s));
+            Assert.False(fullOnly.GetVisible(s));
+            ((TStrMd)guide.FindModel("amount-of-doc")).Value = "full";
+            Assert.True(fullOnly.GetVisible(s));
+            ((TStrMd)guide.FindModel("amount-of-doc")).Value = "minimal";
+            Assert.False(limited.GetVisible(s));
+        }
+
+        [Fact]
+        public void UnregisteredDocumentTypeCannotBeOpened()
+        {
+            var s = Audit001.NewFile();
+            var item = (TMvFormItemMd)((TMd)s.GetTreeModel(true).GetModel(0)).AddModel(new TMvFormItemMd("TNoSuchModel", "Okänd", 0, "{00000000-0000-0000-0000-000000000001}", false, false, TItemType.itForm, true), true);
+            var e = Assert.ThrowsAny<System.Exception>(() => item.FormDataNeeded());
+            Assert.Contains("TNoSuchModel", e.Message);
+        }
+    }
+}
