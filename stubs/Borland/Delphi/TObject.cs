@@ -102,6 +102,10 @@ namespace Borland.Delphi
             }
             catch (Exception) { }
           }
+        // a class that declares no metaclass has its parent's kind of metaclass (its class methods), for itself
+        var pm = m == null && t.BaseType != null ? GetMeta(t.BaseType) : null;
+        if (pm != null && pm.GetType() != typeof(__na21253d601aa31a4612b438b) && pm.GetType().GetConstructor(Type.EmptyTypes) is ConstructorInfo pc)
+          try { m = (__na21253d601aa31a4612b438b)pc.Invoke(null); m.FInstanceTypeHandle = t.TypeHandle; m.FClassParent = pm; } catch (Exception) { m = null; }
         if (m == null) m = new __na21253d601aa31a4612b438b(t);
         if (m.FClassParent is null && t.BaseType != null) m.FClassParent = GetMeta(t.BaseType);
         metas[t] = m;
