@@ -1,0 +1,41 @@
+using System.IO;
+using SentenceHandlerUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 phrase library (TSentenceHandler): the user's phrases saved in the user folder and loaded back in order.</summary>
+    public class Phrases001Tests
+    {
+        [Fact]
+        public void UserPhrasesAreSavedAndLoadedBackSortedByCategoryAndDescription()
+        {
+            Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x"));
+            var h = new TSentenceHandler();
+            h.UserList.Add("Planering", "Risk", "Lager", "Lagret är övervärderat.");
+            h.UserList.Add("Planering", "Bank", "Saldo", "Banksaldot är avstämt.");
+            h.Save(dir);
+            Assert.False(h.UserList.Changed);
+
+            var read = new TSentenceHandler();
+            read.Load(true, dir);
+            Assert.Equal(2, read.UserList.Count);
+            Assert.Equal("Banksaldot är avstämt.", read.UserList[0].Text);
+            Assert.Equal("Lager", read.UserList[1].Description);
+            Assert.True(read.UserList.CanBeChanged);
+        }
+
+        [Fact]
+        public void PhraseWithoutStageIsLoadedUnderOtherSections()
+        {
+            Audit001.NewFile();
+            string file = Audit001.Temp("StdUserSentence.ssx");
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><sentence-template><sentence><category>Kassa</category><description>A</description><text>Kassan är inventerad.</text></sentence></sentence-template>");
+            var h = new TSentenceHandler();
+            h.Load(false, Path.GetDirectoryName(file));
+            Assert.Equal("Övriga avsnitt", h.UserList[0].Stage);
+            Assert.False(h.UserList.CanBeChanged);
+        }
+    }
+}
