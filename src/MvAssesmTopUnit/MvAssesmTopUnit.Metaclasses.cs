@@ -3,6 +3,6 @@ namespace MvAssesmTopUnit
 {
   partial class TMvAssesmTopModel
   {
-    public class sh : AuditFormMdUnit.TAuditFormMd.gb { public sh() { FInstanceTypeHandle = typeof(TMvAssesmTopModel).TypeHandle; } public static readonly sh bzf = new sh(); }
+    public class sh : TMvAssesmTopModelMeta { public sh() { FInstanceTypeHandle = typeof(TMvAssesmTopModel).TypeHandle; } public static readonly sh bzf = new sh(); }
   }
 }

@@ -3,21 +3,21 @@ namespace MvAssessmentUnit
 {
   partial class TMvAssessmentModel
   {
-    public class sz : AuditFormMdUnit.TAuditFormMd.gb { public sz() { FInstanceTypeHandle = typeof(TMvAssessmentModel).TypeHandle; } public static readonly sz bzx = new sz(); }
+    public class sz : TMvAssessmentModelMeta { public sz() { FInstanceTypeHandle = typeof(TMvAssessmentModel).TypeHandle; } public static readonly sz bzx = new sz(); }
   }
 }
 namespace MvAssessmentUnit
 {
   partial class TMvCashFlowModel
   {
-    public class tb : TMvAssessment_Model.TMvAssessment_ModelMeta { public tb() { FInstanceTypeHandle = typeof(TMvCashFlowModel).TypeHandle; } }
+    public abstract class tb : TMvAssessment_Model.TMvAssessment_ModelMeta { public tb() { FInstanceTypeHandle = typeof(TMvCashFlowModel).TypeHandle; } }
   }
   partial class TMvNoteModel
   {
-    public class tb : TMvAssessment_Model.TMvAssessment_ModelMeta { public tb() { FInstanceTypeHandle = typeof(TMvNoteModel).TypeHandle; } }
+    public abstract class tb : TMvAssessment_Model.TMvAssessment_ModelMeta { public tb() { FInstanceTypeHandle = typeof(TMvNoteModel).TypeHandle; } }
   }
   partial class TMvKoncernModel
   {
-    public class tb : TMvAssessment_Model.TMvAssessment_ModelMeta { public tb() { FInstanceTypeHandle = typeof(TMvKoncernModel).TypeHandle; } }
+    public abstract class tb : TMvAssessment_Model.TMvAssessment_ModelMeta { public tb() { FInstanceTypeHandle = typeof(TMvKoncernModel).TypeHandle; } }
   }
 }

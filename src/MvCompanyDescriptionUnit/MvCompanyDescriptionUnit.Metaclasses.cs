@@ -4,11 +4,11 @@ namespace MvCompanyDescriptionUnit
 {
   partial class TInregularityAndErrorsCompanyDescriptionModel
   {
-    public class kr : TMvCompanyDescriptionModel._Class { public kr() { FInstanceTypeHandle = typeof(TInregularityAndErrorsCompanyDescriptionModel).TypeHandle; } public static readonly kr brt = new kr(); }
+    public class kr : _Class { public kr() { FInstanceTypeHandle = typeof(TInregularityAndErrorsCompanyDescriptionModel).TypeHandle; } public static readonly kr brt = new kr(); }
   }
   partial class TMvCompanyDescriptionModel
   {
-    public class _Class : TAuditFormMd.gb
+    public class _Class : MetaTMvCompanyDescriptionModel
     {
       public _Class() { FInstanceTypeHandle = typeof(TMvCompanyDescriptionModel).TypeHandle; }
       public static readonly _Class Instance = new _Class();
@@ -18,15 +18,15 @@ namespace MvCompanyDescriptionUnit
       public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Marker = 0) => CreateFromXml(ModelElement, FileVersion, Marker);
       public virtual object CreateFromXml(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) => base.__n566f5a29dca06cb94da5635f(ModelElement, FileVersion, a);
     }
-    public class ie : TAuditFormMd.gb { public ie() { FInstanceTypeHandle = typeof(TMvCompanyDescriptionModel).TypeHandle; } public static readonly ie bpj = new ie(); }
+    public class ie : _Class { public ie() { FInstanceTypeHandle = typeof(TMvCompanyDescriptionModel).TypeHandle; } public static readonly ie bpj = new ie(); }
   }
   partial class TItEnvironmentCompanyDescriptionModel
   {
-    public class ks : TMvCompanyDescriptionModel._Class { public ks() { FInstanceTypeHandle = typeof(TItEnvironmentCompanyDescriptionModel).TypeHandle; } public static readonly ks bru = new ks(); }
+    public class ks : _Class { public ks() { FInstanceTypeHandle = typeof(TItEnvironmentCompanyDescriptionModel).TypeHandle; } public static readonly ks bru = new ks(); }
   }
   partial class TBookkeepingPrinciplesCompanyDescriptionModel
   {
-    public class ku : TMvCompanyDescriptionModel._Class { public ku() { FInstanceTypeHandle = typeof(TBookkeepingPrinciplesCompanyDescriptionModel).TypeHandle; } public static readonly ku brw = new ku(); }
+    public class ku : _Class { public ku() { FInstanceTypeHandle = typeof(TBookkeepingPrinciplesCompanyDescriptionModel).TypeHandle; } public static readonly ku brw = new ku(); }
   }
 }
 namespace MvCompanyDescriptionUnit

@@ -10,6 +10,6 @@ namespace MvRoutineDescriptionUnit
 {
   partial class TMvRoutineDescription_Model
   {
-    public class Meta : TMvRoutineDescriptionModel.jf { public Meta() { FInstanceTypeHandle = typeof(TMvRoutineDescription_Model).TypeHandle; } public static readonly Meta Instance = new Meta(); }
+    public class Meta : je { public Meta() { FInstanceTypeHandle = typeof(TMvRoutineDescription_Model).TypeHandle; } public static readonly Meta Instance = new Meta(); }
   }
 }

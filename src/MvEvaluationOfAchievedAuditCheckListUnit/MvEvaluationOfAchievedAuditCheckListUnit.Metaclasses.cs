@@ -3,6 +3,6 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 {
   partial class TMvEvaluationOfAchievedAuditCheckListModel
   {
-    public class TMeta : AuditFormMdUnit.TAuditFormMd.gb { public TMeta() { FInstanceTypeHandle = typeof(TMvEvaluationOfAchievedAuditCheckListModel).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
+    public class TMeta : tl { public TMeta() { FInstanceTypeHandle = typeof(TMvEvaluationOfAchievedAuditCheckListModel).TypeHandle; } public static readonly TMeta Instance = new TMeta(); }
   }
 }

@@ -3,6 +3,6 @@ namespace MvOtherInformationTopUnit
 {
   partial class TMvOtherInformationTopModel
   {
-    public class sa : AuditFormMdUnit.TAuditFormMd.gb { public sa() { FInstanceTypeHandle = typeof(TMvOtherInformationTopModel).TypeHandle; } public static readonly sa byy = new sa(); }
+    public class sa : MetaClass { public sa() { FInstanceTypeHandle = typeof(TMvOtherInformationTopModel).TypeHandle; } public static readonly sa byy = new sa(); }
   }
 }

@@ -2,5 +2,5 @@
 namespace MvPlanningUnit
 {
   partial class TMvPlanningModel { public new class TMetaClass : global::MvPlanningUnit.TMvPlanningModel.me { public static readonly new TMetaClass Instance = new TMetaClass(); } }
-  partial class TMvSummaryPlanningModel { public new class TMetaClass : global::MvPlanningUnit.TMvPlanningModel.me { public TMetaClass() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly new TMetaClass Instance = new TMetaClass(); } }
+  partial class TMvSummaryPlanningModel { public new class TMetaClass : mo { public TMetaClass() { FInstanceTypeHandle = typeof(TMvSummaryPlanningModel).TypeHandle; } public static readonly new TMetaClass Instance = new TMetaClass(); } }
 }

@@ -3,6 +3,6 @@ namespace MvPlanningUnit
 {
   partial class TMvPlanningModel
   {
-    public class me : AuditFormMdUnit.TAuditFormMd.gb { public me() { FInstanceTypeHandle = typeof(TMvPlanningModel).TypeHandle; } public static readonly me btg = new me(); }
+    public partial class me : AuditFormMdUnit.TAuditFormMd.gb { public me() { FInstanceTypeHandle = typeof(TMvPlanningModel).TypeHandle; } public static readonly me btg = new me(); }
   }
 }

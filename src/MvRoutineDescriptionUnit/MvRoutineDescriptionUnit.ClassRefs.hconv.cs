@@ -2,7 +2,7 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvRoutineDescriptionUnit
 {
-  partial class TMvRoutineDescriptionConsiderModel { public class Meta : MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf { public Meta() { FInstanceTypeHandle = typeof(TMvRoutineDescriptionConsiderModel).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+  partial class TMvRoutineDescriptionConsiderModel { public partial class Meta : MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf { public Meta() { FInstanceTypeHandle = typeof(TMvRoutineDescriptionConsiderModel).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
   partial class TMvRoutineDescriptionHeadModel { public static new class Meta { public static TMvRoutineDescriptionHeadModel.rk Instance => TMvRoutineDescriptionHeadModel.rk.byi; } partial class rk { public static rk byi; } }
   partial class TMvRoutineDescriptionModel { public static new class Meta { public static TMvRoutineDescriptionModel.jf Instance => TMvRoutineDescriptionModel.jf.bqh; } public static class TToCreate { public static jf bqh => jf.bqh; } partial class jf { public static jf bqh; } public static new class MetaTMvRoutineDescriptionModel { public static jf Instance => jf.bqh; } }
   partial class TMvRoutineDescription_Model { partial class je { public static je bqg; } }
