@@ -21,7 +21,7 @@ namespace Tests
             public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
         }
 
-        static string SieFile(string orgNo, string name)
+        internal static string SieFile(string orgNo, string name)
         {
             string f = Audit001.Temp("bok.se");
             File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
@@ -30,7 +30,7 @@ namespace Tests
             return f;
         }
 
-        static bool Import(string file, IMEPMessages answers = null)
+        internal static bool Import(string file, IMEPMessages answers = null)
         {
             TMEPMessages.SetInterface(answers);
             TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the import options are accepted
