@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using CYVEVIAMessagesUnit;
+using TransferAnnualAccountUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 transfer from the year-end program (TTransferAnnualAccount.TransferDataFromAnnualAccountProgram): what stops it before anything is read.</summary>
+    public class AnnualAccount001Tests
+    {
+        class Told : IMEPMessages
+        {
+            public readonly List<int> Codes = new List<int>();
+            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
+            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
+        }
+
+        static List<int> Transfer(AuditStorageUnit.TAuditStorageUnit s, string bksFile)
+        {
+            var told = new Told();
+            TMEPMessages.SetInterface(told);
+            try { TTransferAnnualAccount.TransferDataFromAnnualAccountProgram(TTransferAnnualAccount.MetaTTransferAnnualAccount.Instance, s, bksFile, "", true, true, false, true, true); }
+            finally { TMEPMessages.SetInterface(null); }
+            return told.Codes;
+        }
+
+        [Fact]
+        public void FileWithoutAFinancialYearTakesNoTransfer()
+        {
+            var s = Audit001.NewFile();
+            Assert.Equal(new[] { 793 }, Transfer(s, Audit001.Temp("kund.bks")));
+        }
+
+        [Fact]
+        public void MissingYearEndFileIsReported()
+        {
+            var s = Audit001.NewFile();
+            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            Assert.Equal(new[] { 792 }, Transfer(s, Audit001.Temp("kund.bks")));
+            Assert.Equal("", CompDataUnit.TCompData.GetFirmName(s));
+        }
+    }
+}
