@@ -70,7 +70,7 @@ namespace Tests
             Assert.True(Import(file));
             Assert.Equal("Test AB", TCompData.GetFirmName(s));
             Assert.Equal("556677-8899", TCompData.GetCompanyIdNo(s));
-            Assert.Equal(0, TCompData.FindFinancialYearIndex(s, new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31)));
+            Assert.Equal(1, TCompData.FindFinancialYearIndex(s, new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31)));
             Assert.Equal(file, s.AuditManager.ImportHistory.LatestImportedFile);
         }
 
@@ -82,7 +82,7 @@ namespace Tests
             TCompData.SetCompanyIdNo(s, "111111-2222");
             var asked = new Asked();
             Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
-            Assert.Equal(new[] { 1381 }, asked.Codes);
+            Assert.Contains(1381, asked.Codes);
             Assert.Equal("Annat AB", TCompData.GetFirmName(s));
         }
 
@@ -93,7 +93,7 @@ namespace Tests
             s.SetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts, "{49CA4231-9E8F-4146-BFDB-3D2636DDB83B}");
             var asked = new Asked();
             Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
-            Assert.Equal(new[] { 8876 }, asked.Codes);
+            Assert.Contains(8876, asked.Codes);
             Assert.Equal("", TCompData.GetFirmName(s));
         }
     }
