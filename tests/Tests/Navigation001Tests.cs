@@ -102,12 +102,12 @@ namespace Tests
         public void OpeningDocumentsCreatesTheirModelsAndRecordsTheWayBack()
         {
             var s = Audit001.NewFile();
-            var company = Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel));
+            var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel));
             var entry = Audit001.Item(s, nameof(MvAssignmentEntryUnit.TMvAssignmentEntryModel));
-            Assert.Null(company.GetAuditFormMd());
-            company.Execute();
+            Assert.Null(meeting.GetAuditFormMd());
+            meeting.Execute();
             entry.Execute();
-            Assert.IsType<MvFundamentalDataUnit.TMvFundamentalDataModel>(s.ModelManager.GetModelWithAddress(company.GetMvAddress()));
+            Assert.IsType<MvPlanningUnit.TMvPreparationMeetingModel>(s.ModelManager.GetModelWithAddress(meeting.GetMvAddress()));
             Assert.IsType<MvAssignmentEntryUnit.TMvAssignmentEntryModel>(entry.GetAuditFormMd());
             Assert.True(Audit001.App.NavigatorList.PrevEnabled);
         }
@@ -134,6 +134,15 @@ namespace Tests
             var item = (TMvFormItemMd)((TMd)s.GetTreeModel(true).GetModel(0)).AddModel(new TMvFormItemMd("TNoSuchModel", "Okänd", 0, "{00000000-0000-0000-0000-000000000001}", false, false, TItemType.itForm, true), true);
             var e = Assert.ThrowsAny<System.Exception>(() => item.FormDataNeeded());
             Assert.Contains("TNoSuchModel", e.Message);
+        }
+
+        [Fact]
+        public void StoredAmountsOfDocumentationReadBackAndUnknownNamesAreDropped()
+        {
+            var c = CountrySpecificBaseUnit.TBaseCountrySpecific.ClassRef;
+            var set = CountrySpecificBaseUnit.TBaseCountrySpecific.ConvertAmountOfDoc(c, "amLimited, amFull, amOkänd");
+            Assert.Equal(TAmountOfDocumentationSet.amLimited | TAmountOfDocumentationSet.amFull, set);
+            Assert.Equal("amLimited,amFull", CountrySpecificBaseUnit.TBaseCountrySpecific.ConvertAmountOfDoc(c, set));
         }
     }
 }
