@@ -10,6 +10,8 @@ namespace AuditReportDanDocumentUnit
       public mu() { FInstanceTypeHandle = typeof(TMvAuditReportDanModel).TypeHandle; FClassParent = AuditFormMdUnit.TAuditFormMd.gb.bnh; }
       public override string GroupString() => "report-data";
       public override string HardCodedFormId() => "audit-report-data";
+      public override object __n44d8890f883820620ec58307(MvNavigationTreeUnit.TMvFormItemMd ItemMd) => new TMvAuditReportDanModel(ItemMd);
+      public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Marker = 0) => new TMvAuditReportDanModel(ModelElement, FileVersion, Marker);
     }
   }
 }

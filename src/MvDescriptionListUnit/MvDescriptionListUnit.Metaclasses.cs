@@ -3,6 +3,6 @@ namespace MvDescriptionListUnit
 {
   partial class TMvDescriptionListModel
   {
-    public class qs : AuditFormMdUnit.TAuditFormMd.gb { public qs() { FInstanceTypeHandle = typeof(TMvDescriptionListModel).TypeHandle; } public static readonly qs bxq = new qs(); }
+    public class qs : AuditFormMdUnit.TAuditFormMd.gb { public qs() { FInstanceTypeHandle = typeof(TMvDescriptionListModel).TypeHandle; } public override object __n44d8890f883820620ec58307(MvNavigationTreeUnit.TMvFormItemMd ItemMd) => new TMvDescriptionListModel(ItemMd); public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Marker = 0) => new TMvDescriptionListModel(ModelElement, FileVersion, Marker); public static readonly qs bxq = new qs(); }
   }
 }

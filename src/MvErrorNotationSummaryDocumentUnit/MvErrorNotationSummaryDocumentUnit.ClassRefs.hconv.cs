@@ -2,7 +2,7 @@
 // first commit does not declare: the shared instances their class constructors assign, and Meta/MetaT* names for them.
 namespace MvErrorNotationSummaryDocumentUnit
 {
-  partial class TMvErrorNotationSummaryModel { public class ln : AuditFormMdUnit.TAuditFormMd.gb { public ln() { FInstanceTypeHandle = typeof(TMvErrorNotationSummaryModel).TypeHandle; } public static readonly ln bsp = new ln(); } public static new class Meta { public static TMvErrorNotationSummaryModel.ln Instance => TMvErrorNotationSummaryModel.ln.bsp; } public static new class MetaTMvErrorNotationSummaryModel { public static ln Instance => ln.bsp; } }
+  partial class TMvErrorNotationSummaryModel { public class ln : AuditFormMdUnit.TAuditFormMd.gb { public ln() { FInstanceTypeHandle = typeof(TMvErrorNotationSummaryModel).TypeHandle; } public override object __n44d8890f883820620ec58307(MvNavigationTreeUnit.TMvFormItemMd ItemMd) => new TMvErrorNotationSummaryModel(ItemMd); public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Marker = 0) => new TMvErrorNotationSummaryModel(ModelElement, FileVersion, Marker); public static readonly ln bsp = new ln(); } public static new class Meta { public static TMvErrorNotationSummaryModel.ln Instance => TMvErrorNotationSummaryModel.ln.bsp; } public static new class MetaTMvErrorNotationSummaryModel { public static ln Instance => ln.bsp; } }
 }
 namespace MvErrorNotationSummaryDocumentUnit
 {

@@ -3,6 +3,6 @@ namespace MvStartPlanningHeadUnit
 {
   partial class TMvStartPlanningHeadModel
   {
-    public class qp : AuditFormMdUnit.TAuditFormMd.gb { public qp() { FInstanceTypeHandle = typeof(TMvStartPlanningHeadModel).TypeHandle; } public static readonly qp bxn = new qp(); }
+    public class qp : AuditFormMdUnit.TAuditFormMd.gb { public qp() { FInstanceTypeHandle = typeof(TMvStartPlanningHeadModel).TypeHandle; } public override object __n44d8890f883820620ec58307(MvNavigationTreeUnit.TMvFormItemMd ItemMd) => new TMvStartPlanningHeadModel(ItemMd); public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode ModelElement, string FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Marker = 0) => new TMvStartPlanningHeadModel(ModelElement, FileVersion, Marker); public static readonly qp bxn = new qp(); }
   }
 }
