@@ -15,8 +15,7 @@ namespace Tests
     /// <summary>001's application as the program joins it (its WPF AuditApp does not run on Mono): a fresh audit file.</summary>
     static class Audit001
     {
-        /// <summary>The application as 073 makes it: the Swedish conversion, then Init (the user named, no main form).</summary>
-        class Host : AuditAppUnit.TAuditApp { public Host() { Cnv = new AuditConversionSveUnit.TAuditConversionSve(); } }
+        class Host : AuditAppUnit.TAuditApp { }
         /// <summary>073's import control is WPF (it does not run on Mono): the host answers its checks as passed and keeps the history.</summary>
         internal class ImportControl : ISieImportControlService
         {
@@ -56,9 +55,12 @@ namespace Tests
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
             if (ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices == null)
                 ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(Control);
-            if (App == null)
+            if (App == null) AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host();
+            // started as 073 starts it: the Swedish conversion, a user, Init (no main form)
+            if (App.Cnv == null) App.Cnv = new AuditConversionSveUnit.TAuditConversionSve();
+            if (App.NavigatorList == null)
             {
-                AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host { UserName = "t001" };
+                if (string.IsNullOrEmpty(App.UserName)) App.UserName = "t001";
                 App.Init();
             }
             if (App.ActiveStorageUnit != null) App.DeleteAll(false);
