@@ -311,7 +311,7 @@ namespace ModifyedAuditReporFrameUnit
             bool result = default(bool);
             FAppStorageUnit = AppStorageUnit;
             FAuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit;
-            FFormModel = MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.GetFollowUpCheckListModel(FAuditStorageUnit, "/root/years[1]/", MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.HardCodedFormId());
+            FFormModel = MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.GetFollowUpCheckListModel(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm, FAuditStorageUnit, "/root/years[1]/", MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm.HardCodedFormId());
             FView = View;
             this.Align = TAlign.alClient;
             this.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor();

@@ -1013,7 +1013,7 @@ namespace ModifyedAuditReportHandlerUnit
             {
                 childNode = ParentNode.GetChildNodes().FindNode(NodeName,"");
                 if (childNode != null)
-                    Result = TXml.FilterCrLf(TXml.Decode, childNode.GetText());
+                    Result = TXml.FilterCrLf(TXml.__n98d5c0b1cda6f83f5e964a9f.__nb235c1e93c71e7796b98d39c, childNode.GetText());
             }
             return Result;
         }

@@ -98,7 +98,7 @@ namespace OpenDgdTemplatesUnit
             aManager.Setting.SearchPath = FPath;
             // The default style file is loaded only when the manager is not already open, so a
             // repeated init keeps the style that is loaded.
-            if ((aManager.State & TMEPModelManager.TMEPModelManagerState.mms_IsOpen) == 0)
+            if ((aManager.State & TModelManagerState.mmsReading) == 0)
                 aManager.LoadTemplate(TWpRoutines.DefaultStyleFileName());
         }
 

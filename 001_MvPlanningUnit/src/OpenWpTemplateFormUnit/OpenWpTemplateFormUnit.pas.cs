@@ -56,7 +56,7 @@ namespace OpenWpTemplateFormUnit
             lMallName = (string)(((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName);
             // The input is limited to 80 characters and checked by CheckMallName before it is
             // accepted.
-            if (UiInput.Units.UiInput.InputBox((string)(AuditBasicUnit.TAuditBasic.GetMsgText(545)), (string)(AuditBasicUnit.TAuditBasic.GetMsgText(545)), ref lMallName, (System.Byte)80, (System.Byte)0x0, new UiInput.TValidFunc(OpenWpTemplateFormUnit.Units.OpenWpTemplateFormUnit.CheckMallName), 0x0) == 1 && AuditWpTemplateArchiveUnit.TWpTemplateArchive.ChangeTemplateArchiveName(AuditWpTemplateArchiveUnit.TWpTemplateArchive.MetaTWpTemplateArchive.Instance, ((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).FileName, (string)(lMallName)))
+            if (UiInput.Units.UiInput.InputBox((string)(AuditBasicUnit.TAuditBasic.GetMsgText(545)), (string)(AuditBasicUnit.TAuditBasic.GetMsgText(545)), ref lMallName, (System.Byte)80, (System.Byte)0x0, new UiInput.TValidFunc(OpenWpTemplateFormUnit.Units.OpenWpTemplateFormUnit.CheckMallName), 0x0) == 1 && AuditWpTemplateArchiveUnit.TWpTemplateArchive.ChangeTemplateArchiveName(((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).FileName, (string)(lMallName)))
             {
               ((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName = (string)(lMallName);
               ListView.Items[lIndex].Caption = (string)(lMallName);

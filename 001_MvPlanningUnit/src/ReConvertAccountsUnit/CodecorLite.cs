@@ -328,7 +328,7 @@ namespace NewYearDocumentationPdfUnit
 #region UpdateSignAndDateFormUnit
 namespace UpdateSignAndDateFormUnit
 {
-    public struct TUpdateSignAndDateOptions
+    public partial struct TUpdateSignAndDateOptions
     {
         public bool IndependentAnalyze;
         public bool CompanyDescription;

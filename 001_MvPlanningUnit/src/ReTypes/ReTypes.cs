@@ -13,7 +13,8 @@ namespace ReTypes
         /// </summary>
         astvVer100,
         astvVer101,
-        astvNo // no audit step template yet (TemplateGuideFormUnit)
+        astvNo, // no audit step template yet (TemplateGuideFormUnit)
+        astvVer0 = astvNo // the same, as TemplateGuideFormDanUnit names it
     }
     /// <summary>
     /// Set

@@ -395,7 +395,7 @@ namespace TemplateGuideFormDanUnit
           lGridModel.DeleteAllRows();
         }
 
-        FFormData.LoadQuestionList(TMvDocumentationGuideModel.QuestionFilePath());
+        FFormData.LoadQuestionList(TMvDocumentationGuideModel.QuestionFilePath(TMvDocumentationGuideModel.Meta.Instance));
       }
     }
 
@@ -689,12 +689,12 @@ namespace TemplateGuideFormDanUnit
 
       string Filter = UpdateChartOfAccountsFilter();
 
-      TTemplateManager.GetTemplateList(
+      TTemplateManager.GetTemplateList(TTemplateManager.n.bc,
         TMEPGlobal.GetInstance().ProgramPath, "*.arm", "AccountRowManager", Filter,
         TTemplateKind.tktStandard, FMetaDataList, "");
 
       if (!Borland.Vcl.Units.SysUtils.AnsiSameText(TMEPGlobal.GetInstance().ProgramPath, RePaths.Units.RePaths.GetTemplatesPath(true)))
-        TTemplateManager.GetTemplateList(
+        TTemplateManager.GetTemplateList(TTemplateManager.n.bc,
           RePaths.Units.RePaths.GetTemplatesPath(true), "*.arm", "AccountRowManager", Filter,
           TTemplateKind.tktStandard, FMetaDataList, "");
 
@@ -1179,7 +1179,7 @@ namespace TemplateGuideFormDanUnit
           TAuditWpTemplateAttribute lWpTemplate = TWpRoutines.GetWpTemplateAttribute(LoModel);
           CurrentTemplatesList_CheckListBox.Items.Add(lWpTemplate.TemplateDocCaption + "  -  " + lWpTemplate.TemplateArchiveName);
           // Audit reports are listed but disabled, so they cannot be checked for deletion.
-          if (TMvAuditReportDanModel.IsAuditReport(lWpTemplate.TemplateDocIdGuid))
+          if (TMvAuditReportDanModel.IsAuditReport(TMvAuditReportDanModel.mu.btv, lWpTemplate.TemplateDocIdGuid))
             CurrentTemplatesList_CheckListBox.set_ItemEnabled(CurrentTemplatesList_CheckListBox.Count - 1, false);
         }
       }

@@ -79,7 +79,7 @@ namespace TemplateGuideFormDanUnit.Units {
                 if (MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplate(aStorageUnit)== null)
                 {
                     if (MvDocumentationGuideUnit.TMvDocumentationGuideModel.LargeDocumentation(
-                        MvDocumentationGuideUnit.TMvDocumentationGuideModel.ClassRef.Instance, 
+                        MvDocumentationGuideUnit.TMvDocumentationGuideModel.Meta.Instance, 
                         aStorageUnit))
                         TemplateGuide.AuditStepTemplate = TemplateGuideTypeUnit.TAuditStepOptions.asoOpenReviewAuditStepTemplate;
                     else
@@ -91,7 +91,7 @@ namespace TemplateGuideFormDanUnit.Units {
                 // unchecked.
                 TemplateGuide.UseSelectionQueries = AuditAppUnit.Units.AuditAppUnit.AuditApp.GetUseTellanexDocumentation(aStorageUnit) &&
                     MvAuditStepModelsUnit.TAuditStepHandler.SelectionQueriesExists(
-                    MvAuditStepModelsUnit.TAuditStepHandler.AuditStepQueryFilterType.oasqListSelectionQueries, aStorageUnit);
+                    MvAuditStepModelsUnit.TAuditStepHandler.hk.boq, aStorageUnit);
                 TemplateGuide.UseSelectionQueriesVisible = AuditAppUnit.Units.AuditAppUnit.AuditApp.GetUseTellanexDocumentation(aStorageUnit);
 
                 TemplateGuide.OldWpTemplateExist = AuditWpRoutinesUnit.TWpRoutines.WpTemplateExist(
@@ -107,7 +107,7 @@ namespace TemplateGuideFormDanUnit.Units {
                 AuditFormMdUnit.TAuditFormMd AuditMd=null;
                 if (TemoMvModel is AuditFormMdUnit.TAuditFormMd)
                     AuditMd = (AuditFormMdUnit.TAuditFormMd)TemoMvModel;
-                if (TTemplateGuideDanForm.ShowDlg(TTemplateGuideDanForm.TConvObj.Instance, ref TemplateGuide, 
+                if (TTemplateGuideDanForm.ShowDlg(ref TemplateGuide, 
                     AuditMd))
                 {
                     bool Convert = true;
@@ -136,7 +136,7 @@ namespace TemplateGuideFormDanUnit.Units {
                         ScreenCursorStackUnit.Units.ScreenCursorStackUnit.PushScreenCursor(Borland.Vcl.Units.Controls.crHourGlass);
                         try
                         {
-                            TTemplateGuideDanForm.UpdateFromTemplate(TTemplateGuideDanForm.TConvObj.Instance, TemplateGuide);
+                            TTemplateGuideDanForm.UpdateFromTemplate(TemplateGuide);
                             a = true;
                         }
                         finally
@@ -149,7 +149,7 @@ namespace TemplateGuideFormDanUnit.Units {
                 {
                     // A cancelled dialog still applies the default template, so the file never
                     // stays without templates; the result stays false.
-                    TTemplateGuideDanForm.DefaultTemplate(TTemplateGuideDanForm.TConvObj.Instance, TemplateGuide.AppStorageUnit, TemplateGuide);
+                    TTemplateGuideDanForm.DefaultTemplate(TemplateGuide.AppStorageUnit, TemplateGuide);
                 }
                 // The menu is rebuilt on every path that gets past the dialog, because both
                 // updating and defaulting can change which forms exist.
@@ -173,10 +173,10 @@ namespace TemplateGuideFormDanUnit.Units {
             {
                 RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, 
                     MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(
-                    MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ClassRef.Instance, AppStorageUnit));
+                    MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.Meta.Instance, AppStorageUnit));
                 RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, 
                     MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetGroupSortedFormList(
-                    MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.ClassRef.Instance, AppStorageUnit));
+                    MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.Meta.Instance, AppStorageUnit));
             }
 
             // The documentation guide is opened through the command queue, so it runs after this
@@ -184,7 +184,7 @@ namespace TemplateGuideFormDanUnit.Units {
             TemoMvFormItemMd = MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(
                     AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.GetTreeModel(true), 
                     MvModelUnit.TMd.ClassName(
-                    MvDocumentationGuideUnit.TMvDocumentationGuideModel.ClassRef.Instance));
+                    MvDocumentationGuideUnit.TMvDocumentationGuideModel.Meta.Instance));
             if (TemoMvFormItemMd != null)
             {
                 AuditAppUnit.Units.AuditAppUnit.AuditApp.EnqueueCommand("ExecuteItemMdCommand", TemoMvFormItemMd.GetAddress().GetAsString());

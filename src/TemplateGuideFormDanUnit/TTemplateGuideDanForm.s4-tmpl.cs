@@ -1,0 +1,43 @@
+// TemplateGuideFormDanUnit (001): the guide form's routines that its handlers call and the first commit lacks: the word
+// processing archives for the template page, the Finish check of the last page and the status panel that tells why
+// Finish is disabled (a section layout must be kept or picked once the chart of accounts changes).
+using AuditStorageUnit;
+using AuditWpTemplateFunctionsUnit;
+using SortedObjectListUnit;
+using TemplateMetadataUnit;
+
+namespace TemplateGuideFormDanUnit
+{
+  partial class TTemplateGuideDanForm
+  {
+    /// <summary>Lists the archives of the country's word-processing template types, sorted as the template items
+    /// order themselves; the list is kept (and refilled) because the template frame holds on to it.</summary>
+    internal void ReadWpTemplates()
+    {
+      byte[] UsedNumbers = null;
+      if (_WpColl == null) _WpColl = new TSortedObjectList((A, B) => TWpTemplateItem.SelectCompare(TWpTemplateItem.pr.bwp, A, B));
+      else _WpColl.Clear();
+      TWpTemplateFunctions.Instance.AddMallToCollection(_WpColl, (_TemplateGuideRec.AppStorageUnit as TAuditStorageUnit).CountrySpecific.PossibleWpTemplateTypes(), ref UsedNumbers);
+    }
+
+    /// <summary>Stores what the pages show into the record (the picked section layout, intervals, selection queries,
+    /// the word-processing templates) and is true when the sections are kept or a layout is picked.</summary>
+    internal bool OkToQuit()
+    {
+      _TemplateGuideRec.KeepIntervals = KeepIntervalsCheckBox.Checked;
+      _TemplateGuideRec.UseSelectionQueries = UseSelectionQueriesCheckBox.Checked;
+      TTemplateMetadata Layout = LstAvsn.ItemIndex >= 0 ? FMetaDataList[LstAvsn.ItemIndex] as TTemplateMetadata : null;
+      _TemplateGuideRec.NewAccountsManagerFilePath = Layout != null ? Layout.Filename : "";
+      _TemplateGuideRec.NewAccountsManagerTemplateName = Layout != null ? Layout.Name : "";
+      _TemplateGuideRec.NewAccountsManagerDescription = Layout != null ? Layout.Description : "";
+      if (TemplateFileListPanelFrame != null) UpdateWpTemplate();
+      return ChkBehallAvsn.Checked || Layout != null;
+    }
+
+    /// <summary>The status panel (error image and text) shows while neither the sections are kept nor a layout is picked.</summary>
+    internal void CheckForErrMsg()
+    {
+      PnlStatus.Visible = !ChkBehallAvsn.Checked && LstAvsn.ItemIndex < 0;
+    }
+  }
+}
