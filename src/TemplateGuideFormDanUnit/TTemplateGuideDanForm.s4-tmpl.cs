@@ -20,12 +20,11 @@ namespace TemplateGuideFormDanUnit
       TWpTemplateFunctions.Instance.AddMallToCollection(_WpColl, (_TemplateGuideRec.AppStorageUnit as TAuditStorageUnit).CountrySpecific.PossibleWpTemplateTypes(), ref UsedNumbers);
     }
 
-    /// <summary>Stores what the pages show into the record (the picked section layout, intervals, selection queries,
-    /// the word-processing templates) and is true when the sections are kept or a layout is picked.</summary>
+    /// <summary>Stores what the pages show into the record (the picked section layout, the intervals, the
+    /// word-processing templates) and is true when the sections are kept or a layout is picked.</summary>
     internal bool OkToQuit()
     {
       _TemplateGuideRec.KeepIntervals = KeepIntervalsCheckBox.Checked;
-      _TemplateGuideRec.UseSelectionQueries = UseSelectionQueriesCheckBox.Checked;
       TTemplateMetadata Layout = LstAvsn.ItemIndex >= 0 ? FMetaDataList[LstAvsn.ItemIndex] as TTemplateMetadata : null;
       _TemplateGuideRec.NewAccountsManagerFilePath = Layout != null ? Layout.Filename : "";
       _TemplateGuideRec.NewAccountsManagerTemplateName = Layout != null ? Layout.Name : "";
