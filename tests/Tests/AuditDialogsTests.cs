@@ -59,15 +59,15 @@ namespace Tests
         [Fact]
         public void WorkInProgressMessageShowsTheTextUntilHidden()
         {
-            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.HideMessage(null);
-            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.ShowMessage(null, "Sparar...");
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.HideMessage((WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.MetaTWorkInProgressMessageForm)null);
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.ShowMessage((WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.MetaTWorkInProgressMessageForm)null, "Sparar...");
             WorkInProgressMessageFormUnit.TWorkInProgressMessageForm form = null;
             var screen = Borland.Vcl.TControl.Screen;
             for (int i = 0; i < screen.CustomFormCount; i++)
                 form = screen.get_CustomForms(i) as WorkInProgressMessageFormUnit.TWorkInProgressMessageForm ?? form;
             Assert.Equal("Sparar...", form.MessageLabel.Caption);
             Assert.True(form.Visible);
-            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.HideMessage(null);
+            WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.HideMessage((WorkInProgressMessageFormUnit.TWorkInProgressMessageForm.MetaTWorkInProgressMessageForm)null);
             Assert.False(form.Visible);
         }
 

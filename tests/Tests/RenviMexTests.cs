@@ -22,5 +22,5 @@ public class RenviMexTests
   }
 
   [Fact]
-  public void StripOrgNoKeepsOnlyDigits() => Assert.Equal("5566778899", TCyveviaImportManager.StripOrgNo(null, "556677-8899 "));
+  public void StripOrgNoKeepsOnlyDigits() => Assert.Equal("5566778899", TCyveviaImportManager.StripOrgNo((MetaTCyveviaImportManager)null, "556677-8899 "));
 }
