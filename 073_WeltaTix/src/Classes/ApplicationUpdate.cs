@@ -1,8 +1,6 @@
 using System;
-using ApplicationConnectionUnit;
 using WeltaTix.Classes;
 using System.Diagnostics;
-using Cyvevia.Utils.ApplicationUpdatePInvoke;
 
 namespace WeltaTix.Classes
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using WeltaTix.Interface;
-using WeltaTix.Util;
 
 namespace WeltaTix.Classes {
     /// <summary>

@@ -1,8 +1,6 @@
 using AuditAppUnit;
-using FaultMessagesUnit;
 using CYVEVIAMessagesUnit;
 using System;
-using MefCommon;
 using System.Windows;
 using LogNetUnit;
 using WeltaTix.Properties;

@@ -1,9 +1,7 @@
 using BaseAppStorageUnit;
 using MvNavigationTreeUnit;
 using PrintTreeUnit;
-using ServerAppStorageUnit;
 using WeltaTix.Modules.Imports.Sie;
-using WpTableModule.Modules.Printing;
 
 namespace WeltaTix.Classes
 {

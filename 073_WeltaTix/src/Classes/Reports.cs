@@ -1,7 +1,5 @@
 namespace WeltaTix.Classes
 {
-    using AuditDelphiAssembly.AptaQueryManagerComponents;
-    using AuditDelphiAssembly.FinancialYearsUnit;
     using AuditFormMdUnit;
     using AuditPrint;
     using AuditReportSveDocumentUnit;

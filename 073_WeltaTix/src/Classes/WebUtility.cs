@@ -1,6 +1,4 @@
-using InternetConnectionUnit;
 using InternetSettingsFrameUnit;
-using CyveviaNetwork;
 using ReCustomerinfoUnit;
 using CYVEVIAMessagesUnit;
 using CyveviaSystemTypes;

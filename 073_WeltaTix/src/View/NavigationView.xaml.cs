@@ -6,7 +6,6 @@ using System.Windows.Media;
 using DataModelTypes;
 using MvNavigationTreeUnit;
 using WeltaTix.Classes;
-using WkAudit.Menu;
 using WeltaTix.ViewModel;
 
 namespace WeltaTix.View

@@ -1,10 +1,7 @@
-using Cyvevia.Kernel.DataModel.Model;
 using Cyvevia.Kernel.VclFormsWpfIntegration;
-using Cyvevia.Utils.ApplicationConnection;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using WeltaTix.Controls;
-using WkAudit.Model;
 
 
 

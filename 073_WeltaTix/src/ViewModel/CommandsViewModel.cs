@@ -1,4 +1,3 @@
-using AuditWpUIUnit;
 using LogNetUnit;
 using WeltaTix.Classes;
 using WeltaTix.Commands;

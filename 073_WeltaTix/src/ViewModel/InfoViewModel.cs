@@ -3,7 +3,6 @@ using System.Windows.Input;
 using File = WeltaTix.Classes.File;
 using WeltaTix.Commands;
 using WeltaTix.Classes;
-using WkAudit.Interface;
 using ErrorRegistrationUnit;
 using NavigationViewInterface;
 using CYVEVIAMessagesUnit;

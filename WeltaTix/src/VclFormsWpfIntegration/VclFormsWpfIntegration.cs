@@ -3,7 +3,11 @@
 namespace Cyvevia.Kernel.VclFormsWpfIntegration
 {
     /// <summary>Hosts a VCL form inside the WPF window; keyboard focus on it means the VCL active control has it.</summary>
-    public class VclFormsHost : System.Windows.Controls.ContentControl { }
+    public class VclFormsHost : System.Windows.Controls.ContentControl
+    {
+        /// <summary>The VCL control a hosted view embeds itself in (IMEPView.Embed).</summary>
+        public Borland.Vcl.TWinControl Container { get; } = new Borland.Vcl.TPanel(null);
+    }
 
     public static class ReplaceIsLibraryHack
     {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Cyvevia.Storage.Mru;
-using MvStartPageUnit;
 
 namespace WeltaTix.Controls.StartPage
 {

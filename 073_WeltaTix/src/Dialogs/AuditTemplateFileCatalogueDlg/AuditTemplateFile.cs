@@ -4,7 +4,6 @@ using System.Linq;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 
-using ApplicationBaseUnit;
 using QueryGuideUtils;
 using StorageTypes;
 using System.IO;

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using DocumentGeneratorUnit;
 using System.Windows.Forms;
-using ApplicationBaseUnit;
 using QueryGuideUtils;
 using StorageTypes;
 using AlreVia;

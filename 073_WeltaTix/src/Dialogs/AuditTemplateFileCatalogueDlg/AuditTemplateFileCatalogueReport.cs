@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ApplicationBaseUnit;
 using AlreVia;
 using AuditBasicUnit;
 using WeltaTix.Properties;
@@ -8,10 +7,6 @@ using ReportTypesUnit;
 using System.Collections.ObjectModel;
 using DataProviderUnit;
 using DataProviderInterfaceUnit;
-using DataOptimizeUnit;
-using WordOutputUnit;
-using WpComponentListWordUnit;
-using WpReportTypesUnit;
 
 namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
 {

@@ -7,7 +7,6 @@ using System.Collections.ObjectModel;
 using Microsoft.VisualBasic;
 using WeltaTix.ViewModel;
 using WeltaTix.Commands;
-using ApplicationBaseUnit;
 using OptionsUnit;
 using QueryGuideUtils;
 using StorageTypes;

@@ -6,9 +6,7 @@ using System.ComponentModel;
 using MvModelUnit;
 using MvNavigationTreeUnit;
 using BaseAppStorageUnit;
-using ApplicationBaseUnit;
 using SignatureFrameUnit;
-using ApplicationValuesUnit;
 
 namespace WeltaTix.Dialogs.CybeNognDlg
 {

@@ -1,5 +1,4 @@
 using AuditStorageUnit;
-using AvvikRB;
 using System.Windows;
 
 namespace WeltaTix.Dialogs.QualifiedOptionsDlg

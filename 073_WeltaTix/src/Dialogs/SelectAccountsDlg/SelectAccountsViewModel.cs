@@ -3,7 +3,6 @@ using AccountsManagerInterfaceUnit;
 using AccountsManagerUnit;
 using AuditStorageUnit;
 using CyveviaFormattingUnit;
-using CyveviaStringUnit;
 using PelviZo;
 using SuperAccountIdExpressionUnit.Units;
 using System;

@@ -10,7 +10,6 @@ using System.Windows.Resources;
 using Borland.Vcl;
 using WeltaTix.Classes;
 using WeltaTix.Commands;
-using WeltaTix.Metadata;
 using WeltaTix.Properties;
 using WeltaTix.SupportService;
 using WeltaTix.ViewModel;
