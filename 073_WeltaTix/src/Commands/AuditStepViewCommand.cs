@@ -7,11 +7,8 @@ namespace WeltaTix.Commands {
   using AuditStorageUnit;
   using BaseAppStorageUnit;
   using AuditBasicUnit;
-  using AuditManagerUnit;
-  using AuditViewUnit;
   using DataModelTypes;
   using MvAuditStepModelsUnit;
-  using MvAuditStepModels;
   using WeltaTix.Classes;
   using ELDETEC.Analytics;
 

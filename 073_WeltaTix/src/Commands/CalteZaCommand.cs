@@ -1,11 +1,7 @@
 using System.Windows;
 using AuditStorageUnit;
-using AuditStorageUnit.Modules.UserCreation;
 using ISLLightUnit;
 using CyveviaSystemTypes;
-using PrinterSpecification;
-using ReportGeneratorControlAssembly;
-using ReportGeneratorControlAssembly.Enums;
 using WeltaTix.Classes;
 
 namespace WeltaTix.Commands

@@ -8,7 +8,6 @@ namespace WeltaTix.Commands {
   using BaseAppStorageUnit;
   using Microsoft.Win32;
   using CYVEVIAMessagesUnit;
-  using AuditViewUnit;
   using WordProcessorModelUnit;
   using DocumentGeneratorModelUnit;
   using DataModelTypes;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Input;
 using Borland.Vcl;
 using CYVEVIAMessagesUnit;
-using Cyvevia.AuditEnumsTypes;
 using Cyvevia.MGsystemtypes;
 using WeltaTix.Classes;
 using Borland.Vcl.Units;

@@ -6,7 +6,6 @@ using AuditBasicUnit;
 using AuditStorageUnit;
 using MvModelUnit;
 using MvUtilsUnit;
-using WeltaTix.ContainerCatalog;
 using WeltaTix.Dialogs.AuditDocumentListDlg;
 using WeltaTix.Properties;
 using WeltaTix.ViewModel;

@@ -3,8 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Runtime.InteropServices;
 using LogNetUnit;
-using CyveviaConversionUnit;
-using CyveviaTypesUnit;
 using WeltaTix.Classes;
 using File = System.IO.File;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using CheckListEditorFormUnit;
 using CyveviaSystemTypes;
-using WeltaTix.enumCatalogs;
 
 namespace WeltaTix.Commands
 {

@@ -1,5 +1,4 @@
 using LogNetUnit;
-using CyveviaShellUnit;
 using WeltaTix.Classes;
 
 namespace WeltaTix.Commands

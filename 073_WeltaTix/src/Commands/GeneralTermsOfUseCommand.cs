@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Resources;
 using WeltaTix.Classes;
-using WeltaTix.Models;
 using WeltaTix.Properties;
 using System.Windows;
 using LogNetUnit;

@@ -1,7 +1,4 @@
 using LogNetUnit;
-using CyveviaConversionUnit;
-using CyveviaMessageBoxUnit;
-using WeltaTix.Modules.Imports.DataComparer;
 
 namespace WeltaTix.Commands
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using WeltaTix.Classes;
-using WeltaTix.Models;
 using WeltaTix.Properties;
 using System.Windows;
 using LogNetUnit;

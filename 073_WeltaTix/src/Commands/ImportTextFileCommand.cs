@@ -1,5 +1,4 @@
 using System.Windows;
-using WeltaTix.Models;
 using AuditStorageUnit;
 using WeltaTix.Classes;
 

@@ -8,7 +8,6 @@ using AuditAppUnit.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Cyvevia.Kernel.VclFormsWpfIntegration;
-using Cyvevia.CyveviaControls;
 using WeltaTix.Classes;
 using WpTextControlView;
 

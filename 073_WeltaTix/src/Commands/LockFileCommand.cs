@@ -1,4 +1,3 @@
-using WeltaTix.Models;
 using AuditStorageUnit;
 using LogNetUnit;
 using NewYearDocumentationPdfUnit;

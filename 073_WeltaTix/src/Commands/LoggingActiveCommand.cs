@@ -1,4 +1,3 @@
-using WeltaTix.Models;
 using WeltaTix.Classes;
 using LogNetUnit;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using AuditStorageUnit;
 using HelpSystemUnit;
-using LicenseUnit;
 
 namespace WeltaTix.Commands
 {

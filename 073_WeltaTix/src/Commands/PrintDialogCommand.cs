@@ -1,6 +1,5 @@
 using PrintTreeUnit;
 using ReportGeneratorManagerUnit;
-using ReportGenerator.Classes;
 using WeltaTix.Classes;
 using PrintDlgUnit;
 using BaseAppStorageUnit;

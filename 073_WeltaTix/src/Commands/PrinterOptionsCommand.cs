@@ -1,6 +1,5 @@
 using System.Windows;
 using ReportGeneratorManagerUnit;
-using ReportGenerator.Classes;
 using WeltaTix.Classes;
 
 namespace WeltaTix.Commands

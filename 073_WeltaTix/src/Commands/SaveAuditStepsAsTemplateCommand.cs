@@ -1,5 +1,4 @@
 using BaseAppStorageUnit;
-using CyveviaRequestResponseIntf.Intf;
 using Cyvevia.MGsystemtypes;
 using WeltaTix.Classes;
 using AuditAppUnit;

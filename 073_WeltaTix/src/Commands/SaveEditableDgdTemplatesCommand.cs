@@ -1,5 +1,4 @@
 using AuditAppUnit;
-using WeltaTix.Dialogs.EditableDgdTemplatesDlg;
 using Cyvevia.MGsystemtypes;
 using WeltaTix.Classes;
 using LogNetUnit;

@@ -1,7 +1,5 @@
 using System.Windows;
-using AccountsManagerAssembly;
 using AuditAppUnit.Units;
-using AuditAppUnit.Views;
 using AuditStorageUnit;
 using LogNetUnit;
 

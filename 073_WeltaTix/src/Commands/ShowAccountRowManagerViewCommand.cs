@@ -1,13 +1,10 @@
 using System.Windows;
 using AuditAppUnit;
 using AuditAppUnit.Units;
-using AuditSystemDataModelUnit;
-using AuditSystemCYVEVIAModelUnit;
 using AuditStorageUnit;
 using WeltaTix;
 using CYVEVIAModelUnit;
 using WeltaTix.Classes;
-using ReRowManagerUnit;
 using LogNetUnit;
 
 namespace WeltaTix.Commands

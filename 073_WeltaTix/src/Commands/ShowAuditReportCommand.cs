@@ -1,12 +1,10 @@
 using BaseAppStorageUnit;
 using DataModelTypes;
 using DocumentGeneratorModelUnit;
-using CyveviaRequestResponseIntf.Intf;
 using CYVEVIAMessagesUnit;
 using MvNavigationTreeUnit;
 using Cyvevia.MGsystemtypes;
 using ELDETEC.Analytics;
-using WeltaTix.AuditStepModels;
 using WeltaTix.Classes;
 using AuditAppUnit;
 using AuditStorageUnit;

@@ -1,5 +1,4 @@
 using System.Windows;
-using WeltaTix.Models;
 using WeltaTix.Classes;
 
 namespace WeltaTix.Commands

@@ -1,4 +1,3 @@
-using WeltaTix.Models;
 using WeltaTix.Classes;
 
 namespace WeltaTix.Commands

@@ -1,20 +1,11 @@
 using System;
 using System.Windows;
-using IOUnit;
 using CYVEVIAMessagesUnit;
 using NavigationViewInterface;
 using MvModelUnit;
-using MvLicenseUnit;
-using MiscUnit;
-using CyveviaActions;
-using SettingsDialogUnit;
 using BasicFunctionsUnit;
 using InternetSettingsFrameUnit;
-using CyveviaNetwork;
-using InternetConnectionUnit;
 using WeltaTix.Classes;
-using GlobalsUnit;
-using GlobalStringsUnit;
 using LogNetUnit;
 
 namespace WeltaTix.Commands {

@@ -1,21 +1,12 @@
 using System.Windows;
-using IOUnit;
 using CYVEVIAMessagesUnit;
 using NavigationViewInterface;
 using MvModelUnit;
-using MvLicenseUnit;
-using MiscUnit;
-using CyveviaActions;
-using SettingsDialogUnit;
 using BasicFunctionsUnit;
 using InternetSettingsFrameUnit;
-using CyveviaNetwork;
-using InternetConnectionUnit;
 using WeltaTix.Classes;
 using ReCustomerinfoUnit;
 using CyveviaSystemTypes;
-using WpCommonTypes;
-using GlobalStringsUnit;
 
 namespace WeltaTix.Commands {
     // Normal kommando for å oppdatere programmet

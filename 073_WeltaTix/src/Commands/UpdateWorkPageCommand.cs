@@ -1,16 +1,9 @@
 using System.Windows;
-using IOUnit;
 using CYVEVIAMessagesUnit;
 using NavigationViewInterface;
 using MvModelUnit;
-using MvLicenseUnit;
-using MiscUnit;
-using CyveviaActions;
-using SettingsDialogUnit;
 using BasicFunctionsUnit;
 using InternetSettingsFrameUnit;
-using CyveviaNetwork;
-using InternetConnectionUnit;
 using WeltaTix.Classes;
 using LogNetUnit;
 

@@ -1,9 +1,7 @@
-using IOUnit;
 using NavigationViewInterface;
 using MvModelUnit;
 using MvUtilsUnit;
 using AddUrlFormUnit;
-using CyveviaActions;
 using WeltaTix.ViewModel;
 
 namespace WeltaTix.Commands {

@@ -3,7 +3,6 @@ using MvUtilsUnit;
 using MvModelUnit;
 using WeltaTix.Properties;
 using BasicFunctionsUnit;
-using ApplicationConnection;
 using LogNetUnit;
 using WeltaTix.Classes;
 

@@ -1,6 +1,4 @@
 using System.Windows;
-using AuditAppUnit.Views;
-using WkAudit.Scoping;
 using System.Windows.Controls;
 using LogNetUnit;
  

@@ -1,5 +1,4 @@
 using WpTextControlView;
-using AuditAppUnit.Views;
 using WeltaTix.Classes;
 using LogNetUnit;
 

@@ -1,6 +1,5 @@
 using System.Windows;
 using WpTextControlView;
-using AuditAppUnit.Views;
 using WeltaTix.Classes;
 using LogNetUnit;
 

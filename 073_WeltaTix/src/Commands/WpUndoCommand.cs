@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Input; 
-using AuditAppUnit.Views;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using WeltaTix.Classes;

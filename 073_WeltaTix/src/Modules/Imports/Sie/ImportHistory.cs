@@ -5,13 +5,10 @@ using Borland.Vcl;
 using System.Xml;
 using AccountsManagerUnit;
 using ISieImportControlServiceUnit;
-using AccountingPeriodsManagerUnit;
-using GuidelinizedCollectionTypeUnit;
 using System.Runtime.Serialization.Json;
 using System.Collections.ObjectModel;
 using WeltaTix.Classes;
 using WeltaTix.Commands;
-using GuidelinizedJournals;
 
 namespace WeltaTix.Modules.Imports.Sie
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using AuditStorageUnit;
 using ISieImportControlServiceUnit;
-using DataModel;
 using WeltaTix.Classes;
 using WeltaTix.Commands;
 

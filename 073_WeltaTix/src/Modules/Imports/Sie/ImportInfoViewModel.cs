@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using ISieImportControlServiceUnit;
 using AuditStorageUnit;
 using Borland.Delphi;
-using DataModel;
-using AccountSieModule;
-using VoucherSeriesModule;
-using FinancialYearsModule;
 using System.Collections.ObjectModel;
 using WeltaTix.ViewModel;
 using WeltaTix.Commands;
 using System.Runtime.CompilerServices;
-using AccountingPeriodsManagerUnit;
 using System.Windows;
-using GuidelinizedCollectionTypeUnit;
-using WeltaTix.Modules.JournalHandling;
 
 namespace WeltaTix.Modules.Imports.Sie
 {

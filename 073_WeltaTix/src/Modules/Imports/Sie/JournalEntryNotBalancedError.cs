@@ -4,7 +4,6 @@ using FormatListUnit;
 using CyveviaFormattingUnit;
 using ReportTypesUnit;
 using AlreVia;
-using MefCommon;
 using System.Windows;
 using WeltaTix.Classes;
 using System.Xml;

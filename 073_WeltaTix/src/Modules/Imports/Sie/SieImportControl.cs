@@ -1,14 +1,11 @@
 using ISieImportControlServiceUnit;
 using System.Diagnostics.CodeAnalysis;
 using BaseAppStorageUnit;
-using StringListUnit;
-using MiscUtilitiesUnit;
 using AuditStorageUnit;
 using AMUtilitiesUnit;
 using AccountsManagerInterfaceUnit;
 using CYVEVIADateUnit;
 using FinancialYearsManagerUnit;
-using ApplicationStatusUnit;
 using Borland.Delphi;
 using System;
 using System.Collections.Generic;
@@ -20,7 +17,6 @@ using SieModelJournalEntryUnit;
 using SieModelLedgerEntryUnit;
 using SortedObjectListUnit;
 using DataProviderInterfaceUnit;
-using MucStackUnit;
 using Borland.Delphi.System;
 using TAccountType = SieModelPart2Unit.TAccountType;
 

@@ -5,7 +5,6 @@ using AlreVia;
 using ReportTypesUnit;
 using System.Collections.Generic;
 using WeltaTix.Modules.Imports.Sie;
-using WeltaTix.Modules.Vouchers;
 
 namespace WeltaTix.Modules.Imports.Sie
 {
