@@ -1,6 +1,7 @@
 using System;
 using WeltaTix.Classes;
 using System.Diagnostics;
+using Cyvevia.Utils.ApplicationUpdatePInvoke;
 
 namespace WeltaTix.Classes
 {
