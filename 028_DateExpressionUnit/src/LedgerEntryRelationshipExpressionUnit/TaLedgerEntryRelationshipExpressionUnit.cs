@@ -181,6 +181,7 @@ namespace TaExpressionUnit
 		bdccCredit,
 		BothDebitCreditChoiceBoth = bdccBoth, BothDebitCreditChoiceDebit = bdccDebit, BothDebitCreditChoiceCredit = bdccCredit, // 001's Apta printout's names
 		bdcBoth = bdccBoth, bdcDebit = bdccDebit, bdcCredit = bdccCredit, // 001's Apta test frame's names
+		dccAll = bdccBoth, dccDebit = bdccDebit, dccCredit = bdccCredit, // 073's deleted-queries dialog's names
 	}
 
 	/// <summary>

@@ -16,7 +16,7 @@ namespace WeltaTix.Classes
             TAuditStorageUnit auditStorageUnit = (TAuditStorageUnit)appStorageUnit;
             for (int i = 0; i < auditStorageUnit.WpModelManager.ModelsCount; i++)
             {
-                TWordProcessorModel wordProcessorModel = auditStorageUnit.WpModelManager.get_Models(i);
+                TWordProcessorModel wordProcessorModel = auditStorageUnit.WpModelManager[i];
                 // Models without an RTF file name are skipped, since there is no document to strip
                 // bookmarks from.
                 if (wordProcessorModel.RTFFileName != "")

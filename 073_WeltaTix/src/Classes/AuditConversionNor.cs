@@ -15,7 +15,7 @@ namespace WeltaTix.Classes
 			TAuditStorageUnit auditStorageUnit = (TAuditStorageUnit)appStorageUnit;
 			for (int i = 0; i < auditStorageUnit.WpModelManager.ModelsCount; i++)
 			{
-				TWordProcessorModel wordProcessorModel = auditStorageUnit.WpModelManager.get_Models(i);
+				TWordProcessorModel wordProcessorModel = auditStorageUnit.WpModelManager[i];
 				// Models with an empty RTF file name have no document, so they are skipped.
 				if (wordProcessorModel.RTFFileName != "")
 				{

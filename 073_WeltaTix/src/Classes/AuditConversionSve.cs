@@ -15,7 +15,7 @@ namespace WeltaTix.Classes
 			TAuditStorageUnit auditStorageUnit = (TAuditStorageUnit)appStorageUnit;
 			for (int i = 0; i < auditStorageUnit.WpModelManager.ModelsCount; i++)
 			{
-				TWordProcessorModel wordProcessorModel = auditStorageUnit.WpModelManager.get_Models(i);
+				TWordProcessorModel wordProcessorModel = auditStorageUnit.WpModelManager[i];
 				// Only models that have an RTF file have their bookmarks removed.
 				if(wordProcessorModel.RTFFileName != "")
 				{

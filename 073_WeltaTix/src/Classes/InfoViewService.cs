@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using WeltaTix.Interface;
 
 namespace WeltaTix.Classes {
     /// <summary>

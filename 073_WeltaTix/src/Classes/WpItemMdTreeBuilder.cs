@@ -79,13 +79,13 @@ namespace WeltaTix.Classes {
 
       //DocumentGeneratorModels
       for (int i = 0; i < auditStorageUnit.DgdModelManager.ModelsCount; i++) {
-        TDocumentGeneratorModel dgm = auditStorageUnit.DgdModelManager.get_Models(i);
+        TDocumentGeneratorModel dgm = auditStorageUnit.DgdModelManager[i];
         InsertInCategoryList(categoryList, dgm);
       }
       //WordProcessorModels
       for (int i = 0; i < auditStorageUnit.WpModelManager.ModelsCount; i++) {
         // Word processor models tied to a template are skipped.
-        TWordProcessorModel wpm = auditStorageUnit.WpModelManager.get_Models(i);
+        TWordProcessorModel wpm = auditStorageUnit.WpModelManager[i];
         //Do not add wp model connected to wp template
         if (!TWpRoutines.IsWpConnectedToTemplate(wpm)) InsertInCategoryList(categoryList, wpm);
       }

@@ -3,6 +3,7 @@ using System.Windows.Input;
 using File = WeltaTix.Classes.File;
 using WeltaTix.Commands;
 using WeltaTix.Classes;
+using WeltaTix.Interface;
 using ErrorRegistrationUnit;
 using NavigationViewInterface;
 using CYVEVIAMessagesUnit;
@@ -97,7 +98,7 @@ namespace WeltaTix.ViewModel
             _errors.Clear();
             for (int i = 0; i < TRegisterError.GetInstance().ErrorCount; i++)
             {
-                _errors.Add(new ErrorInfo(TRegisterError.GetInstance().get_Errors(i)));
+                _errors.Add(new ErrorInfo(TRegisterError.GetInstance()[i]));
             }
             NotifyChanged("Errors");
         }
@@ -177,7 +178,7 @@ namespace WeltaTix.ViewModel
             // Negative indexes (such as -1 for no selection) are ignored.
             if (index >= 0)
             {
-                TRegisterError.GetInstance().get_Errors(index).ExecuteCommand.Execute();
+                TRegisterError.GetInstance()[index].ExecuteCommand.Execute();
             }
         }
 

@@ -374,7 +374,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 			TExternalDocumentManager manager = ((TAuditStorageUnit)_appStorageUnit).ExternalDocumentManager;
 			for (var j = 0; j < manager.Count; j++)
 			{
-				TExternalDocument externalDocument = manager.get_Documents(j);
+				TExternalDocument externalDocument = manager[j];
 				int year = GetYear(externalDocument);
 
 				string yearString = year >= 0? TCompData.GetWholeFinancialYear(_appStorageUnit, year + 1) :

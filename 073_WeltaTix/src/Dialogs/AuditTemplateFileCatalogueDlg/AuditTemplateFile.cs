@@ -101,7 +101,7 @@ namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
                 {
                     if (App.auditApp.OkToReadFile(file_name, storageMetaData))
                     {
-                        fileVersion.ParseVersion(storageMetaData.get_MetaData("FileVersion"));
+                        fileVersion.ParseVersion(storageMetaData["FileVersion"]);
 
                         // Files older than the oldest convertible version are left out of the
                         // list.

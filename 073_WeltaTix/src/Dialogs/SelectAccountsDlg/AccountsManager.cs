@@ -9,7 +9,8 @@ namespace WeltaTix.Dialogs.SelectAccountsDlg
         /// </summary>
         NotSet,
         Selected,
-        Removed
+        Removed,
+        Unselected = NotSet // the name SelectAccountsViewModel uses
     }
 
     /// <summary>
