@@ -107,7 +107,7 @@ namespace WeltaTix
             TAuditStorageUnit auditStorageUnit = (TAuditStorageUnit) appStorageUnit;
             TWpSelectionList docSelect = new TWpSelectionList { AllFiles = true };
 
-            if (auditStorageUnit.CountrySpecific.GetDefaultWpTemplateArchive(ref templArchiveName, ref templateType))
+            if (auditStorageUnit.CountrySpecific.GetDefaultWpTemplateArchive(out templArchiveName, out templateType))
                 TWpTemplateFunctions.Instance.LoadTemplatesFromArchive(auditStorageUnit, templArchiveName, docSelect);
         }
 
@@ -244,7 +244,7 @@ namespace WeltaTix
 
                 TBuildVersion buildVersion = new TBuildVersion();
                 TTemplateType templateType = default(TTemplateType);
-                bool templateExist = TWpRoutines.WpTemplateExist(appStorageUnit, ref buildVersion, ref templateType, ref name, ref filePath);
+                bool templateExist = TWpRoutines.WpTemplateExist(appStorageUnit, out buildVersion, out templateType, out name, out filePath);
                 bool sameVersion = templateExist && templateType == templateArchive.Metadata.TemplateType && buildVersion.Equal(templateArchive.Metadata.Version);
 
                 // Selection is skipped when the storage unit is not a TAuditStorageUnit.

@@ -118,6 +118,7 @@ public enum TObserverEvent : byte
     ObserverEvent_ChangeValue = oeValueChanged, EV_CHANGE = oeValueChanged, ObserverEvent_DeleteAll = oeDestroyed,
     EV_BEFORE_INSERT_ROW = oeDestroyed, ObserverEvent_Insert = oeInsertedIndex, ObserverEvent_Delete = oeDeleteRow, EV_ADD_MODEL = oeCreated,
     EV_LOAD_FROM_FILE = oeModelDataChanged,
+    Changed = oeChanged, // 073's navigation view model's name
 }
 
 [Borland.Delphi.TUnitNameAttribute("MvModelUnit")]

@@ -90,7 +90,7 @@ namespace WeltaTix.Classes
                 {
                     TDocumentGeneratorModel dg = null;
                     TWordProcessorModel wp = null;
-                    ((TWpItemMd)itemMd).GetModels(ref dg, ref wp);
+                    ((TWpItemMd)itemMd).GetModels(out dg, out wp);
                     if (wp != null)
                     {
                         var attr = TWpRoutines.GetWpAttribute(wp);

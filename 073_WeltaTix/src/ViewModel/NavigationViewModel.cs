@@ -1125,7 +1125,7 @@ namespace WeltaTix.ViewModel
                 string Caption = "";
                 bool AddSuccess = false;
                 bool ExternalFile = false;
-                if (TAttachExternalFileForm.ShowDlg(s, out Caption, out AddSuccess, out ExternalFile))
+                if (TAttachExternalFileForm.ShowDlg(s, ref Caption, ref AddSuccess, ref ExternalFile))
                 {
                     if (targetNode != null)
                     {

@@ -262,7 +262,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 							    TDocumentGeneratorModel docGen = null;
                                 TWordProcessorModel wpModel = null;
 	
-								wpItemMd.GetModels(ref docGen, ref wpModel);
+								wpItemMd.GetModels(out docGen, out wpModel);
 								// Only plain word-processor models are listed here; models that
 								// have a document generator are skipped.
 								if (wpModel != null && docGen == null)

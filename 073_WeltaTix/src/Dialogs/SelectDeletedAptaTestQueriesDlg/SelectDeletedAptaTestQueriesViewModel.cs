@@ -49,7 +49,7 @@ namespace WeltaTix.Dialogs.SelectDeletedAptaTestQueriesDlg
 
             TAptaTestQueryResult result = new TAptaTestQueryResult();
             // Empty when the query has no stored result.
-            if (query.GetResult(ref result))
+            if (query.GetResult(out result))
                 NumberOfApprovedJournalEntries = FormatResultValue(result.NumberOfJournalEntriesAfterSampling);
             else
                 NumberOfApprovedJournalEntries = "";
