@@ -25,12 +25,12 @@ namespace WeltaTix.Commands
             // uses its own dialog.
             if (WpCommandHelper.WpViewIsActive(ActiveView()))
             {
-                ((ActiveView() as WpUserControl).WpCommands.ShowParagraphSettings());
+                (ActiveView() as WpUserControl).WpCommands.ShowParagraphSettings();
             }
             else
                 if (WpCommandHelper.DocGenIsActive(ActiveView()))
                 {
-                    ((ActiveView() as TDocGenView).Commands.ShowParagraphDialog());
+                    (ActiveView() as TDocGenView).Commands.ShowParagraphDialog();
                 }
 
             Classes.Log.Msg("{D6CA395B-B615-4563-8FA5-ECE4D295F91B}", TLogLevel.llNormal, TLogType.ltInfo, "WpParagraphCommand =>");
