@@ -12,19 +12,22 @@ namespace CyveviaFormattingUnit
 		sz_Yes = szAlways, zNoZeroIntegers = szNever, // 044's names; zNoZeroIntegers: alias: zero left out, nearest is szNever
 		ShowZero = szAlways, ShowZeroAsZero = szAlways, szShow = szAlways, szYes = szAlways, szOn = szAlways, szBoth = szAlways, SHOW_ZERO_DUMMY = szAlways,
 		zeroFormat = szAlways, No = szNever, szNo = szNever, szHide = szNever, szDoNotShow = szNever, AsSpaces = szNever, // 001's names
-		ssAlways = szAlways, szShowZero = szAlways, kShowZero = szAlways, sz_Shown = szAlways, szOnlyWithData = szDefined, zsNo = szNever, sz_Hidden = szNever } // 029's reports
+		ssAlways = szAlways, szShowZero = szAlways, kShowZero = szAlways, sz_Shown = szAlways, szOnlyWithData = szDefined, zsNo = szNever, sz_Hidden = szNever, // 029's reports
+		Yes = szAlways } // 073's
 
 	public enum TShowThousandOptions { stoNo, stoDefault, stoSpace, stoCustom, stDependOnContext,
 		sto_Yes = stoDefault, ztsSepIfGt9 = stoDefault, // 044's names; ztsSepIfGt9: alias: local separator, its above-9 threshold not kept
 		Always = stoDefault, stoAlways = stoDefault, ShowThousand = stoDefault, ShowThousands2 = stoDefault, hfThousands = stoDefault, Decimals = stoDefault,
 		STO_THOUSAND_SEP_WITH_NEG_SIGN = stoDefault, tsMinus = stoDefault, stoOnNoDecimals = stoDefault, stoSmallSpace = stoSpace, stBlankShowAll = stoSpace,
 		ThousandWithNoSepChar = stoNo, // 001's names
-		sthNever = stoNo, stShowPlaceholder = stoDefault, stsYes = stoDefault, stoShowSeparator = stoDefault, kShowThousand = stoDefault, sto_AlwaysShown = stoDefault } // 029's reports
+		sthNever = stoNo, stShowPlaceholder = stoDefault, stsYes = stoDefault, stoShowSeparator = stoDefault, kShowThousand = stoDefault, sto_AlwaysShown = stoDefault, // 029's reports
+		No = stoNo, Spaces = stoSpace, stoNoSpace = stoNo, stoIncludeDecimal = stoDefault } // 073's
 
 	public enum TDecimalSeparator { dsDefault, dsDot, dsComma, dsPeriod = dsDot, ds_Default = dsDefault, zCommaSeparator = dsComma, // 044's names
 		CommaDecimalSeparator = dsComma, DecComma = dsComma, Default = dsDefault, hfDefault = dsDefault, dsSystem = dsDefault, None = dsDefault,
 		dsRightAlway = dsDefault, TwoDigitDecimalSeparator = dsDefault, DotСommaSeparator = dsDefault, // 001's names (the last with a Cyrillic С as its callers write it)
-		sdsStandard = dsDefault, dsShowPlaceholder = dsDefault, dsAuto = dsDefault, kPeriod = dsDot, sep_Comma = dsComma } // 029's reports
+		sdsStandard = dsDefault, dsShowPlaceholder = dsDefault, dsAuto = dsDefault, kPeriod = dsDot, sep_Comma = dsComma, // 029's reports
+		Comma = dsComma, sepComma = dsComma } // 073's
 
 	public static class TCyveviaFormatting
 	{

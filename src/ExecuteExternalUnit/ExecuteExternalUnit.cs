@@ -12,6 +12,14 @@ namespace ExecuteExternalUnit
 
         /// <summary>Opens the folder (or the file's folder with the file selected) in the Explorer.</summary>
         public static void ExploreFolder(string Path, bool SelectFile, bool NewWindow) { Process.Start("explorer.exe", (NewWindow ? "/n," : "") + (SelectFile ? "/select," : "") + "\"" + Path + "\""); }
+
+        /// <summary>Starts the client register program (the bureau's Klientregister), whose program path the register's
+        /// installation keeps under its HKLM key as ExecPath, as its companion programs do; nothing when it is not installed.</summary>
+        public static void StartClientProgram()
+        {
+            using (var Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Renbenor Juridik\\Klientregister"))
+                if (Key?.GetValue("ExecPath") is string ExecPath && ExecPath != "") Process.Start(new ProcessStartInfo(ExecPath) { UseShellExecute = true });
+        }
     }
 }
 

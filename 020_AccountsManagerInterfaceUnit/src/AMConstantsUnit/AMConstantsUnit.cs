@@ -56,5 +56,6 @@ namespace AMConstantsUnit
         /// stage.
         /// </summary>
         rsSuccess = 7,
+        rdsBackedUpTargetDb = rsSuccess, // 073's name: the last stage, the repaired database in place and the old one backed up
     }
 }

@@ -791,6 +791,7 @@ public enum TAccountSortOrder : byte {
     asoSRUCode = 6,
     aso_SortOrderId = asoAccountId, aso_SortOrderName = asoAccountName, aso_SortOrderType = asoAccountType, aoAccountNumber = asoAccountId, // 029's names
     Number = asoAccountId, // 001's name
+    SORT_BY_ACCNO = asoAccountId, // 073's name
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
@@ -800,6 +801,7 @@ public enum TAccountType : byte {
     at_Balance = atBalance, at_Income = atIncome, atBalanceSheet = atBalance, atProfitAndLoss = atIncome, // 029's names
     ltResultAccount = atIncome, // 029 (JournalEntryFormMainFrameUnit)
     atResult = atIncome, atPL = atIncome, // 001 (CountrySpecific*: result / profit-and-loss accounts)
+    B_SHEET = atBalance, INCOME_STATEMENT = atIncome, // 073's names
 }
 
 /// <summary>
@@ -885,6 +887,7 @@ public enum TJournalEntrySortOrder : byte {
     jesoJournalEntryRegisteredDate = 10,
     jesoJournalEntrySignature = 11,
     jesoInvoiceNumberDown = 12, // 029 (JournalEntryFormMainFrameUnit)
+    SORT_BY_JOURNAL_AND_ORIGINAL_ID = jesoJournalIdJournalEntryIdJournalEntryDateEtc, // 073's name
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]
@@ -892,6 +895,7 @@ public enum TJournalSortOrder : byte {
     jsoUnspecified = 0,
     jsoUniqueId = 1,
     jsoJournalId = 2,
+    SORT_BY_NO = jsoJournalId, // 073's name
 }
 
 [Borland.Delphi.TUnitNameAttribute("AccountsManagerInterfaceUnit")]

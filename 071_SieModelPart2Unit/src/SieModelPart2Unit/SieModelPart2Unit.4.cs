@@ -22,7 +22,8 @@ namespace SieModelPart2Unit
     /// Unknown is ordinal 0 and so is the default value of a field of this type.
     /// </summary>
     [TUnitNameAttribute("SieModelPart2Unit")]
-    public enum TAccountType : byte { atUnknown, atAsset, atLiability, atIncome, atCost }
+    public enum TAccountType : byte { atUnknown, atAsset, atLiability, atIncome, atCost,
+        Unknown = atUnknown, Asset = atAsset, Liability = atLiability, Income = atIncome, Cost = atCost } // 073's names
 
     [TUnitNameAttribute("SieModelPart2Unit")]
     public enum TArrangementForSRUCodes : byte { afscUnknown, afscBFL, afscARL }

@@ -80,12 +80,13 @@ namespace Borland.Delphi
     public static implicit operator Currency(double v) => new Currency((decimal)v);
     public static implicit operator Currency(long v) => new Currency(v);
     public static implicit operator double(Currency c) => (double)c.Value;
-    public static explicit operator decimal(Currency c) => c.Value;
+    public static implicit operator decimal(Currency c) => c.Value;
     public static explicit operator long(Currency c) => (long)c.Value;
     public static explicit operator int(Currency c) => (int)c.Value;
     public static Currency operator +(Currency a, Currency b) => new Currency(a.Value + b.Value);
     public static Currency operator -(Currency a, Currency b) => new Currency(a.Value - b.Value);
     public static Currency operator -(Currency a) => new Currency(-a.Value);
+    public static Currency operator +(Currency a) => a;
     public static Currency operator *(Currency a, Currency b) => new Currency(a.Value * b.Value);
     public static Currency operator /(Currency a, Currency b) => new Currency(a.Value / b.Value);
     public static bool operator ==(Currency a, Currency b) => a.Value == b.Value;
@@ -107,7 +108,7 @@ namespace Borland.Delphi
     char IConvertible.ToChar(IFormatProvider p) => throw new InvalidCastException();
     DateTime IConvertible.ToDateTime(IFormatProvider p) => throw new InvalidCastException();
     decimal IConvertible.ToDecimal(IFormatProvider p) => Value;
-    double IConvertible.ToDouble(IFormatProvider p) => (double)Value;
+    public double ToDouble(IFormatProvider p) => (double)Value;
     short IConvertible.ToInt16(IFormatProvider p) => (short)Value;
     int IConvertible.ToInt32(IFormatProvider p) => (int)Value;
     long IConvertible.ToInt64(IFormatProvider p) => (long)Value;

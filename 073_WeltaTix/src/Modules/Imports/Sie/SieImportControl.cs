@@ -19,6 +19,7 @@ using SortedObjectListUnit;
 using DataProviderInterfaceUnit;
 using Borland.Delphi.System;
 using TAccountType = SieModelPart2Unit.TAccountType;
+using IFinancialYear = AccountsManagerInterfaceUnit.IFinancialYear;
 
 namespace WeltaTix.Modules.Imports.Sie
 {
@@ -221,7 +222,7 @@ namespace WeltaTix.Modules.Imports.Sie
                 // If the last SIE year starts before the first stored year, the stored year before
                 // the SIE year is also checked. inSieYearIndex may be -1 when the SIE year is not
                 // stored; the helper then returns null lists for out-of-range indices.
-                bool prevYearExists = begDateInSie < financialYearsManager.get_FinancialYears(0).GetStartDate();
+                bool prevYearExists = begDateInSie < financialYearsManager[0].GetStartDate();
                 int inSieYearIndex = financialYearsManager.IndexOf(begDateInSie, endDateInSie);
                 IAccountList accountsInSieYear = GetAccountListFromAccountsManager(accountsManager, financialYearsManager, inSieYearIndex, out financialYearInSieYear);
                 if (prevYearExists)
@@ -249,8 +250,8 @@ namespace WeltaTix.Modules.Imports.Sie
             if ((0 <= index) && (index < financialYearsManager.Count))
             {
                 IFinancialYearQuery queryNextYear = am.NewFinancialYearQuery();
-                queryNextYear.SetBeginDate(financialYearsManager.get_FinancialYears(index).GetStartDate());
-                queryNextYear.SetEndDate(financialYearsManager.get_FinancialYears(index).GetEndDate());
+                queryNextYear.SetBeginDate(financialYearsManager[index].GetStartDate());
+                queryNextYear.SetEndDate(financialYearsManager[index].GetEndDate());
                 IFinancialYearList financialYearNextYearList = am.GetFinancialYearList(queryNextYear);
                 if (financialYearNextYearList.GetCount() == 1)
                 {

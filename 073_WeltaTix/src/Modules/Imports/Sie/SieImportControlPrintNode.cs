@@ -30,7 +30,7 @@ namespace WeltaTix.Modules.Imports.Sie
             // is.
             if (NumberOfPrintOuts > 0)
             {
-                switch (PrintTreeClassUnit.Units.RePrintTreeClassUnit.PrintTreeStatus)
+                switch (RePrintTreeClassUnit.Units.RePrintTreeClassUnit.PrintTreeStatus)
                 {
                     case RePrintTreeClassUnit.TPrintTreePrintingStatus.htpsNormal:
                         {

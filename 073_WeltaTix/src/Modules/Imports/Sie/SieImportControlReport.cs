@@ -128,13 +128,14 @@ namespace WeltaTix.Modules.Imports.Sie
             ReportCommonUnit.TFontItem font = FontList.Find(fontId);
             if (font != null)
             {
-                return new ReportCommonUnit.TFontItem
+                var copy = new ReportCommonUnit.TFontItem
                 {
                     Id = font.Id,
-                    Size = font.Size,
                     Style = font.Style,
                     Name = font.Name
                 };
+                copy.set_Size(font.get_Size());
+                return copy;
             }
             return null;
         }
@@ -194,7 +195,7 @@ namespace WeltaTix.Modules.Imports.Sie
             try
             {
                 // Shades the row under the headers.
-                MyRowFrame.Cells[0].GrayBackground = 10;
+                MyRowFrame[0].GrayBackground = 10;
                 Report.NewRow(MyRowFrame);
             }
             finally { MyRowFrame.Free(); }

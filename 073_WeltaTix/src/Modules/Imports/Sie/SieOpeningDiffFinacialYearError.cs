@@ -92,7 +92,7 @@ namespace WeltaTix.Modules.Imports.Sie
 			report.NumberPrint((double)OpeningBalanceAmount, posList[3], "NM", ReportTypesUnit.TTabAlignment.taRight, format);
 			report.NumberPrint((double)Diff, posList[4], "NM", ReportTypesUnit.TTabAlignment.taRight, format);
 			// No extra spacing between rows, so consecutive errors print as a compact list.
-			report.NewRow(RowSpacingGap: ReportTypesUnit.TRowSpacing.rsNone);
+			report.NewRow(ReportTypesUnit.TRowSpacing.rsNone);
 		}
 
 		#endregion
