@@ -791,6 +791,7 @@ public enum TAccountSortOrder : byte {
     asoSRUCode = 6,
     aso_SortOrderId = asoAccountId, aso_SortOrderName = asoAccountName, aso_SortOrderType = asoAccountType, aoAccountNumber = asoAccountId, // 029's names
     Number = asoAccountId, // 001's name
+    asAccId = asoAccountId, // 073's name
     SORT_BY_ACCNO = asoAccountId, // 073's name
 }
 

@@ -631,6 +631,7 @@ namespace ReportTypesUnit {
     // 001's callers' other names: a plain row (text rows, LongTextPrint) is rs1; gaps named custom/fixed/extra or given with their points are the given points
     , rsNormal = rs1, Normal = rs1, rs_single = rs1, single = rs1, singleSpacing = rs1, RowSpacingSingle = rs1, rsSINGLE = rs1, LineSpace100 = rs1,
     rs100 = rs1, rsDefault = rs1, tsDefaultSpacing = rs1, SpaceByFont = rs1, rsNone = rs1, rsNoneExtra = rs1, rsZero = rs1, rs_punktlista = rs1,
+    NoSpacing = rs1, OneLine = rs1, // 073's template catalogue report
     rs__0_5Line = rs1, onAndHalfSpacing = rs15, rsHalfBlankRow = rs15, rsMedium = rs15, rsDOUBLE = rs2, RowSpacingExtraLarge = rs2,
     Custom = rsUserDefinedPoints, rsCustom = rsUserDefinedPoints, rsManual = rsUserDefinedPoints, rsFixed = rsUserDefinedPoints,
     heightSpacing = rsUserDefinedPoints, WithLine = rsUserDefinedPoints, SpaceByTouchedFont = rsUserDefinedPoints, rsExtraSmall = rsUserDefinedPoints,
@@ -657,6 +658,7 @@ namespace ReportTypesUnit {
     Right = tabRight, AlignRight = tabRight, align_right = tabRight, RightJustify = tabRight, taRightAdjust = tabRight, taRightAdjusted = tabRight,
     taRightTab = tabRight, taRightBottom = tabRight, taAbsoluteBehaviour = tabRight, Center = tabCenter, Middle = tabCenter, align_center = tabCenter
     , kLeft = tabLeft, kRight = tabRight, ta_Left = tabLeft, ta_Right = tabRight // 029's account statement and general ledger reports
+    , LeftAdjust = tabLeft, taCentered = tabCenter, taRightAligned = tabRight // 073's template catalogue report and Office export
 }
                       public enum TViewPortType : byte {
     vptPrinter, 

@@ -15,6 +15,7 @@ namespace InternetSettingsFrameUnit
         ictBroadband = 2,
         ictNone = ictNotConnected, // the names 012 uses
         ictLAN = ictBroadband,
+        ictNoInternet = ictNotConnected, ictAskEveryTime = ictModem, ictHasInternet = ictBroadband, // 073's names (a modem connection is asked for each time)
     }
 }
 

@@ -15,7 +15,7 @@ namespace WeltaTix.Classes
 		{
 			if (ItemMd == null)
 				return null;
-			else if (ItemMd.CommandName == nameof(ShowImportControlView))
+			else if (ItemMd.CommandName == "ShowImportControlView")
 				return new SieImportControlPrintNode(AppStorageUnit, ItemMd);
 
 			return null;

@@ -51,7 +51,7 @@ namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
             NewRow(TRowSpacing.OneLine);
 
             // Title
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Title, 0, cFontSizeLargeBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Title, 0, cFontSizeLargeBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
             NewRow(TRowSpacing.NoSpacing);
             NewRow(TRowSpacing.NoSpacing);
             NewRow(TRowSpacing.NoSpacing);
@@ -65,9 +65,9 @@ namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
             NewRow(TRowSpacing.NoSpacing);
             
             // Column headings
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Column_Description, 0, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Column_FileName, 80, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Column_Date, 160, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Column_Description, 0, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Column_FileName, 80, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Column_Date, 160, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
             NewRow(TRowSpacing.NoSpacing);
         }
 

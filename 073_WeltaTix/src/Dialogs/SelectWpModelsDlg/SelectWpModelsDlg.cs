@@ -33,7 +33,7 @@ namespace WeltaTix.Dialogs.SelectWpModelsDlg
       if (templateDgdModelManager.ModelsCount == 0) return true;
       if (sameTemplateType)
       {
-        var m = templateDgdModelManager.Models[0];
+        var m = templateDgdModelManager[0];
         var attr = AuditWpRoutinesUnit.TWpRoutines.GetWpTemplateAttribute(m);
         // Truncates the release part of the template's archive version on the first model only.
         attr.TemplateArchiveVersion.TruncRelease();
