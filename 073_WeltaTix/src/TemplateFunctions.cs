@@ -85,7 +85,7 @@ namespace WeltaTix
 
                             // The document content is compiled from the template only after title
                             // and attributes are set.
-                            dgdModel.CompileDoc(wordProcessorModel);
+                            dgdModel.CompileDoc(wordProcessorModel, null);
 
                             auditStorageUnit.AnythingChanged = true;
                             return wordProcessorModel.Identifier;

@@ -5,7 +5,7 @@ using RptName;
 
 namespace AuditWpRoutinesUnit
 {
-    public class TWpRoutines
+    public partial class TWpRoutines
     {
         /// <summary>
         /// File name constants for the template system. Their values are kept as they stand, so any

@@ -17,7 +17,7 @@ namespace WeltaTix.Classes
     /// Process-wide singleton that keeps a newest-first list of messages for display, a trace file,
     /// and a per-id table of the latest state messages.
     /// </summary>
-    public class Log : BaseNotifyChange, LogNetUnit.ILog, CYVEVIALogUnit.ICyveviaLog
+    public partial class Log : BaseNotifyChange, LogNetUnit.ILog, CYVEVIALogUnit.ICyveviaLog
     {
         private class LogMsgItem
         {
