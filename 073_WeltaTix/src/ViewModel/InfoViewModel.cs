@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using File = WeltaTix.Classes.File;
+using File = WeltaTix.Classes.FileAttach;
 using WeltaTix.Commands;
 using WeltaTix.Classes;
 using WeltaTix.Interface;
@@ -240,7 +240,7 @@ namespace WeltaTix.ViewModel
                     attachedFilesExtender.ValidateLinks();
                     for (int i = 0; i < attachedFilesExtender.Count; i++)
                         _attachedFiles.Add(
-                            new AttachedFile(attachedFilesExtender.get_AttachedFiles(i)));
+                            new AttachedFile(attachedFilesExtender[i]));
                 }
                 // The first attachment is preselected when there is at least one; otherwise
                 // selection stays null.

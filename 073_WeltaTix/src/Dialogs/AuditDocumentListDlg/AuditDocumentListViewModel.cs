@@ -209,7 +209,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 				// be visited.
 				for (int i = attachedFilesExtender.Count - 1; i >= 0; i--)
 					{
-						var attFile = attachedFilesExtender.get_AttachedFiles(i);
+						var attFile = attachedFilesExtender[i];
 						var attExtDoc = attFile.GetExternalDocument();
 						if ((attExtDoc != null) && (extDocToFind == attExtDoc))
 							attachedFilesExtender.Delete(i);
@@ -328,7 +328,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 					for (var i = 0; i < attachedFilesExtender.Count; i++)
 					{
 						var year = "";
-						var attachedFile = attachedFilesExtender.get_AttachedFiles(i);
+						var attachedFile = attachedFilesExtender[i];
 
 						// Year >= 0 is a zero-based financial year and -1 means year independent.
 						// Any other negative value leaves the year text blank.
