@@ -1,4 +1,4 @@
-// TAuditBasic's members that 073's commands call (Backup, Cut/Paste, the debug address command), written from their callers.
+// TAuditBasic's members that 073's commands call (Backup, the debug address command), written from their callers.
 using System.IO;
 using Borland.Vcl;
 using SysUtils = Borland.Vcl.Units.SysUtils;
@@ -18,13 +18,6 @@ namespace AuditBasicUnit
 			Directory.CreateDirectory(ToDir);
 			foreach (string F in Directory.GetFiles(FromDir, AuditConstUnit.Units.AuditConstUnit.cAllFiles))
 				File.Copy(F, Path.Combine(ToDir, Path.GetFileName(F)), true);
-		}
-
-		/// <summary>True when the focused VCL control takes typed text: an enabled edit that is not read-only.</summary>
-		public static bool CheckActiveControlWritable()
-		{
-			TWinControl Control = Borland.Vcl.Units.Forms.Screen.ActiveControl;
-			return Control is TCustomEdit Edit && Edit.Enabled && !Edit.ReadOnly;
 		}
 
 		/// <summary>Shows the model address of the focused model-view control (with its view's base address).</summary>
