@@ -20,7 +20,7 @@ namespace WeltaTix.Commands
 
             // Execute assumes an active storage unit, since both arguments are read from it
             // without a null check.
-            AuditDocumentListDlg.AuditDocumentListDlg.Execute(App.auditApp.ActiveStorageUnit,
+            Dialogs.AuditDocumentListDlg.AuditDocumentListDlg.Execute(App.auditApp.ActiveStorageUnit,
                 App.auditApp.ActiveStorageUnit
                     .GetTreeModel(
                         true));
