@@ -27,7 +27,7 @@ namespace WeltaTix.Commands
                 var mruFile = parameter as MruFile;
                 // A listed file may have been moved or deleted since it was recorded, so its
                 // existence is checked before reading.
-                if (File.Exists(mruFile.FilePath))
+                if (System.IO.File.Exists(mruFile.FilePath))
                 {
                     App.auditApp.ReadAll(mruFile.FilePath);
                 }

@@ -26,7 +26,7 @@ namespace WeltaTix.Commands
 
 
       // ProgramPath must end with a backslash for these joined paths to be valid.
-      if (File.Exists(TMEPGlobal.GetInstance().ProgramPath + "customer\\" + filename))
+      if (System.IO.File.Exists(TMEPGlobal.GetInstance().ProgramPath + "customer\\" + filename))
         StartPdfReader(TMEPGlobal.GetInstance().ProgramPath + "customer\\" + filename);
       else
       {
