@@ -38,6 +38,7 @@ using WpTextControlView;
 using UpdateAllegationsUnit;
 using WpViewFactoryUnit;
 using AuditPrint_FormToReport;
+using Cyvevia.Utils.ApplicationUpdatePInvoke;
 using WpfViewFactoryUnit;
 using ImportControlModelUnit;
 

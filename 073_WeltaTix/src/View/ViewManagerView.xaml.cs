@@ -1,4 +1,5 @@
 using Cyvevia.Kernel.VclFormsWpfIntegration;
+using Cyvevia.Utils.ApplicationConnection;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using WeltaTix.Controls;

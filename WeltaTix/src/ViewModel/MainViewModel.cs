@@ -23,6 +23,7 @@ namespace WeltaTix.ViewModel
         readonly AuditMenuBuilder menuBuilder;
         AuditContentViewModel contentViewModel;
         AuditContentView contentView;
+        StartView startView;
         bool showStartPage = true;
         string hintText = "", headerText = "";
         public readonly Dictionary<string, ICommand> Commands = new Dictionary<string, ICommand>();
@@ -171,23 +172,36 @@ namespace WeltaTix.ViewModel
 
         public string HintText { get => hintText; set { hintText = value; NotifyChanged("HintText"); } }
 
-        ContentControl WindowContent => LogicalTreeHelper.FindLogicalNode(Window.GetWindow(menu) ?? (DependencyObject)Application.Current.MainWindow, "contentControl1") as ContentControl;
+        /// <summary>The main window's content area (MainWindow's contentControl1), found from the menu up.</summary>
+        ContentControl WindowContent
+        {
+            get
+            {
+                DependencyObject root = menu;
+                while (LogicalTreeHelper.GetParent(root) != null) root = LogicalTreeHelper.GetParent(root);
+                return LogicalTreeHelper.FindLogicalNode(root, "contentControl1") as ContentControl;
+            }
+        }
 
-        /// <summary>The start page while no file is open, else the audit content; the audit content is made once.</summary>
+        /// <summary>The audit content (navigation, commands, info, view manager) is made once, when first needed.</summary>
+        void EnsureContent()
+        {
+            if (contentView != null) return;
+            contentViewModel = new AuditContentViewModel();
+            contentView = new AuditContentView { DataContext = contentViewModel };
+            contentView.navigationViewContentControl.Content = contentViewModel.NavigationView;
+            contentView.commandsViewContentControl.Content = contentViewModel.CommandsView;
+            contentView.InfoViewContentControl.Content = contentViewModel.InfoView;
+            contentView.viewManagerControl.Content = contentViewModel.ViewManagerView;
+        }
+
+        /// <summary>The start page while no file is open, else the audit content.</summary>
         void ShowContent()
         {
             var host = WindowContent;
-            if (showStartPage) { if (host != null) host.Content = new StartView { DataContext = new StartViewModel() }; return; }
-            if (contentView == null)
-            {
-                contentViewModel = new AuditContentViewModel();
-                contentView = new AuditContentView { DataContext = contentViewModel };
-                contentView.navigationViewContentControl.Content = contentViewModel.NavigationView;
-                contentView.commandsViewContentControl.Content = contentViewModel.CommandsView;
-                contentView.InfoViewContentControl.Content = contentViewModel.InfoView;
-                contentView.viewManagerControl.Content = contentViewModel.ViewManagerView;
-            }
-            if (host != null) host.Content = contentView;
+            if (host == null) return;
+            if (showStartPage) host.Content = startView ?? (startView = new StartView { DataContext = new StartViewModel() });
+            else { EnsureContent(); host.Content = contentView; }
         }
 
         public bool ViewLocked { get; set; }
@@ -199,7 +213,7 @@ namespace WeltaTix.ViewModel
         }
         public IViewManager ViewManager
         {
-            get { if (contentView == null) { var s = showStartPage; showStartPage = false; ShowContent(); ShowStartPage = s; } return (contentViewModel.ViewManagerView as ViewManagerView)?.viewManagerContent; }
+            get { EnsureContent(); return (contentViewModel.ViewManagerView as ViewManagerView)?.viewManagerContent; }
         }
         public bool ShowStartPage
         {

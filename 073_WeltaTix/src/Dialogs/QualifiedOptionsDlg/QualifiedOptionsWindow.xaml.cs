@@ -1,4 +1,5 @@
 using AuditStorageUnit;
+using AvvikRB;
 using System.Windows;
 
 namespace WeltaTix.Dialogs.QualifiedOptionsDlg
