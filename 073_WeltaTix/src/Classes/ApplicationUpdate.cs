@@ -1,5 +1,4 @@
 using System;
-using ApplicationConnectionUnit;
 using WeltaTix.Classes;
 using System.Diagnostics;
 using Cyvevia.Utils.ApplicationUpdatePInvoke;

@@ -7,10 +7,8 @@ using MvModelUnit;
 using MvUtilsUnit;
 using AttachedFileExtenderUnit;
 using AuditStorageUnit;
-using AuditAccessManagerUnit;
 using WordProcessorModelUnit;
 using DocumentGeneratorModelUnit;
-using WordProcessorModelDataUnit;
 using CompDataUnit;
 using AuditWpRoutinesUnit;
 using AuditWpAttributeUnit;
@@ -92,7 +90,7 @@ namespace WeltaTix.Classes
                 {
                     TDocumentGeneratorModel dg = null;
                     TWordProcessorModel wp = null;
-                    ((TWpItemMd)itemMd).GetModels(ref dg, ref wp);
+                    ((TWpItemMd)itemMd).GetModels(out dg, out wp);
                     if (wp != null)
                     {
                         var attr = TWpRoutines.GetWpAttribute(wp);
