@@ -1,9 +1,7 @@
 using BaseAppStorageUnit;
 using MvNavigationTreeUnit;
 using PrintTreeUnit;
-using ServerAppStorageUnit;
 using WeltaTix.Modules.Imports.Sie;
-using WpTableModule.Modules.Printing;
 
 namespace WeltaTix.Classes
 {
@@ -17,7 +15,7 @@ namespace WeltaTix.Classes
 		{
 			if (ItemMd == null)
 				return null;
-			else if (ItemMd.CommandName == nameof(ShowImportControlView))
+			else if (ItemMd.CommandName == "ShowImportControlView")
 				return new SieImportControlPrintNode(AppStorageUnit, ItemMd);
 
 			return null;

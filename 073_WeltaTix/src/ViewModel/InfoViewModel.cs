@@ -1,9 +1,9 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using File = WeltaTix.Classes.File;
+using File = WeltaTix.Classes.FileAttach;
 using WeltaTix.Commands;
 using WeltaTix.Classes;
-using WkAudit.Interface;
+using WeltaTix.Interface;
 using ErrorRegistrationUnit;
 using NavigationViewInterface;
 using CYVEVIAMessagesUnit;
@@ -98,7 +98,7 @@ namespace WeltaTix.ViewModel
             _errors.Clear();
             for (int i = 0; i < TRegisterError.GetInstance().ErrorCount; i++)
             {
-                _errors.Add(new ErrorInfo(TRegisterError.GetInstance().get_Errors(i)));
+                _errors.Add(new ErrorInfo(TRegisterError.GetInstance()[i]));
             }
             NotifyChanged("Errors");
         }
@@ -178,7 +178,7 @@ namespace WeltaTix.ViewModel
             // Negative indexes (such as -1 for no selection) are ignored.
             if (index >= 0)
             {
-                TRegisterError.GetInstance().get_Errors(index).ExecuteCommand.Execute();
+                TRegisterError.GetInstance()[index].ExecuteCommand.Execute();
             }
         }
 
@@ -240,7 +240,7 @@ namespace WeltaTix.ViewModel
                     attachedFilesExtender.ValidateLinks();
                     for (int i = 0; i < attachedFilesExtender.Count; i++)
                         _attachedFiles.Add(
-                            new AttachedFile(attachedFilesExtender.get_AttachedFiles(i)));
+                            new AttachedFile(attachedFilesExtender[i]));
                 }
                 // The first attachment is preselected when there is at least one; otherwise
                 // selection stays null.

@@ -4,49 +4,24 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
-using Cyvevia.System.Addresses;
-using Cyvevia.System.Miscellaneous;
 using WeltaTix.Properties;
 using WeltaTix.Commands;
 using WeltaTix.Classes;
 using WeltaTix.ViewModel;
 using System.Windows.Controls;
-using AccessManagerUnit;
-using ApplFormMdUnit;
-using AtrRoutinesUnit;
 using AttachedFileExtenderUnit;
-using AttachExternalFileUnit;
-using AtuAmountMdUnit;
-using AtuWpMdUnit;
-using AtuWpRoutinesUnit;
-using AtuWpTreeItemMdUnit;
 using AttachExternalFileFormUnit;
-using Audit;
-using AuditDelphiAssembly;
 using ErrorRegistrationUnit;
-using GraphComponent;
-using MvControls;
-using MvDelphiUtilsUnit;
 using System.Collections;
-using AuditModelUnit;
-using MvFormControls;
-using MefReportTools;
-using MiscUnit;
 using NavigationViewInterface;
 using MvModelUnit;
 using MvUtilsUnit;
 using MvNavigationTreeUnit;
-using AptaAppUnit;
-using AtuWpTreeRoutinesUnit;
 using BaseAppStorageUnit;
-using AuditWpProxyUnit;
-using AtrTreeItemMdUnit;
-using AuditStorageRoutinesUnit;
 using AuditStorageUnit;
 using AuditWpRoutinesUnit;
 using ReportCommonUnit;
 using DocumentGeneratorModelUnit;
-using DocumentGeneratorUnit;
 using NavigationViewTypesUnit;
 using LogNetUnit;
 using WordProcessorModelUnit;
@@ -1150,7 +1125,7 @@ namespace WeltaTix.ViewModel
                 string Caption = "";
                 bool AddSuccess = false;
                 bool ExternalFile = false;
-                if (TAttachExternalFileForm.ShowDlg(s, out Caption, out AddSuccess, out ExternalFile))
+                if (TAttachExternalFileForm.ShowDlg(s, ref Caption, ref AddSuccess, ref ExternalFile))
                 {
                     if (targetNode != null)
                     {
