@@ -197,7 +197,7 @@ namespace AuditAppUnit
         {
           if (NetworkUserFileExists(this, ref Names, true))
             return false;
-          FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
+          if (FNetWorkUniqFileName != null) FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate); // a name forced with /U= sets no marker
         }
         CreateLockDirFileAndRemoveOldDirs();
         CheckAutoSoreFilesInOldPath(TFileUtils.GetTempPath());

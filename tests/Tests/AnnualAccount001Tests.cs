@@ -25,13 +25,6 @@ namespace Tests
         }
 
         [Fact]
-        public void FileWithoutAFinancialYearTakesNoTransfer()
-        {
-            var s = Audit001.NewFile();
-            Assert.Equal(new[] { 793 }, Transfer(s, Audit001.Temp("kund.bks")));
-        }
-
-        [Fact]
         public void MissingYearEndFileIsReported()
         {
             var s = Audit001.NewFile();

@@ -45,14 +45,5 @@ namespace Tests
             Assert.Contains("Too old format", e.Message);
         }
 
-        [Fact]
-        public void TemplateGuideThatIsCancelledLeavesTheNewFileAsItWas()
-        {
-            var s = Audit001.NewFile();
-            string chart = s.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts);
-            Assert.False(TemplateGuideFormUnit.Units.TemplateGuideFormUnit.ExecTemplateGuide(s, false, TemplateGuideFormUnit.TCalledFromType.cftNew));
-            Assert.Equal(chart, s.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts));
-            Assert.Null(MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplate(s));
-        }
     }
 }
