@@ -1,0 +1,398 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using AppConnectionUnit;
+using AuditAppUnit;
+using Borland.Vcl;
+using CompDataUnit;
+using CyveviaSystemTypes;
+using CYVEVIAMessagesUnit;
+using OptionsUnit;
+using ReCustomerinfoUnit;
+using Xunit;
+using Global = AuditAppUnit.Units.AuditAppUnit;
+
+// 001 TAuditApp, the abstract application: a bare host (073's WPF AuditApp does not run on Mono) started with Init as the
+// program starts it, behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
+[Collection("Licence")]
+public class AuditApp001Tests
+{
+    class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; }
+
+    class MainForm : MainFormInterface.IMainForm
+    {
+        public List<string> Events = new List<string>();
+        public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
+        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => null;
+        public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
+        public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
+        public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
+        public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
+        public void SetMainViewSize(bool o) { } public void Idle() { }
+    }
+
+    class Said : IMEPMessages
+    {
+        public List<int> Codes = new List<int>(); public TAskMsgResult Answer;
+        public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return Answer; }
+        public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
+    }
+
+    // The bureau (the outside "Klient" program) as connected: it keeps the state asked for
+    class Bureau : TigerConnectionUnit.TReTigerConnection
+    {
+        protected override void SetServerState(tiTigerConnectionUnit.TServerState v) => typeof(tiTigerConnectionUnit.TTigerConnection).GetField("FServerState", Any).SetValue(this, v);
+    }
+
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+    static readonly MainForm Form = new MainForm();
+    static readonly Said Msgs = new Said();
+    static Host app;
+
+    static object Call(string name, params object[] args) => typeof(TAuditApp).GetMethod(name, Any).Invoke(app, args);
+    static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
+    static string Root([CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", ".."));
+    static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
+    static TStringList List(params string[] s) { var l = new TStringList(); foreach (var x in s) l.Add(x); return l; }
+
+    /// <summary>The customer info as the licence stand-in gives it: a certificate that is not activated.</summary>
+    static TReCustomerInfo Licence()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "re-lm-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string exe = Path.Combine(dir, "LicenceManagerLauncher.exe");
+        File.Copy(Path.Combine(Root(), "stubs", "LicenceManager", "LicenceManagerLauncher.sh"), exe);
+        Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
+        File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REMaster.ini"), "[Licence]\nPath=" + dir + "\n");
+        return new TReCustomerInfo("RE", "C10201", "\\Software\\ReTest\\Cert", "\\Software\\ReTest\\Update", "ReTest");
+    }
+
+    static TAuditApp App()
+    {
+        TMEPMessages.SetInterface(Msgs);
+        if (app == null)
+        {
+            AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+            TMEPGlobal.GetInstance().CustomerInfo = Licence();
+            new TigerConnectionUnit.TReTigerConnection();
+            Global.AuditApp = app = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
+            Assert.True(app.Init());
+        }
+        Global.AuditApp = app;
+        Global.NewMainForm = Form;
+        app.DeleteAll(false);
+        app.DeleteAutoStoreFiles(false);
+        Msgs.Codes.Clear(); Msgs.Answer = TAskMsgResult.Cancel; Form.Events.Clear();
+        return app;
+    }
+
+    [Fact]
+    public void NewDocument_OpensAnAuditFile_AndClosingShowsTheStartPage()
+    {
+        var a = App();
+        Assert.True(a.NewAppDocument());
+        Assert.NotNull(a.ActiveStorageUnit.GetTreeModel(false));
+        Assert.Contains("NewDocument:UndefinedRowmanager", Form.Events);
+        a.DeleteAll(true);
+        Assert.Null(a.ActiveStorageUnit);
+        Assert.True(Form.ShowStartPage);
+    }
+
+    [Fact]
+    public void Save_IsRefusedInTheDemo_AndNoFileIsWritten()
+    {
+        var a = App();
+        a.NewAppDocument();
+        string file = Temp(".wka");
+        a.ActiveStorageUnit.FileName = file;
+        Assert.False(a.WriteAll(true, false, a.ActiveStorageUnit, false));
+        Assert.False(File.Exists(file));
+        Assert.False((bool)Call("FS_OkToWrite", a.ActiveStorageUnit.StorageUnit));
+        Assert.True(TMEPGlobal.GetInstance().CustomerInfo.DemoActive);
+    }
+
+    [Fact]
+    public void ChangedFile_IsAutoStoredOnlyAfterTheInterval_AndTheBackupIsReadBackAtStart()
+    {
+        var a = App();
+        TOptions.GetInstance().SetAutoStoreMin(1);
+        a.NewAppDocument();
+        TCompData.SetFirmName(a.ActiveStorageUnit, "Backup AB");
+        a.ActiveStorageUnit.IsBureauFile = true;
+        a.ActiveStorageUnit.ClientInfo.PersonId = "42";
+        a.AnythingChanged = true;
+        Call("CheckTimeToAutoStore");
+        Assert.Empty(Backups());
+        typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(a, (Borland.Delphi.TDateTime)DateTime.Now.AddMinutes(-2));
+        Call("CheckTimeToAutoStore");
+        Assert.Single(Backups());
+        Assert.True(a.AnythingChanged); // the user's own file is still unsaved
+
+        a.DeleteAll(false);
+        Msgs.Answer = TAskMsgResult.OK;
+        var found = new object[] { null };
+        Assert.True((bool)Call("OkToReadAutoStoreFiles", found));
+        Call("ReadAutoStoreFiles", found[0]);
+        Assert.Equal("Backup AB", TCompData.GetFirmName(a.ActiveStorageUnit));
+        Assert.Equal("", a.ActiveStorageUnit.FileName);
+        Assert.True(a.ActiveStorageUnit.IsBureauFile);
+        Assert.Equal("42", a.ActiveStorageUnit.ClientInfo.PersonId);
+    }
+
+    [Fact]
+    public void BackupFoundAtStart_IsDeleted_WhenTheUserDeclinesIt()
+    {
+        var a = App();
+        File.WriteAllText(TAuditApp.GetAutoStoreFilePathMask(7, false), "x");
+        var found = new object[] { null };
+        Assert.False((bool)Call("OkToReadAutoStoreFiles", found));
+        Assert.Equal(new[] { 189 }, Msgs.Codes);
+        Assert.Empty(Backups());
+        Assert.Null(found[0]);
+    }
+
+    [Fact]
+    public void FailedAutoStore_PutsThePreviousBackupBack_AndTellsTheUser()
+    {
+        var a = App();
+        var unit = a.ForceActiveStorageUnit;
+        int id = unit.StorageUnit.Id;
+        File.WriteAllText(TAuditApp.GetAutoStoreFilePathMask(id, true), "previous");
+        a.RestoreAutoStoreBackupFile(unit);
+        Assert.Equal("previous", File.ReadAllText(TAuditApp.GetAutoStoreFilePathMask(id, false)));
+        Assert.Equal(new[] { 88 }, Msgs.Codes);
+        unit.AutoWriteFailed = true; // flagged after repeated failures: no more messages
+        a.RestoreAutoStoreBackupFile(unit);
+        Assert.Equal(new[] { 88 }, Msgs.Codes);
+    }
+
+    class Reader : StorageTypes.IReadManager
+    {
+        public StorageTypes.TStorageMetaData Md;
+        public StorageTypes.TStorageMetaData GetMetaData() => Md;
+        public StorageTypes.TArchiveStatus GetArchiveStatus() => default(StorageTypes.TArchiveStatus); public int GetEntriesCount() => 0;
+        public StorageTypes.TStorageReadEntry GetEntry(int i) => null; public void ReadEntry(StorageTypes.TStorageReadEntry e, object i) { } public void ReadEntry(int i, object o) { }
+        public void CreateEntriesWithClass(string id, Type c, TObjectList l, out StorageXmlIndexUnit.IXMLFileType d) { d = null; } public void Close() { }
+    }
+
+    [Fact]
+    public void CheckedOutFile_IsRefused_UnlessTheUserOpensItOnlyToLook()
+    {
+        var a = App();
+        var unit = a.ForceActiveStorageUnit;
+        var md = new StorageTypes.TStorageMetaData();
+        md["CheckedOut"] = "True"; md["Handläggare"] = "Anna"; md["FileVersion"] = a.Version.Internal.ToString();
+        var e = Assert.Throws<TargetInvocationException>(() => Call("FS_PreRead", new Reader { Md = md }, unit.StorageUnit));
+        Assert.Contains("Anna", e.InnerException.Message);
+        Assert.False(unit.CheckedOut);
+        a.OpenCheckedOutFiles = true;
+        Msgs.Answer = TAskMsgResult.Yes;
+        Call("FS_PreRead", new Reader { Md = md }, unit.StorageUnit);
+        Assert.True(unit.CheckedOut);
+        a.OpenCheckedOutFiles = false;
+    }
+
+    [Fact]
+    public void SessionLock_IsHeldForThisSession_AndLocksOfEndedSessionsAreCleared()
+    {
+        App();
+        string locks = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true);
+        string ended = CyveviaSystemUtils.TFileUtils.GetTempPath("SENDED1", true);
+        Directory.CreateDirectory(ended);
+        File.WriteAllText(Path.Combine(locks, "SENDED1.~L~"), "");
+        Call("CreateLockDirFileAndRemoveOldDirs");
+        Assert.False(File.Exists(Path.Combine(locks, "SENDED1.~L~")));
+        Assert.False(Directory.Exists(ended));
+        Assert.True(File.Exists(Path.Combine(locks, CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~")));
+    }
+
+    [Fact]
+    public void NetworkMarkerOfTheUser_StopsTheStart_UnlessTheUserSaysNoOtherCopyRuns()
+    {
+        App();
+        string marker = TMEPGlobal.GetInstance().StartPath + "NW" + TMEPGlobal.GetInstance().UserName + ".RE$";
+        File.WriteAllText(marker, "");
+        var names = Activator.CreateInstance(typeof(TAuditApp).Assembly.GetType("AuditAppUnit.FileNameOptions", true));
+        names.GetType().GetField("FileNameHead").SetValue(names, TMEPGlobal.GetInstance().ApplicationId);
+        Func<bool> exists = () => (bool)typeof(TAuditApp).GetMethod("NetworkUserFileExists", Any).Invoke(null, new[] { app, names, false });
+        Msgs.Answer = TAskMsgResult.Yes;
+        Assert.True(exists());
+        Assert.True(File.Exists(marker));
+        Msgs.Answer = TAskMsgResult.No;
+        Assert.False(exists());
+        Assert.False(File.Exists(marker));
+    }
+
+    [Fact]
+    public void OkToQuit_AsksToSaveAChangedFile_ButThePrintOnlyVersionQuitsUnasked()
+    {
+        var a = App();
+        a.NewAppDocument();
+        a.AnythingChanged = true;
+        Assert.False(a.OkToQuit()); // the save question is cancelled: the program stays open
+        var full = TMEPGlobal.GetInstance().CustomerInfo;
+        var printOnly = Licence();
+        printOnly.CheckLicense();
+        TMEPGlobal.GetInstance().CustomerInfo = printOnly;
+        try { Assert.True(a.OkToQuit()); }
+        finally { TMEPGlobal.GetInstance().CustomerInfo = full; }
+    }
+
+    [Fact]
+    public void FailedLicenceCheck_SwitchesToThePrintOnlyVersion_WithoutUnlockingAnything()
+    {
+        App();
+        var info = Licence();
+        Assert.False(info.PrintOutVersion);
+        Assert.True(info.CheckLicense());
+        Assert.True(info.PrintOutVersion);
+        Assert.Contains(2454, Msgs.Codes);
+        Assert.True(info.DemoActive);
+        Assert.False(info.MultiUser);
+        Assert.False(info.AddOnActive("C10308"));
+    }
+
+    [Fact]
+    public void TigerMacro_ReadsTheClientSwitches_AndOpensTheFileNamedByD()
+    {
+        var a = App();
+        var old = TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger;
+        var bureau = new Bureau { ServerState = tiTigerConnectionUnit.TServerState.tssWmsAvailable };
+        string file = Temp(".wka");
+        try { a.ExecuteTigerMacro(List("/C42", "/SE3", "/PE2023-01-01-2023-12-31", "/ST7", "/D" + file)); }
+        finally { TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger = old; tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; }
+        Assert.Equal("42", a.CurrentClientIDS.Klient_Id);
+        Assert.Equal("3", a.CurrentClientIDS.TgService_id);
+        Assert.Equal("2023-01-01-2023-12-31", a.CurrentClientIDS.TgPeriod_id);
+        Assert.Equal("7", a.CurrentClientIDS.TgStage_id);
+        Assert.Equal(new[] { 0x26e8 }, Msgs.Codes); // the file is looked for (it is gone); no new file for the client
+        Assert.Null(a.ActiveStorageUnit);
+    }
+
+    [Fact]
+    public void TigerMacro_DoesNothingButTellTheUser_WithoutTheBureau()
+    {
+        var a = App();
+        a.CurrentClientIDS.Klient_Id = "17";
+        a.ExecuteTigerMacro(List("/C42"));
+        Assert.Equal(new[] { 1448 }, Msgs.Codes);
+        Assert.Equal("", a.CurrentClientIDS.Klient_Id);
+        Assert.Null(a.ActiveStorageUnit);
+    }
+
+    static AppCommandInstanceUnit.TApplicationCommandInstance Command(string file, string folder = "") =>
+        new AppCommandInstanceUnit.TApplicationCommandInstance("RenbenorRevision", "2019.4", "Goto", "BAS", "g1", "", "", file, folder, 0, "", "", 0, 0, "", false);
+
+    [Fact]
+    public void GotoCommand_IsRefusedOnceAfterABackupWasOpened_ThenReportsAFileItCannotLoad()
+    {
+        var a = App();
+        var goTo = (AppCommandsUnit.TApplicationCommandBase)Activator.CreateInstance(typeof(TAuditApplicationConnection).GetNestedType("TGotoCommand", Any));
+        a.AutoStoredFileOpen = true;
+        goTo.Execute(Command(Temp(".wka")));
+        Assert.Equal(new[] { 1842 }, Msgs.Codes);
+        Assert.False(a.AutoStoredFileOpen);
+        Msgs.Codes.Clear();
+        goTo.Execute(Command(Temp(".wka")));
+        Assert.Equal(new[] { 0x26e8, 1840 }, Msgs.Codes);
+    }
+
+    [Fact]
+    public void Connection_MatchesTheOpenFileInAnyCase_UnlessANewFileIsAsked()
+    {
+        var a = App();
+        var self = TAuditApplicationConnection.ConnectionSelf.bob;
+        Assert.True(TAuditApplicationConnection.EmptyApplication(self));
+        Assert.False(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Kund.wka")));
+        a.ForceActiveStorageUnit.FileName = "/x/KUND.wka";
+        Assert.True(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Kund.wka")));
+        Assert.False(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Kund.wka", "/x/ny")));
+        Assert.False(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Annan.wka")));
+    }
+
+    [Fact]
+    public void PluginRegistration_JoinsTheAuditModelsViewsAndExtenders()
+    {
+        App(); // Init registers them (TRegisterNeededDelphiClasses.Run)
+        var models = MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.Meta.Instance);
+        Assert.NotNull(models.FindRegisterdModel("TMvFundamentalDataModel"));
+        Assert.NotNull(AuditMvViewUnit.TAuditMvView.GetFormMdType("TMvFundamentalDataModel"));
+        string id = AttachedFileExtenderUnit.TAttachedFilesExtender.GetUniqueExtenderId(AttachedFileExtenderUnit.TAttachedFilesExtender.Meta.Instance);
+        Assert.IsType<AttachedFileExtenderUnit.TTAttachedFilesExtenderFactory>(models.FindRegisterdExtenderFactory(id));
+    }
+
+    [Fact]
+    public void Options_AreWritten_AndReadBackByTheNextStart()
+    {
+        App();
+        string dir = Path.GetTempPath();
+        var o = new TOptions();
+        o.SetAutoStoreMin(7);
+        o.SetSavePath(dir);
+        o.SetUseKlientRegister(true);
+        var next = new TOptions();
+        Assert.Equal(7u, next.GetAutoStoreMin());
+        Assert.Equal(dir, next.GetSavePath(false));
+        Assert.True(next.GetUseKlientRegister());
+        o.SetUseKlientRegister(false);
+    }
+
+    [Fact]
+    public void SavePathThatIsGone_FallsBackToTheProgramFolder_AndTheAnalyticsIdIsKept()
+    {
+        App();
+        var o = new TOptions();
+        o.SetSavePath(Temp(""));
+        Assert.Equal(TMEPGlobal.GetInstance().ProgramPath, o.GetSavePath(false));
+        string id = o.GetAnalytic_UserId();
+        Assert.False(string.IsNullOrEmpty(id));
+        Assert.Equal(id, new TOptions().GetAnalytic_UserId());
+    }
+
+    [Fact]
+    public void QualifiedOpinion_StartsAvvikRBWithTheCompanyData_AndReportsWhenItCannot()
+    {
+        var a = App();
+        var s = a.ForceActiveStorageUnit;
+        TCompData.SetFirmName(s, "Test \"AB\"");
+        TCompData.SetCompanyIdNo(s, "556677-8899");
+        TCompData.SetFinancialYear(s, "2015-01-01", "2015-12-31");
+        var report = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel), s.GetTreeModel(true)).FormDataNeeded();
+        ((MvModelUnit.TBoolMd)report.FindModel("financial-year-end-before_2016_12_31", false)).Value = true; // the old dialog, AvvikRB.exe
+        var h = new QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler();
+        h.LaunchDialog(report);
+        Assert.Equal(new[] { 3413 }, Msgs.Codes); // the Win32 stand-in's ShellExecuteEx finds no program to start
+        string args = (string)typeof(QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler).GetMethod("GetParamstring", Any).Invoke(h, null);
+        Assert.StartsWith("/CONAME\"Test AB\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
+        Assert.EndsWith("/DPATH" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
+    }
+
+    [Fact]
+    public void TransactionAnalysis_IsStartedWithTheImportedSieFile_ElseTheUserIsToldWhy()
+    {
+        var a = App();
+        var s = a.ForceActiveStorageUnit;
+        RunTA_Unit.TRunTA.Execute(s);
+        TCompData.SetFileImport_FileName(s, Temp(".se"));
+        RunTA_Unit.TRunTA.Execute(s);
+        string dir = Temp(""), sie = Path.Combine(dir, "a.bks"), seen = Path.Combine(dir, "args");
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(sie, "");
+        TCompData.SetFileImport_FileName(s, sie);
+        RunTA_Unit.TRunTA.Execute(s);
+        Assert.Equal(new[] { 1455, 1456, 1457 }, Msgs.Codes);
+
+        File.WriteAllText(Path.Combine(dir, "ta.sh"), "#!/bin/sh\necho \"$@\" > \"" + seen + "\"\n");
+        Process.Start("chmod", "+x \"" + Path.Combine(dir, "ta.sh") + "\"").WaitForExit();
+        const string key = "Software\\Renbenor Juridik\\Klientregister\\Transaktionsanalys";
+        using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key)) { k.SetValue("ExecPath", Path.Combine(dir, "ta.sh")); k.SetValue("StartPath", dir); }
+        try { RunTA_Unit.TRunTA.Execute(s); }
+        finally { Microsoft.Win32.Registry.LocalMachine.DeleteSubKey(key); }
+        for (int i = 0; i < 50 && !File.Exists(seen); i++) Thread.Sleep(100);
+        Assert.Equal(TMEPGlobal.GetInstance().UserName + " /ReBokslutFile" + sie, File.ReadAllText(seen).Trim());
+    }
+}
