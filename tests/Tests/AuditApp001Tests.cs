@@ -23,7 +23,8 @@ public class AuditApp001Tests
 {
     class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; }
 
-    class MainForm : MainFormInterface.IMainForm
+    // The shell's main form and navigation view, as 073 gives them
+    class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView
     {
         public List<string> Events = new List<string>();
         public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
@@ -32,7 +33,9 @@ public class AuditApp001Tests
         public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
         public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
         public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
-        public void SetMainViewSize(bool o) { } public void Idle() { }
+        public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { }
+        public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
+        public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
     }
 
     class Said : IMEPMessages
@@ -57,6 +60,7 @@ public class AuditApp001Tests
     static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
     static string Root([CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", ".."));
     static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
+    static void LastAutoStore(DateTime t) => typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(app, (Borland.Delphi.TDateTime)t);
     static TStringList List(params string[] s) { var l = new TStringList(); foreach (var x in s) l.Add(x); return l; }
 
     /// <summary>The customer info as the licence stand-in gives it: a certificate that is not activated.</summary>
@@ -84,6 +88,7 @@ public class AuditApp001Tests
         }
         Global.AuditApp = app;
         Global.NewMainForm = Form;
+        NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);
         Msgs.Codes.Clear(); Msgs.Answer = TAskMsgResult.Cancel; Form.Events.Clear();
@@ -125,9 +130,10 @@ public class AuditApp001Tests
         a.ActiveStorageUnit.IsBureauFile = true;
         a.ActiveStorageUnit.ClientInfo.PersonId = "42";
         a.AnythingChanged = true;
+        LastAutoStore(DateTime.Now);
         Call("CheckTimeToAutoStore");
         Assert.Empty(Backups());
-        typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(a, (Borland.Delphi.TDateTime)DateTime.Now.AddMinutes(-2));
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
         Call("CheckTimeToAutoStore");
         Assert.Single(Backups());
         Assert.True(a.AnythingChanged); // the user's own file is still unsaved
@@ -197,16 +203,16 @@ public class AuditApp001Tests
     }
 
     [Fact]
-    public void SessionLock_IsHeldForThisSession_AndLocksOfEndedSessionsAreCleared()
+    public void SessionStart_ClearsLocksOfEndedSessions_ButNotOfRunningOnes()
     {
-        App();
-        string locks = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true);
-        string ended = CyveviaSystemUtils.TFileUtils.GetTempPath("SENDED1", true);
-        Directory.CreateDirectory(ended);
-        File.WriteAllText(Path.Combine(locks, "SENDED1.~L~"), "");
-        Call("CreateLockDirFileAndRemoveOldDirs");
-        Assert.False(File.Exists(Path.Combine(locks, "SENDED1.~L~")));
-        Assert.False(Directory.Exists(ended));
+        var a = App();
+        string locks = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true), temp = Path.GetTempPath();
+        foreach (var s in new[] { "SENDED1", "SRUNNING1" }) { Directory.CreateDirectory(Path.Combine(temp, s)); File.WriteAllText(Path.Combine(locks, s + ".~L~"), ""); }
+        ((TFileStream)typeof(TAuditApp).GetField("FLockFile", Any).GetValue(a)).Free(); // this session starts again
+        using (new FileStream(Path.Combine(locks, "SRUNNING1.~L~"), FileMode.Open, FileAccess.Read, FileShare.None)) // another running session
+            Call("CreateLockDirFileAndRemoveOldDirs");
+        Assert.False(Directory.Exists(Path.Combine(temp, "SENDED1")));
+        Assert.True(Directory.Exists(Path.Combine(temp, "SRUNNING1")));
         Assert.True(File.Exists(Path.Combine(locks, CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~")));
     }
 
