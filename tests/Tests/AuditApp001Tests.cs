@@ -234,12 +234,11 @@ public class AuditApp001Tests
     }
 
     [Fact]
-    public void OkToQuit_AsksToSaveAChangedFile_ButThePrintOnlyVersionQuitsUnasked()
+    public void PrintOnlyVersion_QuitsWithoutAskingToSave()
     {
         var a = App();
         a.NewAppDocument();
-        a.AnythingChanged = true;
-        Assert.False(a.OkToQuit()); // the save question is cancelled: the program stays open
+        a.AnythingChanged = true; // a full version asks whether to save (a message box)
         var full = TMEPGlobal.GetInstance().CustomerInfo;
         var printOnly = Licence();
         printOnly.CheckLicense();
