@@ -19,7 +19,7 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 // 001 TAuditApp, the abstract application: a bare host (073's WPF AuditApp does not run on Mono) started with Init as the
 // program starts it, behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
 [Collection("Licence")]
-public class AuditApp001Tests
+public class AuditApp001Tests : IDisposable
 {
     class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; }
 
@@ -55,6 +55,9 @@ public class AuditApp001Tests
     static readonly MainForm Form = new MainForm();
     static readonly Said Msgs = new Said();
     static Host app;
+    static TReCustomerInfo info;
+    CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
+    public void Dispose() { TMEPMessages.SetInterface(null); TMEPGlobal.GetInstance().CustomerInfo = other; }
 
     static object Call(string name, params object[] args) => typeof(TAuditApp).GetMethod(name, Any).Invoke(app, args);
     static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
@@ -81,13 +84,14 @@ public class AuditApp001Tests
         if (app == null)
         {
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-            TMEPGlobal.GetInstance().CustomerInfo = Licence();
+            TMEPGlobal.GetInstance().CustomerInfo = info = Licence();
             new TigerConnectionUnit.TReTigerConnection();
             Global.AuditApp = app = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
             Assert.True(app.Init());
         }
         Global.AuditApp = app;
         Global.NewMainForm = Form;
+        TMEPGlobal.GetInstance().CustomerInfo = info;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);
@@ -239,12 +243,10 @@ public class AuditApp001Tests
         var a = App();
         a.NewAppDocument();
         a.AnythingChanged = true; // a full version asks whether to save (a message box)
-        var full = TMEPGlobal.GetInstance().CustomerInfo;
         var printOnly = Licence();
         printOnly.CheckLicense();
         TMEPGlobal.GetInstance().CustomerInfo = printOnly;
-        try { Assert.True(a.OkToQuit()); }
-        finally { TMEPGlobal.GetInstance().CustomerInfo = full; }
+        Assert.True(a.OkToQuit());
     }
 
     [Fact]
