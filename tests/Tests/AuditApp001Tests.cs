@@ -86,6 +86,7 @@ public class AuditApp001Tests : IDisposable
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
             TMEPGlobal.GetInstance().CustomerInfo = info = Licence();
             new TigerConnectionUnit.TReTigerConnection();
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new WeltaTix.Classes.ReportsSve()); // as 073's start
             Global.AuditApp = app = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
             Assert.True(app.Init());
         }
