@@ -38,6 +38,15 @@ public class AuditApp001Tests : IDisposable
         public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
     }
 
+    // The shell's printouts (073's ReportsSve, which waits for 001 in its build)
+    class Reports : AuditPrint_FormToReport.IReports
+    {
+        public void Print(MvNavigationTreeUnit.TMvFormItemMd m, TReportBehaviour b, int n) { }
+        public void Print(BaseAppStorageUnit.TBaseAppStorageUnit s, WordProcessorModelUnit.TWordProcessorModel w, TReportBehaviour b, int n) { }
+        public void PrintNoPageBreakReportPart(MvNavigationTreeUnit.TMvFormItemMd m, AuditPrint.TAuditMvPrintout r) { }
+        public AuditPrint.IAuditPrintSettings GetSettings(Type t) => null;
+    }
+
     class Said : IMEPMessages
     {
         public List<int> Codes = new List<int>(); public TAskMsgResult Answer;
@@ -86,7 +95,7 @@ public class AuditApp001Tests : IDisposable
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
             TMEPGlobal.GetInstance().CustomerInfo = info = Licence();
             new TigerConnectionUnit.TReTigerConnection();
-            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new WeltaTix.Classes.ReportsSve()); // as 073's start
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports()); // as 073's start does
             Global.AuditApp = app = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
             Assert.True(app.Init());
         }
