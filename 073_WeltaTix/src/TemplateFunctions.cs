@@ -3,14 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BaseAppStorageUnit;
 using AuditStorageUnit;
-using AuditSettingsWpTemplateUnit;
-using CyveviaDialogs;
-using CyveviaMessageBox;
-using DGDViewUnit;
-using AuditSystemSettingsUnit;
-using CyveviaApp;
 using CyveviaSystemTypes;
-using StorageUnit;
 using DataModelTypes;
 using AuditWpTemplateFunctionsUnit;
 using AuditWpTemplateAttributeUnit;
@@ -24,7 +17,6 @@ using AuditWpTemplateArchiveUnit;
 using VersionUnit;
 using SortedObjectListUnit;
 using System.IO;
-using ReSimpleTypesUnit.ExportImport;
 using WeltaTix.Dialogs.SelectWpModelsDlg;
 using AuditWpRoutinesUnit;
 using WpSelectionListUnit;
@@ -93,7 +85,7 @@ namespace WeltaTix
 
                             // The document content is compiled from the template only after title
                             // and attributes are set.
-                            dgdModel.CompileDoc(wordProcessorModel);
+                            dgdModel.CompileDoc(wordProcessorModel, null);
 
                             auditStorageUnit.AnythingChanged = true;
                             return wordProcessorModel.Identifier;
@@ -115,7 +107,7 @@ namespace WeltaTix
             TAuditStorageUnit auditStorageUnit = (TAuditStorageUnit) appStorageUnit;
             TWpSelectionList docSelect = new TWpSelectionList { AllFiles = true };
 
-            if (auditStorageUnit.CountrySpecific.GetDefaultWpTemplateArchive(ref templArchiveName, ref templateType))
+            if (auditStorageUnit.CountrySpecific.GetDefaultWpTemplateArchive(out templArchiveName, out templateType))
                 TWpTemplateFunctions.Instance.LoadTemplatesFromArchive(auditStorageUnit, templArchiveName, docSelect);
         }
 
@@ -252,7 +244,7 @@ namespace WeltaTix
 
                 TBuildVersion buildVersion = new TBuildVersion();
                 TTemplateType templateType = default(TTemplateType);
-                bool templateExist = TWpRoutines.WpTemplateExist(appStorageUnit, ref buildVersion, ref templateType, ref name, ref filePath);
+                bool templateExist = TWpRoutines.WpTemplateExist(appStorageUnit, out buildVersion, out templateType, out name, out filePath);
                 bool sameVersion = templateExist && templateType == templateArchive.Metadata.TemplateType && buildVersion.Equal(templateArchive.Metadata.Version);
 
                 // Selection is skipped when the storage unit is not a TAuditStorageUnit.

@@ -14,7 +14,8 @@ namespace ReTypes
         astvVer100,
         astvVer101,
         astvVer99, // a template older than 1.0.0 (MvAuditStepView); GetAuditStepVersion does not return it
-        astvNo // no audit step template yet (TemplateGuideFormUnit)
+        astvNo, // no audit step template yet (TemplateGuideFormUnit)
+        astvVer0 = astvNo // the same, as TemplateGuideFormDanUnit names it
     }
     /// <summary>
     /// Set

@@ -209,7 +209,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 				// be visited.
 				for (int i = attachedFilesExtender.Count - 1; i >= 0; i--)
 					{
-						var attFile = attachedFilesExtender.get_AttachedFiles(i);
+						var attFile = attachedFilesExtender[i];
 						var attExtDoc = attFile.GetExternalDocument();
 						if ((attExtDoc != null) && (extDocToFind == attExtDoc))
 							attachedFilesExtender.Delete(i);
@@ -262,7 +262,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 							    TDocumentGeneratorModel docGen = null;
                                 TWordProcessorModel wpModel = null;
 	
-								wpItemMd.GetModels(ref docGen, ref wpModel);
+								wpItemMd.GetModels(out docGen, out wpModel);
 								// Only plain word-processor models are listed here; models that
 								// have a document generator are skipped.
 								if (wpModel != null && docGen == null)
@@ -328,7 +328,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 					for (var i = 0; i < attachedFilesExtender.Count; i++)
 					{
 						var year = "";
-						var attachedFile = attachedFilesExtender.get_AttachedFiles(i);
+						var attachedFile = attachedFilesExtender[i];
 
 						// Year >= 0 is a zero-based financial year and -1 means year independent.
 						// Any other negative value leaves the year text blank.
@@ -374,7 +374,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 			TExternalDocumentManager manager = ((TAuditStorageUnit)_appStorageUnit).ExternalDocumentManager;
 			for (var j = 0; j < manager.Count; j++)
 			{
-				TExternalDocument externalDocument = manager.get_Documents(j);
+				TExternalDocument externalDocument = manager[j];
 				int year = GetYear(externalDocument);
 
 				string yearString = year >= 0? TCompData.GetWholeFinancialYear(_appStorageUnit, year + 1) :

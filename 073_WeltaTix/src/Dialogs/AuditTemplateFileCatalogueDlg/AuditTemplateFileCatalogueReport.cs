@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ApplicationBaseUnit;
 using AlreVia;
 using AuditBasicUnit;
 using WeltaTix.Properties;
@@ -8,10 +7,6 @@ using ReportTypesUnit;
 using System.Collections.ObjectModel;
 using DataProviderUnit;
 using DataProviderInterfaceUnit;
-using DataOptimizeUnit;
-using WordOutputUnit;
-using WpComponentListWordUnit;
-using WpReportTypesUnit;
 
 namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
 {
@@ -56,7 +51,7 @@ namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
             NewRow(TRowSpacing.OneLine);
 
             // Title
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Title, 0, cFontSizeLargeBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Title, 0, cFontSizeLargeBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
             NewRow(TRowSpacing.NoSpacing);
             NewRow(TRowSpacing.NoSpacing);
             NewRow(TRowSpacing.NoSpacing);
@@ -70,9 +65,9 @@ namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
             NewRow(TRowSpacing.NoSpacing);
             
             // Column headings
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Column_Description, 0, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Column_FileName, 80, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
-            TextPrint(Properties.Resources.AuditTemplateFileCatalogue_Column_Date, 160, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Column_Description, 0, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Column_FileName, 80, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
+            TextPrint(WeltaTix.Properties.Resources.AuditTemplateFileCatalogue_Column_Date, 160, cFontSizeNormalBold, TTabAlignment.LeftAdjust, cAutoSize, null, false);
             NewRow(TRowSpacing.NoSpacing);
         }
 
