@@ -188,16 +188,19 @@ namespace AuditAppUnit
       try
       {
         ShortString Value = new ShortString(); Value.Data = new byte[256];
-        if (FindCommandLineParam(new ShortString { Data = StringToShortString("/U=") }, ref Value, true))
+        // A user name given with /U= is forced: no network marker is looked for or made for it
+        bool Forced = FindCommandLineParam(new ShortString { Data = StringToShortString("/U=") }, ref Value, true);
+        if (Forced)
           UserName = ShortStringToString(Value.Data);
-        FileNameOptions Names = new FileNameOptions { ForceUserName = !string.IsNullOrEmpty(UserName), FileNameHead = TMEPGlobal.GetInstance().ApplicationId };
+        FileNameOptions Names = new FileNameOptions { ForceUserName = Forced, FileNameHead = TMEPGlobal.GetInstance().ApplicationId };
         if (string.IsNullOrEmpty(UserName) && !AskUserName(this))
           return false;
         if (TMEPGlobal.GetInstance().CustomerInfo != null && TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive)
         {
           if (NetworkUserFileExists(this, ref Names, true))
             return false;
-          FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
+          if (!Forced)
+            FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
         }
         CreateLockDirFileAndRemoveOldDirs();
         CheckAutoSoreFilesInOldPath(TFileUtils.GetTempPath());

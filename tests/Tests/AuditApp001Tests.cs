@@ -47,6 +47,31 @@ public class AuditApp001Tests : IDisposable
         public AuditPrint.IAuditPrintSettings GetSettings(Type t) => null;
     }
 
+    // The shell's SIE import control (073's, WPF, waits in its build): no checks here, and an empty import history
+    class ImportControl : ISieImportControlServiceUnit.ISieImportControlService, ISieImportControlServiceUnit.IImportHistory
+    {
+        public ISieImportControlServiceUnit.IImportHistory NewImportHistory() => new ImportControl();
+        public ISieImportControlServiceUnit.IJournalImportInfo NewJournalImportInfo(string id) => null;
+        public void MoveErrorToTotal(List<ISieImportControlServiceUnit.TSieImportError> e, List<ISieImportControlServiceUnit.TSieImportError> t) { }
+        public bool CheckSIEModelKTYP(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
+        public bool CheckSieModelBalance(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
+        public bool CheckSieFileAndAccountsManagerBalances(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
+        public void CheckDuplicateVouchers(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m, Borland.Delphi.TDateTime b, Borland.Delphi.TDateTime e) { }
+        public void CheckBalanceError(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) { }
+        public bool CheckJournalEntriesBalances(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
+        public List<ISieImportControlServiceUnit.IJournalImportInfo> GetJournalInfoList(SieModelUnit.TSieModel m, int y) => new List<ISieImportControlServiceUnit.IJournalImportInfo>();
+        public bool ShowSieImportControlDialog(List<ISieImportControlServiceUnit.TSieImportError> e, BaseAppStorageUnit.TBaseAppStorageUnit a, string f, bool c, ISieImportControlServiceUnit.TSieImportControlTabIndex t) => true;
+        public void ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<ISieImportControlServiceUnit.TSieImportError> e, string f, List<ISieImportControlServiceUnit.IJournalImportInfo> v) { }
+        public bool ImportMadeInPeriod => false; public string LatestImportedFile => ""; public ISieImportControlServiceUnit.TImportMethod LatestImportMethod => default(ISieImportControlServiceUnit.TImportMethod);
+        public string LatestOtherImportMethodText => ""; public DateTime LatestImportTime => DateTime.MinValue; public string LatestImportMadeByUser => ""; public string LatestImportDataGeneratedByAppication => "";
+        public bool LatestImportHasErrors => false; public DateTime LatestImportPeriodStart => DateTime.MinValue; public DateTime LatestImportPeriodEnd => DateTime.MinValue;
+        public int LatestImportedJournalEntries => 0; public int LatestImportedLedgerEntries => 0; public DateTime LatestLastImportedLedgerEntryDate => DateTime.MinValue;
+        public List<ISieImportControlServiceUnit.IJournalImportInfo> LatestDetailImportInfo => null;
+        public void Add(List<ISieImportControlServiceUnit.TSieImportError> e, bool p, string f, string u, string a, ISieImportControlServiceUnit.TImportMethod m, string o) { }
+        public void Add(List<ISieImportControlServiceUnit.TSieImportError> e, bool p, string f, string u, string a, ISieImportControlServiceUnit.TImportMethod m, string o, Borland.Delphi.TDateTime s, Borland.Delphi.TDateTime en, int j, int l, Borland.Delphi.TDateTime d, List<ISieImportControlServiceUnit.IJournalImportInfo> i) { }
+        public void Write(TStream stream) { } public void Read(TStream stream) { } public void ConvertPeriod() { }
+    }
+
     class Said : IMEPMessages
     {
         public List<int> Codes = new List<int>(); public TAskMsgResult Answer;
@@ -63,7 +88,7 @@ public class AuditApp001Tests : IDisposable
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
     static readonly MainForm Form = new MainForm();
     static readonly Said Msgs = new Said();
-    static Host app;
+    static TAuditApp app;
     static TReCustomerInfo info;
     CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
     public void Dispose() { TMEPMessages.SetInterface(null); TMEPGlobal.GetInstance().CustomerInfo = other; }
@@ -90,22 +115,30 @@ public class AuditApp001Tests : IDisposable
     static TAuditApp App()
     {
         TMEPMessages.SetInterface(Msgs);
-        if (app == null)
-        {
+        Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
+        info = info ?? Licence();
+        string styles = TMEPGlobal.GetInstance().ProgramPath + "Default.dts"; // the installation's default styles
+        if (!File.Exists(styles))
+            DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, styles), new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
+        if (Global.AuditApp?.NavigatorList == null) // no application started yet (another test's started one serves too)
+        {   // started as 073's start starts it
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-            TMEPGlobal.GetInstance().CustomerInfo = info = Licence();
-            new TigerConnectionUnit.TReTigerConnection();
-            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports()); // as 073's start does
-            Global.AuditApp = app = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
-            Assert.True(app.Init());
+            if (ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices == null)
+                ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new ImportControl());
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports());
+            if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger == null) new TigerConnectionUnit.TReTigerConnection(); // the bureau link, stand-alone
+            TMEPGlobal.GetInstance().CustomerInfo = info;
+            var host = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
+            Global.AuditApp = host;
+            Assert.True(host.Init());
         }
-        Global.AuditApp = app;
+        app = Global.AuditApp;
         Global.NewMainForm = Form;
         TMEPGlobal.GetInstance().CustomerInfo = info;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);
-        Msgs.Codes.Clear(); Msgs.Answer = TAskMsgResult.Cancel; Form.Events.Clear();
+        Msgs.Codes.Clear(); Form.Events.Clear();
         return app;
     }
 
@@ -231,11 +264,14 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
-    public void NetworkMarkerOfTheUser_StopsTheStart_UnlessTheUserSaysNoOtherCopyRuns()
+    public void NetworkMarkerOfTheUser_IsMadeAtStart_AndAnotherCopysMarkerStopsTheStart_UnlessTheUserSaysItIsGone()
     {
-        App();
+        var a = App(); // the stand-in licence allows the network (no user count)
         string marker = TMEPGlobal.GetInstance().StartPath + "NW" + TMEPGlobal.GetInstance().UserName + ".RE$";
-        File.WriteAllText(marker, "");
+        Assert.True(File.Exists(marker));
+        a.RemoveNetWorkFile();
+        Assert.False(File.Exists(marker));
+        File.WriteAllText(marker, ""); // another copy runs under this user name
         var names = Activator.CreateInstance(typeof(TAuditApp).Assembly.GetType("AuditAppUnit.FileNameOptions", true));
         names.GetType().GetField("FileNameHead").SetValue(names, TMEPGlobal.GetInstance().ApplicationId);
         Func<bool> exists = () => (bool)typeof(TAuditApp).GetMethod("NetworkUserFileExists", Any).Invoke(null, new[] { app, names, false });
