@@ -116,14 +116,15 @@ public class AuditApp001Tests : IDisposable
     {
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
+        Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // a Swedish user's machine
         info = info ?? Licence();
-        string styles = TMEPGlobal.GetInstance().ProgramPath + "Default.dts"; // the installation's default styles
-        if (!File.Exists(styles))
+        string styles = TMEPGlobal.GetInstance().ProgramPath + "Default.dts", tables = TMEPGlobal.GetInstance().ProgramPath + "ExtendedAMDatabaseDescription.xml";
+        if (!File.Exists(tables)) File.WriteAllText(tables, "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>"); // the installation's files: no extra tables,
+        if (!File.Exists(styles)) // the default styles
             DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, styles), new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
         if (Global.AuditApp?.NavigatorList == null) // no application started yet (another test's started one serves too)
         {   // started as 073's start starts it
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-            if (ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices == null)
                 ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new ImportControl());
             DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports());
             if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger == null) new TigerConnectionUnit.TReTigerConnection(); // the bureau link, stand-alone

@@ -103,6 +103,7 @@ public class TReCustomerInfo : TAppCustomerInfo
 		aRegKeyCustomerDataUpdate_Section,
 		aCompanyAppDataFolder)
 	{
+		FDebugModules = new TDebugModules();
 	}
 
 	/// <summary>

@@ -11,6 +11,7 @@ namespace FinancialYearsManagerUnit.Units
 {
   public sealed class FinancialYearsManagerUnit
   {
+    static FinancialYearsManagerUnit() { Initialization(); } // the unit's initialization runs when the program starts
     #region Methods
     /// <summary>
     /// Undoes Initialization in reverse order: the storage entry goes first, then the manager
