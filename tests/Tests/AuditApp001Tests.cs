@@ -24,16 +24,16 @@ public class AuditApp001Tests : IDisposable
     class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; }
 
     // The shell's main form and navigation view, as 073 gives them
-    class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView
+    class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
     {
         public List<string> Events = new List<string>();
         public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
-        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => null;
+        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
         public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
         public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
         public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
         public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
-        public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { }
+        public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
         public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
         public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
     }
@@ -118,10 +118,11 @@ public class AuditApp001Tests : IDisposable
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
         Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // a Swedish user's machine
         info = info ?? Licence();
-        string styles = TMEPGlobal.GetInstance().ProgramPath + "Default.dts", tables = TMEPGlobal.GetInstance().ProgramPath + "ExtendedAMDatabaseDescription.xml";
-        if (!File.Exists(tables)) File.WriteAllText(tables, "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>"); // the installation's files: no extra tables,
-        if (!File.Exists(styles)) // the default styles
-            DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, styles), new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
+        string dir = TMEPGlobal.GetInstance().ProgramPath; // the installation's files: no extra tables, no test questions, the default styles
+        if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
+        if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
+        if (!File.Exists(dir + "Default.dts"))
+            DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
         if (Global.AuditApp?.NavigatorList == null) // no application started yet (another test's started one serves too)
         {   // started as 073's start starts it
             AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();

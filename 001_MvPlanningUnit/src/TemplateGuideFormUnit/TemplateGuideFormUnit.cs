@@ -356,7 +356,7 @@ public sealed class TemplateGuideFormUnit : System.Object {
 			}
 			AuditAppUnit.Units.AuditAppUnit.NewMainForm.MenuBarGenerator.GenerateMenuFromRootItem();
 		}
-		finally {ATGRec.DocSelect.Free();}
+		finally {ATGRec.DocSelect?.Free();} // Free on nil does nothing (Delphi)
 		// The steps from here on run after the guide whether it was accepted or cancelled. They
 		// are skipped only if an exception is thrown above.
 		TBasicFunction.ConvertPostConnectionList();

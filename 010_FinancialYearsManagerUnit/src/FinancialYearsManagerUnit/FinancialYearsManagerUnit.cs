@@ -209,7 +209,7 @@ namespace FinancialYearsManagerUnit
 		/// </summary>
 		public override void ReadData(ref Borland.Vcl.TStream aStream, [In] int aIndex, object aInfo)
 		{
-			((TFinancialYearsManager)((PelviZo.TMEPStorageUnit) aInfo).InsertModelManager((TClass)TFinancialYearsManager.MetaClass.Instance)).Read(aStream);
+			((TFinancialYearsManager)((PelviZo.TMEPStorageUnit) aInfo).InsertModelManager((TClass)new TFinancialYearsManager.MetaClass())).Read(aStream);
 		}
 		/// <summary>
 		/// Makes sure the unit's class constructor has run before this reader is used.

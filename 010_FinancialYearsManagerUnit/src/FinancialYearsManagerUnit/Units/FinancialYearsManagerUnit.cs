@@ -11,7 +11,7 @@ namespace FinancialYearsManagerUnit.Units
 {
   public sealed class FinancialYearsManagerUnit
   {
-    static FinancialYearsManagerUnit() { Initialization(); } // the unit's initialization runs when the program starts
+    static FinancialYearsManagerUnit() { Initialization(); Borland.Delphi.Units.System.AddFinalizeHandler(Finalization); }
     #region Methods
     /// <summary>
     /// Undoes Initialization in reverse order: the storage entry goes first, then the manager
@@ -29,8 +29,8 @@ namespace FinancialYearsManagerUnit.Units
     /// </summary>
     public static void Initialization()
     {
-      NorteTo.TMEPModelManagerFactory.RegisterModelManager(TFinancialYearsManager.MetaClass.Instance, new TFinancialYearsManagerCreator());
-      StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("FinancialYears", TFinancialYearReadEntry.MetaClass.Instance);
+      NorteTo.TMEPModelManagerFactory.RegisterModelManager(new TFinancialYearsManager.MetaClass(), new TFinancialYearsManagerCreator());
+      StorageEntryFactoryUnit.TStorageEntryFactory.RegisterEntry("FinancialYears", new TFinancialYearReadEntry.MetaClass());
     }//Initialization
     #endregion
   }
