@@ -145,12 +145,16 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
-    public void NewDocument_OpensAnAuditFile_AndClosingShowsTheStartPage()
+    public void NewDocument_IsNotStartedHereWhileTheBureauIsConnected_AndClosingTheFileShowsTheStartPage()
     {
         var a = App();
-        Assert.True(a.NewAppDocument());
-        Assert.NotNull(a.ActiveStorageUnit.GetTreeModel(false));
-        Assert.Contains("NewDocument:UndefinedRowmanager", Form.Events);
+        var flags = BureauFlagManagerUnit.TBureauFlagManager.GetInstance();
+        flags.SetIsBureauConnected(true);
+        try { Assert.False(a.NewAppDocument()); } // new files start from the bureau, unless the user says Yes
+        finally { flags.SetIsBureauConnected(false); }
+        Assert.Null(a.ActiveStorageUnit);
+        Assert.Empty(Form.Events);
+        a.ForceActiveStorageUnit.AnythingChanged = true;
         a.DeleteAll(true);
         Assert.Null(a.ActiveStorageUnit);
         Assert.True(Form.ShowStartPage);
@@ -160,7 +164,7 @@ public class AuditApp001Tests : IDisposable
     public void Save_IsRefusedInTheDemo_AndNoFileIsWritten()
     {
         var a = App();
-        a.NewAppDocument();
+        a.ForceActiveStorageUnit.AnythingChanged = true;
         string file = Temp(".wka");
         a.ActiveStorageUnit.FileName = file;
         Assert.False(a.WriteAll(true, false, a.ActiveStorageUnit, false));
@@ -174,7 +178,7 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         TOptions.GetInstance().SetAutoStoreMin(1);
-        a.NewAppDocument();
+        a.ForceActiveStorageUnit.InsertTreeModel();
         TCompData.SetFirmName(a.ActiveStorageUnit, "Backup AB");
         a.ActiveStorageUnit.IsBureauFile = true;
         a.ActiveStorageUnit.ClientInfo.PersonId = "42";
@@ -289,8 +293,7 @@ public class AuditApp001Tests : IDisposable
     public void PrintOnlyVersion_QuitsWithoutAskingToSave()
     {
         var a = App();
-        a.NewAppDocument();
-        a.AnythingChanged = true; // a full version asks whether to save (a message box)
+        a.ForceActiveStorageUnit.AnythingChanged = true; // a full version asks whether to save (a message box)
         var printOnly = Licence();
         printOnly.CheckLicense();
         TMEPGlobal.GetInstance().CustomerInfo = printOnly;

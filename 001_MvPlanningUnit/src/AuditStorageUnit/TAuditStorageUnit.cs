@@ -562,13 +562,13 @@ namespace AuditStorageUnit
                     // load event reaches a half-torn-down object.
                     this.ModelManager.OnChanged += null;
                     this.ModelManager.OnManagerLoaded += null;
-                    this.FAptaSelectionQueriesHandler.Free();
+                    this.FAptaSelectionQueriesHandler?.Free(); // Free on nil does nothing (Delphi)
                     keyRatioModelmgr = KeyRatioManager;
                     // The key-ratio manager holds a reference to a method of AuditKeyRatioManager.
                     // That hook is removed before the managers go away.
                     if ((keyRatioModelmgr != null) && (this.AuditKeyRatioManager != null))
                         keyRatioModelmgr.RemoveExternalValuesEvent(new KeyRatioCalculatedValueModelUnit.TFuncExtCalc(this.AuditKeyRatioManager.BasKeyRatioEvent));
-                    this.FLSKeyRatioValueSVE.Free();
+                    this.FLSKeyRatioValueSVE?.Free();
                     Object CalculationListObj = this.FCalculationList;
                     // FreeAndNil needs a variable of type object, so the list goes through a local
                     // and is assigned back, which leaves the field null.
