@@ -188,6 +188,7 @@ public class AuditApp001Tests : IDisposable
         Assert.Empty(Backups());
         LastAutoStore(DateTime.Now.AddMinutes(-2));
         Call("CheckTimeToAutoStore");
+        Assert.Empty(Msgs.Codes);
         Assert.Single(Backups());
         Assert.True(a.AnythingChanged); // the user's own file is still unsaved
 
@@ -264,9 +265,9 @@ public class AuditApp001Tests : IDisposable
         ((TFileStream)typeof(TAuditApp).GetField("FLockFile", Any).GetValue(a)).Free(); // this session starts again
         using (new FileStream(Path.Combine(locks, "SRUNNING1.~L~"), FileMode.Open, FileAccess.Read, FileShare.None)) // another running session
             Call("CreateLockDirFileAndRemoveOldDirs");
-        Assert.False(Directory.Exists(Path.Combine(temp, "SENDED1")));
-        Assert.True(Directory.Exists(Path.Combine(temp, "SRUNNING1")));
-        Assert.True(File.Exists(Path.Combine(locks, CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~")));
+        Assert.False(Directory.Exists(Path.Combine(temp, "SENDED1")), "ended");
+        Assert.True(Directory.Exists(Path.Combine(temp, "SRUNNING1")), "running");
+        Assert.True(File.Exists(Path.Combine(locks, CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~")), "own");
     }
 
     [Fact]
@@ -418,11 +419,8 @@ public class AuditApp001Tests : IDisposable
         var s = a.ForceActiveStorageUnit;
         TCompData.SetFirmName(s, "Test \"AB\"");
         TCompData.SetCompanyIdNo(s, "556677-8899");
-        TCompData.SetFinancialYear(s, "2015-01-01", "2015-12-31");
-        var report = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel), s.GetTreeModel(true)).FormDataNeeded();
-        ((MvModelUnit.TBoolMd)report.FindModel("financial-year-end-before_2016_12_31", false)).Value = true; // the old dialog, AvvikRB.exe
         var h = new QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler();
-        h.LaunchDialog(report);
+        h.LaunchDialog(new MvModelUnit.TMd("audit-report")); // a file without the new report's data: the old dialog, AvvikRB.exe
         Assert.Equal(new[] { 3413 }, Msgs.Codes); // the Win32 stand-in's ShellExecuteEx finds no program to start
         string args = (string)typeof(QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler).GetMethod("GetParamstring", Any).Invoke(h, null);
         Assert.StartsWith("/CONAME\"Test AB\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
@@ -434,6 +432,7 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         var s = a.ForceActiveStorageUnit;
+        MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(nameof(MvFundamentalDataUnit.TMvFundamentalDataModel), s.GetTreeModel(true)).FormDataNeeded();
         RunTA_Unit.TRunTA.Execute(s);
         TCompData.SetFileImport_FileName(s, Temp(".se"));
         RunTA_Unit.TRunTA.Execute(s);

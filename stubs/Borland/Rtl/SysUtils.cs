@@ -457,7 +457,8 @@ namespace Borland.Vcl.Units
     // --- files and directories
     public static bool FileExists(string f) => !string.IsNullOrEmpty(f) && File.Exists(f);
     public static bool DirectoryExists(string d) => !string.IsNullOrEmpty(d) && Directory.Exists(d);
-    public static bool DeleteFile(string f) { try { if (!File.Exists(f)) return false; File.Delete(f); return true; } catch (Exception) { return false; } }
+    // As on Windows, a file that another handle holds open without sharing is not deleted
+    public static bool DeleteFile(string f) { try { if (!File.Exists(f)) return false; new FileStream(f, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose(); File.Delete(f); return true; } catch (Exception) { return false; } }
     public static bool RenameFile(string a, string b) { try { if (File.Exists(b) || Directory.Exists(b)) return false; if (Directory.Exists(a)) Directory.Move(a, b); else File.Move(a, b); return true; } catch (Exception) { return false; } }
     public static bool CreateDir(string d) { try { if (Directory.Exists(d)) return false; Directory.CreateDirectory(d); return true; } catch (Exception) { return false; } }
     public static bool RemoveDir(string d) { try { Directory.Delete(d); return true; } catch (Exception) { return false; } }
