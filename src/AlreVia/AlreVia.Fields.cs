@@ -10,8 +10,8 @@ namespace AlreVia
   partial class TPrnNewRowObj { internal SelvoLia.TCyveviaRowFrame FFrame; internal TRowSpacing FRowSpacing; internal int FSpacePt; protected internal bool Disposed_; }
   partial class TPrnTextObj
   {
-    internal string FText, FFont, FUnformatedValueStr; internal double FXPos, FTextWidth; internal TTabAlignment FTabAlignment;
-    internal bool FFromFld, FEmpty; internal VelriVo.TCyveviaFrame FFrame; internal TTextObjType FTextObjType; protected internal bool Disposed_;
+    internal string FText, FFont; public string FUnformatedValueStr; /* public: the shell's (073) Excel export reads it */ internal double FXPos, FTextWidth; internal TTabAlignment FTabAlignment;
+    internal bool FFromFld, FEmpty; internal VelriVo.TCyveviaFrame FFrame; public TTextObjType FTextObjType; protected internal bool Disposed_;
   }
   partial class TPrnPageNoObj { internal string FFormat; }
   partial class TPrnFieldObj

@@ -53,6 +53,7 @@ namespace AuditAppUnit { //file: AuditAppUnit.pas
 		/// <para>Indicates that one or several errors occurred while the application was busy doing its job</para>
 		/// </summary>
 		asError = 1024,
+		UnHandledException = 2048, AutoExecuting = 4096, SuppCallThreadAbort = 8192, IsTemplateSave = 16384, noUI = 32768, ApplicationStatus2 = asKlientFileTransfer, ApplicationStatus3 = asDocumentListDialog, ErrorMessageActive = asError, App_Closing = asDestroying, FileHandlingNotAllowed = asDestroying, WaitingForIdle = asLoadingStorageUnit, // the shell's (073) states: five of its own (bits 11-15) and its names of these
 	}
 	
 	/// <summary>
@@ -72,6 +73,7 @@ namespace AuditAppUnit { //file: AuditAppUnit.pas
 		asDestroying,
 		asNewDocument,
 		asError,
+		asUnHandledException, asAutoExecuting, asSuppCallThreadAbort, asIsTemplateSave, noUI, // the shell's (073) states, at the positions of their TAppStatusSet bits
 	}
 	
 	/// <summary>
@@ -80,6 +82,7 @@ namespace AuditAppUnit { //file: AuditAppUnit.pas
 	[TUnitName("AuditAppUnit")]
 	public enum TResourceId: byte {
 		ridAuditStepViewCaption,
+		AuditStepView_Caption = ridAuditStepViewCaption, // the shell's (073) name
 	}
 	
 	/// <summary>

@@ -91,7 +91,7 @@ namespace AuditPrint {
     [Borland.Delphi.TUnitNameAttribute("AuditPrint")]
     [Borland.Delphi.TSetElementTypeAttribute(typeof(TAuditPrintOption))]
     [Flags()]
-    public enum TAuditPrintOptions : byte {
+    public enum TAuditPrintOptions : ushort {
         
         apoPrintHelpAtTop = 1,
         
@@ -106,6 +106,7 @@ namespace AuditPrint {
         apoPrintEmptyHeadlines = 32,
         
         apoPrintApprovedAndSignature = 64,
+        apoCurrentYear = 0x100, apoLastYear = 0x200, apoEmptyNote = 0x400, apoManualCompanyType = 0x800, apoPrintHistory = 0x1000, apoOriginalNote = 0x2000, apoPutTextCommentsInReport = 0x4000, // the shell's (073) report options, bits of their own
     }
     
     /// <summary>

@@ -8,5 +8,6 @@ namespace AuditWpTemplateArchiveUnit {
         tuUseForReports,
         
         tuUseForEditTheTemplate,
+        OpenWpTemplates = tuUseForReports, EditDgdTemplates = tuUseForEditTheTemplate, // the shell's (073) names
     }
 }

@@ -41,5 +41,6 @@ namespace BaseAppStorageUnit {
         mdNewInInternalWp,
         mdUseAptaDocPossibleOnInFinancialYear = mdUseTellanexDocPossibleOnInFinancialYear, // the country classes' name
         mdLastMetaData = mdNewInInternalWp, // a caller's name of the last value (the loop's end)
+        RemFileOptions = mdRemTemplateOptions, // the shell's (073) name
     }
 }

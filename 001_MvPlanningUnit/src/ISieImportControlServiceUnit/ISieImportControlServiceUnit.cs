@@ -136,6 +136,7 @@ namespace ISieImportControlServiceUnit
 		/// </summary>
 		imOtherImportMethod = 0x3,
 		imSieImport = imSieFile, // a caller's name
+		None = imNotSet, NormalSieImport = imSieFile, TextFileImport = imTextFile, AnyFileImport = imOtherImportMethod, // the shell's (073) names
 	}
 	[TUnitNameAttribute("ISieImportControlServiceUnit")]
 	public enum TSieImportControlTabIndex : sbyte
@@ -151,5 +152,6 @@ namespace ISieImportControlServiceUnit
 		siciDuplicateJournalEntries = 0x4,
 		siciIncorrectBalance = 0x5,
 		siciJournalEntryNotBalanced = 0x6,
+		none = siciNotSet, noPreferedTab = siciNotSet, opening = siciOpening, SieOpeningTestInfo = siciOpening, closing = siciClosing, SieClosingTestInfo = siciClosing, balance = siciClosingOpeningInSie, SieFileYearTestInfo = siciClosingOpeningInSie, ktyp = siciAccountType, SieKTYPInfo = siciAccountType, Vouchers = siciDuplicateJournalEntries, DuplicatedVouchersInfo = siciDuplicateJournalEntries, splitupCheck = siciIncorrectBalance, IncorrectBalanceInfo = siciIncorrectBalance, ballanceCheck = siciJournalEntryNotBalanced, SieFileJournalEntryNotBalancedTestInfo = siciJournalEntryNotBalanced, // the SIE import dialog's (073) names of its tabs
 	}
 }

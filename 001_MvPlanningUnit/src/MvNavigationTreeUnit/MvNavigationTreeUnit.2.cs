@@ -90,6 +90,7 @@ namespace MvNavigationTreeUnit
 		amFull_Acc = 0x80,
 		doNone = 0, // the callers' other names of the empty set
 		amEmpty = 0,
+		ElectronicDocumentation = amMinimal, AuditStepDocumentation = amLimited, OtherDocumentation = amFull, // the shell's (073) names of the three amounts
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TItemType : byte
@@ -123,6 +124,7 @@ namespace MvNavigationTreeUnit
 		ChildWithModel = itActiveForms, itNode = itActiveForms,
 		itHeadForm = itForm, itSpecialForm = itActiveForms, // bounds of the plain forms: a child outside [itHeadForm, itSpecialForm) makes a head form
 		itbLevel3 = itReportAsWp, itRepLink = itReportAsWp, mvNavigationItemModelWithForm = itReportAsWp,
+		COMMAND = itCommand, ANNOT = itExternalDoc, // the shell's (073) names; an ANNOT item is the one that holds linked files
 	}
 	[TUnitNameAttribute("MvNavigationTreeUnit")]
 	public enum TReportId : byte
@@ -219,6 +221,7 @@ namespace MvNavigationTreeUnit
 		wmtWpDocTemplate = 0x1,
 		wmtEditWpDocTemplate = 0x2,
 		wmtWpConnected = 0x3,
+		WP = wmtWp, wptWp = wmtWp, // the shell's (073) names
 	}
 	/// <summary>
 	/// Bit is 1 shifted by the TWpMdType ordinal.

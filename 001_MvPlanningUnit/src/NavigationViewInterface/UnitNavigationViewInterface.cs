@@ -36,6 +36,7 @@ namespace NavigationViewInterface
     /// </summary>
     nveInterfaceChanged,
     nveActiveNodeUpdated
+    , ItemExecuted = nveActiveNodeUpdated, ActiveItemChanged = nveActiveNodeUpdated, // the shell's (073) names: the active node changed
   }
   /// <summary>
   /// Event Handler Function

@@ -19,6 +19,7 @@ namespace NavigationViewTypesUnit
         asReporting,
         asAnalysis
         , asOrder // a caller's name of the value after the last stage (cLastActiveStage), the end of its walk over the stages
+        , None = asNone, Fundamental = asFundamentalData, Planning = asPlane, Examining = asExamening, Conclusion = asConclusion, Report = asReporting, // the shell's (073) names
     }
     /// <summary>
     /// Set

@@ -44,5 +44,6 @@ namespace NewYearDocumentationPdfUnit
     nydoPdfWithExtDoc = 4,
     nydoCancel = 8,
     nydoAskOldWay = 16
+    , rsUndefined = nydoAskOldWay, // the shell's (073) name: nothing asked yet, so UserLockFile asks its two questions
   }
 }

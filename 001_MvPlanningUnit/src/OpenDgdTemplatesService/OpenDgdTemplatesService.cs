@@ -12,6 +12,7 @@ namespace OpenDgdTemplatesService
         /// </summary>
         odteListChanged,
         odteListSaved
+        , DgdTemplatesChanged = odteListChanged, // the shell's (073) name
     }
     /// <summary>
     /// Event Handler Function

@@ -15,5 +15,6 @@ namespace RePrintTreeClassUnit
         ptsNoPageBreak_ReportsThatMustBeSeparated
         // the account-reference node's names: every form printed as a report of its own, or all bound into one book
         , ptsAll = ptsNormal, ptsBookOnly = ptsNoPagebreak
+        , htpsNormal = ptsNormal, htpsNoPageBreak = ptsNoPagebreak, htpsDialog = 3, // the shell's (073) names; htpsDialog, printouts that open a dialog, is a status no printer here sets
     }
 }

@@ -15,5 +15,6 @@ namespace TemplateGuideFormUnit
         cftNewFinancialYear,
         cftSieImport,
         cftOther
+        , StartPageWpTemplFromBas = cftNew, NavigationWpTemplFromBas = cftOther, ExecTemplateGuide = cftOther, // the shell's (073) names: a file without an audit-step template starts as new
     }
 }

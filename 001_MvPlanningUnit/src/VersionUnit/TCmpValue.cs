@@ -14,5 +14,6 @@ namespace VersionUnit
         cvLessThan = -1,
         cvEqualTo = 0,
         cvGreaterThan = 1
+        , LeftIsOlder = cvGreaterThan // the template catalogue's (073) name: it reads oldestConvertible.Compare(fileVersion) with the file on the left and leaves out files older than that version
     }
 }

@@ -109,6 +109,7 @@ namespace AlreVia {
     totNumber, 
     totDateTime, 
     totPageNo
+    , ttFString = totText, ttFNumber = totNumber, ttFReal = totDateTime, ttFUnknown = totPageNo // the shell's (073) Excel export's names
 }
 }
 

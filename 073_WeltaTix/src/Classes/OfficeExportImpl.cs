@@ -4,7 +4,6 @@ using ExportToExcelUnit;
 using AlreVia;
 using ReportGeneratorExportUnit;
 using ReportTypesUnit;
-using ReportTypesUnit.Interfaces;
 using System;
 using System.IO;
 using System.Reflection;
@@ -12,8 +11,6 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using AlreVia.Units;
-using CyveviaOutputUnit;
-using DevExpress.Office.History;
 
 namespace WeltaTix.Classes
 {
@@ -191,7 +188,7 @@ namespace WeltaTix.Classes
 							{
 								try
 								{
-									cell.Font.Size = fontItem.Size;
+									cell.Font.Size = fontItem.get_Size();
 									cell.Font.Name = fontItem.Name;
 									// Styles are reset to regular first, then only the flags set
 									// on the report font are applied.

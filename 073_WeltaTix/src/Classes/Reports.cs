@@ -322,7 +322,7 @@ namespace WeltaTix.Classes
         /// </summary>
         public virtual IAuditPrintSettings GetSettings(Type AuditFormMdType)
         {
-            TAuditPrintSettings res = new TAuditPrintSettings();
+            IAuditPrintSettings res = new TAuditPrintSettings();
             // Every type starts from this same option set. Any extra flags are only ever ORed on
             // top, so none of the base flags can be removed here.
             res.Options = TAuditPrintOptions.apoCurrentYear | TAuditPrintOptions.apoLastYear | TAuditPrintOptions.apoEmptyNote | TAuditPrintOptions.apoManualCompanyType | TAuditPrintOptions.apoPrintHistory | TAuditPrintOptions.apoOriginalNote;
@@ -363,10 +363,9 @@ namespace WeltaTix.Classes
         /// </summary>
         public override IAuditPrintSettings GetSettings(Type AuditFormMdType)
         {
-            return new TAuditPrintSettings()
-            {
-                Options = TAuditPrintOptions.apoCurrentYear | TAuditPrintOptions.apoLastYear | TAuditPrintOptions.apoEmptyNote | TAuditPrintOptions.apoManualCompanyType | TAuditPrintOptions.apoPrintHistory | TAuditPrintOptions.apoOriginalNote
-            };
+            IAuditPrintSettings res = new TAuditPrintSettings();
+            res.Options = TAuditPrintOptions.apoCurrentYear | TAuditPrintOptions.apoLastYear | TAuditPrintOptions.apoEmptyNote | TAuditPrintOptions.apoManualCompanyType | TAuditPrintOptions.apoPrintHistory | TAuditPrintOptions.apoOriginalNote;
+            return res;
         }
     }
 }

@@ -13,6 +13,7 @@ namespace WeltaTix.Classes {
   using MvModelUnit;
   using WordProcessorModelUnit;
   using DocumentGeneratorModelUnit;
+  using AuditAppUnit;
   using AuditAppUnit.Units;
   using WpItemMdTreeBuilderInterfaceUnit;
 

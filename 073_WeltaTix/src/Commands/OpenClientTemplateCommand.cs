@@ -21,7 +21,7 @@ namespace WeltaTix.Commands
             App.auditApp.MainForm.ShowStartPage = false;
             string templFPath;
             string templFName;
-            if (AuditTemplateFileCatalogueDlg.AuditTemplateFileCatalogueDlg.Execute(out templFPath, out templFName))
+            if (Dialogs.AuditTemplateFileCatalogueDlg.AuditTemplateFileCatalogueDlg.Execute(out templFPath, out templFName))
             {
                 // Nothing is discarded unless the user picks a template and agrees to drop the
                 // open data.

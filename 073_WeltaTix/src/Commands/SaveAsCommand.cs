@@ -1,6 +1,7 @@
 using CyveviaSystemTypes;
 using ReCustomerinfoUnit;
 using WeltaTix.Classes;
+using AuditAppStatusSetType = AuditAppUnit.TAppStatusSet; // the state set's other name
 
 namespace WeltaTix.Commands
 {

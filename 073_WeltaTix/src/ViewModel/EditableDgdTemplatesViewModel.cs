@@ -93,7 +93,7 @@ namespace WeltaTix.ViewModel
         {
             _items.Clear();
             for (int i = 0; i < App.auditApp.OpenDgdTemplates.DgdTemplateCount; i++)
-                _items.Add(new DgdTemplateWrapper(App.auditApp.OpenDgdTemplates.DgdTemplate[i]));
+                _items.Add(new DgdTemplateWrapper(App.auditApp.OpenDgdTemplates[i]));
         }
 
         public void OpenDgdTemplatesServiceNotifcation(TOpenDgdTemplatesEvent openDgdTemplatesEvent, Object sender)

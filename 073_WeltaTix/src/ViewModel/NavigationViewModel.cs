@@ -28,6 +28,7 @@ using WordProcessorModelUnit;
 using ReObserverUnit;
 using Microsoft.Win32;
 using static NavigationViewInterface.TNavigationViewServices;
+using TApplicationStatusSet = AuditAppUnit.TAppStatusSet; // the state set's other name
 
 
 namespace WeltaTix.ViewModel

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace Borland.Vcl
 {
-  public enum TSeekOrigin { soBeginning, soCurrent, soEnd }
+  public enum TSeekOrigin { soBeginning, soCurrent, soEnd, Begin = soBeginning }
   public class EStreamError : Exception { public EStreamError(string Msg) : base(Msg) { } }
   public class EReadError : EStreamError { public EReadError(string Msg) : base(Msg) { } }
   public class EWriteError : EStreamError { public EWriteError(string Msg) : base(Msg) { } }

@@ -30,6 +30,7 @@ namespace Borland.Delphi
       return Epoch.AddDays(day).AddMilliseconds(global::System.Math.Round(frac * 86400000.0));
     }
     public DateTime ToDateTime() => ToDateTime(Value);
+    public double ToOADate() => Value; // the OLE Automation date counts from the same day
     public int Year() => ToDateTime(Value).Year;
     public static TDateTime operator +(TDateTime a, TDateTime b) => new TDateTime(a.Value + b.Value);
     public static TDateTime operator -(TDateTime a, TDateTime b) => new TDateTime(a.Value - b.Value);
@@ -109,6 +110,7 @@ namespace Borland.Delphi
     DateTime IConvertible.ToDateTime(IFormatProvider p) => throw new InvalidCastException();
     decimal IConvertible.ToDecimal(IFormatProvider p) => Value;
     public double ToDouble(IFormatProvider p) => (double)Value;
+    public double ToDouble() => (double)Value;
     short IConvertible.ToInt16(IFormatProvider p) => (short)Value;
     int IConvertible.ToInt32(IFormatProvider p) => (int)Value;
     long IConvertible.ToInt64(IFormatProvider p) => (long)Value;

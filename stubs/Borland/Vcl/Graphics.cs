@@ -48,7 +48,7 @@ namespace Borland.Vcl
   public class TFont : TGraphicsObject
   {
     string FName = "Tahoma"; int FHeight = -11; TColor FColor = TColor.clWindowText; TFontStyles FStyle;
-    public int PixelsPerInch = 96, Orientation; public byte Charset = 1; public TFontPitch Pitch;
+    public int PixelsPerInch = 96, Orientation, RefCount; public byte Charset = 1; public TFontPitch Pitch;
     public string Name { get { return FName; } set { FName = value; Changed(); } }
     public int Height { get { return FHeight; } set { FHeight = value; Changed(); } }
     public int Size { get { return -FHeight * 72 / PixelsPerInch; } set { Height = -value * PixelsPerInch / 72; } }
