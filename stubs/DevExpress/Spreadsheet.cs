@@ -93,7 +93,6 @@ namespace DevExpress.Spreadsheet
         var wbUri = new Uri("/xl/workbook.xml", UriKind.Relative);
         var wbType = format == DocumentFormat.Xltx ? "application/vnd.openxmlformats-officedocument.spreadsheetml.template.main+xml"
           : "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml";
-        var wbRels = new StringBuilder();
         for (int i = 0; i < Worksheets.Count; i++)
         {
           var ws = Worksheets[i];
