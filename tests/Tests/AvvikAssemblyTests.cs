@@ -11,18 +11,14 @@ using Xunit;
 using frmMain = avvik003::AvvikRB.frmMain;
 
 // 003 AvvikAssembly: the wizard as the control 073 hosts; it reads the company data from the active audit storage and
-// saves its texts back into it. Built with -p:With001=true -p:With003=true only (it needs 001's TAuditApp).
+// saves its texts back into it.
 public class AvvikAssemblyTests
 {
     static TAuditStorageUnit Storage;
-    class Host : AuditAppUnit.TAuditApp { } // the abstract application with its own behaviour (073's WPF one does not run on Mono)
 
     static frmMain Open()
     {
-        AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-        if (AuditAppUnit.Units.AuditAppUnit.AuditApp == null)
-            AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host();
-        Storage = AuditAppUnit.Units.AuditAppUnit.AuditApp.ForceActiveStorageUnit;
+        Storage = Host001.Start().ForceActiveStorageUnit;
         TCompData.SetFirmName(Storage, "Test AB");
         TCompData.SetCompanyIdNo(Storage, "556677-8899");
         TCompData.SetFinancialYear(Storage, "2023-01-01", "2023-12-31");

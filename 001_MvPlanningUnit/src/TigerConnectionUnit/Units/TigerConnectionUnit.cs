@@ -96,6 +96,8 @@ namespace TigerConnectionUnit.Units
             // Registers Finalization so the connection is freed when the runtime runs unit
             // finalizers at shutdown.
             Borland.Delphi.Units.System.AddFinalizeHandler(Finalization);
+            // The connection the finalization frees: its constructor makes itself ReTiger.
+            new TReTigerConnection();
 		}
 
 		public static void Finalization()
