@@ -13,17 +13,14 @@ using Xunit;
 using SysUtils = Borland.Vcl.Units.SysUtils;
 
 // 073's jobs through its classes that run without WPF: the SIE import control's checks as 001's importer calls them,
-// the printout settings the shell gives 001's printouts, the shell's command queue, the Office export toggle.
+// its import history, the printout settings the shell gives 001's printouts, the print tree's node, the Office export toggle.
+// (AuditApp's command queue and NetMessages do not load on Mono: BaseCommand has a WPF field, NetMessages shows WPF message boxes.)
 public class WeltaTix073Tests
 {
     static TDateTime D(int y, int m, int d) => SysUtils.EncodeDate((ushort)y, (ushort)m, (ushort)d);
 
-    // the import control as App's start registers it and 001's SIE importer takes it
-    static ISieImportControlService Control()
-    {
-        ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new SieImportControl());
-        return ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices;
-    }
+    // the import control as 001's SIE importer takes it (App's start registers it with TServiceProvider)
+    static ISieImportControlService Control() => new SieImportControl();
 
     // two years: 2024's opening balance carries 2023's closing; vouchers of 2024 given as (id, amount on 1910, amount on 3010)
     static TSieModel Model(params (string id, decimal cash, decimal sale)[] vouchers)
@@ -100,6 +97,16 @@ public class WeltaTix073Tests
         read.ConvertPeriod();
         Assert.Equal("", read.LatestImportedFile);
         Assert.False(read.LatestImportHasErrors);
+    }
+
+    [Fact]
+    public void PrintTree_GetsANodeForTheImportControlOnly()
+    {
+        DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(PrintNodeFactory)); // as App's start registers it
+        var factory = (MvNavigationTreeUnit.IFactoryPrintNode_Command)DelphiUnityUnit.TDelphiUnity.GetInstance().Resolve(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command));
+        var node = factory.CreatePrintNode(null, new MvNavigationTreeUnit.TCommandItemMd("ShowImportControlView", "Importkontroll", default, "{1}"));
+        Assert.IsType<SieImportControlPrintNode>(node);
+        Assert.Null(factory.CreatePrintNode(null, new MvNavigationTreeUnit.TCommandItemMd("ShowAccountBalanceView", "Saldon", default, "{2}")));
     }
 
     [Fact]
