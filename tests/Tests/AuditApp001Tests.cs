@@ -21,8 +21,6 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 [Collection("Licence")]
 public class AuditApp001Tests : IDisposable
 {
-    class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; }
-
     // The shell's main form and navigation view, as 073 gives them
     class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
     {
@@ -36,40 +34,6 @@ public class AuditApp001Tests : IDisposable
         public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
         public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
         public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
-    }
-
-    // The shell's printouts (073's ReportsSve, which waits for 001 in its build)
-    class Reports : AuditPrint_FormToReport.IReports
-    {
-        public void Print(MvNavigationTreeUnit.TMvFormItemMd m, TReportBehaviour b, int n) { }
-        public void Print(BaseAppStorageUnit.TBaseAppStorageUnit s, WordProcessorModelUnit.TWordProcessorModel w, TReportBehaviour b, int n) { }
-        public void PrintNoPageBreakReportPart(MvNavigationTreeUnit.TMvFormItemMd m, AuditPrint.TAuditMvPrintout r) { }
-        public AuditPrint.IAuditPrintSettings GetSettings(Type t) => null;
-    }
-
-    // The shell's SIE import control (073's, WPF, waits in its build): no checks here, and an empty import history
-    class ImportControl : ISieImportControlServiceUnit.ISieImportControlService, ISieImportControlServiceUnit.IImportHistory
-    {
-        public ISieImportControlServiceUnit.IImportHistory NewImportHistory() => new ImportControl();
-        public ISieImportControlServiceUnit.IJournalImportInfo NewJournalImportInfo(string id) => null;
-        public void MoveErrorToTotal(List<ISieImportControlServiceUnit.TSieImportError> e, List<ISieImportControlServiceUnit.TSieImportError> t) { }
-        public bool CheckSIEModelKTYP(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public bool CheckSieModelBalance(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public bool CheckSieFileAndAccountsManagerBalances(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public void CheckDuplicateVouchers(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m, Borland.Delphi.TDateTime b, Borland.Delphi.TDateTime e) { }
-        public void CheckBalanceError(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) { }
-        public bool CheckJournalEntriesBalances(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public List<ISieImportControlServiceUnit.IJournalImportInfo> GetJournalInfoList(SieModelUnit.TSieModel m, int y) => new List<ISieImportControlServiceUnit.IJournalImportInfo>();
-        public bool ShowSieImportControlDialog(List<ISieImportControlServiceUnit.TSieImportError> e, BaseAppStorageUnit.TBaseAppStorageUnit a, string f, bool c, ISieImportControlServiceUnit.TSieImportControlTabIndex t) => true;
-        public void ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<ISieImportControlServiceUnit.TSieImportError> e, string f, List<ISieImportControlServiceUnit.IJournalImportInfo> v) { }
-        public bool ImportMadeInPeriod => false; public string LatestImportedFile => ""; public ISieImportControlServiceUnit.TImportMethod LatestImportMethod => default(ISieImportControlServiceUnit.TImportMethod);
-        public string LatestOtherImportMethodText => ""; public DateTime LatestImportTime => DateTime.MinValue; public string LatestImportMadeByUser => ""; public string LatestImportDataGeneratedByAppication => "";
-        public bool LatestImportHasErrors => false; public DateTime LatestImportPeriodStart => DateTime.MinValue; public DateTime LatestImportPeriodEnd => DateTime.MinValue;
-        public int LatestImportedJournalEntries => 0; public int LatestImportedLedgerEntries => 0; public DateTime LatestLastImportedLedgerEntryDate => DateTime.MinValue;
-        public List<ISieImportControlServiceUnit.IJournalImportInfo> LatestDetailImportInfo => null;
-        public void Add(List<ISieImportControlServiceUnit.TSieImportError> e, bool p, string f, string u, string a, ISieImportControlServiceUnit.TImportMethod m, string o) { }
-        public void Add(List<ISieImportControlServiceUnit.TSieImportError> e, bool p, string f, string u, string a, ISieImportControlServiceUnit.TImportMethod m, string o, Borland.Delphi.TDateTime s, Borland.Delphi.TDateTime en, int j, int l, Borland.Delphi.TDateTime d, List<ISieImportControlServiceUnit.IJournalImportInfo> i) { }
-        public void Write(TStream stream) { } public void Read(TStream stream) { } public void ConvertPeriod() { }
     }
 
     class Said : IMEPMessages
@@ -117,26 +81,14 @@ public class AuditApp001Tests : IDisposable
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
         Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // a Swedish user's machine
-        info = info ?? Licence();
+        TMEPGlobal.GetInstance().CustomerInfo = info = info ?? Licence();
         string dir = TMEPGlobal.GetInstance().ProgramPath; // the installation's files: no extra tables, no test questions, the default styles
         if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
         if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
         if (!File.Exists(dir + "Default.dts"))
             DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
-        if (Global.AuditApp?.NavigatorList == null) // no application started yet (another test's started one serves too)
-        {   // started as 073's start starts it
-            AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-                ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new ImportControl());
-            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports());
-            if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger == null) new TigerConnectionUnit.TReTigerConnection(); // the bureau link, stand-alone
-            TMEPGlobal.GetInstance().CustomerInfo = info;
-            var host = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
-            Global.AuditApp = host;
-            Assert.True(host.Init());
-        }
-        app = Global.AuditApp;
+        app = Host001.Start();
         Global.NewMainForm = Form;
-        TMEPGlobal.GetInstance().CustomerInfo = info;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);
@@ -432,7 +384,6 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         var s = a.ForceActiveStorageUnit;
-        MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(nameof(MvFundamentalDataUnit.TMvFundamentalDataModel), s.GetTreeModel(true)).FormDataNeeded();
         RunTA_Unit.TRunTA.Execute(s);
         TCompData.SetFileImport_FileName(s, Temp(".se"));
         RunTA_Unit.TRunTA.Execute(s);
