@@ -59,35 +59,16 @@ public class AuditApp001Tests : IDisposable
 
     static object Call(string name, params object[] args) => typeof(TAuditApp).GetMethod(name, Any).Invoke(app, args);
     static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
-    static string Root([CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", ".."));
-    static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
+        static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
     static void LastAutoStore(DateTime t) => typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(app, (Borland.Delphi.TDateTime)t);
     static TStringList List(params string[] s) { var l = new TStringList(); foreach (var x in s) l.Add(x); return l; }
-
-    /// <summary>The customer info as the licence stand-in gives it: a certificate that is not activated.</summary>
-    static TReCustomerInfo Licence()
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "re-lm-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string exe = Path.Combine(dir, "LicenceManagerLauncher.exe");
-        File.Copy(Path.Combine(Root(), "stubs", "LicenceManager", "LicenceManagerLauncher.sh"), exe);
-        Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
-        File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REMaster.ini"), "[Licence]\nPath=" + dir + "\n");
-        return new TReCustomerInfo("RE", "C10201", "\\Software\\ReTest\\Cert", "\\Software\\ReTest\\Update", "ReTest");
-    }
 
     static TAuditApp App()
     {
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
-        Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // a Swedish user's machine
-        TMEPGlobal.GetInstance().CustomerInfo = info = info ?? Licence();
-        string dir = TMEPGlobal.GetInstance().ProgramPath; // the installation's files: no extra tables, no test questions, the default styles
-        if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
-        if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
-        if (!File.Exists(dir + "Default.dts"))
-            DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
         app = Host001.Start();
+        info = (TReCustomerInfo)TMEPGlobal.GetInstance().CustomerInfo;
         Global.NewMainForm = Form;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
@@ -247,7 +228,7 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         a.ForceActiveStorageUnit.AnythingChanged = true; // a full version asks whether to save (a message box)
-        var printOnly = Licence();
+        var printOnly = Host001.Licence();
         printOnly.CheckLicense();
         TMEPGlobal.GetInstance().CustomerInfo = printOnly;
         Assert.True(a.OkToQuit());
@@ -257,7 +238,7 @@ public class AuditApp001Tests : IDisposable
     public void FailedLicenceCheck_SwitchesToThePrintOnlyVersion_WithoutUnlockingAnything()
     {
         App();
-        var info = Licence();
+        var info = Host001.Licence();
         Assert.False(info.PrintOutVersion);
         Assert.True(info.CheckLicense());
         Assert.True(info.PrintOutVersion);
