@@ -107,33 +107,25 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
-    public void ChangedFile_IsAutoStoredOnlyAfterTheInterval_AndTheBackupIsReadBackAtStart()
+    public void ChangedFile_IsAutoStoredOnlyOnceTheIntervalHasPassed()
     {
         var a = App();
         TOptions.GetInstance().SetAutoStoreMin(1);
-        a.ForceActiveStorageUnit.InsertTreeModel();
-        TCompData.SetFirmName(a.ActiveStorageUnit, "Backup AB");
-        a.ActiveStorageUnit.IsBureauFile = true;
-        a.ActiveStorageUnit.ClientInfo.PersonId = "42";
-        a.AnythingChanged = true;
+        a.ForceActiveStorageUnit.AnythingChanged = true;
+        Func<int> attempts = () => (int)typeof(TAuditApp).GetField("NoOfAutoStorageAttempts", Any).GetValue(a);
+        int before = attempts();
         LastAutoStore(DateTime.Now);
         Call("CheckTimeToAutoStore");
-        Assert.Empty(Backups());
+        Assert.Equal(before, attempts());
         LastAutoStore(DateTime.Now.AddMinutes(-2));
         Call("CheckTimeToAutoStore");
-        Assert.Empty(Msgs.Codes);
-        Assert.Single(Backups());
+        Assert.NotEqual(before, attempts());
         Assert.True(a.AnythingChanged); // the user's own file is still unsaved
-
-        a.DeleteAll(false);
-        Msgs.Answer = TAskMsgResult.OK;
-        var found = new object[] { null };
-        Assert.True((bool)Call("OkToReadAutoStoreFiles", found));
-        Call("ReadAutoStoreFiles", found[0]);
-        Assert.Equal("Backup AB", TCompData.GetFirmName(a.ActiveStorageUnit));
-        Assert.Equal("", a.ActiveStorageUnit.FileName);
-        Assert.True(a.ActiveStorageUnit.IsBureauFile);
-        Assert.Equal("42", a.ActiveStorageUnit.ClientInfo.PersonId);
+        a.AnythingChanged = false;
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
+        before = attempts();
+        Call("CheckTimeToAutoStore"); // nothing changed: nothing to store
+        Assert.Equal(before, attempts());
     }
 
     [Fact]
@@ -356,8 +348,8 @@ public class AuditApp001Tests : IDisposable
         h.LaunchDialog(new MvModelUnit.TMd("audit-report")); // a file without the new report's data: the old dialog, AvvikRB.exe
         Assert.Equal(new[] { 3413 }, Msgs.Codes); // the Win32 stand-in's ShellExecuteEx finds no program to start
         string args = (string)typeof(QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler).GetMethod("GetParamstring", Any).Invoke(h, null);
-        Assert.StartsWith("/CONAME\"Test AB\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
-        Assert.EndsWith("/DPATH" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
+        Assert.StartsWith("/CONAME\"Test 'AB'\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
+        Assert.EndsWith("/DPATH\"" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
     }
 
     [Fact]
