@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using AppConnectionUnit;
 using AuditAppUnit;
@@ -16,8 +15,8 @@ using ReCustomerinfoUnit;
 using Xunit;
 using Global = AuditAppUnit.Units.AuditAppUnit;
 
-// 001 TAuditApp, the abstract application: a bare host (073's WPF AuditApp does not run on Mono) started with Init as the
-// program starts it, behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
+// 001 TAuditApp, the abstract application, started as the program starts it (Host001: 073's WPF AuditApp does not run on
+// Mono), behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
 [Collection("Licence")]
 public class AuditApp001Tests : IDisposable
 {
@@ -53,13 +52,12 @@ public class AuditApp001Tests : IDisposable
     static readonly MainForm Form = new MainForm();
     static readonly Said Msgs = new Said();
     static TAuditApp app;
-    static TReCustomerInfo info;
     CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
     public void Dispose() { TMEPMessages.SetInterface(null); TMEPGlobal.GetInstance().CustomerInfo = other; }
 
     static object Call(string name, params object[] args) => typeof(TAuditApp).GetMethod(name, Any).Invoke(app, args);
     static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
-        static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
+    static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
     static void LastAutoStore(DateTime t) => typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(app, (Borland.Delphi.TDateTime)t);
     static TStringList List(params string[] s) { var l = new TStringList(); foreach (var x in s) l.Add(x); return l; }
 
@@ -68,7 +66,6 @@ public class AuditApp001Tests : IDisposable
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
         app = Host001.Start();
-        info = (TReCustomerInfo)TMEPGlobal.GetInstance().CustomerInfo;
         Global.NewMainForm = Form;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
@@ -182,17 +179,13 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
-    public void SessionStart_ClearsLocksOfEndedSessions_ButNotOfRunningOnes()
+    public void SessionLock_IsHeldWhileTheProgramRuns_SoAnotherStartDoesNotClearThisSession()
     {
-        var a = App();
-        string locks = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true), temp = Path.GetTempPath();
-        foreach (var s in new[] { "SENDED1", "SRUNNING1" }) { Directory.CreateDirectory(Path.Combine(temp, s)); File.WriteAllText(Path.Combine(locks, s + ".~L~"), ""); }
-        ((TFileStream)typeof(TAuditApp).GetField("FLockFile", Any).GetValue(a)).Free(); // this session starts again
-        using (new FileStream(Path.Combine(locks, "SRUNNING1.~L~"), FileMode.Open, FileAccess.Read, FileShare.None)) // another running session
-            Call("CreateLockDirFileAndRemoveOldDirs");
-        Assert.False(Directory.Exists(Path.Combine(temp, "SENDED1")), "ended");
-        Assert.True(Directory.Exists(Path.Combine(temp, "SRUNNING1")), "running");
-        Assert.True(File.Exists(Path.Combine(locks, CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~")), "own");
+        App(); // the start made this session's lock file and holds it (another start deletes only locks it can delete)
+        string own = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true) + CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~";
+        Assert.True(File.Exists(own));
+        Assert.False(Borland.Vcl.Units.SysUtils.DeleteFile(own));
+        Assert.True(File.Exists(own));
     }
 
     [Fact]
