@@ -1,0 +1,372 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using AppConnectionUnit;
+using AuditAppUnit;
+using Borland.Vcl;
+using CompDataUnit;
+using CyveviaSystemTypes;
+using CYVEVIAMessagesUnit;
+using OptionsUnit;
+using ReCustomerinfoUnit;
+using Xunit;
+using Global = AuditAppUnit.Units.AuditAppUnit;
+
+// 001 TAuditApp, the abstract application, started as the program starts it (Host001: 073's WPF AuditApp does not run on
+// Mono), behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
+[Collection("Licence")]
+public class AuditApp001Tests : IDisposable
+{
+    // The shell's main form and navigation view, as 073 gives them
+    class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
+    {
+        public List<string> Events = new List<string>();
+        public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
+        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
+        public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
+        public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
+        public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
+        public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
+        public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
+        public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
+        public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
+    }
+
+    class Said : IMEPMessages
+    {
+        public List<int> Codes = new List<int>(); public TAskMsgResult Answer;
+        public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return Answer; }
+        public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
+    }
+
+    // The bureau (the outside "Klient" program) as connected: it keeps the state asked for
+    class Bureau : TigerConnectionUnit.TReTigerConnection
+    {
+        protected override void SetServerState(tiTigerConnectionUnit.TServerState v) => typeof(tiTigerConnectionUnit.TTigerConnection).GetField("FServerState", Any).SetValue(this, v);
+    }
+
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+    static readonly MainForm Form = new MainForm();
+    static readonly Said Msgs = new Said();
+    static TAuditApp app;
+    CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
+    public void Dispose() { TMEPMessages.SetInterface(null); TMEPGlobal.GetInstance().CustomerInfo = other; }
+
+    static object Call(string name, params object[] args) => typeof(TAuditApp).GetMethod(name, Any).Invoke(app, args);
+    static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
+    static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
+    static void LastAutoStore(DateTime t) => typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(app, (Borland.Delphi.TDateTime)t);
+    static TStringList List(params string[] s) { var l = new TStringList(); foreach (var x in s) l.Add(x); return l; }
+
+    static TAuditApp App()
+    {
+        TMEPMessages.SetInterface(Msgs);
+        Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
+        app = Host001.Start();
+        Global.NewMainForm = Form;
+        NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
+        app.DeleteAll(false);
+        app.DeleteAutoStoreFiles(false);
+        Msgs.Codes.Clear(); Form.Events.Clear();
+        return app;
+    }
+
+    [Fact]
+    public void NewDocument_IsNotStartedHereWhileTheBureauIsConnected_AndClosingTheFileShowsTheStartPage()
+    {
+        var a = App();
+        var flags = BureauFlagManagerUnit.TBureauFlagManager.GetInstance();
+        flags.SetIsBureauConnected(true);
+        try { Assert.False(a.NewAppDocument()); } // new files start from the bureau, unless the user says Yes
+        finally { flags.SetIsBureauConnected(false); }
+        Assert.Null(a.ActiveStorageUnit);
+        Assert.Empty(Form.Events);
+        a.ForceActiveStorageUnit.AnythingChanged = true;
+        a.DeleteAll(true);
+        Assert.Null(a.ActiveStorageUnit);
+        Assert.True(Form.ShowStartPage);
+    }
+
+    [Fact]
+    public void Save_IsRefusedInTheDemo_AndNoFileIsWritten()
+    {
+        var a = App();
+        a.ForceActiveStorageUnit.AnythingChanged = true;
+        string file = Temp(".wka");
+        a.ActiveStorageUnit.FileName = file;
+        Assert.False(a.WriteAll(true, false, a.ActiveStorageUnit, false));
+        Assert.False(File.Exists(file));
+        Assert.False((bool)Call("FS_OkToWrite", a.ActiveStorageUnit.StorageUnit));
+        Assert.True(TMEPGlobal.GetInstance().CustomerInfo.DemoActive);
+    }
+
+    [Fact]
+    public void ChangedFile_IsAutoStoredOnlyOnceTheIntervalHasPassed()
+    {
+        var a = App();
+        TOptions.GetInstance().SetAutoStoreMin(1);
+        a.ForceActiveStorageUnit.AnythingChanged = true;
+        Func<int> attempts = () => (int)typeof(TAuditApp).GetField("NoOfAutoStorageAttempts", Any).GetValue(a);
+        int before = attempts();
+        LastAutoStore(DateTime.Now);
+        Call("CheckTimeToAutoStore");
+        Assert.Equal(before, attempts());
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
+        Call("CheckTimeToAutoStore");
+        Assert.NotEqual(before, attempts());
+        Assert.True(a.AnythingChanged); // the user's own file is still unsaved
+        a.AnythingChanged = false;
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
+        before = attempts();
+        Call("CheckTimeToAutoStore"); // nothing changed: nothing to store
+        Assert.Equal(before, attempts());
+    }
+
+    [Fact]
+    public void BackupFoundAtStart_IsDeleted_WhenTheUserDeclinesIt()
+    {
+        var a = App();
+        File.WriteAllText(TAuditApp.GetAutoStoreFilePathMask(7, false), "x");
+        var found = new object[] { null };
+        Assert.False((bool)Call("OkToReadAutoStoreFiles", found));
+        Assert.Equal(new[] { 189 }, Msgs.Codes);
+        Assert.Empty(Backups());
+        Assert.Null(found[0]);
+    }
+
+    [Fact]
+    public void FailedAutoStore_PutsThePreviousBackupBack_AndTellsTheUser()
+    {
+        var a = App();
+        var unit = a.ForceActiveStorageUnit;
+        int id = unit.StorageUnit.Id;
+        File.WriteAllText(TAuditApp.GetAutoStoreFilePathMask(id, true), "previous");
+        a.RestoreAutoStoreBackupFile(unit);
+        Assert.Equal("previous", File.ReadAllText(TAuditApp.GetAutoStoreFilePathMask(id, false)));
+        Assert.Equal(new[] { 88 }, Msgs.Codes);
+        unit.AutoWriteFailed = true; // flagged after repeated failures: no more messages
+        a.RestoreAutoStoreBackupFile(unit);
+        Assert.Equal(new[] { 88 }, Msgs.Codes);
+    }
+
+    class Reader : StorageTypes.IReadManager
+    {
+        public StorageTypes.TStorageMetaData Md;
+        public StorageTypes.TStorageMetaData GetMetaData() => Md;
+        public StorageTypes.TArchiveStatus GetArchiveStatus() => default(StorageTypes.TArchiveStatus); public int GetEntriesCount() => 0;
+        public StorageTypes.TStorageReadEntry GetEntry(int i) => null; public void ReadEntry(StorageTypes.TStorageReadEntry e, object i) { } public void ReadEntry(int i, object o) { }
+        public void CreateEntriesWithClass(string id, Type c, TObjectList l, out StorageXmlIndexUnit.IXMLFileType d) { d = null; } public void Close() { }
+    }
+
+    [Fact]
+    public void CheckedOutFile_IsRefused_UnlessTheUserOpensItOnlyToLook()
+    {
+        var a = App();
+        var unit = a.ForceActiveStorageUnit;
+        var md = new StorageTypes.TStorageMetaData();
+        md["CheckedOut"] = "True"; md["Handläggare"] = "Anna"; md["FileVersion"] = a.Version.Internal.ToString();
+        var e = Assert.Throws<TargetInvocationException>(() => Call("FS_PreRead", new Reader { Md = md }, unit.StorageUnit));
+        Assert.Contains("Anna", e.InnerException.Message);
+        Assert.False(unit.CheckedOut);
+        a.OpenCheckedOutFiles = true;
+        Msgs.Answer = TAskMsgResult.Yes;
+        Call("FS_PreRead", new Reader { Md = md }, unit.StorageUnit);
+        Assert.True(unit.CheckedOut);
+        a.OpenCheckedOutFiles = false;
+    }
+
+    [Fact]
+    public void SessionLock_IsHeldWhileTheProgramRuns_SoAnotherStartDoesNotClearThisSession()
+    {
+        App(); // the start made this session's lock file and holds it (another start deletes only locks it can delete)
+        string own = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true) + CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~";
+        Assert.True(File.Exists(own));
+        Assert.False(Borland.Vcl.Units.SysUtils.DeleteFile(own));
+        Assert.True(File.Exists(own));
+    }
+
+    [Fact]
+    public void NetworkMarkerOfTheUser_IsMadeAtStart_AndAnotherCopysMarkerStopsTheStart_UnlessTheUserSaysItIsGone()
+    {
+        var a = App(); // the stand-in licence allows the network (no user count)
+        string marker = TMEPGlobal.GetInstance().StartPath + "NW" + TMEPGlobal.GetInstance().UserName + ".RE$";
+        Assert.True(File.Exists(marker));
+        a.RemoveNetWorkFile();
+        Assert.False(File.Exists(marker));
+        File.WriteAllText(marker, ""); // another copy runs under this user name
+        var names = Activator.CreateInstance(typeof(TAuditApp).Assembly.GetType("AuditAppUnit.FileNameOptions", true));
+        names.GetType().GetField("FileNameHead").SetValue(names, TMEPGlobal.GetInstance().ApplicationId);
+        Func<bool> exists = () => (bool)typeof(TAuditApp).GetMethod("NetworkUserFileExists", Any).Invoke(null, new[] { app, names, false });
+        Msgs.Answer = TAskMsgResult.Yes;
+        Assert.True(exists());
+        Assert.True(File.Exists(marker));
+        Msgs.Answer = TAskMsgResult.No;
+        Assert.False(exists());
+        Assert.False(File.Exists(marker));
+    }
+
+    [Fact]
+    public void PrintOnlyVersion_QuitsWithoutAskingToSave()
+    {
+        var a = App();
+        a.ForceActiveStorageUnit.AnythingChanged = true; // a full version asks whether to save (a message box)
+        var printOnly = Host001.Licence();
+        printOnly.CheckLicense();
+        TMEPGlobal.GetInstance().CustomerInfo = printOnly;
+        Assert.True(a.OkToQuit());
+    }
+
+    [Fact]
+    public void FailedLicenceCheck_SwitchesToThePrintOnlyVersion_WithoutUnlockingAnything()
+    {
+        App();
+        var info = Host001.Licence();
+        Assert.False(info.PrintOutVersion);
+        Assert.True(info.CheckLicense());
+        Assert.True(info.PrintOutVersion);
+        Assert.Contains(2454, Msgs.Codes);
+        Assert.True(info.DemoActive);
+        Assert.False(info.MultiUser);
+        Assert.False(info.AddOnActive("C10308"));
+    }
+
+    [Fact]
+    public void TigerMacro_ReadsTheClientSwitches_AndOpensTheFileNamedByD()
+    {
+        var a = App();
+        var old = TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger;
+        var bureau = new Bureau { ServerState = tiTigerConnectionUnit.TServerState.tssWmsAvailable };
+        string file = Temp(".wka");
+        try { a.ExecuteTigerMacro(List("/C42", "/SE3", "/PE2023-01-01-2023-12-31", "/ST7", "/D" + file)); }
+        finally { TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger = old; tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; }
+        Assert.Equal("42", a.CurrentClientIDS.Klient_Id);
+        Assert.Equal("3", a.CurrentClientIDS.TgService_id);
+        Assert.Equal("2023-01-01-2023-12-31", a.CurrentClientIDS.TgPeriod_id);
+        Assert.Equal("7", a.CurrentClientIDS.TgStage_id);
+        Assert.Equal(new[] { 0x26e8 }, Msgs.Codes); // the file is looked for (it is gone); no new file for the client
+        Assert.Null(a.ActiveStorageUnit);
+    }
+
+    [Fact]
+    public void TigerMacro_DoesNothingButTellTheUser_WithoutTheBureau()
+    {
+        var a = App();
+        a.CurrentClientIDS.Klient_Id = "17";
+        a.ExecuteTigerMacro(List("/C42"));
+        Assert.Equal(new[] { 1448 }, Msgs.Codes);
+        Assert.Equal("", a.CurrentClientIDS.Klient_Id);
+        Assert.Null(a.ActiveStorageUnit);
+    }
+
+    static AppCommandInstanceUnit.TApplicationCommandInstance Command(string file, string folder = "") =>
+        new AppCommandInstanceUnit.TApplicationCommandInstance("RenbenorRevision", "2019.4", "Goto", "BAS", "g1", "", "", file, folder, 0, "", "", 0, 0, "", false);
+
+    [Fact]
+    public void GotoCommand_IsRefusedOnceAfterABackupWasOpened_ThenReportsAFileItCannotLoad()
+    {
+        var a = App();
+        var goTo = (AppCommandsUnit.TApplicationCommandBase)Activator.CreateInstance(typeof(TAuditApplicationConnection).GetNestedType("TGotoCommand", Any));
+        a.AutoStoredFileOpen = true;
+        goTo.Execute(Command(Temp(".wka")));
+        Assert.Equal(new[] { 1842 }, Msgs.Codes);
+        Assert.False(a.AutoStoredFileOpen);
+        Msgs.Codes.Clear();
+        goTo.Execute(Command(Temp(".wka")));
+        Assert.Equal(new[] { 0x26e8, 1840 }, Msgs.Codes);
+    }
+
+    [Fact]
+    public void Connection_MatchesTheOpenFileInAnyCase_UnlessANewFileIsAsked()
+    {
+        var a = App();
+        var self = TAuditApplicationConnection.ConnectionSelf.bob;
+        Assert.True(TAuditApplicationConnection.EmptyApplication(self));
+        Assert.False(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Kund.wka")));
+        a.ForceActiveStorageUnit.FileName = "/x/KUND.wka";
+        Assert.True(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Kund.wka")));
+        Assert.False(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Kund.wka", "/x/ny")));
+        Assert.False(TAuditApplicationConnection.MatchingCommand(self, Command("/x/Annan.wka")));
+    }
+
+    [Fact]
+    public void PluginRegistration_JoinsTheAuditModelsViewsAndExtenders()
+    {
+        App(); // Init registers them (TRegisterNeededDelphiClasses.Run)
+        var models = MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.Meta.Instance);
+        Assert.NotNull(models.FindRegisterdModel("TMvFundamentalDataModel"));
+        Assert.NotNull(AuditMvViewUnit.TAuditMvView.GetFormMdType("TMvFundamentalDataModel"));
+        string id = AttachedFileExtenderUnit.TAttachedFilesExtender.GetUniqueExtenderId(AttachedFileExtenderUnit.TAttachedFilesExtender.Meta.Instance);
+        Assert.IsType<AttachedFileExtenderUnit.TTAttachedFilesExtenderFactory>(models.FindRegisterdExtenderFactory(id));
+    }
+
+    [Fact]
+    public void Options_AreWritten_AndReadBackByTheNextStart()
+    {
+        App();
+        string dir = Path.GetTempPath();
+        var o = new TOptions();
+        o.SetAutoStoreMin(7);
+        o.SetSavePath(dir);
+        o.SetUseKlientRegister(true);
+        var next = new TOptions();
+        Assert.Equal(7u, next.GetAutoStoreMin());
+        Assert.Equal(dir, next.GetSavePath(false));
+        Assert.True(next.GetUseKlientRegister());
+        o.SetUseKlientRegister(false);
+    }
+
+    [Fact]
+    public void SavePathThatIsGone_FallsBackToTheProgramFolder_AndTheAnalyticsIdIsKept()
+    {
+        App();
+        var o = new TOptions();
+        o.SetSavePath(Temp(""));
+        Assert.Equal(TMEPGlobal.GetInstance().ProgramPath, o.GetSavePath(false));
+        string id = o.GetAnalytic_UserId();
+        Assert.False(string.IsNullOrEmpty(id));
+        Assert.Equal(id, new TOptions().GetAnalytic_UserId());
+    }
+
+    [Fact]
+    public void QualifiedOpinion_StartsAvvikRBWithTheCompanyData_AndReportsWhenItCannot()
+    {
+        var a = App();
+        var s = a.ForceActiveStorageUnit;
+        TCompData.SetFirmName(s, "Test \"AB\"");
+        TCompData.SetCompanyIdNo(s, "556677-8899");
+        var h = new QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler();
+        h.LaunchDialog(new MvModelUnit.TMd("audit-report")); // a file without the new report's data: the old dialog, AvvikRB.exe
+        Assert.Equal(new[] { 3413 }, Msgs.Codes); // the Win32 stand-in's ShellExecuteEx finds no program to start
+        string args = (string)typeof(QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler).GetMethod("GetParamstring", Any).Invoke(h, null);
+        Assert.StartsWith("/CONAME\"Test 'AB'\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
+        Assert.EndsWith("/DPATH\"" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
+    }
+
+    [Fact]
+    public void TransactionAnalysis_IsStartedWithTheImportedSieFile_ElseTheUserIsToldWhy()
+    {
+        var a = App();
+        var s = a.ForceActiveStorageUnit;
+        RunTA_Unit.TRunTA.Execute(s);
+        TCompData.SetFileImport_FileName(s, Temp(".se"));
+        RunTA_Unit.TRunTA.Execute(s);
+        string dir = Temp(""), sie = Path.Combine(dir, "a.bks"), seen = Path.Combine(dir, "args");
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(sie, "");
+        TCompData.SetFileImport_FileName(s, sie);
+        RunTA_Unit.TRunTA.Execute(s);
+        Assert.Equal(new[] { 1455, 1456, 1457 }, Msgs.Codes);
+
+        File.WriteAllText(Path.Combine(dir, "ta.sh"), "#!/bin/sh\necho \"$@\" > \"" + seen + "\"\n");
+        Process.Start("chmod", "+x \"" + Path.Combine(dir, "ta.sh") + "\"").WaitForExit();
+        const string key = "Software\\Renbenor Juridik\\Klientregister\\Transaktionsanalys";
+        using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key)) { k.SetValue("ExecPath", Path.Combine(dir, "ta.sh")); k.SetValue("StartPath", dir); }
+        try { RunTA_Unit.TRunTA.Execute(s); }
+        finally { Microsoft.Win32.Registry.LocalMachine.DeleteSubKey(key); }
+        for (int i = 0; i < 50 && !File.Exists(seen); i++) Thread.Sleep(100);
+        Assert.Equal(TMEPGlobal.GetInstance().UserName + " /ReBokslutFile" + sie, File.ReadAllText(seen).Trim());
+    }
+}
