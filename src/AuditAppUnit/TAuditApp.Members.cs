@@ -197,7 +197,8 @@ namespace AuditAppUnit
         {
           if (NetworkUserFileExists(this, ref Names, true))
             return false;
-          FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
+          if (FNetWorkUniqFileName != null) // a forced user name (/U=) skips the check that names the marker
+            FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
         }
         CreateLockDirFileAndRemoveOldDirs();
         CheckAutoSoreFilesInOldPath(TFileUtils.GetTempPath());

@@ -71,7 +71,7 @@ namespace Borland.Vcl
     public TPoint CaretPos;
     /// <summary>The lines are the text: Text joins them, setting Text splits it (and fires OnChange).</summary>
     public TStrings Lines { get { return FLines; } set { Text = value == null ? "" : value.Text; } }
-    protected internal override string GetText() { var t = FLines.Text; return t.EndsWith("\r\n") ? t.Substring(0, t.Length - 2) : t; }
+    protected internal override string GetText() { var t = FLines.Text; var b = t.EndsWith("\r\n") ? "\r\n" : FLines.LineBreak; return t.EndsWith(b) ? t.Substring(0, t.Length - b.Length) : t; }
     protected internal override void SetText(string Value) { if (GetText() == (Value ?? "")) return; FLines.Text = Value; TextChanged(); }
   }
   public class TMemo : TCustomMemo { public TMemo(Component AOwner) : base(AOwner) { } }

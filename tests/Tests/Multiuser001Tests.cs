@@ -1,0 +1,77 @@
+using System.IO;
+using Borland.Vcl;
+using GetStaffForSigningFormUnit;
+using MvAssignmentEntryUnit;
+using SharedFileListFormUnit;
+using StorageTypes;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 multi-user and signing: the staff who sign (TSigningStaffForm), the shared copies of a file to merge (TSharedFileListForm).</summary>
+    public class Multiuser001Tests
+    {
+        static AuditStorageUnit.TAuditStorageUnit FileWithStaff()
+        {
+            var s = File001.NewFile();
+            File001.Item(s, nameof(TMvAssignmentEntryModel)).FormDataNeeded();
+            TMvAssignmentEntryModel.SetAssignmet_Person(s, "Anna", "Berg", "", "", 0);
+            TMvAssignmentEntryModel.SetAssignmet_Person(s, "Erik", "Ek", "", "", 0);
+            return s;
+        }
+
+        static bool Sign(AuditStorageUnit.TAuditStorageUnit s, TModalResult answer, out ISignerList signers)
+        {
+            TCustomForm.ShowModalHook = f => { var d = (TSigningStaffForm)f; d.SignerCheckListBox.set_Checked(1, true); d.ModalResult = answer; };
+            try { return TSigningStaffForm.ShowDlg(TSigningStaffForm.lg.bsi, s, out signers); }
+            finally { TCustomForm.ShowModalHook = null; }
+        }
+
+        [Fact]
+        public void StaffCheckedInTheDialogSign()
+        {
+            ISignerList signers;
+            Assert.True(Sign(FileWithStaff(), TModalResult.mrOk, out signers));
+            Assert.Equal(1, signers.Count);
+            Assert.Equal("Erik", signers[0].FirstName);
+            Assert.Equal("Ek", signers[0].LastName);
+        }
+
+        [Fact]
+        public void CancelledDialogGivesNoSigners()
+        {
+            ISignerList signers;
+            Assert.False(Sign(FileWithStaff(), TModalResult.mrCancel, out signers));
+            Assert.Equal(0, signers.Count);
+        }
+
+        static void Shared(string file, string guid)
+        {
+            var writers = new TInterfaceList();
+            var meta = new TStorageMetaData();
+            meta["shareguid"] = guid;
+            StorageManagerUnit.TStorageManager.SaveFile(writers, meta, file, null, null);
+        }
+
+        [Fact]
+        public void MergeListOffersTheOtherCopiesOfTheSameShare()
+        {
+            var s = File001.NewFile();
+            string dir = Path.GetDirectoryName(File001.Temp("x"));
+            s.FileName = Path.Combine(dir, "Kund.wka");
+            s.AccessManager.OriginalFileName = "Kund.wka";
+            s.AccessManager.ShareGuid = "{share-1}";
+            Shared(s.FileName, "{share-1}");
+            Shared(Path.Combine(dir, "Kund-Anna.wka"), "{share-1}");
+            Shared(Path.Combine(dir, "Kund-Erik.wka"), "{share-2}");
+            Shared(Path.Combine(dir, "Annan.wka"), "{share-1}");
+            string[] offered = null;
+            TCustomForm.ShowModalHook = f => { var d = (TSharedFileListForm)f; offered = new[] { d.CheckListBox.Items.Count.ToString(), d.CheckListBox.Items[0] }; d.OkButtonClick(null); d.ModalResult = TModalResult.mrOk; };
+            TSharedFormResObj res;
+            try { res = TSharedFileListForm.ShowDlg(TSharedFileListForm.wv.cdt, s); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(new[] { "1", "Kund-Anna.wka" }, offered);
+            Assert.Equal(Path.Combine(dir, "Kund-Anna.wka"), res.FileList[0]);
+        }
+    }
+}
