@@ -197,8 +197,7 @@ namespace AuditAppUnit
         {
           if (NetworkUserFileExists(this, ref Names, true))
             return false;
-          if (FNetWorkUniqFileName != null) // a forced user name (/U=) skips the check that names the marker
-            FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
+          FNetWorkUniqFile = new TFileStream(FNetWorkUniqFileName, (ushort)Classes.fmCreate);
         }
         CreateLockDirFileAndRemoveOldDirs();
         CheckAutoSoreFilesInOldPath(TFileUtils.GetTempPath());
