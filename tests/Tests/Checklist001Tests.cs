@@ -74,9 +74,11 @@ namespace Tests
                 ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new ImportControl());
             if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger == null) new TigerConnectionUnit.TReTigerConnection();
             if (CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo == null) CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo = Licence();
-            // the accounts database's description that the installation ships next to the program (no extended fields here)
-            string desc = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + "ExtendedAMDatabaseDescription.xml";
-            if (!File.Exists(desc)) File.WriteAllText(desc, "<wkmep><table-list dbversion=\"1\" country=\"SE\"/></wkmep>");
+            string dir = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath; // the installation's files (as s4-t1's host): no extra tables, no test questions, the default styles
+            if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
+            if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
+            if (!File.Exists(dir + "Default.dts"))
+                DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
             if (App == null) DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports());
             if (App == null) AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS() };
             if (App.Cnv == null) App.Cnv = new AuditConversionSveUnit.TAuditConversionSve();

@@ -265,7 +265,7 @@ namespace CustomDataRows
 		
 		public void RemoveObserver(TRowManagerNotification aNotifier)
 		{
-			FEventObserver.Remove(aNotifier);
+			FEventObserver?.Remove(aNotifier); // a manager already freed (its file closing) keeps no observers
 		}
 		
 		protected internal override void RowChanged(RowUnit.TRowCommand Command, RowUnit.TRow aRow)
