@@ -11,12 +11,18 @@ namespace Tests
     /// <summary>001 multi-user and signing: the staff who sign (TSigningStaffForm), the shared copies of a file to merge (TSharedFileListForm).</summary>
     public class Multiuser001Tests
     {
+        /// <summary>A file whose assignment entry lists Anna Berg and Erik Ek (the grid as the assignment entry builds it).</summary>
         static AuditStorageUnit.TAuditStorageUnit FileWithStaff()
         {
             var s = File001.NewFile();
-            File001.Item(s, nameof(TMvAssignmentEntryModel)).FormDataNeeded();
-            TMvAssignmentEntryModel.SetAssignmet_Person(s, "Anna", "Berg", "", "", 0);
-            TMvAssignmentEntryModel.SetAssignmet_Person(s, "Erik", "Ek", "", "", 0);
+            var entry = MvUtilsUnit.TMvUtil.GetGroupModel(s, "/root/years[1]/", "fundamentaldata", true).AddModel(new MvModelUnit.TMd("AssignmentEntry"), true);
+            var grid = (MvModelUnit.TGridMd)entry.AddModel(TMvAssignmentEntryModel.AssignmentGridModelFactory(entry, "assignmentstaff-model-endless"), true);
+            foreach (var (first, last) in new[] { ("Anna", "Berg"), ("Erik", "Ek") })
+            {
+                grid.AddRow();
+                MvUtilsUnit.TMvUtil.SetGridCell(grid, "first-name-edit", grid.RowCount(), first);
+                MvUtilsUnit.TMvUtil.SetGridCell(grid, "surname-edit", grid.RowCount(), last);
+            }
             return s;
         }
 
