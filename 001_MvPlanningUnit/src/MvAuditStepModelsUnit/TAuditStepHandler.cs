@@ -788,7 +788,7 @@ namespace MvAuditStepModelsUnit
             // This is the first point where the old template is freed, after all data has been
             // copied out of it. A null template is allowed here, because Free on null is a no-op
             // in Delphi.
-            AuditStepTemplate.Free();
+            AuditStepTemplate?.Free();
             // The process structure and the audit step structure are added after the template is
             // in place, because both build on the loaded posts.
             TAuditStepWithProcessHandler.AddProcessStructure(TAuditStepWithProcessHandler.ot.bvr, AppStorageUnit);
