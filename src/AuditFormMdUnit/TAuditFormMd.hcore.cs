@@ -4,6 +4,6 @@ namespace AuditFormMdUnit
 {
   partial class TAuditFormMd
   {
-    public TAuditFormMd(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd.FormId) { SetItemMd(ItemMd); }
+    public TAuditFormMd(MvNavigationTreeUnit.TMvFormItemMd ItemMd) : base(ItemMd.FormId) { SetItemMd(ItemMd); PageFactory(ItemMd, ItemMd.Caption); } // the document's page models
   }
 }

@@ -79,6 +79,8 @@ namespace Tests
             if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
             if (!File.Exists(dir + "Default.dts"))
                 DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
+            string budget = Borland.Vcl.Units.SysUtils.ExtractFilePath(Borland.Vcl.Units.Forms.Application.ExeName) + "Budget.xml"; // the assignment's budget rows (none here)
+            if (!File.Exists(budget)) File.WriteAllText(budget, "<budget><metadata/></budget>");
             if (App == null) DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports());
             if (App == null) AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS() };
             if (App.Cnv == null) App.Cnv = new AuditConversionSveUnit.TAuditConversionSve();

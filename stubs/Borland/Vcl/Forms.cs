@@ -326,7 +326,7 @@ namespace Borland.Vcl
     public IntPtr Handle { get { return IntPtr.Zero; } set { } }
     public IntPtr DialogHandle;
     public TColor HintColor = TColor.clInfoBk;
-    public string ExeName { get { return System.Reflection.Assembly.GetEntryAssembly()?.Location ?? System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName; } }
+    public string ExeName { get { return System.Reflection.Assembly.GetEntryAssembly()?.Location ?? System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.IO.Path.GetFileName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName)); } } // hosted (no entry assembly): in the program's folder
     public TIdleEvent OnIdle { get; set; }
     public TMessageEvent OnMessage { get; set; }
     public TNotifyEvent OnActivate { get; set; }
