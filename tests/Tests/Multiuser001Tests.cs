@@ -79,5 +79,23 @@ namespace Tests
             Assert.Equal(new[] { "1", "Kund-Anna.wka" }, offered);
             Assert.Equal(Path.Combine(dir, "Kund-Anna.wka"), res.FileList[0]);
         }
+
+        [Fact]
+        public void FileListShowsTheSaveFoldersAuditFiles_WithoutCheckOutInThisBuild()
+        {
+            File001.NewFile();
+            string dir = Path.GetDirectoryName(File001.Temp("x"));
+            Shared(Path.Combine(dir, "Kund.wka"), "");
+            File.WriteAllText(Path.Combine(dir, "Kund.txt"), "");
+            OptionsUnit.TOptions.GetInstance().SetSavePath(dir);
+            bool checkOutShown = true; int listed = -1;
+            TCustomForm.ShowModalHook = f => { var d = (FileListFormUnit.TFileListForm)f; listed = d.ListView.Items.Count; checkOutShown = d.HandleCheckOutBitBtn.Visible; d.ListView.ItemIndex = 0; d.ModalResult = TModalResult.mrOk; };
+            string path, name;
+            try { Assert.True(FileListFormUnit.TFileListForm.ExecuteDlg(out path, out name)); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(1, listed);
+            Assert.Equal("Kund.wka", name);
+            Assert.False(checkOutShown); // simple check-out is a module this build never turns on (TDebugModules)
+        }
     }
 }
