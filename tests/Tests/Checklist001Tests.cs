@@ -25,6 +25,7 @@ namespace Tests
             if (!File.Exists(dir + "Default.dts"))
                 DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
             if (!File.Exists(exe + "Budget.xml")) File.WriteAllText(exe + "Budget.xml", "<budget><metadata/></budget>");
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory)); // as 073's start does
             return Host001.Start();
         }
 
