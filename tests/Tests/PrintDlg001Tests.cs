@@ -15,6 +15,7 @@ namespace Tests
             File001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
             CompDataUnit.TCompData.SetFirmName(s, "Kund AB");
             s.FileName = File001.Temp("Kund.wka");
+            ReReportUnit.TReReport.GetInstance(); // the program's report, with its export filters
             return s;
         }
 
