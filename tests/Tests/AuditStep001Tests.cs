@@ -9,7 +9,7 @@ namespace Tests
     public class AuditStep001Tests
     {
         /// <summary>An empty step template (no areas yet), written as the model manager writes it.</summary>
-        static TStream Template()
+        internal static TStream Template()
         {
             var t = new TMd("audit-template");
             foreach (var id in new[] { "metadata", "post-type-list", "audit-programme-list" }) t.AddModel(new TMd(id), true);

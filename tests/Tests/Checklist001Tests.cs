@@ -15,6 +15,18 @@ namespace Tests
     {
         internal static AuditAppUnit.TAuditApp App => AuditAppUnit.Units.AuditAppUnit.AuditApp;
 
+        /// <summary>The shell's main form (073's is WPF), as s4-t1's host gives it: it draws nothing.</summary>
+        class MainForm : MainFormInterface.IMainForm
+        {
+            public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
+            public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => null;
+            public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
+            public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
+            public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) { }
+            public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
+            public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { }
+        }
+
         internal static AuditAppUnit.TAuditApp Started()
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("sv-SE");
@@ -26,7 +38,9 @@ namespace Tests
                 DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
             if (!File.Exists(exe + "Budget.xml")) File.WriteAllText(exe + "Budget.xml", "<budget><metadata/></budget>");
             DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory)); // as 073's start does
-            return Host001.Start();
+            var app = Host001.Start();
+            if (AuditAppUnit.Units.AuditAppUnit.NewMainForm == null) AuditAppUnit.Units.AuditAppUnit.NewMainForm = new MainForm();
+            return app;
         }
 
         internal static AuditStorageUnit.TAuditStorageUnit NewFile()
