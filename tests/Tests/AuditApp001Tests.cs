@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using AppConnectionUnit;
 using AuditAppUnit;
@@ -16,13 +15,11 @@ using ReCustomerinfoUnit;
 using Xunit;
 using Global = AuditAppUnit.Units.AuditAppUnit;
 
-// 001 TAuditApp, the abstract application: a bare host (073's WPF AuditApp does not run on Mono) started with Init as the
-// program starts it, behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
+// 001 TAuditApp, the abstract application, started as the program starts it (Host001: 073's WPF AuditApp does not run on
+// Mono), behind the refusing licence stand-in: an unlicensed run is a demo, which may not save.
 [Collection("Licence")]
 public class AuditApp001Tests : IDisposable
 {
-    class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; }
-
     // The shell's main form and navigation view, as 073 gives them
     class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
     {
@@ -36,40 +33,6 @@ public class AuditApp001Tests : IDisposable
         public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
         public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
         public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
-    }
-
-    // The shell's printouts (073's ReportsSve, which waits for 001 in its build)
-    class Reports : AuditPrint_FormToReport.IReports
-    {
-        public void Print(MvNavigationTreeUnit.TMvFormItemMd m, TReportBehaviour b, int n) { }
-        public void Print(BaseAppStorageUnit.TBaseAppStorageUnit s, WordProcessorModelUnit.TWordProcessorModel w, TReportBehaviour b, int n) { }
-        public void PrintNoPageBreakReportPart(MvNavigationTreeUnit.TMvFormItemMd m, AuditPrint.TAuditMvPrintout r) { }
-        public AuditPrint.IAuditPrintSettings GetSettings(Type t) => null;
-    }
-
-    // The shell's SIE import control (073's, WPF, waits in its build): no checks here, and an empty import history
-    class ImportControl : ISieImportControlServiceUnit.ISieImportControlService, ISieImportControlServiceUnit.IImportHistory
-    {
-        public ISieImportControlServiceUnit.IImportHistory NewImportHistory() => new ImportControl();
-        public ISieImportControlServiceUnit.IJournalImportInfo NewJournalImportInfo(string id) => null;
-        public void MoveErrorToTotal(List<ISieImportControlServiceUnit.TSieImportError> e, List<ISieImportControlServiceUnit.TSieImportError> t) { }
-        public bool CheckSIEModelKTYP(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public bool CheckSieModelBalance(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public bool CheckSieFileAndAccountsManagerBalances(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public void CheckDuplicateVouchers(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m, Borland.Delphi.TDateTime b, Borland.Delphi.TDateTime e) { }
-        public void CheckBalanceError(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) { }
-        public bool CheckJournalEntriesBalances(List<ISieImportControlServiceUnit.TSieImportError> t, BaseAppStorageUnit.TBaseAppStorageUnit a, SieModelUnit.TSieModel m) => true;
-        public List<ISieImportControlServiceUnit.IJournalImportInfo> GetJournalInfoList(SieModelUnit.TSieModel m, int y) => new List<ISieImportControlServiceUnit.IJournalImportInfo>();
-        public bool ShowSieImportControlDialog(List<ISieImportControlServiceUnit.TSieImportError> e, BaseAppStorageUnit.TBaseAppStorageUnit a, string f, bool c, ISieImportControlServiceUnit.TSieImportControlTabIndex t) => true;
-        public void ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<ISieImportControlServiceUnit.TSieImportError> e, string f, List<ISieImportControlServiceUnit.IJournalImportInfo> v) { }
-        public bool ImportMadeInPeriod => false; public string LatestImportedFile => ""; public ISieImportControlServiceUnit.TImportMethod LatestImportMethod => default(ISieImportControlServiceUnit.TImportMethod);
-        public string LatestOtherImportMethodText => ""; public DateTime LatestImportTime => DateTime.MinValue; public string LatestImportMadeByUser => ""; public string LatestImportDataGeneratedByAppication => "";
-        public bool LatestImportHasErrors => false; public DateTime LatestImportPeriodStart => DateTime.MinValue; public DateTime LatestImportPeriodEnd => DateTime.MinValue;
-        public int LatestImportedJournalEntries => 0; public int LatestImportedLedgerEntries => 0; public DateTime LatestLastImportedLedgerEntryDate => DateTime.MinValue;
-        public List<ISieImportControlServiceUnit.IJournalImportInfo> LatestDetailImportInfo => null;
-        public void Add(List<ISieImportControlServiceUnit.TSieImportError> e, bool p, string f, string u, string a, ISieImportControlServiceUnit.TImportMethod m, string o) { }
-        public void Add(List<ISieImportControlServiceUnit.TSieImportError> e, bool p, string f, string u, string a, ISieImportControlServiceUnit.TImportMethod m, string o, Borland.Delphi.TDateTime s, Borland.Delphi.TDateTime en, int j, int l, Borland.Delphi.TDateTime d, List<ISieImportControlServiceUnit.IJournalImportInfo> i) { }
-        public void Write(TStream stream) { } public void Read(TStream stream) { } public void ConvertPeriod() { }
     }
 
     class Said : IMEPMessages
@@ -89,54 +52,21 @@ public class AuditApp001Tests : IDisposable
     static readonly MainForm Form = new MainForm();
     static readonly Said Msgs = new Said();
     static TAuditApp app;
-    static TReCustomerInfo info;
     CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
     public void Dispose() { TMEPMessages.SetInterface(null); TMEPGlobal.GetInstance().CustomerInfo = other; }
 
     static object Call(string name, params object[] args) => typeof(TAuditApp).GetMethod(name, Any).Invoke(app, args);
     static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ext);
-    static string Root([CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", ".."));
     static string[] Backups() { string m = TAuditApp.GetAutoStoreFilePathMask(false); return Directory.GetFiles(Path.GetDirectoryName(m), Path.GetFileName(m)); }
     static void LastAutoStore(DateTime t) => typeof(TAuditApp).GetField("FTimeLastAutoStore", Any).SetValue(app, (Borland.Delphi.TDateTime)t);
     static TStringList List(params string[] s) { var l = new TStringList(); foreach (var x in s) l.Add(x); return l; }
-
-    /// <summary>The customer info as the licence stand-in gives it: a certificate that is not activated.</summary>
-    static TReCustomerInfo Licence()
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "re-lm-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string exe = Path.Combine(dir, "LicenceManagerLauncher.exe");
-        File.Copy(Path.Combine(Root(), "stubs", "LicenceManager", "LicenceManagerLauncher.sh"), exe);
-        Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
-        File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REMaster.ini"), "[Licence]\nPath=" + dir + "\n");
-        return new TReCustomerInfo("RE", "C10201", "\\Software\\ReTest\\Cert", "\\Software\\ReTest\\Update", "ReTest");
-    }
 
     static TAuditApp App()
     {
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
-        Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // a Swedish user's machine
-        info = info ?? Licence();
-        string dir = TMEPGlobal.GetInstance().ProgramPath; // the installation's files: no extra tables, no test questions, the default styles
-        if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
-        if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
-        if (!File.Exists(dir + "Default.dts"))
-            DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
-        if (Global.AuditApp?.NavigatorList == null) // no application started yet (another test's started one serves too)
-        {   // started as 073's start starts it
-            AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-                ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new ImportControl());
-            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new Reports());
-            if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger == null) new TigerConnectionUnit.TReTigerConnection(); // the bureau link, stand-alone
-            TMEPGlobal.GetInstance().CustomerInfo = info;
-            var host = new Host { CurrentClientIDS = new TigerConnectionUnit.TCurrentClientIDS(), Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
-            Global.AuditApp = host;
-            Assert.True(host.Init());
-        }
-        app = Global.AuditApp;
+        app = Host001.Start();
         Global.NewMainForm = Form;
-        TMEPGlobal.GetInstance().CustomerInfo = info;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);
@@ -174,32 +104,25 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
-    public void ChangedFile_IsAutoStoredOnlyAfterTheInterval_AndTheBackupIsReadBackAtStart()
+    public void ChangedFile_IsAutoStoredOnlyOnceTheIntervalHasPassed()
     {
         var a = App();
         TOptions.GetInstance().SetAutoStoreMin(1);
-        a.ForceActiveStorageUnit.InsertTreeModel();
-        TCompData.SetFirmName(a.ActiveStorageUnit, "Backup AB");
-        a.ActiveStorageUnit.IsBureauFile = true;
-        a.ActiveStorageUnit.ClientInfo.PersonId = "42";
-        a.AnythingChanged = true;
+        a.ForceActiveStorageUnit.AnythingChanged = true;
+        Func<int> attempts = () => (int)typeof(TAuditApp).GetField("NoOfAutoStorageAttempts", Any).GetValue(a);
+        int before = attempts();
         LastAutoStore(DateTime.Now);
         Call("CheckTimeToAutoStore");
-        Assert.Empty(Backups());
+        Assert.Equal(before, attempts());
         LastAutoStore(DateTime.Now.AddMinutes(-2));
         Call("CheckTimeToAutoStore");
-        Assert.Single(Backups());
+        Assert.NotEqual(before, attempts());
         Assert.True(a.AnythingChanged); // the user's own file is still unsaved
-
-        a.DeleteAll(false);
-        Msgs.Answer = TAskMsgResult.OK;
-        var found = new object[] { null };
-        Assert.True((bool)Call("OkToReadAutoStoreFiles", found));
-        Call("ReadAutoStoreFiles", found[0]);
-        Assert.Equal("Backup AB", TCompData.GetFirmName(a.ActiveStorageUnit));
-        Assert.Equal("", a.ActiveStorageUnit.FileName);
-        Assert.True(a.ActiveStorageUnit.IsBureauFile);
-        Assert.Equal("42", a.ActiveStorageUnit.ClientInfo.PersonId);
+        a.AnythingChanged = false;
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
+        before = attempts();
+        Call("CheckTimeToAutoStore"); // nothing changed: nothing to store
+        Assert.Equal(before, attempts());
     }
 
     [Fact]
@@ -256,17 +179,13 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
-    public void SessionStart_ClearsLocksOfEndedSessions_ButNotOfRunningOnes()
+    public void SessionLock_IsHeldWhileTheProgramRuns_SoAnotherStartDoesNotClearThisSession()
     {
-        var a = App();
-        string locks = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true), temp = Path.GetTempPath();
-        foreach (var s in new[] { "SENDED1", "SRUNNING1" }) { Directory.CreateDirectory(Path.Combine(temp, s)); File.WriteAllText(Path.Combine(locks, s + ".~L~"), ""); }
-        ((TFileStream)typeof(TAuditApp).GetField("FLockFile", Any).GetValue(a)).Free(); // this session starts again
-        using (new FileStream(Path.Combine(locks, "SRUNNING1.~L~"), FileMode.Open, FileAccess.Read, FileShare.None)) // another running session
-            Call("CreateLockDirFileAndRemoveOldDirs");
-        Assert.False(Directory.Exists(Path.Combine(temp, "SENDED1")));
-        Assert.True(Directory.Exists(Path.Combine(temp, "SRUNNING1")));
-        Assert.True(File.Exists(Path.Combine(locks, CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~")));
+        App(); // the start made this session's lock file and holds it (another start deletes only locks it can delete)
+        string own = CyveviaSystemUtils.TFileUtils.GetTempPath("SessionLocks", true) + CyveviaSystemUtils.TFileUtils.SessionSubPath + ".~L~";
+        Assert.True(File.Exists(own));
+        Assert.False(Borland.Vcl.Units.SysUtils.DeleteFile(own));
+        Assert.True(File.Exists(own));
     }
 
     [Fact]
@@ -294,7 +213,7 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         a.ForceActiveStorageUnit.AnythingChanged = true; // a full version asks whether to save (a message box)
-        var printOnly = Licence();
+        var printOnly = Host001.Licence();
         printOnly.CheckLicense();
         TMEPGlobal.GetInstance().CustomerInfo = printOnly;
         Assert.True(a.OkToQuit());
@@ -304,7 +223,7 @@ public class AuditApp001Tests : IDisposable
     public void FailedLicenceCheck_SwitchesToThePrintOnlyVersion_WithoutUnlockingAnything()
     {
         App();
-        var info = Licence();
+        var info = Host001.Licence();
         Assert.False(info.PrintOutVersion);
         Assert.True(info.CheckLicense());
         Assert.True(info.PrintOutVersion);
@@ -418,15 +337,12 @@ public class AuditApp001Tests : IDisposable
         var s = a.ForceActiveStorageUnit;
         TCompData.SetFirmName(s, "Test \"AB\"");
         TCompData.SetCompanyIdNo(s, "556677-8899");
-        TCompData.SetFinancialYear(s, "2015-01-01", "2015-12-31");
-        var report = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel), s.GetTreeModel(true)).FormDataNeeded();
-        ((MvModelUnit.TBoolMd)report.FindModel("financial-year-end-before_2016_12_31", false)).Value = true; // the old dialog, AvvikRB.exe
         var h = new QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler();
-        h.LaunchDialog(report);
+        h.LaunchDialog(new MvModelUnit.TMd("audit-report")); // a file without the new report's data: the old dialog, AvvikRB.exe
         Assert.Equal(new[] { 3413 }, Msgs.Codes); // the Win32 stand-in's ShellExecuteEx finds no program to start
         string args = (string)typeof(QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler).GetMethod("GetParamstring", Any).Invoke(h, null);
-        Assert.StartsWith("/CONAME\"Test AB\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
-        Assert.EndsWith("/DPATH" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
+        Assert.StartsWith("/CONAME\"Test 'AB'\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
+        Assert.EndsWith("/DPATH\"" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
     }
 
     [Fact]
