@@ -29,7 +29,7 @@ namespace Tests
 
         internal static AuditAppUnit.TAuditApp Started()
         {
-            System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("sv-SE");
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE");
             if (CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo == null) CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo = Licence();
             string dir = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath, exe = Borland.Vcl.Units.SysUtils.ExtractFilePath(Borland.Vcl.Units.Forms.Application.ExeName);
             if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
