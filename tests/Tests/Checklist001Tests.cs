@@ -8,9 +8,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>A fresh audit file in 001's application as the tests start it (Host001), on a Swedish user's machine with the
-    /// installation's files (as s4-t1's host: no extra tables, no test questions, the default styles, no budget rows), behind the
-    /// refusing licence stand-in.</summary>
+    /// <summary>A fresh audit file in 001's application as the tests start it (Host001), with the shell's main form and print-node
+    /// factory that 073's start gives, and the installation's budget rows.</summary>
     static class File001
     {
         internal static AuditAppUnit.TAuditApp App => AuditAppUnit.Units.AuditAppUnit.AuditApp;
@@ -29,14 +28,8 @@ namespace Tests
 
         internal static AuditAppUnit.TAuditApp Started()
         {
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE");
-            if (CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo == null) CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo = Licence();
-            string dir = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath, exe = Borland.Vcl.Units.SysUtils.ExtractFilePath(Borland.Vcl.Units.Forms.Application.ExeName);
-            if (!File.Exists(dir + "ExtendedAMDatabaseDescription.xml")) File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
-            if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
-            if (!File.Exists(dir + "Default.dts"))
-                DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
-            if (!File.Exists(exe + "Budget.xml")) File.WriteAllText(exe + "Budget.xml", "<budget><metadata/></budget>");
+            string budget = Borland.Vcl.Units.SysUtils.ExtractFilePath(Borland.Vcl.Units.Forms.Application.ExeName) + "Budget.xml"; // the assignment's budget rows (none)
+            if (!File.Exists(budget)) File.WriteAllText(budget, "<budget><metadata/></budget>");
             DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory)); // as 073's start does
             var app = Host001.Start();
             if (AuditAppUnit.Units.AuditAppUnit.NewMainForm == null) AuditAppUnit.Units.AuditAppUnit.NewMainForm = new MainForm();
@@ -47,15 +40,6 @@ namespace Tests
         {
             Started().DeleteAll(false);
             return App.ForceActiveStorageUnit;
-        }
-
-        static ReCustomerinfoUnit.TReCustomerInfo Licence([System.Runtime.CompilerServices.CallerFilePath] string src = "")
-        {
-            string dir = Path.GetDirectoryName(Temp("x")), exe = Path.Combine(dir, "LicenceManagerLauncher.exe");
-            File.Copy(Path.Combine(Path.GetDirectoryName(src), "..", "..", "stubs", "LicenceManager", "LicenceManagerLauncher.sh"), exe);
-            System.Diagnostics.Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
-            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REMaster.ini"), "[Licence]\nPath=" + dir + "\n");
-            return new ReCustomerinfoUnit.TReCustomerInfo("RE", "C10201", "\\Software\\ReTest\\Cert", "\\Software\\ReTest\\Update", "ReTest");
         }
 
         internal static MvNavigationTreeUnit.TMvFormItemMd Item(AuditStorageUnit.TAuditStorageUnit s, string model) => MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(model, s.GetTreeModel(true));
