@@ -40,5 +40,17 @@ namespace Tests
             Assert.Equal(areas, TAuditStepHandler.FindAuditPostList(s).ModelCount());
             Assert.Equal(steps, TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10").ModelCount());
         }
+
+        [Fact]
+        public void NorwegianAndUnknownLanguagesAddNoStepsOutsideTheIde()
+        {
+            var s = File001.NewFile();
+            var t = new TModelManager(null);
+            t.LoadFromStream("", Template());
+            MvUtilsUnit.TMvUtil.AddModel(s, "/root/years[1]/", t.GetAndRemoveModel()); // the template without the Swedish bank
+            AuditStepStructureBaseUnit.TAuditStepStructureHandler.AddLanguageDependentAuditStepStructure("nor", s);
+            AuditStepStructureBaseUnit.TAuditStepStructureHandler.AddLanguageDependentAuditStepStructure("fin", s);
+            Assert.Equal(0, TAuditStepHandler.FindAuditPostList(s).ModelCount());
+        }
     }
 }
