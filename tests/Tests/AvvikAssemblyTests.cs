@@ -18,7 +18,7 @@ public class AvvikAssemblyTests
 
     static frmMain Open()
     {
-        Storage = Host001.Start().ForceActiveStorageUnit;
+        Storage = Tests.Audit001.NewFile();
         TCompData.SetFirmName(Storage, "Test AB");
         TCompData.SetCompanyIdNo(Storage, "556677-8899");
         TCompData.SetFinancialYear(Storage, "2023-01-01", "2023-12-31");

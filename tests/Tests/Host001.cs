@@ -40,6 +40,14 @@ static class Host001
         if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new Borland.Vcl.TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
         if (!File.Exists(dir + "Default.dts"))
             DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
+        if (!File.Exists(Path.GetDirectoryName(Borland.Vcl.Units.Forms.Application.ExeName) + "/KeyRatioResourceStrings:rsDefaultFileName"))
+        {   // the key ratios' default definitions (an empty set) in their password zip beside the program
+            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
+            zip.Password = "KeyRatio";
+            zip.Open(Path.GetDirectoryName(Borland.Vcl.Units.Forms.Application.ExeName) + "/KeyRatioResourceStrings:rsDefaultFileName", false);
+            zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<KeyRatioDefault Version=\"1\"></KeyRatioDefault>")), "default.xml");
+            zip.Close();
+        }
         if (Global.AuditApp?.NavigatorList != null) return Global.AuditApp;
         AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new WeltaTix.Classes.ReportsSve());

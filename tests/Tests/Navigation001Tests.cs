@@ -15,100 +15,17 @@ namespace Tests
     /// <summary>001's application as the program joins it (its WPF AuditApp does not run on Mono): a fresh audit file.</summary>
     static class Audit001
     {
-        class Host : AuditAppUnit.TAuditApp { }
-        /// <summary>073's printing (WPF) does not run on Mono: the host's reports print nothing.</summary>
-        class NoReports : AuditPrint_FormToReport.IReports
-        {
-            public void Print(TMvFormItemMd i, CyveviaSystemTypes.TReportBehaviour b, int n) { }
-            public void Print(TBaseAppStorageUnit a, WordProcessorModelUnit.TWordProcessorModel w, CyveviaSystemTypes.TReportBehaviour b, int n) { }
-            public void PrintNoPageBreakReportPart(TMvFormItemMd i, AuditPrint.TAuditMvPrintout r) { }
-            public AuditPrint.IAuditPrintSettings GetSettings(Type t) => null;
-        }
-        /// <summary>073's import control is WPF (it does not run on Mono): the host answers its checks as passed and keeps the history.</summary>
-        internal class ImportControl : ISieImportControlService
-        {
-            public IImportHistory NewImportHistory() => new History();
-            public IJournalImportInfo NewJournalImportInfo(string JournalId) => null;
-            public void MoveErrorToTotal(List<TSieImportError> e, List<TSieImportError> t) { }
-            public bool CheckSIEModelKTYP(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
-            public bool CheckSieModelBalance(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
-            public bool CheckSieFileAndAccountsManagerBalances(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
-            public void CheckDuplicateVouchers(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m, TDateTime b, TDateTime e) { }
-            public void CheckBalanceError(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) { }
-            public bool CheckJournalEntriesBalances(List<TSieImportError> t, TBaseAppStorageUnit a, TSieModel m) => true;
-            public List<IJournalImportInfo> GetJournalInfoList(TSieModel m, int y) => new List<IJournalImportInfo>();
-            public bool ShowSieImportControlDialog(List<TSieImportError> e, TBaseAppStorageUnit a, string f, bool c, TSieImportControlTabIndex t) => true;
-            public void ShowImportInfoDlg(TBaseAppStorageUnit a, List<TSieImportError> e, string f, List<IJournalImportInfo> v) { }
-        }
-        internal class History : IImportHistory
-        {
-            public string LatestImportedFile { get; set; } = "";
-            public bool ImportMadeInPeriod => false; public TImportMethod LatestImportMethod => default(TImportMethod); public string LatestOtherImportMethodText => "";
-            public DateTime LatestImportTime => DateTime.MinValue; public string LatestImportMadeByUser => ""; public string LatestImportDataGeneratedByAppication => "";
-            public bool LatestImportHasErrors => false; public DateTime LatestImportPeriodStart => DateTime.MinValue; public DateTime LatestImportPeriodEnd => DateTime.MinValue;
-            public int LatestImportedJournalEntries => 0; public int LatestImportedLedgerEntries => 0; public DateTime LatestLastImportedLedgerEntryDate => DateTime.MinValue;
-            public List<IJournalImportInfo> LatestDetailImportInfo => null;
-            public void Add(List<TSieImportError> e, bool p, string f, string u, string a, TImportMethod m, string o) => LatestImportedFile = f;
-            public void Add(List<TSieImportError> e, bool p, string f, string u, string a, TImportMethod m, string o, TDateTime s, TDateTime en, int j, int l, TDateTime d, List<IJournalImportInfo> i) => LatestImportedFile = f;
-            public void Write(Borland.Vcl.TStream stream) { }
-            public void Read(Borland.Vcl.TStream stream) { }
-            public void ConvertPeriod() { }
-        }
-        internal static readonly ImportControl Control = new ImportControl();
-
         internal static AuditAppUnit.TAuditApp App => AuditAppUnit.Units.AuditAppUnit.AuditApp;
 
+        /// <summary>A fresh audit file in the application started as 073 starts it (Host001), its key ratios loaded.</summary>
         internal static TAuditStorageUnit NewFile()
         {
-            AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-            Installed();
-            if (CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo == null) CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo = Licence();
-            if (ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices == null)
-                ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(Control);
-            if (App == null)
-            {   // registered as 073 registers its own before it makes the application
-                DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new NoReports());
-                AuditAppUnit.Units.AuditAppUnit.AuditApp = new Host();
-            }
-            // started as 073 starts it: the Swedish conversion, a user, Init (no main form)
-            if (App.Cnv == null) App.Cnv = new AuditConversionSveUnit.TAuditConversionSve();
-            if (TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger == null) new TigerConnectionUnit.TReTigerConnection(); // the bureau link, stand-alone
+            Host001.Start();
             AuditAppUnit.Units.AuditAppUnit.NewMainForm = null;
-            // 073 starts in Swedish: the file's language (its country rules and key ratios) follows the UI locale
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE");
-            if (App.NavigatorList == null)
-            {
-                if (string.IsNullOrEmpty(App.UserName)) App.UserName = "t001";
-                App.Init();
-            }
             if (App.ActiveStorageUnit != null) App.DeleteAll(false);
-            return App.ForceActiveStorageUnit;
-        }
-
-        /// <summary>The data files the installation puts beside the program, written empty by the program's own writers.</summary>
-        static void Installed()
-        {
-            string dir = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath;
-            if (!System.IO.File.Exists(dir + "ExtendedAMDatabaseDescription.xml"))
-                System.IO.File.WriteAllText(dir + "ExtendedAMDatabaseDescription.xml", "<wkmep><table-list dbversion=\"1\" country=\"sve\"/></wkmep>");
-            if (!System.IO.File.Exists(dir + "AptaTestQuestions.xml"))
-            {
-                var s = new Borland.Vcl.TMemoryStream();
-                new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(s, false);
-                s.SaveToFile(dir + "AptaTestQuestions.xml");
-            }
-            if (!System.IO.File.Exists(AuditWpRoutinesUnit.TWpRoutines.DefaultStyleFileName()))
-                DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, AuditWpRoutinesUnit.TWpRoutines.DefaultStyleFileName()) { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
-        }
-
-        /// <summary>The customer info as the program makes it, behind the licence manager's stand-in (not activated: a demo).</summary>
-        static ReCustomerinfoUnit.TReCustomerInfo Licence([System.Runtime.CompilerServices.CallerFilePath] string src = "")
-        {
-            string dir = Temp(""), exe = System.IO.Path.Combine(dir, "LicenceManagerLauncher.exe");
-            System.IO.File.Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(src), "..", "..", "stubs", "LicenceManager", "LicenceManagerLauncher.sh"), exe);
-            System.Diagnostics.Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
-            System.IO.File.WriteAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REMaster.ini"), "[Licence]\nPath=" + dir + "\n");
-            return new ReCustomerinfoUnit.TReCustomerInfo("RE", "C10201", "\\Software\\ReTest\\Cert", "\\Software\\ReTest\\Update", "ReTest");
+            var s = App.ForceActiveStorageUnit;
+            s.KeyRatioManager.LoadDefaultKeyRatio(false, -1); // as reading the installation's file template does
+            return s;
         }
 
         internal static TMvFormItemMd Item(TAuditStorageUnit s, string model) => TMvFormItemMd.FindFormItemMd(model, s.GetTreeModel(true));
