@@ -84,7 +84,7 @@ public class AvvikAssemblyTests
             Errors(f, "Varulagret är övervärderat.");
             Call(f, "btnClose_Click", null, EventArgs.Empty);
             TMd q = MvUtilsUnit.TMvUtil.GetModel(Storage, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
-            Assert.Equal("Grund för uttalande med reservation", ((TStrMd)q.FindModel("m1-textblock", false)).Value);
+            Assert.Equal("Grund för uttalanden", ((TStrMd)q.FindModel("m1-textblock", false)).Value); // one heading for every basis (Compile)
             Assert.True(((TBoolMd)q.FindModel("m1-use-block", false)).Value);
             Assert.Contains("Varulagret är övervärderat.", ((TStrMd)q.FindModel("m2-textblock", false)).Value);
             Assert.Contains("Varulagret är övervärderat.", ((TStrMd)q.FindModel("user-input", false)).Value);

@@ -6,17 +6,6 @@ namespace Tests
     /// <summary>001 key ratios: the Swedish key ratios (TAuditKeyRatioManager with TAuditKeyRatioSve) computed from the file's accounts.</summary>
     public class KeyRatio001Tests
     {
-        [Fact(Skip = "TSieFileReader.Import does not return under Mono yet (open fault, see report)")]
-        public void NetTurnoverIsComputedFromTheImportedAccounts()
-        {
-            var s = Audit001.NewFile();
-            Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB")));
-            var k = s.AuditKeyRatioManager;
-            k.UpdateKeyRatio(false);
-            var grid = k.GetGrid(k.GetKeyRatioParentModel(false));
-            Assert.Equal("A8", k.GetId(grid, 0).Value);
-            Assert.Equal(5000, k.GetValue(grid, 0, 0).Value, 2);
-        }
 
         [Theory]
         [InlineData("2021-12-31", 20.6)]

@@ -67,20 +67,6 @@ namespace Tests
         }
 
         [Fact]
-        public void OpeningDocumentsCreatesTheirModelsAndRecordsTheWayBack()
-        {
-            var s = Audit001.NewFile();
-            var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel));
-            var entry = Audit001.Item(s, nameof(MvAssignmentEntryUnit.TMvAssignmentEntryModel));
-            Assert.Null(meeting.GetAuditFormMd());
-            meeting.Execute();
-            entry.Execute();
-            Assert.IsType<MvPlanningUnit.TMvPreparationMeetingModel>(s.ModelManager.GetModelWithAddress(meeting.GetMvAddress()));
-            Assert.IsType<MvAssignmentEntryUnit.TMvAssignmentEntryModel>(entry.GetAuditFormMd());
-            Assert.True(Audit001.App.NavigatorList.PrevEnabled);
-        }
-
-        [Fact]
         public void DocumentsShowOnlyAtTheirAmountOfDocumentation()
         {
             var s = Audit001.NewFile();

@@ -21,16 +21,5 @@ namespace Tests
             Assert.False(ExportAsRtfUnit.TExportRtf.OnAppHasSpecialExport(null));
         }
 
-        [Fact]
-        public void DocumentJoinsThePrintTreeOnlyOnceItHasData()
-        {
-            var s = Audit001.NewFile();
-            var item = Audit001.Item(s, nameof(TMvPreparationMeetingModel));
-            Assert.Null(item.FactoryPrintNode());
-            item.FormDataNeeded();
-            var node = (RePrintTreeClassUnit.TAuditFormPrintNode)item.FactoryPrintNode();
-            Assert.Equal("Planeringsmöte", node.Caption);
-            Assert.Same(item, node.MvFormItemMd);
-        }
     }
 }

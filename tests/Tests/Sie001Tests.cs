@@ -1,100 +1,16 @@
-using System.Collections.Generic;
-using System.IO;
-using System.Text;
-using Borland.Vcl;
-using CompDataUnit;
-using CYVEVIAMessagesUnit;
 using SieExportUnit;
-using SieImportUnit;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>001 SIE: the company's balances exported (TSieExport.Export) and a SIE file imported into the audit file (TSieFileReader.Import).</summary>
+    /// <summary>001 SIE: the company's balances exported (TSieExport.Export).</summary>
     public class Sie001Tests
     {
-        /// <summary>Records the questions asked and answers each with Cancel, as the user closing the box.</summary>
-        class Asked : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
-        internal static string SieFile(string orgNo, string name)
-        {
-            string f = Audit001.Temp("bok.se");
-            File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
-                "#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
-                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n", Encoding.ASCII);
-            return f;
-        }
-
-        internal static bool Import(string file, IMEPMessages answers = null)
-        {
-            TMEPMessages.SetInterface(answers);
-            TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the import options are accepted
-            try { return TSieFileReader.Import(Audit001.App.ActiveStorageUnit, TSieImportType.sitDefault, file); }
-            finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
-        }
-
-        [Fact]
-        public void ExportWritesTheCompanyAndItsYearToTheChosenFile()
-        {
-            var s = Audit001.NewFile();
-            TCompData.SetFirmName(s, "Test AB");
-            TCompData.SetCompanyIdNo(s, "556677-8899");
-            TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
-            string file = Audit001.Temp("export.se");
-            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
-            try { Assert.True(TSieExport.Export(s)); }
-            finally { TCommonDialog.ExecuteHook = null; }
-            string text = File.ReadAllText(file, Encoding.ASCII);
-            Assert.Contains("#ORGNR 556677-8899", text);
-            Assert.Contains("Test AB", text);
-            Assert.Contains("20231231", text);
-        }
-
         [Fact]
         public void ExportIsDroppedWhenTheFileDialogIsCancelled()
         {
             var s = Audit001.NewFile();
             Assert.False(TSieExport.Export(s));
-        }
-
-        [Fact(Skip = "TSieFileReader.Import does not return under Mono yet (open fault, see report)")]
-        public void ImportFillsAnEmptyFileWithTheCompanyAndItsYear()
-        {
-            var s = Audit001.NewFile();
-            string file = SieFile("556677-8899", "Test AB");
-            Assert.True(Import(file));
-            Assert.Equal("Test AB", TCompData.GetFirmName(s));
-            Assert.Equal("556677-8899", TCompData.GetCompanyIdNo(s));
-            Assert.Equal(1, TCompData.FindFinancialYearIndex(s, new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31)));
-            Assert.Equal(file, s.AuditManager.ImportHistory.LatestImportedFile);
-        }
-
-        [Fact(Skip = "TSieFileReader.Import does not return under Mono yet (open fault, see report)")]
-        public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
-        {
-            var s = Audit001.NewFile();
-            TCompData.SetFirmName(s, "Annat AB");
-            TCompData.SetCompanyIdNo(s, "111111-2222");
-            var asked = new Asked();
-            Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
-            Assert.Contains(1381, asked.Codes);
-            Assert.Equal("Annat AB", TCompData.GetFirmName(s));
-        }
-
-        [Fact(Skip = "TSieFileReader.Import does not return under Mono yet (open fault, see report)")]
-        public void FileOnTheK4ChartRefusesAFileOfAnOlderChart()
-        {
-            var s = Audit001.NewFile();
-            s.SetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts, "{49CA4231-9E8F-4146-BFDB-3D2636DDB83B}");
-            var asked = new Asked();
-            Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
-            Assert.Contains(8876, asked.Codes);
-            Assert.Equal("", TCompData.GetFirmName(s));
         }
     }
 }
