@@ -6,6 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 transfer from the year-end program (TTransferAnnualAccount.TransferDataFromAnnualAccountProgram): what stops it before anything is read.</summary>
+    [Collection("Licence")]
     public class AnnualAccount001Tests
     {
         class Told : IMEPMessages

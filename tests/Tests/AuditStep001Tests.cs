@@ -6,6 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 audit steps: a step template loaded into the file (TAuditStepHandler.LoadTemplateStream) gets the country's step bank (MvAuditStep_Swe).</summary>
+    [Collection("Licence")]
     public class AuditStep001Tests
     {
         /// <summary>An empty step template (no areas yet), written as the model manager writes it.</summary>

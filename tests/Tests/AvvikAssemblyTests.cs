@@ -12,6 +12,7 @@ using frmMain = avvik003::AvvikRB.frmMain;
 
 // 003 AvvikAssembly: the wizard as the control 073 hosts; it reads the company data from the active audit storage and
 // saves its texts back into it.
+[Collection("Licence")]
 public class AvvikAssemblyTests
 {
     static TAuditStorageUnit Storage;

@@ -53,6 +53,7 @@ namespace Tests
     }
 
     /// <summary>001 checklists: a question list written as .xcl by the checklist editor and loaded into a checklist document (TGenericCheckListFrame.EstablishModels).</summary>
+    [Collection("Licence")]
     public class Checklist001Tests
     {
         static string Save(params (string text, bool isDefault)[] questions)

@@ -11,6 +11,7 @@ namespace Tests
 {
     /// <summary>001 closing-of-books import: the SIE export that the "Bokslut" program keeps in its file (.bks) is taken out
     /// for the SIE import (TSieFileReader.ExtractSieFromClosingOfBooks, TStorageReadClosingOfBooks).</summary>
+    [Collection("Licence")]
     public class ClosingOfBooks001Tests
     {
         class Entry : IStorageWriteEntry

@@ -10,6 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 conversion: a file of an older version brought up to the program's (TAuditConversionSve, run by DoneCnv after opening).</summary>
+    [Collection("Licence")]
     public class Conversion001Tests
     {
         class Told : IMEPMessages

@@ -12,6 +12,7 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 /// The program's start for the tests that go through 001's TAuditApp: 073's App.OnStartup and init() register the
 /// services with 073's own classes and start an AuditApp (WPF, which Mono lacks); this does the same with a bare
 /// TAuditApp, once for all tests, on a Swedish machine with the installation's files, behind the refusing licence.
+/// The tests that use it share the collection "Licence", so no other test runs between them.
 /// </summary>
 static class Host001
 {

@@ -4,6 +4,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 key ratios: the Swedish key ratios (TAuditKeyRatioManager with TAuditKeyRatioSve) computed from the file's accounts.</summary>
+    [Collection("Licence")]
     public class KeyRatio001Tests
     {
 

@@ -9,6 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 multi-user and signing: the staff who sign (TSigningStaffForm), the shared copies of a file to merge (TSharedFileListForm).</summary>
+    [Collection("Licence")]
     public class Multiuser001Tests
     {
         /// <summary>A file whose assignment entry lists Anna Berg and Erik Ek (the grid as the assignment entry builds it).</summary>

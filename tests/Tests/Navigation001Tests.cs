@@ -39,6 +39,7 @@ namespace Tests
     }
 
     /// <summary>001 navigation: the country's tree of audit documents (TBaseCountrySpecific.TreeFactory/Create*Data), opening a document (TMvFormItemMd.Execute).</summary>
+    [Collection("Licence")]
     public class Navigation001Tests
     {
         static string[] Captions(TMd md) => Enumerable.Range(0, md.ModelCount()).Select(i => ((TItemMd)md.GetModel(i)).Caption).ToArray();

@@ -5,6 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 phrase library (TSentenceHandler): the user's phrases saved in the user folder and loaded back in order.</summary>
+    [Collection("Licence")]
     public class Phrases001Tests
     {
         [Fact]

@@ -6,6 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 printing and export: the report's export filters (TReReport.RegisterExportFilters) and a document's node in the print tree.</summary>
+    [Collection("Licence")]
     public class Print001Tests
     {
         [Fact]

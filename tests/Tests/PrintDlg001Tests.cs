@@ -7,6 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 printing: a print tree exported as one PDF beside the audit file (TPrintDlgForm.CreateFullDokPDF).</summary>
+    [Collection("Licence")]
     public class PrintDlg001Tests
     {
         static AuditStorageUnit.TAuditStorageUnit FileWithCompany()

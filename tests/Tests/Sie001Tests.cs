@@ -4,6 +4,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 SIE: the company's balances exported (TSieExport.Export).</summary>
+    [Collection("Licence")]
     public class Sie001Tests
     {
         [Fact]

@@ -8,6 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 document-template archives (TWpTemplateArchive): a zip with metadata.xml listing its templates, renamed and read back.</summary>
+    [Collection("Licence")]
     public class Templates001Tests
     {
         const string Metadata = "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><group-template><metadata file-version=\"1\" version=\"2019.4\">" +

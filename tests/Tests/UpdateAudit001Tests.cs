@@ -8,6 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 action bank: TUpdateAuditForm updates the file's audit steps from a step template (.xtg); the file is saved first.</summary>
+    [Collection("Licence")]
     public class UpdateAudit001Tests
     {
         class Answers : IMEPMessages
