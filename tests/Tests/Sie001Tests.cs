@@ -1,17 +1,61 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Borland.Vcl;
+using CompDataUnit;
+using CYVEVIAMessagesUnit;
 using SieExportUnit;
+using SieImportUnit;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>001 SIE: the company's balances exported (TSieExport.Export).</summary>
+    /// <summary>001 SIE: the company's balances exported (TSieExport.Export) and a SIE file imported into the audit file (TSieFileReader.Import).</summary>
     [Collection("Licence")]
     public class Sie001Tests
     {
+        /// <summary>Records the questions asked and answers each with Cancel, as the user closing the box.</summary>
+        class Asked : IMEPMessages
+        {
+            public readonly List<int> Codes = new List<int>();
+            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
+            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
+        }
+
+        internal static string SieFile(string orgNo, string name)
+        {
+            string f = Audit001.Temp("bok.se");
+            File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
+                "#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
+                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n", Encoding.ASCII);
+            return f;
+        }
+
+        internal static bool Import(string file, IMEPMessages answers = null)
+        {
+            TMEPMessages.SetInterface(answers);
+            TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the import options are accepted
+            try { return TSieFileReader.Import(Audit001.App.ActiveStorageUnit, TSieImportType.sitDefault, file); }
+            finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
+        }
+
         [Fact]
         public void ExportIsDroppedWhenTheFileDialogIsCancelled()
         {
             var s = Audit001.NewFile();
             Assert.False(TSieExport.Export(s));
+        }
+
+        [Fact]
+        public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
+        {
+            var s = Audit001.NewFile();
+            TCompData.SetFirmName(s, "Annat AB");
+            TCompData.SetCompanyIdNo(s, "111111-2222");
+            var asked = new Asked();
+            Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
+            Assert.Contains(1381, asked.Codes);
+            Assert.Equal("Annat AB", TCompData.GetFirmName(s));
         }
     }
 }

@@ -51,7 +51,8 @@ namespace SieReaderTypesUnit
     public enum TSetOfSieTypes : byte {
         stSieType1 = 1, stSieType2 = 2, stSieType3 = 4, stSieType4E = 8, stSieType4I = 16,
         // 001's names (TSieFileReader) for the contents a full import expects (objects, projects, currencies): every SIE type
-        stObject = stSieType1 | stSieType2 | stSieType3 | stSieType4E | stSieType4I, stProject = stObject, stJournalEntryCurrencyAndQuantity = stObject, stCurrencyExchangeRate = stObject
+        // an export holds (4E; a reader expects 4E or 4I, not both)
+        stObject = stSieType1 | stSieType2 | stSieType3 | stSieType4E, stProject = stObject, stJournalEntryCurrencyAndQuantity = stObject, stCurrencyExchangeRate = stObject
     }
 
     /// <summary>
