@@ -40,6 +40,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ExportWritesTheCompanyAndItsYearToTheChosenFile()
+        {
+            var s = Audit001.NewFile();
+            TCompData.SetFirmName(s, "Test AB");
+            TCompData.SetCompanyIdNo(s, "556677-8899");
+            TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            string file = Audit001.Temp("export.se");
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
+            try { Assert.True(TSieExport.Export(s)); }
+            finally { TCommonDialog.ExecuteHook = null; }
+            string text = File.ReadAllText(file, Encoding.ASCII);
+            Assert.Contains("#ORGNR\t\t556677-8899", text); // the writer's field separator
+            Assert.Contains("Test AB", text);
+            Assert.Contains("20231231", text);
+        }
+
+        [Fact]
         public void ExportIsDroppedWhenTheFileDialogIsCancelled()
         {
             var s = Audit001.NewFile();
