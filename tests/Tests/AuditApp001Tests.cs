@@ -20,21 +20,6 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 [Collection("Licence")]
 public class AuditApp001Tests : IDisposable
 {
-    // The shell's main form and navigation view, as 073 gives them
-    class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
-    {
-        public List<string> Events = new List<string>();
-        public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
-        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
-        public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
-        public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
-        public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
-        public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
-        public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
-        public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
-        public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
-    }
-
     class Said : IMEPMessages
     {
         public List<int> Codes = new List<int>(); public TAskMsgResult Answer;
@@ -49,7 +34,7 @@ public class AuditApp001Tests : IDisposable
     }
 
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    static readonly MainForm Form = new MainForm();
+    static readonly Host001.MainForm Form = Host001.Form;
     static readonly Said Msgs = new Said();
     static TAuditApp app;
     CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
@@ -66,7 +51,6 @@ public class AuditApp001Tests : IDisposable
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
         app = Host001.Start();
-        Global.NewMainForm = Form;
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);

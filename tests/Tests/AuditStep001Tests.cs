@@ -23,7 +23,7 @@ namespace Tests
         [Fact]
         public void SwedishStepBankFillsAnEmptyTemplateLoadedIntoTheFile()
         {
-            var s = File001.NewFile();
+            var s = Audit001.NewFile();
             TAuditStepHandler.LoadTemplateStream(s, Template());
             TPostMd area = TAuditStepHandler.FindAuditPostModel(s, "10");
             Assert.NotNull(area);
@@ -34,7 +34,7 @@ namespace Tests
         [Fact]
         public void StepBankIsNotAddedTwiceToAFilledTemplate()
         {
-            var s = File001.NewFile();
+            var s = Audit001.NewFile();
             TAuditStepHandler.LoadTemplateStream(s, Template());
             int areas = TAuditStepHandler.FindAuditPostList(s).ModelCount(), steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10").ModelCount();
             AuditStepStructureBaseUnit.TAuditStepStructureHandler.AddAuditStepStructure(s);
@@ -45,7 +45,7 @@ namespace Tests
         [Fact]
         public void NorwegianAndUnknownLanguagesAddNoStepsOutsideTheIde()
         {
-            var s = File001.NewFile();
+            var s = Audit001.NewFile();
             var t = new TModelManager(null);
             t.LoadFromStream("", Template());
             MvUtilsUnit.TMvUtil.AddModel(s, "/root/years[1]/", t.GetAndRemoveModel()); // the template without the Swedish bank

@@ -37,8 +37,8 @@ namespace Tests
         /// <summary>A closing-of-books file as the Bokslut program writes it, with one entry.</summary>
         static string Bokslut(string entryType, string text)
         {
-            File001.Started();
-            string file = File001.Temp("Kund.bks");
+            Host001.Start();
+            string file = Audit001.Temp("Kund.bks");
             var writers = new TInterfaceList();
             writers.Add(new Entry(entryType, text));
             StorageManagerUnit.TStorageManager.SaveFile(writers, new TStorageMetaData(), file, null, null);

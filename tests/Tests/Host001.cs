@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -16,7 +17,24 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 /// </summary>
 static class Host001
 {
-    class Host : TAuditApp { }
+    class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; } // 073's AuditApp builds its main window here
+
+    /// <summary>The shell's main form and navigation view, as 073 gives them (its own is WPF): draws nothing, records the analytics events.</summary>
+    internal class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
+    {
+        public List<string> Events = new List<string>();
+        public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
+        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
+        public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
+        public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
+        public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
+        public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
+        public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
+        public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
+        public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);
+    }
+
+    internal static readonly MainForm Form = new MainForm();
 
     static string Root([CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", ".."));
 
@@ -41,17 +59,20 @@ static class Host001
         if (!File.Exists(dir + "AptaTestQuestions.xml")) { var q = new Borland.Vcl.TMemoryStream(); new AptaTestTypesUnit.TAptaTestQueries().SaveToStream(q, false); q.SaveToFile(dir + "AptaTestQuestions.xml"); }
         if (!File.Exists(dir + "Default.dts"))
             DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
-        if (!File.Exists(Path.GetDirectoryName(Borland.Vcl.Units.Forms.Application.ExeName) + "/KeyRatioResourceStrings:rsDefaultFileName"))
+        string exeDir = Borland.Vcl.Units.SysUtils.ExtractFilePath(Borland.Vcl.Units.Forms.Application.ExeName); // beside the program
+        if (!File.Exists(exeDir + "KeyRatioResourceStrings:rsDefaultFileName"))
         {   // the key ratios' default definitions (an empty set) in their password zip beside the program
             var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
             zip.Password = "KeyRatio";
-            zip.Open(Path.GetDirectoryName(Borland.Vcl.Units.Forms.Application.ExeName) + "/KeyRatioResourceStrings:rsDefaultFileName", false);
+            zip.Open(exeDir + "KeyRatioResourceStrings:rsDefaultFileName", false);
             zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<KeyRatioDefault Version=\"1\"></KeyRatioDefault>")), "default.xml");
             zip.Close();
         }
+        if (!File.Exists(exeDir + "Budget.xml")) File.WriteAllText(exeDir + "Budget.xml", "<budget><metadata/></budget>"); // the assignment's budget rows (none)
         if (Global.AuditApp?.NavigatorList != null) return Global.AuditApp;
         AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new WeltaTix.Classes.ReportsSve());
+        DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory));
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Classes.TaServices());
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
         var app = new Host { Cnv = new AuditConversionSveUnit.TAuditConversionSve() };

@@ -15,7 +15,7 @@ namespace Tests
         /// <summary>A file whose assignment entry lists Anna Berg and Erik Ek (the grid as the assignment entry builds it).</summary>
         static AuditStorageUnit.TAuditStorageUnit FileWithStaff()
         {
-            var s = File001.NewFile();
+            var s = Audit001.NewFile();
             var entry = MvUtilsUnit.TMvUtil.GetGroupModel(s, "/root/years[1]/", "fundamentaldata", true).AddModel(new MvModelUnit.TMd("AssignmentEntry"), true);
             var grid = (MvModelUnit.TGridMd)entry.AddModel(TMvAssignmentEntryModel.AssignmentGridModelFactory(entry, "assignmentstaff-model-endless"), true);
             foreach (var (first, last) in new[] { ("Anna", "Berg"), ("Erik", "Ek") })
@@ -63,8 +63,8 @@ namespace Tests
         [Fact]
         public void MergeListOffersTheOtherCopiesOfTheSameShare()
         {
-            var s = File001.NewFile();
-            string dir = Path.GetDirectoryName(File001.Temp("x"));
+            var s = Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x"));
             s.FileName = Path.Combine(dir, "Kund.wka");
             s.AccessManager.OriginalFileName = "Kund.wka";
             s.AccessManager.ShareGuid = "{share-1}";
@@ -84,8 +84,8 @@ namespace Tests
         [Fact]
         public void FileListShowsTheSaveFoldersAuditFiles_WithoutCheckOutInThisBuild()
         {
-            File001.NewFile();
-            string dir = Path.GetDirectoryName(File001.Temp("x"));
+            Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x"));
             Shared(Path.Combine(dir, "Kund.wka"), "");
             File.WriteAllText(Path.Combine(dir, "Kund.txt"), "");
             OptionsUnit.TOptions.GetInstance().SetSavePath(dir);

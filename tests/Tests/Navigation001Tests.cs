@@ -1,10 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using BaseAppStorageUnit;
-using Borland.Delphi;
-using ISieImportControlServiceUnit;
-using SieModelUnit;
 using AuditStorageUnit;
 using MvModelUnit;
 using MvNavigationTreeUnit;
@@ -21,7 +16,6 @@ namespace Tests
         internal static TAuditStorageUnit NewFile()
         {
             Host001.Start();
-            AuditAppUnit.Units.AuditAppUnit.NewMainForm = null;
             if (App.ActiveStorageUnit != null) App.DeleteAll(false);
             var s = App.ForceActiveStorageUnit;
             s.KeyRatioManager.LoadDefaultKeyRatio(false, -1); // as reading the installation's file template does
@@ -38,7 +32,7 @@ namespace Tests
         }
     }
 
-    /// <summary>001 navigation: the country's tree of audit documents (TBaseCountrySpecific.TreeFactory/Create*Data), opening a document (TMvFormItemMd.Execute).</summary>
+    /// <summary>001 navigation: the country's tree of audit documents (TBaseCountrySpecific.TreeFactory/Create*Data).</summary>
     [Collection("Licence")]
     public class Navigation001Tests
     {

@@ -12,10 +12,10 @@ namespace Tests
     {
         static AuditStorageUnit.TAuditStorageUnit FileWithCompany()
         {
-            var s = File001.NewFile();
-            File001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
+            var s = Audit001.NewFile();
+            Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
             CompDataUnit.TCompData.SetFirmName(s, "Kund AB");
-            s.FileName = File001.Temp("Kund.wka");
+            s.FileName = Audit001.Temp("Kund.wka");
             ReReportUnit.TReReport.GetInstance(); // the program's report, with its export filters
             return s;
         }
@@ -25,7 +25,7 @@ namespace Tests
             // the save dialog answers with the proposed name in the proposed folder, or is cancelled
             TCommonDialog.ExecuteHook = d => { var o = (TOpenDialog)d; o.FileName = Path.Combine(o.InitialDir, o.FileName); return save; };
             var tree = new PrintTreeUnit.TPrintTreeRoot(); // the print tree with the company data (the whole tree: see the report)
-            tree.Add(File001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FactoryPrintNode());
+            tree.Add(Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FactoryPrintNode());
             try { TPrintDlgForm.CreateFullDokPDF(s, tree, false); }
             finally { TCommonDialog.ExecuteHook = null; }
         }

@@ -21,9 +21,9 @@ namespace Tests
         [Fact]
         public void DemoCannotSaveTheFileFirst_SoTheActionBankIsNotOpened()
         {
-            var s = File001.NewFile();
+            var s = Audit001.NewFile();
             TAuditStepHandler.LoadTemplateStream(s, AuditStep001Tests.Template());
-            s.FileName = File001.Temp("Kund.wka");
+            s.FileName = Audit001.Temp("Kund.wka");
             int shown = 0;
             var answers = new Answers();
             TMEPMessages.SetInterface(answers);
