@@ -75,6 +75,7 @@ static class Host001
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory));
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Classes.TaServices());
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
+        NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
         var app = new Host { Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
         Global.AuditApp = app;
         app.Init();

@@ -1,9 +1,13 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using AMUtilitiesUnit;
+using Borland.Delphi;
 using Borland.Vcl;
 using CompDataUnit;
 using CYVEVIAMessagesUnit;
+using ISieImportControlServiceUnit;
+using ServiceProviderUnit;
 using SieExportUnit;
 using SieImportUnit;
 using Xunit;
@@ -22,11 +26,18 @@ namespace Tests
             public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
         }
 
+        /// <summary>073's import service with its summary window (WPF, which Mono lacks) played by the test: it keeps what the window would list.</summary>
+        class Summary : WeltaTix.Modules.Imports.Sie.SieImportControl, ISieImportControlService
+        {
+            public List<TSieImportError> Shown;
+            void ISieImportControlService.ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<TSieImportError> errors, string f, List<IJournalImportInfo> v) => Shown = errors;
+        }
+
         internal static string SieFile(string orgNo, string name)
         {
             string f = Audit001.Temp("bok.se");
             File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
-                "#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
+                "#KPTYP BAS96\r\n#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
                 "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n", Encoding.ASCII);
             return f;
         }
@@ -61,6 +72,22 @@ namespace Tests
         {
             var s = Audit001.NewFile();
             Assert.False(TSieExport.Export(s));
+        }
+
+        [Fact]
+        public void ImportFillsTheNewFileWithTheCompanyAndItsClosingBalances()
+        {
+            var s = Audit001.NewFile();
+            var summary = new Summary();
+            TServiceProvider.GetInstance().RegisterServices(summary);
+            try { Assert.True(Import(SieFile("556677-8899", "Test AB"))); }
+            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Assert.Empty(summary.Shown); // the file's balances agree
+            Assert.Equal("Test AB", TCompData.GetFirmName(s));
+            var am = s.AccountsManager;
+            var year = TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am);
+            Assert.Equal((Currency)6000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Closing);
+            Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
         }
 
         [Fact]
