@@ -51,7 +51,6 @@ public class AuditApp001Tests : IDisposable
         TMEPMessages.SetInterface(Msgs);
         Msgs.Answer = TAskMsgResult.Cancel; // e.g. "are other copies running under this name?" (a marker left by an ended run)
         app = Host001.Start();
-        NavigationViewInterface.TNavigationViewServices.NavigationView = Form;
         app.DeleteAll(false);
         app.DeleteAutoStoreFiles(false);
         Msgs.Codes.Clear(); Form.Events.Clear();
@@ -72,6 +71,20 @@ public class AuditApp001Tests : IDisposable
         a.DeleteAll(true);
         Assert.Null(a.ActiveStorageUnit);
         Assert.True(Form.ShowStartPage);
+    }
+
+    [Fact]
+    public void NewDocument_IsMadeFromTheInstallationsTemplates_WhenTheUserClosesTheGuide()
+    {
+        var a = App();
+        Assert.True(a.NewAppDocument()); // the template guide (no body in the repository) is closed without choices
+        var s = a.ActiveStorageUnit;
+        Assert.Equal("StdAuditTemplateIsa.dat", s.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdAuditStepTemplateFileName));
+        Assert.NotNull(MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(s, "10")); // the country's step bank filled the template
+        Assert.True(s.AccountRowModelManager.IsTemplateLoaded()); // AB_20xx.arm
+        Assert.False(Form.ShowStartPage);
+        Assert.Contains("TemplateGuide_NewATG:", Form.Events[0]);
+        Assert.Contains("NewDocument:", Form.Events[1]);
     }
 
     [Fact]

@@ -9,11 +9,12 @@ namespace Tests
     [Collection("Licence")]
     public class AuditStep001Tests
     {
-        /// <summary>An empty step template (no areas yet), written as the model manager writes it.</summary>
+        /// <summary>An empty step template (no areas yet, the law its file names), written as the model manager writes it.</summary>
         internal static TStream Template()
         {
             var t = new TMd("audit-template");
             foreach (var id in new[] { "metadata", "post-type-list", "audit-programme-list" }) t.AddModel(new TMd(id), true);
+            t.GetModel(0).AddModel(new TStrMd("law-type", ""), true);
             var s = new TMemoryStream();
             new TModelManager(null).SaveModel(t, "", s, null);
             s.Position = 0;

@@ -68,6 +68,33 @@ static class Host001
             zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<KeyRatioDefault Version=\"1\"></KeyRatioDefault>")), "default.xml");
             zip.Close();
         }
+        if (!File.Exists(dir + "WWSystem.004"))
+        {   // the country's document-template archive: its metadata, no templates
+            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
+            zip.Open(dir + "WWSystem.004", false);
+            zip.Zip(new MemoryStream(System.Text.Encoding.ASCII.GetBytes("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><group-template><metadata file-version=\"1\" version=\"2019.4\">" +
+                "<name>WWSystem</name><description>WWSystem</description><state>system</state><template-type>AuditDocumentTemplate</template-type></metadata><languages/></group-template>")), "metadata.xml");
+            zip.Close();
+        }
+        if (!File.Exists(dir + "AB_20xx.arm"))
+        {   // the default row template: an income statement and a balance sheet without rows, as the row manager saves a template
+            var rows = new AccountRowModelManagerUnit.TAccountRowModelManager();
+            var arm = new TemplateFileUnit.TTemplateFile(dir + "AB_20xx.arm", TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
+            arm.Metadata.Name = "AB_20xx";
+            foreach (var part in new[] { "IncomeStatement", "BalanceSheet" })
+            {
+                var data = new Borland.Vcl.TMemoryStream();
+                var manager = rows.InsertRowManager(part == "IncomeStatement" ? AccountRowModelManagerUnit.TAccountRowModelManager.IncomeStatementId : AccountRowModelManagerUnit.TAccountRowModelManager.BalanceSheetId);
+                manager.DefaultSettingsXml = "<default-visual-settings/>"; // no visual settings of its own
+                manager.SaveAsTemplate(data);
+                arm.AddDataStream(part + ".xml", data);
+            }
+            arm.WriteMetadata();
+            arm.Free();
+        }
+        if (!File.Exists(exeDir + "StdAuditTemplateIsa.dat")) // the country's audit-step template, as the template handler saves one
+            TemplatesUnit.TTemplateHandler.SaveTemplate(TemplatesUnit.TTemplateHandler.hj.bop, exeDir + "StdAuditTemplateIsa.dat",
+                new TemplatesUnit.TTemplateMetaDataRec { Name = "StdAuditTemplateIsa", TemplateType = TemplatesUnit.TTemplate.tpAuditStepTemplate, LawOfTemplate = "" }, Tests.AuditStep001Tests.Template());
         if (!File.Exists(exeDir + "Budget.xml")) File.WriteAllText(exeDir + "Budget.xml", "<budget><metadata/></budget>"); // the assignment's budget rows (none)
         if (Global.AuditApp?.NavigatorList != null) return Global.AuditApp;
         AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
@@ -75,8 +102,10 @@ static class Host001
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory));
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Classes.TaServices());
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
-        NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
+        MvModelUnit.TModelManager.ReadMdFilter = new WeltaTix.Classes.ReadMvClassFilter(); // as 073's init(), with its own (internal) template functions
+        AuditWpTemplateFunctionsUnit.TWpTemplateFunctions.Init((AuditWpTemplateFunctionsUnit.IWpTemplateFunctions)Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.TemplateFunctions"), true));
         var app = new Host { Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
+        NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
         Global.AuditApp = app;
         app.Init();
         return app;
