@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using AMUtilitiesUnit;
 using Borland.Delphi;
 using Borland.Vcl;
@@ -48,6 +51,29 @@ namespace Tests
             TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the import options are accepted
             try { return TSieFileReader.Import(Audit001.App.ActiveStorageUnit, TSieImportType.sitDefault, file); }
             finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
+        }
+
+        /// <summary>Import as the user who answers AuditMessageDlg's WinForms message boxes: a timer on the import's thread
+        /// closes the open (modal) box and keeps its caption and text (Mono's MessageBoxForm.msgbox_text); a box left open fails the
+        /// test after 30 s instead of blocking the run (the import's thread is a background one).</summary>
+        static bool ImportAnswering(string file, List<string> shown)
+        {
+            bool result = false; System.Exception error = null;
+            var t = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (o, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                        if (f.Modal) { shown.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.Close(); }
+                };
+                timer.Start();
+                try { result = Import(file); } catch (System.Exception x) { error = x; } finally { timer.Dispose(); }
+            }) { IsBackground = true };
+            t.Start();
+            Assert.True(t.Join(30000), "a message box was left open");
+            if (error != null) throw new System.Exception("import failed", error);
+            return result;
         }
 
         [Fact]
@@ -100,6 +126,36 @@ namespace Tests
             Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
             Assert.Contains(1381, asked.Codes);
             Assert.Equal("Annat AB", TCompData.GetFirmName(s));
+        }
+
+        /// <summary>The reader's um00003 (not a SIE file) is critical: shown as an error, then IsAllowedToUse() is false and the import stops.</summary>
+        [Fact]
+        public void ImportOfAFileThatIsNotSieShowsTheReadersErrorAndStops()
+        {
+            var s = Audit001.NewFile();
+            TCompData.SetFirmName(s, "Annat AB");
+            string file = Audit001.Temp("bok.se");
+            File.WriteAllText(file, "Not a SIE file\r\n");
+            var shown = new List<string>();
+            Assert.False(ImportAnswering(file, shown));
+            Assert.Equal(new[] { "Fel: " + SieStringsUnit.Units.SieStringsUnit.smcFileIsNotASieFileStr }, shown);
+            Assert.Equal("Annat AB", TCompData.GetFirmName(s));
+        }
+
+        /// <summary>The reader's um00050 (too long account number) is not critical: shown as a warning, the import goes on.</summary>
+        [Fact]
+        public void ImportGoesOnAfterTheReadersWarning()
+        {
+            var s = Audit001.NewFile();
+            string file = SieFile("556677-8899", "Test AB");
+            File.AppendAllText(file, "#KONTO 19301234567 \"Lang\"\r\n");
+            var summary = new Summary();
+            TServiceProvider.GetInstance().RegisterServices(summary);
+            var shown = new List<string>();
+            try { Assert.True(ImportAnswering(file, shown)); }
+            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Assert.Equal(new[] { "Varning: " + SieStringsUnit.Units.SieStringsUnit.smcTooLongAccountNumbersExistStr }, shown);
+            Assert.Equal("Test AB", TCompData.GetFirmName(s));
         }
     }
 }
