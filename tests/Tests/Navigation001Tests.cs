@@ -85,6 +85,24 @@ namespace Tests
             Assert.Contains("TNoSuchModel", e.Message);
         }
 
+        static System.Collections.Generic.IEnumerable<TMvFormItemMd> FormItems(TMd md) => Enumerable.Range(0, md.ModelCount()).Select(md.GetModel).SelectMany(m => (m is TMvFormItemMd f ? new[] { f } : new TMvFormItemMd[0]).Concat(FormItems(m)));
+
+        /// <summary>Each document of the three trees finds its model's address through its class reference's group and form id
+        /// (TMvFormItemMd.GetMvAddress); left out: what the first commit names no form id for (the independence pages TAI_*, the
+        /// relation letter) and the Danish and Norwegian audit reports, which it registers no form for.</summary>
+        [Fact]
+        public void EveryDocumentOfTheTreesGivesItsModelAddress()
+        {
+            var s = Audit001.NewFile();
+            TItemMd dan = new CountrySpecificDanUnit.TDanCountrySpecific(s).TreeFactory();
+            string[] open = { "TMvRelationLetterModel", "TMvAuditReportDanModel", "TMvAuditReportNorModel" };
+            var items = new[] { s.GetTreeModel(true), dan, new CountrySpecificNorUnit.TNorCountrySpecific(s).TreeFactory() }.SelectMany(FormItems)
+                .Where(f => !f.AuditFormMdStr.StartsWith("TAI_") && !open.Contains(f.AuditFormMdStr)).ToList();
+            Assert.True(items.Count > 100);
+            Assert.All(items, f => Assert.StartsWith("/root/years[1]/", f.GetMvAddress()));
+            Assert.Equal("/root/years[1]/summary-review/followup", TMvFormItemMd.FindFormItemMd(nameof(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel), dan).GetMvAddress());
+        }
+
         [Fact]
         public void StoredAmountsOfDocumentationReadBackAndUnknownNamesAreDropped()
         {
