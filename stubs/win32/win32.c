@@ -477,7 +477,7 @@ static void pdfFree(void)
 
 void NewPdfFile(const char *fileName, BOOL autoLaunch) { (void)autoLaunch; pdfFree(); pdfName = path(fileName); }
 BOOL IsPdfDocumentAssigned(void) { return pdfName != NULL; }
-BOOL IsPdfDocumentPrinting(void) { return 0; }
+BOOL IsPdfDocumentPrinting(void) { return pdfName != NULL; } /* an open document takes the pages of every report printed into it */
 int GetCurrentPdfPageIndex(void) { return pdfCount; }
 void AbortPdf(void) { pdfFree(); }
 void SetAttachmentOptions(BOOL c, BOOL e, BOOL b, const char *p1, const char *p2, const char *p3, const char *country)

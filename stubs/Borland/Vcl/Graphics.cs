@@ -1,6 +1,7 @@
 // Stand-in for VCL.NET's Graphics unit (Borland.Vcl.Graphics): TColor and the clXxx colours, TFont, TBrush,
 // TPen, TCanvas, TGraphic, TBitmap, TIcon, TPicture. Plain holders: nothing is drawn; text is measured
-// with a fixed character cell (TextWidth = 7 per character, TextHeight = 13).
+// with a fixed character cell (TextWidth = 7 per character, TextHeight = 13). A metafile keeps the text drawn on
+// its canvas, one line for each TextOut, and saves it as its records (UTF-8 lines).
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -101,7 +102,8 @@ namespace Borland.Vcl
     public void Arc(int X1, int Y1, int X2, int Y2, int X3, int Y3, int X4, int Y4) { }
     public void Polygon(TPoint[] Points) { }
     public void Polyline(TPoint[] Points) { }
-    public void TextOut(int X, int Y, string Text) { PenPos = new TPoint(X + TextWidth(Text), Y); }
+    internal System.Text.StringBuilder Records; // a metafile canvas's records
+    public void TextOut(int X, int Y, string Text) { Records?.Append(Text).Append('\n'); PenPos = new TPoint(X + TextWidth(Text), Y); }
     public void TextRect(TRect Rect, int X, int Y, string Text) { }
     public void TextRect(ref TRect Rect, ref string Text, TTextFormat TextFormat) { }
     public int TextWidth(string Text) { return (Text ?? "").Length * CharWidth(); }
@@ -161,7 +163,7 @@ namespace Borland.Vcl
   }
 
   /// <summary>Canvas drawing into a metafile (used by the report engine to measure text).</summary>
-  public class TMetafileCanvas : TCanvas { public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice, string CreatedBy = "", string Description = "", IntPtr Reserved = default(IntPtr)) { } }
+  public class TMetafileCanvas : TCanvas { public TMetafileCanvas(TMetafile AMetafile, IntPtr ReferenceDevice, string CreatedBy = "", string Description = "", IntPtr Reserved = default(IntPtr)) { Records = AMetafile.Records; } }
   /// <summary>The colour constants as the TColors class names them.</summary>
   public static class TColors { public const TColor clGray = TColor.clGray, clYellow = TColor.clYellow, clPurple = TColor.clPurple, clBlack = TColor.clBlack, clWindow = TColor.clWindow; }
   public class TMetafile : TGraphic
@@ -169,6 +171,8 @@ namespace Borland.Vcl
     public bool Enhanced = true; public int Inch = 96, MMWidth, MMHeight;
     public IntPtr Handle = IntPtr.Zero;
     public void SetSize(int AWidth, int AHeight) { Width = AWidth; Height = AHeight; }
+    internal readonly System.Text.StringBuilder Records = new System.Text.StringBuilder();
+    public override void SaveToStream(Stream Stream) { var b = System.Text.Encoding.UTF8.GetBytes(Records.ToString()); Stream.Write(b, 0, b.Length); }
   }
 
   public class TPicture : TPersistent
