@@ -68,6 +68,14 @@ static class Host001
             zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<KeyRatioDefault Version=\"1\"></KeyRatioDefault>")), "default.xml");
             zip.Close();
         }
+        if (!File.Exists(exeDir + "ReportsLables.dat"))
+        {   // the printouts' headings in their password zip beside the program: the planning meeting's two, blank
+            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
+            zip.Password = "ReportL";
+            zip.Open(exeDir + "ReportsLables.dat", false);
+            zip.Zip(new MemoryStream(new byte[] { 13, 10, 13, 10 }), "Preparationmeeting.txt");
+            zip.Close();
+        }
         if (!File.Exists(dir + "WWSystem.004"))
         {   // the country's document-template archive: its metadata, no templates
             var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
@@ -108,6 +116,13 @@ static class Host001
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
         Global.AuditApp = app;
         app.Init();
+        if (!File.Exists(dir + "PreparationMeeting.xcl"))
+        {   // the planning meeting's checklist, as the checklist editor saves a new one (stamped with the program's version): no questions
+            var editor = new GenericCheckListEditorFormUnit.TGenericCheckListEditorForm(null);
+            editor.NewButtonClick(null);
+            Borland.Vcl.TCommonDialog.ExecuteHook = d => { ((Borland.Vcl.TOpenDialog)d).FileName = dir + "PreparationMeeting.xcl"; return true; };
+            try { editor.SaveButtonClick(null); } finally { Borland.Vcl.TCommonDialog.ExecuteHook = null; }
+        }
         return app;
     }
 }

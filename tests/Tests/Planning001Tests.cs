@@ -1,0 +1,32 @@
+using System.IO;
+using CyveviaSystemTypes;
+using MvModelUnit;
+using MvPlanningUnit;
+using PdfExportSettingsUnit;
+using PdfGeneratorUnit;
+using ReportGeneratorManagerUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 planning: a planning document of the Swedish file (the planning meeting, whose checklist is the installation's
+    /// PreparationMeeting.xcl) opened, changed and sent to PDF as 073's SendToPdfCommand sends the open document.</summary>
+    [Collection("Licence")]
+    public class Planning001Tests
+    {
+        [Fact]
+        public void PlanningMeetingOpensWithItsChecklistAndItsPdfShowsTheChangedNote()
+        {
+            var s = Audit001.NewFile();
+            var md = (TMvPreparationMeetingModel)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded();
+            Assert.Equal(0, ((TGridMd)((TMd)md.FindModel("significant-checklist")).FindModel("checklist")).RowCount()); // the template has no questions
+            ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
+            ReReportUnit.TReReport.GetInstance(); // the program's report, with its export filters
+            string pdf = Audit001.Temp("Planering.pdf");
+            var m = TReportGeneratorManager.GetInstance();
+            Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));
+            try { md.Print(s, TReportBehaviour.rbPrint, 1); } finally { m.EndExportJob(); }
+            Assert.Contains("(Inventory count on 31 December)", File.ReadAllText(pdf));
+        }
+    }
+}
