@@ -178,6 +178,7 @@ namespace Borland.Vcl
     public static void Updating(Component Self) => SetState(Self, TComponentState.csUpdating, true);
     public static void Updated(Component Self) => SetState(Self, TComponentState.csUpdating, false);
     public static void Loaded(Component Self) => SetState(Self, TComponentState.csLoading, false);
+    internal static void Loading(Component Self) => SetState(Self, TComponentState.csLoading, true);
     public static void Destroying(Component Self) => Destroying(Self, false);
     static void Destroying(Component Self, bool disposed)
     {

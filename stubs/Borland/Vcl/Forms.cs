@@ -2,7 +2,8 @@
 // TScrollingWinControl, TScrollBox, TApplication, TScreen, TMouse. Plain: nothing is shown. The .dfm layouts
 // are not in the repository, so a form or frame creates each public control field its class declares
 // (owner and parent the form, named as the field) and binds the handlers that follow the IDE's naming
-// (OKButtonClick -> OKButton.OnClick, FormCreate -> OnCreate). ShowModal returns the ModalResult that
+// (OKButtonClick -> OKButton.OnClick, FormCreate -> OnCreate); a .dfm text the product ships (resource "TClass.dfm") gives
+// the properties it holds. ShowModal returns the ModalResult that
 // code set (or the test hook's work set), else mrCancel.
 using System;
 using System.Collections.Generic;
@@ -75,9 +76,40 @@ namespace Borland.Vcl
           }
           f.SetValue(this, c); made.Add(c);
         }
+      ReadDfm(made);
       foreach (var c in made) BindHandlers(c, c.Name);
       BindHandlers(this, selfPrefix);
       foreach (var c in made) c.Loaded();
+    }
+
+    /// <summary>Reads what the class's .dfm text holds (a resource named "TClassName.dfm", where the product has one) as VCL's
+    /// reader does: each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler).</summary>
+    void ReadDfm(List<TComponent> made)
+    {
+      var st = GetType().Assembly.GetManifestResourceStream(GetType().Name + ".dfm");
+      if (st == null) return;
+      foreach (var c in made) TComponentHelper.Loading(c); // until Loaded
+      var objects = new Stack<object>();
+      using (var r = new System.IO.StreamReader(st))
+        for (string l; (l = r.ReadLine()) != null;)
+        {
+          l = l.Trim(); int eq = l.IndexOf(" = ");
+          if (l.StartsWith("object ") || l.StartsWith("inherited ")) objects.Push(objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim()));
+          else if (l == "end") objects.Pop();
+          else if (eq > 0 && objects.Count > 0 && objects.Peek() != null) SetDfmProperty(objects.Peek(), l.Substring(0, eq), l.Substring(eq + 3));
+        }
+    }
+
+    void SetDfmProperty(object c, string name, string v)
+    {
+      PropertyInfo p = null; FieldInfo f = null; const BindingFlags own = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+      for (var ty = c.GetType(); ty != null && p == null && f == null; ty = ty.BaseType) { p = ty.GetProperty(name, own); f = p == null ? ty.GetField(name, own) : null; }
+      var t = p != null ? p.PropertyType : f?.FieldType;
+      if (t == null) return;
+      object val = v.StartsWith("'") ? v.Substring(1, v.Length - 2).Replace("''", "'")
+        : typeof(Delegate).IsAssignableFrom(t) ? Delegate.CreateDelegate(t, this, v)
+        : t == typeof(bool) ? v == "True" : t.IsEnum ? Enum.Parse(t, v) : Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture);
+      if (p != null) p.SetValue(c, val, null); else f.SetValue(c, val);
     }
 
     void BindHandlers(object target, string prefix)
