@@ -5,7 +5,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using CYVEVIAMessagesUnit;
 using MvCompanyDescriptionUnit;
-using MvModelUnit;
 using Xunit;
 
 namespace Tests
