@@ -116,13 +116,23 @@ static class Host001
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
         Global.AuditApp = app;
         app.Init();
-        if (!File.Exists(dir + "PreparationMeeting.xcl"))
-        {   // the planning meeting's checklist, as the checklist editor saves a new one (stamped with the program's version): no questions
-            var editor = new GenericCheckListEditorFormUnit.TGenericCheckListEditorForm(null);
-            editor.NewButtonClick(null);
-            Borland.Vcl.TCommonDialog.ExecuteHook = d => { ((Borland.Vcl.TOpenDialog)d).FileName = dir + "PreparationMeeting.xcl"; return true; };
-            try { editor.SaveButtonClick(null); } finally { Borland.Vcl.TCommonDialog.ExecuteHook = null; }
-        }
+        // the documents' checklists, as the checklist editors save a new one (stamped with the program's version): no questions.
+        // The IT-system description reads the older editor's lists (TMvCheckListModel), the others the generic editor's
+        // (GenericCheckListFrame; the assignment entry's extent list reads the same id/menu/caption items)
+        foreach (string name in new[] { "PreparationMeeting", "AssignmentEntry", "it-environment-evaluation", "it-environment-observation", "administration-check-list", "money-laundering",
+            "evaluation-of-irregularity-and-errors", "related-party", "service-organization", "using-other-experts-work", "event-after-the-balance-sheet-date",
+            "going-on-concern", "written-statement-from-the-board-of-directors", "assesm-head", "assesm", "accounting-note", "note", "cashflow", "koncern",
+            "contingent-liabilities-and-collaterals-provided", "reviewing-audit-summery", "information-system" })
+            if (!File.Exists(dir + name + ".xcl"))
+            {
+                Borland.Vcl.TCommonDialog.ExecuteHook = d => { ((Borland.Vcl.TOpenDialog)d).FileName = dir + name + ".xcl"; return true; };
+                try
+                {
+                    if (name == "information-system") { var old = new CheckListEditorFormUnit.TCheckListEditorForm(null); old.NewButtonClick(null); old.SaveButtonClick(null); }
+                    else { var editor = new GenericCheckListEditorFormUnit.TGenericCheckListEditorForm(null); editor.NewButtonClick(null); editor.SaveButtonClick(null); }
+                }
+                finally { Borland.Vcl.TCommonDialog.ExecuteHook = null; }
+            }
         return app;
     }
 }

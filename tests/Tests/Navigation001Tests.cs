@@ -103,6 +103,17 @@ namespace Tests
             Assert.Equal("/root/years[1]/summary-review/followup", TMvFormItemMd.FindFormItemMd(nameof(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel), dan).GetMvAddress());
         }
 
+        /// <summary>Every document of the Swedish tree opens (its model made, its checklist read from the installation's .xcl);
+        /// left out: the independence pages TAI_* and the relation letter, whose class references have no form id in the first commit.</summary>
+        [Fact]
+        public void EveryDocumentOfTheSwedishTreeOpens()
+        {
+            var s = Audit001.NewFile();
+            var items = FormItems(s.GetTreeModel(true)).Where(f => !f.AuditFormMdStr.StartsWith("TAI_") && f.AuditFormMdStr != "TMvRelationLetterModel").ToList();
+            Assert.True(items.Count > 100);
+            Assert.All(items, f => Assert.NotNull(f.FormDataNeeded()));
+        }
+
         [Fact]
         public void StoredAmountsOfDocumentationReadBackAndUnknownNamesAreDropped()
         {
