@@ -15,8 +15,6 @@ namespace Tests
         public void ImportedValueLandsInTheModelTheMatchTableNames()
         {
             var s = Audit001.NewFile();
-            // the documents whose class reference has no form id in the first commit cannot open (README): out of this file's tree
-            foreach (var n in new[] { "TAI_SummaryJudgement", "TMvRelationLetterModel" }) { var f = Audit001.Item(s, n); f.Owner.RemoveModel(f); }
             string note = Audit001.Item(s, nameof(TMvPreparationMeetingModel)).GetMvAddress() + "/significant-event-text";
             File.WriteAllText(RePaths.Units.RePaths.GetTemplatesPath(true) + "TransferTable.csv", "17;" + note + "\r\n");
             string data = Audit001.Temp("data.csv");

@@ -118,8 +118,8 @@ static class Host001
         app.Init();
         // the documents' checklists, as the checklist editors save a new one (stamped with the program's version): no questions.
         // The IT-system description reads the older editor's lists (TMvCheckListModel), the others the generic editor's
-        // (GenericCheckListFrame; the assignment entry's extent list reads the same id/menu/caption items)
-        foreach (string name in new[] { "PreparationMeeting", "AssignmentEntry", "it-environment-evaluation", "it-environment-observation", "administration-check-list", "money-laundering",
+        // (GenericCheckListFrame; the assignment entry's and the vested-interest page's extent lists read the same id/menu/caption items)
+        foreach (string name in new[] { "PreparationMeeting", "AssignmentEntry", "VestedInterest", "it-environment-evaluation", "it-environment-observation", "administration-check-list", "money-laundering",
             "evaluation-of-irregularity-and-errors", "related-party", "service-organization", "using-other-experts-work", "event-after-the-balance-sheet-date",
             "going-on-concern", "written-statement-from-the-board-of-directors", "assesm-head", "assesm", "accounting-note", "note", "cashflow", "koncern",
             "contingent-liabilities-and-collaterals-provided", "reviewing-audit-summery", "information-system" })

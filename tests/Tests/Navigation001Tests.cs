@@ -88,28 +88,26 @@ namespace Tests
         static System.Collections.Generic.IEnumerable<TMvFormItemMd> FormItems(TMd md) => Enumerable.Range(0, md.ModelCount()).Select(md.GetModel).SelectMany(m => (m is TMvFormItemMd f ? new[] { f } : new TMvFormItemMd[0]).Concat(FormItems(m)));
 
         /// <summary>Each document of the three trees finds its model's address through its class reference's group and form id
-        /// (TMvFormItemMd.GetMvAddress); left out: what the first commit names no form id for (the independence pages TAI_*, the
-        /// relation letter) and the Danish and Norwegian audit reports, which it registers no form for.</summary>
+        /// (TMvFormItemMd.GetMvAddress); left out: the Danish and Norwegian audit reports, which the first commit registers no form for.</summary>
         [Fact]
         public void EveryDocumentOfTheTreesGivesItsModelAddress()
         {
             var s = Audit001.NewFile();
             TItemMd dan = new CountrySpecificDanUnit.TDanCountrySpecific(s).TreeFactory();
-            string[] open = { "TMvRelationLetterModel", "TMvAuditReportDanModel", "TMvAuditReportNorModel" };
+            string[] open = { "TMvAuditReportDanModel", "TMvAuditReportNorModel" };
             var items = new[] { s.GetTreeModel(true), dan, new CountrySpecificNorUnit.TNorCountrySpecific(s).TreeFactory() }.SelectMany(FormItems)
-                .Where(f => !f.AuditFormMdStr.StartsWith("TAI_") && !open.Contains(f.AuditFormMdStr)).ToList();
+                .Where(f => !open.Contains(f.AuditFormMdStr)).ToList();
             Assert.True(items.Count > 100);
             Assert.All(items, f => Assert.StartsWith("/root/years[1]/", f.GetMvAddress()));
             Assert.Equal("/root/years[1]/summary-review/followup", TMvFormItemMd.FindFormItemMd(nameof(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel), dan).GetMvAddress());
         }
 
-        /// <summary>Every document of the Swedish tree opens (its model made, its checklist read from the installation's .xcl);
-        /// left out: the independence pages TAI_* and the relation letter, whose class references have no form id in the first commit.</summary>
+        /// <summary>Every document of the Swedish tree opens (its model made, its checklist read from the installation's .xcl).</summary>
         [Fact]
         public void EveryDocumentOfTheSwedishTreeOpens()
         {
             var s = Audit001.NewFile();
-            var items = FormItems(s.GetTreeModel(true)).Where(f => !f.AuditFormMdStr.StartsWith("TAI_") && f.AuditFormMdStr != "TMvRelationLetterModel").ToList();
+            var items = FormItems(s.GetTreeModel(true)).ToList();
             Assert.True(items.Count > 100);
             Assert.All(items, f => Assert.NotNull(f.FormDataNeeded()));
         }
