@@ -3,7 +3,8 @@
 namespace MvNavigationTreeUnit
 {
   partial class TActionItemMd { public static new class Meta { public static TActionItemMd.vl Instance => TActionItemMd.vl.ccj; } partial class vl { public static vl ccj; } }
-  partial class TCommandItemMd { public class Meta : MvNavigationTreeUnit.TItemMd.fl { public Meta() { FInstanceTypeHandle = typeof(TCommandItemMd).TypeHandle; } public static readonly Meta Instance = new Meta(); } }
+  partial class TCommandItemMd { public class Meta : MvNavigationTreeUnit.TItemMd.fl { public Meta() { FInstanceTypeHandle = typeof(TCommandItemMd).TypeHandle; } public static readonly Meta Instance = new Meta();
+    public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode e, string v, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) => new TCommandItemMd(e, v, a); } }
   partial class TExternalItemMd { public static new class Meta { public static TExternalItemMd.wi Instance => TExternalItemMd.wi.cdg; } partial class wi { public static wi cdg; } }
   partial class TItemMd { public static new class Meta { public static TItemMd.fl Instance => TItemMd.fl.bmr; } partial class fl { public static fl bmr; } }
   partial class TMvFormItemMd { public static new class Meta { public static TMvFormItemMd.fk Instance => TMvFormItemMd.fk.bmq; } }

@@ -26,7 +26,11 @@ namespace MvNavigationTreeUnit
   }
   partial class TMvFormItemMd
   {
-    public class TMvFormItemMdClass : TItemMd.fl { public TMvFormItemMdClass() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; } }
+    public class TMvFormItemMdClass : TItemMd.fl
+    { // a read item is made of its own class (the Delphi virtual constructor CreateXml), not TItemMd's
+      public TMvFormItemMdClass() { FInstanceTypeHandle = typeof(TMvFormItemMd).TypeHandle; }
+      public override object __n566f5a29dca06cb94da5635f(Borland.Vcl.IXMLNode e, string v, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) => new TMvFormItemMd(e, v, a);
+    }
   }
 }
 namespace MvNavigationTreeUnit

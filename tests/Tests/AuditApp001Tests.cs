@@ -123,6 +123,29 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
+    public void ChangedFile_IsAutoStoredWhole_AndTheBackupIsReadBackAtTheNextStart()
+    {
+        var a = App();
+        a.NewAppDocument();
+        Func<AuditStorageUnit.TAuditStorageUnit, MvModelUnit.TStrMd> note = s => (MvModelUnit.TStrMd)((MvModelUnit.TMd)Tests.Audit001.Item(s,
+            nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded()).FindModel("significant-event-text");
+        note(a.ActiveStorageUnit).Value = "Inventory count";
+        Assert.True(a.AnythingChanged);
+        TOptions.GetInstance().SetAutoStoreMin(1);
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
+        Call("CheckTimeToAutoStore"); // the demo may not save, but the backup is written
+        Assert.Single(Backups());
+        a.DeleteAll(false);
+        Msgs.Answer = TAskMsgResult.Ok__;
+        var found = new object[] { null };
+        Assert.True((bool)Call("OkToReadAutoStoreFiles", found));
+        Call("ReadAutoStoreFiles", found[0]);
+        Assert.Equal(new[] { 189 }, Msgs.Codes);
+        Assert.Equal("Inventory count", note(a.ActiveStorageUnit).Value);
+        Assert.Equal("", a.ActiveStorageUnit.FileName); // the user saves it under a name of their own
+    }
+
+    [Fact]
     public void BackupFoundAtStart_IsDeleted_WhenTheUserDeclinesIt()
     {
         var a = App();

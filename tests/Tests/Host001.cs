@@ -103,6 +103,7 @@ static class Host001
         if (!File.Exists(exeDir + "StdAuditTemplateIsa.dat")) // the country's audit-step template, as the template handler saves one
             TemplatesUnit.TTemplateHandler.SaveTemplate(TemplatesUnit.TTemplateHandler.hj.bop, exeDir + "StdAuditTemplateIsa.dat",
                 new TemplatesUnit.TTemplateMetaDataRec { Name = "StdAuditTemplateIsa", TemplateType = TemplatesUnit.TTemplate.tpAuditStepTemplate, LawOfTemplate = "" }, Tests.AuditStep001Tests.Template());
+        if (!File.Exists(dir + "ConversionList.xml")) File.WriteAllText(dir + "ConversionList.xml", "<conversion-list/>"); // the files' conversion steps (none)
         if (!File.Exists(exeDir + "Budget.xml")) File.WriteAllText(exeDir + "Budget.xml", "<budget><metadata/></budget>"); // the assignment's budget rows (none)
         if (Global.AuditApp?.NavigatorList != null) return Global.AuditApp;
         AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
