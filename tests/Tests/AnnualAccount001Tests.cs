@@ -9,16 +9,9 @@ namespace Tests
     [Collection("Licence")]
     public class AnnualAccount001Tests
     {
-        class Told : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
         static List<int> Transfer(AuditStorageUnit.TAuditStorageUnit s, string bksFile)
         {
-            var told = new Told();
+            var told = new Answers();
             TMEPMessages.SetInterface(told);
             try { TTransferAnnualAccount.TransferDataFromAnnualAccountProgram(TTransferAnnualAccount.MetaTTransferAnnualAccount.Instance, s, bksFile, "", true, true, false, true, true); }
             finally { TMEPMessages.SetInterface(null); }

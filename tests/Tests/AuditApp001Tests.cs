@@ -20,13 +20,6 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 [Collection("Licence")]
 public class AuditApp001Tests : IDisposable
 {
-    class Said : IMEPMessages
-    {
-        public List<int> Codes = new List<int>(); public TAskMsgResult Answer;
-        public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return Answer; }
-        public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-    }
-
     // The bureau (the outside "Klient" program) as connected: it keeps the state asked for
     class Bureau : TigerConnectionUnit.TReTigerConnection
     {
@@ -35,7 +28,7 @@ public class AuditApp001Tests : IDisposable
 
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
     static readonly Host001.MainForm Form = Host001.Form;
-    static readonly Said Msgs = new Said();
+    static readonly Tests.Answers Msgs = new Tests.Answers();
     static TAuditApp app;
     CustomerInfoUnit.TCustomerInfo other = TMEPGlobal.GetInstance().CustomerInfo;
     public void Dispose() { TMEPMessages.SetInterface(null); TMEPGlobal.GetInstance().CustomerInfo = other; }

@@ -27,13 +27,6 @@ namespace Tests
             public void WriteChildren(IWriteManager aWriteManager, IXMLEntryType aParentEntry, TWriteSettings aSettings) { }
         }
 
-        class Told : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
         /// <summary>A closing-of-books file as the Bokslut program writes it, with one entry.</summary>
         static string Bokslut(string entryType, string text)
         {
@@ -58,7 +51,7 @@ namespace Tests
         public void BokslutFileWithoutTheExportIsReported()
         {
             string name = Bokslut("Annat", "x"), before = name;
-            var told = new Told();
+            var told = new Answers();
             TMEPMessages.SetInterface(told);
             try { Assert.False(TSieFileReader.ExtractSieFromClosingOfBooks(ref name)); }
             finally { TMEPMessages.SetInterface(null); }

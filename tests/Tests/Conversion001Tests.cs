@@ -13,13 +13,6 @@ namespace Tests
     [Collection("Licence")]
     public class Conversion001Tests
     {
-        class Told : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
         static TBuildVersion Version(string v) { var b = new TBuildVersion(); b.ParseVersion(v); return b; }
 
         static void Convert(AuditStorageUnit.TAuditStorageUnit s, string fileVersion)
@@ -57,7 +50,7 @@ namespace Tests
         {
             var s = Audit001.NewFile();
             string history = s.GetMetadataVariable(TReMetaData.mdConversionHistory).Value;
-            var told = new Told();
+            var told = new Answers();
             TMEPMessages.SetInterface(told);
             try { Convert(s, "2099.1.0.0"); }
             finally { TMEPMessages.SetInterface(null); }

@@ -14,14 +14,6 @@ namespace Tests
     [Collection("Licence")]
     public class KeyOnPlan001Tests
     {
-        /// <summary>Answers the program's questions with No and keeps their numbers.</summary>
-        class No : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.No; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
         /// <summary>A file for 2023 whose key figures hold the profit after financial items (R12, in thousands: 1 234 567 kr), and its
         /// materiality document shown in its frame.</summary>
         static (TMvMaterialityNumberModel, MvPlanning_MaterialityNumberViewUnit.TMvMaterialityNumberFrame) Open()
@@ -68,7 +60,7 @@ namespace Tests
         {
             var (md, frame) = Open();
             frame.FloatMvEdit1.Value = 50000; // the user's own materiality
-            var no = new No();
+            var no = new Answers { Answer = TAskMsgResult.No };
             TMEPMessages.SetInterface(no);
             try { Calculate(frame); }
             finally { TMEPMessages.SetInterface(null); }

@@ -32,6 +32,16 @@ namespace Tests
         }
     }
 
+    /// <summary>The user answering the program's questions (TMEPMessages): each with Answer, or as AnswerTo says; every message's number kept.</summary>
+    internal class Answers : CYVEVIAMessagesUnit.IMEPMessages
+    {
+        public readonly System.Collections.Generic.List<int> Codes = new System.Collections.Generic.List<int>();
+        public CYVEVIAMessagesUnit.TAskMsgResult Answer = CYVEVIAMessagesUnit.TAskMsgResult.Cancel;
+        public Func<int, CYVEVIAMessagesUnit.TAskMsgResult> AnswerTo;
+        public CYVEVIAMessagesUnit.TAskMsgResult AskMsg(int c, string m, string a, CYVEVIAMessagesUnit.TAskMsgBtn b, string h, CYVEVIAMessagesUnit.TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return AnswerTo != null ? AnswerTo(c) : Answer; }
+        public void ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
+    }
+
     /// <summary>001 navigation: the country's tree of audit documents (TBaseCountrySpecific.TreeFactory/Create*Data).</summary>
     [Collection("Licence")]
     public class Navigation001Tests

@@ -21,14 +21,6 @@ namespace Tests
     [Collection("Licence")]
     public class Sie001Tests
     {
-        /// <summary>Records the questions asked and answers each with Cancel, as the user closing the box.</summary>
-        class Asked : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return TAskMsgResult.Cancel; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
         /// <summary>073's import service with its summary window (WPF, which Mono lacks) played by the test: it keeps what the window would list.</summary>
         class Summary : WeltaTix.Modules.Imports.Sie.SieImportControl, ISieImportControlService
         {
@@ -122,7 +114,7 @@ namespace Tests
             var s = Audit001.NewFile();
             TCompData.SetFirmName(s, "Annat AB");
             TCompData.SetCompanyIdNo(s, "111111-2222");
-            var asked = new Asked();
+            var asked = new Answers();
             Assert.False(Import(SieFile("556677-8899", "Test AB"), asked));
             Assert.Contains(1381, asked.Codes);
             Assert.Equal("Annat AB", TCompData.GetFirmName(s));

@@ -11,13 +11,6 @@ namespace Tests
     [Collection("Licence")]
     public class UpdateAudit001Tests
     {
-        class Answers : IMEPMessages
-        {
-            public readonly List<int> Codes = new List<int>();
-            public TAskMsgResult AskMsg(int c, string m, string a, TAskMsgBtn b, string h, TAskMsgDefaultBtn d, bool s, ref bool dont) { Codes.Add(c); return c == 4971 ? TAskMsgResult.OK : TAskMsgResult.Yes; }
-            public void ErrMsg(TErrMsgKind k, int c, string m, string a, string h, bool s, ref bool dont) => Codes.Add(c);
-        }
-
         [Fact]
         public void DemoCannotSaveTheFileFirst_SoTheActionBankIsNotOpened()
         {
@@ -25,7 +18,7 @@ namespace Tests
             TAuditStepHandler.LoadTemplateStream(s, AuditStep001Tests.Template());
             s.FileName = Audit001.Temp("Kund.wka");
             int shown = 0;
-            var answers = new Answers();
+            var answers = new Answers { AnswerTo = c => c == 4971 ? TAskMsgResult.OK : TAskMsgResult.Yes };
             TMEPMessages.SetInterface(answers);
             TCustomForm.ShowModalHook = f => shown++;
             try { TUpdateAuditForm.ShowDlg(TUpdateAuditForm.ne.buf, null, s, "10"); }
