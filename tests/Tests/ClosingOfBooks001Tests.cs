@@ -14,7 +14,7 @@ namespace Tests
     [Collection("Licence")]
     public class ClosingOfBooks001Tests
     {
-        class Entry : IStorageWriteEntry
+        internal class Entry : IStorageWriteEntry
         {
             readonly string type, text;
             public Entry(string type, string text) { this.type = type; this.text = text; }

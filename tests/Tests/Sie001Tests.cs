@@ -22,7 +22,7 @@ namespace Tests
     public class Sie001Tests
     {
         /// <summary>073's import service with its summary window (WPF, which Mono lacks) played by the test: it keeps what the window would list.</summary>
-        class Summary : WeltaTix.Modules.Imports.Sie.SieImportControl, ISieImportControlService
+        internal class Summary : WeltaTix.Modules.Imports.Sie.SieImportControl, ISieImportControlService
         {
             public List<TSieImportError> Shown;
             void ISieImportControlService.ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<TSieImportError> errors, string f, List<IJournalImportInfo> v) => Shown = errors;
