@@ -46,6 +46,17 @@ namespace Tests
     }
 
     [Fact]
+    public void DeletedRowManagerIsNoLongerToldOfTheAccountListsChanges()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var list = new MainAccountListUnit.TMainAccountList(Book(), 1);
+      var rm = new AccountRows.TDataRowManager(list, null);
+      rm.Free(); // as TAccountRowModelManager.DeleteRowManager frees it
+      list.StopObservers(); // the list tells its observers of an update
+      list.StartObservers();
+    }
+
+    [Fact]
     public void RowManagerIsWrittenAsXmlAndReadBackWithItsAccounts()
     {
       AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
