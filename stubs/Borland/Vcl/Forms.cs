@@ -159,9 +159,11 @@ namespace Borland.Vcl
 
     /// <summary>Runs while ShowModal "shows" the form: a test fills the fields and clicks a button here.</summary>
     public static Action<TCustomForm> ShowModalHook;
+    /// <summary>Runs once a form has its components: a test gives it what its .dfm (not here) holds beyond them (list columns...).</summary>
+    public static Action<TCustomForm> LayoutHook;
 
     TModalResult FModalResult; TWinControl FActiveControl; bool FModal;
-    public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
+    public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); LayoutHook?.Invoke(this); DoCreate(); }
     /// <summary>CreateNew: a form without its .dfm components.</summary>
     public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
     /// <summary>The marker type of the CreateNew constructors that class-reference halves call.</summary>

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using Borland.Vcl;
+using BureauServerNetToComAPI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 with the bureau register connected (TReTigerConnection over the bureau's COM server, whose facades answer here):
+    /// a bureau file's PDF saved into the client's folder, and the bureau's file list.</summary>
+    [Collection("Licence")]
+    public class Bureau001Tests
+    {
+        // The bureau's COM server as it answers: each facade call is noted; Answer gives the replies (else none).
+        class Server : RealProxy
+        {
+            public readonly List<string> Calls = new List<string>();
+            public readonly Dictionary<string, Func<object[], object>> Answer = new Dictionary<string, Func<object[], object>>();
+            Server(Type t, Server s) : base(t) { if (s != null) { Calls = s.Calls; Answer = s.Answer; } }
+            public Server() : base(typeof(IBureauBasicFacade)) { }
+            public T Facade<T>() => (T)new Server(typeof(T), this).GetTransparentProxy();
+            public override IMessage Invoke(IMessage msg)
+            {
+                var m = (IMethodCallMessage)msg; var t = ((MethodInfo)m.MethodBase).ReturnType;
+                Calls.Add(m.MethodName + "(" + string.Join(",", m.Args) + ")");
+                object r = Answer.TryGetValue(m.MethodName, out var f) ? f(m.Args) : t.IsValueType && t != typeof(void) ? Activator.CreateInstance(t) : null;
+                return new ReturnMessage(r, m.Args, m.ArgCount, m.LogicalCallContext, m);
+            }
+        }
+        class Doc : IBureauCyveviaDocumentInfo { }
+
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static void Facades(object basic, object op, object status)
+        {
+            var h = BureauServerTalkUnit.TBureauFacadeHandler.GetInstance();
+            h.GetType().GetField("FBasicFacade", Any).SetValue(h, basic);
+            h.GetType().GetField("FOperationFacade", Any).SetValue(h, op);
+            h.GetType().GetField("FOperationStatusFacade", Any).SetValue(h, status);
+        }
+
+        // The bureau (version 2015.2) connected as the program connects it, its administrator logged in; the test runs; all is put back.
+        static void Connected(Server server, Action test)
+        {
+            server.Answer["InitConnection_2"] = a => { a[0] = 2015; a[1] = 2; return true; };
+            server.Answer["AdministratorLogin"] = a => true;
+            server.Answer["GetLatestExceptionMessage"] = a => "";
+            var flags = BureauFlagManagerUnit.TBureauFlagManager.GetInstance();
+            var oldTiger = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger; var oldRe = TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger;
+            Facades(server.Facade<IBureauBasicFacade>(), server.Facade<IBureauOperationFacade>(), server.Facade<IBureauOperationStatusFacade>());
+            flags.set_OnGetIsBureauUsed((ref bool v) => v = true);
+            try
+            {
+                var bureau = new TigerConnectionUnit.TReTigerConnection { AdministratorName = "ADM" };
+                bureau.ServerState = tiTigerConnectionUnit.TServerState.ssBureau;
+                Assert.Equal(tiTigerConnectionUnit.TServerState.ssNetwork, bureau.ServerState);
+                test();
+            }
+            finally
+            {
+                TCustomForm.ShowModalHook = null; TCustomForm.LayoutHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); flags.set_OnGetIsBureauUsed(null); Facades(null, null, null);
+                tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = oldTiger; TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger = oldRe;
+            }
+        }
+
+        [Fact]
+        public void BureauFilesPdf_SavedToTheClient_IsWrittenInTheClientsFolder_AndHandedToTheBureau()
+        {
+            var s = Audit001.NewFile();
+            Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
+            s.FileName = Audit001.Temp("Kund.wka");
+            s.IsBureauFile = true;
+            s.ClientInfo.PersonId = "{C1}";
+            var ids = Audit001.App.CurrentClientIDS;
+            ids.Klient_Id = "{C1}"; ids.TgPeriod_id = "2023-01-01-2023-12-31"; ids.TgService_id = "-3"; ids.TgStage_id = "";
+            ReReportUnit.TReReport.GetInstance();
+            string folder = Path.GetDirectoryName(Audit001.Temp("x"));
+            var server = new Server();
+            server.Answer["GetOperationTypeId"] = a => 5;
+            server.Answer["GetDocumentFolderPath"] = a => folder;
+            server.Answer["SetDocumentInfo"] = a => true;
+            server.Answer["GetListOfCyveviaDocumentName"] = a => new object[0, 1]; // none of the client's documents yet
+            Connected(server, () =>
+            {
+                // the bureau's save dialog: the proposed name, OK
+                TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk;
+                var tree = new PrintTreeUnit.TPrintTreeRoot();
+                tree.Add(Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FactoryPrintNode());
+                PrintDlgUnit.TPrintDlgForm.CreateFullDokPDF(s, tree, false);
+            });
+            // the PDF written into the client's folder (the bureau's, for the stage) is handed to the bureau as the stage's document
+            string call = server.Calls.Find(c => c.StartsWith("SetDocumentInfo(")), pdf = call.Split(',')[1];
+            Assert.Equal("SetDocumentInfo({C1}," + pdf + ",5,2023-01-01-2023-12-31,Kund.pdf,)", call);
+            Assert.Equal(Path.Combine(folder, "Kund.pdf"), Path.GetFullPath(pdf.Replace('\\', '/')));
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+        }
+
+        [Fact]
+        public void BureauFileList_AsksTheBureauForTheYearsAuditFiles_AndReadsTheChosenOne()
+        {
+            var app = Host001.Start();
+            app.DeleteAll(false); // no file open
+            var msgs = new Answers(); CYVEVIAMessagesUnit.TMEPMessages.SetInterface(msgs);
+            string file = Audit001.Temp("Kund.wka");
+            File.WriteAllText(file, "");
+            var server = new Server();
+            server.Answer["GetListOfCyveviaDocumentInfo_2"] = a => new object[,] { { new Doc { AbsoluteFilePath = file, ClientGuid = "{C1}" } } };
+            int listed = -1;
+            Connected(server, () =>
+            {
+                TCustomForm.LayoutHook = f => { if (f is FileSelectionDlgUnit.TFileSelectionForm d) for (int i = 0; i < 8; i++) d.ListView.Columns.Add(); }; // its list's columns
+                TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; listed = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenActionExecute(d); };
+                app.ShowBureauFileList();
+            });
+            Assert.Equal(1, listed);
+            Assert.Contains("GetListOfCyveviaDocumentInfo_2(.wka,", string.Join(";", server.Calls)); // the year's audit files
+            Assert.Equal(new[] { 0x5ab }, msgs.Codes); // the chosen file is read: this empty one cannot be
+        }
+    }
+}
