@@ -468,7 +468,7 @@ namespace KeyRatioFrameUnit {
                     this.GraphFrame.DataCarrier.Free();
                     this.GraphFrame.DataCarrier = null;
                 }
-                this.FGridView.Free();
+                this.FGridView?.Free();
                 base.Destroy();
                 Disposed_ = true;
             }
