@@ -17,14 +17,22 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 /// </summary>
 static class Host001
 {
-    class Host : TAuditApp { public override MainFormInterface.IMainForm InitMainForm() => Form; } // 073's AuditApp builds its main window here
+    class Host : TAuditApp // as 073's AuditApp: it builds its main window and gives each file its user control handler
+    {
+        public override MainFormInterface.IMainForm InitMainForm() => Form;
+        public override void UserControlHandlerFactory(AuditStorageUnit.TAuditStorageUnit s) => s.UserControlHandler = new WeltaTix.Classes.UserControlHandler(s);
+    }
 
     /// <summary>The shell's main form and navigation view, as 073 gives them (its own is WPF): draws nothing, records the analytics events.</summary>
-    internal class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator
+    internal class MainForm : MainFormInterface.IMainForm, NavigationViewInterface.INavigationView, MenuBarGeneratorInterfaceUnit.IMenuBarGenerator, DataModelTypes.IViewManager
     {
         public List<string> Events = new List<string>();
+        public DataModelTypes.IMEPModel Model { get; private set; } public object ShownOptions; // the view it shows (073's view manager makes it WPF)
+        public void ShowView(DataModelTypes.IMEPModel m, object o) { Model = m; ShownOptions = o; } public void CloseView(DataModelTypes.TViewResult r) => Model = null;
+        public DataModelTypes.IMEPView View => null; public bool Active => Model != null; public bool IsDelphiView => true;
+        public DataModelTypes.IMEPModel GetModel() => Model; public DataModelTypes.IMEPView GetView() => null; public bool GetActive() => Active; public bool GetIsDelphiView() => true;
         public bool ViewLocked { get; set; } public int TimerTick { get; set; } public string HeaderText { get; set; } public bool ShowStartPage { get; set; }
-        public DataModelTypes.IViewManager ViewManager => null; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
+        public DataModelTypes.IViewManager ViewManager => this; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
         public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
         public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
         public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);

@@ -72,6 +72,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ChosenDocumentIsShownInTheMainFormForEditing()
+        {
+            var s = Audit001.NewFile();
+            var item = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel));
+            item.Execute();
+            Assert.Same(s.AuditManager.InsertAuditMvModel(item.GetMvAddress()), Host001.Form.Model); // the document's view model, at its address
+            Assert.False(((AuditMvViewUnit.TAuditMvViewOptions)Host001.Form.ShownOptions).ReadOnly); // the user may edit it
+            Assert.Equal(item.Caption, Host001.Form.HeaderText);
+        }
+
+        [Fact]
         public void DocumentsShowOnlyAtTheirAmountOfDocumentation()
         {
             var s = Audit001.NewFile();
