@@ -33,10 +33,7 @@ namespace Tests
         [Fact]
         public void YearEndFileFillsTheNewFileWithItsBalancesRowsAndCompany()
         {
-            var a = Host001.Start();
-            if (a.ActiveStorageUnit != null) a.DeleteAll(false);
-            Assert.True(a.NewAppDocument());
-            var s = a.ActiveStorageUnit;
+            var s = Audit001.NewAppFile();
             CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
             string bks = Audit001.Temp("kund.bks");
             var writers = new Borland.Vcl.TInterfaceList();

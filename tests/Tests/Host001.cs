@@ -58,6 +58,16 @@ static class Host001
         return new TReCustomerInfo("RE", "C10201", "\\Software\\ReTest\\Cert", "\\Software\\ReTest\\Update", "ReTest");
     }
 
+    /// <summary>A zip (with its password: the installation's data files) holding one entry of plain text.</summary>
+    internal static void Zip(string file, string password, string entry, string text)
+    {
+        var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
+        zip.Password = password;
+        zip.Open(file, false);
+        zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text)), entry);
+        zip.Close();
+    }
+
     internal static TAuditApp Start()
     {
         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // 073 starts in Swedish
@@ -68,30 +78,13 @@ static class Host001
         if (!File.Exists(dir + "Default.dts"))
             DGDStyleModelManagerUnit.TDGDStyleModelManager.SaveStyleManagerToTemplate(new TemplateMetadataUnit.TTemplateMetadata(TemplateMetadataUnit.TTemplateKind.tkFile, dir + "Default.dts") { Name = "Default" }, new NjXMLStyleManagerUnit.TNjXMLStyleManager(true));
         string exeDir = Borland.Vcl.Units.SysUtils.ExtractFilePath(Borland.Vcl.Units.Forms.Application.ExeName); // beside the program
-        if (!File.Exists(exeDir + "KeyRatioResourceStrings:rsDefaultFileName"))
-        {   // the key ratios' default definitions (an empty set) in their password zip beside the program
-            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
-            zip.Password = "KeyRatio";
-            zip.Open(exeDir + "KeyRatioResourceStrings:rsDefaultFileName", false);
-            zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<KeyRatioDefault Version=\"1\"></KeyRatioDefault>")), "default.xml");
-            zip.Close();
-        }
-        if (!File.Exists(exeDir + "ReportsLables.dat"))
-        {   // the printouts' headings in their password zip beside the program: the planning meeting's two, blank
-            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
-            zip.Password = "ReportL";
-            zip.Open(exeDir + "ReportsLables.dat", false);
-            zip.Zip(new MemoryStream(new byte[] { 13, 10, 13, 10 }), "Preparationmeeting.txt");
-            zip.Close();
-        }
-        if (!File.Exists(dir + "WWSystem.004"))
-        {   // the country's document-template archive: its metadata, no templates
-            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
-            zip.Open(dir + "WWSystem.004", false);
-            zip.Zip(new MemoryStream(System.Text.Encoding.ASCII.GetBytes("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><group-template><metadata file-version=\"1\" version=\"2019.4\">" +
-                "<name>WWSystem</name><description>WWSystem</description><state>system</state><template-type>AuditDocumentTemplate</template-type></metadata><languages/></group-template>")), "metadata.xml");
-            zip.Close();
-        }
+        if (!File.Exists(exeDir + "KeyRatioResourceStrings:rsDefaultFileName")) // the key ratios' default definitions (an empty set)
+            Zip(exeDir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml", "<KeyRatioDefault Version=\"1\"></KeyRatioDefault>");
+        if (!File.Exists(exeDir + "ReportsLables.dat")) // the printouts' headings: the planning meeting's two, blank
+            Zip(exeDir + "ReportsLables.dat", "ReportL", "Preparationmeeting.txt", "\r\n\r\n");
+        if (!File.Exists(dir + "WWSystem.004")) // the country's document-template archive: its metadata, no templates
+            Zip(dir + "WWSystem.004", "", "metadata.xml", "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><group-template><metadata file-version=\"1\" version=\"2019.4\">" +
+                "<name>WWSystem</name><description>WWSystem</description><state>system</state><template-type>AuditDocumentTemplate</template-type></metadata><languages/></group-template>");
         if (!File.Exists(dir + "AB_20xx.arm"))
         {   // the default row template: an income statement and a balance sheet without rows, as the row manager saves a template
             var rows = new AccountRowModelManagerUnit.TAccountRowModelManager();

@@ -20,11 +20,8 @@ namespace Tests
         {
             var s = Audit001.NewFile();
             string dir = Path.GetDirectoryName(Audit001.Temp("x")) + "/";
-            var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
-            zip.Password = "KeyRatio";
-            zip.Open(dir + "KeyRatioResourceStrings:rsDefaultFileName", false);
-            zip.Zip(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<KeyRatioDefault Version=\"1\"><KeyRatio><Term>R12</Term><Name>Resultat efter finansnetto</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>")), "default.xml");
-            zip.Close();
+            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml",
+                "<KeyRatioDefault Version=\"1\"><KeyRatio><Term>R12</Term><Name>Resultat efter finansnetto</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>");
             s.KeyRatioManager.PathToDefaultFile = dir;
             s.KeyRatioManager.LoadDefaultKeyRatio(false, -1);
             CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");

@@ -22,6 +22,15 @@ namespace Tests
             return s;
         }
 
+        /// <summary>A new audit file as the program makes one (NewAppDocument: the template guide closed, the installation's templates).</summary>
+        internal static TAuditStorageUnit NewAppFile()
+        {
+            Host001.Start();
+            if (App.ActiveStorageUnit != null) App.DeleteAll(false);
+            Assert.True(App.NewAppDocument());
+            return App.ActiveStorageUnit;
+        }
+
         internal static TMvFormItemMd Item(TAuditStorageUnit s, string model) => TMvFormItemMd.FindFormItemMd(model, s.GetTreeModel(true));
 
         internal static string Temp(string name)

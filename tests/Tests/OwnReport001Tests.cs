@@ -27,10 +27,7 @@ namespace Tests
             TMEPMessages.SetInterface(msgs);
             try
             {
-                Host001.Start();
-                if (Audit001.App.ActiveStorageUnit != null) Audit001.App.DeleteAll(false);
-                Assert.True(Audit001.App.NewAppDocument());
-                var s = Audit001.App.ActiveStorageUnit;
+                var s = Audit001.NewAppFile();
                 var md = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded();
                 ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
                 ((TBoolMd)md.FindModel("add-to-pm2")).Value = true;
