@@ -65,14 +65,32 @@ public class AvvikRBTests
         }
     }
 
+    // The user's way through the accordion: "Nästa >>" from Information to a), each answer enabling the next
+    // section up to Resultat, a section opened again by its header, then "Spara och stäng".
     [Fact]
-    public void ClosingSavesTheReportXmlAndWritesKitDat()
+    public void WizardWalksTheSectionsAndClosingSavesTheAnswers()
     {
         string xml = Out + "{27DAB73D-0CDA-4949-B8DB-7C0C4C822C99}" + "Innehåll revisionsberättelse.xml", kit = Path.GetTempPath() + "kit.dat";
         File.Delete(xml); File.Delete(kit);
         var f = Open();
         f.Show();
+        var pane = Get<VIBlend.WinForms.Controls.vNavPane>(f, "vNavPane1");
+        Assert.True(pane.Items[0].IsExpanded);
+        Assert.True(pane.Items[0].Height > pane.Items[1].Height);
+        Call(f, "btnNext_Click", null, EventArgs.Empty);
         Errors(f, "Varulagret är övervärderat.");
+        foreach (string answer in new[] { "section2_no_errors", "section3_no_errors", "section4_no_need_for_information",
+            "section5_resultatdisposition_ok", "section6_ansvarsfrihet_ok", "section7_no_remarks" })
+        {
+            Call(f, "btnNext_Click", null, EventArgs.Empty);
+            Get<RadioButton>(f, "radio_" + answer).Checked = true;
+        }
+        Call(f, "btnNext_Click", null, EventArgs.Empty);
+        Assert.True(pane.Items[8].IsExpanded);
+        Assert.True(Get<GroupBox>(f, "groupResult").Visible);
+        Label header = pane.Items[1].Controls.OfType<Label>().Single();
+        header.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { EventArgs.Empty });
+        Assert.True(pane.Items[1].IsExpanded && !pane.Items[8].IsExpanded);
         Call(f, "btnClose_Click", null, EventArgs.Empty);
         Application.DoEvents();
         Assert.Contains("Varulagret är övervärderat.", File.ReadAllText(xml));
