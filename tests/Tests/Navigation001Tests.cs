@@ -91,6 +91,19 @@ namespace Tests
             Assert.Equal(item.Caption, Host001.Form.HeaderText);
         }
 
+        /// <summary>073's tree node (NavigationTreeItemWrapper, which its TreeView shows and selects through bindings): it keeps
+        /// only the item's address; chosen, it finds the item again and opens its document.</summary>
+        [Fact]
+        public void DocumentChosenInThe073TreeOpens()
+        {
+            var s = Audit001.NewFile();
+            var item = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel));
+            var node = new WeltaTix.Classes.NavigationTreeItemWrapper(s, null, item);
+            Assert.Equal(item.Caption, node.Caption);
+            node.IsSelected = true;
+            Assert.Same(s.AuditManager.InsertAuditMvModel(item.GetMvAddress()), Host001.Form.Model);
+        }
+
         [Fact]
         public void DocumentsShowOnlyAtTheirAmountOfDocumentation()
         {

@@ -235,6 +235,11 @@ namespace WeltaTix.ViewModel
         public void InitUpdateTimer() { }
         public void ProcessField() { }
         public void SetMainViewSize(bool IsOutOfProcServer) { }
-        public void Idle() => CommandManager.InvalidateRequerySuggested();
+        public void Idle()
+        {
+            // the navigation tree follows the file at each idle: its stage (which fills it), the item to mark, the status
+            if (contentViewModel != null) NavigationViewInterface.TNavigationViewServices.NavigationView.Idle();
+            CommandManager.InvalidateRequerySuggested();
+        }
     }
 }

@@ -18,9 +18,9 @@ namespace WeltaTix.Modules.Imports.Sie
         private bool cancelWhenError;
         private ISieImportControlServiceUnit.TSieImportControlTabIndex startTab;
 
-        public bool CancelButtonVisible;
-        public bool HelpButtonVisible;
-        public string OkButtonCaption;
+        public bool CancelButtonVisible { get; private set; }
+        public bool HelpButtonVisible { get; private set; }
+        public string OkButtonCaption { get; private set; }
 
         public BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit { get; private set; }
         public List<ISieImportControlServiceUnit.TSieImportError> ErrorList { get; private set; }
