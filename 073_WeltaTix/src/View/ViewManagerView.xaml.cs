@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using Cyvevia.Kernel.VclFormsWpfIntegration;
 using Cyvevia.Utils.ApplicationConnection;
 using System.Windows.Controls;
@@ -14,6 +16,10 @@ namespace WeltaTix.View {
 
     public ViewManagerView() {
       this.InitializeComponent();
+      // The page tabs follow the view shown. The manager sets its content before it takes the new model, so the tab
+      // set is updated once the dispatcher has finished the change.
+      DependencyPropertyDescriptor.FromProperty(ContentControl.ContentProperty, typeof(ViewManager)).AddValueChanged(viewManagerContent,
+        (sender, e) => Dispatcher.BeginInvoke(new Action(() => ((ViewModel.ViewManagerViewModel)DataContext).UpdateTabSet())));
     }
 
     #region VCL integration

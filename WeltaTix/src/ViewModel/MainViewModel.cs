@@ -222,7 +222,14 @@ namespace WeltaTix.ViewModel
         }
         public IMenuBarGenerator MenuBarGenerator => menuBuilder;
         public void SetLargeIkons(bool LargeIkons) { }
-        public bool SelectTab(bool aNext, bool aExecute) => false;
+        /// <summary>Next/previous page: the view manager's page tabs (ViewManagerViewModel), taken for the view shown now.</summary>
+        public bool SelectTab(bool aNext, bool aExecute)
+        {
+            if (contentViewModel == null) return false;
+            var tabs = (ViewManagerViewModel)contentViewModel.ViewManagerView.DataContext;
+            tabs.UpdateTabSet();
+            return tabs.SelectTab(aNext, aExecute);
+        }
         public bool CheckForUpdatesOnVersion(bool ShowMsg) { if (ShowMsg) ApplicationUpdate.ShowApplicationUpdates(); return ApplicationUpdate.UpdateExists(); }
         public void ToggleShowHideTree() { if (contentViewModel != null) contentViewModel.IsNavigationVisible = !contentViewModel.IsNavigationVisible; }
         public bool TreeViewVisible() => contentViewModel != null && contentViewModel.IsNavigationVisible;
