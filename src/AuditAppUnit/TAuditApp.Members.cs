@@ -179,7 +179,7 @@ namespace AuditAppUnit
     /// <summary>
     /// The abstract application's start: user name and its network marker, session lock, settings
     /// components, the bureau connection, the main form (the concrete application builds it and
-    /// registers its commands), backups of an interrupted session, and a file or bureau macro
+    /// registers its commands), the link to the application connection server, backups of an interrupted session, and a file or bureau macro
     /// from the command line. False stops the program.
     /// </summary>
     public virtual bool Init()
@@ -221,6 +221,7 @@ namespace AuditAppUnit
         FSimpleCheckoutManager = new SimpleCheckoutTypesUnit.TSimpleCheckoutManager();
         ConnectTiger();
         Units.AuditAppUnit.NewMainForm = InitMainForm();
+        AppConnectionUnit.TAuditApplicationConnection.InitAppConnection(FAppConnectionServerConnector);
         TStringList AutoStoredFileList;
         if (OkToReadAutoStoreFiles(out AutoStoredFileList))
           try { ReadAutoStoreFiles(AutoStoredFileList); } finally { AutoStoredFileList.Free(); }

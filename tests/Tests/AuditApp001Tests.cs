@@ -292,6 +292,35 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
+    public void GotoSentByAnotherProgramThroughTheConnectionServer_OpensTheFileAsTheClientsBureauFile()
+    {
+        var a = App();
+        a.NewAppDocument();
+        TOptions.GetInstance().SetAutoStoreMin(1);
+        LastAutoStore(DateTime.Now.AddMinutes(-2));
+        Call("CheckTimeToAutoStore"); // a whole audit file on disk (the demo may not save)
+        string file = Temp(".wka");
+        File.Move(Backups()[0], file);
+        a.DeleteAll(false);
+        string version, other; // the version the bureau program asks the server for
+        WelveDor.TCyveviaApplications.GetPossibleVersions("RenbenorRevision", "", 0, 0, file, out version, out other);
+        var goTo = new AppConnectionServerNetToComAPI.ApplicationCommandParametersClass { FilePath = file, ClientGuid = "{C1}" };
+        var flags = BureauFlagManagerUnit.TBureauFlagManager.GetInstance();
+        flags.SetIsBureauConnected(true);
+        try
+        {
+            new AppConnectionServerNetToComAPI.ApplicationConnectionClass().ExecuteCommand("RenbenorBokslut", version, 0, 2, "Goto", goTo); // another program's id
+            new AppConnectionServerNetToComAPI.ApplicationConnectionClass().ExecuteCommand("RenbenorRevision", version, 0, 2, "Goto", goTo);
+            Assert.Null(a.ActiveStorageUnit);
+            CSharpApplicationEventsUnit.TCSharpMultiCaster.GetInstance().IdleDispatcher(null, EventArgs.Empty); // the program's idle (073's dispatcher)
+        }
+        finally { flags.SetIsBureauConnected(false); }
+        Assert.Equal(file, a.ActiveStorageUnit.FileName);
+        Assert.True(a.ActiveStorageUnit.IsBureauFile);
+        Assert.Equal("{C1}", a.CurrentClientIDS.Klient_Id);
+    }
+
+    [Fact]
     public void Connection_MatchesTheOpenFileInAnyCase_UnlessANewFileIsAsked()
     {
         var a = App();

@@ -114,7 +114,7 @@ static class Host001
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
         MvModelUnit.TModelManager.ReadMdFilter = new WeltaTix.Classes.ReadMvClassFilter(); // as 073's init(), with its own (internal) template functions
         AuditWpTemplateFunctionsUnit.TWpTemplateFunctions.Init((AuditWpTemplateFunctionsUnit.IWpTemplateFunctions)Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.TemplateFunctions"), true));
-        var app = new Host { Cnv = new AuditConversionSveUnit.TAuditConversionSve() };
+        var app = new Host { Cnv = new AuditConversionSveUnit.TAuditConversionSve(), AppConnectionServerConnector = new Cyvevia.Utils.ApplicationConnection.AppConnectionServerConnector() }; // as 073's init()
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
         Global.AuditApp = app;
         app.Init();

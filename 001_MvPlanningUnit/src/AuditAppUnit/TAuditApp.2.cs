@@ -500,6 +500,8 @@ namespace AuditAppUnit
 				// Autostore files are deleted before the sentence templates are saved; the END log
 				// always runs and reports "Error" if either step throws.
 				DeleteAutoStoreFiles(false);
+				if(TApplicationConnectionManager.GetInstance() != null)
+					TApplicationConnectionManager.GetInstance().CloseApplicationConnection();
 				TSentenceHandler.GetInstance().Save(RePaths.Units.RePaths.GetTemplatesPath(true));
 				sRes = "Ok";
 			}
