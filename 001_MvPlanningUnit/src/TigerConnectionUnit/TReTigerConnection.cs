@@ -1138,8 +1138,30 @@ namespace TigerConnectionUnit {
             return TReTigerConnection.GetPersonTypeSWE(Self, OrgNumber, AppStorage);
         }
         
+        internal static Borland.Vcl.TObjectList FCompanyListNOR;
+
+        /// <summary>
+        /// The Norwegian company types (shared, made once; a guess from the names the Norwegian template guide and
+        /// the person types give): the company data page lists them, the person type is read from them.
+        /// </summary>
         public static Borland.Vcl.TObjectList GetCompanyListNOR() {
-            return null;
+            if (FCompanyListNOR == null) {
+                FCompanyListNOR = new Borland.Vcl.TObjectList();
+                AddCompany(gt.bnz, FCompanyListNOR, "Aksjeselskap (AS)", tiCustomClientUnit.TPersonType.ptJointStockCompany, true, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Allmennaksjeselskap (ASA)", tiCustomClientUnit.TPersonType.ptPublicLimitedCompany, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Ansvarlig selskap (ANS)", tiCustomClientUnit.TPersonType.ptTradingCompany, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Selskap med delt ansvar (DA)", tiCustomClientUnit.TPersonType.ptGeneralPartnershipWithSharedResponsibility, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Kommandittselskap (KS)", tiCustomClientUnit.TPersonType.ptLimitedPartnershipNo, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Enkeltpersonforetak (ENK)", tiCustomClientUnit.TPersonType.ptSoleProprietorshipNo, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Norskregistrert utenlandsk foretak (NUF)", tiCustomClientUnit.TPersonType.ptNorwegianRegisteredForeignCompany, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Stiftelse", tiCustomClientUnit.TPersonType.ptFoundationOrEndowmentOrFund, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Forening/lag/innretning (FLI)", tiCustomClientUnit.TPersonType.ptVoluntaryAssociation, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Borettslag (BRL)", tiCustomClientUnit.TPersonType.ptHousingAssociation, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Boligbyggelag (BBL)", tiCustomClientUnit.TPersonType.ptHousingCooperative, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Eierseksjonssameie (ESEK)", tiCustomClientUnit.TPersonType.ptResidentialCondominium, false, "");
+                AddCompany(gt.bnz, FCompanyListNOR, "Annen juridisk person", tiCustomClientUnit.TPersonType.ptOtherLegalPerson, false, "");
+            }
+            return FCompanyListNOR;
         }
         
         /// <summary>

@@ -275,12 +275,13 @@ namespace PrilaRio
 
         /// <summary>
         /// Builds a new proxy on every call, with UTF-8 requests to match the UTF-8 reader in
-        /// IZalviNorExService.
+        /// IZalviNorExService, at the service's path on the server the settings name.
         /// </summary>
         protected internal webservices.IAkRegservice GetIntf()
         {
             webservices.IAkRegservice Result;
             Result = new IZalviNorExService();
+            Result.Url = GetServer() + "AkReg/AkRegService.dll/soap/IAkReg";
             Result.RequestEncoding = Encoding.UTF8;
             return Result;
         }
