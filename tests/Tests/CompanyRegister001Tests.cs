@@ -70,5 +70,17 @@ namespace Tests
                 Assert.Equal("Ålesund", TCompData.GetFirmAddress_Town(s));
             });
         }
+
+        [Fact]
+        public void RegisterButton_TellsOfACompanyTheRegisterDoesNotKnow_AndLeavesThePage()
+        {
+            Page((s, frame) =>
+            {
+                TCompData.SetFirmName(s, "Eget AS");
+                frame.CIN_StrMvEdit.Text = "999999999";
+                Assert.Equal("Ingen organisasjoner funnet", Assert.Throws<PrilaRio.EZalviNorException>(() => frame.AkRegSpeedButton.Click()).Message);
+                Assert.Equal("Eget AS", TCompData.GetFirmName(s));
+            });
+        }
     }
 }
