@@ -61,7 +61,7 @@ namespace Tests
             }
             finally
             {
-                TCustomForm.ShowModalHook = null; TCustomForm.LayoutHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); flags.set_OnGetIsBureauUsed(null); Facades(null, null, null);
+                TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); flags.set_OnGetIsBureauUsed(null); Facades(null, null, null);
                 tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = oldTiger; TigerConnectionUnit.Units.TigerConnectionUnit.ReTiger = oldRe;
             }
         }
@@ -111,7 +111,6 @@ namespace Tests
             int listed = -1;
             Connected(server, () =>
             {
-                TCustomForm.LayoutHook = f => { if (f is FileSelectionDlgUnit.TFileSelectionForm d) for (int i = 0; i < 8; i++) d.ListView.Columns.Add(); }; // its list's columns
                 TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; listed = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenActionExecute(d); };
                 app.ShowBureauFileList();
             });

@@ -1,3 +1,8 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Borland.Delphi;
+using Borland.Vcl;
 using SimpleObjects;
 using Xunit;
 
@@ -35,6 +40,30 @@ namespace Tests
             answered.Value = true;
             s.AuditKeyRatioManager.BasKeyRatioEvent("LS", 0, value, answered);
             Assert.Equal(7, value.Value);
+        }
+
+        static IEnumerable<TControl> Controls(TWinControl w) => Enumerable.Range(0, w.ControlCount).Select(w.get_Controls).SelectMany(c => new[] { c }.Concat(c is TWinControl x ? Controls(x) : new TControl[0]));
+
+        /// <summary>The "Nyckeltal" page's key-ratio button (TKeyRatio_Frame.KeyRatioButtonClick) opens the dialog on its first tab, the
+        /// basic key ratios, with the file's values (the file's key-ratio set given here, as KeyOnPlan001 does: G1 for 2023).</summary>
+        [Fact]
+        public void KeyRatioDialogShowsTheFilesKeyRatios()
+        {
+            var s = Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x")) + "/";
+            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml",
+                "<KeyRatioDefault Version=\"1\"><KeyRatio><Term>G1</Term><Name>Avkastning</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>");
+            s.KeyRatioManager.PathToDefaultFile = dir;
+            s.KeyRatioManager.LoadDefaultKeyRatio(false, -1);
+            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            Assert.True(s.KeyRatioManager.UpdateCalculatedRow(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), "G1", 12.5));
+            List<TControl> shown = null;
+            TCustomForm.ShowModalHook = f => shown = Controls(f).ToList();
+            try { KeyRatioDlgUnit.TKeyRatioDlgForm.ShowDialog(KeyRatioDlgUnit.TKeyRatioDlgForm.la.bsc, s, KeyRatioDlgUnit.TKeyRatioDialogType.krdtKeyRatio, false); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Contains("Avkastningsstruktur", shown.OfType<TLabel>().Select(l => l.Caption));
+            var g1 = Assert.Single(shown.OfType<MvModelViewControlsUnit.TFloatMvEdit>(), e => e.Address == "key-ratio-engine/term-list/G1/value-list[1]/value");
+            Assert.Equal(12.5, g1.Value);
         }
     }
 }

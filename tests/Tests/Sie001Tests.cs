@@ -108,6 +108,33 @@ namespace Tests
             Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
         }
 
+        /// <summary>No file named (the accounts balances view's "Import SIE", 073's ImportSieCommand): in the picker the user browses to
+        /// the folder of their SIE file (the folder dialog's stand-in answers it) and chooses it; it is read.</summary>
+        [Fact]
+        public void ImportWithoutAFileNameReadsTheFileChosenInThePicker()
+        {
+            var s = Audit001.NewFile();
+            string file = SieFile("556677-8899", "Test AB");
+            TServiceProvider.GetInstance().RegisterServices(new Summary());
+            int listed = -1;
+            TCustomForm.ShowModalHook = f =>
+            {
+                if (!(f is SieFileSelectionFormUnit.TSieFileSelectionForm picker)) { f.ModalResult = TModalResult.mrOk; return; } // the import options are accepted
+                System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", Path.GetDirectoryName(file));
+                picker.BrowseFoldersButtonClick(null);
+                listed = picker.FileListView.Items.Count;
+                picker.OKButton.Click();
+            };
+            try { Assert.True(TSieFileReader.Import(s, TSieImportType.sitDefault, "")); }
+            finally
+            {
+                TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", null);
+                TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
+            }
+            Assert.Equal(1, listed);
+            Assert.Equal("Test AB", TCompData.GetFirmName(s));
+        }
+
         [Fact]
         public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
         {

@@ -64,6 +64,27 @@ namespace Tests
 			Assert.True(e.Evaluate(Host(), Entry(25), false));
 		}
 
+		/// <summary>The query forms' date button (TJournalEntryQueryForm.JournalEntryDateButtonClick): a new expression opens as an interval,
+		/// which the dates typed make; "after" with no date is refused by the form's own check (message 1001) and the expression
+		/// kept. No query manager: the audit file's own does not start (its query index, see README).</summary>
+		[Fact]
+		public void DateFormBuildsAnIntervalAndRefusesAMissingDate()
+		{
+			var e = new TJournalEntryDateExpression();
+			var refused = new Answers(); CYVEVIAMessagesUnit.TMEPMessages.SetInterface(refused);
+			try
+			{
+				TCustomForm.ShowModalHook = f => { var d = (DateFormUnit.TDateForm)f; d.DateEdit1.Text = "2024-03-10"; d.DateEdit2.Text = "2024-03-20"; d.OKButton.Click(); };
+				Assert.Equal(1, DateFormUnit.TDateForm.ShowDateForm(null, e));
+				Assert.Equal((TOperatorInExpression.oieInInterval, new TDateTime(2024, 3, 10), new TDateTime(2024, 3, 20)), (e.Operator, e.Date1, e.Date2));
+				TCustomForm.ShowModalHook = f => { var d = (DateFormUnit.TDateForm)f; d.DateOperatorComboBox.ItemIndex = 3; d.DateEdit1.Text = ""; d.OKButton.Click(); };
+				Assert.NotEqual(1, DateFormUnit.TDateForm.ShowDateForm(null, e));
+			}
+			finally { TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+			Assert.Equal(new[] { 1001 }, refused.Codes);
+			Assert.Equal(TOperatorInExpression.oieInInterval, e.Operator);
+		}
+
 		[Fact]
 		public void LedgerEntryAmountComparesDebitsAndCreditsByChoice()
 		{

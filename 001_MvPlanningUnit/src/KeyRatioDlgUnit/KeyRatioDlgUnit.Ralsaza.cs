@@ -14,6 +14,7 @@ using CompDataUnit;
 using BaseAppStorageUnit;
 using KeyRatioListOfKeyRatioGroupsUnitSVE;
 using TMkKeyRatioManager = KeyRatioModelManagerClassUnit.TKeyRatioModelManager;
+using TObject = System.Object; // TObject is System.Object in Delphi for .NET: the handlers bind to the forms' TNotifyEvent
 
 using System.ComponentModel;
 namespace KeyRatioDlgUnit

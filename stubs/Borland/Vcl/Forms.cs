@@ -83,21 +83,44 @@ namespace Borland.Vcl
     }
 
     /// <summary>Reads what the class's .dfm text holds (a resource named "TClassName.dfm", where the product has one) as VCL's
-    /// reader does: each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler).</summary>
+    /// reader does: each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler;
+    /// a dotted name reaches a property's own property), string lists (<c>Items.Strings = ('a' 'b')</c>) and collections
+    /// (<c>Columns = &lt; item ... end &gt;</c>: each item added to the collection, then given its properties).</summary>
     void ReadDfm(List<TComponent> made)
     {
       var st = GetType().Assembly.GetManifestResourceStream(GetType().Name + ".dfm");
       if (st == null) return;
       foreach (var c in made) TComponentHelper.Loading(c); // until Loaded
-      var objects = new Stack<object>();
+      var objects = new Stack<object>(); TStrings strings = null;
       using (var r = new System.IO.StreamReader(st))
         for (string l; (l = r.ReadLine()) != null;)
         {
           l = l.Trim(); int eq = l.IndexOf(" = ");
-          if (l.StartsWith("object ") || l.StartsWith("inherited ")) objects.Push(objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim()));
+          if (strings != null)
+          {
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(l, "'((?:[^']|'')*)'")) strings.Add(m.Groups[1].Value.Replace("''", "'"));
+            if (l.EndsWith(")")) strings = null;
+          }
+          else if (l.StartsWith("object ") || l.StartsWith("inherited ")) objects.Push(objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim()));
+          else if (l == "item") objects.Push(objects.Peek().GetType().GetMethod("Add", Type.EmptyTypes).Invoke(objects.Peek(), null));
           else if (l == "end") objects.Pop();
-          else if (eq > 0 && objects.Count > 0 && objects.Peek() != null) SetDfmProperty(objects.Peek(), l.Substring(0, eq), l.Substring(eq + 3));
+          else if (l == "end>") { objects.Pop(); objects.Pop(); }
+          else if (eq > 0 && objects.Count > 0 && objects.Peek() != null)
+          {
+            object target = objects.Peek(); string name = l.Substring(0, eq), v = l.Substring(eq + 3);
+            if (name.EndsWith(".Strings")) name = name.Substring(0, name.Length - 8);
+            for (int dot; (dot = name.IndexOf('.')) > 0; name = name.Substring(dot + 1)) target = DfmProperty(target, name.Substring(0, dot));
+            if (v == "(") strings = (TStrings)DfmProperty(target, name);
+            else if (v == "<") objects.Push(DfmProperty(target, name));
+            else if (v != "<>") SetDfmProperty(target, name, v);
+          }
         }
+    }
+
+    static object DfmProperty(object c, string name)
+    {
+      var p = c.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+      return p != null ? p.GetValue(c, null) : c.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance).GetValue(c);
     }
 
     void SetDfmProperty(object c, string name, string v)
@@ -108,7 +131,9 @@ namespace Borland.Vcl
       if (t == null) return;
       object val = v.StartsWith("'") ? v.Substring(1, v.Length - 2).Replace("''", "'")
         : typeof(Delegate).IsAssignableFrom(t) ? Delegate.CreateDelegate(t, this, v)
-        : t == typeof(bool) ? v == "True" : t.IsEnum ? Enum.Parse(t, v) : Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture);
+        : t == typeof(bool) ? v == "True" : t.IsEnum ? Enum.Parse(t, v)
+        : t.GetField(v, BindingFlags.Public | BindingFlags.Static) is FieldInfo named && named.FieldType == t ? named.GetValue(null) // a record's named values (mrOk)
+        : Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture);
       if (p != null) p.SetValue(c, val, null); else f.SetValue(c, val);
     }
 
@@ -159,11 +184,9 @@ namespace Borland.Vcl
 
     /// <summary>Runs while ShowModal "shows" the form: a test fills the fields and clicks a button here.</summary>
     public static Action<TCustomForm> ShowModalHook;
-    /// <summary>Runs once a form has its components: a test gives it what its .dfm (not here) holds beyond them (list columns...).</summary>
-    public static Action<TCustomForm> LayoutHook;
 
     TModalResult FModalResult; TWinControl FActiveControl; bool FModal;
-    public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); LayoutHook?.Invoke(this); DoCreate(); }
+    public TCustomForm(Component AOwner) : base(AOwner) { Visible = false; CreateDeclaredComponents("Form"); DoCreate(); }
     /// <summary>CreateNew: a form without its .dfm components.</summary>
     public TCustomForm(Component AOwner, int Dummy, __n0be0df517a220723ab663310 CreateMode = 0) : base(AOwner) { Visible = false; }
     /// <summary>The marker type of the CreateNew constructors that class-reference halves call.</summary>
@@ -475,7 +498,14 @@ namespace Borland.Vcl
       public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy = 0, __nd1a772a4158d8e747f033a34 Marker = 0)
       { return Activator.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), AOwner, Dummy, Marker); }
     }
-    public TDataModule(Component AOwner) : base(AOwner) { }
+    public TDataModule(Component AOwner) : base(AOwner)
+    {
+      // its .dfm's components: each component field the module's class declares, owned by it and named as the field
+      for (var t = GetType(); t != typeof(TDataModule); t = t.BaseType)
+        foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+          if (typeof(TComponent).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.GetValue(this) == null && f.FieldType.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo c)
+          { var m = (TComponent)c.Invoke(new object[] { this }); m.Name = f.Name; f.SetValue(this, m); }
+    }
     public TDataModule(Component AOwner, int Dummy, __nd1a772a4158d8e747f033a34 Mode = 0) : base(AOwner) { }
   }
 }
