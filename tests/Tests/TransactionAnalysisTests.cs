@@ -85,6 +85,18 @@ namespace Tests
 			Assert.Equal(TOperatorInExpression.oieInInterval, e.Operator);
 		}
 
+		/// <summary>The query forms' text button (TJournalEntryQueryForm.JournalEntryTextButtonClick): a new text criterion opens as
+		/// "contains", which the text typed makes.</summary>
+		[Fact]
+		public void TextFormBuildsAContainsCriterion()
+		{
+			var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryTextExpression;
+			TCustomForm.ShowModalHook = f => { var d = (TextFormUnit.TTextForm)f; d.TextEdit.Text = "Hyra"; d.OKButton.Click(); };
+			try { Assert.Equal(1, TextFormUnit.TTextForm.ShowTextForm(null, e)); }
+			finally { TCustomForm.ShowModalHook = null; }
+			Assert.Equal((TOperatorInExpression.oieContains, "Hyra"), (e.Operator, e.Text));
+		}
+
 		[Fact]
 		public void LedgerEntryAmountComparesDebitsAndCreditsByChoice()
 		{

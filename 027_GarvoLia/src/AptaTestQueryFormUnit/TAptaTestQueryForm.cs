@@ -6,6 +6,7 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Vcl.SysInit;
+using TObject = System.Object; // TObject is System.Object in Delphi for .NET: the handlers bind to the form's events
 using AccountIdExpressionUnit;
 using AccountsFrameUnit;
 using AmountExpressionUnit;

@@ -1,0 +1,17 @@
+object CountForm: TCountForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+  object OperatorComboBox: TComboBox
+    Items.Strings = (
+      ''
+      'Är'
+      'Är inte'
+      'Större än'
+      'Minst'
+      'Mindre än'
+      'Högst'
+      'Inom intervallet'
+      'Utanför intervallet')
+  end
+end

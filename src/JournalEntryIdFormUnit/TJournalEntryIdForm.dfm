@@ -1,0 +1,18 @@
+object JournalEntryIdForm: TJournalEntryIdForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+  object OperatorComboBox: TComboBox
+    Items.Strings = (
+      ''
+      'Är'
+      'Är inte'
+      'Större än'
+      'Minst'
+      'Mindre än'
+      'Högst'
+      'Inom intervallet'
+      'Utanför intervallet'
+      'Dubblett')
+  end
+end

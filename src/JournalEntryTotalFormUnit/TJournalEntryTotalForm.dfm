@@ -1,0 +1,18 @@
+object JournalEntryTotalForm: TJournalEntryTotalForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+  object OperatorComboBox: TComboBox
+    Items.Strings = (
+      ''
+      'Är'
+      'Är inte'
+      'Större än'
+      'Minst'
+      'Mindre än'
+      'Högst'
+      'Inom intervallet'
+      'Utanför intervallet'
+      'Ej balanserande')
+  end
+end
