@@ -102,17 +102,18 @@ namespace Borland.Vcl
             if (l.EndsWith(")")) strings = null;
           }
           else if (l.StartsWith("object ") || l.StartsWith("inherited ")) objects.Push(objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim()));
-          else if (l == "item") objects.Push(objects.Peek().GetType().GetMethod("Add", Type.EmptyTypes).Invoke(objects.Peek(), null));
+          else if (l == "item") { var items = objects.Peek(); objects.Push(items?.GetType().GetMethod("Add", Type.EmptyTypes).Invoke(items, null)); }
           else if (l == "end") objects.Pop();
           else if (l == "end>") { objects.Pop(); objects.Pop(); }
-          else if (eq > 0 && objects.Count > 0 && objects.Peek() != null)
+          else if (eq > 0 && objects.Count > 0)
           {
+            // what an object the class does not declare holds is read past
             object target = objects.Peek(); string name = l.Substring(0, eq), v = l.Substring(eq + 3);
             if (name.EndsWith(".Strings")) name = name.Substring(0, name.Length - 8);
-            for (int dot; (dot = name.IndexOf('.')) > 0; name = name.Substring(dot + 1)) target = DfmProperty(target, name.Substring(0, dot));
-            if (v == "(") strings = (TStrings)DfmProperty(target, name);
-            else if (v == "<") objects.Push(DfmProperty(target, name));
-            else if (v != "<>") SetDfmProperty(target, name, v);
+            for (int dot; target != null && (dot = name.IndexOf('.')) > 0; name = name.Substring(dot + 1)) target = DfmProperty(target, name.Substring(0, dot));
+            if (v == "(") strings = (target == null ? null : (TStrings)DfmProperty(target, name)) ?? new TStringList();
+            else if (v == "<") objects.Push(target == null ? null : DfmProperty(target, name));
+            else if (v != "<>" && target != null) SetDfmProperty(target, name, v);
           }
         }
     }
