@@ -34,7 +34,7 @@ namespace Tests
             {
                 if (had) settings.WriteString("ZalviNor", "WebServer", old, false); else settings.EraseSection("ZalviNor");
                 settings.EraseSection("AkReg\\CompanySearch\\Columns"); // what the search form saved
-                register.Stop(); TCustomForm.ShowModalHook = null; TCustomForm.LayoutHook = null;
+                register.Stop(); TCustomForm.ShowModalHook = null;
             }
         }
 
@@ -60,7 +60,6 @@ namespace Tests
                 TCompData.SetFirmName(s, "fjordheim");
                 frame.CIN_StrMvEdit.Text = "9876";
                 int listed = -1;
-                TCustomForm.LayoutHook = f => { if (f is DalriBex.TZalviNorCompanySearchForm d) for (int i = 0; i < 5; i++) d.CompaniesListView.Columns.Add(); }; // its list's columns
                 TCustomForm.ShowModalHook = f => { var d = (DalriBex.TZalviNorCompanySearchForm)f; d.SearchActionExecute(null); listed = d.CompaniesListView.Items.Count;
                     d.CompaniesListView.Selected = d.CompaniesListView.Items[1]; d.ChooseActionExecute(null); };
                 frame.AkRegSpeedButton.Click();

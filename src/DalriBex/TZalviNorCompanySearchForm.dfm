@@ -1,0 +1,15 @@
+object ZalviNorCompanySearchForm: TZalviNorCompanySearchForm
+  object CompaniesListView: TListView
+    Columns = <
+      item
+      end
+      item
+      end
+      item
+      end
+      item
+      end
+      item
+      end>
+  end
+end
