@@ -160,8 +160,10 @@ UINT RegisterWindowMessage(const char *name) { return registered(name); }
 UINT RegisterClipboardFormat(const char *name) { return registered(name); }
 
 /* gdi32 */
+static int printerCaps(void *dc, int index);
 int GetDeviceCaps(void *dc, int index)
 {
+    if (printerCaps(dc, -1)) return printerCaps(dc, index);
     switch (index) {
     case 8: return 1024;  /* HORZRES */
     case 10: return 768;  /* VERTRES */
@@ -356,13 +358,6 @@ void *GetStockObject(int index) { return H; }
 void *SelectObject(void *dc, void *obj) { return H; }
 BOOL DeleteObject(void *obj) { return 1; }
 BOOL DeleteDC(void *dc) { return 1; }
-void *CreateDC(const char *driver, const char *device, const void *port, const void *mode) { return 0; } /* no printer */
-void *CreateIC(const char *driver, const char *device, const void *port, const void *mode) { return 0; }
-int StartDoc(void *dc, const void *info) { return -1; }
-int StartPage(void *dc) { return -1; }
-int EndPage(void *dc) { return -1; }
-int EndDoc(void *dc) { return -1; }
-int AbortDoc(void *dc) { return -1; }
 int SaveDC(void *dc) { return 1; }
 BOOL RestoreDC(void *dc, int saved) { return 1; }
 UINT SetBkColor(void *dc, UINT color) { return 0xFFFFFF; }
@@ -384,7 +379,6 @@ int ExcludeClipRect(void *dc, int l, int t, int r, int b) { return 2; }
 UINT GetBoundsRect(void *dc, RECT *r, UINT flags) { memset(r, 0, sizeof *r); return 2; } /* DCB_RESET */
 BOOL BitBlt(void *d, int x, int y, int w, int h, void *s, int sx, int sy, UINT rop) { return 1; }
 BOOL StretchBlt(void *d, int x, int y, int w, int h, void *s, int sx, int sy, int sw, int sh, UINT rop) { return 1; }
-BOOL TextOut(void *dc, int x, int y, const char *s, int n) { return 1; }
 BOOL PlayEnhMetaFile(void *dc, void *mf, const RECT *r) { return 1; }
 BOOL GetTextExtentPoint(void *dc, const char *s, int n, SIZE *sz) { sz->cx = n * 7; sz->cy = 16; return 1; }
 BOOL GetTextMetrics(void *dc, int *tm) /* the eleven ints of TEXTMETRIC, for the 16-pixel font DrawText measures */
@@ -451,8 +445,8 @@ int CoCreateGuid(unsigned char *g) /* a random (version 4) GUID */
     return 0;
 }
 
-/* winspool: no printers */
-BOOL OpenPrinter(const char *name, void **h, void *defaults) { *h = 0; errno = 1801; return 0; } /* ERROR_INVALID_PRINTER_NAME */
+/* winspool: the one printer below */
+BOOL OpenPrinter(const char *name, void **h, void *defaults) { *h = H; return 1; }
 BOOL ClosePrinter(void *h) { return 1; }
 int DocumentProperties(void *wnd, void *h, const char *name, void *out, void *in, UINT mode) { return -1; }
 int DeviceCapabilities(const char *device, const char *port, unsigned short cap, void *out, void *mode) { return -1; }
@@ -507,10 +501,10 @@ void AddAttachment(const char *caption, const char *filePath, const char *mimeTy
     pdfAdd(t, 1);
 }
 
-void ClosePdfFile(void)
+static void pdfWrite(const char *name, char **pdfPages, const int *pdfPortrait, int pdfCount)
 {
     FILE *f; long *off; int i, n, objs;
-    if (!pdfName || !(f = fopen(pdfName, "wb"))) { pdfFree(); return; }
+    if (!name || !(f = fopen(name, "wb"))) return;
     objs = 3 + 2 * pdfCount; off = calloc(objs + 1, sizeof(long));
     fputs("%PDF-1.4\n", f);
     off[1] = ftell(f); fputs("1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n", f);
@@ -538,5 +532,74 @@ void ClosePdfFile(void)
     fprintf(f, "xref\n0 %d\n0000000000 65535 f \n", objs + 1);
     for (i = 1; i <= objs; i++) fprintf(f, "%010ld 00000 n \n", off[i]);
     fprintf(f, "trailer << /Size %d /Root 1 0 R >>\nstartxref\n%d\n%%%%EOF\n", objs + 1, n);
-    fclose(f); free(off); pdfFree();
+    fclose(f); free(off);
 }
+
+void ClosePdfFile(void) { pdfWrite(pdfName, pdfPages, pdfPortrait, pdfCount); pdfFree(); }
+
+/* The printer (gdi32 device context of 040's TPrinterDevice): one A4 printer at 300 dpi. Its device context takes the
+   printed pages: the text drawn on a page (TextOut, which the VCL stand-in's canvas sends to its device context) is
+   the page's lines; EndDoc writes the document as a PDF named after it in the folder WIN32STUB_PRINTDIR (else the
+   temp folder); AbortDoc drops it. Other device contexts draw nothing. */
+static char printer; static char *prnName, **prnPages; static int prnCount, prnPortrait[4096];
+#define PRN ((void *)&printer)
+static int printerCaps(void *dc, int index)
+{
+    switch (dc != PRN ? -2 : index) {
+    case -1: return 1;
+    case 4: return 200; case 6: return 287;        /* HORZSIZE, VERTSIZE (mm) */
+    case 8: return 2362; case 10: return 3390;     /* HORZRES, VERTRES: the printable area */
+    case 88: case 90: return 300;                  /* LOGPIXELSX/Y */
+    case 110: return 2480; case 111: return 3508;  /* PHYSICALWIDTH/HEIGHT: A4 */
+    case 112: case 113: return 59;                 /* PHYSICALOFFSETX/Y: 5 mm */
+    default: return 0;
+    }
+}
+static void prnFree(void)
+{
+    int i;
+    for (i = 0; i < prnCount; i++) free(prnPages[i]);
+    free(prnPages); free(prnName); prnPages = NULL; prnName = NULL; prnCount = 0;
+}
+void *CreateDC(const void *driver, const void *device, const void *port, const void *mode) { return PRN; }
+void *CreateIC(const void *driver, const void *device, const void *port, const void *mode) { return PRN; }
+typedef struct { int size; const char *docName, *output, *datatype; UINT type; } DOCINFO;
+int StartDoc(void *dc, const DOCINFO *info)
+{
+    const char *dir = getenv("WIN32STUB_PRINTDIR"), *doc = info && info->docName && *info->docName ? info->docName : "Document";
+    char *c;
+    if (dc != PRN) return -1;
+    prnFree();
+    if (!dir || !*dir) dir = getenv("TMPDIR");
+    if (!dir || !*dir) dir = "/tmp";
+    prnName = malloc(strlen(dir) + strlen(doc) + 8);
+    sprintf(prnName, "%s/", dir);
+    for (c = prnName + strlen(prnName); *doc; doc++) *c++ = *doc == '/' || *doc == '\\' ? '_' : *doc;
+    strcpy(c, ".pdf");
+    return 1;
+}
+int StartPage(void *dc)
+{
+    if (dc != PRN || !prnName || prnCount >= 4096) return -1;
+    prnPages = realloc(prnPages, (prnCount + 1) * sizeof(char *));
+    prnPortrait[prnCount] = 1; prnPages[prnCount++] = calloc(1, 1);
+    return 1;
+}
+BOOL TextOut(void *dc, int x, int y, const char *s, int n)
+{
+    char *p;
+    if (dc != PRN || !prnCount || !s) return 1;
+    p = prnPages[prnCount - 1];
+    p = realloc(p, strlen(p) + strlen(s) + 2);
+    strcat(strcat(p, s), "\n");
+    prnPages[prnCount - 1] = p;
+    return 1;
+}
+int EndPage(void *dc) { return dc == PRN && prnName ? 1 : -1; }
+int EndDoc(void *dc)
+{
+    if (dc != PRN || !prnName) return -1;
+    pdfWrite(prnName, prnPages, prnPortrait, prnCount); prnFree();
+    return 1;
+}
+int AbortDoc(void *dc) { if (dc != PRN) return -1; prnFree(); return 1; }

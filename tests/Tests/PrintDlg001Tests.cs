@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001 printing: a print tree exported as one PDF beside the audit file (TPrintDlgForm.CreateFullDokPDF).</summary>
+    /// <summary>001 printing: a print tree exported as one PDF beside the audit file (TPrintDlgForm.CreateFullDokPDF), and the
+    /// print dialog (its print tree frame's grid) sending the documentation to a PDF.</summary>
     [Collection("Licence")]
     public class PrintDlg001Tests
     {
@@ -38,6 +39,22 @@ namespace Tests
             string pdf = Path.ChangeExtension(s.FileName, ".pdf");
             Assert.True(File.Exists(pdf));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+            Assert.Contains("(Bolagsuppgifter)", File.ReadAllText(pdf)); // the company data's page
+        }
+
+        [Fact]
+        public void PrintDialogOpensOnANewFile_AndSendsTheWholeDocumentationToAPdf()
+        {
+            var s = Audit001.NewAppFile(); // a new file as the user makes it, its documentation guide opened (the tree's visibility reads it)
+            Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
+            string pdf = Audit001.Temp("Dokumentation.pdf");
+            var tree = BuildPrintTreeUnit.Units.BuildPrintTreeUnit.BuildPrtTree(s); // as 073's PrintDialogCommand
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = pdf; return true; };
+            TCustomForm.ShowModalHook = f => { var d = (TPrintDlgForm)f; d.SelectAllButtonClick(d); d.PrintPDFActionExecute(d); }; // the user picks all, sends it to PDF
+            try { TPrintDlgForm.ShowDlg(tree); }
+            finally { TCommonDialog.ExecuteHook = null; TCustomForm.ShowModalHook = null; }
+            Assert.Contains("(Dokumentationsguide)", File.ReadAllText(pdf));
+            Assert.Contains("(Bolagsuppgifter)", File.ReadAllText(pdf));
         }
 
         [Fact]

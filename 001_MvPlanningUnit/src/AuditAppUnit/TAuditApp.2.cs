@@ -448,6 +448,7 @@ namespace AuditAppUnit
 			
 			/*auto'*/ String CompileLangAndVer = "2019.4";
 			FReports = (AuditPrint_FormToReport.IReports) DelphiUnityUnit.TDelphiUnity.GetInstance().Resolve(typeof(AuditPrint_FormToReport.IReports));
+			ReReportUnit.TReReport.GetInstance(); // the program's report: printer settings, renderers and export filters
 			
 			String CompileVer = "2019.3*";
 			FAppUtils = new CountryAppSpecificSveUnit.TSveAppUtils();

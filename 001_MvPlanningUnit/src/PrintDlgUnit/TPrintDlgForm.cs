@@ -490,9 +490,11 @@ namespace PrintDlgUnit {
             if (TReportGeneratorManager.GetInstance().StartExportJob(TPdfGenerator.Id(), aExportOptions)) {
                 try {
                     RePrintTreeClassUnit.Units.RePrintTreeClassUnit.PrintTreeStatus = TPrintTreePrintingStatus.ptsNormal;
+                    PrintTree.IsPDF = true; // the report groups print into the export job, not a printer job
                     PrintTree.Print(false, false);
                 }
                 finally {
+                    PrintTree.IsPDF = false;
                     TReportGeneratorManager.GetInstance().EndExportJob();
                     // The PDF is sent to the bureau client only if the user asked for it and the
                     // file was actually written.
@@ -528,6 +530,7 @@ namespace PrintDlgUnit {
             bool BureauCase = ExportSettings.SaveToBureau && !ExportSettings.EMailFile;
             if (TReportGeneratorManager.GetInstance().StartExportJob(TPdfGenerator.Id(), PdfExportOptions)) {
                 try {
+                    aPrintTree.IsPDF = true; // the report groups print into the export job, not a printer job
                     if (RePaths.Units.RePaths.GetIfPageBreaks()) {
                         RePrintTreeClassUnit.Units.RePrintTreeClassUnit.PrintTreeStatus = TPrintTreePrintingStatus.ptsNormal;
                         aPrintTree.Print(false, false);
@@ -541,6 +544,7 @@ namespace PrintDlgUnit {
                     }
                 }
                 finally {
+                    aPrintTree.IsPDF = false;
                     TReportGeneratorManager.GetInstance().EndExportJob();
                     // The shared no-page-break report is cleared in finally so that it does not
                     // outlive the export, even on error.

@@ -213,7 +213,7 @@ namespace ReReportUnit {
     public partial class TReReport : System.IDisposable {
         internal static ReReportUnit.TReReport FReport;
         internal PrintoutGeneratorUnit.TPrintoutGenerator FPrintoutGenerator;
-        internal PreviewGeneratorUnit.TBasePreviewGenerator FPreviewGenerator;
+        internal PreviewGeneratorUnit.TPreviewGenerator FPreviewGenerator;
         internal PdfGeneratorUnit.TPdfGenerator FPdfGenerator;
         internal ReportPreviewPanelUnit.TPreviewInfo FPreviewInfo;
         internal PrinterSettingsUnit.TPrinterSettings FPrinterSettings;

@@ -88,7 +88,10 @@ namespace Borland.Vcl
     public readonly TStrings Printers = new TStringList();
     public TPrinter() { Printers.Add("Default printer"); }
     public TCanvas Canvas { get { return FCanvas; } }
-    public int PrinterIndex = 0, Copies = 1, PageNumber;
+    int FPrinterIndex;
+    /// <summary>-1 selects the default printer (the first).</summary>
+    public int PrinterIndex { get { return FPrinterIndex; } set { FPrinterIndex = value < 0 ? 0 : value; } }
+    public int Copies = 1, PageNumber;
     public int PageWidth = 4961, PageHeight = 7016;
     public string Title = "";
     public TPrinterOrientation Orientation;

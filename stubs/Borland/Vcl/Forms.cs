@@ -3,7 +3,7 @@
 // are not in the repository, so a form or frame creates each public control field its class declares
 // (owner and parent the form, named as the field) and binds the handlers that follow the IDE's naming
 // (OKButtonClick -> OKButton.OnClick, FormCreate -> OnCreate); a .dfm text the product ships (resource "TClass.dfm") gives
-// the properties it holds. ShowModal returns the ModalResult that
+// the properties it holds (a list value: the data a control defines itself, read through its DefineProperties). ShowModal returns the ModalResult that
 // code set (or the test hook's work set), else mrCancel.
 using System;
 using System.Collections.Generic;
@@ -96,8 +96,27 @@ namespace Borland.Vcl
           l = l.Trim(); int eq = l.IndexOf(" = ");
           if (l.StartsWith("object ") || l.StartsWith("inherited ")) objects.Push(objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim()));
           else if (l == "end") objects.Pop();
+          else if (eq > 0 && l.EndsWith(" = (") && objects.Count > 0) ReadDfmList(objects.Peek(), l.Substring(0, eq), r);
           else if (eq > 0 && objects.Count > 0 && objects.Peek() != null) SetDfmProperty(objects.Peek(), l.Substring(0, eq), l.Substring(eq + 3));
         }
+    }
+
+    /// <summary>A list value "( item ... item)": the data of a property the object defines itself (DefineProperties), read back
+    /// through its reader procedure as VCL's reader does (strings, integers, True/False).</summary>
+    void ReadDfmList(object c, string name, System.IO.StreamReader r)
+    {
+      var data = new System.IO.MemoryStream(); var w = new TWriter(data, 4096);
+      w.WriteString(name); w.WriteListBegin();
+      for (string l; (l = r.ReadLine()?.Trim()) != null;)
+      {
+        bool last = l.EndsWith(")"); string v = last ? l.Substring(0, l.Length - 1) : l;
+        if (v.StartsWith("'")) w.WriteString(v.Substring(1, v.Length - 2).Replace("''", "'"));
+        else if (v == "True" || v == "False") w.WriteBoolean(v == "True");
+        else if (v != "") w.WriteInteger(int.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+        if (last) break;
+      }
+      w.WriteListEnd(); data.Position = 0;
+      if (c != null) ComponentStreaming.DefineProperties(c, new TReader(data, 4096));
     }
 
     void SetDfmProperty(object c, string name, string v)

@@ -1,5 +1,6 @@
 // Stand-in for VCL.NET's Graphics unit (Borland.Vcl.Graphics): TColor and the clXxx colours, TFont, TBrush,
-// TPen, TCanvas, TGraphic, TBitmap, TIcon, TPicture. Plain holders: nothing is drawn; text is measured
+// TPen, TCanvas, TGraphic, TBitmap, TIcon, TPicture. Plain holders: nothing is drawn but a canvas's text, which goes to
+// the device context it holds (gdi32 TextOut: the Win32 stand-in's printer takes it); text is measured
 // with a fixed character cell (TextWidth = 7 per character, TextHeight = 13). A metafile keeps the text drawn on
 // its canvas, one line for each TextOut, and saves it as its records (UTF-8 lines).
 using System;
@@ -103,7 +104,15 @@ namespace Borland.Vcl
     public void Polygon(TPoint[] Points) { }
     public void Polyline(TPoint[] Points) { }
     internal System.Text.StringBuilder Records; // a metafile canvas's records
-    public void TextOut(int X, int Y, string Text) { Records?.Append(Text).Append('\n'); PenPos = new TPoint(X + TextWidth(Text), Y); }
+    public void TextOut(int X, int Y, string Text)
+    {
+      Records?.Append(Text).Append('\n');
+      if (Handle != IntPtr.Zero) try { GdiTextOut(Handle, X, Y, Text, (Text ?? "").Length); } catch (DllNotFoundException) { } // a device without a driver draws nothing
+      PenPos = new TPoint(X + TextWidth(Text), Y);
+    }
+    /// <summary>The device context's own text output (gdi32: the Win32 stand-in's printer takes it; Borland.Delphi.dll.config maps it).</summary>
+    [System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "TextOut", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
+    static extern bool GdiTextOut(IntPtr DC, int X, int Y, string Text, int Count);
     public void TextRect(TRect Rect, int X, int Y, string Text) { }
     public void TextRect(ref TRect Rect, ref string Text, TTextFormat TextFormat) { }
     public int TextWidth(string Text) { return (Text ?? "").Length * CharWidth(); }

@@ -1,0 +1,33 @@
+object PrintTreeFrame: TPrintTreeFrame
+  object MvEndless: TMvEndless
+    ColumData = (
+      'ver 3'
+      ''
+      300
+      0
+      False
+      'PrintTreeFrame.TextStrMvEdit'
+      True
+      'ver 3'
+      ''
+      40
+      1
+      False
+      'PrintTreeFrame.NumberSpinMvEdit'
+      False
+      'ver 3'
+      ''
+      20
+      2
+      False
+      'PrintTreeFrame.EditMvButton'
+      False
+      'ver 3'
+      ''
+      150
+      0
+      False
+      'PrintTreeFrame.SettingStrMvEdit'
+      True)
+  end
+end

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using AuditMvViewUnit;
+using Borland.Vcl;
+using DataModelTypes;
+using MvModelUnit;
+using MvPlanningUnit;
+using PdfExportSettingsUnit;
+using PdfGeneratorUnit;
+using ReportGeneratorManagerUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 printing as 073's commands run it on the open document (its view, as 073's view manager makes it for the
+    /// shown model): print to the printer (the Win32 stand-in's printer writes the printed pages as a PDF in WIN32STUB_PRINTDIR),
+    /// preview, Send PDF, and the printer settings dialog.</summary>
+    [Collection("Licence")]
+    public class PrintJobs001Tests
+    {
+        const string Note = "Inventory count on 31 December";
+
+        /// <summary>The planning meeting with a note, opened as the user opens it: the view 073 shows for it.</summary>
+        static IMEPView OpenPlanningMeeting()
+        {
+            var s = Audit001.NewFile();
+            var item = Audit001.Item(s, nameof(TMvPreparationMeetingModel));
+            ((TStrMd)((TMd)item.FormDataNeeded()).FindModel("significant-event-text")).Value = Note;
+            item.Execute();
+            IMEPView view = new TAuditMvView(null);
+            view.SetModel(Host001.Form.Model, Host001.Form.ShownOptions);
+            return view;
+        }
+
+        /// <summary>073's PrintCommand.ReportPrintOrPreview: the active view's own Print(bool).</summary>
+        static void Print(IMEPView view, bool preview) => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { preview });
+
+        [Fact]
+        public void PrintedDocument_ReachesThePrinterWithItsNote()
+        {
+            var view = OpenPlanningMeeting();
+            string dir = Audit001.Temp("printer");
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
+            try { Print(view, false); }
+            finally { Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
+            string printed = Directory.GetFiles(dir, "*.pdf").Single();
+            Assert.Contains("(" + Note + ")", File.ReadAllText(printed));
+            Assert.False(TReportGeneratorManager.GetInstance().InPrintJob);
+        }
+
+        [Fact]
+        public void PreviewedDocument_ShowsThePreviewFormOnItsPages()
+        {
+            var view = OpenPlanningMeeting();
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PlainImages)); // 073's is WPF
+            ReportPreviewPanelUnit.TPreviewPanel shown = null;
+            TCustomForm.ShowModalHook = f => shown = ((ReportPreviewFormUnit.TPreviewForm)f).PreviewPanel;
+            try { Print(view, true); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.NotNull(shown);
+        }
+
+        [Fact]
+        public void SendPdf_WritesTheActiveDocumentsPdf()
+        {
+            var view = OpenPlanningMeeting();
+            string pdf = Audit001.Temp("Planering.pdf");
+            var m = TReportGeneratorManager.GetInstance(); // as 073's SendToPdfCommand.ToPdfFile: the view prints into the export job
+            Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));
+            try { Print(view, false); } finally { m.EndExportJob(); }
+            Assert.Contains("(" + Note + ")", File.ReadAllText(pdf));
+        }
+
+        [Fact]
+        public void PrinterSettings_OpenTheDialogOnTheChosenPrinter()
+        {
+            Audit001.NewFile();
+            PrinterSettingsDialogUnit.TPrinterSettingsDialog shown = null;
+            TCustomForm.ShowModalHook = f => shown = (PrinterSettingsDialogUnit.TPrinterSettingsDialog)f;
+            try { TReportGeneratorManager.GetInstance().DoShowPrinterSettingsDialogEvent(); } // 073's PrinterOptionsCommand
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.NotNull(shown);
+            Assert.Equal(0, TReportGeneratorManager.GetInstance().PrinterDevice.PrinterIndex);
+        }
+
+        /// <summary>The shell's image lists (073's VectorImages draws them with WPF): sized, no images.</summary>
+        public class PlainImages : IImageBuilderUnit.IImageBuilder
+        {
+            public void BuildImageList(string[] imageKeys, int width, int height, TColor bkColor, TImageList list) { list.Width = width; list.Height = height; }
+        }
+    }
+}
