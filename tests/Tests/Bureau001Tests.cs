@@ -76,7 +76,6 @@ namespace Tests
             s.ClientInfo.PersonId = "{C1}";
             var ids = Audit001.App.CurrentClientIDS;
             ids.Klient_Id = "{C1}"; ids.TgPeriod_id = "2023-01-01-2023-12-31"; ids.TgService_id = "-3"; ids.TgStage_id = "";
-            ReReportUnit.TReReport.GetInstance();
             string folder = Path.GetDirectoryName(Audit001.Temp("x"));
             var server = new Server();
             server.Answer["GetOperationTypeId"] = a => 5;

@@ -41,7 +41,6 @@ namespace Tests
                     f.ModalResult = TModalResult.mrOk; // preview
                 };
                 Assert.Equal(TOwnReportDlgResult.ordrPreview, TOwnReportOptionsForm.ShowDlg(s, out o));
-                ReReportUnit.TReReport.GetInstance();
                 string pdf = Audit001.Temp("Egen.pdf");
                 var m = TReportGeneratorManager.GetInstance();
                 Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));

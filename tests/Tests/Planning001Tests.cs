@@ -21,7 +21,6 @@ namespace Tests
             var md = (TMvPreparationMeetingModel)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded();
             Assert.Equal(0, ((TGridMd)((TMd)md.FindModel("significant-checklist")).FindModel("checklist")).RowCount()); // the template has no questions
             ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
-            ReReportUnit.TReReport.GetInstance(); // the program's report, with its export filters
             string pdf = Audit001.Temp("Planering.pdf");
             var m = TReportGeneratorManager.GetInstance();
             Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));

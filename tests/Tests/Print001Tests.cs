@@ -13,7 +13,6 @@ namespace Tests
         public void ReportOffersRtfWordExcelTabSeparatedAndPdfExports()
         {
             Audit001.NewFile();
-            Assert.NotNull(ReReportUnit.TReReport.GetInstance());
             var m = TReportGeneratorManager.GetInstance();
             var kinds = Enumerable.Range(0, m.ExportMethodCount).Select(i => m.get_ExportMethod(i).GetType()).ToList();
             foreach (var t in new[] { typeof(ExportAsRtfUnit.TExportRtf), typeof(ExportToWordUnit.TExportWord), typeof(ExportToExcelUnit.TExportExcel),

@@ -17,7 +17,6 @@ namespace Tests
             Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
             CompDataUnit.TCompData.SetFirmName(s, "Kund AB");
             s.FileName = Audit001.Temp("Kund.wka");
-            ReReportUnit.TReReport.GetInstance(); // the program's report, with its export filters
             return s;
         }
 
