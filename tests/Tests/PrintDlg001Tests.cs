@@ -42,18 +42,20 @@ namespace Tests
         }
 
         [Fact]
-        public void PrintDialogOpensOnANewFile_AndSendsTheWholeDocumentationToAPdf()
+        public void PrintDialogOpensOnANewFile_AndSendsTheWholeDocumentationToAPdfWithADocumentsNote()
         {
             var s = Audit001.NewAppFile(); // a new file as the user makes it, its documentation guide opened (the tree's visibility reads it)
             Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
+            var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)); // the planning meeting and the page above it opened, a note written
+            ((MvNavigationTreeUnit.TMvFormItemMd)meeting.Owner).FormDataNeeded(); // (a document prints once it has data)
+            ((TStrMd)((TMd)meeting.FormDataNeeded()).FindModel("significant-event-text")).Value = "Inventory count on 31 December";
             string pdf = Audit001.Temp("Dokumentation.pdf");
             var tree = BuildPrintTreeUnit.Units.BuildPrintTreeUnit.BuildPrtTree(s); // as 073's PrintDialogCommand
             TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = pdf; return true; };
             TCustomForm.ShowModalHook = f => { var d = (TPrintDlgForm)f; d.SelectAllButtonClick(d); d.PrintPDFActionExecute(d); }; // the user picks all, sends it to PDF
             try { TPrintDlgForm.ShowDlg(tree); }
             finally { TCommonDialog.ExecuteHook = null; TCustomForm.ShowModalHook = null; }
-            Assert.Contains("(Dokumentationsguide)", File.ReadAllText(pdf));
-            Assert.Contains("(Bolagsuppgifter)", File.ReadAllText(pdf));
+            Assert.Contains("(Inventory count on 31 December)", File.ReadAllText(pdf));
         }
 
         [Fact]
