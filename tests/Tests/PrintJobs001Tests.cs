@@ -28,8 +28,10 @@ namespace Tests
             var item = Audit001.Item(s, nameof(TMvPreparationMeetingModel));
             ((TStrMd)((TMd)item.FormDataNeeded()).FindModel("significant-event-text")).Value = Note;
             item.Execute();
-            IMEPView view = new TAuditMvView(null);
-            view.SetModel(Host001.Form.Model, Host001.Form.ShownOptions);
+            var model = Host001.Form.Model; // 073's view manager makes the shown model's view
+            IMEPView view = model.GetModelManagerInterface().CreateView(null, model, Host001.Form.ShownOptions, null);
+            view.SetModel(model, Host001.Form.ShownOptions);
+            Assert.IsType<TAuditMvView>(view);
             return view;
         }
 
@@ -59,7 +61,8 @@ namespace Tests
             TCustomForm.ShowModalHook = f => shown = ((ReportPreviewFormUnit.TPreviewForm)f).PreviewPanel;
             try { Print(view, true); }
             finally { TCustomForm.ShowModalHook = null; }
-            Assert.NotNull(shown);
+            Assert.True(shown.Pages > 0);
+            Assert.Equal(1, shown.ActivePageNo);
         }
 
         [Fact]
