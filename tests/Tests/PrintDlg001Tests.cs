@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001 printing: a print tree exported as one PDF beside the audit file (TPrintDlgForm.CreateFullDokPDF).</summary>
+    /// <summary>001 printing: a print tree exported as one PDF beside the audit file (TPrintDlgForm.CreateFullDokPDF), and the
+    /// print dialog (its print tree frame's grid) sending the documentation to a PDF.</summary>
     [Collection("Licence")]
     public class PrintDlg001Tests
     {
@@ -16,7 +17,6 @@ namespace Tests
             Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
             CompDataUnit.TCompData.SetFirmName(s, "Kund AB");
             s.FileName = Audit001.Temp("Kund.wka");
-            ReReportUnit.TReReport.GetInstance(); // the program's report, with its export filters
             return s;
         }
 
@@ -38,6 +38,24 @@ namespace Tests
             string pdf = Path.ChangeExtension(s.FileName, ".pdf");
             Assert.True(File.Exists(pdf));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+            Assert.Contains("(Bolagsuppgifter)", File.ReadAllText(pdf)); // the company data's page
+        }
+
+        [Fact]
+        public void PrintDialogOpensOnANewFile_AndSendsTheWholeDocumentationToAPdfWithADocumentsNote()
+        {
+            var s = Audit001.NewAppFile(); // a new file as the user makes it, its documentation guide opened (the tree's visibility reads it)
+            Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
+            var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)); // the planning meeting and the page above it opened, a note written
+            ((MvNavigationTreeUnit.TMvFormItemMd)meeting.Owner).FormDataNeeded(); // (a document prints once it has data)
+            ((TStrMd)((TMd)meeting.FormDataNeeded()).FindModel("significant-event-text")).Value = "Inventory count on 31 December";
+            string pdf = Audit001.Temp("Dokumentation.pdf");
+            var tree = BuildPrintTreeUnit.Units.BuildPrintTreeUnit.BuildPrtTree(s); // as 073's PrintDialogCommand
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = pdf; return true; };
+            TCustomForm.ShowModalHook = f => { var d = (TPrintDlgForm)f; d.SelectAllButtonClick(d); d.PrintPDFActionExecute(d); }; // the user picks all, sends it to PDF
+            try { TPrintDlgForm.ShowDlg(tree); }
+            finally { TCommonDialog.ExecuteHook = null; TCustomForm.ShowModalHook = null; }
+            Assert.Contains("(Inventory count on 31 December)", File.ReadAllText(pdf));
         }
 
         [Fact]
