@@ -84,7 +84,7 @@ namespace Borland.Vcl
 
     /// <summary>Reads what the class's .dfm text holds (a resource named "TClassName.dfm", where the product has one) as VCL's
     /// reader does: each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler;
-    /// a dotted name reaches a property's own property), string lists (<c>Items.Strings = ('a' 'b')</c>) and collections
+    /// a dotted name reaches a property's own property), list values (below), string lists (<c>Items.Strings = ('a' 'b')</c>) and collections
     /// (<c>Columns = &lt; item ... end &gt;</c>: each item added to the collection, then given its properties).</summary>
     void ReadDfm(List<TComponent> made)
     {
@@ -109,6 +109,7 @@ namespace Borland.Vcl
           {
             // what an object the class does not declare holds is read past
             object target = objects.Peek(); string name = l.Substring(0, eq), v = l.Substring(eq + 3);
+            if (v == "(" && !name.EndsWith(".Strings")) { ReadDfmList(target, name, r); continue; }
             if (name.EndsWith(".Strings")) name = name.Substring(0, name.Length - 8);
             for (int dot; target != null && (dot = name.IndexOf('.')) > 0; name = name.Substring(dot + 1)) target = DfmProperty(target, name.Substring(0, dot));
             if (v == "(") strings = (target == null ? null : (TStrings)DfmProperty(target, name)) ?? new TStringList();
@@ -122,9 +123,6 @@ namespace Borland.Vcl
     {
       var p = c.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
       return p != null ? p.GetValue(c, null) : c.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance).GetValue(c);
-          else if (eq > 0 && l.EndsWith(" = (") && objects.Count > 0) ReadDfmList(objects.Peek(), l.Substring(0, eq), r);
-          else if (eq > 0 && objects.Count > 0 && objects.Peek() != null) SetDfmProperty(objects.Peek(), l.Substring(0, eq), l.Substring(eq + 3));
-        }
     }
 
     /// <summary>A list value "( item ... item)": the data of a property the object defines itself (DefineProperties), read back
