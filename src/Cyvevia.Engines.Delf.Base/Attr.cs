@@ -317,7 +317,7 @@ namespace Cyvevia.Engines.Delf.Base
 			if (v == null) return;
 			Env env2 = endlessParent != null && !endlessCtrl ? new Env(env).setRowCnt(getRowCnt(env)) : env;
 			if (l[0]) setValue(env2, v, true);
-			else if (attrValue == null && expr == null) setValue(env2, v, false);
+			else if (expr == null) setValue(env2, v, false);
 		}
 
 		internal override void thisCmDCBEndlessAdd(BArg arg, Env env)

@@ -176,7 +176,8 @@ namespace Cyvevia.Engines.Delf.Base
 				case BArg.CmDCBGetUndoTime: return new BArg(cmDCBGetData, this, env, new BParam(ValueInt.New(timestamp), Type.typeInt));
 				case BArg.CmDCBRunAFewAgain: return preemptiveContext.resume();
 				case BArg.CmDCBReEvalAll:
-					foreach (Section s in subNode) if (s is Form f) foreach (Attr a in f.attr) if (a != null) wake(a, a.Prio, arg.root, -1, -1);
+					if (!rootNoExist(arg.root)) return BArg.FAIL;
+					reEvalRoot(arg.root);
 					return BArg.OK;
 				case cmDCBUndo:
 				case cmDCBCutUndo:
@@ -191,6 +192,15 @@ namespace Cyvevia.Engines.Delf.Base
 			}
 			SectionEnv se = findSection(BArg.getMeta(arg));
 			return se == null ? BArg.FAIL : se.section.execCmd(arg, se.env);
+		}
+
+		/// <summary>Wakes every computed attribute of each form instance of the root: they are recalculated after the command.</summary>
+		void reEvalRoot(int root)
+		{
+			foreach (Section s in subNode)
+				if (s is Form f)
+					foreach (int inst in f.getInstanceNo(new Env(root, f)))
+						foreach (Attr a in f.attr) if (a != null && a.expr != null) wake(a, a.Prio, root, inst, -1);
 		}
 
 		Form form(BArg arg) { return arg.form >= 0 && arg.form < subNode.Length ? subNode[arg.form] as Form : null; }
@@ -212,7 +222,7 @@ namespace Cyvevia.Engines.Delf.Base
 			return ioError ? BArg.FAIL : BArg.OK;
 		}
 
-		/// <summary>Reads the form instances of the file in param 0 into the root, one form per step; evaluation waits until all are in.</summary>
+		/// <summary>Reads the form instances of the file in param 0 into the root, one form per step; evaluation waits until all are in, then the root is recalculated.</summary>
 		BArg readData(BArg arg)
 		{
 			if (!rootNoExist(arg.root) || arg.paramLength() < 2) return BArg.FAIL;
@@ -260,6 +270,8 @@ namespace Cyvevia.Engines.Delf.Base
 			readToc = null;
 			Section.evalStopped = ctx != null && ctx.evalStopSaved;
 			preemptiveContext = new PreemptiveContext();
+			// Only entered values are in the file: the computed ones come back by recalculation.
+			if (!fail) reEvalRoot(readRoot);
 			return fail ? BArg.FAIL : BArg.OK;
 		}
 	}

@@ -88,6 +88,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AFileReadIntoAFreshRootBringsItsValuesAndComputesTheRest()
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "delfbase" + Guid.NewGuid() + ".dat");
+			foreach (var at in new[] { root.f.a, root.f.b }) // values that the host set unlocked
+				DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBSetData, r, 0, at.nodeNo, 0, -1, new[] { new BParam(ValueInt.New(at == root.f.a ? 4 : 6), false, DType.typeInt) }));
+			BParam[] p = { BParam.mkBParam(file), BParam.mkBParam("v1") };
+			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBWriteData, r, -1, -1, -1, -1, p)));
+			int r2 = nextRoot++;
+			DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBCreateRoot, r2, -1, -1, -1, -1, null));
+			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBReadData, r2, -1, -1, -1, -1, p)));
+			Assert.Equal(10, BParam.getValue(BArg.getDataList(DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBGetData, r2, 0, root.f.sum.nodeNo, 0, -1, null)), 0)).Int);
+			File.Delete(file);
+		}
+
+		[Fact]
 		public void BArgTravelsInBinaryAndBackWithItsParams()
 		{
 			BArg a = BArg.mkBArg(BArg.CmDCBSetData, 2, 0, 5, 1, 3, new[] { new BParam(ValueInt.New(42), true, DType.typeInt) });

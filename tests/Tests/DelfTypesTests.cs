@@ -18,7 +18,7 @@ namespace Tests
 	[CollectionDefinition("DelfEngine", DisableParallelization = true)]
 	public class DelfEngineCollection { }
 
-	/// <summary>007: TDelfInterface on the managed engine bridge (TDelfNetDirect loads tests/Rules' Root.dll: form 1, Sum = A + B).</summary>
+	/// <summary>007: TDelfInterface on the managed engine bridge, which it chooses where the native one is not installed (TDelfNetDirect loads tests/Rules' Root.dll: form 1, Sum = A + B).</summary>
 	[Collection("DelfEngine")]
 	public class DelfTypesTests
 	{
@@ -31,13 +31,18 @@ namespace Tests
 			// The program runs every unit's initialisation at its start: 007's here
 			foreach (var T in typeof(TDelfInterface).Assembly.GetTypes())
 				if (T.Namespace != null && T.Namespace.StartsWith("Delf") && T.Namespace.EndsWith(".Units")) System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(T.TypeHandle);
-			// The test host gives the application folder without its closing separator (a program has it)
+			ProgramFolder();
+			Delf = TDelfInterface.GetInstance(); // the program's engine: the managed one here, where the native bridge is not installed
+			Root.mkRoot(); // DelfBaseTests share the engine: the rules root again
+			Assert.True(TDelfPackage.CreateRoot("P", ref R));
+		}
+
+		/// <summary>The test host gives the application folder (where the engine finds Root.dll) without its closing separator (a program has it).</summary>
+		internal static void ProgramFolder()
+		{
 			if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
 				((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
 					.GetValue(AppDomain.CurrentDomain)).ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
-			Delf = TDelfInterface.GetInstance(126);
-			Root.mkRoot(); // DelfBaseTests share the engine: the rules root again
-			Assert.True(TDelfPackage.CreateRoot("P", ref R));
 		}
 
 		IDelfAddress At(string Attr) => TDelfAddressFactory.New("P", R, "1", 0, "", "", "", -1, "", Attr);

@@ -33,10 +33,8 @@ namespace Tests
 		{
 			Cyvevia.Engines.Delf.Base.DomKnow.standalone = true;
 			AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
-			if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
-				((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.GetValue(AppDomain.CurrentDomain)).ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
-			TDelfInterface.GetInstance(126);
+			DelfTypesTests.ProgramFolder();
+			TDelfInterface.GetInstance();
 			Root.mkRoot();
 		}
 

@@ -142,12 +142,29 @@ namespace DelfInterfaceUnit
             FS.Write(S[0], (S == null) ? 0 : (S.Length));
         }
 
+        internal static bool NativeEngineInstalled()
+        {
+            try
+            {
+                Marshal.Prelink(typeof(DelfEngineNetJniInterfaceUnit.Units.DelfEngineNetJniInterfaceUnit).GetMethod("InitDelfEngine_dll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
+                return true;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+        }
+
         internal static IDelfEngineInterface GetDelfEngineInterface(bool doLog)
         {
             IDelfEngineInterface Result;
             // 126 selects the direct in-process engine and any other value selects the bridged
             // engine. The custom paths and the custom engine interface apply only to the bridged
-            // mode. They must be set before the first instance is built.
+            // mode. They must be set before the first instance is built. Where the bridged engine's
+            // native library (DelfEngineInterface) is not installed, the direct engine (045, the
+            // rules in Root.dll) is chosen.
+            if (FEnvironment != cNetDirect && CustomDelfEngineInterface == null && !NativeEngineInstalled())
+                FEnvironment = cNetDirect;
             if (FEnvironment == cNetDirect)
             {
                 Result = new TDelfNetDirect();
