@@ -103,6 +103,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ReEvaluateRecalculatesAFieldThatTakesAHostValue()
+		{
+			int rate = 2; // Net = A * Rate(), Rate a host function: the engine cannot see it change
+			Callback.OnDoBCallback = a => a.command == BOpcode.EXT_FUN ? new BArg(BArg.CmDCBGetData, root, new Env(r), new BParam(ValueInt.New(rate), DType.typeInt)) : BArg.OK;
+			var net = new Attr(root.f, root.f, "Net", 8, DType.typeInt);
+			net.setExpr(new ExprMulInt(new VariableAttr(root.f.a), new ExprExtFun("Rate", DType.typeInt, new Expr[0], new DType[0])));
+			root.f.a.observers = new AttrRef[] { root.f.sum, net };
+			Set(root.f.a, 10);
+			Assert.Equal(20, Get(net).Int);
+			rate = 3;
+			Assert.Same(BArg.OK, DomKnow.run_dcNotify(BArg.mkBArg(BArg.CmDCBReEvalAll, r, -1, -1, -1, -1, null)));
+			Assert.Equal(30, Get(net).Int);
+		}
+
+		[Fact]
 		public void BArgTravelsInBinaryAndBackWithItsParams()
 		{
 			BArg a = BArg.mkBArg(BArg.CmDCBSetData, 2, 0, 5, 1, 3, new[] { new BParam(ValueInt.New(42), true, DType.typeInt) });
