@@ -310,6 +310,7 @@ namespace Cyvevia.Engines.Delf.Base
 			DomKnow.out_Renamed.putValueF(name[0], attrValue != null && attrValue.isLocked(env), type, env, this, attrValue == null);
 		}
 
+		/// <summary>A locked value is read as entered, an unlocked one into an attribute without expression; a computed one comes back by the recalculation after the read.</summary>
 		internal override void thisCmDCBReadData(BArg arg, Env env)
 		{
 			bool[] l = new bool[1];
