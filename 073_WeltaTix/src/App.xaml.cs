@@ -275,9 +275,10 @@ namespace WeltaTix
         private bool initOk = false;
 
         /// <summary>
-        /// Returns false when CheckPrevInstance or auditApp.Init() returns false. Help, views and
-        /// MRU are set up only when both succeed, and because &amp;&amp; short-circuits, Init() is
-        /// skipped when the first check fails.
+        /// Returns false when CheckPrevInstance, the licence start (TAuditApp.InitCustomerInfo: the
+        /// customer info, its add-ons and licence check) or auditApp.Init() returns false. Help, views
+        /// and MRU are set up only when all succeed, and because &amp;&amp; short-circuits, each later
+        /// step is skipped when an earlier one fails.
         /// </summary>
         private bool init()
         {
@@ -294,7 +295,7 @@ namespace WeltaTix
             TWpDlg.Init(new AuditWpDlg());
             TMruListHandler.Init(new Cyvevia.Storage.Mru.DelphiMruList());
             auditApp.LogCompileInfoAndCulture();
-            if (CheckPrevInstance(ProgramIdForMultipleInstancesCheck) && auditApp.Init())
+            if (CheckPrevInstance(ProgramIdForMultipleInstancesCheck) && TAuditApp.InitCustomerInfo() && auditApp.Init())
             {
                 THelpSystem.SetInterface(new HelpSystemMsHtmlHelp(TMEPGlobal.GetInstance().ProgramPath + "ReHelp.chm",
                         TMEPGlobal.GetInstance().ProgramPath + "ReInf.arr"));

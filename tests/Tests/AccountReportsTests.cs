@@ -12,11 +12,8 @@ public class AccountReportsTests
   {
     AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
     IAccountsManager am = new AccountsManagerUnit.TAccountsManager();
-    am.Init(Path.Combine(Path.GetTempPath(), "ar" + System.Guid.NewGuid().ToString("N") + ".mdb"), true, 1053);
-    // the extended fields the program's database description adds (the ledger line's comment, the entry's VAT flag)
-    var db = (AccountsDbUnit.TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)am).GetAccountsDatabase();
-    db.ExecuteNonQueryCommand("ALTER TABLE LedgerEntries ADD COLUMN Comment TEXT(255)");
-    db.ExecuteNonQueryCommand("ALTER TABLE JournalEntries ADD COLUMN IsNotVATTransference BIT");
+    // with the extended fields the program's database description adds (the ledger line's comment, the entry's VAT flag)
+    am.Init(Path.Combine(Path.GetTempPath(), "ar" + System.Guid.NewGuid().ToString("N") + ".mdb"), true, 1053, CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + "ExtendedAMDatabaseDescription.xml");
     var fy = am.NewFinancialYear(new System.DateTime(2024, 1, 1), new System.DateTime(2024, 12, 31)); am.AddOrModifyFinancialYear(fy);
     foreach (var id in new[] { "1910", "3010", "1930" })
     { var a = am.NewAccount(); a.AccountId = id; a.AccountName = "Name" + id; a.AccountType = id == "3010" ? TAccountType.atIncome : TAccountType.atBalance; am.AddOrModifyAccount(a); }

@@ -129,6 +129,7 @@ public class AuditApp001Tests : IDisposable
         Call("CheckTimeToAutoStore"); // the demo may not save, but the backup is written
         Assert.Single(Backups());
         a.DeleteAll(false);
+        TMEPGlobal.GetInstance().CustomerInfo = Host001.Licence(); // a start that is not the print-only version (which reads no backup)
         Msgs.Answer = TAskMsgResult.Ok__;
         var found = new object[] { null };
         Assert.True((bool)Call("OkToReadAutoStoreFiles", found));
@@ -144,6 +145,11 @@ public class AuditApp001Tests : IDisposable
         var a = App();
         File.WriteAllText(TAuditApp.GetAutoStoreFilePathMask(7, false), "x");
         var found = new object[] { null };
+        Assert.False((bool)Call("OkToReadAutoStoreFiles", found)); // the program's start, refused by the licence: print-only, nothing asked
+        Assert.Empty(Msgs.Codes);
+        Assert.Empty(Backups());
+        File.WriteAllText(TAuditApp.GetAutoStoreFilePathMask(7, false), "x");
+        TMEPGlobal.GetInstance().CustomerInfo = Host001.Licence(); // a start that is not the print-only version asks
         Assert.False((bool)Call("OkToReadAutoStoreFiles", found));
         Assert.Equal(new[] { 189 }, Msgs.Codes);
         Assert.Empty(Backups());
@@ -226,9 +232,7 @@ public class AuditApp001Tests : IDisposable
     {
         var a = App();
         a.ForceActiveStorageUnit.AnythingChanged = true; // a full version asks whether to save (a message box)
-        var printOnly = Host001.Licence();
-        printOnly.CheckLicense();
-        TMEPGlobal.GetInstance().CustomerInfo = printOnly;
+        Assert.True(((ReCustomerinfoUnit.TReCustomerInfo)TMEPGlobal.GetInstance().CustomerInfo).PrintOutVersion); // the program's start: the licence was refused
         Assert.True(a.OkToQuit());
     }
 

@@ -17,13 +17,7 @@ public class SieToAccountsManagerTests
     var (model, messages) = SieReaderWriterTests.Read(SieReaderWriterTests.WriteSie(dir));
     Assert.True(messages.IsAllowedToUse());
     IAccountsManager am = new TAccountsManager();
-    string fields = Path.Combine(dir, "fields.xml"); // the Swedish voucher and row fields the transfer sets (the program's own description file is not here)
-    File.WriteAllText(fields, "<wkmep dbversion=\"1\" country=\"sve\"><table-list><table tablename=\"JournalEntries\"><table_field_list><table_field>" +
-      "<table_field_name>IsNotVATTransference</table_field_name><table_field_datatype>BIT</table_field_datatype><table_field_defaultvalue>False</table_field_defaultvalue>" +
-      "<table_field_sql>IsNotVATTransference BIT</table_field_sql></table_field></table_field_list></table><table tablename=\"LedgerEntries\"><table_field_list><table_field>" +
-      "<table_field_name>Comment</table_field_name><table_field_datatype>TEXT</table_field_datatype><table_field_defaultvalue></table_field_defaultvalue>" +
-      "<table_field_sql>Comment TEXT(255)</table_field_sql></table_field></table_field_list></table></table-list></wkmep>");
-    am.Init(Path.Combine(dir, "target.mdb"), true, 1053, fields);
+    am.Init(Path.Combine(dir, "target.mdb"), true, 1053, CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + "ExtendedAMDatabaseDescription.xml"); // the program's description: the Swedish voucher and row fields the transfer sets
     am.AddOrModifyFinancialYear(am.NewFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31))); // the years come first (the caller adds them)
     SieToAccountsManagerUnit.TSieToAccountsManager.Transfer(model, am, SieToAccountsManagerUnit.TCountry.cSweden, false, true, null);
     int cash = am.GetUniqueIdByAccountId("1910");

@@ -1,4 +1,4 @@
-// 063: SRU codes on the balances of a TAccountsManager database whose extended description adds SRUCode1..3 to Balances.
+// 063: SRU codes on the balances of a TAccountsManager database whose extended description (the program's shipped one) adds SRUCode1..3 to Balances.
 using System;
 using System.IO;
 using AccountsManagerInterfaceUnit;
@@ -8,18 +8,13 @@ using Xunit;
 
 public class SruCodesTests
 {
-  static string Field(string n) => $"<table_field><table_field_name>{n}</table_field_name><table_field_datatype>INTEGER</table_field_datatype><table_field_defaultvalue>0</table_field_defaultvalue><table_field_sql>{n} INTEGER</table_field_sql></table_field>";
-
   [Fact]
   public void SruCodesSumOverBalancesAndOutOfRangeIsSkipped()
   {
     string dir = Path.Combine(Path.GetTempPath(), "sru" + Guid.NewGuid().ToString("N"));
     Directory.CreateDirectory(dir);
-    string desc = Path.Combine(dir, "ext.xml");
-    File.WriteAllText(desc, "<wkmep><table-list dbversion=\"1\" country=\"SE\"><table tablename=\"Balances\"><table_field_list>" +
-      Field("SRUCode1") + Field("SRUCode2") + Field("SRUCode3") + "</table_field_list><table_indexes/></table></table-list></wkmep>");
     IAccountsManager am = new TAccountsManager();
-    am.Init(Path.Combine(dir, "am.mdb"), true, 1053, desc);
+    am.Init(Path.Combine(dir, "am.mdb"), true, 1053, CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + "ExtendedAMDatabaseDescription.xml"); // the program's description adds SRUCode1..3 to Balances
     IFinancialYear fy = am.NewFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
     am.AddOrModifyFinancialYear(fy);
     IJournal journal = am.NewJournal("A"); am.AddOrModifyJournal(journal);
