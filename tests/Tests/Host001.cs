@@ -22,6 +22,22 @@ static class Host001
     {
         public override MainFormInterface.IMainForm InitMainForm() => Form;
         public override void UserControlHandlerFactory(AuditStorageUnit.TAuditStorageUnit s) => s.UserControlHandler = new WeltaTix.Classes.UserControlHandler(s);
+        public readonly Queue<KeyValuePair<string, object>> Queued = new Queue<KeyValuePair<string, object>>();
+        public override void EnqueueCommand(string Name, object Param) => Queued.Enqueue(new KeyValuePair<string, object>(Name, Param)); // run at the shell's next idle
+    }
+
+    /// <summary>073's idle (its dispatcher's ThreadIdle, WPF): the commands the program queued run in order; ExecuteItemMdCommand
+    /// executes the tree item at its address in the active file, as 073's command does (e.g. the documentation guide that a
+    /// new file's template guide opens).</summary>
+    internal static void Idle()
+    {
+        var app = (Host)Global.AuditApp;
+        while (app.Queued.Count > 0)
+        {
+            var c = app.Queued.Dequeue();
+            if (c.Key == "ExecuteItemMdCommand" && app.ActiveStorageUnit != null)
+                ((MvNavigationTreeUnit.TItemMd)app.ActiveStorageUnit.ModelManager.GetModelWithAddress((string)c.Value))?.Execute();
+        }
     }
 
     /// <summary>The shell's main form and navigation view, as 073 gives them (its own is WPF): draws nothing, records the analytics events.</summary>

@@ -28,6 +28,7 @@ namespace Tests
             Host001.Start();
             if (App.ActiveStorageUnit != null) App.DeleteAll(false);
             Assert.True(App.NewAppDocument());
+            Host001.Idle(); // the shell goes idle: the documentation guide the template guide queued opens
             return App.ActiveStorageUnit;
         }
 
