@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using AuditAppUnit;
 using CyveviaSystemTypes;
 using ReCustomerinfoUnit;
