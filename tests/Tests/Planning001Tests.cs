@@ -28,5 +28,20 @@ namespace Tests
             try { md.Print(s, TReportBehaviour.rbPrint, 1); } finally { m.EndExportJob(); }
             Assert.Contains("(Inventory count on 31 December)", File.ReadAllText(pdf));
         }
+
+        /// <summary>The error summary's printout reads its headings from the shipped ReportsLables.dat (ErrorNotationSummary.txt,
+        /// 25 lines, blank).</summary>
+        [Fact]
+        public void ErrorSummaryPrintsItsPage()
+        {
+            var s = Audit001.NewFile();
+            var md = (MvModelUnit.TMd)Audit001.Item(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel)).FormDataNeeded();
+            ReReportUnit.TReReport.GetInstance();
+            string pdf = Audit001.Temp("Fel.pdf");
+            var m = TReportGeneratorManager.GetInstance();
+            Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));
+            try { ((AuditFormMdUnit.TAuditFormMd)md).Print(s, TReportBehaviour.rbPrint, 1); } finally { m.EndExportJob(); }
+            Assert.Contains("/Type /Page ", File.ReadAllText(pdf)); // its page
+        }
     }
 }
