@@ -44,8 +44,7 @@ namespace Tests
         [Fact]
         public void PrintDialogOpensOnANewFile_AndSendsTheWholeDocumentationToAPdfWithADocumentsNote()
         {
-            var s = Audit001.NewAppFile(); // a new file as the user makes it, its documentation guide opened (the tree's visibility reads it)
-            Audit001.Item(s, nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel)).FormDataNeeded();
+            var s = Audit001.NewAppFile(); // a new file as the user makes it (its documentation guide, which the tree's visibility reads, opened at the idle)
             var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)); // the planning meeting and the page above it opened, a note written
             ((MvNavigationTreeUnit.TMvFormItemMd)meeting.Owner).FormDataNeeded(); // (a document prints once it has data)
             ((TStrMd)((TMd)meeting.FormDataNeeded()).FindModel("significant-event-text")).Value = "Inventory count on 31 December";
