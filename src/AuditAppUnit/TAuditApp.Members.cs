@@ -133,9 +133,11 @@ namespace AuditAppUnit
       }
     }
 
-    /// <summary>The settings' own interface set stands for the audit documents.</summary>
+    /// <summary>The audit documents' fields are read through the CA interface (the application's data providers, GetDataProvider),
+    /// the one the report compiler takes.</summary>
     internal void InterfacesUsed(DocumentGeneratorModelUnit.TDocumentGeneratorModel aModel, ref JavaInterfaceTypesUnit.TInterfacesUsed aInterfacesUsed)
     {
+      aInterfacesUsed |= JavaInterfaceTypesUnit.TInterfacesUsed.iuCA;
     }
 
     internal void CApplicationEventsIdle(object Sender, ref bool Done)

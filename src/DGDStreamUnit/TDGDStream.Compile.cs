@@ -52,6 +52,7 @@ namespace DGDStreamUnit
         // styles.xml: the named styles, the page masters and the master pages with their headers and footers
         IXMLNode StylesRoot = Data.StylesDomDocument.GetDocumentElement();
         Data.StylesStyleManager.WriteXML(StylesRoot.AddChild("office:styles", NsOffice), true, false, false);
+        StylesRoot.AddChild("office:automatic-styles", NsOffice); // the part the layout reads beside the named styles (none made here)
         IXMLNode Masters = StylesRoot.AddChild("office:master-styles", NsOffice);
         for (int i = 0; i < Data.PageStyles.Count; i++)
         {

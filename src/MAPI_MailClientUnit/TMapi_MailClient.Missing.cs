@@ -10,7 +10,7 @@ namespace MAPI_MailClientUnit
 {
 	public partial class TMapi_MailClient
 	{
-		public const string ClientGuid = "{6E1C8B0A-4F1D-4C57-9E0B-2B7A3C5D9F11}";
+		public const string ClientGuid = "{A499FDF1-6FE8-41A5-A4F9-7711F0F28D59}"; // the id 073's mail commands and 001's print dialog ask for
 		const uint MAPI_TO = 1, MAPI_CC = 2, MAPI_BCC = 3, MAPI_LOGON_UI = 1, MAPI_DIALOG = 8;
 
 		protected internal override string GetName() { return "Simple MAPI client (system mail program)"; }

@@ -60,13 +60,16 @@ namespace NjXMLFieldFormatManagerUnit
       IXMLNode n = FormatNode.AddChild(Tags[(int)Kind]);
       foreach (var a in System.Xml.Linq.XElement.Parse(ToString()).Attributes()) n.SetAttribute(a.Name.LocalName, a.Value);
     }
-    /// <summary>The default formats the report compiler starts from: this one for numbers and booleans, plus the date and time formats.</summary>
+    /// <summary>The default formats as 014's report compiler reads them (its default-field-formats): this one for numbers
+    /// (the separators as characters, on/off switches) and booleans, no string settings, and the date and time formats.</summary>
     public string BuildDefaultFormatXmlStr(string aDateFormat, string aTimeFormat)
     {
-      var d = CreateCopy(); d.Kind = TXMLFormatKind.fkDefault;
-      var dt = new TFieldFormat { Kind = TXMLFormatKind.fkDate, FormatText = aDateFormat };
-      var tm = new TFieldFormat { Kind = TXMLFormatKind.fkTime, FormatText = aTimeFormat };
-      return "<field-formats>" + d + dt + tm + "</field-formats>";
+      string Q(string n, object v) => " " + n + "=\"" + System.Security.SecurityElement.Escape(Convert.ToString(v, CultureInfo.InvariantCulture)) + "\"";
+      string O(bool b) => b ? "on" : "off";
+      return "<default-field-formats><number-format" + Q("show-thousands", ThousandsSeparator) + Q("show-zero", O(ShowZero)) + Q("dec-separator", DecSeparator)
+        + Q("max-dec", MaxDec) + Q("min-dec", MinDec) + Q("change-sign", O(ChangeSign)) + Q("use-div", O(UseDivisor)) + Q("max-dec-if-any", O(ShowMaxDecIfAnyDecimals))
+        + Q("to-text", O(ToText)) + "/><string-format/><boolean-format" + Q("true-text", TrueText) + Q("false-text", FalseText) + "/><date-format" + Q("format", aDateFormat)
+        + "/><time-format" + Q("format", aTimeFormat) + "/></default-field-formats>";
     }
     public void Free() { }
   }

@@ -51,6 +51,14 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
+    public void Start_WithoutTheBureau_ConnectsStandAloneWithoutAnError()
+    {
+        App();
+        Call("ConnectTiger"); // as Init does at every start
+        Assert.DoesNotContain(851, Msgs.Codes);
+    }
+
+    [Fact]
     public void NewDocument_IsNotStartedHereWhileTheBureauIsConnected_AndClosingTheFileShowsTheStartPage()
     {
         var a = App();

@@ -13,8 +13,8 @@ namespace Tests
   /// <summary>Part 022: the document generator's node frames around the (stand-in) editor control.</summary>
   public class DocumentGeneratorUITests
   {
-    const string Dgd = "<dordarex:document xmlns:dordarex=\"http://www.dordarex.se\" xmlns:njab=\"http://www.njab.se\" xmlns:fo=\"http://www.w3.org/1999/XSL/Format\" xmlns:style=\"http://openoffice.org/2000/style\" dordarex:id=\"{R}\" dordarex:name=\"Report\">"
-      + "<dordarex:documentdata/><dordarex:group dordarex:id=\"{G}\" dordarex:name=\"Intro\"><njab:groupdata/>"
+    internal const string Dgd = "<dordarex:document xmlns:dordarex=\"http://www.dordarex.se\" xmlns:njab=\"http://www.njab.se\" xmlns:fo=\"http://www.w3.org/1999/XSL/Format\" xmlns:style=\"http://openoffice.org/2000/style\" dordarex:id=\"{R}\" dordarex:name=\"Report\">"
+      + "<dordarex:documentdata/><dordarex:group dordarex:id=\"{G}\" dordarex:name=\"Intro\"><dordarex:groupdata/>"
       + "<dordarex:node dordarex:id=\"{T}\" dordarex:name=\"Text\" dordarex:node_kind=\"text\"><njab:content/></dordarex:node></dordarex:group></dordarex:document>";
 
     static DocumentGeneratorUITests() { AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); }
@@ -38,7 +38,7 @@ namespace Tests
       Assert.Equal("Edited", ((TTreeNodeData)((TTreeNodeData)s.RootTreeNodeData[0])[0]).Name);
     }
   
-    class Init : DataModelTypes.IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
+    internal class Init : DataModelTypes.IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
 
     // the view factory (registered by the view unit) makes the document generator view for a model, with its tree
     [Fact]

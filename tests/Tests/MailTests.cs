@@ -72,6 +72,23 @@ namespace Tests
       Assert.Contains(Path.GetFileName(attachment), session.Result);
     }
 
+    /// <summary>073's send-by-e-mail command (SendAuditFileByEMailCommand.MailFile, WPF, which Mono lacks) as it runs: its mail with
+    /// the file attached goes to the client it asks for by id, the system mail program's (Simple MAPI, which this machine lacks).</summary>
+    [Fact]
+    public void MailCommandsClientIdIsTheSystemMailProgramsWhichTakesTheAttachment()
+    {
+      var mail = new TMail { ToMailAddress = "", Subject = "", Msg = "E-post" };
+      mail.Attachments.Add(Path.GetTempFileName());
+      using (var component = new MailComponentUnit.TMailComponent(null))
+      {
+        component.ActivateMailClient("{A499FDF1-6FE8-41A5-A4F9-7711F0F28D59}");
+        component.SendMail(mail);
+      }
+      var client = TMailManager.GetInstance().GetActiveClient();
+      Assert.IsType<MAPI_MailClientUnit.TMapi_MailClient>(client);
+      Assert.True(client.SupportsAttachments());
+    }
+
     [Fact]
     public void SmtpSettingsAreKeptInTheManagersXml()
     {

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
+using System.Xml;
 using CYVEVIAZipFileUnit;
 using Cyvevia.Engines.ReportCompiler;
 using Xunit;
@@ -28,6 +30,23 @@ namespace Tests
 			Assert.Equal("Ann Berg", Out.Content.DocumentElement.InnerText);
 			Assert.Equal("document-styles", Out.Styles.DocumentElement.LocalName);
 			Directory.Delete(dir, true);
+		}
+
+		/// <summary>The default field formats that 051's compile (ReportCompilerUnit.CompileFile) builds when a document gives none,
+		/// as the compiler reads them: one for each kind of field, the number's separators and on/off switches.</summary>
+		[Fact]
+		public void DefaultFormatsOfTheDocumentGeneratorAreReadByTheCompiler()
+		{
+			var f = new NjXMLFieldFormatManagerUnit.TFieldFormat { ShowZero = false, DecSeparator = ",", ThousandsSeparator = " ", MinDec = 2, MaxDec = 2 };
+			var asm = typeof(ReportCompilerManager).Assembly;
+			object c = Activator.CreateInstance(asm.GetType("Cyvevia.Engines.ReportCompiler.ReportCompiler"), true);
+			c.GetType().GetMethod("SetDefaultFieldFormat").Invoke(c, new object[] { f.BuildDefaultFormatXmlStr("%C%Y-%M-%D", "%H:%M"), 1 });
+			Func<CompilerFieldType, XmlElement> Default = t => (XmlElement)c.GetType().GetMethod("GetDefaultFormatElement", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { t });
+			Assert.NotNull(Default(CompilerFieldType.typeString()));
+			Assert.Equal("%H:%M", Default(CompilerFieldType.typeTime()).GetAttribute("format"));
+			var format = asm.GetType("Cyvevia.Engines.ReportCompiler.FormatCompilerValues").GetMethod("formatDouble", new[] { typeof(double), typeof(XmlElement) });
+			XmlElement number = Default(CompilerFieldType.typeNumber());
+			Assert.Equal(("1\u00a0234,50", ""), ((string)format.Invoke(null, new object[] { 1234.5, number }), (string)format.Invoke(null, new object[] { 0.0, number })));
 		}
 	}
 }

@@ -108,6 +108,30 @@ namespace Tests
             Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
         }
 
+        /// <summary>The export's own file is read back by the import (its SIE type given). The balances' round trip needs the
+        /// installation's description of the balances' SRU codes (ExtendedAMDatabaseDescription.xml), which the export reads.</summary>
+        [Fact]
+        public void ExportIsReadBackByTheImport()
+        {
+            var s = Audit001.NewFile();
+            TCompData.SetFirmName(s, "Test AB");
+            TCompData.SetCompanyIdNo(s, "556677-8899");
+            TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            string file = Audit001.Temp("export.se");
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
+            try { Assert.True(TSieExport.Export(s)); }
+            finally { TCommonDialog.ExecuteHook = null; }
+            s = Audit001.NewFile();
+            var summary = new Summary();
+            TServiceProvider.GetInstance().RegisterServices(summary);
+            var shown = new List<string>();
+            try { Assert.True(ImportAnswering(file, shown)); }
+            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Assert.Empty(shown); // no reader's message (an export without its SIE type is refused as critical)
+            Assert.Empty(summary.Shown);
+            Assert.Equal("Test AB", TCompData.GetFirmName(s));
+        }
+
         [Fact]
         public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
         {

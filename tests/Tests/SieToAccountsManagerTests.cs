@@ -30,5 +30,7 @@ public class SieToAccountsManagerTests
     Assert.Equal("Kassa", am.GetAccount("1910").AccountName);
     Assert.True(am.AnyJournalEntriesExist());
     Assert.Equal((Currency)100m, am.GetFinancialYearBalance(cash, am.LastFinancialYearUniqueId()).Closing);
+    SieToAccountsManagerUnit.TSieToAccountsManager.Transfer(model, am, SieToAccountsManagerUnit.TCountry.cSweden, false, true, null); // again: the model's balances are still found
+    Assert.Equal((Currency)100m, am.GetFinancialYearBalance(cash, am.LastFinancialYearUniqueId()).Closing);
   }
 }

@@ -83,7 +83,7 @@ namespace SieExportUnit
             {
                 FWriter.CompanyBranchCode = SysUtils.StrToIntDef(BusinessCode, 0);
             } /* ENDIF */
-            FWriter.SieType = TSieType.stNotSpecified;
+            FWriter.SieType = TSieType.stSieType4E;
             // Path and name are cleared here and set from FileName at the end.
             FWriter.Path = "";
             FWriter.FileName = "";

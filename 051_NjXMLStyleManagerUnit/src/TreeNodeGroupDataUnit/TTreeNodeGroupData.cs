@@ -20,7 +20,7 @@ namespace TreeNodeGroupDataUnit
 			DoIterateAddressesExSectionData(AddressConverter);
 		}
 
-		public TTreeNodeGroupData(IXMLNode aNodeElement) : base(TreeNodeDataUnit.TNodeKind.nkGroup, aNodeElement, "njab:groupdata")
+		public TTreeNodeGroupData(IXMLNode aNodeElement) : base(TreeNodeDataUnit.TNodeKind.nkGroup, aNodeElement, "dordarex:groupdata")
 		{
 		}
 

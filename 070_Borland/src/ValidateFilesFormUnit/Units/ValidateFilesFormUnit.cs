@@ -588,7 +588,7 @@ namespace tiTigerConnectionUnit
 		ssBureau = 3,
 		ssKlient = 4,
 		scOffline = ssNoConnection, scNetwork = ssNetwork, scLocal = ssLocal, // 001 (CountryAppSpecific*)
-		Network = ssNetwork, NetworkEA = ssBureau, StandAlone = ssLocal, tssWmsAvailable = ssBureau, tssNoContact = ssNoConnection, ssOffline = ssNoConnection, tsClientMode = ssKlient, // 001 (TAuditApp, TAuditStorageUnit)
+		Network = ssNetwork, NetworkEA = ssBureau, StandAlone = ssNoConnection, tssWmsAvailable = ssBureau, tssNoContact = ssNoConnection, ssOffline = ssNoConnection, tsClientMode = ssKlient, // 001 (TAuditApp, TAuditStorageUnit)
 		// the names 001 (TReTigerConnection, TOptions) gives the states; the client-local, phantom and local-internet-user states are kept apart
 		ssNone = ssNoConnection,
 		ssDisconnected = ssNoConnection,
