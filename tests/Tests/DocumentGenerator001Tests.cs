@@ -10,10 +10,10 @@ namespace Tests
   [Collection("Licence")]
   public class DocumentGenerator001Tests
   {
-    // the add-group command: the user names the group in its dialog, the new group is shown (its frame reads the group's
-    // content) and the document, which gives no field format of its own, compiles to its output
+    // the add-group and add-text commands: the user names the group in its dialog, the new group and its new text are shown
+    // (their frames read their content) and the document, which gives no field format of its own, compiles to its output
     [Fact]
-    public void AddedGroupIsShownAndTheDocumentCompilesToItsOutput()
+    public void AddedGroupAndTextAreShownAndTheDocumentCompilesToItsOutput()
     {
       var unit = new PelviZo.TMEPStorageUnit(new DocumentGeneratorUITests.Init(), false);
       var mgr = (DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)unit.InsertModelManager(typeof(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager));
@@ -30,6 +30,10 @@ namespace Tests
       try { docGen.Commands.AddGroup(); }
       finally { TCustomForm.ShowModalHook = null; }
       Assert.Equal("Summary", ((TTreeNodeData)docGen.TreeView.Selected.Data).Name);
+      TCustomForm.ShowModalHook = f => { ((AddNodeFormUnit.TAddNodeForm)f).TextRadioButton.Checked = true; f.ModalResult = TModalResult.mrOk; };
+      try { docGen.Commands.AddNode(true, "Note"); } // a text in the new group, compiled with it
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.Equal("Note", ((TTreeNodeData)docGen.TreeView.Selected.Data).Name);
       string output = Audit001.Temp("doc.rtf");
       Assert.True(model.CompileDoc(output, out bool made, null));
       Assert.True(made && new FileInfo(output).Length > 0);

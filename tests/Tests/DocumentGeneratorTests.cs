@@ -19,7 +19,7 @@ namespace Tests
     class Init : IMEPModelManagerInitializator { public void InitModelManager(object s) { } }
     const string Dgd = "<dordarex:document xmlns:dordarex=\"http://www.dordarex.se\" xmlns:njab=\"http://www.njab.se\" dordarex:id=\"{R}\" dordarex:name=\"Report\">"
       + "<dordarex:documentdata/><dordarex:group dordarex:id=\"{G}\" dordarex:name=\"Intro\"><dordarex:groupdata/>"
-      + "<dordarex:node dordarex:id=\"{T}\" dordarex:name=\"Text\" dordarex:node_kind=\"text\"><njab:content/></dordarex:node></dordarex:group></dordarex:document>";
+      + "<dordarex:node dordarex:id=\"{T}\" dordarex:name=\"Text\" dordarex:node_kind=\"text\"><dordarex:content/></dordarex:node></dordarex:group></dordarex:document>";
 
     static DocumentGeneratorTests() { AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); }
 

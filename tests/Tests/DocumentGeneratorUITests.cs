@@ -15,7 +15,7 @@ namespace Tests
   {
     internal const string Dgd = "<dordarex:document xmlns:dordarex=\"http://www.dordarex.se\" xmlns:njab=\"http://www.njab.se\" xmlns:fo=\"http://www.w3.org/1999/XSL/Format\" xmlns:style=\"http://openoffice.org/2000/style\" dordarex:id=\"{R}\" dordarex:name=\"Report\">"
       + "<dordarex:documentdata/><dordarex:group dordarex:id=\"{G}\" dordarex:name=\"Intro\"><dordarex:groupdata/>"
-      + "<dordarex:node dordarex:id=\"{T}\" dordarex:name=\"Text\" dordarex:node_kind=\"text\"><njab:content/></dordarex:node></dordarex:group></dordarex:document>";
+      + "<dordarex:node dordarex:id=\"{T}\" dordarex:name=\"Text\" dordarex:node_kind=\"text\"><dordarex:content/></dordarex:node></dordarex:group></dordarex:document>";
 
     static DocumentGeneratorUITests() { AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); }
 
@@ -72,6 +72,7 @@ namespace Tests
       docGen.Commands.AddHeadFootGroup();
       Assert.Equal(2, root.Count);
       Assert.IsType<TreeNodeHeadFootGroupDataUnit.TTreeNodeHeadFootGroupData>(root[1]);
+      docGen.TreeView.Selected = docGen.TreeView.Items[docGen.TreeView.Items.Count - 1]; // its footer's frame reads the footer's content
     }
 }
 }

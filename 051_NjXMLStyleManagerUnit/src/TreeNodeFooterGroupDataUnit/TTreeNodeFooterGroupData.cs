@@ -74,7 +74,7 @@ namespace TreeNodeFooterGroupDataUnit
 			return Result;
 		}
 
-		public TTreeNodeFooterGroupData(IXMLNode aNodeElement) : base(TreeNodeDataUnit.TNodeKind.nkGroup, aNodeElement, "njab:groupdata")
+		public TTreeNodeFooterGroupData(IXMLNode aNodeElement) : base(TreeNodeDataUnit.TNodeKind.nkGroup, aNodeElement, "dordarex:groupdata")
 		{
 		}
 

@@ -87,7 +87,7 @@ namespace TreeNodeWpToolDataUnit
 			}
 		}
 
-		public TTreeNodeWpToolData(IXMLNode aNodeElement) : base(TreeNodeDataUnit.TNodeKind.nkWpTool, aNodeElement, "njab:content")
+		public TTreeNodeWpToolData(IXMLNode aNodeElement) : base(TreeNodeDataUnit.TNodeKind.nkWpTool, aNodeElement, "dordarex:content")
 		{
 		}
 

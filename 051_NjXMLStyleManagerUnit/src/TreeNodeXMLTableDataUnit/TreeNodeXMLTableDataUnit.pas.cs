@@ -163,7 +163,7 @@ namespace TreeNodeXMLTableDataUnit
 		}
 
 		public TTreeNodeXMLTableData(Borland.Vcl.IXMLNode aNodeElement)
-			: base(TreeNodeDataUnit.TNodeKind.nkXMLTable, aNodeElement, "njab:content")
+			: base(TreeNodeDataUnit.TNodeKind.nkXMLTable, aNodeElement, "dordarex:content")
 		{
 		}
 
