@@ -135,6 +135,35 @@ namespace Tests
             Assert.Equal("Test AB", TCompData.GetFirmName(s));
         }
 
+        /// <summary>The export's own file (its SIE type given) is read back by the import with the same balances.</summary>
+        [Fact]
+        public void ExportIsReadBackByTheImportWithTheSameBalances()
+        {
+            Audit001.NewFile();
+            var summary = new Summary();
+            TServiceProvider.GetInstance().RegisterServices(summary);
+            var shown = new List<string>();
+            try
+            {
+                Assert.True(Import(SieFile("556677-8899", "Test AB")));
+                string file = Audit001.Temp("export.se");
+                TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
+                try { Assert.True(TSieExport.Export(Audit001.App.ActiveStorageUnit)); }
+                finally { TCommonDialog.ExecuteHook = null; }
+                Audit001.NewFile();
+                Assert.True(ImportAnswering(file, shown));
+            }
+            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Assert.Empty(shown); // no reader's message (an export without its SIE type is refused as critical)
+            Assert.Empty(summary.Shown);
+            var am = Audit001.App.ActiveStorageUnit.AccountsManager;
+            var year = TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am);
+            Assert.Equal((Currency)1000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Opening);
+            Assert.Equal((Currency)6000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Closing);
+            Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
+            Assert.Equal("Test AB", TCompData.GetFirmName(Audit001.App.ActiveStorageUnit));
+        }
+
         [Fact]
         public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
         {
