@@ -28,6 +28,7 @@ namespace SortedInterfaceListUnit
     public bool Sorted { get => FSorted; set { if (value && !FSorted) Sort(); FSorted = value; } }
 
     public object get_Items(int Index) => Get(Index);
+    void ISortedInterfaceList.Free() => Clear();
 
     int Cmp(object Item, object Key) => Compare != null ? Compare(Item, Key) : (ReferenceEquals(Item, Key) ? 0 : 1);
 

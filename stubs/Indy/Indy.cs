@@ -16,7 +16,6 @@ namespace IdBaseComponent
   public class TIdBaseComponent : System.ComponentModel.Component
   {
     public TIdBaseComponent(System.ComponentModel.Component AOwner) { }
-    public void Free() => Dispose();
   }
 }
 namespace IdBaseComponent.Units { public sealed class IdBaseComponent { } }

@@ -164,7 +164,6 @@ namespace XmlObject
       Clear();
       Owner = null;
     }
-    public void Free() => Dispose();
   }
 }
 

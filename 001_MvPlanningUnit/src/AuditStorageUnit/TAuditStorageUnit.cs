@@ -562,7 +562,7 @@ namespace AuditStorageUnit
                     // load event reaches a half-torn-down object.
                     this.ModelManager.OnChanged += null;
                     this.ModelManager.OnManagerLoaded += null;
-                    this.FAptaSelectionQueriesHandler?.Free(); // Free on nil does nothing (Delphi)
+                    this.FAptaSelectionQueriesHandler.Free();
                     keyRatioModelmgr = KeyRatioManager;
                     // The key-ratio manager holds a reference to a method of AuditKeyRatioManager.
                     // That hook is removed before the managers go away.

@@ -2276,8 +2276,8 @@ namespace MvWorkPaperViewUnit
       if (Disposed_)
         return;
       WorkPaper_PageControl.OnChange = null;
-      FOldStepNotes?.Free();
-      FButtonFrame?.Free();
+      FOldStepNotes.Free();
+      FButtonFrame.Free();
       // The owned views and managers are freed only after the base destroy has released the child
       // controls that may still be connected to them.
       base.Destroy();
@@ -2285,9 +2285,9 @@ namespace MvWorkPaperViewUnit
       FAccountEndlessModelManager?.Free();
       FIntermediateGoalView?.Free();
       FIntermediateGoalModelManager?.Free();
-      FWorkProgramList?.Free();
-      ErrorOnPost?.Free();
-      FQueryList?.Free();
+      FWorkProgramList.Free();
+      ErrorOnPost.Free();
+      FQueryList.Free();
       applicationEvents = ApplicationEvents;
       SysUtils.FreeAndNil(ref applicationEvents);
       ApplicationEvents = applicationEvents as CSharpApplicationEventsUnit.TCSharpApplicationEvents;

@@ -153,7 +153,7 @@ namespace PrintOwnReportUnit
 			NewRow(ReportTypesUnit.TRowSpacing.rsMedium);
 			// Frame is freed at the end of every header call, so each page header starts without a
 			// frame.
-			Frame?.Free();
+			Frame.Free();
 		}
 
 		public override void Body()

@@ -498,8 +498,8 @@ namespace UpdateAuditFormUnit
         public void FormDestroy(object Sender)
         {
 
-            FList?.Free(); // Free on nil does nothing (Delphi): a form never shown made no lists
-            FListCommon?.Free();
+            FList.Free();
+            FListCommon.Free();
         }
 
         public void FormShow(object Sender)

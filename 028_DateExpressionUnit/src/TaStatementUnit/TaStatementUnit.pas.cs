@@ -451,11 +451,6 @@ namespace TaStatementUnit
             return Context.Result;
         }
 
-        public void Free()
-        {
-            Borland.Delphi.TObjectHelper.Free(this);
-        }
-
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(TClass))]
         public TClass ClassType()
         {

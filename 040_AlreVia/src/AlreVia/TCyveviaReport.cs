@@ -636,7 +636,7 @@ namespace AlreVia
 		/// </summary>
 		internal void SetFrame(FenvoNix.TCyveviaReportFrame AFrame)
 		{
-			FFrame?.Free();
+			FFrame.Free();
 			if (AFrame != null)
 			{
 				FFrame = AFrame.Duplicate();

@@ -526,11 +526,6 @@ namespace FenvoNix
 			return TPersistentHelper.GetRootDesigner(this);
 		}
 		
-		public void Free()
-		{
-			TObjectHelper.Free(this);
-		}
-		
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{

@@ -72,8 +72,8 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             if (!Disposed_)
             {
-                this.FYearDelta?.Free();
-                this.FObservers?.Free();
+                this.FYearDelta.Free();
+                this.FObservers.Free();
                 Disposed_ = true;
             }
         }

@@ -739,7 +739,7 @@ namespace CustomDataRows
 			}
 			finally
 			{
-				Intervals?.Free();
+				Intervals.Free();
 				EndUpdate();
 			}
 			// Reinitialize is sent only after EndUpdate, and it is not sent when reading throws.

@@ -36,7 +36,6 @@ namespace Borland.Vcl
     protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
     public virtual void Dispose() { var c = FCollection; if (c != null) { c.Notify(this, TCollectionNotification.cnDeleting); c.RemoveItem(this); } }
-    public void Free() => Dispose();
   }
 
   public class TCollection : MarshalByRefObject, IDisposable, System.Collections.IEnumerable
@@ -79,7 +78,6 @@ namespace Borland.Vcl
     }
     public System.Collections.IEnumerator GetEnumerator() => FItems.GetEnumerator();
     public virtual void Dispose() { UpdateCount = 1; Clear(); }
-    public void Free() => Dispose();
   }
 
   public class TOwnedCollection : TCollection
@@ -109,7 +107,6 @@ namespace Borland.Vcl
     public abstract void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData);
     public virtual void FlushBuffer() { }
     public void Dispose() => FlushBuffer();
-    public void Free() => Dispose();
   }
 
   public partial class TWriter : TFiler

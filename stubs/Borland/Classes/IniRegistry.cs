@@ -38,7 +38,6 @@ namespace Borland.Vcl
       try { Strings.Clear(); for (int i = 0; i < l.Count; i++) Strings.Add(l[i] + "=" + ReadString(Section, l[i], "")); } finally { Strings.EndUpdate(); }
     }
     public virtual void Dispose() { }
-    public void Free() => Dispose();
   }
 
   /// <summary>INI file held in memory: sections and keys keep their order, names compare case-insensitively.</summary>
@@ -171,7 +170,6 @@ namespace Borland.Vcl
     public void GetKeyNames(TStrings Strings) { Strings.Clear(); foreach (var n in Cur.GetSubKeyNames()) Strings.Add(n); }
     public bool HasSubKeys() => Cur.SubKeyCount > 0;
     public virtual void Dispose() => CloseKey();
-    public void Free() => Dispose();
   }
 
   /// <summary>TRegIniFile: sections are subkeys of the key opened at creation.</summary>

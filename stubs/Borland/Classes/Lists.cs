@@ -99,7 +99,6 @@ namespace Borland.Vcl
       public void Reset() => FIndex = -1;
       public void Free() { }
     }
-    public void Free() => Clear();
     public virtual void Dispose() => Clear();
     protected internal bool Disposed_; public virtual void Destroy() => Clear();
   }
@@ -163,7 +162,6 @@ namespace Borland.Vcl
     public object get_Items(int Index) => FList.Get(Index);
     public int GetCount() => FList.Count;
     public void Put(int Index, object Item) => FList.Put(Index, Item);
-    public void Free() => Clear();
     public void Clear() => FList.Clear();
     public void Delete(int Index) => FList.Delete(Index);
     public int IndexOf(object Item) => FList.IndexOf(Item);
@@ -183,7 +181,7 @@ namespace Borland.Vcl
   /// <summary>TStack/TQueue (Contnrs): Push adds, Pop/Peek take from the top (stack) or front (queue).</summary>
   public abstract class TOrderedList
   {
-    protected readonly TList FList = new TList();
+    protected internal readonly TList FList = new TList();
     public int Count() => FList.Count;
     public bool AtLeast(int ACount) => FList.Count >= ACount;
     public object Push(object AItem) { PushItem(AItem); return AItem; }
@@ -191,7 +189,6 @@ namespace Borland.Vcl
     public object Peek() => FList.Count == 0 ? null : FList[PeekIndex()];
     protected virtual void PushItem(object AItem) => FList.Add(AItem);
     protected abstract int PeekIndex();
-    public void Free() => FList.Clear();
   }
   public class TStack : TOrderedList { protected override int PeekIndex() => FList.Count - 1; }
   public class TQueue : TOrderedList { protected override int PeekIndex() => 0; }

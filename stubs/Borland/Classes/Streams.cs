@@ -121,7 +121,6 @@ namespace Borland.Vcl
       }
       return Count;
     }
-    public void Free() => Dispose();
   }
 
   public class TCustomMemoryStream : TStream

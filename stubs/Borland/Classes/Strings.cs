@@ -13,8 +13,7 @@ namespace Borland.Vcl
 
   public abstract class TStrings : MarshalByRefObject, IEnumerable, IDisposable
   {
-    public void Free() { Clear(); }
-    public void Dispose() { Free(); }
+    public void Dispose() { Clear(); }
     int FUpdateCount;
     public TStrings() { }
     public abstract int Count { get; }
@@ -287,7 +286,6 @@ namespace Borland.Vcl
     protected virtual void Changing() { if (UpdateCount == 0) OnChanging?.Invoke(this); }
     protected virtual void Changed() { if (UpdateCount == 0) OnChange?.Invoke(this); }
     protected override void SetUpdateState(bool Updating) { if (Updating) Changing(); else Changed(); }
-    public void Free() { Clear(); }
   }
 
   /// <summary>THashedStringList (IniFiles): a string list that IniFiles looks names up in; lookups as TStringList.</summary>

@@ -16,7 +16,6 @@ namespace Borland.Vcl
     void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) => DefineProperties(Filer);
     MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() => GetOwner();
     public virtual void Destroy() { }
-    public void Free() { Destroy(); }
   }
 
   public class TComponent : Component, __n540d45434920155a96117943
@@ -39,7 +38,6 @@ namespace Borland.Vcl
     public virtual void Destroy() { Dispose(); }
     protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);
     protected internal virtual void DefineProperties(TFiler Filer) { }
-    public void Free() { Destroy(); }
     public virtual void AfterConstruction() { }
     protected internal bool Disposed_;
     protected internal virtual void Notification(Component AComponent, TOperation Operation) => TComponentHelper.Notification(this, AComponent, Operation);

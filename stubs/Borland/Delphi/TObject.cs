@@ -173,10 +173,18 @@ namespace Borland.Delphi
     public static explicit operator TMethod(Delegate d) => new TMethod { Code = d };
   }
 }
-namespace Borland.Delphi
+/// <summary>TObject.Free, as Delphi's: nothing on nil; else the object's destructor (Destroy for components and
+/// persistents, Clear for the lists and strings, Dispose for the rest). Extension methods, so a nil field can be freed;
+/// in the global namespace, as every class has Free in Delphi, so that the overload for the receiver's class is taken.</summary>
+public static class TObjectFreeHelper
 {
-  /// <summary>TObject.Free on any object (classes without their own Free): disposes what is disposable.</summary>
-  public static class TObjectFreeHelper { public static void Free(this object Self) => TObjectHelper.Free(Self); }
+  public static void Free(this object Self) => Borland.Delphi.TObjectHelper.Free(Self);
+  public static void Free(this Borland.Vcl.TComponent Self) => Self?.Destroy();
+  public static void Free(this Borland.Vcl.TPersistent Self) => Self?.Destroy();
+  public static void Free(this Borland.Vcl.TList Self) => Self?.Clear();
+  public static void Free(this Borland.Vcl.TInterfaceList Self) => Self?.Clear();
+  public static void Free(this Borland.Vcl.TOrderedList Self) => Self?.FList.Clear();
+  public static void Free(this Borland.Vcl.TStrings Self) => Self?.Clear();
 }
 namespace Borland.Delphi
 {
