@@ -96,11 +96,17 @@ namespace CYVEVIAZipFileUnit
 			byte[] b;
 			if (FCache.TryGetValue(EntryName, out b)) { Stream.Write(b, 0, b.Length); return; }
 			int i = FZip == null ? -1 : FZip.FindEntry(EntryName, true);
-			if (i < 0) return; // a missing entry leaves the stream as it is (TChartOfAccountsTemplate.Save unzips one before writing)
+			if (i < 0) throw NotFound(EntryName); // as the library: callers take the exception as "does not exist"
 			using (var s = FZip.GetInputStream(i)) s.CopyTo(Stream);
 		}
 
-		public void UnZip(string FileName, string EntryName) { using (var f = File.Create(FileName)) UnZip(f, EntryName); }
+		ZipException NotFound(string EntryName) => new ZipException("\"" + EntryName + "\" does not exist in " + FName);
+
+		public void UnZip(string FileName, string EntryName)
+		{
+			if (!EntryExists(EntryName)) throw NotFound(EntryName);
+			using (var f = File.Create(FileName)) UnZip(f, EntryName);
+		}
 		/// <summary>Unpacks every entry into Folder (sub-folders as the entry names give them).</summary>
 		public void UnZip(string Folder)
 		{

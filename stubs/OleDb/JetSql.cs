@@ -171,14 +171,36 @@ namespace System.Data.OleDb
             s = Regex.Replace(s, @"^(DROP\s+INDEX\s+\S+)\s+ON\s+\S+$", "$1", Opt);
             if (s.StartsWith("(") && s.EndsWith(")") && Regex.IsMatch(s, @"\)\s*UNION(\s+ALL)?\s*\(", Opt))
                 s = Regex.Replace(s.Substring(1, s.Length - 2), @"\)\s*UNION(\s+ALL)?\s*\(", " UNION$1 ", Opt);
-            m = Regex.Match(s, @"^SELECT\s+(DISTINCT\s+)?TOP\s+(\d+)\s+(.*)$", Opt);
-            if (m.Success) s = "SELECT " + m.Groups[1].Value + m.Groups[3].Value + " LIMIT " + m.Groups[2].Value;
+            s = Top(s);
             m = Regex.Match(s, @"^SELECT\s+(.*?)\s+INTO\s+(\w+)\s+FROM\s+(.*)$", Opt);
             if (m.Success) s = "CREATE TABLE " + m.Groups[2].Value + " AS SELECT " + m.Groups[1].Value + " FROM " + m.Groups[3].Value;
             if (Regex.IsMatch(s, @"^UPDATE\s", Opt)) s = Update(s);
             if (s.Contains(".*") && Regex.IsMatch(s, @"\bFROM\s*\(", Opt)) s = DerivedTableNames(c, s);
             s = Regex.Replace(s, @"\bSpace\s*\(\s*(\d+)\s*-\s*Len\s*\(\s*([\w.]+)\s*\)\s*\)\s*\+\s*\2\b", "printf('%${1}s', $2)", Opt); // Jet left-padding: Space(n - Len(x)) + x
             return Regex.Replace(s, @"\bLen\s*\(", "length(", Opt);
+        }
+
+        /// <summary>Jet's SELECT [DISTINCT] TOP n, in the whole query or a parenthesised subquery: LIMIT n at the end of that select.</summary>
+        static string Top(string s)
+        {
+            var tops = Regex.Matches(s, @"\bSELECT\s+(DISTINCT\s+)?TOP\s+(\d+)\s+", Opt);
+            for (int k = tops.Count - 1; k >= 0; k--)
+            {
+                Match m = tops[k];
+                int end = m.Index + m.Length, depth = 0;
+                bool quoted = false;
+                for (; end < s.Length; end++)
+                {
+                    char ch = s[end];
+                    if (ch == '\'') quoted = !quoted;
+                    else if (quoted) continue;
+                    else if (ch == '(') depth++;
+                    else if (ch == ')' && depth-- == 0) break;
+                }
+                s = s.Substring(0, m.Index) + "SELECT " + m.Groups[1].Value + s.Substring(m.Index + m.Length, end - m.Index - m.Length).TrimEnd()
+                    + " LIMIT " + m.Groups[2].Value + s.Substring(end);
+            }
+            return s;
         }
 
         /// <summary>Jet's names through a derived table whose select list is Table.* of several tables: Alias.Table.Column is

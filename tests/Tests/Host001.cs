@@ -110,6 +110,7 @@ static class Host001
         AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new WeltaTix.Classes.ReportsSve());
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory));
+        GraphDotNetImplementationAssembly.GraphModule.NewGraphInstance = new WeltaTix.Classes.GraphFactory(); // App.OnStartup's chart engine
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Classes.TaServices());
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
         MvModelUnit.TModelManager.ReadMdFilter = new WeltaTix.Classes.ReadMvClassFilter(); // as 073's init(), with its own (internal) template functions

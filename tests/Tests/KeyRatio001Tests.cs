@@ -36,5 +36,28 @@ namespace Tests
             s.AuditKeyRatioManager.BasKeyRatioEvent("LS", 0, value, answered);
             Assert.Equal(7, value.Value);
         }
+
+        [Fact]
+        public void DetailedReportPrintsEachRatiosChartAndItsYearsValues()
+        {
+            Host001.Start(); // the chart engine, as App gives it
+            var m = KeyRatioTests.Manager(); // Sales, Profit and Margin = Profit/Sales*100
+            m.LoadDefaultKeyRatio(false, -1);
+            m.AddFinancialYear(new Borland.Delphi.TDateTime(2025, 1, 1), new Borland.Delphi.TDateTime(2025, 12, 31));
+            m.UpdateCalculatedRowByIndex(0, "Sales", 200);
+            m.UpdateCalculatedRowByIndex(0, "Profit", 50);
+            m.GetTermModel("Margin").Selected = true;
+            var settings = new KeyRatioUtilityClassesUnit.TKeyRatioSettingList();
+            settings.Add(new KeyRatioUtilityClassesUnit.TKeyRatioSetting("Margin", false));
+            var groups = new Borland.Vcl.TObjectList();
+            groups.Add(new KeyRatioUtilityClassesUnit.TKeyRatioGroup("Lönsamhet", settings));
+            var options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(groups, "", false) { FirstFinancialYearStart = new Borland.Delphi.TDateTime(2025, 1, 1), LastFinancialYearEnd = new Borland.Delphi.TDateTime(2025, 12, 31) };
+            var report = new KeyRatioReportsUnit.TKeyRatioReport(new DataProviderUnit.TDataProvider(), new MvModelUnit.TModelManager(null) { Model = m.KeyRatioEngineModel() }, options,
+                KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtDetailed, "Nyckeltal");
+            report.InitReport();
+            string f = Audit001.Temp("kr.txt");
+            ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedFile(report, f);
+            Assert.Contains("20250101 - 20251231\t25.00\t", System.IO.File.ReadAllLines(f)); // the chart's year and value under it
+        }
     }
 }

@@ -98,5 +98,27 @@ namespace Tests
             Assert.Equal("Kund.wka", name);
             Assert.False(checkOutShown); // simple check-out is a module this build never turns on (TDebugModules)
         }
+
+        [Fact]
+        public void DescriptionChangedInTheFileList_IsInTheFileWhenReadAgain()
+        {
+            Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x"));
+            Shared(Path.Combine(dir, "Kund.wka"), "");
+            OptionsUnit.TOptions.GetInstance().SetSavePath(dir);
+            TCustomForm.ShowModalHook = f =>
+            {
+                if (f is UiInput.TInputDlg input) { input.InputEdit.Text = "Kund AB 2024"; input.ModalResult = TModalResult.mrOk; return; }
+                var d = (FileListFormUnit.TFileListForm)f;
+                d.ListView.ItemIndex = 0;
+                d.ChangeDescriptionActionExecute(null); // the list's "change text"
+            };
+            string path, name;
+            try { FileListFormUnit.TFileListForm.ExecuteDlg(out path, out name); }
+            finally { TCustomForm.ShowModalHook = null; }
+            var meta = new TStorageMetaData();
+            StorageManagerUnit.TStorageManager.GetFileMetaData(Path.Combine(dir, "Kund.wka"), meta, null);
+            Assert.Equal("Kund AB 2024", meta.Description);
+        }
     }
 }

@@ -38,4 +38,14 @@ public class SruCodesTests
     }
     Assert.Equal(7251 + 0 + 2 + 7410 + 5 + 3, sum);
   }
+
+  [Fact]
+  public void CommentedLedgerEntriesAreFoundInTheirPeriodOnly()
+  {
+    var (am, fy) = AccountReportsTests.Ledger(); // its Jet SQL counts over a TOP 1 subquery
+    Assert.False(TAMUtilities_sve.IsThereLedgerEntryComments(am, fy.GetBeginDate(), fy.GetEndDate()));
+    ((AccountsDbUnit.TAccountsDatabase)((AMTaDbQueryUnit.ITaDbQuery)am).GetAccountsDatabase()).ExecuteNonQueryCommand("UPDATE LedgerEntries SET Comment = 'Checked'");
+    Assert.True(TAMUtilities_sve.IsThereLedgerEntryComments(am, fy.GetBeginDate(), fy.GetEndDate()));
+    Assert.False(TAMUtilities_sve.IsThereLedgerEntryComments(am, new DateTime(2024, 4, 1), fy.GetEndDate()));
+  }
 }

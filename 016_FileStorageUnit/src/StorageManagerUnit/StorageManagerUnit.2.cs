@@ -412,13 +412,13 @@ namespace StorageManagerUnit
                         throw new EStorageException(global::Borland.Vcl.Units.SysUtils.Format(
                             global::StorageStrings.Units.StorageStrings.ReadOnlyMsg, new object[] { FileName }));
                     }
-                    // This sets the description on the reader's metadata; nothing here writes it
-                    // back to the file, and the reader is never closed.
+                    // The description is set on the reader's metadata; releasing the reader writes it.
                     readManager.GetMetaData().Description = Description;
                     changed = true;
                 }
                 finally
                 {
+                    ((IDisposable)readManager).Dispose(); // the interface's release: the metadata is written
                     readManager = null;
                 }
             }

@@ -235,9 +235,6 @@ namespace TestUnit {
 			else Result = default;
 			return Result;
 		}
-		public void Free() {
-			TObjectHelper.Free(this);
-		}
 	}
 }
 #pragma warning restore 1591

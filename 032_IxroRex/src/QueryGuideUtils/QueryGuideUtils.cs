@@ -129,8 +129,7 @@ namespace QueryGuideUtils
                 }
                 finally
                 {
-                    // Only clears the local reference. Nothing is closed or released explicitly
-                    // here.
+                    ((IDisposable)ReadManager).Dispose(); // the interface's release: the metadata is written
                     ReadManager = null;
                 }
             }

@@ -95,7 +95,6 @@ namespace SiChartOfAccountsTemplateUnit
 			stream = new TMemoryStream();
 			try
 			{
-				ZipFile.UnZip(stream, SIAFileName);
 				FStructuredinfoType.GetOwnerDocument().SaveToStream(stream);
 				ZipFile.Zip(stream, XMLFileName);
 			}

@@ -532,9 +532,14 @@ namespace GraphDataCarrierBaseUnit
     }
 
 
+    /// <summary>
+    /// A new carrier of this one's class with what Assign copies (the caller owns it).
+    /// </summary>
     public TDataCarrierForGraph GetCopy()
     {
-      return null;
+      TDataCarrierForGraph result = (TDataCarrierForGraph)Activator.CreateInstance(GetType());
+      result.Assign(this);
+      return result;
     }
 
 

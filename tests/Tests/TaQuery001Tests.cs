@@ -1,0 +1,38 @@
+using System.IO;
+using System.Linq;
+using TransactionAnalysisTypes;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 transaction analysis: a new file's query manager (its company queries read from the file's own archive) and a new query run on the file.</summary>
+    [Collection("Licence")]
+    public class TaQuery001Tests
+    {
+        /// <summary>A new file with a year's accounts imported (SIE: 1930 and 3010).</summary>
+        static AuditStorageUnit.TAuditStorageUnit ImportedFile()
+        {
+            var s = Audit001.NewFile();
+            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
+            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB"))); }
+            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            return s;
+        }
+
+        [Fact]
+        public void NewAccountQuery_RunsOnANewFile_AndListsItsAccounts()
+        {
+            var s = ImportedFile();
+            var qm = s.TaQueryManager; // Load: the new file's archive has no query index yet
+            var q = new TaQueryUnit.TTaQuery(TQueryRunType.qrtManual, TQueryAccessLevel.qalCompany, TQueryType.qtAccount); // as CreateQuery makes one
+            Assert.True(q.Execute(qm, default(TaStatementUnit.TTaStatementExecuteOptions), out ReportTypesUnit.IRendableReportData report, out string err, false), err);
+            var r = (AlreVia.TCyveviaReport)report;
+            r.InitReport();
+            string f = Audit001.Temp("ta.txt");
+            ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedFile(r, f);
+            var lines = File.ReadAllLines(f);
+            Assert.Contains(lines, l => l.StartsWith("1930"));
+            Assert.Contains(lines, l => l.StartsWith("3010"));
+        }
+    }
+}
