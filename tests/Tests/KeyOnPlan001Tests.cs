@@ -18,14 +18,7 @@ namespace Tests
         /// materiality document shown in its frame.</summary>
         static (TMvMaterialityNumberModel, MvPlanning_MaterialityNumberViewUnit.TMvMaterialityNumberFrame) Open()
         {
-            var s = Audit001.NewFile();
-            string dir = Path.GetDirectoryName(Audit001.Temp("x")) + "/";
-            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml",
-                "<KeyRatioDefault Version=\"1\"><KeyRatio><Term>R12</Term><Name>Resultat efter finansnetto</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>");
-            s.KeyRatioManager.PathToDefaultFile = dir;
-            s.KeyRatioManager.LoadDefaultKeyRatio(false, -1);
-            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
-            Assert.True(s.KeyRatioManager.UpdateCalculatedRow(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), "R12", 1234.567));
+            var s = Audit001.FileWithKeyRatio("R12", "Resultat efter finansnetto", 1234.567);
             var md = (TMvMaterialityNumberModel)Audit001.Item(s, nameof(TMvMaterialityNumberModel)).FormDataNeeded();
             var frame = new MvPlanning_MaterialityNumberViewUnit.TMvMaterialityNumberFrame(null);
             frame.InitGui(null, s, md);

@@ -49,14 +49,7 @@ namespace Tests
         [Fact]
         public void KeyRatioDialogShowsTheFilesKeyRatios()
         {
-            var s = Audit001.NewFile();
-            string dir = Path.GetDirectoryName(Audit001.Temp("x")) + "/";
-            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml",
-                "<KeyRatioDefault Version=\"1\"><KeyRatio><Term>G1</Term><Name>Avkastning</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>");
-            s.KeyRatioManager.PathToDefaultFile = dir;
-            s.KeyRatioManager.LoadDefaultKeyRatio(false, -1);
-            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
-            Assert.True(s.KeyRatioManager.UpdateCalculatedRow(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), "G1", 12.5));
+            var s = Audit001.FileWithKeyRatio("G1", "Avkastning", 12.5);
             List<TControl> shown = null;
             TCustomForm.ShowModalHook = f => shown = Controls(f).ToList();
             try { KeyRatioDlgUnit.TKeyRatioDlgForm.ShowDialog(KeyRatioDlgUnit.TKeyRatioDlgForm.la.bsc, s, KeyRatioDlgUnit.TKeyRatioDialogType.krdtKeyRatio, false); }

@@ -32,6 +32,20 @@ namespace Tests
             return App.ActiveStorageUnit;
         }
 
+        /// <summary>A fresh file for 2023 whose key-ratio set (the file's own, beside it) holds one term with the year's value.</summary>
+        internal static TAuditStorageUnit FileWithKeyRatio(string term, string name, double value)
+        {
+            var s = NewFile();
+            string dir = System.IO.Path.GetDirectoryName(Temp("x")) + "/";
+            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml",
+                "<KeyRatioDefault Version=\"1\"><KeyRatio><Term>" + term + "</Term><Name>" + name + "</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>");
+            s.KeyRatioManager.PathToDefaultFile = dir;
+            s.KeyRatioManager.LoadDefaultKeyRatio(false, -1);
+            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            Assert.True(s.KeyRatioManager.UpdateCalculatedRow(new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31), term, value));
+            return s;
+        }
+
         internal static TMvFormItemMd Item(TAuditStorageUnit s, string model) => TMvFormItemMd.FindFormItemMd(model, s.GetTreeModel(true));
 
         internal static string Temp(string name)
