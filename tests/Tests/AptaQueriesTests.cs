@@ -48,3 +48,34 @@ public class AptaQueriesTests
 		Assert.Equal(q.JournalEntryDateExpression.Date2, back[0].JournalEntryDateExpression.Date2);
 	}
 }
+
+/// <summary>001's Apta frame: its hit list (GenerateHitListMenuItemClick) counts each test question's journal entries on the open file.</summary>
+[Xunit.Collection("Licence")]
+public class AptaTest001Tests
+{
+	[Fact]
+	public void HitListStoresEachQuestionsCounts()
+	{
+		var s = Tests.Audit001.NewFile();
+		string sie = Tests.Audit001.Temp("bok.se");
+		// sales 3010 with output VAT 2611: 25 %, none, 10 %
+		System.IO.File.WriteAllText(sie, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 4\r\n#FNR \"K1\"\r\n#ORGNR 556677-8899\r\n" +
+			"#FNAMN \"Test AB\"\r\n#RAR 0 20230101 20231231\r\n#KPTYP BAS96\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 2611 \"Utgaende moms\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
+			"#VER A 1 20230315 \"\"\r\n{\r\n#TRANS 1930 {} 1250.00\r\n#TRANS 3010 {} -1000.00\r\n#TRANS 2611 {} -250.00\r\n}\r\n" +
+			"#VER A 2 20230316 \"\"\r\n{\r\n#TRANS 1930 {} 1000.00\r\n#TRANS 3010 {} -1000.00\r\n}\r\n" +
+			"#VER A 3 20230317 \"\"\r\n{\r\n#TRANS 1930 {} 1100.00\r\n#TRANS 3010 {} -1000.00\r\n#TRANS 2611 {} -100.00\r\n}\r\n", System.Text.Encoding.ASCII);
+		ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Tests.Sie001Tests.Summary());
+		try { Assert.True(Tests.Sie001Tests.Import(sie)); }
+		finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+		TAptaTestQueries qs = s.AptaQueryManager.TestQuestions;
+		var q = new TAptaTestQuery { Caption = "Moms 5-20 %" }; // the deviations: VAT between 5 and 20 %, or none
+		q.BaseAccountsNewCOAT.AccountIds = q.BaseAccountsOldCOAT.AccountIds = "3010";
+		q.ContraAccountsNewCOAT.AccountIds = q.ContraAccountsOldCOAT.AccountIds = "2611";
+		q.FromPercentage.Amount = 5;
+		q.ToPercentage.Amount = 20;
+		qs.Add(q);
+		AptaTestReportUnit.TAptaTestReport.GenerateAptaTestHits(AptaTestReportUnit.TAptaTestReport.MetaTAptaTestReport.Instance, s.TaQueryManager, qs);
+		Assert.True(qs[qs.Count - 1].GetResult(out TAptaTestQueryResult r));
+		Assert.Equal((1, 2, 2), (r.NumberOfApprovedJournalEntries, r.NumberOfRejectedJournalEntries, r.NumberOfJournalEntriesAfterSampling));
+	}
+}
