@@ -15,7 +15,7 @@ namespace ChooseQueryTypeFormUnit
         Form.JournalEntryQueryRadioButton.Checked = !Form.AccountQueryRadioButton.Checked;
         Form.FChosenQueryType = QueryType;
         bool Result = Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
-        if (Result) { Form.OKButtonClick(Form.OKButton); QueryType = Form.FChosenQueryType; }
+        if (Result) QueryType = Form.FChosenQueryType; // the OK button (mrOk, its .dfm) stored the choice
         return Result;
       }
       finally { Form.Free(); }

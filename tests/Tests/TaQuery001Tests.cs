@@ -5,7 +5,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001 transaction analysis: a new file's query manager (its company queries read from the file's own archive) and a new query run on the file.</summary>
+    /// <summary>001 transaction analysis: a new file's query manager (its company queries read from the file's own archive) and a new query made
+    /// through CreateQuery (the query-type choice, the account query form) run on the file.</summary>
     [Collection("Licence")]
     public class TaQuery001Tests
     {
@@ -23,8 +24,18 @@ namespace Tests
         public void NewAccountQuery_RunsOnANewFile_AndListsItsAccounts()
         {
             var s = ImportedFile();
-            var qm = s.TaQueryManager; // Load: the new file's archive has no query index yet
-            var q = new TaQueryUnit.TTaQuery(TQueryRunType.qrtManual, TQueryAccessLevel.qalCompany, TQueryType.qtAccount); // as CreateQuery makes one
+            var qm = s.TaQueryManager; // Load: the installation's system queries (TASystem.tqd: the company folder); the new file's archive has no index yet
+            // New query: the user chooses an account query and saves it with no conditions under the name offered
+            Borland.Vcl.TCustomForm.ShowModalHook = f =>
+            {
+                if (f is ChooseQueryTypeFormUnit.TChooseQueryTypeForm c) { c.AccountQueryRadioButton.Checked = true; c.OKButton.Click(); }
+                else ((AccountQueryFormUnit.TAccountQueryForm)f).SaveButton.Click();
+            };
+            try { qm.CreateQuery(); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+            Assert.Equal(1, qm.CompanyQueryFolderNode.ChildCount);
+            var q = qm.CompanyQueryFolderNode[0].Query;
+            Assert.Equal(TQueryType.qtAccount, q.QueryType);
             Assert.True(q.Execute(qm, default(TaStatementUnit.TTaStatementExecuteOptions), out ReportTypesUnit.IRendableReportData report, out string err, false), err);
             var r = (AlreVia.TCyveviaReport)report;
             r.InitReport();

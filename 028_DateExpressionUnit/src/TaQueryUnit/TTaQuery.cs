@@ -428,10 +428,6 @@ namespace TaQueryUnit {
             }
         }
         
-        public void Free() {
-            TObjectHelper.Free(((object)(this)));
-        }
-        
         public object FieldAddress([In] string AName) {
             return TObjectHelper.FieldAddress(this, AName);
         }

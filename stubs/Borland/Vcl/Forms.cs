@@ -83,7 +83,7 @@ namespace Borland.Vcl
     }
 
     /// <summary>Reads what the class's .dfm text holds (a resource named "TClassName.dfm", where the product has one) as VCL's
-    /// reader does: each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler;
+    /// reader does: an object inside another control is its child; each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler;
     /// a dotted name reaches a property's own property), list values (below), string lists (<c>Items.Strings = ('a' 'b')</c>) and collections
     /// (<c>Columns = &lt; item ... end &gt;</c>: each item added to the collection, then given its properties).</summary>
     void ReadDfm(List<TComponent> made)
@@ -101,7 +101,12 @@ namespace Borland.Vcl
             foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(l, "'((?:[^']|'')*)'")) strings.Add(m.Groups[1].Value.Replace("''", "'"));
             if (l.EndsWith(")")) strings = null;
           }
-          else if (l.StartsWith("object ") || l.StartsWith("inherited ")) objects.Push(objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim()));
+          else if (l.StartsWith("object ") || l.StartsWith("inherited "))
+          {
+            object o = objects.Count == 0 ? this : (object)TComponentHelper.FindComponent(this, l.Substring(l.IndexOf(' ') + 1).Split(':')[0].Trim());
+            if (o is TControl ctl && objects.Count > 1 && objects.Peek() is TWinControl container) ctl.Parent = container; // an object inside another is its child (a page control's tab sheets)
+            objects.Push(o);
+          }
           else if (l == "item") { var items = objects.Peek(); objects.Push(items?.GetType().GetMethod("Add", Type.EmptyTypes).Invoke(items, null)); }
           else if (l == "end") objects.Pop();
           else if (l == "end>") { objects.Pop(); objects.Pop(); }

@@ -1,0 +1,5 @@
+object ChooseQueryTypeForm: TChooseQueryTypeForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end
