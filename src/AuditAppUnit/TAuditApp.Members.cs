@@ -223,6 +223,7 @@ namespace AuditAppUnit
         FSimpleCheckoutManager = new SimpleCheckoutTypesUnit.TSimpleCheckoutManager();
         ConnectTiger();
         Units.AuditAppUnit.NewMainForm = InitMainForm();
+        Units.AuditAppUnit.NewMainForm.InitAnalytics();
         AppConnectionUnit.TAuditApplicationConnection.InitAppConnection(FAppConnectionServerConnector);
         TStringList AutoStoredFileList;
         if (OkToReadAutoStoreFiles(out AutoStoredFileList))

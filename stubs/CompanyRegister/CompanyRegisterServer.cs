@@ -1,8 +1,9 @@
 // Stand-in for the company register's web service (018's AkReg/ZalviNor SOAP service, IAkRegservice; an outside server
 // that cannot be had): a small SOAP server on this machine's loopback address that answers GetCompanyDetailsByOrgNo and
 // QueryCompany from its own list of companies (CompanyRegister.xml, fictional), in the register's answer format (the
-// VelvoZo XML with its Status). Bounded: it serves at most MaxRequests requests and stops by itself after IdleSeconds
-// without one (or on Stop). The program finds it through its setting [ZalviNor] WebServer.
+// VelvoZo XML with its Status). Bounded, as the tests start it: it serves at most MaxRequests requests and stops by
+// itself after IdleSeconds without one (or on Stop); started by a user (Program.cs), it serves until stopped. The program
+// finds it through its setting [ZalviNor] WebServer.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,12 +19,19 @@ namespace CompanyRegister
   public class CompanyRegisterServer
   {
     public const int MaxRequests = 100, IdleSeconds = 60, MaxFound = 50, MaxRequestBytes = 1 << 20;
-    readonly TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
+    readonly TcpListener Listener;
     readonly XmlDocument Companies = new XmlDocument();
+    readonly bool Bounded;
 
-    /// <summary>Starts serving the list of companies in CompaniesFile (a VelvoZo document of ZalviNorCompanyXml items).</summary>
-    public CompanyRegisterServer(string CompaniesFile)
+    /// <summary>Starts serving the list of companies in CompaniesFile (a VelvoZo document of ZalviNorCompanyXml items) on a
+    /// free port, bounded.</summary>
+    public CompanyRegisterServer(string CompaniesFile) : this(CompaniesFile, 0, true) { }
+
+    /// <summary>The same on the loopback port Port (0: a free one); not Bounded: until Stop.</summary>
+    public CompanyRegisterServer(string CompaniesFile, int Port, bool Bounded)
     {
+      Listener = new TcpListener(IPAddress.Loopback, Port);
+      this.Bounded = Bounded;
       Companies.Load(CompaniesFile);
       Listener.Start();
       new Thread(Serve) { IsBackground = true, Name = "CompanyRegisterServer" }.Start();
@@ -38,10 +46,10 @@ namespace CompanyRegister
     {
       try
       {
-        for (int n = 0; n < MaxRequests; n++)
+        for (int n = 0; !Bounded || n < MaxRequests; n++)
         {
           var accept = Listener.AcceptTcpClientAsync();
-          if (!accept.Wait(IdleSeconds * 1000))
+          if (!accept.Wait(Bounded ? IdleSeconds * 1000 : Timeout.Infinite))
             break;
           using (TcpClient client = accept.Result)
             try { Answer(client.GetStream()); }

@@ -1,20 +1,20 @@
-using System;
 using ELDETEC.Analytics;
+using ELDETEC.Analytics.Source;
 using Xunit;
 
 namespace Tests
 {
-  /// <summary>Part 031: usage analytics; the aggregator stand-in reaches no server, so the startup event turns analytics off.</summary>
+  /// <summary>Part 031: usage analytics. The program's start initialises it (Start001Tests); here the environment's name.</summary>
   public class AnalyticsTests
   {
     [Fact]
-    public void StartupEventThatFails_TurnsAnalyticsOff_AndNamesTheEnvironment()
+    public void Environment_IsReadWithoutCase_AndAnyOtherNameIsProd()
     {
-      AnalyticsService.Initialize(Guid.NewGuid(), "Audit", "qa", "1.0", "SE", Guid.NewGuid(), true, false, "search");
-      Assert.Equal("Audit.QA", AnalyticsService.ClientAppId);
-      Assert.False(AnalyticsService.IsFeatureEnabled);
-      Assert.False(AnalyticsService.AnalyticsClient.SendingOn);
-      AnalyticsService.SendSingleEvent("after"); // sends nothing once turned off
+      var e = new AnalyticsEnvironmentService();
+      e.Initialize("qa");
+      Assert.Equal(AnalyticsEnvironment.QA, e.Environment);
+      e.Initialize("nonsense");
+      Assert.Equal(AnalyticsEnvironment.Prod, e.Environment);
     }
   }
 }

@@ -13,7 +13,7 @@ namespace Tests
     public class CompanyRegister001Tests
     {
         // A Norwegian file's company data page as the program shows it, the register's stand-in answering; the test runs; all is put back
-        static void Page(Action<AuditStorageUnit.TAuditStorageUnit, MvFundamentalDataViewUnit.TMvFundamentalDataFrame> test)
+        static void Page(Action<AuditStorageUnit.TAuditStorageUnit, MvFundamentalDataViewUnit.TMvFundamentalDataFrame> test, string url = null)
         {
             var s = Audit001.NewFile();
             ((MvModelUnit.TIntMd)s.ModelManager.GetModelWithAddress("/root/language-id")).Value = 1044; // the file's language: Norwegian
@@ -21,7 +21,7 @@ namespace Tests
             var settings = TMEPSettings.GetInstance();
             bool had = settings.KeyExists("ZalviNor", "WebServer");
             string old = settings.ReadString("ZalviNor", "WebServer", "", false);
-            settings.WriteString("ZalviNor", "WebServer", register.Url, false);
+            settings.WriteString("ZalviNor", "WebServer", url ?? register.Url, false);
             try
             {
                 var md = (MvFundamentalDataUnit.TMvFundamentalDataModel)Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded();
@@ -50,6 +50,21 @@ namespace Tests
                 Assert.Equal(new[] { "Kaiveien 4", "5003", "Bergen", "55123456", "post@fjordheim.example", "Kari Fjordheim" }, new[] { TCompData.GetFirmAddress_Street(s),
                     TCompData.GetFirmAddress_ZipCode(s), TCompData.GetFirmAddress_Town(s), TCompData.GetFirmTelephone_Number(s), TCompData.GetEmailAddr(s), TCompData.GetContactPerson(s) });
             });
+        }
+
+        [Fact]
+        public void RegisterStartedByAUser_OnThePortGiven_FillsThePage()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0); l.Start(); int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/CompanyRegister/bin/Debug/CompanyRegister.exe"); // README's command
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(exe, port.ToString()) { UseShellExecute = false, RedirectStandardOutput = true }))
+                try
+                {
+                    Assert.StartsWith("Company register stand-in at http://127.0.0.1:" + port + "/", p.StandardOutput.ReadLine()); // it listens
+                    Page((s, frame) => { frame.CIN_StrMvEdit.Text = "912345678"; frame.AkRegSpeedButton.Click(); Assert.Equal("Nordlys Regnskap AS", TCompData.GetFirmName(s)); },
+                        "http://127.0.0.1:" + port + "/");
+                }
+                finally { p.Kill(); }
         }
 
         [Fact]

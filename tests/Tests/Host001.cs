@@ -50,8 +50,9 @@ static class Host001
         public DataModelTypes.IViewManager ViewManager => this; public MenuBarGeneratorInterfaceUnit.IMenuBarGenerator MenuBarGenerator => this;
         public void SetLargeIkons(bool l) { } public bool SelectTab(bool n, bool e) => false; public bool CheckForUpdatesOnVersion(bool s) => false;
         public void ToggleShowHideTree() { } public bool TreeViewVisible() => false; public void SetRevControl() { } public void MakeOpenWpTemplatesVisible() { }
-        public void HandleApplicationTimerOrIdle() { } public void AnalyticSendSingleEvent(string n, string a, string b, string c) => Events.Add(n + ":" + a + b + c);
-        public bool InitAnalytics() => false; public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
+        public void HandleApplicationTimerOrIdle() { } // the analytics as 073's MainViewModel: the start initialises it, events go on to it
+        public void AnalyticSendSingleEvent(string n, string a, string b, string c) { Events.Add(n + ":" + a + b + c); ELDETEC.Analytics.AnalyticsService.SendSingleEvent(n, a, b, c); }
+        public bool InitAnalytics() => WeltaTix.Classes.MainFormAnalytics.Init(); public void StartPageShow() { } public void InitUpdateTimer() { } public void ProcessField() { }
         public void SetMainViewSize(bool o) { } public void Idle() { } public void SetDefaultPage() { } public void ActivateStartPage() { } public void GenerateMenuFromRootItem() { } public void ClearGeneratedMenu() { }
         public MvNavigationTreeUnit.TItemMd GetNextMenuItemToFocus(bool f) => null; public MvNavigationTreeUnit.TItemMd ActiveItem { get; set; }
         public NavigationViewTypesUnit.TActiveStage ActiveStage { get; set; } public NavigationViewTypesUnit.TWorkPaperFilterOptions WorkPaperFilter => default(NavigationViewTypesUnit.TWorkPaperFilterOptions);

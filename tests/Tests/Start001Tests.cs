@@ -1,6 +1,7 @@
 using System.IO;
 using System.Text;
 using AMUtilitiesUnit;
+using ELDETEC.Analytics;
 using Borland.Delphi;
 using ServiceProviderUnit;
 using Xunit;
@@ -39,6 +40,21 @@ namespace Tests
             NewYearDocumentationPdfUnit.TNewYearDocumentationPdf.SetInterface(new NoPdf());
             s.NewPeriod(new TDateTime(2024, 1, 1), new TDateTime(2024, 12, 31));
             Assert.NotNull(TAMUtilities.GetFinancialYearByDates(new TDateTime(2024, 1, 1), new TDateTime(2024, 12, 31), Audit001.App.ActiveStorageUnit.AccountsManager));
+        }
+
+        [Fact]
+        public void Start_InitialisesTheAnalytics_SoTheAuditReportAndTheHelpSendThroughIt()
+        {
+            var app = Host001.Start(); // Init asks the main form's InitAnalytics (073's MainViewModel: MainFormAnalytics)
+            Assert.Equal(CyveviaSystemTypes.TMEPGlobal.GetInstance().ApplicationId + ".Prod", AnalyticsService.ClientAppId);
+            Assert.Equal(new[] { app.Version.Visual, "SE", OptionsUnit.TOptions.GetInstance().GetAnalytic_UserId() },
+                new[] { AnalyticsService.ClientVersion, AnalyticsService.CountryCode, AnalyticsService.UserGuidString });
+            Assert.False(AnalyticsService.IsFeatureEnabled); // its startup event reached no aggregator (the stand-in): analytics is off
+            AnalyticsService.SendSingleEvent("Created Audit report", "Revisionsberättelse"); // ShowAuditReportCommand's, after its (WPF) view
+            string arr = Audit001.Temp("ReInf.arr"); // the help's topic list (the installation's is not in the repository)
+            using (var w = new BinaryWriter(File.Create(arr))) { w.Write(4); w.Write(Encoding.Default.GetBytes("page")); w.Write(10); w.Write(Encoding.Default.GetBytes("/page.htm")); w.Write(1); }
+            var help = (HelpSystemUnit.IHelpSystem)System.Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.Classes.HelpSystemMsHtmlHelp"), arr + ".chm", arr);
+            help.ShowHelp("page"); // its analytics event, then the page (Mono's Help.ShowHelp opens none)
         }
     }
 }

@@ -236,8 +236,9 @@ namespace WeltaTix.ViewModel
         public void SetRevControl() => InfoViewService.Instance.IsVisible = !InfoViewService.Instance.IsVisible;
         public void MakeOpenWpTemplatesVisible() { if (contentViewModel != null) contentViewModel.SelectedTabIndex = 1; }
         public void HandleApplicationTimerOrIdle() => Idle();
-        public void AnalyticSendSingleEvent(string analyticName, string freeText1 = "", string freeText2 = "", string freeText3 = "") { }
-        public bool InitAnalytics() => false;
+        public void AnalyticSendSingleEvent(string analyticName, string freeText1 = "", string freeText2 = "", string freeText3 = "")
+            => ELDETEC.Analytics.AnalyticsService.SendSingleEvent(analyticName, freeText1, freeText2, freeText3);
+        public bool InitAnalytics() => MainFormAnalytics.Init();
         public void StartPageShow() => ShowStartPage = true;
         public void InitUpdateTimer() { }
         public void ProcessField() { }
