@@ -84,6 +84,7 @@ static class Host001
         AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterTypeAsSingelton(typeof(AuditPrint_FormToReport.IReports), new WeltaTix.Classes.ReportsSve());
         DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(MvNavigationTreeUnit.IFactoryPrintNode_Command), typeof(WeltaTix.Classes.PrintNodeFactory));
+        DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(ExportToExcelUnit.IOfficeExport), typeof(WeltaTix.Classes.OfficeExportImpl)); // as App's SetupUnityContainer: the Excel export's workbook
         GraphDotNetImplementationAssembly.GraphModule.NewGraphInstance = new WeltaTix.Classes.GraphFactory(); // App.OnStartup's chart engine
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Classes.TaServices());
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());

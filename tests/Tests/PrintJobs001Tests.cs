@@ -66,6 +66,35 @@ namespace Tests
         }
 
         [Fact]
+        public void PreviewExport_WritesTheWorkbookAndThePdfOfThePreviewedPages()
+        {
+            var view = OpenPlanningMeeting();
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PlainImages));
+            string pdf = Audit001.Temp("Export.pdf"), method = null;
+            TCustomForm.ShowModalHook = f =>
+            {
+                if (f is ReportPreviewFormUnit.TPreviewForm p)
+                    foreach (var id in new[] { "EXCEL", "PDF" })
+                    {
+                        method = id;
+                        try { p.PreviewPanel.ExportPages(); } // the preview's Export button
+                        catch (NotImplementedException) { } // the saved workbook is handed to Excel (COM), which Mono lacks
+                    }
+                else
+                {
+                    var e = (ReportGeneratorExportFormUnit.TExportReportForm)f; var l = e.ExportMethodListBox;
+                    l.ItemIndex = Enumerable.Range(0, l.Items.Count).First(i => ((ReportGeneratorExportFormUnit.TExportFilterObj)l.Items.get_Objects(i)).Filter.get_Id() == method);
+                    l.Click(); e.OKButton.Click();
+                }
+            };
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = pdf; return true; }; // the PDF's file name
+            try { Print(view, true); }
+            finally { TCustomForm.ShowModalHook = null; TCommonDialog.ExecuteHook = null; }
+            Assert.Single(Directory.GetFiles(CyveviaSystemUtils.TFileUtils.GetTempPath(), "Book.Xltx", SearchOption.AllDirectories));
+            Assert.Contains("(" + Note + ")", File.ReadAllText(pdf));
+        }
+
+        [Fact]
         public void SendPdf_WritesTheActiveDocumentsPdf()
         {
             var view = OpenPlanningMeeting();

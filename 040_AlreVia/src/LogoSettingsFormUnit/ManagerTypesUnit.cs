@@ -325,7 +325,7 @@ namespace ReportTypesUnit {
     Boolean HasOptionsPanel();
     UserControl GetOptionsUserControl();
     /// <summary>
-    /// This is only called when the OptionPanel has been shown
+    /// Called on the export dialog's OK for the chosen method, with its options panel's control (nil where it has none)
     /// </summary>
     Boolean SetFromOptionsUserControl(UserControl UserControl, ref String Msg);
     Object GetOptions();
