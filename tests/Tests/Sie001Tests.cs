@@ -28,9 +28,9 @@ namespace Tests
             void ISieImportControlService.ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<TSieImportError> errors, string f, List<IJournalImportInfo> v) => Shown = errors;
         }
 
-        internal static string SieFile(string orgNo, string name)
+        internal static string SieFile(string orgNo, string name, string f = null)
         {
-            string f = Audit001.Temp("bok.se");
+            f = f ?? Audit001.Temp("bok.se");
             File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
                 "#KPTYP BAS96\r\n#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
                 "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n", Encoding.ASCII);
@@ -109,20 +109,23 @@ namespace Tests
         }
 
         /// <summary>No file named (the accounts balances view's "Import SIE", 073's ImportSieCommand): in the picker the user browses to
-        /// the folder of their SIE file (the folder dialog's stand-in answers it) and chooses it; it is read.</summary>
+        /// the folder of their three SIE files (the folder dialog's stand-in answers it), which it lists sorted by company, and chooses one; it is read.</summary>
         [Fact]
         public void ImportWithoutAFileNameReadsTheFileChosenInThePicker()
         {
             var s = Audit001.NewFile();
-            string file = SieFile("556677-8899", "Test AB");
+            string file = SieFile("556677-8899", "Cesar AB");
+            SieFile("556677-8899", "Adam AB", Path.Combine(Path.GetDirectoryName(file), "adam.se"));
+            SieFile("556677-8899", "Bertil AB", Path.Combine(Path.GetDirectoryName(file), "bertil.se"));
             TServiceProvider.GetInstance().RegisterServices(new Summary());
-            int listed = -1;
+            string[] listed = null;
             TCustomForm.ShowModalHook = f =>
             {
                 if (!(f is SieFileSelectionFormUnit.TSieFileSelectionForm picker)) { f.ModalResult = TModalResult.mrOk; return; } // the import options are accepted
                 System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", Path.GetDirectoryName(file));
                 picker.BrowseFoldersButtonClick(null);
-                listed = picker.FileListView.Items.Count;
+                listed = Enumerable.Range(0, picker.FileListView.Items.Count).Select(i => picker.FileListView.Items[i].Caption).ToArray();
+                picker.FileListView.Items[1].Selected = true;
                 picker.OKButton.Click();
             };
             try { Assert.True(TSieFileReader.Import(s, TSieImportType.sitDefault, "")); }
@@ -131,8 +134,8 @@ namespace Tests
                 TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", null);
                 TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
             }
-            Assert.Equal(1, listed);
-            Assert.Equal("Test AB", TCompData.GetFirmName(s));
+            Assert.Equal(new[] { "Adam AB", "Bertil AB", "Cesar AB" }, listed);
+            Assert.Equal("Bertil AB", TCompData.GetFirmName(s));
         }
 
         /// <summary>The export's own file (its SIE type given) is read back by the import with the same balances.</summary>

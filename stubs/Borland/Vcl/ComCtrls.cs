@@ -299,20 +299,15 @@ namespace Borland.Vcl
     public TAlignment Alignment; public bool AutoSize;
   }
 
+  /// <summary>The list view's columns: a collection of its columns, so a column's Index is its place among them.</summary>
   public class TListColumns : TCollection
   {
-    readonly List<TListColumn> FList = new List<TListColumn>();
-    public int Count { get { return FList.Count; } }
-    public TListColumn Add() { var c = new TListColumn(); c.Index = FList.Count; FList.Add(c); return c; }
+    public new TListColumn Add() { return Add(new TListColumn()); }
     /// <summary>Adds a column of a derived class (a column created with its collection).</summary>
-    public TListColumn Add(TListColumn Column) { Column.Index = FList.Count; FList.Add(Column); return Column; }
-    public TListColumn Insert(int Index) { var c = new TListColumn(); FList.Insert(Index, c); Renumber(); return c; }
-    public TListColumn get_Items(int Index) { return FList[Index]; }
-    public TListColumn this[int Index] { get { return FList[Index]; } }
-    public void Delete(int Index) { FList.RemoveAt(Index); Renumber(); }
-    public void Clear() { FList.Clear(); }
-    public void BeginUpdate() { } public void EndUpdate() { }
-    void Renumber() { for (int i = 0; i < FList.Count; i++) FList[i].Index = i; }
+    public TListColumn Add(TListColumn Column) { Column.Collection = this; return Column; }
+    public new TListColumn Insert(int Index) { var c = Add(); c.Index = Index; return c; }
+    public new TListColumn get_Items(int Index) { return (TListColumn)GetItem(Index); }
+    public new TListColumn this[int Index] { get { return get_Items(Index); } }
   }
 
   public class TListItem : TPersistent
