@@ -53,8 +53,8 @@ public class AptaQueriesTests
 [Xunit.Collection("Licence")]
 public class AptaTest001Tests
 {
-	[Fact]
-	public void HitListStoresEachQuestionsCounts()
+	/// <summary>A new file with three sales imported and one test question: VAT on 3010 between 5 and 20 %.</summary>
+	static AuditStorageUnit.TAuditStorageUnit FileWithQuestion()
 	{
 		var s = Tests.Audit001.NewFile();
 		string sie = Tests.Audit001.Temp("bok.se");
@@ -74,8 +74,33 @@ public class AptaTest001Tests
 		q.FromPercentage.Amount = 5;
 		q.ToPercentage.Amount = 20;
 		qs.Add(q);
+		return s;
+	}
+
+	[Fact]
+	public void HitListStoresEachQuestionsCounts()
+	{
+		var s = FileWithQuestion();
+		TAptaTestQueries qs = s.AptaQueryManager.TestQuestions;
 		AptaTestReportUnit.TAptaTestReport.GenerateAptaTestHits(AptaTestReportUnit.TAptaTestReport.MetaTAptaTestReport.Instance, s.TaQueryManager, qs);
 		Assert.True(qs[qs.Count - 1].GetResult(out TAptaTestQueryResult r));
 		Assert.Equal((1, 2, 2), (r.NumberOfApprovedJournalEntries, r.NumberOfRejectedJournalEntries, r.NumberOfJournalEntriesAfterSampling));
+	}
+
+	/// <summary>The frame's Preview, printed from the preview form: the printer's PDF lists the question with its counts.</summary>
+	[Fact]
+	public void PreviewedTestReportPrintsEachQuestionWithItsCounts()
+	{
+		var s = FileWithQuestion();
+		var frame = new MvAptaTestFrameUnit.TMvAptaTestFrame(null);
+		frame.InitGui(null, s, (AuditFormMdUnit.TAuditFormMd)Tests.Audit001.Item(s, nameof(MvAptaTestUnit.TMvAptaTestModel)).FormDataNeeded());
+		DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(Tests.PrintJobs001Tests.PlainImages));
+		string dir = System.IO.Path.GetDirectoryName(Tests.Audit001.Temp("x"));
+		System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
+		TCustomForm.ShowModalHook = f => ((ReportPreviewFormUnit.TPreviewForm)f).BtnPrint.Click();
+		try { frame.PreviewReportMenuItemClick(null); }
+		finally { TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
+		string pdf = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir, "*.pdf")[0]);
+		Assert.Matches(@"\(Moms 5-20 %\)[^(]*\(3010\)[^(]*\(2611\)[^(]*\(1\)[^(]*\(2\)[^(]*\(2\)", pdf);
 	}
 }

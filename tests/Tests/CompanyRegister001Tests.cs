@@ -38,6 +38,22 @@ namespace Tests
             }
         }
 
+        /// <summary>A Danish file's page lists the Danish company types (after the empty choice); the chosen one gives its person type.</summary>
+        [Fact]
+        public void DanishFilesPage_ListsTheDanishCompanyTypes_AndTheChosenGivesItsPersonType()
+        {
+            var s = Audit001.NewFile();
+            ((MvModelUnit.TIntMd)s.ModelManager.GetModelWithAddress("/root/language-id")).Value = 1030; // the file's language: Danish
+            var frame = new MvFundamentalDataViewUnit.TMvFundamentalDataFrame(null);
+            frame.InitGui(null, s, (MvFundamentalDataUnit.TMvFundamentalDataModel)Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FormDataNeeded());
+            var types = frame.CompanyType_StrMvComboBox.Items;
+            Assert.Equal(new[] { "", "Aktieselskab", "Andelsboligforening" }, new[] { types[0], types[1], types[2] });
+            Assert.Equal(24, types.Count);
+            TCompData.SetCompanyType(s, types[7]);
+            var personType = typeof(TigerConnectionUnit.TReTigerConnection).GetMethod("GetPersonTypeDAN", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            Assert.Equal(tiCustomClientUnit.TPersonType.ptAnpartsselskabDK, personType.Invoke(null, new object[] { TigerConnectionUnit.TReTigerConnection.gt.bnz, s }));
+        }
+
         [Fact]
         public void RegisterButton_FillsTheCompanyDataOfThePagesOrganisationNumber()
         {

@@ -1185,8 +1185,42 @@ namespace TigerConnectionUnit {
             return Result;
         }
         
+        internal static Borland.Vcl.TObjectList FCompanyListDAN;
+
+        /// <summary>
+        /// The Danish company types (shared, made once): each Danish person type but the private person, under the name
+        /// tiCustomClientUnit's cPersonTypeNames gives it; the company data page lists them, the person type is read from them.
+        /// The code names no old company type for any of them; the default (a bureau file's first choice), as the Norwegian
+        /// list's aktieselskap, is a guess.
+        /// </summary>
         public static Borland.Vcl.TObjectList GetCompanyListDAN() {
-            return null;
+            if (FCompanyListDAN == null) {
+                FCompanyListDAN = new Borland.Vcl.TObjectList();
+                AddCompany(gt.bnz, FCompanyListDAN, "Aktieselskab", tiCustomClientUnit.TPersonType.ptAktieselskabDK, true, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Andelsboligforening", tiCustomClientUnit.TPersonType.ptAndelsboligforeningDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Andelsmejeri", tiCustomClientUnit.TPersonType.ptAndelsmejeriDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Andelsselskab", tiCustomClientUnit.TPersonType.ptAndelsselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Andelsselskab med begrænset ansvar", tiCustomClientUnit.TPersonType.ptAndelsselskabMedBegraensetAnsvarDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Anden forening", tiCustomClientUnit.TPersonType.ptAndenForeningDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Anpartsselskab", tiCustomClientUnit.TPersonType.ptAnpartsselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Brugsforening", tiCustomClientUnit.TPersonType.ptBrugsforeningDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Energiselskab", tiCustomClientUnit.TPersonType.ptEnergiselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Enkeltmandsvirksomhed", tiCustomClientUnit.TPersonType.ptEnkeltmandsvirksomhedDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Erhvervsdrivende fond", tiCustomClientUnit.TPersonType.ptErhvervsdrivendeFondDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Filial", tiCustomClientUnit.TPersonType.ptFilialDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Fond/selvejende institution", tiCustomClientUnit.TPersonType.ptFondSelvejendeInstitutionDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Forening med begrænset ansvar", tiCustomClientUnit.TPersonType.ptForeningMedBegraensetAnsvarDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Frivillig forening", tiCustomClientUnit.TPersonType.ptFrivilligForeningDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Interessentskab", tiCustomClientUnit.TPersonType.ptInteressentskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Investeringsforening", tiCustomClientUnit.TPersonType.ptInvesteringsforeningDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Iværksætterselskab", tiCustomClientUnit.TPersonType.ptIvaerksaetterselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Kommanditselskab", tiCustomClientUnit.TPersonType.ptKommanditselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Medarbejderinvesteringsselskab", tiCustomClientUnit.TPersonType.ptMedarbejderinvesteringsselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Offentlig ejet virksomhed", tiCustomClientUnit.TPersonType.ptOffentligEjetVirksomhedDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Partnerselskab", tiCustomClientUnit.TPersonType.ptPartnerselskabDK, false, "");
+                AddCompany(gt.bnz, FCompanyListDAN, "Selskab med begrænset ansvar", tiCustomClientUnit.TPersonType.ptSelskabMedBegraensetAnsvarDK, false, "");
+            }
+            return FCompanyListDAN;
         }
         
         public static Borland.Vcl.TObjectList GetCompanyListDAN(tiCustomClientUnit.TPersonType PersonType) {
