@@ -452,7 +452,8 @@ int DocumentProperties(void *wnd, void *h, const char *name, void *out, void *in
 int DeviceCapabilities(const char *device, const char *port, unsigned short cap, void *out, void *mode) { return -1; }
 
 /* WmfToPdf.dll (report PDF export, 040 PdfGeneratorUnit): one page per AddPage; the metafile's text is
-   written as plain text lines (Helvetica), an attachment as a page naming it. The file is written on ClosePdfFile. */
+   written as plain text lines (Helvetica, in the PDF's WinAnsi encoding), an attachment as a page naming it. The file is
+   written on ClosePdfFile. */
 static char *pdfName; static char **pdfPages; static int pdfCount, pdfPortrait[4096];
 
 static void pdfAdd(char *text, int portrait)
@@ -478,17 +479,12 @@ void SetAttachmentOptions(BOOL c, BOOL e, BOOL b, const char *p1, const char *p2
 { (void)c; (void)e; (void)b; (void)p1; (void)p2; (void)p3; (void)country; }
 
 void AddPage(const char *wmfFile, BOOL portrait, const char *outline)
-{   /* the metafile's runs of printable characters (4 or more) become the page's lines */
-    char *p = path(wmfFile), *t = calloc(1, 1), run[256];
-    size_t n = 0, len = 0; int c;
+{   /* the metafile's records (the VCL stand-in's TMetafile saves the text drawn on its canvas as UTF-8 lines) are the page's lines */
+    char *p = path(wmfFile), *t = calloc(1, 1), buf[4096];
+    size_t n, len = 0;
     FILE *f = fopen(p, "rb");
     (void)outline; free(p);
-    while (f && (c = fgetc(f)) != EOF) {
-        if (c >= 32 && c < 127 && n < sizeof run - 1) { run[n++] = (char)c; continue; }
-        if (n >= 4) { t = realloc(t, len + n + 2); memcpy(t + len, run, n); len += n; t[len++] = '\n'; t[len] = 0; }
-        n = 0;
-    }
-    if (n >= 4) { t = realloc(t, len + n + 2); memcpy(t + len, run, n); len += n; t[len++] = '\n'; t[len] = 0; }
+    while (f && (n = fread(buf, 1, sizeof buf, f)) > 0) { t = realloc(t, len + n + 1); memcpy(t + len, buf, n); len += n; t[len] = 0; }
     if (f) fclose(f);
     pdfAdd(t, portrait);
 }
@@ -501,6 +497,18 @@ void AddAttachment(const char *caption, const char *filePath, const char *mimeTy
     pdfAdd(t, 1);
 }
 
+static const unsigned short winAnsi[32] = { /* WinAnsiEncoding's 0x80-0x9F; the rest of its upper half is Latin-1 */
+    0x20AC,0,0x201A,0x192,0x201E,0x2026,0x2020,0x2021,0x2C6,0x2030,0x160,0x2039,0x152,0,0x17D,0,
+    0,0x2018,0x2019,0x201C,0x201D,0x2022,0x2013,0x2014,0x2DC,0x2122,0x161,0x203A,0x153,0,0x17E,0x178};
+static char winAnsiChar(UINT c)
+{
+    int i;
+    if (c < 0x80 || (c >= 0xA0 && c < 0x100)) return (char)c;
+    for (i = 0; i < 32; i++) if (winAnsi[i] && winAnsi[i] == c) return (char)(0x80 + i);
+    return '?';
+}
+
+/* the pages' text (UTF-8 lines) as a PDF: one page each, the letters in WinAnsi */
 static void pdfWrite(const char *name, char **pdfPages, const int *pdfPortrait, int pdfCount)
 {
     FILE *f; long *off; int i, n, objs;
@@ -511,15 +519,18 @@ static void pdfWrite(const char *name, char **pdfPages, const int *pdfPortrait, 
     off[2] = ftell(f); fputs("2 0 obj << /Type /Pages /Kids [", f);
     for (i = 0; i < pdfCount; i++) fprintf(f, " %d 0 R", 4 + 2 * i);
     fprintf(f, " ] /Count %d >> endobj\n", pdfCount);
-    off[3] = ftell(f); fputs("3 0 obj << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> endobj\n", f);
+    off[3] = ftell(f); fputs("3 0 obj << /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >> endobj\n", f);
     for (i = 0; i < pdfCount; i++) {
-        char *s = pdfPages[i], *q; size_t cap = 64 + 4 * strlen(s), k = 0; char *body = malloc(cap);
+        const unsigned char *s = (const unsigned char *)pdfPages[i], *q; size_t cap = 64, k = 0; char *body;
         int w = pdfPortrait[i] ? 595 : 842, h = pdfPortrait[i] ? 842 : 595;
+        for (q = s; *q; q++) cap += *q == '\n' ? 9 : *q == '(' || *q == ')' || *q == '\\' ? 2 : 1; /* as written below */
+        body = malloc(cap);
         k += sprintf(body, "BT /F1 10 Tf 12 TL 40 %d Td\n(", h - 50);
-        for (q = s; *q; q++) {
-            if (*q == '\n') { k += sprintf(body + k, ") Tj T*\n("); continue; }
-            if (*q == '(' || *q == ')' || *q == '\\') body[k++] = '\\';
-            body[k++] = *q;
+        for (q = s; *q; ) {
+            UINT c = utf8_next(&q);
+            if (c == '\n') { k += sprintf(body + k, ") Tj T*\n("); continue; }
+            if (c == '(' || c == ')' || c == '\\') body[k++] = '\\';
+            body[k++] = winAnsiChar(c);
         }
         k += sprintf(body + k, ") Tj ET\n");
         off[4 + 2 * i] = ftell(f);

@@ -19,7 +19,10 @@ namespace Tests
     [Collection("Licence")]
     public class PrintJobs001Tests
     {
-        const string Note = "Inventory count on 31 December";
+        const string Note = "Varulager på två ställen i Kvarnbo";
+
+        /// <summary>A written PDF's text: its letters in the PDF's WinAnsi encoding (Latin-1 for å, ä, ö).</summary>
+        static string PdfText(string pdf) => File.ReadAllText(pdf, System.Text.Encoding.GetEncoding("ISO-8859-1"));
 
         /// <summary>The planning meeting with a note, opened as the user opens it: the view 073 shows for it.</summary>
         static IMEPView OpenPlanningMeeting()
@@ -48,8 +51,28 @@ namespace Tests
             try { Print(view, false); }
             finally { Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
             string printed = Directory.GetFiles(dir, "*.pdf").Single();
-            Assert.Contains("(" + Note + ")", File.ReadAllText(printed));
+            Assert.Contains("(" + Note + ")", PdfText(printed));
             Assert.False(TReportGeneratorManager.GetInstance().InPrintJob);
+        }
+
+        /// <summary>A code report of 40 short rows: one digit each.</summary>
+        class RowsReport : AlreVia.TCyveviaReport
+        {
+            public RowsReport() : base(new DataProviderUnit.TDataProvider(), "Rows") { }
+            public override void Body() { for (int i = 1; i <= 40; i++) { TextPrint((i % 10).ToString(), 10, "", ReportTypesUnit.TTabAlignment.tabLeft); NewRow(); } }
+        }
+
+        [Fact]
+        public void ReportOfManyShortRows_PrintsWhole()
+        {
+            Audit001.NewFile();
+            string dir = Audit001.Temp("printer");
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
+            try { Assert.True(TReportGeneratorManager.GetInstance().Print(new RowsReport(), null)); }
+            finally { Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
+            string printed = PdfText(Directory.GetFiles(dir, "*.pdf").Single());
+            Assert.Equal(40, System.Text.RegularExpressions.Regex.Matches(printed, @"\(\d\) Tj T\*").Count);
         }
 
         [Fact]
@@ -73,7 +96,7 @@ namespace Tests
             var m = TReportGeneratorManager.GetInstance(); // as 073's SendToPdfCommand.ToPdfFile: the view prints into the export job
             Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));
             try { Print(view, false); } finally { m.EndExportJob(); }
-            Assert.Contains("(" + Note + ")", File.ReadAllText(pdf));
+            Assert.Contains("(" + Note + ")", PdfText(pdf));
         }
 
         [Fact]
