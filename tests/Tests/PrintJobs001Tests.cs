@@ -114,7 +114,7 @@ namespace Tests
             try { Print(view, true); }
             finally { TCustomForm.ShowModalHook = null; TCommonDialog.ExecuteHook = null; }
             Assert.Single(Directory.GetFiles(CyveviaSystemUtils.TFileUtils.GetTempPath(), "Book.Xltx", SearchOption.AllDirectories));
-            Assert.Contains("(" + Note + ")", File.ReadAllText(pdf));
+            Assert.Contains("(" + Note + ")", PdfText(pdf));
         }
 
         [Fact]
