@@ -108,34 +108,57 @@ namespace Tests
             Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
         }
 
-        /// <summary>No file named (the accounts balances view's "Import SIE", 073's ImportSieCommand): in the picker the user browses to
-        /// the folder of their three SIE files (the folder dialog's stand-in answers it), which it lists sorted by company, and chooses one; it is read.</summary>
-        [Fact]
-        public void ImportWithoutAFileNameReadsTheFileChosenInThePicker()
+        /// <summary>The user in the SIE picker: browses to the folder (the folder dialog's stand-in answers it) and chooses the file listed
+        /// at place chosen; the other dialogs are accepted (other sets them first). Gives the list the picker showed.</summary>
+        static string[] ImportChosenInPicker(string folder, int chosen, System.Func<bool> import, System.Action<TCustomForm> other = null)
         {
-            var s = Audit001.NewFile();
-            string file = SieFile("556677-8899", "Cesar AB");
-            SieFile("556677-8899", "Adam AB", Path.Combine(Path.GetDirectoryName(file), "adam.se"));
-            SieFile("556677-8899", "Bertil AB", Path.Combine(Path.GetDirectoryName(file), "bertil.se"));
             TServiceProvider.GetInstance().RegisterServices(new Summary());
             string[] listed = null;
             TCustomForm.ShowModalHook = f =>
             {
-                if (!(f is SieFileSelectionFormUnit.TSieFileSelectionForm picker)) { f.ModalResult = TModalResult.mrOk; return; } // the import options are accepted
-                System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", Path.GetDirectoryName(file));
+                if (!(f is SieFileSelectionFormUnit.TSieFileSelectionForm picker)) { other?.Invoke(f); f.ModalResult = TModalResult.mrOk; return; }
+                System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", folder);
                 picker.BrowseFoldersButtonClick(null);
                 listed = Enumerable.Range(0, picker.FileListView.Items.Count).Select(i => picker.FileListView.Items[i].Caption).ToArray();
-                picker.FileListView.Items[1].Selected = true;
+                picker.FileListView.Items[chosen].Selected = true;
                 picker.OKButton.Click();
             };
-            try { Assert.True(TSieFileReader.Import(s, TSieImportType.sitDefault, "")); }
+            try { Assert.True(import()); }
             finally
             {
                 TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", null);
                 TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
             }
-            Assert.Equal(new[] { "Adam AB", "Bertil AB", "Cesar AB" }, listed);
+            return listed;
+        }
+
+        /// <summary>No file named (the accounts balances view's "Import SIE", 073's ImportSieCommand): in the picker the user browses to
+        /// the folder of their three SIE files, which it lists sorted by company, and chooses one; it is read.</summary>
+        [Fact]
+        public void ImportWithoutAFileNameReadsTheFileChosenInThePicker()
+        {
+            var s = Audit001.NewFile();
+            string dir = Path.GetDirectoryName(SieFile("556677-8899", "Cesar AB"));
+            SieFile("556677-8899", "Adam AB", Path.Combine(dir, "adam.se"));
+            SieFile("556677-8899", "Bertil AB", Path.Combine(dir, "bertil.se"));
+            Assert.Equal(new[] { "Adam AB", "Bertil AB", "Cesar AB" }, ImportChosenInPicker(dir, 1, () => TSieFileReader.Import(s, TSieImportType.sitDefault, "")));
             Assert.Equal("Bertil AB", TCompData.GetFirmName(s));
+        }
+
+        /// <summary>The closing-of-books import's 00A option (073's ImportClosingTheBooksCommand, ReSrBImp.ImportBokslut): the picker
+        /// lists the folder's two closing-of-books files and the chosen KUND.00A is read as SIE.</summary>
+        [Fact]
+        public void ClosingOfBooks00AImportsTheFileChosenInThePicker()
+        {
+            var s = Audit001.NewFile();
+            string dir = Path.GetDirectoryName(SieFile("556677-8899", "Kund AB", Audit001.Temp("KUND.00A")));
+            SieFile("111111-2222", "Annat AB", Path.Combine(dir, "ANNAT.01A"));
+            Assert.Equal(new[] { "Annat AB", "Kund AB" }, ImportChosenInPicker(dir, 1, ReSrBImp.Units.ReSrBImp.ImportBokslut,
+                f => { if (f is ClosingAccImpDlgUnit.TClosingAccImportDlg d) d.imp00A_RadioButton.Checked = true; }));
+            Assert.Equal("Kund AB", TCompData.GetFirmName(s));
+            var am = s.AccountsManager;
+            var year = TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am);
+            Assert.Equal((Currency)6000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Closing);
         }
 
         /// <summary>The export's own file (its SIE type given) is read back by the import with the same balances.</summary>
