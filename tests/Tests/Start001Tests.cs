@@ -51,9 +51,9 @@ namespace Tests
                 new[] { AnalyticsService.ClientVersion, AnalyticsService.CountryCode, AnalyticsService.UserGuidString });
             Assert.False(AnalyticsService.IsFeatureEnabled); // its startup event reached no aggregator (the stand-in): analytics is off
             AnalyticsService.SendSingleEvent("Created Audit report", "Revisionsberättelse"); // ShowAuditReportCommand's, after its (WPF) view
-            string arr = Audit001.Temp("ReInf.arr"); // the help's topic list (the installation's is not in the repository)
-            using (var w = new BinaryWriter(File.Create(arr))) { w.Write(4); w.Write(Encoding.Default.GetBytes("page")); w.Write(10); w.Write(Encoding.Default.GetBytes("/page.htm")); w.Write(1); }
-            var help = (HelpSystemUnit.IHelpSystem)System.Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.Classes.HelpSystemMsHtmlHelp"), arr + ".chm", arr);
+            string path = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath; // the help as App's init makes it: the installation's topic list
+            var help = (HelpSystemUnit.IHelpSystem)System.Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.Classes.HelpSystemMsHtmlHelp"), path + "ReHelp.chm", path + "ReInf.arr");
+            Assert.Equal("", new HelpSystemTopicIDCodingClasses.TTopicIDList(path + "ReInf.arr").GetUrl("page")); // the shipped list loads: no page's own address
             help.ShowHelp("page"); // its analytics event, then the page (Mono's Help.ShowHelp opens none)
         }
     }
