@@ -164,6 +164,26 @@ namespace Tests
             Assert.Equal("Test AB", TCompData.GetFirmName(Audit001.App.ActiveStorageUnit));
         }
 
+        /// <summary>073's import-control window for a SIE file whose voucher is off balance, its view model as SieImportControlDlg.ShowDlg
+        /// makes it (the window is WPF): its texts come from the shell's resources, and its Print (the preview's "print all") prints the error.</summary>
+        [Fact]
+        public void ImportControlOfAnOffBalanceVoucherIsBuiltAndPrintsTheError()
+        {
+            var s = Audit001.NewFile();
+            var errors = new List<TSieImportError> { new WeltaTix.Modules.Imports.Sie.JournalEntryNotBalancedError("A1 Sale", 100m, 90m, 10m) };
+            var vm = new WeltaTix.Modules.Imports.Sie.SieImportControlViewModel(s, errors, "bok.se", false, TSieImportControlTabIndex.noPreferedTab);
+            Assert.Equal(6, vm.Selected); // the off-balance vouchers' tab
+            Assert.NotNull(vm.SieFileJournalEntryNotBalancedTestInfo.Header);
+            string dir = Audit001.Temp("printer");
+            Directory.CreateDirectory(dir);
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PrintJobs001Tests.PlainImages)); // 073's is WPF
+            TCustomForm.ShowModalHook = f => ((ReportPreviewFormUnit.TPreviewForm)f).AllPagesItemClick(null);
+            System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
+            try { vm.PrintCommand.Execute(null); }
+            finally { TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
+            Assert.Contains("(A1 Sale)", File.ReadAllText(Directory.GetFiles(dir, "*.pdf").Single()));
+        }
+
         [Fact]
         public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
         {

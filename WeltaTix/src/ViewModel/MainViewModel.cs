@@ -183,7 +183,8 @@ namespace WeltaTix.ViewModel
             }
         }
 
-        /// <summary>The audit content (navigation, commands, info, view manager) is made once, when first needed.</summary>
+        /// <summary>The audit content (navigation, commands, info, view manager) is made once, when first needed; its tree
+        /// takes the file already active then (a new file's "file activated" notice came before it), as it takes an opened one.</summary>
         void EnsureContent()
         {
             if (contentView != null) return;
@@ -193,6 +194,8 @@ namespace WeltaTix.ViewModel
             contentView.commandsViewContentControl.Content = contentViewModel.CommandsView;
             contentView.InfoViewContentControl.Content = contentViewModel.InfoView;
             contentView.viewManagerControl.Content = contentViewModel.ViewManagerView;
+            object active = App.auditApp.ActiveStorageUnit;
+            if (active != null) ((ReObserverUnit.IReObserver)NavigationViewInterface.TNavigationViewServices.NavigationView).ObserverNotification("PostActiveStorageUnitChanged", ref active);
         }
 
         /// <summary>The start page while no file is open, else the audit content.</summary>
