@@ -47,6 +47,7 @@ namespace AuditAppUnit
     internal WordProcessorModelManagerSettingsComponentUnit.TWordProcessorModelManagerSettingsComponent FWpSettings;
     internal DocumentGeneratorModelManagerSettingsComponentUnit.TDocumentGeneratorModelManagerSettingsComponent FDgdSettings;
     internal SimpleCheckoutTypesUnit.TSimpleCheckoutManager FSimpleCheckoutManager;
+    internal MailComponentUnit.TMailComponent FMailComponent;
     internal AuditPrint_FormToReport.IReports FReports;
     internal TCurrentClientIDS FCurrentClientIDS;
     internal AppConnectionManagerUnit.IAppConnectionServerConnector FAppConnectionServerConnector;
@@ -180,8 +181,9 @@ namespace AuditAppUnit
 
     /// <summary>
     /// The abstract application's start: user name and its network marker, session lock, settings
-    /// components, the bureau connection, the main form (the concrete application builds it and
-    /// registers its commands), the link to the application connection server, backups of an interrupted session, and a file or bureau macro
+    /// components, the mail clients (registered for the program's life) and the user's mail settings,
+    /// the bureau connection, the main form (the concrete application builds it and registers its commands),
+    /// the link to the application connection server, backups of an interrupted session, and a file or bureau macro
     /// from the command line. False stops the program.
     /// </summary>
     public virtual bool Init()
@@ -219,6 +221,8 @@ namespace AuditAppUnit
         FWpSettings.OnGetDoNotCompile += GetDoNotCompile;
         FDgdSettings = new DocumentGeneratorModelManagerSettingsComponentUnit.TDocumentGeneratorModelManagerSettingsComponent(null);
         InitializeDgdSettingsComponent(FDgdSettings);
+        FMailComponent = new MailComponentUnit.TMailComponent(null);
+        MailManagerUnit.TMailManager.GetInstance().ReadSettings();
         TMvEndless.InitProc = MvEndlessInitProc;
         FSimpleCheckoutManager = new SimpleCheckoutTypesUnit.TSimpleCheckoutManager();
         ConnectTiger();

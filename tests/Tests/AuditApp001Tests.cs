@@ -236,6 +236,25 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
+    public void NormalExit_RemovesTheNetworkMarker_SoTheNextStartAsksNoQuestion()
+    {
+        App();
+        Host001.Restart();
+        Assert.DoesNotContain(10002, Msgs.Codes); // "other copies loaded with the same user name?"
+    }
+
+    [Fact]
+    public void HelpAbout_OpensFromTheStart_AndTheMailSettingsAreKeptAtTheEnd_AndReadAtTheNextStart()
+    {
+        Func<SMTP_MailClientUnit.TSmtp_MailClient> smtp = () => (SMTP_MailClientUnit.TSmtp_MailClient)MailManagerUnit.TMailManager.GetInstance().GetMailClient(SMTP_MailClientUnit.TSmtp_MailClient.ClientGuid);
+        string user = Guid.NewGuid().ToString("N"); // new each run: the user's settings outlive the test run
+        App().About();
+        smtp().Properties.Username = user;
+        Host001.Restart().About();
+        Assert.Equal(user, smtp().Properties.Username);
+    }
+
+    [Fact]
     public void PrintOnlyVersion_QuitsWithoutAskingToSave()
     {
         var a = App();

@@ -73,6 +73,17 @@ static class Host001
         zip.Close();
     }
 
+    /// <summary>The program's normal end and its next start: 073's OnExit (AppDone, the application freed; the process's end
+    /// finalizes the mail manager's unit), then Start again.</summary>
+    internal static TAuditApp Restart()
+    {
+        Global.AuditApp.AppDone();
+        Global.AuditApp.Free();
+        Global.AuditApp = null;
+        MailManagerUnit.Units.MailManagerUnit.Finalization();
+        return Start();
+    }
+
     internal static TAuditApp Start()
     {
         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("sv-SE"); // 073 starts in Swedish

@@ -12,6 +12,7 @@ using Xunit;
 namespace Tests
 {
   /// <summary>Part 035: mail through the mail manager's SMTP client (Indy stand-in) to an SMTP listener on 127.0.0.1.</summary>
+  [Collection("Licence")] // the mail manager is the program's too: its start reads the mail settings into it
   public class MailTests
   {
     /// <summary>A minimal SMTP server for one session; returns what the client sent.</summary>

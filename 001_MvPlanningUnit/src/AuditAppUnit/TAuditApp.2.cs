@@ -499,11 +499,14 @@ namespace AuditAppUnit
 			try
 			{
 				// Autostore files are deleted before the sentence templates are saved; the END log
-				// always runs and reports "Error" if either step throws.
+				// always runs and reports "Error" if any step throws. Last, the mail settings are kept
+				// and the user's network marker is removed, so the next start does not ask about it.
 				DeleteAutoStoreFiles(false);
 				if(TApplicationConnectionManager.GetInstance() != null)
 					TApplicationConnectionManager.GetInstance().CloseApplicationConnection();
 				TSentenceHandler.GetInstance().Save(RePaths.Units.RePaths.GetTemplatesPath(true));
+				MailManagerUnit.TMailManager.GetInstance().SaveSettings();
+				RemoveNetWorkFile();
 				sRes = "Ok";
 			}
 			finally
