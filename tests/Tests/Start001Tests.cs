@@ -54,7 +54,8 @@ namespace Tests
             string path = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath; // the help as App's init makes it: the installation's topic list
             var help = (HelpSystemUnit.IHelpSystem)System.Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.Classes.HelpSystemMsHtmlHelp"), path + "ReHelp.chm", path + "ReInf.arr");
             Assert.Equal("", new HelpSystemTopicIDCodingClasses.TTopicIDList(path + "ReInf.arr").GetUrl("page")); // the shipped list loads: no page's own address
-            help.ShowHelp("page"); // its analytics event, then the page (Mono's Help.ShowHelp opens none)
+            System.Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", "true"); // Mono's help viewer: none here, so one that shows nothing
+            help.ShowHelp("page"); // its analytics event, then the help file's page
         }
     }
 }
