@@ -95,12 +95,10 @@ public class AptaTest001Tests
 		var frame = new MvAptaTestFrameUnit.TMvAptaTestFrame(null);
 		frame.InitGui(null, s, (AuditFormMdUnit.TAuditFormMd)Tests.Audit001.Item(s, nameof(MvAptaTestUnit.TMvAptaTestModel)).FormDataNeeded());
 		DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(Tests.PrintJobs001Tests.PlainImages));
-		string dir = System.IO.Path.GetDirectoryName(Tests.Audit001.Temp("x"));
-		System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
 		TCustomForm.ShowModalHook = f => ((ReportPreviewFormUnit.TPreviewForm)f).BtnPrint.Click();
-		try { frame.PreviewReportMenuItemClick(null); }
-		finally { TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
-		string pdf = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir, "*.pdf")[0]);
+		string pdf;
+		try { pdf = Tests.Audit001.Printed(() => frame.PreviewReportMenuItemClick(null)); }
+		finally { TCustomForm.ShowModalHook = null; }
 		Assert.Matches(@"\(Moms 5-20 %\)[^(]*\(3010\)[^(]*\(2611\)[^(]*\(1\)[^(]*\(2\)[^(]*\(2\)", pdf);
 	}
 }

@@ -67,15 +67,8 @@ namespace Tests
         {
             var s = Audit001.FileWithKeyRatio("G1", "Avkastning", 12.5);
             var km = s.KeyRatioManager;
-            System.Func<System.Action, string> printed = print =>
-            {
-                string dir = Path.GetDirectoryName(Audit001.Temp("x"));
-                System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
-                try { print(); } finally { System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
-                return File.ReadAllText(Directory.GetFiles(dir, "*.pdf").Single());
-            };
             TCustomForm.ShowModalHook = f => { if (f is KeyRatioDlgUnit.TKeyRatioDlgForm d) d.PrintButtonClick(null); else f.ModalResult = TModalResult.mrOk; };
-            try { Assert.Contains("(12.50)", printed(() => KeyRatioDlgUnit.TKeyRatioDlgForm.ShowDialog(KeyRatioDlgUnit.TKeyRatioDlgForm.la.bsc, s, KeyRatioDlgUnit.TKeyRatioDialogType.krdtKeyRatio, false))); }
+            try { Assert.Contains("(12.50)", Audit001.Printed(() => KeyRatioDlgUnit.TKeyRatioDlgForm.ShowDialog(KeyRatioDlgUnit.TKeyRatioDlgForm.la.bsc, s, KeyRatioDlgUnit.TKeyRatioDialogType.krdtKeyRatio, false))); }
             finally { TCustomForm.ShowModalHook = null; }
 
             var country = KeyRatioUtilityClassesUnit.TTypeOfComparativeValues.tcvCountry; // a comparative file for 2023, as its frame adds one
@@ -83,7 +76,7 @@ namespace Tests
             km.KeyRatioEngineModel().ComparativeFiles.FindComparativeFile(2023, country).AddComparativeRow("G1", "Avkastning", "%", 9.75, 5, 15, true, true, true);
             var options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(KeyRatioListOfKeyRatioGroupsUnitSVE.TKeyRatioGroupsTypeSVE.krgtKeyRatio, out _), "", false)
                 { ReportName = "Jämförelsetal", ComparativeYear = 2023, ComparativeType = country, ShowKeyRatioValuesInComparativeMode = true };
-            string pdf = printed(() => km.PrintComparativeReport(s.GetDataProvider(), options, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtStandard, "", CyveviaSystemTypes.TReportBehaviour.rbPreviewNormal, 1, null));
+            string pdf = Audit001.Printed(() => km.PrintComparativeReport(s.GetDataProvider(), options, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtStandard, "", CyveviaSystemTypes.TReportBehaviour.rbPreviewNormal, 1, null));
             Assert.Contains("(9,75)", pdf); // the median, and beside it the file's ratio
             Assert.Contains("(12,50)", pdf);
             Assert.IsType<KeyRatioPrintTreeUnit.TKeyRatioPrintTree>(km.GetKeyRatioPrintTree(options, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtDetailed, null));

@@ -54,6 +54,16 @@ namespace Tests
             System.IO.Directory.CreateDirectory(d);
             return System.IO.Path.Combine(d, name);
         }
+
+        /// <summary>What print sends to the printer: the Win32 stand-in's printer writes the printed pages as one PDF in
+        /// WIN32STUB_PRINTDIR (a new folder here); its text, the letters in the PDF's WinAnsi encoding (Latin-1 for å, ä, ö).</summary>
+        internal static string Printed(System.Action print)
+        {
+            string dir = System.IO.Path.GetDirectoryName(Temp("printer"));
+            System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
+            try { print(); } finally { System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
+            return System.IO.File.ReadAllText(System.Linq.Enumerable.Single(System.IO.Directory.GetFiles(dir, "*.pdf")), System.Text.Encoding.GetEncoding("ISO-8859-1"));
+        }
     }
 
     /// <summary>The user answering the program's questions (TMEPMessages): each with Answer, or as AnswerTo says; every message's number kept.</summary>

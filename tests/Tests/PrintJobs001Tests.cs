@@ -45,13 +45,7 @@ namespace Tests
         public void PrintedDocument_ReachesThePrinterWithItsNote()
         {
             var view = OpenPlanningMeeting();
-            string dir = Audit001.Temp("printer");
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
-            try { Print(view, false); }
-            finally { Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
-            string printed = Directory.GetFiles(dir, "*.pdf").Single();
-            Assert.Contains("(" + Note + ")", PdfText(printed));
+            Assert.Contains("(" + Note + ")", Audit001.Printed(() => Print(view, false)));
             Assert.False(TReportGeneratorManager.GetInstance().InPrintJob);
         }
 
@@ -66,12 +60,7 @@ namespace Tests
         public void ReportOfManyShortRows_PrintsWhole()
         {
             Audit001.NewFile();
-            string dir = Audit001.Temp("printer");
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
-            try { Assert.True(TReportGeneratorManager.GetInstance().Print(new RowsReport(), null)); }
-            finally { Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
-            string printed = PdfText(Directory.GetFiles(dir, "*.pdf").Single());
+            string printed = Audit001.Printed(() => Assert.True(TReportGeneratorManager.GetInstance().Print(new RowsReport(), null)));
             Assert.Equal(40, System.Text.RegularExpressions.Regex.Matches(printed, @"\(\d\) Tj T\*").Count);
         }
 

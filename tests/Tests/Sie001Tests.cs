@@ -200,14 +200,10 @@ namespace Tests
             var vm = new WeltaTix.Modules.Imports.Sie.SieImportControlViewModel(s, errors, "bok.se", false, TSieImportControlTabIndex.noPreferedTab);
             Assert.Equal(6, vm.Selected); // the off-balance vouchers' tab
             Assert.NotNull(vm.SieFileJournalEntryNotBalancedTestInfo.Header);
-            string dir = Audit001.Temp("printer");
-            Directory.CreateDirectory(dir);
             DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PrintJobs001Tests.PlainImages)); // 073's is WPF
             TCustomForm.ShowModalHook = f => ((ReportPreviewFormUnit.TPreviewForm)f).AllPagesItemClick(null);
-            System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", dir);
-            try { vm.PrintCommand.Execute(null); }
-            finally { TCustomForm.ShowModalHook = null; System.Environment.SetEnvironmentVariable("WIN32STUB_PRINTDIR", null); }
-            Assert.Contains("(A1 Sale)", File.ReadAllText(Directory.GetFiles(dir, "*.pdf").Single()));
+            try { Assert.Contains("(A1 Sale)", Audit001.Printed(() => vm.PrintCommand.Execute(null))); }
+            finally { TCustomForm.ShowModalHook = null; }
         }
 
         [Fact]
