@@ -1,0 +1,115 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using AuditMvViewUnit;
+using AuditStorageUnit;
+using Borland.Vcl;
+using MvEndlessControlUnit;
+using MvModelUnit;
+using MvModelViewControlsUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's document pages as the program opens them (the tree item executed, 073's view manager making the shown
+    /// model's view: TAuditMvView with the page registered for the document, InitGui): every Mv control on the page and in the
+    /// frames inside it reaches a model of the kind it shows through its Address (the .dfm's, or the page's code's).</summary>
+    [Collection("Licence")]
+    public class MvPages001Tests
+    {
+        /// <summary>The document of the file's tree whose form data is of this model class, opened as the user opens it (073's
+        /// ViewManager.ShowView): its view, whose Gui is the page.</summary>
+        internal static TAuditMvView Open(TAuditStorageUnit s, string model)
+        {
+            Audit001.Item(s, model).Execute();
+            var m = Host001.Form.Model;
+            var view = m.GetModelManagerInterface().CreateView(null, m, Host001.Form.ShownOptions, null);
+            view.SetModel(m, Host001.Form.ShownOptions);
+            view.ViewOpen();
+            return (TAuditMvView)view;
+        }
+
+        /// <summary>073's ViewManager.CloseView: the page is done and freed.</summary>
+        internal static void Close(TAuditMvView view) => ((DataModelTypes.IMEPView)view).ViewClose(DataModelTypes.TViewResult.vrNone);
+
+        /// <summary>The user types the text into the field (an edit knows it was changed) and leaves it.</summary>
+        internal static void Type(TWinControl field, string text)
+        {
+            field.DoEnter();
+            field.Text = text;
+            if (field is TCustomEdit edit) edit.Modified = true;
+            field.DoExit();
+        }
+
+        /// <summary>The Mv controls owned by the root and by the components it owns (frames inside it), with their view and
+        /// address: a grid's column control is addressed from its column (the model there is a column of the control's kind).</summary>
+        internal static IEnumerable<string> Unbound(Component root)
+        {
+            var columns = new Dictionary<object, string>();
+            var all = Owned(root).ToList();
+            foreach (var grid in all.OfType<TMvEndless>())
+                for (int i = 0; i < grid.Columns.Count; i++)
+                    if (grid.Columns[i].Control != null) columns[grid.Columns[i].Control] = (string)typeof(TMvEndless).GetMethod("GetColumnAddr", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { i });
+            foreach (var c in all)
+            {
+                var address = c.GetType().GetProperty("Address", typeof(string));
+                if (address == null || !(c is MvViewUnit.IMvControl || c is TBaseMvLabel)) continue;
+                var view = (MvViewUnit.TView)Field(c, "FView");
+                string name = TComponentHelper.get_Name(c), a = columns.TryGetValue(c, out var col) ? col : (string)address.GetValue(c);
+                TMd md = view == null || string.IsNullOrEmpty(a) ? null : view.GetModel(view.ConcatAddress(a));
+                if (columns.ContainsKey(c)) md = md is TColMd ? (TMd)Field(md, "FDefaultValue") : null;
+                if (md == null || !Shows(c, md)) yield return name + " '" + a + "' -> " + (md?.GetType().Name ?? "none");
+            }
+        }
+
+        static IEnumerable<Component> Owned(Component root)
+        {
+            for (int i = 0; i < TComponentHelper.get_ComponentCount(root); i++)
+            {
+                var c = TComponentHelper.get_Components(root, i);
+                yield return c;
+                foreach (var inner in Owned(c)) yield return inner;
+            }
+        }
+
+        static object Field(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) is FieldInfo f) return f.GetValue(o);
+            return null;
+        }
+
+        /// <summary>The models each control reads and writes (015 MvModelViewControlsUnit).</summary>
+        static bool Shows(Component c, TMd md)
+        {
+            switch (c)
+            {
+                case TMvEndless _: return md is TCustomGridMd;
+                case TMvCheckBox _: return md is TBoolMd || md is TStrMd;
+                case TBooleanMvComboBox _: return md is TBoolMd;
+                case TIntMvEdit _: return md is TIntMd;
+                case TFloatMvEdit _: return md is TFloatMd;
+                case TDateMvEdit _: return md is TDateMd;
+                case TMvDateTimePicker _: return md is TDateMd || md is TStrMd;
+                case TNumericMvLabel _: return md is TIntMd || md is TFloatMd;
+                case TBaseMvLabel _: return md is TFldMd;
+                default: return md is TStrMd; // edits, memos, combo boxes, pickers, buttons
+            }
+        }
+
+        /// <summary>Each page class of the tree, by a document it is registered for.</summary>
+        public static IEnumerable<object[]> Pages => new[]
+        {
+            nameof(MvFundamentalDataUnit.TMvFundamentalDataModel),
+        }.Select(m => new object[] { m });
+
+        [Theory]
+        [MemberData(nameof(Pages))]
+        public void PageOpensWithEachMvControlBound(string model)
+        {
+            var s = Audit001.NewAppFile();
+            Assert.Empty(Unbound(Open(s, model).Gui));
+        }
+    }
+}
