@@ -28,6 +28,20 @@ namespace Tests
             Assert.Contains("(Inventory count on 31 December)", File.ReadAllText(pdf));
         }
 
+        /// <summary>The planning pages opened from a new file's tree (their form data made fresh, no field typed) and the tree's
+        /// idle (073's NavigationViewModel.Idle: the root's Idle asks each document whether it has data, TMvPlanningModel.GetHasData
+        /// reading its text fields).</summary>
+        [Fact]
+        public void TreeIdlesAfterThePlanningPagesOpen()
+        {
+            var s = Audit001.NewAppFile();
+            foreach (var model in new[] { nameof(TMvPreparationMeetingModel), nameof(TMvRelationLetterModel), nameof(TMvEngagementLetterModel),
+                nameof(TMvEventsAndObservationsPlanningModel), nameof(TMvEventsAndObservationsPlanning2Model), nameof(TMvSummaryPlanningModel) })
+                Audit001.Item(s, model).Execute();
+            ((MvNavigationTreeUnit.TItemMd)s.GetTreeModel(true)).Idle(s);
+            Assert.False(((TMvPlanningModel)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded()).GetHasData(s));
+        }
+
         /// <summary>The error summary's printout reads its headings from the shipped ReportsLables.dat (ErrorNotationSummary.txt,
         /// 25 lines, blank).</summary>
         [Fact]

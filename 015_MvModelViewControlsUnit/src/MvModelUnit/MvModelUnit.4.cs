@@ -11,7 +11,7 @@ namespace MvModelUnit
     [Borland.Delphi.TUnitName("MvModelUnit")]
     public partial class TStrMd : TFldMd
     {
-        internal string FValue;
+        internal string FValue = ""; // a Delphi string is never nil: a field made by its id alone reads ""
         internal TGetStrValueEvent FVirtualGetData;
         internal TSetStrValueEvent FVirtualSetData;
 
