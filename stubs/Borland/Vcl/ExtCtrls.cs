@@ -191,7 +191,8 @@ namespace Borland.Vcl
   /// <summary>A grid: sizes, widths and the current cell; moving Row/Col runs OnSelectCell like VCL.</summary>
   public class TCustomGrid : TCustomControl
   {
-    int FRowCount = 5, FColCount = 5, FRow, FCol;
+    // the current cell starts at the first cell past the fixed ones (1, 1), as VCL's constructor sets it
+    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1;
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
     public TCustomGrid(Component AOwner) : base(AOwner) { }
     public int DefaultColWidth = 64, DefaultRowHeight = 24, FixedRows = 1, FixedCols = 1, GridLineWidth = 1, TopRow = 1, LeftCol = 1;
