@@ -102,6 +102,9 @@ namespace Tests
         public static IEnumerable<object[]> Pages => new[]
         {
             nameof(MvFundamentalDataUnit.TMvFundamentalDataModel),
+            nameof(MvCompanyDescriptionUnit.TMvMaterialityNumberModel),
+            nameof(MvDocumentationGuideUnit.TMvDocumentationGuideModel),
+            nameof(MvStartPlanningHeadUnit.TMvStartPlanningHeadModel),
         }.Select(m => new object[] { m });
 
         [Theory]

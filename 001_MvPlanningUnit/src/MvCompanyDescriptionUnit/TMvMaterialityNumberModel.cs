@@ -31,6 +31,9 @@ namespace MvCompanyDescriptionUnit
       FormMd.AddModel(new TBoolMd("add-to-pm-conclusion", false,true), true);
       FormMd.AddModel(new TBoolMd("add-to-letter-conclusion", false,true), true);
       FormMd.AddModel(new TBoolMd("add-to-modified-conclusion", false,true), true);
+      // The Other memo's text, as the Danish and Norwegian file conversions add it beside the
+      // add-to-*-other flags.
+      FormMd.AddModel(new TStrMd("other"), true);
       FormMd.AddModel(new TBoolMd("add-to-pm-other", false,true), true);
       FormMd.AddModel(new TBoolMd("add-to-letter-other", false,true), true);
       FormMd.AddModel(new TBoolMd("add-to-modified-other", false,true), true);

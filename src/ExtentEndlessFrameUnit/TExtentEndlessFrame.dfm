@@ -1,0 +1,30 @@
+object ExtentEndlessFrame: TExtentEndlessFrame
+  object Extent_MvEndless: TMvEndless
+    Address = 'extent-endless'
+    ColumData = (
+      'ver 3'
+      ''
+      300
+      0
+      False
+      'ExtentEndlessFrame.Extent_Label_StrMvEdit'
+      True
+      'ver 3'
+      ''
+      40
+      2
+      False
+      'ExtentEndlessFrame.ExtentChkBox_MvCheckBox'
+      False)
+  end
+  object Extent_Label_StrMvEdit: TStrMvEdit
+    Address = 'extent-endless/labeltext-edit'
+  end
+  object ExtentChkBox_MvCheckBox: TMvCheckBox
+    Address = 'extent-endless/chkbox'
+    ModelTrueText = 'yes'
+  end
+  object MvLabel1: TMvLabel
+    Address = 'extent-caption'
+  end
+end
