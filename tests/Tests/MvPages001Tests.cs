@@ -102,6 +102,18 @@ namespace Tests
         public static IEnumerable<object[]> Pages => new[]
         {
             nameof(MvFundamentalDataUnit.TMvFundamentalDataModel),
+            nameof(MvPlanningUnit.TMvEngagementLetterModel),
+            nameof(MvPlanningUnit.TMvRelationLetterModel),
+            nameof(MvPlanningUnit.TMvEventsAndObservationsPlanningModel),
+            nameof(MvPlanningUnit.TMvEventsAndObservationsPlanning2Model),
+            nameof(MvPlanningUnit.TMvInstructionsPlanningModel),
+            nameof(MvPlanningUnit.TMvPreparationMeetingModel),
+            nameof(MvIncommingBalanceUnit.TMvIncommingBalanceModel),
+            nameof(MvDiagram_AnalysisUnit.TMvDiagram_Analysis_Model),
+            nameof(MvAnalysisHeadUnit.TMvAnalysisHeadModel),
+            nameof(MvAptaTestUnit.TMvAptaTestModel),
+            nameof(MvRoutineDescriptionUnit.TMvRoutineDescriptionHeadModel),
+            nameof(MvClosingAuditCheckListUnit.TMvClosingAuditHeadModel),
         }.Select(m => new object[] { m });
 
         [Theory]
