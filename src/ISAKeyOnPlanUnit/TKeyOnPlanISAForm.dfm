@@ -1,4 +1,7 @@
 object KeyOnPlanISAForm: TKeyOnPlanISAForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
   object KeyFloatMvEdit1: TFloatMvEdit
     Address = 'isa-key-amount-float-edit1'
     OnChange = KeyFloatFldsChange

@@ -1,4 +1,4 @@
-// 001: the ISA ("apta-isa") materiality form's model fields, read by the MideTec printout and declared nowhere; each is
+// 001: the ISA ("apta-isa") materiality form's buttons and model fields, read by ShowDlg and the MideTec printout and declared nowhere; each model is
 // the model of that name under the form's view, named as in the APTA form (ZalteVan.TAptaForm).
 using MvModelUnit;
 
@@ -7,6 +7,8 @@ namespace MideTec
 	partial class TTellanexISAForm
 	{
 		public MvViewUnit.TView View1;
+		// its buttons, which the form body (not in the repository) held: OK accepts (ShowDlg goes on only on 1), Cancel closes (TTellanexISAForm.dfm)
+		public Borland.Vcl.TButton OkButton, CancelButton;
 		internal TMd GetField(string FieldName) => View1.GetModel(FieldName);
 		public TFloatMd GetEquity() => (TFloatMd)GetField("equity");
 		public TStrMd DeviationDescriptionEssential() => (TStrMd)GetField("deviation-description-essential");

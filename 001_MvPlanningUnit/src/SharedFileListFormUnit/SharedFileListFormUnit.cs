@@ -102,9 +102,9 @@ namespace SharedFileListFormUnit
                 while (i != last);
             }
             FSharedFormResObj.FileList = FFileStringList;
-            // Setting ModalResult to 1 closes the modal dialog, and ShowDlg reads that value as
+            // Setting the form's ModalResult to 1 closes the modal dialog, and ShowDlg reads that value as
             // acceptance.
-            OkButton.ModalResult = (Borland.Vcl.TModalResult)ModalResultOk;
+            ModalResult = (Borland.Vcl.TModalResult)ModalResultOk;
         }
         /// <summary>
         /// Lets the user pick another folder and rebuilds the list from it, using the current mask

@@ -1,0 +1,5 @@
+object ActionControlForm: TActionControlForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object ActionWcgwForm: TActionWcgwForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object AddPositionDlg: TAddPositionDlg
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object AddUrlForm: TAddUrlForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object ApplicationToProcessEditForm: TApplicationToProcessEditForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object AttachExternalFileForm: TAttachExternalFileForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

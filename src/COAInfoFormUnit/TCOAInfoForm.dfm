@@ -1,0 +1,5 @@
+object COAInfoForm: TCOAInfoForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

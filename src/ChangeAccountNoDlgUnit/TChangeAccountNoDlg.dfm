@@ -1,0 +1,5 @@
+object ChangeAccountNoDlg: TChangeAccountNoDlg
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

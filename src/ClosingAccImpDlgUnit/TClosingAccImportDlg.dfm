@@ -1,0 +1,5 @@
+object ClosingAccImportDlg: TClosingAccImportDlg
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

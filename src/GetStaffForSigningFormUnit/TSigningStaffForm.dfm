@@ -1,0 +1,5 @@
+object SigningStaffForm: TSigningStaffForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

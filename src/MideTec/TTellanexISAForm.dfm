@@ -1,0 +1,8 @@
+object TellanexISAForm: TTellanexISAForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

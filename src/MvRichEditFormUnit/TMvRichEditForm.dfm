@@ -1,0 +1,5 @@
+object MvRichEditForm: TMvRichEditForm
+  object SaveButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object OpenWordProcessorTemplateForm: TOpenWordProcessorTemplateForm
+  object OpenButton: TButton
+    ModalResult = mrOk
+  end
+end

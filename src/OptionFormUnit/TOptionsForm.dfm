@@ -1,0 +1,5 @@
+object OptionsForm: TOptionsForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,8 @@
+object PostConnectionsForm: TPostConnectionsForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+  object GotoAuditStepsButton: TButton
+    ModalResult = mrYes
+  end
+end

@@ -1,0 +1,5 @@
+object ReportNameForm: TReportNameForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

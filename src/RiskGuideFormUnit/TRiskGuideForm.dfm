@@ -1,0 +1,5 @@
+object RiskGuideForm: TRiskGuideForm
+  object UpdateButton: TButton
+    ModalResult = mrOk
+  end
+end

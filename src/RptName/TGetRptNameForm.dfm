@@ -1,0 +1,5 @@
+object GetRptNameForm: TGetRptNameForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object SaveTemplateForm: TSaveTemplateForm
+  object SaveButton: TButton
+    ModalResult = mrOk
+  end
+end

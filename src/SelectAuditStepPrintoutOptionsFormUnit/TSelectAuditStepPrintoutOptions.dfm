@@ -1,0 +1,5 @@
+object SelectAuditStepPrintoutOptions: TSelectAuditStepPrintoutOptions
+  object OKBtn: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object SelectProcessControlsForm: TSelectProcessControlsForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

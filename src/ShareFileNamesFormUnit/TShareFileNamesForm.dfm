@@ -1,0 +1,5 @@
+object ShareFileNamesForm: TShareFileNamesForm
+  object ShareButton: TButton
+    ModalResult = mrOk
+  end
+end

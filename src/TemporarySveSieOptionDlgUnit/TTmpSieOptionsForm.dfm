@@ -1,0 +1,5 @@
+object TmpSieOptionsForm: TTmpSieOptionsForm
+  object Button1: TButton
+    ModalResult = mrOk
+  end
+end

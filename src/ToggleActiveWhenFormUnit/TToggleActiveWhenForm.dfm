@@ -1,0 +1,5 @@
+object ToggleActiveWhenForm: TToggleActiveWhenForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object UpdateAuditForm: TUpdateAuditForm
+  object Button1: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object UpdateSignAndDateForm: TUpdateSignAndDateForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end
