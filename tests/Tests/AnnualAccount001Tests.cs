@@ -43,7 +43,7 @@ namespace Tests
             StorageManagerUnit.TStorageManager.SaveFile(writers, new StorageTypes.TStorageMetaData(), bks, null, null);
             var summary = new Sie001Tests.Summary();
             ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(summary);
-            Borland.Vcl.TCustomForm.ShowModalHook = f => f.ModalResult = Borland.Vcl.TModalResult.mrOk; // the SIE import's options are accepted
+            Borland.Vcl.TCustomForm.ShowModalHook = Sie001Tests.Accept; // the SIE import's options are accepted
             try { Assert.Empty(Transfer(s, bks)); }
             finally { Borland.Vcl.TCustomForm.ShowModalHook = null; ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
             Assert.Empty(summary.Shown); // the export's balances agree

@@ -91,8 +91,8 @@ namespace Tests
                 TCompData.SetFirmName(s, "fjordheim");
                 frame.CIN_StrMvEdit.Text = "9876";
                 int listed = -1;
-                TCustomForm.ShowModalHook = f => { var d = (DalriBex.TZalviNorCompanySearchForm)f; d.SearchActionExecute(null); listed = d.CompaniesListView.Items.Count;
-                    d.CompaniesListView.Selected = d.CompaniesListView.Items[1]; d.ChooseActionExecute(null); };
+                TCustomForm.ShowModalHook = f => { var d = (DalriBex.TZalviNorCompanySearchForm)f; d.SearchButton.Click(); listed = d.CompaniesListView.Items.Count;
+                    d.CompaniesListView.Selected = d.CompaniesListView.Items[1]; d.ChooseButton.Click(); };
                 frame.AkRegSpeedButton.Click();
                 Assert.Equal(2, listed); // the register's two companies with the name
                 Assert.Equal("923456789", TCompData.GetCompanyIdNo(s));

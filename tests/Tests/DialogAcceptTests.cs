@@ -31,6 +31,29 @@ namespace Tests
         public static IEnumerable<object[]> Dialogs => new (string Form, string Button, TModalResult Result)[]
         {
             ("ChooseQueryTypeFormUnit.TChooseQueryTypeForm", "OKButton", TModalResult.mrOk), // 017 TTaQueryManager.CreateQuery
+            ("ActionControlFormUnit.TActionControlForm", "OkButton", TModalResult.mrOk), // 001 routine description: control
+            ("ActionWcgwFormUnit.TActionWcgwForm", "OkButton", TModalResult.mrOk), // 001 routine description: WCGW
+            ("AddPositionDlgUnit.TAddPositionDlg", "OkButton", TModalResult.mrOk), // 001 assignment entry: add position
+            ("AddUrlFormUnit.TAddUrlForm", "OkButton", TModalResult.mrOk), // 073 UrlIntoArchiveCommand
+            ("ApplicationsConnectedToProcessFormUnit.TApplicationToProcessEditForm", "OkButton", TModalResult.mrOk), // 001 routine description: applications
+            ("AttachExternalFileFormUnit.TAttachExternalFileForm", "OkButton", TModalResult.mrOk), // 073 FileAttach
+            ("ChangeAccountNoDlgUnit.TChangeAccountNoDlg", "OkButton", TModalResult.mrOk), // 001 balances: change account number
+            ("ClosingAccImpDlgUnit.TClosingAccImportDlg", "OkButton", TModalResult.mrOk), // 001 ReSrBImp.ImportBokslut
+            ("FileListFormUnit.TFileListForm", "OpenFileButton", TModalResult.mrOk), // 073 CatalogueCommand
+            ("MvRichEditFormUnit.TMvRichEditForm", "SaveButton", TModalResult.mrOk), // 001 work paper: rich text
+            ("OpenWpTemplateFormUnit.TOpenWordProcessorTemplateForm", "OpenButton", TModalResult.mrOk), // 073 TemplateFunctions
+            ("OptionFormUnit.TOptionsForm", "OKButton", TModalResult.mrOk), // 073 OptionsCommand
+            ("OwnReportOptionsFormUnit.TOwnReportOptionsForm", "OkButton", TModalResult.mrOk), // 073 CreateOwnReportCommand: preview
+            ("OwnReportOptionsFormUnit.TOwnReportOptionsForm", "CreateReportButton", TModalResult.mrYes), // ... make the work paper
+            ("SIEFileDialog.TSIEFileDialogForm", "JaButton", TModalResult.mrYes), // 001 ReSrBImp.CheckWithUser
+            ("SIEFileDialog.TSIEFileDialogForm", "NejButton", TModalResult.mrNo),
+            ("SaveTemplateFormUnit.TSaveTemplateForm", "SaveButton", TModalResult.mrOk), // 001 TTemplateHandler.GetMetaData
+            ("SelectAuditStepPrintoutOptionsFormUnit.TSelectAuditStepPrintoutOptions", "OKBtn", TModalResult.mrOk), // 001 TAuditStepReport.SelectPrintout
+            ("SelectProcessControlsFormUnit.TSelectProcessControlsForm", "OkButton", TModalResult.mrOk), // 001 routine description: test plan
+            ("ShareFileNamesFormUnit.TShareFileNamesForm", "ShareButton", TModalResult.mrOk), // 001 assignment entry: share
+            ("GetStaffForSigningFormUnit.TSigningStaffForm", "OkButton", TModalResult.mrOk), // 001 audit report: signing staff
+            ("MideTec.TTellanexISAForm", "OkButton", TModalResult.mrOk), // 001 materiality: ISA calculation
+            ("DalriBex.TZalviNorCompanySearchForm", "ChooseButton", TModalResult.mrOk), // 018 TZalviNorManager.QueryCompany
         }.Select(d => new object[] { d.Form, d.Button, (int)d.Result });
 
         [Theory]

@@ -16,10 +16,11 @@ using Global = AuditAppUnit.Units.AuditAppUnit;
 /// </summary>
 static class Host001
 {
-    class Host : TAuditApp // as 073's AuditApp: it builds its main window and gives each file its user control handler
+    class Host : TAuditApp // as 073's AuditApp: it builds its main window and gives each file its user control handler and its documents' tree builder
     {
         public override MainFormInterface.IMainForm InitMainForm() => Form;
         public override void UserControlHandlerFactory(AuditStorageUnit.TAuditStorageUnit s) => s.UserControlHandler = new WeltaTix.Classes.UserControlHandler(s);
+        public override WpItemMdTreeBuilderInterfaceUnit.IWpItemMdTreeBuilder WpItemMdTreeBuilderFactory(AuditStorageUnit.TAuditStorageUnit s) => new WeltaTix.Classes.WpItemMdTreeBuilder(s);
         public readonly Queue<KeyValuePair<string, object>> Queued = new Queue<KeyValuePair<string, object>>();
         public override void EnqueueCommand(string Name, object Param) => Queued.Enqueue(new KeyValuePair<string, object>(Name, Param)); // run at the shell's next idle
     }

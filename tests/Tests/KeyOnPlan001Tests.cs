@@ -27,7 +27,7 @@ namespace Tests
 
         static void Calculate(MvPlanning_MaterialityNumberViewUnit.TMvMaterialityNumberFrame frame)
         {
-            TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the user accepts the calculation
+            TCustomForm.ShowModalHook = f => ((ISAKeyOnPlanUnit.TKeyOnPlanISAForm)f).OkButton.Click(); // the user accepts the calculation
             try { frame.TotalResultErrorCalculationSpeedButtonClick(null); }
             finally { TCustomForm.ShowModalHook = null; }
         }

@@ -27,9 +27,10 @@ namespace Tests
             return s;
         }
 
-        static bool Sign(AuditStorageUnit.TAuditStorageUnit s, TModalResult answer, out ISignerList signers)
+        /// <summary>The user ticks Erik Ek in the signing dialog and presses a button (OK: OkButton, Cancel: Button2).</summary>
+        static bool Sign(AuditStorageUnit.TAuditStorageUnit s, string button, out ISignerList signers)
         {
-            TCustomForm.ShowModalHook = f => { var d = (TSigningStaffForm)f; d.SignerCheckListBox.set_Checked(1, true); d.ModalResult = answer; };
+            TCustomForm.ShowModalHook = f => { var d = (TSigningStaffForm)f; d.SignerCheckListBox.set_Checked(1, true); ((TButton)typeof(TSigningStaffForm).GetField(button).GetValue(d)).Click(); };
             try { return TSigningStaffForm.ShowDlg(TSigningStaffForm.lg.bsi, s, out signers); }
             finally { TCustomForm.ShowModalHook = null; }
         }
@@ -38,7 +39,7 @@ namespace Tests
         public void StaffCheckedInTheDialogSign()
         {
             ISignerList signers;
-            Assert.True(Sign(FileWithStaff(), TModalResult.mrOk, out signers));
+            Assert.True(Sign(FileWithStaff(), "OkButton", out signers));
             Assert.Equal(1, signers.Count);
             Assert.Equal("Erik", signers[0].FirstName);
             Assert.Equal("Ek", signers[0].LastName);
@@ -48,7 +49,7 @@ namespace Tests
         public void CancelledDialogGivesNoSigners()
         {
             ISignerList signers;
-            Assert.False(Sign(FileWithStaff(), TModalResult.mrCancel, out signers));
+            Assert.False(Sign(FileWithStaff(), "Button2", out signers));
             Assert.Equal(0, signers.Count);
         }
 
@@ -73,7 +74,7 @@ namespace Tests
             Shared(Path.Combine(dir, "Kund-Erik.wka"), "{share-2}");
             Shared(Path.Combine(dir, "Annan.wka"), "{share-1}");
             string[] offered = null;
-            TCustomForm.ShowModalHook = f => { var d = (TSharedFileListForm)f; offered = new[] { d.CheckListBox.Items.Count.ToString(), d.CheckListBox.Items[0] }; d.OkButtonClick(null); d.ModalResult = TModalResult.mrOk; };
+            TCustomForm.ShowModalHook = f => { var d = (TSharedFileListForm)f; offered = new[] { d.CheckListBox.Items.Count.ToString(), d.CheckListBox.Items[0] }; d.OkButton.Click(); };
             TSharedFormResObj res;
             try { res = TSharedFileListForm.ShowDlg(TSharedFileListForm.wv.cdt, s); }
             finally { TCustomForm.ShowModalHook = null; }
@@ -81,22 +82,37 @@ namespace Tests
             Assert.Equal(Path.Combine(dir, "Kund-Anna.wka"), res.FileList[0]);
         }
 
+        /// <summary>073's CatalogueCommand: the file list shows the save folder's audit files; the user clicks one and presses Open,
+        /// and the program reads that file (TAuditApp.ReadAll with the list's folder and name).</summary>
         [Fact]
-        public void FileListShowsTheSaveFoldersAuditFiles_WithoutCheckOutInThisBuild()
+        public void FileListShowsTheSaveFoldersAuditFiles_WithoutCheckOutInThisBuild_AndOpensTheOneChosen()
         {
-            Audit001.NewFile();
             string dir = Path.GetDirectoryName(Audit001.Temp("x"));
-            Shared(Path.Combine(dir, "Kund.wka"), "");
+            foreach (var name in new[] { "Annan", "Kund" }) // two audit files as the program writes them: its automatic backup (the demo may not save)
+            {
+                var file = Audit001.NewAppFile();
+                CompDataUnit.TCompData.SetFirmName(file, name + " AB");
+                typeof(AuditAppUnit.TAuditApp).GetMethod("AutoWrite", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Audit001.App, null);
+                File.Move(AuditAppUnit.TAuditApp.GetAutoStoreFilePathMask(file.StorageUnit.Id, false), Path.Combine(dir, name + ".wka")); // taken away: no backup is left for the next start
+            }
             File.WriteAllText(Path.Combine(dir, "Kund.txt"), "");
             OptionsUnit.TOptions.GetInstance().SetSavePath(dir);
             bool checkOutShown = true; int listed = -1;
-            TCustomForm.ShowModalHook = f => { var d = (FileListFormUnit.TFileListForm)f; listed = d.ListView.Items.Count; checkOutShown = d.HandleCheckOutBitBtn.Visible; d.ListView.ItemIndex = 0; d.ModalResult = TModalResult.mrOk; };
-            string path, name;
-            try { Assert.True(FileListFormUnit.TFileListForm.ExecuteDlg(out path, out name)); }
+            TCustomForm.ShowModalHook = f =>
+            {
+                var d = (FileListFormUnit.TFileListForm)f;
+                listed = d.ListView.Items.Count; checkOutShown = d.HandleCheckOutBitBtn.Visible;
+                for (int i = 0; i < listed; i++) if (d.ListView.Items[i].SubItems[0] == "Annan.wka") d.ListView.Items[i].Selected = true;
+                d.OpenFileButton.Click();
+            };
+            string path, chosen;
+            try { Assert.True(FileListFormUnit.TFileListForm.ExecuteDlg(out path, out chosen)); }
             finally { TCustomForm.ShowModalHook = null; }
-            Assert.Equal(1, listed);
-            Assert.Equal("Kund.wka", name);
+            Assert.Equal(2, listed);
+            Assert.Equal("Annan.wka", chosen);
             Assert.False(checkOutShown); // simple check-out is a module this build never turns on (TDebugModules)
+            Assert.NotNull(Audit001.App.ReadAll(chosen, path, "")); // as CatalogueCommand
+            Assert.Equal("Annan AB", CompDataUnit.TCompData.GetFirmName(Audit001.App.ActiveStorageUnit)); // not the file open before (Kund AB)
         }
 
         [Fact]
@@ -110,8 +126,8 @@ namespace Tests
             {
                 if (f is UiInput.TInputDlg input) { input.InputEdit.Text = "Kund AB 2024"; input.ModalResult = TModalResult.mrOk; return; }
                 var d = (FileListFormUnit.TFileListForm)f;
-                d.ListView.ItemIndex = 0;
-                d.ChangeDescriptionActionExecute(null); // the list's "change text"
+                d.ListView.Items[0].Selected = true;
+                d.ChangeDescriptionButton.Click(); // the list's "change text"
             };
             string path, name;
             try { FileListFormUnit.TFileListForm.ExecuteDlg(out path, out name); }

@@ -22,32 +22,42 @@ namespace Tests
     {
         readonly Answers msgs = new Answers();
 
+        /// <summary>A new file whose planning meeting has the note marked for the memo; in the options the user picks the document group
+        /// and the marked notes, names the report "Memo" and presses button (OK: preview, CreateReportButton: make a work paper).</summary>
+        AuditStorageUnit.TAuditStorageUnit Choose(Func<TOwnReportOptionsForm, TCheckBox> group, string button, out TOwnReportDlgResult result, out TOwnReportOptions o)
+        {
+            var s = Audit001.NewAppFile();
+            var md = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded();
+            ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
+            ((TBoolMd)md.FindModel("add-to-pm2")).Value = true;
+            TCustomForm.ShowModalHook = f =>
+            {
+                var d = (TOwnReportOptionsForm)f;
+                group(d).Checked = true;
+                d.rpNoteMarkedWithAddToPmCheckBox.Checked = true;
+                d.RptNameEdit.Text = "Memo";
+                ((TButton)typeof(TOwnReportOptionsForm).GetField(button).GetValue(d)).Click();
+            };
+            try { result = TOwnReportOptionsForm.ShowDlg(s, out o); }
+            finally { TCustomForm.ShowModalHook = null; }
+            return s;
+        }
+
         string Print(Func<TOwnReportOptionsForm, TCheckBox> group)
         {
             TMEPMessages.SetInterface(msgs);
             try
             {
-                var s = Audit001.NewAppFile();
-                var md = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)).FormDataNeeded();
-                ((TStrMd)md.FindModel("significant-event-text")).Value = "Inventory count on 31 December";
-                ((TBoolMd)md.FindModel("add-to-pm2")).Value = true;
-                TOwnReportOptions o;
-                TCustomForm.ShowModalHook = f =>
-                {
-                    var d = (TOwnReportOptionsForm)f;
-                    group(d).Checked = true;
-                    d.rpNoteMarkedWithAddToPmCheckBox.Checked = true;
-                    d.RptNameEdit.Text = "Memo";
-                    f.ModalResult = TModalResult.mrOk; // preview
-                };
-                Assert.Equal(TOwnReportDlgResult.ordrPreview, TOwnReportOptionsForm.ShowDlg(s, out o));
+                TOwnReportDlgResult result; TOwnReportOptions o;
+                var s = Choose(group, "OkButton", out result, out o);
+                Assert.Equal(TOwnReportDlgResult.ordrPreview, result);
                 string pdf = Audit001.Temp("Egen.pdf");
                 var m = TReportGeneratorManager.GetInstance();
                 Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));
                 try { TOwnReport.PrintOwnReport(s, TReportBehaviour.rbPrint, o); } finally { m.EndExportJob(); }
                 return File.Exists(pdf) ? File.ReadAllText(pdf) : "";
             }
-            finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
+            finally { TMEPMessages.SetInterface(null); }
         }
 
         [Fact]
@@ -65,6 +75,25 @@ namespace Tests
             string pdf = Print(d => d.PageGroup2CheckBox); // "Förståelse av företaget…" only
             Assert.DoesNotContain("Inventory", pdf);
             Assert.Contains(4513, msgs.Codes); // "Rapporten innehåller ingen data. Inget dokument skapades."
+        }
+
+        /// <summary>073's CreateOwnReportCommand on the options' create button (mrYes): the report is made into a word-processor
+        /// document (TOwnReport.GenerateOwnReportAsWp), under the name the user gives in the report name dialog (TGetRptNameForm, OK),
+        /// and the options are kept in the file for the next time.</summary>
+        [Fact]
+        public void CreateButtonMakesTheReportAWorkPaperUnderTheNameGiven()
+        {
+            TOwnReportDlgResult result; TOwnReportOptions o;
+            var s = Choose(d => d.PageGroup1CheckBox, "CreateReportButton", out result, out o);
+            Assert.Equal(TOwnReportDlgResult.ordrMakeWp, result);
+            TCustomForm.ShowModalHook = f => { var n = (RptName.TGetRptNameForm)f; n.Edit.Text = "PM Kund AB"; n.OkButton.Click(); };
+            try { TOwnReport.GenerateOwnReportAsWp(s, o); }
+            finally { TCustomForm.ShowModalHook = null; }
+            var wp = AuditWpRoutinesUnit.TWpRoutines.FindWpWithTitle(s, "PM Kund AB", false, 0);
+            Assert.Contains("Inventory count on 31 December", File.ReadAllText(wp.RTFFileName)); // the report's text
+            var kept = new TOwnReportOptions();
+            TOwnReportOptionsForm.LoadFromRootProperty(s, kept);
+            Assert.Equal("Memo", kept.Caption);
         }
     }
 }

@@ -37,10 +37,21 @@ namespace Tests
             return f;
         }
 
+        /// <summary>The user accepts the import's own dialogs, pressing the button that accepts each: the SIE options' OK (Button1),
+        /// the closing-of-books dialog's OK, Ja to reading another file than the one last imported. The reader's chart-of-accounts
+        /// check (071) and the template guide have no button to press before their own .dfm (issue 44, their parts): accepted as before.</summary>
+        internal static void Accept(TCustomForm f)
+        {
+            if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm options) options.Button1.Click();
+            else if (f is ClosingAccImpDlgUnit.TClosingAccImportDlg closing) closing.OkButton.Click();
+            else if (f is SIEFileDialog.TSIEFileDialogForm other) other.JaButton.Click();
+            else f.ModalResult = TModalResult.mrOk;
+        }
+
         internal static bool Import(string file, IMEPMessages answers = null)
         {
             TMEPMessages.SetInterface(answers);
-            TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the import options are accepted
+            TCustomForm.ShowModalHook = Accept; // the import options are accepted
             try { return TSieFileReader.Import(Audit001.App.ActiveStorageUnit, TSieImportType.sitDefault, file); }
             finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
         }
@@ -109,14 +120,14 @@ namespace Tests
         }
 
         /// <summary>The user in the SIE picker: browses to the folder (the folder dialog's stand-in answers it) and chooses the file listed
-        /// at place chosen; the other dialogs are accepted (other sets them first). Gives the list the picker showed.</summary>
+        /// at place chosen; the other dialogs are accepted (other fills them first). Gives the list the picker showed.</summary>
         static string[] ImportChosenInPicker(string folder, int chosen, System.Func<bool> import, System.Action<TCustomForm> other = null)
         {
             TServiceProvider.GetInstance().RegisterServices(new Summary());
             string[] listed = null;
             TCustomForm.ShowModalHook = f =>
             {
-                if (!(f is SieFileSelectionFormUnit.TSieFileSelectionForm picker)) { other?.Invoke(f); f.ModalResult = TModalResult.mrOk; return; }
+                if (!(f is SieFileSelectionFormUnit.TSieFileSelectionForm picker)) { other?.Invoke(f); Accept(f); return; }
                 System.Environment.SetEnvironmentVariable("WIN32STUB_BROWSEFOLDER", folder);
                 picker.BrowseFoldersButtonClick(null);
                 listed = Enumerable.Range(0, picker.FileListView.Items.Count).Select(i => picker.FileListView.Items[i].Caption).ToArray();
@@ -145,16 +156,23 @@ namespace Tests
             Assert.Equal("Bertil AB", TCompData.GetFirmName(s));
         }
 
-        /// <summary>The closing-of-books import's 00A option (073's ImportClosingTheBooksCommand, ReSrBImp.ImportBokslut): the picker
-        /// lists the folder's two closing-of-books files and the chosen KUND.00A is read as SIE.</summary>
+        /// <summary>The closing-of-books import's 00A option (073's ImportClosingTheBooksCommand, ReSrBImp.ImportBokslut), in a file
+        /// that recorded another import file: in the closing-of-books dialog the user picks 00A and presses OK, the picker lists the
+        /// folder's two closing-of-books files, the chosen KUND.00A is shown beside the recorded one and the user says Ja; it is read as SIE.</summary>
         [Fact]
-        public void ClosingOfBooks00AImportsTheFileChosenInThePicker()
+        public void ClosingOfBooks00AImportsTheFileChosenInThePicker_WhenTheUserSaysJaToReplacingTheLastImport()
         {
             var s = Audit001.NewFile();
+            CompDataUnit.TCompData.SetFileImport_FileName(s, Audit001.Temp("FORRA.00A"));
             string dir = Path.GetDirectoryName(SieFile("556677-8899", "Kund AB", Audit001.Temp("KUND.00A")));
             SieFile("111111-2222", "Annat AB", Path.Combine(dir, "ANNAT.01A"));
-            Assert.Equal(new[] { "Annat AB", "Kund AB" }, ImportChosenInPicker(dir, 1, ReSrBImp.Units.ReSrBImp.ImportBokslut,
-                f => { if (f is ClosingAccImpDlgUnit.TClosingAccImportDlg d) d.imp00A_RadioButton.Checked = true; }));
+            string asked = null;
+            Assert.Equal(new[] { "Annat AB", "Kund AB" }, ImportChosenInPicker(dir, 1, ReSrBImp.Units.ReSrBImp.ImportBokslut, f =>
+            {
+                if (f is ClosingAccImpDlgUnit.TClosingAccImportDlg d) d.imp00A_RadioButton.Checked = true;
+                if (f is SIEFileDialog.TSIEFileDialogForm j) asked = Path.GetFileName(j.RecentFileLabel2.Caption) + " > " + Path.GetFileName(j.NewFileLabel2.Caption);
+            }));
+            Assert.Equal("FORRA.00A > KUND.00A", asked);
             Assert.Equal("Kund AB", TCompData.GetFirmName(s));
             var am = s.AccountsManager;
             var year = TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am);
