@@ -1,5 +1,6 @@
 // 043: the add-to-dictionary dialog (only its unit shell is in the first commit): shows the translations already
-// in the dictionary for a source (Dupes, TDictionaryElement) and asks whether to add Target as another one.
+// in the dictionary for a source (Dupes, TDictionaryElement) and asks whether to add Target as another one: OK (its .dfm's
+// mrOk) adds it, Cancel does not.
 using Borland.Delphi;
 using Borland.Vcl;
 namespace AddToDictionaryFormUnit
@@ -9,6 +10,7 @@ namespace AddToDictionaryFormUnit
     public class MetaClass : __na21253d601aa31a4612b438b { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() : base(typeof(TAddToDictionaryForm)) { } }
     public TListBox ListBox;
     public TLabel TargetLabel;
+    public TButton OKButton, CancelButton;
     public TAddToDictionaryForm(System.ComponentModel.Component AOwner) : base(AOwner) { }
     public static bool Execute(MetaClass Self, TObjectList Dupes, string TargetLanguage, string Target)
     {

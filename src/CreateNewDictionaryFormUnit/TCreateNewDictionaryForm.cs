@@ -1,5 +1,5 @@
 // 043: the create-new-dictionary dialog (only its unit shell is in the first commit): a source language and the
-// new dictionary's file name; Execute is true when the user confirms (ModalResult mrOk).
+// new dictionary's file name; Execute is true when the user confirms (OK, its .dfm's mrOk) and false on Cancel.
 using Borland.Delphi;
 using Borland.Vcl;
 namespace CreateNewDictionaryFormUnit
@@ -9,6 +9,7 @@ namespace CreateNewDictionaryFormUnit
     public class MetaClass : __na21253d601aa31a4612b438b { public static new readonly MetaClass Instance = new MetaClass(); public MetaClass() : base(typeof(TCreateNewDictionaryForm)) { } }
     public TComboBox LanguageComboBox;
     public TEdit FileNameEdit;
+    public TButton OKButton, CancelButton;
     public TCreateNewDictionaryForm(System.ComponentModel.Component AOwner) : base(AOwner) { }
     public static bool Execute(MetaClass Self, ref uint LanguageId, ref string FileName)
     {

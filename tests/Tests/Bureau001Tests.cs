@@ -117,5 +117,46 @@ namespace Tests
             Assert.Contains("GetListOfCyveviaDocumentInfo_2(.wka,", string.Join(";", server.Calls)); // the year's audit files
             Assert.Equal(new[] { 0x5ab }, msgs.Codes); // the chosen file is read: this empty one cannot be
         }
+
+        /// <summary>The bureau's login (TTiTigerBureauConnection.Login): the stored name refused, its password dialog asks; OK logs in
+        /// with what the user typed (a refused pair keeps the dialog open, the password cleared), which is kept for later logins.</summary>
+        [Fact]
+        public void BureauLogin_AsksForNameAndPassword_WhenTheStoredOnesAreRefused()
+        {
+            var server = new Server();
+            Connected(server, () =>
+            {
+                server.Answer["AdministratorLogin"] = a => (string)a[0] == "ANNA" && (string)a[1] == "HEMLIGT"; // a client's login: sent upper-cased
+                var tiger = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
+                var tries = new List<string>();
+                TCustomForm.ShowModalHook = f =>
+                {
+                    var d = (TiPasswordDlgUnit.TTiPasswordDlg)f;
+                    foreach (var password in new[] { "fel", "hemligt" })
+                    {
+                        MvPages001Tests.Type(d.UsernameEdit, "Anna"); MvPages001Tests.Type(d.PasswordEdit, password);
+                        d.OKBtn.Click();
+                        tries.Add(password + ":" + (d.ModalResult == TModalResult.mrOk ? "accepted" : "refused, password " + d.PasswordEdit.Text.Length));
+                    }
+                };
+                bool ok = tiger.Login();
+                Assert.Equal(new[] { "fel:refused, password 0", "hemligt:accepted" }, tries);
+                Assert.True(ok);
+                Assert.Equal("Anna", tiger.AdministratorName);
+            });
+        }
+
+        /// <summary>The bureau's person choice (TTigerConnection.SelectPerson): the row the user selects is the one returned.</summary>
+        [Fact]
+        public void BureauPersonChoice_GivesTheSelectedRow()
+        {
+            Connected(new Server(), () =>
+            {
+                var list = new tiPersonLightListUnit.TtiPersonLightList();
+                foreach (var name in new[] { "Anna", "Bo", "Ny" }) list.Add(new tiPersonLightListUnit.TtiPersonLight { Name = name, Ssn = "19700101-0000" });
+                TCustomForm.ShowModalHook = f => { var d = (TiShowPersonsFormUnit.TTiPersonForm)f; d.PersonListBox.ItemIndex = 1; d.PersonListBox.Click(); d.SelectButton.Click(); };
+                Assert.Equal(1, tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger.SelectPerson("19700101-0000", "Bo", list));
+            });
+        }
     }
 }

@@ -31,6 +31,68 @@ namespace Tests
         public static IEnumerable<object[]> Dialogs => new (string Form, string Button, TModalResult Result)[]
         {
             ("ChooseQueryTypeFormUnit.TChooseQueryTypeForm", "OKButton", TModalResult.mrOk), // 017 TTaQueryManager.CreateQuery
+            ("AmountOptionFormUnit.TAmountOptionForm", "OkButton", TModalResult.mrOk), // 017 TAmountForm.Amount1OptionsSpeedButtonClick
+            ("AuditSamplingFormUnit.TAuditSamplingForm", "OKButton", TModalResult.mrOk), // 017 TJournalEntryQueryForm.AuditSamplingButtonClick
+            ("JournalEntryStatementReportTypeFormUnit.TJournalEntryStatementReportTypeForm", "OKButton", TModalResult.mrOk), // 017 TTaQueryManager.GetJournalEntryStatementTypeInfo
+            ("SelectAccountsBySelectingSectionsFormUnit.TSelectAccountsBySelectingSectionsForm", "OKButton", TModalResult.mrOk), // 017 TJournalEntryRelationshipForm.SelectAccountIdInSectionClassificationListButtonClick
+            ("SizeSamplingFormUnit.TSizeSamplingForm", "OKButton", TModalResult.mrOk), // 017 TJournalEntryQueryForm.SizeSamplingButtonClick
+            ("TaSelectAccountsFormUnit.TTaSelectAccountsForm", "OKButton", TModalResult.mrOk), // 017 TAccountIdsFrame.ChooseFromAccountList
+            ("TrackingConfirmationFormUnit.TTrackingConfirmationForm", "ContinueButton", TModalResult.mrOk), // 018 TTrackingManager.2.Tracking
+            ("XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm", "OkButton", TModalResult.mrOk), // 023 TXbrlDefinitionEditForm.Execute
+            ("XbrlUnitFormUnit.TXbrlUnitForm", "OkButton", TModalResult.mrOk), // 023 TXbrlUnitListForm.AddButtonClick
+            ("SelectPostKodeFilesFormUnit.TSelectPostKodeFilesForm", "Ok", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.EditPostKodeExecute
+            ("SelectPostKodeFormUnit.TSelectPostKodeForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.EditPostKode
+            ("SelectPostKodeInTemplateFormUnit.TSelectPostKodeInTemplateForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.ButtonClicked
+            ("ValidatePostKodeFileFormUnit.TValidatePostKodeFileForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.ValidateStructuredInfoNames
+            ("EditAccountsFormUnit.TEditAccountsForm", "OkButton", TModalResult.mrOk), // 027 TAccountsFrame.EditAccountsDialogButtonClick
+            ("AccountingObjectSettingsFormUnit.TAccountingObjectSettingsForm", "CloseButton", TModalResult.mrOk), // 029 TJournalEntryForm.CostCentreButtonClick
+            ("ChooseAccountFormUnit.TChooseAccountForm", "OkButton", TModalResult.mrOk), // 029 JournalEntryFormMainFrameUnit.AccountIdStrMvEditChange
+            ("ChooseAccountFormUnit.TChooseAccountForm", "CNAButton", TModalResult.mrRetry), // 029 JournalEntryFormMainFrameUnit.AccountIdStrMvEditChange
+            ("SelectJournalEntryFormUnit.TSelectJournalEntryForm", "SelectJournalEntryButton", TModalResult.mrOk), // 029 TSelectJournalEntryForm.ShowDlg (its action)
+            ("UiInput.TInputDlg", "OKButton", TModalResult.mrOk), // 030 UiInput.InputBox
+            ("RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm", "OKButton", TModalResult.mrOk), // 070 TTigerConnection.AskSaveAsToBureau
+            ("UiUsernameDlgFormUnit.TUserNameDlgForm", "OKButton", TModalResult.mrOk), // 001 TAuditApp.5.AskUserName
+            ("DefaultDontFocusClassesFormUnit.TDefaultDontFocusClassesForm", "OkButton", TModalResult.mrOk), // 034 ClassListPropertyUnit: the class-list property editor (design time)
+            ("DefaultExcludedClassesFormUnit.TDefaultExcludedClassesForm", "OkButton", TModalResult.mrOk), // 034 ClassListPropertyUnit: the class-list property editor (design time)
+            ("LogoSettingsFormUnit.TLogoSettingsForm", "OKButton", TModalResult.mrOk), // 040 LogoSettingsFormUnit.2.OpenSettingsDialog
+            ("SelectProcessesFormUnit.TSelectProcessesForm", "OkButton", TModalResult.mrOk), // 041 TProcessRowAttribute2.ButtonClicked
+            ("UpdateFromDictionaryFormUnit.TUpdateFromDictionaryForm", "SelectButton", TModalResult.mrOk), // 043 TLocalizationProperty.UpdateFromDictionary
+            ("KeyRatioCalculatedValueDlgUnit.TKeyRatioCalculatedValueDlgForm", "OKButton", TModalResult.mrOk), // 044 TKeyRatioSpeedButton.SpeedButtonClick
+            ("KeyRatioCalculatedValueDlgUnit.TKeyRatioCalculatedValueDlgForm", "SetOnAllKeyRatioButton", TModalResult.mrYes), // 044 TKeyRatioSpeedButton.SpeedButtonClick
+            ("KeyRatioPrintSettingsDetailedDlgUnit.TKeyRatioPrintSettingsDetailed", "OKButton", TModalResult.mrOk), // 044 TKeyRatioAnalysisPrintTree.OpenSettingsDialog
+            ("KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm", "OkButton", TModalResult.mrOk), // 001 TKeyRatioReportHelper.Print
+            ("EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm", "OkButton", TModalResult.mrOk), // 048 KeyRatioRowAttributeUnit.EditKeyRatioExecute
+            ("ExternalDocumentAddFileFormUnit.TExternalDocumentAddFileForm", "OkButton", TModalResult.mrOk), // 049 ExternalDocumentViewDocumentsFrameUnit.pas.AddDocument
+            ("CustomerInfoFormUnit.TCustomerInfoForm", "OkButton", TModalResult.mrOk), // 050 TCustomerInfo2011.ShowAndModifyCustomerInfo
+            ("AddNodeFormUnit.TAddNodeForm", "OkButton", TModalResult.mrOk), // 051 TDocGenViewCommands.AddNode
+            ("ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm", "OkButton", TModalResult.mrOk), // 051 TreeNodeDataUnit.ShowExcludedList
+            ("ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm", "NoExcludedButton", TModalResult.mrYes), // 051 TreeNodeDataUnit.ShowExcludedList
+            ("SaveDocumentTemplateFormUnit.TSaveDocumentTemplateForm", "OkButton", TModalResult.mrOk), // 051 Target.SaveDocumentTemplateFormUnit.Execute
+            ("SectionSettingFormUnit.TSectionSettingForm", "OkButton", TModalResult.mrOk), // 051 TSectionSettingForm.Execute
+            ("SelectDGDStyleFormUnit.TSelectDGDStyleForm", "OkButton", TModalResult.mrOk), // 051 TDGDStyleModelManager.LoadTemplate
+            ("StructuredInfoListviewFormUnit.TStructuredInfoForm", "OKButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.SelectButtonClick
+            ("AddressFormUnit.TChangeAddressForm", "OkButton", TModalResult.mrOk), // 065 TExpressionForm.AddButtonClick
+            ("CashFlowAddRowFormUnit.TCashFlowAddRowForm", "CreateButton", TModalResult.mrOk), // 069 CashFlowRows.3._AddNewRow
+            ("ChildRowOptionFormUnit.TChildRowOptionForm", "OkButton", TModalResult.mrOk), // 069 TCustomDataRow.AllowToAddRow
+            ("ChooseRowManagerRowsFormUnit.TChooseRowManagerRowsForm", "OkButton", TModalResult.mrOk), // 069 TNotConnectedAccountsFrame.ConnectAccounts
+            ("ChooseRowZoneFormUnit.TChooseRowZoneForm", "OkButton", TModalResult.mrOk), // 069 TVisualRowManager.ChooseRowZone
+            ("EditRowExclusionsFormUnit.TEditRowExclusionsForm", "OkButton", TModalResult.mrOk), // 069 RowExclusionAttributeUnit.EditKindsExecute
+            ("RowExclusionAttributeFormUnit.TRowExclusionAttributeForm", "OkButton", TModalResult.mrOk), // 069 TRowExclusionAttribute.ButtonClicked
+            ("SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm", "YesButton", TModalResult.mrYes), // 069 TTemplateAccountRowManagerSettingsFrame.SelectRoundRowButtonClick
+            ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "YesButton", TModalResult.mrYes), // 071 TSieReader2.5.LoadFromFile
+            ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "NoButton", TModalResult.mrNo), // 071 TSieReader2.5.LoadFromFile
+            ("NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName", "OKButton", TModalResult.mrOk), // 072 NoSelectTemplateFileNameUnit.Execute
+            ("SelectTemplateFileNameUnit.TSelectTemplateFileName", "OkButton", TModalResult.mrOk), // 072 TSelectTemplateFileName.Execute
+            ("AddToDictionaryFormUnit.TAddToDictionaryForm", "OKButton", TModalResult.mrOk), // 043 LocalizationDictionaryUnit.AddTranslation
+            ("CreateNewDictionaryFormUnit.TCreateNewDictionaryForm", "OKButton", TModalResult.mrOk), // 043 LocalizationDictionaryUnit.CreateNew
+            ("ChooseOrAddAccountFormUnit.TChooseOrAddAccountForm", "CompanyChartOfAccountsButton", TModalResult.mrOk), // 029 ShowDlg (no caller in the build): the company chart
+            ("ChooseOrAddAccountFormUnit.TChooseOrAddAccountForm", "YesButton", TModalResult.mrYes), // 029 ShowDlg: add the account (any result but Cancel, No, Ok)
+            ("ChooseOrAddAccountFormUnit.TChooseOrAddAccountForm", "NoButton", TModalResult.mrNo), // 029 ShowDlg: No
+            ("ChooseOrAddAccountForm2Unit.TChooseOrAddAccountForm2", "CompanyChartOfAccountsButton", TModalResult.mrOk), // 029 ShowDlg (no caller in the build): the company chart
+            ("ChooseOrAddAccountForm2Unit.TChooseOrAddAccountForm2", "BackgroundChartOfAccountsButton", TModalResult.mrRetry), // 029 ShowDlg: the background chart
+            ("ChooseOrAddAccountForm2Unit.TChooseOrAddAccountForm2", "AddAccountButton", TModalResult.mrYes), // 029 ShowDlg: add the account (any result but Cancel, Retry, Ok)
+            ("SelectAccountsFormUnit.TSelectAccountsForm", "OkButton", TModalResult.mrOk), // 029 Execute (no caller in the build): the accounts chosen
+            ("SelectAccountsFormUnit.TSelectAccountsForm", "ResetButton", TModalResult.mrYes), // 029 Execute: no accounts
         }.Select(d => new object[] { d.Form, d.Button, (int)d.Result });
 
         [Theory]

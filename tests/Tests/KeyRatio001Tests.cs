@@ -67,7 +67,11 @@ namespace Tests
         {
             var s = Audit001.FileWithKeyRatio("G1", "Avkastning", 12.5);
             var km = s.KeyRatioManager;
-            TCustomForm.ShowModalHook = f => { if (f is KeyRatioDlgUnit.TKeyRatioDlgForm d) d.PrintButtonClick(null); else f.ModalResult = TModalResult.mrOk; };
+            TCustomForm.ShowModalHook = f => // the user presses Print, then OK on the report's options (001 TKeyRatioReportHelper.Print)
+            {
+                if (f is KeyRatioDlgUnit.TKeyRatioDlgForm d) d.PrintButton.Click();
+                else ((KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm)f).OkButton.Click();
+            };
             try { Assert.Contains("(12.50)", Audit001.Printed(() => KeyRatioDlgUnit.TKeyRatioDlgForm.ShowDialog(KeyRatioDlgUnit.TKeyRatioDlgForm.la.bsc, s, KeyRatioDlgUnit.TKeyRatioDialogType.krdtKeyRatio, false))); }
             finally { TCustomForm.ShowModalHook = null; }
 
@@ -80,6 +84,29 @@ namespace Tests
             Assert.Contains("(9,75)", pdf); // the median, and beside it the file's ratio
             Assert.Contains("(12,50)", pdf);
             Assert.IsType<KeyRatioPrintTreeUnit.TKeyRatioPrintTree>(km.GetKeyRatioPrintTree(options, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtDetailed, null));
+        }
+
+        /// <summary>The comparative report's settings (TComparativeValuesPrintTree.OpenSettingsDialog): OK takes the comparative file the
+        /// user picks and the file's year to compare.</summary>
+        [Fact]
+        public void ComparativeReportSettingsTakeThePickedComparativeFile()
+        {
+            var s = Audit001.FileWithKeyRatio("G1", "Avkastning", 12.5);
+            var engine = s.KeyRatioManager.KeyRatioEngineModel();
+            var country = KeyRatioUtilityClassesUnit.TTypeOfComparativeValues.tcvCountry;
+            engine.ComparativeFiles.AddComparativeFile(2022, country);
+            engine.ComparativeFiles.AddComparativeFile(2023, country);
+            var options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(KeyRatioListOfKeyRatioGroupsUnitSVE.Units.KeyRatioListOfKeyRatioGroupsUnitSVE.FactoryListOfKeyRatioGroupsSVE(KeyRatioListOfKeyRatioGroupsUnitSVE.TKeyRatioGroupsTypeSVE.krgtKeyRatio, out _), "", false)
+                { ComparativeYear = 2022, ComparativeType = country, CompareToKeyRatioYear = 2023 };
+            TCustomForm.ShowModalHook = f =>
+            {
+                var d = (KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm)f;
+                d.ComparativeYearsComboBox.ItemIndex = d.ComparativeYearsComboBox.Items.IndexOf("2023, " + engine.ComparativeFiles.TypeOfComparativeValuesToStr(country));
+                d.OKButton.Click();
+            };
+            try { Assert.True(KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm.ShowDlg(KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm.TMetaClass.Instance, options, engine, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtStandard, false, true)); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal((2023, 2023), (options.ComparativeYear, options.CompareToKeyRatioYear));
         }
 
         [Fact]

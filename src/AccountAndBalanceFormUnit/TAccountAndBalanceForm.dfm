@@ -1,0 +1,5 @@
+object AccountAndBalanceForm: TAccountAndBalanceForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

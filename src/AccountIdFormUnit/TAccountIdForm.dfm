@@ -1,0 +1,5 @@
+object AccountIdForm: TAccountIdForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

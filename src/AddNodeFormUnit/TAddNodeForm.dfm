@@ -1,0 +1,5 @@
+object AddNodeForm: TAddNodeForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object AddToDictionaryForm: TAddToDictionaryForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

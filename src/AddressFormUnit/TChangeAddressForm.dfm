@@ -1,0 +1,5 @@
+object ChangeAddressForm: TChangeAddressForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

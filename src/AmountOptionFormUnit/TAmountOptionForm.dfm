@@ -1,0 +1,5 @@
+object AmountOptionForm: TAmountOptionForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

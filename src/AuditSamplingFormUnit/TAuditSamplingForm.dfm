@@ -1,0 +1,5 @@
+object AuditSamplingForm: TAuditSamplingForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object BureauNotesForm: TBureauNotesForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

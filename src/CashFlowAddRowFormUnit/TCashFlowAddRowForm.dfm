@@ -1,0 +1,5 @@
+object CashFlowAddRowForm: TCashFlowAddRowForm
+  object CreateButton: TButton
+    ModalResult = mrOk
+  end
+end

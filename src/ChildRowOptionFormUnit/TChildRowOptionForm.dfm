@@ -1,0 +1,5 @@
+object ChildRowOptionForm: TChildRowOptionForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,11 @@
+object ChooseOrAddAccountForm2: TChooseOrAddAccountForm2
+  object CompanyChartOfAccountsButton: TButton
+    ModalResult = mrOk
+  end
+  object BackgroundChartOfAccountsButton: TButton
+    ModalResult = mrRetry
+  end
+  object AddAccountButton: TButton
+    ModalResult = mrYes
+  end
+end

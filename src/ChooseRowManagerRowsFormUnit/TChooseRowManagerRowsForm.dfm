@@ -1,0 +1,5 @@
+object ChooseRowManagerRowsForm: TChooseRowManagerRowsForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

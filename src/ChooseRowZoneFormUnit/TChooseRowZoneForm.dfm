@@ -1,0 +1,5 @@
+object ChooseRowZoneForm: TChooseRowZoneForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object CreateNewDictionaryForm: TCreateNewDictionaryForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object CustomerInfoForm: TCustomerInfoForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object DefaultDontFocusClassesForm: TDefaultDontFocusClassesForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object DefaultExcludedClassesForm: TDefaultExcludedClassesForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

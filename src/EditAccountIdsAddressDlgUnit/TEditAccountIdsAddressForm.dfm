@@ -1,0 +1,5 @@
+object EditAccountIdsAddressForm: TEditAccountIdsAddressForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object EditAccountIdsForm: TEditAccountIdsForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

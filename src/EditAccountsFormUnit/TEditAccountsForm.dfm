@@ -1,0 +1,5 @@
+object EditAccountsForm: TEditAccountsForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object EditKeyRatioAttributeForm: TEditKeyRatioAttributeForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object ChangePathForm: TChangePathForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

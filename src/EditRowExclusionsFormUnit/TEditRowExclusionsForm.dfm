@@ -1,0 +1,5 @@
+object EditRowExclusionsForm: TEditRowExclusionsForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object ExpressionForm: TExpressionForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

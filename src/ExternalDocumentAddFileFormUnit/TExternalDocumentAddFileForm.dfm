@@ -1,0 +1,5 @@
+object ExternalDocumentAddFileForm: TExternalDocumentAddFileForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

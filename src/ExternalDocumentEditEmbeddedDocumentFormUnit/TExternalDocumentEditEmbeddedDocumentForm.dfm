@@ -1,0 +1,5 @@
+object ExternalDocumentEditEmbeddedDocumentForm: TExternalDocumentEditEmbeddedDocumentForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object ExternalDocumentEditLinkedDocumentForm: TExternalDocumentEditLinkedDocumentForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

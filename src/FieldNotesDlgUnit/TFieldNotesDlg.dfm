@@ -1,0 +1,5 @@
+object FieldNotesDlg: TFieldNotesDlg
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object GenerateNewYearDlg: TGenerateNewYearDlg
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object JournalEntryStatementReportTypeForm: TJournalEntryStatementReportTypeForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

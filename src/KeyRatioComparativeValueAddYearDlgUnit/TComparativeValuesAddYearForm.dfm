@@ -1,0 +1,5 @@
+object ComparativeValuesAddYearForm: TComparativeValuesAddYearForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

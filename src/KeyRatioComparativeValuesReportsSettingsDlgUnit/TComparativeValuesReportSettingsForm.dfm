@@ -1,0 +1,5 @@
+object ComparativeValuesReportSettingsForm: TComparativeValuesReportSettingsForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object KeyRatioPrintSettingsDetailed: TKeyRatioPrintSettingsDetailed
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object KeyRatioReportOptionForm: TKeyRatioReportOptionForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

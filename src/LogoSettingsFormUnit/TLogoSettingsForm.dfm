@@ -1,0 +1,5 @@
+object LogoSettingsForm: TLogoSettingsForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object NewDirForm: TNewDirForm
+  object BtnOk: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object NewPeriodOrFinancialYearDlg: TNewPeriodOrFinancialYearDlg
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object NoSelectTemplateFileName: TNoSelectTemplateFileName
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

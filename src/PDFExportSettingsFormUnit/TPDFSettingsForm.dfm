@@ -1,0 +1,5 @@
+object PDFSettingsForm: TPDFSettingsForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

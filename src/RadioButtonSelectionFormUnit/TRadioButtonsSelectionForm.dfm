@@ -1,0 +1,5 @@
+object RadioButtonsSelectionForm: TRadioButtonsSelectionForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object RowExclusionAttributeForm: TRowExclusionAttributeForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

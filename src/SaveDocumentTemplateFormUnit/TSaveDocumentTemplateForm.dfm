@@ -1,0 +1,5 @@
+object SaveDocumentTemplateForm: TSaveDocumentTemplateForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

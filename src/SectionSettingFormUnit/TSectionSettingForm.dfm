@@ -1,0 +1,5 @@
+object SectionSettingForm: TSectionSettingForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

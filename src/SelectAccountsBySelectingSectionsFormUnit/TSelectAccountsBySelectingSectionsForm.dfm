@@ -1,0 +1,5 @@
+object SelectAccountsBySelectingSectionsForm: TSelectAccountsBySelectingSectionsForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

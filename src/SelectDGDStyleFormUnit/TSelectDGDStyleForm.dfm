@@ -1,0 +1,5 @@
+object SelectDGDStyleForm: TSelectDGDStyleForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,8 @@
+object SelectJournalEntryForm: TSelectJournalEntryForm
+  object SelectJournalEntryButton: TButton
+    Action = SelectJournalEntryAction
+  end
+  object CancelJournalEntryButton: TButton
+    Action = CancelJournalEntryAction
+  end
+end

@@ -1,0 +1,5 @@
+object SelectPostKodeFilesForm: TSelectPostKodeFilesForm
+  object Ok: TButton
+    ModalResult = mrOk
+  end
+end

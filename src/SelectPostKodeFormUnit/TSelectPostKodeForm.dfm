@@ -1,0 +1,5 @@
+object SelectPostKodeForm: TSelectPostKodeForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object SelectPostKodeInTemplateForm: TSelectPostKodeInTemplateForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

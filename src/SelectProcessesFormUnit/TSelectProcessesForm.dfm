@@ -1,0 +1,5 @@
+object SelectProcessesForm: TSelectProcessesForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

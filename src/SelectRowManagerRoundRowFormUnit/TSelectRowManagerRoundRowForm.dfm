@@ -1,0 +1,5 @@
+object SelectRowManagerRoundRowForm: TSelectRowManagerRoundRowForm
+  object YesButton: TButton
+    ModalResult = mrYes
+  end
+end

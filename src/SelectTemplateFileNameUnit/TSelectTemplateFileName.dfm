@@ -1,0 +1,5 @@
+object SelectTemplateFileName: TSelectTemplateFileName
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object SieChartOfAccountsTypeForm: TSieChartOfAccountsTypeForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

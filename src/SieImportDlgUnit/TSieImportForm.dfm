@@ -1,0 +1,5 @@
+object SieImportForm: TSieImportForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

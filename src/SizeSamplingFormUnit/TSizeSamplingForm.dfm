@@ -1,0 +1,5 @@
+object SizeSamplingForm: TSizeSamplingForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

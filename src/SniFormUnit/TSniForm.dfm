@@ -1,0 +1,5 @@
+object SniForm: TSniForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

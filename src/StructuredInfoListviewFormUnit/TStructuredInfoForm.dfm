@@ -1,0 +1,5 @@
+object StructuredInfoForm: TStructuredInfoForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

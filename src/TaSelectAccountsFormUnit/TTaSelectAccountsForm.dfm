@@ -1,0 +1,5 @@
+object TaSelectAccountsForm: TTaSelectAccountsForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

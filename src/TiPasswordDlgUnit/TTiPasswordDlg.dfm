@@ -1,0 +1,5 @@
+object TiPasswordDlg: TTiPasswordDlg
+  object OKBtn: TButton
+    ModalResult = mrOk
+  end
+end

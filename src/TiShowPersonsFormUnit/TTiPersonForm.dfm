@@ -1,0 +1,5 @@
+object TiPersonForm: TTiPersonForm
+  object SelectButton: TButton
+    ModalResult = mrOk
+  end
+end

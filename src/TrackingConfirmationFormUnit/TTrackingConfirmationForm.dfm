@@ -1,0 +1,5 @@
+object TrackingConfirmationForm: TTrackingConfirmationForm
+  object ContinueButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object InputDlg: TInputDlg
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

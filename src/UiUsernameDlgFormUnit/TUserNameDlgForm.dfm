@@ -1,0 +1,5 @@
+object UserNameDlgForm: TUserNameDlgForm
+  object OKButton: TButton
+    ModalResult = mrOk
+  end
+end

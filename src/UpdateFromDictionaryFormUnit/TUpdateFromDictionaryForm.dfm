@@ -1,0 +1,5 @@
+object UpdateFromDictionaryForm: TUpdateFromDictionaryForm
+  object SelectButton: TButton
+    ModalResult = mrOk
+  end
+end

@@ -1,0 +1,5 @@
+object ValidatePostKodeFileForm: TValidatePostKodeFileForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

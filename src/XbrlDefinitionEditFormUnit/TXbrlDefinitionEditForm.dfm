@@ -1,0 +1,5 @@
+object XbrlDefinitionEditForm: TXbrlDefinitionEditForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end

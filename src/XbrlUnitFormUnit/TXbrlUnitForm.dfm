@@ -1,0 +1,5 @@
+object XbrlUnitForm: TXbrlUnitForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end
