@@ -8,7 +8,7 @@ public class AboutDialogsTests
 	public void PathDialogCreatesAMissingFolder()
 	{
 		string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "path" + System.Guid.NewGuid().ToString("N"));
-		TCustomForm.ShowModalHook = f => { f.ModalResult = TModalResult.mrOk; ((EditPathDlgUnit.TChangePathForm)f).OKButtonClick(null); };
+		TCustomForm.ShowModalHook = f => ((EditPathDlgUnit.TChangePathForm)f).OKButton.Click(); // the user presses OK
 		try { Assert.True(EditPathDlgUnit.TChangePathForm.Execute(ref path, null, true, null)); }
 		finally { TCustomForm.ShowModalHook = null; }
 		Assert.True(System.IO.Directory.Exists(path));

@@ -161,7 +161,7 @@ namespace Tests
         Assert.Equal("11=True;", fake.Saved);
 
         var op = (BureauCheckListFrameUnit.TOperationBase)child.Data;
-        TCustomForm.ShowModalHook = f => { ((TMemo)f.ActiveControl).Text = "klart"; f.ModalResult = TModalResult.mrOk; };
+        TCustomForm.ShowModalHook = f => { ((TMemo)f.ActiveControl).Text = "klart"; ((BureauNotesFormUnit.TBureauNotesForm)f).OkButton.Click(); };
         Assert.True(BureauNotesFormUnit.TBureauNotesForm.ShowDlg(BureauNotesFormUnit.TBureauNotesForm.MetaClass.Instance, op, false));
         Assert.Equal("klart", op.Comment.TrimEnd());
         Assert.Contains("11:klart", fake.Saved);

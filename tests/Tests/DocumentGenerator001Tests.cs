@@ -30,7 +30,7 @@ namespace Tests
       try { docGen.Commands.AddGroup(); }
       finally { TCustomForm.ShowModalHook = null; }
       Assert.Equal("Summary", ((TTreeNodeData)docGen.TreeView.Selected.Data).Name);
-      TCustomForm.ShowModalHook = f => { ((AddNodeFormUnit.TAddNodeForm)f).TextRadioButton.Checked = true; f.ModalResult = TModalResult.mrOk; };
+      TCustomForm.ShowModalHook = f => { var d = (AddNodeFormUnit.TAddNodeForm)f; d.TextRadioButton.Checked = true; d.OkButton.Click(); };
       try { docGen.Commands.AddNode(true, "Note"); } // a text in the new group, compiled with it
       finally { TCustomForm.ShowModalHook = null; }
       Assert.Equal("Note", ((TTreeNodeData)docGen.TreeView.Selected.Data).Name);

@@ -29,7 +29,7 @@ public class FieldNotesTests
 			Shown = d.TitleEdit.Text + "/" + d.NumExprGrid.get_Cells(0, 0) + "/" + d.SumLabel.Caption;
 			d.NumExprGrid.set_Cells(0, 1, "Tools"); d.NumExprGrid.set_Cells(1, 1, "5");
 			d.CommentMemo.Text = "counted";
-			f.ModalResult = TModalResult.mrOk;
+			d.OkButton.Click();
 		};
 		try { Assert.True(TFieldNotesManager.ShowFieldNote(N, Options)); }
 		finally { TCustomForm.ShowModalHook = null; }

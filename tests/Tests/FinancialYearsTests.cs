@@ -28,7 +28,7 @@ public class FinancialYearsTests
   {
     var m = new TFinancialYearsManager();
     m.AddFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
-    TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk;
+    TCustomForm.ShowModalHook = f => ((GenerateNewYearDlgUnit.TGenerateNewYearDlg)f).OKButton.Click(); // the dates proposed, OK
     string format = Borland.Vcl.Units.SysUtils.ShortDateFormat, separator = Borland.Vcl.Units.SysUtils.DateSeparator;
     Borland.Vcl.Units.SysUtils.ShortDateFormat = "yyyy/mm/dd"; Borland.Vcl.Units.SysUtils.DateSeparator = "-"; // the Swedish system dates the dialog reads
     try
@@ -36,7 +36,7 @@ public class FinancialYearsTests
       Assert.True(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out var start, out var end, out _));
       Assert.Equal(new DateTime(2025, 1, 1), start.ToDateTime());
       Assert.Equal(new DateTime(2025, 12, 31), end.ToDateTime());
-      TCustomForm.ShowModalHook = f => { ((GenerateNewYearDlgUnit.TGenerateNewYearDlg)f).EndDateEdit.Text = Borland.Vcl.Units.SysUtils.DateToStr(new DateTime(2024, 6, 1)); f.ModalResult = TModalResult.mrOk; };
+      TCustomForm.ShowModalHook = f => { var d = (GenerateNewYearDlgUnit.TGenerateNewYearDlg)f; d.EndDateEdit.Text = Borland.Vcl.Units.SysUtils.DateToStr(new DateTime(2024, 6, 1)); d.OKButton.Click(); };
       Assert.False(GenerateNewYearDlgUnit.TGenerateNewYearDlg.Execute(m, out _, out _, out _));
     }
     finally { TCustomForm.ShowModalHook = null; Borland.Vcl.Units.SysUtils.ShortDateFormat = format; Borland.Vcl.Units.SysUtils.DateSeparator = separator; }

@@ -61,14 +61,11 @@ namespace Tests
 			string Dir = Path.Combine(Path.GetTempPath(), "nd" + Guid.NewGuid());
 			Directory.CreateDirectory(Dir);
 			var F = new NewDirUnit.TNewDirForm(null);
-			F.OutDirList.Directory = Dir; F.ModalResult = Borland.Vcl.TModalResult.mrOk;
-			bool CanClose = false;
-			F.EdtNewDir.Text = "a|b";
-			F.FormCloseQuery(F, ref CanClose);
-			Assert.False(CanClose);
+			F.OutDirList.Directory = Dir;
+			F.EdtNewDir.Text = "a|b"; // the user types a name and presses OK: refused, the dialog stays
+			Assert.NotEqual((int)Borland.Vcl.TModalResult.mrOk, DialogAcceptTests.Press(F, "BtnOk"));
 			F.EdtNewDir.Text = "Case2026";
-			F.FormCloseQuery(F, ref CanClose);
-			Assert.True(CanClose);
+			Assert.Equal((int)Borland.Vcl.TModalResult.mrOk, DialogAcceptTests.Press(F, "BtnOk"));
 			Assert.True(Directory.Exists(Path.Combine(Dir, "Case2026")));
 			Directory.Delete(Dir, true);
 		}

@@ -41,10 +41,10 @@ public class KeyRatioGroupListTests
     options.NumberOfDecimalsMoney = 2;
     try
     {
-      Borland.Vcl.TCustomForm.ShowModalHook = f => { ((TKeyRatioPrintSettingsDetailed)f).DecimalsCurrencySpinEdit.Value = 0; f.ModalResult = Borland.Vcl.TModalResult.mrCancel; };
+      Borland.Vcl.TCustomForm.ShowModalHook = f => { var d = (TKeyRatioPrintSettingsDetailed)f; d.DecimalsCurrencySpinEdit.Value = 0; d.CancelButton.Click(); };
       Assert.False(TKeyRatioPrintSettingsDetailed.Excecute(null, options));
       Assert.Equal(2, options.NumberOfDecimalsMoney);
-      Borland.Vcl.TCustomForm.ShowModalHook = f => { ((TKeyRatioPrintSettingsDetailed)f).DecimalsCurrencySpinEdit.Value = 0; f.ModalResult = Borland.Vcl.TModalResult.mrOk; };
+      Borland.Vcl.TCustomForm.ShowModalHook = f => { var d = (TKeyRatioPrintSettingsDetailed)f; d.DecimalsCurrencySpinEdit.Value = 0; d.OKButton.Click(); };
       Assert.True(TKeyRatioPrintSettingsDetailed.Excecute(null, options));
       Assert.Equal(0, options.NumberOfDecimalsMoney);
     }

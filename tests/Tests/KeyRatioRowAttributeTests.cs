@@ -100,7 +100,7 @@ namespace Tests
           ((MvModelUnit.TStrMd)grid.GetCell(1, 0)).Value = "Omsättning";
           ((MvModelUnit.TStrMd)grid.GetCell(1, 1)).Value = ""; // an item without caption is dropped
           form.UseParentRowCheckBox.Checked = false;
-          f.ModalResult = TModalResult.mrOk;
+          form.OkButton.Click();
         };
         Assert.True(EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm.ShowDlg(EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm.EditFormFactory.ap, new AccountRows.TDataRowManager(null, null), items, ref useParent));
       }

@@ -22,13 +22,13 @@ public class SharedDialogsTests
 	public void InputBoxReturnsTheTextAndKeepsItsHistory()
 	{
 		string Text = "";
-		var r = WithModal(f => { ((TInputDlg)f).InputComboBox.Text = "Bergen"; f.ModalResult = TModalResult.mrOk; },
+		var r = WithModal(f => { var d = (TInputDlg)f; d.InputComboBox.Text = "Bergen"; d.OKButton.Click(); },
 			() => UiInput.Units.UiInput.InputBox("City", "Name", ref Text, 40, 201, null, 0));
 		Assert.Equal(1, r);
 		Assert.Equal("Bergen", Text);
 		// the second time the history is offered, and the same text is not stored twice
 		int Offered = 0;
-		WithModal(f => { var d = (TInputDlg)f; Offered = d.InputComboBox.Items.Count; d.InputComboBox.Text = "Bergen"; f.ModalResult = TModalResult.mrOk; },
+		WithModal(f => { var d = (TInputDlg)f; Offered = d.InputComboBox.Items.Count; d.InputComboBox.Text = "Bergen"; d.OKButton.Click(); },
 			() => UiInput.Units.UiInput.InputBox("City", "Name", ref Text, 40, 201, null, 0));
 		Assert.Equal(1, Offered);
 		Assert.Equal(1, _UiVar.Units._UiVar.HistList.GetHistItem(201).TransRec.Strings.Count);
@@ -38,7 +38,7 @@ public class SharedDialogsTests
 	public void InputBoxRefusedByItsCheckKeepsTheCallersText()
 	{
 		string Text = "old";
-		var r = WithModal(f => { ((TInputDlg)f).InputEdit.Text = "x"; f.ModalResult = TModalResult.mrOk; },
+		var r = WithModal(f => { var d = (TInputDlg)f; d.InputEdit.Text = "x"; d.OKButton.Click(); },
 			() => UiInput.Units.UiInput.InputBox("C", "L", ref Text, 10, 0, s => s.Length > 2, 0));
 		Assert.Equal(0, r);
 		Assert.Equal("old", Text);
@@ -51,7 +51,7 @@ public class SharedDialogsTests
 		{
 			var b = (TRadioButton)((TWinControl)f).FindChildControl("RadioButton2");
 			b.OnClick(b);
-			f.ModalResult = TModalResult.mrOk;
+			((TRadioButtonsSelectionForm)f).OKButton.Click();
 		}, () => TRadioButtonsSelectionForm.ShowRadioButtonsSelectionDialog(TRadioButtonsSelectionForm.TMetaClass.Instance, "Pick", "Which?", new[] { "A", "B", "C" }, 0, "", true));
 		Assert.Equal(2, r);
 		Assert.Equal(-1, WithModal(f => { }, () => TRadioButtonsSelectionForm.ShowRadioButtonsSelectionDialog(TRadioButtonsSelectionForm.TMetaClass.Instance, "Pick", "Which?", new[] { "A", "B" }, 1, "", true)));

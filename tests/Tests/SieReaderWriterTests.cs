@@ -95,8 +95,9 @@ public class SieReaderWriterTests
     {
       var form = (SieImportDlgUnit.TSieImportForm)f;
       asked = form.PageIndexEnabled(form.PageIndex(form.CompanyNameNotSameTabSheet));
-      form.SpeedButton2Click(null); // take the file's name
-      f.ModalResult = Borland.Vcl.TModalResult.mrOk;
+      form.SpeedButton2.Click(); // take the file's name
+      for (int page = 0; page < 10 && !form.OKButton.Visible; page++) form.NextButton.Click(); // on to the options page
+      form.OKButton.Click();
     };
     try { Assert.True(SieImportDlgUnit.TSieImportForm.ExecuteDlg(null, ref options)); }
     finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }

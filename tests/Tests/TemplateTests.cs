@@ -71,7 +71,7 @@ namespace Tests
       TTemplateManager.GetTemplateList(null, dir, "*.tpl", "client", "", TTemplateKind.tkFile, list, "");
       var current = (TTemplateMetadata)list[0];
       string fileName = "";
-      TCustomForm.ShowModalHook = f => { ((NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName)f).TemplateNameComboBox.Text = "My client"; f.ModalResult = TModalResult.mrOk; };
+      TCustomForm.ShowModalHook = f => { var d = (NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName)f; d.TemplateNameComboBox.Text = "My client"; d.OKButton.Click(); };
       try { Assert.True(NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName.Execute(dir, dir, "tpl", "client", current, 0, out var meta, ref fileName)
         && meta.Name == "My client" && meta.BasedOnName == "K3 client" && meta.State == TemplateXml.TTemplateState.tsUser); }
       finally { TCustomForm.ShowModalHook = null; }
