@@ -85,7 +85,7 @@ namespace Tests
             Connected(server, () =>
             {
                 // the bureau's save dialog: the proposed name, OK
-                TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk;
+                TCustomForm.ShowModalHook = f => ((BureauSaveFileDialogUnit.TBureauSaveFileDialog)f).OkButton.Click();
                 var tree = new PrintTreeUnit.TPrintTreeRoot();
                 tree.Add(Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FactoryPrintNode());
                 PrintDlgUnit.TPrintDlgForm.CreateFullDokPDF(s, tree, false);

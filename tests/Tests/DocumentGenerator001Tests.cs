@@ -26,7 +26,7 @@ namespace Tests
       view.ViewOpen();
       var docGen = (DocGenViewUnit.TDocGenView)view.GetInstance();
       docGen.TreeView.Selected = docGen.TreeView.Items[1];
-      TCustomForm.ShowModalHook = f => { ((AddGroupFormUnit.TAddGroupForm)f).NameEdit.Text = "Summary"; f.ModalResult = TModalResult.mrOk; };
+      TCustomForm.ShowModalHook = f => { var d = (AddGroupFormUnit.TAddGroupForm)f; d.NameEdit.Text = "Summary"; d.OkButton.Click(); };
       try { docGen.Commands.AddGroup(); }
       finally { TCustomForm.ShowModalHook = null; }
       Assert.Equal("Summary", ((TTreeNodeData)docGen.TreeView.Selected.Data).Name);

@@ -63,7 +63,7 @@ namespace Tests
       File.WriteAllText(attachment, "attached");
       var mail = new TMail { ToMailAddress = "client@example.org", Subject = "Annual report", Msg = "Here it is" };
       mail.Attachments.Add(attachment);
-      TCustomForm.ShowModalHook = f => f.ModalResult = TModalResult.mrOk; // the user sends from the preview
+      TCustomForm.ShowModalHook = f => ((EMailClientFormUnit.TEMailClientForm)f).SendButton.Click(); // the user sends from the preview
       try { Assert.True(manager.SendMail(mail)); }
       finally { TCustomForm.ShowModalHook = null; }
 

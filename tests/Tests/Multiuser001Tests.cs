@@ -124,7 +124,7 @@ namespace Tests
             OptionsUnit.TOptions.GetInstance().SetSavePath(dir);
             TCustomForm.ShowModalHook = f =>
             {
-                if (f is UiInput.TInputDlg input) { input.InputEdit.Text = "Kund AB 2024"; input.ModalResult = TModalResult.mrOk; return; }
+                if (f is UiInput.TInputDlg input) { input.InputEdit.Text = "Kund AB 2024"; input.OKButton.Click(); return; }
                 var d = (FileListFormUnit.TFileListForm)f;
                 d.ListView.Items[0].Selected = true;
                 d.ChangeDescriptionButton.Click(); // the list's "change text"
