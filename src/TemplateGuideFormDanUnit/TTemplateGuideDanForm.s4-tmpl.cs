@@ -4,6 +4,7 @@
 using AuditStorageUnit;
 using AuditWpTemplateFunctionsUnit;
 using SortedObjectListUnit;
+using TemplateGuideTypeUnit;
 using TemplateMetadataUnit;
 
 namespace TemplateGuideFormDanUnit
@@ -12,12 +13,15 @@ namespace TemplateGuideFormDanUnit
   {
     /// <summary>Lists the archives of the country's word-processing template types, sorted as the template items
     /// order themselves; the list is kept (and refilled) because the template frame holds on to it.</summary>
-    internal void ReadWpTemplates()
+    internal void ReadWpTemplates() => ReadWpTemplates(_TemplateGuideRec, ref _WpColl);
+
+    /// <summary>The same for any guide on the record (the Swedish guide's frame lists them too).</summary>
+    internal static void ReadWpTemplates(TTemplateGuideRec TemplateGuideRec, ref TSortedObjectList WpColl)
     {
       byte[] UsedNumbers = null;
-      if (_WpColl == null) _WpColl = new TSortedObjectList((A, B) => TWpTemplateItem.SelectCompare(TWpTemplateItem.pr.bwp, A, B));
-      else _WpColl.Clear();
-      TWpTemplateFunctions.Instance.AddMallToCollection(_WpColl, (_TemplateGuideRec.AppStorageUnit as TAuditStorageUnit).CountrySpecific.PossibleWpTemplateTypes(), ref UsedNumbers);
+      if (WpColl == null) WpColl = new TSortedObjectList((A, B) => TWpTemplateItem.SelectCompare(TWpTemplateItem.pr.bwp, A, B));
+      else WpColl.Clear();
+      TWpTemplateFunctions.Instance.AddMallToCollection(WpColl, (TemplateGuideRec.AppStorageUnit as TAuditStorageUnit).CountrySpecific.PossibleWpTemplateTypes(), ref UsedNumbers);
     }
 
     /// <summary>Stores what the pages show into the record (the picked section layout, the intervals, the

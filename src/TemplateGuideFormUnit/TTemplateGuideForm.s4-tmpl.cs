@@ -1,5 +1,6 @@
 // TemplateGuideFormUnit (001): the guide form's class methods that ExecTemplateGuide calls (the form's body is not in the
-// first commit): showing the guide on a copy of the choices, and loading an audit-step template file.
+// first commit): showing the guide on a copy of the choices (its body: TTemplateGuideForm.Body.cs), and loading an audit-step
+// template file.
 using AuditStorageUnit;
 using TemplateGuideTypeUnit;
 using TemplatesUnit;
@@ -10,7 +11,8 @@ namespace TemplateGuideFormUnit
   {
     internal TTemplateGuideRec FTemplateGuideRec;
 
-    /// <summary>The form works on its own copy of the record; the caller's is replaced only when the user finishes with OK.</summary>
+    /// <summary>The form works on its own copy of the record; the caller's is replaced only when the user finishes with OK. On a
+    /// new year the tasks as ticked are saved, then run on the active file (as the Danish guide's ShowDlg).</summary>
     public static bool ShowDlg(pp Self, ref TTemplateGuideRec TemplateGuideRec)
     {
       TTemplateGuideForm Form = new TTemplateGuideForm(null);
@@ -18,7 +20,19 @@ namespace TemplateGuideFormUnit
       {
         Form.FTemplateGuideRec = TemplateGuideRec;
         bool Result = Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
-        if (Result) TemplateGuideRec = Form.FTemplateGuideRec;
+        if (Result)
+        {
+          TemplateGuideRec = Form.FTemplateGuideRec;
+          if (TemplateGuideRec.CalledFromNewYear)
+          {
+            for (int i = 0; i < Form.YearConv_CheckListBox.Count; i++)
+            {
+              TConvObj ConvObj = (TConvObj)Form.YearConv_CheckListBox.Items.get_Objects(i);
+              RePaths.Units.RePaths.SetYearConvTask(ConvObj.ConvType, ConvObj.ConvChecked);
+            }
+            AuditAppUnit.Units.AuditAppUnit.AuditApp.Cnv.ConvertByTask(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit);
+          }
+        }
         return Result;
       }
       finally { Form.Free(); }
