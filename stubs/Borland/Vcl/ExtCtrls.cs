@@ -126,15 +126,25 @@ namespace Borland.Vcl
     public TNotifyEvent OnMoved { get; set; }
   }
 
-  /// <summary>A group of radio buttons: setting ItemIndex fires OnClick (as in VCL).</summary>
+  /// <summary>A group of radio buttons: setting ItemIndex fires OnClick (as in VCL). As VCL's group, it makes a radio button for
+  /// each item, owned by the group (its Components) and its child; the chosen item's button is checked, a click on one picks it.</summary>
   public class TCustomRadioGroup : TWinControl
   {
     int FItemIndex = -1;
-    public TCustomRadioGroup(Component AOwner) : base(AOwner) { }
+    public TCustomRadioGroup(Component AOwner) : base(AOwner) { ((TStringList)FItems).OnChange = Sender => UpdateButtons(); }
     readonly TStrings FItems = new TStringList();
     public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
     public int Columns = 1;
-    public int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { if (value < -1 || value >= Items.Count) value = -1; if (FItemIndex != value) { FItemIndex = value; Click(); } } }
+    public int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { if (value < -1 || value >= Items.Count) value = -1; if (FItemIndex != value) { FItemIndex = value; CheckButtons(); Click(); } } }
+    void UpdateButtons()
+    {
+      while (TComponentHelper.get_ComponentCount(this) < Items.Count) new TRadioButton(this) { Parent = this, OnClick = ButtonClick };
+      while (TComponentHelper.get_ComponentCount(this) > Items.Count) TComponentHelper.get_Components(this, TComponentHelper.get_ComponentCount(this) - 1).Free();
+      for (int i = 0; i < Items.Count; i++) ((TRadioButton)TComponentHelper.get_Components(this, i)).Caption = Items[i];
+      CheckButtons();
+    }
+    void CheckButtons() { for (int i = 0; i < TComponentHelper.get_ComponentCount(this); i++) ((TRadioButton)TComponentHelper.get_Components(this, i)).Checked = i == ItemIndex; }
+    void ButtonClick(object Sender) { for (int i = 0; i < TComponentHelper.get_ComponentCount(this); i++) if (TComponentHelper.get_Components(this, i) == Sender) ItemIndex = i; }
   }
   public class TRadioGroup : TCustomRadioGroup { public TRadioGroup(Component AOwner) : base(AOwner) { } }
 
@@ -191,7 +201,7 @@ namespace Borland.Vcl
   /// <summary>A grid: sizes, widths and the current cell; moving Row/Col runs OnSelectCell like VCL.</summary>
   public class TCustomGrid : TCustomControl
   {
-    int FRowCount = 5, FColCount = 5, FRow, FCol;
+    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1; // the current cell starts after the fixed row and column, as VCL's grid
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
     public TCustomGrid(Component AOwner) : base(AOwner) { }
     public int DefaultColWidth = 64, DefaultRowHeight = 24, FixedRows = 1, FixedCols = 1, GridLineWidth = 1, TopRow = 1, LeftCol = 1;

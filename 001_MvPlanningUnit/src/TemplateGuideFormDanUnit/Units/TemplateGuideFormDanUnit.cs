@@ -159,7 +159,7 @@ namespace TemplateGuideFormDanUnit.Units {
             {
                 // DocSelect is set to null before anything that can throw, so this Free only ever
                 // sees either null or the object the dialog assigned.
-                TemplateGuide.DocSelect.Free();
+                TemplateGuide.DocSelect?.Free(); // Free on nil does nothing (Delphi)
             }
             // The usage event is sent even when the dialog was cancelled, so it reports the
             // template version the file holds after this run, whether or not it changed.
