@@ -39,14 +39,14 @@ namespace Tests
 
         /// <summary>The user accepts the import's own dialogs, pressing the button that accepts each: the SIE options' OK (Button1),
         /// the closing-of-books dialog's OK, Ja to reading another file than the one last imported, the reader's chart-of-accounts
-        /// check's OK (071). The template guide has no button to press before its body (issue 45): accepted as before.</summary>
+        /// check's OK (071), the template guide's Finish with what it proposes.</summary>
         internal static void Accept(TCustomForm f)
         {
             if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm options) options.Button1.Click();
             else if (f is ClosingAccImpDlgUnit.TClosingAccImportDlg closing) closing.OkButton.Click();
             else if (f is SIEFileDialog.TSIEFileDialogForm other) other.JaButton.Click();
             else if (f is SieChartOfAccountsTypeFormUnit.TSieChartOfAccountsTypeForm chart) chart.OKButton.Click();
-            else f.ModalResult = TModalResult.mrOk;
+            else if (f is TemplateGuideFormUnit.TTemplateGuideForm guide) guide.BtnFinish.Click();
         }
 
         internal static bool Import(string file, IMEPMessages answers = null)

@@ -22,15 +22,14 @@ namespace Tests
         const string NewestChart = "{49CA4231-9E8F-4146-BFDB-3D2636DDB83B}";
 
         /// <summary>While the guide is up the user does what <paramref name="user"/> does, then presses the button it names (Finish,
-        /// Cancel). The SIE import's options are accepted as Sie001Tests.Import accepts them (their OK button's mrOk is another
-        /// .dfm's). Gives the guide as shown.</summary>
+        /// Cancel). The SIE import's options are accepted as Sie001Tests.Import accepts them. Gives the guide as shown.</summary>
         static T WithGuide<T>(Func<TTemplateGuideForm, TButton> user, Func<T> job, out TTemplateGuideForm shown)
         {
             TTemplateGuideForm guide = null;
             TCustomForm.ShowModalHook = f =>
             {
                 if (f is TTemplateGuideForm g) { guide = g; user(g)?.Click(); }
-                else if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm) f.ModalResult = TModalResult.mrOk;
+                else Sie001Tests.Accept(f);
             };
             try { return job(); }
             finally { TCustomForm.ShowModalHook = null; shown = guide; }
