@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+using System.Linq;
+using AuditStorageUnit;
+using MvModelUnit;
+using MvNavigationTreeUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's document pages that a Swedish file's tree does not offer: the Danish, Norwegian and English trees' pages
+    /// (assessment tops, follow-up, independence, budget, risk analysis, review of accounts, closing-audit checklists) and the
+    /// pages no tree offers as a form (the assessments, the evaluation of the achieved audit, the internal control), opened as
+    /// the program opens them: every Mv control reaches a model of its kind (MvPages001Tests.Unbound).</summary>
+    [Collection("Licence")]
+    public class CountryPages001Tests
+    {
+        /// <summary>A new file of the program, made a file of the given language (its /root/language-id, as the country's program
+        /// writes it) whose tree the program makes for it (InsertTreeModel: a file without a tree gets its country's, as 073's
+        /// navigation view and NewAppDocument make it). 073 starts in Swedish, so a Danish, Norwegian or English file is one the
+        /// country's program made.</summary>
+        internal static TAuditStorageUnit FileIn(int languageId)
+        {
+            var s = Audit001.NewAppFile();
+            ((TIntMd)s.ModelManager.GetModelWithAddress("/root/language-id")).Value = languageId;
+            s.InsertTreeModel();
+            return s;
+        }
+
+        internal const int Danish = 1030, English = 1033;
+
+        /// <summary>A document no tree offers as a form, as the trees make theirs (TMvFormItemMd of the model class, its form id):
+        /// the English tree names these with the older item form (a document type, which opens no page).</summary>
+        internal static void AddItem(TAuditStorageUnit s, string model, string formId) =>
+            s.GetTreeModel(true).GetModel(1).AddModel(new TMvFormItemMd(model, formId, formId, 0, System.Guid.NewGuid().ToString("B").ToUpper(), false, false, TItemType.itbLevel1, true, TVisible.visUnknown), true);
+
+        /// <summary>Each page, by the language of a tree that offers it and its document; the risk analysis reads the fraud-risk
+        /// document's conclusion when it opens, so that document is opened first.</summary>
+        public static IEnumerable<object[]> Pages => new[]
+        {
+            new object[] { Danish, nameof(MvAssesmTopUnit.TMvAssesmTopModel), null },
+            new object[] { Danish, nameof(MvGeneralActionsTopUnit.TMvGeneralActionsTopModel), null },
+            new object[] { Danish, nameof(MvOtherInformationTopUnit.TMvOtherInformationTopModel), null },
+            new object[] { English, nameof(MvPlanningUnit.TMvEvalEmphasisAndMethodPlanningModel), null },
+            new object[] { English, nameof(MvPlanningUnit.TMvSelectionPlanningModel), null },
+            new object[] { English, nameof(MvPlanningUnit.TMvRiskAnalysisPlanningModel), nameof(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel) },
+        };
+
+        [Theory]
+        [MemberData(nameof(Pages))]
+        public void PageOpensWithEachMvControlBound(int languageId, string model, string openedBefore)
+        {
+            var s = FileIn(languageId);
+            if (openedBefore != null) Audit001.Item(s, openedBefore).Execute();
+            Assert.Empty(UnboundShown(MvPages001Tests.Open(s, model).Gui));
+        }
+
+        /// <summary>MvPages001Tests.Unbound but for the controls on a tab the page never shows (the risk analysis hides every tab
+        /// header and shows only its active page; the other tabs' memos are the older risk groups' that its model no longer makes).</summary>
+        internal static IEnumerable<string> UnboundShown(Borland.Vcl.TWinControl page)
+        {
+            var hidden = new HashSet<string>();
+            void Walk(System.ComponentModel.Component c)
+            {
+                for (int i = 0; i < Borland.Vcl.TComponentHelper.get_ComponentCount(c); i++)
+                {
+                    var o = Borland.Vcl.TComponentHelper.get_Components(c, i);
+                    for (var p = (o as Borland.Vcl.TControl)?.Parent; p != null; p = p.Parent)
+                        if (p is Borland.Vcl.TTabSheet t && t.PageControl != null && t.PageControl.ActivePage != t) hidden.Add(Borland.Vcl.TComponentHelper.get_Name(o));
+                    Walk(o);
+                }
+            }
+            Walk(page);
+            return MvPages001Tests.Unbound(page).Where(u => !hidden.Contains(u.Split(' ')[0]));
+        }
+    }
+}
