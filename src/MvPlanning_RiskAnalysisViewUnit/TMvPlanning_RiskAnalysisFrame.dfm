@@ -1,6 +1,5 @@
 object MvPlanning_RiskAnalysisFrame: TMvPlanning_RiskAnalysisFrame
   object PageControl: TPageControl
-    OnChange = PageControlChange
     object BusinessRiskTabSheet: TTabSheet
       object MvMemo11: TMvMemo
         Address = 'business-risk/analysis-help-text'

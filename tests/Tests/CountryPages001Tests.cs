@@ -33,29 +33,37 @@ namespace Tests
         internal static void AddItem(TAuditStorageUnit s, string model, string formId) =>
             s.GetTreeModel(true).GetModel(1).AddModel(new TMvFormItemMd(model, formId, formId, 0, System.Guid.NewGuid().ToString("B").ToUpper(), false, false, TItemType.itbLevel1, true, TVisible.visUnknown), true);
 
-        /// <summary>Each page, by the language of a tree that offers it and its document; the risk analysis reads the fraud-risk
-        /// document's conclusion when it opens, so that document is opened first.</summary>
+        /// <summary>Each page, by the language of a tree that offers it and its document, with what is opened before it (the risk
+        /// analysis reads the fraud-risk document's conclusion when it opens) and the controls whose element the page's model does
+        /// not make on a new file (they show nothing, as in the product): the top panel's help memo where the page gets no help
+        /// text, the follow-up's conclusion caption (only a checklist template fills it).</summary>
         public static IEnumerable<object[]> Pages => new[]
         {
-            new object[] { Danish, nameof(MvAssesmTopUnit.TMvAssesmTopModel), null },
-            new object[] { Danish, nameof(MvGeneralActionsTopUnit.TMvGeneralActionsTopModel), null },
-            new object[] { Danish, nameof(MvOtherInformationTopUnit.TMvOtherInformationTopModel), null },
-            new object[] { English, nameof(MvPlanningUnit.TMvEvalEmphasisAndMethodPlanningModel), null },
-            new object[] { English, nameof(MvPlanningUnit.TMvSelectionPlanningModel), null },
-            new object[] { English, nameof(MvPlanningUnit.TMvRiskAnalysisPlanningModel), nameof(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel) },
+            new object[] { Danish, nameof(MvAssesmTopUnit.TMvAssesmTopModel), null, new string[0] },
+            new object[] { Danish, nameof(MvGeneralActionsTopUnit.TMvGeneralActionsTopModel), null, new string[0] },
+            new object[] { Danish, nameof(MvOtherInformationTopUnit.TMvOtherInformationTopModel), null, new string[0] },
+            new object[] { Danish, nameof(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel), null, new[] { "HelpTextMvMemo", "ConclusionCaptionMvLabel" } },
+            new object[] { English, nameof(MvPlanningUnit.TMvEvalEmphasisAndMethodPlanningModel), null, new string[0] },
+            new object[] { English, nameof(MvPlanningUnit.TMvSelectionPlanningModel), null, new string[0] },
+            new object[] { English, nameof(MvPlanningUnit.TMvBudgetPlanningModel), null, new string[0] },
+            new object[] { English, nameof(MvPlanningUnit.TMvRiskAnalysisPlanningModel), nameof(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel), new string[0] },
         };
 
         [Theory]
         [MemberData(nameof(Pages))]
-        public void PageOpensWithEachMvControlBound(int languageId, string model, string openedBefore)
+        public void PageOpensWithEachMvControlBound(int languageId, string model, string openedBefore, string[] noElement)
         {
             var s = FileIn(languageId);
             if (openedBefore != null) Audit001.Item(s, openedBefore).Execute();
-            Assert.Empty(UnboundShown(MvPages001Tests.Open(s, model).Gui));
+            var unbound = UnboundShown(MvPages001Tests.Open(s, model).Gui).ToList();
+            Assert.Equal(noElement.OrderBy(n => n), unbound.Where(u => u.EndsWith("-> none") && !u.Contains(" '' ")).Select(u => u.Split(' ')[0]).OrderBy(n => n));
+            Assert.Equal(noElement.Length, unbound.Count);
         }
 
         /// <summary>MvPages001Tests.Unbound but for the controls on a tab the page never shows (the risk analysis hides every tab
-        /// header and shows only its active page; the other tabs' memos are the older risk groups' that its model no longer makes).</summary>
+        /// header and shows only its active page; the other tabs' memos are the older risk groups' that its model no longer makes)
+        /// and the fields the page disables or hides (the budget's staff columns beyond the file's assignment staff: no address, by its
+        /// code; the follow-up's leftover status combo) but a grid's column controls (the grid hides them until a cell is edited).</summary>
         internal static IEnumerable<string> UnboundShown(Borland.Vcl.TWinControl page)
         {
             var hidden = new HashSet<string>();
@@ -64,6 +72,8 @@ namespace Tests
                 for (int i = 0; i < Borland.Vcl.TComponentHelper.get_ComponentCount(c); i++)
                 {
                     var o = Borland.Vcl.TComponentHelper.get_Components(c, i);
+                    if (o is Borland.Vcl.TControl { Enabled: false } || o is Borland.Vcl.TControl { Visible: false } && !(((Borland.Vcl.TControl)o).Parent is MvEndlessControlUnit.TMvEndless))
+                        hidden.Add(Borland.Vcl.TComponentHelper.get_Name(o));
                     for (var p = (o as Borland.Vcl.TControl)?.Parent; p != null; p = p.Parent)
                         if (p is Borland.Vcl.TTabSheet t && t.PageControl != null && t.PageControl.ActivePage != t) hidden.Add(Borland.Vcl.TComponentHelper.get_Name(o));
                     Walk(o);

@@ -191,7 +191,7 @@ namespace Borland.Vcl
   /// <summary>A grid: sizes, widths and the current cell; moving Row/Col runs OnSelectCell like VCL.</summary>
   public class TCustomGrid : TCustomControl
   {
-    int FRowCount = 5, FColCount = 5, FRow, FCol;
+    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1; // the current cell starts at the first cell past the fixed ones, as VCL's Initialize puts it
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
     public TCustomGrid(Component AOwner) : base(AOwner) { }
     public int DefaultColWidth = 64, DefaultRowHeight = 24, FixedRows = 1, FixedCols = 1, GridLineWidth = 1, TopRow = 1, LeftCol = 1;

@@ -83,7 +83,7 @@ namespace Borland.Vcl
     }
 
     /// <summary>Reads what the class's .dfm text holds (a resource named "TClassName.dfm", where the product has one) as VCL's
-    /// reader does: an object inside another control is its child; each object's properties by name (strings, numbers, True/False, enum names; an event names the form's handler,
+    /// reader does: an object inside another control is its child; each object's properties by name (strings, numbers, True/False, enum names and sets; an event names the form's handler,
     /// a component property the form's component of that name;
     /// a dotted name reaches a property's own property), list values (below), string lists (<c>Items.Strings = ('a' 'b')</c>) and collections
     /// (<c>Columns = &lt; item ... end &gt;</c>: each item added to the collection, then given its properties).</summary>
@@ -158,7 +158,7 @@ namespace Borland.Vcl
       object val = v.StartsWith("'") ? v.Substring(1, v.Length - 2).Replace("''", "'")
         : typeof(Delegate).IsAssignableFrom(t) ? Delegate.CreateDelegate(t, this, v)
         : typeof(Component).IsAssignableFrom(t) ? TComponentHelper.FindComponent(this, v) // a component of the form (Action = OkAction)
-        : t == typeof(bool) ? v == "True" : t.IsEnum ? Enum.Parse(t, v)
+        : t == typeof(bool) ? v == "True" : t.IsEnum ? Enum.Parse(t, v.TrimStart('[').TrimEnd(']')) // a set ([eoA, eoB]) of a flags enum
         : t.GetField(v, BindingFlags.Public | BindingFlags.Static) is FieldInfo named && named.FieldType == t ? named.GetValue(null) // a record's named values (mrOk)
         : Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture);
       if (p != null) p.SetValue(c, val, null); else f.SetValue(c, val);
