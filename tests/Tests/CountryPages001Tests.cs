@@ -36,17 +36,22 @@ namespace Tests
         /// <summary>Each page, by the language of a tree that offers it and its document, with what is opened before it (the risk
         /// analysis reads the fraud-risk document's conclusion when it opens) and the controls whose element the page's model does
         /// not make on a new file (they show nothing, as in the product): the top panel's help memo where the page gets no help
-        /// text, the follow-up's conclusion caption (only a checklist template fills it).</summary>
+        /// text, the follow-up's conclusion caption (only a checklist template fills it); a checklist's help memo when its template has
+        /// no help text.</summary>
         public static IEnumerable<object[]> Pages => new[]
         {
             new object[] { Danish, nameof(MvAssesmTopUnit.TMvAssesmTopModel), null, new string[0] },
             new object[] { Danish, nameof(MvGeneralActionsTopUnit.TMvGeneralActionsTopModel), null, new string[0] },
             new object[] { Danish, nameof(MvOtherInformationTopUnit.TMvOtherInformationTopModel), null, new string[0] },
             new object[] { Danish, nameof(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel), null, new[] { "HelpTextMvMemo", "ConclusionCaptionMvLabel" } },
+            new object[] { Danish, nameof(MvSummaryJudgeMentListUnit.TMvSummaryJudgementListModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvEvalEmphasisAndMethodPlanningModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvSelectionPlanningModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvBudgetPlanningModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvRiskAnalysisPlanningModel), nameof(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel), new string[0] },
+            new object[] { English, nameof(MvReviewAccountsUnit.TMvReviewAccountsHeadModel), null, new[] { "HelpTextMvMemo" } },
+            new object[] { English, nameof(MvReviewAccountsUnit.TMvReviewAccountsMModel), null, new[] { "HelpTextMvMemo" } },
+            new object[] { English, nameof(MvClosingAuditCheckListUnit.TMvMoneyCACheckListModel), null, new[] { "HelpTextMvMemo" } },
         };
 
         [Theory]
@@ -55,9 +60,14 @@ namespace Tests
         {
             var s = FileIn(languageId);
             if (openedBefore != null) Audit001.Item(s, openedBefore).Execute();
-            var unbound = UnboundShown(MvPages001Tests.Open(s, model).Gui).ToList();
-            Assert.Equal(noElement.OrderBy(n => n), unbound.Where(u => u.EndsWith("-> none") && !u.Contains(" '' ")).Select(u => u.Split(' ')[0]).OrderBy(n => n));
-            Assert.Equal(noElement.Length, unbound.Count);
+            var view = MvPages001Tests.Open(s, model);
+            try
+            {
+                var unbound = UnboundShown(view.Gui).ToList();
+                Assert.Equal(noElement.OrderBy(n => n), unbound.Where(u => u.EndsWith("-> none") && !u.Contains(" '' ")).Select(u => u.Split(' ')[0]).OrderBy(n => n));
+                Assert.Equal(noElement.Length, unbound.Count);
+            }
+            finally { MvPages001Tests.Close(view); }
         }
 
         /// <summary>MvPages001Tests.Unbound but for the controls on a tab the page never shows (the risk analysis hides every tab
