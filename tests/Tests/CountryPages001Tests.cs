@@ -26,15 +26,17 @@ namespace Tests
             return s;
         }
 
-        internal const int Danish = 1030, English = 1033;
+        internal const int Danish = 1030, English = 1033, Swedish = 1053;
 
-        /// <summary>A document no tree offers as a form, as the trees make theirs (TMvFormItemMd of the model class, its form id):
-        /// the English tree names these with the older item form (a document type, which opens no page).</summary>
-        internal static void AddItem(TAuditStorageUnit s, string model, string formId) =>
-            s.GetTreeModel(true).GetModel(1).AddModel(new TMvFormItemMd(model, formId, formId, 0, System.Guid.NewGuid().ToString("B").ToUpper(), false, false, TItemType.itbLevel1, true, TVisible.visUnknown), true);
+        /// <summary>A document no tree offers as a form (the English tree names the assessments and the evaluation of the achieved
+        /// audit with the older item form, a document type, which opens no page; no tree names the internal control), put into
+        /// the file's tree as the trees make theirs: a form item of the model class (its form id the class's own).</summary>
+        internal static void AddItem(TAuditStorageUnit s, string model) =>
+            ((TMd)s.GetTreeModel(true).GetModel(1)).AddModel(new TMvFormItemMd(model, model, 0, System.Guid.NewGuid().ToString("B").ToUpper(), false, false, TItemType.itbLevel1, true), true);
 
         /// <summary>Each page, by the language of a tree that offers it and its document, with what is opened before it (the risk
-        /// analysis reads the fraud-risk document's conclusion when it opens) and the controls whose element the page's model does
+        /// analysis reads the fraud-risk document's conclusion when it opens; "": a document no tree offers, added to a new
+        /// Swedish file's tree) and the controls whose element the page's model does
         /// not make on a new file (they show nothing, as in the product): the top panel's help memo where the page gets no help
         /// text, the follow-up's conclusion caption (only a checklist template fills it); a checklist's help memo when its template has
         /// no help text.</summary>
@@ -52,14 +54,19 @@ namespace Tests
             new object[] { English, nameof(MvReviewAccountsUnit.TMvReviewAccountsHeadModel), null, new[] { "HelpTextMvMemo" } },
             new object[] { English, nameof(MvReviewAccountsUnit.TMvReviewAccountsMModel), null, new[] { "HelpTextMvMemo" } },
             new object[] { English, nameof(MvClosingAuditCheckListUnit.TMvMoneyCACheckListModel), null, new[] { "HelpTextMvMemo" } },
+            new object[] { Swedish, nameof(MvAssessmentUnit.TMvAssessMModel), "", new[] { "HelpTextMvMemo" } },
+            new object[] { Swedish, nameof(MvAssessmentUnit.TMvAssessmentHeadModel), "", new[] { "HelpTextMvMemo" } },
+            new object[] { Swedish, nameof(MvEvaluationOfAchievedAuditCheckListUnit.TMvFirstEACheckListModel), "", new[] { "HelpTextMvMemo" } },
+            new object[] { Swedish, nameof(MvPlanningUnit.TMvEvalOfInternalControlPlanningModel), "", new string[0] },
         };
 
         [Theory]
         [MemberData(nameof(Pages))]
         public void PageOpensWithEachMvControlBound(int languageId, string model, string openedBefore, string[] noElement)
         {
-            var s = FileIn(languageId);
-            if (openedBefore != null) Audit001.Item(s, openedBefore).Execute();
+            var s = languageId == Swedish ? Audit001.NewAppFile() : FileIn(languageId);
+            if (openedBefore == "") AddItem(s, model);
+            else if (openedBefore != null) Audit001.Item(s, openedBefore).Execute();
             var view = MvPages001Tests.Open(s, model);
             try
             {
