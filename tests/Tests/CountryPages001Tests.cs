@@ -36,10 +36,9 @@ namespace Tests
 
         /// <summary>Each page, by the language of a tree that offers it and its document, with what is opened before it (the risk
         /// analysis reads the fraud-risk document's conclusion when it opens; "": a document no tree offers, added to a new
-        /// Swedish file's tree) and the controls whose element the page's model does
-        /// not make on a new file (they show nothing, as in the product): the top panel's help memo where the page gets no help
-        /// text, the follow-up's conclusion caption (only a checklist template fills it); a checklist's help memo when its template has
-        /// no help text.</summary>
+        /// Swedish file's tree) and the controls whose element the page's model does not make on a new file (they show nothing,
+        /// as in the product): the top panel's help memo where the page gets no help text (a checklist whose template has none),
+        /// the follow-up's conclusion caption (only a checklist template fills it).</summary>
         public static IEnumerable<object[]> Pages => new[]
         {
             new object[] { Danish, nameof(MvAssesmTopUnit.TMvAssesmTopModel), null, new string[0] },
@@ -98,6 +97,49 @@ namespace Tests
             }
             Walk(page);
             return MvPages001Tests.Unbound(page).Where(u => !hidden.Contains(u.Split(' ')[0]));
+        }
+
+        /// <summary>The grid's in-place editor entering a cell (VCL's editor shows the column's control over the cell, bound to it).</summary>
+        static void EnterCell(MvEndlessControlUnit.TMvEndless grid, int col, int row)
+        {
+            grid.FocusCell(col, row, true);
+            typeof(MvEndlessControlUnit.TMvEndless).GetMethod("ActivateFlyweight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { col, row, true });
+        }
+
+        /// <summary>The English tree's audit budget as a user fills it: a row inserted in the budget list (Insert), its code, text
+        /// and cost typed into the cells, notes typed into the memo. The values are the file's, the notes are in the page's
+        /// printout (its budget table prints beside the assignment staff, which an English file has no document for), and
+        /// the page opened again shows the row and the notes.</summary>
+        [Fact]
+        public void BudgetPage_TypedRowAndNotes_ReachTheFileAndItsPrintout_AndShowWhenReopened()
+        {
+            var s = FileIn(English);
+            var view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel));
+            var page = (MvPlanning_BudgetViewUnit.TMvPlanning_BudgetFrame)view.Gui;
+            ushort insert = 45;
+            page.BudgetMvEndless.KeyDown(ref insert, Borland.Vcl.TShiftState.None);
+            EnterCell(page.BudgetMvEndless, 0, 1);
+            MvPages001Tests.Type(page.CodeStrMvEdit, "B1");
+            EnterCell(page.BudgetMvEndless, 1, 1);
+            MvPages001Tests.Type(page.OperationStrMvEdit, "Inventering av lager");
+            EnterCell(page.BudgetMvEndless, 10, 1);
+            MvPages001Tests.Type(page.SumMoneyFloatMvEdit, "12000");
+            MvPages001Tests.Type(page.MvMemo1, "Två revisorer en vecka");
+
+            var budget = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel)).FormDataNeeded();
+            var grid = (TGridMd)budget.FindModel("budget-grid", false);
+            Assert.Equal(new[] { "B1", "Inventering av lager" }, new[] { MvUtilsUnit.TMvUtil.GetGridCellStrValue(grid, "code", 1), MvUtilsUnit.TMvUtil.GetGridCellStrValue(grid, "text", 1) });
+            Assert.Equal(12000.0, MvUtilsUnit.TMvUtil.GetGridCellFloatValue(grid, "cost", 1));
+            Assert.Equal("Två revisorer en vecka", ((TStrMd)budget.FindModel("annotations", false)).Value);
+            Assert.Contains("(Två revisorer en vecka)", Audit001.Printed(() => view.Print(false)));
+            MvPages001Tests.Close(view);
+
+            view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel));
+            page = (MvPlanning_BudgetViewUnit.TMvPlanning_BudgetFrame)view.Gui;
+            Assert.Equal("Två revisorer en vecka", page.MvMemo1.Text);
+            EnterCell(page.BudgetMvEndless, 1, 1);
+            Assert.Equal("Inventering av lager", page.OperationStrMvEdit.Text);
+            MvPages001Tests.Close(view);
         }
     }
 }
