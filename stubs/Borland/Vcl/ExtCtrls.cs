@@ -203,7 +203,6 @@ namespace Borland.Vcl
   {
     // the current cell starts at the first cell past the fixed ones (1, 1), as VCL's constructor sets it
     int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1;
-    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1; // the current cell starts at the first cell past the fixed ones, as VCL's Initialize puts it
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
     public TCustomGrid(Component AOwner) : base(AOwner) { }
     public int DefaultColWidth = 64, DefaultRowHeight = 24, FixedRows = 1, FixedCols = 1, GridLineWidth = 1, TopRow = 1, LeftCol = 1;
