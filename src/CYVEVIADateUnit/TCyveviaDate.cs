@@ -55,7 +55,7 @@ namespace CYVEVIADateUnit
 		}
 
 		/// <summary>Takes a date typed in any of the rules; false (date cleared) when the text is no date.</summary>
-		public bool FromString(string S) => TDateRules.GetInstance().GetDate(this, S);
+		public bool FromString(string S) => TDateRules.GetInstance().GetDate(this, S) && IsValidDate();
 
 		public string ToStringRule(int Rule) => TDateRules.GetInstance().ConvertDateToMask(this, (byte)Rule);
 
@@ -88,7 +88,7 @@ namespace CYVEVIADateUnit
 
 		public static bool IsValidDate(string S) => IsValidDate(mpYMD, S);
 
-		public static bool IsValidDate(int ParseMode, string S) => TDateRules.GetInstance().GetDate(new TCyveviaDate(), S, "", ParseMode == mpDMYfb);
+		public static bool IsValidDate(int ParseMode, string S) { var D = new TCyveviaDate(); return TDateRules.GetInstance().GetDate(D, S, "", ParseMode == mpDMYfb) && D.IsValidDate(); }
 
 		/// <summary>"yyyy-mm-dd", or "yyyy-mm-ddThh:nn:ss" for a time other than midnight.</summary>
 		public static string DateTimeToISO8601Str(TDateTime D)
@@ -139,7 +139,8 @@ namespace CYVEVIADateUnit
 
 		/// <summary>Reads a date typed as yyyymmdd, yymmdd, or in parts (year first, or day first when the year has
 		/// four digits at the end) separated by - . / or blanks; else in the system's date format. The date is
-		/// cleared when the text is no date.</summary>
+		/// cleared when the text is no date. A blank text is taken (true) as no date, as the date edits' handler
+		/// (TReDateFormatHandler: only a text that cannot be read throws) and the key-ratio page's dates read it.</summary>
 		public bool GetDate(TCyveviaDate Date, string S, string Mask = "", bool DayFirst = false)
 		{
 			S = (S ?? "").Trim();
@@ -161,7 +162,7 @@ namespace CYVEVIADateUnit
 			else if (S != "" && DateTime.TryParse(S, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime T)) { y = T.Year; m = T.Month; d = T.Day; }
 			Date.SetDate((ushort)y, (ushort)m, (ushort)d);
 			if (!Date.IsValidDate()) Date.SetDate(0, 0, 0);
-			return Date.IsValidDate();
+			return Date.IsValidDate() || S == "";
 		}
 
 		static int Century(int y) => y + (y < 50 ? 2000 : 1900);

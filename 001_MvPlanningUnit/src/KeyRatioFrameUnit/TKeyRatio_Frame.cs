@@ -405,7 +405,8 @@ namespace KeyRatioFrameUnit {
             LDataCarrier.Dpi = Borland.Vcl.Units.Forms.Screen.PixelsPerInch;
             // The previous carrier is freed before the new one is assigned, because the graph
             // frame does not release it on replacement. Destroy frees the last one the same way.
-            this.GraphFrame.DataCarrier.Free();
+            // The first graph has none yet: Delphi's Free does nothing on nil.
+            this.GraphFrame.DataCarrier?.Free();
             LDataCarrier.TitlePosition = GraphUtilityTypesUnit.TTitlePos.tp_auto;
             this.GraphFrame.DataCarrier = LDataCarrier;
         }
