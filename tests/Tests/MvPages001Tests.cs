@@ -54,13 +54,24 @@ namespace Tests
             foreach (var c in all)
             {
                 var address = c.GetType().GetProperty("Address", typeof(string));
-                if (address == null || !(c is MvViewUnit.IMvControl || c is TBaseMvLabel)) continue;
+                if (address == null || !(c is MvViewUnit.IMvControl || c is TBaseMvLabel) || !Shown(c, root, columns.ContainsKey(c))) continue;
                 var view = (MvViewUnit.TView)Field(c, "FView");
                 string name = TComponentHelper.get_Name(c), a = columns.TryGetValue(c, out var col) ? col : (string)address.GetValue(c);
                 TMd md = view == null || string.IsNullOrEmpty(a) ? null : view.GetModel(view.ConcatAddress(a));
                 if (columns.ContainsKey(c)) md = md is TColMd ? (TMd)Field(md, "FDefaultValue") : null;
                 if (md == null || !Shows(c, md)) yield return name + " '" + a + "' -> " + (md?.GetType().Name ?? "none");
             }
+        }
+
+        /// <summary>Whether the page shows the control for this document: it (a grid's column control: its grid) and each control it
+        /// sits in, up to the page, is visible and enabled, and none is a tab sheet other than its page control's active one. A page
+        /// that serves several documents (the company description) shows each document on its own sheet and hides or disables the
+        /// parts a document's model lacks; the controls there are bound to the other documents' elements.</summary>
+        static bool Shown(Component c, Component root, bool column)
+        {
+            for (var ctl = c as TControl; ctl != null && ctl != root; ctl = ctl.Parent)
+                if ((ctl != c || !column) && (!ctl.Visible || !ctl.Enabled) || ctl is TTabSheet sheet && sheet.PageControl != null && sheet.PageControl.ActivePage != sheet) return false;
+            return true;
         }
 
         static IEnumerable<Component> Owned(Component root)
@@ -102,6 +113,15 @@ namespace Tests
         public static IEnumerable<object[]> Pages => new[]
         {
             nameof(MvFundamentalDataUnit.TMvFundamentalDataModel),
+            nameof(MvCompanyDescriptionUnit.TSummaryCompanyDescriptionModel),
+            nameof(MvCompanyDescriptionUnit.TBusinessDescriptionModel),
+            nameof(MvCompanyDescriptionUnit.TOwnerManagementDescriptionModel),
+            nameof(MvCompanyDescriptionUnit.TPlainCompanyDescriptionModel),
+            nameof(MvCompanyDescriptionUnit.TBookkeepingPrinciplesCompanyDescriptionModel),
+            nameof(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel),
+            nameof(MvCompanyDescriptionUnit.TMvKeyRatioModel),
+            nameof(MvKeyRatioSummaryReviewUnit.TMvKeyRatioSummaryReviewModel),
+            nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel),
         }.Select(m => new object[] { m });
 
         [Theory]

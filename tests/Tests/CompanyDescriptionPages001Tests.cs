@@ -1,0 +1,99 @@
+using System.Reflection;
+using AuditMvViewUnit;
+using Borland.Vcl;
+using KeyRatioFrameUnit;
+using MvCompanyDescriptionUnit;
+using MvCompanyDescriptionViewUnit;
+using MvEndlessControlUnit;
+using MvModelUnit;
+using MvUtilsUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's company description pages (one frame for the description documents, a sheet each) and the key-ratio page,
+    /// used as a user uses them on a new file: typed entries reach the document's model and its printout, and show again on the
+    /// reopened page.</summary>
+    [Collection("Licence")]
+    public class CompanyDescriptionPages001Tests
+    {
+        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
+        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
+        static void EditCell(TMvEndless grid, int col, int row)
+        {
+            TRect r = grid.CellRect(col, row);
+            for (int click = 0; click < 2; click++)
+                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
+        }
+
+        /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
+        static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
+
+        [Fact]
+        public void EntriesOnTheDescriptionAndKeyRatioPagesReachTheModelThePrintoutAndTheReopenedPage()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TInregularityAndErrorsCompanyDescriptionModel));
+            var page = (TMvCompanyDescriptionFrame)view.Gui;
+            Assert.Same(page.ErrorPanel_TabSheet, page.PageControl.ActivePage); // the document's own sheet
+            MvPages001Tests.Type(page.ConclusionMemo, "Inga tecken på oegentligheter");
+            page.MvCheckBox8.Toggle(); // to the planning memo
+            EditCell(page.FinancialReportErrorsMvEndless, 1, 1);
+            MvPages001Tests.Type(page.ReasonFREMvMemo, "Bonus på årets resultat");
+            var md = (TMd)Audit001.Item(s, nameof(TInregularityAndErrorsCompanyDescriptionModel)).FormDataNeeded();
+            Assert.Equal("Inga tecken på oegentligheter", ((TStrMd)md.FindModel("conclusion-memo")).Value);
+            Assert.True(((TBoolMd)md.FindModel("add-to-pm-conclusion")).Value);
+            Assert.Equal("Bonus på årets resultat", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("financial-report-errors"), "reason", 1));
+            string printed = Print(view);
+            Assert.Contains("(Inga tecken på oegentligheter)", printed);
+            Assert.Contains("(Bonus på årets resultat)", printed);
+            MvPages001Tests.Close(view);
+            page = (TMvCompanyDescriptionFrame)MvPages001Tests.Open(s, nameof(TInregularityAndErrorsCompanyDescriptionModel)).Gui;
+            Assert.Equal("Inga tecken på oegentligheter", page.ConclusionMemo.Text);
+            Assert.True(page.MvCheckBox8.Checked);
+
+            // the information system's applications: an edit in a grid row (printed when the auditor's memo has a text)
+            view = MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel));
+            page = (TMvCompanyDescriptionFrame)view.Gui;
+            MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom med ekonomichefen");
+            EditCell(page.ApplicationMvEndless, 0, 1);
+            MvPages001Tests.Type(page.ApplicationStrMvEdit, "Fortnox");
+            md = (TMd)Audit001.Item(s, nameof(TInformationSystemCompanyDescriptionModel)).FormDataNeeded();
+            Assert.Equal("Fortnox", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("applications"), "application", 1));
+            Assert.Contains("(Fortnox)", Print(view));
+            MvPages001Tests.Close(view);
+            page = (TMvCompanyDescriptionFrame)MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel)).Gui;
+            EditCell(page.ApplicationMvEndless, 0, 1);
+            Assert.Equal("Fortnox", page.ApplicationStrMvEdit.Text);
+
+            // the key ratios: a number in the grid's first row
+            view = MvPages001Tests.Open(s, nameof(TMvKeyRatioModel));
+            var ratios = (TKeyRatio_Frame)Field(view.Gui, "KeyRatioPanelFrame");
+            EditCell(ratios.KeyRatioMvEndless, 1, 1);
+            MvPages001Tests.Type(ratios.KeyRatioYear1FloatMvEdit, "37");
+            md = (TMd)Audit001.Item(s, nameof(TMvKeyRatioModel)).FormDataNeeded();
+            Assert.Equal(37.0, ((TFloatMd)((TColMd)((TMd)md.FindModel("year-data")).FindModel("year1"))[0]).Value);
+            Assert.Contains("(37", Print(view));
+            MvPages001Tests.Close(view);
+            ratios = (TKeyRatio_Frame)Field(MvPages001Tests.Open(s, nameof(TMvKeyRatioModel)).Gui, "KeyRatioPanelFrame");
+            EditCell(ratios.KeyRatioMvEndless, 1, 1);
+            Assert.Equal("37", ratios.KeyRatioYear1FloatMvEdit.Text);
+
+            // the error summary's note and the risk evaluation's filter
+            view = MvPages001Tests.Open(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel));
+            MvPages001Tests.Type(((MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame)view.Gui).MvMemo1, "Inga fel över gränsen");
+            Assert.Contains("(Inga fel över gränsen)", Print(view));
+            MvPages001Tests.Close(view);
+            Assert.Equal("Inga fel över gränsen", ((MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame)MvPages001Tests.Open(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel)).Gui).MvMemo1.Text);
+            view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel));
+            ((MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit.TEvaluationOfMaterialityAndRiskFrame)view.Gui).HideRowsWithoutBalanceMvCheckBox.Toggle();
+            md = (TMd)Audit001.Item(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel)).FormDataNeeded();
+            Assert.True(((TBoolMd)md.FindModel("hide-posts-without-balance")).Value);
+            MvPages001Tests.Close(view);
+            Assert.True(((MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit.TEvaluationOfMaterialityAndRiskFrame)MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel)).Gui).HideRowsWithoutBalanceMvCheckBox.Checked);
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+    }
+}
