@@ -202,7 +202,6 @@ namespace Borland.Vcl
   public class TCustomGrid : TCustomControl
   {
     // the current cell starts at the first cell past the fixed ones (1, 1), as VCL's constructor sets it
-    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1;
     int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1, FFixedRows = 1, FFixedCols = 1;
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
     public TCustomGrid(Component AOwner) : base(AOwner) { Selection = new TGridRect(1, 1, 1, 1); }
