@@ -6,8 +6,13 @@ using MvModelUnit;
 
 namespace MvEndlessControlUnit
 {
-  /// <summary>The endless grid's in-place editor (CreateEditor).</summary>
-  public class TMvInplaceEdit : TInplaceEdit { public TMvInplaceEdit(System.ComponentModel.Component AOwner) : base(AOwner) { } }
+  /// <summary>The endless grid's in-place editor (CreateEditor). Shown on a cell, it shows the cell's column control there
+  /// instead, bound to the cell and focused (ActivateFlyweight, which the grid's MouseDown prepares the click for).</summary>
+  public class TMvInplaceEdit : TInplaceEdit
+  {
+    public TMvInplaceEdit(System.ComponentModel.Component AOwner) : base(AOwner) { }
+    protected internal override void UpdateContents() { var Grid = (TMvEndless)TComponentHelper.get_Owner(this); Grid.ActivateFlyweight(Grid.Col, Grid.Row, true); }
+  }
   public partial class TMvEndless
   {
     internal MvViewUnit.TView FView;

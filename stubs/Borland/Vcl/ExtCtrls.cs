@@ -72,6 +72,8 @@ namespace Borland.Vcl
     public int Count { get { return FList.Count; } }
     public TControlItem get_Items(int Index) { return FList[Index]; }
     public TControlItem this[int Index] { get { return FList[Index]; } }
+    /// <summary>A new item, as the .dfm reader adds one for each of the layout's placed controls (its Control, Column and Row follow).</summary>
+    public TControlItem Add() { var i = new TControlItem { Index = FList.Count }; FList.Add(i); return i; }
     /// <summary>Places the control in the next free cell (row by row) when Column/Row are -1.</summary>
     public TControlItem AddControl(TControl AControl, int AColumn = -1, int ARow = -1)
     {
@@ -191,10 +193,15 @@ namespace Borland.Vcl
   /// <summary>A grid: sizes, widths and the current cell; moving Row/Col runs OnSelectCell like VCL.</summary>
   public class TCustomGrid : TCustomControl
   {
-    int FRowCount = 5, FColCount = 5, FRow, FCol;
+    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1, FFixedRows = 1, FFixedCols = 1;
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
-    public TCustomGrid(Component AOwner) : base(AOwner) { }
-    public int DefaultColWidth = 64, DefaultRowHeight = 24, FixedRows = 1, FixedCols = 1, GridLineWidth = 1, TopRow = 1, LeftCol = 1;
+    public TCustomGrid(Component AOwner) : base(AOwner) { Selection = new TGridRect(1, 1, 1, 1); }
+    public int DefaultColWidth = 64, DefaultRowHeight = 24, GridLineWidth = 1, TopRow = 1, LeftCol = 1;
+    /// <summary>As VCL's SetFixedRows/SetFixedCols (Initialize): the top left and the current cell move to the first cell
+    /// that is not fixed, e.g. row 1 of a grid with one fixed row, column 0 of one without fixed columns.</summary>
+    public int FixedRows { get { return FFixedRows; } set { if (FFixedRows != value) { FFixedRows = value; Initialize(); } } }
+    public int FixedCols { get { return FFixedCols; } set { if (FFixedCols != value) { FFixedCols = value; Initialize(); } } }
+    void Initialize() { LeftCol = FCol = FFixedCols; TopRow = FRow = FFixedRows; Selection = new TGridRect(FCol, FRow, FCol, FRow); }
     public TGridOptions Options = TGridOptions.goFixedVertLine | TGridOptions.goFixedHorzLine | TGridOptions.goVertLine | TGridOptions.goHorzLine | TGridOptions.goRangeSelect;
     public TColor FixedColor = TColor.clBtnFace; public bool DefaultDrawing = true, EditorMode;
     public TScrollStyle ScrollBars = TScrollStyle.ssBoth; public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
@@ -236,7 +243,18 @@ namespace Borland.Vcl
     protected internal virtual void ColWidthsChanged() { }
     public void FocusCell(int ACol, int ARow, bool MoveAnchor) { Col = ACol; Row = ARow; }
     public void HideEditor() { EditorMode = false; }
-    public void ShowEditor() { EditorMode = true; }
+    TInplaceEdit FInplaceEdit;
+    /// <summary>As VCL's ShowEditor (UpdateEdit): where the cell can be edited, the grid's editor (made once by CreateEditor)
+    /// takes the current cell.</summary>
+    public void ShowEditor() { EditorMode = true; if (!CanEditShow()) return; if (FInplaceEdit == null) FInplaceEdit = CreateEditor(); FInplaceEdit.UpdateContents(); }
+    /// <summary>As VCL's: a click on a cell past the fixed ones makes it the current cell (OnSelectCell may refuse it); with
+    /// goEditing, a click on the current cell shows the editor.</summary>
+    protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
+    {
+      int c = 0, r = 0; MouseToCell(X, Y, ref c, ref r);
+      if (c >= FFixedCols && r >= FFixedRows) { if ((Options & TGridOptions.goEditing) != 0 && c == FCol && r == FRow) ShowEditor(); else MoveTo(c, r); }
+      base.MouseDown(Button, Shift, X, Y);
+    }
     public TRect BoxRect(int ALeft, int ATop, int ARight, int ABottom) { TRect a = CellRect(ALeft, ATop), b = CellRect(ARight, ABottom); return new TRect(a.Left, a.Top, b.Right, b.Bottom); }
     protected internal void CalcDrawInfo(ref TGridDrawInfo DrawInfo) { DrawInfo.Horz.FixedCellCount = FixedCols; DrawInfo.Vert.FixedCellCount = FixedRows; DrawInfo.Horz.GridCellCount = FColCount; DrawInfo.Vert.GridCellCount = FRowCount; DrawInfo.Horz.GridBoundary = Width; DrawInfo.Vert.GridBoundary = Height; DrawInfo.Horz.EffectiveLineWidth = DrawInfo.Vert.EffectiveLineWidth = GridLineWidth; }
     protected internal virtual void RowHeightsChanged() { }
@@ -247,7 +265,7 @@ namespace Borland.Vcl
   public struct TGridAxisDrawInfo { public int EffectiveLineWidth, FixedBoundary, GridBoundary, GridExtent, LastFullVisibleCell, FullVisBoundary, FixedCellCount, FirstGridCell, GridCellCount; }
   public struct TGridDrawInfo { public TGridAxisDrawInfo Horz, Vert; }
   /// <summary>The grid's cell editor.</summary>
-  public class TInplaceEdit : TCustomMaskEdit { public TInplaceEdit(Component AOwner) : base(AOwner) { } }
+  public class TInplaceEdit : TCustomMaskEdit { public TInplaceEdit(Component AOwner) : base(AOwner) { } protected internal virtual void UpdateContents() { } }
 
   public class TCustomDrawGrid : TCustomGrid { public TCustomDrawGrid(Component AOwner) : base(AOwner) { } }
   public class TDrawGrid : TCustomDrawGrid { public TDrawGrid(Component AOwner) : base(AOwner) { } }
