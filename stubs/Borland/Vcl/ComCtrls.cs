@@ -38,6 +38,8 @@ namespace Borland.Vcl
   public delegate void TTVExpandingEvent(object Sender, TTreeNode Node, ref bool AllowExpansion);
   public delegate void TTVEditedEvent(object Sender, TTreeNode Node, ref string S);
   public delegate void TTVCompareEvent(object Sender, TTreeNode Node1, TTreeNode Node2, int Data, ref int Compare);
+  /// <summary>VCL's OnCreateNodeClass: the handler names the node class the tree view makes its nodes of.</summary>
+  public delegate void TTVCreateNodeClassEvent(TCustomTreeView Sender, ref TTreeNode.MetaTTreeNode NodeClass);
   public delegate void TLVChangeEvent(object Sender, TListItem Item, TItemChange Change);
   public delegate void TLVSelectItemEvent(object Sender, TListItem Item, bool Selected);
   public delegate void TLVColumnClickEvent(object Sender, TListColumn Column);
@@ -234,7 +236,14 @@ namespace Borland.Vcl
     public TTVExpandingEvent OnCollapsing { get; set; }
     public TTVEditedEvent OnEdited { get; set; }
     public TTVCompareEvent OnCompare { get; set; }
-    protected internal virtual TTreeNode CreateNode() { return new TTreeNode(FItems); }
+    public TTVCreateNodeClassEvent OnCreateNodeClass { get; set; }
+    /// <summary>As VCL's CreateNode: a node of the class OnCreateNodeClass names (TTreeNode by default).</summary>
+    protected internal virtual TTreeNode CreateNode()
+    {
+      var nodeClass = new TTreeNode.MetaTTreeNode();
+      if (OnCreateNodeClass != null) OnCreateNodeClass(this, ref nodeClass);
+      return (TTreeNode)Activator.CreateInstance(nodeClass.InstanceType, FItems);
+    }
     internal void NodeInserted(TTreeNode n) { if (OnAddition != null) OnAddition(this, n); }
     internal void NodeDeleted(TTreeNode n)
     {
