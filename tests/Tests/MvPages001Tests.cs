@@ -102,6 +102,7 @@ namespace Tests
         public static IEnumerable<object[]> Pages => new[]
         {
             nameof(MvFundamentalDataUnit.TMvFundamentalDataModel),
+            nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel),
         }.Select(m => new object[] { m });
 
         [Theory]

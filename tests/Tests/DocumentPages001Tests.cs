@@ -1,0 +1,235 @@
+using System.Linq;
+using System.Reflection;
+using AuditMvViewUnit;
+using AuditReportSveDocumentUnit;
+using AuditReportSveFrameUnit;
+using Borland.Vcl;
+using GenericCheckListDocumentUnit;
+using GenericCheckListFrameUnit;
+using MvAssignmentEntryUnit;
+using MvAssignmentEntryViewUnit;
+using MvEndlessControlUnit;
+using MvRoutineDescriptionUnit;
+using MvRoutineDescriptionViewUnit;
+using MvSummaryReviewUnit;
+using MvSummaryReviewViewUnit;
+using MvModelUnit;
+using MvUtilsUnit;
+using MvWorkPaperUnit;
+using MvWorkPaperViewUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's document pages whose layout lived in their lost .dfm (issue 46: the audit report, the assignment entry,
+    /// the work papers, the routine descriptions, the generic checklists, the summary review), used as a user uses them on a
+    /// new file: typed entries reach the document's model and its printout, and show again on the reopened page. (Their
+    /// number fields are computed: the account and error sums, the budget's template rows.)</summary>
+    [Collection("Licence")]
+    public class DocumentPages001Tests
+    {
+        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
+        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
+        static void EditCell(TMvEndless grid, int col, int row)
+        {
+            TRect r = grid.CellRect(col, row);
+            for (int click = 0; click < 2; click++)
+                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
+        }
+
+        /// <summary>The user picks an item of the combo box's list (its selection changes, as a choice in the list does) and leaves it.</summary>
+        static void Choose(TCustomComboBox combo, string item)
+        {
+            combo.DoEnter();
+            combo.ItemIndex = combo.Items.IndexOf(item);
+            combo.Change();
+            combo.Select();
+            combo.DoExit();
+        }
+
+        /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
+        static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        static TMd Form(AuditStorageUnit.TAuditStorageUnit s, string model) => (TMd)Audit001.Item(s, model).FormDataNeeded();
+
+        [Fact]
+        public void EntriesOnTheDocumentPagesReachTheModelThePrintoutAndTheReopenedPage()
+        {
+            var s = Audit001.NewAppFile();
+
+            // the audit report's settings: a foundation's regulations (a combo, an edit, a memo, a check box, a signer in the grid)
+            var view = MvPages001Tests.Open(s, nameof(TMvAuditReportSveModel));
+            var report = (TAuditReportSveFrame)view.Gui;
+            Choose(report.CompanyTypeStrMvComboBox, "Stiftelse - Upprättar årsredovisning");
+            MvPages001Tests.Type(report.SignPlaceStrMvEdit, "Kvarnbo");
+            MvPages001Tests.Type(report.RegulationTextMvMemo, "Stiftelsens medel ska användas till forskning");
+            report.RegulationsMvCheckBox.Toggle();
+            EditCell(report.SignerListMvEndless, 0, 1);
+            MvPages001Tests.Type(report.FistNameStrMvEdit, "Greta");
+            EditCell(report.SignerListMvEndless, 1, 1);
+            MvPages001Tests.Type(report.LastNameStrMvEdit, "Garbo");
+            var md = Form(s, nameof(TMvAuditReportSveModel));
+            Assert.Equal("Stiftelse - Upprättar årsredovisning", ((TMvAuditReportSveModel)md).CompanyType);
+            Assert.Equal("Kvarnbo", ((TStrMd)md.FindModel("sign-place")).Value);
+            Assert.Equal("Stiftelsens medel ska användas till forskning", ((TStrMd)md.FindModel("regulation-text")).Value);
+            Assert.True(((TBoolMd)md.FindModel("regulations")).Value);
+            Assert.Equal("Garbo", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("signer-list"), "last-name", 1));
+            string printed = Print(view);
+            foreach (var text in new[] { "Stiftelse - Upprättar årsredovisning", "Kvarnbo", "Stiftelsens medel ska användas till forskning", "Greta", "Garbo" })
+                Assert.Contains("(" + text + ")", printed);
+            Assert.Matches(@"\(X\) Tj T\*\s*\(Föreskrifter i stiftelseförordnandet\)", printed); // the box's mark before its label
+            MvPages001Tests.Close(view);
+            report = (TAuditReportSveFrame)MvPages001Tests.Open(s, nameof(TMvAuditReportSveModel)).Gui;
+            Assert.Equal("Stiftelse - Upprättar årsredovisning", report.CompanyTypeStrMvComboBox.Text);
+            Assert.Equal("Kvarnbo", report.SignPlaceStrMvEdit.Text);
+            Assert.Equal("Stiftelsens medel ska användas till forskning", report.RegulationTextMvMemo.Text);
+            Assert.True(report.RegulationsMvCheckBox.Checked);
+            EditCell(report.SignerListMvEndless, 1, 1);
+            Assert.Equal("Garbo", report.LastNameStrMvEdit.Text);
+
+            // the assignment entry: a staff member in the grid (initials made from the names), a service checked in its
+            // grid, the elected period's dates, the services' memo
+            view = MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel));
+            var entry = (TMvAssignmentEntryFrame)view.Gui;
+            EditCell(entry.AssignmentStaff_MvEndless, 0, 1);
+            MvPages001Tests.Type(entry.AssignStaff_FirstName_StrMvEdit, "Greta");
+            EditCell(entry.AssignmentStaff_MvEndless, 1, 1);
+            MvPages001Tests.Type(entry.AssignStaff_Surname_StrMvEdit, "Garbo");
+            EditCell(entry.OtherServices_MvEndless, 1, 1);
+            entry.OtherServicesChkBox_MvCheckBox.Toggle(); // the first service, Bokslut
+            string start = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2024, 5, 1)), end = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2027, 4, 30)); // in the machine's date format
+            MvPages001Tests.Type(entry.ElectedStartDateMvEdit, start);
+            MvPages001Tests.Type(entry.ElectedEndDateMvEdit, end);
+            MvPages001Tests.Type(entry.OtherAnnotationsText_MvMemo, "Bokslutet upprättas av byrån");
+            md = Form(s, nameof(TMvAssignmentEntryModel));
+            var staff = (TGridMd)md.FindModel("assignmentstaff-model-endless");
+            Assert.Equal(new[] { "Greta", "Garbo", "GG" }, new[] { "first-name-edit", "surname-edit", "initials-edit" }.Select(c => TMvUtil.GetGridCellStrValue(staff, c, 1)));
+            Assert.True(TMvUtil.GetGridCellBoolValue((TGridMd)md.FindModel("other-services-endless"), "chkbox", 1));
+            Assert.Equal(new System.DateTime(2024, 5, 1), (System.DateTime)((TDateMd)md.FindModel("elected-start-date")).Value);
+            Assert.Equal("Bokslutet upprättas av byrån", ((TStrMd)md.FindModel("other-services-annotationstext-memo")).Value);
+            printed = Print(view);
+            foreach (var text in new[] { "Greta", "Garbo", "GG", "Bokslut", "Bokslutet upprättas av byrån" })
+                Assert.Contains("(" + text + ")", printed);
+            Assert.Contains("(" + start + " - " + end + ")", printed);
+            MvPages001Tests.Close(view);
+            entry = (TMvAssignmentEntryFrame)MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel)).Gui;
+            Assert.Equal(start, entry.ElectedStartDateMvEdit.Text);
+            Assert.Equal("Bokslutet upprättas av byrån", entry.OtherAnnotationsText_MvMemo.Text);
+            EditCell(entry.AssignmentStaff_MvEndless, 1, 1);
+            Assert.Equal("Garbo", entry.AssignStaff_Surname_StrMvEdit.Text);
+            EditCell(entry.OtherServices_MvEndless, 1, 1);
+            Assert.True(entry.OtherServicesChkBox_MvCheckBox.Checked);
+
+            // a work paper's summary and its "to the letter" box
+            view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
+            var paper = (TMvWorkPaperFrame)view.Gui;
+            MvPages001Tests.Type(paper.SummaryText_MvMemo, "Varulagret inventerades den 31 december");
+            paper.AddToLetterSummaryMvCheckBox.Toggle();
+            md = Form(s, nameof(TMvWorkPaperModel));
+            Assert.Equal("Varulagret inventerades den 31 december", ((TStrMd)md.FindModel("summarytext-memo")).Value);
+            Assert.True(((TBoolMd)md.FindModel("add-to-letter-summary")).Value);
+            Assert.Contains("(Varulagret inventerades den 31 december)", Print(view));
+            MvPages001Tests.Close(view);
+            paper = (TMvWorkPaperFrame)MvPages001Tests.Open(s, nameof(TMvWorkPaperModel)).Gui;
+            Assert.Equal("Varulagret inventerades den 31 december", paper.SummaryText_MvMemo.Text);
+            Assert.True(paper.AddToLetterSummaryMvCheckBox.Checked);
+
+            // a routine description: its description, the details box, an application filled in its grid
+            view = MvPages001Tests.Open(s, nameof(TMvRoutineDescription_Model));
+            var routine = (TMvRoutineDescriptionFrame)view.Gui;
+            MvPages001Tests.Type(routine.DescriptionTextMvMemo, "Fakturor attesteras av inköpschefen");
+            routine.ShowDetailsMvCheckBox.Toggle();
+            bool details = routine.ShowDetailsMvCheckBox.Checked;
+            EditCell(routine.FillInApplicationMvEndless, 0, 1);
+            MvPages001Tests.Type(routine.ApplicationStrMvEdit, "Fortnox");
+            md = Form(s, nameof(TMvRoutineDescription_Model));
+            Assert.Equal("Fakturor attesteras av inköpschefen", ((TStrMd)md.FindModel("descriptiontext-memo")).Value);
+            Assert.Equal(details, ((TBoolMd)md.FindModel("show-details")).Value);
+            Assert.Equal("Fortnox", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("applications-fillin"), "application-memo", 1));
+            Assert.Contains("(Fakturor attesteras av inköpschefen)", Print(view));
+            MvPages001Tests.Close(view);
+            routine = (TMvRoutineDescriptionFrame)MvPages001Tests.Open(s, nameof(TMvRoutineDescription_Model)).Gui;
+            Assert.Equal("Fakturor attesteras av inköpschefen", routine.DescriptionTextMvMemo.Text);
+            Assert.Equal(details, routine.ShowDetailsMvCheckBox.Checked);
+            EditCell(routine.FillInApplicationMvEndless, 0, 1);
+            Assert.Equal("Fortnox", routine.ApplicationStrMvEdit.Text);
+
+            // a generic checklist: a question added with the page's own button, answered yes with a note; the conclusion
+            view = MvPages001Tests.Open(s, nameof(TGenericCheckListModel));
+            var list = (TGenericCheckListFrame)Field(view.Gui, "CheckListFrame");
+            list.NewLineLastButton.Click();
+            EditCell(list.ChecklistMvEndless, 0, 1);
+            MvPages001Tests.Type(list.Caption_MvMemo, "Finns det en kassaflödesanalys?");
+            EditCell(list.ChecklistMvEndless, 2, 1);
+            list.YesMvCheckBox.Toggle();
+            EditCell(list.ChecklistMvEndless, 5, 1);
+            MvPages001Tests.Type(list.Note_MvMemo, "Bifogas");
+            MvPages001Tests.Type(list.ConclusionMvMemo, "Inga anmärkningar");
+            md = Form(s, nameof(TGenericCheckListModel));
+            var checklist = (TGridMd)md.FindModel("checklist");
+            Assert.Equal(new[] { "Finns det en kassaflödesanalys?", "yes", "Bifogas" }, new[] { "caption", "answer", "col-note" }.Select(c => TMvUtil.GetGridCellStrValue(checklist, c, 1)));
+            Assert.Equal("Inga anmärkningar", ((TStrMd)md.FindModel("conclusion")).Value);
+            printed = Print(view);
+            foreach (var text in new[] { "Finns det en kassaflödesanalys?", "Bifogas", "Inga anmärkningar" })
+                Assert.Contains("(" + text + ")", printed);
+            MvPages001Tests.Close(view);
+            list = (TGenericCheckListFrame)Field(MvPages001Tests.Open(s, nameof(TGenericCheckListModel)).Gui, "CheckListFrame");
+            Assert.Equal("Inga anmärkningar", list.ConclusionMvMemo.Text);
+            EditCell(list.ChecklistMvEndless, 2, 1);
+            Assert.True(list.YesMvCheckBox.Checked);
+
+            // the summary review: its summary, and to the planning memo
+            view = MvPages001Tests.Open(s, nameof(TMvSummaryReviewOneModel));
+            var review = (TMvSummaryReviewFrame)view.Gui;
+            MvPages001Tests.Type(review.SummaryMvMemo, "Revisionen är genomförd enligt planen");
+            review.Print_Description_to_PM_MvCheckBox.Toggle();
+            md = Form(s, nameof(TMvSummaryReviewOneModel));
+            Assert.Equal("Revisionen är genomförd enligt planen", ((TStrMd)md.FindModel("summary-memo")).Value);
+            Assert.True(((TBoolMd)md.FindModel("add-to-pm-summary")).Value);
+            Assert.Contains("(Revisionen är genomförd enligt planen)", Print(view));
+            MvPages001Tests.Close(view);
+            review = (TMvSummaryReviewFrame)MvPages001Tests.Open(s, nameof(TMvSummaryReviewOneModel)).Gui;
+            Assert.Equal("Revisionen är genomförd enligt planen", review.SummaryMvMemo.Text);
+            Assert.True(review.Print_Description_to_PM_MvCheckBox.Checked);
+        }
+
+        /// <summary>The pages whose code or model leaves some Mv controls without a model on a new file: every other control of the
+        /// page (and of the frames inside it) reaches a model of its kind. The work paper's and the checklists' top panel help memo
+        /// (their models hold no help text: no EstablishBasicMd help, the installation's checklists have none); the assignment
+        /// entry's five budget time and tariff columns (bound by the code to a staff member's column; none yet) and its Danish
+        /// MNE column (deleted on a Swedish file; no element names it); the routine description's second post-sum grid (no code
+        /// connects it); the summary review's panel of the other document kind (the head's conclusion, the review's summary).</summary>
+        [Theory]
+        [InlineData(nameof(TMvWorkPaperModel), "HelpTextMvMemo")]
+        [InlineData(nameof(TGenericCheckListModel), "HelpTextMvMemo")]
+        [InlineData(nameof(TMvAssignmentEntryModel), "Time1FloatMvEdit", "Time2FloatMvEdit", "Time3FloatMvEdit", "Time4FloatMvEdit", "Time5FloatMvEdit",
+            "Tariff1FloatMvEdit", "Tariff2FloatMvEdit", "Tariff3FloatMvEdit", "Tariff4FloatMvEdit", "Tariff5FloatMvEdit", "AssignStaff_MNENo_StrMvEdit")]
+        [InlineData(nameof(TMvRoutineDescription_Model), "PostSumMvEndlessGML")]
+        [InlineData(nameof(TMvSummaryReviewOneModel), "MvMemo1", "MvCheckBox1", "MvCheckBox2", "MvCheckBox3")]
+        [InlineData(nameof(TMvSummaryReviewHeadModel), "SignificantMvMemo", "SummationMvMemo", "Print_Description_to_PM_MvCheckBox", "AddToLetterMvCheckBox",
+            "AffirmationMvMemo", "ChangesMvMemo", "MinutesMvMemo", "UpdateMvMemo", "NoteMvMemo", "SummaryMvMemo", "ConclusionMvMemo", "conclusionOfRiskMvMemo",
+            "AddToModifiedMvCheckBox", "MvCheckBox4", "MvCheckBox5", "MvCheckBox6")]
+        public void PageBindsEachMvControlItsDocumentHasAModelFor(string model, params string[] withoutModel)
+        {
+            var s = Audit001.NewAppFile();
+            var unbound = MvPages001Tests.Unbound(MvPages001Tests.Open(s, model).Gui).Select(u => u.Substring(0, u.IndexOf(' ')));
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(withoutModel), new System.Collections.Generic.HashSet<string>(unbound));
+        }
+
+        /// <summary>The assignment entry's multi-user sheet lists the documents of the file's planning, examination and conclusion
+        /// stages as topics to hand out (its tree view makes topic nodes, as its OnCreateNodeClass names them).</summary>
+        [Fact]
+        public void AssignmentEntryListsTheStagesDocumentsAsTopics()
+        {
+            var s = Audit001.NewAppFile();
+            var entry = (TMvAssignmentEntryFrame)MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel)).Gui;
+            var topics = Enumerable.Range(0, entry.MultiUserFrame.Topics.Count).Select(i => entry.MultiUserFrame.Topics[i]).ToList();
+            Assert.NotEmpty(topics);
+            var meeting = Audit001.Item(s, nameof(MvPlanningUnit.TMvPreparationMeetingModel)); // a planning document
+            Assert.Contains(topics, t => t.TopicName == meeting.Caption && t.TopicGuid == meeting.Id && t.Parent is ReMultiUserUnit.TTopicTreeNode);
+        }
+    }
+}
