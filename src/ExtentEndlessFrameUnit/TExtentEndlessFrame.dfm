@@ -1,6 +1,7 @@
 object ExtentEndlessFrame: TExtentEndlessFrame
   object Extent_MvEndless: TMvEndless
     Address = 'extent-endless'
+    FixedCols = 0
     ColumData = (
       'ver 3'
       ''
@@ -13,6 +14,8 @@ object ExtentEndlessFrame: TExtentEndlessFrame
       ''
       40
       2
+      20
+      0
       False
       'ExtentEndlessFrame.ExtentChkBox_MvCheckBox'
       False)

@@ -137,6 +137,7 @@ namespace Tests
             nameof(MvCompanyDescriptionUnit.TMvKeyRatioModel),
             nameof(MvKeyRatioSummaryReviewUnit.TMvKeyRatioSummaryReviewModel),
             nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel),
+            nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel),
         }.Select(m => new object[] { m });
 
         [Theory]

@@ -72,6 +72,8 @@ namespace Borland.Vcl
     public int Count { get { return FList.Count; } }
     public TControlItem get_Items(int Index) { return FList[Index]; }
     public TControlItem this[int Index] { get { return FList[Index]; } }
+    /// <summary>A new item, as the .dfm reader adds one for each of the layout's placed controls (its Control, Column and Row follow).</summary>
+    public TControlItem Add() { var i = new TControlItem { Index = FList.Count }; FList.Add(i); return i; }
     /// <summary>Places the control in the next free cell (row by row) when Column/Row are -1.</summary>
     public TControlItem AddControl(TControl AControl, int AColumn = -1, int ARow = -1)
     {
