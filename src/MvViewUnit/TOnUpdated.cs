@@ -1,10 +1,11 @@
-// 015 MvViewUnit: the view's OnUpdated event type (missing from the first commit; written from TView.Changed).
+// 015 MvViewUnit: the view's OnUpdated event type (missing from the first commit; written from TView.Changed, which passes
+// itself, and from its handlers, which take the view: TAptaForm.View1Updated, TMvErrorNotationForm.ErrorNotationModelViewUpdated).
 using Borland.Vcl;
 using MvModelUnit;
 
 namespace MvViewUnit
 {
-  public delegate void TOnUpdated(object Sender, IObserverMessage Msg);
+  public delegate void TOnUpdated(TView View, IObserverMessage Msg);
 }
 
 namespace MvViewUnit

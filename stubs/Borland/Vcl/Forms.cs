@@ -60,9 +60,10 @@ namespace Borland.Vcl
         foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
         {
           var ft = f.FieldType;
-          // non-VCL components the .dfm holds too (model managers and the like: a Component with an owner constructor)
+          // non-VCL components the .dfm holds too (model managers and the like: a Component with an owner constructor), named
+          // as the field, as the .dfm names them (a view's ModelManager = ModelManager)
           if (!typeof(TComponent).IsAssignableFrom(ft) && typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && f.GetValue(this) == null && ft.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo owned)
-          { f.SetValue(this, owned.Invoke(new object[] { this })); continue; }
+          { var o = (Component)owned.Invoke(new object[] { this }); TComponentHelper.ChangeName(o, f.Name); f.SetValue(this, o); continue; }
           if (!typeof(TComponent).IsAssignableFrom(ft) || ft.IsAbstract || typeof(TCustomForm).IsAssignableFrom(ft) || f.GetValue(this) != null) continue;
           var ctor = ft.GetConstructor(new[] { typeof(Component) });
           if (ctor == null) continue;
@@ -154,6 +155,8 @@ namespace Borland.Vcl
       PropertyInfo p = null; FieldInfo f = null; const BindingFlags own = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
       for (var ty = c.GetType(); ty != null && p == null && f == null; ty = ty.BaseType) { p = ty.GetProperty(name, own); f = p == null ? ty.GetField(name, own) : null; }
       var t = p != null ? p.PropertyType : f?.FieldType;
+      // an event the class declares as a .NET event (a view's OnUpdated) names the form's handler too
+      if (t == null && c.GetType().GetEvent(name) is EventInfo e) { e.AddEventHandler(c, Delegate.CreateDelegate(e.EventHandlerType, this, v)); return; }
       if (t == null) return;
       object val = v.StartsWith("'") ? v.Substring(1, v.Length - 2).Replace("''", "'")
         : typeof(Delegate).IsAssignableFrom(t) ? Delegate.CreateDelegate(t, this, v)
