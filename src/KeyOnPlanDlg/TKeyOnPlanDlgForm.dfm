@@ -1,4 +1,10 @@
 object KeyOnPlanDlgForm: TKeyOnPlanDlgForm
+  object CloseButton: TButton
+    ModalResult = mrOk
+  end
+  object EscButton: TButton
+    ModalResult = mrCancel
+  end
   object Comparative_StrMvComboBox1: TStrMvComboBox
     Address = 'comparative-edit1'
   end
@@ -157,6 +163,8 @@ object KeyOnPlanDlgForm: TKeyOnPlanDlgForm
   end
   object PercentFloatMvEdit2: TFloatMvEdit
     Address = 'percent-float-edit2'
+    OnExit = PercentFloatMvEditExit
+    OnKeyDown = PercentFloatMvEditKeyDown
   end
   object Transferred_Calc_FloatMvEdit2: TFloatMvEdit
     Address = 'classification-error-onkey-calc'
@@ -169,6 +177,8 @@ object KeyOnPlanDlgForm: TKeyOnPlanDlgForm
   end
   object PercentFloatMvEdit3: TFloatMvEdit
     Address = 'percent-float-edit3'
+    OnExit = PercentFloatMvEditExit
+    OnKeyDown = PercentFloatMvEditKeyDown
   end
   object Transferred_Calc_FloatMvEdit3: TFloatMvEdit
     Address = 'distribution-amount-single-post-onkey-calc'
@@ -178,5 +188,14 @@ object KeyOnPlanDlgForm: TKeyOnPlanDlgForm
   end
   object totalResultError_MvCheckBox3: TMvCheckBox
     Address = 'use-distribution-amount-single-post-onkey-checkbox'
+  end
+  object totalResultErro_MvLabel: TMvLabel
+    Address = 'transfer-amount-float-edit'
+  end
+  object totalResultErro_MvLabel2: TMvLabel
+    Address = 'transfer-amount-float-edit'
+  end
+  object totalResultErro_MvLabel3: TMvLabel
+    Address = 'transfer-amount-float-edit'
   end
 end
