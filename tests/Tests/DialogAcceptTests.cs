@@ -54,6 +54,13 @@ namespace Tests
             ("GetStaffForSigningFormUnit.TSigningStaffForm", "OkButton", TModalResult.mrOk), // 001 audit report: signing staff
             ("MideTec.TTellanexISAForm", "OkButton", TModalResult.mrOk), // 001 materiality: ISA calculation
             ("DalriBex.TZalviNorCompanySearchForm", "ChooseButton", TModalResult.mrOk), // 018 TZalviNorManager.QueryCompany
+            ("ZalteVan.TAptaForm", "OkButton", TModalResult.mrOk), // 001 materiality: APTA calculation
+            ("KeyOnPlanDlg.TKeyOnPlanDlgForm", "CloseButton", TModalResult.mrOk), // 001 materiality: key-on-plan (not SE)
+            ("KeyOnPlanDlg2.TKeyOnPlanDlgForm2", "CloseButton", TModalResult.mrOk), // 001 materiality: limit percent
+            ("EditProcessFormUnit.TEditProcessesForm", "OkButton", TModalResult.mrOk), // 041 row attribute: processes
+            ("EditWorkPagesFormUnit.TEditWorkPagesForm", "OkButton", TModalResult.mrOk), // 041 row attribute: work pages
+            ("SelectKeyRatioFormUnit.TSelectKeyRatioForm", "OkButton", TModalResult.mrOk), // 048 row attribute: key-ratio term
+            ("OptionalCaptionsFormUnit.TOptionalCaptionsForm", "OkButton", TModalResult.mrOk), // 069 sum row: additional captions
         }.Select(d => new object[] { d.Form, d.Button, (int)d.Result });
 
         [Theory]

@@ -68,6 +68,9 @@ namespace Tests
       Assert.Equal("4010", KeyRatioNorUnit.TKeyRatioNorUtils.GetAccountsConnectedToTerm("R1.1", vrm).CommaText);
     }
 
+    /// <summary>The row's key-ratio button (the attribute's ButtonClicked) opens the select form, its fields bound by its .dfm
+    /// (src/SelectKeyRatioFormUnit): the user chooses the term in the default-term box and presses OK, or chooses another and
+    /// presses Cancel.</summary>
     [Fact]
     public void SelectFormSetsTheRowsTermOnlyOnOk()
     {
@@ -75,10 +78,22 @@ namespace Tests
       var attr = (TKeyRatioRowAttribute)sales.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId).GetInstance();
       try
       {
-        TCustomForm.ShowModalHook = f => { ((MvModelUnit.TStrMd)((SelectKeyRatioFormUnit.TSelectKeyRatioForm)f).ModelManager.GetModelWithAddress("/base/default")).Value = "Nettoomsättning"; f.ModalResult = TModalResult.mrOk; };
-        Assert.True(SelectKeyRatioFormUnit.TSelectKeyRatioForm.Execute(attr));
+        TCustomForm.ShowModalHook = f =>
+        {
+          var form = (SelectKeyRatioFormUnit.TSelectKeyRatioForm)f;
+          Assert.Empty(MvPages001Tests.Unbound(form));
+          MvPages001Tests.Type(form.DefaultTermStrMvComboBox, "Nettoomsättning");
+          form.OkButton.Click();
+        };
+        attr.ButtonClicked(sales);
         Assert.Equal("R1", attr.GetTerm());
-        TCustomForm.ShowModalHook = f => ((MvModelUnit.TStrMd)((SelectKeyRatioFormUnit.TSelectKeyRatioForm)f).ModelManager.GetModelWithAddress("/base/default")).Value = "Kostnader";
+        TCustomForm.ShowModalHook = f =>
+        {
+          var form = (SelectKeyRatioFormUnit.TSelectKeyRatioForm)f;
+          Assert.Equal("Nettoomsättning", form.DefaultTermStrMvComboBox.Text); // the row's term is shown
+          MvPages001Tests.Type(form.DefaultTermStrMvComboBox, "Kostnader");
+          form.CancelButton.Click();
+        };
         Assert.False(SelectKeyRatioFormUnit.TSelectKeyRatioForm.Execute(attr));
         Assert.Equal("R1", attr.GetTerm());
       }

@@ -1,0 +1,104 @@
+using System.Linq;
+using Borland.Vcl;
+using MvModelUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The dialogs on a file's accounts and financial years, their Mv controls bound by their .dfm texts
+    /// (src/UpdateFinancialYearFormUnit, src/ConvertAccountsFormUnit, src/JournalEntriesAddressSettingsFormUnit): each opened
+    /// as the program opens it shows the file's data.</summary>
+    [Collection("Licence")]
+    public class AccountDialogsTests
+    {
+        /// <summary>The company data page's financial-year button: the dialog lists the file's year; the user adds the year
+        /// before it with the dialog's add button and saves; the file has both years.</summary>
+        [Fact]
+        public void FinancialYearsDialog_FromTheCompanyDataPage_ListsTheYearsAndAddsTheOneBefore()
+        {
+            var s = Audit001.NewAppFile();
+            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            int years = s.FinancialYears.Count;
+            var view = MvPages001Tests.Open(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel));
+            var page = (MvFundamentalDataViewUnit.TMvFundamentalDataFrame)view.Gui;
+            bool shown = false;
+            TCustomForm.ShowModalHook = f =>
+            {
+                var dlg = (UpdateFinancialYearFormUnit.TUpdateFinancialYearForm)f;
+                shown = true;
+                Assert.Empty(MvPages001Tests.Unbound(dlg));
+                Assert.Equal(years, ((TGridMd)dlg.ModelManager.GetModelWithAddress("/base/grid")).RowCount());
+                dlg.AddButton.Click();
+                dlg.SaveButton.Click();
+            };
+            try { page.ModifyFinancialYearButton.Click(); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.True(shown);
+            Assert.Equal(years + 1, s.FinancialYears.Count);
+            Assert.Equal(new Borland.Delphi.TDateTime(2022, 12, 31), s.FinancialYears[years].EndDate);
+            MvPages001Tests.Close(view);
+        }
+
+        /// <summary>The account conversion's dialog (TConvertAccountsForm.Execute, as TConvertAccountManager.Execute calls it; the
+        /// program's own conversion, TReConvertAccounts.Convert, stops before it: its conversion table convert-from-bas96.xml is
+        /// not shipped) on the file's accounts with no new account found, as the manager lists them: the dialog lists each
+        /// account with its name; converting is refused while an account has no valid new number (message 2534); the user
+        /// cancels and confirms it.</summary>
+        [Fact]
+        public void ConvertAccountsDialog_ListsTheFilesAccounts()
+        {
+            var s = Audit001.NewFile();
+            var am = s.AccountsManager;
+            var accounts = new ConvertAccountListUnit.TConvertAccountList();
+            foreach (var (id, name) in new[] { ("1930", "Bank"), ("3010", "Forsaljning") }) // the file's accounts, as an import leaves them
+            {
+                var a = am.NewAccount(); a.AccountId = id; a.AccountName = name; am.AddOrModifyAccount(a);
+                accounts.Add(new ConvertAccountListUnit.TConvertAccount(a, null, ""));
+            }
+            accounts.InitializeItems(true, null);
+            var answers = new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.No };
+            CYVEVIAMessagesUnit.TMEPMessages.SetInterface(answers);
+            bool shown = false;
+            TCustomForm.ShowModalHook = f =>
+            {
+                var dlg = (ConvertAccountsFormUnit.TConvertAccountsForm)f;
+                shown = true;
+                Assert.Empty(MvPages001Tests.Unbound(dlg));
+                var grid = (TGridMd)dlg.ModelManager.GetModelWithAddress("/base/grid");
+                Assert.Equal(new[] { "1930 Bank", "3010 Forsaljning" }, Enumerable.Range(0, grid.RowCount()).Select(r => ((TStrMd)grid.GetCell(0, r)).Value + " " + ((TStrMd)grid.GetCell(1, r)).Value));
+                dlg.ConvertButton.Click();
+                Assert.Equal(TModalResult.mrNone, dlg.ModalResult);
+                dlg.CancelButton.Click();
+            };
+            try { Assert.False(ConvertAccountsFormUnit.TConvertAccountsForm.Execute(accounts, am, null)); }
+            finally { TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+            Assert.True(shown);
+            Assert.Contains(2534, answers.Codes);
+        }
+
+        /// <summary>The journal entries report's settings (no caller in the build: its wrapper Execute) on a file's accounts: the
+        /// dialog lists the file's accounting object types and opens with the year's dates; the user presses OK and the settings
+        /// take them.</summary>
+        [Fact]
+        public void JournalEntriesSettingsDialog_ShowsTheYearAndKeepsItOnOk()
+        {
+            var s = Audit001.NewFile();
+            CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
+            var am = s.AccountsManager;
+            am.AddOrModifyFinancialYear(am.NewFinancialYear(new System.DateTime(2023, 1, 1), new System.DateTime(2023, 12, 31)));
+            var type = am.NewAccountingObjectType(); type.ObjectTypeId = "1"; type.ObjectTypeName = "Kostnadsställe"; am.AddOrModifyAccountingObjectType(type);
+            var settings = new JournalEntriesDataProviderItemUnit.TJournalEntriesDataProviderItem.TSettings(am);
+            TCustomForm.ShowModalHook = f =>
+            {
+                var dlg = (JournalEntriesAddressSettingsFormUnit.TJournalEntriesAddressSettingsForm)f;
+                Assert.Empty(MvPages001Tests.Unbound(dlg));
+                var grid = (TGridMd)dlg.ModelManager.Model; // the file's accounting object type, not chosen, left aligned
+                Assert.Equal(new[] { "Kostnadsställe", "Kostnadsställe", dlg.ColumnAlignmentStrMvComboBox.Items[0] }, new[] { 1, 2, 4 }.Select(c => ((TStrMd)grid.GetCell(c, 0)).Value));
+                dlg.OkButton.Click();
+            };
+            try { Assert.True(JournalEntriesAddressSettingsFormUnit.TJournalEntriesAddressSettingsForm.Execute(am, 100, settings, 0)); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(new Borland.Delphi.TDateTime(2023, 12, 31), settings.JournalEntryDateUpTo);
+        }
+    }
+}
