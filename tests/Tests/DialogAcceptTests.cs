@@ -116,6 +116,13 @@ namespace Tests
             ("ChooseOrAddAccountForm2Unit.TChooseOrAddAccountForm2", "AddAccountButton", TModalResult.mrYes), // 029 ShowDlg: add the account (any result but Cancel, Retry, Ok)
             ("SelectAccountsFormUnit.TSelectAccountsForm", "OkButton", TModalResult.mrOk), // 029 Execute (no caller in the build): the accounts chosen
             ("SelectAccountsFormUnit.TSelectAccountsForm", "ResetButton", TModalResult.mrYes), // 029 Execute: no accounts
+            ("ZalteVan.TAptaForm", "OkButton", TModalResult.mrOk), // 001 materiality: APTA calculation
+            ("KeyOnPlanDlg.TKeyOnPlanDlgForm", "CloseButton", TModalResult.mrOk), // 001 materiality: key-on-plan (not SE)
+            ("KeyOnPlanDlg2.TKeyOnPlanDlgForm2", "CloseButton", TModalResult.mrOk), // 001 materiality: limit percent
+            ("EditProcessFormUnit.TEditProcessesForm", "OkButton", TModalResult.mrOk), // 041 row attribute: processes
+            ("EditWorkPagesFormUnit.TEditWorkPagesForm", "OkButton", TModalResult.mrOk), // 041 row attribute: work pages
+            ("SelectKeyRatioFormUnit.TSelectKeyRatioForm", "OkButton", TModalResult.mrOk), // 048 row attribute: key-ratio term
+            ("OptionalCaptionsFormUnit.TOptionalCaptionsForm", "OkButton", TModalResult.mrOk), // 069 sum row: additional captions
         }.Select(d => new object[] { d.Form, d.Button, (int)d.Result });
 
         [Theory]
