@@ -12,8 +12,6 @@ object ExtentEndlessFrame: TExtentEndlessFrame
       True
       'ver 3'
       ''
-      40
-      2
       20
       0
       False
