@@ -235,7 +235,8 @@ namespace Borland.Vcl
     }
     public TGridCoord MouseCoord(int X, int Y) { int c = 0, r = 0; MouseToCell(X, Y, ref c, ref r); return new TGridCoord { X = c, Y = r }; }
     protected internal virtual void ColWidthsChanged() { }
-    public void FocusCell(int ACol, int ARow, bool MoveAnchor) { Col = ACol; Row = ARow; }
+    /// <summary>A click on a cell (VCL's MouseDown): it asks SelectCell even for the current cell, as VCL's MoveCurrent does.</summary>
+    public void FocusCell(int ACol, int ARow, bool MoveAnchor) { if (SelectCell(ACol, ARow)) { FCol = ACol; FRow = ARow; Selection = new TGridRect(ACol, ARow, ACol, ARow); } }
     public void HideEditor() { EditorMode = false; }
     public void ShowEditor() { EditorMode = true; }
     public TRect BoxRect(int ALeft, int ATop, int ARight, int ABottom) { TRect a = CellRect(ALeft, ATop), b = CellRect(ARight, ABottom); return new TRect(a.Left, a.Top, b.Right, b.Bottom); }
