@@ -107,6 +107,15 @@ namespace CustomVisualRows {
         return Result;
     }
 
+    /// <summary>
+    /// A caption set (a row frame's save) goes where GetCaption reads it: to the data row in the manager's current language.
+    /// </summary>
+    internal protected override void SetCaption([In]string Value) {
+        if (FDataRow != null)
+            FDataRow[RowManager.Language] = Value;
+        else base.SetCaption(Value);
+    }
+
     internal protected override string GetDataRowId() {
     	string Result;
         Result = FDataRow.ID;

@@ -12,7 +12,8 @@ namespace CustomVisualRows
         internal Borland.Vcl.TObjectList FRoundRows;
         internal TCustomVisualDataRow FYearNetProfitLossRow;
         internal Borland.Vcl.TObjectList FColumnsInfo;
-        internal string FLanguage;
+        // Starts empty as a Delphi string does, never nil: a manager whose rows have no languages keeps their captions under "".
+        internal string FLanguage = "";
         internal Borland.Vcl.TRoundToRange FDecimals;
         internal AccountRowManagerTypes.TValueScale FValueScale;
         internal bool FChangeSign;
