@@ -1,5 +1,12 @@
 object PrintTreeFrame: TPrintTreeFrame
+  object SettingStrMvEdit: TStrMvEdit
+    Address = 'grid/setting'
+  end
+  object MvComponentView: TView
+    ModelManager = MvComponentsModelManager
+  end
   object MvEndless: TMvEndless
+    Address = 'grid'
     ColumData = (
       'ver 3'
       ''
@@ -29,5 +36,11 @@ object PrintTreeFrame: TPrintTreeFrame
       False
       'PrintTreeFrame.SettingStrMvEdit'
       True)
+  end
+  object NumberSpinMvEdit: TSpinMvEdit
+    Address = 'grid/spin'
+  end
+  object TextStrMvEdit: TStrMvEdit
+    Address = 'grid/text'
   end
 end

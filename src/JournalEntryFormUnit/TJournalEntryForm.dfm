@@ -1,0 +1,5 @@
+object JournalEntryForm: TJournalEntryForm
+  object MainFrameViewer: TJournalEntryFormMainFrameViewer
+    Header = Frame2Viewer
+  end
+end
