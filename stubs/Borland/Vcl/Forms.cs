@@ -64,10 +64,6 @@ namespace Borland.Vcl
           // as the field, as the .dfm names them (a view's ModelManager = ModelManager)
           if (!typeof(TComponent).IsAssignableFrom(ft) && typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && f.GetValue(this) == null && ft.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo owned)
           { var o = (Component)owned.Invoke(new object[] { this }); TComponentHelper.ChangeName(o, f.Name); f.SetValue(this, o); continue; }
-          // non-VCL components the .dfm holds too (model managers and the like: a Component with an owner constructor), named as
-          // the field, so the .dfm's objects and component properties find them (a view's ModelManager = ModelManager)
-          if (!typeof(TComponent).IsAssignableFrom(ft) && typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && f.GetValue(this) == null && ft.GetConstructor(new[] { typeof(Component) }) is ConstructorInfo owned)
-          { var nc = (Component)owned.Invoke(new object[] { this }); TComponentHelper.ChangeName(nc, f.Name); f.SetValue(this, nc); continue; }
           if (!typeof(TComponent).IsAssignableFrom(ft) || ft.IsAbstract || typeof(TCustomForm).IsAssignableFrom(ft) || f.GetValue(this) != null) continue;
           var ctor = ft.GetConstructor(new[] { typeof(Component) });
           if (ctor == null) continue;
