@@ -726,7 +726,7 @@ public enum TAMGlobalNotify : byte {
     amgnStartObserving = 0,
     amgnStopObserving = 1,
     amgnDestroying = 2,
-    amGmUndo = 3, // the undo notification 069's account list reacts to
+    amGmUndo = amgnStartObserving, // 069's account list: observers started again after changes they were not told of
     agn_DatabaseOpened = amgnStartObserving, agn_DatabaseClosed = amgnStopObserving, // 029's account list names them so
 }
 

@@ -604,8 +604,8 @@ namespace MainAccountListUnit
 
         internal void AccountsManagerNotify(TAMGlobalNotify Command, IAccountsManager aAccountsManager)
         {
-            // After an undo, all rows are rebuilt, because single events are not sent for each
-            // change that was reverted.
+            // When the accounts manager starts its observers again after changes it did not tell
+            // them of one by one (an import, the file read back), all rows are rebuilt.
             if (Command == TAMGlobalNotify.amGmUndo)
                 FMainAccountList.UpdateAllAccounts();
         }
