@@ -156,7 +156,7 @@ namespace CustomVisualRows
         vrmcRowDblClicked,
         vrmcGetCurrentRow,
         vrmcUpdateMetadataColumns,
-        rmi_RowChangedByUser = vrmcRowChanged, // 001 (TAuditStorageUnit)
+        rmi_RowChangedByUser = vrmcUpdateAll, // 001 (TAuditStorageUnit): a change of rows is made inside an update, whose end sends vrmcUpdateAll (the notices held during it are dropped)
         DoAddRow = vrmcRowAndChildrenChanged, DoDeleteRow = vrmcRowDeleted, DoEnd = vrmcUpdateAll, DoAddPeriod = vrmcReinitialized, DoDeletePeriod = vrmcUpdateMetadataColumns, // 001 (TPostAccountList)
     }
     [Serializable]

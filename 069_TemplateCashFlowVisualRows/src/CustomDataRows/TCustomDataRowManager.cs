@@ -32,6 +32,10 @@ namespace CustomDataRows
 			// back to nil.
 			if (!Disposed_)
 			{
+				// The visual managers go first (rmcDestroying frees them), so none of them is told of
+				// the rows' freeing below; from here on only rmcDestroying reaches the observers.
+				FState |= AccountRowManagerTypes.TDataRowManagerStates.drmsDestroying;
+				DoNotify(TRowManagerCommand.rmcDestroying, this);
 				CustomDataRows.Units.CustomDataRows.AllRowManagers.Remove(this);
 				// The rows are deleted before the attribute and metadata lists they refer to are
 				// freed.
