@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Reflection;
+using AccountVisualRows;
+using Borland.Delphi;
+using KeyRatioRowAttributeUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001 with 069's row layouts: the file's accounts on its income-statement and balance-sheet rows (TAuditStorageUnit's
+    /// account row model manager and its two key-ratio visual row managers).</summary>
+    [Collection("Licence")]
+    public class RowLayout001Tests
+    {
+        /// <summary>A section layout (.arm) of the kind the template guide offers: one income-statement row on the accounts
+        /// 3000-3999, one balance-sheet row on 1000-1999.</summary>
+        static string Layout()
+        {
+            string file = Audit001.Temp("Kvarnbo.arm");
+            var arm = new TemplateFileUnit.TTemplateFile(file, TemplateFileBaseUnit.TTemplateFileMode.tfmWrite);
+            arm.Metadata.Name = "Kvarnbo";
+            foreach (var (part, caption, accounts) in new[] { ("IncomeStatement.xml", "Nettoomsättning", "3000-3999"), ("BalanceSheet.xml", "Kassa och bank", "1000-1999") })
+            {
+                var rm = new AccountRows.TDataRowManager(null, null) { DefaultSettingsXml = "<default-visual-settings/>" };
+                rm.Languages.Add("sv");
+                var row = new AccountRows.TDataRow(rm); rm.Root.AddChild(row); row["sv"] = caption; rm.AddAccounts(accounts, row);
+                var data = new Borland.Vcl.TMemoryStream();
+                rm.SaveAsTemplate(data);
+                arm.AddDataStream(part, data);
+            }
+            arm.WriteMetadata();
+            arm.Dispose();
+            return file;
+        }
+
+        /// <summary>The key-ratio manager the manager's key-ratio setting works with (null without the setting).</summary>
+        static object KeyRatioManagerOf(TVisualRowManager m)
+        {
+            var setting = TKeyRatioRowAttributeSetting.GetInstance(m, false);
+            return setting == null ? null : typeof(TKeyRatioRowAttributeSetting).GetField("FManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(setting);
+        }
+
+        /// <summary>A new user's file: the bookkeeping imported (SIE: 1930 Bank 6000, 3010 sales -5000 for 2023), then the section
+        /// layout chosen (what the template guide's OK does with the chosen .arm: UpdateRowManagerTemplate), which changes the
+        /// rows: the imported accounts sit on them with their values, and both key-ratio managers have the key-ratio setting
+        /// again with the file's key-ratio manager (reading the layout's settings dropped it). File > New then closes the file
+        /// without an exception: freeing its rows re-initialises nothing on a file that is going.</summary>
+        [Fact]
+        public void FileWithRowLayoutsKeepsItsKeyRatioSettingAndClosesOnNew()
+        {
+            var s = Audit001.NewAppFile();
+            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
+            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Kvarnbo AB"))); }
+            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            s.UpdateRowManagerTemplate(Layout(), false);
+
+            Assert.True(s.IncomeStatementVisualRowManager.GetAccountRow("3010").Visible);
+            Assert.True(s.IncomeStatementVisualRowManager.GetAccountRow("3010").Values.HasValues());
+            Assert.True(s.BalanceSheetVisualRowManager.GetAccountRow("1930").Visible);
+            Assert.Equal((Currency)6000m, s.BalanceSheetVisualRowManager.GetAccountRow("1930").Values[0]);
+            Assert.Same(s.KeyRatioManager, KeyRatioManagerOf(s.IncomeStatementVisualRowManager));
+            Assert.Same(s.KeyRatioManager, KeyRatioManagerOf(s.BalanceSheetVisualRowManager));
+            Assert.Null(KeyRatioManagerOf(s.UserIncomeStatementVisualRowManager)); // the "default" managers get no key-ratio setting
+
+            Assert.True(Audit001.App.NewAppDocument());
+            Assert.NotSame(s, Audit001.App.ActiveStorageUnit);
+        }
+
+        /// <summary>A data row manager that is freed tells its visual row managers first (rmcDestroying): they go before its rows,
+        /// so their observers hear that they are going and nothing of the rows' freeing.</summary>
+        [Fact]
+        public void FreedRowManagerTakesItsVisualManagersFirst()
+        {
+            AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+            var rm = new AccountRows.TDataRowManager(new MainAccountListUnit.TMainAccountList(AccountRowManagerJobTests.Book(), 1), null);
+            var sales = new AccountRows.TDataRow(rm); rm.Root.AddChild(sales); rm.AddAccounts("3000-3999", sales);
+            var vrm = new TVisualRowManager(rm, new AccountRowManagerSummation.TIncomeStatementSummation());
+            Assert.True(vrm.GetAccountRow("3010").Visible);
+            var heard = new List<CustomVisualRows.TVisualRowManagerCommand>();
+            vrm.AddObserver((c, d) => heard.Add(c));
+            rm.Free();
+            Assert.True(vrm.Destroying);
+            Assert.Equal(new[] { CustomVisualRows.TVisualRowManagerCommand.vrmcDestroying }, heard.ToArray());
+        }
+    }
+}
