@@ -138,7 +138,32 @@ namespace Tests
             nameof(MvKeyRatioSummaryReviewUnit.TMvKeyRatioSummaryReviewModel),
             nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel),
             nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel),
+            nameof(MvDiagram_AnalysisUnit.TMvDiagram_AnalysisHead_Model),
         }.Select(m => new object[] { m });
+
+        static IEnumerable<MvNavigationTreeUnit.TMvFormItemMd> FormItems(TMd md) => Enumerable.Range(0, md.ModelCount()).Select(md.GetModel)
+            .SelectMany(m => (m is MvNavigationTreeUnit.TMvFormItemMd f ? new[] { f } : new MvNavigationTreeUnit.TMvFormItemMd[0]).Concat(FormItems(m)));
+
+        /// <summary>Every page of a new Swedish file's tree opens as the user opens it (a document of each page's form data class:
+        /// its page made and shown), and closes (each document's form data is made in Navigation001Tests).</summary>
+        [Fact]
+        public void EveryPageOfANewFilesTreeOpens()
+        {
+            var s = Audit001.NewAppFile();
+            var failed = new List<string>();
+            foreach (var item in FormItems(s.GetTreeModel(true)).GroupBy(i => i.AuditFormMdStr).Select(g => g.First()).ToList())
+                try
+                {
+                    item.Execute();
+                    var m = Host001.Form.Model;
+                    var view = m.GetModelManagerInterface().CreateView(null, m, Host001.Form.ShownOptions, null);
+                    view.SetModel(m, Host001.Form.ShownOptions);
+                    view.ViewOpen();
+                    Close((TAuditMvView)view);
+                }
+                catch (System.Exception e) { failed.Add(item.AuditFormMdStr + " " + item.Caption + ": " + e.GetType().Name + " " + e.Message); }
+            Assert.Empty(failed);
+        }
 
         [Theory]
         [MemberData(nameof(Pages))]
