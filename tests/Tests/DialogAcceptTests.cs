@@ -101,6 +101,7 @@ namespace Tests
             ("ChooseRowZoneFormUnit.TChooseRowZoneForm", "OkButton", TModalResult.mrOk), // 069 TVisualRowManager.ChooseRowZone
             ("EditRowExclusionsFormUnit.TEditRowExclusionsForm", "OkButton", TModalResult.mrOk), // 069 RowExclusionAttributeUnit.EditKindsExecute
             ("RowExclusionAttributeFormUnit.TRowExclusionAttributeForm", "OkButton", TModalResult.mrOk), // 069 TRowExclusionAttribute.ButtonClicked
+            ("SelectExclusionKindFormUnit.TSelectExclusionKindForm", "OkButton", TModalResult.mrOk), // 069 TOptionalCaptionsForm.AddButtonClick
             ("SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm", "YesButton", TModalResult.mrYes), // 069 TTemplateAccountRowManagerSettingsFrame.SelectRoundRowButtonClick
             ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "YesButton", TModalResult.mrYes), // 071 TSieReader2.5.LoadFromFile
             ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "NoButton", TModalResult.mrNo), // 071 TSieReader2.5.LoadFromFile

@@ -1,0 +1,5 @@
+object SelectExclusionKindForm: TSelectExclusionKindForm
+  object OkButton: TButton
+    ModalResult = mrOk
+  end
+end
