@@ -26,5 +26,15 @@ namespace AuditAppUnit.Units
         /// </summary>
         public static TAuditApp AuditApp;
         public static MainFormInterface.IMainForm NewMainForm;
+
+        /// <summary>
+        /// The unit's initialization: the Mv date edits read what the user types by the program's date rules
+        /// (TReDateFormatHandler), from the program's start. Registering writes 015's handler after 015's own
+        /// initialization has set its default (StrToDate in the machine's format).
+        /// </summary>
+        static AuditAppUnit()
+        {
+            global::MvModelViewControlsUnit.TDateMvEdit.RegisterDateFormatHandler(global::MvModelViewControlsUnit.TDateMvEdit.__na2ee01cc3914c06d04b813ca.__nb235c1e93c71e7796b98d39c, new TReDateFormatHandler());
+        }
     }
 }
