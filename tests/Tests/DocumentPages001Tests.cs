@@ -100,9 +100,9 @@ namespace Tests
             MvPages001Tests.Type(entry.AssignStaff_Surname_StrMvEdit, "Garbo");
             EditCell(entry.OtherServices_MvEndless, 1, 1);
             entry.OtherServicesChkBox_MvCheckBox.Toggle(); // the first service, Bokslut
-            string start = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2024, 5, 1)), end = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2027, 4, 30)); // in the machine's date format
-            MvPages001Tests.Type(entry.ElectedStartDateMvEdit, start);
-            MvPages001Tests.Type(entry.ElectedEndDateMvEdit, end);
+            string start = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2024, 5, 1)), end = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2027, 4, 30)); // shown in the machine's date format
+            MvPages001Tests.Type(entry.ElectedStartDateMvEdit, "2024-05-01"); // typed as the program's date rules read dates
+            MvPages001Tests.Type(entry.ElectedEndDateMvEdit, "2027-04-30");
             MvPages001Tests.Type(entry.OtherAnnotationsText_MvMemo, "Bokslutet upprättas av byrån");
             md = Form(s, nameof(TMvAssignmentEntryModel));
             var staff = (TGridMd)md.FindModel("assignmentstaff-model-endless");

@@ -45,6 +45,46 @@ namespace Tests
             Assert.Equal("Kvarnbo", page.Address_Town_StrMvEdit.Text);
         }
 
+        /// <summary>The user types a date into the company data page's date of registration (a TDateMvEdit) and leaves it: the
+        /// program's date handler (TReDateFormatHandler, which 001's AuditAppUnit registers at the start) reads it by the date
+        /// rules, so the file's date model holds that date, and the field shows it as the machine shows dates.</summary>
+        [Fact]
+        public void DateTyped_ReachesTheFilesDateModel()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel));
+            var page = (TMvFundamentalDataFrame)view.Gui;
+            MvPages001Tests.Type(page.DateMvEdit1, "2023-12-31");
+
+            var md = (MvModelUnit.TDateMd)s.ModelManager.GetModelWithAddress("/root/years[1]/fundamentaldata/fundamental data/" + page.DateMvEdit1.Address);
+            Assert.Equal(new System.DateTime(2023, 12, 31), md.Value.ToDateTime());
+            Assert.Equal(md.Value, TCompData.GetParentRegDate(s)); // as the program reads it
+            Assert.Equal(Borland.Vcl.Units.SysUtils.DateToStr(md.Value), page.DateMvEdit1.Text);
+            MvPages001Tests.Close(view);
+        }
+
+        /// <summary>A text that the date rules read as no date (a day the month lacks) is refused when the user leaves the
+        /// field: the edit reports it (the page sets no error handler), the model keeps its date and the field shows it again.
+        /// An emptied field is no date: the model's date is cleared.</summary>
+        [Fact]
+        public void NoDateTyped_IsRefused_AnEmptiedFieldClearsTheDate()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel));
+            var page = (TMvFundamentalDataFrame)view.Gui;
+            MvPages001Tests.Type(page.DateMvEdit1, "2023-12-31");
+            string shown = page.DateMvEdit1.Text;
+            var e = Assert.Throws<System.Exception>(() => MvPages001Tests.Type(page.DateMvEdit1, "2023-02-30"));
+            Assert.Equal(MvModelViewControlsUnit.Units.MvModelViewControlsUnit.ConvertTextToDateError, e.Message); // its resource string, hidden
+            Assert.Equal(new System.DateTime(2023, 12, 31), TCompData.GetParentRegDate(s).ToDateTime());
+            Assert.Equal(shown, page.DateMvEdit1.Text);
+
+            MvPages001Tests.Type(page.DateMvEdit1, " ");
+            Assert.Equal(0.0, TCompData.GetParentRegDate(s).Value);
+            Assert.Equal("", page.DateMvEdit1.Text);
+            MvPages001Tests.Close(view);
+        }
+
         /// <summary>One page class shows the eight independence documents; each document's model makes only the elements of the
         /// panels it shows (the top list, the note, the number boxes, the extent list, the print-to flags). On each document a
         /// control left unbound addresses an element that document does not make (never an element of another kind), and no
