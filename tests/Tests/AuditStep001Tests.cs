@@ -1,3 +1,4 @@
+using System.Linq;
 using Borland.Vcl;
 using MvAuditStepModelsUnit;
 using MvModelUnit;
@@ -53,6 +54,61 @@ namespace Tests
             AuditStepStructureBaseUnit.TAuditStepStructureHandler.AddLanguageDependentAuditStepStructure("nor", s);
             AuditStepStructureBaseUnit.TAuditStepStructureHandler.AddLanguageDependentAuditStepStructure("fin", s);
             Assert.Equal(0, TAuditStepHandler.FindAuditPostList(s).ModelCount());
+        }
+
+        /// <summary>By use: in the audit steps' view (073's AuditStepViewCommand on a new file, area 10) the user clicks the area's
+        /// first step, types a period into its ticked time (Bokslutsrevision, w2) and unticks it: the dialog asks what becomes of
+        /// the time's data, its first choice naming the other time. Cancel leaves the time and its period on the step; unticked
+        /// again, the first choice picked and OK pressed, the period moves to Mellanrevision (w1) and w2 is gone.</summary>
+        [Fact]
+        public void UntickingATimeThatHoldsDataAsksWhereItGoes_CancelKeepsIt_OkMovesItToTheOtherTime()
+        {
+            var s = Audit001.NewAppFile();
+            var m = (DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10");
+            Host001.Form.ShowView(m, null);
+            var view = m.GetModelManagerInterface().CreateView(null, m, null, null);
+            view.SetModel(m, null);
+            view.ViewOpen();
+            var v = (MvAuditStepViewUnit.TAuditStepFrame)view.GetInstance();
+            try
+            {
+                v.StepsListBox.ItemIndex = 1; // the area's first step (row 0 is its heading)
+                v.StepsListBox.Click();
+                var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
+                var step = Enumerable.Range(0, steps.ModelCount()).Select(i => (TStepMd)steps.GetModel(i)).First(t => t.Header == v.HeaderEdit.Text);
+                CountryPages001Tests.EnterCell(v.TimeOfControlMvEndless, 2, 2); // w2's period
+                MvPages001Tests.Type(v.PeriodStrMvEdit, "12");
+                System.Func<string, int> Where = id => { int i = -1; return step.FindWhenRef(id, ref i) ? i : -1; };
+                Assert.Equal("12", step[Where("w2")].PeriodNumber);
+
+                var offered = new System.Collections.Generic.List<string>();
+                System.Action<bool> Untick = ok =>
+                {
+                    TCustomForm.ShowModalHook = f =>
+                    {
+                        var d = (ToggleActiveWhenFormUnit.TToggleActiveWhenForm)f;
+                        offered.Add(d.OptionsRadioGroup.Items[0]);
+                        if (!ok) { d.CancelButton.Click(); return; }
+                        ((TRadioButton)TComponentHelper.get_Components(d.OptionsRadioGroup, 0)).Checked = true;
+                        d.OkButton.Click();
+                    };
+                    try
+                    {
+                        CountryPages001Tests.EnterCell(v.TimeOfControlMvEndless, 0, 2); // w2's tick: the user enters its box (it shows the step's time) and clicks it
+                        ((TWinControl)v.TimeOfControlMvCheckBox).DoEnter();
+                        v.TimeOfControlMvCheckBox.Toggle();
+                    }
+                    finally { TCustomForm.ShowModalHook = null; }
+                };
+                Untick(false);
+                Assert.Equal("12", step[Where("w2")].PeriodNumber);
+                Assert.Equal(-1, Where("w1"));
+                Untick(true);
+                Assert.Equal(new[] { "Flytta all information till Mellanrevision", "Flytta all information till Mellanrevision" }, offered);
+                Assert.Equal(-1, Where("w2"));
+                Assert.Equal("12", step[Where("w1")].PeriodNumber);
+            }
+            finally { v.Free(); }
         }
     }
 }

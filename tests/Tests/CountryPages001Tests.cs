@@ -100,7 +100,7 @@ namespace Tests
         }
 
         /// <summary>The grid's in-place editor entering a cell (VCL's editor shows the column's control over the cell, bound to it).</summary>
-        static void EnterCell(MvEndlessControlUnit.TMvEndless grid, int col, int row)
+        internal static void EnterCell(MvEndlessControlUnit.TMvEndless grid, int col, int row)
         {
             grid.FocusCell(col, row, true);
             typeof(MvEndlessControlUnit.TMvEndless).GetMethod("ActivateFlyweight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { col, row, true });
