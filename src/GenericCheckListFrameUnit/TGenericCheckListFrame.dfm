@@ -77,38 +77,42 @@ object GenericCheckListFrame: TGenericCheckListFrame
   object TemplateCaption_MvMemo: TMvMemo
     Address = 'checklist/template-caption'
   end
-  object NoteCaptionMvLabel: TMvLabel
-    Address = 'note-caption'
+  object Note_Panel: TPanel
+    object NoteCaptionMvLabel: TMvLabel
+      Address = 'note-caption'
+    end
+    object NoteMvMemo: TMvMemo
+      Address = 'note'
+    end
+    object AddToLetterNoteMvCheckBox: TMvCheckBox
+      Address = 'add-to-letter-note'
+    end
+    object AddToModifiedNoteMvCheckBox: TMvCheckBox
+      Address = 'add-to-modified-note'
+    end
+    object Print_DescriptionNote_to_PM_MvCheckBox: TMvCheckBox
+      Address = 'add-to-pm-note'
+    end
   end
-  object NoteMvMemo: TMvMemo
-    Address = 'note'
-  end
-  object ConclusionCaptionMvLabel: TMvLabel
-    Address = 'conclusion-caption'
-  end
-  object ConclusionMvMemo: TMvMemo
-    Address = 'conclusion'
-  end
-  object Print_Description_to_PM_MvCheckBox: TMvCheckBox
-    Address = 'add-to-pm-conclusion'
-  end
-  object AddToLetterMvCheckBox: TMvCheckBox
-    Address = 'add-to-letter-conclusion'
+  object Conclusion_Panel: TPanel
+    object ConclusionCaptionMvLabel: TMvLabel
+      Address = 'conclusion-caption'
+    end
+    object ConclusionMvMemo: TMvMemo
+      Address = 'conclusion'
+    end
+    object Print_Description_to_PM_MvCheckBox: TMvCheckBox
+      Address = 'add-to-pm-conclusion'
+    end
+    object AddToLetterMvCheckBox: TMvCheckBox
+      Address = 'add-to-letter-conclusion'
+    end
+    object AddToModifiedMvCheckBox: TMvCheckBox
+      Address = 'add-to-modified-conclusion'
+    end
   end
   object ChooseNewOldMvComboBox: TStrMvComboBox
     Address = 'typedropBox'
-  end
-  object AddToModifiedMvCheckBox: TMvCheckBox
-    Address = 'add-to-modified-conclusion'
-  end
-  object AddToLetterNoteMvCheckBox: TMvCheckBox
-    Address = 'add-to-letter-note'
-  end
-  object AddToModifiedNoteMvCheckBox: TMvCheckBox
-    Address = 'add-to-modified-note'
-  end
-  object Print_DescriptionNote_to_PM_MvCheckBox: TMvCheckBox
-    Address = 'add-to-pm-note'
   end
   object ShowSelectedQuestionsRadioButton: TRadioButton
     Checked = True

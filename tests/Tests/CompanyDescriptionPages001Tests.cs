@@ -1,6 +1,8 @@
+using System.Linq;
 using System.Reflection;
 using AuditMvViewUnit;
 using Borland.Vcl;
+using GenericCheckListFrameUnit;
 using KeyRatioFrameUnit;
 using MvCompanyDescriptionUnit;
 using MvCompanyDescriptionViewUnit;
@@ -92,6 +94,36 @@ namespace Tests
             Assert.True(((TBoolMd)md.FindModel("hide-posts-without-balance")).Value);
             MvPages001Tests.Close(view);
             Assert.True(((MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit.TEvaluationOfMaterialityAndRiskFrame)MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel)).Gui).HideRowsWithoutBalanceMvCheckBox.Checked);
+        }
+
+        /// <summary>The IT environment page's evaluation checklist (a generic checklist frame on the document's evaluation-checklist:
+        /// its list only, the frame hiding its note and conclusion panels for a checklist inside a document, whose model has
+        /// none): a question added with the list's own button, answered yes with a note in its row, reaches the file's model and
+        /// the printout, and shows on the reopened page.</summary>
+        [Fact]
+        public void ItEnvironmentEvaluationChecklistRowReachesTheModelThePrintoutAndTheReopenedPage()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TItEnvironmentCompanyDescriptionModel));
+            var list = (TGenericCheckListFrame)Field(view.Gui, "FEvaluationCheckList");
+            Assert.False(list.Note_Panel.Visible || list.Conclusion_Panel.Visible);
+            list.NewLineLastButton.Click();
+            EditCell(list.ChecklistMvEndless, 0, 1);
+            MvPages001Tests.Type(list.Caption_MvMemo, "Finns behörighetsrutiner?");
+            EditCell(list.ChecklistMvEndless, 2, 1);
+            list.YesMvCheckBox.Toggle();
+            EditCell(list.ChecklistMvEndless, 5, 1);
+            MvPages001Tests.Type(list.Note_MvMemo, "Kvartalsvis");
+            var md = (TMd)Audit001.Item(s, nameof(TItEnvironmentCompanyDescriptionModel)).FormDataNeeded();
+            var checklist = (TGridMd)((TMd)md.FindModel("evaluation-checklist")).FindModel("checklist");
+            Assert.Equal(new[] { "Finns behörighetsrutiner?", "yes", "Kvartalsvis" }, new[] { "caption", "answer", "col-note" }.Select(c => TMvUtil.GetGridCellStrValue(checklist, c, 1)));
+            string printed = Print(view);
+            Assert.Contains("(Finns behörighetsrutiner?)", printed);
+            Assert.Contains("(Kvartalsvis)", printed);
+            MvPages001Tests.Close(view);
+            list = (TGenericCheckListFrame)Field(MvPages001Tests.Open(s, nameof(TItEnvironmentCompanyDescriptionModel)).Gui, "FEvaluationCheckList");
+            EditCell(list.ChecklistMvEndless, 5, 1);
+            Assert.Equal("Kvartalsvis", list.Note_MvMemo.Text);
         }
 
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);

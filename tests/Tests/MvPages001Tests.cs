@@ -139,6 +139,7 @@ namespace Tests
             nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel),
             nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel),
             nameof(MvDiagram_AnalysisUnit.TMvDiagram_AnalysisHead_Model),
+            nameof(MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel),
         }.Select(m => new object[] { m });
 
         static IEnumerable<MvNavigationTreeUnit.TMvFormItemMd> FormItems(TMd md) => Enumerable.Range(0, md.ModelCount()).Select(md.GetModel)
