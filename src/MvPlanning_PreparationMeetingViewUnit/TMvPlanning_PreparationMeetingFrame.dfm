@@ -17,8 +17,10 @@ object MvPlanning_PreparationMeetingFrame: TMvPlanning_PreparationMeetingFrame
   object AddToLetter_Conclusion_MvCheckBox: TMvCheckBox
     Address = 'add-to-letter-description'
   end
-  object UseSignificantCheckListMvCheckBox: TMvCheckBox
-    Address = 'use-significant-checklist'
+  object Panel7: TPanel
+    object UseSignificantCheckListMvCheckBox: TMvCheckBox
+      Address = 'use-significant-checklist'
+    end
   end
   object AddToModified_Significant_MvCheckBox: TMvCheckBox
     Address = 'add-to-modified2'

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Borland.Vcl.Units;
+using GenericCheckListFrameUnit;
 using MvModelUnit;
+using MvPlanning_PreparationMeetingViewUnit;
 using MvPlanning_SummaryViewUnit;
 using MvPlanningUnit;
 using Xunit;
@@ -55,6 +58,34 @@ namespace Tests
                 Assert.True(again.Print_to_PM_Conclusion_MvCheckBox.Checked);
             }
             finally { Dialogs.MessageHook = null; }
+        }
+
+        /// <summary>The planning meeting page makes its significant-events checklist as it opens (its Init, after InitGui). On a new
+        /// file the switch is not offered (InitGui hides Panel7, where it sits) and the memo shows; a file whose meeting uses the
+        /// checklist (the flag an older version stored, which the printout reads) shows the checklist, bound, in the memo's place
+        /// (the switch's click handler sizing the panel to it: it threw while nothing made the checklist).</summary>
+        [Fact]
+        public void MeetingPageMakesItsChecklist_ShownWhereTheFileUsesIt()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TMvPreparationMeetingModel));
+            var page = (TMvPlanning_PreparationMeetingFrame)view.Gui;
+            var list = (TGenericCheckListFrame)typeof(TMvPlanning_PreparationMeetingFrame).GetField("FSignificantCheckList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.Same(page.Panel7, page.UseSignificantCheckListMvCheckBox.Parent);
+            Assert.False(page.Panel7.Visible);
+            Assert.False(list.Visible);
+            Assert.True(page.SignificantMvMemo.Visible);
+            MvPages001Tests.Close(view);
+
+            var md = (TMd)Audit001.Item(s, nameof(TMvPreparationMeetingModel)).FormDataNeeded();
+            ((TBoolMd)md.FindModel("use-significant-checklist")).Value = true;
+            page = (TMvPlanning_PreparationMeetingFrame)MvPages001Tests.Open(s, nameof(TMvPreparationMeetingModel)).Gui;
+            list = (TGenericCheckListFrame)typeof(TMvPlanning_PreparationMeetingFrame).GetField("FSignificantCheckList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.True(page.UseSignificantCheckListMvCheckBox.Checked);
+            Assert.True(list.Visible);
+            Assert.False(page.SignificantMvMemo.Visible);
+            Assert.Equal(list.Height, page.SignificantPanel.Height);
+            Assert.Empty(MvPages001Tests.Unbound(page));
         }
     }
 }

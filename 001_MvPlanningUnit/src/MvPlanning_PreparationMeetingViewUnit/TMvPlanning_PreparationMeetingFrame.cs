@@ -157,6 +157,8 @@ namespace MvPlanning_PreparationMeetingViewUnit
 			global::CompDataUnit.TCompData.SetCbCaption(Print_to_PM_Conclusion_MvCheckBox, AddToLetter_Conclusion_MvCheckBox, AddToMidified_Conclusion_MvCheckBox);
 			AddToMidified_Conclusion_MvCheckBox.Visible = global::CompDataUnit.TCompData.GetShowThirdCBAddToModified();
 			Panel7.Visible = false;
+			// The significant-events checklist is made last, with the view and storage set above.
+			Init();
 		}
 		
 		public void DoneGui()
