@@ -1,69 +1,71 @@
 object MvErrorNotationSummaryFrame: TMvErrorNotationSummaryFrame
-  object ErrorMvEndless: TMvEndless
-    ColumData = (
-      'ver 3'
-      ''
-      120
-      0
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_Post_MvLabel'
-      True
-      'ver 3'
-      ''
-      250
-      0
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_ConfirmedError_StrMvEdit'
-      True
-      'ver 3'
-      ''
-      60
-      1
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_SizeOfSelection_IntMvEdit'
-      True
-      'ver 3'
-      ''
-      60
-      1
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_Population_IntMvEdit'
-      True
-      'ver 3'
-      ''
-      60
-      1
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_Deviation_IntMvEdit'
-      True
-      'ver 3'
-      ''
-      60
-      1
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_CorrDeviation_IntMvEdit'
-      True
-      'ver 3'
-      ''
-      60
-      1
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_ClassifyingError_IntMvEdit'
-      True
-      'ver 3'
-      ''
-      60
-      1
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_CorrClassifyingError_IntMvEdit'
-      True
-      'ver 3'
-      ''
-      40
-      0
-      False
-      'MvErrorNotationSummaryFrame.ConfirmedErrorList_ValueDiff_MvCheckBox'
-      True)
+  object AllErrorsPanel: TPanel
+    object ErrorMvEndless: TMvEndless
+      ColumData = (
+        'ver 3'
+        ''
+        120
+        0
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_Post_MvLabel'
+        True
+        'ver 3'
+        ''
+        250
+        0
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_ConfirmedError_StrMvEdit'
+        True
+        'ver 3'
+        ''
+        60
+        1
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_SizeOfSelection_IntMvEdit'
+        True
+        'ver 3'
+        ''
+        60
+        1
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_Population_IntMvEdit'
+        True
+        'ver 3'
+        ''
+        60
+        1
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_Deviation_IntMvEdit'
+        True
+        'ver 3'
+        ''
+        60
+        1
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_CorrDeviation_IntMvEdit'
+        True
+        'ver 3'
+        ''
+        60
+        1
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_ClassifyingError_IntMvEdit'
+        True
+        'ver 3'
+        ''
+        60
+        1
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_CorrClassifyingError_IntMvEdit'
+        True
+        'ver 3'
+        ''
+        40
+        0
+        False
+        'MvErrorNotationSummaryFrame.ConfirmedErrorList_ValueDiff_MvCheckBox'
+        True)
+    end
   end
   object ConfirmedErrorList_Post_MvLabel: TMvLabel
     Address = '/error-list/error-endless/post'

@@ -218,4 +218,7 @@ object MvWorkPaperFrame: TMvWorkPaperFrame
     Items.Strings = (
       'Alla')
   end
+  object ErrorNoteButton: TButton
+    Action = ErrorNoteAction
+  end
 end

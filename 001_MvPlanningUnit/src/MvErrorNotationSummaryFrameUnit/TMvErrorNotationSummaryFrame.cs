@@ -447,9 +447,9 @@ namespace MvErrorNotationSummaryFrameUnit {
             // case-insensitively. It is never switched off again here.
             if (SysUtils.AnsiSameText(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.LocalLanguage, "NOR")) MvMemo1.ShowHint = true;
             CompDataUnit.TCompData.SetCbCaption(Print_Description_to_PM_MvCheckBox, AddToLetterMvCheckBox, AddToModifiedMvCheckBox);
-            // The third checkbox is shown only when CompData says so. Its caption is set in every
-            // mode.
-            AddToModifiedMvCheckBox.Visible = CompDataUnit.TCompData.GetShowThirdCBAddToModified();
+            // The third checkbox is shown only when CompData says so, and, as the other two, not in
+            // work-paper mode, which has no document for it. Its caption is set in every mode.
+            AddToModifiedMvCheckBox.Visible = FWorkPaperModel == null && CompDataUnit.TCompData.GetShowThirdCBAddToModified();
         }
 
         public void InitData(MvErrorOnPostUnit.TTotalErrorOnPosts ErrorOnPosts, MvViewUnit.TView ReconnectView) {
