@@ -1,0 +1,95 @@
+using System.Reflection;
+using AuditMvViewUnit;
+using Borland.Vcl;
+using MvEndlessControlUnit;
+using MvErrorNotationSummaryDocumentUnit;
+using MvErrorNotationSummaryFrameUnit;
+using MvErrorOnPostFormUnit;
+using MvErrorOnPostUnit;
+using MvModelUnit;
+using MvUtilsUnit;
+using MvWorkPaperUnit;
+using MvWorkPaperViewUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's error notations (issue 48): an error the user enters on a work paper, in the form its error button opens
+    /// (TErrorOnPostForm), reaches the file's error notations and the error summary page, which lists every post's errors.</summary>
+    [Collection("Licence")]
+    public class ErrorNotationPages001Tests
+    {
+        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
+        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
+        static void EditCell(TMvEndless grid, int col, int row)
+        {
+            TRect r = grid.CellRect(col, row);
+            for (int click = 0; click < 2; click++)
+                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
+        }
+
+        /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
+        static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
+
+        /// <summary>The user presses the work paper's error button; while the form is shown, the user's work, then Close.</summary>
+        static void ErrorNotations(TMvWorkPaperFrame paper, System.Action<TErrorOnPostForm> user)
+        {
+            bool shown = false;
+            TCustomForm.ShowModalHook = f =>
+            {
+                var form = (TErrorOnPostForm)f;
+                shown = true;
+                Assert.Empty(MvPages001Tests.Unbound(form));
+                user(form);
+                form.CloseButton.Click();
+                Assert.Equal(TModalResult.mrOk, form.ModalResult);
+            };
+            try { paper.ErrorNoteButton.Click(); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void AnErrorEnteredOnAWorkPaperIsInTheErrorSummary()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
+            var paper = (TMvWorkPaperFrame)view.Gui;
+            string post = ((TMd)Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded()).Id;
+            ErrorNotations(paper, form =>
+            {
+                EditCell(form.ErrorMvEndless, 0, 1);
+                MvPages001Tests.Type(form.ConfirmedErrorList_ConfirmedError_StrMvEdit, "Felaktig periodisering av hyra");
+                EditCell(form.ErrorMvEndless, 4, 1);
+                MvPages001Tests.Type(form.ConfirmedErrorList_Deviation_IntMvEdit, "12000");
+                Assert.Equal("12000", form.SumDevErrorIntMvEdit.Text); // the post's total
+                Assert.Equal("12000", form.MvErrorNotationSummaryFrame.TotalConfirmedDevErrorIntMvEdit.Text); // all posts' total
+            });
+            var errors = (TGridMd)TErrorOnPost.GetErrorNotationModel(s, post).FindModel("error-endless");
+            Assert.Equal("Felaktig periodisering av hyra", TMvUtil.GetGridCellStrValue(errors, "text", 1));
+            Assert.Equal(12000, TMvUtil.GetGridCellIntValue(errors, "deviation", 1));
+            Assert.Equal("12000", paper.Outcome_Error_IntMvEdit.Text);
+            MvPages001Tests.Close(view);
+
+            view = MvPages001Tests.Open(s, nameof(TMvErrorNotationSummaryModel));
+            var summary = (TMvErrorNotationSummaryFrame)view.Gui;
+            var all = ((TTotalErrorOnPosts)typeof(TMvErrorNotationSummaryFrame).GetField("FTotalErrorOnPosts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary)).AllErrorsGrid;
+            Assert.Equal(1, all.RowCount());
+            Assert.Equal(post, TMvUtil.GetGridCellStrValue(all, "post", 1));
+            Assert.Equal("Felaktig periodisering av hyra", TMvUtil.GetGridCellStrValue(all, "text", 1));
+            Assert.Equal("12000", summary.TotalConfirmedDevErrorIntMvEdit.Text);
+            EditCell(summary.ErrorMvEndless, 1, 1);
+            Assert.Equal("Felaktig periodisering av hyra", summary.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
+            Assert.Contains("(Felaktig periodisering av hyra)", Print(view));
+            MvPages001Tests.Close(view);
+
+            // the work paper's errors again: the stored row shown
+            ErrorNotations((TMvWorkPaperFrame)MvPages001Tests.Open(s, nameof(TMvWorkPaperModel)).Gui, form =>
+            {
+                EditCell(form.ErrorMvEndless, 0, 1);
+                Assert.Equal("Felaktig periodisering av hyra", form.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
+            });
+        }
+    }
+}
