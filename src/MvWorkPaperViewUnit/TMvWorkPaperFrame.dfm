@@ -221,4 +221,92 @@ object MvWorkPaperFrame: TMvWorkPaperFrame
   object ErrorNoteButton: TButton
     Action = ErrorNoteAction
   end
+  object NewActionButton: TButton
+    Action = NewAuditStepAction
+  end
+  object DeleteActionButton: TButton
+    Action = DeleteAuditStepAction
+  end
+  object Run_SelectionQueryButton: TButton
+    Action = RunSelectionQueryAction
+  end
+  object Edit_SelectionQueryButton: TButton
+    Action = EditSelectionQueryButtonAction
+  end
+  object ToggleUse_SelectionQueryButton: TButton
+    Action = RemoveSelectionQueryAction
+  end
+  object ShowWpButton: TButton
+    Action = ShowSelectionQueryReportAction
+  end
+  object DeleteWpButton: TButton
+    Action = DeleteSelectionQueryReportAction
+  end
+  object SpecialRiskButton: TButton
+    Action = SpecialRiskAction
+  end
+  object ErrornoteMenuItem: TMenuItem
+    Action = ErrorNoteAction
+  end
+  object NewAuditStepMenuItem: TMenuItem
+    Action = NewAuditStepAction
+  end
+  object DeletestepMenuItem: TMenuItem
+    Action = DeleteAuditStepAction
+  end
+  object RunSelectionQueryMenuItem: TMenuItem
+    Action = RunSelectionQueryAction
+  end
+  object EditSelectionQueryMenuItem: TMenuItem
+    Action = EditSelectionQueryButtonAction
+  end
+  object RemoveSelectionQueryMenuItem: TMenuItem
+    Action = RemoveSelectionQueryAction
+  end
+  object ShowSelectionQueryReportMenuItem: TMenuItem
+    Action = ShowSelectionQueryReportAction
+  end
+  object DeleteSelectionQueryReportMenuItem: TMenuItem
+    Action = DeleteSelectionQueryReportAction
+  end
+  object StatusActionList: TActionList
+    OnExecute = StatusActionListExecute
+    OnUpdate = StatusActionListUpdate
+  end
+  object ToAuditMemoAction: TAction
+    ActionList = StatusActionList
+    Category = 'Memo'
+  end
+  object NoRemarkAction: TAction
+    ActionList = StatusActionList
+    Category = 'N.R.'
+  end
+  object NotApplicableAction: TAction
+    ActionList = StatusActionList
+    Category = 'N/A'
+  end
+  object NoAuditActionAction: TAction
+    ActionList = StatusActionList
+    Category = 'No Act.'
+  end
+  object RemarkAction: TAction
+    ActionList = StatusActionList
+    Category = 'Remark'
+  end
+  object YesAction: TAction
+    ActionList = StatusActionList
+    Category = 'Yes'
+  end
+  object NoAction: TAction
+    ActionList = StatusActionList
+    Category = 'No'
+  end
+  object LetterToBoardOfDirectorsAction: TAction
+    ActionList = StatusActionList
+    Category = 'LTB'
+  end
+  object ModificationAction: TAction
+    ActionList = StatusActionList
+    Category = 'MR'
+  end
 end

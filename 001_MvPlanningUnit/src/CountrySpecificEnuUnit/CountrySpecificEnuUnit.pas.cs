@@ -1220,6 +1220,8 @@ namespace CountrySpecificEnuUnit
         case ReTypes.TWhenStatus.wsYes: Result = "Yes"; break;
         case ReTypes.TWhenStatus.wsNo: Result = "No"; break;
         case ReTypes.TWhenStatus.wsLetterToBoardOfDirectors: Result = "ML"; break;
+        // the modified audit report, named as its language-independent text: the work paper asks each status action's caption
+        case ReTypes.TWhenStatus.wsModification: Result = "MR"; break;
         default: throw new Exception("Status do not exist in TEnuCountrySpecific.GetStatusAsString");
       }
       // Ampersands are removed unless a caption string is asked for, so plain text never shows

@@ -461,9 +461,9 @@ public static ReTypes.TWhenStatusSet ApplyStatusChange(ReTypes.TWhenStatusSet Or
     }  // if
     else
     {
-      // The loop runs wsNotSet through wsModification. This relies on wsModification being the
-      // last enum value, so adding a status after it means widening every such loop in this class.
-      for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
+      // The loop runs wsNotSet through wsNote, the last enum value (wsModification sits after
+      // wsToAuditMemo), so adding a status after wsNote means widening every such loop in this class.
+      for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsNote; i++)
       {
         if (!(MvAuditStepModelsUnit.TWhen.IsOptionalInStatusSet(i)))
         {
@@ -486,7 +486,7 @@ public static string WhenStatusSetToStr(BaseAppStorageUnit.TBaseAppStorageUnit A
   Temp = new Borland.Vcl.TStringList();
   try
   {
-    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
+    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsNote; i++)
     {
       if ((((ReTypes.TWhenStatusSet)(1 << (int)i)) & Status) != 0)
       {
@@ -624,7 +624,7 @@ public static ReTypes.TWhenStatus LanguageIndependentStrToWhenStatus(string Stat
   ReTypes.TWhenStatus i;
   ReTypes.TWhenStatus Result = ReTypes.TWhenStatus.wsNotSet;
   // The first match wins. Text that is unknown or empty gives wsNotSet.
-  for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
+  for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsNote; i++)
   {
     if (Borland.Vcl.Units.SysUtils.AnsiSameText(MvAuditStepModelsUnit.TWhen.StatusAsLanguageIndependentStr(i), StatusStr))
     {
@@ -650,7 +650,7 @@ public static ReTypes.TWhenStatusSet LanguageIndependentStrToWhenStatusSet(strin
     // empty set.
     for (TempI = 0; TempI <= (Temp.Count - 1); TempI++)
     {
-      for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
+      for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsNote; i++)
       {
         if (Borland.Vcl.Units.SysUtils.AnsiSameText(MvAuditStepModelsUnit.TWhen.StatusAsLanguageIndependentStr(i), Temp[TempI]))
         {
@@ -677,7 +677,7 @@ public static string WhenStatusSetToLanguageIndependentStr(ReTypes.TWhenStatusSe
   {
     // Output follows enum order, whatever order the statuses were set in, so for example Memo then
     // N/A.
-    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsModification; i++)
+    for (i = ReTypes.TWhenStatus.wsNotSet; i <= ReTypes.TWhenStatus.wsNote; i++)
     {
       if ((((ReTypes.TWhenStatusSet)(1 << (int)i)) & StatusSet) != 0)
       {
