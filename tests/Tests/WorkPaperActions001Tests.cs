@@ -1,0 +1,125 @@
+using System.Linq;
+using Borland.Vcl;
+using CYVEVIAMessagesUnit;
+using MvAuditStepModelsUnit;
+using MvModelUnit;
+using MvWorkPaperUnit;
+using MvWorkPaperViewUnit;
+using ReTypes;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The work paper's buttons that run its actions (their `.dfm` links) and its step status buttons, which run the
+    /// StatusActionList's actions: the list's execute handler reads the new status from the pressed action's Category.</summary>
+    [Collection("Licence")]
+    public class WorkPaperActions001Tests
+    {
+        /// <summary>A new file's first work paper, opened as the user opens it, and its post's audit steps in the file.</summary>
+        static TMvWorkPaperFrame Open(out TStepMd[] steps, out AuditMvViewUnit.TAuditMvView view)
+        {
+            var s = Audit001.NewAppFile();
+            view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
+            var paper = (TMvWorkPaperFrame)view.Gui;
+            TMd list = TAuditStepHandler.FindAuditPostModel(s, ((TMd)Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded()).Id).FindModel("audit-step-list");
+            steps = Enumerable.Range(0, list.ModelCount()).Select(i => (TStepMd)list.GetModel(i)).ToArray();
+            return paper;
+        }
+
+        /// <summary>The user clicks the work programme list's row: the step whose text the page then shows.</summary>
+        static TStepMd Choose(TMvWorkPaperFrame paper, TStepMd[] steps, int row)
+        {
+            paper.WorkProgramListBox.ItemIndex = row;
+            paper.WorkProgramListBox.Click();
+            return steps.Single(step => step.Text == paper.AuditStepTextMemo.Text);
+        }
+
+        /// <summary>The step's one time (a new file's steps have one each) as the file holds it.</summary>
+        static TWhen When(TStepMd step) => Enumerable.Range(0, step.WhenListCount()).Select(i => step[i]).Single();
+
+        /// <summary>The status button with this caption (the buttons are made from the country's status list).</summary>
+        static TButton StatusButton(TMvWorkPaperFrame paper, string caption) =>
+            Enumerable.Range(0, paper.ButtonFramePanel.ControlCount).Select(i => (TButton)paper.ButtonFramePanel.get_Controls(i)).Single(b => b.Caption == caption);
+
+        static void Press(TButton button)
+        {
+            Assert.True(button.Enabled);
+            button.Click();
+        }
+
+        [Fact]
+        public void AStatusButtonSetsTheChosenStepsStatus()
+        {
+            var paper = Open(out var steps, out var view);
+            Assert.Equal(new[] { "&U.a", "&E/T", "U.&åtg", "A&nm", "&PM", "&RTF", "R&B" }, // the country's buttons, captioned by their actions
+                Enumerable.Range(0, paper.ButtonFramePanel.ControlCount).Select(i => paper.ButtonFramePanel.get_Controls(i).Caption));
+            var step = Choose(paper, steps, 1);
+            Press(StatusButton(paper, "A&nm"));
+            var when = When(step);
+            Assert.Equal(TWhenStatusSet.wsRemark, when.Status);
+            Assert.Equal(Borland.Vcl.Units.SysUtils.Date(), when.StatusDate);
+            Assert.Equal(2, paper.WorkProgramListBox.ItemIndex); // on to the next step
+            Assert.Same(step, Choose(paper, steps, 1));
+            Assert.Equal(AuditAppUnit.Units.AuditAppUnit.AuditApp.UserName, paper.WPSignEdit.Text);
+            Press(StatusButton(paper, "U.&åtg")); // another status replaces it
+            Assert.Equal(TWhenStatusSet.wsNoAuditAction, when.Status);
+            Assert.Contains("(U.åtg)", Audit001.Printed( // 073's PrintCommand: the printout's status column
+                () => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false })));
+        }
+
+        /// <summary>An English file's work paper: its country names six statuses, none of them RB, yet each status action is
+        /// captioned when the page opens (the English captions lacked RB's and the page threw).</summary>
+        [Fact]
+        public void AnEnglishWorkPaperOpensWithItsButtons()
+        {
+            var s = CountryPages001Tests.FileIn(CountryPages001Tests.English);
+            var paper = (TMvWorkPaperFrame)MvPages001Tests.Open(s, nameof(TMvWorkPaperModel)).Gui;
+            Assert.Equal(new[] { "N.R", "N/A", "N.A", "R", "AM", "ML" },
+                Enumerable.Range(0, paper.ButtonFramePanel.ControlCount).Select(i => paper.ButtonFramePanel.get_Controls(i).Caption));
+        }
+
+        /// <summary>PM (and RTF, RB) prints the step's note: the code refuses it while the note is blank.</summary>
+        [Fact]
+        public void ANoteStatusNeedsANote()
+        {
+            var paper = Open(out var steps, out _);
+            var told = new Answers();
+            TMEPMessages.SetInterface(told);
+            try
+            {
+                var step = Choose(paper, steps, 0);
+                Press(StatusButton(paper, "&PM"));
+                Assert.Equal(new[] { 3001 }, told.Codes);
+                Assert.Equal(default(TWhenStatusSet), When(step).Status);
+                Assert.Equal(0, paper.WorkProgramListBox.ItemIndex); // the row stays chosen
+                MvPages001Tests.Type(paper.AuditStepNotationMemo, "Avstämt mot kontoutdrag");
+                Press(StatusButton(paper, "&PM"));
+                Assert.Equal(TWhenStatusSet.wsToAuditMemo, When(step).Status);
+                Assert.Equal("Avstämt mot kontoutdrag", When(step).Note);
+                Assert.Single(told.Codes);
+            }
+            finally { TMEPMessages.SetInterface(null); }
+        }
+
+        [Fact]
+        public void TheDeleteButtonDeactivatesTheChosenStepOnYes()
+        {
+            var paper = Open(out var steps, out _);
+            var told = new Answers { Answer = TAskMsgResult.No };
+            TMEPMessages.SetInterface(told);
+            try
+            {
+                int rows = paper.WorkProgramListBox.Items.Count;
+                var step = Choose(paper, steps, 2);
+                Press(paper.DeleteActionButton);
+                Assert.NotEqual(TActiveStages.asOff, step.Active);
+                told.Answer = TAskMsgResult.Yes;
+                Press(paper.DeleteActionButton);
+                Assert.Equal(new[] { 1085, 1085 }, told.Codes);
+                Assert.Equal(TActiveStages.asOff, step.Active);
+                Assert.Equal(rows - 1, paper.WorkProgramListBox.Items.Count);
+            }
+            finally { TMEPMessages.SetInterface(null); }
+        }
+    }
+}
