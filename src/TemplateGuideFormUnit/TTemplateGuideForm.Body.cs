@@ -69,12 +69,8 @@ namespace TemplateGuideFormUnit
     public void GrpAtgClick(object Sender) => UpdateValues(Guide.tcAtg);
     public void LstAtgTemplateClick(object Sender) => UpdateValues(Guide.tcAtgMall);
 
-    /// <summary>Copies each year task's tick to its object, which ShowDlg reads (as the Danish guide's list).</summary>
-    public void YearConv_CheckListBoxClickCheck(object Sender)
-    {
-      for (int i = 0; i < YearConv_CheckListBox.Count; i++)
-        ((TConvObj)YearConv_CheckListBox.Items.get_Objects(i)).ConvChecked = YearConv_CheckListBox.get_Checked(i);
-    }
+    /// <summary>Copies each year task's tick to its object, which ShowDlg reads (the Danish guide's routine).</summary>
+    public void YearConv_CheckListBoxClickCheck(object Sender) => TemplateGuideFormDanUnit.TTemplateGuideDanForm.TakeYearConvChecks(YearConv_CheckListBox);
 
     /// <summary>Finish: the choices shown go into the record, which ShowDlg hands back.</summary>
     public void BtnFinishClick(object Sender)
@@ -108,7 +104,7 @@ namespace TemplateGuideFormUnit
       UseSelectionQueriesCheckBox.Visible = FTemplateGuideRec.UseSelectionQueriesVisible;
       UseSelectionQueriesCheckBox.Checked = FTemplateGuideRec.UseSelectionQueries;
       YearConv_CheckListBox.Visible = FTemplateGuideRec.CalledFromNewYear;
-      if (FTemplateGuideRec.CalledFromNewYear) FillYearConv_CheckListBox();
+      if (FTemplateGuideRec.CalledFromNewYear) TemplateGuideFormDanUnit.TTemplateGuideDanForm.FillYearConv(YearConv_CheckListBox);
       InitTemplateList();
     }
 
@@ -122,24 +118,6 @@ namespace TemplateGuideFormUnit
       TemplateGuideFormDanUnit.TTemplateGuideDanForm.ReadWpTemplates(FTemplateGuideRec, ref _WpColl);
       FTemplateGuideRec.LeaveWpTemplate = StorageUnit.DgdModelManager.ModelsCount > 0;
       TemplateFileListPanelFrame.Init(StorageUnit, TMEPGlobal.GetInstance().ProgramPath, _WpColl, ref FTemplateGuideRec);
-    }
-
-    /// <summary>One item per year-conversion task the country offers, ticked as last chosen (the options' setting).</summary>
-    internal void FillYearConv_CheckListBox()
-    {
-      YearConv_CheckListBox.Clear();
-      OptionsUnit.TConvTypes ConversionIDs = AuditAppUnit.Units.AuditAppUnit.AuditApp.AppUtils.ConversionIDs();
-      foreach (OptionsUnit.TConvType ConvType in System.Enum.GetValues(typeof(OptionsUnit.TConvType)))
-        if ((((ushort)ConversionIDs) & (1 << (int)ConvType)) != 0)
-        {
-          TConvObj ConvObj = new TConvObj();
-          ConvObj.ConvType = ConvType;
-          ConvObj.ConvLabel = AuditAppUnit.Units.AuditAppUnit.AuditApp.AppUtils.ConversionIDVisualLabel(ConvType);
-          ConvObj.ConvHelpText = AuditAppUnit.Units.AuditAppUnit.AuditApp.AppUtils.ConversionIDVisualHelpText(ConvType);
-          ConvObj.ConvChecked = RePaths.Units.RePaths.GetYearConvTask(ConvType);
-          YearConv_CheckListBox.AddItem(ConvObj.ConvLabel, ConvObj);
-          YearConv_CheckListBox.set_Checked(YearConv_CheckListBox.Count - 1, ConvObj.ConvChecked);
-        }
     }
 
     /// <summary>The chart's section layouts (*.arm of type AccountRowManager whose law takes the chart's filter) in the program's

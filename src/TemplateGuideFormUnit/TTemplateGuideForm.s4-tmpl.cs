@@ -12,7 +12,7 @@ namespace TemplateGuideFormUnit
     internal TTemplateGuideRec FTemplateGuideRec;
 
     /// <summary>The form works on its own copy of the record; the caller's is replaced only when the user finishes with OK. On a
-    /// new year the tasks as ticked are saved, then run on the active file (as the Danish guide's ShowDlg).</summary>
+    /// new year the tasks as ticked are saved, then run on the active file (the Danish guide's routine).</summary>
     public static bool ShowDlg(pp Self, ref TTemplateGuideRec TemplateGuideRec)
     {
       TTemplateGuideForm Form = new TTemplateGuideForm(null);
@@ -23,15 +23,7 @@ namespace TemplateGuideFormUnit
         if (Result)
         {
           TemplateGuideRec = Form.FTemplateGuideRec;
-          if (TemplateGuideRec.CalledFromNewYear)
-          {
-            for (int i = 0; i < Form.YearConv_CheckListBox.Count; i++)
-            {
-              TConvObj ConvObj = (TConvObj)Form.YearConv_CheckListBox.Items.get_Objects(i);
-              RePaths.Units.RePaths.SetYearConvTask(ConvObj.ConvType, ConvObj.ConvChecked);
-            }
-            AuditAppUnit.Units.AuditAppUnit.AuditApp.Cnv.ConvertByTask(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit);
-          }
+          if (TemplateGuideRec.CalledFromNewYear) TemplateGuideFormDanUnit.TTemplateGuideDanForm.RunYearConvTasks(Form.YearConv_CheckListBox);
         }
         return Result;
       }

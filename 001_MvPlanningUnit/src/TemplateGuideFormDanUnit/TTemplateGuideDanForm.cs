@@ -196,16 +196,7 @@ namespace TemplateGuideFormDanUnit
         {
           TemplateGuideRec = Form._TemplateGuideRec;
           if (Form._TemplateGuideRec.CalledFromNewYear)
-          {
-            // Each year-conversion choice is saved before ConvertByTask runs, so the conversion
-            // reads the settings from this dialog.
-            for (int i = 0; i < Form.YearConv_CheckListBox.Count; i++)
-            {
-              TConvObj ConvObj = Form.YearConv_CheckListBox.Items.get_Objects(i) as TConvObj;
-              RePaths.Units.RePaths.SetYearConvTask(ConvObj.ConvType, ConvObj.ConvChecked);
-            }
-            AuditAppUnit.Units.AuditAppUnit.AuditApp.Cnv.ConvertByTask(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit);
-          }
+            RunYearConvTasks(Form.YearConv_CheckListBox);
           Result = true;
         }
       }
@@ -216,6 +207,20 @@ namespace TemplateGuideFormDanUnit
         Form.Free();
       }
       return Result;
+    }
+
+    /// <summary>
+    /// Each year-conversion choice is saved before ConvertByTask runs, so the conversion reads the
+    /// settings from the guide's list (the Swedish guide's too).
+    /// </summary>
+    internal static void RunYearConvTasks(TCheckListBox ListBox)
+    {
+      for (int i = 0; i < ListBox.Count; i++)
+      {
+        TConvObj ConvObj = ListBox.Items.get_Objects(i) as TConvObj;
+        RePaths.Units.RePaths.SetYearConvTask(ConvObj.ConvType, ConvObj.ConvChecked);
+      }
+      AuditAppUnit.Units.AuditAppUnit.AuditApp.Cnv.ConvertByTask(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit);
     }
 
     public void FormCreate(object Sender)
@@ -1063,7 +1068,10 @@ namespace TemplateGuideFormDanUnit
     /// position, which differs from the enum value when bits are skipped. For example, if bits 0
     /// and 2 are set, type 2 goes to position 1.
     /// </summary>
-    internal void FillYearConv_CheckListBox()
+    internal void FillYearConv_CheckListBox() => FillYearConv(YearConv_CheckListBox);
+
+    /// <summary>The same for any guide's list (the Swedish guide's too).</summary>
+    internal static void FillYearConv(TCheckListBox YearConv_CheckListBox)
     {
       int Count = 0;
       YearConv_CheckListBox.Clear();
@@ -1096,9 +1104,11 @@ namespace TemplateGuideFormDanUnit
     /// Copies every check state back to its object, because ShowDlg reads the objects, not the
     /// check boxes.
     /// </summary>
-    public void YearConv_CheckListBoxClickCheck(object Sender)
+    public void YearConv_CheckListBoxClickCheck(object Sender) => TakeYearConvChecks(Sender as TCheckListBox);
+
+    /// <summary>Copies each item's tick to its object, which ShowDlg reads (the Swedish guide's list too).</summary>
+    internal static void TakeYearConvChecks(TCheckListBox ListBox)
     {
-      TCheckListBox ListBox = Sender as TCheckListBox;
       for (int i = 0; i < ListBox.Count; i++)
       {
         (ListBox.Items.get_Objects(i) as TConvObj).ConvChecked = ListBox.get_Checked(i);
