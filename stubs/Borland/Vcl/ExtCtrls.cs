@@ -203,10 +203,10 @@ namespace Borland.Vcl
   /// <summary>A grid: sizes, widths and the current cell; moving Row/Col runs OnSelectCell like VCL.</summary>
   public class TCustomGrid : TCustomControl
   {
-    // the current cell starts at the first cell past the fixed ones (1, 1), as VCL's constructor sets it
-    int FRowCount = 5, FColCount = 5, FRow = 1, FCol = 1, FFixedRows = 1, FFixedCols = 1;
+    int FRowCount = 5, FColCount = 5, FRow, FCol, FFixedRows = 1, FFixedCols = 1;
     readonly Dictionary<int, int> FColWidths = new Dictionary<int, int>(), FRowHeights = new Dictionary<int, int>();
-    public TCustomGrid(Component AOwner) : base(AOwner) { Selection = new TGridRect(1, 1, 1, 1); }
+    /// <summary>The current cell starts at the first cell past the fixed ones, as VCL's constructor (Initialize) sets it.</summary>
+    public TCustomGrid(Component AOwner) : base(AOwner) { Initialize(); }
     public int DefaultColWidth = 64, DefaultRowHeight = 24, GridLineWidth = 1, TopRow = 1, LeftCol = 1;
     /// <summary>As VCL's SetFixedRows/SetFixedCols (Initialize): the top left and the current cell move to the first cell
     /// that is not fixed, e.g. row 1 of a grid with one fixed row, column 0 of one without fixed columns.</summary>
@@ -229,12 +229,7 @@ namespace Borland.Vcl
     public virtual int ColCount { get { return FColCount; } set { FColCount = System.Math.Max(0, value); if (FCol >= FColCount) FCol = System.Math.Max(0, FColCount - 1); } }
     public int Row { get { return FRow; } set { MoveTo(FCol, value); } }
     public int Col { get { return FCol; } set { MoveTo(value, FRow); } }
-    void MoveTo(int c, int r)
-    {
-      if (c == FCol && r == FRow) return;
-      if (!SelectCell(c, r)) return;
-      FCol = c; FRow = r; Selection = new TGridRect(c, r, c, r);
-    }
+    void MoveTo(int c, int r) { if (c != FCol || r != FRow) FocusCell(c, r, true); }
     protected internal virtual bool SelectCell(int ACol, int ARow) { bool ok = true; if (OnSelectCell != null) OnSelectCell(this, ACol, ARow, ref ok); return ok; }
     protected internal virtual void DrawCell(int ACol, int ARow, TRect ARect, TGridDrawState AState) { if (OnDrawCell != null) OnDrawCell(this, ACol, ARow, ARect, AState); }
     public int get_ColWidths(int Index) { int w; return FColWidths.TryGetValue(Index, out w) ? w : DefaultColWidth; }
