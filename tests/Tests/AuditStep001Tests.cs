@@ -22,6 +22,13 @@ namespace Tests
             return s;
         }
 
+        /// <summary>The grid's in-place editor entering a cell (VCL's editor shows the column's control over the cell, bound to it).</summary>
+        static void EnterCell(MvEndlessControlUnit.TMvEndless grid, int col, int row)
+        {
+            grid.FocusCell(col, row, true);
+            typeof(MvEndlessControlUnit.TMvEndless).GetMethod("ActivateFlyweight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { col, row, true });
+        }
+
         [Fact]
         public void SwedishStepBankFillsAnEmptyTemplateLoadedIntoTheFile()
         {
@@ -76,7 +83,7 @@ namespace Tests
                 v.StepsListBox.Click();
                 var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
                 var step = Enumerable.Range(0, steps.ModelCount()).Select(i => (TStepMd)steps.GetModel(i)).First(t => t.Header == v.HeaderEdit.Text);
-                CountryPages001Tests.EnterCell(v.TimeOfControlMvEndless, 2, 2); // w2's period
+                EnterCell(v.TimeOfControlMvEndless, 2, 2); // w2's period
                 MvPages001Tests.Type(v.PeriodStrMvEdit, "12");
                 System.Func<string, int> Where = id => { int i = -1; return step.FindWhenRef(id, ref i) ? i : -1; };
                 Assert.Equal("12", step[Where("w2")].PeriodNumber);
@@ -94,7 +101,7 @@ namespace Tests
                     };
                     try
                     {
-                        CountryPages001Tests.EnterCell(v.TimeOfControlMvEndless, 0, 2); // w2's tick: the user enters its box (it shows the step's time) and clicks it
+                        EnterCell(v.TimeOfControlMvEndless, 0, 2); // w2's tick: the user enters its box (it shows the step's time) and clicks it
                         ((TWinControl)v.TimeOfControlMvCheckBox).DoEnter();
                         v.TimeOfControlMvCheckBox.Toggle();
                     }

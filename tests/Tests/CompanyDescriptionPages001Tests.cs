@@ -19,16 +19,6 @@ namespace Tests
     [Collection("Licence")]
     public class CompanyDescriptionPages001Tests
     {
-        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
-        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
-        static void EditCell(TMvEndless grid, int col, int row)
-        {
-            TRect r = grid.CellRect(col, row);
-            for (int click = 0; click < 2; click++)
-                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
-        }
-
         /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
         static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
 
@@ -41,7 +31,7 @@ namespace Tests
             Assert.Same(page.ErrorPanel_TabSheet, page.PageControl.ActivePage); // the document's own sheet
             MvPages001Tests.Type(page.ConclusionMemo, "Inga tecken på oegentligheter");
             page.MvCheckBox8.Toggle(); // to the planning memo
-            EditCell(page.FinancialReportErrorsMvEndless, 1, 1);
+            MvPages001Tests.EditCell(page.FinancialReportErrorsMvEndless, 1, 1);
             MvPages001Tests.Type(page.ReasonFREMvMemo, "Bonus på årets resultat");
             var md = (TMd)Audit001.Item(s, nameof(TInregularityAndErrorsCompanyDescriptionModel)).FormDataNeeded();
             Assert.Equal("Inga tecken på oegentligheter", ((TStrMd)md.FindModel("conclusion-memo")).Value);
@@ -59,27 +49,27 @@ namespace Tests
             view = MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel));
             page = (TMvCompanyDescriptionFrame)view.Gui;
             MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom med ekonomichefen");
-            EditCell(page.ApplicationMvEndless, 0, 1);
+            MvPages001Tests.EditCell(page.ApplicationMvEndless, 0, 1);
             MvPages001Tests.Type(page.ApplicationStrMvEdit, "Fortnox");
             md = (TMd)Audit001.Item(s, nameof(TInformationSystemCompanyDescriptionModel)).FormDataNeeded();
             Assert.Equal("Fortnox", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("applications"), "application", 1));
             Assert.Contains("(Fortnox)", Print(view));
             MvPages001Tests.Close(view);
             page = (TMvCompanyDescriptionFrame)MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel)).Gui;
-            EditCell(page.ApplicationMvEndless, 0, 1);
+            MvPages001Tests.EditCell(page.ApplicationMvEndless, 0, 1);
             Assert.Equal("Fortnox", page.ApplicationStrMvEdit.Text);
 
             // the key ratios: a number in the grid's first row
             view = MvPages001Tests.Open(s, nameof(TMvKeyRatioModel));
             var ratios = (TKeyRatio_Frame)Field(view.Gui, "KeyRatioPanelFrame");
-            EditCell(ratios.KeyRatioMvEndless, 1, 1);
+            MvPages001Tests.EditCell(ratios.KeyRatioMvEndless, 1, 1);
             MvPages001Tests.Type(ratios.KeyRatioYear1FloatMvEdit, "37");
             md = (TMd)Audit001.Item(s, nameof(TMvKeyRatioModel)).FormDataNeeded();
             Assert.Equal(37.0, ((TFloatMd)((TColMd)((TMd)md.FindModel("year-data")).FindModel("year1"))[0]).Value);
             Assert.Contains("(37", Print(view));
             MvPages001Tests.Close(view);
             ratios = (TKeyRatio_Frame)Field(MvPages001Tests.Open(s, nameof(TMvKeyRatioModel)).Gui, "KeyRatioPanelFrame");
-            EditCell(ratios.KeyRatioMvEndless, 1, 1);
+            MvPages001Tests.EditCell(ratios.KeyRatioMvEndless, 1, 1);
             Assert.Equal("37", ratios.KeyRatioYear1FloatMvEdit.Text);
 
             // the error summary's note and the risk evaluation's filter
@@ -108,11 +98,11 @@ namespace Tests
             var list = (TGenericCheckListFrame)Field(view.Gui, "FEvaluationCheckList");
             Assert.False(list.Note_Panel.Visible || list.Conclusion_Panel.Visible);
             list.NewLineLastButton.Click();
-            EditCell(list.ChecklistMvEndless, 0, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 0, 1);
             MvPages001Tests.Type(list.Caption_MvMemo, "Finns behörighetsrutiner?");
-            EditCell(list.ChecklistMvEndless, 2, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 2, 1);
             list.YesMvCheckBox.Toggle();
-            EditCell(list.ChecklistMvEndless, 5, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 5, 1);
             MvPages001Tests.Type(list.Note_MvMemo, "Kvartalsvis");
             var md = (TMd)Audit001.Item(s, nameof(TItEnvironmentCompanyDescriptionModel)).FormDataNeeded();
             var checklist = (TGridMd)((TMd)md.FindModel("evaluation-checklist")).FindModel("checklist");
@@ -122,7 +112,7 @@ namespace Tests
             Assert.Contains("(Kvartalsvis)", printed);
             MvPages001Tests.Close(view);
             list = (TGenericCheckListFrame)Field(MvPages001Tests.Open(s, nameof(TItEnvironmentCompanyDescriptionModel)).Gui, "FEvaluationCheckList");
-            EditCell(list.ChecklistMvEndless, 5, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 5, 1);
             Assert.Equal("Kvartalsvis", list.Note_MvMemo.Text);
         }
 

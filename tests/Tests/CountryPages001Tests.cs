@@ -99,13 +99,6 @@ namespace Tests
             return MvPages001Tests.Unbound(page).Where(u => !hidden.Contains(u.Split(' ')[0]));
         }
 
-        /// <summary>The grid's in-place editor entering a cell (VCL's editor shows the column's control over the cell, bound to it).</summary>
-        internal static void EnterCell(MvEndlessControlUnit.TMvEndless grid, int col, int row)
-        {
-            grid.FocusCell(col, row, true);
-            typeof(MvEndlessControlUnit.TMvEndless).GetMethod("ActivateFlyweight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { col, row, true });
-        }
-
         /// <summary>The English tree's audit budget as a user fills it: a row inserted in the budget list (Insert), its code, text
         /// and cost typed into the cells, notes typed into the memo. The values are the file's, the notes are in the page's
         /// printout (its budget table prints beside the assignment staff, which an English file has no document for), and
@@ -118,11 +111,11 @@ namespace Tests
             var page = (MvPlanning_BudgetViewUnit.TMvPlanning_BudgetFrame)view.Gui;
             ushort insert = 45;
             page.BudgetMvEndless.KeyDown(ref insert, Borland.Vcl.TShiftState.None);
-            EnterCell(page.BudgetMvEndless, 0, 1);
+            MvPages001Tests.EditCell(page.BudgetMvEndless, 0, 1);
             MvPages001Tests.Type(page.CodeStrMvEdit, "B1");
-            EnterCell(page.BudgetMvEndless, 1, 1);
+            MvPages001Tests.EditCell(page.BudgetMvEndless, 1, 1);
             MvPages001Tests.Type(page.OperationStrMvEdit, "Inventering av lager");
-            EnterCell(page.BudgetMvEndless, 10, 1);
+            MvPages001Tests.EditCell(page.BudgetMvEndless, 10, 1);
             MvPages001Tests.Type(page.SumMoneyFloatMvEdit, "12000");
             MvPages001Tests.Type(page.MvMemo1, "Två revisorer en vecka");
 
@@ -137,7 +130,7 @@ namespace Tests
             view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel));
             page = (MvPlanning_BudgetViewUnit.TMvPlanning_BudgetFrame)view.Gui;
             Assert.Equal("Två revisorer en vecka", page.MvMemo1.Text);
-            EnterCell(page.BudgetMvEndless, 1, 1);
+            MvPages001Tests.EditCell(page.BudgetMvEndless, 1, 1);
             Assert.Equal("Inventering av lager", page.OperationStrMvEdit.Text);
             MvPages001Tests.Close(view);
         }

@@ -28,16 +28,6 @@ namespace Tests
     [Collection("Licence")]
     public class DocumentPages001Tests
     {
-        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
-        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
-        static void EditCell(TMvEndless grid, int col, int row)
-        {
-            TRect r = grid.CellRect(col, row);
-            for (int click = 0; click < 2; click++)
-                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
-        }
-
         /// <summary>The user picks an item of the combo box's list (its selection changes, as a choice in the list does) and leaves it.</summary>
         static void Choose(TCustomComboBox combo, string item)
         {
@@ -67,9 +57,9 @@ namespace Tests
             MvPages001Tests.Type(report.SignPlaceStrMvEdit, "Kvarnbo");
             MvPages001Tests.Type(report.RegulationTextMvMemo, "Stiftelsens medel ska användas till forskning");
             report.RegulationsMvCheckBox.Toggle();
-            EditCell(report.SignerListMvEndless, 0, 1);
+            MvPages001Tests.EditCell(report.SignerListMvEndless, 0, 1);
             MvPages001Tests.Type(report.FistNameStrMvEdit, "Greta");
-            EditCell(report.SignerListMvEndless, 1, 1);
+            MvPages001Tests.EditCell(report.SignerListMvEndless, 1, 1);
             MvPages001Tests.Type(report.LastNameStrMvEdit, "Garbo");
             var md = Form(s, nameof(TMvAuditReportSveModel));
             Assert.Equal("Stiftelse - Upprättar årsredovisning", ((TMvAuditReportSveModel)md).CompanyType);
@@ -87,18 +77,18 @@ namespace Tests
             Assert.Equal("Kvarnbo", report.SignPlaceStrMvEdit.Text);
             Assert.Equal("Stiftelsens medel ska användas till forskning", report.RegulationTextMvMemo.Text);
             Assert.True(report.RegulationsMvCheckBox.Checked);
-            EditCell(report.SignerListMvEndless, 1, 1);
+            MvPages001Tests.EditCell(report.SignerListMvEndless, 1, 1);
             Assert.Equal("Garbo", report.LastNameStrMvEdit.Text);
 
             // the assignment entry: a staff member in the grid (initials made from the names), a service checked in its
             // grid, the elected period's dates, the services' memo
             view = MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel));
             var entry = (TMvAssignmentEntryFrame)view.Gui;
-            EditCell(entry.AssignmentStaff_MvEndless, 0, 1);
+            MvPages001Tests.EditCell(entry.AssignmentStaff_MvEndless, 0, 1);
             MvPages001Tests.Type(entry.AssignStaff_FirstName_StrMvEdit, "Greta");
-            EditCell(entry.AssignmentStaff_MvEndless, 1, 1);
+            MvPages001Tests.EditCell(entry.AssignmentStaff_MvEndless, 1, 1);
             MvPages001Tests.Type(entry.AssignStaff_Surname_StrMvEdit, "Garbo");
-            EditCell(entry.OtherServices_MvEndless, 1, 1);
+            MvPages001Tests.EditCell(entry.OtherServices_MvEndless, 1, 1);
             entry.OtherServicesChkBox_MvCheckBox.Toggle(); // the first service, Bokslut
             string start = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2024, 5, 1)), end = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.EncodeDate(2027, 4, 30)); // shown in the machine's date format
             MvPages001Tests.Type(entry.ElectedStartDateMvEdit, "2024-05-01"); // typed as the program's date rules read dates
@@ -118,9 +108,9 @@ namespace Tests
             entry = (TMvAssignmentEntryFrame)MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel)).Gui;
             Assert.Equal(start, entry.ElectedStartDateMvEdit.Text);
             Assert.Equal("Bokslutet upprättas av byrån", entry.OtherAnnotationsText_MvMemo.Text);
-            EditCell(entry.AssignmentStaff_MvEndless, 1, 1);
+            MvPages001Tests.EditCell(entry.AssignmentStaff_MvEndless, 1, 1);
             Assert.Equal("Garbo", entry.AssignStaff_Surname_StrMvEdit.Text);
-            EditCell(entry.OtherServices_MvEndless, 1, 1);
+            MvPages001Tests.EditCell(entry.OtherServices_MvEndless, 1, 1);
             Assert.True(entry.OtherServicesChkBox_MvCheckBox.Checked);
 
             // a work paper's summary and its "to the letter" box
@@ -143,7 +133,7 @@ namespace Tests
             MvPages001Tests.Type(routine.DescriptionTextMvMemo, "Fakturor attesteras av inköpschefen");
             routine.ShowDetailsMvCheckBox.Toggle();
             bool details = routine.ShowDetailsMvCheckBox.Checked;
-            EditCell(routine.FillInApplicationMvEndless, 0, 1);
+            MvPages001Tests.EditCell(routine.FillInApplicationMvEndless, 0, 1);
             MvPages001Tests.Type(routine.ApplicationStrMvEdit, "Fortnox");
             md = Form(s, nameof(TMvRoutineDescription_Model));
             Assert.Equal("Fakturor attesteras av inköpschefen", ((TStrMd)md.FindModel("descriptiontext-memo")).Value);
@@ -154,18 +144,18 @@ namespace Tests
             routine = (TMvRoutineDescriptionFrame)MvPages001Tests.Open(s, nameof(TMvRoutineDescription_Model)).Gui;
             Assert.Equal("Fakturor attesteras av inköpschefen", routine.DescriptionTextMvMemo.Text);
             Assert.Equal(details, routine.ShowDetailsMvCheckBox.Checked);
-            EditCell(routine.FillInApplicationMvEndless, 0, 1);
+            MvPages001Tests.EditCell(routine.FillInApplicationMvEndless, 0, 1);
             Assert.Equal("Fortnox", routine.ApplicationStrMvEdit.Text);
 
             // a generic checklist: a question added with the page's own button, answered yes with a note; the conclusion
             view = MvPages001Tests.Open(s, nameof(TGenericCheckListModel));
             var list = (TGenericCheckListFrame)Field(view.Gui, "CheckListFrame");
             list.NewLineLastButton.Click();
-            EditCell(list.ChecklistMvEndless, 0, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 0, 1);
             MvPages001Tests.Type(list.Caption_MvMemo, "Finns det en kassaflödesanalys?");
-            EditCell(list.ChecklistMvEndless, 2, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 2, 1);
             list.YesMvCheckBox.Toggle();
-            EditCell(list.ChecklistMvEndless, 5, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 5, 1);
             MvPages001Tests.Type(list.Note_MvMemo, "Bifogas");
             MvPages001Tests.Type(list.ConclusionMvMemo, "Inga anmärkningar");
             md = Form(s, nameof(TGenericCheckListModel));
@@ -178,7 +168,7 @@ namespace Tests
             MvPages001Tests.Close(view);
             list = (TGenericCheckListFrame)Field(MvPages001Tests.Open(s, nameof(TGenericCheckListModel)).Gui, "CheckListFrame");
             Assert.Equal("Inga anmärkningar", list.ConclusionMvMemo.Text);
-            EditCell(list.ChecklistMvEndless, 2, 1);
+            MvPages001Tests.EditCell(list.ChecklistMvEndless, 2, 1);
             Assert.True(list.YesMvCheckBox.Checked);
 
             // the summary review: its summary, and to the planning memo

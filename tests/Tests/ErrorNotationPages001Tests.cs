@@ -19,16 +19,6 @@ namespace Tests
     [Collection("Licence")]
     public class ErrorNotationPages001Tests
     {
-        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
-        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
-        static void EditCell(TMvEndless grid, int col, int row)
-        {
-            TRect r = grid.CellRect(col, row);
-            for (int click = 0; click < 2; click++)
-                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
-        }
-
         /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
         static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
 
@@ -59,9 +49,9 @@ namespace Tests
             string post = ((TMd)Audit001.Item(s, nameof(TMvWorkPaperModel)).FormDataNeeded()).Id;
             ErrorNotations(paper, form =>
             {
-                EditCell(form.ErrorMvEndless, 0, 1);
+                MvPages001Tests.EditCell(form.ErrorMvEndless, 0, 1);
                 MvPages001Tests.Type(form.ConfirmedErrorList_ConfirmedError_StrMvEdit, "Felaktig periodisering av hyra");
-                EditCell(form.ErrorMvEndless, 4, 1);
+                MvPages001Tests.EditCell(form.ErrorMvEndless, 4, 1);
                 MvPages001Tests.Type(form.ConfirmedErrorList_Deviation_IntMvEdit, "12000");
                 Assert.Equal("12000", form.SumDevErrorIntMvEdit.Text); // the post's total
                 Assert.Equal("12000", form.MvErrorNotationSummaryFrame.TotalConfirmedDevErrorIntMvEdit.Text); // all posts' total
@@ -79,7 +69,7 @@ namespace Tests
             Assert.Equal(post, TMvUtil.GetGridCellStrValue(all, "post", 1));
             Assert.Equal("Felaktig periodisering av hyra", TMvUtil.GetGridCellStrValue(all, "text", 1));
             Assert.Equal("12000", summary.TotalConfirmedDevErrorIntMvEdit.Text);
-            EditCell(summary.ErrorMvEndless, 1, 1);
+            MvPages001Tests.EditCell(summary.ErrorMvEndless, 1, 1);
             Assert.Equal("Felaktig periodisering av hyra", summary.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
             Assert.Contains("(Felaktig periodisering av hyra)", Print(view));
             MvPages001Tests.Close(view);
@@ -87,7 +77,7 @@ namespace Tests
             // the work paper's errors again: the stored row shown
             ErrorNotations((TMvWorkPaperFrame)MvPages001Tests.Open(s, nameof(TMvWorkPaperModel)).Gui, form =>
             {
-                EditCell(form.ErrorMvEndless, 0, 1);
+                MvPages001Tests.EditCell(form.ErrorMvEndless, 0, 1);
                 Assert.Equal("Felaktig periodisering av hyra", form.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
             });
         }

@@ -42,6 +42,16 @@ namespace Tests
             field.DoExit();
         }
 
+        /// <summary>The user clicks the grid's cell twice: the first click makes it the current cell, the second shows its
+        /// column's control there, bound to the cell and focused (the grid's in-place editor).</summary>
+        internal static void EditCell(TMvEndless grid, int col, int row)
+        {
+            TRect r = grid.CellRect(col, row);
+            for (int click = 0; click < 2; click++)
+                typeof(TMvEndless).GetMethod("MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
+        }
+
         /// <summary>The Mv controls owned by the root and by the components it owns (frames inside it), with their view and
         /// address: a grid's column control is addressed from its column (the model there is a column of the control's kind).</summary>
         internal static IEnumerable<string> Unbound(Component root)
