@@ -19,9 +19,6 @@ namespace Tests
     [Collection("Licence")]
     public class CompanyDescriptionPages001Tests
     {
-        /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
-        static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
-
         [Fact]
         public void EntriesOnTheDescriptionAndKeyRatioPagesReachTheModelThePrintoutAndTheReopenedPage()
         {
@@ -37,7 +34,7 @@ namespace Tests
             Assert.Equal("Inga tecken på oegentligheter", ((TStrMd)md.FindModel("conclusion-memo")).Value);
             Assert.True(((TBoolMd)md.FindModel("add-to-pm-conclusion")).Value);
             Assert.Equal("Bonus på årets resultat", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("financial-report-errors"), "reason", 1));
-            string printed = Print(view);
+            string printed = Audit001.Printed(() => view.Print(false));
             Assert.Contains("(Inga tecken på oegentligheter)", printed);
             Assert.Contains("(Bonus på årets resultat)", printed);
             MvPages001Tests.Close(view);
@@ -53,7 +50,7 @@ namespace Tests
             MvPages001Tests.Type(page.ApplicationStrMvEdit, "Fortnox");
             md = (TMd)Audit001.Item(s, nameof(TInformationSystemCompanyDescriptionModel)).FormDataNeeded();
             Assert.Equal("Fortnox", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("applications"), "application", 1));
-            Assert.Contains("(Fortnox)", Print(view));
+            Assert.Contains("(Fortnox)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             page = (TMvCompanyDescriptionFrame)MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel)).Gui;
             MvPages001Tests.EditCell(page.ApplicationMvEndless, 0, 1);
@@ -66,7 +63,7 @@ namespace Tests
             MvPages001Tests.Type(ratios.KeyRatioYear1FloatMvEdit, "37");
             md = (TMd)Audit001.Item(s, nameof(TMvKeyRatioModel)).FormDataNeeded();
             Assert.Equal(37.0, ((TFloatMd)((TColMd)((TMd)md.FindModel("year-data")).FindModel("year1"))[0]).Value);
-            Assert.Contains("(37", Print(view));
+            Assert.Contains("(37", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             ratios = (TKeyRatio_Frame)Field(MvPages001Tests.Open(s, nameof(TMvKeyRatioModel)).Gui, "KeyRatioPanelFrame");
             MvPages001Tests.EditCell(ratios.KeyRatioMvEndless, 1, 1);
@@ -75,7 +72,7 @@ namespace Tests
             // the error summary's note and the risk evaluation's filter
             view = MvPages001Tests.Open(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel));
             MvPages001Tests.Type(((MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame)view.Gui).MvMemo1, "Inga fel över gränsen");
-            Assert.Contains("(Inga fel över gränsen)", Print(view));
+            Assert.Contains("(Inga fel över gränsen)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             Assert.Equal("Inga fel över gränsen", ((MvErrorNotationSummaryFrameUnit.TMvErrorNotationSummaryFrame)MvPages001Tests.Open(s, nameof(MvErrorNotationSummaryDocumentUnit.TMvErrorNotationSummaryModel)).Gui).MvMemo1.Text);
             view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvEvalOfMaterialityAndRiskPlanningModel));
@@ -107,7 +104,7 @@ namespace Tests
             var md = (TMd)Audit001.Item(s, nameof(TItEnvironmentCompanyDescriptionModel)).FormDataNeeded();
             var checklist = (TGridMd)((TMd)md.FindModel("evaluation-checklist")).FindModel("checklist");
             Assert.Equal(new[] { "Finns behörighetsrutiner?", "yes", "Kvartalsvis" }, new[] { "caption", "answer", "col-note" }.Select(c => TMvUtil.GetGridCellStrValue(checklist, c, 1)));
-            string printed = Print(view);
+            string printed = Audit001.Printed(() => view.Print(false));
             Assert.Contains("(Finns behörighetsrutiner?)", printed);
             Assert.Contains("(Kvartalsvis)", printed);
             MvPages001Tests.Close(view);

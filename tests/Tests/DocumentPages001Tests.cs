@@ -38,9 +38,6 @@ namespace Tests
             combo.DoExit();
         }
 
-        /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
-        static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
-
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         static TMd Form(AuditStorageUnit.TAuditStorageUnit s, string model) => (TMd)Audit001.Item(s, model).FormDataNeeded();
@@ -67,7 +64,7 @@ namespace Tests
             Assert.Equal("Stiftelsens medel ska användas till forskning", ((TStrMd)md.FindModel("regulation-text")).Value);
             Assert.True(((TBoolMd)md.FindModel("regulations")).Value);
             Assert.Equal("Garbo", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("signer-list"), "last-name", 1));
-            string printed = Print(view);
+            string printed = Audit001.Printed(() => view.Print(false));
             foreach (var text in new[] { "Stiftelse - Upprättar årsredovisning", "Kvarnbo", "Stiftelsens medel ska användas till forskning", "Greta", "Garbo" })
                 Assert.Contains("(" + text + ")", printed);
             Assert.Matches(@"\(X\) Tj T\*\s*\(Föreskrifter i stiftelseförordnandet\)", printed); // the box's mark before its label
@@ -100,7 +97,7 @@ namespace Tests
             Assert.True(TMvUtil.GetGridCellBoolValue((TGridMd)md.FindModel("other-services-endless"), "chkbox", 1));
             Assert.Equal(new System.DateTime(2024, 5, 1), (System.DateTime)((TDateMd)md.FindModel("elected-start-date")).Value);
             Assert.Equal("Bokslutet upprättas av byrån", ((TStrMd)md.FindModel("other-services-annotationstext-memo")).Value);
-            printed = Print(view);
+            printed = Audit001.Printed(() => view.Print(false));
             foreach (var text in new[] { "Greta", "Garbo", "GG", "Bokslut", "Bokslutet upprättas av byrån" })
                 Assert.Contains("(" + text + ")", printed);
             Assert.Contains("(" + start + " - " + end + ")", printed);
@@ -121,7 +118,7 @@ namespace Tests
             md = Form(s, nameof(TMvWorkPaperModel));
             Assert.Equal("Varulagret inventerades den 31 december", ((TStrMd)md.FindModel("summarytext-memo")).Value);
             Assert.True(((TBoolMd)md.FindModel("add-to-letter-summary")).Value);
-            Assert.Contains("(Varulagret inventerades den 31 december)", Print(view));
+            Assert.Contains("(Varulagret inventerades den 31 december)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             paper = (TMvWorkPaperFrame)MvPages001Tests.Open(s, nameof(TMvWorkPaperModel)).Gui;
             Assert.Equal("Varulagret inventerades den 31 december", paper.SummaryText_MvMemo.Text);
@@ -139,7 +136,7 @@ namespace Tests
             Assert.Equal("Fakturor attesteras av inköpschefen", ((TStrMd)md.FindModel("descriptiontext-memo")).Value);
             Assert.Equal(details, ((TBoolMd)md.FindModel("show-details")).Value);
             Assert.Equal("Fortnox", TMvUtil.GetGridCellStrValue((TGridMd)md.FindModel("applications-fillin"), "application-memo", 1));
-            Assert.Contains("(Fakturor attesteras av inköpschefen)", Print(view));
+            Assert.Contains("(Fakturor attesteras av inköpschefen)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             routine = (TMvRoutineDescriptionFrame)MvPages001Tests.Open(s, nameof(TMvRoutineDescription_Model)).Gui;
             Assert.Equal("Fakturor attesteras av inköpschefen", routine.DescriptionTextMvMemo.Text);
@@ -162,7 +159,7 @@ namespace Tests
             var checklist = (TGridMd)md.FindModel("checklist");
             Assert.Equal(new[] { "Finns det en kassaflödesanalys?", "yes", "Bifogas" }, new[] { "caption", "answer", "col-note" }.Select(c => TMvUtil.GetGridCellStrValue(checklist, c, 1)));
             Assert.Equal("Inga anmärkningar", ((TStrMd)md.FindModel("conclusion")).Value);
-            printed = Print(view);
+            printed = Audit001.Printed(() => view.Print(false));
             foreach (var text in new[] { "Finns det en kassaflödesanalys?", "Bifogas", "Inga anmärkningar" })
                 Assert.Contains("(" + text + ")", printed);
             MvPages001Tests.Close(view);
@@ -179,7 +176,7 @@ namespace Tests
             md = Form(s, nameof(TMvSummaryReviewOneModel));
             Assert.Equal("Revisionen är genomförd enligt planen", ((TStrMd)md.FindModel("summary-memo")).Value);
             Assert.True(((TBoolMd)md.FindModel("add-to-pm-summary")).Value);
-            Assert.Contains("(Revisionen är genomförd enligt planen)", Print(view));
+            Assert.Contains("(Revisionen är genomförd enligt planen)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
             review = (TMvSummaryReviewFrame)MvPages001Tests.Open(s, nameof(TMvSummaryReviewOneModel)).Gui;
             Assert.Equal("Revisionen är genomförd enligt planen", review.SummaryMvMemo.Text);

@@ -19,9 +19,6 @@ namespace Tests
     [Collection("Licence")]
     public class ErrorNotationPages001Tests
     {
-        /// <summary>073's PrintCommand on the open document: its view's Print.</summary>
-        static string Print(TAuditMvView view) => Audit001.Printed(() => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false }));
-
         /// <summary>The user presses the work paper's error button; while the form is shown, the user's work, then Close.</summary>
         static void ErrorNotations(TMvWorkPaperFrame paper, System.Action<TErrorOnPostForm> user)
         {
@@ -71,7 +68,7 @@ namespace Tests
             Assert.Equal("12000", summary.TotalConfirmedDevErrorIntMvEdit.Text);
             MvPages001Tests.EditCell(summary.ErrorMvEndless, 1, 1);
             Assert.Equal("Felaktig periodisering av hyra", summary.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
-            Assert.Contains("(Felaktig periodisering av hyra)", Print(view));
+            Assert.Contains("(Felaktig periodisering av hyra)", Audit001.Printed(() => view.Print(false)));
             MvPages001Tests.Close(view);
 
             // the work paper's errors again: the stored row shown

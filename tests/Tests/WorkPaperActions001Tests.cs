@@ -63,8 +63,7 @@ namespace Tests
             Assert.Equal(AuditAppUnit.Units.AuditAppUnit.AuditApp.UserName, paper.WPSignEdit.Text);
             Press(StatusButton(paper, "U.&åtg")); // another status replaces it
             Assert.Equal(TWhenStatusSet.wsNoAuditAction, when.Status);
-            Assert.Contains("(U.åtg)", Audit001.Printed( // 073's PrintCommand: the printout's status column
-                () => view.GetType().GetMethod("Print", new[] { typeof(bool) }).Invoke(view, new object[] { false })));
+            Assert.Contains("(U.åtg)", Audit001.Printed(() => view.Print(false))); // 073's PrintCommand: the printout's status column
         }
 
         /// <summary>An English file's work paper: its country names six statuses, none of them RB, yet each status action is
