@@ -84,6 +84,16 @@ namespace MvAssignmentEntryUnit
 
 
 
+            lModel.AddModel(CreateBudgetGrid(), true);
+            lModel.AddModel(new MvModelUnit.TStrMd(cAssignmentEntryBudgetAnnotations, ""), true);
+            lModel.AddModel(new MvModelUnit.TFloatMd("audit-fees", 0d), true);
+            lModel.AddModel(new MvModelUnit.TFloatMd("fee-for-other-tasks", 0d), true);
+            lModel.AddModel(new MvModelUnit.TFloatMd("fee-in-total", 0d), true);
+        }
+
+        /// <summary>The budget grid with its own columns (the planning budget page makes the same).</summary>
+        internal static MvModelUnit.TGridMd CreateBudgetGrid()
+        {
             MvModelUnit.TGridMd lMd;
             lMd = new MvModelUnit.TGridMd(cBudgetGrid, "");
             lMd.AddModel(new MvModelUnit.TColMd(cBudgetOperationCode, new MvModelUnit.TStrMd(cBudgetOperationCode)), true);
@@ -93,11 +103,7 @@ namespace MvAssignmentEntryUnit
             lMd.AddModel(new MvModelUnit.TColMd(cBudgetOperationEnd, new MvModelUnit.TStrMd(cBudgetOperationEnd)), true);
             lMd.AddModel(new MvModelUnit.TColMd(cBudgetOperationCost, new MvModelUnit.TFloatMd(cBudgetOperationCost)), true);
             lMd.AddModel(new MvModelUnit.TColMd(cBudgetOperationCostLastYear, new MvModelUnit.TFloatMd(cBudgetOperationCostLastYear)), true);
-            lModel.AddModel(lMd, true);
-            lModel.AddModel(new MvModelUnit.TStrMd(cAssignmentEntryBudgetAnnotations, ""), true);
-            lModel.AddModel(new MvModelUnit.TFloatMd("audit-fees", 0d), true);
-            lModel.AddModel(new MvModelUnit.TFloatMd("fee-for-other-tasks", 0d), true);
-            lModel.AddModel(new MvModelUnit.TFloatMd("fee-in-total", 0d), true);
+            return lMd;
         }
 
         public override void InitPage(MvNavigationTreeUnit.TMvFormItemMd ItemMd)
@@ -306,12 +312,14 @@ namespace MvAssignmentEntryUnit
                 return null;
         }
 
-        public static void UpdateAssignmentStaffInBudget(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
+        public static void UpdateAssignmentStaffInBudget(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => UpdateAssignmentStaffInBudget(GetBudgetGrid(AppStorageUnit), AppStorageUnit);
+
+        /// <summary>The same on a given budget grid (the planning budget page's too).</summary>
+        internal static void UpdateAssignmentStaffInBudget(MvModelUnit.TGridMd lBudgetGridMd, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
             int i;
-            MvModelUnit.TGridMd lBudgetGridMd, lModelGridMd;
+            MvModelUnit.TGridMd lModelGridMd;
             string lGuid;
-            lBudgetGridMd = GetBudgetGrid(AppStorageUnit);
             lModelGridMd = MvUtilsUnit.TMvUtil.GetGridModel(AppStorageUnit, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
             if ((object)lBudgetGridMd != null && (object)lModelGridMd != null)
             {
@@ -338,16 +346,19 @@ namespace MvAssignmentEntryUnit
             }
         }
 
-        public static int NumberOfAssignmentStaffInBudget(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
+        public static int NumberOfAssignmentStaffInBudget(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) => NumberOfAssignmentStaffInBudget(GetBudgetGrid(AppStorageUnit));
+
+        internal static int NumberOfAssignmentStaffInBudget(MvModelUnit.TGridMd lBudgetGridMd)
         {
-            return GetBudgetGrid(AppStorageUnit).ModelCount() - cColumnBeforeFirstAssignmentGuid;
+            return lBudgetGridMd.ModelCount() - cColumnBeforeFirstAssignmentGuid;
         }
 
-        public static string GetGuidForAssignmentStaffPerson(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, int Index)
+        public static string GetGuidForAssignmentStaffPerson(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, int Index) => GetGuidForAssignmentStaffPerson(GetBudgetGrid(AppStorageUnit), Index);
+
+        internal static string GetGuidForAssignmentStaffPerson(MvModelUnit.TGridMd lBudgetGridMd, int Index)
         {
             string Result;
             {
-                MvModelUnit.TGridMd lBudgetGridMd = GetBudgetGrid(AppStorageUnit);
                 if (lBudgetGridMd.ModelCount() > cColumnBeforeFirstAssignmentGuid + Index)
                     Result = lBudgetGridMd.GetModel(cColumnBeforeFirstAssignmentGuid + Index).Id;
                 else
@@ -358,13 +369,14 @@ namespace MvAssignmentEntryUnit
         }
 
         public static string CalculateNamedColumn(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [In] string ColumnName,
+         double MultiplyFactor, int NoOfDecimals) => CalculateNamedColumn(GetBudgetGrid(AppStorageUnit), ColumnName, MultiplyFactor, NoOfDecimals);
+
+        internal static string CalculateNamedColumn(MvModelUnit.TGridMd lBudgetGridMd, [In] string ColumnName,
          double MultiplyFactor, int NoOfDecimals)
         {
             double lTotalHourSum = 0;
-            MvModelUnit.TGridMd lBudgetGridMd;
             string Result;
             MvModelUnit.TMd lTextMd = null;
-            lBudgetGridMd = GetBudgetGrid(AppStorageUnit);
             if (lBudgetGridMd.FindModel(ColumnName, ref lTextMd, false))
             {
                 int lCount = lTextMd.ModelCount();
