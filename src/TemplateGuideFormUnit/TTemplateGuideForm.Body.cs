@@ -98,7 +98,8 @@ namespace TemplateGuideFormUnit
       GrpAccount.ItemIndex = FTemplateGuideRec.LockToNewestChartOfAccount ? 1 : System.Array.IndexOf(ChartIds, Chart);
       ChkBehallAvsn.Checked = true;
       GrpAtg.ItemIndex = System.Array.IndexOf(AtgOptions, FTemplateGuideRec.AuditStepOptions);
-      _AuditStepTemplateList = TTemplateHandler.GetTemplateList(TTemplate.tpAuditStepTemplate, TTemplateHandler.GetLawOfTemplate(StorageUnit, TTemplate.tpAuditStepTemplate));
+      _AuditStepTemplateList = TTemplateHandler.GetTemplateList(TTemplate.tpAuditStepTemplate, // of the laws the country may copy, as the Danish guide's
+        ReSimpleTypesUnit.Units.ReSimpleTypesUnit.TemplateTypesToString(StorageUnit.CountrySpecific.PossibleAuditStepTemplateTypes()));
       for (int i = 0; i < _AuditStepTemplateList.Count; i++)
         LstAtgTemplate.Items.Add(((TTemplateFile)_AuditStepTemplateList.get_Items(i)).TemplateMetaDataRec.Name);
       UseSelectionQueriesCheckBox.Visible = FTemplateGuideRec.UseSelectionQueriesVisible;

@@ -156,6 +156,36 @@ namespace Tests
             Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Active());
         }
 
+        /// <summary>Templates → "Save audit-step bank as bureau template" (073's SaveAuditStepsAsTemplateCommand, WPF: followed through its
+        /// Execute) on a file whose steps the user marked all: named and saved in the templates folder, it is listed by the next new
+        /// file's guide under the bureau option; the user chooses it and finishes, and the new file has its steps.</summary>
+        [Fact]
+        public void AuditStepBankSavedAsBureauTemplate_IsListedByTheGuide_AndGivesANewFileItsSteps()
+        {
+            string kept = RePaths.Units.RePaths.GetTemplatesPath(false);
+            RePaths.Units.RePaths.SetTemplatesPath(Path.GetDirectoryName(Audit001.Temp("x")) + "/"); // the user's options: the templates folder
+            try
+            {
+                Audit001.NewAppFile();
+                WithGuide(g => { g.GrpAtg.ItemIndex = 3; return g.BtnFinish; }, // "Markera alla åtgärder"
+                    () => TemplateGuideFormUnit.Units.TemplateGuideFormUnit.ExecTemplateGuide(Audit001.App.ForceActiveStorageUnit, false, TCalledFromType.ExecTemplateGuide, ""), out _);
+                TCustomForm.ShowModalHook = f => { var d = (SaveTemplateFormUnit.TSaveTemplateForm)f; MvPages001Tests.Type(d.NameEdit, "Byrån"); d.SaveButton.Click(); };
+                try { AuditStepTemplateUnit.TAuditStepTemplate.SaveTemplate(Audit001.App.ActiveStorageUnit); }
+                finally { TCustomForm.ShowModalHook = null; }
+                string[] listed = null;
+                Assert.True(WithGuide(g =>
+                {
+                    listed = Enumerable.Range(0, g.LstAtgTemplate.Items.Count).Select(i => g.LstAtgTemplate.Items[i]).ToArray();
+                    g.GrpAtg.ItemIndex = 2; g.LstAtgTemplate.ItemIndex = 0; g.LstAtgTemplate.Click(); // the bureau's own template
+                    return g.BtnFinish;
+                }, () => Audit001.App.NewAppDocument(), out _));
+                Assert.Equal(new[] { "Byrån" }, listed);
+                var steps = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(Audit001.App.ActiveStorageUnit, "10");
+                Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Enumerable.Range(0, steps.ModelCount()).Select(i => ((MvAuditStepModelsUnit.TStepMd)steps.GetModel(i)).Active).Distinct().ToArray());
+            }
+            finally { RePaths.Units.RePaths.SetTemplatesPath(kept); }
+        }
+
         /// <summary>Finish waits for the guide's checks (AuditStrings): the sections kept or a new layout picked; a bureau's template
         /// chosen when its option is. The status tells why.</summary>
         [Fact]

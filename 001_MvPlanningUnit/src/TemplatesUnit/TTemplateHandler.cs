@@ -328,9 +328,9 @@ namespace TemplatesUnit
             // taken.
             while (i < 100 && getUniqueFileIndex == false)
             {
-                // The two-digit index goes between the drive and the directory part that PathSplit
-                // returned, so the directory part is expected to begin with the file-name prefix
-                // position, e.g. an index of 3 gives drive + "03" + path + name.
+                // The two-digit index goes between the directory and the file name that PathSplit
+                // returned (as Pascal's FSplit: directory, name, extension), e.g. an index of 3
+                // gives directory + "03" + name + extension.
                 FilePath = fileDrive + IndexToStr(i) + filePath + fileName;
                 getUniqueFileIndex = SysUtils.FileExists(FilePath) == false;
                 if (getUniqueFileIndex == false)

@@ -45,14 +45,19 @@ namespace WeltaTix.ViewModel
         {
             var table = new (string top, string key, Func<string, ICommand> make)[]
             {
+                ("File", "New", d => new NewCommand(d)),
+                ("File", "Open", d => new OpenCommand(d)),
                 ("File", "Catalogue", d => new CatalogueCommand(d)),
                 ("File", "Open_Client_Template", d => new OpenClientTemplateCommand(d)),
                 ("File", "Close", d => new CloseStorageUnitCommand(d)),
                 ("File", "Save_As", d => new SaveAsCommand(d)),
                 ("File", "Save_As_New_Client_Template", d => new SaveAsNewClientTemplateCommand(d)),
                 ("File", "Save_Client_Template", d => new SaveClientTemplateCommand(d)),
+                ("File", "New_Financial_Year", d => new NewPeriodCommand(d)),
                 ("File", "Make_A_Safetycopy", d => new BackupCommand(d)),
                 ("File", "LockFile", d => new LockFileCommand(d)),
+                ("File", "Print", d => new PrintCommand(d)),
+                ("File", "Preview", d => new PrintCommand(d)),
                 ("File", "PrintDialog", d => new PrintDialogCommand(d)),
                 ("File", "Printer_Options", d => new PrinterOptionsCommand(d)),
                 ("File", "Send_PDF_File", d => new SendToPdfCommand(d)),
@@ -86,6 +91,7 @@ namespace WeltaTix.ViewModel
                 ("Insert", "Insert_Pagebreak", d => new WpPageBreakCommand(d)),
                 ("Format", "Paragraph", d => new WpParagraphCommand(d)),
                 ("Format", "Tabulator", d => new WpTabCommand(d)),
+                ("Import_Export", "Import_SIE", d => new ImportSieCommand(d)),
                 ("Import_Export", "Import_Saft", d => new ImportSaftCommand(d)),
                 ("Import_Export", "Import_Text_File", d => new ImportTextFileCommand(d)),
                 ("Import_Export", "Import_CSV_File", d => new ImportCSVTextDataCommand(d)),
@@ -159,7 +165,7 @@ namespace WeltaTix.ViewModel
                 {
                     ICommand command = t.make(Hint(t.key));
                     Commands[t.key] = command;
-                    top.Items.Add(new MenuItem { Header = Text("Menu_" + t.key), Command = command });
+                    top.Items.Add(new MenuItem { Header = Text("Menu_" + t.key), Command = command, CommandParameter = t.key == "Preview" ? (object)true : null }); // PrintCommand's parameter: preview
                 }
                 menu.Items.Add(top);
             }
