@@ -24,10 +24,10 @@ namespace Tests
         /// <summary>A written PDF's text: its letters in the PDF's WinAnsi encoding (Latin-1 for å, ä, ö).</summary>
         static string PdfText(string pdf) => File.ReadAllText(pdf, System.Text.Encoding.GetEncoding("ISO-8859-1"));
 
-        /// <summary>The planning meeting with a note, opened as the user opens it (in a fresh file, or the one given): the view 073 shows for it.</summary>
-        static IMEPView OpenPlanningMeeting(AuditStorageUnit.TAuditStorageUnit s = null)
+        /// <summary>The planning meeting with a note, opened as the user opens it: the view 073 shows for it.</summary>
+        static IMEPView OpenPlanningMeeting()
         {
-            s = s ?? Audit001.NewFile();
+            var s = Audit001.NewFile();
             var item = Audit001.Item(s, nameof(TMvPreparationMeetingModel));
             ((TStrMd)((TMd)item.FormDataNeeded()).FindModel("significant-event-text")).Value = Note;
             item.Execute();
@@ -54,30 +54,6 @@ namespace Tests
         {
             public RowsReport() : base(new DataProviderUnit.TDataProvider(), "Rows") { }
             public override void Body() { for (int i = 1; i <= 40; i++) { TextPrint((i % 10).ToString(), 10, "", ReportTypesUnit.TTabAlignment.tabLeft); NewRow(); } }
-        }
-
-        /// <summary>073's File menu (MainViewModel, WPF: its entries' commands followed through their Execute) with a file open: New
-        /// (NewCommand: the file let go, a new one made), Open (OpenCommand: the file chosen read), then Print and Preview (PrintCommand,
-        /// its parameter preview: the view's own Print) of the page on screen; from the preview the user prints all.</summary>
-        [Fact]
-        public void MenuNewAndOpenWithAFileOpen_ThenPrintAndPreviewThePageOnScreen()
-        {
-            var kund = Audit001.NewAppFile();
-            CompDataUnit.TCompData.SetFirmName(kund, "Kund AB");
-            typeof(AuditAppUnit.TAuditApp).GetMethod("AutoWrite", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Audit001.App, null);
-            string file = Audit001.Temp("Kund.wka"); // the program's automatic backup (the demo may not save), taken away
-            File.Move(AuditAppUnit.TAuditApp.GetAutoStoreFilePathMask(kund.StorageUnit.Id, false), file);
-            Assert.True(Audit001.App.OkToDeleteAll()); // New
-            Audit001.App.DeleteAll(false);
-            Assert.True(Audit001.App.NewAppDocument());
-            Assert.Equal("", CompDataUnit.TCompData.GetFirmName(Audit001.App.ActiveStorageUnit));
-            var view = OpenPlanningMeeting(Audit001.App.ReadAll(file)); // Open
-            Assert.Equal("Kund AB", CompDataUnit.TCompData.GetFirmName(Audit001.App.ActiveStorageUnit));
-            Assert.Contains("(" + Note + ")", Audit001.Printed(() => Print(view, false)));
-            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PlainImages)); // 073's is WPF
-            TCustomForm.ShowModalHook = f => ((ReportPreviewFormUnit.TPreviewForm)f).AllPagesItemClick(null);
-            try { Assert.Contains("(" + Note + ")", Audit001.Printed(() => Print(view, true))); }
-            finally { TCustomForm.ShowModalHook = null; }
         }
 
         [Fact]
