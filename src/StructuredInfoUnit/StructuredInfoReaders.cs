@@ -1,8 +1,8 @@
 // StructuredInfoUnit's readers, which 060's TStructuredInfo uses and the first commit lacks: TStructuredInfoReader
 // (columns, rows, key order, column sort, search, the "select * from data where <col> like '<text>'" queries of the
-// search frame), TXmlStructuredInfoReader (a structured-info XML file in a password zip archive) and
-// TAccessStructuredInfoReader (table "data" of an Access file, through the OleDb stand-in); the metaclasses its
-// class methods name.
+// search frame), TXmlStructuredInfoReader (a structured-info XML file in a password zip archive, or the installation's
+// plain file of that name where no archive lists it) and TAccessStructuredInfoReader (table "data" of an Access file,
+// through the OleDb stand-in); the metaclasses its class methods name.
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
@@ -101,7 +101,14 @@ namespace StructuredInfoUnit
     }
     public TStructuredInfoRow GetRow(int RowIndex) => get_Rows(RowIndex);
     public int GetColumnIndexFromName(string ColumnName) => FColumns.FindIndex(c => SU.AnsiSameText(c.FName, ColumnName));
-    public TStructuredInfoRow FindRow(string Value, out int RowIndex) => FindRowFromSearchColumn(Value, KeyColumnIndex, out RowIndex);
+    /// <summary>The row whose key shows Value; when none does, null and the place in key order where Value would go (the
+    /// conversion's group table takes the row before it).</summary>
+    public TStructuredInfoRow FindRow(string Value, out int RowIndex)
+    {
+      var row = FindRowFromSearchColumn(Value, KeyColumnIndex, out RowIndex);
+      if (row == null) RowIndex = KeySorted().Count(r => r[KeyColumnIndex].Value.Compare((Value ?? "").Trim()) < 0);
+      return row;
+    }
     /// <summary>The first row (in key order) whose cell in ColumnIndex shows Value, ignoring case; null and -1 if none.</summary>
     public TStructuredInfoRow FindRowFromSearchColumn(string Value, int ColumnIndex, out int RowIndex)
     {
@@ -131,15 +138,21 @@ namespace StructuredInfoUnit
 
     public override void ReadMetadata()
     {
-      if (!SU.FileExists(FZipArchiveFileName))
-        throw new TStructuredInfoReaderException(SU.Format(Borland.Delphi.Units.System.LoadResString(typeof(Units.StructuredInfoUnit), Units.StructuredInfoUnit.SiReaderException_FileNotFound), new object[] { FFileName }));
-      var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile(FZipArchiveFileName);
-      zip.Password = "ZIP_ARCHIVE_PASSWORD";
-      var ms = new TMemoryStream();
-      zip.UnZip(ms, FFileName);
-      zip.Close();
-      ms.Position = 0;
-      FXml = StructuredInfoXml.Units.StructuredInfoXml.LoadStreamStructuredInfoXml(ms);
+      string plain = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + FFileName; // no archive lists the name: the installation's own file
+      if (FZipArchiveFileName == "" && SU.FileExists(plain))
+        FXml = StructuredInfoXml.Units.StructuredInfoXml.LoadStructuredInfoXml(plain);
+      else
+      {
+        if (!SU.FileExists(FZipArchiveFileName))
+          throw new TStructuredInfoReaderException(SU.Format(Borland.Delphi.Units.System.LoadResString(typeof(Units.StructuredInfoUnit), Units.StructuredInfoUnit.SiReaderException_FileNotFound), new object[] { FFileName }));
+        var zip = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile(FZipArchiveFileName);
+        zip.Password = "ZIP_ARCHIVE_PASSWORD";
+        var ms = new TMemoryStream();
+        zip.UnZip(ms, FFileName);
+        zip.Close();
+        ms.Position = 0;
+        FXml = StructuredInfoXml.Units.StructuredInfoXml.LoadStreamStructuredInfoXml(ms);
+      }
       Caption = FXml.Caption;
       FMetaData = FXml.Metadata.GetXML();
       var cd = FXml.Table.Columndef;

@@ -40,12 +40,10 @@ namespace Tests
         }
 
         /// <summary>The account conversion's dialog (TConvertAccountsForm.Execute, as TConvertAccountManager.Execute calls it; the
-        /// program's own conversion, TReConvertAccounts.Convert, stops before it: its conversion table convert-from-bas96.xml is
-        /// not shipped) on the file's accounts with no new account found, as the manager lists them: the dialog lists each
-        /// account with its name; converting is refused while an account has no valid new number (message 2534); the user
-        /// cancels and confirms it.</summary>
+        /// program's own conversion from the start: TemplateGuide001Tests) on the file's accounts with no new account found: its
+        /// controls are bound; the user cancels, is asked (message 2536) and confirms it.</summary>
         [Fact]
-        public void ConvertAccountsDialog_ListsTheFilesAccounts()
+        public void ConvertAccountsDialog_IsBound_AndCancelIsConfirmed()
         {
             var s = Audit001.NewFile();
             var am = s.AccountsManager;
@@ -64,16 +62,12 @@ namespace Tests
                 var dlg = (ConvertAccountsFormUnit.TConvertAccountsForm)f;
                 shown = true;
                 Assert.Empty(MvPages001Tests.Unbound(dlg));
-                var grid = (TGridMd)dlg.ModelManager.GetModelWithAddress("/base/grid");
-                Assert.Equal(new[] { "1930 Bank", "3010 Forsaljning" }, Enumerable.Range(0, grid.RowCount()).Select(r => ((TStrMd)grid.GetCell(0, r)).Value + " " + ((TStrMd)grid.GetCell(1, r)).Value));
-                dlg.ConvertButton.Click();
-                Assert.Equal(TModalResult.mrNone, dlg.ModalResult);
                 dlg.CancelButton.Click();
             };
             try { Assert.False(ConvertAccountsFormUnit.TConvertAccountsForm.Execute(accounts, am, null)); }
             finally { TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
             Assert.True(shown);
-            Assert.Contains(2534, answers.Codes);
+            Assert.Equal(new[] { 2536 }, answers.Codes);
         }
 
         /// <summary>The journal entries report's settings (no caller in the build: its wrapper Execute) on a file's accounts: the

@@ -22,32 +22,33 @@ namespace Tests
         const string NewestChart = "{49CA4231-9E8F-4146-BFDB-3D2636DDB83B}";
 
         /// <summary>While the guide is up the user does what <paramref name="user"/> does, then presses the button it names (Finish,
-        /// Cancel). The SIE import's options are accepted as Sie001Tests.Import accepts them. Gives the guide as shown.</summary>
-        static T WithGuide<T>(Func<TTemplateGuideForm, TButton> user, Func<T> job, out TTemplateGuideForm shown)
+        /// Cancel). The SIE import's options are accepted as Sie001Tests.Import accepts them (or as <paramref name="other"/> does).
+        /// Gives the guide as shown.</summary>
+        static T WithGuide<T>(Func<TTemplateGuideForm, TButton> user, Func<T> job, out TTemplateGuideForm shown, Action<TCustomForm> other = null)
         {
             TTemplateGuideForm guide = null;
             TCustomForm.ShowModalHook = f =>
             {
                 if (f is TTemplateGuideForm g) { guide = g; user(g)?.Click(); }
-                else Sie001Tests.Accept(f);
+                else (other ?? Sie001Tests.Accept)(f);
             };
             try { return job(); }
             finally { TCustomForm.ShowModalHook = null; shown = guide; }
         }
 
-        static string Sie4(string kptyp)
+        static string Sie4(string kptyp, string bank = "1930")
         {
             string f = Audit001.Temp("bok.se");
-            File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 4\r\n#FNR \"K1\"\r\n#ORGNR 556677-8899\r\n" +
+            File.WriteAllText(f, ("#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 4\r\n#FNR \"K1\"\r\n#ORGNR 556677-8899\r\n" +
                 "#FNAMN \"Test AB\"\r\n#RAR 0 20230101 20231231\r\n#KPTYP " + kptyp + "\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
-                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n#VER A 1 20230315 \"Forsaljning\"\r\n{\r\n#TRANS 1930 {} 5000.00\r\n#TRANS 3010 {} -5000.00\r\n}\r\n", Encoding.ASCII);
+                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n#VER A 1 20230315 \"Forsaljning\"\r\n{\r\n#TRANS 1930 {} 5000.00\r\n#TRANS 3010 {} -5000.00\r\n}\r\n").Replace("1930", bank), Encoding.ASCII);
             return f;
         }
 
-        static bool Import(string file, Func<TTemplateGuideForm, TButton> user, out TTemplateGuideForm shown)
+        static bool Import(string file, Func<TTemplateGuideForm, TButton> user, out TTemplateGuideForm shown, Action<TCustomForm> other = null)
         {
             TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { return WithGuide(user, () => TSieFileReader.Import(Audit001.App.ActiveStorageUnit, TSieImportType.sitDefault, file), out shown); }
+            try { return WithGuide(user, () => TSieFileReader.Import(Audit001.App.ActiveStorageUnit, TSieImportType.sitDefault, file), out shown, other); }
             finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
         }
 
@@ -81,6 +82,67 @@ namespace Tests
             Assert.Equal((Currency)6000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Closing);
             Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
             Assert.True(am.AnyJournalEntriesExist());
+        }
+
+        /// <summary>A new file on the older chart (BAS 96), its year typed on the company data page and its books (a BAS 96 SIE file)
+        /// in it, takes a BAS 2014 SIE file: the guide's Finish converts the chart on the installation's conversion tables, which hold
+        /// no rows, so the conversion dialog lists the file's accounts; Convert is refused while one has no new number; the user types
+        /// them, and the file is on the newest chart with the SIE file's balances under the typed numbers. The page's SNI button shows
+        /// the installation's SNI list (empty); Cancel leaves the field as it was.</summary>
+        [Fact]
+        public void Bas96FileTakingABas2014SieFile_IsConvertedToTheNumbersTheUserTypes()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel));
+            var page = (MvFundamentalDataViewUnit.TMvFundamentalDataFrame)view.Gui;
+            int codes = -1;
+            TCustomForm.ShowModalHook = f =>
+            {
+                if (f is SniFormUnit.TSniForm sni) { codes = sni.TreeView.Items.Count; sni.CancelButton.Click(); return; }
+                var years = (UpdateFinancialYearFormUnit.TUpdateFinancialYearForm)f;
+                MvPages001Tests.EditCell(years.MvEndless, 0, 1);
+                MvPages001Tests.Type(years.GridStartDateMvEdit, "2023-01-01");
+                MvPages001Tests.EditCell(years.MvEndless, 1, 1); // the end date follows
+                years.SaveButton.Click();
+            };
+            MvPages001Tests.Type(page.BusinessCode_StrMvEdit, "01110");
+            try { page.ModifyFinancialYearButton.Click(); page.BusinessCode_SpeedButton.Click(); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(new TDateTime(2023, 12, 31), TCompData.GetEndFinancialYearTDateTime(s, 1));
+            Assert.Equal(0, codes);
+            Assert.Equal("01110", page.BusinessCode_StrMvEdit.Text);
+            MvPages001Tests.Close(view);
+
+            var answers = new Answers { AnswerTo = c => c == 1401 ? CYVEVIAMessagesUnit.TAskMsgResult.amOK : CYVEVIAMessagesUnit.TAskMsgResult.No }; // the year is replaced; no printout
+            CYVEVIAMessagesUnit.TMEPMessages.SetInterface(answers);
+            string[] listed = null; var refused = TModalResult.mrOk;
+            void Convert(ConvertAccountsFormUnit.TConvertAccountsForm d)
+            {
+                var grid = (MvModelUnit.TGridMd)d.ModelManager.GetModelWithAddress("/base/grid");
+                listed = Enumerable.Range(0, grid.RowCount()).Select(r => ((MvModelUnit.TStrMd)grid.GetCell(0, r)).Value).ToArray();
+                MvPages001Tests.EditCell(d.MvEndless, 2, 1);
+                MvPages001Tests.Type(d.NewAccountStrMvComboBox, "1930");
+                d.ConvertButton.Click();
+                refused = d.ModalResult;
+                MvPages001Tests.EditCell(d.MvEndless, 2, 2);
+                MvPages001Tests.Type(d.NewAccountStrMvComboBox, "3010");
+                d.ConvertButton.Click();
+            }
+            try
+            {
+                Assert.True(Import(Sie4("BAS96", "1910"), g => g.BtnCancel, out _));
+                Assert.True(Import(Sie4("BAS2014"), g => g.BtnFinish, out _, f => { if (f is ConvertAccountsFormUnit.TConvertAccountsForm d) Convert(d); else Sie001Tests.Accept(f); }));
+            }
+            finally { CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+            Assert.Equal(new[] { "1910", "3010" }, listed);
+            Assert.Equal(TModalResult.mrNone, refused);
+            Assert.Contains(2534, answers.Codes);
+            Assert.Equal(NewestChart, s.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts));
+            var am = s.AccountsManager;
+            var year = TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am);
+            Assert.Equal(-1, am.GetUniqueIdByAccountId("1910", false));
+            Assert.Equal((Currency)6000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Closing);
+            Assert.Equal((Currency)(-5000m), am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("3010"), year.UniqueId).Closing);
         }
 
         /// <summary>The same import with the guide cancelled: the import stops (false, no message) and nothing of the file is in it.</summary>
