@@ -1,11 +1,11 @@
 // 003's frmMain (UserControl) calls InitializeComponent and has no designer file: rebuilt from 002's
-// frmMain.2.designer.cs (same controls; chk_section_2/3_BR/RR are CheckBoxes here) without the Form-only settings, the notes and spell-check controls
+// frmMain.2.designer.cs (same controls; chk_section_2/3_BR/RR are CheckBoxes here, on the section's panel without 002's group box:
+// 003's code shows the boxes themselves) without the Form-only settings, the notes and spell-check controls
 // and their KeyUp handlers, plus 003's going-concern ("fortsatt drift") text box, its label and result boxes, and Section6_MsgBox.
 namespace AvvikRB
 {
     partial class frmMain
     {
-        private System.Windows.Forms.GroupBox grp_section_2, grp_section_3;
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -40,7 +40,6 @@ namespace AvvikRB
             this.radio_section2_errors = new System.Windows.Forms.RadioButton();
             this.radio_section2_no_errors = new System.Windows.Forms.RadioButton();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.grp_section_2 = new System.Windows.Forms.GroupBox();
             this.chk_section_2_BR = new System.Windows.Forms.CheckBox();
             this.chk_section_2_RR = new System.Windows.Forms.CheckBox();
             this.lbl_section2 = new System.Windows.Forms.Label();
@@ -54,7 +53,6 @@ namespace AvvikRB
             this.radio_section3_errors = new System.Windows.Forms.RadioButton();
             this.radio_section3_no_errors = new System.Windows.Forms.RadioButton();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.grp_section_3 = new System.Windows.Forms.GroupBox();
             this.chk_section_3_BR = new System.Windows.Forms.CheckBox();
             this.chk_section_3_RR = new System.Windows.Forms.CheckBox();
             this.lbl_section3 = new System.Windows.Forms.Label();
@@ -154,10 +152,8 @@ namespace AvvikRB
             this.Section1.ItemPanel.SuspendLayout();
             this.Section2.ItemPanel.SuspendLayout();
             this.panel2.SuspendLayout();
-            this.grp_section_2.SuspendLayout();
             this.Section3.ItemPanel.SuspendLayout();
             this.panel3.SuspendLayout();
-            this.grp_section_3.SuspendLayout();
             this.Section4.ItemPanel.SuspendLayout();
             this.panel4.SuspendLayout();
             this.Section5.ItemPanel.SuspendLayout();
@@ -406,7 +402,6 @@ namespace AvvikRB
             this.radio_section2_no_errors.Text = "Det finns inga väsentliga fel";
             this.radio_section2_no_errors.CheckedChanged += new System.EventHandler(this.radio_section2_no_errors_CheckedChanged);
             this.radio_section2_no_errors.Click += new System.EventHandler(this.SetDirty);
-            this.panel2.Controls.Add(this.grp_section_2);
             this.panel2.Controls.Add(this.lbl_section2);
             this.panel2.Controls.Add(this.label4);
             this.panel2.Controls.Add(this.label5);
@@ -418,22 +413,18 @@ namespace AvvikRB
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(708, 260);
             this.panel2.Visible = false;
-            this.grp_section_2.Controls.Add(this.chk_section_2_BR);
-            this.grp_section_2.Controls.Add(this.chk_section_2_RR);
-            this.grp_section_2.Location = new System.Drawing.Point(36, 147);
-            this.grp_section_2.Name = "grp_section_2";
-            this.grp_section_2.Size = new System.Drawing.Size(169, 73);
-            this.grp_section_2.TabStop = false;
-            this.grp_section_2.Text = "Välj att avstyrka RR eller BR";
-            this.grp_section_2.Visible = false;
+            this.panel2.Controls.Add(this.chk_section_2_BR);
+            this.panel2.Controls.Add(this.chk_section_2_RR);
             this.chk_section_2_BR.AutoSize = true;
-            this.chk_section_2_BR.Location = new System.Drawing.Point(14, 41);
+            this.chk_section_2_BR.Location = new System.Drawing.Point(50, 188);
+            this.chk_section_2_BR.Visible = false;
             this.chk_section_2_BR.Name = "chk_section_2_BR";
             this.chk_section_2_BR.Size = new System.Drawing.Size(78, 17);
             this.chk_section_2_BR.Text = "Avstyrk BR";
             this.chk_section_2_RR.AutoSize = true;
             this.chk_section_2_RR.Checked = true;
-            this.chk_section_2_RR.Location = new System.Drawing.Point(14, 20);
+            this.chk_section_2_RR.Location = new System.Drawing.Point(50, 167);
+            this.chk_section_2_RR.Visible = false;
             this.chk_section_2_RR.Name = "chk_section_2_RR";
             this.chk_section_2_RR.Size = new System.Drawing.Size(79, 17);
             this.chk_section_2_RR.TabStop = true;
@@ -510,7 +501,6 @@ namespace AvvikRB
             this.radio_section3_no_errors.Text = "Det råder inte någon osäkerhet kring väsentliga poster";
             this.radio_section3_no_errors.CheckedChanged += new System.EventHandler(this.radio_section3_no_errors_CheckedChanged);
             this.radio_section3_no_errors.Click += new System.EventHandler(this.SetDirty);
-            this.panel3.Controls.Add(this.grp_section_3);
             this.panel3.Controls.Add(this.lbl_section3);
             this.panel3.Controls.Add(this.label6);
             this.panel3.Controls.Add(this.label8);
@@ -522,22 +512,18 @@ namespace AvvikRB
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(708, 264);
             this.panel3.Visible = false;
-            this.grp_section_3.Controls.Add(this.chk_section_3_BR);
-            this.grp_section_3.Controls.Add(this.chk_section_3_RR);
-            this.grp_section_3.Location = new System.Drawing.Point(36, 161);
-            this.grp_section_3.Name = "grp_section_3";
-            this.grp_section_3.Size = new System.Drawing.Size(230, 64);
-            this.grp_section_3.TabStop = false;
-            this.grp_section_3.Text = "Välj att varken till- eller avstyrka RR eller BR";
-            this.grp_section_3.Visible = false;
+            this.panel3.Controls.Add(this.chk_section_3_BR);
+            this.panel3.Controls.Add(this.chk_section_3_RR);
             this.chk_section_3_BR.AutoSize = true;
-            this.chk_section_3_BR.Location = new System.Drawing.Point(23, 38);
+            this.chk_section_3_BR.Location = new System.Drawing.Point(59, 199);
+            this.chk_section_3_BR.Visible = false;
             this.chk_section_3_BR.Name = "chk_section_3_BR";
             this.chk_section_3_BR.Size = new System.Drawing.Size(151, 17);
             this.chk_section_3_BR.Text = "Varken till- eller avstyrk BR";
             this.chk_section_3_RR.AutoSize = true;
             this.chk_section_3_RR.Checked = true;
-            this.chk_section_3_RR.Location = new System.Drawing.Point(23, 16);
+            this.chk_section_3_RR.Location = new System.Drawing.Point(59, 177);
+            this.chk_section_3_RR.Visible = false;
             this.chk_section_3_RR.Name = "chk_section_3_RR";
             this.chk_section_3_RR.Size = new System.Drawing.Size(152, 17);
             this.chk_section_3_RR.TabStop = true;
@@ -1185,14 +1171,10 @@ namespace AvvikRB
             this.Section2.ItemPanel.PerformLayout();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
-            this.grp_section_2.ResumeLayout(false);
-            this.grp_section_2.PerformLayout();
             this.Section3.ItemPanel.ResumeLayout(false);
             this.Section3.ItemPanel.PerformLayout();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
-            this.grp_section_3.ResumeLayout(false);
-            this.grp_section_3.PerformLayout();
             this.Section4.ItemPanel.ResumeLayout(false);
             this.Section4.ItemPanel.PerformLayout();
             this.panel4.ResumeLayout(false);

@@ -1,6 +1,8 @@
 extern alias avvik003;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AuditStorageUnit;
@@ -91,5 +93,39 @@ public class AvvikAssemblyTests
             Assert.Contains("Varulagret är övervärderat.", ((TStrMd)q.FindModel("user-input", false)).Value);
             Assert.True(closed);
         }
+    }
+
+    // b) "not crucial": the RR/BR choice shows; the user keeps only BR, is told the profit disposition is refused too, and the
+    // saved text refuses the balance sheet, not the income statement
+    [Fact]
+    public void NotCrucialErrorInSectionBShowsTheRrBrChoice_AndBrAloneRefusesTheBalanceSheet()
+    {
+        var shown = new List<string>();
+        Tests.Sie001Tests.Answering(() =>
+        {
+            using (var host = new Form())
+            {
+                var f = Open();
+                f.CloseFormEvent += (s, e) => host.Close();
+                host.Controls.Add(f);
+                host.Show();
+                Call(f, "btnNext_Click", null, EventArgs.Empty);
+                Get<RadioButton>(f, "radio_section1_no_errors").Checked = true;
+                Call(f, "btnNext_Click", null, EventArgs.Empty);
+                Get<RadioButton>(f, "radio_section2_errors").Checked = true;
+                Get<TextBox>(f, "txt_section2").Text = "Varulagret är övervärderat.";
+                Get<RadioButton>(f, "radio_section2_no_crucial_error").Checked = true;
+                Assert.True(Get<CheckBox>(f, "chk_section_2_RR").Visible && Get<CheckBox>(f, "chk_section_2_BR").Visible);
+                Get<CheckBox>(f, "chk_section_2_RR").Checked = false;
+                Get<CheckBox>(f, "chk_section_2_BR").Checked = true;
+                Call(f, "btnClose_Click", null, EventArgs.Empty);
+            }
+            return true;
+        }, shown);
+        Assert.Contains(shown, m => m.Contains("balansräkningen inte kan tillstyrkas"));
+        TMd q = MvUtilsUnit.TMvUtil.GetModel(Storage, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
+        string texts = string.Join("\n", Enumerable.Range(1, 20).Select(i => ((TStrMd)q.FindModel("m" + i + "-textblock", false)).Value));
+        Assert.Matches("avstyrker \\w+ att bolagsstämman fastställer balansräkningen", texts);
+        Assert.DoesNotMatch("avstyrker \\w+ att bolagsstämman fastställer resultaträkningen", texts);
     }
 }

@@ -57,12 +57,14 @@ namespace Tests
             finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
         }
 
-        /// <summary>Import as the user who answers AuditMessageDlg's WinForms message boxes: a timer on the import's thread
-        /// closes the open (modal) box and keeps its caption and text (Mono's MessageBoxForm.msgbox_text); a box left open fails the
-        /// test after 30 s instead of blocking the run (the import's thread is a background one).</summary>
-        static bool ImportAnswering(string file, List<string> shown)
+        static bool ImportAnswering(string file, List<string> shown) => Answering(() => Import(file), shown);
+
+        /// <summary>A job (e.g. an import) run as the user who answers its WinForms message boxes (AuditMessageDlg's...): a timer on
+        /// the job's thread closes the open (modal) box and keeps its caption and text (Mono's MessageBoxForm.msgbox_text); a box left
+        /// open fails the test after 30 s instead of blocking the run (the job's thread is a background one).</summary>
+        internal static T Answering<T>(System.Func<T> job, List<string> shown)
         {
-            bool result = false; System.Exception error = null;
+            T result = default(T); System.Exception error = null;
             var t = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -72,11 +74,11 @@ namespace Tests
                         if (f.Modal) { shown.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.Close(); }
                 };
                 timer.Start();
-                try { result = Import(file); } catch (System.Exception x) { error = x; } finally { timer.Dispose(); }
+                try { result = job(); } catch (System.Exception x) { error = x; } finally { timer.Dispose(); }
             }) { IsBackground = true };
             t.Start();
             Assert.True(t.Join(30000), "a message box was left open");
-            if (error != null) throw new System.Exception("import failed", error);
+            if (error != null) throw new System.Exception("the job failed", error);
             return result;
         }
 
