@@ -10,7 +10,7 @@ namespace NHunspell
     {
         readonly WordList words;
         public Hunspell(string affFile, string dictFile) { words = WordList.CreateFromFiles(dictFile, affFile); }
-        public bool Spell(string word) => words.Check(word);
+        public bool Spell(string word) => word.Trim().Length == 0 || words.Check(word); // Hunspell takes an empty word as right
         public List<string> Suggest(string word) => words.Suggest(word).ToList();
         public void Dispose() { }
     }

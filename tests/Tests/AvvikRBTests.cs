@@ -112,16 +112,26 @@ public class AvvikRBTests
         }
     }
 
+    // The user turns the spell check on and ends a line in a) with Enter: Debian's Swedish dictionary takes the sentence; a
+    // misspelt word is listed, and clicking it offers the right one
     [Fact]
-    public void SpellCheckListsUnknownWords()
+    public void SpellCheckAcceptsSwedishAndOffersSuggestionsForAMisspeltWord()
     {
         using (var f = Open())
         {
-            Errors(f, "Styrelsen har inte lämnat årsredovisningen ");
-            using (var s = new frmSpellCheck(f, "txt_section1"))
+            Get<CheckBox>(f, "chkSpellCheck").Checked = true;
+            Errors(f, "Bolaget har inte någon större skuld\r\n");
+            Call(f, "txt_section1_KeyUp", null, new KeyEventArgs(Keys.Return));
+            Assert.False(Get<frmSpellCheck>(f, "sc").MisspelledWordsExist);
+            Errors(f, "Bolaget har inte någon störe skuld\r\n");
+            Call(f, "txt_section1_KeyUp", null, new KeyEventArgs(Keys.Return));
+            using (var s = Get<frmSpellCheck>(f, "sc"))
             {
-                Assert.True(s.MisspelledWordsExist);
-                Assert.Equal(new object[] { "har", "inte", "lämnat" }, Get<ListBox>(s, "lstMisspelledWords").Items.Cast<object>());
+                var words = Get<ListBox>(s, "lstMisspelledWords");
+                Assert.Equal(new object[] { "störe" }, words.Items.Cast<object>());
+                words.SelectedIndex = 0;
+                Call(s, "lstMisspelledWords_Click", null, EventArgs.Empty);
+                Assert.Contains("större", Get<ListBox>(s, "lstSuggestions").Items.Cast<object>());
             }
         }
     }
