@@ -1,6 +1,6 @@
 /* Stand-in for the Win32 DLLs (kernel32, user32, gdi32, shell32, advapi32, ole32, winspool, msimg32) and WmfToPdf.dll that the parts call through DllImport:
    only the called functions, each with the declaration's signature (strings as Mono passes CharSet.Ansi/
-   Auto ones: UTF-8). Files, time and sizes do the real work; windows, drawing and messages are plain.
+   Auto ones: UTF-8). Files, time, sizes and starting a program do the real work; windows, drawing and messages are plain.
    Built by stubs/win32/win32.targets; mapped to the DLL names by <assembly>.dll.config (dllmap). */
 #include <stdint.h>
 #include <stdio.h>
@@ -10,6 +10,7 @@
 #include <unistd.h>
 #include <sys/stat.h>
 #include <sys/syscall.h>
+#include <strings.h>
 #include <errno.h>
 
 typedef int BOOL;
@@ -408,7 +409,54 @@ BOOL SHGetSpecialFolderPath(void *wnd, char *buf, int csidl, BOOL create)
 }
 void *SHGetFileInfo(const char *path, UINT attrs, void *info, UINT size, UINT flags) { memset(info, 0, size); return 0; }
 void *ShellExecute(void *wnd, const char *op, const char *file, const char *params, const char *dir, int show) { return (void *)31; } /* SE_ERR_NOASSOC */
-BOOL ShellExecuteEx(void *info) { errno = 1155; return 0; } /* ERROR_NO_ASSOCIATION */
+/* ShellExecuteEx starts a program: lpFile, a .NET exe (under mono), with lpParameters split as a Windows program splits its
+   command line, in lpDirectory; hProcess is its pid (as WaitForSingleObject takes it). Other files have no program here. */
+typedef struct { UINT size, mask; void *wnd; const char *verb, *file, *params, *dir; int show; void *instApp, *idList;
+    const char *cls; void *hkeyClass; UINT hotKey; void *icon, *process; } SHELLEXECUTEINFO;
+static char **split_args(const char *s, int *argc) /* the MS C runtime's rules: quotes group, backslashes escape a quote */
+{
+    char **v = calloc(strlen(s) / 2 + 4, sizeof *v), *a = malloc(strlen(s) + 1), *o;
+    int q = 0;
+    while (*s) {
+        while (*s == ' ' || *s == '\t') s++;
+        if (!*s) break;
+        for (o = a; *s && (q || (*s != ' ' && *s != '\t')); ) {
+            size_t b = strspn(s, "\\");
+            if (s[b] == '"') { memset(o, '\\', b / 2); o += b / 2; s += b; if (b % 2) *o++ = *s++; else { q = !q; s++; } }
+            else if (b) { memset(o, '\\', b); o += b; s += b; }
+            else *o++ = *s++;
+        }
+        *o = 0; v[(*argc)++ + 2] = strdup(a);
+    }
+    free(a);
+    return v;
+}
+BOOL ShellExecuteEx(SHELLEXECUTEINFO *info)
+{
+    char *file = path(info->file), *dir = path(info->dir), **argv;
+    size_t n = strlen(file);
+    int argc = 0, i;
+    pid_t pid;
+    if (access(file, R_OK) != 0 || n < 4 || strcasecmp(file + n - 4, ".exe") != 0) {
+        errno = access(file, R_OK) != 0 ? 2 : 1155; /* ERROR_FILE_NOT_FOUND, ERROR_NO_ASSOCIATION */
+        free(file); free(dir);
+        return 0;
+    }
+    argv = split_args(info->params ? info->params : "", &argc);
+    argv[0] = "mono"; argv[1] = file;
+    if ((pid = fork()) == 0) { /* the program gets none of this process's open files, as on Windows */
+        closefrom(3);
+        if (*dir && chdir(dir) != 0) _exit(127);
+        execvp("mono", argv);
+        _exit(127);
+    }
+    for (i = 0; i < argc; i++) free(argv[i + 2]);
+    free(argv); free(file); free(dir);
+    if (pid < 0) { errno = 8; return 0; } /* ERROR_NOT_ENOUGH_MEMORY */
+    info->instApp = (void *)33; /* > 32: started */
+    info->process = (void *)(intptr_t)pid;
+    return 1;
+}
 void *FindExecutable(const char *file, const char *dir, char *result) { result[0] = 0; return (void *)31; }
 void *ExtractIcon(void *inst, const char *file, UINT index) { return 0; }
 /* no folder dialog here: the folder "chosen" is $WIN32STUB_BROWSEFOLDER (what a test set), else the dialog is cancelled;

@@ -403,19 +403,37 @@ public class AuditApp001Tests : IDisposable
         Assert.Equal(id, new TOptions().GetAnalytic_UserId());
     }
 
+    // A file whose year ends before 2016: the audit report page's button starts AvvikRB.exe (002) from the program's
+    // QualifiedOpinion folder with the file's company data; the user presses its "Spara och stäng" (xdotool clicks the button's
+    // own X window, which Mono names after its text) and the file holds the texts it wrote
     [Fact]
-    public void QualifiedOpinion_StartsAvvikRBWithTheCompanyData_AndReportsWhenItCannot()
+    public void QualifiedOpinion_YearBefore2016_ThePagesButtonRunsAvvikRB_AndItsSavedTextsReachTheFile()
     {
-        var a = App();
-        var s = a.ForceActiveStorageUnit;
-        TCompData.SetFirmName(s, "Test \"AB\"");
+        App();
+        var s = Tests.Audit001.NewFile();
+        TCompData.SetFirmName(s, "Test AB");
         TCompData.SetCompanyIdNo(s, "556677-8899");
-        var h = new QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler();
-        h.LaunchDialog(new MvModelUnit.TMd("audit-report")); // a file without the new report's data: the old dialog, AvvikRB.exe
-        Assert.Equal(new[] { 3413 }, Msgs.Codes); // the Win32 stand-in's ShellExecuteEx finds no program to start
-        string args = (string)typeof(QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler).GetMethod("GetParamstring", Any).Invoke(h, null);
-        Assert.StartsWith("/CONAME\"Test 'AB'\" /SSN\"556677-8899\" /STARTDT\"" + TCompData.GetStartFinancialYearShortFormat(s, 1) + "\"", args);
-        Assert.EndsWith("/DPATH\"" + CyveviaSystemUtils.TFileUtils.GetTempPath(), args);
+        TCompData.SetFinancialYear(s, "2015-01-01", "2015-12-31");
+        var page = (AuditReportSveFrameUnit.TAuditReportSveFrame)Tests.MvPages001Tests.Open(s, nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel)).Gui;
+        var press = new Thread(() => page.QualifiedOpininionButton.Click()) { IsBackground = true }; // it waits for AvvikRB's kit.dat
+        press.Start();
+        string button = "";
+        for (int i = 0; i < 60 && button == ""; i++, Thread.Sleep(500))
+            button = Run("xdotool", "search --onlyvisible --name \"^Spara och st\"").Split('\n')[0];
+        Run("xdotool", "mousemove --window " + button + " 10 10 click 1");
+        Assert.True(press.Join(30000), "AvvikRB did not close");
+        Assert.Empty(Msgs.Codes);
+        var q = MvUtilsUnit.TMvUtil.GetModel(s, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
+        Assert.Equal("Jag har utfört en revision av årsredovisningen för Test AB för år 2015.", ((MvModelUnit.TStrMd)q.FindModel("m17-textblock", false)).Value);
+        Assert.True(page.QualifiedOpininion_CheckBox.Checked && ((MvModelUnit.TBoolMd)q.FindModel("use-qualified-opininion-chkbox", false)).Value);
+    }
+
+    static string Run(string exe, string args)
+    {
+        var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
+        string o = p.StandardOutput.ReadToEnd().Trim();
+        p.WaitForExit();
+        return o;
     }
 
     [Fact]

@@ -7,7 +7,9 @@ using System.Windows.Forms;
 using AvvikRB;
 using Xunit;
 
-// 002 AvvikRB.exe: the wizard driven in-process (its data files sit beside AvvikRB.exe, copied to this output).
+// 002 AvvikRB.exe: the wizard driven in-process (its data files sit beside AvvikRB.exe, copied to this output); its windows
+// are shown one at a time with 001's start of AvvikRB.exe, whose button a test clicks by its name.
+[Collection("Licence")]
 public class AvvikRBTests
 {
     static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
