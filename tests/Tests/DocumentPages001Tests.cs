@@ -29,7 +29,7 @@ namespace Tests
     public class DocumentPages001Tests
     {
         /// <summary>The user picks an item of the combo box's list (its selection changes, as a choice in the list does) and leaves it.</summary>
-        static void Choose(TCustomComboBox combo, string item)
+        internal static void Choose(TCustomComboBox combo, string item)
         {
             combo.DoEnter();
             combo.ItemIndex = combo.Items.IndexOf(item);

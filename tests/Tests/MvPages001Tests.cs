@@ -23,11 +23,17 @@ namespace Tests
         internal static TAuditMvView Open(TAuditStorageUnit s, string model)
         {
             Audit001.Item(s, model).Execute();
+            return (TAuditMvView)Shown();
+        }
+
+        /// <summary>073's ViewManager.ShowView of the model the program shows: the model's manager makes its view, which opens.</summary>
+        internal static DataModelTypes.IMEPView Shown()
+        {
             var m = Host001.Form.Model;
             var view = m.GetModelManagerInterface().CreateView(null, m, Host001.Form.ShownOptions, null);
             view.SetModel(m, Host001.Form.ShownOptions);
             view.ViewOpen();
-            return (TAuditMvView)view;
+            return view;
         }
 
         /// <summary>073's ViewManager.CloseView: the page is done and freed.</summary>

@@ -28,12 +28,12 @@ namespace Tests
             void ISieImportControlService.ShowImportInfoDlg(BaseAppStorageUnit.TBaseAppStorageUnit a, List<TSieImportError> errors, string f, List<IJournalImportInfo> v) => Shown = errors;
         }
 
-        internal static string SieFile(string orgNo, string name, string f = null)
+        internal static string SieFile(string orgNo, string name, string f = null, string more = "")
         {
             f = f ?? Audit001.Temp("bok.se");
             File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
                 "#KPTYP BAS96\r\n#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
-                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n", Encoding.ASCII);
+                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n" + more, Encoding.ASCII);
             return f;
         }
 

@@ -1,0 +1,35 @@
+using System.Linq;
+using AccountsBalancesDocumentViewUnit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>001's account balances view (TAccountsBalancesFrame; its `.dfm`: the list's registry section and columns, the year combo's list).</summary>
+    [Collection("Licence")]
+    public class AccountsBalances001Tests
+    {
+        [Fact]
+        public void BalancesViewListsTheAccountsInSixColumns_FollowsTheChosenYear_AndPrintsThem()
+        {
+            var s = Audit001.NewFile();
+            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
+            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#RAR -1 20220101 20221231\r\n#IB -1 1930 400.00\r\n#UB -1 1930 1000.00\r\n#SRU 1930 7281\r\n"))); }
+            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(s.AuditManager.InsertAccountsBalancesModel(), null); // 073's ShowAccountBalanceViewCommand
+            var frame = (TAccountsBalancesFrame)MvPages001Tests.Shown();
+            var list = frame.AccountListAccountsListComponent.AccountsListFrame.AccountsListListView;
+            string[] Row(int i) => new[] { list.Items[i].Caption }.Concat(Enumerable.Range(0, list.Items[i].SubItems.Count).Select(j => list.Items[i].SubItems[j])).ToArray();
+            string A(decimal v) => Borland.Vcl.Units.SysUtils.CurrToStrF(v, Borland.Vcl.TFloatFormat.ffNumber, 2);
+            try
+            {
+                Assert.Equal(new[] { "1930", "Bank", "7281", "", A(6000), A(1000) }, Row(0)); // account, name, SRU 1, SRU 2, closing, opening
+                Assert.Equal(new[] { "3010", "Forsaljning", "", "", A(-5000), A(0) }, Row(1));
+                Assert.Matches(@"\(1930\) Tj T\*\s*\(Bank\) Tj T\*\s*\(7281\) Tj T\*\s*\(\) Tj T\*\s*\(6\D?000,00\) Tj T\*\s*\(1\D?000,00\)", Audit001.Printed(() => frame.Print(false)));
+                DocumentPages001Tests.Choose(frame.AMFinancialYearComboBox1, frame.AMFinancialYearComboBox1.Items[1]); // 2022
+                Assert.Equal(new[] { "1930", "Bank", "", "", A(1000), A(400) }, Row(0));
+                Assert.Equal(1, list.Items.Count); // 3010 had nothing in 2022: hidden, as zero accounts are by default
+            }
+            finally { frame.Free(); } // the view closed and freed: its idle handler goes with it
+        }
+    }
+}
