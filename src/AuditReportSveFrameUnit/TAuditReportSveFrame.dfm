@@ -173,6 +173,7 @@ object AuditReportSveFrame: TAuditReportSveFrame
   end
   object SignerListMvEndless: TMvEndless
     Address = 'signer-list'
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     FixedCols = 0
     ColumData = (
       'ver 3'

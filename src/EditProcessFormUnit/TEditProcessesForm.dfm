@@ -10,6 +10,8 @@ object EditProcessesForm: TEditProcessesForm
   end
   object MvEndless: TMvEndless
     Address = '/base/processes'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''

@@ -10,6 +10,8 @@ object EditWorkPagesForm: TEditWorkPagesForm
   end
   object MvEndless: TMvEndless
     Address = '/base/pages'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''

@@ -4,6 +4,9 @@ object JournalEntryFormMainFrame: TJournalEntryFormMainFrame
   end
   object LEMvEndless: TMvEndless
     Address = 'ledgers'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
+    OnDeleteEndlessRow = LEMvEndlessDeleteEndlessRow
     ColumData = (
       'ver 3'
       ''

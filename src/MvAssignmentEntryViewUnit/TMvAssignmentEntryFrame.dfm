@@ -1,6 +1,18 @@
 object MvAssignmentEntryFrame: TMvAssignmentEntryFrame
+  object AssignmetEntry_PageControl: TPageControl
+    object TabSheet1: TTabSheet
+    end
+    object TabSheet2: TTabSheet
+    end
+    object MultiUserTabSheet: TTabSheet
+    end
+    object TabSheet3: TTabSheet
+    end
+  end
   object AssignmentStaff_MvEndless: TMvEndless
     Address = 'assignmentstaff-model-endless'
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
+    OnDeleteEndlessRow = AssignmentStaff_MvEndlessDeleteEndlessRow
     FixedCols = 0
     ColumData = (
       'ver 3'
@@ -107,6 +119,8 @@ object MvAssignmentEntryFrame: TMvAssignmentEntryFrame
   end
   object BudgetMvEndless: TMvEndless
     Address = 'budget-grid'
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
+    OnDeleteEndlessRow = BudgetMvEndlessDeleteEndlessRow
     FixedCols = 0
     ColumData = (
       'ver 3'

@@ -140,6 +140,7 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
           object FinancialReportErrorsMvEndless: TMvEndless
             FixedCols = 0
             Address = 'financial-report-errors'
+            EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
             ColumData = (
               'ver 3'
               ''
@@ -175,6 +176,7 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
           object OwnerErrorsMvEndless: TMvEndless
             FixedCols = 0
             Address = 'owner-errors'
+            EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
             ColumData = (
               'ver 3'
               ''
@@ -213,6 +215,7 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
           object InherentRiskWithSRMvEndless: TMvEndless
             FixedCols = 0
             Address = 'inherentrisk-grid'
+            EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
             ColumData = (
               'ver 3'
               ''
@@ -313,6 +316,8 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
           object ApplicationMvEndless: TMvEndless
             FixedCols = 0
             Address = 'applications'
+            EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
+            OnDeleteEndlessRow = ApplicationMvEndlessDeleteEndlessRow
             ColumData = (
               'ver 3'
               ''
@@ -454,6 +459,7 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
           object Control_MvEndless: TMvEndless
             FixedCols = 0
             Address = 'controls-model-endless'
+            EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
             ColumData = (
               'ver 3'
               ''

@@ -30,15 +30,8 @@ namespace MvEndlessControlUnit
       if (Node.GetNextSibling() != null) Options |= TNodeDrawOptions.ndoBottom;
       if (Node.ChildCount > 0) Options |= Node.Expanded ? TNodeDrawOptions.ndoOpen : TNodeDrawOptions.ndoClosed;
     }
-    /// <summary>True when the grid's last row holds no value yet (so no further row is added).</summary>
-    internal bool IsLastRowDefault()
-    {
-      if (FCustomGridMd == null || FCustomGridMd.RowCount() == 0) return false;
-      TMd Row = FCustomGridMd.GetModel(FCustomGridMd.RowCount() - 1);
-      for (int I = 0; I < Row.ModelCount(); I++)
-        if (Row.GetModel(I) is TFldMd && ((TFldMd)Row.GetModel(I)).ToString("") != "") return false;
-      return true;
-    }
+    /// <summary>True when each field of the grid's last row still holds its column's default (so no further row is added).</summary>
+    internal bool IsLastRowDefault() => FCustomGridMd is TGridMd Grid && Grid.RowCount() > 0 && Grid.EmptyRow(Grid.RowCount() - 1);
   }
   public partial class TMvEndlessColumns { internal TObjectList FList; internal TMvEndless FEndless; internal bool Disposed_; }
   public partial class TMvEndlessColumn

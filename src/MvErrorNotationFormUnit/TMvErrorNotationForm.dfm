@@ -7,6 +7,8 @@ object MvErrorNotationForm: TMvErrorNotationForm
   end
   object ConfirmedErrorList_MvEndless: TMvEndless
     Address = 'realized-error-model-endless'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''

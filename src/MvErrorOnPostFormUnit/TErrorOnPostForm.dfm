@@ -1,6 +1,9 @@
 object ErrorOnPostForm: TErrorOnPostForm
   object ErrorMvEndless: TMvEndless
+    Left = 8
     Address = 'error-endless'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''
@@ -93,6 +96,8 @@ object ErrorOnPostForm: TErrorOnPostForm
     Address = 'sum-corr-value-diff-dev-error-prev-year'
   end
   object SumConfirmedClassErrorPrevYearsIntMvEdit: TIntMvEdit
+    Left = 600
+    Width = 80
     Address = 'sum-class-error-prev-year'
   end
   object SumCorrectedClassErrorPrevYearsIntMvEdit: TIntMvEdit

@@ -79,6 +79,8 @@ object MvFundamentalDataFrame: TMvFundamentalDataFrame
   end
   object StockAndShareholdersMvEndless: TMvEndless
     Address = 'stock-and-shareholders'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''
@@ -186,6 +188,8 @@ object MvFundamentalDataFrame: TMvFundamentalDataFrame
   end
   object OwnersMvEndless: TMvEndless
     Address = 'owners'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''

@@ -1,7 +1,9 @@
 object MvPlanning_BudgetFrame: TMvPlanning_BudgetFrame
   object BudgetMvEndless: TMvEndless
     Address = 'budget-grid'
+    FixedCols = 0
     EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
+    OnDeleteEndlessRow = BudgetMvEndlessDeleteEndlessRow
     ColumData = (
       'ver 3'
       ''

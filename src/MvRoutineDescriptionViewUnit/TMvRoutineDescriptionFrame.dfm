@@ -183,6 +183,7 @@ object MvRoutineDescriptionFrame: TMvRoutineDescriptionFrame
   end
   object FillInApplicationMvEndless: TMvEndless
     Address = 'applications-fillin'
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     FixedCols = 0
     ColumData = (
       'ver 3'

@@ -13,6 +13,8 @@ object SelectKeyRatioForm: TSelectKeyRatioForm
   end
   object MvEndless: TMvEndless
     Address = '/base/grid'
+    FixedCols = 0
+    EndlessOptions = [eoAllowDeleteRow, eoAllowInsertRow, eoAllowAddRow]
     ColumData = (
       'ver 3'
       ''

@@ -49,6 +49,7 @@ namespace Tests
             new object[] { English, nameof(MvPlanningUnit.TMvEvalEmphasisAndMethodPlanningModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvSelectionPlanningModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvBudgetPlanningModel), null, new string[0] },
+            new object[] { English, nameof(MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel), null, new string[0] },
             new object[] { English, nameof(MvPlanningUnit.TMvRiskAnalysisPlanningModel), nameof(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel), new string[0] },
             new object[] { English, nameof(MvReviewAccountsUnit.TMvReviewAccountsHeadModel), null, new[] { "HelpTextMvMemo" } },
             new object[] { English, nameof(MvReviewAccountsUnit.TMvReviewAccountsMModel), null, new[] { "HelpTextMvMemo" } },

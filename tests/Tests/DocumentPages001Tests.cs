@@ -183,6 +183,45 @@ namespace Tests
             Assert.True(review.Print_Description_to_PM_MvCheckBox.Checked);
         }
 
+        /// <summary>The lists a user fills take a row per entry (issue 52): two staff members typed into the assignment entry, the
+        /// second in the row Enter in the last cell adds, are both in the file, its printout, the reopened page and the budget
+        /// tab's staff columns; the row the user deletes goes.</summary>
+        [Fact]
+        public void StaffTypedRowByRowAreAllInTheFileAndTheBudget()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel));
+            var entry = (TMvAssignmentEntryFrame)view.Gui;
+            var grid = entry.AssignmentStaff_MvEndless;
+            MvPages001Tests.EditCell(grid, 0, 1);
+            MvPages001Tests.Type(entry.AssignStaff_FirstName_StrMvEdit, "Greta");
+            MvPages001Tests.EditCell(grid, 1, 1);
+            MvPages001Tests.Type(entry.AssignStaff_Surname_StrMvEdit, "Garbo");
+            MvPages001Tests.EditCell(grid, grid.ColCount - 1, 1);
+            MvPages001Tests.Press(grid, 13); // Enter in the last cell
+            MvPages001Tests.EditCell(grid, 0, 2);
+            MvPages001Tests.Type(entry.AssignStaff_FirstName_StrMvEdit, "Sara");
+            MvPages001Tests.EditCell(grid, 1, 2);
+            MvPages001Tests.Type(entry.AssignStaff_Surname_StrMvEdit, "Lindqvist");
+            var staff = (TGridMd)Form(s, nameof(TMvAssignmentEntryModel)).FindModel("assignmentstaff-model-endless");
+            Assert.Equal(new[] { "Garbo", "Lindqvist" }, new[] { 1, 2 }.Select(r => TMvUtil.GetGridCellStrValue(staff, "surname-edit", r)));
+            string printed = Audit001.Printed(() => view.Print(false));
+            Assert.Contains("(Garbo)", printed);
+            Assert.Contains("(Lindqvist)", printed);
+            MvPages001Tests.Close(view);
+            entry = (TMvAssignmentEntryFrame)MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel)).Gui;
+            grid = entry.AssignmentStaff_MvEndless;
+            MvPages001Tests.EditCell(grid, 1, 2);
+            Assert.Equal("Lindqvist", entry.AssignStaff_Surname_StrMvEdit.Text);
+            while (entry.AssignmetEntry_PageControl.ActivePage != entry.TabSheet3) entry.AssignmetEntry_PageControl.SelectNextPage(true); // to the budget tab
+            Assert.Equal(new[] { "GG", "SL" }, new[] { 2, 3 }.Select(c => entry.BudgetMvEndless.Columns[c].Caption));
+            MvPages001Tests.EditCell(grid, 1, 1);
+            MvPages001Tests.Press(grid, 46); // Delete
+            Assert.Equal(1, staff.RowCount());
+            Assert.Equal("Lindqvist", TMvUtil.GetGridCellStrValue(staff, "surname-edit", 1));
+            Assert.Equal(2, grid.RowCount); // the heading and the row left
+        }
+
         /// <summary>The pages whose code or model leaves some Mv controls without a model on a new file: every other control of the
         /// page (and of the frames inside it) reaches a model of its kind. The work paper's and the checklists' top panel help memo
         /// (their models hold no help text: no EstablishBasicMd help, the installation's checklists have none); the assignment

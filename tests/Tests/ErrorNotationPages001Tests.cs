@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using AuditMvViewUnit;
 using Borland.Vcl;
@@ -14,8 +15,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001's error notations (issue 48): an error the user enters on a work paper, in the form its error button opens
-    /// (TErrorOnPostForm), reaches the file's error notations and the error summary page, which lists every post's errors.</summary>
+    /// <summary>001's error notations (issue 48): the errors the user enters on a work paper, in the form its error button opens
+    /// (TErrorOnPostForm; a row each, issue 52), reach the file's error notations and the error summary page, which lists every
+    /// post's errors and adds them up.</summary>
     [Collection("Licence")]
     public class ErrorNotationPages001Tests
     {
@@ -50,22 +52,28 @@ namespace Tests
                 MvPages001Tests.Type(form.ConfirmedErrorList_ConfirmedError_StrMvEdit, "Felaktig periodisering av hyra");
                 MvPages001Tests.EditCell(form.ErrorMvEndless, 4, 1);
                 MvPages001Tests.Type(form.ConfirmedErrorList_Deviation_IntMvEdit, "12000");
-                Assert.Equal("12000", form.SumDevErrorIntMvEdit.Text); // the post's total
-                Assert.Equal("12000", form.MvErrorNotationSummaryFrame.TotalConfirmedDevErrorIntMvEdit.Text); // all posts' total
+                MvPages001Tests.EditCell(form.ErrorMvEndless, form.ErrorMvEndless.ColCount - 1, 1);
+                MvPages001Tests.Press(form.ErrorMvEndless, 13); // Enter in the last cell: a row for the next error
+                MvPages001Tests.EditCell(form.ErrorMvEndless, 0, 2);
+                MvPages001Tests.Type(form.ConfirmedErrorList_ConfirmedError_StrMvEdit, "Inkurans i lagret");
+                MvPages001Tests.EditCell(form.ErrorMvEndless, 4, 2);
+                MvPages001Tests.Type(form.ConfirmedErrorList_Deviation_IntMvEdit, "3000");
+                Assert.Equal("15000", form.SumDevErrorIntMvEdit.Text); // the post's total
+                Assert.Equal("15000", form.MvErrorNotationSummaryFrame.TotalConfirmedDevErrorIntMvEdit.Text); // all posts' total
             });
             var errors = (TGridMd)TErrorOnPost.GetErrorNotationModel(s, post).FindModel("error-endless");
-            Assert.Equal("Felaktig periodisering av hyra", TMvUtil.GetGridCellStrValue(errors, "text", 1));
-            Assert.Equal(12000, TMvUtil.GetGridCellIntValue(errors, "deviation", 1));
-            Assert.Equal("12000", paper.Outcome_Error_IntMvEdit.Text);
+            Assert.Equal(new[] { "Felaktig periodisering av hyra", "Inkurans i lagret" }, new[] { 1, 2 }.Select(r => TMvUtil.GetGridCellStrValue(errors, "text", r)));
+            Assert.Equal(new[] { 12000, 3000 }, new[] { 1, 2 }.Select(r => TMvUtil.GetGridCellIntValue(errors, "deviation", r)));
+            Assert.Equal("15000", paper.Outcome_Error_IntMvEdit.Text);
             MvPages001Tests.Close(view);
 
             view = MvPages001Tests.Open(s, nameof(TMvErrorNotationSummaryModel));
             var summary = (TMvErrorNotationSummaryFrame)view.Gui;
             var all = ((TTotalErrorOnPosts)typeof(TMvErrorNotationSummaryFrame).GetField("FTotalErrorOnPosts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary)).AllErrorsGrid;
-            Assert.Equal(1, all.RowCount());
+            Assert.Equal(2, all.RowCount());
             Assert.Equal(post, TMvUtil.GetGridCellStrValue(all, "post", 1));
-            Assert.Equal("Felaktig periodisering av hyra", TMvUtil.GetGridCellStrValue(all, "text", 1));
-            Assert.Equal("12000", summary.TotalConfirmedDevErrorIntMvEdit.Text);
+            Assert.Equal(new[] { "Felaktig periodisering av hyra", "Inkurans i lagret" }, new[] { 1, 2 }.Select(r => TMvUtil.GetGridCellStrValue(all, "text", r)));
+            Assert.Equal("15000", summary.TotalConfirmedDevErrorIntMvEdit.Text);
             MvPages001Tests.EditCell(summary.ErrorMvEndless, 1, 1);
             Assert.Equal("Felaktig periodisering av hyra", summary.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
             Assert.Contains("(Felaktig periodisering av hyra)", Audit001.Printed(() => view.Print(false)));

@@ -52,6 +52,9 @@ namespace Tests
                     .Invoke(grid, new object[] { TMouseButton.mbLeft, TShiftState.None, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2 });
         }
 
+        /// <summary>The user presses a key in the grid (Enter: the next cell, past the last cell a new row; Insert; Delete).</summary>
+        internal static void Press(TMvEndless grid, ushort key) => grid.KeyDown(ref key, TShiftState.None);
+
         /// <summary>The Mv controls owned by the root and by the components it owns (frames inside it), with their view and
         /// address: a grid's column control is addressed from its column (the model there is a column of the control's kind).</summary>
         internal static IEnumerable<string> Unbound(Component root)

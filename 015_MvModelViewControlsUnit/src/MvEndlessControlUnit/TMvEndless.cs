@@ -1493,6 +1493,9 @@ namespace MvEndlessControlUnit{
                         }
 
                     case MvModelUnit.TObserverEvent.oeChanged:
+                    case MvModelUnit.TObserverEvent.oeCreated: // the rows a grid model adds, deletes and inserts (its structure)
+                    case MvModelUnit.TObserverEvent.oeDestroyed:
+                    case MvModelUnit.TObserverEvent.oeInsertedIndex:
                     case MvModelUnit.TObserverEvent.evRowPressed:
                     case MvModelUnit.TObserverEvent.evSelectNodePressed:
                         {
