@@ -1,6 +1,6 @@
 // WeltaTix.Controls.ViewManager (073's main window, WP dialogs and view models name it; Controls/ViewManager.cs holds
 // only its delegates): the WPF element showing the current model's view. The model's manager makes the view: a VCL
-// view (HasDelphiView) is embedded in a VclFormsHost, a WPF view is shown as it is.
+// view (HasDelphiView) is embedded in a VclFormsHost and freed when closed, a WPF view is shown as it is.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -53,7 +53,7 @@ namespace WeltaTix.Controls
             view.ViewClose(modalViewResult);
             view.RemoveObserver(this);
             ViewClosedEvent?.Invoke(this);
-            if (isDelphiView) view.Disembed();
+            if (isDelphiView) { view.Disembed(); view.FreeInterface(out object o); Borland.Delphi.TObjectHelper.Free(o); } // freed, as 057's TMEPViewManager frees it
             Content = null; view = null; model = null; isDelphiView = false;
         }
 
