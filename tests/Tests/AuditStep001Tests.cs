@@ -63,6 +63,47 @@ namespace Tests
             Assert.Equal(0, TAuditStepHandler.FindAuditPostList(s).ModelCount());
         }
 
+        /// <summary>By use: in the audit steps' view (area 10 of a new file) the user unticks the area's first step and prints
+        /// (073's PrintCommand: the view's Print); in the printout choices the user picks one and presses OK: the printer gets the
+        /// choice's heading and the steps it names (chosen: a ticked step, not the unticked one; not chosen: the other way; all: both).</summary>
+        [Theory]
+        [InlineData(0, "Valda åtgärder")]
+        [InlineData(1, "Ej valda åtgärder")]
+        [InlineData(2, "Alla åtgärder")]
+        public void AuditStepPrintoutPrintsTheStepsOfTheChosenOption(int choice, string heading)
+        {
+            var s = Audit001.NewAppFile();
+            var m = (DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10");
+            Host001.Form.ShowView(m, null);
+            var view = m.GetModelManagerInterface().CreateView(null, m, null, null);
+            view.SetModel(m, null);
+            view.ViewOpen();
+            var v = (MvAuditStepViewUnit.TAuditStepFrame)view.GetInstance();
+            try
+            {
+                v.StepsListBox.ItemIndex = 1; // the area's first step
+                v.StepsListBox.Click();
+                string unticked = v.HeaderEdit.Text;
+                v.ToggleSelectionButton.Click();
+                var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
+                string ticked = Enumerable.Range(0, steps.ModelCount()).Select(i => (TStepMd)steps.GetModel(i))
+                    .First(t => t.ShowOnWorkpaper(TAuditStepHandler.FindAuditPostModel(s, "10"))).Header;
+                TCustomForm.ShowModalHook = f =>
+                {
+                    var d = (SelectAuditStepPrintoutOptionsFormUnit.TSelectAuditStepPrintoutOptions)f;
+                    ((TRadioButton)TComponentHelper.get_Components(d.AuditStepRadioGroup, choice)).Checked = true;
+                    d.OKBtn.Click();
+                };
+                string printed;
+                try { printed = Audit001.Printed(() => v.Print(false)); }
+                finally { TCustomForm.ShowModalHook = null; }
+                Assert.Contains("(" + heading + ")", printed);
+                Assert.Equal(choice != 1, printed.Contains("(" + ticked + " "));
+                Assert.Equal(choice != 0, printed.Contains("(" + unticked + " "));
+            }
+            finally { v.Free(); }
+        }
+
         /// <summary>By use: in the audit steps' view (073's AuditStepViewCommand on a new file, area 10) the user clicks the area's
         /// first step, types a period into its ticked time (Bokslutsrevision, w2) and unticks it: the dialog asks what becomes of
         /// the time's data, its first choice naming the other time. Cancel leaves the time and its period on the step; unticked
