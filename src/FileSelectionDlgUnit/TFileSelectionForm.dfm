@@ -26,4 +26,28 @@ object FileSelectionForm: TFileSelectionForm
         Tag = 62
       end>
   end
+  object OpenButton: TButton
+    Action = OpenAction
+  end
+  object PrintButton: TButton
+    Action = PrintAction
+  end
+  object DeleteFileButton: TButton
+    Action = DeleteAction
+  end
+  object ConvertAllButton: TButton
+    Action = ConvertAllAction
+  end
+  object EmailButton: TButton
+    Action = EmailAction
+  end
+  object VPAnalysReportButton: TButton
+    Action = AnalysisReportAction
+  end
+  object ChangePathButton: TButton
+    Action = ChangePathAction
+  end
+  object OpenSingleFormButton: TButton
+    Action = OpenSingleFormAction
+  end
 end

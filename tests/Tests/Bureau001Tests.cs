@@ -110,7 +110,7 @@ namespace Tests
             int listed = -1;
             Connected(server, () =>
             {
-                TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; listed = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenActionExecute(d); };
+                TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; listed = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenButton.Click(); };
                 app.ShowBureauFileList();
             });
             Assert.Equal(1, listed);

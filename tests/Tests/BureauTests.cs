@@ -241,7 +241,7 @@ namespace Tests
         settings.set_OnGetFileInfoList(q => { var l = new CyveviaFileInfoListUnit.TCyveviaFileInfoList(); foreach (var f in Directory.GetFiles(dir, "*.aud")) l.Add(new CyveviaFileInfoListUnit.TCyveviaFileInfo { AbsoluteFilePath = f }); return l; });
         settings.set_OnFillList1((f, form, id) => f.EndsWith("b.aud"));
         int shown = -1;
-        TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; shown = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenActionExecute(d); };
+        TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; shown = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenButton.Click(); };
         var path = FileSelectionDlgUnit.TFileSelectionForm.ShowDlg(FileSelectionDlgUnit.TFileSelectionForm.__ndddad33696ae691286f69165.__nb235c1e93c71e7796b98d39c, settings);
         Assert.Equal(1, shown);
         Assert.EndsWith("b.aud", path);

@@ -12,8 +12,6 @@ public class DcAddressTests
 	{
 		AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
 		var Frame = new TDcCyveviaAddressFrame(null);
-		// the radio groups' items, as the frame's .dfm gives them
-		foreach (var g in new[] { Frame.InstanceRadioGroup, Frame.RowRadioGroup }) { g.Items.Add("Default"); g.Items.Add("Given"); g.Items.Add("In loop"); }
 		((IAddressFrame)Frame).Init(null, false);
 		Frame.FormEdit.Text = " INK2 "; Frame.PageEdit.Text = "2"; Frame.FieldEdit.Text = "7011"; Frame.RowEdit.Text = "x"; Frame.FieldAttributeEdit.Text = "value";
 		Frame.InstanceRadioGroup.ItemIndex = 1; Frame.InstanceEdit.Text = "3";

@@ -1,0 +1,7 @@
+object LocalizationSearchForm: TLocalizationSearchForm
+  object RadioGroup: TRadioGroup
+    Items.Strings = (
+      'Source'
+      'Target')
+  end
+end

@@ -1,0 +1,8 @@
+object SelectHelpTextOptionsForm: TSelectHelpTextOptionsForm
+  object HelpOptionsRadioGroup: TRadioGroup
+    Items.Strings = (
+      'Beskrivning utan hjälptext'
+      'Beskrivning med hjälptext'
+      'Blankett med hjälptext')
+  end
+end
