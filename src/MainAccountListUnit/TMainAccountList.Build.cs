@@ -17,15 +17,13 @@ namespace MainAccountListUnit
     }
 
     /// <summary>Builds the rows again from the accounts manager: every account with its balances of the last
-    /// FNoOfYears financial years (none without a manager); the intervals drop the old rows and take the new.</summary>
+    /// FNoOfYears financial years (none without a manager); the intervals drop the old rows (a freed row leaves
+    /// its intervals' account lists, as Delete frees it) and take the new; their definitions stay.</summary>
     internal void UpdateAllAccounts()
     {
       StopObservers();
       try
       {
-        for (int I = 0; I < FRowAccountList.Count; I++)
-          for (int J = 0; J < FIntervalsList.Count; J++)
-            ((AccountRowIntervalUnit.TAllIntervals)FIntervalsList[J]).RemoveAccountFromIntervals(((RowAccountUnit.TRowAccount)FRowAccountList[I]).AccountId);
         FNotConnectedList.Clear();
         FMultipleConnectedList.Clear();
         FRowAccountList.Clear();

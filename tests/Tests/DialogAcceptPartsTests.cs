@@ -19,7 +19,7 @@ namespace Tests
         }
 
         /// <summary>073's question before a new year (a WPF dialog): neither a lock nor a PDF.</summary>
-        class NoPdf : NewYearDocumentationPdfUnit.INewYearDocumentationPdf
+        internal class NoPdf : NewYearDocumentationPdfUnit.INewYearDocumentationPdf
         {
             public NewYearDocumentationPdfUnit.TAskResultNewYearDocumentationPdf AskNewYearDocumentationPdf() => 0;
         }

@@ -13,7 +13,7 @@ namespace Tests
     public class RowLayout001Tests
     {
         /// <summary>A section layout (.arm) of the kind the template guide offers: one income-statement row on the accounts
-        /// 3000-3999, one balance-sheet row on 1000-1999.</summary>
+        /// 3000-3999, one balance-sheet row on 1000-1999, each giving its value to the key-ratio term R1.</summary>
         static string Layout()
         {
             string file = Audit001.Temp("Kvarnbo.arm");
@@ -24,6 +24,9 @@ namespace Tests
                 var rm = new AccountRows.TDataRowManager(null, null) { DefaultSettingsXml = "<default-visual-settings/>" };
                 rm.Languages.Add("sv");
                 var row = new AccountRows.TDataRow(rm); rm.Root.AddChild(row); row["sv"] = caption; rm.AddAccounts(accounts, row);
+                TKeyRatioRowAttributeMetaData.GetInstance(rm, true).AddKeyRatioItem(new TKeyRatioItem("R1", "Nettoomsättning", false));
+                rm.AddRowAttribute(RowAttributeFactoryUnit.TRowAttributeFactory.GetAttribute(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId, AccountRowManagerTypes.TRowAttributeKind.rakRow));
+                row.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId).SetValue("", null, "R1");
                 var data = new Borland.Vcl.TMemoryStream();
                 rm.SaveAsTemplate(data);
                 arm.AddDataStream(part, data);
@@ -64,6 +67,40 @@ namespace Tests
 
             Assert.True(Audit001.App.NewAppDocument());
             Assert.NotSame(s, Audit001.App.ActiveStorageUnit);
+        }
+
+        /// <summary>Issue 54, in the user's order: the layout chosen first, then the bookkeeping imported; the same year imported
+        /// again (question 1401 answered OK) and a new financial year (its dialog's OK, the file not saved) rebuild the main
+        /// account list, and the accounts stay on their rows with their values, the rows' sums and key-ratio values (after the
+        /// new year, as the year before).</summary>
+        [Fact]
+        public void RowsKeepTheirAccountsWhenTheYearIsImportedAgainAndANewYearAdded()
+        {
+            var s = Audit001.NewAppFile();
+            s.UpdateRowManagerTemplate(Layout(), false);
+            string sie = Sie001Tests.SieFile("556677-8899", "Kvarnbo AB");
+            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
+            try { Assert.True(Sie001Tests.Import(sie)); Assert.True(Sie001Tests.Import(sie, new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.amOK })); }
+            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Kept(s, 0);
+            NewYearDocumentationPdfUnit.TNewYearDocumentationPdf.SetInterface(new DialogAcceptPartsTests.NoPdf());
+            CYVEVIAMessagesUnit.TMEPMessages.SetInterface(new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.AskMsgResultNo });
+            Borland.Vcl.TCustomForm.ShowModalHook = f => (f as NewPeriodOrFinancialYearGuideDlgUnit.TNewPeriodOrFinancialYearDlg)?.OKButton.Click();
+            try { s.NewPeriod(); }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+            Kept(s, 1);
+        }
+
+        static void Kept(AuditStorageUnit.TAuditStorageUnit s, int year)
+        {
+            foreach (var (vrm, id, value) in new[] { (s.IncomeStatementVisualRowManager, "3010", -5000m), (s.BalanceSheetVisualRowManager, "1930", 6000m) })
+            {
+                var account = vrm.GetAccountRow(id);
+                Assert.Equal((Currency)value, account.Values[year]);
+                Assert.Equal((Currency)value, ((CustomVisualRows.TCustomVisualRow)account.Parent).Values[year]);
+                Assert.Equal((Currency)value, TKeyRatioRowAttributeSetting.GetInstance(vrm, false).GetKeyRatioValue("R1").Values[year]);
+                Assert.Equal(0, ((AccountRows.TDataRowManager)vrm.DataRowManager).AccountList.GetNotConnected().Count);
+            }
         }
 
         /// <summary>A data row manager that is freed tells its visual row managers first (rmcDestroying): they go before its rows,
