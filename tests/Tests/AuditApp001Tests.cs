@@ -101,6 +101,23 @@ public class AuditApp001Tests : IDisposable
         Assert.True(TMEPGlobal.GetInstance().CustomerInfo.DemoActive);
     }
 
+    /// <summary>Issue 54: File > Save As on a new file (073's SaveAsCommand, offered where the start is not the print-only version),
+    /// refused in the demo, then File > Close (its CloseStorageUnitCommand, the file not saved): the start page comes back
+    /// and another file opens.</summary>
+    [Fact]
+    public void Close_AfterARefusedSaveAs_ShowsTheStartPage_AndAnotherFileOpens()
+    {
+        var a = App();
+        TMEPGlobal.GetInstance().CustomerInfo = Host001.Licence();
+        Assert.True(a.NewAppDocument());
+        Assert.False(a.WriteAll(false, false, a.ActiveStorageUnit, true));
+        Msgs.Answer = TAskMsgResult.AskMsgResultNo;
+        if (a.OkToDeleteAll()) a.DeleteAll(true);
+        Assert.Null(a.ActiveStorageUnit);
+        Assert.True(Form.ShowStartPage);
+        Assert.True(a.NewAppDocument());
+    }
+
     [Fact]
     public void ChangedFile_IsAutoStoredOnlyOnceTheIntervalHasPassed()
     {

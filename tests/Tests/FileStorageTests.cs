@@ -107,6 +107,15 @@ namespace Tests
       Assert.Equal(new[] { "through dialogs" }, read);
     }
 
+    /// <summary>A storage that locks its file (a new audit file's Save As), its dialog cancelled: freed, it unlocks nothing.</summary>
+    [Fact]
+    public void CancelledSaveAsLeavesNoLockToRelease()
+    {
+      var storage = new FileStorageUnit.TFileStorage(null) { UseLockingFile = true };
+      Assert.False(storage.Save(new Writer { Text = "cancelled" }, null, true));
+      storage.Free();
+    }
+
     static void Save2(string file)
     {
       var writers = new TInterfaceList();

@@ -26,7 +26,7 @@ namespace FileStorageUnit
         /// </summary>
         internal static bool FUseMRUFileList;
         internal TFileStorageOptions FOptions;
-        internal string FFileName;
+        internal string FFileName = ""; // a Delphi string is never nil: a storage that never had a file reads ""
         internal bool FUseBackupFile;
         internal bool FUseLockingFile;
         internal object FOwner;
