@@ -103,6 +103,46 @@ namespace Tests
             }
         }
 
+        /// <summary>Issue 54: the program's start registers the row-exclusion attribute and the sum rows' frame (their units'
+        /// initialization). A layout's rows take the attribute; its "Edit exclusion kinds" (run as the template editor's menu runs
+        /// it) takes the kind the user types and refuses the same id again, and the row's exclusion button sets the kind on the row.
+        /// In the file's row layout, a row the user adds and makes a sum row shows the sum row's frame.</summary>
+        [Fact]
+        public void RowLayoutOffersExclusionKinds_AndASumRowShowsItsFrame()
+        {
+            var s = Audit001.NewAppFile();
+            string id = RowExclusionAttributeUnit.Units.RowExclusionAttributeUnit.RowExclusionAttributeId, refused = null;
+            var rm = new TemplateAccountRows.TTemplateDataRowManager { DefaultSettingsXml = "<default-visual-settings/>" };
+            var row = new TemplateAccountRows.TTemplateDataRow(rm); rm.Root.AddChild(row);
+            var exclusion = RowAttributeFactoryUnit.TRowAttributeFactory.GetAttribute(id, AccountRowManagerTypes.TRowAttributeKind.rakRow);
+            rm.AddRowAttribute(exclusion);
+            Borland.Vcl.Units.Dialogs.MessageHook = m => { refused = m; return 0; };
+            Borland.Vcl.TCustomForm.ShowModalHook = f =>
+            {
+                if (f is EditRowExclusionsFormUnit.TEditRowExclusionsForm e) { e.AddKindButton.Click(); e.AddKindButton.Click(); e.OkButton.Click(); }
+                else if (f is ModifyKindFormUnit.TModifyKindForm k) { MvPages001Tests.Type(k.IdEdit, "K1"); MvPages001Tests.Type(k.DescriptionEdit, "Koncern"); k.OkButton.Click(); }
+                else { var x = (RowExclusionAttributeFormUnit.TRowExclusionAttributeForm)f; x.CheckListBox.set_Checked(0, true); x.OkButton.Click(); }
+            };
+            try
+            {
+                exclusion.GetTemplateMenuAction(rm, 0).Execute();
+                row.RowAttributes.ContainsId(id).ButtonClicked(new TemplateAccountVisualRows.TTemplateVisualRowManager(rm).FindVisualRow(row, true));
+            }
+            finally { Borland.Vcl.TCustomForm.ShowModalHook = null; Borland.Vcl.Units.Dialogs.MessageHook = null; }
+            Assert.Equal("K1=Koncern", RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.GetInstance(rm, false).Kinds.CommaText);
+            Assert.Equal("Id \"K1\" already exists.", refused);
+            Assert.Equal("K1", ((RowExclusionAttributeUnit.TRowExclusionAttribute)row.RowAttributes.ContainsId(id).GetInstance()).GetKindList().CommaText);
+
+            var v = MvFrames001Tests.RowManagerView(s);
+            v.AddRowSpeedButton.Click();
+            MvFrames001Tests.Click(v, 1);
+            ((VisualDataRowFrameUnit.TVisualDataRowFrame)MvFrames001Tests.RowFrame(v)).SumMvCheckBox.Checked = true;
+            MvFrames001Tests.Click(v, 0); // the user leaves the row (its change kept), then clicks its sum row below it
+            MvFrames001Tests.Click(v, 2);
+            Assert.IsType<VisualSumRowFrameUnit.TVisualSumRowFrame>(MvFrames001Tests.RowFrame(v));
+            v.Free();
+        }
+
         /// <summary>A data row manager that is freed tells its visual row managers first (rmcDestroying): they go before its rows,
         /// so their observers hear that they are going and nothing of the rows' freeing.</summary>
         [Fact]

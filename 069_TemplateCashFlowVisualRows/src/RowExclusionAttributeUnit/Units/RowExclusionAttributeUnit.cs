@@ -14,6 +14,16 @@ namespace RowExclusionAttributeUnit.Units
 
         internal static RowAttributeFactoryUnit.IRowAttributeConstructor RowExclusionAttributeConstructor = null;
 
+        /// <summary>
+        /// The unit's initialization, run when the program starts its units: it hands Finalization to
+        /// the finalize list, then registers the attribute.
+        /// </summary>
+        static RowExclusionAttributeUnit()
+        {
+            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(Finalization);
+            Initialization();
+        }
+
         public static void Finalization()
         {
             // Unregisters before clearing the constructor, so the factory never keeps an id after
