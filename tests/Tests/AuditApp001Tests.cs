@@ -445,7 +445,8 @@ public class AuditApp001Tests : IDisposable
         Assert.True(page.QualifiedOpininion_CheckBox.Checked && ((MvModelUnit.TBoolMd)q.FindModel("use-qualified-opininion-chkbox", false)).Value);
     }
 
-    static string Run(string exe, string args)
+    /// <summary>A program's output, once it has ended.</summary>
+    internal static string Run(string exe, string args)
     {
         var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
         string o = p.StandardOutput.ReadToEnd().Trim();

@@ -150,8 +150,7 @@ public class AvvikRBTests
             for (int i = 0; i < 40 && !windows.Contains("\"Guide för revisionsberättelse\""); i++)
             {
                 System.Threading.Thread.Sleep(500);
-                var x = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
-                windows = x.StandardOutput.ReadToEnd();
+                windows = AuditApp001Tests.Run("xwininfo", "-root -tree");
             }
             Assert.Contains("\"Guide för revisionsberättelse\"", windows);
             Assert.False(p.HasExited);

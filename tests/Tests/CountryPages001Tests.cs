@@ -110,8 +110,7 @@ namespace Tests
             var s = FileIn(English);
             var view = MvPages001Tests.Open(s, nameof(MvPlanningUnit.TMvBudgetPlanningModel));
             var page = (MvPlanning_BudgetViewUnit.TMvPlanning_BudgetFrame)view.Gui;
-            ushort insert = 45;
-            page.BudgetMvEndless.KeyDown(ref insert, Borland.Vcl.TShiftState.None);
+            MvPages001Tests.Press(page.BudgetMvEndless, 45); // Insert
             MvPages001Tests.EditCell(page.BudgetMvEndless, 0, 1);
             MvPages001Tests.Type(page.CodeStrMvEdit, "B1");
             MvPages001Tests.EditCell(page.BudgetMvEndless, 1, 1);

@@ -208,14 +208,19 @@ namespace Tests
         public void TemplateGuideCommandAppliesAChangedAuditStepOption()
         {
             var s = Audit001.NewAppFile();
-            var steps = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
-            MvAuditStepModelsUnit.TActiveStages[] Active() => Enumerable.Range(0, steps.ModelCount()).Select(i => ((MvAuditStepModelsUnit.TStepMd)steps.GetModel(i)).Active).Distinct().ToArray();
-            Assert.Contains(MvAuditStepModelsUnit.TActiveStages.asOff, Active()); // the new file's template leaves some steps unmarked
+            Assert.Contains(MvAuditStepModelsUnit.TActiveStages.asOff, Active(s)); // the new file's template leaves some steps unmarked
             int kept = -1;
             Assert.True(WithGuide(g => { kept = g.GrpAtg.ItemIndex; g.GrpAtg.ItemIndex = 3; return g.BtnFinish; }, // "Markera alla åtgärder"
                 () => TemplateGuideFormUnit.Units.TemplateGuideFormUnit.ExecTemplateGuide(Audit001.App.ForceActiveStorageUnit, false, TCalledFromType.ExecTemplateGuide, ""), out _));
             Assert.Equal(0, kept);
-            Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Active());
+            Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Active(s));
+        }
+
+        /// <summary>The kinds of marking the file's steps (of post 10) have.</summary>
+        static MvAuditStepModelsUnit.TActiveStages[] Active(AuditStorageUnit.TAuditStorageUnit s)
+        {
+            var steps = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
+            return Enumerable.Range(0, steps.ModelCount()).Select(i => ((MvAuditStepModelsUnit.TStepMd)steps.GetModel(i)).Active).Distinct().ToArray();
         }
 
         /// <summary>Templates → "Save audit-step bank as bureau template" (073's SaveAuditStepsAsTemplateCommand, WPF: followed through its
@@ -242,8 +247,7 @@ namespace Tests
                     return g.BtnFinish;
                 }, () => Audit001.App.NewAppDocument(), out _));
                 Assert.Equal(new[] { "Byrån" }, listed);
-                var steps = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(Audit001.App.ActiveStorageUnit, "10");
-                Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Enumerable.Range(0, steps.ModelCount()).Select(i => ((MvAuditStepModelsUnit.TStepMd)steps.GetModel(i)).Active).Distinct().ToArray());
+                Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Active(Audit001.App.ActiveStorageUnit));
             }
             finally { RePaths.Units.RePaths.SetTemplatesPath(kept); }
         }
