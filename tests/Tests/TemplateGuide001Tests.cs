@@ -36,6 +36,16 @@ namespace Tests
             finally { TCustomForm.ShowModalHook = null; shown = guide; }
         }
 
+        /// <summary>The user's options point the templates folder at a new, empty folder while <paramref name="job"/> runs (the
+        /// setting stays in the user's settings file across runs); then back to what they were.</summary>
+        static void InTemplatesFolder(Action job)
+        {
+            string kept = RePaths.Units.RePaths.GetTemplatesPath(false);
+            RePaths.Units.RePaths.SetTemplatesPath(Path.GetDirectoryName(Audit001.Temp("x")) + "/");
+            try { job(); }
+            finally { RePaths.Units.RePaths.SetTemplatesPath(kept); }
+        }
+
         static string Sie4(string kptyp, string bank = "1930")
         {
             string f = Audit001.Temp("bok.se");
@@ -62,15 +72,15 @@ namespace Tests
         {
             var s = Audit001.NewAppFile();
             Assert.NotEqual(NewestChart, s.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdChartOfAccounts));
-            string[] layouts = null; bool chartLocked = false;
-            Assert.True(Import(Sie4(kptyp), g =>
+            string[] layouts = null; bool chartLocked = false; TTemplateGuideForm guide = null;
+            InTemplatesFolder(() => Assert.True(Import(Sie4(kptyp), g =>
             {
                 chartLocked = !g.GrpAccount.Enabled && g.GrpAccount.ItemIndex == 1;
                 layouts = Enumerable.Range(0, g.AvsnTemplateComboBox.Items.Count).Select(i => g.AvsnTemplateComboBox.Items[i]).ToArray();
                 g.AvsnTemplateComboBox.ItemIndex = 0; // the user picks the layout
                 g.AvsnTemplateComboBox.Click();
                 return g.BtnFinish;
-            }, out var guide));
+            }, out guide)));
             Assert.NotNull(guide);
             Assert.True(chartLocked);
             Assert.Equal(new[] { "AB_20xx" }, layouts);
@@ -229,9 +239,7 @@ namespace Tests
         [Fact]
         public void AuditStepBankSavedAsBureauTemplate_IsListedByTheGuide_AndGivesANewFileItsSteps()
         {
-            string kept = RePaths.Units.RePaths.GetTemplatesPath(false);
-            RePaths.Units.RePaths.SetTemplatesPath(Path.GetDirectoryName(Audit001.Temp("x")) + "/"); // the user's options: the templates folder
-            try
+            InTemplatesFolder(() =>
             {
                 Audit001.NewAppFile();
                 WithGuide(g => { g.GrpAtg.ItemIndex = 3; return g.BtnFinish; }, // "Markera alla åtgärder"
@@ -248,8 +256,7 @@ namespace Tests
                 }, () => Audit001.App.NewAppDocument(), out _));
                 Assert.Equal(new[] { "Byrån" }, listed);
                 Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Active(Audit001.App.ActiveStorageUnit));
-            }
-            finally { RePaths.Units.RePaths.SetTemplatesPath(kept); }
+            });
         }
 
         /// <summary>Finish waits for the guide's checks (AuditStrings): the sections kept or a new layout picked; a bureau's template
