@@ -435,10 +435,10 @@ BOOL ShellExecuteEx(SHELLEXECUTEINFO *info)
 {
     char *file = path(info->file), *dir = path(info->dir), **argv;
     size_t n = strlen(file);
-    int argc = 0, i;
+    int argc = 0, i, missing = access(file, R_OK) != 0;
     pid_t pid;
-    if (access(file, R_OK) != 0 || n < 4 || strcasecmp(file + n - 4, ".exe") != 0) {
-        errno = access(file, R_OK) != 0 ? 2 : 1155; /* ERROR_FILE_NOT_FOUND, ERROR_NO_ASSOCIATION */
+    if (missing || n < 4 || strcasecmp(file + n - 4, ".exe") != 0) {
+        errno = missing ? 2 : 1155; /* ERROR_FILE_NOT_FOUND, ERROR_NO_ASSOCIATION */
         free(file); free(dir);
         return 0;
     }
