@@ -29,6 +29,14 @@ namespace Tests
             typeof(MvEndlessControlUnit.TMvEndless).GetMethod("ActivateFlyweight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { col, row, true });
         }
 
+        /// <summary>A new file's audit steps' view of area 10, as the program opens it (073's AuditStepViewCommand).</summary>
+        static MvAuditStepViewUnit.TAuditStepFrame StepsView(out AuditStorageUnit.TAuditStorageUnit s)
+        {
+            s = Audit001.NewAppFile();
+            Host001.Form.ShowView((DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10"), null);
+            return (MvAuditStepViewUnit.TAuditStepFrame)MvPages001Tests.Shown().GetInstance();
+        }
+
         [Fact]
         public void SwedishStepBankFillsAnEmptyTemplateLoadedIntoTheFile()
         {
@@ -72,13 +80,7 @@ namespace Tests
         [InlineData(2, "Alla åtgärder")]
         public void AuditStepPrintoutPrintsTheStepsOfTheChosenOption(int choice, string heading)
         {
-            var s = Audit001.NewAppFile();
-            var m = (DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10");
-            Host001.Form.ShowView(m, null);
-            var view = m.GetModelManagerInterface().CreateView(null, m, null, null);
-            view.SetModel(m, null);
-            view.ViewOpen();
-            var v = (MvAuditStepViewUnit.TAuditStepFrame)view.GetInstance();
+            var v = StepsView(out var s);
             try
             {
                 v.StepsListBox.ItemIndex = 1; // the area's first step
@@ -111,13 +113,7 @@ namespace Tests
         [Fact]
         public void UntickingATimeThatHoldsDataAsksWhereItGoes_CancelKeepsIt_OkMovesItToTheOtherTime()
         {
-            var s = Audit001.NewAppFile();
-            var m = (DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10");
-            Host001.Form.ShowView(m, null);
-            var view = m.GetModelManagerInterface().CreateView(null, m, null, null);
-            view.SetModel(m, null);
-            view.ViewOpen();
-            var v = (MvAuditStepViewUnit.TAuditStepFrame)view.GetInstance();
+            var v = StepsView(out var s);
             try
             {
                 v.StepsListBox.ItemIndex = 1; // the area's first step (row 0 is its heading)
