@@ -47,6 +47,19 @@ namespace AddressFormUnit {
 		}
 		
 		/// <summary>
+		/// Item 0 stands for no address; the registered factories' captions follow in their order,
+		/// as SetAddress and the change handler count them.
+		/// </summary>
+		internal void InsertRegisteredOptions() {
+			NorvaTor.TCyveviaAddressManager CyveviaAddressManager;
+			CyveviaAddressManager = NorvaTor.TCyveviaAddressManager.GetInstance();
+			AddressKindComboBox.Items.Add("(None)");
+			for (int i = 0; i <= CyveviaAddressManager.Count - 1; i++) {
+				AddressKindComboBox.Items.Add(CyveviaAddressManager[i].Caption);
+			}
+		}
+		
+		/// <summary>
 		/// Returns null when no address frame exists.
 		/// </summary>
 		public IxreVo.ICyveviaAddress GetAddress() {
@@ -80,6 +93,8 @@ namespace AddressFormUnit {
 				if (Address != null) Form.ProviderIdEdit.Text = Address.ProviderId;
 				Form.AddressIdEdit.Text = AddressId;
 				Form.FIsLoopAddress = IsLoopAddress;
+				// Options are inserted first because SetAddress sets ItemIndex against them.
+				Form.InsertRegisteredOptions();
 				Form.SetAddress(Address);
 				if (Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
 					Result = true;
