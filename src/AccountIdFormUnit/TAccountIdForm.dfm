@@ -2,4 +2,7 @@ object AccountIdForm: TAccountIdForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

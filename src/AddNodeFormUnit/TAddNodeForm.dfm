@@ -2,4 +2,7 @@ object AddNodeForm: TAddNodeForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -2,6 +2,9 @@ object AptaSelectionQueryForm: TAptaSelectionQueryForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object JournalIdOperatorComboBox: TComboBox
     Items.Strings = (
       ''

@@ -2,6 +2,9 @@ object AptaTestQueryForm: TAptaTestQueryForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object BaseAccountLedgerTypeComboBox: TComboBox
     Items.Strings = (
       'Belopp'

@@ -2,4 +2,7 @@ object AuditSamplingForm: TAuditSamplingForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

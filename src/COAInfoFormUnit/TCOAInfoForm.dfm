@@ -2,4 +2,7 @@ object COAInfoForm: TCOAInfoForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -2,4 +2,7 @@ object EditKeyRatioAttributeForm: TEditKeyRatioAttributeForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -17,6 +17,9 @@ object FileListForm: TFileListForm
   object OpenFileButton: TButton
     ModalResult = mrOk
   end
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
   object HelpButton: TButton
     Action = HelpAction
   end

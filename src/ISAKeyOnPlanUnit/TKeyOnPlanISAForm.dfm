@@ -2,6 +2,9 @@ object KeyOnPlanISAForm: TKeyOnPlanISAForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object KeyFloatMvEdit1: TFloatMvEdit
     Address = 'isa-key-amount-float-edit1'
     OnChange = KeyFloatFldsChange

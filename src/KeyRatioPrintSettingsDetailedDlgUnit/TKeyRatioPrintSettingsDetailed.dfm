@@ -2,4 +2,7 @@ object KeyRatioPrintSettingsDetailed: TKeyRatioPrintSettingsDetailed
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -2,4 +2,7 @@ object NewPeriodOrFinancialYearDlg: TNewPeriodOrFinancialYearDlg
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

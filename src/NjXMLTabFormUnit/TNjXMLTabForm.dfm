@@ -15,4 +15,7 @@ object NjXMLTabForm: TNjXMLTabForm
       'Centrerad'
       'Decimal')
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -2,4 +2,7 @@ object OptionsForm: TOptionsForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -2,6 +2,9 @@ object OwnReportOptionsForm: TOwnReportOptionsForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object CreateReportButton: TButton
     ModalResult = mrYes
   end

@@ -2,6 +2,9 @@ object PostConnectionsForm: TPostConnectionsForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object GotoAuditStepsButton: TButton
     ModalResult = mrYes
   end

@@ -2,6 +2,9 @@ object SelectAccountsForm: TSelectAccountsForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object ResetButton: TButton
     ModalResult = mrYes
   end

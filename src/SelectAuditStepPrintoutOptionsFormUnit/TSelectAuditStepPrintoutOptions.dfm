@@ -8,4 +8,7 @@ object SelectAuditStepPrintoutOptions: TSelectAuditStepPrintoutOptions
   object OKBtn: TButton
     ModalResult = mrOk
   end
+  object CancelBtn: TButton
+    ModalResult = mrCancel
+  end
 end

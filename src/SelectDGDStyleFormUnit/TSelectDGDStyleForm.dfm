@@ -2,4 +2,7 @@ object SelectDGDStyleForm: TSelectDGDStyleForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

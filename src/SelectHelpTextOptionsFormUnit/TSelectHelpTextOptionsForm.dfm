@@ -5,4 +5,7 @@ object SelectHelpTextOptionsForm: TSelectHelpTextOptionsForm
       'Beskrivning med hjälptext'
       'Blankett med hjälptext')
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

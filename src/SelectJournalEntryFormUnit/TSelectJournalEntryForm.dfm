@@ -5,4 +5,7 @@ object SelectJournalEntryForm: TSelectJournalEntryForm
   object CancelJournalEntryButton: TButton
     Action = CancelJournalEntryAction
   end
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
 end

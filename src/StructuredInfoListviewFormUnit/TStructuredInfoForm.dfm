@@ -2,4 +2,7 @@ object StructuredInfoForm: TStructuredInfoForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -2,4 +2,7 @@ object TiPersonForm: TTiPersonForm
   object SelectButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

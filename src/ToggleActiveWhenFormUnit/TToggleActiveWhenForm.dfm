@@ -8,4 +8,7 @@ object ToggleActiveWhenForm: TToggleActiveWhenForm
   object OkButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

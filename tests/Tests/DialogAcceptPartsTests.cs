@@ -57,6 +57,35 @@ namespace Tests
             Assert.NotNull(AMUtilitiesUnit.TAMUtilities.GetFinancialYearByDates(new Borland.Delphi.TDateTime(2024, 1, 1), new Borland.Delphi.TDateTime(2024, 12, 31), Audit001.App.ActiveStorageUnit.AccountsManager));
         }
 
+        /// <summary>Cancel pressed in a job's dialog (issue 60) gives the form mrCancel, and the job changes nothing: on a new file the
+        /// SIE import's options (Button2) import nothing; on a file with 2023 imported, the new financial year's dialog leaves the
+        /// file in 2023.</summary>
+        [Fact]
+        public void CancelInTheSieOptionsAndTheNewYearDialog_ChangesNothing()
+        {
+            var s = Audit001.NewAppFile();
+            var pressed = new System.Collections.Generic.List<(string, int)>();
+            Action<TCustomForm> cancel = f =>
+            {
+                if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm o) o.Button2.Click();
+                else if (f is NewPeriodOrFinancialYearGuideDlgUnit.TNewPeriodOrFinancialYearDlg d) d.CancelButton.Click();
+                else { Sie001Tests.Accept(f); return; } // the import's chart-of-accounts question before the options
+                pressed.Add((f.GetType().Name, f.ModalResult));
+            };
+            Assert.False(Answered(cancel, () => SieImportUnit.TSieFileReader.Import(s, SieImportUnit.TSieImportType.sitDefault, Sie001Tests.SieFile("556677-8899", "Test AB"))));
+            Assert.Equal("", CompDataUnit.TCompData.GetFirmName(s));
+            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
+            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB"))); }
+            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            NewYearDocumentationPdfUnit.TNewYearDocumentationPdf.SetInterface(new NoPdf());
+            CYVEVIAMessagesUnit.TMEPMessages.SetInterface(new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.AskMsgResultNo }); // not saved
+            try { Answered(cancel, () => { s.NewPeriod(); return 0; }); }
+            finally { CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+            Assert.Equal(new[] { ("TTmpSieOptionsForm", (int)TModalResult.mrCancel), ("TNewPeriodOrFinancialYearDlg", (int)TModalResult.mrCancel) }, pressed);
+            var year = Audit001.App.ActiveStorageUnit.FinancialYears[0];
+            Assert.Equal((new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31)), (year.StartDate, year.EndDate));
+        }
+
         /// <summary>017's account ids (TAccountIdsFrame.ChangeButtonClick): the ids the user types reach the caller's list; an address of
         /// the registered kind (a report-section row, its own dialog) is refused while no row is chosen, so none is added.</summary>
         [Fact]

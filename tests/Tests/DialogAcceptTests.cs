@@ -124,6 +124,7 @@ namespace Tests
             ("EditWorkPagesFormUnit.TEditWorkPagesForm", "OkButton", TModalResult.mrOk), // 041 row attribute: work pages
             ("SelectKeyRatioFormUnit.TSelectKeyRatioForm", "OkButton", TModalResult.mrOk), // 048 row attribute: key-ratio term
             ("OptionalCaptionsFormUnit.TOptionalCaptionsForm", "OkButton", TModalResult.mrOk), // 069 sum row: additional captions
+            ("ParameterList_DebugWindowUnit.TParameterListForm", "Close_Button", TModalResult.mrOk), // 001 ShowDlg (no caller in the build): its only button
         }.Select(d => new object[] { d.Form, d.Button, (int)d.Result });
 
         [Theory]
@@ -134,6 +135,80 @@ namespace Tests
             var type = typeof(AuditAppUnit.TAuditApp).Assembly.GetType(form, true);
             var dialog = (TCustomForm)Activator.CreateInstance(type, new object[] { null });
             Assert.Equal(result, Press(dialog, button));
+        }
+
+        /// <summary>The dialogs whose Cancel (or Close) button cancels (issue 60), each its class's full name and, where not
+        /// CancelButton, the button.</summary>
+        public static IEnumerable<object[]> Cancels => new[]
+        {
+            "AccountAndBalanceFormUnit.TAccountAndBalanceForm", "AccountClaimConnectionFormUnit.TAccountClaimConnectionsForm",
+            "AccountIdFormUnit.TAccountIdForm", "ActionControlFormUnit.TActionControlForm", "ActionWcgwFormUnit.TActionWcgwForm", "AddNodeFormUnit.TAddNodeForm",
+            "AddPositionDlgUnit.TAddPositionDlg", "AddToDictionaryFormUnit.TAddToDictionaryForm", "AddUrlFormUnit.TAddUrlForm",
+            "AmountOptionFormUnit.TAmountOptionForm", "ApplicationsConnectedToProcessFormUnit.TApplicationToProcessEditForm",
+            "AptaSelectionQueryFormUnit.TAptaSelectionQueryForm", "AptaTestQueryFormUnit.TAptaTestQueryForm",
+            "AttachExternalFileFormUnit.TAttachExternalFileForm", "AttachFilesFormUnit.TAttachFilesForm", "AuditSamplingFormUnit.TAuditSamplingForm",
+            "BasSniFormUnit.TBasSniForm", "CashFlowAddRowFormUnit.TCashFlowAddRowForm", "ChangeAccountNoDlgUnit.TChangeAccountNoDlg",
+            "AddressFormUnit.TChangeAddressForm", "ChangeExtFileDescriptionFormUnit.TChangeExtFileDescriptionForm Cancel_Button",
+            "ChangeFormAddressesFormUnit.TChangeFormAddressesForm", "EditPathDlgUnit.TChangePathForm", "SiChartOfAccountListsFormUnit.TChartOfAccountListsForm",
+            "ChildRowOptionFormUnit.TChildRowOptionForm", "ChooseAccountFormUnit.TChooseAccountForm", "ChooseMallFormUnit.TChooseMallForm",
+            "ChooseOrAddAccountForm2Unit.TChooseOrAddAccountForm2", "ChooseRowManagerRowsFormUnit.TChooseRowManagerRowsForm",
+            "ChooseRowZoneFormUnit.TChooseRowZoneForm", "ClosingAccImpDlgUnit.TClosingAccImportDlg", "COAInfoFormUnit.TCOAInfoForm",
+            "KeyRatioComparativeValueAddYearDlgUnit.TComparativeValuesAddYearForm",
+            "KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm", "CreateNewDictionaryFormUnit.TCreateNewDictionaryForm",
+            "CreateQueryFolderFormUnit.TCreateQueryFolderForm", "CustomerInfoFormUnit.TCustomerInfoForm",
+            "DefaultDontFocusClassesFormUnit.TDefaultDontFocusClassesForm", "DefaultExcludedClassesFormUnit.TDefaultExcludedClassesForm",
+            "DGDPageSettingsFormUnit.TDGDPageSettingsForm", "EditAccountIdsAddressDlgUnit.TEditAccountIdsAddressForm",
+            "EditAccountIdsDlgUnit.TEditAccountIdsForm", "EditAccountsFormUnit.TEditAccountsForm", "SiEditCOANameFormUnit.TEditCOANameForm",
+            "EditKeyRatioAttributeFormUnit.TEditKeyRatioAttributeForm", "EditRowExclusionsFormUnit.TEditRowExclusionsForm",
+            "EditSignFormUnit.TEditSignForm Cancel_Button", "ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm", "ExpressionFormUnit.TExpressionForm",
+            "ExternalDocumentAddFileFormUnit.TExternalDocumentAddFileForm",
+            "ExternalDocumentEditEmbeddedDocumentFormUnit.TExternalDocumentEditEmbeddedDocumentForm",
+            "ExternalDocumentEditLinkedDocumentFormUnit.TExternalDocumentEditLinkedDocumentForm", "ExternalDocRefFormUnit.TExternalDocumentReferenceForm",
+            "FieldNotesDlgUnit.TFieldNotesDlg", "FileListFormUnit.TFileListForm CloseButton", "GenerateNewYearDlgUnit.TGenerateNewYearDlg",
+            "RptName.TGetRptNameForm", "ImportFileDlg_DKUnit.TImportFromDlg_DKForm Button2", "ImportFileDlgUnit.TImportFromDlgForm Button2", "UiInput.TInputDlg",
+            "JournalEntryStatementReportTypeFormUnit.TJournalEntryStatementReportTypeForm", "ISAKeyOnPlanUnit.TKeyOnPlanISAForm",
+            "KeyRatioPrintSettingsDetailedDlgUnit.TKeyRatioPrintSettingsDetailed", "KeyRatioReportOptionFormUnit.TKeyRatioReportOptionForm",
+            "LineInBusinessSelectionFormUnit.TLineInBusinessSelectionForm", "LKFormUnit.TLkForm", "LogoSettingsFormUnit.TLogoSettingsForm",
+            "MvRichEditFormUnit.TMvRichEditForm", "NewDirUnit.TNewDirForm BtnCancel", "NewPeriodOrFinancialYearGuideDlgUnit.TNewPeriodOrFinancialYearDlg",
+            "NjXMLCellStyleFormUnit.TNjXMLCellStyleForm", "NjXMLStyleCharacterFormUnit.TNjXMLStyleCharacterForm",
+            "NjXMLStyleParagraphFormUnit.TNjXMLStyleParagraphForm", "NjXMLTabFormUnit.TNjXMLTabForm", "NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName",
+            "OpenWpTemplateFormUnit.TOpenWordProcessorTemplateForm", "OptionFormUnit.TOptionsForm", "OwnReportOptionsFormUnit.TOwnReportOptionsForm",
+            "PageNumberFieldSettingFormUnit.TPageNumberFieldSettingForm", "PDFExportSettingsFormUnit.TPDFSettingsForm",
+            "PostConnectionsFormUnit.TPostConnectionsForm", "RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm",
+            "RenameQueryOrFolderFormUnit.TRenameQueryOrFolderForm", "ReportNameFormUnit.TReportNameForm", "RiskGuideFormUnit.TRiskGuideForm",
+            "RowExclusionAttributeFormUnit.TRowExclusionAttributeForm", "SaveDocumentTemplateFormUnit.TSaveDocumentTemplateForm",
+            "SaveGraph_NameDlg.TSaveGraph_Name CancelBtn", "SaveTemplateFormUnit.TSaveTemplateForm", "SectionSettingFormUnit.TSectionSettingForm",
+            "SelColsToShowFormUnit.TSelColsToShowForm", "SelectAccountingObjectTypeFormUnit.TSelectAccountingObjectTypeForm",
+            "SelectAccountsFormUnit.TSelectAccountsForm", "SelectAuditStepPrintoutOptionsFormUnit.TSelectAuditStepPrintoutOptions CancelBtn",
+            "SelectDGDStyleFormUnit.TSelectDGDStyleForm", "SelectExclusionKindFormUnit.TSelectExclusionKindForm",
+            "SelectHelpTextOptionsFormUnit.TSelectHelpTextOptionsForm", "SelectJournalEntryFormUnit.TSelectJournalEntryForm CloseButton",
+            "SelectKeyRatioTermsFormUnit.TSelectKeyRatioTermsForm", "SelectPostKodeFilesFormUnit.TSelectPostKodeFilesForm",
+            "SelectPostKodeFormUnit.TSelectPostKodeForm", "SelectPostKodeInTemplateFormUnit.TSelectPostKodeInTemplateForm",
+            "SelectProcessControlsFormUnit.TSelectProcessControlsForm", "SelectProcessesFormUnit.TSelectProcessesForm",
+            "SelectTemplateFileNameUnit.TSelectTemplateFileName", "SelectWokPaperPrintoutOptionsFormUnit.TSelectWorkPaperPrintoutOptions CancelBtn",
+            "SharedFileListFormUnit.TSharedFileListForm CloseButton", "ShareFileNamesFormUnit.TShareFileNamesForm",
+            "SieCodePageConversionFormUnit.TSieCodePageConversionForm", "SieImportDlgUnit.TSieImportForm", "SieReaderResultFormUnit.TSieReaderResultForm",
+            "SizeSamplingFormUnit.TSizeSamplingForm", "SmtpPropertyFormUnit.TSmtpSettingsForm", "SniFormUnit.TSniForm",
+            "StructuredInfoListviewFormUnit.TStructuredInfoForm", "TiPasswordDlgUnit.TTiPasswordDlg CancelBtn", "TiShowPersonsFormUnit.TTiPersonForm",
+            "TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm Button2", "ToggleActiveWhenFormUnit.TToggleActiveWhenForm",
+            "TrackingConfirmationFormUnit.TTrackingConfirmationForm", "UpdateFromDictionaryFormUnit.TUpdateFromDictionaryForm",
+            "UpdateSignAndDateFormUnit.TUpdateSignAndDateForm", "UiUsernameDlgFormUnit.TUserNameDlgForm",
+            "ValidatePostKodeFileFormUnit.TValidatePostKodeFileForm", "Wppageno.TWP_SIDA Avbryt", "Wptitle.TWP_TITEL Avbryt", "Wplogo.TWpTextLogoDlg btnCancel",
+            "XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm", "XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm CloseButton",
+            "XbrlUnitFormUnit.TXbrlUnitForm", "XMLStyleFormUnit.TXMLStyleForm", "XMLStyleListFormUnit.TXMLStyleListForm CloseButton", "Zoom.TZoomDlg BtnCancel"
+        }.Select(d => d.Split(' ')).Select(d => new object[] { d[0], d.Length > 1 ? d[1] : "CancelButton" });
+
+        /// <summary>Each dialog made as its caller makes it (its owner constructor, its .dfm read); the user presses Cancel: the press
+        /// itself gives the form mrCancel, which closes a modal form (the stand-in's ShowModal would answer mrCancel for a press that
+        /// set nothing, so the form's own result is read).</summary>
+        [Theory]
+        [MemberData(nameof(Cancels))]
+        public void CancelButtonGivesTheFormMrCancel(string form, string button)
+        {
+            Host001.Start();
+            var dialog = (TCustomForm)Activator.CreateInstance(typeof(AuditAppUnit.TAuditApp).Assembly.GetType(form, true), new object[] { null });
+            ((TControl)Field(dialog, button)).Click();
+            Assert.Equal((int)TModalResult.mrCancel, (int)dialog.ModalResult);
         }
     }
 }

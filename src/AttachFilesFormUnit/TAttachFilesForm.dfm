@@ -1,0 +1,5 @@
+object AttachFilesForm: TAttachFilesForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object BasSniForm: TBasSniForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

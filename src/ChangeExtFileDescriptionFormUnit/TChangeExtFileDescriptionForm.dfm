@@ -1,0 +1,5 @@
+object ChangeExtFileDescriptionForm: TChangeExtFileDescriptionForm
+  object Cancel_Button: TButton
+    ModalResult = mrCancel
+  end
+end

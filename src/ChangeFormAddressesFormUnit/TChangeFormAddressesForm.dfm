@@ -1,0 +1,5 @@
+object ChangeFormAddressesForm: TChangeFormAddressesForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

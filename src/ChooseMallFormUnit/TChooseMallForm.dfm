@@ -1,0 +1,5 @@
+object ChooseMallForm: TChooseMallForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

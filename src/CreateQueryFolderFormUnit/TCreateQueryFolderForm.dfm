@@ -1,0 +1,5 @@
+object CreateQueryFolderForm: TCreateQueryFolderForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object DGDPageSettingsForm: TDGDPageSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object EditSignForm: TEditSignForm
+  object Cancel_Button: TButton
+    ModalResult = mrCancel
+  end
+end

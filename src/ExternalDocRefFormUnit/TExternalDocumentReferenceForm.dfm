@@ -1,0 +1,5 @@
+object ExternalDocumentReferenceForm: TExternalDocumentReferenceForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

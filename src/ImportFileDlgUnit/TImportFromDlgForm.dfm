@@ -1,0 +1,5 @@
+object ImportFromDlgForm: TImportFromDlgForm
+  object Button2: TButton
+    ModalResult = mrCancel
+  end
+end

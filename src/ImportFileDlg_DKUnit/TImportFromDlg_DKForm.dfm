@@ -1,0 +1,5 @@
+object ImportFromDlg_DKForm: TImportFromDlg_DKForm
+  object Button2: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object LkForm: TLkForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object LineInBusinessSelectionForm: TLineInBusinessSelectionForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object NjXMLCellStyleForm: TNjXMLCellStyleForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object NjXMLStyleCharacterForm: TNjXMLStyleCharacterForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

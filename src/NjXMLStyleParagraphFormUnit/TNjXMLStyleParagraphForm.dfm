@@ -1,0 +1,5 @@
+object NjXMLStyleParagraphForm: TNjXMLStyleParagraphForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

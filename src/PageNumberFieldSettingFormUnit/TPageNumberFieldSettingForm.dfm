@@ -1,0 +1,5 @@
+object PageNumberFieldSettingForm: TPageNumberFieldSettingForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

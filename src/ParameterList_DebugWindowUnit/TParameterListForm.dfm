@@ -1,0 +1,5 @@
+object ParameterListForm: TParameterListForm
+  object Close_Button: TButton
+    ModalResult = mrOk
+  end
+end

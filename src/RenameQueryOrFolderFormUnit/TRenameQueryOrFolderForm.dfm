@@ -1,0 +1,5 @@
+object RenameQueryOrFolderForm: TRenameQueryOrFolderForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

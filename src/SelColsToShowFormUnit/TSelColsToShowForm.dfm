@@ -1,0 +1,5 @@
+object SelColsToShowForm: TSelColsToShowForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SelectAccountingObjectTypeForm: TSelectAccountingObjectTypeForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SelectKeyRatioTermsForm: TSelectKeyRatioTermsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SelectWorkPaperPrintoutOptions: TSelectWorkPaperPrintoutOptions
+  object CancelBtn: TButton
+    ModalResult = mrCancel
+  end
+end

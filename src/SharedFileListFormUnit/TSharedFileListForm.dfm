@@ -1,0 +1,5 @@
+object SharedFileListForm: TSharedFileListForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object ChartOfAccountListsForm: TChartOfAccountListsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

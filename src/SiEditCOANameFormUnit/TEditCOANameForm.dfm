@@ -1,0 +1,5 @@
+object EditCOANameForm: TEditCOANameForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SieReaderResultForm: TSieReaderResultForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SmtpSettingsForm: TSmtpSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

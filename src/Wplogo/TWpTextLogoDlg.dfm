@@ -1,0 +1,5 @@
+object WpTextLogoDlg: TWpTextLogoDlg
+  object btnCancel: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object XMLStyleForm: TXMLStyleForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

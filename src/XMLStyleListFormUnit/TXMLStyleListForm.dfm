@@ -1,0 +1,5 @@
+object XMLStyleListForm: TXMLStyleListForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object ZoomDlg: TZoomDlg
+  object BtnCancel: TButton
+    ModalResult = mrCancel
+  end
+end
