@@ -389,9 +389,10 @@ namespace AvvikRB {
             stopdt = GetOneParam(args, "/STOPDT");
             DatePreviousAuditReport = GetOneParam(args, "/DATEPREVIOUSAUDITREPORT");
             settings = GetOneParam(args, "/USERINPUT");
-            // A USERINPUT value of 34 characters or fewer is left as it is. Only a longer string
-            // gets the quote marks added around the fields that contain commas.
-            if (settings.Length > 34) // korrigera fel med variablerna som innehåller en kommatecken (lägg till citattecken)
+            // A USERINPUT value of 34 characters or fewer, or one whose declaration has the single quotes
+            // that 001's StripQuotes gives (valid XML), is left as it is. Only a longer string with the
+            // declaration's quotes stripped gets the quote marks added around the fields that contain commas.
+            if (settings.Length > 34 && settings[14] != '\'') // korrigera fel med variablerna som innehåller en kommatecken (lägg till citattecken)
             {
                 string tmp = settings;
                 // Inserts run from the highest index down so each insert leaves the lower

@@ -421,8 +421,9 @@ public class AuditApp001Tests : IDisposable
     }
 
     // A file whose year ends before 2016: the audit report page's button starts AvvikRB.exe (002) from the program's
-    // QualifiedOpinion folder with the file's company data; the user presses its "Spara och stäng" (xdotool clicks the button's
-    // own X window, which Mono names after its text) and the file holds the texts it wrote
+    // QualifiedOpinion folder with the file's company data; the user ticks its spell check and presses its "Spara och stäng"
+    // (xdotool clicks the controls' own X windows, which Mono names after their text) and the file holds the texts it wrote;
+    // opened again, AvvikRB shows the answers saved the first time, and closing it keeps them
     [Fact]
     public void QualifiedOpinion_YearBefore2016_ThePagesButtonRunsAvvikRB_AndItsSavedTextsReachTheFile()
     {
@@ -432,15 +433,22 @@ public class AuditApp001Tests : IDisposable
         TCompData.SetCompanyIdNo(s, "556677-8899");
         TCompData.SetFinancialYear(s, "2015-01-01", "2015-12-31");
         var page = (AuditReportSveFrameUnit.TAuditReportSveFrame)Tests.MvPages001Tests.Open(s, nameof(AuditReportSveDocumentUnit.TMvAuditReportSveModel)).Gui;
-        var press = new Thread(() => page.QualifiedOpininionButton.Click()) { IsBackground = true }; // it waits for AvvikRB's kit.dat
-        press.Start();
-        string button = "";
-        for (int i = 0; i < 60 && button == ""; i++, Thread.Sleep(500))
-            button = Run("xdotool", "search --onlyvisible --name \"^Spara och st\"").Split('\n')[0];
-        Run("xdotool", "mousemove --window " + button + " 10 10 click 1");
-        Assert.True(press.Join(30000), "AvvikRB did not close");
+        MvModelUnit.TMd q = null;
+        foreach (string click in new[] { "Aktivera stavningskontroll", "" })
+        {
+            var press = new Thread(() => page.QualifiedOpininionButton.Click()) { IsBackground = true }; // it waits for AvvikRB's kit.dat
+            press.Start();
+            string button = "";
+            for (int i = 0; i < 60 && button == ""; i++, Thread.Sleep(500))
+                button = Run("xdotool", "search --onlyvisible --name \"^Spara och st\"").Split('\n')[0];
+            if (click != "")
+                Run("xdotool", "search --onlyvisible --name \"^" + click + "\" mousemove --window %1 5 5 click 1");
+            Run("xdotool", "mousemove --window " + button + " 10 10 click 1");
+            Assert.True(press.Join(30000), "AvvikRB did not close");
+            q = MvUtilsUnit.TMvUtil.GetModel(s, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
+            Assert.Contains("<section_0_SpellCheck>true</section_0_SpellCheck>", ((MvModelUnit.TStrMd)q.FindModel("user-input", false)).Value);
+        }
         Assert.Empty(Msgs.Codes);
-        var q = MvUtilsUnit.TMvUtil.GetModel(s, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
         Assert.Equal("Jag har utfört en revision av årsredovisningen för Test AB för år 2015.", ((MvModelUnit.TStrMd)q.FindModel("m17-textblock", false)).Value);
         Assert.True(page.QualifiedOpininion_CheckBox.Checked && ((MvModelUnit.TBoolMd)q.FindModel("use-qualified-opininion-chkbox", false)).Value);
     }
