@@ -43,7 +43,7 @@ namespace CYVEVIAMessagesUnit
 
 	public enum TAskMsgResult
 	{
-		Yes, No, OK, Cancel, Retry, Ignore,
+		Yes, No, Cancel, Retry, Ignore, OK = Yes, // the accepting answer is one value: callers compare a Yes/No box with OK
 		ARESULTYES = Yes, ASK_MSG_BTN_YN_YES = Yes, AskMsgResultYes = Yes, AskYesResult = Yes, Btn1Pressed = Yes, MC_AskMsgResultYes = Yes,
 		MsgRslYes = Yes, YES = Yes, aRes_Yes = Yes, aYes = Yes, aaYes = Yes, aknYes = Yes, amYes = Yes, amrYes = Yes, amr_Yes = Yes,
 		arYes = Yes, ar_yes = Yes, assYes = Yes, ekAskMsgResultYes = Yes, maYes = Yes, mbYes = Yes, mkPlingYes = Yes, mrYes = Yes,

@@ -235,7 +235,8 @@ namespace Tests
 
         /// <summary>Templates → "Save audit-step bank as bureau template" (073's SaveAuditStepsAsTemplateCommand, WPF: followed through its
         /// Execute) on a file whose steps the user marked all: named and saved in the templates folder, it is listed by the next new
-        /// file's guide under the bureau option; the user chooses it and finishes, and the new file has its steps.</summary>
+        /// file's guide under the bureau option; the user chooses it and finishes, and the new file has its steps. Saved again under
+        /// its name, "Vill du skriva över?" answered Nej saves nothing, Ja overwrites it.</summary>
         [Fact]
         public void AuditStepBankSavedAsBureauTemplate_IsListedByTheGuide_AndGivesANewFileItsSteps()
         {
@@ -244,9 +245,19 @@ namespace Tests
                 Audit001.NewAppFile();
                 WithGuide(g => { g.GrpAtg.ItemIndex = 3; return g.BtnFinish; }, // "Markera alla åtgärder"
                     () => TemplateGuideFormUnit.Units.TemplateGuideFormUnit.ExecTemplateGuide(Audit001.App.ForceActiveStorageUnit, false, TCalledFromType.ExecTemplateGuide, ""), out _);
-                TCustomForm.ShowModalHook = f => { var d = (SaveTemplateFormUnit.TSaveTemplateForm)f; MvPages001Tests.Type(d.NameEdit, "Byrån"); d.SaveButton.Click(); };
-                try { AuditStepTemplateUnit.TAuditStepTemplate.SaveTemplate(Audit001.App.ActiveStorageUnit); }
-                finally { TCustomForm.ShowModalHook = null; }
+                var shown = new System.Collections.Generic.List<string>();
+                var asked = new Answers();
+                asked.AnswerTo = c => asked.Codes.Count == 1 ? CYVEVIAMessagesUnit.TAskMsgResult.No : CYVEVIAMessagesUnit.TAskMsgResult.Yes; // Nej, then Ja
+                CYVEVIAMessagesUnit.TMEPMessages.SetInterface(asked);
+                foreach (string name in new[] { "Byrån", "byrån", "byrån" })
+                {
+                    TCustomForm.ShowModalHook = f => { var d = (SaveTemplateFormUnit.TSaveTemplateForm)f; shown.Add(d.MallNameListBox.Items.CommaText); MvPages001Tests.Type(d.NameEdit, name); d.SaveButton.Click(); };
+                    try { AuditStepTemplateUnit.TAuditStepTemplate.SaveTemplate(Audit001.App.ActiveStorageUnit); }
+                    finally { TCustomForm.ShowModalHook = null; }
+                }
+                CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null);
+                Assert.Equal(new[] { "", "Byrån", "Byrån" }, shown);
+                Assert.Equal(new[] { 219, 219 }, asked.Codes);
                 string[] listed = null;
                 Assert.True(WithGuide(g =>
                 {
@@ -254,7 +265,7 @@ namespace Tests
                     g.GrpAtg.ItemIndex = 2; g.LstAtgTemplate.ItemIndex = 0; g.LstAtgTemplate.Click(); // the bureau's own template
                     return g.BtnFinish;
                 }, () => Audit001.App.NewAppDocument(), out _));
-                Assert.Equal(new[] { "Byrån" }, listed);
+                Assert.Equal(new[] { "byrån" }, listed);
                 Assert.Equal(new[] { MvAuditStepModelsUnit.TActiveStages.asTemplate }, Active(Audit001.App.ActiveStorageUnit));
             });
         }
