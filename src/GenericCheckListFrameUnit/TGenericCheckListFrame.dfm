@@ -82,6 +82,7 @@ object GenericCheckListFrame: TGenericCheckListFrame
       Address = 'note-caption'
     end
     object NoteMvMemo: TMvMemo
+      Width = 794
       Address = 'note'
     end
     object AddToLetterNoteMvCheckBox: TMvCheckBox

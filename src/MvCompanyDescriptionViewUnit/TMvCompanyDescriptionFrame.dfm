@@ -135,6 +135,7 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
             Address = 'result1-memo'
           end
           object SmallCompanyMemo: TMvMemo
+            Width = 705
             Address = 'smallcompany-memo'
           end
           object FinancialReportErrorsMvEndless: TMvEndless
@@ -347,6 +348,7 @@ object MvCompanyDescriptionFrame: TMvCompanyDescriptionFrame
             Address = 'hardware-memo'
           end
           object OperatingSystemMVMemo: TMvMemo
+            Width = 705
             Address = 'operatingsystem-memo'
           end
           object ChangesAndUpdatesMvMemo: TMvMemo

@@ -113,6 +113,61 @@ namespace Tests
             Assert.Equal("Kvartalsvis", list.Note_MvMemo.Text);
         }
 
+        /// <summary>Issue 60 item 2: three rows typed row by row, each after a click on its row (a new row from Enter in the last
+        /// cell, or from the checklist's own button), stay in the IT applications, the financial-report errors and a generic
+        /// checklist, reach the printout and show on the reopened page (the text columns were sized from memos without a width,
+        /// so a click on row 2 landed in another column and the text went to row 1).</summary>
+        [Fact]
+        public void RowsTypedRowByRowStayInTheApplicationsAnErrorListAndAChecklist()
+        {
+            var s = Audit001.NewAppFile();
+            string[] texts = { "Fortnox", "Visma Lön", "Hogia" };
+            void TypeRows(TMvEndless grid, int col, TWinControl field, System.Action newRow)
+            {
+                for (int r = 1; r <= texts.Length; r++)
+                {
+                    if (r > 1) newRow();
+                    MvPages001Tests.EditCell(grid, col, r);
+                    MvPages001Tests.Type(field, texts[r - 1]);
+                }
+            }
+            void Enter(TMvEndless grid) { MvPages001Tests.EditCell(grid, grid.ColCount - 1, grid.RowCount - 1); MvPages001Tests.Press(grid, 13); }
+            string[] Cells(string model, string grid, string col) => Enumerable.Range(1, texts.Length)
+                .Select(r => TMvUtil.GetGridCellStrValue((TGridMd)((TMd)Audit001.Item(s, model).FormDataNeeded()).FindModel(grid), col, r)).ToArray();
+            string[] Shown(TMvEndless grid, int col, TWinControl field) => Enumerable.Range(1, texts.Length)
+                .Select(r => { MvPages001Tests.EditCell(grid, col, r); return field.Text; }).ToArray();
+            void Printed(TAuditMvView v) { string printed = Audit001.Printed(() => v.Print(false)); Assert.All(texts, t => Assert.Contains("(" + t + ")", printed)); }
+
+            var view = MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel));
+            var page = (TMvCompanyDescriptionFrame)view.Gui;
+            MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom"); // the applications print with the auditor's memo
+            TypeRows(page.ApplicationMvEndless, 0, page.ApplicationStrMvEdit, () => Enter(page.ApplicationMvEndless));
+            Assert.Equal(texts, Cells(nameof(TInformationSystemCompanyDescriptionModel), "applications", "application"));
+            Printed(view);
+            MvPages001Tests.Close(view);
+            page = (TMvCompanyDescriptionFrame)MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel)).Gui;
+            Assert.Equal(texts, Shown(page.ApplicationMvEndless, 0, page.ApplicationStrMvEdit));
+
+            view = MvPages001Tests.Open(s, nameof(TInregularityAndErrorsCompanyDescriptionModel));
+            page = (TMvCompanyDescriptionFrame)view.Gui;
+            TypeRows(page.FinancialReportErrorsMvEndless, 0, page.PressFREMvMemo, () => Enter(page.FinancialReportErrorsMvEndless));
+            Assert.Equal(texts, Cells(nameof(TInregularityAndErrorsCompanyDescriptionModel), "financial-report-errors", "press"));
+            Printed(view);
+            MvPages001Tests.Close(view);
+            page = (TMvCompanyDescriptionFrame)MvPages001Tests.Open(s, nameof(TInregularityAndErrorsCompanyDescriptionModel)).Gui;
+            Assert.Equal(texts, Shown(page.FinancialReportErrorsMvEndless, 0, page.PressFREMvMemo));
+
+            view = MvPages001Tests.Open(s, nameof(GenericCheckListDocumentUnit.TGenericCheckListModel));
+            var list = (TGenericCheckListFrame)Field(view.Gui, "CheckListFrame");
+            list.NewLineLastButton.Click();
+            TypeRows(list.ChecklistMvEndless, 0, list.Caption_MvMemo, () => list.NewLineLastButton.Click());
+            Assert.Equal(texts, Cells(nameof(GenericCheckListDocumentUnit.TGenericCheckListModel), "checklist", "caption"));
+            Printed(view);
+            MvPages001Tests.Close(view);
+            list = (TGenericCheckListFrame)Field(MvPages001Tests.Open(s, nameof(GenericCheckListDocumentUnit.TGenericCheckListModel)).Gui, "CheckListFrame");
+            Assert.Equal(texts, Shown(list.ChecklistMvEndless, 0, list.Caption_MvMemo));
+        }
+
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
     }
 }
