@@ -43,4 +43,15 @@ object AccountsBalancesFrame: TAccountsBalancesFrame
   object AMFinancialYearComboBox1: TAMFinancialYearComboBox
     AccountsListComponent = AccountListAccountsListComponent
   end
+  object ShowDetailInfoAction: TAction
+    ActionList = ActionList1
+    Caption = 'Visa H&B'
+    ImageIndex = 1
+    OnExecute = ShowDetailInfoActionExecute
+  end
+  object ToolBar1: TToolBar
+    object ToolButton1: TToolButton
+      Action = ShowDetailInfoAction
+    end
+  end
 end

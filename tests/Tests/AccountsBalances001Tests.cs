@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using Borland.Vcl;
 using AccountsBalancesDocumentViewUnit;
 using Xunit;
 
@@ -30,6 +32,36 @@ namespace Tests
                 Assert.Equal(1, list.Items.Count); // 3010 had nothing in 2022: hidden, as zero accounts are by default
             }
             finally { frame.Free(); } // the view closed and freed: its idle handler goes with it
+        }
+
+        /// <summary>Issue 60 item 3: the toolbar's button (ToolButton1, linked to ShowDetailInfoAction) on a chosen account shows
+        /// the detail panel with the account's ledger entries ("Visa H&amp;B"), pressed again hides it ("Dölj H&amp;B").</summary>
+        [Fact]
+        public void DetailButtonShowsTheChosenAccountsLedgerEntries_AndHidesThem()
+        {
+            var s = Audit001.NewFile();
+            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
+            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#VER A 1 20230315 \"Forsaljning\"\r\n{\r\n#TRANS 1930 {} 5000.00\r\n#TRANS 3010 {} -5000.00\r\n}\r\n"))); }
+            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(s.AuditManager.InsertAccountsBalancesModel(), null);
+            var frame = (TAccountsBalancesFrame)MvPages001Tests.Shown();
+            object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            var ledger = (AccountLedgerEntryFrameUnit.TAccountLedgerEntryFrame)Field(Field(frame, "FLedgerEntryViewer"), "FFrame");
+            try
+            {
+                Assert.Same(frame.ToolBar1, frame.ToolButton1.Parent);
+                Assert.Equal("Visa H&B", ((TAction)frame.ToolButton1.Action).Caption);
+                frame.AccountListAccountsListComponent.AccountsListFrame.AccountsListListView.Items[0].Selected = true; // 1930
+                frame.ToolButton1.Click();
+                Assert.True(frame.DetailPanel.Visible);
+                Assert.Equal("Dölj H&B", ((TAction)frame.ToolButton1.Action).Caption);
+                Assert.Equal(1, ledger.ListView.Items.Count); // the voucher, 5 000 on the debit side of 1930
+                Assert.Equal(Borland.Vcl.Units.SysUtils.CurrToStrF(5000, Borland.Vcl.TFloatFormat.ffNumber, 2), ledger.SumDebitValueLabel.Caption);
+                frame.ToolButton1.Click();
+                Assert.False(frame.DetailPanel.Visible);
+                Assert.Equal("Visa H&B", ((TAction)frame.ToolButton1.Action).Caption);
+            }
+            finally { frame.Free(); }
         }
     }
 }
