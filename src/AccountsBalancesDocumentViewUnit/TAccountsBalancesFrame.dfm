@@ -4,6 +4,7 @@ object AccountsBalancesFrame: TAccountsBalancesFrame
     object AccountBalanceTabSheet: TTabSheet
       object AccountListAccountsListComponent: TAccountsListComponent
         RegistrySection = 'AccountsBalances'
+        OnActiveAccountChanged = AccountListAccountsListComponentActiveAccountChanged
         Columns = <
           item
             Caption = 'Konto'

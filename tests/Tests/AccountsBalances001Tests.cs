@@ -35,7 +35,7 @@ namespace Tests
         }
 
         /// <summary>Issue 60 item 3: the toolbar's button (ToolButton1, linked to ShowDetailInfoAction) on a chosen account shows
-        /// the detail panel with the account's ledger entries ("Visa H&amp;B"), pressed again hides it ("Dölj H&amp;B").</summary>
+        /// the detail panel with the account's ledger entries ("Visa H&amp;B"), pressed again hides it ("Dölj H&amp;B"); another account chosen while it shows gets its own entries.</summary>
         [Fact]
         public void DetailButtonShowsTheChosenAccountsLedgerEntries_AndHidesThem()
         {
@@ -57,6 +57,8 @@ namespace Tests
                 Assert.Equal("Dölj H&B", ((TAction)frame.ToolButton1.Action).Caption);
                 Assert.Equal(1, ledger.ListView.Items.Count); // the voucher, 5 000 on the debit side of 1930
                 Assert.Equal(Borland.Vcl.Units.SysUtils.CurrToStrF(5000, Borland.Vcl.TFloatFormat.ffNumber, 2), ledger.SumDebitValueLabel.Caption);
+                frame.AccountListAccountsListComponent.AccountsListFrame.AccountsListListView.Items[1].Selected = true; // 3010: the detail follows
+                Assert.Equal(Borland.Vcl.Units.SysUtils.CurrToStrF(5000, Borland.Vcl.TFloatFormat.ffNumber, 2), ledger.SumCreditValueLabel.Caption);
                 frame.ToolButton1.Click();
                 Assert.False(frame.DetailPanel.Visible);
                 Assert.Equal("Visa H&B", ((TAction)frame.ToolButton1.Action).Caption);
