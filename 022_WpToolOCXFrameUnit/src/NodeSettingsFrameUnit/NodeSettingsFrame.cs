@@ -203,7 +203,7 @@ namespace NodeSettingsFrameUnit
 			if (!Disposed_)
 			{
 				// FExpression can be null here, when the condition is held as text.
-				FExpression.Free();
+				FExpression?.Free();
 				base.Destroy();
 				Disposed_ = true;
 			}

@@ -686,7 +686,7 @@ namespace PrintTreeFrameUnit
             {
                 for (TPrintTreeFrameColumn aCol = TPrintTreeFrameColumn.cText; aCol <= TPrintTreeFrameColumn.cOptionButton; aCol++)
                 {
-                    FHiddenColumns[(byte) aCol].Free();
+                    FHiddenColumns[(byte) aCol]?.Free();
                     FHiddenColumns[(byte) aCol] = null;
                 }
 
