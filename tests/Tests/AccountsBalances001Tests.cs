@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using AccountsBalancesDocumentViewUnit;
 using Xunit;
 
@@ -30,6 +31,22 @@ namespace Tests
                 Assert.Equal(1, list.Items.Count); // 3010 had nothing in 2022: hidden, as zero accounts are by default
             }
             finally { frame.Free(); } // the view closed and freed: its idle handler goes with it
+        }
+
+        [Fact]
+        public void PagesAndBalancesViewClosed_FileClosed_NoneOfTheirIdleHandlersRunsOnTheNextFile()
+        {
+            var idle = CSharpApplicationEventsUnit.TCSharpMultiCaster.GetInstance();
+            var handlers = (Borland.Vcl.TComponentList)typeof(CSharpApplicationEventsUnit.TCSharpMultiCaster).GetField("FEventObjects", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(idle);
+            var s = Audit001.NewAppFile();
+            int before = handlers.Count;
+            MvPages001Tests.Close(MvPages001Tests.Open(s, nameof(MvWorkPaperUnit.TMvWorkPaperModel))); // a work paper opened and closed
+            AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(s.AuditManager.InsertAccountsBalancesModel(), null);
+            var view = MvPages001Tests.Shown();
+            view.ViewClose(DataModelTypes.TViewResult.vrNone); view.FreeInterface(out object o); Borland.Delphi.TObjectHelper.Free(o); // 073's ViewManager.CloseView
+            Audit001.NewAppFile(); // the file closed, a new one made
+            idle.IdleDispatcher(null, System.EventArgs.Empty); // 073's idle
+            Assert.Equal(before, handlers.Count);
         }
     }
 }

@@ -35,7 +35,11 @@ namespace Borland.Vcl
     public void FreeNotification(Component AComponent) => TComponentHelper.FreeNotification(this, AComponent);
     public void RemoveFreeNotification(Component AComponent) => TComponentHelper.RemoveFreeNotification(this, AComponent);
     public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
-    public virtual void Destroy() { Dispose(); }
+    /// <summary>Delphi's destructor: Free, FreeAndNil, Dispose and an owner freeing its components run it (Delphi for .NET's
+    /// Dispose is the destructor), in csDestroying as BeforeDestruction leaves it; an override calls base.Destroy(), which disposes.</summary>
+    public virtual void Destroy() { FDestroying = true; Dispose(); }
+    bool FDestroying;
+    protected override void Dispose(bool disposing) { if (disposing && !FDestroying) { TComponentHelper.Destroying(this); Destroy(); } else base.Dispose(disposing); }
     protected internal virtual void AssignTo(MarshalByRefObject Dest) => TPersistentHelper.AssignTo(this, Dest);
     protected internal virtual void DefineProperties(TFiler Filer) { }
     public virtual void AfterConstruction() { }
