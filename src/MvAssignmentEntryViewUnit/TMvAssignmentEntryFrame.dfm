@@ -1,4 +1,8 @@
 object MvAssignmentEntryFrame: TMvAssignmentEntryFrame
+  object AssignmentEntryModelView: TView
+    CallUpdatedForAllAddresses = True
+    OnUpdated = AssignmentEntryModelViewUpdated
+  end
   object AssignmetEntry_PageControl: TPageControl
     object TabSheet1: TTabSheet
     end

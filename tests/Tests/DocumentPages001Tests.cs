@@ -222,6 +222,60 @@ namespace Tests
             Assert.Equal(2, grid.RowCount); // the heading and the row left
         }
 
+        /// <summary>The staff budget (issue 59): two staff inserted with Insert and one added by Enter in the last cell each get
+        /// their budget column; hours and tariffs typed on the budget tab give the row's total hours and cost, the page's sums and
+        /// the printout; on the company data page the share sums follow the shares typed into the shareholders' grid.</summary>
+        [Fact]
+        public void StaffInsertedOrAdded_HaveBudgetColumns_TypedHoursAndSharesAreSummed()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TMvAssignmentEntryModel));
+            var entry = (TMvAssignmentEntryFrame)view.Gui;
+            var grid = entry.AssignmentStaff_MvEndless;
+            void Staff(int row, string first, string surname)
+            {
+                MvPages001Tests.EditCell(grid, 0, row);
+                MvPages001Tests.Type(entry.AssignStaff_FirstName_StrMvEdit, first);
+                MvPages001Tests.EditCell(grid, 1, row);
+                MvPages001Tests.Type(entry.AssignStaff_Surname_StrMvEdit, surname);
+            }
+            Staff(1, "Karin", "Boye");
+            MvPages001Tests.EditCell(grid, grid.ColCount - 1, 1);
+            MvPages001Tests.Press(grid, 13); // Enter in the last cell
+            Staff(2, "Nils", "Ferlin");
+            MvPages001Tests.EditCell(grid, 0, 1);
+            MvPages001Tests.Press(grid, 45); // Insert, twice
+            MvPages001Tests.Press(grid, 45);
+            Staff(1, "Greta", "Garbo");
+            Staff(2, "Sara", "Lindqvist");
+            while (entry.AssignmetEntry_PageControl.ActivePage != entry.TabSheet3) entry.AssignmetEntry_PageControl.SelectNextPage(true); // to the budget tab
+            var budget = entry.BudgetMvEndless;
+            Assert.Equal(new[] { "GG", "SL", "KB", "NF" }, new[] { 2, 3, 4, 5 }.Select(c => budget.Columns[c].Caption));
+            MvPages001Tests.Press(budget, 45); // a new file's budget has no rows (Budget.xml ships none): Insert makes one
+            MvPages001Tests.Type(entry.Tariff1FloatMvEdit, "500");
+            MvPages001Tests.EditCell(budget, 2, 1);
+            MvPages001Tests.Type(entry.Time1FloatMvEdit, "3");
+            MvPages001Tests.EditCell(budget, 3, 1);
+            MvPages001Tests.Type(entry.Time2FloatMvEdit, "2");
+            MvPages001Tests.Type(entry.Tariff2FloatMvEdit, "400"); // after the hours: the row follows the tariff
+            var md = (TGridMd)Form(s, nameof(TMvAssignmentEntryModel)).FindModel("budget-grid");
+            Assert.Equal(new[] { 5d, 2300d }, new[] { "tot-operation-hours", "cost" }.Select(c => TMvUtil.GetGridCellFloatValue(md, c, 1)));
+            Assert.Equal(MvModelViewControlsUnit.TFormatHandler.FormatNumber(2300, false, 0, 0, true, false), entry.TotalSumMoneyLabel.Caption);
+            Assert.Equal(MvModelViewControlsUnit.TFormatHandler.FormatNumber(1500, false, 0, 0, true, false), entry.SumMoneyCol1Label.Caption);
+            Assert.Contains("(" + Borland.Vcl.Units.SysUtils.FloatToStrF(2300, TFloatFormat.ffNumber, 10, 0) + ")", Audit001.Printed(() => view.Print(false)));
+            MvPages001Tests.Close(view);
+
+            var page = (MvFundamentalDataViewUnit.TMvFundamentalDataFrame)MvPages001Tests.Open(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).Gui;
+            var owners = page.StockAndShareholdersMvEndless;
+            MvPages001Tests.EditCell(owners, 3, 1);
+            MvPages001Tests.Type(page.ShareAIntMvEdit, "600");
+            MvPages001Tests.EditCell(owners, owners.ColCount - 1, 1);
+            MvPages001Tests.Press(owners, 13);
+            MvPages001Tests.EditCell(owners, 3, 2);
+            MvPages001Tests.Type(page.ShareAIntMvEdit, "400");
+            Assert.Equal("1000", page.IntMvEdit1.Text); // the A shares' sum
+        }
+
         /// <summary>The pages whose code or model leaves some Mv controls without a model on a new file: every other control of the
         /// page (and of the frames inside it) reaches a model of its kind. The work paper's and the checklists' top panel help memo
         /// (their models hold no help text: no EstablishBasicMd help, the installation's checklists have none); the assignment

@@ -40,9 +40,9 @@ namespace MvCalculationUnit {
             int dummy_i1_0 = 0;
             int dummy_i1_1 = 0;
 
-            // After an add or a file load, every blank GUID cell in the staff grid gets a new
+            // After an add, an insert or a file load, every blank GUID cell in the staff grid gets a new
             // GUID, so each staff row can be matched to a budget column.
-            if (Msg.GetEvent() == MvModelUnit.TObserverEvent.EV_ADD_MODEL || Msg.GetEvent() == MvModelUnit.TObserverEvent.EV_LOAD_FROM_FILE) {
+            if (Msg.GetEvent() == MvModelUnit.TObserverEvent.EV_ADD_MODEL || Msg.GetEvent() == MvModelUnit.TObserverEvent.ObserverEvent_Insert || Msg.GetEvent() == MvModelUnit.TObserverEvent.EV_LOAD_FROM_FILE) {
                 GridMd = MvUtilsUnit.TMvUtil.GetGridModel(store, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
                 if (GridMd != null && GridMd.FindModel("guid", ref CalcMd, false) && CalcMd != null) {
                     for (i1 = 0, dummy_i1_0 = CalcMd.ModelCount() - 1; i1 <= dummy_i1_0; i1++) {

@@ -113,9 +113,10 @@ public enum TObserverEvent : byte
     oeWhenChangeField, oeNewRow, oeModelDataChanged, oeModelChanged, oeInsertAt, oeDestroyRow,
     evRowPressed, evSelectNodePressed,
     omeRedraw = oeModelDataChanged, // a caller's name (an extender telling its owner's views its data changed, as TAttachedFilesExtender does)
-    // 001's calculation observers (two versions of one budget calculation): a value changed; rows removed from the
+    // 001's calculation observers (two versions of one budget calculation): a cell's value changed (the grid's oeChanged
+    // at its own address, for the cell the message names); rows removed from the
     // grid (the grid's oeDestroyed, -1 for all, at its own address); a row added or inserted; data loaded
-    ObserverEvent_ChangeValue = oeValueChanged, EV_CHANGE = oeValueChanged, ObserverEvent_DeleteAll = oeDestroyed,
+    ObserverEvent_ChangeValue = oeChanged, EV_CHANGE = oeChanged, ObserverEvent_DeleteAll = oeDestroyed,
     EV_BEFORE_INSERT_ROW = oeDestroyed, ObserverEvent_Insert = oeInsertedIndex, ObserverEvent_Delete = oeDeleteRow, EV_ADD_MODEL = oeCreated,
     EV_LOAD_FROM_FILE = oeModelDataChanged,
     Changed = oeChanged, // 073's navigation view model's name
