@@ -5,4 +5,7 @@ object AccountQueryForm: TAccountQueryForm
     object TabSheet2: TTabSheet
     end
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

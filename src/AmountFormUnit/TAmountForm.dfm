@@ -2,6 +2,9 @@ object AmountForm: TAmountForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object AmountDebitCreditComboBox: TComboBox
     Items.Strings = (
       'Belopp'

@@ -2,4 +2,7 @@ object ChooseQueryTypeForm: TChooseQueryTypeForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

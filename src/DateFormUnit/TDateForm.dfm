@@ -2,6 +2,9 @@ object DateForm: TDateForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object DateOperatorComboBox: TComboBox
     Items.Strings = (
       ''

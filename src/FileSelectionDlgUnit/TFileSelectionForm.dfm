@@ -29,6 +29,9 @@ object FileSelectionForm: TFileSelectionForm
   object OpenButton: TButton
     Action = OpenAction
   end
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
   object PrintButton: TButton
     Action = PrintAction
   end

@@ -23,4 +23,7 @@ object JournalEntryForm: TJournalEntryForm
   object CalculatorToolButton: TToolButton
     Action = CalculatorAction
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

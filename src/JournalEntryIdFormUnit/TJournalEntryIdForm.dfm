@@ -2,6 +2,9 @@ object JournalEntryIdForm: TJournalEntryIdForm
   object OKButton: TButton
     ModalResult = mrOk
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
   object OperatorComboBox: TComboBox
     Items.Strings = (
       ''

@@ -11,4 +11,7 @@ object JournalEntryQueryForm: TJournalEntryQueryForm
     object TabSheet5: TTabSheet
     end
   end
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
 end

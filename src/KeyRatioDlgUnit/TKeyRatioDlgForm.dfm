@@ -21,4 +21,7 @@ object KeyRatioDlgForm: TKeyRatioDlgForm
     TabIndex = 0
     OnChange = TabControlChange
   end
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
 end

@@ -58,10 +58,10 @@ namespace Tests
         }
 
         /// <summary>Cancel pressed in a job's dialog (issue 60) gives the form mrCancel, and the job changes nothing: on a new file the
-        /// SIE import's options (Button2) import nothing; on a file with 2023 imported, the new financial year's dialog leaves the
-        /// file in 2023.</summary>
+        /// SIE import's chart-of-accounts question (071's reader then keeps the file's own chart) and its options (Button2) import
+        /// nothing; on a file with 2023 imported, the new financial year's dialog leaves the file in 2023.</summary>
         [Fact]
-        public void CancelInTheSieOptionsAndTheNewYearDialog_ChangesNothing()
+        public void CancelInTheSieImportAndTheNewYearDialog_ChangesNothing()
         {
             var s = Audit001.NewAppFile();
             var pressed = new System.Collections.Generic.List<(string, int)>();
@@ -69,7 +69,8 @@ namespace Tests
             {
                 if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm o) o.Button2.Click();
                 else if (f is NewPeriodOrFinancialYearGuideDlgUnit.TNewPeriodOrFinancialYearDlg d) d.CancelButton.Click();
-                else { Sie001Tests.Accept(f); return; } // the import's chart-of-accounts question before the options
+                else if (f is SieChartOfAccountsTypeFormUnit.TSieChartOfAccountsTypeForm c) c.CancelButton.Click(); // the reader goes on with the file's own chart
+                else { Sie001Tests.Accept(f); return; }
                 pressed.Add((f.GetType().Name, f.ModalResult));
             };
             Assert.False(Answered(cancel, () => SieImportUnit.TSieFileReader.Import(s, SieImportUnit.TSieImportType.sitDefault, Sie001Tests.SieFile("556677-8899", "Test AB"))));
@@ -81,7 +82,8 @@ namespace Tests
             CYVEVIAMessagesUnit.TMEPMessages.SetInterface(new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.AskMsgResultNo }); // not saved
             try { Answered(cancel, () => { s.NewPeriod(); return 0; }); }
             finally { CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
-            Assert.Equal(new[] { ("TTmpSieOptionsForm", (int)TModalResult.mrCancel), ("TNewPeriodOrFinancialYearDlg", (int)TModalResult.mrCancel) }, pressed);
+            Assert.Equal(new[] { ("TSieChartOfAccountsTypeForm", (int)TModalResult.mrCancel), ("TTmpSieOptionsForm", (int)TModalResult.mrCancel),
+                ("TNewPeriodOrFinancialYearDlg", (int)TModalResult.mrCancel) }, pressed);
             var year = Audit001.App.ActiveStorageUnit.FinancialYears[0];
             Assert.Equal((new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31)), (year.StartDate, year.EndDate));
         }

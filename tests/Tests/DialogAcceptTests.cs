@@ -195,7 +195,33 @@ namespace Tests
             "UpdateSignAndDateFormUnit.TUpdateSignAndDateForm", "UiUsernameDlgFormUnit.TUserNameDlgForm",
             "ValidatePostKodeFileFormUnit.TValidatePostKodeFileForm", "Wppageno.TWP_SIDA Avbryt", "Wptitle.TWP_TITEL Avbryt", "Wplogo.TWpTextLogoDlg btnCancel",
             "XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm", "XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm CloseButton",
-            "XbrlUnitFormUnit.TXbrlUnitForm", "XMLStyleFormUnit.TXMLStyleForm", "XMLStyleListFormUnit.TXMLStyleListForm CloseButton", "Zoom.TZoomDlg BtnCancel"
+            "XbrlUnitFormUnit.TXbrlUnitForm", "XMLStyleFormUnit.TXMLStyleForm", "XMLStyleListFormUnit.TXMLStyleListForm CloseButton", "Zoom.TZoomDlg BtnCancel",
+            // the further dialogs shown modally whose Cancel (or Close) did nothing
+            "AccountInfoFormUnit.TAccountInfoForm", "AccountingObjectFormUnit.TAccountingObjectForm",
+            "AccountingObjectTypeFormUnit.TAccountingObjectTypeForm",
+            "AccountingObjectTypeSettingsFormUnit.TAccountingObjectTypeSettingsForm CloseButton",
+            "AccountListReportSettingsFormUnit.TAccountListReportSettingsForm", "AccountQueryFormUnit.TAccountQueryForm",
+            "ActionControlListFormUnit.TActionControlListForm CloseButton", "AddGroupFormUnit.TAddGroupForm",
+            "AllFieldNotesFormUnit.TAllFieldNotesForm CloseButton", "AmountFormUnit.TAmountForm",
+            "AssetOrDebtSettingsFormUnit.TAssetOrDebtSettingsForm", "AuditStepSelectionQueriesFormUnit.TAuditStepSelectionQueriesForm CloseButton",
+            "BureauSaveFileDialogUnit.TBureauSaveFileDialog", "CaseLimiterDeleteFormUnit.TCaseLimiterDeleteForm",
+            "CaseLimiterFormUnit.TCaseLimiterForm CloseButton", "CheckListEditorFormUnit.TCheckListEditorForm CloseButton",
+            "ChooseQueryTypeFormUnit.TChooseQueryTypeForm", "ContentManagerSearchFormUnit.TContentManagerSearchForm BtnCancel",
+            "CopyAllDlgUnit.TCopyAllDlg", "CountFormUnit.TCountForm", "DateFormUnit.TDateForm", "DemoInfoFormUnit.TDemoInfoForm CloseButton",
+            "EMailClientFormUnit.TEMailClientForm", "FileSelectionDlgUnit.TFileSelectionForm CloseButton",
+            "FirstJournalEntryIdFormUnit.TFirstJournalEntryIdForm", "GenericCheckListEditorFormUnit.TGenericCheckListEditorForm CloseButton",
+            "InternetSettingsFormUnit.TInternetSettingsForm", "JournalEntryFormUnit.TJournalEntryForm", "JournalEntryIdFormUnit.TJournalEntryIdForm",
+            "JournalEntryQueryFormUnit.TJournalEntryQueryForm", "JournalEntryRelationshipFormUnit.TJournalEntryRelationshipForm",
+            "JournalEntryTotalFormUnit.TJournalEntryTotalForm", "JournalIdFormUnit.TJournalIdForm",
+            "JournalSettingsFormUnit.TJournalSettingsForm CloseButton", "LicenseExpiredExceptionFormUnit.TLicenseExpiredExceptionForm CloseButton",
+            "LicenseExpiredFormUnit.TLicenseExpiredForm CloseButton", "LicenseInformationFormUnit.TLicenseInformationForm CloseButton",
+            "ModifyKindFormUnit.TModifyKindForm", "MvColumnsPropertyFormUnit.TMvColumnsPropertyForm CloseButton",
+            "norriRel.TProxySettingsForm CloseButton", "PasswordFormUnit.TPasswordForm",
+            "PrintReportGeneratorSettingsFormUnit.TPrintReportGeneratorSettingsForm", "RiskDialogFormUnit.TRiskDialogForm Close_Button",
+            "RowExclusionSyncronizeFormUnit.TRowExclusionSyncronizeForm", "SectionFieldFormUnit.TSectionFieldForm",
+            "SieLastFinancialYearDatesFormUnit.TSieLastFinancialYearDatesForm", "SumFieldSettingFormUnit.TSumFieldSettingForm",
+            "TextFormUnit.TTextForm", "TOCFieldSettingFormUnit.TTOCFieldSettingForm", "UserNameAndPasswordFormUnit.TUserNameAndPasswordForm",
+            "XbrlExportElementSettingsFormUnit.TXbrlExportElementSettingsForm", "XbrlUnitListFormUnit.TXbrlUnitListForm CloseButton"
         }.Select(d => d.Split(' ')).Select(d => new object[] { d[0], d.Length > 1 ? d[1] : "CancelButton" });
 
         /// <summary>Each dialog made as its caller makes it (its owner constructor, its .dfm read); the user presses Cancel: the press

@@ -1,0 +1,5 @@
+object AccountInfoForm: TAccountInfoForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object AccountListReportSettingsForm: TAccountListReportSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

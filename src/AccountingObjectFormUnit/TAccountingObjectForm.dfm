@@ -1,0 +1,5 @@
+object AccountingObjectForm: TAccountingObjectForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

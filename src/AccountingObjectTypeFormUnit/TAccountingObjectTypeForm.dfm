@@ -1,0 +1,5 @@
+object AccountingObjectTypeForm: TAccountingObjectTypeForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object AccountingObjectTypeSettingsForm: TAccountingObjectTypeSettingsForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object ActionControlListForm: TActionControlListForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

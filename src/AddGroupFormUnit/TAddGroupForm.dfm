@@ -1,0 +1,5 @@
+object AddGroupForm: TAddGroupForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

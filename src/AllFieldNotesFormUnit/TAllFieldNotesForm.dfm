@@ -1,0 +1,5 @@
+object AllFieldNotesForm: TAllFieldNotesForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

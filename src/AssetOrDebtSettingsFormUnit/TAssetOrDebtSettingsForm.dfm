@@ -1,0 +1,5 @@
+object AssetOrDebtSettingsForm: TAssetOrDebtSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

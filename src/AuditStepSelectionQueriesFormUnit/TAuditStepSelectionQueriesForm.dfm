@@ -1,0 +1,5 @@
+object AuditStepSelectionQueriesForm: TAuditStepSelectionQueriesForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object BureauCheckListForm: TBureauCheckListForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

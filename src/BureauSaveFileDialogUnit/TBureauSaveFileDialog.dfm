@@ -1,0 +1,5 @@
+object BureauSaveFileDialog: TBureauSaveFileDialog
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object CaseLimiterDeleteForm: TCaseLimiterDeleteForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object CaseLimiterForm: TCaseLimiterForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object CheckListEditorForm: TCheckListEditorForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

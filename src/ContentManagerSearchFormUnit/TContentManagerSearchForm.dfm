@@ -1,0 +1,5 @@
+object ContentManagerSearchForm: TContentManagerSearchForm
+  object BtnCancel: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object CopyAllDlg: TCopyAllDlg
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object DemoInfoForm: TDemoInfoForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object EMailClientForm: TEMailClientForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

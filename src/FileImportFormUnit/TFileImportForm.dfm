@@ -1,0 +1,5 @@
+object FileImportForm: TFileImportForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

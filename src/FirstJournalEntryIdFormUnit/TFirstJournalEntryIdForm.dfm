@@ -1,0 +1,5 @@
+object FirstJournalEntryIdForm: TFirstJournalEntryIdForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

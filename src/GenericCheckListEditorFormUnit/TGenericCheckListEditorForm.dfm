@@ -1,0 +1,5 @@
+object GenericCheckListEditorForm: TGenericCheckListEditorForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

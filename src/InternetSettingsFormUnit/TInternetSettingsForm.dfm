@@ -1,0 +1,5 @@
+object InternetSettingsForm: TInternetSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object JournalSettingsForm: TJournalSettingsForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

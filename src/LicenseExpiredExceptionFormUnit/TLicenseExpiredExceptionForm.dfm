@@ -1,0 +1,5 @@
+object LicenseExpiredExceptionForm: TLicenseExpiredExceptionForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object LicenseExpiredForm: TLicenseExpiredForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object LicenseInformationForm: TLicenseInformationForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object ModifyKindForm: TModifyKindForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object MvColumnsPropertyForm: TMvColumnsPropertyForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

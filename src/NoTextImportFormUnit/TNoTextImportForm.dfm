@@ -1,0 +1,5 @@
+object NoTextImportForm: TNoTextImportForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

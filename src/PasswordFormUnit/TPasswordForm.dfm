@@ -1,0 +1,5 @@
+object PasswordForm: TPasswordForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

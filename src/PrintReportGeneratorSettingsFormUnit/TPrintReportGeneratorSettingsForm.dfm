@@ -1,0 +1,5 @@
+object PrintReportGeneratorSettingsForm: TPrintReportGeneratorSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object ReFileImportForm: TReFileImportForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

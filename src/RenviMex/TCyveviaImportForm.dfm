@@ -1,0 +1,5 @@
+object CyveviaImportForm: TCyveviaImportForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object PreviewForm: TPreviewForm
+  object BtnClose: TBitBtn
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object RiskDialogForm: TRiskDialogForm
+  object Close_Button: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object RowExclusionSyncronizeForm: TRowExclusionSyncronizeForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SectionFieldForm: TSectionFieldForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object SieLastFinancialYearDatesForm: TSieLastFinancialYearDatesForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

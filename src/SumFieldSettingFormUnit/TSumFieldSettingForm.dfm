@@ -1,0 +1,5 @@
+object SumFieldSettingForm: TSumFieldSettingForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

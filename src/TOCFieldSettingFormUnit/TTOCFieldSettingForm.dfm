@@ -1,0 +1,5 @@
+object TOCFieldSettingForm: TTOCFieldSettingForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

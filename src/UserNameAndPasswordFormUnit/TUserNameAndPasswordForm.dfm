@@ -1,0 +1,5 @@
+object UserNameAndPasswordForm: TUserNameAndPasswordForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object XbrlExportElementSettingsForm: TXbrlExportElementSettingsForm
+  object CancelButton: TButton
+    ModalResult = mrCancel
+  end
+end

@@ -1,0 +1,5 @@
+object XbrlUnitListForm: TXbrlUnitListForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end

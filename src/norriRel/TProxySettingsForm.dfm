@@ -1,0 +1,5 @@
+object ProxySettingsForm: TProxySettingsForm
+  object CloseButton: TButton
+    ModalResult = mrCancel
+  end
+end
