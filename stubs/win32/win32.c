@@ -255,7 +255,8 @@ BOOL GlobalUnlock(void *h) { return 0; }
 UINT GlobalSize(void *h) { return h ? (UINT)((size_t *)h)[-1] : 0; }
 void *GlobalFree(void *h) { if (h) free((size_t *)h - 1); return 0; }
 
-/* user32: OEM (code page 437) text <-> Unicode; Mono passes both as UTF-8 */
+/* user32: OEM (code page 437) text <-> ANSI (code page 1252) text, as Windows converts them; Mono passes an A string as UTF-8,
+   a W one as UTF-16 */
 static const unsigned short cp437[128] = {
     0xC7,0xFC,0xE9,0xE2,0xE4,0xE0,0xE5,0xE7,0xEA,0xEB,0xE8,0xEF,0xEE,0xEC,0xC4,0xC5,
     0xC9,0xE6,0xC6,0xF4,0xF6,0xF2,0xFB,0xF9,0xFF,0xD6,0xDC,0xA2,0xA3,0xA5,0x20A7,0x192,
@@ -265,6 +266,13 @@ static const unsigned short cp437[128] = {
     0x2568,0x2564,0x2565,0x2559,0x2558,0x2552,0x2553,0x256B,0x256A,0x2518,0x250C,0x2588,0x2584,0x258C,0x2590,0x2580,
     0x3B1,0xDF,0x393,0x3C0,0x3A3,0x3C3,0xB5,0x3C4,0x3A6,0x398,0x3A9,0x3B4,0x221E,0x3C6,0x3B5,0x2229,
     0x2261,0xB1,0x2265,0x2264,0x2320,0x2321,0xF7,0x2248,0xB0,0x2219,0xB7,0x221A,0x207F,0xB2,0x25A0,0xA0};
+
+/* code page 1252's 0x80..0x9F (the rest of it is Latin-1): an ANSI byte's character and back */
+static const unsigned short cp1252[32] = {
+    0x20AC,0x81,0x201A,0x192,0x201E,0x2026,0x2020,0x2021,0x2C6,0x2030,0x160,0x2039,0x152,0x8D,0x17D,0x8F,
+    0x90,0x2018,0x2019,0x201C,0x201D,0x2022,0x2013,0x2014,0x2DC,0x2122,0x161,0x203A,0x153,0x9D,0x17E,0x178};
+static UINT ansi_byte(UINT c) { UINT i; for (i = 0; i < 32 && cp1252[i] != c; i++); return i < 32 ? 0x80 + i : c; }
+static UINT ansi_char(UINT b) { return b >= 0x80 && b < 0xA0 ? cp1252[b - 0x80] : b; }
 
 static UINT utf8_next(const unsigned char **s)
 {
@@ -283,22 +291,28 @@ static char *utf8_put(char *d, UINT c)
     else *d++ = (char)(0xE0 | c >> 12), *d++ = (char)(0x80 | ((c >> 6) & 63)), *d++ = (char)(0x80 | (c & 63));
     return d;
 }
-static BOOL oem(const char *src, char *dst, int toOem)
+BOOL OemToCharW(const char *src, unsigned short *dst)
+{
+    const unsigned char *s = (const unsigned char *)(src ? src : "");
+    while (*s) {
+        UINT c = ansi_byte(utf8_next(&s));
+        *dst++ = (unsigned short)(c >= 0x80 && c < 0x100 ? cp437[c - 0x80] : c);
+    }
+    *dst = 0;
+    return 1;
+}
+BOOL CharToOemA(const char *src, char *dst)
 {
     const unsigned char *s = (const unsigned char *)(src ? src : "");
     char *d = dst;
     while (*s) {
         UINT c = utf8_next(&s), i;
-        if (!toOem) c = c >= 0x80 && c < 0x100 ? cp437[c - 0x80] : c;
-        else if (c >= 0x80) { for (i = 0; i < 128 && cp437[i] != c; i++); c = i < 128 ? 0x80 + i : '?'; }
+        if (c >= 0x80) { for (i = 0; i < 128 && cp437[i] != c; i++); c = i < 128 ? ansi_char(0x80 + i) : '?'; }
         d = utf8_put(d, c);
     }
     *d = 0;
     return 1;
 }
-BOOL OemToChar(const char *src, char *dst) { return oem(src, dst, 0); }
-BOOL OemToCharA(const char *src, char *dst) { return oem(src, dst, 0); }
-BOOL CharToOemA(const char *src, char *dst) { return oem(src, dst, 1); }
 
 /* user32: rectangles compute; windows, messages and hooks answer as for an absent window */
 BOOL SetRect(RECT *r, int l, int t, int rt, int b) { r->left = l; r->top = t; r->right = rt; r->bottom = b; return 1; }

@@ -112,7 +112,7 @@ namespace Tests
       var file = Path.Combine(Path.GetTempPath(), "cons" + Guid.NewGuid().ToString("N") + ".txt");
       File.WriteAllLines(file, new[] { "#BokslutVersion 1.0", "#Version 1", "#Rowtype Header", "#ChildCount 2", "#GUID {H}", "#Rowtext Rörelsen",
         "#Rowtype Row", "#Rowkind OT", "#GUID {A}", "#Rowtext Nettoomsättning", "#ThisYearValue 1000", "#LastYearValue 900,50",
-        "#Rowtype Row", "#Rowkind KS", "#GUID {B}", "#Rowtext Kostnader", "#ThisYearValue 300" });
+        "#Rowtype Row", "#Rowkind KS", "#GUID {B}", "#Rowtext Kostnader", "#ThisYearValue 300" }, System.Text.Encoding.GetEncoding(1252)); // ANSI, as the list reads it
       var rm = new ConsolidatedRows.TConsolidatedRowManager(null);
       rm.Import(file, "2.0", "sv", r => { });
       var header = (ConsolidatedRows.TConsolidatedRow)rm.Root[0];

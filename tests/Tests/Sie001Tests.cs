@@ -33,7 +33,7 @@ namespace Tests
             f = f ?? Audit001.Temp("bok.se");
             File.WriteAllText(f, "#FLAGGA 0\r\n#PROGRAM \"Bokf\" 1.0\r\n#FORMAT PC8\r\n#GEN 20240115\r\n#SIETYP 3\r\n#FNR \"K1\"\r\n" +
                 "#KPTYP BAS96\r\n#ORGNR " + orgNo + "\r\n#FNAMN \"" + name + "\"\r\n#RAR 0 20230101 20231231\r\n#KONTO 1930 \"Bank\"\r\n#KONTO 3010 \"Forsaljning\"\r\n" +
-                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n" + more, Encoding.ASCII);
+                "#IB 0 1930 1000.00\r\n#UB 0 1930 6000.00\r\n#RES 0 3010 -5000.00\r\n" + more, Encoding.GetEncoding(437)); // PC8, as #FORMAT says
             return f;
         }
 
@@ -157,6 +157,25 @@ namespace Tests
             SieFile("556677-8899", "Bertil AB", Path.Combine(dir, "bertil.se"));
             Assert.Equal(new[] { "Adam AB", "Bertil AB", "Cesar AB" }, ImportChosenInPicker(dir, 1, () => TSieFileReader.Import(s, TSieImportType.sitDefault, "")));
             Assert.Equal("Bertil AB", TCompData.GetFirmName(s));
+        }
+
+        /// <summary>A PC8 file with å, ä, ö in the company and an account name: the picker lists the company as written, the import
+        /// takes both names, and the export writes them in PC8 (code page 437), as its #FORMAT line says.</summary>
+        [Fact]
+        public void SwedishLettersOfAPc8FileAreImportedAndExportedAsWritten()
+        {
+            var s = Audit001.NewFile();
+            string dir = Path.GetDirectoryName(SieFile("556677-8899", "Bygg och Måleri AB", null, "#KONTO 2440 \"Leverantörsskulder Åke Öst\"\r\n#UB 0 2440 -1000.00\r\n"));
+            Assert.Equal(new[] { "Bygg och Måleri AB" }, ImportChosenInPicker(dir, 0, () => TSieFileReader.Import(s, TSieImportType.sitDefault, "")));
+            Assert.Equal("Bygg och Måleri AB", TCompData.GetFirmName(s));
+            Assert.Equal("Leverantörsskulder Åke Öst", s.AccountsManager.GetAccount("2440").GetAccountName());
+            string file = Audit001.Temp("export.se");
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
+            try { Assert.True(TSieExport.Export(s)); }
+            finally { TCommonDialog.ExecuteHook = null; }
+            string text = File.ReadAllText(file, Encoding.GetEncoding(437));
+            Assert.Contains("Bygg och Måleri AB", text);
+            Assert.Contains("Leverantörsskulder Åke Öst", text);
         }
 
         /// <summary>The closing-of-books import's 00A option (073's ImportClosingTheBooksCommand, ReSrBImp.ImportBokslut), in a file

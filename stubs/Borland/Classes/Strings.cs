@@ -163,14 +163,16 @@ namespace Borland.Vcl
     }
     public virtual void LoadFromFile(string FileName) { using (var f = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) LoadFromStream(f); }
     public virtual void LoadFromFile(string FileName, Encoding Encoding) { using (var f = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) LoadFromStream(f, Encoding); }
-    public virtual void LoadFromStream(Stream Stream) => LoadFromStream(Stream, Encoding.Default);
+    // VCL.NET reads and writes a list's text in the ANSI code page, Windows-1252 on a Swedish Windows (Mono's Encoding.Default is UTF-8)
+    static readonly Encoding Ansi = Encoding.GetEncoding(1252);
+    public virtual void LoadFromStream(Stream Stream) => LoadFromStream(Stream, Ansi);
     public virtual void LoadFromStream(Stream Stream, Encoding Encoding)
     {
       using (var r = new StreamReader(Stream, Encoding, true, 4096, true)) Text = r.ReadToEnd();
     }
     public virtual void SaveToFile(string FileName) { using (var f = new FileStream(FileName, FileMode.Create)) SaveToStream(f); }
     public virtual void SaveToFile(string FileName, Encoding Encoding) { using (var f = new FileStream(FileName, FileMode.Create)) SaveToStream(f, Encoding); }
-    public virtual void SaveToStream(Stream Stream) => SaveToStream(Stream, Encoding.Default);
+    public virtual void SaveToStream(Stream Stream) => SaveToStream(Stream, Ansi);
     public virtual void SaveToStream(Stream Stream, Encoding Encoding) { var b = Encoding.GetBytes(Text); Stream.Write(b, 0, b.Length); }
     // the VCL's own stream overloads (lists that override them read and write TStreams)
     public virtual void LoadFromStream(TStream Stream) => LoadFromStream((Stream)Stream);

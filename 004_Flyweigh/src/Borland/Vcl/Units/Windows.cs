@@ -595,9 +595,11 @@ namespace Borland.Vcl.Units
 		internal static extern Borland.Delphi.LongBool AnsiToOem(string lpszSrc, StringBuilder lpszDst);
 		[DllImport("user32.dll", EntryPoint="GetKeyState", SetLastError=true, CharSet=CharSet.Ansi), SuppressUnmanagedCodeSecurity]
 		internal static extern short GetKeyState(int nVirtKey);
-		[DllImport("user32.dll", EntryPoint="OemToCharA", SetLastError=true, CharSet=CharSet.Ansi), SuppressUnmanagedCodeSecurity]
-		internal static extern Borland.Delphi.LongBool OemToAnsi(string lpszSrc, StringBuilder lpszDst);
-		[DllImport("user32.dll", EntryPoint="OemToChar", SetLastError=true, CharSet=CharSet.Auto), SuppressUnmanagedCodeSecurity]
+		// OEM text in, the text wide out (OemToCharW, which CharSet.Auto takes on Windows): Mono passes an Ansi buffer as UTF-8,
+		// where å takes two bytes, and the callers size the buffer at one byte a character.
+		[DllImport("user32.dll", EntryPoint="OemToCharW", SetLastError=true, CharSet=CharSet.Unicode), SuppressUnmanagedCodeSecurity]
+		internal static extern Borland.Delphi.LongBool OemToAnsi([MarshalAs(UnmanagedType.LPStr)] string lpszSrc, StringBuilder lpszDst);
+		[DllImport("user32.dll", EntryPoint="OemToChar", SetLastError=true, CharSet=CharSet.Unicode), SuppressUnmanagedCodeSecurity]
 		internal static extern Borland.Delphi.LongBool OemToChar([MarshalAs(UnmanagedType.LPStr)] string lpszSrc, StringBuilder lpszDst);
 		[DllImport("kernel32.dll", EntryPoint = "RemoveDirectory", CharSet = CharSet.Auto, SetLastError = true)]
 		[SuppressUnmanagedCodeSecurity]
