@@ -178,6 +178,30 @@ namespace Tests
             Assert.Contains("Leverantörsskulder Åke Öst", text);
         }
 
+        /// <summary>A second file for the year of an earlier import asks 1401 (the year's balances are replaced) before the file is
+        /// checked: Avbryt keeps the earlier import; OK clears the year then and there (the first commit's ClearAndNewFinancialYear),
+        /// so a file refused after it (here the user closes the import options) leaves the year empty, as the README says.</summary>
+        [Fact]
+        public void ASecondFileForAnImportedYearKeepsItOnAvbryt_AndOkClearsItBeforeTheFileIsChecked()
+        {
+            var s = Audit001.NewFile();
+            TServiceProvider.GetInstance().RegisterServices(new Summary());
+            try { Assert.True(Import(SieFile("556677-8899", "Test AB"))); }
+            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            var am = s.AccountsManager;
+            Currency Bank() => am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am).UniqueId).Closing;
+            string second = SieFile("556677-8899", "Test AB", Audit001.Temp("andra.se"));
+            var asked = new Answers(); // Avbryt
+            Assert.False(Import(second, asked));
+            Assert.Equal(new[] { 1401 }, asked.Codes);
+            Assert.Equal((Currency)6000m, Bank());
+            TMEPMessages.SetInterface(new Answers { Answer = TAskMsgResult.amOK });
+            TCustomForm.ShowModalHook = f => { if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm) f.Close(); else Accept(f); };
+            try { Assert.False(TSieFileReader.Import(s, TSieImportType.sitDefault, second)); }
+            finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
+            Assert.Equal((Currency)0m, Bank());
+        }
+
         /// <summary>The closing-of-books import's 00A option (073's ImportClosingTheBooksCommand, ReSrBImp.ImportBokslut), in a file
         /// that recorded another import file: in the closing-of-books dialog the user picks 00A and presses OK, the picker lists the
         /// folder's two closing-of-books files, the chosen KUND.00A is shown beside the recorded one and the user says Ja; it is read as SIE.</summary>
