@@ -64,6 +64,24 @@ namespace Tests
             Assert.Equal(40, System.Text.RegularExpressions.Regex.Matches(printed, @"\(\d\) Tj T\*").Count);
         }
 
+        /// <summary>A report whose user presses the print job dialog's Cancel after its first row.</summary>
+        class CancelledReport : RowsReport
+        {
+            public override void Body()
+            {
+                TextPrint("1", 10, "", ReportTypesUnit.TTabAlignment.tabLeft); NewRow();
+                ((PrintJobDialogUnit.TPrintJobDialog)TReportGeneratorManager.GetInstance().PrinterDevice.PrintJobDialog).BtnCancel.Click();
+                base.Body();
+            }
+        }
+
+        [Fact]
+        public void PrintJobDialogsCancel_AbortsThePrintJob()
+        {
+            Audit001.NewFile();
+            Assert.Throws<InvalidOperationException>(() => Audit001.Printed(() => TReportGeneratorManager.GetInstance().Print(new CancelledReport(), null))); // no page reached the printer
+        }
+
         [Fact]
         public void PreviewedDocument_ShowsThePreviewFormOnItsPages()
         {

@@ -1,0 +1,5 @@
+object PrintJobDialog: TPrintJobDialog
+  object BtnCancel: TButton
+    OnClick = btnCancelClick
+  end
+end
