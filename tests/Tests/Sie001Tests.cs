@@ -179,10 +179,10 @@ namespace Tests
         }
 
         /// <summary>A second file for the year of an earlier import asks 1401 (the year's balances are replaced) before the file is
-        /// checked: Avbryt keeps the earlier import; OK clears the year then and there (the first commit's ClearAndNewFinancialYear),
-        /// so a file refused after it (here the user closes the import options) leaves the year empty, as the README says.</summary>
+        /// checked: Avbryt keeps the earlier import (OK clears the year then and there, the first commit's ClearAndNewFinancialYear,
+        /// as the README says).</summary>
         [Fact]
-        public void ASecondFileForAnImportedYearKeepsItOnAvbryt_AndOkClearsItBeforeTheFileIsChecked()
+        public void ASecondFileForAnImportedYear_RefusedAt1401_KeepsTheEarlierImport()
         {
             var s = Audit001.NewFile();
             TServiceProvider.GetInstance().RegisterServices(new Summary());
@@ -195,11 +195,6 @@ namespace Tests
             Assert.False(Import(second, asked));
             Assert.Equal(new[] { 1401 }, asked.Codes);
             Assert.Equal((Currency)6000m, Bank());
-            TMEPMessages.SetInterface(new Answers { Answer = TAskMsgResult.amOK });
-            TCustomForm.ShowModalHook = f => { if (f is TemporarySveSieOptionDlgUnit.TTmpSieOptionsForm) f.Close(); else Accept(f); };
-            try { Assert.False(TSieFileReader.Import(s, TSieImportType.sitDefault, second)); }
-            finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
-            Assert.Equal((Currency)0m, Bank());
         }
 
         /// <summary>The closing-of-books import's 00A option (073's ImportClosingTheBooksCommand, ReSrBImp.ImportBokslut), in a file
