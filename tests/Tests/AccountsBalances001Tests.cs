@@ -14,9 +14,7 @@ namespace Tests
         public void BalancesViewListsTheAccountsInSixColumns_FollowsTheChosenYear_AndPrintsThem()
         {
             var s = Audit001.NewFile();
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#RAR -1 20220101 20221231\r\n#IB -1 1930 400.00\r\n#UB -1 1930 1000.00\r\n#SRU 1930 7281\r\n"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#RAR -1 20220101 20221231\r\n#IB -1 1930 400.00\r\n#UB -1 1930 1000.00\r\n#SRU 1930 7281\r\n"));
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(s.AuditManager.InsertAccountsBalancesModel(), null); // 073's ShowAccountBalanceViewCommand
             var frame = (TAccountsBalancesFrame)MvPages001Tests.Shown();
             var list = frame.AccountListAccountsListComponent.AccountsListFrame.AccountsListListView;
@@ -40,9 +38,7 @@ namespace Tests
         public void DetailButtonShowsTheChosenAccountsLedgerEntries_AndHidesThem()
         {
             var s = Audit001.NewFile();
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#VER A 1 20230315 \"Forsaljning\"\r\n{\r\n#TRANS 1930 {} 5000.00\r\n#TRANS 3010 {} -5000.00\r\n}\r\n"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#VER A 1 20230315 \"Forsaljning\"\r\n{\r\n#TRANS 1930 {} 5000.00\r\n#TRANS 3010 {} -5000.00\r\n}\r\n"));
             AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(s.AuditManager.InsertAccountsBalancesModel(), null);
             var frame = (TAccountsBalancesFrame)MvPages001Tests.Shown();
             object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);

@@ -51,9 +51,7 @@ namespace Tests
         public void AccountInfoOkSavesTheNameTyped()
         {
             var s = Audit001.NewFile();
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB"));
             var am = s.AccountsManager;
             int year = AMUtilitiesUnit.TAMUtilities.GetFinancialYearByDates(new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31), am).UniqueId;
             Assert.True(Pressing("OKButton", () => COAInfoFormUnit.TCOAInfoForm.ShowDialog(am.GetAccount("1930"), am, COAInfoFormUnit.TAccountCommand.acModify, true, year, year, null, false),

@@ -32,9 +32,7 @@ namespace Tests
         public void NewFinancialYear_GoesThroughItsDialog_WhenTheUserPressesOk()
         {
             var s = Audit001.NewAppFile();
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB"));
             NewYearDocumentationPdfUnit.TNewYearDocumentationPdf.SetInterface(new NoPdf());
             CYVEVIAMessagesUnit.TMEPMessages.SetInterface(new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.AskMsgResultNo }); // not saved
             var shown = new System.Collections.Generic.List<string>();
@@ -75,9 +73,7 @@ namespace Tests
             };
             Assert.False(Answered(cancel, () => SieImportUnit.TSieFileReader.Import(s, SieImportUnit.TSieImportType.sitDefault, Sie001Tests.SieFile("556677-8899", "Test AB"))));
             Assert.Equal("", CompDataUnit.TCompData.GetFirmName(s));
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB"));
             NewYearDocumentationPdfUnit.TNewYearDocumentationPdf.SetInterface(new NoPdf());
             CYVEVIAMessagesUnit.TMEPMessages.SetInterface(new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.AskMsgResultNo }); // not saved
             try { Answered(cancel, () => { s.NewPeriod(); return 0; }); }

@@ -52,9 +52,7 @@ namespace Tests
         public void FileWithRowLayoutsKeepsItsKeyRatioSettingAndClosesOnNew()
         {
             var s = Audit001.NewAppFile();
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Kvarnbo AB"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Kvarnbo AB"));
             s.UpdateRowManagerTemplate(Layout(), false);
 
             Assert.True(s.IncomeStatementVisualRowManager.GetAccountRow("3010").Visible);

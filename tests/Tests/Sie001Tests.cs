@@ -57,6 +57,15 @@ namespace Tests
             finally { TCustomForm.ShowModalHook = null; TMEPMessages.SetInterface(null); }
         }
 
+        /// <summary>A file imported as the user accepts its dialogs, its control window's summary kept (073's window is WPF), 073's
+        /// control registered again after it.</summary>
+        internal static void Imported(string file)
+        {
+            TServiceProvider.GetInstance().RegisterServices(new Summary());
+            try { Assert.True(Import(file)); }
+            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+        }
+
         static bool ImportAnswering(string file, List<string> shown) => Answering(() => Import(file), shown);
 
         /// <summary>A job (e.g. an import) run as the user who answers its WinForms message boxes (AuditMessageDlg's...): a timer on
@@ -185,9 +194,7 @@ namespace Tests
         public void ASecondFileForAnImportedYear_RefusedAt1401_KeepsTheEarlierImport()
         {
             var s = Audit001.NewFile();
-            TServiceProvider.GetInstance().RegisterServices(new Summary());
-            try { Assert.True(Import(SieFile("556677-8899", "Test AB"))); }
-            finally { TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Imported(SieFile("556677-8899", "Test AB"));
             var am = s.AccountsManager;
             Currency Bank() => am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), TAMUtilities.GetFinancialYearByDates(new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31), am).UniqueId).Closing;
             string second = SieFile("556677-8899", "Test AB", Audit001.Temp("andra.se"));

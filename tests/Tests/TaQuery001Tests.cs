@@ -14,9 +14,7 @@ namespace Tests
         static AuditStorageUnit.TAuditStorageUnit ImportedFile()
         {
             var s = Audit001.NewFile();
-            ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new Sie001Tests.Summary());
-            try { Assert.True(Sie001Tests.Import(Sie001Tests.SieFile("556677-8899", "Test AB"))); }
-            finally { ServiceProviderUnit.TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl()); }
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB"));
             return s;
         }
 
