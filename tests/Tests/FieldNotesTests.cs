@@ -48,3 +48,61 @@ public class FieldNotesTests
 		Assert.Equal(5, R[1].Value);
 	}
 }
+
+// 025's list of all field notes (the field-notes model manager's ShowAllFieldNotes) over a Delf form page whose notes the user
+// wrote through the note dialog (as a field's note button does: TDelfFieldNoteList.ShowNote); tests/Rules' form 1 has the page.
+[Collection("DelfEngine")]
+public class AllFieldNotesTests
+{
+	[Fact]
+	public void ListedNotesAreShownAndDeletedAsChosen()
+	{
+		Host001.Start();
+		Tests.DelfTypesTests.ProgramFolder();
+		Cyvevia.Engines.Delf.Base.DomKnow.standalone = true;
+		var Unit = new PelviZo.TMEPStorageUnit(new Tests.FlyweighTests.Init(), false);
+		var Delf = (DelfModelManagerUnit.TDelfModelManager)Unit.InsertModelManager(typeof(DelfModelManagerUnit.TDelfModelManager));
+		var Notes = (FieldNotesModelManagerUnit.TFieldNotesModelManager)Unit.InsertModelManager(typeof(FieldNotesModelManagerUnit.TFieldNotesModelManager));
+		DelfAttributesUnit.TDelfAttributes.SetIntAttribute(DelfAddressUnit.TDelfAddressFactory.New(Delf.PackageId, Delf.RootId, "1", 0, "", "", "", -1, "", "A"), 4);
+		var Page = new RalveRio.TDelfFieldNoteList();
+		Page.FillList(Delf.PackageId, Delf.RootId, "1", 0, 1);
+		for (uint No = 1; No <= 3; No++) // the user writes a note on each field and presses OK
+		{
+			TCustomForm.ShowModalHook = f => { var d = (TFieldNotesDlg)f; Tests.MvPages001Tests.Type(d.TitleEdit, "Note " + No); d.OkButton.Click(); };
+			try { Page.ShowNote(No, DelfAddressUnit.TDelfAddressFactory.New(Delf.PackageId, Delf.RootId, "1", 0, 1, (int)No)); }
+			finally { TCustomForm.ShowModalHook = null; }
+		}
+		var Asked = new Tests.Answers();
+		CYVEVIAMessagesUnit.TMEPMessages.SetInterface(Asked);
+		string Shown = null;
+		var Rows = new System.Collections.Generic.List<string>();
+		bool ShowEnabled = false;
+		TCustomForm.ShowModalHook = f =>
+		{
+			if (f is TFieldNotesDlg n) { Shown = n.TitleEdit.Text; n.CancelButton.Click(); return; }
+			var d = (AllFieldNotesFormUnit.TAllFieldNotesForm)f;
+			System.Action<int[]> Choose = Chosen => { d.ListBox.ClearSelection(); foreach (int i in Chosen) d.ListBox.set_Selected(i, true); d.ListBox.ItemIndex = Chosen[0]; d.ListBox.Click(); };
+			Choose(new[] { 1 });
+			ShowEnabled = d.ShowButton.Enabled;
+			d.ShowButton.Click();
+			Asked.Answer = CYVEVIAMessagesUnit.TAskMsgResult.No;
+			d.DeleteButton.Click(); // Nej
+			Rows.Add(d.ListBox.Items.CommaText);
+			Asked.Answer = CYVEVIAMessagesUnit.TAskMsgResult.Yes;
+			d.DeleteButton.Click(); // Ja
+			Rows.Add(d.ListBox.Items.CommaText);
+			Choose(new[] { 0, 1 });
+			d.DeleteButton.Click(); // two chosen, Ja
+			Rows.Add(d.ListBox.Items.CommaText);
+			d.CloseButton.Click();
+		};
+		try { Notes.ShowAllFieldNotes(); }
+		finally { TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); }
+		Assert.True(ShowEnabled);
+		Assert.Equal("Note 2", Shown);
+		Assert.Equal(new[] { 3602, 3602, 3602 }, Asked.Codes);
+		Assert.Equal(new[] { "\"1-1: Note 1\",\"1-1: Note 2\",\"1-1: Note 3\"", "\"1-1: Note 1\",\"1-1: Note 3\"", "" }, Rows);
+		Page.FillList(Delf.PackageId, Delf.RootId, "1", 0, 1); // the saved notes
+		Assert.Equal(0, Page.Count);
+	}
+}

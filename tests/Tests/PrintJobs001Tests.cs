@@ -147,6 +147,36 @@ namespace Tests
             Assert.Equal(0, TReportGeneratorManager.GetInstance().PrinterDevice.PrinterIndex);
         }
 
+        [Fact]
+        public void PrinterSettingsFromThePrintDialog_CancelKeepsTheSavedSettings_OkAppliesThem()
+        {
+            var s = Audit001.NewAppFile();
+            var settings = (PrinterSettingsUnit.TPrinterSettings)TReportGeneratorManager.GetInstance().PrinterSettings.GetAsObject();
+            bool before = settings.UseWinDefaultPrinter, afterCancel = before, afterOk = before, cancel = true;
+            var cancelled = TModalResult.mrNone;
+            TCustomForm.ShowModalHook = f =>
+            {
+                if (f is PrinterSettingsDialogUnit.TPrinterSettingsDialog d) // the user changes "Windows default printer", then Cancel or OK
+                {
+                    d.cbWinDefaultPrinter.Toggle();
+                    (cancel ? d.btnCancel : d.btnOk).Click();
+                    if (cancel) cancelled = d.ModalResult;
+                    return;
+                }
+                var p = (PrintDlgUnit.TPrintDlgForm)f; // the print dialog's printer button, twice
+                p.SelectPrinterButton.Click(); afterCancel = settings.UseWinDefaultPrinter;
+                cancel = false; p.SelectPrinterButton.Click(); afterOk = settings.UseWinDefaultPrinter;
+                p.CancelButton.Click();
+            };
+            try { PrintDlgUnit.TPrintDlgForm.ShowDlg(BuildPrintTreeUnit.Units.BuildPrintTreeUnit.BuildPrtTree(s)); } // 073's PrintDialogCommand
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(TModalResult.mrCancel, cancelled);
+            Assert.Equal(before, afterCancel);
+            Assert.Equal(!before, afterOk);
+            settings.Read(false, true); // OK wrote it
+            Assert.Equal(!before, settings.UseWinDefaultPrinter);
+        }
+
         /// <summary>The shell's image lists (073's VectorImages draws them with WPF): sized, no images.</summary>
         public class PlainImages : IImageBuilderUnit.IImageBuilder
         {

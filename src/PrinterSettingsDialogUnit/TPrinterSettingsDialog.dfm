@@ -1,0 +1,6 @@
+object PrinterSettingsDialog: TPrinterSettingsDialog
+  object btnCancel: TButton
+    ModalResult = mrCancel
+    OnClick = btnCancelClick
+  end
+end
