@@ -12,16 +12,22 @@ namespace Tests
 	[Collection("DelfEngine")]
 	public class DelfEngine001Tests
 	{
-		static IDelfAddress At(TDelfModelManager M, string Attr) => TDelfAddressFactory.New(M.PackageId, M.RootId, "1", 0, "", "", "", -1, "", Attr);
+		internal static IDelfAddress At(TDelfModelManager M, string Attr) => TDelfAddressFactory.New(M.PackageId, M.RootId, "1", 0, "", "", "", -1, "", Attr);
 
-		[Fact]
-		public void FormValuesSavedAndOpenedIntoANewStorageUnitShowTheComputedField()
+		/// <summary>A storage unit with the Delf forms' model manager, on the engine the program's start chooses.</summary>
+		internal static TDelfModelManager Forms(out TMEPStorageUnit Unit)
 		{
 			Host001.Start();
 			DelfTypesTests.ProgramFolder();
 			Cyvevia.Engines.Delf.Base.DomKnow.standalone = true; // DelfBaseTests drive the engine without the bridge's callback
-			var Unit = new TMEPStorageUnit(new FlyweighTests.Init(), false);
-			var Mgr = (TDelfModelManager)Unit.InsertModelManager(typeof(TDelfModelManager));
+			Unit = new TMEPStorageUnit(new FlyweighTests.Init(), false);
+			return (TDelfModelManager)Unit.InsertModelManager(typeof(TDelfModelManager));
+		}
+
+		[Fact]
+		public void FormValuesSavedAndOpenedIntoANewStorageUnitShowTheComputedField()
+		{
+			var Mgr = Forms(out var Unit);
 			Assert.Equal(126, TDelfInterface.Environment);
 			Assert.True(TDelfAttributes.SetIntAttribute(At(Mgr, "A"), 4) && TDelfAttributes.SetIntAttribute(At(Mgr, "B"), 6));
 			string File = Audit001.Temp("forms.cyv");

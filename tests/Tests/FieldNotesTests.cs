@@ -57,13 +57,9 @@ public class AllFieldNotesTests
 	[Fact]
 	public void ListedNotesAreShownAndDeletedAsChosen()
 	{
-		Host001.Start();
-		Tests.DelfTypesTests.ProgramFolder();
-		Cyvevia.Engines.Delf.Base.DomKnow.standalone = true;
-		var Unit = new PelviZo.TMEPStorageUnit(new Tests.FlyweighTests.Init(), false);
-		var Delf = (DelfModelManagerUnit.TDelfModelManager)Unit.InsertModelManager(typeof(DelfModelManagerUnit.TDelfModelManager));
+		var Delf = Tests.DelfEngine001Tests.Forms(out var Unit);
 		var Notes = (FieldNotesModelManagerUnit.TFieldNotesModelManager)Unit.InsertModelManager(typeof(FieldNotesModelManagerUnit.TFieldNotesModelManager));
-		DelfAttributesUnit.TDelfAttributes.SetIntAttribute(DelfAddressUnit.TDelfAddressFactory.New(Delf.PackageId, Delf.RootId, "1", 0, "", "", "", -1, "", "A"), 4);
+		DelfAttributesUnit.TDelfAttributes.SetIntAttribute(Tests.DelfEngine001Tests.At(Delf, "A"), 4); // the form's instance
 		var Page = new RalveRio.TDelfFieldNoteList();
 		Page.FillList(Delf.PackageId, Delf.RootId, "1", 0, 1);
 		for (uint No = 1; No <= 3; No++) // the user writes a note on each field and presses OK
