@@ -60,6 +60,10 @@ namespace Tests
             try { f.OpenButtonClick(null); } finally { TCommonDialog.ExecuteHook = null; }
             Assert.Equal(new[] { "Finns kassarapport?", "Extra fråga" }, new[] { f.QuestionListBox.Items[0], f.QuestionListBox.Items[1] });
             Assert.Equal("kassa", f.HelpKeyWordEdit.Text);
+            f.QuestionListBox.ItemIndex = 0; f.QuestionListBox.Click(); // the first question chosen and deleted: none is chosen after it
+            f.DeleteButton.Click(); f.DeleteButton.Click();
+            Assert.Equal(-1, f.QuestionListBox.ItemIndex);
+            Assert.Equal("\"Extra fråga\"", f.QuestionListBox.Items.CommaText);
         }
     }
 }

@@ -87,6 +87,8 @@ public class AllFieldNotesTests
 			Asked.Answer = CYVEVIAMessagesUnit.TAskMsgResult.Yes;
 			d.DeleteButton.Click(); // Ja
 			Rows.Add(d.ListBox.Items.CommaText);
+			d.DeleteButton.Click(); // the chosen note went with its row: nothing is chosen, nothing asked
+			Rows.Add(d.ListBox.Items.CommaText);
 			Choose(new[] { 0, 1 });
 			d.DeleteButton.Click(); // two chosen, Ja
 			Rows.Add(d.ListBox.Items.CommaText);
@@ -97,7 +99,7 @@ public class AllFieldNotesTests
 		Assert.True(ShowEnabled);
 		Assert.Equal("Note 2", Shown);
 		Assert.Equal(new[] { 3602, 3602, 3602 }, Asked.Codes);
-		Assert.Equal(new[] { "\"1-1: Note 1\",\"1-1: Note 2\",\"1-1: Note 3\"", "\"1-1: Note 1\",\"1-1: Note 3\"", "" }, Rows);
+		Assert.Equal(new[] { "\"1-1: Note 1\",\"1-1: Note 2\",\"1-1: Note 3\"", "\"1-1: Note 1\",\"1-1: Note 3\"", "\"1-1: Note 1\",\"1-1: Note 3\"", "" }, Rows);
 		Page.FillList(Delf.PackageId, Delf.RootId, "1", 0, 1); // the saved notes
 		Assert.Equal(0, Page.Count);
 	}

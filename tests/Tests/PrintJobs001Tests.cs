@@ -152,12 +152,18 @@ namespace Tests
         {
             var s = Audit001.NewAppFile();
             var settings = (PrinterSettingsUnit.TPrinterSettings)TReportGeneratorManager.GetInstance().PrinterSettings.GetAsObject();
-            bool before = settings.UseWinDefaultPrinter, afterCancel = before, afterOk = before, cancel = true;
+            bool before = settings.UseWinDefaultPrinter, afterCancel = before, afterOk = before, cancel = true, orientation = false, applyOn = false;
             var cancelled = TModalResult.mrNone;
             TCustomForm.ShowModalHook = f =>
             {
                 if (f is PrinterSettingsDialogUnit.TPrinterSettingsDialog d) // the user changes "Windows default printer", then Cancel or OK
                 {
+                    if (orientation) // or only another orientation, then Apply
+                    {
+                        DocumentPages001Tests.Choose(d.cbxOrientation, d.cbxOrientation.Items[1]);
+                        applyOn = d.btnApplay.Enabled; d.btnApplay.Click(); d.btnCancel.Click();
+                        return;
+                    }
                     d.cbWinDefaultPrinter.Toggle();
                     (cancel ? d.btnCancel : d.btnOk).Click();
                     if (cancel) cancelled = d.ModalResult;
@@ -166,6 +172,7 @@ namespace Tests
                 var p = (PrintDlgUnit.TPrintDlgForm)f; // the print dialog's printer button, twice
                 p.SelectPrinterButton.Click(); afterCancel = settings.UseWinDefaultPrinter;
                 cancel = false; p.SelectPrinterButton.Click(); afterOk = settings.UseWinDefaultPrinter;
+                orientation = true; p.SelectPrinterButton.Click();
                 p.CancelButton.Click();
             };
             try { PrintDlgUnit.TPrintDlgForm.ShowDlg(BuildPrintTreeUnit.Units.BuildPrintTreeUnit.BuildPrtTree(s)); } // 073's PrintDialogCommand
@@ -173,8 +180,10 @@ namespace Tests
             Assert.Equal(TModalResult.mrCancel, cancelled);
             Assert.Equal(before, afterCancel);
             Assert.Equal(!before, afterOk);
-            settings.Read(false, true); // OK wrote it
+            Assert.True(applyOn);
+            settings.Read(false, true); // OK and Apply wrote them
             Assert.Equal(!before, settings.UseWinDefaultPrinter);
+            Assert.False(settings.IsPaperOrientationDefault);
         }
 
         /// <summary>The shell's image lists (073's VectorImages draws them with WPF): sized, no images.</summary>

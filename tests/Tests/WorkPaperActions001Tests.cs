@@ -120,5 +120,35 @@ namespace Tests
             }
             finally { TMEPMessages.SetInterface(null); }
         }
+
+        /// <summary>The report-name dialog of a work paper's new report lists the query's earlier reports: Delete removes the ticked
+        /// ones, their ticks go with their rows, so a second Delete removes nothing.</summary>
+        [Fact]
+        public void ReportNameDialog_DeleteRemovesTheTickedEarlierReportsOnly()
+        {
+            var s = Audit001.NewFile();
+            string guid = AuditBasicUnit.TAuditBasic.CreateGUID(false); // the query's wp-guid
+            for (int i = 0; i < 5; i++)
+                AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(AuditWpRoutinesUnit.TWpRoutines.CreateWpFromRtfFile(s, "r" + i, false, "TA-rapporter", false)).TemplateDocIdGuid = guid;
+            string rows = null; bool ticked = true; int left = 0;
+            TCustomForm.ShowModalHook = f =>
+            {
+                var d = (ReportNameFormUnit.TReportNameForm)f; var list = d.PrevReportsCheckListBox;
+                list.ToggleItem(1); list.ToggleItem(3);
+                d.DeleteReportsButton.Click();
+                rows = list.Items.CommaText; ticked = Enumerable.Range(0, list.Count).Any(list.get_Checked);
+                d.DeleteReportsButton.Click();
+                left = list.Count;
+                d.CancelButton.Click();
+            };
+            string name = "", reference = ""; bool yearDep = true;
+            try { ReportNameFormUnit.TReportNameForm.ShowDlg(s, guid, ref name, ref yearDep, ref reference, ReportNameFormUnit.TReportNameFormOptions.rnfoPrevInstances | ReportNameFormUnit.TReportNameFormOptions.rnfoShowReference, null); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal("\"r0 []\",\"r2 []\",\"r4 []\"", rows);
+            Assert.False(ticked);
+            Assert.Equal(3, left);
+            Assert.Equal(new[] { "r0", "r2", "r4" }, Enumerable.Range(0, s.WpModelManager.ModelsCount).Select(i => s.WpModelManager[i])
+                .Where(m => AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(m).TemplateDocIdGuid == guid).Select(m => m.Title).ToArray());
+        }
     }
 }

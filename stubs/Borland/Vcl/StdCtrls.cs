@@ -4,6 +4,7 @@
 // them (an edit's OnChange on Text, a check box's OnClick on Checked); nothing is drawn.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 
 namespace Borland.Vcl.StdCtrls { internal static class StdCtrlsUnitMarker { } }
@@ -136,11 +137,13 @@ namespace Borland.Vcl
   {
     public TCustomListControl(Component AOwner) : base(AOwner) { }
     protected internal int GetItemIndex() { return ItemIndex; }
-    readonly TStrings FItems = new TStringList();
-    public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
+    TStrings FItems;
+    public TStrings Items { get { return FItems ?? (FItems = new TListControlItems(this)); } set { Items.Assign(value); } }
     protected int FItemIndex = -1;
     public virtual int ItemIndex { get { return FItemIndex < Items.Count ? FItemIndex : -1; } set { SetItemIndex(value); } }
     protected internal virtual void SetItemIndex(int Value) { FItemIndex = Value < Items.Count ? Value : -1; }
+    /// <summary>A row inserted at Index (Delta 1) or -Delta rows deleted from Index: the chosen row goes with its row, a deleted one leaves none chosen.</summary>
+    protected internal virtual void RowsMoved(int Index, int Delta) { if (FItemIndex >= Index - System.Math.Min(Delta, 0)) FItemIndex += Delta; else if (FItemIndex >= Index) FItemIndex = -1; }
     public bool Sorted, MultiSelect;
     public int ItemHeight = 13;
     TCanvas FCanvas; public TCanvas Canvas { get { return FCanvas ?? (FCanvas = new TCanvas()); } }
@@ -151,6 +154,16 @@ namespace Borland.Vcl
     public void DeleteSelected() { if (ItemIndex >= 0) Items.Delete(ItemIndex); }
     public void CopySelection(TCustomListControl Destination) { if (ItemIndex >= 0) Destination.AddItem(Items[ItemIndex], Items.get_Objects(ItemIndex)); }
     public void MoveSelection(TCustomListControl Destination) { CopySelection(Destination); DeleteSelected(); }
+  }
+
+  /// <summary>A list control's rows, which tell the control of a row inserted and rows deleted, so its marks go with their rows.</summary>
+  sealed class TListControlItems : TStringList
+  {
+    readonly TCustomListControl FControl;
+    internal TListControlItems(TCustomListControl Control) { FControl = Control; }
+    public override void Insert(int Index, string S) { base.Insert(Index, S); FControl.RowsMoved(Index, 1); }
+    public override void Delete(int Index) { base.Delete(Index); FControl.RowsMoved(Index, -1); }
+    public override void Clear() { int n = Count; base.Clear(); FControl.RowsMoved(0, -n); }
   }
 
   /// <summary>A combo box: ItemIndex picks Text from Items; OnChange fires only on a user's change (Change()).</summary>
@@ -195,6 +208,12 @@ namespace Borland.Vcl
     public void SelectAll() { if (MultiSelect) for (int i = 0; i < Items.Count; i++) FSelected.Add(i); }
     public void ClearSelection() { FSelected.Clear(); if (!MultiSelect) ItemIndex = -1; }
     public override void Clear() { base.Clear(); FSelected.Clear(); }
+    protected internal override void RowsMoved(int Index, int Delta)
+    {
+      base.RowsMoved(Index, Delta);
+      var Kept = FSelected.Where(i => i < Index || i >= Index - System.Math.Min(Delta, 0)).Select(i => i < Index ? i : i + Delta).ToList();
+      FSelected.Clear(); FSelected.UnionWith(Kept);
+    }
     public int ItemAtPos(TPoint Pos, bool Existing) { int i = TopIndex + Pos.Y / System.Math.Max(1, ItemHeight); return i < Items.Count ? i : Existing ? -1 : Items.Count; }
     public TRect ItemRect(int Index) { int y = (Index - TopIndex) * ItemHeight; return new TRect(0, y, Width, y + ItemHeight); }
   }
@@ -225,6 +244,8 @@ namespace Borland.Vcl
     public void set_ItemEnabled(int Index, bool Value) { Fit(); FDisabled[Index] = !Value; }
     public void ToggleItem(int Index) { set_Checked(Index, !get_Checked(Index)); if (OnClickCheck != null) OnClickCheck(this); }
     public override void Clear() { base.Clear(); FState.Clear(); FDisabled.Clear(); }
+    protected internal override void RowsMoved(int Index, int Delta) { base.RowsMoved(Index, Delta); Move(FState, Index, Delta, TCheckBoxState.cbUnchecked); Move(FDisabled, Index, Delta, false); }
+    static void Move<T>(List<T> Marks, int Index, int Delta, T Default) { int i = System.Math.Min(Index, Marks.Count); if (Delta > 0) Marks.Insert(i, Default); else Marks.RemoveRange(i, System.Math.Min(-Delta, Marks.Count - i)); }
   }
 
   public class TCustomGroupBox : TWinControl { public TCustomGroupBox(Component AOwner) : base(AOwner) { } }
