@@ -207,7 +207,6 @@ namespace Borland.Vcl
     public int SelCount { get { if (!MultiSelect) return -1; FSelected.RemoveWhere(i => i >= Items.Count); return FSelected.Count; } }
     public void SelectAll() { if (MultiSelect) for (int i = 0; i < Items.Count; i++) FSelected.Add(i); }
     public void ClearSelection() { FSelected.Clear(); if (!MultiSelect) ItemIndex = -1; }
-    public override void Clear() { base.Clear(); FSelected.Clear(); }
     protected internal override void RowsMoved(int Index, int Delta)
     {
       base.RowsMoved(Index, Delta);
@@ -243,7 +242,6 @@ namespace Borland.Vcl
     public bool get_ItemEnabled(int Index) { Fit(); return !FDisabled[Index]; }
     public void set_ItemEnabled(int Index, bool Value) { Fit(); FDisabled[Index] = !Value; }
     public void ToggleItem(int Index) { set_Checked(Index, !get_Checked(Index)); if (OnClickCheck != null) OnClickCheck(this); }
-    public override void Clear() { base.Clear(); FState.Clear(); FDisabled.Clear(); }
     protected internal override void RowsMoved(int Index, int Delta) { base.RowsMoved(Index, Delta); Move(FState, Index, Delta, TCheckBoxState.cbUnchecked); Move(FDisabled, Index, Delta, false); }
     static void Move<T>(List<T> Marks, int Index, int Delta, T Default) { int i = System.Math.Min(Index, Marks.Count); if (Delta > 0) Marks.Insert(i, Default); else Marks.RemoveRange(i, System.Math.Min(-Delta, Marks.Count - i)); }
   }
