@@ -169,7 +169,7 @@ namespace Tests
                     if (cancel) cancelled = d.ModalResult;
                     return;
                 }
-                var p = (PrintDlgUnit.TPrintDlgForm)f; // the print dialog's printer button, twice
+                var p = (PrintDlgUnit.TPrintDlgForm)f; // the print dialog's printer button, three times
                 p.SelectPrinterButton.Click(); afterCancel = settings.UseWinDefaultPrinter;
                 cancel = false; p.SelectPrinterButton.Click(); afterOk = settings.UseWinDefaultPrinter;
                 orientation = true; p.SelectPrinterButton.Click();
