@@ -214,6 +214,24 @@ object MvWorkPaperFrame: TMvWorkPaperFrame
       item
       end>
   end
+  object RisksPanel: TPanel
+    Height = 185
+  end
+  object WPSignEdit: TEdit
+    OnExit = WorkProgramControlExit
+  end
+  object WPReferenceEdit: TEdit
+    OnExit = WorkProgramControlExit
+  end
+  object WPPeriodNumberEdit: TEdit
+    OnExit = WorkProgramControlExit
+  end
+  object WPAmountEdit: TEdit
+    OnExit = WorkProgramControlExit
+  end
+  object ShowJudgmentCheckBox: TCheckBox
+    OnClick = ShowCheckBoxClick
+  end
   object TypeOfAction_ComboBox: TComboBox
     Items.Strings = (
       'Alla')

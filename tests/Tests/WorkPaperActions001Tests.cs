@@ -66,6 +66,48 @@ namespace Tests
             Assert.Contains("(U.åtg)", Audit001.Printed(() => view.Print(false))); // 073's PrintCommand: the printout's status column
         }
 
+        /// <summary>The user types a step's sign, reference, period and amount and leaves each field: they are the step's in the
+        /// file (what the file writes for its time), and show again after another step is chosen and this one again.</summary>
+        [Fact]
+        public void TheStepsSignReferencePeriodAndAmountStayWithTheStep()
+        {
+            var paper = Open(out var steps, out _);
+            var step = Choose(paper, steps, 1);
+            MvPages001Tests.Type(paper.WPSignEdit, "EK");
+            MvPages001Tests.Type(paper.WPReferenceEdit, "B12");
+            MvPages001Tests.Type(paper.WPPeriodNumberEdit, "7");
+            MvPages001Tests.Type(paper.WPAmountEdit, "1500");
+            Choose(paper, steps, 2);
+            Assert.Same(step, Choose(paper, steps, 1));
+            Assert.Equal(new[] { "EK", "B12", "7", "1500" }, new[] { paper.WPSignEdit.Text, paper.WPReferenceEdit.Text, paper.WPPeriodNumberEdit.Text, paper.WPAmountEdit.Text });
+            string written = When(step).ToXmlElement(Borland.Vcl.Units.XmlDoc.NewXMLDocument().AddChild("step")).GetXML();
+            foreach (var e in new[] { "<status-sign>EK</status-sign>", "<referens>B12</referens>", "<period>7</period>", "<amount>1500</amount>" })
+                Assert.Contains(e, written);
+        }
+
+        /// <summary>Ticking "show judgment" opens the judgment under the risks panel's top line, and the choice is remembered: the work
+        /// paper opened again shows it; unticked, it closes again and stays closed.</summary>
+        [Fact]
+        public void TheJudgmentBoxShowsItsPanel_AndIsRemembered()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
+            var paper = (TMvWorkPaperFrame)view.Gui;
+            Assert.False(paper.ShowJudgmentCheckBox.Checked);
+            Assert.Equal(paper.RiskTopShape.Top + 1, paper.RisksPanel.Height);
+            paper.ShowJudgmentCheckBox.Toggle();
+            Assert.True(paper.RisksPanel.Height > paper.RiskTopShape.Top + 1);
+            MvPages001Tests.Close(view);
+            view = MvPages001Tests.Open(s, nameof(TMvWorkPaperModel));
+            paper = (TMvWorkPaperFrame)view.Gui;
+            Assert.True(paper.ShowJudgmentCheckBox.Checked);
+            Assert.True(paper.RisksPanel.Height > paper.RiskTopShape.Top + 1);
+            paper.ShowJudgmentCheckBox.Toggle();
+            Assert.Equal(paper.RiskTopShape.Top + 1, paper.RisksPanel.Height);
+            MvPages001Tests.Close(view);
+            Assert.False(((TMvWorkPaperFrame)MvPages001Tests.Open(s, nameof(TMvWorkPaperModel)).Gui).ShowJudgmentCheckBox.Checked);
+        }
+
         /// <summary>An English file's work paper: its country names six statuses, none of them RB, yet each status action is
         /// captioned when the page opens (the English captions lacked RB's and the page threw).</summary>
         [Fact]
