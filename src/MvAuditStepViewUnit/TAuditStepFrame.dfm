@@ -46,4 +46,14 @@ object AuditStepFrame: TAuditStepFrame
   object AmountStrMvEdit: TStrMvEdit
     Address = 'tmp/amount'
   end
+  object DownButton: TButton
+    OnClick = UpButtonClick
+  end
+  object MarkComboBox: TComboBox
+    Items.Strings = (
+      'Alla'
+      'Ej markerade'
+      'Markerade')
+    OnChange = FulFillComboBoxChange
+  end
 end

@@ -154,5 +154,59 @@ namespace Tests
             }
             finally { v.Free(); }
         }
+
+        /// <summary>The steps the view lists, as the user reads them row by row (a heading row shows no step).</summary>
+        static string[] Listed(MvAuditStepViewUnit.TAuditStepFrame v) => Enumerable.Range(0, v.StepsListBox.Items.Count)
+            .Select(i => { v.StepsListBox.ItemIndex = i; v.StepsListBox.Click(); return v.HeaderEdit.Text; }).Where(h => h != "").ToArray();
+
+        /// <summary>By use: in the audit steps' view (area 10 of a new file) the user clicks the list's second step and presses
+        /// Down: the step moves one place down among the area's steps and stays chosen in the list.</summary>
+        [Fact]
+        public void DownMovesTheChosenStepOnePlaceDownAndKeepsItChosen()
+        {
+            var v = StepsView(out var s);
+            try
+            {
+                v.StepsListBox.ItemIndex = 1; // the list's second step
+                v.StepsListBox.Click();
+                string header = v.HeaderEdit.Text;
+                var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
+                int i = Enumerable.Range(0, steps.ModelCount()).First(j => ((TStepMd)steps.GetModel(j)).Header == header);
+                v.DownButton.Click();
+                Assert.Equal(header, ((TStepMd)steps.GetModel(i + 1)).Header);
+                Assert.Equal(2, v.StepsListBox.ItemIndex);
+                Assert.Equal(header, Listed(v)[2]);
+            }
+            finally { v.Free(); }
+        }
+
+        /// <summary>By use: in the audit steps' view (area 10 of a new file) the user unticks the list's second step, then picks
+        /// the mark filter's rows: 'Ej markerade' lists the steps the work programme leaves out (that one among them), 'Markerade'
+        /// those it keeps, 'Alla' all again.</summary>
+        [Fact]
+        public void MarkFilterShowsTheUnmarkedOrTheMarkedSteps_AllBringsAllBack()
+        {
+            var v = StepsView(out var s);
+            try
+            {
+                var all = Listed(v);
+                v.StepsListBox.ItemIndex = 1; // the list's second step
+                v.StepsListBox.Click();
+                string unticked = v.HeaderEdit.Text;
+                v.ToggleSelectionButton.Click();
+                var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
+                System.Func<string, bool> Marked = h => TAuditStepHandler.FindAuditPostModel(s, "10").KeepAuditStepFilter(
+                    Enumerable.Range(0, steps.ModelCount()).Select(i => (TStepMd)steps.GetModel(i)).First(t => t.Header == h));
+                DocumentPages001Tests.Choose(v.MarkComboBox, "Ej markerade");
+                Assert.Equal(all.Where(h => !Marked(h)), Listed(v));
+                DocumentPages001Tests.Choose(v.MarkComboBox, "Markerade");
+                var marked = Listed(v);
+                Assert.DoesNotContain(unticked, marked);
+                Assert.Equal(all.Where(Marked), marked);
+                DocumentPages001Tests.Choose(v.MarkComboBox, "Alla");
+                Assert.Equal(all, Listed(v));
+            }
+            finally { v.Free(); }
+        }
     }
 }
