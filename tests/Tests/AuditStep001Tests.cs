@@ -106,8 +106,8 @@ namespace Tests
             finally { v.Free(); }
         }
 
-        /// <summary>By use: in the audit steps' view (073's AuditStepViewCommand on a new file, area 10) the user clicks the area's
-        /// first step, types a period into its ticked time (Bokslutsrevision, w2) and unticks it: the dialog asks what becomes of
+        /// <summary>By use: in the audit steps' view (073's AuditStepViewCommand on a new file, area 10) the user clicks the list's
+        /// second step, types a period into its ticked time (Bokslutsrevision, w2) and unticks it: the dialog asks what becomes of
         /// the time's data, its first choice naming the other time. Cancel leaves the time and its period on the step; unticked
         /// again, the first choice picked and OK pressed, the period moves to Mellanrevision (w1) and w2 is gone.</summary>
         [Fact]
@@ -116,7 +116,7 @@ namespace Tests
             var v = StepsView(out var s);
             try
             {
-                v.StepsListBox.ItemIndex = 1; // the area's first step (row 0 is its heading)
+                v.StepsListBox.ItemIndex = 1; // the list's second step
                 v.StepsListBox.Click();
                 var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
                 var step = Enumerable.Range(0, steps.ModelCount()).Select(i => (TStepMd)steps.GetModel(i)).First(t => t.Header == v.HeaderEdit.Text);
