@@ -1,6 +1,7 @@
 object ReRowManagerFrame: TReRowManagerFrame
   object AccountRowManagerTreeComponent: TAccountRowManagerTreeComponent
     RowDataComponent = AccountRowDataComponent
+    RowManagerSettingsComponent = AccountRowmanagerSettingsComponent
   end
   object AddRowSpeedButton: TSpeedButton
     OnClick = AddButtonClick

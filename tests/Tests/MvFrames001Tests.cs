@@ -212,5 +212,53 @@ namespace Tests
             }
             finally { v.Free(); }
         }
+
+        /// <summary>By use: the row layout's settings panel (069's, which the view's .dfm joins to its tree). With the bookkeeping
+        /// imported (sales 3010 -5000 and 3020 -432), the user adds an income-statement row on 3000-3999 and picks 'tkr' and one
+        /// decimal: the income statement takes both and the row's closing balance in the tree reads -5.4. With "use round row"
+        /// ticked (the row still chosen), the round-row button (enabled on idle) opens the rounding-rows dialog, where the user unticks
+        /// "same round row for all years", chooses the closing balance and presses Yes: the row is the closing balance's round row,
+        /// shown in the panel under a heading that names the closing balance.</summary>
+        [Fact]
+        public void SettingsPanelScalesTheValuesAndChoosesTheRoundRow()
+        {
+            var s = Audit001.NewAppFile();
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Kvarnbo AB", null, "#KONTO 3020 \"Tjanster\"\r\n#RES 0 3020 -432.00\r\n"));
+            var v = RowManagerView(s);
+            try
+            {
+                v.AddRowSpeedButton.Click();
+                Click(v, 1);
+                var frame = (VisualDataRowFrameUnit.TVisualDataRowFrame)RowFrame(v);
+                MvPages001Tests.Type(frame.CaptionStrMvEdit, "Nettoomsättning");
+                MvPages001Tests.Type(frame.StrMvEdit, "3000-3999");
+                Click(v, 1);
+                var panel = (AccountRowManagerSettingsFrameUnit.TAccountRowManagerSettingsFrame)Field(v.AccountRowmanagerSettingsComponent, "FFrame");
+                DocumentPages001Tests.Choose(panel.ValueScaleComboBox, "tkr");
+                DocumentPages001Tests.Choose(panel.DecimalsComboBox, "1");
+
+                var income = ((ReRowManagerDocumentUnit.TReRowManagerModel)s.AuditManager.InsertReRowManagerModel()).IncomeStatementVisualRowManager;
+                Assert.Equal(AccountRowManagerTypes.TValueScale.vsThousend, income.ValueScale);
+                Assert.Equal(AccountRowManagerTypes.TDecimals.dOne, income.Decimals);
+                Assert.Equal(-5.4, ((TFloatMd)((TTreeGridMd)Tree(v).MvComponentsModelManager.Model).VisualRowToNode(0).GetCell(1)).Value);
+
+                panel.UseRoundRowCheckBox.Toggle();
+                CSharpApplicationEventsUnit.TCSharpMultiCaster.GetInstance().IdleDispatcher(null, System.EventArgs.Empty); // 073's idle
+                Assert.True(panel.SelectRoundRowButton.Enabled);
+                TCustomForm.ShowModalHook = f =>
+                {
+                    var d = (SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm)f;
+                    d.SameRoundRowCheckBox.Toggle();
+                    DocumentPages001Tests.Choose(d.YearComboBox, d.YearComboBox.Items[0]);
+                    d.YesButton.Click();
+                };
+                try { panel.SelectRoundRowButton.Click(); }
+                finally { TCustomForm.ShowModalHook = null; }
+                Assert.Same(income.DataRowManager.Root[0], income.DataRowManager[0]);
+                Assert.Equal("Nettoomsättning", panel.RoundRowLabel.Caption);
+                Assert.Equal("Avrundningsrad (" + AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_ClosingBalanceStr._() + "):", panel.LabeledLine1.Caption);
+            }
+            finally { v.Free(); }
+        }
     }
 }
