@@ -93,7 +93,6 @@ namespace RowUnit
       Detach();
       Disposed_ = true;
     }
-    public void Free() => Destroy();
     public void Dispose() => Destroy();
   }
 

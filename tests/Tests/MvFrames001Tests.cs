@@ -216,9 +216,9 @@ namespace Tests
         /// <summary>By use: the row layout's settings panel (069's, which the view's .dfm joins to its tree). With the bookkeeping
         /// imported (sales 3010 -5000 and 3020 -432), the user adds an income-statement row on 3000-3999 and picks 'tkr' and one
         /// decimal: the income statement takes both and the row's closing balance in the tree reads -5.4. With "use round row"
-        /// ticked (the row still chosen), the round-row button (enabled on idle) opens the rounding-rows dialog, where the user unticks
-        /// "same round row for all years", chooses the closing balance and presses Yes: the row is the closing balance's round row,
-        /// shown in the panel under a heading that names the closing balance.</summary>
+        /// ticked (the row still chosen), the round-row button (enabled on idle) opens the rounding-rows dialog, where the user chooses
+        /// the closing balance and presses Yes: the row is the round row of all years, shown in the panel. Pressed again with "same round
+        /// row for all years" unticked, the row is the closing balance's round row, under a heading that names the closing balance.</summary>
         [Fact]
         public void SettingsPanelScalesTheValuesAndChoosesTheRoundRow()
         {
@@ -245,15 +245,22 @@ namespace Tests
                 panel.UseRoundRowCheckBox.Toggle();
                 CSharpApplicationEventsUnit.TCSharpMultiCaster.GetInstance().IdleDispatcher(null, System.EventArgs.Empty); // 073's idle
                 Assert.True(panel.SelectRoundRowButton.Enabled);
-                TCustomForm.ShowModalHook = f =>
+                System.Action<bool> RoundRow = same =>
                 {
-                    var d = (SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm)f;
-                    d.SameRoundRowCheckBox.Toggle();
-                    DocumentPages001Tests.Choose(d.YearComboBox, d.YearComboBox.Items[0]);
-                    d.YesButton.Click();
+                    TCustomForm.ShowModalHook = f =>
+                    {
+                        var d = (SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm)f;
+                        if (!same) d.SameRoundRowCheckBox.Toggle();
+                        DocumentPages001Tests.Choose(d.YearComboBox, d.YearComboBox.Items[0]);
+                        d.YesButton.Click();
+                    };
+                    try { panel.SelectRoundRowButton.Click(); }
+                    finally { TCustomForm.ShowModalHook = null; }
                 };
-                try { panel.SelectRoundRowButton.Click(); }
-                finally { TCustomForm.ShowModalHook = null; }
+                RoundRow(true);
+                Assert.Equal("Nettoomsättning", panel.RoundRowLabel.Caption);
+                Assert.Equal("Avrundningsrad:", panel.LabeledLine1.Caption);
+                RoundRow(false);
                 Assert.Same(income.DataRowManager.Root[0], income.DataRowManager[0]);
                 Assert.Equal("Nettoomsättning", panel.RoundRowLabel.Caption);
                 Assert.Equal("Avrundningsrad (" + AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_ClosingBalanceStr._() + "):", panel.LabeledLine1.Caption);
