@@ -53,4 +53,10 @@ object FileSelectionForm: TFileSelectionForm
   object OpenSingleFormButton: TButton
     Action = OpenSingleFormAction
   end
+  object OpenAction: TAction
+    OnUpdate = FileSelectedInList
+  end
+  object DeleteAction: TAction
+    OnUpdate = FileSelectedInList
+  end
 end

@@ -107,13 +107,19 @@ namespace Tests
             File.WriteAllText(file, "");
             var server = new Server();
             server.Answer["GetListOfCyveviaDocumentInfo_2"] = a => new object[,] { { new Doc { AbsoluteFilePath = file, ClientGuid = "{C1}" } } };
-            int listed = -1;
+            int listed = -1; var noRow = TModalResult.mrYes;
             Connected(server, () =>
             {
-                TCustomForm.ShowModalHook = f => { var d = (FileSelectionDlgUnit.TFileSelectionForm)f; listed = d.ListView.Items.Count; d.ListView.Selected = d.ListView.Items[0]; d.OpenButton.Click(); };
+                TCustomForm.ShowModalHook = f =>
+                {
+                    var d = (FileSelectionDlgUnit.TFileSelectionForm)f; listed = d.ListView.Items.Count;
+                    d.DeleteFileButton.Click(); d.OpenButton.Click(); noRow = d.ModalResult; // no row chosen: Delete and Open are disabled
+                    d.ListView.Selected = d.ListView.Items[0]; d.OpenButton.Click();
+                };
                 app.ShowBureauFileList();
             });
             Assert.Equal(1, listed);
+            Assert.Equal(TModalResult.mrNone, noRow);
             Assert.Contains("GetListOfCyveviaDocumentInfo_2(.wka,", string.Join(";", server.Calls)); // the year's audit files
             Assert.Equal(new[] { 0x5ab }, msgs.Codes); // the chosen file is read: this empty one cannot be
         }

@@ -249,5 +249,34 @@ namespace Tests
                 () => ExpressionFormUnit.TExpressionForm.ShowDialog(eval, true, false)));
             Assert.Equal("1 = 1", eval.Expr);
         }
+
+        /// <summary>029's journal-entry list (TSelectJournalEntryForm.ShowDlg): the user chooses the entry and presses Select (its
+        /// action, enabled by its Update only with an entry chosen); ShowDlg gives the entry.</summary>
+        [Fact]
+        public void SelectJournalEntryDialog_GivesTheChosenEntry()
+        {
+            var am = Audit001.NewFile().AccountsManager;
+            am.AddOrModifyFinancialYear(am.NewFinancialYear(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31)));
+            var journal = am.NewJournal("A"); am.AddOrModifyJournal(journal);
+            var entry = am.NewJournalEntry(); entry.JournalUniqueId = journal.UniqueId; entry.JournalEntryId = "7"; entry.JournalEntryDate = new DateTime(2024, 3, 15);
+            am.AddOrModifyJournalEntry(entry);
+            var chosen = Answered(f => { var d = (SelectJournalEntryFormUnit.TSelectJournalEntryForm)f; d.ListView.ItemIndex = 0; d.SelectJournalEntryButton.Click(); },
+                () => SelectJournalEntryFormUnit.TSelectJournalEntryForm.ShowDlg(am, -1, "", "", "", false, false, false));
+            Assert.Equal("7", chosen.JournalEntryId);
+        }
+
+        /// <summary>065's expression dialog with its operator and function buttons enabled (UsePsEval, the dialog's default; the
+        /// program's two callers, a group's condition and 051's section settings, turn them off): AND, = and IsEmpty insert their text.</summary>
+        [Fact]
+        public void ExpressionDialog_OperatorButtonsInsertTheirText()
+        {
+            Host001.Start();
+            string text = null;
+            Assert.False(Answered(f => { var d = (ExpressionFormUnit.TExpressionForm)f; d.ANDButton.Click(); d.EqualButton.Click(); d.IsEmptyButton.Click(); text = d.ExpressionEdit.Text; d.CancelButton.Click(); },
+                () => ExpressionFormUnit.TExpressionForm.ShowDialog(new MideRex.TCyveviaReportExprEval("", null), true)));
+            Assert.Contains(" AND ", text);
+            Assert.Contains("= ", text);
+            Assert.Contains("IsEmpty(\"AddrId\")", text);
+        }
     }
 }

@@ -53,7 +53,6 @@ namespace Tests
             ("ShareFileNamesFormUnit.TShareFileNamesForm", "ShareButton", TModalResult.mrOk), // 001 assignment entry: share
             ("GetStaffForSigningFormUnit.TSigningStaffForm", "OkButton", TModalResult.mrOk), // 001 audit report: signing staff
             ("MideTec.TTellanexISAForm", "OkButton", TModalResult.mrOk), // 001 materiality: ISA calculation
-            ("DalriBex.TZalviNorCompanySearchForm", "ChooseButton", TModalResult.mrOk), // 018 TZalviNorManager.QueryCompany
             ("AmountOptionFormUnit.TAmountOptionForm", "OkButton", TModalResult.mrOk), // 017 TAmountForm.Amount1OptionsSpeedButtonClick
             ("AuditSamplingFormUnit.TAuditSamplingForm", "OKButton", TModalResult.mrOk), // 017 TJournalEntryQueryForm.AuditSamplingButtonClick
             ("JournalEntryStatementReportTypeFormUnit.TJournalEntryStatementReportTypeForm", "OKButton", TModalResult.mrOk), // 017 TTaQueryManager.GetJournalEntryStatementTypeInfo
@@ -71,7 +70,6 @@ namespace Tests
             ("AccountingObjectSettingsFormUnit.TAccountingObjectSettingsForm", "CloseButton", TModalResult.mrOk), // 029 TJournalEntryForm.CostCentreButtonClick
             ("ChooseAccountFormUnit.TChooseAccountForm", "OkButton", TModalResult.mrOk), // 029 JournalEntryFormMainFrameUnit.AccountIdStrMvEditChange
             ("ChooseAccountFormUnit.TChooseAccountForm", "CNAButton", TModalResult.mrRetry), // 029 JournalEntryFormMainFrameUnit.AccountIdStrMvEditChange
-            ("SelectJournalEntryFormUnit.TSelectJournalEntryForm", "SelectJournalEntryButton", TModalResult.mrOk), // 029 TSelectJournalEntryForm.ShowDlg (its action)
             ("UiInput.TInputDlg", "OKButton", TModalResult.mrOk), // 030 UiInput.InputBox
             ("RadioButtonSelectionFormUnit.TRadioButtonsSelectionForm", "OKButton", TModalResult.mrOk), // 070 TTigerConnection.AskSaveAsToBureau
             ("UiUsernameDlgFormUnit.TUserNameDlgForm", "OKButton", TModalResult.mrOk), // 001 TAuditApp.5.AskUserName
@@ -135,6 +133,27 @@ namespace Tests
             var type = typeof(AuditAppUnit.TAuditApp).Assembly.GetType(form, true);
             var dialog = (TCustomForm)Activator.CreateInstance(type, new object[] { null });
             Assert.Equal(result, Press(dialog, button));
+        }
+
+        /// <summary>073's Options command with no file open: the user chooses to work with files on this computer, then in the client
+        /// database, whose network/local choice is then enabled (network check-out is hidden: the simple check-out module is off).</summary>
+        [Fact]
+        public void Options_ClientDatabaseEnablesItsNetworkOrLocalChoice()
+        {
+            Host001.Start().DeleteAll(false);
+            var enabled = new List<bool>();
+            TCustomForm.ShowModalHook = f =>
+            {
+                var d = (OptionFormUnit.TOptionsForm)f;
+                d.NormalFileHandlingRadioButton.Checked = true; // files on this computer
+                enabled.Add(d.ClientNetRadioButton.Enabled);
+                d.UseClientDBRadioButton.Checked = true;
+                enabled.AddRange(new[] { d.ClientNetRadioButton.Enabled, d.ClientLocalRadioButton.Enabled, d.NormalFileHandlingRadioButton.Checked });
+                d.CancelButton.Click();
+            };
+            try { OptionFormUnit.TOptionsForm.Execute(); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(new[] { false, true, true, false }, enabled);
         }
 
         /// <summary>The dialogs whose Cancel (or Close) button cancels (issue 60), each its class's full name and, where not

@@ -103,11 +103,13 @@ static class Host001
         TServiceProvider.GetInstance().RegisterServices(new WeltaTix.Modules.Imports.Sie.SieImportControl());
         MvModelUnit.TModelManager.ReadMdFilter = new WeltaTix.Classes.ReadMvClassFilter(); // as 073's init(), with its own (internal) template functions
         AuditWpTemplateFunctionsUnit.TWpTemplateFunctions.Init((AuditWpTemplateFunctionsUnit.IWpTemplateFunctions)Activator.CreateInstance(typeof(WeltaTix.Classes.ReportsSve).Assembly.GetType("WeltaTix.TemplateFunctions"), true));
+        DelphiMruListUnit.TMruListHandler.Init(new Cyvevia.Storage.Mru.DelphiMruList()); // as 073's init(): the recent files (the options' count)
         var app = new Host { Cnv = new AuditConversionSveUnit.TAuditConversionSve(), AppConnectionServerConnector = new Cyvevia.Utils.ApplicationConnection.AppConnectionServerConnector() }; // as 073's init()
         NavigationViewInterface.TNavigationViewServices.NavigationView = Form; // as 073's main window gives its navigation view model
         Global.AuditApp = app;
         TAuditApp.InitCustomerInfo(); // as 073's init(): the licence (refused: the print-only version), then the application's start
         app.Init();
+        Cyvevia.Storage.Mru.MruList.Init();
         return app;
     }
 }

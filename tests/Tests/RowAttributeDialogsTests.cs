@@ -24,7 +24,8 @@ namespace Tests
     }
 
     /// <summary>A template's menu action of the process and the work-page attributes (GetTemplateMenuAction, executed as the
-    /// template editor's menu runs it) opens its list editor on the template's languages; the user accepts it.</summary>
+    /// template editor's menu runs it; its Update enables it once the template has the attribute's list) opens its list editor
+    /// on the template's languages; the user accepts it.</summary>
     [Theory]
     [InlineData("{B003E1C4-D67C-489E-B0C0-477FAEF26FBB}", "EditProcessFormUnit.TEditProcessesForm")]
     [InlineData("{2E18B8B9-020A-41D6-9B21-E5068E55B934}", "EditWorkPagesFormUnit.TEditWorkPagesForm")]
@@ -33,7 +34,9 @@ namespace Tests
       AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
       var rm = new TemplateAccountRows.TTemplateDataRowManager { DefaultSettingsXml = "<default-visual-settings/>" };
       rm.AddLanguage("SVE");
-      var action = TRowAttributeFactory.GetAttribute(attribute, TRowAttributeKind.rakRow).GetTemplateMenuAction(rm, 0);
+      var attr = TRowAttributeFactory.GetAttribute(attribute, TRowAttributeKind.rakRow);
+      rm.RowAttributesMetaData.AddMetaData(attr.NewMetaData());
+      var action = attr.GetTemplateMenuAction(rm, 0);
       WithDialog<TCustomForm>(() => action.Execute(), f =>
       {
         Assert.Equal(dialog, f.GetType().FullName);

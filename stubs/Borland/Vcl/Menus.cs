@@ -110,7 +110,8 @@ namespace Borland.Vcl
     public TShortCutList SecondaryShortCuts = new TShortCutList();
     public bool stored_SecondaryShortCuts() { return SecondaryShortCuts.Count > 0; }
     public THintEvent OnHint { get; set; }
-    public override bool Execute() { if (!Enabled) return false; if (AutoCheck) Checked = !Checked; return base.Execute(); }
+    /// <summary>As VCL's: the action's Update first (its OnUpdate), then OnExecute only when that leaves it enabled.</summary>
+    public override bool Execute() { Update(); if (!Enabled) return false; if (AutoCheck) Checked = !Checked; return base.Execute(); }
   }
 
   public class TAction : TCustomAction { public TAction(Component AOwner) : base(AOwner) { } }
