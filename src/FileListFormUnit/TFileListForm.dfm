@@ -1,4 +1,22 @@
 object FileListForm: TFileListForm
+  object PathLabeledLine: TLabeledLine
+    Caption = 'Bibliotek'
+  end
+  object ListView: TListView
+    Columns = <
+      item
+        Caption = 'Företagsnamn/Beskrivning'
+      end
+      item
+        Caption = 'Filnamn'
+      end
+      item
+        Caption = 'Sökväg'
+      end
+      item
+        Caption = 'Datum'
+      end>
+  end
   object FindSpeedButton: TSpeedButton
     Action = FindAction
   end

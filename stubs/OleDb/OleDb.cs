@@ -189,7 +189,7 @@ namespace System.Data.OleDb
                 var cmd = Build() ?? Connection.Inner.CreateCommand();
                 if (string.IsNullOrEmpty(cmd.CommandText)) cmd.CommandText = "SELECT 0 WHERE 0";
                 return new OleDbDataReader(cmd.ExecuteReader(behavior & ~CommandBehavior.CloseConnection),
-                    (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null) { QualifyRepeats = cmd.CommandText.Contains(".*") };
+                    (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null) { QualifyRepeats = cmd.CommandText.Contains(".*") || Regex.IsMatch(cmd.CommandText, @"^\s*SELECT\s+\*.*\bJOIN\b", RegexOptions.IgnoreCase | RegexOptions.Singleline) };
             });
         }
     }
@@ -211,7 +211,7 @@ namespace System.Data.OleDb
         public override bool Read() { return JetSql.Wrap(() => inner.Read()); }
         public override bool NextResult() { return inner.NextResult(); }
         public override void Close() { inner.Close(); if (closeWith != null) closeWith.Close(); }
-        // A join that selects Table.* gives a column that several tables hold as "Table.Column" (SQLite gives the bare name each time).
+        // A join that selects Table.* or * gives a column that several tables hold as "Table.Column" (SQLite gives the bare name each time).
         internal bool QualifyRepeats;
         string[] names;
         string[] Names()

@@ -82,8 +82,9 @@ namespace Tests
             Assert.Equal(Path.Combine(dir, "Kund-Anna.wka"), res.FileList[0]);
         }
 
-        /// <summary>073's CatalogueCommand: the file list shows the save folder's audit files; the user clicks one and presses Open,
-        /// and the program reads that file (TAuditApp.ReadAll with the list's folder and name).</summary>
+        /// <summary>073's CatalogueCommand: the file list shows the save folder's audit files; Print does nothing with no file chosen,
+        /// with one chosen it previews the list (each file's description, name and date under the headings), which the user prints;
+        /// the user presses Open, and the program reads the chosen file (TAuditApp.ReadAll with the list's folder and name).</summary>
         [Fact]
         public void FileListShowsTheSaveFoldersAuditFiles_WithoutCheckOutInThisBuild_AndOpensTheOneChosen()
         {
@@ -97,17 +98,24 @@ namespace Tests
             }
             File.WriteAllText(Path.Combine(dir, "Kund.txt"), "");
             OptionsUnit.TOptions.GetInstance().SetSavePath(dir);
-            bool checkOutShown = true; int listed = -1;
+            bool checkOutShown = true; int listed = -1, previewed = 0;
+            DelphiUnityUnit.TDelphiUnity.GetInstance().RegisterType(typeof(IImageBuilderUnit.IImageBuilder), typeof(PrintJobs001Tests.PlainImages)); // 073's is WPF
             TCustomForm.ShowModalHook = f =>
             {
+                if (f is ReportPreviewFormUnit.TPreviewForm p) { previewed++; p.AllPagesItemClick(null); return; } // the preview's "print all"
                 var d = (FileListFormUnit.TFileListForm)f;
                 listed = d.ListView.Items.Count; checkOutShown = d.HandleCheckOutBitBtn.Visible;
+                d.PrintButton.Click(); // no file chosen: nothing
                 for (int i = 0; i < listed; i++) if (d.ListView.Items[i].SubItems[0] == "Annan.wka") d.ListView.Items[i].Selected = true;
+                d.PrintButton.Click();
                 d.OpenFileButton.Click();
             };
-            string path, chosen;
-            try { Assert.True(FileListFormUnit.TFileListForm.ExecuteDlg(out path, out chosen)); }
+            string path = null, chosen = null, printed;
+            try { printed = Audit001.Printed(() => Assert.True(FileListFormUnit.TFileListForm.ExecuteDlg(out path, out chosen))); }
             finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(1, previewed);
+            foreach (var text in new[] { "Bibliotek", "Företagsnamn/Beskrivning", "Filnamn", "Datum", "Annan AB", "Annan.wka", "Kund AB", "Kund.wka", Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.SysUtils.Date()) })
+                Assert.Contains(text, printed);
             Assert.Equal(2, listed);
             Assert.Equal("Annan.wka", chosen);
             Assert.False(checkOutShown); // simple check-out is a module this build never turns on (TDebugModules)

@@ -218,7 +218,8 @@ namespace Tests
         /// decimal: the income statement takes both and the row's closing balance in the tree reads -5.4. With "use round row"
         /// ticked (the row still chosen), the round-row button (enabled on idle) opens the rounding-rows dialog, where the user chooses
         /// the closing balance and presses Yes: the row is the round row of all years, shown in the panel. Pressed again with "same round
-        /// row for all years" unticked, the row is the closing balance's round row, under a heading that names the closing balance.</summary>
+        /// row for all years" unticked, the row is the closing balance's round row, under a heading that names the closing balance. Opened
+        /// again, the dialog names the row and the round row of the year chosen in its list; No leaves the round rows as they were.</summary>
         [Fact]
         public void SettingsPanelScalesTheValuesAndChoosesTheRoundRow()
         {
@@ -264,6 +265,25 @@ namespace Tests
                 Assert.Same(income.DataRowManager.Root[0], income.DataRowManager[0]);
                 Assert.Equal("Nettoomsättning", panel.RoundRowLabel.Caption);
                 Assert.Equal("Avrundningsrad (" + AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_ClosingBalanceStr._() + "):", panel.LabeledLine1.Caption);
+                var named = new System.Collections.Generic.List<string>(); bool closedByNo = false;
+                TCustomForm.ShowModalHook = f => // opened again: it names the row and the chosen year's round row; the user chooses the
+                {                                // opening balance, ticks "same round row" and presses No
+                    var d = (SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm)f;
+                    named.Add(d.RowDescriptionLabel.Caption);
+                    named.Add(d.CurrentRowLabel.Caption);
+                    DocumentPages001Tests.Choose(d.YearComboBox, d.YearComboBox.Items[1]);
+                    named.Add(d.CurrentRowLabel.Caption);
+                    d.SameRoundRowCheckBox.Toggle();
+                    d.NoButton.Click();
+                    closedByNo = d.ModalResult == TModalResult.mrNo;
+                };
+                try { panel.SelectRoundRowButton.Click(); }
+                finally { TCustomForm.ShowModalHook = null; }
+                Assert.Equal(new[] { "Vill du göra raden \"Nettoomsättning\" till avrundningsrad?",
+                    "Avrundningsrad för " + AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_ClosingBalanceStr._() + ": Nettoomsättning",
+                    "Avrundningsrad för " + AccountRowManagerStrings.Units.AccountRowManagerStrings.AccountRowManagerStrings_OpeningBalanceStr._() + ": Nettoomsättning" }, named);
+                Assert.True(closedByNo);
+                Assert.False(income.DataRowManager.SameRoundRow); // No: not made the round row of all years
             }
             finally { v.Free(); }
         }

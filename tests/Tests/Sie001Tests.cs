@@ -256,6 +256,30 @@ namespace Tests
             Assert.Equal("Test AB", TCompData.GetFirmName(Audit001.App.ActiveStorageUnit));
         }
 
+        /// <summary>A SIE 4 file with cost centres: the export writes the imported #DIM, #OBJEKT and each #TRANS row's object list
+        /// (020's objects query reads its join by SELECT *, whose repeated columns Jet names Table.Column).</summary>
+        [Fact]
+        public void ExportOfABookWithCostCentresWritesEachVoucherRowsObjects()
+        {
+            Audit001.NewFile();
+            string objects = "#DIM 1 \"Kostnadsställe\"\r\n#OBJEKT 1 \"10\" \"Butik\"\r\n#OBJEKT 1 \"20\" \"Lager\"\r\n#OBJEKT 1 \"30\" \"Kontor\"\r\n";
+            string file = SieFile("556677-8899", "Test AB", null, objects + "#VER A 1 20230115 \"Sale\"\r\n{\r\n#TRANS 1930 {1 \"10\"} 5000.00\r\n" +
+                "#TRANS 3010 {1 \"20\"} -3000.00\r\n#TRANS 3010 {1 \"30\"} -2000.00\r\n}\r\n");
+            File.WriteAllText(file, File.ReadAllText(file, Encoding.GetEncoding(437)).Replace("#SIETYP 3", "#SIETYP 4"), Encoding.GetEncoding(437));
+            Imported(file);
+            string export = Audit001.Temp("export.se");
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = export; return true; };
+            try { Assert.True(TSieExport.Export(Audit001.App.ActiveStorageUnit)); }
+            finally { TCommonDialog.ExecuteHook = null; }
+            string[] Lines(string text, string tag) => text.Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l.Trim(), @"\s+", " ").Replace("\"", ""))
+                .Where(l => l.StartsWith(tag)).ToArray();
+            string written = File.ReadAllText(export, Encoding.GetEncoding(437));
+            Assert.Equal(new[] { "#DIM 1 Kostnadsställe" }, Lines(written, "#DIM")); // quotes only where a name needs them
+            Assert.Equal(new[] { "#OBJEKT 1 10 Butik", "#OBJEKT 1 20 Lager", "#OBJEKT 1 30 Kontor" }, Lines(written, "#OBJEKT"));
+            Assert.Equal(new[] { "{1 10} 5000", "{1 20} -3000", "{1 30} -2000" },
+                Lines(written, "#TRANS").Select(l => System.Text.RegularExpressions.Regex.Match(l, @"\{.*\} \S+").Value));
+        }
+
         /// <summary>073's import-control window for a SIE file whose voucher is off balance, its view model as SieImportControlDlg.ShowDlg
         /// makes it (the window is WPF): its texts come from the shell's resources, and its Print (the preview's "print all") prints the error.</summary>
         [Fact]
