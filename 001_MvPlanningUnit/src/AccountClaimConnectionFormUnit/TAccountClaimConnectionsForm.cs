@@ -96,12 +96,17 @@ namespace AccountClaimConnectionFormUnit
 		
 		internal void  SetWholeList(System.Boolean Checked)
 		{
-			// Walks every connection, even those FormShow hid. Listbox rows are indexed by
-			// connection number here.
+			// Walks only the connections FormShow showed. Listbox rows are counted by Passed,
+			// as in FormShow.
+			System.Int32 Passed = 0;
 			for (int i = 0; i <= FConnections.AccountClaimConnectionCount - 1; i++)
 			{
-				AccountClaimCheckListBox.set_Checked(i, Checked);
-				FConnections[i].Checked = Checked;
+				if (CountryAppSpecificBaseUnit.TBaseCountryAppUtils.CheckACtoPostInRange(CountryAppSpecificBaseUnit.TBaseCountryAppUtils.ff.bml, FPost, FConnections[i].Id))
+				{
+					AccountClaimCheckListBox.set_Checked(Passed, Checked);
+					FConnections[i].Checked = Checked;
+					Passed++;
+				}
 			}
 		}
 		
