@@ -398,6 +398,17 @@ namespace AccountsBalancesDocumentViewUnit
 		public void BitBtn2Click(object Sender)
 		{
 			NoTextImportFormUnit.TNoTextImportForm.ShowDlg(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit);
+			// ViewOpen creates the viewers and splitter again, so the current ones are freed first.
+			if (FAccountGroupViewer != null)
+				FAccountGroupViewer.Free();
+			if (FLedgerEntryViewer != null)
+				FLedgerEntryViewer.Free();
+			if (FSplitter != null)
+				FSplitter.Free();
+			if (FJournalEntriesViewer != null)
+				FJournalEntriesViewer.Free();
+			if (FUnknownLedgerEntriesViewer != null)
+				FUnknownLedgerEntriesViewer.Free();
 			ViewOpen();
 		}
 
