@@ -175,8 +175,7 @@ namespace AppConnectionUnit
                     TAppConnectionUtils.Logg(TAppConnectionUtils.__nf3d73148962296264c3ab2dc.__nb235c1e93c71e7796b98d39c, "START Load present file \"%s\"", new object[] { CommandInstance.FilePath });
                     storageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit;
                     // The open file is replaced only when no unit is active or OkToDeleteAll
-                    // agrees. If it refuses, storageUnit stays the current unit and the result
-                    // still comes from its IsBureauFile flag.
+                    // agrees. If it refuses, storageUnit is cleared and the result stays false.
                     if ((storageUnit == null) || AuditAppUnit.Units.AuditAppUnit.AuditApp.OkToDeleteAll())
                     {
                         // DeleteAll(false) must run before ReplaceClientWithFileName so that the
@@ -238,6 +237,8 @@ namespace AppConnectionUnit
                                 CompDataUnit.TCompData.SetFinancialYear(storageUnit, startDate, endDate, 1);
                         }
                     }
+                    else
+                        storageUnit = null;
                     TAppConnectionUtils.Logg(TAppConnectionUtils.__nf3d73148962296264c3ab2dc.__nb235c1e93c71e7796b98d39c, "END Load present file");
                 }
                 else
