@@ -96,9 +96,9 @@ namespace AttachExternalFileFormUnit
 					{
 						Description = AttachExternalFileForm.DescriptionEdit.Text;
 						AsLink = AttachExternalFileForm.AsLinkCheckBox.@Checked;
-						// YearIndep is set to the inverse of the checkbox state, so a ticked box
-						// yields false.
-						YearIndep = !AttachExternalFileForm.YearIndependent_CheckBox.@Checked;
+						// YearIndep follows the checkbox state, so a ticked box
+						// yields true.
+						YearIndep = AttachExternalFileForm.YearIndependent_CheckBox.@Checked;
 						result = true;
 					}
 				}
