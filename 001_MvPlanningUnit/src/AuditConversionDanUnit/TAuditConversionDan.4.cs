@@ -235,7 +235,7 @@ namespace AuditConversionDanUnit
 
       // Copies the "descript" text of the "Selection" planning into "evaluation".
       selectionPlanning = TMvPlanningModel.GetPlanningModel(MvPlanningUnit.TMvPlanningModel.MetaTMvPlanningModel.Instance, auditStorage, @"/root/years[1]/", "Selection");
-      if (selectionPlanning != null)
+      if (selectionPlanning != null && summaryPlanning != null)
       {
           selectionRisk = (TStrMd)selectionPlanning.GetModelWithAddress("descript");
           summaryRisk = (TStrMd)summaryPlanning.GetModelWithAddress("evaluation");
@@ -245,7 +245,7 @@ namespace AuditConversionDanUnit
 
       // Copies the "annotations" text of the "budget" planning into "budget".
       selectionPlanning = TMvPlanningModel.GetPlanningModel(MvPlanningUnit.TMvPlanningModel.MetaTMvPlanningModel.Instance, auditStorage, @"/root/years[1]/", "budget");
-      if (selectionPlanning != null)
+      if (selectionPlanning != null && summaryPlanning != null)
       {
           selectionRisk = (TStrMd)selectionPlanning.GetModelWithAddress("annotations");
           summaryRisk = (TStrMd)summaryPlanning.GetModelWithAddress("budget");
