@@ -236,12 +236,14 @@ internal void From2012_1_TO_2013_1(TBuildVersion FileVersion) {
   // This only runs while "own-text" is absent, so running the conversion again does not copy the
   // event text a second time.
   if ((LocalOwnTextModel != null) && (LocalOwnTextModel.GetModelWithAddress("own-text") == null)) {
-    string std;
-    // The text is read before the source field is removed. This code assumes
-    // "significant-event-text" exists whenever "own-text" does not.
-    std = LocalOwnTextModel.GetModelWithAddress("significant-event-text").ValueAsString();
+    string std = "";
+    // The text is read before the source field is removed. Without "significant-event-text"
+    // "own-text" starts empty.
+    if (LocalOwnTextModel.GetModelWithAddress("significant-event-text") != null) {
+      std = LocalOwnTextModel.GetModelWithAddress("significant-event-text").ValueAsString();
+      LocalOwnTextModel.RemoveModel(LocalOwnTextModel.GetModelWithAddress("significant-event-text"));
+    }
     LocalOwnTextModel.AddModel(new TStrMd("own-text", std), true);
-    LocalOwnTextModel.RemoveModel(LocalOwnTextModel.GetModelWithAddress("significant-event-text"));
     LocalOwnTextModel.AddModel(new TBoolMd("editnotes", false, true), true);
   }
   ErrorCodeSummaryItem = ((TAuditStorageUnit) (AppStorageUnit)).AuditManager.FindTreeItemMd(TMvErrorNotationSummaryModel.Meta.Instance, TMvErrorNotationSummaryModel.Meta.Instance.HardCodedFormId());
@@ -293,12 +295,13 @@ internal void Cnv2013_1_TO_2013_2() {
     TBaseCountrySpecific.SetAmountOfDocumentation(TBaseCountrySpecific.Meta.Instance, Item, TAmountOfDocumentationSet.amMinimal | TAmountOfDocumentationSet.amLimited | TAmountOfDocumentationSet.amFull | TAmountOfDocumentationSet.amFull_Min |  TAmountOfDocumentationSet.amFull_Lim | TAmountOfDocumentationSet.amFull_Full | TAmountOfDocumentationSet.amFull_Add | TAmountOfDocumentationSet.amFull_Acc);
   }
   TItemMd FundametaldataItemMd;
-  // This lookup has no null check, so InsertModel below expects {1E3A239F...} to be present in the
+  // InsertModel below runs only when {1E3A239F...} is present in the
   // file.
   FundametaldataItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1E3A239F-BB46-4BF3-9F39-CDE6A641B654}", LocAppStorage);
   this.CnvTreeItemAndFormModel(GenericCheckListDocumentUnit.TGenericCheckListModel.Meta.Instance, "reviewing-audit-summery", "TGenericCheckListDoc", GenericCheckListDocumentUnit.TGenericCheckListModel.Meta.Instance);
   // Inserts the extended-review checklist as child 6 of that item and marks it as small
   // documentation. The index sets its position among the siblings.
+  if (FundametaldataItemMd != null)
   FundametaldataItemMd.InsertModel(6, TBaseCountrySpecific.SetSmallDocumentation(TBaseCountrySpecific.Meta.Instance, new TMvFormItemMd(TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.Meta.Instance), "reviewing-extendedreview-summery", "Kvalitetssikring af udført udvidet gennemgang (Erklæringsbekendtgørelsen)", 0, "{FE1D0256-C9BC-4D03-B4AB-6D5CAA678919}", false, false, MvNavigationTreeUnit.TItemType.itUnDefined, true, TVisible.visAlways), true), true);
   TStrMd Model;
   Model = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepTemplateLawMd(LocAppStorage);
