@@ -58,7 +58,7 @@ namespace AuditConversionDanUnit
 			InsertDocTypes(this, "{EBD8CE22-E8D0-43CB-B6EB-B378F28EDF78}", new string[] {"add-to-modified-description"});
 			InsertDocTypes(this, "{64A78D24-0532-4A49-B482-06493364EC94}", new string[] {"add-to-modified-description"});
 			InsertDocTypes(this, "{4B69C0E4-8799-4A16-9C77-BC56FDD51DE0}", new string[] {"add-to-modified-accounting-and-valuation-principles", "add-to-modified-special-legal-requirements", "add-to-modified-accounting-issues", "add-to-modified-related-parties", "add-to-modified-accounting-estimates", "add-to-modified-unusual-transactions", "add-to-modified-tax-issues", "add-to-modified-charge-issues", "add-to-modified-audit-related-challenges", "add-to-modified-conclusion"});
-			InsertDocTypes(this, "{87rA46439-2DE1-4F76-A7DD-438A9B53A601}", new string[] {"add-to-modified-conclusion"});
+			InsertDocTypes(this, "{87A46439-2DE1-4F76-A7DD-438A9B53A601}", new string[] {"add-to-modified-conclusion"});
 			InsertDocTypes(this, "{A2A51557-A2F4-4EE3-A8BE-C07131576598}", new string[] {"add-to-modified-description"});
 			InsertDocTypes(this, "{934C029C-EF26-4523-877C-C7BA5C6F0678}", new string[] {"add-to-modified-other", "add-to-modified-conclusion"});
 			InsertDocTypes(this, "{29AB966B-F27A-4FE0-8FDD-62912AE772A1}", new string[] {"add-to-modified-conclusion"});
