@@ -35,10 +35,11 @@ namespace AuditConversionDanUnit
 			int row;
 			_ast = ((TAuditStorageUnit)AppStorageUnit);
 			ModifyGeneralControlAuditManaging(this, "{B7D49726-9E32-4E57-8D99-6C31BE291DD8}", new string[] {"add-to-modified-special-interest", "add-to-modified-general-condition"});
-			// The item is used without a null check, so this step requires the navigation item
-			// with this GUID to exist in every file it converts.
+			// The caption is set only when the navigation item with this GUID exists, so a file
+			// without it is left as it is.
 			item = TItemMd.FindItemMdFromGuid("{361BE9C5-67E1-426A-BF68-34CD3F6B022E}", ((TBaseAppStorageUnit)_ast));
-			item.Caption = "Generelle handlinger";
+			if (item != null)
+				item.Caption = "Generelle handlinger";
 			formItem = _ast.AuditManager.FindTreeItemMd(TMvFollowUpCheckListModel.lk.bsm, TMvFollowUpCheckListModel.lk.bsm.HardCodedFormId());
 			if (formItem != null)
 			{
