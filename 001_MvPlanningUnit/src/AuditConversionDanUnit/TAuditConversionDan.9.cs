@@ -89,29 +89,31 @@ namespace AuditConversionDanUnit
 				RemoveForm("{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}", "{361BE9C5-67E1-426A-BF68-34CD3F6B022E}");
 				RemoveForm("{361BE9C5-67E1-426A-BF68-34CD3F6B022E}", "{9C791C62-77C3-458D-B0D4-23097D70C8AC}");
 			}
-			// This part runs even when AccountTop was not found, and it then dereferences
-			// AccountTop and GeneralActionsTopMd, which stays at its default unless the second
-			// block ran.
-			var GenInfTopResForm = CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.ClassRef, new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName(MvOtherInformationTopUnit.TMvOtherInformationTopModel.ClassRef), "top", "Andre Revisoropgaver/ Erklæringer", 0, "{C98AC448-5B6B-4EB2-9E6B-EE80B175DB99}", true, false, MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.vsAll), MvNavigationTreeUnit.TAmountOfDocumentationSet.amMinimal | MvNavigationTreeUnit.TAmountOfDocumentationSet.amLimited | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Add | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc);
-			AccountTop.InsertModel(6, GenInfTopResForm, true);
-			// Only the six ids listed here are copied into the other-engagements form, and the
-			// same six are then removed from the general-actions form.
-			for (I = 0; I <= GeneralActionsTopMd.ModelCount() - 1; I++)
+			// This part runs only when AccountTop was found and GeneralActionsTopMd was created
+			// by the second block.
+			if (AccountTop != null && GeneralActionsTopMd != null)
 			{
-				A = (MvModelUnit.TMd)(GeneralActionsTopMd.GetModel(I));
-				// CompareTo is used as an exact, case-sensitive match on the id string.
-				if ((A.Id.CompareTo("{DB7DD3CB-CDE9-48ED-BDBD-C81F3B163E62}") == 0) || (A.Id.CompareTo("{DBA34E81-7A03-48D9-A7ED-A6DABC2E16F8}") == 0) || (A.Id.CompareTo("{E831954C-F6D7-4EA1-B1B8-AB11DD8E5569}") == 0) || (A.Id.CompareTo("{764FCC4E-4C50-4783-A2EB-A9A63D9072A4}") == 0) || (A.Id.CompareTo("{156E615D-8DF3-4C68-A6F0-437A6A2D7490}") == 0) || (A.Id.CompareTo("{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}") == 0))
+				var GenInfTopResForm = CountrySpecificBaseUnit.TBaseCountrySpecific.SetAmountOfDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.ClassRef, new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName(MvOtherInformationTopUnit.TMvOtherInformationTopModel.ClassRef), "top", "Andre Revisoropgaver/ Erklæringer", 0, "{C98AC448-5B6B-4EB2-9E6B-EE80B175DB99}", true, false, MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.vsAll), MvNavigationTreeUnit.TAmountOfDocumentationSet.amMinimal | MvNavigationTreeUnit.TAmountOfDocumentationSet.amLimited | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Min | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Lim | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Full | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Add | MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc);
+				AccountTop.InsertModel(6, GenInfTopResForm, true);
+				// Only the six ids listed here are copied into the other-engagements form, and the
+				// same six are then removed from the general-actions form.
+				for (I = 0; I <= GeneralActionsTopMd.ModelCount() - 1; I++)
 				{
-					NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, A, "");
-					GenInfTopResForm.AddModel((MvModelUnit.TMd)NewModel, true);
+					A = (MvModelUnit.TMd)(GeneralActionsTopMd.GetModel(I));
+					// CompareTo is used as an exact, case-sensitive match on the id string.
+					if ((A.Id.CompareTo("{DB7DD3CB-CDE9-48ED-BDBD-C81F3B163E62}") == 0) || (A.Id.CompareTo("{DBA34E81-7A03-48D9-A7ED-A6DABC2E16F8}") == 0) || (A.Id.CompareTo("{E831954C-F6D7-4EA1-B1B8-AB11DD8E5569}") == 0) || (A.Id.CompareTo("{764FCC4E-4C50-4783-A2EB-A9A63D9072A4}") == 0) || (A.Id.CompareTo("{156E615D-8DF3-4C68-A6F0-437A6A2D7490}") == 0) || (A.Id.CompareTo("{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}") == 0))
+					{
+						NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, A, "");
+						GenInfTopResForm.AddModel((MvModelUnit.TMd)NewModel, true);
+					}
 				}
+				RemoveForm("{DB7DD3CB-CDE9-48ED-BDBD-C81F3B163E62}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
+				RemoveForm("{DBA34E81-7A03-48D9-A7ED-A6DABC2E16F8}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
+				RemoveForm("{E831954C-F6D7-4EA1-B1B8-AB11DD8E5569}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
+				RemoveForm("{764FCC4E-4C50-4783-A2EB-A9A63D9072A4}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
+				RemoveForm("{156E615D-8DF3-4C68-A6F0-437A6A2D7490}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
+				RemoveForm("{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
 			}
-			RemoveForm("{DB7DD3CB-CDE9-48ED-BDBD-C81F3B163E62}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
-			RemoveForm("{DBA34E81-7A03-48D9-A7ED-A6DABC2E16F8}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
-			RemoveForm("{E831954C-F6D7-4EA1-B1B8-AB11DD8E5569}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
-			RemoveForm("{764FCC4E-4C50-4783-A2EB-A9A63D9072A4}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
-			RemoveForm("{156E615D-8DF3-4C68-A6F0-437A6A2D7490}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
-			RemoveForm("{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
 			// Only the first year's formation node is converted; later years are left unchanged.
 			MvModelUnit.TMd orgTop = AuditStorage.ModelManager.GetModelWithAddress("/root/years[1]/founding-of-corporation");
 			if (orgTop != null)
