@@ -393,6 +393,8 @@ namespace AuditConversionDanUnit
             // Every checklist uses the same generic checklist model class. Only the form id,
             // caption and GUID tell them apart, so these three values must stay unique among
             // themselves.
+            if (CheckListTreeModel != null)
+            {
             CheckListTreeModel.AddModel(
                 CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(
                     CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
@@ -443,6 +445,7 @@ namespace AuditConversionDanUnit
                 ),
                 true
             );
+            }
 
             // The report option is refreshed last, after the tree has reached its final shape.
             UpdateOwnReportOption();
