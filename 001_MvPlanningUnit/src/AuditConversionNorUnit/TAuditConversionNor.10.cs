@@ -53,8 +53,8 @@ namespace AuditConversionNorUnit
 		
 		/// <summary>
 		/// Converts a 2012.4 file to 2012.5. It adds "documentation-options" if the guide lacks it,
-		/// and retypes "wcgw-use-action-list" from text to bool in each routine. Only the exact
-		/// lowercase text "true" becomes true. "True", "TRUE" and " true" all become false.
+		/// and retypes "wcgw-use-action-list" from text to bool in each routine. Only the text
+		/// "true", in any case, becomes true. " true" becomes false.
 		/// </summary>
 		internal  void Cnv2012_4_TO_2012_5()
 		{
@@ -101,9 +101,9 @@ namespace AuditConversionNorUnit
 					// the step runs once, on a file not yet converted. A second run would meet the
 					// TBoolMd added below.
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					// String.Compare here is case-sensitive and culture-aware. A value of "true"
-					// gives 0 and sets the flag. An empty or any other value gives false.
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					// String.Compare here ignores case and uses ordinal rules. A value of "true"
+					// in any case gives 0 and sets the flag. An empty or any other value gives false.
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;
@@ -122,7 +122,7 @@ namespace AuditConversionNorUnit
 				if (LAddressType != IxreVo.TAddressType.atUnusedInUse)
 				{
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;
@@ -139,7 +139,7 @@ namespace AuditConversionNorUnit
 				if (LAddressType != IxreVo.TAddressType.atUnusedInUse)
 				{
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;
@@ -156,7 +156,7 @@ namespace AuditConversionNorUnit
 				if (LAddressType != IxreVo.TAddressType.atUnusedInUse)
 				{
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;
@@ -173,7 +173,7 @@ namespace AuditConversionNorUnit
 				if (LAddressType != IxreVo.TAddressType.atUnusedInUse)
 				{
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;
@@ -190,7 +190,7 @@ namespace AuditConversionNorUnit
 				if (LAddressType != IxreVo.TAddressType.atUnusedInUse)
 				{
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;
@@ -207,7 +207,7 @@ namespace AuditConversionNorUnit
 				if (LAddressType != IxreVo.TAddressType.atUnusedInUse)
 				{
 					LValueBeforLowercase = ((MvModelUnit.TStrMd)(LAddress)).Value;
-					if (System.String.Compare(LValueBeforLowercase, "true") == 0)
+					if (System.String.Compare(LValueBeforLowercase, "true", System.StringComparison.OrdinalIgnoreCase) == 0)
 						LNewBoolValue = true;
 					else
 						LNewBoolValue = false;

@@ -111,9 +111,9 @@ namespace AuditConversionNorUnit {
           // Only converts when the found model has a known address type.
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            // Only the exact ordinal string "true" becomes true. "True", "TRUE", an empty value or
-            // any other text becomes false.
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            // Only the string "true", in any case, becomes true. An empty value or any other text
+            // becomes false.
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             // The old string model is removed before the bool with the same address is added, so
             // the routine description never holds two "wcgw-use-action-list" entries.
             routineDescriptionModel.RemoveModel(model);
@@ -126,7 +126,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
@@ -137,7 +137,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
@@ -148,7 +148,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
@@ -159,7 +159,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
@@ -170,7 +170,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
@@ -181,7 +181,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
@@ -192,7 +192,7 @@ namespace AuditConversionNorUnit {
           TAddressType addressType = model.GetAddressType();
           if (addressType != TAddressType.atUnknown) {
             string p1 = ((TStrMd)model).Value;
-            bool required = (System.String.CompareOrdinal(p1, "true") == 0 ? true : false);
+            bool required = (System.String.Compare(p1, "true", System.StringComparison.OrdinalIgnoreCase) == 0 ? true : false);
             routineDescriptionModel.RemoveModel(model);
             routineDescriptionModel.AddModel(new TBoolMd("wcgw-use-action-list", required, true), true);
           }
