@@ -662,10 +662,11 @@ namespace AuditConversionNorUnit {
             if (mvFormItemMd != null) {
                 companyDescriptionModel = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetCompanyDescriptionModel(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, mvFormItemMd);
                 if (companyDescriptionModel != null) {
-                    // B_Old is reset to false before the principles pairs. Unlike the sections
-                    // above, an old memo flag may be missing here, and the new flag must still be
-                    // created.
+                    // B_Old and B_Changed are reset to false before the principles pairs. Unlike
+                    // the sections above, an old memo flag may be missing here, and the new flag
+                    // must still be created.
                     B_Old = false;
+                    B_Changed = false;
                     // On this form the old pair of flags is renamed to a numbered description
                     // pair. For example, "add-to-pm-punctual" becomes "add-to-pm-description1".
                     // Each old flag is read and removed independently of its partner.
