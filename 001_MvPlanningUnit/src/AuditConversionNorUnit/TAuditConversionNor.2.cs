@@ -41,7 +41,7 @@ namespace AuditConversionNorUnit
             CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "bookkeeping-act", "TMvBookkeepingCACheckListDoc", TGenericCheckListModel.kk.brm);
             CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "money-laundering", "TMvMoneyCACheckListDoc", TGenericCheckListModel.kk.brm);
             CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "evaluation-of-irregularity-and-errors", "TMvEvaluationCACheckListDoc", TGenericCheckListModel.kk.brm);
-            CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "communication", "TMvEvaluationCACheckListDoc", TGenericCheckListModel.kk.brm);
+            CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "communication", "TMvCommunicationCACheckListDoc", TGenericCheckListModel.kk.brm);
             CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "related-party", "TMvRelatedCACheckListDoc", TGenericCheckListModel.kk.brm);
             CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "service-organization", "TMvServiceCACheckListDoc", TGenericCheckListModel.kk.brm);
             CnvTreeItemAndFormModel(TGenericCheckListModel.kk.brm, "using-other-experts-work", "TMvUsingCACheckListDoc", TGenericCheckListModel.kk.brm);
