@@ -172,11 +172,11 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
       // The child count is read once before copying. Copies go to ito, not it, so the count of it
       // stays stable.
       i = it.ModelCount();
-      for(i1 = 0;i1 <= i - 1;i1 ++){
+      if( !((object)( ito )==null)) for(i1 = 0;i1 <= i - 1;i1 ++){
         // Each child is copied by streaming, and the originals remain under it.
         nmd = ((MvModelUnit.TModelManager)(object)( sto.ModelManager)).DuplicateByStreaming(((MvNavigationTreeUnit.TItemMd)(object)( it.GetModel(i1))),  "");
-        // The owner is set before the copy is added to ito. If ito was not found, this fails for
-        // the first child.
+        // The owner is set before the copy is added to ito. If ito was not found, no copies are
+        // made.
         nmd.Owner = ((MvModelUnit.TMd)(object)( ito));
         ito.AddModel(nmd, true);
       }//for
