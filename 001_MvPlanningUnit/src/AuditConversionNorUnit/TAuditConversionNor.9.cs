@@ -52,9 +52,9 @@ namespace AuditConversionNorUnit {
             if (addToPMList == null) {
               checklist.AddModel(new TColMd("add-to-pm", new TBoolMd("", false, true)));
               addToPMList = checklist.GetModelWithAddress("add-to-pm");
-              // Adds one false value per entry of the checklist. ModelCount() is read again on
-              // each pass, after the new column has been added to the checklist.
-              for (int i = 0; i <= checklist.ModelCount() - 1; i++) {
+              // Adds one false value per row of the checklist. The grid's children are its
+              // columns, so the rows are counted in its first column, not in the new one.
+              for (int i = 0; i < ((TGridMd)checklist).RowCount(); i++) {
                 addToPMList.AddModel(new TBoolMd("", false, true));
               }
             }
