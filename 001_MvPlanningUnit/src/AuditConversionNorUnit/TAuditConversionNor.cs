@@ -136,7 +136,7 @@ namespace AuditConversionNorUnit {
       oldEngagementLetter = global::MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{69AF2BA9-F6DD-408F-85A4-E263D430262B}", storage);
       if (null != oldEngagementLetter) {
         count = oldEngagementLetter.ModelCount();
-        for (index = 0; index < count; index++) {
+        for (index = count - 1; index >= 0; index--) {
           item = (global::MvNavigationTreeUnit.TItemMd)oldEngagementLetter.GetModel(index);
           oldEngagementLetter.RemoveModel(item);
           oldEngagementLetter.Caption = "Engasjementbrev";
