@@ -1481,7 +1481,7 @@ namespace AuditConversionSveUnit
 					From2011_3_TO_2012_1(FileVersion);
 
 				// Add WorkMaterialityModel after Overall-Planning materiality
-				if (FileVersion.LessThan("2012.3"))
+				if (FileVersion.LessThan("2013.1"))
 					From2012_2_TO_2013_1(FileVersion);
 
 				// Restructure start planning and strategy documentation
