@@ -1728,9 +1728,12 @@ namespace AuditConversionUnit
 			if( BudgetItemMd != null )
 			{
 				TempMd = (MvNavigationTreeUnit.TItemMd)(BudgetItemMd.Owner);
-				// The extenders are taken over before the budget node is removed. This line
-				// assumes AssignItemMd was found.
-				AssignItemMd.GetModelsExtenders(BudgetItemMd);
+				// The extenders are taken over before the budget node is removed, when
+				// AssignItemMd was found.
+				if( AssignItemMd != null )
+				{
+					AssignItemMd.GetModelsExtenders(BudgetItemMd);
+				}
 				TempMd.RemoveModel(BudgetItemMd);
 			}
 		}
