@@ -56,8 +56,8 @@ namespace AuditDelphiContentViewFrameUnit
                 // The low word of lParam is X and the high word is Y, both in screen coordinates
                 // as delivered by WM_MOUSEWHEEL; X is cut to 16 bits, so a point at 70000 would
                 // read as 4464.
-                Pos.Pt.X = (ushort)THandleHelper.op_Implicit(Msg.lParam);
-                Pos.Pt.Y = Windows.HiWord((uint)THandleHelper.op_Implicit(Msg.lParam));
+                Pos.Pt.X = (short)THandleHelper.op_Implicit(Msg.lParam);
+                Pos.Pt.Y = (short)Windows.HiWord((uint)THandleHelper.op_Implicit(Msg.lParam));
 
                 FormatArgs = new object[2];
                 FormatArgs[0] = Pos.Pt.X;
