@@ -83,7 +83,7 @@ namespace AuditKeyRatioNorUnit
             if (Id == "A29")
                 return GetValue(ref a, "B5");
             if (Id == "A30")
-                return CheckFinite(GetValue(ref a, "B5") + GetValue(ref a, "B6"));
+                return CheckFinite(GetValue(ref a, "B17") + GetValue(ref a, "B18"));
             if (Id == "A31")
                 return GetValue(ref a, "B18");
             if (Id == "A32")
