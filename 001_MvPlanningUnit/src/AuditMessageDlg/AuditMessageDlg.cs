@@ -163,10 +163,10 @@ namespace AuditMessageDlg
 				mbIgnore = false;
 				
 				ButCnt = 0;
-				// Count is 0 for a null array, so LastIndex becomes -2 and the loop below is
+				// Count is 0 for a null array, so LastIndex becomes -1 and the loop below is
 				// skipped.
 				int Count = (Buttons != null ? Buttons.Length : 0);
-				int LastIndex = Count - 1 - 1;
+				int LastIndex = Count - 1;
 				int FirstIndex = 0;
 				if (FirstIndex <= LastIndex) 
 				{
