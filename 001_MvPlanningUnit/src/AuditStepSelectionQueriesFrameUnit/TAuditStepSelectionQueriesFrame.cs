@@ -39,7 +39,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 		internal GarvoLia.TAptaSelectionQuery FActiveQuery;
 		public void AuditStepTreeViewChange(object Sender, Borland.Vcl.TTreeNode Node)
 		{
-			object Data = AuditStepTreeView.Selected.Data;
+			object Data = (Node != null) ? Node.Data : null;
 			if (Data != null)
 			{
 				if (Data is MvAuditStepModelsUnit.TStepMd)
