@@ -215,14 +215,14 @@ namespace AuditWpRoutinesUnit
         }
 
         /// <summary>
-        /// A year-dependent request matches only reports whose FinancialYearIndex equals Year. A
-        /// year-independent request matches only reports not connected to any financial year,
-        /// whatever their index.
+        /// A year-dependent request matches only reports that are connected to a financial year
+        /// and whose FinancialYearIndex equals Year. A year-independent request matches only
+        /// reports not connected to any financial year, whatever their index.
         /// </summary>
         private static bool IsInRequestedYear(AuditWpAttributeUnit.TAuditWpAttribute WpAttr, bool YearDep, int Year)
         {
             if (YearDep)
-                return (WpAttr.FinancialYearIndex == Year);
+                return (WpAttr.IsConnectedToFinancialYear && (WpAttr.FinancialYearIndex == Year));
             else
                 return !WpAttr.IsConnectedToFinancialYear;
         }
