@@ -403,6 +403,9 @@ namespace AuditWpTemplateArchiveUnit {
         
         public override void Dispose() {
             if (!this.Disposed_) {
+                object ATmp = FUnZip;
+                SysUtils.FreeAndNil(ref ATmp);
+                FUnZip = ATmp as IZipFile;
                 base.Dispose();
                 this.Disposed_ = true;
             }
