@@ -472,7 +472,9 @@ namespace AuditWpUtilsUnit
 			byte templateType = 0;
 			Stream.ReadBuffer(ref templateType, 1);
 			FTemplateType = (TTemplateType)templateType;
-			AssignShortString(ref FMallFileName.Data, StringToShortString(TStreamHelper.ReadString(Stream)));
+			// The binary layout stores a further string here that no current field keeps; it is
+			// read only to stay aligned with the fields that follow.
+			TStreamHelper.ReadString(Stream);
 			AssignShortString(ref FMallDocIdGuid.Data, StringToShortString(TStreamHelper.ReadString(Stream)));
 			Stream.ReadBuffer(ref FMakePureWp, 1);
 			AssignShortString(ref FMallDocCategory.Data, StringToShortString(TStreamHelper.ReadString(Stream)));
