@@ -45,6 +45,8 @@ namespace ChangeAccountNoDlgUnit
 					NewAccountNoEdit.SetFocus();
 				}
 			}
+			else
+				OkButton.Enabled = false;
 		}
 		
 		public void NewAccountNoEditKeyPress(object Sender, ref char Key)
