@@ -225,6 +225,8 @@ namespace CheckListFrameUnit
 				MvLabel2.Address = FormSubModelName + "/" + MvLabel2.Address;
 				MvMemo1.Address = FormSubModelName + "/" + MvMemo1.Address;
 				Print_Description_to_PM_MvCheckBox.Address = FormSubModelName + "/" + Print_Description_to_PM_MvCheckBox.Address;
+				AddToLetterMvCheckBox.Address = FormSubModelName + "/" + AddToLetterMvCheckBox.Address;
+				AddToModifiedMvCheckBox.Address = FormSubModelName + "/" + AddToModifiedMvCheckBox.Address;
 			}
 			InitVisual();
 			ChecklistMvEndless.ReconnectToView(aView);
