@@ -171,7 +171,7 @@ namespace CountrySpecificDanUnit
     {
       bool Result = false;
 
-      if ((Documentation != "fullacc" || Documentation != "fulladd") &&
+      if ((Documentation != "fullacc" && Documentation != "fulladd") &&
           (GUID == "{93CF30F4-960D-4C21-B60E-F4877AA9F4D6}" ||
            GUID == "{D9C40206-619A-459A-97BF-635E64591352}" || GUID == "{6B9F2B13-078A-4BB2-B65A-D0CD7DA2F70B}" ||
            GUID == "{8F0ABDA4-E686-4E65-AA0D-DC06C61052D7}" || GUID == "{FF23174C-3F32-4281-A72A-E76EC705FF5A}" ||
