@@ -36,7 +36,7 @@ namespace CountrySpecificEnuUnit
 
     protected internal override string GetLocalLanguage()
     {
-      return "sve";
+      return "enu";
     }
 
     /// <summary>
