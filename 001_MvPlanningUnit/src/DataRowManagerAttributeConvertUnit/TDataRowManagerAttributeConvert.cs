@@ -46,7 +46,7 @@ namespace DataRowManagerAttributeConvertUnit {
 			string Filename;
 			// The system template is looked up by BasedOnName and the extension of the current
 			// template file. A null TemplateMetaData fails this test and falls to the else branch,
-			// which reads TemplateMetaData.Filename and so needs it non-null.
+			// which then leaves Filename empty.
 			if (TemplateMetaData != null && UseSystemTemplate != false && !string.IsNullOrEmpty(TemplateMetaData.BasedOnName))
 			{
 				if (TemplateManagerUnit.TTemplateManager.GetTemplateByName(TemplateManagerUnit.TTemplateManager.MetaTTemplateManager.Instance, CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath, 
@@ -65,8 +65,8 @@ namespace DataRowManagerAttributeConvertUnit {
 			{
 				// Falls back from the stored path to a file of the same name in the program
 				// folder; an empty Filename ends the run with false.
-				Filename = TemplateMetaData.Filename;
-				if (! SysUtils.FileExists(Filename))
+				Filename = TemplateMetaData == null ? "" : TemplateMetaData.Filename;
+				if (TemplateMetaData != null && ! SysUtils.FileExists(Filename))
 				{
 					string ProgramPath = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath;
 					Filename = ProgramPath + SysUtils.ExtractFileName(TemplateMetaData.Filename);
