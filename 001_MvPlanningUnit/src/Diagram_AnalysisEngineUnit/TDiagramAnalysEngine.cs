@@ -297,7 +297,7 @@ namespace Diagram_AnalysisEngineUnit {
                 BaseMd.AddModel(new MvModelUnit.TStrMd("yax-caption", GraphSetting.YAxCaption), true);
                 BaseMd.AddModel(new MvModelUnit.TStrMd("trend-type", TDiagramAnalysEngine.TrendToStr(TDiagramAnalysEngine.xz.cex, GraphSetting.Trend)), true);
                 CoordinateList = BaseMd.AddModel(new MvModelUnit.TMd("coordinate-list"), true);
-                if ((DiagramDataList.Count >= 12)) {
+                if ((DiagramDataList.Count >= 1)) {
                     for (Month = 0; Month < DiagramDataList.Count; Month++) {
                         Date = (((TDiagramData)(DiagramDataList[Month])).Month + " ") + ((TDiagramData)(DiagramDataList[Month])).Year;
                         // The value is then overwritten in both branches. The reset only keeps Sum
