@@ -72,6 +72,7 @@ namespace FileListFormUnit
       public TSpeedButton CancelSpeedButton;
       internal bool FListingFilesActive;
       internal bool FTerminateListing;
+      internal bool FListAgain;
       internal TSortedObjectList FFileInfoList;
       internal TFilterList FFilterList;
       internal string FRememberPath;
@@ -177,7 +178,7 @@ namespace FileListFormUnit
 					if (Key == VK_F5)
 						UpdateFileList();
 					else
-						if (Key == VK_DELETE)
+						if (Key == VK_DELETE && object.Equals(ActiveControl, ListView))
 							DeleteFileActionExecute(null);
 		}
 
@@ -436,6 +437,7 @@ namespace FileListFormUnit
 		public void CancelSpeedButtonClick(System.Object Sender)
 		{
 			FTerminateListing = true;
+			FListAgain = false;
 		}
 
 		public void SelectFolderSpeedButtonClick(System.Object Sender)
@@ -638,13 +640,20 @@ namespace FileListFormUnit
 		}
 
 		/// <summary>
-		/// This rebuilds the list from scratch on every call. Both the list view and FFileInfoList
+		/// This rebuilds the list from scratch on every call; a call during a scan (F5, another filter
+		/// or folder) stops that scan and rebuilds when it has ended. Both the list view and FFileInfoList
 		/// are cleared first, so the Data references of the old items never outlive their file info
 		/// objects. The finally block always restores the cursor, panel and button state, even when
 		/// a scan throws or is cancelled.
 		/// </summary>
 		internal void UpdateFileList()
 		{
+			if (FListingFilesActive)
+			{
+				FTerminateListing = true;
+				FListAgain = true;
+				return;
+			}
 			UpdateMsgPanel.Visible = true;
 			ListView.Items.Clear();
 			FFileInfoList.Clear();
@@ -711,6 +720,11 @@ namespace FileListFormUnit
 				Borland.Vcl.Units.Forms.Screen.Cursor = Borland.Vcl.Units.Controls.crDefault;
 				UpdateMsgPanel.Visible = false;
 				UpdateButtonStatus();
+			}
+			if (FListAgain)
+			{
+				FListAgain = false;
+				UpdateFileList();
 			}
 		}
 
