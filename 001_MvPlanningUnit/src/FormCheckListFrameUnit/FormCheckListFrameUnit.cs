@@ -126,9 +126,9 @@ namespace FormCheckListFrameUnit
 			this.ParentColor = true;
 			this.FormCheckListPanel.ParentBackground = true;
 			this.FormCheckListPanel.ParentColor = true;
-			// Clears the panel's controls before it is filled again, but FormObjList is not
-			// cleared here.
+			// Clears the panel's controls and FormObjList before they are filled again.
 			FormList_GridPanel.ControlCollection.Clear();
+			FormObjList.Clear();
 			MayHaveForms = AddItemsToFormList_CheckListBox();
 			this.Height = ((TControl)FormList_GridPanel).Height + ((TControl)FormList_GridPanel).Top;
 			if (this.Parent != null) ((TControl)this.Parent).Height = this.Height;
