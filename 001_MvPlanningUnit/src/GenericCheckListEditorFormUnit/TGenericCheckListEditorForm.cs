@@ -122,8 +122,10 @@ namespace GenericCheckListEditorFormUnit
       TCheckListItem tagObject = this.QuestionListBox.Items.get_Objects(itemIndex) as TCheckListItem;
       if (tagObject == null)
         return;
+      tagObject.FVersion = Borland.Vcl.Units.SysUtils.StrToInt(this.VersionEdit.Text);
       tagObject.FText = this.QuestionMemo.Text;
       tagObject.FIsMenu = this.MenuCheckBox.Checked;
+      tagObject.FDefault = this.IsDefaultCheckBox.Checked;
       this.QuestionListBox.Items[itemIndex] = tagObject.FText;
     }
 
