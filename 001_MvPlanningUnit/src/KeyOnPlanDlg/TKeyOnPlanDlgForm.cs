@@ -427,6 +427,8 @@ namespace KeyOnPlanDlg
     public void MinKeyAmountUpdate2(System.Object Sender)
     {
       MinKeyAmountFloatMvEdit2.Value = MinPercentFloatMvEdit2.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit2.Value);
+      if (RowLowMvCheckBox2.Value)
+        AmountFloatMvEdit2.Value = MinKeyAmountFloatMvEdit2.Value;
       CalculateAverage();
     }
 
@@ -442,18 +444,24 @@ namespace KeyOnPlanDlg
     public void MinKeyAmountUpdate1(System.Object Sender)
     {
       MinKeyAmountFloatMvEdit1.Value = MinPercentFloatMvEdit1.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit1.Value);
+      if (RowLowMvCheckBox1.Value)
+        AmountFloatMvEdit1.Value = MinKeyAmountFloatMvEdit1.Value;
       CalculateAverage();
     }
 
     public void MinKeyAmountUpdate3(System.Object Sender)
     {
       MinKeyAmountFloatMvEdit3.Value = MinPercentFloatMvEdit3.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit3.Value);
+      if (RowLowMvCheckBox3.Value)
+        AmountFloatMvEdit3.Value = MinKeyAmountFloatMvEdit3.Value;
       CalculateAverage();
     }
 
     public void MinKeyAmountUpdate4(System.Object Sender)
     {
       MinKeyAmountFloatMvEdit4.Value = MinPercentFloatMvEdit4.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit4.Value);
+      if (RowLowMvCheckBox4.Value)
+        AmountFloatMvEdit4.Value = MinKeyAmountFloatMvEdit4.Value;
       CalculateAverage();
     }
 
@@ -463,24 +471,32 @@ namespace KeyOnPlanDlg
     public void MaxKeyAmountUpdate1(System.Object Sender)
     {
       MaxKeyAmountFloatMvEdit1.Value = MaxPercentFloatMvEdit1.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit1.Value);
+      if (RowHighMvCheckBox1.Value)
+        AmountFloatMvEdit1.Value = MaxKeyAmountFloatMvEdit1.Value;
       CalculateAverage();
     }
 
     public void MaxKeyAmountUpdate2(System.Object Sender)
     {
       MaxKeyAmountFloatMvEdit2.Value = MaxPercentFloatMvEdit2.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit2.Value);
+      if (RowHighMvCheckBox2.Value)
+        AmountFloatMvEdit2.Value = MaxKeyAmountFloatMvEdit2.Value;
       CalculateAverage();
     }
 
     public void MaxKeyAmountUpdate3(System.Object Sender)
     {
       MaxKeyAmountFloatMvEdit3.Value = MaxPercentFloatMvEdit3.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit3.Value);
+      if (RowHighMvCheckBox3.Value)
+        AmountFloatMvEdit3.Value = MaxKeyAmountFloatMvEdit3.Value;
       CalculateAverage();
     }
 
     public void MaxKeyAmountUpdate4(System.Object Sender)
     {
       MaxKeyAmountFloatMvEdit4.Value = MaxPercentFloatMvEdit4.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit4.Value);
+      if (RowHighMvCheckBox4.Value)
+        AmountFloatMvEdit4.Value = MaxKeyAmountFloatMvEdit4.Value;
       CalculateAverage();
     }
 
@@ -564,8 +580,8 @@ namespace KeyOnPlanDlg
     }
 
     /// <summary>
-    /// Loads the key value for the ratio chosen in row 1, using the ratio at position ItemIndex + 1
-    /// and the current year choice. With UpdatePercent, the row's percentages are also reset to
+    /// Loads the key value for the ratio chosen in row 1, using the ratio listed at ItemIndex (ratio
+    /// 8 is not listed) and the current year choice. With UpdatePercent, the row's percentages are also reset to
     /// that ratio's defaults. An empty selection (-1) changes nothing.
     /// </summary>
     public void CStrMvComboBox1CloseUp([DefaultParameterValue(true)] bool UpdatePercent)
@@ -577,7 +593,7 @@ namespace KeyOnPlanDlg
         Id = Comparative_StrMvComboBox1.ItemIndex;
         if (Id >= 0)
         {
-          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id + 1);
+          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id < 7 ? Id + 1 : Id + 2);
           KeyAmountFloatMvEdit1.Value = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetCalculatedValue(
             CombText, ThisOrLastYear);
           if (UpdatePercent)
@@ -606,7 +622,7 @@ namespace KeyOnPlanDlg
         Id = Comparative_StrMvComboBox2.ItemIndex;
         if (Id >= 0)
         {
-          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id + 1);
+          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id < 7 ? Id + 1 : Id + 2);
           KeyAmountFloatMvEdit2.Value = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetCalculatedValue(
             CombText, ThisOrLastYear);
           if (UpdatePercent)
@@ -635,7 +651,7 @@ namespace KeyOnPlanDlg
         Id = Comparative_StrMvComboBox3.ItemIndex;
         if (Id >= 0)
         {
-          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id + 1);
+          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id < 7 ? Id + 1 : Id + 2);
           KeyAmountFloatMvEdit3.Value = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetCalculatedValue(
             CombText, ThisOrLastYear);
           if (UpdatePercent)
@@ -664,7 +680,7 @@ namespace KeyOnPlanDlg
         Id = Comparative_StrMvComboBox4.ItemIndex;
         if (Id >= 0)
         {
-          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id + 1);
+          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id < 7 ? Id + 1 : Id + 2);
           KeyAmountFloatMvEdit4.Value = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetCalculatedValue(
             CombText, ThisOrLastYear);
           if (UpdatePercent)
@@ -693,7 +709,7 @@ namespace KeyOnPlanDlg
         Id = Comparative_StrMvComboBox5.ItemIndex;
         if (Id >= 0)
         {
-          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id + 1);
+          CombText = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetKeyRatioId(Id < 7 ? Id + 1 : Id + 2);
           KeyAmountFloatMvEdit5.Value = ((TAuditStorageUnit)FAppStorageUnit).AuditKeyRatioManager.GetCalculatedValue(
             CombText, ThisOrLastYear);
           if (UpdatePercent)
@@ -715,12 +731,16 @@ namespace KeyOnPlanDlg
     public void MinKeyAmountUpdate5(System.Object Sender)
     {
       MinKeyAmountFloatMvEdit5.Value = MinPercentFloatMvEdit5.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit5.Value);
+      if (RowLowMvCheckBox5.Value)
+        AmountFloatMvEdit5.Value = MinKeyAmountFloatMvEdit5.Value;
       CalculateAverage();
     }
 
     public void MaxKeyAmountUpdate5(System.Object Sender)
     {
       MaxKeyAmountFloatMvEdit5.Value = MaxPercentFloatMvEdit5.Value * 0.01 * Math.Abs(KeyAmountFloatMvEdit5.Value);
+      if (RowHighMvCheckBox5.Value)
+        AmountFloatMvEdit5.Value = MaxKeyAmountFloatMvEdit5.Value;
       CalculateAverage();
     }
 
@@ -1731,6 +1751,10 @@ namespace KeyOnPlanDlg
       double OValue;
       int OValue2;
       int OValue3;
+      bool OYear;
+      bool OLimit1;
+      bool OLimit2;
+      bool OLimit3;
 
       OValue1 = Value1;
       OValue = Value;
@@ -1792,11 +1816,20 @@ namespace KeyOnPlanDlg
         // MvCheckBox6 holds the previous-year choice in the model. It is mirrored into the radio
         // button while LoadState still blocks the click handler.
         if (frm.MvCheckBox6.Checked)
+        {
           frm.Prev_Year_RadioButton0.Checked = true;
+          ThisOrLastYear = 1;
+        }
+        else
+          ThisOrLastYear = 0;
         LoadState = false;
         // The snapshot is taken after loading and before ShowModal, so that Cancel can restore
         // exactly what the dialog opened with.
         frm.SaveValues();
+        OYear = frm.MvCheckBox6.Value;
+        OLimit1 = frm.totalResultError_MvCheckBox.Value;
+        OLimit2 = frm.totalResultError_MvCheckBox2.Value;
+        OLimit3 = frm.totalResultError_MvCheckBox3.Value;
         res = frm.ShowModal();
         if (res == ModalResultOk)
         {
@@ -1818,6 +1851,10 @@ namespace KeyOnPlanDlg
           // Restores the form fields from the snapshot so the bound model returns to its
           // pre-dialog values.
           frm.RestoreValues(frm.View1);
+          frm.MvCheckBox6.Value = OYear;
+          frm.totalResultError_MvCheckBox.Value = OLimit1;
+          frm.totalResultError_MvCheckBox2.Value = OLimit2;
+          frm.totalResultError_MvCheckBox3.Value = OLimit3;
         }
       }
       finally
