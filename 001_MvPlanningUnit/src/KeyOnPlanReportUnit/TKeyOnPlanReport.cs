@@ -102,11 +102,11 @@ namespace KeyOnPlanReportUnit
 
       // Delete one character at the first '&' in the radio button or checkbox caption. That '&'
       // marks the VCL accelerator key and would otherwise print literally. If there is no '&',
-      // AnsiPos returns 0 and nothing is removed. Note that S1 is built here but not printed by
-      // any line below.
+      // AnsiPos returns 0 and nothing is removed. S1 is printed on the row below Label2.
       Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref S1, SysUtils.AnsiPos("&", S1), 1);
       TextPrint(Form.Label2.Caption, 0, "NB", TTabAlignment.taLeftBottom);
       NewRow(TRowSpacing.single);
+      TextPrint(S1, 0, "NS", TTabAlignment.taLeftBottom);
       NewRow(TRowSpacing.single);
       // Column headings are right-aligned at the same x positions (70, 90, 105, 130, 150, 170) as
       // the numbers in the five rows below. Keep both sets of positions in step.
