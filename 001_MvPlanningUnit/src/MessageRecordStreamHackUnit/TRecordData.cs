@@ -44,7 +44,12 @@ namespace MessageRecordStreamHackUnit
       Buffer = (ushort) (fIndexKey != null ? fIndexKey.Length : 0);
       S.WriteBuffer(Buffer, 2);
       if (Buffer > (ushort) 0)
-        S.WriteBuffer(FIndexKey[0], (int) Buffer);
+      {
+        byte[] keyBytes = new byte[(int) Buffer];
+        for (int i = 0; i < (int) Buffer; i++)
+          keyBytes[i] = (byte) FIndexKey[i];
+        S.WriteBuffer(keyBytes, (int) Buffer);
+      }
       S.WriteBuffer(FStreamPos, 4);
     }
 
