@@ -99,7 +99,7 @@ public partial class TModifyedAuditReportEditForm : Borland.Vcl.TForm
             else if (vPos > -1)
             {
               TmpStringList.Delete(vPos);
-              TMvUtil.SetGridCell(GridModel, "col-hasmod", FRow + 1, false);
+              TMvUtil.SetGridCell(GridModel, "col-hasmod", FRow + 1, AnyOtherBlockChecked());
             }
 
             // The block counts as selected while any area at all still links to it, not only this
@@ -165,13 +165,35 @@ public partial class TModifyedAuditReportEditForm : Borland.Vcl.TForm
               string _with3 = ((TModitem) TmpList.get_Items(D)).Category + ": " + ((TModitem) TmpList.get_Items(D)).Caption;
 
               Modifyed_Text_Block_CheckListBox.Items.AddObject(_with3, obj);
-              // Substring match, so an area whose name is contained in another stored area also
-              // shows as ticked.
-              Modifyed_Text_Block_CheckListBox.set_Checked(D, Borland.Vcl.Units.StrUtils.AnsiContainsStr(((TModitem) TmpList.get_Items(D)).Aria, FAria));
+              // Exact match against the stored area list, so only an area that is itself
+              // listed shows as ticked.
+              Modifyed_Text_Block_CheckListBox.set_Checked(D, HasAria(((TModitem) TmpList.get_Items(D)).Aria));
             }
           }
         }
       }
+    }
+
+    private bool HasAria(string AriaText)
+    {
+      Borland.Vcl.TStringList vList = new TStringList();
+      try
+      {
+        vList.CommaText = AriaText;
+        return vList.IndexOf(FAria) > -1;
+      }
+      finally
+      {
+        vList.Free();
+      }
+    }
+
+    private bool AnyOtherBlockChecked()
+    {
+      for (int I = 0; I < Modifyed_Text_Block_CheckListBox.Items.Count; I++)
+        if (I != Modifyed_Text_Block_CheckListBox.ItemIndex && Modifyed_Text_Block_CheckListBox.get_Checked(I))
+          return true;
+      return false;
     }
 
     protected internal override void ChangeScale(int M, int D)
