@@ -154,12 +154,18 @@ namespace ModifyedAuditReportHandlerUnit
                             // run.
                             listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cUseModifyedAuditReport, false, true), true);
                             listModAuditReport.AddModel(new TStrMd(TModifyedAuditReportHandler.cCreatedDate, ""), true);
-                            // Only the first set of three conclusion flags is created here; the
-                            // numbered 2 and 3 variants are looked up with the same direct cast by
-                            // their getters and setters.
+                            // All three sets of conclusion flags are created here; the numbered 2
+                            // and 3 variants are looked up with the same direct cast by their
+                            // getters and setters.
                             listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cConclusionWithReservation, false, true), true);
                             listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cOffensiveConclusion, false, true), true);
                             listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cLackOfConclusion, false, true), true);
+                            listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cConclusionWithReservation2, false, true), true);
+                            listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cOffensiveConclusion2, false, true), true);
+                            listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cLackOfConclusion2, false, true), true);
+                            listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cConclusionWithReservation3, false, true), true);
+                            listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cOffensiveConclusion3, false, true), true);
+                            listModAuditReport.AddModel(new TBoolMd(TModifyedAuditReportHandler.cLackOfConclusion3, false, true), true);
                             mdListModAuditReport = listModAuditReport.AddModel(new TMd(TModifyedAuditReportHandler.cModAuditReportList), true);
                             node = XMLDocument.GetDocumentElement().GetChildNodes().FindNode(TModifyedAuditReportHandler.cModAuditReportList, "");
                             // The first-child lookup runs on the result of FindNode with no null
