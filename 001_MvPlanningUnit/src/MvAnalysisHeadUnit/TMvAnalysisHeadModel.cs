@@ -65,9 +65,8 @@ namespace MvAnalysisHeadUnit
             TMd Md;
             Result = false;
             
-            // This address is "descriptiontext-memo", which differs from cDescriptionMemo
-            // ("description-memo").
-            Md = this.GetModelWithAddress("descriptiontext-memo");
+            // This address is cDescriptionMemo ("description-memo"), as added in PageFactory.
+            Md = this.GetModelWithAddress(TMvAnalysisHeadModel.cDescriptionMemo);
             if (!Result && (Md == null || System.String.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(((TStrMd)(Md)).Value)))) Result = false;
             else Result = true;
             
