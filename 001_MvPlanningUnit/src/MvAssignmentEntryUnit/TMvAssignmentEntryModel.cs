@@ -212,6 +212,7 @@ namespace MvAssignmentEntryUnit
                 MvUtilsUnit.TMvUtil.SetGridCell(lGridMd, "first-name-edit", lGridMd.RowCount(), aFirstName);
                 MvUtilsUnit.TMvUtil.SetGridCell(lGridMd, "surname-edit", lGridMd.RowCount(), aSurName);
                 MvUtilsUnit.TMvUtil.SetGridCell(lGridMd, "perscode-edit", lGridMd.RowCount(), aSSN);
+                MvUtilsUnit.TMvUtil.SetGridCell(lGridMd, "employeno-edit", lGridMd.RowCount(), aMNENumber);
                 string lNewStr = SysUtils.AnsiUpperCase((string.IsNullOrEmpty(aFirstName) ? "" : aFirstName.Substring(0, 1)) + (string.IsNullOrEmpty(aSurName) ? "" : aSurName.Substring(0, 1)));
                 MvUtilsUnit.TMvUtil.SetGridCell(lGridMd, "initials-edit", lGridMd.RowCount(), lNewStr);
                 string lGuid = AuditBasicUnit.TAuditBasic.CreateGUID(false);
