@@ -630,11 +630,13 @@ namespace MvAssignmentEntryViewUnit {
 			LTargetAppStorage = TargetAppStorage;
 			for (i = 0; i <= LSourceAppStorage.AccessManager.Count - 1; i++) {
 				if (LSourceAppStorage.AccessManager[i].Removed) {
-					WpMd = AuditWpRoutinesUnit.TWpRoutines.FindWpWithUniqueGuid(LTargetAppStorage, LTargetAppStorage.AccessManager[i].TopicGuid);
+					WpMd = AuditWpRoutinesUnit.TWpRoutines.FindWpWithUniqueGuid(LTargetAppStorage, LSourceAppStorage.AccessManager[i].TopicGuid);
 					LSourceAppStorage.AccessManager[i].Removed = false;
-					AuditWpAttributeUnit.TAuditWpAttribute WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpMd);
-					LTargetAppStorage.DeleteAccessItem(WpAttribute.UniqueGuid, false);
-					LTargetAppStorage.WpModelManager.DeleteModel(WpMd.Identifier);
+					if (WpMd != null) {
+						AuditWpAttributeUnit.TAuditWpAttribute WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpMd);
+						LTargetAppStorage.DeleteAccessItem(WpAttribute.UniqueGuid, false);
+						LTargetAppStorage.WpModelManager.DeleteModel(WpMd.Identifier);
+					}
 				}
 
 			}
