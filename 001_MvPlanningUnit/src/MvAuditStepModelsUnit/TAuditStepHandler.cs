@@ -546,14 +546,19 @@ namespace MvAuditStepModelsUnit
                         TStepMd.ClearGuidReadWriteList(TStepMd.fp.bmv);
                         ModelManager.SaveToStream(
                             AuditAppUnit.Units.AuditAppUnit.AuditApp.Version.Internal.ToString(), Result, WriteXmlParam);
-                        // The template must be removed from the temporary manager before Free in
-                        // finally. If SaveToStream throws, this line is skipped.
-                        ModelManager.GetAndRemoveModel();
                     }
                     finally
                     {
+                        // The template must be removed from the temporary manager before Free in
+                        // finally, also when SaveToStream throws.
+                        ModelManager.GetAndRemoveModel();
                         WriteXmlParam.Free();
                     }
+                }
+                catch
+                {
+                    Result.Free();
+                    throw;
                 }
                 finally
                 {
