@@ -598,9 +598,10 @@ namespace MvAuditStepModelsUnit
         public static void RecreatePostAndAccountClaimRisks(TPostMd.hl Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, [Optional, DefaultParameterValue(1)]  int Year)
         {
             MvModelUnit.TMd myAuditPostList = TAuditStepHandler.FindAuditPostList(AppStorageUnit, Year);
+            if (myAuditPostList == null) return;
             int LastIndex = myAuditPostList.ModelCount() - 1;
             for (int i = 0; i <= LastIndex; i++)
-                ((TPostMd)myAuditPostList.GetModel(i)).UpdateAccountClaimList(AppStorageUnit, 1);
+                ((TPostMd)myAuditPostList.GetModel(i)).UpdateAccountClaimList(AppStorageUnit, Year);
         }
 
         [TMethod(4)]
