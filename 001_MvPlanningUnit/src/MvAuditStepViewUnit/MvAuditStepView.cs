@@ -857,6 +857,7 @@ namespace MvAuditStepViewUnit
 				this.DescriptionMemo.Enabled = false;
 				this.FulFilledCheckListBox.Items.Clear();
 				this.FulFilledCheckListBox.Enabled = false;
+				((TCustomListBox)this.PostConnectionsCheckListBox).Clear();
 				this.UpdateTimeOfControlList(null);
 				this.TimeOfControlMvEndless.Enabled = false;
 				this.StepsListBox.ShowHint = true;
