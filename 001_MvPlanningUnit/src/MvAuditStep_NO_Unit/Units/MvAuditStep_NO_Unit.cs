@@ -86,7 +86,7 @@ namespace MvAuditStep_NO_Unit.Units
                     // StepListMd stays null.
                     if (PostMd != null) StepListMd = PostMd.AddModel(new TIndLstMd("audit-step-list"), true);
                 }
-                StepListMd.AddModel(StepMd, true);
+                if (StepListMd != null) StepListMd.AddModel(StepMd, true);
             }
 
             // A WRef of w1w2 adds a when for both w1 and w2, any other WRef is added as it is
