@@ -71,7 +71,7 @@ namespace MvCalculationUnit
 					Grid = TMvUtil.GetGridModel(Storage, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
 					// Only a delete-all on the staff grid itself triggers the full budget refresh;
 					// delete-all messages for other grids are ignored.
-					if (string.CompareOrdinal(Msg.GetAddress().GetAsString(), Grid.GetAddress().GetAsString()) == 0)
+					if (Grid != null && string.CompareOrdinal(Msg.GetAddress().GetAsString(), Grid.GetAddress().GetAsString()) == 0)
 					{
 						BudgetGrid = TMvAssignmentEntryModel.GetBudgetGrid(Storage);
 						if (BudgetGrid != null)
