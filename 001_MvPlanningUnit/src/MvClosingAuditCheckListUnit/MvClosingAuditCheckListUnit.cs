@@ -275,7 +275,7 @@ namespace MvClosingAuditCheckListUnit
                         string Caption = (Frame as MvClosingAuditHeadFrameUnit.TMvClosingAuditHeadFrame).Label1.Caption;
                         // Passes all three flags at once, and AddNoteCb3 applies
                         // ReportOptions.Options to them.
-                        ReportPage.AddNoteCb3(Caption, (MvModelUnit.TMd)this, "descriptiontext-memo", new string[] { "add-to-pm-conclusion", "add-to-letter-conclusion", "add-to-modified-conclusion" }
+                        ReportPage.AddNoteCb3(Caption, (MvModelUnit.TMd)this, "descriptiontext-memo", new string[] { "add-to-pm-conclusion", "add-to-letter-conclusion", "add-to-modified-description" }
                         , ReTypes.TReportIncludeNCOption.ncNotes, ReportOptions.Options);
                     }
                 }
