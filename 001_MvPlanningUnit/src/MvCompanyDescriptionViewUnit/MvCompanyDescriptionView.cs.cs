@@ -432,8 +432,8 @@ namespace MvCompanyDescriptionViewUnit {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.InherentRiskWithSRMvEndless.Address)));
       if ((Grid != null)) {
         // The view row is one-based and the model column zero-based, so the model index is Row -
-        // 1. The guard compares RowCount with that index using >=.
-        if ((Grid.RowCount() >= this.InherentRiskWithSRMvEndless.Row - 1)) {
+        // 1. The guard compares RowCount with that index using >.
+        if ((Grid.RowCount() > this.InherentRiskWithSRMvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("postconnectionlist-str", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
@@ -506,7 +506,7 @@ namespace MvCompanyDescriptionViewUnit {
     public void ConnectToPostButton2Click(object Sender) {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.Control_MvEndless.Address)));
       if ((Grid != null)) {
-        if ((Grid.RowCount() >= this.Control_MvEndless.Row - 1)) {
+        if ((Grid.RowCount() > this.Control_MvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("posts-edit", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.Control_MvEndless.Row - 1]));
           string  Value = Cell.Value;
@@ -526,7 +526,7 @@ namespace MvCompanyDescriptionViewUnit {
     public void ConnectedAccountClaim_StrMvEditDblClick(object Sender) {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.InherentRiskWithSRMvEndless.Address)));
       if ((Grid != null)) {
-        if ((Grid.RowCount() >= this.InherentRiskWithSRMvEndless.Row - 1)) {
+        if ((Grid.RowCount() > this.InherentRiskWithSRMvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaims-edit", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
@@ -545,7 +545,7 @@ namespace MvCompanyDescriptionViewUnit {
     public void AccountClaimBitBtnClick(object Sender) {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.Control_MvEndless.Address)));
       if ((Grid != null)) {
-        if ((Grid.RowCount() >= this.Control_MvEndless.Row - 1)) {
+        if ((Grid.RowCount() > this.Control_MvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaims-edit", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.Control_MvEndless.Row - 1]));
           string  Value = Cell.Value;
@@ -569,7 +569,7 @@ namespace MvCompanyDescriptionViewUnit {
     public void ConnectAccountClaimButtonClick(object Sender) {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.InherentRiskWithSRMvEndless.Address)));
       if ((Grid != null)) {
-        if ((Grid.RowCount() >= this.InherentRiskWithSRMvEndless.Row - 1)) {
+        if ((Grid.RowCount() > this.InherentRiskWithSRMvEndless.Row - 1)) {
           global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaimconnection-str", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
@@ -595,7 +595,7 @@ namespace MvCompanyDescriptionViewUnit {
         // When the grid is missing or the index check fails, Value stays empty and the step view
         // is still queued, with an empty argument.
         RowIndex = this.InherentRiskWithSRMvEndless.Row - 1;
-        if ((Grid.RowCount() >= RowIndex)) {
+        if ((Grid.RowCount() > RowIndex)) {
           Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("postconnectionlist-str", false)));
           Cell = ((global::MvModelUnit.TStrMd)(Column[RowIndex]));
           Value = Cell.Value;
