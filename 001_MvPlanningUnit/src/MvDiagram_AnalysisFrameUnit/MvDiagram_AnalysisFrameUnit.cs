@@ -127,7 +127,7 @@ namespace MvDiagram_AnalysisFrameUnit
         if (AMD != null && AMD.ModelCount() > 0)
         {
           coordMD = AMD.GetModelWithAddress("coordinate-list");
-          // At least twelve coordinate points are required; with twelve or fewer the diagram is
+          // At least twelve coordinate points are required; with fewer the diagram is
           // neither shown nor saved, and the previous one is kept.
           if (coordMD != null && coordMD.ModelCount() > 11)
           {
@@ -265,7 +265,8 @@ namespace MvDiagram_AnalysisFrameUnit
     {
       FScaleRatio = M / (double)D;
       base.ChangeScale(M, D);
-      InitDiagram();
+      if (FFormData != null)
+        InitDiagram();
     }
 
     public void InitGui(TWinControl ParentGui, TBaseAppStorageUnit AppStorageUnit, TAuditFormMd AuditFormMd)
