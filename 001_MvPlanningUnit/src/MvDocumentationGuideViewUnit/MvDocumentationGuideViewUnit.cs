@@ -139,7 +139,7 @@ namespace MvDocumentationGuideViewUnit {
             Node = ((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).GetTreeModel(true);
             if ((TMvDocumentationGuideFrame.MnauallySelectedNodeExists(Node) 
                         && (CYVEVIAMessagesUnit.TMEPMessages.AskMsg(983, "Du har gjort egna val över vilka sidor som skall visas, utöver de som dokumentationsguiden föreslår. Vill du behålla dem?", 0) 
-                        == CYVEVIAMessagesUnit.TAskMsgResult.amrYes))) {
+                        != CYVEVIAMessagesUnit.TAskMsgResult.amrYes))) {
                 this.ResetManuallySetNode();
             }
         }
