@@ -373,7 +373,7 @@ namespace MvErrorOnPostUnit
                     // item.
                     for (int I = (TempList.Count - 1); I >= 0; I--)
                     {
-                        FoldModell.AddModel(Factory(AppStorageUnit, TempList.get_Strings(I)), true);
+                        Factory(AppStorageUnit, TempList.get_Strings(I));
                     }
                 }
             }
