@@ -195,7 +195,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         this.FillEndless("followup-endless", FollowUpCheckListView.GetModel(""), false);
     }
     /// <summary>
-    /// Above 500 pixels wide, the text columns share what is left after 700 pixels: halves for the
+    /// Once every text column gets a positive width, the text columns share what is left after 700 pixels: halves for the
     /// two-column grids and thirds for the management grid. For example, a width of 1300 gives
     /// widths of 300 and 200.
     /// </summary>
@@ -203,7 +203,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     {
         int firstPart;
         int secondPart;
-        if (this.Width > (int)(500))
+        if (Math.Round((this.Width - (int)(700))/3.0) > 0)
         {
             firstPart = (int)Math.Round((this.Width - (int)(700))/2.0);
             secondPart = (int)Math.Round((this.Width - (int)(700))/3.0);
@@ -311,7 +311,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         InitVisual();
         this.CheckListMvEndless.ReconnectToView(FollowUpCheckListView);
         this.CheckListMvEndlessManagment.ReconnectToView(FollowUpCheckListView);
-        this.CheckListMvEndlessManagment.ReconnectToView(FollowUpCheckListView);
+        this.CheckListMvEndlessModified.ReconnectToView(FollowUpCheckListView);
         this.SummationMvMemo.ReconnectToView(FollowUpCheckListView);
         // The top panel frame reports the height it needs, and the top panel is sized to match.
         this.MainTopPanel.Height = this.TopPanel_Frame.Init(this.FAppStorageUnit, this.FollowUpCheckListView.GetModel(""), true);
@@ -672,6 +672,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
                                 // The deletion flags grow by one for each added row, so they stay
                                 // as long as the grid.
                                 Array.Resize(ref Data.DeleteLine, ((Data.DeleteLine != null) ? Data.DeleteLine.Length : 0) + 1);
+                                Data.DeleteLine[Data.DeleteLine.Length - 1] = true;
                                 Self.FRowInc++;
                             }
                             else
