@@ -640,8 +640,7 @@ namespace MvFundamentalDataViewUnit
     
     private static bool ShouldApplyDefaultCompanyType(TMvFundamentalDataFrame Self)
     {
-      CompDataUnit.TCompData.GetCompanyType(Self.FAppStorageUnit);
-      return true;
+      return string.IsNullOrEmpty(CompDataUnit.TCompData.GetCompanyType(Self.FAppStorageUnit));
     }
   }
   
