@@ -56,6 +56,7 @@ namespace MvKeyRatioSummaryReviewViewUnit
             // key-ratio summary model.
             FFormData = (TMvKeyRatioSummaryReviewModel)AuditFormMd;
             TopPanel_Frame = new TTopPanel_Frame(MainTopPanel);
+            TopPanel_Frame.Parent = MainTopPanel;
             KeyRatioPanelFrame = new TKeyRatio_Frame(BottomScrollBox);
             this.Init();
             this.Color = TColorStyle.GetMainPanelColor(TColorStyle.hg.bom);
