@@ -814,8 +814,8 @@ namespace MvNavigationTreeUnit
         AttachedFilesExtender = TMvUtil.GetAttachedFilesExtender(ParentItemMd);
         if ((AttachedFilesExtender != null) && (AttachedFilesExtender.Count > 0))
         {
-          // Every attached file is scanned, and a match returns this item. An item with
-          // attachments does not search its children.
+          // Every attached file is scanned, and a match returns this item. Without a match the
+          // children are searched.
           for (int Index = AttachedFilesExtender.Count - 1; Index >= 0; Index -= 1)
           {
             ExternalDocument = AttachedFilesExtender[Index].GetExternalDocument();
@@ -823,7 +823,7 @@ namespace MvNavigationTreeUnit
               Result = ParentItemMd;
           }
         }
-        else
+        if (Result == null)
         {
           for (int __index = 0, __top = ParentItemMd.ModelCount() - 1; __index <= __top; __index++)
           {
