@@ -1166,7 +1166,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
                 TAuditStepHandler.FindPostTypeModel(FAppStorageUnit, Post, 1).FindModel(AccountClaimMd.PostTypeItemRef, ref ClaimMd, false);
                 // The claim label is looked up through the claim's post-type item reference. If
                 // the item is not found, ClaimMd stays null and the cast gives null.
-                String ClaimMdStr = ((ClaimMd) as TShortStrMd).Value;
+                String ClaimMdStr = ((ClaimMd as TShortStrMd) != null) ? (ClaimMd as TShortStrMd).Value : "";
                 ((MdGrid.GetModel(0) as TColMd).GetModel(J) as TStrMd).Value = ClaimMdStr;
                 ((MdGrid.GetModel(1) as TColMd).GetModel(J) as TStrMd).VirtualData = AccountClaimMd;
                 ((MdGrid.GetModel(2) as TColMd).GetModel(J) as TStrMd).VirtualData = AccountClaimMd;

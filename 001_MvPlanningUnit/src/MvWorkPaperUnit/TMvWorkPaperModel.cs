@@ -378,7 +378,7 @@ public partial class TMvWorkPaperModel: TAuditFormMd {
 						// The post type item of each claim supplies the goal text, and each rating
 						// column reads from the claim through VirtualData.
 						TAuditStepHandler.FindPostTypeModel(AppStorageUnit, Id, 1).FindModel(Claim.PostTypeItemRef, ref PostTypeItemMd, false);
-						(GoalCol.GetModel(Row) as TStrMd).Value = ((TShortStrMd)PostTypeItemMd).Value;
+						(GoalCol.GetModel(Row) as TStrMd).Value = ((PostTypeItemMd as TShortStrMd) != null) ? (PostTypeItemMd as TShortStrMd).Value : "";
 						(InherentRiskCol.GetModel(Row) as TStrMd).VirtualData = Claim;
 						(ControlRiskCol.GetModel(Row) as TStrMd).VirtualData = Claim;
 						(CombinedRiskCol.GetModel(Row) as TStrMd).VirtualData = Claim;
