@@ -123,11 +123,13 @@ namespace MvRoutineDescriptionUnit
 		
 		/// <summary>
 		/// Guarded by Disposed_ so a second call does nothing; with IsItProcess true, FModelManager
-		/// is still null when Free is called.
+		/// is still null, so Free is not called.
 		/// </summary>
 		public virtual void Dispose() {
 			if (!this.Disposed_) {
-				this.FModelManager.Free();
+				if (this.FModelManager != null) {
+					this.FModelManager.Free();
+				}
 				this.Disposed_ = true;
 			}
 		}
