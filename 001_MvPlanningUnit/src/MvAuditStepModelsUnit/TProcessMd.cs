@@ -121,8 +121,7 @@ namespace MvAuditStepModelsUnit
 
         /// <summary>
         /// True if any control referenced by Wcgw is switched on. Stops at the first match. A
-        /// reference with no matching control makes FindCtrlRef return null, and reading IsOn then
-        /// throws.
+        /// reference with no matching control makes FindCtrlRef return null and is skipped.
         /// </summary>
         public bool HasWcgwControlsInCompany(TWcgwMd Wcgw)
         {
@@ -137,7 +136,7 @@ namespace MvAuditStepModelsUnit
             {
                 while (true)
                 {
-                    if (this.FindCtrlRef(((Borland.Vcl.TStrings)((TWcgwMd)Wcgw).CtrlRefs).get_Strings(i)).IsOn)
+                    if (this.FindCtrlRef(((Borland.Vcl.TStrings)((TWcgwMd)Wcgw).CtrlRefs).get_Strings(i))?.IsOn == true)
                     {
                         result = (System.Boolean)(true);
                         break;

@@ -733,10 +733,9 @@ namespace MvRoutineDescriptionViewUnit
                             for (CTRLCounter = loopvar2; CTRLCounter <= loopto2; CTRLCounter++)
                             {
                                 var CtrlMd = this.FProcessMd.FindCtrlRef(loopvarMdL.CtrlRefs[CTRLCounter]);
-                                // A control reference that is not found gives a null here, unlike
-                                // in UpdateActionDatabase, so every referenced control must exist
-                                // in the process.
-                                if (CtrlMd.IsOn)
+                                // A control reference that is not found gives a null here and is
+                                // skipped, as in UpdateActionDatabase.
+                                if (CtrlMd != null && CtrlMd.IsOn)
                                 {
                                     var Node2 = this.CompanysWcgwTreeView.Items.AddChild(Node, CtrlMd.Text);
 
@@ -1005,7 +1004,7 @@ namespace MvRoutineDescriptionViewUnit
                         for (CTRLCounter = loopvar6; CTRLCounter <= loopto6; CTRLCounter++)
                         {
                             CtrlMD = this.FProcessMd.FindCtrlRef(RefList[CTRLCounter]);
-                            if (CtrlMD.IsOn && CtrlMD.SpecialRisk)
+                            if (CtrlMD != null && CtrlMD.IsOn && CtrlMD.SpecialRisk)
                             {
                                 // Each control becomes one line: the control text, then ", " and
                                 // its type of control, then CRLF.
@@ -1028,7 +1027,7 @@ namespace MvRoutineDescriptionViewUnit
                         CtrlMD = this.FProcessMd.FindCtrlRef(RefList[CTRLCounter2]);
                         // Special risk controls go to the memo above. This grid lists only active
                         // controls without a special risk.
-                        if (CtrlMD.IsOn && !CtrlMD.SpecialRisk)
+                        if (CtrlMD != null && CtrlMD.IsOn && !CtrlMD.SpecialRisk)
                         {
                             GridMdL.AddRow();
                             (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Id;

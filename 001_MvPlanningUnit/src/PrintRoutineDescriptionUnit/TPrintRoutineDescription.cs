@@ -520,7 +520,7 @@ namespace PrintRoutineDescriptionUnit
 											control = (process.FindCtrlRef(controlRefs.get_Strings(itemIndex)));
 											// Controls marked as special risk are left out here,
 											// because they belong to the special-risk part above.
-											if (control.IsOn && !control.SpecialRisk)
+											if (control != null && control.IsOn && !control.SpecialRisk)
 											{
 												leftLines = (state.Report.LongTextSplit(control.Text, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
 												rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TCtrlMd.TypeOfControlStr(control.TypeOfControl, false)), (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));

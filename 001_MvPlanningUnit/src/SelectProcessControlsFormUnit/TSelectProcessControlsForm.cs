@@ -81,7 +81,7 @@ namespace SelectProcessControlsFormUnit
 								LCtrlMd = ProcessMd.FindCtrlRef(LWcgwMd.CtrlRefs.get_Strings(J));
 								// Duplicate references across risks are skipped so each control
 								// appears only once.
-								if ((FCtrlGuidList.IndexOf(LWcgwMd.CtrlRefs.get_Strings(J)) ==  - 1) && LCtrlMd.IsOn)
+								if ((FCtrlGuidList.IndexOf(LWcgwMd.CtrlRefs.get_Strings(J)) ==  - 1) && LCtrlMd != null && LCtrlMd.IsOn)
 									if (ShowControlsWithSpecialRisk && LCtrlMd.SpecialRisk || ShowControlsWithNoSpecialRisk && !LCtrlMd.SpecialRisk)
 									{
 										FCtrlGuidList.Add(LWcgwMd.CtrlRefs.get_Strings(J));
