@@ -462,8 +462,8 @@ namespace MvUtilsUnit
 		} // GetOrCreateAttachedFilesExtender ---------------------------------------------------------------------------------------
 		
 		/// <summary>
-		/// Depth-first search of the navigation tree for the first attachment referring to
-		/// extDocToFind; removes only that one and stops.
+		/// Depth-first search of the navigation tree for every attachment referring to
+		/// extDocToFind; removes each one found.
 		/// </summary>
 		public static void DeleteAttachedFileInTree(MvModelUnit.TMd treeMd, ExternalDocumentUnit.TExternalDocument extDocToFind)
 		{
@@ -495,10 +495,10 @@ namespace MvUtilsUnit
 										if (Object.Equals(extDocToFind,ExtDoc))
 										{
 											AttachedFilesExtender.Delete (I);
-											// Returning here ends the whole search, children of
-											// this node included, because the caller's loop never
-											// resumes.
-											return;
+											// Step back so the entry shifted into this index is
+											// checked and the bound matches the shorter list.
+											I--;
+											ITmp--;
 										}
 								}
 								I++;
