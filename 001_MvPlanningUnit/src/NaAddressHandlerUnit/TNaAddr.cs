@@ -145,7 +145,7 @@ catch(Exception E) {
     result = TQualifiedOpininionHandler.UseQualifiedOpinion(TQualifiedOpininionHandler.lc.bse) ;
   }
   else     if (SameText(AddrStr, "use-modifyed-auditreport")) {
-    result = TModifyedAuditReportHandler.GetConclusionWithReservation(FAppStorageUnit) ;
+    result = TModifyedAuditReportHandler.GetConclusionWithReservation(FAppStorageUnit) || TModifyedAuditReportHandler.GetOffensiveConclusion(FAppStorageUnit) || TModifyedAuditReportHandler.GetLackOfConclusion(FAppStorageUnit) || TModifyedAuditReportHandler.GetConclusionWithReservation2(FAppStorageUnit) || TModifyedAuditReportHandler.GetOffensiveConclusion2(FAppStorageUnit) || TModifyedAuditReportHandler.GetLackOfConclusion2(FAppStorageUnit) || TModifyedAuditReportHandler.GetConclusionWithReservation3(FAppStorageUnit) || TModifyedAuditReportHandler.GetOffensiveConclusion3(FAppStorageUnit) || TModifyedAuditReportHandler.GetLackOfConclusion3(FAppStorageUnit) ;
   }
   else     if (SameText(AddrStr, "conclusion-with-reservation")) {
     result = TModifyedAuditReportHandler.GetConclusionWithReservation(FAppStorageUnit) ;
