@@ -461,8 +461,8 @@ namespace OwnReportOptionsFormUnit
       PageGroup7CheckBox.Visible = (PageGroup7CheckBox.Caption != "");
 
       PageGroup8CheckBox.Checked = (ReportOptions.Pages & TReportIncludePageSet.pgPageGroup8) != 0;
-      // PageGroup8CheckBox keeps its caption, so this makes it visible again after SetText hid it.
-      PageGroup8CheckBox.Visible = (PageGroup8CheckBox.Caption != "");
+      // PageGroup8CheckBox keeps its caption, but stays hidden as SetText left it.
+      PageGroup8CheckBox.Visible = false;
 
       PageGroup9CheckBox.Checked = (ReportOptions.Pages & TReportIncludePageSet.pgPageGroup9) != 0;
       PageGroup9CheckBox.Visible = (PageGroup9CheckBox.Caption != "");
