@@ -41,7 +41,7 @@ namespace PostConnectionsFormUnit
           // When the audit step version is 0 any post may be checked; in later versions a newly
           // checked post must share the account type of the posts already checked, otherwise the
           // tick is taken back.
-          if ((MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(FAppStorageUnit) == 0) || (IsSamepostAccountType(FConnections[aIndex].Post)))
+          if ((MvAuditStepModelsUnit.TAuditStepHandler.GetAuditStepVersion(FAppStorageUnit) == 0) || (! PostCheckListBox.get_Checked(aIndex)) || (IsSamepostAccountType(FConnections[aIndex].Post)))
               FConnections[aIndex].Checked = PostCheckListBox.get_Checked(aIndex);
 
           else
