@@ -30,9 +30,9 @@ namespace PrintCompanyDescriptionUnit {
                 if (AuditPrint.Units.AuditPrint.FillStringListFromFile(DataList, "MaterialityNumber.txt")) {
                     double MaterialityNumberValue;
                     int OtherValue;
-                    // The five figures are printed only when the text file has more than three
+                    // The five figures are printed only when the text file has more than sixteen
                     // lines. They use label lines 0, 16, 1, 2 and 3, in that order.
-                    if ((DataList.Count > 3)) {
+                    if ((DataList.Count > 16)) {
                         MaterialityNumberValue = ((TFloatMd)(fAuditStorageUnit.ModelManager.GetModelWithAddress(("" + (BasicAddress + ("/" + "total-result-error-in-qualified-opinion")))))).Value;
                         Report.TextPrint((SysUtils.TrimRight(DataList.get_Strings(0)) + (" " + SysUtils.FloatToStrF(MaterialityNumberValue, TFloatFormat.ffCurrency, 8, 0))), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                         Report.NewRow(ReportTypesUnit.TRowSpacing.rsNormal);
@@ -115,7 +115,9 @@ namespace PrintCompanyDescriptionUnit {
                 // Both text files must load; otherwise only the attachment list is printed.
                 if ((AuditPrint.Units.AuditPrint.FillStringListFromFile(DataList, "CompanyDescriptionItEnvironment.txt") 
                             && AuditPrint.Units.AuditPrint.FillStringListFromFile(GenericCheckListDataList, "GenericCheckList.txt"))) {
-                    PrintControlRisk(Self, fAuditStorageUnit, DataList.get_Strings(5), Report);
+                    if ((DataList.Count > 5)) {
+                        PrintControlRisk(Self, fAuditStorageUnit, DataList.get_Strings(5), Report);
+                    }
                     TGridMd ControlsGrid;
                     string OtherStringValue;
                     // Each area prints either its checklist grid, when the checklist flag is set,
@@ -289,8 +291,8 @@ namespace PrintCompanyDescriptionUnit {
                         RowFrame[1].EndPosition = (RowFrame[2].EndPosition - 50);
                         RowFrame[0].EndPosition = (RowFrame[1].EndPosition - 50);
                         // Column headings are printed only when the common text file has more than
-                        // 11 lines.
-                        if ((DataList.Count > 11)) {
+                        // 16 lines.
+                        if ((DataList.Count > 16)) {
                             Report.TextPrint(DataList.get_Strings(10), 1, 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
                             Report.TextPrint(DataList.get_Strings(11), (double)((RowFrame[0].EndPosition + 1)), 

@@ -133,7 +133,8 @@ namespace PrintCompanyDescriptionUnit
                 ;
                 Report.TextPrint(TempStrings.get_Strings(3), ((aCyveviaRowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
                 ;
-                Report.TextPrint(TempStrings.get_Strings(16), ((aCyveviaRowFrame[2].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
+                if (TempStrings.Count > 16)
+                  Report.TextPrint(TempStrings.get_Strings(16), ((aCyveviaRowFrame[2].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft)
                 ;
                 Report.NewRow(TRowSpacing.rsSingle, aCyveviaRowFrame);
                 // One-based grid rows, up to and including the last row with a note. Rows with a
@@ -717,8 +718,8 @@ namespace PrintCompanyDescriptionUnit
               aCyveviaRowFrame[1].EndPosition = (aCyveviaRowFrame[2].EndPosition - 30);
               aCyveviaRowFrame[0].EndPosition = (aCyveviaRowFrame[1].EndPosition - 50);
               // Headings use lines 12, 14, 15 and 16 of the text file. Line 13 is not used here,
-              // and the headings are printed only when the file has more than fourteen lines.
-              if (TempStrings.Count > 14)
+              // and the headings are printed only when the file has more than sixteen lines.
+              if (TempStrings.Count > 16)
               {
                 Report.TextPrint(TempStrings.get_Strings(12), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);
                 Report.TextPrint(TempStrings.get_Strings(14), ((aCyveviaRowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), TTabAlignment.taLeft);

@@ -554,9 +554,8 @@ namespace PrintReportGeneratorUnit
                             rowFrame[0].EndPosition = rowFrame[2].EndPosition / 3;
                             rowFrame[1].EndPosition = rowFrame[0].EndPosition * 2;
 
-                            // Indexes up to 16 are read, so the file needs at least 17 lines even
-                            // though the check only guarantees 15.
-                            if (theStringList.Count > 14)
+                            // Indexes up to 16 are read, so the file needs at least 17 lines.
+                            if (theStringList.Count > 16)
                             {
                                 this.TextPrint(theStringList[12], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                 this.TextPrint(theStringList[14], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
