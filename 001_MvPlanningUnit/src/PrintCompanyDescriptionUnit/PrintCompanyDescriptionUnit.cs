@@ -326,10 +326,9 @@ namespace PrintCompanyDescriptionUnit
             Report.NewRow(ReportTypesUnit.TRowSpacing.rsSingle);
             Grid = (MvModelUnit.TGridMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "applications");
             Col = (MvModelUnit.TColMd) Grid.GetModelWithAddress("application");
-            // S still holds the auditor-memo value at this point, so the applications column
-            // prints only when the auditor memo is filled in, whatever the grid holds. Moving or
-            // reusing the auditor-memo read above changes when this table appears.
-            if ((SL.Count > 3) && !(S == ""))
+            // The applications column prints only when the application column of the grid has
+            // entries, whatever the auditor memo holds.
+            if ((SL.Count > 3) && !Col.IsEmptyColumn())
               Report.PrintColumn(SL.get_Strings(((Int32) (3))), Col, Grid.RowCount());
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "systemmanager-memo")).Value;
             if ((SL.Count > 4) && !(S == ""))
