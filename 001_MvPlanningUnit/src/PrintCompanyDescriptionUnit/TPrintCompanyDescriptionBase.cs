@@ -692,8 +692,8 @@ namespace PrintCompanyDescriptionUnit
       {
         if (AuditPrint.Units.AuditPrint.FillStringListFromFile(TempStrings, "CompanyDescriptionCommon.txt"))
         {
-          // The no-page-break block is opened before the first-row check. It is ended only after
-          // the first table row has been printed.
+          // The no-page-break block is opened before the first-row check. It is ended after the
+          // first table row has been printed, or at once when the table is not printed.
           Report.NoPgBreakBegin();
           GridModel = ((TGridMd) ((TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(aGridAddress));
           aCyveviaRowFrame = new TCyveviaRowFrame();
@@ -822,6 +822,10 @@ namespace PrintCompanyDescriptionUnit
               FreeAndNilRef(ref PostLines);
               FreeAndNilRef(ref AccountClaimLines);
             }
+          }
+          else
+          {
+            Report.NoPgBreakEnd();
           }
         }
       }
