@@ -307,7 +307,7 @@ namespace PrintFollowUpUnit
 						// An item keeps printing lines while the listed columns still have text. A
 						// column that runs out earlier simply prints nothing on the remaining
 						// lines.
-						while (PrintCounter < Col1Lines.Count || PrintCounter < Col2Lines.Count || PrintCounter < Col4Lines.Count || PrintCounter < Col5Lines.Count)
+						while (PrintCounter < Col1Lines.Count || PrintCounter < Col2Lines.Count || PrintCounter < Col3Lines.Count || PrintCounter < Col4Lines.Count || PrintCounter < Col5Lines.Count || (HasFollowUpEdit && PrintCounter < Col6Lines.Count))
 						{
 							if (PrintCounter < Col1Lines.Count)
 								Report.TextPrint(Col1Lines[PrintCounter].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.Normal), TTabAlignment.tlLeft);
@@ -329,7 +329,7 @@ namespace PrintFollowUpUnit
 							PrintCounter = PrintCounter + 1;
 							// This tests the same columns as the loop condition, so the bottom
 							// border lands exactly on the row that ends the loop.
-							if (PrintCounter >= Col1Lines.Count && PrintCounter >= Col2Lines.Count && PrintCounter >= Col4Lines.Count && PrintCounter >= Col5Lines.Count)
+							if (PrintCounter >= Col1Lines.Count && PrintCounter >= Col2Lines.Count && PrintCounter >= Col3Lines.Count && PrintCounter >= Col4Lines.Count && PrintCounter >= Col5Lines.Count && (!HasFollowUpEdit || PrintCounter >= Col6Lines.Count))
 							{
 								RFrame[0].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
 								RFrame[1].Borders = TBorderSet.BorderLeft | TBorderSet.BorderBottom;
