@@ -147,9 +147,9 @@ namespace PrintOverallAuditPlanUnit {
 							RowInfo[0].EndPosition = RowInfo[2].EndPosition / 3;
 							RowInfo[1].EndPosition = RowInfo[0].EndPosition * 2;
 							// The caption lines are read by fixed index from the text file, so it
-							// needs at least 16 lines; with 15 or fewer no captions are printed
+							// needs at least 17 lines; with 16 or fewer no captions are printed
 							// and the table starts directly.
-							if (strlist1.Count > 14){
+							if (strlist1.Count > 16){
 								TextPrint(strlist1.get_Strings(12), 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
 								TextPrint(strlist1.get_Strings(14), RowInfo[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
 								TextPrint(strlist1.get_Strings(15), RowInfo[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afSubHeading), TTabAlignment.taLeftJustify);
@@ -216,6 +216,7 @@ namespace PrintOverallAuditPlanUnit {
 							FreeLines(ref SoLines);
 						}
 					}
+					else NoPgBreakEnd();
 				}
 			} finally {
 				strlist1.Free();
