@@ -19,7 +19,7 @@ namespace PrintPlanningUnit {
                 // All captions come from this text file by line index; when the file cannot be
                 // read or has too few lines, no section is printed, though the attachment list
                 // still is.
-                if (AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "SummaryPlanning.txt") && ((Borland.Vcl.TStrings)StringList).Count > 11) {
+                if (AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "SummaryPlanning.txt") && ((Borland.Vcl.TStrings)StringList).Count > 21) {
                     // The key ratio memo is read from the first year's key ratio form, addressed
                     // through the company description group.
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie)MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa).GroupString() + "/" + MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa.HardCodedFormId() + "/" + "annotations");
@@ -249,7 +249,7 @@ namespace PrintPlanningUnit {
             try {
                 if(AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "CompanyDescriptionCommon.txt")) {
                     // Matched by the NoPgBreakEnd call after the first data row; if no row prints,
-                    // the block is left open.
+                    // the block is closed at the end of the routine.
                     Report.NoPgBreakBegin();
                     FirstPage = true;
                     MvModelUnit.TGridMd RawDataGrid = (MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(aGridAddress);
@@ -276,7 +276,7 @@ namespace PrintPlanningUnit {
                             GridRow[1].EndPosition = GridRow[0].EndPosition << 1;
                             // The column captions print only when the text file holds enough
                             // lines; otherwise the grid prints without them.
-                            if(((Borland.Vcl.TStrings)StringList).Count > 14) {
+                            if(((Borland.Vcl.TStrings)StringList).Count > 16) {
                                 Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(12), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                                 Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(14), GridRow[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                                 Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(15), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
@@ -354,6 +354,7 @@ namespace PrintPlanningUnit {
                 }
             }
             finally {
+                if(FirstPage) Report.NoPgBreakEnd();
                 ((Borland.Vcl.TStrings)StringList).Free();
             }
         }
