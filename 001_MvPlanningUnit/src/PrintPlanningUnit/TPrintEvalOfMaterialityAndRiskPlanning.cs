@@ -36,6 +36,7 @@ namespace PrintPlanningUnit
     {
         internal const byte cPosIndentation = 20;
         internal static TStringList FPrintStrings;
+        private static int FInstanceCount;
 
         [TMethodAttribute(4u)]
         internal static void PrintBodyContentToReport(TPrintEvalOfMaterialityAndRiskPlanning Self, string BasicAddress, TMvFormItemMd MvFormItemMd, TAuditMvPrintout Report)
@@ -164,7 +165,7 @@ namespace PrintPlanningUnit
                                 Report.TextPrint(TPostMd.CombinedRiskToStr(DelphiSystem.GetMetaFromObject(post) as TPostMd.MetaTPostMd, post.CombinedRisk, false), rowFrame[6].EndPosition + 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.taLeftAdjusted);
                                 Report.NewRow(TRowSpacing.rsSingle, rowFrame);
                                 claims = post.AccountClaimList;
-                                if (claims.Count > 0)
+                                if (claims.Count > 0 || !String.IsNullOrEmpty(post.EvaluationText))
                                 {
                                     claimFrame = new TCyveviaRowFrame();
                                     try
@@ -240,8 +241,8 @@ namespace PrintPlanningUnit
                                         }
 
                                         // The item's evaluation text is wrapped from 20 to 170,
-                                        // while claim texts below use 140. It is printed only for
-                                        // items that have at least one claim, because it sits
+                                        // while claim texts below use 140. It is printed for items
+                                        // that have claims or an evaluation text, because it sits
                                         // inside the claims block.
                                         lines = Report.LongTextSplit(post.EvaluationText, 20d, 170d, TAuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                                         try
@@ -480,6 +481,7 @@ namespace PrintPlanningUnit
             // The strings are loaded into the static field, so each new instance replaces the list
             // from the one before without freeing it.
             ReadPrintStrings(this, out FPrintStrings);
+            FInstanceCount++;
         }
 
         public override void Destroy()
@@ -488,7 +490,9 @@ namespace PrintPlanningUnit
             // than once.
             if (!((TRendableReport)this).Disposed_)
             {
-                FPrintStrings.Free();
+                FInstanceCount--;
+                if (FInstanceCount == 0)
+                    FPrintStrings.Free();
                 base.Destroy();
                 ((TRendableReport)this).Disposed_ = true;
             }
