@@ -103,7 +103,7 @@ namespace PrintSummaryJudgement
 							rowSuffix = "[" + SysUtils.IntToStr(rowIndex + 1) + "]";
 							// The yes/no answer is printed only beside the first wrapped line of a
 							// label, so a long question shows one answer.
-							if (lineIndex == 0)
+							if (lineIndex == 0 && StringList.Count > 7)
 							{
 								// The grid row is addressed with a one-based suffix, so row index
 								// 0 reads "YNchkbox[1]". Strings 6 and 7 hold the yes and no
