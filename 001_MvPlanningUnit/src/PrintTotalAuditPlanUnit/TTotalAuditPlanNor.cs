@@ -154,10 +154,9 @@ namespace PrintTotalAuditPlanUnit
             NewRow();
             NewRow();
 
-            // The format string has no placeholders, so the start and end of the financial year
-            // passed in the array do not appear in the printed title.
+            // The title shows the start and end of the financial year passed in the array.
             TextPrint(Borland.Vcl.Units.SysUtils.Format(
-                        "Totalkonklusjon for regnskapsåret ",
+                        "Totalkonklusjon for regnskapsåret %s - %s",
                         new object[]
                         {
                             CompDataUnit.TCompData.GetStartFinancialYear(FAppStorageUnit,
