@@ -322,7 +322,7 @@ public partial class TQualifiedOpininionHandler {
       afn = MvUtilsUnit.TMvUtil.GetOrCreateAttachedFilesExtender(locRevisionsberattelseItemMd);
       cntgFinancialYear = CompDataUnit.TCompData.GetWholeFinancialYear(
         locActiveBaseStorageUnit, 
-        1);
+        1).Replace("/", "-");
       i2 = 0;
       iend = (afn.Count - 1);
       iendix = i2;
@@ -331,8 +331,11 @@ public partial class TQualifiedOpininionHandler {
         do {
           if (Borland.Delphi.Units.System.Pos(cntgFinancialYear + "-" + cqFileMaskName, afn[i2].FilePath) > 0) {
             afn.Delete(i2);
+            iend--;
           }
-          i2++;
+          else {
+            i2++;
+          }
         }
         while (!(i2 == iend));
       }
@@ -427,7 +430,7 @@ public partial class TQualifiedOpininionHandler {
     string Result = "";
     TSearchRec SearchRec = new TSearchRec();
     locActiveBaseStorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit;
-    cntgFinancialYear = CompDataUnit.TCompData.GetWholeFinancialYear(locActiveBaseStorageUnit, 1);
+    cntgFinancialYear = CompDataUnit.TCompData.GetWholeFinancialYear(locActiveBaseStorageUnit, 1).Replace("/", "-");
     //-- Figure out old filename
     FindXFilename = AuditUtilsUnit.TAuditUtils.GetDirFile(
       AuditUtilsUnit.TAuditUtils.TDirFileKind.dfFiles, 
@@ -1156,7 +1159,7 @@ public partial class TQualifiedOpininionHandler {
   /// name depend on system settings.
   /// </summary>
   private static string GetDatePrefix() {
-    return SysUtils.DateToStr(SysUtils.Now());
+    return SysUtils.DateToStr(SysUtils.Now()).Replace("/", "-");
   }
 
   /// <summary>
