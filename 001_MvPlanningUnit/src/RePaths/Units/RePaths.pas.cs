@@ -321,6 +321,7 @@ namespace RePaths.Units
                 // empty, so a blank per-user entry never hides the SingleUser one.
                 if (string.IsNullOrEmpty(Result))
                 {
+                    xRegistry.CloseKey();
                     if (xRegistry.OpenKeyReadOnly("Software\\Renbenor Juridik\\Bokslut\\SingleUser\\Paths"))
                         Result = xRegistry.ReadString("Save");
                 }
