@@ -377,22 +377,26 @@ namespace ReSRegnskap
                   if (Self.FNumOfYears > 1)
                   {
                     ReSRegnskap.Units.ReSRegnskap.Balance2 = ReSRegnskap.Units.ReSRegnskap.Balances2.GetFinancialYearBalance(Account.GetUniqueId(), ReSRegnskap.Units.ReSRegnskap.FinancialYears.GetFinancialYear(2).GetUniqueId());
-                    AccountItem.UBList[2] = (double)ReSRegnskap.Units.ReSRegnskap.Balance2.GetClosing();
+                    if (ReSRegnskap.Units.ReSRegnskap.Balance2 != null)
+                      AccountItem.UBList[2] = (double)ReSRegnskap.Units.ReSRegnskap.Balance2.GetClosing();
                   }
                   if (Self.FNumOfYears > 2)
                   {
                     ReSRegnskap.Units.ReSRegnskap.Balance3 = ReSRegnskap.Units.ReSRegnskap.Balances3.GetFinancialYearBalance(Account.GetUniqueId(), ReSRegnskap.Units.ReSRegnskap.FinancialYears.GetFinancialYear(3).GetUniqueId());
-                    AccountItem.UBList[3] = (double)ReSRegnskap.Units.ReSRegnskap.Balance3.GetClosing();
+                    if (ReSRegnskap.Units.ReSRegnskap.Balance3 != null)
+                      AccountItem.UBList[3] = (double)ReSRegnskap.Units.ReSRegnskap.Balance3.GetClosing();
                   }
                   if (Self.FNumOfYears > 3)
                   {
                     ReSRegnskap.Units.ReSRegnskap.Balance4 = ReSRegnskap.Units.ReSRegnskap.Balances4.GetFinancialYearBalance(Account.GetUniqueId(), ReSRegnskap.Units.ReSRegnskap.FinancialYears.GetFinancialYear(4).GetUniqueId());
-                    AccountItem.UBList[4] = (double)ReSRegnskap.Units.ReSRegnskap.Balance4.GetClosing();
+                    if (ReSRegnskap.Units.ReSRegnskap.Balance4 != null)
+                      AccountItem.UBList[4] = (double)ReSRegnskap.Units.ReSRegnskap.Balance4.GetClosing();
                   }
                   if (Self.FNumOfYears > 4)
                   {
                     ReSRegnskap.Units.ReSRegnskap.Balance5 = ReSRegnskap.Units.ReSRegnskap.Balances5.GetFinancialYearBalance(Account.GetUniqueId(), ReSRegnskap.Units.ReSRegnskap.FinancialYears.GetFinancialYear(5).GetUniqueId());
-                    AccountItem.UBList[5] = (double)ReSRegnskap.Units.ReSRegnskap.Balance5.GetClosing();
+                    if (ReSRegnskap.Units.ReSRegnskap.Balance5 != null)
+                      AccountItem.UBList[5] = (double)ReSRegnskap.Units.ReSRegnskap.Balance5.GetClosing();
                   }
                   // The entry is kept only if at least one year's closing balance is non-zero.
                   for (int j = 0; j <= (AccountItem.UBList != null ? AccountItem.UBList.Length : 0) - 1; j++)
