@@ -211,7 +211,7 @@ namespace RegisterNeededDelphiClassesUnit
 			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvPlanning_SelectionViewUnit.TMvPlanning_SelectionFrame.Meta.Instance, MvPlanningUnit.TMvSelectionPlanningModel.Meta.Instance);
 			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvPlanning_SummaryViewUnit.TMvPlanning_SummaryFrame.Meta.Instance, MvPlanningUnit.TMvSummaryPlanningModel.Meta.Instance);
 			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvReviewAccountsHeadFrameUnit.TMvReviewAccountsHeadFrame.Meta.Instance, MvReviewAccountsUnit.TMvReviewAccountsHeadModel.Meta.Instance);
-			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvReviewAccountsViewUnit.TMvReviewAccountsFrame.Meta.Instance, MvReviewAccountsUnit.TMvReviewAccountsHeadModel.Meta.Instance);
+			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvReviewAccountsViewUnit.TMvReviewAccountsFrame.Meta.Instance, MvReviewAccountsUnit.TMvReviewAccountsModel.Meta.Instance);
 			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvReviewAccountsViewUnit.TMvReviewAccountsFrame.Meta.Instance, MvReviewAccountsUnit.TMvReviewAccountsMModel.Meta.Instance);
 			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvRoutineDescriptionConsiderFrameUnit.TMvRoutineDescriptionConsiderFrame.Meta.Instance, MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance);
 			AuditMvViewUnit.TAuditMvView.RegisterGUI(MvRoutineDescriptionHeadFrameUnit.TMvRoutineDescriptionHeadFrame.Meta.Instance, MvRoutineDescriptionUnit.TMvRoutineDescriptionHeadModel.Meta.Instance);
