@@ -108,12 +108,11 @@ namespace RiskFrameUnit
                         {
                             TInherentRiskObj InherentRiskObj = RiskObj as TInherentRiskObj;
                             Memo.Lines.Add(InherentRiskObj.Notation);
-                            // A special risk writes its notation a second time instead of a
-                            // marker. The rich-text and list outputs write "[SR]" here, so
-                            // changing it changes only the memo text.
+                            // A special risk writes the "[SR]" marker. The rich-text and list
+                            // outputs write "[SR]" here, so changing it changes only the memo text.
                             if (InherentRiskObj.SpecialRisk)
                             {
-                                Memo.Lines.Add(InherentRiskObj.Notation);
+                                Memo.Lines.Add("[SR]");
                             }
 
                             Memo.Lines.Add(InherentRiskObj.PostConnections);
