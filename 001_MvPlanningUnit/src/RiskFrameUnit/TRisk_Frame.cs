@@ -134,7 +134,7 @@ namespace RiskFrameUnit
 				{
 					RowIdx = (Int32)InherentRisk_MvEndless.Row - 1;
 
-					if (RiskGridMd.RowCount() >= RowIdx)
+					if ((RowIdx >= 0) && (RiskGridMd.RowCount() > RowIdx))
 					{
 						ColMd = (TColMd)RiskGridMd.FindModel("postconnectionlist-str", false);
 						PostStrMd = (TStrMd)ColMd[RowIdx];
