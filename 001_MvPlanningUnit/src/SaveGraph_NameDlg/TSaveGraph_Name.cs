@@ -19,9 +19,9 @@ public partial class TSaveGraph_Name: Borland.Vcl.TForm {
             dialog.Graph_Name_Edit.Text = "";
             if (dialog.ShowModal() == 1) {
                 if (!string.IsNullOrEmpty(dialog.Graph_Name_Edit.Text)) {
-                    // A non-empty name is returned with three spaces appended. Callers receive it
+                    // A non-empty name is returned as typed. Callers receive it
                     // as it is.
-                    SaveName = (dialog.Graph_Name_Edit.Text + "   ");
+                    SaveName = dialog.Graph_Name_Edit.Text;
                     return true;
                 }
                 else {
