@@ -861,7 +861,10 @@ namespace SieImportUnit
                     ASieImportType = TSieImportType.sitDefault;
 
 
-                if (ASieImportType == TSieImportType.sitBokslut)
+                if (aFileName == "")
+                    aFileName = GetFileName(ASieImportType);
+
+                if (ASieImportType == TSieImportType.sitBokslut && aFileName != "")
                 {
                     // OrginalFileName is kept so that the extracted temporary file is deleted in
                     // the finally block and the archive name is recorded in the book.
@@ -872,9 +875,6 @@ namespace SieImportUnit
                         return false;
                     }
                 }
-
-                if (aFileName == "")
-                    aFileName = GetFileName(ASieImportType);
 
                 if (aFileName != "")
                 {
