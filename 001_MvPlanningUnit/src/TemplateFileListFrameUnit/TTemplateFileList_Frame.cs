@@ -367,7 +367,7 @@ namespace TemplateFileListFrameUnit {
         }
 
         public Boolean TemlateFileItems() {
-            return TemplateArchivesComboBox.Items.Count > -1;
+            return TemplateArchivesComboBox.Items.Count > 0;
         }
 
         [System.ComponentModel.BrowsableAttribute(false)]
