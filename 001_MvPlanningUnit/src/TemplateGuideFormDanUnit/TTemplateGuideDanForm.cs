@@ -149,6 +149,7 @@ namespace TemplateGuideFormDanUnit
     internal TAuditFormMd FAuditFormMd;
     internal string FTemplateFileName;
     internal string FDocumentationId;
+    private bool FAmountOfDocButtonsCreated;
 
     public TTemplateGuideDanForm(Component AOwner) : base(AOwner)
     {
@@ -1130,7 +1131,7 @@ namespace TemplateGuideFormDanUnit
       // Adds one radio button per amount-of-documentation option, each 15 pixels tall. From the
       // fourth option on, buttons move down 4 pixels; for example, option 3 is at top 49 instead
       // of 45.
-      for (int i = 0; i < lCountrySpecific.AmountOfDocumentationCount(); i++)
+      for (int i = 0; !FAmountOfDocButtonsCreated && (i < lCountrySpecific.AmountOfDocumentationCount()); i++)
       {
         int lOffset;
         if (i > 2)
@@ -1158,6 +1159,7 @@ namespace TemplateGuideFormDanUnit
       }
       // One spare row of 15 pixels is left below the buttons; for example, 4 options give a height
       // of 75.
+      FAmountOfDocButtonsCreated = true;
       DocLimitationPanel.Height = (lCountrySpecific.AmountOfDocumentationCount() + 1) * 15;
       QuestionsMvEndless.ReconnectToView(MvView);
     }
