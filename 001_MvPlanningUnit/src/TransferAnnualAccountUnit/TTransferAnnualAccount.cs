@@ -339,9 +339,9 @@ namespace TransferAnnualAccountUnit
         // This flag starts as true so the chart-of-accounts loop below runs at least once. Inside
         // the loop it is reused to ask for one more pass.
         bStorageUnitFileExists = true;
-        // With a null storage unit this check is skipped, and the code further down reads the
+        // A null storage unit is refused here as well, since the code further down reads the
         // unit's members directly.
-        if (Context.LAuditStorageUnit != null && CompDataUnit.TCompData.GetFinancialYearCount(
+        if (Context.LAuditStorageUnit == null || CompDataUnit.TCompData.GetFinancialYearCount(
         Context.LAuditStorageUnit) < 1)
         {
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.Err, 793,
@@ -567,7 +567,7 @@ namespace TransferAnnualAccountUnit
             ); if (Context.ExecuteFromAudit || CYVEVIAMessagesUnit.TMEPMessages.AskMsg(1497,
             "Du forsøker å overføre ny linjeinndeling fra Årsavslutning til gammel linjeinndeling i Revisjon. Ønsker du å overføre bare saldobalansen, velger du Ja. Ønsker du å oppdatere linjeinndelingen i Revisjon, velger du Nei."
             , CYVEVIAMessagesUnit.TAskMsgBtn.TwoButton) == CYVEVIAMessagesUnit.TAskMsgResult
-            .Yes) {
+            .No) {
               bSearching = true;
               for (System.Int32 Present_ = 0; bSearching && Present_ < LEntryList.Count; ++
               Present_) {
@@ -716,7 +716,7 @@ namespace TransferAnnualAccountUnit
       // A transfer is refused when the audit file open here is not the one the year-end program
       // names. The names are compared without regard to case.
       if (ActiveStorageUnit != null && !System.String.IsNullOrEmpty(ActiveStorageUnit
-      .FileName) && !System.String.IsNullOrEmpty(ActiveStorageUnit.FileName) &&
+      .FileName) && !System.String.IsNullOrEmpty(DoTransferReFile) &&
       Borland.Vcl.Units.SysUtils.AnsiUpperCase(DoTransferReFile
       ) != Borland.Vcl.Units.SysUtils.AnsiUpperCase(ActiveStorageUnit.FileName))
       {
@@ -755,7 +755,7 @@ namespace TransferAnnualAccountUnit
           bWantRowMan = true; if (Borland.Delphi.Units.System.Pos(WantSyncBASOpt, ParamStr_) >
           0)
           {
-            ParamStr = CopyStr(ParamStr_, 10, ParamStr_?.Length ?? 0);
+            ParamStr = CopyStr(ParamStr_, 9, ParamStr_?.Length ?? 0);
             ParamStr = RemoveQuotes(Self, ParamStr);
             bWantSyncBAS = ParamStr == "T";
           }
