@@ -251,7 +251,8 @@ namespace ReReportUnit {
                 // The document is compiled before copying, so RTFFileName holds current content.
                 // With the last argument false, CopyFile overwrites an existing target file.
                 WordDocModel.CompileDoc();
-                Borland.Vcl.Units.Windows.CopyFile(WordDocModel.RTFFileName, FileName, false);
+                if (!Borland.Vcl.Units.Windows.CopyFile(WordDocModel.RTFFileName, FileName, false))
+                    throw new System.Exception("Could not copy RTF file to " + FileName);
             }
         }
 
