@@ -330,7 +330,7 @@ namespace UpdateAuditFormUnit
                     StepsListBox.Clear();
                     FList.Clear();
                     FListCommon.Clear();
-                    for (h_I = 1; h_I < FPostList.Count; h_I++)
+                    for (h_I = 0; h_I < FPostList.Count; h_I++)
                     {
                         Post = FPostList.get_Strings(h_I);
                         CurrPost = Post;
@@ -592,14 +592,15 @@ namespace UpdateAuditFormUnit
             int Before;
             MvAuditStepModelsUnit.TStepMd Step;
             string VersMic;
+            int StepVers, MicVers;
 
             Index = StepsListBox.ItemIndex;
             if (Index >= 0)
             {
                 Step = (FList.get_Items(StepsListBox.ItemIndex) as TRow).StepModel;
                 VersMic = FindStepModelCommonVersNr(Step.Guid);
-                // Both version strings must be plain integers, or StrToInt raises.
-                if (SysUtils.StrToInt(Step.VersNr) < SysUtils.StrToInt(VersMic))
+                // Only plain integer version strings are compared; otherwise VersNr is kept.
+                if (SysUtils.TryStrToInt(Step.VersNr, out StepVers) && SysUtils.TryStrToInt(VersMic, out MicVers) && StepVers < MicVers)
                     Step.VersNr = VersMic;
 
                 Before = FindPrevStep(Index);
@@ -712,15 +713,19 @@ namespace UpdateAuditFormUnit
                         else
                             SortList.Add(SStepGuid);
                     }
-                    // Deletes from the end every step whose Guid is duplicated, but only down to
-                    // index DuplicateSortList.Count. Example: steps A, B, A give one duplicate, so
-                    // indices 2 down to 1 are checked, the second A is deleted and B is kept,
-                    // leaving A, B.
-                    for (DupInd = StepListModel.ModelCount() - 1; DupInd >= DuplicateSortList.Count; DupInd--)
+                    // Deletes from the end every step whose Guid also occurs at a lower index, so
+                    // the first copy is kept. Example: steps A, B, A give one duplicate, the
+                    // second A is deleted and B is kept, leaving A, B.
+                    for (DupInd = StepListModel.ModelCount() - 1; DupInd >= 1; DupInd--)
                     {
                         SStepGuid = ((MvAuditStepModelsUnit.TStepMd)StepListModel.GetModel(DupInd)).Guid;
                         if (DuplicateSortList.Find(SStepGuid, ref FoundIndex))
-                            StepListModel.DeleteModel(DupInd, true);
+                            for (GridMdInd = 0; GridMdInd < DupInd; GridMdInd++)
+                                if (SysUtils.CompareStr(((MvAuditStepModelsUnit.TStepMd)StepListModel.GetModel(GridMdInd)).Guid, SStepGuid) == 0)
+                                {
+                                    StepListModel.DeleteModel(DupInd, true);
+                                    break;
+                                }
                     }
                     // Both lists are cleared per post, so duplicates are detected within one post
                     // only.
@@ -859,7 +864,7 @@ namespace UpdateAuditFormUnit
                     for (int A_I = 0; A_I < Loaded.AuditStepListCurrentPostModel_LoadedTemplate.ModelCount(); A_I++)
                     {
                         StepModelCommon = (MvAuditStepModelsUnit.TStepMd)Loaded.AuditStepListCurrentPostModel_LoadedTemplate.GetModel(A_I);
-                        if (TestIfGuidPair(StepModelCommon.Guid, Model))
+                        if (Model != null && TestIfGuidPair(StepModelCommon.Guid, Model))
                         {
                             for (int B_I = 0; B_I < Model.ModelCount(); B_I++)
                             {
@@ -896,7 +901,7 @@ namespace UpdateAuditFormUnit
                                 StepModelCommon = (MvAuditStepModelsUnit.TStepMd)Loaded.AuditStepListCurrentPostModel_LoadedTemplate.GetModel(A_I);
                                 // Template steps whose Guid is absent in the client post are
                                 // listed on the template side only.
-                                if (TestIfGuidPair(StepModelCommon.Guid, Model) == false)
+                                if (Model == null || TestIfGuidPair(StepModelCommon.Guid, Model) == false)
                                 {
                                     FListCommon.Add(new TRowCommon("", StepModelCommon, CurrPost, FAppStorageUnit, default(TRowCommon.aez)));
                                     MainListBox.Items.Add("");
