@@ -174,10 +174,13 @@ namespace UpdateIntervalsUnit.Units
                         if (dataRow.AccountIntervals.Count > 0)
                             interval = dataRow.AccountIntervals[0].GetInterval();
                         // With no current interval, the whole old interval text is handed to
-                        // AddAccounts unparsed.
+                        // AddAccounts unparsed, and is then parsed as the current interval so
+                        // that its accounts count as covered.
                         if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(interval, "") == 0)
+                        {
                             rowManager.AddAccounts(frame.OldInterval, dataRow);
-                        else
+                            interval = frame.OldInterval;
+                        }
                         {
                             // First pass: parse the current interval into Lo and Hi. For example,
                             // "1910,1930-1939" gives Lo [1910,1930] and Hi [-1,1939].
