@@ -55,7 +55,7 @@ namespace AvvikRB
                         string[] strOwners = new string[2];
                         // GetOwner returns the name of the user as an out parm
                         oReturn.InvokeMethod("GetOwner", (object[])strOwners);
-                        strArg = strOwners[0].ToString();
+                        strArg = strOwners[0] ?? "";
                         // Compared case-insensitively, so letter case differing between the two
                         // sources does not matter.
                         if (strUserCurrent.ToLower().Equals(strArg.ToLower()))
@@ -552,8 +552,8 @@ namespace AvvikRB
             this.InitializeComponent();
             fm = mainForm;
             caller = "Main";
-            this.cboLanguage.SelectedIndex = 0; // Svenska
             strNameOfControl = ControlName;
+            this.cboLanguage.SelectedIndex = 0; // Svenska
             this.PerformSpellCheck();
         }
 
@@ -620,12 +620,12 @@ namespace AvvikRB
             int intStart = 0;
             int intSlut = 0;
             string strWord = "";
-            // Space, CR and LF end a word. Each later substring starts at the previous separator,
+            // Space, CR, LF and the end of the text end a word. Each later substring starts at the previous separator,
             // and Trim removes it. For "Hej du ", i=3 gives "Hej", and i=6 gives " du", which
             // becomes "du".
-            for (int i = 0; i < s.Length; i++)
+            for (int i = 0; i <= s.Length; i++)
             {
-                if (IsSpaceRet(s[i]))
+                if (i == s.Length || IsSpaceRet(s[i]))
                 {
                     intSlut = i - intStart;
                     strWord = s.Substring(intStart, intSlut);
@@ -880,7 +880,8 @@ namespace AvvikRB
                 if (caller == "Notes")
                 {
                     this.SelectText(strWordToCorrect);
-                    fn.textEditor.Selection.Text = lstSuggestions.Text;
+                    if (fn.textEditor.Selection.Text == strWordToCorrect)
+                        fn.textEditor.Selection.Text = lstSuggestions.Text;
                 }
 
                 if (caller == "Main")
@@ -912,7 +913,10 @@ namespace AvvikRB
                 ActiveForm.Select();
                 // The search always starts at position 0 and matches case, so the first exact-case
                 // occurrence is the one selected.
-                fn.textEditor.Selection.Start = fn.textEditor.Find(strToFind, 0, FindOptions.MatchCase);
+                int intFound = fn.textEditor.Find(strToFind, 0, FindOptions.MatchCase);
+                if (intFound < 0)
+                    return;
+                fn.textEditor.Selection.Start = intFound;
                 fn.textEditor.Selection.Length = strToFind.Length;
             }
         }
