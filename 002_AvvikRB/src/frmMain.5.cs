@@ -393,7 +393,7 @@ namespace AvvikRB
         /// <summary>
         /// Keeps only the digits and groups them in threes with dots from the right. For example,
         /// "1 234 567 kr" gives "1234567", and that becomes "1.234.567". An input with no digits
-        /// returns an empty string, and any minus sign or decimal part is dropped.
+        /// returns an empty string, and any minus sign or decimal part after a comma is dropped.
         /// </summary>
         private String FormatNumber(String str)
         {
@@ -402,6 +402,10 @@ namespace AvvikRB
             // Kolla om strängen inte är en siffra, ta bort alla som inte är siffror
             for (int i = 0; i < str.Length; i++)
             {
+                if (str[i] == ',')
+                {
+                    break;
+                }
                 if (char.IsDigit(str[i]))
                 {
                     sTmp += str[i];

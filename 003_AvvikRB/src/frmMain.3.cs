@@ -198,12 +198,12 @@ namespace AvvikRB
 		/// <summary>
 		/// Keeps only the digits of the input and puts a dot before every group of three, counting
 		/// from the right. For example, "1234567" gives "1.234.567", and "12 345,50" gives
-		/// "1.234.550" because the space and comma are dropped. Input with no digits gives "".
+		/// "12.345" because the space is dropped and a comma ends the number. Input with no digits gives "".
 		/// </summary>
 		private string FormatNumber(string str)
 		{
 			string temp = "";
-			for(int n=0;n<str.Length;n++)
+			for(int n=0;n<str.Length && str[n]!=',';n++)
 				if(Char.IsDigit(str[n]))
 					temp += str[n];
 			temp = temp.Trim();
