@@ -51,6 +51,7 @@ namespace AvvikRB
 
                 ArrayList unique_grund_rubrikList = new ArrayList();
                 ArrayList grundList = new ArrayList();
+                ArrayList grund_textrubrikList = new ArrayList();
 
                 ArrayList unique_uttalande_rubrikList = new ArrayList();
                 ArrayList uttalande_rattvisande_bildList = new ArrayList();
@@ -70,6 +71,7 @@ namespace AvvikRB
 
                 string line_rubrik = "";
                 string line_text = "";
+                string current_grund_rubrik = "";
 
                 int i = 0;
                 ArrayList StatusList = new ArrayList();
@@ -137,16 +139,18 @@ namespace AvvikRB
                         switch (line_rubrik)
                         {
                             case "1GrundR":
+                                current_grund_rubrik = line_text;
                                 if (!unique_grund_rubrikList.Contains(line_text))
                                 {
                                     unique_grund_rubrikList.Add(line_text);
                                 }
                                 break;
-                            // Basis texts are not de-duplicated, unlike the headings. Their
-                            // positions are expected to line up with unique_grund_rubrikList when
-                            // a heading is pruned further down.
+                            // Basis texts are not de-duplicated, unlike the headings. Each text is
+                            // stored with the heading it was reported under, so it can be pruned
+                            // together with that heading further down.
                             case "1GrundT":
                                 grundList.Add(line_text);
+                                grund_textrubrikList.Add(current_grund_rubrik);
                                 break;
                             case "1UttR":
                                 if (!unique_uttalande_rubrikList.Contains(line_text))
@@ -238,20 +242,19 @@ namespace AvvikRB
                     i++;
                 }
                 // With three or more distinct basis headings, the reservation basis is dropped.
-                // Its text is removed from grundList at the same index the heading has, which
-                // assumes the two lists were filled in the same order.
+                // Every text reported under that heading is removed from grundList as well.
                 if (unique_grund_rubrikList.Count > 2)
                 {
                     if (unique_grund_rubrikList.Contains("Grund för uttalande med reservation"))
                     {
-                        int j = 0;
-                        while (j < unique_grund_rubrikList.Count)
+                        int j = grundList.Count - 1;
+                        while (j >= 0)
                         {
-                            if (unique_grund_rubrikList[j].ToString() == "Grund för uttalande med reservation")
+                            if (grund_textrubrikList[j].ToString() == "Grund för uttalande med reservation")
                             {
                                 grundList.RemoveAt(j);
                             }
-                            j++;
+                            j--;
                         }
                         unique_grund_rubrikList.Remove("Grund för uttalande med reservation");
                     }
@@ -895,9 +898,9 @@ namespace AvvikRB
                 // after "respektive".
                 if (del2_uttalanden_rubrik.Contains("respektive uttalanden"))
                     s = del2_uttalanden_rubrik.Insert(del2_uttalanden_rubrik.Length - 11, " " + strMina_Våra);
-                // Likewise, Length - 10 is the space before the 9-letter final word "uttalande".
+                // Here the pronoun goes right after "respektive", found by its position.
                 if (del2_uttalanden_rubrik.Contains("respektive uttalande") && !del2_uttalanden_rubrik.Contains("respektive uttalanden"))
-                    s = del2_uttalanden_rubrik.Insert(del2_uttalanden_rubrik.Length - 10, " " + strMitt_Vårt);
+                    s = del2_uttalanden_rubrik.Insert(del2_uttalanden_rubrik.IndexOf("respektive uttalande") + 10, " " + strMitt_Vårt);
 
                 if (rubrikWords[0][rubrikWords[0].Length - 1] == 'n')
                     del2_prolog = del2_prolog + strMina_Våra + " " + s.ToLower() + ".";
