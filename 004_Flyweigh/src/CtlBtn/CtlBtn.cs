@@ -72,7 +72,7 @@ namespace CtlBtn
       {
         // Shared control settings are copied first, then the button's own fields; any source that
         // is not a TSpeedCtrl falls back to the base copy.
-        CtlType.Units.CtlType.AssignControl(this, Source as TWinControl);
+        CtlType.Units.CtlType.AssignControl(this, Source as TSpeedCtrl);
         TSpeedCtrl _TSpeedCtrl = Source as TSpeedCtrl;
         FCloseButton = _TSpeedCtrl.CloseButton;
         FFieldName = _TSpeedCtrl.FieldName;
