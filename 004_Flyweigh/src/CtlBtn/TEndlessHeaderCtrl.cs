@@ -278,7 +278,7 @@ namespace CtlBtn
         {
             if (Source is TEndlessHeaderCtrl)
             {
-                CtlType.Units.CtlType.AssignControl(this, Source as TWinControl);
+                CtlType.Units.CtlType.AssignControl(this, Source as TControl);
                 TEndlessHeaderCtrl TEndlessHeaderCtrl = Source as TEndlessHeaderCtrl;
                 ButtonFace = TEndlessHeaderCtrl.ButtonFace;
                 Command = TEndlessHeaderCtrl.Command;
@@ -383,11 +383,10 @@ namespace CtlBtn
                 TStringList fHeaderText = FHeaderText;
                 return fHeaderText;
             }
-            // Replaces the owned list without freeing the old one. The new list is then freed in
-            // Destroy.
+            // Copies the given lines into the owned list. The caller keeps its own list.
             set
             {
-                FHeaderText = value;
+                FHeaderText.Assign(value);
             }
         }
 
