@@ -1032,7 +1032,8 @@ namespace CtlEndl {
       FUseEnter = Param.UseEnter;
       // The base handle is taken from the first enabled column's field. Both FControlHandle and
       // the bridge must be set before GetControlHandle can be used.
-      FControlHandle = FDelfViewBridge.GetControlHandle((ushort)this[GetFirstNoneHiddenCol()].CellDelfCtrl.GetFieldNo());
+      if(FDelfViewBridge != null)
+        FControlHandle = FDelfViewBridge.GetControlHandle((ushort)this[GetFirstNoneHiddenCol()].CellDelfCtrl.GetFieldNo());
       if((FDelfViewBridge != null) && !(FControlHandle == null))
       {
         VisualCopyOfCurRow = FDelfViewBridge.GetCurrentEndlessRow(GetControlHandle(CurrentRowAddress));
@@ -1308,7 +1309,10 @@ namespace CtlEndl {
         }
         case Messages.WM_RBUTTONDOWN:
         {
-          FDelfViewBridge.RightButtonClicked(0);
+          if(FDelfViewBridge != null)
+            FDelfViewBridge.RightButtonClicked(0);
+          else
+            base.WndProc(ref Message);
           break;
         }
         default:
@@ -2106,7 +2110,7 @@ namespace CtlEndl {
       }
     }
 
-    [DefaultValue(4)]
+    [DefaultValue(0)]
     [Browsable(true)]
     public int RowSpacing
     {
