@@ -797,6 +797,8 @@ namespace CtlLabel
 					case 1:
 						Extract.IsLink = true;
 						p = (byte)(Borland.Delphi.Units.System.Pos("]", Extract.Text));
+						if (p == 0)
+							p = (byte)((Extract.Text?.Length ?? 0) + 1);
 						// NextWord gets the inside of the brackets, and the text up to and
 						// including ']' is removed from Text.
 						Extract.NextWord = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.Text, 2, (int)(p - 2));
@@ -805,7 +807,7 @@ namespace CtlLabel
 						// The first character of the link selects its kind: '#' for an application
 						// command number, 'G' for a group, 'H' for a help topic; other links keep
 						// command 0 and only the display text.
-						switch (Extract.NextWord[0])
+						switch ((Extract.NextWord?.Length ?? 0) > 0 ? Extract.NextWord[0] : '\0')
 						{
 							case '#':
 								Extract.Command = (ushort)(SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (int)(p - 2)), 0));
