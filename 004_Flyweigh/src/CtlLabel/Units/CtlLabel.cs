@@ -87,7 +87,7 @@ namespace CtlLabel.Units
             Start = (byte)(uint)Borland.Delphi.Units.System.Pos("[", Text);
             // An opening bracket with no closing bracket anywhere is treated as plain text, which
             // stops the loop before it searches for a missing bracket.
-            if (Start > 0 && Borland.Delphi.Units.System.Pos("]", Text) == 0) Start = 0;
+            if (Start > 0 && Borland.Delphi.Units.System.Pos("]", Text.Substring(Start)) == 0) Start = 0;
             if (Start > 0)
                 do
                 {
@@ -109,7 +109,7 @@ namespace CtlLabel.Units
                     // Looks for the next tag only in the text left over, after the processed tag
                     // has been removed.
                     Start = (byte)(uint)Borland.Delphi.Units.System.Pos("[", Text);
-                    if (Start > 0 && Borland.Delphi.Units.System.Pos("]", Text) == 0) Start = 0;
+                    if (Start > 0 && Borland.Delphi.Units.System.Pos("]", Text.Substring(Start)) == 0) Start = 0;
                 }
                 while (!(Start == 0));
             // Whatever follows the last tag is added after the collected text.
