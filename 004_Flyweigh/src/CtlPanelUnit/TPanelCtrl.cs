@@ -135,6 +135,7 @@ namespace CtlPanelUnit
                 case DelfControlUnit.TDelfControlCommand.dccFocused:
                 case DelfControlUnit.TDelfControlCommand.dccFocusLost:
                     {
+                        FIsFocused = aCommand == DelfControlUnit.TDelfControlCommand.dccFocused;
                         UpdateState();
                         break;
                     }
