@@ -483,7 +483,7 @@ namespace CtlProxy
 		/// <summary>
 		/// Prints the controls in FPrintList in list order, starting a new page whenever the next
 		/// control's bottom would pass the page height. The list is expected to be ordered by Top,
-		/// because Diff only ever grows by the Top of the control that opens a page.
+		/// because Diff is set to the Top of the control that opens a page.
 		/// </summary>
 		public void PrintForm(int LeftMargin, bool PrintFrames)
 		{
@@ -536,7 +536,7 @@ namespace CtlProxy
 					this.PrintHeader(ref HeaderHeight);
 					// A control taller than a full page is still printed whole on the new page; no
 					// further break is made inside it.
-					Diff = Diff + P.Top;
+					Diff = P.Top;
 				}
 				// Offset is kept after the loop so the last footer can be placed under the final
 				// control.
