@@ -281,9 +281,9 @@ namespace CtlType.Units {
 			Canvas.MoveTo(InRect.Left + 1, InRect.Bottom - 1);
 			Canvas.LineTo(InRect.Right - 1, InRect.Bottom - 1);
 			Canvas.LineTo(InRect.Right - 1, InRect.Top);
-			// Pos is half the rectangle height and is used directly as the y coordinate of the
-			// divider between the two halves.
-			Pos = (InRect.Bottom - InRect.Top) / 2;
+			// Pos is the vertical middle of the rectangle and is used directly as the y coordinate
+			// of the divider between the two halves.
+			Pos = (InRect.Bottom - InRect.Top) / 2 + InRect.Top;
 			
 			// The pressed half gets gray top and left edges. The other half keeps the raised white
 			// and gray edges drawn below.
