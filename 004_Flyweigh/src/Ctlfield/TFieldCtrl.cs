@@ -172,7 +172,7 @@ namespace Ctlfield
             bool parentVisible = !InsideEndless || !HiddenInEndless;
 
             TRect Rect;
-            TPoint EndlessOrigin = default;
+            TPoint EndlessOrigin = Types.Point(Left, Top);
             TPrintState PrintState = (TPrintState)Message.LParam.ToInt32();
 
             switch (PrintState)
@@ -306,8 +306,8 @@ namespace Ctlfield
             }
             if (InsideEndless)
             {
-                // EndlessOrigin is never assigned, so this moves a field inside an endless list to
-                // (0,0) after every print message.
+                // EndlessOrigin holds the position the field had when the print message arrived,
+                // so a field inside an endless list is put back there after every print message.
                 Left = EndlessOrigin.X;
                 Top = EndlessOrigin.Y;
             }
@@ -1206,11 +1206,10 @@ namespace Ctlfield
                     {
                         if (Param.BinMsgArgObj.BinPath.Attribute == FEnabledAddress)
                         {
-                            // An attribute change may leave the active field unusable. The text
-                            // suggests moving on, but the move to the next field is actually made
-                            // while the field is still enabled and visible.
+                            // An attribute change may leave the active field unusable. Focus then
+                            // moves on to the next field.
                             UpdateState(DelfDataRec.VBoolean != 0, Visible, ReadOnly);
-                            if (FIsActive && Enabled && Visible)
+                            if (FIsActive && (!Enabled || !Visible))
                             {
                                 Navigate(TNavigateDirection.ngNext);
                             }
@@ -1221,7 +1220,7 @@ namespace Ctlfield
                             if (Param.BinMsgArgObj.BinPath.Attribute == FVisibleAddress)
                             {
                                 UpdateState(Enabled, DelfDataRec.VBoolean != 0, ReadOnly);
-                                if (FIsActive && Enabled && Visible)
+                                if (FIsActive && (!Enabled || !Visible))
                                 {
                                     Navigate(TNavigateDirection.ngNext);
                                 }
@@ -1232,7 +1231,7 @@ namespace Ctlfield
                                 if (Param.BinMsgArgObj.BinPath.Attribute == FReadOnlyAddress)
                                 {
                                     UpdateState(Enabled, Visible, DelfDataRec.VBoolean != 0);
-                                    if (FIsActive && Enabled && Visible)
+                                    if (FIsActive && (!Enabled || !Visible))
                                     {
                                         Navigate(TNavigateDirection.ngNext);
                                     }
@@ -2005,7 +2004,7 @@ namespace Ctlfield
                     else
                     {
                         Font.Style = Font.Style & ~TFontStyles.fsItalic;
-                        if (FontColorAddress > 0)
+                        if (FontColorAddress > 0 && FDelfViewBridge is not null)
                         {
                             Font.Color = (TColor)FDelfViewBridge.GetInteger(GetControlHandle(FontColorAddress));
                         }
