@@ -29,6 +29,7 @@ namespace DelfModelManagerComponentUnit
         }
         public TDelfModelManagerComponent() 
         {
+            FModelManagerClass = typeof(global::DelfModelManagerUnit.TDelfModelManager);
         }
         public global::DelfModelManagerUnit.TDelfModelManager GetCurrentModelManager() 
         {
