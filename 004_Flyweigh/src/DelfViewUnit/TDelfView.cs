@@ -802,13 +802,14 @@ namespace DelfViewUnit
                                 CntrlFocus = ActivateControlRed.ControlToFocus;
                                 ActivateControlRed.Free();
                                 // When the new control does not give back a control to focus, the
-                                // old control is reactivated and FCurrentControl stays null.
+                                // old control is reactivated and becomes FCurrentControl again.
                                 if (CntrlFocus == null && OldControl != null)
                                 {
                                     ActivateControlRed = new DelfControlCommandParams.TActivateControlParam(OldFieldNo);
                                     OldControl.DoCommand(DelfControlUnit.TDelfControlCommand.dccActivateControl, ActivateControlRed);
                                     CntrlFocus = ActivateControlRed.ControlToFocus;
                                     ActivateControlRed.Free();
+                                    FCurrentControl = OldControl;
                                 }
                                 else
                                 {
