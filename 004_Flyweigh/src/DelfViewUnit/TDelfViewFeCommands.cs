@@ -154,9 +154,12 @@ namespace DelfViewUnit  {
 		}
 		public void SetFieldEnabled( ushort FieldNo, bool Value ) {
 			IDelfControl aControl;
+			TSetFieldEnabledParam enabledParam;
 			aControl = FView.FNavigator.FindControl(FieldNo);
 			if ( aControl != null ) {
-				aControl.DoCommand(TDelfControlCommand.dccFeSetFieldEnabled, null);
+				enabledParam = new TSetFieldEnabledParam { FieldNo = FieldNo, Enabled = Value };
+				aControl.DoCommand(TDelfControlCommand.dccFeSetFieldEnabled, enabledParam);
+				enabledParam.Free();
 			}
 		}
 		public void Free() {
