@@ -91,10 +91,23 @@ namespace FatScrollBar
             }
             set
             {
-                // The given object is stored by reference with no copy made, so it is shared with
-                // the caller from then on.
-                FBorder = value;
+                // The given object's settings are copied into the owned object, so the caller
+                // keeps its own object and must free it.
+                CopyStyle(FBorder, value);
             }
+        }
+        
+        private void CopyStyle(TStateStyleProperty Dest, TStateStyleProperty Source)
+        {
+            Dest.ColorCold = Source.ColorCold;
+            Dest.ColorHot = Source.ColorHot;
+            Dest.ColorDown = Source.ColorDown;
+            Dest.StyleCold = Source.StyleCold;
+            Dest.StyleHot = Source.StyleHot;
+            Dest.StyleDown = Source.StyleDown;
+            Dest.PatternCold = Source.PatternCold;
+            Dest.PatternHot = Source.PatternHot;
+            Dest.PatternDown = Source.PatternDown;
         }
         
         [System.ComponentModel.Browsable(true)]
@@ -106,7 +119,7 @@ namespace FatScrollBar
             }
             set
             {
-                FFill = value;
+                CopyStyle(FFill, value);
             }
         }
         
