@@ -135,6 +135,7 @@ namespace FatScrollBar
             if ((Value != FMin) && (Value >= 0) && (Value <= FMax))
             {
                 FMin = Value;
+                Position = System.Math.Max(FMin, Position);
                 RecalculateScroller();
                 Repaint();
             }
@@ -533,9 +534,9 @@ namespace FatScrollBar
                     ratio = tmp;
             }
             else return;
-            // The result is scaled by Max only; SetPosition then clamps it into Min..Max, so
+            // The result is scaled into Min..Max; SetPosition then clamps it into Min..Max, so
             // dragging past either end pins the thumb.
-            val = (int)checked((long)System.Math.Round((ratio * Max) / 100));
+            val = (int)checked((long)System.Math.Round(Min + (ratio * (Max - Min)) / 100));
             Position = val;
         }
 
@@ -555,11 +556,11 @@ namespace FatScrollBar
                     size = FAreaRect[1].Left - FAreaRect[0].Right - FScrollerWidth;
                     W = FScrollerWidth;
                     H = Height;
-                    // With Max 0 the thumb sits at the start of the track instead of dividing by
-                    // zero.
-                    if (FMax != 0)
+                    // With Max equal to Min the thumb sits at the start of the track instead of
+                    // dividing by zero.
+                    if (FMax != FMin)
                     {
-                        ofs = (double)FPosition / (double)FMax * 100;
+                        ofs = (double)(FPosition - FMin) / (double)(FMax - FMin) * 100;
                         if (Double.IsInfinity(ofs) || Double.IsNaN(ofs)) throw new OverflowException();
                     }
                     else ofs = 0;
@@ -575,9 +576,9 @@ namespace FatScrollBar
                     size = FAreaRect[1].Top - FAreaRect[0].Bottom - FScrollerWidth;
                     W = Width;
                     H = FScrollerWidth;
-                    if (FMax != 0)
+                    if (FMax != FMin)
                     {
-                        ofs = (double)FPosition / (double)FMax * 100;
+                        ofs = (double)(FPosition - FMin) / (double)(FMax - FMin) * 100;
                         if (Double.IsInfinity(ofs) || Double.IsNaN(ofs)) throw new OverflowException();
                     }
                     else ofs = 0;
