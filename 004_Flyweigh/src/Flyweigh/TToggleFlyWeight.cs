@@ -18,9 +18,9 @@ namespace Flyweigh
 		[Borland.Delphi.MessageMethodAttribute(0x87)]
 		public virtual void WMGetDlgCode(ref Borland.Vcl.TWMNoParams Message)
 		{
-			// Answers WM_GETDLGCODE with DLGC_WANTARROWS | DLGC_WANTCHARS, so the dialog manager
-			// passes arrow keys and characters here instead of using them itself.
-			Message.Result = new System.IntPtr(0x81);
+			// Answers WM_GETDLGCODE with DLGC_WANTARROWS | DLGC_WANTTAB | DLGC_WANTCHARS, so the
+			// dialog manager passes arrow keys, Tab and characters here instead of using them itself.
+			Message.Result = new System.IntPtr(0x83);
 		}
 
 		internal void ToggleKeyPress(object Sender, ref char Key)
