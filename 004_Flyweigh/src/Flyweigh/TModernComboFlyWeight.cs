@@ -301,6 +301,7 @@ namespace Flyweigh {
                         // After default handling the position is overwritten, so the edit keeps
                         // its computed bounds whatever the combo asks.
                         base.ComboWndProc(ref Message, ComboWnd, ComboProc);
+                        if ((ComboWnd != this.EditHandle)) break;
                         TempMsg = new Borland.Vcl.TWMWindowPosMsg(Message);
                         TempPos = TempMsg.WindowPos;
                         TempPos.x = this.FEditXY.X;

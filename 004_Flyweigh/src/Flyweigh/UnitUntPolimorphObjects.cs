@@ -816,13 +816,16 @@ namespace Flyweigh
                         // forced back to the stored values. This keeps anything else from moving
                         // the edit.
                         base.ComboWndProc(ref Message, ComboWnd, ComboProc);
-                        Borland.Vcl.TWMWindowPosMsg WindowPosMsg = new Borland.Vcl.TWMWindowPosMsg(Message);
-                        Borland.Vcl.tagWINDOWPOS WindowPos = WindowPosMsg.WindowPos;
-                        WindowPos.x = FEditXY.X;
-                        WindowPos.y = FEditXY.Y;
-                        WindowPos.cx = FEditWH.cx;
-                        WindowPos.cy = FEditWH.cy;
-                        WindowPosMsg.WindowPos = WindowPos;
+                        if (ComboWnd == EditHandle)
+                        {
+                            Borland.Vcl.TWMWindowPosMsg WindowPosMsg = new Borland.Vcl.TWMWindowPosMsg(Message);
+                            Borland.Vcl.tagWINDOWPOS WindowPos = WindowPosMsg.WindowPos;
+                            WindowPos.x = FEditXY.X;
+                            WindowPos.y = FEditXY.Y;
+                            WindowPos.cx = FEditWH.cx;
+                            WindowPos.cy = FEditWH.cy;
+                            WindowPosMsg.WindowPos = WindowPos;
+                        }
                         break;
                     }
                 case Borland.Vcl.Units.Messages.WM_CHAR:
