@@ -188,8 +188,8 @@ NewFieldNo=0;
 return Result;
 }
 /// <summary>
-/// Returns the selectable field after FieldNo in the given direction, or null. With FieldNo 0, no
-/// entry normally matches, so nothing is found. A field with SequenceNo 0 is never returned.
+/// Returns the selectable field after FieldNo in the given direction, or null. With FieldNo 0, the
+/// search starts at the first entry in the given direction. A field with SequenceNo 0 is never returned.
 /// </summary>
 internal TSelectableObj FindNextFieldIterator([In] ushort FieldNo, [In] bool TabStop, bool SearchForward)
 {
@@ -200,7 +200,7 @@ bool FoundOutBoundControl;
 bool FoundCurrent;
 int InsideEndless;
 
-FoundCurrent=false;
+FoundCurrent=FieldNo==0;
 InsideEndless=0;
 FoundOutBoundControl=false;
 ToSelectObj=null;
