@@ -104,7 +104,7 @@ namespace VlmType.Units
             WordEndPos = 0;
             while (LineEndPos < TextLen && Extent.cx + Prn.Cur.X <= Prn.Finish.X)
             {
-                if (Line.Text[LineEndPos - 1] == ' ') WordEndPos = LineEndPos;
+                if (Line.Text[LineEndPos] == ' ') WordEndPos = LineEndPos;
                 LineEndPos++;
                 Borland.Vcl.Units.Windows.GetTextExtentPoint(Prn.DC, Line.Text, LineEndPos + 1, out Extent);
             }
@@ -112,12 +112,12 @@ namespace VlmType.Units
             if (Extent.cx + Prn.Cur.X >= Prn.Finish.X) LineEndPos--;
             if (LineEndPos < TextLen)
             {
-                if (Line.Text[LineEndPos + 1 - 1] != ' ' && Line.Text[LineEndPos - 1] != ' ' && WordEndPos > 0) LineEndPos = WordEndPos;
-                else if (Line.Text[LineEndPos + 1 - 1] == ' ')
+                if (Line.Text[LineEndPos + 1] != ' ' && Line.Text[LineEndPos] != ' ' && WordEndPos > 0) LineEndPos = WordEndPos;
+                else if (Line.Text[LineEndPos + 1] == ' ')
                 {
                     WordEndPos = LineEndPos + 1;
-                    while (WordEndPos < TextLen && Line.Text[WordEndPos - 1] == ' ') WordEndPos++;
-                    if (Line.Text[WordEndPos - 1] != ' ') LineEndPos = WordEndPos - 1;
+                    while (WordEndPos < TextLen && Line.Text[WordEndPos] == ' ') WordEndPos++;
+                    if (Line.Text[WordEndPos] != ' ') LineEndPos = WordEndPos - 1;
                 }
             }
             return;
@@ -155,7 +155,7 @@ namespace VlmType.Units
         internal static void FlushSegment([In] ref TPrnRec Prn, [In] ref TextLineInfo Pending)
         {
             if (Pending.L != 0) PrnOutStr(ref Prn, Pending.Text, Pending.L, Pending.LineSpacing);
-            Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Pending.Text, 1, (int)Pending.L);
+            Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Pending.Text, 1, (int)Pending.L + 1);
             // The extra 1 accounts for the tab, CR or LF that ended the run.
             Pending.Len = Pending.Len - (Pending.L + 1);
             Pending.L = 0;
@@ -170,7 +170,7 @@ namespace VlmType.Units
             Pending.Text = Text;
             Pending.L = 0;
             while (Pending.L < Pending.Len && Prn.Cur.Y < Prn.Finish.Y)
-                switch (Pending.Text[Pending.L - 1])
+                switch (Pending.Text[Pending.L])
                 {
                     case '\x09':
                         FlushSegment(ref Prn, ref Pending);
