@@ -20,7 +20,7 @@ namespace DelfEventsUnit
 		private const int VarCurrency = 6;
 		private const int VarOleStr = 8;
 		private const int VarBoolean = 11;
-		private const int VarShortInt = 17;
+		private const int VarShortInt = 16;
 		private const int VarString = 0x0100;
 
 		/// <summary>
