@@ -33,13 +33,13 @@ namespace DelfExceptionsUnit
     }
 
     /// <summary>
-    /// The error code, command, argument object and text are not passed to the base, so the
-    /// exception message stays the default one.
+    /// The text is passed to the base as the exception message; the error code, command and
+    /// argument object are not passed to the base.
     /// </summary>
     [TUnitName("DelfExceptionsUnit")]
     public class EDelfUnknownException : EDelfException
     {
-        public EDelfUnknownException (int ErrorCode, int Command, object MsgArgObj, string Msg) : base()
+        public EDelfUnknownException (int ErrorCode, int Command, object MsgArgObj, string Msg) : base(Msg)
         {
             return;
         }
