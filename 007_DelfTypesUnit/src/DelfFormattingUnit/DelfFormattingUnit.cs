@@ -22,7 +22,7 @@ namespace DelfFormattingUnit
     /// <summary>
     /// Internal, so it is visible only within this assembly.
     /// </summary>
-    internal class TDelfFormatSettings 
+    internal partial class TDelfFormatSettings 
     {
     }
 }
