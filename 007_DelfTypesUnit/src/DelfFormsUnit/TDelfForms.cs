@@ -17,8 +17,7 @@ namespace DelfFormsUnit
         /// <summary>
         /// Walks the metadata children of the given path: form nodes are searched recursively, and
         /// only the first instance node met at this level contributes its encoded attribute. A form
-        /// node's result replaces, rather than appends to, whatever was collected so far, so the
-        /// last form child seen wins over earlier text.
+        /// node's result is appended to whatever was collected so far.
         /// </summary>
         public static string GetFormList(
             DelfAddressUnit.IDelfAddress DelfAddress, string Attribute)
@@ -46,7 +45,7 @@ namespace DelfFormsUnit
                         switch (Bin.BinDataList[i].Meta.MetaTag)
                         {
                             case DelfTypesUnit.TMetaTag.MetaForm:
-                                result = GetFormList(TDelfAddressFactory.New(Bin.BinDataList[i].Meta.BinPath, true), Attribute);
+                                result = result + GetFormList(TDelfAddressFactory.New(Bin.BinDataList[i].Meta.BinPath, true), Attribute);
                                 break;
 
                             case DelfTypesUnit.TMetaTag.MetaInstance: // One for every instance
