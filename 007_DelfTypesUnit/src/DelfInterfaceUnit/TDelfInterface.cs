@@ -667,10 +667,12 @@ namespace DelfInterfaceUnit
             if ((Command >= 301 && Command <= 335) || Command == 338 || Command == 500 || Command == 501)
             {
                 // FRecursLevel counts nested calls into the engine, because a callback that runs
-                // during ExecuteDcCommand can call NotifyDelf again. If ExecuteDcCommand throws,
-                // the decrement below is skipped and the counter stays raised. The stack is then
-                // not drained until the count returns to zero.
+                // during ExecuteDcCommand can call NotifyDelf again. The decrement below runs even
+                // if the call throws. The stack is not drained until the count returns to zero.
                 FRecursLevel++;
+                int LErrorCode;
+                try
+                {
                 // Commands 500 and 501 carry a string path and must be passed a
                 // TStrToBinMsgArgObj. Every other accepted command must be passed a TBinMsgArgObj,
                 // or the cast throws InvalidCastException before anything is sent.
@@ -688,12 +690,15 @@ namespace DelfInterfaceUnit
                             LBinMsgArg.BinDataList[i].ValueLocked = true;
                     }
                 }
-                int LErrorCode;
                 if (MsgArg is TBinMsgArgObj)
                     LErrorCode = FDelfEngineInterface.ExecuteDcCommand(Command, MsgArg as TBinMsgArgObj);
                 else
                     LErrorCode = FDelfEngineInterface.ExecuteDcCommand(Command, (TStrToBinMsgArgObj)MsgArg);
-                FRecursLevel--;
+                }
+                finally
+                {
+                    FRecursLevel--;
+                }
                 // An error code of 0 means success. An error code of 1 gives false without raising
                 // a detail message. Any other code goes to DoCreateDetailDelfMsgEvent, which
                 // throws when no handler is set.
