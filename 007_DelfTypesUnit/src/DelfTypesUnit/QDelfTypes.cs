@@ -143,11 +143,11 @@ public class TStoragePathObj
     FAttr = "";
   }
   /// <summary>
-  /// Copies every part except Package, so a duplicate keeps the empty package set by the
-  /// constructor.
+  /// Copies every part, including Package, so a duplicate addresses the same stored value.
   /// </summary>
   public void Assign(TStoragePathObj StoragePathObj)
   {
+    FPackage = StoragePathObj.Package;
     FRoot = StoragePathObj.Root;
     FFormName = StoragePathObj.FormName;
     FInstance = StoragePathObj.Instance;
