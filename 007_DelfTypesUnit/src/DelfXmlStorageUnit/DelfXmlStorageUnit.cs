@@ -191,6 +191,7 @@ namespace DelfXmlStorageUnit
 				StrToBin.Free();
 			}
 			StringPath = tempstr;
+			result = tempstr != null;
 			// The text before the first space is the root. Each later level is taken from the rest
 			// of the string in the same way.
 			x = Borland.Delphi.Units.System.Pos(" ", tempstr);
