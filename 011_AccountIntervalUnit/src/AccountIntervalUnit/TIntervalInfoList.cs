@@ -128,6 +128,17 @@ namespace AccountIntervalUnit
                                 return;
                             }
                         }
+                        // Same start and kind but a later stop: the existing range is widened to
+                        // the new stop and re-added.
+                        if (OtherInfo.Kind == aIntervalInfo.Kind && SysUtils.CompareStr(OtherInfo.StartId, aIntervalInfo.StartId) == 0)
+                        {
+                            NewInfo = (TIntervalInfo)FList.Extract(OtherInfo);
+                            IntervalRemoved(NewInfo);
+                            NewInfo.FStopId = aIntervalInfo.StopId;
+                            AddInterval(NewInfo);
+                            aIntervalInfo.Free();
+                            return;
+                        }
                     }
                 }
             }
