@@ -218,7 +218,8 @@ namespace Cyvevia.Engines.ReportCompiler {
                     unzip.UnZip(stream, imagePath);
 					stream.Position=0;
 					unzip.Close();
-                    image = System.Drawing.Image.FromStream(stream);
+                    using (System.Drawing.Image loaded = System.Drawing.Image.FromStream(stream))
+                        image = new System.Drawing.Bitmap(loaded);
 					stream.Free();
 				}catch(System.Exception e) {
 					image = null;
@@ -253,6 +254,8 @@ namespace Cyvevia.Engines.ReportCompiler {
 				
 			obj.imageUrl = imageUrl;
 			obj.inZipFile = inZipFile;
+			obj.imagePath = imagePath;
+			obj.resourceOwner = resourceOwner;
 			obj.image = image;
 			obj.widthCm_Renamed_Field = widthCm_Renamed_Field;
 			obj.widthDpi = widthDpi;
