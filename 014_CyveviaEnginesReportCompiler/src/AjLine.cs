@@ -44,7 +44,7 @@ namespace Cyvevia.Engines.ReportCompiler {
 	  }
 	  
 	  /// <summary>
-	  /// Only page numbers and text are counted; any other element in the printer line fails the
+	  /// Page numbers, text and image characters are counted; any other element in the printer line fails the
 	  /// cast to AjText.
 	  /// </summary>
 	  public virtual double getLineTotalWidthDpi(Graphics g, AjPrnLine pl) {
@@ -52,6 +52,8 @@ namespace Cyvevia.Engines.ReportCompiler {
 		  for (int i = 0; i < pl.size(); i++)
 			  if (pl.get_Renamed(i) is AjPageNo)
 				  width += ((AjPageNo) pl.get_Renamed(i)).getWidthDpi(g);
+			  else if (pl.get_Renamed(i) is AjImageChar)
+				  width += ((AjImageChar) pl.get_Renamed(i)).WidthDpi;
 			  else
 				  width += ((AjText) pl.get_Renamed(i)).getWidthDpi();
 		  return width;
