@@ -44,8 +44,8 @@ namespace Cyvevia.Engines.ReportCompiler {
 			  string s = "";
 			  // Joins the last displayLevels level numbers with dots. Example: levels 2 and 3,
 			  // displayLevels 2 gives "2.3", wrapped in prefix and suffix.
-			  for (int i = 0; i < displayLevels && displayLevels - i - 1 > -1; i++) {
-				  s = prevLevelNumbers[displayLevels - i - 1] + (i > 0 ? "." : "") + s;
+			  for (int i = 0; i < displayLevels && listLevel - i - 1 > -1; i++) {
+				  s = prevLevelNumbers[listLevel - i - 1] + (i > 0 ? "." : "") + s;
 			  }
 			  return numPrefix + s + numSuffix;
 		  }
