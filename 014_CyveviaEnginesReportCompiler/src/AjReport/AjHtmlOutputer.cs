@@ -53,13 +53,14 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 		{
 			try
 			{
-				// CreateNew fails when the file already exists; the error is only printed and os
-				// stays null, so the first write throws and the error is printed again.
-				os = new BinaryWriter(new FileStream(fileName, FileMode.CreateNew));
+				// Create replaces a file that already exists; if the file cannot be opened the error
+				// is printed and passed on to the caller.
+				os = new BinaryWriter(new FileStream(fileName, FileMode.Create));
 			}
 			catch (Exception e)
 			{
                 Console.WriteLine(e.StackTrace);
+                throw;
 			}
 		}
 
@@ -724,14 +725,14 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			else if (p.Justify == AjAttributes.JUSTIFY_BOTH)
 				style = style + "text-align: justify; ";
 
-			// The value written as cm is the twip count from getTwipsFromCm, not the cm value;
-			// IndentRightCm is written in cm unchanged.
+			// The twip count only decides whether an indent is written; every indent is written
+			// in cm.
 			int indentLeftTwips = AjPaperSize.getTwipsFromCm(p.IndentLeftCm);
 			if (indentLeftTwips != 0)
-				style = style + "margin-left: " + Convert.ToString(indentLeftTwips) + "cm; ";
+				style = style + "margin-left: " + Convert.ToString(p.IndentLeftCm) + "cm; ";
 			int indentSpecialTwips = AjPaperSize.getTwipsFromCm(p.IndentSpecialCm);
 			if (indentSpecialTwips != 0)
-				style = style + "text-indent: " + Convert.ToString(indentSpecialTwips) + "cm; ";
+				style = style + "text-indent: " + Convert.ToString(p.IndentSpecialCm) + "cm; ";
 			if (p.IndentRightCm != 0)
 				style = style + "margin-right: " + Convert.ToString(p.IndentRightCm) + "cm; ";
 			if (p.UseExactRowSpace)
@@ -792,10 +793,10 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			}
 
 			AjLine line = (AjLine) lineIterator.Current;
-			// A line with tabs only clears firstOutput; writeTabbedLine is not called for it, so
-			// its content is not written here.
+			// A line with tabs clears firstOutput and is written by writeTabbedLine.
 			if (line.containsTab())
 			{
+				writeTabbedLine(line);
 				firstOutput = false;
 			}
 			else
@@ -937,10 +938,10 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 
 		int indentLeftTwips = AjPaperSize.getTwipsFromCm(style.IndentLeftCm);
 		if (indentLeftTwips != 0)
-			writeLn("margin-left: " + Convert.ToString(indentLeftTwips) + "cm;");
+			writeLn("margin-left: " + Convert.ToString(style.IndentLeftCm) + "cm;");
 		int indentSpecialTwips = AjPaperSize.getTwipsFromCm(style.IndentSpecialCm);
 		if (indentSpecialTwips != 0)
-			writeLn("text-indent: " + Convert.ToString(indentSpecialTwips) + "cm;");
+			writeLn("text-indent: " + Convert.ToString(style.IndentSpecialCm) + "cm;");
 		if (style.IndentRightCm != 0)
 			writeLn("margin-right: " + Convert.ToString(style.IndentRightCm) + "cm;");
 		if (style.HardPageBreakBeforeObject == 1)
