@@ -299,9 +299,9 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			// line to use.
 			addNewLine();
 			
-			// parentParagraphTemplate is dereferenced for its Name, so the one-argument
-			// constructor's null causes an exception here.
-			pt = new AjParagraphTemplate(parentParagraphTemplate, parentParagraphTemplate.Name);
+			// The one-argument constructor passes a null template, and then no name is taken
+			// from it.
+			pt = new AjParagraphTemplate(parentParagraphTemplate, parentParagraphTemplate != null ? parentParagraphTemplate.Name : null);
 		}
 
 		//============== AjParagraph =======================================
@@ -438,7 +438,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			for (int i = 0; i < rowList.Count; i++)
 			{
 				AjLine realLine = (AjLine)rowList[i];
-				for (int j = 0; j<realLine.Count;j++) 
+				for (int j = 0; j<realLine.printSplitLines.Count;j++) 
 				{
 					line = (AjPrnLine) realLine.printSplitLines[j];
 					if ((double)accHeightDpi + line.getHeightDpi(pt.RowSpace) < (double)heightDpi)
@@ -469,6 +469,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			double firstIndentLeftCm = leftCm + pt.IndentLeftCm + pt.IndentSpecialCm;
 			double restIndentLeftCm = leftCm + pt.IndentLeftCm;
 			bool first = true;
+			int index = 0;
 
 			System.Collections.IEnumerator it = rowList.GetEnumerator();
 			while (it.MoveNext())
@@ -476,13 +477,12 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 				AjLine tl = (AjLine) it.Current;
 				if (first)
 				{
-					// The last argument advances the enumerator to tell the line whether another
-					// line follows. Because of this, the loop visits only every other line.
-					addvert += tl.printToReport(g, firstIndentLeftCm, restIndentLeftCm, firstWidthCm, restWidthCm, topDpi + addvert, pt.RowSpace, pt.Justify, page, noOfPages, it.MoveNext());
+					// The last argument tells the line whether another line follows.
+					addvert += tl.printToReport(g, firstIndentLeftCm, restIndentLeftCm, firstWidthCm, restWidthCm, topDpi + addvert, pt.RowSpace, pt.Justify, page, noOfPages, ++index < rowList.Count);
 				}
 				else
 				{
-					addvert += tl.printToReport(g, restIndentLeftCm, restIndentLeftCm, restWidthCm, restWidthCm, topDpi + addvert, pt.RowSpace, pt.Justify, page, noOfPages, it.MoveNext());
+					addvert += tl.printToReport(g, restIndentLeftCm, restIndentLeftCm, restWidthCm, restWidthCm, topDpi + addvert, pt.RowSpace, pt.Justify, page, noOfPages, ++index < rowList.Count);
 				}
 				first = false;
 			}
@@ -611,12 +611,12 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 						if (indexCol == 0)
 						{
 							indexRow--;
-							if (((AjLine)rowList[indexRow]).Count > 1)
-								indexCol = ((AjLine)rowList[indexRow]).Count - 1;
+							if (((AjLine)rowList[indexRow]).printSplitLines.Count > 1)
+								indexCol = ((AjLine)rowList[indexRow]).printSplitLines.Count - 1;
 							else 
 							{
 								indexRow--;
-								indexCol = ((AjLine)rowList[indexRow]).Count;
+								indexCol = ((AjLine)rowList[indexRow]).printSplitLines.Count;
 							}
 						}
 						else
