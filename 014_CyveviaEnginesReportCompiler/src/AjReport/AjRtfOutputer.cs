@@ -111,6 +111,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
             catch (Exception e)
             {
                 System.Console.WriteLine(e.StackTrace);
+                throw;
             }
         }
 
@@ -497,12 +498,12 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
             }
             else if (style.RowSpace > 1.9)
             {
-                writeControlWord("sl", 360);
+                writeControlWord("sl", 480);
                 writeControlWord("slmult", 1);
             }
             else if (style.RowSpace > 1.4)
             {
-                writeControlWord("sl", 480);
+                writeControlWord("sl", 360);
                 writeControlWord("slmult", 1);
             }
 
@@ -1407,12 +1408,12 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
             }
             else if (p.RowSpace > 1.9)
             {
-                writeControlWord("sl", 360);
+                writeControlWord("sl", 480);
                 writeControlWord("slmult", 1);
             }
             else if (p.RowSpace > 1.4)
             {
-                writeControlWord("sl", 480);
+                writeControlWord("sl", 360);
                 writeControlWord("slmult", 1);
             }
 
@@ -1781,7 +1782,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                         if (prevObj != null && prevObj is AjDocumentSection)
                         {
                             AjPage page = ((AjDocumentSection) prevObj).Page;
-                            if (page.Body[page.Body.Count - 1] is AjTable)
+                            if (page.Body.Count > 0 && page.Body[page.Body.Count - 1] is AjTable)
                             {
                                 writeControlWord("par");
                             }
@@ -1875,7 +1876,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                 writeRawString("TOC ");
                 if (toc.useIndexMarks)
                 {
-                    writeRawString("\\f ");
+                    writeRawString("\\\\f ");
                 }
 
                 // Double backslashes end up as a single backslash in the field code, since
@@ -2150,6 +2151,8 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
             // Check headers
             collectFormatInfoFromList(document.Header);
             collectFormatInfoFromList(document.Footer);
+            collectFormatInfoFromList(document.HeaderFirstPage);
+            collectFormatInfoFromList(document.FooterFirstPage);
             // Check body
             collectFormatInfoFromList(document.Body);
         }
