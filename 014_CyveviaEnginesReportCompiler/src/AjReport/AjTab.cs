@@ -53,12 +53,12 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 		}
 
 		/// <summary>
-		/// The clone starts from a fresh instance, so the left space set on this tab is not carried
+		/// The clone is a member-wise copy, so the left space set on this tab is carried
 		/// over.
 		/// </summary>
 		public virtual object Clone()
 		{
-			return new AjTab();
+			return this.MemberwiseClone();
 		}
 	}
 }
