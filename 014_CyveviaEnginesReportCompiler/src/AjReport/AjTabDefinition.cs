@@ -56,12 +56,14 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 		}
 		
 		/// <summary>
-		/// The copy goes through the two-argument constructor, so the decimal character is not
-		/// carried over.
+		/// The copy goes through the two-argument constructor, and the decimal character is
+		/// then carried over.
 		/// </summary>
 		public virtual object Clone()
 		{
-			return new AjTabDefinition(tabType, positionCm);
+			AjTabDefinition copy = new AjTabDefinition(tabType, positionCm);
+			copy.decChar = decChar;
+			return copy;
 		}
 	}
 
