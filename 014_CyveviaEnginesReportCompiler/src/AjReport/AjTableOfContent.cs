@@ -238,10 +238,9 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                                     }// for
                                     if (text.Length > 0 && bookmark != null)
                                     {
-                                        // Build style levels are not used for the entry; the level
-                                        // is the position of the matching style in the list plus
-                                        // one, so list order decides the outline level.
-                                        addEntry(i + 1, text, bookmark);
+                                        // The entry takes the outline level configured for the
+                                        // matching build style.
+                                        addEntry(getBuildStyle(i).level, text, bookmark);
                                         done = true;
                                     }// if
                                 }// for
