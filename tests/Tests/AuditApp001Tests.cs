@@ -340,6 +340,19 @@ public class AuditApp001Tests : IDisposable
     }
 
     [Fact]
+    public void GotoCommandForAnotherFile_ReportsItCouldNotLoadIt_WhenTheUserKeepsTheOpenBureauFile()
+    {
+        var a = App();
+        TMEPGlobal.GetInstance().CustomerInfo = Host001.Licence();
+        var open = a.ForceActiveStorageUnit;
+        open.IsBureauFile = true;
+        open.AnythingChanged = true;
+        var goTo = (AppCommandsUnit.TApplicationCommandBase)Activator.CreateInstance(typeof(TAuditApplicationConnection).GetNestedType("TGotoCommand", Any));
+        goTo.Execute(Command(Temp(".wka"))); // "the file is not saved, save it?": Cancel
+        Assert.Equal(new[] { 0x31a, 1840 }, Msgs.Codes);
+    }
+
+    [Fact]
     public void GotoSentByAnotherProgramThroughTheConnectionServer_OpensTheFileAsTheClientsBureauFile()
     {
         var a = App();

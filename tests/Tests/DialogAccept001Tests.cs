@@ -34,6 +34,23 @@ namespace Tests
             }
         }
 
+        /// <summary>The attach dialog of a file dropped on the tree (TAttachExternalFileForm, 073's FileAttach): OK hands back the
+        /// year-independent box as ticked or not.</summary>
+        [Fact]
+        public void AttachFileDialogGivesTheYearIndependentTick()
+        {
+            Audit001.NewFile();
+            string file = Audit001.Temp("Avtal.pdf");
+            System.IO.File.WriteAllText(file, "avtal");
+            foreach (bool ticked in new[] { true, false })
+            {
+                string name = ""; bool asLink = false, yearIndependent = !ticked;
+                Pressing("OkButton", () => AttachExternalFileFormUnit.TAttachExternalFileForm.ShowDlg(file, ref name, ref asLink, ref yearIndependent),
+                    f => ((AttachExternalFileFormUnit.TAttachExternalFileForm)f).YearIndependent_CheckBox.Checked = ticked);
+                Assert.Equal(ticked, yearIndependent);
+            }
+        }
+
         /// <summary>The materiality and risk evaluation's risk guide (TEvaluationOfMaterialityAndRiskFrame): its update button hands the
         /// options back.</summary>
         [Fact]
