@@ -62,6 +62,34 @@ namespace Tests
             finally { frame.Free(); }
         }
 
+        /// <summary>Issue 75: the change-account-number button on a chosen account: the user types a free number and leaves the box
+        /// (OK is enabled), then clears the box and leaves it: OK can no longer be pressed (it would give the account an empty number).</summary>
+        [Fact]
+        public void ChangeAccountNumber_ABoxClearedAgainCannotBeConfirmed()
+        {
+            var s = Audit001.NewFile();
+            Sie001Tests.Imported(Sie001Tests.SieFile("556677-8899", "Test AB", null, "#RAR -1 20220101 20221231\r\n#IB -1 1930 400.00\r\n#UB -1 1930 1000.00\r\n"));
+            AuditAppUnit.Units.AuditAppUnit.NewMainForm.ViewManager.ShowView(s.AuditManager.InsertAccountsBalancesModel(), null);
+            var frame = (TAccountsBalancesFrame)MvPages001Tests.Shown();
+            try
+            {
+                frame.AccountListAccountsListComponent.AccountsListFrame.AccountsListListView.Items[0].Selected = true; // 1930
+                bool confirmable = true;
+                TCustomForm.ShowModalHook = f =>
+                {
+                    var d = (ChangeAccountNoDlgUnit.TChangeAccountNoDlg)f;
+                    MvPages001Tests.Type(d.NewAccountNoEdit, "1931");
+                    MvPages001Tests.Type(d.NewAccountNoEdit, "");
+                    confirmable = d.OkButton.Enabled;
+                    d.CancelButton.Click();
+                };
+                try { frame.EditAccountNumButton.Click(); }
+                finally { TCustomForm.ShowModalHook = null; }
+                Assert.False(confirmable);
+            }
+            finally { frame.Free(); }
+        }
+
         [Fact]
         public void PagesAndBalancesViewClosed_FileClosed_NoneOfTheirIdleHandlersRunsOnTheNextFile()
         {

@@ -6,6 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001 key-ratio graphs: TDiagramAnalysEngine reads the accounts' monthly balances over OleDb (the ledger of AccountReportsTests: 1910 +100 in March 2024).</summary>
+    [Collection("Licence")]
     public class Diagram001Tests
     {
         static TDiagramData[] Data(Borland.Vcl.TObjectList l) => Enumerable.Range(0, l.Count).Select(i => (TDiagramData)l[i]).ToArray();
@@ -29,6 +30,17 @@ namespace Tests
             var (am, fy) = AccountReportsTests.Ledger();
             Assert.Equal(8, Data(TDiagramAnalysEngine.GatherData_Difference_ToDiagram(am, "1910", new TDateTime(2024, 5, 1))).Length);
             Assert.Equal(100m, (decimal)Data(TDiagramAnalysEngine.GatherData_Total_ToDiagram(am, "1910", new TDateTime(2024, 5, 1)))[0].AccSummary);
+        }
+
+        /// <summary>Issue 75: the period chart (as TDiagramAnalysis.CreateGraph3Md makes it) of accounts whose first period is May
+        /// has a point for each of its eight months.</summary>
+        [Fact]
+        public void PeriodChartOfFewerThanTwelveMonthsHasAPointForEachMonth()
+        {
+            var (am, fy) = AccountReportsTests.Ledger();
+            var chart = TDiagramAnalysEngine.CreatePeriodChartModelList(Audit001.NewFile(), new TGraphSetting(),
+                TDiagramAnalysEngine.GatherData_Total_ToDiagram(am, "1910", new TDateTime(2024, 5, 1)));
+            Assert.Equal(8, chart.GetModelWithAddress("coordinate-list").ModelCount());
         }
 
         [Fact]

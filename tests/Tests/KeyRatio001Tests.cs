@@ -42,6 +42,16 @@ namespace Tests
             Assert.Equal(7, value.Value);
         }
 
+        /// <summary>Issue 75: a Norwegian file's key ratio "Sum gjeld" (A30, as its key-ratio manager calculates it for the key-ratio
+        /// page) is the long-term plus the short-term debt (B17 + B18), not the fixed assets plus the stock (B5 + B6).</summary>
+        [Fact]
+        public void NorwegianTotalDebtIsTheLongAndTheShortTermDebt()
+        {
+            var s = Audit001.FileWithKeyRatios(("B5", "Anleggsmidler", 1000), ("B6", "Varelager", 500), ("B17", "Langsiktig gjeld", 300), ("B18", "Kortsiktig gjeld", 200));
+            ((MvModelUnit.TIntMd)s.ModelManager.GetModelWithAddress("/root/language-id")).Value = 1044; // a file of the Norwegian program
+            Assert.Equal(500, new AuditKeyRatioUnit.TAuditKeyRatioManager(s).GetCalculatedValue("A30", 0));
+        }
+
         static IEnumerable<TControl> Controls(TWinControl w) => Enumerable.Range(0, w.ControlCount).Select(w.get_Controls).SelectMany(c => new[] { c }.Concat(c is TWinControl x ? Controls(x) : new TControl[0]));
 
         /// <summary>The "Nyckeltal" page's key-ratio button (TKeyRatio_Frame.KeyRatioButtonClick) opens the dialog on its first tab, the

@@ -33,16 +33,20 @@ namespace Tests
         }
 
         /// <summary>A fresh file for 2023 whose key-ratio set (the file's own, beside it) holds one term with the year's value.</summary>
-        internal static TAuditStorageUnit FileWithKeyRatio(string term, string name, double value)
+        internal static TAuditStorageUnit FileWithKeyRatio(string term, string name, double value) => FileWithKeyRatios((term, name, value));
+
+        /// <summary>As FileWithKeyRatio, the set holding each of the terms with its value.</summary>
+        internal static TAuditStorageUnit FileWithKeyRatios(params (string Term, string Name, double Value)[] terms)
         {
             var s = NewFile();
             string dir = System.IO.Path.GetDirectoryName(Temp("x")) + "/";
-            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml",
-                "<KeyRatioDefault Version=\"1\"><KeyRatio><Term>" + term + "</Term><Name>" + name + "</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio></KeyRatioDefault>");
+            Host001.Zip(dir + "KeyRatioResourceStrings:rsDefaultFileName", "KeyRatio", "default.xml", "<KeyRatioDefault Version=\"1\">" +
+                string.Concat(terms.Select(t => "<KeyRatio><Term>" + t.Term + "</Term><Name>" + t.Name + "</Name><TypeOfUnit>Number</TypeOfUnit><Divider>1</Divider></KeyRatio>")) + "</KeyRatioDefault>");
             s.KeyRatioManager.PathToDefaultFile = dir;
             s.KeyRatioManager.LoadDefaultKeyRatio(false, -1);
             CompDataUnit.TCompData.SetFinancialYear(s, "2023-01-01", "2023-12-31");
-            Assert.True(s.KeyRatioManager.UpdateCalculatedRow(new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31), term, value));
+            foreach (var t in terms)
+                Assert.True(s.KeyRatioManager.UpdateCalculatedRow(new Borland.Delphi.TDateTime(2023, 1, 1), new Borland.Delphi.TDateTime(2023, 12, 31), t.Term, t.Value));
             return s;
         }
 

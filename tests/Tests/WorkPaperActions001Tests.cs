@@ -192,5 +192,26 @@ namespace Tests
             Assert.Equal(new[] { "r0", "r2", "r4" }, Enumerable.Range(0, s.WpModelManager.ModelsCount).Select(i => s.WpModelManager[i])
                 .Where(m => AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(m).TemplateDocIdGuid == guid).Select(m => m.Title).ToArray());
         }
+
+        /// <summary>Issue 75: a new document (073's CreateDocumentCommand) named as a year-independent one, with the report-name
+        /// dialog's year box ticked, is a document of its own: no overwrite question (a user would answer Yes), and the
+        /// year-independent one stays.</summary>
+        [Fact]
+        public void AYearDependentDocumentLeavesTheYearIndependentOneOfTheSameName()
+        {
+            var s = Audit001.NewFile();
+            var msgs = new Answers { Answer = TAskMsgResult.Yes };
+            TMEPMessages.SetInterface(msgs);
+            void Create(bool yearDep)
+            {
+                TCustomForm.ShowModalHook = f => { var n = (RptName.TGetRptNameForm)f; n.Edit.Text = "Noteringar"; if (yearDep) n.YearDepCheckBox.Toggle(); n.OkButton.Click(); };
+                try { AuditWpRoutinesUnit.TWpRoutines.CreateWpFromRtfFile(s, false, "Revisionsnoteringar"); } // the command's call, the document not opened
+                finally { TCustomForm.ShowModalHook = null; }
+            }
+            try { Create(false); Create(true); }
+            finally { TMEPMessages.SetInterface(null); }
+            Assert.DoesNotContain(204, msgs.Codes); // "Rapporten finns redan. Vill du skriva över?"
+            Assert.NotNull(AuditWpRoutinesUnit.TWpRoutines.FindWpWithTitle(s, "Noteringar", false, 0));
+        }
     }
 }
