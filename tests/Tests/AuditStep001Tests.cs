@@ -155,6 +155,34 @@ namespace Tests
             finally { v.Free(); }
         }
 
+        /// <summary>By use: a file whose area 10 lists its steps under its assertions (the post type's sort flag, as a loaded template
+        /// sets it): in the audit steps' view the user clicks a step, whose post connections show, then an assertion's heading row
+        /// (no step), and ticks a post connection if the list still shows one: nothing fails and the step keeps its connections.</summary>
+        [Fact]
+        public void PostConnectionsAfterAHeadingRowIsChosenChangeNoStep()
+        {
+            var s = Audit001.NewAppFile();
+            TAuditStepHandler.FindPostTypeModel(s, "10", 1).Sort = true;
+            Host001.Form.ShowView((DataModelTypes.IMEPModel)s.AuditManager.InsertAuditStepModel("/root/years[1]/", "10"), null);
+            var v = (MvAuditStepViewUnit.TAuditStepFrame)MvPages001Tests.Shown().GetInstance();
+            try
+            {
+                System.Func<int, bool> Step = i => { v.StepsListBox.ItemIndex = i; v.StepsListBox.Click(); return v.HeaderEdit.Enabled; };
+                int heading = Enumerable.Range(0, v.StepsListBox.Items.Count).First(i => !Step(i)); // a heading row shows no step
+                Enumerable.Range(0, v.StepsListBox.Items.Count).First(Step); // the user clicks a step
+                var steps = TAuditStepHandler.FindAuditStepListModelUnderPost(s, "10");
+                var chosen = Enumerable.Range(0, steps.ModelCount()).Select(i => (TStepMd)steps.GetModel(i)).First(t => t.Header == v.HeaderEdit.Text);
+                string connections = chosen.PostConnections;
+                Assert.NotEqual(0, v.PostConnectionsCheckListBox.Items.Count);
+                v.StepsListBox.ItemIndex = heading;
+                v.StepsListBox.Click();
+                var list = v.PostConnectionsCheckListBox;
+                if (list.Items.Count > 0) { list.ItemIndex = 0; list.ToggleItem(0); }
+                Assert.Equal(connections, chosen.PostConnections);
+            }
+            finally { v.Free(); }
+        }
+
         /// <summary>The steps the view lists, as the user reads them row by row (a heading row shows no step).</summary>
         static string[] Listed(MvAuditStepViewUnit.TAuditStepFrame v) => Enumerable.Range(0, v.StepsListBox.Items.Count)
             .Select(i => { v.StepsListBox.ItemIndex = i; v.StepsListBox.Click(); return v.HeaderEdit.Text; }).Where(h => h != "").ToArray();

@@ -65,5 +65,28 @@ namespace Tests
             Assert.Equal(-1, f.QuestionListBox.ItemIndex);
             Assert.Equal("\"Extra fråga\"", f.QuestionListBox.Items.CommaText);
         }
+
+        /// <summary>In the editor the user chooses a saved question, unticks "default", presses Change and saves: a new document
+        /// leaves the question out.</summary>
+        [Fact]
+        public void DefaultFlagChangedInTheEditorIsSaved()
+        {
+            Host001.Start();
+            string file = Save(("Finns kassarapport?", true), ("Stäms kassan av dagligen?", true));
+            var f = new TGenericCheckListEditorForm(null);
+            TCommonDialog.ExecuteHook = d => { ((TOpenDialog)d).FileName = file; return true; };
+            try
+            {
+                f.OpenButton.Click();
+                f.QuestionListBox.ItemIndex = 1; f.QuestionListBox.Click();
+                f.IsDefaultCheckBox.Toggle();
+                f.ChangeButton.Click();
+                f.SaveButton.Click();
+            }
+            finally { TCommonDialog.ExecuteHook = null; }
+            var grid = (TGridMd)Load(file).FindModel("checklist");
+            Assert.Equal(1, grid.RowCount());
+            Assert.Equal("Finns kassarapport?", ((TStrMd)((TColMd)grid.FindModel("caption"))[0]).Value);
+        }
     }
 }

@@ -77,6 +77,32 @@ namespace Tests
             Assert.Contains(4513, msgs.Codes); // "Rapporten innehåller ingen data. Inget dokument skapades."
         }
 
+        /// <summary>The closing audit's head page (Allmänna revisionshandlingar, page group 6) with its description marked for the
+        /// audit report (RB): the report of that group with the notes so marked holds the description.</summary>
+        [Fact]
+        public void HeadPagesDescriptionMarkedForTheAuditReportIsInTheReport()
+        {
+            var s = Audit001.NewAppFile();
+            var md = (TMd)Audit001.Item(s, nameof(MvClosingAuditCheckListUnit.TMvClosingAuditHeadModel)).FormDataNeeded();
+            ((TStrMd)md.FindModel("descriptiontext-memo")).Value = "Going concern reviewed";
+            ((TBoolMd)md.FindModel("add-to-modified-description")).Value = true;
+            TOwnReportOptions o;
+            TCustomForm.ShowModalHook = f =>
+            {
+                var d = (TOwnReportOptionsForm)f;
+                d.PageGroup6CheckBox.Checked = true;
+                d.rpNoteMarkedWithAddToRbMe.Checked = true;
+                d.OkButton.Click();
+            };
+            try { Assert.Equal(TOwnReportDlgResult.ordrPreview, TOwnReportOptionsForm.ShowDlg(s, out o)); }
+            finally { TCustomForm.ShowModalHook = null; }
+            string pdf = Audit001.Temp("Egen.pdf");
+            var m = TReportGeneratorManager.GetInstance();
+            Assert.True(m.StartExportJob(TPdfGenerator.Id(), new TPdfExportOptions(new TPdfExportSettings { FileName = pdf })));
+            try { TOwnReport.PrintOwnReport(s, TReportBehaviour.rbPrint, o); } finally { m.EndExportJob(); }
+            Assert.Contains("(Going concern reviewed)", File.Exists(pdf) ? File.ReadAllText(pdf) : "");
+        }
+
         /// <summary>073's CreateOwnReportCommand on the options' create button (mrYes): the report is made into a word-processor
         /// document (TOwnReport.GenerateOwnReportAsWp), under the name the user gives in the report name dialog (TGetRptNameForm, OK),
         /// and the options are kept in the file for the next time.</summary>
