@@ -42,7 +42,7 @@ namespace Tests
             Assert.Equal("Inga tecken på oegentligheter", page.ConclusionMemo.Text);
             Assert.True(page.MvCheckBox8.Checked);
 
-            // the information system's applications: an edit in a grid row (printed when the auditor's memo has a text)
+            // the information system's applications: an edit in a grid row
             view = MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel));
             page = (TMvCompanyDescriptionFrame)view.Gui;
             MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom med ekonomichefen");
@@ -140,7 +140,7 @@ namespace Tests
 
             var view = MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel));
             var page = (TMvCompanyDescriptionFrame)view.Gui;
-            MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom"); // the applications print with the auditor's memo
+            MvPages001Tests.Type(page.EvaluationMemo, "Systemen gicks igenom");
             TypeRows(page.ApplicationMvEndless, 0, page.ApplicationStrMvEdit, () => Enter(page.ApplicationMvEndless));
             Assert.Equal(texts, Cells(nameof(TInformationSystemCompanyDescriptionModel), "applications", "application"));
             Printed(view);
@@ -166,6 +166,20 @@ namespace Tests
             MvPages001Tests.Close(view);
             list = (TGenericCheckListFrame)Field(MvPages001Tests.Open(s, nameof(GenericCheckListDocumentUnit.TGenericCheckListModel)).Gui, "CheckListFrame");
             Assert.Equal(texts, Shown(list.ChecklistMvEndless, 0, list.Caption_MvMemo));
+        }
+
+        /// <summary>The information system's applications print when the grid names one, whether or not the auditor's memo has a
+        /// text (issue 75: the memo's value decided).</summary>
+        [Fact]
+        public void ApplicationsPrintWithTheAuditorsMemoEmpty()
+        {
+            var s = Audit001.NewAppFile();
+            var view = MvPages001Tests.Open(s, nameof(TInformationSystemCompanyDescriptionModel));
+            var page = (TMvCompanyDescriptionFrame)view.Gui;
+            MvPages001Tests.EditCell(page.ApplicationMvEndless, 0, 1);
+            MvPages001Tests.Type(page.ApplicationStrMvEdit, "Fortnox");
+            Assert.Contains("(Fortnox)", Audit001.Printed(() => view.Print(false)));
+            MvPages001Tests.Close(view);
         }
 
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);

@@ -86,5 +86,18 @@ namespace Tests
                 Assert.Equal("Felaktig periodisering av hyra", form.ConfirmedErrorList_ConfirmedError_StrMvEdit.Text);
             });
         }
+
+        /// <summary>Making the file a template (TAuditConversion.ClearUserDataInRemFile) clears the error notations: each post's
+        /// item comes back once, in its place (issue 75: each came back twice).</summary>
+        [Fact]
+        public void ClearingTheErrorNotationsKeepsOneItemAPost()
+        {
+            var s = Audit001.NewAppFile();
+            TErrorOnPost.Factory(s, "1510");
+            TErrorOnPost.Factory(s, "2440");
+            TErrorOnPost.ClearAllErrorNotationModels(s);
+            var folder = AuditFormMdUnit.TAuditFormMd.GetBaseModel(s, "/root/years[1]/", "errors-folder", false);
+            Assert.Equal(new[] { "1510", "2440" }, Enumerable.Range(0, folder.ModelCount()).Select(i => folder.GetModel(i).Id));
+        }
     }
 }
