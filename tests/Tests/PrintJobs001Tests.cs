@@ -135,6 +135,35 @@ namespace Tests
             Assert.Contains("(" + Note + ")", PdfText(pdf));
         }
 
+        /// <summary>A Danish file's document (its page's form data) with one grid row, printed as its tree item prints it.</summary>
+        static string PrintedWithRow(string model, string grid, string column, string text)
+        {
+            var s = CountryPages001Tests.FileIn(CountryPages001Tests.Danish);
+            var md = (AuditFormMdUnit.TAuditFormMd)Audit001.Item(s, model).FormDataNeeded();
+            var g = (TGridMd)((TMd)md).FindModel(grid, false);
+            g.AddRow();
+            ((TStrMd)((TColMd)g.GetModelWithAddress(column))[0]).Value = text;
+            return Audit001.Printed(() => md.Print(s, CyveviaSystemTypes.TReportBehaviour.rbPrint, 1));
+        }
+
+        /// <summary>The follow-up's table: a reference that wraps to more lines than the item's other cells prints every line.</summary>
+        [Fact]
+        public void FollowUpPrintsEveryWrappedLineOfAReference()
+        {
+            string printed = PrintedWithRow(nameof(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel), "followup-endless", "col-ref",
+                "Bilag A1 og bilag A2 og bilag A3 og bilag A4 og bilag A5 og bilag A6 og bilag A7 og slutbilag");
+            Assert.Contains("slutbilag) Tj", printed);
+        }
+
+        /// <summary>The summary judgement's question list, whose shipped captions (AI_SummaryJudgement.txt) hold no yes/no lines, prints.</summary>
+        [Fact]
+        public void SummaryJudgementPrintsItsQuestions()
+        {
+            string printed = PrintedWithRow(nameof(MvSummaryJudgeMentListUnit.TMvSummaryJudgementListModel), "toplist-endless", "labeltext-edit",
+                "Er regnskabet retvisende");
+            Assert.Contains("(Er regnskabet retvisende) Tj", printed);
+        }
+
         [Fact]
         public void PrinterSettings_OpenTheDialogOnTheChosenPrinter()
         {

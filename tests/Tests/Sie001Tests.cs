@@ -227,6 +227,27 @@ namespace Tests
             Assert.Equal((Currency)6000m, am.GetFinancialYearBalance(am.GetUniqueIdByAccountId("1930"), year.UniqueId).Closing);
         }
 
+        /// <summary>The closing-of-books import's BKS option: the Bokslut program keeps its save folder under the SingleUser key when
+        /// the user's own key holds an empty one; the user picks BKS and presses OK, and the file dialog opens in that folder.</summary>
+        [Fact]
+        public void ClosingOfBooksBksDialogOpensInTheSingleUserSaveFolder_WhenTheUsersOwnIsEmpty()
+        {
+            Audit001.NewFile();
+            string dir = Path.GetDirectoryName(Audit001.Temp("x")) + "/", own = "Software\\Renbenor Juridik\\Bokslut\\" + CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + "\\Paths";
+            string single = "Software\\Renbenor Juridik\\Bokslut\\SingleUser\\Paths", opened = null;
+            using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(own)) k.SetValue("Save", "");
+            using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(single)) k.SetValue("Save", dir);
+            TCustomForm.ShowModalHook = f => { var d = (ClosingAccImpDlgUnit.TClosingAccImportDlg)f; d.impBKS_RadioButton.Checked = true; d.OkButton.Click(); };
+            TCommonDialog.ExecuteHook = d => { opened = ((TOpenDialog)d).InitialDir; return false; }; // then cancels the file dialog
+            try { Assert.False(ReSrBImp.Units.ReSrBImp.ImportBokslut()); }
+            finally
+            {
+                TCustomForm.ShowModalHook = null; TCommonDialog.ExecuteHook = null;
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(own); Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(single);
+            }
+            Assert.Equal(dir, opened);
+        }
+
         /// <summary>The export's own file (its SIE type given) is read back by the import with the same balances.</summary>
         [Fact]
         public void ExportIsReadBackByTheImportWithTheSameBalances()
