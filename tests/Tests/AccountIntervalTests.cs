@@ -15,6 +15,12 @@ namespace Tests
 			Assert.Equal("(+19),30,1000-1999", P("1500-1999, 1000-1499, 30, (+19)").ToString());
 		}
 
+		[Fact]
+		public void ParseWidensARangeGivenAgainWithTheSameStartAndALaterStop()
+		{
+			Assert.Equal("1000-1199,2000", P("1000-1099, 2000, 1000-1199").ToString());
+		}
+
 		[Theory]
 		[InlineData("100-1999")]   // unequal lengths
 		[InlineData("2000-1000")]  // stop before start

@@ -95,6 +95,41 @@ public class AvvikAssemblyTests
         }
     }
 
+    // b) and c) both "not crucial" (income statement only): the basis gets both sections' own texts
+    [Fact]
+    public void NotCrucialErrorsInSectionsBAndCKeepBothBasisTexts()
+    {
+        using (var f = Open())
+        {
+            foreach (string n in new[] { "2", "3" })
+            {
+                Get<RadioButton>(f, "radio_section" + n + "_errors").Checked = true;
+                Get<TextBox>(f, "txt_section" + n).Text = n == "2" ? "Varulagret är övervärderat." : "Kassan kunde inte räknas.";
+                Get<RadioButton>(f, "radio_section" + n + "_no_crucial_error").Checked = true;
+                Get<CheckBox>(f, "chk_section_" + n + "_RR").Checked = true;
+                Get<CheckBox>(f, "chk_section_" + n + "_BR").Checked = false;
+            }
+            Call(f, "SetResult");
+            Assert.Contains("Varulagret är övervärderat.", Get<TextBox>(f, "result_1GrundT").Text);
+            Assert.Contains("Kassan kunde inte räknas.", Get<TextBox>(f, "result_1GrundT").Text);
+        }
+    }
+
+    // e) profit disposition approved, f) discharge refused: the saved Del 2 prolog names both statements
+    [Fact]
+    public void DischargeRefusedGivesAWholePrologForDel2()
+    {
+        using (var f = Open())
+        {
+            f.CloseFormEvent += (s, e) => { };
+            Get<RadioButton>(f, "radio_section5_resultatdisposition_ok").Checked = true;
+            Get<RadioButton>(f, "radio_section6_ansvarsfrihet_not_ok").Checked = true;
+            Call(f, "btnClose_Click", null, EventArgs.Empty);
+            TMd q = MvUtilsUnit.TMvUtil.GetModel(Storage, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
+            Assert.EndsWith("som grund för mitt uttalande respektive mitt uttalande med avvikande mening.", ((TStrMd)q.FindModel("m16-textblock", false)).Value);
+        }
+    }
+
     // b) "not crucial": the RR/BR choice shows; the user keeps only BR, is told the profit disposition is refused too, and the
     // saved text refuses the balance sheet, not the income statement
     [Fact]

@@ -56,6 +56,21 @@ public class AvvikRBTests
         }
     }
 
+    // b) with an amount typed with öre after a decimal comma: the report gives the whole kronor
+    [Fact]
+    public void AmountWithADecimalCommaIsReportedInWholeKronor()
+    {
+        using (var f = Open())
+        {
+            Get<RadioButton>(f, "radio_section2_errors").Checked = true;
+            Get<TextBox>(f, "txt_section2_amount").Text = "12500,50";
+            Get<RadioButton>(f, "radio_section2_no_crucial_error").Checked = true;
+            Get<TextBox>(f, "txt_section2").Text = "Varulagret är övervärderat.";
+            Call(f, "SetResult");
+            Assert.Contains("Felet bedöms uppgå till 12.500 kr.", Get<TextBox>(f, "result_1GrundT").Text);
+        }
+    }
+
     [Fact]
     public void AutoGenerateTextWritesTheNotes()
     {
