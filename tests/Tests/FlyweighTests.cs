@@ -64,5 +64,14 @@ namespace Tests
 			}
 			finally { TDelfPackageData.GetInstance().ClearData(); Directory.Delete(Dir, true); }
 		}
+
+		[Fact]
+		public void LabelCaptionWithABracketClosedBeforeTheLastOneOpensPaintsAsItIs()
+		{
+			// a label paints its caption with the tags removed; this one has no tag (the last '[' is never closed)
+			string Text = "Belopp (tkr] enligt not [";
+			CtlLabel.Units.CtlLabel.RemoveTags(ref Text);
+			Assert.Equal("Belopp (tkr] enligt not [", Text);
+		}
 	}
 }
