@@ -101,7 +101,8 @@ namespace ReSRegnskap
 					for (Y = Num_Of_Years; Y >= 0; Y--)
 					{
 						// Prints the oldest year first. With Num_Of_Years = 2 the columns are at
-						// 133, 155 and 177, and the current year (UBList[0]) is at 177.
+						// 133, 155 and 177: the oldest year at 177 and the current year (UBList[0])
+						// at 133, as on the account rows.
 						Report.NumberPrint(UBList[UBList.Length - Y - 1], 177 - (Y * 22), PrintFont, ReportTypesUnit.TTabAlignment.taRightAdjust, FormatFloat, null);
 					}
 					Report.NewRow(ReportTypesUnit.TRowSpacing.rsRow, 6, null);
