@@ -39,8 +39,8 @@ namespace MessageRecordStreamHackUnit.Units
 }
 
     /// <summary>
-    /// Returns whether P occurs in S and sets Pos to the 1-based position, or to 0 when it does not
-    /// occur. For example, with S "abcd" and P "cd", Pos becomes 3.
+    /// Returns whether S occurs in P and sets Pos to the 1-based position, or to 0 when it does not
+    /// occur. For example, with P "abcd" and S "cd", Pos becomes 3.
     /// </summary>
     internal static System.Boolean systoolscopy_StrStPosL(Borland.Delphi.AnsiString P, Borland.Delphi.AnsiString S, ref System.UInt32 Pos)
     {
