@@ -527,7 +527,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 
 						// A leading "#" marks a reference inside the package and is stripped, so
 						// "#Pictures/a.png" becomes "Pictures/a.png".
-						if (href != null && href.Substring(0, (1) - (0)).Equals("#"))
+						if (href != null && href.StartsWith("#"))
 							href = href.Substring(1);
 
 						
