@@ -141,8 +141,7 @@ namespace Cyvevia.Engines.ReportCompiler
 							throw new System.Exception("exception_termination_of_bracket");
 						break;
 					
-					// A '<' or '>' that is the last character adds no token, and currPos does not
-					// move.
+					// A '<' or '>' that is the last character becomes the plain comparison operator.
 					case '<':  if (currPos < exprStr.Length - 1)
 						{
 							switch (exprStr[currPos + 1])
@@ -162,6 +161,11 @@ namespace Cyvevia.Engines.ReportCompiler
 								
 							}
 						}
+						else
+						{
+							elementList.Add(new ReportOperator(this, 0, currPos + startPos));
+							currPos++;
+						}
 						break;
 					
 					case '>':  if (currPos < exprStr.Length - 1)
@@ -179,6 +183,11 @@ namespace Cyvevia.Engines.ReportCompiler
 									break;
 								
 							}
+						}
+						else
+						{
+							elementList.Add(new ReportOperator(this, 4, currPos + startPos));
+							currPos++;
 						}
 						break;
 					
@@ -240,8 +249,7 @@ namespace Cyvevia.Engines.ReportCompiler
 							else
 							{
 								// Numbers are runs of digits and dots. Double.Parse uses the
-								// current culture, so with a comma decimal separator "1.5" may not
-								// parse as 1.5.
+								// invariant culture, so the dot is always the decimal separator.
 								start = currPos;
 								while (currPos < exprStr.Length && ((exprStr[currPos] >= '0' && exprStr[currPos] <= '9') || exprStr[currPos] == '.'))
 								{
@@ -249,7 +257,7 @@ namespace Cyvevia.Engines.ReportCompiler
 								}
 								if (currPos != start)
 								{
-									elementList.Add(new ReportValue(this, System.Double.Parse(exprStr.Substring(start, (currPos) - (start))), start + startPos));
+									elementList.Add(new ReportValue(this, System.Double.Parse(exprStr.Substring(start, (currPos) - (start)), System.Globalization.CultureInfo.InvariantCulture), start + startPos));
 								}
 								else
 									throw new System.Exception("exception_operator_or_value_required");
@@ -367,6 +375,8 @@ namespace Cyvevia.Engines.ReportCompiler
 		{
 			ReportExpression reportExpr;
 
+			if (elementList.Count == 1)
+				getFirstOperatorWithHighestPrio(elementList);
 			while (elementList.Count > 1)
 			{
 				int index = getFirstOperatorWithHighestPrio(elementList);
