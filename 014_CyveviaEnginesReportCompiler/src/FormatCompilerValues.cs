@@ -285,7 +285,7 @@ namespace Cyvevia.Engines.ReportCompiler
 			// Trims padding zeros back off when the result ends in them, so a whole number loses
 			// its forced decimals. Example: maxDec 2, minDec 0: "5.00" becomes "5". The extra
 			// rest-- also drops the decimal point.
-			if (showMaxDecIfAnyDecimals && maxDec > 0 && result.EndsWith(maxDecPart))
+			if (showMaxDecIfAnyDecimals && maxDec > 0 && result.EndsWith(formatter.NumberDecimalSeparator + zeroPart + maxDecPart))
 			{
 				int rest = result.Length - maxDecPart.Length;
 				if (!(minDec > 0))
