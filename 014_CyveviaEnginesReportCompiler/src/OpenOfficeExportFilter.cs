@@ -67,8 +67,8 @@ namespace Cyvevia.Engines.ReportCompiler
 
 			try
 			{
-				// AbsolutePath is escaped, so a path with spaces reaches the factory as %20.
-				IZipFile zipFileObject = TZipFileFactory.GetZipFile(zipFileUrl.AbsolutePath);
+				// LocalPath is unescaped, so a path with spaces reaches the factory as on disk.
+				IZipFile zipFileObject = TZipFileFactory.GetZipFile(zipFileUrl.LocalPath);
 				if (zipFileObject.EntryExists("Pictures/"))
 				{
 					MemoryStream inflatedStream = new MemoryStream();
