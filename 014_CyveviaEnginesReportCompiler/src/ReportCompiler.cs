@@ -397,8 +397,9 @@ namespace Cyvevia.Engines.ReportCompiler
         }
         private int GetStartValueFromStringSmall(System.String strStartValue)
         {
-            // Same mapping for lower-case start values: "a" gives 0, "c" gives 2, "aa" gives 26.
-            return (int)strStartValue[0] - 97 + ((strStartValue.Length - 1) * 26);
+            // Lower-case start values are one-based to match FormatFieldType_a: "a" gives 1, "c"
+            // gives 3, "aa" gives 27.
+            return (int)strStartValue[0] - 97 + ((strStartValue.Length - 1) * 26) + 1;
         }
 
         private int GetIncFieldStartValue(int level, System.Xml.XmlElement attrElement)
@@ -1262,8 +1263,9 @@ namespace Cyvevia.Engines.ReportCompiler
 
             for (int i = 0; i < automaticStyleList.Count; i++)
             {
-                if (((XmlElement)automaticStyleList.Item(i)).GetAttribute("style:name").Equals(name))
-                    return (XmlElement)automaticStyleList.Item(i);
+                XmlElement styleElement = automaticStyleList.Item(i) as XmlElement;
+                if (styleElement != null && styleElement.GetAttribute("style:name").Equals(name))
+                    return styleElement;
             }
             return null;
         }
@@ -1372,7 +1374,9 @@ namespace Cyvevia.Engines.ReportCompiler
         {
             // pos is the child count before the section was output. A section that emitted nothing
             // leaves no node there, and nothing is changed.
-            System.Xml.XmlElement ctrlElement = (outElement.ChildNodes.Count > pos) ? (XmlElement)outElement.ChildNodes.Item(pos) : null;
+            while (outElement.ChildNodes.Count > pos && (outElement.ChildNodes.Item(pos) is XmlWhitespace || outElement.ChildNodes.Item(pos) is XmlSignificantWhitespace))
+                pos++;
+            System.Xml.XmlElement ctrlElement = (outElement.ChildNodes.Count > pos) ? outElement.ChildNodes.Item(pos) as XmlElement : null;
             if (ctrlElement != null)
             {
                 XmlNodeList autoStyleNodeList = ctrlElement.OwnerDocument.DocumentElement.GetElementsByTagName("office:automatic-styles");
