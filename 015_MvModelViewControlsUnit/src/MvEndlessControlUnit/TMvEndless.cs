@@ -140,7 +140,7 @@ namespace MvEndlessControlUnit{
                             }
                             // Handlers decide whether their control is stretched to the full row
                             // height or keeps its own height.
-                            if (Handler.ResizeControlToCellHeight(Control))
+                            if (Handler?.ResizeControlToCellHeight(Control) == true)
                             {
                                 Control.SetBounds(R.Left, R.Top, R.Right - R.Left, R.Bottom - R.Top);
                             }
@@ -665,7 +665,7 @@ namespace MvEndlessControlUnit{
             if (!FUpdatingColWidths)
             {
                 int i, __end;
-                __end = Borland.Vcl.Units.Math.Max(ColCount, FColumns.Count) - 1;
+                __end = System.Math.Min(ColCount, FColumns.Count) - 1;
                 for (i = 0; i <= __end; ++i)
                 {
                     if (FColumns.Count > 0)
@@ -896,7 +896,7 @@ namespace MvEndlessControlUnit{
                             if (Columns[i].SplitTextInLines)
                             {
                                 Handler = TRegisteredEndlessColumnHandlers.GetInstance(TRegisteredEndlessColumnHandlers.MetaClass.Instance).GetHandler(Control);
-                                if (Handler.IsText(Control))
+                                if (Handler != null && Handler.IsText(Control))
                                 {
                                     Handler.SetFontInCanvas(Control, Canvas);
                                     S = GetColumnAddr(i) + "[" + Borland.Vcl.Units.SysUtils.IntToStr(GridRow) + "]";
@@ -1532,7 +1532,7 @@ namespace MvEndlessControlUnit{
                         // index, matching GetGridRow for flat models without a model row mapping.
                         Handler.SetAddress(Control, GetColumnAddr(i) + "[" + Borland.Vcl.Units.SysUtils.IntToStr(Row - FixedRows + 1) + "]");
                     }
-                    Handler.ReconnectToView(Control, aView);
+                    Handler?.ReconnectToView(Control, aView);
                 }
             }
             // The grid unregisters from the old view before registering with the new one, so it
