@@ -216,10 +216,14 @@ namespace MvModelUnit
             add
             {
                 // Adding a handler replaces any earlier one, because only a single handler is
-                // held. No remove accessor is declared.
+                // held. Removing the held handler clears it.
                 this.set_OnVirtualGetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualGetData((TGetStrValueEvent) Delegate.Remove(this.FVirtualGetData, value));
+            }
         }
 
         [Browsable(false)]
@@ -230,7 +234,11 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualSetData((TSetStrValueEvent) Delegate.Remove(this.FVirtualSetData, value));
+            }
         }
 
         static TStrMd()
@@ -428,7 +436,11 @@ namespace MvModelUnit
                 // held.
                 this.set_OnVirtualGetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualGetData((TGetIntValueEvent) Delegate.Remove(this.FVirtualGetData, value));
+            }
         }
 
         [Browsable(false)]
@@ -439,7 +451,11 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualSetData((TSetIntValueEvent) Delegate.Remove(this.FVirtualSetData, value));
+            }
         }
 
         static TIntMd()
@@ -641,7 +657,11 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualGetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualGetData((TGetFloatValueEvent) Delegate.Remove(this.FVirtualGetData, value));
+            }
         }
 
         [Browsable(false)]
@@ -652,7 +672,11 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualSetData((TSetFloatValueEvent) Delegate.Remove(this.FVirtualSetData, value));
+            }
         }
 
         static TFloatMd()
@@ -888,7 +912,11 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualGetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualGetData((TGetDateValueEvent) Delegate.Remove(this.FVirtualGetData, value));
+            }
         }
 
         [Browsable(false)]
@@ -899,7 +927,11 @@ namespace MvModelUnit
             {
                 this.set_OnVirtualSetData(value);
             }
-            remove { }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnVirtualSetData((TSetDateValueEvent) Delegate.Remove(this.FVirtualSetData, value));
+            }
         }
 
         static TDateMd()
