@@ -164,7 +164,7 @@ public partial class TMd : System.IDisposable {
                     ModelId = ModelId.Substring(1-1,I-1);
                 }
                 if((String.CompareOrdinal(ModelId,"") == 0) && (String.CompareOrdinal(IndexedListStr,"") != 0)) {
-                    result = this.GetModelFromAddressAndIndex(Address,IndexedListStr,CurrAddrIndex);
+                    result = this.GetModelFromAddressAndIndex(Address,IndexedListStr,CurrAddrIndex + 1);
                 } else {
                     for(J = 0; J < this.ModelCount(); J++) {
                         // Ids are matched case-insensitively, and only the first matching child is
@@ -439,7 +439,7 @@ public partial class TMd : System.IDisposable {
         FModelList.Exchange(Index1,Index2);
         // Swapping rows of an indexed list changes their positional addresses, so observers under
         // both new addresses are notified; elsewhere addresses are id based and stay the same.
-        if((this.Owner != null) && (this.Owner is TIndLstMd)) {
+        if(this is TIndLstMd) {
             NotifyObserversUnderAddress(this.GetModel(Index1).GetAddress().GetAsString(),TObserverEvent.oeChanged);
             NotifyObserversUnderAddress(this.GetModel(Index2).GetAddress().GetAsString(),TObserverEvent.oeChanged);
         }
