@@ -78,6 +78,8 @@ namespace MvModelViewControlsUnit
             Button.Text = Caption;
             Button.DrawToBitmap(BitMap, Rect);
             FBitmapImage.LoadFromBitmap(BitMap);
+            Button.Dispose();
+            BitMap.Dispose();
         }
 
         [MessageMethod(0xbd00)]
@@ -714,6 +716,7 @@ namespace MvModelViewControlsUnit
         /// </summary>
         protected internal override void Loaded()
         {
+            base.Loaded();
             Font.Assign(FInActiveFont);
         }
 
