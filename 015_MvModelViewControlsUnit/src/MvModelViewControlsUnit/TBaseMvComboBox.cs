@@ -156,14 +156,14 @@ namespace MvModelViewControlsUnit
                 base.KeyDown(ref Key, Shift);
         }
         /// <summary>
-        /// Writes to the model only when the requested index did not take effect as given, that is,
-        /// when the index read back differs from Value. Nothing is written while streaming from the
+        /// Writes to the model only when the requested index took effect as given, that is,
+        /// when the index read back equals Value. Nothing is written while streaming from the
         /// form file.
         /// </summary>
         protected internal override void SetItemIndex([In()] int Value)
         {
             base.SetItemIndex(Value);
-            if ((!InState(this, csLoading)) && (GetItemIndex() != Value))
+            if ((!InState(this, csLoading)) && (GetItemIndex() == Value))
             {
                 SetValueToModel();
             }
