@@ -117,16 +117,32 @@ namespace MvModelViewControlsUnit
                 FAllowNeg = v;
                 if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
                 {
-                    // Turning negatives off flips a negative shown value to positive, through the
-                    // float path when decimals are allowed, otherwise the integer path.
-                    if (FMaxDec > 0 && AsFloat < 0 && !FAllowNeg)
+                    // Reloads without thousand separators when unfocused, so the text can be parsed.
+                    bool sepOff = FThousandSep && !Focused();
+                    if (sepOff)
                     {
-                        AsFloat = -AsFloat;
+                        FThousandSep = false;
                     }
-
-                    else if (FMaxDec == 0 && AsInteger < 0 && !FAllowNeg)
+                    try
                     {
-                        AsInteger = -AsInteger;
+                        if (sepOff)
+                            GetValueFromModel();
+                        // Turning negatives off flips a negative shown value to positive, through the
+                        // float path when decimals are allowed, otherwise the integer path.
+                        if (FMaxDec > 0 && AsFloat < 0 && !FAllowNeg)
+                        {
+                            AsFloat = -AsFloat;
+                        }
+
+                        else if (FMaxDec == 0 && AsInteger < 0 && !FAllowNeg)
+                        {
+                            AsInteger = -AsInteger;
+                        }
+                    }
+                    finally
+                    {
+                        if (sepOff)
+                            FThousandSep = true;
                     }
                 }
             }
