@@ -26,6 +26,10 @@ public abstract class TStandardControlHandler: Object
         TForm Form;
         TView result = null;
         Form = GetFormFromComponent(Control);
+        if (Form == null)
+        {
+            return result;
+        }
         for (I = 0; I <= (TComponentHelper.get_ComponentCount(Form) - 1); I++)
         {
             if (TComponentHelper.get_Components(Form, I) is TView)
