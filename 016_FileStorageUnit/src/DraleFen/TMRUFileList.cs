@@ -75,14 +75,14 @@ namespace DraleFen
 		protected internal void MRUClicked(object Sender)
 		{
 			TMRUMenuItem ClickedItem = (TMRUMenuItem) Sender;
+			string Nothing = FMenuItems.get_Strings(ClickedItem.ItemNumber - 1);
 			if (FRemoveOnClick)
 			{
-				// The entry is deleted before the handler runs, so with RemoveOnClick the handler
-				// cannot read the path back from Items by ItemNumber.
+				// The path was read above, so the handler still gets it although the entry is
+				// deleted before the handler runs.
 				FMenuItems.Delete(ClickedItem.ItemNumber - 1);
 				PopulateMenu();
 			}
-			string Nothing = null;
 			if (FOnMRUClick != null)
 				FOnMRUClick(Sender, Nothing);
 		}
