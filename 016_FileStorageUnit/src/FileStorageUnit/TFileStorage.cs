@@ -488,6 +488,11 @@ namespace FileStorageUnit
         {
             try
             {
+                if (this.FUseLockingFile && this.FSaveFileOpen && (this.FFileName != FileName))
+                {
+                    TStorageManager.UnlockFile(this.FFileName);
+                    this.FSaveFileOpen = false;
+                }
                 this.FFileName = FileName;
                 if (this.FUseLockingFile && !this.FSaveFileOpen)
                 {
