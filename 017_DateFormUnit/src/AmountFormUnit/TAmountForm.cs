@@ -89,7 +89,9 @@ namespace AmountFormUnit
         ToLabel.Visible = true ;
         AmountEdit2.Visible = true ;
         Amount2OptionsSpeedButton.Visible = true ;
+        int SubWeight = this.Width - ( CurrencyLabel.Left + CurrencyLabel.Width ) ;
         CurrencyLabel.Left = FCurrencyLabelPlace2 ;
+        this.Width = CurrencyLabel.Left + CurrencyLabel.Width + SubWeight ;
       }
       else
       {
