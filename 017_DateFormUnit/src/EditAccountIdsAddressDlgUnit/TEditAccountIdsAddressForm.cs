@@ -119,7 +119,7 @@ namespace EditAccountIdsAddressDlgUnit {
               AddressComboBox.ItemIndex = i;
               return;
             }
-          } else if (TTaAppRegisterField.get_AccountIdItems(i).Factory.HandlesAddress(AccountIdsAddress)) {
+          } else if (TTaAppRegisterField.get_AccountIdItems(i).Factory != null && TTaAppRegisterField.get_AccountIdItems(i).Factory.HandlesAddress(AccountIdsAddress)) {
             AddressComboBox.ItemIndex = i;
             // The change handler creates the frame, so it must run before Init.
             AddressComboBoxChange(AddressComboBox);
@@ -142,9 +142,11 @@ namespace EditAccountIdsAddressDlgUnit {
       ICyveviaAddress Result;
       if (FAddressFrame != null) {
         Result = FAddressFrame.Address;
-      } else {
+      } else if (AddressComboBox.ItemIndex >= 0) {
         // An entry without a frame supplies its fixed registered address.
         Result = TTaAppRegisterField.get_AccountIdItems(AddressComboBox.ItemIndex).Address;
+      } else {
+        Result = null;
       }
       return Result;
     }
