@@ -36,6 +36,7 @@ namespace EditAccountIdsDlgUnit {
       if (AddressListBox.ItemIndex >= 0) {
         ICyveviaAddress AAddress = FCOATAccountIds[AddressListBox.ItemIndex];
         if (TEditAccountIdsAddressForm.ShowDlg(TEditAccountIdsAddressForm.Meta.Instance, ref AAddress)) {
+          FCOATAccountIds[AddressListBox.ItemIndex] = AAddress;
           AddressListBox.Items[AddressListBox.ItemIndex] = AAddress.Caption;
         }
       }
