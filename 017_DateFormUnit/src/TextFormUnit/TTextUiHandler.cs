@@ -431,10 +431,16 @@ namespace TextFormUnit {
 							// The pattern is passed through the two adjust routines and tried
 							// against a fixed sample string. This checks that it can be evaluated
 							// as a regular expression.
-							AMatch=Regex.Match("Test", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternForSimilarCharacters(TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternWithSquareBracketSurrounding(FTextEdit.Text)), RegexOptions.IgnoreCase);
-							if(AMatch!=null)
+							try
 							{
-								RegularExpressionWarning=true;
+								AMatch=Regex.Match("Test", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternForSimilarCharacters(TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternWithSquareBracketSurrounding(FTextEdit.Text)), RegexOptions.IgnoreCase);
+								if(AMatch!=null)
+								{
+									RegularExpressionWarning=true;
+								}
+							}
+							catch(ArgumentException)
+							{
 							}
 							// When this check fails, focus goes back to the edit box and the
 							// dialog is kept open by returning false.
