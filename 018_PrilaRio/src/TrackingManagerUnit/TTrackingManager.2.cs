@@ -80,6 +80,17 @@ namespace TrackingManagerUnit
 											@as.Seek(-1L, TSeekOrigin.soCurrent);
 										}
 										by = e.Xml;
+										// Keeps the closing text from the found '<' on, writes the
+										// event there and puts the closing text back after it.
+										long bp = @as.Position;
+										string bt = "";
+										while (@as.Position < @as.Size) {
+											@as.Read(ref bz, 1);
+											bt = bt + bz;
+										}
+										@as.Seek(bp, TSeekOrigin.soBeginning);
+										byte[] bb = System.Text.Encoding.UTF8.GetBytes(by + bt);
+										@as.Write(bb, bb.Length);
 									}
 									finally {
 										@as.Free();
