@@ -166,13 +166,14 @@ namespace AMAccountingObjectBalanceUnit {
         }
 
         /// <summary>
-        /// FUniqueId, FFinancialYearUniqueId and FOpening are not copied here. A copy from
-        /// CreateCopy keeps the year it was made with, an id of -1, and a zero opening.
+        /// FUniqueId and FFinancialYearUniqueId are not copied here. A copy from
+        /// CreateCopy keeps the year it was made with and an id of -1.
         /// </summary>
         public override void Assign(AMBaseClassUnit.TBaseItemClass Source) {
             base.Assign(Source);
             this.FAccountUniqueId = ((TAccountingObjectBalance)(Source)).FAccountUniqueId;
             this.FAccountingObjectUniqueId = ((TAccountingObjectBalance)(Source)).FAccountingObjectUniqueId;
+            this.FOpening = ((TAccountingObjectBalance)(Source)).FOpening;
         }
 
         public static void AddBalance(AccountsManagerInterfaceUnit.IAccountingObjectBalance Balance, AccountsDbUnit.TAccountsDatabase DB) {
