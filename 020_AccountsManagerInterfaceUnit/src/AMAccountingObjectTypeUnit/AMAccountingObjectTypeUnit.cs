@@ -631,6 +631,7 @@ namespace AMAccountingObjectTypeUnit
       // Any other id is treated as an update of an existing row.
       if (FUniqueId == -1)
       {
+        Validate();
         FUniqueId = DB.GetNewUniqueId(TUniqueIdName.uinAccountingObjectType);
         AddAccountingObjectType(DB);
       }
