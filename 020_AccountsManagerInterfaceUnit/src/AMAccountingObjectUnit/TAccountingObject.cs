@@ -232,6 +232,7 @@ namespace AMAccountingObjectUnit
         {
             if (FUniqueId == -1) 
             {
+                Validate();
                 FUniqueId = DB.GetNewUniqueId(HighestUsedUniqueIdsUnit.TUniqueIdName.uinAccountingObject);
                 AddAccountingObject(DB);
             }
