@@ -496,8 +496,10 @@ namespace AMBalanceUnit
 						// year holder is created to hang it on.
 						if (YearBalance == null)
 						{
-							YearBalance = new TBalance(DB, (Currency)0, -1, FFinancialYearUniqueId, FAccountUniqueId, FNumberOfPeriods,
-														FOrderNumberInFinancialYear, (OleDbDataReader)null, TCreatePeriodsForFinancialYearMarker.Default);
+							YearBalance = new TBalance(DB, TBalanceKind.bkYear, (TFieldHelper)null, (OleDbDataReader)null);
+							GetInstance(YearBalance).FAccountUniqueId = FAccountUniqueId;
+							GetInstance(YearBalance).FFinancialYearUniqueId = FFinancialYearUniqueId;
+							GetInstance(YearBalance).FNumberOfPeriods = FNumberOfPeriods;
 							TBalanceList.GetInstance(DB.Cache.Balances).Add(YearBalance);
 						}
 						GetInstance(YearBalance).FPeriodList.Add(CachedBalance);
