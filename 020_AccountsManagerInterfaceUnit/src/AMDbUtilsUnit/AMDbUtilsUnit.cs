@@ -238,6 +238,7 @@ namespace AMJournalUnit
 			// entries are added meanwhile.
 			if (FJournalEntryList == null) {
 				Query = new AMJournalEntryUnit.TJournalEntryQuery();
+				((AccountsManagerInterfaceUnit.IJournalEntryQuery)Query).JournalUniqueId = FUniqueId;
 				FJournalEntryList = FAccountsManager.GetJournalEntryList(Query);
 			}
 			AccountsManagerInterfaceUnit.IJournalEntryList result = FJournalEntryList;
