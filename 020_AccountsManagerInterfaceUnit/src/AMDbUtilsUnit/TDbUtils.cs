@@ -994,7 +994,10 @@ namespace AMDbUtilsUnit
 							OldRankFileName = CyveviaSystemUtils.TFileUtils.GetTempFileName(true, "");
 							// A copy of the current source file is taken before it is overwritten.
 							Borland.Vcl.Units.Windows.CopyFile(FAMSource.GetDatabaseFilename(), OldRankFileName, (Borland.Delphi.LongBool)0);
-							Borland.Vcl.Units.Windows.CopyFile(FNewDbFileName, FAMSource.GetDatabaseFilename(), (Borland.Delphi.LongBool)0);
+							if (!(bool)Borland.Vcl.Units.Windows.CopyFile(FNewDbFileName, FAMSource.GetDatabaseFilename(), (Borland.Delphi.LongBool)0))
+							{
+								return repairResult;
+							}
 							FAMSource.OpenDB();
 							tmpResult = true;
 							result.SetRepairStage(AMConstantsUnit.TRepairDbStages.rsSuccess);
