@@ -333,7 +333,7 @@ namespace AMPeriodUnit {
     }  // TPeriod.ValidateFinancialYearPeriods
 
     private static void WritePeriod(TAccountsDatabase DB, int OrderNumber, [TDate] TDateTime BeginDate, [TDate] TDateTime EndDate, int PeriodUniqueId) {
-      DB.ExecuteNonQueryCommand("UPDATE Periods SET OrderNumberWithinFinancialYear = :OrderNumberWithinFinancialYear, BeginDate = ?, EndDate = ? WHERE (UniqueId = ?);",
+      DB.ExecuteNonQueryCommand("UPDATE Periods SET OrderNumberWithinFinancialYear = ?, BeginDate = ?, EndDate = ? WHERE (UniqueId = ?);",
         new object[] { OrderNumber, (DateTime) BeginDate, (DateTime) EndDate, PeriodUniqueId });
     }  // TPeriod.WritePeriod
 
