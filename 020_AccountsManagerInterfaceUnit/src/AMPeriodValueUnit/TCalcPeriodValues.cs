@@ -407,8 +407,8 @@ namespace AMPeriodValueUnit
         /// </summary>
         public static IPeriodValues GetSumOf12Months(IPeriodValues PeriodValueList, bool KeepValuesLessThan12Months, bool AsNotDefined)
         {
-            // Undefined items are skipped, neither added nor counted, but the value dropped after
-            // 12 items is taken by position (_pI - 12), which may be undefined. Items before the
+            // Undefined items are skipped, neither added nor counted, and the value dropped after
+            // 12 items is the twelfth counted value before the current one. Items before the
             // 12th counted value are omitted unless KeepValuesLessThan12Months is set. Example: 14
             // monthly values of 1 with the flag off give 3 items, each 12.
             int _pI;
@@ -424,7 +424,11 @@ namespace AMPeriodValueUnit
                     Count++;
                     if (Count > 12)
                     {
-                        Accum = (double)((Currency)Accum - PeriodValueList[_pI - 12].Value);
+                        int _dropIndex = _pI;
+                        for (int _n = 0; _n < 12; )
+                            if (PeriodValueList[--_dropIndex].Defined)
+                                _n++;
+                        Accum = (double)((Currency)Accum - PeriodValueList[_dropIndex].Value);
                     }
                 }
                 // This uses the counted defined items, not the list position.
