@@ -424,7 +424,7 @@ namespace AccountListReportUnit
 
       // Ordering by account keeps each account's rows next to each other, which the sequential
       // reading in TAccountListReport depends on.
-      Result = Result+" ORDER BY Accounts.AccountId";
+      Result = Result+" ORDER BY AccountQuery.AccountId";
       return Result;
     }
 
