@@ -214,7 +214,7 @@ namespace AccountsDbUnit
       int Crc1 = 0;
       string InternalDbDescriptionFileContent = null;
       TAMExtendedTableList InternalTableList;
-      byte[] InternalDBBlob;
+      byte[] InternalDBBlob = null;
       int Crc;
       int FieldNo;
       TMemoryStream DbBlobStream;
@@ -264,7 +264,22 @@ namespace AccountsDbUnit
         InternalTableList = new TAMExtendedTableList();
         try
         {
-          InternalTableList.ReadTableInfoFromXmlString(InternalDbDescriptionFileContent);
+          if (InternalDbDescriptionFileContent == null && InternalDBBlob != null && InternalDBBlob.Length > 0)
+          {
+            DbBlobStream = new TMemoryStream();
+            try
+            {
+              DbBlobStream.WriteBuffer(InternalDBBlob, InternalDBBlob.Length);
+              DbBlobStream.Position = 0L;
+              InternalTableList.ReadTableInfoFromStream(DbBlobStream);
+            }
+            finally
+            {
+              DbBlobStream.Free();
+            }
+          }
+          else
+            InternalTableList.ReadTableInfoFromXmlString(InternalDbDescriptionFileContent);
           ExtendedDbXmlFileVersion = InternalTableList.DBVersion;
         }
         finally
@@ -429,8 +444,8 @@ namespace AccountsDbUnit
     }
 
     /// <summary>
-    /// The adapter command is not given FTransaction, so it cannot see uncommitted changes made
-    /// inside BeginTrans.
+    /// The adapter command joins FTransaction while one is active, so it sees uncommitted changes
+    /// made inside BeginTrans.
     /// </summary>
     public DataSet InitDataSet([In] string CommandText, [In] params object[] Parameters)
     {
@@ -439,6 +454,8 @@ namespace AccountsDbUnit
       try
       {
         adp = new OleDbDataAdapter(CommandText, FOleDbConnection);
+        if (FTransactionLevel > 0)
+          adp.SelectCommand.Transaction = FTransaction;
         PrepareParameters(adp.SelectCommand.Parameters, Parameters);
         adp.Fill(Result);
       }
