@@ -126,6 +126,7 @@ namespace AccountsDbUnit
               vFor1++;
             } while (vFor1 != I);
           }
+          new OleDbCommandBuilder(vNonNameJournalEntryOriginDataAdaper);
           vNonNameJournalEntryOriginDataAdaper.Update(vDataSet);
         }
         finally
@@ -362,12 +363,12 @@ namespace AccountsDbUnit
             do
             {
               vBalanceRow = vBalanceDataSet.Tables[0].Rows[vFor2];
-              vEndDate = (Borland.Delphi.TDateTime)vBalanceRow[0];
+              vEndDate = (Borland.Delphi.TDateTime)(System.DateTime)vBalanceRow[0];
               vFinancialYearUniqueId = (int)vBalanceRow[1];
               vAccountUniqueId = (int)vBalanceRow[2];
-              vOpeningBalance = (Borland.Delphi.Currency)vBalanceRow[3];
-              vLedgerEntriesBalance = (Borland.Delphi.Currency)vBalanceRow[4];
-              vUnknownLedgerEntriesBalance = (Borland.Delphi.Currency)vBalanceRow[5];
+              vOpeningBalance = (Borland.Delphi.Currency)(decimal)vBalanceRow[3];
+              vLedgerEntriesBalance = (Borland.Delphi.Currency)(decimal)vBalanceRow[4];
+              vUnknownLedgerEntriesBalance = (Borland.Delphi.Currency)(decimal)vBalanceRow[5];
               vFinalLedgerEntriesBalance = vOpeningBalance + vLedgerEntriesBalance +
                                            vUnknownLedgerEntriesBalance;
 
@@ -389,7 +390,7 @@ namespace AccountsDbUnit
                     if (vIsFirstRecord)
                     {
                       // Patch the new opening balance. The very first record must have the same opening balance
-                      vOpeningBalanceHasBeenAdjusted = (vOpeningBalance != (Borland.Delphi.Currency)vPeriodBalanceRow[6]);
+                      vOpeningBalanceHasBeenAdjusted = (vOpeningBalance != (Borland.Delphi.Currency)(decimal)vPeriodBalanceRow[6]);
                       vNewOpeningBalance = vOpeningBalance;
                     }
                     if (vOpeningBalanceHasBeenAdjusted)
@@ -397,12 +398,12 @@ namespace AccountsDbUnit
                       // We have to change the opening balance
                       vPeriodBalancesDataSet.Tables[0].Rows[vFor1][6] = vNewOpeningBalance;
                     }
-                    vNewOpeningBalance = vNewOpeningBalance + (Borland.Delphi.Currency)vPeriodBalanceRow[7] +
-                                         (Borland.Delphi.Currency)vPeriodBalanceRow[8];
-                    if ((vEndDate == (Borland.Delphi.TDateTime)vPeriodBalanceRow[2]) &&
+                    vNewOpeningBalance = vNewOpeningBalance + (Borland.Delphi.Currency)(decimal)vPeriodBalanceRow[7] +
+                                         (Borland.Delphi.Currency)(decimal)vPeriodBalanceRow[8];
+                    if ((vEndDate == (Borland.Delphi.TDateTime)(System.DateTime)vPeriodBalanceRow[2]) &&
                         (vNewOpeningBalance != vFinalLedgerEntriesBalance))
                     {
-                      vPeriodBalancesDataSet.Tables[0].Rows[vFor1][8] = (Borland.Delphi.Currency)vPeriodBalanceRow[8] +
+                      vPeriodBalancesDataSet.Tables[0].Rows[vFor1][8] = (Borland.Delphi.Currency)(decimal)vPeriodBalanceRow[8] +
                                                                                       (vFinalLedgerEntriesBalance -
                                                                                        vNewOpeningBalance);
                     }
@@ -414,6 +415,13 @@ namespace AccountsDbUnit
               vFor2++;
             } while (vFor2 != I);
           }
+          vPeriodBalanceAdapter.UpdateCommand = new OleDbCommand(
+            "UPDATE PeriodBalances SET OpeningBalance = ?, UnknownLedgerEntriesBalance = ?" +
+            " WHERE UniqueId = ?;", this.FOleDbConnection);
+          vPeriodBalanceAdapter.UpdateCommand.Parameters.Add("OpeningBalance", OleDbType.Currency, 0, "OpeningBalance");
+          vPeriodBalanceAdapter.UpdateCommand.Parameters.Add("UnknownLedgerEntriesBalance", OleDbType.Currency, 0,
+                                                             "UnknownLedgerEntriesBalance");
+          vPeriodBalanceAdapter.UpdateCommand.Parameters.Add("UniqueId", OleDbType.Integer, 0, "UniqueId");
           vPeriodBalanceAdapter.Update(vPeriodBalancesDataSet);
         }
         finally
