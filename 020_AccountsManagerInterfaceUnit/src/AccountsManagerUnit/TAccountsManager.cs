@@ -2365,10 +2365,15 @@ namespace AccountsManagerUnit
 						balanceEnd++;
 						do
 						{
-							// In the cache branch every cached balance is scanned, not just the
-							// given year. Each balance's total is tested first, then each of its
-							// periods.
+							// In the cache branch only balances of the given year are scanned, or
+							// all of them for -1. Each balance's total is tested first, then each
+							// of its periods.
 							balance = FAccountsDatabase.Cache.Balances[balanceIndex];
+							if (AFinancialYearUniqueId != -1 && balance.FinancialYearUniqueId != AFinancialYearUniqueId)
+							{
+								balanceIndex++;
+								continue;
+							}
 							if (balance.UnknownLedgerEntries != (Currency)0)
 							{
 								Result = true;
@@ -2710,7 +2715,7 @@ namespace AccountsManagerUnit
 			FAccountsDatabase.ExecuteNonQueryCommand("ALTER TABLE LedgerEntries ADD CONSTRAINT FK_LedgerEntries_AccountUniqueId FOREIGN KEY (AccountUniqueId) REFERENCES Accounts (UniqueId) ON UPDATE CASCADE ON DELETE CASCADE;");
 			FAccountsDatabase.ExecuteNonQueryCommand("CREATE INDEX idxUniqueIdPlusOrderNumberWithinJournalEntry ON LedgerEntries (UniqueId, OrderNumberWithinJournalEntry);");
 			FAccountsDatabase.ExecuteNonQueryCommand("ALTER TABLE LedgerEntryObjectAssociations ADD CONSTRAINT FK_LEOA_LedgerEntryUniqueId FOREIGN KEY (LedgerEntryUniqueId) REFERENCES LedgerEntries (UniqueId) ON UPDATE CASCADE ON DELETE CASCADE;");
-			FAccountsDatabase.ExecuteNonQueryCommand("ALTER TABLE LedgerEntryObjectAssociations ADD CONSTRAINT FK_LEOA_AccountingObjectUniqueId FOREIGN KEY (AccountingObjectUniqueId) REFERENCES AccountingObjects (UniqueId) ON UPDATE CASCADE ON DELETE CASCADE);");
+			FAccountsDatabase.ExecuteNonQueryCommand("ALTER TABLE LedgerEntryObjectAssociations ADD CONSTRAINT FK_LEOA_AccountingObjectUniqueId FOREIGN KEY (AccountingObjectUniqueId) REFERENCES AccountingObjects (UniqueId) ON UPDATE CASCADE ON DELETE CASCADE;");
 			FAccountsDatabase.ExecuteNonQueryCommand("CREATE INDEX PK_LedgerEntryObjectAssociations ON LedgerEntryObjectAssociations (LedgerEntryUniqueId, AccountingObjectUniqueId) WITH PRIMARY;");
 		}
 
