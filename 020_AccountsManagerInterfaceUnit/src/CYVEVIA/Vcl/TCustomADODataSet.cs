@@ -433,8 +433,13 @@ namespace CYVEVIA.Vcl {
 						Bytes_ = new byte[(Frame.Field.DataSize - 2 > 0) ? Frame.Field.DataSize - 2 : 0];
 						Ptr_ = Marshal.AllocHGlobal(Bytes_.Length);
 						try {
+							Self.DataConvert(Frame.Field, Frame.Buffer, Ptr_, false);
 							Marshal.Copy(Ptr_, Bytes_, 0, Bytes_.Length);
-							Self.DataConvert(Frame.Field, Frame.Buffer, Ptr_, true);
+						} finally {Marshal.FreeHGlobal(Ptr_);}
+						Ptr_ = Marshal.AllocHGlobal(sizeof(Borland.Vcl.TOleVarData));
+						try {
+							Marshal.GetNativeVariantForObject(Bytes_, Ptr_);
+							Data = (Borland.Vcl.TOleVarData)Marshal.PtrToStructure(Ptr_, typeof(Borland.Vcl.TOleVarData));
 						} finally {Marshal.FreeHGlobal(Ptr_);}
 					}
 					else {
