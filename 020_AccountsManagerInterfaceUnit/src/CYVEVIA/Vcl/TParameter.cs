@@ -581,7 +581,7 @@ namespace CYVEVIA.Vcl
 		private static void AssignToParam([In]TParameter Self, TParam Param)
 		{
 			Param.Name = Self.Name;
-			Param.ParamType = Self.Direction;
+			Param.ParamType = (TParamType)Self.Direction;
 			Param.DataType = Self.DataType;
 			Param.Size = Self.Size;
 			Param.Precision = Self.Precision;
