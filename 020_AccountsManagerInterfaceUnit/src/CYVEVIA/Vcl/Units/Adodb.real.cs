@@ -86,7 +86,7 @@ internal static TOleVarData VariantToOleVarData( [ Variant ] Object  AVariant )
 			if ( ! ( AVariant is TDateTime ) )
 			  Marshal.GetNativeVariantForObject( AVariant, pvar );
 			else  {
-				Marshal.GetNativeVariantForObject( (DateTime) AVariant, pvar );
+				Marshal.GetNativeVariantForObject( (DateTime) (TDateTime) AVariant, pvar );
 			}
 			Result = (TOleVarData) Marshal.PtrToStructure( pvar, typeof( TOleVarData ) );
 		}
