@@ -48,6 +48,13 @@ namespace DgdWinFormContainer
 			{
 				if (AControl != null)
 				{
+					if (FControl != null)
+					{
+						FControl.LocationChanged -= WFCResize;
+						FControl.SizeChanged -= WFCResize;
+						FControl.EnabledChanged -= WFCEnabledChanged;
+						FControl.VisibleChanged -= WFCVisibleChanged;
+					}
 					// FControl is assigned before the handlers are hooked and the parent is set,
 					// because both read FControl.
 					FControl = AControl;
@@ -203,7 +210,7 @@ namespace DgdWinFormContainer
 		/// </summary>
 		protected internal void WFCVisibleChanged(System.Object Sender, System.EventArgs AArgs)
 		{
-			if (!FSynchronizingVisible)
+			if (!FSynchronizingVisible && FControl != null)
 			{
 				FSynchronizingVisible = true;
 				try
