@@ -219,6 +219,7 @@ namespace DocGenViewUnit
                         && ((lTargetNode != null) 
                         && (lTargetNode.Data != null))))
             {
+                SaveCurrentNodeEx(false);
                 ((TTreeNodeData)(lTargetNode.Data)).DragDrop(FDraggingTreeNode);
                 // The tree is rebuilt after the data has moved, and the dragged node is focused
                 // again at its new place.
@@ -362,11 +363,11 @@ namespace DocGenViewUnit
         
         /// <summary>
         /// The save-template event fires only after the current frame has been saved without error.
-        /// With AbortAllowed false, a failed save drops the frame's changes and still returns true.
+        /// If the save fails, the user is asked, and keeping the changes stops the event.
         /// </summary>
         public void SaveActionExecute(object Sender)
         {
-            if ((SaveCurrentNodeEx(false) && (FOptions != null)))
+            if ((SaveCurrentNode() && (FOptions != null)))
             {
                 FOptions.DoSaveTemplateEvent(FModel);
             }
