@@ -17,7 +17,7 @@ namespace XmlTableNetOCXFrameUnit
 			MessageId = (int)Message.Msg;
 			// Dialog-code and special-key queries are answered by the OCX, so Tab, arrows and
 			// Enter reach the embedded table editor instead of the VCL dialog handling.
-			if(((MessageId == 135/*WM_GETDLGCODE*/) || (MessageId == 45061/*CM_DIALOGKEY*/)) || (MessageId == 45086/*CM_WANTSPECIALKEY*/))
+			if((FOCX != null) && (((MessageId == 135/*WM_GETDLGCODE*/) || (MessageId == 45061/*CM_DIALOGKEY*/)) || (MessageId == 45086/*CM_WANTSPECIALKEY*/)))
 			{
 				Message.Result = THandleHelper.op_Implicit(FOCX.DoPerformMsg(Message.Msg, (int)THandleHelper.op_Implicit(Message.WParam), (int)THandleHelper.op_Implicit(Message.LParam)));
 			}
