@@ -151,9 +151,9 @@ namespace XbrlComplexTypeUnit
           ElementNode = SequenceNode.GetChildNodes().First();
           if (ElementNode!=null) {
             do {
-              // Compares the full node name, so a prefixed name such as "xs:element" does not
-              // match here, while LoadEnumeration compares local names.
-              if (ElementNode.GetNodeName()!="element")
+              // Compares the local name, so a prefixed name such as "xs:element" matches here,
+              // as LoadEnumeration also compares local names.
+              if (ElementNode.GetLocalName()!="element")
                 throw new Exception("TXbrlComplexType.LoadSequence: Unexpected element:\"" + ElementNode.GetNodeName() + "\"");
               SequenceElement = new TSequenceElement();
               SequenceElement.Load(ElementNode);
@@ -166,8 +166,7 @@ namespace XbrlComplexTypeUnit
 
         /// <summary>
         /// Reads the given node and every sibling after it. An attributeGroup sibling sets
-        /// FEnumAttributeGroup, and since it falls through to the Add below, its value attribute is
-        /// also added to the list.
+        /// FEnumAttributeGroup and adds nothing to the list.
         /// </summary>
         internal void LoadEnumeration([In] IXMLNode FirstEnumerateNode)
         {
@@ -185,7 +184,8 @@ namespace XbrlComplexTypeUnit
                   }
                   // Values are added in document order, with no sorting and no check for
                   // duplicates.
-                  FEnumerations.Add(XbrlUtilsUnit.TXbrlUtils.GetAttributeStr(EnumerationNode, "value"));
+                  else
+                    FEnumerations.Add(XbrlUtilsUnit.TXbrlUtils.GetAttributeStr(EnumerationNode, "value"));
                   EnumerationNode = EnumerationNode.NextSibling();
               }
               while (EnumerationNode != null);
