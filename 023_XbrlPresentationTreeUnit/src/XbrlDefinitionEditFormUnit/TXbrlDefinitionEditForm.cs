@@ -56,12 +56,19 @@ namespace XbrlDefinitionEditFormUnit
 			XbrlProjectUnit.TXbrlProject.TProjectTaxonomy ProjectTaxonomy;
 			XbrlExportElementSettingUnit.TXbrlExportElementSetting ExportElementSetting;
 
-			// Assumes a taxonomy is selected; with ItemIndex -1 GetCurrentTaxonomy returns null
-			// and ProjectTaxonomy.ExportSettings would throw.
+			// With ItemIndex -1 GetCurrentTaxonomy returns null and there is nothing to select.
 			ProjectTaxonomy = GetCurrentTaxonomy();
+			if (ProjectTaxonomy == null)
+			{
+				return;
+			}
 			ExportElementSetting = XbrlExportElementSettingsFormUnit.TXbrlExportElementSettingsForm.Execute(ProjectTaxonomy.ExportSettings);
 			if (ExportElementSetting != null)
 			{
+				if (XbrlDefinitionView.ValueDefinition == null)
+				{
+					UpdateForm();
+				}
 				XbrlDefinitionView.ValueDefinition.ExportElementSetting = ExportElementSetting;
 				// Re-show the value so the view reflects the newly chosen element.
 				XbrlDefinitionView.ShowValue(XbrlDefinitionView.ValueDefinition, ProjectTaxonomy.ExportSettings, ProjectTaxonomy.Taxonomy, FHideOptions);
