@@ -114,17 +114,19 @@ namespace XbrlInstanceUnit
         {
             TXbrlPeriod tPeriod;
             int I;
+            int Limit;
 
             tPeriod = TXbrlPeriod.pThisYear;
             // The loop stops at the last row, so with all six rows dated every value is kept.
             while (((byte)tPeriod < PeriodCount - 1) && (FPeriods[(byte)tPeriod][0] != (TDateTime)0))
                 tPeriod = (TXbrlPeriod)((byte)tPeriod + 1);
+            Limit = (byte)tPeriod;
             if (FPeriods[(byte)tPeriod][0] == (TDateTime)0)
-                tPeriod = (TXbrlPeriod)((byte)tPeriod - 1);
+                Limit = Limit - 1;
 
             // Deleting from the end keeps the indexes of entries not yet visited stable.
             for (I = FInstanceValues.Count - 1; I >= 0; I--)
-                if ((byte)FInstanceValues[I].Period > (byte)tPeriod)
+                if ((byte)FInstanceValues[I].Period > Limit)
                     FInstanceValues.Delete(I);
         }
 
