@@ -285,6 +285,7 @@ namespace XbrlInstanceValueUnit
 			{
 				TXbrlInstanceValue S = (TXbrlInstanceValue) Source;
 				FValue = S.FValue;
+				FNumericValue = S.FNumericValue;
 				FContextRef = S.FContextRef;
 			}
 		}
