@@ -123,6 +123,11 @@ namespace XbrlLinkbaseContentUnit
                     do
                     {
                         IXMLNode node = ParentNode.GetChildNodes().Get(i);
+                        // Comments and other non-element children carry no link content.
+                        if (node.GetNodeType() != TNodeType.ntElement)
+                        {
+                            continue;
+                        }
                         // The type test catches arcs whose element name differs from ArcName. It
                         // is checked first, so an element with type "arc" is never read as an item
                         // whatever its name.
