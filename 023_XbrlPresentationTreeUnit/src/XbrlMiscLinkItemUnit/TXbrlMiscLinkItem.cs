@@ -19,7 +19,7 @@ namespace XbrlMiscLinkItemUnit
         protected internal override int Compare(TXbrlLinkbaseItem Item)
         {
             int result = base.Compare(Item);
-            if (result == 0 && Item is TXbrlMiscLinkItem)
+            if (result == 0 && Item is TXbrlMiscLinkItem && FKind != null && (Item as TXbrlMiscLinkItem).FKind != null)
             {
                 result = SysUtils.WideCompareStr(FKind, (Item as TXbrlMiscLinkItem).FKind);
             }
