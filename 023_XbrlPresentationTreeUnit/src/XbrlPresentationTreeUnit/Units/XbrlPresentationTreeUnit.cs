@@ -45,10 +45,9 @@ namespace XbrlPresentationTreeUnit.Units
         /// </summary>
         internal static int CompareOnOrder(System.Object Item1, System.Object Item2)
         {
-            // The difference is rounded, so close orders can tie or flip: 1.0 vs 1.4 gives 0 and
-            // falls through to Caption, while 1.0 vs 1.5 gives -2 because Math.Round rounds -0.5
-            // to even.
-            int Result = (int)System.Math.Round(((TPresentationBaseRow)Item1).FOrder - ((TPresentationBaseRow)Item2).FOrder);
+            // Orders are compared exactly, so close orders such as 1.0 and 1.4 keep their
+            // ascending order, and only equal orders fall through to Caption.
+            int Result = ((TPresentationBaseRow)Item1).FOrder < ((TPresentationBaseRow)Item2).FOrder ? -1 : (((TPresentationBaseRow)Item1).FOrder > ((TPresentationBaseRow)Item2).FOrder ? 1 : 0);
             if (Result == 0)
             {
                 // Breaks ties by caption so equal orders still give a stable alphabetical
