@@ -25,7 +25,7 @@ namespace XbrlValueDefinitionUnit {
     /// </summary>
     internal void SetTaxonomyUniqueId(int /* Integer */ Value) {
       if (FTaxonomyUniqueId != Value) {
-        ExportElementSetting = null;
+        base.SetExportElementSetting(null);
         FTaxonomyUniqueId = Value;
       }
     }
