@@ -201,9 +201,8 @@ namespace STAMWaitFormUnit
 			{
 				Int32 LMilliSeconds;
 				// The ledger branch is used only once at least one ledger entry is handled, which
-				// keeps the division below from dividing by zero. The journal branch has no such
-				// guard, so a zero handled journal count divides by zero in the floating-point
-				// estimate.
+				// keeps the division below from dividing by zero. The journal branch likewise
+				// computes the estimate only once at least one journal entry is handled.
 				if ((FLedgerEntryCount != 0) && (AHandledLedgerEntryCount != 0))
 				{
 					PercentageFinishedLabel.Caption = SysUtils.Format(FPercentageFinishedOriginalCaption, new object[] { SysUtils.IntToStr(checked(100 * AHandledLedgerEntryCount) / FLedgerEntryCount) }) + "%";
@@ -217,8 +216,11 @@ namespace STAMWaitFormUnit
 				else
 				{
 					PercentageFinishedLabel.Caption = SysUtils.Format(FPercentageFinishedOriginalCaption, new object[] { SysUtils.IntToStr(checked(100 * AHandledJournalEntryCount) / FJournalEntryCount) }) + "%";
-					LMilliSeconds = checked((Int32)Math.Round((System.Double)(FJournalEntryCount - AHandledJournalEntryCount) / (System.Double)AHandledJournalEntryCount * (Windows.GetTickCount() - FStartTime)));
-					TimeRemainingLabel.Caption = SysUtils.Format(FTimeRemainingOriginalCaption, new object[] { FormatMillisecondsAsText(LMilliSeconds) });
+					if (AHandledJournalEntryCount != 0)
+					{
+						LMilliSeconds = checked((Int32)Math.Round((System.Double)(FJournalEntryCount - AHandledJournalEntryCount) / (System.Double)AHandledJournalEntryCount * (Windows.GetTickCount() - FStartTime)));
+						TimeRemainingLabel.Caption = SysUtils.Format(FTimeRemainingOriginalCaption, new object[] { FormatMillisecondsAsText(LMilliSeconds) });
+					}
 				}
 				// The time estimate stays hidden until the second call, so the first estimate is
 				// based on at least some elapsed time.
