@@ -63,6 +63,10 @@ state.SMAccountingObjectUniqueIdToAccountingObjectUniqueIdArray = newAccountingO
 int[] oldLedgerEntryArray = state.SMLedgerEntryUniqueIdToLedgerEntryUniqueIdArray;
 int ledgerEntryArrayLength = checked(state.ASieModel.HighestUsedLedgerEntryUniqueId2+1);
 int[] newLedgerEntryArray = new int[(ledgerEntryArrayLength<0) ? 0 : ledgerEntryArrayLength];
+// A ledger entry that is not transferred keeps -1 (0 is a valid id: the first one handed out).
+for (int i = 0; i<newLedgerEntryArray.Length; i++) {
+newLedgerEntryArray[i] = -1;
+}
 if (ledgerEntryArrayLength>0 && oldLedgerEntryArray!=null) {
 global::System.Array.Copy(oldLedgerEntryArray, newLedgerEntryArray, global::System.Math.Min(oldLedgerEntryArray.Length, ledgerEntryArrayLength));
 }
@@ -493,9 +497,11 @@ for (int associationIndex = 0; associationIndex<=lastAssociationIndex; associati
 SieModelPart2Unit.TLedgerEntryObjectAssociation association = state.ASieModel.LedgerEntryObjectAssociationCollection[associationIndex];
 // The maps read here were filled by TransferAccountingObjects and TransferJournalEntries. A row
 // that was not transferred, for example one from an earlier year when only the last year is
-// imported, maps to 0.
+// imported, maps to -1.
 int ledgerEntryUniqueId = state.SMLedgerEntryUniqueIdToLedgerEntryUniqueIdArray[association.LedgerEntryUniqueId2];
+if (ledgerEntryUniqueId!=-1) {
 state.AAccountsManager.AddLedgerEntryObjectAssociation(ledgerEntryUniqueId, state.SMAccountingObjectUniqueIdToAccountingObjectUniqueIdArray[association.SieObjectUniqueId2]);
+}
 }
 }
 finally {
