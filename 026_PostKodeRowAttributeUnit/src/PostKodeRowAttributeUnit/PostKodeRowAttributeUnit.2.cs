@@ -63,6 +63,7 @@ namespace PostKodeRowAttributeUnit
 		internal void ValidatePostKodes(TStringList FileNames)
 		{
 			bool Found;
+			bool Appended = false;
 			// Walks backwards because entries are deleted inside the loop; a forward index would
 			// skip the entry after each deletion.
 			for (int i = FPostKode.Count - 1; i >= 0; i--)
@@ -105,15 +106,18 @@ namespace PostKodeRowAttributeUnit
 									// is not already present, so repeated runs never add
 									// duplicates.
 									FPostKode.Append(System.String.Concat(NewName, "=", CurrentID));
+									Appended = true;
 								}
 							}
 						}
-						// Sorting after an append keeps the list ordered the same way
-						// GetEqualString expects, but it can move entries, so the remaining loop
-						// indexes refer to the sorted order.
-						FPostKode.Sort();
 					}
 				}
+			}
+			// Sorting after the appends keeps the list ordered the same way
+			// GetEqualString expects.
+			if (Appended)
+			{
+				FPostKode.Sort();
 			}
 		}
 
