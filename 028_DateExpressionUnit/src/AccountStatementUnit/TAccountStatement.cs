@@ -202,10 +202,9 @@ namespace AccountStatementUnit {
       bool result = false;
       ErrMsg = "";
       AccountsManager = AppData.GetAccountsManager();
-      // A current financial year whose file was not imported is refused with a message and no
-      // report. When there is no current financial year the check falls through, although the code
-      // below reads that year's dates.
-      if (AppData.GetCurrentFinancialYear() != null && !AppData.FileIsImported()) {
+      // A missing current financial year, or one whose file was not imported, is refused with a
+      // message and no report, because the code below reads that year's dates.
+      if (AppData.GetCurrentFinancialYear() == null || !AppData.FileIsImported()) {
         ErrMsg = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(TransactionAnalysisStrings.Units.TransactionAnalysisStrings), "TransactionAnalysisStrings:cMessageStrExecutingAndNoSieFileHasBeenRead");
       }
       else {
