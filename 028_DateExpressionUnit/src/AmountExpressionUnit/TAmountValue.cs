@@ -92,10 +92,10 @@ namespace AmountExpressionUnit
                         Clear();
                 }
                 else { // the node must be an address
-                    // The address node is looked up under the expression node, not under the
-                    // amount node, matching where Write adds it.
-                    AmountNd = AExpressionNode.GetChildNodes().FindNode(AddressNodeName);
-                    if (AmountNd != null)
+                    // The address node is the sibling that directly follows the amount node under
+                    // the expression node, matching where Write adds it.
+                    AmountNd = AmountNode.NextSibling();
+                    if ((AmountNd != null) && (AmountNd.GetNodeName() == AddressNodeName))
                         AmmountAddress = TCyveviaAddressManager.GetInstance().GetAddress(AmountNd);
                     else
                         Clear();
