@@ -181,12 +181,12 @@ using System.Runtime.InteropServices;
 									break;
 								case TaExpressionUnit.TOperatorInExpression.oieInInterval:
 									// The interval is inclusive at both ends. When FDayNumber1 >
-									// FDayNumber2, no day satisfies it, although ExpressionAsText
-									// describes this as crossing the month border.
-									_test = EvaluateRelativePeriod(DayOfMonth < FDayNumber1, !(DayOfMonth < FDayNumber1 || DayOfMonth > FDayNumber2), DayOfMonth > FDayNumber2, out RelativePeriod);
+									// FDayNumber2, the interval crosses the month border, as
+									// ExpressionAsText describes it.
+									_test = FDayNumber1 > FDayNumber2 ? EvaluateRelativePeriod(false, DayOfMonth >= FDayNumber1 || DayOfMonth <= FDayNumber2, false, out RelativePeriod) : EvaluateRelativePeriod(DayOfMonth < FDayNumber1, !(DayOfMonth < FDayNumber1 || DayOfMonth > FDayNumber2), DayOfMonth > FDayNumber2, out RelativePeriod);
 									break;
 								case TaExpressionUnit.TOperatorInExpression.oieNotInInterval:
-									_test = EvaluateRelativePeriod(false, !(DayOfMonth >= FDayNumber1 && DayOfMonth <= FDayNumber2), false, out RelativePeriod);
+									_test = EvaluateRelativePeriod(false, FDayNumber1 > FDayNumber2 ? !(DayOfMonth >= FDayNumber1 || DayOfMonth <= FDayNumber2) : !(DayOfMonth >= FDayNumber1 && DayOfMonth <= FDayNumber2), false, out RelativePeriod);
 									break;
 								default:
 									RelativePeriod = TestUnit.TRelativePeriod.rpError;
