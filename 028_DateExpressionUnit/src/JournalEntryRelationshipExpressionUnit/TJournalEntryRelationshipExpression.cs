@@ -439,7 +439,7 @@ namespace JournalEntryRelationshipExpressionUnit
 										GroupId++;
 										item.JournalEntryGroupIdJ = GroupId;
 									}
-									item2.JournalEntryGroupIdJ = GroupId;
+									item2.JournalEntryGroupIdJ = item.JournalEntryGroupIdJ;
 								}
 							}
 						}
@@ -456,6 +456,11 @@ namespace JournalEntryRelationshipExpressionUnit
 					}
 					else
 					{ // Sort order, date, entryno, etc.
+						// This order compares JournalEntryGroupIdD, so it is given the current group ids first.
+						for (i = 0; i <= AJournalEntryStatementResult.Count - 1; i++)
+						{
+							(AJournalEntryStatementResult[i] as JournalEntryStatementResultItemUnit.TJournalEntryStatementResultItem).JournalEntryGroupIdD = (AJournalEntryStatementResult[i] as JournalEntryStatementResultItemUnit.TJournalEntryStatementResultItem).JournalEntryGroupIdJ;
+						}
 						AJournalEntryStatementResult.CompareEvent = AJournalEntryStatementResult.SortCompareJournalEntryStatementResultOrderByJournalEntryGroupIdDJournalEntryDateJournalEntryId;
 					}
 					AJournalEntryStatementResult.Sort();
