@@ -129,9 +129,23 @@ namespace TaQueryDataUnit {
 			TTaQueryData Item2;
 			Item1 = (TTaQueryData)AItem1;
 			Item2 = (TTaQueryData)AItem2;
-			// Ids compare by the user's locale, then by the year id, so records for one query sit
-			// next to each other.
+			// Ids compare by the user's locale, then by the financial start and end dates, then by
+			// the year id, so records for one query sit next to each other.
 			result = Borland.Vcl.Units.SysUtils.CompareStr(Item1.FId, Item2.FId, TLocaleOptions.loUserLocale);
+			if (result == 0) {
+				if (Item1.FinancialStartDate < Item2.FinancialStartDate) {
+					result = -1;
+				}
+				else if (Item1.FinancialStartDate > Item2.FinancialStartDate) {
+					result = 1;
+				}
+				else if (Item1.FinancialEndDate < Item2.FinancialEndDate) {
+					result = -1;
+				}
+				else if (Item1.FinancialEndDate > Item2.FinancialEndDate) {
+					result = 1;
+				}
+			}
 			if (result == 0) {
 				result = TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.CompareIntegers(Item1.FFinancialYearUniqueId2, Item2.FFinancialYearUniqueId2);
 			}
