@@ -837,7 +837,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
 
             if (LDelimiterPosition > APosition)
             {
-                result = AStringWithWords.Substring(APosition - 1, Math.Min(LDelimiterPosition - 1, AStringWithWords.Length - APosition + 1));
+                result = AStringWithWords.Substring(APosition - 1, Math.Min(LDelimiterPosition - APosition, AStringWithWords.Length - APosition + 1));
             }
             else
             {
