@@ -35,6 +35,42 @@ namespace TextExpressionUnit
 		internal string FEditExpressionTextLabelCaption;
 		
 		/// <summary>
+		/// Turns a wildcard pattern into an anchored regular expression: '*' is any run of
+		/// characters, '?' one character, a bracketed set is kept and everything else is literal.
+		/// </summary>
+		internal static string WildCardPatternToRegex( string APattern )
+		{
+			System.Text.StringBuilder LBuilder = new System.Text.StringBuilder( "^" );
+			bool LInSet = false;
+			foreach( char LChar in APattern ) {
+				if( LInSet ) {
+					if( LChar == '\\' ) {
+						LBuilder.Append( '\\' );
+					}
+					else if( LChar == ']' ) {
+						LInSet = false;
+					}
+					LBuilder.Append( LChar );
+				}
+				else if( LChar == '[' ) {
+					LInSet = true;
+					LBuilder.Append( LChar );
+				}
+				else if( LChar == '*' ) {
+					LBuilder.Append( ".*" );
+				}
+				else if( LChar == '?' ) {
+					LBuilder.Append( '.' );
+				}
+				else {
+					LBuilder.Append( Regex.Escape( LChar.ToString() ) );
+				}
+			}
+			LBuilder.Append( '$' );
+			return LBuilder.ToString();
+		}
+		
+		/// <summary>
 		/// Tests AText against FText. The wildcard path runs when interpretation is on, FText has
 		/// '*' or '?', and the operator accepts wildcards. Otherwise the literal path runs, which
 		/// can still build a pattern when no special character is present.
@@ -118,15 +154,18 @@ namespace TextExpressionUnit
 						_RegularExpressionFreed = false;
 						_RegularExpression = new Regex( "" );
 						try {
-							// The match ignores case. Equal and NotEqual get no added '*', so
-							// their pattern has no forced start or end.
-							_RegularExpressionMatch = Regex.Match( AText, LPatternText, RegexOptions.IgnoreCase );
+							// The match ignores case and covers the whole text. Equal and NotEqual
+							// get no added '*', so their pattern must match the text exactly.
+							_RegularExpressionMatch = Regex.Match( AText, WildCardPatternToRegex( LPatternText ), RegexOptions.IgnoreCase | RegexOptions.Singleline );
 							if( ( _RegularExpressionMatch != null ) && _RegularExpressionMatch.Success ) {
 								Result = true;
 							}
 							// Set only after the match returns. If it stays false, the literal
 							// comparison below is used for this text.
 							_RegularExpressionFreed = true;
+						}
+						catch( System.ArgumentException ) {
+							// Left false, so the literal comparison below is used.
 						}
 						finally {
 							_RegularExpressionMatch = null;
@@ -289,11 +328,14 @@ namespace TextExpressionUnit
 				_RegularExpressionFreed = false;
 				_RegularExpression = new Regex( "" );
 				try {
-					_RegularExpressionMatch = Regex.Match( AText, LPatternText, RegexOptions.IgnoreCase );
+					_RegularExpressionMatch = Regex.Match( AText, WildCardPatternToRegex( LPatternText ), RegexOptions.IgnoreCase | RegexOptions.Singleline );
 					if( ( _RegularExpressionMatch != null ) && _RegularExpressionMatch.Success ) {
 						Result = true;
 					}
 					_RegularExpressionFreed = true;
+				}
+				catch( System.ArgumentException ) {
+					// Left false, so the condition is reported as not met.
 				}
 				finally {
 					_RegularExpressionMatch = null;
