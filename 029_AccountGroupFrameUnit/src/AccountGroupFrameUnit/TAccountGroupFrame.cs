@@ -387,7 +387,7 @@ namespace AccountGroupFrameUnit
 				I = -1;
 				// The second condition keeps the loop from stepping past the last column. A click
 				// right of all columns ends with X >= W, so the sort is left unchanged.
-				while (X > W || I == ((TDrawGrid)AccountGroupStringGrid).ColCount - 1)
+				while (X > W && I < ((TDrawGrid)AccountGroupStringGrid).ColCount - 1)
 				{
 					I++;
 					W += ((TCustomDrawGrid)AccountGroupStringGrid).get_ColWidths(I);
@@ -580,7 +580,7 @@ namespace AccountGroupFrameUnit
 			((TDrawGrid)AccountGroupStringGrid).RowCount = Math.Max(2, FAccountGroupDataList.Count + 1);
 			// When the list is empty, one blank row stays below the header; DrawCell skips it
 			// because ARow exceeds the data count.
-			if (FAccountList.Count > 0)
+			if (FAccountGroupDataList.Count > 0)
 			{
 				((TDrawGrid)AccountGroupStringGrid).RowCount = FAccountGroupDataList.Count + ((TDrawGrid)AccountGroupStringGrid).FixedRows;
 			}
@@ -672,7 +672,7 @@ namespace AccountGroupFrameUnit
 		
 		internal void SetAcctiveAccount([In()] IAccount Value)
 		{
-			if (Value != null)
+			if (Value == null)
 			{
 				((TCustomDrawGrid)AccountGroupStringGrid).Row = - 1;
 			}
@@ -1347,7 +1347,10 @@ namespace AccountGroupFrameUnit
 				case TAccountGroupColumns.agcFinancialYearDebitCredit :
 					((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(2 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
 					((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(3 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
-					((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(4 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
+					if (FShowClosingBalance)
+					{
+						((TCustomDrawGrid)AccountGroupStringGrid).set_ColWidths(4 + (FShowOpeningBalance ? 1 : 0), (int) System.Math.Round(90 * FScaleRatio));
+					}
 					break;
 				case TAccountGroupColumns.agcPeriodChange :
 					if (FPeriodList != null)
