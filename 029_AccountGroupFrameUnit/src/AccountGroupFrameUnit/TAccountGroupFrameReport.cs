@@ -104,7 +104,7 @@ namespace AccountGroupFrameUnit
 			// Up to twelve periods fit one row per account: opening balance at 80, periods from 95
 			// in steps of 15, closing after the last period. With 12 periods the last period sits
 			// at 95 + 11*15 = 260 and the closing balance at 95 + 12*15 = 275.
-			if (FPeriodList.GetCount() <= 12)
+			if (FPeriodList != null && FPeriodList.GetCount() <= 12)
 			{
 				for (accountIndex = 0; accountIndex < FAccountGroupDataList.Count; accountIndex++)
 				{
@@ -161,7 +161,7 @@ namespace AccountGroupFrameUnit
 			}
 			else
 			{
-				// Compact layout for more than twelve periods: the id and name take a shaded row
+				// Compact layout for more than twelve periods or no period list: the id and name take a shaded row
 				// of their own, then the amounts follow on an unshaded row. Periods start at 28 in
 				// steps of 13, and the closing balance gets 2 extra units. With 13 periods the
 				// last period is at 28 + 12*13 = 184 and the closing balance at 28 + 13*13 + 2 =
@@ -174,7 +174,7 @@ namespace AccountGroupFrameUnit
 					TextPrint(accountData.AccountId + " " + accountData.AccountName, 0, "NS", TTabAlignment.taLeftJustify);
 					NewRow(shadedRow);
 					NumberPrint((double)TAccountGroupFrame.JustifyForThousands(TAccountGroupFrame.s.gx, accountData.OpeningBalance, FShowInThousands), 15, "NS", TTabAlignment.taRightJustify, numberFormat);
-					for (periodIndex = 0; periodIndex < FPeriodList.GetCount(); periodIndex++)
+					for (periodIndex = 0; FPeriodList != null && periodIndex < FPeriodList.GetCount(); periodIndex++)
 					{
 						periodBalance = accountData.GetPeriod(periodIndex);
 						periodChange = (double)(periodBalance.KnownLedgers + periodBalance.UnknownLedgers);
@@ -183,7 +183,8 @@ namespace AccountGroupFrameUnit
 						else
 							TextPrint("", 28 + periodIndex * 13, "NS", TTabAlignment.taRightJustify);
 					}
-					NumberPrint((double)TAccountGroupFrame.JustifyForThousands(TAccountGroupFrame.s.gx, accountData.ClosingBalance, FShowInThousands), 28 + FPeriodList.GetCount() * 13 + 2, "NS", TTabAlignment.taRightJustify, numberFormat);
+					if (FPeriodList != null)
+						NumberPrint((double)TAccountGroupFrame.JustifyForThousands(TAccountGroupFrame.s.gx, accountData.ClosingBalance, FShowInThousands), 28 + FPeriodList.GetCount() * 13 + 2, "NS", TTabAlignment.taRightJustify, numberFormat);
 					NewRow();
 				}
 			}
