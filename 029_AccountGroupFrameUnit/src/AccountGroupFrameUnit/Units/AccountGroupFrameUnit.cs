@@ -112,10 +112,9 @@ namespace AccountGroupFrameUnit.Units
 				result = Borland.Vcl.Units.SysUtils.CompareText(((TAccountGroupData)Item1).@AccountName, ((TAccountGroupData)Item2).@AccountName);
 				break;
 			case 2:
-				// Rounds the Currency difference before narrowing to int, so rows whose balances
-				// differ by less than half a unit compare as equal. For example 10.40 minus 10.00
-				// rounds to 0, while 10.60 minus 10.00 rounds to 1.
-				result = (int)Currency.op_Round(((TAccountGroupData)Item1).@OpeningBalance - ((TAccountGroupData)Item2).@OpeningBalance);
+				// Compares the Currency values directly, so rows whose balances differ by any
+				// amount are ordered by that difference.
+				result = CompareCurrency(((TAccountGroupData)Item1).@OpeningBalance, ((TAccountGroupData)Item2).@OpeningBalance);
 				break;
 			case 3:
 				// Debit, credit and closing balance are only compared when DummyShowColumnData is
@@ -123,7 +122,7 @@ namespace AccountGroupFrameUnit.Units
 				// equal and the sort order is left to the sort routine.
 				if (DummyShowColumnData == TAccountGroupColumns.Details)
 				{
-					result = (int)Currency.op_Round(((TAccountGroupData)Item1).@DebitBalance - ((TAccountGroupData)Item2).@DebitBalance);
+					result = CompareCurrency(((TAccountGroupData)Item1).@DebitBalance, ((TAccountGroupData)Item2).@DebitBalance);
 				}
 				else
 				{
@@ -133,7 +132,7 @@ namespace AccountGroupFrameUnit.Units
 			case 4:
 				if (DummyShowColumnData == TAccountGroupColumns.Details)
 				{
-					result = (int)Currency.op_Round(((TAccountGroupData)Item1).@CreditBalance - ((TAccountGroupData)Item2).@CreditBalance);
+					result = CompareCurrency(((TAccountGroupData)Item1).@CreditBalance, ((TAccountGroupData)Item2).@CreditBalance);
 				}
 				else
 				{
@@ -143,7 +142,7 @@ namespace AccountGroupFrameUnit.Units
 			case 5:
 				if (DummyShowColumnData == TAccountGroupColumns.Details)
 				{
-					result = (int)Currency.op_Round(((TAccountGroupData)Item1).@ClosingBalance - ((TAccountGroupData)Item2).@ClosingBalance);
+					result = CompareCurrency(((TAccountGroupData)Item1).@ClosingBalance, ((TAccountGroupData)Item2).@ClosingBalance);
 				}
 				else
 				{
@@ -157,6 +156,19 @@ namespace AccountGroupFrameUnit.Units
 				break;
 			}
 			return result;
+		}
+
+		private static int CompareCurrency(Currency A, Currency B)
+		{
+			if (A < B)
+			{
+				return -1;
+			}
+			if (A > B)
+			{
+				return 1;
+			}
+			return 0;
 		}
 
 		public static void Initialize()
