@@ -103,7 +103,7 @@ namespace AccountLedgerEntryFrameUnit {
 
 		}
 		public void ListViewClick(object Sender) {
-			DoFinancialYearChange();
+			DoActiveLedgerEntryChange();
 
 		}
 		public void ListViewData(object Sender, TListItem Item) {
@@ -506,16 +506,15 @@ namespace AccountLedgerEntryFrameUnit {
 					result = SysUtils.CompareText((Item1 as TAccountLedgerData).LedgerText, (Item2 as TAccountLedgerData).LedgerText);
 					break;
 				case 3:
-					// The rounded Currency difference is the comparison result, so amounts less
-					// than 0.50 apart count as equal. For example, 10.30 against 10.00 gives a
-					// difference of 0.30, which rounds to 0.
-					result = (int) Borland.Delphi.Currency.op_Round((Item1 as TAccountLedgerData).Debit() - (Item2 as TAccountLedgerData).Debit());
+					// The sign of the Currency difference is the comparison result. For example,
+					// 10.30 against 10.00 gives a difference of 0.30, so the result is 1.
+					result = System.Math.Sign((double) ((Item1 as TAccountLedgerData).Debit() - (Item2 as TAccountLedgerData).Debit()));
 					break;
 				case 4:
-					result = (int) Borland.Delphi.Currency.op_Round((Item1 as TAccountLedgerData).Credit() - (Item2 as TAccountLedgerData).Credit());
+					result = System.Math.Sign((double) ((Item1 as TAccountLedgerData).Credit() - (Item2 as TAccountLedgerData).Credit()));
 					break;
 				case 5:
-					result = (int) Borland.Delphi.Currency.op_Round((Item1 as TAccountLedgerData).Balance - (Item2 as TAccountLedgerData).Balance);
+					result = System.Math.Sign((double) ((Item1 as TAccountLedgerData).Balance - (Item2 as TAccountLedgerData).Balance));
 					break;
 				case 6:
 					result = SysUtils.CompareText((Item1 as TAccountLedgerData).LedgerComment, (Item2 as TAccountLedgerData).LedgerComment);
