@@ -14,9 +14,10 @@ public class TAccountListReportAddressFrame: Borland.Vcl.TFrame, AddressFrameInt
   public Borland.Vcl.TLabel Label1;
 	public Borland.Vcl.TComboBox ComboBox;
 	internal AccountListReportAddressUnit.TAccountListReportAddress.TKind GetKind() {
-		// An ItemIndex of -1, meaning no selection, becomes 255 after the byte cast, which is
-		// outside the defined kinds.
-		AccountListReportAddressUnit.TAccountListReportAddress.TKind result = (AccountListReportAddressUnit.TAccountListReportAddress.TKind) (byte) ComboBox.ItemIndex;
+		// An ItemIndex of -1, meaning no selection, falls back to the first kind, kLoopAccount.
+		AccountListReportAddressUnit.TAccountListReportAddress.TKind result = ComboBox.ItemIndex < 0
+		  ? AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLoopAccount
+		  : (AccountListReportAddressUnit.TAccountListReportAddress.TKind) (byte) ComboBox.ItemIndex;
 		return result;
   }
   internal void Init(IxreVo.ICyveviaAddress Address, bool IsLoopAddress) {
