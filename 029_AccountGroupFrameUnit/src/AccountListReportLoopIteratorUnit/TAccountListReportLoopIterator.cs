@@ -155,6 +155,7 @@ namespace AccountListReportLoopIteratorUnit
 
       FLedgerDataList = new TObjectList(); // Free is in destructor
       Balance = FAccountListReport.GetAccountBalance();
+      FBalance = Balance;
       if (Balance != null) {
         SaldoAtEntry = Balance.GetOpening();
       }
