@@ -45,13 +45,14 @@ namespace AccountTypeComboBoxUnit {
     }
     
     /// <summary>
-    /// At run time this only moves ItemIndex to the first item whose stored object equals Value. If
+    /// At run time this stores Value and moves ItemIndex to the first item whose stored object equals Value. If
     /// no item matches, the previous selection stays as it is and no error is raised. In the
     /// designer only the field is updated.
     /// </summary>
     internal void SetSelectedAccountType([System.Runtime.InteropServices.In()] AccountsManagerInterfaceUnit.TAccountType Value) {
       if (((((System.Int32)(Borland.Vcl.TComponentHelper.get_ComponentState(this))) & DesigningComponentState) == 0)) {
         System.Int32 I;
+        this.FSelectedAccountType = Value;
         for (I = 0; (I <= (this.Items.Count - 1)); I++) {
           // Each item's object slot holds the enum value that InitializeAccountTypes passed to
           // AddItem. The match is on that value, not on the text.
