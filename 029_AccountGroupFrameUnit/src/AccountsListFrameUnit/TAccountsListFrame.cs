@@ -810,6 +810,7 @@ namespace AccountsListFrameUnit
 				{
 					// Only the row's texts are redrawn; the checksum totals are not recalculated
 					// on ledger entry changes.
+					li.SubItems.Clear();
 					this.AssignRowSubItems(li);
 				}
 			}
