@@ -160,7 +160,7 @@ namespace AccountsListFrameUnit
 						{
 							// Header has already printed on this page with the full column range,
 							// so the header can list more columns than the body.
-							FLastColOnThisPage = I - 1;
+							FLastColOnThisPage = System.Math.Max(I - 1, FLastColOnPreviousPage + 1);
 							break;
 						}
 					}
