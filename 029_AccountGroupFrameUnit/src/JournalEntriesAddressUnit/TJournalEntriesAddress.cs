@@ -122,15 +122,18 @@ namespace JournalEntriesAddressUnit
         public override void LoadFromXmlNode(Borland.Vcl.IXMLNode RootElement)
         {
             base.LoadFromXmlNode(RootElement);
-            // When a "kind" child is found directly under RootElement the new layout applies.
-            // Otherwise the old layout's "jeak" text holds the kind name.
-            Borland.Vcl.IXMLNode LookupVisibleColNode = RootElement.GetChildNodes().FindNode("kind");
+            // When a "kind" child is found under the "jeak" node, or directly under RootElement, the
+            // new layout applies. Otherwise the old layout's "jeak" text holds the kind name.
+            Borland.Vcl.IXMLNode JeakNode = RootElement.GetChildNodes().FindNode("jeak");
+            Borland.Vcl.IXMLNode KindParentNode =
+                (JeakNode != null && JeakNode.GetChildNodes().FindNode("kind") != null) ? JeakNode : RootElement;
+            Borland.Vcl.IXMLNode LookupVisibleColNode = KindParentNode.GetChildNodes().FindNode("kind");
             if (LookupVisibleColNode != null)
             {
                 // An unknown kind name falls back to kLoopJournal and raises no error.
                 FKind = GetKindByText(LookupVisibleColNode.GetText());
 
-                LookupVisibleColNode = RootElement.GetChildNodes().FindNode("accounting-object-type-index");
+                LookupVisibleColNode = KindParentNode.GetChildNodes().FindNode("accounting-object-type-index");
                 if (LookupVisibleColNode != null)
                     FAccountingObjectTypeVisibleColIndex =
                         Borland.Vcl.Units.SysUtils.StrToIntDef(
@@ -151,7 +154,7 @@ namespace JournalEntriesAddressUnit
             base.DoSaveToXmlNode(ParentNode);
 
             // The save nests "kind" and the index under a "jeak" node. The loader looks for "kind"
-            // directly under RootElement, so the nodes it finds depend on which node it is handed.
+            // under the "jeak" node, falling back to RootElement itself.
             Borland.Vcl.IXMLNode N = ParentNode.AddChild("jeak", -1);
             N.AddChild("kind", -1).SetText(JournalEntriesAddressUnit.Units.JournalEntriesAddressUnit.JournalEntriesAddressKindArr[
                                 (int)FKind]);
