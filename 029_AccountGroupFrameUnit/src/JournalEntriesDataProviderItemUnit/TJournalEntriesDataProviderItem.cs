@@ -766,7 +766,7 @@ namespace JournalEntriesDataProviderItemUnit
 		internal string GetAccountId(int AccountUniqueId)
 		{
 			int index = FAccountListIndex.IndexOf(SysUtils.IntToStr(AccountUniqueId));
-			string result = FAccountList.GetAccount(index).AccountId;
+			string result = index >= 0 ? FAccountList.GetAccount(index).AccountId : "";
 			return result;
 		}
 
