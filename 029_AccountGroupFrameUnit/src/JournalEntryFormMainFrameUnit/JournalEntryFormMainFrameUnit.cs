@@ -2199,7 +2199,7 @@ namespace JournalEntryFormMainFrameUnit
                 FJournalEntry.SetJournalEntryId(((MvModelUnit.TStrMd)ModelManager.GetModelWithAddress("/root/number")).Value);
                 if (SysUtils.CompareStr(FJournalEntry.GetJournalEntryOriginalId(), "") == 0)
                     {
-                    FJournalEntry.SetJournalEntryOriginalId(FJournalEntry.GetJournalEntryOriginalId());
+                    FJournalEntry.SetJournalEntryOriginalId(FJournalEntry.GetJournalEntryId());
                     }
 
                 FJournalEntry.SetJournalUniqueId(Header.JournalUniqueId);
