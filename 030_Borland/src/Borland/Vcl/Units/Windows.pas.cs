@@ -48,7 +48,7 @@ namespace Borland.Vcl.Units
         internal static extern int MulDiv(int nNumber, int nNumerator, int nDenominator);
 
         [DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int MultiByteToWideChar(uint CodePage, uint dwFlags, string lpMultiByteStr, int cchMultiByte, StringBuilder lpWideCharStr, int cchWideChar);
+        internal static extern int MultiByteToWideChar(uint CodePage, uint dwFlags, string lpMultiByteStr, int cchMultiByte, [MarshalAs(UnmanagedType.LPWStr)] StringBuilder lpWideCharStr, int cchWideChar);
 
         [DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern void Sleep(uint dwMilliseconds);
