@@ -6,8 +6,7 @@ namespace EnterPanel
 
     // Types
 
-    [Borland.Delphi.TUnitName("EnterPanel")]
-    public class TEnterPanel : Borland.Vcl.TPanel
+    public partial class TEnterPanel : Borland.Vcl.TPanel
     {
     }
 
