@@ -76,7 +76,7 @@ namespace FenroRo
 		internal string GetLocalString(uint aLanguage, int aLocalInfo)
 		{
 			string Result = "";
-			System.Text.StringBuilder Data = new System.Text.StringBuilder(10, 1024);
+			System.Text.StringBuilder Data = new System.Text.StringBuilder(1024, 1024);
 			
 			// A return of zero from GetLocaleInfo means failure, and then the buffer contents are
 			// not used.
