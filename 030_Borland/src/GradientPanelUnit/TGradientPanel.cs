@@ -551,6 +551,7 @@ namespace GradientPanelUnit
                 {
                     Windows.ReleaseCapture();
                     Windows.DrawFocusRect(ScreenDC, ref MoveRect);
+                    IntPtr dcOwner = (MoveWho == TWhoToMove.mwParent && object.Equals(Parent, Forms.Screen.ActiveForm)) ? IntPtr.Zero : Parent.Handle;
                     if (MoveWho == TWhoToMove.mwParent)
                     {
                         // The move happens only when the offset is non-zero, so a plain click does
@@ -575,11 +576,14 @@ namespace GradientPanelUnit
                             Visible = TRUE;
                         }
                     }
-                    Windows.ReleaseDC(IntPtr.Zero, ScreenDC);
+                    Windows.ReleaseDC(dcOwner, ScreenDC);
                 }
-                // Moving is cleared for any button release while it is set, which ends the drag
-                // state.
-                Moving = FALSE;
+                // Moving is cleared when the left button is released while it is set, which ends
+                // the drag state.
+                if (Button == TMouseButton.mbLeft)
+                {
+                    Moving = FALSE;
+                }
             }
         }
 
