@@ -351,6 +351,7 @@ namespace ProgressDialog
           FProgressBar.Position = 0;
           FProcess = 0;
           FIndex = 0;
+          FCancelClicked = false;
           if (ShowCancel)
               FForm.Height = 160;
           else
