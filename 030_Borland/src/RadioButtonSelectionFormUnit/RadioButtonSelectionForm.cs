@@ -160,7 +160,7 @@ namespace RadioButtonSelectionFormUnit
           // The form grows 20 pixels for each option, in step with the spacing between the
           // buttons.
           Height = Height + 20;
-          if (RadioButton.Width > Width + 30)
+          if (RadioButton.Width + 30 > Width)
           {
             Width = RadioButton.Width + 30;
           }
