@@ -277,9 +277,9 @@ namespace ShowPathUnit {
             IntPtr DialogResult;
             
             TheFolder.hwndOwner = FParentHandle;
-            FolderPath = new StringBuilder(256);
+            FolderPath = new StringBuilder(260);
             
-            TheFolder.pszDisplayName = Marshal.StringToBSTR(FDisplayName);
+            TheFolder.pszDisplayName = Marshal.StringToBSTR(FDisplayName.PadRight(260));
             TheFolder.lpszTitle = FTitle;
             // ulFlags 7 is passed as a raw value; any change here alters which items the dialog
             // lets the user pick and how it is laid out.
@@ -300,14 +300,14 @@ namespace ShowPathUnit {
                 // SelectedDirectory and ImageIndex keep their previous values.
                 Result = DialogResult != IntPtr.Zero;
                 if (Result) {
-                    // FolderPath holds 256 characters, and the buffer is not grown if a longer
-                    // path comes back.
+                    // FolderPath holds 260 characters, the most the shell writes for a path.
                     ShowPathUnit.SHGetPathFromIDList(DialogResult, FolderPath);
                     FDirectory = FolderPath.ToString();
                     FSelectedDirectory = FDirectory;
                     // iImage is read back from the same struct that the shell filled in during the
                     // call, so it must be read after SHBrowseForFolder returns.
                     FImageIndex = TheFolder.iImage;
+                    FDisplayName = Marshal.PtrToStringAuto(TheFolder.pszDisplayName);
                 }
             }
             finally {
@@ -434,12 +434,12 @@ namespace ShowPathUnit {
             // This padding is overwritten a few lines below, where FDirectory is set to an empty
             // string.
             FDirectory = "".PadRight(260);
-            // The active form is used as the owner when there is one; otherwise MainForm is used,
-            // and that must already exist when no form is active.
+            // The active form is used as the owner when there is one; otherwise MainForm is used
+            // when it exists, and the handle stays zero when neither exists.
             if (Forms.Screen.ActiveForm != null) {
                 FParentHandle = Forms.Screen.ActiveForm.Handle;
             }
-            else {
+            else if (Forms.Application.MainForm != null) {
                 FParentHandle = Forms.Application.MainForm.Handle;
             }
             FCustomButtonVisible = true;
