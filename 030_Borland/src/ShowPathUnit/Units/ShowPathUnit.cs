@@ -46,7 +46,7 @@ namespace ShowPathUnit.Units
                     {
                         int BufPath = 0;
                         StringBuilder sLongName = new StringBuilder(Borland.Vcl.Units.Windows.MAX_PATH);
-                        if (Borland.Vcl.Units.ShlObj.SHGetSpecialFolderPath(System.IntPtr.Zero, sLongName, BufPath, false))
+                        if (SHGetPathFromIDList(IdList, sLongName) != 0)
                             Result = Borland.Vcl.Units.SysUtils.IncludeTrailingPathDelimiter(sLongName.ToString());
                     }
                 }
