@@ -7,7 +7,7 @@ namespace _UiVar
     // Types
 
     [Borland.Delphi.TUnitName("_UiVar")]
-    public class THistCollection : SortedObjectListUnit.TSortedObjectList
+    public partial class THistCollection : SortedObjectListUnit.TSortedObjectList
     {
     }
 
