@@ -653,7 +653,7 @@ namespace Options
             if (FSafetyCopyInSameDir)
                 Result = SysUtils.IncludeTrailingPathDelimiter(FileDir) + FileName + FileExt;
             else
-                Result = SysUtils.IncludeTrailingPathDelimiter(FBackupDir) + FileName + FileExt;
+                Result = SysUtils.IncludeTrailingPathDelimiter(GetBackupDir()) + FileName + FileExt;
 
             return Result;
         }
