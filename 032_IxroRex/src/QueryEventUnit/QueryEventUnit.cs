@@ -103,17 +103,24 @@ namespace QueryEventUnit
 				// stop_ and J__ are fixed before the loop starts, so the bound is read once from
 				// Count at entry rather than rechecked on each pass.
 				int stop_ = this.Count - 1;
+				// The listeners are copied before any is notified, so the entries still to be
+				// called stay in place even if the list changes during notification.
+				object[] Listeners = new object[this.Count];
+				for (int I = 0; I < Listeners.Length; I++)
+				{
+					Listeners[I] = this[I];
+				}
 				// This guard keeps the do-while from running once on an empty list, where stop_ is
 				// -1 and this[0] would be out of range.
 				if ((Counter ) <= stop_)
 				{
-					// The loop stops when Counter reaches Count, taken at entry; a listener that
-					// removes itself from this list while being notified shifts the later entries
-					// and can move Counter past the shortened list.
+					// The loop stops when Counter reaches Count, taken at entry; it walks the copy
+					// taken above, so a listener that removes itself from this list while being
+					// notified does not shift the later entries.
 					int J__ = stop_ + 1;
 					do
 					{
-						(this[(int)(Counter)] as IQueryEventListener).EventReceived(Event, Value);
+						(Listeners[(int)(Counter)] as IQueryEventListener).EventReceived(Event, Value);
 						Counter++;
 					}
 					while (Counter != J__);
