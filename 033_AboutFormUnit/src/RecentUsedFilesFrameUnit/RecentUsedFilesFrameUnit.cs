@@ -52,6 +52,7 @@ namespace RecentUsedFilesFrameUnit
 			TmpBmp.Height = 16;
 			TmpBmp.Width = 16;
 			Windows.DrawIconEx(TmpBmp.Canvas.Handle, 0, 0, Icon, 16, 16, 0, IntPtr.Zero, 3);
+			Windows.DestroyIcon(Icon);
 			TmpBmp.TransparentColor = TColor.clNone;
 		}
 
