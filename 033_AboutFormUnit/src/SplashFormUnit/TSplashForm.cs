@@ -94,7 +94,9 @@ public partial class TSplashForm : TForm {
     if (!HideWhenDelphiIsRunning || !SplashFormUnit.Units.SplashFormUnit.DelphiIsRunning())
     {
       Frm = new TSplashForm(null);
-      Frm.TelroVoSEImage.Visible = true;
+      Frm.TelroVoSEImage.Visible = Logotype == TLogotype.lNJ;
+      Frm.TelroVoNOImage.Visible = Logotype == TLogotype.lRalrenor;
+      Frm.TelroVoDKImage.Visible = Logotype == TLogotype.lRallara;
       Frm.ProgramTitleLabel.Caption = TitleRow1;
       // With no second row the version takes the first version label; otherwise the second row
       // takes it and the version moves down to VersionLabel2.
