@@ -489,11 +489,17 @@ public partial class TMemoLines : IDisposable {
     }
     
     private static void PrintText ( [In] ref TSplitState S, [In] TMemoLines Self, ref int PrintedWidth, string Text ) {
-        // Each pass takes one line's worth of text until nothing is left. This relies on the
-        // fitting length being above zero; a zero length removes nothing, so the loop would not
-        // end.
+        // Each pass takes one line's worth of text until nothing is left. When nothing fits, a
+        // new line is started, or on an empty line one character is taken anyway.
         while ( Text != "" ) {
             int NewLineLen = GetFittingLength(Self, ref S, Text);
+            if ( NewLineLen == 0 ) {
+                if ( Self.FPrintedWidth > 0 ) {
+                    Self.NewLine();
+                    continue;
+                }
+                NewLineLen = 1;
+            }
             string Txt = Text.Substring(1-1, NewLineLen);
             int TxtWidth = S.Canvas.TextWidth(Txt);
             bool TextPrintet = false;
