@@ -373,13 +373,13 @@ namespace AlreVia
 			if (IsDontPrintEmptyLinesActive() && AnythingInLineStack.Page == 0)
 			{
 				TRowObj Row = null;
-				if (GetCurrPage().Body.Count > 0)
-					Row = GetCurrPage().Body[GetCurrPage().Body.Count - 1] as TRowObj;
+				if (GetRowColl(GetCurrPage()).Count > 0)
+					Row = GetRowColl(GetCurrPage())[GetRowColl(GetCurrPage()).Count - 1] as TRowObj;
 				AnythingInLineStack.Page = CurrentPage;
 				// RowIndex is the row count, not the last index. RemoveBlock therefore treats
 				// RowIndex - 1 as the row the line started in, and ColumnIndex as the first object
 				// added to it.
-				AnythingInLineStack.RowIndex = GetCurrPage().Body.Count;
+				AnythingInLineStack.RowIndex = GetRowColl(GetCurrPage()).Count;
 				if (Row != null)
 				{
 					AnythingInLineStack.ColumnIndex = Row.FColumnColl.Count;
@@ -612,6 +612,8 @@ namespace AlreVia
 				CurrentYPos = 0;
 				InFooter = true;
 				Footer(CurrentPage);
+				if (GetCurrPage().Footer.Count > 0 && !GetRow('F').HeightAlreadySet())
+					NewRow();
 				InFooter = false;
 				GetCurrPage().FooterAllreadyExec = true;
 				// A footer logo makes the footer at least as tall as the logo plus its offset.
@@ -722,7 +724,7 @@ namespace AlreVia
 				}
 				else
 				{
-					return;
+					break;
 				}
 			}
 			// Only blocks opened after the one being moved are re-based. The moved block's own
@@ -2706,7 +2708,7 @@ namespace AlreVia
 		{
 			int Result = 0;
 			if (ReportLogoUnit.TReportLogo.PagePart == ReportTypesUnit.TPagePart.ppFooter)
-				Result = MetricsToPixels(AddToTopMargin()) + PageConst(L.PageSequenceId, L.PageIndex) - FLogo.Height300Dpi;else
+				Result = AddToTopMargin() + PageConst(L.PageSequenceId, L.PageIndex) - FLogo.Height300Dpi;else
 				Result = 0;return Result;
 		}
 		
