@@ -274,8 +274,8 @@ namespace AlreVia
 				this.Insert(0, new TSavePos());
 				TSavePos PeekSavePos = Peek();
 				PeekSavePos.Enabled = true;
-				// Copies the entry's own field, which the constructor sets to false, into itself.
-				PeekSavePos.UseBlockCount = PeekSavePos.FUseBlockCount;
+				// Copies the stack's block-count setting into the new entry.
+				PeekSavePos.UseBlockCount = FUseBlockCount;
 				PeekSavePos.BlockCount = 1;
 				PeekSavePos.PagePart = FCyveviaReport.GetPagePart();
 				TRowObj PrevRow;
@@ -288,7 +288,7 @@ namespace AlreVia
 					PrevRow = null;
 				}
 				// With block counting the page is stored as 0 rather than the current page number.
-				if (PeekSavePos.FUseBlockCount)
+				if (FUseBlockCount)
 				{
 					PeekSavePos.Page = 0;
 				}
