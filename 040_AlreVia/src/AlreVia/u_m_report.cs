@@ -169,15 +169,13 @@ namespace AlreVia
 				{
 					Context.R.Left = Y - FFrame.LeftWidth();
 				}
-				// The top offset here is added without the MetricsToPixels conversion that the
-				// baseline below applies.
 				Context.R.Top = FCyveviaReport.AddToTopMargin() + ParentRow.SavedYPos + ParentRow.TopFrameHeight;
 				Context.R.Right = Context.R.Left + aw;
 				// Frame heights come from the row maxima, so every framed item in a row gets boxes
 				// of the same height.
 				Context.R.Bottom = Context.R.Top + ExtAndAscent + Descent + MaxTopFrameHeight + MaxBottomFrameHeight;
 			}
-			X = FCyveviaReport.MetricsToPixels(FCyveviaReport.AddToTopMargin()) + ParentRow.SavedYPos + ParentRow.TopFrameHeight;
+			X = FCyveviaReport.AddToTopMargin() + ParentRow.SavedYPos + ParentRow.TopFrameHeight;
 			// The baseline sits below the row's tallest ascent and its tallest top frame. This
 			// keeps text on one line regardless of font.
 			X = X + ExtAndAscent + MaxTopFrameHeight;
