@@ -41,11 +41,14 @@ namespace ExportAsRtfUnit
         {
             TExportRec MainRec;
             MainRec.CyveviaReport = TExportMethod.FindFirstCyveviaReport(ReportContainer);
-            ReportTypesUnit.TViewportDpiAndScale Vp = MainRec.CyveviaReport.GetViewPortCurrentScale();
-            Vp.ViewPortType = ReportTypesUnit.TViewPortType.vptExportRtf;
-            Vp.DPI = 300;
-            Vp.Scale = 100;
-            MainRec.CyveviaReport.SetViewPortCurrentScale(Vp);
+            if (MainRec.CyveviaReport != null)
+            {
+                ReportTypesUnit.TViewportDpiAndScale Vp = MainRec.CyveviaReport.GetViewPortCurrentScale();
+                Vp.ViewPortType = ReportTypesUnit.TViewPortType.vptExportRtf;
+                Vp.DPI = 300;
+                Vp.Scale = 100;
+                MainRec.CyveviaReport.SetViewPortCurrentScale(Vp);
+            };
             if (MainRec.CyveviaReport != null && MainRec.CyveviaReport.PageColl.Count > 0)
             {
                 Borland.Vcl.TFileStream Stream = new Borland.Vcl.TFileStream(FilePath, 65535);
@@ -99,7 +102,7 @@ namespace ExportAsRtfUnit
             }
             else
             {
-                if (!MainRec.CyveviaReport.DontWarnEmptyExport)
+                if (MainRec.CyveviaReport == null || !MainRec.CyveviaReport.DontWarnEmptyExport)
                 {
                     CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.emsgError, Convert.ToInt32(5000), ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportCyveviaReport_NoDataToExport_ErrMsg, "", "");
                 }
