@@ -97,8 +97,13 @@ namespace FileArchiveInterface
             FilesList = new TStringList();
             try
             {
-                // Unlike AddFiles there is no quoting step, so an unquoted name with a space
-                // splits into two entries, and neither part may be found.
+                // As in AddFiles, every comma-separated entry is put in quotes so that a name
+                // with a space stays whole in CommaText.
+                if (!string.IsNullOrEmpty(SysUtils.Trim(FilesStr)))
+                {
+                    FilesStr = "\"" + StrUtils.ReplaceStr(FilesStr, ",","\",\"") + "\"";
+                    FilesStr = StrUtils.ReplaceStr(FilesStr, "\"\"", "\"");
+                }
                 FilesList.CommaText = FilesStr;
                 i = 0;
                 if (FilesList.Count - 1 >= i)
@@ -108,7 +113,7 @@ namespace FileArchiveInterface
                     {
                         // Find is an exact lookup in the sorted list; names that are not present
                         // are ignored.
-                        if (FFiles.Find(FilesList.get_Strings(i), ref Index))
+                        if (FFiles.Find(StrUtils.ReplaceStr(FilesList.get_Strings(i), "\"", ""), ref Index))
                             FFiles.Delete(Index);
                         i++;
                     }
