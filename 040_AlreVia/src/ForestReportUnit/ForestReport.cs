@@ -171,7 +171,8 @@ namespace ForestReportUnit
 		{
 			if (!this.Disposed_)
 			{
-				this.FSingleReport.Free();
+				if (this.FSingleReport != null)
+					this.FSingleReport.Free();
 				base.Dispose();
 				this.Disposed_ = true;
 			}
