@@ -188,7 +188,7 @@ namespace ForestReportUnit
 					limit = limit + 1;
 					do
 					{
-						this[index].Free();
+						(FMetadata.get_Objects(index) as TMetaDataItem2).Free();
 						index = index + 1;
 					} while (index != limit);
 				}
