@@ -159,20 +159,22 @@ namespace ForestRptUnit
         {
             // Nothing is freed, copied or resized when the new frame compares equal to the current
             // one.
-            if (!FFrame.Equal(aFrame))
+            if ((aFrame == null) || !FFrame.Equal(aFrame))
             {
                 FFrame.Free();
                 if (aFrame != null)
                 {
-                    // The copy does not carry over the OnChange handler that the constructor
-                    // attached to the first frame, so later edits to it do not call FrameChanged.
+                    // The copy does not carry over the OnChange handler, so it is attached again
+                    // here so that later edits to it call FrameChanged.
                     FFrame = aFrame.Duplicate();
+                    FFrame.set_OnChange(new TNotifyEvent(FrameChanged));
                 }
                 else
                 {
-                    // After a null frame is assigned, FFrame stays null, and the pixel margin
-                    // getters and Destroy dereference it.
-                    FFrame = null;
+                    // After a null frame is assigned, FFrame is replaced by a new default frame,
+                    // so the pixel margin getters and Destroy always have a frame to use.
+                    FFrame = new TCyveviaReportFrame();
+                    FFrame.set_OnChange(new TNotifyEvent(FrameChanged));
                 }
                 if (TInForest.True && ((ComponentState & TComponentState.csReading) == 0))
                 {
