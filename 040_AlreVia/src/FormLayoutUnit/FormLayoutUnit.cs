@@ -271,6 +271,8 @@ namespace FormLayoutUnit
             for (int PageIndex = 1; PageIndex <= GetPageCount(""); PageIndex++)
             {
                 TPageLayout Page = FPageList[PageIndex] as TPageLayout;
+                if (Page == null)
+                    continue;
                 PropertyText = (String.IsNullOrEmpty(PropertyText) ? "" : PropertyText + ",") + Page.Properties.CommaText;
                 for (int LayerIndex = 0; LayerIndex < Page.LayerCount; LayerIndex++)
                     PropertyText = (String.IsNullOrEmpty(PropertyText) ? "" : PropertyText + ",") + Page[LayerIndex].Properties.CommaText;
