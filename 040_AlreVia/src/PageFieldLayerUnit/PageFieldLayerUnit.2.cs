@@ -592,7 +592,6 @@ namespace PageFieldLayerUnit
 			if (FCrossOut > 0) {
 				ReportCommonUnit.TXml.AddIntegerChild(DrawElement, "cross-out", FCrossOut);
 			}
-			FNoOfCharsToSplitWidthInto = 1;
 			if (FNoOfCharsToSplitWidthInto > 1) {
 				ReportCommonUnit.TXml.AddIntegerChild(DrawElement, "no-of-chars-to-split-width-into", FNoOfCharsToSplitWidthInto);
 			}
