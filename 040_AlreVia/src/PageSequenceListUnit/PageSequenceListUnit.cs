@@ -283,7 +283,7 @@ namespace PageSequenceListUnit {
       SerialPageNo = -1;
       if (FFolderPages) {
         if (((FPages != null) && (0 < this.FFolderPageArray.GetLength(0))) && 
-          ((0 < PageIndex) && (PageIndex <= this.FFolderPageArray.GetLength(0)))) {
+          ((0 < PageIndex) && (PageIndex < this.FFolderPageArray.GetLength(0)))) {
           result = true;
         } else {
           result = false;
@@ -297,7 +297,7 @@ namespace PageSequenceListUnit {
           }
         }
       } else {
-        if (((!(FPages == null)) && (0 < PageIndex)) && (PageIndex <= FPages.Count)) {
+        if (((!(FPages == null)) && (0 < PageIndex)) && (PageIndex < FPages.Count)) {
           result = true;
         } else {
           result = false;
