@@ -157,7 +157,10 @@ namespace PdfGeneratorUnit
           {
             if (!global::PdfGeneratorUnit.Units.PdfGeneratorUnit.IsPdfDocumentAssigned())
             {
-              StartPrintJob();
+              if (!StartPrintJob())
+              {
+                return;
+              }
               jobStarted = true;
             }
             RendableReportContainer.InitReportLoop();
