@@ -130,6 +130,8 @@ namespace PrintTreeFrameUnit
         public void MvEndlessSelectCell(object Sender, int ACol, int ARow, ref bool CanSelect)
         {
             TTreeGridNode CurrNode = ((TTreeGridMd) MvComponentsModelManager.Model).VisualRowToNode(ARow - MvEndless.FixedRows);
+            if (null == CurrNode)
+                return;
             EditMvButton.Enabled = (CurrNode.Data as PrintTreeUnit.TPrintNode).HasSettingsDialog();
             NumberSpinMvEdit.Enabled = (CurrNode.Data as PrintTreeUnit.TPrintNode).HasNumberOfPrintOutsSelection();
         }
