@@ -227,6 +227,7 @@ namespace PrintTreeUnit
                 }
             } finally {
                 Mem.Free();
+                ZipFile.Close();
             }
             UpdateVisual();
             return Result;
