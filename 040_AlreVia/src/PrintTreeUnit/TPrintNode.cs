@@ -341,7 +341,7 @@ namespace PrintTreeUnit
         {
             // Cleans children first, so a headline that has only empty headlines below it is also
             // removed. The index is not advanced after a deletion because Delete shifts the later
-            // items down. A null item is never skipped, so the loop would not end.
+            // items down. A null item is skipped and left in place.
             int i = 0;
             while (i < base.Count)
             {
@@ -356,6 +356,10 @@ namespace PrintTreeUnit
                     {
                         i++;
                     }
+                }
+                else
+                {
+                    i++;
                 }
             }
         }
