@@ -244,6 +244,7 @@ namespace PrinterSettingsUnit
             // the switch below are then replaced with 2121.
             FFieldLayerFont = unchecked((UInt16)CyveviaSettings.ReadInteger(FSection, "RSVFont", 2121, true));
             FNoDuplexForOnePage = CyveviaSettings.ReadBool(FSection, "NoDuplexForOnePage", false, true);
+            FDeviceModeData = CyveviaSettings.ReadString(FSection, "DeviceModeData", "", true);
 
             // Only 2000, 2101 and 2121 are accepted. Anything else falls back to 2121, which is
             // the same as the Reset value.
@@ -475,7 +476,12 @@ namespace PrinterSettingsUnit
         {
             TPrinterDeviceData _AdPrinterDeviceData = null;
 
-            TReportGeneratorManager.GetInstance().PrinterDevice.GetPrinter(ref _AdPrinterDeviceData);
+            if (!TReportGeneratorManager.GetInstance().PrinterDevice.GetPrinter(ref _AdPrinterDeviceData))
+            {
+                FPrinterDeviceData.Clear();
+                FSection = "";
+                return;
+            }
             _AdPrinterDeviceData.CopyTo(ref FPrinterDeviceData);
 
             // The section key is the device name and the port joined by a space. The driver is not
