@@ -52,6 +52,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 		 int PageNo;
 		 int NewPageNo;
 		 int PrintPageNo;
+		 bool SheetOpen = false;
 		 TPoint PrinterPaperSize, PrintOffsetPixels;
 		 PrintJobDialogUnit.TPrintJobDialog PrintJobDialog;
 		 string Msg;
@@ -142,9 +143,10 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 				  // before pages 5, 9, 13 and so on.
 				  if (((NewPageNo > 1)
 						  && PrinterDevice.Printing)
-						&& ((NewPageNo - 1) % Options.PagesPerSheet == 0))
+						&& ((NewPageNo - 1) % Options.PagesPerSheet == 0) && SheetOpen)
 				  {
 					 Err = Borland.Vcl.Units.Windows.EndPage(MemoryDC);
+					 SheetOpen = false;
 					 // Codes -2 and -3 are ignored along with SP_PENDING, so a cancel during
 					 // printing does not raise an error.
 					 if (Err < 0 && Err != -2 && Err != -3)
@@ -203,6 +205,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 					 {
 						PrinterDevice.ShowError(10030);
 					 }
+					 SheetOpen = true;
 					 if (Page != -1)
 					 {
 						ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().DoPreRenderPageEvent(this,Report,Page);
@@ -256,7 +259,7 @@ public partial class TPrintoutGenerator : ReportTypesUnit.IPageRenderer, IDispos
 			   // inside the loop, is closed here.
 			   if (PrinterDevice.Printing)
 			   {
-				  Err = Borland.Vcl.Units.Windows.EndPage(MemoryDC);
+				  Err = SheetOpen ? Borland.Vcl.Units.Windows.EndPage(MemoryDC) : 0;
 				  if (Err < 0 && Err != -2 && Err != -3)
 				  {
 					 // SP_PENDING error is ignored to avoid an exception at print cancel
