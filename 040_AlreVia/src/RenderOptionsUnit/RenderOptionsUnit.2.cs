@@ -12,7 +12,7 @@ namespace RenderOptionsUnit
         /// <summary>
         /// AOwnsObjects defaults to true when the caller omits it.
         /// </summary>
-        public TScalingModeList (bool AOwnsObjects = true) : base()
+        public TScalingModeList (bool AOwnsObjects = true) : base(AOwnsObjects)
         {
         }
     }
