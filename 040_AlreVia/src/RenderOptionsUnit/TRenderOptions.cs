@@ -779,13 +779,13 @@ namespace RenderOptionsUnit
             if (FValidationOff) Result = true;
             else
             {
-                if ((Copies > 0) && (Copies <= FMaxCopies)) Result = true;
+                if ((Copies > 0) && (Copies <= FMaxCopies) && (Copies <= byte.MaxValue)) Result = true;
                 else Result = false;
             }
             if (Result)
             { // OK
-                // The stored count is a byte, so with validation off, or with a limit above 255,
-                // larger counts wrap around, e.g. 300 becomes 44.
+                // The stored count is a byte, so with validation off larger counts wrap around,
+                // e.g. 300 becomes 44.
                 FCopies = (byte)Copies;
             }
             return Result;
