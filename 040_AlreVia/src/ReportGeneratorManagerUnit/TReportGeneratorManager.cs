@@ -243,10 +243,15 @@ namespace ReportGeneratorManagerUnit {
                 if( Result ) {
                     // Printout options are captured before the pre-start hook and the renderer
                     // run. EndPrintJob can then put them back when AutoRereadOptions is set.
-                    FOriginalPrintoutOptions = FOptions.GetPrintoutOptions();
-                    DoPreStartPrintJobEvent();
-                    Result = FPrintingRenderer.StartPrintJob();
-                    DoPostStartPrintJobEvent();
+                    try {
+                        FOriginalPrintoutOptions = FOptions.GetPrintoutOptions();
+                        DoPreStartPrintJobEvent();
+                        Result = FPrintingRenderer.StartPrintJob();
+                        DoPostStartPrintJobEvent();
+                    } catch( System.Exception ) {
+                        FPrintingRenderer = null;
+                        throw;
+                    }
                 }
                 // On any failure the renderer is dropped so InPrintJob stays false and a new job
                 // may be started.
@@ -272,11 +277,16 @@ namespace ReportGeneratorManagerUnit {
                 }
                 Result = ( IsExporter != 0 );
                 if( Result ) {
-                    DoPreStartPrintJobEvent();
-                    // The renderer is cast to IExportFilter and its Id is used as the export
-                    // method id, so the print job and the export job run together.
-                    Result = StartExportJob( ( (ReportTypesUnit.IExportFilter) FPrintingRenderer ).get_Id(), ExportOptions );
-                    DoPostStartPrintJobEvent();
+                    try {
+                        DoPreStartPrintJobEvent();
+                        // The renderer is cast to IExportFilter and its Id is used as the export
+                        // method id, so the print job and the export job run together.
+                        Result = StartExportJob( ( (ReportTypesUnit.IExportFilter) FPrintingRenderer ).get_Id(), ExportOptions );
+                        DoPostStartPrintJobEvent();
+                    } catch( System.Exception ) {
+                        FPrintingRenderer = null;
+                        throw;
+                    }
                 }
                 if( !Result ) {
                     FPrintingRenderer = null;
@@ -303,7 +313,11 @@ namespace ReportGeneratorManagerUnit {
             bool Result = FPrintingRenderer != null;
             if( Result ) {
                 DoPreEndPrintJobEvent();
-                Result = FPrintingRenderer.EndPrintJob();
+                if( FPrintingRenderer.IsExportFilter() ) {
+                    Result = EndExportJob();
+                } else {
+                    Result = FPrintingRenderer.EndPrintJob();
+                }
                 DoPostEndPrintJobEvent();
                 if( FAutoRereadOptions ) {
                     // The difference is measured before the options are restored, because after
@@ -479,9 +493,9 @@ namespace ReportGeneratorManagerUnit {
                     ( (PreviewGeneratorUnit.TBasePreviewGenerator) Renderer.GetAsObject() ).InitEmptyOnPreviewPrint();
                     // The start page defaults to 1 through the shorter overloads.
                     PreviewGenerator.StartPageIndex = AStartPageIndex;
-                    DoPreRenderContainerEvent( FPrintingRenderer, ReportContainer );
+                    DoPreRenderContainerEvent( Renderer, ReportContainer );
                     Renderer.RenderPages( ReportContainer );
-                    DoPostRenderContainerEvent( FPrintingRenderer, ReportContainer );
+                    DoPostRenderContainerEvent( Renderer, ReportContainer );
                     Result = true;
                 } catch( System.Exception ) {
                     Result = false;
