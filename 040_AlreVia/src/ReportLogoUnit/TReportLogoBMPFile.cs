@@ -33,7 +33,7 @@ namespace ReportLogoUnit
             /// <summary>
             /// Creates a concrete BMP logo file where the base metaclass yields null.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public override object __n44d8890f883820620ec58307()
             {
                 object i = new TReportLogoBMPFile();
                 return i;
