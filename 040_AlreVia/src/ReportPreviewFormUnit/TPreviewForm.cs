@@ -761,8 +761,8 @@ namespace ReportPreviewFormUnit
          Instance = new TPreviewForm(AOwner, ReportData, PageSequenceId, PreviewInfo);
          try
          {
-            // With an owner the form is shown modeless, otherwise modally; in both cases the
-            // instance is freed when this method returns.
+            // With an owner the form is shown modeless and the owner frees it, otherwise it is
+            // shown modally and freed when this method returns.
             if (AOwner != null)
             {
                Instance.Show();
@@ -774,7 +774,10 @@ namespace ReportPreviewFormUnit
          }
          finally
          {
-            Instance.Free();
+            if (AOwner == null)
+            {
+               Instance.Free();
+            } // if
          } // try-finally
       } // ShowPreview
 
