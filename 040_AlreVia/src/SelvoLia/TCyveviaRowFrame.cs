@@ -85,7 +85,10 @@ namespace SelvoLia
 				Self.FCellList.Delete(Self.FCellList.Count - 1);
 			}
 
-			(Self.FCellList[Self.FCellList.Count - 1] as TCell).EndPosition = 0;
+			if (Self.FCellList.Count > 0)
+			{
+				(Self.FCellList[Self.FCellList.Count - 1] as TCell).EndPosition = 0;
+			}
 		}
 
 		private static void AddColumns(TCyveviaRowFrame Self, int HowMany)
@@ -274,6 +277,7 @@ namespace SelvoLia
 					}
 
 					cell.GrayBackground = readInt();
+					cell.set_OnChange(new TNotifyEvent(CellChanged));
 					FCellList.Add(cell);
 					qty++;
 				} while (qty < n);
