@@ -143,10 +143,10 @@ namespace SelvoLia
                 checked
                 {
                     // Shading is a gray level; example with 25: 255 - round(0.25 * 255) = 191 in
-                    // all three color channels. The value 100 gives 100 % 100 = 0, which is white.
+                    // all three color channels. The value 100 gives 255 - 255 = 0, which is black.
                     if(FGrayBackground > 0)
                     {
-                        Color = (int) (255L - (long) global::System.Math.Round(FGrayBackground % 100 / 100d * 255));
+                        Color = (int) (255L - (long) global::System.Math.Round(FGrayBackground / 100d * 255));
                         ACanvas.Brush.Color = unchecked((global::Borland.Vcl.TColor)(Color + (Color << 8) + (Color << 16)));
                         ACanvas.FillRect(ARect);
                     }
