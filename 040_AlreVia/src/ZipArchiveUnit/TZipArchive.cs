@@ -162,7 +162,7 @@ public partial class TZipArchive : IFileArchive, System.IDisposable
 				result = true;
 			}
 			catch(Exception) {
-				FZipFile.Close();
+				if (FZipFile != null) { FZipFile.Close(); }
 				FZipFile = null;
 				result = false;
 			}
@@ -306,10 +306,9 @@ public partial class TZipArchive : IFileArchive, System.IDisposable
 		if (!string.IsNullOrEmpty(FileName)) {
 			string RelativeFilePath;
 			if (FStoreFilesInFileDir && !string.IsNullOrEmpty(FileDirName)) {
-				// Uses a backslash while GetRelativeFilePath joins with "/", so for a folder "rep"
-				// and file "a.xml" this tests "rep\a.xml" but the stream methods read and write
-				// "rep/a.xml".
-				RelativeFilePath = FileDirName + "\\" + FileName;
+				// Joins with "/" like GetRelativeFilePath, so for a folder "rep" and file "a.xml"
+				// this tests "rep/a.xml", the entry the stream methods read and write.
+				RelativeFilePath = FileDirName + "/" + FileName;
 			}
 			else {
 				RelativeFilePath = FileName;
