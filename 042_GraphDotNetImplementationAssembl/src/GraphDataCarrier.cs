@@ -113,6 +113,9 @@ namespace GraphDotNetImplementationAssembly
 			this.BubbleSizeMax = v.BubbleSizeMax;
 			this.SubTitlePosition = v.SubTitlePosition;
 			this.SubTitleAlignment = v.SubTitleAlignment;
+			this.SubTitleGradientDirection = v.SubTitleGradientDirection;
+			this.SubTitleColor = v.SubTitleColor;
+			this.SubTitleColorTo = v.SubTitleColorTo;
 			this.Dpi = v.Dpi;
 			this.specialCurves.Clear();
 			// Only the references are copied, so both carriers share the same GraphTrend objects
