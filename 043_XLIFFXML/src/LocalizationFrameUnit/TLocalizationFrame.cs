@@ -104,9 +104,16 @@ namespace LocalizationFrameUnit
 
           try
           {
-            // Mode 0 opens the file for reading. The stream is not freed here.
+            // Mode 0 opens the file for reading. The stream is freed once loaded.
             TFileStream FStream = new TFileStream(OpenDialog1.FileName, 0);
-            aManager.LoadFromStream("", FStream);
+            try
+            {
+              aManager.LoadFromStream("", FStream);
+            }
+            finally
+            {
+              FStream.Free();
+            }
 
             MvModelUnit.TGridMd Grid = (MvModelUnit.TGridMd)aManager.GetModelWithAddress("/base/grid");
 
@@ -423,8 +430,8 @@ namespace LocalizationFrameUnit
     }
 
     /// <summary>
-    /// Writes straight to the properties rather than through the grid. Invalidate repaints, but
-    /// Changed is not set here.
+    /// Writes straight to the properties rather than through the grid. Invalidate repaints, and
+    /// Changed is set for each written entry.
     /// </summary>
     public void CopyFromSource()
     {
@@ -442,6 +449,7 @@ namespace LocalizationFrameUnit
           {
             Item = (LocalizationPropertyUnit.TLocalizationProperty)SelList[i];
             Item.Target = Item.Source;
+            ModelManager.Changed = true;
           }
           MvEndless.Invalidate();
 
@@ -468,6 +476,7 @@ namespace LocalizationFrameUnit
           for (int i = 0; i <= LastIndex; i++)
           {
             ((LocalizationPropertyUnit.TLocalizationProperty)SelList[i]).Status = Status;
+            ModelManager.Changed = true;
           }
           MvEndless.Invalidate();
         }
