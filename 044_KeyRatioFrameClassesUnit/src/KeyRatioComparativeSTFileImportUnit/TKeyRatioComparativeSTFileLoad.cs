@@ -148,7 +148,7 @@ namespace KeyRatioComparativeSTFileImportUnit {
             // Each case value is the Pos offset of " KEYWORD" in this string: 1 is ANTFTG, 13
             // FLAGGA, 95 SCBNYCK and 110 SNIKOD. Reordering or editing the list shifts every case
             // number, and FormatIsST relies on 110 too.
-            int MPostId = Borland.Delphi.Units.System.Pos(PostId, " ANTFTG BKOD FLAGGA FNAMN FNR FORMAT GEN GKOD INFO ORGNR PROGRAM PROSA SAR SPRAK SURVAL UPPARB SCBNYCK PLNYCK SNIKOD");
+            int MPostId = (Borland.Vcl.Units.SysUtils.Trim(PostId) == "") ? 0 : Borland.Delphi.Units.System.Pos(PostId, " ANTFTG BKOD FLAGGA FNAMN FNR FORMAT GEN GKOD INFO ORGNR PROGRAM PROSA SAR SPRAK SURVAL UPPARB SCBNYCK PLNYCK SNIKOD");
             switch (MPostId) {
                 case 1:
                     // A non-null model list means every year is loaded. Each ANTFTG line starts a
@@ -172,6 +172,7 @@ namespace KeyRatioComparativeSTFileImportUnit {
                         DataObj.SetSYear(Borland.Vcl.Units.SysUtils.IntToStr((OriginalSARYear - RelYear)));
                         DataObj.SetNoOfComp(NextPartOfString(Self, ref PostStr, true));
                         AddDataToModelHeader(Self, KeyRatioComparativeFileModel, DataObj, aFileName, aReadOnlyHeader);
+                        KeyRatioComparativeFileModel.Year = DataObj.GetSYearAsInt();
                         KeyRatioComparativeModelList.AddModel(KeyRatioComparativeFileModel, true);
                     }
                     else {
