@@ -86,13 +86,16 @@ namespace KeyRatioComparativeValuesFrameUnit {
 		public void NextYearActionExecute (System.Object Sender) {
 			int I;
 			TKeyRatioComparativeFileModel Item;
-			for (I = 0;I<=(FComparativeFiles.ModelCount() - 1);I+= 1) {
+			// The files stand latest year first, so the list is walked from its end to meet the
+			// nearest later year first.
+			for (I = FComparativeFiles.ModelCount() - 1;I>=0;I-= 1) {
 				Item = (TKeyRatioComparativeFileModel) FComparativeFiles.GetModel(I);
 				if (Item.Year > FDisplayYear) {
 					ComparativeFileModel = Item;
 					View.BaseAddress = ComparativeFileModel.GetAddress().GetAsString();
 					FDisplayYear = ComparativeFileModel.Year;
 					SetTypeComboItemIndex();
+					break;
 				}
 			}
 			UpdateGraphs();
