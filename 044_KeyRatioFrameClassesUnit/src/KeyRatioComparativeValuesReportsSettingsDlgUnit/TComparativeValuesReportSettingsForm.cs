@@ -81,7 +81,6 @@ namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
 
             TCyveviaDate RefCyveviaDate = new TCyveviaDate();
             TCyveviaDate IndexCyveviaDate = new TCyveviaDate();
-            int NrOfYears;
             try
             {
                 int firstYearIndex = 0;
@@ -101,22 +100,15 @@ namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
                         while (index != yearCount);
                     }
                 }
-
-                RefCyveviaDate.DelphiDateFactor = this.KeyRatioEngineModel.GetFirstYearStartDate();
-                NrOfYears = RefCyveviaDate.Year;
             }
             finally
             {
                 RefCyveviaDate.Free();
                 IndexCyveviaDate.Free();
             }
-            // This loop only clamps NrOfYears down to CompareToKeyRatioYear when it is larger, so
-            // the difference below is never positive. For a first year of 2020 and a saved year of
-            // 2018, it stops at 2018 and index 0 is selected.
-            for (; NrOfYears > this.KeyRatioVisualOptions.CompareToKeyRatioYear; NrOfYears--)
-            {
-            }
-            this.FinancialYearsComboBox.ItemIndex = NrOfYears - this.KeyRatioVisualOptions.CompareToKeyRatioYear;
+            // The combo lists the years in the engine's order (latest first), so the saved year is
+            // found there; a saved year that no financial year starts in selects the latest year.
+            this.FinancialYearsComboBox.ItemIndex = System.Math.Max(0, this.KeyRatioEngineModel.FindFinancialYearStartingAtYear(this.KeyRatioVisualOptions.CompareToKeyRatioYear));
             TCheckBox medianCheckBox = this.ShowOnlyMedianCheckBox;
             int medianChecked;
             if (this.KeyRatioVisualOptions.ShowOnlyMiddleValue && this.KeyRatioReportType == TKeyRatioReportType.krtDetailed)
@@ -177,9 +169,12 @@ namespace KeyRatioComparativeValuesReportsSettingsDlgUnit
                 {
                     // The combo item's object is the comparative file model stored in FormShow, so
                     // year and type are read back from it rather than parsed from the text.
-                    TKeyRatioComparativeFileModel tempComparativeFileValues = (TKeyRatioComparativeFileModel)(ComparativeValuesReportSettingsForm.ComparativeYearsComboBox.Items.get_Objects(ComparativeValuesReportSettingsForm.ComparativeYearsComboBox.ItemIndex));
-                    aKeyRatioVisualOptions.ComparativeYear = tempComparativeFileValues.Year;
-                    aKeyRatioVisualOptions.ComparativeType = tempComparativeFileValues.TypeOfComparativeValues;
+                    if (ComparativeValuesReportSettingsForm.ComparativeYearsComboBox.ItemIndex >= 0)
+                    {
+                        TKeyRatioComparativeFileModel tempComparativeFileValues = (TKeyRatioComparativeFileModel)(ComparativeValuesReportSettingsForm.ComparativeYearsComboBox.Items.get_Objects(ComparativeValuesReportSettingsForm.ComparativeYearsComboBox.ItemIndex));
+                        aKeyRatioVisualOptions.ComparativeYear = tempComparativeFileValues.Year;
+                        aKeyRatioVisualOptions.ComparativeType = tempComparativeFileValues.TypeOfComparativeValues;
+                    }
                     TCyveviaDate tempCyveviaRefDate = new TCyveviaDate();
                     try
                     {
