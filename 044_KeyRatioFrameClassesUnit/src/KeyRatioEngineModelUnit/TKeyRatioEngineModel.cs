@@ -160,7 +160,7 @@ namespace KeyRatioEngineModelUnit
                     GetUseAverageFormulaMd().Value = Value;
                     // Every term is recomputed across all years, because the averaging choice
                     // affects each year's values.
-                    FTerms.UpdateAll(FYears.ModelCount());
+                    Terms.UpdateAll(FinancialYearCount());
                 }
             }
 
