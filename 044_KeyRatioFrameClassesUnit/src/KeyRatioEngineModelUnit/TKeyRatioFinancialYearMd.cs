@@ -48,15 +48,19 @@ namespace KeyRatioEngineModelUnit {
 		}
 		
 		/// <summary>
-		/// Before the getter has cached the child this does nothing, so on a year loaded from XML
-		/// read the date once before setting it.
+		/// On a year loaded from XML the child is found by address the first time and then cached,
+		/// as in the getter.
 		/// </summary>
 		internal void SetEndDate([In] TDateTime Value) {
+			if (FEndDate == null)
+				FEndDate = (TDateMd)GetModelWithAddress("end-date");
 			if (FEndDate != null)
 				FEndDate.Value = Value;
 		}
 		
 		internal void SetStartDate([In] TDateTime Value) {
+			if (FStartDate == null)
+				FStartDate = (TDateMd)GetModelWithAddress("start-date");
 			if (FStartDate != null)
 				FStartDate.Value = Value;
 		}
