@@ -329,9 +329,8 @@ namespace KeyRatioEngineModelUnit
             int i0;
             bool result = true;
             int TermCount = Terms != null ? Terms.Length : 0;
-            // With exactly one term in Terms the loop is skipped and the result stays true, so a
-            // single excluded term is never matched.
-            if (TermCount - 1 != 0)
+            // With no terms in Terms the loop is skipped and the result stays true.
+            if (TermCount != 0)
             {
                 int i2 = 0;
                 int StopIndex = TermCount - 1;
