@@ -61,8 +61,8 @@ namespace KeyRatioFrameClassesUnit
             try
             {
                 int YearCount = FFinancialYears.ModelCount();
-                // Sized for every year, but years outside the range leave their slot null, so the
-                // value array can be longer than the axis labels.
+                // Sized for every year; values for years inside the range are packed in axis order
+                // and the array is trimmed to the axis label count afterwards.
                 Values = new string[System.Math.Max(YearCount, 0)];
                 int LastYear = FFinancialYears.ModelCount() - 1;
                 for (i = 0; i <= LastYear; i++)
@@ -72,7 +72,7 @@ namespace KeyRatioFrameClassesUnit
                     // even if its end date falls after the last year end.
                     if (Borland.Vcl.Units.Math.InRange((double)FinancialYear.StartDate, (double)FOptions.FirstFinancialYearStart, (double)FOptions.LastFinancialYearEnd))
                     {
-                        Values[i] = SysUtils.FloatToStr(FKeyRatioCalculatedValueModel.get_Value(i));
+                        Values[TimeAxisValues.Count] = SysUtils.FloatToStr(FKeyRatioCalculatedValueModel.get_Value(i));
                         TCyveviaDate StartDate = new TCyveviaDate();
                         TCyveviaDate EndDate = new TCyveviaDate();
                         try
@@ -90,6 +90,7 @@ namespace KeyRatioFrameClassesUnit
                         }
                     }
                 }
+                System.Array.Resize(ref Values, TimeAxisValues.Count);
                 GraphModule.GraphTitle = FKeyRatioCalculatedValueModel.Term + "  " + FKeyRatioCalculatedValueModel.Name;
                 GraphModule.AddDataSerie(GraphModule.GraphTitle, FKeyRatioCalculatedValueModel.Units, Values, TGraphStyle.gsBarSideBySide);
                 int AxisCount = TimeAxisValues.Count;
