@@ -948,7 +948,10 @@ namespace KeyRatioModelManagerClassUnit
                     {
                         lvSetting = ((global::KeyRatioUtilityClassesUnit.TKeyRatioSetting)(lvGroup.KeyRatioList.get_Items(j)));
                         lvSelection = ((global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)(this.KeyRatioEngineModel().Terms.GetModelWithAddress(lvSetting.Term)));
-                        Result = lvSelection.Selected;
+                        if (lvSelection != null)
+                        {
+                            Result = lvSelection.Selected;
+                        }
                     }
                 }
             }
