@@ -41,10 +41,10 @@ namespace KeyRatioReportOptionFormUnit
     {
       FUseRegistrySetting = UseRegistrySetting;
       FShowDetailedOption = ShowDetailedOption;
-      // Detailed and Selected are shown or hidden together. With ShowDetailedOption false, only
-      // All can be chosen.
+      // Only Detailed is shown or hidden. With ShowDetailedOption false, All and Selected can be
+      // chosen.
       DetailedReportRadioButton.Visible = ShowDetailedOption;
-      SelectedRadioButton.Visible = ShowDetailedOption;
+      SelectedRadioButton.Visible = true;
       // When the stored setting is used, the row choice and the empty-rows flag come from it and
       // Options' values for them are ignored. Orientation and years below always come from
       // Options.
