@@ -140,7 +140,8 @@ namespace KeyRatioReportsUnit
 					// nothing.
 					IndexCompanyYear = EngineModel.FindFinancialYearStartingAtYear(KeyRatioVisualOptions.CompareToKeyRatioYear);
 					if (ComparativeFile != null
-						&& IndexCompanyYear > -1)
+						&& IndexCompanyYear > -1
+						&& GroupOfKeyRatios.KeyRatioList != null)
 					{
 						// Headings are printed lazily, at the first printable ratio. A group where
 						// no ratio is found or selected therefore leaves no orphan heading.
@@ -306,7 +307,7 @@ namespace KeyRatioReportsUnit
 						{
 							PrintStandardColumnHeaders(KeyRatioVisualOptions, KeyRatioReportType, TargetReport);
 						}
-						for (K = 0; K <= (GroupOfKeyRatios.KeyRatioList.Count - 1); K++)
+						for (K = 0; GroupOfKeyRatios.KeyRatioList != null && K <= (GroupOfKeyRatios.KeyRatioList.Count - 1); K++)
 						{
 							KeyRatioSetting = GroupOfKeyRatios.KeyRatioList[K] as KeyRatioUtilityClassesUnit.TKeyRatioSetting;
 							ComparativeModel = ComparativeFile.GetComparativeModel(KeyRatioSetting.Term);
@@ -336,7 +337,7 @@ namespace KeyRatioReportsUnit
 									// The company value always comes from year index 0. It does
 									// not use CompareToKeyRatioYear as the detailed layout does.
 									CalcModel = (KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel) EngineModel.Terms.GetModelWithAddress(KeyRatioSetting.Term);
-									if (CalcModel.YearExists(0))
+									if (CalcModel != null && CalcModel.YearExists(0))
 									{
 										TargetReport.NumberPrint(CalcModel[0], Col, FontText(), TTabAlignment.taRightJustify, ffComparativeValue);
 									}
@@ -349,7 +350,7 @@ namespace KeyRatioReportsUnit
 									// The meter starts 4 units right of the company value column.
 									// The header puts "Graph" at +12, centred over it.
 									Col += 4;
-									if (KeyRatioVisualOptions.ShowKeyRatioValuesComparativeGraph)
+									if (KeyRatioVisualOptions.ShowKeyRatioValuesComparativeGraph && CalcModel != null)
 									{
 										// The meter is generated at 60x15 screen pixels for year 0
 										// of the same calculated model.
