@@ -43,7 +43,8 @@ namespace KeyRatioReportsUnit
 			{
 				KeyRatioUtilityClassesUnit.TKeyRatioSetting aKeyRatioSetting = KeyRatioSettingList[IntIdx]
 				as KeyRatioUtilityClassesUnit.TKeyRatioSetting;
-				Result = ShouldBeIncluded(Self, (KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)EngineModel.Terms.GetModelWithAddress(aKeyRatioSetting.Term), KeyRatioVisualOptions);
+				KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel aModel = (KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)EngineModel.Terms.GetModelWithAddress(aKeyRatioSetting.Term);
+				Result = aModel != null && ShouldBeIncluded(Self, aModel, KeyRatioVisualOptions);
 			}
 			return Result;
 		}
@@ -144,7 +145,7 @@ namespace KeyRatioReportsUnit
 					{
 						th = aKeyRatioGroup.Caption;
 					}
-					h = IsThereRowsToPrint(TKeyRatioReportMeta.Instance, aKeyRatioGroup.KeyRatioList, EngineModel, KeyRatioVisualOptions);
+					h = aKeyRatioGroup.KeyRatioList != null && IsThereRowsToPrint(TKeyRatioReportMeta.Instance, aKeyRatioGroup.KeyRatioList, EngineModel, KeyRatioVisualOptions);
 					if (h)
 					{
 						TargetReport.NewRow();
