@@ -244,12 +244,12 @@ namespace KeyRatioXml
             }
             set
             {
-                // F0 rounds to a whole number before storing, so any fraction is lost: 0.25 is
-                // written as "0" and 2.5 as "3" (round half away from zero). The result is
+                // R writes the value in full, so any fraction is kept: 0.25 is written as
+                // "0.25" and 2.5 as "2.5". The result is
                 // left-padded with spaces to 20 characters, so 1500 becomes sixteen spaces
                 // followed by "1500". A later read still parses it, because NumberStyles.Float
                 // allows leading white space.
-                string C = value.ToString("F0", CultureInfo.InvariantCulture).PadLeft(20);
+                string C = value.ToString("R", CultureInfo.InvariantCulture).PadLeft(20);
                 ChildNodes.GetNode("DefaultValue").SetNodeValue(C);
             }
         }
@@ -269,7 +269,7 @@ namespace KeyRatioXml
             }
             set
             {
-                // Same whole-number, 20-wide format as DefaultValue. A fractional divider such as
+                // Whole-number, 20-wide format (DefaultValue keeps its fraction). A fractional divider such as
                 // 0.5 is written as "1" (round half away from zero), and 0.4 is written as "0".
                 // That stored 0 then reads back as 0, not as the fallback 1, because it parses
                 // successfully.
