@@ -53,6 +53,8 @@ namespace LineInBusinessFileUtilsUnit
                     // checked at f = 4. Earlier passes with a mismatch fall through and advance
                     // instead.
                     if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI, ((TField) SniTable.Table1Bransje).AsString) != 0) &&
+                        (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI,
+                            "0" + ((TField) SniTable.Table1Bransje).AsString) != 0) &&
                         (f > (FRecordCount - 2)))
                     {
                         Dialogs.ShowMessage("Branschfilen ej godkänd p.g.a sekretess.");
@@ -108,11 +110,13 @@ namespace LineInBusinessFileUtilsUnit
                 do
                 {
                     // The message fires on the last pass when the branch of the current row fails
-                    // the unprefixed test. Unlike the industry variant, the cursor is not rewound
+                    // both the unprefixed and the zero-prefixed test. Unlike the industry variant, the cursor is not rewound
                     // here. Because this test runs before the region test, a last-pass row with
                     // the right branch but another region is skipped by the next branch, not
                     // reported.
                     if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI, ((TField) SniTable2.Table1Branch).AsString) != 0) &&
+                        (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SNI,
+                            "0" + ((TField) SniTable2.Table1Branch).AsString) != 0) &&
                         (f > (FRecordCount - 2))))
                     {
                         Dialogs.ShowMessage("Den regionala branschfilen ej godkänd p.g.a sekretess.");
