@@ -154,7 +154,7 @@ namespace Cyvevia.Engines.Delf.Base
             {
                 return base.getLockValue(env);
             }
-            else if (endlessParent != null && !endlessCtrl)
+            else if (endlessParent != null && !endlessCtrl && env.row == -1)
             { // begin of fake endless loop
                 int rowCnt = ((Attr)endlessParent.subNode[0]).getValue(env).Int;
                 Value[] l = new Value[rowCnt];
