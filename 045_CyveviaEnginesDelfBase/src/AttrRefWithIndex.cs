@@ -581,12 +581,12 @@ namespace Cyvevia.Engines.Delf.Base
 				Value value = rootIndex.eval(env);
 				if ((value == null) || value.Undefined || value.Nothing)
 					break;
-				// The root taken from rootIndex is only used to check that it exists; the
-				// unchanged env is what gets passed on.
+				// The root taken from rootIndex is checked for existence and then used for
+				// delivery.
 				Env te = new Env(env);
 				te.root = value.Int;
 				if (te.rootNoExist())
-					injectEventUsingSameRoot(env, paramEnv, eventName);
+					injectEventUsingSameRoot(te, paramEnv, eventName);
 
 				break;
 			}
@@ -641,13 +641,12 @@ namespace Cyvevia.Engines.Delf.Base
 					Value fv = formIndex.eval(env);
 					if ((fv == null) || fv.Undefined || fv.Nothing)
 						break;
-					// Here the instance is set on a copy of paramEnv and passed as the parameter
-					// env, while the Same and EnclOne cases pass the target in the first argument.
-					Env te = new Env(paramEnv);
+					// As in the Same and EnclOne cases, the target is passed in the first argument.
+					Env te = new Env(env);
 					te.formRoot = attr.FormRoot;
 					te.inst = fv.Int;
 					if (attr.FormRoot.existInstanceNo(te)) {
-						attr.injectEvent(env, te, eventName);
+						attr.injectEvent(te, paramEnv, eventName);
 					}
 					break;
 				}
