@@ -311,7 +311,7 @@ namespace Cyvevia.Engines.Delf.Base
 			}
 			else
 			{
-				return false;
+				return deflt.isLocked(env);
 			}
 		}
 		
