@@ -343,6 +343,7 @@ namespace Cyvevia.Engines.Delf.Base
 					System.Console.Out.WriteLine(System.String.Format("BParam.FromBin bparamVType {0} not handled.",payloadType));
 					break;
 			}
+			prm._kind = prm.myKind();
 			bool hasFilePath = reader.ReadBoolean();
 			if (hasFilePath)
 			{
@@ -388,7 +389,7 @@ namespace Cyvevia.Engines.Delf.Base
 			{
 				payloadType = bparamVType_nothingPayload;
 			}
-			else if (_meta != null && _meta.type != null)
+			else if (value != null && _meta != null && _meta.type != null)
 			{
 				switch (_meta.type.TypeNo)
 				{
