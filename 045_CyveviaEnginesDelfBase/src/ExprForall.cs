@@ -49,11 +49,11 @@ namespace Cyvevia.Engines.Delf.Base {
                         env.push(lv0Value[i]);
                         env.push(lv1Value[i]);
                         Value v = filtFun.eval(env);
-                        // An early return here leaves this step's bindings pushed on env.
-                        if (v.Undefined) return v;
+                        // An early return here first pops this step's bindings from env.
+                        if (v.Undefined) { env.pop(2); return v; }
                         if (v.Int != 0) {
                             Value rv = mapFun.eval(env);
-                            if (rv.Undefined) return rv;
+                            if (rv.Undefined) { env.pop(2); return rv; }
                             result = ((ExprBinOp)add).subClassEval(result, rv);
                         }
                         env.pop(2);
@@ -68,10 +68,10 @@ namespace Cyvevia.Engines.Delf.Base {
                     for (int i=0; i<min; ++i) {
                         env.push(lv0Value[i]);
                         Value v = filtFun.eval(env);
-                        if (v.Undefined) return v;
+                        if (v.Undefined) { env.pop(); return v; }
                         if (v.Int != 0) {
                             Value rv = mapFun.eval(env);
-                            if (rv.Undefined) return rv;
+                            if (rv.Undefined) { env.pop(); return rv; }
                             result = ((ExprBinOp)add).subClassEval(result, rv);
                         }
                         env.pop();
@@ -95,7 +95,7 @@ namespace Cyvevia.Engines.Delf.Base {
                         env.push(lv0Value[i]);
                         env.push(lv1Value[i]);
                         Value v = filtFun.eval(env);
-                        if (v.Undefined) return v;
+                        if (v.Undefined) { env.pop(2); return v; }
                         if (v.Int != 0) {
                             // Mapped results are stored without an undefined check, unlike the sum
                             // branch.
@@ -114,7 +114,7 @@ namespace Cyvevia.Engines.Delf.Base {
                     for (int i=0; i<min; ++i) {
                         env.push(lv0Value[i]);
                         Value v = filtFun.eval(env);
-                        if (v.Undefined) return v;
+                        if (v.Undefined) { env.pop(); return v; }
                         if (v.Int != 0) {
                             result[resultSize++] = mapFun.eval(env);
                         }
