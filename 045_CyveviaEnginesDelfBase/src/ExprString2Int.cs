@@ -26,10 +26,14 @@ namespace Cyvevia.Engines.Delf.Base
 				{
 					try
 					{
-			        	// Only FormatException is caught, so numbers outside the Int32 range throw
-			        	// OverflowException.
+			        	// Strings that are not numbers, or whose value lies outside the Int32 range,
+			        	// yield Undefined.
 			        	int i = Int32.Parse(s);
 				    	return ValueInt.New(i);
+					}
+					catch(OverflowException)
+			    	{
+			        	return ValueUndefined.valueUndefined;
 					}
 					catch(FormatException)
 			    	{
