@@ -11,8 +11,8 @@ namespace Cyvevia.Engines.Delf.Base
         /// <summary>Create a new Today expression.</summary>
         public ExprToday()
         {
-            // The date is computed once per process by the first constructor and shared by all
-            // instances, so it does not advance past midnight.
+            // The date is first computed by the constructor and shared by all instances;
+            // eval refreshes it so it advances past midnight.
             if (today == null)
             {
                 System.Globalization.Calendar cal = new System.Globalization.GregorianCalendar();
@@ -33,7 +33,11 @@ namespace Cyvevia.Engines.Delf.Base
         /// <returns>The value.</returns>
         public override Value eval(Env env)
         {
-            // Returns the cached static date, not the date at evaluation time.
+            // Returns the date at evaluation time.
+            System.Globalization.Calendar cal = new System.Globalization.GregorianCalendar();
+            ExprToday.today = ValueDate.New(SupportClass.CalendarManager.manager.Get(cal, 1),
+                                   SupportClass.CalendarManager.manager.Get(cal, 2) + 1,
+                                   SupportClass.CalendarManager.manager.Get(cal, 5));
             return today;
         }
     }
