@@ -150,7 +150,7 @@ namespace Cyvevia.Engines.Delf.Base
 
 			int strLength = reader.ReadInt32();
 			if (strLength > 0)
-				result.form = new string(reader.ReadChars(strLength));
+				result.form = System.Text.Encoding.Default.GetString(reader.ReadBytes(strLength));
 
 			result.inst = reader.ReadInt32();
 			result.page = reader.ReadInt32();
@@ -159,15 +159,15 @@ namespace Cyvevia.Engines.Delf.Base
 
 			strLength = reader.ReadInt32();
 			if (strLength > 0)
-				result.group = new string(reader.ReadChars(strLength));
+				result.group = System.Text.Encoding.Default.GetString(reader.ReadBytes(strLength));
 
 			strLength = reader.ReadInt32();
 			if (strLength > 0)
-				result.endless = new string(reader.ReadChars(strLength));
+				result.endless = System.Text.Encoding.Default.GetString(reader.ReadBytes(strLength));
 
 			strLength = reader.ReadInt32();
 			if (strLength > 0)
-				result.attr = new string(reader.ReadChars(strLength));
+				result.attr = System.Text.Encoding.Default.GetString(reader.ReadBytes(strLength));
 
 			return result;
 		}
