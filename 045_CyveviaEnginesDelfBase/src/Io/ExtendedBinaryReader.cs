@@ -79,26 +79,30 @@ namespace Cyvevia.Engines.Delf.Base.Io {
 
 		// Little/Big endian conversion
 		public override short ReadInt16(){
-			byte [] bytes = new byte[2];
-			Read(bytes, 0, 2);
+			byte [] bytes = ReadBytes(2);
+			if(bytes.Length != 2)
+				throw new EndOfStreamException();
 			ExtensionSupport.SwitchOrderInByteArray(bytes);
 			return BitConverter.ToInt16(bytes, 0);
 		}
 		public override int ReadInt32(){
-			byte [] bytes = new byte[4];
-			Read(bytes, 0, 4);
+			byte [] bytes = ReadBytes(4);
+			if(bytes.Length != 4)
+				throw new EndOfStreamException();
 			ExtensionSupport.SwitchOrderInByteArray(bytes);
 			return BitConverter.ToInt32(bytes, 0);
 		}
 		public override long ReadInt64(){
-			byte [] bytes = new byte[8];
-			Read(bytes, 0, 8);
+			byte [] bytes = ReadBytes(8);
+			if(bytes.Length != 8)
+				throw new EndOfStreamException();
 			ExtensionSupport.SwitchOrderInByteArray(bytes);
 			return BitConverter.ToInt64(bytes, 0);
 		}
 		public override double ReadDouble(){
-			byte [] bytes = new byte[8];
-			Read(bytes, 0, 8);
+			byte [] bytes = ReadBytes(8);
+			if(bytes.Length != 8)
+				throw new EndOfStreamException();
 			ExtensionSupport.SwitchOrderInByteArray(bytes);
 			return BitConverter.ToDouble(bytes, 0);
 		}
