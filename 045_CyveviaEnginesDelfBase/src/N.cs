@@ -22,11 +22,11 @@ namespace Cyvevia.Engines.Delf.Base
 		}
 		public static double Round1(double x)
 		{
-			return (long) System.Math.Round(x);
+			return double.IsNaN(x) ? x : (long) System.Math.Round(x);
 		}
 		public static double Trunc1(double x)
 		{
-			return (int) x;
+			return System.Math.Truncate(x) + 0.0;
 		}
 		public static string Num2String(double x)
 		{
@@ -55,14 +55,14 @@ namespace Cyvevia.Engines.Delf.Base
 			double y = System.Math.Pow(10.0, n);
 			// With x = 2.345 and n = 2, this rounds 234.5 to a long and divides by 100. The cast
 			// to long limits the range of x times 10^n.
-			return (long) System.Math.Round(x * y) / y;
+			return double.IsNaN(x) ? x : (long) System.Math.Round(x * y) / y;
 		}
 		public static double Trunc(double x, double n)
 		{
 			double y = System.Math.Pow(10.0, n);
-			// Truncates toward zero through int, so x times 10^n must fit in an int. For example,
+			// Truncates toward zero, giving a plain zero rather than nothing. For example,
 			// -1.29 with n = 1 gives -1.2.
-			return (int) (x * y) / y;
+			return (System.Math.Truncate(x * y) + 0.0) / y;
 		}
 		public static double Max(double x, double y)
 		{
