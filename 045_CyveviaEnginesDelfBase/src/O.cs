@@ -25,6 +25,7 @@ namespace Cyvevia.Engines.Delf.Base
 
 		public O(string s)
 		{
+			country = DomKnow.country;
 			ssn = s;
 		}
 		public double ValidSSN()
