@@ -48,7 +48,12 @@ namespace Cyvevia.Engines.Delf.Base
 
             // Looks at every entry and does not stop at the first failure, so all differences get
             // printed.
-            System.Collections.IEnumerator i = h.Values.GetEnumerator();
+            ArrayList values;
+            lock (h.SyncRoot)
+            {
+                values = new ArrayList(h.Values);
+            }
+            System.Collections.IEnumerator i = values.GetEnumerator();
             while (i.MoveNext())
             {
                 
@@ -144,7 +149,12 @@ namespace Cyvevia.Engines.Delf.Base
 		public override string ToString()
 		{
 			string str = new StringBuilder().ToString();
-            System.Collections.IEnumerator i = h.Values.GetEnumerator();
+            ArrayList values;
+            lock (h.SyncRoot)
+            {
+                values = new ArrayList(h.Values);
+            }
+            System.Collections.IEnumerator i = values.GetEnumerator();
 
             while (i.MoveNext())
             {
