@@ -1078,9 +1078,11 @@ namespace Cyvevia.Engines.Delf.Base
 		
 		internal virtual void  thisCmDCBTreeTraverser(BArg arg, Env env)
 		{
-			// This relies on cmDCBGetMetaData returning a new BArg; on a leaf it returns the
-			// shared FAIL, and its command would be overwritten here.
+			// On a leaf cmDCBGetMetaData returns the shared FAIL, so a new BArg is used instead
+			// of changing the shared object's command.
 			BArg result = cmDCBGetMetaData(arg, env);
+			if (result == BArg.FAIL)
+				result = new BArg(DomKnow.cmDCBTreeTraverser, this, env);
 			result.command = DomKnow.cmDCBTreeTraverser;
 			DomKnow.Callback(result);
 		}
