@@ -26,7 +26,7 @@ namespace Cyvevia.Engines.Delf.Base
 		/// </summary>
 		public StackOfValues(StackOfValues stack)
 		{
-			if (stack != null)
+			if (stack != null && stack.contents != null)
 			{
 				this.contents = new Value[stack.top];
 				this.top = stack.top;
