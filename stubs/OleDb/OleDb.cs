@@ -110,6 +110,7 @@ namespace System.Data.OleDb
         public new OleDbParameter this[string name] { get { return items[IndexOf(name)]; } set { items[IndexOf(name)] = value; } }
         public OleDbParameter Add(OleDbParameter value) { items.Add(value); return value; }
         public OleDbParameter Add(string name, OleDbType type) { return Add(new OleDbParameter(name, type)); }
+        public OleDbParameter Add(string name, OleDbType type, int size, string sourceColumn) { return Add(new OleDbParameter(name, type) { Size = size, SourceColumn = sourceColumn }); }
         public OleDbParameter AddWithValue(string name, object value) { return Add(new OleDbParameter(name, value)); }
         public override int Add(object value) { items.Add((OleDbParameter)value); return items.Count - 1; }
         public override void AddRange(Array values) { foreach (object v in values) Add(v); }
@@ -289,5 +290,51 @@ namespace System.Data.OleDb
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) { SelectCommand = new OleDbCommand(selectCommandText, selectConnection); }
         public new OleDbCommand SelectCommand { get { return (OleDbCommand)base.SelectCommand; } set { base.SelectCommand = value; } }
+        public new OleDbCommand UpdateCommand { get { return (OleDbCommand)base.UpdateCommand; } set { base.UpdateCommand = value; } }
+        internal OleDbCommandBuilder Builder;
+        /// <summary>A row that has no command of its kind gets the one its command builder makes.</summary>
+        protected override void OnRowUpdating(RowUpdatingEventArgs value)
+        {
+            if (value.Command == null && Builder != null) value.Command = Builder.Command(value.StatementType, value.Row);
+        }
+    }
+
+    /// <summary>Makes the INSERT, UPDATE and DELETE commands that its adapter lacks, from the adapter's SELECT
+    /// of one table; a row is found by the table's primary key (SQLite's table_info) with its original value.</summary>
+    public sealed class OleDbCommandBuilder : Component
+    {
+        readonly OleDbDataAdapter adapter;
+        public OleDbCommandBuilder(OleDbDataAdapter adapter) { this.adapter = adapter; adapter.Builder = this; }
+
+        internal OleDbCommand Command(StatementType type, DataRow row)
+        {
+            OleDbCommand select = adapter.SelectCommand;
+            Match m = Regex.Match(select.CommandText, @"^\s*SELECT\s.*?\sFROM\s+(\w+)\s*(?:(?:WHERE|ORDER)\s.*)?;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success) throw new InvalidOperationException("Dynamic SQL generation is not supported against multiple base tables.");
+            string table = m.Groups[1].Value;
+            var keys = new List<string>();
+            using (var c = select.Connection.Inner.CreateCommand())
+            {
+                c.CommandText = "PRAGMA table_info(\"" + table + "\");";
+                using (var r = c.ExecuteReader()) while (r.Read()) if (Convert.ToInt32(r["pk"]) > 0) keys.Add(Convert.ToString(r["name"]));
+            }
+            var columns = row.Table.Columns.Cast<DataColumn>().Select(col => col.ColumnName).ToList();
+            if (keys.Count == 0 || keys.Any(k => !columns.Contains(k, StringComparer.OrdinalIgnoreCase)))
+                throw new InvalidOperationException("Dynamic SQL generation for the " + type + "Command is not supported against a SelectCommand that does not return any key column information.");
+            var values = columns.Where(col => !keys.Contains(col, StringComparer.OrdinalIgnoreCase)).ToList();
+            var cmd = new OleDbCommand(null, select.Connection, select.Transaction);
+            string where = " WHERE " + string.Join(" AND ", keys.Select(k => k + " = ?"));
+            if (type == StatementType.Insert)
+                cmd.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(col => "?")) + ");";
+            else if (type == StatementType.Update)
+                cmd.CommandText = "UPDATE " + table + " SET " + string.Join(", ", values.Select(col => col + " = ?")) + where + ";";
+            else
+                cmd.CommandText = "DELETE FROM " + table + where + ";";
+            foreach (string col in type == StatementType.Insert ? columns : type == StatementType.Update ? values : new List<string>())
+                cmd.Parameters.Add(new OleDbParameter(col, row[col, DataRowVersion.Current]));
+            if (type != StatementType.Insert)
+                foreach (string k in keys) cmd.Parameters.Add(new OleDbParameter(k, row[k, DataRowVersion.Original]));
+            return cmd;
+        }
     }
 }
