@@ -257,6 +257,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
         // new accounts always get balances.
         if (FUniqueId == -1)
         {
+            Validate();
             FUniqueId = DB.GetNewUniqueId(HighestUsedUniqueIdsUnit.TUniqueIdName.uinAccount);
             AddAccount(DB, true);
         }
