@@ -27,6 +27,9 @@ namespace Borland.Vcl.Units
     internal static readonly IntPtr HKEY_CURRENT_USER = new IntPtr(unchecked((int)0x80000001)), HKEY_LOCAL_MACHINE = new IntPtr(unchecked((int)0x80000002));
     internal enum WindowsSystemMetrics { SM_CXVSCROLL = 2 }
     internal static void __NamespaceInitializer__() { }
+    // releases an icon handle (user32)
+    [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = true)]
+    internal static extern Borland.Delphi.LongBool DestroyIcon([Borland.Vcl.THandle] IntPtr hIcon);
   }
 
   internal sealed partial class CommCtrl { internal const int TVM_SETITEMHEIGHT = 0x111B; }

@@ -363,6 +363,7 @@ BOOL DrawEdge(void *dc, RECT *r, UINT edge, UINT flags) { return 1; }
 BOOL DrawFocusRect(void *dc, const RECT *r) { return 1; }
 BOOL DrawFrameControl(void *dc, RECT *r, UINT type, UINT state) { return 1; }
 BOOL DrawIconEx(void *dc, int x, int y, void *icon, int w, int h, UINT step, void *brush, UINT flags) { return 1; }
+BOOL DestroyIcon(void *icon) { return 1; }
 
 /* gdi32: objects are stand-in handles, drawing does nothing; text is measured as DrawText does */
 void *CreateSolidBrush(UINT color) { return H; }
