@@ -49,6 +49,10 @@ namespace WpToolNetOCXFrameUnit
 				case (int)Messages.WM_GETDLGCODE:
 				case (int)Controls.CM_DIALOGKEY:
 				case (int)Controls.CM_WANTSPECIALKEY:
+					if (FOCX == null)
+					{
+						goto default;
+					}
 					Message.Result = (IntPtr)FOCX.DoPerformMsg(Message.Msg, (int)Message.WParam, (int)Message.LParam);
 					break;
 				default:
