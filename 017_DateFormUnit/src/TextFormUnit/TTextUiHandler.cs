@@ -428,12 +428,12 @@ namespace TextFormUnit {
 							Boolean RegularExpressionWarning;
 							RegularExpressionWarning=false;
 							Match AMatch;
-							// The pattern is passed through the two adjust routines and tried
-							// against a fixed sample string. This checks that it can be evaluated
-							// as a regular expression.
+							// The pattern is passed through the two adjust routines and the
+							// wildcard conversion that evaluation uses, and tried against a fixed
+							// sample string. This checks that it can be evaluated.
 							try
 							{
-								AMatch=Regex.Match("Test", TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternForSimilarCharacters(TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternWithSquareBracketSurrounding(FTextEdit.Text)), RegexOptions.IgnoreCase);
+								AMatch=Regex.Match("Test", TextExpressionUnit.TTextExpression.WildCardPatternToRegex(TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternForSimilarCharacters(TaQueryMiscellaneousRoutinesUnit.Units.TaQueryMiscellaneousRoutinesUnit.AdjustMatchPatternWithSquareBracketSurrounding(FTextEdit.Text))), RegexOptions.IgnoreCase);
 								if(AMatch!=null)
 								{
 									RegularExpressionWarning=true;
