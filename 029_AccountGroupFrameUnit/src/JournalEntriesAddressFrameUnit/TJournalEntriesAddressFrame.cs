@@ -29,8 +29,8 @@ namespace JournalEntriesAddressFrameUnit
         internal TJournalEntriesAddress.TKind GetKind()
         {
             // The combo index is cast straight to TKind, so the combo items must be in enum order;
-            // the constructor fills them that way.
-            TJournalEntriesAddress.TKind Result = (TJournalEntriesAddress.TKind)ComboBox.ItemIndex;
+            // the constructor fills them that way. No selection (-1) falls back to the first kind.
+            TJournalEntriesAddress.TKind Result = ComboBox.ItemIndex < 0 ? TJournalEntriesAddress.TKind.kLoopJournal : (TJournalEntriesAddress.TKind)ComboBox.ItemIndex;
             return Result;
         }
 
