@@ -233,13 +233,18 @@ int GetLocaleInfo(UINT lcid, UINT type, char *buf, int size) /* LOCALE_SLANGUAGE
     return (int)strlen(s) + 1;
 }
 
-int MultiByteToWideChar(UINT cp, UINT flags, const char *src, int n, char *dst, int size) /* Mono: both sides UTF-8 */
+static UINT utf8_next(const unsigned char **s);
+int MultiByteToWideChar(UINT cp, UINT flags, const char *src, int n, unsigned short *dst, int size) /* Mono: the source UTF-8 */
 {
-    int len = n < 0 ? (int)strlen(src) + 1 : n;
-    if (size == 0) return len;
-    if (len > size) { errno = 122; return 0; }
-    memcpy(dst, src, (size_t)len);
-    if (n >= 0 && len < size) dst[len] = 0;
+    const unsigned char *s = (const unsigned char *)src, *e = s + (n < 0 ? strlen(src) + 1 : (size_t)n);
+    int len = 0;
+    for (; s < e; len++) {
+        UINT c = utf8_next(&s);
+        if (size == 0) continue;
+        if (len >= size) { errno = 122; return 0; }
+        dst[len] = (unsigned short)c;
+    }
+    if (n >= 0 && size && len < size) dst[len] = 0;
     return len;
 }
 
