@@ -38,4 +38,21 @@ public class MvModelTests
     Assert.Equal("second", ((TStrMd)G.GetModel(0).GetModel(1)).Value);
     Assert.Equal(42.5, ((TFloatMd)G.GetModel(1).GetModel(1)).Value);
   }
+
+  /// <summary>An index segment of its own ("list/[2]/a", as a view's base address joined with a row's relative address gives)
+  /// selects the row and goes on with the next segment.</summary>
+  [Fact]
+  public void RowOfAnIndexedListIsFoundByAnIndexSegment()
+  {
+    var Root = new TMd("root", "Root");
+    var List = new TIndLstMd("list");
+    Root.AddModel(List, true);
+    foreach (string V in new[] { "one", "two" })
+    {
+      var Row = new TMd("row");
+      Row.AddModel(new TStrMd("a", V), true);
+      List.AddModel(Row, true);
+    }
+    Assert.Equal("two", ((TStrMd)Root.GetModelWithAddress("list/[2]/a")).Value);
+  }
 }

@@ -48,5 +48,32 @@ namespace Tests
 			XmlElement number = Default(CompilerFieldType.typeNumber());
 			Assert.Equal(("1\u00a0234,50", ""), ((string)format.Invoke(null, new object[] { 1234.5, number }), (string)format.Invoke(null, new object[] { 0.0, number })));
 		}
+
+		/// <summary>A document's condition in one pair of parentheses, with a decimal written with a dot, under the program's
+		/// Swedish culture.</summary>
+		[Fact]
+		public void ConditionInParenthesesWithADecimalIsEvaluated()
+		{
+			var old = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("sv-SE");
+			try
+			{
+				var asm = typeof(ReportCompilerManager).Assembly;
+				object e = Activator.CreateInstance(asm.GetType("Cyvevia.Engines.ReportCompiler.CompilerExpressionEvaluator"), true);
+				Func<string, object> Parse = s => e.GetType().GetMethod("parseExpression").Invoke(e, new object[] { null, null, s });
+				Assert.Equal(true, Parse("(2 > 1)"));
+				Assert.Equal(true, Parse("1.5 > 1.25"));
+			}
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = old; }
+		}
+
+		/// <summary>max-dec-if-any: a value with decimals shows all max decimals, a whole number only the min ones.</summary>
+		[Fact]
+		public void MaxDecimalsIfAnyAreKeptForAValueWithDecimals()
+		{
+			var format = typeof(ReportCompilerManager).Assembly.GetType("Cyvevia.Engines.ReportCompiler.FormatCompilerValues").GetMethod("formatDouble", new[] { typeof(double), typeof(string), typeof(string), typeof(int), typeof(int), typeof(bool), typeof(bool) });
+			Func<double, string> Format = d => (string)format.Invoke(null, new object[] { d, "", ",", 2, 4, false, true });
+			Assert.Equal(("1,5000", "5,00"), (Format(1.5), Format(5)));
+		}
 	}
 }
