@@ -56,4 +56,27 @@ public class AccountsManagerTests
     Assert.Equal(AMConstantsUnit.TRepairDbStages.rsSuccess, am.RepairAMDatabase().DbRepairResult);
     Assert.Equal((Currency)100m, am.GetFinancialYearBalance(cash.UniqueId, fy.UniqueId).Closing);
   }
+
+  [Fact]
+  public void AJournalListsOnlyItsOwnEntries()
+  {
+    var (am, _, _, _) = Book(NewPath());
+    IJournal rent = am.NewJournal("B"); am.AddOrModifyJournal(rent);
+    IJournalEntry je = am.NewJournalEntry();
+    je.JournalUniqueId = rent.UniqueId; je.JournalEntryId = "1"; je.JournalEntryText = "Rent"; je.JournalEntryDate = new DateTime(2024, 4, 1);
+    am.AddOrModifyJournalEntry(je);
+    Assert.Equal(1, rent.GetJournalEntryList(false).Count);
+  }
+
+  [Fact]
+  public void AnObjectRefusedForItsBlankNameIsStoredWhenSavedAgainWithAName()
+  {
+    var (am, _, _, _) = Book(NewPath());
+    IAccountingObjectType type = am.NewAccountingObjectType(); type.ObjectTypeId = "1"; type.ObjectTypeName = "Kostnadsställe"; am.AddOrModifyAccountingObjectType(type);
+    IAccountingObject obj = am.NewAccountingObject(); obj.AccountingObjectTypeUniqueId = type.UniqueId; obj.ObjectId = "10";
+    Assert.ThrowsAny<Exception>(() => am.AddOrModifyAccountingObject(obj));
+    obj.ObjectName = "Butik";
+    am.AddOrModifyAccountingObject(obj);
+    Assert.Equal("Butik", am.GetAccountingObject("10", "1").ObjectName);
+  }
 }
