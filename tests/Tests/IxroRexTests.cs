@@ -45,6 +45,25 @@ namespace Tests
 			M.RemoveListener(A); M.RemoveListener(B);
 		}
 
+		class Once : IQueryEventListener
+		{
+			public object Got;
+			public void EventReceived(TQueryEvent Event, object Value) { Got = Value; TQueryEventManager.GetInstance(null).RemoveListener(this); }
+		}
+
+		[Fact]
+		public void ListenerThatRemovesItselfLetsTheNextOneReceive()
+		{
+			var M = TQueryEventManager.GetInstance(null);
+			Once A = new Once(); Listener B = new Listener();
+			M.AddListener(TQueryEvent.evQueryDataProviderUpdated, A);
+			M.AddListener(TQueryEvent.evQueryDataProviderUpdated, B);
+			M.FireEvent(TQueryEvent.evQueryDataProviderUpdated, "x");
+			Assert.Equal("x", A.Got);
+			Assert.Equal("x", B.Got);
+			M.RemoveListener(B);
+		}
+
 		[Fact]
 		public void QueryGuideUtilsCheckInputAndPaths()
 		{

@@ -19,7 +19,7 @@ namespace Tests
 
     const string Ns = "xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" xmlns:link=\"http://www.xbrl.org/2003/linkbase\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:xbrli=\"http://www.xbrl.org/2003/instance\"";
 
-    static string Taxonomy()
+    static string Taxonomy(string Arcs = "<link:presentationArc xlink:type=\"arc\" xlink:arcrole=\"http://www.xbrl.org/2003/arcrole/parent-child\" xlink:from=\"Root\" xlink:to=\"Sales\" order=\"1\"/>")
     {
       string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
       Directory.CreateDirectory(dir);
@@ -27,10 +27,12 @@ namespace Tests
         "<xs:annotation><xs:appinfo><link:linkbaseRef xlink:type=\"simple\" xlink:href=\"pre.xml\" xlink:role=\"http://www.xbrl.org/2003/role/presentationLinkbaseRef\"/></xs:appinfo></xs:annotation>" +
         "<xs:element id=\"t_Root\" name=\"Root\" type=\"xbrli:stringItemType\" substitutionGroup=\"xbrli:item\" abstract=\"true\" xbrli:periodType=\"duration\"/>" +
         "<xs:element id=\"t_Sales\" name=\"Sales\" type=\"xbrli:monetaryItemType\" substitutionGroup=\"xbrli:item\" xbrli:balance=\"credit\" xbrli:periodType=\"duration\"/>" +
+        "<xs:element id=\"t_Cost\" name=\"Cost\" type=\"xbrli:monetaryItemType\" substitutionGroup=\"xbrli:item\" xbrli:balance=\"debit\" xbrli:periodType=\"duration\"/>" +
         "</xs:schema>");
       File.WriteAllText(Path.Combine(dir, "pre.xml"), "<link:linkbase " + Ns + "><link:presentationLink xlink:type=\"extended\" xlink:role=\"http://www.xbrl.org/2003/role/link\">" +
         "<link:loc xlink:type=\"locator\" xlink:href=\"t.xsd#t_Root\" xlink:label=\"Root\"/><link:loc xlink:type=\"locator\" xlink:href=\"t.xsd#t_Sales\" xlink:label=\"Sales\"/>" +
-        "<link:presentationArc xlink:type=\"arc\" xlink:arcrole=\"http://www.xbrl.org/2003/arcrole/parent-child\" xlink:from=\"Root\" xlink:to=\"Sales\" order=\"1\"/>" +
+        "<link:loc xlink:type=\"locator\" xlink:href=\"t.xsd#t_Cost\" xlink:label=\"Cost\"/>" +
+        Arcs +
         "</link:presentationLink></link:linkbase>");
       return Path.Combine(dir, "t.xsd");
     }
@@ -60,6 +62,32 @@ namespace Tests
       var def = new TXbrlValueDefinition(1, sales);
       instance.AddValue(def.CreateStringInstance("100", instance));
       Assert.Equal("100", instance.InstanceValues[0].Value);
+    }
+
+    const string Arc = "<link:presentationArc xlink:type=\"arc\" xlink:arcrole=\"http://www.xbrl.org/2003/arcrole/parent-child\" xlink:from=\"Root\" ";
+
+    static TPresentationRow LoadedRoot(string Arcs)
+    {
+      var tax = new TXbrlTaxonomy();
+      tax.Load(Taxonomy(Arcs));
+      var tree = new TXbrlPresentationTree();
+      tree.Load(tax, TXbrlLinkbaseKind.lbPresentation);
+      return (TPresentationRow)((TLinkbaseContentRow)tree.Root.get_Children(0)).get_Children(0);
+    }
+
+    [Fact]
+    public void PresentationLinkWithACommentLoads()
+    {
+      var root = LoadedRoot("<!-- sales first -->" + Arc + "xlink:to=\"Sales\" order=\"1\"/>");
+      Assert.Equal("t:Sales", ((TPresentationRow)root.get_Children(0)).Element.GetRefName());
+    }
+
+    [Fact]
+    public void SiblingsFollowTheirDecimalOrder()
+    {
+      var root = LoadedRoot(Arc + "xlink:to=\"Sales\" order=\"1.4\"/>" + Arc + "xlink:to=\"Cost\" order=\"1.0\"/>");
+      Assert.Equal("t:Cost", ((TPresentationRow)root.get_Children(0)).Element.GetRefName());
+      Assert.Equal("t:Sales", ((TPresentationRow)root.get_Children(1)).Element.GetRefName());
     }
   }
 }
