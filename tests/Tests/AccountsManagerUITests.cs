@@ -38,6 +38,19 @@ public class AccountsManagerUITests
     frame.Init(b, false);
     Assert.Equal(b.Kind, ((TAccountListReportAddress)frame.Address).Kind);
   }
+
+  [Fact]
+  public void JournalEntriesAddressKeepsItsKindThroughXml()
+  {
+    AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits(); // the address factory registers in its unit initialiser
+    var a = new JournalEntriesAddressUnit.TJournalEntriesAddress(JournalEntriesAddressUnit.TJournalEntriesAddress.TKind.kLedgerEntryAccountingObjectId, 2);
+    IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+    doc.SetActive(true);
+    doc.SetDocumentElement(doc.CreateElement("r", ""));
+    a.SaveToXmlNode(doc.GetDocumentElement());
+    var b = (JournalEntriesAddressUnit.TJournalEntriesAddress)NorvaTor.TCyveviaAddressManager.GetInstance().GetFactory(a).GetAddress(doc.GetDocumentElement());
+    Assert.Equal((a.Kind, 2), (b.Kind, b.AccountingObjectTypeVisibleColIndex));
+  }
 }
 
 public class AccountsListTests

@@ -64,6 +64,35 @@ namespace Tests
 			Assert.True(e.Evaluate(Host(), Entry(25), false));
 		}
 
+		/// <summary>A day-number interval whose first day exceeds the second crosses the month border, as its text says.</summary>
+		[Fact]
+		public void DayNumberIntervalOverTheMonthBorderPicksBothEnds()
+		{
+			var e = new TJournalEntryDateExpression { DateExpressionType = TDateExpressionType.detDayNumber, Operator = TOperatorInExpression.oieInInterval, DayNumber1 = 25, DayNumber2 = 5 };
+			Assert.Equal(new[] { 3, 5, 25, 28 }, new[] { 3, 5, 15, 25, 28 }.Where(d => e.Evaluate(Host(), Entry(d), false)).ToArray());
+		}
+
+		/// <summary>Plain text (no wildcard) with Contains is found inside the entry text; Equal needs the whole text.</summary>
+		[Fact]
+		public void TextContainsAndEqualComparePlainText()
+		{
+			var e = new JournalEntryStatementUnit.TJournalEntryStatement().JournalEntryTextExpression;
+			e.Operator = TOperatorInExpression.oieContains; e.Text = "ntry";
+			Assert.True(e.Evaluate(Host(), Entry(5)));
+			e.Operator = TOperatorInExpression.oieEqualTo;
+			Assert.False(e.Evaluate(Host(), Entry(5)));
+		}
+
+		/// <summary>A query's note is kept per financial year: setting it for a second year leaves the first year's.</summary>
+		[Fact]
+		public void QueryNoteIsKeptForEachFinancialYear()
+		{
+			var notes = new TaQueryDataUnit.TTaQueryDataList();
+			notes["q1", new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31)] = "first year";
+			notes["q1", new TDateTime(2024, 1, 1), new TDateTime(2024, 12, 31)] = "second year";
+			Assert.Equal("first year", notes["q1", new TDateTime(2023, 1, 1), new TDateTime(2023, 12, 31)]);
+		}
+
 		/// <summary>The query forms' date button (TJournalEntryQueryForm.JournalEntryDateButtonClick): a new expression opens as an interval,
 		/// which the dates typed make; "after" with no date is refused by the form's own check (message 1001) and the expression
 		/// kept. No query manager: the audit file's own does not start (its query index, see README).</summary>
