@@ -148,6 +148,37 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AForallThatMeetsAnUndefinedElementLeavesTheBindingsAsTheyWere()
+		{
+			Env env = new Env().push(ValueInt.New(7)); // slot 0: the function's argument; the forall's element is slot 1
+			Value list = ValueList.New(new Value[] { ValueInt.New(1), ValueInt.New(2), ValueInt.New(3) });
+			Assert.True(new ExprForall(ValueUndefined.valueUndefined, new VariableLocal(1), list, true).eval(env).Undefined);
+			Assert.Equal(6.0, new ExprForall(ValueInt.New(1), new VariableLocal(1), list, true).eval(env).Double);
+		}
+
+		[Fact]
+		public void AStringBeyondTheIntRangeConvertsToUndefined()
+		{
+			Assert.True(new ExprString2Int(ValueString.New("5566778899")).eval(new Env()).Undefined);
+		}
+
+		[Fact]
+		public void TruncToTwoDecimalsKeepsAnAmountAbove21Million()
+		{
+			Assert.Equal(25000000.12, N.Trunc(25000000.129, 2));
+		}
+
+		[Fact]
+		public void APathWithSwedishLettersTravelsInBinaryAndBack()
+		{
+			var ms = new MemoryStream();
+			new FilePath("\u00c5rsredovisning", 3) { attr = "F\u00f6retag" }.ToBin(new BinaryWriter(ms));
+			ms.Position = 0;
+			FilePath p = FilePath.FromBin(new BinaryReader(ms));
+			Assert.Equal(new object[] { "\u00c5rsredovisning", 3, "F\u00f6retag" }, new object[] { p.form, p.inst, p.attr });
+		}
+
+		[Fact]
 		public void PersonNumbersCountriesAndLanguagesAreChecked()
 		{
 			Assert.True(ValueSsn.isValid("811218-9876", 752));
