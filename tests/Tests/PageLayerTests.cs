@@ -35,5 +35,17 @@ namespace Tests
       Assert.IsType<TPageGraphicsLayer>(loaded[0]);
       Assert.Equal("graphics.xml", loaded[0].Href);
     }
+
+    [Fact]
+    public void DataFieldKeepsItsSplitCountThroughSaveAndLoad()
+    {
+      var field = new PageFieldLayerUnit.TDrawFieldDataItem { NoOfCharsToSplitWidthInto = 4 };
+      var node = Borland.Vcl.Units.XmlDoc.NewXMLDocument().AddChild("field");
+      field.SaveToXml(node);
+      var loaded = new PageFieldLayerUnit.TDrawFieldDataItem();
+      loaded.LoadFromXml(node);
+      Assert.Equal(4, field.NoOfCharsToSplitWidthInto);
+      Assert.Equal(4, loaded.NoOfCharsToSplitWidthInto);
+    }
   }
 }

@@ -53,12 +53,32 @@ namespace Tests
     }
 
     [Fact]
+    public void RtfExportOfAFormLayoutWithoutAReportWritesNoFile()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var f = Temp(".rtf");
+      ExportAsRtfUnit.TExportRtf.SendAllPagesToRtfFile(new FormLayoutUnit.TFormLayout(new DataProviderUnit.TDataProvider()), f);
+      Assert.False(File.Exists(f));
+    }
+
+    [Fact]
     public void PdfExportWritesAPdfFile()
     {
       var f = Temp(".pdf");
       var options = new PdfGeneratorUnit.TPdfExportOptions(new PdfExportSettingsUnit.TPdfExportSettings { FileName = f });
       new PdfGeneratorUnit.TPdfGenerator().Execute(Report(), options);
       Assert.StartsWith("%PDF", File.ReadAllText(f));
+    }
+
+    [Fact]
+    public void TrimmedSplitMovesAWordThatDoesNotFitAfterATabToTheNextLine()
+    {
+      var lines = new MemoTextSplitUnit.TMemoLines();
+      var canvas = new Borland.Vcl.TCanvas();
+      canvas.Font.Height = -11; // 7 pixels a character; the tab stop is at 56
+      var split = System.Threading.Tasks.Task.Run(() => lines.TextSplit(canvas, "A\tB", 60, true));
+      Assert.True(split.Wait(10000));
+      Assert.Equal(2, lines.Count);
     }
   }
 }
