@@ -64,6 +64,17 @@ namespace Tests
             Assert.Equal(40, System.Text.RegularExpressions.Regex.Matches(printed, @"\(\d\) Tj T\*").Count);
         }
 
+        [Fact]
+        public void PrintWhoseStartHookThrows_LeavesTheNextPrintFree()
+        {
+            Audit001.NewFile();
+            var m = TReportGeneratorManager.GetInstance();
+            m.set_OnPreStartPrintJobEvent(() => throw new InvalidOperationException());
+            try { Assert.False(m.Print(new RowsReport(), null)); }
+            finally { m.set_OnPreStartPrintJobEvent(null); }
+            Assert.Contains("(1) Tj", Audit001.Printed(() => Assert.True(m.Print(new RowsReport(), null))));
+        }
+
         /// <summary>A report whose user presses the print job dialog's Cancel after its first row.</summary>
         class CancelledReport : RowsReport
         {
