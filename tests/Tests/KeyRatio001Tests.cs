@@ -119,6 +119,21 @@ namespace Tests
             Assert.Equal((2023, 2023), (options.ComparativeYear, options.CompareToKeyRatioYear));
         }
 
+        /// <summary>Issue 77: the settings preselect the saved year to compare (the years stand latest first), so OK keeps it.</summary>
+        [Fact]
+        public void ComparativeReportSettingsKeepTheSavedYearToCompare()
+        {
+            var m = KeyRatioTests.Manager();
+            m.LoadDefaultKeyRatio(false, -1);
+            m.AddFinancialYear(new TDateTime(2024, 1, 1), new TDateTime(2024, 12, 31));
+            m.AddFinancialYear(new TDateTime(2025, 1, 1), new TDateTime(2025, 12, 31));
+            var options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(new TObjectList(), "", false) { CompareToKeyRatioYear = 2024 };
+            TCustomForm.ShowModalHook = f => ((KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm)f).OKButton.Click();
+            try { Assert.True(KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm.ShowDlg(KeyRatioComparativeValuesReportsSettingsDlgUnit.TComparativeValuesReportSettingsForm.TMetaClass.Instance, options, m.KeyRatioEngineModel(), KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtStandard, false, true)); }
+            finally { TCustomForm.ShowModalHook = null; }
+            Assert.Equal(2024, options.CompareToKeyRatioYear);
+        }
+
         [Fact]
         public void DetailedReportPrintsEachRatiosChartAndItsYearsValues()
         {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Borland.Delphi;
 using Borland.Vcl;
 using CYVEVIAZipFileUnit;
@@ -63,6 +64,18 @@ public class KeyRatioTests
     Assert.Equal(1, Loaded.FinancialYearCount());
     Assert.Equal(300, Loaded.GetValueForYearAndTerm(0, "Sales"), 6);
   }
+
+  // issue 77: an empty line in an ST comparative file is no ANTFTG line, and each year keeps its own year
+  [Fact]
+  public void STFileWithAnEmptyLineLoadsItsYears()
+  {
+    string F = Path.GetTempFileName();
+    File.WriteAllText(F, "#SAR 2020\n\n#ANTFTG 0 10\n#ANTFTG -1 12\n#SNIKOD 12345 Text\n");
+    MvModelUnit.TMd List = new MvModelUnit.TMd("KeyRatioComparativeModelList");
+    Assert.True(KeyRatioComparativeSTFileImportUnit.TKeyRatioComparativeSTFileLoad.ReadFile(KeyRatioComparativeSTFileImportUnit.TKeyRatioComparativeSTFileLoad.ae.ex, F, ref List, true));
+    Assert.Equal(new[] { 2020, 2019 }, new[] { 0, 1 }.Select(I => ((KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModel)List.GetModel(I)).Year));
+    Assert.Equal(2, List.ModelCount());
+  }
 }
 
 public class KeyRatioReportTests
@@ -83,5 +96,37 @@ public class KeyRatioReportTests
     Assert.False((bool)Rows.Invoke(null, Args));
     M.GetTermModel("Margin").Selected = true;
     Assert.True((bool)Rows.Invoke(null, Args));
+  }
+
+  // issue 77: a caption-only group (no ratio list, as the Swedish balance list starts with) neither stops the
+  // detailed key-ratio report nor the standard comparative report
+  [Fact]
+  public void ReportsPrintPastACaptionOnlyGroup()
+  {
+    Host001.Start(); // the chart engine, as App gives it
+    var M = KeyRatioTests.Manager();
+    M.LoadDefaultKeyRatio(false, -1);
+    M.AddFinancialYear(new TDateTime(2025, 1, 1), new TDateTime(2025, 12, 31));
+    M.GetTermModel("Margin").Selected = true;
+    var Country = KeyRatioUtilityClassesUnit.TTypeOfComparativeValues.tcvCountry;
+    M.KeyRatioEngineModel().ComparativeFiles.AddComparativeFile(2025, Country);
+    M.KeyRatioEngineModel().ComparativeFiles.FindComparativeFile(2025, Country).AddComparativeRow("Margin", "Marginal", "%", 9.75, 5, 15, true, true, true);
+    var Settings = new KeyRatioUtilityClassesUnit.TKeyRatioSettingList();
+    Settings.Add(new KeyRatioUtilityClassesUnit.TKeyRatioSetting("Margin", false));
+    var Groups = new TObjectList();
+    Groups.Add(new KeyRatioUtilityClassesUnit.TKeyRatioGroup("Tillgångar", null));
+    Groups.Add(new KeyRatioUtilityClassesUnit.TKeyRatioGroup("Lönsamhet", Settings));
+    var Options = new KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions(Groups, "", false) { ComparativeYear = 2025, ComparativeType = Country,
+      FirstFinancialYearStart = new TDateTime(2025, 1, 1), LastFinancialYearEnd = new TDateTime(2025, 12, 31) };
+    var Manager = new MvModelUnit.TModelManager(null) { Model = M.KeyRatioEngineModel() };
+    foreach (AlreVia.TCyveviaReport Report in new AlreVia.TCyveviaReport[] {
+      new KeyRatioReportsUnit.TKeyRatioReport(new DataProviderUnit.TDataProvider(), Manager, Options, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtDetailed, "Nyckeltal"),
+      new KeyRatioReportsUnit.TKeyRatioComparativeValuesReport(new DataProviderUnit.TDataProvider(), Manager, Options, KeyRatioUtilityClassesUnit.TKeyRatioReportType.krtStandard, "Jämförelsetal") })
+    {
+      Report.InitReport();
+      string F = Path.GetTempFileName();
+      ExportToFile_TabSeparated_Unit.TExportTabSeparatedFile.SendAllPagesToTabSeparatedFile(Report, F);
+      Assert.Contains("Margin", File.ReadAllText(F));
+    }
   }
 }
