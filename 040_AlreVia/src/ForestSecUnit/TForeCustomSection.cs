@@ -516,7 +516,7 @@ namespace ForestSecUnit
         /// </param>
 		public override bool IsPropertyVisible(string PropertyStr)
 		{
-			// Every property is visible except Frame and Height.
+			// Only Frame and Height are visible; a descendant adds its own.
 			bool result = !((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr,"Frame")) != (0) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr,"Height")) != (0));
 		    return result;
 		}

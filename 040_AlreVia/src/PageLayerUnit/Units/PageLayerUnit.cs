@@ -480,7 +480,7 @@ namespace PageLayerUnit
 			{
 				bool Result;
 				// The property list stores "inactive", so Active is its negation. An unset flag
-				// defaults to set, so the layer reads as inactive.
+				// is not in the list, so a new layer reads as active.
 				Result = !FProperties.IsSet(ReportTypesUnit.Units.ReportTypesUnit.cPropertyInactive, true);
 				return Result;
 			}
