@@ -15,7 +15,7 @@ namespace Cyvevia.Engines.Delf.Base {
         // e.g. for "Nothing" returns valueNothing
         public override Value parseValue(Token t) {
             // Read without minus, so a leading '-' stays in the token and "-1.5" parses as one
-            // number. Double.Parse follows the current culture for the decimal separator.
+            // number. Double.Parse uses the invariant culture, so the decimal separator is '.'.
             String s = t.nextToken();
             if (s.Equals("Nothing")) {
                 return ValueNothing.valueNothing;
@@ -24,7 +24,7 @@ namespace Cyvevia.Engines.Delf.Base {
             } else {
                 double d;
                 try {
-                    d = Double.Parse(s);
+                    d = Double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
                 } catch (Exception) {
                     // Any parse failure becomes a ParseError naming the offending token.
                     throw new ParseError("TypeDouble.parseValue: " + s); 

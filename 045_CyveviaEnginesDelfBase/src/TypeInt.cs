@@ -31,7 +31,7 @@ namespace Cyvevia.Engines.Delf.Base {
                 try {
                     // The double parse decides validity, so "2.5" is accepted and rounded;
                     // Math.Round rounds halves to even, giving 2.
-                    d = (int) Math.Round(Double.Parse(s));
+                    d = (int) Math.Round(Double.Parse(s, System.Globalization.CultureInfo.InvariantCulture));
                 } catch (Exception) {
                     throw new ParseError();
                 }
