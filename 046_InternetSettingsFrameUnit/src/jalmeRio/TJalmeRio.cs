@@ -13,7 +13,7 @@ namespace jalmeRio
 	/// Summary description for jalmeRio.
 	/// </summary>
 	[TUnitNameAttribute("jalmeRio")]
-	public partial class TJalmeRio : System.ComponentModel.Component
+	public partial class TJalmeRio : System.ComponentModel.Component, IDisposable
 	{
 		// Constructor
 		public TJalmeRio(System.ComponentModel.Component AOwner)
