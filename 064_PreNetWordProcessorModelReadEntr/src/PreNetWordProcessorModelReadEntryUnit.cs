@@ -437,6 +437,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				// An attribute the model already holds is reused. If neither the model nor the
 				// factory supplies one, the section is not read.
 				WordProcessorAttributes.IWordProcessorAttribute Attribute = Self.FWpModel.GetAttribute(S);
+				bool IsNewAttribute = Attribute == null;
 				if (Attribute == null)
 				{
 					Attribute = WordProcessorAttributes.TWordProcessorAttributeFactory.CreateAttribute(S);
@@ -444,7 +445,12 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				if (Attribute != null)
 				{
 					Attribute.Read(aStream);
-					Self.FWpModel.Attributes.Add(Attribute);
+					// Only an attribute created by the factory is added; one the model already
+					// holds stays once.
+					if (IsNewAttribute)
+					{
+						Self.FWpModel.Attributes.Add(Attribute);
+					}
 				}
 			}
 		}

@@ -204,6 +204,7 @@ namespace WordProcessorModelUnit
 			// one from the name. If the factory gives null, the stream data is skipped, but the
 			// name is still used up so the next stream gets the next name.
 			IWordProcessorAttribute Attribute = Self.FModel.GetAttribute(AttrName);
+			bool IsNewAttribute = Attribute == null;
 			if (Attribute == null)
 			{
 				Attribute = TWordProcessorAttributeFactory.CreateAttribute(AttrName);
@@ -211,9 +212,12 @@ namespace WordProcessorModelUnit
 			if (Attribute != null)
 			{
 				Attribute.Read(aStream);
-				// This adds the attribute even when it came from GetAttribute, so the model can
-				// end up holding the same attribute twice.
-				Self.FModel.Attributes.Add(Attribute);
+				// Only an attribute created by the factory is added; one from GetAttribute is
+				// already held by the model.
+				if (IsNewAttribute)
+				{
+					Self.FModel.Attributes.Add(Attribute);
+				}
 			}
 		}
 	}
