@@ -114,11 +114,15 @@ namespace WordProcessorModelUnit {
 
         internal void SetUserChanges([In] bool Value)                                                  
         {
-            if (FUserChanges != Value) {
+            if (FUserChanges != Value || (!Value && ViewChanged)) {
                 FUserChanges = Value;
                 // Only a real change marks the model as changed, so setting the same value twice
-                // raises no notification.
+                // raises no notification. Clearing the flag also clears the view's own change
+                // flag, so UserChanges is false after compiling.
                 AnythingChanged = true;
+                if (!Value) {
+                    ViewChanged = false;
+                }
 
             }
         }
