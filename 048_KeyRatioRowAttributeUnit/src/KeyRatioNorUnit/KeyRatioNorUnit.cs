@@ -175,6 +175,7 @@ namespace KeyRatioNorUnit
 			SubTermsOptions Options = new SubTermsOptions();
 			Options.IncludeSubTerms = IncludeSubTerms;
 			Result = new TStringList();
+			Result.Sorted = true;
 			Result.Duplicates = TDuplicates.dupIgnore;
 			CollectAccountIds(ref Options, Term, false, VisualRowManager.Root, Result);
 			return Result;

@@ -59,8 +59,8 @@ namespace KeyRatioSveUnit
             TermSearchState SearchState = new TermSearchState();
             SearchState.IncludeSubTerms = IncludeSubTerms;
             global::Borland.Vcl.TStringList Result = new global::Borland.Vcl.TStringList();
-            // Duplicates only take effect on a sorted list, so the duplicate handling depends on
-            // how TStringList is configured here.
+            // Duplicates only take effect on a sorted list, so the list is sorted.
+            Result.Sorted = true;
             Result.Duplicates = global::Borland.Vcl.TDuplicates.dupIgnore;
             CollectAccountIdsForTerm(ref SearchState, Term, false, VisualRowManager.Root, Result);
             return Result;
