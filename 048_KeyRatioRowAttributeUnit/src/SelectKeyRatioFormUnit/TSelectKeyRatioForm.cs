@@ -89,17 +89,17 @@ public partial class TSelectKeyRatioForm: Borland.Vcl.TForm
     aValue.Value = Borland.Vcl.VariantHelper.op_Implicit(FAttr.GetValue("", null));
     aRows = (TGridMd)(ModelManager.GetModelWithAddress("/base/grid"));
     aRows.DeleteAllRows();
-    // Optional terms with no matching metadata item add no row, yet cells are still addressed by
-    // I, so row indexes assume every term resolved.
+    // Optional terms with no matching metadata item add no row; cells are addressed by the row
+    // just added.
     for (I = 0, iTemp1 = FAttr.OptionalTerms.Count - 1; I <= iTemp1; I++)
     {
       aKR = aMD.GetKeyRatioItem(FAttr.OptionalTerms.get_ValueFromIndex(I));
       if (aKR != null)
       {
         aRows.AddRow();
-        aValue = (TStrMd)aRows.GetCell(0, I);
+        aValue = (TStrMd)aRows.GetCell(0, aRows.RowCount() - 1);
         aValue.Value = aRM.Kinds.get_Values(FAttr.OptionalTerms.get_Names(I));
-        aValue = (TStrMd)aRows.GetCell(1, I);
+        aValue = (TStrMd)aRows.GetCell(1, aRows.RowCount() - 1);
         aValue.Value = aKR.Caption;
       }
     }
