@@ -117,7 +117,7 @@ namespace ExternalDocumentDebugUnit
                 // The default path is only a suggestion; InputQuery returns false on cancel and
                 // nothing is written then.
                 string Filename = "C:\\metadata.xml";
-                if (Dialogs.InputQuery("Write metadata to XML", "Type the filename to store data in", ref Filename))
+                if (Dialogs.InputQuery("Write metadata to XML", "Type the filename to store data in", ref Filename) && ExternalDocument.MetaData != null)
                     ExternalDocument.MetaData.SaveToFile(Filename);
             }
         }
