@@ -6,7 +6,7 @@ namespace ExternalDocumentEditEmbeddedDocumentFormUnit
     /// <summary>
     /// Form for editing an embedded external document.
     /// </summary>
-    public class TExternalDocumentEditEmbeddedDocumentForm : TForm
+    public partial class TExternalDocumentEditEmbeddedDocumentForm : TForm
     {
     }
 }
