@@ -6,7 +6,7 @@ namespace ExternalDocumentEditLinkedDocumentFormUnit
     /// <summary>
     /// Form for editing a linked external document.
     /// </summary>
-    public class TExternalDocumentEditLinkedDocumentForm : TForm
+    public partial class TExternalDocumentEditLinkedDocumentForm : TForm
     {
     }
 }
