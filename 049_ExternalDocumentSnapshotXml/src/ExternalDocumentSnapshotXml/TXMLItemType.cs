@@ -13,7 +13,7 @@ namespace ExternalDocumentSnapshotXml
 	/// interface reach this class.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ExternalDocumentSnapshotXml")]
-	public class TXMLItemType : TXMLNode, IXMLItemType, IXMLNode
+	public partial class TXMLItemType : TXMLNode, IXMLItemType, IXMLNode
 	{
 		/// <summary>
 		/// Reads and writes the text of the child element named "_tempfile". The element name must
