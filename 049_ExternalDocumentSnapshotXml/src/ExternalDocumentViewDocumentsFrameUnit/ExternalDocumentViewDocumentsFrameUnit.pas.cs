@@ -139,16 +139,19 @@ namespace ExternalDocumentViewDocumentsFrameUnit
         public void Adddocument1Click(object Sender)
         {
             AddDocument();
+            FillTreeWithData();
         }
         
         public void Addurl1Click(object Sender)
         {
             AddUrl();
+            FillTreeWithData();
         }
         
         public void Deletedocumenturl1Click(object Sender)
         {
             DeleteDocumentOrUrl();
+            FillTreeWithData();
         }
         
         public void Editinformationurl1Click(object Sender)
@@ -635,6 +638,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
             try 
             {
                 ParentGroups.Sorted = true;
+                ParentGroups.Duplicates = TDuplicates.dupAccept;
                 TreeView.Items.BeginUpdate();
                 // Clear tree view items
                 TreeView.Items.Clear();
@@ -663,7 +667,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
                             // Group nodes are walked or created down to the configured depth. A
                             // LevelsInTree of -1 keeps going while the document has a group name
                             // on the next level.
-                            while ((GroupLevel < Settings.LevelsInTree) || (String.Compare(GroupOnLevel, "") != 0))
+                            while (((GroupLevel <= Settings.LevelsInTree) || (Settings.LevelsInTree == -1)) && (String.Compare(GroupOnLevel, "") != 0))
                             {
                                 // does master group exist?
                                 int IndexOfGroup = ParentGroups.IndexOf(GroupOnLevel);
@@ -677,7 +681,12 @@ namespace ExternalDocumentViewDocumentsFrameUnit
                                         && Object.Equals((ParentGroups.get_Objects(IndexOfGroup)
                                                           as TTreeNode).Parent, ParentNode) == false)
                                     {
-                                        IndexOfGroup = -1;
+                                        while (IndexOfGroup > 0
+                                               && String.CompareOrdinal(ParentGroups.get_Strings(IndexOfGroup - 1), GroupOnLevel) == 0)
+                                        {
+                                            IndexOfGroup--;
+                                        }
+                                        IndexOfGroup--;
                                         while (ParentGroups.Count > (IndexOfGroup + 1) 
                                                && String.CompareOrdinal(ParentGroups.get_Strings(IndexOfGroup + 1), GroupOnLevel) == 0)
                                         {
@@ -692,6 +701,10 @@ namespace ExternalDocumentViewDocumentsFrameUnit
                                                 // created.
                                                 IndexOfGroup = ParentGroups.Count;
                                             }
+                                        }
+                                        if (IndexOfGroup < ParentGroups.Count)
+                                        {
+                                            IndexOfGroup = -1;
                                         }
                                     }
                                     else
