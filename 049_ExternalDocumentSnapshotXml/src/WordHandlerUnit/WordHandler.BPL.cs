@@ -7,7 +7,7 @@ namespace WordHandlerUnit {
     using ExternalDocumentInterfaceUnit;
     
     [TUnitName("WordHandlerUnit")]
-    public class TWordHandler : TDataModule, ISpecialExtensionHandler {
+    public partial class TWordHandler : TDataModule, ISpecialExtensionHandler {
         public object WordApplication;
         
         public void WordApplicationQuit(object Sender) {
