@@ -1385,6 +1385,13 @@ namespace DgdHistoryUnit
 								while (N != -1);
 							};
 						}
+						{
+							int Last = OldGroupVersionList.Count - 1;
+							for (int I = 0; I <= Last; I++)
+							{
+								((TVersion)(object)OldGroupVersionList.get_Items(I)).GroupId = NewGroupId;
+							};
+						}
 					}
 					finally
 					{
