@@ -18,7 +18,7 @@ namespace DelfModelManagerComponentUnit
         protected internal override void InitModelManager(object Settings) 
         {
             base.InitModelManager(Settings);
-            if (Settings is global::QuaroDor.TDelfModelManagerSettings)
+            if (Settings is global::QuaroDor.TDelfModelManagerSettings && FDefaultSettings != null)
             {
                 FDefaultSettings.UpdateSettings((global::QuaroDor.TDelfModelManagerSettings)(Settings));
             }

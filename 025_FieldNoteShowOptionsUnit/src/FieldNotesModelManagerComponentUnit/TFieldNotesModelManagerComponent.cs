@@ -28,7 +28,7 @@ namespace FieldNotesModelManagerComponentUnit
 		protected internal override void InitModelManager(object Settings)
 		{
 			base.InitModelManager(Settings);
-			if(Settings is TFieldNotesModelManagerSettings)
+			if(Settings is TFieldNotesModelManagerSettings && FDefaultSettings != null)
 				FDefaultSettings.UpdateSettings((TFieldNotesModelManagerSettings)(Settings));
 		}
 		

@@ -32,9 +32,11 @@ namespace DocumentGeneratorModelManagerComponentUnit
             TDocumentGeneratorModelManagerSettings settings = Settings as TDocumentGeneratorModelManagerSettings;
             if (settings != null)
             {
-                // FDefaultSettings is used without a null check, so a DefaultSettings component
-                // must be set before this runs.
-                this.FDefaultSettings.UpdateSettings(settings);
+                // FDefaultSettings is applied only when a DefaultSettings component is set.
+                if (this.FDefaultSettings != null)
+                {
+                    this.FDefaultSettings.UpdateSettings(settings);
+                }
             }
         }
 
