@@ -135,7 +135,8 @@ namespace DocumentGeneratorModelUnit
                         string aId = strList[0];
                         strList.Delete(0);
                         IWordProcessorAttribute attribute = this.FModel.GetAttribute(aId);
-                        if (attribute == null)
+                        bool isNewAttribute = attribute == null;
+                        if (isNewAttribute)
                         {
                             // An attribute not already on the model is created from its id; if the
                             // factory returns null, the stream is skipped and nothing is added.
@@ -144,7 +145,10 @@ namespace DocumentGeneratorModelUnit
                         if (attribute != null)
                         {
                             attribute.Read(aStream);
-                            this.FModel.Attributes.Add(attribute);
+                            if (isNewAttribute)
+                            {
+                                this.FModel.Attributes.Add(attribute);
+                            }
                         }
                         break;
                     }
