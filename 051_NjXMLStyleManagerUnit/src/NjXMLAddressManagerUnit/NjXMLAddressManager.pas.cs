@@ -76,9 +76,9 @@ namespace NjXMLAddressManagerUnit
                     }
                     else if (this.FKind == TXMLAddressKind.akCA)
                     {
-                        // This dereferences FCaAddress, so a CA address built from XML that kept
-                        // only FCaXML must not reach this line.
-                        num = this.FCaAddress.Compare(aXMLAddress.CaAddress);
+                        // When either side is a CA address built from XML that kept only FCaXML,
+                        // the two compare by that raw XML text instead.
+                        num = ((this.FCaAddress != null) && (aXMLAddress.FCaAddress != null)) ? this.FCaAddress.Compare(aXMLAddress.CaAddress) : SysUtils.CompareStr(this.FCaXML, aXMLAddress.FCaXML);
                     }
                 }
             }
@@ -127,8 +127,14 @@ namespace NjXMLAddressManagerUnit
             else
             {
                 // The stored string is the XML produced by GetAsXml in Write, and the address
-                // manager resolves it back into an address object.
-                this.FCaAddress = TCyveviaAddressManager.GetInstance().GetAddress(TStreamHelper.ReadString(Stream));
+                // manager resolves it back into an address object; text it cannot resolve is
+                // kept in FCaXML, as the XML constructor does, so Write gives it back unchanged.
+                string caXml = TStreamHelper.ReadString(Stream);
+                this.FCaAddress = TCyveviaAddressManager.GetInstance().GetAddress(caXml);
+                if (this.FCaAddress == null)
+                {
+                    this.FCaXML = caXml;
+                }
             }
         }
 
@@ -158,9 +164,9 @@ namespace NjXMLAddressManagerUnit
             }
             else
             {
-                // A CA address is written only as its XML text, which relies on FCaAddress being
-                // set.
-                TStreamHelper.WriteString(Stream, this.FCaAddress.GetAsXml());
+                // A CA address is written only as its XML text, taken from FCaAddress when it is
+                // set and from the raw XML kept in FCaXML otherwise.
+                TStreamHelper.WriteString(Stream, (this.FCaAddress != null) ? this.FCaAddress.GetAsXml() : this.FCaXML);
             }
         }
 
@@ -374,7 +380,7 @@ namespace NjXMLAddressManagerUnit
         }
 
         /// <summary>
-        /// Produces a copy whose CA address is duplicated rather than shared. FCaXML is not copied.
+        /// Produces a copy whose CA address is duplicated rather than shared. FCaXML is copied as is.
         /// </summary>
         public TXMLAddress CreateCopy()
         {
@@ -388,6 +394,7 @@ namespace NjXMLAddressManagerUnit
             address.FField = this.Field;
             address.FRow = this.Row;
             address.FLongName = this.LongName;
+            address.FCaXML = this.FCaXML;
             if (this.CaAddress != null)
             {
                 address.FCaAddress = this.CaAddress.Duplicate();
@@ -467,8 +474,9 @@ namespace NjXMLAddressManagerUnit
                     else if (this.FKind == TXMLAddressKind.akCA)
                     {
                         // For CA, everything after "CA," is passed whole to the address manager,
-                        // so it may itself contain commas.
+                        // so it may itself contain commas; text it cannot resolve is kept in FCaXML.
                         this.FCaAddress = TCyveviaAddressManager.GetInstance().GetAddress(state.aDescription);
+                        this.FCaXML = (this.FCaAddress != null) ? null : state.aDescription;
                     }
                 }
             }
@@ -517,7 +525,7 @@ namespace NjXMLAddressManagerUnit
             }
             else if (this.FKind == TXMLAddressKind.akCA)
             {
-                str = str + this.FCaAddress.GetAsXml();
+                str = str + ((this.FCaAddress != null) ? this.FCaAddress.GetAsXml() : this.FCaXML);
             }
             return (str + "}");
         }
@@ -543,7 +551,7 @@ namespace NjXMLAddressManagerUnit
             }
             if (this.FKind == TXMLAddressKind.akCA)
             {
-                return (str + this.FCaAddress.GetAsDebugString());
+                return (str + ((this.FCaAddress != null) ? this.FCaAddress.GetAsDebugString() : this.FCaXML));
             }
             return str;
         }
