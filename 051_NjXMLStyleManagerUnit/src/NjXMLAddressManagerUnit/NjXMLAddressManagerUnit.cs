@@ -301,7 +301,8 @@ namespace NjXMLAddressManagerUnit
                 Address = FindAddress(StrUtils.MidStr(aCondition,p + 1,q - p - 1));
                 
                 result = result +
-                  StrUtils.MidStr(aCondition,1,p - 1) + Address.ToString();
+                  StrUtils.MidStr(aCondition,1,p - 1) +
+                  (Address != null ? Address.ToString() : StrUtils.MidStr(aCondition,p,q - p + 1));
 
                 aCondition = aCondition.Substring(q);
                 p = Borland.Delphi.Units.System.Pos("[",aCondition);
