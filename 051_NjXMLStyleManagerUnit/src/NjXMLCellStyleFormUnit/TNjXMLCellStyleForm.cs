@@ -11,6 +11,7 @@ namespace NjXMLCellStyleFormUnit
     {
         private const global::System.UInt16 VK_F1 = 0x70;
         private const int mrOk = 1;
+        private NjXMLStyleManagerUnit.TXMLCellStyle FNewXMLStyle;
 
         public TButton OkButton;
         public TButton CancelButton;
@@ -78,6 +79,7 @@ namespace NjXMLCellStyleFormUnit
                     aXMLStyle = (NjXMLStyleManagerUnit.TXMLCellStyle)aXMLStyle.CreateCopy((NjXMLStyleManagerUnit.TXMLStyle)null);
                     aXMLStyle.Style = (string)"";
                     aXMLStyle.SetBaseStyle((string)aStyleManager.DefaultCellStyle, aStyleManager, (bool)false);
+                    FNewXMLStyle = aXMLStyle;
                 }
                 StyleNameEdit.Text = (string)aXMLStyle.Style;
             } else {
@@ -109,6 +111,10 @@ namespace NjXMLCellStyleFormUnit
         /// </summary>
         internal void GetData (ref NjXMLStyleManagerUnit.TXMLStyle aXMLStyle)
         {
+            if (aXMLStyle == null && FNewXMLStyle != null) {
+                FNewXMLStyle.Style = (string)StyleNameEdit.Text;
+                aXMLStyle = (NjXMLStyleManagerUnit.TXMLStyle)FNewXMLStyle;
+            }
             if (aXMLStyle == null) {
                 aXMLStyle = new NjXMLStyleManagerUnit.TXMLCellStyle((string)StyleNameEdit.Text, (string)"");
             }
