@@ -39,7 +39,7 @@ public class TNjXMLFieldFormatManager: TList
 	public TNjXMLFieldFormatManager CreateCopy()
 	{
 		int I;
-		TNjXMLFieldFormatManager result = new TNjXMLFieldFormatManager(true);
+		TNjXMLFieldFormatManager result = new TNjXMLFieldFormatManager(false);
 		int stop = Count-1;
 		I = 0;
 		if (stop >= I)
@@ -216,8 +216,8 @@ public class TNjXMLFieldFormatManager: TList
 						Add(TempFieldFormat);
 						if (System.String.Compare(TempFieldFormat.Name, 0, "F", 0, 1) == 0)
 						{
-							int ZZ = SysUtils.StrToInt(TempFieldFormat.Name.Substring(1));
-							if (FLastNumber <= ZZ)
+							int ZZ;
+							if (System.Int32.TryParse(TempFieldFormat.Name.Substring(1), out ZZ) && FLastNumber <= ZZ)
 								FLastNumber = ZZ + 1;
 						}
 					}
