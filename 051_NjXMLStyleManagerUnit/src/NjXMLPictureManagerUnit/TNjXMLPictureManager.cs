@@ -146,7 +146,10 @@ namespace NjXMLPictureManagerUnit
 			{
 				do
 				{
-					Add(varSearchRec.Name);
+					if ((varSearchRec.Attr & SysUtils.faDirectory) == 0)
+					{
+						Add(SysUtils.ChangeFileExt(varSearchRec.Name, ""));
+					}
 				}
 				while (SysUtils.FindNext(ref varSearchRec) == 0);
 				SysUtils.FindClose(ref varSearchRec);
@@ -274,12 +277,16 @@ namespace NjXMLPictureManagerUnit
 			DeleteAllPictures();
 			varStrFileNameOrg = aXMLPictureManager.FBasePath + aXMLPictureManager.FManagerID + "\\";
 			varStrFileNameDest = FBasePath + FManagerID + "\\";
+			SysUtils.ForceDirectories(FBasePath + FManagerID);
 			varList = aXMLPictureManager.GetFileList();
 			try
 			{
 				for (int varPos = 0; varPos < varList.Count; varPos++)
 				{
-					Windows.CopyFile(varStrFileNameOrg + varList.get_Strings(varPos), varStrFileNameDest + varList.get_Strings(varPos), false);
+					if (Windows.CopyFile(varStrFileNameOrg + varList.get_Strings(varPos), varStrFileNameDest + varList.get_Strings(varPos), false))
+					{
+						Add(SysUtils.ChangeFileExt(varList.get_Strings(varPos), ""));
+					}
 				}
 
 			}
