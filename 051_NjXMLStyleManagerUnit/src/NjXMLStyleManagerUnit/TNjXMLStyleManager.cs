@@ -133,6 +133,7 @@ namespace NjXMLStyleManagerUnit
          result.FDefaultParagraphStyle = FDefaultParagraphStyle;
          result.FDefaultCellStyle = FDefaultCellStyle;
          result.FAutoStyleChar = FAutoStyleChar;
+         result.FLastNumber = FLastNumber;
          Last = Count - 1;
          for (i = 0; i <= Last; i++)
          {
