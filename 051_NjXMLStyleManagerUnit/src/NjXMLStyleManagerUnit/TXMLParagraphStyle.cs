@@ -405,7 +405,8 @@ namespace NjXMLStyleManagerUnit
         internal int GetTabPos(int index)
         {
             int Result;
-            if (((FParagraphStylesUsed) & TXMLParagraphStylesUsed.xpTabs) != 0)
+            if (((((FParagraphStylesUsed) & TXMLParagraphStylesUsed.xpTabs) != 0)
+                        || (FParentStyle == null)))
                 Result = ((TXMLTabInfo)FTabList[index]).TabPos;
             else
                 Result = ((TXMLParagraphStyle)FParentStyle).get_TabPos(index);
@@ -991,10 +992,12 @@ namespace NjXMLStyleManagerUnit
                 if (NrOfTabs == ((TXMLParagraphStyle)aXMLStyle).NrOfTabs)
                 {
                     Result = ((Result) & ~TXMLParagraphStylesUsed.xpTabs);
-                    // The tab entries are compared only when both styles have their own lists.
+                    // The tab entries are compared only when both styles have their own lists of
+                    // the same length.
                     // Equal counts are taken from NrOfTabs, which can include inherited tabs,
                     // while the loop indexes this style's own list.
-                    if ((FTabList != null) && (((TXMLParagraphStyle)aXMLStyle).FTabList != null))
+                    if ((FTabList != null) && (((TXMLParagraphStyle)aXMLStyle).FTabList != null)
+                                && (FTabList.Count == ((TXMLParagraphStyle)aXMLStyle).FTabList.Count))
                         for (int i = 0, _to = FTabList.Count - 1; i <= _to; i++)
                             if (!((TXMLTabInfo)FTabList[i]).Equal((TXMLTabInfo)((TXMLParagraphStyle)aXMLStyle).FTabList[i]))
                             {
