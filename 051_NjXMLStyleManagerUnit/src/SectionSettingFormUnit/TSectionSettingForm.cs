@@ -47,13 +47,14 @@ namespace SectionSettingFormUnit
 		internal TCyveviaReportExprEval FExpression;
 		
 		/// <summary>
-		/// Resets every field to empty or unchecked. The expression object is kept, so the
-		/// condition edit stays read-only and Button1 still opens the expression dialog.
+		/// Resets every field to empty or unchecked. The expression object is also released, so
+		/// the condition edit accepts typing again and Button1 starts from a blank expression.
 		/// </summary>
 		public void Button3Click(object Sender)
 		{
 			LoopEdit.Text = SysUtils.EmptyStr;
 			ConditionEdit.Text = SysUtils.EmptyStr;
+			SysUtils.FreeAndNil(ref FExpression);
 			DescriptionEdit.Text = SysUtils.EmptyStr;
 			AnythingInFieldsCheckBox.Checked = false;
 		}
@@ -209,7 +210,7 @@ namespace SectionSettingFormUnit
 		{
 			if (! Disposed_)
 			{
-				FExpression.Free();
+				SysUtils.FreeAndNil(ref FExpression);
 				base.Destroy();
 				Disposed_ = true;
 			}
