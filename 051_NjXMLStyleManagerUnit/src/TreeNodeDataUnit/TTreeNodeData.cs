@@ -1293,6 +1293,7 @@ namespace TreeNodeDataUnit
 			    Index = FNodeElement.GetChildNodes().IndexOf(FContentElement);
 			    DuplicateNetNode_InsertToNode(Index, FNodeElement, Source.ContentElement, true);
 			    FNodeElement.GetChildNodes().Remove(FContentElement);
+			    FNodeElement.Resync();
 			    FContentElement = GetChildElement(FNodeElement, NodeName);
 			}
 			SrcAddressManager = new NjXMLAddressManagerUnit.TNjXMLAddressManager();
