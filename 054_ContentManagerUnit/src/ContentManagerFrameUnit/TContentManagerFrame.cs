@@ -200,7 +200,8 @@ namespace ContentManagerFrameUnit
 
         public void ShowModulesMenuItemClick(System.Object Sender)
         {
-            ModuleInfoUnit.Units.ModuleInfoUnit.ShowModules(this.TreeView.Selected.AbsoluteIndex);
+            if (this.TreeView.Selected != null)
+                ModuleInfoUnit.Units.ModuleInfoUnit.ShowModules(this.TreeView.Selected.AbsoluteIndex);
         }
 
         public void CodeEditKeyPress(System.Object Sender, ref char Key)
@@ -444,6 +445,7 @@ namespace ContentManagerFrameUnit
 
         internal void OnUpdateEvent(System.Object Sender)
         {
+            TreeView.Items.Clear();
             BuildView();
         }
 
