@@ -21,6 +21,7 @@ public partial class TContentManagerSearchForm : TForm
 public void BtnSearchClick(object Sender)
 {
 	TreeView.Items.Clear();
+	BtnCreate.Enabled = false;
 	GetCodes(null, string.IsNullOrEmpty(SearchEdit.Text), -1, 0);
 	if ((TreeView.Items.Count <= 0))
 		BtnCreate.Enabled = false;
@@ -48,6 +49,7 @@ public void BtnNewClick(object Sender)
 {
 	SearchEdit.Clear();
 	TreeView.Items.Clear();
+	BtnCreate.Enabled = false;
 }
 public void BtnInfoClick(object Sender)
 {
