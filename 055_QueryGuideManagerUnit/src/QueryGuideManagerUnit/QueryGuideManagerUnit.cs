@@ -259,7 +259,7 @@ namespace QueryGuideManagerUnit
 							if (Count > 1)
 							{
 								// Select another item
-								this[0].Select();
+								this[I == 0 ? 1 : 0].Select();
 							}
 						}
 					}
@@ -357,11 +357,10 @@ namespace QueryGuideManagerUnit
 			int I = 0;
 			while (I <= StorageUnitItem.Count - 1)
 			{
-				// At the top level, only Delf items are searched into. Children under other item
-				// types are never reached from here.
-				if (StorageUnitItem[I] is TQueryGuideDelfItem)
+				// At the top level, every item is searched into, whatever its type.
+				if (StorageUnitItem[I] != null)
 				{
-					if (((TQueryGuideDelfItem)StorageUnitItem[I]).Address.Equal(DelfAddress))
+					if (StorageUnitItem[I] is TQueryGuideDelfItem && ((TQueryGuideDelfItem)StorageUnitItem[I]).Address.Equal(DelfAddress))
 					{
 						// Extract takes the entry out of the child list without freeing it, unlike
 						// Delete. It stops after the first match.
