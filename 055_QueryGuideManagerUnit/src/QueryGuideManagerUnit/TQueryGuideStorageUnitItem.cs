@@ -70,7 +70,12 @@ namespace QueryGuideManagerUnit
 					// effect for the rest of the cached addresses.
 					if (TQueryGuideManager.GetInstance().get_OnGetCaseParent() != null && DelfItem != null)
 					{
-						TQueryGuideManager.GetInstance().get_OnGetCaseParent()(TQueryGuideManager.GetInstance(), (IDelfAddress)FDelfChildFormCache[i], ref DelfItem);
+						TQueryGuideDelfItem CaseParent = DelfItem;
+						TQueryGuideManager.GetInstance().get_OnGetCaseParent()(TQueryGuideManager.GetInstance(), (IDelfAddress)FDelfChildFormCache[i], ref CaseParent);
+						if (CaseParent != null)
+						{
+							DelfItem = CaseParent;
+						}
 					}
 					DelfItem.DelfChildFormAdded((IDelfAddress)FDelfChildFormCache[i]);
 				}
@@ -174,6 +179,10 @@ namespace QueryGuideManagerUnit
 							if (FActiveSubItem == null)
 							{
 								FActiveSubItem = QueryGuideItem;
+							}
+							if (string.IsNullOrEmpty(FDocumentCode))
+							{
+								FDocumentCode = QueryGuideItem.FFormName;
 							}
 							FChildItems.Add(QueryGuideItem);
 							QueryGuideItem.Build();
