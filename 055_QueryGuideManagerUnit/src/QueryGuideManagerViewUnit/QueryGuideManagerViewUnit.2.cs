@@ -31,7 +31,7 @@ namespace QueryGuideManagerViewUnit
 			/// <summary>
 			/// Creates the view frame owned by aOwner.
 			/// </summary>
-			public virtual object CreateInstance(System.ComponentModel.Component aOwner)
+			public override object CreateInstance(System.ComponentModel.Component aOwner)
 			{
 				object Result = new TQueryGuideManagerView(aOwner);
 				return Result;
