@@ -111,8 +111,9 @@ namespace QueryGuideManagerViewUnit
         internal THitTests FHitTest;
 
         /// <summary>
-        /// Makes the selected node's item the active one. FActiveAOItem stays set after this, and
-        /// the print actions then prefer it over whatever is currently selected.
+        /// Makes the selected node's item the active one. FActiveAOItem stays set after this until the
+        /// tree is rebuilt or its storage unit is deleted, and the print actions then prefer it over
+        /// whatever is currently selected.
         /// </summary>
         public void SelectActionExecute(object Sender)
         {
@@ -263,8 +264,9 @@ namespace QueryGuideManagerViewUnit
 
         public void PrintWPActionUpdate(object Sender)
         {
-            // Both print Update handlers drive PrintAction rather than their own action objects.
+            // Both print Update handlers drive PrintAction as well as their own action objects.
             this.PrintAction.Enabled = this.TreeView.Selected != null;
+            this.PrintWPAction.Enabled = (this.TreeView.Selected != null) || (this.FActiveAOItem != null);
             this.PrintAction.Visible = this.FOnPrint != null;
         }
 
@@ -282,6 +284,7 @@ namespace QueryGuideManagerViewUnit
         public void PrintVlmActionUpdate(object Sender)
         {
             this.PrintAction.Enabled = this.TreeView.Selected != null;
+            this.PrintVLMAction.Enabled = (this.TreeView.Selected != null) || (this.FActiveAOItem != null);
             this.PrintAction.Visible = this.FOnPrint != null;
         }
 
@@ -357,6 +360,7 @@ namespace QueryGuideManagerViewUnit
                         // The hit state is cleared before nodes are expanded programmatically.
                         // Otherwise a stale label click would veto the Expand(true) calls.
                         this.FHitTest = default(THitTests);
+                        this.FActiveAOItem = null;
                         this.BuildTree();
                         return;
 
@@ -379,6 +383,8 @@ namespace QueryGuideManagerViewUnit
                         {
                             treeNode.Delete();
                         }
+                        if ((this.FActiveAOItem != null) && object.Equals(this.FActiveAOItem.Root, Value))
+                            this.FActiveAOItem = null;
                         TStorageUnitChangedManager.GetInstance().StorageUnitDeleted((Value as TQueryGuideStorageUnitItem).StorageUnit);
                         return;
 
@@ -426,7 +432,7 @@ namespace QueryGuideManagerViewUnit
         {
             // The singleton manager and observer are wired up only at run time, so the designer
             // never touches the model. The popup setting read here is its value at construction;
-            // later changes to PopUpMenuEnabled do not reach AutoPopup.
+            // later changes to PopUpMenuEnabled reach AutoPopup through its setter.
             if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == default(TComponentState))
             {
                 this.QGM = TQueryGuideManager.GetInstance();
@@ -595,6 +601,7 @@ namespace QueryGuideManagerViewUnit
             set
             {
                 this.fPopUpMenuEnabled = value;
+                this.PopupMenu.AutoPopup = value;
             }
         }
 
