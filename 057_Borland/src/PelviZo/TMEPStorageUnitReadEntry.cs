@@ -49,6 +49,8 @@ namespace PelviZo
 
 		#endregion
 
+		private PelviZo.TMEPStorageUnit FReadUnit;
+
 		public TMEPStorageUnitReadEntry(StorageXmlIndexUnit.IXMLEntryType aIndexNode, StorageTypes.TStorageMetaData MetaData) 
 			: base( aIndexNode,  MetaData)
 		{
@@ -63,6 +65,7 @@ namespace PelviZo
 			int i;
 			int iLast;
 			PelviZo.TMEPStorageUnit _aInfo = GetStorageUnit(aInfo);
+			FReadUnit = _aInfo;
 			// The unit is flagged susReading before its child entries are read, so children can
 			// see it is still loading.
 			_aInfo.State = _aInfo.State | DataModelTypes.TStorageUnitState.susReading;
@@ -82,9 +85,9 @@ namespace PelviZo
 		public override void PostRead(object aInfo)
 		{
 
-			// With an initializator as aInfo this inserts a second unit instead of reusing the one
-			// from ReadChildren.
-			PelviZo.TMEPStorageUnit _aInfo = GetStorageUnit(aInfo);
+			// With an initializator as aInfo the unit created in ReadChildren is reused.
+			PelviZo.TMEPStorageUnit _aInfo = (aInfo is PelviZo.TMEPStorageUnit || FReadUnit == null) ? GetStorageUnit(aInfo) : FReadUnit;
+			FReadUnit = null;
 			// Clears bit value 1 of State, which is meant to end the reading phase set in
 			// ReadChildren.
 			_aInfo.State = (DataModelTypes.TStorageUnitState)(((byte)(_aInfo.State)) & ~1);
