@@ -215,6 +215,7 @@ namespace ValsaRen {
         public void ShowView(DataModelTypes.IMEPModel Model, object Options) {
             object Instance;
             int PixInch;
+            bool ViewChanged;
             // The model's manager builds the next view and is handed the current one, so it may
             // return the same instance; the Embed, Disembed and free steps below run only when the
             // instance differs.
@@ -243,6 +244,7 @@ namespace ValsaRen {
                         this.FView.ViewClose(DataModelTypes.TViewResult.vrOk);
                     }
                 }
+                ViewChanged = (this.FView != NextView);
                 if ((this.FView != NextView)) {
                     // The new view is embedded before the old one is disembedded and freed.
                     NextView.Embed(this);
@@ -264,10 +266,11 @@ namespace ValsaRen {
                 this.FView = NextView;
                 this.FView.ViewOpen();
                 PixInch = Borland.Vcl.Units.Forms.Screen.PixelsPerInch;
-                // The view is scaled up only above 96 pixels per inch; for example, at 120 it
+                // A newly embedded view is scaled up only above 96 pixels per inch; for example, at 120 it
                 // scales by 120/96 = 1.25. Lower densities are left unscaled, and FScaleRatio is
                 // not used here.
-                if ((PixInch > 96)) {
+                if (((PixInch > 96) 
+                            && ViewChanged)) {
                     this.ChangeScale(PixInch, 96);
                 }
             }
