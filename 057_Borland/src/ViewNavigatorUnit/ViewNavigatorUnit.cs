@@ -89,6 +89,7 @@ namespace ViewNavigatorUnit {
                     // An item that equals the current entry is not added again; it replaces that
                     // entry only when ReplaceIfEqual says so, and otherwise it is freed.
                     if (((this.FList.Count > 0) 
+                                && (this.FCurrentIndex >= 0) 
                                 && (((ViewNavigatorUnit.TViewNavigator)(this.FList[this.FCurrentIndex])).Equal(Item) == true))) {
                         if ((Item.ReplaceIfEqual() != false)) {
                             this.FList[this.FCurrentIndex] = Item;
