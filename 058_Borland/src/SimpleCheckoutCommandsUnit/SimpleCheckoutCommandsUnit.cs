@@ -329,17 +329,21 @@ public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
   /// <summary>
   /// Acts only when the handed-back file matches the file this command is tied to; the match
   /// ignores case. The copy overwrites any file already at the original location, and the local
-  /// copy is deleted after the copy. The result of CopyFile is not checked, so the local file is
-  /// deleted and the command removed even if the copy failed.
+  /// copy is deleted after the copy. If CopyFile fails, the local file and the command are both
+  /// kept so that a later hand-back can try again.
   /// </summary>
   public override void RunCheckInCommand(string CheckedInLocalFile, ref bool DeleteThisCommand)
   {
     // On a mismatch the command is kept so that it can run on a later hand-back.
     if (SysUtils.SameText(CheckedInLocalFile, FConnectedToLocalFile))
     {
-      Windows.CopyFile(FLocalDataFileName, FOriginalDataFileName, false);
-      SysUtils.DeleteFile(FLocalDataFileName);
-      DeleteThisCommand = true;
+      if (Windows.CopyFile(FLocalDataFileName, FOriginalDataFileName, false))
+      {
+        SysUtils.DeleteFile(FLocalDataFileName);
+        DeleteThisCommand = true;
+      }
+      else
+        DeleteThisCommand = false;
     }
     else
       DeleteThisCommand = false;
