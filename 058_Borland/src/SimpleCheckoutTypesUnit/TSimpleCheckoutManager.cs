@@ -210,7 +210,10 @@ namespace SimpleCheckoutTypesUnit
 			{
 				UpdateReadOnly(NetworkFilePath, false);
 				Borland.Vcl.Units.Windows.DeleteFile(NetworkFilePath);
-				Borland.Vcl.Units.Windows.CopyFile(LocalFilePath, NetworkFilePath, true);
+				if (!Borland.Vcl.Units.Windows.CopyFile(LocalFilePath, NetworkFilePath, true))
+				{
+					throw new TSimpleCheckoutException(Borland.Vcl.Units.SysUtils.Format(SimpleCheckoutStringsUnit.Units.SimpleCheckoutStringsUnit.CanNotCopyFile, (new Object[]{ LocalFilePath, NetworkFilePath})));
+				}
 				DeleteLocalFile(LocalFilePath);
 				// Runs the queued commands for this local file once the local copy is gone.
 				TSimpleCheckoutCommandList.RunCheckIn(GetCommandListFilePath(), LocalFilePath);
@@ -275,7 +278,10 @@ namespace SimpleCheckoutTypesUnit
 			{
 				UpdateReadOnly(NetworkFilePath, false);
 				Borland.Vcl.Units.Windows.DeleteFile(NetworkFilePath);
-				Borland.Vcl.Units.Windows.CopyFile(LocalFilePath, NetworkFilePath, true);
+				if (!Borland.Vcl.Units.Windows.CopyFile(LocalFilePath, NetworkFilePath, true))
+				{
+					throw new TSimpleCheckoutException(Borland.Vcl.Units.SysUtils.Format(SimpleCheckoutStringsUnit.Units.SimpleCheckoutStringsUnit.CanNotCopyFile, (new Object[]{ LocalFilePath, NetworkFilePath})));
+				}
 				DeleteLocalFile(LocalFilePath);
 				TSimpleCheckoutCommandList.RunCheckIn(GetCommandListFilePath(), LocalFilePath);
 			}
@@ -573,7 +579,10 @@ namespace SimpleCheckoutTypesUnit
 									// locking, so it carries no lock mark.
 									UpdateReadOnly(NetworkFilePath, false);
 									Borland.Vcl.Units.Windows.DeleteFile(NetworkFilePath);
-									Borland.Vcl.Units.Windows.CopyFile(LocalFilePath, NetworkFilePath, true);
+									if (!Borland.Vcl.Units.Windows.CopyFile(LocalFilePath, NetworkFilePath, true))
+									{
+										throw new TSimpleCheckoutException(Borland.Vcl.Units.SysUtils.Format(SimpleCheckoutStringsUnit.Units.SimpleCheckoutStringsUnit.CanNotCopyFile, (new Object[]{ LocalFilePath, NetworkFilePath})));
+									}
 									DeleteLocalFile(LocalFilePath);
 									TSimpleCheckoutCommandList.RunCheckIn(GetCommandListFilePath(), LocalFilePath);
 								}
