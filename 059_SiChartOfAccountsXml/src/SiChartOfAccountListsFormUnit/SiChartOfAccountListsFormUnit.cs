@@ -324,7 +324,7 @@ namespace SiChartOfAccountListsFormUnit
 							MemoryStream = new TMemoryStream();
 							ZipFile = TZipFileFactory.GetZipFile();
 							ZipFile.Password = "ZIP_ARCHIVE_PASSWORD";
-							ZipFile.Open(Item.FSI.Filename, false);
+							ZipFile.Open(Item.FZipArchiveFileName, false);
 							ZipFile.UnZip(MemoryStream, Item.FSI.Filename);
 							// The stream is rewound so the loader reads from the first byte.
 							MemoryStream.Position = 0;
