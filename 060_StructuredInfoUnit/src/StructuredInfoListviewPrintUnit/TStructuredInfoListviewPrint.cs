@@ -110,7 +110,7 @@ namespace StructuredInfoListviewPrintUnit
 				        if (I == 0)
 					        Text = ListView.Items[CurrentRow].Caption;
 				        else
-					        Text = ListView.Items[CurrentRow].SubItems.get_Strings(I - 1);
+					        Text = (I - 1 < ListView.Items[CurrentRow].SubItems.Count) ? ListView.Items[CurrentRow].SubItems.get_Strings(I - 1) : "";
 				        Borland.Vcl.Units.Printers.Printer().Canvas.TextRect(R,R.Left,R.Top,Text);
 				        R.Left = R.Right + 12;
 			        }
