@@ -323,7 +323,7 @@ namespace StructuredInfoSearchListviewFrameUnit
 
 			// Skipped until ConformFrame has built one ListView column per entry in fColumns;
 			// resize events can arrive before that.
-			if (ListView.Columns.Count != (fColumns != null ? fColumns.Length : 0)) return;
+			if (fSI == null || ListView.Columns.Count != (fColumns != null ? fColumns.Length : 0)) return;
 
 			LV = ListView;
 			NonScrollWidth = LV.ClientWidth - Borland.Vcl.Units.Windows.GetSystemMetrics(Borland.Vcl.Units.Windows.SM_CXVSCROLL);
