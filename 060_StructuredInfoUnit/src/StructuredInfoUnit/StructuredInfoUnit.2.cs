@@ -809,9 +809,9 @@ public partial class TDoubleCyveviaData : TCyveviaData
   /// </summary>
   public override Int32 Compare(TCyveviaData Data)
   {
-    if (FIsEmpty && !Data.IsEmpty || FValue < ((Data as TDoubleCyveviaData).Value)) 
+    if (FIsEmpty && !Data.IsEmpty || !FIsEmpty && !Data.IsEmpty && FValue < ((Data as TDoubleCyveviaData).Value)) 
         return -1; 
-    else if (!FIsEmpty && Data.IsEmpty || FValue > ((Data as TDoubleCyveviaData).Value)) 
+    else if (!FIsEmpty && Data.IsEmpty || !FIsEmpty && !Data.IsEmpty && FValue > ((Data as TDoubleCyveviaData).Value)) 
         return 1; 
     else
         return 0;
@@ -939,9 +939,9 @@ public partial class TDateCyveviaData : TCyveviaData
 
   public override Int32 Compare(TCyveviaData Data)
   {
-    if (FIsEmpty && !Data.IsEmpty || FValue < ((Data as TDateCyveviaData).Value)) 
+    if (FIsEmpty && !Data.IsEmpty || !FIsEmpty && !Data.IsEmpty && FValue < ((Data as TDateCyveviaData).Value)) 
         return -1; 
-    else if (!FIsEmpty && Data.IsEmpty || FValue > ((Data as TDateCyveviaData).Value)) 
+    else if (!FIsEmpty && Data.IsEmpty || !FIsEmpty && !Data.IsEmpty && FValue > ((Data as TDateCyveviaData).Value)) 
         return 1; 
     else
         return 0;
