@@ -363,8 +363,8 @@ namespace StructuredInfoUnit
 					// One past the last element not greater than Value, so duplicates are inserted
 					// after existing equal values.
 					RowIndex = aLow + 1;
-					// A match at index 0 is not reported as found.
-					BinarySearchPositionResult = aLow > 0 && Pivot(aLow).Compare(Value) == 0 ? 1 != 0 : 0 != 0;
+					// A match at any index, including 0, is reported as found.
+					BinarySearchPositionResult = Pivot(aLow).Compare(Value) == 0 ? 1 != 0 : 0 != 0;
 				}
 			}
 			return BinarySearchPositionResult;
