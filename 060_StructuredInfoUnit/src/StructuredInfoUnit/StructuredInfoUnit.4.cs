@@ -214,7 +214,7 @@ namespace StructuredInfoUnit
 			/// <summary>
 			/// Builds an empty or non-empty string value of the given data type.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(StructuredInfoMisc.TCyveviaDataType DataType, bool IsEmpty)
+			public override object __n44d8890f883820620ec58307(StructuredInfoMisc.TCyveviaDataType DataType, bool IsEmpty)
 			{
 				return new TStringCyveviaData(DataType, IsEmpty);
 			}
