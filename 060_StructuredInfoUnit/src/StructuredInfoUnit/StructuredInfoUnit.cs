@@ -114,6 +114,9 @@ namespace StructuredInfoUnit {
             string Result = "";
             i = 0;
             for (; i <= this.FZipArchiveFileNameList.Count - 1; i++) {
+                if ( this.FZipArchiveFileNameList.get_Objects(i) == null ) {
+                    continue;
+                }
                 j = 0;
                 for (; j <= (this.FZipArchiveFileNameList.get_Objects(i) as TStringList).Count - 1; j++) {
                     if ( SysUtils.AnsiSameText((this.FZipArchiveFileNameList.get_Objects(i) as TStringList).get_Strings(j), FileName) ) {
@@ -280,7 +283,7 @@ namespace StructuredInfoUnit {
             for (i = (0); i <= (this.FZipArchiveFileNameList.Count - 1); i++) {
                 // Only the entry list is freed; the name stays, so GetFileNamesInArchive then
                 // leaves FileNames untouched and GetArchiveFileName skips it.
-                if ( SysUtils.AnsiSameText(this.FZipArchiveFileNameList.get_Strings(i), ZipArchiveFileName) ) {
+                if ( SysUtils.AnsiSameText(this.FZipArchiveFileNameList.get_Strings(i), ZipArchiveFileName) && this.FZipArchiveFileNameList.get_Objects(i) != null ) {
                     this.FreeZipArchive(i);
                 }
             }
