@@ -95,7 +95,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 				}
 				else
 				{
-					result = new Borland.Vcl.TFileStream(this.FWpModel.RTFFileName, 65535);
+					result = (object)FWpModel != null ? new Borland.Vcl.TFileStream(this.FWpModel.RTFFileName, 65535) : null;
 				}
 			}
 			else if (aIndex == 5)
