@@ -107,6 +107,18 @@ namespace HelpSystemTopicIDCodingClasses
             return _retval;
         }
 
+        private bool SearchMapNumber(int aMapNumber, ref int Index)
+        {
+            for (Index = 0; Index < Count; Index++)
+            {
+                if ((((TTopicIDObj)(get_Items(Index)))).MapNumber == aMapNumber)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public string GetUrl([System.Runtime.InteropServices.In] string aTopicID)
         {
             string _retval;
@@ -170,15 +182,14 @@ namespace HelpSystemTopicIDCodingClasses
 
 
 #pragma warning disable 642
-            // The comparer checks only identifiers, so this probe with an empty identifier matches
-            // the first entry whose identifier compares equal to empty, not the entry with this
-            // number.
+            // The comparer checks only identifiers, so the lookup below compares context numbers
+            // directly rather than passing this probe to Search.
             TopicIDObj = new HelpSystemTopicIDCodingClasses.TTopicIDObj(@"", @"", aMapNumber);
 #pragma warning restore 642
             try
             {
                 int I = default;
-                if (Search(TopicIDObj, ref I))
+                if (SearchMapNumber(aMapNumber, ref I))
                 {
                     _retval = (((TTopicIDObj)(get_Items(I)))).UrlString;
                 }
@@ -206,7 +217,7 @@ namespace HelpSystemTopicIDCodingClasses
             try
             {
                 int I = default;
-                if (Search(TopicIDObj, ref I))
+                if (SearchMapNumber(aMapNumber, ref I))
                 {
                     _retval = (((TTopicIDObj)(get_Items(I)))).TopicID;
                 }
