@@ -69,12 +69,14 @@ namespace HelpSystemTopicIDCodingClasses
             l = (TopicID == null ? 0 : TopicID.Length);
             S.WriteBuffer(l, sizeof(int));
             // The first character is passed as the buffer start, so an empty or null identifier
-            // cannot be written this way even though its length is taken as 0.
-            S.WriteBuffer(TopicID[0], l);
+            // writes its zero length only.
+            if (l > 0)
+                S.WriteBuffer(TopicID[0], l);
 
             l = (UrlString == null ? 0 : UrlString.Length);
             S.WriteBuffer(l, sizeof(int));
-            S.WriteBuffer(UrlString[0], l);
+            if (l > 0)
+                S.WriteBuffer(UrlString[0], l);
 
             S.WriteBuffer(MapNumber, sizeof(int));
         }
