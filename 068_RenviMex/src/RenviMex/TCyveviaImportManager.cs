@@ -335,7 +335,7 @@ namespace RenviMex
 					// Falls back to calendar-year dates (1 January to 31 December of Year) when
 					// the remote start or end date is not positive, e.g. Year 2020 gives
 					// 2020-01-01 to 2020-12-31.
-					EEndDate = EFinancialYear.@StartDate;
+					EEndDate = EFinancialYear.@EndDate;
 					if ((!(EStartDate > 0)) || (!(EEndDate > 0)))
 					{
 						EStartDate = SysUtils.@EncodeDate((ushort)(EFinancialYear.@Year), (ushort)1, (ushort)1);
