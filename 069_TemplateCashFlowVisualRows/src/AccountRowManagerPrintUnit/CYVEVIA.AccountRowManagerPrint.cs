@@ -583,16 +583,15 @@ namespace AccountRowManagerPrintUnit
 			FSumsToCompareTo = new TARMValues();
 			if (FRowManager != null)
 			{
-				// The percentage base is taken from the second row. It is cast straight to
-				// TCustomVisualDataRow, so the manager must have at least two rows and the second
-				// must be a data row.
+				// The percentage base is taken from the second row. If there is no second row or
+				// it is not a data row, no base is set and no percentages are printed.
 				TCustomVisualRow Row = FRowManager.GetNextRow(null) as TCustomVisualRow;
-				Row = (TCustomVisualRow) FRowManager.GetNextRow(Row) as TCustomVisualRow;
-				if (((TCustomVisualDataRow)(object)Row).SumRow != null)
+				Row = FRowManager.GetNextRow(Row) as TCustomVisualRow;
+				if (Row is TCustomVisualDataRow && ((TCustomVisualDataRow)(object)Row).SumRow != null)
 				{
 					FSumsToCompareTo.Assign(((TCustomVisualDataRow)(object)Row).SumRow.VisualValues, -1);
 				}
-				else if (((TCustomVisualDataRow)(object)Row).TotalSumRow != null)
+				else if (Row is TCustomVisualDataRow && ((TCustomVisualDataRow)(object)Row).TotalSumRow != null)
 				{
 					FSumsToCompareTo.Assign(((TCustomVisualDataRow)(object)Row).TotalSumRow.VisualValues, -1);
 				}
