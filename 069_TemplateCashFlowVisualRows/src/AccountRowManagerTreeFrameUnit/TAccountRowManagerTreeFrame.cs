@@ -879,6 +879,7 @@ namespace AccountRowManagerTreeFrameUnit
 				TAvailableColumnInfo aInfo;
 				RowAttributeUnit.IRowAttributeMetaData metaData;
 				int ColumnTag = 1;
+				bool ValuesValid = true;
 				int n;
 				n = FVisualRowManager.ColumnsInfo.Count - 1;
 				int i = 0;
@@ -941,16 +942,16 @@ namespace AccountRowManagerTreeFrameUnit
 				{
 					if (FVisualRowManager is CashFlowVisualRows.TCashFlowVisualRowManager)
 					{
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:ClosingBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,0,100);
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:AdjustCashFlowStr"),false,ref ColumnTag,TAvailableColumnType.actCashFlowAdjustValue,0,100);
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:OpeningBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,1,100);
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:AdjustCashFlowStr"),false,ref ColumnTag,TAvailableColumnType.actCashFlowAdjustValue,1,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:ClosingBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,0,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:AdjustCashFlowStr"),false,ref ColumnTag,TAvailableColumnType.actCashFlowAdjustValue,0,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:OpeningBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,1,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:AdjustCashFlowStr"),false,ref ColumnTag,TAvailableColumnType.actCashFlowAdjustValue,1,100);
 					}
 					else
 					{
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:ClosingBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,0,100);
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:ChangeBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actChangedValue,-1,100);
-						ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:OpeningBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,1,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:ClosingBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,0,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:ChangeBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actChangedValue,-1,100);
+						ValuesValid &= ValidateValueColumn(this,Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:OpeningBalanceStr"),true,ref ColumnTag,TAvailableColumnType.actValue,1,100);
 						n = FVisualRowManager.ValueColumnCount - 1;
 						i = 2;
 						if (n >= i)
@@ -958,7 +959,7 @@ namespace AccountRowManagerTreeFrameUnit
 							n++;
 							do
 							{
-								ValidateValueColumn(this,Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:BalanceStr"),new object[]{Borland.Vcl.Units.SysUtils.IntToStr(i)}),true,ref ColumnTag,TAvailableColumnType.actValue,i,100);
+								ValuesValid &= ValidateValueColumn(this,Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.translate(typeof(AccountRowManagerStrings.Units.AccountRowManagerStrings),"AccountRowManagerStrings:BalanceStr"),new object[]{Borland.Vcl.Units.SysUtils.IntToStr(i)}),true,ref ColumnTag,TAvailableColumnType.actValue,i,100);
 								i++;
 							}
 							while (i != n);}
@@ -966,7 +967,7 @@ namespace AccountRowManagerTreeFrameUnit
 				}
 				// The counts must also match, so that existing entries past the replayed sequence
 				// count as a change.
-				Result = ColumnTag - 1 == FAvailableColumns.Count;
+				Result = ValuesValid && ColumnTag - 1 == FAvailableColumns.Count;
 			}
 			return Result;
 		}
@@ -1034,7 +1035,9 @@ namespace AccountRowManagerTreeFrameUnit
 
 		internal void UpdateMetadataColumns()
 		{
-			Update(this,(TARMTreeGridNode) ((MvModelUnit.TTreeGridMd) MvComponentsModelManager.Model).RootNode);
+			TARMTreeGridNode RootNode = (TARMTreeGridNode) ((MvModelUnit.TTreeGridMd) MvComponentsModelManager.Model).RootNode;
+			for (int i = 0; i <= RootNode.ChildCount - 1; i++)
+				Update(this,(TARMTreeGridNode) RootNode.get_Children(i));
 		}
 
 		/// <summary>
@@ -1193,9 +1196,9 @@ namespace AccountRowManagerTreeFrameUnit
 				if (aNode != null)
 				{
 					int VisRow = RowModelMd.RowToVisualRow(aNode.RowIndex) + MvEndless.FixedRows;
-					// The focused row is moved only when its visual index is not past
-					// VisibleRowCount.
-					if (VisRow <= MvEndless.VisibleRowCount)
+					// The focused row is moved only when its visual index lies within the
+					// grid's rows.
+					if (VisRow < MvEndless.Rows)
 						MvEndless.Row = VisRow;
 				}
 			}
@@ -1609,8 +1612,9 @@ namespace AccountRowManagerTreeFrameUnit
 				while (aNode != null);
 			if (aNode != null)
 			{
-				MvEndless.TopRow = aNode.RowIndex - IndexFromTop;
-				MvEndless.Row = aNode.RowIndex;
+				int VisRow = ((MvModelUnit.TTreeGridMd) MvComponentsModelManager.Model).RowToVisualRow(aNode.RowIndex);
+				MvEndless.TopRow = VisRow - IndexFromTop;
+				MvEndless.Row = VisRow + MvEndless.FixedRows;
 			}
 			else
 				if (MvEndless.Rows > MvEndless.FixedRows)
@@ -2121,7 +2125,7 @@ namespace AccountRowManagerTreeFrameUnit
 			aInfo = new TAvailableColumnInfo(TagValue,ColumnType,YearIndex,aWidth,aVisualOptions);
 			aInfo.Caption = aHeader;
 			aInfo.InitVisible(Self.FKeyToRegistry,(Borland.Vcl.TComponentHelper.get_ComponentState(Self) & Borland.Vcl.TComponentState.csDesigning) != 0);
-			bool Result = aInfo.Equal(((TAvailableColumnInfo) Self.FAvailableColumns[TagValue - 1]));
+			bool Result = TagValue <= Self.FAvailableColumns.Count && aInfo.Equal(((TAvailableColumnInfo) Self.FAvailableColumns[TagValue - 1]));
 			aInfo.Free();
 			TagValue++;
 			return Result;
