@@ -517,6 +517,7 @@ namespace AccountRowModelManagerUnit
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempObj3);
                     this.FTemplateMetadata = TempObj3 as TemplateMetadataUnit.TTemplateMetadata;
                     this.FTemplateMetadata = TempTemplateFile.Metadata.CreateCopy();
+                    tempResult = true;
                 }
                 finally
                 {
