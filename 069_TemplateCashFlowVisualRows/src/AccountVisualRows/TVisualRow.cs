@@ -104,7 +104,9 @@ namespace AccountVisualRows {
                         if (i1 == LastIndex)
                             break;
                     }
-                // The target is not redirected to a sub-row here, unlike the single-row drop.
+                // The target is redirected to the first sub-row, like the single-row drop.
+                if (DataRow1.HasSubRows())
+                    DataRow1 = ((TDataRow)DataRow1.FirstSubRow());
                 DataRow1.RowManager.MoveAccounts(List, DataRow1);
             } finally {List.Free();}
         }
