@@ -161,7 +161,7 @@ namespace AttributeErrorFrameUnit
 						// This local hides the field of the same name; it holds only whether the
 						// current error is shown.
 						bool FIncludeAttributes = false;
-						if (IncludeDuplicateAccounts)
+						if (IncludeDuplicateAccounts && ((AccountRows.TDataRowManager) FRowManager.DataRowManager).AccountList != null)
 						{
 							AccountList = ((AccountRows.TDataRowManager) FRowManager.DataRowManager).AccountList.GetMultipleConnected();
 							int iTo_ = AccountList.Count - 1;
