@@ -687,7 +687,12 @@ namespace CashFlowVisualRows
                 {
                     NewValues.ClearValues();
                     NewRow = new TCashFlowAccountRow(this, ((RowAccountUnit.TAccountProxy)(AccountProxies.get_Items(I))));
-                    DataRow.Data.GetAccountValue(NewRow.RowAccount.AccountId, NewRow.Values, NewValues);
+                    // As in TCashFlowAccountRow.UpdateParentValue, a row with no data passes the
+                    // account's own values up unchanged.
+                    if (DataRow.Data != null)
+                        DataRow.Data.GetAccountValue(NewRow.RowAccount.AccountId, NewRow.Values, NewValues);
+                    else
+                        NewValues.Assign(NewRow.Values, -1);
                     aRow.Values.AddValues(NewValues);
                     aRow.InsertChild(aAccountpos, NewRow);
                     aAccountpos++;
