@@ -40,7 +40,7 @@ namespace CashFlowRows
 
         internal void SetCFKind([In] TCFKind Value)
         {
-            if (this.FCFKind != Value)
+            if (this.FCFKind != Value || this.FData == null)
             {
                 this.FCFKind = Value;
                 object __tempObj1 = this.FData;
