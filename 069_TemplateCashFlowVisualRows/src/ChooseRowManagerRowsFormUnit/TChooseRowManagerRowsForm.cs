@@ -160,9 +160,9 @@ namespace ChooseRowManagerRowsFormUnit
 
 		internal void LoadRowManagers(TOptions aOptions)	// line: 292
 		{
-			// The loop runs backwards so that deleting the name of a missing file does not skip
-			// the next entry.
-			for (int i = aOptions.FRowManagerFileNames.Count - 1; i >= 0; i--)
+			// The loop runs forwards so managers keep the order of the file names. After the name
+			// of a missing file is deleted, the index steps back so the next entry is not skipped.
+			for (int i = 0; i < aOptions.FRowManagerFileNames.Count; i++)
 			{
 				if (SysUtils.FileExists(aOptions.FRowManagerFileNames.get_Strings(i)))
 				{
@@ -174,7 +174,10 @@ namespace ChooseRowManagerRowsFormUnit
 						aOptions.AddRowManager(RowManager);
 				}
 				else
+				{
 					aOptions.FRowManagerFileNames.Delete(i);
+					i--;
+				}
 			}
 		}	// LoadRowManagers
 
