@@ -35,6 +35,8 @@ namespace ConsolidatedRows
         
         internal TSortedObjectList FSavedAttributeList;
         
+        internal bool FImportSucceeded;
+        
         internal void Import(TStringList StrList, [In] string CurrentAppVersion, [In] string aLanguage, TInitializeRow InitializeRow)
         {
             TSortedObjectList AttributeList;
@@ -50,7 +52,7 @@ namespace ConsolidatedRows
                 // then put back on rows with matching IDs. Rows with no saved match go to
                 // InitializeRow instead.
                 SaveAttributes(AttributeList);
-                Import.ImportFromStringList(this, StrList, CurrentAppVersion, aLanguage);
+                FImportSucceeded = Import.ImportFromStringList(this, StrList, CurrentAppVersion, aLanguage);
                 RestoreAttributes(AttributeList, InitializeRow);
             }
             finally
@@ -245,13 +247,16 @@ namespace ConsolidatedRows
                 try
                 {
                     // The file is read a second time into FImportedRows only after the import
-                    // returns. If the import raises, the stored text and version stay as they
-                    // were. A false result does not raise, though, so those are still overwritten.
+                    // returns. If the import raises or returns false, the stored text and version
+                    // stay as they were.
                     FromList.LoadFromFile(FileName);
                     Import(FromList, CurrentAppVersion, aLanguage, InitializeRow);
-                    FImportedRows.LoadFromFile(FileName);
-                    FImportedWithAppVersion = CurrentAppVersion;
-                    FImportedWithLanguage = aLanguage;
+                    if (FImportSucceeded)
+                    {
+                        FImportedRows.LoadFromFile(FileName);
+                        FImportedWithAppVersion = CurrentAppVersion;
+                        FImportedWithLanguage = aLanguage;
+                    }
                 }
                 finally
                 {
@@ -420,10 +425,17 @@ namespace ConsolidatedRows
                             if (Result && (ImportTag == icRowtype))
                             {
                                 // CreateImportRow can return null for an unknown class string, and
-                                // this null is then passed to AddChild and ImportChildren.
+                                // the import then stops with a false result.
                                 ChildRow = CreateImportRow(ImportData);
-                                Row.AddChild(ChildRow);
-                                Result = ImportChildren(ChildRow, ref LocalChangeSignOnSum);
+                                if (ChildRow != null)
+                                {
+                                    Row.AddChild(ChildRow);
+                                    Result = ImportChildren(ChildRow, ref LocalChangeSignOnSum);
+                                }
+                                else
+                                {
+                                    Result = false;
+                                }
                             }
                             else
                             {
@@ -520,9 +532,9 @@ namespace ConsolidatedRows
                 if ((aImportList != null) && GetNextImportTag(ref ImportTag, ref ImportData) && (ImportTag == icBokslutVersion))
                 {
                     // The export is accepted only when its version string is not greater than the
-                    // running one in ordinal order. The comparison is per character, so "10" sorts
-                    // before "9".
-                    if (string.CompareOrdinal(ImportData, CurrentAppVersion) <= 0)
+                    // running one. Numeric components are compared by value, so "9" sorts before
+                    // "10".
+                    if (CompareVersions(ImportData, CurrentAppVersion) <= 0)
                     {
                         if (GetNextImportTag(ref ImportTag, ref ImportData) && (ImportTag == icVersion))
                         {
@@ -546,11 +558,18 @@ namespace ConsolidatedRows
                                 else if (ImportTag == icRowtype)
                                 {
                                     Row = CreateImportRow(ImportData);
-                                    FManager.Root.AddChild(Row);
-                                    // Each top-level row starts a new sign scope; a flip never
-                                    // carries from one top-level row to the next.
-                                    bool LocalChangeSignOnSum = false;
-                                    LocalResult = ImportChildren(Row, ref LocalChangeSignOnSum);
+                                    if (Row != null)
+                                    {
+                                        FManager.Root.AddChild(Row);
+                                        // Each top-level row starts a new sign scope; a flip never
+                                        // carries from one top-level row to the next.
+                                        bool LocalChangeSignOnSum = false;
+                                        LocalResult = ImportChildren(Row, ref LocalChangeSignOnSum);
+                                    }
+                                    else
+                                    {
+                                        LocalResult = false;
+                                    }
                                 }
                                 // The result reflects the last tag that was handled; the loop ends
                                 // at the first failure or when the tags run out, and a file with
@@ -579,6 +598,38 @@ namespace ConsolidatedRows
             
             public TImport()
             {
+            }
+            
+            private static int CompareVersions(string A, string B)
+            {
+                if ((A == null) || (B == null))
+                {
+                    return string.CompareOrdinal(A, B);
+                }
+                string[] PartsA = A.Split('.');
+                string[] PartsB = B.Split('.');
+                int Count = Math.Max(PartsA.Length, PartsB.Length);
+                for (int Idx = 0; Idx < Count; Idx += 1)
+                {
+                    string PartA = (Idx < PartsA.Length) ? PartsA[Idx] : "0";
+                    string PartB = (Idx < PartsB.Length) ? PartsB[Idx] : "0";
+                    int NumA;
+                    int NumB;
+                    int Cmp;
+                    if (int.TryParse(PartA, out NumA) && int.TryParse(PartB, out NumB))
+                    {
+                        Cmp = NumA.CompareTo(NumB);
+                    }
+                    else
+                    {
+                        Cmp = string.CompareOrdinal(PartA, PartB);
+                    }
+                    if (Cmp != 0)
+                    {
+                        return Cmp;
+                    }
+                }
+                return 0;
             }
         }
         
