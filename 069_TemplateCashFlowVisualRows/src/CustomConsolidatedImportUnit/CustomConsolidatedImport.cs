@@ -590,6 +590,10 @@ namespace ChooseRowZoneFormUnit
 			if ((RowZones & AccountRowManagerTypes.TRowZones.rzAfter) == 0)
 			{
 				BottomRadioButton.Visible = false;
+				if (BottomRadioButton.Checked)
+				{
+					MiddleRadioButton.Checked = true;
+				}
 			}
 			else
 			{
