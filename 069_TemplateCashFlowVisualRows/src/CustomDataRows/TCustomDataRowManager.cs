@@ -459,10 +459,11 @@ namespace CustomDataRows
 			try
 			{
 				// After the move, observers are told about both the removal and the addition under
-				// the destination's parent.
+				// the moved row's new parent.
 				aSourceRow.MoveTo(aDestRow, aAttachMode);
 				aSourceRow.NotifyObservers(AccountRowManagerTypes.TChangedCommand.ccRemoved, aSourceRow);
-				((TCustomDataRow)aDestRow.Parent).NotifyObservers(AccountRowManagerTypes.TChangedCommand.ccChildAdded, aDestRow);
+				if (aSourceRow.Parent != null)
+					((TCustomDataRow)aSourceRow.Parent).NotifyObservers(AccountRowManagerTypes.TChangedCommand.ccChildAdded, aSourceRow);
 			}
 			finally
 			{
