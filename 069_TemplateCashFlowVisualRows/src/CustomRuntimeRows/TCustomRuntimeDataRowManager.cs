@@ -297,7 +297,7 @@ namespace CustomRuntimeRows
 		}
 		
 		/// <summary>
-		/// Always returns false, whatever is saved.
+		/// Returns true only when the template has been written.
 		/// </summary>
 		public bool SaveTemplate(string FilePath, string SearchPath, [System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string TemplateFileName)
 		{
@@ -340,6 +340,7 @@ namespace CustomRuntimeRows
 						// written, so later writes store the new template details.
 						object OldMetaData = FTemplateMetaData;Borland.Vcl.Units.SysUtils.FreeAndNil(ref OldMetaData);FTemplateMetaData = ((TemplateMetadataUnit.TTemplateMetadata) OldMetaData);
 						FTemplateMetaData = Template.Metadata.CreateCopy();
+						Result = true;
 					}
 					finally
 					{
