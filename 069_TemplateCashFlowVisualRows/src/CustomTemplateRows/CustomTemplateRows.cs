@@ -218,8 +218,8 @@ namespace CustomTemplateRows {
         internal Borland.Vcl.TStringList FUsedChartOfAccounts;
         internal Borland.Vcl.TStringList FUsedChartOfAccountsId;
         /// <summary>
-        /// Once set by SavePreCompiled it is never cleared here, so later saves by this manager
-        /// also skip row captions.
+        /// Set by SavePreCompiled only while its save runs, so later saves by this manager
+        /// still write row captions.
         /// </summary>
         protected internal bool FSavePreCompiled;
 
@@ -286,7 +286,12 @@ namespace CustomTemplateRows {
 
         public void SavePreCompiled(Borland.Vcl.TStream aStream) {
             FSavePreCompiled = true;
-            SaveStream(aStream);
+            try {
+                SaveStream(aStream);
+            }
+            finally {
+                FSavePreCompiled = false;
+            }
         }
 
         public object GetVisualRowManager() {
