@@ -664,6 +664,7 @@ namespace CustomVisualRows
                                             DestRowZone = TRowZone.rzAfter;
                                         else
                                             DestRowZone = TRowZone.rzBefore;
+                                        break;
                                     }
                                 }
                             }
