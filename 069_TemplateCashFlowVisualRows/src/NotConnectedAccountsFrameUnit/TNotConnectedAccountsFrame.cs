@@ -120,7 +120,7 @@ namespace NotConnectedAccountsFrameUnit
 			{
 				FAccountList.AddObserver(this);
 				InitColumns();
-				UpdateList(false);
+				UpdateList(true);
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace NotConnectedAccountsFrameUnit
 						}
 					}
 					// Observers are re-attached only when the list is rebuilt. With NewList true,
-					// BeginUpdate has already detached them, so they are not removed a second
+					// the caller has already detached them, so they are not removed a second
 					// time.
 					if (NewList || ( !Equal(NewNotConnectedList, FNotConnectedList)))
 					{
