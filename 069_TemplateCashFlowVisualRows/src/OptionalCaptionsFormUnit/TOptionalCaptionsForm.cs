@@ -41,18 +41,20 @@ namespace OptionalCaptionsFormUnit
 				string aKind = SelectExclusionKindFormUnit.TSelectExclusionKindForm.Execute(MetaData.Kinds);
 				if (!string.IsNullOrEmpty(aKind))
 				{
-					// Returns as soon as the kind is found in a grid; the grids are assumed to
-					// hold the same kinds, so a kind already in the first grid adds no rows at
-					// all.
+					// A grid that already holds the kind is skipped; the grids may hold
+					// different kinds, so each grid is checked on its own.
 					for (int I = 0; I <= ModelManager.Model.ModelCount() - 1; I++)
 					{
 						TMd Md = (TMd)ModelManager.Model.GetModel(I);
 						GridMd = (TGridMd)Md.GetModel(0);
+						bool aFound = false;
 						for (int J = 0; J <= GridMd.RowCount() - 1; J++)
 						{
 							if (((TStrMd)((TMd)GridMd.GetCell(0, J))).Value == aKind)
-								return;
+								aFound = true;
 						}
+						if (aFound)
+							continue;
 						GridMd.AddRow();
 						((TStrMd)((TMd)GridMd.GetCell(0, GridMd.RowCount() - 1))).Value = aKind;
 						// The new row starts with the row's own caption in that language for the
@@ -89,7 +91,7 @@ namespace OptionalCaptionsFormUnit
 				TGridMd GridMd = null;
 				TMd Md = null;
 				GridMd = (TGridMd)View.GetModel(MvEndless.Address);
-				if (GridMd.RowCount() <= MvEndless.Row)
+				if (MvEndless.Row <= GridMd.RowCount())
 				{
 					// MvEndless.Row is taken as 1-based here, since the grid row read is Row - 1.
 					string aKind = ((TStrMd)((TMd)GridMd.GetCell(0, MvEndless.Row - 1))).Value;
