@@ -11,7 +11,7 @@ namespace RowAttributeFactoryUnit
     {
     }
 
-	internal class TFactoryData
+	internal partial class TFactoryData
     {
     }
 }
