@@ -173,6 +173,7 @@ namespace RowAttributesFrameUnit
 		
 		public void Init(TRowAttributeList aRowAttributes, string aLanguage, TCustomVisualRow aCurrentRow)
 			{
+				FreeModel();
 				this.FCurrentRow = aCurrentRow;
 				this.FRowAttributes = aRowAttributes;
 				this.FLanguage = aLanguage;
@@ -196,8 +197,8 @@ namespace RowAttributesFrameUnit
 						TObjectHelper.Free(FRowAttributeCtrlList[I]);
 					}
 					FRowAttributeCtrlList.Clear();
-					// FRowAttributes is cleared here, so BuildModel must be called after the
-					// fields are set, as Init does.
+					// FRowAttributes is cleared here, so Init frees the old model before the
+					// fields are set.
 					FRowAttributes = null;
 				}
 			}
