@@ -7,7 +7,7 @@ namespace RowFrameFactoryUnit
 	/// Factory for row frames, kept in a TObjectList.
 	/// </summary>
 	[TUnitName("RowFrameFactoryUnit")]
-	public class TRowFrameFactory : TObjectList
+	public partial class TRowFrameFactory : TObjectList
 	{
     }
 }
