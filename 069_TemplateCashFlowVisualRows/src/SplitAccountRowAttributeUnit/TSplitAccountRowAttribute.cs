@@ -175,7 +175,7 @@ namespace SplitAccountRowAttributeUnit {
             // changes. This way observers see the values leave under the old attributes and return
             // under the new ones.
             TARMValues tmpValues = new TARMValues(this.FValues);
-            this.UpdateValues(AccountRowManagerTypes.Units.AccountRowManagerTypes.EmptyValues);
+            this.UpdateValues(null);
             this.FRowAttributes.Assign(aRowAttributes, TRowAttributeKinds.rakRow | TRowAttributeKinds.rakInterval | TRowAttributeKinds.rakAccount | TRowAttributeKinds.rakSum);
             this.UpdateValues(tmpValues);
             tmpValues.Free();
@@ -306,8 +306,10 @@ namespace SplitAccountRowAttributeUnit {
           aRowAttribute.FSplitValues.Assign(aSplitValues, -1);
           aRowAttribute.FSplitAll = aSplitAll;
           aRowAttribute.FUniqueId = aAttributeId;
-          // Assumes the target has an account attached. A target found with no FRowAccount is not
-          // initialised here.
+          // A target found with no FRowAccount is attached to the account here first.
+          if ( null == aRowAttribute.FRowAccount ) {
+            aRowAttribute.InitAccount(aRowAccount, aRowAccounts);
+          }
           aRowAttribute.UpdateValues(aRowAttribute.FRowAccount.Values);
           // Both rows are told a child was added, so each is rebuilt: the source shows the reduced
           // value and the target shows the moved one.
