@@ -192,14 +192,14 @@ namespace SplitRowAttributeUnit
 			{
 				// The lookup assumes the attribute exists on the row. A null result would throw on
 				// the next line.
-				IRowAttribute RowAttribute = FindOnRow(TSplitRowAttribute.fx.ug, FromRow.RowAttributes, FromRow.ID, ToRow.ID);
+				IRowAttribute RowAttribute = FindOnRow(TSplitRowAttribute.fx.ug, FromRow.RowAttributes, aRow.FRowAttribute.FFromRowId, aRow.FRowAttribute.FToRowId);
 				((TSplitRowAttribute) RowAttribute.GetInstance()).FDestroying = true;
 				FromRow.RowAttributes.Remove(RowAttribute);
 				FromRow.NotifyObservers(TChangedCommand.ccChildAdded, FromRow);
 			}
 			if (ToRow != null)
 			{
-				IRowAttribute RowAttribute = FindOnRow(TSplitRowAttribute.fx.ug, ToRow.RowAttributes, FromRow.ID, ToRow.ID);
+				IRowAttribute RowAttribute = FindOnRow(TSplitRowAttribute.fx.ug, ToRow.RowAttributes, aRow.FRowAttribute.FFromRowId, aRow.FRowAttribute.FToRowId);
 				((TSplitRowAttribute) RowAttribute.GetInstance()).FDestroying = true;
 				ToRow.RowAttributes.Remove(RowAttribute);
 				ToRow.NotifyObservers(TChangedCommand.ccChildAdded, ToRow);
@@ -293,6 +293,7 @@ namespace SplitRowAttributeUnit
 		{
 			IRowAttribute result;
 			result = new TSplitRowAttribute(FKind, FFromRowId, FToRowId, FSplitKind, FValues, FRowAttributes);
+			((TSplitRowAttribute) result.GetInstance()).FValues.Assign(FValues, -1);
 			return result;
 		}
 		
