@@ -306,7 +306,7 @@ namespace BureauCheckListFrameUnit
 
         /// <summary>
         /// Only flips between the two given state values. Nodes with any other state, such as -1
-        /// for templates or inactive items, are left as they are but still reported.
+        /// for templates or inactive items, are left as they are and nothing is sent for them.
         /// </summary>
         internal void ToggleTreeViewCheckBoxes(TTreeNode Node, int cUnChecked, int cChecked)
         {
@@ -330,9 +330,10 @@ namespace BureauCheckListFrameUnit
             if (OperationBase != null)
             {
 
-                // Templates carry no status of their own, so nothing is sent to the server for
-                // them. Each toggle is saved to the server immediately, with no batching.
-                if (!(OperationBase.IsTemplate))
+                // Templates carry no status of their own and inactive items show no check box, so
+                // nothing is sent to the server for them. Each toggle is saved to the server
+                // immediately, with no batching.
+                if (!(OperationBase.IsTemplate) && OperationBase.IsActivated)
                 {
                     OperationBase.IsChecked = ((Node.StateIndex == 2));
                     BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.GetInstance(BureauServerTalkUnit.TBureauOperationStatusFacadeTalk.MetaClass.Instance).SetOperationStatus(OperationBase.Id, ToWordBool(OperationBase.IsChecked));
