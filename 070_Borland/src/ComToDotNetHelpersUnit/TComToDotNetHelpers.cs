@@ -28,8 +28,11 @@ namespace ComToDotNetHelpersUnit
 				Result = (object)(OleVariantHelper.op_Implicit(Borland.Vcl.Units.Variants.VarArrayCreate(new int[]{0, L - 1, 0, 1}, 12)));	
 				for (K = 0; K <= L - 1; ++K)
 				{
-					// Only column 0 of each row is copied; column 1 stays unassigned.
+					// Columns 0 and 1 of each row are copied; column 1 stays unassigned for single-column input.
 					OleVariantHelper.set_Items(Result, new int[]{K, 0}, OleVariantHelper.op_Implicit(A[K,0]));
+					if (A.GetLength(1) > 1) {
+						OleVariantHelper.set_Items(Result, new int[]{K, 1}, OleVariantHelper.op_Implicit(A[K,1]));
+					}
 				}
 			}
 			else {
