@@ -557,7 +557,7 @@ namespace BureauSaveFileDialogUnit {
             if (FSavePdfFile)
             {
                 SaveLocallyButton.Visible = true;
-                EditPdfSettingsButton.Visible = false;
+                EditPdfSettingsButton.Visible = true;
                 Caption = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(NJServerConnectionStrings.Units.NJServerConnectionStrings), "NJServerConnectionStrings:BureauSavePdfFileDialogCaption");
             };
         }
