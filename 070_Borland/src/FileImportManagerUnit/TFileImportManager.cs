@@ -300,6 +300,8 @@ namespace FileImportManagerUnit
 					}
 					else
 					{
+						if (EndResult == TFileImportStatus.fisDuplicate)
+							EndResult = TFileImportStatus.fisOk;
 						// An existing person who is not yet a client is left as is; only new
 						// persons and existing clients are marked active clients.
 						if (NewClient || Client.IsClient)
@@ -765,8 +767,8 @@ namespace FileImportManagerUnit
 		
 		/// <summary>
 		/// Returns the first private person with this SSN, or a new natural person with IsNewPerson
-		/// set. The loop stops one short of the list's end, so the last listed person is never
-		/// looked at.
+		/// set. The loop stops one short of the list's end, the "new client" row that GetPersons
+		/// appends.
 		/// </summary>
 		internal TtiCustomClient GetNaturalPerson(string ClientSSNNumber, ref bool IsNewPerson)
 		{
