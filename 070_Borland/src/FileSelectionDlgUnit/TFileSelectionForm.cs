@@ -224,10 +224,10 @@ namespace FileSelectionDlgUnit {
                 if (!found) {
                     // When the search did not start at the top, the user may restart from index 0.
                     // The recursive call then scans the whole list once; if nothing is found,
-                    // ItemIndex is 0, which shows the not-found message and ends the recursion.
+                    // ItemIndex is -1, which shows the not-found message and ends the recursion.
                     if ((ListView.ItemIndex > 0)) {
                         if ((CYVEVIAMessagesUnit.TMEPMessages.AskMsg(2204, Borland.Delphi.Units.System.LoadResString(typeof(FileSelectionDlgUnit.Units.FileSelectionDlgUnit), "FileSelectionDlgUnit:rsSearchTextNotFoundStartFromTop"), CYVEVIAMessagesUnit.TAskMsgBtn.abYesNo) == CYVEVIAMessagesUnit.TAskMsgResult.arYes)) {
-                            ListView.ItemIndex = 0;
+                            ListView.ItemIndex = -1;
                             this.FindSpeedButtonClick(Sender);
                         }
                     }
