@@ -105,8 +105,8 @@ namespace TiCompanyRoleUnit
         // копирование параметров роли
         public void Assign(TiCompanyRoleUnit.TTiCompanyRole CompanyRole)
         {
-            // All plain fields are overwritten from CompanyRole. Role_person_fullname and the
-            // competence list are handled separately.
+            // All plain fields are overwritten from CompanyRole. The competence list is handled
+            // separately.
             Election_status_id = CompanyRole.Election_status_id;
             Company_role_type_id = CompanyRole.Company_role_type_id;
             Is_contact_person = CompanyRole.Is_contact_person;
@@ -127,9 +127,9 @@ namespace TiCompanyRoleUnit
             Election_date = CompanyRole.Election_date;
 
             Company_role_description = CompanyRole.Company_role_description;
-            // Role_person_fullname is not copied here, so the target keeps its own full name. A
-            // null CompanyRole throws on the first field read.
+            // A null CompanyRole throws on the first field read.
             Role_person_id = CompanyRole.Role_person_id;
+            Role_person_fullname = CompanyRole.Role_person_fullname;
 
             // копирование списка видов компетенций роли
             object obj = ClientOfficialRoleList;
