@@ -13,13 +13,13 @@ namespace tiCustomClientUnit {
         }
         /// <summary>
         /// Casts AClient to TtiNaturalPerson once the base compare succeeds, so the base check has
-        /// to reject clients of another kind first. Surname and title must be non-null on this
-        /// instance.
+        /// to reject clients of another kind first. The surname may be null; the title must be
+        /// non-null on this instance.
         /// </summary>
         public override bool IsEqual(TtiCustomClient AClient) {
             bool result = base.IsEqual(AClient);
             if (result) {
-                result = ((this.Surename.CompareTo(((TtiNaturalPerson)AClient).Surename) == 0) && (this.Title.CompareTo(((TtiNaturalPerson)AClient).Title) == 0));
+                result = ((string.Compare(this.Surename, ((TtiNaturalPerson)AClient).Surename) == 0) && (this.Title.CompareTo(((TtiNaturalPerson)AClient).Title) == 0));
             }
             return result;
         }
@@ -42,7 +42,7 @@ namespace tiCustomClientUnit {
         /// </summary>
         public override string GetFullName() {
             string result;
-            if (this.Surename.CompareTo(SysUtils.EmptyStr) != 0) {
+            if (!string.IsNullOrEmpty(this.Surename)) {
                 result = this.Surename;
                 if (this.Name.CompareTo(SysUtils.EmptyStr) != 0) {
                     result = result + ", " + this.Name;
