@@ -33,13 +33,13 @@ namespace tiCustomClientUnit {
 
         /// <summary>
         /// Casts AClient to TtiCorporation, so the base compare has to rule out other kinds first.
-        /// The parent number must be non-null here, and the share value is compared exactly as a
+        /// The parent number may be null here, and the share value is compared exactly as a
         /// double.
         /// </summary>
         public override bool IsEqual(TtiCustomClient AClient) {
             bool result = base.IsEqual(AClient);
             if (result) {
-                result = ((((this.fa_shares == ((TtiCorporation)AClient).fa_shares) && (this.fa_votes == ((TtiCorporation)AClient).fa_votes)) && ((this.fb_shares == ((TtiCorporation)AClient).fb_shares) && (this.fb_votes == ((TtiCorporation)AClient).fb_votes))) && ((this.fparent_company_orgnr.CompareTo(((TtiCorporation)AClient).fparent_company_orgnr) == 0) && (this.fshare_value == ((TtiCorporation)AClient).fshare_value)));
+                result = ((((this.fa_shares == ((TtiCorporation)AClient).fa_shares) && (this.fa_votes == ((TtiCorporation)AClient).fa_votes)) && ((this.fb_shares == ((TtiCorporation)AClient).fb_shares) && (this.fb_votes == ((TtiCorporation)AClient).fb_votes))) && ((string.Compare(this.fparent_company_orgnr, ((TtiCorporation)AClient).fparent_company_orgnr) == 0) && (this.fshare_value == ((TtiCorporation)AClient).fshare_value)));
             }
             return result;
         }
@@ -148,12 +148,12 @@ namespace tiCustomClientUnit {
 
         /// <summary>
         /// The cast assumes the base compare rejects clients that are not partnerships, and
-        /// fparent_company_orgnr must be non-null.
+        /// fparent_company_orgnr may be null.
         /// </summary>
         public override bool IsEqual(TtiCustomClient AClient) {
             bool result = base.IsEqual(AClient);
             if (result) {
-                result = this.fparent_company_orgnr.CompareTo(((TtiPartnership)AClient).fparent_company_orgnr) == 0;
+                result = string.Compare(this.fparent_company_orgnr, ((TtiPartnership)AClient).fparent_company_orgnr) == 0;
             }
             return result;
         }
