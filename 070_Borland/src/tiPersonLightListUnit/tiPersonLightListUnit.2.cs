@@ -22,7 +22,7 @@ namespace tiPersonLightListUnit
 	/// <summary>
 	/// Lightweight person entry built on TtiPersonBase; it adds no members of its own here.
 	/// </summary>
-	public class TtiPersonLight : TtiPersonBase
+	public partial class TtiPersonLight : TtiPersonBase
 	{
 	}
 	/// <summary>
