@@ -485,8 +485,8 @@ namespace tiTigerConnectionUnit {
     }
 
     /// <summary>
-    /// Returns 0 when stage_id is among the stages of the service, and -1 otherwise. It relies on
-    /// GetStages returning a list. That list is owned here and freed after the scan.
+    /// Returns 0 when stage_id is among the stages of the service, and -1 otherwise, including when
+    /// GetStages returns no list. That list is owned here and freed after the scan.
     /// </summary>
     public int ServiceStageExists(int service_id, int stage_id) {
       int Result;
@@ -494,6 +494,7 @@ namespace tiTigerConnectionUnit {
       int i;
       Result = -1;
       Stages = GetStages(ServiceIdToText(service_id));
+      if (Stages == null) return Result;
       for (i = 0; i <= Stages.Count - 1; i++) {
         if ((((tiAdministrationAreasUnit.TTigerStage)Stages.get_Items(i)).Id == stage_id)) {
           Result = 0;
