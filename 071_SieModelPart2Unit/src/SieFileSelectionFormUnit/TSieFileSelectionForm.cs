@@ -592,7 +592,14 @@ namespace SieFileSelectionFormUnit
 
 			RecrusiveCheckBox.Checked = TMEPSettings.GetInstance().ReadBool("SieFileSelection", "Recursive", false, false);
 			// When no setting is stored yet, the second extension entry is selected by default.
+			int vPreviousExtensionIndex = FileExtentionComboBox.ItemIndex;
 			FileExtentionComboBox.ItemIndex = TMEPSettings.GetInstance().ReadInteger("SieFileSelection", "Extensions", 1, false);
+			// A missing folder is left to StartTimerTimer's message, as in the constructor's scan.
+			if (FileExtentionComboBox.ItemIndex != vPreviousExtensionIndex && SysUtils.DirectoryExists(FPath))
+			{
+				ScanFiles();
+			}
+
 			FileListView.SetFocus();
 		}
 
