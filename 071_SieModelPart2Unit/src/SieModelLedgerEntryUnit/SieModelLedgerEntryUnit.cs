@@ -36,12 +36,11 @@ namespace SieModelLedgerEntryUnit
         }
 
         /// <summary>
-        /// Assigning through the indexer calls this method again, so the assignment never reaches
-        /// the underlying list.
+        /// Assigning through the indexer stores the ledger entry at Index in the underlying list.
         /// </summary>
         internal void SetItem(int Index, TLedgerEntry Value)
         {
-            this[Index] = Value;
+            base.set_Items(Index, Value);
         }
     } // class TLedgerEntryCollection
 

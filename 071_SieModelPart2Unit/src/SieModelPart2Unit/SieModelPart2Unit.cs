@@ -31,12 +31,11 @@ namespace SieModelPart2Unit
         }
 
         /// <summary>
-        /// Assigning through the indexer calls this method again, so the assignment never reaches
-        /// the underlying list.
+        /// Assigning through the indexer stores the journal at Index in the underlying list.
         /// </summary>
         internal void SetItem(int Index, TJournal Value)
         {
-            this[Index] = Value;
+            base.set_Items(Index, Value);
         }
 
         /// <summary>
