@@ -897,7 +897,7 @@ namespace SieReaderMessagesUnit
       string LMessage;
       bool Result = Convert.ToBoolean(true);
       LMessage = SysUtils.Trim(GetTextFromMessId(AMessageId));
-      if (LMessage == "Internal error: Error message doesn't exist.")
+      if (LMessage == "<Error>")
       {
         Dialogs.ShowMessage("An error has unfortunately occured.\r" + "\n" + "Message number " + SysUtils.IntToStr(AMessageId) + " don't exist.");
         Result = false;
@@ -1052,7 +1052,7 @@ namespace SieReaderMessagesUnit
         LStrings.Clear();
         string LMsg = SysUtils.Trim(GetTextFromMessId(10502));
         LStrings.Text = LMsg;
-        if (LMsg == "Internal error: Error message doesn't exist.")
+        if (LMsg == "<Error>")
         {
           Dialogs.ShowMessage("An error has unfortunately occured.\r" + "\n" + "Message number " + SysUtils.IntToStr(10502) + " don't exist.");
           Result = false;
@@ -1126,7 +1126,7 @@ namespace SieReaderMessagesUnit
           // lines, and the first 8 are checked for being empty.
           string LMsg = SysUtils.Trim(GetTextFromMessId(checked(10466 + stopValue)));
           LStrings.Text = LMsg;
-          if (LMsg == "Internal error: Error message doesn't exist.")
+          if (LMsg == "<Error>")
           {
             Dialogs.ShowMessage("An error has unfortunately occured.\r" + "\n" + "Message number " + SysUtils.IntToStr(checked(10466 + stopValue)) + " don't exist.");
             Result = false;
