@@ -238,7 +238,7 @@ namespace SieReaderPart2Unit
 						for(journalIndexInFinancialYear = 0;journalIndexInFinancialYear <= FinancialYear.JournalCollection.Count - 1;journalIndexInFinancialYear ++)
 						{
 							Journal = FinancialYear.JournalCollection[journalIndexInFinancialYear];
-							if (Journal.JournalEntryCollection != null)
+							if (Journal.JournalEntryCollection != null && Journal.JournalEntryCollection.Count != 0)
 							{
 								OriginalJournalEntryIdNumber = Borland.Vcl.Units.SysUtils.StrToInt64(Journal.JournalEntryCollection[0].JournalEntryOriginalId);
 								// Only the last financial year is checked. The first voucher in
