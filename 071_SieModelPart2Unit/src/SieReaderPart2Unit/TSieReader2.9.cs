@@ -131,7 +131,7 @@ namespace SieReaderPart2Unit
             }
             else if (StrUtils.StartsText("BAS2", SieChartOfAccountsTypeUpperCase))
             {
-                result = SieModelPart2Unit.TChartOfAccountsType.coatEUBAS97;
+                result = SieModelPart2Unit.TChartOfAccountsType.coatBAS2000;
             }
             else
             {
