@@ -124,8 +124,17 @@ this.FFilesToZip.Add(Filename);
       // The description file is queued first so it is the first entry in the archive. It is added
       // without the duplicate check, which is why template files matching it are still skipped
       // later.
-      this.FFilesToZip.Add(MetadataFilename);
-      this.AddFiles(PathToFiles, IgnoreMissingFiles);
+      try
+      {
+        this.FFilesToZip.Add(MetadataFilename);
+        this.AddFiles(PathToFiles, IgnoreMissingFiles);
+      }
+      catch
+      {
+        this.FZip.Close();
+        this.FZip = null;
+        throw;
+      }
     }
 
     /// <summary>
