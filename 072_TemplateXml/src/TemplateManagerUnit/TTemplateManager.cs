@@ -33,7 +33,11 @@ public partial class TTemplateManager {
       FilePaths.Sorted = true;
       FilePaths.Duplicates = TDuplicates.dupIgnore;
       FilePaths.DelimitedText = Path;
-      Laws.CommaText = aLawOfTemplate;
+      Laws.StrictDelimiter = true;
+      Laws.Delimiter = ',';
+      Laws.DelimitedText = aLawOfTemplate;
+      TemplateLaws.StrictDelimiter = true;
+      TemplateLaws.Delimiter = ',';
       for (PathCount = 0; PathCount <= FilePaths.Count - 1; PathCount++) {
         // Cleared so the files of the previous folder are not checked again.
         SingleFiles.Clear();
@@ -45,7 +49,7 @@ public partial class TTemplateManager {
               Borland.Vcl.Units.SysUtils.FreeAndNil(ref Freed);
               MetaData = Freed as TemplateMetadataUnit.TTemplateMetadata;
             } else {
-              TemplateLaws.CommaText = MetaData.LawOfTemplate;
+              TemplateLaws.DelimitedText = MetaData.LawOfTemplate;
               if (LawsMatch(Laws, TemplateLaws)) {
                 MetaDataList.Add(MetaData);
               } else {
