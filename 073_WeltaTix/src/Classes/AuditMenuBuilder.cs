@@ -111,7 +111,7 @@ namespace WeltaTix.Classes
                         break;
                 }
                 else
-                    GenerateTopMenues(childItemMd.GetModel(modelIndex) as TItemMd, insertPoint, auditStorageUnit);
+                    GenerateTopMenues(childItemMd, insertPoint, auditStorageUnit);
             }
         }
 
