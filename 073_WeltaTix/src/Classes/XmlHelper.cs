@@ -54,7 +54,7 @@ namespace WeltaTix.Classes
         {
             // Dates are written in compact yyyyMMdd form. For example 5 March 2021 becomes
             // "20210305".
-            AddTextElement(ParentElement, ElementName, Value.ToString("yyyyMMdd"));
+            AddTextElement(ParentElement, ElementName, Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
         }
 
         public static String GetTextElement(XmlNode ParentElement, String ElementName)

@@ -370,7 +370,7 @@ namespace WeltaTix.View {
           if (e.Id > 0)
             deletedIds += "*" + e.Id.ToString() + "*";
           // Writes the format that PopulateCalendar parses back: date, space, title, "=", text.
-          regKey.SetValue(Properties.Resources.StartView_RegUserDefinedPrefix + count.ToString(), e.Date.ToString("yyyy-MM-dd")+" "+e.Title+"="+e.Text);
+          regKey.SetValue(Properties.Resources.StartView_RegUserDefinedPrefix + count.ToString(), e.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)+" "+e.Title+"="+e.Text);
           count++;
         }
       }
