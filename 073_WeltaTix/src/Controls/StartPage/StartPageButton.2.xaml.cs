@@ -50,7 +50,7 @@ namespace WeltaTix.Controls.StartPage {
       set { SetValue(TextProperty, value); }
     }
 
-    public static readonly DependencyProperty IconProperty = DependencyProperty.RegisterAttached("IconProperty", typeof(ImageSource), typeof(StartPageButton));
+    public static readonly DependencyProperty IconProperty = DependencyProperty.RegisterAttached("Icon", typeof(ImageSource), typeof(StartPageButton));
 
     public ImageSource Icon {
       get { return (ImageSource)GetValue(IconProperty); }
@@ -64,7 +64,7 @@ namespace WeltaTix.Controls.StartPage {
       set { SetValue(CommandParameterProperty, value); }
     }
 
-    public static readonly DependencyProperty CommandProperty = DependencyProperty.RegisterAttached("CommandProperty", typeof(ICommand), typeof(StartPageButton));
+    public static readonly DependencyProperty CommandProperty = DependencyProperty.RegisterAttached("Command", typeof(ICommand), typeof(StartPageButton));
 
     public ICommand Command {
       get { return (ICommand)GetValue(CommandProperty); }
