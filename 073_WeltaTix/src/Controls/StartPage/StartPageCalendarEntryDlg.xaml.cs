@@ -23,9 +23,9 @@ namespace WeltaTix.Controls.StartPage {
             // ShowDialog returns bool?, so comparing with true treats null and false alike as
             // cancel.
             if (true.Equals(dlg.ShowDialog())) {
-                // Throws if the user clears the date picker before pressing OK, since a null
-                // SelectedDate cannot be cast to DateTime.
-                Date = (DateTime)dlg.datePicker.SelectedDate;
+                // If the user clears the date picker before pressing OK, the caller's date is
+                // kept, since a null SelectedDate has no DateTime value.
+                Date = dlg.datePicker.SelectedDate ?? Date;
                 Title = dlg.titleTextBox.Text;
                 Text = dlg.textTextBox.Text;
                 return true;
