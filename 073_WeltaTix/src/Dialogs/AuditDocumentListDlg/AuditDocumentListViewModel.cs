@@ -482,10 +482,11 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 			var attItem = GetMarkedAttachedItem();
 			var attFile = GetMarkedAttachedFile();
 
-			if (attItem != null)
+			if (attItem != null && attItem.WpModel != null)
 			{
+				var oldIndex = TWpRoutines.IsWpYearIndependent(attItem.WpModel) ? 0 : TWpRoutines.GetYearNo(attItem.WpModel) + 1;
 				// Failures while writing to the word-processor attribute are swallowed, and the
-				// tree is rebuilt either way.
+				// tree is rebuilt only when the year really changed.
 				try
 				{
 					if (value == 0)
@@ -498,7 +499,8 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 				}
 				catch { }
 
-				GenerateTree();
+				if (oldIndex != value)
+					GenerateTree();
 			}
 			else if (GetMarkedPhysicalFile() != null)
 			{
@@ -644,7 +646,7 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 
 		/// <summary>
 		/// Setting this writes the text straight into the selected item. It assumes SelectedItem is
-		/// a DocumentListItem whenever the value changes; it throws when nothing is selected.
+		/// a DocumentListItem whenever the value changes; with nothing selected only the field changes.
 		/// </summary>
 		public string ActiveDocumentDescription
 		{
@@ -654,7 +656,8 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 				if (_activeDocumentDescription != value)
 				{
 					_activeDocumentDescription = value;
-					((DocumentListItem) _selectedItem).Description = value;
+					if (_selectedItem != null)
+						((DocumentListItem) _selectedItem).Description = value;
 					NotifyChanged("ActiveDocumentDescription");
 					CheckUpdateOfDescriptionNeeded((DocumentListItem)_selectedItem, value);
 				}
@@ -853,7 +856,8 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 								// because AttachedItem.ModelItem is the model that holds the
 								// attachment.
 								int index = attachedFilesExtender.IndexOf(attachedFile);
-								attachedFilesExtender.Delete(index);
+								if (index >= 0)
+									attachedFilesExtender.Delete(index);
 							}
 						} 
 						if ((item1.WpModel != null) && (item1.ModelItem != null) && auditStorageUnit != null)
