@@ -107,8 +107,8 @@ namespace WeltaTix.Dialogs.AuditTemplateFileCatalogueDlg
                 string oldText = list[selectedIndex].Id;
                 string newText = Microsoft.VisualBasic.Interaction.InputBox(TAuditBasic.GetMsgText(268), TAuditBasic.GetMsgText(269) + ":", oldText);
                 // An unchanged description writes nothing. InputBox returns empty on cancel, which
-                // then counts as a change.
-                if (newText.CompareTo(oldText) != 0)
+                // also writes nothing.
+                if (newText.Length > 0 && newText.CompareTo(oldText) != 0)
                 {
                     // FileName may be either just the file name e.g. "Concepts.REM" or a path + file name e.g. "UserPreferences.REM".
                     // The path is just used to locate UserPreferences.REM.
