@@ -174,11 +174,11 @@ namespace WeltaTix.Dialogs.SelectAccountsDlg
             for (int i = 0; i < accList.GetCount(); i++)
             {
                 bool isDeletedInQuery = false;
-                bool isSelectedInQuery = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdInList(accList.GetAccount(i).AccountId, deletedAccounts, "");
+                bool isSelectedInQuery = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdInList(accList.GetAccount(i).AccountId, selectedAccounts, "");
                 // The second lookup runs only when the first misses, so a row never gets both
                 // states; the first match wins.
                 if (!isSelectedInQuery)
-                    isDeletedInQuery = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdInList(accList.GetAccount(i).AccountId, selectedAccounts, "");
+                    isDeletedInQuery = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.IsAccountIdInList(accList.GetAccount(i).AccountId, deletedAccounts, "");
                 SelectState selectState = isSelectedInQuery ? SelectState.Selected : (isDeletedInQuery ? SelectState.Removed : SelectState.Unselected);
                 Accounts.Add(new SelectableAccount(financialYearUniqueId, accList.GetAccount(i), selectState, SelectionChanged));
             }
