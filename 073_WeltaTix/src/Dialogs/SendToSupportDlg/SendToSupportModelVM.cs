@@ -438,9 +438,9 @@ namespace WeltaTix.Dialogs.SendToSupportDlg
 
       SupportClient client = GetSupportServiceClient();
 
-      // GetDirectoryName returns no trailing separator, so the name is joined straight onto the
-      // folder name. Example: "C:\Logs" becomes "C:\Logs1234…_Support.ZIP".
-      string zipFileName = Path.GetDirectoryName(Path.GetFullPath(Log.LogFilePath)) + GenerateGuidString() + "_Support.ZIP";
+      // GetDirectoryName returns no trailing separator, so the name is combined with the
+      // folder name. Example: "C:\Logs" becomes "C:\Logs\1234…_Support.ZIP".
+      string zipFileName = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(Log.LogFilePath)), GenerateGuidString() + "_Support.ZIP");
       TMemoryStream msIn = new TMemoryStream();
       IZipFile aFileZip = TZipFileFactory.GetZipFile();
       aFileZip.Password = "";
