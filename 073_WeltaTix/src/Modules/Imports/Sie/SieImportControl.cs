@@ -219,21 +219,21 @@ namespace WeltaTix.Modules.Imports.Sie
                 IFinancialYear financialYear, financialYearInSieYear;
                 TDateTime begDateInSie = sieModel.FinancialYearCollection.GetLastFinancialYear().BeginningDate;
                 TDateTime endDateInSie = sieModel.FinancialYearCollection.GetLastFinancialYear().EndDate;
-                // If the last SIE year starts before the first stored year, the stored year before
-                // the SIE year is also checked. inSieYearIndex may be -1 when the SIE year is not
+                // If the last SIE year starts before the first stored year and is itself stored, the
+                // stored year before the SIE year is also checked. inSieYearIndex may be -1 when the SIE year is not
                 // stored; the helper then returns null lists for out-of-range indices.
                 bool prevYearExists = begDateInSie < financialYearsManager[0].GetStartDate();
                 int inSieYearIndex = financialYearsManager.IndexOf(begDateInSie, endDateInSie);
                 IAccountList accountsInSieYear = GetAccountListFromAccountsManager(accountsManager, financialYearsManager, inSieYearIndex, out financialYearInSieYear);
-                if (prevYearExists)
+                if (prevYearExists && inSieYearIndex >= 0)
                 {
                     int yearBeforeSieIndex = inSieYearIndex - 1;
                     IAccountList accounts = GetAccountListFromAccountsManager(accountsManager, financialYearsManager, yearBeforeSieIndex, out financialYear);
                     result = result && CheckClosing(finacialYearErrList, sieModel, accounts, financialYear, accountsInSieYear, financialYearInSieYear);
                 }
-                // The year after the SIE year is always tried; at the last stored index the lookup
-                // returns null and CheckOpening does nothing.
-                int nextYearIndex = inSieYearIndex + 1;
+                // The year after the SIE year is tried when the SIE year is stored; otherwise, or at
+                // the last stored index, the lookup returns null and CheckOpening does nothing.
+                int nextYearIndex = inSieYearIndex >= 0 ? inSieYearIndex + 1 : -1;
                 IAccountList accounts2 = GetAccountListFromAccountsManager(accountsManager, financialYearsManager, nextYearIndex, out financialYear);
                 bool resultOpenings = CheckOpening(finacialYearErrList, sieModel, accounts2, financialYear, accountsInSieYear, financialYearInSieYear);
                 result = result && resultOpenings;
@@ -374,8 +374,8 @@ namespace WeltaTix.Modules.Imports.Sie
                     else if ((accCL.AccClosingBalSM != null) || (accCL.AccResSM != null))
                     {
                         // An account present only in the SIE file is reported only when the merged
-                        // list says next-year data exists. result is set to false even if both SIE
-                        // amounts are zero and no error is added.
+                        // list says next-year data exists. result is set to false only when an
+                        // error is added.
                         if (mergedAccountList.NextYearDataExists == true)
                         {
                             if ((accCL.AccClosingBalSM != null) && (accCL.AccClosingBalSM.Amount != 0))
@@ -383,7 +383,8 @@ namespace WeltaTix.Modules.Imports.Sie
                             else
                             if ((accCL.AccResSM != null) && (accCL.AccResSM.Amount != 0))
                                 finacialYearErrList.Add(new SieClosingDiffFinacialYearError(accCL.AccountName, accCL.AccountId, accCL.AccResSM.Amount, 0, sieYear, amYear));
-                            result = false;
+                            if (((accCL.AccClosingBalSM != null) && (accCL.AccClosingBalSM.Amount != 0)) || ((accCL.AccResSM != null) && (accCL.AccResSM.Amount != 0)))
+                                result = false;
                         }
                     }
                 }
