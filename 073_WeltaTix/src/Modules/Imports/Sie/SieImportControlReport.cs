@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DataProviderInterfaceUnit;
 using AlreVia;
@@ -328,9 +329,8 @@ namespace WeltaTix.Modules.Imports.Sie
 
         private static string GetFormatedDate(DateTime date)
         {
-            // Takes the first 10 characters of the culture-dependent ToString, which assumes the
-            // date part is 10 characters long, as in yyyy-MM-dd.
-            return date.ToString().Substring(0, 10);
+            // Formats the date part as yyyy-MM-dd, independent of the machine's culture.
+            return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         private static ImportHistory GetImportHistory(AuditStorageUnit.TAuditStorageUnit storageUnit)
