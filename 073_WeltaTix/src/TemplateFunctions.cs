@@ -174,7 +174,6 @@ namespace WeltaTix
             {
                 TWpTemplateArchive templateArchive = new TWpTemplateArchive();
                 templateArchive.LoadMetadata(templateFileName);
-                openTemplateArchivename = templateArchiveName;
 
                 TDocumentGeneratorModel oldDgdModel = null;
                 // The first loaded template stands for the whole set when comparing template
