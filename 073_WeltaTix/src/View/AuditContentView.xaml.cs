@@ -10,11 +10,13 @@ namespace WeltaTix.View
         public AuditContentView()
 		{
 			this.InitializeComponent();
+            this.Unloaded += (s, a) => InfoViewService.Instance.InfoViewServiceVisibleChangedEvent -= new InfoViewService.InfoViewServiceVisibleChangedHandler(Instance_InfoViewServiceVisibleChangedEvent);
 		}
         private void RowDefinition_Loaded(object sender, RoutedEventArgs e)
         {
-            // Subscribes each time the row loads, and nothing here unsubscribes, so repeated
-            // Loaded events add further handlers.
+            // Subscribes each time the row loads; any earlier subscription is removed first,
+            // and the view unsubscribes when it unloads.
+            InfoViewService.Instance.InfoViewServiceVisibleChangedEvent -= new InfoViewService.InfoViewServiceVisibleChangedHandler(Instance_InfoViewServiceVisibleChangedEvent);
             InfoViewService.Instance.InfoViewServiceVisibleChangedEvent += new InfoViewService.InfoViewServiceVisibleChangedHandler(Instance_InfoViewServiceVisibleChangedEvent);
         }
 
