@@ -121,8 +121,8 @@ namespace WeltaTix.ViewModel
                     _workPaperFilter = (TWorkPaperFilterOptions)value;
 
                     // The status refresh is requested so that the next Idle re-evaluates
-                    // visibility under the new filter. This requires a storage unit to be shown.
-                    _lastVisibleStorageUnit.UpdatedTreeStatusNeeded = true;
+                    // visibility under the new filter. It is requested only when a storage unit is shown.
+                    if (_lastVisibleStorageUnit != null) _lastVisibleStorageUnit.UpdatedTreeStatusNeeded = true;
 
                     UpdateTreeView();
 
@@ -949,7 +949,7 @@ namespace WeltaTix.ViewModel
                 if (activeStage != TActiveStage.None)
                 {
                     ActiveStage = activeStage;
-                    foundNode = FindNodeFromItem(_items.First(), GetRootItem(null).LatestItemMd);
+                    if (_items.Count > 0) foundNode = FindNodeFromItem(_items.First(), GetRootItem(null).LatestItemMd);
                 }
             }
 
@@ -973,7 +973,7 @@ namespace WeltaTix.ViewModel
                     headerText = activeItem.Caption;
                     // A missing access right takes precedence over a locked file, so at most one
                     // suffix is appended.
-                    if (!_lastVisibleStorageUnit.AccessManager.HasAccess(activeItem.Id))
+                    if (_lastVisibleStorageUnit.AccessManager != null && !_lastVisibleStorageUnit.AccessManager.HasAccess(activeItem.Id))
                     {
                         headerText += " (Ingen åtkomst)";
                     }
@@ -1024,7 +1024,7 @@ namespace WeltaTix.ViewModel
                 }
 
                 // "Recalculate" Sign / Revision status
-                _items.First().UpdateTreeNodeRecursive(asu, GetRootItem(null).LatestItemMd);
+                if (_items.Count > 0) _items.First().UpdateTreeNodeRecursive(asu, GetRootItem(null).LatestItemMd);
             }
         }
         // This is default welcome page / document structure
@@ -1173,7 +1173,7 @@ namespace WeltaTix.ViewModel
                     String uid = TWpRoutines.GetWpAttribute(wordProcessorModel).UniqueGuid;
 
                     // Break access link
-                    if (asu.AccessManager.FileShared())
+                    if (asu.AccessManager != null && asu.AccessManager.FileShared())
                     {
                         if (asu.AccessManager.HasAccess(uid) && asu.AccessManager.Find(uid).NewItem)
                         {
