@@ -153,5 +153,72 @@ namespace Tests
       int i;
       Assert.Equal("1.1", back.GetHighestVersion("{T}", out i).Version);
     }
+
+    /// <summary>Issue 79: saving a template with its history reused (TDocumentGeneratorModel.SaveTemplate) moves the new group's
+    /// versions into the latest group and then deletes the new group; a node the latest group has no version of keeps its version.</summary>
+    [Fact]
+    public void ReusedHistoryGroupKeepsTheVersionsOfEveryNode()
+    {
+      var h = new TDgdHistory();
+      TDgdHistory.TGroup latest = h.AddGroup(), merged = h.AddGroup();
+      h.AddNode("{T}", false); h.AddNode("{X}", false);
+      h.AddVersion(new TDgdHistory.TVersion("{T}", "1.0", false) { GroupId = latest.Id });
+      h.AddVersion(new TDgdHistory.TVersion("{T}", "1.1", false) { GroupId = merged.Id });
+      h.AddVersion(new TDgdHistory.TVersion("{X}", "1.0", false) { GroupId = merged.Id });
+      h.ChangeGroupId(merged.Id, latest.Id);
+      h.DeleteGroup(merged.Id);
+      int i;
+      Assert.Equal(2, h.NodeCount);
+      Assert.Equal(latest.Id, h.GetHighestVersion("{X}", out i).GroupId);
+    }
+
+    /// <summary>Issue 79: the section settings' clear button (Button3) empties the condition that OK then hands back, whether
+    /// the condition was an expression or empty.</summary>
+    [Fact]
+    public void SectionSettingsClearButtonClearsTheCondition()
+    {
+      bool any = true; string desc = "Intro", cond = "1 = 1", loop = "";
+      TCustomForm.ShowModalHook = f => { var d = (SectionSettingFormUnit.TSectionSettingForm)f; d.Button3.Click(); d.OkButton.Click(); };
+      try
+      {
+        Assert.True(SectionSettingFormUnit.TSectionSettingForm.Execute(ref any, ref desc, ref cond, ref loop, true));
+        Assert.Equal("", cond);
+        Assert.True(SectionSettingFormUnit.TSectionSettingForm.Execute(ref any, ref desc, ref cond, ref loop, true));
+        Assert.Equal("", cond);
+      }
+      finally { TCustomForm.ShowModalHook = null; }
+    }
+
+    /// <summary>Issue 79: CA addresses whose provider is not installed keep their XML: they load side by side, a condition
+    /// naming one expands to its text form and compresses back to it, and saving writes both back.</summary>
+    [Fact]
+    public void UnresolvedCaAddressesAreLoadedExpandedAndSavedBack()
+    {
+      const string xml = "<root><addr-field name=\"a\" kind=\"CA\"><addr><k>Missing1</k></addr></addr-field>"
+        + "<addr-field name=\"b\" kind=\"CA\"><addr><k>Missing2</k></addr></addr-field></root>";
+      var m = new NjXMLAddressManagerUnit.TNjXMLAddressManager();
+      m.Load(new TStringStream(xml));
+      Assert.Equal("{CA,<addr><k>Missing1</k></addr>} = 1", m.ExpandCondition("[a] = 1"));
+      Assert.Equal("[a] = 1", m.CompressCondition(m.ExpandCondition("[a] = 1")));
+      var s = new TStringStream("");
+      m.Save(s);
+      Assert.Contains("Missing1", s.DataString);
+      Assert.Contains("Missing2", s.DataString);
+    }
+
+    /// <summary>Issue 79: the compile's copy of the style manager (TDGDStream.PreCompileXML) goes on numbering automatic styles
+    /// after the document's own, so a new automatic style is added under a new name.</summary>
+    [Fact]
+    public void StyleManagerCopyNumbersNewAutomaticStylesAfterTheCopiedOnes()
+    {
+      var m = new TNjXMLStyleManager(true);
+      var bold = new TXMLFontStyle("", "Normal"); bold.FontBold = 1;
+      string first = m.AddNewStyle("", bold);
+      var copy = m.CreateCopy();
+      var italic = new TXMLFontStyle("", "Normal"); italic.FontItalic = 1;
+      string second = copy.AddNewStyle("", italic);
+      Assert.NotEqual(first, second);
+      Assert.Equal(1, ((TXMLFontStyle)copy.FindStyle(second)).FontItalic);
+    }
   }
 }
