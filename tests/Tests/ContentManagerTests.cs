@@ -56,5 +56,33 @@ namespace Tests
       }
       finally { component.Dispose(); }
     }
+
+    [Fact]
+    public void SearchingAgainTurnsCreateOffUntilADocumentIsPicked()
+    {
+      var component = new ContentManagerComponentUnit.TContentManagerComponent(null) { FileName = ContentFile() };
+      bool pickedOn = false, searchedAgainOn = true;
+      Borland.Vcl.TCustomForm.ShowModalHook = f =>
+      {
+        var form = (ContentManagerSearchFormUnit.TContentManagerSearchForm)f;
+        form.SearchEdit.Text = "Annual";
+        form.BtnSearch.Click();
+        for (int i = 0; i < form.TreeView.Items.Count; i++)
+          if (form.TreeView.Items[i].Text.StartsWith("A1 ")) form.TreeView.Selected = form.TreeView.Items[i];
+        pickedOn = form.BtnCreate.Enabled;
+        form.SearchEdit.Text = "Balance";
+        form.BtnSearch.Click(); // A1 is no longer listed or picked
+        searchedAgainOn = form.BtnCreate.Enabled;
+        form.BtnCancel.Click();
+      };
+      try
+      {
+        component.StartLoad();
+        Assert.Equal("", ContentManagerSearchFormUnit.TContentManagerSearchForm.CreateNewDocumentSearchForm());
+        Assert.True(pickedOn);
+        Assert.False(searchedAgainOn);
+      }
+      finally { Borland.Vcl.TCustomForm.ShowModalHook = null; component.Dispose(); }
+    }
   }
 }

@@ -85,8 +85,9 @@ namespace Tests
       StorageManagerUnit.TStorageManager.SaveFile(writers, new StorageTypes.TStorageMetaData(), file, null, null);
       int before = TMEPStorageUnitManager.GetInstance().StorageUnitsCount;
       StorageManagerUnit.TStorageManager.LoadFile(file, null, init);
-      // the entry reads its children into a unit it inserts for the initializator (PostRead inserts one more)
-      Assert.Equal(before + 2, TMEPStorageUnitManager.GetInstance().StorageUnitsCount);
+      // the entry reads its children into a unit it inserts for the initializator, and ends that unit's reading
+      Assert.Equal(before + 1, TMEPStorageUnitManager.GetInstance().StorageUnitsCount);
+      Assert.Equal((TStorageUnitState)0, TMEPStorageUnitManager.GetInstance()[before].State);
       StorageManagerUnit.TStorageManager.LoadFile(file, null, unit);
       Assert.Equal((TStorageUnitState)0, unit.State);
       TMEPStorageUnitManager.GetInstance().DeleteAll();
@@ -122,8 +123,8 @@ namespace Tests
 
     class Nav : ViewNavigatorUnit.TViewNavigator
     {
-      public string Name; public List<string> Went;
-      public override bool IsValid() => true;
+      public string Name; public List<string> Went; public bool Gone;
+      public override bool IsValid() => !Gone;
       public override bool Equal(ViewNavigatorUnit.TViewNavigator v) => ((Nav)v).Name == Name;
       public override void Go(ValsaRen.TMEPViewManager vm) => Went.Add(Name);
     }
@@ -141,6 +142,22 @@ namespace Tests
       Assert.False(list.NextEnabled);
       list.Prev();
       Assert.Equal(new[] { "b", "a", "a" }, went);
+    }
+
+    [Fact]
+    public void NavigatorTakesANewItemAfterTheEntriesBeforeTheCursorWentInvalid()
+    {
+      var went = new List<string>();
+      var list = new ViewNavigatorUnit.TViewNavigatorList(new ValsaRen.TMEPViewManager(null));
+      var a = new Nav { Name = "a", Went = went };
+      list.InsertItem(a);
+      list.InsertItem(new Nav { Name = "b", Went = went });
+      list.Prev();
+      a.Gone = true; // the view it led to is closed: the history drops it and stands before b
+      Assert.True(list.NextEnabled);
+      list.InsertItem(new Nav { Name = "c", Went = went });
+      Assert.False(list.NextEnabled);
+      Assert.False(list.PrevEnabled);
     }
   }
 }
