@@ -1,6 +1,7 @@
 // Tests of part 060 (StructuredInfoUnit): reference tables read from a password zip archive, searched,
 // filtered and computed through the structured-info manager.
 using System.IO;
+using System.Linq;
 using System.Text;
 using StructuredInfoUnit;
 using Xunit;
@@ -22,13 +23,13 @@ namespace Tests
 <row><code>1480</code><name>Göteborg</name><tax>32.6</tax></row>
 </table-data></table></structured-info>";
 
-    static string Archive()
+    static string Archive(string Name = "kommuner.xml", string Text = Xml)
     {
       var f = Path.Combine(Path.GetTempPath(), "si" + System.Guid.NewGuid().ToString("N").Substring(0, 8) + ".sia");
       var z = CYVEVIAZipFileUnit.TZipFileFactory.GetZipFile();
       z.Open(f, false);
       z.Password = "ZIP_ARCHIVE_PASSWORD";
-      z.Zip(new MemoryStream(Encoding.UTF8.GetBytes(Xml)), "kommuner.xml");
+      z.Zip(new MemoryStream(Encoding.UTF8.GetBytes(Text)), Name);
       z.Close();
       return f;
     }
@@ -51,6 +52,30 @@ namespace Tests
       Assert.Equal(1, si.RowCount);
       si.QueryData("");
       Assert.Equal(3, si.RowCount);
+    }
+
+    [Fact]
+    public void KeyOrderPutsEmptyNumbersAndDatesFirstAlsoBeforeNegativeOnes()
+    {
+      // empty values come first (TDoubleCyveviaData.Compare), also before a negative amount or a date before 1899-12-30
+      foreach (var t in new[] { "double", "date" })
+      {
+        string name = "neg" + t + System.Guid.NewGuid().ToString("N").Substring(0, 8) + ".xml";
+        string v = t == "double" ? "-5" : "1850-06-01", w = t == "double" ? "3" : "2020-01-01";
+        var man = TStructuredInfoManager.GetInstance();
+        man.Init(Archive(name, @"<?xml version=""1.0""?>
+<structured-info><caption>Belopp</caption><table><column-def width-unit=""mm"">
+<column><name>amount</name><caption>Belopp</caption><data-type>" + t + @"</data-type><sort>key</sort></column>
+<column><name>text</name><caption>Text</caption><data-type>string</data-type><sort>no</sort></column>
+</column-def><table-data>
+<row><amount>" + v + @"</amount><text>negative</text></row>
+<row><amount></amount><text>empty</text></row>
+<row><amount>" + w + @"</amount><text>positive</text></row>
+</table-data></table></structured-info>"));
+        var si = man.GetModel(name, null, false);
+        Assert.Equal(new[] { "empty", "negative", "positive" },
+          new[] { 0, 1, 2 }.Select(i => ((TStringCyveviaData)si[i].GetValue("text")).Value).ToArray());
+      }
     }
 
     [Fact]

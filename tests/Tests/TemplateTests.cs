@@ -42,6 +42,13 @@ namespace Tests
       TTemplateManager.GetFileFromTemplate(null, meta.Filename, output, "data.dat");
       Assert.Equal("k3-data", File.ReadAllText(output));
       Assert.Throws<System.Exception>(() => new TTemplateFile(Path.Combine(dir, "c.tpl"), TTemplateFileMode.tfmRead));
+
+      // a template law written with spaces round its bars ("B | C", as LawMatches reads it) matches too
+      string spaced = NewDir();
+      MakeTemplate(Path.Combine(spaced, "d.tpl"), "K2/K3 client", "accounts=K2 | K3", "d-data");
+      list = new TObjectList();
+      TTemplateManager.GetTemplateList(null, spaced, "*.tpl", "client", "accounts=K3", TTemplateKind.tkFile, list, "");
+      Assert.Equal(1, list.Count);
     }
 
     [Fact]
