@@ -125,6 +125,55 @@ namespace Tests
       Assert.Equal((Currency)(-300m), ((ConsolidatedRows.TConsolidatedRow)header[1]).Values[0]); // KS rows come with the sign reversed
     }
 
+    /// <summary>An export that version 2016.9 of the program wrote is imported by version 2016.10, a later one: its rows come in.</summary>
+    [Fact]
+    public void ConsolidatedExportOfAnEarlierVersionIsImported()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var file = Path.Combine(Path.GetTempPath(), "cons" + Guid.NewGuid().ToString("N") + ".txt");
+      File.WriteAllLines(file, new[] { "#BokslutVersion 2016.9", "#Version 1", "#Rowtype Row", "#Rowkind OT", "#GUID {A}", "#Rowtext Nettoomsättning", "#ThisYearValue 1000" },
+        System.Text.Encoding.GetEncoding(1252));
+      var rm = new ConsolidatedRows.TConsolidatedRowManager(null);
+      rm.Import(file, "2016.10", "sv", r => { });
+      Assert.Equal(1, rm.Root.ChildCount);
+      Assert.Equal((Currency)1000m, ((ConsolidatedRows.TConsolidatedRow)rm.Root[0]).Values[0]);
+    }
+
+    /// <summary>The row chooser in template mode opens the row-manager files in the options' list, one tab each; the user removes
+    /// the tab of the balance sheet's file (the removal edits the options' list at once) and presses OK (the dialog reads the tabs
+    /// that are left): the options list the income statement's file alone.</summary>
+    [Fact]
+    public void RemovedTabOfTheRowChooserTakesItsOwnFileOffTheList()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var options = new ChooseRowManagerRowsFormUnit.TChooseRowManagerRowsForm.TOptions { TemplateMode = true };
+      var files = new System.Collections.Generic.List<string>();
+      foreach (var caption in new[] { "Resultat", "Balans" })
+      {
+        var rm = new TemplateAccountRows.TTemplateDataRowManager { DefaultSettingsXml = "<default-visual-settings/>", Caption = caption };
+        var file = Path.Combine(Path.GetTempPath(), caption + Guid.NewGuid().ToString("N") + ".xml");
+        rm.SaveFile(file, false);
+        options.AddRowManagerFileName(file);
+        files.Add(file);
+      }
+      Borland.Vcl.TCustomForm.ShowModalHook = f =>
+      {
+        var form = (ChooseRowManagerRowsFormUnit.TChooseRowManagerRowsForm)f;
+        for (int i = 0; i < form.PageControl.PageCount; i++)
+          if (form.PageControl.get_Pages(i).Caption == "Balans") form.PageControl.ActivePageIndex = i;
+        Borland.Vcl.Units.Dialogs.MessageHook = m => Borland.Vcl.Units.Controls.mrYes;
+        try { form.RemoveButton.Click(); }
+        finally { Borland.Vcl.Units.Dialogs.MessageHook = null; }
+        form.OkButton.Click();
+      };
+      try { ChooseRowManagerRowsFormUnit.TChooseRowManagerRowsForm.Execute(new Borland.Vcl.TStringList(), options); }
+      finally { Borland.Vcl.TCustomForm.ShowModalHook = null; }
+      var names = new Borland.Vcl.TStringList();
+      options.GetRowManagerFileNames(names);
+      Assert.Equal(1, names.Count);
+      Assert.Equal(files[0], names.get_Strings(0));
+    }
+
     [Fact]
     public void RoundRowsOfEachYearAreSavedAndFoundAgain()
     {

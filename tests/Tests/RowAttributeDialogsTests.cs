@@ -75,6 +75,30 @@ namespace Tests
       Assert.False(row.GetAdditionalCaption("K1", "SVE", out caption));
     }
 
+    /// <summary>The captions form on a row with captions for two kinds: the user clicks the first kind's row, presses Delete and
+    /// OK; that kind's caption is gone and the other kind's stays.</summary>
+    [Fact]
+    public void AdditionalCaptions_TheClickedKindIsDeleted()
+    {
+      AuditDelphiAssemblyStart.UnitInitialization.InitializeUnits();
+      var rm = new TemplateAccountRows.TTemplateDataRowManager { DefaultSettingsXml = "<default-visual-settings/>" };
+      rm.AddLanguage("SVE");
+      var kinds = RowExclusionAttributeUnit.TRowExclusionAttributeMetaData.GetInstance(rm, true).Kinds;
+      kinds.Add("K1=Koncern"); kinds.Add("K2=Moder");
+      var row = new TemplateAccountRows.TTemplateDataRow(rm); rm.Root.AddChild(row);
+      row.AddAdditionalCaption("K1", "SVE", "Koncernens intäkter");
+      row.AddAdditionalCaption("K2", "SVE", "Moderbolagets intäkter");
+      string caption;
+      WithDialog<OptionalCaptionsFormUnit.TOptionalCaptionsForm>(() => OptionalCaptionsFormUnit.TOptionalCaptionsForm.Execute(row, OptionalCaptionsFormUnit.TOptionalCaptionsForm.TRowType.rtStandard), form =>
+      {
+        form.MvEndless.FocusCell(0, 1, true);
+        form.DeleteButton.Click();
+        form.OkButton.Click();
+      });
+      Assert.False(row.GetAdditionalCaption("K1", "SVE", out caption));
+      Assert.True(row.GetAdditionalCaption("K2", "SVE", out caption));
+    }
+
     /// <summary>An income statement whose sales row moves 20 of its income to the costs row (a split made before).</summary>
     static (AccountRows.TDataRow sales, AccountRows.TDataRow costs, AccountRows.TDataRow result, AccountVisualRows.TVisualRowManager vrm) Statement()
     {
@@ -89,6 +113,25 @@ namespace Tests
       SplitRowAttributeUnit.TSplitRowAttribute.Split(SplitRowAttributeUnit.TSplitRowAttribute.fx.ug, sales, costs, new TARMValues(new Currency[] { -20 }));
       vrm.Summation();
       return (sales, costs, result, vrm);
+    }
+
+    /// <summary>The sales row, split toward the costs row, is deleted; in the tree the user right-clicks the split row left on
+    /// the costs row and chooses Remove split: the costs row shows its own balance again.</summary>
+    [Fact]
+    public void SplitOfADeletedRowIsRemovedFromTheOtherRow()
+    {
+      var (sales, costs, result, vrm) = Statement();
+      ((AccountRows.TDataRowManager)sales.RowManager).DeleteRow(sales);
+      vrm.Summation();
+      var tree = new AccountRowManagerTreeFrameUnit.TAccountRowManagerTreeFrame(null);
+      tree.VisualRowManager = vrm;
+      var costsRow = vrm.FindVisualRow(costs, true);
+      var split = Enumerable.Range(0, costsRow.ChildCount).Select(i => costsRow[i]).OfType<SplitRowAttributeUnit.TSplitRow>().Single();
+      tree.SelectAndFocusRow(split, 0);
+      tree.RightClickPopupMenuPopup(null);
+      tree.RightClickPopupMenu.Items.Items.Single(m => m.Name == "TSplitRowAttributeMenuItem_Remove").Click();
+      vrm.Summation();
+      Assert.Equal((Currency)180m, vrm.FindVisualRow(costs, true).Values[0]);
     }
 
     /// <summary>The split command on the sales row toward the costs row (TSplitRowAttribute.SplitWithDlg): the dialog shows
