@@ -82,10 +82,17 @@ namespace Tests
             server.Answer["GetDocumentFolderPath"] = a => folder;
             server.Answer["SetDocumentInfo"] = a => true;
             server.Answer["GetListOfCyveviaDocumentName"] = a => new object[0, 1]; // none of the client's documents yet
+            bool settingsShown = false;
             Connected(server, () =>
             {
-                // the bureau's save dialog: the proposed name, OK
-                TCustomForm.ShowModalHook = f => ((BureauSaveFileDialogUnit.TBureauSaveFileDialog)f).OkButton.Click();
+                // the bureau's save dialog: the user opens the PDF settings, closes them, then saves under the proposed name
+                TCustomForm.ShowModalHook = f =>
+                {
+                    if (f is PDFExportSettingsFormUnit.TPDFSettingsForm p) { settingsShown = true; p.OKButton.Click(); return; }
+                    var d = (BureauSaveFileDialogUnit.TBureauSaveFileDialog)f;
+                    if (d.EditPdfSettingsButton.Visible) d.EditPdfSettingsButton.Click();
+                    d.OkButton.Click();
+                };
                 var tree = new PrintTreeUnit.TPrintTreeRoot();
                 tree.Add(Audit001.Item(s, nameof(MvFundamentalDataUnit.TMvFundamentalDataModel)).FactoryPrintNode());
                 PrintDlgUnit.TPrintDlgForm.CreateFullDokPDF(s, tree, false);
@@ -95,6 +102,56 @@ namespace Tests
             Assert.Equal("SetDocumentInfo({C1}," + pdf + ",5,2023-01-01-2023-12-31,Kund.pdf,)", call);
             Assert.Equal(Path.Combine(folder, "Kund.pdf"), Path.GetFullPath(pdf.Replace('\\', '/')));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+            Assert.True(settingsShown);
+        }
+
+        class PersonData : IBureauPersonData { }
+        class Person : BureauPerson { }
+        class Address : BureauAddress { }
+        class Phone : BureauPhoneNumber { }
+
+        /// <summary>The file import (TFileImportManager) on the bureau: a file whose client's number two companies share is put
+        /// off to the duplicate pass, where the user picks the company; the file is then imported into it.</summary>
+        [Fact]
+        public void FileImport_ImportsADuplicatesFile_IntoThePersonTheUserPicks()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dup-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "a.cyv"), "x");
+            const string p1 = "{11111111-1111-1111-1111-111111111111}", p2 = "{22222222-2222-2222-2222-222222222222}";
+            var server = new Server();
+            server.Answer["GetListOfPersonData"] = a => new object[,] { { new PersonData { PersonGuid = p1, Name = "AB Test", Ssn = "5560001234" } }, { new PersonData { PersonGuid = p2, Name = "AB Test", Ssn = "5560001234" } } };
+            server.Answer["PersonExists"] = a => true;
+            server.Answer["ClientExists"] = a => true;
+            server.Answer["GetPerson"] = a => new Person { PersonGuid = (string)a[0], CompanyTypeId = -1, CompanyName = "AB Test", Ssn = "5560001234" };
+            server.Answer["UpdatePerson"] = a => true;
+            server.Answer["GetAdministratorGuid"] = a => "{A1}";
+            server.Answer["GetAddress"] = a => new Address();
+            server.Answer["GetPhoneNumber"] = a => new Phone();
+            server.Answer["SetAddress"] = a => true;
+            server.Answer["SetPhoneNumber"] = a => true;
+            var m = new FileImportManagerUnit.TFileImportManager(null);
+            int picked = 0;
+            Connected(server, () =>
+            {
+                m.FilePath = dir;
+                m.IncludeFileMask = "*.cyv";
+                m.ReadListOfFiles();
+                m.ClientAdministrator = new TiAdministratorInfoListUnit.TTiAdministratorInfo("{A1}", "Admin", "ADM", "");
+                m.OnReadFile += delegate (FileImportManagerUnit.TFileImportManager s, string f, FileImportTypesUnit.TImportFileInfoItem i, ref bool x, ref FileImportTypesUnit.TFileImportStatus r, out string id, out string ssn, out string n, out tiCustomClientUnit.TPersonType t)
+                { id = ""; ssn = "5560001234"; n = "AB Test"; t = tiCustomClientUnit.TPersonType.ptCorporation; i.PeriodDescription = "2023-01-01-2023-12-31"; };
+                m.OnGetClientData += delegate (FileImportManagerUnit.TFileImportManager s, tiCustomClientUnit.TtiCustomClient c, FileImportTypesUnit.TImportFileInfoItem i, ref bool x, ref FileImportTypesUnit.TFileImportStatus r) { };
+                m.OnGetServiceStage += delegate (FileImportManagerUnit.TFileImportManager s, FileImportTypesUnit.TImportFileInfoItem i, string g, ref string d, out string p, out int sv, out int st, out int ns, out string a, out string c, out string u) { p = a = c = u = ""; sv = st = ns = 0; return false; };
+                // the persons with that number: the user double-clicks the first
+                TCustomForm.ShowModalHook = f => { var d = (TiShowPersonsFormUnit.TTiPersonForm)f; picked++; d.PersonListBox.ItemIndex = 0; d.PersonListBox.DblClick(); };
+                m.ImportFiles(m, delegate (FileImportManagerUnit.TFileImportManager s, ref bool quit, int v, string title) { });
+            });
+            var item = (FileImportTypesUnit.TImportFileInfoItem)m.FileInfoList[0];
+            Assert.Equal(1, picked);
+            Assert.Equal(FileImportTypesUnit.TFileImportStatus.fisOk, item.FileImportStatus);
+            Assert.Equal(1, m.FileCountImportedOk);
+            Assert.Contains(server.Calls, c => c.StartsWith("UpdatePerson("));
+            Directory.Delete(dir, true);
         }
 
         [Fact]

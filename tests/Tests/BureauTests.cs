@@ -176,6 +176,38 @@ namespace Tests
   
 
     [Fact]
+    public void CheckList_SendsNothing_WhenTheSpaceBarHitsAnInactiveItem()
+    {
+      var fake = new StatusFacade();
+      fake.Child.IsActivated = false; // the server answers with the child step inactivated
+      var h = TBureauFacadeHandler.GetInstance();
+      var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+      Action<string, object> set = (f, v) => typeof(TBureauFacadeHandler).GetField(f, flags).SetValue(h, v);
+      set("FOperationStatusFacade", fake);
+      set("FBasicFacade", System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BureauServerNetToComAPI.BureauBasicFacadeClass)));
+      set("FOperationFacade", System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BureauServerNetToComAPI.BureauOperationFacadeClass)));
+      var old = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
+      tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = new tiTigerConnectionUnit.TTigerConnection();
+      try
+      {
+        var frame = new BureauCheckListFrameUnit.TBureauCheckListFrame(null);
+        frame.Init(new BureauCheckListFrameUnit.TBureauChecklistSettings { ClientGuid = "g1" });
+        TTreeNode child = frame.TreeView.Items[1];
+        Assert.Equal(-1, child.StateIndex); // an inactive step has no check box
+        frame.TreeView.Selected = child;
+        ushort space = 32;
+        frame.TreeViewKeyDown(frame.TreeView, ref space, default(TShiftState));
+        Assert.Equal(-1, child.StateIndex);
+        Assert.Equal("", fake.Saved); // its status on the server is left as it is
+      }
+      finally
+      {
+        tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old;
+        set("FOperationStatusFacade", null); set("FBasicFacade", null); set("FOperationFacade", null);
+      }
+    }
+
+    [Fact]
     public void FileImport_ReadsTheFolder_AndValidatesEachFileBeforeTheImport()
     {
       string dir = Path.Combine(Path.GetTempPath(), "imp-" + Guid.NewGuid().ToString("N"));
@@ -247,6 +279,37 @@ namespace Tests
         Assert.EndsWith("b.aud", path);
       }
       finally { TCustomForm.ShowModalHook = null; tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; Directory.Delete(dir, true); }
+    }
+
+    [Fact]
+    public void FileSelection_Search_FindsTheFirstRow_WhenTheUserRestartsFromTheTop()
+    {
+      var dir = Path.Combine(Path.GetTempPath(), "fsel" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(dir);
+      var old = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
+      tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = new tiTigerConnectionUnit.TTigerConnection();
+      var msgs = new Answers { Answer = CYVEVIAMessagesUnit.TAskMsgResult.Yes }; // "search again from the top?" Yes
+      CYVEVIAMessagesUnit.TMEPMessages.SetInterface(msgs);
+      try
+      {
+        foreach (var n in new[] { "a.aud", "b.aud", "c.aud" }) File.WriteAllText(Path.Combine(dir, n), "");
+        var exts = new TStringList(); exts.Add("aud");
+        var settings = new FileSelectionDlgUnit.TFileSelectionSettings(exts, FileSelectionDlgUnit.TFileType.ftAudit) { IsBureauUsed = false, LocalPath = dir };
+        settings.set_OnGetFileInfoList(q => { var l = new CyveviaFileInfoListUnit.TCyveviaFileInfoList(); foreach (var f in Directory.GetFiles(dir, "*.aud")) l.Add(new CyveviaFileInfoListUnit.TCyveviaFileInfo { AbsoluteFilePath = f }); return l; });
+        string first = null;
+        TCustomForm.ShowModalHook = f =>
+        {
+          var d = (FileSelectionDlgUnit.TFileSelectionForm)f;
+          first = d.ListView.Items[0].Caption;
+          d.ListView.Selected = d.ListView.Items[1];
+          d.SearchTextEdit.Text = first; // the first row's name, above the selected row
+          d.FindSpeedButton.Click();
+          d.OpenButton.Click();
+        };
+        var path = FileSelectionDlgUnit.TFileSelectionForm.ShowDlg(FileSelectionDlgUnit.TFileSelectionForm.__ndddad33696ae691286f69165.__nb235c1e93c71e7796b98d39c, settings);
+        Assert.EndsWith(first, path);
+        Assert.Equal(new[] { 2204 }, msgs.Codes); // asked to restart; no "not found"
+      }
+      finally { TCustomForm.ShowModalHook = null; CYVEVIAMessagesUnit.TMEPMessages.SetInterface(null); tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old; Directory.Delete(dir, true); }
     }
   }
 }
