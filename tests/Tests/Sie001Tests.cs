@@ -317,6 +317,19 @@ namespace Tests
             finally { TCustomForm.ShowModalHook = null; }
         }
 
+        /// <summary>Issue 79: 073's account choice for a transaction-analysis question (TAccountsFrame.UpdateAccounts, SelectAccountsDlg.Execute;
+        /// the window is WPF, its view model as Execute makes it) opened on the imported file with the question's list "1930,(3010)"
+        /// marks 1930 as chosen in the question and 3010 as taken out of it.</summary>
+        [Fact]
+        public void AccountChoiceMarksTheQuestionsChosenAndTakenOutAccounts()
+        {
+            var s = Audit001.NewFile();
+            Imported(SieFile("556677-8899", "Test AB"));
+            var vm = new WeltaTix.Dialogs.SelectAccountsDlg.SelectAccountsViewModel(s.TaQueryManager.StorageUnit, "1930,(3010)"); // the storage unit as TEditAccountsForm.EditFromListButtonClick passes it
+            Assert.Equal(new[] { "1930", "3010" }, vm.Accounts.Select(a => a.AccountId));
+            Assert.Equal(new[] { WeltaTix.Dialogs.SelectAccountsDlg.SelectState.Selected, WeltaTix.Dialogs.SelectAccountsDlg.SelectState.Removed }, vm.Accounts.Select(a => a.SelectedState).ToArray());
+        }
+
         [Fact]
         public void ImportOfAnotherCompanyStopsWhenTheUserDeclines()
         {
