@@ -117,6 +117,26 @@ namespace Tests
 			Assert.Equal(30, Get(net).Int);
 		}
 
+		/// <summary>A host function's reply given as text ("1.5", untyped) is read as the rule declares it, with the engine's '.' as the
+		/// decimal separator, also on a machine set to Swedish (',').</summary>
+		[Fact]
+		public void AHostValueGivenAsTextKeepsItsDecimalsOnASwedishMachine()
+		{
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			_ = Borland.Vcl.Units.SysUtils.DecimalSeparator; // the program's format settings are taken from the culture it started in, not this one
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("sv-SE");
+			try
+			{
+				Callback.OnDoBCallback = a => a.command == BOpcode.EXT_FUN ? new BArg(BArg.CmDCBGetData, root, new Env(r), new BParam(ValueString.New("1.5"), DType.typeAny)) : BArg.OK;
+				var rate = new Attr(root.f, root.f, "Rate", 8, DType.typeDouble);
+				rate.setExpr(new ExprExtFun("Rate", DType.typeDouble, new Expr[0], new DType[0]));
+				root.f.a.observers = new AttrRef[] { root.f.sum, rate };
+				Set(root.f.a, 1);
+				Assert.Equal(1.5, Get(rate).Double);
+			}
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+		}
+
 		[Fact]
 		public void BArgTravelsInBinaryAndBackWithItsParams()
 		{

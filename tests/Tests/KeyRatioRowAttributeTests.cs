@@ -100,6 +100,29 @@ namespace Tests
       finally { TCustomForm.ShowModalHook = null; }
     }
 
+    /// <summary>A row's optional terms whose first term has no key-ratio item (R3): the select form opens and shows the other
+    /// term's caption in the first row of its grid.</summary>
+    [Fact]
+    public void SelectFormShowsTheOptionalTermsThatHaveAnItem()
+    {
+      var (rm, sales, costs, vrm) = Statement("R2");
+      var attr = (TKeyRatioRowAttribute)sales.RowAttributes.ContainsId(KeyRatioRowAttributeUnit.Units.KeyRatioRowAttributeUnit.KeyRatioRowAttributeId).GetInstance();
+      attr.OptionalTerms.CommaText = "a=R3,b=R1";
+      string shown = null;
+      try
+      {
+        TCustomForm.ShowModalHook = f =>
+        {
+          var form = (SelectKeyRatioFormUnit.TSelectKeyRatioForm)f;
+          shown = ((MvModelUnit.TStrMd)((MvModelUnit.TGridMd)form.ModelManager.GetModelWithAddress("/base/grid")).GetCell(1, 0)).Value;
+          form.CancelButton.Click();
+        };
+        Assert.False(SelectKeyRatioFormUnit.TSelectKeyRatioForm.Execute(attr));
+      }
+      finally { TCustomForm.ShowModalHook = null; }
+      Assert.Equal("Nettoomsättning", shown);
+    }
+
     [Fact]
     public void EditFormRewritesTheKeyRatioItemsOnOk()
     {
