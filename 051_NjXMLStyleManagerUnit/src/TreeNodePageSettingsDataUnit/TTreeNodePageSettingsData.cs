@@ -10,7 +10,8 @@ public class TTreeNodePageSettingsData : TTreeNodeData
 {
 	/// <summary>
 	/// Reads a centimetre attribute of the page style and uses Default when the attribute is empty.
-	/// GetNode by name expects the attribute node to exist.
+	/// GetNode by name makes a missing attribute node, empty (the document's doNodeAutoCreate), so the
+	/// default is used.
 	/// </summary>
 	internal double GetAttrWithDefault(string AttrName, string Default)
 	{

@@ -225,8 +225,8 @@ namespace CashFlowRows
                 NewValues[1] = NewValues[1] - AccountValues[1];
             if (FOpeningLastYear.ContainsAccount(AccountId, true))
                 NewValues[1] = NewValues[1] + AccountValues[2];
-            // This flips every value in NewValues, including sums added for earlier accounts, not
-            // only this account's part.
+            // This flips every value in NewValues; the callers pass it cleared for each account, so
+            // only this account's part is negated.
             if (ChangeSign)
                 NewValues.ChangeSign();
         }

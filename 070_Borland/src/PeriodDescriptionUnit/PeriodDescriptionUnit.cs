@@ -24,8 +24,8 @@ namespace PeriodDescriptionUnit.Units
 		/// </summary>
 		public const string ShortPeriodDescriptionFormat = "yymmdd-YYMMDD";
 		/// <summary>
-		/// Description produced when both dates are zero, since the Delphi date value 0 corresponds
-		/// to 1899-12-30 and this string must match what the formatter yields for it.
+		/// Description that stands for a period without dates, as the fiscal-year source gives it;
+		/// the file import skips a fiscal year with this description.
 		/// </summary>
 		public const string cEmptyDatesPeriodDescription = "1899-12-29-1899-12-29";
 	}

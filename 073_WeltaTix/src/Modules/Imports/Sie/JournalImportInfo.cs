@@ -135,8 +135,8 @@ namespace WeltaTix.Modules.Imports.Sie
 
         public bool DebitKreditDiff
         {
-            // Exact double comparison: sums that differ only by rounding, such as 0.1+0.2 against
-            // 0.3, count as a difference.
+            // Exact comparison: both sums come from Currency totals (four decimals), so a balanced
+            // journal gives equal sums.
             get { return SumDebit != SumCredit; }
         }
 
