@@ -63,12 +63,14 @@ namespace Borland.Vcl
     TPageControl FPageControl;
     public TTabSheet(Component AOwner) : base(AOwner) { }
     public bool TabVisible = true, Highlighted; public int ImageIndex = -1;
-    public TPageControl PageControl { get { return FPageControl; } set { if (FPageControl == value) return; if (FPageControl != null) FPageControl.FPages.Remove(this); FPageControl = value; if (value != null) { value.FPages.Add(this); Parent = value; } } }
+    public TPageControl PageControl { get { return FPageControl; } set { if (FPageControl == value) return; if (FPageControl != null) FPageControl.RemovePage(this); FPageControl = value; if (value != null) { value.FPages.Add(this); Parent = value; } } }
     public int PageIndex { get { return FPageControl == null ? -1 : FPageControl.FPages.IndexOf(this); } set { var p = FPageControl; if (p == null) return; p.FPages.Remove(this); p.FPages.Insert(System.Math.Min(value, p.FPages.Count), this); } }
     public int TabIndex { get { if (!TabVisible || FPageControl == null) return -1; int n = 0; foreach (var s in FPageControl.FPages) { if (s == this) return n; if (s.TabVisible) n++; } return -1; } }
     public TNotifyEvent OnShow { get; set; }
     public TNotifyEvent OnHide { get; set; }
     protected internal override void SetParent(TWinControl AParent) { base.SetParent(AParent); if (AParent is TPageControl pc && FPageControl != pc) PageControl = pc; }
+    /// <summary>A freed sheet leaves its page control, as VCL's does.</summary>
+    public override void Destroy() { PageControl = null; base.Destroy(); }
   }
 
   /// <summary>Pages: setting ActivePage by code fires no OnChange (as in VCL); SelectNextPage does.</summary>
@@ -106,6 +108,8 @@ namespace Borland.Vcl
         }
       }
     }
+    /// <summary>A sheet taken out: the next page becomes the active one if it was.</summary>
+    internal void RemovePage(TTabSheet Page) { var next = FindNextPage(Page, true, true); FPages.Remove(Page); if (FActive == Page) FActive = next == Page ? null : next; }
     public TTabSheet FindNextPage(TTabSheet CurPage, bool GoForward, bool CheckTabVisible) { int i = FPages.IndexOf(CurPage); for (int n = 0; n < FPages.Count; n++) { i = (i + (GoForward ? 1 : -1) + FPages.Count) % FPages.Count; if (!CheckTabVisible || FPages[i].TabVisible) return FPages[i]; } return null; }
   }
 
