@@ -132,10 +132,9 @@ namespace Tests
       public bool SetCheckpointActivated(int id, bool a, ref string err) { return true; }
     }
 
-    [Fact]
-    public void CheckListIsReadFromTheServer_ItemsTicked_AndNotesSaved()
+    /// <summary>The check-list frame of client "g1", read from the fake server's facades.</summary>
+    static void WithCheckList(StatusFacade fake, Action<BureauCheckListFrameUnit.TBureauCheckListFrame> test)
     {
-      var fake = new StatusFacade();
       var h = TBureauFacadeHandler.GetInstance();
       var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
       Action<string, object> set = (f, v) => typeof(TBureauFacadeHandler).GetField(f, flags).SetValue(h, v);
@@ -148,6 +147,22 @@ namespace Tests
       {
         var frame = new BureauCheckListFrameUnit.TBureauCheckListFrame(null);
         frame.Init(new BureauCheckListFrameUnit.TBureauChecklistSettings { ClientGuid = "g1" });
+        test(frame);
+      }
+      finally
+      {
+        TCustomForm.ShowModalHook = null;
+        tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old;
+        set("FOperationStatusFacade", null); set("FBasicFacade", null); set("FOperationFacade", null);
+      }
+    }
+
+    [Fact]
+    public void CheckListIsReadFromTheServer_ItemsTicked_AndNotesSaved()
+    {
+      var fake = new StatusFacade();
+      WithCheckList(fake, frame =>
+      {
         Assert.Equal("AB Test", frame.NameLabel.Caption);
         Assert.Equal(1, frame.OperationComboBox.Items.Count);
         Assert.Equal(2, frame.TreeView.Items.Count);
@@ -165,33 +180,16 @@ namespace Tests
         Assert.True(BureauNotesFormUnit.TBureauNotesForm.ShowDlg(BureauNotesFormUnit.TBureauNotesForm.MetaClass.Instance, op, false));
         Assert.Equal("klart", op.Comment.TrimEnd());
         Assert.Contains("11:klart", fake.Saved);
-      }
-      finally
-      {
-        TCustomForm.ShowModalHook = null;
-        tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old;
-        set("FOperationStatusFacade", null); set("FBasicFacade", null); set("FOperationFacade", null);
-      }
+      });
     }
-  
 
     [Fact]
     public void CheckList_SendsNothing_WhenTheSpaceBarHitsAnInactiveItem()
     {
       var fake = new StatusFacade();
       fake.Child.IsActivated = false; // the server answers with the child step inactivated
-      var h = TBureauFacadeHandler.GetInstance();
-      var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-      Action<string, object> set = (f, v) => typeof(TBureauFacadeHandler).GetField(f, flags).SetValue(h, v);
-      set("FOperationStatusFacade", fake);
-      set("FBasicFacade", System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BureauServerNetToComAPI.BureauBasicFacadeClass)));
-      set("FOperationFacade", System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(BureauServerNetToComAPI.BureauOperationFacadeClass)));
-      var old = tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger;
-      tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = new tiTigerConnectionUnit.TTigerConnection();
-      try
+      WithCheckList(fake, frame =>
       {
-        var frame = new BureauCheckListFrameUnit.TBureauCheckListFrame(null);
-        frame.Init(new BureauCheckListFrameUnit.TBureauChecklistSettings { ClientGuid = "g1" });
         TTreeNode child = frame.TreeView.Items[1];
         Assert.Equal(-1, child.StateIndex); // an inactive step has no check box
         frame.TreeView.Selected = child;
@@ -199,12 +197,7 @@ namespace Tests
         frame.TreeViewKeyDown(frame.TreeView, ref space, default(TShiftState));
         Assert.Equal(-1, child.StateIndex);
         Assert.Equal("", fake.Saved); // its status on the server is left as it is
-      }
-      finally
-      {
-        tiTigerConnectionUnit.Units.tiTigerConnectionUnit.Tiger = old;
-        set("FOperationStatusFacade", null); set("FBasicFacade", null); set("FOperationFacade", null);
-      }
+      });
     }
 
     [Fact]

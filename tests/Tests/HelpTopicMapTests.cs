@@ -25,26 +25,14 @@ namespace Tests
       Assert.Equal("", map.GetUrl("nourl"));
       Assert.Equal(18, map.GetMapNumber("NOURL"));
       Assert.Equal(-1, map.GetMapNumber("missing"));
+      Assert.Equal("PLAIN.HTM", map.GetUrl(18)); // a context number finds its own entry
+      Assert.Equal("PAGE1", map.GetTopicID(17));
+      Assert.Equal("", map.GetTopicID(19));
       var x = f + ".xml";
       map.WriteListToXml(x);
       var doc = new System.Xml.XmlDocument(); doc.Load(x);
       Assert.Equal("TopicMapping", doc.DocumentElement.Name);
       Assert.Equal("17", doc.DocumentElement.SelectSingleNode("TopicObject/TopicNumber").InnerText);
-    }
-
-    [Fact]
-    public void ContextNumberFindsItsOwnEntry()
-    {
-      var f = Path.GetTempFileName();
-      using (var w = new BinaryWriter(File.Create(f)))
-      {
-        Str(w, "page1"); Str(w, "help.chm::/page1.htm"); w.Write(17);
-        Str(w, "Nourl"); Str(w, "plain.htm"); w.Write(18);
-      }
-      var map = new TTopicIDList(f);
-      Assert.Equal("PLAIN.HTM", map.GetUrl(18));
-      Assert.Equal("PAGE1", map.GetTopicID(17));
-      Assert.Equal("", map.GetTopicID(19));
     }
   }
 }
