@@ -20,7 +20,7 @@ namespace AddToDictionaryFormUnit
         Form.TargetLabel.Caption = Target;
         for (int I = 0; I < Dupes.Count; I++)
           Form.ListBox.Items.Add(((LocalizationDictionaryUnit.TDictionaryElement)Dupes.get_Items(I)).Translations.get_Values(TargetLanguage));
-        return Form.ShowModal() == 1;
+        return Form.ShowModal() == Borland.Vcl.Units.Controls.mrOk;
       }
       finally { Form.Free(); }
     }

@@ -17,7 +17,7 @@ namespace CreateNewDictionaryFormUnit
       try
       {
         Form.FileNameEdit.Text = FileName;
-        if (Form.ShowModal() != 1) return false;
+        if (Form.ShowModal() != Borland.Vcl.Units.Controls.mrOk) return false;
         FileName = Form.FileNameEdit.Text;
         if (Form.LanguageComboBox.ItemIndex >= 0) LanguageId = (uint)System.Convert.ToInt32(Form.LanguageComboBox.Items.get_Objects(Form.LanguageComboBox.ItemIndex));
         return true;
