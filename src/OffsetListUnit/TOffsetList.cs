@@ -1,5 +1,5 @@
 // OffsetListUnit: the printer offsets (left/top per group and layer) that TReportGeneratorManager keeps and
-// TPrinterSettings reads and writes; the first commit declares only the empty classes (OffsetListUnit.2.cs).
+// TPrinterSettings reads and writes; the first commit declares only the empty classes (OffsetListUnit.Constructors.cs).
 using System.Collections.Generic;
 using CYVEVIASettingsUnit;
 

@@ -75,7 +75,7 @@ namespace Tests
             ("UiUsernameDlgFormUnit.TUserNameDlgForm", "OKButton", TModalResult.mrOk), // 001 TAuditApp.5.AskUserName
             ("DefaultDontFocusClassesFormUnit.TDefaultDontFocusClassesForm", "OkButton", TModalResult.mrOk), // 034 ClassListPropertyUnit: the class-list property editor (design time)
             ("DefaultExcludedClassesFormUnit.TDefaultExcludedClassesForm", "OkButton", TModalResult.mrOk), // 034 ClassListPropertyUnit: the class-list property editor (design time)
-            ("LogoSettingsFormUnit.TLogoSettingsForm", "OKButton", TModalResult.mrOk), // 040 LogoSettingsFormUnit.2.OpenSettingsDialog
+            ("LogoSettingsFormUnit.TLogoSettingsForm", "OKButton", TModalResult.mrOk), // 040 LogoSettingsFormUnit.SettingsAndForm.OpenSettingsDialog
             ("SelectProcessesFormUnit.TSelectProcessesForm", "OkButton", TModalResult.mrOk), // 041 TProcessRowAttribute2.ButtonClicked
             ("UpdateFromDictionaryFormUnit.TUpdateFromDictionaryForm", "SelectButton", TModalResult.mrOk), // 043 TLocalizationProperty.UpdateFromDictionary
             ("KeyRatioCalculatedValueDlgUnit.TKeyRatioCalculatedValueDlgForm", "OKButton", TModalResult.mrOk), // 044 TKeyRatioSpeedButton.SpeedButtonClick

@@ -19,7 +19,7 @@ using System.Runtime.InteropServices;
 
 namespace PrinterSettingsDialogUnit
 {
-#if UNIT_REPEAT // repeat of PrinterSettingsDialogUnit.2.cs
+#if UNIT_REPEAT // repeat of PrinterSettingsDialogUnit.Initialization.cs
 	namespace Units
 	{
 		[Borland.Delphi.TUnitNameAttribute("PrinterSettingsDialogUnit")]
