@@ -32,7 +32,7 @@ namespace Tests
             finally { frame.Free(); } // the view closed and freed: its idle handler goes with it
         }
 
-        /// <summary>Issue 60 item 3: the toolbar's button (ToolButton1, linked to ShowDetailInfoAction) on a chosen account shows
+        /// <summary>The toolbar's button (ToolButton1, linked to ShowDetailInfoAction) on a chosen account shows
         /// the detail panel with the account's ledger entries ("Visa H&amp;B"), pressed again hides it ("Dölj H&amp;B"); another account chosen while it shows gets its own entries.</summary>
         [Fact]
         public void DetailButtonShowsTheChosenAccountsLedgerEntries_AndHidesThem()
@@ -62,7 +62,7 @@ namespace Tests
             finally { frame.Free(); }
         }
 
-        /// <summary>Issue 75: the change-account-number button on a chosen account: the user types a free number and leaves the box
+        /// <summary>The change-account-number button on a chosen account: the user types a free number and leaves the box
         /// (OK is enabled), then clears the box and leaves it: OK can no longer be pressed (it would give the account an empty number).</summary>
         [Fact]
         public void ChangeAccountNumber_ABoxClearedAgainCannotBeConfirmed()

@@ -1,4 +1,4 @@
-// 020: the accounts database through TAccountsManager (issue 6): a new database, a financial year, accounts, a journal with a
+// 020: the accounts database through TAccountsManager: a new database, a financial year, accounts, a journal with a
 // balanced journal entry and its ledger entries, balances read back, the file written to a stream and read back.
 using System;
 using System.IO;

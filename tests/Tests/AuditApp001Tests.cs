@@ -101,7 +101,7 @@ public class AuditApp001Tests : IDisposable
         Assert.True(TMEPGlobal.GetInstance().CustomerInfo.DemoActive);
     }
 
-    /// <summary>Issue 54: File > Save As on a new file (073's SaveAsCommand, offered where the start is not the print-only version),
+    /// <summary>File > Save As on a new file (073's SaveAsCommand, offered where the start is not the print-only version),
     /// refused in the demo, then File > Close (its CloseStorageUnitCommand, the file not saved): the start page comes back
     /// and another file opens.</summary>
     [Fact]

@@ -113,7 +113,7 @@ namespace Tests
             Assert.Equal("Kvartalsvis", list.Note_MvMemo.Text);
         }
 
-        /// <summary>Issue 60 item 2: three rows typed row by row, each after a click on its row (a new row from Enter in the last
+        /// <summary>Three rows typed row by row, each after a click on its row (a new row from Enter in the last
         /// cell, or from the checklist's own button), stay in the IT applications, the financial-report errors and a generic
         /// checklist, reach the printout and show on the reopened page (the text columns were sized from memos without a width,
         /// so a click on row 2 landed in another column and the text went to row 1).</summary>
@@ -169,7 +169,7 @@ namespace Tests
         }
 
         /// <summary>The information system's applications print when the grid names one, whether or not the auditor's memo has a
-        /// text (issue 75: the memo's value decided).</summary>
+        /// text (the memo's value no longer decides).</summary>
         [Fact]
         public void ApplicationsPrintWithTheAuditorsMemoEmpty()
         {

@@ -32,7 +32,7 @@ namespace Tests
             Assert.Equal(100m, (decimal)Data(TDiagramAnalysEngine.GatherData_Total_ToDiagram(am, "1910", new TDateTime(2024, 5, 1)))[0].AccSummary);
         }
 
-        /// <summary>Issue 75: the period chart (as TDiagramAnalysis.CreateGraph3Md makes it) of accounts whose first period is May
+        /// <summary>The period chart (as TDiagramAnalysis.CreateGraph3Md makes it) of accounts whose first period is May
         /// has a point for each of its eight months.</summary>
         [Fact]
         public void PeriodChartOfFewerThanTwelveMonthsHasAPointForEachMonth()

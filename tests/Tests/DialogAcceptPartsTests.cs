@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The parts' dialogs (issue 44) that their owner constructor alone does not make ready, or whose OK refuses an empty
+    /// <summary>The parts' dialogs that their owner constructor alone does not make ready, or whose OK refuses an empty
     /// entry: each shown through the routine its caller calls, the user filling what the dialog asks and pressing its accepting
     /// button (its ModalResult from the dialog's .dfm); the routine gives what its caller takes.</summary>
     [Collection("Licence")]
@@ -55,7 +55,7 @@ namespace Tests
             Assert.NotNull(AMUtilitiesUnit.TAMUtilities.GetFinancialYearByDates(new Borland.Delphi.TDateTime(2024, 1, 1), new Borland.Delphi.TDateTime(2024, 12, 31), Audit001.App.ActiveStorageUnit.AccountsManager));
         }
 
-        /// <summary>Cancel pressed in a job's dialog (issue 60) gives the form mrCancel, and the job changes nothing: on a new file the
+        /// <summary>Cancel pressed in a job's dialog gives the form mrCancel, and the job changes nothing: on a new file the
         /// SIE import's chart-of-accounts question (071's reader then keeps the file's own chart) and its options (Button2) import
         /// nothing; on a file with 2023 imported, the new financial year's dialog leaves the file in 2023.</summary>
         [Fact]

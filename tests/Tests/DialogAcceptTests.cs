@@ -156,7 +156,7 @@ namespace Tests
             Assert.Equal(new[] { false, true, true, false }, enabled);
         }
 
-        /// <summary>The dialogs whose Cancel (or Close) button cancels (issue 60), each its class's full name and, where not
+        /// <summary>The dialogs whose Cancel (or Close) button cancels, each its class's full name and, where not
         /// CancelButton, the button.</summary>
         public static IEnumerable<object[]> Cancels => new[]
         {

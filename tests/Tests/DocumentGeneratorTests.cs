@@ -154,7 +154,7 @@ namespace Tests
       Assert.Equal("1.1", back.GetHighestVersion("{T}", out i).Version);
     }
 
-    /// <summary>Issue 79: saving a template with its history reused (TDocumentGeneratorModel.SaveTemplate) moves the new group's
+    /// <summary>Saving a template with its history reused (TDocumentGeneratorModel.SaveTemplate) moves the new group's
     /// versions into the latest group and then deletes the new group; a node the latest group has no version of keeps its version.</summary>
     [Fact]
     public void ReusedHistoryGroupKeepsTheVersionsOfEveryNode()
@@ -172,7 +172,7 @@ namespace Tests
       Assert.Equal(latest.Id, h.GetHighestVersion("{X}", out i).GroupId);
     }
 
-    /// <summary>Issue 79: the section settings' clear button (Button3) empties the condition that OK then hands back, whether
+    /// <summary>The section settings' clear button (Button3) empties the condition that OK then hands back, whether
     /// the condition was an expression or empty.</summary>
     [Fact]
     public void SectionSettingsClearButtonClearsTheCondition()
@@ -189,7 +189,7 @@ namespace Tests
       finally { TCustomForm.ShowModalHook = null; }
     }
 
-    /// <summary>Issue 79: CA addresses whose provider is not installed keep their XML: they load side by side, a condition
+    /// <summary>CA addresses whose provider is not installed keep their XML: they load side by side, a condition
     /// naming one expands to its text form and compresses back to it, and saving writes both back.</summary>
     [Fact]
     public void UnresolvedCaAddressesAreLoadedExpandedAndSavedBack()
@@ -206,7 +206,7 @@ namespace Tests
       Assert.Contains("Missing2", s.DataString);
     }
 
-    /// <summary>Issue 79: the compile's copy of the style manager (TDGDStream.PreCompileXML) goes on numbering automatic styles
+    /// <summary>The compile's copy of the style manager (TDGDStream.PreCompileXML) goes on numbering automatic styles
     /// after the document's own, so a new automatic style is added under a new name.</summary>
     [Fact]
     public void StyleManagerCopyNumbersNewAutomaticStylesAfterTheCopiedOnes()

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001's document pages whose layout lived in their lost .dfm (issue 46: the audit report, the assignment entry,
+    /// <summary>001's document pages whose layout lived in their lost .dfm (the audit report, the assignment entry,
     /// the work papers, the routine descriptions, the generic checklists, the summary review), used as a user uses them on a
     /// new file: typed entries reach the document's model and its printout, and show again on the reopened page. (Their
     /// number fields are computed: the account and error sums, the budget's template rows.)</summary>
@@ -183,7 +183,7 @@ namespace Tests
             Assert.True(review.Print_Description_to_PM_MvCheckBox.Checked);
         }
 
-        /// <summary>The lists a user fills take a row per entry (issue 52): two staff members typed into the assignment entry, the
+        /// <summary>The lists a user fills take a row per entry: two staff members typed into the assignment entry, the
         /// second in the row Enter in the last cell adds, are both in the file, its printout, the reopened page and the budget
         /// tab's staff columns; the row the user deletes goes.</summary>
         [Fact]
@@ -222,7 +222,7 @@ namespace Tests
             Assert.Equal(2, grid.RowCount); // the heading and the row left
         }
 
-        /// <summary>The staff budget (issue 59): two staff inserted with Insert and one added by Enter in the last cell each get
+        /// <summary>The staff budget: two staff inserted with Insert and one added by Enter in the last cell each get
         /// their budget column; hours and tariffs typed on the budget tab give the row's total hours and cost, the page's sums and
         /// the printout; on the company data page the share sums follow the shares typed into the shareholders' grid.</summary>
         [Fact]

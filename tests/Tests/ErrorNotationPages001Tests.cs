@@ -15,8 +15,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001's error notations (issue 48): the errors the user enters on a work paper, in the form its error button opens
-    /// (TErrorOnPostForm; a row each, issue 52), reach the file's error notations and the error summary page, which lists every
+    /// <summary>001's error notations: the errors the user enters on a work paper, in the form its error button opens
+    /// (TErrorOnPostForm; a row each), reach the file's error notations and the error summary page, which lists every
     /// post's errors and adds them up.</summary>
     [Collection("Licence")]
     public class ErrorNotationPages001Tests
@@ -88,7 +88,7 @@ namespace Tests
         }
 
         /// <summary>Making the file a template (TAuditConversion.ClearUserDataInRemFile) clears the error notations: each post's
-        /// item comes back once, in its place (issue 75: each came back twice).</summary>
+        /// item comes back once, in its place (each used to come back twice).</summary>
         [Fact]
         public void ClearingTheErrorNotationsKeepsOneItemAPost()
         {

@@ -42,7 +42,7 @@ namespace Tests
             Assert.Equal(7, value.Value);
         }
 
-        /// <summary>Issue 75: a Norwegian file's key ratio "Sum gjeld" (A30, as its key-ratio manager calculates it for the key-ratio
+        /// <summary>A Norwegian file's key ratio "Sum gjeld" (A30, as its key-ratio manager calculates it for the key-ratio
         /// page) is the long-term plus the short-term debt (B17 + B18), not the fixed assets plus the stock (B5 + B6).</summary>
         [Fact]
         public void NorwegianTotalDebtIsTheLongAndTheShortTermDebt()
@@ -119,7 +119,7 @@ namespace Tests
             Assert.Equal((2023, 2023), (options.ComparativeYear, options.CompareToKeyRatioYear));
         }
 
-        /// <summary>Issue 77: the settings preselect the saved year to compare (the years stand latest first), so OK keeps it.</summary>
+        /// <summary>The settings preselect the saved year to compare (the years stand latest first), so OK keeps it.</summary>
         [Fact]
         public void ComparativeReportSettingsKeepTheSavedYearToCompare()
         {

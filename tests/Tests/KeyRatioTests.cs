@@ -65,7 +65,7 @@ public class KeyRatioTests
     Assert.Equal(300, Loaded.GetValueForYearAndTerm(0, "Sales"), 6);
   }
 
-  // issue 77: an empty line in an ST comparative file is no ANTFTG line, and each year keeps its own year
+  // An empty line in an ST comparative file is no ANTFTG line, and each year keeps its own year
   [Fact]
   public void STFileWithAnEmptyLineLoadsItsYears()
   {
@@ -98,7 +98,7 @@ public class KeyRatioReportTests
     Assert.True((bool)Rows.Invoke(null, Args));
   }
 
-  // issue 77: a caption-only group (no ratio list, as the Swedish balance list starts with) neither stops the
+  // A caption-only group (no ratio list, as the Swedish balance list starts with) neither stops the
   // detailed key-ratio report nor the standard comparative report
   [Fact]
   public void ReportsPrintPastACaptionOnlyGroup()

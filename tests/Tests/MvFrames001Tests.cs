@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The frames the program makes inside its views and dialogs (issue 48): each opened where the program opens it (the row
+    /// <summary>The frames the program makes inside its views and dialogs: each opened where the program opens it (the row
     /// frames by the row frame factory, from the account row manager's data panel), its Mv controls reaching a model of their kind
     /// through their .dfm's addresses.</summary>
     [Collection("Licence")]

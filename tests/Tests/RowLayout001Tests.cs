@@ -67,7 +67,7 @@ namespace Tests
             Assert.NotSame(s, Audit001.App.ActiveStorageUnit);
         }
 
-        /// <summary>Issue 54, in the user's order: the layout chosen first, then the bookkeeping imported; the same year imported
+        /// <summary>In the user's order: the layout chosen first, then the bookkeeping imported; the same year imported
         /// again (question 1401 answered OK) and a new financial year (its dialog's OK, the file not saved) rebuild the main
         /// account list, and the accounts stay on their rows with their values, the rows' sums and key-ratio values (after the
         /// new year, as the year before).</summary>
@@ -101,7 +101,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Issue 54: the program's start registers the row-exclusion attribute and the sum rows' frame (their units'
+        /// <summary>The program's start registers the row-exclusion attribute and the sum rows' frame (their units'
         /// initialization). A layout's rows take the attribute; its "Edit exclusion kinds" (run as the template editor's menu runs
         /// it) takes the kind the user types and refuses the same id again, and the row's exclusion button sets the kind on the row.
         /// In the file's row layout, a row the user adds and makes a sum row shows the sum row's frame.</summary>

@@ -5,7 +5,7 @@ using CyveviaFormattingUnit;
 using CyveviaSystemUtils;
 using Xunit;
 
-// The program's shared units of src/ (issue 8): their rules, through the calls the parts make.
+// The program's shared units of src/: their rules, through the calls the parts make.
 public class SharedUnitsTests
 {
 	[Fact]

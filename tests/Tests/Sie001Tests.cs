@@ -317,7 +317,7 @@ namespace Tests
             finally { TCustomForm.ShowModalHook = null; }
         }
 
-        /// <summary>Issue 79: 073's account choice for a transaction-analysis question (TAccountsFrame.UpdateAccounts, SelectAccountsDlg.Execute;
+        /// <summary>073's account choice for a transaction-analysis question (TAccountsFrame.UpdateAccounts, SelectAccountsDlg.Execute;
         /// the window is WPF, its view model as Execute makes it) opened on the imported file with the question's list "1930,(3010)"
         /// marks 1930 as chosen in the question and 3010 as taken out of it.</summary>
         [Fact]

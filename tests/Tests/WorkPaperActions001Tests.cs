@@ -193,7 +193,7 @@ namespace Tests
                 .Where(m => AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(m).TemplateDocIdGuid == guid).Select(m => m.Title).ToArray());
         }
 
-        /// <summary>Issue 75: a new document (073's CreateDocumentCommand) named as a year-independent one, with the report-name
+        /// <summary>A new document (073's CreateDocumentCommand) named as a year-independent one, with the report-name
         /// dialog's year box ticked, is a document of its own: no overwrite question (a user would answer Yes), and the
         /// year-independent one stays.</summary>
         [Fact]
