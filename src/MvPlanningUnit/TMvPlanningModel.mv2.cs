@@ -1,5 +1,5 @@
-// MvPlanningUnit (001): the planning models' group and form ids, as their left-out halves (TMvPlanningModel.2.cs,
-// TMvSummaryPlanningModel.2.cs, TMvEventsAndObservationsPlanningModel.2.cs, TMvEventsAndObservationsPlanning2Model.2.cs) give them.
+// MvPlanningUnit (001): the planning models' group and form ids, as their left-out halves (TMvPlanningModel.Repeat.cs,
+// TMvSummaryPlanningModel.Repeat.cs, TMvEventsAndObservationsPlanningModel.Repeat.cs, TMvEventsAndObservationsPlanning2Model.Repeat.cs) give them.
 namespace MvPlanningUnit
 {
   partial class TMvPlanningModel { partial class me { public override string GroupString() => "planning"; } }

@@ -3,7 +3,7 @@ namespace MvRoutineDescriptionUnit
 {
   partial class TMvRoutineDescriptionConsiderModel { public static class mq { public static Meta btr => Meta.Instance; } }
 }
-// The consider model's form id, as its left-out half (TMvRoutineDescriptionConsiderModel.2.cs) gives it.
+// The consider model's form id, as its left-out half (TMvRoutineDescriptionConsiderModel.Repeat.cs) gives it.
 namespace MvRoutineDescriptionUnit
 {
   partial class TMvRoutineDescriptionConsiderModel { partial class Meta { public override string HardCodedFormId() => "consider"; } }

@@ -1,5 +1,5 @@
 // MvSummaryReviewUnit (001): the summary review models' form ids, as their left-out halves (TMvSummaryReviewHeadModel.cs,
-// TMvSummaryReviewOneModel.2.cs) give them.
+// TMvSummaryReviewOneModel.Repeat.cs) give them.
 namespace MvSummaryReviewUnit
 {
   partial class TMvSummaryReviewHeadModel { partial class mt { public override string HardCodedFormId() => "Summary Review Head"; } }
