@@ -1,5 +1,5 @@
 // MvNavigationTreeUnit (001): the word-processor item's constructors from a document or a document template, which its class
-// reference (restated in ReportNameFormUnit.3.cs) calls. The item keeps what GetModels reads back: a document's identifier
+// reference (restated in ReportNameFormUnit.Metaclasses.cs) calls. The item keeps what GetModels reads back: a document's identifier
 // (wmtWp) or a template's TemplateDocIdGuid (wmtWpDocTemplate).
 namespace MvNavigationTreeUnit
 {

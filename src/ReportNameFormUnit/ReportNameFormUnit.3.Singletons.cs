@@ -1,4 +1,4 @@
-// ReportNameFormUnit (001): the shared instances that the class references restated in ReportNameFormUnit.3.cs set in their
+// ReportNameFormUnit (001): the shared instances that the class references restated in ReportNameFormUnit.Metaclasses.cs set in their
 // class constructors (the first commit does not declare the fields; those of other units' helpers are left to them).
 namespace ReportNameFormUnit
 {
