@@ -3,7 +3,7 @@
 namespace AttachedFileExtenderUnit { partial class TTAttachedFilesExtenderFactory { public partial class ClassRef : Borland.Delphi.TMetaClass { public ClassRef() { FInstanceTypeHandle = typeof(TTAttachedFilesExtenderFactory).TypeHandle; } } } }
 namespace AttachedFileExtenderUnit
 {
-  // The overload markers that TAttachedFile's class reference (AttachedFileExtenderUnit.2.cs) passes to pick a named constructor;
+  // The overload markers that TAttachedFile's class reference (001's AttachedFileExtenderUnit.Metaclasses.cs) passes to pick a named constructor;
   // each leads to the constructor the class declares with its own marker (CreateLink, CreateExternalFile,
   // CreateExternalFileReference, CreateReference, CreateUrl).
   partial class TAttachedFile
