@@ -1,5 +1,5 @@
 // AuditReportDanDocumentUnit (001): the class reference of TMvAuditReportDanModel that the first commit names without declaring,
-// with the navigation group and form id that TMvAuditReportDanModel.2.cs (a repeat of the class, left out) gives it.
+// with the navigation group and form id that TMvAuditReportDanModel.Repeat.cs (a repeat of the class, left out) gives it.
 namespace AuditReportDanDocumentUnit
 {
   partial class TMvAuditReportDanModel
