@@ -1,4 +1,4 @@
-// MvAssessmentUnit (001): the shared instances of the assessment models' class references (MvAssesmTopUnit.2.cs's metaclasses)
+// MvAssessmentUnit (001): the shared instances of the assessment models' class references (the metaclasses in 001's MvAssesmTopUnit.Metaclasses.cs)
 // and the names (ta, tb, sy, tc) the assessment model files give them.
 namespace MvAssessmentUnit
 {
