@@ -93,7 +93,7 @@ namespace Tests
             ("SelectDGDStyleFormUnit.TSelectDGDStyleForm", "OkButton", TModalResult.mrOk), // 051 TDGDStyleModelManager.LoadTemplate
             ("StructuredInfoListviewFormUnit.TStructuredInfoForm", "OKButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.SelectButtonClick
             ("AddressFormUnit.TChangeAddressForm", "OkButton", TModalResult.mrOk), // 065 TExpressionForm.AddButtonClick
-            ("CashFlowAddRowFormUnit.TCashFlowAddRowForm", "CreateButton", TModalResult.mrOk), // 069 CashFlowRows.3._AddNewRow
+            ("CashFlowAddRowFormUnit.TCashFlowAddRowForm", "CreateButton", TModalResult.mrOk), // 069 CashFlowRows.AccountsDataAndVisualRows._AddNewRow
             ("ChildRowOptionFormUnit.TChildRowOptionForm", "OkButton", TModalResult.mrOk), // 069 TCustomDataRow.AllowToAddRow
             ("ChooseRowManagerRowsFormUnit.TChooseRowManagerRowsForm", "OkButton", TModalResult.mrOk), // 069 TNotConnectedAccountsFrame.ConnectAccounts
             ("ChooseRowZoneFormUnit.TChooseRowZoneForm", "OkButton", TModalResult.mrOk), // 069 TVisualRowManager.ChooseRowZone

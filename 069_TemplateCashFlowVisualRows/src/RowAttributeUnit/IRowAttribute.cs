@@ -263,7 +263,7 @@ namespace RowAttributeUnit
 	[TUnitName("RowAttributeUnit")]
 	public delegate int TRowAttributeErrorNotifier(TAttributeError Sender, TRowAttributeErrorCommand Command, ref object Data);
 
-#if ROW_ATTRIBUTE_REPEAT // repeat of RowAttributeUnit.cs and RowAttributeUnit.2.cs
+#if ROW_ATTRIBUTE_REPEAT // repeat of RowAttributeUnit.cs and RowAttributeUnit.AttributesAndMetaData.cs
 	[TUnitName("RowAttributeUnit")]
 	public partial class TRowAttributeList : System.IDisposable
 	{
