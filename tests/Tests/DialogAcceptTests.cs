@@ -101,8 +101,8 @@ namespace Tests
             ("RowExclusionAttributeFormUnit.TRowExclusionAttributeForm", "OkButton", TModalResult.mrOk), // 069 TRowExclusionAttribute.ButtonClicked
             ("SelectExclusionKindFormUnit.TSelectExclusionKindForm", "OkButton", TModalResult.mrOk), // 069 TOptionalCaptionsForm.AddButtonClick
             ("SelectRowManagerRoundRowFormUnit.TSelectRowManagerRoundRowForm", "YesButton", TModalResult.mrYes), // 069 TTemplateAccountRowManagerSettingsFrame.SelectRoundRowButtonClick
-            ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "YesButton", TModalResult.mrYes), // 071 TSieReader2.5.LoadFromFile
-            ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "NoButton", TModalResult.mrNo), // 071 TSieReader2.5.LoadFromFile
+            ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "YesButton", TModalResult.mrYes), // 071 TSieReader2.LoadFromFile
+            ("SieCodePageConversionFormUnit.TSieCodePageConversionForm", "NoButton", TModalResult.mrNo), // 071 TSieReader2.LoadFromFile
             ("NoSelectTemplateFileNameUnit.TNoSelectTemplateFileName", "OKButton", TModalResult.mrOk), // 072 NoSelectTemplateFileNameUnit.Execute
             ("SelectTemplateFileNameUnit.TSelectTemplateFileName", "OkButton", TModalResult.mrOk), // 072 TSelectTemplateFileName.Execute
             ("AddToDictionaryFormUnit.TAddToDictionaryForm", "OKButton", TModalResult.mrOk), // 043 LocalizationDictionaryUnit.AddTranslation

@@ -304,7 +304,7 @@ namespace SieReaderPart2Unit
         /// <summary>
         /// Result for a single id.
         /// </summary>
-#if WIN32_UNIT_REPEAT // repeat of TSieReader2.10.cs's TNumberValidity
+#if WIN32_UNIT_REPEAT // repeat of TSieReader2.JournalEntryIdChecks.cs's TNumberValidity
         internal enum TNumberValidity : byte
         {
             nvValidNumber = 0,
