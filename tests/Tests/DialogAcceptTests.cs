@@ -59,7 +59,7 @@ namespace Tests
             ("SelectAccountsBySelectingSectionsFormUnit.TSelectAccountsBySelectingSectionsForm", "OKButton", TModalResult.mrOk), // 017 TJournalEntryRelationshipForm.SelectAccountIdInSectionClassificationListButtonClick
             ("SizeSamplingFormUnit.TSizeSamplingForm", "OKButton", TModalResult.mrOk), // 017 TJournalEntryQueryForm.SizeSamplingButtonClick
             ("TaSelectAccountsFormUnit.TTaSelectAccountsForm", "OKButton", TModalResult.mrOk), // 017 TAccountIdsFrame.ChooseFromAccountList
-            ("TrackingConfirmationFormUnit.TTrackingConfirmationForm", "ContinueButton", TModalResult.mrOk), // 018 TTrackingManager.2.Tracking
+            ("TrackingConfirmationFormUnit.TTrackingConfirmationForm", "ContinueButton", TModalResult.mrOk), // 018 TTrackingManager.Metaclass.Tracking
             ("XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm", "OkButton", TModalResult.mrOk), // 023 TXbrlDefinitionEditForm.Execute
             ("XbrlUnitFormUnit.TXbrlUnitForm", "OkButton", TModalResult.mrOk), // 023 TXbrlUnitListForm.AddButtonClick
             ("SelectPostKodeFilesFormUnit.TSelectPostKodeFilesForm", "Ok", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.EditPostKodeExecute
