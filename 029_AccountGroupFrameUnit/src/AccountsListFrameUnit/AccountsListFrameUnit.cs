@@ -557,7 +557,7 @@ namespace AccountsListFrameUnit
 //--- AccountsListFrameUnit Types
 namespace AccountsListFrameUnit
 {
-#if ALF_REPEAT // repeat of AccountsListFrameUnit.3.cs (the enum TAccountsListFrame reads; its aliases there name these columns)
+#if ALF_REPEAT // repeat of AccountsListFrameUnit.Types.cs (the enum TAccountsListFrame reads; its aliases there name these columns)
     [Borland.Delphi.TUnitNameAttribute("AccountsListFrameUnit")]
     public enum TALFColumnContentType : byte
     {
