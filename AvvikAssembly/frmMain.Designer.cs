@@ -1,5 +1,5 @@
 // 003's frmMain (UserControl) calls InitializeComponent and has no designer file: rebuilt from 002's
-// frmMain.2.designer.cs (same controls; chk_section_2/3_BR/RR are CheckBoxes here, on the section's panel without 002's group box:
+// frmMain.Controls.designer.cs (same controls; chk_section_2/3_BR/RR are CheckBoxes here, on the section's panel without 002's group box:
 // 003's code shows the boxes themselves) without the Form-only settings, the notes and spell-check controls
 // and their KeyUp handlers, plus 003's going-concern ("fortsatt drift") text box, its label and result boxes, and Section6_MsgBox.
 namespace AvvikRB
