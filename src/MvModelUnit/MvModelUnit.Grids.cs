@@ -1,6 +1,6 @@
 // MvModelUnit: the plain grid model TGridMd (columns of TColMd, one field model per row) that 001 and the unit
 // registration name, and the tree grid's node bookkeeping (row indexes, reading the saved node tree) that
-// MvModelUnit.3.cs calls and does not declare.
+// MvModelUnit.TreeGrid.cs calls and does not declare.
 using Borland.Delphi;
 using Borland.Vcl;
 using RowUnit;
