@@ -63,8 +63,8 @@ namespace Tests
             ("XbrlDefinitionEditFormUnit.TXbrlDefinitionEditForm", "OkButton", TModalResult.mrOk), // 023 TXbrlDefinitionEditForm.Execute
             ("XbrlUnitFormUnit.TXbrlUnitForm", "OkButton", TModalResult.mrOk), // 023 TXbrlUnitListForm.AddButtonClick
             ("SelectPostKodeFilesFormUnit.TSelectPostKodeFilesForm", "Ok", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.EditPostKodeExecute
-            ("SelectPostKodeFormUnit.TSelectPostKodeForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.EditPostKode
-            ("SelectPostKodeInTemplateFormUnit.TSelectPostKodeInTemplateForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.ButtonClicked
+            ("SelectPostKodeFormUnit.TSelectPostKodeForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.AttributeAndForms.EditPostKode
+            ("SelectPostKodeInTemplateFormUnit.TSelectPostKodeInTemplateForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.AttributeAndForms.ButtonClicked
             ("ValidatePostKodeFileFormUnit.TValidatePostKodeFileForm", "OkButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.ValidateStructuredInfoNames
             ("EditAccountsFormUnit.TEditAccountsForm", "OkButton", TModalResult.mrOk), // 027 TAccountsFrame.EditAccountsDialogButtonClick
             ("AccountingObjectSettingsFormUnit.TAccountingObjectSettingsForm", "CloseButton", TModalResult.mrOk), // 029 TJournalEntryForm.CostCentreButtonClick
@@ -91,7 +91,7 @@ namespace Tests
             ("SaveDocumentTemplateFormUnit.TSaveDocumentTemplateForm", "OkButton", TModalResult.mrOk), // 051 Target.SaveDocumentTemplateFormUnit.Execute
             ("SectionSettingFormUnit.TSectionSettingForm", "OkButton", TModalResult.mrOk), // 051 TSectionSettingForm.Execute
             ("SelectDGDStyleFormUnit.TSelectDGDStyleForm", "OkButton", TModalResult.mrOk), // 051 TDGDStyleModelManager.LoadTemplate
-            ("StructuredInfoListviewFormUnit.TStructuredInfoForm", "OKButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.2.SelectButtonClick
+            ("StructuredInfoListviewFormUnit.TStructuredInfoForm", "OKButton", TModalResult.mrOk), // 026 PostKodeRowAttributeUnit.AttributeAndForms.SelectButtonClick
             ("AddressFormUnit.TChangeAddressForm", "OkButton", TModalResult.mrOk), // 065 TExpressionForm.AddButtonClick
             ("CashFlowAddRowFormUnit.TCashFlowAddRowForm", "CreateButton", TModalResult.mrOk), // 069 CashFlowRows.AccountsDataAndVisualRows._AddNewRow
             ("ChildRowOptionFormUnit.TChildRowOptionForm", "OkButton", TModalResult.mrOk), // 069 TCustomDataRow.AllowToAddRow
