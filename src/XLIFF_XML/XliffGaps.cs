@@ -1,5 +1,5 @@
 // 043's XLIFF binding: what the first commit calls and does not declare. The metaclass singletons (Instance) that
-// the Meta* halves in XLIFF_XML.3.cs set, and the bodies of the prop-group and prop nodes (only their metaclass
+// the Meta* halves in XLIFF_XML.InterfacesAndMetaclass.cs set, and the bodies of the prop-group and prop nodes (only their metaclass
 // halves are there): the prop-group holds "prop" items and a "name" attribute, a prop its "prop-type".
 using Borland.Vcl;
 namespace XLIFF_XML
