@@ -1,6 +1,6 @@
 // 048: TKeyRatioRowAttribute, the key-ratio attribute itself, which the first commit names (its constructor,
 // settings, term utilities, select form, 001's conversions and error checks) but declares only as an empty half
-// (KeyRatioRowAttributeUnit.3.cs); and the metadata's item look-ups and reading that its callers use.
+// (KeyRatioRowAttributeUnit.Shell.cs); and the metadata's item look-ups and reading that its callers use.
 // Written from those callers: a row or interval carries one key-ratio term (or "*": the parent's term), chosen
 // from the metadata's items by caption, and optional terms per row kind (kind=term).
 using System;
