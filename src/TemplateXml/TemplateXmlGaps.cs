@@ -1,5 +1,5 @@
 // 072: what the template units call and do not declare. The group-template root ("metadata" and "languages"
-// children) and the templates collection ("template" items), which TemplateXml.2.cs declares only as empty halves;
+// children) and the templates collection ("template" items), which TemplateXml.Interfaces.cs declares only as empty halves;
 // the metaclass values the bindings register children with (TXMLLanguageType.MetaClass, TXMLTemplatesType.MetaClass,
 // TXMLUserChangesType.g.av, TXMLGrouptemplateType.Meta.Instance), TXMLLanguageType.Get_Templates; and the metaclass
 // types of TTemplateManager, TSelectTemplateFileUtils, TTemplateGroupBuilder and TListBoxData.
