@@ -1,6 +1,6 @@
 // MvDescriptionListUnit: the class references (metaclasses) and constructor-marker enums that the first commit names without declaring.
 // The lists' group is the unit's cDescriptionListBaseModel ("description-list"), the literal GetDescriptionListModel's action overload
-// puts where its form-id overload puts GroupString; their TAI_* pages inherit it (their form ids: MvDescriptionListUnit.ClassRefs.hconv.cs).
+// puts where its form-id overload puts GroupString; their TAI_* pages inherit it (their form ids: MvDescriptionListUnit.ClassRefs.cs).
 namespace MvDescriptionListUnit
 {
   partial class TMvDescriptionListModel
