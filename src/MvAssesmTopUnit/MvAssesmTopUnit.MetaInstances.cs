@@ -1,4 +1,0 @@
-// MvAssesmTopUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
-namespace MvAssesmTopUnit
-{
-}

@@ -1,4 +1,0 @@
-// MvClosingAuditCheckListViewUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
-namespace MvClosingAuditCheckListViewUnit
-{
-}

@@ -1,4 +1,0 @@
-// MvIncommingBalanceUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
-namespace MvIncommingBalanceUnit
-{
-}

@@ -1,4 +1,0 @@
-// MvPlanning_EvalEmphasisAndMethodViewUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
-namespace MvPlanning_EvalEmphasisAndMethodViewUnit
-{
-}

@@ -1,4 +1,0 @@
-// MvRichEditFormUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
-namespace MvRichEditFormUnit
-{
-}

@@ -1,4 +1,0 @@
-// MvRoutineDescriptionUnit: the metaclass singletons that the class constructors set and callers read (the fields were not declared).
-namespace MvRoutineDescriptionUnit
-{
-}

@@ -1,4 +1,0 @@
-// MvSummaryReviewViewUnit: the class references (X.Meta.Instance) that the registrations and callers name, each the class's own metaclass.
-namespace MvSummaryReviewViewUnit
-{
-}
