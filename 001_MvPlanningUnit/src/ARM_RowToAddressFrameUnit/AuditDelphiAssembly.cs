@@ -184,16 +184,14 @@ namespace ARM_DataProviderItem
 		/// </summary>
 		public  bool AnythingIn(LoopIteratorStackUnit.TLoopIteratorStack PrevLoopIterators, ProviderDefaultListUnit.TProviderDefaultList ProviderDefaultList, IxreVo.ICyveviaAddress Address, [DefaultParameterValue(false)] bool EmptyIsAnything)
 		{
-			bool result = default;
-			return result;
+			return default;
 		}
 		/// <summary>
 		/// This always returns null, so this provider gives no loop iteration.
 		/// </summary>
 		public  LoopIteratorInterfaceUnit.ILoopIterator GetLoopIterator(LoopIteratorStackUnit.TLoopIteratorStack PrevLoopIterators, ProviderDefaultListUnit.TProviderDefaultList ProviderDefaultList, IxreVo.ICyveviaAddress LoopAddress)
 		{
-			LoopIteratorInterfaceUnit.ILoopIterator iterator = default;
-			return iterator;
+			return default;
 		}
 	}
 }
@@ -248,8 +246,7 @@ namespace ARM_RowToAccountAddressHandlerUnit
 		}
 		public static bool AnythingIn(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, LoopIteratorStackUnit.TLoopIteratorStack PrevLoopIterators, ProviderDefaultListUnit.TProviderDefaultList ProviderDefaultList, IxreVo.ICyveviaAddress Address, [DefaultParameterValue(false)] bool EmptyIsAnything)
 		{
-			bool result = default;
-			return result;
+			return default;
 		}
 		public static LoopIteratorInterfaceUnit.ILoopIterator GetLoopIterator(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, LoopIteratorStackUnit.TLoopIteratorStack PrevLoopIterators, ProviderDefaultListUnit.TProviderDefaultList ProviderDefaultList, IxreVo.ICyveviaAddress LoopAddress)
 		{

@@ -133,8 +133,7 @@ namespace AuditMessageDlg
 				string Caption = null;
 				SetDlgType(DlgType, ref Icon, ref Caption);
 				
-				ushort Result = LocalShow(Msg, Caption, Buttons, Icon);
-				return Result;
+				return LocalShow(Msg, Caption, Buttons, Icon);
 			}
 			
 			
@@ -230,8 +229,7 @@ namespace AuditMessageDlg
 					if (mbCancel) LocalButtons = MessageBoxButtons.YesNoCancel;
 				}
 				
-				ushort Result = LocalShow(Msg, Caption, LocalButtons, Icon);
-				return Result;
+				return LocalShow(Msg, Caption, LocalButtons, Icon);
 			}
 			
 			#region AuditMessageDlg declarations

@@ -161,8 +161,7 @@ public partial class TAuditReportDanFrame : TFrame, AuditMvViewUnit.IAuditViewGu
         public static AuditReportDanDocumentUnit.TRbStatementType GetStatementType(TAuditReportDanFrame.mv Self, AuditReportDanDocumentUnit.TMvAuditReportDanModel FromMd)
         {
           string StatementTypeStr = FromMd.StatementType;
-          AuditReportDanDocumentUnit.TRbStatementType result = GetStatementType(TAuditReportDanFrame.mv.btw, StatementTypeStr);
-          return result;
+          return GetStatementType(TAuditReportDanFrame.mv.btw, StatementTypeStr);
         }
         
         [TMethod(4)]
@@ -189,8 +188,7 @@ public partial class TAuditReportDanFrame : TFrame, AuditMvViewUnit.IAuditViewGu
         [TMethod(4)]
         public static string TemplateGuidFromStatementType(TAuditReportDanFrame.mv Self, TBaseAppStorageUnit AppStorageUnit, AuditReportDanDocumentUnit.TMvAuditReportDanModel FormMd)
         {
-          string result = TemplateGuidFromStatementType(Self, GetStatementType(Self, FormMd.StatementType));
-          return result;
+          return TemplateGuidFromStatementType(Self, GetStatementType(Self, FormMd.StatementType));
         }
         
         [TMethod(4)]

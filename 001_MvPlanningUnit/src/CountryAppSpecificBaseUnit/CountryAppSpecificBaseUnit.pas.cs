@@ -147,8 +147,7 @@ namespace CountryAppSpecificBaseUnit
 		/// </summary>
 		public virtual TConvTypes ConversionIDs()
 		{
-			var tmp = default(TConvTypes);
-			return tmp;
+			return default(TConvTypes);
 		}
 		public virtual bool ConversionIDRegistryDefaultV(TConvType ConvType)
 		{

@@ -36,8 +36,7 @@ namespace GenericCheckListDocumentUnit
         
         public override bool GetHasData(TBaseAppStorageUnit AppStorageUnit)
         {
-            bool Result = GenericCheckListFrameUnit.TGenericCheckListFrame.HasData(GenericCheckListFrameUnit.TGenericCheckListFrame.Meta.Instance, this);
-            return Result;
+            return GenericCheckListFrameUnit.TGenericCheckListFrame.HasData(GenericCheckListFrameUnit.TGenericCheckListFrame.Meta.Instance, this);
         }
         
         /// <summary>
@@ -138,15 +137,13 @@ namespace GenericCheckListDocumentUnit
         [Borland.Delphi.TMethodAttribute(4)]
         public static TItemMd FindGroupMenu(Meta Self, TBaseAppStorageUnit AppStorageUnit)
         {
-            TItemMd Result = null;
-            return Result;
+            return null;
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         public static TGenericCheckListModel GetCheckListModel(Meta Self, TMvFormItemMd ItemMd)
         {
-            TGenericCheckListModel Result = GetCheckListModel(Self, TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
-            return Result;
+            return GetCheckListModel(Self, TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
@@ -155,8 +152,7 @@ namespace GenericCheckListDocumentUnit
             // Models are stored under the year and the form id joined with no separator, so year
             // "2020" and form "ab" give "2020ab". A storage unit that is not a TAuditStorageUnit
             // makes the "as" cast null and this line throws.
-            TGenericCheckListModel Result = ((TGenericCheckListModel)((AppStorageUnit as TAuditStorageUnit).ModelManager.GetModelWithAddress((Year + FormId))));
-            return Result;
+            return ((TGenericCheckListModel)((AppStorageUnit as TAuditStorageUnit).ModelManager.GetModelWithAddress((Year + FormId))));
         }
         
         static TGenericCheckListModel()

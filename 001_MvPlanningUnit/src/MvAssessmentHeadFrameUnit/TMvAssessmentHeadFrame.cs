@@ -188,9 +188,7 @@ namespace MvAssessmentHeadFrameUnit
     internal string GetHelpId()
     {
       // No help topic is given for this frame; it always returns null.
-      string Result = null;
-
-      return Result;
+      return null;
     }
     string AuditMvViewUnit.IAuditViewGui.GetHelpId()
     {

@@ -269,8 +269,7 @@ namespace MvAssignmentEntryUnit
 
         public override AuditReportGeneratorUnit.TReportGeneratorData GenerateReport(AuditReportGeneratorUnit.TReportGeneratorSettings Settings)
         {
-            AuditReportGeneratorUnit.TReportGeneratorData Result = new AuditReportGeneratorUnit.TReportGeneratorData();
-            return Result;
+            return new AuditReportGeneratorUnit.TReportGeneratorData();
         }
 
         public static void UpdatePasswordOnUser(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string Signature, string

@@ -59,8 +59,7 @@ namespace MvAuditStepModelsUnit
         public override TFldMd Duplicate()
         {
             // The copy keeps the caption, the current value and the short label.
-            TFldMd Result = new TShortStrMd(base.Id, base.Caption, base.Value, this.FShortValue);
-            return Result;
+            return new TShortStrMd(base.Id, base.Caption, base.Value, this.FShortValue);
         }
 
         public override void SetXmlValue(IXMLNode ModelElement)

@@ -442,11 +442,10 @@ namespace MvNavigationTreeUnit
     {
       if (FManuallyChecked == TVisible.vsOff)
         return false;
-      bool Result = ((FManuallyChecked == TVisible.vsOn) || ((FManuallyChecked == TVisible.vsNotSet) &&
+      return ((FManuallyChecked == TVisible.vsOn) || ((FManuallyChecked == TVisible.vsNotSet) &&
           TBaseCountrySpecific.VisibleAmountOfDocumentation(TBaseCountrySpecific.Globals.Instance, this))) &&
           !((FTellanexDocumentationDependent) && (!AuditAppUnit.Units.AuditAppUnit.AuditApp.GetUseTellanexDocumentation(
           AppStorageUnit)));
-      return Result;
     }
 
     public virtual bool GetVisibleInSigningTree(TBaseAppStorageUnit AppStorageUnit) =>

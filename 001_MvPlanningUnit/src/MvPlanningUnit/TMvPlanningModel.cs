@@ -91,15 +91,13 @@ public partial class TMvPlanningModel : AuditFormMdUnit.TAuditFormMd {
   public static TMvPlanningModel GetPlanningModel(TMvPlanningModel.me Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string aYear = "/root/years[1]/") {
     // Unlike the other overloads, this address is not lowercased, and aYear must end with a slash,
     // as the default does.
-    TMvPlanningModel Result = (TMvPlanningModel)((AppStorageUnit as AuditStorageUnit.TAuditStorageUnit)).ModelManager.GetModelWithAddress(aYear + Self.GroupString() + "/" + Self.HardCodedFormId());
-    return Result;
+    return (TMvPlanningModel)((AppStorageUnit as AuditStorageUnit.TAuditStorageUnit)).ModelManager.GetModelWithAddress(aYear + Self.GroupString() + "/" + Self.HardCodedFormId());
   }
   [Borland.Delphi.TMethodAttribute(4U)]
   public static TMvPlanningModel GetPlanningModel(TMvPlanningModel.me Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string aYear, string FormId) {
     // The group always comes from TMvPlanningModel.me.btg, whatever Self is, so only FormId
     // selects the page.
-    TMvPlanningModel Result = (TMvPlanningModel)MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, (aYear + TMvPlanningModel.me.btg.GroupString() + "/" + FormId).ToLower());
-    return Result;
+    return (TMvPlanningModel)MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, (aYear + TMvPlanningModel.me.btg.GroupString() + "/" + FormId).ToLower());
   }
   [Borland.Delphi.TMethodAttribute(4U)]
   public static void ConvertYear(TMvPlanningModel.me Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit) {

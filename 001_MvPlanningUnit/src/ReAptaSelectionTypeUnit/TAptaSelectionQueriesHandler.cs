@@ -183,8 +183,7 @@ namespace ReAptaSelectionTypeUnit
 
 		public static string GetSelectionQueryCaption(TBaseAppStorageUnit AppStorageUnit, TAptaSelectionQuery Query)
 		{
-			string Result = Query.Caption;
-			return Result;
+			return Query.Caption;
 		}
 	}
 

@@ -351,8 +351,7 @@ public void Dispatch(ref object Message) {TObjectHelper.Dispatch(this, ref Messa
     /// </summary>
     public TAccessItem Add()
     {
-      TAccessItem Add_ = new TAccessItem(this, "", "", "", "");
-      return Add_;
+      return new TAccessItem(this, "", "", "", "");
     }
     
     

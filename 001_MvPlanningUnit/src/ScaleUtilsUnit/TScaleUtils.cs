@@ -142,8 +142,7 @@ namespace ScaleUtilsUnit
 		[TMethod(4u)]
 		public static TBitmap ScaleImage(TScaleUtils.he Self, TBitmap Bitmap, double ScaleRatio, bool ImageUseAutoTransparent, TColor BackgroundColor)
 		{
-			TBitmap result = ScaleImage(Self, Bitmap, (int) System.Math.Round(((TGraphic) Bitmap).Width * ScaleRatio), (int) System.Math.Round(((TGraphic) Bitmap).Height * ScaleRatio), ImageUseAutoTransparent, BackgroundColor);
-			return result;
+			return ScaleImage(Self, Bitmap, (int) System.Math.Round(((TGraphic) Bitmap).Width * ScaleRatio), (int) System.Math.Round(((TGraphic) Bitmap).Height * ScaleRatio), ImageUseAutoTransparent, BackgroundColor);
 		}
 		
 		[TMethod(4u)]

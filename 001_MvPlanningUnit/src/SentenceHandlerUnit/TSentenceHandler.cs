@@ -83,8 +83,7 @@ namespace SentenceHandlerUnit
 		{
 			get
 			{
-				TSentenceList Result_ = GetVendorsList();
-				return Result_;
+				return GetVendorsList();
 			}
 		}
 
@@ -93,8 +92,7 @@ namespace SentenceHandlerUnit
 		{
 			get
 			{
-				TSentenceList Result_ = GetUserList();
-				return Result_;
+				return GetUserList();
 			}
 		}
 

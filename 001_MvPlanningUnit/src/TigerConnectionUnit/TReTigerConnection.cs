@@ -665,8 +665,7 @@ namespace TigerConnectionUnit {
         }
         
         public Borland.Vcl.TObjectList InitBasFormCollection() {
-            Borland.Vcl.TObjectList Result = new Borland.Vcl.TObjectList();
-            return Result;
+            return new Borland.Vcl.TObjectList();
         }
         
         public void ReadDataFromTiger(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, TiClientInfoUnit.TTiClientInfo ClientInfo, string NewPath) {

@@ -1703,8 +1703,7 @@ namespace UpdateAuditFormUnit
         {
             RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit));
             RiskFrameUnit.TRisk_Frame.ConvertRisks(AppStorageUnit, MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetGroupSortedFormList(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, AppStorageUnit));
-            bool Result = false;
-            return Result;
+            return false;
         }
         internal bool ConvertProcesses(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
@@ -2029,8 +2028,7 @@ namespace UpdateAuditFormUnit
             }
             for (int ClaimInd = 0;ClaimInd < PostListMd.AccountClaimList.Count;ClaimInd++)
                PostListMd.AccountClaimList[ClaimInd].Date = 0;
-            bool Result = false;
-            return Result;}
+            return false;}
         private static bool ConvertPostTypeRefsOnPost(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string Post)
         {
             MvAuditStepModelsUnit.TStepMd StepMd;

@@ -11,16 +11,14 @@ namespace Borland.Vcl.Units
         internal static IntPtr ListView_GetHeader([THandle] IntPtr hwnd)
         {
             // 4127 is 0x101F, the list-view message that returns the header control's handle.
-            IntPtr result = Windows.SendMessage(hwnd, 4127, IntPtr.Zero, IntPtr.Zero);
-            return result;
+            return Windows.SendMessage(hwnd, 4127, IntPtr.Zero, IntPtr.Zero);
         }
 
         internal static int TreeView_SetItemHeight([THandle] IntPtr hwnd, int iHeight)
         {
             // 4379 is 0x111B, the tree-view message that sets item height; the old height is
             // returned.
-            int result = (int)Windows.SendMessage(hwnd, 4379 /*111b*/, (IntPtr)iHeight, IntPtr.Zero);
-            return result;
+            return (int)Windows.SendMessage(hwnd, 4379 /*111b*/, (IntPtr)iHeight, IntPtr.Zero);
         }
 
         static CommCtrl()
