@@ -292,8 +292,7 @@ namespace AvvikRB
                 {
                     int paramLength = Parameter.Length;
                     int position = arglist[i].LastIndexOf(Parameter);
-                    string value = arglist[i].Substring(position + paramLength);
-                    return value;
+                    return arglist[i].Substring(position + paramLength);
                 }
             }
             return "";
