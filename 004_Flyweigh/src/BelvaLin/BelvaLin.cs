@@ -96,8 +96,7 @@ namespace BelvaLin {
 
 		protected internal override TEndlessScrollBarType GetEndlessScrollBarType()
 		{
-			TEndlessScrollBarType Result = TEndlessScrollBarType.estSystem;
-			return Result;
+			return TEndlessScrollBarType.estSystem;
 		}
 
 		public TVifClassicVisualStyle()
@@ -327,24 +326,21 @@ namespace BelvaLin {
 		[Browsable(false)]
 		public TEndlessScrollBarType EndlessScrollBarType {
 			get {
-				TEndlessScrollBarType Result = this.GetEndlessScrollBarType();
-				return Result;
+				return this.GetEndlessScrollBarType();
 			}
 		}
 
 		[Browsable(false)]
 		public TVifBaseColorMap ColorMap {
 			get {
-				TVifBaseColorMap Result = this.FColorMap;
-				return Result;
+				return this.FColorMap;
 			}
 		}
 
 		[Browsable(false)]
 		public TVifFieldLook FieldLook {
 			get {
-				TVifFieldLook Result = this.FFieldLook;
-				return Result;
+				return this.FFieldLook;
 			}
 		}
 

@@ -6,8 +6,7 @@ namespace BelvaLin {
     internal bool FVistaOrLater;
     protected internal bool Disposed_;
     protected internal override TEndlessScrollBarType GetEndlessScrollBarType() {
-      TEndlessScrollBarType Result = TEndlessScrollBarType.estSystem;
-      return Result;
+      return TEndlessScrollBarType.estSystem;
     }
 
     public unsafe TVifWindowsThemeVisualStyle() {

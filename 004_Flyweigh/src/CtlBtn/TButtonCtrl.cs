@@ -217,16 +217,14 @@ namespace CtlBtn
 
 		internal string GetSruIdent()
 		{
-			string StrSruIdent = "";
-			return StrSruIdent;
+			return "";
 		}
 		[Browsable(false)]
 		public string SruIdent
 		{
 			get
 			{
-				string StrSruIdent = GetSruIdent();
-				return StrSruIdent;
+				return GetSruIdent();
 			}
 		}
 
@@ -261,8 +259,7 @@ namespace CtlBtn
 		{
 			get
 			{
-				uint CommandOffset = GetCommandOffset();
-				return CommandOffset;
+				return GetCommandOffset();
 			}
 		}
 
@@ -574,8 +571,7 @@ namespace CtlBtn
 
 		internal DelfViewBridgeUnit.IControlDataHandle GetControlHandle(int Address)
 		{
-			DelfViewBridgeUnit.IControlDataHandle GetControlHandleRet = FControlHandle.Clone(Address);
-			return GetControlHandleRet;
+			return FControlHandle.Clone(Address);
 		}
 
 		/// <summary>
@@ -784,8 +780,7 @@ namespace CtlBtn
 
 		public string GetIdent()
 		{
-			string StrIdent = FFieldName;
-			return StrIdent;
+			return FFieldName;
 		}
 
 		public void GetDelfProperties(TStringList DelfPropList)
@@ -871,8 +866,7 @@ namespace CtlBtn
 
 		internal object GetInstance()
 		{
-			object GetInstanceRet = this;
-			return GetInstanceRet;
+			return this;
 		}
 
 		object DelfControlUnit.IDelfControl.GetInstance()
@@ -882,8 +876,7 @@ namespace CtlBtn
 
 		internal int GetFieldNo()
 		{
-			int GetFieldNoRet = CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
-			return GetFieldNoRet;
+			return CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
 		}
 
 		int DelfControlUnit.IDelfControl.GetFieldNo()
@@ -987,8 +980,7 @@ namespace CtlBtn
 		{
 			get
 			{
-				bool AttrEnabled = GetAttrEnabled();
-				return AttrEnabled;
+				return GetAttrEnabled();
 			}
 		}
 
@@ -1008,8 +1000,7 @@ namespace CtlBtn
 		{
 			get
 			{
-				bool AttrVisible = GetAttrVisible();
-				return AttrVisible;
+				return GetAttrVisible();
 			}
 		}
 

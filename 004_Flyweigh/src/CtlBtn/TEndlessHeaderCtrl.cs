@@ -161,32 +161,27 @@ namespace CtlBtn
 
         bool IDelfControl.DoCommand(TDelfControlCommand aCommand, object Param)
         {
-            bool result = DoCommand(aCommand, Param);
-            return result;
+            return DoCommand(aCommand, Param);
         }
 
         internal int GetFieldNo()
         {
-            int result = 0;
-            return result;
+            return 0;
         }
 
         int IDelfControl.GetFieldNo()
         {
-            int result = GetFieldNo();
-            return result;
+            return GetFieldNo();
         }
 
         internal object GetInstance()
         {
-            object result = this;
-            return result;
+            return this;
         }
 
         object IDelfControl.GetInstance()
         {
-            object result = GetInstance();
-            return result;
+            return GetInstance();
         }
 
         internal void DoInitControl(DelfControlCommandParams.TInitControlParam Param)
@@ -318,8 +313,7 @@ namespace CtlBtn
         {
             get
             {
-                bool fLeftMostColumn = FLeftMostColumn;
-                return fLeftMostColumn;
+                return FLeftMostColumn;
             }
             set
             {
@@ -332,8 +326,7 @@ namespace CtlBtn
         {
             get
             {
-                TFont font = base.Font;
-                return font;
+                return base.Font;
             }
             set
             {
@@ -343,8 +336,7 @@ namespace CtlBtn
 
         public bool stored_Font()
         {
-            bool result = base.stored_Font();
-            return result;
+            return base.stored_Font();
         }
 
         [Browsable(true)]
@@ -352,8 +344,7 @@ namespace CtlBtn
         {
             get
             {
-                uint fCommand = FCommand;
-                return fCommand;
+                return FCommand;
             }
             set
             {
@@ -366,8 +357,7 @@ namespace CtlBtn
         {
             get
             {
-                bool fButtonFace = FButtonFace;
-                return fButtonFace;
+                return FButtonFace;
             }
             set
             {
@@ -380,8 +370,7 @@ namespace CtlBtn
         {
             get
             {
-                TStringList fHeaderText = FHeaderText;
-                return fHeaderText;
+                return FHeaderText;
             }
             // Copies the given lines into the owned list. The caller keeps its own list.
             set
@@ -396,8 +385,7 @@ namespace CtlBtn
         {
             get
             {
-                bool parentFont = base.ParentFont;
-                return parentFont;
+                return base.ParentFont;
             }
             set
             {
@@ -411,8 +399,7 @@ namespace CtlBtn
         {
             get
             {
-                bool parentShowHint = base.ParentShowHint;
-                return parentShowHint;
+                return base.ParentShowHint;
             }
             set
             {
@@ -427,8 +414,7 @@ namespace CtlBtn
             [return: Variant]
             get
             {
-                object tag = base.Tag;
-                return tag;
+                return base.Tag;
             }
             [param: Variant]
             set
@@ -442,8 +428,7 @@ namespace CtlBtn
         {
             get
             {
-                ushort fTextHorisontalAlign = FTextHorisontalAlign;
-                return fTextHorisontalAlign;
+                return FTextHorisontalAlign;
             }
         }
 
@@ -452,8 +437,7 @@ namespace CtlBtn
         {
             get
             {
-                THorisontalAlignIndex fTextHorisontalAlignIndex = FTextHorisontalAlignIndex;
-                return fTextHorisontalAlignIndex;
+                return FTextHorisontalAlignIndex;
             }
             set
             {
@@ -466,8 +450,7 @@ namespace CtlBtn
         {
             get
             {
-                TVerticalAlignIndex fTextVerticalAlignIndex = FTextVerticalAlignIndex;
-                return fTextVerticalAlignIndex;
+                return FTextVerticalAlignIndex;
             }
             set
             {

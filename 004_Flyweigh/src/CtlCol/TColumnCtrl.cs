@@ -94,13 +94,12 @@ namespace CtlCol
         /// </summary>
         internal TFont GetCellFont()
         {
-            TFont result = Convert.ToInt32(CellCtrl.Tag) switch
+            return Convert.ToInt32(CellCtrl.Tag) switch
             {
                 9 or 10 or 11 or 12 or 13 or 14 or 15 or 16 or 17 => (CellCtrl as TFieldCtrl).Font,
                 24 => (CellCtrl as TToggleCtrl).Font,
                 _ => Font,
             };
-            return result;
         }
 
         /// <summary>
@@ -185,13 +184,12 @@ namespace CtlCol
         /// </summary>
         internal uint GetEnterOrder()
         {
-            uint result = Convert.ToInt32(CellCtrl.Tag) switch
+            return Convert.ToInt32(CellCtrl.Tag) switch
             {
                 9 or 10 or 11 or 12 or 13 or 14 or 15 or 16 or 17 => (CellCtrl as TFieldCtrl).EnterOrder,
                 24 => (CellCtrl as TToggleCtrl).EnterOrder,
                 _ => (uint)0,
             };
-            return result;
         }
 
         /// <summary>
@@ -255,8 +253,7 @@ namespace CtlCol
         {
             // This cast throws if the child does not implement IDelfControl. With no child it
             // yields null.
-            IDelfControl result = (IDelfControl)(object)GetCellCtrl();
-            return result;
+            return (IDelfControl)(object)GetCellCtrl();
         }
 
         protected internal override void SetName([In][TComponentName] string Value)
@@ -498,13 +495,12 @@ namespace CtlCol
 
         public TTextStyle GetTextStyle()
         {
-            TTextStyle result = Convert.ToInt32(CellCtrl.Tag) switch
+            return Convert.ToInt32(CellCtrl.Tag) switch
             {
                 9 or 10 or 11 or 12 or 13 or 14 or 15 or 16 or 17 => (CellCtrl as TFieldCtrl).TextStyle,
                 24 => (CellCtrl as TToggleCtrl).TextStyle,
                 _ => TTextStyle.tsNormal,
             };
-            return result;
         }
 
         /// <summary>
@@ -593,8 +589,7 @@ namespace CtlCol
         {
             get
             {
-                TControl cellCtrl = GetCellCtrl();
-                return cellCtrl;
+                return GetCellCtrl();
             }
             set
             {
@@ -607,8 +602,7 @@ namespace CtlCol
         {
             get
             {
-                IDelfControl cellDelfCtrl = GetCellDelfCtrl();
-                return cellDelfCtrl;
+                return GetCellDelfCtrl();
             }
         }
 
@@ -617,8 +611,7 @@ namespace CtlCol
         {
             get
             {
-                TFont cellFont = GetCellFont();
-                return cellFont;
+                return GetCellFont();
             }
         }
 
@@ -627,8 +620,7 @@ namespace CtlCol
         {
             get
             {
-                TRect cellRect = GetCellRect();
-                return cellRect;
+                return GetCellRect();
             }
             [param: In]
             set
@@ -642,8 +634,7 @@ namespace CtlCol
         {
             get
             {
-                bool ctrlEnabled = GetCtrlEnabled();
-                return ctrlEnabled;
+                return GetCtrlEnabled();
             }
         }
 
@@ -652,8 +643,7 @@ namespace CtlCol
         {
             get
             {
-                bool ctrlTab = GetCtrlTab();
-                return ctrlTab;
+                return GetCtrlTab();
             }
         }
 
@@ -662,8 +652,7 @@ namespace CtlCol
         {
             get
             {
-                uint enterOrder = GetEnterOrder();
-                return enterOrder;
+                return GetEnterOrder();
             }
             set
             {
@@ -676,8 +665,7 @@ namespace CtlCol
         {
             get
             {
-                int headerHeight = GetHeaderHeight();
-                return headerHeight;
+                return GetHeaderHeight();
             }
             set
             {
@@ -690,8 +678,7 @@ namespace CtlCol
         {
             get
             {
-                int headerLeft = GetHeaderLeft();
-                return headerLeft;
+                return GetHeaderLeft();
             }
             set
             {
@@ -704,8 +691,7 @@ namespace CtlCol
         {
             get
             {
-                int headerTop = GetHeaderTop();
-                return headerTop;
+                return GetHeaderTop();
             }
             set
             {
@@ -718,8 +704,7 @@ namespace CtlCol
         {
             get
             {
-                int headerWidth = GetHeaderWidth();
-                return headerWidth;
+                return GetHeaderWidth();
             }
             set
             {
@@ -732,15 +717,13 @@ namespace CtlCol
         {
             get
             {
-                bool ctrlReadOnly = GetCtrlReadOnly();
-                return ctrlReadOnly;
+                return GetCtrlReadOnly();
             }
         }
 
         public bool get_Visible()
         {
-            bool visible = base.Visible;
-            return visible;
+            return base.Visible;
         }
 
         public void set_Visible(bool Value)
@@ -750,8 +733,7 @@ namespace CtlCol
 
         public bool stored_Visible()
         {
-            bool result = base.stored_Visible();
-            return result;
+            return base.stored_Visible();
         }
 
         [System.ComponentModel.Browsable(false)]
@@ -759,8 +741,7 @@ namespace CtlCol
         {
             get
             {
-                bool fLeftMostColumn = FLeftMostColumn;
-                return fLeftMostColumn;
+                return FLeftMostColumn;
             }
             [param: In]
             set
@@ -775,8 +756,7 @@ namespace CtlCol
         {
             get
             {
-                bool fHidden = FHidden;
-                return fHidden;
+                return FHidden;
             }
             set
             {
@@ -791,8 +771,7 @@ namespace CtlCol
             [return: Variant]
             get
             {
-                object tag = base.Tag;
-                return tag;
+                return base.Tag;
             }
             [param: Variant]
             set

@@ -265,8 +265,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Left {
       get {
-        int RESULT = GetLeft();
-        return RESULT;
+        return GetLeft();
       }
       [param: In]set {
         SetLeft(value);
@@ -275,8 +274,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Top {
       get {
-        int RESULT = GetTop();
-        return RESULT;
+        return GetTop();
       }
       [param: In]set {
         SetTop(value);
@@ -285,8 +283,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Width {
       get {
-        int RESULT = GetWidth();
-        return RESULT;
+        return GetWidth();
       }
       [param: In]set {
         SetWidth(value);
@@ -295,8 +292,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Height {
       get {
-        int RESULT = GetHeight();
-        return RESULT;
+        return GetHeight();
       }
       [param: In]set {
         SetHeight(value);
@@ -305,8 +301,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Position {
       get {
-        int RESULT = GetPosition();
-        return RESULT;
+        return GetPosition();
       }
       [param: In]set {
         SetPosition(value);
@@ -315,8 +310,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Min {
       get {
-        int RESULT = GetMin();
-        return RESULT;
+        return GetMin();
       }
       [param: In]set {
         SetMin(value);
@@ -325,8 +319,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int Max {
       get {
-        int RESULT = GetMax();
-        return RESULT;
+        return GetMax();
       }
       [param: In]set {
         SetMax(value);
@@ -335,8 +328,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public int LargeChange {
       get {
-        int RESULT = GetLargeChange();
-        return RESULT;
+        return GetLargeChange();
       }
       [param: In]set {
         SetLargeChange(value);
@@ -345,8 +337,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public bool Enabled {
       get {
-        bool RESULT = GetEnabled();
-        return RESULT;
+        return GetEnabled();
       }
       [param: In]set {
         SetEnabled(value);
@@ -355,8 +346,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public bool Focused {
       get {
-        bool RESULT = GetFocused();
-        return RESULT;
+        return GetFocused();
       }
     }
     /// <summary>
@@ -453,8 +443,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public ControlOwnerUnit.IControlOwner ControlOwner {
       get {
-        ControlOwnerUnit.IControlOwner RESULT = FControlOwner;
-        return RESULT;
+        return FControlOwner;
       }
       set {
         FControlOwner = value;
@@ -487,8 +476,7 @@ namespace CtlEndl {
     [Browsable(false)]
     public ControlOwnerUnit.IControlOwner ControlOwner {
       get {
-        ControlOwnerUnit.IControlOwner RESULT = FControlOwner;
-        return RESULT;
+        return FControlOwner;
       }
       set {
         FControlOwner = value;

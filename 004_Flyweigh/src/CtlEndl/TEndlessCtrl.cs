@@ -67,8 +67,7 @@ namespace CtlEndl {
     {
       get
       {
-        int result = FFocusedColumn;
-        return result;
+        return FFocusedColumn;
       }
       set
       {
@@ -80,8 +79,7 @@ namespace CtlEndl {
     {
       get
       {
-        int result = GetFocusedRow();
-        return result;
+        return GetFocusedRow();
       }
       set
       {

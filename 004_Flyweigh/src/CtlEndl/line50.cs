@@ -33,8 +33,7 @@ namespace CtlEndl
 
     public static implicit operator byte[] (line50 Value)
     {
-      byte[] Result = Value.Data;
-      return Result;
+      return Value.Data;
     }
     
     /// <summary>
@@ -42,14 +41,12 @@ namespace CtlEndl
     /// </summary>
     public override string ToString()
     {
-      string Result = Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Data);
-      return Result;
+      return Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Data);
     }
     
     public string ToString(string AFormat, IFormatProvider AProvider)
     {
-      string Result = Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(Data, AFormat, AProvider);
-      return Result;
+      return Borland.Delphi.Units.System.__nfec5edf5bb838e1b1db4365e(Data, AFormat, AProvider);
     }
   }
 }

@@ -544,8 +544,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				byte Result = FColumnNo;
-				return Result;
+				return FColumnNo;
 			}
 			set
 			{
@@ -558,8 +557,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				IControlDataHandle Result = FControlHandle;
-				return Result;
+				return FControlHandle;
 			}
 			set
 			{
@@ -571,8 +569,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TFont Result = base.Font;
-				return Result;
+				return base.Font;
 			}
 			set
 			{
@@ -582,8 +579,7 @@ namespace CtlEnum
 
 		public bool stored_Font()
 		{
-			bool Result = base.stored_Font();
-			return Result;
+			return base.stored_Font();
 		}
 
 		[Browsable(false)]
@@ -591,8 +587,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				System.ComponentModel.Component Result = FGroup;
-				return Result;
+				return FGroup;
 			}
 			set
 			{
@@ -605,8 +600,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				string Result = GetSruIdent();
-				return Result;
+				return GetSruIdent();
 			}
 		}
 
@@ -615,8 +609,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = GetAttrEnabled();
-				return Result;
+				return GetAttrEnabled();
 			}
 		}
 
@@ -625,15 +618,13 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = GetAttrVisible();
-				return Result;
+				return GetAttrVisible();
 			}
 		}
 
 		public string GetIdent()
 		{
-			string Result = FFieldName;
-			return Result;
+			return FFieldName;
 		}
 
 		/// <summary>
@@ -672,8 +663,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TLeftRight Result = FAlignment;
-				return Result;
+				return FAlignment;
 			}
 			set
 			{
@@ -687,8 +677,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = FAllowGrayed;
-				return Result;
+				return FAllowGrayed;
 			}
 			set
 			{
@@ -701,8 +690,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TStringList Result = FComment;
-				return Result;
+				return FComment;
 			}
 			set
 			{
@@ -715,8 +703,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = FContainsNothing;
-				return Result;
+				return FContainsNothing;
 			}
 			set
 			{
@@ -728,8 +715,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = base.Enabled;
-				return Result;
+				return base.Enabled;
 			}
 			set
 			{
@@ -739,8 +725,7 @@ namespace CtlEnum
 
 		public bool stored_Enabled()
 		{
-			bool Result = base.stored_Enabled();
-			return Result;
+			return base.stored_Enabled();
 		}
 
 		[Browsable(true)]
@@ -748,8 +733,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				uint Result = FEnterOrder;
-				return Result;
+				return FEnterOrder;
 			}
 			set
 			{
@@ -762,8 +746,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				string Result = FFieldName;
-				return Result;
+				return FFieldName;
 			}
 			[param: In]
 			set
@@ -777,8 +760,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TStringList Result = FFormula;
-				return Result;
+				return FFormula;
 			}
 			set
 			{
@@ -791,8 +773,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				string Result = FLongIdent;
-				return Result;
+				return FLongIdent;
 			}
 			set
 			{
@@ -805,8 +786,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TStringList Result = FParams;
-				return Result;
+				return FParams;
 			}
 			set
 			{
@@ -820,8 +800,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = FReadOnly;
-				return Result;
+				return FReadOnly;
 			}
 			set
 			{
@@ -834,8 +813,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TSRUCtrl Result = FSru;
-				return Result;
+				return FSru;
 			}
 			set
 			{
@@ -849,8 +827,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = FTabStop;
-				return Result;
+				return FTabStop;
 			}
 			set
 			{
@@ -865,8 +842,7 @@ namespace CtlEnum
 			[return: Variant]
 			get
 			{
-				object Result = base.Tag;
-				return Result;
+				return base.Tag;
 			}
 			[param: Variant]
 			set
@@ -880,8 +856,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				string Result = FTemplate;
-				return Result;
+				return FTemplate;
 			}
 			set
 			{
@@ -895,8 +870,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TTextStyle Result = FTextStyle;
-				return Result;
+				return FTextStyle;
 			}
 			set
 			{
@@ -911,8 +885,7 @@ namespace CtlEnum
 			[return: TCaption]
 			get
 			{
-				string Result = base.Text;
-				return Result;
+				return base.Text;
 			}
 			[param: In]
 			[param: TCaption]
@@ -927,8 +900,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				TStrings Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			[param: In]
 			set
@@ -941,8 +913,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				bool Result = base.Visible;
-				return Result;
+				return base.Visible;
 			}
 			set
 			{
@@ -952,8 +923,7 @@ namespace CtlEnum
 
 		public bool stored_Visible()
 		{
-			bool Result = base.stored_Visible();
-			return Result;
+			return base.stored_Visible();
 		}
 
 		[Browsable(true)]
@@ -962,8 +932,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				int Result = FSizeAddress;
-				return Result;
+				return FSizeAddress;
 			}
 			set
 			{
@@ -977,8 +946,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				int Result = FValueAddress;
-				return Result;
+				return FValueAddress;
 			}
 			set
 			{
@@ -992,8 +960,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				int Result = FEnabledAddress;
-				return Result;
+				return FEnabledAddress;
 			}
 			set
 			{
@@ -1007,8 +974,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				int Result = FVisibleAddress;
-				return Result;
+				return FVisibleAddress;
 			}
 			set
 			{
@@ -1022,8 +988,7 @@ namespace CtlEnum
 		{
 			get
 			{
-				int Result = FCurrentRowAddress;
-				return Result;
+				return FCurrentRowAddress;
 			}
 			set
 			{

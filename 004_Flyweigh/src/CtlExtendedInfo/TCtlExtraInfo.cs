@@ -60,8 +60,7 @@ namespace CtlExtendedInfo
 		{
 			get
 			{
-				string Result = fExtraInfo;
-				return Result;
+				return fExtraInfo;
 			}
 			set
 			{
@@ -76,8 +75,7 @@ namespace CtlExtendedInfo
 			[return: Variant]
 			get
 			{
-				object Result = base.Tag;
-				return Result;
+				return base.Tag;
 			}
 			[param: Variant]
 			set

@@ -126,16 +126,14 @@ namespace CtlGroup
 		}
 		public string GetIdent()
 		{
-			string result = this.FIdent;
-			return result;
+			return this.FIdent;
 		}
 		[Browsable(true)]
 		public TStringList Comment
 		{
 			get
 			{
-				TStringList result = this.FComment;
-				return result;
+				return this.FComment;
 			}
 			set
 			{
@@ -147,8 +145,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				TStringList result = this.FFields;
-				return result;
+				return this.FFields;
 			}
 			set
 			{
@@ -160,8 +157,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				TStringList result = this.FHandler;
-				return result;
+				return this.FHandler;
 			}
 			set
 			{
@@ -173,8 +169,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				TStringList result = this.FAttributes;
-				return result;
+				return this.FAttributes;
 			}
 			set
 			{
@@ -186,8 +181,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				string result = this.FIdent;
-				return result;
+				return this.FIdent;
 			}
 			set
 			{
@@ -199,8 +193,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				TStringList result = this.FRestrictions;
-				return result;
+				return this.FRestrictions;
 			}
 			set
 			{
@@ -214,8 +207,7 @@ namespace CtlGroup
 			[return: Variant()]
 			get
 			{
-				object result = base.Tag;
-				return result;
+				return base.Tag;
 			}
 			[param: Variant()]
 			set
@@ -229,8 +221,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				int result = base.Height;
-				return result;
+				return base.Height;
 			}
 			set
 			{
@@ -243,8 +234,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				int result = base.Left;
-				return result;
+				return base.Left;
 			}
 			set
 			{
@@ -257,8 +247,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				int result = base.Top;
-				return result;
+				return base.Top;
 			}
 			set
 			{
@@ -271,8 +260,7 @@ namespace CtlGroup
 		{
 			get
 			{
-				int result = base.Width;
-				return result;
+				return base.Width;
 			}
 			set
 			{

@@ -172,8 +172,7 @@ namespace CtlLabel
 		/* Boolean GetTransparent */
 		internal bool GetTransparent()
 		{
-			var result = !( ((int)ControlStyle & csOpaqueFlag) != 0);
-			return result;
+			return !( ((int)ControlStyle & csOpaqueFlag) != 0);
 		}
 		/// <summary>
 		/// Called while the TextList binary property is read, which replaces the list with the
@@ -407,8 +406,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				TWinControl result = FFocusControl;
-				return result;
+				return FFocusControl;
 			}
 			set
 			{
@@ -419,8 +417,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				var result = base.ParentFont;
-				return result;
+				return base.ParentFont;
 			}
 			set
 			{
@@ -431,8 +428,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				var result = base.ParentShowHint;
-				return result;
+				return base.ParentShowHint;
 			}
 			set
 			{
@@ -443,8 +439,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				bool result = FShowAccelChar;
-				return result;
+				return FShowAccelChar;
 			}
 			set
 			{
@@ -454,8 +449,7 @@ namespace CtlLabel
 		[global::System.Runtime.CompilerServices.SpecialName]
 		protected internal bool get_ShowHint()
 		{
-			var result = base.ShowHint;
-			return result;
+			return base.ShowHint;
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_ShowHint(bool Value)
@@ -464,8 +458,7 @@ namespace CtlLabel
 		}
 		protected internal bool stored_ShowHint()
 		{
-			var result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 		/* Constructor Create(TComponent AOwner) */
 		public TLabelCtrl(Component AOwner) : base(AOwner)
@@ -581,8 +574,7 @@ namespace CtlLabel
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public TFont get_Font()
 		{
-			TFont result = base.Font;
-			return result;
+			return base.Font;
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public void set_Font(TFont Value)
@@ -591,16 +583,14 @@ namespace CtlLabel
 		}
 		public bool stored_Font()
 		{
-			var result = base.stored_Font();
-			return result;
+			return base.stored_Font();
 		}
 		[Browsable(false)]
 		public TCanvas Canvas
 		{
 			get
 			{
-				var result = base.Canvas;
-				return result;
+				return base.Canvas;
 			}
 		}
 		[Browsable(false)]
@@ -608,8 +598,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				bool result = FAutoSize;
-				return result;
+				return FAutoSize;
 			}
 			set
 			{
@@ -636,8 +625,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				TAlignment result = FAlignment;
-				return result;
+				return FAlignment;
 			}
 			set
 			{
@@ -648,8 +636,7 @@ namespace CtlLabel
 		[return: TCaption]
 		public string get_Caption()
 		{
-			string result = base.Caption;
-			return result;
+			return base.Caption;
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public void set_Caption([In, TCaption] string Value)
@@ -658,14 +645,12 @@ namespace CtlLabel
 		}
 		public bool stored_Caption()
 		{
-			var result = base.stored_Caption();
-			return result;
+			return base.stored_Caption();
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public bool get_Enabled()
 		{
-			var result = base.Enabled;
-			return result;
+			return base.Enabled;
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public void set_Enabled(bool Value)
@@ -674,16 +659,14 @@ namespace CtlLabel
 		}
 		public bool stored_Enabled()
 		{
-			var result = base.stored_Enabled();
-			return result;
+			return base.stored_Enabled();
 		}
 		[Browsable(true)]
 		public string Ident
 		{
 			get
 			{
-				string result = FIdent;
-				return result;
+				return FIdent;
 			}
 			set
 			{
@@ -697,8 +680,7 @@ namespace CtlLabel
 			[return: Variant]
 			get
 			{
-				object result = base.Tag;
-				return result;
+				return base.Tag;
 			}
 			[param: Variant]
 			set
@@ -712,8 +694,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				CtlType.TTextStyle result = FTextStyle;
-				return result;
+				return FTextStyle;
 			}
 			set
 			{
@@ -726,8 +707,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				bool result = GetTransparent();
-				return result;
+				return GetTransparent();
 			}
 			set
 			{
@@ -737,8 +717,7 @@ namespace CtlLabel
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public bool get_Visible()
 		{
-			var result = base.Visible;
-			return result;
+			return base.Visible;
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public void set_Visible(bool Value)
@@ -747,8 +726,7 @@ namespace CtlLabel
 		}
 		public bool stored_Visible()
 		{
-			var result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 		[DefaultValue((short)(-1))]
 		[Browsable(true)]
@@ -756,8 +734,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				bool result = FWordWrap;
-				return result;
+				return FWordWrap;
 			}
 			set
 			{

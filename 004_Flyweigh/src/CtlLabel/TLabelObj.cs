@@ -90,8 +90,7 @@ namespace CtlLabel
     public TButtonKind CommandKind
     {
 get { {
-        TButtonKind Result = FCommandKind;
-        return Result;
+        return FCommandKind;
       } }
 set { {
         FCommandKind = value;
@@ -102,8 +101,7 @@ set { {
     public ushort Command
     {
 get { {
-        ushort Result = FCommand;
-        return Result;
+        return FCommand;
       } }
 set { {
         FCommand = value;
@@ -114,8 +112,7 @@ set { {
     public string CommandParam
     {
 get { {
-        string Result = FCommandParam;
-        return Result;
+        return FCommandParam;
       } }
 set { {
         FCommandParam = value;
@@ -126,8 +123,7 @@ set { {
     public short MResult
     {
 get { {
-        short Result = FMResult;
-        return Result;
+        return FMResult;
       } }
 set { {
         FMResult = value;
@@ -138,8 +134,7 @@ set { {
     public int Width
     {
 get { {
-        int Result = FWidth;
-        return Result;
+        return FWidth;
       } }
 set { {
         FWidth = value;
@@ -150,8 +145,7 @@ set { {
     public bool IsLink
     {
 get { {
-        bool Result = FIsLink;
-        return Result;
+        return FIsLink;
       } }
 set { {
         FIsLink = value;

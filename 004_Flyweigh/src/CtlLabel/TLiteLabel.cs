@@ -61,8 +61,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				TAlignment result = this.FAlignment;
-				return result;
+				return this.FAlignment;
 			}
 			set
 			{
@@ -72,8 +71,7 @@ namespace CtlLabel
 		[return: TCaption()]
 		public string get_Caption()
 		{
-			string result = base.Caption;
-			return result;
+			return base.Caption;
 		}
 		public void set_Caption([In] [TCaption()] string Value)
 		{
@@ -81,16 +79,14 @@ namespace CtlLabel
 		}
 		public bool stored_Caption()
 		{
-			bool result = base.stored_Caption();
-			return result;
+			return base.stored_Caption();
 		}
 		[Browsable(false)]
 		public TTextStyle TextStyle
 		{
 			get
 			{
-				TTextStyle result = this.FTextStyle;
-				return result;
+				return this.FTextStyle;
 			}
 			set
 			{
@@ -102,8 +98,7 @@ namespace CtlLabel
 		{
 			get
 			{
-				bool result = this.FWordWrap;
-				return result;
+				return this.FWordWrap;
 			}
 			set
 			{

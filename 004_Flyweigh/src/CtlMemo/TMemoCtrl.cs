@@ -554,8 +554,7 @@ namespace CtlMemo
 	int DelfControlUnit.IDelfControl.GetFieldNo() => GetFieldNo();
 	internal int GetFieldNo()
 	{
-	  int result = CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
-	  return result;
+	  return CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
 	}
 	
 	internal void DoActivateControl(DelfControlCommandParams.TActivateControlParam Param)

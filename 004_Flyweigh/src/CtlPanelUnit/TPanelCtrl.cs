@@ -76,9 +76,7 @@ namespace CtlPanelUnit
         }
         internal DelfViewBridgeUnit.IControlDataHandle GetControlHandle(int Address)
         {
-            DelfViewBridgeUnit.IControlDataHandle Result =
-              FControlHandle.Clone(Address);
-            return Result;
+            return FControlHandle.Clone(Address);
         }
         internal void SetFieldName([In] string Value)
         {
@@ -159,8 +157,7 @@ namespace CtlPanelUnit
         }
         internal object GetInstance()
         {
-            object Result = this;
-            return Result;
+            return this;
         }
         object DelfControlUnit.IDelfControl.GetInstance()
         {
@@ -168,8 +165,7 @@ namespace CtlPanelUnit
         }
         internal int GetFieldNo()
         {
-            int Result = CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
-            return Result;
+            return CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
         }
         int DelfControlUnit.IDelfControl.GetFieldNo()
         {
@@ -209,8 +205,7 @@ namespace CtlPanelUnit
         {
             // The colour and dot properties are only streamed for the Colored style, since the
             // other styles never read them.
-            bool Result = FStyle == Ctlbevel.TBevelCtrlStyle.bvlColored;
-            return Result;
+            return FStyle == Ctlbevel.TBevelCtrlStyle.bvlColored;
         }
         internal void SetStyle(Ctlbevel.TBevelCtrlStyle Value)
         {
@@ -572,8 +567,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                Component Result = FGroup;
-                return Result;
+                return FGroup;
             }
             set
             {
@@ -585,8 +579,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                bool Result = GetAttrEnabled();
-                return Result;
+                return GetAttrEnabled();
             }
         }
         [Browsable(false)]
@@ -594,8 +587,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                bool Result = GetAttrVisible();
-                return Result;
+                return GetAttrVisible();
             }
         }
         [Browsable(false)]
@@ -603,8 +595,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FOriginalTop;
-                return Result;
+                return FOriginalTop;
             }
             set
             {
@@ -616,8 +607,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FOriginalLeft;
-                return Result;
+                return FOriginalLeft;
             }
             set
             {
@@ -629,8 +619,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FOriginalHeight;
-                return Result;
+                return FOriginalHeight;
             }
             set
             {
@@ -642,8 +631,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FOriginalWidth;
-                return Result;
+                return FOriginalWidth;
             }
             set
             {
@@ -662,8 +650,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                string Result = FTemplate;
-                return Result;
+                return FTemplate;
             }
             set
             {
@@ -672,8 +659,7 @@ namespace CtlPanelUnit
         }
         public string GetIdent()
         {
-            string Result = FFieldName;
-            return Result;
+            return FFieldName;
         }
         [TMethodAttribute((int)0x04)]
         public static void GetProperties(TPanelCtrl.bp Self,
@@ -697,8 +683,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FEnabledAddress;
-                return Result;
+                return FEnabledAddress;
             }
             set
             {
@@ -711,8 +696,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FVisibleAddress;
-                return Result;
+                return FVisibleAddress;
             }
             set
             {
@@ -724,8 +708,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                string Result = FFieldName;
-                return Result;
+                return FFieldName;
             }
             [param: In]
             set
@@ -738,8 +721,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                string Result = FLongIdent;
-                return Result;
+                return FLongIdent;
             }
             set
             {
@@ -751,8 +733,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                bool Result = base.Enabled;
-                return Result;
+                return base.Enabled;
             }
             set
             {
@@ -761,8 +742,7 @@ namespace CtlPanelUnit
         }
         public bool stored_Enabled()
         {
-            bool Result = base.stored_Enabled();
-            return Result;
+            return base.stored_Enabled();
         }
         [Browsable(true)]
         [DefaultValue((short)(-1))]
@@ -770,8 +750,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                bool Result = base.TabStop;
-                return Result;
+                return base.TabStop;
             }
             set
             {
@@ -785,8 +764,7 @@ namespace CtlPanelUnit
             [return: Variant]
             get
             {
-                object Result = base.Tag;
-                return Result;
+                return base.Tag;
             }
             [param: Variant]
             set
@@ -799,8 +777,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                Ctlbevel.TBevelColor Result = FBevelColor;
-                return Result;
+                return FBevelColor;
             }
             set
             {
@@ -809,16 +786,14 @@ namespace CtlPanelUnit
         }
         public bool stored_BevelColor()
         {
-            bool Result = StoreColorProperty();
-            return Result;
+            return StoreColorProperty();
         }
         [Browsable(true)]
         public bool UseDots
         {
             get
             {
-                bool Result = FUseDots;
-                return Result;
+                return FUseDots;
             }
             set
             {
@@ -827,8 +802,7 @@ namespace CtlPanelUnit
         }
         public bool stored_UseDots()
         {
-            bool Result = StoreColorProperty();
-            return Result;
+            return StoreColorProperty();
         }
         [DefaultValue((short)1)]
         [Browsable(true)]
@@ -836,8 +810,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                Ctlbevel.TBevelCtrlStyle Result = FStyle;
-                return Result;
+                return FStyle;
             }
             set
             {
@@ -850,8 +823,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                int Result = FShape;
-                return Result;
+                return FShape;
             }
             set
             {
@@ -863,8 +835,7 @@ namespace CtlPanelUnit
         {
             get
             {
-                bool Result = base.Visible;
-                return Result;
+                return base.Visible;
             }
             set
             {
@@ -873,8 +844,7 @@ namespace CtlPanelUnit
         }
         public bool stored_Visible()
         {
-            bool Result = base.stored_Visible();
-            return Result;
+            return base.stored_Visible();
         }
         static TPanelCtrl()
         {

@@ -776,8 +776,7 @@ namespace CtlProxy
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnScrolled()
 		{
-			TNotifyEvent Result = FOnScrolled;
-			return Result;
+			return FOnScrolled;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -815,8 +814,7 @@ namespace CtlProxy
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnScrolling()
 		{
-			TNotifyEvent Result = FOnScrolling;
-			return Result;
+			return FOnScrolling;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1187,8 +1185,7 @@ namespace CtlProxy
 		
 		public string GetIdent()
 		{
-			string Result = this.TabCaption;
-			return Result;
+			return this.TabCaption;
 		}
 		
 		[System.ComponentModel.Browsable(false)]

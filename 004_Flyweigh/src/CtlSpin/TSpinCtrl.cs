@@ -58,8 +58,7 @@ namespace CtlSpin
         /// </summary>
         internal global::DelfViewBridgeUnit.IControlDataHandle GetControlHandle(int Address) 
         {
-            global::DelfViewBridgeUnit.IControlDataHandle result = FControlHandle.Clone(Address);
-            return result;
+            return FControlHandle.Clone(Address);
         }
         internal void ProcessButton(bool Up) 
         {
@@ -241,8 +240,7 @@ namespace CtlSpin
         }
         internal int GetFieldNo() 
         {
-            int result = global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0));
-            return result;
+            return global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0));
         }
         int global::DelfControlUnit.IDelfControl.GetFieldNo() 
         {
@@ -250,8 +248,7 @@ namespace CtlSpin
         }
         internal object GetInstance() 
         {
-            object result = this;
-            return result;
+            return this;
         }
         object global::DelfControlUnit.IDelfControl.GetInstance() 
         {

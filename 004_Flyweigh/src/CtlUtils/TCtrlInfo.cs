@@ -118,8 +118,7 @@ namespace CtlUtils {
     [System.ComponentModel.Browsable(false)]
     public Borland.Vcl.TStringList FieldNameList {
       get {
-        Borland.Vcl.TStringList Result = this.FFieldNames;
-        return Result;
+        return this.FFieldNames;
       }
       set {
         this.FFieldNames = value;

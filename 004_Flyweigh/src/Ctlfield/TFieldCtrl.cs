@@ -425,8 +425,7 @@ namespace Ctlfield
 
         internal uint GetMinDecimals()
         {
-            uint Result = FMinDecimals;
-            return Result;
+            return FMinDecimals;
         }
 
         internal string GetSruIdent()
@@ -863,8 +862,7 @@ namespace Ctlfield
         {
             // Whatever height is not taken by the box is caption area. This is only non-zero when
             // AdjustBounds added caption space, that is, when the caption is centred.
-            int Result = Height - FBoxSize.cy;
-            return Result;
+            return Height - FBoxSize.cy;
         }
 
         internal void SetFieldCaption([In] string Value)
@@ -875,8 +873,7 @@ namespace Ctlfield
 
         internal bool GetShowThousand()
         {
-            bool Result = (Style & TFieldStyles.fsNoThousand) == 0;
-            return Result;
+            return (Style & TFieldStyles.fsNoThousand) == 0;
         }
 
         internal void SetShowThousand([In] bool Value)
@@ -987,8 +984,7 @@ namespace Ctlfield
 
         internal object GetInstance()
         {
-            object Result = this;
-            return Result;
+            return this;
         }
 
         object IDelfControl.GetInstance()
@@ -998,8 +994,7 @@ namespace Ctlfield
 
         internal int GetFieldNo()
         {
-            int Result = TCtlTypeGlobals.GetFieldNoFromFieldName(FieldName, 0);
-            return Result;
+            return TCtlTypeGlobals.GetFieldNoFromFieldName(FieldName, 0);
         }
 
         int IDelfControl.GetFieldNo()
@@ -1497,8 +1492,7 @@ namespace Ctlfield
 
         protected internal override bool GetInsideEndless()
         {
-            bool Result = FInsideEndless;
-            return Result;
+            return FInsideEndless;
         }
 
         protected internal override void SetInsideEndless(bool Value)
@@ -1884,8 +1878,7 @@ namespace Ctlfield
 
         public bool IsCurrentRowEmpty()
         {
-            bool Result = string.IsNullOrEmpty(GetData());
-            return Result;
+            return string.IsNullOrEmpty(GetData());
         }
 
         public void DrawFieldTextWithStr(TCanvas aCanvas, string aText, TRect aRect, ushort aFlags)
@@ -2516,8 +2509,7 @@ namespace Ctlfield
         {
             // Default width is 7 pixels per character plus 6. Example: Text fields have 20×7+6 =
             // 146.
-            uint Result = GetDefLength(Self, Kind) * 7 + 6;
-            return Result;
+            return GetDefLength(Self, Kind) * 7 + 6;
         }
 
         public string GetAllowedInputChars()
@@ -2637,8 +2629,7 @@ namespace Ctlfield
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSpinButtonClicked()
         {
-            TNotifyEvent Result = FOnSpinButtonClicked;
-            return Result;
+            return FOnSpinButtonClicked;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2669,8 +2660,7 @@ namespace Ctlfield
         {
             get
             {
-                TSize Result = FBoxSize;
-                return Result;
+                return FBoxSize;
             }
             set
             {
@@ -2683,8 +2673,7 @@ namespace Ctlfield
         {
             get
             {
-                byte Result = FColumnNo;
-                return Result;
+                return FColumnNo;
             }
             set
             {
@@ -2697,8 +2686,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FHiddenInEndless;
-                return Result;
+                return FHiddenInEndless;
             }
             set
             {
@@ -2711,8 +2699,7 @@ namespace Ctlfield
         {
             get
             {
-                Component Result = FGroup;
-                return Result;
+                return FGroup;
             }
             set
             {
@@ -2723,8 +2710,7 @@ namespace Ctlfield
         [SpecialName]
         public TFont get_Font()
         {
-            TFont Result = base.Font;
-            return Result;
+            return base.Font;
         }
 
         [SpecialName]
@@ -2735,8 +2721,7 @@ namespace Ctlfield
 
         public bool stored_Font()
         {
-            bool Result = base.stored_Font();
-            return Result;
+            return base.stored_Font();
         }
 
         [Browsable(false)]
@@ -2757,8 +2742,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = GetSruIdent();
-                return Result;
+                return GetSruIdent();
             }
         }
 
@@ -2767,8 +2751,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FTransferOn;
-                return Result;
+                return FTransferOn;
             }
             set
             {
@@ -2781,8 +2764,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FCtrlSOn;
-                return Result;
+                return FCtrlSOn;
             }
         }
 
@@ -2791,8 +2773,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = GetAttrEnabled();
-                return Result;
+                return GetAttrEnabled();
             }
         }
 
@@ -2801,8 +2782,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = GetAttrReadOnly();
-                return Result;
+                return GetAttrReadOnly();
             }
         }
 
@@ -2811,8 +2791,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = GetAttrVisible();
-                return Result;
+                return GetAttrVisible();
             }
         }
 
@@ -2821,8 +2800,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = GetFieldCaptionHeight();
-                return Result;
+                return GetFieldCaptionHeight();
             }
         }
 
@@ -2831,8 +2809,7 @@ namespace Ctlfield
         {
             get
             {
-                ushort Result = FFocusedRow;
-                return Result;
+                return FFocusedRow;
             }
             set
             {
@@ -2845,8 +2822,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FComboBoxClicked;
-                return Result;
+                return FComboBoxClicked;
             }
             set
             {
@@ -2859,8 +2835,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = GetHasFieldNote();
-                return Result;
+                return GetHasFieldNote();
             }
         }
 
@@ -2869,15 +2844,13 @@ namespace Ctlfield
         {
             get
             {
-                IDelfViewBridge Result = FDelfViewBridge;
-                return Result;
+                return FDelfViewBridge;
             }
         }
 
         public string GetIdent()
         {
-            string Result = FieldName;
-            return Result;
+            return FieldName;
         }
 
         [TMethod(4u)]
@@ -2927,8 +2900,7 @@ namespace Ctlfield
         {
             get
             {
-                TSelectionKinds Result = FSelectionListKind;
-                return Result;
+                return FSelectionListKind;
             }
             set
             {
@@ -2942,8 +2914,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FUseSelectionButton;
-                return Result;
+                return FUseSelectionButton;
             }
             set
             {
@@ -2957,8 +2928,7 @@ namespace Ctlfield
         {
             get
             {
-                TAlignment Result = FAlignment;
-                return Result;
+                return FAlignment;
             }
             set
             {
@@ -2972,8 +2942,7 @@ namespace Ctlfield
         {
             get
             {
-                TFieldAlign Result = FAlign;
-                return Result;
+                return FAlign;
             }
             set
             {
@@ -2987,8 +2956,7 @@ namespace Ctlfield
         {
             get
             {
-                TBorderStyle Result = FBorderStyle;
-                return Result;
+                return FBorderStyle;
             }
             set
             {
@@ -3002,8 +2970,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FCaptionTextGray;
-                return Result;
+                return FCaptionTextGray;
             }
             set
             {
@@ -3017,8 +2984,7 @@ namespace Ctlfield
         {
             get
             {
-                TTextStyle Result = FCaptionTextStyle;
-                return Result;
+                return FCaptionTextStyle;
             }
             set
             {
@@ -3031,8 +2997,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FQQField;
-                return Result;
+                return FQQField;
             }
             set
             {
@@ -3045,8 +3010,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FLift;
-                return Result;
+                return FLift;
             }
             set
             {
@@ -3059,8 +3023,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FQExport;
-                return Result;
+                return FQExport;
             }
             set
             {
@@ -3073,8 +3036,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = FFSHHint;
-                return Result;
+                return FFSHHint;
             }
             set
             {
@@ -3085,8 +3047,7 @@ namespace Ctlfield
         [SpecialName]
         public bool get_Enabled()
         {
-            bool Result = base.Enabled;
-            return Result;
+            return base.Enabled;
         }
 
         [SpecialName]
@@ -3097,8 +3058,7 @@ namespace Ctlfield
 
         public bool stored_Enabled()
         {
-            bool Result = base.stored_Enabled();
-            return Result;
+            return base.stored_Enabled();
         }
 
         [Browsable(true)]
@@ -3107,8 +3067,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = FEnterOrder;
-                return Result;
+                return FEnterOrder;
             }
             set
             {
@@ -3121,8 +3080,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = FFieldCaption;
-                return Result;
+                return FFieldCaption;
             }
             [param: In]
             set
@@ -3137,8 +3095,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FIsTransferField;
-                return Result;
+                return FIsTransferField;
             }
             set
             {
@@ -3152,8 +3109,7 @@ namespace Ctlfield
         {
             get
             {
-                TFieldKind Result = FKind;
-                return Result;
+                return FKind;
             }
             set
             {
@@ -3166,8 +3122,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = FLongIdent;
-                return Result;
+                return FLongIdent;
             }
             set
             {
@@ -3181,8 +3136,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = FMaxDecimals;
-                return Result;
+                return FMaxDecimals;
             }
             set
             {
@@ -3196,8 +3150,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = FMaxLength;
-                return Result;
+                return FMaxLength;
             }
             set
             {
@@ -3211,8 +3164,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = GetMinDecimals();
-                return Result;
+                return GetMinDecimals();
             }
             set
             {
@@ -3226,8 +3178,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = GetDecimals();
-                return Result;
+                return GetDecimals();
             }
             [param: In]
             set
@@ -3242,8 +3193,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FMaxValue;
-                return Result;
+                return FMaxValue;
             }
             set
             {
@@ -3257,8 +3207,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FMinValue;
-                return Result;
+                return FMinValue;
             }
             set
             {
@@ -3272,8 +3221,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FReadOnly;
-                return Result;
+                return FReadOnly;
             }
             set
             {
@@ -3287,8 +3235,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FShowPercent;
-                return Result;
+                return FShowPercent;
             }
             set
             {
@@ -3299,8 +3246,7 @@ namespace Ctlfield
         [SpecialName]
         public bool get_ShowThousand()
         {
-            bool Result = GetShowThousand();
-            return Result;
+            return GetShowThousand();
         }
 
         [SpecialName]
@@ -3311,8 +3257,7 @@ namespace Ctlfield
 
         public bool stored_ShowThousand()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         [Browsable(true)]
@@ -3321,8 +3266,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FSpinButton;
-                return Result;
+                return FSpinButton;
             }
             set
             {
@@ -3336,8 +3280,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FSpinButtonWidth;
-                return Result;
+                return FSpinButtonWidth;
             }
             set
             {
@@ -3351,8 +3294,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FStep;
-                return Result;
+                return FStep;
             }
             set
             {
@@ -3366,8 +3308,7 @@ namespace Ctlfield
         {
             get
             {
-                TFieldStyles Result = FStyle;
-                return Result;
+                return FStyle;
             }
             set
             {
@@ -3380,8 +3321,7 @@ namespace Ctlfield
         {
             get
             {
-                TSRUCtrl Result = FSru;
-                return Result;
+                return FSru;
             }
             set
             {
@@ -3394,8 +3334,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = FSruCode;
-                return Result;
+                return FSruCode;
             }
             set
             {
@@ -3409,8 +3348,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FTabStop;
-                return Result;
+                return FTabStop;
             }
             set
             {
@@ -3425,8 +3363,7 @@ namespace Ctlfield
             [return: Variant]
             get
             {
-                object Result = base.Tag;
-                return Result;
+                return base.Tag;
             }
             [param: Variant]
             set
@@ -3440,8 +3377,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = FTemplate;
-                return Result;
+                return FTemplate;
             }
             set
             {
@@ -3456,8 +3392,7 @@ namespace Ctlfield
             [return: TCaption]
             get
             {
-                string Result = base.Text;
-                return Result;
+                return base.Text;
             }
             [param: In]
             [param: TCaption]
@@ -3470,8 +3405,7 @@ namespace Ctlfield
         [SpecialName]
         public bool get_Visible()
         {
-            bool Result = base.Visible;
-            return Result;
+            return base.Visible;
         }
 
         [SpecialName]
@@ -3482,8 +3416,7 @@ namespace Ctlfield
 
         public bool stored_Visible()
         {
-            bool Result = base.stored_Visible();
-            return Result;
+            return base.stored_Visible();
         }
 
         [Browsable(true)]
@@ -3492,8 +3425,7 @@ namespace Ctlfield
         {
             get
             {
-                char Result = FPasswordChar;
-                return Result;
+                return FPasswordChar;
             }
             set
             {
@@ -3506,8 +3438,7 @@ namespace Ctlfield
         {
             get
             {
-                string Result = FAltinnPath;
-                return Result;
+                return FAltinnPath;
             }
             set
             {
@@ -3521,8 +3452,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = FDateRuleUsed;
-                return Result;
+                return FDateRuleUsed;
             }
             set
             {
@@ -3536,8 +3466,7 @@ namespace Ctlfield
         {
             get
             {
-                uint Result = GetSSNRuleUsed();
-                return Result;
+                return GetSSNRuleUsed();
             }
             set
             {
@@ -3548,8 +3477,7 @@ namespace Ctlfield
         [SpecialName]
         public TColor get_ColorEnabled()
         {
-            TColor Result = FColorEnabled;
-            return Result;
+            return FColorEnabled;
         }
 
         [SpecialName]
@@ -3560,15 +3488,13 @@ namespace Ctlfield
 
         public bool stored_ColorEnabled()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         [SpecialName]
         public TColor get_ColorDisabled()
         {
-            TColor Result = FColorDisabled;
-            return Result;
+            return FColorDisabled;
         }
 
         [SpecialName]
@@ -3579,8 +3505,7 @@ namespace Ctlfield
 
         public bool stored_ColorDisabled()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         [Browsable(true)]
@@ -3589,8 +3514,7 @@ namespace Ctlfield
         {
             get
             {
-                bool Result = FShowDecimals;
-                return Result;
+                return FShowDecimals;
             }
             set
             {
@@ -3604,8 +3528,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FValueAddress;
-                return Result;
+                return FValueAddress;
             }
             set
             {
@@ -3619,8 +3542,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FEnabledAddress;
-                return Result;
+                return FEnabledAddress;
             }
             set
             {
@@ -3634,8 +3556,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FReadOnlyAddress;
-                return Result;
+                return FReadOnlyAddress;
             }
             set
             {
@@ -3649,8 +3570,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FVisibleAddress;
-                return Result;
+                return FVisibleAddress;
             }
             set
             {
@@ -3664,8 +3584,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FZeroDisplayAddress;
-                return Result;
+                return FZeroDisplayAddress;
             }
             set
             {
@@ -3679,8 +3598,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FCurrentRowAddress;
-                return Result;
+                return FCurrentRowAddress;
             }
             set
             {
@@ -3694,8 +3612,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FSelectionListAddress;
-                return Result;
+                return FSelectionListAddress;
             }
             set
             {
@@ -3709,8 +3626,7 @@ namespace Ctlfield
         {
             get
             {
-                int Result = FFontColorAddress;
-                return Result;
+                return FFontColorAddress;
             }
             set
             {

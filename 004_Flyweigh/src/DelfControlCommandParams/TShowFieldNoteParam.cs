@@ -28,8 +28,7 @@ namespace DelfControlCommandParams  {
 		[Browsable(false)]
 		public FieldNotesTypes.TTransferType TransferType {
 			get {
-				FieldNotesTypes.TTransferType result = FTransferType;
-				return result;
+				return FTransferType;
 			}
 			set {
 				FTransferType = value;
@@ -41,8 +40,7 @@ namespace DelfControlCommandParams  {
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public FieldNoteUnit.TPrintFieldNote get_OnPrintFieldNote() {
-			FieldNoteUnit.TPrintFieldNote result = FOnPrintFieldNote;
-			return result;
+			return FOnPrintFieldNote;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnPrintFieldNote( FieldNoteUnit.TPrintFieldNote Value ) {
@@ -61,8 +59,7 @@ namespace DelfControlCommandParams  {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public FieldNotesTypes.TPrintFieldNoteHeader get_OnPrintFieldNoteHeader() {
-			FieldNotesTypes.TPrintFieldNoteHeader result = FOnPrintFieldNoteHeader;
-			return result;
+			return FOnPrintFieldNoteHeader;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnPrintFieldNoteHeader( FieldNotesTypes.TPrintFieldNoteHeader Value ) {

@@ -33,8 +33,7 @@ namespace DelfModelManagerComponentUnit
         }
         public global::DelfModelManagerUnit.TDelfModelManager GetCurrentModelManager() 
         {
-            global::DelfModelManagerUnit.TDelfModelManager result = (global::DelfModelManagerUnit.TDelfModelManager)(base.GetCurrentModelManager(true));
-            return result;
+            return (global::DelfModelManagerUnit.TDelfModelManager)(base.GetCurrentModelManager(true));
         }
         /// <summary>
         /// aPageId is "Id-PageIndex". Pos is 1-based and finds the first dash. For example,

@@ -23,28 +23,23 @@ namespace DelfModelManagerStorageReadEntryUnit
 		/// </summary>
 		internal DelfModelManagerUnit.TDelfModelManager GetMgr([In] PelviZo.TMEPStorageUnit StorageUnit)
 		{
-			DelfModelManagerUnit.TDelfModelManager result = (DelfModelManagerUnit.TDelfModelManager)StorageUnit.InsertModelManager(DelfModelManagerUnit.TDelfModelManager.ak.it);
-			return result;
+			return (DelfModelManagerUnit.TDelfModelManager)StorageUnit.InsertModelManager(DelfModelManagerUnit.TDelfModelManager.ak.it);
 		}
 		protected internal override string GetPackageId([In] object aInfo)
 		{
-			string result = this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).PackageId;
-			return result;
+			return this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).PackageId;
 		}
 		protected internal override int GetRootId([In] object aInfo)
 		{
-			int result = this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).RootId;
-			return result;
+			return this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).RootId;
 		}
 		protected internal override string GetVersion([In] object aInfo)
 		{
-			string result = this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).Settings.Version;
-			return result;
+			return this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).Settings.Version;
 		}
 		protected internal override bool GetSaveAsXml([In] object aInfo)
 		{
-			bool result = this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).Settings.SaveAsXml;
-			return result;
+			return this.GetMgr((PelviZo.TMEPStorageUnit)aInfo).Settings.SaveAsXml;
 		}
 		static TDelfModelManagerStorageReadEntry()
 		{

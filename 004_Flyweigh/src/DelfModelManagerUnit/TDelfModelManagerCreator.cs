@@ -24,8 +24,7 @@ namespace DelfModelManagerUnit
 		{
 			// The root id is read at creation time; changing RootId later does not affect managers
 			// already created.
-			DataModelTypes.IMEPModelManager result = new TDelfModelManager(TDelfModelManagerCreator.FRootId);
-			return result;
+			return new TDelfModelManager(TDelfModelManagerCreator.FRootId);
 		}
 		DataModelTypes.IMEPModelManager NorteTo.IMEPModelManagerCreator.CreateModelManager()
 		{
@@ -36,8 +35,7 @@ namespace DelfModelManagerUnit
 		{
 			get
 			{
-				int result = TDelfModelManagerCreator.FRootId;
-				return result;
+				return TDelfModelManagerCreator.FRootId;
 			}
 			set
 			{

@@ -47,8 +47,7 @@ namespace DelfModelUnit
 			/// </summary>
 			public virtual object Create(DataModelTypes.IMEPModelManager aModelManager, [In] string aFormId, int aInstance)
 			{
-				object result=new TDelfModel(aModelManager, aFormId, aInstance);
-				return result;
+				return new TDelfModel(aModelManager, aFormId, aInstance);
 			}
 
 		}
@@ -73,8 +72,7 @@ namespace DelfModelUnit
 
 			public virtual object Create()
 			{
-				object result=new TdvRepaintFieldParam();
-				return result;
+				return new TdvRepaintFieldParam();
 			}
 
 		}
@@ -118,8 +116,7 @@ namespace DelfModelManagerUnit
 			/// </summary>
 			public virtual object Create(int aRootId)
 			{
-				object result=new TDelfModelManager(aRootId);
-				return result;
+				return new TDelfModelManager(aRootId);
 			}
 
 		}
@@ -154,8 +151,7 @@ namespace QuaroDor
 
 			public virtual object Create()
 			{
-				object result=new TDelfModelManagerSettings();
-				return result;
+				return new TDelfModelManagerSettings();
 			}
 
 		}
@@ -189,8 +185,7 @@ namespace DelfViewBridgeUnit
 
 			public virtual object Create(DelfModelUnit.TDelfModel aModel, DelfViewOptionsUnit.TDelfViewOptions aViewOptions)
 			{
-				object result=new TDelfViewBridge(aModel, aViewOptions);
-				return result;
+				return new TDelfViewBridge(aModel, aViewOptions);
 			}
 
 		}
@@ -212,8 +207,7 @@ namespace DelfViewBridgeUnit
 
 				public virtual object Create(TDelfViewBridge Bridge)
 				{
-					object result=new TActiveViewItem(Bridge);
-					return result;
+					return new TActiveViewItem(Bridge);
 				}
 
 			}
@@ -250,8 +244,7 @@ namespace DelfViewOptionsUnit
 
 			public virtual object Create()
 			{
-				object result=new TDelfViewOptions();
-				return result;
+				return new TDelfViewOptions();
 			}
 
 		}
@@ -286,8 +279,7 @@ namespace DelfPackageDataUnit
 
 			public virtual object Create()
 			{
-				object result=new TDelfPackageData();
-				return result;
+				return new TDelfPackageData();
 			}
 
 		}
@@ -312,8 +304,7 @@ namespace DelfPackageDataUnit
 			/// </summary>
 			public virtual object Create(Borland.Vcl.TStream Stream)
 			{
-				object result=new TDelfFormData(Stream);
-				return result;
+				return new TDelfFormData(Stream);
 			}
 
 		}
@@ -334,8 +325,7 @@ namespace DelfPackageDataUnit
 
 			public virtual object Create(Borland.Vcl.TStream Stream)
 			{
-				object result=new TDelfEndlessData(Stream);
-				return result;
+				return new TDelfEndlessData(Stream);
 			}
 
 		}
@@ -356,8 +346,7 @@ namespace DelfPackageDataUnit
 
 			public virtual object Create(Borland.Vcl.TStream Stream)
 			{
-				object result=new TDelfPageData(Stream);
-				return result;
+				return new TDelfPageData(Stream);
 			}
 
 		}
@@ -398,8 +387,7 @@ namespace QueryOverviewComponentUnit
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object result=new TQueryOverviewComponent(AOwner);
-				return result;
+				return new TQueryOverviewComponent(AOwner);
 			}
 
 		}
@@ -435,8 +423,7 @@ namespace QueryOverviewFrameUnit
 
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object result=new TQueryOverviewFrame(AOwner);
-				return result;
+				return new TQueryOverviewFrame(AOwner);
 			}
 
 		}
@@ -460,8 +447,7 @@ namespace QueryOverviewFrameUnit
 			/// </summary>
 			public virtual object Create(int APageNumber, int AFieldNumber)
 			{
-				object result=new TNodeInfo(APageNumber, AFieldNumber);
-				return result;
+				return new TNodeInfo(APageNumber, AFieldNumber);
 			}
 
 		}
@@ -501,8 +487,7 @@ namespace DelfViewUnit
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object result=new TDelfView(AOwner);
-				return result;
+				return new TDelfView(AOwner);
 			}
 
 		}
@@ -537,8 +522,7 @@ namespace DelfControlUnit
 
 			public virtual object Create()
 			{
-				object result=new TDelfControlCommandQueue();
-				return result;
+				return new TDelfControlCommandQueue();
 			}
 
 		}
@@ -563,8 +547,7 @@ namespace DelfControlUnit
 			/// </summary>
 			public virtual object Create(IDelfControl aReceiver, TDelfControlCommand aCommand, object aParam)
 			{
-				object result=new TQueueItem(aReceiver, aCommand, aParam);
-				return result;
+				return new TQueueItem(aReceiver, aCommand, aParam);
 			}
 
 		}
@@ -599,8 +582,7 @@ namespace ControlOwnerUnit
 
 			public virtual object Create()
 			{
-				object result=new TControlOwnerCommandQueue();
-				return result;
+				return new TControlOwnerCommandQueue();
 			}
 
 		}
@@ -624,8 +606,7 @@ namespace ControlOwnerUnit
 			/// </summary>
 			public virtual object Create(IControlOwner aReceiver, TControlOwnerCommand aCommand, object aParam)
 			{
-				object result=new TQueueItem(aReceiver, aCommand, aParam);
-				return result;
+				return new TQueueItem(aReceiver, aCommand, aParam);
 			}
 
 		}
@@ -661,8 +642,7 @@ namespace TFlatButtonUnit
 
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object result=new TFlatButton(AOwner);
-				return result;
+				return new TFlatButton(AOwner);
 			}
 
 		}
@@ -686,8 +666,7 @@ namespace TFlatButtonUnit
 			/// </summary>
 			public virtual object Create()
 			{
-				object result=new TFlatButtonSingleton();
-				return result;
+				return new TFlatButtonSingleton();
 			}
 
 		}
@@ -726,8 +705,7 @@ namespace EvdeVel
 			/// </summary>
 			protected internal virtual object Create()
 			{
-				object result=new TEvsalioStyleManager();
-				return result;
+				return new TEvsalioStyleManager();
 			}
 
 		}
@@ -765,8 +743,7 @@ namespace BelvaLin
 
 			public virtual object Create()
 			{
-				object result=new TEvsalioClassicVisualStyle();
-				return result;
+				return new TEvsalioClassicVisualStyle();
 			}
 
 		}
@@ -789,8 +766,7 @@ namespace BelvaLin
 			{
 				// Abstract class: this factory returns null instead of an instance, so callers
 				// creating by class must pass a concrete descendant's class, never this one.
-				object result=null;
-				return result;
+				return null;
 			}
 
 		}
@@ -813,8 +789,7 @@ namespace BelvaLin
 			{
 				// Abstract class: this factory returns null instead of an instance, so callers
 				// creating by class must pass a concrete descendant's class, never this one.
-				object result=null;
-				return result;
+				return null;
 			}
 
 		}
@@ -837,8 +812,7 @@ namespace BelvaLin
 
 			public virtual object Create()
 			{
-				object result=new TEvsalioClassicColorMap();
-				return result;
+				return new TEvsalioClassicColorMap();
 			}
 
 		}
@@ -860,8 +834,7 @@ namespace BelvaLin
 
 			public virtual object Create()
 			{
-				object result=new TEvsalioModernVisualStyle();
-				return result;
+				return new TEvsalioModernVisualStyle();
 			}
 
 		}
@@ -883,8 +856,7 @@ namespace BelvaLin
 
 			public virtual object Create()
 			{
-				object result=new TEvsalioModernColorMap();
-				return result;
+				return new TEvsalioModernColorMap();
 			}
 
 		}
@@ -906,8 +878,7 @@ namespace BelvaLin
 
 			public virtual object Create()
 			{
-				object result=new TEvsalioWindowsThemeVisualStyle();
-				return result;
+				return new TEvsalioWindowsThemeVisualStyle();
 			}
 
 		}
@@ -929,8 +900,7 @@ namespace BelvaLin
 
 			public virtual object Create()
 			{
-				object result=new TEvsalioWindowsThemeColorMap();
-				return result;
+				return new TEvsalioWindowsThemeColorMap();
 			}
 
 		}
@@ -965,8 +935,7 @@ namespace CtlUtils
 
 			public virtual object Create()
 			{
-				object result=new TCtrlInfo();
-				return result;
+				return new TCtrlInfo();
 			}
 
 		}
@@ -1001,8 +970,7 @@ namespace Navigate
 
 			public virtual object Create()
 			{
-				object result=new TNavigator();
-				return result;
+				return new TNavigator();
 			}
 
 		}
@@ -1028,14 +996,12 @@ namespace Navigate
 			/// </summary>
 			public virtual object Create()
 			{
-				object result=new TSelectableControlList();
-				return result;
+				return new TSelectableControlList();
 			}
 
 			public virtual object Create(SortedObjectListUnit.TCompareEvent Event)
 			{
-				object result=new TSelectableControlList(Event);
-				return result;
+				return new TSelectableControlList(Event);
 			}
 
 		}
@@ -1071,8 +1037,7 @@ namespace Zoom
 
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object result=new TZoomDlg(AOwner);
-				return result;
+				return new TZoomDlg(AOwner);
 			}
 
 			/// <summary>
@@ -1081,8 +1046,7 @@ namespace Zoom
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(0)] TCustomForm.Others a)
 			{
-				object result=new TZoomDlg(AOwner, Dummy, a);
-				return result;
+				return new TZoomDlg(AOwner, Dummy, a);
 			}
 
 		}
@@ -1118,8 +1082,7 @@ namespace AbortDlg
 
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object result=new TPrinterAbortDialog(AOwner);
-				return result;
+				return new TPrinterAbortDialog(AOwner);
 			}
 
 			/// <summary>
@@ -1128,8 +1091,7 @@ namespace AbortDlg
 			/// </summary>
 			public override object Create(System.ComponentModel.Component AOwner, [Optional, DefaultParameterValue(0)] int Dummy, [In, Optional, DefaultParameterValue(0)] TCustomForm.Others a)
 			{
-				object result=new TPrinterAbortDialog(AOwner, Dummy, a);
-				return result;
+				return new TPrinterAbortDialog(AOwner, Dummy, a);
 			}
 
 		}

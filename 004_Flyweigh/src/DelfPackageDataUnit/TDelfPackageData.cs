@@ -329,8 +329,7 @@ virtual public void Dispose()
 			if (FInstance == null) {
 				FInstance = new TDelfPackageData();
 			}
-			TDelfPackageData result = FInstance;
-			return result;
+			return FInstance;
 		}
 		
 		public void LoadData(string BasePath, string Prefix) {
@@ -512,22 +511,19 @@ virtual public void Dispose()
 		
 		public TDelfTargetData GetTargetData(int aTargetIndex) {
 			// An index outside the loaded targets raises an index-out-of-range exception.
-			TDelfTargetData result = FDelfTargets[aTargetIndex];
-			return result;
+			return FDelfTargets[aTargetIndex];
 		}
 		
 		public TStream GetDQQStream(string aFormId) {
 			TMemoryStream tmpStream = new TMemoryStream();
 			FZipArchive.UnZip(tmpStream, MakeDQQFileName(aFormId + ".dqq"));
-			TStream result = tmpStream;
-			return result;
+			return tmpStream;
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public int DelfFormsCount {
 			get {
-				int result = GetDelfFormsCount();
-				return result;
+				return GetDelfFormsCount();
 			}
 		}
 		
@@ -535,8 +531,7 @@ virtual public void Dispose()
 		[System.Runtime.CompilerServices.IndexerName("DelfForms")]
 		public TDelfFormData this[int Index] {
 			get {
-				TDelfFormData result = GetDelfForm(Index);
-				return result;
+				return GetDelfForm(Index);
 			}
 		}
 		

@@ -25,13 +25,11 @@ namespace DelfViewBridgeUnit
 		[return: TAliasTypeAttribute(typeof(DelfAddressUnit.IDelfAddress))]
 		public DelfAddressUnit.IDelfAddress Address()
 		{
-			DelfAddressUnit.IDelfAddress result = this.FAddress;
-			return result;
+			return this.FAddress;
 		}
 		public object DataCtrl()
 		{
-			object result = this.FDataCtrl;
-			return result;
+			return this.FDataCtrl;
 		}
 		/// <summary>
 		/// Returns a new handle that shares the same data control, with its own copy of the address

@@ -568,13 +568,11 @@ namespace DelfViewBridgeUnit
         }
         public byte GetEngNo()
         {
-            byte result = 7;
-            return result;
+            return 7;
         }
         public TFieldNoteList GetFieldNoteList()
         {
-            TFieldNoteList result = FFieldNoteList;
-            return result;
+            return FFieldNoteList;
         }
         /// <summary>
         /// Returns 0 when the first page is already the current one, so that callers see no move.
@@ -767,8 +765,7 @@ namespace DelfViewBridgeUnit
         }
         public string GetText(IControlDataHandle ControlHandle, int width, int decimals, TFieldStyles Style, ushort DateRuleUsed)
         {
-            string result = null;
-            return result;
+            return null;
         }
         public void GetValueList(IControlDataHandle ControlHandle, TStringList ValueList)
         {

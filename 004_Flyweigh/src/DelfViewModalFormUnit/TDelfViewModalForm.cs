@@ -30,8 +30,7 @@ namespace DelfViewModalFormUnit
 		}
 		internal object GetViewManager()
 		{
-			object result = this.CYVEVIAViewManager;
-			return result;
+			return this.CYVEVIAViewManager;
 		}
 		object DataModelTypes.IMEPViewManagerForm.GetViewManager()
 		{

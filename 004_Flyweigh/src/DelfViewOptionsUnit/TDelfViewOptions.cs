@@ -176,8 +176,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool ModalView {
             get {
-                bool Result = this.FModalView;
-                return Result;
+                return this.FModalView;
             }
             set {
                 this.FModalView = value;
@@ -187,8 +186,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool PrintView {
             get {
-                bool Result = this.FPrintView;
-                return Result;
+                return this.FPrintView;
             }
             set {
                 this.FPrintView = value;
@@ -198,8 +196,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool UseEnter {
             get {
-                bool Result = this.FUseEnter;
-                return Result;
+                return this.FUseEnter;
             }
             set {
                 this.FUseEnter = value;
@@ -213,8 +210,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public TQueryOverviewComponent QueryOverviewComponent {
             get {
-                TQueryOverviewComponent Result = this.FQueryOverviewComponent;
-                return Result;
+                return this.FQueryOverviewComponent;
             }
             set {
                 this.FQueryOverviewComponent = value;
@@ -224,8 +220,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool Wysiwyg {
             get {
-                bool Result = this.FWysiwyg;
-                return Result;
+                return this.FWysiwyg;
             }
             set {
                 this.FWysiwyg = value;
@@ -235,8 +230,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool ShowBorder {
             get {
-                bool Result = this.FShowBorder;
-                return Result;
+                return this.FShowBorder;
             }
             set {
                 this.FShowBorder = value;
@@ -250,8 +244,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public int PageIndex {
             get {
-                int Result = this.FPageIndex;
-                return Result;
+                return this.FPageIndex;
             }
             set {
                 this.FPageIndex = value;
@@ -261,8 +254,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool DoNotSelect {
             get {
-                bool Result = this.FDoNotSelect;
-                return Result;
+                return this.FDoNotSelect;
             }
             set {
                 this.FDoNotSelect = value;
@@ -272,8 +264,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool FocusOldModalField {
             get {
-                bool Result = this.FFocusOldModalField;
-                return Result;
+                return this.FFocusOldModalField;
             }
             set {
                 this.FFocusOldModalField = value;
@@ -283,8 +274,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool FocusDefaultButton {
             get {
-                bool Result = this.FFocusDefaultButton;
-                return Result;
+                return this.FFocusDefaultButton;
             }
             set {
                 this.FFocusDefaultButton = value;
@@ -294,8 +284,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool AutoTabStop {
             get {
-                bool Result = this.FAutoTabStop;
-                return Result;
+                return this.FAutoTabStop;
             }
             set {
                 this.FAutoTabStop = value;
@@ -305,8 +294,7 @@ namespace DelfViewOptionsUnit {
         [Browsable(false)]
         public bool ExtendedSru {
             get {
-                bool Result = this.FExtendedSru;
-                return Result;
+                return this.FExtendedSru;
             }
             set {
                 this.FExtendedSru = value;
@@ -320,8 +308,7 @@ namespace DelfViewOptionsUnit {
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TDelfMessageProc get_OnDelfMessageProc() {
-            TDelfMessageProc Result = this.FOnDelfMessageProc;
-            return Result;
+            return this.FOnDelfMessageProc;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -354,8 +341,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOkToDeleteEndlessRow get_OnOkToDeleteEndlessRow() {
-            TOkToDeleteEndlessRow Result = this.FOnOkToDeleteEndlessRow;
-            return Result;
+            return this.FOnOkToDeleteEndlessRow;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -377,8 +363,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPreProcPage get_OnPreProcPage() {
-            TPreProcPage Result = this.FOnPreProcPage;
-            return Result;
+            return this.FOnPreProcPage;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -400,8 +385,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPostProcPage get_OnPostProcPage() {
-            TPostProcPage Result = this.FOnPostProcPage;
-            return Result;
+            return this.FOnPostProcPage;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -423,8 +407,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPreSelectPage get_OnPreSelectPage() {
-            TPreSelectPage Result = this.FOnPreSelectPage;
-            return Result;
+            return this.FOnPreSelectPage;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -446,8 +429,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPostSelectPage get_OnPostSelectPage() {
-            TPostSelectPage Result = this.FOnPostSelectPage;
-            return Result;
+            return this.FOnPostSelectPage;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -469,8 +451,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPreProcessModule get_OnPreProcessModule() {
-            TPreProcessModule Result = this.FOnPreProcessModule;
-            return Result;
+            return this.FOnPreProcessModule;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -492,8 +473,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPostProcessModule get_OnPostProcessModule() {
-            TPostProcessModule Result = this.FOnPostProcessModule;
-            return Result;
+            return this.FOnPostProcessModule;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -515,8 +495,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TProcessField get_OnProcessField() {
-            TProcessField Result = this.FOnProcessField;
-            return Result;
+            return this.FOnProcessField;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -538,8 +517,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TFocusField get_OnFocusField() {
-            TFocusField Result = this.FOnFocusField;
-            return Result;
+            return this.FOnFocusField;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -561,8 +539,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetAllowedEnclConInputChars get_OnGetAllowedEnclConInputChars() {
-            TGetAllowedEnclConInputChars Result = this.FOnGetAllowedEnclConInputChars;
-            return Result;
+            return this.FOnGetAllowedEnclConInputChars;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -584,8 +561,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetPageTitle get_OnGetPageTitle() {
-            TGetPageTitle Result = this.FOnGetPageTitle;
-            return Result;
+            return this.FOnGetPageTitle;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -607,8 +583,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetEnclosureConnectionStr get_OnGetEnclosureConnectionStr() {
-            TGetEnclosureConnectionStr Result = this.FOnGetEnclosureConnectionStr;
-            return Result;
+            return this.FOnGetEnclosureConnectionStr;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -630,8 +605,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TSetEnclosureConnectionStr get_OnSetEnclosureConnectionStr() {
-            TSetEnclosureConnectionStr Result = this.FOnSetEnclosureConnectionStr;
-            return Result;
+            return this.FOnSetEnclosureConnectionStr;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -653,8 +627,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetEnclosureStr get_OnGetEnclosureStr() {
-            TGetEnclosureStr Result = this.FOnGetEnclosureStr;
-            return Result;
+            return this.FOnGetEnclosureStr;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -676,8 +649,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TSetEnclosureStr get_OnSetEnclosureStr() {
-            TSetEnclosureStr Result = this.FOnSetEnclosureStr;
-            return Result;
+            return this.FOnSetEnclosureStr;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -699,8 +671,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetEnclosureDescription get_OnGetEnclosureDescription() {
-            TGetEnclosureDescription Result = this.FOnGetEnclosureDescription;
-            return Result;
+            return this.FOnGetEnclosureDescription;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -722,8 +693,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TProcessButton get_OnProcessButton() {
-            TProcessButton Result = this.FOnProcessButton;
-            return Result;
+            return this.FOnProcessButton;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -745,8 +715,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetFormReadOnly get_OnGetFormReadOnly() {
-            TGetFormReadOnly Result = this.FOnGetFormReadOnly;
-            return Result;
+            return this.FOnGetFormReadOnly;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -768,8 +737,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetPageLocked get_OnGetPageLocked() {
-            TGetPageLocked Result = this.FOnGetPageLocked;
-            return Result;
+            return this.FOnGetPageLocked;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -791,8 +759,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TLeftButtonDoubleClicked get_OnLeftButtonDoubleClicked() {
-            TLeftButtonDoubleClicked Result = this.FLeftButtonDoubleClicked;
-            return Result;
+            return this.FLeftButtonDoubleClicked;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -814,8 +781,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TRightButtonClicked get_OnRightButtonClicked() {
-            TRightButtonClicked Result = this.FOnRightButtonClicked;
-            return Result;
+            return this.FOnRightButtonClicked;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -837,8 +803,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TFieldHint get_OnFieldHint() {
-            TFieldHint Result = this.FOnFieldHint;
-            return Result;
+            return this.FOnFieldHint;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -860,8 +825,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TCreateFEDelfViewBridge get_OnCreateFEDelfViewBridge() {
-            TCreateFEDelfViewBridge Result = this.FOnCreateFEDelfViewBridge;
-            return Result;
+            return this.FOnCreateFEDelfViewBridge;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -883,8 +847,7 @@ namespace DelfViewOptionsUnit {
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TEndlessHeaderClicked get_OnEndlessHeaderClicked() {
-            TEndlessHeaderClicked Result = this.FOnEndlessHeaderClicked;
-            return Result;
+            return this.FOnEndlessHeaderClicked;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]

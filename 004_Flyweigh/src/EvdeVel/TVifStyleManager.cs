@@ -16,14 +16,12 @@ namespace EvdeVel {
 		protected internal bool Disposed_;
 		internal BelvaLin.TVifBaseColorMap GetColorMap()
 		{
-			BelvaLin.TVifBaseColorMap Result = this.FVisualStyle.ColorMap;
-			return Result;
+			return this.FVisualStyle.ColorMap;
 		}
 
 		internal BelvaLin.TVifFieldLook GetFieldLook()
 		{
-			BelvaLin.TVifFieldLook Result = this.FVisualStyle.FieldLook;
-			return Result;
+			return this.FVisualStyle.FieldLook;
 		}
 
 		internal void SetVisualStyleMode(TVIFVisualStyle VisualStyleMode)
@@ -106,8 +104,7 @@ namespace EvdeVel {
 			if(EvdeVel.Units.EvdeVel.Instance == null) {
 				EvdeVel.Units.EvdeVel.Instance = new TVifStyleManager();
 			}
-			TVifStyleManager Result = EvdeVel.Units.EvdeVel.Instance;
-			return Result;
+			return EvdeVel.Units.EvdeVel.Instance;
 		}
 
 		public void ThemeChanged()
@@ -120,24 +117,21 @@ namespace EvdeVel {
 		[Browsable(false)]
 		public BelvaLin.TVifBaseColorMap ColorMap {
 			get {
-				BelvaLin.TVifBaseColorMap Result = this.GetColorMap();
-				return Result;
+				return this.GetColorMap();
 			}
 		}
 
 		[Browsable(false)]
 		public BelvaLin.TVifFieldLook FieldLook {
 			get {
-				BelvaLin.TVifFieldLook Result = this.GetFieldLook();
-				return Result;
+				return this.GetFieldLook();
 			}
 		}
 
 		[Browsable(false)]
 		public TVIFFieldStyle FieldStyle {
 			get {
-				TVIFFieldStyle Result = this.FFieldStyle;
-				return Result;
+				return this.FFieldStyle;
 			}
 			set {
 				this.FFieldStyle = value;
@@ -147,8 +141,7 @@ namespace EvdeVel {
 		[Browsable(false)]
 		public BelvaLin.TVifBaseVisualStyle VisualStyle {
 			get {
-				BelvaLin.TVifBaseVisualStyle Result = this.FVisualStyle;
-				return Result;
+				return this.FVisualStyle;
 			}
 			set {
 				this.SetVisualStyle(value);
@@ -158,8 +151,7 @@ namespace EvdeVel {
 		[Browsable(false)]
 		public TVIFVisualStyle VisualStyleMode {
 			get {
-				TVIFVisualStyle Result = this.FVisualStyleMode;
-				return Result;
+				return this.FVisualStyleMode;
 			}
 			set {
 				this.SetVisualStyleMode(value);

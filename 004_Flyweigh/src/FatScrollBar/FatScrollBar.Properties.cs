@@ -213,8 +213,7 @@ namespace FatScrollBar
             /// </summary>
             public virtual object __Create(object AOwner)
             {
-                object result = new TStyleProperty(AOwner);
-                return result;
+                return new TStyleProperty(AOwner);
             }
             
             /// <summary>
@@ -648,8 +647,7 @@ namespace FatScrollBar
             
             public virtual object __Create()
             {
-                object result = new TStateStyleProperty();
-                return result;
+                return new TStateStyleProperty();
             }
             
             public static cn Type = new cn();

@@ -822,8 +822,7 @@ namespace FatScrollBar
         {
             get
             {
-                TScrollBarKind result = FKind;
-                return result;
+                return FKind;
             }
 
             [param: In]
@@ -838,8 +837,7 @@ namespace FatScrollBar
         {
             get
             {
-                TAlign result = base.Align;
-                return result;
+                return base.Align;
             }
             set
             {
@@ -851,8 +849,7 @@ namespace FatScrollBar
         {
             get
             {
-                TAnchors result = base.Anchors;
-                return result;
+                return base.Anchors;
             }
 
             set
@@ -863,8 +860,7 @@ namespace FatScrollBar
 
         public new bool stored_Anchors()
         {
-            bool result = base.stored_Anchors();
-            return result;
+            return base.stored_Anchors();
         }
 
         [Browsable(true)]
@@ -872,8 +868,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FArrowWidth;
-                return result;
+                return FArrowWidth;
             }
 
             [param: In]
@@ -888,8 +883,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FArrowStretch;
-                return result;
+                return FArrowStretch;
             }
 
             [param: In]
@@ -903,8 +897,7 @@ namespace FatScrollBar
         {
             get
             {
-                TBiDiMode result = base.BiDiMode;
-                return result;
+                return base.BiDiMode;
             }
 
             set
@@ -915,8 +908,7 @@ namespace FatScrollBar
 
         public new bool stored_BiDiMode()
         {
-            bool result = base.stored_BiDiMode();
-            return result;
+            return base.stored_BiDiMode();
         }
 
         [Browsable(true)]
@@ -924,8 +916,7 @@ namespace FatScrollBar
         {
             get
             {
-                TSizeConstraints result = base.Constraints;
-                return result;
+                return base.Constraints;
             }
 
             [param: In]
@@ -940,8 +931,7 @@ namespace FatScrollBar
         {
             get
             {
-                TCursor result = base.DragCursor;
-                return result;
+                return base.DragCursor;
             }
             set
             {
@@ -954,8 +944,7 @@ namespace FatScrollBar
         {
             get
             {
-                TDragKind result = base.DragKind;
-                return result;
+                return base.DragKind;
             }
             set
             {
@@ -968,8 +957,7 @@ namespace FatScrollBar
         {
             get
             {
-                TDragMode result = base.DragMode;
-                return result;
+                return base.DragMode;
             }
             set
             {
@@ -981,8 +969,7 @@ namespace FatScrollBar
         {
             get
             {
-                bool result = base.Enabled;
-                return result;
+                return base.Enabled;
             }
 
             set
@@ -993,8 +980,7 @@ namespace FatScrollBar
 
         public new bool stored_Enabled()
         {
-            bool result = base.stored_Enabled();
-            return result;
+            return base.stored_Enabled();
         }
 
         [Browsable(true)]
@@ -1002,8 +988,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FLargeChange;
-                return result;
+                return FLargeChange;
             }
 
             [param: In]
@@ -1018,8 +1003,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FMax;
-                return result;
+                return FMax;
             }
 
             [param: In]
@@ -1035,8 +1019,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FMin;
-                return result;
+                return FMin;
             }
 
             [param: In]
@@ -1051,8 +1034,7 @@ namespace FatScrollBar
         {
             get
             {
-                bool result = base.ParentBiDiMode;
-                return result;
+                return base.ParentBiDiMode;
             }
             set
             {
@@ -1065,8 +1047,7 @@ namespace FatScrollBar
         {
             get
             {
-                bool result = base.ParentShowHint;
-                return result;
+                return base.ParentShowHint;
             }
             set
             {
@@ -1079,8 +1060,7 @@ namespace FatScrollBar
         {
             get
             {
-                TPopupMenu result = base.PopupMenu;
-                return result;
+                return base.PopupMenu;
             }
             set
             {
@@ -1096,8 +1076,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FPosition;
-                return result;
+                return FPosition;
             }
 
             [param: In]
@@ -1111,8 +1090,7 @@ namespace FatScrollBar
         {
             get
             {
-                bool result = base.ShowHint;
-                return result;
+                return base.ShowHint;
             }
 
             set
@@ -1123,8 +1101,7 @@ namespace FatScrollBar
 
         public new bool stored_ShowHint()
         {
-            bool result = base.stored_ShowHint();
-            return result;
+            return base.stored_ShowHint();
         }
 
         [Browsable(true)]
@@ -1132,8 +1109,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FSmallChange;
-                return result;
+                return FSmallChange;
             }
 
             [param: In]
@@ -1147,8 +1123,7 @@ namespace FatScrollBar
         {
             get
             {
-                bool result = base.Visible;
-                return result;
+                return base.Visible;
             }
 
             set
@@ -1159,8 +1134,7 @@ namespace FatScrollBar
 
         public new bool stored_Visible()
         {
-            bool result = base.stored_Visible();
-            return result;
+            return base.stored_Visible();
         }
 
         /// <summary>
@@ -1171,8 +1145,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = GetInterval();
-                return result;
+                return GetInterval();
             }
 
             [param: In]
@@ -1191,8 +1164,7 @@ namespace FatScrollBar
         {
             get
             {
-                TStyleProperty result = FStyleArrow;
-                return result;
+                return FStyleArrow;
             }
             set
             {
@@ -1205,8 +1177,7 @@ namespace FatScrollBar
         {
             get
             {
-                TStyleProperty result = FStyleArrowButton;
-                return result;
+                return FStyleArrowButton;
             }
             set
             {
@@ -1219,8 +1190,7 @@ namespace FatScrollBar
         {
             get
             {
-                TStyleProperty result = FStyleScroller;
-                return result;
+                return FStyleScroller;
             }
             set
             {
@@ -1233,8 +1203,7 @@ namespace FatScrollBar
         {
             get
             {
-                TStyleProperty result = FStyleTrack;
-                return result;
+                return FStyleTrack;
             }
             set
             {
@@ -1247,8 +1216,7 @@ namespace FatScrollBar
         {
             get
             {
-                int result = FScrollerWidth;
-                return result;
+                return FScrollerWidth;
             }
 
             [param: In]
@@ -1261,8 +1229,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnChange()
         {
-            TNotifyEvent result = FOnChange;
-            return result;
+            return FOnChange;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1290,8 +1257,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TContextPopupEvent get_OnContextPopup()
         {
-            TContextPopupEvent result = base.OnContextPopup;
-            return result;
+            return base.OnContextPopup;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1303,8 +1269,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TDragDropEvent get_OnDragDrop()
         {
-            TDragDropEvent result = base.OnDragDrop;
-            return result;
+            return base.OnDragDrop;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1316,8 +1281,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TDragOverEvent get_OnDragOver()
         {
-            TDragOverEvent result = base.OnDragOver;
-            return result;
+            return base.OnDragOver;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1329,8 +1293,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TEndDragEvent get_OnEndDock()
         {
-            TEndDragEvent result = base.OnEndDock;
-            return result;
+            return base.OnEndDock;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1342,8 +1305,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TEndDragEvent get_OnEndDrag()
         {
-            TEndDragEvent result = base.OnEndDrag;
-            return result;
+            return base.OnEndDrag;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1355,8 +1317,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TStartDockEvent get_OnStartDock()
         {
-            TStartDockEvent result = base.OnStartDock;
-            return result;
+            return base.OnStartDock;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1368,8 +1329,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TStartDragEvent get_OnStartDrag()
         {
-            TStartDragEvent result = base.OnStartDrag;
-            return result;
+            return base.OnStartDrag;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1381,8 +1341,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnMouseIn()
         {
-            TNotifyEvent result = FOnMouseIn;
-            return result;
+            return FOnMouseIn;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1409,8 +1368,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnMouseOut()
         {
-            TNotifyEvent result = FOnMouseOut;
-            return result;
+            return FOnMouseOut;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1437,8 +1395,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TMouseEvent get_OnMouseDown()
         {
-            TMouseEvent result = base.OnMouseDown;
-            return result;
+            return base.OnMouseDown;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1450,8 +1407,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TMouseMoveEvent get_OnMouseMove()
         {
-            TMouseMoveEvent result = base.OnMouseMove;
-            return result;
+            return base.OnMouseMove;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1463,8 +1419,7 @@ namespace FatScrollBar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TMouseEvent get_OnMouseUp()
         {
-            TMouseEvent result = base.OnMouseUp;
-            return result;
+            return base.OnMouseUp;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

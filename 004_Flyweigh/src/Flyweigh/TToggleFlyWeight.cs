@@ -308,8 +308,7 @@ namespace Flyweigh
 
 		public bool stored_FieldNo()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 
 		internal void SetFNo(uint Value)
@@ -329,8 +328,7 @@ namespace Flyweigh
 
 		public bool stored_Checked()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 
 		internal void SetChecked(bool Value)

@@ -344,8 +344,7 @@ namespace Flyweigh
         {
             get
             {
-                bool Result = GetEditMode();
-                return Result;
+                return GetEditMode();
             }
             set
             {
@@ -358,8 +357,7 @@ namespace Flyweigh
         {
             get
             {
-                string/* TCaption*/ Result = GetText();
-                return Result;
+                return GetText();
             }
             set
             {
@@ -372,8 +370,7 @@ namespace Flyweigh
         {
             get
             {
-                Borland.Vcl.TWinControl Result = GetParent();
-                return Result;
+                return GetParent();
             }
             set
             {
@@ -386,8 +383,7 @@ namespace Flyweigh
         {
             get
             {
-                Borland.Vcl.TControl Result = GetControlToFocus();
-                return Result;
+                return GetControlToFocus();
             }
         }
 
@@ -514,14 +510,12 @@ namespace Flyweigh
         }
         internal uint GetFieldNo()
         {
-            uint Result = this.FHelpClass.FieldNo;
-            return Result;
+            return this.FHelpClass.FieldNo;
         }
 
         internal bool GetEditMode()
         {
-            bool Result = this.FHelpClass.EditMode;
-            return Result;
+            return this.FHelpClass.EditMode;
         }
 
         internal void SetEditMode(/*const*/ bool Value)
@@ -991,8 +985,7 @@ namespace Flyweigh
         {
             get
             {
-                uint Result = GetFieldNo();
-                return Result;
+                return GetFieldNo();
             }
             set
             {
@@ -1005,8 +998,7 @@ namespace Flyweigh
         {
             get
             {
-                bool Result = GetEditMode();
-                return Result;
+                return GetEditMode();
             }
             set
             {
@@ -1020,8 +1012,7 @@ namespace Flyweigh
         {
             get
             {
-                string/* TCaption*/ Result = base.Text;
-                return Result;
+                return base.Text;
             }
             set
             {
@@ -1035,9 +1026,7 @@ namespace Flyweigh
            get_OnKeyPress (
 				)
         {
-                Borland.Vcl.TKeyPressEvent Result =
-                    (base.OnKeyPress);
-                return Result;
+                return (base.OnKeyPress);
         }
    		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void     set_OnKeyPress (
@@ -1050,9 +1039,7 @@ namespace Flyweigh
            get_OnKeyDown (
 				)
         {
-                Borland.Vcl.TKeyEvent Result =
-                    (base.OnKeyDown);
-                return Result;
+                return (base.OnKeyDown);
         }
    		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void     set_OnKeyDown (

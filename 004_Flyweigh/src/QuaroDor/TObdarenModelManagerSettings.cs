@@ -45,8 +45,7 @@ namespace QuaroDor
 		{
 			get
 			{
-				string Result = this.FVersion;
-				return Result;
+				return this.FVersion;
 			}
 			set
 			{
@@ -58,8 +57,7 @@ namespace QuaroDor
 		{
 			get
 			{
-				bool Result = this.FUseFileValidation;
-				return Result;
+				return this.FUseFileValidation;
 			}
 			set
 			{
@@ -72,8 +70,7 @@ namespace QuaroDor
 		{
 			get
 			{
-				bool Result = this.FSaveAsXml;
-				return Result;
+				return this.FSaveAsXml;
 			}
 			set
 			{
@@ -86,8 +83,7 @@ namespace QuaroDor
 		{
 			get
 			{
-				FieldNotesTypes.TTransferType Result = this.FFieldNotesTransferType;
-				return Result;
+				return this.FFieldNotesTransferType;
 			}
 			set
 			{
@@ -166,8 +162,7 @@ namespace QuaroDor
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TGetFieldNoteGeographicTitle get_OnGetFieldNoteGeographicTitle()
 		{
-			TGetFieldNoteGeographicTitle Result = this.FOnGetFieldNoteGeographicTitle;
-			return Result;
+			return this.FOnGetFieldNoteGeographicTitle;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetFieldNoteGeographicTitle(TGetFieldNoteGeographicTitle Value)
@@ -177,8 +172,7 @@ namespace QuaroDor
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TGetUseFileValidation get_OnGetUseFileValidation()
 		{
-			TGetUseFileValidation Result = this.FOnGetUseFileValidation;
-			return Result;
+			return this.FOnGetUseFileValidation;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetUseFileValidation(TGetUseFileValidation Value)
@@ -188,8 +182,7 @@ namespace QuaroDor
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public FieldNotesTypes.TPrintFieldNoteHeader get_OnPrintFieldNoteHeader()
 		{
-			FieldNotesTypes.TPrintFieldNoteHeader Result = this.FOnPrintFieldNoteHeader;
-			return Result;
+			return this.FOnPrintFieldNoteHeader;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnPrintFieldNoteHeader(FieldNotesTypes.TPrintFieldNoteHeader Value)
@@ -199,8 +192,7 @@ namespace QuaroDor
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public FieldNoteUnit.TPrintFieldNote get_OnPrintFieldNote()
 		{
-			FieldNoteUnit.TPrintFieldNote Result = this.FOnPrintFieldNote;
-			return Result;
+			return this.FOnPrintFieldNote;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnPrintFieldNote(FieldNoteUnit.TPrintFieldNote Value)

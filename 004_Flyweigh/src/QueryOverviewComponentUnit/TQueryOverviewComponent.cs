@@ -15,8 +15,7 @@ namespace QueryOverviewComponentUnit
 
     internal TQueryOverviewOnGotoPage GetOnGotoPage()
     {
-      TQueryOverviewOnGotoPage Result = FFrame.get_OnGotoPage();
-      return Result;
+      return FFrame.get_OnGotoPage();
     }
 
     internal void SetOnGotoPage([In] TQueryOverviewOnGotoPage Value)
@@ -26,8 +25,7 @@ namespace QueryOverviewComponentUnit
 
     internal TQueryOverviewOnPrint GetOnPrint()
     {
-      TQueryOverviewOnPrint Result = FFrame.get_OnPrint();
-      return Result;
+      return FFrame.get_OnPrint();
     }
 
     internal void SetOnPrint([In] TQueryOverviewOnPrint Value)
@@ -37,8 +35,7 @@ namespace QueryOverviewComponentUnit
 
     internal string GetQueryFileName()
     {
-      string Result = FFrame.QueryFileName;
-      return Result;
+      return FFrame.QueryFileName;
     }
 
     internal void SetQueryFileName([In] string Value)
@@ -80,8 +77,7 @@ namespace QueryOverviewComponentUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TQueryOverviewOnGotoPage get_OnGotoPage()
     {
-      TQueryOverviewOnGotoPage Result = GetOnGotoPage();
-      return Result;
+      return GetOnGotoPage();
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -119,8 +115,7 @@ namespace QueryOverviewComponentUnit
     {
       get
       {
-        string Result = GetQueryFileName();
-        return Result;
+        return GetQueryFileName();
       }
       [param: In]
       set
@@ -132,8 +127,7 @@ namespace QueryOverviewComponentUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TQueryOverviewOnPrint get_OnPrint()
     {
-      TQueryOverviewOnPrint Result = GetOnPrint();
-      return Result;
+      return GetOnPrint();
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -172,8 +166,7 @@ namespace QueryOverviewComponentUnit
     {
       get
       {
-        TAlign Result = base.Align;
-        return Result;
+        return base.Align;
       }
       set
       {
@@ -187,8 +180,7 @@ namespace QueryOverviewComponentUnit
     [SpecialName]
     public TAnchors get_Anchors()
     {
-      TAnchors Result = base.Anchors;
-      return Result;
+      return base.Anchors;
     }
 
     [SpecialName]
@@ -199,8 +191,7 @@ namespace QueryOverviewComponentUnit
 
     public bool stored_Anchors()
     {
-      bool Result = base.stored_Anchors();
-      return Result;
+      return base.stored_Anchors();
     }
   }
 }

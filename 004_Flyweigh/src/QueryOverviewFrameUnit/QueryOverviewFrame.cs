@@ -380,8 +380,7 @@ namespace QueryOverviewFrameUnit
     {
       get
       {
-        string Result = FQueryFileName;
-        return Result;
+        return FQueryFileName;
       }
       set
       {
@@ -428,8 +427,7 @@ namespace QueryOverviewFrameUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TQueryOverviewOnGotoPage get_OnGotoPage()
     {
-      TQueryOverviewOnGotoPage Result = FOnGotoPage;
-      return Result;
+      return FOnGotoPage;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -441,8 +439,7 @@ namespace QueryOverviewFrameUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TQueryOverviewOnPrint get_OnPrint()
     {
-      TQueryOverviewOnPrint Result = FOnPrint;
-      return Result;
+      return FOnPrint;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -476,8 +473,7 @@ namespace QueryOverviewFrameUnit
     {
       get
       {
-        int Result = FPageNumber;
-        return Result;
+        return FPageNumber;
       }
       set
       {
@@ -490,8 +486,7 @@ namespace QueryOverviewFrameUnit
     {
       get
       {
-        int Result = FFieldNumber;
-        return Result;
+        return FFieldNumber;
       }
       set
       {

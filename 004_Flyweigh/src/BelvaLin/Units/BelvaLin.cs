@@ -80,8 +80,7 @@ namespace FatScrollBar.Units
     {
       // This rounds Value * Percent / 100 through double. For example, (250, 30) gives 75. A
       // result that does not fit in int throws rather than wrapping.
-      int result = (int)checked((long)System.Math.Round(Value / 100.0 * Percent));
-      return result;
+      return (int)checked((long)System.Math.Round(Value / 100.0 * Percent));
     }
     public static void __Init_FatScrollBar()
     {
@@ -321,8 +320,7 @@ namespace HSLUtils.Units
       // The checked cast makes an out-of-range blend throw OverflowException rather than wrap. A
       // result below 0 or above 1 would give a value outside 0..255 and throw when narrowed to
       // byte.
-      byte result = (byte)checked((long)System.Math.Round(255.0 * result_out));
-      return result;
+      return (byte)checked((long)System.Math.Round(255.0 * result_out));
     }
     public static TColor HSLtoRGB(double H, double S, double L)
     {

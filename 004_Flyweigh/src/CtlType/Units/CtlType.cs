@@ -532,9 +532,7 @@ namespace CtlType.Units {
 			// For example, 1234.5 with "#,##0.00" gives "1 234,50".
 			SysUtils.ThousandSeparator = " ";
 			SysUtils.DecimalSeparator = ",";
-			string Result = SysUtils.FormatFloat(Format, Value);
-
-			return Result;
+			return SysUtils.FormatFloat(Format, Value);
 		}
 
 		/// <summary>
@@ -549,9 +547,7 @@ namespace CtlType.Units {
 			// or a name of two characters or fewer, yields an empty string and therefore
 			// DefaultValue.
 			string Digits = (FieldName == null || FieldName.Length <= 2) ? "" : FieldName.Substring(2);
-			int Result = SysUtils.StrToIntDef(Digits, DefaultValue);
-
-			return Result;
+			return SysUtils.StrToIntDef(Digits, DefaultValue);
 		}
 
 		public static void SetStyleFormat(TFont Font, TTextStyle ATextStyle) {
@@ -677,9 +673,7 @@ namespace CtlType.Units {
 		public static bool IsAnsiAccel(ushort VK, [In] string Str) {
 			// Compares the key character with the hotkey character of Str without regard to case,
 			// so VK 'A' matches "&apple".
-			bool Result = (SysUtils.AnsiCompareText(((char)VK).ToString(), Menus.GetHotkey(Str)) == 0);
-
-			return Result;
+			return (SysUtils.AnsiCompareText(((char)VK).ToString(), Menus.GetHotkey(Str)) == 0);
 		}
 	}
 }
