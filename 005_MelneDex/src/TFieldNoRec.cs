@@ -25,14 +25,12 @@ namespace MelneDex
 
 		public static ushort GetY([In] uint FieldNo)
 		{
-			ushort result = (ushort)((FieldNo & 4294901760u) >> 16);
-			return result;
+			return (ushort)((FieldNo & 4294901760u) >> 16);
 		}
 
 		public static ushort GetX([In] uint FieldNo)
 		{
-			ushort result = (ushort)(FieldNo & 65535u);
-			return result;
+			return (ushort)(FieldNo & 65535u);
 		}
 
 		static TFieldNoRec()
