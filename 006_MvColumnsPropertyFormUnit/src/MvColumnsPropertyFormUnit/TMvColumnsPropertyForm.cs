@@ -238,14 +238,12 @@ namespace MvColumnsPropertyFormUnit
 
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component Owner)
             {
-                object _result = new TMvColumnsPropertyForm(Owner);
-                return _result;
+                return new TMvColumnsPropertyForm(Owner);
             }
 
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.poDesigned)] TCustomForm.__n0be0df517a220723ab663310 CreateMode)
             {
-                object _result = new TMvColumnsPropertyForm(AOwner, Dummy, CreateMode);
-                return _result;
+                return new TMvColumnsPropertyForm(AOwner, Dummy, CreateMode);
             }
         }
     }

@@ -36,9 +36,8 @@ namespace MvColumnsPropertyFormUnit
         {
             // The property shows a dialog button, can be edited with several components selected,
             // and its value is read-only in the inspector, so all changes go through Edit.
-            TPropertyAttributes _result = TPropertyAttributes.paDialog |
+            return TPropertyAttributes.paDialog |
                 TPropertyAttributes.paMultiSelect | TPropertyAttributes.paReadOnly;
-            return _result;
         }
 
         public TMvEndlessColumnsProperty(
@@ -69,8 +68,7 @@ namespace MvColumnsPropertyFormUnit
                 int APropCount
             )
             {
-                object _result = new TMvEndlessColumnsProperty(ADesigner, APropCount);
-                return _result;
+                return new TMvEndlessColumnsProperty(ADesigner, APropCount);
             }
         }
     }
