@@ -193,7 +193,7 @@ namespace DelfTypesUnit
         /// </summary>
         public TBinPath ToBinPath()
         {
-            TBinPath result = new TBinPath
+            return new TBinPath
             {
                 Root = this.FRoot,
                 Form = this.FForm,
@@ -201,7 +201,6 @@ namespace DelfTypesUnit
                 Instance = this.FInstance,
                 Row = this.FRow
             };
-            return result;
         }
 
         /// <summary>

@@ -349,8 +349,7 @@ namespace DelfTypesUnit
         {
             get
             {
-                var rt = this.GetForm(ANDIndex, ORIndex);
-                return rt;
+                return this.GetForm(ANDIndex, ORIndex);
             }
         }/*Forms*/
 
@@ -359,8 +358,7 @@ namespace DelfTypesUnit
         {
             get
             {
-                var rt = this.GetANDListCount();
-                return rt;
+                return this.GetANDListCount();
             }
         }/*ANDListCount*/
 
@@ -370,8 +368,7 @@ namespace DelfTypesUnit
         [System.Runtime.CompilerServices.SpecialName]
         public int get_ORListCount(int AndIndex)
         {
-            var rt = this.GetORListCount(AndIndex);
-            return rt;
+            return this.GetORListCount(AndIndex);
         }/*ORListCount*/
 
 		public void Free() => TObjectHelper.Free(this);
