@@ -1182,8 +1182,7 @@ namespace AssetOrDebtRowAttributeUnit
 		{
 		    get
             {
-                object result = GetTContructorFTemplateRowManager();
-                return result;
+                return GetTContructorFTemplateRowManager();
             }
 		}
 		#endregion

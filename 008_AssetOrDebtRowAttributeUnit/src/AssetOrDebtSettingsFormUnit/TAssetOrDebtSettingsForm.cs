@@ -15,13 +15,11 @@ namespace AssetOrDebtSettingsFormUnit {
       /// metaclass without naming the type.
       /// </summary>
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-        object result = new TAssetOrDebtSettingsForm(AOwner);
-        return result;
+        return new TAssetOrDebtSettingsForm(AOwner);
       }
 
       public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] [System.Runtime.InteropServices.In] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateParams) {
-        object result = new TAssetOrDebtSettingsForm(AOwner, Dummy, CreateParams);
-        return result;
+        return new TAssetOrDebtSettingsForm(AOwner, Dummy, CreateParams);
       }
       public MetaTAssetOrDebtSettingsForm() { FInstanceTypeHandle = typeof(TAssetOrDebtSettingsForm).TypeHandle; FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c; }
       static MetaTAssetOrDebtSettingsForm() { instance = new TAssetOrDebtSettingsForm.MetaTAssetOrDebtSettingsForm(); System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TAssetOrDebtSettingsForm).TypeHandle); }
