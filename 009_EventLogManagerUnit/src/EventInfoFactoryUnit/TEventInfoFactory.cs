@@ -35,9 +35,7 @@ namespace EventInfoFactoryUnit
             /// </summary>
             public virtual object __CreateInstance()
             {
-                var instance = new TEventInfoFactory();
-
-                return instance;
+                return new TEventInfoFactory();
             }
         }
     }

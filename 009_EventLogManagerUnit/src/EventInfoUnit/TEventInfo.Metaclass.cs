@@ -33,9 +33,7 @@ namespace EventInfoUnit
             /// </summary>
             public virtual object __CreateInstance([System.Runtime.InteropServices.In] int MsgType, [System.Runtime.InteropServices.In] string Text)
             {
-                var instance = new TEventInfo(MsgType, Text);
-
-                return instance;
+                return new TEventInfo(MsgType, Text);
             }
 
             /// <summary>

@@ -66,16 +66,14 @@ FText = EventLogXmlUnit.TXml.ChildTextValue(EventLogXmlUnit.TXml.MetaTXml.Instan
 public virtual bool OkToConcat(  )
 {
 // Locked entries must not be merged; unlocked ones may be.
-var result = !(FLocked);
-return result;
+return !(FLocked);
 }
 
 [System.ComponentModel.Browsable(false)]
 public bool Locked{
 get
 {
-bool result = FLocked;
-return result;
+return FLocked;
 }
 set
 {
@@ -87,8 +85,7 @@ FLocked = value;
 public int MsgType{
 get
 {
-int result = FMsgType;
-return result;
+return FMsgType;
 }
 }
 
@@ -96,8 +93,7 @@ return result;
 public string Text{
 get
 {
-string result = FText;
-return result;
+return FText;
 }
 set
 {

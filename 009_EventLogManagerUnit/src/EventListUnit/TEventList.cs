@@ -33,9 +33,7 @@ namespace EventListUnit
             /// </summary>
             public virtual object __CreateInstance()
             {
-                var instance = new TEventList();
-
-                return instance;
+                return new TEventList();
             }
 
             /// <summary>
@@ -44,9 +42,7 @@ namespace EventListUnit
             /// </summary>
             public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TCreateXmlKind.Default)] TCreateXmlKind BuildType)
             {
-                var instance = new TEventList(ParentNode, Version, BuildType);
-
-                return instance;
+                return new TEventList(ParentNode, Version, BuildType);
             }
         }
     }

@@ -35,9 +35,7 @@ namespace EventLogManagerUnit
             /// </summary>
             public virtual object __CreateInstance()
             {
-                var instance = new TEventLogManager();
-
-                return instance;
+                return new TEventLogManager();
             }
         }
     }

@@ -16,14 +16,12 @@ internal TObjectList FList;
 protected internal bool Disposed_;
 internal int GetPackageListCount(  )
 {
-int result = FList.Count;
-return result;
+return FList.Count;
 }
 
 internal PackageListUnit.TPackageList GetPackageLists( int I )
 {
-PackageListUnit.TPackageList result = FList[I] as PackageListUnit.TPackageList;
-return result;
+return FList[I] as PackageListUnit.TPackageList;
 }
 
 public TEventLogManager(  )
@@ -186,8 +184,7 @@ doc = null;
 public bool Changed{
 get
 {
-bool result = FChanged;
-return result;
+return FChanged;
 }
 set
 {
@@ -200,8 +197,7 @@ FChanged = value;
 public PackageListUnit.TPackageList this[int I]{
 get
 {
-PackageListUnit.TPackageList result = GetPackageLists(I);
-return result;
+return GetPackageLists(I);
 }
 }
 
@@ -209,8 +205,7 @@ return result;
 public int PackageListCount{
 get
 {
-int result = GetPackageListCount();
-return result;
+return GetPackageListCount();
 }
 }
 

@@ -34,9 +34,7 @@ namespace EventLogManagerUnit
             /// </summary>
             public virtual object __CreateInstance([System.Runtime.InteropServices.In] string UniqueEventInfoId, EventInfoFactoryUnit.TEventInfoFactory Factory)
             {
-                var instance = new TRegisterEventInfoFactory(UniqueEventInfoId, Factory);
-
-                return instance;
+                return new TRegisterEventInfoFactory(UniqueEventInfoId, Factory);
             }
         }
     }

@@ -35,9 +35,7 @@ namespace EventLogXmlUnit
             /// </summary>
             public virtual object __CreateInstance()
             {
-                var instance = new TXml();
-
-                return instance;
+                return new TXml();
             }
         }
     }

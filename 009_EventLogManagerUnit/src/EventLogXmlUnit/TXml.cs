@@ -26,8 +26,7 @@ public static bool ChildBoolValue( TXml.MetaTXml Self, IXMLNode ParentNode, [In(
 {
 // A missing element or parent yields an empty string here, which compares unequal to "t" and so
 // reads as false.
-bool result = (TXml.ChildTextValue(TXml.MetaTXml.Instance, ParentNode, ElementName) == "t");
-return result;
+return (TXml.ChildTextValue(TXml.MetaTXml.Instance, ParentNode, ElementName) == "t");
 }
 
 /// <summary>

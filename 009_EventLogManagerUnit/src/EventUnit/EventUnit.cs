@@ -120,14 +120,12 @@ namespace EventUnit
 
 		public bool IsTimeStamp()
 		{
-			bool result = !string.IsNullOrEmpty(FTimeStampGuid);
-			return result;
+			return !string.IsNullOrEmpty(FTimeStampGuid);
 		}
 
 		public bool UnregisteredEventInfo()
 		{
-			bool result = !string.IsNullOrEmpty(FNoRegisteredEventInfo);
-			return result;
+			return !string.IsNullOrEmpty(FNoRegisteredEventInfo);
 		}
 
 		/// <summary>
@@ -149,8 +147,7 @@ namespace EventUnit
 		{
 			get
 			{
-				string result = FTimeStampGuid;
-				return result;
+				return FTimeStampGuid;
 			}
 		}
 
@@ -159,8 +156,7 @@ namespace EventUnit
 		{
 			get
 			{
-				TDateTime result = FDateTime;
-				return result;
+				return FDateTime;
 			}
 		}
 
@@ -169,8 +165,7 @@ namespace EventUnit
 		{
 			get
 			{
-				string result = FText;
-				return result;
+				return FText;
 			}
 		}
 
@@ -179,8 +174,7 @@ namespace EventUnit
 		{
 			get
 			{
-				EventInfoUnit.TEventInfo result = FEventInfo;
-				return result;
+				return FEventInfo;
 			}
 			set
 			{
@@ -193,8 +187,7 @@ namespace EventUnit
 		{
 			get
 			{
-				string result = FNoRegisteredEventInfo;
-				return result;
+				return FNoRegisteredEventInfo;
 			}
 			set
 			{
@@ -285,8 +278,7 @@ namespace EventInfoFactoryUnit
 		{
 			// The base factory returns a plain detail with message type 0 and empty text.
 			// Registered subclasses override this to create their own detail types.
-			EventInfoUnit.TEventInfo result = new EventInfoUnit.TEventInfo(0, "");
-			return result;
+			return new EventInfoUnit.TEventInfo(0, "");
 		}
 
 		public void Free()
@@ -379,8 +371,7 @@ namespace EventLogManagerUnit
 		{
 			get
 			{
-				string result = FUniqueEventInfoId;
-				return result;
+				return FUniqueEventInfoId;
 			}
 		}
 
@@ -389,8 +380,7 @@ namespace EventLogManagerUnit
 		{
 			get
 			{
-				EventInfoFactoryUnit.TEventInfoFactory result = FFactory;
-				return result;
+				return FFactory;
 			}
 		}
 
@@ -475,14 +465,12 @@ namespace EventListUnit
 		protected internal bool Disposed_;
 		internal EventUnit.TEvent GetEvent(int I)
 		{
-			EventUnit.TEvent result = FList[I] as EventUnit.TEvent;
-			return result;
+			return FList[I] as EventUnit.TEvent;
 		}
 
 		internal int GetEventCount()
 		{
-			int result = FList.Count;
-			return result;
+			return FList.Count;
 		}
 
 		internal EventInfoUnit.TEventInfo FindEventInfo(int MsgType)
@@ -636,8 +624,7 @@ namespace EventListUnit
 		{
 			get
 			{
-				EventUnit.TEvent result = GetEvent(I);
-				return result;
+				return GetEvent(I);
 			}
 		}
 
@@ -646,8 +633,7 @@ namespace EventListUnit
 		{
 			get
 			{
-				int result = GetEventCount();
-				return result;
+				return GetEventCount();
 			}
 		}
 

@@ -35,9 +35,7 @@ namespace EventUnit
             /// </summary>
             public virtual object __CreateInstance([System.Runtime.InteropServices.In] string TimeStampGuid, [System.Runtime.InteropServices.In] TDateTime DateTime, [System.Runtime.InteropServices.In] string Text, [System.Runtime.InteropServices.DefaultParameterValue(null)] EventInfoUnit.TEventInfo EventInfo)
             {
-                var instance = new TEvent(TimeStampGuid, DateTime, Text, EventInfo);
-
-                return instance;
+                return new TEvent(TimeStampGuid, DateTime, Text, EventInfo);
             }
 
             /// <summary>
@@ -46,9 +44,7 @@ namespace EventUnit
             /// </summary>
             public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TCreateXmlKind.Default)] TCreateXmlKind BuildType)
             {
-                var instance = new TEvent(ParentNode, Version, BuildType);
-
-                return instance;
+                return new TEvent(ParentNode, Version, BuildType);
             }
         }
     }

@@ -71,8 +71,7 @@ FEventList.ToXmlElement(Node.AddChild("el", -1));
 public string PackageCode{
 get
 {
-string result = FPackageCode;
-return result;
+return FPackageCode;
 }
 }
 
@@ -80,8 +79,7 @@ return result;
 public EventListUnit.TEventList EventList{
 get
 {
-EventListUnit.TEventList result = FEventList;
-return result;
+return FEventList;
 }
 }
 

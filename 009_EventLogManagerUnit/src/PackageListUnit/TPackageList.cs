@@ -34,9 +34,7 @@ namespace PackageListUnit
             /// </summary>
             public virtual object __CreateInstance(string PackageCode)
             {
-                var instance = new TPackageList(PackageCode);
-
-                return instance;
+                return new TPackageList(PackageCode);
             }
 
             /// <summary>
@@ -45,9 +43,7 @@ namespace PackageListUnit
             /// </summary>
             public virtual object __CreateInstanceFromXml(Borland.Vcl.IXMLNode ParentNode, [System.Runtime.InteropServices.In] string Version, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(TOverloadMarker.Default)] TOverloadMarker BuildType)
             {
-                var instance = new TPackageList(ParentNode, Version, BuildType);
-
-                return instance;
+                return new TPackageList(ParentNode, Version, BuildType);
             }
         }
     }
