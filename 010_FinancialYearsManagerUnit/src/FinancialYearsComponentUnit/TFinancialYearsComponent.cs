@@ -102,8 +102,7 @@ namespace FinancialYearsComponentUnit
 
     public TFinancialYearsManager GetCurrentManager([DefaultParameterValue(true)]bool CreateIfNotExists)
     {
-      var GetCurrentManager = (TFinancialYearsManager)GetCurrentModelManager(CreateIfNotExists);
-      return GetCurrentManager;
+      return (TFinancialYearsManager)GetCurrentModelManager(CreateIfNotExists);
     }//GetCurrentManager
 
     /// <summary>
@@ -130,8 +129,7 @@ namespace FinancialYearsComponentUnit
     {
       get
       {
-        bool allowPeriodsRet = FAllowPeriods;
-        return allowPeriodsRet;
+        return FAllowPeriods;
       }
 
       set
@@ -146,8 +144,7 @@ namespace FinancialYearsComponentUnit
     {
       get
       {
-        bool virtualDataRet = FVirtualData;
-        return virtualDataRet;
+        return FVirtualData;
       }
 
       set

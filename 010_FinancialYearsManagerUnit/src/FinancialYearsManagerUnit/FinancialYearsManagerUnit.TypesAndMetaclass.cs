@@ -151,8 +151,7 @@ namespace FinancialYearsManagerUnit {
             /// exist on the parent class reference.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307() {
-                object result = new TFinancialYearsManager();
-                return result;
+                return new TFinancialYearsManager();
             }
         }
         
@@ -174,16 +173,14 @@ namespace FinancialYearsManagerUnit {
                 /// outside code receives years through IFinancialYear.
                 /// </summary>
                 internal virtual object __n44d8890f883820620ec58307([Borland.Delphi.TDateAttribute()] Borland.Delphi.TDateTime aStartDate, [Borland.Delphi.TDateAttribute()] Borland.Delphi.TDateTime aEndDate) {
-                    object result = new TFinancialYearsManager.TFinancialYear(aStartDate, aEndDate);
-                    return result;
+                    return new TFinancialYearsManager.TFinancialYear(aStartDate, aEndDate);
                 }
                 
                 /// <summary>
                 /// Creates a year with default dates, which are the zero TDateTime.
                 /// </summary>
                 public virtual object __n44d8890f883820620ec58307() {
-                    object result = new TFinancialYearsManager.TFinancialYear();
-                    return result;
+                    return new TFinancialYearsManager.TFinancialYear();
                 }
             }
         }
@@ -203,8 +200,7 @@ namespace FinancialYearsManagerUnit {
                 }
                 
                 public virtual object __n44d8890f883820620ec58307(TFinancialYearsManager ParentFinancialYearsManager) {
-                    object result = new TFinancialYearsManager.TObserverList(ParentFinancialYearsManager);
-                    return result;
+                    return new TFinancialYearsManager.TObserverList(ParentFinancialYearsManager);
                 }
             }
         }
@@ -231,8 +227,7 @@ namespace FinancialYearsManagerUnit {
             /// the year, while other events leave it as null.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(IFinancialYear aFinancialYear, [System.Runtime.InteropServices.DefaultParameterValueAttribute(null)] IFinancialYear aOldFinancialYear) {
-                object result = new TFinancialYearsEventData(aFinancialYear, aOldFinancialYear);
-                return result;
+                return new TFinancialYearsEventData(aFinancialYear, aOldFinancialYear);
             }
         }
     }
@@ -253,8 +248,7 @@ namespace FinancialYearsManagerUnit {
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object result = new TFinancialYearsManagerCreator();
-                return result;
+                return new TFinancialYearsManagerCreator();
             }
         }
     }
@@ -281,8 +275,7 @@ namespace FinancialYearsManagerUnit {
             /// are read back.
             /// </summary>
             public override object __n44d8890f883820620ec58307(StorageXmlIndexUnit.IXMLEntryType aIndexNode, StorageTypes.TStorageMetaData MetaData) {
-                object result = new TFinancialYearReadEntry(aIndexNode, MetaData);
-                return result;
+                return new TFinancialYearReadEntry(aIndexNode, MetaData);
             }
         }
     }
@@ -309,16 +302,14 @@ namespace NewPeriodOrFinancialYearGuideDlgUnit {
             }
             
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-                object result = new TNewPeriodOrFinancialYearDlg(AOwner);
-                return result;
+                return new TNewPeriodOrFinancialYearDlg(AOwner);
             }
             
             /// <summary>
             /// Dummy defaults to 0 and aPosition to poDesigned, the same as for the other forms.
             /// </summary>
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.poDesigned)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 aPosition) {
-                object result = new TNewPeriodOrFinancialYearDlg(AOwner, Dummy, aPosition);
-                return result;
+                return new TNewPeriodOrFinancialYearDlg(AOwner, Dummy, aPosition);
             }
         }
     }

@@ -41,8 +41,7 @@ namespace FinancialYearsManagerUnit
 	  {
 		get
 		{
-		  bool result = FResult;
-		  return result;
+		  return FResult;
 		}
 		set
 		{
@@ -57,8 +56,7 @@ namespace FinancialYearsManagerUnit
 	  {
 		get
 		{
-		  IFinancialYear result = FFinancialYear;
-		  return result;
+		  return FFinancialYear;
 		}
 	  }
 
@@ -69,8 +67,7 @@ namespace FinancialYearsManagerUnit
 	  {
 		get
 		{
-		  IFinancialYear result = FOldFinancialYear;
-		  return result;
+		  return FOldFinancialYear;
 		}
 	  }
 
@@ -142,8 +139,7 @@ namespace FinancialYearsManagerUnit
 		  /// </summary>
 		  public DataModelTypes.IMEPModelManager CreateModelManager()
 		  {
-	   DataModelTypes.IMEPModelManager result = new TFinancialYearsManager() ;
-	   return result;
+	   return new TFinancialYearsManager();
 	  }
 
 

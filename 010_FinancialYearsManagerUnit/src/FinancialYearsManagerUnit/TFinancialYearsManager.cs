@@ -34,9 +34,7 @@ namespace FinancialYearsManagerUnit
 			/// </summary>
 			internal TDateTime GetStartDate()
 			{
-				TDateTime Result = FStartDate;
-				
-				return Result;
+				return FStartDate;
 			}
 			/// <summary>
 			/// The SetStartDate method sets the start date of the fiscal year.
@@ -50,9 +48,7 @@ namespace FinancialYearsManagerUnit
 			/// </summary>
 			internal TDateTime GetEndDate()
 			{
-				TDateTime Result = FEndDate;
-				
-				return Result;
+				return FEndDate;
 			}
 			/// <summary>
 			/// The SetEndDate methods sets the end date of the fiscal year.
@@ -91,9 +87,7 @@ namespace FinancialYearsManagerUnit
 			/// </summary>
 			internal object GetInstance()
 			{
-				object Result = this;
-				
-				return Result;
+				return this;
 			}
 			
 			/// <summary>
@@ -121,9 +115,7 @@ namespace FinancialYearsManagerUnit
 			/// </summary>
 			public IFinancialYear Clone()
 			{
-				IFinancialYear Result = new TFinancialYear(FStartDate, FEndDate);
-				
-				return Result;
+				return new TFinancialYear(FStartDate, FEndDate);
 			}
 			
 			/// <summary>
@@ -211,9 +203,7 @@ namespace FinancialYearsManagerUnit
 			{
 				get
 				{
-					TDateTime Result = FStartDate;
-					
-					return Result;
+					return FStartDate;
 				}
 				set
 				{
@@ -228,9 +218,7 @@ namespace FinancialYearsManagerUnit
 			{
 				get
 				{
-					TDateTime Result = FEndDate;
-					
-					return Result;
+					return FEndDate;
 				}
 				set
 				{
@@ -381,17 +369,13 @@ namespace FinancialYearsManagerUnit
 		{
 			get
 			{
-				IFinancialYear Result = GetFinancialYears(Index);
-				
-				return Result;
+				return GetFinancialYears(Index);
 			}
 		}
 		
 		internal string GetDescription()
 		{
-			string Result = FinancialYearsStrings.FinancialYearsStorageDescription;
-			
-			return Result;
+			return FinancialYearsStrings.FinancialYearsStorageDescription;
 		}
 		/// <summary>
 		/// Returns a string describing this storage element.
@@ -405,9 +389,7 @@ namespace FinancialYearsManagerUnit
 		
 		internal string GetEntryType()
 		{
-			string Result = StorageId;
-			
-			return Result;
+			return StorageId;
 		}
 		/// <summary>
 		/// Returns the type of storage element this is.
@@ -421,8 +403,7 @@ namespace FinancialYearsManagerUnit
 		
 		internal bool OkToWrite()
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 		/// <summary>
 		/// Returns true if it is not allowed to add child elements to this
@@ -477,8 +458,7 @@ namespace FinancialYearsManagerUnit
 		internal TStream WriteNext(TWriteSettings aSettings)
 		{
 			// All data is written in WriteFirst, so nothing follows.
-			TStream Result = null;
-			return Result;
+			return null;
 		}
 		/// <summary>
 		/// The storage writer calls this method so long the WriteNext method
@@ -522,18 +502,14 @@ namespace FinancialYearsManagerUnit
 		
 		internal int GetNumberOfObservers()
 		{
-			int Result = FObservers.Count;
-			
-			return Result;
+			return FObservers.Count;
 		}
 		[Browsable(false)]
 		public bool AllowPeriods
 		{
 			get
 			{
-				bool Result = FAllowPeriods;
-				
-				return Result;
+				return FAllowPeriods;
 			}
 			set
 			{
@@ -548,9 +524,7 @@ namespace FinancialYearsManagerUnit
 		{
 			get
 			{
-				int Result = GetCount();
-				
-				return Result;
+				return GetCount();
 			}
 			
 		}
@@ -559,9 +533,7 @@ namespace FinancialYearsManagerUnit
 		{
 			get
 			{
-				bool Result = FVirtualData;
-				
-				return Result;
+				return FVirtualData;
 			}
 			set
 			{
@@ -629,17 +601,14 @@ namespace FinancialYearsManagerUnit
 		{
 			get
 			{
-				int Result = GetNumberOfObservers();
-				
-				return Result;
+				return GetNumberOfObservers();
 			}
 			
 		}
 
 		protected internal override IMEPView CreateView(Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView)
 		{
-			IMEPView Result = null;
-			return Result;
+			return null;
 		}
 		
 		protected internal override void Init(IMEPModelManagerInitializator ModelManagerInitializator)

@@ -96,8 +96,7 @@ namespace FinancialYearsXml {
             /// Wraps an existing DOM node when a document is loaded.
             /// </summary>
             public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.InAttribute()] Borland.Vcl.IDOMNode ADOMNode, [System.Runtime.InteropServices.InAttribute()] Borland.Vcl.TXMLNode AParentNode, [System.Runtime.InteropServices.InAttribute()] Borland.Vcl.TXMLDocument OwnerDoc) {
-                object result = new TXMLFinancialYearsType(ADOMNode, AParentNode, OwnerDoc);
-                return result;
+                return new TXMLFinancialYearsType(ADOMNode, AParentNode, OwnerDoc);
             }
             
             /// <summary>
@@ -105,8 +104,7 @@ namespace FinancialYearsXml {
             /// decides where the node goes.
             /// </summary>
             public override object __nf13772e5a09d564c03722dfc(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a))] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Where) {
-                object result = new TXMLFinancialYearsType(HostNode, Where);
-                return result;
+                return new TXMLFinancialYearsType(HostNode, Where);
             }
         }
     }
@@ -135,13 +133,11 @@ namespace FinancialYearsXml {
             /// Wraps the existing Years DOM node when a document is loaded.
             /// </summary>
             public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.InAttribute()] Borland.Vcl.IDOMNode ADOMNode, [System.Runtime.InteropServices.InAttribute()] Borland.Vcl.TXMLNode AParentNode, [System.Runtime.InteropServices.InAttribute()] Borland.Vcl.TXMLDocument OwnerDoc) {
-                object result = new TXMLYearsType(ADOMNode, AParentNode, OwnerDoc);
-                return result;
+                return new TXMLYearsType(ADOMNode, AParentNode, OwnerDoc);
             }
             
             public override object __nf13772e5a09d564c03722dfc(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a))] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Where) {
-                object result = new TXMLYearsType(HostNode, Where);
-                return result;
+                return new TXMLYearsType(HostNode, Where);
             }
         }
     }
@@ -170,16 +166,14 @@ namespace FinancialYearsXml {
             /// Wraps an existing DOM year node while a document is being read.
             /// </summary>
             public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.InAttribute()] Borland.Vcl.IDOMNode ADOMNode, [System.Runtime.InteropServices.InAttribute()] Borland.Vcl.TXMLNode AParentNode, [System.Runtime.InteropServices.InAttribute()] Borland.Vcl.TXMLDocument OwnerDoc) {
-                object result = new TXMLYearType(ADOMNode, AParentNode, OwnerDoc);
-                return result;
+                return new TXMLYearType(ADOMNode, AParentNode, OwnerDoc);
             }
             
             /// <summary>
             /// Creates a year node next to HostNode when a document is being built.
             /// </summary>
             public override object __nf13772e5a09d564c03722dfc(Borland.Vcl.TXMLNode HostNode, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a))] Borland.Vcl.TXMLNode.__n067d0dea821bcc8cf9e4e63a Where) {
-                object result = new TXMLYearType(HostNode, Where);
-                return result;
+                return new TXMLYearType(HostNode, Where);
             }
         }
     }

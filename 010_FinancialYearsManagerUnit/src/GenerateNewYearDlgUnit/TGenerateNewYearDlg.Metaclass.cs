@@ -23,8 +23,7 @@ namespace GenerateNewYearDlgUnit {
             /// reference with the correct runtime type.
             /// </summary>
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-                object result = new TGenerateNewYearDlg(AOwner);
-                return result;
+                return new TGenerateNewYearDlg(AOwner);
             }
             
             /// <summary>
@@ -32,8 +31,7 @@ namespace GenerateNewYearDlgUnit {
             /// unless a caller overrides it.
             /// </summary>
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.poDesigned)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 aPosition) {
-                object result = new TGenerateNewYearDlg(AOwner, Dummy, aPosition);
-                return result;
+                return new TGenerateNewYearDlg(AOwner, Dummy, aPosition);
             }
         }
     }

@@ -60,8 +60,7 @@ namespace FinancialYearsComponentUnit {
             /// form.
             /// </summary>
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-                object result = new TFinancialYearsComponent(AOwner);
-                return result;
+                return new TFinancialYearsComponent(AOwner);
             }
             
             /// <summary>
@@ -69,8 +68,7 @@ namespace FinancialYearsComponentUnit {
             /// parent class reference has no such constructor to override.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307() {
-                object result = new TFinancialYearsComponent();
-                return result;
+                return new TFinancialYearsComponent();
             }
         }
     }

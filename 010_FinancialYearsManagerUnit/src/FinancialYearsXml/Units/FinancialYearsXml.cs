@@ -20,8 +20,7 @@ namespace FinancialYearsXml.Units
     #region Methods
     public static IXMLFinancialYearsType GetFinancialYears(IXMLDocument Doc)
     {
-      var GetFinancialYears = (IXMLFinancialYearsType)Doc.GetDocBinding("financial-years", TXMLFinancialYearsType.MetaClass.Instance, "");
-      return GetFinancialYears;
+      return (IXMLFinancialYearsType)Doc.GetDocBinding("financial-years", TXMLFinancialYearsType.MetaClass.Instance, "");
     }//GetFinancialYears
     public static IXMLFinancialYearsType LoadFinancialYears([In]TStream Stream)
     {

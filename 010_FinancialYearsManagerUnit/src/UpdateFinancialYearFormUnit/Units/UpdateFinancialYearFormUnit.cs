@@ -100,8 +100,7 @@ namespace UpdateFinancialYearFormUnit {
             /// with the correct runtime type.
             /// </summary>
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-                object result = new TUpdateFinancialYearForm(AOwner);
-                return result;
+                return new TUpdateFinancialYearForm(AOwner);
             }
             
             /// <summary>
@@ -109,8 +108,7 @@ namespace UpdateFinancialYearFormUnit {
             /// to poDesigned, so callers that omit them get the position set at design time.
             /// </summary>
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] int Dummy, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.poDesigned)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 aPosition) {
-                object result = new TUpdateFinancialYearForm(AOwner, Dummy, aPosition);
-                return result;
+                return new TUpdateFinancialYearForm(AOwner, Dummy, aPosition);
             }
         }
     }
