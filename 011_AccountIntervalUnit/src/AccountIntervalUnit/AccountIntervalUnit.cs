@@ -80,16 +80,14 @@ namespace AccountIntervalUnit
         /// </summary>
         public virtual bool Equal([In] TCustomIntervalInfo aInfo)
         {
-            bool Result = FKind == aInfo.FKind;
-            return Result;
+            return FKind == aInfo.FKind;
         }
         [Browsable(false)]
         public TIntervalInfoList Owner
         {
             get
             {
-                TIntervalInfoList Result = FOwner;
-                return Result;
+                return FOwner;
             }
         }
         [Browsable(false)]
@@ -97,8 +95,7 @@ namespace AccountIntervalUnit
         {
             get
             {
-                TIntervalInfoKind Result = FKind;
-                return Result;
+                return FKind;
             }
         }
         [Browsable(false)]
@@ -106,8 +103,7 @@ namespace AccountIntervalUnit
         {
             get
             {
-                int Result = FIdLength;
-                return Result;
+                return FIdLength;
             }
         }
         public void Free()

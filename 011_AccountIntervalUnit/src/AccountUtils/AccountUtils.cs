@@ -58,8 +58,7 @@ namespace AccountUtils
         /// </summary>
         public static int CompareAccounts([In] string aId1, [In] string aId2)
         {
-            int Result = Borland.Vcl.Units.SysUtils.AnsiCompareText(aId1, aId2);
-            return Result;
+            return Borland.Vcl.Units.SysUtils.AnsiCompareText(aId1, aId2);
         }
         public void Free()
         {
