@@ -91,9 +91,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 
         public virtual bool getLineOn(int line)
         {
-            bool b = lines[line];
-
-            return b;
+            return lines[line];
         }
 
         public virtual void setLineOn(int line, bool on)
@@ -115,9 +113,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 
         public virtual bool getPadOn(int line)
         {
-            bool b = pad[line];
-
-            return b;
+            return pad[line];
         }
 
         public virtual void setPadOn(int line, bool on)
