@@ -38,8 +38,7 @@ namespace MvConversionUnit
 			
 			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component Owner)
 			{
-				object Result = new TConversionManager(Owner);
-				return Result;
+				return new TConversionManager(Owner);
 			}
 			
 			protected internal virtual void UpdateRegistry(bool Register, [System.Runtime.InteropServices.In] string ClassID, [System.Runtime.InteropServices.In] string ProgID)
@@ -641,15 +640,13 @@ namespace MvConversionUnit
 		[return: TComponentName()]
 		protected internal string GetName()
 		{
-			string Result = TComponentHelper.GetName(this);
-			return Result;
+			return TComponentHelper.GetName(this);
 		}
 		
 		[return: TComponentName()]
 		public string get_Name()
 		{
-			string Result = GetName();
-			return Result;
+			return GetName();
 		}
 		
 		protected internal virtual void SetName([System.Runtime.InteropServices.In, TComponentName()] string NewName)
@@ -699,44 +696,37 @@ namespace MvConversionUnit
 		
 		protected internal virtual System.ComponentModel.Component GetChildOwner()
 		{
-			System.ComponentModel.Component Result = TComponentHelper.GetChildOwner(this);
-			return Result;
+			return TComponentHelper.GetChildOwner(this);
 		}
 		
 		System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildOwner()
 		{
-			System.ComponentModel.Component Result = GetChildOwner();
-			return Result;
+			return GetChildOwner();
 		}
 		
 		protected internal virtual System.ComponentModel.Component GetChildParent()
 		{
-			System.ComponentModel.Component Result = TComponentHelper.GetChildParent(this);
-			return Result;
+			return TComponentHelper.GetChildParent(this);
 		}
 		
 		System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildParent()
 		{
-			System.ComponentModel.Component Result = GetChildParent();
-			return Result;
+			return GetChildParent();
 		}
 		
 		protected internal virtual System.MarshalByRefObject GetOwner()
 		{
-			System.MarshalByRefObject Result = TComponentHelper.GetOwner(this);
-			return Result;
+			return TComponentHelper.GetOwner(this);
 		}
 		
 		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
 		{
-			System.MarshalByRefObject Result = GetOwner();
-			return Result;
+			return GetOwner();
 		}
 		
 		protected internal TComponentSite GetSiteObject()
 		{
-			TComponentSite Result = TComponentHelper.GetSiteObject(this);
-			return Result;
+			return TComponentHelper.GetSiteObject(this);
 		}
 		
 		protected internal void HandleDisposed(object Sender, System.EventArgs Args)
@@ -886,14 +876,12 @@ namespace MvConversionUnit
 		
 		public virtual bool ExecuteAction(TBasicAction Action)
 		{
-			bool Result = TComponentHelper.ExecuteAction(this, Action);
-			return Result;
+			return TComponentHelper.ExecuteAction(this, Action);
 		}
 		
 		public System.ComponentModel.Component FindComponent([System.Runtime.InteropServices.In] string AName)
 		{
-			System.ComponentModel.Component Result = TComponentHelper.FindComponent(this, AName);
-			return Result;
+			return TComponentHelper.FindComponent(this, AName);
 		}
 		
 		public void FreeNotification(System.ComponentModel.Component AComponent)
@@ -908,26 +896,22 @@ namespace MvConversionUnit
 		
 		public TComponentEnumerator GetEnumerator()
 		{
-			TComponentEnumerator Result = TComponentHelper.GetEnumerator(this);
-			return Result;
+			return TComponentHelper.GetEnumerator(this);
 		}
 		
 		public virtual System.ComponentModel.Component GetParentComponent()
 		{
-			System.ComponentModel.Component Result = TComponentHelper.GetParentComponent(this);
-			return Result;
+			return TComponentHelper.GetParentComponent(this);
 		}
 		
 		public virtual string GetNamePath()
 		{
-			string Result = TComponentHelper.GetNamePath(this);
-			return Result;
+			return TComponentHelper.GetNamePath(this);
 		}
 		
 		public virtual bool HasParent()
 		{
-			bool Result = TComponentHelper.HasParent(this);
-			return Result;
+			return TComponentHelper.HasParent(this);
 		}
 		
 		public void InsertComponent(System.ComponentModel.Component AComponent)
@@ -952,20 +936,17 @@ namespace MvConversionUnit
 		
 		public virtual bool UpdateAction(TBasicAction Action)
 		{
-			bool Result = TComponentHelper.UpdateAction(this, Action);
-			return Result;
+			return TComponentHelper.UpdateAction(this, Action);
 		}
 		
 		public bool IsImplementorOf([System.Runtime.InteropServices.In, Borland.Delphi.IInterface()] object I)
 		{
-			bool Result = TComponentHelper.IsImplementorOf(this, I);
-			return Result;
+			return TComponentHelper.IsImplementorOf(this, I);
 		}
 		
 		public bool ReferenceInterface([System.Runtime.InteropServices.In, Borland.Delphi.IInterface()] object I, Borland.Vcl.TOperation Operation)
 		{
-			bool Result = TComponentHelper.ReferenceInterface(this, I, Operation);
-			return Result;
+			return TComponentHelper.ReferenceInterface(this, I, Operation);
 		}
 		
 		public static void ChangeComponentName(System.ComponentModel.Component Instance, [System.Runtime.InteropServices.In] string NewName)
@@ -995,8 +976,7 @@ namespace MvConversionUnit
 		
 		public virtual IDesignerNotify GetRootDesigner()
 		{
-			IDesignerNotify Result = TPersistentHelper.GetRootDesigner(this);
-			return Result;
+			return TPersistentHelper.GetRootDesigner(this);
 		}
 		
 		public void Free()
@@ -1007,64 +987,55 @@ namespace MvConversionUnit
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType()
 		{
-			__na21253d601aa31a4612b438b Result = TObjectHelper.ClassType(this);
-			return Result;
+			return TObjectHelper.ClassType(this);
 		}
 		
 		[TMethod(4u)]
 		public static string ClassName(MetaTConversionManager Self)
 		{
-			string Result = TObjectHelper.ClassName(Self);
-			return Result;
+			return TObjectHelper.ClassName(Self);
 		}
 		
 		[TMethod(4u)]
 		public static bool ClassNameIs(MetaTConversionManager Self, [System.Runtime.InteropServices.In] string Name)
 		{
-			bool Result = TObjectHelper.ClassNameIs(Self, Name);
-			return Result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaTConversionManager Self)
 		{
-			__na21253d601aa31a4612b438b Result = TObjectHelper.ClassParent(Self);
-			return Result;
+			return TObjectHelper.ClassParent(Self);
 		}
 		
 		[TMethod(4u)]
 		public static System.Type ClassInfo(MetaTConversionManager Self)
 		{
-			System.Type Result = TObjectHelper.ClassInfo(Self);
-			return Result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 		
 		[TMethod(4u)]
 		public static bool InheritsFrom(MetaTConversionManager Self, __na21253d601aa31a4612b438b AClass)
 		{
-			bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-			return Result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaTConversionManager Self, [System.Runtime.InteropServices.In] string AName)
 		{
-			System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-			return Result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		[TMethod(4u)]
 		public static string MethodName(MetaTConversionManager Self, System.Reflection.MemberInfo ACode)
 		{
-			string Result = TObjectHelper.MethodName(Self, ACode);
-			return Result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
 		{
-			object Result = TObjectHelper.FieldAddress(this, AName);
-			return Result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message)

@@ -309,8 +309,7 @@ namespace MvEndlessControlUnit
             }
             public virtual object Create(TMvEndless Endless)
             {
-                object _create_result = new TMvEndlessColumns(Endless);
-                return _create_result;
+                return new TMvEndlessColumns(Endless);
             }
         }
         #endregion
@@ -692,8 +691,7 @@ namespace MvEndlessControlUnit
             /// </summary>
             public virtual object Create(string Caption, TAlignment Alignment, TControl Control, int Width)
             {
-                object _create_result = new TMvEndlessColumn(Caption, Alignment, Control, Width);
-                return _create_result;
+                return new TMvEndlessColumn(Caption, Alignment, Control, Width);
             }
         }
         #endregion

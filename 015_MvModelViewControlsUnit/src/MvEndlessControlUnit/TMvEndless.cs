@@ -229,8 +229,7 @@ namespace MvEndlessControlUnit{
             {
                 Eq = 1;
             }
-            bool Result = Eq != 0;
-            return Result;
+            return Eq != 0;
         }
         /// <summary>
         /// Every row is re-measured, fixed rows included. The cost grows with RowCount, because
@@ -290,8 +289,7 @@ namespace MvEndlessControlUnit{
         }
         internal int GetRows()
         {
-            int Result = RowCount;
-            return Result;
+            return RowCount;
         }
         /// <summary>
         /// Draws the tree lines, the expand or collapse button and the row and state images, then
@@ -534,8 +532,7 @@ namespace MvEndlessControlUnit{
             {
                 Lt = 1;
             }
-            bool Result = Lt != 0;
-            return Result;
+            return Lt != 0;
         }
         protected internal override void KeyDown(ref ushort Key, Borland.Vcl.TShiftState Shift)
         {
@@ -848,8 +845,7 @@ namespace MvEndlessControlUnit{
             {
                 Eq = 1;
             }
-            bool Result = Eq != 0;
-            return Result;
+            return Eq != 0;
         }
         protected internal void DoGetCellFont(int ACol, int ARow, Borland.Vcl.TFont AFont)
         {
@@ -1219,8 +1215,7 @@ namespace MvEndlessControlUnit{
         }
         protected internal override Borland.Vcl.TInplaceEdit CreateEditor()
         {
-            Borland.Vcl.TInplaceEdit Result_ = new TMvInplaceEdit(this);
-            return Result_;
+            return new TMvInplaceEdit(this);
         }
         protected internal override bool CanEditShow()
         {
@@ -1708,8 +1703,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.ColCount;
-                return Result;
+                return base.ColCount;
             }
 
             set
@@ -1723,8 +1717,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TAlign Result = base.Align;
-                return Result;
+                return base.Align;
             }
 
             set
@@ -1735,8 +1728,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public Borland.Vcl.TAnchors get_Anchors()
         {
-            Borland.Vcl.TAnchors Result = base.Anchors;
-            return Result;
+            return base.Anchors;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_Anchors(Borland.Vcl.TAnchors Value)
@@ -1745,14 +1737,12 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_Anchors()
         {
-            bool Result = base.stored_Anchors();
-            return Result;
+            return base.stored_Anchors();
         }
         [System.Runtime.CompilerServices.SpecialName]
         public Borland.Vcl.TBiDiMode get_BiDiMode()
         {
-            Borland.Vcl.TBiDiMode Result = base.BiDiMode;
-            return Result;
+            return base.BiDiMode;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_BiDiMode(Borland.Vcl.TBiDiMode Value)
@@ -1761,8 +1751,7 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_BiDiMode()
         {
-            bool Result = base.stored_BiDiMode();
-            return Result;
+            return base.stored_BiDiMode();
         }
         [System.ComponentModel.DefaultValue((short)1)]
         [System.ComponentModel.Browsable(true)]
@@ -1770,8 +1759,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TBorderStyle Result = base.BorderStyle;
-                return Result;
+                return base.BorderStyle;
             }
 
             set
@@ -1782,8 +1770,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public Borland.Vcl.TColor get_Color()
         {
-            Borland.Vcl.TColor Result = base.Color;
-            return Result;
+            return base.Color;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_Color(Borland.Vcl.TColor Value)
@@ -1792,16 +1779,14 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_Color()
         {
-            bool Result = base.stored_Color();
-            return Result;
+            return base.stored_Color();
         }
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TSizeConstraints Constraints
         {
             get
             {
-                Borland.Vcl.TSizeConstraints Result = base.Constraints;
-                return Result;
+                return base.Constraints;
             }
 
             [param: System.Runtime.InteropServices.In]
@@ -1813,8 +1798,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public bool get_Ctl3D()
         {
-            bool Result = base.Ctl3D;
-            return Result;
+            return base.Ctl3D;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_Ctl3D(bool Value)
@@ -1823,8 +1807,7 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_Ctl3D()
         {
-            bool Result = base.stored_Ctl3D();
-            return Result;
+            return base.stored_Ctl3D();
         }
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue(64)]
@@ -1832,8 +1815,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.DefaultColWidth;
-                return Result;
+                return base.DefaultColWidth;
             }
 
             set
@@ -1847,8 +1829,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.DefaultRowHeight;
-                return Result;
+                return base.DefaultRowHeight;
             }
 
             set
@@ -1862,8 +1843,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TCursor Result = base.DragCursor;
-                return Result;
+                return base.DragCursor;
             }
 
             set
@@ -1877,8 +1857,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TDragKind Result = base.DragKind;
-                return Result;
+                return base.DragKind;
             }
 
             set
@@ -1892,8 +1871,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TDragMode Result = base.DragMode;
-                return Result;
+                return base.DragMode;
             }
 
             set
@@ -1904,8 +1882,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public bool get_Enabled()
         {
-            bool Result = base.Enabled;
-            return Result;
+            return base.Enabled;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_Enabled(bool Value)
@@ -1914,8 +1891,7 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_Enabled()
         {
-            bool Result = base.stored_Enabled();
-            return Result;
+            return base.stored_Enabled();
         }
         [System.ComponentModel.DefaultValue(-16777201)]
         [System.ComponentModel.Browsable(true)]
@@ -1923,8 +1899,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TColor Result = base.FixedColor;
-                return Result;
+                return base.FixedColor;
             }
 
             set
@@ -1938,8 +1913,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.FixedCols;
-                return Result;
+                return base.FixedCols;
             }
 
             set
@@ -1952,8 +1926,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = GetRows();
-                return Result;
+                return GetRows();
             }
         }
         [System.ComponentModel.DefaultValue(1)]
@@ -1962,8 +1935,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.FixedRows;
-                return Result;
+                return base.FixedRows;
             }
 
             set
@@ -1974,8 +1946,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public Borland.Vcl.TFont get_Font()
         {
-            Borland.Vcl.TFont Result = base.Font;
-            return Result;
+            return base.Font;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_Font(Borland.Vcl.TFont Value)
@@ -1984,8 +1955,7 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_Font()
         {
-            bool Result = base.stored_Font();
-            return Result;
+            return base.stored_Font();
         }
         [System.ComponentModel.DefaultValue(1)]
         [System.ComponentModel.Browsable(true)]
@@ -1993,8 +1963,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.GridLineWidth;
-                return Result;
+                return base.GridLineWidth;
             }
 
             set
@@ -2008,8 +1977,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TGridOptions Result = base.Options;
-                return Result;
+                return base.Options;
             }
 
             set
@@ -2023,8 +1991,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = base.ParentBiDiMode;
-                return Result;
+                return base.ParentBiDiMode;
             }
 
             set
@@ -2038,8 +2005,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = base.ParentColor;
-                return Result;
+                return base.ParentColor;
             }
 
             set
@@ -2053,8 +2019,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = base.ParentCtl3D;
-                return Result;
+                return base.ParentCtl3D;
             }
 
             set
@@ -2068,8 +2033,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = base.ParentFont;
-                return Result;
+                return base.ParentFont;
             }
 
             set
@@ -2083,8 +2047,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = base.ParentShowHint;
-                return Result;
+                return base.ParentShowHint;
             }
 
             set
@@ -2097,8 +2060,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TPopupMenu Result = base.PopupMenu;
-                return Result;
+                return base.PopupMenu;
             }
 
             set
@@ -2112,8 +2074,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TScrollStyle Result = base.ScrollBars;
-                return Result;
+                return base.ScrollBars;
             }
 
             set
@@ -2124,8 +2085,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public bool get_ShowHint()
         {
-            bool Result = base.ShowHint;
-            return Result;
+            return base.ShowHint;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_ShowHint(bool Value)
@@ -2134,8 +2094,7 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_ShowHint()
         {
-            bool Result = base.stored_ShowHint();
-            return Result;
+            return base.stored_ShowHint();
         }
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue((short)-1)]
@@ -2143,8 +2102,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TTabOrder Result = base.TabOrder;
-                return Result;
+                return base.TabOrder;
             }
 
             set
@@ -2155,8 +2113,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.SpecialName]
         public bool get_Visible()
         {
-            bool Result = base.Visible;
-            return Result;
+            return base.Visible;
         }
         [System.Runtime.CompilerServices.SpecialName]
         public void set_Visible(bool Value)
@@ -2165,16 +2122,14 @@ namespace MvEndlessControlUnit{
         }
         public bool stored_Visible()
         {
-            bool Result = base.stored_Visible();
-            return Result;
+            return base.stored_Visible();
         }
         [System.ComponentModel.Browsable(true)]
         public int VisibleColCount
         {
             get
             {
-                int Result = base.VisibleColCount;
-                return Result;
+                return base.VisibleColCount;
             }
         }
         [System.ComponentModel.Browsable(true)]
@@ -2182,15 +2137,13 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                int Result = base.VisibleRowCount;
-                return Result;
+                return base.VisibleRowCount;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnClick()
         {
-            Borland.Vcl.TNotifyEvent Result = base.OnClick;
-            return Result;
+            return base.OnClick;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnClick(Borland.Vcl.TNotifyEvent Value)
@@ -2200,14 +2153,12 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public bool stored_OnClick()
         {
-            bool Result = base.stored_OnClick();
-            return Result;
+            return base.stored_OnClick();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMovedEvent get_OnColumnMoved()
         {
-            Borland.Vcl.TMovedEvent Result = base.OnColumnMoved;
-            return Result;
+            return base.OnColumnMoved;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnColumnMoved(Borland.Vcl.TMovedEvent Value)
@@ -2217,8 +2168,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TContextPopupEvent get_OnContextPopup()
         {
-            Borland.Vcl.TContextPopupEvent Result = base.OnContextPopup;
-            return Result;
+            return base.OnContextPopup;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnContextPopup(Borland.Vcl.TContextPopupEvent Value)
@@ -2228,8 +2178,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnDblClick()
         {
-            Borland.Vcl.TNotifyEvent Result = base.OnDblClick;
-            return Result;
+            return base.OnDblClick;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnDblClick(Borland.Vcl.TNotifyEvent Value)
@@ -2239,8 +2188,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TDragDropEvent get_OnDragDrop()
         {
-            Borland.Vcl.TDragDropEvent Result = base.OnDragDrop;
-            return Result;
+            return base.OnDragDrop;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnDragDrop(Borland.Vcl.TDragDropEvent Value)
@@ -2250,8 +2198,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TDragOverEvent get_OnDragOver()
         {
-            Borland.Vcl.TDragOverEvent Result = base.OnDragOver;
-            return Result;
+            return base.OnDragOver;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnDragOver(Borland.Vcl.TDragOverEvent Value)
@@ -2261,8 +2208,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TSpecialDrawCellEvent get_OnSpecialDrawCellEvent()
         {
-            TSpecialDrawCellEvent Result = FOnSpecialDrawCellEvent;
-            return Result;
+            return FOnSpecialDrawCellEvent;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnSpecialDrawCellEvent(TSpecialDrawCellEvent Value)
@@ -2308,8 +2254,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TGetCellFontEvent get_OnGetCellFont()
         {
-            TGetCellFontEvent Result = FOnGetCellFont;
-            return Result;
+            return FOnGetCellFont;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnGetCellFont(TGetCellFontEvent Value)
@@ -2351,8 +2296,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TEndDragEvent get_OnEndDock()
         {
-            Borland.Vcl.TEndDragEvent Result = base.OnEndDock;
-            return Result;
+            return base.OnEndDock;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnEndDock(Borland.Vcl.TEndDragEvent Value)
@@ -2362,8 +2306,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TEndDragEvent get_OnEndDrag()
         {
-            Borland.Vcl.TEndDragEvent Result = base.OnEndDrag;
-            return Result;
+            return base.OnEndDrag;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnEndDrag(Borland.Vcl.TEndDragEvent Value)
@@ -2373,8 +2316,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnEnter()
         {
-            Borland.Vcl.TNotifyEvent Result = base.OnEnter;
-            return Result;
+            return base.OnEnter;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnEnter(Borland.Vcl.TNotifyEvent Value)
@@ -2384,8 +2326,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnExit()
         {
-            Borland.Vcl.TNotifyEvent Result = base.OnExit;
-            return Result;
+            return base.OnExit;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnExit(Borland.Vcl.TNotifyEvent Value)
@@ -2395,8 +2336,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TKeyEvent get_OnKeyDown()
         {
-            Borland.Vcl.TKeyEvent Result = base.OnKeyDown;
-            return Result;
+            return base.OnKeyDown;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnKeyDown(Borland.Vcl.TKeyEvent Value)
@@ -2406,8 +2346,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TKeyPressEvent get_OnKeyPress()
         {
-            Borland.Vcl.TKeyPressEvent Result = base.OnKeyPress;
-            return Result;
+            return base.OnKeyPress;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnKeyPress(Borland.Vcl.TKeyPressEvent Value)
@@ -2417,8 +2356,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TKeyEvent get_OnKeyUp()
         {
-            Borland.Vcl.TKeyEvent Result = base.OnKeyUp;
-            return Result;
+            return base.OnKeyUp;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnKeyUp(Borland.Vcl.TKeyEvent Value)
@@ -2428,8 +2366,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMouseEvent get_OnMouseDown()
         {
-            Borland.Vcl.TMouseEvent Result = base.OnMouseDown;
-            return Result;
+            return base.OnMouseDown;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnMouseDown(Borland.Vcl.TMouseEvent Value)
@@ -2439,8 +2376,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMouseMoveEvent get_OnMouseMove()
         {
-            Borland.Vcl.TMouseMoveEvent Result = base.OnMouseMove;
-            return Result;
+            return base.OnMouseMove;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnMouseMove(Borland.Vcl.TMouseMoveEvent Value)
@@ -2450,8 +2386,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMouseEvent get_OnMouseUp()
         {
-            Borland.Vcl.TMouseEvent Result = base.OnMouseUp;
-            return Result;
+            return base.OnMouseUp;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnMouseUp(Borland.Vcl.TMouseEvent Value)
@@ -2461,8 +2396,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelDown()
         {
-            Borland.Vcl.TMouseWheelUpDownEvent Result = base.OnMouseWheelDown;
-            return Result;
+            return base.OnMouseWheelDown;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnMouseWheelDown(Borland.Vcl.TMouseWheelUpDownEvent Value)
@@ -2472,8 +2406,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMouseWheelUpDownEvent get_OnMouseWheelUp()
         {
-            Borland.Vcl.TMouseWheelUpDownEvent Result = base.OnMouseWheelUp;
-            return Result;
+            return base.OnMouseWheelUp;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnMouseWheelUp(Borland.Vcl.TMouseWheelUpDownEvent Value)
@@ -2483,8 +2416,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TMovedEvent get_OnRowMoved()
         {
-            Borland.Vcl.TMovedEvent Result = base.OnRowMoved;
-            return Result;
+            return base.OnRowMoved;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnRowMoved(Borland.Vcl.TMovedEvent Value)
@@ -2494,8 +2426,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TSelectCellEvent get_OnSelectCell()
         {
-            Borland.Vcl.TSelectCellEvent Result = base.OnSelectCell;
-            return Result;
+            return base.OnSelectCell;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnSelectCell(Borland.Vcl.TSelectCellEvent Value)
@@ -2505,8 +2436,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TStartDockEvent get_OnStartDock()
         {
-            Borland.Vcl.TStartDockEvent Result = base.OnStartDock;
-            return Result;
+            return base.OnStartDock;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnStartDock(Borland.Vcl.TStartDockEvent Value)
@@ -2516,8 +2446,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TStartDragEvent get_OnStartDrag()
         {
-            Borland.Vcl.TStartDragEvent Result = base.OnStartDrag;
-            return Result;
+            return base.OnStartDrag;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnStartDrag(Borland.Vcl.TStartDragEvent Value)
@@ -2527,8 +2456,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnTopLeftChanged()
         {
-            Borland.Vcl.TNotifyEvent Result = base.OnTopLeftChanged;
-            return Result;
+            return base.OnTopLeftChanged;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnTopLeftChanged(Borland.Vcl.TNotifyEvent Value)
@@ -2540,8 +2468,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                string Result = FAddress;
-                return Result;
+                return FAddress;
             }
 
             // Setting Address through this property only stores the value. SetAddress is the path
@@ -2556,8 +2483,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                TEndlessOptionsSet Result = FEndlessOptions;
-                return Result;
+                return FEndlessOptions;
             }
 
             set
@@ -2570,8 +2496,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TColor Result = FColorActiveRow;
-                return Result;
+                return FColorActiveRow;
             }
 
             set
@@ -2584,8 +2509,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TColor Result = FColorActiveCell;
-                return Result;
+                return FColorActiveCell;
             }
 
             set
@@ -2598,8 +2522,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TColor Result = FColorOddRow;
-                return Result;
+                return FColorOddRow;
             }
 
             set
@@ -2612,8 +2535,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TColor Result = FColorEvenRow;
-                return Result;
+                return FColorEvenRow;
             }
 
             set
@@ -2626,8 +2548,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                TMvEndlessColumns Result = FColumns;
-                return Result;
+                return FColumns;
             }
 
             [param: System.Runtime.InteropServices.In]
@@ -2642,8 +2563,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = FFixedLineHeight;
-                return Result;
+                return FFixedLineHeight;
             }
 
             set
@@ -2657,8 +2577,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = FColumnsUseHot;
-                return Result;
+                return FColumnsUseHot;
             }
 
             [param: System.Runtime.InteropServices.In]
@@ -2670,8 +2589,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnChange()
         {
-            Borland.Vcl.TNotifyEvent Result = FOnChange;
-            return Result;
+            return FOnChange;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnChange(Borland.Vcl.TNotifyEvent Value)
@@ -2713,8 +2631,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TDeleteEndlessRowEvent get_OnDeleteEndlessRow()
         {
-            TDeleteEndlessRowEvent Result = FOnDeleteEndlessRow;
-            return Result;
+            return FOnDeleteEndlessRow;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnDeleteEndlessRow(TDeleteEndlessRowEvent Value)
@@ -2756,8 +2673,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TMeasureRowEvent get_OnMeasureRow()
         {
-            TMeasureRowEvent Result = FOnMeasureRow;
-            return Result;
+            return FOnMeasureRow;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnMeasureRow(TMeasureRowEvent Value)
@@ -2801,8 +2717,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TImageList Result = FImages;
-                return Result;
+                return FImages;
             }
 
             set
@@ -2815,8 +2730,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                Borland.Vcl.TImageList Result = FStateImages;
-                return Result;
+                return FStateImages;
             }
 
             set
@@ -2830,8 +2744,7 @@ namespace MvEndlessControlUnit{
         {
             get
             {
-                bool Result = FDragDropActive;
-                return Result;
+                return FDragDropActive;
             }
 
             set
@@ -2842,8 +2755,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnChangedColumnsWidth()
         {
-            Borland.Vcl.TNotifyEvent Result = FOnChangedColumnsWidth;
-            return Result;
+            return FOnChangedColumnsWidth;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnChangedColumnsWidth(Borland.Vcl.TNotifyEvent Value)
@@ -2885,8 +2797,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TImageClickedEvent get_OnImageClicked()
         {
-            TImageClickedEvent Result = FOnImageClicked;
-            return Result;
+            return FOnImageClicked;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnImageClicked(TImageClickedEvent Value)
@@ -2928,8 +2839,7 @@ namespace MvEndlessControlUnit{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TImageClickedEvent get_OnStateImageClicked()
         {
-            TImageClickedEvent Result = FOnStateImageClicked;
-            return Result;
+            return FOnStateImageClicked;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnStateImageClicked(TImageClickedEvent Value)
@@ -2975,8 +2885,7 @@ namespace MvEndlessControlUnit{
         }
         public override bool Focused()
         {
-            bool Result = base.Focused();
-            return Result;
+            return base.Focused();
         }
         /// <summary>
         /// Returns line Index of S, or an empty string when S has fewer lines.

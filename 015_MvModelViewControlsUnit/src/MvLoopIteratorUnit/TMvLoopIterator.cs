@@ -200,8 +200,7 @@ namespace MvLoopIteratorUnit
             /// </summary>
             public virtual object Create(TModelManager ModelManager, ICyveviaAddress Address)
             {
-                object _create_result = new TMvLoopIterator(ModelManager, Address);
-                return _create_result;
+                return new TMvLoopIterator(ModelManager, Address);
             }
         }
         #endregion

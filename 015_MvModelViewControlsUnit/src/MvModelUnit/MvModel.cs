@@ -41,8 +41,7 @@ namespace MvModelUnit
             }
             public virtual object Create()
             {
-                object _create_result = new TRegisteredModels();
-                return _create_result;
+                return new TRegisteredModels();
             }
         }
         #endregion
@@ -76,14 +75,12 @@ namespace MvModelUnit
             /// </summary>
             public virtual object Create(string Id)
             {
-                object _create_result = new TMd(Id);
-                return _create_result;
+                return new TMd(Id);
             }
 
             public virtual object Create(string Id, string Caption)
             {
-                object _create_result = new TMd(Id, Caption);
-                return _create_result;
+                return new TMd(Id, Caption);
             }
 
             /// <summary>
@@ -91,14 +88,12 @@ namespace MvModelUnit
             /// </summary>
             public virtual object Create(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa LoadType = default(TMd.__n61fe8b8c67aa6043a72eb7fa))
             {
-                object _create_result = new TMd(ModelElement, FileVersion, LoadType);
-                return _create_result;
+                return new TMd(ModelElement, FileVersion, LoadType);
             }
 
             public virtual object Create()
             {
-                object _create_result = new TMd();
-                return _create_result;
+                return new TMd();
             }
         }
         #endregion
@@ -126,8 +121,7 @@ namespace MvModelUnit
             }
             public virtual object Create()
             {
-                object _create_result = new TObserverList();
-                return _create_result;
+                return new TObserverList();
             }
         }
         #endregion
@@ -161,8 +155,7 @@ namespace MvModelUnit
             /// </summary>
             public virtual object Create(IAddress Address, IObserver Observer, bool AndAllChildren)
             {
-                object _create_result = new TObserverOnAddress(Address, Observer, AndAllChildren);
-                return _create_result;
+                return new TObserverOnAddress(Address, Observer, AndAllChildren);
             }
         }
         #endregion
@@ -190,8 +183,7 @@ namespace MvModelUnit
             }
             public virtual object Create(IObserver Observer, bool AndAllChildren)
             {
-                object _create_result = new TObserverObject(Observer, AndAllChildren);
-                return _create_result;
+                return new TObserverObject(Observer, AndAllChildren);
             }
         }
         #endregion
@@ -219,8 +211,7 @@ namespace MvModelUnit
             }
             public virtual object Create()
             {
-                object _create_result = new TAddress();
-                return _create_result;
+                return new TAddress();
             }
 
             /// <summary>
@@ -228,8 +219,7 @@ namespace MvModelUnit
             /// </summary>
             public virtual object Create(string BaseAddress, string RelativeAddress, TAddress.ce Easy = default(TAddress.ce))
             {
-                object _create_result = new TAddress(BaseAddress, RelativeAddress, Easy);
-                return _create_result;
+                return new TAddress(BaseAddress, RelativeAddress, Easy);
             }
         }
         #endregion
@@ -266,14 +256,12 @@ namespace MvModelUnit
             }
             public virtual object Create(string Id)
             {
-                object _create_result = new TIndLstMd(Id);
-                return _create_result;
+                return new TIndLstMd(Id);
             }
 
             public virtual object Create(string Id, string Caption)
             {
-                object _create_result = new TIndLstMd(Id, Caption);
-                return _create_result;
+                return new TIndLstMd(Id, Caption);
             }
 
             /// <summary>
@@ -282,14 +270,12 @@ namespace MvModelUnit
             /// </summary>
             public override object Create(IXMLNode ModelElement, string FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa LoadType = default(TMd.__n61fe8b8c67aa6043a72eb7fa))
             {
-                object _create_result = new TIndLstMd(ModelElement, FileVersion, LoadType);
-                return _create_result;
+                return new TIndLstMd(ModelElement, FileVersion, LoadType);
             }
 
             public virtual object Create()
             {
-                object _create_result = new TIndLstMd();
-                return _create_result;
+                return new TIndLstMd();
             }
         }
         #endregion
@@ -320,8 +306,7 @@ namespace MvModelUnit
             /// </summary>
             public virtual object Create(TObserverEvent Event, IAddress Address, string MsgStr = "")
             {
-                object _create_result = new TObserverMessage(Event, Address, MsgStr);
-                return _create_result;
+                return new TObserverMessage(Event, Address, MsgStr);
             }
         }
         #endregion

@@ -121,14 +121,12 @@ namespace MvModelUnit
         /// </summary>
         public virtual Int32 RowToVisualRow(Int32 Row)
         {
-            Int32 v = Row;
-            return v;
+            return Row;
         }
         
         public virtual Int32 VisualRowToRow(Int32 VisualRow)
         {
-            Int32 v = VisualRow;
-            return v;
+            return VisualRow;
         }
         
         public Boolean EmptyColumn([In] String ColName)
@@ -146,8 +144,7 @@ namespace MvModelUnit
         
         public Int32 FindColumnIndex(TMd Column)
         {
-            Int32 v = FModelList.IndexOf(Column);
-            return v;
+            return FModelList.IndexOf(Column);
         }
         
         public Boolean ExchangeRows(Int32 Index1, Int32 Index2)
@@ -329,8 +326,7 @@ namespace MvModelUnit
         {
             get
             {
-                Boolean v = GetDefined();
-                return v;
+                return GetDefined();
             }
             set
             {
@@ -342,8 +338,7 @@ namespace MvModelUnit
         {
             get
             {
-                Object v = FVirtualData;
-                return v;
+                return FVirtualData;
             }
             set
             {
@@ -354,8 +349,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TGetDefinedEvent get_OnVirtualGetDefined()
         {
-            TGetDefinedEvent v = FVirtualGetDefined;
-            return v;
+            return FVirtualGetDefined;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -383,8 +377,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TSetDefinedEvent get_OnVirtualSetDefined()
         {
-            TSetDefinedEvent v = FVirtualSetDefined;
-            return v;
+            return FVirtualSetDefined;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -428,8 +421,7 @@ namespace MvModelUnit
         
         internal TFldMd GetValue(Int32 Index)
         {
-            TFldMd v = GetModel(Index) as TFldMd;
-            return v;
+            return GetModel(Index) as TFldMd;
         }
         
         public TColMd(String Id, TFldMd DefaultValue)
@@ -502,8 +494,7 @@ namespace MvModelUnit
 
         public Int32 RowCount()
         {
-            Int32 v = ModelCount();
-            return v;
+            return ModelCount();
         }
         
         public Boolean IsEmptyColumn()
@@ -531,8 +522,7 @@ namespace MvModelUnit
         
         public String ToString(Int32 Index, String Format)
         {
-            String v = (GetModel(Index) as TFldMd).ToString(Format);
-            return v;
+            return (GetModel(Index) as TFldMd).ToString(Format);
         }
 
         [IndexerName("Value")]
@@ -541,8 +531,7 @@ namespace MvModelUnit
         {
             get
             {
-                TFldMd v = GetValue(Index);
-                return v;
+                return GetValue(Index);
             }
         }
         [Browsable(false)]
@@ -550,8 +539,7 @@ namespace MvModelUnit
         {
             get
             {
-                TFldMd v = FDefaultValue;
-                return v;
+                return FDefaultValue;
             }
         }
     }

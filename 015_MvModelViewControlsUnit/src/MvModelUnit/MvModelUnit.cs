@@ -308,8 +308,7 @@ namespace MvModelUnit
 
         public Boolean IsEmpty()
         {
-            Boolean result = FObserverList.Count == 0;
-            return result;
+            return FObserverList.Count == 0;
         }
 
         public void NotifyObservers( IObserverMessage Msg)
@@ -339,8 +338,7 @@ namespace MvModelUnit
         {
             get
             {
-                IAddress result = FAddress;
-                return result;
+                return FAddress;
             }
         }
 
@@ -420,8 +418,7 @@ namespace MvModelUnit
         {
             get
             {
-                IObserver result = FObserver;
-                return result;
+                return FObserver;
             }
         }
 
@@ -430,8 +427,7 @@ namespace MvModelUnit
         {
             get
             {
-                Boolean result = FAndAllChildren;
-                return result;
+                return FAndAllChildren;
             }
         }
 
@@ -629,8 +625,7 @@ namespace MvModelUnit
 
         public string GetAddressPathIndex( Int32 I)
         {
-            string result = FPathList[I];
-            return result;
+            return FPathList[I];
         }
 
         public Boolean ChildOf( IAddress Parent)
@@ -696,8 +691,7 @@ namespace MvModelUnit
 
         public Int32 PathIndexCount()
         {
-            Int32 result = FPathList.Count;
-            return result;
+            return FPathList.Count;
         }
 
         public Int32 GetRow()

@@ -282,14 +282,12 @@ public partial class TBoolMd : TFldMd
 
     public override IxreVo.TAddressType GetAddressType()
     {
-        IxreVo.TAddressType result = IxreVo.TAddressType.atBoolean;
-        return result;
+        return IxreVo.TAddressType.atBoolean;
     }
 
     public override bool ValueAsBoolean()
     {
-        bool result = Value;
-        return result;
+        return Value;
     }
 
     [Browsable(false)]
@@ -297,8 +295,7 @@ public partial class TBoolMd : TFldMd
     {
         get
         {
-            bool result = GetValue();
-            return result;
+            return GetValue();
         }
         set
         {
@@ -311,8 +308,7 @@ public partial class TBoolMd : TFldMd
     {
         get
         {
-            TCheckBoxState result = GetState();
-            return result;
+            return GetState();
         }
         set
         {
@@ -323,8 +319,7 @@ public partial class TBoolMd : TFldMd
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TGetBoolValueEvent get_OnVirtualGetData()
     {
-        TGetBoolValueEvent result = FVirtualGetData;
-        return result;
+        return FVirtualGetData;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -351,8 +346,7 @@ public partial class TBoolMd : TFldMd
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TGetBoolStateEvent get_OnVirtualGetState()
     {
-        TGetBoolStateEvent result = FVirtualGetState;
-        return result;
+        return FVirtualGetState;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -379,8 +373,7 @@ public partial class TBoolMd : TFldMd
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TSetBoolValueEvent get_OnVirtualSetData()
     {
-        TSetBoolValueEvent result = FVirtualSetData;
-        return result;
+        return FVirtualSetData;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]

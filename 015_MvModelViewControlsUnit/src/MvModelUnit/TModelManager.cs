@@ -245,8 +245,7 @@ namespace MvModelUnit
         {
             get
             {
-                TMd result=FModel;
-                return result;
+                return FModel;
             }
             [param: In]
             set { SetModel(value); }
@@ -260,8 +259,7 @@ namespace MvModelUnit
         {
             get
             {
-                IReadMdFilter result=FReadMdFilter;
-                return result;
+                return FReadMdFilter;
             }
             set { FReadMdFilter=value; }
         }
@@ -271,8 +269,7 @@ namespace MvModelUnit
         {
             get
             {
-                bool result=FChanged;
-                return result;
+                return FChanged;
             }
             set { SetChanged(value); }
         }
@@ -292,8 +289,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TInitModelManagerEvent get_OnInit()
         {
-            TInitModelManagerEvent result=FOnInit;
-            return result;
+            return FOnInit;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnInit(TInitModelManagerEvent Value)
@@ -315,8 +311,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TAddressDidNotExistEvent get_OnAddressDidNotExist()
         {
-            TAddressDidNotExistEvent result=FOnAddressDidNotExist;
-            return result;
+            return FOnAddressDidNotExist;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAddressDidNotExist(TAddressDidNotExistEvent Value)
@@ -338,8 +333,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TManagerLoadedEvent get_OnManagerLoaded()
         {
-            TManagerLoadedEvent result=FOnManagerLoaded;
-            return result;
+            return FOnManagerLoaded;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnManagerLoaded(TManagerLoadedEvent Value)
@@ -361,8 +355,7 @@ namespace MvModelUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TManagerChangeEvent get_OnChanged()
         {
-            TManagerChangeEvent result=FOnChanged;
-            return result;
+            return FOnChanged;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnChanged(TManagerChangeEvent Value)
@@ -379,8 +372,7 @@ namespace MvModelUnit
         [return: TComponentName]
         public string get_Name()
         {
-            string result=GetName();
-            return result;
+            return GetName();
         }
 
         protected internal virtual void SetName([In, TComponentName] string NewName)
@@ -416,8 +408,7 @@ namespace MvModelUnit
             [return: Variant]
             get
             {
-                object result=GetTag();
-                return result;
+                return GetTag();
             }
             [param: Variant]
             set { SetTag(value); }
@@ -816,8 +807,7 @@ namespace MvModelUnit
 
             public virtual object __n44d8890f883820620ec58307(Component Owner)
             {
-                object result=new TModelManager(Owner);
-                return result;
+                return new TModelManager(Owner);
             }
 
             protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)
@@ -1035,8 +1025,7 @@ namespace MvModelUnit
         /// </summary>
         public TMd GetModelWithAddress(string Address)
         {
-            TMd result=GetModelWithAddress(new TAddress(Address,"",default(TAddress.ce)));
-            return result;
+            return GetModelWithAddress(new TAddress(Address,"",default(TAddress.ce)));
         }
 
         /// <summary>
@@ -1214,8 +1203,7 @@ namespace MvModelUnit
 
         public bool ModelExists(IAddress Address)
         {
-            bool result=GetModelWithAddress(Address) != null;
-            return result;
+            return GetModelWithAddress(Address) != null;
         }
 
         /// <summary>

@@ -200,8 +200,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				bool result = this.GetValue();
-				return result;
+				return this.GetValue();
 			}
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set
@@ -215,8 +214,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				string result = this.FFalseText;
-				return result;
+				return this.FFalseText;
 			}
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set
@@ -230,8 +228,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				string result = this.FTrueText;
-				return result;
+				return this.FTrueText;
 			}
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set

@@ -14,20 +14,17 @@ namespace MvModelViewControlsUnit
         public static string FormatNumber(double Value, bool ShowZero, int MinDec, int MaxDec, bool ThousandSep, 
             [Optional] [DefaultParameterValue(false)] bool ShowMaxDecIfAnyDecimals)
         {
-            string Result = TCyveviaFormatting.FormatNumber(Value, ShowZero, MinDec, MaxDec, ThousandSep, ShowMaxDecIfAnyDecimals);
-            return Result;
+            return TCyveviaFormatting.FormatNumber(Value, ShowZero, MinDec, MaxDec, ThousandSep, ShowMaxDecIfAnyDecimals);
         }
         public static string GetDoubleAsString(double Value, int MinDec, int MaxDec,
             [Optional] [DefaultParameterValue(false)] bool ShowMaxDecIfAnyDecimals)
         {
-            string Result = TCyveviaFormatting.GetDoubleAsString(Value, MinDec, MaxDec, ShowMaxDecIfAnyDecimals);
-            return Result;
+            return TCyveviaFormatting.GetDoubleAsString(Value, MinDec, MaxDec, ShowMaxDecIfAnyDecimals);
         }
         public static string GetThousandSeparatedNumber(string S)
         {
             // Passes an empty second argument.
-            string Result = TCyveviaFormatting.GetThousandSeparatedNumber(S, "");
-            return Result;
+            return TCyveviaFormatting.GetThousandSeparatedNumber(S, "");
         }
     }
 }

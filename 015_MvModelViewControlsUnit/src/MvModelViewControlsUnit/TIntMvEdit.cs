@@ -138,8 +138,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = GetValue();
-                return Result;
+                return GetValue();
             }
             set
             {
@@ -153,8 +152,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TAlignment Result = base.Alignment;
-                return Result;
+                return base.Alignment;
             }
             set
             {
@@ -167,8 +165,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = base.AllowNeg;
-                return Result;
+                return base.AllowNeg;
             }
             set
             {
@@ -181,8 +178,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = base.ShowZero;
-                return Result;
+                return base.ShowZero;
             }
             set
             {
@@ -195,8 +191,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = base.ThousandSep;
-                return Result;
+                return base.ThousandSep;
             }
             set
             {

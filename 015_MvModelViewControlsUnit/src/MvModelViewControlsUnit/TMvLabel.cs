@@ -45,8 +45,7 @@ namespace MvModelViewControlsUnit
     }
     internal bool Focused()
     {
-      bool Result = false;
-      return Result;
+      return false;
     }
     bool IMvControl.Focused()
     {
@@ -185,18 +184,17 @@ namespace MvModelViewControlsUnit
     }
     public TFont Font
     {
-      get { TFont Result = base.Font; return Result; }
+      get { return base.Font; }
       set { base.Font = value; }
     }
     public bool stored_Font()
     {
-      bool Result = base.stored_Font();
-      return Result;
+      return base.stored_Font();
     }
     [System.ComponentModel.Browsable(true)]
     public string Address
     {
-      get { string Result = FAddress; return Result; }
+      get { return FAddress; }
       set { SetAddress(value); }
     }
   }

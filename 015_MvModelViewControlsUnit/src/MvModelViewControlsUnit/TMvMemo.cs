@@ -340,8 +340,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            String v = GetValue();
-            return v;
+            return GetValue();
          }
       }//Value
 
@@ -377,8 +376,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TAlign v = base.Align;
-            return v;
+            return base.Align;
          }
       }
 
@@ -393,8 +391,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TAlignment v = base.Alignment;
-            return v;
+            return base.Alignment;
          }
       }
 
@@ -407,8 +404,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TAnchors v = base.Anchors;
-            return v;
+            return base.Anchors;
          }
       }
 
@@ -432,8 +428,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TBevelEdges v = base.BevelEdges;
-            return v;
+            return base.BevelEdges;
          }
       }
 
@@ -449,8 +444,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TBevelCut v = base.BevelInner;
-            return v;
+            return base.BevelInner;
          }
       }
 
@@ -466,8 +460,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TBevelKind v = base.BevelKind;
-            return v;
+            return base.BevelKind;
          }
       }
 
@@ -483,8 +476,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TBevelCut v = base.BevelOuter;
-            return v;
+            return base.BevelOuter;
          }
       }
 
@@ -497,8 +489,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TBiDiMode v = base.BiDiMode;
-            return v;
+            return base.BiDiMode;
          }
       }
 
@@ -521,8 +512,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TBorderStyle v = base.BorderStyle;
-            return v;
+            return base.BorderStyle;
          }
       }
 
@@ -535,8 +525,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TColor v = base.Color;
-            return v;
+            return base.Color;
          }
       }
 
@@ -559,8 +548,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TSizeConstraints v = base.Constraints;
-            return v;
+            return base.Constraints;
          }
       }
 
@@ -573,8 +561,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.Ctl3D;
-            return v;
+            return base.Ctl3D;
          }
       }
 
@@ -597,8 +584,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TCursor v = base.DragCursor;
-            return v;
+            return base.DragCursor;
          }
       }
 
@@ -613,8 +599,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TDragKind v = base.DragKind;
-            return v;
+            return base.DragKind;
          }
       }
 
@@ -629,8 +614,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TDragMode v = base.DragMode;
-            return v;
+            return base.DragMode;
          }
       }
 
@@ -643,8 +627,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.Enabled;
-            return v;
+            return base.Enabled;
          }
       }
 
@@ -665,8 +648,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TFont v = base.Font;
-            return v;
+            return base.Font;
          }
       }
 
@@ -689,8 +671,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.HideSelection;
-            return v;
+            return base.HideSelection;
          }
       }
 
@@ -705,8 +686,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TImeMode v = base.ImeMode;
-            return v;
+            return base.ImeMode;
          }
       }
 
@@ -723,8 +703,7 @@ namespace MvModelViewControlsUnit
          [return: Borland.Vcl.TImeName]
          get
          {
-            String v = base.ImeName;
-            return v;
+            return base.ImeName;
          }
       }
 
@@ -739,8 +718,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            int v = base.MaxLength;
-            return v;
+            return base.MaxLength;
          }
       }
 
@@ -755,8 +733,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.OEMConvert;
-            return v;
+            return base.OEMConvert;
          }
       }
 
@@ -771,8 +748,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ParentBiDiMode;
-            return v;
+            return base.ParentBiDiMode;
          }
       }
 
@@ -787,8 +763,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ParentColor;
-            return v;
+            return base.ParentColor;
          }
       }
 
@@ -803,8 +778,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ParentCtl3D;
-            return v;
+            return base.ParentCtl3D;
          }
       }
 
@@ -819,8 +793,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ParentFont;
-            return v;
+            return base.ParentFont;
          }
       }
 
@@ -835,8 +808,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ParentShowHint;
-            return v;
+            return base.ParentShowHint;
          }
       }
 
@@ -850,8 +822,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TPopupMenu v = base.PopupMenu;
-            return v;
+            return base.PopupMenu;
          }
       }
 
@@ -866,8 +837,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ReadOnly;
-            return v;
+            return base.ReadOnly;
          }
       }
 
@@ -882,8 +852,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TScrollStyle v = base.ScrollBars;
-            return v;
+            return base.ScrollBars;
          }
       }
 
@@ -896,8 +865,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.ShowHint;
-            return v;
+            return base.ShowHint;
          }
       }
 
@@ -920,8 +888,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TTabOrder v = base.TabOrder;
-            return v;
+            return base.TabOrder;
          }
       }
 
@@ -936,8 +903,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.TabStop;
-            return v;
+            return base.TabStop;
          }
       }
 
@@ -950,8 +916,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.Visible;
-            return v;
+            return base.Visible;
          }
       }
 
@@ -974,8 +939,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.WantReturns;
-            return v;
+            return base.WantReturns;
          }
       }
 
@@ -990,8 +954,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.WantTabs;
-            return v;
+            return base.WantTabs;
          }
       }
 
@@ -1006,8 +969,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            bool v = base.WordWrap;
-            return v;
+            return base.WordWrap;
          }
       }
 
@@ -1022,8 +984,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TNotifyEvent v = base.OnChange;
-            return v;
+            return base.OnChange;
          }
       }
 
@@ -1038,8 +999,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TNotifyEvent v = base.OnClick;
-            return v;
+            return base.OnClick;
          }
       }
 
@@ -1063,8 +1023,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TContextPopupEvent v = base.OnContextPopup;
-            return v;
+            return base.OnContextPopup;
          }
       }
 
@@ -1079,8 +1038,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TNotifyEvent v = base.OnDblClick;
-            return v;
+            return base.OnDblClick;
          }
       }
 
@@ -1095,8 +1053,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TDragDropEvent v = base.OnDragDrop;
-            return v;
+            return base.OnDragDrop;
          }
       }
 
@@ -1111,8 +1068,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TDragOverEvent v = base.OnDragOver;
-            return v;
+            return base.OnDragOver;
          }
       }
 
@@ -1127,8 +1083,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TEndDragEvent v = base.OnEndDock;
-            return v;
+            return base.OnEndDock;
          }
       }
 
@@ -1143,8 +1098,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TEndDragEvent v = base.OnEndDrag;
-            return v;
+            return base.OnEndDrag;
          }
       }
 
@@ -1159,8 +1113,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TNotifyEvent v = base.OnEnter;
-            return v;
+            return base.OnEnter;
          }
       }
 
@@ -1175,8 +1128,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TNotifyEvent v = base.OnExit;
-            return v;
+            return base.OnExit;
          }
       }
 
@@ -1191,8 +1143,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TKeyEvent v = base.OnKeyDown;
-            return v;
+            return base.OnKeyDown;
          }
       }
 
@@ -1207,8 +1158,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TKeyPressEvent v = base.OnKeyPress;
-            return v;
+            return base.OnKeyPress;
          }
       }
 
@@ -1223,8 +1173,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TKeyEvent v = base.OnKeyUp;
-            return v;
+            return base.OnKeyUp;
          }
       }
 
@@ -1239,8 +1188,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TMouseEvent v = base.OnMouseDown;
-            return v;
+            return base.OnMouseDown;
          }
       }
 
@@ -1255,8 +1203,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TMouseMoveEvent v = base.OnMouseMove;
-            return v;
+            return base.OnMouseMove;
          }
       }
 
@@ -1271,8 +1218,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TMouseEvent v = base.OnMouseUp;
-            return v;
+            return base.OnMouseUp;
          }
       }
 
@@ -1287,8 +1233,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TStartDockEvent v = base.OnStartDock;
-            return v;
+            return base.OnStartDock;
          }
       }
 
@@ -1303,8 +1248,7 @@ namespace MvModelViewControlsUnit
          [MethodImpl(MethodImplOptions.Synchronized)]
          get
          {
-            TStartDragEvent v = base.OnStartDrag;
-            return v;
+            return base.OnStartDrag;
          }
       }
 
@@ -1318,8 +1262,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            String v = FAddress;
-            return v;
+            return FAddress;
          }
       }
 
@@ -1333,8 +1276,7 @@ namespace MvModelViewControlsUnit
          }
          get
          {
-            TMemoOptions v = FOptions;
-            return v;
+            return FOptions;
          }
       }
 

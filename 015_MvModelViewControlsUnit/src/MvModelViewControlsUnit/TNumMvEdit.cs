@@ -26,8 +26,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                double result = GetAsFloat();
-                return result;
+                return GetAsFloat();
             }
             set
             {
@@ -38,8 +37,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int result = GetAsInteger();
-                return result;
+                return GetAsInteger();
             }
             set
             {
@@ -280,8 +278,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = FAllowNeg;
-                return Result;
+                return FAllowNeg;
             }
             set
             {
@@ -293,8 +290,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = FShowZero;
-                return Result;
+                return FShowZero;
             }
             set
             {
@@ -306,8 +302,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = FMinDec;
-                return Result;
+                return FMinDec;
             }
             set
             {
@@ -319,8 +314,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = FMaxDec;
-                return Result;
+                return FMaxDec;
             }
             set
             {
@@ -332,8 +326,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = FThousandSep;
-                return Result;
+                return FThousandSep;
             }
             set
             {
@@ -345,8 +338,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                bool Result = FShowMaxDecIfAnyDecimals;
-                return Result;
+                return FShowMaxDecIfAnyDecimals;
             }
             set
             {

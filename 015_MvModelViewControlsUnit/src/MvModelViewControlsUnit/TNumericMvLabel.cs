@@ -73,8 +73,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				string Result_ = FAddress;
-				return Result_;
+				return FAddress;
 			}
 			set
 			{
@@ -87,8 +86,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				bool Result_ = FShowZero;
-				return Result_;
+				return FShowZero;
 			}
 			[param: In]
 			set
@@ -102,8 +100,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				int Result_ = FMinDec;
-				return Result_;
+				return FMinDec;
 			}
 			[param: In]
 			set
@@ -117,8 +114,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				int Result_ = FMaxDec;
-				return Result_;
+				return FMaxDec;
 			}
 			[param: In]
 			set
@@ -132,8 +128,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				bool Result_ = FThousandSep;
-				return Result_;
+				return FThousandSep;
 			}
 			[param: In]
 			set
@@ -218,8 +213,7 @@ namespace MvModelViewControlsUnit
 
 		internal bool Focused()
 		{
-			bool Result_ = false;
-			return Result_;
+			return false;
 		}
 
 		bool MvViewUnit.IMvControl.Focused()
@@ -362,8 +356,7 @@ namespace MvModelViewControlsUnit
 		[System.Runtime.CompilerServices.SpecialName]
 		public Borland.Vcl.TFont get_Font()
 		{
-			Borland.Vcl.TFont Result_ = base.Font;
-			return Result_;
+			return base.Font;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -374,8 +367,7 @@ namespace MvModelViewControlsUnit
 
 		public bool stored_Font()
 		{
-			bool Result_ = base.stored_Font();
-			return Result_;
+			return base.stored_Font();
 		}
 
 		[System.ComponentModel.Browsable(true)]
@@ -384,8 +376,7 @@ namespace MvModelViewControlsUnit
 		{
 			get
 			{
-				bool Result_ = FShowMaxDecIfAnyDecimals;
-				return Result_;
+				return FShowMaxDecIfAnyDecimals;
 			}
 			set
 			{

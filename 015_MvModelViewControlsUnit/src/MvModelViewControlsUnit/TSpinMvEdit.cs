@@ -277,8 +277,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = GetValue();
-                return Result;
+                return GetValue();
             }
             set
             {
@@ -300,8 +299,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                TSpinButton Result = FButton;
-                return Result;
+                return FButton;
             }
         }
         [Browsable(true)]
@@ -309,8 +307,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = FMaxValue;
-                return Result;
+                return FMaxValue;
             }
             set
             {
@@ -322,8 +319,7 @@ namespace MvModelViewControlsUnit
         {
             get
             {
-                int Result = FMinValue;
-                return Result;
+                return FMinValue;
             }
             set
             {

@@ -24,8 +24,7 @@ public class TMvCtrlInterfaceAndAddress: Object
     {
         get
         {
-            IMvControl result = FMvControl;
-            return result;
+            return FMvControl;
         }
     }
 
@@ -34,8 +33,7 @@ public class TMvCtrlInterfaceAndAddress: Object
     {
         get
         {
-            MvModelUnit.IAddress result = FAddress;
-            return result;
+            return FAddress;
         }
     }
 }

@@ -37,8 +37,7 @@ public class TRegisterdHandlers: Object, IDisposable
         {
             Units.MvViewUnit.RegisterdHandlers = new TRegisterdHandlers();
         }
-        TRegisterdHandlers result = Units.MvViewUnit.RegisterdHandlers;
-        return result;
+        return Units.MvViewUnit.RegisterdHandlers;
     }
 
     /// <summary>

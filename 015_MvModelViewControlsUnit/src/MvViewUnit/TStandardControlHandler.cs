@@ -13,8 +13,7 @@ public abstract class TStandardControlHandler: Object
 {
     public virtual bool IsMyControlType(TControl Control)
     {
-        bool result = false;
-        return result;
+        return false;
     }
 
     /// <summary>

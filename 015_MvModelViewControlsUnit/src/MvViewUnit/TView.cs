@@ -218,8 +218,7 @@ namespace MvViewUnit
     {
       // The address is built from the base address at the time of the call. If BaseAddress changes
       // later, stored addresses stay stale until the controls reconnect.
-      IAddress LAddress = (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.Default);
-      return LAddress;
+      return (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.Default);
     }
 
     /// <summary>
@@ -265,8 +264,7 @@ namespace MvViewUnit
 
     public TMd GetModel(string RelativeAddress)
     {
-      TMd LModel = this.GetModel(this.ConcatAddress(RelativeAddress));
-      return LModel;
+      return this.GetModel(this.ConcatAddress(RelativeAddress));
     }
 
     public void StopEditing()
@@ -839,8 +837,7 @@ namespace MvViewUnit
     {
       public virtual object __n44d8890f883820620ec58307(Component Owner)
       {
-        object obj = (object) new TView(Owner);
-        return obj;
+        return (object) new TView(Owner);
       }
 
       protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)

@@ -66,8 +66,7 @@ namespace MvModelUnit.Units
 		{
 			// Difference of two ints; values far apart, such as int.MaxValue and -1, overflow and
 			// give the wrong sign.
-			int Result_ = ((SimpleObjects.TIntegerObject)Item1).Value - ((SimpleObjects.TIntegerObject)Item2).Value;
-			return Result_;
+			return ((SimpleObjects.TIntegerObject)Item1).Value - ((SimpleObjects.TIntegerObject)Item2).Value;
 		}
 
 		/// <summary>
