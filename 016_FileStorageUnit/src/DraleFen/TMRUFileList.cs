@@ -402,7 +402,7 @@ namespace DraleFen
 			set => SetSubmenuName(value);
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public TMRUClick get_OnMRUItemClick() { TMRUClick FOnMRUClickTmp = FOnMRUClick; return FOnMRUClickTmp; }
+		public TMRUClick get_OnMRUItemClick() { return FOnMRUClick; }
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnMRUItemClick(TMRUClick Value) { FOnMRUClick = Value; }

@@ -521,8 +521,7 @@ namespace FileStorageUnit
         {
             get
             {
-                TFileStorageOptions _FileStorageOptions = this.FOptions;
-                return _FileStorageOptions;
+                return this.FOptions;
             }
             set
             {
@@ -535,8 +534,7 @@ namespace FileStorageUnit
         {
             get
             {
-                string _FileName_ = this.FFileName;
-                return _FileName_;
+                return this.FFileName;
             }
             set
             {
@@ -549,8 +547,7 @@ namespace FileStorageUnit
         {
             get
             {
-                bool _UseBackupFile_ = this.FUseBackupFile;
-                return _UseBackupFile_;
+                return this.FUseBackupFile;
             }
             set
             {
@@ -563,8 +560,7 @@ namespace FileStorageUnit
         {
             get
             {
-                bool _UseLockingFile_ = this.FUseLockingFile;
-                return _UseLockingFile_;
+                return this.FUseLockingFile;
             }
             set
             {

@@ -67,8 +67,7 @@ namespace FileStorageUnit
         [Browsable(false)]
         public string DialogFileFilter
         {
-            get { string
-        Result = FDialogFileFilter; return Result; }
+            get { return FDialogFileFilter; }
              set {
         FDialogFileFilter = value; }
         }
@@ -76,8 +75,7 @@ namespace FileStorageUnit
         [Browsable(false)]
         public string DefaultFileExtention
         {
-            get { string
-        Result = FDefaultFileExtention; return Result; }
+            get { return FDefaultFileExtention; }
              set {
         FDefaultFileExtention = value; }
         }
@@ -85,7 +83,7 @@ namespace FileStorageUnit
         [Browsable(false)]
         public bool AddToMRUOnSave
         {
-            get { bool Result = FAddToMRUOnSave; return Result; }
+            get { return FAddToMRUOnSave; }
              set {
         FAddToMRUOnSave = value; }
         }
@@ -93,7 +91,7 @@ namespace FileStorageUnit
         [Browsable(false)]
         public bool AddToMRUOnOpen
         {
-            get { bool Result = FAddToMRUOnOpen; return Result; }
+            get { return FAddToMRUOnOpen; }
              set {
         FAddToMRUOnOpen = value; }
         }
@@ -119,7 +117,7 @@ namespace FileStorageUnit
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnOkToWriteEvent get_OnOkToWrite() {
-        TOnOkToWriteEvent Result = FOnOkToWrite; return Result; }
+        return FOnOkToWrite; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnOkToWrite(TOnOkToWriteEvent Value) {
@@ -138,7 +136,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnInitFileNameEvent get_OnInitFileName() {
-        TOnInitFileNameEvent Result = FOnInitFileName; return Result; }
+        return FOnInitFileName; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnInitFileName(TOnInitFileNameEvent Value) {
@@ -157,7 +155,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnInitMetaDataEvent get_OnInitMetaData() {
-        TOnInitMetaDataEvent Result = FOnInitMetaData; return Result; }
+        return FOnInitMetaData; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnInitMetaData(TOnInitMetaDataEvent Value) {
@@ -177,7 +175,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPrePostSaveEvent get_OnPreSave() {
-        TOnPrePostSaveEvent Result = FOnPreSave; return Result; }
+        return FOnPreSave; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPreSave(TOnPrePostSaveEvent Value) {
@@ -196,7 +194,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPrePostSaveEvent get_OnPostSave() {
-        TOnPrePostSaveEvent Result = FOnPostSave; return Result; }
+        return FOnPostSave; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPostSave(TOnPrePostSaveEvent Value) {
@@ -215,7 +213,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnValidateEvent get_OnValidate() {
-        TOnValidateEvent Result = FOnValidate; return Result; }
+        return FOnValidate; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnValidate(TOnValidateEvent Value) {
@@ -234,7 +232,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPreReadEvent get_OnPreRead() {
-        TOnPreReadEvent Result = FOnPreRead; return Result; }
+        return FOnPreRead; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPreRead(TOnPreReadEvent Value) {
@@ -253,7 +251,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPostReadEvent get_OnPostRead() {
-        TOnPostReadEvent Result = FOnPostRead; return Result; }
+        return FOnPostRead; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPostRead(TOnPostReadEvent Value) {
@@ -272,7 +270,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnUseExtPathComposeEvent get_OnUseExtPathCompose() {
-        TOnUseExtPathComposeEvent Result = FOnUseExtPathCompose; return Result; }
+        return FOnUseExtPathCompose; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnUseExtPathCompose(TOnUseExtPathComposeEvent Value) {
@@ -291,7 +289,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPostPathEvent get_OnPostPath() {
-        TOnPostPathEvent Result = FOnPostPath; return Result; }
+        return FOnPostPath; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPostPath(TOnPostPathEvent Value) {
@@ -310,7 +308,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnKeepOldValuesEvent get_OnKeepOldValues() {
-        TOnKeepOldValuesEvent Result = FOnKeepOldValues; return Result; }
+        return FOnKeepOldValues; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnKeepOldValues(TOnKeepOldValuesEvent Value) {
@@ -329,7 +327,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnOkToOverwriteEvent get_OnOkToOverwrite() {
-        TOnOkToOverwriteEvent Result = FOnOkToOverwrite; return Result; }
+        return FOnOkToOverwrite; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnOkToOverwrite(TOnOkToOverwriteEvent Value) {
@@ -348,7 +346,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPreOpenEvent get_OnPreOpen() {
-        TOnPreOpenEvent Result = FOnPreOpen; return Result; }
+        return FOnPreOpen; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPreOpen(TOnPreOpenEvent Value) {
@@ -367,7 +365,7 @@ namespace FileStorageUnit
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TOnPostOpenEvent get_OnPostOpen() {
-        TOnPostOpenEvent Result = FOnPostOpen; return Result; }
+        return FOnPostOpen; }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPostOpen(TOnPostOpenEvent Value) {

@@ -359,8 +359,7 @@ namespace StorageManagerUnit
 
         public static IReadManager GetReadManager(string aFileName)
         {
-            IReadManager readManager = new global::ZipStorageUnit.TZipReadManager(aFileName);
-            return readManager;
+            return new global::ZipStorageUnit.TZipReadManager(aFileName);
         }
 
         public static void LockFile(string aFileName)
@@ -505,8 +504,7 @@ namespace ZipStorageUnit
         internal int GetEntriesCount()
         {
             InitEntryList();
-            int Result = FEntryList.Count;
-            return Result;
+            return FEntryList.Count;
         }
 
         int IReadManager.GetEntriesCount()
@@ -517,8 +515,7 @@ namespace ZipStorageUnit
         internal TStorageReadEntry GetEntry(int Index)
         {
             InitEntryList();
-            TStorageReadEntry Result = (TStorageReadEntry)FEntryList[Index];
-            return Result;
+            return (TStorageReadEntry)FEntryList[Index];
         }
 
         TStorageReadEntry IReadManager.GetEntry(int Index)
@@ -678,8 +675,7 @@ namespace ZipStorageUnit
 
         internal TArchiveStatus GetArchiveStatus()
         {
-            TArchiveStatus Result = base.GetArchiveStatus();
-            return Result;
+            return base.GetArchiveStatus();
         }
 
         TArchiveStatus IReadManager.GetArchiveStatus()
@@ -689,8 +685,7 @@ namespace ZipStorageUnit
 
         internal TStorageMetaData GetMetaData()
         {
-            TStorageMetaData Result = base.GetMetaData();
-            return Result;
+            return base.GetMetaData();
         }
 
         TStorageMetaData IReadManager.GetMetaData()

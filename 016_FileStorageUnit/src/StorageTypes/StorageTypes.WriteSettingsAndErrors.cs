@@ -86,7 +86,7 @@ namespace StorageTypes
 		[Browsable(false)]
         public bool AutoSaveInProgress
         {
-            get{ bool Result_ = FAutoSaveInProgress; return Result_; }
+            get{ return FAutoSaveInProgress; }
             set
             {
                 FAutoSaveInProgress = value;
@@ -101,7 +101,7 @@ namespace StorageTypes
         [Browsable(false)]
         public string this[string Name]
         {
-            get{ string Result_ = GetAttribute(Name); return Result_; }
+            get{ return GetAttribute(Name); }
             set{ SetAttribute(Name, value); }
 
         }

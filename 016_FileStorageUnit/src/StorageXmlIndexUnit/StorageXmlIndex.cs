@@ -24,8 +24,7 @@ namespace StorageXmlIndexUnit
 				// The index is converted to a variant for the item list, so it is treated as a
 				// position rather than a tag name. The result is the item's text, not its node, so
 				// callers cannot reach the item's attributes or children through this indexer.
-				var result = List.GetNode(OleVariantHelper.op_Implicit(Index)).GetText();
-				return result;
+				return List.GetNode(OleVariantHelper.op_Implicit(Index)).GetText();
 			}
 		}
 

@@ -28,8 +28,7 @@ namespace StorageXmlIndexUnit {
         /// </summary>
         IXMLEntryType IXMLFileType.this[int Index] {
             get {
-                IXMLEntryType result = ((IXMLEntryType)(this.List.GetNode(Index)));
-                return result;
+                return ((IXMLEntryType)(this.List.GetNode(Index)));
             }
         }
         
@@ -37,8 +36,7 @@ namespace StorageXmlIndexUnit {
         /// An index of -1 appends the new entry after the existing ones.
         /// </summary>
         protected internal IXMLEntryType Add() {
-            IXMLEntryType result = ((IXMLEntryType)(this.AddItem(-1)));
-            return result;
+            return ((IXMLEntryType)(this.AddItem(-1)));
         }
         
         IXMLEntryType IXMLFileType.Add() {
@@ -50,8 +48,7 @@ namespace StorageXmlIndexUnit {
         /// and later each move up by one.
         /// </summary>
         protected internal IXMLEntryType Insert([In()] int Index) {
-            IXMLEntryType result = ((IXMLEntryType)(this.AddItem(Index)));
-            return result;
+            return ((IXMLEntryType)(this.AddItem(Index)));
         }
         
         IXMLEntryType IXMLFileType.Insert(int Index) {
@@ -88,8 +85,7 @@ namespace StorageXmlIndexUnit {
         /// Counts only "entry" children, as set by ItemTag.
         /// </summary>
         protected internal int GetCount() {
-            int result = base.GetCount();
-            return result;
+            return base.GetCount();
         }
         
         /// <summary>
@@ -101,8 +97,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode GetNode(int Index) {
-            IXMLNode result = base.GetNode(Index);
-            return result;
+            return base.GetNode(Index);
         }
         
         IXMLNode IXMLNodeCollection.GetNode(int Index) {
@@ -132,8 +127,7 @@ namespace StorageXmlIndexUnit {
         /// Returns the index that the removed item had in the collection.
         /// </summary>
         protected internal int Remove([In()] IXMLNode AItem) {
-            int result = base.Remove(AItem);
-            return result;
+            return base.Remove(AItem);
         }
         
         int IXMLNodeCollection.Remove(IXMLNode AItem) {
@@ -142,8 +136,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetAttribute([In()] string AttrName) {
-            object result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
         
         object IXMLNode.GetAttribute(string AttrName) {
@@ -151,8 +144,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNodeList GetAttributeNodes() {
-            IXMLNodeList result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
         
         IXMLNodeList IXMLNode.GetAttributeNodes() {
@@ -160,8 +152,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNodeList GetChildNodes() {
-            IXMLNodeList result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
         
         IXMLNodeList IXMLNode.GetChildNodes() {
@@ -170,8 +161,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetChildValue([In()] [OleVariant()] object IndexOrName) {
-            object result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
         
         object IXMLNode.GetChildValue(object IndexOrName) {
@@ -179,8 +169,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNodeCollection GetCollection() {
-            IXMLNodeCollection result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
         
         IXMLNodeCollection IXMLNode.GetCollection() {
@@ -188,8 +177,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IDOMNode GetDOMNode() {
-            IDOMNode result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
         
         IDOMNode IXMLNode.GetDOMNode() {
@@ -197,8 +185,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool GetHasChildNodes() {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
         
         bool IXMLNode.GetHasChildNodes() {
@@ -206,8 +193,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool GetIsTextElement() {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
         
         bool IXMLNode.GetIsTextElement() {
@@ -215,8 +201,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetLocalName() {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
         
         string IXMLNode.GetLocalName() {
@@ -224,8 +209,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetNamespaceURI() {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
         
         string IXMLNode.GetNamespaceURI() {
@@ -233,8 +217,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetNodeName() {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
         
         string IXMLNode.GetNodeName() {
@@ -242,8 +225,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal TNodeType GetNodeType() {
-            TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
         
         TNodeType IXMLNode.GetNodeType() {
@@ -252,8 +234,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetNodeValue() {
-            object result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
         
         object IXMLNode.GetNodeValue() {
@@ -261,8 +242,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLDocument GetOwnerDocument() {
-            IXMLDocument result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
         
         IXMLDocument IXMLNode.GetOwnerDocument() {
@@ -270,8 +250,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode GetParentNode() {
-            IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
         
         IXMLNode IXMLNode.GetParentNode() {
@@ -279,8 +258,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetPrefix() {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
         
         string IXMLNode.GetPrefix() {
@@ -288,8 +266,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool GetReadOnly() {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
         
         bool IXMLNode.GetReadOnly() {
@@ -297,8 +274,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetText() {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
         
         string IXMLNode.GetText() {
@@ -306,8 +282,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetXML() {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
         
         string IXMLNode.GetXML() {
@@ -358,8 +333,7 @@ namespace StorageXmlIndexUnit {
         /// An Index of -1 appends the new child after the existing children.
         /// </summary>
         protected internal IXMLNode AddChild([In()] string TagName, [DefaultParameterValue(-1)] int Index) {
-            IXMLNode result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
         
         IXMLNode IXMLNode.AddChild(string TagName, int Index) {
@@ -371,13 +345,11 @@ namespace StorageXmlIndexUnit {
         /// internal twin.
         /// </summary>
         IXMLNode IXMLNode.AddChild([In()] string TagName, [In()] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index) {
-            IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         
         protected internal IXMLNode CloneNode(bool Deep) {
-            IXMLNode result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
         
         IXMLNode IXMLNode.CloneNode(bool Deep) {
@@ -393,8 +365,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string FindNamespaceURI([In()] string TagOrPrefix) {
-            string result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         
         string IXMLNode.FindNamespaceURI(string TagOrPrefix) {
@@ -402,8 +373,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode FindNamespaceDecl([In()] string NamespaceURI) {
-            IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI) {
@@ -412,8 +382,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetAttributeNS([In()] string AttrName, [In()] string NamespaceURI) {
-            object result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
@@ -421,8 +390,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool HasAttribute([In()] string Name) {
-            bool result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
         
         bool IXMLNode.HasAttribute(string Name) {
@@ -433,13 +401,11 @@ namespace StorageXmlIndexUnit {
         /// Calls the base directly, with no protected internal twin.
         /// </summary>
         bool IXMLNode.HasAttribute([In()] string Name, [In()] string NamespaceURI) {
-            bool result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         
         protected internal IXMLNode NextSibling() {
-            IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
         
         IXMLNode IXMLNode.NextSibling() {
@@ -455,8 +421,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode PreviousSibling() {
-            IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
         
         IXMLNode IXMLNode.PreviousSibling() {
@@ -521,8 +486,7 @@ namespace StorageXmlIndexUnit {
         string IXMLEntryType.Type_ {
             get {
                 // Reads the text of the attribute node named "type".
-                string result = this.AttributeNodes.GetNode("type").GetText();
-                return result;
+                return this.AttributeNodes.GetNode("type").GetText();
             }
             set {
                 this.SetAttribute("type", value);
@@ -534,8 +498,7 @@ namespace StorageXmlIndexUnit {
         /// </summary>
         string IXMLEntryType.Descr {
             get {
-                string result = this.ChildNodes.GetNode("descr").GetText();
-                return result;
+                return this.ChildNodes.GetNode("descr").GetText();
             }
             set {
                 // Writes the node value of the "descr" child. This replaces its text content.
@@ -549,8 +512,7 @@ namespace StorageXmlIndexUnit {
         /// </summary>
         string IXMLEntryType.Name {
             get {
-                string result = this.ChildNodes.GetNode("name").GetText();
-                return result;
+                return this.ChildNodes.GetNode("name").GetText();
             }
             set {
                 this.ChildNodes.GetNode("name").SetNodeValue(value);
@@ -562,8 +524,7 @@ namespace StorageXmlIndexUnit {
         /// </summary>
         IXMLNamesType IXMLEntryType.Names {
             get {
-                IXMLNamesType result = ((IXMLNamesType)(this.ChildNodes.GetNode("names")));
-                return result;
+                return ((IXMLNamesType)(this.ChildNodes.GetNode("names")));
             }
         }
         
@@ -573,8 +534,7 @@ namespace StorageXmlIndexUnit {
         /// </summary>
         IXMLNode IXMLEntryType.Info {
             get {
-                IXMLNode result = this.ChildNodes.GetNode("info");
-                return result;
+                return this.ChildNodes.GetNode("info");
             }
         }
         
@@ -584,8 +544,7 @@ namespace StorageXmlIndexUnit {
         /// </summary>
         IXMLChildEntriesType IXMLEntryType.ChildEntries {
             get {
-                IXMLChildEntriesType result = ((IXMLChildEntriesType)(this.ChildNodes.GetNode("children")));
-                return result;
+                return ((IXMLChildEntriesType)(this.ChildNodes.GetNode("children")));
             }
         }
         
@@ -615,8 +574,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetAttribute([In()] string AttrName) {
-            object result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
         
         /// <summary>
@@ -628,8 +586,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNodeList GetAttributeNodes() {
-            IXMLNodeList result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
         
         IXMLNodeList IXMLNode.GetAttributeNodes() {
@@ -637,8 +594,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNodeList GetChildNodes() {
-            IXMLNodeList result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
         
         IXMLNodeList IXMLNode.GetChildNodes() {
@@ -647,8 +603,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetChildValue([In()] [OleVariant()] object IndexOrName) {
-            object result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
         
         object IXMLNode.GetChildValue(object IndexOrName) {
@@ -656,8 +611,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNodeCollection GetCollection() {
-            IXMLNodeCollection result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
         
         IXMLNodeCollection IXMLNode.GetCollection() {
@@ -665,8 +619,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IDOMNode GetDOMNode() {
-            IDOMNode result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
         
         IDOMNode IXMLNode.GetDOMNode() {
@@ -674,8 +627,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool GetHasChildNodes() {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
         
         bool IXMLNode.GetHasChildNodes() {
@@ -683,8 +635,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool GetIsTextElement() {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
         
         bool IXMLNode.GetIsTextElement() {
@@ -692,8 +643,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetLocalName() {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
         
         string IXMLNode.GetLocalName() {
@@ -701,8 +651,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetNamespaceURI() {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
         
         string IXMLNode.GetNamespaceURI() {
@@ -710,8 +659,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetNodeName() {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
         
         string IXMLNode.GetNodeName() {
@@ -719,8 +667,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal TNodeType GetNodeType() {
-            TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
         
         TNodeType IXMLNode.GetNodeType() {
@@ -729,8 +676,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetNodeValue() {
-            object result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
         
         object IXMLNode.GetNodeValue() {
@@ -738,8 +684,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLDocument GetOwnerDocument() {
-            IXMLDocument result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
         
         IXMLDocument IXMLNode.GetOwnerDocument() {
@@ -747,8 +692,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode GetParentNode() {
-            IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
         
         IXMLNode IXMLNode.GetParentNode() {
@@ -756,8 +700,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetPrefix() {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
         
         string IXMLNode.GetPrefix() {
@@ -765,8 +708,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool GetReadOnly() {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
         
         bool IXMLNode.GetReadOnly() {
@@ -774,8 +716,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetText() {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
         
         string IXMLNode.GetText() {
@@ -783,8 +724,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string GetXML() {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
         
         string IXMLNode.GetXML() {
@@ -835,8 +775,7 @@ namespace StorageXmlIndexUnit {
         /// An Index of -1 appends the new child after the existing children.
         /// </summary>
         protected internal IXMLNode AddChild([In()] string TagName, [DefaultParameterValue(-1)] int Index) {
-            IXMLNode result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
         
         IXMLNode IXMLNode.AddChild(string TagName, int Index) {
@@ -848,13 +787,11 @@ namespace StorageXmlIndexUnit {
         /// internal twin.
         /// </summary>
         IXMLNode IXMLNode.AddChild([In()] string TagName, [In()] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index) {
-            IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         
         protected internal IXMLNode CloneNode(bool Deep) {
-            IXMLNode result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
         
         IXMLNode IXMLNode.CloneNode(bool Deep) {
@@ -870,8 +807,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal string FindNamespaceURI([In()] string TagOrPrefix) {
-            string result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         
         string IXMLNode.FindNamespaceURI(string TagOrPrefix) {
@@ -879,8 +815,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode FindNamespaceDecl([In()] string NamespaceURI) {
-            IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI) {
@@ -889,8 +824,7 @@ namespace StorageXmlIndexUnit {
         
         [return: OleVariant()]
         protected internal object GetAttributeNS([In()] string AttrName, [In()] string NamespaceURI) {
-            object result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
@@ -898,8 +832,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal bool HasAttribute([In()] string Name) {
-            bool result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
         
         bool IXMLNode.HasAttribute(string Name) {
@@ -910,13 +843,11 @@ namespace StorageXmlIndexUnit {
         /// Calls the base directly, with no protected internal twin.
         /// </summary>
         bool IXMLNode.HasAttribute([In()] string Name, [In()] string NamespaceURI) {
-            bool result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         
         protected internal IXMLNode NextSibling() {
-            IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
         
         IXMLNode IXMLNode.NextSibling() {
@@ -932,8 +863,7 @@ namespace StorageXmlIndexUnit {
         }
         
         protected internal IXMLNode PreviousSibling() {
-            IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
         
         IXMLNode IXMLNode.PreviousSibling() {

@@ -25,8 +25,7 @@ namespace StorageXmlIndexUnit.Units
         /// </summary>
         public static IXMLFileType Getfile(IXMLDocument Doc)
         {
-            IXMLFileType TmpResult = (IXMLFileType) Doc.GetDocBinding("file", typeof(TXMLFileType), "");
-            return TmpResult;
+            return (IXMLFileType) Doc.GetDocBinding("file", typeof(TXMLFileType), "");
         }
 
         /// <summary>
@@ -34,8 +33,7 @@ namespace StorageXmlIndexUnit.Units
         /// </summary>
         public static IXMLFileType Loadfile([In] string FileName)
         {
-            IXMLFileType TmpResult = (IXMLFileType) Borland.Vcl.Units.XmlDoc.LoadXMLDocument(FileName).GetDocBinding("file", typeof(TXMLFileType), "");
-            return TmpResult;
+            return (IXMLFileType) Borland.Vcl.Units.XmlDoc.LoadXMLDocument(FileName).GetDocBinding("file", typeof(TXMLFileType), "");
         }
 
         /// <summary>
