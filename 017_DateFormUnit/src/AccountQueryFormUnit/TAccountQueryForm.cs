@@ -1546,8 +1546,7 @@ namespace AccountQueryFormUnit
 		{
 			// The count expressions are left out because each one exists only together with its
 			// occurring condition, which is already checked.
-			bool Result = FAccountStatement.AccountLedgerEntryCountExpression.ContainsSomething() || FAccountStatement.AccountBalanceChangeExpression.ContainsSomething() || FAccountStatement.AccountOpeningBalanceExpression.ContainsSomething() || FAccountStatement.AccountClosingBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringLedgerEntryExpression.ContainsSomething();
-			return Result;
+			return FAccountStatement.AccountLedgerEntryCountExpression.ContainsSomething() || FAccountStatement.AccountBalanceChangeExpression.ContainsSomething() || FAccountStatement.AccountOpeningBalanceExpression.ContainsSomething() || FAccountStatement.AccountClosingBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringLedgerEntryExpression.ContainsSomething();
 		}
 		
 		///<summary>Checks if the tab sheet <c>TabSheet2</c> contains something.</summary>
@@ -1555,8 +1554,7 @@ namespace AccountQueryFormUnit
 		internal bool TabSheet2ContainsSomething()
 		{
 			// Period count expressions are left out for the same reason as on the first sheet.
-			bool Result = FAccountStatement.AccountJournalEntryDateExpression.ContainsSomething() || FAccountStatement.AccountPeriodLedgerEntryCountExpression.ContainsSomething() || FAccountStatement.AccountPeriodBalanceChangeExpression.ContainsSomething() || FAccountStatement.AccountOpeningPeriodBalanceExpression.ContainsSomething() || FAccountStatement.AccountClosingPeriodBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringPeriodBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringPeriodLedgerEntryExpression.ContainsSomething();
-			return Result;
+			return FAccountStatement.AccountJournalEntryDateExpression.ContainsSomething() || FAccountStatement.AccountPeriodLedgerEntryCountExpression.ContainsSomething() || FAccountStatement.AccountPeriodBalanceChangeExpression.ContainsSomething() || FAccountStatement.AccountOpeningPeriodBalanceExpression.ContainsSomething() || FAccountStatement.AccountClosingPeriodBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringPeriodBalanceExpression.ContainsSomething() || FAccountStatement.AccountOccurringPeriodLedgerEntryExpression.ContainsSomething();
 		}
 		
 		///<summary>Empties all the expressions in the account statement.</summary>
@@ -1611,24 +1609,21 @@ namespace AccountQueryFormUnit
 		///<returns>True if valid, false otherwise.</returns>
 		internal bool StatementIsValidEnoughToSaveOrExecute()
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 		
 		///<summary>Checks if the runtime statement is valid for the current chart of accounts.</summary>
 		///<returns>True if valid, false otherwise.</returns>
 		internal bool StatementIsValidForCurrentChartOfAccountsType()
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 		
 		///<summary>Save the currently open query statement.</summary>
 		///<returns>True if saved, false if not.</returns>
 		internal bool Save()
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 		
 		///<summary>Save the currently open query statement as a new query.</summary>

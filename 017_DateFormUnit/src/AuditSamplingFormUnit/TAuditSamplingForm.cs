@@ -414,8 +414,7 @@ namespace AuditSamplingFormUnit
     {
       get
       {
-        bool Result = FEmbeddedHelpVisible;
-        return Result;
+        return FEmbeddedHelpVisible;
       }
 
       set

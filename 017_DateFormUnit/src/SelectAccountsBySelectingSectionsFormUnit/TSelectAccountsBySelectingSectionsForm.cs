@@ -347,8 +347,7 @@ internal bool EmbeddedHelpVisible
 {
 	get
 	{
-		bool Result = FEmbeddedHelpVisible;
-		return Result;
+		return FEmbeddedHelpVisible;
 	}
 	set 
 	{  

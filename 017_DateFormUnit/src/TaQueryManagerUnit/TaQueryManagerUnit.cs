@@ -17,8 +17,7 @@ namespace TaQueryManagerUnit
 	{
 		public IMEPModelManager CreateModelManager()
 		{
-			IMEPModelManager Result = new TTaQueryManager();
-			return Result;
+			return new TTaQueryManager();
 		}
 		public void Free()
 		{
@@ -139,8 +138,7 @@ namespace TaQueryManagerUnit
 		{
 			// Every index is read from a fresh temporary file, so entries do not share an input
 			// stream.
-			TStream Result = new TFileStream(TFileUtils.GetTempFileName(true, ""), 65535);
-			return Result;
+			return new TFileStream(TFileUtils.GetTempFileName(true, ""), 65535);
 		}
 
 		static TTaQueryManagerStorageReadEntry()
