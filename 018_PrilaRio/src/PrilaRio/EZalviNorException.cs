@@ -32,8 +32,7 @@ namespace PrilaRio
         [TMethod(CC.DEFAULT)]
         public static Exception CreateFmt(MetaClass Self, [In] string Msg, [In] params object[] Args)
         {
-            Exception Result = ExceptionHelper.CreateFmt(Self, Msg, Args);
-            return Result;
+            return ExceptionHelper.CreateFmt(Self, Msg, Args);
         }
 
         /// <summary>
@@ -42,15 +41,13 @@ namespace PrilaRio
         [TMethod(CC.DEFAULT)]
         public static Exception CreateHelp(MetaClass Self, [In] string Msg, int AHelpContext)
         {
-            Exception Result = ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
-            return Result;
+            return ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
         }
 
         [TMethod(CC.DEFAULT)]
         public static Exception CreateFmtHelp(MetaClass Self, [In] string Msg, [In] object[] Args, int AHelpContext)
         {
-            Exception Result = ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
-            return Result;
+            return ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
         }
 
         /// <summary>
@@ -59,15 +56,13 @@ namespace PrilaRio
         [TMethod(CC.DEFAULT)]
         public static Exception CreateRes(MetaClass Self, [In] string Msg)
         {
-            Exception Result = ExceptionHelper.CreateRes(Self, Msg);
-            return Result;
+            return ExceptionHelper.CreateRes(Self, Msg);
         }
 
         [TMethod(CC.DEFAULT)]
         public static Exception CreateResFmt(MetaClass Self, [In] string Msg, [In] params object[] Args)
         {
-            Exception Result = ExceptionHelper.CreateResFmt(Self, Msg, Args);
-            return Result;
+            return ExceptionHelper.CreateResFmt(Self, Msg, Args);
         }
 
         public void Free()
@@ -78,64 +73,55 @@ namespace PrilaRio
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            TClass Result = TObjectHelper.ClassType(this);
-            return Result;
+            return TObjectHelper.ClassType(this);
         }
 
         [TMethod(CC.DEFAULT)]
         public static string ClassName(MetaClass Self)
         {
-            string Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(CC.DEFAULT)]
         public static bool ClassNameIs(MetaClass Self, [In] string Name)
         {
-            bool Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(CC.DEFAULT)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(MetaClass Self)
         {
-            TClass Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(CC.DEFAULT)]
         public static Type ClassInfo(MetaClass Self)
         {
-            Type Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(CC.DEFAULT)]
         public static bool InheritsFrom(MetaClass Self, TClass AClass)
         {
-            bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(CC.DEFAULT)]
         public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
         {
-            MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(CC.DEFAULT)]
         public static string MethodName(MetaClass Self, MemberInfo ACode)
         {
-            string Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

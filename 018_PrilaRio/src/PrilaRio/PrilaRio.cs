@@ -40,8 +40,7 @@ namespace PrilaRio
 			/// Always returns null, so this class reference never builds a manager itself.
 			/// </summary>
 			public virtual Object __n44d8890f883820620ec58307() {
-				Object e = null;
-				return e;
+				return null;
 			}
 			/// <summary>
 			/// This calls itself without any condition, so the call never returns normally.
@@ -54,8 +53,7 @@ namespace PrilaRio
 			/// FInstance.
 			/// </summary>
 			public virtual TAkRegManager GetInstance() {
-				TAkRegManager e = TAkRegManager.FInstance;
-				return e;
+				return TAkRegManager.FInstance;
 			}
 		}
 	}
@@ -74,20 +72,17 @@ namespace PrilaRio
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( TCacheItem ).TypeHandle );
 			}
 			public virtual Object __n44d8890f883820620ec58307(TVelvoZo AVelvoZo) {
-				Object e = new TCacheItem(AVelvoZo);
-				return e;
+				return new TCacheItem(AVelvoZo);
 			}
 			/// <summary>
 			/// Builds a cache item that holds the parsed XML together with its company detail
 			/// array.
 			/// </summary>
 			public virtual Object __n44d8890f883820620ec58307(TVelvoZo AVelvoZo, webservices.TAkRegCompanyDetail[] ACompanyDetails) {
-				Object e = new TCacheItem(AVelvoZo, ACompanyDetails);
-				return e;
+				return new TCacheItem(AVelvoZo, ACompanyDetails);
 			}
 			public virtual Object __n44d8890f883820620ec58307() {
-				Object e = new TCacheItem();
-				return e;
+				return new TCacheItem();
 			}
 		}
 	}
@@ -108,8 +103,7 @@ namespace PrilaRio
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( IAkRegExService ).TypeHandle );
 			}
 			public virtual Object __n44d8890f883820620ec58307() {
-				Object e = new IAkRegExService();
-				return e;
+				return new IAkRegExService();
 			}
 		}
 	}
@@ -130,16 +124,13 @@ namespace PrilaRio
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( EAkRegException ).TypeHandle );
 			}
 			public virtual Object __n44d8890f883820620ec58307() {
-				Object e = new EAkRegException();
-				return e;
+				return new EAkRegException();
 			}
 			public virtual Object __n44d8890f883820620ec58307(string message) {
-				Object e = new EAkRegException(message);
-				return e;
+				return new EAkRegException(message);
 			}
 			public virtual Object __n44d8890f883820620ec58307(string message, System.Exception innerException) {
-				Object e = new EAkRegException(message, innerException);
-				return e;
+				return new EAkRegException(message, innerException);
 			}
 		}
 	}

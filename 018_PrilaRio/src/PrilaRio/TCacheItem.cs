@@ -97,64 +97,55 @@ namespace PrilaRio
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            TClass Result = TObjectHelper.ClassType(this);
-            return Result;
+            return TObjectHelper.ClassType(this);
         }
 
         [TMethod(CC.DEFAULT)]
         public static string ClassName(MetaClass Self)
         {
-            string Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(CC.DEFAULT)]
         public static bool ClassNameIs(MetaClass Self, [In] string Name)
         {
-            bool Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(CC.DEFAULT)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(MetaClass Self)
         {
-            TClass Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(CC.DEFAULT)]
         public static Type ClassInfo(MetaClass Self)
         {
-            Type Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(CC.DEFAULT)]
         public static bool InheritsFrom(MetaClass Self, TClass AClass)
         {
-            bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(CC.DEFAULT)]
         public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
         {
-            MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(CC.DEFAULT)]
         public static string MethodName(MetaClass Self, MemberInfo ACode)
         {
-            string Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

@@ -35,16 +35,14 @@ namespace TrackingConfirmationFormUnit
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( TTrackingConfirmationForm ).TypeHandle );
 			}
 			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-				Object e = new TTrackingConfirmationForm(AOwner);
-				return e;
+				return new TTrackingConfirmationForm(AOwner);
 			}
 			/// <summary>
 			/// Creation with a dummy int and a form option, both defaulting to zero, passed
 			/// unchanged to the form constructor.
 			/// </summary>
 			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.DefaultParameterValue(((TCustomForm.__n0be0df517a220723ab663310)0)), System.Runtime.InteropServices.In] TCustomForm.__n0be0df517a220723ab663310 e) {
-				Object @as = new TTrackingConfirmationForm(AOwner, Dummy, e);
-				return @as;
+				return new TTrackingConfirmationForm(AOwner, Dummy, e);
 			}
 		}
 	}

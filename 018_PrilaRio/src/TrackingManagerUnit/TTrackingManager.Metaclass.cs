@@ -30,8 +30,7 @@ namespace TrackingManagerUnit
 			/// Virtual, so a descendant can supply its own consent dialog class.
 			/// </summary>
 			protected internal virtual TTrackingConfirmationForm.y GetConfirmationFormClass() {
-				TTrackingConfirmationForm.y e = TTrackingConfirmationForm.y.bj;
-				return e;
+				return TTrackingConfirmationForm.y.bj;
 			}
 			public virtual void Init() {
 				Init();
@@ -130,8 +129,7 @@ namespace TrackingManagerUnit
 				return @as;
 			}
 			public virtual Object __n44d8890f883820620ec58307() {
-				Object e = null;
-				return e;
+				return null;
 			}
 		}
 	}

@@ -31,8 +31,7 @@ namespace TrackingXml
 			/// AOwner defaults to null, which gives an event with no parent XML object.
 			/// </summary>
 			public override Object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)] TXmlObject AOwner) {
-				Object e = new TTrackingEventXml(AOwner);
-				return e;
+				return new TTrackingEventXml(AOwner);
 			}
 		}
 	}
@@ -58,8 +57,7 @@ namespace TrackingXml
 			/// document.
 			/// </summary>
 			public override Object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)] TXmlObject AOwner) {
-				Object e = new TTrackingXml(AOwner);
-				return e;
+				return new TTrackingXml(AOwner);
 			}
 		}
 	}

@@ -38,15 +38,13 @@ namespace VelvoZo {
         /// A person record accepts no child items, because this always returns false.
         /// </summary>
         protected internal override bool ValidateAttachingItem(global::XmlObject.TXmlObject Item) {
-            bool e = default(bool);
-            return e;
+            return default(bool);
         }
         
         [global::System.ComponentModel.Browsable(true)]
         public string Address {
             get {
-                string e = this.FAddress;
-                return e;
+                return this.FAddress;
             }
             set {
                 this.FAddress = value;
@@ -56,8 +54,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Address2 {
             get {
-                string e = this.FAddress2;
-                return e;
+                return this.FAddress2;
             }
             set {
                 this.FAddress2 = value;
@@ -72,8 +69,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.DefaultValue(0)]
         public int Age {
             get {
-                int e = this.FAge;
-                return e;
+                return this.FAge;
             }
             set {
                 this.FAge = value;
@@ -83,8 +79,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string City {
             get {
-                string e = this.FCity;
-                return e;
+                return this.FCity;
             }
             set {
                 this.FCity = value;
@@ -100,8 +95,7 @@ namespace VelvoZo {
         public global::Borland.Delphi.TDateTime DateOfBirth {
             [return: global::Borland.Delphi.TDate()]
             get {
-                global::Borland.Delphi.TDateTime e = this.FDateOfBirth;
-                return e;
+                return this.FDateOfBirth;
             }
             [param: global::Borland.Delphi.TDate()]
             set {
@@ -112,8 +106,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string FirstName {
             get {
-                string e = this.FFirstName;
-                return e;
+                return this.FFirstName;
             }
             set {
                 this.FFirstName = value;
@@ -128,8 +121,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public TZalviNorPersonGender Gender {
             get {
-                TZalviNorPersonGender e = this.FGender;
-                return e;
+                return this.FGender;
             }
             set {
                 this.FGender = value;
@@ -139,8 +131,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string LastName {
             get {
-                string e = this.FLastName;
-                return e;
+                return this.FLastName;
             }
             set {
                 this.FLastName = value;
@@ -150,8 +141,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string MunicipalityNo {
             get {
-                string e = this.FMunicipalityNo;
-                return e;
+                return this.FMunicipalityNo;
             }
             set {
                 this.FMunicipalityNo = value;
@@ -161,8 +151,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string MunicipalityName {
             get {
-                string e = this.FMunicipalityName;
-                return e;
+                return this.FMunicipalityName;
             }
             set {
                 this.FMunicipalityName = value;
@@ -177,8 +166,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.DefaultValue(0)]
         public int ObjectNo {
             get {
-                int e = this.FObjectNo;
-                return e;
+                return this.FObjectNo;
             }
             set {
                 this.FObjectNo = value;
@@ -188,8 +176,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Remark {
             get {
-                string e = this.FRemark;
-                return e;
+                return this.FRemark;
             }
             set {
                 this.FRemark = value;
@@ -199,8 +186,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public global::Borland.Delphi.TDateTime RemarkDate {
             get {
-                global::Borland.Delphi.TDateTime e = this.FRemarkDate;
-                return e;
+                return this.FRemarkDate;
             }
             set {
                 this.FRemarkDate = value;
@@ -210,8 +196,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Ssn {
             get {
-                string e = this.FSsn;
-                return e;
+                return this.FSsn;
             }
             set {
                 this.FSsn = value;
@@ -221,8 +206,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string TaxClass {
             get {
-                string e = this.FTaxClass;
-                return e;
+                return this.FTaxClass;
             }
             set {
                 this.FTaxClass = value;
@@ -232,8 +216,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string ZipCode {
             get {
-                string e = this.FZipCode;
-                return e;
+                return this.FZipCode;
             }
             set {
                 this.FZipCode = value;
@@ -349,13 +332,11 @@ namespace VelvoZo {
         /// between 0 and BoardMemberCount - 1.
         /// </summary>
         internal TZalviNorBoardMemberXml GetBoardMember(int Index) {
-            TZalviNorBoardMemberXml e = ((TZalviNorBoardMemberXml)(this.GetItemOfClass(TZalviNorBoardMemberXml.Meta.Instance, Index)));
-            return e;
+            return ((TZalviNorBoardMemberXml)(this.GetItemOfClass(TZalviNorBoardMemberXml.Meta.Instance, Index)));
         }
         
         internal int GetBoardMemberCount() {
-            int e = this.GetCountOfClass(TZalviNorBoardMemberXml.Meta.Instance);
-            return e;
+            return this.GetCountOfClass(TZalviNorBoardMemberXml.Meta.Instance);
         }
         
         /// <summary>
@@ -363,21 +344,18 @@ namespace VelvoZo {
         /// attached to the company are ignored.
         /// </summary>
         internal TZalviNorChairmanXml GetChairman() {
-            TZalviNorChairmanXml e = ((TZalviNorChairmanXml)(this.GetItemOfClass(TZalviNorChairmanXml.Meta.Instance, 0)));
-            return e;
+            return ((TZalviNorChairmanXml)(this.GetItemOfClass(TZalviNorChairmanXml.Meta.Instance, 0)));
         }
         
         /// <summary>
         /// Index counts only key person items and must lie between 0 and KeyPersonCount - 1.
         /// </summary>
         internal TZalviNorKeyPersonXml GetKeyPerson(int Index) {
-            TZalviNorKeyPersonXml e = ((TZalviNorKeyPersonXml)(this.GetItemOfClass(TZalviNorKeyPersonXml.Meta.Instance, Index)));
-            return e;
+            return ((TZalviNorKeyPersonXml)(this.GetItemOfClass(TZalviNorKeyPersonXml.Meta.Instance, Index)));
         }
         
         internal int GetKeyPersonCount() {
-            int e = this.GetCountOfClass(TZalviNorKeyPersonXml.Meta.Instance);
-            return e;
+            return this.GetCountOfClass(TZalviNorKeyPersonXml.Meta.Instance);
         }
         
         /// <summary>
@@ -385,8 +363,7 @@ namespace VelvoZo {
         /// single owner here.
         /// </summary>
         internal TZalviNorOwnerCompanyXml GetOwnerCompany() {
-            TZalviNorOwnerCompanyXml e = ((TZalviNorOwnerCompanyXml)(this.GetItemOfClass(TZalviNorOwnerCompanyXml.Meta.Instance, 0)));
-            return e;
+            return ((TZalviNorOwnerCompanyXml)(this.GetItemOfClass(TZalviNorOwnerCompanyXml.Meta.Instance, 0)));
         }
         
         /// <summary>
@@ -394,13 +371,11 @@ namespace VelvoZo {
         /// SubsidiaryCompanyCount - 1.
         /// </summary>
         internal TZalviNorSubsidiaryCompanyXml GetSubsidiaryCompany(int Index) {
-            TZalviNorSubsidiaryCompanyXml e = ((TZalviNorSubsidiaryCompanyXml)(this.GetItemOfClass(TZalviNorSubsidiaryCompanyXml.Meta.Instance, Index)));
-            return e;
+            return ((TZalviNorSubsidiaryCompanyXml)(this.GetItemOfClass(TZalviNorSubsidiaryCompanyXml.Meta.Instance, Index)));
         }
         
         internal int GetSubsidiaryCompanyCount() {
-            int e = this.GetCountOfClass(TZalviNorSubsidiaryCompanyXml.Meta.Instance);
-            return e;
+            return this.GetCountOfClass(TZalviNorSubsidiaryCompanyXml.Meta.Instance);
         }
         
         /// <summary>
@@ -421,8 +396,7 @@ namespace VelvoZo {
             else {
                 @as = 1;
             }
-            bool e = (@as != 0);
-            return e;
+            return (@as != 0);
         }
         
         /// <summary>
@@ -471,8 +445,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(false)]
         public int BoardMemberCount {
             get {
-                int e = this.GetBoardMemberCount();
-                return e;
+                return this.GetBoardMemberCount();
             }
         }
         
@@ -484,24 +457,21 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(false)]
         public TZalviNorBoardMemberXml this[int Index] {
             get {
-                TZalviNorBoardMemberXml e = this.GetBoardMember(Index);
-                return e;
+                return this.GetBoardMember(Index);
             }
         }
         
         [global::System.ComponentModel.Browsable(false)]
         public TZalviNorChairmanXml Chairman {
             get {
-                TZalviNorChairmanXml e = this.GetChairman();
-                return e;
+                return this.GetChairman();
             }
         }
         
         [global::System.ComponentModel.Browsable(false)]
         public int KeyPersonCount {
             get {
-                int e = this.GetKeyPersonCount();
-                return e;
+                return this.GetKeyPersonCount();
             }
         }
         
@@ -511,23 +481,20 @@ namespace VelvoZo {
         /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName()]
         public TZalviNorKeyPersonXml get_KeyPersons(int Index) {
-            TZalviNorKeyPersonXml e = this.GetKeyPerson(Index);
-            return e;
+            return this.GetKeyPerson(Index);
         }
         
         [global::System.ComponentModel.Browsable(false)]
         public TZalviNorOwnerCompanyXml OwnerCompany {
             get {
-                TZalviNorOwnerCompanyXml e = this.GetOwnerCompany();
-                return e;
+                return this.GetOwnerCompany();
             }
         }
         
         [global::System.ComponentModel.Browsable(false)]
         public int SubsidiaryCompanyCount {
             get {
-                int e = this.GetSubsidiaryCompanyCount();
-                return e;
+                return this.GetSubsidiaryCompanyCount();
             }
         }
         
@@ -537,15 +504,13 @@ namespace VelvoZo {
         /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName()]
         public TZalviNorSubsidiaryCompanyXml get_SubsidiaryCompanies(int Index) {
-            TZalviNorSubsidiaryCompanyXml e = this.GetSubsidiaryCompany(Index);
-            return e;
+            return this.GetSubsidiaryCompany(Index);
         }
         
         [global::System.ComponentModel.Browsable(true)]
         public string Accountant {
             get {
-                string e = this.FAccountant;
-                return e;
+                return this.FAccountant;
             }
             set {
                 this.FAccountant = value;
@@ -555,8 +520,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string AccountantOrgNo {
             get {
-                string e = this.FAccountantOrgNo;
-                return e;
+                return this.FAccountantOrgNo;
             }
             set {
                 this.FAccountantOrgNo = value;
@@ -566,8 +530,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Auditor {
             get {
-                string e = this.FAuditor;
-                return e;
+                return this.FAuditor;
             }
             set {
                 this.FAuditor = value;
@@ -577,8 +540,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string AuditorOrgNo {
             get {
-                string e = this.FAuditorOrgNo;
-                return e;
+                return this.FAuditorOrgNo;
             }
             set {
                 this.FAuditorOrgNo = value;
@@ -588,8 +550,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Comment {
             get {
-                string e = this.FComment;
-                return e;
+                return this.FComment;
             }
             set {
                 this.FComment = value;
@@ -599,8 +560,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string CompanyType {
             get {
-                string e = this.FCompanyType;
-                return e;
+                return this.FCompanyType;
             }
             set {
                 this.FCompanyType = value;
@@ -610,8 +570,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string ContactPerson {
             get {
-                string e = this.FContactPerson;
-                return e;
+                return this.FContactPerson;
             }
             set {
                 this.FContactPerson = value;
@@ -621,8 +580,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string ContactPersonSsn {
             get {
-                string e = this.FContactPersonSsn;
-                return e;
+                return this.FContactPersonSsn;
             }
             set {
                 this.FContactPersonSsn = value;
@@ -632,8 +590,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Email {
             get {
-                string e = this.FEmail;
-                return e;
+                return this.FEmail;
             }
             set {
                 this.FEmail = value;
@@ -647,8 +604,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public int Established {
             get {
-                int e = this.FEstablished;
-                return e;
+                return this.FEstablished;
             }
             set {
                 this.FEstablished = value;
@@ -658,8 +614,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Industry {
             get {
-                string e = this.FIndustry;
-                return e;
+                return this.FIndustry;
             }
             set {
                 this.FIndustry = value;
@@ -669,8 +624,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string IndustryCode {
             get {
-                string e = this.FIndustryCode;
-                return e;
+                return this.FIndustryCode;
             }
             set {
                 this.FIndustryCode = value;
@@ -680,8 +634,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string ManagingDirector {
             get {
-                string e = this.FManagingDirector;
-                return e;
+                return this.FManagingDirector;
             }
             set {
                 this.FManagingDirector = value;
@@ -691,8 +644,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string ManagingDirectorSsn {
             get {
-                string e = this.FManagingDirectorSsn;
-                return e;
+                return this.FManagingDirectorSsn;
             }
             set {
                 this.FManagingDirectorSsn = value;
@@ -702,8 +654,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Mobil {
             get {
-                string e = this.FMobil;
-                return e;
+                return this.FMobil;
             }
             set {
                 this.FMobil = value;
@@ -713,8 +664,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Name {
             get {
-                string e = this.FName;
-                return e;
+                return this.FName;
             }
             set {
                 this.FName = value;
@@ -724,8 +674,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Objective {
             get {
-                string e = this.FObjective;
-                return e;
+                return this.FObjective;
             }
             set {
                 this.FObjective = value;
@@ -736,8 +685,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.DefaultValue(0)]
         public int ObjectNo {
             get {
-                int e = this.FObjectNo;
-                return e;
+                return this.FObjectNo;
             }
             set {
                 this.FObjectNo = value;
@@ -747,8 +695,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string OrgNo {
             get {
-                string e = this.FOrgNo;
-                return e;
+                return this.FOrgNo;
             }
             set {
                 this.FOrgNo = value;
@@ -758,8 +705,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string PostalAddress {
             get {
-                string e = this.FPostalAddress;
-                return e;
+                return this.FPostalAddress;
             }
             set {
                 this.FPostalAddress = value;
@@ -769,8 +715,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string PostalCity {
             get {
-                string e = this.FPostalCity;
-                return e;
+                return this.FPostalCity;
             }
             set {
                 this.FPostalCity = value;
@@ -780,8 +725,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string PostalMunicipalityNo {
             get {
-                string e = this.FPostalMunicipalityNo;
-                return e;
+                return this.FPostalMunicipalityNo;
             }
             set {
                 this.FPostalMunicipalityNo = value;
@@ -791,8 +735,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string PostalMunicipalityName {
             get {
-                string e = this.FPostalMunicipalityName;
-                return e;
+                return this.FPostalMunicipalityName;
             }
             set {
                 this.FPostalMunicipalityName = value;
@@ -802,8 +745,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string PostalZipCode {
             get {
-                string e = this.FPostalZipCode;
-                return e;
+                return this.FPostalZipCode;
             }
             set {
                 this.FPostalZipCode = value;
@@ -813,8 +755,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public global::Borland.Delphi.TDateTime RegistrationDate {
             get {
-                global::Borland.Delphi.TDateTime e = this.FRegistrationDate;
-                return e;
+                return this.FRegistrationDate;
             }
             set {
                 this.FRegistrationDate = value;
@@ -824,8 +765,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string State {
             get {
-                string e = this.FState;
-                return e;
+                return this.FState;
             }
             set {
                 this.FState = value;
@@ -835,8 +775,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Telephone {
             get {
-                string e = this.FTelephone;
-                return e;
+                return this.FTelephone;
             }
             set {
                 this.FTelephone = value;
@@ -846,8 +785,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Telefax {
             get {
-                string e = this.FTelefax;
-                return e;
+                return this.FTelefax;
             }
             set {
                 this.FTelefax = value;
@@ -857,8 +795,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string StreetAddress {
             get {
-                string e = this.FStreetAddress;
-                return e;
+                return this.FStreetAddress;
             }
             set {
                 this.FStreetAddress = value;
@@ -868,8 +805,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string StreetCity {
             get {
-                string e = this.FStreetCity;
-                return e;
+                return this.FStreetCity;
             }
             set {
                 this.FStreetCity = value;
@@ -879,8 +815,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string StreetMunicipalityNo {
             get {
-                string e = this.FStreetMunicipalityNo;
-                return e;
+                return this.FStreetMunicipalityNo;
             }
             set {
                 this.FStreetMunicipalityNo = value;
@@ -890,8 +825,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string StreetMunicipalityName {
             get {
-                string e = this.FStreetMunicipalityName;
-                return e;
+                return this.FStreetMunicipalityName;
             }
             set {
                 this.FStreetMunicipalityName = value;
@@ -901,8 +835,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string StreetZipCode {
             get {
-                string e = this.FStreetZipCode;
-                return e;
+                return this.FStreetZipCode;
             }
             set {
                 this.FStreetZipCode = value;
@@ -912,8 +845,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Web {
             get {
-                string e = this.FWeb;
-                return e;
+                return this.FWeb;
             }
             set {
                 this.FWeb = value;
@@ -942,8 +874,7 @@ namespace VelvoZo {
         /// A board member accepts no child items, because this always returns false.
         /// </summary>
         protected internal override bool ValidateAttachingItem(global::XmlObject.TXmlObject Item) {
-            bool e = default(bool);
-            return e;
+            return default(bool);
         }
         
         [global::System.ComponentModel.Browsable(true)]
@@ -951,8 +882,7 @@ namespace VelvoZo {
         public global::Borland.Delphi.TDateTime DateOfBirth {
             [return: global::Borland.Delphi.TDate()]
             get {
-                global::Borland.Delphi.TDateTime e = this.FDateOfBirth;
-                return e;
+                return this.FDateOfBirth;
             }
             [param: global::Borland.Delphi.TDate()]
             set {
@@ -963,8 +893,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Name {
             get {
-                string e = this.FName;
-                return e;
+                return this.FName;
             }
             set {
                 this.FName = value;
@@ -974,8 +903,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Position {
             get {
-                string e = this.FPosition;
-                return e;
+                return this.FPosition;
             }
             set {
                 this.FPosition = value;
@@ -1008,15 +936,13 @@ namespace VelvoZo {
         /// A chairman record accepts no child items, because this always returns false.
         /// </summary>
         protected internal override bool ValidateAttachingItem(global::XmlObject.TXmlObject Item) {
-            bool e = default(bool);
-            return e;
+            return default(bool);
         }
         
         [global::System.ComponentModel.Browsable(true)]
         public string Address {
             get {
-                string e = this.FAddress;
-                return e;
+                return this.FAddress;
             }
             set {
                 this.FAddress = value;
@@ -1026,8 +952,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Comment {
             get {
-                string e = this.FComment;
-                return e;
+                return this.FComment;
             }
             set {
                 this.FComment = value;
@@ -1037,8 +962,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Name {
             get {
-                string e = this.FName;
-                return e;
+                return this.FName;
             }
             set {
                 this.FName = value;
@@ -1048,8 +972,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Procuration {
             get {
-                string e = this.FProcuration;
-                return e;
+                return this.FProcuration;
             }
             set {
                 this.FProcuration = value;
@@ -1059,8 +982,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Role {
             get {
-                string e = this.FRole;
-                return e;
+                return this.FRole;
             }
             set {
                 this.FRole = value;
@@ -1091,8 +1013,7 @@ namespace VelvoZo {
         /// A key person record accepts no child items, because this always returns false.
         /// </summary>
         protected internal override bool ValidateAttachingItem(global::XmlObject.TXmlObject Item) {
-            bool e = default(bool);
-            return e;
+            return default(bool);
         }
         
         [global::Borland.Delphi.TDate()]
@@ -1100,8 +1021,7 @@ namespace VelvoZo {
         public global::Borland.Delphi.TDateTime DateOfBirth {
             [return: global::Borland.Delphi.TDate()]
             get {
-                global::Borland.Delphi.TDateTime e = this.FDateOfBirth;
-                return e;
+                return this.FDateOfBirth;
             }
             [param: global::Borland.Delphi.TDate()]
             set {
@@ -1112,8 +1032,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Name {
             get {
-                string e = this.FName;
-                return e;
+                return this.FName;
             }
             set {
                 this.FName = value;
@@ -1123,8 +1042,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Position {
             get {
-                string e = this.FPosition;
-                return e;
+                return this.FPosition;
             }
             set {
                 this.FPosition = value;
@@ -1134,8 +1052,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string Status {
             get {
-                string e = this.FStatus;
-                return e;
+                return this.FStatus;
             }
             set {
                 this.FStatus = value;
@@ -1165,15 +1082,13 @@ namespace VelvoZo {
         /// child items.
         /// </summary>
         protected internal override bool ValidateAttachingItem(global::XmlObject.TXmlObject Item) {
-            bool e = default(bool);
-            return e;
+            return default(bool);
         }
         
         [global::System.ComponentModel.Browsable(true)]
         public string Name {
             get {
-                string e = this.FName;
-                return e;
+                return this.FName;
             }
             set {
                 this.FName = value;
@@ -1183,8 +1098,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string OrgNo {
             get {
-                string e = this.FOrgNo;
-                return e;
+                return this.FOrgNo;
             }
             set {
                 this.FOrgNo = value;
@@ -1197,8 +1111,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public float Share {
             get {
-                float e = this.FShare;
-                return e;
+                return this.FShare;
             }
             set {
                 this.FShare = value;
@@ -1244,15 +1157,13 @@ namespace VelvoZo {
         /// An employee count entry accepts no child items, because this always returns false.
         /// </summary>
         protected internal override bool ValidateAttachingItem(global::XmlObject.TXmlObject Item) {
-            bool e = default(bool);
-            return e;
+            return default(bool);
         }
         
         [global::System.ComponentModel.Browsable(true)]
         public int Year {
             get {
-                int e = this.FYear;
-                return e;
+                return this.FYear;
             }
             set {
                 this.FYear = value;
@@ -1262,8 +1173,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public int Count {
             get {
-                int e = this.FCount;
-                return e;
+                return this.FCount;
             }
             set {
                 this.FCount = value;
@@ -1296,8 +1206,7 @@ namespace VelvoZo {
         /// value. Adding a status without extending the table breaks this lookup.
         /// </summary>
         internal string GetStausText() {
-            string e = global::VelvoZo.Units.VelvoZo.ZalviNorStatusText[((int)(((byte)(this.FStatus))))];
-            return e;
+            return global::VelvoZo.Units.VelvoZo.ZalviNorStatusText[((int)(((byte)(this.FStatus))))];
         }
         
         /// <summary>
@@ -1313,8 +1222,7 @@ namespace VelvoZo {
             else {
                 @as = 1;
             }
-            bool e = (@as != 0);
-            return e;
+            return (@as != 0);
         }
         
         /// <summary>
@@ -1324,8 +1232,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(false)]
         public string StatusText {
             get {
-                string e = this.GetStausText();
-                return e;
+                return this.GetStausText();
             }
         }
         
@@ -1336,8 +1243,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public TZalviNorStatus Status {
             get {
-                TZalviNorStatus e = this.FStatus;
-                return e;
+                return this.FStatus;
             }
             set {
                 this.FStatus = value;
@@ -1347,8 +1253,7 @@ namespace VelvoZo {
         [global::System.ComponentModel.Browsable(true)]
         public string StatusMessage {
             get {
-                string e = this.FStatusMessage;
-                return e;
+                return this.FStatusMessage;
             }
             set {
                 this.FStatusMessage = value;
@@ -1395,8 +1300,7 @@ namespace webservices {
         public string _Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                string e = this.results[0] as string;
-                return e;
+                return this.results[0] as string;
             }
         }
         
@@ -1433,8 +1337,7 @@ namespace webservices {
         public string _Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                string e = this.results[0] as string;
-                return e;
+                return this.results[0] as string;
             }
         }
         
