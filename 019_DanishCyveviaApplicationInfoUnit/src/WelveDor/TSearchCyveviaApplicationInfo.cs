@@ -53,8 +53,7 @@ namespace WelveDor
     /// </summary>
     public override bool IsVersionInstalled([In] string Version)
     {
-      bool Result = true;
-      return Result;
+      return true;
     }
 
     /// <summary>
