@@ -35,8 +35,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 
     internal int GetUniqueId()
     {
-        int Result = FUniqueId;
-        return Result;
+        return FUniqueId;
     }
 
     int IAccount.GetUniqueId()
@@ -46,8 +45,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 
     internal string GetAccountName()
     {
-        string Result = FAccountName;
-        return Result;
+        return FAccountName;
     }
 
     string IAccount.GetAccountName()
@@ -79,8 +77,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 
     internal TAccountType GetAccountType()
     {
-        TAccountType Result = FAccountType;
-        return Result;
+        return FAccountType;
     }
 
     TAccountType IAccount.GetAccountType()
@@ -101,8 +98,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 
     internal bool GetInternal()
     {
-        bool Result = FInternal;
-        return Result;
+        return FInternal;
     }
 
     bool IAccount.GetInternal()
@@ -269,8 +265,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 
     internal IExtendedFieldInfo GetExtendedField(string FieldName)
     {
-        IExtendedFieldInfo Result = FExtendedTableInfo.GetField(FieldName);
-        return Result;
+        return FExtendedTableInfo.GetField(FieldName);
     }
 
     IExtendedFieldInfo IExtendedTableInfo.GetExtendedField(string FieldName)
@@ -317,8 +312,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
     {
         get
         {
-            string Result = FAccountId;
-            return Result;
+            return FAccountId;
         }
 
         set
@@ -508,8 +502,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
 
     public static TAccount GetInstance(IAccount Account)
     {
-        TAccount Result = (TAccount)((IGetInstance)Account).GetInstance();
-        return Result;
+        return (TAccount)((IGetInstance)Account).GetInstance();
     }
 
     public static void AddOrModify(IAccount AAccount, TAccountsDatabase DB)
@@ -671,8 +664,7 @@ public partial class TAccount : TBaseItemClass, IAccount, IExtendedTableInfo
             _temp1 = 1;
         }
 
-        bool Result = _temp1 != 0;
-        return Result;
+        return _temp1 != 0;
     }
 
     /// <summary>

@@ -26,40 +26,35 @@ namespace AMAccountingObjectBalanceUnit {
         internal Currency FOpening;
 
         internal int GetUniqueId() {
-            int Result = this.FUniqueId;
-            return Result;
+            return this.FUniqueId;
         }
         int AccountsManagerInterfaceUnit.IAccountingObjectBalance.GetUniqueId() {
             return this.GetUniqueId();
         }
         
         internal int GetFinancialYearUniqueId() {
-            int Result = this.FFinancialYearUniqueId;
-            return Result;
+            return this.FFinancialYearUniqueId;
         }
         int AccountsManagerInterfaceUnit.IAccountingObjectBalance.GetFinancialYearUniqueId() {
             return this.GetFinancialYearUniqueId();
         }
 
         internal int GetAccountUniqueId() {
-            int Result = this.FAccountUniqueId;
-            return Result;
+            return this.FAccountUniqueId;
         }
         int AccountsManagerInterfaceUnit.IAccountingObjectBalance.GetAccountUniqueId() {
             return this.GetAccountUniqueId();
         }
 
         internal int GetAccountingObjectUniqueId() {
-            int Result = this.FAccountingObjectUniqueId;
-            return Result;
+            return this.FAccountingObjectUniqueId;
         }
         int AccountsManagerInterfaceUnit.IAccountingObjectBalance.GetAccountingObjectUniqueId() {
             return this.GetAccountingObjectUniqueId();
         }
 
         internal Borland.Delphi.Currency GetOpening() {
-            Borland.Delphi.Currency Result = this.FOpening;
-            return Result;
+            return this.FOpening;
         }
         Borland.Delphi.Currency AccountsManagerInterfaceUnit.IAccountingObjectBalance.GetOpening() {
             return this.GetOpening();
@@ -114,8 +109,7 @@ namespace AMAccountingObjectBalanceUnit {
         }
 
         internal AccountsManagerInterfaceUnit.IExtendedFieldInfo GetExtendedField([In] string FieldName) {
-            AccountsManagerInterfaceUnit.IExtendedFieldInfo Result = this.FExtendedTableInfo.GetField(FieldName);
-            return Result;
+            return this.FExtendedTableInfo.GetField(FieldName);
         }
         AccountsManagerInterfaceUnit.IExtendedFieldInfo AccountsManagerInterfaceUnit.IExtendedTableInfo.GetExtendedField(string FieldName) {
             return this.GetExtendedField(FieldName);
@@ -191,8 +185,7 @@ namespace AMAccountingObjectBalanceUnit {
         }
 
         public static TAccountingObjectBalance GetInstance(AccountsManagerInterfaceUnit.IAccountingObjectBalance AccountingObjectBalance) {
-            TAccountingObjectBalance Result = ((TAccountingObjectBalance)(((IGetInstance)(AccountingObjectBalance)).GetInstance()));
-            return Result;
+            return ((TAccountingObjectBalance)(((IGetInstance)(AccountingObjectBalance)).GetInstance()));
         }
     }
     
@@ -204,16 +197,14 @@ namespace AMAccountingObjectBalanceUnit {
         protected internal bool Disposed_;
 
         internal int GetCount() {
-            int Result = FList.GetCount();
-            return Result;
+            return FList.GetCount();
         }
         int AccountsManagerInterfaceUnit.IAccountingObjectBalanceList.GetCount() {
             return this.GetCount();
         }
         
         internal AccountsManagerInterfaceUnit.IAccountingObjectBalance GetBalance(int Index) {
-            AccountsManagerInterfaceUnit.IAccountingObjectBalance Result = ((AccountsManagerInterfaceUnit.IAccountingObjectBalance)(FList.Get(Index)));
-            return Result;
+            return ((AccountsManagerInterfaceUnit.IAccountingObjectBalance)(FList.Get(Index)));
         }
         AccountsManagerInterfaceUnit.IAccountingObjectBalance AccountsManagerInterfaceUnit.IAccountingObjectBalanceList.GetBalance(int Index) {
             return this.GetBalance(Index);
@@ -239,8 +230,7 @@ namespace AMAccountingObjectBalanceUnit {
         }
 
         internal object GetInstance() {
-            object Result = this;
-            return Result;
+            return this;
         }
         object AMConstantsUnit.IGetInstance.GetInstance() {
             return this.GetInstance();
@@ -297,8 +287,7 @@ namespace AMAccountingObjectBalanceUnit {
         }
 
         public static TAccountingObjectBalanceList GetInstance(AccountsManagerInterfaceUnit.IAccountingObjectBalanceList AccountingObjectBalanceList) {
-            TAccountingObjectBalanceList Result = ((TAccountingObjectBalanceList)(((IGetInstance)(AccountingObjectBalanceList)).GetInstance()));
-            return Result;
+            return ((TAccountingObjectBalanceList)(((IGetInstance)(AccountingObjectBalanceList)).GetInstance()));
         }
 
         public virtual void Dispose() {

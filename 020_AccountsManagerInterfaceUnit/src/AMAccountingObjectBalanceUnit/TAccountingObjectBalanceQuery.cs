@@ -201,8 +201,7 @@ namespace AMAccountingObjectBalanceUnit
         /// </summary>
         public static TAccountingObjectBalanceQuery GetInstance(IAccountingObjectBalanceQuery AccountingObjectBalanceQuery)
         {
-            TAccountingObjectBalanceQuery result = (TAccountingObjectBalanceQuery)((IGetInstance)AccountingObjectBalanceQuery).GetInstance();
-            return result;
+            return (TAccountingObjectBalanceQuery)((IGetInstance)AccountingObjectBalanceQuery).GetInstance();
         }
     }
 }

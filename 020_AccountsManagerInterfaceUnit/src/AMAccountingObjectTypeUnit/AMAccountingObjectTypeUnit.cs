@@ -25,8 +25,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal Int32 GetObjectTypeUniqueId()
     {
-      Int32 Result = FObjectTypeUniqueId;
-      return Result;
+      return FObjectTypeUniqueId;
     }
 
     Int32 IAccountingObjectTypeQuery.GetObjectTypeUniqueId()
@@ -46,8 +45,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal Int32 GetParentObjectTypeUniqueId()
     {
-      Int32 Result = FParentObjectTypeUniqueId;
-      return Result;
+      return FParentObjectTypeUniqueId;
     }
 
     Int32 IAccountingObjectTypeQuery.GetParentObjectTypeUniqueId()
@@ -67,8 +65,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal String GetObjectTypeId()
     {
-      String Result = FObjectTypeId;
-      return Result;
+      return FObjectTypeId;
     }
 
     String IAccountingObjectTypeQuery.GetObjectTypeId()
@@ -88,8 +85,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal TAccountingObjectTypeSortOrder GetSortOrder()
     {
-      TAccountingObjectTypeSortOrder Result = FSortOrder;
-      return Result;
+      return FSortOrder;
     }
 
     TAccountingObjectTypeSortOrder IAccountingObjectTypeQuery.GetSortOrder()
@@ -109,8 +105,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal TSortDirection GetSortDirection()
     {
-      TSortDirection Result = FSortDirection;
-      return Result;
+      return FSortDirection;
     }
 
     TSortDirection IAccountingObjectTypeQuery.GetSortDirection()
@@ -436,8 +431,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal Int32 GetUniqueId()
     {
-      Int32 Result = FUniqueId;
-      return Result;
+      return FUniqueId;
     }
 
     Int32 IAccountingObjectType.GetUniqueId()
@@ -447,8 +441,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal Int32 GetParentObjectTypeUniqueId()
     {
-      Int32 Result = FParentObjectTypeUniqueId;
-      return Result;
+      return FParentObjectTypeUniqueId;
     }
 
     Int32 IAccountingObjectType.GetParentObjectTypeUniqueId()
@@ -505,8 +498,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal String GetObjectTypeId()
     {
-      String Result = FObjectTypeId;
-      return Result;
+      return FObjectTypeId;
     }
 
     String IAccountingObjectType.GetObjectTypeId()
@@ -535,8 +527,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal String GetObjectTypeName()
     {
-      String Result = FObjectTypeName;
-      return Result;
+      return FObjectTypeName;
     }
 
     String IAccountingObjectType.GetObjectTypeName()
@@ -643,8 +634,7 @@ namespace AMAccountingObjectTypeUnit
 
     internal IExtendedFieldInfo GetExtendedField([In] String FieldName)
     {
-      IExtendedFieldInfo Result = FExtendedTableInfo.GetField(FieldName);
-      return Result;
+      return FExtendedTableInfo.GetField(FieldName);
     }
 
     IExtendedFieldInfo IExtendedTableInfo.GetExtendedField(String FieldName)

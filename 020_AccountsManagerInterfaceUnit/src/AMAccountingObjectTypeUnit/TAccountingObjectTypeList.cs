@@ -20,8 +20,7 @@ namespace AMAccountingObjectTypeUnit
         /// </summary>
         internal AccountsManagerInterfaceUnit.IAccountingObjectType GetAccountingObjectType(int AIndex)
         {
-            AccountsManagerInterfaceUnit.IAccountingObjectType result = (AccountsManagerInterfaceUnit.IAccountingObjectType)(FList[AIndex]);
-            return result;
+            return (AccountsManagerInterfaceUnit.IAccountingObjectType)(FList[AIndex]);
         }
 
         AccountsManagerInterfaceUnit.IAccountingObjectType AccountsManagerInterfaceUnit.IAccountingObjectTypeList.GetAccountingObjectType(int AIndex)
@@ -31,8 +30,7 @@ namespace AMAccountingObjectTypeUnit
 
         internal int GetCount()
         {
-            int result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         int AccountsManagerInterfaceUnit.IAccountingObjectTypeList.GetCount()
@@ -42,8 +40,7 @@ namespace AMAccountingObjectTypeUnit
 
         internal object GetInstance()
         {
-            object result = this;
-            return result;
+            return this;
         }
 
         object AMConstantsUnit.IGetInstance.GetInstance()
@@ -177,8 +174,7 @@ namespace AMAccountingObjectTypeUnit
         /// </summary>
         public static TAccountingObjectTypeList GetInstance(AccountsManagerInterfaceUnit.IAccountingObjectTypeList AccountingObjectTypeList)
         {
-            TAccountingObjectTypeList result = (TAccountingObjectTypeList)((AMConstantsUnit.IGetInstance)(AccountingObjectTypeList)).GetInstance();
-            return result;
+            return (TAccountingObjectTypeList)((AMConstantsUnit.IGetInstance)(AccountingObjectTypeList)).GetInstance();
         }
 
         public void Free()

@@ -27,8 +27,7 @@ namespace AMAccountingObjectUnit
         internal IAccountingObjectType FAccountingObjectType;
         private static string SafeTrim(string AValue)
         {
-            string Result = (AValue ?? SysUtils.EmptyStr).Trim();
-            return Result;
+            return (AValue ?? SysUtils.EmptyStr).Trim();
         }
         private static string LeftStr(string AValue, Int32 ACount)
         {
@@ -41,8 +40,7 @@ namespace AMAccountingObjectUnit
         }
         internal Int32 GetUniqueId() 
         {
-            Int32 Result = FUniqueId;
-            return Result;
+            return FUniqueId;
         }
         Int32 IAccountingObject.GetUniqueId() 
         {
@@ -50,8 +48,7 @@ namespace AMAccountingObjectUnit
         }
         internal string GetObjectId() 
         {
-            string Result = FObjectId;
-            return Result;
+            return FObjectId;
         }
         string IAccountingObject.GetObjectId() 
         {
@@ -81,8 +78,7 @@ namespace AMAccountingObjectUnit
         }
         internal Int32 GetAccountingObjectTypeUniqueId() 
         {
-            Int32 Result = FAccountingObjectTypeUniqueId;
-            return Result;
+            return FAccountingObjectTypeUniqueId;
         }
         Int32 IAccountingObject.GetAccountingObjectTypeUniqueId() 
         {
@@ -98,8 +94,7 @@ namespace AMAccountingObjectUnit
         }
         internal string GetObjectName() 
         {
-            string Result = FObjectName;
-            return Result;
+            return FObjectName;
         }
         string IAccountingObject.GetObjectName() 
         {
@@ -165,8 +160,7 @@ namespace AMAccountingObjectUnit
             {
                 throw new Exception("TAccountingObject.GetFinancialYearBalance: FFinancialYearBalances not initialized.");
             }
-            IBalance Result = FFinancialYearBalances[FinancialYearUniqueId];
-            return Result;
+            return FFinancialYearBalances[FinancialYearUniqueId];
         }
         IBalance IAccountingObject.GetFinancialYearBalance(Int32 FinancialYearUniqueId) 
         {
@@ -178,8 +172,7 @@ namespace AMAccountingObjectUnit
             {
                 throw new Exception("TAccountingObject.GetPeriodBalance: FPeriodBalances not initialized.");
             }
-            IBalance Result = FPeriodBalances[PeriodUniqueId];
-            return Result;
+            return FPeriodBalances[PeriodUniqueId];
         }
         IBalance IAccountingObject.GetPeriodBalance(Int32 PeriodUniqueId) 
         {
@@ -243,8 +236,7 @@ namespace AMAccountingObjectUnit
         }
         internal IExtendedFieldInfo GetExtendedField(string FieldName) 
         {
-            IExtendedFieldInfo Result = FExtendedTableInfo.GetField(FieldName);
-            return Result;
+            return FExtendedTableInfo.GetField(FieldName);
         }
         IExtendedFieldInfo IExtendedTableInfo.GetExtendedField(string FieldName) 
         {
@@ -364,8 +356,7 @@ namespace AMAccountingObjectUnit
         /// </summary>
         public static TAccountingObject GetInstance(IAccountingObject AccountingObject) 
         {
-            TAccountingObject Result = (TAccountingObject)((IGetInstance)AccountingObject).GetInstance();
-            return Result;
+            return (TAccountingObject)((IGetInstance)AccountingObject).GetInstance();
         }
         public static void AddOrModify(IAccountingObject AAccountingObject, TAccountsDatabase DB) 
         {

@@ -33,8 +33,7 @@ namespace AMAccountingObjectUnit
 		{
 			    // Returns the difference of the two ids, so the sign alone orders them. Ids far
 			    // apart with opposite signs can overflow the int subtraction and flip the sign.
-			    int result = ((IAccountingObject)CurrentItem).UniqueId - ((IAccountingObject)SearchKey).UniqueId;
-			    return result;
+			    return ((IAccountingObject)CurrentItem).UniqueId - ((IAccountingObject)SearchKey).UniqueId;
 		}
 
 		/// <remarks>

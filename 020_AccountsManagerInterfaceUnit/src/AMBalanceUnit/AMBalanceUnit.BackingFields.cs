@@ -39,8 +39,7 @@ namespace AMBalanceUnit
 		{
 			get
 			{
-				int Result = FAccountUniqueId;
-				return Result;
+				return FAccountUniqueId;
 			}
 		}
 
@@ -49,8 +48,7 @@ namespace AMBalanceUnit
 		{
 			get
 			{
-				TBalanceKind Result = FKind;
-				return Result;
+				return FKind;
 			}
 		}
 
@@ -59,8 +57,7 @@ namespace AMBalanceUnit
 		{
 			get
 			{
-				Currency Result = GetDBClosing();
-				return Result;
+				return GetDBClosing();
 			}
 		}
 	}

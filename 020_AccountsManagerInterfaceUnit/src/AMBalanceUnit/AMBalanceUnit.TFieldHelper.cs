@@ -51,8 +51,7 @@ namespace AMBalanceUnit
 							throw new Exception("TBalance.TFieldHelper.get_AccountUniqueId: Cannot find uniqueId for accounts");
 						}
 					}
-					int Result = FReader.GetInt32(FAccountUniqueIdIndex);
-					return Result;
+					return FReader.GetInt32(FAccountUniqueIdIndex);
 				}
 			}
 
@@ -65,8 +64,7 @@ namespace AMBalanceUnit
 					{
 						FAccountIdIndex = FReader.ColumnIndex("AccountId");
 					}
-					string Result = FReader.GetString(FAccountIdIndex);
-					return Result;
+					return FReader.GetString(FAccountIdIndex);
 				}
 			}
 
@@ -79,8 +77,7 @@ namespace AMBalanceUnit
 					{
 						FAccountNameIndex = FReader.ColumnIndex("AccountName");
 					}
-					string Result = FReader.GetString(FAccountNameIndex);
-					return Result;
+					return FReader.GetString(FAccountNameIndex);
 				}
 			}
 
@@ -93,8 +90,7 @@ namespace AMBalanceUnit
 					{
 						FAccountTypeIndex = FReader.ColumnIndex("AccountType");
 					}
-					AccountsManagerInterfaceUnit.TAccountType Result = (AccountsManagerInterfaceUnit.TAccountType)FReader.GetByte(FAccountTypeIndex);
-					return Result;
+					return (AccountsManagerInterfaceUnit.TAccountType)FReader.GetByte(FAccountTypeIndex);
 				}
 			}
 
@@ -107,8 +103,7 @@ namespace AMBalanceUnit
 					{
 						FInternalIndex = FReader.ColumnIndex("Internal");
 					}
-					bool Result = FReader.GetBoolean(FInternalIndex);
-					return Result;
+					return FReader.GetBoolean(FInternalIndex);
 				}
 			}
 
@@ -130,8 +125,7 @@ namespace AMBalanceUnit
 							throw new Exception("TBalance.TFieldHelper.get_BalanceUniqueId: Cannot find uniqueId for balance");
 						}
 					}
-					int Result = FReader.GetInt32(FBalanceUniqueIdIndex);
-					return Result;
+					return FReader.GetInt32(FBalanceUniqueIdIndex);
 				}
 			}
 
@@ -144,8 +138,7 @@ namespace AMBalanceUnit
 					{
 						FBalanceAccountUniqueIdIndex = FReader.ColumnIndex("AccountUniqueId");
 					}
-					int Result = FReader.GetInt32(FBalanceAccountUniqueIdIndex);
-					return Result;
+					return FReader.GetInt32(FBalanceAccountUniqueIdIndex);
 				}
 			}
 
@@ -158,8 +151,7 @@ namespace AMBalanceUnit
 					{
 						FOpeningBalanceIndex = FReader.ColumnIndex("OpeningBalance");
 					}
-					Currency Result = (Currency)FReader.GetDecimal(FOpeningBalanceIndex);
-					return Result;
+					return (Currency)FReader.GetDecimal(FOpeningBalanceIndex);
 				}
 			}
 
@@ -172,8 +164,7 @@ namespace AMBalanceUnit
 					{
 						FNumberOfPeriodsIndex = FReader.ColumnIndex("NumberOfPeriods");
 					}
-					int Result = FReader.GetInt32(FNumberOfPeriodsIndex);
-					return Result;
+					return FReader.GetInt32(FNumberOfPeriodsIndex);
 				}
 			}
 
@@ -184,8 +175,7 @@ namespace AMBalanceUnit
 				{
 					// Throws from the reader if the column is missing, because the index stays -1.
 					HasFinancialYearUniqueId();
-					int Result = FReader.GetInt32(FFinancialYearUniqueIdIndex);
-					return Result;
+					return FReader.GetInt32(FFinancialYearUniqueIdIndex);
 				}
 			}
 
@@ -198,8 +188,7 @@ namespace AMBalanceUnit
 					{
 						FFirstCreditFieldIndex = FReader.ColumnIndex("Credit1");
 					}
-					int Result = FFirstCreditFieldIndex;
-					return Result;
+					return FFirstCreditFieldIndex;
 				}
 			}
 
@@ -212,8 +201,7 @@ namespace AMBalanceUnit
 					{
 						FOpeningQuantityIndex = FReader.ColumnIndex("OpeningQuantity");
 					}
-					Currency Result = (Currency)FReader.GetDecimal(FOpeningQuantityIndex);
-				return Result;
+					return (Currency)FReader.GetDecimal(FOpeningQuantityIndex);
 	      }
 	    }
 
@@ -225,8 +213,7 @@ namespace AMBalanceUnit
 		        {
 		            FClosingQuantityIndex = FReader.ColumnIndex("ClosingQuantity");
 		        }
-				Currency Result = (Currency)FReader.GetDecimal(FClosingQuantityIndex);
-		        return Result;
+				return (Currency)FReader.GetDecimal(FClosingQuantityIndex);
 	      }
 	    }
 
@@ -257,8 +244,7 @@ namespace AMBalanceUnit
 					FFinancialYearUniqueIdIndex = FReader.ColumnIndex("FinancialYearUniqueId");
 					FHasFinancialYearUniqueIdChecked = true;
 				}
-				bool Result = !(FFinancialYearUniqueIdIndex == -1);
-				return Result;
+				return !(FFinancialYearUniqueIdIndex == -1);
 			}
 
 			/// <summary>

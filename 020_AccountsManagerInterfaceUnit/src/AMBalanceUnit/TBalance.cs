@@ -17,62 +17,52 @@ namespace AMBalanceUnit
 	{
 		internal int GetUniqueId()
 		{
-			int Result = FUniqueId;
-			return Result;
+			return FUniqueId;
 		}
 
 		int AccountsManagerInterfaceUnit.IBalance.GetUniqueId()
 		{
-			int Result = GetUniqueId();
-			return Result;
+			return GetUniqueId();
 		}
 
 		internal int GetFinancialYearUniqueId()
 		{
-			int Result = FFinancialYearUniqueId;
-			return Result;
+			return FFinancialYearUniqueId;
 		}
 
 		int AccountsManagerInterfaceUnit.IBalance.GetFinancialYearUniqueId()
 		{
-			int Result = GetFinancialYearUniqueId();
-			return Result;
+			return GetFinancialYearUniqueId();
 		}
 
 		internal int GetPeriodUniqueId()
 		{
-			int Result = FPeriodUniqueId;
-			return Result;
+			return FPeriodUniqueId;
 		}
 
 		int AccountsManagerInterfaceUnit.IBalance.GetPeriodUniqueId()
 		{
-			int Result = GetPeriodUniqueId();
-			return Result;
+			return GetPeriodUniqueId();
 		}
 
 		internal int GetOrderInFinancialYear()
 		{
-			int Result = FOrderNumberInFinancialYear;
-			return Result;
+			return FOrderNumberInFinancialYear;
 		}
 
 		int AccountsManagerInterfaceUnit.IBalance.GetOrderInFinancialYear()
 		{
-			int Result = GetOrderInFinancialYear();
-			return Result;
+			return GetOrderInFinancialYear();
 		}
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetOpening()
 		{
-			Currency Result = GetOpening();
-			return Result;
+			return GetOpening();
 		}
 
 		internal Currency GetOpening()
 		{
-			Currency Result = FOpening;
-			return Result;
+			return FOpening;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetOpening(Currency Value)
@@ -90,14 +80,12 @@ namespace AMBalanceUnit
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetLedgerEntriesDebit()
 		{
-			Currency Result = GetLedgerEntriesDebit();
-			return Result;
+			return GetLedgerEntriesDebit();
 		}
 
 		internal Currency GetLedgerEntriesDebit()
 		{
-			Currency Result = FLedgerEntriesDebit;
-			return Result;
+			return FLedgerEntriesDebit;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetLedgerEntriesDebit(Currency Value)
@@ -120,14 +108,12 @@ namespace AMBalanceUnit
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetLedgerEntriesCredit()
 		{
-			Currency Result = GetLedgerEntriesCredit();
-			return Result;
+			return GetLedgerEntriesCredit();
 		}
 
 		internal Currency GetLedgerEntriesCredit()
 		{
-			Currency Result = FLedgerEntriesCredit;
-			return Result;
+			return FLedgerEntriesCredit;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetLedgerEntriesCredit(Currency Value)
@@ -147,14 +133,12 @@ namespace AMBalanceUnit
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetUnknownLedgerEntries()
 		{
-			Currency Result = GetUnknownLedgerEntries();
-			return Result;
+			return GetUnknownLedgerEntries();
 		}
 
 		internal Currency GetUnknownLedgerEntries()
 		{
-			Currency Result = FUnknownLedgerEntries;
-			return Result;
+			return FUnknownLedgerEntries;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetUnknownLedgerEntries(Currency Value)
@@ -174,22 +158,19 @@ namespace AMBalanceUnit
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetLedgerEntries()
 		{
-			Currency Result = GetLedgerEntries();
-			return Result;
+			return GetLedgerEntries();
 		}
 
 		internal Currency GetLedgerEntries()
 		{
 			// Debit and credit are added, not subtracted, because credits are held as negative
 			// amounts.
-			Currency Result = (FLedgerEntriesDebit + FLedgerEntriesCredit);
-			return Result;
+			return (FLedgerEntriesDebit + FLedgerEntriesCredit);
 		}
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetClosing()
 		{
-			Currency Result = GetClosing();
-			return Result;
+			return GetClosing();
 		}
 
 		/// <summary>
@@ -198,8 +179,7 @@ namespace AMBalanceUnit
 		/// </summary>
 		internal Currency GetClosing()
 		{
-			Currency Result = (FOpening + FLedgerEntriesDebit + FLedgerEntriesCredit + FUnknownLedgerEntries);
-			return Result;
+			return (FOpening + FLedgerEntriesDebit + FLedgerEntriesCredit + FUnknownLedgerEntries);
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetClosing(Currency Value)
@@ -219,20 +199,17 @@ namespace AMBalanceUnit
 
 		int AccountsManagerInterfaceUnit.IBalance.GetNumberOfPeriods()
 		{
-			int Result = GetNumberOfPeriods();
-			return Result;
+			return GetNumberOfPeriods();
 		}
 
 		internal int GetNumberOfPeriods()
 		{
-			int Result = FNumberOfPeriods;
-			return Result;
+			return FNumberOfPeriods;
 		}
 
 		int AccountsManagerInterfaceUnit.IBalance.GetPeriodCount()
 		{
-			int Result = GetPeriodCount();
-			return Result;
+			return GetPeriodCount();
 		}
 
 		/// <summary>
@@ -254,26 +231,22 @@ namespace AMBalanceUnit
 
 		AccountsManagerInterfaceUnit.IBalance AccountsManagerInterfaceUnit.IBalance.GetPeriod(int Index)
 		{
-			AccountsManagerInterfaceUnit.IBalance Result = GetPeriod(Index);
-			return Result;
+			return GetPeriod(Index);
 		}
 
 		internal AccountsManagerInterfaceUnit.IBalance GetPeriod(int Index)
 		{
-			AccountsManagerInterfaceUnit.IBalance Result = (AccountsManagerInterfaceUnit.IBalance)FPeriodList.Get(Index);
-			return Result;
+			return (AccountsManagerInterfaceUnit.IBalance)FPeriodList.Get(Index);
 		}
 
 		int AccountsManagerInterfaceUnit.IBalance.GetAccountUniqueId()
 		{
-			int Result = GetAccountUniqueId();
-			return Result;
+			return GetAccountUniqueId();
 		}
 
 		internal int GetAccountUniqueId()
 		{
-			int Result = FAccountUniqueId;
-			return Result;
+			return FAccountUniqueId;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.UpdateLocalSumVariables()
@@ -310,8 +283,7 @@ namespace AMBalanceUnit
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetOpeningQuantity()
 		{
-			Currency Result = GetOpeningQuantity();
-			return Result;
+			return GetOpeningQuantity();
 		}
 
 		/// <summary>
@@ -323,8 +295,7 @@ namespace AMBalanceUnit
 			{
 				throw new Exception("TBalance.GetOpeningQuantity: Not valid for periods.");
 			}
-			Currency Result = FOpeningQuantity;
-			return Result;
+			return FOpeningQuantity;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetOpeningQuantity(Currency Value)
@@ -343,8 +314,7 @@ namespace AMBalanceUnit
 
 		Currency AccountsManagerInterfaceUnit.IBalance.GetClosingQuantity()
 		{
-			Currency Result = GetClosingQuantity();
-			return Result;
+			return GetClosingQuantity();
 		}
 
 		internal Currency GetClosingQuantity()
@@ -353,8 +323,7 @@ namespace AMBalanceUnit
 			{
 				throw new Exception("TBalance.GetClosingQuantity: Not valid for periods.");
 			}
-			Currency Result = FClosingQuantity;
-			return Result;
+			return FClosingQuantity;
 		}
 
 		void AccountsManagerInterfaceUnit.IBalance.SetClosingQuantity(Currency Value)
@@ -395,8 +364,7 @@ namespace AMBalanceUnit
 		/// </summary>
 		internal Currency GetDBClosing()
 		{
-			Currency Result = FDBOpening + FDBLedgerEntriesDebit + FDBLedgerEntriesCredit + FDBUnknownLedgerEntries;
-			return Result;
+			return FDBOpening + FDBLedgerEntriesDebit + FDBLedgerEntriesCredit + FDBUnknownLedgerEntries;
 		}
 
 		/// <summary>
@@ -434,10 +402,9 @@ namespace AMBalanceUnit
 		/// </summary>
 		internal Currency CalculatePeriodDeltaBalance([In] int OrderInFinancialYear, OleDbDataReader Reader = null)
 		{
-			Currency Result = (Currency)Reader.GetDecimal(Reader.GetOrdinal(CreditFieldArray[OrderInFinancialYear])) +
+			return (Currency)Reader.GetDecimal(Reader.GetOrdinal(CreditFieldArray[OrderInFinancialYear])) +
 								(Currency)Reader.GetDecimal(Reader.GetOrdinal(DebitFieldArray[OrderInFinancialYear])) +
 								(Currency)Reader.GetDecimal(Reader.GetOrdinal(UnknownFieldArray[OrderInFinancialYear]));
-			return Result;
 		}
 
 		internal void AddOrModify(TAccountsDatabase DB)
@@ -740,14 +707,12 @@ namespace AMBalanceUnit
 
 		internal AccountsManagerInterfaceUnit.IExtendedFieldInfo GetExtendedField([In] string FieldName)
 		{
-			AccountsManagerInterfaceUnit.IExtendedFieldInfo Result = FExtendedTableInfo.GetField(FieldName);
-			return Result;
+			return FExtendedTableInfo.GetField(FieldName);
 		}
 
 		AccountsManagerInterfaceUnit.IExtendedFieldInfo AccountsManagerInterfaceUnit.IExtendedTableInfo.GetExtendedField(string FieldName)
 		{
-			AccountsManagerInterfaceUnit.IExtendedFieldInfo Result = GetExtendedField(FieldName);
-			return Result;
+			return GetExtendedField(FieldName);
 		}
 
 		// CreateSearchKey
@@ -1145,9 +1110,7 @@ namespace AMBalanceUnit
 				throw new Exception("TBalance.GetPeriodBalance Cannot fetch period balance from period.");
 			}
 
-			AccountsManagerInterfaceUnit.IBalance Result = (AccountsManagerInterfaceUnit.IBalance)FPeriodList.Get(AOrderNumberWithinFinancialYear);
-
-			return Result;
+			return (AccountsManagerInterfaceUnit.IBalance)FPeriodList.Get(AOrderNumberWithinFinancialYear);
 		}
 
 		public static AccountsManagerInterfaceUnit.IBalance GetYearBalance(TAccountsDatabase DB,
@@ -1527,8 +1490,7 @@ namespace AMBalanceUnit
 
 		public static TBalance GetInstance(AccountsManagerInterfaceUnit.IBalance Balance)
 		{
-			TBalance Result = (TBalance)((AMConstantsUnit.IGetInstance)Balance).GetInstance();
-			return Result;
+			return (TBalance)((AMConstantsUnit.IGetInstance)Balance).GetInstance();
 		}
 
 		public static void SetPeriodUniqueId(AccountsManagerInterfaceUnit.IBalance Balance,

@@ -59,8 +59,7 @@ namespace AMBalanceUnit {
         }
         
         internal int GetCount() {
-            int Result = FList.GetCount();
-            return Result;
+            return FList.GetCount();
         }
         
         int AccountsManagerInterfaceUnit.IBalanceList.GetCount() {
@@ -68,8 +67,7 @@ namespace AMBalanceUnit {
         }
         
         internal AccountsManagerInterfaceUnit.IBalance GetBalance(int Index) {
-            AccountsManagerInterfaceUnit.IBalance Result = ((AccountsManagerInterfaceUnit.IBalance)(FList.Get(Index)));
-            return Result;
+            return ((AccountsManagerInterfaceUnit.IBalance)(FList.Get(Index)));
         }
         
         AccountsManagerInterfaceUnit.IBalance AccountsManagerInterfaceUnit.IBalanceList.GetBalance(int Index) {
@@ -146,8 +144,7 @@ namespace AMBalanceUnit {
         }
         
         internal object GetInstance() {
-            object Result = this;
-            return Result;
+            return this;
         }
         
         object AMConstantsUnit.IGetInstance.GetInstance() {
@@ -158,8 +155,7 @@ namespace AMBalanceUnit {
         /// Ordering used when FList itself is sorted by UniqueId.
         /// </summary>
         internal int CompareByUniqueId([IInterface] object CurrentItem, [IInterface] object SearchKey) {
-            int Result = (((AccountsManagerInterfaceUnit.IBalance)(CurrentItem)).UniqueId - ((AccountsManagerInterfaceUnit.IBalance)(SearchKey)).UniqueId);
-            return Result;
+            return (((AccountsManagerInterfaceUnit.IBalance)(CurrentItem)).UniqueId - ((AccountsManagerInterfaceUnit.IBalance)(SearchKey)).UniqueId);
         }
         
         internal void AddBalance(AccountsDbUnit.TAccountsDatabase DB, TBalance.TFieldHelper FieldHelper, System.Data.OleDb.OleDbDataReader Reader) {
@@ -222,8 +218,7 @@ namespace AMBalanceUnit {
         /// interface is not a TBalanceList.
         /// </summary>
         public static TBalanceList GetInstance(AccountsManagerInterfaceUnit.IBalanceList BalanceList) {
-            TBalanceList Result = ((TBalanceList)(((AMConstantsUnit.IGetInstance)(BalanceList)).GetInstance()));
-            return Result;
+            return ((TBalanceList)(((AMConstantsUnit.IGetInstance)(BalanceList)).GetInstance()));
         }
 
         public TBalanceList(TBalanceKind AKind) {
@@ -280,8 +275,7 @@ namespace AMBalanceUnit {
         [Browsable(false)]
         public TBalanceKind Kind {
             get {
-                TBalanceKind Result = FKind;
-                return Result;
+                return FKind;
             }
         }
     }

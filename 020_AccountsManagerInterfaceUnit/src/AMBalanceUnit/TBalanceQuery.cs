@@ -23,8 +23,7 @@ namespace AMBalanceUnit
 		protected internal bool Disposed_;
 		internal IFinancialYearList GetFinancialYears()
 		{
-			IFinancialYearList Result = FFinancialYears;
-			return Result;
+			return FFinancialYears;
 		}
 
 		IFinancialYearList IBalanceQuery.GetFinancialYears()
@@ -44,8 +43,7 @@ namespace AMBalanceUnit
 		
 		internal IPeriodList GetPeriods()
 		{
-			IPeriodList Result = FPeriods;
-			return Result;
+			return FPeriods;
 		}
 
 		IPeriodList IBalanceQuery.GetPeriods()
@@ -65,8 +63,7 @@ namespace AMBalanceUnit
 		
 		internal int GetFinancialYearUniqueId()
 		{
-			int Result = FFinancialYearUniqueId;
-			return Result;
+			return FFinancialYearUniqueId;
 		}
 
 		int IBalanceQuery.GetFinancialYearUniqueId()
@@ -86,8 +83,7 @@ namespace AMBalanceUnit
 
 		internal int GetPeriodUniqueId()
 		{
-			int Result = FPeriodUniqueId;
-			return Result;
+			return FPeriodUniqueId;
 		}
 
 		int IBalanceQuery.GetPeriodUniqueId()
@@ -107,8 +103,7 @@ namespace AMBalanceUnit
 
 		internal string GetExtendedFieldsSelectionSQL()
 		{
-			string Result = FExtendedFieldsSelectionSQL;
-			return Result;
+			return FExtendedFieldsSelectionSQL;
 		}
 
 		string IBalanceQuery.GetExtendedFieldsSelectionSQL()
@@ -128,8 +123,7 @@ namespace AMBalanceUnit
 
 		internal int GetAccountUniqueId()
 		{
-			int Result = FAccountUniqueId;
-			return Result;
+			return FAccountUniqueId;
 		}
 
 		int IBalanceQuery.GetAccountUniqueId()
@@ -149,8 +143,7 @@ namespace AMBalanceUnit
 		
 		internal bool GetCalulatePeriodBalances()
 		{
-			bool Result = FCalculatePeriodBalances;
-			return Result;
+			return FCalculatePeriodBalances;
 		}
 
 		bool IBalanceQuery.GetCalulatePeriodBalances()
@@ -170,8 +163,7 @@ namespace AMBalanceUnit
 
 		internal object GetInstance()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 
 		object IGetInstance.GetInstance()
@@ -256,8 +248,7 @@ namespace AMBalanceUnit
 
 		protected internal OleDbDataReader InitStoredProc(TAccountsDatabase DB)
 		{
-			OleDbDataReader Result = DB.InitStoredProc("SelectFromBalances", new object[] { Borland.Vcl.VariantHelper.op_Implicit(FAccountUniqueId), Borland.Vcl.VariantHelper.op_Implicit(FFinancialYearUniqueId) });
-			return Result;
+			return DB.InitStoredProc("SelectFromBalances", new object[] { Borland.Vcl.VariantHelper.op_Implicit(FAccountUniqueId), Borland.Vcl.VariantHelper.op_Implicit(FFinancialYearUniqueId) });
 		}
 		
 		protected internal void GetFromCache(TBalanceList BalanceList, TAccountsDatabase DB)
@@ -420,8 +411,7 @@ namespace AMBalanceUnit
 		}
 		public static TBalanceQuery GetInstance(IBalanceQuery BalanceQuery)
 		{
-			TBalanceQuery Result = (TBalanceQuery)(((IGetInstance)(BalanceQuery)).GetInstance());
-			return Result;
+			return (TBalanceQuery)(((IGetInstance)(BalanceQuery)).GetInstance());
 		}
 
 		/// <summary>

@@ -30,8 +30,7 @@ namespace AMBaseClassUnit {
         public abstract object CreateCopy();
 
         internal object GetInstance() {
-            object Result = this;
-            return Result;
+            return this;
         }
         object AMConstantsUnit.IGetInstance.GetInstance() {
             return this.GetInstance();
@@ -106,8 +105,7 @@ namespace AMBaseClassUnit {
         [Browsable(false)]
         public bool NewInCache {
             get {
-                bool Result = this.FNewInCache;
-                return Result;
+                return this.FNewInCache;
             }
             set {
                 this.FNewInCache = value;
@@ -117,8 +115,7 @@ namespace AMBaseClassUnit {
         [Browsable(false)]
         public bool ChangedInCache {
             get {
-                bool Result = this.FChangedInCache;
-                return Result;
+                return this.FChangedInCache;
             }
             set {
                 this.FChangedInCache = value;
@@ -128,8 +125,7 @@ namespace AMBaseClassUnit {
         [Browsable(false)]
         public bool DeletedInCache {
             get {
-                bool Result = this.FDeletedInCache;
-                return Result;
+                return this.FDeletedInCache;
             }
             set {
                 this.FDeletedInCache = value;

@@ -18,8 +18,7 @@ namespace AMBaseClassUnit
 		
 		internal object GetInstance()
 		{
-			object tempGetInstance = this;
-			return tempGetInstance;
+			return this;
 		}
 		
 		object IGetInstance.GetInstance()
@@ -29,8 +28,7 @@ namespace AMBaseClassUnit
 		
 		protected internal int GetCount()
 		{
-			int tempGetCount = FList.GetCount();
-			return tempGetCount;
+			return FList.GetCount();
 		}
 		
 		public TBaseListClass([Borland.Delphi.IInterface] object aAccountsManager)

@@ -134,8 +134,7 @@ namespace AMDbUtilsUnit
 
         internal AMConstantsUnit.TRepairDbStages GetRepairStage()
         {
-            AMConstantsUnit.TRepairDbStages result = FRepaireStage;
-            return result;
+            return FRepaireStage;
         }
 
         AMConstantsUnit.TRepairDbStages AccountsManagerInterfaceUnit.IRepairDbResult.GetRepairStage()
@@ -152,8 +151,7 @@ namespace AccountsManagerUnit
         public DataModelTypes.IMEPModelManager CreateModelManager()
         {
             // Each call builds a separate accounts manager.
-            DataModelTypes.IMEPModelManager result = new TAccountsManager();
-            return result;
+            return new TAccountsManager();
         }
     }
 }
@@ -197,8 +195,7 @@ namespace AMJournalUnit
 
         internal int GetUniqueId()
         {
-            int result = FUniqueId;
-            return result;
+            return FUniqueId;
         }
 
         int AccountsManagerInterfaceUnit.IJournal.GetUniqueId()
@@ -209,8 +206,7 @@ namespace AMJournalUnit
 
         internal string GetJournalId()
         {
-            string result = FJournalId;
-            return result;
+            return FJournalId;
         }
 
         string AccountsManagerInterfaceUnit.IJournal.GetJournalId()
@@ -241,8 +237,7 @@ namespace AMJournalUnit
 				((AccountsManagerInterfaceUnit.IJournalEntryQuery)Query).JournalUniqueId = FUniqueId;
 				FJournalEntryList = FAccountsManager.GetJournalEntryList(Query);
 			}
-			AccountsManagerInterfaceUnit.IJournalEntryList result = FJournalEntryList;
-			return result;
+			return FJournalEntryList;
         }
 
         AccountsManagerInterfaceUnit.IJournalEntryList AccountsManagerInterfaceUnit.IJournal.GetJournalEntryList(bool AFetchChildObjects)
@@ -253,8 +248,7 @@ namespace AMJournalUnit
 
         internal object GetInstance()
         {
-            object result = this;
-            return result;
+            return this;
         }
 
         object AMConstantsUnit.IGetInstance.GetInstance()
@@ -304,8 +298,7 @@ namespace AMJournalUnit
 
 		internal AccountsManagerInterfaceUnit.IExtendedFieldInfo GetExtendedField([In] string FieldName)
         {
-			AccountsManagerInterfaceUnit.IExtendedFieldInfo result = FExtendedTableInfo.GetField(FieldName);
-			return result;
+			return FExtendedTableInfo.GetField(FieldName);
 		}
 
         AccountsManagerInterfaceUnit.IExtendedFieldInfo AccountsManagerInterfaceUnit.IExtendedTableInfo.GetExtendedField(string FieldName)
@@ -328,8 +321,7 @@ namespace AMJournalUnit
         {
 			// This throws InvalidCastException when the journal does not implement IGetInstance or
 			// its instance is not a TJournal.
-			TJournal result = (TJournal)((AMConstantsUnit.IGetInstance)(Journal)).GetInstance();
-			return result;
+			return (TJournal)((AMConstantsUnit.IGetInstance)(Journal)).GetInstance();
 		}
 
 
@@ -417,8 +409,7 @@ namespace PreserveAppJournalEntryInfoUnit
 		public int AO_UniqueId
 		{
 			get {
-				int result = FAO_UniqueId;
-				return result;
+				return FAO_UniqueId;
 			}
 		}
     }

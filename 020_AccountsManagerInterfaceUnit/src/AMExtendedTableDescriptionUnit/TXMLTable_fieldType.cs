@@ -23,8 +23,7 @@ namespace AMExtendedTableDescriptionUnit
 			{
 				// GetText returns the child's text content as a string. An element with no text
 				// reads back as an empty string.
-				string @as = base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_name")).GetText();
-				return @as;
+				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_name")).GetText();
 			}
 			set
 			{
@@ -40,8 +39,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				string @as = base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_datatype")).GetText();
-				return @as;
+				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_datatype")).GetText();
 			}
 			set
 			{
@@ -56,8 +54,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				string @as = base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_defaultvalue")).GetText();
-				return @as;
+				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_defaultvalue")).GetText();
 			}
 			set
 			{
@@ -71,8 +68,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				string @as = base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_sql")).GetText();
-				return @as;
+				return base.ChildNodes.GetNode((object) OleVariantHelper.op_Implicit("table_field_sql")).GetText();
 			}
 			set
 			{
@@ -112,8 +108,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetAttribute([In] string AttrName)
 		{
-			object @as = base.GetAttribute(AttrName);
-			return @as;
+			return base.GetAttribute(AttrName);
 		}
 
 		object IXMLNode.GetAttribute(string AttrName)
@@ -123,8 +118,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList @as = base.GetAttributeNodes();
-			return @as;
+			return base.GetAttributeNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -134,8 +128,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList @as = base.GetChildNodes();
-			return @as;
+			return base.GetChildNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -146,8 +139,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetChildValue([In, OleVariant] object IndexOrName)
 		{
-			object @as = base.GetChildValue(IndexOrName);
-			return @as;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -157,8 +149,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection @as = base.GetCollection();
-			return @as;
+			return base.GetCollection();
 		}
 
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -168,8 +159,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode @as = base.GetDOMNode();
-			return @as;
+			return base.GetDOMNode();
 		}
 
 		IDOMNode IXMLNode.GetDOMNode()
@@ -179,8 +169,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool @as = base.GetHasChildNodes();
-			return @as;
+			return base.GetHasChildNodes();
 		}
 
 		bool IXMLNode.GetHasChildNodes()
@@ -190,8 +179,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool GetIsTextElement()
 		{
-			bool @as = base.GetIsTextElement();
-			return @as;
+			return base.GetIsTextElement();
 		}
 
 		bool IXMLNode.GetIsTextElement()
@@ -201,8 +189,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetLocalName()
 		{
-			string @as = base.GetLocalName();
-			return @as;
+			return base.GetLocalName();
 		}
 
 		string IXMLNode.GetLocalName()
@@ -212,8 +199,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetNamespaceURI()
 		{
-			string @as = base.GetNamespaceURI();
-			return @as;
+			return base.GetNamespaceURI();
 		}
 
 		string IXMLNode.GetNamespaceURI()
@@ -223,8 +209,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetNodeName()
 		{
-			string @as = base.GetNodeName();
-			return @as;
+			return base.GetNodeName();
 		}
 
 		string IXMLNode.GetNodeName()
@@ -234,8 +219,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType @as = base.GetNodeType();
-			return @as;
+			return base.GetNodeType();
 		}
 
 		TNodeType IXMLNode.GetNodeType()
@@ -246,8 +230,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object @as = base.GetNodeValue();
-			return @as;
+			return base.GetNodeValue();
 		}
 
 		object IXMLNode.GetNodeValue()
@@ -257,8 +240,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument @as = base.GetOwnerDocument();
-			return @as;
+			return base.GetOwnerDocument();
 		}
 
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -268,8 +250,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode @as = base.GetParentNode();
-			return @as;
+			return base.GetParentNode();
 		}
 
 		IXMLNode IXMLNode.GetParentNode()
@@ -279,8 +260,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetPrefix()
 		{
-			string @as = base.GetPrefix();
-			return @as;
+			return base.GetPrefix();
 		}
 
 		string IXMLNode.GetPrefix()
@@ -290,8 +270,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool GetReadOnly()
 		{
-			bool @as = base.GetReadOnly();
-			return @as;
+			return base.GetReadOnly();
 		}
 
 		bool IXMLNode.GetReadOnly()
@@ -301,8 +280,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetText()
 		{
-			string @as = base.GetText();
-			return @as;
+			return base.GetText();
 		}
 
 		string IXMLNode.GetText()
@@ -312,8 +290,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetXML()
 		{
-			string @as = base.GetXML();
-			return @as;
+			return base.GetXML();
 		}
 
 		string IXMLNode.GetXML()
@@ -373,8 +350,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode @as = base.AddChild(TagName, Index);
-			return @as;
+			return base.AddChild(TagName, Index);
 		}
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -387,14 +363,12 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode @as = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return @as;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode @as = base.CloneNode(Deep);
-			return @as;
+			return base.CloneNode(Deep);
 		}
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -414,8 +388,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string @as = base.FindNamespaceURI(TagOrPrefix);
-			return @as;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -425,8 +398,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode @as = base.FindNamespaceDecl(NamespaceURI);
-			return @as;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -437,8 +409,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object @as = base.GetAttributeNS(AttrName, NamespaceURI);
-			return @as;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -448,8 +419,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool @as = base.HasAttribute(Name);
-			return @as;
+			return base.HasAttribute(Name);
 		}
 
 		bool IXMLNode.HasAttribute(string Name)
@@ -462,14 +432,12 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool @as = base.HasAttribute(Name, NamespaceURI);
-			return @as;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode @as = base.NextSibling();
-			return @as;
+			return base.NextSibling();
 		}
 
 		IXMLNode IXMLNode.NextSibling()
@@ -489,8 +457,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode @as = base.PreviousSibling();
-			return @as;
+			return base.PreviousSibling();
 		}
 
 		IXMLNode IXMLNode.PreviousSibling()

@@ -21,8 +21,7 @@ namespace AMExtendedTableDescriptionUnit
 		{
 			get
 			{
-				IXMLTable_fieldType @as = (IXMLTable_fieldType) base.List.GetNode((object) OleVariantHelper.op_Implicit(Index));
-				return @as;
+				return (IXMLTable_fieldType) base.List.GetNode((object) OleVariantHelper.op_Implicit(Index));
 			}
 		}
 		/// <summary>
@@ -30,8 +29,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		protected internal IXMLTable_fieldType Add()
 		{
-			IXMLTable_fieldType @as = (IXMLTable_fieldType) this.AddItem(-1);
-			return @as;
+			return (IXMLTable_fieldType) this.AddItem(-1);
 		}
 
 		/// <summary>
@@ -49,8 +47,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		protected internal IXMLTable_fieldType Insert([In] int Index)
 		{
-			IXMLTable_fieldType @as = (IXMLTable_fieldType) this.AddItem(Index);
-			return @as;
+			return (IXMLTable_fieldType) this.AddItem(Index);
 		}
 
 		IXMLTable_fieldType AMExtendedTableDescriptionUnit.IXMLTable_field_listType.Insert(int Index)
@@ -104,8 +101,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		protected internal int GetCount()
 		{
-			int @as = base.GetCount();
-			return @as;
+			return base.GetCount();
 		}
 
 		int IXMLNodeCollection.GetCount()
@@ -115,8 +111,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode GetNode(int Index)
 		{
-			IXMLNode @as = base.GetNode(Index);
-			return @as;
+			return base.GetNode(Index);
 		}
 
 		IXMLNode IXMLNodeCollection.GetNode(int Index)
@@ -146,8 +141,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal int Remove([In] IXMLNode AItem)
 		{
-			int @as = base.Remove(AItem);
-			return @as;
+			return base.Remove(AItem);
 		}
 
 		int IXMLNodeCollection.Remove(IXMLNode AItem)
@@ -158,8 +152,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetAttribute([In] string AttrName)
 		{
-			object @as = base.GetAttribute(AttrName);
-			return @as;
+			return base.GetAttribute(AttrName);
 		}
 
 		object IXMLNode.GetAttribute(string AttrName)
@@ -169,8 +162,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList @as = base.GetAttributeNodes();
-			return @as;
+			return base.GetAttributeNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -180,8 +172,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList @as = base.GetChildNodes();
-			return @as;
+			return base.GetChildNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -192,8 +183,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetChildValue([In, OleVariant] object IndexOrName)
 		{
-			object @as = base.GetChildValue(IndexOrName);
-			return @as;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -203,8 +193,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection @as = base.GetCollection();
-			return @as;
+			return base.GetCollection();
 		}
 
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -214,8 +203,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode @as = base.GetDOMNode();
-			return @as;
+			return base.GetDOMNode();
 		}
 
 		IDOMNode IXMLNode.GetDOMNode()
@@ -225,8 +213,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool @as = base.GetHasChildNodes();
-			return @as;
+			return base.GetHasChildNodes();
 		}
 
 		bool IXMLNode.GetHasChildNodes()
@@ -236,8 +223,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool GetIsTextElement()
 		{
-			bool @as = base.GetIsTextElement();
-			return @as;
+			return base.GetIsTextElement();
 		}
 
 		bool IXMLNode.GetIsTextElement()
@@ -247,8 +233,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetLocalName()
 		{
-			string @as = base.GetLocalName();
-			return @as;
+			return base.GetLocalName();
 		}
 
 		string IXMLNode.GetLocalName()
@@ -258,8 +243,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetNamespaceURI()
 		{
-			string @as = base.GetNamespaceURI();
-			return @as;
+			return base.GetNamespaceURI();
 		}
 
 		string IXMLNode.GetNamespaceURI()
@@ -269,8 +253,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetNodeName()
 		{
-			string @as = base.GetNodeName();
-			return @as;
+			return base.GetNodeName();
 		}
 
 		string IXMLNode.GetNodeName()
@@ -280,8 +263,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType @as = base.GetNodeType();
-			return @as;
+			return base.GetNodeType();
 		}
 
 		TNodeType IXMLNode.GetNodeType()
@@ -292,8 +274,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object @as = base.GetNodeValue();
-			return @as;
+			return base.GetNodeValue();
 		}
 
 		object IXMLNode.GetNodeValue()
@@ -303,8 +284,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument @as = base.GetOwnerDocument();
-			return @as;
+			return base.GetOwnerDocument();
 		}
 
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -314,8 +294,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode @as = base.GetParentNode();
-			return @as;
+			return base.GetParentNode();
 		}
 
 		IXMLNode IXMLNode.GetParentNode()
@@ -325,8 +304,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetPrefix()
 		{
-			string @as = base.GetPrefix();
-			return @as;
+			return base.GetPrefix();
 		}
 
 		string IXMLNode.GetPrefix()
@@ -336,8 +314,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool GetReadOnly()
 		{
-			bool @as = base.GetReadOnly();
-			return @as;
+			return base.GetReadOnly();
 		}
 
 		bool IXMLNode.GetReadOnly()
@@ -347,8 +324,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetText()
 		{
-			string @as = base.GetText();
-			return @as;
+			return base.GetText();
 		}
 
 		string IXMLNode.GetText()
@@ -358,8 +334,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string GetXML()
 		{
-			string @as = base.GetXML();
-			return @as;
+			return base.GetXML();
 		}
 
 		string IXMLNode.GetXML()
@@ -419,8 +394,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode @as = base.AddChild(TagName, Index);
-			return @as;
+			return base.AddChild(TagName, Index);
 		}
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -434,14 +408,12 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode @as = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return @as;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode @as = base.CloneNode(Deep);
-			return @as;
+			return base.CloneNode(Deep);
 		}
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -461,8 +433,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string @as = base.FindNamespaceURI(TagOrPrefix);
-			return @as;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -472,8 +443,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode @as = base.FindNamespaceDecl(NamespaceURI);
-			return @as;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -484,8 +454,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: OleVariant]
 		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object @as = base.GetAttributeNS(AttrName, NamespaceURI);
-			return @as;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -495,8 +464,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool @as = base.HasAttribute(Name);
-			return @as;
+			return base.HasAttribute(Name);
 		}
 
 		bool IXMLNode.HasAttribute(string Name)
@@ -509,14 +477,12 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool @as = base.HasAttribute(Name, NamespaceURI);
-			return @as;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode @as = base.NextSibling();
-			return @as;
+			return base.NextSibling();
 		}
 
 		IXMLNode IXMLNode.NextSibling()
@@ -536,8 +502,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode @as = base.PreviousSibling();
-			return @as;
+			return base.PreviousSibling();
 		}
 
 		IXMLNode IXMLNode.PreviousSibling()

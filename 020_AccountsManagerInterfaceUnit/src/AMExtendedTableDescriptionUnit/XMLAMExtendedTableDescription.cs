@@ -77,8 +77,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		protected internal IXMLTableType Add()
 		{
-			IXMLTableType result = (IXMLTableType)AddItem(-1);
-			return result;
+			return (IXMLTableType)AddItem(-1);
 		}
 
 
@@ -93,8 +92,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		protected internal IXMLTableType Insert([In] int Index)
 		{
-			IXMLTableType result = (IXMLTableType)AddItem(Index);
-			return result;
+			return (IXMLTableType)AddItem(Index);
 		}
 
 
@@ -142,8 +140,7 @@ namespace AMExtendedTableDescriptionUnit
 		protected internal new int GetCount()
 		{
 			// Count covers only the item elements tagged "table", as set in AfterConstruction.
-			int result = base.GetCount();
-			return result;
+			return base.GetCount();
 		}
 
 
@@ -155,8 +152,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode GetNode(int Index)
 		{
-			Borland.Vcl.IXMLNode result = base.GetNode(Index);
-			return result;
+			return base.GetNode(Index);
 		}
 
 
@@ -198,8 +194,7 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		protected internal new int Remove([In] Borland.Vcl.IXMLNode AItem)
 		{
-			int result = base.Remove(AItem);
-			return result;
+			return base.Remove(AItem);
 		}
 
 
@@ -212,8 +207,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetAttribute([In] string AttrName)
 		{
-			object result = base.GetAttribute(AttrName);
-			return result;
+			return base.GetAttribute(AttrName);
 		}
 
 
@@ -225,8 +219,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNodeList GetAttributeNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 
 
@@ -238,8 +231,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNodeList GetChildNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 
 
@@ -252,8 +244,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetChildValue([In, Borland.Vcl.OleVariant] object IndexOrName)
 		{
-			object result = base.GetChildValue(IndexOrName);
-			return result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 
@@ -265,8 +256,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNodeCollection GetCollection()
 		{
-			Borland.Vcl.IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 
 
@@ -278,8 +268,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IDOMNode GetDOMNode()
 		{
-			Borland.Vcl.IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 
 
@@ -291,8 +280,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 
 
@@ -304,8 +292,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 
 
@@ -317,8 +304,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetLocalName()
 		{
-			string result = base.GetLocalName();
-			return result;
+			return base.GetLocalName();
 		}
 
 
@@ -330,8 +316,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetNamespaceURI()
 		{
-			string result = base.GetNamespaceURI();
-			return result;
+			return base.GetNamespaceURI();
 		}
 
 
@@ -343,8 +328,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetNodeName()
 		{
-			string result = base.GetNodeName();
-			return result;
+			return base.GetNodeName();
 		}
 
 
@@ -356,8 +340,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.TNodeType GetNodeType()
 		{
-			Borland.Vcl.TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 
 
@@ -370,8 +353,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetNodeValue()
 		{
-			object result = base.GetNodeValue();
-			return result;
+			return base.GetNodeValue();
 		}
 
 
@@ -383,8 +365,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLDocument GetOwnerDocument()
 		{
-			Borland.Vcl.IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 
 
@@ -396,8 +377,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode GetParentNode()
 		{
-			Borland.Vcl.IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 
 
@@ -409,8 +389,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetPrefix()
 		{
-			string result = base.GetPrefix();
-			return result;
+			return base.GetPrefix();
 		}
 
 
@@ -422,8 +401,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 
 
@@ -435,8 +413,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetText()
 		{
-			string result = base.GetText();
-			return result;
+			return base.GetText();
 		}
 
 
@@ -448,8 +425,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetXML()
 		{
-			string result = base.GetXML();
-			return result;
+			return base.GetXML();
 		}
 
 
@@ -521,8 +497,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 
 
@@ -537,15 +512,13 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 
 		protected internal new Borland.Vcl.IXMLNode CloneNode(bool Deep)
 		{
-			Borland.Vcl.IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 
 
@@ -569,8 +542,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 
@@ -582,8 +554,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			Borland.Vcl.IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 
@@ -596,8 +567,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 
@@ -609,8 +579,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool HasAttribute([In] string Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 
 
@@ -625,15 +594,13 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		bool Borland.Vcl.IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 
 		protected internal new Borland.Vcl.IXMLNode NextSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 
 
@@ -657,8 +624,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode PreviousSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 
 
@@ -804,8 +770,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetAttribute([In] string AttrName)
 		{
-			object result = base.GetAttribute(AttrName);
-			return result;
+			return base.GetAttribute(AttrName);
 		}
 
 
@@ -817,8 +782,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNodeList GetAttributeNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 
 
@@ -830,8 +794,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNodeList GetChildNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 
 
@@ -844,8 +807,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetChildValue([In, Borland.Vcl.OleVariant] object IndexOrName)
 		{
-			object result = base.GetChildValue(IndexOrName);
-			return result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 
@@ -857,8 +819,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNodeCollection GetCollection()
 		{
-			Borland.Vcl.IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 
 
@@ -870,8 +831,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IDOMNode GetDOMNode()
 		{
-			Borland.Vcl.IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 
 
@@ -883,8 +843,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 
 
@@ -896,8 +855,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 
 
@@ -909,8 +867,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetLocalName()
 		{
-			string result = base.GetLocalName();
-			return result;
+			return base.GetLocalName();
 		}
 
 
@@ -922,8 +879,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetNamespaceURI()
 		{
-			string result = base.GetNamespaceURI();
-			return result;
+			return base.GetNamespaceURI();
 		}
 
 
@@ -935,8 +891,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetNodeName()
 		{
-			string result = base.GetNodeName();
-			return result;
+			return base.GetNodeName();
 		}
 
 
@@ -948,8 +903,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.TNodeType GetNodeType()
 		{
-			Borland.Vcl.TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 
 
@@ -962,8 +916,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetNodeValue()
 		{
-			object result = base.GetNodeValue();
-			return result;
+			return base.GetNodeValue();
 		}
 
 
@@ -975,8 +928,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLDocument GetOwnerDocument()
 		{
-			Borland.Vcl.IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 
 
@@ -988,8 +940,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode GetParentNode()
 		{
-			Borland.Vcl.IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 
 
@@ -1001,8 +952,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetPrefix()
 		{
-			string result = base.GetPrefix();
-			return result;
+			return base.GetPrefix();
 		}
 
 
@@ -1014,8 +964,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 
 
@@ -1027,8 +976,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetText()
 		{
-			string result = base.GetText();
-			return result;
+			return base.GetText();
 		}
 
 
@@ -1040,8 +988,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string GetXML()
 		{
-			string result = base.GetXML();
-			return result;
+			return base.GetXML();
 		}
 
 
@@ -1113,8 +1060,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 
 
@@ -1129,15 +1075,13 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 
 		protected internal new Borland.Vcl.IXMLNode CloneNode(bool Deep)
 		{
-			Borland.Vcl.IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 
 
@@ -1161,8 +1105,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 
@@ -1174,8 +1117,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			Borland.Vcl.IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 
@@ -1188,8 +1130,7 @@ namespace AMExtendedTableDescriptionUnit
 		[return: Borland.Vcl.OleVariant]
 		protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 
@@ -1201,8 +1142,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new bool HasAttribute([In] string Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 
 
@@ -1217,15 +1157,13 @@ namespace AMExtendedTableDescriptionUnit
 		/// </summary>
 		bool Borland.Vcl.IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 
 		protected internal new Borland.Vcl.IXMLNode NextSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 
 
@@ -1249,8 +1187,7 @@ namespace AMExtendedTableDescriptionUnit
 
 		protected internal new Borland.Vcl.IXMLNode PreviousSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 
 

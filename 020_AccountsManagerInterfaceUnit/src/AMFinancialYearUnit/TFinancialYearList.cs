@@ -19,8 +19,7 @@ namespace AMFinancialYearUnit
 	{
 		internal IFinancialYear GetFinancialYear(int AIndex)
 		{
-			IFinancialYear tempGetFinancialYear = (IFinancialYear)FList.Get(AIndex);
-			return tempGetFinancialYear;
+			return (IFinancialYear)FList.Get(AIndex);
 		}
 		
 		IFinancialYear IFinancialYearList.GetFinancialYear(int AIndex)
@@ -224,8 +223,7 @@ namespace AMFinancialYearUnit
 		
 		public static TFinancialYearList GetInstance(IFinancialYearList FinancialYearList)
 		{
-			TFinancialYearList tempGetInstance = (TFinancialYearList) ((IGetInstance) FinancialYearList).GetInstance();
-			return tempGetInstance;
+			return (TFinancialYearList) ((IGetInstance) FinancialYearList).GetInstance();
 		}
 		
 		public static string GetSqlSelection(TAccountsDatabase DB, int StartUniqueId, int StopUniqueId)
@@ -266,8 +264,7 @@ namespace AMFinancialYearUnit
 		
 		protected internal new int GetCount()
 		{
-			int tempGetCount = base.GetCount();
-			return tempGetCount;
+			return base.GetCount();
 		}
 		
 		int IFinancialYearList.GetCount()

@@ -208,8 +208,7 @@ namespace AMJournalEntryOriginUnit
 
         public static TJournalEntryOriginQuery GetInstance(IJournalEntryOriginQuery JournalEntryOriginQuery)
         {
-            TJournalEntryOriginQuery result = (TJournalEntryOriginQuery)((IGetInstance)JournalEntryOriginQuery).GetInstance();
-            return result;
+            return (TJournalEntryOriginQuery)((IGetInstance)JournalEntryOriginQuery).GetInstance();
         }
     }
 }

@@ -562,8 +562,7 @@ namespace AMJournalEntryUnit
 
    public static TJournalEntry GetInstance(IJournalEntry JournalEntry)
    {
-     TJournalEntry Result = (TJournalEntry)((IGetInstance) JournalEntry).GetInstance();
-     return Result;
+     return (TJournalEntry)((IGetInstance) JournalEntry).GetInstance();
    }
 
    public static void AddOrModify(IJournalEntry AJournalEntry, TAccountsDatabase DB)

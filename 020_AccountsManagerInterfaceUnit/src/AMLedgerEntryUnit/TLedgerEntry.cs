@@ -46,18 +46,14 @@ namespace AMLedgerEntryUnit
 
 		internal int GetUniqueId()
 		{
-			int result = FUniqueId;
-
-			return result;
+			return FUniqueId;
 		}
 
 		int ILedgerEntry.GetUniqueId() { return GetUniqueId(); }
 
 		internal int GetJournalEntryUniqueId()
 		{
-			int result = FJournalEntryUniqueId;
-
-			return result;
+			return FJournalEntryUniqueId;
 		}
 
 		int ILedgerEntry.GetJournalEntryUniqueId() { return GetJournalEntryUniqueId(); }
@@ -71,9 +67,7 @@ namespace AMLedgerEntryUnit
 
 		internal int GetOrderNumberWithinJournalEntry()
 		{
-			int result = FOrderNumberWithinJournalEntry;
-
-			return result;
+			return FOrderNumberWithinJournalEntry;
 		}
 
 		int ILedgerEntry.GetOrderNumberWithinJournalEntry() { return GetOrderNumberWithinJournalEntry(); }
@@ -87,9 +81,7 @@ namespace AMLedgerEntryUnit
 
 		internal int GetAccountUniqueId()
 		{
-			int result = FAccountUniqueId;
-
-			return result;
+			return FAccountUniqueId;
 		}
 
 		int ILedgerEntry.GetAccountUniqueId() { return GetAccountUniqueId(); }
@@ -103,9 +95,7 @@ namespace AMLedgerEntryUnit
 
 		internal string GetLedgerEntryText()
 		{
-			string result = FLedgerEntryText;
-
-			return result;
+			return FLedgerEntryText;
 		}
 
 		string ILedgerEntry.GetLedgerEntryText() { return GetLedgerEntryText(); }
@@ -122,9 +112,7 @@ namespace AMLedgerEntryUnit
 		[return: TDate]
 		internal TDateTime GetLedgerEntryDate()
 		{
-			TDateTime result = FLedgerEntryDate;
-
-			return result;
+			return FLedgerEntryDate;
 		}
 
 		TDateTime ILedgerEntry.GetLedgerEntryDate() { return GetLedgerEntryDate(); }
@@ -138,9 +126,7 @@ namespace AMLedgerEntryUnit
 
 		internal Currency GetAmount()
 		{
-			Currency result = FAmount;
-
-			return result;
+			return FAmount;
 		}
 
 		Currency ILedgerEntry.GetAmount() { return GetAmount(); }
@@ -154,9 +140,7 @@ namespace AMLedgerEntryUnit
 
 		internal string GetLedgerEntrySignature()
 		{
-			string result = FLedgerEntrySignature;
-
-			return result;
+			return FLedgerEntrySignature;
 		}
 
 		string ILedgerEntry.GetLedgerEntrySignature() { return GetLedgerEntrySignature(); }
@@ -171,9 +155,7 @@ namespace AMLedgerEntryUnit
 
 		internal TLedgerEntryStatus GetLedgerEntryStatus()
 		{
-			TLedgerEntryStatus result = FLedgerEntryStatus;
-
-			return result;
+			return FLedgerEntryStatus;
 		}
 
 		TLedgerEntryStatus ILedgerEntry.GetLedgerEntryStatus() { return GetLedgerEntryStatus(); }
@@ -192,27 +174,21 @@ namespace AMLedgerEntryUnit
 
 		internal bool GetNormal()
 		{
-			bool result = FLedgerEntryStatus == TLedgerEntryStatus.lesNormal;
-
-			return result;
+			return FLedgerEntryStatus == TLedgerEntryStatus.lesNormal;
 		}
 
 		bool ILedgerEntry.GetNormal() { return GetNormal(); }
 
 		internal bool GetAdded()
 		{
-			bool result = FLedgerEntryStatus == TLedgerEntryStatus.lesAdded;
-
-			return result;
+			return FLedgerEntryStatus == TLedgerEntryStatus.lesAdded;
 		}
 
 		bool ILedgerEntry.GetAdded() { return GetAdded(); }
 
 		internal Currency get_Quantity()
 		{
-			Currency result = FQuantity;
-
-			return result;
+			return FQuantity;
 		}
 
 		internal void set_Quantity(Currency AQuantity)
@@ -243,9 +219,7 @@ namespace AMLedgerEntryUnit
 
 		internal object GetInstance()
 		{
-			object result = this;
-
-			return result;
+			return this;
 		}
 
 		object IGetInstance.GetInstance() { return GetInstance(); }
@@ -331,9 +305,7 @@ namespace AMLedgerEntryUnit
 
 		internal IExtendedFieldInfo GetExtendedField([In] string FieldName)
 		{
-			IExtendedFieldInfo result = FExtendedTableInfo.GetField(FieldName);
-
-			return result;
+			return FExtendedTableInfo.GetField(FieldName);
 		}
 
 		IExtendedFieldInfo IExtendedTableInfo.GetExtendedField(string FieldName) { return GetExtendedField(FieldName); }
@@ -475,9 +447,7 @@ namespace AMLedgerEntryUnit
 
 		public static TLedgerEntry GetInstance([In] ILedgerEntry LedgerEntry)
 		{
-			TLedgerEntry result = (TLedgerEntry)((IGetInstance)LedgerEntry).GetInstance();
-
-			return result;
+			return (TLedgerEntry)((IGetInstance)LedgerEntry).GetInstance();
 		}
 
 		public static void AddOrModify(ILedgerEntry ALedgerEntry, TAccountsDatabase DB, int APeriodUniqueId)

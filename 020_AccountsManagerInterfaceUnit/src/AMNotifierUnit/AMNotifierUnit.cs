@@ -367,8 +367,7 @@ namespace AMNotifierUnit
 		
 		public bool IsObserving()
 		{
-			bool Result = FObserverStartStopBalance > -1;
-			return Result;
+			return FObserverStartStopBalance > -1;
 		}
 
 		// procedure TAMNotifier.SetIsDirty;

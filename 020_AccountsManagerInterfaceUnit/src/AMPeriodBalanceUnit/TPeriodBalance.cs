@@ -20,18 +20,15 @@ namespace AMPeriodBalanceUnit
 		{
 			// Closing is the balance at the end of the chosen period, while FinancialYearClosing
 			// below covers the whole year.
-			Borland.Delphi.Currency result = FBalance[FPeriodNo].Closing;
-			return result;
+			return FBalance[FPeriodNo].Closing;
 		}
 		public Borland.Delphi.Currency get_FinancialYearClosing()
 		{
-			Borland.Delphi.Currency result = FBalance.Closing;
-			return result;
+			return FBalance.Closing;
 		}
 		public Borland.Delphi.Currency get_FinancialYearOpening()
 		{
-			Borland.Delphi.Currency result = FBalance.Opening;
-			return result;
+			return FBalance.Opening;
 		}
 		/// <summary>
 		/// These sums run from period 0 up to FPeriodNo inclusive, so they are cumulative to date.
@@ -83,8 +80,7 @@ namespace AMPeriodBalanceUnit
 		}
 		public int get_FinancialYearUniqueId()
 		{
-			int result = FBalance.FinancialYearUniqueId;
-			return result;
+			return FBalance.FinancialYearUniqueId;
 		}
 		#endregion
 	}

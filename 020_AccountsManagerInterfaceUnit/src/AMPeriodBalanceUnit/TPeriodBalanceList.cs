@@ -39,15 +39,13 @@ namespace AMPeriodBalanceUnit
 		
 		public int get_Count()
 		{
-			int result = FAccounts.Count;
-			return result;
+			return FAccounts.Count;
 		}
 		public AccountsManagerInterfaceUnit.IPeriodBalances get_Item(int Index)
 		{
 			// A new wrapper is built on every call, so repeated reads of one index give distinct
 			// objects.
-			AccountsManagerInterfaceUnit.IPeriodBalances result = new TPeriodBalances(FAccounts[Index], FPeriodNo);
-			return result;
+			return new TPeriodBalances(FAccounts[Index], FPeriodNo);
 		}
 	}
 }

@@ -90,28 +90,23 @@ namespace AMPeriodBalanceUnit
 		
 		public object GetInstance()
 		{
-			object result = this;
-			return result;
+			return this;
 		}
 		public int get_AccountUniqueId()
 		{
-			int result = FAccountUniqueId;
-			return result;
+			return FAccountUniqueId;
 		}
 		public Borland.Delphi.TDateTime get_BeginDate()
 		{
-			Borland.Delphi.TDateTime result = FBeginDate;
-			return result;
+			return FBeginDate;
 		}
 		public Borland.Delphi.TDateTime get_EndDate()
 		{
-			Borland.Delphi.TDateTime result = FEndDate;
-			return result;
+			return FEndDate;
 		}
 		public AccountsManagerInterfaceUnit.IFinancialYearList get_FinancialYears()
 		{
-			AccountsManagerInterfaceUnit.IFinancialYearList result = FFinancialYears;
-			return result;
+			return FFinancialYears;
 		}
 		public void set_AccountUniqueId(int aValue)
 		{
@@ -136,8 +131,7 @@ namespace AMPeriodBalanceUnit
 		{
 			// Throws an InvalidCastException if aQuery does not implement IGetInstance or does not
 			// wrap a TPeriodBalanceQuery.
-			TPeriodBalanceQuery result = (TPeriodBalanceQuery) ((AMConstantsUnit.IGetInstance)aQuery).GetInstance();
-			return result;
+			return (TPeriodBalanceQuery) ((AMConstantsUnit.IGetInstance)aQuery).GetInstance();
 		}
 	}
 }

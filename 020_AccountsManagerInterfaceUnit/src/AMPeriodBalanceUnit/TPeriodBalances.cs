@@ -32,8 +32,7 @@ namespace AMPeriodBalanceUnit
 
 		public AccountsManagerInterfaceUnit.IAccount get_Account()
 		{
-			AccountsManagerInterfaceUnit.IAccount result = FAccount;
-			return result;
+			return FAccount;
 		}
 		public AccountsManagerInterfaceUnit.IPeriodBalance get_PeriodBalance(int FinancialYearUniqueId)
 		{

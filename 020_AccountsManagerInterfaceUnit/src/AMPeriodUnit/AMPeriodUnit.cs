@@ -27,45 +27,39 @@ namespace AMPeriodUnit {
     }
 
 		internal int GetUniqueId(){
-      int Result = FUniqueId;
-      return Result;
+      return FUniqueId;
 		}
 
     int IPeriod.GetUniqueId() { return this.GetUniqueId() ; }
 
 		internal int GetFinancialYearUniqueId(){
-      int Result = FFinancialYearUniqueId;
-      return Result;
+      return FFinancialYearUniqueId;
 		}
   	
     int IPeriod.GetFinancialYearUniqueId() { return this.GetFinancialYearUniqueId() ; }
 
     [return: TDate]
     internal TDateTime GetBeginDate(){
-      TDateTime Result = FBeginDate;
-      return Result;
+      return FBeginDate;
 		}
   	
     TDateTime IPeriod.GetBeginDate() { return this.GetBeginDate() ; }
     
     [return: TDate]
     internal TDateTime GetEndDate(){
-      TDateTime Result = FEndDate;
-      return Result;
+      return FEndDate;
 		}
 
     TDateTime IPeriod.GetEndDate() { return this.GetEndDate() ; }
 
     internal sbyte GetPeriodNumber(){
-      sbyte Result = FPeriodNumber;
-      return Result;
+      return FPeriodNumber;
 		}
   	
     sbyte IPeriod.GetPeriodNumber() { return this.GetPeriodNumber() ; }
 
     internal IExtendedFieldInfo GetExtendedField([In]string FieldName){
-      IExtendedFieldInfo Result = FExtendedTableInfo.GetField(FieldName);
-      return Result;
+      return FExtendedTableInfo.GetField(FieldName);
 		}
 
     IExtendedFieldInfo IExtendedTableInfo.GetExtendedField(string FieldName) { return this.GetExtendedField(FieldName) ; }
@@ -246,8 +240,7 @@ namespace AMPeriodUnit {
 
 
     public static TPeriod GetInstance(IPeriod Period) {
-      TPeriod Result = (TPeriod) ((IGetInstance) Period).GetInstance();
-      return Result;
+      return (TPeriod) ((IGetInstance) Period).GetInstance();
     }  // TPeriod.GetInstance
 
 

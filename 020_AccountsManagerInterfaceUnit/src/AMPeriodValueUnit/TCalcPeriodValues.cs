@@ -82,7 +82,7 @@ namespace AMPeriodValueUnit
         {
             // Parameters are passed in the order StartDate, EndDate, account, matching the order
             // of the placeholders in the SQL text.
-            var values = _GetAccountDayValues(
+            return _GetAccountDayValues(
                 AccountsManager,
                 "SELECT "
                     + "je.JournalEntryDate, le.Amount "
@@ -95,7 +95,6 @@ namespace AMPeriodValueUnit
                     + "(le.AccountUniqueId = :AccountUniqueId) "
                     + "ORDER BY je.JournalEntryDate;",
                 VariantHelper.op_Implicit(AccountUniqueId), StartDate, EndDate);
-            return values;
         }
 
         /// <summary>
@@ -109,7 +108,7 @@ namespace AMPeriodValueUnit
         {
             // Resolves the account through its AccountId text by joining Accounts, instead of
             // filtering on the unique id as the other overload does.
-            var values = _GetAccountDayValues(
+            return _GetAccountDayValues(
                 AccountsManager,
                 "SELECT "
                     + "je.JournalEntryDate, le.Amount "
@@ -122,7 +121,6 @@ namespace AMPeriodValueUnit
                     + "(a.AccountId = :AccountId) "
                     + "ORDER BY je.JournalEntryDate;",
                 VariantHelper.op_Implicit(AccountId), StartDate, EndDate);
-            return values;
         }
         /// <summary>
         /// This method returns a list of amount values for each period touched by StartDate and EndDate, ordered by the period begin date.

@@ -145,8 +145,7 @@ namespace AMUtilitiesUnit
         public static AccountsManagerInterfaceUnit.IBalance GetFinancialYearBalance(int AAccountUniqueId,
 			int AFinancialYearUniqueId, AccountsManagerInterfaceUnit.IAccountsManager AM)
         {
-            AccountsManagerInterfaceUnit.IBalance Result = AM.GetFinancialYearBalance(AAccountUniqueId, AFinancialYearUniqueId);
-            return Result;
+            return AM.GetFinancialYearBalance(AAccountUniqueId, AFinancialYearUniqueId);
         } // GetFinancialYearBalance
         
         public static AccountsManagerInterfaceUnit.IAccountingObjectBalance GetFinancialYearAccountingObjectBalance(
@@ -632,8 +631,7 @@ namespace AMUtilitiesUnit
         {
             // The exact comparison works because Currency is a fixed-point value, so no rounding
             // tolerance is needed.
-            bool Result = CheckSumInAccountList(AM, FinancialYearUniqueId) == (Currency)0;
-            return Result;
+            return CheckSumInAccountList(AM, FinancialYearUniqueId) == (Currency)0;
         } // CheckSumIsZeroInAccountList
         
         /// <summary>

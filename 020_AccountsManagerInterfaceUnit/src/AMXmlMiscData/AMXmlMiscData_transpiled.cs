@@ -17,8 +17,7 @@ namespace AMXmlMiscData
         {
             get
             {
-                string result = this.ChildNodes.GetNode("ChartOfAccountsType").GetText();
-                return result;
+                return this.ChildNodes.GetNode("ChartOfAccountsType").GetText();
             }
 
             set
@@ -31,8 +30,7 @@ namespace AMXmlMiscData
         {
             get
             {
-                string result = this.ChildNodes.GetNode("UsedCurrency").GetText();
-                return result;
+                return this.ChildNodes.GetNode("UsedCurrency").GetText();
             }
 
             set
@@ -52,8 +50,7 @@ namespace AMXmlMiscData
 
         protected internal object GetAttribute([In] string AttrName)
         {
-            object result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
 
         object Borland.Vcl.IXMLNode.GetAttribute(string AttrName)
@@ -63,8 +60,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNodeList GetAttributeNodes()
         {
-            Borland.Vcl.IXMLNodeList result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
 
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
@@ -74,8 +70,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNodeList GetChildNodes()
         {
-            Borland.Vcl.IXMLNodeList result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
 
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
@@ -85,8 +80,7 @@ namespace AMXmlMiscData
 
         protected internal object GetChildValue([In] object IndexOrName)
         {
-            object result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
 
         object Borland.Vcl.IXMLNode.GetChildValue(object IndexOrName)
@@ -96,8 +90,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNodeCollection GetCollection()
         {
-            Borland.Vcl.IXMLNodeCollection result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
 
         Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
@@ -107,8 +100,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IDOMNode GetDOMNode()
         {
-            Borland.Vcl.IDOMNode result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
 
         Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
@@ -118,8 +110,7 @@ namespace AMXmlMiscData
 
         protected internal bool GetHasChildNodes()
         {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
 
         bool Borland.Vcl.IXMLNode.GetHasChildNodes()
@@ -129,8 +120,7 @@ namespace AMXmlMiscData
 
         protected internal bool GetIsTextElement()
         {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
 
         bool Borland.Vcl.IXMLNode.GetIsTextElement()
@@ -140,8 +130,7 @@ namespace AMXmlMiscData
 
         protected internal string GetLocalName()
         {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
 
         string Borland.Vcl.IXMLNode.GetLocalName()
@@ -151,8 +140,7 @@ namespace AMXmlMiscData
 
         protected internal string GetNamespaceURI()
         {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
 
         string Borland.Vcl.IXMLNode.GetNamespaceURI()
@@ -162,8 +150,7 @@ namespace AMXmlMiscData
 
         protected internal string GetNodeName()
         {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
 
         string Borland.Vcl.IXMLNode.GetNodeName()
@@ -173,8 +160,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.TNodeType GetNodeType()
         {
-            Borland.Vcl.TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
 
         Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
@@ -184,8 +170,7 @@ namespace AMXmlMiscData
 
         protected internal object GetNodeValue()
         {
-            object result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
 
         object Borland.Vcl.IXMLNode.GetNodeValue()
@@ -195,8 +180,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLDocument GetOwnerDocument()
         {
-            Borland.Vcl.IXMLDocument result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
 
         Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
@@ -206,8 +190,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNode GetParentNode()
         {
-            Borland.Vcl.IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
@@ -217,8 +200,7 @@ namespace AMXmlMiscData
 
         protected internal string GetPrefix()
         {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
 
         string Borland.Vcl.IXMLNode.GetPrefix()
@@ -228,8 +210,7 @@ namespace AMXmlMiscData
 
         protected internal bool GetReadOnly()
         {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
 
         bool Borland.Vcl.IXMLNode.GetReadOnly()
@@ -239,8 +220,7 @@ namespace AMXmlMiscData
 
         protected internal string GetText()
         {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
 
         string Borland.Vcl.IXMLNode.GetText()
@@ -250,8 +230,7 @@ namespace AMXmlMiscData
 
         protected internal string GetXML()
         {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
 
         string Borland.Vcl.IXMLNode.GetXML()
@@ -311,8 +290,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNode AddChild([In] string TagName, int Index = -1)
         {
-            Borland.Vcl.IXMLNode result = base.AddChild((TagName), (Index));
-            return result;
+            return base.AddChild((TagName), (Index));
         }
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(string TagName, int Index)
@@ -322,14 +300,12 @@ namespace AMXmlMiscData
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([In] string TagName,[In] string NamespaceURI, bool GenPrefix, int Index)
         {
-            Borland.Vcl.IXMLNode result = base.AddChild((TagName), (NamespaceURI), (GenPrefix), (Index));
-            return result;
+            return base.AddChild((TagName), (NamespaceURI), (GenPrefix), (Index));
         }
 
         protected internal Borland.Vcl.IXMLNode CloneNode(bool Deep)
         {
-            Borland.Vcl.IXMLNode result = base.CloneNode((Deep));
-            return result;
+            return base.CloneNode((Deep));
         }
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
@@ -349,8 +325,7 @@ namespace AMXmlMiscData
 
         protected internal string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string result = base.FindNamespaceURI((TagOrPrefix));
-            return result;
+            return base.FindNamespaceURI((TagOrPrefix));
         }
 
         string Borland.Vcl.IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -360,8 +335,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            Borland.Vcl.IXMLNode result = base.FindNamespaceDecl((NamespaceURI));
-            return result;
+            return base.FindNamespaceDecl((NamespaceURI));
         }
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -371,8 +345,7 @@ namespace AMXmlMiscData
 
         protected internal object GetAttributeNS([In] string AttrName,[In] string NamespaceURI)
         {
-            object result = base.GetAttributeNS((AttrName), (NamespaceURI));
-            return result;
+            return base.GetAttributeNS((AttrName), (NamespaceURI));
         }
 
         object Borland.Vcl.IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -382,8 +355,7 @@ namespace AMXmlMiscData
 
         protected internal bool HasAttribute([In] string Name)
         {
-            bool result = base.HasAttribute((Name));
-            return result;
+            return base.HasAttribute((Name));
         }
 
         bool Borland.Vcl.IXMLNode.HasAttribute(string Name)
@@ -397,14 +369,12 @@ namespace AMXmlMiscData
         /// </summary>
         bool Borland.Vcl.IXMLNode.HasAttribute([In] string Name,[In] string NamespaceURI)
         {
-            bool result = base.HasAttribute((Name), (NamespaceURI));
-            return result;
+            return base.HasAttribute((Name), (NamespaceURI));
         }
 
         protected internal Borland.Vcl.IXMLNode NextSibling()
         {
-            Borland.Vcl.IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
@@ -424,8 +394,7 @@ namespace AMXmlMiscData
 
         protected internal Borland.Vcl.IXMLNode PreviousSibling()
         {
-            Borland.Vcl.IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
 
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()

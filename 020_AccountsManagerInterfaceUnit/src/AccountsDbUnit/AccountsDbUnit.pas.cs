@@ -197,8 +197,7 @@ namespace AccountsDbUnit
 
     public IXMLMiscDataType GetMetaData()
     {
-      IXMLMiscDataType result = FMiscData;
-      return result;
+      return FMiscData;
     }
 
     /// <summary>
@@ -361,13 +360,11 @@ namespace AccountsDbUnit
     {
       // Engine Type=5 selects the Jet 4.0 file format, and adPromptNever stops the provider from
       // showing a login dialog.
-      string Result =
-        "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" +
+      return "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" +
         StrUtils.IfThen(!string.IsNullOrEmpty(ADbPath), ADbPath, FDbPath) + ";" + "Locale Identifier=" +
         SysUtils.IntToStr((long)(FLocaleId)) + ";" + "Prompt=" +
         SysUtils.IntToStr(ADODB_TLB.ADODB_ConnectPromptEnum_adPromptNever()) + ";" + "Jet OLEDB:Engine Type=5;" +
         "Jet OLEDB:Database Password=" + "<database-password>" + ";";
-      return Result;
     }
 
     /// <summary>
@@ -377,8 +374,7 @@ namespace AccountsDbUnit
     {
       if (FHighestUsedUniqueIds == null)
         FHighestUsedUniqueIds = new THighestUsedUniqueIds(this);
-      int Result = FHighestUsedUniqueIds.GetNewUniqueId(AUniqueIdName);
-      return Result;
+      return FHighestUsedUniqueIds.GetNewUniqueId(AUniqueIdName);
     }
 
     /// <summary>
@@ -432,15 +428,12 @@ namespace AccountsDbUnit
 
     public OleDbDataReader InitDataReader([In] string CommandText, CommandBehavior Behavior)
     {
-      OleDbDataReader Result = InitDataReader(CommandText, new object[0], Behavior);
-      return Result;
+      return InitDataReader(CommandText, new object[0], Behavior);
     }
 
     public OleDbDataReader InitDataReader([In] string CommandText)
     {
-      OleDbDataReader Result =
-        InitDataReader(CommandText, new object[0]);
-      return Result;
+      return InitDataReader(CommandText, new object[0]);
     }
 
     /// <summary>
@@ -469,8 +462,7 @@ namespace AccountsDbUnit
 
     public DataSet InitDataSet([In] string CommandText)
     {
-      DataSet Result = InitDataSet(CommandText, new object[0]);
-      return Result;
+      return InitDataSet(CommandText, new object[0]);
     }
 
     public object ExecuteScalar([In] string CommandText, [In] params object[] Parameters)
@@ -497,8 +489,7 @@ namespace AccountsDbUnit
 
     public object ExecuteScalar([In] string CommandText)
     {
-      object Result = ExecuteScalar(CommandText, new object[0]);
-      return Result;
+      return ExecuteScalar(CommandText, new object[0]);
     }
 
     public void ExecuteNonQueryCommand([In] string CommandText, [In] params object[] Parameters)
@@ -532,14 +523,12 @@ namespace AccountsDbUnit
       OleDbTransaction Trans = null;
       if (FTransactionLevel > 0)
         Trans = FTransaction;
-      OleDbDataReader Result = FSPCache.ExecuteSP_Reader(ProcName, Parameters, Trans);
-      return Result;
+      return FSPCache.ExecuteSP_Reader(ProcName, Parameters, Trans);
     }
 
     public OleDbDataReader InitStoredProc([In] string ProcName)
     {
-      OleDbDataReader Result = InitStoredProc(ProcName, new object[0]);
-      return Result;
+      return InitStoredProc(ProcName, new object[0]);
     }
 
     public DataSet InitStoredProcDataSet([In] string ProcName, [In] params object[] Parameters)
@@ -555,8 +544,7 @@ namespace AccountsDbUnit
 
     public DataSet InitStoredProcDataSet([In] string ProcName)
     {
-      DataSet Result = InitStoredProcDataSet(ProcName, new object[0]);
-      return Result;
+      return InitStoredProcDataSet(ProcName, new object[0]);
     }
 
     public void ExecuteStoredProc([In] string ProcName, [In] params object[] Parameters)
@@ -649,8 +637,7 @@ namespace AccountsDbUnit
 
     public bool IsObserving()
     {
-      bool result = FAMNotifier.IsObserving();
-      return result;
+      return FAMNotifier.IsObserving();
     }
 
     /// <summary>
@@ -734,8 +721,7 @@ namespace AccountsDbUnit
     {
       // The invariant culture keeps '.' as the decimal separator whatever the locale, as SQL text
       // requires.
-      string Result = ((double)(AReal)).ToString(System.Globalization.CultureInfo.InvariantCulture);
-      return Result;
+      return ((double)(AReal)).ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     [Browsable(false)]
@@ -743,8 +729,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        string result = FDbPath;
-        return result;
+        return FDbPath;
       }
     }
 
@@ -753,8 +738,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        uint result = FLocaleId;
-        return result;
+        return FLocaleId;
       }
     }
 
@@ -763,8 +747,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        TAccountsDBCache Result = FCache;
-        return Result;
+        return FCache;
       }
     }
 
@@ -773,8 +756,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        IAccountsManager result = GetAccountsManager();
-        return result;
+        return GetAccountsManager();
       }
     }
     #endregion
@@ -786,8 +768,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        OleDbConnection result = FOleDbConnection;
-        return result;
+        return FOleDbConnection;
       }
     }
     #endregion Implementation of AccountsDBInternalUnit
@@ -798,8 +779,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        TAMExtendedTableList result = FExtendedTableList;
-        return result;
+        return FExtendedTableList;
       }
     }
     #endregion Implementation of AccountsDBUnit
@@ -811,8 +791,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        string result = FExtendedDbDescriptionFile;
-        return result;
+        return FExtendedDbDescriptionFile;
       }
     }
     #endregion
@@ -823,8 +802,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        bool result = FDoCompactDatabase;
-        return result;
+        return FDoCompactDatabase;
       }
       set {
         FDoCompactDatabase = value;
@@ -837,8 +815,7 @@ namespace AccountsDbUnit
     {
       get
       {
-        bool result = FOptimizedCompacting;
-        return result;
+        return FOptimizedCompacting;
       }
       set {
         FOptimizedCompacting = value;

@@ -127,8 +127,7 @@ namespace AccountsManagerUnit
         {
             // Each read gets a fresh temp file; ReadData later opens that file as the accounts
             // database.
-            TStream result = new TFileStream(TFileUtils.GetTempFileName(true, ""), 65535);
-            return result;
+            return new TFileStream(TFileUtils.GetTempFileName(true, ""), 65535);
         }
 
         public TAMStorageReadEntry(IXMLEntryType aIndexNode, TStorageMetaData MetaData)

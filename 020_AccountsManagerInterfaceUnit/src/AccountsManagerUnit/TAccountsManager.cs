@@ -35,8 +35,7 @@ namespace AccountsManagerUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TAccountsManager();
-				return Result;
+				return new TAccountsManager();
 			}
 		}
 
@@ -108,8 +107,7 @@ namespace AccountsManagerUnit
 
 		internal object GetAccountsManager()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 
 		internal bool IsTableEmpty(
@@ -143,8 +141,7 @@ namespace AccountsManagerUnit
 
 		internal DataModelTypes.IMEPView CreateView(Component AOwner, DataModelTypes.IMEPModel Model, object Options, DataModelTypes.IMEPView CurrentView)
 		{
-			DataModelTypes.IMEPView Result = null;
-			return Result;
+			return null;
 		}
 
 		DataModelTypes.IMEPView DataModelTypes.IMEPModelManager.CreateView(Component AOwner, DataModelTypes.IMEPModel Model, object Options, DataModelTypes.IMEPView CurrentView)
@@ -154,8 +151,7 @@ namespace AccountsManagerUnit
 
 		internal DataModelTypes.IMEPView CreateWpfView(DataModelTypes.IMEPModel Model, object Options)
 		{
-			DataModelTypes.IMEPView Result = null;
-			return Result;
+			return null;
 		}
 
 		DataModelTypes.IMEPView DataModelTypes.IMEPModelManager.CreateWpfView(DataModelTypes.IMEPModel Model, object Options)
@@ -175,8 +171,7 @@ namespace AccountsManagerUnit
 
 		internal DataModelTypes.TFreeState FreeInterface()
 		{
-			DataModelTypes.TFreeState Result = (DataModelTypes.TFreeState)0;
-			return Result;
+			return (DataModelTypes.TFreeState)0;
 		}
 
 		DataModelTypes.TFreeState DataModelTypes.IMEPModelManager.FreeInterface()
@@ -186,8 +181,7 @@ namespace AccountsManagerUnit
 
 		internal bool GetAnythingChanged()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		bool DataModelTypes.IMEPModelManager.GetAnythingChanged()
@@ -197,8 +191,7 @@ namespace AccountsManagerUnit
 
 		internal object GetInstance()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 
 		object DataModelTypes.IMEPModelManager.GetInstance()
@@ -209,8 +202,7 @@ namespace AccountsManagerUnit
 		[return: TAliasType(typeof(TForm.__n5b1e0a34e8ae09a62a0eb5a3))]
 		internal TForm.__n5b1e0a34e8ae09a62a0eb5a3 GetModalFormClass(DataModelTypes.IMEPModel Model, object Options)
 		{
-			TForm.__n5b1e0a34e8ae09a62a0eb5a3 Result = null;
-			return Result;
+			return null;
 		}
 
 		TForm.__n5b1e0a34e8ae09a62a0eb5a3 DataModelTypes.IMEPModelManager.GetModalFormClass(DataModelTypes.IMEPModel Model, object Options)
@@ -220,8 +212,7 @@ namespace AccountsManagerUnit
 
 		internal object GetStorageUnit()
 		{
-			object Result = FMEPStorageUnit;
-			return Result;
+			return FMEPStorageUnit;
 		}
 
 		object DataModelTypes.IMEPModelManager.GetStorageUnit()
@@ -252,8 +243,7 @@ namespace AccountsManagerUnit
 
 		internal DataModelTypes.TModelManagerState GetState()
 		{
-			DataModelTypes.TModelManagerState Result = FState;
-			return Result;
+			return FState;
 		}
 
 		DataModelTypes.TModelManagerState DataModelTypes.IMEPModelManager.GetState()
@@ -273,8 +263,7 @@ namespace AccountsManagerUnit
 
 		internal bool HasDelphiView(DataModelTypes.IMEPModel Model)
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 
 		bool DataModelTypes.IMEPModelManager.HasDelphiView(DataModelTypes.IMEPModel Model)
@@ -284,8 +273,7 @@ namespace AccountsManagerUnit
 
 		internal string GetDescription()
 		{
-			string Result = StringsUnit.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit), "AccountsManagerStringsUnit:AccountsManagerStorageDescription");
-			return Result;
+			return StringsUnit.__n1ed976cf218efd4876055e6d(typeof(AccountsManagerStringsUnit.Units.AccountsManagerStringsUnit), "AccountsManagerStringsUnit:AccountsManagerStorageDescription");
 		}
 
 		string StorageTypes.IStorageWriteEntry.GetDescription()
@@ -295,8 +283,7 @@ namespace AccountsManagerUnit
 
 		internal string GetEntryType()
 		{
-			string Result = "accounts-manager-package";
-			return Result;
+			return "accounts-manager-package";
 		}
 
 		string StorageTypes.IStorageWriteEntry.GetEntryType()
@@ -306,8 +293,7 @@ namespace AccountsManagerUnit
 
 		internal bool OkToWrite()
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 
 		bool StorageTypes.IStorageWriteEntry.OkToWrite()
@@ -343,8 +329,7 @@ namespace AccountsManagerUnit
 			{
 				FOpenDatabaseInPostWrite = false;
 			}
-			Borland.Vcl.TStream Result = new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, (ushort)0);
-			return Result;
+			return new Borland.Vcl.TFileStream(FAccountsDatabase.DbPath, (ushort)0);
 		}
 
 		Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteFirst(StorageTypes.TWriteSettings aSettings)
@@ -362,8 +347,7 @@ namespace AccountsManagerUnit
 				FAccountsDatabase.OpenDatabase(false, FAccountsDatabase.DbPath);
 			}
 			// A null stream ends the entry after the single stream from WriteFirst.
-			Borland.Vcl.TStream Result = null;
-			return Result;
+			return null;
 		}
 
 		Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteNext(StorageTypes.TWriteSettings aSettings)
@@ -502,8 +486,7 @@ namespace AccountsManagerUnit
 			{
 				Result0 = 1;
 			}
-			bool Result = Result0 != 0;
-			return Result;
+			return Result0 != 0;
 		}
 
 		/// <summary>
@@ -606,8 +589,7 @@ namespace AccountsManagerUnit
 			{
 				Result0 = 1;
 			}
-			bool Result = Result0 != 0;
-			return Result;
+			return Result0 != 0;
 		}
 
 		public bool FinancialYearContainsAccountsInfo([TDate] TDateTime ABeginDate, [TDate] TDateTime AEndDate)
@@ -914,8 +896,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IFinancialYearQuery NewFinancialYearQuery()
 		{
-			AccountsManagerInterfaceUnit.IFinancialYearQuery Result = new AMFinancialYearUnit.TFinancialYearQuery();
-			return Result;
+			return new AMFinancialYearUnit.TFinancialYearQuery();
 		}
 
 		public void AddOrModifyFinancialYear(
@@ -988,8 +969,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IFinancialYearList GetFinancialYearList(
 			AccountsManagerInterfaceUnit.IFinancialYearQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IFinancialYearList Result = new AMFinancialYearUnit.TFinancialYearList(Query, FAccountsDatabase);
-			return Result;
+			return new AMFinancialYearUnit.TFinancialYearList(Query, FAccountsDatabase);
 		}
 
 		public int LastFinancialYearUniqueId()
@@ -1051,8 +1031,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IFinancialYearList GetLastXFinancialYearList(
 			int NumberOfYears)
 		{
-			AccountsManagerInterfaceUnit.IFinancialYearList Result = GetXFinancialYearListByLastYearEndDate(NumberOfYears, (TDateTime)0);
-			return Result;
+			return GetXFinancialYearListByLastYearEndDate(NumberOfYears, (TDateTime)0);
 		}
 
 		public AccountsManagerInterfaceUnit.IFinancialYearList GetXFinancialYearListByLastYearBeginDate(
@@ -1158,15 +1137,13 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IPeriodQuery NewPeriodQuery()
 		{
-			AccountsManagerInterfaceUnit.IPeriodQuery Result = new AMPeriodUnit.TPeriodQuery();
-			return Result;
+			return new AMPeriodUnit.TPeriodQuery();
 		}
 
 		public AccountsManagerInterfaceUnit.IPeriodList GetPeriodList(
 			AccountsManagerInterfaceUnit.IPeriodQuery APeriodQuery)
 		{
-			AccountsManagerInterfaceUnit.IPeriodList Result = new AMPeriodUnit.TPeriodList(APeriodQuery, FAccountsDatabase);
-			return Result;
+			return new AMPeriodUnit.TPeriodList(APeriodQuery, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IJournal NewJournal(
@@ -1186,8 +1163,7 @@ namespace AccountsManagerUnit
 		public int AddJournalIfNotExistsGetUniqueId(
 			[In] string AJournalId)
 		{
-			int Result = AMJournalUnit.TJournal.AddJournalIfNotExistsGetUniqueId(AJournalId, FAccountsDatabase);
-			return Result;
+			return AMJournalUnit.TJournal.AddJournalIfNotExistsGetUniqueId(AJournalId, FAccountsDatabase);
 		}
 
 		public void DeleteJournal(
@@ -1241,27 +1217,23 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IJournalQuery NewJournalQuery()
 		{
-			AccountsManagerInterfaceUnit.IJournalQuery Result = new AMJournalUnit.TJournalQuery();
-			return Result;
+			return new AMJournalUnit.TJournalQuery();
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalList GetJournalList(
 			AccountsManagerInterfaceUnit.IJournalQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IJournalList Result = new AMJournalUnit.TJournalList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
-			return Result;
+			return new AMJournalUnit.TJournalList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalEntry NewJournalEntry()
 		{
-			AccountsManagerInterfaceUnit.IJournalEntry Result = new AMJournalEntryUnit.TJournalEntry(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
-			return Result;
+			return new AMJournalEntryUnit.TJournalEntry(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalEntryQuery NewJournalEntryQuery()
 		{
-			AccountsManagerInterfaceUnit.IJournalEntryQuery Result = new AMJournalEntryUnit.TJournalEntryQuery();
-			return Result;
+			return new AMJournalEntryUnit.TJournalEntryQuery();
 		}
 
 		public void AddOrModifyJournalEntry(
@@ -1303,29 +1275,25 @@ namespace AccountsManagerUnit
 		public bool CancelJournalEntryButDeleteIfLast_WillDelete(
 			AccountsManagerInterfaceUnit.IJournalEntry AJournalEntry)
 		{
-			bool Result = AMJournalEntryUnit.TJournalEntry.CancelButDeleteIfLast_WillDelete(AJournalEntry, FAccountsDatabase);
-			return Result;
+			return AMJournalEntryUnit.TJournalEntry.CancelButDeleteIfLast_WillDelete(AJournalEntry, FAccountsDatabase);
 		}
 
 		public bool JournalEntryExists(
 			[In] string AJournalId, [In] string AJournalEntryId, int AFinancialYearUniqueId)
 		{
-			bool Result = GetJournalEntry(AJournalId, AJournalEntryId, AFinancialYearUniqueId) != null;
-			return Result;
+			return GetJournalEntry(AJournalId, AJournalEntryId, AFinancialYearUniqueId) != null;
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalEntry GetJournalEntry(
 			[In] string AJournalId, [In] string AJournalEntryId, int AFinancialYearUniqueId)
 		{
-			AccountsManagerInterfaceUnit.IJournalEntry Result = AMJournalEntryUnit.TJournalEntry.GetJournalEntry(AJournalId, AJournalEntryId, AFinancialYearUniqueId, FAccountsDatabase);
-			return Result;
+			return AMJournalEntryUnit.TJournalEntry.GetJournalEntry(AJournalId, AJournalEntryId, AFinancialYearUniqueId, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IJournalEntryList GetJournalEntryList(
 			AccountsManagerInterfaceUnit.IJournalEntryQuery AJournalEntryQuery)
 		{
-			AccountsManagerInterfaceUnit.IJournalEntryList Result = new AMJournalEntryUnit.TJournalEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, AJournalEntryQuery, FAccountsDatabase);
-			return Result;
+			return new AMJournalEntryUnit.TJournalEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, AJournalEntryQuery, FAccountsDatabase);
 		}
 
 		public void MakeJournalEntryIdsUniqueWithinJournalsWithinYears(
@@ -1375,8 +1343,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IJournalEntryOriginQuery NewJournalEntryOriginQuery()
 		{
-			AccountsManagerInterfaceUnit.IJournalEntryOriginQuery Result = new AMJournalEntryOriginUnit.TJournalEntryOriginQuery();
-			return Result;
+			return new AMJournalEntryOriginUnit.TJournalEntryOriginQuery();
 		}
 
 		public int AddJournalEntryOriginIfNotExistsGetUniqueId(
@@ -1415,8 +1382,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IJournalEntryOriginList GetJournalEntryOriginList(
 			AccountsManagerInterfaceUnit.IJournalEntryOriginQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IJournalEntryOriginList Result = new AMJournalEntryOriginUnit.TJournalEntryOriginList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
-			return Result;
+			return new AMJournalEntryOriginUnit.TJournalEntryOriginList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
 		}
 
 		public bool AnyJournalEntryOriginsExist()
@@ -1477,22 +1443,19 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.ILedgerEntryQuery NewLedgerEntryQuery()
 		{
-			AccountsManagerInterfaceUnit.ILedgerEntryQuery Result = new AMLedgerEntryUnit.TLedgerEntryQuery();
-			return Result;
+			return new AMLedgerEntryUnit.TLedgerEntryQuery();
 		}
 
 		public AccountsManagerInterfaceUnit.ILedgerEntryList GetLedgerEntryList(
 			AccountsManagerInterfaceUnit.ILedgerEntryQuery ALedgerEntryQuery)
 		{
-			AccountsManagerInterfaceUnit.ILedgerEntryList Result = new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, ALedgerEntryQuery, FAccountsDatabase);
-			return Result;
+			return new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, ALedgerEntryQuery, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.ILedgerEntryList GetLedgerEntryListForJournal(
 			AccountsManagerInterfaceUnit.IJournal AJournal, int AFinancialYearUniqueId)
 		{
-			AccountsManagerInterfaceUnit.ILedgerEntryList Result = new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, AJournal, AFinancialYearUniqueId, FAccountsDatabase);
-			return Result;
+			return new AMLedgerEntryUnit.TLedgerEntryList((AccountsManagerInterfaceUnit.IAccountsManager)this, AJournal, AFinancialYearUniqueId, FAccountsDatabase);
 		}
 
 		[return: Variant]
@@ -1719,14 +1682,12 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IAccount NewAccount()
 		{
-			AccountsManagerInterfaceUnit.IAccount Result = new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, (AMBalanceUnit.TBalance.TFieldHelper)null, (System.Data.OleDb.OleDbDataReader)null);
-			return Result;
+			return new AMAccountUnit.TAccount(FAccountsDatabase, AMBalanceUnit.TBalanceKind.bkUnknown, (AMBalanceUnit.TBalance.TFieldHelper)null, (System.Data.OleDb.OleDbDataReader)null);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountQuery NewAccountQuery()
 		{
-			AccountsManagerInterfaceUnit.IAccountQuery Result = new AMAccountUnit.TAccountQuery();
-			return Result;
+			return new AMAccountUnit.TAccountQuery();
 		}
 
 		public void AddOrModifyAccount(
@@ -1792,8 +1753,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IAccountList GetAccountList(
 			AccountsManagerInterfaceUnit.IAccountQuery AAccountQuery)
 		{
-			AccountsManagerInterfaceUnit.IAccountList Result = new AMAccountUnit.TAccountList((AccountsManagerInterfaceUnit.IAccountsManager)this, AAccountQuery, FAccountsDatabase);
-			return Result;
+			return new AMAccountUnit.TAccountList((AccountsManagerInterfaceUnit.IAccountsManager)this, AAccountQuery, FAccountsDatabase);
 		}
 
 		public bool AccountExists(
@@ -1858,34 +1818,29 @@ namespace AccountsManagerUnit
 		public bool AccountIdContainsValidCharacters(
 			[In] string AAccountId)
 		{
-			bool Result = AMAccountUnit.TAccount.AccountIdContainsValidCharacters(AAccountId, false);
-			return Result;
+			return AMAccountUnit.TAccount.AccountIdContainsValidCharacters(AAccountId, false);
 		}
 
 		public bool AccountIdHasValidLength(
 			[In] string AAccountId)
 		{
-			bool Result = AMAccountUnit.TAccount.AccountIdHasValidLength(AAccountId);
-			return Result;
+			return AMAccountUnit.TAccount.AccountIdHasValidLength(AAccountId);
 		}
 
 		public bool AccountIdIsValid(
 			[In] string AAccountId)
 		{
-			bool Result = AMAccountUnit.TAccount.AccountIdIsValid(AAccountId, false);
-			return Result;
+			return AMAccountUnit.TAccount.AccountIdIsValid(AAccountId, false);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObject NewAccountingObject()
 		{
-			AccountsManagerInterfaceUnit.IAccountingObject Result = new AMAccountingObjectUnit.TAccountingObject(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
-			return Result;
+			return new AMAccountingObjectUnit.TAccountingObject(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectQuery NewAccountingObjectQuery()
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectQuery Result = new AMAccountingObjectUnit.TAccountingObjectQuery();
-			return Result;
+			return new AMAccountingObjectUnit.TAccountingObjectQuery();
 		}
 
 		public void AddOrModifyAccountingObject(
@@ -1953,8 +1908,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IAccountingObjectList GetAccountingObjectList(
 			AccountsManagerInterfaceUnit.IAccountingObjectQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectList Result = new AMAccountingObjectUnit.TAccountingObjectList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
-			return Result;
+			return new AMAccountingObjectUnit.TAccountingObjectList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
 		}
 
 		public bool AnyAccountingObjectsExist()
@@ -1975,14 +1929,12 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectType NewAccountingObjectType()
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectType Result = new AMAccountingObjectTypeUnit.TAccountingObjectType(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
-			return Result;
+			return new AMAccountingObjectTypeUnit.TAccountingObjectType(FAccountsDatabase, (System.Data.OleDb.OleDbDataReader)null);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectTypeQuery NewAccountingObjectTypeQuery()
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectTypeQuery Result = new AMAccountingObjectTypeUnit.TAccountingObjectTypeQuery();
-			return Result;
+			return new AMAccountingObjectTypeUnit.TAccountingObjectTypeQuery();
 		}
 
 		public void AddOrModifyAccountingObjectType(
@@ -2060,8 +2012,7 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IAccountingObjectTypeList GetAccountingObjectTypeList(
 			AccountsManagerInterfaceUnit.IAccountingObjectTypeQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectTypeList Result = new AMAccountingObjectTypeUnit.TAccountingObjectTypeList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
-			return Result;
+			return new AMAccountingObjectTypeUnit.TAccountingObjectTypeList((AccountsManagerInterfaceUnit.IAccountsManager)this, Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectType GetAccountingObjectTypeByObjectTypeId(
@@ -2091,28 +2042,24 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IExportLedgerEntriesQuery NewExportLedgerEntriesQuery()
 		{
-			AccountsManagerInterfaceUnit.IExportLedgerEntriesQuery Result = new ExportLedgerEntriesUnit.TExportLedgerEntriesQuery();
-			return Result;
+			return new ExportLedgerEntriesUnit.TExportLedgerEntriesQuery();
 		}
 
 		public AccountsManagerInterfaceUnit.IExportLedgerEntries GetExportLedgerEntries(
 			AccountsManagerInterfaceUnit.IExportLedgerEntriesQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IExportLedgerEntries Result = new ExportLedgerEntriesUnit.TExportLedgerEntries(Query, FAccountsDatabase);
-			return Result;
+			return new ExportLedgerEntriesUnit.TExportLedgerEntries(Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountListReport GetAccountListReport(
 			AccountsManagerInterfaceUnit.IAccountListReportQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IAccountListReport Result = new AccountListReportUnit.TAccountListReport(Query, FAccountsDatabase);
-			return Result;
+			return new AccountListReportUnit.TAccountListReport(Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountListReportQuery NewAccountListReportQuery()
 		{
-			AccountsManagerInterfaceUnit.IAccountListReportQuery Result = new AccountListReportUnit.TAccountListReportQuery();
-			return Result;
+			return new AccountListReportUnit.TAccountListReportQuery();
 		}
 
 		public void AddFinancialYearAccountInfo(int AFinancialYearUniqueId, int AAccountUniqueId, int ASRUCode1, int ASRUCode2, int ASRUCode3)
@@ -2138,20 +2085,17 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectBalance NewAccountingObjectBalance(int FinancialYearUniqueId, int AccountUniqueId, int AccountingObjectUniqueId)
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectBalance Result = new AMAccountingObjectBalanceUnit.TAccountingObjectBalance(FAccountsDatabase, FinancialYearUniqueId, AccountUniqueId, AccountingObjectUniqueId);
-			return Result;
+			return new AMAccountingObjectBalanceUnit.TAccountingObjectBalance(FAccountsDatabase, FinancialYearUniqueId, AccountUniqueId, AccountingObjectUniqueId);
 		}
 
 		public AccountsManagerInterfaceUnit.IBalanceQuery NewBalanceQuery()
 		{
-			AccountsManagerInterfaceUnit.IBalanceQuery Result = new AMBalanceUnit.TBalanceQuery();
-			return Result;
+			return new AMBalanceUnit.TBalanceQuery();
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectBalanceQuery NewAccountingObjectBalanceQuery()
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectBalanceQuery Result = new AMAccountingObjectBalanceUnit.TAccountingObjectBalanceQuery();
-			return Result;
+			return new AMAccountingObjectBalanceUnit.TAccountingObjectBalanceQuery();
 		}
 
 		public void AddOrModifyBalance(
@@ -2169,21 +2113,18 @@ namespace AccountsManagerUnit
 		public AccountsManagerInterfaceUnit.IBalanceList GetBalanceList(
 			AccountsManagerInterfaceUnit.IBalanceQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IBalanceList Result = new AMBalanceUnit.TBalanceList(Query, FAccountsDatabase);
-			return Result;
+			return new AMBalanceUnit.TBalanceList(Query, FAccountsDatabase);
 		}
 
 		public AccountsManagerInterfaceUnit.IAccountingObjectBalanceList GetAccountingObjectBalanceList(AccountsManagerInterfaceUnit.IAccountingObjectBalanceQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IAccountingObjectBalanceList Result = new AMAccountingObjectBalanceUnit.TAccountingObjectBalanceList(Query, FAccountsDatabase);
-			return Result;
+			return new AMAccountingObjectBalanceUnit.TAccountingObjectBalanceList(Query, FAccountsDatabase);
 		}
 
 		public bool AnyBalancesExist(
 			[DefaultParameterValue(true)] bool IncludeOpeningBalance)
 		{
-			bool Result = AnyBalancesExist(-1, IncludeOpeningBalance);
-			return Result;
+			return AnyBalancesExist(-1, IncludeOpeningBalance);
 		}
 
 		public bool AnyBalancesExist(
@@ -2537,27 +2478,23 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IPeriodBalanceQuery NewPeriodBalanceQuery()
 		{
-			AccountsManagerInterfaceUnit.IPeriodBalanceQuery Result = new AMPeriodBalanceUnit.TPeriodBalanceQuery();
-			return Result;
+			return new AMPeriodBalanceUnit.TPeriodBalanceQuery();
 		}
 
 		public AccountsManagerInterfaceUnit.IPeriodBalanceList GetPeriodBalanceList(
 			AccountsManagerInterfaceUnit.IPeriodBalanceQuery Query)
 		{
-			AccountsManagerInterfaceUnit.IPeriodBalanceList Result = new AMPeriodBalanceUnit.TPeriodBalanceList(Query, FAccountsDatabase);
-			return Result;
+			return new AMPeriodBalanceUnit.TPeriodBalanceList(Query, FAccountsDatabase);
 		}
 
 		public string GetDatabaseVersion()
 		{
-			string Result = FAccountsDatabase.GetDataBaseVersion();
-			return Result;
+			return FAccountsDatabase.GetDataBaseVersion();
 		}
 
 		public string GetChartOfAccountsType()
 		{
-			string Result = GetMetaData().ChartOfAccountsType;
-			return Result;
+			return GetMetaData().ChartOfAccountsType;
 		}
 
 		public void SetChartOfAccountsType(
@@ -2568,8 +2505,7 @@ namespace AccountsManagerUnit
 
 		public string GetUsedCurrency()
 		{
-			string Result = GetMetaData().UsedCurrency;
-			return Result;
+			return GetMetaData().UsedCurrency;
 		}
 
 		public void SetUsedCurrency(
@@ -2580,8 +2516,7 @@ namespace AccountsManagerUnit
 
 		public bool GetAllowNonNumericAccountId()
 		{
-			bool Result = FAllowNonNumericAccountId;
-			return Result;
+			return FAllowNonNumericAccountId;
 		}
 
 		public void SetAllowNonNumericAccountId(
@@ -2592,8 +2527,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.IXMLMiscDataType GetMetaData()
 		{
-			AccountsManagerInterfaceUnit.IXMLMiscDataType Result = FAccountsDatabase.GetMetaData();
-			return Result;
+			return FAccountsDatabase.GetMetaData();
 		}
 
 		public void RegisterObserver([In] object AObserver)
@@ -2721,8 +2655,7 @@ namespace AccountsManagerUnit
 
 		public AccountsManagerInterfaceUnit.TConvertAccountsManagerDB GetConvertAccountsManagerDB()
 		{
-			AccountsManagerInterfaceUnit.TConvertAccountsManagerDB Result = FOnConvertAccountsManagerDB;
-			return Result;
+			return FOnConvertAccountsManagerDB;
 		}
 
 		public void SetConvertAccountsManagerDB(AccountsManagerInterfaceUnit.TConvertAccountsManagerDB aConvertAccountsManagerDB)
@@ -2732,8 +2665,7 @@ namespace AccountsManagerUnit
 
 		public object GetAccountsDatabase()
 		{
-			object Result = FAccountsDatabase;
-			return Result;
+			return FAccountsDatabase;
 		}
 
 		[Browsable(false)]
@@ -2741,8 +2673,7 @@ namespace AccountsManagerUnit
 		{
 			get
 			{
-				object Result = GetAccountsDatabase();
-				return Result;
+				return GetAccountsDatabase();
 			}
 		}
 
@@ -2768,8 +2699,7 @@ namespace AccountsManagerUnit
 
 		public uint GetLocaleId()
 		{
-			uint Result = FAccountsDatabase.LocaleID;
-			return Result;
+			return FAccountsDatabase.LocaleID;
 		}
 
 		public bool GetDoCompactDatabaseOnSave()
@@ -2797,8 +2727,7 @@ namespace AccountsManagerUnit
 		{
 			get
 			{
-				bool Result = FDeleteDBFileOnDestroy;
-				return Result;
+				return FDeleteDBFileOnDestroy;
 			}
 			set
 			{

@@ -35,8 +35,7 @@ namespace ExportLedgerEntriesUnit {
         internal TGivenExportLedgerEntriesQueryParameters FGivenParameters;
 
         internal string GetJournalIdAsFrom() {
-            string result = this.FJournalIdAsFrom;
-            return result;
+            return this.FJournalIdAsFrom;
         }
 
         [return: Borland.Delphi.TStringAttribute(128, true)]
@@ -58,8 +57,7 @@ namespace ExportLedgerEntriesUnit {
         }
 
         internal string GetJournalIdUpTo() {
-            string result = this.FJournalIdUpTo;
-            return result;
+            return this.FJournalIdUpTo;
         }
 
         [return: Borland.Delphi.TStringAttribute(128, true)]
@@ -77,8 +75,7 @@ namespace ExportLedgerEntriesUnit {
         }
 
         internal string GetJournalEntryOriginalIdAsFrom() {
-            string result = this.FJournalEntryOriginalIdAsFrom;
-            return result;
+            return this.FJournalEntryOriginalIdAsFrom;
         }
 
         [return: Borland.Delphi.TStringAttribute(128, true)]
@@ -99,8 +96,7 @@ namespace ExportLedgerEntriesUnit {
         }
 
         internal string GetJournalEntryOriginalIdUpTo() {
-            string result = this.FJournalEntryOriginalIdUpTo;
-            return result;
+            return this.FJournalEntryOriginalIdUpTo;
         }
 
         [return: Borland.Delphi.TStringAttribute(128, true)]
@@ -121,8 +117,7 @@ namespace ExportLedgerEntriesUnit {
 
         [return: Borland.Delphi.TDate()]
         internal TDateTime GetJournalEntryDateAsFrom() {
-            TDateTime result = this.FJournalEntryDateAsFrom;
-            return result;
+            return this.FJournalEntryDateAsFrom;
         }
 
         TDateTime IExportLedgerEntriesQuery.GetJournalEntryDateAsFrom() {
@@ -142,8 +137,7 @@ namespace ExportLedgerEntriesUnit {
 
         [return: Borland.Delphi.TDate()]
         internal TDateTime GetJournalEntryDateUpTo() {
-            TDateTime result = this.FJournalEntryDateUpTo;
-            return result;
+            return this.FJournalEntryDateUpTo;
         }
 
         [return: Borland.Delphi.TDate()]
@@ -163,8 +157,7 @@ namespace ExportLedgerEntriesUnit {
         }
 
         internal int[] GetArrayOfJournalEntryOriginUniqueId() {
-            int[] result = this.FArrayOfJournalEntryOriginUniqueId;
-            return result;
+            return this.FArrayOfJournalEntryOriginUniqueId;
         }
 
         int[] IExportLedgerEntriesQuery.GetArrayOfJournalEntryOriginUniqueId() {
@@ -183,8 +176,7 @@ namespace ExportLedgerEntriesUnit {
         }
 
         internal TExtendedBoolean GetCancelled() {
-            TExtendedBoolean result = this.FCancelled;
-            return result;
+            return this.FCancelled;
         }
 
         TExtendedBoolean IExportLedgerEntriesQuery.GetCancelled() {
@@ -204,8 +196,7 @@ namespace ExportLedgerEntriesUnit {
         }
 
         internal TSetOfLedgerEntryStatus GetSetOfLedgerEntryStatus() {
-            TSetOfLedgerEntryStatus result = this.FSetOfLedgerEntryStatus;
-            return result;
+            return this.FSetOfLedgerEntryStatus;
         }
 
         TSetOfLedgerEntryStatus IExportLedgerEntriesQuery.GetSetOfLedgerEntryStatus() {
@@ -255,8 +246,7 @@ namespace ExportLedgerEntriesUnit {
         }
         
         internal object GetInstance() {
-            object result = this;
-            return result;
+            return this;
         }
         
         object IGetInstance.GetInstance() {
@@ -432,12 +422,11 @@ namespace ExportLedgerEntriesUnit {
             // Original entry ids are right-aligned to width 30 and entry ids to width 51, so that
             // longer ids sort after shorter ones within the same journal. Later keys break ties,
             // ending with the line order inside each entry.
-            string result = " ORDER BY Journals.JournalId, Space(30 - Len(JournalEntries.JournalEntryOriginalId))" +
+            return " ORDER BY Journals.JournalId, Space(30 - Len(JournalEntries.JournalEntryOriginalId))" +
                 " + JournalEntries.JournalEntryOriginalId, Space(51 - Len(JournalEntries.JournalE" +
                 "ntryId)) + JournalEntries.JournalEntryId, JournalEntries.JournalEntryDate, Journ" +
                 "alEntries.JournalEntryRegisteredDate, LedgerEntries.OrderNumberWithinJournalEntry" +
                 "";
-            return result;
         }
 
         /// <summary>

@@ -51,13 +51,11 @@ namespace CYVEVIA.Vcl {
         }
 
         internal System.Boolean IsDefaultDatabaseStored() {
-            System.Boolean result = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FDefaultDatabase, "") != 0;
-            return result;
+            return Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FDefaultDatabase, "") != 0;
         }
 
         internal TCustomADODataSet GetADODataSet(System.Int32 Index) {
-            TCustomADODataSet result = (TCustomADODataSet)GetDataSet(Index);
-            return result;
+            return (TCustomADODataSet)GetDataSet(Index);
         }
 
         /// <summary>
@@ -80,18 +78,15 @@ namespace CYVEVIA.Vcl {
         }
 
         internal TADOCommand GetCommand(System.Int32 Index) {
-            TADOCommand result = ((FCommands.get_Items(Index)) as TADOCommand);
-            return result;
+            return ((FCommands.get_Items(Index)) as TADOCommand);
         }
 
         internal System.Int32 GetCommandCount() {
-            System.Int32 result = FCommands.Count;
-            return result;
+            return FCommands.Count;
         }
 
         internal System.Int32 GetCommandTimeout() {
-            System.Int32 result = ConnectionObject.CommandTimeout;
-            return result;
+            return ConnectionObject.CommandTimeout;
         }
 
         /// <summary>
@@ -106,13 +101,11 @@ namespace CYVEVIA.Vcl {
         }
 
         internal System.Int32 GetConnectionTimeout() {
-            System.Int32 result = ConnectionObject.ConnectionTimeout;
-            return result;
+            return ConnectionObject.ConnectionTimeout;
         }
 
         internal TCursorLocation GetCursorLocation() {
-            TCursorLocation result = (TCursorLocation)((System.Byte)Units.ADODB.OleEnumToOrd(Units.ADODB.CursorLocationValues, ConnectionObject.CursorLocation));
-            return result;
+            return (TCursorLocation)((System.Byte)Units.ADODB.OleEnumToOrd(Units.ADODB.CursorLocationValues, ConnectionObject.CursorLocation));
         }
 
         /// <summary>
@@ -146,28 +139,23 @@ namespace CYVEVIA.Vcl {
         }
 
         internal TConnectMode GetMode() {
-            TConnectMode result = (TConnectMode)((System.Byte)Units.ADODB.OleEnumToOrd(Units.ADODB.ConnectModeValues, ConnectionObject.Mode));
-            return result;
+            return (TConnectMode)((System.Byte)Units.ADODB.OleEnumToOrd(Units.ADODB.ConnectModeValues, ConnectionObject.Mode));
         }
 
         internal Borland.Vcl.Properties GetProperties() {
-            Borland.Vcl.Properties result = ConnectionObject.Properties;
-            return result;
+            return ConnectionObject.Properties;
         }
 
         internal System.String GetProvider() {
-            System.String result = ConnectionObject.Provider;
-            return result;
+            return ConnectionObject.Provider;
         }
 
         internal TObjectStates GetState() {
-            TObjectStates result = Units.ADODB.GetStates(ConnectionObject.State);
-            return result;
+            return Units.ADODB.GetStates(ConnectionObject.State);
         }
 
         internal System.String GetVersion() {
-            System.String result = ConnectionObject.Version;
-            return result;
+            return ConnectionObject.Version;
         }
 
         /// <summary>
@@ -246,8 +234,7 @@ namespace CYVEVIA.Vcl {
         }
 
         internal System.Boolean GetInTransaction() {
-            System.Boolean result = FTransactionLevel > 0;
-            return result;
+            return FTransactionLevel > 0;
         }
 
         /// <summary>
@@ -483,8 +470,7 @@ namespace CYVEVIA.Vcl {
         }
 
         protected internal Borland.Vcl.Errors GetErrors() {
-            Borland.Vcl.Errors result = ConnectionObject.Errors;
-            return result;
+            return ConnectionObject.Errors;
         }
 
         /// <summary>
@@ -728,8 +714,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.Browsable(false)]
         public Borland.Vcl._Connection ConnectionObject {
             get {
-                Borland.Vcl._Connection result = FConnectionObject;
-                return result;
+                return FConnectionObject;
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -740,8 +725,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.Browsable(false)]
         public System.Int32 CommandCount {
             get {
-                System.Int32 result = GetCommandCount();
-                return result;
+                return GetCommandCount();
             }
         }
 
@@ -749,54 +733,47 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.Browsable(false)]
         public TADOCommand this[System.Int32 Index] {
             get {
-                TADOCommand result = GetCommand(Index);
-                return result;
+                return GetCommand(Index);
             }
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public TCustomADODataSet get_DataSets(System.Int32 Index) {
-            TCustomADODataSet result = GetADODataSet(Index);
-            return result;
+            return GetADODataSet(Index);
         }
 
         [System.ComponentModel.Browsable(false)]
         public Borland.Vcl.Errors Errors {
             get {
-                Borland.Vcl.Errors result = GetErrors();
-                return result;
+                return GetErrors();
             }
         }
 
         [System.ComponentModel.Browsable(false)]
         public System.Boolean InTransaction {
             get {
-                System.Boolean result = GetInTransaction();
-                return result;
+                return GetInTransaction();
             }
         }
 
         [System.ComponentModel.Browsable(false)]
         public Borland.Vcl.Properties Properties {
             get {
-                Borland.Vcl.Properties result = GetProperties();
-                return result;
+                return GetProperties();
             }
         }
 
         [System.ComponentModel.Browsable(false)]
         public TObjectStates State {
             get {
-                TObjectStates result = GetState();
-                return result;
+                return GetState();
             }
         }
 
         [System.ComponentModel.Browsable(false)]
         public System.String Version {
             get {
-                System.String result = GetVersion();
-                return result;
+                return GetVersion();
             }
         }
 
@@ -804,8 +781,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)0)]
         public TXactAttributes Attributes {
             get {
-                TXactAttributes result = GetAttributes();
-                return result;
+                return GetAttributes();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -817,8 +793,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue(30)]
         public System.Int32 CommandTimeout {
             get {
-                System.Int32 result = GetCommandTimeout();
-                return result;
+                return GetCommandTimeout();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -830,8 +805,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)0)]
         public new System.Boolean Connected {
             get {
-                System.Boolean result = base.Connected;
-                return result;
+                return base.Connected;
             }
             set {
                 base.Connected = value;
@@ -841,8 +815,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.Browsable(true)]
         public System.String ConnectionString {
             get {
-                System.String result = GetConnectionString();
-                return result;
+                return GetConnectionString();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -854,8 +827,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue(15)]
         public System.Int32 ConnectionTimeout {
             get {
-                System.Int32 result = GetConnectionTimeout();
-                return result;
+                return GetConnectionTimeout();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -867,8 +839,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)0)]
         public TConnectOption ConnectOptions {
             get {
-                TConnectOption result = FConnectOptions;
-                return result;
+                return FConnectOptions;
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -880,8 +851,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)1)]
         public TCursorLocation CursorLocation {
             get {
-                TCursorLocation result = GetCursorLocation();
-                return result;
+                return GetCursorLocation();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -891,8 +861,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.SpecialName]
         public System.String get_DefaultDatabase() {
-            System.String result = GetDefaultDatabase();
-            return result;
+            return GetDefaultDatabase();
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -901,16 +870,14 @@ namespace CYVEVIA.Vcl {
         }
 
         public System.Boolean stored_DefaultDatabase() {
-            System.Boolean result = IsDefaultDatabaseStored();
-            return result;
+            return IsDefaultDatabaseStored();
         }
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue((short)4)]
         public TIsolationLevel IsolationLevel {
             get {
-                TIsolationLevel result = GetIsolationLevel();
-                return result;
+                return GetIsolationLevel();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -922,8 +889,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)-1)]
         public System.Boolean KeepConnection {
             get {
-                System.Boolean result = FKeepConnection;
-                return result;
+                return FKeepConnection;
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -935,8 +901,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)-1)]
         public new System.Boolean LoginPrompt {
             get {
-                System.Boolean result = base.LoginPrompt;
-                return result;
+                return base.LoginPrompt;
             }
             set {
                 base.LoginPrompt = value;
@@ -947,8 +912,7 @@ namespace CYVEVIA.Vcl {
         [System.ComponentModel.DefaultValue((short)0)]
         public TConnectMode Mode {
             get {
-                TConnectMode result = GetMode();
-                return result;
+                return GetMode();
             }
             [param: System.Runtime.InteropServices.In]
             set {
@@ -958,8 +922,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.SpecialName]
         public System.String get_Provider() {
-            System.String result = GetProvider();
-            return result;
+            return GetProvider();
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -968,14 +931,12 @@ namespace CYVEVIA.Vcl {
         }
 
         public System.Boolean stored_Provider() {
-            System.Boolean result = IsProviderStored();
-            return result;
+            return IsProviderStored();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public new Borland.Vcl.TNotifyEvent get_AfterConnect() {
-            Borland.Vcl.TNotifyEvent result = base.AfterConnect;
-            return result;
+            return base.AfterConnect;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -985,8 +946,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public new Borland.Vcl.TNotifyEvent get_BeforeConnect() {
-            Borland.Vcl.TNotifyEvent result = base.BeforeConnect;
-            return result;
+            return base.BeforeConnect;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -996,8 +956,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public new Borland.Vcl.TNotifyEvent get_AfterDisconnect() {
-            Borland.Vcl.TNotifyEvent result = base.AfterDisconnect;
-            return result;
+            return base.AfterDisconnect;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1007,8 +966,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public new Borland.Vcl.TNotifyEvent get_BeforeDisconnect() {
-            Borland.Vcl.TNotifyEvent result = base.BeforeDisconnect;
-            return result;
+            return base.BeforeDisconnect;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1018,8 +976,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TDisconnectEvent get_OnDisconnect() {
-            TDisconnectEvent result = FOnDisconnect;
-            return result;
+            return FOnDisconnect;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1043,8 +1000,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TInfoMessageEvent get_OnInfoMessage() {
-            TInfoMessageEvent result = FOnInfoMessage;
-            return result;
+            return FOnInfoMessage;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1064,8 +1020,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TBeginTransCompleteEvent get_OnBeginTransComplete() {
-            TBeginTransCompleteEvent result = FOnBeginTransComplete;
-            return result;
+            return FOnBeginTransComplete;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1085,8 +1040,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TConnectErrorEvent get_OnCommitTransComplete() {
-            TConnectErrorEvent result = FOnCommitTransComplete;
-            return result;
+            return FOnCommitTransComplete;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1106,8 +1060,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TConnectErrorEvent get_OnRollbackTransComplete() {
-            TConnectErrorEvent result = FOnRollbackTransComplete;
-            return result;
+            return FOnRollbackTransComplete;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1127,8 +1080,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TConnectErrorEvent get_OnConnectComplete() {
-            TConnectErrorEvent result = FOnConnectComplete;
-            return result;
+            return FOnConnectComplete;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1148,8 +1100,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TWillConnectEvent get_OnWillConnect() {
-            TWillConnectEvent result = FOnWillConnect;
-            return result;
+            return FOnWillConnect;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1169,8 +1120,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TExecuteCompleteEvent get_OnExecuteComplete() {
-            TExecuteCompleteEvent result = FOnExecuteComplete;
-            return result;
+            return FOnExecuteComplete;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1190,8 +1140,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TWillExecuteEvent get_OnWillExecute() {
-            TWillExecuteEvent result = FOnWillExecute;
-            return result;
+            return FOnWillExecute;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1211,8 +1160,7 @@ namespace CYVEVIA.Vcl {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public new Borland.Vcl.TLoginEvent get_OnLogin() {
-            Borland.Vcl.TLoginEvent result = base.OnLogin;
-            return result;
+            return base.OnLogin;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
