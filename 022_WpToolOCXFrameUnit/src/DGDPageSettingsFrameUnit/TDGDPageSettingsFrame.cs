@@ -111,8 +111,7 @@ namespace DGDPageSettingsFrameUnit
 		{
 			get
 			{
-				bool Result = FAnythingChanged;
-				return Result;
+				return FAnythingChanged;
 			}
 			set
 			{

@@ -34,8 +34,7 @@ namespace HeadFootGroupFrameUnit
 		protected internal override bool GetAnythingChanged()
 		{
 			// Page settings keep their own dirty flag, so they are OR-ed in here.
-			bool Result = ((base.GetAnythingChanged() || DGDPageSettingsFrame.AnythingChanged));
-			return Result;
+			return ((base.GetAnythingChanged() || DGDPageSettingsFrame.AnythingChanged));
 		}
 		
 		protected internal override void SetAnythingChanged(bool Value)

@@ -44,8 +44,7 @@ namespace IdBaseFrameUnit
         /// </summary>
         protected internal virtual bool GetAnythingChanged()
         {
-            bool Result = FAnythingChanged;
-            return Result;
+            return FAnythingChanged;
         }
 
         protected internal virtual void SetAnythingChanged([In] bool Value)
@@ -64,8 +63,7 @@ namespace IdBaseFrameUnit
         /// </summary>
         protected internal TFrame GetInstance()
         {
-            TFrame Result = this;
-            return Result;
+            return this;
         }
 
         TFrame DgdFrameFactoryUnit.IDgdNodeFrame.GetInstance()
@@ -91,8 +89,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanInsertField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void InsertEnumeratField()
@@ -101,8 +98,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanInsertEnumeratField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ModifyEnumeratField()
@@ -111,8 +107,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanModifyEnumeratField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ModifyField()
@@ -121,8 +116,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanModifyField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void DeleteField()
@@ -131,8 +125,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanDeleteField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void InsertTOCField()
@@ -141,8 +134,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanInsertTOCField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ModifyTOCField()
@@ -151,8 +143,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanModifyTOCField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void DeleteTOCField()
@@ -161,8 +152,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanDeleteTOCField()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void InsertSection()
@@ -171,8 +161,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanInsertSection()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ModifySection()
@@ -181,8 +170,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanModifySection()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void DeleteSection()
@@ -191,8 +179,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanDeleteSection()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void EditNodeSettings()
@@ -201,8 +188,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanEditNodeSettings()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void InsertPicture()
@@ -211,8 +197,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanInsertPicture()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ToggleUsePageBreakNode()
@@ -225,8 +210,7 @@ namespace IdBaseFrameUnit
         /// </summary>
         public virtual bool CanUsePageBreakNode(ref bool Checked)
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ShowFontDialog()
@@ -235,8 +219,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanShowFontDialog()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ShowParagraphDialog()
@@ -245,8 +228,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanShowParagraphDialog()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ShowTabDialog()
@@ -255,8 +237,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanShowTabDialog()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void ShowCellDialog()
@@ -265,8 +246,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanShowCellDialog()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         /// <summary>
@@ -274,8 +254,7 @@ namespace IdBaseFrameUnit
         /// </summary>
         public virtual bool ShowHelp()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void InsertPageBreak()
@@ -284,8 +263,7 @@ namespace IdBaseFrameUnit
 
         public virtual bool CanInsertPageBreak()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public virtual void InsertPageNumberField()
@@ -323,8 +301,7 @@ namespace IdBaseFrameUnit
         {
             get
             {
-                bool Result = FReadOnly;
-                return Result;
+                return FReadOnly;
             }
             [param: In]
             set
@@ -338,8 +315,7 @@ namespace IdBaseFrameUnit
         {
             get
             {
-                bool Result = this.GetAnythingChanged();
-                return Result;
+                return this.GetAnythingChanged();
             }
             [param: In]
             set
@@ -353,8 +329,7 @@ namespace IdBaseFrameUnit
         {
             get
             {
-                bool Result = FShowAddFieldButton;
-                return Result;
+                return FShowAddFieldButton;
             }
             [param: In]
             set

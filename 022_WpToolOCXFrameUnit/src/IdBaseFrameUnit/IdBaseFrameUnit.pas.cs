@@ -46,8 +46,7 @@ namespace IdBaseFrameUnit
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object __result = null;
-				return __result;
+				return null;
 			}
 		}
 		#endregion

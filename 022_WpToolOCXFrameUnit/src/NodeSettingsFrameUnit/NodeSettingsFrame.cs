@@ -340,8 +340,7 @@ namespace NodeSettingsFrameUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnSetAnythingChanged()
 		{
-			var result = FOnSetAnythingChanged;
-			return result;
+			return FOnSetAnythingChanged;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]

@@ -349,8 +349,7 @@ namespace WpToolOCXFrameUnit
 		public override bool ShowHelp()
 		{
 			HelpSystemUnit.THelpSystem.ShowHelp("TextNode");
-			bool Result = true;
-			return Result;
+			return true;
 		}
 
 		public override void InsertField()

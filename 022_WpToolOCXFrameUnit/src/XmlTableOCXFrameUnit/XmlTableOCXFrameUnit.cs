@@ -96,8 +96,7 @@ XMLAddress.Free();
 
 internal TAddBookmarkActions GetOnAddBookmarkActions()
 {
-TAddBookmarkActions Result = FOnAddBookmarkActions;
-return Result;
+return FOnAddBookmarkActions;
 }
 
 internal void SetOnAddBookmarkActions([In] TAddBookmarkActions Value)
@@ -141,8 +140,7 @@ Frame.SetReadOnly(Value);
 protected internal override bool GetAnythingChanged()
 {
 // Changes count if either this frame or the embedded editor reports them.
-bool Result = (base.GetAnythingChanged() || Frame.GetAnythingChanged());
-return Result;
+return (base.GetAnythingChanged() || Frame.GetAnythingChanged());
 }
 
 protected internal override void SetAnythingChanged([In] bool Value)
@@ -398,8 +396,7 @@ throw new Exception(Frame.GetExceptionMsg());
 public override bool ShowHelp()
 {
 THelpSystem.ShowHelp("TableNode");
-bool Result = true;
-return Result;
+return true;
 }
 
 public override void InsertField()
@@ -409,8 +406,7 @@ Frame.ExecuteCommand(3);
 
 public override bool CanInsertField()
 {
-bool Result = Frame.CanExecuteCommand(3);
-return Result;
+return Frame.CanExecuteCommand(3);
 }
 
 public override void InsertEnumeratField()
@@ -420,8 +416,7 @@ Frame.ExecuteCommand(4);
 
 public override bool CanInsertEnumeratField()
 {
-bool Result = Frame.CanExecuteCommand(4);
-return Result;
+return Frame.CanExecuteCommand(4);
 }
 
 public override void ModifyField()
@@ -431,8 +426,7 @@ Frame.ExecuteCommand(10);
 
 public override bool CanModifyField()
 {
-bool Result = Frame.CanExecuteCommand(10);
-return Result;
+return Frame.CanExecuteCommand(10);
 }
 
 public override void ModifyEnumeratField()
@@ -442,8 +436,7 @@ Frame.ExecuteCommand(11);
 
 public override bool CanModifyEnumeratField()
 {
-bool Result = Frame.CanExecuteCommand(11);
-return Result;
+return Frame.CanExecuteCommand(11);
 }
 
 public override void DeleteField()
@@ -453,8 +446,7 @@ Frame.ExecuteCommand(13);
 
 public override bool CanDeleteField()
 {
-bool Result = Frame.CanExecuteCommand(13);
-return Result;
+return Frame.CanExecuteCommand(13);
 }
 
 public override void InsertSection()
@@ -464,8 +456,7 @@ Frame.ExecuteCommand(7);
 
 public override bool CanInsertSection()
 {
-bool Result = Frame.CanExecuteCommand(7);
-return Result;
+return Frame.CanExecuteCommand(7);
 }
 
 public override void ModifySection()
@@ -475,8 +466,7 @@ Frame.ExecuteCommand(12);
 
 public override bool CanModifySection()
 {
-bool Result = Frame.CanExecuteCommand(12);
-return Result;
+return Frame.CanExecuteCommand(12);
 }
 
 public override void EditNodeSettings()
@@ -486,8 +476,7 @@ Frame.ExecuteCommand(14);
 
 public override bool CanEditNodeSettings()
 {
-bool Result = true;
-return Result;
+return true;
 }
 
 public override void ShowFontDialog()
@@ -497,8 +486,7 @@ Frame.ExecuteCommand(19);
 
 public override bool CanShowFontDialog()
 {
-bool Result = Frame.CanExecuteCommand(19);
-return Result;
+return Frame.CanExecuteCommand(19);
 }
 
 public override void ShowParagraphDialog()
@@ -508,8 +496,7 @@ Frame.ExecuteCommand(20);
 
 public override bool CanShowParagraphDialog()
 {
-bool Result = Frame.CanExecuteCommand(20);
-return Result;
+return Frame.CanExecuteCommand(20);
 }
 
 public override void ShowCellDialog()
@@ -519,8 +506,7 @@ Frame.ExecuteCommand(21);
 
 public override bool CanShowCellDialog()
 {
-bool Result = true;
-return Result;
+return true;
 }
 
 public override void ToggleUsePageBreakNode()
@@ -551,8 +537,7 @@ Frame.ExecuteCommand(9);
 
 public override bool CanInsertPicture()
 {
-bool Result = Frame.CanExecuteCommand(9);
-return Result;
+return Frame.CanExecuteCommand(9);
 }
 
 public void ToggleUseTableHeader()
@@ -576,8 +561,7 @@ Frame.ExecuteCommand(0);
 
 public bool CanAddRow()
 {
-bool Result = Frame.CanExecuteCommand(0);
-return Result;
+return Frame.CanExecuteCommand(0);
 }
 
 public void InsertRow()
@@ -587,8 +571,7 @@ Frame.ExecuteCommand(1);
 
 public bool CanInsertRow()
 {
-bool Result = Frame.CanExecuteCommand(1);
-return Result;
+return Frame.CanExecuteCommand(1);
 }
 
 public void DeleteRow()
@@ -598,8 +581,7 @@ Frame.ExecuteCommand(2);
 
 public bool CanDeleteRow()
 {
-bool Result = Frame.CanExecuteCommand(2);
-return Result;
+return Frame.CanExecuteCommand(2);
 }
 
 public void InsertSumField(bool TotalSum)
@@ -627,8 +609,7 @@ Frame.StartWithPageBreak = Value;
 
 public bool GetStartWithPageBreak()
 {
-bool Result = Frame.StartWithPageBreak;
-return Result;
+return Frame.StartWithPageBreak;
 }
 
 public void SetTableWidth(int aWidth)
@@ -700,14 +681,12 @@ Frame.ExecuteCommand(22);
 
 public int GetColumnCount([DefaultParameterValue(false)] bool aHeader)
 {
-int Result = Frame.GetColumnCount(aHeader);
-return Result;
+return Frame.GetColumnCount(aHeader);
 }
 
 public double GetColumnWidth(int Index, [DefaultParameterValue(false)] bool aHeader)
 {
-double Result = Frame.GetColumnWidth(Index, aHeader);
-return Result;
+return Frame.GetColumnWidth(Index, aHeader);
 }
 
 public void SetColumnWidth(int Index, double Value, [DefaultParameterValue(false)] bool aHeader)
@@ -717,8 +696,7 @@ Frame.SetColumnWidth(Index, Value, aHeader);
 
 public bool ModifyColumns([DefaultParameterValue(false)] bool aModifyHeader)
 {
-bool Result = Frame.ModifyColumns(aModifyHeader);
-return Result;
+return Frame.ModifyColumns(aModifyHeader);
 }
 
 [Browsable(false)]
@@ -746,8 +724,7 @@ set_OnAddBookmarkActions(null);
 [MethodImpl(MethodImplOptions.Synchronized)]
 public TAddBookmarkActions get_OnAddBookmarkActions()
 {
-TAddBookmarkActions Result = GetOnAddBookmarkActions();
-return Result;
+return GetOnAddBookmarkActions();
 }
 
 [MethodImpl(MethodImplOptions.Synchronized)]
@@ -762,8 +739,7 @@ RuntimeHelpers.RunClassConstructor(typeof(XmlTableOCXFrameUnit.Units.XmlTableOCX
 
 protected internal new TFrame GetInstance()
 {
-TFrame Result = base.GetInstance();
-return Result;
+return base.GetInstance();
 }
 
 TFrame IDgdNodeFrame.GetInstance()
@@ -780,8 +756,7 @@ public partial class TDGDTableNode : TWinControl
 internal  TXmlTableOCXFrame FFrame = null;
 internal bool GetAnythingChanged()
 {
-bool Result = FFrame.AnythingChanged;
-return Result;
+return FFrame.AnythingChanged;
 }
 
 internal void SetAnythingChanged([In] bool Value)
@@ -831,8 +806,7 @@ public TXmlTableOCXFrame Frame
 {
 get
 {
-TXmlTableOCXFrame Result = FFrame;
-return Result;
+return FFrame;
 }
 
 }
@@ -864,8 +838,7 @@ FFrame.InsertPageNumberField();
 
 public bool CanInsertField()
 {
-bool Result = FFrame.CanInsertField();
-return Result;
+return FFrame.CanInsertField();
 }
 
 public void InsertEnumField()
@@ -875,8 +848,7 @@ FFrame.InsertEnumeratField();
 
 public bool CanInsertEnumField()
 {
-bool Result = FFrame.CanInsertEnumeratField();
-return Result;
+return FFrame.CanInsertEnumeratField();
 }
 
 public void ModifyField()
@@ -886,8 +858,7 @@ FFrame.ModifyField();
 
 public bool CanModifyField()
 {
-bool Result = FFrame.CanModifyField();
-return Result;
+return FFrame.CanModifyField();
 }
 
 public void ModifyEnumField()
@@ -897,8 +868,7 @@ FFrame.ModifyEnumeratField();
 
 public bool CanModifyEnumField()
 {
-bool Result = FFrame.CanModifyEnumeratField();
-return Result;
+return FFrame.CanModifyEnumeratField();
 }
 
 public void InsertSection()
@@ -908,8 +878,7 @@ FFrame.InsertSection();
 
 public bool CanInsertSection()
 {
-bool Result = FFrame.CanInsertSection();
-return Result;
+return FFrame.CanInsertSection();
 }
 
 public void ModifySection()
@@ -919,8 +888,7 @@ FFrame.ModifySection();
 
 public bool CanModifySection()
 {
-bool Result = FFrame.CanModifySection();
-return Result;
+return FFrame.CanModifySection();
 }
 
 public void InsertSumField(bool TotalSum)
@@ -935,8 +903,7 @@ FFrame.InsertPicture();
 
 public bool CanInsertPicture()
 {
-bool Result = FFrame.CanInsertPicture();
-return Result;
+return FFrame.CanInsertPicture();
 }
 
 public void ShowFontDialog()
@@ -946,8 +913,7 @@ FFrame.ShowFontDialog();
 
 public bool CanShowFontDialog()
 {
-bool Result = FFrame.CanShowFontDialog();
-return Result;
+return FFrame.CanShowFontDialog();
 }
 
 public void ShowParagraphDialog()
@@ -957,8 +923,7 @@ FFrame.ShowParagraphDialog();
 
 public bool CanShowParagraphDialog()
 {
-bool Result = FFrame.CanShowParagraphDialog();
-return Result;
+return FFrame.CanShowParagraphDialog();
 }
 
 public void ShowCellDialog()
@@ -968,8 +933,7 @@ FFrame.ShowCellDialog();
 
 public bool CanShowCellDialog()
 {
-bool Result = FFrame.CanShowCellDialog();
-return Result;
+return FFrame.CanShowCellDialog();
 }
 
 public void EditColumnSettings()
@@ -983,8 +947,7 @@ public new TAlign Align
 {
 get
 {
-TAlign Result = base.Align;
-return Result;
+return base.Align;
 }
 
 set
@@ -998,8 +961,7 @@ public new TAnchors Anchors
 {
 get
 {
-TAnchors Result = base.Anchors;
-return Result;
+return base.Anchors;
 }
 
 set
@@ -1011,16 +973,14 @@ base.Anchors = value;
 
 public new bool stored_Anchors()
 {
-bool Result = base.stored_Anchors();
-return Result;
+return base.stored_Anchors();
 }
 
 public new bool Enabled
 {
 get
 {
-bool Result = base.Enabled;
-return Result;
+return base.Enabled;
 }
 
 set
@@ -1032,8 +992,7 @@ base.Enabled = value;
 
 public new bool stored_Enabled()
 {
-bool Result = base.stored_Enabled();
-return Result;
+return base.stored_Enabled();
 }
 static TDGDTableNode()
 {

@@ -137,11 +137,9 @@ namespace DgdWinFormContainer.Units
 
             // If the constructed object is not a WinForms Control, the cast yields null and the
             // container gets no control.
-            TDgdWinFormContainer result = AddWinFormsControl(Owner,
+            return AddWinFormsControl(Owner,
                 CtrlTypeInfo.Invoke( Params ) as WindowsForms::Control,
                 AParent, X, Y);
-
-            return result;
         }
     }
 }
