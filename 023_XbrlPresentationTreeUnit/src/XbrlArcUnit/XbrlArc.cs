@@ -23,14 +23,12 @@ namespace XbrlArcUnit
         internal Borland.Vcl.TObjectList FList;
         internal int GetCount()
         {
-            int result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         internal TXbrlArc GetItems([In] int Index)
         {
-            TXbrlArc result = (TXbrlArc)FList[Index];
-            return result;
+            return (TXbrlArc)FList[Index];
         }
 
         public TXbrlArcList()
@@ -93,14 +91,14 @@ namespace XbrlArcUnit
         [Browsable(false)]
         public int Count
         {
-            get { int result = GetCount(); return result; }
+            get { return GetCount(); }
         }
 
         [IndexerName("Items")]
         [Browsable(false)]
         public TXbrlArc this[[In] int Index]
         {
-            get { TXbrlArc result = GetItems(Index); return result; }
+            get { return GetItems(Index); }
         }
 
         public void Free()
@@ -285,32 +283,32 @@ namespace XbrlArcUnit
         [Browsable(false)]
         public string FromRef
         {
-            get { string result = FFromRef; return result; }
+            get { return FFromRef; }
         }
 
         [Browsable(false)]
         public string ToRef
         {
-            get { string result = FToRef; return result; }
+            get { return FToRef; }
         }
 
         [Browsable(false)]
         public string TargetRoleRef
         {
-            get { string result = FTargetRoleRef; return result; }
+            get { return FTargetRoleRef; }
         }
 
         [Browsable(false)]
         public TXbrlLinkbaseItem FromLink
         {
-            get { TXbrlLinkbaseItem result = FFromLink; return result; }
+            get { return FFromLink; }
             set { FFromLink = value; }
         }
 
         [Browsable(false)]
         public TXbrlLinkbaseItem ToLink
         {
-            get { TXbrlLinkbaseItem result = FToLink; return result; }
+            get { return FToLink; }
             set { FToLink = value; }
         }
 
@@ -324,14 +322,14 @@ namespace XbrlArcUnit
         [Browsable(false)]
         public double Order
         {
-            get { double result = GetOrder(); return result; }
+            get { return GetOrder(); }
         }
 
         [IndexerName("Values")]
         [Browsable(false)]
         public string this[[In] string Name]
         {
-            get { string result = GetValues(Name); return result; }
+            get { return GetValues(Name); }
         }
 
         static TXbrlArc()
@@ -343,8 +341,7 @@ namespace XbrlArcUnit
         /// <summary>Calls inherited procedure GetInstance</summary>
         protected internal new object GetInstance()
         {
-            object result = base.GetInstance();
-            return result;
+            return base.GetInstance();
         }
         #region Explicit interface implementation
 

@@ -36,22 +36,19 @@ public partial class TSequenceElement
 	public string Ref
 	{
 		get
-		{ { string Result = FRef;
-			return Result; } }
+		{ { return FRef; } }
 	}
 	[System.ComponentModel.Browsable(false)]
 	public int MinOccurs
 	{
 		get
-		{ { int Result = FMinOccurs;
-			return Result; } }
+		{ { return FMinOccurs; } }
 	}
 	[System.ComponentModel.Browsable(false)]
 	public int MaxOccurs
 	{
 		get
-		{ { int Result = FMaxOccurs;
-			return Result; } }
+		{ { return FMaxOccurs; } }
 	}
 	public void Free()
 	{ Borland.Delphi.TObjectHelper.Free(this); }

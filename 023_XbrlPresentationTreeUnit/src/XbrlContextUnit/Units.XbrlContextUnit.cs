@@ -12,13 +12,11 @@ namespace XbrlContextUnit {
 		protected internal bool Disposed_;
 
 		internal int GetCount() {
-			int result = FList.Count;
-			return result;
+			return FList.Count;
 		}
 
 		internal TXbrlContext GetItems(int Index) {
-			TXbrlContext result = (TXbrlContext)(FList.get_Items(Index));
-			return result;
+			return (TXbrlContext)(FList.get_Items(Index));
 		}
 
 		/// <summary>
@@ -142,16 +140,14 @@ namespace XbrlContextUnit {
 		[IndexerName("Items")]
 		public TXbrlContext this[int Index] {
 			get {
-				TXbrlContext result = GetItems(Index);
-				return result;
+				return GetItems(Index);
 			}
 		}
 
 		[Browsable(false)]
 		public int Count {
 			get {
-				int result = GetCount();
-				return result;
+				return GetCount();
 			}
 		}
 

@@ -47,8 +47,7 @@ namespace XbrlDefaultValueFrameUnit
 
 		internal TFrame GetInstance()
 		{
-			TFrame result = this;
-			return result;
+			return this;
 		}
 
 		TFrame IXbrlValueBaseView.GetInstance()

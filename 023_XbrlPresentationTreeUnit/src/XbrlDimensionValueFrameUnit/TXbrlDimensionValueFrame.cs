@@ -52,8 +52,7 @@ namespace XbrlDimensionValueFrameUnit
 
 		internal TFrame GetInstance()
 		{
-			TFrame result = this;
-			return result;
+			return this;
 		}
 
 		TFrame IXbrlValueBaseView.GetInstance()

@@ -258,9 +258,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		[Browsable(false)]
 		public int Count {
 			get { 
-				int __result = GetCount();
-				
-				return __result;
+				return GetCount();
 			}
 		}
 		
@@ -268,9 +266,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		[System.Runtime.CompilerServices.IndexerNameAttribute("Items")]
 		public XbrlExportElementSettingUnit.TXbrlExportElementSetting this[[In] int Index] {
 			get { 
-				XbrlExportElementSettingUnit.TXbrlExportElementSetting __result = GetItems(Index);
-				
-				return __result;
+				return GetItems(Index);
 			}
 		}
 		#region Base class support
@@ -603,9 +599,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		[Browsable(false)]
 		public int UniqueId {
 			get { 
-				int __result = FUniqueId;
-				
-				return __result;
+				return FUniqueId;
 			}
 		}
 		
@@ -624,9 +618,7 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		[Browsable(false)]
 		public string RefName {
 			get { 
-				string __result = FRefName;
-				
-				return __result;
+				return FRefName;
 			}
 			set { 
 				FRefName = value;
@@ -636,27 +628,21 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		[Browsable(false)]
 		public string Caption {
 			get { 
-				string __result = FCaption;
-				
-				return __result;
+				return FCaption;
 			}
 		}
 		
 		[Browsable(false)]
 		public bool IsNumeric {
 			get { 
-				bool __result = FIsNumeric;
-				
-				return __result;
+				return FIsNumeric;
 			}
 		}
 		
 		[Browsable(false)]
 		public bool @Abstract {
 			get { 
-				bool __result = FAbstract;
-				
-				return __result;
+				return FAbstract;
 			}
 		}
 		
@@ -672,45 +658,35 @@ __result = (XbrlExportElementSettingUnit.TXbrlExportElementSetting)((((XbrlExpor
 		[Browsable(false)]
 		public XbrlExportElementSettingUnit.TXbrlExportElementSetting Parent {
 			get { 
-				XbrlExportElementSettingUnit.TXbrlExportElementSetting __result = FParent;
-				
-				return __result;
+				return FParent;
 			}
 		}
 		
 		[Browsable(false)]
 		public XbrlExportElementSettingUnit.TXbrlExportElementSettingList Children {
 			get { 
-				XbrlExportElementSettingUnit.TXbrlExportElementSettingList __result = FChildren;
-				
-				return __result;
+				return FChildren;
 			}
 		}
 		
 		[Browsable(false)]
 		public XbrlExportElementSettingUnit.TXbrlExportElementSetting PrimaryItem {
 			get { 
-				XbrlExportElementSettingUnit.TXbrlExportElementSetting __result = FPrimaryItem;
-				
-				return __result;
+				return FPrimaryItem;
 			}
 		}
 		
 		[Browsable(false)]
 		public XbrlExportElementSettingUnit.TDimensionList Dimensions {
 			get { 
-				XbrlExportElementSettingUnit.TDimensionList __result = FDimensionList;
-				
-				return __result;
+				return FDimensionList;
 			}
 		}
 		
 		[Browsable(false)]
 		public bool Expanded {
 			get { 
-				bool __result = FExpanded;
-				
-				return __result;
+				return FExpanded;
 			}
 			set { 
 				FExpanded = value;

@@ -120,12 +120,12 @@ namespace XbrlExportElementSettingUnit
       [Browsable(false)]
       public TDimensionMemberList ExplicitMemberList
       {
-         get {TDimensionMemberList Result = this.FExplicitMemberList;return Result;}
+         get {return this.FExplicitMemberList;}
       }
       [Browsable(false)]
       public TDimensionMemberList TypedMemberList
       {
-         get {TDimensionMemberList Result = this.FTypedMemberList;return Result;}
+         get {return this.FTypedMemberList;}
       }
       public void Free() {TObjectHelper.Free(this);}
    }
@@ -141,14 +141,14 @@ namespace XbrlExportElementSettingUnit
       internal string FCaption;
       protected internal bool Disposed_;
       [Browsable(false)]
-      public int Count {get {int Result = this.GetCount();return Result;}}
+      public int Count {get {return this.GetCount();}}
       [IndexerName("Items")]
       [Browsable(false)]
-      public TDimensionMember this[[In] int Index] {get {TDimensionMember Result = this.GetItems(Index);return Result;}}
+      public TDimensionMember this[[In] int Index] {get {return this.GetItems(Index);}}
       [Browsable(false)]
-      public string DimensionRef {get {string Result = this.FDimensionRef;return Result;}}
+      public string DimensionRef {get {return this.FDimensionRef;}}
       [Browsable(false)]
-      public string Caption {get {string Result = this.FCaption;return Result;}}
+      public string Caption {get {return this.FCaption;}}
       public TDimensionMemberList([In] string aDimensionRef, [In] string aCaption)
       {
          FList = new TObjectList();
@@ -205,8 +205,8 @@ namespace XbrlExportElementSettingUnit
          }
       }
       public void Free() {TObjectHelper.Free(this);}
-      internal int GetCount() {int Result = FList.Count;return Result;}
-      internal TDimensionMember GetItems([In] int Index) {TDimensionMember Result = (TDimensionMember)FList[Index];return Result;}
+      internal int GetCount() {return FList.Count;}
+      internal TDimensionMember GetItems([In] int Index) {return (TDimensionMember)FList[Index];}
    }
    /// <summary>
    /// This list owns its dimensions. Freeing it disposes of each dimension together with its member
@@ -218,10 +218,10 @@ namespace XbrlExportElementSettingUnit
       internal TObjectList FList;
       protected internal bool Disposed_;
       [Browsable(false)]
-      public int Count {get {int Result = this.GetCount();return Result;}}
+      public int Count {get {return this.GetCount();}}
       [IndexerName("Items")]
       [Browsable(false)]
-      public TDimension this[[In] int Index] {get {TDimension Result = this.GetItems(Index);return Result;}}
+      public TDimension this[[In] int Index] {get {return this.GetItems(Index);}}
       public TDimensionList()
       {
          FList = new TObjectList();
@@ -268,8 +268,8 @@ namespace XbrlExportElementSettingUnit
          }
       }
       public void Free() {TObjectHelper.Free(this);}
-      internal int GetCount() {int Result = FList.Count;return Result;}
-      internal TDimension GetItems([In] int Index) {TDimension Result = (TDimension)FList[Index];return Result;}
+      internal int GetCount() {return FList.Count;}
+      internal TDimension GetItems([In] int Index) {return (TDimension)FList[Index];}
    }
    [TUnitName("XbrlExportElementSettingUnit")]
    public class TDimensionMember
@@ -279,9 +279,9 @@ namespace XbrlExportElementSettingUnit
       internal string FDimensionContentId;
       internal string FCaption;
       [Browsable(false)]
-      public string DimensionContentId {get {string Result = this.FDimensionContentId;return Result;}}
+      public string DimensionContentId {get {return this.FDimensionContentId;}}
       [Browsable(false)]
-      public string Caption {get {string Result = this.FCaption;return Result;}}
+      public string Caption {get {return this.FCaption;}}
       public TDimensionMember()
       {
       }

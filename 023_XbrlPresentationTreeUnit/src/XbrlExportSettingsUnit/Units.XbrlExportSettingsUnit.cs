@@ -319,8 +319,7 @@ namespace XbrlExportSettingsUnit {
 		}
 
 		protected internal new object GetInstance() {
-			object result = base.GetInstance();
-			return result;
+			return base.GetInstance();
 		}
 
 		object XbrlPackageTypes.IXbrlExportSettings.GetInstance() {

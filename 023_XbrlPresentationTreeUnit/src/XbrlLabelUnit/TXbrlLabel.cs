@@ -40,13 +40,13 @@ namespace XbrlLabelUnit
         [Browsable(false)]
         public string Caption
         {
-            get { string result = FCaption; return result; }
+            get { return FCaption; }
         }
 
         [Browsable(false)]
         public string Lang
         {
-            get { string result = FLang; return result; }
+            get { return FLang; }
         }
 
         static TXbrlLabel()

@@ -21,14 +21,12 @@ namespace XbrlLinkbaseContentUnit
         internal Borland.Vcl.TObjectList FList;
         internal int GetCount()
         {
-            int result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         internal TXbrlLinkbaseContent GetItems([In] int Index)
         {
-            TXbrlLinkbaseContent result = (TXbrlLinkbaseContent)FList[Index];
-            return result;
+            return (TXbrlLinkbaseContent)FList[Index];
         }
 
         public TXbrlLinkbaseContentList()
@@ -172,14 +170,14 @@ namespace XbrlLinkbaseContentUnit
         [Browsable(false)]
         public int Count
         {
-            get { int result = GetCount(); return result; }
+            get { return GetCount(); }
         }
 
         [IndexerName("Items")]
         [Browsable(false)]
         public TXbrlLinkbaseContent this[[In] int Index]
         {
-            get { TXbrlLinkbaseContent result = GetItems(Index); return result; }
+            get { return GetItems(Index); }
         }
 
         public void Free()

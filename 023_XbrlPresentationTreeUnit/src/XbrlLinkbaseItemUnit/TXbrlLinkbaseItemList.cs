@@ -27,8 +27,7 @@ namespace XbrlLinkbaseItemUnit
         internal SortedObjectListUnit.TSortedObjectList FLocatorSortedList;
         internal int CompareEvent(object Item1, object Item2)
         {
-            var result = (Item1 as TXbrlLinkbaseItem).Compare(Item2 as TXbrlLinkbaseItem);
-            return result;
+            return (Item1 as TXbrlLinkbaseItem).Compare(Item2 as TXbrlLinkbaseItem);
         }
 
         /// <summary>
@@ -64,8 +63,7 @@ namespace XbrlLinkbaseItemUnit
 
         internal bool GetSorted()
         {
-            bool result = FList.Sorted;
-            return result;
+            return FList.Sorted;
         }
 
         /// <summary>
@@ -229,7 +227,7 @@ namespace XbrlLinkbaseItemUnit
         [Browsable(false)]
         public bool Sorted
         {
-            get { bool result = GetSorted(); return result; }
+            get { return GetSorted(); }
             [param: In]
             set { SetSorted(value); }
         }

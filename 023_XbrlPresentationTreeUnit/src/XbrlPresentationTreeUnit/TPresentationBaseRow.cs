@@ -106,8 +106,7 @@ namespace XbrlPresentationTreeUnit
 		
 		public virtual string GetInfo()
 		{
-			string result = "";
-			return result;
+			return "";
 		}
 		
 		[Browsable(false)]
@@ -115,8 +114,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				string result = this.FCaption;
-				return result;
+				return this.FCaption;
 			}
 		}
 		
@@ -125,8 +123,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				bool result = this.FExpanded;
-				return result;
+				return this.FExpanded;
 			}
 			set
 			{
@@ -139,8 +136,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				double result = this.FOrder;
-				return result;
+				return this.FOrder;
 			}
 		}
 		
@@ -149,8 +145,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				TXbrlArc result = this.FArcToParent;
-				return result;
+				return this.FArcToParent;
 			}
 		}
 		

@@ -76,8 +76,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				IXbrlSchema result = this.FSchema;
-				return result;
+				return this.FSchema;
 			}
 		}
 		
@@ -86,8 +85,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				TXbrlElement result = this.FElement;
-				return result;
+				return this.FElement;
 			}
 		}
 		
@@ -158,8 +156,7 @@ namespace XbrlPresentationTreeUnit
 		
 		protected internal override TRow CreateRoot()
 		{
-			TRow result = new TPresentationBaseRow(this);
-			return result;
+			return new TPresentationBaseRow(this);
 		}
 		
 		protected internal override void RowChanged(TRowCommand Command, TRow aRow)
@@ -233,8 +230,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				TXbrlTaxonomy result = this.FTaxonomy;
-				return result;
+				return this.FTaxonomy;
 			}
 		}
 		
@@ -243,8 +239,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				TPresentationBaseRow result = this.FCurrentRow;
-				return result;
+				return this.FCurrentRow;
 			}
 			set
 			{
@@ -257,8 +252,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				string result = this.FLanguage;
-				return result;
+				return this.FLanguage;
 			}
 			[param: In]
 			set
@@ -272,8 +266,7 @@ namespace XbrlPresentationTreeUnit
 		{
 			get
 			{
-				TXbrlLinkbaseKind result = this.FLinkbaseKind;
-				return result;
+				return this.FLinkbaseKind;
 			}
 		}
 		

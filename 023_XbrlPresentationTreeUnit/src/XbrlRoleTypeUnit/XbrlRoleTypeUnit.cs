@@ -128,8 +128,7 @@ public class TXbrlRoleType : XbrlPackageTypes.TXbrlBaseObject, XbrlPackageTypes.
 	internal string FDefinition;
 	internal string GetDefinition()
 	{ {
-		string Result = FDefinition;
-		return Result; }
+		return FDefinition; }
 	}
 	string XbrlPackageTypes.IXbrlRoleType.GetDefinition()
 	{ return GetDefinition(); }
@@ -159,24 +158,21 @@ public class TXbrlRoleType : XbrlPackageTypes.TXbrlBaseObject, XbrlPackageTypes.
 	{
 		get
 		{ {
-			string Result = FURI;
-			return Result; } }
+			return FURI; } }
 	}
 	[System.ComponentModel.Browsable(false)]
 	public string Id
 	{
 		get
 		{ {
-			string Result = FId;
-			return Result; } }
+			return FId; } }
 	}
 	[System.ComponentModel.Browsable(false)]
 	public string Definition
 	{
 		get
 		{ {
-			string Result = FDefinition;
-			return Result; } }
+			return FDefinition; } }
 	}
 	static TXbrlRoleType()
 	{

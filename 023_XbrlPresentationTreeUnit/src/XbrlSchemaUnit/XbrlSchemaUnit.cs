@@ -19,13 +19,11 @@ namespace XbrlSchemaUnit
 		internal TObjectList FList;
 		protected internal bool Disposed_;
 		internal int GetCount() {
-			int result = FList.Count;
-			return result;
+			return FList.Count;
 		}
 		
 		internal TXbrlSchema GetItems(int Index) {
-			TXbrlSchema result = (TXbrlSchema)FList[Index];
-			return result;
+			return (TXbrlSchema)FList[Index];
 		}
 		
 		/// <summary>
@@ -226,8 +224,7 @@ namespace XbrlSchemaUnit
 		internal bool FReferencesResolved;
 		protected internal bool Disposed_;
 		internal string GetFilename() {
-			string result = FFileName;
-			return result;
+			return FFileName;
 		}
 		
 		string IXbrlSchema.GetFilename() {
@@ -235,8 +232,7 @@ namespace XbrlSchemaUnit
 		}
 		
 		internal string GetRefFileName() {
-			string result = FRefFileName;
-			return result;
+			return FRefFileName;
 		}
 		
 		string IXbrlSchema.GetRefFileName() {
@@ -244,8 +240,7 @@ namespace XbrlSchemaUnit
 		}
 		
 		internal IXbrlTaxonomy GetTaxonomy() {
-			IXbrlTaxonomy result = FTaxonomy;
-			return result;
+			return FTaxonomy;
 		}
 		
 		IXbrlTaxonomy IXbrlSchema.GetTaxonomy() {
@@ -292,8 +287,7 @@ namespace XbrlSchemaUnit
 		}
 		
 		internal IXbrlLinkbaseContent FindLinkbaseContent(/*const*/ string Role) {
-			IXbrlLinkbaseContent result = FLinkbaseList.FindLinkbaseContent(Role);
-			return result;
+			return FLinkbaseList.FindLinkbaseContent(Role);
 		}
 		
 		IXbrlLinkbaseContent IXbrlSchema.FindLinkbaseContent(string Role) {
@@ -301,13 +295,11 @@ namespace XbrlSchemaUnit
 		}
 		
 		internal IXbrlRoleType FindRoleType(/*const*/ string ID) {
-			IXbrlRoleType result = FRoleTypeList.Find(ID);
-			return result;
+			return FRoleTypeList.Find(ID);
 		}
 		
 		internal IXbrlElement FindElement(/*const*/ string ID) {
-			IXbrlElement result = FElementList.Find(ID);
-			return result;
+			return FElementList.Find(ID);
 		}
 		
 		internal void AddRoleType(/*const*/IXMLNode Node) {
@@ -446,19 +438,18 @@ namespace XbrlSchemaUnit
 		}
 		
 		[System.ComponentModel.Browsable(false)]
-		public TXbrlLinkbaseList LinkbaseList { get {TXbrlLinkbaseList result = FLinkbaseList; return result;} }
+		public TXbrlLinkbaseList LinkbaseList { get {return FLinkbaseList;} }
 		
 		[System.ComponentModel.Browsable(false)]
-		public string TargetNamespace { get {string result = FTargetNamespace; return result;} }
+		public string TargetNamespace { get {return FTargetNamespace;} }
 		
 		[System.ComponentModel.Browsable(false)]
-		public string TargetURI { get {string result = FTargetURI; return result;} }
+		public string TargetURI { get {return FTargetURI;} }
 		
 		static TXbrlSchema() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(XbrlSchemaUnit.Units.XbrlSchemaUnit).TypeHandle); }
 		
 		protected internal new Object GetInstance() {
-			Object result = base.GetInstance();
-			return result;
+			return base.GetInstance();
 		}
 		
 		Object IXbrlSchema.GetInstance() {

@@ -179,8 +179,7 @@ namespace XbrlTaxonomyUnit
 		
 		internal string GetSchemaRef()
 		{
-			string result = SysUtils.ExtractFileName(FMainSchema.GetFilename());
-			return result;
+			return SysUtils.ExtractFileName(FMainSchema.GetFilename());
 		}
 		
 		public TXbrlTaxonomy()
@@ -220,14 +219,12 @@ namespace XbrlTaxonomyUnit
 		
 		public IXbrlElement FindElement([In] string aRefName)
 		{
-			IXbrlElement result = FSchemaList.FindElementByRefName(aRefName);
-			return result;
+			return FSchemaList.FindElementByRefName(aRefName);
 		}
 		
 		public IXbrlComplexType FindType([In] string aRefName)
 		{
-			IXbrlComplexType result = FSchemaList.FindTypeByRefName(aRefName);
-			return result;
+			return FSchemaList.FindTypeByRefName(aRefName);
 		}
 		
 		[Browsable(false)]
@@ -235,8 +232,7 @@ namespace XbrlTaxonomyUnit
 		{
 			get
 			{
-				string result = this.GetSchemaRef();
-				return result;
+				return this.GetSchemaRef();
 			}
 		}
 		
@@ -245,8 +241,7 @@ namespace XbrlTaxonomyUnit
 		{
 			get
 			{
-				TXbrlSchemaList result = FSchemaList;
-				return result;
+				return FSchemaList;
 			}
 		}
 		
@@ -255,8 +250,7 @@ namespace XbrlTaxonomyUnit
 		{
 			get
 			{
-				TStringList result = this.GetLanguages();
-				return result;
+				return this.GetLanguages();
 			}
 		}
 		
@@ -265,8 +259,7 @@ namespace XbrlTaxonomyUnit
 		{
 			get
 			{
-				TXbrlLinkbaseKindSet result = this.GetLinkbaseKinds();
-				return result;
+				return this.GetLinkbaseKinds();
 			}
 		}
 				
@@ -277,8 +270,7 @@ namespace XbrlTaxonomyUnit
 		
 		protected internal new object GetInstance()
 		{
-			object result = base.GetInstance();
-			return result;
+			return base.GetInstance();
 		}
 		
 		object IXbrlTaxonomy.GetInstance()

@@ -24,8 +24,7 @@ namespace XbrlTupleValueFrameUnit
 
 		internal TFrame GetInstance()
 		{
-			TFrame result = this;
-			return result;
+			return this;
 		}
 
 		TFrame IXbrlValueBaseView.GetInstance()

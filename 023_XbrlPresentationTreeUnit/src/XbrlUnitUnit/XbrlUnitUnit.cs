@@ -18,13 +18,11 @@ public class TXbrlUnitList : IDisposable
 	protected internal bool Disposed_;
 	internal int GetCount()
 	{ {
-		int Result = FList.Count;
-		return Result; }
+		return FList.Count; }
 	}
 	internal TXbrlUnit GetXbrlUnit(int Index)
 	{ {
-		TXbrlUnit Result = (TXbrlUnit) (FList[Index]);
-		return Result; }
+		return (TXbrlUnit) (FList[Index]); }
 	}
 	public TXbrlUnitList()
 	{ {
@@ -194,15 +192,13 @@ public class TXbrlUnitList : IDisposable
 	public TXbrlUnit this[int Index]
 	{
 		get
-		{ { TXbrlUnit Result = GetXbrlUnit(Index);
-			return Result; } }
+		{ { return GetXbrlUnit(Index); } }
 	}
 	[System.ComponentModel.Browsable(false)]
 	public int Count
 	{
 		get
-		{ { int Result = GetCount();
-			return Result; } }
+		{ { return GetCount(); } }
 	}
 	public void Free()
 	{ Borland.Delphi.TObjectHelper.Free(this); }
@@ -328,15 +324,13 @@ public class TXbrlUnit : IDisposable
 	public bool ForType([In] string aType)
 	{ {
 		// Match uses the string list's IndexOf, so case handling follows that list's settings.
-		bool Result = !(ForTypes.IndexOf(aType) == -1);
-		return Result; }
+		return !(ForTypes.IndexOf(aType) == -1); }
 	}
 	[System.ComponentModel.Browsable(false)]
 	public string Id
 	{
 		get
-		{ { string Result = FId;
-			return Result; } }
+		{ { return FId; } }
 		set
 		{ { FId = value; } }
 	}
@@ -344,8 +338,7 @@ public class TXbrlUnit : IDisposable
 	public string Measure
 	{
 		get
-		{ { string Result = FMeasure;
-			return Result; } }
+		{ { return FMeasure; } }
 		set
 		{ { FMeasure = value; } }
 	}
@@ -353,8 +346,7 @@ public class TXbrlUnit : IDisposable
 	public string NameSpace
 	{
 		get
-		{ { string Result = FNameSpace;
-			return Result; } }
+		{ { return FNameSpace; } }
 		set
 		{ { FNameSpace = value; } }
 	}
@@ -362,8 +354,7 @@ public class TXbrlUnit : IDisposable
 	public TStringList ForTypes
 	{
 		get
-		{ { TStringList Result = FForTypes;
-			return Result; } }
+		{ { return FForTypes; } }
 	}
 	public void Free()
 	{ Borland.Delphi.TObjectHelper.Free(this); }
