@@ -120,8 +120,7 @@ namespace STAMWaitFormUnit
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSTAMWaitForm).TypeHandle);			}
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TSTAMWaitForm(AOwner);
-				return result;
+				return new TSTAMWaitForm(AOwner);
 			}
 			/// <summary>
 			/// This overload passes the designer-related argument through to the matching form
@@ -129,8 +128,7 @@ namespace STAMWaitFormUnit
 			/// </summary>
 			public override object CreateInstance(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 ADesigned)
 			{
-				object result = new TSTAMWaitForm(AOwner, Dummy, ADesigned);
-				return result;
+				return new TSTAMWaitForm(AOwner, Dummy, ADesigned);
 			}
 		}
 		#endregion

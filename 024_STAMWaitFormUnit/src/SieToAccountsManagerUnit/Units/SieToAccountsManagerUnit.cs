@@ -171,8 +171,7 @@ namespace SieToAccountsManagerUnit
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TSieToAccountsManager();
-				return result;
+				return new TSieToAccountsManager();
 			}
 		}
 		#endregion
