@@ -43,8 +43,7 @@ namespace AllFieldNotesFormUnit
             
             public override object Create(global::System.ComponentModel.Component AOwner)
             {
-                object result = new TAllFieldNotesForm(AOwner);
-                return result;
+                return new TAllFieldNotesForm(AOwner);
             }
             
             /// <summary>
@@ -55,8 +54,7 @@ namespace AllFieldNotesFormUnit
             int Dummy, [In(), DefaultParameterValue(TCustomForm.TCreateMode.cmNormal)]
             TCustomForm.TCreateMode aCreateMode)
             {
-                object result = new TAllFieldNotesForm(AOwner, Dummy, aCreateMode);
-                return result;
+                return new TAllFieldNotesForm(AOwner, Dummy, aCreateMode);
             }
         }
     }
@@ -95,8 +93,7 @@ namespace AllFieldNotesFormUnit
             /// </summary>
             public virtual object Create(FieldNoteListUnit.TFieldNoteList aFieldNoteList, IFieldNote aFieldNote)
             {
-                object result = new TFieldNotePair(aFieldNoteList, aFieldNote);
-                return result;
+                return new TFieldNotePair(aFieldNoteList, aFieldNote);
             }
         }
     }

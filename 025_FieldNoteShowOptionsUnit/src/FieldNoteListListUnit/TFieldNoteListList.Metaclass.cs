@@ -35,8 +35,7 @@ namespace FieldNoteListListUnit
             
             public virtual object Create()
             {
-                object result = new TFieldNoteListList();
-                return result;
+                return new TFieldNoteListList();
             }
         }
         
@@ -68,8 +67,7 @@ namespace FieldNoteListListUnit
                 /// </summary>
                 public virtual object Create(TFieldNoteList aList, bool aDoFree)
                 {
-                    object result = new TFieldNoteListList.TFieldNoteListListItem(aList, aDoFree);
-                    return result;
+                    return new TFieldNoteListList.TFieldNoteListListItem(aList, aDoFree);
                 }
             }
         }

@@ -43,8 +43,7 @@ namespace FieldNoteShowOptionsUnit
             Currency aValue, [DefaultParameterValue(TTransferType.ttTransfer)]
             TTransferType aTransferType)
             {
-                object result = new TFieldNoteShowOptions(aKind, aPrintFieldNote, aOnPrintFieldNoteHeader, aValue, aTransferType);
-                return result;
+                return new TFieldNoteShowOptions(aKind, aPrintFieldNote, aOnPrintFieldNoteHeader, aValue, aTransferType);
             }
         }
     }

@@ -42,8 +42,7 @@ namespace FieldNoteUnit
 			[System.Runtime.CompilerServices.SpecialName]
 			get
 			{
-				string Comment = FComment;
-				return Comment;
+				return FComment;
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName]
@@ -58,8 +57,7 @@ namespace FieldNoteUnit
 			[System.Runtime.CompilerServices.SpecialName]
 			get
 			{
-				string GeographicTitle = FGeographicTitle;
-				return GeographicTitle;
+				return FGeographicTitle;
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName]
@@ -74,8 +72,7 @@ namespace FieldNoteUnit
 		{
 			get
 			{
-				TFieldNoteItem Items = (TFieldNoteItem)FItems[Index];
-				return Items;
+				return (TFieldNoteItem)FItems[Index];
 			}
 		}
 		
@@ -84,8 +81,7 @@ namespace FieldNoteUnit
 			[System.Runtime.CompilerServices.SpecialName]
 			get
 			{
-				string Title = FTitle;
-				return Title;
+				return FTitle;
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName]
@@ -100,8 +96,7 @@ namespace FieldNoteUnit
 			[System.Runtime.CompilerServices.SpecialName]
 			get
 			{
-				int ItemsCount = FItems.Count;
-				return ItemsCount;
+				return FItems.Count;
 			}
 		}
 		
@@ -110,8 +105,7 @@ namespace FieldNoteUnit
 			[System.Runtime.CompilerServices.SpecialName]
 			get
 			{
-				bool AnythingChanged = FAnythingChanged;
-				return AnythingChanged;
+				return FAnythingChanged;
 			}
 			
 			// Only a change to true is passed up to the owning list; clearing the flag never
@@ -135,8 +129,7 @@ namespace FieldNoteUnit
 
 		public object GetInstance()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 
 		public void SetOwner(object aOwner)
@@ -242,8 +235,7 @@ namespace FieldNoteUnit
 		public bool IsEmpty()
 		{
 			// GeographicTitle is ignored, so a note with only that set still counts as empty.
-			bool Result = string.IsNullOrEmpty(Title) && ItemsCount == 0 && string.IsNullOrEmpty(Comment);
-			return Result;
+			return string.IsNullOrEmpty(Title) && ItemsCount == 0 && string.IsNullOrEmpty(Comment);
 		}
 		
 		public virtual void Empty()
@@ -290,8 +282,7 @@ namespace FieldNoteUnit
 		{
 			get
 			{
-				object Result = FOwner;
-				return Result;
+				return FOwner;
 			}
 		}
 	}

@@ -35,8 +35,7 @@ namespace FieldNoteUnit
             
             public virtual object Create(string aText, double aValue)
             {
-                object result = new TFieldNoteItem(aText, aValue);
-                return result;
+                return new TFieldNoteItem(aText, aValue);
             }
         }
     }

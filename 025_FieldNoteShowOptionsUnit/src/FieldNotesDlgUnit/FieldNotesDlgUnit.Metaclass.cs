@@ -42,8 +42,7 @@ namespace FieldNotesDlgUnit
             
             public override object Create(global::System.ComponentModel.Component AOwner)
             {
-                object result = new TFieldNotesDlg(AOwner);
-                return result;
+                return new TFieldNotesDlg(AOwner);
             }
             
             /// <summary>
@@ -53,8 +52,7 @@ namespace FieldNotesDlgUnit
             int Dummy, [In(), DefaultParameterValue(TCustomForm.TCreateMode.cmNormal)]
             TCustomForm.TCreateMode aCreateMode)
             {
-                object result = new TFieldNotesDlg(AOwner, Dummy, aCreateMode);
-                return result;
+                return new TFieldNotesDlg(AOwner, Dummy, aCreateMode);
             }
         }
     }
@@ -94,8 +92,7 @@ namespace FieldNotesDlgUnit
             
             public virtual object Create()
             {
-                object result = new TDummyFieldNote();
-                return result;
+                return new TDummyFieldNote();
             }
         }
     }

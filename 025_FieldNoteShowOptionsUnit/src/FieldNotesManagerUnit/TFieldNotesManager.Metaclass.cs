@@ -34,8 +34,7 @@ namespace FieldNotesManagerUnit
             
             public virtual object Create()
             {
-                object result = new TFieldNotesManager();
-                return result;
+                return new TFieldNotesManager();
             }
         }
     }

@@ -34,8 +34,7 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TPrintFieldNoteHeader get_OnPrintFieldNoteHeader()
         {
-            TPrintFieldNoteHeader result = this.FOnPrintFieldNoteHeader;
-            return result;
+            return this.FOnPrintFieldNoteHeader;
         }
         
         /// <summary>
@@ -73,16 +72,14 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         [return: Borland.Vcl.TComponentName()]
         protected internal string GetName()
         {
-            string result = TComponentHelper.GetName(this);
-            return result;
+            return TComponentHelper.GetName(this);
         }
         
         [SpecialName]
         [return: Borland.Vcl.TComponentName()]
         public string get_Name()
         {
-            string result = this.GetName();
-            return result;
+            return this.GetName();
         }
         
         protected internal virtual void SetName([In(), Borland.Vcl.TComponentName()]
@@ -103,15 +100,13 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         /// </summary>
         public bool stored_Name()
         {
-            bool result = TComponentHelper.stored_Name(this);
-            return result;
+            return TComponentHelper.stored_Name(this);
         }
         
         [return: Borland.Vcl.Variant()]
         protected internal object GetTag()
         {
-            object result = TComponentHelper.GetTag(this);
-            return result;
+            return TComponentHelper.GetTag(this);
         }
         
         /// <summary>
@@ -125,8 +120,7 @@ namespace FieldNotesModelManagerSettingsComponentUnit
             [return: Borland.Vcl.Variant()]
             get
             {
-                object result = this.GetTag();
-                return result;
+                return this.GetTag();
             }
             [param: Borland.Vcl.Variant()]
             set
@@ -163,26 +157,22 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         
         protected internal virtual System.ComponentModel.Component GetChildOwner()
         {
-            System.ComponentModel.Component result = TComponentHelper.GetChildOwner(this);
-            return result;
+            return TComponentHelper.GetChildOwner(this);
         }
         
         protected internal virtual System.ComponentModel.Component GetChildParent()
         {
-            System.ComponentModel.Component result = TComponentHelper.GetChildParent(this);
-            return result;
+            return TComponentHelper.GetChildParent(this);
         }
         
         protected internal virtual System.MarshalByRefObject GetOwner()
         {
-            System.MarshalByRefObject result = TComponentHelper.GetOwner(this);
-            return result;
+            return TComponentHelper.GetOwner(this);
         }
         
         protected internal TComponentSite GetSiteObject()
         {
-            TComponentSite result = TComponentHelper.GetSiteObject(this);
-            return result;
+            return TComponentHelper.GetSiteObject(this);
         }
         
         protected internal void HandleDisposed(object Sender, System.EventArgs Args)
@@ -323,14 +313,12 @@ namespace FieldNotesModelManagerSettingsComponentUnit
             /// </summary>
             public virtual object Create(System.ComponentModel.Component AOwner)
             {
-                object result = new TFieldNotesModelManagerSettingsComponent(AOwner);
-                return result;
+                return new TFieldNotesModelManagerSettingsComponent(AOwner);
             }
             
             public virtual object Create()
             {
-                object result = new TFieldNotesModelManagerSettingsComponent();
-                return result;
+                return new TFieldNotesModelManagerSettingsComponent();
             }
         }
         
@@ -346,15 +334,13 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         
         public virtual bool ExecuteAction(TBasicAction Action)
         {
-            bool result = TComponentHelper.ExecuteAction(this, Action);
-            return result;
+            return TComponentHelper.ExecuteAction(this, Action);
         }
         
         public System.ComponentModel.Component FindComponent([In()]
         string AName)
         {
-            System.ComponentModel.Component result = TComponentHelper.FindComponent(this, AName);
-            return result;
+            return TComponentHelper.FindComponent(this, AName);
         }
         
         public void FreeNotification(System.ComponentModel.Component AComponent)
@@ -369,26 +355,22 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         
         public TComponentEnumerator GetEnumerator()
         {
-            TComponentEnumerator result = TComponentHelper.GetEnumerator(this);
-            return result;
+            return TComponentHelper.GetEnumerator(this);
         }
         
         public virtual System.ComponentModel.Component GetParentComponent()
         {
-            System.ComponentModel.Component result = TComponentHelper.GetParentComponent(this);
-            return result;
+            return TComponentHelper.GetParentComponent(this);
         }
         
         public virtual string GetNamePath()
         {
-            string result = TComponentHelper.GetNamePath(this);
-            return result;
+            return TComponentHelper.GetNamePath(this);
         }
         
         public virtual bool HasParent()
         {
-            bool result = TComponentHelper.HasParent(this);
-            return result;
+            return TComponentHelper.HasParent(this);
         }
         
         public void InsertComponent(System.ComponentModel.Component AComponent)
@@ -413,22 +395,19 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         
         public virtual bool UpdateAction(TBasicAction Action)
         {
-            bool result = TComponentHelper.UpdateAction(this, Action);
-            return result;
+            return TComponentHelper.UpdateAction(this, Action);
         }
         
         public bool IsImplementorOf([In(), Borland.Delphi.IInterface()]
         object I)
         {
-            bool result = TComponentHelper.IsImplementorOf(this, I);
-            return result;
+            return TComponentHelper.IsImplementorOf(this, I);
         }
         
         public bool ReferenceInterface([In(), Borland.Delphi.IInterface()]
         object I, TOperation Operation)
         {
-            bool result = TComponentHelper.ReferenceInterface(this, I, Operation);
-            return result;
+            return TComponentHelper.ReferenceInterface(this, I, Operation);
         }
         
         public static void ChangeComponentName(System.ComponentModel.Component Instance, [In()]
@@ -454,8 +433,7 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         
         public virtual IDesignerNotify GetRootDesigner()
         {
-            IDesignerNotify result = TPersistentHelper.GetRootDesigner(this);
-            return result;
+            return TPersistentHelper.GetRootDesigner(this);
         }
         
         public void Free()
@@ -466,8 +444,7 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            TClass result = TObjectHelper.ClassType(this);
-            return result;
+            return TObjectHelper.ClassType(this);
         }
         
         /// <summary>
@@ -477,60 +454,52 @@ namespace FieldNotesModelManagerSettingsComponentUnit
         [TMethod(4)]
         public static string ClassName(TFieldNotesModelManagerSettingsComponent.Meta Self)
         {
-            string result = TObjectHelper.ClassName(Self);
-            return result;
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethod(4)]
         public static bool ClassNameIs(TFieldNotesModelManagerSettingsComponent.Meta Self, [In()]
         string Name)
         {
-            bool result = TObjectHelper.ClassNameIs(Self, Name);
-            return result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethod(4)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(TFieldNotesModelManagerSettingsComponent.Meta Self)
         {
-            TClass result = TObjectHelper.ClassParent(Self);
-            return result;
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethod(4)]
         public static System.Type ClassInfo(TFieldNotesModelManagerSettingsComponent.Meta Self)
         {
-            System.Type result = TObjectHelper.ClassInfo(Self);
-            return result;
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [TMethod(4)]
         public static bool InheritsFrom(TFieldNotesModelManagerSettingsComponent.Meta Self, TClass AClass)
         {
-            bool result = TObjectHelper.InheritsFrom(Self, AClass);
-            return result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [TMethod(4)]
         public static System.Reflection.MemberInfo MethodAddress(TFieldNotesModelManagerSettingsComponent.Meta Self, [In()]
         string AName)
         {
-            System.Reflection.MemberInfo result = TObjectHelper.MethodAddress(Self, AName);
-            return result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethod(4)]
         public static string MethodName(TFieldNotesModelManagerSettingsComponent.Meta Self, System.Reflection.MemberInfo ACode)
         {
-            string result = TObjectHelper.MethodName(Self, ACode);
-            return result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([In()]
         string AName)
         {
-            object result = TObjectHelper.FieldAddress(this, AName);
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
         
         public void Dispatch(ref object Message)

@@ -43,8 +43,7 @@ namespace FieldNotesModelManagerSettingsUnit
             /// </summary>
             public virtual object Create()
             {
-                object result = new TFieldNotesModelManagerSettings();
-                return result;
+                return new TFieldNotesModelManagerSettings();
             }
         }
     }
