@@ -133,8 +133,7 @@ namespace PostKodeRowAttributeUnit
 		{
 			get
 			{
-				bool result = FUseParentPostKode;
-				return result;
+				return FUseParentPostKode;
 			}
 		}
 
@@ -143,8 +142,7 @@ namespace PostKodeRowAttributeUnit
 		{
 			get
 			{
-				TPostKodeKind result = FPostKind;
-				return result;
+				return FPostKind;
 			}
 		}
 
@@ -153,8 +151,7 @@ namespace PostKodeRowAttributeUnit
 		{
 			get
 			{
-				TStringList result = FPostKode;
-				return result;
+				return FPostKode;
 			}
 		}
 
@@ -372,8 +369,7 @@ namespace PostKodeRowAttributeUnit
 
 		public override int GetColumnWidth()
 		{
-			int result = 60;
-			return result;
+			return 60;
 		}
 
 		public override string GetColumnCaption(string aLanguage)

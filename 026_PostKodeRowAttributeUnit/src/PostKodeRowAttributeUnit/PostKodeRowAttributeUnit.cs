@@ -90,7 +90,7 @@ namespace PostKodeRowAttributeUnit
     
     public static TPostKodeRowAttributeConstructor GetInstance(b Self)
     {
-      { var Result = FInstance; return Result; }
+      { return FInstance; }
     } // GetInstance
     
     public IRowAttribute CreateRowAttribute(string aId, TRowAttributeKind aKind)
@@ -282,8 +282,7 @@ namespace PostKodeRowAttributeUnit
     {
       get
       {
-        string Result = FPostKode1FileName;
-        return Result;
+        return FPostKode1FileName;
       }
       set
       {
@@ -296,8 +295,7 @@ namespace PostKodeRowAttributeUnit
     {
       get
       {
-        string Result = FPostKode2FileName;
-        return Result;
+        return FPostKode2FileName;
       }
       set
       {
@@ -310,8 +308,7 @@ namespace PostKodeRowAttributeUnit
     {
       get
       {
-        string Result = FCopyToYear;
-        return Result;
+        return FCopyToYear;
       }
       set
       {
