@@ -319,8 +319,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                string Result = this.FId;
-                return Result;
+                return this.FId;
             }
             set
             {
@@ -333,8 +332,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                string Result = this.FCaption;
-                return Result;
+                return this.FCaption;
             }
             set
             {
@@ -347,8 +345,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                string Result = this.FDescription;
-                return Result;
+                return this.FDescription;
             }
             set
             {
@@ -361,8 +358,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AccountIdExpressionUnit.TAccountIdList Result = this.FBaseAccountsNewCOAT;
-                return Result;
+                return this.FBaseAccountsNewCOAT;
             }
         }
         
@@ -371,8 +367,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AccountIdExpressionUnit.TAccountIdList Result = this.FBaseAccountsOldCOAT;
-                return Result;
+                return this.FBaseAccountsOldCOAT;
             }
         }
         
@@ -381,8 +376,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                TaExpressionUnit.TBothDebitCreditChoice Result = this.FDebitOrCredit;
-                return Result;
+                return this.FDebitOrCredit;
             }
             set
             {
@@ -395,8 +389,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AmountExpressionUnit.TAmountValue Result = this.FSmallestSumBaseAccount;
-                return Result;
+                return this.FSmallestSumBaseAccount;
             }
         }
         
@@ -405,8 +398,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                JournalIdExpressionUnit.TJournalIdExpression Result = this.FJournalIdExpression;
-                return Result;
+                return this.FJournalIdExpression;
             }
         }
         
@@ -415,8 +407,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AccountIdExpressionUnit.TAccountIdList Result = this.FContraAccountsNewCOAT;
-                return Result;
+                return this.FContraAccountsNewCOAT;
             }
         }
         
@@ -425,8 +416,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AccountIdExpressionUnit.TAccountIdList Result = this.FContraAccountsOldCOAT;
-                return Result;
+                return this.FContraAccountsOldCOAT;
             }
         }
         
@@ -435,8 +425,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AmountExpressionUnit.TAmountValue Result = this.FFromPercentage;
-                return Result;
+                return this.FFromPercentage;
             }
             set
             {
@@ -449,8 +438,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AmountExpressionUnit.TAmountValue Result = this.FToPercentage;
-                return Result;
+                return this.FToPercentage;
             }
             set
             {
@@ -463,8 +451,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                AmountExpressionUnit.TAmountValue Result = this.FSmallestSumDifference;
-                return Result;
+                return this.FSmallestSumDifference;
             }
         }
         
@@ -473,8 +460,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                int Result = this.FFromPeriod;
-                return Result;
+                return this.FFromPeriod;
             }
             set
             {
@@ -487,8 +473,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                int Result = this.FToPeriod;
-                return Result;
+                return this.FToPeriod;
             }
             set
             {
@@ -564,8 +549,7 @@ public partial class TAptaTestQuery : System.IDisposable
         
         internal int GetCount()
         {
-            int Result = this.FList.Count;
-            return Result;
+            return this.FList.Count;
         }
         
         /// <summary>
@@ -574,8 +558,7 @@ public partial class TAptaTestQuery : System.IDisposable
         internal TAptaTestQuery GetItem(int I)
         {
             object tmpObj = this.FList[I];
-            TAptaTestQuery Result = tmpObj as TAptaTestQuery;
-            return Result;
+            return tmpObj as TAptaTestQuery;
         }
         
         public TAptaTestQueries()
@@ -694,8 +677,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                int Result = this.GetCount();
-                return Result;
+                return this.GetCount();
             }
         }
         
@@ -705,8 +687,7 @@ public partial class TAptaTestQuery : System.IDisposable
         {
             get
             {
-                TAptaTestQuery Result = this.GetItem(I);
-                return Result;
+                return this.GetItem(I);
             }
         }
         

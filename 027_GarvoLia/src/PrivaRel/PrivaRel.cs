@@ -23,8 +23,7 @@ namespace PrivaRel
 		public override TStream GetInputStream (int aIndex, object aInfo)
 		{
 			// Each call returns a new empty memory stream; nothing is preloaded into it.
-			TStream Result = new TMemoryStream ();
-			return Result;
+			return new TMemoryStream ();
 		}
 		public TTellanexQueryManagerStorageReadEntry (IXMLEntryType aIndexNode, TStorageMetaData MetaData) : base (aIndexNode, MetaData)
 		{
@@ -45,8 +44,7 @@ namespace PrivaRel
 		public IMEPModelManager CreateModelManager ()
 		{
 			// Each call creates a new, separate query manager instance.
-			IMEPModelManager Result = new TTellanexQueryManager ();
-			return Result;
+			return new TTellanexQueryManager ();
 		}
 		public void Free ()
 		{

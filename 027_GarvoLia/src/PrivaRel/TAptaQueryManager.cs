@@ -23,38 +23,32 @@ public partial class TAptaQueryManager :
         
         internal string GetEntryType()
         {
-            string Result = "apta-query-manager";
-            return Result;
+            return "apta-query-manager";
         }
         
         string StorageTypes.IStorageWriteEntry.GetEntryType()
         {
-            string Result = this.GetEntryType();
-            return Result;
+            return this.GetEntryType();
         }
         
         internal string GetDescription()
         {
-            string Result = "Apta test questions";
-            return Result;
+            return "Apta test questions";
         }
         
         string StorageTypes.IStorageWriteEntry.GetDescription()
         {
-            string Result = this.GetDescription();
-            return Result;
+            return this.GetDescription();
         }
         
         internal bool OkToWrite()
         {
-            bool Result = true;
-            return Result;
+            return true;
         }
         
         bool StorageTypes.IStorageWriteEntry.OkToWrite()
         {
-            bool Result = this.OkToWrite();
-            return Result;
+            return this.OkToWrite();
         }
         
         /// <summary>
@@ -70,8 +64,7 @@ public partial class TAptaQueryManager :
         
         Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteFirst(TWriteSettings aSettings)
         {
-            Borland.Vcl.TStream Result = this.WriteFirst(aSettings);
-            return Result;
+            return this.WriteFirst(aSettings);
         }
         
         /// <summary>
@@ -79,14 +72,12 @@ public partial class TAptaQueryManager :
         /// </summary>
         internal Borland.Vcl.TStream WriteNext(TWriteSettings aSettings)
         {
-            Borland.Vcl.TStream Result = null;
-            return Result;
+            return null;
         }
         
         Borland.Vcl.TStream StorageTypes.IStorageWriteEntry.WriteNext(TWriteSettings aSettings)
         {
-            Borland.Vcl.TStream Result = this.WriteNext(aSettings);
-            return Result;
+            return this.WriteNext(aSettings);
         }
         
         internal void WriteToIndex(IXMLNode aNode, TWriteSettings aSettings)
@@ -116,8 +107,7 @@ public partial class TAptaQueryManager :
                     object Options, 
                     IMEPView CurrentView)
         {
-            IMEPView Result = null;
-            return Result;
+            return null;
         }
         
         public TAptaQueryManager()
@@ -167,8 +157,7 @@ public partial class TAptaQueryManager :
         {
             get
             {
-                TAptaTestQueries Result = this.FTestQuestions;
-                return Result;
+                return this.FTestQuestions;
             }
         }
     }
