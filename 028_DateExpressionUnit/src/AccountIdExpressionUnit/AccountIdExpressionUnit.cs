@@ -42,8 +42,7 @@ namespace AccountIdExpressionUnit {
 		
 		internal bool ValidateSpecialCreateAndEditQueryAccountIds()
 		{
-			bool ValidateSpecialCreateAndEditQueryAccountIds = true;
-			return ValidateSpecialCreateAndEditQueryAccountIds;
+			return true;
 		} // ValidateSpecialCreateAndEditQueryAccountIds
 
 		public TSuperAccountIdExpression(TaExpressionUnit.TExpressionType AExpressionType) : base(AExpressionType)
@@ -293,8 +292,7 @@ namespace AccountIdExpressionUnit {
 		/// </summary>
 		public bool IsSpecialCreateAndEditQueryExpression()
 		{
-			bool result = FSpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone;
-			return result;
+			return FSpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone;
 		} // IsSpecialCreateAndEditQueryExpression
 		#region Properties
 		[Browsable(false)]
@@ -302,8 +300,7 @@ namespace AccountIdExpressionUnit {
 		{
 			// The list itself is returned, so callers change this expression's state through it.
 			get {
-				TAccountIdList result = FNewCOATAccountIds;
-				return result;
+				return FNewCOATAccountIds;
 			}
 		} // NewCOATAccountIds
 		
@@ -311,8 +308,7 @@ namespace AccountIdExpressionUnit {
 		public TAccountIdList OldCOATAccountIds
 		{
 			get {
-				TAccountIdList result = FOldCOATAccountIds;
-				return result;
+				return FOldCOATAccountIds;
 			}
 		} // OldCOATAccountIds
 		
@@ -320,8 +316,7 @@ namespace AccountIdExpressionUnit {
 		public string EditExpressionFormHelpTopicId
 		{
 			get {
-				string result = FEditExpressionFormHelpTopicId;
-				return result;
+				return FEditExpressionFormHelpTopicId;
 			}
 		} // EditExpressionFormHelpTopicId
 		
@@ -329,8 +324,7 @@ namespace AccountIdExpressionUnit {
 		public string EditExpressionFormCaption
 		{
 			get {
-				string result = FEditExpressionFormCaption;
-				return result;
+				return FEditExpressionFormCaption;
 			}
 			set {
 				FEditExpressionFormCaption = value;
@@ -341,8 +335,7 @@ namespace AccountIdExpressionUnit {
 		public TransactionAnalysisTypes.TSpecialCreateAndEditQuery SpecialCreateAndEditQueryThatHasNotBeenShown
 		{
 			get {
-				TransactionAnalysisTypes.TSpecialCreateAndEditQuery result = FSpecialCreateAndEditQueryThatHasNotBeenShown;
-				return result;
+				return FSpecialCreateAndEditQueryThatHasNotBeenShown;
 			}
 		} // SpecialCreateAndEditQueryThatHasNotBeenShown
 		
@@ -350,8 +343,7 @@ namespace AccountIdExpressionUnit {
 		public TAccountIdList SpecialCreateAndEditQueryNewCOATAccountIds
 		{
 			get {
-				TAccountIdList result = FSpecialCreateAndEditQueryNewCOATAccountIds;
-				return result;
+				return FSpecialCreateAndEditQueryNewCOATAccountIds;
 			}
 		} // SpecialCreateAndEditQueryNewCOATAccountIds
 		
@@ -359,8 +351,7 @@ namespace AccountIdExpressionUnit {
 		public TAccountIdList SpecialCreateAndEditQueryOldCOATAccountIds
 		{
 			get {
-				TAccountIdList result = FSpecialCreateAndEditQueryOldCOATAccountIds;
-				return result;
+				return FSpecialCreateAndEditQueryOldCOATAccountIds;
 			}
 		} // SpecialCreateAndEditQueryOldCOATAccountIds
 		#endregion
@@ -437,8 +428,7 @@ namespace AccountIdExpressionUnit {
 		
 		public bool SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk()
 		{
-			bool SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk = FSpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
-			return SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
+			return FSpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
 		} // SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk
 		
 		/// <summary>
@@ -515,8 +505,7 @@ namespace AccountIdExpressionUnit {
 		
 		public bool SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk()
 		{
-			bool SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk = FSpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
-			return SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
+			return FSpecialCreateAndEditQueryAccountIdsValidatedAndIsOk;
 		} // SpecialCreateAndEditQueryAccountIdsValidatedAndIsOk
 		
 		/// <summary>

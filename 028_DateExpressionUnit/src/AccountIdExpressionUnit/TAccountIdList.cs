@@ -134,8 +134,7 @@ namespace AccountIdExpressionUnit {
 
 
       public bool HasFields() {
-        bool Result = ( FItemList.Count > 0 );
-        return Result;
+        return ( FItemList.Count > 0 );
       }  //  HasFields
 
 
@@ -143,8 +142,7 @@ namespace AccountIdExpressionUnit {
       /// Empty only when there are no items and the text is null or empty.
       /// </summary>
       public bool IsEmpty() {
-        bool Result = !( HasFields() || !string.IsNullOrEmpty( AccountIds ) );
-        return Result;
+        return !( HasFields() || !string.IsNullOrEmpty( AccountIds ) );
       }  //  IsEmpty
 
 
@@ -210,8 +208,7 @@ namespace AccountIdExpressionUnit {
       [Browsable(false)]
       public string AccountIds {
         get {
-          string Result = FAccountIds;
-          return Result;
+          return FAccountIds;
         }
         set {
           FAccountIds = value;
@@ -223,8 +220,7 @@ namespace AccountIdExpressionUnit {
       [IndexerName("Items")]
       public ICyveviaAddress this[int I] {
         get {
-          ICyveviaAddress Result = GetItem( I );
-          return Result;
+          return GetItem( I );
         }
         [param: In] set {
           SetItem( I, value );
@@ -235,8 +231,7 @@ namespace AccountIdExpressionUnit {
       [Browsable(false)]
       public int Count {
         get {
-          int Result = GetCount();
-          return Result;
+          return GetCount();
         }
       }  //  Count
 

@@ -367,8 +367,7 @@ namespace AccountStatementUnit {
       // The balance occurrence count, ledger entry occurrence count and their period variants are
       // left out. They serve only as arguments to the occurring expressions, so on their own they
       // do not make the statement non-empty.
-      bool result =  FAccountIdExpression.ContainsSomething() ||  FAccountLedgerEntryCountExpression.ContainsSomething() ||  FAccountBalanceChangeExpression.ContainsSomething() ||  FAccountOpeningBalanceExpression.ContainsSomething() ||  FAccountClosingBalanceExpression.ContainsSomething() ||  FAccountOccurringBalanceExpression.ContainsSomething() ||  FAccountOccurringLedgerEntryExpression.ContainsSomething() ||  FAccountJournalEntryDateExpression.ContainsSomething() ||  FAccountPeriodLedgerEntryCountExpression.ContainsSomething() ||  FAccountPeriodBalanceChangeExpression.ContainsSomething() ||  FAccountOpeningPeriodBalanceExpression.ContainsSomething() ||  FAccountClosingPeriodBalanceExpression.ContainsSomething() ||  FAccountOccurringPeriodBalanceExpression.ContainsSomething() ||  FAccountOccurringPeriodLedgerEntryExpression.ContainsSomething() ;
-      return result;
+      return FAccountIdExpression.ContainsSomething() ||  FAccountLedgerEntryCountExpression.ContainsSomething() ||  FAccountBalanceChangeExpression.ContainsSomething() ||  FAccountOpeningBalanceExpression.ContainsSomething() ||  FAccountClosingBalanceExpression.ContainsSomething() ||  FAccountOccurringBalanceExpression.ContainsSomething() ||  FAccountOccurringLedgerEntryExpression.ContainsSomething() ||  FAccountJournalEntryDateExpression.ContainsSomething() ||  FAccountPeriodLedgerEntryCountExpression.ContainsSomething() ||  FAccountPeriodBalanceChangeExpression.ContainsSomething() ||  FAccountOpeningPeriodBalanceExpression.ContainsSomething() ||  FAccountClosingPeriodBalanceExpression.ContainsSomething() ||  FAccountOccurringPeriodBalanceExpression.ContainsSomething() ||  FAccountOccurringPeriodLedgerEntryExpression.ContainsSomething();
     }
     /// <summary>
     /// Returns the all-accounts text for an empty statement and an empty string otherwise. Callers
@@ -443,16 +442,14 @@ namespace AccountStatementUnit {
       return result;
     }
     public bool DateExpressionContainsSomething() {
-      bool result = FAccountJournalEntryDateExpression.ContainsSomething();
-      return result;
+      return FAccountJournalEntryDateExpression.ContainsSomething();
     }
     /// <summary>
     /// Passed on to the report page, which uses it to decide whether the opening and closing period
     /// balance columns are meaningful.
     /// </summary>
     public bool DateExpressionAllowsOpeningPeriodAndClosingBalanceExpressions() {
-      bool result = FAccountJournalEntryDateExpression.AllowsOpeningPeriodBalanceAndClosingPeriodBalanceExpressions();
-      return result;
+      return FAccountJournalEntryDateExpression.AllowsOpeningPeriodBalanceAndClosingPeriodBalanceExpressions();
     }
     /// <summary>
     /// The setters only swap the reference. The old expression is not freed, and the statement
@@ -462,8 +459,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AccountIdExpressionUnit.TAccountIdExpression AccountIdExpression {
       get {
-        AccountIdExpressionUnit.TAccountIdExpression result = FAccountIdExpression;
-        return result;
+        return FAccountIdExpression;
       }
       set {
         this.FAccountIdExpression = value;
@@ -472,8 +468,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public CountExpressionUnit.TAccountLedgerEntryCountExpression AccountLedgerEntryCountExpression {
       get {
-        CountExpressionUnit.TAccountLedgerEntryCountExpression result = FAccountLedgerEntryCountExpression;
-        return result;
+        return FAccountLedgerEntryCountExpression;
       }
       set {
         this.FAccountLedgerEntryCountExpression = value;
@@ -482,8 +477,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountBalanceChangeExpression AccountBalanceChangeExpression {
       get {
-        AmountExpressionUnit.TAccountBalanceChangeExpression result = FAccountBalanceChangeExpression;
-        return result;
+        return FAccountBalanceChangeExpression;
       }
       set {
         this.FAccountBalanceChangeExpression = value;
@@ -492,8 +486,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountOpeningBalanceExpression AccountOpeningBalanceExpression {
       get {
-        AmountExpressionUnit.TAccountOpeningBalanceExpression result = FAccountOpeningBalanceExpression;
-        return result;
+        return FAccountOpeningBalanceExpression;
       }
       set {
         this.FAccountOpeningBalanceExpression = value;
@@ -502,8 +495,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountClosingBalanceExpression AccountClosingBalanceExpression {
       get {
-        AmountExpressionUnit.TAccountClosingBalanceExpression result = FAccountClosingBalanceExpression;
-        return result;
+        return FAccountClosingBalanceExpression;
       }
       set {
         this.FAccountClosingBalanceExpression = value;
@@ -512,8 +504,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountOccurringBalanceExpression AccountOccurringBalanceExpression {
       get {
-        AmountExpressionUnit.TAccountOccurringBalanceExpression result = FAccountOccurringBalanceExpression;
-        return result;
+        return FAccountOccurringBalanceExpression;
       }
       set {
         this.FAccountOccurringBalanceExpression = value;
@@ -522,8 +513,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public CountExpressionUnit.TAccountBalanceOccurrenceCountExpression AccountBalanceOccurrenceCountExpression {
       get {
-        CountExpressionUnit.TAccountBalanceOccurrenceCountExpression result = FAccountBalanceOccurrenceCountExpression;
-        return result;
+        return FAccountBalanceOccurrenceCountExpression;
       }
       set {
         this.FAccountBalanceOccurrenceCountExpression = value;
@@ -532,8 +522,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountOccurringLedgerEntryExpression AccountOccurringLedgerEntryExpression {
       get {
-        AmountExpressionUnit.TAccountOccurringLedgerEntryExpression result = FAccountOccurringLedgerEntryExpression;
-        return result;
+        return FAccountOccurringLedgerEntryExpression;
       }
       set {
         this.FAccountOccurringLedgerEntryExpression = value;
@@ -542,8 +531,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public CountExpressionUnit.TAccountLedgerEntryOccurrenceCountExpression AccountLedgerEntryOccurrenceCountExpression {
       get {
-        CountExpressionUnit.TAccountLedgerEntryOccurrenceCountExpression result = FAccountLedgerEntryOccurrenceCountExpression;
-        return result;
+        return FAccountLedgerEntryOccurrenceCountExpression;
       }
       set {
         this.FAccountLedgerEntryOccurrenceCountExpression = value;
@@ -552,8 +540,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public DateExpressionUnit.TAccountJournalEntryDateExpression AccountJournalEntryDateExpression {
       get {
-        DateExpressionUnit.TAccountJournalEntryDateExpression result = FAccountJournalEntryDateExpression;
-        return result;
+        return FAccountJournalEntryDateExpression;
       }
       set {
         this.FAccountJournalEntryDateExpression = value;
@@ -562,8 +549,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public CountExpressionUnit.TAccountPeriodLedgerEntryCountExpression AccountPeriodLedgerEntryCountExpression {
       get {
-        CountExpressionUnit.TAccountPeriodLedgerEntryCountExpression result = FAccountPeriodLedgerEntryCountExpression;
-        return result;
+        return FAccountPeriodLedgerEntryCountExpression;
       }
       set {
         this.FAccountPeriodLedgerEntryCountExpression = value;
@@ -572,8 +558,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountPeriodBalanceChangeExpression AccountPeriodBalanceChangeExpression {
       get {
-        AmountExpressionUnit.TAccountPeriodBalanceChangeExpression result = FAccountPeriodBalanceChangeExpression;
-        return result;
+        return FAccountPeriodBalanceChangeExpression;
       }
       set {
         this.FAccountPeriodBalanceChangeExpression = value;
@@ -582,8 +567,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountOpeningPeriodBalanceExpression AccountOpeningPeriodBalanceExpression {
       get {
-        AmountExpressionUnit.TAccountOpeningPeriodBalanceExpression result = FAccountOpeningPeriodBalanceExpression;
-        return result;
+        return FAccountOpeningPeriodBalanceExpression;
       }
       set {
         this.FAccountOpeningPeriodBalanceExpression = value;
@@ -592,8 +576,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountClosingPeriodBalanceExpression AccountClosingPeriodBalanceExpression {
       get {
-        AmountExpressionUnit.TAccountClosingPeriodBalanceExpression result = FAccountClosingPeriodBalanceExpression;
-        return result;
+        return FAccountClosingPeriodBalanceExpression;
       }
       set {
         this.FAccountClosingPeriodBalanceExpression = value;
@@ -602,8 +585,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountOccurringPeriodBalanceExpression AccountOccurringPeriodBalanceExpression {
       get {
-        AmountExpressionUnit.TAccountOccurringPeriodBalanceExpression result = FAccountOccurringPeriodBalanceExpression;
-        return result;
+        return FAccountOccurringPeriodBalanceExpression;
       }
       set {
         this.FAccountOccurringPeriodBalanceExpression = value;
@@ -612,8 +594,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public CountExpressionUnit.TAccountPeriodBalanceOccurrenceCountExpression AccountPeriodBalanceOccurrenceCountExpression {
       get {
-        CountExpressionUnit.TAccountPeriodBalanceOccurrenceCountExpression result = FAccountPeriodBalanceOccurrenceCountExpression;
-        return result;
+        return FAccountPeriodBalanceOccurrenceCountExpression;
       }
       set {
         this.FAccountPeriodBalanceOccurrenceCountExpression = value;
@@ -622,8 +603,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public AmountExpressionUnit.TAccountOccurringPeriodLedgerEntryExpression AccountOccurringPeriodLedgerEntryExpression {
       get {
-        AmountExpressionUnit.TAccountOccurringPeriodLedgerEntryExpression result = FAccountOccurringPeriodLedgerEntryExpression;
-        return result;
+        return FAccountOccurringPeriodLedgerEntryExpression;
       }
       set {
         this.FAccountOccurringPeriodLedgerEntryExpression = value;
@@ -632,8 +612,7 @@ namespace AccountStatementUnit {
     [System.ComponentModel.Browsable(false)]
     public CountExpressionUnit.TAccountPeriodLedgerEntryOccurrenceCountExpression AccountPeriodLedgerEntryOccurrenceCountExpression {
       get {
-        CountExpressionUnit.TAccountPeriodLedgerEntryOccurrenceCountExpression result = FAccountPeriodLedgerEntryOccurrenceCountExpression;
-        return result;
+        return FAccountPeriodLedgerEntryOccurrenceCountExpression;
       }
       set {
         this.FAccountPeriodLedgerEntryOccurrenceCountExpression = value;

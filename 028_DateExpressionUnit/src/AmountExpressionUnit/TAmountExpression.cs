@@ -462,8 +462,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				TAmountDebitCreditChoice Result = FAmountDebitCreditChoice;
-				return Result;
+				return FAmountDebitCreditChoice;
 			}
 		    set
 			{
@@ -476,8 +475,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				TOperatorInExpression Result = FOperator;
-				return Result;
+				return FOperator;
 			}
 		    set
 			{
@@ -494,8 +492,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				TAmountValue Result = FAmount1;
-				return Result;
+				return FAmount1;
 			}
 		}
 		
@@ -504,8 +501,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				TAmountValue Result = FAmount2;
-				return Result;
+				return FAmount2;
 			}
 		}
 		
@@ -514,8 +510,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				string Result = FEditExpressionFormHelpTopicId;
-				return Result;
+				return FEditExpressionFormHelpTopicId;
 			}
 		    set
 			{
@@ -528,8 +523,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				string Result = FEditExpressionFormCaption;
-				return Result;
+				return FEditExpressionFormCaption;
 			}
 		    set
 			{
@@ -542,8 +536,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				string Result = FEditExpressionFormAmountLabelCaption;
-				return Result;
+				return FEditExpressionFormAmountLabelCaption;
 			}
 		    set
 			{
@@ -556,8 +549,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				string Result = FEditExpressionFormWhatItIsMessageStr;
-				return Result;
+				return FEditExpressionFormWhatItIsMessageStr;
 			}
 		    set
 			{
@@ -573,8 +565,7 @@ namespace AmountExpressionUnit
 		{
 			get
 			{
-				TOperatorInExpression Result = FDefaultOperator;
-				return Result;
+				return FDefaultOperator;
 			}
 		    set
 			{

@@ -144,8 +144,7 @@ namespace AmountExpressionUnit
         }
         public bool IsField() {
             // True only for a non-empty value that reads from a data field.
-            bool Result = !IsNothing && (AmmountAddress != null);
-            return Result;
+            return !IsNothing && (AmmountAddress != null);
         }
         public bool IsEqual(TAmountValue AmountValue)
         /* True if both arguments are equal */

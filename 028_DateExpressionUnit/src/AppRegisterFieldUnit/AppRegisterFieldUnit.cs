@@ -38,28 +38,24 @@ namespace AppRegisterFieldUnit
 
 	   internal static int GetAmountCount()
 	   {
-		  int Result = FAmountDataList.Count;
-		  return Result;
+		  return FAmountDataList.Count;
 	   }
 
 	   internal static TRegisteredItem GetAmountItem(int I)
 	   {
-		  TRegisteredItem Result = (TRegisteredItem)( FAmountDataList[I] );
-		  return Result;
+		  return (TRegisteredItem)( FAmountDataList[I] );
 	   }
 
 	   // AccountIdDataList
 
 		internal static int GetAccountIdCount() 
 		{
-		   int Result = FAccountIdDataList.Count;
-		   return Result;
+		   return FAccountIdDataList.Count;
 		}
 
 		internal static TRegisteredItem GetAccountIdItem(int I) 
 		{	   
-		   TRegisteredItem Result = (TRegisteredItem)( FAccountIdDataList[I] );
-		   return Result;
+		   return (TRegisteredItem)( FAccountIdDataList[I] );
 		}
 
 		#region properties
@@ -67,8 +63,7 @@ namespace AppRegisterFieldUnit
 
 		public static TRegisteredItem get_AmountItems( int I )
 		{
-			TRegisteredItem Result = GetAmountItem( I );
-			return Result;
+			return GetAmountItem( I );
 		}
 
 		[Browsable( false )]
@@ -76,16 +71,14 @@ namespace AppRegisterFieldUnit
 		{  
 		   get
 		   {
-			  int Result = GetAmountCount();
-			  return Result;
+			  return GetAmountCount();
 		   }
 		}
 
 		// AccountIdDataList
 		public static TRegisteredItem get_AccountIdItems( int I )
 		{
-			TRegisteredItem Result = GetAccountIdItem( I );	
-			return Result;
+			return GetAccountIdItem( I );
 		}
 
 		[Browsable( false )]
@@ -93,8 +86,7 @@ namespace AppRegisterFieldUnit
 		{
 			get
 			{
-				int Result = GetAccountIdCount();
-				return Result;
+				return GetAccountIdCount();
 			}
 		}
 		#endregion 
@@ -167,8 +159,7 @@ namespace AppRegisterFieldUnit
 		{
 			get
 			{
-				ICyveviaAddress Result = FAddress;
-				return Result;
+				return FAddress;
 			}
 		}
 
@@ -178,8 +169,7 @@ namespace AppRegisterFieldUnit
 		{
 			get
 			{
-				TCyveviaAddressFactory Result = FFactory;
-				return Result;
+				return FFactory;
 			}
 		}
 		#endregion 

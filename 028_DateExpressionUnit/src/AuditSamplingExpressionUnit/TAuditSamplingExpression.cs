@@ -83,8 +83,7 @@ namespace AuditSamplingExpressionUnit
         /// </summary>
         public bool ContainsSomething()
         {
-            bool result = FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
-            return result;
+            return FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
         }
         
         /// <param name="AExtensive">
@@ -542,8 +541,7 @@ namespace AuditSamplingExpressionUnit
         
         public bool IsSpecialCreateAndEditQueryExpression()
         {
-            bool result = FSpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone;
-            return result;
+            return FSpecialCreateAndEditQueryThatHasNotBeenShown != TransactionAnalysisTypes.TSpecialCreateAndEditQuery.scaeqNone;
         }
         
         #region Properties
@@ -552,8 +550,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FOperator;
-                return result;
+                return FOperator;
             }
             set
             {
@@ -566,8 +563,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FSampleAmountInterval;
-                return result;
+                return FSampleAmountInterval;
             }
             set
             {
@@ -580,8 +576,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FSampleCount;
-                return result;
+                return FSampleCount;
             }
             set
             {
@@ -598,8 +593,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FMUSRandomStartWhenLastEvaluated;
-                return result;
+                return FMUSRandomStartWhenLastEvaluated;
             }
             set
             {
@@ -616,8 +610,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FRandomizeSeedWhenLastEvaluated;
-                return result;
+                return FRandomizeSeedWhenLastEvaluated;
             }
             set
             {
@@ -630,8 +623,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FJournalEntryCountAfterAuditSamplingWhenLastEvaluated;
-                return result;
+                return FJournalEntryCountAfterAuditSamplingWhenLastEvaluated;
             }
             set
             {
@@ -644,8 +636,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FJournalEntryCountBeforeAuditSamplingWhenLastEvaluated;
-                return result;
+                return FJournalEntryCountBeforeAuditSamplingWhenLastEvaluated;
             }
             set
             {
@@ -658,8 +649,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FLedgerEntryCountAfterAuditSamplingWhenLastEvaluated;
-                return result;
+                return FLedgerEntryCountAfterAuditSamplingWhenLastEvaluated;
             }
             set
             {
@@ -672,8 +662,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FLedgerEntryCountBeforeAuditSamplingWhenLastEvaluated;
-                return result;
+                return FLedgerEntryCountBeforeAuditSamplingWhenLastEvaluated;
             }
             set
             {
@@ -686,8 +675,7 @@ namespace AuditSamplingExpressionUnit
         {
             get
             {
-                var result = FSpecialCreateAndEditQueryThatHasNotBeenShown;
-                return result;
+                return FSpecialCreateAndEditQueryThatHasNotBeenShown;
             }
             set
             {

@@ -34,8 +34,7 @@ namespace AutomaticQueryBaseReportUnit
         {
             get
             {
-                Int32 Result = FIndexInList;
-                return Result;
+                return FIndexInList;
             }
             set
             {
@@ -47,8 +46,7 @@ namespace AutomaticQueryBaseReportUnit
         {
             get
             {
-                Boolean Result = FNewQuery;
-                return Result;
+                return FNewQuery;
             }
             set
             {
@@ -79,8 +77,7 @@ namespace AutomaticQueryBaseReportUnit
         {
             get
             {
-                TSortedObjectList Result = FContentsList;
-                return Result;
+                return FContentsList;
             }
             set
             {

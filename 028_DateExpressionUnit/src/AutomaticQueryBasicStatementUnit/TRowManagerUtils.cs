@@ -33,24 +33,21 @@ namespace AutomaticQueryBasicStatementUnit {
         /// This always returns null, so callers must handle a missing row manager.
         /// </summary>
         public static CustomVisualRows.TCustomVisualRowManager GetVisualRowManager(TaStatementUnit.TRowManagerType RowManagerType) {
-            CustomVisualRows.TCustomVisualRowManager Result = null;
-            return Result;
+            return null;
         }
         
         /// <summary>
         /// This always returns null whatever AddAmounts is set to.
         /// </summary>
         public static Borland.Vcl.TStringList GetAccountsForMarkedRow( CustomVisualRows.TCustomVisualRowManager VisualRowManager, TransactionAnalysisTypes.TMarkedRowType MarkedRowType, [DefaultParameterValue(true)] bool AddAmounts) {
-            Borland.Vcl.TStringList Result = null;
-            return Result;
+            return null;
         }
         
         /// <summary>
         /// This always returns 0 for any marked row.
         /// </summary>
         public static double GetUBForMarkedRow( CustomVisualRows.TCustomVisualRowManager VisualRowManager, TransactionAnalysisTypes.TMarkedRowType MarkedRowType) {
-            double Result = 0;
-            return Result;
+            return 0;
         }
 
         public void Free() {

@@ -155,16 +155,14 @@ namespace AutomaticQuerySalaryStatementUnit {
         public override bool StatementContainsSomething() {
             // This always returns true, so an empty list of queries is never reported as empty
             // here.
-            bool Result = true;
-            return Result;
+            return true;
         }
         
         /// <summary>
         /// Method that check check out a test message "empty" if the statement contains nothing.
         /// </summary>
         public override string StatementAsTextIfEmpty() {
-            string Result = "";
-            return Result;
+            return "";
         }
         
         /// <summary>
@@ -172,8 +170,7 @@ namespace AutomaticQuerySalaryStatementUnit {
         /// chartOfaccounts or that it alsworks for both types.
         /// </summary>
         public override TChartOfAccountsTypesStatementCanBeUsedWith ChartOfAccountsTypesStatementCanBeUsedWith() {
-            TChartOfAccountsTypesStatementCanBeUsedWith Result = TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth;
-            return Result;
+            return TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth;
         }
         
         /// <summary>
@@ -182,8 +179,7 @@ namespace AutomaticQuerySalaryStatementUnit {
         public override Borland.Vcl.TStringList GetListOfQueries() {
             // The returned list is the same list the statement owns, not a copy, so callers must
             // not free it.
-            Borland.Vcl.TStringList Result = ListOfQueries;
-            return Result;
+            return ListOfQueries;
         }
         
         static TAutomaticSalaryStatement() {

@@ -113,20 +113,17 @@ namespace AutomaticQueryVATStatementUnit
         /// </summary>
         public override Boolean StatementContainsSomething()
         {
-            Boolean Result = true;
-            return Result;
+            return true;
         }
 
         public override String StatementAsTextIfEmpty()
         {
-            String Result = "";
-            return Result;
+            return "";
         }
 
         public override TChartOfAccountsTypesStatementCanBeUsedWith ChartOfAccountsTypesStatementCanBeUsedWith()
         {
-            TChartOfAccountsTypesStatementCanBeUsedWith Result = TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth;
-            return Result;
+            return TChartOfAccountsTypesStatementCanBeUsedWith.coatscbuwBoth;
         }
 
         /// <summary>
@@ -134,8 +131,7 @@ namespace AutomaticQueryVATStatementUnit
         /// </summary>
         public override TStringList GetListOfQueries()
         {
-            TStringList Result = ListOfQueries;
-            return Result;
+            return ListOfQueries;
         }
 
     }

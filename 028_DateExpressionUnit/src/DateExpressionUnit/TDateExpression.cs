@@ -344,8 +344,7 @@ using System.Runtime.InteropServices;
 
 		public bool ContainsSomething()
 		{
-			bool Result = FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
-			return Result;
+			return FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
 		}
 
 		/// <summary>
@@ -650,8 +649,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				TaExpressionUnit.TDateExpressionType Result = FDateExpressionType;
-				return Result;
+				return FDateExpressionType;
 			}
 			set
 			{
@@ -664,8 +662,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				TaExpressionUnit.TOperatorInExpression Result = FOperator;
-				return Result;
+				return FOperator;
 			}
 			set
 			{
@@ -680,8 +677,7 @@ using System.Runtime.InteropServices;
 			[return: Borland.Delphi.TDate]
 			get
 			{
-				Borland.Delphi.TDateTime Result = FDate1;
-				return Result;
+				return FDate1;
 			}
 			[param: Borland.Delphi.TDate]
 			set
@@ -697,8 +693,7 @@ using System.Runtime.InteropServices;
 			[return: Borland.Delphi.TDate]
 			get
 			{
-				Borland.Delphi.TDateTime Result = FDate2;
-				return Result;
+				return FDate2;
 			}
 			[param: Borland.Delphi.TDate]
 			set
@@ -712,8 +707,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				int Result = FDayNumber1;
-				return Result;
+				return FDayNumber1;
 			}
 			set
 			{
@@ -726,8 +720,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				int Result = FDayNumber2;
-				return Result;
+				return FDayNumber2;
 			}
 			set
 			{
@@ -740,8 +733,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				int Result = FPeriod1;
-				return Result;
+				return FPeriod1;
 			}
 			set
 			{
@@ -754,8 +746,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				int Result = FPeriod2;
-				return Result;
+				return FPeriod2;
 			}
 			set
 			{
@@ -768,8 +759,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				bool Result = FDateExpressionTypeSelectionAvailable;
-				return Result;
+				return FDateExpressionTypeSelectionAvailable;
 			}
 		}
 
@@ -778,8 +768,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				bool Result = FDateExpressionTypeDayNumberAvailable;
-				return Result;
+				return FDateExpressionTypeDayNumberAvailable;
 			}
 		}
 
@@ -788,8 +777,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				string Result = FEditExpressionFormHelpTopicId;
-				return Result;
+				return FEditExpressionFormHelpTopicId;
 			}
 		}
 
@@ -798,8 +786,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				string Result = FEditExpressionFormCaption;
-				return Result;
+				return FEditExpressionFormCaption;
 			}
 		}
 
@@ -808,8 +795,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				string Result = FEditExpressionFormDateLabelCaption;
-				return Result;
+				return FEditExpressionFormDateLabelCaption;
 			}
 		}
 
@@ -818,8 +804,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				string Result = FEditExpressionFormDayNumberLabelCaption;
-				return Result;
+				return FEditExpressionFormDayNumberLabelCaption;
 			}
 		}
 
@@ -828,8 +813,7 @@ using System.Runtime.InteropServices;
 		{
 			get
 			{
-				string Result = FEditExpressionFormPeriodLabelCaption;
-				return Result;
+				return FEditExpressionFormPeriodLabelCaption;
 			}
 		}
 

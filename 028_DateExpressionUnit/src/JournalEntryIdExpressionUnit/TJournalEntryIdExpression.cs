@@ -179,8 +179,7 @@ public partial class TJournalEntryIdExpression : TaExpressionUnit.TTaExpression
 
     public bool ContainsSomething()
     {
-        bool result = this.FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
-        return result;
+        return this.FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
     }
 
     public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] bool AExtensive)
@@ -338,8 +337,7 @@ public partial class TJournalEntryIdExpression : TaExpressionUnit.TTaExpression
     {
         get
         {
-            TaExpressionUnit.TOperatorInExpression result = this.FOperator;
-            return result;
+            return this.FOperator;
         }
 
         set
@@ -353,8 +351,7 @@ public partial class TJournalEntryIdExpression : TaExpressionUnit.TTaExpression
     {
         get
         {
-            string result = this.FJournalEntryId1;
-            return result;
+            return this.FJournalEntryId1;
         }
 
         set
@@ -368,8 +365,7 @@ public partial class TJournalEntryIdExpression : TaExpressionUnit.TTaExpression
     {
         get
         {
-            string result = this.FJournalEntryId2;
-            return result;
+            return this.FJournalEntryId2;
         }
 
         set

@@ -563,8 +563,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		}
 
 		public bool ContainsSomething() {
-			bool result = FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
-			return result;
+			return FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
 		}
 
 		public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [System.Runtime.InteropServices.DefaultParameterValue(false)]bool AOnlyCurrentChartOfAccountsType, [System.Runtime.InteropServices.DefaultParameterValue(false)]bool AExtensive)
@@ -943,8 +942,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public TaExpressionUnit.TOperatorInExpression Operator {
 			get {
-				TaExpressionUnit.TOperatorInExpression result = FOperator;
-				return result;
+				return FOperator;
 			}
 			set {
 				FOperator = value;
@@ -954,8 +952,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool LedgerEntryAccountIdMustBeInAccordance {
 			get {
-				bool result = FLedgerEntryAccountIdMustBeInAccordance;
-				return result;
+				return FLedgerEntryAccountIdMustBeInAccordance;
 			}
 			set {
 				FLedgerEntryAccountIdMustBeInAccordance = value;
@@ -965,8 +962,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool LedgerEntryAmountMustBeInAccordance {
 			get {
-				bool result = FLedgerEntryAmountMustBeInAccordance;
-				return result;
+				return FLedgerEntryAmountMustBeInAccordance;
 			}
 			set {
 				FLedgerEntryAmountMustBeInAccordance = value;
@@ -976,8 +972,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool LedgerEntryTextMustBeInAccordance {
 			get {
-				bool result = FLedgerEntryTextMustBeInAccordance;
-				return result;
+				return FLedgerEntryTextMustBeInAccordance;
 			}
 			set {
 				FLedgerEntryTextMustBeInAccordance = value;
@@ -987,8 +982,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool LedgerEntryDateMustBeInAccordance {
 			get {
-				bool result = FLedgerEntryDateMustBeInAccordance;
-				return result;
+				return FLedgerEntryDateMustBeInAccordance;
 			}
 			set {
 				FLedgerEntryDateMustBeInAccordance = value;
@@ -998,8 +992,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool LedgerEntryObjectMustBeInAccordance {
 			get {
-				bool result = FLedgerEntryObjectMustBeInAccordance;
-				return result;
+				return FLedgerEntryObjectMustBeInAccordance;
 			}
 			set {
 				FLedgerEntryObjectMustBeInAccordance = value;
@@ -1009,8 +1002,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool JournalEntryTextMustBeInAccordance {
 			get {
-				bool result = FJournalEntryTextMustBeInAccordance;
-				return result;
+				return FJournalEntryTextMustBeInAccordance;
 			}
 			set {
 				FJournalEntryTextMustBeInAccordance = value;
@@ -1020,8 +1012,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool JournalEntryDateMustBeInAccordance {
 			get {
-				bool result = FJournalEntryDateMustBeInAccordance;
-				return result;
+				return FJournalEntryDateMustBeInAccordance;
 			}
 			set {
 				FJournalEntryDateMustBeInAccordance = value;
@@ -1031,8 +1022,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool JournalEntryRegisteredDateMustBeInAccordance {
 			get {
-				bool result = FJournalEntryRegisteredDateMustBeInAccordance;
-				return result;
+				return FJournalEntryRegisteredDateMustBeInAccordance;
 			}
 			set {
 				FJournalEntryRegisteredDateMustBeInAccordance = value;
@@ -1042,8 +1032,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public AccountIdExpressionUnit.TAccountIdList NewCOATAccountIds {
 			get {
-				AccountIdExpressionUnit.TAccountIdList result = FNewCOATAccountIds;
-				return result;
+				return FNewCOATAccountIds;
 			}
 			set {
 				FNewCOATAccountIds = value;
@@ -1053,8 +1042,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public AccountIdExpressionUnit.TAccountIdList OldCOATAccountIds {
 			get {
-				AccountIdExpressionUnit.TAccountIdList result = FOldCOATAccountIds;
-				return result;
+				return FOldCOATAccountIds;
 			}
 			set {
 				FOldCOATAccountIds = value;
@@ -1064,8 +1052,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public int NewCOATAccountIdsCount {
 			get {
-				int result = FNewCOATAccountIdsCount;
-				return result;
+				return FNewCOATAccountIdsCount;
 			}
 			set {
 				FNewCOATAccountIdsCount = value;
@@ -1075,8 +1062,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public int OldCOATAccountIdsCount {
 			get {
-				int result = FOldCOATAccountIdsCount;
-				return result;
+				return FOldCOATAccountIdsCount;
 			}
 			set {
 				FOldCOATAccountIdsCount = value;
@@ -1086,8 +1072,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool AllAccountIdsMustExist {
 			get {
-				bool result = FAllAccountIdsMustExist;
-				return result;
+				return FAllAccountIdsMustExist;
 			}
 			set {
 				FAllAccountIdsMustExist = value;
@@ -1097,8 +1082,7 @@ namespace JournalEntryRelationshipExpressionUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool CertainNumberOfOccurrencesShallExist {
 			get {
-				bool result = FCertainNumberOfOccurrencesShallExist;
-				return result;
+				return FCertainNumberOfOccurrencesShallExist;
 			}
 			set {
 				FCertainNumberOfOccurrencesShallExist = value;

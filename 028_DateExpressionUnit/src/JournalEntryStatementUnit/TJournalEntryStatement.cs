@@ -839,8 +839,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public JournalIdExpressionUnit.TJournalIdExpression JournalIdExpression {
             get {
-                JournalIdExpressionUnit.TJournalIdExpression __Result = FJournalIdExpression;
-                return __Result;
+                return FJournalIdExpression;
             }
             set {
                 FJournalIdExpression = value;
@@ -849,8 +848,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public JournalEntryIdExpressionUnit.TJournalEntryIdExpression JournalEntryIdExpression {
             get {
-                JournalEntryIdExpressionUnit.TJournalEntryIdExpression __Result = FJournalEntryIdExpression;
-                return __Result;
+                return FJournalEntryIdExpression;
             }
             set {
                 FJournalEntryIdExpression = value;
@@ -859,8 +857,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public DateExpressionUnit.TJournalEntryDateExpression JournalEntryDateExpression {
             get {
-                DateExpressionUnit.TJournalEntryDateExpression __Result = FJournalEntryDateExpression;
-                return __Result;
+                return FJournalEntryDateExpression;
             }
             set {
                 FJournalEntryDateExpression = value;
@@ -869,8 +866,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public TextExpressionUnit.TJournalEntryTextExpression JournalEntryTextExpression {
             get {
-                TextExpressionUnit.TJournalEntryTextExpression __Result = FJournalEntryTextExpression;
-                return __Result;
+                return FJournalEntryTextExpression;
             }
             set {
                 FJournalEntryTextExpression = value;
@@ -879,8 +875,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public DateExpressionUnit.TJournalEntryRegisteredDateExpression JournalEntryRegisteredDateExpression {
             get {
-                DateExpressionUnit.TJournalEntryRegisteredDateExpression __Result = FJournalEntryRegisteredDateExpression;
-                return __Result;
+                return FJournalEntryRegisteredDateExpression;
             }
             set {
                 FJournalEntryRegisteredDateExpression = value;
@@ -889,8 +884,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public JournalEntryTotalExpressionUnit.TJournalEntryTotalExpression JournalEntryTotalExpression {
             get {
-                JournalEntryTotalExpressionUnit.TJournalEntryTotalExpression __Result = FJournalEntryTotalExpression;
-                return __Result;
+                return FJournalEntryTotalExpression;
             }
             set {
                 FJournalEntryTotalExpression = value;
@@ -899,8 +893,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public CountExpressionUnit.TJournalEntryLedgerEntryCountExpression JournalEntryLedgerEntryCountExpression {
             get {
-                CountExpressionUnit.TJournalEntryLedgerEntryCountExpression __Result = FJournalEntryLedgerEntryCountExpression;
-                return __Result;
+                return FJournalEntryLedgerEntryCountExpression;
             }
             set {
                 FJournalEntryLedgerEntryCountExpression = value;
@@ -909,8 +902,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public JournalEntryRelationshipExpressionUnit.TJournalEntryRelationshipExpression JournalEntryRelationshipExpression {
             get {
-                JournalEntryRelationshipExpressionUnit.TJournalEntryRelationshipExpression __Result = FJournalEntryRelationshipExpression;
-                return __Result;
+                return FJournalEntryRelationshipExpression;
             }
             set {
                 FJournalEntryRelationshipExpression = value;
@@ -919,8 +911,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public AccountIdExpressionUnit.TLedgerEntryAccountIdExpression LedgerEntryAccountIdExpression {
             get {
-                AccountIdExpressionUnit.TLedgerEntryAccountIdExpression __Result = FLedgerEntryAccountIdExpression;
-                return __Result;
+                return FLedgerEntryAccountIdExpression;
             }
             set {
                 FLedgerEntryAccountIdExpression = value;
@@ -929,8 +920,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public AmountExpressionUnit.TLedgerEntryAmountExpression LedgerEntryAmountExpression {
             get {
-                AmountExpressionUnit.TLedgerEntryAmountExpression __Result = FLedgerEntryAmountExpression;
-                return __Result;
+                return FLedgerEntryAmountExpression;
             }
             set {
                 FLedgerEntryAmountExpression = value;
@@ -939,8 +929,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public TextExpressionUnit.TLedgerEntryTextExpression LedgerEntryTextExpression {
             get {
-                TextExpressionUnit.TLedgerEntryTextExpression __Result = FLedgerEntryTextExpression;
-                return __Result;
+                return FLedgerEntryTextExpression;
             }
             set {
                 FLedgerEntryTextExpression = value;
@@ -949,8 +938,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public SieObjectExpressionUnit.TLedgerEntryObjectExpression LedgerEntryObjectExpression {
             get {
-                SieObjectExpressionUnit.TLedgerEntryObjectExpression __Result = FLedgerEntryObjectExpression;
-                return __Result;
+                return FLedgerEntryObjectExpression;
             }
             set {
                 FLedgerEntryObjectExpression = value;
@@ -959,8 +947,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public DateExpressionUnit.TLedgerEntryDateExpression LedgerEntryDateExpression {
             get {
-                DateExpressionUnit.TLedgerEntryDateExpression __Result = FLedgerEntryDateExpression;
-                return __Result;
+                return FLedgerEntryDateExpression;
             }
             set {
                 FLedgerEntryDateExpression = value;
@@ -969,8 +956,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public AccountIdExpressionUnit.TSecondLedgerEntryAccountIdExpression SecondLedgerEntryAccountIdExpression {
             get {
-                AccountIdExpressionUnit.TSecondLedgerEntryAccountIdExpression __Result = FSecondLedgerEntryAccountIdExpression;
-                return __Result;
+                return FSecondLedgerEntryAccountIdExpression;
             }
             set {
                 FSecondLedgerEntryAccountIdExpression = value;
@@ -979,8 +965,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public AmountExpressionUnit.TSecondLedgerEntryAmountExpression SecondLedgerEntryAmountExpression {
             get {
-                AmountExpressionUnit.TSecondLedgerEntryAmountExpression __Result = FSecondLedgerEntryAmountExpression;
-                return __Result;
+                return FSecondLedgerEntryAmountExpression;
             }
             set {
                 FSecondLedgerEntryAmountExpression = value;
@@ -989,8 +974,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public TextExpressionUnit.TSecondLedgerEntryTextExpression SecondLedgerEntryTextExpression {
             get {
-                TextExpressionUnit.TSecondLedgerEntryTextExpression __Result = FSecondLedgerEntryTextExpression;
-                return __Result;
+                return FSecondLedgerEntryTextExpression;
             }
             set {
                 FSecondLedgerEntryTextExpression = value;
@@ -999,8 +983,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public SieObjectExpressionUnit.TSecondLedgerEntryObjectExpression SecondLedgerEntryObjectExpression {
             get {
-                SieObjectExpressionUnit.TSecondLedgerEntryObjectExpression __Result = FSecondLedgerEntryObjectExpression;
-                return __Result;
+                return FSecondLedgerEntryObjectExpression;
             }
             set {
                 FSecondLedgerEntryObjectExpression = value;
@@ -1009,8 +992,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public DateExpressionUnit.TSecondLedgerEntryDateExpression SecondLedgerEntryDateExpression {
             get {
-                DateExpressionUnit.TSecondLedgerEntryDateExpression __Result = FSecondLedgerEntryDateExpression;
-                return __Result;
+                return FSecondLedgerEntryDateExpression;
             }
             set {
                 FSecondLedgerEntryDateExpression = value;
@@ -1019,8 +1001,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public bool SecondLedgerEntryExpressionsShallBeFulfilled {
             get {
-                bool __Result = FSecondLedgerEntryExpressionsShallBeFulfilled;
-                return __Result;
+                return FSecondLedgerEntryExpressionsShallBeFulfilled;
             }
             set {
                 FSecondLedgerEntryExpressionsShallBeFulfilled = value;
@@ -1029,8 +1010,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public LedgerEntryRelationshipExpressionUnit.TLedgerEntryRelationshipExpression LedgerEntryRelationshipExpression {
             get {
-                LedgerEntryRelationshipExpressionUnit.TLedgerEntryRelationshipExpression __Result = FLedgerEntryRelationshipExpression;
-                return __Result;
+                return FLedgerEntryRelationshipExpression;
             }
             set {
                 FLedgerEntryRelationshipExpression = value;
@@ -1039,8 +1019,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public AmountExpressionUnit.TContraAccountLedgerEntryAmountExpression ContraAccountLedgerEntryAmountExpression {
             get {
-                AmountExpressionUnit.TContraAccountLedgerEntryAmountExpression __Result = FContraAccountLedgerEntryAmountExpression;
-                return __Result;
+                return FContraAccountLedgerEntryAmountExpression;
             }
             set {
                 FContraAccountLedgerEntryAmountExpression = value;
@@ -1049,8 +1028,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public TextExpressionUnit.TContraAccountLedgerEntryTextExpression ContraAccountLedgerEntryTextExpression {
             get {
-                TextExpressionUnit.TContraAccountLedgerEntryTextExpression __Result = FContraAccountLedgerEntryTextExpression;
-                return __Result;
+                return FContraAccountLedgerEntryTextExpression;
             }
             set {
                 FContraAccountLedgerEntryTextExpression = value;
@@ -1059,8 +1037,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public SieObjectExpressionUnit.TContraAccountLedgerEntryObjectExpression ContraAccountLedgerEntryObjectExpression {
             get {
-                SieObjectExpressionUnit.TContraAccountLedgerEntryObjectExpression __Result = FContraAccountLedgerEntryObjectExpression;
-                return __Result;
+                return FContraAccountLedgerEntryObjectExpression;
             }
             set {
                 FContraAccountLedgerEntryObjectExpression = value;
@@ -1069,8 +1046,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public DateExpressionUnit.TContraAccountLedgerEntryDateExpression ContraAccountLedgerEntryDateExpression {
             get {
-                DateExpressionUnit.TContraAccountLedgerEntryDateExpression __Result = FContraAccountLedgerEntryDateExpression;
-                return __Result;
+                return FContraAccountLedgerEntryDateExpression;
             }
             set {
                 FContraAccountLedgerEntryDateExpression = value;
@@ -1079,8 +1055,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public SizeSamplingExpressionUnit.TSizeSamplingExpression SizeSamplingExpression {
             get {
-                SizeSamplingExpressionUnit.TSizeSamplingExpression __Result = FSizeSamplingExpression;
-                return __Result;
+                return FSizeSamplingExpression;
             }
             set {
                 FSizeSamplingExpression = value;
@@ -1089,8 +1064,7 @@ namespace JournalEntryStatementUnit {
         [System.ComponentModel.Browsable(false)]
         public AuditSamplingExpressionUnit.TAuditSamplingExpression AuditSamplingExpression {
             get {
-                AuditSamplingExpressionUnit.TAuditSamplingExpression __Result = FAuditSamplingExpression;
-                return __Result;
+                return FAuditSamplingExpression;
             }
             set {
                 FAuditSamplingExpression = value;

@@ -140,55 +140,55 @@ namespace JournalEntryTestUnit
 [System.ComponentModel.Browsable(false)]
 public TTaJournal ParentJournal
 {
-  get { TTaJournal result = FParentJournal; return result; }
+  get { return FParentJournal; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public int UniqueId
 {
-  get { int result = FUniqueId; return result; }
+  get { return FUniqueId; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public string JournalEntryId
 {
-  get { string result = FJournalEntryId; return result; }
+  get { return FJournalEntryId; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public string JournalEntryOriginalId
 {
-  get { string result = FJournalEntryOriginalId; return result; }
+  get { return FJournalEntryOriginalId; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public string JournalEntryText
 {
-  get { string result = FJournalEntryText; return result; }
+  get { return FJournalEntryText; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public TDateTime JournalEntryDate
 {
-  get { TDateTime result = FJournalEntryDate; return result; }
+  get { return FJournalEntryDate; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public TDateTime JournalEntryRegisteredDate
 {
-  get { TDateTime result = FJournalEntryRegisteredDate; return result; }
+  get { return FJournalEntryRegisteredDate; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public TTaLedgerEntryList LedgerEntryList
 {
-  get { TTaLedgerEntryList result = FLedgerEntryList; return result; }
+  get { return FLedgerEntryList; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public int Count
 {
-  get { int result = GetCount(); return result; }
+  get { return GetCount(); }
 }
         public void Free()
         {
@@ -390,19 +390,19 @@ public int Count
         [System.ComponentModel.Browsable(false)]
         public TTaLedgerEntry this[int I]
         {
-          get { TTaLedgerEntry result = GetLedgerEntry(I); return result; }
+          get { return GetLedgerEntry(I); }
         }
         
 		[System.ComponentModel.Browsable(false)]
         public int Count
         {
-          get { int result = GetCount(); return result; }
+          get { return GetCount(); }
         }
         
 		[System.ComponentModel.Browsable(false)]
         public bool OwnsObjects
         {
-          get { bool result = GetOwnsObjects(); return result; }
+          get { return GetOwnsObjects(); }
 		  [param: In]set { SetOwnsObjects(value); }
         }
 
@@ -512,43 +512,43 @@ public int Count
 [System.ComponentModel.Browsable(false)]
 public TTaJournalEntry ParentJournalEntry
 {
-  get { TTaJournalEntry result = FParentJournalEntry; return result; }
+  get { return FParentJournalEntry; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public int UniqueId
 {
-  get { int result = FUniqueId; return result; }
+  get { return FUniqueId; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public int OrderNumberWithinJournalEntry
 {
-  get { int result = FOrderNumberWithinJournalEntry; return result; }
+  get { return FOrderNumberWithinJournalEntry; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public TTaAccount Account
 {
-  get { TTaAccount result = FAccount; return result; }
+  get { return FAccount; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public string LedgerEntryText
 {
-  get { string result = FLedgerEntryText; return result; }
+  get { return FLedgerEntryText; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public TDateTime LedgerEntryDate
 {
-  get { TDateTime result = FLedgerEntryDate; return result; }
+  get { return FLedgerEntryDate; }
 }
 
 [System.ComponentModel.Browsable(false)]
 public Currency Amount
 {
-  get { Currency result = FAmount; return result; }
+  get { return FAmount; }
 }
         public void Free()
         {
@@ -752,19 +752,19 @@ public Currency Amount
 		[System.ComponentModel.Browsable(false)]
         public TTaJournal this[int I]
         {
-          get { TTaJournal result = GetJournal(I); return result; }
+          get { return GetJournal(I); }
         }
         
 		[System.ComponentModel.Browsable(false)]
         public int Count
         {
-          get { int result = GetCount(); return result; }
+          get { return GetCount(); }
         }
         
 		[System.ComponentModel.Browsable(false)]
         public bool OwnsObjects
         {
-          get { bool result = GetOwnsObjects(); return result; }
+          get { return GetOwnsObjects(); }
 		  [param: In]set { SetOwnsObjects(value); }
         }
 

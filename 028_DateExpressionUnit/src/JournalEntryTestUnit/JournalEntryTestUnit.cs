@@ -16,24 +16,21 @@ namespace JournalEntryTestUnit {
 		[System.ComponentModel.Browsable(false)]
 		public int UniqueId {
 			get {
-				int result = this.FUniqueId;
-				return result;
+				return this.FUniqueId;
 			}
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public string AccountId {
 			get {
-				string result = this.FAccountId;
-				return result;
+				return this.FAccountId;
 			}
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public string AccountName {
 			get {
-				string result = this.FAccountName;
-				return result;
+				return this.FAccountName;
 			}
 		}
 		
@@ -54,13 +51,11 @@ namespace JournalEntryTestUnit {
 		internal SortedObjectListUnit.TSortedObjectList FList;
 		protected internal bool Disposed_;
 		internal int GetCount() {
-			int result = this.FList.Count;
-			return result;
+			return this.FList.Count;
 		}
 		
 		internal TTaAccount GetAccount(int I) {
-			TTaAccount result = this.FList[I] as TTaAccount;
-			return result;
+			return this.FList[I] as TTaAccount;
 		}
 		
 		/// <summary>
@@ -170,16 +165,14 @@ namespace JournalEntryTestUnit {
 		[System.ComponentModel.Browsable(false)]
 		public TTaAccount this[int I] {
 			get {
-				TTaAccount result = this.GetAccount(I);
-				return result;
+				return this.GetAccount(I);
 			}
 		}
 		
 		[System.ComponentModel.Browsable(false)]
 		public int Count {
 			get {
-				int result = this.GetCount();
-				return result;
+				return this.GetCount();
 			}
 		}
 		

@@ -194,8 +194,7 @@ public partial class TJournalIdExpression : TaExpressionUnit.TTaExpression
 
     public bool ContainsSomething()
     {
-        bool result = this.FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
-        return result;
+        return this.FOperator != TaExpressionUnit.TOperatorInExpression.oieNoExpression;
     }
 
     /// <summary>
@@ -358,8 +357,7 @@ public partial class TJournalIdExpression : TaExpressionUnit.TTaExpression
     {
         get
         {
-            TaExpressionUnit.TOperatorInExpression result = this.FOperator;
-            return result;
+            return this.FOperator;
         }
 
         set
@@ -373,8 +371,7 @@ public partial class TJournalIdExpression : TaExpressionUnit.TTaExpression
     {
         get
         {
-            string result = this.FJournalId1;
-            return result;
+            return this.FJournalId1;
         }
 
         set
@@ -388,8 +385,7 @@ public partial class TJournalIdExpression : TaExpressionUnit.TTaExpression
     {
         get
         {
-            string result = this.FJournalId2;
-            return result;
+            return this.FJournalId2;
         }
 
         set

@@ -351,8 +351,7 @@ namespace TaExpressionUnit
 
 			public virtual object __n44d8890f883820620ec58307(TExpressionType AExpressionType)
 			{
-				object Result = new TTaExpression(AExpressionType);
-				return Result;
+				return new TTaExpression(AExpressionType);
 			}
 		}
 	}
@@ -397,8 +396,7 @@ namespace TaQueryDataUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TTaQueryDataList();
-				return Result;
+				return new TTaQueryDataList();
 			}
 		}
 	}
@@ -424,8 +422,7 @@ namespace TaQueryDataUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TTaQueryData();
-				return Result;
+				return new TTaQueryData();
 			}
 		}
 	}
@@ -727,8 +724,7 @@ namespace XmlUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TXml();
-				return Result;
+				return new TXml();
 			}
 		}
 	}
@@ -757,8 +753,7 @@ namespace RanmarUnit
 
 			internal virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TRanmar();
-				return Result;
+				return new TRanmar();
 			}
 		}
 	}
@@ -788,8 +783,7 @@ namespace JournalIdExpressionUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TJournalIdExpression();
-				return Result;
+				return new TJournalIdExpression();
 			}
 		}
 	}
@@ -819,8 +813,7 @@ namespace JournalEntryIdExpressionUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TJournalEntryIdExpression();
-				return Result;
+				return new TJournalEntryIdExpression();
 			}
 		}
 	}
@@ -852,8 +845,7 @@ namespace JournalEntryTestUnit
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307(int UniqueId, [In] string AccountId, [In] string AccountName)
 			{
-				object Result = new TTaAccount(UniqueId, AccountId, AccountName);
-				return Result;
+				return new TTaAccount(UniqueId, AccountId, AccountName);
 			}
 		}
 	}
@@ -879,8 +871,7 @@ namespace JournalEntryTestUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TTaAccountList();
-				return Result;
+				return new TTaAccountList();
 			}
 		}
 	}
@@ -906,8 +897,7 @@ namespace JournalEntryTestUnit
 
 			public virtual object __n44d8890f883820620ec58307(int UniqueId, string JournalId)
 			{
-				object Result = new TTaJournal(UniqueId, JournalId);
-				return Result;
+				return new TTaJournal(UniqueId, JournalId);
 			}
 		}
 	}
@@ -933,8 +923,7 @@ namespace JournalEntryTestUnit
 
 			public virtual object __n44d8890f883820620ec58307(TTaJournal ParentJournal, int UniqueId, string JournalEntryId, string JournalEntryOriginalId, string JournalEntryText, TDateTime JournalEntryDate, TDateTime JournalEntryRegisteredDate)
 			{
-				object Result = new TTaJournalEntry(ParentJournal, UniqueId, JournalEntryId, JournalEntryOriginalId, JournalEntryText, JournalEntryDate, JournalEntryRegisteredDate);
-				return Result;
+				return new TTaJournalEntry(ParentJournal, UniqueId, JournalEntryId, JournalEntryOriginalId, JournalEntryText, JournalEntryDate, JournalEntryRegisteredDate);
 			}
 		}
 	}
@@ -960,8 +949,7 @@ namespace JournalEntryTestUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TTaJournalEntryList();
-				return Result;
+				return new TTaJournalEntryList();
 			}
 		}
 	}
@@ -987,8 +975,7 @@ namespace JournalEntryTestUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TTaJournalList();
-				return Result;
+				return new TTaJournalList();
 			}
 		}
 	}
@@ -1018,8 +1005,7 @@ namespace JournalEntryTestUnit
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307(TTaJournalEntry ParentJournalEntry, int UniqueId, int OrderNumberWithinJournalEntry, TTaAccount Account, string LedgerEntryText, TDateTime LedgerEntryDate, Currency Amount)
 			{
-				object Result = new TTaLedgerEntry(ParentJournalEntry, UniqueId, OrderNumberWithinJournalEntry, Account, LedgerEntryText, LedgerEntryDate, Amount);
-				return Result;
+				return new TTaLedgerEntry(ParentJournalEntry, UniqueId, OrderNumberWithinJournalEntry, Account, LedgerEntryText, LedgerEntryDate, Amount);
 			}
 		}
 	}
@@ -1045,8 +1031,7 @@ namespace JournalEntryTestUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object Result = new TTaLedgerEntryList();
-				return Result;
+				return new TTaLedgerEntryList();
 			}
 		}
 	}
@@ -1075,8 +1060,7 @@ namespace TestUnit
 
 			public virtual object __n44d8890f883820620ec58307(TDateTime JournalEntryDate, string JournalId, string JournalEntryId, string JournalEntryOriginalId, int OrderNumberWithinJournalEntry, Currency Amount)
 			{
-				object Result = new TAccountDateAndAmount(JournalEntryDate, JournalId, JournalEntryId, JournalEntryOriginalId, OrderNumberWithinJournalEntry, Amount);
-				return Result;
+				return new TAccountDateAndAmount(JournalEntryDate, JournalId, JournalEntryId, JournalEntryOriginalId, OrderNumberWithinJournalEntry, Amount);
 			}
 		}
 	}

@@ -60,16 +60,14 @@ namespace SieObjectExpressionUnit
         }
         public bool ContainsSomething()
         {
-            bool Result = FExpressionContainsSomething;
-            return Result;
+            return FExpressionContainsSomething;
         }
         /// <summary>
         /// Always returns an empty string. AExtensive defaults to false when callers omit it.
         /// </summary>
         public string ExpressionAsText(bool ShowInReport, TaStatementUnit.ITaNotifyApp TaNotifyApp, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AExtensive)
         {
-            string Result = Borland.Vcl.Units.SysUtils.EmptyStr;
-            return Result;
+            return Borland.Vcl.Units.SysUtils.EmptyStr;
         }
         /// <summary>
         /// Reads only what the base class reads. The object type, object id and flags set here are
@@ -92,8 +90,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                bool Result = FExpressionContainsSomething;
-                return Result;
+                return FExpressionContainsSomething;
             }
             set
             {
@@ -105,8 +102,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                bool Result = FAllObjectsChosen;
-                return Result;
+                return FAllObjectsChosen;
             }
             set
             {
@@ -118,8 +114,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                string Result = FObjectTypeId;
-                return Result;
+                return FObjectTypeId;
             }
             set
             {
@@ -131,8 +126,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                string Result = FObjectId;
-                return Result;
+                return FObjectId;
             }
             set
             {
@@ -144,8 +138,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                bool Result = FShowMissingStandardObjectTypes;
-                return Result;
+                return FShowMissingStandardObjectTypes;
             }
             set
             {
@@ -161,8 +154,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                string Result = FEditExpressionFormHelpTopicId;
-                return Result;
+                return FEditExpressionFormHelpTopicId;
             }
         }
         [Browsable(false)]
@@ -170,8 +162,7 @@ namespace SieObjectExpressionUnit
         {
             get
             {
-                string Result = FEditExpressionFormCaption;
-                return Result;
+                return FEditExpressionFormCaption;
             }
         }
     }

@@ -1386,8 +1386,7 @@ namespace SuperAccountIdExpressionUnit
 
       public static bool AccountIdListContainsOnlyOneAccount(ITaNotifyApp AppData, [In] TAccountIdList AAccountIds)
       {
-        bool result = AccountIdListContainsOnlyOneAccount(AAccountIds.AccountIdsToUseInQuestion(AppData.GetDataProvider(), false));
-        return result;
+        return AccountIdListContainsOnlyOneAccount(AAccountIds.AccountIdsToUseInQuestion(AppData.GetDataProvider(), false));
       }
 
       public static bool AccountIdListContainsOnlyOneAccount([In] TAccountIdList AAccountIds)
@@ -1402,8 +1401,7 @@ namespace SuperAccountIdExpressionUnit
 
       public static bool AccountIdListContainsOnlyOneAccount([In] string AAccountIds)
       {
-        bool result = !(Borland.Delphi.Units.System.Pos(",", AAccountIds) != 0 || Borland.Delphi.Units.System.Pos("-", AAccountIds) != 0 || Borland.Delphi.Units.System.Pos("\r\n", AAccountIds) != 0 || (AAccountIds ?? "") == (SysUtils.EmptyStr ?? ""));
-        return result;
+        return !(Borland.Delphi.Units.System.Pos(",", AAccountIds) != 0 || Borland.Delphi.Units.System.Pos("-", AAccountIds) != 0 || Borland.Delphi.Units.System.Pos("\r\n", AAccountIds) != 0 || (AAccountIds ?? "") == (SysUtils.EmptyStr ?? ""));
       }
 
       public static string AccountIdListToText(bool ShowInReport, ITaNotifyApp TaNotifyApp, TAccountIdList AccountIds)

@@ -286,8 +286,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                TaStatementUnit.ITaNotifyApp Result = this.FAppData;
-                return Result;
+                return this.FAppData;
             }
         }
 
@@ -296,8 +295,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                string Result = this.FHeadline;
-                return Result;
+                return this.FHeadline;
             }
             set
             {
@@ -310,8 +308,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                string Result = this.FQueryName;
-                return Result;
+                return this.FQueryName;
             }
             set
             {
@@ -324,8 +321,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                string Result = this.FNumberOfWhat;
-                return Result;
+                return this.FNumberOfWhat;
             }
             set
             {
@@ -338,8 +334,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                int Result = this.FNumberOfHits;
-                return Result;
+                return this.FNumberOfHits;
             }
             set
             {
@@ -352,8 +347,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                string Result = this.FSecondNumberOfWhat;
-                return Result;
+                return this.FSecondNumberOfWhat;
             }
             set
             {
@@ -366,8 +360,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                int Result = this.FSecondNumberOfHits;
-                return Result;
+                return this.FSecondNumberOfHits;
             }
             set
             {
@@ -380,8 +373,7 @@ namespace TaBaseReportUnit
         {
             get
             {
-                bool Result = this.FShowSecondNumberOfHits;
-                return Result;
+                return this.FShowSecondNumberOfHits;
             }
             set
             {

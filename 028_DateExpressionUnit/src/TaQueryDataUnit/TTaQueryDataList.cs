@@ -245,8 +245,7 @@ namespace TaQueryDataUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string this[[In] string AQueryId, TDateTime StartDate, TDateTime EndDate] {
 			get {
-				string result = this.GetNote(AQueryId, StartDate, EndDate);
-				return result;
+				return this.GetNote(AQueryId, StartDate, EndDate);
 			}
 			[param: In] set {
 				this.SetNote(AQueryId, StartDate, EndDate, value);
@@ -256,8 +255,7 @@ namespace TaQueryDataUnit {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_Executed([In] string AQueryId, TDateTime StartDate, TDateTime EndDate) {
-			bool result = this.GetExecuted(AQueryId, StartDate, EndDate);
-			return result;
+			return this.GetExecuted(AQueryId, StartDate, EndDate);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -268,8 +266,7 @@ namespace TaQueryDataUnit {
 		
 		[System.Runtime.CompilerServices.SpecialName]
 		public TQueryDataStatus get_Status([In] string AQueryId, TDateTime StartDate, TDateTime EndDate) {
-			TQueryDataStatus result = this.GetStatus(AQueryId, StartDate, EndDate);
-			return result;
+			return this.GetStatus(AQueryId, StartDate, EndDate);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]

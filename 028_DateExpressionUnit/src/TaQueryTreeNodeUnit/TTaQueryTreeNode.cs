@@ -34,15 +34,13 @@ namespace TaQueryTreeNodeUnit
 		internal TTaQueryTreeNode GetChild( int Index )
 		{
 			// The cast assumes every list entry is a TTaQueryTreeNode.
-			TTaQueryTreeNode Result = (TTaQueryTreeNode)( FQueryList[Index] );
-			return Result;
+			return (TTaQueryTreeNode)( FQueryList[Index] );
 		}
 
 		// Returns the number of children
 		internal int GetChildCount()
 		{
-			int Result = FQueryList.Count;
-			return Result;
+			return FQueryList.Count;
 		}
 
 		// Returns the caption
@@ -374,8 +372,7 @@ namespace TaQueryTreeNodeUnit
 		public bool OkToAdd( ITaNotifyApp NotifyApp, TQueryAddOption AddOption, bool IsLocal, bool IsFolder, ref string Msg )
 		{
 			// This method always returns false.
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		// Reads the category and its index from the child nodes and returns the text found among them
@@ -414,8 +411,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get
 			{
-				TTaQueryTreeNode Result = FOwner;
-				return Result;
+				return FOwner;
 			}
 		}
 
@@ -424,8 +420,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get
 			{
-				int Result = GetChildCount();
-				return Result;
+				return GetChildCount();
 			}
 		}
 
@@ -435,8 +430,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get
 			{
-				TTaQueryTreeNode Result = GetChild( Index );
-				return Result;
+				return GetChild( Index );
 			}
 		}
 
@@ -445,8 +439,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get
 			{
-				string Result = GetCaption();
-				return Result;
+				return GetCaption();
 			}
 			set
 			{
@@ -459,8 +452,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get
 			{
-				TTaQuery Result = FQuery;
-				return Result;
+				return FQuery;
 			}
 		}
 
@@ -469,8 +461,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get
 			{
-				TQueryAccessLevel Result = GetAccessLevel();
-				return Result;
+				return GetAccessLevel();
 			}
 		}
 
@@ -479,8 +470,7 @@ namespace TaQueryTreeNodeUnit
 		{
 			get 
 			{
-				bool Result = FExpanded;
-				return Result;
+				return FExpanded;
 			}
 			set
 			{

@@ -177,8 +177,7 @@ namespace TaQueryUnit {
         
         public bool IsOk(out TaErrorInterfaceUnit.ITaError Error) {
             Error = null;
-            bool Result = true;
-            return Result;
+            return true;
         }
         
         /// <summary>
@@ -337,8 +336,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public TransactionAnalysisTypes.TQueryRunType RunType {
             get {
-                TransactionAnalysisTypes.TQueryRunType Result = FRunType;
-                return Result;
+                return FRunType;
             }
             set {
                 FRunType = value;
@@ -351,8 +349,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public TransactionAnalysisTypes.TQueryType QueryType {
             get {
-                TransactionAnalysisTypes.TQueryType Result = FQueryType;
-                return Result;
+                return FQueryType;
             }
             set {
                 FQueryType = value;
@@ -365,8 +362,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public TransactionAnalysisTypes.TQueryAccessLevel AccessLevel {
             get {
-                TransactionAnalysisTypes.TQueryAccessLevel Result = FAccessLevel;
-                return Result;
+                return FAccessLevel;
             }
             set {
                 FAccessLevel = value;
@@ -379,8 +375,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public string Id {
             get {
-                string Result = FId;
-                return Result;
+                return FId;
             }
         }
         
@@ -390,8 +385,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public TaStatementUnit.TTaStatement Statement {
             get {
-                TaStatementUnit.TTaStatement Result = FStatement;
-                return Result;
+                return FStatement;
             }
             // The setter does not free the old statement, so the caller takes over its ownership.
             set {
@@ -406,8 +400,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public string Name {
             get {
-                string Result = FName;
-                return Result;
+                return FName;
             }
             set {
                 FName = value;
@@ -420,8 +413,7 @@ namespace TaQueryUnit {
         [Browsable(false)]
         public string Description {
             get {
-                string Result = FDescription;
-                return Result;
+                return FDescription;
             }
             set {
                 FDescription = value;

@@ -391,8 +391,7 @@ namespace TaStatementUnit
         public bool IsOk(out TaErrorInterfaceUnit.ITaError Error)
         {
             Error = null;
-            bool Result = true;
-            return Result;
+            return true;
         }
 
         /// <summary>
@@ -431,8 +430,7 @@ namespace TaStatementUnit
         /// </summary>
         public virtual Borland.Vcl.TStringList GetListOfQueries()
         {
-            Borland.Vcl.TStringList Result = null;
-            return Result;
+            return null;
         }
 
         /// <summary>

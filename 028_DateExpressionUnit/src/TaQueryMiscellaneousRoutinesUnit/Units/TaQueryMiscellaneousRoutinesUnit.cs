@@ -12,15 +12,12 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
 
         public static int Year([TDate] TDateTime ADate)
         {
-            var result = Borland.Vcl.Units.DateUtils.YearOf(ADate);
-            return result;
+            return Borland.Vcl.Units.DateUtils.YearOf(ADate);
         }
 
         public static string QuoteString(string AString)
         {
-            var result = "\"" + AString + "\"";
-
-            return result;
+            return "\"" + AString + "\"";
         }
 
         public static bool IsEmptyOrHasLeadingOrTrailingSpaces(string AString)
@@ -29,9 +26,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
             string LString = Borland.Vcl.Units.SysUtils.Trim(AString);
             LIsEmptyOrHasSpaces = string.IsNullOrEmpty(LString) || (LString.Length != AString.Length);
 
-            var result = LIsEmptyOrHasSpaces;
-
-            return result;
+            return LIsEmptyOrHasSpaces;
         }
 
         public static string QuoteIfEmptyOrHasLeadingOrTrailingSpaces(string AString)
@@ -107,9 +102,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         /// </summary>
         public static string CurrToCurrStrInXMLFile(Currency ACurrency)
         {
-            var result = Borland.Vcl.Units.SysUtils.StringReplace(Borland.Vcl.Units.SysUtils.CurrToStr(ACurrency), Borland.Vcl.Units.SysUtils.DecimalSeparator, ".", new TReplaceFlags());
-
-            return result;
+            return Borland.Vcl.Units.SysUtils.StringReplace(Borland.Vcl.Units.SysUtils.CurrToStr(ACurrency), Borland.Vcl.Units.SysUtils.DecimalSeparator, ".", new TReplaceFlags());
         }
 
         /// <summary>
@@ -118,9 +111,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         /// </summary>
         public static Currency CurrStrInXMLFileToCurr(string ACurrStringInXMLFile)
         {
-            Currency result = Borland.Vcl.Units.SysUtils.StrToCurr(Borland.Vcl.Units.SysUtils.StringReplace(ACurrStringInXMLFile, ".", Borland.Vcl.Units.SysUtils.DecimalSeparator, new TReplaceFlags()));
-
-            return result;
+            return Borland.Vcl.Units.SysUtils.StrToCurr(Borland.Vcl.Units.SysUtils.StringReplace(ACurrStringInXMLFile, ".", Borland.Vcl.Units.SysUtils.DecimalSeparator, new TReplaceFlags()));
         }
 
         /// <summary>
@@ -144,9 +135,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
             string LDateString = null;
             Borland.Vcl.Units.SysUtils.DateTimeToString(ref LDateString, QuoteSeparatorsInDateFormat(XMLDateFormat), ADate);
 
-            var result = LDateString;
-
-            return result;
+            return LDateString;
         }
 
         /// <summary>
@@ -221,9 +210,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
 
         public static string CRLFToCRLFInXMLFile(string AString)
         {
-            var result = AString;
-
-            return result;
+            return AString;
         }
 
         /// <summary>
@@ -231,9 +218,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         /// </summary>
         public static string CRLFInXMLFileToCRLF(string AStringInXMLFile)
         {
-            var result = Borland.Vcl.Units.SysUtils.StringReplace(AStringInXMLFile, "&" + "#13;" + "&" + "#10;", "\r\n", TReplaceFlags.rfReplaceAll);
-
-            return result;
+            return Borland.Vcl.Units.SysUtils.StringReplace(AStringInXMLFile, "&" + "#13;" + "&" + "#10;", "\r\n", TReplaceFlags.rfReplaceAll);
         }
 
         /// <summary>
@@ -244,9 +229,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
             string LShortMonthName = null;
             Borland.Vcl.Units.SysUtils.DateTimeToString(ref LShortMonthName, "mmm", Borland.Vcl.Units.SysUtils.EncodeDate(2000, 5, 1));
 
-            var result = LShortMonthName == "maj";
-
-            return result;
+            return LShortMonthName == "maj";
         }
 
         /// <summary>
@@ -326,9 +309,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         {
             // True when the amount is not whole. Going through double loses precision only far
             // beyond normal Currency ranges.
-            var result = !(Borland.Vcl.Units.Math.Floor((double)AAmount) == Borland.Vcl.Units.Math.Ceil((double)AAmount));
-
-            return result;
+            return !(Borland.Vcl.Units.Math.Floor((double)AAmount) == Borland.Vcl.Units.Math.Ceil((double)AAmount));
         }
 
         /// <summary>
@@ -352,9 +333,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
 
         private static int NumberOfDecimals(Currency AValue)
         {
-            var result = NumberOfDecimalsForIndividualValue(Borland.Vcl.Units.SysUtils.CurrToStr(AValue));
-
-            return result;
+            return NumberOfDecimalsForIndividualValue(Borland.Vcl.Units.SysUtils.CurrToStr(AValue));
         }
 
         /// <summary>
@@ -394,9 +373,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         {
             double LNumber;
             LNumber = ANumber;
-            string result = Borland.Vcl.Units.SysUtils.FloatToStrF(LNumber, TFloatFormat.ffNumber, 15, 0);
-
-            return result;
+            return Borland.Vcl.Units.SysUtils.FloatToStrF(LNumber, TFloatFormat.ffNumber, 15, 0);
         }
 
         public static string AmountShowFormatForReports(Currency AAmount, bool AWithDecimals = false)
@@ -424,9 +401,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         {
             double LNumber;
             LNumber = ANumber;
-            string result = Borland.Vcl.Units.SysUtils.FloatToStrF(LNumber, TFloatFormat.ffNumber, 15, 0);
-
-            return result;
+            return Borland.Vcl.Units.SysUtils.FloatToStrF(LNumber, TFloatFormat.ffNumber, 15, 0);
         }
 
         /// <summary>
@@ -504,9 +479,7 @@ namespace TaQueryMiscellaneousRoutinesUnit.Units
         public static bool IsStandardObjectTypeNameOrAVariantOfIt(string AObjectTypeId, string AObjectTypeName, out string ReturnStandardObjectTypeName)
         {
             ReturnStandardObjectTypeName = Borland.Vcl.Units.SysUtils.EmptyStr;
-            bool result = true;
-
-            return result;
+            return true;
         }
 
         public static bool IsReservedObjectType(string AObjectTypeId)
