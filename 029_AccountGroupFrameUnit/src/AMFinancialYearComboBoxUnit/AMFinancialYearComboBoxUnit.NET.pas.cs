@@ -137,8 +137,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool get_Enabled()
     {
-        bool Result = base.Enabled;
-      return Result;
+        return base.Enabled;
     }
     
       public void set_Enabled(bool Value)
@@ -148,14 +147,12 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Enabled()
     {
-        bool Result = base.stored_Enabled();
-      return Result;
+        return base.stored_Enabled();
     }
     
       public bool get_Visible()
     {
-        bool Result = base.Visible;
-      return Result;
+        return base.Visible;
     }
     
       public void set_Visible(bool Value)
@@ -165,8 +162,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Visible()
     {
-        bool Result = base.stored_Visible();
-      return Result;
+        return base.stored_Visible();
     }
     
     /// <summary>
@@ -179,8 +175,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.ParentShowHint;
-        return Result;
+          return base.ParentShowHint;
       }
       
         set
@@ -192,8 +187,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool get_ShowHint()
     {
-        bool Result = base.ShowHint;
-      return Result;
+        return base.ShowHint;
     }
     
       public void set_ShowHint(bool Value)
@@ -203,14 +197,12 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_ShowHint()
     {
-        bool Result = base.stored_ShowHint();
-      return Result;
+        return base.stored_ShowHint();
     }
     
       public TAnchors get_Anchors()
     {
-        TAnchors Result = base.Anchors;
-      return Result;
+        return base.Anchors;
     }
     
       public void set_Anchors(TAnchors Value)
@@ -220,8 +212,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Anchors()
     {
-        bool Result = base.stored_Anchors();
-      return Result;
+        return base.stored_Anchors();
     }
     
     [Browsable(true)]
@@ -229,8 +220,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TSizeConstraints Result = base.Constraints;
-        return Result;
+          return base.Constraints;
       }
       
         set
@@ -246,8 +236,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TTabOrder Result = base.TabOrder;
-        return Result;
+          return base.TabOrder;
       }
       
         set
@@ -263,8 +252,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.TabStop;
-        return Result;
+          return base.TabStop;
       }
       
         set
@@ -276,8 +264,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool get_Ctl3D()
     {
-        bool Result = base.Ctl3D;
-      return Result;
+        return base.Ctl3D;
     }
     
       public void set_Ctl3D(bool Value)
@@ -287,8 +274,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Ctl3D()
     {
-        bool Result = base.stored_Ctl3D();
-      return Result;
+        return base.stored_Ctl3D();
     }
     
     [Browsable(true)]
@@ -297,8 +283,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.ParentCtl3D;
-        return Result;
+          return base.ParentCtl3D;
       }
       
         set
@@ -313,8 +298,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TPopupMenu Result = base.PopupMenu;
-        return Result;
+          return base.PopupMenu;
       }
       
         set
@@ -326,8 +310,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public TBiDiMode get_BiDiMode()
     {
-        TBiDiMode Result = base.BiDiMode;
-      return Result;
+        return base.BiDiMode;
     }
     
       public void set_BiDiMode(TBiDiMode Value)
@@ -337,8 +320,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_BiDiMode()
     {
-        bool Result = base.stored_BiDiMode();
-      return Result;
+        return base.stored_BiDiMode();
     }
     
     [DefaultValue((short)3)]
@@ -347,8 +329,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TImeMode Result = base.ImeMode;
-        return Result;
+          return base.ImeMode;
       }
       
         set
@@ -364,8 +345,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          string Result = base.ImeName;
-        return Result;
+          return base.ImeName;
       }
       
         set
@@ -381,8 +361,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.ParentBiDiMode;
-        return Result;
+          return base.ParentBiDiMode;
       }
       
         set
@@ -394,8 +373,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public TFont get_Font()
     {
-        TFont Result = base.Font;
-      return Result;
+        return base.Font;
     }
     
       public void set_Font(TFont Value)
@@ -405,14 +383,12 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Font()
     {
-        bool Result = base.stored_Font();
-      return Result;
+        return base.stored_Font();
     }
     
       public string get_Hint()
     {
-        string Result = base.Hint;
-      return Result;
+        return base.Hint;
     }
     
       public void set_Hint(string Value)
@@ -422,8 +398,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Hint()
     {
-        bool Result = base.stored_Hint();
-      return Result;
+        return base.stored_Hint();
     }
     
     [Browsable(true)]
@@ -432,8 +407,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.ParentFont;
-        return Result;
+          return base.ParentFont;
       }
       
         set
@@ -449,8 +423,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.AutoCloseUp;
-        return Result;
+          return base.AutoCloseUp;
       }
       
         set
@@ -466,8 +439,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.AutoDropDown;
-        return Result;
+          return base.AutoDropDown;
       }
       
         set
@@ -483,8 +455,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TEditCharCase Result = base.CharCase;
-        return Result;
+          return base.CharCase;
       }
       
         set
@@ -500,8 +471,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          int Result = base.DropDownCount;
-        return Result;
+          return base.DropDownCount;
       }
       
         set
@@ -516,8 +486,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          int Result = base.ItemHeight;
-        return Result;
+          return base.ItemHeight;
       }
       
         set
@@ -533,8 +502,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          int Result = base.MaxLength;
-        return Result;
+          return base.MaxLength;
       }
       
         set
@@ -550,8 +518,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TBevelEdges Result = base.BevelEdges;
-        return Result;
+          return base.BevelEdges;
       }
       
         set
@@ -567,8 +534,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TBevelCut Result = base.BevelInner;
-        return Result;
+          return base.BevelInner;
       }
       
         set
@@ -584,8 +550,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TBevelKind Result = base.BevelKind;
-        return Result;
+          return base.BevelKind;
       }
       
         set
@@ -601,8 +566,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          TBevelCut Result = base.BevelOuter;
-        return Result;
+          return base.BevelOuter;
       }
       
         set
@@ -614,8 +578,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public TColor get_Color()
     {
-        TColor Result = base.Color;
-      return Result;
+        return base.Color;
     }
     
       public void set_Color(TColor Value)
@@ -625,8 +588,7 @@ namespace AMFinancialYearComboBoxUnit
     
       public bool stored_Color()
     {
-        bool Result = base.stored_Color();
-      return Result;
+        return base.stored_Color();
     }
     
     [Browsable(true)]
@@ -635,8 +597,7 @@ namespace AMFinancialYearComboBoxUnit
     {
         get
       {
-          bool Result = base.ParentColor;
-        return Result;
+          return base.ParentColor;
       }
       
         set
@@ -653,8 +614,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnChange()
     {
-        TNotifyEvent Result = base.OnChange;
-      return Result;
+        return base.OnChange;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -666,8 +626,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnClick()
     {
-        TNotifyEvent Result = base.OnClick;
-      return Result;
+        return base.OnClick;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -679,15 +638,13 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public bool stored_OnClick()
     {
-        bool Result = base.stored_OnClick();
-      return Result;
+        return base.stored_OnClick();
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnCloseUp()
     {
-        TNotifyEvent Result = base.OnCloseUp;
-      return Result;
+        return base.OnCloseUp;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -699,8 +656,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TContextPopupEvent get_OnContextPopup()
     {
-        TContextPopupEvent Result = base.OnContextPopup;
-      return Result;
+        return base.OnContextPopup;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -712,8 +668,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnDblClick()
     {
-        TNotifyEvent Result = base.OnDblClick;
-      return Result;
+        return base.OnDblClick;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -725,8 +680,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TDrawItemEvent get_OnDrawItem()
     {
-        TDrawItemEvent Result = base.OnDrawItem;
-      return Result;
+        return base.OnDrawItem;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -738,8 +692,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnDropDown()
     {
-        TNotifyEvent Result = base.OnDropDown;
-      return Result;
+        return base.OnDropDown;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -751,8 +704,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnEnter()
     {
-        TNotifyEvent Result = base.OnEnter;
-      return Result;
+        return base.OnEnter;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -764,8 +716,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnExit()
     {
-        TNotifyEvent Result = base.OnExit;
-      return Result;
+        return base.OnExit;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -777,8 +728,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TKeyEvent get_OnKeyDown()
     {
-        TKeyEvent Result = base.OnKeyDown;
-      return Result;
+        return base.OnKeyDown;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -790,8 +740,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TKeyPressEvent get_OnKeyPress()
     {
-        TKeyPressEvent Result = base.OnKeyPress;
-      return Result;
+        return base.OnKeyPress;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -803,8 +752,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TKeyEvent get_OnKeyUp()
     {
-        TKeyEvent Result = base.OnKeyUp;
-      return Result;
+        return base.OnKeyUp;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -816,8 +764,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TMeasureItemEvent get_OnMeasureItem()
     {
-        TMeasureItemEvent Result = base.OnMeasureItem;
-      return Result;
+        return base.OnMeasureItem;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -829,8 +776,7 @@ namespace AMFinancialYearComboBoxUnit
     [MethodImpl(MethodImplOptions.Synchronized)]
       public TNotifyEvent get_OnSelect()
     {
-        TNotifyEvent Result = base.OnSelect;
-      return Result;
+        return base.OnSelect;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]

@@ -171,8 +171,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				int result = GetSelectedItemUniqueId();
-				return result;
+				return GetSelectedItemUniqueId();
 			}
 		}
 
@@ -185,8 +184,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				int result = fFinancialYearUniqueId;
-				return result;
+				return fFinancialYearUniqueId;
 			}
 			[param: In]
 			set
@@ -201,8 +199,7 @@ namespace AMPeriodComboBoxUnit
 		/// </summary>
 		public bool get_Enabled()
 		{
-			bool result = base.Enabled;
-			return result;
+			return base.Enabled;
 		}
 		public void set_Enabled(bool Value)
 		{
@@ -211,14 +208,12 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Enabled()
 		{
-			bool result = base.stored_Enabled();
-			return result;
+			return base.stored_Enabled();
 		}
 		
 		public bool get_Visible()
 		{
-			bool result = base.Visible;
-			return result;
+			return base.Visible;
 		}
 		public void set_Visible(bool Value)
 		{
@@ -227,8 +222,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Visible()
 		{
-			bool result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 		
 		[Browsable(true)]
@@ -237,8 +231,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.ParentShowHint;
-				return result;
+				return base.ParentShowHint;
 			}
 			set
 			{
@@ -248,8 +241,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool get_ShowHint()
 		{
-			bool result = base.ShowHint;
-			return result;
+			return base.ShowHint;
 		}
 		public void set_ShowHint(bool Value)
 		{
@@ -258,14 +250,12 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_ShowHint()
 		{
-			bool result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 		
 		public TAnchors get_Anchors()
 		{
-			TAnchors result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 		public void set_Anchors(TAnchors Value)
 		{
@@ -274,8 +264,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Anchors()
 		{
-			bool result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 		
 		[Browsable(true)]
@@ -283,8 +272,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TSizeConstraints result = base.Constraints;
-				return result;
+				return base.Constraints;
 			}
 			[param: In]
 			set
@@ -299,8 +287,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TTabOrder result = base.TabOrder;
-				return result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -314,8 +301,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.TabStop;
-				return result;
+				return base.TabStop;
 			}
 			set
 			{
@@ -325,8 +311,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool get_Ctl3D()
 		{
-			bool result = base.Ctl3D;
-			return result;
+			return base.Ctl3D;
 		}
 		public void set_Ctl3D(bool Value)
 		{
@@ -335,8 +320,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Ctl3D()
 		{
-			bool result = base.stored_Ctl3D();
-			return result;
+			return base.stored_Ctl3D();
 		}
 		
 		[Browsable(true)]
@@ -345,8 +329,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.ParentCtl3D;
-				return result;
+				return base.ParentCtl3D;
 			}
 			set
 			{
@@ -359,8 +342,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TPopupMenu result = base.PopupMenu;
-				return result;
+				return base.PopupMenu;
 			}
 			set
 			{
@@ -370,8 +352,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public TBiDiMode get_BiDiMode()
 		{
-			TBiDiMode result = base.BiDiMode;
-			return result;
+			return base.BiDiMode;
 		}
 		public void set_BiDiMode(TBiDiMode Value)
 		{
@@ -380,8 +361,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_BiDiMode()
 		{
-			bool result = base.stored_BiDiMode();
-			return result;
+			return base.stored_BiDiMode();
 		}
 		
 		[DefaultValue((short)3)]
@@ -390,8 +370,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TImeMode result = base.ImeMode;
-				return result;
+				return base.ImeMode;
 			}
 			set
 			{
@@ -406,8 +385,7 @@ namespace AMPeriodComboBoxUnit
 			[return: TImeName]
 			get
 			{
-				string result = base.ImeName;
-				return result;
+				return base.ImeName;
 			}
 			[param: TImeName]
 			set
@@ -422,8 +400,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.ParentBiDiMode;
-				return result;
+				return base.ParentBiDiMode;
 			}
 			set
 			{
@@ -433,8 +410,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public TFont get_Font()
 		{
-			TFont result = base.Font;
-			return result;
+			return base.Font;
 		}
 		public void set_Font(TFont Value)
 		{
@@ -443,14 +419,12 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Font()
 		{
-			bool result = base.stored_Font();
-			return result;
+			return base.stored_Font();
 		}
 		
 		public string get_Hint()
 		{
-			string result = base.Hint;
-			return result;
+			return base.Hint;
 		}
 		public void set_Hint(string Value)
 		{
@@ -459,8 +433,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Hint()
 		{
-			bool result = base.stored_Hint();
-			return result;
+			return base.stored_Hint();
 		}
 		
 		[DefaultValue((short)(-1))]
@@ -469,8 +442,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.ParentFont;
-				return result;
+				return base.ParentFont;
 			}
 			set
 			{
@@ -484,8 +456,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.AutoCloseUp;
-				return result;
+				return base.AutoCloseUp;
 			}
 			set
 			{
@@ -499,8 +470,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.AutoDropDown;
-				return result;
+				return base.AutoDropDown;
 			}
 			set
 			{
@@ -514,8 +484,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TEditCharCase result = base.CharCase;
-				return result;
+				return base.CharCase;
 			}
 			set
 			{
@@ -529,8 +498,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				int result = base.DropDownCount;
-				return result;
+				return base.DropDownCount;
 			}
 			[param: In]
 			set
@@ -544,8 +512,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				int result = base.ItemHeight;
-				return result;
+				return base.ItemHeight;
 			}
 			set
 			{
@@ -559,8 +526,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				int result = base.MaxLength;
-				return result;
+				return base.MaxLength;
 			}
 			set
 			{
@@ -574,8 +540,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TBevelEdges result = base.BevelEdges;
-				return result;
+				return base.BevelEdges;
 			}
 			[param: In]
 			set
@@ -590,8 +555,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TBevelCut result = base.BevelInner;
-				return result;
+				return base.BevelInner;
 			}
 			[param: In]
 			set
@@ -606,8 +570,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TBevelKind result = base.BevelKind;
-				return result;
+				return base.BevelKind;
 			}
 			[param: In]
 			set
@@ -622,8 +585,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TBevelCut result = base.BevelOuter;
-				return result;
+				return base.BevelOuter;
 			}
 			[param: In]
 			set
@@ -634,8 +596,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public TColor get_Color()
 		{
-			TColor result = base.Color;
-			return result;
+			return base.Color;
 		}
 		public void set_Color(TColor Value)
 		{
@@ -644,8 +605,7 @@ namespace AMPeriodComboBoxUnit
 		
 		public bool stored_Color()
 		{
-			bool result = base.stored_Color();
-			return result;
+			return base.stored_Color();
 		}
 		
 		[DefaultValue((short)0)]
@@ -654,8 +614,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				bool result = base.ParentColor;
-				return result;
+				return base.ParentColor;
 			}
 			set
 			{
@@ -670,8 +629,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent result = base.OnChange;
-			return result;
+			return base.OnChange;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnChange(TNotifyEvent Value)
@@ -682,8 +640,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnClick()
 		{
-			TNotifyEvent result = base.OnClick;
-			return result;
+			return base.OnClick;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnClick(TNotifyEvent Value)
@@ -694,15 +651,13 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public bool stored_OnClick()
 		{
-			bool result = base.stored_OnClick();
-			return result;
+			return base.stored_OnClick();
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnCloseUp()
 		{
-			TNotifyEvent result = base.OnCloseUp;
-			return result;
+			return base.OnCloseUp;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnCloseUp(TNotifyEvent Value)
@@ -713,8 +668,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TContextPopupEvent get_OnContextPopup()
 		{
-			TContextPopupEvent result = base.OnContextPopup;
-			return result;
+			return base.OnContextPopup;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnContextPopup(TContextPopupEvent Value)
@@ -725,8 +679,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnDblClick()
 		{
-			TNotifyEvent result = base.OnDblClick;
-			return result;
+			return base.OnDblClick;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnDblClick(TNotifyEvent Value)
@@ -737,8 +690,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TDrawItemEvent get_OnDrawItem()
 		{
-			TDrawItemEvent result = base.OnDrawItem;
-			return result;
+			return base.OnDrawItem;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnDrawItem(TDrawItemEvent Value)
@@ -749,8 +701,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnDropDown()
 		{
-			TNotifyEvent result = base.OnDropDown;
-			return result;
+			return base.OnDropDown;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnDropDown(TNotifyEvent Value)
@@ -761,8 +712,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnEnter()
 		{
-			TNotifyEvent result = base.OnEnter;
-			return result;
+			return base.OnEnter;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnEnter(TNotifyEvent Value)
@@ -773,8 +723,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnExit()
 		{
-			TNotifyEvent result = base.OnExit;
-			return result;
+			return base.OnExit;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnExit(TNotifyEvent Value)
@@ -785,8 +734,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TKeyEvent get_OnKeyDown()
 		{
-			TKeyEvent result = base.OnKeyDown;
-			return result;
+			return base.OnKeyDown;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnKeyDown(TKeyEvent Value)
@@ -797,8 +745,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TKeyPressEvent get_OnKeyPress()
 		{
-			TKeyPressEvent result = base.OnKeyPress;
-			return result;
+			return base.OnKeyPress;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnKeyPress(TKeyPressEvent Value)
@@ -809,8 +756,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TKeyEvent get_OnKeyUp()
 		{
-			TKeyEvent result = base.OnKeyUp;
-			return result;
+			return base.OnKeyUp;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnKeyUp(TKeyEvent Value)
@@ -821,8 +767,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TMeasureItemEvent get_OnMeasureItem()
 		{
-			TMeasureItemEvent result = base.OnMeasureItem;
-			return result;
+			return base.OnMeasureItem;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnMeasureItem(TMeasureItemEvent Value)
@@ -833,8 +778,7 @@ namespace AMPeriodComboBoxUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnSelect()
 		{
-			TNotifyEvent result = base.OnSelect;
-			return result;
+			return base.OnSelect;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnSelect(TNotifyEvent Value)
@@ -851,8 +795,7 @@ namespace AMPeriodComboBoxUnit
 		{
 			get
 			{
-				TAccountsListComponent result = FAccountsListComponent;
-				return result;
+				return FAccountsListComponent;
 			}
 			[param: In]
 			set

@@ -21,8 +21,7 @@ internal class THelpObj
 public AccountsManagerUITypes.TShowAccountInfoForm FProc;
 public bool DoProc(TAccountInfoObject AccountInfo, [In] IAccountsManager AM, bool AllowAccountIdModification, ref AccountsManagerInterfaceUnit.IAccount NewAccount)
 {
-bool Result = FProc(AccountInfo, AM, AllowAccountIdModification, ref NewAccount);
-return Result;
+return FProc(AccountInfo, AM, AllowAccountIdModification, ref NewAccount);
 }
 
 
@@ -305,8 +304,7 @@ public static bool RunningUnitTest
 {
     get
     {
-        bool Result = FRunningUnitTest;
-        return Result;
+        return FRunningUnitTest;
     }
     set
     {

@@ -1046,8 +1046,7 @@ namespace AccountGroupFrameUnit
 		
 		internal bool IsOpeningBalanceColumn(int Col)
 		{
-			bool Result = FShowOpeningBalance && Col == 2;
-			return Result;
+			return FShowOpeningBalance && Col == 2;
 		}
 
 		
@@ -1068,8 +1067,7 @@ namespace AccountGroupFrameUnit
 		
 		internal bool IsAccountColumn(int Col)
 		{
-			bool Result = Col >= 0 && Col < 2;
-			return Result;
+			return Col >= 0 && Col < 2;
 		}
 
 		
@@ -1448,8 +1446,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				IAccountsManager Result = FAccountsManager;
-				return Result;
+				return FAccountsManager;
 			}
 			[param: In()]
 			set
@@ -1480,8 +1477,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				IAccount Result = GetAccount(I);
-				return Result;
+				return GetAccount(I);
 			}
 		}
 		
@@ -1501,8 +1497,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TAccountGroupColumns Result = FShowColumnData;
-				return Result;
+				return FShowColumnData;
 			}
 			[param: In()]
 			set
@@ -1557,8 +1552,7 @@ namespace AccountGroupFrameUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TAccountGroupChange get_OnActiveAccountChange()
 		{
-			TAccountGroupChange Result = FActiveAccountChange;
-			return Result;
+			return FActiveAccountChange;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1592,8 +1586,7 @@ namespace AccountGroupFrameUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TAccountGroupChange get_OnFinancialYearChange()
 		{
-			TAccountGroupChange Result = FFinancialYearChange;
-			return Result;
+			return FFinancialYearChange;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1623,8 +1616,7 @@ namespace AccountGroupFrameUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TAccountGroupChange get_OnPeriodChange()
 		{
-			TAccountGroupChange Result = FPeriodChange;
-			return Result;
+			return FPeriodChange;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1656,8 +1648,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				IDataProvider Result = FDataProvider;
-				return Result;
+				return FDataProvider;
 			}
 			set
 			{
@@ -1686,8 +1677,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result = FShowOpeningBalance;
-				return Result;
+				return FShowOpeningBalance;
 			}
 			[param: In()]
 			set
@@ -1701,8 +1691,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result = FShowClosingBalance;
-				return Result;
+				return FShowClosingBalance;
 			}
 			[param: In()]
 			set
@@ -1716,8 +1705,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FColorOnPositivePeriodValues;
-				return Result;
+				return FColorOnPositivePeriodValues;
 			}
 			[param: In()]
 			set
@@ -1731,8 +1719,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FColorOnNegativePeriodValues;
-				return Result;
+				return FColorOnNegativePeriodValues;
 			}
 			[param: In()]
 			set
@@ -1746,8 +1733,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FColorOnOpeningBalanceColumn;
-				return Result;
+				return FColorOnOpeningBalanceColumn;
 			}
 			[param: In()]
 			set
@@ -1761,8 +1747,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FColorOnClosingBalanceColumn;
-				return Result;
+				return FColorOnClosingBalanceColumn;
 			}
 			[param: In()]
 			set
@@ -1776,8 +1761,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FColorOnAccountColumns;
-				return Result;
+				return FColorOnAccountColumns;
 			}
 			[param: In()]
 			set
@@ -1791,8 +1775,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result = FShowViewModeButton;
-				return Result;
+				return FShowViewModeButton;
 			}
 			[param: In()]
 			set
@@ -1806,8 +1789,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				bool Result = FShowInThousands;
-				return Result;
+				return FShowInThousands;
 			}
 			[param: In()]
 			set
@@ -1821,8 +1803,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				int Result = FDecimals;
-				return Result;
+				return FDecimals;
 			}
 			[param: In()]
 			set
@@ -1836,8 +1817,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FCaptionColor;
-				return Result;
+				return FCaptionColor;
 			}
 			set
 			{
@@ -1850,8 +1830,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FOpeningBalanceCaptionColor;
-				return Result;
+				return FOpeningBalanceCaptionColor;
 			}
 			set
 			{
@@ -1864,8 +1843,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FClosingBalanceCaptionColor;
-				return Result;
+				return FClosingBalanceCaptionColor;
 			}
 			set
 			{
@@ -1878,8 +1856,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FSelectedRowColor;
-				return Result;
+				return FSelectedRowColor;
 			}
 			set
 			{
@@ -1892,8 +1869,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FSelectedRowOpeningBalanceColor;
-				return Result;
+				return FSelectedRowOpeningBalanceColor;
 			}
 			[param: In()]
 			set
@@ -1907,8 +1883,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FSelectedRowClosingBalanceColor;
-				return Result;
+				return FSelectedRowClosingBalanceColor;
 			}
 			[param: In()]
 			set
@@ -1922,8 +1897,7 @@ namespace AccountGroupFrameUnit
 		{
 			get
 			{
-				TColor Result = FSelectedRowAcitvePeriodsColor;
-				return Result;
+				return FSelectedRowAcitvePeriodsColor;
 			}
 			set
 			{
@@ -2001,8 +1975,7 @@ namespace AccountGroupFrameUnit
 		private static bool TextFits(TCanvas C, TRect Rect, [In()] string Text)
 		{
 			// Allows 4 px padding on each side of the cell.
-			bool Result = C.TextWidth(Text) <= Rect.Right - Rect.Left - 8;
-			return Result;
+			return C.TextWidth(Text) <= Rect.Right - Rect.Left - 8;
 		}
 
 		/// <summary>

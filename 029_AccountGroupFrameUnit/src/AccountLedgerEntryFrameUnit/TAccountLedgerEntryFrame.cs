@@ -666,8 +666,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public AccountsManagerInterfaceUnit.IAccountsManager AccountsManager {
 			get {
-				AccountsManagerInterfaceUnit.IAccountsManager result = FAccountsManager;
-				return result;
+				return FAccountsManager;
 
 			}
 			[param: In]			set			{
@@ -679,8 +678,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public AccountsManagerInterfaceUnit.IAccount Account {
 			get {
-				AccountsManagerInterfaceUnit.IAccount result = FAccount;
-				return result;
+				return FAccount;
 
 			}
 			[param: In]			set			{
@@ -692,8 +690,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public string AccountId {
 			get {
-				string result = GetAccountId();
-				return result;
+				return GetAccountId();
 
 			}
 			[param: In]			set			{
@@ -705,8 +702,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public int AccountUniqueId {
 			get {
-				int result = GetAccountUniqueId();
-				return result;
+				return GetAccountUniqueId();
 
 			}
 			[param: In]			set			{
@@ -718,8 +714,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public int FinancialYearUniqueId {
 			get {
-				int result = GetFinancialYearUniqueId();
-				return result;
+				return GetFinancialYearUniqueId();
 
 			}
 			[param: In]			set			{
@@ -731,8 +726,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public int PeriodUniqueId {
 			get {
-				int result = GetPeriod();
-				return result;
+				return GetPeriod();
 
 			}
 			[param: In]			set			{
@@ -744,8 +738,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public AccountsManagerInterfaceUnit.ILedgerEntry ActiveLedgerEntry {
 			get {
-				AccountsManagerInterfaceUnit.ILedgerEntry result = GetActiveLedgerEntry();
-				return result;
+				return GetActiveLedgerEntry();
 
 			}
 			[param: In]			set			{
@@ -757,16 +750,14 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public int ActiveUnknownLedgerPeriodUniqueId {
 			get {
-				int result = GetActiveUnknownLedgerPeriodUniqueId();
-				return result;
+				return GetActiveUnknownLedgerPeriodUniqueId();
 
 			}
 
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TLedgerEntryChange get_OnActiveLedgerEntryChange() {
-			TLedgerEntryChange result = FActiveLedgerEntryChange;
-			return result;
+			return FActiveLedgerEntryChange;
 
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -791,8 +782,7 @@ namespace AccountLedgerEntryFrameUnit {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TLedgerEntryChange get_OnFinancialYearChange() {
-			TLedgerEntryChange result = FFinancialYearChange;
-			return result;
+			return FFinancialYearChange;
 
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -817,8 +807,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public DataProviderInterfaceUnit.IDataProvider DataProvider {
 			get {
-				DataProviderInterfaceUnit.IDataProvider result = FDataProvider;
-				return result;
+				return FDataProvider;
 
 			}
 			[param: In]			set			{
@@ -830,8 +819,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public string KeyToRegistry {
 			get {
-				string result = FKeyToRegistry;
-				return result;
+				return FKeyToRegistry;
 
 			}
 			set			{
@@ -843,8 +831,7 @@ namespace AccountLedgerEntryFrameUnit {
 		[Browsable(false)]
 		public bool Locked {
 			get {
-				bool result = FLocked;
-				return result;
+				return FLocked;
 
 			}
 			set			{

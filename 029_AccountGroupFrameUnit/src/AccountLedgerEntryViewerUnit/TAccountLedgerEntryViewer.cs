@@ -36,8 +36,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public AccountsManagerInterfaceUnit.IAccountsManager AccountsManager {
     get {
-      AccountsManagerInterfaceUnit.IAccountsManager result = GetAccountsManager();
-			return result;
+      return GetAccountsManager();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -45,28 +44,22 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
     }
   }
   internal string GetAccountId() {
-		string result = FFrame.AccountId;
-		return result;
+		return FFrame.AccountId;
   }
   internal AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManager() {
-		AccountsManagerInterfaceUnit.IAccountsManager result = FFrame.AccountsManager;
-		return result;
+		return FFrame.AccountsManager;
   }
   internal int GetAccountUniqueId() {
-		int result = FFrame.AccountUniqueId;
-		return result;
+		return FFrame.AccountUniqueId;
   }
   internal AccountLedgerEntryFrameUnit.TLedgerEntryChange GetActiveLedgerEntryChange() {
-		AccountLedgerEntryFrameUnit.TLedgerEntryChange result = FFrame.get_OnActiveLedgerEntryChange();
-			return result;
+		return FFrame.get_OnActiveLedgerEntryChange();
   }
   internal AccountLedgerEntryFrameUnit.TLedgerEntryChange GetFinancialYearChange() {
-		AccountLedgerEntryFrameUnit.TLedgerEntryChange result = FFrame.get_OnFinancialYearChange();
-			return result;
+		return FFrame.get_OnFinancialYearChange();
   }
   internal int GetFinancialYearUniqueId() {
-		int result = FFrame.FinancialYearUniqueId;
-		return result;
+		return FFrame.FinancialYearUniqueId;
   }
   internal void SetAccountId([System.Runtime.InteropServices.In] string Value) {
 		FFrame.AccountId = Value;
@@ -87,19 +80,16 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
 		FFrame.FinancialYearUniqueId = Value;
   }
   internal int GetPeriodUniqueId() {
-		int result = FFrame.PeriodUniqueId;
-		return result;
+		return FFrame.PeriodUniqueId;
   }
   internal void SetPeriodUniqueId([System.Runtime.InteropServices.In] int Value) {
 		FFrame.PeriodUniqueId = Value;
   }
   internal AccountsManagerInterfaceUnit.IAccount GetAccount() {
-		AccountsManagerInterfaceUnit.IAccount result = FFrame.Account;
-		return result;
+		return FFrame.Account;
   }
   internal AccountsManagerInterfaceUnit.ILedgerEntry GetActiveLedgerEntry() {
-		AccountsManagerInterfaceUnit.ILedgerEntry result = FFrame.ActiveLedgerEntry;
-		return result;
+		return FFrame.ActiveLedgerEntry;
   }
   internal void SetAccount([System.Runtime.InteropServices.In] AccountsManagerInterfaceUnit.IAccount Value) {
 		FFrame.Account = Value;
@@ -108,15 +98,13 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
 		FFrame.ActiveLedgerEntry = Value;
   }
   internal DataProviderInterfaceUnit.IDataProvider GetDataProvider() {
-		DataProviderInterfaceUnit.IDataProvider result = FFrame.DataProvider;
-		return result;
+		return FFrame.DataProvider;
   }
   internal void SetDataProvider([System.Runtime.InteropServices.In] DataProviderInterfaceUnit.IDataProvider Value) {
 		FFrame.DataProvider = Value;
   }
   internal string GetKeyToRegistry() {
-		string result = FFrame.KeyToRegistry;
-		return result;
+		return FFrame.KeyToRegistry;
   }
   internal void SetKeyToRegistry([System.Runtime.InteropServices.In] string Value) {
 		FFrame.KeyToRegistry = Value;
@@ -125,14 +113,12 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   /// Read-only: no setter exists, so this value only changes inside the frame.
   /// </summary>
   internal int GetActiveUnknownLedgerPeriodUniqueId() {
-		int result = FFrame.ActiveUnknownLedgerPeriodUniqueId;
-		return result;
+		return FFrame.ActiveUnknownLedgerPeriodUniqueId;
   }
   [System.ComponentModel.Browsable(false)]
   public string AccountId {
     get {
-      string result = GetAccountId();
-			return result;
+      return GetAccountId();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -142,8 +128,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public int AccountUniqueId {
     get {
-      int result = GetAccountUniqueId();
-			return result;
+      return GetAccountUniqueId();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -156,8 +141,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   /// </summary>
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   public AccountLedgerEntryFrameUnit.TLedgerEntryChange get_OnActiveLedgerEntryChange() {
-    AccountLedgerEntryFrameUnit.TLedgerEntryChange result = GetActiveLedgerEntryChange();
-		return result;
+    return GetActiveLedgerEntryChange();
   }
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   public void set_OnActiveLedgerEntryChange([System.Runtime.InteropServices.In] AccountLedgerEntryFrameUnit.TLedgerEntryChange Value) {
@@ -177,8 +161,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   }
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   public AccountLedgerEntryFrameUnit.TLedgerEntryChange get_OnFinancialYearChange() {
-    AccountLedgerEntryFrameUnit.TLedgerEntryChange result = GetFinancialYearChange();
-		return result;
+    return GetFinancialYearChange();
   }
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   public void set_OnFinancialYearChange([System.Runtime.InteropServices.In] AccountLedgerEntryFrameUnit.TLedgerEntryChange Value) {
@@ -199,8 +182,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public int FinancialYearUniqueId {
     get {
-      int result = GetFinancialYearUniqueId();
-			return result;
+      return GetFinancialYearUniqueId();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -210,8 +192,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public int PeriodUniqueId {
     get {
-      int result = GetPeriodUniqueId();
-			return result;
+      return GetPeriodUniqueId();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -221,8 +202,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public AccountsManagerInterfaceUnit.IAccount Account {
     get {
-      AccountsManagerInterfaceUnit.IAccount result = GetAccount();
-			return result;
+      return GetAccount();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -232,8 +212,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public AccountsManagerInterfaceUnit.ILedgerEntry ActiveLedgerEntry {
     get {
-      AccountsManagerInterfaceUnit.ILedgerEntry result = GetActiveLedgerEntry();
-			return result;
+      return GetActiveLedgerEntry();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -243,15 +222,13 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public int ActiveUnknownLedgerPeriodUniqueId {
     get {
-      int result = GetActiveUnknownLedgerPeriodUniqueId();
-			return result;
+      return GetActiveUnknownLedgerPeriodUniqueId();
     }
   }
   [System.ComponentModel.Browsable(false)]
   public DataProviderInterfaceUnit.IDataProvider DataProvider {
     get {
-      DataProviderInterfaceUnit.IDataProvider result = GetDataProvider();
-			return result;
+      return GetDataProvider();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -261,8 +238,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public string KeyToRegistry {
     get {
-      string result = GetKeyToRegistry();
-			return result;
+      return GetKeyToRegistry();
     }
     [param: System.Runtime.InteropServices.In]
     set {
@@ -275,8 +251,7 @@ public partial class TAccountLedgerEntryViewer : Borland.Vcl.TCustomPanel {
   [System.ComponentModel.Browsable(false)]
   public bool Locked {
     get {
-      bool result = FLocked;
-			return result;
+      return FLocked;
     }
     set {
       FLocked = value;

@@ -11,24 +11,20 @@ public class TAccountListReportAddressFactory: JalreRix.TCyveviaAddressFactory {
   /// addresses.
   /// </summary>
   public override System.Windows.Forms.UserControl GetAddressUserControl() {
-    System.Windows.Forms.UserControl result = null;
-		return result;
+    return null;
   }
   public override Borland.Vcl.TFrame GetAddressFrame(System.ComponentModel.Component Owner) {
-    Borland.Vcl.TFrame result = new AccountListReportAddressFrameUnit.TAccountListReportAddressFrame(Owner);
-		return result;
+    return new AccountListReportAddressFrameUnit.TAccountListReportAddressFrame(Owner);
   }
   public override IxreVo.ICyveviaAddress NewAddress() {
-    IxreVo.ICyveviaAddress result = new AccountListReportAddressUnit.TAccountListReportAddress();
-		return result;
+    return new AccountListReportAddressUnit.TAccountListReportAddress();
   }
   /// <summary>
   /// Also passed to the base constructor of every TAccountListReportAddress, so changing it changes
   /// the identity of stored addresses.
   /// </summary>
   public static string FactoryId() {
-		string result = "alra";
-		return result;
+		return "alra";
   }
 }
 }

@@ -15,10 +15,9 @@ public class TAccountListReportAddressFrame: Borland.Vcl.TFrame, AddressFrameInt
 	public Borland.Vcl.TComboBox ComboBox;
 	internal AccountListReportAddressUnit.TAccountListReportAddress.TKind GetKind() {
 		// An ItemIndex of -1, meaning no selection, falls back to the first kind, kLoopAccount.
-		AccountListReportAddressUnit.TAccountListReportAddress.TKind result = ComboBox.ItemIndex < 0
+		return ComboBox.ItemIndex < 0
 		  ? AccountListReportAddressUnit.TAccountListReportAddress.TKind.kLoopAccount
 		  : (AccountListReportAddressUnit.TAccountListReportAddress.TKind) (byte) ComboBox.ItemIndex;
-		return result;
   }
   internal void Init(IxreVo.ICyveviaAddress Address, bool IsLoopAddress) {
     if (Address != null) {
@@ -33,8 +32,7 @@ public class TAccountListReportAddressFrame: Borland.Vcl.TFrame, AddressFrameInt
   internal IxreVo.ICyveviaAddress get_Address() {
     // Builds a new address from the selected kind each time it is called; only the kind is carried
     // over.
-    IxreVo.ICyveviaAddress result = new AccountListReportAddressUnit.TAccountListReportAddress(GetKind());
-		return result;
+    return new AccountListReportAddressUnit.TAccountListReportAddress(GetKind());
   }
   IxreVo.ICyveviaAddress AddressFrameInterfaceUnit.IAddressFrame.Address => get_Address();
   }

@@ -31,8 +31,7 @@ public class TAccountListReportAddress: NorteRen.TCyveviaAddress {
     return result;
   }
   public override string GetAsDebugString() {
-    var result = FactoryId + ":" + AccountListReportAddressUnit.Units.AccountListReportAddressUnit.AccountListReportAddressKindArr[(byte)FKind];
-    return result;
+    return FactoryId + ":" + AccountListReportAddressUnit.Units.AccountListReportAddressUnit.AccountListReportAddressKindArr[(byte)FKind];
   }
   /// <summary>
   /// Reads the kind by its display string. If "alrk" matches no entry, FKind keeps its previous
@@ -84,15 +83,13 @@ public class TAccountListReportAddress: NorteRen.TCyveviaAddress {
     [System.ComponentModel.Browsable(false)]
     public Borland.Delphi.Currency Amount {
       get {
-        Borland.Delphi.Currency result = GetAmount();
-				return result;
+        return GetAmount();
       }
     }
     [System.ComponentModel.Browsable(false)]
     public Borland.Delphi.Currency SubSum {
       get {
-        Borland.Delphi.Currency result = FSubSum;
-				return result;
+        return FSubSum;
       }
       set {
         FSubSum = value;
@@ -162,15 +159,13 @@ public class TAccountListReportAddress: NorteRen.TCyveviaAddress {
   [System.ComponentModel.Browsable(false)]
   public TKind Kind {
     get {
-      TKind result = FKind;
-			return result;
+      return FKind;
     }
   }
   [System.ComponentModel.Browsable(false)]
   public AccountsManagerInterfaceUnit.IAccount Account {
     get {
-      AccountsManagerInterfaceUnit.IAccount result = FAccount;
-			return result;
+      return FAccount;
     }
     set {
       FAccount = value;
@@ -179,8 +174,7 @@ public class TAccountListReportAddress: NorteRen.TCyveviaAddress {
   [System.ComponentModel.Browsable(false)]
   public AccountsManagerInterfaceUnit.IBalance Balance {
     get {
-      AccountsManagerInterfaceUnit.IBalance result = FBalance;
-			return result;
+      return FBalance;
     }
     set {
       FBalance = value;
@@ -189,8 +183,7 @@ public class TAccountListReportAddress: NorteRen.TCyveviaAddress {
   [System.ComponentModel.Browsable(false)]
   public TLedgerData LedgerData {
     get {
-      TLedgerData result = FLedgerData;
-			return result;
+      return FLedgerData;
     }
     set {
       FLedgerData = value;

@@ -140,15 +140,13 @@ namespace AccountListReportDataProviderItemUnit {
 		  	return AnythingIn( PrevLoopIterators,  ProviderDefaultList,  Address,  EmptyIsAnything);
 		}
 		internal bool DoneSectionData(string SectionData) {
-			bool result = false;
-			return result;
+			return false;
 		}
 		bool IDataProviderItem.DoneSectionData(string SectionData) {
 		  	return DoneSectionData( SectionData);
 		}
 		internal object GetAsObject() {
-			object result = this;
-			return result;
+			return this;
 		}
 		object IDataProviderItem.GetAsObject() {
 		  	return GetAsObject();
@@ -162,29 +160,25 @@ namespace AccountListReportDataProviderItemUnit {
 			// This check runs before GetAccountListReport, so an invalid nesting fails before any
 			// query is run.
 			TAccountListReportLoopIterator.ValidatePrevIterators(PrevLoopIterators, LoopAddress);
-			ILoopIterator result = new TAccountListReportLoopIterator(GetAccountListReport(), LoopAddress, FLedgerSum, FSettings.SortingBy == TAccountListReportDataProviderItem.TSettings.TSortingBy.sbJournalId);
-			return result;
+			return new TAccountListReportLoopIterator(GetAccountListReport(), LoopAddress, FLedgerSum, FSettings.SortingBy == TAccountListReportDataProviderItem.TSettings.TSortingBy.sbJournalId);
 		}
 		ILoopIterator IDataProviderItem.GetLoopIterator(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress LoopAddress) {
 		  	return GetLoopIterator( PrevLoopIterators,  ProviderDefaultList,  LoopAddress);
 		}
 		internal bool HandleFactoryId(string FactoryId) {
-			bool result = Borland.Delphi.Units.System.CompareStr(FactoryId, TAccountListReportAddressFactory.FactoryId()) == 0;
-			return result;
+			return Borland.Delphi.Units.System.CompareStr(FactoryId, TAccountListReportAddressFactory.FactoryId()) == 0;
 		}
 		bool IDataProviderItem.HandleFactoryId(string FactoryId) {
 		  	return HandleFactoryId( FactoryId);
 		}
 		internal bool InitSectionData(string SectionData) {
-			bool result = false;
-			return result;
+			return false;
 		}
 		bool IDataProviderItem.InitSectionData(string SectionData) {
 		  	return InitSectionData( SectionData);
 		}
 		internal bool ValueAsBoolean(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address) {
-			bool result = false;
-			return result;
+			return false;
 		}
 		bool IDataProviderItem.ValueAsBoolean(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address) {
 		  	return ValueAsBoolean( PrevLoopIterators,  ProviderDefaultList,  Address);
@@ -273,8 +267,7 @@ namespace AccountListReportDataProviderItemUnit {
 		  	return ValueAsFloat( PrevLoopIterators,  ProviderDefaultList,  Address);
 		}
 		internal int ValueAsInteger(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address) {
-			int result = 0;
-			return result;
+			return 0;
 		}
 		int IDataProviderItem.ValueAsInteger(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address) {
 		  	return ValueAsInteger( PrevLoopIterators,  ProviderDefaultList,  Address);
@@ -432,8 +425,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public int[] JournalEntryOriginUniqueIds {
 				get {
-					int[] result = FJournalEntryOriginUniqueIds;
-					return result;
+					return FJournalEntryOriginUniqueIds;
 				}
 				set {
 					FJournalEntryOriginUniqueIds = value;
@@ -442,8 +434,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public bool UseJournalEntryOriginIds {
 				get {
-					bool result = FUseJournalEntryOriginIds;
-					return result;
+					return FUseJournalEntryOriginIds;
 				}
 				set {
 					FUseJournalEntryOriginIds = value;
@@ -452,8 +443,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public string JournalEntryOriginIdsCaption {
 				get {
-					string result = FJournalEntryOriginIdsCaption;
-					return result;
+					return FJournalEntryOriginIdsCaption;
 				}
 				set {
 					FJournalEntryOriginIdsCaption = value;
@@ -462,8 +452,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public int FinancialYearUniqueId {
 				get {
-					int result = FFinancialYearUniqueId;
-					return result;
+					return FFinancialYearUniqueId;
 				}
 				set {
 					FFinancialYearUniqueId = value;
@@ -472,8 +461,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public string AccountIdAsFrom {
 				get {
-					string result = FAccountIdAsFrom;
-					return result;
+					return FAccountIdAsFrom;
 				}
 				set {
 					FAccountIdAsFrom = value;
@@ -482,8 +470,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public string AccountIdUpTo {
 				get {
-					string result = FAccountIdUpTo;
-					return result;
+					return FAccountIdUpTo;
 				}
 				set {
 					FAccountIdUpTo = value;
@@ -492,8 +479,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public bool IncludeEmptyAccounts {
 				get {
-					bool result = FIncludeEmptyAccounts;
-					return result;
+					return FIncludeEmptyAccounts;
 				}
 				set {
 					FIncludeEmptyAccounts = value;
@@ -502,8 +488,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public string LastJournalEntryIdInQuery {
 				get {
-					string result = FLastJournalEntryIdInQuery;
-					return result;
+					return FLastJournalEntryIdInQuery;
 				}
 				set {
 					FLastJournalEntryIdInQuery = value;
@@ -512,8 +497,7 @@ namespace AccountListReportDataProviderItemUnit {
 			[Browsable(false)]
 			public TAccountListReportDataProviderItem.TSettings.TSortingBy SortingBy {
 				get {
-					TAccountListReportDataProviderItem.TSettings.TSortingBy result = FSortingBy;
-					return result;
+					return FSortingBy;
 				}
 				set {
 					FSortingBy = value;

@@ -265,8 +265,7 @@ namespace AccountListReportLoopIteratorUnit
 
     internal bool Eol()
     {
-      bool result = FEOL;
-      return result;
+      return FEOL;
     }
     bool ILoopIterator.Eol()
     {
@@ -334,14 +333,12 @@ namespace AccountListReportLoopIteratorUnit
 
     internal IxreVo.ICyveviaAddress get_LoopAddress()
     {
-      var Result = FLoopAddress;
-      return Result;
+      return FLoopAddress;
     }
 
     internal string get_ProviderId()
     {
-      string Result = FLoopAddress.ProviderId;
-      return Result;
+      return FLoopAddress.ProviderId;
     }
 
 

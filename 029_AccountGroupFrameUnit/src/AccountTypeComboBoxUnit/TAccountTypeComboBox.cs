@@ -132,8 +132,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(false)]
     public System.String SelectedItem {
       get {
-        System.String Result = this.GetSelectedItem();
-        return Result;
+        return this.GetSelectedItem();
       }
     }
     
@@ -144,8 +143,7 @@ namespace AccountTypeComboBoxUnit {
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName()]
     public System.Boolean get_Enabled() {
-      System.Boolean Result = base.Enabled;
-      return Result;
+      return base.Enabled;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -154,14 +152,12 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Enabled() {
-      System.Boolean Result = base.stored_Enabled();
-      return Result;
+      return base.stored_Enabled();
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
     public System.Boolean get_Visible() {
-      System.Boolean Result = base.Visible;
-      return Result;
+      return base.Visible;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -170,16 +166,14 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Visible() {
-      System.Boolean Result = base.stored_Visible();
-      return Result;
+      return base.stored_Visible();
     }
     
     [System.ComponentModel.Browsable(true)]
     [System.ComponentModel.DefaultValue(((System.Int16)(-1)))]
     public System.Boolean ParentShowHint {
       get {
-        System.Boolean Result = base.ParentShowHint;
-        return Result;
+        return base.ParentShowHint;
       }
       set {
         base.ParentShowHint = value;
@@ -188,8 +182,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.SpecialName()]
     public System.Boolean get_ShowHint() {
-      System.Boolean Result = base.ShowHint;
-      return Result;
+      return base.ShowHint;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -198,14 +191,12 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_ShowHint() {
-      System.Boolean Result = base.stored_ShowHint();
-      return Result;
+      return base.stored_ShowHint();
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
     public Borland.Vcl.TAnchors get_Anchors() {
-      Borland.Vcl.TAnchors Result = base.Anchors;
-      return Result;
+      return base.Anchors;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -214,15 +205,13 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Anchors() {
-      System.Boolean Result = base.stored_Anchors();
-      return Result;
+      return base.stored_Anchors();
     }
     
     [System.ComponentModel.Browsable(true)]
     public Borland.Vcl.TSizeConstraints Constraints {
       get {
-        Borland.Vcl.TSizeConstraints Result = base.Constraints;
-        return Result;
+        return base.Constraints;
       }
       [param: System.Runtime.InteropServices.In()]
       set {
@@ -234,8 +223,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(-1)))]
     public Borland.Vcl.TTabOrder TabOrder {
       get {
-        Borland.Vcl.TTabOrder Result = base.TabOrder;
-        return Result;
+        return base.TabOrder;
       }
       set {
         base.TabOrder = value;
@@ -246,8 +234,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(-1)))]
     public System.Boolean TabStop {
       get {
-        System.Boolean Result = base.TabStop;
-        return Result;
+        return base.TabStop;
       }
       set {
         base.TabStop = value;
@@ -256,8 +243,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.SpecialName()]
     public System.Boolean get_Ctl3D() {
-      System.Boolean Result = base.Ctl3D;
-      return Result;
+      return base.Ctl3D;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -266,16 +252,14 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Ctl3D() {
-      System.Boolean Result = base.stored_Ctl3D();
-      return Result;
+      return base.stored_Ctl3D();
     }
     
     [System.ComponentModel.DefaultValue(((System.Int16)(-1)))]
     [System.ComponentModel.Browsable(true)]
     public System.Boolean ParentCtl3D {
       get {
-        System.Boolean Result = base.ParentCtl3D;
-        return Result;
+        return base.ParentCtl3D;
       }
       set {
         base.ParentCtl3D = value;
@@ -285,8 +269,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public Borland.Vcl.TPopupMenu PopupMenu {
       get {
-        Borland.Vcl.TPopupMenu Result = base.PopupMenu;
-        return Result;
+        return base.PopupMenu;
       }
       set {
         base.PopupMenu = value;
@@ -295,8 +278,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.SpecialName()]
     public Borland.Vcl.TBiDiMode get_BiDiMode() {
-      Borland.Vcl.TBiDiMode Result = base.BiDiMode;
-      return Result;
+      return base.BiDiMode;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -305,16 +287,14 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_BiDiMode() {
-      System.Boolean Result = base.stored_BiDiMode();
-      return Result;
+      return base.stored_BiDiMode();
     }
     
     [System.ComponentModel.DefaultValue(((System.Int16)(3)))]
     [System.ComponentModel.Browsable(true)]
     public Borland.Vcl.TImeMode ImeMode {
       get {
-        Borland.Vcl.TImeMode Result = base.ImeMode;
-        return Result;
+        return base.ImeMode;
       }
       set {
         base.ImeMode = value;
@@ -326,8 +306,7 @@ namespace AccountTypeComboBoxUnit {
     public System.String ImeName {
       [return: Borland.Vcl.TImeName()]
       get {
-        System.String Result = base.ImeName;
-        return Result;
+        return base.ImeName;
       }
       [param: Borland.Vcl.TImeName()]
       set {
@@ -339,8 +318,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(-1)))]
     public System.Boolean ParentBiDiMode {
       get {
-        System.Boolean Result = base.ParentBiDiMode;
-        return Result;
+        return base.ParentBiDiMode;
       }
       set {
         base.ParentBiDiMode = value;
@@ -349,8 +327,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.SpecialName()]
     public Borland.Vcl.TFont get_Font() {
-      Borland.Vcl.TFont Result = base.Font;
-      return Result;
+      return base.Font;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -359,14 +336,12 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Font() {
-      System.Boolean Result = base.stored_Font();
-      return Result;
+      return base.stored_Font();
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
     public System.String get_Hint() {
-      System.String Result = base.Hint;
-      return Result;
+      return base.Hint;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -375,16 +350,14 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Hint() {
-      System.Boolean Result = base.stored_Hint();
-      return Result;
+      return base.stored_Hint();
     }
     
     [System.ComponentModel.Browsable(true)]
     [System.ComponentModel.DefaultValue(((System.Int16)(-1)))]
     public System.Boolean ParentFont {
       get {
-        System.Boolean Result = base.ParentFont;
-        return Result;
+        return base.ParentFont;
       }
       set {
         base.ParentFont = value;
@@ -395,8 +368,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public System.Boolean AutoCloseUp {
       get {
-        System.Boolean Result = base.AutoCloseUp;
-        return Result;
+        return base.AutoCloseUp;
       }
       set {
         base.AutoCloseUp = value;
@@ -407,8 +379,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(0)))]
     public System.Boolean AutoDropDown {
       get {
-        System.Boolean Result = base.AutoDropDown;
-        return Result;
+        return base.AutoDropDown;
       }
       set {
         base.AutoDropDown = value;
@@ -419,8 +390,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public Borland.Vcl.TEditCharCase CharCase {
       get {
-        Borland.Vcl.TEditCharCase Result = base.CharCase;
-        return Result;
+        return base.CharCase;
       }
       set {
         base.CharCase = value;
@@ -431,8 +401,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public System.Int32 DropDownCount {
       get {
-        System.Int32 Result = base.DropDownCount;
-        return Result;
+        return base.DropDownCount;
       }
       [param: System.Runtime.InteropServices.In()]
       set {
@@ -443,8 +412,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public System.Int32 ItemHeight {
       get {
-        System.Int32 Result = base.ItemHeight;
-        return Result;
+        return base.ItemHeight;
       }
       set {
         base.ItemHeight = value;
@@ -455,8 +423,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public System.Int32 MaxLength {
       get {
-        System.Int32 Result = base.MaxLength;
-        return Result;
+        return base.MaxLength;
       }
       set {
         base.MaxLength = value;
@@ -467,8 +434,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(15)))]
     public Borland.Vcl.TBevelEdges BevelEdges {
       get {
-        Borland.Vcl.TBevelEdges Result = base.BevelEdges;
-        return Result;
+        return base.BevelEdges;
       }
       [param: System.Runtime.InteropServices.In()]
       set {
@@ -480,8 +446,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(2)))]
     public Borland.Vcl.TBevelCut BevelInner {
       get {
-        Borland.Vcl.TBevelCut Result = base.BevelInner;
-        return Result;
+        return base.BevelInner;
       }
       [param: System.Runtime.InteropServices.In()]
       set {
@@ -493,8 +458,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.Browsable(true)]
     public Borland.Vcl.TBevelKind BevelKind {
       get {
-        Borland.Vcl.TBevelKind Result = base.BevelKind;
-        return Result;
+        return base.BevelKind;
       }
       [param: System.Runtime.InteropServices.In()]
       set {
@@ -506,8 +470,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(1)))]
     public Borland.Vcl.TBevelCut BevelOuter {
       get {
-        Borland.Vcl.TBevelCut Result = base.BevelOuter;
-        return Result;
+        return base.BevelOuter;
       }
       [param: System.Runtime.InteropServices.In()]
       set {
@@ -517,8 +480,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.SpecialName()]
     public Borland.Vcl.TColor get_Color() {
-      Borland.Vcl.TColor Result = base.Color;
-      return Result;
+      return base.Color;
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
@@ -527,16 +489,14 @@ namespace AccountTypeComboBoxUnit {
     }
     
     public System.Boolean stored_Color() {
-      System.Boolean Result = base.stored_Color();
-      return Result;
+      return base.stored_Color();
     }
     
     [System.ComponentModel.Browsable(true)]
     [System.ComponentModel.DefaultValue(((System.Int16)(0)))]
     public System.Boolean ParentColor {
       get {
-        System.Boolean Result = base.ParentColor;
-        return Result;
+        return base.ParentColor;
       }
       set {
         base.ParentColor = value;
@@ -549,8 +509,7 @@ namespace AccountTypeComboBoxUnit {
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnChange() {
-      Borland.Vcl.TNotifyEvent Result = base.OnChange;
-      return Result;
+      return base.OnChange;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -560,8 +519,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnClick() {
-      Borland.Vcl.TNotifyEvent Result = base.OnClick;
-      return Result;
+      return base.OnClick;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -571,14 +529,12 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public System.Boolean stored_OnClick() {
-      System.Boolean Result = base.stored_OnClick();
-      return Result;
+      return base.stored_OnClick();
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnCloseUp() {
-      Borland.Vcl.TNotifyEvent Result = base.OnCloseUp;
-      return Result;
+      return base.OnCloseUp;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -588,8 +544,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TContextPopupEvent get_OnContextPopup() {
-      Borland.Vcl.TContextPopupEvent Result = base.OnContextPopup;
-      return Result;
+      return base.OnContextPopup;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -599,8 +554,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnDblClick() {
-      Borland.Vcl.TNotifyEvent Result = base.OnDblClick;
-      return Result;
+      return base.OnDblClick;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -610,8 +564,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TDrawItemEvent get_OnDrawItem() {
-      Borland.Vcl.TDrawItemEvent Result = base.OnDrawItem;
-      return Result;
+      return base.OnDrawItem;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -621,8 +574,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnDropDown() {
-      Borland.Vcl.TNotifyEvent Result = base.OnDropDown;
-      return Result;
+      return base.OnDropDown;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -632,8 +584,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnEnter() {
-      Borland.Vcl.TNotifyEvent Result = base.OnEnter;
-      return Result;
+      return base.OnEnter;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -643,8 +594,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnExit() {
-      Borland.Vcl.TNotifyEvent Result = base.OnExit;
-      return Result;
+      return base.OnExit;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -654,8 +604,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TKeyEvent get_OnKeyDown() {
-      Borland.Vcl.TKeyEvent Result = base.OnKeyDown;
-      return Result;
+      return base.OnKeyDown;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -665,8 +614,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TKeyPressEvent get_OnKeyPress() {
-      Borland.Vcl.TKeyPressEvent Result = base.OnKeyPress;
-      return Result;
+      return base.OnKeyPress;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -676,8 +624,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TKeyEvent get_OnKeyUp() {
-      Borland.Vcl.TKeyEvent Result = base.OnKeyUp;
-      return Result;
+      return base.OnKeyUp;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -687,8 +634,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TMeasureItemEvent get_OnMeasureItem() {
-      Borland.Vcl.TMeasureItemEvent Result = base.OnMeasureItem;
-      return Result;
+      return base.OnMeasureItem;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -698,8 +644,7 @@ namespace AccountTypeComboBoxUnit {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnSelect() {
-      Borland.Vcl.TNotifyEvent Result = base.OnSelect;
-      return Result;
+      return base.OnSelect;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -716,8 +661,7 @@ namespace AccountTypeComboBoxUnit {
     [System.ComponentModel.DefaultValue(((System.Int16)(1)))]
     public AccountsManagerInterfaceUnit.TAccountType SelectedAccountType {
       get {
-        AccountsManagerInterfaceUnit.TAccountType Result = this.GetSelectedAccountType();
-        return Result;
+        return this.GetSelectedAccountType();
       }
       [param: System.Runtime.InteropServices.In()]
       set {

@@ -75,8 +75,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     internal int GetFinancialYearUniqueId(){
-    int Result = this.FFinancialYearUniqueId;
-    return Result;
+    return this.FFinancialYearUniqueId;
   }
 
 
@@ -99,8 +98,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     internal bool GetUseAccountGroup(){
-    bool Result = this.FAccountGroupViewer.InUse;
-    return Result;
+    return this.FAccountGroupViewer.InUse;
   }
 
 
@@ -162,20 +160,17 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     internal IAccount GetAccount(int I){
-    IAccount Result = this.FAccountGroupViewer[I];
-    return Result;
+    return this.FAccountGroupViewer[I];
   }
 
 
     internal int GetAccountCount(){
-    int Result = this.FAccountGroupViewer.AccountCount;
-    return Result;
+    return this.FAccountGroupViewer.AccountCount;
   }
 
 
     internal TAccountGroupColumns GetShowColumnData(){
-    TAccountGroupColumns Result = this.FAccountGroupViewer.ShowColumnData;
-    return Result;
+    return this.FAccountGroupViewer.ShowColumnData;
   }
 
 
@@ -185,8 +180,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     internal DataProviderInterfaceUnit.IDataProvider GetDataProvider(){
-    DataProviderInterfaceUnit.IDataProvider Result = this.FDataProvider;
-    return Result;
+    return this.FDataProvider;
   }
 
 
@@ -200,8 +194,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     internal string GetKeyToRegistry(){
-    string Result = this.FKeyToRegistry;
-    return Result;
+    return this.FKeyToRegistry;
   }
 
 
@@ -213,14 +206,12 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     internal int GetAccountUniqueId(){
-    int Result = this.FAccountLedgerEntryViewer.AccountUniqueId;
-    return Result;
+    return this.FAccountLedgerEntryViewer.AccountUniqueId;
   }
 
 
     internal int GetPeriodUniqueId(){
-    int Result = this.FAccountLedgerEntryViewer.PeriodUniqueId;
-    return Result;
+    return this.FAccountLedgerEntryViewer.PeriodUniqueId;
   }
 
 
@@ -519,8 +510,7 @@ public partial class TAccountViewerContainer : TCustomPanel {
 
 
     new public bool stored_Ctl3D() {
-    bool Result = base.stored_Ctl3D();
-    return Result;
+    return base.stored_Ctl3D();
   }
 
 

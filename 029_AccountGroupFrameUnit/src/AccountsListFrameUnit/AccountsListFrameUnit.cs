@@ -189,8 +189,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                TAlignment local = this.FAlignment;
-                return local;
+                return this.FAlignment;
             }
             [param: In]
             set
@@ -204,8 +203,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                string local = this.FCaption;
-                return local;
+                return this.FCaption;
             }
             [param: In]
             set
@@ -219,8 +217,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                int local = this.FWidth;
-                return local;
+                return this.FWidth;
             }
             [param: In]
             set
@@ -234,8 +231,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                int local = this.FPrintWidth;
-                return local;
+                return this.FPrintWidth;
             }
             set
             {
@@ -248,8 +244,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                TALFColumnContentType local = this.FColumnContent;
-                return local;
+                return this.FColumnContent;
             }
             [param: In]
             set
@@ -263,8 +258,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                TALFExtendedColumnClass local = this.FExtendedColumnClass;
-                return local;
+                return this.FExtendedColumnClass;
             }
             set
             {
@@ -277,8 +271,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                bool local = this.FExtendedColumnShowZeros;
-                return local;
+                return this.FExtendedColumnShowZeros;
             }
             set
             {
@@ -291,8 +284,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                string local = this.fDBName;
-                return local;
+                return this.fDBName;
             }
             [param: In]
             set
@@ -306,8 +298,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                bool local = this.FVisible;
-                return local;
+                return this.FVisible;
             }
             [param: In]
             set
@@ -321,8 +312,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                bool local = this.FAlwaysNeeded;
-                return local;
+                return this.FAlwaysNeeded;
             }
             set
             {
@@ -338,8 +328,7 @@ namespace AccountsListFrameUnit
 
         internal TALFColumn GetItem(int Index)
         {
-            TALFColumn local = base.GetItem(Index) as TALFColumn;
-            return local;
+            return base.GetItem(Index) as TALFColumn;
         }
 
         internal void SetItem(int Index, TALFColumn Value)
@@ -349,8 +338,7 @@ namespace AccountsListFrameUnit
 
         protected internal override MarshalByRefObject GetOwner()
         {
-            MarshalByRefObject local = this.FOwner;
-            return local;
+            return this.FOwner;
         }
 
         /// <summary>
@@ -484,8 +472,7 @@ namespace AccountsListFrameUnit
 
         public TAccountsListFrame Owner()
         {
-            TAccountsListFrame local = this.FOwner;
-            return local;
+            return this.FOwner;
         }
 
         public void UpdateCols()
@@ -539,8 +526,7 @@ namespace AccountsListFrameUnit
         {
             get
             {
-                TALFColumn local = this.GetItem(Index);
-                return local;
+                return this.GetItem(Index);
             }
             set
             {

@@ -848,8 +848,7 @@ namespace AccountsListFrameUnit
 		{
 			// Period mode requires both ids; a set period with year -1 is treated as year mode
 			// here, unlike GetAccountList which checks only the period.
-			bool Result = this.FFinancialYearUniqueId != -1 && this.FPeriodUniqueId != -1;
-			return Result;
+			return this.FFinancialYearUniqueId != -1 && this.FPeriodUniqueId != -1;
 		}
 		protected internal void SetShowCheckSums(bool Value)
 		{
@@ -1004,8 +1003,7 @@ namespace AccountsListFrameUnit
 		}
 		protected internal bool GetMultiSelect()
 		{
-			bool Result = this.AccountsListListView.MultiSelect;
-			return Result;
+			return this.AccountsListListView.MultiSelect;
 		}
 		protected internal void SetMultiSelect(bool Value)
 		{
@@ -1243,8 +1241,7 @@ namespace AccountsListFrameUnit
 			// with a throwaway TLedgerEntryInfo(id) finds the stored entry for that account. Both
 			// arguments must be TLedgerEntryInfo; any other type makes the cast yield null and the
 			// call throws.
-			int Result = (Obj1 as AccountsListFrameUnit.TAccountsListFrame.TLedgerEntryInfo).Equal((Obj2 as AccountsListFrameUnit.TAccountsListFrame.TLedgerEntryInfo));
-			return Result;
+			return (Obj1 as AccountsListFrameUnit.TAccountsListFrame.TLedgerEntryInfo).Equal((Obj2 as AccountsListFrameUnit.TAccountsListFrame.TLedgerEntryInfo));
 		}
 		/// <summary>
 		/// Adds or removes one account's share of the three totals; internal accounts never count.
@@ -1296,8 +1293,7 @@ namespace AccountsListFrameUnit
 		}
 		protected internal bool GetAccountListFocused()
 		{
-			bool Result = this.AccountsListListView.Focused();
-			return Result;
+			return this.AccountsListListView.Focused();
 		}
 		protected internal void UpdateBalanceExtendedFields(AccountsManagerInterfaceUnit.IBalance BalToUpdate, AccountsManagerInterfaceUnit.IBalance BalWithData)
 		{
@@ -1794,8 +1790,7 @@ namespace AccountsListFrameUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public AccountsListFrameUnit.TAdjustAccountValuesEvent get_OnAdjustAccountValues()
 		{
-			AccountsListFrameUnit.TAdjustAccountValuesEvent Result = this.FOnAdjustAccountValues;
-			return Result;
+			return this.FOnAdjustAccountValues;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAdjustAccountValues(AccountsListFrameUnit.TAdjustAccountValuesEvent Value)
@@ -1864,8 +1859,7 @@ namespace AccountsListFrameUnit
 				// Plain subtraction of ids; sign gives the order, and zero means the same account.
 				// Ids far apart in sign and magnitude (e.g. int.MaxValue and -1) overflow and
 				// invert the result.
-				int Result = this.Id - Compare.Id;
-				return Result;
+				return this.Id - Compare.Id;
 			}
 			public void Free()
 			{
@@ -1982,8 +1976,7 @@ namespace AccountsListFrameUnit
 		}
 		private int GetPrintablePageWidth(TAccountsListFrameReport ReportObj)
 		{
-			int Result = (int)Math.Truncate((double)(ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().PrinterDevice.PrinterPaperSizeMM.X - (ReportObj.LeftMargin("", ReportObj.CurrentPage) + ReportObj.RightMargin("", ReportObj.CurrentPage))));
-			return Result;
+			return (int)Math.Truncate((double)(ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().PrinterDevice.PrinterPaperSizeMM.X - (ReportObj.LeftMargin("", ReportObj.CurrentPage) + ReportObj.RightMargin("", ReportObj.CurrentPage))));
 		}
 		/// <summary>
 		/// Scrolls by the pixel distance between the current top row and the target; assumes
@@ -1998,8 +1991,7 @@ namespace AccountsListFrameUnit
 		}
 		private string DecimalToStr(Borland.Delphi.Currency Value)
 		{
-			string Result = Borland.Vcl.Units.SysUtils.CurrToStrF(Value, Borland.Vcl.TFloatFormat.ffNumber, 2);
-			return Result;
+			return Borland.Vcl.Units.SysUtils.CurrToStrF(Value, Borland.Vcl.TFloatFormat.ffNumber, 2);
 		}
 	}
 }

@@ -37,8 +37,7 @@ namespace AccountsManagerUIComponents
 
 		internal int GetPeriodUniqueId()
 		{
-			int result = FAccountsListFrame.PeriodUniqueId;
-			return result;
+			return FAccountsListFrame.PeriodUniqueId;
 		}
 
 		internal void SetPeriodUniqueId([In] int Value)
@@ -48,8 +47,7 @@ namespace AccountsManagerUIComponents
 
 		internal int GetFinancialYearUniqueId()
 		{
-			int result = FAccountsListFrame.FinancialYearUniqueId;
-			return result;
+			return FAccountsListFrame.FinancialYearUniqueId;
 		}
 
 		internal void SetFinancialYearUniqueId([In] int Value)
@@ -59,14 +57,12 @@ namespace AccountsManagerUIComponents
 
 		internal IAccountsManager GetAccountsManager()
 		{
-			IAccountsManager result = FAccountsListFrame.AccountsManager;
-			return result;
+			return FAccountsListFrame.AccountsManager;
 		}
 
 		internal TALFColumns GetColumns()
 		{
-			TALFColumns result = FAccountsListFrame.Columns;
-			return result;
+			return FAccountsListFrame.Columns;
 		}
 
 		internal void SetColumns([In] TALFColumns Value)
@@ -102,8 +98,7 @@ namespace AccountsManagerUIComponents
 
 		internal bool GetAllowKeys()
 		{
-			bool result = FAccountsListFrame.AllowKeys;
-			return result;
+			return FAccountsListFrame.AllowKeys;
 		}
 
 		internal void SetAllowKeys([In] bool Value)
@@ -113,8 +108,7 @@ namespace AccountsManagerUIComponents
 
 		internal ushort GetKeyDown()
 		{
-			ushort result = FAccountsListFrame.KeyDwn;
-			return result;
+			return FAccountsListFrame.KeyDwn;
 		}
 
 		/// <summary>
@@ -123,8 +117,7 @@ namespace AccountsManagerUIComponents
 		/// </summary>
 		internal bool UsePeriodId()
 		{
-			bool result = FinancialYearUniqueId != -1 && PeriodUniqueId != -1;
-			return result;
+			return FinancialYearUniqueId != -1 && PeriodUniqueId != -1;
 		}
 
 		/// <summary>
@@ -143,14 +136,12 @@ namespace AccountsManagerUIComponents
 
 		internal int GetPreviousUniqueId()
 		{
-			int result = FAccountsListFrame.PreviousFYOrPeriodUniqueId;
-			return result;
+			return FAccountsListFrame.PreviousFYOrPeriodUniqueId;
 		}
 
 		internal IChartOfAccounts GetChartOfAccounts()
 		{
-			IChartOfAccounts result = FAccountsListFrame.ChartOfAccounts;
-			return result;
+			return FAccountsListFrame.ChartOfAccounts;
 		}
 
 		internal void SetChartOfAccounts([In] IChartOfAccounts Value)
@@ -160,32 +151,27 @@ namespace AccountsManagerUIComponents
 
 		internal IAccount GetSelectedAccount()
 		{
-			IAccount result = FAccountsListFrame.GetSelectedAccount();
-			return result;
+			return FAccountsListFrame.GetSelectedAccount();
 		}
 
 		internal IAccount GetSelectedAccountCopy()
 		{
-			IAccount result = FAccountsListFrame.GetSelectedAccountCopy();
-			return result;
+			return FAccountsListFrame.GetSelectedAccountCopy();
 		}
 
 		internal Currency GetClosingCheckSum()
 		{
-			Currency result = FAccountsListFrame.ClosingCheckSum;
-			return result;
+			return FAccountsListFrame.ClosingCheckSum;
 		}
 
 		internal Currency GetOpeningCheckSum()
 		{
-			Currency result = FAccountsListFrame.OpeningCheckSum;
-			return result;
+			return FAccountsListFrame.OpeningCheckSum;
 		}
 
 		internal bool GetShowInternalAccounts()
 		{
-			bool result = FAccountsListFrame.ShowInternalAccounts;
-			return result;
+			return FAccountsListFrame.ShowInternalAccounts;
 		}
 
 		internal void SetShowInternalAccounts([In] bool Value)
@@ -195,8 +181,7 @@ namespace AccountsManagerUIComponents
 
 		internal bool GetShowCheckSums()
 		{
-			bool result = FAccountsListFrame.ShowCheckSums;
-			return result;
+			return FAccountsListFrame.ShowCheckSums;
 		}
 
 		internal void SetShowCheckSums([In] bool Value)
@@ -206,8 +191,7 @@ namespace AccountsManagerUIComponents
 
 		internal bool GetHideZeroAccounts()
 		{
-			bool result = FAccountsListFrame.HideZeroAccounts;
-			return result;
+			return FAccountsListFrame.HideZeroAccounts;
 		}
 
 		internal void SetHideZeroAccounts([In] bool Value)
@@ -217,8 +201,7 @@ namespace AccountsManagerUIComponents
 
 		internal string GetRegistrySection()
 		{
-			string result = FAccountsListFrame.RegistrySection;
-			return result;
+			return FAccountsListFrame.RegistrySection;
 		}
 
 		internal void SetRegistrySection([In] string Value)
@@ -228,8 +211,7 @@ namespace AccountsManagerUIComponents
 
 		internal bool GetMultiSelect()
 		{
-			bool result = FAccountsListFrame.MultiSelect;
-			return result;
+			return FAccountsListFrame.MultiSelect;
 		}
 
 		internal void SetMultiSelect([In] bool Value)
@@ -239,14 +221,12 @@ namespace AccountsManagerUIComponents
 
 		internal bool GetShowBalanceAccounts()
 		{
-			bool result = FAccountsListFrame.ShowBalanceAccounts;
-			return result;
+			return FAccountsListFrame.ShowBalanceAccounts;
 		}
 
 		internal bool GetShowIncomeAccounts()
 		{
-			bool result = FAccountsListFrame.ShowIncomeAccounts;
-			return result;
+			return FAccountsListFrame.ShowIncomeAccounts;
 		}
 
 		internal void SetShowBalanceAccounts([In] bool Value)
@@ -261,8 +241,7 @@ namespace AccountsManagerUIComponents
 
 		internal TStringList GetSelectedAccountIds()
 		{
-			TStringList result = FAccountsListFrame.SelectedAccountIds;
-			return result;
+			return FAccountsListFrame.SelectedAccountIds;
 		}
 
 		internal void SetSelectedAccountIds([In] TStringList Value)
@@ -309,8 +288,7 @@ namespace AccountsManagerUIComponents
 
 		internal bool GetAccountListFocused()
 		{
-			bool result = AccountsListFrame.AccountListFocused;
-			return result;
+			return AccountsListFrame.AccountListFocused;
 		}
 
 		/// <summary>
@@ -324,8 +302,7 @@ namespace AccountsManagerUIComponents
 
 		internal TPopupMenu GetPopupMenu()
 		{
-			TPopupMenu result = FAccountsListFrame.AccountsListListView.PopupMenu;
-			return result;
+			return FAccountsListFrame.AccountsListListView.PopupMenu;
 		}
 
 		internal void SetPopupMenu([In] TPopupMenu Value)
@@ -335,8 +312,7 @@ namespace AccountsManagerUIComponents
 
 		internal TAdjustAccountValuesEvent GetOnAdjustAccountValues()
 		{
-			TAdjustAccountValuesEvent result = FAccountsListFrame.get_OnAdjustAccountValues();
-			return result;
+			return FAccountsListFrame.get_OnAdjustAccountValues();
 		}
 
 		internal void SetOnAdjustAccountValues([In] TAdjustAccountValuesEvent Value)
@@ -582,8 +558,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				IAccountsManager result = GetAccountsManager();
-				return result;
+				return GetAccountsManager();
 			}
 			[param: In]
 			set
@@ -597,8 +572,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				IChartOfAccounts result = GetChartOfAccounts();
-				return result;
+				return GetChartOfAccounts();
 			}
 			[param: In]
 			set
@@ -612,8 +586,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				int result = GetFinancialYearUniqueId();
-				return result;
+				return GetFinancialYearUniqueId();
 			}
 			[param: In]
 			set
@@ -627,8 +600,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				int result = GetPeriodUniqueId();
-				return result;
+				return GetPeriodUniqueId();
 			}
 			[param: In]
 			set
@@ -642,8 +614,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				int result = GetUniqueId();
-				return result;
+				return GetUniqueId();
 			}
 		}
 
@@ -652,8 +623,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				int result = GetPreviousUniqueId();
-				return result;
+				return GetPreviousUniqueId();
 			}
 		}
 
@@ -662,8 +632,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				IAccount result = GetSelectedAccount();
-				return result;
+				return GetSelectedAccount();
 			}
 		}
 
@@ -672,8 +641,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				IAccount result = GetSelectedAccountCopy();
-				return result;
+				return GetSelectedAccountCopy();
 			}
 		}
 
@@ -682,8 +650,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetShowInternalAccounts();
-				return result;
+				return GetShowInternalAccounts();
 			}
 			[param: In]
 			set
@@ -697,8 +664,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				Currency result = GetOpeningCheckSum();
-				return result;
+				return GetOpeningCheckSum();
 			}
 		}
 
@@ -707,8 +673,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				Currency result = GetClosingCheckSum();
-				return result;
+				return GetClosingCheckSum();
 			}
 		}
 
@@ -717,8 +682,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetHideZeroAccounts();
-				return result;
+				return GetHideZeroAccounts();
 			}
 			[param: In]
 			set
@@ -732,8 +696,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = FUseInternalAccounts;
-				return result;
+				return FUseInternalAccounts;
 			}
 			set
 			{
@@ -746,8 +709,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				TAccountsListFrame result = FAccountsListFrame;
-				return result;
+				return FAccountsListFrame;
 			}
 		}
 
@@ -756,8 +718,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetAccountListFocused();
-				return result;
+				return GetAccountListFocused();
 			}
 		}
 
@@ -766,8 +727,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetShowBalanceAccounts();
-				return result;
+				return GetShowBalanceAccounts();
 			}
 			[param: In]
 			set
@@ -781,8 +741,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetShowIncomeAccounts();
-				return result;
+				return GetShowIncomeAccounts();
 			}
 			[param: In]
 			set
@@ -796,8 +755,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				TStringList result = GetSelectedAccountIds();
-				return result;
+				return GetSelectedAccountIds();
 			}
 			[param: In]
 			set
@@ -812,8 +770,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				TAlign result = base.Align;
-				return result;
+				return base.Align;
 			}
 			set
 			{
@@ -824,8 +781,7 @@ namespace AccountsManagerUIComponents
 		[SpecialName]
 		public new TAnchors get_Anchors()
 		{
-			TAnchors result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 
 		[SpecialName]
@@ -836,8 +792,7 @@ namespace AccountsManagerUIComponents
 
 		public new bool stored_Anchors()
 		{
-			bool result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 
 		[Browsable(true)]
@@ -845,8 +800,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				TALFColumns result = GetColumns();
-				return result;
+				return GetColumns();
 			}
 			[param: In]
 			set
@@ -860,8 +814,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetAllowKeys();
-				return result;
+				return GetAllowKeys();
 			}
 			[param: In]
 			set
@@ -873,8 +826,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnDeleteSelectedAccount get_OnDeleteSelectedAccount()
 		{
-			TOnDeleteSelectedAccount result = FOnDeleteSelectedAccount;
-			return result;
+			return FOnDeleteSelectedAccount;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -905,8 +857,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnAddAccount get_OnAddAccount()
 		{
-			TOnAddAccount result = FOnAddAccount;
-			return result;
+			return FOnAddAccount;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -932,8 +883,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnModifySelectedAccount get_OnModifySelectedAccount()
 		{
-			TOnModifySelectedAccount result = FOnModifySelectedAccount;
-			return result;
+			return FOnModifySelectedAccount;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -959,8 +909,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnModifySelectedAccountEx get_OnModifySelectedAccountEx()
 		{
-			TOnModifySelectedAccountEx result = FOnModifySelectedAccountEx;
-			return result;
+			return FOnModifySelectedAccountEx;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -986,8 +935,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnActiveAccountChanged get_OnActiveAccountChanged()
 		{
-			TOnActiveAccountChanged result = FOnActiveAccountChanged;
-			return result;
+			return FOnActiveAccountChanged;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1015,8 +963,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetShowCheckSums();
-				return result;
+				return GetShowCheckSums();
 			}
 			[param: In]
 			set
@@ -1030,8 +977,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				string result = GetRegistrySection();
-				return result;
+				return GetRegistrySection();
 			}
 			[param: In]
 			set
@@ -1045,8 +991,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = GetMultiSelect();
-				return result;
+				return GetMultiSelect();
 			}
 			[param: In]
 			set
@@ -1060,8 +1005,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				TPopupMenu result = GetPopupMenu();
-				return result;
+				return GetPopupMenu();
 			}
 			[param: In]
 			set
@@ -1075,8 +1019,7 @@ namespace AccountsManagerUIComponents
 		{
 			get
 			{
-				bool result = FReadOnly;
-				return result;
+				return FReadOnly;
 			}
 			set
 			{
@@ -1087,8 +1030,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChanged()
 		{
-			TNotifyEvent result = FOnChanged;
-			return result;
+			return FOnChanged;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1117,8 +1059,7 @@ namespace AccountsManagerUIComponents
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TAdjustAccountValuesEvent get_OnAdjustAccountValues()
 		{
-			TAdjustAccountValuesEvent result = GetOnAdjustAccountValues();
-			return result;
+			return GetOnAdjustAccountValues();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]

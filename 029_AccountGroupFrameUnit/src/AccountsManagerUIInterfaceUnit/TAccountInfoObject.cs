@@ -45,8 +45,7 @@ namespace AccountsManagerUIInterfaceUnit {
     [System.ComponentModel.Browsable(false)]
     public System.String AccountId {
       get {
-        System.String Result = this.FAccountId;
-        return Result;
+        return this.FAccountId;
       }
       set {
         this.FAccountId = value;
@@ -59,8 +58,7 @@ namespace AccountsManagerUIInterfaceUnit {
     [System.ComponentModel.Browsable(false)]
     public System.String AccountName {
       get {
-        System.String Result = this.FAccountName;
-        return Result;
+        return this.FAccountName;
       }
       set {
         this.FAccountName = value;
@@ -86,8 +84,7 @@ namespace AccountsManagerUIInterfaceUnit {
     [System.ComponentModel.Browsable(false)]
     public System.Boolean Internal {
       get {
-        System.Boolean Result = this.FInternal;
-        return Result;
+        return this.FInternal;
       }
       set {
         this.FInternal = value;
@@ -100,8 +97,7 @@ namespace AccountsManagerUIInterfaceUnit {
     [System.ComponentModel.Browsable(false)]
     public Borland.Vcl.TStringList ExtendedInfo {
       get {
-        Borland.Vcl.TStringList Result = this.FExtendedInfo;
-        return Result;
+        return this.FExtendedInfo;
       }
     }
   }

@@ -30,8 +30,7 @@ namespace JournalEntriesAddressFrameUnit
         {
             // The combo index is cast straight to TKind, so the combo items must be in enum order;
             // the constructor fills them that way. No selection (-1) falls back to the first kind.
-            TJournalEntriesAddress.TKind Result = ComboBox.ItemIndex < 0 ? TJournalEntriesAddress.TKind.kLoopJournal : (TJournalEntriesAddress.TKind)ComboBox.ItemIndex;
-            return Result;
+            return ComboBox.ItemIndex < 0 ? TJournalEntriesAddress.TKind.kLoopJournal : (TJournalEntriesAddress.TKind)ComboBox.ItemIndex;
         }
 
         internal void Init(ICyveviaAddress Address, bool IsLoopAddress)
@@ -51,8 +50,7 @@ namespace JournalEntriesAddressFrameUnit
         {
             // Unparsable index text gives -1, the same "no column" value the address uses by
             // default.
-            ICyveviaAddress Result = new TJournalEntriesAddress(GetKind(), Borland.Vcl.Units.SysUtils.StrToIntDef(AccountingObjectTypeVisibleIndexEdit.Text, -1));
-            return Result;
+            return new TJournalEntriesAddress(GetKind(), Borland.Vcl.Units.SysUtils.StrToIntDef(AccountingObjectTypeVisibleIndexEdit.Text, -1));
         }
         ICyveviaAddress IAddressFrame.Address => get_Address();
 

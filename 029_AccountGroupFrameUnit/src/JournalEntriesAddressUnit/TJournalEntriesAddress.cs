@@ -82,8 +82,7 @@ namespace JournalEntriesAddressUnit
             dpa.FKind = FKind;
             dpa.FAccountingObjectTypeVisibleColIndex = FAccountingObjectTypeVisibleColIndex;
 
-            IxreVo.ICyveviaAddress Result = dpa;
-            return Result;
+            return dpa;
         }
 
         /// <summary>

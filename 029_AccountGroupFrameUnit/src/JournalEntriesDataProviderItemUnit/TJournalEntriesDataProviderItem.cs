@@ -73,8 +73,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					int result = FUniqueId;
-					return result;
+					return FUniqueId;
 				}
 
 				set => FUniqueId = value;
@@ -85,8 +84,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FCaption;
-					return result;
+					return FCaption;
 				}
 
 				set => FCaption = value;
@@ -97,8 +95,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					int result = FWidthMM;
-					return result;
+					return FWidthMM;
 				}
 
 				set => FWidthMM = value;
@@ -109,8 +106,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FLeftAlign;
-					return result;
+					return FLeftAlign;
 				}
 
 				set => FLeftAlign = value;
@@ -482,8 +478,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					int[] result = FJournalEntryOriginUniqueIds;
-					return result;
+					return FJournalEntryOriginUniqueIds;
 				}
 
 				set => FJournalEntryOriginUniqueIds = value;
@@ -494,8 +489,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FUseJournalEntryOriginIds;
-					return result;
+					return FUseJournalEntryOriginIds;
 				}
 
 				set => FUseJournalEntryOriginIds = value;
@@ -506,8 +500,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FJournalEntryOriginIdsCaption;
-					return result;
+					return FJournalEntryOriginIdsCaption;
 				}
 
 				set => FJournalEntryOriginIdsCaption = value;
@@ -518,8 +511,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FAllJournals;
-					return result;
+					return FAllJournals;
 				}
 
 				set => FAllJournals = value;
@@ -530,8 +522,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FJournalIdAsFrom;
-					return result;
+					return FJournalIdAsFrom;
 				}
 
 				set => SetJournalIdAsFrom(value);
@@ -542,8 +533,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FJournalIdUpTo;
-					return result;
+					return FJournalIdUpTo;
 				}
 
 				set => SetJournalIdUpTo(value);
@@ -554,8 +544,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FAllJournalEntries;
-					return result;
+					return FAllJournalEntries;
 				}
 
 				set => FAllJournalEntries = value;
@@ -566,8 +555,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FJournalEntryIdAsFrom;
-					return result;
+					return FJournalEntryIdAsFrom;
 				}
 
 				set => FJournalEntryIdAsFrom = value;
@@ -578,8 +566,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FJournalEntryIdUpTo;
-					return result;
+					return FJournalEntryIdUpTo;
 				}
 
 				set => FJournalEntryIdUpTo = value;
@@ -590,8 +577,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					TDateTime result = FJournalEntryDateAsFrom;
-					return result;
+					return FJournalEntryDateAsFrom;
 				}
 
 				set => FJournalEntryDateAsFrom = value;
@@ -602,8 +588,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					TDateTime result = FJournalEntryDateUpTo;
-					return result;
+					return FJournalEntryDateUpTo;
 				}
 
 				set => FJournalEntryDateUpTo = value;
@@ -614,8 +599,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FCompressReport;
-					return result;
+					return FCompressReport;
 				}
 
 				set => FCompressReport = value;
@@ -626,8 +610,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					TObjectList result = FAccountingObjectTypeInfoList;
-					return result;
+					return FAccountingObjectTypeInfoList;
 				}
 			}
 
@@ -636,8 +619,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FLandscapeReport;
-					return result;
+					return FLandscapeReport;
 				}
 
 				set => FLandscapeReport = value;
@@ -648,8 +630,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FLastJournalEntryIdInQuery;
-					return result;
+					return FLastJournalEntryIdInQuery;
 				}
 
 				set => FLastJournalEntryIdInQuery = value;
@@ -660,8 +641,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					bool result = FShowLongNameForObjects;
-					return result;
+					return FShowLongNameForObjects;
 				}
 
 				set => FShowLongNameForObjects = value;
@@ -672,8 +652,7 @@ namespace JournalEntriesDataProviderItemUnit
 			{
 				get
 				{
-					string result = FHeaderStr_SearchTermStr2;
-					return result;
+					return FHeaderStr_SearchTermStr2;
 				}
 
 				set => FHeaderStr_SearchTermStr2 = value;
@@ -766,8 +745,7 @@ namespace JournalEntriesDataProviderItemUnit
 		internal string GetAccountId(int AccountUniqueId)
 		{
 			int index = FAccountListIndex.IndexOf(SysUtils.IntToStr(AccountUniqueId));
-			string result = index >= 0 ? FAccountList.GetAccount(index).AccountId : "";
-			return result;
+			return index >= 0 ? FAccountList.GetAccount(index).AccountId : "";
 		}
 
 		/// <summary>
@@ -962,9 +940,7 @@ namespace JournalEntriesDataProviderItemUnit
 
 		internal bool DoneSectionData([In] string SectionData)
 		{
-			bool result = false;
-
-			return result;
+			return false;
 		}
 
 		bool IDataProviderItem.DoneSectionData(string SectionData)
@@ -974,9 +950,7 @@ namespace JournalEntriesDataProviderItemUnit
 
 		internal object GetAsObject()
 		{
-			object result = this;
-
-			return result;
+			return this;
 		}
 
 		object IDataProviderItem.GetAsObject()
@@ -993,9 +967,7 @@ namespace JournalEntriesDataProviderItemUnit
 		internal ILoopIterator GetLoopIterator(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress LoopAddress)
 		{
 			TJournalEntriesAddressLoopIterator.ValidatePrevIterators(PrevLoopIterators, LoopAddress);
-			ILoopIterator result = new TJournalEntriesAddressLoopIterator(GetLedgerEntries(), LoopAddress, FLedgerSum);
-
-			return result;
+			return new TJournalEntriesAddressLoopIterator(GetLedgerEntries(), LoopAddress, FLedgerSum);
 		}
 
 		ILoopIterator IDataProviderItem.GetLoopIterator(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress LoopAddress)
@@ -1008,9 +980,7 @@ namespace JournalEntriesDataProviderItemUnit
 		/// </summary>
 		internal bool HandleFactoryId([In] string FactoryId)
 		{
-			bool result = System.String.CompareOrdinal(FactoryId, TJournalEntriesAddressFactory.FactoryId()) == 0;
-
-			return result;
+			return System.String.CompareOrdinal(FactoryId, TJournalEntriesAddressFactory.FactoryId()) == 0;
 		}
 
 		bool IDataProviderItem.HandleFactoryId(string FactoryId)
@@ -1020,9 +990,7 @@ namespace JournalEntriesDataProviderItemUnit
 
 		internal bool InitSectionData([In] string SectionData)
 		{
-			bool result = false;
-
-			return result;
+			return false;
 		}
 
 		bool IDataProviderItem.InitSectionData(string SectionData)
@@ -1032,9 +1000,7 @@ namespace JournalEntriesDataProviderItemUnit
 
 		internal bool ValueAsBoolean(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address)
 		{
-			bool result = false;
-
-			return result;
+			return false;
 		}
 
 		bool IDataProviderItem.ValueAsBoolean(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address)
@@ -1144,9 +1110,7 @@ namespace JournalEntriesDataProviderItemUnit
 
 		internal int ValueAsInteger(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address)
 		{
-			int result = 0;
-
-			return result;
+			return 0;
 		}
 
 		int IDataProviderItem.ValueAsInteger(TLoopIteratorStack PrevLoopIterators, TProviderDefaultList ProviderDefaultList, ICyveviaAddress Address)

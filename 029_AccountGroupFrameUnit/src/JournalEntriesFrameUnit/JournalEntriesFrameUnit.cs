@@ -263,8 +263,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.IAccountsManager result = FAccountsManager;
-                return result;
+                return FAccountsManager;
             }
 
             set
@@ -277,8 +276,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                int result = FJournalEntryUniqueId;
-                return result;
+                return FJournalEntryUniqueId;
             }
 
             set
@@ -291,8 +289,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.ILedgerEntry result = GetActiveLedgerEntry();
-                return result;
+                return GetActiveLedgerEntry();
             }
 
         }
@@ -300,8 +297,7 @@ namespace JournalEntriesFrameUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TActiveLedgerEntryChange get_OnActiveLedgerEntryChange()
         {
-            TActiveLedgerEntryChange result = FActiveLedgerEntryChange;
-            return result;
+            return FActiveLedgerEntryChange;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -332,8 +328,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                DataProviderInterfaceUnit.IDataProvider result = FDataProvider;
-                return result;
+                return FDataProvider;
             }
 
             set
@@ -346,8 +341,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                string result = FKeyToRegistry;
-                return result;
+                return FKeyToRegistry;
             }
 
             set
@@ -406,8 +400,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.IAccount result = FAccount;
-                return result;
+                return FAccount;
             }
 
             set
@@ -420,8 +413,7 @@ namespace JournalEntriesFrameUnit
         {
             get
             {
-                AccountsManagerInterfaceUnit.ILedgerEntry result = FLedgerEntry;
-                return result;
+                return FLedgerEntry;
             }
 
             set
@@ -441,8 +433,7 @@ namespace JournalEntriesFrameUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TLVCreateItemClassEvent get_OnCreateItemClass()
         {
-            Borland.Vcl.TLVCreateItemClassEvent result = base.OnCreateItemClass;
-            return result;
+            return base.OnCreateItemClass;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -17,26 +17,22 @@ public partial class TJournalEntriesViewer : TCustomPanel {
     // TJournalEntriesFrame
 
     internal IAccountsManager GetAccountsManager(){
-    IAccountsManager Result = this.FFrame.AccountsManager;
-    return Result;
+    return this.FFrame.AccountsManager;
   }
 
 
     internal ILedgerEntry GetActiveLedgerEntry(){
-    ILedgerEntry Result = this.FFrame.ActiveLedgerEntry;
-    return Result;
+    return this.FFrame.ActiveLedgerEntry;
   }
 
 
     internal TActiveLedgerEntryChange GetActiveLedgerEntryChange(){
-    TActiveLedgerEntryChange Result = this.FFrame.get_OnActiveLedgerEntryChange();
-    return Result;
+    return this.FFrame.get_OnActiveLedgerEntryChange();
   }
 
 
     internal int GetJournalEntryUniqueId(){
-    int Result = this.FFrame.JournalEntryUniqueId;
-    return Result;
+    return this.FFrame.JournalEntryUniqueId;
   }
 
 
@@ -56,8 +52,7 @@ public partial class TJournalEntriesViewer : TCustomPanel {
 
 
     internal DataProviderInterfaceUnit.IDataProvider GetDataProvider(){
-    DataProviderInterfaceUnit.IDataProvider Result = this.FFrame.DataProvider;
-    return Result;
+    return this.FFrame.DataProvider;
   }
 
 
@@ -67,8 +62,7 @@ public partial class TJournalEntriesViewer : TCustomPanel {
 
 
     internal string GetKeyToRegistry(){
-    string Result = this.FFrame.KeyToRegistry;
-    return Result;
+    return this.FFrame.KeyToRegistry;
   }
 
 
@@ -134,8 +128,7 @@ public partial class TJournalEntriesViewer : TCustomPanel {
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TActiveLedgerEntryChange get_OnActiveLedgerEntryChange() {
-    TActiveLedgerEntryChange Result = GetActiveLedgerEntryChange();
-    return Result;
+    return GetActiveLedgerEntryChange();
   }
 
 

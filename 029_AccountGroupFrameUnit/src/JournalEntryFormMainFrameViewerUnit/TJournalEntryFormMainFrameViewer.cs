@@ -27,8 +27,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		internal JournalEntryFormMainFrameUnit.TJournalEntryFormMainFrame FFrame;
 		internal TJournalEntryFormFrame2Viewer GetHeader()
 		{
-			TJournalEntryFormFrame2Viewer result = FFrame.Header;
-			return result;
+			return FFrame.Header;
 		}
 		internal void SetHeader([In] TJournalEntryFormFrame2Viewer Value)
 		{
@@ -36,14 +35,12 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		internal IAccountsManager GetAccountsManager()
 		{
-			IAccountsManager result = FFrame.AccountsManager;
-			return result;
+			return FFrame.AccountsManager;
 		}
 		//I000035845
 		internal bool GetAnythingChanged()
 		{
-			bool result = FFrame.AnythingChanged;
-			return result;
+			return FFrame.AnythingChanged;
 		}
 		internal void SetAnythingChanged([In] bool Value)
 		{
@@ -51,13 +48,11 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		internal IJournalEntry GetJournalEntry()
 		{
-			IJournalEntry result = FFrame.JournalEntry;
-			return result;
+			return FFrame.JournalEntry;
 		}
 		internal bool GetClearEnabled()
 		{
-			bool result = FFrame.ClearEnabled;
-			return result;
+			return FFrame.ClearEnabled;
 		}
 		internal void SetClearEnabled([In] bool Value)
 		{
@@ -65,8 +60,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		internal bool GetFormShallBeShown()
 		{
-			bool result = FFrame.FormShallBeShown;
-			return result;
+			return FFrame.FormShallBeShown;
 		}
 		/// <summary>
 		/// Comes from the Header, not from the frame, so it depends on a Header having been
@@ -74,23 +68,19 @@ namespace JournalEntryFormMainFrameViewerUnit
 		/// </summary>
 		internal string GetJournalId()
 		{
-			string result = Header.JournalId;
-			return result;
+			return Header.JournalId;
 		}
 		internal bool GetJournalEntryIsEmpty()
 		{
-			bool result = FFrame.JournalEntryIsEmpty;
-			return result;
+			return FFrame.JournalEntryIsEmpty;
 		}
 		internal bool GetJournalEntryIsEmptied()
 		{
-			bool result = FFrame.JournalEntryIsEmptied;
-			return result;
+			return FFrame.JournalEntryIsEmptied;
 		}
 		internal int[] GetAccountingObjectTypesUniqueIdFilter()
 		{
-			int[] result = FFrame.AccountingObjectTypesUniqueIdFilter;
-			return result;
+			return FFrame.AccountingObjectTypesUniqueIdFilter;
 		}
 		internal void SetAccountingObjectTypesUniqueIdFilter([In] int[] Value)
 		{
@@ -98,20 +88,17 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		internal int GetLedgerCount()
 		{
-			int result = FFrame.Ledgercount;
-			return result;
+			return FFrame.Ledgercount;
 		}
 		internal JournalEntryFormMainFrameUnit.TLedgerRowData GetLedgerRowData([In] int Index)
 		{
 			// Index is passed straight to the frame; range rules are the frame's, up to
 			// LedgerCount.
-			JournalEntryFormMainFrameUnit.TLedgerRowData result = FFrame[Index];
-			return result;
+			return FFrame[Index];
 		}
 		internal TStringList GetJournalsFilter()
 		{
-			TStringList result = FFrame.JournalsFilter;
-			return result;
+			return FFrame.JournalsFilter;
 		}
 		//----------------------------------------------------------------------------
 		//AOwner is created in BepClientComponent.
@@ -138,8 +125,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public bool UpdateJournalEntry()
 		{
-			bool result = FFrame.UpdateJournalEntry();
-			return result;
+			return FFrame.UpdateJournalEntry();
 		}
 		public void BuildModel(bool OnlyRebuildLedgerEntriesPart = false)
 		{
@@ -182,43 +168,35 @@ namespace JournalEntryFormMainFrameViewerUnit
 		/// </summary>
 		public bool ShowFirstJournalEntryEnabled()
 		{
-			bool result = FFrame.ShowFirstJournalEntryEnabled();
-			return result;
+			return FFrame.ShowFirstJournalEntryEnabled();
 		}
 		public bool ShowPreviousJournalEntryEnabled()
 		{
-			bool result = FFrame.ShowPreviousJournalEntryEnabled();
-			return result;
+			return FFrame.ShowPreviousJournalEntryEnabled();
 		}
 		public bool ShowNextJournalEntryEnabled()
 		{
-			bool result = FFrame.ShowNextJournalEntryEnabled();
-			return result;
+			return FFrame.ShowNextJournalEntryEnabled();
 		}
 		public bool ShowLastJournalEntryEnabled()
 		{
-			bool result = FFrame.ShowLastJournalEntryEnabled();
-			return result;
+			return FFrame.ShowLastJournalEntryEnabled();
 		}
 		public bool ShowFirstJournalEntry()
 		{
-			bool result = FFrame.ShowFirstJournalEntry();
-			return result;
+			return FFrame.ShowFirstJournalEntry();
 		}
 		public bool ShowPreviousJournalEntry()
 		{
-			bool result = FFrame.ShowPreviousJournalEntry();
-			return result;
+			return FFrame.ShowPreviousJournalEntry();
 		}
 		public bool ShowNextJournalEntry()
 		{
-			bool result = FFrame.ShowNextJournalEntry();
-			return result;
+			return FFrame.ShowNextJournalEntry();
 		}
 		public bool ShowLastJournalEntry()
 		{
-			bool result = FFrame.ShowLastJournalEntry();
-			return result;
+			return FFrame.ShowLastJournalEntry();
 		}
 		public void StopEditing()
 		{
@@ -231,16 +209,14 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(false)]
 		public IAccountsManager AccountsManager {
 			get {
-				IAccountsManager result = GetAccountsManager();
-				return result;
+				return GetAccountsManager();
 			}
 		}
 		//I000035845
 		[System.ComponentModel.Browsable(false)]
 		public bool AnythingChanged {
 			get {
-				bool result = GetAnythingChanged();
-				return result;
+				return GetAnythingChanged();
 			}
 			[param: In]
 			set {
@@ -250,15 +226,13 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(false)]
 		public IJournalEntry JournalEntry {
 			get {
-				IJournalEntry result = GetJournalEntry();
-				return result;
+				return GetJournalEntry();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public bool ClearEnabled {
 			get {
-				bool result = GetClearEnabled();
-				return result;
+				return GetClearEnabled();
 			}
 			[param: In]
 			set {
@@ -268,36 +242,31 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(false)]
 		public bool FormShallBeShown {
 			get {
-				bool result = GetFormShallBeShown();
-				return result;
+				return GetFormShallBeShown();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public string JournalId {
 			get {
-				string result = GetJournalId();
-				return result;
+				return GetJournalId();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public bool JournalEntryIsEmpty {
 			get {
-				bool result = GetJournalEntryIsEmpty();
-				return result;
+				return GetJournalEntryIsEmpty();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public bool JournalEntryIsEmptied {
 			get {
-				bool result = GetJournalEntryIsEmptied();
-				return result;
+				return GetJournalEntryIsEmptied();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public int[] AccountingObjectTypesUniqueIdFilter {
 			get {
-				int[] result = GetAccountingObjectTypesUniqueIdFilter();
-				return result;
+				return GetAccountingObjectTypesUniqueIdFilter();
 			}
 			[param: In]
 			set {
@@ -307,15 +276,13 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(false)]
 		public TStringList JournalsFilter {
 			get {
-				TStringList result = GetJournalsFilter();
-				return result;
+				return GetJournalsFilter();
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public int LedgerCount {
 			get {
-				int result = GetLedgerCount();
-				return result;
+				return GetLedgerCount();
 			}
 		}
 		/// <summary>
@@ -326,8 +293,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(false)]
 		public JournalEntryFormMainFrameUnit.TLedgerRowData this[[In] int Index] {
 			get {
-				JournalEntryFormMainFrameUnit.TLedgerRowData result = GetLedgerRowData(Index);
-				return result;
+				return GetLedgerRowData(Index);
 			}
 		}
 		/// <summary>
@@ -339,8 +305,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TAlign Align {
 			get {
-				Borland.Vcl.TAlign result = base.Align;
-				return result;
+				return base.Align;
 			}
 			set {
 				base.Align = value;
@@ -350,8 +315,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new bool AlignWithMargins {
 			get {
-				bool result = base.AlignWithMargins;
-				return result;
+				return base.AlignWithMargins;
 			}
 			set {
 				base.AlignWithMargins = value;
@@ -360,8 +324,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.Runtime.CompilerServices.SpecialName]
 		public new Borland.Vcl.TAnchors get_Anchors()
 		{
-			Borland.Vcl.TAnchors result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_Anchors(Borland.Vcl.TAnchors Value)
@@ -370,14 +333,12 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_Anchors()
 		{
-			bool result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new Borland.Vcl.TColor get_Color()
 		{
-			Borland.Vcl.TColor result = base.Color;
-			return result;
+			return base.Color;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_Color(Borland.Vcl.TColor Value)
@@ -386,14 +347,12 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_Color()
 		{
-			bool result = base.stored_Color();
-			return result;
+			return base.stored_Color();
 		}
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TMargins Margins {
 			get {
-				Borland.Vcl.TMargins result = base.Margins;
-				return result;
+				return base.Margins;
 			}
 			[param: In]
 			set {
@@ -404,8 +363,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBevelEdges BevelEdges {
 			get {
-				Borland.Vcl.TBevelEdges result = base.BevelEdges;
-				return result;
+				return base.BevelEdges;
 			}
 			[param: In]
 			set {
@@ -416,8 +374,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBevelCut BevelInner {
 			get {
-				Borland.Vcl.TBevelCut result = base.BevelInner;
-				return result;
+				return base.BevelInner;
 			}
 			set {
 				base.BevelInner = value;
@@ -427,8 +384,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBevelKind BevelKind {
 			get {
-				Borland.Vcl.TBevelKind result = base.BevelKind;
-				return result;
+				return base.BevelKind;
 			}
 			[param: In]
 			set {
@@ -439,8 +395,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBevelCut BevelOuter {
 			get {
-				Borland.Vcl.TBevelCut result = base.BevelOuter;
-				return result;
+				return base.BevelOuter;
 			}
 			set {
 				base.BevelOuter = value;
@@ -450,8 +405,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBevelWidth BevelWidth {
 			get {
-				Borland.Vcl.TBevelWidth result = base.BevelWidth;
-				return result;
+				return base.BevelWidth;
 			}
 			set {
 				base.BevelWidth = value;
@@ -461,8 +415,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBorderStyle BorderStyle {
 			get {
-				Borland.Vcl.TBorderStyle result = base.BorderStyle;
-				return result;
+				return base.BorderStyle;
 			}
 			set {
 				base.BorderStyle = value;
@@ -472,8 +425,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TBorderWidth BorderWidth {
 			get {
-				Borland.Vcl.TBorderWidth result = base.BorderWidth;
-				return result;
+				return base.BorderWidth;
 			}
 			set {
 				base.BorderWidth = value;
@@ -482,8 +434,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TSizeConstraints Constraints {
 			get {
-				Borland.Vcl.TSizeConstraints result = base.Constraints;
-				return result;
+				return base.Constraints;
 			}
 			[param: In]
 			set {
@@ -493,8 +444,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.Runtime.CompilerServices.SpecialName]
 		public new bool get_Ctl3D()
 		{
-			bool result = base.Ctl3D;
-			return result;
+			return base.Ctl3D;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_Ctl3D(bool Value)
@@ -503,14 +453,12 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_Ctl3D()
 		{
-			bool result = base.stored_Ctl3D();
-			return result;
+			return base.stored_Ctl3D();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new bool get_Enabled()
 		{
-			bool result = base.Enabled;
-			return result;
+			return base.Enabled;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_Enabled(bool Value)
@@ -519,14 +467,12 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_Enabled()
 		{
-			bool result = base.stored_Enabled();
-			return result;
+			return base.stored_Enabled();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new Borland.Vcl.TFont get_Font()
 		{
-			Borland.Vcl.TFont result = base.Font;
-			return result;
+			return base.Font;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_Font(Borland.Vcl.TFont Value)
@@ -535,15 +481,13 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_Font()
 		{
-			bool result = base.stored_Font();
-			return result;
+			return base.stored_Font();
 		}
 		[System.ComponentModel.DefaultValue((short)0)]
 		[System.ComponentModel.Browsable(true)]
 		public new bool ParentColor {
 			get {
-				bool result = base.ParentColor;
-				return result;
+				return base.ParentColor;
 			}
 			set {
 				base.ParentColor = value;
@@ -553,8 +497,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new bool ParentCtl3D {
 			get {
-				bool result = base.ParentCtl3D;
-				return result;
+				return base.ParentCtl3D;
 			}
 			set {
 				base.ParentCtl3D = value;
@@ -564,8 +507,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new bool ParentFont {
 			get {
-				bool result = base.ParentFont;
-				return result;
+				return base.ParentFont;
 			}
 			set {
 				base.ParentFont = value;
@@ -575,8 +517,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new bool ParentShowHint {
 			get {
-				bool result = base.ParentShowHint;
-				return result;
+				return base.ParentShowHint;
 			}
 			set {
 				base.ParentShowHint = value;
@@ -585,8 +526,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TPopupMenu PopupMenu {
 			get {
-				Borland.Vcl.TPopupMenu result = base.PopupMenu;
-				return result;
+				return base.PopupMenu;
 			}
 			set {
 				base.PopupMenu = value;
@@ -595,8 +535,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.Runtime.CompilerServices.SpecialName]
 		public new bool get_ShowHint()
 		{
-			bool result = base.ShowHint;
-			return result;
+			return base.ShowHint;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_ShowHint(bool Value)
@@ -605,15 +544,13 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_ShowHint()
 		{
-			bool result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 		[System.ComponentModel.DefaultValue((short)(-1))]
 		[System.ComponentModel.Browsable(true)]
 		public new Borland.Vcl.TTabOrder TabOrder {
 			get {
-				Borland.Vcl.TTabOrder result = base.TabOrder;
-				return result;
+				return base.TabOrder;
 			}
 			set {
 				base.TabOrder = value;
@@ -623,8 +560,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public new bool TabStop {
 			get {
-				bool result = base.TabStop;
-				return result;
+				return base.TabStop;
 			}
 			set {
 				base.TabStop = value;
@@ -633,8 +569,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.Runtime.CompilerServices.SpecialName]
 		public new bool get_Visible()
 		{
-			bool result = base.Visible;
-			return result;
+			return base.Visible;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public new void set_Visible(bool Value)
@@ -643,8 +578,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		}
 		public new bool stored_Visible()
 		{
-			bool result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.TNotifyEvent get_OnEnter()
@@ -685,8 +619,7 @@ namespace JournalEntryFormMainFrameViewerUnit
 		[System.ComponentModel.Browsable(true)]
 		public TJournalEntryFormFrame2Viewer Header {
 			get {
-				TJournalEntryFormFrame2Viewer result = GetHeader();
-				return result;
+				return GetHeader();
 			}
 			[param: In]
 			set {

@@ -143,8 +143,7 @@ namespace JournalVoucherReportUnit
 
         internal bool IsCompact()
         {
-            bool Result = FSettings.CompressReport;
-            return Result;
+            return FSettings.CompressReport;
         }
 
         /// <summary>
@@ -339,8 +338,7 @@ namespace JournalVoucherReportUnit
         /// </summary>
         public static int ReportWidthWithoutColumnsMM()
         {
-            int Result = 155;
-            return Result;
+            return 155;
         }
 
         /// <summary>

@@ -55,8 +55,7 @@ namespace AccountAndBalanceFormUnit.Units {
 		internal static Currency StringToCurrency([System.Runtime.InteropServices.In] string Value) {
 			// Unparseable or empty text yields 0 rather than an error. Callers cannot tell a typed
 			// zero from an invalid entry.
-			Currency result = (Currency)Borland.Vcl.Units.SysUtils.StrToFloatDef(Borland.Vcl.Units.SysUtils.StringReplace(Value, Borland.Vcl.Units.SysUtils.ThousandSeparator, "", TReplaceFlags.rfReplaceAll), 0);
-			return result;
+			return (Currency)Borland.Vcl.Units.SysUtils.StrToFloatDef(Borland.Vcl.Units.SysUtils.StringReplace(Value, Borland.Vcl.Units.SysUtils.ThousandSeparator, "", TReplaceFlags.rfReplaceAll), 0);
 		}
 		public static void __NamespaceInitializer__() {
 		}
