@@ -26,8 +26,7 @@ namespace CSharpApplicationEventsUnit
             {
                 FInstance = new TCSharpMultiCaster();
             }
-            var Result = FInstance;
-            return Result;
+            return FInstance;
         }
 
         public TCSharpMultiCaster()
@@ -76,64 +75,55 @@ namespace CSharpApplicationEventsUnit
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            var Result = TObjectHelper.ClassType((object)this);
-            return Result;
+            return TObjectHelper.ClassType((object)this);
         }
 
         [TMethodAttribute(4u)]
         public static string ClassName(al Self)
         {
-            var Result = TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
-            return Result;
+            return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(al Self,[In]string Name)
         {
-            var Result = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
         }
 
         [TMethodAttribute(4u)]
         [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(al Self)
         {
-            var Result = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
-            return Result;
+            return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
         }
 
         [TMethodAttribute(4u)]
         public static Type ClassInfo(al Self)
         {
-            var Result = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
-            return Result;
+            return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(al Self, __na21253d601aa31a4612b438b AClass)
         {
-            var Result = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
         }
 
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(al Self,[In]string AName)
         {
-            var Result = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
         }
 
         [TMethodAttribute(4u)]
         public static string MethodName(al Self,System.Reflection.MemberInfo ACode)
         {
-            var Result = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
         }
 
         public object FieldAddress([In]string AName)
         {
-            var Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

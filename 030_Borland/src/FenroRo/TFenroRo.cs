@@ -56,17 +56,13 @@ namespace FenroRo
 		{
 			// This goes through Language, so with no selection it reports the user's default
 			// language rather than an empty string.
-			string Result = GetLocalString(this.Language, Borland.Vcl.Units.Windows.LOCALE_SABBREVLANGNAME);
-			
-			return Result;
+			return GetLocalString(this.Language, Borland.Vcl.Units.Windows.LOCALE_SABBREVLANGNAME);
 		}
 		
 		internal string GetLanguageString()
 		{
 			// This likewise falls back to the user's default when nothing is selected.
-			string Result = GetLocalString(this.Language, Borland.Vcl.Units.Windows.LOCALE_SLANGUAGE);
-			
-			return Result;
+			return GetLocalString(this.Language, Borland.Vcl.Units.Windows.LOCALE_SLANGUAGE);
 		}
 		
 		/// <summary>

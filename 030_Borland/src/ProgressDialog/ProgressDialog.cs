@@ -32,15 +32,13 @@ namespace ProgressDialog
 
     internal TProcess GetItem(int Index)
     {
-      TProcess Result = FItems.get_Items(Index) as TProcess;
-      return Result;
+      return FItems.get_Items(Index) as TProcess;
     }
     
 
     internal int GetCount()
     {
-      int Result = FItems.Count;
-      return Result;
+      return FItems.Count;
     }
     
 
@@ -90,15 +88,13 @@ namespace ProgressDialog
     /// </summary>
     public TProcess Add()
     {
-      TProcess Result = new TProcess(this);
-      return Result;
+      return new TProcess(this);
     }
     
 
     public TProcess Add(TProcess.TMetaClass ProcessClass)
     {
-      TProcess Result = ProcessClass.Create(this) as TProcess;
-      return Result;
+      return ProcessClass.Create(this) as TProcess;
     }
     
 
@@ -144,8 +140,7 @@ namespace ProgressDialog
     {
       get
       {
-        int Result = GetCount();
-        return Result;
+        return GetCount();
       }
     }
     
@@ -157,8 +152,7 @@ namespace ProgressDialog
     {
       get
       {
-        TProcess Result = GetItem(Index);
-        return Result;
+        return GetItem(Index);
       }
     }
     
@@ -180,16 +174,14 @@ namespace ProgressDialog
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static string ClassName(TProcesses.TMetaClass Self)
     {
-      string Result = TObjectHelper.ClassName(Self);
-      return Result;
+      return TObjectHelper.ClassName(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static bool ClassNameIs(TProcesses.TMetaClass Self, [In] string Name)
     {
-      bool Result = TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     
 
@@ -197,47 +189,41 @@ namespace ProgressDialog
     [return: Borland.Delphi.TAliasType(typeof(TClass))]
     public static TClass ClassParent(TProcesses.TMetaClass Self)
     {
-      TClass Result = TObjectHelper.ClassParent(Self);
-      return Result;
+      return TObjectHelper.ClassParent(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static System.Type ClassInfo(TProcesses.TMetaClass Self)
     {
-      System.Type Result = TObjectHelper.ClassInfo(Self);
-      return Result;
+      return TObjectHelper.ClassInfo(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static bool InheritsFrom(TProcesses.TMetaClass Self, TClass AClass)
     {
-      bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static System.Reflection.MemberInfo MethodAddress(TProcesses.TMetaClass Self, [In] string AName)
     {
-      System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return TObjectHelper.MethodAddress(Self, AName);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static string MethodName(TProcesses.TMetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      string Result = TObjectHelper.MethodName(Self, ACode);
-      return Result;
+      return TObjectHelper.MethodName(Self, ACode);
     }
     
 
     public object FieldAddress([In] string AName)
     {
-      object Result = TObjectHelper.FieldAddress(this, AName);
-      return Result;
+      return TObjectHelper.FieldAddress(this, AName);
     }
     
 
@@ -273,15 +259,13 @@ namespace ProgressDialog
 
     internal TTask GetItem(int Index)
     {
-      TTask Result = FItems.get_Items(Index) as TTask;
-      return Result;
+      return FItems.get_Items(Index) as TTask;
     }
     
 
     internal int GetCount()
     {
-      int Result = FItems.Count;
-      return Result;
+      return FItems.Count;
     }
     
 
@@ -419,8 +403,7 @@ namespace ProgressDialog
 
     public TTask Add()
     {
-      TTask Result = Add(TTask.TMetaClass.Instance);
-      return Result;
+      return Add(TTask.TMetaClass.Instance);
     }
     
 
@@ -429,8 +412,7 @@ namespace ProgressDialog
     /// </summary>
     public TTask Add(TTask.TMetaClass TaskClass)
     {
-      TTask Result = TaskClass.Create(this) as TTask;
-      return Result;
+      return TaskClass.Create(this) as TTask;
     }
     
 
@@ -455,8 +437,7 @@ namespace ProgressDialog
     {
       get
       {
-        int Result = GetCount();
-        return Result;
+        return GetCount();
       }
       [param: In]
       set
@@ -473,8 +454,7 @@ namespace ProgressDialog
     {
       get
       {
-        TTask Result = GetItem(Index);
-        return Result;
+        return GetItem(Index);
       }
     }
     
@@ -485,8 +465,7 @@ namespace ProgressDialog
     {
       get
       {
-        string Result = FText;
-        return Result;
+        return FText;
       }
       set
       {
@@ -501,8 +480,7 @@ namespace ProgressDialog
       System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnAborted()
     {
-      TNotifyEvent Result = FOnAborted;
-      return Result;
+      return FOnAborted;
     }
     
 
@@ -544,8 +522,7 @@ namespace ProgressDialog
       System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TCancelEvent get_OnCancel()
     {
-      TCancelEvent Result = FOnCancel;
-      return Result;
+      return FOnCancel;
     }
     
 
@@ -583,8 +560,7 @@ namespace ProgressDialog
       System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TEndEvent get_OnEnd()
     {
-      TEndEvent Result = FOnEnd;
-      return Result;
+      return FOnEnd;
     }
     
 
@@ -622,8 +598,7 @@ namespace ProgressDialog
       System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnFinished()
     {
-      TNotifyEvent Result = FOnFinished;
-      return Result;
+      return FOnFinished;
     }
     
 
@@ -661,8 +636,7 @@ namespace ProgressDialog
       System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TProgressEvent get_OnProgress()
     {
-      TProgressEvent Result = FOnProgress;
-      return Result;
+      return FOnProgress;
     }
     
 
@@ -700,8 +674,7 @@ namespace ProgressDialog
       System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnStart()
     {
-      TNotifyEvent Result = FOnStart;
-      return Result;
+      return FOnStart;
     }
     
 
@@ -751,16 +724,14 @@ namespace ProgressDialog
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static string ClassName(TProcess.TMetaClass Self)
     {
-      string Result = TObjectHelper.ClassName(Self);
-      return Result;
+      return TObjectHelper.ClassName(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static bool ClassNameIs(TProcess.TMetaClass Self, [In] string Name)
     {
-      bool Result = TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     
 
@@ -768,47 +739,41 @@ namespace ProgressDialog
     [return: Borland.Delphi.TAliasType(typeof(TClass))]
     public static TClass ClassParent(TProcess.TMetaClass Self)
     {
-      TClass Result = TObjectHelper.ClassParent(Self);
-      return Result;
+      return TObjectHelper.ClassParent(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static System.Type ClassInfo(TProcess.TMetaClass Self)
     {
-      System.Type Result = TObjectHelper.ClassInfo(Self);
-      return Result;
+      return TObjectHelper.ClassInfo(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static bool InheritsFrom(TProcess.TMetaClass Self, TClass AClass)
     {
-      bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static System.Reflection.MemberInfo MethodAddress(TProcess.TMetaClass Self, [In] string AName)
     {
-      System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return TObjectHelper.MethodAddress(Self, AName);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static string MethodName(TProcess.TMetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      string Result = TObjectHelper.MethodName(Self, ACode);
-      return Result;
+      return TObjectHelper.MethodName(Self, ACode);
     }
     
 
     public object FieldAddress([In] string AName)
     {
-      object Result = TObjectHelper.FieldAddress(this, AName);
-      return Result;
+      return TObjectHelper.FieldAddress(this, AName);
     }
     
 
@@ -838,8 +803,7 @@ namespace ProgressDialog
     [return: Borland.Vcl.Variant()]
     protected internal object GetValue()
     {
-      object Result = FValue;
-      return Result;
+      return FValue;
     }
     
 
@@ -887,8 +851,7 @@ namespace ProgressDialog
       [return: Borland.Vcl.Variant()]
       get
       {
-        object Result = GetValue();
-        return Result;
+        return GetValue();
       }
       [param: In]
       [param: Borland.Vcl.Variant()]
@@ -915,16 +878,14 @@ namespace ProgressDialog
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static string ClassName(TTask.TMetaClass Self)
     {
-      string Result = TObjectHelper.ClassName(Self);
-      return Result;
+      return TObjectHelper.ClassName(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static bool ClassNameIs(TTask.TMetaClass Self, [In] string Name)
     {
-      bool Result = TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     
 
@@ -932,47 +893,41 @@ namespace ProgressDialog
     [return: Borland.Delphi.TAliasType(typeof(TClass))]
     public static TClass ClassParent(TTask.TMetaClass Self)
     {
-      TClass Result = TObjectHelper.ClassParent(Self);
-      return Result;
+      return TObjectHelper.ClassParent(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static System.Type ClassInfo(TTask.TMetaClass Self)
     {
-      System.Type Result = TObjectHelper.ClassInfo(Self);
-      return Result;
+      return TObjectHelper.ClassInfo(Self);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static bool InheritsFrom(TTask.TMetaClass Self, TClass AClass)
     {
-      bool Result = TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static System.Reflection.MemberInfo MethodAddress(TTask.TMetaClass Self, [In] string AName)
     {
-      System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return TObjectHelper.MethodAddress(Self, AName);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static string MethodName(TTask.TMetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      string Result = TObjectHelper.MethodName(Self, ACode);
-      return Result;
+      return TObjectHelper.MethodName(Self, ACode);
     }
     
 
     public object FieldAddress([In] string AName)
     {
-      object Result = TObjectHelper.FieldAddress(this, AName);
-      return Result;
+      return TObjectHelper.FieldAddress(this, AName);
     }
     
 

@@ -200,8 +200,7 @@ namespace RadioButtonSelectionFormUnit
     {
       get
       {
-        int Result = FSelectedRadioButton;
-        return Result;
+        return FSelectedRadioButton;
       }
       [param: In]
       set
@@ -215,16 +214,14 @@ namespace RadioButtonSelectionFormUnit
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static int ShowRadioButtonsSelectionDialog(TRadioButtonsSelectionForm.TMetaClass Self, string Caption, string TopText, [In] string[] RadioButtonArray, int Selected, [DefaultParameterValue("")] string HelpText, [DefaultParameterValue(true)] bool ShowCancel)
     {
-      int Result = Execute(TRadioButtonsSelectionForm.TMetaClass.Instance, Caption, TopText, RadioButtonArray, Selected, HelpText, ShowCancel);
-      return Result;
+      return Execute(TRadioButtonsSelectionForm.TMetaClass.Instance, Caption, TopText, RadioButtonArray, Selected, HelpText, ShowCancel);
     }
     
 
     [Borland.Delphi.TMethod(TMethodKind.mkClassFunction)]
     public static int ShowRadioButtonsSelectionDialog(TRadioButtonsSelectionForm.TMetaClass Self, string Caption, string TopText, TStrings RadioButtonList, int Selected, [DefaultParameterValue("")] string HelpText, [DefaultParameterValue(true)] bool ShowCancel)
     {
-      int Result = Execute(TRadioButtonsSelectionForm.TMetaClass.Instance, Caption, TopText, RadioButtonList, Selected, HelpText, ShowCancel);
-      return Result;
+      return Execute(TRadioButtonsSelectionForm.TMetaClass.Instance, Caption, TopText, RadioButtonList, Selected, HelpText, ShowCancel);
     }
     
 

@@ -21,8 +21,7 @@ namespace UiInput.Units
         /// </summary>
         public static ushort InputBox([In] string ACaption, [In] string LabelText, ref string InputText, byte MaxLength, byte HistId, TValidFunc Eval_Callback, ushort AOptions)
         {
-            ushort Result = HelpInputBox(ACaption, LabelText, ref InputText, MaxLength, HistId, Eval_Callback, AOptions, "");
-            return Result;
+            return HelpInputBox(ACaption, LabelText, ref InputText, MaxLength, HistId, Eval_Callback, AOptions, "");
         }
 
         /// <summary>Input Dialog Box and History</summary>

@@ -18,8 +18,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static bool Succeeded([HRESULT]int Res)
         {
-            bool _result = (Res & 0x80000000) == 0;
-            return _result;
+            return (Res & 0x80000000) == 0;
         }
 
         internal static void _Initialize() { }

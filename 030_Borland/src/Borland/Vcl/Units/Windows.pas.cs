@@ -120,8 +120,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static uint RGB(byte r, byte g, byte b)
         {
-            uint _result = unchecked((uint)(((uint)((byte)(r))) | (((uint)((byte)(g))) << 8)) | (((uint)((byte)(b))) << 16));
-            return _result;
+            return unchecked((uint)(((uint)((byte)(r))) | (((uint)((byte)(g))) << 8)) | (((uint)((byte)(b))) << 16));
         }
 
         /// <summary>
@@ -129,20 +128,17 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static byte GetRValue(uint rgb)
         {
-            byte _result = unchecked((byte)(rgb));
-            return _result;
+            return unchecked((byte)(rgb));
         }
 
         internal static byte GetGValue(uint rgb)
         {
-            byte _result = unchecked((byte)((rgb) >> 8));
-            return _result;
+            return unchecked((byte)((rgb) >> 8));
         }
 
         internal static byte GetBValue(uint rgb)
         {
-            byte _result = unchecked((byte)((rgb) >> 16));
-            return _result;
+            return unchecked((byte)((rgb) >> 16));
         }
 
         /// <summary>
@@ -151,8 +147,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static uint GetLastError()
         {
-            uint _result = unchecked((uint)(Borland.Delphi.Units.System.GetLastError()));
-            return _result;
+            return unchecked((uint)(Borland.Delphi.Units.System.GetLastError()));
         }
 
         #region Metadata
