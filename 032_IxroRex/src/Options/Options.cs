@@ -112,26 +112,22 @@ namespace Options
         /// </summary>
         internal string GetClientDirWithParams()//** property
         {
-            string Result = FClientDir;
-            return Result;
+            return FClientDir;
         }
 
         internal string GetRTFDirWithParams()//** property
         {
-            string Result = FRTFDir;
-            return Result;
+            return FRTFDir;
         }
 
         internal string GetBackupDirWithParams()//** property
         {
-            string Result= FBackupDir;
-            return Result;
+            return FBackupDir;
         }
 
         internal string GetExportPdfDirWithParams()//** property
         {
-            string Result = FExportPdfDir;
-            return Result;
+            return FExportPdfDir;
         }
 
         /// <summary>
@@ -197,8 +193,7 @@ namespace Options
         {
             get
             {
-                string Result = GetClientDir();
-                return Result;
+                return GetClientDir();
             }
         }
 
@@ -207,8 +202,7 @@ namespace Options
         {
             get
             {
-                string Result = GetRTFDir();
-                return Result;
+                return GetRTFDir();
             }
         }
 
@@ -217,8 +211,7 @@ namespace Options
         {
             get
             {
-                string Result = GetBackupDir();
-                return Result;
+                return GetBackupDir();
             }
         }
 
@@ -227,8 +220,7 @@ namespace Options
         {
             get
             {
-                string Result = GetExportPdfDir();
-                return Result;
+                return GetExportPdfDir();
             }
         }
 
@@ -241,8 +233,7 @@ namespace Options
         {
             get
             {
-                string Result = GetClientDirWithParams();
-                return Result;
+                return GetClientDirWithParams();
             }
             set
             {
@@ -255,8 +246,7 @@ namespace Options
         {
             get
             {
-                string Result = GetRTFDirWithParams();
-                return Result;
+                return GetRTFDirWithParams();
             }
             set
             {
@@ -269,8 +259,7 @@ namespace Options
         {
             get
             {
-                string Result = GetBackupDirWithParams();
-                return Result;
+                return GetBackupDirWithParams();
             }
             set
             {
@@ -283,8 +272,7 @@ namespace Options
         {
             get
             {
-                string Result = GetExportPdfDirWithParams();
-                return Result;
+                return GetExportPdfDirWithParams();
             }
             set
             {
@@ -297,8 +285,7 @@ namespace Options
         {
             get
             {
-                bool Result = FAutoOpenFiles;
-                return Result;
+                return FAutoOpenFiles;
             }
             set
             {
@@ -311,8 +298,7 @@ namespace Options
         {
             get
             {
-                bool Result = FUseSafetyCopy;
-                return Result;
+                return FUseSafetyCopy;
             }
             set
             {
@@ -325,8 +311,7 @@ namespace Options
         {
             get
             {
-                bool Result = FSafetyCopyInSameDir;
-                return Result;
+                return FSafetyCopyInSameDir;
             }
             set
             {
@@ -339,8 +324,7 @@ namespace Options
         {
             get
             {
-                bool Result = FUseBufferAtSave;
-                return Result;
+                return FUseBufferAtSave;
             }
             set
             {
@@ -353,8 +337,7 @@ namespace Options
         {
             get
             {
-                ushort Result = FNumberOfLastOpenFiles;
-                return Result;
+                return FNumberOfLastOpenFiles;
             }
             set
             {
@@ -367,8 +350,7 @@ namespace Options
         {
             get
             {
-                TStringList Result = FLastOpenFiles;
-                return Result;
+                return FLastOpenFiles;
             }
             set
             {
@@ -381,8 +363,7 @@ namespace Options
         {
             get
             {
-                bool Result = FUseCaptions;
-                return Result;
+                return FUseCaptions;
             }
             set
             {
@@ -395,8 +376,7 @@ namespace Options
         {
             get
             {
-                int Result = FOldWpHeight;
-                return Result;
+                return FOldWpHeight;
             }
             set
             {
@@ -409,8 +389,7 @@ namespace Options
         {
             get
             {
-                int Result = FOldWpWidth;
-                return Result;
+                return FOldWpWidth;
             }
             set
             {
@@ -423,8 +402,7 @@ namespace Options
         {
             get
             {
-                string Result = FLastSavedFilePath;
-                return Result;
+                return FLastSavedFilePath;
             }
             set
             {
@@ -437,8 +415,7 @@ namespace Options
         {
             get
             {
-                bool Result = FUseSMTP;
-                return Result;
+                return FUseSMTP;
             }
             set
             {
@@ -451,8 +428,7 @@ namespace Options
         {
             get
             {
-                string Result = FSMTPText;
-                return Result;
+                return FSMTPText;
             }
             set
             {
@@ -465,8 +441,7 @@ namespace Options
         {
             get
             {
-                string Result = FWpChangedFont;
-                return Result;
+                return FWpChangedFont;
             }
             set
             {
@@ -562,8 +537,7 @@ namespace Options
             }
 
             //Ansonsten wird die aktuelle Instanz zurückgegeben
-            TOptions Result = FInstance;
-            return Result;
+            return FInstance;
         }
 
         //==========
@@ -807,8 +781,7 @@ namespace Options
         {
             string Value = null;
             GetParameter(null, "/D", ref Value, true);
-            string Result = SysUtils.UpperCase(Value);
-            return Result;
+            return SysUtils.UpperCase(Value);
         }
         #endregion internal
 
@@ -881,8 +854,7 @@ namespace Options
             }
 
             //Ansonsten wird die aktuelle Instanz zurückgegeben
-            TPrgOptions Result = FInstance;
-            return Result;
+            return FInstance;
         }
 
         [System.ComponentModel.Browsable(false)]
@@ -890,8 +862,7 @@ namespace Options
         {
             get
             {
-                bool Result = FOrdbokInstalled;
-                return Result;
+                return FOrdbokInstalled;
             }
         }
 
@@ -900,8 +871,7 @@ namespace Options
         {
             get
             {
-                bool Result = FHelpFilesInstalled;
-                return Result;
+                return FHelpFilesInstalled;
             }
         }
 
@@ -910,8 +880,7 @@ namespace Options
         {
             get
             {
-                string Result = FFileExt;
-                return Result;
+                return FFileExt;
             }
         }
 
@@ -920,8 +889,7 @@ namespace Options
         {
             get
             {
-                string Result = FBackupFileExt;
-                return Result;
+                return FBackupFileExt;
             }
         }
 
@@ -930,8 +898,7 @@ namespace Options
         {
             get
             {
-                string Result = GetStartDocFile();
-                return Result;
+                return GetStartDocFile();
             }
         }
 

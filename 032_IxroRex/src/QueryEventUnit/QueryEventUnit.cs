@@ -239,8 +239,7 @@ namespace QueryEventUnit
 			{
 				QueryEventUnit.Units.QueryEventUnit.QueryEventManagerInstance = new QueryEventUnit.TQueryEventManager();
 			}
-			QueryEventUnit.TQueryEventManager __result = QueryEventUnit.Units.QueryEventUnit.QueryEventManagerInstance;
-			return __result;
+			return QueryEventUnit.Units.QueryEventUnit.QueryEventManagerInstance;
 		}
 		
 		
@@ -457,8 +456,7 @@ namespace QueryEventUnit
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b __result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return __result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]

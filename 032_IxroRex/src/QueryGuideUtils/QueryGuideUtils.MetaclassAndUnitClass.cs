@@ -34,8 +34,7 @@ namespace QueryGuideUtils
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object __result = new QueryGuideUtils.THelpUtils();
-				return __result;
+				return new QueryGuideUtils.THelpUtils();
 			}
 		}
 	}
@@ -71,8 +70,7 @@ namespace QueryGuideUtils
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object __result = new QueryGuideUtils.TQGUtils();
-				return __result;
+				return new QueryGuideUtils.TQGUtils();
 			}
 		}
 	}

@@ -22,8 +22,7 @@ namespace QueryGuideUtils
 
         public static Boolean InfoDocument([In] Boolean AutoRemove, [In] String DocCode)
         {
-            Boolean aj = false;
-            return aj;
+            return false;
         }
 
         public static void ShowParentHelp([In] TControl Control)
@@ -32,8 +31,7 @@ namespace QueryGuideUtils
 
         public static Boolean InfoSearch([In] Boolean AutoRemove)
         {
-            Boolean aj = false;
-            return aj;
+            return false;
         }
 
         #endregion
@@ -191,8 +189,7 @@ namespace QueryGuideUtils
                 Borland.Delphi.Units.System.Delete(ref S, Borland.Delphi.Units.System.Pos((" "), S), 1);
             }
 
-            String aj = S;
-            return aj;
+            return S;
         }
 
         #endregion

@@ -45,8 +45,7 @@ namespace WPTemplateManagerUnit
 			{
 				throw new System.Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(WPTemplateManagerUnit.Units.WPTemplateManagerUnit), "WPTemplateManagerUnit:cUninitializedClassException"));			
 			}
-			TWPTemplateManager __result = TWPTemplateManager.Instance;
-		  return __result;
+			return TWPTemplateManager.Instance;
 		}
 
 		/// <summary>
@@ -110,8 +109,7 @@ namespace WPTemplateManagerUnit
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b __result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return __result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 
 		[Borland.Delphi.TMethodAttribute(4u)]
