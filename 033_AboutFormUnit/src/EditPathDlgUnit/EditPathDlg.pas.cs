@@ -232,8 +232,7 @@ namespace EditPathDlgUnit
         {
             get
             {
-                bool result = FCreateDirIfNotExists;
-                return result;
+                return FCreateDirIfNotExists;
             }
 
             set
@@ -245,8 +244,7 @@ namespace EditPathDlgUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TApprovePathFunction get_ApprovePathFunction()
         {
-            TApprovePathFunction result = FApprovePathFunction;
-            return result;
+            return FApprovePathFunction;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -54,8 +54,7 @@ namespace RecentUsedFilesFrameUnit {
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRecentUsedFilesFrame).TypeHandle);
 			}
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-				object result = new TRecentUsedFilesFrame(AOwner);
-				return result;
+				return new TRecentUsedFilesFrame(AOwner);
 			}
 		}
 	}
@@ -88,8 +87,7 @@ namespace RecentUsedFilesFrameUnit {
 		[Browsable(true)]
 		public System.Int32 DateWidth {
 			get {
-				System.Int32 result = FDateWidth;
-				return result;
+				return FDateWidth;
 			}
 			set {
 				FDateWidth = value;
@@ -98,8 +96,7 @@ namespace RecentUsedFilesFrameUnit {
 		[Browsable(true)]
 		public System.Int32 FileNameWidth {
 			get {
-				System.Int32 result = FFileNameWidth;
-				return result;
+				return FFileNameWidth;
 			}
 			set {
 				FFileNameWidth = value;
@@ -108,8 +105,7 @@ namespace RecentUsedFilesFrameUnit {
 		[Browsable(true)]
 		public System.Int32 DescriptionWidth {
 			get {
-				System.Int32 result = FDescriptionWidth;
-				return result;
+				return FDescriptionWidth;
 			}
 			set {
 				FDescriptionWidth = value;
@@ -151,51 +147,42 @@ namespace RecentUsedFilesFrameUnit {
 		}
 		[return : TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result = TObjectHelper.ClassType(this);
-			return result;
+			return TObjectHelper.ClassType(this);
 		}
 		/// <summary>
 		/// Class-level methods take the class reference as Self instead of an instance.
 		/// </summary>
 		[TMethod(4)]
 		public static string ClassName(MetaClass Self) {
-			string result = TObjectHelper.ClassName(Self);
-			return result;
+			return TObjectHelper.ClassName(Self);
 		}
 		[TMethod(4)]
 		public static bool ClassNameIs(MetaClass Self, [In] string Name) {
-			bool result = TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(4)]
 		[return : TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self) {
-			__na21253d601aa31a4612b438b result = TObjectHelper.ClassParent(Self);
-			return result;
+			return TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(4)]
 		public static Type ClassInfo(MetaClass Self) {
-			Type result = TObjectHelper.ClassInfo(Self);
-			return result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(4)]
 		public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass) {
-			bool result = TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(4)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In] string AName) {
-			System.Reflection.MemberInfo result = TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(4)]
 		public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode) {
-			string result = TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([In] string AName) {
-			object result = TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			TObjectHelper.Dispatch(this, ref Message);
@@ -220,8 +207,7 @@ namespace RecentUsedFilesFrameUnit {
 			/// description.
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307(int DateWidth, int FileNameWidth, int DescriptionWidth) {
-				object result = new TColumnWidths(DateWidth, FileNameWidth, DescriptionWidth);
-				return result;
+				return new TColumnWidths(DateWidth, FileNameWidth, DescriptionWidth);
 			}
 		}
 	}

@@ -19,16 +19,14 @@ namespace SplashFormUnit {
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSplashForm).TypeHandle);
 			}
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-				object result = new TSplashForm(AOwner);
-				return result;
+				return new TSplashForm(AOwner);
 			}
 			/// <summary>
 			/// Passes Dummy and CreateMode unchanged to the matching TSplashForm constructor. Both
 			/// default to zero when a caller omits them.
 			/// </summary>
 			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(default(int))] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)default(int))] TCustomForm.__n0be0df517a220723ab663310 CreateMode) {
-				object result = new TSplashForm(AOwner, Dummy, CreateMode);
-				return result;
+				return new TSplashForm(AOwner, Dummy, CreateMode);
 			}
 		}
 	}

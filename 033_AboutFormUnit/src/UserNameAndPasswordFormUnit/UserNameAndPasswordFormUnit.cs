@@ -20,16 +20,14 @@ namespace UserNameAndPasswordFormUnit {
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TUserNameAndPasswordForm).TypeHandle);
 			}
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-				object result = new TUserNameAndPasswordForm(AOwner);
-				return result;
+				return new TUserNameAndPasswordForm(AOwner);
 			}
 			/// <summary>
 			/// Passes Dummy and CreateMode unchanged to the matching constructor. Both default to
 			/// zero when omitted.
 			/// </summary>
 			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(default(int))] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)default(int))] TCustomForm.__n0be0df517a220723ab663310 CreateMode) {
-				object result = new TUserNameAndPasswordForm(AOwner, Dummy, CreateMode);
-				return result;
+				return new TUserNameAndPasswordForm(AOwner, Dummy, CreateMode);
 			}
 		}
 	}
