@@ -577,8 +577,7 @@ namespace MailManagerUnit
 		
 		public static IXMLNode AddSubElement(IXMLNode ParentElement, string ElementName)
 		{
-			IXMLNode Result = ParentElement.AddChild(ElementName, -1);
-			return Result;
+			return ParentElement.AddChild(ElementName, -1);
 		}
 
 		public void Free()

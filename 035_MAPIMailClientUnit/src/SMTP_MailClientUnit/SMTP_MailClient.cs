@@ -124,8 +124,7 @@ namespace SMTP_MailClientUnit
 		{
 			// Only plain text mail is accepted; other message types are reported as unsupported to
 			// the mail manager.
-			bool result = MessageType == MailManagerUnit.TMessageType.mtText;
-			return result;
+			return MessageType == MailManagerUnit.TMessageType.mtText;
 		}
 		public override bool SendMail(MailManagerUnit.TMail Mail)
 		{
