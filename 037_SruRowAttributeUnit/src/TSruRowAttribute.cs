@@ -156,8 +156,7 @@ namespace SruRowAttributeUnit
         /// </summary>
         public override string GetEqualString()
         {
-            string Result = Borland.Vcl.Units.SysUtils.IntToStr(FValue);
-            return Result;
+            return Borland.Vcl.Units.SysUtils.IntToStr(FValue);
         }
 
         /// <summary>
@@ -185,8 +184,7 @@ namespace SruRowAttributeUnit
         /// </summary>
         public override IRowAttribute CreateCopy()
         {
-            IRowAttribute Result = new TSruRowAttribute(this.Kind, FSRUKind);
-            return Result;
+            return new TSruRowAttribute(this.Kind, FSRUKind);
         }
 
         /// <summary>
@@ -195,16 +193,14 @@ namespace SruRowAttributeUnit
         /// </summary>
         public override bool Equal(IRowAttribute CompareInfo)
         {
-            bool Result = CompareInfo.GetInstance() is TSruRowAttribute && (CompareInfo.GetInstance() as TSruRowAttribute).FKind == FKind && (CompareInfo.GetInstance() as TSruRowAttribute).FValue == FValue;
-            return Result;
+            return CompareInfo.GetInstance() is TSruRowAttribute && (CompareInfo.GetInstance() as TSruRowAttribute).FKind == FKind && (CompareInfo.GetInstance() as TSruRowAttribute).FValue == FValue;
         }
         [Browsable(false)]
         public TSruRowAttributeKind SRUKind
         {
             get
             {
-                TSruRowAttributeKind Result = this.FSRUKind;
-                return Result;
+                return this.FSRUKind;
             }
         }
         /// <summary>
@@ -212,8 +208,7 @@ namespace SruRowAttributeUnit
         /// </summary>
         public override int GetColumnWidth()
         {
-            int Result = 50;
-            return Result;
+            return 50;
         }
 
         public override string GetColumnCaption(string aLanguage)
