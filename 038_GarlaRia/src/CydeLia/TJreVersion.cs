@@ -33,8 +33,7 @@ namespace CydeLia
 
             public virtual object __CreateInstance()
             {
-                object result = new TJreVersion();
-                return result;
+                return new TJreVersion();
             }
         }
 
@@ -88,8 +87,7 @@ namespace CydeLia
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            __na21253d601aa31a4612b438b result = TObjectHelper.ClassType(this);
-            return result;
+            return TObjectHelper.ClassType(this);
         }
 
         /// <summary>
@@ -98,56 +96,48 @@ namespace CydeLia
         [TMethod(4u)]
         public static string ClassName(TJreVersion.__TClass Self)
         {
-            string result = TObjectHelper.ClassName(Self);
-            return result;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(TJreVersion.__TClass Self, [In] string Name)
         {
-            bool result = TObjectHelper.ClassNameIs(Self, Name);
-            return result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)][return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(TJreVersion.__TClass Self)
         {
-            __na21253d601aa31a4612b438b result = TObjectHelper.ClassParent(Self);
-            return result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         public static Type ClassInfo(TJreVersion.__TClass Self)
         {
-            Type result = TObjectHelper.ClassInfo(Self);
-            return result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         public static bool InheritsFrom(TJreVersion.__TClass Self, __na21253d601aa31a4612b438b AClass)
         {
-            bool result = TObjectHelper.InheritsFrom(Self, AClass);
-            return result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         public static MemberInfo MethodAddress(TJreVersion.__TClass Self, [In] string AName)
         {
-            MemberInfo result = TObjectHelper.MethodAddress(Self, AName);
-            return result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         public static string MethodName(TJreVersion.__TClass Self, MemberInfo ACode)
         {
-            string result = TObjectHelper.MethodName(Self, ACode);
-            return result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object result = TObjectHelper.FieldAddress(this, AName);
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

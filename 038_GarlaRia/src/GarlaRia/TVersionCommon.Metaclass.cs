@@ -35,8 +35,7 @@ namespace GarlaRia
             /// </summary>
             public virtual object __CreateInstance()
             {
-                object result = new TVersionCommon();
-                return result;
+                return new TVersionCommon();
             }
         }
     }

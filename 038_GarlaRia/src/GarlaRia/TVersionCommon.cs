@@ -39,8 +39,7 @@ namespace GarlaRia
 		/// </summary>
 		public static string GetWindowsSystemFolder()
 		{
-			string TheSystemFolder = Environment.SystemDirectory;
-			return TheSystemFolder;
+			return Environment.SystemDirectory;
 		}
 	} // TVersionCommon
 } // GarlaRia

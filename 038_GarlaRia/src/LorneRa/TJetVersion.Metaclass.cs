@@ -34,8 +34,7 @@ namespace LorneRa
             /// </summary>
             public virtual object __CreateInstance()
             {
-                object result = new TJetVersion();
-                return result;
+                return new TJetVersion();
             }
         }
     }

@@ -35,8 +35,7 @@ namespace PelveMex
             /// </summary>
             public virtual object __CreateInstance()
             {
-                object result = new TCPlusPlusVersion();
-                return result;
+                return new TCPlusPlusVersion();
             }
         }
     }

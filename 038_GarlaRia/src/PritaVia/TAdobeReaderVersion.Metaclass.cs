@@ -35,8 +35,7 @@ namespace PritaVia
             /// </summary>
             public virtual object __CreateInstance()
             {
-                object result = new TAdobeReaderVersion();
-                return result;
+                return new TAdobeReaderVersion();
             }
         }
     }

@@ -222,12 +222,10 @@ namespace PritaVia
 
 		public static bool PdfReaderIsInstalled()
 		{
-			bool Result =
-				Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(
+			return Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(
 					UsedPdfReader(),
 					SysUtils.EmptyStr
 				) != 0;
-			return Result;
 		}
 	} // TAdobeReaderVersion
 } // PritaVia

@@ -34,8 +34,7 @@ namespace ValleRio
             /// </summary>
             public virtual object __CreateInstance()
             {
-                object result = new TDacVersion();
-                return result;
+                return new TDacVersion();
             }
         }
     }

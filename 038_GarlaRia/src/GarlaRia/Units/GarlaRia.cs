@@ -26,8 +26,7 @@ namespace GarlaRia.Units
         /// </summary>
         public static string GetWindowsSystemFolder()
         {
-            string result = TVersionCommon.GetWindowsSystemFolder();
-            return result;
+            return TVersionCommon.GetWindowsSystemFolder();
         }
 
         /// <summary>
@@ -36,8 +35,7 @@ namespace GarlaRia.Units
         /// </summary>
         public static string GetWin32FileVersion([In] string aFilePath)
         {
-            string result = TVersionCommon.GetWin32FileVersion(aFilePath);
-            return result;
+            return TVersionCommon.GetWin32FileVersion(aFilePath);
         }
 
         public static void _GarlaRia_initialization() {}

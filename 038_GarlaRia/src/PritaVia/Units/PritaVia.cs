@@ -57,14 +57,12 @@ namespace PritaVia.Units
         /// </summary>
         public static string UsedPdfReader()
         {
-            string result = TAdobeReaderVersion.UsedPdfReader();
-            return result;
+            return TAdobeReaderVersion.UsedPdfReader();
         }
 
         public static string GetAdobeReaderVersion()
         {
-            string result = TAdobeReaderVersion.GetAdobeReaderVersion();
-            return result;
+            return TAdobeReaderVersion.GetAdobeReaderVersion();
         }
 
         /// <summary>
@@ -72,8 +70,7 @@ namespace PritaVia.Units
         /// </summary>
         public static bool PdfReaderIsInstalled()
         {
-            bool result = TAdobeReaderVersion.PdfReaderIsInstalled();
-            return result;
+            return TAdobeReaderVersion.PdfReaderIsInstalled();
         }
 
         /// <summary>
@@ -81,8 +78,7 @@ namespace PritaVia.Units
         /// </summary>
         public static bool AdobeReaderIsUsedPdfReader()
         {
-            bool result = TAdobeReaderVersion.AdobeReaderIsUsedPdfReader();
-            return result;
+            return TAdobeReaderVersion.AdobeReaderIsUsedPdfReader();
         }
 
         public static void _PritaVia_initialization() {}

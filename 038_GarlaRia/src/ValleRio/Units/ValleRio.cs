@@ -27,14 +27,12 @@ namespace ValleRio.Units
         /// </summary>
         public static string GetMDacFullInstallVer()
         {
-            string result = TDacVersion.GetMDacFullInstallVer();
-            return result;
+            return TDacVersion.GetMDacFullInstallVer();
         }
 
         public static string GetMDacVersion()
         {
-            string result = TDacVersion.GetMDacVersion();
-            return result;
+            return TDacVersion.GetMDacVersion();
         }
 
         public static void _ValleRio_initialization() {}
