@@ -57,8 +57,7 @@ namespace AlreVia
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(TCyveviaReport aCyveviaReport, ICyveviaAddress aAddress, [Extended] double aXPos, string aFont, TTabAlignment aTabAlignment, TFormatFloat aFormatData, bool aTreatAsLabel, TCyveviaFrame aFrame)
             {
-                object i = new TPrnNumberField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aFrame);
-                return i;
+                return new TPrnNumberField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aFrame);
             }
         }
         /// <summary>
@@ -97,8 +96,7 @@ namespace AlreVia
             }
             public virtual object __n44d8890f883820620ec58307(TCyveviaReport aCyveviaReport, TCyveviaReportExprEval aExpr, [Extended] double aXPos, string aFont, TTabAlignment aTabAlignment, TFormatFieldData aFormatData, [Extended] double aTextWidth, TCyveviaFrame aFrame)
             {
-                object i = new TPrnExprObj(aCyveviaReport, aExpr, aXPos, aFont, aTabAlignment, aFormatData, aTextWidth, aFrame);
-                return i;
+                return new TPrnExprObj(aCyveviaReport, aExpr, aXPos, aFont, aTabAlignment, aFormatData, aTextWidth, aFrame);
             }
         }
         /// <summary>
@@ -176,8 +174,7 @@ namespace AlreVia
             }
             public virtual object __n44d8890f883820620ec58307(TCyveviaReport aCyveviaReport, string aFormat, [Extended] double aXPos, string aFont, TTabAlignment aTabAlignment, TCyveviaFrame aFrame)
             {
-                object i = new TPrnPageNoObj(aCyveviaReport, aFormat, aXPos, aFont, aTabAlignment, aFrame);
-                return i;
+                return new TPrnPageNoObj(aCyveviaReport, aFormat, aXPos, aFont, aTabAlignment, aFrame);
             }
         }
         /// <summary>
@@ -218,8 +215,7 @@ namespace AlreVia
             }
             public virtual object __n44d8890f883820620ec58307(TCyveviaReport aCyveviaReport, ICyveviaAddress aAddress, [Extended] double aXPos, string aFont, TTabAlignment aTabAlignment, TFormatBoolean aFormatData, bool aTreatAsLabel, TCyveviaFrame aFrame)
             {
-                object i = new TPrnBooleanField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aFrame);
-                return i;
+                return new TPrnBooleanField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aFrame);
             }
         }
         /// <summary>
@@ -256,8 +252,7 @@ namespace AlreVia
             }
             public virtual object __n44d8890f883820620ec58307(TCyveviaReport aCyveviaReport, ICyveviaAddress aAddress, [Extended] double aXPos, string aFont, TTabAlignment aTabAlignment, TFormatDateTime aFormatData, bool aTreatAsLabel, TCyveviaFrame aFrame)
             {
-                object i = new TPrnDateTimeField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aFrame);
-                return i;
+                return new TPrnDateTimeField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aFrame);
             }
         }
         /// <summary>

@@ -57,8 +57,7 @@ namespace AlreVia
                     /// </summary>
                     public virtual object __n44d8890f883820620ec58307(string aPageSequenceId, int aPageNo, TPageMarginsMM aPageMargins)
                     {
-                        object i = new TPageMarginsMMObj(aPageSequenceId, aPageNo, aPageMargins);
-                        return i;
+                        return new TPageMarginsMMObj(aPageSequenceId, aPageNo, aPageMargins);
                     }
                 }
             #endregion
@@ -84,8 +83,7 @@ namespace AlreVia
                 /// </summary>
                 public virtual object __n44d8890f883820620ec58307(TPageMarginsMM defaultMargins)
                 {
-                    object i = new TPageMarginsList(defaultMargins);
-                    return i;
+                    return new TPageMarginsList(defaultMargins);
                 }
             }
             #endregion
@@ -113,8 +111,7 @@ namespace AlreVia
                     /// </summary>
                     public virtual object __n44d8890f883820620ec58307(string aPageSequenceId, int aPageNo, TPrinterOrientation aPageOrientation)
                     {
-                        object i = new TPageOrientationObj(aPageSequenceId, aPageNo, aPageOrientation);
-                        return i;
+                        return new TPageOrientationObj(aPageSequenceId, aPageNo, aPageOrientation);
                     }
                 }
             #endregion
@@ -140,8 +137,7 @@ namespace AlreVia
                 /// </summary>
                 public virtual object __n44d8890f883820620ec58307(TPrinterOrientation defaultPageOrientation)
                 {
-                    object i = new TPageOrientationList(defaultPageOrientation);
-                    return i;
+                    return new TPageOrientationList(defaultPageOrientation);
                 }
             }
             #endregion
@@ -168,8 +164,7 @@ namespace AlreVia
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(IDataProvider DataProvider, [DefaultParameterValue("")] string ReportName)
             {
-                object i = new TCyveviaReport(DataProvider, ReportName);
-                return i;
+                return new TCyveviaReport(DataProvider, ReportName);
             }
         }
     }

@@ -893,14 +893,12 @@ namespace AlreVia
 		
 		protected internal override int GetFirstRendablePageNo()
 		{
-			int Result = 1;
-			return Result;
+			return 1;
 		}
 		
 		protected internal override ReportTypesUnit.IRendableReportData GetAsInterface()
 		{
-			ReportTypesUnit.IRendableReportData Result = this;
-			return Result;
+			return this;
 		}
 		
 		/// <summary>
@@ -1958,8 +1956,7 @@ namespace AlreVia
 		
 		public virtual string ParameterText(string Param)
 		{
-			string Result = Param;
-			return Result;
+			return Param;
 		}
 		
 		/// <summary>
@@ -2180,16 +2177,14 @@ namespace AlreVia
 		
 		public override object GetAsObject()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 		[Browsable(false)]
 		public Borland.Vcl.TCanvas SplitCanvas
 		{
 			get
 			{
-				Borland.Vcl.TCanvas Result = FSplitCanvas;
-				return Result;
+				return FSplitCanvas;
 			}
 		}
 		[Browsable(false)]

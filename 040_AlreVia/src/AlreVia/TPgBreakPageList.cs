@@ -15,14 +15,12 @@ namespace AlreVia
 
 		internal int GetCount()
 		{
-			int result = FList.Count;
-			return result;
+			return FList.Count;
 		}
 		
 		internal TSavePos GetItem(int I)
 		{
-			TSavePos result = FList.get_Items(I) as TSavePos;
-			return result;
+			return FList.get_Items(I) as TSavePos;
 		}
 		
         public TPgBreakPageList() : base()
@@ -63,8 +61,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetCount();
-				return result;
+				return GetCount();
 			}
 		}
 		
@@ -74,8 +71,7 @@ namespace AlreVia
 		{
 			get
 			{
-				TSavePos result = GetItem(I);
-				return result;
+				return GetItem(I);
 			}
 		}
 	}

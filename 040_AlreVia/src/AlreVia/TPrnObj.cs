@@ -32,8 +32,7 @@ namespace AlreVia
         /// </summary>
         public virtual bool Empty()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public virtual void Draw(global::Borland.Vcl.TCanvas aCanvas, ushort aPage, ushort aMaxPage, int ExtAndAscent, int Descent, int MaxTopFrameHeight, int MaxBottomFrameHeight)
@@ -42,8 +41,7 @@ namespace AlreVia
 
         public bool IsNewRow()
         {
-            bool result = NewRow;
-            return result;
+            return NewRow;
         }
 
         /// <summary>
@@ -52,14 +50,12 @@ namespace AlreVia
         /// </summary>
         public virtual bool GetFont(ref string aFontId)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public virtual global::VelriVo.TCyveviaFrame GetFrame()
         {
-            global::VelriVo.TCyveviaFrame result = null;
-            return result;
+            return null;
         }
 
         public void SetParentRow(global::AlreVia.TRowObj Parent)
@@ -71,8 +67,7 @@ namespace AlreVia
         public virtual double SortValue()
         {
             // -1 places items that do not override this ahead of items at position 0 or more.
-            double result = -1;
-            return result;
+            return -1;
         }
 
         [global::System.ComponentModel.Browsable(false)]
@@ -80,8 +75,7 @@ namespace AlreVia
         {
             get
             {
-                global::AlreVia.TCyveviaReport result = FCyveviaReport;
-                return result;
+                return FCyveviaReport;
             }
         }
 
@@ -90,8 +84,7 @@ namespace AlreVia
         {
             get
             {
-                global::AlreVia.TRowObj result = FParentRow;
-                return result;
+                return FParentRow;
             }
 
             set => FParentRow = value;
@@ -102,8 +95,7 @@ namespace AlreVia
         {
             get
             {
-                bool result = FNewRow;
-                return result;
+                return FNewRow;
             }
 
             set => FNewRow = value;
@@ -114,8 +106,7 @@ namespace AlreVia
         {
             get
             {
-                bool result = FPrintUnderWatermark;
-                return result;
+                return FPrintUnderWatermark;
             }
 
             set => FPrintUnderWatermark = value;

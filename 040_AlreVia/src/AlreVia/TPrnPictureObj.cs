@@ -55,8 +55,7 @@ namespace AlreVia
         public override double SortValue()
         {
             // Pictures sort within the row by their horizontal position.
-            double result = FXPos;
-            return result;
+            return FXPos;
         }
 
         [global::Borland.Delphi.Extended]
@@ -66,8 +65,7 @@ namespace AlreVia
             [return: global::Borland.Delphi.Extended]
             get
             {
-                double result = FXPos;
-                return result;
+                return FXPos;
             }
         }
 
@@ -76,8 +74,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FWidth;
-                return result;
+                return FWidth;
             }
         }
 
@@ -86,8 +83,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FHeight;
-                return result;
+                return FHeight;
             }
         }
 
@@ -96,8 +92,7 @@ namespace AlreVia
         {
             get
             {
-                global::Borland.Vcl.TPicture result = FPicture;
-                return result;
+                return FPicture;
             }
         }
     }

@@ -117,8 +117,7 @@ namespace AlreVia
 
         public bool HeightAlreadySet()
         {
-            bool result = !(this.FSpacePt == -1);
-            return result;
+            return !(this.FSpacePt == -1);
         }
 
         public void SetRowHeight(global::ReportTypesUnit.TRowSpacing RowSpacing, int SpacePt)
@@ -159,8 +158,7 @@ namespace AlreVia
         {
             // A row is empty only with no items, no measured ascent and no fixed point height; a
             // user-defined height keeps the row even with nothing in it.
-            bool result = this.FColumnColl.Count == 0 && this.MaxExtAscent == 0 && FRowSpacing != global::ReportTypesUnit.TRowSpacing.rsUserDefinedPoints;
-            return result;
+            return this.FColumnColl.Count == 0 && this.MaxExtAscent == 0 && FRowSpacing != global::ReportTypesUnit.TRowSpacing.rsUserDefinedPoints;
         }
 
         /// <summary>
@@ -192,8 +190,7 @@ namespace AlreVia
 
         public int GetYPos()
         {
-            int result = FSavedYPos;
-            return result;
+            return FSavedYPos;
         }
 
         public bool IsThereObjectsUnderWatermark()
@@ -213,8 +210,7 @@ namespace AlreVia
         {
             get
             {
-                global::AlreVia.TCyveviaReport result = FCyveviaReport;
-                return result;
+                return FCyveviaReport;
             }
 
             set => FCyveviaReport = value;
@@ -225,8 +221,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FMaxExtAscent;
-                return result;
+                return FMaxExtAscent;
             }
 
             set => FMaxExtAscent = value;
@@ -237,8 +232,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FMaxDescent;
-                return result;
+                return FMaxDescent;
             }
 
             set => FMaxDescent = value;
@@ -249,8 +243,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FMaxTopFrameHeight;
-                return result;
+                return FMaxTopFrameHeight;
             }
 
             set => FMaxTopFrameHeight = value;
@@ -261,8 +254,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FMaxBottomFrameHeight;
-                return result;
+                return FMaxBottomFrameHeight;
             }
 
             set => FMaxBottomFrameHeight = value;
@@ -273,8 +265,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FTopFrameHeight;
-                return result;
+                return FTopFrameHeight;
             }
 
             set => FTopFrameHeight = value;
@@ -285,8 +276,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FBottomFrameHeight;
-                return result;
+                return FBottomFrameHeight;
             }
 
             set => FBottomFrameHeight = value;
@@ -297,8 +287,7 @@ namespace AlreVia
         {
             get
             {
-                global::AlreVia.TPsSortedRowItemsList result = FColumnColl;
-                return result;
+                return FColumnColl;
             }
         }
 
@@ -307,8 +296,7 @@ namespace AlreVia
         {
             get
             {
-                global::ReportTypesUnit.TRowSpacing result = FRowSpacing;
-                return result;
+                return FRowSpacing;
             }
 
             set => FRowSpacing = value;
@@ -319,8 +307,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FSpacePt;
-                return result;
+                return FSpacePt;
             }
 
             set => FSpacePt = value;
@@ -331,8 +318,7 @@ namespace AlreVia
         {
             get
             {
-                global::SelvoLia.TCyveviaRowFrame result = FFrame;
-                return result;
+                return FFrame;
             }
 
             set => FFrame = value;
@@ -343,8 +329,7 @@ namespace AlreVia
         {
             get
             {
-                int result = FSavedYPos;
-                return result;
+                return FSavedYPos;
             }
 
             set => FSavedYPos = value;

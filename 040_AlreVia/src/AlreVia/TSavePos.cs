@@ -53,8 +53,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = FEnabled;
-				return result;
+				return FEnabled;
 			}
 			set
 			{
@@ -67,8 +66,7 @@ namespace AlreVia
 		{
 			get
 			{
-				TPagePart result = FPagePart;
-				return result;
+				return FPagePart;
 			}
 			set
 			{
@@ -81,8 +79,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FPage;
-				return result;
+				return FPage;
 			}
 			set
 			{
@@ -95,8 +92,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FRowIndex;
-				return result;
+				return FRowIndex;
 			}
 			set
 			{
@@ -109,8 +105,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FColumnIndex;
-				return result;
+				return FColumnIndex;
 			}
 			set
 			{
@@ -123,8 +118,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FYPos;
-				return result;
+				return FYPos;
 			}
 			set
 			{
@@ -137,8 +131,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FMaxExtAscent;
-				return result;
+				return FMaxExtAscent;
 			}
 			set
 			{
@@ -151,8 +144,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FMaxDescent;
-				return result;
+				return FMaxDescent;
 			}
 			set
 			{
@@ -165,8 +157,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FMaxTopFrameHeight;
-				return result;
+				return FMaxTopFrameHeight;
 			}
 			set
 			{
@@ -179,8 +170,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FMaxBottomFrameHeight;
-				return result;
+				return FMaxBottomFrameHeight;
 			}
 			set
 			{
@@ -193,8 +183,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = FAnythingInFld;
-				return result;
+				return FAnythingInFld;
 			}
 			set
 			{
@@ -207,8 +196,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = FFromFld;
-				return result;
+				return FFromFld;
 			}
 			set
 			{
@@ -221,8 +209,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = FIsLine;
-				return result;
+				return FIsLine;
 			}
 			set
 			{
@@ -235,8 +222,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = FUseBlockCount;
-				return result;
+				return FUseBlockCount;
 			}
 			set
             {
@@ -249,8 +235,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = FBlockCount;
-				return result;
+				return FBlockCount;
 			}
 			set
 			{

@@ -365,20 +365,17 @@ namespace AlreVia
 		/// </summary>
 		public TSavePos PeekIndex(int Index)
 		{
-			TSavePos result = this.get_Items(Index) as TSavePos;
-			return result;
+			return this.get_Items(Index) as TSavePos;
 		}
 		
 		public bool IsEmpty()
 		{
-			bool result = this.Count == 0;
-			return result;
+			return this.Count == 0;
 		}
 		
 		public int ItemsOnStack()
 		{
-			int result = this.Count;
-			return result;
+			return this.Count;
 		}
 		
 		/// <summary>
@@ -392,8 +389,7 @@ namespace AlreVia
                               Peek().Enabled == false) ?
                                 0 :
 				                1;
-			bool result = (EnabledFlag != 0);
-			return result;
+			return (EnabledFlag != 0);
 		}
 		
 		/// <summary>
@@ -446,8 +442,7 @@ namespace AlreVia
 		{
 			get
 			{
-				TPagePart result = GetPagePart();
-				return result;
+				return GetPagePart();
 			}
 		}
 		
@@ -456,8 +451,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetPage();
-				return result;
+				return GetPage();
 			}
 			set
 			{
@@ -470,8 +464,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetRowIndex();
-				return result;
+				return GetRowIndex();
 			}
 			set
 			{
@@ -484,8 +477,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetColumnIndex();
-				return result;
+				return GetColumnIndex();
 			}
 			set
             {
@@ -498,8 +490,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetYPos();
-				return result;
+				return GetYPos();
 			}
 			set
 			{
@@ -512,8 +503,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetMaxExtAscent();
-				return result;
+				return GetMaxExtAscent();
 			}
 			set
 			{
@@ -526,8 +516,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetMaxDescent();
-				return result;
+				return GetMaxDescent();
 			}
 			set
 			{
@@ -540,8 +529,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetMaxTopFrameHeight();
-				return result;
+				return GetMaxTopFrameHeight();
 			}
 			set
 			{
@@ -554,8 +542,7 @@ namespace AlreVia
 		{
 			get
 			{
-				int result = GetMaxBottomFrameHeight();
-				return result;
+				return GetMaxBottomFrameHeight();
 			}
 			set
 			{
@@ -568,8 +555,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = GetAnythingInFld();
-				return result;
+				return GetAnythingInFld();
 			}
 			set
 			{
@@ -582,8 +568,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = GetFromFld();
-				return result;
+				return GetFromFld();
 			}
 			set
 			{
@@ -596,8 +581,7 @@ namespace AlreVia
 		{
 			get
 			{
-				bool result = GetIsLine();
-				return result;
+				return GetIsLine();
 			}
 			set
             {

@@ -74,8 +74,7 @@ namespace AlreVia
 			
 			public virtual object Create(TCyveviaReport CyveviaReport, ReportTypesUnit.TRowSpacing RowSpacing, int Space, SelvoLia.TCyveviaRowFrame Frame)
 			{
-				object Result = new TPrnNewRowObj(CyveviaReport, RowSpacing, Space, Frame);
-				return Result;
+				return new TPrnNewRowObj(CyveviaReport, RowSpacing, Space, Frame);
 			}
 		}
 	}
@@ -235,8 +234,7 @@ namespace AlreVia
 		
 		public override VelriVo.TCyveviaFrame GetFrame()
 		{
-			VelriVo.TCyveviaFrame Result = FFrame;
-			return Result;
+			return FFrame;
 		}
 		
 		/// <summary>
@@ -245,8 +243,7 @@ namespace AlreVia
 		[return: Extended]
 		public override double SortValue()
 		{
-			double Result = FXPos;
-			return Result;
+			return FXPos;
 		}
 		
 		[Browsable(false)]
@@ -256,8 +253,7 @@ namespace AlreVia
 			[return: Extended]
 			get
 			{
-				double Result = FXPos;
-				return Result;
+				return FXPos;
 			}
 			[param: Extended]
 			set
@@ -271,8 +267,7 @@ namespace AlreVia
 		{
 			get
 			{
-				string Result = FFont;
-				return Result;
+				return FFont;
 			}
 			set
 			{
@@ -285,8 +280,7 @@ namespace AlreVia
 		{
 			get
 			{
-				string Result = FText;
-				return Result;
+				return FText;
 			}
 			set
 			{
@@ -299,8 +293,7 @@ namespace AlreVia
 		{
 			get
 			{
-				ReportTypesUnit.TTabAlignment Result = FTabAlignment;
-				return Result;
+				return FTabAlignment;
 			}
 			set
 			{
@@ -344,8 +337,7 @@ namespace AlreVia
 			
 			public virtual object Create(TCyveviaReport aCyveviaReport, [In]string aText, [Extended]double aXPos, string aFont, ReportTypesUnit.TTabAlignment aTabAlignment, bool aFromFld, [Extended]double aTextWidth, VelriVo.TCyveviaFrame aFrame, bool aEmpty, TTextObjType TextObjType, string UnformatedValueStr)
 			{
-				object Result = new TPrnTextObj(aCyveviaReport, aText, aXPos, aFont, aTabAlignment, aFromFld, aTextWidth, aFrame, aEmpty, TextObjType, UnformatedValueStr);
-				return Result;
+				return new TPrnTextObj(aCyveviaReport, aText, aXPos, aFont, aTabAlignment, aFromFld, aTextWidth, aFrame, aEmpty, TextObjType, UnformatedValueStr);
 			}
 		}
 	}
@@ -389,8 +381,7 @@ namespace AlreVia
 			
 			public virtual object Create(TCyveviaReport aCyveviaReport, IxreVo.ICyveviaAddress aAddress, [Extended]double aXPos, string aFont, ReportTypesUnit.TTabAlignment aTabAlignment, bool aTreatAsLabel, [Extended]double aTextWidth, VelriVo.TCyveviaFrame aFrame)
 			{
-				object Result = new TPrnTextField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aTreatAsLabel, aTextWidth, aFrame);
-				return Result;
+				return new TPrnTextField(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aTreatAsLabel, aTextWidth, aFrame);
 			}
 		}
 	}
@@ -449,8 +440,7 @@ namespace AlreVia
 		/// </summary>
 		public override bool Empty()
 		{
-			bool Result = !CyveviaReport.DataProvider.AnythingIn(FAddress, false);
-			return Result;
+			return !CyveviaReport.DataProvider.AnythingIn(FAddress, false);
 		}
 		
 		public override bool GetFont(ref string aFontId)
@@ -462,8 +452,7 @@ namespace AlreVia
 		
 		public override VelriVo.TCyveviaFrame GetFrame()
 		{
-			VelriVo.TCyveviaFrame Result = FFrame;
-			return Result;
+			return FFrame;
 		}
 		
 		static TPrnFieldObj()
@@ -489,8 +478,7 @@ namespace AlreVia
 			
 			public virtual object Create(TCyveviaReport aCyveviaReport, IxreVo.ICyveviaAddress aAddress, [Extended]double aXPos, string aFont, ReportTypesUnit.TTabAlignment aTabAlignment, FormatListUnit.TFormatFieldData aFormatData, bool aTreatAsLabel, [Extended]double aTextWidth, VelriVo.TCyveviaFrame aFrame)
 			{
-				object Result = new TPrnFieldObj(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aTextWidth, aFrame);
-				return Result;
+				return new TPrnFieldObj(aCyveviaReport, aAddress, aXPos, aFont, aTabAlignment, aFormatData, aTreatAsLabel, aTextWidth, aFrame);
 			}
 		}
 	}

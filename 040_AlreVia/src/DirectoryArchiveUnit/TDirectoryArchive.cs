@@ -52,16 +52,14 @@ namespace DirectoryArchiveUnit
 		}
 		public object GetAsObject()
 		{
-			object result = this;
-			return result;
+			return this;
 		}
 
 		public string RootPath
 		{
 			get
 			{
-				string result = FRootPath;
-				return result;
+				return FRootPath;
 			}
 			set
 			{
@@ -72,8 +70,7 @@ namespace DirectoryArchiveUnit
 		{
 			get
 			{
-				string result = FArchiveName;
-				return result;
+				return FArchiveName;
 			}
 			set
 			{
@@ -84,16 +81,14 @@ namespace DirectoryArchiveUnit
 		{
 			get
 			{
-				TFileArchiveMetaData result = FMetaData;
-				return result;
+				return FMetaData;
 			}
 		}
 		public bool StoreFilesInFileDir
 		{
 			get
 			{
-				bool result = FStoreFilesInFileDir;
-				return result;
+				return FStoreFilesInFileDir;
 			}
 			set
 			{
@@ -117,14 +112,12 @@ namespace DirectoryArchiveUnit
 
 		public bool OpenArchive()
 		{
-			bool result = SysUtils.DirectoryExists(GetArchivePath());
-			return result;
+			return SysUtils.DirectoryExists(GetArchivePath());
 		}
 
 		public bool CloseArchive()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		public TStream OpenInputStream(string FileDirName, string FileName)
 		{

@@ -293,9 +293,7 @@ namespace EmfPageLayerUnit
     public TScale Scale
     {
       get{
-        TScale
-          result = FScale;
-      return result;
+        return FScale;
       }
     }
 
@@ -303,9 +301,7 @@ namespace EmfPageLayerUnit
     public TPoint Offset
     {
       get{
-        TPoint
-          result = FOffset;
-      return result;
+        return FOffset;
       }
     }
   }

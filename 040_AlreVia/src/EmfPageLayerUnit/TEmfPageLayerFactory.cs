@@ -9,15 +9,13 @@ public partial class TEmfPageLayerFactory : PageLayerFactoryInterface.IPageLayer
 	[System.Runtime.CompilerServices.SpecialName]
 	public FileArchiveInterface.IFileArchive get_InputArchive()
 	{
-		FileArchiveInterface.IFileArchive Result = FInputArchive;
-		return Result;
+		return FInputArchive;
 	}
 	
 	[System.Runtime.CompilerServices.SpecialName]
 	public FileArchiveInterface.IFileArchive get_OutputArchive()
 	{
-		FileArchiveInterface.IFileArchive Result = FOutputArchive;
-		return Result;
+		return FOutputArchive;
 	}
 	
 	[System.Runtime.CompilerServices.SpecialName]
@@ -40,14 +38,12 @@ public partial class TEmfPageLayerFactory : PageLayerFactoryInterface.IPageLayer
 	
 	public object GetAsObject()
 	{
-		object Result = this;
-		return Result;
+		return this;
 	}
 	
 	public PageLayerUnit.TPageLayer CreateLayer()
 	{
-		PageLayerUnit.TPageLayer Result = new TEmfPageLayer();
-		return Result;
+		return new TEmfPageLayer();
 	}
 	
 	public PageLayerUnit.TPageLayer CreateLayer([Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClass))] Borland.Delphi.TClass LayerType)
@@ -103,8 +99,7 @@ public partial class TEmfPageLayerFactory : PageLayerFactoryInterface.IPageLayer
 	
 	public bool HandlesLayer([Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClass))] Borland.Delphi.TClass LayerType)
 	{
-		bool Result = object.Equals(LayerType, TEmfPageLayer.MetaClass.Instance);
-		return Result;
+		return object.Equals(LayerType, TEmfPageLayer.MetaClass.Instance);
 	}
 	
 	public void Free()

@@ -117,8 +117,7 @@ namespace ExportAsRtfUnit
 
         public override object GetAsObject()
         {
-            object Result = this;
-            return Result;
+            return this;
         }
 
         public override void Execute(ReportTypesUnit.IRendableReportContainer ReportContainer, object Options)
@@ -153,35 +152,30 @@ namespace ExportAsRtfUnit
 
         public override ReportTypesUnit.TExportType GetExportType()
         {
-            ReportTypesUnit.TExportType Result = ReportTypesUnit.TExportType.etExportDataStructure;
-            return Result;
+            return ReportTypesUnit.TExportType.etExportDataStructure;
         }
 
         public override bool HasOptionsPanel()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public override object GetOptions()
         {
-            object Result = null;
-            return Result;
+            return null;
         }
 
         public override string get_Caption()
         {
         {
-                string Result = ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportRtf_Caption;
-                return Result;
+                return ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportRtf_Caption;
             }
         }
 
         public override string get_GroupCaption()
         {
         {
-                string Result = ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_WordProcessor;
-                return Result;
+                return ReportGeneratorStrings.Units.ReportGeneratorStrings.ExportGroupCation_WordProcessor;
             }
         }
 
@@ -191,8 +185,7 @@ namespace ExportAsRtfUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                ReportGeneratorExportUnit.TAppHasSpecialExport Result = FOnAppHasSpecialExport;
-                return Result;
+                return FOnAppHasSpecialExport;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -207,8 +200,7 @@ namespace ExportAsRtfUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TAppSpecialRtfExport Result = FOnAppSpecialRtfExport;
-                return Result;
+                return FOnAppSpecialRtfExport;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
@@ -219,8 +211,7 @@ namespace ExportAsRtfUnit
 
         public static string Id()
         {
-            string Result = "RTF";
-            return Result;
+            return "RTF";
         }
 
         public static void SendAllPagesToRtfFile(ReportTypesUnit.IRendableReportContainer ReportContainer, [In] string FilePath)

@@ -46,8 +46,7 @@ namespace ExportToWordUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TExportWord();
-				return i;
+				return new TExportWord();
 			}
 
 		}

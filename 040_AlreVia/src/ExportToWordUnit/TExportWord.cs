@@ -39,8 +39,7 @@ namespace ExportToWordUnit
 
         public override object GetAsObject()
         {
-            object result = this;
-            return result;
+            return this;
         }
 
         public override void Execute([In] IRendableReportContainer ReportContainer, [In]object Options)
@@ -70,27 +69,23 @@ namespace ExportToWordUnit
 
         public override TExportType GetExportType()
         {
-            TExportType result = TExportType.etExportDataStructure;
-            return result;
+            return TExportType.etExportDataStructure;
         }
 
         public override bool HasOptionsPanel()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override object GetOptions()
         {
-            object result = null;
-            return result;
+            return null;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static TAppHasSpecialExport get_OnAppHasSpecialExport()
         {
-            TAppHasSpecialExport result = FOnAppHasSpecialExport;
-            return result;
+            return FOnAppHasSpecialExport;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void set_OnAppHasSpecialExport(TAppHasSpecialExport Value)
@@ -106,8 +101,7 @@ namespace ExportToWordUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static TAppSpecialWordExport get_OnAppSpecialWordExport()
         {
-            TAppSpecialWordExport result = FOnAppSpecialWordExport;
-            return result;
+            return FOnAppSpecialWordExport;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void set_OnAppSpecialWordExport(TAppSpecialWordExport Value)
@@ -147,20 +141,17 @@ namespace ExportToWordUnit
 
         public override string get_Caption()
         {
-            string result = Strings.GetString("ReportGeneratorStrings:ExportWord_Caption");
-            return result;
+            return Strings.GetString("ReportGeneratorStrings:ExportWord_Caption");
         }
 
         public override string get_GroupCaption()
         {
-            string result = Strings.GetString("ReportGeneratorStrings:ExportGroupCation_WordProcessor");
-            return result;
+            return Strings.GetString("ReportGeneratorStrings:ExportGroupCation_WordProcessor");
         }
         
         public new static string Id()
         {
-            string RESULT = "WORD";
-            return RESULT;
+            return "WORD";
         }
 
         public static void SendAllPagesToWord([In] IRendableReportContainer ReportContainer)

@@ -96,8 +96,7 @@ namespace FenvoNix
 		
 		protected internal int GetRes()
 		{
-			int Result = FRes;
-			return Result;
+			return FRes;
 		}
 		
 		protected internal void SetRes(int Value)
@@ -151,8 +150,7 @@ namespace FenvoNix
 			Result.FBorderWidth = FBorderWidth;
 			Result.FBorders = FBorders;
 			Result.FRes = FRes;
-			TCyveviaReportFrame Result_ = Result;
-			return Result_;
+			return Result;
 		}
 		
 		/// <summary>
@@ -365,8 +363,7 @@ namespace FenvoNix
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent Result = FOnChange;
-			return Result;
+			return FOnChange;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -402,8 +399,7 @@ namespace FenvoNix
 		{
 			get
 			{
-				int Result = FWidth3D;
-				return Result;
+				return FWidth3D;
 			}
 			set
 			{
@@ -416,8 +412,7 @@ namespace FenvoNix
 		{
 			get
 			{
-				int Result = FBorderWidth;
-				return Result;
+				return FBorderWidth;
 			}
 			set
 			{
@@ -430,8 +425,7 @@ namespace FenvoNix
 		{
 			get
 			{
-				int Result = GetRes();
-				return Result;
+				return GetRes();
 			}
 			set
 			{
@@ -445,8 +439,7 @@ namespace FenvoNix
 		{
 			get
 			{
-				bool Result = FBorder3D;
-				return Result;
+				return FBorder3D;
 			}
 			set
 			{
@@ -460,8 +453,7 @@ namespace FenvoNix
 		{
 			get
 			{
-				bool Result = FRoundEdge;
-				return Result;
+				return FRoundEdge;
 			}
 			set
 			{
@@ -475,8 +467,7 @@ namespace FenvoNix
 		{
 			get
 			{
-				TBorderOnReportSet Result = FBorders;
-				return Result;
+				return FBorders;
 			}
 			set
 			{
@@ -607,8 +598,7 @@ namespace FenvoNix
 			
 			public virtual object Create()
 			{
-				object Result = new TCyveviaReportFrame();
-				return Result;
+				return new TCyveviaReportFrame();
 			}
 		}
 	}

@@ -34,8 +34,7 @@ namespace FileArchiveInterface
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(string FileName)
             {
-                object i = new TFileArchiveMetaData(FileName);
-                return i;
+                return new TFileArchiveMetaData(FileName);
             }
         }
     }

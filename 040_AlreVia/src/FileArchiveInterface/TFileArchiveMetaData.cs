@@ -78,8 +78,7 @@ namespace FileArchiveInterface
         {
             get
             {
-                int result = FFileDirList.Count;
-                return result;
+                return FFileDirList.Count;
             }
         }
 
@@ -88,8 +87,7 @@ namespace FileArchiveInterface
         {
             get
             {
-                Borland.Vcl.TStrings result = FFileDirList;
-                return result;
+                return FFileDirList;
             }
         }
 
@@ -98,8 +96,7 @@ namespace FileArchiveInterface
         {
             get
             {
-                string result = FFileName;
-                return result;
+                return FFileName;
             }
 
             set
@@ -350,8 +347,7 @@ namespace FileArchiveInterface
         {
             get
             {
-                ReportCommonUnit.TBooleanPropertyList result = FProperties;
-                return result;
+                return FProperties;
             }
         }
 

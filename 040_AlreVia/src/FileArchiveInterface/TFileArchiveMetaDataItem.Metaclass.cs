@@ -37,8 +37,7 @@ namespace FileArchiveInterface
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(string FileDirName, string FilesStr)
             {
-                object i = new TFileArchiveMetaDataItem(FileDirName, FilesStr);
-                return i;
+                return new TFileArchiveMetaDataItem(FileDirName, FilesStr);
             }
         }
     }

@@ -43,8 +43,7 @@ namespace FileArchiveInterface
         {
             get
             {
-                TStrings Result = FFiles;
-                return Result;
+                return FFiles;
             }
         }
 
@@ -131,8 +130,7 @@ namespace FileArchiveInterface
         {
             get
             {
-                string Result = FFileDirName;
-                return Result;
+                return FFileDirName;
             }
         }
 

@@ -35,8 +35,7 @@ namespace ForestBandUnit
 
 		public virtual string GetHintText()
 		{
-			string result = "";
-			return result;
+			return "";
 		}
 		
 		/// <summary>

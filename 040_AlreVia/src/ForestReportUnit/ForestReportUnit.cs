@@ -73,8 +73,7 @@ namespace ForestReportUnit
 			{
 				// No separator is inserted, so FFilePath must already end with one if a directory
 				// is meant.
-				string Result = FFilePath + '~' + "Fore.for";
-				return Result;
+				return FFilePath + '~' + "Fore.for";
 			}
 			
 			/// <summary>
@@ -159,8 +158,7 @@ namespace ForestReportUnit
 				{
 					LoadMetadata();
 				}
-				int Result = FMetadata.Count;
-				return Result;
+				return FMetadata.Count;
 			}
 
 			internal TMetaDataItem2 GetMetaDataItem( //* TForestManager2 Method: GetMetaDataItem
@@ -170,8 +168,7 @@ namespace ForestReportUnit
 				{
 					LoadMetadata();
 				}
-				TMetaDataItem2 Result = FMetadata.get_Objects(I) as TMetaDataItem2;
-				return Result;
+				return FMetadata.get_Objects(I) as TMetaDataItem2;
 			}
 
 			/// <summary>
@@ -233,8 +230,7 @@ namespace ForestReportUnit
 			//: function TForestManager2.ArchivePassWord: string;			
 			public string ArchivePassWord() //* TForestManager2 Method: ArchivePassWord
 			{
-				string Result = "ARCHIVE_PASSWORD";
-				return Result;
+				return "ARCHIVE_PASSWORD";
 			}
 			
 			//* TForestManager2 Method: GetFormMetadata
@@ -357,8 +353,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					int Result = GetMetadataCount();
-					return Result;
+					return GetMetadataCount();
 				}
 			}
 			//* TForestManager2 Property: Metadata
@@ -369,8 +364,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					TMetaDataItem2 Result = GetMetaDataItem(I);
-					return Result;
+					return GetMetaDataItem(I);
 				}
 			}
 			//* TForestManager2 Method: GetInstance
@@ -383,8 +377,7 @@ namespace ForestReportUnit
 				{
 					FForestManager = new TForestManager2();
 				}
-				TForestManager2 Result = FForestManager;
-				return Result;
+				return FForestManager;
 			}
 			
 			public void Free()
@@ -522,8 +515,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					string Result = FReportId;
-					return Result;
+					return FReportId;
 				}
 			}
 			//* TMetaDataItem2 Property: Page
@@ -533,8 +525,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					int Result = FPage;
-					return Result;
+					return FPage;
 				}
 			}
 			//* TMetaDataItem2 Property: Language
@@ -544,8 +535,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					string Result = FLanguage;
-					return Result;
+					return FLanguage;
 				}
 			}
 			//* TMetaDataItem2 Property: DescriptionQuick
@@ -555,8 +545,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					string Result = FDescriptionQuick;
-					return Result;
+					return FDescriptionQuick;
 				}
 			}
 			//* TMetaDataItem2 Property: DescriptionDetail
@@ -566,8 +555,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					string Result = FDescriptionDetail;
-					return Result;
+					return FDescriptionDetail;
 				}
 			}
 			//* TMetaDataItem2 Property: IsQuick
@@ -577,8 +565,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					bool Result = FIsQuick;
-					return Result;
+					return FIsQuick;
 				}
 			}
 			//* TMetaDataItem2 Property: IsDetail
@@ -588,8 +575,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					bool Result = FIsDetail;
-					return Result;
+					return FIsDetail;
 				}
 			}
 			//* TMetaDataItem2 Property: FileName
@@ -599,8 +585,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					string Result = FFileName;
-					return Result;
+					return FFileName;
 				}
 			}
 			
@@ -719,8 +704,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					TMetaDataItem2 Result = FList[I] as TMetaDataItem2;
-					return Result;
+					return FList[I] as TMetaDataItem2;
 				}
 			}
 			
@@ -728,8 +712,7 @@ namespace ForestReportUnit
 			{
 				get
 				{
-					int Result = FList.Count;
-					return Result;
+					return FList.Count;
 				}
 			}
 

@@ -203,8 +203,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                VelriVo.TCyveviaFrame result = FFrame;
-                return result;
+                return FFrame;
 			}
             set
             {
@@ -216,8 +215,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                TAlign result = base.Align;
-                return result;
+                return base.Align;
 			}
             set
             {
@@ -431,8 +429,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                string result = FCodeHook;
-                return result;
+                return FCodeHook;
 			}
             set
             {
@@ -517,8 +514,7 @@ namespace ForestSecUnit
 		public override bool IsPropertyVisible(string PropertyStr)
 		{
 			// Only Frame and Height are visible; a descendant adds its own.
-			bool result = !((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr,"Frame")) != (0) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr,"Height")) != (0));
-		    return result;
+			return !((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr,"Frame")) != (0) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PropertyStr,"Height")) != (0));
 		}
 
         /// <summary>
@@ -526,8 +522,7 @@ namespace ForestSecUnit
         /// </summary>
 		public virtual string HeaderText()
 		{
-			string result = "Section";
-			return result;
+			return "Section";
 		}
 
         /// <summary>
@@ -535,8 +530,7 @@ namespace ForestSecUnit
         /// </summary>
         public virtual TSetOfPanelItems EnabelPanelItems()
         {
-            TSetOfPanelItems result = TSetOfPanelItems.piPanel | TSetOfPanelItems.piNoPageBreak | TSetOfPanelItems.piNoEmptyLines | TSetOfPanelItems.piFlags | TSetOfPanelItems.piFilterExpr | TSetOfPanelItems.piSortExpr | TSetOfPanelItems.piLoopAddr | TSetOfPanelItems.piAnythingInFields;
-            return result;
+            return TSetOfPanelItems.piPanel | TSetOfPanelItems.piNoPageBreak | TSetOfPanelItems.piNoEmptyLines | TSetOfPanelItems.piFlags | TSetOfPanelItems.piFilterExpr | TSetOfPanelItems.piSortExpr | TSetOfPanelItems.piLoopAddr | TSetOfPanelItems.piAnythingInFields;
         }
 
 		[Browsable(false)]
@@ -544,8 +538,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                bool result = FNoPageBreak;
-                return result;
+                return FNoPageBreak;
 			}
             set
             {
@@ -558,8 +551,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                bool result = FNoEmptyLines;
-                return result;
+                return FNoEmptyLines;
 			}
             set
             {
@@ -572,8 +564,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                bool result = FAnythingInFields;
-                return result;
+                return FAnythingInFields;
 			}
             set
             {
@@ -586,8 +577,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                TForeSectionFlagsSet result = FFlags;
-                return result;
+                return FFlags;
 			}
             set
             {
@@ -600,8 +590,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                PersistantNorteRen.TPersistantCyveviaAddress result = FLoopAddress;
-                return result;
+                return FLoopAddress;
 			}
 			[param: In]
             set
@@ -615,8 +604,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                TCyveviaReportExprEval result = FSortExprEval;
-                return result;
+                return FSortExprEval;
 			}
 			[param: In]
             set
@@ -630,8 +618,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                DataProviderTypesUnit.TDataProviderSortOrder result = FSortOrder;
-                return result;
+                return FSortOrder;
 			}
 			[param: In]
             set
@@ -645,8 +632,7 @@ namespace ForestSecUnit
 		{
 			get
 			{
-                TCyveviaReportExprEval result = FFilterExprEval;
-                return result;
+                return FFilterExprEval;
 			}
 			[param: In]
             set

@@ -39,14 +39,12 @@ namespace FormatListUnit
 		#region Methods
 		internal int GetCount()
 		{
-			var result = this.FList.Count;
-			return result;
+			return this.FList.Count;
 		}
 
 		internal TFormatFieldData GetItem(int I)
 		{
-			var result = this.FList.get_Objects(I) as TFormatFieldData;
-			return result;
+			return this.FList.get_Objects(I) as TFormatFieldData;
 		}
 
 
@@ -102,8 +100,7 @@ namespace FormatListUnit
 
 		public string GetFirstFreeId()
 		{
-			var result = this.FList.GetFirstFreeId();
-			return result;
+			return this.FList.GetFirstFreeId();
 		}
 
 		public TFormatFieldData Find([In] string Id)
@@ -144,8 +141,7 @@ namespace FormatListUnit
 		/// </summary>
 		public TFormatListIterator GetIterator(TAddressType DataType = 0)
 		{
-			TFormatListIterator result = new TFormatListIterator(this, DataType);
-			return result;
+			return new TFormatListIterator(this, DataType);
 		}
 
 

@@ -31,8 +31,7 @@ namespace LogoSettingsFormUnit
 
 			public virtual object __n44d8890f883820620ec58307(TLogoVerticalPosition aLogoVerticalPosition, int aIndex)
 			{
-				object i = new TLogoVerticalPositionExtended(aLogoVerticalPosition, aIndex);
-				return i;
+				return new TLogoVerticalPositionExtended(aLogoVerticalPosition, aIndex);
 			}
 		}
 
@@ -63,8 +62,7 @@ namespace LogoSettingsFormUnit
 
 			public virtual object __n44d8890f883820620ec58307(TLogoHorizontalPosition aLogoHorizontalPosition, int aIndex)
 			{
-				object i = new TLogoHorizontalPositionExtended(aLogoHorizontalPosition, aIndex);
-				return i;
+				return new TLogoHorizontalPositionExtended(aLogoHorizontalPosition, aIndex);
 			}
 		}
 
@@ -96,8 +94,7 @@ namespace LogoSettingsFormUnit
 
 			public virtual object __n44d8890f883820620ec58307([In] string ReportRegistrySection)
 			{
-				object i = new TLogoSettings(ReportRegistrySection);
-				return i;
+				return new TLogoSettings(ReportRegistrySection);
 			}
 		}
 
@@ -130,14 +127,12 @@ namespace LogoSettingsFormUnit
 
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object i = new TLogoSettingsForm(AOwner);
-				return i;
+				return new TLogoSettingsForm(AOwner);
 			}
 
 			public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(__n0be0df517a220723ab663310.WindowDefaultPosition)] __n0be0df517a220723ab663310 i)
 			{
-				object x = new TLogoSettingsForm(AOwner, Dummy, i);
-				return x;
+				return new TLogoSettingsForm(AOwner, Dummy, i);
 			}
 
 		}
@@ -171,8 +166,7 @@ namespace LogoSettingsFormUnit
 
 			public virtual object __n44d8890f883820620ec58307(string aCaption, bool aIsHeadline, int aNumberOfPrintOuts, TLogoSettings aCoverPageLogoSettings, [DefaultParameterValue(true)] bool PrintSettingsString)
 			{
-				object i = new TPrintNodeCoverPage(aCaption, aIsHeadline, aNumberOfPrintOuts, aCoverPageLogoSettings, PrintSettingsString);
-				return i;
+				return new TPrintNodeCoverPage(aCaption, aIsHeadline, aNumberOfPrintOuts, aCoverPageLogoSettings, PrintSettingsString);
 			}
 		}
 

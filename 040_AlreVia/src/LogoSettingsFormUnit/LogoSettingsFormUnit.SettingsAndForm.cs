@@ -175,8 +175,7 @@ namespace LogoSettingsFormUnit
 		{
 			// Both conditions are needed: a logo that is switched on but whose file is gone counts
 			// as not shown.
-			bool Result = ShowLogo && SysUtils.FileExists(FLogoFileName);
-			return Result;
+			return ShowLogo && SysUtils.FileExists(FLogoFileName);
 		}
 
 		[Browsable(false)]
@@ -525,8 +524,7 @@ namespace LogoSettingsFormUnit
 
 		public override bool HasSettingsDialog()
 		{
-			bool Result = true;
-			return Result;
+			return true;
 		}
 
 		public override bool OpenSettingsDialog()

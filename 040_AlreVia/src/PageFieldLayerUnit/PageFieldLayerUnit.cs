@@ -38,8 +38,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public static TInitDefaultFormatListEvent get_OnInitDefaultFormatListEvent()
 	{
-		TInitDefaultFormatListEvent Result = FOnInitDefaultFormatListEvent;
-		return Result;
+		return FOnInitDefaultFormatListEvent;
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -342,8 +341,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 		
 		get
 		{
-			IdAddressListUnit.TIdAddressList Result = FAddressList;
-			return Result;
+			return FAddressList;
 		}
 		
 	}
@@ -354,8 +352,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 		
 		get
 		{
-			FormatListUnit.TFormatList Result = FFormatList;
-			return Result;
+			return FFormatList;
 		}
 		
 	}
@@ -366,8 +363,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 		
 		get
 		{
-			FormatListUnit.TFormatList Result = FDefaultFormatList;
-			return Result;
+			return FDefaultFormatList;
 		}
 		
 	}
@@ -378,8 +374,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 		
 		get
 		{
-			ReportCommonUnit.TFontList Result = FFontList;
-			return Result;
+			return FFontList;
 		}
 		
 	}
@@ -390,8 +385,7 @@ public partial class TPageFieldLayer : PageLayerUnit.TPageLayer
 		
 		get
 		{
-			TDrawDataList Result = FDrawDataList;
-			return Result;
+			return FDrawDataList;
 		}
 		
 	}
@@ -510,8 +504,7 @@ public partial class TDrawDataList : System.IDisposable
 		
 		get
 		{
-			int Result = FFieldList.Count;
-			return Result;
+			return FFieldList.Count;
 		}
 		
 	}
@@ -523,8 +516,7 @@ public partial class TDrawDataList : System.IDisposable
 		
 		get
 		{
-			TDrawObject Result = FFieldList[i] as TDrawObject;
-			return Result;
+			return FFieldList[i] as TDrawObject;
 		}
 		
 	}

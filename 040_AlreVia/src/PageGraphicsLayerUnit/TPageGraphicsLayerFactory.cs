@@ -52,8 +52,7 @@ namespace PageGraphicsLayerUnit
 			{
 				// The parameterless overload always builds a graphics layer, regardless of any
 				// requested type.
-				TPageLayer Result = new TPageGraphicsLayer();
-				return Result;
+				return new TPageGraphicsLayer();
 			}
 
 			//* TPageGraphicsLayerFactory Method: CreateLayer
@@ -124,8 +123,7 @@ namespace PageGraphicsLayerUnit
 			public bool HandlesLayer( //* TPageGraphicsLayerFactory Method: HandlesLayer
 				[In, TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))] __na21253d601aa31a4612b438b LayerType)
 			{
-				bool Result = object.Equals(LayerType, TPageGraphicsLayer.MetaClass.Instance);
-				return Result;
+				return object.Equals(LayerType, TPageGraphicsLayer.MetaClass.Instance);
 			}
 			
 			//* TPageGraphicsLayerFactory Property: InputArchive
@@ -133,8 +131,7 @@ namespace PageGraphicsLayerUnit
 			{
 				get
 				{
-					IFileArchive Result = FInputArchive;
-					return Result;
+					return FInputArchive;
 				}
 				set
 				{
@@ -146,8 +143,7 @@ namespace PageGraphicsLayerUnit
 			{
 				get
 				{
-					IFileArchive Result = FOutputArchive;
-					return Result;
+					return FOutputArchive;
 				}
 				set
 				{

@@ -42,14 +42,12 @@ namespace PageLayerGroupListUnit
 
         internal int GetCount()
         {
-            int result = this.FList.Count;
-            return result;
+            return this.FList.Count;
         }
 
         internal TPageLayerGroup GetItem(int I)
         {
-            TPageLayerGroup result = this.FList.get_Objects(I) as TPageLayerGroup;
-            return result;
+            return this.FList.get_Objects(I) as TPageLayerGroup;
         }
 
         public void Add(TPageLayerGroup LayerGroup)
@@ -154,8 +152,7 @@ namespace PageLayerGroupListUnit
 
         public string GetFirstFreeId()
         {
-            string result = this.FList.GetFirstFreeId();
-            return result;
+            return this.FList.GetFirstFreeId();
         }
 
         /// <summary>
@@ -352,8 +349,7 @@ namespace PageLayerGroupListUnit
         {
             get
             {
-                TPageLayerGroup result = this.GetItem(I);
-                return result;
+                return this.GetItem(I);
             }
         }
 
@@ -362,8 +358,7 @@ namespace PageLayerGroupListUnit
         {
             get
             {
-                int result = this.GetCount();
-                return result;
+                return this.GetCount();
             }
         }
 
@@ -523,8 +518,7 @@ namespace PageLayerGroupListUnit
         /// </summary>
         public virtual bool Equal(TPageLayerGroup LayerGroup)
         {
-            bool result = string.Equals(this.Id ?? "", LayerGroup.Id ?? "", StringComparison.Ordinal);
-            return result;
+            return string.Equals(this.Id ?? "", LayerGroup.Id ?? "", StringComparison.Ordinal);
         }
 
         [Browsable(false)]
@@ -555,8 +549,7 @@ namespace PageLayerGroupListUnit
         {
             get
             {
-                string result = this.FId;
-                return result;
+                return this.FId;
             }
             set
             {
@@ -569,8 +562,7 @@ namespace PageLayerGroupListUnit
         {
             get
             {
-                string result = this.FDescription;
-                return result;
+                return this.FDescription;
             }
             set
             {
@@ -583,8 +575,7 @@ namespace PageLayerGroupListUnit
         {
             get
             {
-                string result = this.FActiveAddressRef;
-                return result;
+                return this.FActiveAddressRef;
             }
             set
             {
@@ -597,8 +588,7 @@ namespace PageLayerGroupListUnit
         {
             get
             {
-                TBooleanPropertyList result = this.FProperties;
-                return result;
+                return this.FProperties;
             }
         }
 

@@ -20,14 +20,12 @@ namespace PageLayoutUnit
 
         internal PageLayerUnit.TPageLayer GetLayer(int I)
         {
-            PageLayerUnit.TPageLayer result = FLayerList.get_Items(I) as PageLayerUnit.TPageLayer;
-            return result;
+            return FLayerList.get_Items(I) as PageLayerUnit.TPageLayer;
         }
 
         internal int GetLayerCount()
         {
-            int result = FLayerList.Count;
-            return result;
+            return FLayerList.Count;
         }
 
         public TPageLayout(DataProviderInterfaceUnit.IDataProvider DataProvider, string Form, int PageNo) : base(DataProvider)
@@ -302,8 +300,7 @@ namespace PageLayoutUnit
         {
             get
             {
-                string result = FForm;
-                return result;
+                return FForm;
             }
             set
             {
@@ -316,8 +313,7 @@ namespace PageLayoutUnit
         {
             get
             {
-                int result = FPageNo;
-                return result;
+                return FPageNo;
             }
             set
             {
@@ -330,8 +326,7 @@ namespace PageLayoutUnit
         {
             get
             {
-                string result = FDescription;
-                return result;
+                return FDescription;
             }
             set
             {
@@ -358,8 +353,7 @@ namespace PageLayoutUnit
         {
             get
             {
-                int result = GetLayerCount();
-                return result;
+                return GetLayerCount();
             }
         }
 
@@ -369,8 +363,7 @@ namespace PageLayoutUnit
         {
             get
             {
-                PageLayerUnit.TPageLayer result = GetLayer(I);
-                return result;
+                return GetLayer(I);
             }
         }
 

@@ -36,8 +36,7 @@ namespace PageSequenceListUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TPageSequenceItem();
-                return i;
+                return new TPageSequenceItem();
             }
         }
     }

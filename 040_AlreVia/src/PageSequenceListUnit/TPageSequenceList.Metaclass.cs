@@ -37,8 +37,7 @@ namespace PageSequenceListUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TPageSequenceList();
-                return i;
+                return new TPageSequenceList();
             }
         }
     }

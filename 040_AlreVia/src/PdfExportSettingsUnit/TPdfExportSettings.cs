@@ -100,8 +100,7 @@ namespace PdfExportSettingsUnit
             [return: TFileName]
             get
             {
-                string Result = FFileName;
-                return Result;
+                return FFileName;
             }
             [param: TFileName]
             set
@@ -115,8 +114,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                string Result = FOwnerPassword;
-                return Result;
+                return FOwnerPassword;
             }
             set
             {
@@ -129,8 +127,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                string Result = FUserPassword;
-                return Result;
+                return FUserPassword;
             }
             set
             {
@@ -143,8 +140,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FViewFile;
-                return Result;
+                return FViewFile;
             }
             set
             {
@@ -157,8 +153,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FEMailFile;
-                return Result;
+                return FEMailFile;
             }
             set
             {
@@ -171,8 +166,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FRemoveFileAfterEMail;
-                return Result;
+                return FRemoveFileAfterEMail;
             }
             set
             {
@@ -185,8 +179,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FEmbeddAttachments;
-                return Result;
+                return FEmbeddAttachments;
             }
             set
             {
@@ -199,8 +192,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FConvertToPdf;
-                return Result;
+                return FConvertToPdf;
             }
             set
             {
@@ -213,8 +205,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FEmbeddAsPartOfDocument;
-                return Result;
+                return FEmbeddAsPartOfDocument;
             }
             set
             {
@@ -227,8 +218,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FAddBookmarkToAttachments;
-                return Result;
+                return FAddBookmarkToAttachments;
             }
             set
             {
@@ -241,8 +231,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FSaveSettingsOnDestroy;
-                return Result;
+                return FSaveSettingsOnDestroy;
             }
             set
             {
@@ -255,8 +244,7 @@ namespace PdfExportSettingsUnit
         {
             get
             {
-                bool Result = FSaveToBureau;
-                return Result;
+                return FSaveToBureau;
             }
             set
             {

@@ -43,8 +43,7 @@ namespace PdfGeneratorUnit
         {
             get
             {
-                TPdfExportSettings Result = FExportSettings;
-                return Result;
+                return FExportSettings;
             }
             set
             {

@@ -399,9 +399,7 @@ namespace PdfGeneratorUnit
 
     public override object GetAsObject()
     {
-      object
-        result = this;
-      return result;
+      return this;
     }
 
     /// <summary>
@@ -451,10 +449,7 @@ namespace PdfGeneratorUnit
     }
     public bool Printing()
     {
-      bool
-        result
-        = global::PdfGeneratorUnit.Units.PdfGeneratorUnit.IsPdfDocumentAssigned();
-      return result;
+      return global::PdfGeneratorUnit.Units.PdfGeneratorUnit.IsPdfDocumentAssigned();
     }
 
     public virtual void RenderPages(IRendableReportContainer RendableReportContainer)
@@ -463,15 +458,11 @@ namespace PdfGeneratorUnit
     }
     public bool IsPreviewer()
     {
-      bool
-        result = false;
-      return result;
+      return false;
     }
     public bool IsExportFilter()
     {
-      bool
-        result = true;
-      return result;
+      return true;
     }
     /// <summary>
     /// Copies settings from a different options object, then fills in a missing file name through a
@@ -555,9 +546,7 @@ namespace PdfGeneratorUnit
       {
         ended = 1;
       }
-      bool
-        result = ended != 0;
-      return result;
+      return ended != 0;
     }
     public override void AbortExportJob()
     {
@@ -575,10 +564,7 @@ namespace PdfGeneratorUnit
       {
         exporting = 1;
       }
-      bool
-        result
-        = exporting != 0;
-      return result;
+      return exporting != 0;
     }
     /// <summary>
     /// Opens and closes the export job only when no document is open yet; when rendering into an
@@ -616,21 +602,15 @@ namespace PdfGeneratorUnit
     }
     public override TExportType GetExportType()
     {
-      TExportType
-        result = TExportType.etExportCanvas;
-      return result;
+      return TExportType.etExportCanvas;
     }
     public override bool HasOptionsPanel()
     {
-      bool
-        result = false;
-      return result;
+      return false;
     }
     public override UserControl GetOptionsUserControl()
     {
-      UserControl
-        result = (UserControl) null;
-      return result;
+      return (UserControl) null;
     }
     public override bool SetFromOptionsUserControl(
       UserControl UserControl, ref string Msg)
@@ -640,52 +620,35 @@ namespace PdfGeneratorUnit
       FExportOptions.ExportSettings = new TPdfExportSettings();
       FExportOptions.ExportSettings.ViewFile = true;
       FExportOptions.ExportSettings.EMailFile = false;
-      bool
-        result = true;
-      return result;
+      return true;
     }
     public override object GetOptions()
     {
-      object
-        result = FExportOptions;
-      return result;
+      return FExportOptions;
     }
     public override string get_Caption()
     {
-      string
-        result
-        = global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:ExportPdf_Caption");
-      return result;
+      return global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:ExportPdf_Caption");
     }
     public override string get_GroupCaption()
     {
-      string
-        result
-        = global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:ExportGroupCaption_OtherFormats");
-      return result;
+      return global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::ReportGeneratorStrings.Units.ReportGeneratorStrings), "ReportGeneratorStrings:ExportGroupCaption_OtherFormats");
     }
     public static string Id()
     {
-      string
-        result = "PDF";
-      return result;
+      return "PDF";
     }
     [global::System.ComponentModel.Browsable(false)]
     public TPdfExportSettings ExportSettings
     {
-      get{TPdfExportSettings
-        result = FExportOptions.ExportSettings;
-      return result;
+      get{return FExportOptions.ExportSettings;
       }
       set{FExportOptions.ExportSettings = value;}
     }
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public static TGetMimeType get_OnGetMimeType()
     {
-      TGetMimeType
-        result
-        = FOnGetMimeType;
-      return result;
+      return FOnGetMimeType;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -35,8 +35,7 @@ namespace PreviewGeneratorUnit
 		
 		public object GetAsObject()
 		{
-			object result = this;
-			return result;
+			return this;
 		}
 		
    		/// <summary>
@@ -45,14 +44,12 @@ namespace PreviewGeneratorUnit
    		/// </summary>
    		public bool StartPrintJob()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		
 		public bool EndPrintJob()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		
 		public void AbortPrintJob()
@@ -61,8 +58,7 @@ namespace PreviewGeneratorUnit
 		
 		public bool Printing()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 
             #region  interface IPageRenderer --------------------------
@@ -116,14 +112,12 @@ namespace PreviewGeneratorUnit
 		
 		public bool IsPreviewer()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		
 		public bool IsExportFilter()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
         
 		[Browsable(false)]
@@ -131,8 +125,7 @@ namespace PreviewGeneratorUnit
 		{
 			get
 			{
-				Component result = FPreviewFormOwner;
-				return result;
+				return FPreviewFormOwner;
 			}
 			set
 			{

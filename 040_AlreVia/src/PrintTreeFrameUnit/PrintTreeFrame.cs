@@ -294,14 +294,12 @@ namespace PrintTreeFrameUnit
 
         public int GetNumberOfRows()
         {
-            int retVal = ((TGridMd) MvComponentsModelManager.Model).RowCount();
-            return retVal;
+            return ((TGridMd) MvComponentsModelManager.Model).RowCount();
         }
 
         public int GetSelectedRow()
         {
-            int retVal = MvEndless.Row - MvEndless.FixedRows;
-            return retVal;
+            return MvEndless.Row - MvEndless.FixedRows;
         }
 
         /// <summary>
@@ -481,8 +479,7 @@ namespace PrintTreeFrameUnit
 
         internal bool GetColumnSizing(TPrintTreeFrameColumn aCol)
         {
-            bool retVal = GetMvEndlessColumn(aCol).Sizing;
-            return retVal;
+            return GetMvEndlessColumn(aCol).Sizing;
         }
 
         internal void SetColumnSizing(TPrintTreeFrameColumn aCol, bool Value)
@@ -493,8 +490,7 @@ namespace PrintTreeFrameUnit
         internal bool GetColumnsVisible(TPrintTreeFrameColumn aCol)
         {
             // A column is visible exactly when it has no hidden copy.
-            bool retVal = (null == FHiddenColumns[(byte) aCol]);
-            return retVal;
+            return (null == FHiddenColumns[(byte) aCol]);
         }
 
         /// <summary>
@@ -523,8 +519,7 @@ namespace PrintTreeFrameUnit
 
         internal int GetColumnWidth(TPrintTreeFrameColumn aCol)
         {
-            int retVal = GetMvEndlessColumn(aCol).Width;
-            return retVal;
+            return GetMvEndlessColumn(aCol).Width;
         }
 
         internal void SetColumnWidth(TPrintTreeFrameColumn aCol, int Value)
@@ -534,8 +529,7 @@ namespace PrintTreeFrameUnit
 
         internal double GetNumberMaxValue()
         {
-            double retVal = NumberSpinMvEdit.MaxValue;
-            return retVal;
+            return NumberSpinMvEdit.MaxValue;
         }
 
         /// <summary>

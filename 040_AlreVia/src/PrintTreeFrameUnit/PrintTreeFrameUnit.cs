@@ -33,8 +33,7 @@ namespace PrintTreeFrameUnit
 
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object i = new TPrintTreeFrame(AOwner);
-				return i;
+				return new TPrintTreeFrame(AOwner);
 			}
 
 		}
@@ -67,8 +66,7 @@ namespace PrintTreeFrameUnit
 
 			public override object __n44d8890f883820620ec58307(Component aOwner)
 			{
-				object i = new TPrintTreeFrameComponent(aOwner);
-				return i;
+				return new TPrintTreeFrameComponent(aOwner);
 			}
 
 		}

@@ -14,8 +14,7 @@ namespace PrintTreeFrameUnit
 
         internal bool GetColumnsVisible(TPrintTreeFrameColumn aCol)
         {
-            bool retVal = FFrame.get_ColumnsVisible(aCol);
-            return retVal;
+            return FFrame.get_ColumnsVisible(aCol);
         }
 
         internal void SetColumnsVisible(TPrintTreeFrameColumn aCol, bool Value)
@@ -25,8 +24,7 @@ namespace PrintTreeFrameUnit
 
         internal int GetColumnWidth(TPrintTreeFrameColumn aCol)
         {
-            int retVal = FFrame.get_ColumnWidth(aCol);
-            return retVal;
+            return FFrame.get_ColumnWidth(aCol);
         }
 
         internal void SetColumnWidth(TPrintTreeFrameColumn aCol, int Value)
@@ -36,14 +34,12 @@ namespace PrintTreeFrameUnit
 
         internal bool GetColumnSizing(TPrintTreeFrameColumn aCol)
         {
-            bool retVal = FFrame[aCol];
-            return retVal;
+            return FFrame[aCol];
         }
 
         internal double GetNumberMaxValue()
         {
-            double retVal = FFrame.GetNumberMaxValue();
-            return retVal;
+            return FFrame.GetNumberMaxValue();
         }
 
         internal void SetNumberMaxValue(double Value)
@@ -53,8 +49,7 @@ namespace PrintTreeFrameUnit
 
         internal TImageList GetImages()
         {
-            TImageList retVal = FFrame.MvEndless.Images;
-            return retVal;
+            return FFrame.MvEndless.Images;
         }
 
         internal void SetImages(TImageList Value)
@@ -104,8 +99,7 @@ namespace PrintTreeFrameUnit
         /// </summary>
         public bool FillTree(PrintTreeUnit.TPrintTreeRoot PrintTree)
         {
-            bool retVal = FFrame.FillTree(PrintTree);
-            return retVal;
+            return FFrame.FillTree(PrintTree);
         }
 
         public void RepaintFrame()
@@ -115,14 +109,12 @@ namespace PrintTreeFrameUnit
 
         public int GetNumberOfRows()
         {
-            int retVal = FFrame.GetNumberOfRows();
-            return retVal;
+            return FFrame.GetNumberOfRows();
         }
 
         public int GetSelectedRow()
         {
-            int retVal = FFrame.GetSelectedRow();
-            return retVal;
+            return FFrame.GetSelectedRow();
         }
 
         public void SetSelectedRow(int Index)

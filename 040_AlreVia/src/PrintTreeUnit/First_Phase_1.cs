@@ -10,8 +10,8 @@ namespace PrintTreeUnit
     public partial class TPrintTreeGroupList : System.IDisposable
     {
         internal Borland.Vcl.TObjectList FList;
-        internal int GetCount() { int Result = FList.Count; return Result; }
-        internal TPrintTreeGroupManager GetItem(int I) { TPrintTreeGroupManager Result = FList[I] as TPrintTreeGroupManager; return Result; }
+        internal int GetCount() { return FList.Count; }
+        internal TPrintTreeGroupManager GetItem(int I) { return FList[I] as TPrintTreeGroupManager; }
         protected internal bool Disposed_ = false;
         public TPrintTreeGroupList() : base()
         {
@@ -32,8 +32,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                TPrintTreeGroupManager Result = GetItem(I);
-                return Result;
+                return GetItem(I);
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -41,8 +40,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                int Result = GetCount();
-                return Result;
+                return GetCount();
             }
         }
         public void Free()
@@ -248,8 +246,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                bool Result = FIsPDF;
-                return Result;
+                return FIsPDF;
             }
             set
             {
@@ -264,8 +261,7 @@ namespace PrintTreeUnit
         /// </summary>
         public override bool InitGroup(TPrintGroupManagerAction Action)
         {
-            bool Result = true;
-            return Result;
+            return true;
         }
         public override void DoneGroup(TPrintGroupManagerAction Action)
         {
@@ -277,8 +273,7 @@ namespace PrintTreeUnit
         {
             // Only a real print is accepted. For preview and PDF this group is skipped, and its
             // DoneGroup is not called.
-            bool Result = (Action == TPrintGroupManagerAction.pgmaPrint);
-            return Result;
+            return (Action == TPrintGroupManagerAction.pgmaPrint);
         }
         public override void DoneGroup(TPrintGroupManagerAction Action)
         {

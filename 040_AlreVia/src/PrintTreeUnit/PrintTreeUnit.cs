@@ -31,14 +31,12 @@ namespace PrintTreeUnit
 
 			public virtual string GroupId()
 			{
-				string Result = "";
-				return Result;
+				return "";
 			}
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TPrintTreeGroupManager();
-				return i;
+				return new TPrintTreeGroupManager();
 			}
 
 		}
@@ -71,38 +69,32 @@ namespace PrintTreeUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TPrintNode();
-				return i;
+				return new TPrintNode();
 			}
 
 			public virtual object __n44d8890f883820620ec58307(string aCaption)
 			{
-				object i = new TPrintNode(aCaption);
-				return i;
+				return new TPrintNode(aCaption);
 			}
 
 			public virtual object __n44d8890f883820620ec58307(string aCaption, bool aIsHeadline)
 			{
-				object i = new TPrintNode(aCaption, aIsHeadline);
-				return i;
+				return new TPrintNode(aCaption, aIsHeadline);
 			}
 
 			public virtual object __n44d8890f883820620ec58307(string aCaption, bool aIsHeadline, int aNumberOfPrintOuts)
 			{
-				object i = new TPrintNode(aCaption, aIsHeadline, aNumberOfPrintOuts);
-				return i;
+				return new TPrintNode(aCaption, aIsHeadline, aNumberOfPrintOuts);
 			}
 
 			public virtual object __n44d8890f883820620ec58307(string aCaption, bool aIsHeadline, int aNumberOfPrintOuts, [In] string aGroupId)
 			{
-				object i = new TPrintNode(aCaption, aIsHeadline, aNumberOfPrintOuts, aGroupId);
-				return i;
+				return new TPrintNode(aCaption, aIsHeadline, aNumberOfPrintOuts, aGroupId);
 			}
 
 			public virtual object __n44d8890f883820620ec58307(bool AOwnsObjects)
 			{
-				object i = new TPrintNode(AOwnsObjects);
-				return i;
+				return new TPrintNode(AOwnsObjects);
 			}
 
 		}
@@ -135,14 +127,12 @@ namespace PrintTreeUnit
 
 			public override string GroupId()
 			{
-				string Result = "{DCE73FFE-A4F8-4626-8F97-668F2AEF0DF3}";
-				return Result;
+				return "{DCE73FFE-A4F8-4626-8F97-668F2AEF0DF3}";
 			}
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TReportGeneratorPrintTreeGroupManager();
-				return i;
+				return new TReportGeneratorPrintTreeGroupManager();
 			}
 		}
 
@@ -173,8 +163,7 @@ namespace PrintTreeUnit
 			
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TPrintTreeGroupList();
-				return i;
+				return new TPrintTreeGroupList();
 			}
 
 		}
@@ -207,8 +196,7 @@ namespace PrintTreeUnit
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TPrintTreeRoot();
-				return i;
+				return new TPrintTreeRoot();
 			}
 		}
 
@@ -240,14 +228,12 @@ namespace PrintTreeUnit
 
 			public override string GroupId()
 			{
-				string Result = "{57E13053-4925-4B06-98C3-31CB8A3A7E6B}";
-				return Result;
+				return "{57E13053-4925-4B06-98C3-31CB8A3A7E6B}";
 			}
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TStandardPrintTreeGroupManager();
-				return i;
+				return new TStandardPrintTreeGroupManager();
 			}
 		}
 
@@ -279,14 +265,12 @@ namespace PrintTreeUnit
 
 			public override string GroupId()
 			{
-				string Result = "{c0526852-6325-489b-a60c-cbece49ca0d5}";
-				return Result;
+				return "{c0526852-6325-489b-a60c-cbece49ca0d5}";
 			}
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object i = new TExternalDocPrintTreeGroupManager();
-				return i;
+				return new TExternalDocPrintTreeGroupManager();
 			}
 		}
 

@@ -104,8 +104,7 @@ namespace PrintTreeUnit
 
         protected internal virtual string GetGroupId()
         {
-            string Result = this.FGroupId;
-            return Result;
+            return this.FGroupId;
         }
 
         public TPrintNode()
@@ -162,8 +161,7 @@ namespace PrintTreeUnit
         public bool HasNumberOfPrintOutsSelection()
         {
             // Any count of -1 or below marks the node as not offering a count.
-            bool Result = this.FNumberOfPrintOuts > -1;
-            return Result;
+            return this.FNumberOfPrintOuts > -1;
         }
 
 
@@ -262,8 +260,7 @@ namespace PrintTreeUnit
 
         public bool AllPrintoutsSelected()
         {
-            bool Result = !this.NotAllPrintoutsSelected();
-            return Result;
+            return !this.NotAllPrintoutsSelected();
         }
 
 
@@ -317,8 +314,7 @@ namespace PrintTreeUnit
             {
                 Node = Node.ParentNode;
             }
-            TPrintNode Result = Node;
-            return Result;
+            return Node;
         }
 
 
@@ -434,8 +430,7 @@ namespace PrintTreeUnit
         /// </summary>
         public virtual bool HasSettingsDialog()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
 
@@ -444,8 +439,7 @@ namespace PrintTreeUnit
         /// </summary>
         public virtual bool OpenSettingsDialog()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
 
@@ -468,8 +462,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                TPrintNode Result = this.FParentNode;
-                return Result;
+                return this.FParentNode;
             }
         }
 
@@ -478,8 +471,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                string Result = this.FCaption;
-                return Result;
+                return this.FCaption;
             }
             set
             {
@@ -492,8 +484,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                bool Result = this.FIsHeadline;
-                return Result;
+                return this.FIsHeadline;
             }
             set
             {
@@ -506,8 +497,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                int Result = this.FNumberOfPrintOuts;
-                return Result;
+                return this.FNumberOfPrintOuts;
             }
             set
             {
@@ -520,8 +510,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                string Result = this.FSettingsString;
-                return Result;
+                return this.FSettingsString;
             }
         }
 
@@ -531,8 +520,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                bool Result = this.FNodeDefaultExpanded;
-                return Result;
+                return this.FNodeDefaultExpanded;
             }
             set
             {
@@ -546,8 +534,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                bool Result = this.FPreviewPossible;
-                return Result;
+                return this.FPreviewPossible;
             }
             set
             {
@@ -560,8 +547,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                string Result = this.GetGroupId();
-                return Result;
+                return this.GetGroupId();
             }
         }
 
@@ -570,8 +556,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                int Result = this.FStateIndex;
-                return Result;
+                return this.FStateIndex;
             }
             set
             {
@@ -584,8 +569,7 @@ namespace PrintTreeUnit
         {
             get
             {
-                bool Result = this.FIsDraft;
-                return Result;
+                return this.FIsDraft;
             }
             set
             {

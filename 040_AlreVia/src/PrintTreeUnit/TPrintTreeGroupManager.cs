@@ -15,16 +15,12 @@ namespace PrintTreeUnit
     {
         public virtual bool UsesOldCyveviaPrinter()
         {
-            bool Result = true;
-
-            return Result;
+            return true;
         }
 
         public virtual bool InitGroup([In]TPrintGroupManagerAction Action)
         {
-            bool Result = true;
-
-            return Result;
+            return true;
         }
 
         public virtual void DoneGroup([In]TPrintGroupManagerAction Action)

@@ -17,9 +17,7 @@ namespace PrintTreeUnit
     {
         public override bool UsesOldCyveviaPrinter()
         {
-            bool Result = false;
-
-            return Result;
+            return false;
         }
 
 

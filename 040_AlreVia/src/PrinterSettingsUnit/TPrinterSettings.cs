@@ -503,8 +503,7 @@ namespace PrinterSettingsUnit
         {
             // The only result treated as missing is IndexOfPrinter returning -3. Every other value
             // counts as present.
-            Boolean Result = TReportGeneratorManager.GetInstance().PrinterDevice.IndexOfPrinter(FPrinterDeviceData) != -3;
-            return Result;
+            return TReportGeneratorManager.GetInstance().PrinterDevice.IndexOfPrinter(FPrinterDeviceData) != -3;
         } // SelectedPrinterExists
 
         /// <summary>

@@ -42,8 +42,7 @@ namespace RendableReportUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(IDataProvider DataProvider)
             {
-                object i = null;
-                return i;
+                return null;
             }
         }
     }

@@ -148,8 +148,7 @@ namespace RendableReportUnit
         /// report.</summary>
         public virtual string InitReport()
         {
-            string _result = "";
-            return _result;
+            return "";
         }
         
         /// <summary>This function will be overrided in user classes for final report cleanup @PageSequenceId Is the
@@ -409,8 +408,7 @@ namespace RendableReportUnit
         /// <returns>A list of attached files and their selected attachment names.</returns>
         public virtual List<ReportTypesUnit.IAttachment> GetAttachedFiles()
         {
-            List<ReportTypesUnit.IAttachment> _result = null;
-            return _result;
+            return null;
         }
         
         public virtual void InitReportLoop()

@@ -140,8 +140,7 @@ namespace RenderOptionsUnit
         {
             get // getter
             {
-                int result = this.FPaperTrayIndex;
-                return result;
+                return this.FPaperTrayIndex;
             }
 
             set // setter
@@ -155,8 +154,7 @@ namespace RenderOptionsUnit
         {
             get // getter
             {
-                int result = this.FDefaultPaperTrayIndex;
-                return result;
+                return this.FDefaultPaperTrayIndex;
             }
 
             set // setter
@@ -289,8 +287,7 @@ namespace RenderOptionsUnit
         }
         public bool Find(ReportTypesUnit.TPaperSize PaperSize)
         {
-            bool Result = PaperSizeIndexOf(PaperSize) > -1;
-            return Result;
+            return PaperSizeIndexOf(PaperSize) > -1;
         }
         
         public int PaperSizeIndexOf(ReportTypesUnit.TPaperSize PaperSize)

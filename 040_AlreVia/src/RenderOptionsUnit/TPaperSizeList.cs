@@ -45,8 +45,7 @@ namespace RenderOptionsUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TPaperSizeList();
-                return i;
+                return new TPaperSizeList();
             }
             /// <summary>
             /// AOwnsObjects decides whether the list frees its paper size entries itself, so
@@ -54,8 +53,7 @@ namespace RenderOptionsUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(bool AOwnsObjects)
             {
-                object i = new TPaperSizeList(AOwnsObjects);
-                return i;
+                return new TPaperSizeList(AOwnsObjects);
             }
         }
     }

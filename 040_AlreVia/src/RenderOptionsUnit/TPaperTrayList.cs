@@ -44,8 +44,7 @@ namespace RenderOptionsUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TPaperTrayList();
-                return i;
+                return new TPaperTrayList();
             }
         }
     }

@@ -626,8 +626,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                int Result = FMaxPageNo;
-                return Result;
+                return FMaxPageNo;
             }
             set
             {
@@ -639,8 +638,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                bool Result = FIsFolderPagesValid;
-                return Result;
+                return FIsFolderPagesValid;
             }
             set
             {
@@ -652,8 +650,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                int Result = FMaxCopies;
-                return Result;
+                return FMaxCopies;
             }
             set
             {
@@ -665,8 +662,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                int Result = FMaxPagesPerSheet;
-                return Result;
+                return FMaxPagesPerSheet;
             }
             set
             {
@@ -1178,8 +1174,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageMarginsMM Result = FDeviceMarginsMM;
-                return Result;
+                return FDeviceMarginsMM;
             }
         }
 
@@ -1188,8 +1183,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPointMM Result = FDeviceOffsetMM;
-                return Result;
+                return FDeviceOffsetMM;
             }
         }
 
@@ -1198,8 +1192,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageMarginsMM Result = FReportMarginsMM;
-                return Result;
+                return FReportMarginsMM;
             }
         }
 
@@ -1208,8 +1201,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageMarginsMM Result = FGeneratedMarginsMM;
-                return Result;
+                return FGeneratedMarginsMM;
             }
         }
 
@@ -1218,8 +1210,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                string Result = GetPageSequence();
-                return Result;
+                return GetPageSequence();
             }
         }
 
@@ -1228,8 +1219,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                bool Result = FFolderPages;
-                return Result;
+                return FFolderPages;
             }
         }
 
@@ -1238,8 +1228,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageNumberUsage Result = FPageNumberUsage;
-                return Result;
+                return FPageNumberUsage;
             }
         }
 
@@ -1248,8 +1237,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                byte Result = FCopies;
-                return Result;
+                return FCopies;
             }
         }
 
@@ -1258,8 +1246,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                bool Result = FCollateReports;
-                return Result;
+                return FCollateReports;
             }
         }
 
@@ -1268,8 +1255,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                bool Result = FTurn180Degrees;
-                return Result;
+                return FTurn180Degrees;
             }
         }
 
@@ -1278,8 +1264,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                int Result = FPagesPerSheet;
-                return Result;
+                return FPagesPerSheet;
             }
         }
 
@@ -1288,8 +1273,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPaperSize Result = FPaperSize;
-                return Result;
+                return FPaperSize;
             }
         }
 
@@ -1298,8 +1282,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TDuplexMode Result = FDuplexMode;
-                return Result;
+                return FDuplexMode;
             }
         }
 
@@ -1314,8 +1297,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPaperSizeList Result = FValidPaperSizes;
-                return Result;
+                return FValidPaperSizes;
             }
         }
 
@@ -1324,8 +1306,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPrinterOrientation Result = FPaperOrientation;
-                return Result;
+                return FPaperOrientation;
             }
         }
 
@@ -1334,8 +1315,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageOrientationUsage Result = FOrientationUsage;
-                return Result;
+                return FOrientationUsage;
             }
         }
 
@@ -1344,8 +1324,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TMarginUsage Result = FMarginUsage;
-                return Result;
+                return FMarginUsage;
             }
         }
 
@@ -1354,8 +1333,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageMarginsMM Result = FMarginsMM;
-                return Result;
+                return FMarginsMM;
             }
         }
 
@@ -1364,8 +1342,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TPageMarginsMM Result = FSpecialMarginsMM;
-                return Result;
+                return FSpecialMarginsMM;
             }
         }
 
@@ -1374,8 +1351,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TScalingMode Result = FScalingMode;
-                return Result;
+                return FScalingMode;
             }
         }
 
@@ -1384,8 +1360,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                TScalingModeList Result = FValidScalingModes;
-                return Result;
+                return FValidScalingModes;
             }
         }
 
@@ -1394,8 +1369,7 @@ namespace RenderOptionsUnit
         {
             get
             {
-                bool Result = FValidationOff;
-                return Result;
+                return FValidationOff;
             }
             set
             {

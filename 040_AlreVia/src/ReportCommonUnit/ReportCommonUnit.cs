@@ -746,8 +746,7 @@ namespace ReportCommonUnit
         {
             
             #region Result := False
-            bool Result = false;
-            return Result;
+            return false;
             #endregion
         }
         

@@ -36,8 +36,7 @@ namespace ReportCommonUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TBooleanPropertyList();
-                return i;
+                return new TBooleanPropertyList();
             }
         }
     }

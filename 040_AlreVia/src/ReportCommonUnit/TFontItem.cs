@@ -37,16 +37,14 @@ namespace ReportCommonUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TFontItem();
-                return i;
+                return new TFontItem();
             }
             /// <summary>
             /// Color defaults to 0 and DefaultFontRef to an empty string when not given.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(string Id, string Name, int Size, TFontStyles Style, [DefaultParameterValue((TColor)0)] TColor Color, [DefaultParameterValue("")] string DefaultFontRef)
             {
-                object i = new TFontItem(Id, Name, Size, Style, Color, DefaultFontRef);
-                return i;
+                return new TFontItem(Id, Name, Size, Style, Color, DefaultFontRef);
             }
         }
         #endregion

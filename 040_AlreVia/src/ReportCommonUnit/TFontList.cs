@@ -20,14 +20,12 @@ namespace ReportCommonUnit
 
         internal int GetCount()
         {
-            int Result = FList.Count;
-            return Result;
+            return FList.Count;
         }
 
         internal TFontItem GetItem(int I)
         {
-            TFontItem Result = FList.get_Objects(I) as TFontItem;
-            return Result;
+            return FList.get_Objects(I) as TFontItem;
         }
 
         public TFontList()
@@ -50,8 +48,7 @@ namespace ReportCommonUnit
         /// </summary>
         private static bool StrEquals(string A, string B)
         {
-            bool Result = string.CompareOrdinal(A ?? "", B ?? "") == 0;
-            return Result;
+            return string.CompareOrdinal(A ?? "", B ?? "") == 0;
         }
 
         public void Add(TFontItem Font)
@@ -98,8 +95,7 @@ namespace ReportCommonUnit
         /// </summary>
         public string GetFirstFreeId()
         {
-            string Result = FList.GetFirstFreeId();
-            return Result;
+            return FList.GetFirstFreeId();
         }
 
         public TFontItem Find([In] string FontId)
@@ -298,8 +294,7 @@ namespace ReportCommonUnit
             /// <exclude/>
             get
             {
-                TFontItem Result = GetItem(I);
-                return Result;
+                return GetItem(I);
             }
         }
 
@@ -309,8 +304,7 @@ namespace ReportCommonUnit
             /// <exclude/>
             get
             {
-                int Result = GetCount();
-                return Result;
+                return GetCount();
             }
         }
 

@@ -43,8 +43,7 @@ namespace ReportGeneratorManagerUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TReportGeneratorManager();
-                return i;
+                return new TReportGeneratorManager();
             }
         }
     }

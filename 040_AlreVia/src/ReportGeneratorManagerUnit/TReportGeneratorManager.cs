@@ -117,23 +117,20 @@ namespace ReportGeneratorManagerUnit {
         public ReportTypesUnit.IPageRenderer get_Renderer( int I ) {
             // An item that is not an IPageRenderer comes back as null; an index out of range fails
             // in the list.
-            ReportTypesUnit.IPageRenderer Result = (ReportTypesUnit.IPageRenderer) ( FRendererList.get_Items( I ) as ReportTypesUnit.IPageRenderer );
-            return Result;
+            return (ReportTypesUnit.IPageRenderer) ( FRendererList.get_Items( I ) as ReportTypesUnit.IPageRenderer );
         }
 
         [System.ComponentModel.Browsable( false )]
         public int RendererCount {
             get {
-                int Result = FRendererList.Count;
-                return Result;
+                return FRendererList.Count;
             }
         }
 
         [System.ComponentModel.Browsable( false )]
         public ReportTypesUnit.IPrinterSettings PrinterSettings {
             get {
-                ReportTypesUnit.IPrinterSettings Result = FPrinterSettings;
-                return Result;
+                return FPrinterSettings;
             }
             set {
                 FPrinterSettings = value;
@@ -215,8 +212,7 @@ namespace ReportGeneratorManagerUnit {
         public int RegisterRenderer( ReportTypesUnit.IPageRenderer PageRenderer ) {
             // Duplicates are not checked; the returned value is the new entry's index.
             FRendererList.Add( (object) PageRenderer );
-            int Result = ( FRendererList.Count - 1 );
-            return Result;
+            return ( FRendererList.Count - 1 );
         }
 
         public bool IsPrintingRenderer( System.Type RendererType ) {
@@ -228,8 +224,7 @@ namespace ReportGeneratorManagerUnit {
             } else {
                 Matches = 1;
             }
-            bool Result = ( Matches != 0 );
-            return Result;
+            return ( Matches != 0 );
         }
 
         public bool StartPrintJob( [System.Runtime.InteropServices.DefaultParameterValue( null )] System.Type RendererType ) {
@@ -350,8 +345,7 @@ namespace ReportGeneratorManagerUnit {
                 } else {
                     Active = 1;
                 }
-                bool Result = ( Active != 0 );
-                return Result;
+                return ( Active != 0 );
             }
         }
 
@@ -365,8 +359,7 @@ namespace ReportGeneratorManagerUnit {
                 } else {
                     Active = 1;
                 }
-                bool Result = ( Active != 0 );
-                return Result;
+                return ( Active != 0 );
             }
         }
 
@@ -380,8 +373,7 @@ namespace ReportGeneratorManagerUnit {
                 } else {
                     Active = 1;
                 }
-                bool Result = ( Active != 0 );
-                return Result;
+                return ( Active != 0 );
             }
             set {
                 FInLocalPrintJobWithOneReport = value;
@@ -448,13 +440,11 @@ namespace ReportGeneratorManagerUnit {
         }
 
         public bool Preview( ReportTypesUnit.IRendableReportData RendableReport ) {
-            bool Result = Preview( RendableReport, 1 );
-            return Result;
+            return Preview( RendableReport, 1 );
         }
 
         public bool Preview( ReportTypesUnit.IRendableReportData RendableReport, int AStartPageIndex ) {
-            bool Result = Preview( RendableReport, AStartPageIndex, (System.Type) null );
-            return Result;
+            return Preview( RendableReport, AStartPageIndex, (System.Type) null );
         }
 
         public bool Preview( ReportTypesUnit.IRendableReportData RendableReport, int AStartPageIndex, System.Type RendererType ) {
@@ -583,8 +573,7 @@ namespace ReportGeneratorManagerUnit {
 
         public bool AnyPrinterInstalled() {
             // True when the printer device lists at least one printer.
-            bool Result = ( (Borland.Vcl.TStrings) FPrinterDevice.Printers ).Count > 0;
-            return Result;
+            return ( (Borland.Vcl.TStrings) FPrinterDevice.Printers ).Count > 0;
         }
 
         public bool DoShowPrinterSettingsDialogEvent() {
@@ -763,32 +752,28 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public RenderOptionsUnit.TRenderOptions Options {
             get {
-                RenderOptionsUnit.TRenderOptions Result = FOptions;
-                return Result;
+                return FOptions;
             }
         }
 
         [System.ComponentModel.Browsable( false )]
         public ReportTypesUnit.TPrintoutOptions OriginalPrintoutOptions {
             get {
-                ReportTypesUnit.TPrintoutOptions Result = FOriginalPrintoutOptions;
-                return Result;
+                return FOriginalPrintoutOptions;
             }
         }
 
         [System.ComponentModel.Browsable( false )]
         public PrinterDeviceUnit.TPrinterDevice PrinterDevice {
             get {
-                PrinterDeviceUnit.TPrinterDevice Result = FPrinterDevice;
-                return Result;
+                return FPrinterDevice;
             }
         }
 
         [System.ComponentModel.Browsable( false )]
         public OffsetListUnit.TOffsetList OffsetList {
             get {
-                OffsetListUnit.TOffsetList Result = FOffsetList;
-                return Result;
+                return FOffsetList;
             }
         }
 
@@ -796,16 +781,14 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public ReportTypesUnit.IPageRenderer this[int I] {
             get {
-                ReportTypesUnit.IPageRenderer Result = get_Renderer( I );
-                return Result;
+                return get_Renderer( I );
             }
         }
 
         [System.ComponentModel.Browsable( false )]
         public bool Previewing {
             get {
-                bool Result = FPreviewing;
-                return Result;
+                return FPreviewing;
             }
             set {
                 FPreviewing = value;
@@ -815,16 +798,14 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public bool AbortingPrintJob {
             get {
-                bool Result = FAbortingPrintJob;
-                return Result;
+                return FAbortingPrintJob;
             }
         }
 
         [System.ComponentModel.Browsable( false )]
         public bool AutoRereadOptions {
             get {
-                bool Result = FAutoRereadOptions;
-                return Result;
+                return FAutoRereadOptions;
             }
             set {
                 FAutoRereadOptions = value;
@@ -834,8 +815,7 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public bool UseReportPrintoutOptions {
             get {
-                bool Result = FUseReportPrintoutOptions;
-                return Result;
+                return FUseReportPrintoutOptions;
             }
             set {
                 FUseReportPrintoutOptions = value;
@@ -845,8 +825,7 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public bool IncludeInactivePagesInSequence {
             get {
-                bool Result = FIncludeInactivePagesInSequence;
-                return Result;
+                return FIncludeInactivePagesInSequence;
             }
             set {
                 FIncludeInactivePagesInSequence = value;
@@ -856,8 +835,7 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public bool UseSingleReportIdAsTitle {
             get {
-                bool Result = FUseSingleReportIdAsTitle;
-                return Result;
+                return FUseSingleReportIdAsTitle;
             }
             set {
                 FUseSingleReportIdAsTitle = value;
@@ -867,8 +845,7 @@ namespace ReportGeneratorManagerUnit {
         [System.ComponentModel.Browsable( false )]
         public string DefaultDocumentName {
             get {
-                string Result = FDefaultDocumentName;
-                return Result;
+                return FDefaultDocumentName;
             }
             set {
                 FDefaultDocumentName = value;
@@ -877,8 +854,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TShowPrinterSettingsDialogEvent get_OnShowPrinterSettingsDialogEvent() {
-            TShowPrinterSettingsDialogEvent Result = FOnShowPrinterSettingsDialogEvent;
-            return Result;
+            return FOnShowPrinterSettingsDialogEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -902,8 +878,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TFontListInitiatedEvent get_OnFontListInitiatedEvent() {
-            TFontListInitiatedEvent Result = FOnFontListInitiatedEvent;
-            return Result;
+            return FOnFontListInitiatedEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -925,8 +900,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreStartPrintJobEvent get_OnPreStartPrintJobEvent() {
-            TPreStartPrintJobEvent Result = FOnPreStartPrintJobEvent;
-            return Result;
+            return FOnPreStartPrintJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -948,8 +922,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostStartPrintJobEvent get_OnPostStartPrintJobEvent() {
-            TPostStartPrintJobEvent Result = FOnPostStartPrintJobEvent;
-            return Result;
+            return FOnPostStartPrintJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -971,8 +944,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreEndPrintJobEvent get_OnPreEndPrintJobEvent() {
-            TPreEndPrintJobEvent Result = FOnPreEndPrintJobEvent;
-            return Result;
+            return FOnPreEndPrintJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -994,8 +966,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostEndPrintJobEvent get_OnPostEndPrintJobEvent() {
-            TPostEndPrintJobEvent Result = FOnPostEndPrintJobEvent;
-            return Result;
+            return FOnPostEndPrintJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1017,8 +988,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreRenderContainerEvent get_OnPreRenderContainerEvent() {
-            TPreRenderContainerEvent Result = FOnPreRenderContainerEvent;
-            return Result;
+            return FOnPreRenderContainerEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1040,8 +1010,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostRenderContainerEvent get_OnPostRenderContainerEvent() {
-            TPostRenderContainerEvent Result = FOnPostRenderContainerEvent;
-            return Result;
+            return FOnPostRenderContainerEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1063,8 +1032,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreRenderReportEvent get_OnPreRenderReportEvent() {
-            TPreRenderReportEvent Result = FOnPreRenderReportEvent;
-            return Result;
+            return FOnPreRenderReportEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1086,8 +1054,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostRenderReportEvent get_OnPostRenderReportEvent() {
-            TPostRenderReportEvent Result = FOnPostRenderReportEvent;
-            return Result;
+            return FOnPostRenderReportEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1109,8 +1076,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreRenderPageEvent get_OnPreRenderPageEvent() {
-            TPreRenderPageEvent Result = FOnPreRenderPageEvent;
-            return Result;
+            return FOnPreRenderPageEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1132,8 +1098,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostRenderPageEvent get_OnPostRenderPageEvent() {
-            TPostRenderPageEvent Result = FOnPostRenderPageEvent;
-            return Result;
+            return FOnPostRenderPageEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1155,8 +1120,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TShallRenderReportEvent get_OnShallRenderReportEvent() {
-            TShallRenderReportEvent Result = FOnShallRenderReportEvent;
-            return Result;
+            return FOnShallRenderReportEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1178,8 +1142,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TShallRenderPageEvent get_OnShallRenderPageEvent() {
-            TShallRenderPageEvent Result = FOnShallRenderPageEvent;
-            return Result;
+            return FOnShallRenderPageEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1201,15 +1164,13 @@ namespace ReportGeneratorManagerUnit {
 
         public ReportTypesUnit.IExportFilter get_ExportMethod( int I ) {
             // Unlike get_Renderer this is a hard cast, so a wrong item type throws.
-            ReportTypesUnit.IExportFilter Result = (ReportTypesUnit.IExportFilter) FExportMethodList.get_Items( I );
-            return Result;
+            return (ReportTypesUnit.IExportFilter) FExportMethodList.get_Items( I );
         }
 
         [System.ComponentModel.Browsable( false )]
         public int ExportMethodCount {
             get {
-                int Result = FExportMethodList.Count;
-                return Result;
+                return FExportMethodList.Count;
             }
         }
 
@@ -1235,8 +1196,7 @@ namespace ReportGeneratorManagerUnit {
                 } else {
                     Active = 1;
                 }
-                bool Result = ( Active != 0 );
-                return Result;
+                return ( Active != 0 );
             }
         }
 
@@ -1250,14 +1210,12 @@ namespace ReportGeneratorManagerUnit {
                 } else {
                     Active = 1;
                 }
-                bool Result = ( Active != 0 );
-                return Result;
+                return ( Active != 0 );
             }
         }
 
         public bool IsExportingMethod() {
-            bool Result = FExportingMethod != null;
-            return Result;
+            return FExportingMethod != null;
         }
 
         public void RegisterExportMethod( ReportTypesUnit.IExportFilter ExportFilter ) {
@@ -1460,22 +1418,19 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.SpecialName]
         public ReportTypesUnit.IExportFilter get_ExportMethods( int I ) {
-            ReportTypesUnit.IExportFilter Result = get_ExportMethod( I );
-            return Result;
+            return get_ExportMethod( I );
         }
 
         [System.ComponentModel.Browsable( false )]
         public bool AbortingExportJob {
             get {
-                bool Result = FAbortingExportJob;
-                return Result;
+                return FAbortingExportJob;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreStartExportJobEvent get_OnPreStartExportJobEvent() {
-            TPreStartExportJobEvent Result = FOnPreStartExportJobEvent;
-            return Result;
+            return FOnPreStartExportJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1497,8 +1452,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostStartExportJobEvent get_OnPostStartExportJobEvent() {
-            TPostStartExportJobEvent Result = FOnPostStartExportJobEvent;
-            return Result;
+            return FOnPostStartExportJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1520,8 +1474,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreEndExportJobEvent get_OnPreEndExportJobEvent() {
-            TPreEndExportJobEvent Result = FOnPreEndExportJobEvent;
-            return Result;
+            return FOnPreEndExportJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1543,8 +1496,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostEndExportJobEvent get_OnPostEndExportJobEvent() {
-            TPostEndExportJobEvent Result = FOnPostEndExportJobEvent;
-            return Result;
+            return FOnPostEndExportJobEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1566,8 +1518,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPreExportContainerEvent get_OnPreExportContainerEvent() {
-            TPreExportContainerEvent Result = FOnPreExportContainerEvent;
-            return Result;
+            return FOnPreExportContainerEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1589,8 +1540,7 @@ namespace ReportGeneratorManagerUnit {
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
         public TPostExportContainerEvent get_OnPostExportContainerEvent() {
-            TPostExportContainerEvent Result = FOnPostExportContainerEvent;
-            return Result;
+            return FOnPostExportContainerEvent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.Synchronized )]
@@ -1617,8 +1567,7 @@ namespace ReportGeneratorManagerUnit {
             if( FManager == null ) {
                 FManager = new TReportGeneratorManager();
             }
-            TReportGeneratorManager Result = FManager;
-            return Result;
+            return FManager;
         }
 
     }

@@ -149,8 +149,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetOriginalWidth();
-                return result;
+                return GetOriginalWidth();
             }
         }
 
@@ -159,8 +158,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetOriginalHeight();
-                return result;
+                return GetOriginalHeight();
             }
         }
 
@@ -169,8 +167,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetOriginalDpi();
-                return result;
+                return GetOriginalDpi();
             }
         }
 
@@ -179,8 +176,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetWidth300Dpi();
-                return result;
+                return GetWidth300Dpi();
             }
         }
 
@@ -189,8 +185,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetHeight300Dpi();
-                return result;
+                return GetHeight300Dpi();
             }
         }
 
@@ -199,8 +194,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                string result = FFilePath;
-                return result;
+                return FFilePath;
             }
 
             set
@@ -214,8 +208,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                string result = FFileName;
-                return result;
+                return FFileName;
             }
 
             set
@@ -229,8 +222,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = FYOffset300Dpi;
-                return result;
+                return FYOffset300Dpi;
             }
 
             set
@@ -244,8 +236,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = FUserHeight300Dpi;
-                return result;
+                return FUserHeight300Dpi;
             }
 
             set
@@ -274,8 +265,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                ReportTypesUnit.TPagePart result = FPagePart;
-                return result;
+                return FPagePart;
             }
 
             set
@@ -289,8 +279,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                ReportTypesUnit.TTabAlignment result = FAlignment;
-                return result;
+                return FAlignment;
             }
 
             set
@@ -376,8 +365,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = FWidth;
-                return result;
+                return FWidth;
             }
         }
 
@@ -386,8 +374,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = FHeight;
-                return result;
+                return FHeight;
             }
         }
 
@@ -396,8 +383,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = FDpi;
-                return result;
+                return FDpi;
             }
         }
 
@@ -406,8 +392,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetWidth300Dpi();
-                return result;
+                return GetWidth300Dpi();
             }
         }
 
@@ -416,8 +401,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = GetHeight300Dpi();
-                return result;
+                return GetHeight300Dpi();
             }
         }
 
@@ -499,8 +483,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                string result = FExtension;
-                return result;
+                return FExtension;
             }
         }
 
@@ -509,8 +492,7 @@ namespace ReportLogoUnit
         {
             get
             {
-                int result = FDefaultDpi;
-                return result;
+                return FDefaultDpi;
             }
 
             set

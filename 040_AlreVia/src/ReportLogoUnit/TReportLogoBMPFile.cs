@@ -35,8 +35,7 @@ namespace ReportLogoUnit
             /// </summary>
             public override object __n44d8890f883820620ec58307()
             {
-                object i = new TReportLogoBMPFile();
-                return i;
+                return new TReportLogoBMPFile();
             }
         }
     }

@@ -34,8 +34,7 @@ namespace ReportLogoUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = null;
-                return i;
+                return null;
             }
         }
     }

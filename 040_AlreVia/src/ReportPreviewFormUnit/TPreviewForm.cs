@@ -802,8 +802,7 @@ namespace ReportPreviewFormUnit
       {
          get
          {
-            ReportPreviewPanelUnit.TPreviewInfo result = this.FPreviewPanel.PreviewInfo;
-            return result;
+            return this.FPreviewPanel.PreviewInfo;
          }
       }
       [System.ComponentModel.Browsable(false)]
@@ -811,8 +810,7 @@ namespace ReportPreviewFormUnit
       {
          get
          {
-            ReportPreviewPanelUnit.TPreviewPanel result = this.FPreviewPanel;
-            return result;
+            return this.FPreviewPanel;
          }
       }
 

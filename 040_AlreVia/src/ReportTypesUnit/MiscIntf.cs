@@ -183,8 +183,7 @@ namespace ReportTypesUnit
             /// <exclude/>
             get
             {
-                bool Result = FTrue;
-                return Result;
+                return FTrue;
             }
             /// <exclude/>
             set
@@ -200,8 +199,7 @@ namespace ReportTypesUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static TReportResizeEvent get_OnReportResize()
         {
-            TReportResizeEvent Result = FOnReportResize;
-            return Result;
+            return FOnReportResize;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -230,8 +228,7 @@ namespace ReportTypesUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static TCreatePropertyPanelEvent get_OnCreatePropertyPanel()
         {
-            TCreatePropertyPanelEvent Result = FOnCreatePropertyPanel;
-            return Result;
+            return FOnCreatePropertyPanel;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -258,8 +255,7 @@ namespace ReportTypesUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static TNotifyViewsEvent get_OnNotifyViews()
         {
-            TNotifyViewsEvent Result = FOnNotifyViews;
-            return Result;
+            return FOnNotifyViews;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

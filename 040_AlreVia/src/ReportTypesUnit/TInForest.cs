@@ -32,8 +32,7 @@ namespace ReportTypesUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object i = new TInForest();
-                return i;
+                return new TInForest();
             }
         }
     }

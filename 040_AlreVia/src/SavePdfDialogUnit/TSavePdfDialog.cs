@@ -159,8 +159,7 @@ namespace SavePdfDialogUnit
 
         public bool EditPdfSettingsEvent()
         {
-            bool Result = TPDFSettingsForm.ShowDialog(TPDFSettingsForm.ed.ro, fPDFExportSettings, this.FShowPDFMailActionOptions);
-            return Result;
+            return TPDFSettingsForm.ShowDialog(TPDFSettingsForm.ed.ro, fPDFExportSettings, this.FShowPDFMailActionOptions);
         }
 
         [Browsable(false)]
@@ -168,8 +167,7 @@ namespace SavePdfDialogUnit
         {
             get
             {
-                TPdfExportSettings Result = fPDFExportSettings;
-                return Result;
+                return fPDFExportSettings;
             }
         }
 
@@ -178,8 +176,7 @@ namespace SavePdfDialogUnit
         {
             get
             {
-                bool Result = FShowPDFMailActionOptions;
-                return Result;
+                return FShowPDFMailActionOptions;
             }
             set
             {

@@ -21,8 +21,7 @@ namespace SelvoLia
 		{
 			get
 			{
-				int result = GetColumns();
-				return result;
+				return GetColumns();
 			}
 			set
 			{
@@ -37,8 +36,7 @@ namespace SelvoLia
 		{
 			get
 			{
-				TCell result = GetCell(Ind);
-				return result;
+				return GetCell(Ind);
 			}
 			set
 			{
@@ -568,8 +566,7 @@ namespace SelvoLia
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent result = FOnChange;
-			return result;
+			return FOnChange;
 		}
 
 		/// <summary>Event notification, Called when a cell change</summary>
@@ -655,8 +652,7 @@ namespace SelvoLia
 
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object result = new TCyveviaRowFrame();
-				return result;
+				return new TCyveviaRowFrame();
 			}
 		}
 

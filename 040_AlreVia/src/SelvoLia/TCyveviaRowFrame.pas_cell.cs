@@ -89,8 +89,7 @@ namespace SelvoLia
 
         public double BorderWidthInPoints()
         {
-            double result = FBorderWidth;
-            return result;
+            return FBorderWidth;
         }
 
         public void SetBorderWidthInPoints(double Width)
@@ -105,8 +104,7 @@ namespace SelvoLia
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public global::Borland.Vcl.TNotifyEvent get_OnChange()
         {
-            global::Borland.Vcl.TNotifyEvent result = FOnChange;
-            return result;
+            return FOnChange;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -190,8 +188,7 @@ namespace SelvoLia
         {
             get
             {
-                int result = FEndPosition;
-                return result;
+                return FEndPosition;
             }
 
             set => FEndPosition = value;
@@ -202,8 +199,7 @@ namespace SelvoLia
         {
             get
             {
-                global::FrameTypesUnit.TBorderSet result = FBorders;
-                return result;
+                return FBorders;
             }
 
             set => SetBorders(value);
@@ -214,8 +210,7 @@ namespace SelvoLia
         {
             get
             {
-                int result = FGrayBackground;
-                return result;
+                return FGrayBackground;
             }
 
             set => SetGrayBackground(value);

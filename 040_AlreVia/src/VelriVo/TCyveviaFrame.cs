@@ -14,8 +14,7 @@ namespace VelriVo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnChange()
     {
-      TNotifyEvent onChange = this.FOnChange;
-      return onChange;
+      return this.FOnChange;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -129,8 +128,7 @@ namespace VelriVo
     {
       get
       {
-        bool fborder3D = this.FBorder3D;
-        return fborder3D;
+        return this.FBorder3D;
       }
       set
       {
@@ -144,8 +142,7 @@ namespace VelriVo
     {
       get
       {
-        int fwidth3D = this.FWidth3D;
-        return fwidth3D;
+        return this.FWidth3D;
       }
       set
       {
@@ -159,8 +156,7 @@ namespace VelriVo
     {
       get
       {
-        bool froundEdge = this.FRoundEdge;
-        return froundEdge;
+        return this.FRoundEdge;
       }
       set
       {
@@ -174,8 +170,7 @@ namespace VelriVo
     {
       get
       {
-        int fborderWidth = this.FBorderWidth;
-        return fborderWidth;
+        return this.FBorderWidth;
       }
       set
       {
@@ -189,8 +184,7 @@ namespace VelriVo
     {
       get
       {
-        TBorderSet fborders = this.FBorders;
-        return fborders;
+        return this.FBorders;
       }
       set
       {
@@ -204,8 +198,7 @@ namespace VelriVo
     {
       get
       {
-        int fgrayBackground = this.FGrayBackground;
-        return fgrayBackground;
+        return this.FGrayBackground;
       }
       set
       {
@@ -218,8 +211,7 @@ namespace VelriVo
     {
       get
       {
-        int fres = this.FRes;
-        return fres;
+        return this.FRes;
       }
       set
       {
@@ -230,8 +222,7 @@ namespace VelriVo
     
     protected internal int GetRes()
     {
-      int res = this.FRes;
-      return res;
+      return this.FRes;
     }
 
     protected internal void SetRes([In] int Value)
@@ -304,8 +295,7 @@ namespace VelriVo
     {
       // Compares every stored setting, including Res, so frames at different resolutions are never
       // equal.
-      bool result = this.FBorder3D == AFrame.FBorder3D && (this.FWidth3D == AFrame.FWidth3D && (this.FRoundEdge == AFrame.RoundEdge && this.FBorderWidth == AFrame.FBorderWidth)) && ((this.FBorders == AFrame.FBorders && this.FGrayBackground == AFrame.FGrayBackground) && this.FRes == AFrame.FRes);
-      return result;
+      return this.FBorder3D == AFrame.FBorder3D && (this.FWidth3D == AFrame.FWidth3D && (this.FRoundEdge == AFrame.RoundEdge && this.FBorderWidth == AFrame.FBorderWidth)) && ((this.FBorders == AFrame.FBorders && this.FGrayBackground == AFrame.FGrayBackground) && this.FRes == AFrame.FRes);
     }
 
     public TCyveviaFrame Duplicate()
@@ -320,8 +310,7 @@ namespace VelriVo
       Result.FBorders = this.FBorders;
       Result.FGrayBackground = this.FGrayBackground;
       Result.FRes = this.FRes;
-      TCyveviaFrame duplicate = Result;
-      return duplicate;
+      return Result;
     }
 
     /// <summary>
@@ -585,8 +574,7 @@ namespace VelriVo
 
         public virtual object __n44d8890f883820620ec58307()
         {
-          object obj = (object) new TCyveviaFrame();
-          return obj;
+          return (object) new TCyveviaFrame();
         }
       }
   }

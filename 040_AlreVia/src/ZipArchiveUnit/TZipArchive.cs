@@ -141,8 +141,7 @@ public partial class TZipArchive : IFileArchive, System.IDisposable
 
 	public string GetArchivePath()
 	{
-		string result = FRootPath + "\\" + FArchiveName;
-		return result;
+		return FRootPath + "\\" + FArchiveName;
 	}
 
 	public bool OpenArchive()

@@ -21,8 +21,7 @@ public sealed class ForestPrnblUnit
     int i = (Name == null) ? 0 : Name.Length;
     while ((i > 0) && (('0' <= Name[i-1]) && (Name[i-1] <= '9')))
                  i = (int) (i - 1);
-    string Result = (Name == null) ? "" : Name.Substring(i);
-    return Result;
+    return (Name == null) ? "" : Name.Substring(i);
   }
 
   internal static int MaxInt(int I1, int I2)

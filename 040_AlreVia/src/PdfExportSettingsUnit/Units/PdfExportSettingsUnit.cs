@@ -36,8 +36,7 @@ public sealed class PdfExportSettingsUnit {
   /// section of the shared settings and falls back to false when the entry is absent.
   /// </summary>
   internal static System.Boolean GetSmtpActive() {
-    System.Boolean Result=CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadBool("SMTP","Activated",false,false);
-    return Result;
+    return CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadBool("SMTP","Activated",false,false);
   }//GetSmtpActive
 
   public static void InitializeUnit() {}
