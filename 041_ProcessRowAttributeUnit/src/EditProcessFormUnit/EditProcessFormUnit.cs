@@ -24,8 +24,7 @@ namespace EditProcessFormUnit
 
 		internal string GetCaption([In] string Language)
 		{
-			string __result = ((TStrings)this.FCaptions).get_Values(Language);
-			return __result;
+			return ((TStrings)this.FCaptions).get_Values(Language);
 		}
 
 		internal void SetCaption([In] string Language, [In] string Value)
@@ -35,8 +34,7 @@ namespace EditProcessFormUnit
 
 		internal string GetShortName([In] string Language)
 		{
-			string __result = ((TStrings)this.FShortNames).get_Values(Language);
-			return __result;
+			return ((TStrings)this.FShortNames).get_Values(Language);
 		}
 
 		internal void SetShortName([In] string Language, [In] string Value)
@@ -160,8 +158,7 @@ namespace EditProcessFormUnit
 		{
 			get
 			{
-				string __result = FProcessId;
-				return __result;
+				return FProcessId;
 			}
 
 			[param: In] set
@@ -177,8 +174,7 @@ namespace EditProcessFormUnit
 
 			get
 			{
-				string __result = GetCaption(Language);
-				return __result;
+				return GetCaption(Language);
 			}
 
 			[param: In] set
@@ -189,8 +185,7 @@ namespace EditProcessFormUnit
 
 		public string get_ShortName([In] string Language)
 		{
-			string __result = GetShortName(Language);
-			return __result;
+			return GetShortName(Language);
 		}
 
 		public void set_ShortName([In] string Language, [In] string Value)
@@ -203,8 +198,7 @@ namespace EditProcessFormUnit
 		{
 			get
 			{
-				bool __result = FSelectable;
-				return __result;
+				return FSelectable;
 			}
 
 			set
@@ -278,8 +272,7 @@ namespace EditProcessFormUnit
 		/// </summary>
 		internal TProcess GetProcess([In] int Index)
 		{
-			TProcess __result = (TProcess)(System.Object)base.get_Items(Index);
-			return __result;
+			return (TProcess)(System.Object)base.get_Items(Index);
 		}
 
 		internal void SetProcess([In] int Index, [In] TProcess Value)
@@ -315,8 +308,7 @@ namespace EditProcessFormUnit
 
 			get
 			{
-				TProcess __result = GetProcess(Index);
-				return __result;
+				return GetProcess(Index);
 			}
 
 			[param: In] set

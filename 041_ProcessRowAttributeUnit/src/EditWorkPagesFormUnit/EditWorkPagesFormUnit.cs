@@ -26,8 +26,7 @@ namespace EditWorkPagesFormUnit
 
 		internal string GetVisualPost([In] string Language)
 		{
-			string __result = ((TStrings)this.FVisualPosts).get_Values(Language);
-			return __result;
+			return ((TStrings)this.FVisualPosts).get_Values(Language);
 		}
 
 		internal void SetVisualPost([In] string Language, [In] string Value)
@@ -37,8 +36,7 @@ namespace EditWorkPagesFormUnit
 
 		internal string GetCaption([In] string Language)
 		{
-			string __result = ((TStrings)this.FCaptions).get_Values(Language);
-			return __result;
+			return ((TStrings)this.FCaptions).get_Values(Language);
 		}
 
 		internal void SetCaption([In] string Language, [In] string Value)
@@ -166,8 +164,7 @@ namespace EditWorkPagesFormUnit
 		/// </summary>
 		public string GetVisualPostCaption([In] string Language)
 		{
-			string __result = (((TStrings)this.FVisualPosts).get_Values(Language)) + (" ") + (((TStrings)this.FCaptions).get_Values(Language));
-			return __result;
+			return (((TStrings)this.FVisualPosts).get_Values(Language)) + (" ") + (((TStrings)this.FCaptions).get_Values(Language));
 		}
 
 		[Browsable(false)]
@@ -175,8 +172,7 @@ namespace EditWorkPagesFormUnit
 		{
 			get
 			{
-				string __result = this.FPostId;
-				return __result;
+				return this.FPostId;
 			}
 
 			[param: In] set
@@ -192,8 +188,7 @@ namespace EditWorkPagesFormUnit
 
 			get
 			{
-				string __result = this.GetVisualPost(Language);
-				return __result;
+				return this.GetVisualPost(Language);
 			}
 
 			[param: In] set
@@ -204,8 +199,7 @@ namespace EditWorkPagesFormUnit
 
 		public string get_Caption([In] string Language)
 		{
-			string __result = this.GetCaption(Language);
-			return __result;
+			return this.GetCaption(Language);
 		}
 
 		public void set_Caption([In] string Language, [In] string Value)
@@ -433,9 +427,8 @@ namespace EditWorkPagesFormUnit
 
 		internal string GetObserverName()
 		{
-			string __result = (this.Name) + (" [") + (TObjectHelper.ClassName(TObjectHelper.ClassType(this)))
+			return (this.Name) + (" [") + (TObjectHelper.ClassName(TObjectHelper.ClassType(this)))
 			 + ("]");
-			return __result;
 		}
 
 		string MvModelUnit.IObserver.GetObserverName()

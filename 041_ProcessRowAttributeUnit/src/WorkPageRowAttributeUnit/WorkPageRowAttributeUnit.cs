@@ -59,8 +59,7 @@ namespace WorkPageRowAttributeUnit {
     
     [Borland.Delphi.TMethod(4u)]
     public static TWorkPageRowAttributeConstructor GetInstance ( TWorkPageRowAttributeConstructor.h Self ) {
-      TWorkPageRowAttributeConstructor GetInstance = WorkPageRowAttributeUnit.Units.WorkPageRowAttributeUnit.WorkPageRowAttributeConstructorInstance;
-      return GetInstance ;
+      return WorkPageRowAttributeUnit.Units.WorkPageRowAttributeUnit.WorkPageRowAttributeConstructorInstance;
     }
     
     // 
@@ -366,16 +365,14 @@ namespace WorkPageRowAttributeUnit {
     [System.ComponentModel.Browsable(false)]
     public EditWorkPagesFormUnit.TWorkPage this [[In] int Index] {
       get {
-        EditWorkPagesFormUnit.TWorkPage PostItems = GetPostItems ( Index ) ;
-        return PostItems ;
+        return GetPostItems ( Index );
       }
     }
     
     [System.ComponentModel.Browsable(false)]
     public int PostItemsCount {
       get {
-        int PostItemsCount = GetPostItemsCount () ;
-        return PostItemsCount ;
+        return GetPostItemsCount ();
       }
     }
     
