@@ -16,8 +16,7 @@ namespace LocalizationComponentUnit
 
     internal bool GetAnythingChanged()
     {
-      bool result = FFrame.AnythingChanged;
-      return result;
+      return FFrame.AnythingChanged;
     }
 
     internal void SetAnythingChanged([System.Runtime.InteropServices.In] bool Value)
@@ -30,8 +29,7 @@ namespace LocalizationComponentUnit
     {
       get
       {
-        bool result = this.GetAnythingChanged();
-        return result;
+        return this.GetAnythingChanged();
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -42,8 +40,7 @@ namespace LocalizationComponentUnit
 
     internal LocalizationPropertyUnit.TLocalizationProperty GetCurrentProperty()
     {
-      LocalizationPropertyUnit.TLocalizationProperty result = FFrame.CurrentProperty;
-      return result;
+      return FFrame.CurrentProperty;
     }
 
     [Browsable(false)]
@@ -51,15 +48,13 @@ namespace LocalizationComponentUnit
     {
       get
       {
-        LocalizationPropertyUnit.TLocalizationProperty result = this.GetCurrentProperty();
-        return result;
+        return this.GetCurrentProperty();
       }
     }
 
     internal bool GetMultipelSelected()
     {
-      bool result = FFrame.MultipelSelected;
-      return result;
+      return FFrame.MultipelSelected;
     }
 
     [Browsable(false)]
@@ -67,8 +62,7 @@ namespace LocalizationComponentUnit
     {
       get
       {
-        bool result = this.GetMultipelSelected();
-        return result;
+        return this.GetMultipelSelected();
       }
     }
 
@@ -133,8 +127,7 @@ namespace LocalizationComponentUnit
 
     public Borland.Vcl.TObjectList GetSelectedProperties(bool IncludeCurrent)
     {
-      Borland.Vcl.TObjectList result = FFrame.GetSelectedProperties(IncludeCurrent);
-      return result;
+      return FFrame.GetSelectedProperties(IncludeCurrent);
     }
 
     public void AddToDictionary(LocalizationDictionaryUnit.TLocalizationDictionary Dictionary, string TargetLanguage, LocalizationDictionaryUnit.TDuplicateOption DuplicateOption)
@@ -166,8 +159,7 @@ namespace LocalizationComponentUnit
     {
       get
       {
-        Borland.Vcl.TAlign result = base.Align;
-        return result;
+        return base.Align;
       }
       set
       {
@@ -177,8 +169,7 @@ namespace LocalizationComponentUnit
 
     public Borland.Vcl.TAnchors get_Anchors()
     {
-      Borland.Vcl.TAnchors result = base.Anchors;
-      return result;
+      return base.Anchors;
     }
 
     public void set_Anchors(Borland.Vcl.TAnchors Value)
@@ -188,8 +179,7 @@ namespace LocalizationComponentUnit
 
     public bool stored_Anchors()
     {
-      bool result = base.stored_Anchors();
-      return result;
+      return base.stored_Anchors();
     }
 
     static TLocalizationComponent()

@@ -300,8 +300,7 @@ public string SourceLanguage
 {
     get 
 {
-        string Result = FSourceLanguage;
-        return Result;
+        return FSourceLanguage;
 }
     set 
 {
@@ -314,8 +313,7 @@ public TStrings TargetLanguages
 {
     get 
 {
-        TStrings Result = FTargetLanguages;
-        return Result;
+        return FTargetLanguages;
 }
 }
 public void Free()

@@ -140,20 +140,17 @@ namespace LocalizationFrameUnit
     {
       // Address, source and target columns hold no data of their own. Their cells read through
       // VirtualData, which BuildModel sets to the row's TLocalizationProperty.
-      string result = ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Address;
-      return result;
+      return ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Address;
     }
 
     internal string GetSourceEvent(MvModelUnit.TStrMd Md)
     {
-      string result = ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Source;
-      return result;
+      return ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Source;
     }
 
     internal string GetTargetEvent(MvModelUnit.TStrMd Md)
     {
-      string result = ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Target;
-      return result;
+      return ((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Target;
     }
 
     /// <summary>
@@ -176,8 +173,7 @@ namespace LocalizationFrameUnit
 
     internal string GetStatusEvent(MvModelUnit.TStrMd Md)
     {
-      string result = LocalizationPropertyUnit.Units.LocalizationPropertyUnit.LocalizationPropertyStatusStr[(int)((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Status];
-      return result;
+      return LocalizationPropertyUnit.Units.LocalizationPropertyUnit.LocalizationPropertyStatusStr[(int)((LocalizationPropertyUnit.TLocalizationProperty)((MvModelUnit.TFldMd)Md).VirtualData).Status];
     }
 
     /// <summary>
@@ -266,8 +262,7 @@ namespace LocalizationFrameUnit
 
     internal bool GetAnythingChanged()
     {
-      bool result = ModelManager.Changed;
-      return result;
+      return ModelManager.Changed;
     }
 
     internal void SetAnythingChanged([System.Runtime.InteropServices.In] bool Value)
@@ -280,8 +275,7 @@ namespace LocalizationFrameUnit
     {
       get
       {
-        bool result = this.GetAnythingChanged();
-        return result;
+        return this.GetAnythingChanged();
       }
       [param: System.Runtime.InteropServices.In]
       set
@@ -317,8 +311,7 @@ namespace LocalizationFrameUnit
     {
       get
       {
-        LocalizationPropertyUnit.TLocalizationProperty result = this.GetCurrentProperty();
-        return result;
+        return this.GetCurrentProperty();
       }
     }
 
@@ -339,8 +332,7 @@ namespace LocalizationFrameUnit
     {
       get
       {
-        bool result = this.GetMultipelSelected();
-        return result;
+        return this.GetMultipelSelected();
       }
     }
 

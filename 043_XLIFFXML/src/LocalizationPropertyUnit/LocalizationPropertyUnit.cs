@@ -203,22 +203,19 @@ namespace LocalizationPropertyUnit
 
 		internal int GetCount()
 		{
-			int Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 		//TLocalizationPropertyList.GetCount
 
 		internal TLocalizationProperty GetItems([In] int Index)
 		{
-			TLocalizationProperty Result = (TLocalizationProperty)FList.get_Objects(Index);
-			return Result;
+			return (TLocalizationProperty)FList.get_Objects(Index);
 		}
 		//TLocalizationPropertyList.GetItems
 
 		protected internal virtual TLocalizationProperty.u GetPropertyClass()
 		{
-			TLocalizationProperty.u Result = TLocalizationProperty.u.bk;
-			return Result;
+			return TLocalizationProperty.u.bk;
 		}
 		//TLocalizationPropertyList.GetPropertyClass
 
@@ -386,8 +383,7 @@ namespace LocalizationPropertyUnit
 		{
 			// Find relies on the list being sorted; on a miss Index receives the position where
 			// the address would be inserted.
-			bool Result = FList.Find(aAddress, ref Index);
-			return Result;
+			return FList.Find(aAddress, ref Index);
 		}
 		//TLocalizationPropertyList.Search
 

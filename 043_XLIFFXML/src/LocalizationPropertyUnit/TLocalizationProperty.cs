@@ -76,8 +76,7 @@ protected internal virtual bool Equal(TLocalizationProperty aProperty)
 /// </summary>
 protected internal virtual bool OkToAddToDictionary()
 {
-    bool Result = true;
-    return Result;
+    return true;
 }
 public TLocalizationProperty()
 {
@@ -208,8 +207,7 @@ public string Address
 {
     get 
 {
-        string Result = FAddress;
-        return Result;
+        return FAddress;
 }
     set 
 {
@@ -222,8 +220,7 @@ public string Source
 {
     get 
 {
-        string Result = FSource;
-        return Result;
+        return FSource;
 }
     set 
 {
@@ -236,8 +233,7 @@ public string Target
 {
     get 
 {
-        string Result = FTarget;
-        return Result;
+        return FTarget;
 }
     set 
 {
@@ -250,8 +246,7 @@ public TLocalizationPropertyStatus Status
 {
     get 
 {
-        TLocalizationPropertyStatus Result = FStatus;
-        return Result;
+        return FStatus;
 }
     set 
 {
@@ -264,8 +259,7 @@ public bool Used
 {
     get 
 {
-        bool Result = FUsed;
-        return Result;
+        return FUsed;
 }
     set 
 {

@@ -235,8 +235,7 @@ namespace LocalizationUtilsUnit
 		{
 			// The sort id goes in the high word and the language in the low word; MakeLCID(0x0407,
 			// 0) gives 0x00000407.
-			uint Result = unchecked(((uint)(SortID)) << 16 | LanguageID);
-			return Result;
+			return unchecked(((uint)(SortID)) << 16 | LanguageID);
 		}
 		
 		/// <summary>
@@ -246,8 +245,7 @@ namespace LocalizationUtilsUnit
 		{
 			// The sublanguage goes above bit 10 and the primary language in the low bits;
 			// MakeLangID(0x09, 0x01) gives 0x0409.
-			ushort Result = unchecked((ushort)(SubLanguage << 10 | PrimaryLanguage));
-			return Result;
+			return unchecked((ushort)(SubLanguage << 10 | PrimaryLanguage));
 		}
 
 		/// <summary>

@@ -43,8 +43,7 @@ namespace TMX_XML
             // Reads the "version" attribute as text through the attribute node list. Nothing here
             // checks that the attribute exists, so a document without it depends entirely on how
             // GetNode handles a missing name.
-            string Result = base.AttributeNodes.GetNode("version").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("version").GetText();
         }
 
         protected internal global::TMX_XML.IXMLHeaderType get_Header()
@@ -52,16 +51,14 @@ namespace TMX_XML
             // GetNode looks the element up by name. The cast through object to IXMLHeaderType
             // holds only because AfterConstruction registered "header" against TXMLHeaderType. If
             // that registration is missing, this cast throws instead of returning null.
-            global::TMX_XML.IXMLHeaderType Result = (global::TMX_XML.IXMLHeaderType)(object)base.ChildNodes.GetNode("header");
-            return Result;
+            return (global::TMX_XML.IXMLHeaderType)(object)base.ChildNodes.GetNode("header");
         }
 
         protected internal global::TMX_XML.IXMLBodyType get_Body()
         {
             // Uses the same name lookup and cast as get_Header. It depends on "body" having been
             // registered against TXMLBodyType in AfterConstruction.
-            global::TMX_XML.IXMLBodyType Result = (global::TMX_XML.IXMLBodyType)(object)base.ChildNodes.GetNode("body");
-            return Result;
+            return (global::TMX_XML.IXMLBodyType)(object)base.ChildNodes.GetNode("body");
         }
 
         protected internal void set_Version(string Value)
@@ -75,8 +72,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetAttribute([In] string AttrName)
         {
-            var result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
 
         /// <summary>
@@ -90,8 +86,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNodeList GetAttributeNodes()
         {
-            var result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
 
         global::Borland.Vcl.IXMLNodeList global::Borland.Vcl.IXMLNode.GetAttributeNodes()
@@ -101,8 +96,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNodeList GetChildNodes()
         {
-            var result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
 
         global::Borland.Vcl.IXMLNodeList global::Borland.Vcl.IXMLNode.GetChildNodes()
@@ -113,8 +107,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetChildValue([In][global::Borland.Vcl.OleVariant] object IndexOrName)
         {
-            var result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
 
         object global::Borland.Vcl.IXMLNode.GetChildValue(object IndexOrName)
@@ -124,8 +117,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNodeCollection GetCollection()
         {
-            var result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
 
         global::Borland.Vcl.IXMLNodeCollection global::Borland.Vcl.IXMLNode.GetCollection()
@@ -135,8 +127,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IDOMNode GetDOMNode()
         {
-            var result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
 
         global::Borland.Vcl.IDOMNode global::Borland.Vcl.IXMLNode.GetDOMNode()
@@ -146,8 +137,7 @@ namespace TMX_XML
 
         protected internal bool GetHasChildNodes()
         {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
 
         bool global::Borland.Vcl.IXMLNode.GetHasChildNodes()
@@ -157,8 +147,7 @@ namespace TMX_XML
 
         protected internal bool GetIsTextElement()
         {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
 
         bool global::Borland.Vcl.IXMLNode.GetIsTextElement()
@@ -168,8 +157,7 @@ namespace TMX_XML
 
         protected internal string GetLocalName()
         {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
 
         string global::Borland.Vcl.IXMLNode.GetLocalName()
@@ -179,8 +167,7 @@ namespace TMX_XML
 
         protected internal string GetNamespaceURI()
         {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
 
         string global::Borland.Vcl.IXMLNode.GetNamespaceURI()
@@ -190,8 +177,7 @@ namespace TMX_XML
 
         protected internal string GetNodeName()
         {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
 
         string global::Borland.Vcl.IXMLNode.GetNodeName()
@@ -201,8 +187,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.TNodeType GetNodeType()
         {
-            global::Borland.Vcl.TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
 
         global::Borland.Vcl.TNodeType global::Borland.Vcl.IXMLNode.GetNodeType()
@@ -213,8 +198,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetNodeValue()
         {
-            var result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
 
         object global::Borland.Vcl.IXMLNode.GetNodeValue()
@@ -224,8 +208,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLDocument GetOwnerDocument()
         {
-            var result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
 
         global::Borland.Vcl.IXMLDocument global::Borland.Vcl.IXMLNode.GetOwnerDocument()
@@ -235,8 +218,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode GetParentNode()
         {
-            global::Borland.Vcl.IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.GetParentNode()
@@ -246,8 +228,7 @@ namespace TMX_XML
 
         protected internal string GetPrefix()
         {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
 
         string global::Borland.Vcl.IXMLNode.GetPrefix()
@@ -257,8 +238,7 @@ namespace TMX_XML
 
         protected internal bool GetReadOnly()
         {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
 
         bool global::Borland.Vcl.IXMLNode.GetReadOnly()
@@ -268,8 +248,7 @@ namespace TMX_XML
 
         protected internal string GetText()
         {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
 
         string global::Borland.Vcl.IXMLNode.GetText()
@@ -279,8 +258,7 @@ namespace TMX_XML
 
         protected internal string GetXML()
         {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
 
         string global::Borland.Vcl.IXMLNode.GetXML()
@@ -348,8 +326,7 @@ namespace TMX_XML
         /// </summary>
         protected internal global::Borland.Vcl.IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
         {
-            global::Borland.Vcl.IXMLNode result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.AddChild(string TagName, int Index)
@@ -363,8 +340,7 @@ namespace TMX_XML
         /// </summary>
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            global::Borland.Vcl.IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         /// <summary>
@@ -373,8 +349,7 @@ namespace TMX_XML
         /// </summary>
         protected internal global::Borland.Vcl.IXMLNode CloneNode(bool Deep)
         {
-            global::Borland.Vcl.IXMLNode result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.CloneNode(bool Deep)
@@ -394,8 +369,7 @@ namespace TMX_XML
 
         protected internal string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
 
         string global::Borland.Vcl.IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -406,8 +380,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            global::Borland.Vcl.IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -418,8 +391,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
         {
-            var result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
 
         object global::Borland.Vcl.IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -429,8 +401,7 @@ namespace TMX_XML
 
         protected internal bool HasAttribute([In] string Name)
         {
-            bool result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
 
         bool global::Borland.Vcl.IXMLNode.HasAttribute(string Name)
@@ -444,14 +415,12 @@ namespace TMX_XML
         /// </summary>
         bool global::Borland.Vcl.IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
         {
-            bool result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal global::Borland.Vcl.IXMLNode NextSibling()
         {
-            global::Borland.Vcl.IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.NextSibling()
@@ -471,8 +440,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode PreviousSibling()
         {
-            global::Borland.Vcl.IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.PreviousSibling()
@@ -572,26 +540,22 @@ namespace TMX_XML
             // All eight header getters read their attribute as text through the attribute node
             // list. Each attribute name must match its setter exactly, because XML attribute names
             // are case sensitive.
-            string Result = base.AttributeNodes.GetNode("creationtool").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("creationtool").GetText();
         }
 
         protected internal string get_CreationToolVersion()
         {
-            string Result = base.AttributeNodes.GetNode("creationtoolversion").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("creationtoolversion").GetText();
         }
 
         protected internal string get_SegType()
         {
-            string Result = base.AttributeNodes.GetNode("segtype").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("segtype").GetText();
         }
 
         protected internal string get_DataType()
         {
-            string Result = base.AttributeNodes.GetNode("datatype").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("datatype").GetText();
         }
 
         protected internal string get_CreationDate()
@@ -599,27 +563,23 @@ namespace TMX_XML
             // The creation date is handled as plain text in both directions, with no parsing or
             // validation here. Any date format rule is left to whoever supplies or reads the
             // value.
-            string Result = base.AttributeNodes.GetNode("creationdate").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("creationdate").GetText();
         }
 
         protected internal string get_AdminLang()
         {
-            string Result = base.AttributeNodes.GetNode("adminlang").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("adminlang").GetText();
         }
 
         protected internal string get_SrcLang()
         {
-            string Result = base.AttributeNodes.GetNode("srclang").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("srclang").GetText();
         }
 
         protected internal string get_ChangeDate()
         {
             // The change date is stored as raw text in the same way as the creation date.
-            string Result = base.AttributeNodes.GetNode("changedate").GetText();
-            return Result;
+            return base.AttributeNodes.GetNode("changedate").GetText();
         }
 
         protected internal void set_CreationTool(string Value)
@@ -667,8 +627,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetAttribute([In] string AttrName)
         {
-            var result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
 
         /// <summary>
@@ -682,8 +641,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNodeList GetAttributeNodes()
         {
-            var result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
 
         global::Borland.Vcl.IXMLNodeList global::Borland.Vcl.IXMLNode.GetAttributeNodes()
@@ -693,8 +651,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNodeList GetChildNodes()
         {
-            var result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
 
         global::Borland.Vcl.IXMLNodeList global::Borland.Vcl.IXMLNode.GetChildNodes()
@@ -705,8 +662,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetChildValue([In][global::Borland.Vcl.OleVariant] object IndexOrName)
         {
-            var result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
 
         object global::Borland.Vcl.IXMLNode.GetChildValue(object IndexOrName)
@@ -716,8 +672,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNodeCollection GetCollection()
         {
-            var result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
 
         global::Borland.Vcl.IXMLNodeCollection global::Borland.Vcl.IXMLNode.GetCollection()
@@ -727,8 +682,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IDOMNode GetDOMNode()
         {
-            var result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
 
         global::Borland.Vcl.IDOMNode global::Borland.Vcl.IXMLNode.GetDOMNode()
@@ -738,8 +692,7 @@ namespace TMX_XML
 
         protected internal bool GetHasChildNodes()
         {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
 
         bool global::Borland.Vcl.IXMLNode.GetHasChildNodes()
@@ -749,8 +702,7 @@ namespace TMX_XML
 
         protected internal bool GetIsTextElement()
         {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
 
         bool global::Borland.Vcl.IXMLNode.GetIsTextElement()
@@ -760,8 +712,7 @@ namespace TMX_XML
 
         protected internal string GetLocalName()
         {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
 
         string global::Borland.Vcl.IXMLNode.GetLocalName()
@@ -771,8 +722,7 @@ namespace TMX_XML
 
         protected internal string GetNamespaceURI()
         {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
 
         string global::Borland.Vcl.IXMLNode.GetNamespaceURI()
@@ -782,8 +732,7 @@ namespace TMX_XML
 
         protected internal string GetNodeName()
         {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
 
         string global::Borland.Vcl.IXMLNode.GetNodeName()
@@ -793,8 +742,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.TNodeType GetNodeType()
         {
-            global::Borland.Vcl.TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
 
         global::Borland.Vcl.TNodeType global::Borland.Vcl.IXMLNode.GetNodeType()
@@ -805,8 +753,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetNodeValue()
         {
-            var result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
 
         object global::Borland.Vcl.IXMLNode.GetNodeValue()
@@ -816,8 +763,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLDocument GetOwnerDocument()
         {
-            var result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
 
         global::Borland.Vcl.IXMLDocument global::Borland.Vcl.IXMLNode.GetOwnerDocument()
@@ -827,8 +773,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode GetParentNode()
         {
-            global::Borland.Vcl.IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.GetParentNode()
@@ -838,8 +783,7 @@ namespace TMX_XML
 
         protected internal string GetPrefix()
         {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
 
         string global::Borland.Vcl.IXMLNode.GetPrefix()
@@ -849,8 +793,7 @@ namespace TMX_XML
 
         protected internal bool GetReadOnly()
         {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
 
         bool global::Borland.Vcl.IXMLNode.GetReadOnly()
@@ -860,8 +803,7 @@ namespace TMX_XML
 
         protected internal string GetText()
         {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
 
         string global::Borland.Vcl.IXMLNode.GetText()
@@ -871,8 +813,7 @@ namespace TMX_XML
 
         protected internal string GetXML()
         {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
 
         string global::Borland.Vcl.IXMLNode.GetXML()
@@ -932,8 +873,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
         {
-            global::Borland.Vcl.IXMLNode result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.AddChild(string TagName, int Index)
@@ -947,14 +887,12 @@ namespace TMX_XML
         /// </summary>
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            global::Borland.Vcl.IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         protected internal global::Borland.Vcl.IXMLNode CloneNode(bool Deep)
         {
-            global::Borland.Vcl.IXMLNode result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.CloneNode(bool Deep)
@@ -974,8 +912,7 @@ namespace TMX_XML
 
         protected internal string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
 
         string global::Borland.Vcl.IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -985,8 +922,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            global::Borland.Vcl.IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -997,8 +933,7 @@ namespace TMX_XML
         [return: global::Borland.Vcl.OleVariant]
         protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
         {
-            var result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
 
         object global::Borland.Vcl.IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -1008,8 +943,7 @@ namespace TMX_XML
 
         protected internal bool HasAttribute([In] string Name)
         {
-            bool result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
 
         bool global::Borland.Vcl.IXMLNode.HasAttribute(string Name)
@@ -1022,14 +956,12 @@ namespace TMX_XML
         /// </summary>
         bool global::Borland.Vcl.IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
         {
-            bool result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal global::Borland.Vcl.IXMLNode NextSibling()
         {
-            global::Borland.Vcl.IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.NextSibling()
@@ -1049,8 +981,7 @@ namespace TMX_XML
 
         protected internal global::Borland.Vcl.IXMLNode PreviousSibling()
         {
-            global::Borland.Vcl.IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
 
         global::Borland.Vcl.IXMLNode global::Borland.Vcl.IXMLNode.PreviousSibling()

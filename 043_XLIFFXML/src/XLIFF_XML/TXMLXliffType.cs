@@ -35,8 +35,7 @@ namespace XLIFF_XML
 			get { 
 				// Reads "version" from the attribute nodes. The setter writes it through
 				// SetAttribute.
-				string Result = XLIFF_XML.Units.XLIFF_XML.GetString(AttributeNodes, "version");
-				return Result;
+				return XLIFF_XML.Units.XLIFF_XML.GetString(AttributeNodes, "version");
 			}
 			set { 
 				SetAttribute("version", value);
@@ -74,8 +73,7 @@ namespace XLIFF_XML
 		[return: OleVariant]
 		protected internal object GetAttribute([In] string AttrName)
 		{
-			object Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}
 
 		object IXMLNode.GetAttribute(string AttrName)
@@ -85,8 +83,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -96,8 +93,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -108,8 +104,7 @@ namespace XLIFF_XML
 		[return: OleVariant]
 		protected internal object GetChildValue([In] [OleVariant] object IndexOrName)
 		{
-			object Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -119,8 +114,7 @@ namespace XLIFF_XML
 		
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}
 
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -130,8 +124,7 @@ namespace XLIFF_XML
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}
 
 		IDOMNode IXMLNode.GetDOMNode()
@@ -141,8 +134,7 @@ namespace XLIFF_XML
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}
 
 		bool IXMLNode.GetHasChildNodes()
@@ -152,8 +144,7 @@ namespace XLIFF_XML
 
 		protected internal bool GetIsTextElement()
 		{
-			bool Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}
 
 		bool IXMLNode.GetIsTextElement()
@@ -164,8 +155,7 @@ namespace XLIFF_XML
 
 		protected internal string GetLocalName()
 		{
-			string Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}
 
 		string IXMLNode.GetLocalName()
@@ -176,8 +166,7 @@ namespace XLIFF_XML
 
 		protected internal string GetNamespaceURI()
 		{
-			string Result = base.GetNamespaceURI();
-			return Result;
+			return base.GetNamespaceURI();
 		}
 
 		string IXMLNode.GetNamespaceURI()
@@ -188,8 +177,7 @@ namespace XLIFF_XML
 
 		protected internal string GetNodeName()
 		{
-			string Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}
 
 		string IXMLNode.GetNodeName()
@@ -200,8 +188,7 @@ namespace XLIFF_XML
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}
 
 		TNodeType IXMLNode.GetNodeType()
@@ -213,8 +200,7 @@ namespace XLIFF_XML
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}
 
 		object IXMLNode.GetNodeValue()
@@ -225,8 +211,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}
 
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -237,8 +222,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}
 
 		IXMLNode IXMLNode.GetParentNode()
@@ -249,8 +233,7 @@ namespace XLIFF_XML
 
 		protected internal string GetPrefix()
 		{
-			string Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}
 
 		string IXMLNode.GetPrefix()
@@ -261,8 +244,7 @@ namespace XLIFF_XML
 
 		protected internal bool GetReadOnly()
 		{
-			bool Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}
 
 		bool IXMLNode.GetReadOnly()
@@ -272,8 +254,7 @@ namespace XLIFF_XML
 
 		protected internal string GetText()
 		{
-			string Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}
 
 		string IXMLNode.GetText()
@@ -283,8 +264,7 @@ namespace XLIFF_XML
 
 		protected internal string GetXML()
 		{
-			string Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}
 
 		string IXMLNode.GetXML()
@@ -347,8 +327,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -362,14 +341,12 @@ namespace XLIFF_XML
 		/// </summary>
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return Result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -389,8 +366,7 @@ namespace XLIFF_XML
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -400,8 +376,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -412,8 +387,7 @@ namespace XLIFF_XML
 		[return: OleVariant]
 		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -423,8 +397,7 @@ namespace XLIFF_XML
 		
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}
 
 		bool IXMLNode.HasAttribute(string Name)
@@ -434,14 +407,12 @@ namespace XLIFF_XML
 		
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool Result = base.HasAttribute(Name, NamespaceURI);
-			return Result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 		
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}
 
 		IXMLNode IXMLNode.NextSibling()
@@ -461,8 +432,7 @@ namespace XLIFF_XML
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}
 
 		IXMLNode IXMLNode.PreviousSibling()

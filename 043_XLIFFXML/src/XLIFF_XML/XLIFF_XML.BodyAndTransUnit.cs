@@ -15,8 +15,7 @@ namespace XLIFF_XML
             {
                 // The int index is turned into an OleVariant before it goes to GetNode, because
                 // the node list looks items up by variant key (a number or a name).
-                IXMLTransUnitType @result = (IXMLTransUnitType)(System.Object)this.@List.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(Index));
-                return @result;
+                return (IXMLTransUnitType)(System.Object)this.@List.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit(Index));
             }
         }
         /// <summary>
@@ -27,13 +26,11 @@ namespace XLIFF_XML
         {
             // AddItem builds the node from the ItemTag and ItemInterface set in AfterConstruction;
             // the cast fails if those settings are changed.
-            IXMLTransUnitType @result = (IXMLTransUnitType)(System.Object)(this.AddItem(-1));
-            return @result;
+            return (IXMLTransUnitType)(System.Object)(this.AddItem(-1));
         }
         IXMLTransUnitType IXMLBodyType.Add()
         {
-            IXMLTransUnitType @result = Add();
-            return @result;
+            return Add();
         }
         /// <summary>
         /// Creates a new trans-unit entry at Index and shifts the entries that follow it; the same
@@ -41,13 +38,11 @@ namespace XLIFF_XML
         /// </summary>
         protected internal IXMLTransUnitType Insert([System.Runtime.InteropServices.In] int Index)
         {
-            IXMLTransUnitType @result = (IXMLTransUnitType)(System.Object)(this.AddItem(Index));
-            return @result;
+            return (IXMLTransUnitType)(System.Object)(this.AddItem(Index));
         }
         IXMLTransUnitType IXMLBodyType.Insert(int Index)
         {
-            IXMLTransUnitType @result = Insert(Index);
-            return @result;
+            return Insert(Index);
         }
         
         public override void AfterConstruction()
@@ -87,23 +82,19 @@ namespace XLIFF_XML
         /// </summary>
         protected internal int GetCount()
         {
-            int @result = base.GetCount();
-            return @result;
+            return base.GetCount();
         }
         int Borland.Vcl.IXMLNodeCollection.GetCount()
         {
-            int @result = GetCount();
-            return @result;
+            return GetCount();
         }
         protected internal Borland.Vcl.IXMLNode GetNode(int Index)
         {
-            Borland.Vcl.IXMLNode @result = base.GetNode(Index);
-            return @result;
+            return base.GetNode(Index);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNodeCollection.GetNode(int Index)
         {
-            Borland.Vcl.IXMLNode @result = GetNode(Index);
-            return @result;
+            return GetNode(Index);
         }
         protected internal void Clear(){
             base.Clear();
@@ -125,206 +116,166 @@ namespace XLIFF_XML
         /// </summary>
         protected internal int Remove([System.Runtime.InteropServices.In] Borland.Vcl.IXMLNode AItem)
         {
-            int @result = base.Remove(AItem);
-            return @result;
+            return base.Remove(AItem);
         }
         int Borland.Vcl.IXMLNodeCollection.Remove(Borland.Vcl.IXMLNode AItem)
         {
-            int @result = Remove(AItem);
-            return @result;
+            return Remove(AItem);
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetAttribute([System.Runtime.InteropServices.In] System.String AttrName)
         {
-            System.Object @result = base.GetAttribute(AttrName);
-            return @result;
+            return base.GetAttribute(AttrName);
         }
         System.Object Borland.Vcl.IXMLNode.GetAttribute(System.String AttrName)
         {
-            System.Object @result = GetAttribute(AttrName);
-            return @result;
+            return GetAttribute(AttrName);
         }
         protected internal Borland.Vcl.IXMLNodeList GetAttributeNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = base.GetAttributeNodes();
-            return @result;
+            return base.GetAttributeNodes();
         }
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = GetAttributeNodes();
-            return @result;
+            return GetAttributeNodes();
         }
         protected internal Borland.Vcl.IXMLNodeList GetChildNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = base.GetChildNodes();
-            return @result;
+            return base.GetChildNodes();
         }
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = GetChildNodes();
-            return @result;
+            return GetChildNodes();
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetChildValue([System.Runtime.InteropServices.In] [Borland.Vcl.OleVariant] System.Object IndexOrName)
         {
-            System.Object @result = base.GetChildValue(IndexOrName);
-            return @result;
+            return base.GetChildValue(IndexOrName);
         }
         System.Object Borland.Vcl.IXMLNode.GetChildValue(System.Object IndexOrName)
         {
-            System.Object @result = GetChildValue(IndexOrName);
-            return @result;
+            return GetChildValue(IndexOrName);
         }
         protected internal Borland.Vcl.IXMLNodeCollection GetCollection()
         {
-            Borland.Vcl.IXMLNodeCollection @result = base.GetCollection();
-            return @result;
+            return base.GetCollection();
         }
         Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
         {
-            Borland.Vcl.IXMLNodeCollection @result = GetCollection();
-            return @result;
+            return GetCollection();
         }
         protected internal Borland.Vcl.IDOMNode GetDOMNode()
         {
-            Borland.Vcl.IDOMNode @result = base.GetDOMNode();
-            return @result;
+            return base.GetDOMNode();
         }
         Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
         {
-            Borland.Vcl.IDOMNode @result = GetDOMNode();
-            return @result;
+            return GetDOMNode();
         }
         protected internal bool GetHasChildNodes()
         {
-            bool @result = base.GetHasChildNodes();
-            return @result;
+            return base.GetHasChildNodes();
         }
         bool Borland.Vcl.IXMLNode.GetHasChildNodes()
         {
-            bool @result = GetHasChildNodes();
-            return @result;
+            return GetHasChildNodes();
         }
         protected internal bool GetIsTextElement()
         {
-            bool @result = base.GetIsTextElement();
-            return @result;
+            return base.GetIsTextElement();
         }
         bool Borland.Vcl.IXMLNode.GetIsTextElement()
         {
-            bool @result = GetIsTextElement();
-            return @result;
+            return GetIsTextElement();
         }
         protected internal System.String GetLocalName()
         {
-            System.String @result = base.GetLocalName();
-            return @result;
+            return base.GetLocalName();
         }
         System.String Borland.Vcl.IXMLNode.GetLocalName()
         {
-            System.String @result = GetLocalName();
-            return @result;
+            return GetLocalName();
         }
         protected internal System.String GetNamespaceURI()
         {
-            System.String @result = base.GetNamespaceURI();
-            return @result;
+            return base.GetNamespaceURI();
         }
         System.String Borland.Vcl.IXMLNode.GetNamespaceURI()
         {
-            System.String @result = GetNamespaceURI();
-            return @result;
+            return GetNamespaceURI();
         }
         protected internal System.String GetNodeName()
         {
-            System.String @result = base.GetNodeName();
-            return @result;
+            return base.GetNodeName();
         }
         System.String Borland.Vcl.IXMLNode.GetNodeName()
         {
-            System.String @result = GetNodeName();
-            return @result;
+            return GetNodeName();
         }
         protected internal Borland.Vcl.TNodeType GetNodeType()
         {
-            Borland.Vcl.TNodeType @result = base.GetNodeType();
-            return @result;
+            return base.GetNodeType();
         }
         Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
         {
-            Borland.Vcl.TNodeType @result = GetNodeType();
-            return @result;
+            return GetNodeType();
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetNodeValue()
         {
-            System.Object @result = base.GetNodeValue();
-            return @result;
+            return base.GetNodeValue();
         }
         System.Object Borland.Vcl.IXMLNode.GetNodeValue()
         {
-            System.Object @result = GetNodeValue();
-            return @result;
+            return GetNodeValue();
         }
         protected internal Borland.Vcl.IXMLDocument GetOwnerDocument()
         {
-            Borland.Vcl.IXMLDocument @result = base.GetOwnerDocument();
-            return @result;
+            return base.GetOwnerDocument();
         }
         Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
         {
-            Borland.Vcl.IXMLDocument @result = GetOwnerDocument();
-            return @result;
+            return GetOwnerDocument();
         }
         protected internal Borland.Vcl.IXMLNode GetParentNode()
         {
-            Borland.Vcl.IXMLNode @result = base.GetParentNode();
-            return @result;
+            return base.GetParentNode();
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
         {
-            Borland.Vcl.IXMLNode @result = GetParentNode();
-            return @result;
+            return GetParentNode();
         }
         protected internal System.String GetPrefix()
         {
-            System.String @result = base.GetPrefix();
-            return @result;
+            return base.GetPrefix();
         }
         System.String Borland.Vcl.IXMLNode.GetPrefix()
         {
-            System.String @result = GetPrefix();
-            return @result;
+            return GetPrefix();
         }
         protected internal bool GetReadOnly()
         {
-            bool @result = base.GetReadOnly();
-            return @result;
+            return base.GetReadOnly();
         }
         bool Borland.Vcl.IXMLNode.GetReadOnly()
         {
-            bool @result = GetReadOnly();
-            return @result;
+            return GetReadOnly();
         }
         protected internal System.String GetText()
         {
-            System.String @result = base.GetText();
-            return @result;
+            return base.GetText();
         }
         System.String Borland.Vcl.IXMLNode.GetText()
         {
-            System.String @result = GetText();
-            return @result;
+            return GetText();
         }
         protected internal System.String GetXML()
         {
-            System.String @result = base.GetXML();
-            return @result;
+            return base.GetXML();
         }
         System.String Borland.Vcl.IXMLNode.GetXML()
         {
-            System.String @result = GetXML();
-            return @result;
+            return GetXML();
         }
         protected internal void SetAttribute([System.Runtime.InteropServices.In] System.String AttrName, [System.Runtime.InteropServices.In] [Borland.Vcl.OleVariant] System.Object Value){
             base.SetAttribute(AttrName, Value);
@@ -358,28 +309,23 @@ namespace XLIFF_XML
         }
         protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.In] System.String TagName, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index)
         {
-            Borland.Vcl.IXMLNode @result = base.AddChild(TagName, Index);
-            return @result;
+            return base.AddChild(TagName, Index);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(System.String TagName, int Index)
         {
-            Borland.Vcl.IXMLNode @result = AddChild(TagName, Index);
-            return @result;
+            return AddChild(TagName, Index);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.In] System.String TagName, [System.Runtime.InteropServices.In] System.String NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index)
         {
-            Borland.Vcl.IXMLNode @result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return @result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         protected internal Borland.Vcl.IXMLNode CloneNode(bool Deep)
         {
-            Borland.Vcl.IXMLNode @result = base.CloneNode(Deep);
-            return @result;
+            return base.CloneNode(Deep);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
         {
-            Borland.Vcl.IXMLNode @result = CloneNode(Deep);
-            return @result;
+            return CloneNode(Deep);
         }
         protected internal void DeclareNamespace([System.Runtime.InteropServices.In] System.String Prefix, [System.Runtime.InteropServices.In] System.String URI){
             base.DeclareNamespace(Prefix, URI);
@@ -389,59 +335,48 @@ namespace XLIFF_XML
         }
         protected internal System.String FindNamespaceURI([System.Runtime.InteropServices.In] System.String TagOrPrefix)
         {
-            System.String @result = base.FindNamespaceURI(TagOrPrefix);
-            return @result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         System.String Borland.Vcl.IXMLNode.FindNamespaceURI(System.String TagOrPrefix)
         {
-            System.String @result = FindNamespaceURI(TagOrPrefix);
-            return @result;
+            return FindNamespaceURI(TagOrPrefix);
         }
         protected internal Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.In] System.String NamespaceURI)
         {
-            Borland.Vcl.IXMLNode @result = base.FindNamespaceDecl(NamespaceURI);
-            return @result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(System.String NamespaceURI)
         {
-            Borland.Vcl.IXMLNode @result = FindNamespaceDecl(NamespaceURI);
-            return @result;
+            return FindNamespaceDecl(NamespaceURI);
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetAttributeNS([System.Runtime.InteropServices.In] System.String AttrName, [System.Runtime.InteropServices.In] System.String NamespaceURI)
         {
-            System.Object @result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return @result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         System.Object Borland.Vcl.IXMLNode.GetAttributeNS(System.String AttrName, System.String NamespaceURI)
         {
-            System.Object @result = GetAttributeNS(AttrName, NamespaceURI);
-            return @result;
+            return GetAttributeNS(AttrName, NamespaceURI);
         }
         protected internal bool HasAttribute([System.Runtime.InteropServices.In] System.String Name)
         {
-            bool @result = base.HasAttribute(Name);
-            return @result;
+            return base.HasAttribute(Name);
         }
         bool Borland.Vcl.IXMLNode.HasAttribute(System.String Name)
         {
-            bool @result = HasAttribute(Name);
-            return @result;
+            return HasAttribute(Name);
         }
         bool Borland.Vcl.IXMLNode.HasAttribute([System.Runtime.InteropServices.In] System.String Name, [System.Runtime.InteropServices.In] System.String NamespaceURI)
         {
-            bool @result = base.HasAttribute(Name, NamespaceURI);
-            return @result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         protected internal Borland.Vcl.IXMLNode NextSibling()
         {
-            Borland.Vcl.IXMLNode @result = base.NextSibling();
-            return @result;
+            return base.NextSibling();
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
         {
-            Borland.Vcl.IXMLNode @result = NextSibling();
-            return @result;
+            return NextSibling();
         }
         protected internal void Normalize(){
             base.Normalize();
@@ -451,13 +386,11 @@ namespace XLIFF_XML
         }
         protected internal Borland.Vcl.IXMLNode PreviousSibling()
         {
-            Borland.Vcl.IXMLNode @result = base.PreviousSibling();
-            return @result;
+            return base.PreviousSibling();
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()
         {
-            Borland.Vcl.IXMLNode @result = PreviousSibling();
-            return @result;
+            return PreviousSibling();
         }
         protected internal void Resync(){
             base.Resync();
@@ -493,8 +426,7 @@ namespace XLIFF_XML
                 // The id is read from the attribute list through the shared GetString helper,
                 // while the setter writes it with SetAttribute; unlike Source and Target, no
                 // escaping is applied in either direction.
-                System.String @result = XLIFF_XML.Units.XLIFF_XML.GetString(this.@AttributeNodes, "id");
-                return @result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(this.@AttributeNodes, "id");
             }
             set
             {
@@ -508,8 +440,7 @@ namespace XLIFF_XML
             {
                 // The resource name is read from the attribute list as stored, with no escaping or
                 // restoring.
-                System.String @result = XLIFF_XML.Units.XLIFF_XML.GetString(this.@AttributeNodes, "resname");
-                return @result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(this.@AttributeNodes, "resname");
             }
             set
             {
@@ -524,8 +455,7 @@ namespace XLIFF_XML
                 // Source is stored escaped by ModifyLowerAnsi, so the getter passes the raw
                 // element text through RestoreLowerAnsi to hand back the text as it was set; a
                 // reader that takes the element text directly sees the escaped form instead.
-                System.String @result = LocalizationUtilsUnit.TLocalizationUtils.RestoreLowerAnsi(XLIFF_XML.Units.XLIFF_XML.GetString(this.@ChildNodes, "source"));
-                return @result;
+                return LocalizationUtilsUnit.TLocalizationUtils.RestoreLowerAnsi(XLIFF_XML.Units.XLIFF_XML.GetString(this.@ChildNodes, "source"));
             }
             set
             {
@@ -544,8 +474,7 @@ namespace XLIFF_XML
                 // The prop-group child is cast to IXMLPropGroupType, which relies on the
                 // registration made in AfterConstruction so the node list builds that element as a
                 // TXMLPropgroupType.
-                IXMLPropGroupType @result = (IXMLPropGroupType)(System.Object)this.@ChildNodes.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit("prop-group"));
-                return @result;
+                return (IXMLPropGroupType)(System.Object)this.@ChildNodes.GetNode((System.Object)Borland.Vcl.OleVariantHelper.op_Implicit("prop-group"));
             }
         }
         
@@ -555,8 +484,7 @@ namespace XLIFF_XML
             {
                 // Target follows the same rule as Source: the stored text is escaped, and the
                 // getter restores it with RestoreLowerAnsi before returning it.
-                System.String @result = LocalizationUtilsUnit.TLocalizationUtils.RestoreLowerAnsi(XLIFF_XML.Units.XLIFF_XML.GetString(this.@ChildNodes, "target"));
-                return @result;
+                return LocalizationUtilsUnit.TLocalizationUtils.RestoreLowerAnsi(XLIFF_XML.Units.XLIFF_XML.GetString(this.@ChildNodes, "target"));
             }
             set
             {
@@ -594,195 +522,157 @@ namespace XLIFF_XML
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetAttribute([System.Runtime.InteropServices.In] System.String AttrName)
         {
-            System.Object @result = base.GetAttribute(AttrName);
-            return @result;
+            return base.GetAttribute(AttrName);
         }
         System.Object Borland.Vcl.IXMLNode.GetAttribute(System.String AttrName)
         {
-            System.Object @result = GetAttribute(AttrName);
-            return @result;
+            return GetAttribute(AttrName);
         }
         protected internal Borland.Vcl.IXMLNodeList GetAttributeNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = base.GetAttributeNodes();
-            return @result;
+            return base.GetAttributeNodes();
         }
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = GetAttributeNodes();
-            return @result;
+            return GetAttributeNodes();
         }
         protected internal Borland.Vcl.IXMLNodeList GetChildNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = base.GetChildNodes();
-            return @result;
+            return base.GetChildNodes();
         }
         Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
         {
-            Borland.Vcl.IXMLNodeList @result = GetChildNodes();
-            return @result;
+            return GetChildNodes();
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetChildValue([System.Runtime.InteropServices.In] [Borland.Vcl.OleVariant] System.Object IndexOrName)
         {
-            System.Object @result = base.GetChildValue(IndexOrName);
-            return @result;
+            return base.GetChildValue(IndexOrName);
         }
         System.Object Borland.Vcl.IXMLNode.GetChildValue(System.Object IndexOrName)
         {
-            System.Object @result = GetChildValue(IndexOrName);
-            return @result;
+            return GetChildValue(IndexOrName);
         }
         protected internal Borland.Vcl.IXMLNodeCollection GetCollection()
         {
-            Borland.Vcl.IXMLNodeCollection @result = base.GetCollection();
-            return @result;
+            return base.GetCollection();
         }
         Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
         {
-            Borland.Vcl.IXMLNodeCollection @result = GetCollection();
-            return @result;
+            return GetCollection();
         }
         protected internal Borland.Vcl.IDOMNode GetDOMNode()
         {
-            Borland.Vcl.IDOMNode @result = base.GetDOMNode();
-            return @result;
+            return base.GetDOMNode();
         }
         Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
         {
-            Borland.Vcl.IDOMNode @result = GetDOMNode();
-            return @result;
+            return GetDOMNode();
         }
         protected internal bool GetHasChildNodes()
         {
-            bool @result = base.GetHasChildNodes();
-            return @result;
+            return base.GetHasChildNodes();
         }
         bool Borland.Vcl.IXMLNode.GetHasChildNodes()
         {
-            bool @result = GetHasChildNodes();
-            return @result;
+            return GetHasChildNodes();
         }
         protected internal bool GetIsTextElement()
         {
-            bool @result = base.GetIsTextElement();
-            return @result;
+            return base.GetIsTextElement();
         }
         bool Borland.Vcl.IXMLNode.GetIsTextElement()
         {
-            bool @result = GetIsTextElement();
-            return @result;
+            return GetIsTextElement();
         }
         protected internal System.String GetLocalName()
         {
-            System.String @result = base.GetLocalName();
-            return @result;
+            return base.GetLocalName();
         }
         System.String Borland.Vcl.IXMLNode.GetLocalName()
         {
-            System.String @result = GetLocalName();
-            return @result;
+            return GetLocalName();
         }
         protected internal System.String GetNamespaceURI()
         {
-            System.String @result = base.GetNamespaceURI();
-            return @result;
+            return base.GetNamespaceURI();
         }
         System.String Borland.Vcl.IXMLNode.GetNamespaceURI()
         {
-            System.String @result = GetNamespaceURI();
-            return @result;
+            return GetNamespaceURI();
         }
         protected internal System.String GetNodeName()
         {
-            System.String @result = base.GetNodeName();
-            return @result;
+            return base.GetNodeName();
         }
         System.String Borland.Vcl.IXMLNode.GetNodeName()
         {
-            System.String @result = GetNodeName();
-            return @result;
+            return GetNodeName();
         }
         protected internal Borland.Vcl.TNodeType GetNodeType()
         {
-            Borland.Vcl.TNodeType @result = base.GetNodeType();
-            return @result;
+            return base.GetNodeType();
         }
         Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
         {
-            Borland.Vcl.TNodeType @result = GetNodeType();
-            return @result;
+            return GetNodeType();
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetNodeValue()
         {
-            System.Object @result = base.GetNodeValue();
-            return @result;
+            return base.GetNodeValue();
         }
         System.Object Borland.Vcl.IXMLNode.GetNodeValue()
         {
-            System.Object @result = GetNodeValue();
-            return @result;
+            return GetNodeValue();
         }
         protected internal Borland.Vcl.IXMLDocument GetOwnerDocument()
         {
-            Borland.Vcl.IXMLDocument @result = base.GetOwnerDocument();
-            return @result;
+            return base.GetOwnerDocument();
         }
         Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
         {
-            Borland.Vcl.IXMLDocument @result = GetOwnerDocument();
-            return @result;
+            return GetOwnerDocument();
         }
         protected internal Borland.Vcl.IXMLNode GetParentNode()
         {
-            Borland.Vcl.IXMLNode @result = base.GetParentNode();
-            return @result;
+            return base.GetParentNode();
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
         {
-            Borland.Vcl.IXMLNode @result = GetParentNode();
-            return @result;
+            return GetParentNode();
         }
         protected internal System.String GetPrefix()
         {
-            System.String @result = base.GetPrefix();
-            return @result;
+            return base.GetPrefix();
         }
         System.String Borland.Vcl.IXMLNode.GetPrefix()
         {
-            System.String @result = GetPrefix();
-            return @result;
+            return GetPrefix();
         }
         protected internal bool GetReadOnly()
         {
-            bool @result = base.GetReadOnly();
-            return @result;
+            return base.GetReadOnly();
         }
         bool Borland.Vcl.IXMLNode.GetReadOnly()
         {
-            bool @result = GetReadOnly();
-            return @result;
+            return GetReadOnly();
         }
         protected internal System.String GetText()
         {
-            System.String @result = base.GetText();
-            return @result;
+            return base.GetText();
         }
         System.String Borland.Vcl.IXMLNode.GetText()
         {
-            System.String @result = GetText();
-            return @result;
+            return GetText();
         }
         protected internal System.String GetXML()
         {
-            System.String @result = base.GetXML();
-            return @result;
+            return base.GetXML();
         }
         System.String Borland.Vcl.IXMLNode.GetXML()
         {
-            System.String @result = GetXML();
-            return @result;
+            return GetXML();
         }
         protected internal void SetAttribute([System.Runtime.InteropServices.In] System.String AttrName, [System.Runtime.InteropServices.In] [Borland.Vcl.OleVariant] System.Object Value){
             base.SetAttribute(AttrName, Value);
@@ -816,28 +706,23 @@ namespace XLIFF_XML
         }
         protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.In] System.String TagName, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index)
         {
-            Borland.Vcl.IXMLNode @result = base.AddChild(TagName, Index);
-            return @result;
+            return base.AddChild(TagName, Index);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(System.String TagName, int Index)
         {
-            Borland.Vcl.IXMLNode @result = AddChild(TagName, Index);
-            return @result;
+            return AddChild(TagName, Index);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.In] System.String TagName, [System.Runtime.InteropServices.In] System.String NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index)
         {
-            Borland.Vcl.IXMLNode @result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return @result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         protected internal Borland.Vcl.IXMLNode CloneNode(bool Deep)
         {
-            Borland.Vcl.IXMLNode @result = base.CloneNode(Deep);
-            return @result;
+            return base.CloneNode(Deep);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
         {
-            Borland.Vcl.IXMLNode @result = CloneNode(Deep);
-            return @result;
+            return CloneNode(Deep);
         }
         protected internal void DeclareNamespace([System.Runtime.InteropServices.In] System.String Prefix, [System.Runtime.InteropServices.In] System.String URI){
             base.DeclareNamespace(Prefix, URI);
@@ -847,59 +732,48 @@ namespace XLIFF_XML
         }
         protected internal System.String FindNamespaceURI([System.Runtime.InteropServices.In] System.String TagOrPrefix)
         {
-            System.String @result = base.FindNamespaceURI(TagOrPrefix);
-            return @result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         System.String Borland.Vcl.IXMLNode.FindNamespaceURI(System.String TagOrPrefix)
         {
-            System.String @result = FindNamespaceURI(TagOrPrefix);
-            return @result;
+            return FindNamespaceURI(TagOrPrefix);
         }
         protected internal Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.In] System.String NamespaceURI)
         {
-            Borland.Vcl.IXMLNode @result = base.FindNamespaceDecl(NamespaceURI);
-            return @result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(System.String NamespaceURI)
         {
-            Borland.Vcl.IXMLNode @result = FindNamespaceDecl(NamespaceURI);
-            return @result;
+            return FindNamespaceDecl(NamespaceURI);
         }
         [return: Borland.Vcl.OleVariant]
         protected internal System.Object GetAttributeNS([System.Runtime.InteropServices.In] System.String AttrName, [System.Runtime.InteropServices.In] System.String NamespaceURI)
         {
-            System.Object @result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return @result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         System.Object Borland.Vcl.IXMLNode.GetAttributeNS(System.String AttrName, System.String NamespaceURI)
         {
-            System.Object @result = GetAttributeNS(AttrName, NamespaceURI);
-            return @result;
+            return GetAttributeNS(AttrName, NamespaceURI);
         }
         protected internal bool HasAttribute([System.Runtime.InteropServices.In] System.String Name)
         {
-            bool @result = base.HasAttribute(Name);
-            return @result;
+            return base.HasAttribute(Name);
         }
         bool Borland.Vcl.IXMLNode.HasAttribute(System.String Name)
         {
-            bool @result = HasAttribute(Name);
-            return @result;
+            return HasAttribute(Name);
         }
         bool Borland.Vcl.IXMLNode.HasAttribute([System.Runtime.InteropServices.In] System.String Name, [System.Runtime.InteropServices.In] System.String NamespaceURI)
         {
-            bool @result = base.HasAttribute(Name, NamespaceURI);
-            return @result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         protected internal Borland.Vcl.IXMLNode NextSibling()
         {
-            Borland.Vcl.IXMLNode @result = base.NextSibling();
-            return @result;
+            return base.NextSibling();
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
         {
-            Borland.Vcl.IXMLNode @result = NextSibling();
-            return @result;
+            return NextSibling();
         }
         protected internal void Normalize(){
             base.Normalize();
@@ -909,13 +783,11 @@ namespace XLIFF_XML
         }
         protected internal Borland.Vcl.IXMLNode PreviousSibling()
         {
-            Borland.Vcl.IXMLNode @result = base.PreviousSibling();
-            return @result;
+            return base.PreviousSibling();
         }
         Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()
         {
-            Borland.Vcl.IXMLNode @result = PreviousSibling();
-            return @result;
+            return PreviousSibling();
         }
         protected internal void Resync(){
             base.Resync();

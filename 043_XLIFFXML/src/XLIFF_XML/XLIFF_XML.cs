@@ -20,8 +20,7 @@ namespace XLIFF_XML
             {
                 // The conversion of an absent or empty attribute into a string is left to
                 // GetString. This getter adds no default of its own.
-                string result = XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "original");
-                return result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "original");
             }
 
             set
@@ -38,8 +37,7 @@ namespace XLIFF_XML
         {
             get
             {
-                string result = XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "source-language");
-                return result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "source-language");
             }
 
             set
@@ -56,8 +54,7 @@ namespace XLIFF_XML
         {
             get
             {
-                string result = XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "target-language");
-                return result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "target-language");
             }
 
             set
@@ -70,8 +67,7 @@ namespace XLIFF_XML
         {
             get
             {
-                string result = XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "datatype");
-                return result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "datatype");
             }
 
             set
@@ -84,8 +80,7 @@ namespace XLIFF_XML
         {
             get
             {
-                string result = XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "tool");
-                return result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "tool");
             }
 
             set
@@ -102,8 +97,7 @@ namespace XLIFF_XML
         {
             get
             {
-                string result = XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "ts");
-                return result;
+                return XLIFF_XML.Units.XLIFF_XML.GetString(base.AttributeNodes, "ts");
             }
 
             set
@@ -119,8 +113,7 @@ namespace XLIFF_XML
                 // The cast assumes the registration in AfterConstruction is in effect. The header
                 // element is found by its local name "header" among the direct children only, not
                 // among deeper descendants.
-                IXMLHeaderType result = (IXMLHeaderType)base.ChildNodes.GetNode("header");
-                return result;
+                return (IXMLHeaderType)base.ChildNodes.GetNode("header");
             }
         }
 
@@ -130,8 +123,7 @@ namespace XLIFF_XML
             {
                 // The same rule as Header applies here: "body" must have been registered with
                 // TXMLBodyType, or this cast throws.
-                IXMLBodyType result = (IXMLBodyType)base.ChildNodes.GetNode("body");
-                return result;
+                return (IXMLBodyType)base.ChildNodes.GetNode("body");
             }
         }
 
@@ -188,8 +180,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetAttribute([In] string AttrName)
         {
-            object result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
 
         object IXMLNode.GetAttribute(string AttrName)
@@ -199,8 +190,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
 
         IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -210,8 +200,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
 
         IXMLNodeList IXMLNode.GetChildNodes()
@@ -222,8 +211,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetChildValue([In, OleVariant] object IndexOrName)
         {
-            object result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
 
         object IXMLNode.GetChildValue(object IndexOrName)
@@ -233,8 +221,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
 
         IXMLNodeCollection IXMLNode.GetCollection()
@@ -244,8 +231,7 @@ namespace XLIFF_XML
 
         protected internal IDOMNode GetDOMNode()
         {
-            IDOMNode result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
 
         IDOMNode IXMLNode.GetDOMNode()
@@ -255,8 +241,7 @@ namespace XLIFF_XML
 
         protected internal bool GetHasChildNodes()
         {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
 
         bool IXMLNode.GetHasChildNodes()
@@ -266,8 +251,7 @@ namespace XLIFF_XML
 
         protected internal bool GetIsTextElement()
         {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
 
         bool IXMLNode.GetIsTextElement()
@@ -277,8 +261,7 @@ namespace XLIFF_XML
 
         protected internal string GetLocalName()
         {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
 
         string IXMLNode.GetLocalName()
@@ -288,8 +271,7 @@ namespace XLIFF_XML
 
         protected internal string GetNamespaceURI()
         {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
 
         string IXMLNode.GetNamespaceURI()
@@ -299,8 +281,7 @@ namespace XLIFF_XML
 
         protected internal string GetNodeName()
         {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
 
         string IXMLNode.GetNodeName()
@@ -310,8 +291,7 @@ namespace XLIFF_XML
 
         protected internal TNodeType GetNodeType()
         {
-            TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
 
         TNodeType IXMLNode.GetNodeType()
@@ -322,8 +302,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetNodeValue()
         {
-            object result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
 
         object IXMLNode.GetNodeValue()
@@ -333,8 +312,7 @@ namespace XLIFF_XML
 
         protected internal IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
 
         IXMLDocument IXMLNode.GetOwnerDocument()
@@ -344,8 +322,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode GetParentNode()
         {
-            IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
 
         IXMLNode IXMLNode.GetParentNode()
@@ -355,8 +332,7 @@ namespace XLIFF_XML
 
         protected internal string GetPrefix()
         {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
 
         string IXMLNode.GetPrefix()
@@ -366,8 +342,7 @@ namespace XLIFF_XML
 
         protected internal bool GetReadOnly()
         {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
 
         bool IXMLNode.GetReadOnly()
@@ -377,8 +352,7 @@ namespace XLIFF_XML
 
         protected internal string GetText()
         {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
 
         string IXMLNode.GetText()
@@ -388,8 +362,7 @@ namespace XLIFF_XML
 
         protected internal string GetXML()
         {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
 
         string IXMLNode.GetXML()
@@ -453,8 +426,7 @@ namespace XLIFF_XML
         /// </summary>
         protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
 
         IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -468,14 +440,12 @@ namespace XLIFF_XML
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         protected internal IXMLNode CloneNode(bool Deep)
         {
-            IXMLNode result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
 
         IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -495,8 +465,7 @@ namespace XLIFF_XML
 
         protected internal string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
 
         string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -506,8 +475,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
 
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -518,8 +486,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
         {
-            object result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
 
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -529,8 +496,7 @@ namespace XLIFF_XML
 
         protected internal bool HasAttribute([In] string Name)
         {
-            bool result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
 
         bool IXMLNode.HasAttribute(string Name)
@@ -544,14 +510,12 @@ namespace XLIFF_XML
         /// </summary>
         bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
         {
-            bool result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal IXMLNode NextSibling()
         {
-            IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
 
         IXMLNode IXMLNode.NextSibling()
@@ -571,8 +535,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode PreviousSibling()
         {
-            IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
 
         IXMLNode IXMLNode.PreviousSibling()
@@ -631,8 +594,7 @@ namespace XLIFF_XML
             {
                 // The lookup key is the hyphenated element name "prop-group". The property name
                 // Propgroup drops the hyphen, but the element name must keep it.
-                IXMLPropGroupType result = (IXMLPropGroupType)base.ChildNodes.GetNode("prop-group");
-                return result;
+                return (IXMLPropGroupType)base.ChildNodes.GetNode("prop-group");
             }
         }
 
@@ -673,8 +635,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetAttribute([In] string AttrName)
         {
-            object result = base.GetAttribute(AttrName);
-            return result;
+            return base.GetAttribute(AttrName);
         }
 
         object IXMLNode.GetAttribute(string AttrName)
@@ -684,8 +645,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList result = base.GetAttributeNodes();
-            return result;
+            return base.GetAttributeNodes();
         }
 
         IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -695,8 +655,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList result = base.GetChildNodes();
-            return result;
+            return base.GetChildNodes();
         }
 
         IXMLNodeList IXMLNode.GetChildNodes()
@@ -707,8 +666,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetChildValue([In, OleVariant] object IndexOrName)
         {
-            object result = base.GetChildValue(IndexOrName);
-            return result;
+            return base.GetChildValue(IndexOrName);
         }
 
         object IXMLNode.GetChildValue(object IndexOrName)
@@ -718,8 +676,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection result = base.GetCollection();
-            return result;
+            return base.GetCollection();
         }
 
         IXMLNodeCollection IXMLNode.GetCollection()
@@ -729,8 +686,7 @@ namespace XLIFF_XML
 
         protected internal IDOMNode GetDOMNode()
         {
-            IDOMNode result = base.GetDOMNode();
-            return result;
+            return base.GetDOMNode();
         }
 
         IDOMNode IXMLNode.GetDOMNode()
@@ -740,8 +696,7 @@ namespace XLIFF_XML
 
         protected internal bool GetHasChildNodes()
         {
-            bool result = base.GetHasChildNodes();
-            return result;
+            return base.GetHasChildNodes();
         }
 
         bool IXMLNode.GetHasChildNodes()
@@ -751,8 +706,7 @@ namespace XLIFF_XML
 
         protected internal bool GetIsTextElement()
         {
-            bool result = base.GetIsTextElement();
-            return result;
+            return base.GetIsTextElement();
         }
 
         bool IXMLNode.GetIsTextElement()
@@ -762,8 +716,7 @@ namespace XLIFF_XML
 
         protected internal string GetLocalName()
         {
-            string result = base.GetLocalName();
-            return result;
+            return base.GetLocalName();
         }
 
         string IXMLNode.GetLocalName()
@@ -773,8 +726,7 @@ namespace XLIFF_XML
 
         protected internal string GetNamespaceURI()
         {
-            string result = base.GetNamespaceURI();
-            return result;
+            return base.GetNamespaceURI();
         }
 
         string IXMLNode.GetNamespaceURI()
@@ -784,8 +736,7 @@ namespace XLIFF_XML
 
         protected internal string GetNodeName()
         {
-            string result = base.GetNodeName();
-            return result;
+            return base.GetNodeName();
         }
 
         string IXMLNode.GetNodeName()
@@ -795,8 +746,7 @@ namespace XLIFF_XML
 
         protected internal TNodeType GetNodeType()
         {
-            TNodeType result = base.GetNodeType();
-            return result;
+            return base.GetNodeType();
         }
 
         TNodeType IXMLNode.GetNodeType()
@@ -807,8 +757,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetNodeValue()
         {
-            object result = base.GetNodeValue();
-            return result;
+            return base.GetNodeValue();
         }
 
         object IXMLNode.GetNodeValue()
@@ -818,8 +767,7 @@ namespace XLIFF_XML
 
         protected internal IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument result = base.GetOwnerDocument();
-            return result;
+            return base.GetOwnerDocument();
         }
 
         IXMLDocument IXMLNode.GetOwnerDocument()
@@ -829,8 +777,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode GetParentNode()
         {
-            IXMLNode result = base.GetParentNode();
-            return result;
+            return base.GetParentNode();
         }
 
         IXMLNode IXMLNode.GetParentNode()
@@ -840,8 +787,7 @@ namespace XLIFF_XML
 
         protected internal string GetPrefix()
         {
-            string result = base.GetPrefix();
-            return result;
+            return base.GetPrefix();
         }
 
         string IXMLNode.GetPrefix()
@@ -851,8 +797,7 @@ namespace XLIFF_XML
 
         protected internal bool GetReadOnly()
         {
-            bool result = base.GetReadOnly();
-            return result;
+            return base.GetReadOnly();
         }
 
         bool IXMLNode.GetReadOnly()
@@ -862,8 +807,7 @@ namespace XLIFF_XML
 
         protected internal string GetText()
         {
-            string result = base.GetText();
-            return result;
+            return base.GetText();
         }
 
         string IXMLNode.GetText()
@@ -873,8 +817,7 @@ namespace XLIFF_XML
 
         protected internal string GetXML()
         {
-            string result = base.GetXML();
-            return result;
+            return base.GetXML();
         }
 
         string IXMLNode.GetXML()
@@ -934,8 +877,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode result = base.AddChild(TagName, Index);
-            return result;
+            return base.AddChild(TagName, Index);
         }
 
         IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -949,14 +891,12 @@ namespace XLIFF_XML
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         protected internal IXMLNode CloneNode(bool Deep)
         {
-            IXMLNode result = base.CloneNode(Deep);
-            return result;
+            return base.CloneNode(Deep);
         }
 
         IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -976,8 +916,7 @@ namespace XLIFF_XML
 
         protected internal string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string result = base.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
 
         string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -987,8 +926,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
 
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -999,8 +937,7 @@ namespace XLIFF_XML
         [return: OleVariant]
         protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
         {
-            object result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
 
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -1010,8 +947,7 @@ namespace XLIFF_XML
 
         protected internal bool HasAttribute([In] string Name)
         {
-            bool result = base.HasAttribute(Name);
-            return result;
+            return base.HasAttribute(Name);
         }
 
         bool IXMLNode.HasAttribute(string Name)
@@ -1024,14 +960,12 @@ namespace XLIFF_XML
         /// </summary>
         bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
         {
-            bool result = base.HasAttribute(Name, NamespaceURI);
-            return result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal IXMLNode NextSibling()
         {
-            IXMLNode result = base.NextSibling();
-            return result;
+            return base.NextSibling();
         }
 
         IXMLNode IXMLNode.NextSibling()
@@ -1051,8 +985,7 @@ namespace XLIFF_XML
 
         protected internal IXMLNode PreviousSibling()
         {
-            IXMLNode result = base.PreviousSibling();
-            return result;
+            return base.PreviousSibling();
         }
 
         IXMLNode IXMLNode.PreviousSibling()
