@@ -139,15 +139,13 @@ namespace BasSniFormUnit
 		[TMethodAttribute(4u)]
 		public static string GetNumber(MetaClass Self, string S)
 		{
-			string result = Units.BasSniFormUnit._GetNumber(S, false);
-			return result;
+			return Units.BasSniFormUnit._GetNumber(S, false);
 		}
 
 		[TMethodAttribute(4u)]
 		public static string GetText(MetaClass Self, string S)
 		{
-			string result = Units.BasSniFormUnit._GetText(S);
-			return result;
+			return Units.BasSniFormUnit._GetText(S);
 		}
 
 		public TBasSniForm(Component AOwner)

@@ -22,8 +22,7 @@ namespace GradientMeterUnit {
     [Browsable(true)]
     public int Value {
       get {
-        int Result = FValue;
-        return Result;
+        return FValue;
       }
       [param: System.Runtime.InteropServices.In]
       set {
@@ -34,8 +33,7 @@ namespace GradientMeterUnit {
     [Browsable(true)]
     public TGradientFillDirection GradientFillDirection {
       get {
-        TGradientFillDirection Result = FGradientFillDirection;
-        return Result;
+        return FGradientFillDirection;
       }
       [param: System.Runtime.InteropServices.In]
       set {
@@ -46,8 +44,7 @@ namespace GradientMeterUnit {
     [Browsable(true)]
     public TColor ValueColor {
       get {
-        TColor Result = FValueColor;
-        return Result;
+        return FValueColor;
       }
       [param: System.Runtime.InteropServices.In]
       set {

@@ -140,8 +140,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool result = GetIsLastCalculationUndefined();
-                return result;
+                return GetIsLastCalculationUndefined();
             }
         }
 

@@ -86,8 +86,7 @@ namespace KeyRatioCalculatedValueModelUnit
 		{
 			get
 			{
-				string Result = FAppVersionInFile;
-				return Result;
+				return FAppVersionInFile;
 			}
 		}
 		

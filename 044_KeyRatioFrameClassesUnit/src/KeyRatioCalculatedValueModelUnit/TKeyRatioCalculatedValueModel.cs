@@ -57,8 +57,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FTermMd = (TStrMd)GetModelWithAddress("term");
             }
             
-            TStrMd Result = FTermMd;
-            return Result;
+            return FTermMd;
         }
         
         internal TStrMd GetNameMd()
@@ -68,8 +67,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FNameMd = (TStrMd)GetModelWithAddress("name");
             }
             
-            TStrMd Result = FNameMd;
-            return Result;
+            return FNameMd;
         }
         
         internal TStrMd GetFormulaMd()
@@ -79,8 +77,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FFormulaMd = (TStrMd)GetModelWithAddress("formula");
             }
             
-            TStrMd Result = FFormulaMd;
-            return Result;
+            return FFormulaMd;
         }
         
         internal TStrMd GetAltFormulaMd()
@@ -90,8 +87,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FAltFormulaMd = (TStrMd)GetModelWithAddress("alt-formula");
             }
             
-            TStrMd Result = FAltFormulaMd;
-            return Result;
+            return FAltFormulaMd;
         }
         
         internal TStrMd GetAverageFormulaMd()
@@ -101,8 +97,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FAverageFormulaMd = (TStrMd)GetModelWithAddress("average-formula");
             }
             
-            TStrMd Result = FAverageFormulaMd;
-            return Result;
+            return FAverageFormulaMd;
         }
         
         internal TFloatMd GetDefaultValueMd()
@@ -112,8 +107,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FDefaultValueMd = (TFloatMd)GetModelWithAddress("value");
             }
             
-            TFloatMd Result = FDefaultValueMd;
-            return Result;
+            return FDefaultValueMd;
         }
         
         internal TKeyRatioYearValuesModel GetValuesMd()
@@ -123,8 +117,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FValuesMd = (TKeyRatioYearValuesModel)GetModelWithAddress("value-list");
             }
             
-            TKeyRatioYearValuesModel Result = FValuesMd;
-            return Result;
+            return FValuesMd;
         }
         
         internal TStrMd GetUnitsMd()
@@ -134,8 +127,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FUnitsMd = (TStrMd)GetModelWithAddress("units");
             }
             
-            TStrMd Result = FUnitsMd;
-            return Result;
+            return FUnitsMd;
         }
         
         internal TStrMd GetTypeOfUnitMd()
@@ -145,8 +137,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FTypeOfUnitMd = (TStrMd)GetModelWithAddress("type-of-unit");
             }
             
-            TStrMd Result = FTypeOfUnitMd;
-            return Result;
+            return FTypeOfUnitMd;
         }
         
         internal TStrMd GetCommentsMd()
@@ -156,8 +147,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FCommentsMd = (TStrMd)GetModelWithAddress("comts");
             }
             
-            TStrMd Result = FCommentsMd;
-            return Result;
+            return FCommentsMd;
         }
         
         internal TStrMd GetDefinitionMd()
@@ -167,8 +157,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FDefinitionMd = (TStrMd)GetModelWithAddress("def");
             }
             
-            TStrMd Result = FDefinitionMd;
-            return Result;
+            return FDefinitionMd;
         }
         
         internal TStrMd GetMeaningMd()
@@ -178,8 +167,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FMeaningMd = (TStrMd)GetModelWithAddress("mean");
             }
             
-            TStrMd Result = FMeaningMd;
-            return Result;
+            return FMeaningMd;
         }
         
         internal TStrMd GetOurCommentsMd()
@@ -189,8 +177,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FOurCommentsMd = (TStrMd)GetModelWithAddress("our-comts");
             }
             
-            TStrMd Result = FOurCommentsMd;
-            return Result;
+            return FOurCommentsMd;
         }
         
         internal TBoolMd GetPrintCommentsMd()
@@ -200,8 +187,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FPrintCommentsMd = (TBoolMd)GetModelWithAddress("prt-comts");
             }
             
-            TBoolMd Result = FPrintCommentsMd;
-            return Result;
+            return FPrintCommentsMd;
         }
         
         internal TBoolMd GetPrintDefinitionMd()
@@ -211,8 +197,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FPrintDefinitionMd = (TBoolMd)GetModelWithAddress("prt-def");
             }
             
-            TBoolMd Result = FPrintDefinitionMd;
-            return Result;
+            return FPrintDefinitionMd;
         }
         
         internal TBoolMd GetPrintMeaningMd()
@@ -222,8 +207,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FPrintMeaningMd = (TBoolMd)GetModelWithAddress("prt-mean");
             }
             
-            TBoolMd Result = FPrintMeaningMd;
-            return Result;
+            return FPrintMeaningMd;
         }
         
         internal TBoolMd GetPrintOurCommentsMd()
@@ -233,8 +217,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FPrintOurCommentsMd = (TBoolMd)GetModelWithAddress("prt-our-comts");
             }
             
-            TBoolMd Result = FPrintOurCommentsMd;
-            return Result;
+            return FPrintOurCommentsMd;
         }
         
         internal TBoolMd GetPrintUserCommentsMd()
@@ -244,8 +227,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FPrintUserCommentsMd = (TBoolMd)GetModelWithAddress("prt-user-comts");
             }
             
-            TBoolMd Result = FPrintUserCommentsMd;
-            return Result;
+            return FPrintUserCommentsMd;
         }
         
         internal TBoolMd GetSelectedMd()
@@ -255,8 +237,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FSelectedMd = (TBoolMd)GetModelWithAddress("sel");
             }
             
-            TBoolMd Result = FSelectedMd;
-            return Result;
+            return FSelectedMd;
         }
         
         internal TBoolMd GetValueAlwaysReadOnlyMd()
@@ -266,8 +247,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FValueAlwaysReadOnlyMd = (TBoolMd)GetModelWithAddress("ro");
             }
             
-            TBoolMd Result = FValueAlwaysReadOnlyMd;
-            return Result;
+            return FValueAlwaysReadOnlyMd;
         }
         
         internal TBoolMd GetIncreasePositiveMd()
@@ -277,8 +257,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FIncreasePositiveMd = (TBoolMd)GetModelWithAddress("inc-pos");
             }
             
-            TBoolMd Result = FIncreasePositiveMd;
-            return Result;
+            return FIncreasePositiveMd;
         }
         
         internal TBoolMd GetHigherThanMedianPositiveMd()
@@ -288,8 +267,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FHigherThanMedianPositiveMd = (TBoolMd)GetModelWithAddress("high-pos");
             }
             
-            TBoolMd Result = FHigherThanMedianPositiveMd;
-            return Result;
+            return FHigherThanMedianPositiveMd;
         }
         
         internal TFloatMd GetDividerMd()
@@ -299,8 +277,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 FDividerMd = (TFloatMd)GetModelWithAddress("divider");
             }
             
-            TFloatMd Result = FDividerMd;
-            return Result;
+            return FDividerMd;
         }
         
         internal string GetTerm()
@@ -351,8 +328,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 }
             }
             
-            string Result = FNames.get_Values(Lang);
-            return Result;
+            return FNames.get_Values(Lang);
         }
         
         internal string GetFormula()
@@ -489,8 +465,7 @@ namespace KeyRatioCalculatedValueModelUnit
                 }
             }
             
-            string Result = FDefinitions.get_Values(Lang);
-            return Result;
+            return FDefinitions.get_Values(Lang);
         }
         
         internal string GetMeaning()
@@ -589,8 +564,7 @@ namespace KeyRatioCalculatedValueModelUnit
         /// </summary>
         internal bool GetPrintUserComments()
         {
-            bool Result = GetPrintUserCommentsMd().Value;
-            return Result;
+            return GetPrintUserCommentsMd().Value;
         }
         
         internal bool GetSelected()
@@ -864,20 +838,17 @@ namespace KeyRatioCalculatedValueModelUnit
         
         internal double GetValue([In] int Index)
         {
-            double Result = ((TKeyRatioYearModel)GetValuesMd().GetModel(Index)).Value;
-            return Result;
+            return ((TKeyRatioYearModel)GetValuesMd().GetModel(Index)).Value;
         }
         
         internal bool GetCalculationOverride([In] int Index)
         {
-            bool Result = ((TKeyRatioYearModel)GetValuesMd().GetModel(Index)).CalculationOverride;
-            return Result;
+            return ((TKeyRatioYearModel)GetValuesMd().GetModel(Index)).CalculationOverride;
         }
         
         internal string GetUserComments([In] int Index)
         {
-            string Result = ((TKeyRatioYearModel)GetValuesMd().GetModel(Index)).UserComments;
-            return Result;
+            return ((TKeyRatioYearModel)GetValuesMd().GetModel(Index)).UserComments;
         }
         
         internal void SetValue([In] int Index, [In] double Value)
@@ -1199,8 +1170,7 @@ namespace KeyRatioCalculatedValueModelUnit
         
         public string GetObserverName()
         {
-            string Result = Id + " [" + GetType().Name + "]";
-            return Result;
+            return Id + " [" + GetType().Name + "]";
         }
         
         /// <summary>
@@ -1398,8 +1368,7 @@ namespace KeyRatioCalculatedValueModelUnit
         /// </summary>
         public int YearCount()
         {
-            int Result = GetValuesMd().ModelCount() - 1;
-            return Result;
+            return GetValuesMd().ModelCount() - 1;
         }
         
         /// <summary>
@@ -1550,8 +1519,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetTerm();
-                return Result;
+                return GetTerm();
             }
             
             [param: In]
@@ -1566,8 +1534,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetName();
-                return Result;
+                return GetName();
             }
             
             [param: In]
@@ -1583,8 +1550,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetNames(Lang);
-                return Result;
+                return GetNames(Lang);
             }
         }
         
@@ -1593,8 +1559,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetFormula();
-                return Result;
+                return GetFormula();
             }
             
             [param: In]
@@ -1609,8 +1574,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetAltFormula();
-                return Result;
+                return GetAltFormula();
             }
             
             [param: In]
@@ -1625,8 +1589,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetAverageFormula();
-                return Result;
+                return GetAverageFormula();
             }
             
             [param: In]
@@ -1641,8 +1604,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                double Result = GetDefaultValue();
-                return Result;
+                return GetDefaultValue();
             }
             
             [param: In]
@@ -1657,8 +1619,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetUnits();
-                return Result;
+                return GetUnits();
             }
             
             [param: In]
@@ -1673,8 +1634,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetTypeOfUnit();
-                return Result;
+                return GetTypeOfUnit();
             }
             
             [param: In]
@@ -1689,8 +1649,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetDefinition();
-                return Result;
+                return GetDefinition();
             }
             
             [param: In]
@@ -1702,8 +1661,7 @@ namespace KeyRatioCalculatedValueModelUnit
         
         public string get_Definitions([In] string Lang)
         {
-            string Result = GetDefinitions(Lang);
-            return Result;
+            return GetDefinitions(Lang);
         }
         
         [Browsable(false)]
@@ -1711,8 +1669,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetMeaning();
-                return Result;
+                return GetMeaning();
             }
             
             [param: In]
@@ -1727,8 +1684,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetComments();
-                return Result;
+                return GetComments();
             }
             
             [param: In]
@@ -1743,8 +1699,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                string Result = GetOurComments();
-                return Result;
+                return GetOurComments();
             }
             
             [param: In]
@@ -1759,8 +1714,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetPrintDefinition();
-                return Result;
+                return GetPrintDefinition();
             }
             
             [param: In]
@@ -1775,8 +1729,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetPrintMeaning();
-                return Result;
+                return GetPrintMeaning();
             }
             
             [param: In]
@@ -1791,8 +1744,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetPrintComments();
-                return Result;
+                return GetPrintComments();
             }
             
             [param: In]
@@ -1807,8 +1759,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetPrintOurComments();
-                return Result;
+                return GetPrintOurComments();
             }
             
             [param: In]
@@ -1823,8 +1774,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetPrintUserComments();
-                return Result;
+                return GetPrintUserComments();
             }
             
             [param: In]
@@ -1839,8 +1789,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetSelected();
-                return Result;
+                return GetSelected();
             }
             
             [param: In]
@@ -1855,8 +1804,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetValueAlwaysReadOnly();
-                return Result;
+                return GetValueAlwaysReadOnly();
             }
             
             [param: In]
@@ -1871,8 +1819,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                double Result = GetDivider();
-                return Result;
+                return GetDivider();
             }
             
             [param: In]
@@ -1887,8 +1834,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetIncreasePositive();
-                return Result;
+                return GetIncreasePositive();
             }
             
             [param: In]
@@ -1903,8 +1849,7 @@ namespace KeyRatioCalculatedValueModelUnit
         {
             get
             {
-                bool Result = GetHigherThanMedianPositive();
-                return Result;
+                return GetHigherThanMedianPositive();
             }
             
             [param: In]
@@ -1916,8 +1861,7 @@ namespace KeyRatioCalculatedValueModelUnit
 
         public double get_Value([In] int Index)
         {
-            double Result = GetValue(Index);
-            return Result;
+            return GetValue(Index);
         }
 
         public void set_Value([In] int Index, [In] double Value)
@@ -1927,14 +1871,12 @@ namespace KeyRatioCalculatedValueModelUnit
         
         public double get_AltValue([In] int Index)
         {
-            double Result = GetAltValue(Index);
-            return Result;
+            return GetAltValue(Index);
         }
         
         public bool get_CalculationOverride([In] int Index)
         {
-            bool Result = GetCalculationOverride(Index);
-            return Result;
+            return GetCalculationOverride(Index);
         }
 
         public void set_CalculationOverride([In] int Index, [In] bool Value)
@@ -1944,8 +1886,7 @@ namespace KeyRatioCalculatedValueModelUnit
         
         public string get_UserComments([In] int Index)
         {
-            string Result = GetUserComments(Index);
-            return Result;
+            return GetUserComments(Index);
         }
 
         public void set_UserComments([In] int Index, [In] string Value)
@@ -1976,8 +1917,7 @@ namespace KeyRatioCalculatedValueModelUnit
         /// </summary>
         private static string di([In] string aText)
         {
-            string Result = StrUtils.AnsiReplaceStr(aText, "\n", "\r\n");
-            return Result;
+            return StrUtils.AnsiReplaceStr(aText, "\n", "\r\n");
         }
 
         static TKeyRatioCalculatedValueModel()

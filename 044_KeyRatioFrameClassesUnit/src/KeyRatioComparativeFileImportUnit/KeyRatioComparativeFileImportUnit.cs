@@ -523,8 +523,7 @@ namespace KeyRatioComparativeFileImportUnit
 		{
 			S = StrUtils.AnsiReplaceStr(S, ".", SysUtils.DecimalSeparator.ToString());
 			S = StrUtils.AnsiReplaceStr(S, ",", SysUtils.DecimalSeparator.ToString());
-			double Result = SysUtils.StrToFloatDef(S, Default);
-			return Result;
+			return SysUtils.StrToFloatDef(S, Default);
 		} // StrToFloatAnySeparatorDef
 	} // TKeyRatioComparativeFileLoad
 

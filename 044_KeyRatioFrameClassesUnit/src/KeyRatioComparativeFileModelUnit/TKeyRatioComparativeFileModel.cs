@@ -88,8 +88,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            int result = GetYear();
-            return result;
+            return GetYear();
         }
 
         set
@@ -103,8 +102,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            TTypeOfComparativeValues result = GetTypeOfComparativeValues();
-            return result;
+            return GetTypeOfComparativeValues();
         }
 
         set
@@ -118,8 +116,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            string result = GetFileName();
-            return result;
+            return GetFileName();
         }
 
         set
@@ -133,8 +130,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            TDateTime result = GetImportDate();
-            return result;
+            return GetImportDate();
         }
 
         set
@@ -148,8 +144,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            TDateTime result = GetGeneratedDate();
-            return result;
+            return GetGeneratedDate();
         }
 
         set
@@ -163,8 +158,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            string result = GetSNICode();
-            return result;
+            return GetSNICode();
         }
         set
         {
@@ -177,8 +171,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            string result = GetSelectionNoOfEmpl();
-            return result;
+            return GetSelectionNoOfEmpl();
         }
 
         set
@@ -192,8 +185,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            int result = GetNumberOfCompanies();
-            return result;
+            return GetNumberOfCompanies();
         }
 
         set
@@ -207,8 +199,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            string result = GetRegion();
-            return result;
+            return GetRegion();
         }
 
         set
@@ -222,8 +213,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            string result = GetSourceStatistics();
-            return result;
+            return GetSourceStatistics();
         }
 
         set
@@ -237,8 +227,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
     {
         get
         {
-            TKeyRatioTemplateMd result = GetTemplateMd();
-            return result;
+            return GetTemplateMd();
         }
     }
 
@@ -317,8 +306,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FYearNumberMd = (TIntMd)GetModelWithAddress(new TAddress("", "year-no"));
         }
-        TIntMd result = FYearNumberMd;
-        return result;
+        return FYearNumberMd;
     }
 
     internal TIntMd GetTypeOfComparativeValuesMd()
@@ -327,8 +315,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FTypeOfComparativeValuesMd = (TIntMd)GetModelWithAddress(new TAddress("", "type-comp-value"));
         }
-        TIntMd result = FTypeOfComparativeValuesMd;
-        return result;
+        return FTypeOfComparativeValuesMd;
     }
 
     internal TStrMd GetFileNameMd()
@@ -337,8 +324,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FFileNameMd = (TStrMd)GetModelWithAddress(new TAddress("", "file-name"));
         }
-        TStrMd result = FFileNameMd;
-        return result;
+        return FFileNameMd;
     }
 
     internal TDateMd GetGeneratedDateMd()
@@ -347,8 +333,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FGeneratedDateMd = (TDateMd)GetModelWithAddress(new TAddress("", "gen-date"));
         }
-        TDateMd result = FGeneratedDateMd;
-        return result;
+        return FGeneratedDateMd;
     }
 
     internal TDateMd GetImportDateMd()
@@ -357,8 +342,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FImportDateMd = (TDateMd)GetModelWithAddress(new TAddress("", "imp-date"));
         }
-        TDateMd result = FImportDateMd;
-        return result;
+        return FImportDateMd;
     }
 
     internal TIntMd GetNumberOfCompaniesMd()
@@ -367,8 +351,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FNumberOfCompaniesMd = (TIntMd)GetModelWithAddress(new TAddress("", "no-of-comp"));
         }
-        TIntMd result = FNumberOfCompaniesMd;
-        return result;
+        return FNumberOfCompaniesMd;
     }
 
     internal TStrMd GetSelectionNoOfEmplMd()
@@ -377,8 +360,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FSelectionNoOfEmplMd = (TStrMd)GetModelWithAddress(new TAddress("", "sel-no-of-empl"));
         }
-        TStrMd result = FSelectionNoOfEmplMd;
-        return result;
+        return FSelectionNoOfEmplMd;
     }
 
     internal TStrMd GetSNICodeMd()
@@ -387,8 +369,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FSNICodeMd = (TStrMd)GetModelWithAddress(new TAddress("", "SNI-code"));
         }
-        TStrMd result = FSNICodeMd;
-        return result;
+        return FSNICodeMd;
     }
 
     internal TStrMd GetRegionMd()
@@ -397,8 +378,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FRegionMd = (TStrMd)GetModelWithAddress(new TAddress("", "region"));
         }
-        TStrMd result = FRegionMd;
-        return result;
+        return FRegionMd;
     }
 
     internal TStrMd GetSourceStatisticsMd()
@@ -407,8 +387,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FSourceStatisticsMd = (TStrMd)GetModelWithAddress(new TAddress("", "source-statistics"));
         }
-        TStrMd result = FSourceStatisticsMd;
-        return result;
+        return FSourceStatisticsMd;
     }
 
     internal void SetYear([In] int Value)
@@ -650,8 +629,7 @@ public partial class TKeyRatioComparativeFileModel : TMd
         {
             FTemplateMd = (TKeyRatioTemplateMd)GetModelWithAddress("sel-template");
         }
-        TKeyRatioTemplateMd result = FTemplateMd;
-        return result;
+        return FTemplateMd;
     }
 
     /// <summary>
@@ -975,7 +953,6 @@ public partial class TKeyRatioComparativeFileModel : TMd
     /// </summary>
     private static bool IsTermInList(string Term, TStringList TermList)
     {
-        bool result = TermList.IndexOf(Term) >= 0;
-        return result;
+        return TermList.IndexOf(Term) >= 0;
     }
 }

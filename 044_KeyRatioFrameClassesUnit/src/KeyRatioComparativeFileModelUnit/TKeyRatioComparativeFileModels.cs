@@ -149,8 +149,7 @@ namespace KeyRatioComparativeFileModelUnit {
         }
         public TKeyRatioComparativeFileModel FindComparativeFile(int aYear, KeyRatioUtilityClassesUnit.TTypeOfComparativeValues aTypeOfComparativeValues) {
             int fileIndex;
-            TKeyRatioComparativeFileModel result = FindExactMatchComparativeFile(aYear, aTypeOfComparativeValues, out fileIndex);
-            return result;
+            return FindExactMatchComparativeFile(aYear, aTypeOfComparativeValues, out fileIndex);
         }
         public TKeyRatioComparativeFileModel FindBestMatchOfComparativeFile(int aYear, KeyRatioUtilityClassesUnit.TTypeOfComparativeValues aTypeOfComparativeValues, out int FileIndex) {
             // Falls back, when no exact match exists, to the entry with the highest year, and

@@ -404,38 +404,31 @@ namespace KeyRatioComparativeSTFileImportUnit {
         }
 
         internal int GetNoOfComp() {
-            int Result = this.HeaderRecord.NoOfComp;
-            return Result;
+            return this.HeaderRecord.NoOfComp;
         }
 
         internal string GetSNICode() {
-            string Result = this.HeaderRecord.SNICode;
-            return Result;
+            return this.HeaderRecord.SNICode;
         }
 
         internal string GetSNIDesc() {
-            string Result = this.HeaderRecord.SNIDesc;
-            return Result;
+            return this.HeaderRecord.SNIDesc;
         }
 
         internal string GetGenDate() {
-            string Result = this.HeaderRecord.GenDate;
-            return Result;
+            return this.HeaderRecord.GenDate;
         }
 
         internal string GetSYear() {
-            string Result = this.HeaderRecord.SYear;
-            return Result;
+            return this.HeaderRecord.SYear;
         }
 
         internal byte GetStatType() {
-            byte Result = this.HeaderRecord.StatType;
-            return Result;
+            return this.HeaderRecord.StatType;
         }
 
         internal string GetSelection() {
-            string Result = this.HeaderRecord.Selection;
-            return Result;
+            return this.HeaderRecord.Selection;
         }
 
         /// <summary>

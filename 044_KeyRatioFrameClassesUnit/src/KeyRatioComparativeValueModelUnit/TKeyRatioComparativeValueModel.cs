@@ -37,8 +37,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                string Result = GetTerm();
-                return Result;
+                return GetTerm();
             }
             [param: In]
             set
@@ -52,8 +51,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                string Result = GetName();
-                return Result;
+                return GetName();
             }
             [param: In]
             set
@@ -67,8 +65,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                double Result = GetLowerValue();
-                return Result;
+                return GetLowerValue();
             }
             [param: In]
             set
@@ -82,8 +79,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                double Result = GetValue();
-                return Result;
+                return GetValue();
             }
             [param: In]
             set
@@ -97,8 +93,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                double Result = GetHigherValue();
-                return Result;
+                return GetHigherValue();
             }
             [param: In]
             set
@@ -112,8 +107,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                string Result = GetUnits();
-                return Result;
+                return GetUnits();
             }
             [param: In]
             set
@@ -127,8 +121,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                string Result = GetUserComments();
-                return Result;
+                return GetUserComments();
             }
             [param: In]
             set
@@ -142,8 +135,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                bool Result = GetLowerValueExists();
-                return Result;
+                return GetLowerValueExists();
             }
             [param: In]
             set
@@ -157,8 +149,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                bool Result = GetValueExists();
-                return Result;
+                return GetValueExists();
             }
             [param: In]
             set
@@ -172,8 +163,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                bool Result = GetHigherValueExists();
-                return Result;
+                return GetHigherValueExists();
             }
             [param: In]
             set
@@ -187,8 +177,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                bool Result = GetPrintUserComments();
-                return Result;
+                return GetPrintUserComments();
             }
             [param: In]
             set
@@ -202,8 +191,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             get
             {
-                bool Result = GetSelected();
-                return Result;
+                return GetSelected();
             }
             [param: In]
             set
@@ -220,8 +208,7 @@ namespace KeyRatioComparativeValueModelUnit
                 // is repeated on the next call.
                 this.FTermMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "term", default(TAddress.ce))));
             }
-            TStrMd Result = this.FTermMd;
-            return Result;
+            return this.FTermMd;
         }
 
         internal TStrMd GetNameMd()
@@ -230,8 +217,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FNameMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "name", default(TAddress.ce))));
             }
-            TStrMd Result = this.FNameMd;
-            return Result;
+            return this.FNameMd;
         }
 
         internal TFloatMd GetValueMd()
@@ -240,8 +226,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value", default(TAddress.ce))));
             }
-            TFloatMd Result = this.FValueMd;
-            return Result;
+            return this.FValueMd;
         }
 
         internal TFloatMd GetHigherValueMd()
@@ -250,8 +235,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FHigherValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value", default(TAddress.ce))));
             }
-            TFloatMd Result = this.FHigherValueMd;
-            return Result;
+            return this.FHigherValueMd;
         }
 
         internal TFloatMd GetLowerValueMd()
@@ -260,8 +244,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FLowerValueMd = (TFloatMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value", default(TAddress.ce))));
             }
-            TFloatMd Result = this.FLowerValueMd;
-            return Result;
+            return this.FLowerValueMd;
         }
 
         internal TBoolMd GetValueExistsMd()
@@ -270,8 +253,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "value-exist", default(TAddress.ce))));
             }
-            TBoolMd Result = this.FValueExistsMd;
-            return Result;
+            return this.FValueExistsMd;
         }
 
         internal TBoolMd GetHigherValueExistsMd()
@@ -280,8 +262,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FHigherValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "hi-value-exist", default(TAddress.ce))));
             }
-            TBoolMd Result = this.FHigherValueExistsMd;
-            return Result;
+            return this.FHigherValueExistsMd;
         }
 
         internal TBoolMd GetLowerValueExistsMd()
@@ -290,8 +271,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FLowerValueExistsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "lo-value-exist", default(TAddress.ce))));
             }
-            TBoolMd Result = this.FLowerValueExistsMd;
-            return Result;
+            return this.FLowerValueExistsMd;
         }
 
         internal TStrMd GetUnitsMd()
@@ -300,8 +280,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FUnitsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "units", default(TAddress.ce))));
             }
-            TStrMd Result = this.FUnitsMd;
-            return Result;
+            return this.FUnitsMd;
         }
 
         internal TStrMd GetUserCommentsMd()
@@ -310,8 +289,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FUserCommentsMd = (TStrMd)base.GetModelWithAddress((IAddress)(new TAddress("", "user-comts", default(TAddress.ce))));
             }
-            TStrMd Result = this.FUserCommentsMd;
-            return Result;
+            return this.FUserCommentsMd;
         }
 
         internal TBoolMd GetPrintUserCommentsMd()
@@ -320,8 +298,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FPrintUserCommentsMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "prt-user-comts", default(TAddress.ce))));
             }
-            TBoolMd Result = this.FPrintUserCommentsMd;
-            return Result;
+            return this.FPrintUserCommentsMd;
         }
 
         internal TBoolMd GetSelectedMd()
@@ -330,8 +307,7 @@ namespace KeyRatioComparativeValueModelUnit
             {
                 this.FSelectedMd = (TBoolMd)base.GetModelWithAddress((IAddress)(new TAddress("", "sel", default(TAddress.ce))));
             }
-            TBoolMd Result = this.FSelectedMd;
-            return Result;
+            return this.FSelectedMd;
         }
 
         internal string GetTerm()
@@ -667,8 +643,7 @@ namespace KeyRatioComparativeValueModelUnit
         {
             // The name is the model id followed by the runtime type name in brackets, for example
             // "ROA [TKeyRatioComparativeValueModel]".
-            string Result = this.Id + " [" + this.GetType().Name + "]";
-            return Result;
+            return this.Id + " [" + this.GetType().Name + "]";
         }
         static TKeyRatioComparativeValueModel()
         {

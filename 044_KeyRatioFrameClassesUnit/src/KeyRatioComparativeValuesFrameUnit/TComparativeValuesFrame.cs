@@ -438,23 +438,20 @@ namespace KeyRatioComparativeValuesFrameUnit {
 		[Browsable(false)]
 		public int DisplayYear {
 			get {
-				int Result = FDisplayYear;
-				return Result;
+				return FDisplayYear;
 			}
 		}
 		
 		[Browsable(false)]
 		public TTypeOfComparativeValues TypeOfComparativeValues {
 			get {
-				TTypeOfComparativeValues Result = FTypeOfComparativeValues;
-				return Result;
+				return FTypeOfComparativeValues;
 			}
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TComparativeActiveFileChanged get_OnComparativeActiveFileChanged () {
-			TComparativeActiveFileChanged Result = FOnComparativeActiveFileChanged;
-			return Result;
+			return FOnComparativeActiveFileChanged;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -574,8 +571,7 @@ namespace KeyRatioComparativeValuesFrameUnit {
 		}
 		
 		private static bool HavingTerm (string Term, TStringList TermList) {
-			bool Result = TermList.IndexOf(Term) >= 0;
-			return Result;
+			return TermList.IndexOf(Term) >= 0;
 		}
 		
 		private static void DoFactoryFloatMvEditOfKeyRatio ([In] TKeyRatioVisualOptions aOptions, [In] TComparativeValuesFrame Owner, [In] int YearIndex, [In] TKeyRatioCalculatedValueModel KeyRatioModel, [In] TKeyRatioSetting KeyRatioSetting, [In] int Top, ref int Left) {

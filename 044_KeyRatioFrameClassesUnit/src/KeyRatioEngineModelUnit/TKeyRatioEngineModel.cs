@@ -134,8 +134,7 @@ namespace KeyRatioEngineModelUnit
 
             internal string GetSNICode()
             {
-                string Result = GetSNICodeMd().Value;
-                return Result;
+                return GetSNICodeMd().Value;
             }
 
             internal void SetSNICode(
@@ -146,8 +145,7 @@ namespace KeyRatioEngineModelUnit
 
             internal bool GetUseAverageFormula()
             {
-                bool Result = GetUseAverageFormulaMd().Value;
-                return Result;
+                return GetUseAverageFormulaMd().Value;
             }
 
             internal void SetUseAverageFormula(
@@ -224,8 +222,7 @@ namespace KeyRatioEngineModelUnit
 
             internal bool GetFuncSplit()
             {
-                bool Result = GetFuncSplitMd().Value;
-                return Result;
+                return GetFuncSplitMd().Value;
             }
 
             internal void SetFuncSplit(
@@ -247,8 +244,7 @@ namespace KeyRatioEngineModelUnit
 
             internal String GetDefaultTerms()
             {
-                String Result = ComparativeFiles.DefaultTerms;
-                return Result;
+                return ComparativeFiles.DefaultTerms;
             }
 
             internal void SetDefaultTerms(
@@ -259,8 +255,7 @@ namespace KeyRatioEngineModelUnit
 
             internal bool GetCalculateOn()
             {
-                bool Result = FCalculateOn;
-                return Result;
+                return FCalculateOn;
             }
 
             /// <summary>
@@ -550,14 +545,12 @@ namespace KeyRatioEngineModelUnit
 
             public bool FinancialYearExists()
             {
-                bool Result = Years.ModelCount() > 0;
-                return Result;
+                return Years.ModelCount() > 0;
             }
 
             public Int32 FinancialYearCount()
             {
-                Int32 Result = Years.ModelCount();
-                return Result;
+                return Years.ModelCount();
             }
 
             /// <summary>
@@ -673,14 +666,12 @@ namespace KeyRatioEngineModelUnit
 
             public String GetSelectedTermsAsCommaList()
             {
-                String Result = Terms.GetSelectedTermsAsCommaList();
-                return Result;
+                return Terms.GetSelectedTermsAsCommaList();
             }
 
             public bool ComparativeValuesExists()
             {
-                bool Result = ComparativeFiles.ModelCount() > 0;
-                return Result;
+                return ComparativeFiles.ModelCount() > 0;
             }
 
             /// <summary>
@@ -829,8 +820,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    String Result = GetSNICode();
-                    return Result;
+                    return GetSNICode();
                 }
                 [param: In]
                 set
@@ -844,8 +834,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    bool Result = GetFuncSplit();
-                    return Result;
+                    return GetFuncSplit();
                 }
                 [param: In]
                 set
@@ -859,8 +848,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    bool Result = GetUseAverageFormula();
-                    return Result;
+                    return GetUseAverageFormula();
                 }
                 [param: In]
                 set
@@ -874,8 +862,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    TKeyRatioYearsModel Result = GetYearsMd();
-                    return Result;
+                    return GetYearsMd();
                 }
             }
 
@@ -884,8 +871,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    TKeyRatioTermsModel Result = GetTermsMd();
-                    return Result;
+                    return GetTermsMd();
                 }
             }
 
@@ -894,8 +880,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    KeyRatioComparativeFileModelUnit.TKeyRatioComparativeFileModels Result = GetComparativeFilesMd();
-                    return Result;
+                    return GetComparativeFilesMd();
                 }
             }
 
@@ -904,8 +889,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    bool Result = GetCalculateOn();
-                    return Result;
+                    return GetCalculateOn();
                 }
                 [param: In]
                 set
@@ -923,8 +907,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    bool Result = FCalculateOn_UpdateNeeded;
-                    return Result;
+                    return FCalculateOn_UpdateNeeded;
                 }
                 set
                 {
@@ -937,8 +920,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    KeyRatioTemplateModelUnit.TKeyRatioTemplateMd Result = GetTemplateMd();
-                    return Result;
+                    return GetTemplateMd();
                 }
             }
 
@@ -947,8 +929,7 @@ namespace KeyRatioEngineModelUnit
             {
                 get
                 {
-                    String Result = GetDefaultTerms();
-                    return Result;
+                    return GetDefaultTerms();
                 }
                 [param: In]
                 set
@@ -963,8 +944,7 @@ namespace KeyRatioEngineModelUnit
             String Term,
             Borland.Vcl.TStringList TermList)
             {
-                bool Result = TermList.IndexOf(Term) >= 0;
-                return Result;
+                return TermList.IndexOf(Term) >= 0;
             }
         }
 

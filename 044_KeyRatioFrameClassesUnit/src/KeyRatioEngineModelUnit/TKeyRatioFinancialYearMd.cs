@@ -75,8 +75,7 @@ namespace KeyRatioEngineModelUnit {
 		[Browsable(false)]
 		public TDateTime StartDate {
 			get {
-				TDateTime Result = GetStartDate();
-				return Result;
+				return GetStartDate();
 			}
 
 			[param: In]
@@ -88,8 +87,7 @@ namespace KeyRatioEngineModelUnit {
 		[Browsable(false)]
 		public TDateTime EndDate {
 			get {
-				TDateTime Result = GetEndDate();
-				return Result;
+				return GetEndDate();
 			}
 
 			[param: In]

@@ -176,8 +176,7 @@ namespace KeyRatioFrameClassesUnit
         {
             get
             {
-                TStaticText _Result = FJumpToControl;
-                return _Result;
+                return FJumpToControl;
             }
             set
             {

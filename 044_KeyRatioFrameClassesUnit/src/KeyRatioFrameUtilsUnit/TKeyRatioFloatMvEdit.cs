@@ -91,8 +91,7 @@ namespace KeyRatioFrameUtilsUnit
         {
             get
             {
-                bool _Result = FShowOverrides;
-                return _Result;
+                return FShowOverrides;
             }
             set
             {

@@ -486,8 +486,7 @@ namespace KeyRatioModelManagerClassUnit
         /// </summary>
         public bool ResetToDefaultValueFromFile(int aYearIndex)
         {
-            bool Result = this.LoadDefaultKeyRatio(true, aYearIndex);
-            return Result;
+            return this.LoadDefaultKeyRatio(true, aYearIndex);
         }
 
         /// <summary>
@@ -520,8 +519,7 @@ namespace KeyRatioModelManagerClassUnit
         public bool SaveToStream(global::Borland.Vcl.TStream S)
         {
             this.ModelManager.SaveToStream("1", S, (global::MvModelUnit.TWriteXmlParam)null);
-            bool Result = true;
-            return Result;
+            return true;
         }
 
         /// <summary>
@@ -599,14 +597,12 @@ namespace KeyRatioModelManagerClassUnit
 
         public bool DeleteFinancialYear([global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aStartDate, [global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aEndDate)
         {
-            bool Result = this.KeyRatioEngineModel().DeleteFinancialYear(aStartDate, aEndDate);
-            return Result;
+            return this.KeyRatioEngineModel().DeleteFinancialYear(aStartDate, aEndDate);
         }
 
         public bool ChangeFinancialYear([global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aOldStartDate, [global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aOldEndDate, [global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aNewStartDate, [global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aNewEndDate)
         {
-            bool Result = this.KeyRatioEngineModel().ChangeFinancialYear(aOldStartDate, aOldEndDate, aNewStartDate, aNewEndDate);
-            return Result;
+            return this.KeyRatioEngineModel().ChangeFinancialYear(aOldStartDate, aOldEndDate, aNewStartDate, aNewEndDate);
         }
 
         public void ConvertToNewYear()
@@ -676,33 +672,28 @@ namespace KeyRatioModelManagerClassUnit
         [return: global::Borland.Delphi.TDate]
         public global::Borland.Delphi.TDateTime GetFinancialYearStartFromIndex(int aIndex)
         {
-            global::Borland.Delphi.TDateTime Result = this.KeyRatioEngineModel().FindFinancialYearStartFromIndex(aIndex);
-            return Result;
+            return this.KeyRatioEngineModel().FindFinancialYearStartFromIndex(aIndex);
         }
 
         [return: global::Borland.Delphi.TDate]
         public global::Borland.Delphi.TDateTime GetFinancialYearEndFromIndex(int aIndex)
         {
-            global::Borland.Delphi.TDateTime Result = this.KeyRatioEngineModel().FindFinancialYearEndFromIndex(aIndex);
-            return Result;
+            return this.KeyRatioEngineModel().FindFinancialYearEndFromIndex(aIndex);
         }
 
         public int GetIndexOfFinancialYear([global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aStartDate, [global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aEndDate)
         {
-            int Result = this.KeyRatioEngineModel().FindIndexFromFinancialYear(aStartDate, aEndDate);
-            return Result;
+            return this.KeyRatioEngineModel().FindIndexFromFinancialYear(aStartDate, aEndDate);
         }
 
         public int GetIndexOfFinancialYearFromStartDate([global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aStartDate)
         {
-            int Result = this.KeyRatioEngineModel().FindIndexFromFinancialYearStartDate(aStartDate);
-            return Result;
+            return this.KeyRatioEngineModel().FindIndexFromFinancialYearStartDate(aStartDate);
         }
 
         public int GetIndexOfFinancialYearFromEndDate([global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aEndDate)
         {
-            int Result = this.KeyRatioEngineModel().FindIndexFromFinancialYearEndDate(aEndDate);
-            return Result;
+            return this.KeyRatioEngineModel().FindIndexFromFinancialYearEndDate(aEndDate);
         }
 
         public double GetValueForYearAndTerm([global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aStartDate, [global::Borland.Delphi.TDate] global::Borland.Delphi.TDateTime aEndDate, string aTerm)
@@ -710,8 +701,7 @@ namespace KeyRatioModelManagerClassUnit
             // An unknown year gives index -1, which then goes through the same missing year path
             // and yields 0.
             int lvYearIndex = this.KeyRatioEngineModel().FindIndexFromFinancialYear(aStartDate, aEndDate);
-            double Result = this.GetValueForYearAndTerm(lvYearIndex, aTerm);
-            return Result;
+            return this.GetValueForYearAndTerm(lvYearIndex, aTerm);
         }
 
         /// <summary>
@@ -735,8 +725,7 @@ namespace KeyRatioModelManagerClassUnit
 
         public global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel GetTermModel(string aTerm)
         {
-            global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel Result = ((global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)(this.KeyRatioEngineModel().Terms.GetModelWithAddress(aTerm)));
-            return Result;
+            return ((global::KeyRatioCalculatedValueModelUnit.TKeyRatioCalculatedValueModel)(this.KeyRatioEngineModel().Terms.GetModelWithAddress(aTerm)));
         }
 
         /// <summary>
@@ -855,26 +844,22 @@ namespace KeyRatioModelManagerClassUnit
 
         public bool AddComparativeFile(int aYear, global::KeyRatioUtilityClassesUnit.TTypeOfComparativeValues aTypeOfComparativeValues, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute("")] string aFileName, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] bool aUseSNIFromFile)
         {
-            bool Result = this.KeyRatioEngineModel().ComparativeFiles.AddComparativeFile(aYear, aTypeOfComparativeValues, aFileName, aUseSNIFromFile);
-            return Result;
+            return this.KeyRatioEngineModel().ComparativeFiles.AddComparativeFile(aYear, aTypeOfComparativeValues, aFileName, aUseSNIFromFile);
         }
 
         public bool AddComparativeFile(string aFileName)
         {
-            bool Result = this.KeyRatioEngineModel().ComparativeFiles.AddComparativeFile(aFileName);
-            return Result;
+            return this.KeyRatioEngineModel().ComparativeFiles.AddComparativeFile(aFileName);
         }
 
         public bool DeleteComparativeFile(int aYear, global::KeyRatioUtilityClassesUnit.TTypeOfComparativeValues aTypeOfComparativeValues)
         {
-            bool Result = this.KeyRatioEngineModel().ComparativeFiles.DeleteComparativeFile(aYear, aTypeOfComparativeValues);
-            return Result;
+            return this.KeyRatioEngineModel().ComparativeFiles.DeleteComparativeFile(aYear, aTypeOfComparativeValues);
         }
 
         public bool ComparativeValuesExists()
         {
-            bool Result = this.KeyRatioEngineModel().ComparativeValuesExists();
-            return Result;
+            return this.KeyRatioEngineModel().ComparativeValuesExists();
         }
 
         /// <summary>
@@ -893,38 +878,32 @@ namespace KeyRatioModelManagerClassUnit
 
         public global::KeyRatioUtilityClassesUnit.TTypeOfComparativeValues GetComparativeFileFirstAvailableType(int aYear)
         {
-            global::KeyRatioUtilityClassesUnit.TTypeOfComparativeValues Result = this.KeyRatioEngineModel().GetComparativeFileFirstAvailableType(aYear);
-            return Result;
+            return this.KeyRatioEngineModel().GetComparativeFileFirstAvailableType(aYear);
         }
 
         public bool IsThereManualValues([global::System.Runtime.InteropServices.InAttribute] params string[] Terms)
         {
-            bool Result = this.KeyRatioEngineModel().Terms.IsThereManualValues(Terms);
-            return Result;
+            return this.KeyRatioEngineModel().Terms.IsThereManualValues(Terms);
         }
 
         public bool SelectTerms(global::Borland.Vcl.TStringList Selections)
         {
-            bool Result = global::SelectKeyRatioTermsFormUnit.TSelectKeyRatioTermsForm.Execute(this.KeyRatioEngineModel(), Selections);
-            return Result;
+            return global::SelectKeyRatioTermsFormUnit.TSelectKeyRatioTermsForm.Execute(this.KeyRatioEngineModel(), Selections);
         }
 
         public global::Borland.Vcl.TFrame GetKeyRatioFrame(global::System.ComponentModel.Component aOwner, global::Borland.Vcl.TWinControl aParent, global::KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions aOptions)
         {
-            global::Borland.Vcl.TFrame Result = global::KeyRatioFrameClassesUnit.TKeyRatioFrameFactory.CreateFrame(aOwner, aParent, aOptions, this.ModelManager);
-            return Result;
+            return global::KeyRatioFrameClassesUnit.TKeyRatioFrameFactory.CreateFrame(aOwner, aParent, aOptions, this.ModelManager);
         }
 
         public global::Borland.Vcl.TFrame GetComparativeValueBasicFrame(global::System.ComponentModel.Component aOwner, global::KeyRatioUtilityClassesUnit.TGoToSelectedValues aGoToSelectedValues, global::KeyRatioUtilityClassesUnit.TGetFileNamesToImport aGetFileNameToImport, global::KeyRatioUtilityClassesUnit.TGetSNICode aGetSNICode, global::KeyRatioUtilityClassesUnit.TGenerateStaFiles aGenerateStaFiles)
         {
-            global::Borland.Vcl.TFrame Result = new global::KeyRatioComparativeValuesBasicFrameUnit.TComparativeValuesBasicFrame(aOwner, this.ModelManager, aGoToSelectedValues, aGetFileNameToImport, aGetSNICode, aGenerateStaFiles);
-            return Result;
+            return new global::KeyRatioComparativeValuesBasicFrameUnit.TComparativeValuesBasicFrame(aOwner, this.ModelManager, aGoToSelectedValues, aGetFileNameToImport, aGetSNICode, aGenerateStaFiles);
         }
 
         public global::Borland.Vcl.TFrame GetComparativeValueFrame(global::System.ComponentModel.Component aOwner, global::KeyRatioUtilityClassesUnit.TKeyRatioVisualOptions aOptions, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-1)] int aDisplayYear, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(global::KeyRatioUtilityClassesUnit.TTypeOfComparativeValues.tcvCountry)] global::KeyRatioUtilityClassesUnit.TTypeOfComparativeValues aTypeOfComparativeValues)
         {
-            global::Borland.Vcl.TFrame Result = new global::KeyRatioComparativeValuesFrameUnit.TComparativeValuesFrame(aOwner, this.ModelManager, aOptions, aDisplayYear, aTypeOfComparativeValues);
-            return Result;
+            return new global::KeyRatioComparativeValuesFrameUnit.TComparativeValuesFrame(aOwner, this.ModelManager, aOptions, aDisplayYear, aTypeOfComparativeValues);
         }
 
         /// <summary>
@@ -1536,8 +1515,7 @@ namespace KeyRatioModelManagerClassUnit
 
             public virtual object CreateInstance()
             {
-                object Result = new global::KeyRatioModelManagerClassUnit.TKeyRatioModelManager();
-                return Result;
+                return new global::KeyRatioModelManagerClassUnit.TKeyRatioModelManager();
             }
         }
 

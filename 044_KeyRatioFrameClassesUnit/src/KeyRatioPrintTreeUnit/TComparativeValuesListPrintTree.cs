@@ -30,8 +30,7 @@ namespace KeyRatioPrintTreeUnit
     [TMethodAttribute(4)]
     public static object GetTreeNode(TComparativeValuesListPrintTree.TMetaClass Self, IDataProvider aDataProvider, TModelManager aModelManager)
     {
-      object result = new TComparativeValuesListPrintTree(aDataProvider, KeyRatioResourceStrings.rsComparativeValuesList, aModelManager);
-      return result;
+      return new TComparativeValuesListPrintTree(aDataProvider, KeyRatioResourceStrings.rsComparativeValuesList, aModelManager);
     }
     #endregion
 

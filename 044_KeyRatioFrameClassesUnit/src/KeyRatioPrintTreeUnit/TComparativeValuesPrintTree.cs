@@ -37,8 +37,7 @@ namespace KeyRatioPrintTreeUnit
     [TMethodAttribute(4)]
     public static object GetTreeNode(TComparativeValuesPrintTree.TMetaClass Self, IDataProvider aDataProvider, TKeyRatioVisualOptions aKeyRatioFrameOptions, TModelManager aModelManager, TKeyRatioReportType aKeyRatioReportType)
     {
-      object result = new TComparativeValuesPrintTree(aDataProvider, aKeyRatioFrameOptions.ReportName, aKeyRatioFrameOptions, aModelManager, aKeyRatioReportType, 0);
-      return result;
+      return new TComparativeValuesPrintTree(aDataProvider, aKeyRatioFrameOptions.ReportName, aKeyRatioFrameOptions, aModelManager, aKeyRatioReportType, 0);
     }
     #endregion
 

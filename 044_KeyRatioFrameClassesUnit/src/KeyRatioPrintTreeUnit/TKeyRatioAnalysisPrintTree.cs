@@ -37,8 +37,7 @@ namespace KeyRatioPrintTreeUnit
     [TMethodAttribute(4)]
     public static object GetTreeNode(TKeyRatioAnalysisPrintTree.TMetaClass Self, IDataProvider aDataProvider, TKeyRatioVisualOptions aKeyRatioFrameOptions, TModelManager aModelManager, TKeyRatioReportType aKeyRatioReportType, [System.Runtime.InteropServices.DefaultParameterValue(null)] TAction aAction)
     {
-      object result = new TKeyRatioAnalysisPrintTree(aDataProvider, aKeyRatioFrameOptions.ReportName, aKeyRatioFrameOptions, aModelManager, aKeyRatioReportType, 0, aAction);
-      return result;
+      return new TKeyRatioAnalysisPrintTree(aDataProvider, aKeyRatioFrameOptions.ReportName, aKeyRatioFrameOptions, aModelManager, aKeyRatioReportType, 0, aAction);
     }
 
     /// <summary>
@@ -75,8 +74,7 @@ namespace KeyRatioPrintTreeUnit
     {
       get
       {
-        TAction result = FAction;
-        return result;
+        return FAction;
       }
     }
     #endregion

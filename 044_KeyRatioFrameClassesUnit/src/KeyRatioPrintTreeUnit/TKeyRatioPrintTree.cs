@@ -129,8 +129,7 @@ namespace KeyRatioPrintTreeUnit
     public Borland.Vcl.TAction Action
     {
       get {
-        Borland.Vcl.TAction Result = FAction;
-        return Result;
+        return FAction;
       }
     }
   }

@@ -780,14 +780,12 @@ EndDate.Free();}
 		
 		static bool CalcSignIsEqual(string Term, KeyRatioUtilityClassesUnit.TKeyRatioSettingList KeyRatioSettingList)
 		{
-			bool Result = GetCalcSign(Term, KeyRatioSettingList) == "=";
-			return Result;
+			return GetCalcSign(Term, KeyRatioSettingList) == "=";
 		}
 		
 		static bool CalcSignIsMinus(string Term, KeyRatioUtilityClassesUnit.TKeyRatioSettingList KeyRatioSettingList)
 		{
-			bool Result = GetCalcSign(Term, KeyRatioSettingList) == "-";
-			return Result;
+			return GetCalcSign(Term, KeyRatioSettingList) == "-";
 		}
 	}
 }

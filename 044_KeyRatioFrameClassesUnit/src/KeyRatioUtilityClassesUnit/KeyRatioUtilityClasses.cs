@@ -66,8 +66,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				string Result = FTerm;
-				return Result;
+				return FTerm;
 			}
 		}
 
@@ -76,8 +75,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool Result = FInThisCaseValueReadOnly;
-				return Result;
+				return FInThisCaseValueReadOnly;
 			}
 		}
 
@@ -86,8 +84,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				string Result = FCalcSign;
-				return Result;
+				return FCalcSign;
 			}
 		}
 
@@ -96,8 +93,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				string Result = FHintOnLabel;
-				return Result;
+				return FHintOnLabel;
 			}
 		}
 
@@ -201,14 +197,12 @@ namespace KeyRatioUtilityClassesUnit
 		/// </summary>
 		public int AddSetting(string aTerm, [DefaultParameterValue(false)]bool aInThisCaseValueReadOnly)
 		{
-			int Result = AddSetting(aTerm, "", "", aInThisCaseValueReadOnly);
-			return Result;
+			return AddSetting(aTerm, "", "", aInThisCaseValueReadOnly);
 		}
 
 		public int AddSetting(string aTerm, string aCalcSign, [DefaultParameterValue(false)]bool aInThisCaseValueReadOnly)
 		{
-			int Result = AddSetting(aTerm, aCalcSign, "", aInThisCaseValueReadOnly);
-			return Result;
+			return AddSetting(aTerm, aCalcSign, "", aInThisCaseValueReadOnly);
 		}
 
 		/// <summary>
@@ -216,8 +210,7 @@ namespace KeyRatioUtilityClassesUnit
 		/// </summary>
 		public int AddSetting(string aTerm, string aCalcSign, string aHintOnLabel, [DefaultParameterValue(false)]bool aInThisCaseValueReadOnly)
 		{
-			int Result = base.Add(new TKeyRatioSetting(aTerm, aCalcSign, aHintOnLabel, aInThisCaseValueReadOnly));
-			return Result;
+			return base.Add(new TKeyRatioSetting(aTerm, aCalcSign, aHintOnLabel, aInThisCaseValueReadOnly));
 		}
 
 		static TKeyRatioSettingList()
@@ -286,8 +279,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				string Result = FCaption;
-				return Result;
+				return FCaption;
 			}
 		}
 
@@ -299,8 +291,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				TKeyRatioSettingList Result = FKeyRatioList;
-				return Result;
+				return FKeyRatioList;
 			}
 		}
 

@@ -141,8 +141,7 @@ namespace KeyRatioUtilityClassesUnit
 
 		public TObjectList GetListOfKeyRatioGroups()
 		{
-			TObjectList result = this.ListOfKeyRatioGroups;
-			return result;
+			return this.ListOfKeyRatioGroups;
 		}
 
 		public string GetSelectedFinancialYear()
@@ -278,8 +277,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-                TDateTime result = this.FFirstFinancialYearStart;
-				return result;
+                return this.FFirstFinancialYearStart;
 			}
 			set
 			{
@@ -292,8 +290,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				TDateTime result = this.FLastFinancialYearEnd;
-				return result;
+				return this.FLastFinancialYearEnd;
 			}
 			set
 			{
@@ -306,8 +303,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FIsSplitFinancialYear;
-				return result;
+				return this.FIsSplitFinancialYear;
 			}
 			set
 			{
@@ -320,8 +316,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowOverrides;
-				return result;
+				return this.FShowOverrides;
 			}
 			set
 			{
@@ -334,8 +329,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowCalcSignsColumn;
-				return result;
+				return this.FShowCalcSignsColumn;
 			}
 			set
 			{
@@ -348,8 +342,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowDisplayDlgButton;
-				return result;
+				return this.FShowDisplayDlgButton;
 			}
 			set
 			{
@@ -362,8 +355,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowResetButton;
-				return result;
+				return this.FShowResetButton;
 			}
 			set
 			{
@@ -376,8 +368,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowGraphButton;
-				return result;
+				return this.FShowGraphButton;
 			}
 			set
 			{
@@ -390,8 +381,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowSelectCheckBoxes;
-				return result;
+				return this.FShowSelectCheckBoxes;
 			}
 			set
 			{
@@ -404,8 +394,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FNumberOfDecimals;
-				return result;
+				return this.FNumberOfDecimals;
 			}
 			set
 			{
@@ -418,8 +407,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				string result = this.FReportName;
-				return result;
+				return this.FReportName;
 			}
 			set
 			{
@@ -432,8 +420,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FComparativeYear;
-				return result;
+				return this.FComparativeYear;
 			}
 			set
 			{
@@ -446,8 +433,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				TTypeOfComparativeValues result = this.FComparativeType;
-				return result;
+				return this.FComparativeType;
 			}
 			set
 			{
@@ -460,8 +446,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				Int32 result = this.FCompareToKeyRatioYear;
-				return result;
+				return this.FCompareToKeyRatioYear;
 			}
 			set
 			{
@@ -474,8 +459,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowOnlyMiddleValue;
-				return result;
+				return this.FShowOnlyMiddleValue;
 			}
 			set
 			{
@@ -488,8 +472,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowAverageFormulaCheckBox;
-				return result;
+				return this.FShowAverageFormulaCheckBox;
 			}
 			set
 			{
@@ -502,8 +485,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FReadOnly;
-				return result;
+				return this.FReadOnly;
 			}
 			set
 			{
@@ -516,8 +498,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FTabsColumnDown;
-				return result;
+				return this.FTabsColumnDown;
 			}
 			set
 			{
@@ -530,8 +511,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowPrintOutCheckboxesInDlg;
-				return result;
+				return this.FShowPrintOutCheckboxesInDlg;
 			}
 			set
 			{
@@ -544,8 +524,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowKeyRatioValuesInComparativeMode;
-				return result;
+				return this.FShowKeyRatioValuesInComparativeMode;
 			}
 			set
 			{
@@ -558,8 +537,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowKeyRatioValuesComparativeGraph;
-				return result;
+				return this.FShowKeyRatioValuesComparativeGraph;
 			}
 			set
 			{
@@ -572,8 +550,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPortraitPage;
-				return result;
+				return this.FPortraitPage;
 			}
 			set
 			{
@@ -586,8 +563,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintOnlySelectedRows;
-				return result;
+				return this.FPrintOnlySelectedRows;
 			}
 			set
 			{
@@ -600,8 +576,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintOnlyRowsWithValue;
-				return result;
+				return this.FPrintOnlyRowsWithValue;
 			}
 			set
 			{
@@ -614,8 +589,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FDetailedReportAvaliable;
-				return result;
+				return this.FDetailedReportAvaliable;
 			}
 			set
 			{
@@ -628,8 +602,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FShowDlgBeforePrintoutCheckBox;
-				return result;
+				return this.FShowDlgBeforePrintoutCheckBox;
 			}
 			set
 			{
@@ -642,8 +615,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintDefinitionGlobal;
-				return result;
+				return this.FPrintDefinitionGlobal;
 			}
 			set
 			{
@@ -656,8 +628,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintMeaningGlobal;
-				return result;
+				return this.FPrintMeaningGlobal;
 			}
 			set
 			{
@@ -670,8 +641,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintCommentsGlobal;
-				return result;
+				return this.FPrintCommentsGlobal;
 			}
 			set
 			{
@@ -684,8 +654,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintOurCommentsGlobal;
-				return result;
+				return this.FPrintOurCommentsGlobal;
 			}
 			set
 			{
@@ -698,8 +667,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintUserCommentsGlobal;
-				return result;
+				return this.FPrintUserCommentsGlobal;
 			}
 			set
 			{
@@ -712,8 +680,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintKeyRatioTermGlobal;
-				return result;
+				return this.FPrintKeyRatioTermGlobal;
 			}
 			set
 			{
@@ -726,8 +693,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FNumberOfDecimalsMoney;
-				return result;
+				return this.FNumberOfDecimalsMoney;
 			}
 			set
 			{
@@ -740,8 +706,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FNumberOfDecimalsPercent;
-				return result;
+				return this.FNumberOfDecimalsPercent;
 			}
 			set
 			{
@@ -754,8 +719,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FNumberOfDecimalsOthers;
-				return result;
+				return this.FNumberOfDecimalsOthers;
 			}
 			set
 			{
@@ -768,8 +732,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FNumberOfYearsInPrintout;
-				return result;
+				return this.FNumberOfYearsInPrintout;
 			}
 			set
 			{
@@ -782,8 +745,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				int result = this.FMaxNumberOfYears;
-				return result;
+				return this.FMaxNumberOfYears;
 			}
 			set
 			{
@@ -796,8 +758,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FPrintAsCalculation;
-				return result;
+				return this.FPrintAsCalculation;
 			}
 			set
 			{
@@ -810,8 +771,7 @@ namespace KeyRatioUtilityClassesUnit
 		{
 			get
 			{
-				bool result = this.FIsDraft;
-				return result;
+				return this.FIsDraft;
 			}
 			set
 			{

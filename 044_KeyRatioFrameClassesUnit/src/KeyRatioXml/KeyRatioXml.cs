@@ -38,8 +38,7 @@ namespace KeyRatioXml
 		{
 			get
 			{
-				IXMLLangType Result = (IXMLLangType)(base.List.GetNode(OleVariantHelper.op_Implicit(Index)));
-				return Result;
+				return (IXMLLangType)(base.List.GetNode(OleVariantHelper.op_Implicit(Index)));
 			}
 		}
 
@@ -48,8 +47,7 @@ namespace KeyRatioXml
 		/// </summary>
 		protected internal IXMLLangType Add()
 		{
-			IXMLLangType Result = (IXMLLangType)(AddItem(-1));
-			return Result;
+			return (IXMLLangType)(AddItem(-1));
 		}
 		/// <summary>
 		/// Explicit interface members in this class forward to the protected internal methods, so
@@ -66,8 +64,7 @@ namespace KeyRatioXml
 		/// </summary>
 		protected internal IXMLLangType Insert([In]int Index)
 		{
-			IXMLLangType Result = (IXMLLangType)(AddItem(Index));
-			return Result;
+			return (IXMLLangType)(AddItem(Index));
 		}
 		IXMLLangType IXMLNamesType.Insert(int Index)
 		{
@@ -121,8 +118,7 @@ namespace KeyRatioXml
 		/// </summary>
 		protected internal int GetCount()
 		{
-			int Result = base.GetCount();
-			return Result;
+			return base.GetCount();
 		}
 		int IXMLNodeCollection.GetCount()
 		{
@@ -131,8 +127,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNode GetNode(int Index)
 		{
-			IXMLNode Result = base.GetNode(Index);
-			return Result;
+			return base.GetNode(Index);
 		}
 		IXMLNode IXMLNodeCollection.GetNode(int Index)
 		{
@@ -165,8 +160,7 @@ namespace KeyRatioXml
 		/// </summary>
 		protected internal int Remove([In]IXMLNode AItem)
 		{
-			int Result = base.Remove(AItem);
-			return Result;
+			return base.Remove(AItem);
 		}
 		int IXMLNodeCollection.Remove(IXMLNode AItem)
 		{
@@ -176,8 +170,7 @@ namespace KeyRatioXml
 		[return: OleVariant()]
 		protected internal object GetAttribute([In]string AttrName)
 		{
-			object Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}
 		object IXMLNode.GetAttribute(string AttrName)
 		{
@@ -186,8 +179,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}
 		IXMLNodeList IXMLNode.GetAttributeNodes()
 		{
@@ -196,8 +188,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}
 		IXMLNodeList IXMLNode.GetChildNodes()
 		{
@@ -207,8 +198,7 @@ namespace KeyRatioXml
 		[return: OleVariant()]
 		protected internal object GetChildValue([In][OleVariant()]object IndexOrName)
 		{
-			object Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}
 		object IXMLNode.GetChildValue(object IndexOrName)
 		{
@@ -217,8 +207,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}
 		IXMLNodeCollection IXMLNode.GetCollection()
 		{
@@ -227,8 +216,7 @@ namespace KeyRatioXml
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}
 		IDOMNode IXMLNode.GetDOMNode()
 		{
@@ -237,8 +225,7 @@ namespace KeyRatioXml
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}
 		bool IXMLNode.GetHasChildNodes()
 		{
@@ -247,8 +234,7 @@ namespace KeyRatioXml
 
 		protected internal bool GetIsTextElement()
 		{
-			bool Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}
 		bool IXMLNode.GetIsTextElement()
 		{
@@ -257,8 +243,7 @@ namespace KeyRatioXml
 
 		protected internal string GetLocalName()
 		{
-			string Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}
 		string IXMLNode.GetLocalName()
 		{
@@ -267,8 +252,7 @@ namespace KeyRatioXml
 
 		protected internal string GetNamespaceURI()
 		{
-			string Result = base.GetNamespaceURI();
-			return Result;
+			return base.GetNamespaceURI();
 		}
 		string IXMLNode.GetNamespaceURI()
 		{
@@ -277,8 +261,7 @@ namespace KeyRatioXml
 
 		protected internal string GetNodeName()
 		{
-			string Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}
 		string IXMLNode.GetNodeName()
 		{
@@ -287,8 +270,7 @@ namespace KeyRatioXml
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}
 		TNodeType IXMLNode.GetNodeType()
 		{
@@ -298,8 +280,7 @@ namespace KeyRatioXml
 		[return: OleVariant()]
 		protected internal object GetNodeValue()
 		{
-			object Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}
 		object IXMLNode.GetNodeValue()
 		{
@@ -308,8 +289,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}
 		IXMLDocument IXMLNode.GetOwnerDocument()
 		{
@@ -318,8 +298,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}
 		IXMLNode IXMLNode.GetParentNode()
 		{
@@ -328,8 +307,7 @@ namespace KeyRatioXml
 
 		protected internal string GetPrefix()
 		{
-			string Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}
 		string IXMLNode.GetPrefix()
 		{
@@ -338,8 +316,7 @@ namespace KeyRatioXml
 
 		protected internal bool GetReadOnly()
 		{
-			bool Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}
 		bool IXMLNode.GetReadOnly()
 		{
@@ -348,8 +325,7 @@ namespace KeyRatioXml
 
 		protected internal string GetText()
 		{
-			string Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}
 		string IXMLNode.GetText()
 		{
@@ -358,8 +334,7 @@ namespace KeyRatioXml
 
 		protected internal string GetXML()
 		{
-			string Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}
 		string IXMLNode.GetXML()
 		{
@@ -416,8 +391,7 @@ namespace KeyRatioXml
 		/// </summary>
 		protected internal IXMLNode AddChild([In]string TagName, [DefaultParameterValue((int)-1)]int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
 		{
@@ -429,14 +403,12 @@ namespace KeyRatioXml
 		/// </summary>
 		IXMLNode IXMLNode.AddChild([In]string TagName, [In]string NamespaceURI, [DefaultParameterValue(false)]bool GenPrefix, [DefaultParameterValue((int)-1)]int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return Result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode(bool Deep)
 		{
-			IXMLNode Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}
 		IXMLNode IXMLNode.CloneNode(bool Deep)
 		{
@@ -454,8 +426,7 @@ namespace KeyRatioXml
 
 		protected internal string FindNamespaceURI([In]string TagOrPrefix)
 		{
-			string Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
 		{
@@ -464,8 +435,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNode FindNamespaceDecl([In]string NamespaceURI)
 		{
-			IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
 		{
@@ -475,8 +445,7 @@ namespace KeyRatioXml
 		[return: OleVariant()]
 		protected internal object GetAttributeNS([In]string AttrName, [In]string NamespaceURI)
 		{
-			object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
 		{
@@ -485,8 +454,7 @@ namespace KeyRatioXml
 
 		protected internal bool HasAttribute([In]string Name)
 		{
-			bool Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}
 		bool IXMLNode.HasAttribute(string Name)
 		{
@@ -497,14 +465,12 @@ namespace KeyRatioXml
 		/// </summary>
 		bool IXMLNode.HasAttribute([In]string Name, [In]string NamespaceURI)
 		{
-			bool Result = base.HasAttribute(Name, NamespaceURI);
-			return Result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}
 		IXMLNode IXMLNode.NextSibling()
 		{
@@ -522,8 +488,7 @@ namespace KeyRatioXml
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}
 		IXMLNode IXMLNode.PreviousSibling()
 		{

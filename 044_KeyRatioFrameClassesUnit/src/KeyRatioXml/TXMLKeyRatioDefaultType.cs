@@ -71,8 +71,7 @@ namespace KeyRatioXml {
     /// </summary>
     string IXMLKeyRatioDefaultType.Version {
       get {
-        string Result = ((string)(((Borland.Vcl.TXMLNode)this).AttributeNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("version")).GetText()));
-        return Result;
+        return ((string)(((Borland.Vcl.TXMLNode)this).AttributeNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("version")).GetText()));
       }
       set {
         this.SetAttribute("version", OleVariantHelper.op_Implicit(value));
@@ -85,14 +84,12 @@ namespace KeyRatioXml {
     /// </summary>
     IXMLKeyRatioType IXMLKeyRatioDefaultType.this[int Index] {
       get {
-        IXMLKeyRatioType Result = ((IXMLKeyRatioType)(this.List.GetNode(OleVariantHelper.op_Implicit(Index))));
-        return Result;
+        return ((IXMLKeyRatioType)(this.List.GetNode(OleVariantHelper.op_Implicit(Index))));
       }
     }
 
     protected internal int GetCount() {
-      int Result = base.GetCount();
-      return Result;
+      return base.GetCount();
     }
 
     int IXMLNodeCollection.GetCount() {
@@ -100,8 +97,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNode GetNode(int Index) {
-      Borland.Vcl.IXMLNode Result = base.GetNode(Index);
-      return Result;
+      return base.GetNode(Index);
     }
 
     Borland.Vcl.IXMLNode IXMLNodeCollection.GetNode(int Index) {
@@ -125,8 +121,7 @@ namespace KeyRatioXml {
     }
 
     protected internal int Remove([System.Runtime.InteropServices.In] Borland.Vcl.IXMLNode AItem) {
-      int Result = base.Remove(AItem);
-      return Result;
+      return base.Remove(AItem);
     }
 
     int IXMLNodeCollection.Remove(Borland.Vcl.IXMLNode AItem) {
@@ -135,8 +130,7 @@ namespace KeyRatioXml {
 
     [return: OleVariant()]
     protected internal object GetAttribute([System.Runtime.InteropServices.In] string AttrName) {
-      object Result = base.GetAttribute(AttrName);
-      return Result;
+      return base.GetAttribute(AttrName);
     }
 
     object IXMLNode.GetAttribute(string AttrName) {
@@ -144,8 +138,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNodeList GetAttributeNodes() {
-      Borland.Vcl.IXMLNodeList Result = base.GetAttributeNodes();
-      return Result;
+      return base.GetAttributeNodes();
     }
 
     Borland.Vcl.IXMLNodeList IXMLNode.GetAttributeNodes() {
@@ -153,8 +146,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNodeList GetChildNodes() {
-      Borland.Vcl.IXMLNodeList Result = base.GetChildNodes();
-      return Result;
+      return base.GetChildNodes();
     }
 
     Borland.Vcl.IXMLNodeList IXMLNode.GetChildNodes() {
@@ -163,8 +155,7 @@ namespace KeyRatioXml {
 
     [return: OleVariant()]
     protected internal object GetChildValue([System.Runtime.InteropServices.In] [OleVariant()] object IndexOrName) {
-      object Result = base.GetChildValue(IndexOrName);
-      return Result;
+      return base.GetChildValue(IndexOrName);
     }
 
     object IXMLNode.GetChildValue(object IndexOrName) {
@@ -172,8 +163,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNodeCollection GetCollection() {
-      Borland.Vcl.IXMLNodeCollection Result = base.GetCollection();
-      return Result;
+      return base.GetCollection();
     }
 
     Borland.Vcl.IXMLNodeCollection IXMLNode.GetCollection() {
@@ -181,8 +171,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IDOMNode GetDOMNode() {
-      Borland.Vcl.IDOMNode Result = base.GetDOMNode();
-      return Result;
+      return base.GetDOMNode();
     }
 
     Borland.Vcl.IDOMNode IXMLNode.GetDOMNode() {
@@ -190,8 +179,7 @@ namespace KeyRatioXml {
     }
 
     protected internal bool GetHasChildNodes() {
-      bool Result = base.GetHasChildNodes();
-      return Result;
+      return base.GetHasChildNodes();
     }
 
     bool IXMLNode.GetHasChildNodes() {
@@ -199,8 +187,7 @@ namespace KeyRatioXml {
     }
 
     protected internal bool GetIsTextElement() {
-      bool Result = base.GetIsTextElement();
-      return Result;
+      return base.GetIsTextElement();
     }
 
     bool IXMLNode.GetIsTextElement() {
@@ -208,8 +195,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string GetLocalName() {
-      string Result = base.GetLocalName();
-      return Result;
+      return base.GetLocalName();
     }
 
     string IXMLNode.GetLocalName() {
@@ -217,8 +203,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string GetNamespaceURI() {
-      string Result = base.GetNamespaceURI();
-      return Result;
+      return base.GetNamespaceURI();
     }
 
     string IXMLNode.GetNamespaceURI() {
@@ -226,8 +211,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string GetNodeName() {
-      string Result = base.GetNodeName();
-      return Result;
+      return base.GetNodeName();
     }
 
     string IXMLNode.GetNodeName() {
@@ -235,8 +219,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.TNodeType GetNodeType() {
-      Borland.Vcl.TNodeType Result = base.GetNodeType();
-      return Result;
+      return base.GetNodeType();
     }
 
     Borland.Vcl.TNodeType IXMLNode.GetNodeType() {
@@ -245,8 +228,7 @@ namespace KeyRatioXml {
 
     [return: OleVariant()]
     protected internal object GetNodeValue() {
-      object Result = base.GetNodeValue();
-      return Result;
+      return base.GetNodeValue();
     }
 
     object IXMLNode.GetNodeValue() {
@@ -254,8 +236,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLDocument GetOwnerDocument() {
-      Borland.Vcl.IXMLDocument Result = base.GetOwnerDocument();
-      return Result;
+      return base.GetOwnerDocument();
     }
 
     Borland.Vcl.IXMLDocument IXMLNode.GetOwnerDocument() {
@@ -263,8 +244,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNode GetParentNode() {
-      Borland.Vcl.IXMLNode Result = base.GetParentNode();
-      return Result;
+      return base.GetParentNode();
     }
 
     Borland.Vcl.IXMLNode IXMLNode.GetParentNode() {
@@ -272,8 +252,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string GetPrefix() {
-      string Result = base.GetPrefix();
-      return Result;
+      return base.GetPrefix();
     }
 
     string IXMLNode.GetPrefix() {
@@ -281,8 +260,7 @@ namespace KeyRatioXml {
     }
 
     protected internal bool GetReadOnly() {
-      bool Result = base.GetReadOnly();
-      return Result;
+      return base.GetReadOnly();
     }
 
     bool IXMLNode.GetReadOnly() {
@@ -290,8 +268,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string GetText() {
-      string Result = base.GetText();
-      return Result;
+      return base.GetText();
     }
 
     string IXMLNode.GetText() {
@@ -299,8 +276,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string GetXML() {
-      string Result = base.GetXML();
-      return Result;
+      return base.GetXML();
     }
 
     string IXMLNode.GetXML() {
@@ -348,8 +324,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.In] string TagName, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index) {
-      Borland.Vcl.IXMLNode Result = base.AddChild(TagName, Index);
-      return Result;
+      return base.AddChild(TagName, Index);
     }
 
     Borland.Vcl.IXMLNode IXMLNode.AddChild(string TagName, int Index) {
@@ -361,13 +336,11 @@ namespace KeyRatioXml {
     /// Index -1 appends.
     /// </summary>
     Borland.Vcl.IXMLNode IXMLNode.AddChild([System.Runtime.InteropServices.In] string TagName, [System.Runtime.InteropServices.In] string NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValue(-1)] int Index) {
-      Borland.Vcl.IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-      return Result;
+      return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
     }
 
     protected internal Borland.Vcl.IXMLNode CloneNode(bool Deep) {
-      Borland.Vcl.IXMLNode Result = base.CloneNode(Deep);
-      return Result;
+      return base.CloneNode(Deep);
     }
 
     Borland.Vcl.IXMLNode IXMLNode.CloneNode(bool Deep) {
@@ -383,8 +356,7 @@ namespace KeyRatioXml {
     }
 
     protected internal string FindNamespaceURI([System.Runtime.InteropServices.In] string TagOrPrefix) {
-      string Result = base.FindNamespaceURI(TagOrPrefix);
-      return Result;
+      return base.FindNamespaceURI(TagOrPrefix);
     }
 
     string IXMLNode.FindNamespaceURI(string TagOrPrefix) {
@@ -392,8 +364,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.In] string NamespaceURI) {
-      Borland.Vcl.IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-      return Result;
+      return base.FindNamespaceDecl(NamespaceURI);
     }
 
     Borland.Vcl.IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI) {
@@ -402,8 +373,7 @@ namespace KeyRatioXml {
 
     [return: OleVariant()]
     protected internal object GetAttributeNS([System.Runtime.InteropServices.In] string AttrName, [System.Runtime.InteropServices.In] string NamespaceURI) {
-      object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-      return Result;
+      return base.GetAttributeNS(AttrName, NamespaceURI);
     }
 
     object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
@@ -411,8 +381,7 @@ namespace KeyRatioXml {
     }
 
     protected internal bool HasAttribute([System.Runtime.InteropServices.In] string Name) {
-      bool Result = base.HasAttribute(Name);
-      return Result;
+      return base.HasAttribute(Name);
     }
 
     bool IXMLNode.HasAttribute(string Name) {
@@ -424,13 +393,11 @@ namespace KeyRatioXml {
     /// for this overload.
     /// </summary>
     bool IXMLNode.HasAttribute([System.Runtime.InteropServices.In] string Name, [System.Runtime.InteropServices.In] string NamespaceURI) {
-      bool Result = base.HasAttribute(Name, NamespaceURI);
-      return Result;
+      return base.HasAttribute(Name, NamespaceURI);
     }
 
     protected internal Borland.Vcl.IXMLNode NextSibling() {
-      Borland.Vcl.IXMLNode Result = base.NextSibling();
-      return Result;
+      return base.NextSibling();
     }
 
     Borland.Vcl.IXMLNode IXMLNode.NextSibling() {
@@ -446,8 +413,7 @@ namespace KeyRatioXml {
     }
 
     protected internal Borland.Vcl.IXMLNode PreviousSibling() {
-      Borland.Vcl.IXMLNode Result = base.PreviousSibling();
-      return Result;
+      return base.PreviousSibling();
     }
 
     Borland.Vcl.IXMLNode IXMLNode.PreviousSibling() {

@@ -22,8 +22,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("Term").GetText();
-                return Result;
+                return ChildNodes.GetNode("Term").GetText();
             }
             set
             {
@@ -34,8 +33,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("Name").GetText();
-                return Result;
+                return ChildNodes.GetNode("Name").GetText();
             }
             set
             {
@@ -48,16 +46,14 @@ namespace KeyRatioXml
             {
                 // The cast depends on "Names" being registered in AfterConstruction, so the node
                 // is created with the Names node type.
-                IXMLNamesType Result = (IXMLNamesType) ChildNodes.GetNode("Names");
-                return Result;
+                return (IXMLNamesType) ChildNodes.GetNode("Names");
             }
         }
         string IXMLKeyRatioType.Formula
         {
             get
             {
-                string Result = ChildNodes.GetNode("Formula").GetText();
-                return Result;
+                return ChildNodes.GetNode("Formula").GetText();
             }
             set
             {
@@ -68,8 +64,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("Units").GetText();
-                return Result;
+                return ChildNodes.GetNode("Units").GetText();
             }
             set
             {
@@ -82,8 +77,7 @@ namespace KeyRatioXml
             {
                 // The TypeOfUnit property is stored under the element name "Type", not
                 // "TypeOfUnit".
-                string Result = ChildNodes.GetNode("Type").GetText();
-                return Result;
+                return ChildNodes.GetNode("Type").GetText();
             }
             set
             {
@@ -94,8 +88,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("Definition").GetText();
-                return Result;
+                return ChildNodes.GetNode("Definition").GetText();
             }
             set
             {
@@ -108,16 +101,14 @@ namespace KeyRatioXml
             {
                 // Like Names, this cast relies on the registration in AfterConstruction for
                 // "Definitions".
-                IXMLDefinitionsType Result = (IXMLDefinitionsType) ChildNodes.GetNode("Definitions");
-                return Result;
+                return (IXMLDefinitionsType) ChildNodes.GetNode("Definitions");
             }
         }
         string IXMLKeyRatioType.Meaning
         {
             get
             {
-                string Result = ChildNodes.GetNode("Meaning").GetText();
-                return Result;
+                return ChildNodes.GetNode("Meaning").GetText();
             }
             set
             {
@@ -128,8 +119,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("Comments").GetText();
-                return Result;
+                return ChildNodes.GetNode("Comments").GetText();
             }
             set
             {
@@ -140,8 +130,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("OurComments").GetText();
-                return Result;
+                return ChildNodes.GetNode("OurComments").GetText();
             }
             set
             {
@@ -154,8 +143,7 @@ namespace KeyRatioXml
             {
                 // Reads as true unless the text is exactly "False". An absent node, empty text,
                 // "false" or "0" all count as true. AlwaysReadOnly uses the opposite default.
-                bool Result = ChildNodes.GetNode("IncreasePositive").GetText() != "False";
-                return Result;
+                return ChildNodes.GetNode("IncreasePositive").GetText() != "False";
             }
             set
             {
@@ -175,8 +163,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("AltFormula").GetText();
-                return Result;
+                return ChildNodes.GetNode("AltFormula").GetText();
             }
             set
             {
@@ -189,8 +176,7 @@ namespace KeyRatioXml
             {
                 // Same rule as IncreasePositive: only the exact text "False" gives false, so a
                 // missing flag means a higher-than-median value is treated as good.
-                bool Result = ChildNodes.GetNode("HigherThanMedianPositive").GetText() != "False";
-                return Result;
+                return ChildNodes.GetNode("HigherThanMedianPositive").GetText() != "False";
             }
             set
             {
@@ -211,8 +197,7 @@ namespace KeyRatioXml
             {
                 // Unlike the other two flags, this one is true only for the exact text "True". A
                 // missing node, empty text or "true" in lower case all read as false.
-                bool Result = ChildNodes.GetNode("AlwaysReadOnly").GetText() == "True";
-                return Result;
+                return ChildNodes.GetNode("AlwaysReadOnly").GetText() == "True";
             }
             set
             {
@@ -281,8 +266,7 @@ namespace KeyRatioXml
         {
             get
             {
-                string Result = ChildNodes.GetNode("AverageFormula").GetText();
-                return Result;
+                return ChildNodes.GetNode("AverageFormula").GetText();
             }
             set
             {
@@ -327,8 +311,7 @@ namespace KeyRatioXml
         [return: OleVariant]
         protected internal object GetAttribute([In] string AttrName)
         {
-            object Result = base.GetAttribute(AttrName);
-            return Result;
+            return base.GetAttribute(AttrName);
         }
         object IXMLNode.GetAttribute(string AttrName)
         {
@@ -336,8 +319,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList Result = base.GetAttributeNodes();
-            return Result;
+            return base.GetAttributeNodes();
         }
         IXMLNodeList IXMLNode.GetAttributeNodes()
         {
@@ -345,8 +327,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList Result = base.GetChildNodes();
-            return Result;
+            return base.GetChildNodes();
         }
         IXMLNodeList IXMLNode.GetChildNodes()
         {
@@ -355,8 +336,7 @@ namespace KeyRatioXml
         [return: OleVariant]
         protected internal object GetChildValue([In, OleVariant] object IndexOrName)
         {
-            object Result = base.GetChildValue(IndexOrName);
-            return Result;
+            return base.GetChildValue(IndexOrName);
         }
         object IXMLNode.GetChildValue(object IndexOrName)
         {
@@ -364,8 +344,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection Result = base.GetCollection();
-            return Result;
+            return base.GetCollection();
         }
         IXMLNodeCollection IXMLNode.GetCollection()
         {
@@ -373,8 +352,7 @@ namespace KeyRatioXml
         }
         protected internal IDOMNode GetDOMNode()
         {
-            IDOMNode Result = base.GetDOMNode();
-            return Result;
+            return base.GetDOMNode();
         }
         IDOMNode IXMLNode.GetDOMNode()
         {
@@ -382,8 +360,7 @@ namespace KeyRatioXml
         }
         protected internal bool GetHasChildNodes()
         {
-            bool Result = base.GetHasChildNodes();
-            return Result;
+            return base.GetHasChildNodes();
         }
         bool IXMLNode.GetHasChildNodes()
         {
@@ -391,8 +368,7 @@ namespace KeyRatioXml
         }
         protected internal bool GetIsTextElement()
         {
-            bool Result = base.GetIsTextElement();
-            return Result;
+            return base.GetIsTextElement();
         }
         bool IXMLNode.GetIsTextElement()
         {
@@ -400,8 +376,7 @@ namespace KeyRatioXml
         }
         protected internal string GetLocalName()
         {
-            string Result = base.GetLocalName();
-            return Result;
+            return base.GetLocalName();
         }
         string IXMLNode.GetLocalName()
         {
@@ -409,8 +384,7 @@ namespace KeyRatioXml
         }
         protected internal string GetNamespaceURI()
         {
-            string Result = base.GetNamespaceURI();
-            return Result;
+            return base.GetNamespaceURI();
         }
         string IXMLNode.GetNamespaceURI()
         {
@@ -418,8 +392,7 @@ namespace KeyRatioXml
         }
         protected internal string GetNodeName()
         {
-            string Result = base.GetNodeName();
-            return Result;
+            return base.GetNodeName();
         }
         string IXMLNode.GetNodeName()
         {
@@ -427,8 +400,7 @@ namespace KeyRatioXml
         }
         protected internal TNodeType GetNodeType()
         {
-            TNodeType Result = base.GetNodeType();
-            return Result;
+            return base.GetNodeType();
         }
         TNodeType IXMLNode.GetNodeType()
         {
@@ -437,8 +409,7 @@ namespace KeyRatioXml
         [return: OleVariant]
         protected internal object GetNodeValue()
         {
-            object Result = base.GetNodeValue();
-            return Result;
+            return base.GetNodeValue();
         }
         object IXMLNode.GetNodeValue()
         {
@@ -446,8 +417,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument Result = base.GetOwnerDocument();
-            return Result;
+            return base.GetOwnerDocument();
         }
         IXMLDocument IXMLNode.GetOwnerDocument()
         {
@@ -455,8 +425,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNode GetParentNode()
         {
-            IXMLNode Result = base.GetParentNode();
-            return Result;
+            return base.GetParentNode();
         }
         IXMLNode IXMLNode.GetParentNode()
         {
@@ -464,8 +433,7 @@ namespace KeyRatioXml
         }
         protected internal string GetPrefix()
         {
-            string Result = base.GetPrefix();
-            return Result;
+            return base.GetPrefix();
         }
         string IXMLNode.GetPrefix()
         {
@@ -473,8 +441,7 @@ namespace KeyRatioXml
         }
         protected internal bool GetReadOnly()
         {
-            bool Result = base.GetReadOnly();
-            return Result;
+            return base.GetReadOnly();
         }
         bool IXMLNode.GetReadOnly()
         {
@@ -482,8 +449,7 @@ namespace KeyRatioXml
         }
         protected internal string GetText()
         {
-            string Result = base.GetText();
-            return Result;
+            return base.GetText();
         }
         string IXMLNode.GetText()
         {
@@ -491,8 +457,7 @@ namespace KeyRatioXml
         }
         protected internal string GetXML()
         {
-            string Result = base.GetXML();
-            return Result;
+            return base.GetXML();
         }
         string IXMLNode.GetXML()
         {
@@ -540,8 +505,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNode AddChild([In] string TagName, [In, DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode Result = base.AddChild(TagName, Index);
-            return Result;
+            return base.AddChild(TagName, Index);
         }
         IXMLNode IXMLNode.AddChild(string TagName, int Index)
         {
@@ -553,13 +517,11 @@ namespace KeyRatioXml
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [In, DefaultParameterValue(false)] bool GenPrefix, [In, DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return Result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
         protected internal IXMLNode CloneNode([In] bool Deep)
         {
-            IXMLNode Result = base.CloneNode(Deep);
-            return Result;
+            return base.CloneNode(Deep);
         }
         IXMLNode IXMLNode.CloneNode(bool Deep)
         {
@@ -575,8 +537,7 @@ namespace KeyRatioXml
         }
         protected internal string FindNamespaceURI([In] string TagOrPrefix)
         {
-            string Result = base.FindNamespaceURI(TagOrPrefix);
-            return Result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         string IXMLNode.FindNamespaceURI(string TagOrPrefix)
         {
@@ -584,8 +545,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
         {
-            IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-            return Result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
         {
@@ -594,8 +554,7 @@ namespace KeyRatioXml
         [return: OleVariant]
         protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
         {
-            object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return Result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
         {
@@ -603,8 +562,7 @@ namespace KeyRatioXml
         }
         protected internal bool HasAttribute([In] string Name)
         {
-            bool Result = base.HasAttribute(Name);
-            return Result;
+            return base.HasAttribute(Name);
         }
         bool IXMLNode.HasAttribute(string Name)
         {
@@ -615,13 +573,11 @@ namespace KeyRatioXml
         /// </summary>
         bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
         {
-            bool Result = base.HasAttribute(Name, NamespaceURI);
-            return Result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
         protected internal IXMLNode NextSibling()
         {
-            IXMLNode Result = base.NextSibling();
-            return Result;
+            return base.NextSibling();
         }
         IXMLNode IXMLNode.NextSibling()
         {
@@ -637,8 +593,7 @@ namespace KeyRatioXml
         }
         protected internal IXMLNode PreviousSibling()
         {
-            IXMLNode Result = base.PreviousSibling();
-            return Result;
+            return base.PreviousSibling();
         }
         IXMLNode IXMLNode.PreviousSibling()
         {

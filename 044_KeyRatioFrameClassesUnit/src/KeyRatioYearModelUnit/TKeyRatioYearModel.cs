@@ -149,8 +149,7 @@ namespace KeyRatioYearModelUnit
             }
             get
             {
-                double result = GetValue();
-                return result;
+                return GetValue();
             }
         }
 
@@ -163,8 +162,7 @@ namespace KeyRatioYearModelUnit
             }
             get
             {
-                bool result = GetCalculationOverride();
-                return result;
+                return GetCalculationOverride();
             }
         }
 
@@ -177,8 +175,7 @@ namespace KeyRatioYearModelUnit
             }
             get
             {
-                string result = GetUserComments();
-                return result;
+                return GetUserComments();
             }
         }
 

@@ -90,15 +90,13 @@ namespace LKFormUnit
 		[TMethodAttribute(4u)]
 		public static string GetNumber(MetaClass Self, string S)
 		{
-			string result = TBasSniForm.GetNumber(TBasSniForm.MetaClass.Instance, S);
-			return result;
+			return TBasSniForm.GetNumber(TBasSniForm.MetaClass.Instance, S);
 		}
 
 		[TMethodAttribute(4u)]
 		public static string GetText(MetaClass Self, string S)
 		{
-			string result = TBasSniForm.GetText(TBasSniForm.MetaClass.Instance, S);
-			return result;
+			return TBasSniForm.GetText(TBasSniForm.MetaClass.Instance, S);
 		}
 
 		public TLkForm(Component AOwner)

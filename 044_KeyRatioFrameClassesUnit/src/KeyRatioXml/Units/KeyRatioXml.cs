@@ -98,8 +98,7 @@ Initialize();}
         /// </summary>
         public static IXMLKeyRatioDefaultType GetKeyRatioDefault(Borland.Vcl.IXMLDocument Doc)
         {
-            IXMLKeyRatioDefaultType Result = (IXMLKeyRatioDefaultType)(object)Doc.GetDocBinding("KeyRatioDefault", (__na21253d601aa31a4612b438b )TXMLKeyRatioDefaultType.TXMLKeyRatioDefaultTypeClass.Instance, TargetNamespace);
-            return Result;
+            return (IXMLKeyRatioDefaultType)(object)Doc.GetDocBinding("KeyRatioDefault", (__na21253d601aa31a4612b438b )TXMLKeyRatioDefaultType.TXMLKeyRatioDefaultTypeClass.Instance, TargetNamespace);
         }
 
         /// <summary>
@@ -121,8 +120,7 @@ Initialize();}
         /// </summary>
         public static IXMLKeyRatioDefaultType NewKeyRatioDefault()
         {
-            IXMLKeyRatioDefaultType Result = (IXMLKeyRatioDefaultType)(object)Borland.Vcl.Units.XmlDoc.NewXMLDocument("1.0").GetDocBinding("KeyRatioDefault", (__na21253d601aa31a4612b438b )TXMLKeyRatioDefaultType.TXMLKeyRatioDefaultTypeClass.Instance, TargetNamespace);
-            return Result;
+            return (IXMLKeyRatioDefaultType)(object)Borland.Vcl.Units.XmlDoc.NewXMLDocument("1.0").GetDocBinding("KeyRatioDefault", (__na21253d601aa31a4612b438b )TXMLKeyRatioDefaultType.TXMLKeyRatioDefaultTypeClass.Instance, TargetNamespace);
         }
     }
 }
