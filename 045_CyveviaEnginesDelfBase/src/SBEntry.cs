@@ -58,8 +58,7 @@ namespace Cyvevia.Engines.Delf.Base
         public virtual bool verify()
         {
             // current may be null when getData failed, and then this line throws.
-            bool res = (ignore || current.equals(expected));
-            return res;
+            return (ignore || current.equals(expected));
         }
 	}
 }

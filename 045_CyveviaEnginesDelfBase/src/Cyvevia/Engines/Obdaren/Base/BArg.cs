@@ -570,8 +570,7 @@ public sealed class BArg {
 	    return null;
 	  }
 	  Meta m = new Meta(i, -1, -1, -1, -1, 9);
-	  BArg result = new BArg(arg.command + CmNfStart, m);
-	  return result;
+	  return new BArg(arg.command + CmNfStart, m);
 	}
 	default:
 	  // Commands not listed take no parameters; if parameters are present, it logs and returns
@@ -582,8 +581,7 @@ public sealed class BArg {
 	  else {
 	    SectionEnv sectionEnv = DomKnow.droot.findPath(arg.path);
 	    if (sectionEnv == null) return null;
-	    BArg result = new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
-	    return result;
+	    return new BArg(arg.command + CmNfStart, sectionEnv.section, sectionEnv.env);
 	  }
 	  break;
 	}
