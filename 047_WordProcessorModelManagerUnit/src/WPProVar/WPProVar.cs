@@ -136,8 +136,7 @@ namespace WPProVar {
         }
         
         internal int GetRowCount() {
-            int result = 4;
-            return result;
+            return 4;
         }
         
         /// <summary>
@@ -152,23 +151,20 @@ namespace WPProVar {
             else {
                 i = 0;
             }
-            bool result = !(i == 0);
-            return result;
+            return !(i == 0);
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool UseTextLogo {
             get {
-                bool result = GetUseTextLogo();
-                return result;
+                return GetUseTextLogo();
             }
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool OnFirstPage {
             get {
-                bool result = FOnFirstPage;
-                return result;
+                return FOnFirstPage;
             }
             set {
                 FOnFirstPage = value;
@@ -178,8 +174,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool OnRestOfPages {
             get {
-                bool result = FOnRestOfPages;
-                return result;
+                return FOnRestOfPages;
             }
             set {
                 FOnRestOfPages = value;
@@ -189,8 +184,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public TPagePos Position {
             get {
-                TPagePos result = FPosition;
-                return result;
+                return FPosition;
             }
             set {
                 FPosition = value;
@@ -200,8 +194,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public TAlignTab Alignment {
             get {
-                TAlignTab result = FAlignment;
-                return result;
+                return FAlignment;
             }
             set {
                 FAlignment = value;
@@ -211,8 +204,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public short TabPos {
             get {
-                short result = FTabPos;
-                return result;
+                return FTabPos;
             }
             set {
                 FTabPos = value;
@@ -222,8 +214,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public int RowCount {
             get {
-                int result = GetRowCount();
-                return result;
+                return GetRowCount();
             }
         }
         
@@ -468,23 +459,20 @@ namespace WPProVar {
             else {
                 i = 0;
             }
-            bool result = !(i == 0);
-            return result;
+            return !(i == 0);
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool UseTitle {
             get {
-                bool result = GetUseTitle();
-                return result;
+                return GetUseTitle();
             }
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool OnFirstPage {
             get {
-                bool result = FOnFirstPage;
-                return result;
+                return FOnFirstPage;
             }
             set {
                 FOnFirstPage = value;
@@ -494,8 +482,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool OnRestOfPages {
             get {
-                bool result = FOnRestOfPages;
-                return result;
+                return FOnRestOfPages;
             }
             set {
                 FOnRestOfPages = value;
@@ -505,8 +492,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public TPagePos Position {
             get {
-                TPagePos result = FPosition;
-                return result;
+                return FPosition;
             }
             set {
                 FPosition = value;
@@ -516,8 +502,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public TAlignTab Alignment {
             get {
-                TAlignTab result = FAlignment;
-                return result;
+                return FAlignment;
             }
             set {
                 FAlignment = value;
@@ -527,8 +512,7 @@ namespace WPProVar {
         [System.ComponentModel.BrowsableAttribute(false)]
         public short TabPos {
             get {
-                short result = FTabPos;
-                return result;
+                return FTabPos;
             }
             set {
                 FTabPos = value;

@@ -40,8 +40,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(Component AOwner)
             {
-                object result = new TWordProcessorModelManagerSettingsComponent(AOwner);
-                return result;
+                return new TWordProcessorModelManagerSettingsComponent(AOwner);
             }
             
             /// <summary>
@@ -56,8 +55,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal string GetDefaultSavePath()
         {
-            string result = FSettings.DefaultSavePath;
-            return result;
+            return FSettings.DefaultSavePath;
         }
 
         /// <summary>
@@ -66,8 +64,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         /// </summary>
         internal TStringList GetPageNumber()
         {
-            TStringList result = FSettings.PageNumber;
-            return result;
+            return FSettings.PageNumber;
         }
 
         /// <summary>
@@ -75,8 +72,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         /// </summary>
         internal bool GetRunCompiler()
         {
-            bool result = FSettings.RunCompiler;
-            return result;
+            return FSettings.RunCompiler;
         }
 
         /// <summary>
@@ -84,8 +80,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         /// </summary>
         internal TStringList GetTextLogo()
         {
-            TStringList result = FSettings.TextLogo;
-            return result;
+            return FSettings.TextLogo;
         }
 
         /// <summary>
@@ -93,8 +88,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         /// </summary>
         internal TStringList GetTitle()
         {
-            TStringList result = FSettings.Title;
-            return result;
+            return FSettings.Title;
         }
 
         /// <summary>
@@ -141,8 +135,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         /// </summary>
         internal TSetAnythingChanged GetOnSetAnythingChanged()
         {
-            TSetAnythingChanged result = FSettings.get_OnSetAnythingChanged();
-            return result;
+            return FSettings.get_OnSetAnythingChanged();
         }
 
         /// <summary>
@@ -159,8 +152,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         /// </summary>
         internal WordProcessorTypes.THighEditUsage GetHighEditUsage()
         {
-            WordProcessorTypes.THighEditUsage result = FSettings.HighEditUsage;
-            return result;
+            return FSettings.HighEditUsage;
         }
 
         internal void SetHighEditUsage([In]WordProcessorTypes.THighEditUsage Value)
@@ -170,14 +162,12 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal TOnModelCreated GetOnModelCreated()
         {
-            TOnModelCreated result = FSettings.get_OnModelCreated();
-            return result;
+            return FSettings.get_OnModelCreated();
         }
 
         internal TOnModelDeleted GetOnModelDeleted()
         {
-            TOnModelDeleted result = FSettings.get_OnModelDeleted();
-            return result;
+            return FSettings.get_OnModelDeleted();
         }
 
         internal void SetOnModelCreated([In]TOnModelCreated Value)
@@ -192,8 +182,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal TOnReadExtendedData GetOnReadExtendedData()
         {
-            TOnReadExtendedData result = FSettings.get_OnReadExtendedData();
-            return result;
+            return FSettings.get_OnReadExtendedData();
         }
 
         internal void SetOnReadExtendedData([In]TOnReadExtendedData Value)
@@ -203,8 +192,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal TOnOkToWrite GetOnOkToWrite()
         {
-            TOnOkToWrite result = FSettings.get_OnOkToWrite();
-            return result;
+            return FSettings.get_OnOkToWrite();
         }
 
         internal void SetOnOkToWrite([In]TOnOkToWrite Value)
@@ -214,8 +202,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal TOnCheckCompilationNeeded GetOnCheckCompilationNeeded()
         {
-            TOnCheckCompilationNeeded result = FSettings.get_OnCheckCompilationNeeded();
-            return result;
+            return FSettings.get_OnCheckCompilationNeeded();
         }
 
         internal void SetOnCheckCompilationNeeded([In]TOnCheckCompilationNeeded Value)
@@ -225,8 +212,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal TOnSetDoNotCompile GetOnSetDoNotCompile()
         {
-            TOnSetDoNotCompile result = FSettings.get_OnSetDoNotCompile();
-            return result;
+            return FSettings.get_OnSetDoNotCompile();
         }
 
         internal void SetOnSetDoNotCompile([In]TOnSetDoNotCompile Value)
@@ -236,8 +222,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
 
         internal TOnGetDoNotCompile GetOnGetDoNotCompile()
         {
-            TOnGetDoNotCompile result = FSettings.get_OnGetDoNotCompile();
-            return result;
+            return FSettings.get_OnGetDoNotCompile();
         }
 
         internal void SetOnGetDoNotCompile([In]TOnGetDoNotCompile Value)
@@ -309,8 +294,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TSetAnythingChanged get_OnSetAnythingChanged()
         {
-            TSetAnythingChanged result = GetOnSetAnythingChanged();
-            return result;
+            return GetOnSetAnythingChanged();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -345,8 +329,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         {
             get
             {
-                TStringList result = GetTextLogo();
-                return result;
+                return GetTextLogo();
             }
             [param: In]
             set
@@ -363,8 +346,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         {
             get
             {
-                TStringList result = GetPageNumber();
-                return result;
+                return GetPageNumber();
             }
             [param: In]
             set
@@ -381,8 +363,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         {
             get
             {
-                TStringList result = GetTitle();
-                return result;
+                return GetTitle();
             }
             [param: In]
             set
@@ -396,8 +377,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         {
             get
             {
-                string result = GetDefaultSavePath();
-                return result;
+                return GetDefaultSavePath();
             }
             [param: In]
             set
@@ -411,8 +391,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         {
             get
             {
-                bool result = GetRunCompiler();
-                return result;
+                return GetRunCompiler();
             }
             [param: In]
             set
@@ -426,8 +405,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         {
             get
             {
-                WordProcessorTypes.THighEditUsage result = GetHighEditUsage();
-                return result;
+                return GetHighEditUsage();
             }
             [param: In]
             set
@@ -439,8 +417,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnModelCreated get_OnModelCreated()
         {
-            TOnModelCreated result = GetOnModelCreated();
-            return result;
+            return GetOnModelCreated();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -472,8 +449,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnModelDeleted get_OnModelDeleted()
         {
-            TOnModelDeleted result = GetOnModelDeleted();
-            return result;
+            return GetOnModelDeleted();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -503,8 +479,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnReadExtendedData get_OnReadExtendedData()
         {
-            TOnReadExtendedData result = GetOnReadExtendedData();
-            return result;
+            return GetOnReadExtendedData();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -533,8 +508,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnOkToWrite get_OnOkToWrite()
         {
-            TOnOkToWrite result = GetOnOkToWrite();
-            return result;
+            return GetOnOkToWrite();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -563,8 +537,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnCheckCompilationNeeded get_OnCheckCompilationNeeded()
         {
-            TOnCheckCompilationNeeded result = GetOnCheckCompilationNeeded();
-            return result;
+            return GetOnCheckCompilationNeeded();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -593,8 +566,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnSetDoNotCompile get_OnSetDoNotCompile()
         {
-            TOnSetDoNotCompile result = GetOnSetDoNotCompile();
-            return result;
+            return GetOnSetDoNotCompile();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -623,8 +595,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnGetDoNotCompile get_OnGetDoNotCompile()
         {
-            TOnGetDoNotCompile result = GetOnGetDoNotCompile();
-            return result;
+            return GetOnGetDoNotCompile();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -656,15 +627,13 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [return: TComponentName]
         protected internal string GetName()
         {
-            string result = TComponentHelper.GetName(this);
-            return result;
+            return TComponentHelper.GetName(this);
         }
         
         [return: TComponentName]
         public string get_Name()
         {
-            string result = GetName();
-            return result;
+            return GetName();
         }
         
         protected internal virtual void SetName([In][TComponentName]string NewName)
@@ -697,8 +666,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [return: Variant]
         protected internal object GetTag()
         {
-            object result = TComponentHelper.GetTag(this);
-            return result;
+            return TComponentHelper.GetTag(this);
         }
         
         /// <summary>
@@ -711,8 +679,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
             [return: Variant]
             get
             {
-                object result = GetTag();
-                return result;
+                return GetTag();
             }
             [param: Variant]
             set
@@ -755,8 +722,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         }
         protected internal virtual Component GetChildOwner()
         {
-            Component result = TComponentHelper.GetChildOwner(this);
-            return result;
+            return TComponentHelper.GetChildOwner(this);
         }
         
         Component __n540d45434920155a96117943.GetChildOwner()
@@ -765,8 +731,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         }
         protected internal virtual Component GetChildParent()
         {
-            Component result = TComponentHelper.GetChildParent(this);
-            return result;
+            return TComponentHelper.GetChildParent(this);
         }
         
         Component __n540d45434920155a96117943.GetChildParent()
@@ -775,8 +740,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         }
         protected internal virtual MarshalByRefObject GetOwner()
         {
-            MarshalByRefObject result = TComponentHelper.GetOwner(this);
-            return result;
+            return TComponentHelper.GetOwner(this);
         }
         
         MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
@@ -785,8 +749,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         }
         protected internal TComponentSite GetSiteObject()
         {
-            TComponentSite result = TComponentHelper.GetSiteObject(this);
-            return result;
+            return TComponentHelper.GetSiteObject(this);
         }
         
         protected internal void HandleDisposed(object Sender, System.EventArgs Args)
@@ -929,14 +892,12 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         
         public virtual bool ExecuteAction(TBasicAction Action)
         {
-            bool result = TComponentHelper.ExecuteAction(this, Action);
-            return result;
+            return TComponentHelper.ExecuteAction(this, Action);
         }
         
         public Component FindComponent([In]string AName)
         {
-            Component result = TComponentHelper.FindComponent(this, AName);
-            return result;
+            return TComponentHelper.FindComponent(this, AName);
         }
         
         public void FreeNotification(Component AComponent)
@@ -951,26 +912,22 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         
         public TComponentEnumerator GetEnumerator()
         {
-            TComponentEnumerator result = TComponentHelper.GetEnumerator(this);
-            return result;
+            return TComponentHelper.GetEnumerator(this);
         }
         
         public virtual Component GetParentComponent()
         {
-            Component result = TComponentHelper.GetParentComponent(this);
-            return result;
+            return TComponentHelper.GetParentComponent(this);
         }
         
         public virtual string GetNamePath()
         {
-            string result = TComponentHelper.GetNamePath(this);
-            return result;
+            return TComponentHelper.GetNamePath(this);
         }
         
         public virtual bool HasParent()
         {
-            bool result = TComponentHelper.HasParent(this);
-            return result;
+            return TComponentHelper.HasParent(this);
         }
         
         public void InsertComponent(Component AComponent)
@@ -995,20 +952,17 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         
         public virtual bool UpdateAction(TBasicAction Action)
         {
-            bool result = TComponentHelper.UpdateAction(this, Action);
-            return result;
+            return TComponentHelper.UpdateAction(this, Action);
         }
         
         public bool IsImplementorOf([In][IInterface] object I)
         {
-            bool result = TComponentHelper.IsImplementorOf(this, I);
-            return result;
+            return TComponentHelper.IsImplementorOf(this, I);
         }
         
         public bool ReferenceInterface([In][IInterface] object I, TOperation Operation)
         {
-            bool result = TComponentHelper.ReferenceInterface(this, I, Operation);
-            return result;
+            return TComponentHelper.ReferenceInterface(this, I, Operation);
         }
         
         public static void ChangeComponentName(Component Instance, [In]string NewName)
@@ -1037,8 +991,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         
         public virtual IDesignerNotify GetRootDesigner()
         {
-            IDesignerNotify result = TPersistentHelper.GetRootDesigner(this);
-            return result;
+            return TPersistentHelper.GetRootDesigner(this);
         }
         
         /// <summary>
@@ -1052,8 +1005,7 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            __na21253d601aa31a4612b438b result = TObjectHelper.ClassType(this);
-            return result;
+            return TObjectHelper.ClassType(this);
         }
         
         /// <summary>
@@ -1063,57 +1015,49 @@ namespace WordProcessorModelManagerSettingsComponentUnit
         [TMethodAttribute(4u)]
         public static string ClassName(ag Self)
         {
-            string result = TObjectHelper.ClassName(Self);
-            return result;
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(ag Self, [In]string Name)
         {
-            bool result = TObjectHelper.ClassNameIs(Self, Name);
-            return result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethodAttribute(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(ag Self)
         {
-            __na21253d601aa31a4612b438b result = TObjectHelper.ClassParent(Self);
-            return result;
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethodAttribute(4u)]
         public static System.Type ClassInfo(ag Self)
         {
-            System.Type result = TObjectHelper.ClassInfo(Self);
-            return result;
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(ag Self, __na21253d601aa31a4612b438b AClass)
         {
-            bool result = TObjectHelper.InheritsFrom(Self, AClass);
-            return result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(ag Self, [In]string AName)
         {
-            System.Reflection.MemberInfo result = TObjectHelper.MethodAddress(Self, AName);
-            return result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethodAttribute(4u)]
         public static string MethodName(ag Self, System.Reflection.MemberInfo ACode)
         {
-            string result = TObjectHelper.MethodName(Self, ACode);
-            return result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([In]string AName)
         {
-            object result = TObjectHelper.FieldAddress(this, AName);
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
         
         public void Dispatch(ref object Message)

@@ -217,8 +217,7 @@ namespace WordProcessorModelManagerSettingsUnit
 			// settings directly.
 			get
 			{
-				Borland.Vcl.TStringList Result = FTextLogo;
-				return Result;
+				return FTextLogo;
 			}
 			// Replaces the list without freeing the previous one, and a null value is stored as
 			// is. Dispose would then call Free on null.
@@ -233,8 +232,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				Borland.Vcl.TStringList Result = FPageNumber;
-				return Result;
+				return FPageNumber;
 			}
 			set
 			{
@@ -247,8 +245,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				Borland.Vcl.TStringList Result = FTitle;
-				return Result;
+				return FTitle;
 			}
 			set
 			{
@@ -261,8 +258,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				Borland.Vcl.TStringList Result = FGraphicLogoFooter;
-				return Result;
+				return FGraphicLogoFooter;
 			}
 			set
 			{
@@ -275,8 +271,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				Borland.Vcl.TStringList Result = FGraphicLogoHeader;
-				return Result;
+				return FGraphicLogoHeader;
 			}
 			set
 			{
@@ -289,8 +284,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				string Result = FDefaultSavePath;
-				return Result;
+				return FDefaultSavePath;
 			}
 			set
 			{
@@ -303,8 +297,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				bool Result = FRunCompiler;
-				return Result;
+				return FRunCompiler;
 			}
 			set
 			{
@@ -319,8 +312,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TSetAnythingChanged get_OnSetAnythingChanged()
 		{
-			TSetAnythingChanged Result = FOnSetAnythingChanged;
-			return Result;
+			return FOnSetAnythingChanged;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnSetAnythingChanged(TSetAnythingChanged Value)
@@ -351,8 +343,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		{
 			get
 			{
-				WordProcessorTypes.THighEditUsage Result = FHighEditUsage;
-				return Result;
+				return FHighEditUsage;
 			}
 			set
 			{
@@ -362,8 +353,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnModelCreated get_OnModelCreated()
 		{
-			TOnModelCreated Result = FOnModelCreated;
-			return Result;
+			return FOnModelCreated;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnModelCreated(TOnModelCreated Value)
@@ -387,8 +377,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnModelDeleted get_OnModelDeleted()
 		{
-			TOnModelDeleted Result = FOnModelDeleted;
-			return Result;
+			return FOnModelDeleted;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnModelDeleted(TOnModelDeleted Value)
@@ -412,8 +401,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnReadExtendedData get_OnReadExtendedData()
 		{
-			TOnReadExtendedData Result = FOnReadExtendedData;
-			return Result;
+			return FOnReadExtendedData;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnReadExtendedData(TOnReadExtendedData Value)
@@ -437,8 +425,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnOkToWrite get_OnOkToWrite()
 		{
-			TOnOkToWrite Result = FOnOkToWrite;
-			return Result;
+			return FOnOkToWrite;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnOkToWrite(TOnOkToWrite Value)
@@ -462,8 +449,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnCheckCompilationNeeded get_OnCheckCompilationNeeded()
 		{
-			TOnCheckCompilationNeeded Result = FOnCheckCompilationNeeded;
-			return Result;
+			return FOnCheckCompilationNeeded;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnCheckCompilationNeeded(TOnCheckCompilationNeeded Value)
@@ -487,8 +473,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnSetDoNotCompile get_OnSetDoNotCompile()
 		{
-			TOnSetDoNotCompile Result = FOnSetDoNotCompile;
-			return Result;
+			return FOnSetDoNotCompile;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnSetDoNotCompile(TOnSetDoNotCompile Value)
@@ -512,8 +497,7 @@ namespace WordProcessorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetDoNotCompile get_OnGetDoNotCompile()
 		{
-			TOnGetDoNotCompile Result = FOnGetDoNotCompile;
-			return Result;
+			return FOnGetDoNotCompile;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetDoNotCompile(TOnGetDoNotCompile Value)

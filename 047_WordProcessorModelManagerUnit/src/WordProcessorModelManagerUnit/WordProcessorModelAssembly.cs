@@ -395,8 +395,7 @@ namespace WordProcessorModelManagerComponentUnit
 
 		public WordProcessorModelManagerUnit.TWordProcessorModelManager GetCurrentModelManager([DefaultParameterValue(true)] bool CreateIfNotExists)
 		{
-			WordProcessorModelManagerUnit.TWordProcessorModelManager Result = (WordProcessorModelManagerUnit.TWordProcessorModelManager) base.GetCurrentModelManager(CreateIfNotExists);
-			return Result;
+			return (WordProcessorModelManagerUnit.TWordProcessorModelManager) base.GetCurrentModelManager(CreateIfNotExists);
 		}
 
 		public WordProcessorModelUnit.TWordProcessorModel FindModel(int aIdentifier)
@@ -463,8 +462,7 @@ namespace WordProcessorModelManagerComponentUnit
 		{
 			get
 			{
-				WordProcessorViewOptionsComponentUnit.TWordProcessorViewOptionsComponent Result = FDefaultViewOptions;
-				return Result;
+				return FDefaultViewOptions;
 			}
 			[param: In]
 			set
@@ -477,8 +475,7 @@ namespace WordProcessorModelManagerComponentUnit
 		{
 			get
 			{
-				WordProcessorModelManagerSettingsComponentUnit.TWordProcessorModelManagerSettingsComponent Result = FDefaultSettings;
-				return Result;
+				return FDefaultSettings;
 			}
 			[param: In]
 			set

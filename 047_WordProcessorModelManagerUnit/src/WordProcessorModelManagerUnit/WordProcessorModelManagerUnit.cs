@@ -21,8 +21,7 @@ namespace WordProcessorModelManagerUnit
 
         internal WordProcessorModelUnit.TWordProcessorModel Get_WordProcessorModel(int Index)
         {
-            WordProcessorModelUnit.TWordProcessorModel p = (WordProcessorModelUnit.TWordProcessorModel)(object)base[Index];
-            return p;
+            return (WordProcessorModelUnit.TWordProcessorModel)(object)base[Index];
         }
 
         internal WordProcessorModelManagerSettingsUnit.TWordProcessorModelManagerSettings FSettings;
@@ -361,19 +360,19 @@ namespace WordProcessorModelManagerUnit
         [System.ComponentModel.Browsable(false)]
         public WordProcessorModelUnit.TWordProcessorModel this[int Index]
         {
-            get { WordProcessorModelUnit.TWordProcessorModel result = Get_WordProcessorModel(Index);  return result;  }
+            get { return Get_WordProcessorModel(Index);  }
         }
 
         [System.ComponentModel.Browsable(false)]
         public WordProcessorModelManagerSettingsUnit.TWordProcessorModelManagerSettings Settings
         {
-            get { WordProcessorModelManagerSettingsUnit.TWordProcessorModelManagerSettings result = FSettings;  return result;  }
+            get { return FSettings;  }
         }
 
         [System.ComponentModel.Browsable(false)]
         public Borland.Vcl.TObjectList OldAttributeStreams
         {
-            get { Borland.Vcl.TObjectList result = FOldAttributeStreams;  return result;  }
+            get { return FOldAttributeStreams;  }
         }
     }
 }

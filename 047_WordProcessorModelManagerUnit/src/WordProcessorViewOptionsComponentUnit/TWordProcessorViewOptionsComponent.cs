@@ -128,8 +128,7 @@ namespace WordProcessorViewOptionsComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public WordProcessorViewOptionsUnit.TCursorPosUpdated get_OnCursorPosUpdated()
         {
-            WordProcessorViewOptionsUnit.TCursorPosUpdated Result = GetOnCursorPosUpdated();
-            return Result;
+            return GetOnCursorPosUpdated();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnCursorPosUpdated([In] WordProcessorViewOptionsUnit.TCursorPosUpdated Value)
@@ -165,8 +164,7 @@ namespace WordProcessorViewOptionsComponentUnit
         {
             get
             {
-                bool Result = GetShowDGD();
-                return Result;
+                return GetShowDGD();
             }
             [param: In]
             set
@@ -179,8 +177,7 @@ namespace WordProcessorViewOptionsComponentUnit
         {
             get
             {
-                bool Result = GetShowDoNotCompileOption();
-                return Result;
+                return GetShowDoNotCompileOption();
             }
             [param: In]
             set
@@ -193,8 +190,7 @@ namespace WordProcessorViewOptionsComponentUnit
         {
             get
             {
-                WordProcessorViewOptionsUnit.THideBookmarkActions Result = GetHideBookmarkActions();
-                return Result;
+                return GetHideBookmarkActions();
             }
             [param: In]
             set
@@ -212,8 +208,7 @@ namespace WordProcessorViewOptionsComponentUnit
             [return: TComponentName]
             get
             {
-                string Result = GetName();
-                return Result;
+                return GetName();
             }
             [param: In]
             [param: TComponentName]
@@ -246,8 +241,7 @@ namespace WordProcessorViewOptionsComponentUnit
             [return: Borland.Vcl.Variant]
             get
             {
-                object Result = GetTag();
-                return Result;
+                return GetTag();
             }
             [param: Borland.Vcl.Variant]
             set
@@ -593,8 +587,7 @@ namespace WordProcessorViewOptionsComponentUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(Component AOwner)
             {
-                object Result = new TWordProcessorViewOptionsComponent(AOwner);
-                return Result;
+                return new TWordProcessorViewOptionsComponent(AOwner);
             }
             protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)
             {
