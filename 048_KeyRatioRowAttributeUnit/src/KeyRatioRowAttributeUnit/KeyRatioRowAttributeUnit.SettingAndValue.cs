@@ -438,8 +438,7 @@ public partial class TKeyRatioValue: System.IDisposable
   {
     get
     {
-      string Result = FTerm;
-      return Result;
+      return FTerm;
     }
     [param: In]
     set
@@ -451,8 +450,7 @@ public partial class TKeyRatioValue: System.IDisposable
   {
     get
     {
-      AccountRowManagerTypes.TARMValues Result = FValues;
-      return Result;
+      return FValues;
     }
     [param: In]
     set

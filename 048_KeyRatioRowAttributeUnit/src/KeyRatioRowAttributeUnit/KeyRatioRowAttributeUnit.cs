@@ -284,8 +284,7 @@ using AccountRowManagerXml;
 		{
 			get
 			{
-				TKeyRatioItem result = GetKeyRatioItems(Index);
-				return result;
+				return GetKeyRatioItems(Index);
 			}
 		}
 		
@@ -294,8 +293,7 @@ using AccountRowManagerXml;
 		{
 			get
 			{
-				int result = GetKeyRatioItemsCount();
-				return result;
+				return GetKeyRatioItemsCount();
 			}
 		}
 	}
@@ -417,8 +415,7 @@ using AccountRowManagerXml;
 		{ 
 			get
 			{
-				string result = FTerm;
-				return result;
+				return FTerm;
 			}
 			set
 			{
@@ -431,8 +428,7 @@ using AccountRowManagerXml;
 		{ 
 			get
 			{
-				string result = FCaption;
-				return result;
+				return FCaption;
 			}
 			set
 			{
@@ -445,8 +441,7 @@ using AccountRowManagerXml;
 		{ 
 			get
 			{
-				bool result = FChangeSign;
-				return result;
+				return FChangeSign;
 			}
 			set
 			{
@@ -459,8 +454,7 @@ using AccountRowManagerXml;
 		{ 
 			get
 			{
-				Borland.Vcl.TStringList result = GetExcludeKinds();
-				return result;
+				return GetExcludeKinds();
 			}
 			[param: In]
 			set

@@ -84,14 +84,12 @@ namespace KeyRatioSveUnit
 
         public static global::Borland.Vcl.TStringList GetAccountsConnectedToTerm([global::System.Runtime.InteropServices.In] string Term, global::AccountVisualRows.TVisualRowManager VisualRowManager)
         {
-            global::Borland.Vcl.TStringList Result = GetAccountsListConnectedToTerm(Term, VisualRowManager, false);
-            return Result;
+            return GetAccountsListConnectedToTerm(Term, VisualRowManager, false);
         }
 
         public static global::Borland.Vcl.TStringList GetAccountsConnectedToTermIncSubTerms([global::System.Runtime.InteropServices.In] string Term, global::AccountVisualRows.TVisualRowManager VisualRowManager)
         {
-            global::Borland.Vcl.TStringList Result = GetAccountsListConnectedToTerm(Term, VisualRowManager, true);
-            return Result;
+            return GetAccountsListConnectedToTerm(Term, VisualRowManager, true);
         }
 
         public static global::AMPeriodValueUnit.IPeriodValues GetPeriodValuesFromTerm(global::AccountsManagerInterfaceUnit.IAccountsManager AccountsManager, string Term, global::AccountVisualRows.TVisualRowManager BalanceSheetVisualRowManager, global::AccountVisualRows.TVisualRowManager IncomeStatementVisualRowManager, [global::System.Runtime.InteropServices.In] global::Borland.Delphi.TDateTime StartDate, [global::System.Runtime.InteropServices.In] global::Borland.Delphi.TDateTime EndDate)
@@ -298,8 +296,7 @@ namespace KeyRatioSveUnit
         /// </summary>
         private static bool HasKeyRatioMetaData([global::System.Runtime.InteropServices.In] ref PeriodValuesContext Context, global::AccountVisualRows.TVisualRowManager RowManager)
         {
-            bool Result = (RowManager != null) && (RowManager.DataRowManager != null) && (RowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null);
-            return Result;
+            return (RowManager != null) && (RowManager.DataRowManager != null) && (RowManager.DataRowManager.RowAttributesMetaData["{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}"] != null);
         }
     }
 
@@ -323,8 +320,7 @@ namespace KeyRatioSveUnit
         public string Term
         {
             get {
-                string Result = FTerm;
-                return Result;
+                return FTerm;
             }
         }
 
@@ -332,8 +328,7 @@ namespace KeyRatioSveUnit
         public global::AMPeriodValueUnit.IPeriodValues TermValues
         {
             get {
-                global::AMPeriodValueUnit.IPeriodValues Result = FTermValues;
-                return Result;
+                return FTermValues;
             }
         }
 
@@ -341,8 +336,7 @@ namespace KeyRatioSveUnit
         public global::Borland.Delphi.TDateTime StartDate
         {
             get {
-                global::Borland.Delphi.TDateTime Result = FStartDate;
-                return Result;
+                return FStartDate;
             }
         }
 
@@ -350,8 +344,7 @@ namespace KeyRatioSveUnit
         public global::Borland.Delphi.TDateTime EndDate
         {
             get {
-                global::Borland.Delphi.TDateTime Result = FEndDate;
-                return Result;
+                return FEndDate;
             }
         }
 
