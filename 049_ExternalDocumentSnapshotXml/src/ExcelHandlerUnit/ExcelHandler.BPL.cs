@@ -97,8 +97,7 @@ namespace ExcelHandlerUnit {
         /// "|" and match only whole extensions; ".xls" then does not match ".xlsx".
         /// </summary>
         public string GetExtension() {
-            string result = "|.xls|.xlsb|.xlsm|.xlsx|";
-            return result;
+            return "|.xls|.xlsb|.xlsm|.xlsx|";
         }
         
         /// <summary>

@@ -22,8 +22,7 @@ namespace ExternalDocumentSnapshotXml
 			{
 				// The path is read as the text of the "TempPath" child element rather than from an
 				// attribute, so the getter and setter both work through that element.
-				string result = ((IXMLNode)ChildNodes.GetNode("TempPath")).GetText();
-				return result;
+				return ((IXMLNode)ChildNodes.GetNode("TempPath")).GetText();
 			}
 			set
 			{
@@ -38,8 +37,7 @@ namespace ExternalDocumentSnapshotXml
 				// GetNode is called with a tag name, not a position, so it looks the child up by
 				// name. The cast only succeeds because AfterConstruction registered the matching
 				// class for this tag.
-				IXMLChildlistType result = (IXMLChildlistType)ChildNodes.GetNode("child-list");
-				return result;
+				return (IXMLChildlistType)ChildNodes.GetNode("child-list");
 			}
 		}
 
@@ -78,8 +76,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetAttribute([In]string AttrName)
 		{
-			object result = base.GetAttribute(AttrName);
-			return result;
+			return base.GetAttribute(AttrName);
 		}
 
 		object IXMLNode.GetAttribute(string AttrName)
@@ -89,8 +86,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -100,8 +96,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -112,8 +107,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetChildValue([In][OleVariant] object IndexOrName)
 		{
-			object result = base.GetChildValue(IndexOrName);
-			return result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -123,8 +117,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -134,8 +127,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 
 		IDOMNode IXMLNode.GetDOMNode()
@@ -145,8 +137,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 
 		bool IXMLNode.GetHasChildNodes()
@@ -156,8 +147,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 
 		bool IXMLNode.GetIsTextElement()
@@ -167,8 +157,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetLocalName()
 		{
-			string result = base.GetLocalName();
-			return result;
+			return base.GetLocalName();
 		}
 
 		string IXMLNode.GetLocalName()
@@ -178,8 +167,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetNamespaceURI()
 		{
-			string result = base.GetNamespaceURI();
-			return result;
+			return base.GetNamespaceURI();
 		}
 
 		string IXMLNode.GetNamespaceURI()
@@ -189,8 +177,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetNodeName()
 		{
-			string result = base.GetNodeName();
-			return result;
+			return base.GetNodeName();
 		}
 
 		string IXMLNode.GetNodeName()
@@ -200,8 +187,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 
 		TNodeType IXMLNode.GetNodeType()
@@ -212,8 +198,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object result = base.GetNodeValue();
-			return result;
+			return base.GetNodeValue();
 		}
 
 		object IXMLNode.GetNodeValue()
@@ -223,8 +208,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -234,8 +218,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 
 		IXMLNode IXMLNode.GetParentNode()
@@ -245,8 +228,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetPrefix()
 		{
-			string result = base.GetPrefix();
-			return result;
+			return base.GetPrefix();
 		}
 
 		string IXMLNode.GetPrefix()
@@ -256,8 +238,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 
 		bool IXMLNode.GetReadOnly()
@@ -267,8 +248,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetText()
 		{
-			string result = base.GetText();
-			return result;
+			return base.GetText();
 		}
 
 		string IXMLNode.GetText()
@@ -278,8 +258,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetXML()
 		{
-			string result = base.GetXML();
-			return result;
+			return base.GetXML();
 		}
 
 		string IXMLNode.GetXML()
@@ -339,8 +318,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode AddChild([In] string TagName, [In][DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -355,14 +333,12 @@ namespace ExternalDocumentSnapshotXml
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [In][DefaultParameterValue(false)] bool GenPrefix,
 			[In][DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode([In] bool Deep)
 		{
-			IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -382,8 +358,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -393,8 +368,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -405,8 +379,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -416,8 +389,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 
 		bool IXMLNode.HasAttribute(string Name)
@@ -431,14 +403,12 @@ namespace ExternalDocumentSnapshotXml
 		/// </summary>
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 
 		IXMLNode IXMLNode.NextSibling()
@@ -458,8 +428,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 
 		IXMLNode IXMLNode.PreviousSibling()
@@ -520,8 +489,7 @@ namespace ExternalDocumentSnapshotXml
 				// Reads the item at Index from the underlying list. The cast assumes every node in
 				// the list was created as an item, which holds because AfterConstruction registers
 				// "item" and sets ItemInterface before any items are read.
-				IXMLItemType result = (IXMLItemType)List.GetNode(Index);
-				return result;
+				return (IXMLItemType)List.GetNode(Index);
 			}
 		}
 
@@ -529,8 +497,7 @@ namespace ExternalDocumentSnapshotXml
 		{
 			// An index of -1 appends the new item after the last existing one, so Add always grows
 			// the list at its end.
-			IXMLItemType result = (IXMLItemType)AddItem(-1);
-			return result;
+			return (IXMLItemType)AddItem(-1);
 		}
 
 		IXMLItemType IXMLChildlistType.Add()
@@ -542,8 +509,7 @@ namespace ExternalDocumentSnapshotXml
 		{
 			// Shares AddItem with Add. A non-negative Index places the new item at that position
 			// instead of appending it, and the items after it move up by one.
-			IXMLItemType result = (IXMLItemType)AddItem(Index);
-			return result;
+			return (IXMLItemType)AddItem(Index);
 		}
 
 		IXMLItemType IXMLChildlistType.Insert(int Index)
@@ -595,8 +561,7 @@ namespace ExternalDocumentSnapshotXml
 		/// </summary>
 		protected internal int GetCount()
 		{
-			int result = base.GetCount();
-			return result;
+			return base.GetCount();
 		}
 
 		int IXMLNodeCollection.GetCount()
@@ -606,8 +571,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode GetNode([In] int Index)
 		{
-			IXMLNode result = base.GetNode(Index);
-			return result;
+			return base.GetNode(Index);
 		}
 
 		IXMLNode IXMLNodeCollection.GetNode(int Index)
@@ -643,8 +607,7 @@ namespace ExternalDocumentSnapshotXml
 		/// </summary>
 		protected internal int Remove([In] IXMLNode AItem)
 		{
-			int result = base.Remove(AItem);
-			return result;
+			return base.Remove(AItem);
 		}
 
 		int IXMLNodeCollection.Remove(IXMLNode AItem)
@@ -655,8 +618,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetAttribute([In] string AttrName)
 		{
-			object result = base.GetAttribute(AttrName);
-			return result;
+			return base.GetAttribute(AttrName);
 		}
 
 		object IXMLNode.GetAttribute(string AttrName)
@@ -666,8 +628,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -677,8 +638,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -689,8 +649,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetChildValue([In][OleVariant] object IndexOrName)
 		{
-			object result = base.GetChildValue(IndexOrName);
-			return result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -700,8 +659,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -711,8 +669,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 
 		IDOMNode IXMLNode.GetDOMNode()
@@ -722,8 +679,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 
 		bool IXMLNode.GetHasChildNodes()
@@ -733,8 +689,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 
 		bool IXMLNode.GetIsTextElement()
@@ -744,8 +699,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetLocalName()
 		{
-			string result = base.GetLocalName();
-			return result;
+			return base.GetLocalName();
 		}
 
 		string IXMLNode.GetLocalName()
@@ -755,8 +709,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetNamespaceURI()
 		{
-			string result = base.GetNamespaceURI();
-			return result;
+			return base.GetNamespaceURI();
 		}
 
 		string IXMLNode.GetNamespaceURI()
@@ -766,8 +719,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetNodeName()
 		{
-			string result = base.GetNodeName();
-			return result;
+			return base.GetNodeName();
 		}
 
 		string IXMLNode.GetNodeName()
@@ -777,8 +729,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 
 		TNodeType IXMLNode.GetNodeType()
@@ -789,8 +740,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetNodeValue()
 		{
-			object result = base.GetNodeValue();
-			return result;
+			return base.GetNodeValue();
 		}
 
 		object IXMLNode.GetNodeValue()
@@ -800,8 +750,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -811,8 +760,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 
 		IXMLNode IXMLNode.GetParentNode()
@@ -822,8 +770,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetPrefix()
 		{
-			string result = base.GetPrefix();
-			return result;
+			return base.GetPrefix();
 		}
 
 		string IXMLNode.GetPrefix()
@@ -833,8 +780,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 
 		bool IXMLNode.GetReadOnly()
@@ -844,8 +790,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetText()
 		{
-			string result = base.GetText();
-			return result;
+			return base.GetText();
 		}
 
 		string IXMLNode.GetText()
@@ -855,8 +800,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string GetXML()
 		{
-			string result = base.GetXML();
-			return result;
+			return base.GetXML();
 		}
 
 		string IXMLNode.GetXML()
@@ -916,8 +860,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode AddChild([In] string TagName, [In][DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -928,14 +871,12 @@ namespace ExternalDocumentSnapshotXml
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [In][DefaultParameterValue(false)] bool GenPrefix,
 			[In][DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode([In] bool Deep)
 		{
-			IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -955,8 +896,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -966,8 +906,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -978,8 +917,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -989,8 +927,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 
 		bool IXMLNode.HasAttribute(string Name)
@@ -1000,14 +937,12 @@ namespace ExternalDocumentSnapshotXml
 
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 
 		IXMLNode IXMLNode.NextSibling()
@@ -1027,8 +962,7 @@ namespace ExternalDocumentSnapshotXml
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 
 		IXMLNode IXMLNode.PreviousSibling()

@@ -23,8 +23,7 @@ namespace ExternalDocumentSnapshotXml
 		{
 			get
 			{
-				string Result = this.ChildNodes.GetNode("_tempfile").GetText();
-				return Result;
+				return this.ChildNodes.GetNode("_tempfile").GetText();
 			}
 			set
 			{
@@ -71,8 +70,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal new object GetAttribute([In] string AttrName)
 		{
-			object Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}
 		
 		/// <summary>
@@ -86,8 +84,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}
 		
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -97,8 +94,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}
 		
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -109,8 +105,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal new object GetChildValue([In] [OleVariant] object IndexOrName)
 		{
-			object Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}
 		
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -120,8 +115,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}
 		
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -131,8 +125,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IDOMNode GetDOMNode()
 		{
-			IDOMNode Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}
 		
 		IDOMNode IXMLNode.GetDOMNode()
@@ -142,8 +135,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new bool GetHasChildNodes()
 		{
-			bool Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}
 		
 		bool IXMLNode.GetHasChildNodes()
@@ -153,8 +145,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new bool GetIsTextElement()
 		{
-			bool Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}
 		
 		bool IXMLNode.GetIsTextElement()
@@ -164,8 +155,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string GetLocalName()
 		{
-			string Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}
 		
 		string IXMLNode.GetLocalName()
@@ -175,8 +165,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string GetNamespaceURI()
 		{
-			string Result = base.GetNamespaceURI();
-			return Result;
+			return base.GetNamespaceURI();
 		}
 		
 		string IXMLNode.GetNamespaceURI()
@@ -186,8 +175,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string GetNodeName()
 		{
-			string Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}
 		
 		string IXMLNode.GetNodeName()
@@ -197,8 +185,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new TNodeType GetNodeType()
 		{
-			TNodeType Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}
 		
 		TNodeType IXMLNode.GetNodeType()
@@ -209,8 +196,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal new object GetNodeValue()
 		{
-			object Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}
 		
 		object IXMLNode.GetNodeValue()
@@ -220,8 +206,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}
 		
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -231,8 +216,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLNode GetParentNode()
 		{
-			IXMLNode Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}
 		
 		IXMLNode IXMLNode.GetParentNode()
@@ -242,8 +226,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string GetPrefix()
 		{
-			string Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}
 		
 		string IXMLNode.GetPrefix()
@@ -253,8 +236,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new bool GetReadOnly()
 		{
-			bool Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}
 		
 		bool IXMLNode.GetReadOnly()
@@ -264,8 +246,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string GetText()
 		{
-			string Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}
 		
 		string IXMLNode.GetText()
@@ -275,8 +256,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string GetXML()
 		{
-			string Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}
 		
 		string IXMLNode.GetXML()
@@ -339,8 +319,7 @@ namespace ExternalDocumentSnapshotXml
 		/// </summary>
 		protected internal new IXMLNode AddChild([In] string TagName, [In, DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}
 		
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -354,14 +333,12 @@ namespace ExternalDocumentSnapshotXml
 		/// </summary>
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [In, DefaultParameterValue(false)] bool GenPrefix, [In, DefaultParameterValue(-1)] int Index)
 		{
-			 IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			 return Result;
+			 return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 		
 		protected internal new IXMLNode CloneNode([In] bool Deep)
 		{
-			IXMLNode Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}
 		
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -381,8 +358,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 		
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -392,8 +368,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -404,8 +379,7 @@ namespace ExternalDocumentSnapshotXml
 		[return: OleVariant]
 		protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 		
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -415,8 +389,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new bool HasAttribute([In] string Name)
 		{
-			bool Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}
 		
 		bool IXMLNode.HasAttribute(string Name)
@@ -430,14 +403,12 @@ namespace ExternalDocumentSnapshotXml
 		/// </summary>
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			 bool Result = base.HasAttribute(Name, NamespaceURI);
-			 return Result;
+			 return base.HasAttribute(Name, NamespaceURI);
 		}
 		
 		protected internal new IXMLNode NextSibling()
 		{
-			IXMLNode Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}
 		
 		IXMLNode IXMLNode.NextSibling()
@@ -457,8 +428,7 @@ namespace ExternalDocumentSnapshotXml
 		
 		protected internal new IXMLNode PreviousSibling()
 		{
-			IXMLNode Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}
 		
 		IXMLNode IXMLNode.PreviousSibling()

@@ -40,8 +40,7 @@ namespace ExternalDocumentUnit {
     internal partial class TExternalDocumentManagerCreator : IMEPModelManagerCreator {
         
         public IMEPModelManager CreateModelManager() {
-            IMEPModelManager result = new TExternalDocumentManager(false);
-            return result;
+            return new TExternalDocumentManager(false);
         }
         
         public void Free() {
@@ -125,8 +124,7 @@ namespace ExternalDocumentUnit {
             for (int i = 0; i < Count; i++) {
                 aReadManager.ReadEntry(this[i], ExternalDocumentManager);
             }
-            bool Result = true;
-            return Result;
+            return true;
         }
 
         static TExternalDocumentManagerStorageReadEntry() {

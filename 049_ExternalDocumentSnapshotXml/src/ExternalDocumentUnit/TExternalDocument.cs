@@ -128,20 +128,17 @@ namespace ExternalDocumentUnit
 
         internal bool GetIsLink()
         {
-            bool result = this.DocumentType == TExternalDocumentType.edtLinkToFile;
-            return result;
+            return this.DocumentType == TExternalDocumentType.edtLinkToFile;
         }
 
         internal bool GetIsEmbedded()
         {
-            bool result = this.DocumentType == TExternalDocumentType.edtEmbedded;
-            return result;
+            return this.DocumentType == TExternalDocumentType.edtEmbedded;
         }
 
         internal bool GetIsUrl()
         {
-            bool result = this.DocumentType == TExternalDocumentType.edtUrl;
-            return result;
+            return this.DocumentType == TExternalDocumentType.edtUrl;
         }
 
         internal nint GetExplorerIconHandle(bool aSmall)
@@ -555,8 +552,7 @@ namespace ExternalDocumentUnit
 
         public bool CanOpen()
         {
-            bool result = FExternalDocumentManager.CanOpen(this);
-            return result;
+            return FExternalDocumentManager.CanOpen(this);
         }
 
         public void Print()
@@ -887,8 +883,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                bool result = this.GetIsLink();
-                return result;
+                return this.GetIsLink();
             }
         }
 
@@ -900,8 +895,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                bool result = this.GetIsUrl();
-                return result;
+                return this.GetIsUrl();
             }
         }
 
@@ -913,8 +907,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                bool result = this.GetIsEmbedded();
-                return result;
+                return this.GetIsEmbedded();
             }
         }
 
@@ -940,8 +933,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                string result = this.GetTempFile();
-                return result;
+                return this.GetTempFile();
             }
             set
             {
@@ -957,8 +949,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                TIcon result = this.GetIcon();
-                return result;
+                return this.GetIcon();
             }
         }
 
@@ -970,8 +961,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                TIcon result = this.GetSmallIcon();
-                return result;
+                return this.GetSmallIcon();
             }
         }
 
@@ -983,8 +973,7 @@ namespace ExternalDocumentUnit
         {
             get
             {
-                TDateTime result = this.GetLastUpdated();
-                return result;
+                return this.GetLastUpdated();
             }
         }
 
@@ -1023,8 +1012,7 @@ namespace ExternalDocumentUnit
             // Matching is case-insensitive. Both the list and the probe are wrapped in "|" so that
             // only a whole extension matches, for example ".xls" matches but ".xl" does not. An
             // empty extension probes for "||", which the list does not contain.
-            bool result = StrUtils.AnsiContainsText("|.xla|.xlc|.xls|.xlt|.xlm|.xlw|.xlb|.xlk|.xll|", "|" + this.FExtension + "|");
-            return result;
+            return StrUtils.AnsiContainsText("|.xla|.xlc|.xls|.xlt|.xlm|.xlw|.xlb|.xlk|.xll|", "|" + this.FExtension + "|");
         }
 
         public enum TCreateEmbeddedKind : byte

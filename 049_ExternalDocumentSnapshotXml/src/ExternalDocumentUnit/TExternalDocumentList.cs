@@ -23,8 +23,7 @@ namespace ExternalDocumentUnit
 		{
 			get
 			{
-				TExternalDocument Result = GetDocument(Index);
-				return Result;
+				return GetDocument(Index);
 			}
 			[param: In]
 			set

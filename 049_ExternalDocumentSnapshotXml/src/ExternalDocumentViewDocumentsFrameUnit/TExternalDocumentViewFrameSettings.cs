@@ -80,8 +80,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     [Borland.Delphi.TMethod(TMethodKind.mkClassProcedure)]
     public static TExternalDocumentViewFrameSettings GetDefaultSettings(TExternalDocumentViewFrameSettings.t Self)
     {
-      TExternalDocumentViewFrameSettings Result = new TExternalDocumentViewFrameSettings();
-      return Result;
+      return new TExternalDocumentViewFrameSettings();
     }
 
     /// <summary>
@@ -201,8 +200,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        TShowDocumentTypeIcons Result = FShowDocumentTypeIcons;
-        return Result;
+        return FShowDocumentTypeIcons;
       }
 
       set
@@ -217,8 +215,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        string Result = FDefaultDescriptionOfDocument;
-        return Result;
+        return FDefaultDescriptionOfDocument;
       }
 
       set
@@ -233,8 +230,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        bool Result = FAsLinkCheckedByDefault;
-        return Result;
+        return FAsLinkCheckedByDefault;
       }
 
       set
@@ -249,8 +245,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        bool Result = FSaveAsLinkSetting;
-        return Result;
+        return FSaveAsLinkSetting;
       }
 
       set
@@ -269,8 +264,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        Borland.Vcl.TStringList Result = FVisibleGroups;
-        return Result;
+        return FVisibleGroups;
       }
 
       set
@@ -285,8 +279,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        int Result = FLevelsInTree;
-        return Result;
+        return FLevelsInTree;
       }
 
       set
@@ -301,8 +294,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        string Result = FDefaultDirectory;
-        return Result;
+        return FDefaultDirectory;
       }
 
       set
@@ -317,8 +309,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        string Result = FGroupNameForNewDocuments;
-        return Result;
+        return FGroupNameForNewDocuments;
       }
 
       set
@@ -333,8 +324,7 @@ namespace ExternalDocumentViewDocumentsFrameUnit
     {
       get
       {
-        Borland.Vcl.IXMLDocument Result = FMetaDataForNewDocuments;
-        return Result;
+        return FMetaDataForNewDocuments;
       }
 
       set

@@ -21,8 +21,7 @@ namespace WordHandlerUnit {
         /// Same "|"-enclosed form as the Excel handler, so ".doc" matches whole entries only.
         /// </summary>
         public string GetExtension() {
-            string result = "|.doc|.docm|.docx|";
-            return result;
+            return "|.doc|.docm|.docx|";
         }
         
         /// <summary>

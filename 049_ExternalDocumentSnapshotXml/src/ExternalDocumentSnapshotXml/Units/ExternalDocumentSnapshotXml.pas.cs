@@ -29,8 +29,7 @@ namespace ExternalDocumentSnapshotXml.Units
         /// </summary>
         public static IXMLED_SnapshotType GetED_Snapshot(IXMLDocument Doc)
         {
-            IXMLED_SnapshotType ret = (IXMLED_SnapshotType)Doc.GetDocBinding("ED_Snapshot", TXMLED_SnapshotType.MetaClass.Instance, "");
-            return ret;
+            return (IXMLED_SnapshotType)Doc.GetDocBinding("ED_Snapshot", TXMLED_SnapshotType.MetaClass.Instance, "");
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ namespace ExternalDocumentSnapshotXml.Units
         /// </summary>
         public static IXMLED_SnapshotType LoadED_Snapshot(string FileName)
         {
-            IXMLED_SnapshotType ret = (IXMLED_SnapshotType)XmlDoc.LoadXMLDocument(FileName).GetDocBinding("ED_Snapshot", TXMLED_SnapshotType.MetaClass.Instance, "");
-            return ret;
+            return (IXMLED_SnapshotType)XmlDoc.LoadXMLDocument(FileName).GetDocBinding("ED_Snapshot", TXMLED_SnapshotType.MetaClass.Instance, "");
         }
 
         /// <summary>
@@ -48,8 +46,7 @@ namespace ExternalDocumentSnapshotXml.Units
         /// </summary>
         public static IXMLED_SnapshotType NewED_Snapshot()
         {
-            IXMLED_SnapshotType ret = (IXMLED_SnapshotType)XmlDoc.NewXMLDocument("1.0").GetDocBinding("ED_Snapshot", TXMLED_SnapshotType.MetaClass.Instance, "");
-            return ret;
+            return (IXMLED_SnapshotType)XmlDoc.NewXMLDocument("1.0").GetDocBinding("ED_Snapshot", TXMLED_SnapshotType.MetaClass.Instance, "");
         }
 
         public static void Initialization()
