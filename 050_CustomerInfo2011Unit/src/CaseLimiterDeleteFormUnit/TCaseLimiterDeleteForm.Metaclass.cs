@@ -25,14 +25,12 @@ namespace CaseLimiterDeleteFormUnit {
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
                 // Standard owner-only creation path used by the form framework.
-                object _Result = new TCaseLimiterDeleteForm(AOwner);
-                return _Result;
+                return new TCaseLimiterDeleteForm(AOwner);
             }
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 Env = default(TCustomForm.__n0be0df517a220723ab663310)) {
                 // Alternate creation path; Dummy only separates this overload's signature and
                 // defaults to 0.
-                object _Result = new TCaseLimiterDeleteForm(AOwner, Dummy, Env);
-                return _Result;
+                return new TCaseLimiterDeleteForm(AOwner, Dummy, Env);
             }
         }
     }

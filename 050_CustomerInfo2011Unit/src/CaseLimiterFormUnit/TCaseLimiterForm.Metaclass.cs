@@ -24,13 +24,11 @@ namespace CaseLimiterFormUnit {
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
                 // Owner-only creation path.
-                object _Result = new TCaseLimiterForm(AOwner);
-                return _Result;
+                return new TCaseLimiterForm(AOwner);
             }
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 Env = default(TCustomForm.__n0be0df517a220723ab663310)) {
                 // Dummy defaults to 0 and Env to its default value, so callers may omit both.
-                object _Result = new TCaseLimiterForm(AOwner, Dummy, Env);
-                return _Result;
+                return new TCaseLimiterForm(AOwner, Dummy, Env);
             }
         }
     }

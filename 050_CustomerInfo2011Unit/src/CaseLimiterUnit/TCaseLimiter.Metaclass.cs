@@ -24,8 +24,7 @@ namespace CaseLimiterUnit {
             public virtual object __n44d8890f883820620ec58307(System.String aFileName, int aMaxCasesCount, System.String ApplicationFolder, bool ResetFile) {
                 // ResetFile is passed straight through; whether the case file is rebuilt is
                 // decided by the TCaseLimiter constructor.
-                object _Result = new TCaseLimiter(aFileName, aMaxCasesCount, ApplicationFolder, ResetFile);
-                return _Result;
+                return new TCaseLimiter(aFileName, aMaxCasesCount, ApplicationFolder, ResetFile);
             }
         }
     }

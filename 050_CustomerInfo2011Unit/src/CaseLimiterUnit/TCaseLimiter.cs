@@ -66,8 +66,7 @@ namespace CaseLimiterUnit
                     // Unzipping leaves the stream positioned at its end, so it is rewound before
                     // the XML is parsed.
                     Stream.Position = 0;
-                    CaseLimiterXmlUnit.IXMLCasesType Cases = CaseLimiterXmlUnit.Units.CaseLimiterXmlUnit.LoadStreamCases(Stream);
-                    return Cases;
+                    return CaseLimiterXmlUnit.Units.CaseLimiterXmlUnit.LoadStreamCases(Stream);
                 }
                 finally
                 {
@@ -198,8 +197,7 @@ namespace CaseLimiterUnit
 
         internal int GetMaxCasesCount()
         {
-            int Count = ReadData().MaxCases;
-            return Count;
+            return ReadData().MaxCases;
         }
 
         /// <summary>
@@ -238,8 +236,7 @@ namespace CaseLimiterUnit
         public bool OkToUpdateKey(string aKey, [DefaultParameterValue(false)] bool aForceDecreaseFree)
         {
             // Empty descriptions are harmless here because the check-only path never writes them.
-            bool Result = DoUpdateKey(aKey, "", "", aForceDecreaseFree, false);
-            return Result;
+            return DoUpdateKey(aKey, "", "", aForceDecreaseFree, false);
         }
 
         // function TCaseLimiter.UpdateKey(const aKey, aDescription1, aDescription2: String; aForceDecreaseFree: Boolean = False): Boolean;
@@ -354,8 +351,7 @@ namespace CaseLimiterUnit
             // Each access reads the archive from disk.
             get
             {
-                int Count = GetMaxCasesCount();
-                return Count;
+                return GetMaxCasesCount();
             }
         }
 

@@ -112,14 +112,12 @@ namespace CaseLimiterXmlUnit {
             }
             public override object __n44d8890f883820620ec58307(IDOMNode ADOMNode, TXMLNode AParentNode, TXMLDocument OwnerDoc) {
                 // Used when wrapping a DOM node read from a document into the typed cases node.
-                object _Result = new TXMLCasesType(ADOMNode, AParentNode, OwnerDoc);
-                return _Result;
+                return new TXMLCasesType(ADOMNode, AParentNode, OwnerDoc);
             }
             public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Env = default(TXMLNode.__n067d0dea821bcc8cf9e4e63a)) {
                 // Used when the node is created from a host node rather than parsed from a DOM
                 // node.
-                object _Result = new TXMLCasesType(HostNode, Env);
-                return _Result;
+                return new TXMLCasesType(HostNode, Env);
             }
         }
     }
@@ -143,12 +141,10 @@ namespace CaseLimiterXmlUnit {
                 RuntimeHelpers.RunClassConstructor(typeof(TXMLCaseType).TypeHandle);
             }
             public override object __n44d8890f883820620ec58307(IDOMNode ADOMNode, TXMLNode AParentNode, TXMLDocument OwnerDoc) {
-                object _Result = new TXMLCaseType(ADOMNode, AParentNode, OwnerDoc);
-                return _Result;
+                return new TXMLCaseType(ADOMNode, AParentNode, OwnerDoc);
             }
             public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Env = default(TXMLNode.__n067d0dea821bcc8cf9e4e63a)) {
-                object _Result = new TXMLCaseType(HostNode, Env);
-                return _Result;
+                return new TXMLCaseType(HostNode, Env);
             }
         }
     }

@@ -36,8 +36,7 @@ namespace CaseLimiterXmlUnit {
         /// </summary>
         [return: OleVariant]
         protected internal new object GetAttribute([In] string AttrName) {
-            object RESULT = base.GetAttribute(AttrName);
-            return RESULT;
+            return base.GetAttribute(AttrName);
         }
 
         object IXMLNode.GetAttribute(string AttrName) {
@@ -45,8 +44,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLNodeList GetAttributeNodes() {
-            IXMLNodeList RESULT = base.GetAttributeNodes();
-            return RESULT;
+            return base.GetAttributeNodes();
         }
 
         IXMLNodeList IXMLNode.GetAttributeNodes() {
@@ -54,8 +52,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLNodeList GetChildNodes() {
-            IXMLNodeList RESULT = base.GetChildNodes();
-            return RESULT;
+            return base.GetChildNodes();
         }
 
         IXMLNodeList IXMLNode.GetChildNodes() {
@@ -64,8 +61,7 @@ namespace CaseLimiterXmlUnit {
 
         [return: OleVariant]
         protected internal new object GetChildValue([In, OleVariant] object IndexOrName) {
-            object RESULT = base.GetChildValue(IndexOrName);
-            return RESULT;
+            return base.GetChildValue(IndexOrName);
         }
 
         object IXMLNode.GetChildValue(object IndexOrName) {
@@ -73,8 +69,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLNodeCollection GetCollection() {
-            IXMLNodeCollection RESULT = base.GetCollection();
-            return RESULT;
+            return base.GetCollection();
         }
 
         IXMLNodeCollection IXMLNode.GetCollection() {
@@ -82,8 +77,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IDOMNode GetDOMNode() {
-            IDOMNode RESULT = base.GetDOMNode();
-            return RESULT;
+            return base.GetDOMNode();
         }
 
         IDOMNode IXMLNode.GetDOMNode() {
@@ -91,8 +85,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new bool GetHasChildNodes() {
-            bool RESULT = base.GetHasChildNodes();
-            return RESULT;
+            return base.GetHasChildNodes();
         }
 
         bool IXMLNode.GetHasChildNodes() {
@@ -100,8 +93,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new bool GetIsTextElement() {
-            bool RESULT = base.GetIsTextElement();
-            return RESULT;
+            return base.GetIsTextElement();
         }
 
         bool IXMLNode.GetIsTextElement() {
@@ -109,8 +101,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string GetLocalName() {
-            string RESULT = base.GetLocalName();
-            return RESULT;
+            return base.GetLocalName();
         }
 
         string IXMLNode.GetLocalName() {
@@ -118,8 +109,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string GetNamespaceURI() {
-            string RESULT = base.GetNamespaceURI();
-            return RESULT;
+            return base.GetNamespaceURI();
         }
 
         string IXMLNode.GetNamespaceURI() {
@@ -127,8 +117,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string GetNodeName() {
-            string RESULT = base.GetNodeName();
-            return RESULT;
+            return base.GetNodeName();
         }
 
         string IXMLNode.GetNodeName() {
@@ -136,8 +125,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new TNodeType GetNodeType() {
-            TNodeType RESULT = base.GetNodeType();
-            return RESULT;
+            return base.GetNodeType();
         }
 
         TNodeType IXMLNode.GetNodeType() {
@@ -146,8 +134,7 @@ namespace CaseLimiterXmlUnit {
 
         [return: OleVariant]
         protected internal new object GetNodeValue() {
-            object RESULT = base.GetNodeValue();
-            return RESULT;
+            return base.GetNodeValue();
         }
 
         object IXMLNode.GetNodeValue() {
@@ -155,8 +142,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLDocument GetOwnerDocument() {
-            IXMLDocument RESULT = base.GetOwnerDocument();
-            return RESULT;
+            return base.GetOwnerDocument();
         }
 
         IXMLDocument IXMLNode.GetOwnerDocument() {
@@ -164,8 +150,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLNode GetParentNode() {
-            IXMLNode RESULT = base.GetParentNode();
-            return RESULT;
+            return base.GetParentNode();
         }
 
         IXMLNode IXMLNode.GetParentNode() {
@@ -173,8 +158,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string GetPrefix() {
-            string RESULT = base.GetPrefix();
-            return RESULT;
+            return base.GetPrefix();
         }
 
         string IXMLNode.GetPrefix() {
@@ -182,8 +166,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new bool GetReadOnly() {
-            bool RESULT = base.GetReadOnly();
-            return RESULT;
+            return base.GetReadOnly();
         }
 
         bool IXMLNode.GetReadOnly() {
@@ -191,8 +174,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string GetText() {
-            string RESULT = base.GetText();
-            return RESULT;
+            return base.GetText();
         }
 
         string IXMLNode.GetText() {
@@ -200,8 +182,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string GetXML() {
-            string RESULT = base.GetXML();
-            return RESULT;
+            return base.GetXML();
         }
 
         string IXMLNode.GetXML() {
@@ -252,8 +233,7 @@ namespace CaseLimiterXmlUnit {
         /// An Index of -1 is passed through to the base unchanged as the default.
         /// </summary>
         protected internal new IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index) {
-            IXMLNode RESULT = base.AddChild(TagName, Index);
-            return RESULT;
+            return base.AddChild(TagName, Index);
         }
 
         IXMLNode IXMLNode.AddChild(string TagName, int Index) {
@@ -264,13 +244,11 @@ namespace CaseLimiterXmlUnit {
         /// This namespace-aware overload has no hiding member and calls the base directly.
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index) {
-            IXMLNode RESULT = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return RESULT;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         protected internal new IXMLNode CloneNode(bool Deep) {
-            IXMLNode RESULT = base.CloneNode(Deep);
-            return RESULT;
+            return base.CloneNode(Deep);
         }
 
         IXMLNode IXMLNode.CloneNode(bool Deep) {
@@ -286,8 +264,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new string FindNamespaceURI([In] string TagOrPrefix) {
-            string RESULT = base.FindNamespaceURI(TagOrPrefix);
-            return RESULT;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
 
         string IXMLNode.FindNamespaceURI(string TagOrPrefix) {
@@ -295,8 +272,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLNode FindNamespaceDecl([In] string NamespaceURI) {
-            IXMLNode RESULT = base.FindNamespaceDecl(NamespaceURI);
-            return RESULT;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
 
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI) {
@@ -305,8 +281,7 @@ namespace CaseLimiterXmlUnit {
 
         [return: OleVariant]
         protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI) {
-            object RESULT = base.GetAttributeNS(AttrName, NamespaceURI);
-            return RESULT;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
 
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
@@ -314,8 +289,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new bool HasAttribute([In] string Name) {
-            bool RESULT = base.HasAttribute(Name);
-            return RESULT;
+            return base.HasAttribute(Name);
         }
 
         bool IXMLNode.HasAttribute(string Name) {
@@ -327,13 +301,11 @@ namespace CaseLimiterXmlUnit {
         /// HasAttribute wrapper.
         /// </summary>
         bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI) {
-            bool RESULT = base.HasAttribute(Name, NamespaceURI);
-            return RESULT;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal new IXMLNode NextSibling() {
-            IXMLNode RESULT = base.NextSibling();
-            return RESULT;
+            return base.NextSibling();
         }
 
         IXMLNode IXMLNode.NextSibling() {
@@ -349,8 +321,7 @@ namespace CaseLimiterXmlUnit {
         }
 
         protected internal new IXMLNode PreviousSibling() {
-            IXMLNode RESULT = base.PreviousSibling();
-            return RESULT;
+            return base.PreviousSibling();
         }
 
         IXMLNode IXMLNode.PreviousSibling() {
@@ -392,8 +363,7 @@ namespace CaseLimiterXmlUnit {
         int IXMLCaseType.State {
             get {
                 // The attribute value arrives as an OLE variant and is converted to int.
-                int RESULT = OleVariantHelper.op_Implicit(GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("state")).GetNodeValue());
-                return RESULT;
+                return OleVariantHelper.op_Implicit(GetAttributeNodes().GetNode(OleVariantHelper.op_Implicit("state")).GetNodeValue());
             }
 
             set {
@@ -407,8 +377,7 @@ namespace CaseLimiterXmlUnit {
         /// </summary>
         string IXMLCaseType.Key {
             get {
-                string RESULT = GetChildNodes().GetNode(OleVariantHelper.op_Implicit("key")).GetText();
-                return RESULT;
+                return GetChildNodes().GetNode(OleVariantHelper.op_Implicit("key")).GetText();
             }
 
             set {
@@ -421,8 +390,7 @@ namespace CaseLimiterXmlUnit {
         /// </summary>
         string IXMLCaseType.Description1 {
             get {
-                string RESULT = GetChildNodes().GetNode(OleVariantHelper.op_Implicit("description1")).GetText();
-                return RESULT;
+                return GetChildNodes().GetNode(OleVariantHelper.op_Implicit("description1")).GetText();
             }
 
             set {
@@ -435,8 +403,7 @@ namespace CaseLimiterXmlUnit {
         /// </summary>
         string IXMLCaseType.Description2 {
             get {
-                string RESULT = GetChildNodes().GetNode(OleVariantHelper.op_Implicit("description2")).GetText();
-                return RESULT;
+                return GetChildNodes().GetNode(OleVariantHelper.op_Implicit("description2")).GetText();
             }
 
             set {

@@ -26,22 +26,19 @@ namespace CertificateModuleInfoUnit {
             /// any, happens in the constructor.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(System.String aCode, System.String aName, System.String anExpireDate, int aMaxUserCount, int aMaxCasesCount) {
-                object _Result = new TCertificateModuleInfo(aCode, aName, anExpireDate, aMaxUserCount, aMaxCasesCount);
-                return _Result;
+                return new TCertificateModuleInfo(aCode, aName, anExpireDate, aMaxUserCount, aMaxCasesCount);
             }
             /// <summary>
             /// Builds module info from restrictions read from the certificate XML.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(System.String aCode, System.String aName, IXMLModuleRestrictionsType aRestrictions) {
-                object _Result = new TCertificateModuleInfo(aCode, aName, aRestrictions);
-                return _Result;
+                return new TCertificateModuleInfo(aCode, aName, aRestrictions);
             }
             /// <summary>
             /// Parameterless form, leaving every field at its constructor default.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307() {
-                object _Result = new TCertificateModuleInfo();
-                return _Result;
+                return new TCertificateModuleInfo();
             }
         }
     }

@@ -87,12 +87,10 @@ namespace CertificateRightsXml {
                 RuntimeHelpers.RunClassConstructor(typeof(TXMLAppRestrictionsType).TypeHandle);
             }
             public override object __n44d8890f883820620ec58307(IDOMNode ADOMNode, TXMLNode AParentNode, TXMLDocument OwnerDoc) {
-                object _Result = new TXMLAppRestrictionsType(ADOMNode, AParentNode, OwnerDoc);
-                return _Result;
+                return new TXMLAppRestrictionsType(ADOMNode, AParentNode, OwnerDoc);
             }
             public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Env = default(TXMLNode.__n067d0dea821bcc8cf9e4e63a)) {
-                object _Result = new TXMLAppRestrictionsType(HostNode, Env);
-                return _Result;
+                return new TXMLAppRestrictionsType(HostNode, Env);
             }
         }
     }
@@ -115,12 +113,10 @@ namespace CertificateRightsXml {
                 RuntimeHelpers.RunClassConstructor(typeof(TXMLModuleRestrictionsType).TypeHandle);
             }
             public override object __n44d8890f883820620ec58307(IDOMNode ADOMNode, TXMLNode AParentNode, TXMLDocument OwnerDoc) {
-                object _Result = new TXMLModuleRestrictionsType(ADOMNode, AParentNode, OwnerDoc);
-                return _Result;
+                return new TXMLModuleRestrictionsType(ADOMNode, AParentNode, OwnerDoc);
             }
             public override object __nf13772e5a09d564c03722dfc(TXMLNode HostNode, TXMLNode.__n067d0dea821bcc8cf9e4e63a Env = default(TXMLNode.__n067d0dea821bcc8cf9e4e63a)) {
-                object _Result = new TXMLModuleRestrictionsType(HostNode, Env);
-                return _Result;
+                return new TXMLModuleRestrictionsType(HostNode, Env);
             }
         }
     }

@@ -28,8 +28,7 @@ namespace CustomerInfo2011Unit {
             public virtual object __n44d8890f883820620ec58307(TMEPApplicationId BaseId, System.String aMaterialNum, System.String aRegKeyCertificateCustomerInfo_Section, System.String aRegKeyCustomerDataUpdate_Section, System.String aCompanyAppDataFolder) {
                 // Always returns null because the type is abstract; callers must use a derived
                 // class reference.
-                object _Result = null;
-                return _Result;
+                return null;
             }
         }
     }

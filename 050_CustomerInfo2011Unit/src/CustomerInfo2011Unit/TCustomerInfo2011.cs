@@ -485,8 +485,7 @@ string sValue;
 
 		protected internal virtual bool CustomCertificateParsing(IXMLDocument Doc)
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		/// <summary>
@@ -625,8 +624,7 @@ string sValue;
 
 		public virtual string SelectBaseMaterialNum()
 		{
-			string Result = FMaterialNum;
-			return Result;
+			return FMaterialNum;
 		}
 
 		[Browsable(false)]
@@ -659,8 +657,7 @@ string sValue;
 		{
 			get
 			{
-				int Result = GetMaxCasesCount();
-				return Result;
+				return GetMaxCasesCount();
 			}
 		}
 		[Browsable(false)]

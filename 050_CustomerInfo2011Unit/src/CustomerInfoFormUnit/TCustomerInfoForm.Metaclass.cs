@@ -24,13 +24,11 @@ namespace CustomerInfoFormUnit {
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
                 // Owner-only creation path used by the framework.
-                object _Result = new TCustomerInfoForm(AOwner);
-                return _Result;
+                return new TCustomerInfoForm(AOwner);
             }
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 Env = default(TCustomForm.__n0be0df517a220723ab663310)) {
                 // Overload with a Dummy placeholder and an optional Env argument.
-                object _Result = new TCustomerInfoForm(AOwner, Dummy, Env);
-                return _Result;
+                return new TCustomerInfoForm(AOwner, Dummy, Env);
             }
         }
     }

@@ -25,14 +25,12 @@ namespace LicenseExpiredExceptionFormUnit {
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
                 // Owner-only creation path.
-                object _Result = new TLicenseExpiredExceptionForm(AOwner);
-                return _Result;
+                return new TLicenseExpiredExceptionForm(AOwner);
             }
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 Env = default(TCustomForm.__n0be0df517a220723ab663310)) {
                 // Dummy defaults to 0 and Env to its default value; both pass unchanged to the
                 // form.
-                object _Result = new TLicenseExpiredExceptionForm(AOwner, Dummy, Env);
-                return _Result;
+                return new TLicenseExpiredExceptionForm(AOwner, Dummy, Env);
             }
         }
     }

@@ -24,13 +24,11 @@ namespace LicenseExpiredFormUnit {
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
                 // Owner-only creation path.
-                object _Result = new TLicenseExpiredForm(AOwner);
-                return _Result;
+                return new TLicenseExpiredForm(AOwner);
             }
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 Env = default(TCustomForm.__n0be0df517a220723ab663310)) {
                 // Alternate path; omitted Dummy and Env take their defaults.
-                object _Result = new TLicenseExpiredForm(AOwner, Dummy, Env);
-                return _Result;
+                return new TLicenseExpiredForm(AOwner, Dummy, Env);
             }
         }
     }

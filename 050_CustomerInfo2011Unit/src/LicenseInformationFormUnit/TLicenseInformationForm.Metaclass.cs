@@ -24,13 +24,11 @@ namespace LicenseInformationFormUnit {
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
                 // Owner-only creation path.
-                object _Result = new TLicenseInformationForm(AOwner);
-                return _Result;
+                return new TLicenseInformationForm(AOwner);
             }
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, TCustomForm.__n0be0df517a220723ab663310 Env = default(TCustomForm.__n0be0df517a220723ab663310)) {
                 // Dummy and Env keep the same defaults as in the other form class references.
-                object _Result = new TLicenseInformationForm(AOwner, Dummy, Env);
-                return _Result;
+                return new TLicenseInformationForm(AOwner, Dummy, Env);
             }
         }
     }

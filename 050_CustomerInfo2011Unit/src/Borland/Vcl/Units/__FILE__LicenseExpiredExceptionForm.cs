@@ -93,12 +93,10 @@ namespace CertificateRightsXml.Units {
 		public static IXMLAppRestrictionsType GetAppRestrictions(string Xml) {
 			// Both getters bind to the root element "restrictions", each with its own binding
 			// class.
-			IXMLAppRestrictionsType Result = ((IXMLAppRestrictionsType)(CreateDocument(Xml).GetDocBinding("restrictions", typeof(TXMLAppRestrictionsType), "")));
-			return Result;
+			return ((IXMLAppRestrictionsType)(CreateDocument(Xml).GetDocBinding("restrictions", typeof(TXMLAppRestrictionsType), "")));
 		}
 		public static IXMLModuleRestrictionsType GetModuleRestrictions(string Xml) {
-			IXMLModuleRestrictionsType Result = ((IXMLModuleRestrictionsType)(CreateDocument(Xml).GetDocBinding("restrictions", typeof(TXMLModuleRestrictionsType), "")));
-			return Result;
+			return ((IXMLModuleRestrictionsType)(CreateDocument(Xml).GetDocBinding("restrictions", typeof(TXMLModuleRestrictionsType), "")));
 		}
 		/// <summary>
 		/// Accepts only "yyyy-mm-dd" (10 characters) or "yyyy-mm-ddThh:nn:ss" (19 characters) after
@@ -147,16 +145,13 @@ namespace CaseLimiterXmlUnit.Units {
 		public const string TargetNamespace = "";
 		public static IXMLCasesType GetCases(IXMLDocument Doc) {
 			// Every loader binds to the root element "cases" with no namespace.
-			IXMLCasesType Result = ((IXMLCasesType)(Doc.GetDocBinding("cases", typeof(TXMLCasesType), "")));
-			return Result;
+			return ((IXMLCasesType)(Doc.GetDocBinding("cases", typeof(TXMLCasesType), "")));
 		}
 		public static IXMLCasesType LoadCases([In] string FileName) {
-			IXMLCasesType Result = ((IXMLCasesType)(XmlDoc.LoadXMLDocument(FileName).GetDocBinding("cases", typeof(TXMLCasesType), "")));
-			return Result;
+			return ((IXMLCasesType)(XmlDoc.LoadXMLDocument(FileName).GetDocBinding("cases", typeof(TXMLCasesType), "")));
 		}
 		public static IXMLCasesType NewCases() {
-			IXMLCasesType Result = ((IXMLCasesType)(XmlDoc.NewXMLDocument("1.0").GetDocBinding("cases", typeof(TXMLCasesType), "")));
-			return Result;
+			return ((IXMLCasesType)(XmlDoc.NewXMLDocument("1.0").GetDocBinding("cases", typeof(TXMLCasesType), "")));
 		}
 		public static IXMLCasesType LoadStreamCases([In] TStream Stream) {
 			IXMLCasesType Result;
