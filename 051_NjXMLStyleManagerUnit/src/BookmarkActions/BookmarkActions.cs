@@ -90,8 +90,7 @@ namespace BookmarkActions
         {
             get
             {
-                global::System.Boolean Result = this.FRemovePageBreak;
-                return Result;
+                return this.FRemovePageBreak;
             }
             // Setting this does not refresh the caption; InitCaption runs only from the
             // constructor and SetDataStr.
@@ -241,8 +240,7 @@ namespace BookmarkActions
 
         public override string GetDataStr()
         {
-            string Result = "";
-            return Result;
+            return "";
         }
 
         public override void SetDataStr(string Value)
@@ -299,8 +297,7 @@ namespace BookmarkActions
 
         public override string GetDataStr()
         {
-            string Result = "";
-            return Result;
+            return "";
         }
 
         public override void SetDataStr(string Value)

@@ -66,8 +66,7 @@ public abstract partial class TBookmarkAction
 	{
 		get
 		{
-			string result = FCaption;
-			return result;
+			return FCaption;
 		}
 	}
 	
@@ -76,8 +75,7 @@ public abstract partial class TBookmarkAction
 	{
 		get
 		{
-			TBookmarkAction.TBookmarkActionStates result = FState;
-			return result;
+			return FState;
 		}
 	}
 	
@@ -86,15 +84,13 @@ public abstract partial class TBookmarkAction
 	{
 		get
 		{
-			TShortCut result = FShortCut;
-			return result;
+			return FShortCut;
 		}
 	}
 	
 	public virtual string GetDataStr()
 	{
-		string result = "";
-		return result;
+		return "";
 	}
 	
 	public virtual void  SetDataStr(string Value)
@@ -111,8 +107,7 @@ public abstract partial class TBookmarkAction
 	
 	public string GetId()
 	{
-		string result = FId;
-		return result;
+		return FId;
 	}
 	
 	public void  Free()

@@ -32,14 +32,12 @@ namespace BookmarkManagerUnit
 		internal String FBookMarkIdPrefix;
 		internal TBookmark GetBookmark([In] Int32 Index)
 		{
-			TBookmark result = (TBookmark)FBookmarks.get_Objects(Index);
-			return result;
+			return (TBookmark)FBookmarks.get_Objects(Index);
 		}
 
 		internal Int32 GetCount()
 		{
-			Int32 result = FBookmarks.Count;
-			return result;
+			return FBookmarks.Count;
 		}
 
 		public TBookmarkManager([In] [DefaultParameterValue("")] String aBookMarkIdPrefix)
@@ -226,8 +224,7 @@ namespace BookmarkManagerUnit
 			get
 			{
 				Int32 Index2 = Index;
-				TBookmark result = GetBookmark(Index2);
-				return result;
+				return GetBookmark(Index2);
 			}
 		}
 
@@ -236,8 +233,7 @@ namespace BookmarkManagerUnit
 		{
 			get
 			{
-				Int32 result = GetCount();
-				return result;
+				return GetCount();
 			}
 		}
 

@@ -11,8 +11,7 @@ public partial class TSelectDGDStyle : TWinControl
 	
 	internal bool GetShowDefaultButton()
 	{
-		bool result = this.FFrame.SetDefaultSpeedButton.Visible;
-		return result;
+		return this.FFrame.SetDefaultSpeedButton.Visible;
 	}
 	
 	internal void SetShowDefaultButton([In] bool Value)
@@ -46,8 +45,7 @@ public partial class TSelectDGDStyle : TWinControl
 	
 	public bool SelectStyleTemplates()
 	{
-		bool result = this.FFrame.SelectStyleTemplates();
-		return result;
+		return this.FFrame.SelectStyleTemplates();
 	}
 
 	#region Property Align backing
@@ -57,8 +55,7 @@ public partial class TSelectDGDStyle : TWinControl
 	{
 		get
 		{
-			TAlign result = base.Align;
-			return result;
+			return base.Align;
 		}
 		
 		set
@@ -74,8 +71,7 @@ public partial class TSelectDGDStyle : TWinControl
 	{
 		get
 		{
-			TAnchors result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 		
 		set
@@ -87,8 +83,7 @@ public partial class TSelectDGDStyle : TWinControl
 	
 	public bool stored_Anchors()
 	{
-		bool result = base.stored_Anchors();
-		return result;
+		return base.stored_Anchors();
 	}
 	#endregion
 	#region Property Enabled backing
@@ -97,8 +92,7 @@ public partial class TSelectDGDStyle : TWinControl
 	{
 		get
 		{
-			bool result = base.Enabled;
-			return result;
+			return base.Enabled;
 		}
 		
 		set
@@ -110,8 +104,7 @@ public partial class TSelectDGDStyle : TWinControl
 	
 	public bool stored_Enabled()
 	{
-		bool result = base.stored_Enabled();
-		return result;
+		return base.stored_Enabled();
 	}
 	#endregion
 	#region Property ShowDefaultButton backing
@@ -124,8 +117,7 @@ public partial class TSelectDGDStyle : TWinControl
 	{
 		get
 		{
-			bool result = this.GetShowDefaultButton();
-			return result;
+			return this.GetShowDefaultButton();
 		}
 		
 		[param: In]

@@ -49,8 +49,7 @@ namespace DGDStyleModelManagerUnit
 
         internal string GetDescription()
         {
-            string Result = "";
-            return Result;
+            return "";
         }
 
         string IStorageWriteEntry.GetDescription()
@@ -60,8 +59,7 @@ namespace DGDStyleModelManagerUnit
 
         internal string GetEntryType()
         {
-            string Result = StorageId;
-            return Result;
+            return StorageId;
         }
 
         string IStorageWriteEntry.GetEntryType()
@@ -71,8 +69,7 @@ namespace DGDStyleModelManagerUnit
 
         internal bool OkToWrite()
         {
-            bool Result = true;
-            return Result;
+            return true;
         }
 
         bool IStorageWriteEntry.OkToWrite()
@@ -148,8 +145,7 @@ namespace DGDStyleModelManagerUnit
 
         protected internal override IMEPView CreateView(Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView) 
         {
-            IMEPView Result = null;
-            return Result;
+            return null;
         }
 
         protected internal override void Init(IMEPModelManagerInitializator ModelManagerInitializator)
@@ -163,8 +159,7 @@ namespace DGDStyleModelManagerUnit
         {
             public IMEPModelManager CreateModelManager()
             {
-                IMEPModelManager Result = new TDGDStyleModelManager();
-                return Result;
+                return new TDGDStyleModelManager();
             }
 
             public void Free()
@@ -283,8 +278,7 @@ namespace DGDStyleModelManagerUnit
         /// </summary>
         public bool LoadTemplate()
         {
-            bool Result = TSelectDGDStyleForm.Execute(TSelectDGDStyleForm.TMeta.Instance, this);
-            return Result;
+            return TSelectDGDStyleForm.Execute(TSelectDGDStyleForm.TMeta.Instance, this);
         }
 
         /// <summary>
@@ -434,8 +428,7 @@ namespace DGDStyleModelManagerUnit
 
         public bool TemplateLoaded()
         {
-            bool Result = (FMetaData != null);
-            return Result;
+            return (FMetaData != null);
         }
 
         public string TemplateFileName()
@@ -457,8 +450,7 @@ namespace DGDStyleModelManagerUnit
         /// </summary>
         public static TNjXMLStyleManager GetStyleManager(TMEPStorageUnit StorageUnit)
         {
-            TNjXMLStyleManager Result = ((TDGDStyleModelManager)StorageUnit.InsertModelManager(TDGDStyleModelManager.TMeta.Instance)).StyleManager;
-            return Result;
+            return ((TDGDStyleModelManager)StorageUnit.InsertModelManager(TDGDStyleModelManager.TMeta.Instance)).StyleManager;
         }
 
         /// <summary>
@@ -525,8 +517,7 @@ namespace DGDStyleModelManagerUnit
         {
             get
             {
-                TNjXMLStyleManager Result = FStyleManager;
-                return Result;
+                return FStyleManager;
             }
         }
 
@@ -535,8 +526,7 @@ namespace DGDStyleModelManagerUnit
         {
             get
             {
-                TTemplateMetadata Result = FMetaData;
-                return Result;
+                return FMetaData;
             }
         }
 
@@ -557,8 +547,7 @@ namespace DGDStyleModelManagerUnit
         {
             get
             {
-                TSetting Result = FSetting;
-                return Result;
+                return FSetting;
             }
         }
 
@@ -588,8 +577,7 @@ namespace DGDStyleModelManagerUnit
             {
                 get
                 {
-                    string Result = FSaveFilePath;
-                    return Result;
+                    return FSaveFilePath;
                 }
 
                 set
@@ -603,8 +591,7 @@ namespace DGDStyleModelManagerUnit
             {
                 get
                 {
-                    string Result = FSearchPath;
-                    return Result;
+                    return FSearchPath;
                 }
 
                 set
@@ -618,8 +605,7 @@ namespace DGDStyleModelManagerUnit
             {
                 get
                 {
-                    string Result = FTemplateType;
-                    return Result;
+                    return FTemplateType;
                 }
 
                 set
@@ -633,8 +619,7 @@ namespace DGDStyleModelManagerUnit
             {
                 get
                 {
-                    string Result = FTemplateExtension;
-                    return Result;
+                    return FTemplateExtension;
                 }
 
                 set
@@ -648,8 +633,7 @@ namespace DGDStyleModelManagerUnit
             {
                 get
                 {
-                    string Result = FTemplateLawOf;
-                    return Result;
+                    return FTemplateLawOf;
                 }
 
                 set
@@ -663,8 +647,7 @@ namespace DGDStyleModelManagerUnit
             {
                 get
                 {
-                    bool Result = FSystemTemplate;
-                    return Result;
+                    return FSystemTemplate;
                 }
 
                 set
@@ -691,8 +674,7 @@ namespace DGDStyleModelManagerUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             public TSetDefaultTemplateEvent get_OnSetDefaultTemplate()
             {
-                TSetDefaultTemplateEvent Result = FOnSetDefaultTemplate;
-                return Result;
+                return FOnSetDefaultTemplate;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]

@@ -106,8 +106,7 @@ using Borland.Delphi;
 		/// </summary>
 		protected internal int GetCount()
 		{
-			int Result = base.GetCount();
-			return Result;
+			return base.GetCount();
 		}
 
 		// IXMLNodeCollection
@@ -118,8 +117,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode GetNode(int Index)
 		{
-			IXMLNode Result = base.GetNode(Index);
-			return Result;
+			return base.GetNode(Index);
 		}
 
 		// IXMLNodeCollection
@@ -159,8 +157,7 @@ using Borland.Delphi;
 		/// </summary>
 		protected internal int Remove([In] IXMLNode AItem)
 		{
-			int Result = base.Remove(AItem);
-			return Result;
+			return base.Remove(AItem);
 		}
 
 		// IXMLNodeCollection
@@ -171,8 +168,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetAttribute([In] string AttrName)
 		{
-			object Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}
 
 		// IXMLNode
@@ -183,8 +179,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}
 
 		// IXMLNode
@@ -195,8 +190,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}
 
 		// IXMLNode
@@ -207,8 +201,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetChildValue([In, OleVariant] object IndexOrName)
 		{
-			object Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		// IXMLNode
@@ -219,8 +212,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}
 
 		// IXMLNode
@@ -231,8 +223,7 @@ using Borland.Delphi;
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}
 
 		// IXMLNode
@@ -243,8 +234,7 @@ using Borland.Delphi;
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}
 
 		// IXMLNode
@@ -255,8 +245,7 @@ using Borland.Delphi;
 
 		protected internal bool GetIsTextElement()
 		{
-			bool Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}
 
 		// IXMLNode
@@ -267,8 +256,7 @@ using Borland.Delphi;
 
 		protected internal string GetLocalName()
 		{
-			string Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}
 
 		// IXMLNode
@@ -279,8 +267,7 @@ using Borland.Delphi;
 
 		protected internal string GetNamespaceURI()
 		{
-			string Result = base.GetNamespaceURI();
-			return Result;
+			return base.GetNamespaceURI();
 		}
 
 		// IXMLNode
@@ -291,8 +278,7 @@ using Borland.Delphi;
 
 		protected internal string GetNodeName()
 		{
-			string Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}
 
 		// IXMLNode
@@ -303,8 +289,7 @@ using Borland.Delphi;
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}
 
 		// IXMLNode
@@ -315,8 +300,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetNodeValue()
 		{
-			object Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}
 
 		// IXMLNode
@@ -327,8 +311,7 @@ using Borland.Delphi;
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}
 
 		// IXMLNode
@@ -339,8 +322,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}
 
 		// IXMLNode
@@ -351,8 +333,7 @@ using Borland.Delphi;
 
 		protected internal string GetPrefix()
 		{
-			string Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}
 
 		// IXMLNode
@@ -363,8 +344,7 @@ using Borland.Delphi;
 
 		protected internal bool GetReadOnly()
 		{
-			bool Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}
 
 		// IXMLNode
@@ -375,8 +355,7 @@ using Borland.Delphi;
 
 		protected internal string GetText()
 		{
-			string Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}
 
 		// IXMLNode
@@ -387,8 +366,7 @@ using Borland.Delphi;
 
 		protected internal string GetXML()
 		{
-			string Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}
 
 		// IXMLNode
@@ -457,8 +435,7 @@ using Borland.Delphi;
 		/// </summary>
 		protected internal IXMLNode AddChild([In] string TagName, [In, DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}
 
 		// IXMLNode
@@ -472,14 +449,12 @@ using Borland.Delphi;
 		{
 			// GenPrefix defaults to false and Index to -1, the same append default as the shorter
 			// overload.
-			IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return Result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode([In] bool Deep)
 		{
-			IXMLNode Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}
 
 		// IXMLNode
@@ -501,8 +476,7 @@ using Borland.Delphi;
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		// IXMLNode
@@ -513,8 +487,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		// IXMLNode
@@ -525,8 +498,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		// IXMLNode
@@ -537,8 +509,7 @@ using Borland.Delphi;
 
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}
 
 		// IXMLNode
@@ -550,14 +521,12 @@ using Borland.Delphi;
 		// IXMLNode
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool Result = base.HasAttribute(Name, NamespaceURI);
-			return Result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}
 
 		// IXMLNode
@@ -579,8 +548,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}
 
 		// IXMLNode
@@ -709,8 +677,7 @@ using Borland.Delphi;
 		/// </summary>
 		[return: OleVariant] protected internal object GetAttribute([In] string AttrName)
 		{
-			object Result = base.GetAttribute(AttrName);
-			return Result;
+			return base.GetAttribute(AttrName);
 		}
 
 		// IXMLNode
@@ -721,8 +688,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList Result = base.GetAttributeNodes();
-			return Result;
+			return base.GetAttributeNodes();
 		}
 
 		// IXMLNode
@@ -733,8 +699,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList Result = base.GetChildNodes();
-			return Result;
+			return base.GetChildNodes();
 		}
 
 		// IXMLNode
@@ -745,8 +710,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetChildValue([In, OleVariant] object IndexOrName)
 		{
-			object Result = base.GetChildValue(IndexOrName);
-			return Result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		// IXMLNode
@@ -757,8 +721,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection Result = base.GetCollection();
-			return Result;
+			return base.GetCollection();
 		}
 
 		// IXMLNode
@@ -769,8 +732,7 @@ using Borland.Delphi;
 
 		protected internal IDOMNode GetDOMNode()
 		{
-			IDOMNode Result = base.GetDOMNode();
-			return Result;
+			return base.GetDOMNode();
 		}
 
 		// IXMLNode
@@ -781,8 +743,7 @@ using Borland.Delphi;
 
 		protected internal bool GetHasChildNodes()
 		{
-			bool Result = base.GetHasChildNodes();
-			return Result;
+			return base.GetHasChildNodes();
 		}
 
 		// IXMLNode
@@ -793,8 +754,7 @@ using Borland.Delphi;
 
 		protected internal bool GetIsTextElement()
 		{
-			bool Result = base.GetIsTextElement();
-			return Result;
+			return base.GetIsTextElement();
 		}
 
 		// IXMLNode
@@ -805,8 +765,7 @@ using Borland.Delphi;
 
 		protected internal string GetLocalName()
 		{
-			string Result = base.GetLocalName();
-			return Result;
+			return base.GetLocalName();
 		}
 
 		// IXMLNode
@@ -817,8 +776,7 @@ using Borland.Delphi;
 
 		protected internal string GetNamespaceURI()
 		{
-			string Result = base.GetNamespaceURI();
-			return Result;
+			return base.GetNamespaceURI();
 		}
 
 		// IXMLNode
@@ -829,8 +787,7 @@ using Borland.Delphi;
 
 		protected internal string GetNodeName()
 		{
-			string Result = base.GetNodeName();
-			return Result;
+			return base.GetNodeName();
 		}
 
 		// IXMLNode
@@ -841,8 +798,7 @@ using Borland.Delphi;
 
 		protected internal TNodeType GetNodeType()
 		{
-			TNodeType Result = base.GetNodeType();
-			return Result;
+			return base.GetNodeType();
 		}
 
 		// IXMLNode
@@ -853,8 +809,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetNodeValue()
 		{
-			object Result = base.GetNodeValue();
-			return Result;
+			return base.GetNodeValue();
 		}
 
 		// IXMLNode
@@ -865,8 +820,7 @@ using Borland.Delphi;
 
 		protected internal IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument Result = base.GetOwnerDocument();
-			return Result;
+			return base.GetOwnerDocument();
 		}
 
 		// IXMLNode
@@ -877,8 +831,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode GetParentNode()
 		{
-			IXMLNode Result = base.GetParentNode();
-			return Result;
+			return base.GetParentNode();
 		}
 
 		// IXMLNode
@@ -889,8 +842,7 @@ using Borland.Delphi;
 
 		protected internal string GetPrefix()
 		{
-			string Result = base.GetPrefix();
-			return Result;
+			return base.GetPrefix();
 		}
 
 		// IXMLNode
@@ -901,8 +853,7 @@ using Borland.Delphi;
 
 		protected internal bool GetReadOnly()
 		{
-			bool Result = base.GetReadOnly();
-			return Result;
+			return base.GetReadOnly();
 		}
 
 		// IXMLNode
@@ -917,8 +868,7 @@ using Borland.Delphi;
 		/// </summary>
 		protected internal string GetText()
 		{
-			string Result = base.GetText();
-			return Result;
+			return base.GetText();
 		}
 
 		// IXMLNode
@@ -929,8 +879,7 @@ using Borland.Delphi;
 
 		protected internal string GetXML()
 		{
-			string Result = base.GetXML();
-			return Result;
+			return base.GetXML();
 		}
 
 		// IXMLNode
@@ -1000,8 +949,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode AddChild([In] string TagName, [In, DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, Index);
-			return Result;
+			return base.AddChild(TagName, Index);
 		}
 
 		// IXMLNode
@@ -1013,14 +961,12 @@ using Borland.Delphi;
 		// IXMLNode
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [In, DefaultParameterValue(false)] bool GenPrefix, [In, DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return Result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal IXMLNode CloneNode([In] bool Deep)
 		{
-			IXMLNode Result = base.CloneNode(Deep);
-			return Result;
+			return base.CloneNode(Deep);
 		}
 
 		// IXMLNode
@@ -1042,8 +988,7 @@ using Borland.Delphi;
 
 		protected internal string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string Result = base.FindNamespaceURI(TagOrPrefix);
-			return Result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		// IXMLNode
@@ -1054,8 +999,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-			return Result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		// IXMLNode
@@ -1066,8 +1010,7 @@ using Borland.Delphi;
 
 		[return: OleVariant] protected internal object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return Result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		// IXMLNode
@@ -1078,8 +1021,7 @@ using Borland.Delphi;
 
 		protected internal bool HasAttribute([In] string Name)
 		{
-			bool Result = base.HasAttribute(Name);
-			return Result;
+			return base.HasAttribute(Name);
 		}
 
 		// IXMLNode
@@ -1091,14 +1033,12 @@ using Borland.Delphi;
 		// IXMLNode
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool Result = base.HasAttribute(Name, NamespaceURI);
-			return Result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal IXMLNode NextSibling()
 		{
-			IXMLNode Result = base.NextSibling();
-			return Result;
+			return base.NextSibling();
 		}
 
 		// IXMLNode
@@ -1120,8 +1060,7 @@ using Borland.Delphi;
 
 		protected internal IXMLNode PreviousSibling()
 		{
-			IXMLNode Result = base.PreviousSibling();
-			return Result;
+			return base.PreviousSibling();
 		}
 
 		// IXMLNode

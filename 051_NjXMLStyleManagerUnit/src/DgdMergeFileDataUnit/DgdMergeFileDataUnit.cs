@@ -13,8 +13,7 @@ namespace DgdMergeFileDataUnit
 	{
 		protected internal override TRow CreateRoot()
 		{
-			TRow Result = new TDgdMergeNodeData(this);
-			return Result;
+			return new TDgdMergeNodeData(this);
 		}
 	}
 
@@ -74,8 +73,7 @@ namespace DgdMergeFileDataUnit
 		{
 			get
 			{
-				TMergeNodeDataState Result = GetState();
-				return Result;
+				return GetState();
 			}
 			set
 			{
@@ -88,8 +86,7 @@ namespace DgdMergeFileDataUnit
 		{
 			get
 			{
-				bool Result = GetParentChanged();
-				return Result;
+				return GetParentChanged();
 			}
 		}
 	}

@@ -241,8 +241,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[Browsable(false)]
 		public TInterfacesUsed InterfacesUsed {
 			get {
-				 TInterfacesUsed result = FInterfacesUsed;
-				return result;
+				 return FInterfacesUsed;
 			}
 			set {
 				FInterfacesUsed = value;
@@ -251,8 +250,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[Browsable(false)]
 		public bool SystemTemplate {
 			get {
-				bool result = FSystemTemplate;
-				return result;
+				return FSystemTemplate;
 			}
 			set {
 				FSystemTemplate = value;
@@ -261,8 +259,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[Browsable(false)]
 		public bool ExtendedEdit {
 			get {
-				bool result = FExtendedEdit;
-				return result;
+				return FExtendedEdit;
 			}
 			set {
 				FExtendedEdit = value;
@@ -276,8 +273,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TGetInterfacesUsed get_OnGetInterfacesUsed()
 		{
-			TGetInterfacesUsed result = FOnGetInterfacesUsed;
-			return result;
+			return FOnGetInterfacesUsed;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetInterfacesUsed(TGetInterfacesUsed Value)
@@ -298,8 +294,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetImportGroupSettings get_OnGetImportGroupSettings()
 		{
-			TOnGetImportGroupSettings result = FOnGetImportGroupSettings;
-			return result;
+			return FOnGetImportGroupSettings;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetImportGroupSettings(TOnGetImportGroupSettings Value)
@@ -320,8 +315,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetExternalGroupSettings get_OnGetExternalGroupSettings()
 		{
-			TOnGetExternalGroupSettings result = FOnGetExternalGroupSettings;
-			return result;
+			return FOnGetExternalGroupSettings;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetExternalGroupSettings(TOnGetExternalGroupSettings Value)
@@ -342,8 +336,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetTemplatePaths get_OnGetTemplatePaths()
 		{
-			TOnGetTemplatePaths result = FOnGetTemplatePaths;
-			return result;
+			return FOnGetTemplatePaths;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetTemplatePaths(TOnGetTemplatePaths Value)
@@ -364,8 +357,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetTemplateDgdFile get_OnGetTemplateDgdFile()
 		{
-			TOnGetTemplateDgdFile result = FOnGetTemplateDgdFile;
-			return result;
+			return FOnGetTemplateDgdFile;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetTemplateDgdFile(TOnGetTemplateDgdFile Value)
@@ -386,8 +378,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnHasTemplateDgdFile get_OnHasTemplateDgdFile()
 		{
-			TOnHasTemplateDgdFile result = FOnHasTemplateDgdFile;
-			return result;
+			return FOnHasTemplateDgdFile;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnHasTemplateDgdFile(TOnHasTemplateDgdFile Value)
@@ -408,8 +399,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TPreCompileEvent get_OnPreCompileEvent()
 		{
-			TPreCompileEvent result = FOnPreCompileEvent;
-			return result;
+			return FOnPreCompileEvent;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnPreCompileEvent(TPreCompileEvent Value)
@@ -430,8 +420,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TPostCompileEvent get_OnPostCompileEvent()
 		{
-			TPostCompileEvent result = FOnPostCompileEvent;
-			return result;
+			return FOnPostCompileEvent;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnPostCompileEvent(TPostCompileEvent Value)
@@ -452,8 +441,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetDataProvider get_OnGetDataProvider()
 		{
-			TOnGetDataProvider result = FOnGetDataProvider;
-			return result;
+			return FOnGetDataProvider;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetDataProvider(TOnGetDataProvider Value)
@@ -474,8 +462,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[Browsable(false)]
 		public Boolean UseTextLogo {
 			get {
-				 Boolean result = FUseTextLogo;
-				return result;
+				 return FUseTextLogo;
 			}
 			set {
 				FUseTextLogo = value;
@@ -484,8 +471,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[Browsable(false)]
 		public Boolean UseSumFieldAddress {
 			get {
-				 Boolean result = FUseSumFieldAddress;
-				return result;
+				 return FUseSumFieldAddress;
 			}
 			set {
 				FUseSumFieldAddress = value;
@@ -494,8 +480,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetDelfRootId get_OnGetDelfRootId()
 		{
-			TOnGetDelfRootId result = FOnGetDelfRootId;
-			return result;
+			return FOnGetDelfRootId;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetDelfRootId(TOnGetDelfRootId Value)
@@ -516,8 +501,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnOkToWriteDgdModel get_OnOkToWrite()
 		{
-			TOnOkToWriteDgdModel result = FOnOkToWrite;
-			return result;
+			return FOnOkToWrite;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnOkToWrite(TOnOkToWriteDgdModel Value)
@@ -538,8 +522,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnDgdModelCreated get_OnModelCreated()
 		{
-			TOnDgdModelCreated result = FOnModelCreated;
-			return result;
+			return FOnModelCreated;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnModelCreated(TOnDgdModelCreated Value)
@@ -560,8 +543,7 @@ namespace DocumentGeneratorModelManagerSettingsUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnDgdModelDeleted get_OnModelDeleted()
 		{
-			TOnDgdModelDeleted result = FOnModelDeleted;
-			return result;
+			return FOnModelDeleted;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnModelDeleted(TOnDgdModelDeleted Value)

@@ -128,14 +128,12 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal TDocumentGeneratorModel Get_DocumentGeneratorModel(int Index)
         {
-            TDocumentGeneratorModel result = (TDocumentGeneratorModel)(object)(base[Index]);
-            return result;
+            return (TDocumentGeneratorModel)(object)(base[Index]);
         }
 
         internal string GetDescription()
         {
-            string result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(DocumentGeneratorStrings.Units.DocumentGeneratorStrings), "DocumentGeneratorStrings:DgdManagerStorageDescription");
-            return result;
+            return Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(DocumentGeneratorStrings.Units.DocumentGeneratorStrings), "DocumentGeneratorStrings:DgdManagerStorageDescription");
         }
 
         string IStorageWriteEntry.GetDescription()
@@ -145,8 +143,7 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal string GetEntryType()
         {
-            string result = StorageId;
-            return result;
+            return StorageId;
         }
 
         string IStorageWriteEntry.GetEntryType()
@@ -156,8 +153,7 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal bool OkToWrite()
         {
-            var result = true;
-            return result;
+            return true;
         }
 
         bool IStorageWriteEntry.OkToWrite()
@@ -187,8 +183,7 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal TStream WriteFirst(TWriteSettings aSettings)
         {
-            TStream result = default(TStream);
-            return result;
+            return default(TStream);
         }
 
         TStream IStorageWriteEntry.WriteFirst(TWriteSettings aSettings)
@@ -198,8 +193,7 @@ namespace DocumentGeneratorModelManagerUnit
 
         internal TStream WriteNext(TWriteSettings aSettings)
         {
-            TStream result = default(TStream);
-            return result;
+            return default(TStream);
         }
 
         TStream IStorageWriteEntry.WriteNext(TWriteSettings aSettings)
@@ -224,8 +218,7 @@ namespace DocumentGeneratorModelManagerUnit
 
         protected internal override IMEPView CreateView(Component AOwner, IMEPModel Model, object Options, IMEPView CurrentView)
         {
-            IMEPView result = TDocumentGeneratorViewFactory.CreateView(Model, ((TDocumentGeneratorViewOptions)Options), CurrentView, AOwner);
-            return result;
+            return TDocumentGeneratorViewFactory.CreateView(Model, ((TDocumentGeneratorViewOptions)Options), CurrentView, AOwner);
         }
 
         protected internal override void Init(IMEPModelManagerInitializator ModelManagerInitializator)
@@ -247,8 +240,7 @@ namespace DocumentGeneratorModelManagerUnit
             {
                 TDGDStyleModelManager.GetStyleManager(StorageUnit).RemoveObserver(DGDStyleEvent);
             }
-            var result = base.FreeInterface();
-            return result;
+            return base.FreeInterface();
         }
 
         public TDocumentGeneratorModelManager(): base()
@@ -467,8 +459,7 @@ namespace DocumentGeneratorModelManagerUnit
         {
             get
             {
-                var result = Get_DocumentGeneratorModel(Index);
-                return result;
+                return Get_DocumentGeneratorModel(Index);
             }
         }
 
@@ -477,8 +468,7 @@ namespace DocumentGeneratorModelManagerUnit
         {
             get
             {
-                var result = FSettings;
-                return result;
+                return FSettings;
             }
         }
 
@@ -504,8 +494,7 @@ namespace DocumentGeneratorModelManagerUnit
                 // been read, so every model takes part in the update.
                 Manager.Settings.UseSumFieldAddress = FUseSumFieldAddress;
                 Manager.UpdateModelsMetadata();
-                var result = true;
-                return result;
+                return true;
             }
 
             public TReadEntry(IXMLEntryType aIndexNode, TStorageMetaData MetaData): base(aIndexNode, MetaData) { }
@@ -515,8 +504,7 @@ namespace DocumentGeneratorModelManagerUnit
         {
             internal IMEPModelManager CreateModelManager()
             {
-                var result = new TDocumentGeneratorModelManager();
-                return result;
+                return new TDocumentGeneratorModelManager();
             }
 
             IMEPModelManager IMEPModelManagerCreator.CreateModelManager()

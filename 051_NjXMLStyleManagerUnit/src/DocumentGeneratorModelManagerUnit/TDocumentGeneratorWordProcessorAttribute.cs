@@ -12,8 +12,7 @@ namespace DocumentGeneratorModelManagerUnit {
 		internal int FIdentifier;
 		public const string Id = "{0A30AA8D-7B3A-49BF-977D-266BA1245199}";
 		internal string GetId() {
-			string Result = Id;
-			return Result;
+			return Id;
 		}
 
 		// IWordProcessorAttribute
@@ -22,8 +21,7 @@ namespace DocumentGeneratorModelManagerUnit {
 		}
 
 		internal object GetInstance() {
-			object Result = this;
-			return Result;
+			return this;
 		}
 
 		// IWordProcessorAttribute
@@ -84,8 +82,7 @@ namespace DocumentGeneratorModelManagerUnit {
 		[Browsable(false)]
 		public int Identifier {
 			get {
-				int Result = FIdentifier;
-				return Result;
+				return FIdentifier;
 			}
 			set {
 				FIdentifier = value;

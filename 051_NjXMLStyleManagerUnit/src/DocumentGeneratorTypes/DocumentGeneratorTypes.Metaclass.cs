@@ -27,14 +27,12 @@ namespace DocumentGeneratorTypes
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object result = new EAbortSaveData();
-                return result;
+                return new EAbortSaveData();
             }
 
             public virtual object __n44d8890f883820620ec58307(string message)
             {
-                object result = new EAbortSaveData(message);
-                return result;
+                return new EAbortSaveData(message);
             }
 
             /// <summary>
@@ -42,8 +40,7 @@ namespace DocumentGeneratorTypes
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                object result = new EAbortSaveData(message, innerException);
-                return result;
+                return new EAbortSaveData(message, innerException);
             }
         }
     }
@@ -74,8 +71,7 @@ namespace DocumentGeneratorTypes
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(TDgdViewCommand aCommand, [global::System.Runtime.InteropServices.DefaultParameterValue(null)]object aModel, [global::System.Runtime.InteropServices.DefaultParameterValue(null)]object aData)
             {
-                object result = new TDgdViewEvent(aCommand, aModel, aData);
-                return result;
+                return new TDgdViewEvent(aCommand, aModel, aData);
             }
         }
     }

@@ -30,8 +30,7 @@ namespace DocumentGeneratorUtilsUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
-                object result = new TTestSettings();
-                return result;
+                return new TTestSettings();
             }
         }
     }
@@ -60,8 +59,7 @@ namespace DocumentGeneratorUtilsUnit
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object result = new TDecimalEditField();
-                return result;
+                return new TDecimalEditField();
             }
         }
     }
@@ -89,8 +87,7 @@ namespace DocumentGeneratorUtilsUnit
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object result = new TPageSizes();
-                return result;
+                return new TPageSizes();
             }
         }
     }
@@ -123,8 +120,7 @@ namespace DocumentGeneratorUtilsUnit
                 /// </summary>
                 public virtual object __n44d8890f883820620ec58307(string Id, double Width, double Height)
                 {
-                    object result = new TPageSizes.TPageSize(Id, Width, Height);
-                    return result;
+                    return new TPageSizes.TPageSize(Id, Width, Height);
                 }
             }
         }

@@ -35,8 +35,7 @@ namespace DocumentGeneratorUtilsUnit
 		{
 			get
 			{
-				bool varResult = FSameGUID;
-				return varResult;
+				return FSameGUID;
 			}
 
 			[param: In]
@@ -52,8 +51,7 @@ namespace DocumentGeneratorUtilsUnit
 		{
 			get
 			{
-				string varResult = FSameGUIDPrefix;
-				return varResult;
+				return FSameGUIDPrefix;
 			}
 
 			[param: In]

@@ -597,8 +597,7 @@ namespace DocumentGeneratorViewOptionsComponentUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(Component AOwner)
             {
-                object result = new TDocumentGeneratorViewOptionsComponent(AOwner);
-                return result;
+                return new TDocumentGeneratorViewOptionsComponent(AOwner);
             }
 
             protected internal virtual void UpdateRegistry(bool Register, [global::System.Runtime.InteropServices.In]string ClassID, [global::System.Runtime.InteropServices.In]string ProgID)

@@ -29,8 +29,7 @@ namespace DocumentGeneratorViewOptionsUnit
         {
             get
             {
-                var result = FShowNoPageBreak;
-                return result;
+                return FShowNoPageBreak;
             }
             set
             {
@@ -43,8 +42,7 @@ namespace DocumentGeneratorViewOptionsUnit
         {
             get
             {
-                var result = FShowAddFieldButton;
-                return result;
+                return FShowAddFieldButton;
             }
             set
             {
@@ -60,8 +58,7 @@ namespace DocumentGeneratorViewOptionsUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                var result = FOnSaveTemplateEvent;
-                return result;
+                return FOnSaveTemplateEvent;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set

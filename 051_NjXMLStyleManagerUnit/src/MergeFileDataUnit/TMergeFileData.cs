@@ -204,8 +204,7 @@ namespace MergeFileDataUnit
 		{
 			get
 			{
-				TNjXMLStyleManager Result = FStyleManager;
-				return Result;
+				return FStyleManager;
 			}
 		}
 
@@ -214,8 +213,7 @@ namespace MergeFileDataUnit
 		{
 			get
 			{
-				TDgdHistory Result = FNewHistoryData;
-				return Result;
+				return FNewHistoryData;
 			}
 		}
 
@@ -224,8 +222,7 @@ namespace MergeFileDataUnit
 		{
 			get
 			{
-				bool Result = FAnythingChanged;
-				return Result;
+				return FAnythingChanged;
 			}
 			[param: In]set
 			{
@@ -238,8 +235,7 @@ namespace MergeFileDataUnit
 		{
 			get
 			{
-				IOwnerFrame Result = FOwnerFrame;
-				return Result;
+				return FOwnerFrame;
 			}
 		}
 

@@ -18,14 +18,12 @@ namespace MergeGroupHistoryDataUnit
 
 		internal int GetCount()
 		{
-			int Result = FList.Count;
-			return Result;
+			return FList.Count;
 		}
 
 		internal TMergeGroupHistoryData GetData(int Index)
 		{
-			TMergeGroupHistoryData Result = (TMergeGroupHistoryData)FList[Index];
-			return Result;
+			return (TMergeGroupHistoryData)FList[Index];
 		}
 
 		public TMergeGroupHistoryDataList()
@@ -142,8 +140,7 @@ namespace MergeGroupHistoryDataUnit
 		{
 			get
 			{
-				TDgdHistory.TGroup Result = FGroup;
-				return Result;
+				return FGroup;
 			}
 			set
 			{
@@ -156,8 +153,7 @@ namespace MergeGroupHistoryDataUnit
 		{
 			get
 			{
-				TMergeGroupHistoryData Result = GetData(Index);
-				return Result;
+				return GetData(Index);
 			}
 		}
 
@@ -166,8 +162,7 @@ namespace MergeGroupHistoryDataUnit
 		{
 			get
 			{
-				int Result = GetCount();
-				return Result;
+				return GetCount();
 			}
 		}
 	}

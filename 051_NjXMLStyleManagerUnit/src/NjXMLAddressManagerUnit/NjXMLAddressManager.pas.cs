@@ -595,8 +595,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                string fName = this.FName;
-                return fName;
+                return this.FName;
             }
             set
             {
@@ -609,8 +608,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                TXMLAddressKind fKind = this.FKind;
-                return fKind;
+                return this.FKind;
             }
             set
             {
@@ -623,8 +621,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                TXMLAddressType fAddressType = this.FAddressType;
-                return fAddressType;
+                return this.FAddressType;
             }
             set
             {
@@ -637,8 +634,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                string fForm = this.FForm;
-                return fForm;
+                return this.FForm;
             }
             set
             {
@@ -651,8 +647,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                int fInstance = this.FInstance;
-                return fInstance;
+                return this.FInstance;
             }
             set
             {
@@ -665,8 +660,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                int fPage = this.FPage;
-                return fPage;
+                return this.FPage;
             }
             set
             {
@@ -679,8 +673,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                int fField = this.FField;
-                return fField;
+                return this.FField;
             }
             set
             {
@@ -693,8 +686,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                int fRow = this.FRow;
-                return fRow;
+                return this.FRow;
             }
             set
             {
@@ -707,8 +699,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                string fLongName = this.FLongName;
-                return fLongName;
+                return this.FLongName;
             }
             set
             {
@@ -721,8 +712,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                ICyveviaAddress fCaAddress = this.FCaAddress;
-                return fCaAddress;
+                return this.FCaAddress;
             }
             set
             {

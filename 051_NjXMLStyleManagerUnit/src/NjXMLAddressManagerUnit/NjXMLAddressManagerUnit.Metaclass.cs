@@ -29,8 +29,7 @@ namespace NjXMLAddressManagerUnit
 
             public virtual object __n44d8890f883820620ec58307(string aDescription)
             {
-                object result = new TXMLAddress(aDescription);
-                return result;
+                return new TXMLAddress(aDescription);
             }
 
             /// <summary>
@@ -39,14 +38,12 @@ namespace NjXMLAddressManagerUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(global::Borland.Vcl.IXMLNode aAddressElement)
             {
-                object result = new TXMLAddress(aAddressElement);
-                return result;
+                return new TXMLAddress(aAddressElement);
             }
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object result = new TXMLAddress();
-                return result;
+                return new TXMLAddress();
             }
         }
     }
@@ -74,8 +71,7 @@ namespace NjXMLAddressManagerUnit
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object result = new TNjXMLAddressManager();
-                return result;
+                return new TNjXMLAddressManager();
             }
         }
     }
@@ -104,8 +100,7 @@ namespace NjXMLAddressManagerUnit
 
             public virtual object __n44d8890f883820620ec58307(TIterateAddressesExCallback aCallback)
             {
-                object result = new TNjXmlAddressConverter(aCallback);
-                return result;
+                return new TNjXmlAddressConverter(aCallback);
             }
         }
     }

@@ -22,20 +22,17 @@ namespace NjXMLAddressManagerUnit
 
         internal int CompareEvent(object Item1, object Item2)
         {
-            int result = ((TXMLAddress)Item1).Compare((TXMLAddress) Item2);
-            return result;
+            return ((TXMLAddress)Item1).Compare((TXMLAddress) Item2);
         }
 
         internal TXMLAddress GetAddress([In] int Index)
         {
-            TXMLAddress result = (TXMLAddress)(FList.get_Items(Index));
-            return result;
+            return (TXMLAddress)(FList.get_Items(Index));
         }
 
         internal int GetCount()
         {
-            int result = FList.Count;
-            return result;
+            return FList.Count;
         }
 
         public TNjXMLAddressManager()
@@ -384,8 +381,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                TXMLAddress result = GetAddress(Index);
-                return result;
+                return GetAddress(Index);
             }
         }
 
@@ -394,8 +390,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                int result = GetCount();
-                return result;
+                return GetCount();
             }
         }
 
@@ -507,8 +502,7 @@ namespace NjXMLAddressManagerUnit
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                TIterateAddressesExCallback result = FCallback;
-                return result;
+                return FCallback;
             }
         }
 
@@ -517,8 +511,7 @@ namespace NjXMLAddressManagerUnit
         {
             get
             {
-                TNjXMLAddressManager result = FAddressManager;
-                return result;
+                return FAddressManager;
             }
         }
 

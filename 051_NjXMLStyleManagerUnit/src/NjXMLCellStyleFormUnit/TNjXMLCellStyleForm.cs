@@ -193,8 +193,7 @@ namespace NjXMLCellStyleFormUnit
             } else {
                 BorderKind = NjXMLStyleManagerUnit.TCellBorderKind.cbSolid;
             }
-            NjXMLStyleManagerUnit.TXMLCellInfo Result = NjXMLStyleManagerUnit.TXMLCellStyle.MakeCellInfo(NjXMLStyleManagerUnit.TXMLCellStyle.TExcelCellStyleKind.ecsExcelDefault, curValue, BorderKind, curBorderWidth, (double)0, (double)0, (double)0);
-            return Result;
+            return NjXMLStyleManagerUnit.TXMLCellStyle.MakeCellInfo(NjXMLStyleManagerUnit.TXMLCellStyle.TExcelCellStyleKind.ecsExcelDefault, curValue, BorderKind, curBorderWidth, (double)0, (double)0, (double)0);
         }
 
         private static void CellInfoToEdits ([global::System.Runtime.InteropServices.In]NjXMLStyleManagerUnit.TXMLCellInfo aXMLCellInfo, TEdit DistanceEdit, TEdit BorderEdit)

@@ -34,8 +34,7 @@ namespace NjXMLPictureManagerUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307(string aManagerID, [global::Borland.Vcl.TFileName]string aBasePath)
             {
-                object result = new TNjXMLPictureManager(aManagerID, aBasePath);
-                return result;
+                return new TNjXMLPictureManager(aManagerID, aBasePath);
             }
         }
     }

@@ -302,8 +302,7 @@ namespace NjXMLPictureManagerUnit
 		{
 			get
 			{
-				string varResult = FManagerID;
-				return varResult;
+				return FManagerID;
 			}
 
 		}

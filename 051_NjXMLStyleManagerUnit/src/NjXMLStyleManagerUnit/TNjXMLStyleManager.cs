@@ -43,14 +43,12 @@ namespace NjXMLStyleManagerUnit
       internal TXMLStyle GetStyle(int Index)
       {
          // Throws for an index outside 0..Count-1.
-         TXMLStyle result = (TXMLStyle)(object)((TList)FList)[Index];
-         return result;
+         return (TXMLStyle)(object)((TList)FList)[Index];
       }
 
       internal int GetCount()
       {
-         int result = ((TList)FList).Count;
-         return result;
+         return ((TList)FList).Count;
       }
 
       internal void CreateDefaultParagraphStyle()

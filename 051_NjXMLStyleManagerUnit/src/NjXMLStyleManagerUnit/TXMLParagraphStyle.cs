@@ -24,8 +24,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                string Result = FNextStyle;
-                return Result;
+                return FNextStyle;
             }
             set
             {
@@ -44,8 +43,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                TXMLParagraphStylesUsed Result = FParagraphStylesUsed;
-                return Result;
+                return FParagraphStylesUsed;
             }
             set
             {
@@ -62,8 +60,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetStyleAlignment();
-                return Result;
+                return GetStyleAlignment();
             }
             set
             {
@@ -80,8 +77,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetIndentFirstLine();
-                return Result;
+                return GetIndentFirstLine();
             }
             set
             {
@@ -98,8 +94,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetIndentLeft();
-                return Result;
+                return GetIndentLeft();
             }
             set
             {
@@ -116,8 +111,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetIndentTop();
-                return Result;
+                return GetIndentTop();
             }
             set
             {
@@ -134,8 +128,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetIndentRight();
-                return Result;
+                return GetIndentRight();
             }
             set
             {
@@ -152,8 +145,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetIndentBottom();
-                return Result;
+                return GetIndentBottom();
             }
             set
             {
@@ -170,8 +162,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                TLineSpacing Result = GetLineSpacing();
-                return Result;
+                return GetLineSpacing();
             }
             set
             {
@@ -188,8 +179,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetLineSpace();
-                return Result;
+                return GetLineSpace();
             }
             set
             {
@@ -207,8 +197,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                TTabType Result = GetTabType(index);
-                return Result;
+                return GetTabType(index);
             }
             set
             {
@@ -222,8 +211,7 @@ namespace NjXMLStyleManagerUnit
         /// </summary>
         public int get_TabPos(int index)
         {
-            int Result = GetTabPos(index);
-            return Result;
+            return GetTabPos(index);
         }
 
         /// <summary>
@@ -243,8 +231,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                int Result = GetNrOfTabs();
-                return Result;
+                return GetNrOfTabs();
             }
             set
             {
@@ -261,8 +248,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                bool Result = GetBreakBefore();
-                return Result;
+                return GetBreakBefore();
             }
             set
             {
@@ -279,8 +265,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                bool Result = GetKeepWithNext();
-                return Result;
+                return GetKeepWithNext();
             }
             set
             {
@@ -297,8 +282,7 @@ namespace NjXMLStyleManagerUnit
         {
             get
             {
-                bool Result = GetKeepTogether();
-                return Result;
+                return GetKeepTogether();
             }
             set
             {

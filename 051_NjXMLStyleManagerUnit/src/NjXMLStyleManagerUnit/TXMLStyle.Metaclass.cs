@@ -28,8 +28,7 @@ namespace NjXMLStyleManagerUnit
             /// </summary>
             public virtual object __n44d8890f883820620ec58307([global::System.Runtime.InteropServices.In]string aStyle, [global::System.Runtime.InteropServices.In]string aBaseStyle)
             {
-                object result = default(object);
-                return result;
+                return default(object);
             }
         }
     }

@@ -114,8 +114,7 @@ namespace NjXMLTabFormUnit
             // Fixed format with two decimals, so 2.5 becomes "2.50". The separator follows the
             // same locale settings StrToFloat reads, so list entries parse back in
             // AddButtonActionExecute.
-            string Result = Borland.Vcl.Units.SysUtils.FloatToStrF((double)aValue, Borland.Vcl.TFloatFormat.ffFixed, (int)10, (int)2);
-            return Result;
+            return Borland.Vcl.Units.SysUtils.FloatToStrF((double)aValue, Borland.Vcl.TFloatFormat.ffFixed, (int)10, (int)2);
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ namespace ReportCompilerUnit {
 				instance = new TReportCompilerAPI_Net();
 			}
 
-			TReportCompilerAPI_Net Result = instance;
-			return Result;
+			return instance;
 		}
 
 		/// <summary>
@@ -109,8 +108,7 @@ namespace ReportCompilerUnit {
 		}
 
 		public bool eolCA(long WpDataId) {
-			bool Result = Units.ReportCompilerUnit.WpDataList.Find((int)WpDataId).DataProvider.Eol();
-			return Result;
+			return Units.ReportCompilerUnit.WpDataList.Find((int)WpDataId).DataProvider.Eol();
 		}
 
 		/// <summary>
@@ -234,24 +232,21 @@ namespace ReportCompilerUnit {
 		[Browsable(false)]
 		public int Id {
 			get {
-				int Result = FId;
-				return Result;
+				return FId;
 			}
 		}
 
 		[Browsable(false)]
 		public TDocumentGeneratorModelManager ModelManager {
 			get {
-				TDocumentGeneratorModelManager Result = FModelManager;
-				return Result;
+				return FModelManager;
 			}
 		}
 
 		[Browsable(false)]
 		public IDataProvider DataProvider {
 			get {
-				IDataProvider Result = FDataProvider;
-				return Result;
+				return FDataProvider;
 			}
 		}
 	}

@@ -26,8 +26,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				TTreeNodeData __Result = GetTopNode();
-				return __Result;
+				return GetTopNode();
 			}
 		}
 	
@@ -36,8 +35,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				DGDStreamUnit.TDGDStream __Result = GetDGDStream();
-				return __Result;
+				return GetDGDStream();
 			}
 		}
 	
@@ -46,8 +44,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager __Result = GetFieldFormatManager();
-				return __Result;
+				return GetFieldFormatManager();
 			}
 		}
 
@@ -56,8 +53,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				TTreeNodeData __Result = FParentNode;
-				return __Result;
+				return FParentNode;
 			}
 		}
 
@@ -66,8 +62,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				string __Result = FNodeId;
-				return __Result;
+				return FNodeId;
 			}
 		}
 
@@ -76,8 +71,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				TNodeKind __Result = FNodeKind;
-				return __Result;
+				return FNodeKind;
 			}
 		}
 	
@@ -86,8 +80,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				string __Result = GetName();
-				return __Result;
+				return GetName();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -101,8 +94,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				Borland.Vcl.IXMLNode __Result = FNodeElement;
-				return __Result;
+				return FNodeElement;
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -116,8 +108,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				Borland.Vcl.IXMLNode __Result = FContentElement;
-				return __Result;
+				return FContentElement;
 			}
 		}
 	
@@ -126,8 +117,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				string __Result = GetComment();
-				return __Result;
+				return GetComment();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -141,8 +131,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				string __Result = GetExcludedDocumentKind();
-				return __Result;
+				return GetExcludedDocumentKind();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -156,8 +145,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				bool __Result = GetResetSumFields();
-				return __Result;
+				return GetResetSumFields();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -171,8 +159,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				bool __Result = GetResetSubTotalSumFields();
-				return __Result;
+				return GetResetSubTotalSumFields();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -186,8 +173,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				bool __Result = GetExpanded();
-				return __Result;
+				return GetExpanded();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -201,8 +187,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				string __Result = GetBookmarkId();
-				return __Result;
+				return GetBookmarkId();
 			}
 		}
 
@@ -211,8 +196,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				DocumentGeneratorTypes.TNoPageBreak __Result = GetNoPageBreak();
-				return __Result;
+				return GetNoPageBreak();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -226,8 +210,7 @@ namespace TreeNodeDataUnit
 		{
 			get
 			{
-				bool __Result = GetStartWithPagebreak();
-				return __Result;
+				return GetStartWithPagebreak();
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -241,8 +224,7 @@ namespace TreeNodeDataUnit
         {
             get
             {
-                TOverrideSystemTemplate __Result = FOverrideSystemTemplate;
-                return __Result;
+                return FOverrideSystemTemplate;
             }
             set
             {

@@ -268,29 +268,25 @@ namespace TreeNodeDocumentInfoDataUnit {
 		/// Always true
 		/// </summary>
 		public override bool CanAddNode() {
-			bool Result = true;
-			return Result;
+			return true;
 		}
 		/// <summary>
 		/// Always false
 		/// </summary>
 		public override bool CanDeleteNode() {
-			bool Result = false;
-			return Result;
+			return false;
 		}
 		/// <summary>
 		/// Always true
 		/// </summary>
 		public override bool CanRenameNode() {
-			bool Result = true;
-			return Result;
+			return true;
 		}
 		/// <summary>
 		/// Always false
 		/// </summary>
 		public override bool CanCopyNode() {
-			bool Result = false;
-			return Result;
+			return false;
 		}
 		/// <summary>
 		/// Can always drop
@@ -312,14 +308,12 @@ namespace TreeNodeDocumentInfoDataUnit {
 		}
 		
 		public TreeNodeDataUnit.TTreeNodeData GetFirstEditNode() {
-			TreeNodeDataUnit.TTreeNodeData Result = FindFirstEditNode(this);
-			return Result;
+			return FindFirstEditNode(this);
 		}
 		
 		public bool IsDefaultTitle() {
 			// Compares with the literal "Untitled"; a null title is not counted as default.
-			bool Result = Title == "Untitled";
-			return Result;
+			return Title == "Untitled";
 		}
 		
 		public void LoadXbrlValueDefs() {
@@ -372,8 +366,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 		public XbrlValueDefinitionUnit.TXbrlValueDefinitionList GetXbrlValueDefinitions() {
 			// Returns the live list, not a copy. Changes made through it are written to the XML
 			// only by SaveXbrlValueDefs.
-			XbrlValueDefinitionUnit.TXbrlValueDefinitionList Result = XbrlValueDefs;
-			return Result;
+			return XbrlValueDefs;
 		}
 		
 		public void SetXbrlValueDefinitions(XbrlValueDefinitionUnit.TXbrlValueDefinitionList NewValues) {
@@ -397,22 +390,19 @@ namespace TreeNodeDocumentInfoDataUnit {
 		[System.ComponentModel.Browsable(false)]
 		public DGDStreamUnit.TDGDStream DGDStream {
 			get {
-				DGDStreamUnit.TDGDStream Result = FDGDStream;
-				return Result;
+				return FDGDStream;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager FieldFormatManager {
 			get {
-				NjXMLFieldFormatManagerUnit.TNjXMLFieldFormatManager Result = FFieldFormatManager;
-				return Result;
+				return FFieldFormatManager;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public Borland.Vcl.TStrings DocumentKinds {
 			get {
-				Borland.Vcl.TStrings Result = GetDocumentKinds();
-				return Result;
+				return GetDocumentKinds();
 			}
 			/// <summary>
 			/// Parameter Value is const
@@ -428,8 +418,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string PreCompileEvent {
 			get {
-				string Result = GetPreCompileEvent();
-				return Result;
+				return GetPreCompileEvent();
 			}
 			[param: System.Runtime.InteropServices.In]
 			set {
@@ -442,8 +431,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string PostCompileEvent {
 			get {
-				string Result = GetPostCompileEvent();
-				return Result;
+				return GetPostCompileEvent();
 			}
 			[param: System.Runtime.InteropServices.In]
 			set {
@@ -456,8 +444,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string Title {
 			get {
-				string Result = GetTitle();
-				return Result;
+				return GetTitle();
 			}
 			[param: System.Runtime.InteropServices.In]
 			set {
@@ -470,8 +457,7 @@ namespace TreeNodeDocumentInfoDataUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string HelpTopicId {
 			get {
-				string Result = GetHelpTopicId();
-				return Result;
+				return GetHelpTopicId();
 			}
 			[param: System.Runtime.InteropServices.In]
 			set {

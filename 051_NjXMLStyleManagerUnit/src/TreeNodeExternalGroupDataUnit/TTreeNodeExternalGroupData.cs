@@ -124,8 +124,7 @@ namespace TreeNodeExternalGroupDataUnit
 		{
 			get
 			{
-				string result = GetAdress();
-				return result;
+				return GetAdress();
 			}
 			set
 			{

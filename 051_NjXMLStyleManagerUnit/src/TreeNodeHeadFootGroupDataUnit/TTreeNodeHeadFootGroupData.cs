@@ -175,8 +175,7 @@ namespace TreeNodeHeadFootGroupDataUnit
 		{
 			get
 			{
-				bool result = GetUseHeader();
-				return result;
+				return GetUseHeader();
 			}
 			set
 			{
@@ -190,8 +189,7 @@ namespace TreeNodeHeadFootGroupDataUnit
 		{
 			get
 			{
-				bool result = GetUseFooter();
-				return result;
+				return GetUseFooter();
 			}
 			set
 			{

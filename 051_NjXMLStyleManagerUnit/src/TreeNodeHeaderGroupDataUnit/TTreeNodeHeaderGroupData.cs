@@ -79,8 +79,7 @@ namespace TreeNodeHeaderGroupDataUnit
 		{
 			get
 			{
-				double result = GetMinHeaderHeightAsCM();
-				return result;
+				return GetMinHeaderHeightAsCM();
 			}
 			set
 			{
@@ -94,8 +93,7 @@ namespace TreeNodeHeaderGroupDataUnit
 		{
 			get
 			{
-				double result = GetBottomMarginAsCM();
-				return result;
+				return GetBottomMarginAsCM();
 			}
 			set
 			{

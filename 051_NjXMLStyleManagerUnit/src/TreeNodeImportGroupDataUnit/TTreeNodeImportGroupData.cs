@@ -155,8 +155,7 @@ namespace TreeNodeImportGroupDataUnit
 		{
 			get
 			{
-				string result = GetImportFileName();
-				return result;
+				return GetImportFileName();
 			}
 			set
 			{
@@ -170,8 +169,7 @@ namespace TreeNodeImportGroupDataUnit
 		{
 			get
 			{
-				TDGDStream result = FImportDGDStream;
-				return result;
+				return FImportDGDStream;
 			}
 		}
 
@@ -194,8 +192,7 @@ namespace TreeNodeImportGroupDataUnit
 		
 		public TDGDStream GetOriginalDgdStream()
 		{
-			TDGDStream result = GetOriginalDgdStream(ParentNode);
-			return result;
+			return GetOriginalDgdStream(ParentNode);
 		}
 
 		// /** <para>Variable <c>FSaveNodeElement</c></para> */

@@ -29,38 +29,32 @@ public class TTreeNodePageSettingsData : TTreeNodeData
 
 	internal double GetBottomMarginAsCM()
 	{
-		var result = this.GetAttrWithDefault("fo:margin-bottom", "1.50");
-		return result;
+		return this.GetAttrWithDefault("fo:margin-bottom", "1.50");
 	}
 
 	internal double GetLeftMarginAsCM()
 	{
-		var result = this.GetAttrWithDefault("fo:margin-left", "2.50");
-		return result;
+		return this.GetAttrWithDefault("fo:margin-left", "2.50");
 	}
 
 	internal double GetPageHeightAsCM()
 	{
-		var result = this.GetAttrWithDefault("fo:page-height", "29.7");
-		return result;
+		return this.GetAttrWithDefault("fo:page-height", "29.7");
 	}
 
 	internal double GetPageWidthAsCM()
 	{
-		var result = this.GetAttrWithDefault("fo:page-width", "21.0");
-		return result;
+		return this.GetAttrWithDefault("fo:page-width", "21.0");
 	}
 
 	internal double GetRightMarginAsCM()
 	{
-		var result = this.GetAttrWithDefault("fo:margin-right", "2.00");
-		return result;
+		return this.GetAttrWithDefault("fo:margin-right", "2.00");
 	}
 
 	internal double GetTopMarginAsCM()
 	{
-		var result = this.GetAttrWithDefault("fo:margin-top", "1.50");
-		return result;
+		return this.GetAttrWithDefault("fo:margin-top", "1.50");
 	}
 
 	internal void SetBottomMarginAsCM([System.Runtime.InteropServices.InAttribute()] double Value)
@@ -118,42 +112,42 @@ public class TTreeNodePageSettingsData : TTreeNodeData
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public double LeftMarginAsCM
 	{
-		get { double Result = this.GetLeftMarginAsCM(); return Result; }
+		get { return this.GetLeftMarginAsCM(); }
 		set { this.SetLeftMarginAsCM(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public double TopMarginAsCM
 	{
-		get { double Result = this.GetTopMarginAsCM(); return Result; }
+		get { return this.GetTopMarginAsCM(); }
 		set { this.SetTopMarginAsCM(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public double RightMarginAsCM
 	{
-		get { double Result = this.GetRightMarginAsCM(); return Result; }
+		get { return this.GetRightMarginAsCM(); }
 		set { this.SetRightMarginAsCM(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public double BottomMarginAsCM
 	{
-		get { double Result = this.GetBottomMarginAsCM(); return Result; }
+		get { return this.GetBottomMarginAsCM(); }
 		set { this.SetBottomMarginAsCM(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public double PageWidthAsCM
 	{
-		get { double Result = this.GetPageWidthAsCM(); return Result; }
+		get { return this.GetPageWidthAsCM(); }
 		set { this.SetPageWidthAsCM(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public double PageHeightAsCM
 	{
-		get { double Result = this.GetPageHeightAsCM(); return Result; }
+		get { return this.GetPageHeightAsCM(); }
 		set { this.SetPageHeightAsCM(value); }
 	}
 

@@ -99,8 +99,7 @@ public partial class TTreeNodeTOCData : TTreeNodeData
 	/// </summary>
 	internal int GetLevels()
 	{
-		int result = Borland.Vcl.OleVariantHelper.op_Implicit(this.FSourceNode.GetAttribute("text:outline-level"));
-		return result;
+		return Borland.Vcl.OleVariantHelper.op_Implicit(this.FSourceNode.GetAttribute("text:outline-level"));
 	}
 
 	internal string GetBuildStyle(int Level)
@@ -227,8 +226,7 @@ public partial class TTreeNodeTOCData : TTreeNodeData
 	{
 		// The null check on FSourceNode is combined with the attribute as a variant; the attribute
 		// is still read, since both operands are evaluated.
-		bool result = Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.OleVariantHelper.op_LogicalAnd(Borland.Vcl.OleVariantHelper.op_Implicit(this.FSourceNode != null), this.FSourceNode.GetAttribute("text:use-index-marks")));
-		return result;
+		return Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.OleVariantHelper.op_LogicalAnd(Borland.Vcl.OleVariantHelper.op_Implicit(this.FSourceNode != null), this.FSourceNode.GetAttribute("text:use-index-marks")));
 	}
 
 	internal void SetUseIndexMarks([System.Runtime.InteropServices.InAttribute()] bool Value)
@@ -238,8 +236,7 @@ public partial class TTreeNodeTOCData : TTreeNodeData
 
 	internal bool GetUseSourceStyles()
 	{
-		bool result = Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.OleVariantHelper.op_LogicalAnd(Borland.Vcl.OleVariantHelper.op_Implicit(this.FSourceNode != null), this.FSourceNode.GetAttribute("text:use-index-source-styles")));
-		return result;
+		return Borland.Vcl.OleVariantHelper.op_Implicit(Borland.Vcl.OleVariantHelper.op_LogicalAnd(Borland.Vcl.OleVariantHelper.op_Implicit(this.FSourceNode != null), this.FSourceNode.GetAttribute("text:use-index-source-styles")));
 	}
 
 	internal void SetUseSourceStyles([System.Runtime.InteropServices.InAttribute()] bool Value)
@@ -345,14 +342,13 @@ public partial class TTreeNodeTOCData : TTreeNodeData
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public string this[int Level]
 	{
-		get { string Result = this.GetBuildStyle(Level); return Result; }
+		get { return this.GetBuildStyle(Level); }
 		set { this.SetBuildStyle(Level, value); }
 	}
 
 	public string get_FormatStyles(int Level)
 	{
-		string Result = this.GetFormatStyle(Level);
-		return Result;
+		return this.GetFormatStyle(Level);
 	}
 
 	public void set_FormatStyles(int Level, [System.Runtime.InteropServices.InAttribute()] string Value)
@@ -363,42 +359,42 @@ public partial class TTreeNodeTOCData : TTreeNodeData
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public int Levels
 	{
-		get { int Result = this.GetLevels(); return Result; }
+		get { return this.GetLevels(); }
 		set { this.SetLevels(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public bool RightAlignPageNumbers
 	{
-		get { bool Result = this.GetRightAlignPageNumbers(); return Result; }
+		get { return this.GetRightAlignPageNumbers(); }
 		set { this.SetRightAlignPageNumbers(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public bool ShowPageNumbers
 	{
-		get { bool Result = this.GetShowPageNumbers(); return Result; }
+		get { return this.GetShowPageNumbers(); }
 		set { this.SetShowPageNumbers(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public bool ShowTabLeader
 	{
-		get { bool Result = this.GetShowTabLeader(); return Result; }
+		get { return this.GetShowTabLeader(); }
 		set { this.SetShowTabLeader(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public bool UseSourceStyles
 	{
-		get { bool Result = this.GetUseSourceStyles(); return Result; }
+		get { return this.GetUseSourceStyles(); }
 		set { this.SetUseSourceStyles(value); }
 	}
 
 	[System.ComponentModel.BrowsableAttribute(false)]
 	public bool UseIndexMarks
 	{
-		get { bool Result = this.GetUseIndexMarks(); return Result; }
+		get { return this.GetUseIndexMarks(); }
 		set { this.SetUseIndexMarks(value); }
 	}
 }

@@ -360,8 +360,7 @@ namespace TreeNodeXMLTableDataUnit
 		{
 			get
 			{
-				TTreeNodeXMLTableData.TTableBookmarkActions result = GetUseBookmarkActions();
-				return result;
+				return GetUseBookmarkActions();
 			}
 			set { SetUseBookmarkActions(value); }
 		}

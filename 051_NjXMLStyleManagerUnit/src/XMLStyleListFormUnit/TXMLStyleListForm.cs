@@ -114,8 +114,7 @@ public partial class TXMLStyleListForm : TForm
 	
 	internal bool ShowingParagraphs()
 	{
-		bool result = this.TabControl.TabIndex == 0;
-		return result;
+		return this.TabControl.TabIndex == 0;
 	}
 	
 	internal void UpdateVisualState(bool StylesChanged)

@@ -83,8 +83,7 @@ namespace TreeNodeDataUnit.Units {
 		/// replace the caller's value. The result is the dialog's return value.
 		/// </summary>
 		public static bool ShowExcludedList(ref string ExcludedKinds, [System.Runtime.InteropServices.In] TStrings DocumentKinds) {
-			bool _ShowExcludedList = ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm.ShowDlg(ref ExcludedKinds, DocumentKinds);
-			return _ShowExcludedList;
+			return ExcludedDocumentKindsFormUnit.TExcludedDocumentKindsForm.ShowDlg(ref ExcludedKinds, DocumentKinds);
 		}
 		/// <summary>
 		/// If the address is wrapped in square brackets, they are removed and aAddressTrimmed is

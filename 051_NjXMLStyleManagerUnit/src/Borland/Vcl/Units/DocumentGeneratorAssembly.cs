@@ -622,8 +622,7 @@ namespace NjXMLStyleManagerUnit.Units {
         /// </summary>
         public static string FloatToStrWithPoint(double aValue, int Decimals = 2)
         {
-            string Result = aValue.ToString("F" + Decimals.ToString(), CultureInfo.InvariantCulture);
-            return Result;
+            return aValue.ToString("F" + Decimals.ToString(), CultureInfo.InvariantCulture);
         }
         
         /// <summary>
