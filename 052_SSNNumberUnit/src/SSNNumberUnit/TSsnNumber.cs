@@ -127,11 +127,11 @@ namespace SSNNumberUnit
 		}
 		#region Properties
 		[Browsable(false)]
-		public string SsnNumber { get { string result = FSsn; return result; } set { SetSsnNumber(value); } }
+		public string SsnNumber { get { return FSsn; } set { SetSsnNumber(value); } }
 		[Browsable(false)]
-		public CYVEVIADateUnit.TCyveviaDate BirthDay { get { CYVEVIADateUnit.TCyveviaDate result = GetBirthDay(); return result; } }
+		public CYVEVIADateUnit.TCyveviaDate BirthDay { get { return GetBirthDay(); } }
 		[Browsable(false)]
-		public int Rule { get { int result = FRule; return result; } }
+		public int Rule { get { return FRule; } }
 		#endregion
 		#region IDispose interface implementation
 		public virtual void Dispose()

@@ -249,44 +249,38 @@ public class TSSNGeneratorSVE
 	public static string SSN_AB() 
 	{
 		// Prefix 55 plus a third digit from 2 to 9.
-		string Result = GenereraOrgNr("55" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
-		return Result;
+		return GenereraOrgNr("55" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
 	}
 
 	public static string SSN_HB_KB()
 	{
 		// Only a two-digit prefix is given here, so more of the number is random than for the
 		// other company forms.
-		string Result = GenereraOrgNr("91");
-		return Result;
+		return GenereraOrgNr("91");
 	}
 
 	public static string SSN_Stiftelse()
 	{
 		// Prefix 81 plus a third digit from 2 to 9.
-		string Result = GenereraOrgNr("81" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
-		return Result;
+		return GenereraOrgNr("81" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
 	}
 
 	public static string SSN_IdeellForening() 
 	{
 		// Prefix 85 plus a third digit from 2 to 9.
-		string Result = GenereraOrgNr("85" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
-		return Result;
+		return GenereraOrgNr("85" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
 	}
 
 	public static string SSN_PartRederi()
 	{
 		// Prefix 95 plus a third digit from 2 to 9.
-		string Result = GenereraOrgNr("95" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
-		return Result;
+		return GenereraOrgNr("95" + Borland.Vcl.Units.SysUtils.IntToStr(2 + (Borland.Delphi.Units.System.Random(8))));
 	}
 
 	public static string SSN_EkonomiskForening()
 	{
 		// Only the single leading digit 7 is fixed.
-		string Result = GenereraOrgNr("7");
-		return Result;
+		return GenereraOrgNr("7");
 	}
 }
 
