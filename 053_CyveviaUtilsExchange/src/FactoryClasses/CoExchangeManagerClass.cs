@@ -10,8 +10,7 @@ namespace Cyvevia.Utils.Exchange.FactoryClasses
 			// it is not registered, and CreateInstance then throws.
 			System.Type com = System.Type.GetTypeFromProgID("Cyvevia.Utils.Exchange.ExchangeManagerClass");
 			object o = System.Activator.CreateInstance(com);
-			IExchangeManager obj = (IExchangeManager)o;
-			return obj;
+			return (IExchangeManager)o;
 		}
 	}
 }

@@ -20,8 +20,7 @@ namespace Cyvevia.Utils.Exchange.FactoryClasses
             // must match its own registration.
             System.Type com = System.Type.GetTypeFromProgID("Cyvevia.Utils.Exchange.CoClasses.ExchangeModuleEnumeratorClass");
             object o = System.Activator.CreateInstance(com);
-            IExchangeModuleEnumerator obj = (IExchangeModuleEnumerator)o;
-            return obj;
+            return (IExchangeModuleEnumerator)o;
         }
     }
 }
