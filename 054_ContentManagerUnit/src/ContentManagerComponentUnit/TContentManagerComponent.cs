@@ -176,8 +176,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     {
         get
         {
-            string Result = FFileName;
-            return Result;
+            return FFileName;
         }
         set
         {
@@ -192,8 +191,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public ContentManagerUnit.TIsModuleActiveEvent get_OnIsModuleActive()
     {
-        ContentManagerUnit.TIsModuleActiveEvent Result = this.GetIsModuleActive();
-        return Result;
+        return this.GetIsModuleActive();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -224,8 +222,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public ContentManagerUnit.TIsHideModuleEvent get_OnIsHideModule()
     {
-        ContentManagerUnit.TIsHideModuleEvent Result = this.GetIsHideModule();
-        return Result;
+        return this.GetIsHideModule();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -254,8 +251,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public ContentManagerUnit.TIsDemoEvent get_OnIsDemo()
     {
-        ContentManagerUnit.TIsDemoEvent Result = this.GetIsDemo();
-        return Result;
+        return this.GetIsDemo();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -284,16 +280,14 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     [return: Borland.Vcl.TComponentName()]
     protected internal string GetName()
     {
-        string Result = TComponentHelper.GetName(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetName(((System.ComponentModel.Component) this));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     [return: Borland.Vcl.TComponentName()]
     public string get_Name()
     {
-        string Result = this.GetName();
-        return Result;
+        return this.GetName();
     }
 
     protected internal virtual void SetName([In] [Borland.Vcl.TComponentName()] string NewName)
@@ -317,15 +311,13 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     /// </summary>
     public bool stored_Name()
     {
-        bool Result = TComponentHelper.stored_Name(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.stored_Name(((System.ComponentModel.Component) this));
     }
 
     [return: Borland.Vcl.Variant()]
     protected internal object GetTag()
     {
-        object Result = TComponentHelper.GetTag(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetTag(((System.ComponentModel.Component) this));
     }
 
     [Borland.Vcl.Variant()]
@@ -335,8 +327,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         [return: Borland.Vcl.Variant()]
         get
         {
-            object Result = this.GetTag();
-            return Result;
+            return this.GetTag();
         }
         [param: Borland.Vcl.Variant()]
         set
@@ -377,44 +368,37 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     protected internal virtual System.ComponentModel.Component GetChildOwner()
     {
-        System.ComponentModel.Component Result = TComponentHelper.GetChildOwner(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetChildOwner(((System.ComponentModel.Component) this));
     }
 
     System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildOwner()
     {
-        System.ComponentModel.Component Result = this.GetChildOwner();
-        return Result;
+        return this.GetChildOwner();
     }
 
     protected internal virtual System.ComponentModel.Component GetChildParent()
     {
-        System.ComponentModel.Component Result = TComponentHelper.GetChildParent(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetChildParent(((System.ComponentModel.Component) this));
     }
 
     System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildParent()
     {
-        System.ComponentModel.Component Result = this.GetChildParent();
-        return Result;
+        return this.GetChildParent();
     }
 
     protected internal virtual System.MarshalByRefObject GetOwner()
     {
-        System.MarshalByRefObject Result = TComponentHelper.GetOwner(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetOwner(((System.ComponentModel.Component) this));
     }
 
     System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
     {
-        System.MarshalByRefObject Result = this.GetOwner();
-        return Result;
+        return this.GetOwner();
     }
 
     protected internal TComponentSite GetSiteObject()
     {
-        TComponentSite Result = TComponentHelper.GetSiteObject(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetSiteObject(((System.ComponentModel.Component) this));
     }
 
     protected internal void HandleDisposed(object Sender, System.EventArgs Args)
@@ -558,14 +542,12 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     public virtual bool ExecuteAction(TBasicAction Action)
     {
-        bool Result = TComponentHelper.ExecuteAction(((System.ComponentModel.Component) this), Action);
-        return Result;
+        return TComponentHelper.ExecuteAction(((System.ComponentModel.Component) this), Action);
     }
 
     public System.ComponentModel.Component FindComponent([In] string AName)
     {
-        System.ComponentModel.Component Result = TComponentHelper.FindComponent(((System.ComponentModel.Component) this), AName);
-        return Result;
+        return TComponentHelper.FindComponent(((System.ComponentModel.Component) this), AName);
     }
 
     public void FreeNotification(System.ComponentModel.Component AComponent)
@@ -580,26 +562,22 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     public TComponentEnumerator GetEnumerator()
     {
-        TComponentEnumerator Result = TComponentHelper.GetEnumerator(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetEnumerator(((System.ComponentModel.Component) this));
     }
 
     public virtual System.ComponentModel.Component GetParentComponent()
     {
-        System.ComponentModel.Component Result = TComponentHelper.GetParentComponent(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetParentComponent(((System.ComponentModel.Component) this));
     }
 
     public virtual string GetNamePath()
     {
-        string Result = TComponentHelper.GetNamePath(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.GetNamePath(((System.ComponentModel.Component) this));
     }
 
     public virtual bool HasParent()
     {
-        bool Result = TComponentHelper.HasParent(((System.ComponentModel.Component) this));
-        return Result;
+        return TComponentHelper.HasParent(((System.ComponentModel.Component) this));
     }
 
     public void InsertComponent(System.ComponentModel.Component AComponent)
@@ -624,20 +602,17 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     public virtual bool UpdateAction(TBasicAction Action)
     {
-        bool Result = TComponentHelper.UpdateAction(((System.ComponentModel.Component) this), Action);
-        return Result;
+        return TComponentHelper.UpdateAction(((System.ComponentModel.Component) this), Action);
     }
 
     public bool IsImplementorOf([In] [Borland.Delphi.IInterface()] object I)
     {
-        bool Result = TComponentHelper.IsImplementorOf(((System.ComponentModel.Component) this), I);
-        return Result;
+        return TComponentHelper.IsImplementorOf(((System.ComponentModel.Component) this), I);
     }
 
     public bool ReferenceInterface([In] [Borland.Delphi.IInterface()] object I, TOperation Operation)
     {
-        bool Result = TComponentHelper.ReferenceInterface(((System.ComponentModel.Component) this), I, Operation);
-        return Result;
+        return TComponentHelper.ReferenceInterface(((System.ComponentModel.Component) this), I, Operation);
     }
 
     public static void ChangeComponentName(System.ComponentModel.Component Instance, [In] string NewName)
@@ -667,8 +642,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
 
     public virtual IDesignerNotify GetRootDesigner()
     {
-        IDesignerNotify Result = TPersistentHelper.GetRootDesigner(((System.MarshalByRefObject) this));
-        return Result;
+        return TPersistentHelper.GetRootDesigner(((System.MarshalByRefObject) this));
     }
 
     public void Free()
@@ -679,64 +653,55 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
     [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
     public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
     {
-        Borland.Delphi.__na21253d601aa31a4612b438b Result = TObjectHelper.ClassType(((object) this));
-        return Result;
+        return TObjectHelper.ClassType(((object) this));
     }
 
     [Borland.Delphi.TMethod(4)]
     public static string ClassName(MetaTContentManagerComponent Self)
     {
-        string Result = TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
-        return Result;
+        return TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
     }
 
     [Borland.Delphi.TMethod(4)]
     public static bool ClassNameIs(MetaTContentManagerComponent Self, [In] string Name)
     {
-        bool Result = TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), Name);
-        return Result;
+        return TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), Name);
     }
 
     [Borland.Delphi.TMethod(4)]
     [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
     public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTContentManagerComponent Self)
     {
-        Borland.Delphi.__na21253d601aa31a4612b438b Result = TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
-        return Result;
+        return TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
     }
 
     [Borland.Delphi.TMethod(4)]
     public static System.Type ClassInfo(MetaTContentManagerComponent Self)
     {
-        System.Type Result = TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
-        return Result;
+        return TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b) Self));
     }
 
     [Borland.Delphi.TMethod(4)]
     public static bool InheritsFrom(MetaTContentManagerComponent Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-        bool Result = TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), AClass);
-        return Result;
+        return TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), AClass);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static System.Reflection.MemberInfo MethodAddress(MetaTContentManagerComponent Self, [In] string AName)
     {
-        System.Reflection.MemberInfo Result = TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), AName);
-        return Result;
+        return TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), AName);
     }
 
     [Borland.Delphi.TMethod(4)]
     public static string MethodName(MetaTContentManagerComponent Self, System.Reflection.MemberInfo ACode)
     {
-        string Result = TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), ACode);
-        return Result;
+        return TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b) Self), ACode);
     }
 
     public object FieldAddress([In] string AName)
     {
-        object Result = TObjectHelper.FieldAddress(((object) this), AName);
-        return Result;
+        return TObjectHelper.FieldAddress(((object) this), AName);
     }
 
     public void Dispatch(ref object Message)
@@ -763,8 +728,7 @@ public partial class TContentManagerComponent : System.ComponentModel.Component,
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
         {
-            object Result = new TContentManagerComponent(AOwner);
-            return Result;
+            return new TContentManagerComponent(AOwner);
         }
 
         protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)

@@ -23,8 +23,7 @@ public partial class TContentManager : System.IDisposable
 
         protected internal virtual object __n44d8890f883820620ec58307()
         {
-            object Result = new TContentManager();
-            return Result;
+            return new TContentManager();
         }
         
         /// <summary>
@@ -58,8 +57,7 @@ public partial class TFileObj
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(int Level, bool IsMenu, string Code, string Text, bool ValidDoc, string HelpContext, TEngineType TypeOfEngine, bool HasQuery, bool IsCaseParent, bool IsCaseDoc, string Modules, bool Demo, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool Hidden, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool DynamicCreate)
         {
-            object Result = new TFileObj(Level, IsMenu, Code, Text, ValidDoc, HelpContext, TypeOfEngine, HasQuery, IsCaseParent, IsCaseDoc, Modules, Demo, Hidden, DynamicCreate);
-            return Result;
+            return new TFileObj(Level, IsMenu, Code, Text, ValidDoc, HelpContext, TypeOfEngine, HasQuery, IsCaseParent, IsCaseDoc, Modules, Demo, Hidden, DynamicCreate);
         }
         
         static MetaTFileObj()
@@ -89,8 +87,7 @@ public partial class TTip
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(int Msg, int Help)
         {
-            object Result = new TTip(Msg, Help);
-            return Result;
+            return new TTip(Msg, Help);
         }
         
         static MetaTTip()
@@ -119,8 +116,7 @@ internal partial class TObserverHelper
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(TNotifyEvent Callback)
         {
-            object Result = new TObserverHelper(Callback);
-            return Result;
+            return new TObserverHelper(Callback);
         }
         
         static MetaTObserverHelper()
@@ -147,8 +143,7 @@ public partial class TContentManagerException : System.Exception
 
         public virtual object __n44d8890f883820620ec58307()
         {
-            object Result = new TContentManagerException();
-            return Result;
+            return new TContentManagerException();
         }
 
         /// <summary>
@@ -157,14 +152,12 @@ public partial class TContentManagerException : System.Exception
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(string message)
         {
-            object Result = new TContentManagerException(message);
-            return Result;
+            return new TContentManagerException(message);
         }
 
         public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
         {
-            object Result = new TContentManagerException(message, innerException);
-            return Result;
+            return new TContentManagerException(message, innerException);
         }
         
         static MetaTContentManagerException()
@@ -194,8 +187,7 @@ public partial class TModuleDescription
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(int IndexNo, int Number, string Name)
         {
-            object Result = new TModuleDescription(IndexNo, Number, Name);
-            return Result;
+            return new TModuleDescription(IndexNo, Number, Name);
         }
         
         static MetaTModuleDescription()

@@ -52,8 +52,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public int Level {
 			get {
-				int result = FLevel;
-				return result;
+				return FLevel;
 			}
 			set {
 				FLevel = value;
@@ -62,8 +61,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool IsMenu {
 			get {
-				bool result = FIsMenu;
-				return result;
+				return FIsMenu;
 			}
 			set {
 				FIsMenu = value;
@@ -72,8 +70,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string Code {
 			get {
-				string result = FCode;
-				return result;
+				return FCode;
 			}
 			set {
 				FCode = value;
@@ -82,8 +79,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string Text {
 			get {
-				string result = FText;
-				return result;
+				return FText;
 			}
 			set {
 				FText = value;
@@ -92,8 +88,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool ValidDoc {
 			get {
-				bool result = FValidDoc;
-				return result;
+				return FValidDoc;
 			}
 			set {
 				FValidDoc = value;
@@ -102,8 +97,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string HelpContext {
 			get {
-				string result = FHelpContext;
-				return result;
+				return FHelpContext;
 			}
 			set {
 				FHelpContext = value;
@@ -112,8 +106,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public TEngineType TypeOfEngine {
 			get {
-				TEngineType result = FTypeOfEngine;
-				return result;
+				return FTypeOfEngine;
 			}
 			set {
 				FTypeOfEngine = value;
@@ -122,8 +115,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool HasQuery {
 			get {
-				bool result = FHasQuery;
-				return result;
+				return FHasQuery;
 			}
 			set {
 				FHasQuery = value;
@@ -132,8 +124,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool IsCaseParent {
 			get {
-				bool result = FIsCaseParent;
-				return result;
+				return FIsCaseParent;
 			}
 			set {
 				FIsCaseParent = value;
@@ -142,8 +133,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool IsCaseDoc {
 			get {
-				bool result = FIsCaseDoc;
-				return result;
+				return FIsCaseDoc;
 			}
 			set {
 				FIsCaseDoc = value;
@@ -155,8 +145,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string CaseDocParentCode {
 			get {
-				string result = FCaseDocParentCode;
-				return result;
+				return FCaseDocParentCode;
 			}
 			set {
 				FCaseDocParentCode = value;
@@ -169,8 +158,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public string Modules {
 			get {
-				string result = FModules;
-				return result;
+				return FModules;
 			}
 			set {
 				FModules = value;
@@ -179,8 +167,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool Demo {
 			get {
-				bool result = FDemo;
-				return result;
+				return FDemo;
 			}
 			set {
 				FDemo = value;
@@ -189,8 +176,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool Hidden {
 			get {
-				bool result = FHidden;
-				return result;
+				return FHidden;
 			}
 			set {
 				FHidden = value;
@@ -199,8 +185,7 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public bool DynamicCreate {
 			get {
-				bool result = FDynamicCreate;
-				return result;
+				return FDynamicCreate;
 			}
 			set {
 				FDynamicCreate = value;
@@ -219,8 +204,7 @@ namespace ContentManagerUnit {
 		/// </summary>
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		/// <summary>
 		/// Each static class method takes the class reference as an explicit Self argument, since
@@ -228,43 +212,35 @@ namespace ContentManagerUnit {
 		/// </summary>
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string ClassName(__na21253d601aa31a4612b438b Self) {
-			string result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool ClassNameIs(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Name) {
-			bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(__na21253d601aa31a4612b438b Self) {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static Type ClassInfo(__na21253d601aa31a4612b438b Self) {
-			Type result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool InheritsFrom(__na21253d601aa31a4612b438b Self, __na21253d601aa31a4612b438b AClass) {
-			bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string AName) {
-			System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string MethodName(__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode) {
-			string result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
-			object result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
@@ -284,15 +260,13 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public int MsgNumber {
 			get {
-				int result = FMsgNumber;
-				return result;
+				return FMsgNumber;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public int HelpContextNumber {
 			get {
-				int result = FHelpContextNumber;
-				return result;
+				return FHelpContextNumber;
 			}
 		}
 		public void Free() {
@@ -300,48 +274,39 @@ namespace ContentManagerUnit {
 		}
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string ClassName(__na21253d601aa31a4612b438b Self) {
-			string result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool ClassNameIs(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Name) {
-			bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(__na21253d601aa31a4612b438b Self) {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static Type ClassInfo(__na21253d601aa31a4612b438b Self) {
-			Type result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool InheritsFrom(__na21253d601aa31a4612b438b Self, __na21253d601aa31a4612b438b AClass) {
-			bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string AName) {
-			System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string MethodName(__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode) {
-			string result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
-			object result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
@@ -369,48 +334,39 @@ namespace ContentManagerUnit {
 		}
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string ClassName(__na21253d601aa31a4612b438b Self) {
-			string result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool ClassNameIs(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Name) {
-			bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(__na21253d601aa31a4612b438b Self) {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static Type ClassInfo(__na21253d601aa31a4612b438b Self) {
-			Type result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool InheritsFrom(__na21253d601aa31a4612b438b Self, __na21253d601aa31a4612b438b AClass) {
-			bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string AName) {
-			System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string MethodName(__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode) {
-			string result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
-			object result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
@@ -424,13 +380,11 @@ namespace ContentManagerUnit {
 	public partial class TContentManagerException : System.Exception {
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Exception CreateFmt(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Msg, [System.Runtime.InteropServices.In] params object[] Args) {
-			System.Exception result = Borland.Vcl.ExceptionHelper.CreateFmt(Self, Msg, Args);
-			return result;
+			return Borland.Vcl.ExceptionHelper.CreateFmt(Self, Msg, Args);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Exception CreateHelp(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Msg, int AHelpContext) {
-			System.Exception result = Borland.Vcl.ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
-			return result;
+			return Borland.Vcl.ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
 		}
 		/// <summary>
 		/// Takes Args as a plain array rather than params, because AHelpContext follows it in the
@@ -438,66 +392,54 @@ namespace ContentManagerUnit {
 		/// </summary>
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Exception CreateFmtHelp(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Msg, [System.Runtime.InteropServices.In] object[] Args, int AHelpContext) {
-			System.Exception result = Borland.Vcl.ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
-			return result;
+			return Borland.Vcl.ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Exception CreateRes(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Msg) {
-			System.Exception result = Borland.Vcl.ExceptionHelper.CreateRes(Self, Msg);
-			return result;
+			return Borland.Vcl.ExceptionHelper.CreateRes(Self, Msg);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Exception CreateResFmt(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Msg, [System.Runtime.InteropServices.In] params object[] Args) {
-			System.Exception result = Borland.Vcl.ExceptionHelper.CreateResFmt(Self, Msg, Args);
-			return result;
+			return Borland.Vcl.ExceptionHelper.CreateResFmt(Self, Msg, Args);
 		}
 		public void Free() {
 			Borland.Delphi.TObjectHelper.Free(this);
 		}
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string ClassName(__na21253d601aa31a4612b438b Self) {
-			string result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool ClassNameIs(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Name) {
-			bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(__na21253d601aa31a4612b438b Self) {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static Type ClassInfo(__na21253d601aa31a4612b438b Self) {
-			Type result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool InheritsFrom(__na21253d601aa31a4612b438b Self, __na21253d601aa31a4612b438b AClass) {
-			bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string AName) {
-			System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string MethodName(__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode) {
-			string result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
-			object result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
@@ -531,22 +473,19 @@ namespace ContentManagerUnit {
 		[System.ComponentModel.Browsable(false)]
 		public int IndexNo {
 			get {
-				int result = FIndexNo;
-				return result;
+				return FIndexNo;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public int Number {
 			get {
-				int result = FNumber;
-				return result;
+				return FNumber;
 			}
 		}
 		[System.ComponentModel.Browsable(false)]
 		public string Name {
 			get {
-				string result = FName;
-				return result;
+				return FName;
 			}
 		}
 		public void Free() {
@@ -554,48 +493,39 @@ namespace ContentManagerUnit {
 		}
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType(this);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string ClassName(__na21253d601aa31a4612b438b Self) {
-			string result = Borland.Delphi.TObjectHelper.ClassName(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool ClassNameIs(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string Name) {
-			bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(__na21253d601aa31a4612b438b Self) {
-			__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static Type ClassInfo(__na21253d601aa31a4612b438b Self) {
-			Type result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-			return result;
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static bool InheritsFrom(__na21253d601aa31a4612b438b Self, __na21253d601aa31a4612b438b AClass) {
-			bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-			return result;
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static System.Reflection.MemberInfo MethodAddress(__na21253d601aa31a4612b438b Self, [System.Runtime.InteropServices.In] string AName) {
-			System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[Borland.Delphi.TMethodAttribute(4)]
 		public static string MethodName(__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode) {
-			string result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-			return result;
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
-			object result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);

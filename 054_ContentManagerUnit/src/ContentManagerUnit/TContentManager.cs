@@ -354,8 +354,7 @@ namespace ContentManagerUnit
             {
                 i = 1;
             }
-            bool result = Convert.ToBoolean(i);
-            return result;
+            return Convert.ToBoolean(i);
         }
 
         /// <summary>
@@ -1030,8 +1029,7 @@ namespace ContentManagerUnit
             {
                 i = 1;
             }
-            bool result = Convert.ToBoolean(i);
-            return result;
+            return Convert.ToBoolean(i);
         }
 
         /// <summary>
@@ -1048,8 +1046,7 @@ namespace ContentManagerUnit
             {
                 i = 1;
             }
-            bool result = Convert.ToBoolean(i);
-            return result;
+            return Convert.ToBoolean(i);
         }
 
         public bool LockEnabled

@@ -19,14 +19,12 @@ namespace ContentManagerViewComponentUnit
 
         internal TNewDocumentEvent GetOnNewDocument()
         {
-            TNewDocumentEvent TemporaryVariable = FFrame.get_OnNewDocument();
-            return TemporaryVariable;
+            return FFrame.get_OnNewDocument();
         }
 
         internal bool GetExpandValidModule()
         {
-            var TemporaryVariable = FFrame.ExpandValidModule;
-            return TemporaryVariable;
+            return FFrame.ExpandValidModule;
         }
 
         internal void SetExpandValidModule(bool value)
@@ -84,15 +82,13 @@ namespace ContentManagerViewComponentUnit
 
         public bool stored_Anchors()
         {
-            bool TemporaryVariable = base.stored_Anchors();
-            return TemporaryVariable;
+            return base.stored_Anchors();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNewDocumentEvent get_OnNewDocument()
         {
-            TNewDocumentEvent TemporaryVariable = GetOnNewDocument();
-            return TemporaryVariable;
+            return GetOnNewDocument();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -113,8 +109,7 @@ namespace ContentManagerViewComponentUnit
         {
             get
             {
-                bool TemporaryVariable = GetExpandValidModule();
-                return TemporaryVariable;
+                return GetExpandValidModule();
             }
 
             set { SetExpandValidModule(value); }

@@ -22,8 +22,7 @@ public partial class TModuleInformationForm : TForm
 
         public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
         {
-            object Result = new TModuleInformationForm(AOwner);
-            return Result;
+            return new TModuleInformationForm(AOwner);
         }
 
         /// <summary>
@@ -32,8 +31,7 @@ public partial class TModuleInformationForm : TForm
         /// </summary>
         public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [In] [System.Runtime.InteropServices.DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310) 0)] TCustomForm.__n0be0df517a220723ab663310 AOption)
         {
-            object Result = new TModuleInformationForm(AOwner, Dummy, AOption);
-            return Result;
+            return new TModuleInformationForm(AOwner, Dummy, AOption);
         }
         
         static MetaTModuleInformationForm()
@@ -62,8 +60,7 @@ internal partial class TModuleOn
         /// </summary>
         public virtual object __n44d8890f883820620ec58307(string ModuleName, bool ModuleOn, bool DocInsideModule)
         {
-            object Result = new TModuleOn(ModuleName, ModuleOn, DocInsideModule);
-            return Result;
+            return new TModuleOn(ModuleName, ModuleOn, DocInsideModule);
         }
         
         /// <summary>
