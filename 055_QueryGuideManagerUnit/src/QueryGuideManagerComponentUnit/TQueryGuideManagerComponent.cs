@@ -133,8 +133,7 @@ namespace QueryGuideManagerComponentUnit
 		{
 			get
 			{
-				CYVEVIAStorageUnitManagerComponentUnit.TMEPStorageUnitManagerComponent Result = GetStorageUnitManagerComponent();
-				return Result;
+				return GetStorageUnitManagerComponent();
 			}
 
 			set
@@ -152,8 +151,7 @@ namespace QueryGuideManagerComponentUnit
 		{
 			get
 			{
-				DelfModelManagerComponentUnit.TDelfModelManagerComponent Result = GetDelfModelManagerComponent();
-				return Result;
+				return GetDelfModelManagerComponent();
 			}
 
 			set
@@ -172,8 +170,7 @@ namespace QueryGuideManagerComponentUnit
 		[return: Borland.Vcl.TComponentName]
 		public string get_Name()
 		{
-			string Result = GetName();
-			return Result;
+			return GetName();
 		}
 
 		protected internal virtual void SetName([System.Runtime.InteropServices.In][Borland.Vcl.TComponentName]string NewName)
@@ -217,8 +214,7 @@ namespace QueryGuideManagerComponentUnit
 			[return: Borland.Vcl.Variant]
 			get
 			{
-				object Result = GetTag();
-				return Result;
+				return GetTag();
 			}
 
 			[param: Borland.Vcl.Variant]
@@ -584,8 +580,7 @@ namespace QueryGuideManagerComponentUnit
 			/// </summary>
 			public virtual object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object Result = new TQueryGuideManagerComponent(AOwner);
-				return Result;
+				return new TQueryGuideManagerComponent(AOwner);
 			}
 
 			protected internal virtual void UpdateRegistry(bool Register,[System.Runtime.InteropServices.In] string ClassID,[System.Runtime.InteropServices.In] string ProgID)

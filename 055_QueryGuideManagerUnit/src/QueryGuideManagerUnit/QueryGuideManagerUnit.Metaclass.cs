@@ -30,8 +30,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(TQueryGuideItem Parent)
 			{
-				object Result = null;
-				return Result;
+				return null;
 			}
 		}
 	}
@@ -64,8 +63,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(TQueryGuideItem Parent,DelfAddressUnit.IDelfAddress DelfAddress,[System.Runtime.InteropServices.In] string TemplateName,[System.Runtime.InteropServices.DefaultParameterValue(-1)] int WpId)
 			{
-				object Result = new TQueryGuideWPItem(Parent,DelfAddress,TemplateName,WpId);
-				return Result;
+				return new TQueryGuideWPItem(Parent,DelfAddress,TemplateName,WpId);
 			}
 		}
 	}
@@ -94,8 +92,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(TQueryGuideItem Parent,DelfAddressUnit.IDelfAddress DelfAddress,[System.Runtime.InteropServices.In] string TemplateName,[System.Runtime.InteropServices.DefaultParameterValue(-1)] int VlmId)
 			{
-				object Result = new TQueryGuideVlmItem(Parent,DelfAddress,TemplateName,VlmId);
-				return Result;
+				return new TQueryGuideVlmItem(Parent,DelfAddress,TemplateName,VlmId);
 			}
 		}
 	}
@@ -124,8 +121,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(TQueryGuideItem Parent,PelviZo.TMEPStorageUnit StorageUnit)
 			{
-				object Result = new TQueryGuideStorageUnitItem(Parent,StorageUnit);
-				return Result;
+				return new TQueryGuideStorageUnitItem(Parent,StorageUnit);
 			}
 		}
 	}
@@ -154,8 +150,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(TQueryGuideItem Parent,DelfAddressUnit.IDelfAddress DelfAddress)
 			{
-				object Result = new TQueryGuideDelfItem(Parent,DelfAddress);
-				return Result;
+				return new TQueryGuideDelfItem(Parent,DelfAddress);
 			}
 		}
 	}
@@ -187,8 +182,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(DelfAddressUnit.IDelfAddress FormAddress,DelfInterfaceUnit.TNotifyAppCommand Command)
 			{
-				object Result = new TAODelfStackObject(FormAddress,Command);
-				return Result;
+				return new TAODelfStackObject(FormAddress,Command);
 			}
 		}
 	}
@@ -215,8 +209,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			public virtual object CreateInstance(TAOUpdateEvent Callback)
 			{
-				object Result = new TAOUpdateEventObj(Callback);
-				return Result;
+				return new TAOUpdateEventObj(Callback);
 			}
 		}
 	}
@@ -250,8 +243,7 @@ namespace QueryGuideManagerUnit
 			/// </summary>
 			internal virtual object CreateInstance()
 			{
-				object Result = new TQueryGuideManager();
-				return Result;
+				return new TQueryGuideManager();
 			}
 		}
 	}

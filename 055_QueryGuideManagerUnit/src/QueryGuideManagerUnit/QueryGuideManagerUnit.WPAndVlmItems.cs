@@ -37,8 +37,7 @@ public partial class TQueryGuideWPItem : QueryGuideManagerUnit.TQueryGuideItem
     /// </summary>
     public bool CheckIfWPItemIsCompiled()
     {
-        bool Result = false;
-        return Result;
+        return false;
     }
 
     /// <summary>

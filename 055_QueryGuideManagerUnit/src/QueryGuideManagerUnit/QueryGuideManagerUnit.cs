@@ -34,8 +34,7 @@ namespace QueryGuideManagerUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetCaseParent get_OnGetCaseParent()
 		{
-			TOnGetCaseParent result = FOnGetCaseParent;
-			return result;
+			return FOnGetCaseParent;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetCaseParent(TOnGetCaseParent Value)
@@ -66,8 +65,7 @@ namespace QueryGuideManagerUnit
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnGetAdditionalFormName get_OnGetAdditionalFormName()
 		{
-			TOnGetAdditionalFormName result = fOnGetAdditionalFormName;
-			return result;
+			return fOnGetAdditionalFormName;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnGetAdditionalFormName(TOnGetAdditionalFormName Value)
@@ -98,8 +96,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				bool result = fDisableDelf;
-				return result;
+				return fDisableDelf;
 			}
 			set
 			{
@@ -112,8 +109,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TQueryGuideStorageUnitItem result = GetItem(Index);
-				return result;
+				return GetItem(Index);
 			}
 		}
 
@@ -122,8 +118,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				int result = GetCount();
-				return result;
+				return GetCount();
 			}
 		}
 
@@ -132,8 +127,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				bool result = GetHasActiveQueryGuide();
-				return result;
+				return GetHasActiveQueryGuide();
 			}
 		}
 
@@ -142,8 +136,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				string result = GetActiveQueryGuideCode();
-				return result;
+				return GetActiveQueryGuideCode();
 			}
 		}
 
@@ -152,8 +145,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TMEPStorageUnitManagerComponent result = FStorageUnitManagerComponent;
-				return result;
+				return FStorageUnitManagerComponent;
 			}
 			set
 			{
@@ -166,8 +158,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TDelfModelManagerComponent result = FDelfModelManagerComponent;
-				return result;
+				return FDelfModelManagerComponent;
 			}
 			set
 			{
@@ -388,22 +379,19 @@ namespace QueryGuideManagerUnit
 		{
 			// Returns null if the entry at Index is not a storage unit item. An out-of-range index
 			// raises from the list.
-			TQueryGuideStorageUnitItem result = FChildItems.get_Items(Index) as TQueryGuideStorageUnitItem;
-			return result;
+			return FChildItems.get_Items(Index) as TQueryGuideStorageUnitItem;
 		}
 
 		internal int GetCount()
 		{
-			int result = FChildItems.Count;
-			return result;
+			return FChildItems.Count;
 		}
 
 		internal bool GetHasActiveQueryGuide()
 		{
 			// True whenever any storage unit item exists, even if none is the current one. Callers
 			// still need GetActiveStorageUnitItem to check for null.
-			bool result = FChildItems.Count > 0;
-			return result;
+			return FChildItems.Count > 0;
 		}
 
 		internal string GetActiveQueryGuideCode()
@@ -480,8 +468,7 @@ namespace QueryGuideManagerUnit
 			{
 				Instance = new TQueryGuideManager();
 			}
-			TQueryGuideManager result = Instance;
-			return result;
+			return Instance;
 		}
 
 		public void RegisterObserver(TAOUpdateEvent Callback)
@@ -648,8 +635,7 @@ namespace QueryGuideManagerUnit
 		{
 			// Like GetActiveStorageUnitItem, but looks up the current storage unit through
 			// FindStorageUnitItem.
-			TQueryGuideStorageUnitItem result = FindStorageUnitItem(StorageUnitManagerComponent.GetCurrentStorageUnit(false));
-			return result;
+			return FindStorageUnitItem(StorageUnitManagerComponent.GetCurrentStorageUnit(false));
 		}
 		/// <summary>
 		/// receives event triggered by StorageUnitManager and ModelManager

@@ -198,8 +198,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				string Result = FDocumentCode;
-				return Result;
+				return FDocumentCode;
 			}
 		}
 		[Browsable(false)]
@@ -207,8 +206,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TMEPStorageUnit Result = FStorageUnit;
-				return Result;
+				return FStorageUnit;
 			}
 		}
 	}

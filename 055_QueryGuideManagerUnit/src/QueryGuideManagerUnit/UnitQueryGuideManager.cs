@@ -156,8 +156,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				IDelfAddress Result = FDelfAddress;
-				return Result;
+				return FDelfAddress;
 			}
 		}
 		[Browsable(false)]
@@ -165,8 +164,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				string Result = FFormName;
-				return Result;
+				return FFormName;
 			}
 		}
 		[Browsable(false)]
@@ -174,8 +172,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				bool Result = FHasWpDocument;
-				return Result;
+				return FHasWpDocument;
 			}
 		}
 		[Browsable(false)]
@@ -183,8 +180,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				bool Result = FHasVlmDocument;
-				return Result;
+				return FHasVlmDocument;
 			}
 		}
 		[Browsable(false)]
@@ -192,8 +188,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				bool Result = FIsModal;
-				return Result;
+				return FIsModal;
 			}
 		}
 		[Browsable(false)]
@@ -236,14 +231,12 @@ namespace QueryGuideManagerUnit
 		
 		internal TQueryGuideItem GetItem(int Index)
 		{
-			TQueryGuideItem Result = FChildItems[Index] as TQueryGuideItem;
-			return Result;
+			return FChildItems[Index] as TQueryGuideItem;
 		}
 		
 		internal int GetCount()
 		{
-			int Result = FChildItems.Count;
-			return Result;
+			return FChildItems.Count;
 		}
 		
 		
@@ -468,16 +461,14 @@ namespace QueryGuideManagerUnit
 		
 		public override string ToString()
 		{
-			string Result = "";
-			return Result;
+			return "";
 		}
 		[Browsable(false)]
 		public TQueryGuideStorageUnitItem Root
 		{
 			get
 			{
-				TQueryGuideStorageUnitItem Result = GetRoot();
-				return Result;
+				return GetRoot();
 			}
 		}
 		[Browsable(false)]
@@ -485,8 +476,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TQueryGuideItem Result = GetItem(Index);
-				return Result;
+				return GetItem(Index);
 			}
 		}
 		[Browsable(false)]
@@ -494,8 +484,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				int Result = GetCount();
-				return Result;
+				return GetCount();
 			}
 		}
 		[Browsable(false)]
@@ -503,8 +492,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TQueryGuideItem Result = FParent;
-				return Result;
+				return FParent;
 			}
 		}
 		[Browsable(false)]
@@ -512,8 +500,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				TAOItemType Result = FItemType;
-				return Result;
+				return FItemType;
 			}
 		}
 		[Browsable(false)]
@@ -521,8 +508,7 @@ namespace QueryGuideManagerUnit
 		{
 			get
 			{
-				bool Result = GetIsActive();
-				return Result;
+				return GetIsActive();
 			}
 		}
 		[Browsable(false)]

@@ -22,8 +22,7 @@ namespace QueryGuideManagerViewComponentUnit
         /// </summary>
         internal TNotifyEvent GetOnSave()
         {
-            TNotifyEvent onSave = this.FFrame.get_OnSave();
-            return onSave;
+            return this.FFrame.get_OnSave();
         }
 
         internal void SetOnSave(TNotifyEvent Value)
@@ -33,8 +32,7 @@ namespace QueryGuideManagerViewComponentUnit
 
         internal TNotifyEvent GetOnSaveAs()
         {
-            TNotifyEvent onSaveAs = this.FFrame.get_OnSaveAs();
-            return onSaveAs;
+            return this.FFrame.get_OnSaveAs();
         }
 
         internal void SetOnSaveAs(TNotifyEvent Value)
@@ -44,8 +42,7 @@ namespace QueryGuideManagerViewComponentUnit
 
         internal TNotifyEvent GetOnClose()
         {
-            TNotifyEvent onClose = this.FFrame.get_OnClose();
-            return onClose;
+            return this.FFrame.get_OnClose();
         }
 
         internal void SetOnClose(TNotifyEvent Value)
@@ -55,8 +52,7 @@ namespace QueryGuideManagerViewComponentUnit
 
         internal TNotifyEvent GetOnPrint()
         {
-            TNotifyEvent onPrint = this.FFrame.get_OnPrint();
-            return onPrint;
+            return this.FFrame.get_OnPrint();
         }
 
         internal void SetOnPrint(TNotifyEvent Value)
@@ -66,8 +62,7 @@ namespace QueryGuideManagerViewComponentUnit
 
         internal TNotifyEvent GetOnOpen()
         {
-            TNotifyEvent onOpen = this.FFrame.get_OnOpen();
-            return onOpen;
+            return this.FFrame.get_OnOpen();
         }
 
         internal void SetOnOpen(TNotifyEvent Value)
@@ -77,8 +72,7 @@ namespace QueryGuideManagerViewComponentUnit
 
         internal bool GetPopUpMenuEnabled()
         {
-            bool popUpMenuEnabled = this.FFrame.PopUpMenuEnabled;
-            return popUpMenuEnabled;
+            return this.FFrame.PopUpMenuEnabled;
         }
 
         internal void SetPopUpMenuEnabled(bool Value)
@@ -119,8 +113,7 @@ namespace QueryGuideManagerViewComponentUnit
         {
             get
             {
-                TAlign align = base.Align;
-                return align;
+                return base.Align;
             }
             set
             {
@@ -131,8 +124,7 @@ namespace QueryGuideManagerViewComponentUnit
         [SpecialName]
         public TAnchors get_Anchors()
         {
-            TAnchors anchors = base.Anchors;
-            return anchors;
+            return base.Anchors;
         }
 
         [SpecialName]
@@ -143,15 +135,13 @@ namespace QueryGuideManagerViewComponentUnit
 
         public bool stored_Anchors()
         {
-            bool storedAnchors = base.stored_Anchors();
-            return storedAnchors;
+            return base.stored_Anchors();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSave()
         {
-            TNotifyEvent onSave = this.GetOnSave();
-            return onSave;
+            return this.GetOnSave();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -174,8 +164,7 @@ namespace QueryGuideManagerViewComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSaveAs()
         {
-            TNotifyEvent onSaveAs = this.GetOnSaveAs();
-            return onSaveAs;
+            return this.GetOnSaveAs();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -195,8 +184,7 @@ namespace QueryGuideManagerViewComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnClose()
         {
-            TNotifyEvent onClose = this.GetOnClose();
-            return onClose;
+            return this.GetOnClose();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -216,8 +204,7 @@ namespace QueryGuideManagerViewComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnPrint()
         {
-            TNotifyEvent onPrint = this.GetOnPrint();
-            return onPrint;
+            return this.GetOnPrint();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -237,8 +224,7 @@ namespace QueryGuideManagerViewComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnOpen()
         {
-            TNotifyEvent onOpen = this.GetOnOpen();
-            return onOpen;
+            return this.GetOnOpen();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -264,8 +250,7 @@ namespace QueryGuideManagerViewComponentUnit
         {
             get
             {
-                bool popUpMenuEnabled = this.GetPopUpMenuEnabled();
-                return popUpMenuEnabled;
+                return this.GetPopUpMenuEnabled();
             }
             set
             {

@@ -35,8 +35,7 @@ namespace QueryGuideManagerViewComponentUnit
 			/// </summary>
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object Result = new TQueryGuideManagerViewComponent(AOwner);
-				return Result;
+				return new TQueryGuideManagerViewComponent(AOwner);
 			}
 		}
 	}

@@ -33,8 +33,7 @@ namespace QueryGuideManagerViewUnit
 			/// </summary>
 			public override object CreateInstance(System.ComponentModel.Component aOwner)
 			{
-				object Result = new TQueryGuideManagerView(aOwner);
-				return Result;
+				return new TQueryGuideManagerView(aOwner);
 			}
 		}
 	}
@@ -61,8 +60,7 @@ namespace QueryGuideManagerViewUnit
 
 			public virtual object CreateInstance()
 			{
-				object Result = new TStorageUnitChangedManager();
-				return Result;
+				return new TStorageUnitChangedManager();
 			}
 		}
 	}
@@ -89,8 +87,7 @@ namespace QueryGuideManagerViewUnit
 
 			public virtual object CreateInstance(PelviZo.TMEPStorageUnit StorageUnit)
 			{
-				object Result = new TStorageUnitItem(StorageUnit);
-				return Result;
+				return new TStorageUnitItem(StorageUnit);
 			}
 		}
 	}

@@ -454,8 +454,7 @@ namespace QueryGuideManagerViewUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSave()
         {
-            TNotifyEvent fOnSave = this.FOnSave;
-            return fOnSave;
+            return this.FOnSave;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -484,8 +483,7 @@ namespace QueryGuideManagerViewUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSaveAs()
         {
-            TNotifyEvent fOnSaveAs = this.FOnSaveAs;
-            return fOnSaveAs;
+            return this.FOnSaveAs;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -511,8 +509,7 @@ namespace QueryGuideManagerViewUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnClose()
         {
-            TNotifyEvent fOnClose = this.FOnClose;
-            return fOnClose;
+            return this.FOnClose;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -538,8 +535,7 @@ namespace QueryGuideManagerViewUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnPrint()
         {
-            TNotifyEvent fOnPrint = this.FOnPrint;
-            return fOnPrint;
+            return this.FOnPrint;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -565,8 +561,7 @@ namespace QueryGuideManagerViewUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnOpen()
         {
-            TNotifyEvent fOnOpen = this.FOnOpen;
-            return fOnOpen;
+            return this.FOnOpen;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -595,8 +590,7 @@ namespace QueryGuideManagerViewUnit
         {
             get
             {
-                bool fPopUpMenuEnabled = this.fPopUpMenuEnabled;
-                return fPopUpMenuEnabled;
+                return this.fPopUpMenuEnabled;
             }
             set
             {
