@@ -15,8 +15,7 @@ namespace Arrfile {
 		/// </summary>
 		internal bool ReadHeader()
 		{
-			bool _result = true;
-			return _result;
+			return true;
 		}
 		
 		internal int GetPosOfIndex(int Index)
@@ -24,8 +23,7 @@ namespace Arrfile {
 			// Index slots are 1-based and each holds FLengthOfIndex name bytes plus two 4-byte
 			// ints (description offset, data size). With first index at 6 and a length of 9, slot
 			// 3 starts at 6 + 2 * 17 = 40.
-			int _result = FPosOfFirstIndex + ((Index - 1) * (FLengthOfIndex + 8));
-			return _result;
+			return FPosOfFirstIndex + ((Index - 1) * (FLengthOfIndex + 8));
 		}
 		
 		// Find file with SearchIndex and extract it to FilePath (fullpath).
@@ -240,8 +238,7 @@ namespace Arrfile {
 		[Browsable(false)]
 		public int NoOfFiles {
 			get {
-				int _result = FNoOfFiles;
-				return _result;
+				return FNoOfFiles;
 			}
 		}
 		
@@ -485,8 +482,7 @@ namespace Arrfile {
 		/// </summary>
 		protected internal bool WriteHeader()
 		{
-			bool _result = true;
-			return _result;
+			return true;
 		}
 		
 		public void Free()
