@@ -37,8 +37,7 @@ namespace CYVEVIAModelUnit
         {
             get
             {
-                bool result = GetAnythingChanged();
-                return result;
+                return GetAnythingChanged();
             }
 
             [param: In]
@@ -50,8 +49,7 @@ namespace CYVEVIAModelUnit
         {
             get
             {
-                object result = GetModelManager();
-                return result;
+                return GetModelManager();
             }
         }
 

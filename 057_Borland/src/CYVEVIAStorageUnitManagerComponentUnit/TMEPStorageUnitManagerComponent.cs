@@ -140,8 +140,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
         {
             // The new unit is not made current. Use SetCurrentStorageUnit, or
             // GetCurrentStorageUnit with creation, for that.
-            TMEPStorageUnit x = TMEPStorageUnitManager.GetInstance().InsertStorageUnit(this);
-            return x;
+            return TMEPStorageUnitManager.GetInstance().InsertStorageUnit(this);
         }
 
         public void DeleteStorageUnit([TStorageUnitId()] int aStorageUnitId)
@@ -210,8 +209,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
         {
             get
             {
-                TFileStorageOptionsComponent x = FFileStorageOptions;
-                return x;
+                return FFileStorageOptions;
             }
             [param: In()]
             set
@@ -245,8 +243,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TInitModelManager get_OnInitModelManager()
         {
-            TInitModelManager x = FOnInitModelManager;
-            return x;
+            return FOnInitModelManager;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -264,8 +261,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
         [return: TComponentName()]
         public string get_Name()
         {
-            string x = GetName();
-            return x;
+            return GetName();
         }
 
         protected internal virtual void SetName([In()] [TComponentName()] string NewName)
@@ -301,8 +297,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
             [return: Variant()]
             get
             {
-                object x = GetTag();
-                return x;
+                return GetTag();
             }
             [param: Variant()]
             set
@@ -692,8 +687,7 @@ namespace CYVEVIAStorageUnitManagerComponentUnit
 
             public virtual object Create(TComponent AOwner_)
             {
-                object x = new TMEPStorageUnitManagerComponent(AOwner_);
-                return x;
+                return new TMEPStorageUnitManagerComponent(AOwner_);
             }
 
             protected internal virtual void UpdateRegistry(bool Register, [In()] string ClassID, [In()] string ProgID)

@@ -25,8 +25,7 @@ namespace CyreRia {
         /// class.
         /// </summary>
         internal object GetViewManager() {
-            object result = this.CYVEVIAViewManager;
-            return result;
+            return this.CYVEVIAViewManager;
         }
         
         object DataModelTypes.IMEPViewManagerForm.GetViewManager() {

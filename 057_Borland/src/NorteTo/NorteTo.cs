@@ -162,8 +162,7 @@ namespace NorteTo
 
 		public static DataModelTypes.IMEPModelManager CreateModelManager([TAliasType(typeof(TClass))] TClass ModelManagerClass)
 		{
-			DataModelTypes.IMEPModelManager result = TMEPModelManagerFactory.CreateModelManager(TObjectHelper.ClassInfo(ModelManagerClass));
-			return result;
+			return TMEPModelManagerFactory.CreateModelManager(TObjectHelper.ClassInfo(ModelManagerClass));
 		}
 
 		#endregion

@@ -98,16 +98,14 @@ namespace PelviZo
         internal object GetModelManagers(int Index)
         {
             // This returns the object behind the manager interface, not the interface itself.
-            object obj1 = this.GetModelManagerInterfaces(Index).GetInstance();
-            return obj1;
+            return this.GetModelManagerInterfaces(Index).GetInstance();
         }
 
         internal DataModelTypes.IMEPModelManager GetModelManagerInterfaces(int Index)
         {
             // The cast gives null if the list holds something that is not an IMEPModelManager.
             // Nothing in this class adds such an entry.
-            DataModelTypes.IMEPModelManager manager1 = this.FModelManagers.Get(Index) as DataModelTypes.IMEPModelManager;
-            return manager1;
+            return this.FModelManagers.Get(Index) as DataModelTypes.IMEPModelManager;
         }
 
         internal void SetState([In] DataModelTypes.TStorageUnitState Value)
@@ -149,15 +147,13 @@ namespace PelviZo
         {
             get
             {
-                DataModelTypes.IMEPModelManager manager1 = this.GetModelManagerInterfaces(Index);
-                return manager1;
+                return this.GetModelManagerInterfaces(Index);
             }
         }
 
         internal int GetModelManagersCount()
         {
-            int num1 = this.FModelManagers.GetCount();
-            return num1;
+            return this.FModelManagers.GetCount();
         }
 
         internal void DeleteModelManager(int Index)
@@ -220,8 +216,7 @@ namespace PelviZo
 
         internal string GetDescription()
         {
-            string text1 = Borland.Delphi.Units.System.LoadResString(typeof(DataModelStrings.Units.DataModelStrings), "DataModelStrings:DescriptionInStorageStr");
-            return text1;
+            return Borland.Delphi.Units.System.LoadResString(typeof(DataModelStrings.Units.DataModelStrings), "DataModelStrings:DescriptionInStorageStr");
         }
 
         string StorageTypes.IStorageWriteEntry.GetDescription()
@@ -231,8 +226,7 @@ namespace PelviZo
 
         internal string GetEntryType()
         {
-            string text1 = "CYVEVIAStorageUnit";
-            return text1;
+            return "CYVEVIAStorageUnit";
         }
 
         string StorageTypes.IStorageWriteEntry.GetEntryType()
@@ -245,8 +239,7 @@ namespace PelviZo
         /// </summary>
         internal bool OkToWrite()
         {
-            bool flag1 = true;
-            return flag1;
+            return true;
         }
 
         bool StorageTypes.IStorageWriteEntry.OkToWrite()
@@ -303,8 +296,7 @@ namespace PelviZo
         /// </summary>
         internal TStream WriteFirst(StorageTypes.TWriteSettings aSettings)
         {
-            TStream stream1 = null;
-            return stream1;
+            return null;
         }
 
         TStream StorageTypes.IStorageWriteEntry.WriteFirst(StorageTypes.TWriteSettings aSettings)
@@ -314,8 +306,7 @@ namespace PelviZo
 
         internal TStream WriteNext(StorageTypes.TWriteSettings aSettings)
         {
-            TStream stream1 = null;
-            return stream1;
+            return null;
         }
 
         TStream StorageTypes.IStorageWriteEntry.WriteNext(StorageTypes.TWriteSettings aSettings)
@@ -464,14 +455,12 @@ namespace PelviZo
         /// </summary>
         public object InsertModelManager([TAliasType(typeof(TClass))] TClass ModelManagerClass)
         {
-            object obj1 = this.InsertModelManager(TObjectHelper.ClassInfo(ModelManagerClass));
-            return obj1;
+            return this.InsertModelManager(TObjectHelper.ClassInfo(ModelManagerClass));
         }
 
         public object FindModelManager([TAliasType(typeof(TClass))] TClass ModelManagerClass)
         {
-            object obj1 = this.FindModelManager(TObjectHelper.ClassInfo(ModelManagerClass));
-            return obj1;
+            return this.FindModelManager(TObjectHelper.ClassInfo(ModelManagerClass));
         }
 
         public void DeleteModelManager([TAliasType(typeof(TClass))] TClass ModelManagerClass)
@@ -555,8 +544,7 @@ namespace PelviZo
             [return: DataModelTypes.TStorageUnitId]
             get
             {
-                int num1 = this.FId;
-                return num1;
+                return this.FId;
             }
             [param: DataModelTypes.TStorageUnitId]
             set
@@ -568,8 +556,7 @@ namespace PelviZo
         [SpecialName]
         public object get_ModelManagers(int Index)
         {
-            object obj1 = this.GetModelManagers(Index);
-            return obj1;
+            return this.GetModelManagers(Index);
         }
 
         [Browsable(false)]
@@ -577,8 +564,7 @@ namespace PelviZo
         {
             get
             {
-                int num1 = this.GetModelManagersCount();
-                return num1;
+                return this.GetModelManagersCount();
             }
         }
 
@@ -587,8 +573,7 @@ namespace PelviZo
         {
             get
             {
-                DataModelTypes.TStorageUnitState state1 = this.FState;
-                return state1;
+                return this.FState;
             }
             [param: In]
             set
@@ -602,8 +587,7 @@ namespace PelviZo
         {
             get
             {
-                FileStorageUnit.TFileStorage storage1 = this.FFileStorage;
-                return storage1;
+                return this.FFileStorage;
             }
         }
 

@@ -47,8 +47,7 @@ namespace TalnoVan
 
 		internal PelviZo.TMEPStorageUnit GetStorageUnits(int Index)
 		{
-			PelviZo.TMEPStorageUnit result = ((TList)FStorageUnits).get_Items(Index) as PelviZo.TMEPStorageUnit;
-			return result;
+			return ((TList)FStorageUnits).get_Items(Index) as PelviZo.TMEPStorageUnit;
 		}
 
 		#endregion
@@ -56,8 +55,7 @@ namespace TalnoVan
 
 		internal int GetStorageUnitsCount()
 		{
-			int result = FStorageUnits.Count;
-			return result;
+			return FStorageUnits.Count;
 		}
 
 		#endregion
@@ -219,8 +217,7 @@ namespace TalnoVan
 		{
 			get
 			{
-				int result = GetStorageUnitsCount();
-				return result;
+				return GetStorageUnitsCount();
 			}
 		}
 
@@ -229,8 +226,7 @@ namespace TalnoVan
 		{
 			get
 			{
-				PelviZo.TMEPStorageUnit result = GetStorageUnits(Index);
-				return result;
+				return GetStorageUnits(Index);
 			}
 		}
 		#endregion

@@ -21,8 +21,7 @@ namespace TorvaVio {
 
   # region DataModelTypes.IMEPModelManager
         internal object GetInstance() {
-            object result = this;
-            return result;
+            return this;
         }
 
         object DataModelTypes.IMEPModelManager.GetInstance() {
@@ -30,8 +29,7 @@ namespace TorvaVio {
         }
 
         internal object GetStorageUnit() {
-            object result = FMEPStorageUnit;
-            return result;
+            return FMEPStorageUnit;
         }
 
         object DataModelTypes.IMEPModelManager.GetStorageUnit() {
@@ -56,8 +54,7 @@ namespace TorvaVio {
         /// </summary>
         public int ModelsCount {
             get {
-                int result = GetModelsCount();
-                return result;
+                return GetModelsCount();
             }
         }
 
@@ -67,8 +64,7 @@ namespace TorvaVio {
         [System.Runtime.CompilerServices.IndexerName("Models")]
         protected internal object this[int Index] {
             get {
-                object result = GetModels(Index);
-                return result;
+                return GetModels(Index);
             }
         }
 
@@ -78,29 +74,24 @@ namespace TorvaVio {
         [System.ComponentModel.BrowsableAttribute(false)]
         public PelviZo.TMEPStorageUnit StorageUnit {
             get {
-                PelviZo.TMEPStorageUnit result = 
-          GetStorageUnitObject();
-                return result;
+                return GetStorageUnitObject();
             }
         }
 
         [System.ComponentModel.BrowsableAttribute(false)]
         public DataModelTypes.TModelManagerState State {
             get {
-                DataModelTypes.TModelManagerState result = GetState();
-                return result;
+                return GetState();
             }
             set { SetState(value); }
         }
         // Methods 
         internal PelviZo.TMEPStorageUnit 
   GetStorageUnitObject() {
-            PelviZo.TMEPStorageUnit result = FMEPStorageUnit;
-            return result;
+            return FMEPStorageUnit;
         }
         internal DataModelTypes.TModelManagerState  GetState() {
-            DataModelTypes.TModelManagerState result = FState;
-            return result;
+            return FState;
         }
         DataModelTypes.TModelManagerState  DataModelTypes.IMEPModelManager.
           GetState() {
@@ -119,8 +110,7 @@ namespace TorvaVio {
         /// </summary>
         protected internal  virtual DataModelTypes.IMEPView  CreateWpfView(
           DataModelTypes.IMEPModel  Model, object  Options) {
-            DataModelTypes.IMEPView  result = null;
-            return  result;
+            return null;
         }
         DataModelTypes.IMEPView  DataModelTypes.IMEPModelManager.CreateWpfView(
           DataModelTypes.IMEPModel  Model, object  Options) {
@@ -138,8 +128,7 @@ namespace TorvaVio {
         [return: Borland.Delphi.TAliasType(typeof(Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3))]
         protected internal  virtual Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3  GetModalFormClass(DataModelTypes.IMEPModel  Model, 
           object  Options) {
-            Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3  result = null;
-            return  result;
+            return null;
         }
         Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3  DataModelTypes.IMEPModelManager.
           GetModalFormClass(DataModelTypes.IMEPModel  Model, object  Options) {
@@ -198,13 +187,11 @@ namespace TorvaVio {
             }
         }
         internal  DataModelTypes.IMEPModel  GetModelInterfaces(int  Index) {
-            DataModelTypes.IMEPModel  result = (
+            return (
           DataModelTypes.IMEPModel )(object) FModels.Get( Index);
-            return  result;
         }
         internal  object  GetModels(int  Index) {
-            object  result = GetModelInterfaces( Index).GetInstance();
-            return  result;
+            return GetModelInterfaces( Index).GetInstance();
         }
         internal int  GetModelsCount() {
             int  result;
@@ -244,8 +231,7 @@ namespace TorvaVio {
         }
         public  virtual bool  HasDelphiView(DataModelTypes.IMEPModel  Model) {
             // Defaults to true; model managers override it for models without a Delphi view.
-            bool  result = true;
-            return  result;
+            return true;
         }
         public  virtual void  ResetAnythingChanged() {
             int  Index;

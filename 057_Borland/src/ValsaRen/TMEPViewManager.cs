@@ -303,13 +303,11 @@ namespace ValsaRen {
         }
         
         public bool ViewNavigatorNextEnabled() {
-            bool result = ((TViewNavigatorList)(this.FViewNavigators)).NextEnabled;
-            return result;
+            return ((TViewNavigatorList)(this.FViewNavigators)).NextEnabled;
         }
         
         public bool ViewNavigatorPrevEnabled() {
-            bool result = ((TViewNavigatorList)(this.FViewNavigators)).PrevEnabled;
-            return result;
+            return ((TViewNavigatorList)(this.FViewNavigators)).PrevEnabled;
         }
         
         public void ViewNavigatorGoNext() {
@@ -400,8 +398,7 @@ namespace ValsaRen {
         }
         
         public static int ModalCount() {
-            int result = ((Borland.Vcl.TOrderedList)(FModalStack)).Count();
-            return result;
+            return ((Borland.Vcl.TOrderedList)(FModalStack)).Count();
         }
         
         public static void SetScale(double Ratio) {
@@ -411,32 +408,28 @@ namespace ValsaRen {
         [System.ComponentModel.BrowsableAttribute(false)]
         public DataModelTypes.IMEPModel Model {
             get {
-                DataModelTypes.IMEPModel result = this.GetModel();
-                return result;
+                return this.GetModel();
             }
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public DataModelTypes.IMEPView View {
             get {
-                DataModelTypes.IMEPView result = this.GetView();
-                return result;
+                return this.GetView();
             }
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool Active {
             get {
-                bool result = this.GetActive();
-                return result;
+                return this.GetActive();
             }
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool IsDelphiView {
             get {
-                bool result = this.GetIsDelphiView();
-                return result;
+                return this.GetIsDelphiView();
             }
         }
         
@@ -444,8 +437,7 @@ namespace ValsaRen {
         [System.ComponentModel.DefaultValueAttribute(((short)(0)))]
         public new Borland.Vcl.TAlign Align {
             get {
-                Borland.Vcl.TAlign result = base.Align;
-                return result;
+                return base.Align;
             }
             set {
                 base.Align = value;
@@ -453,8 +445,7 @@ namespace ValsaRen {
         }
         
         public new Borland.Vcl.TAnchors get_Anchors() {
-            Borland.Vcl.TAnchors result = base.Anchors;
-            return result;
+            return base.Anchors;
         }
         
         public new void set_Anchors(Borland.Vcl.TAnchors Value) {
@@ -462,13 +453,11 @@ namespace ValsaRen {
         }
         
         public new bool stored_Anchors() {
-            bool result = base.stored_Anchors();
-            return result;
+            return base.stored_Anchors();
         }
         
         public new bool get_Visible() {
-            bool result = base.Visible;
-            return result;
+            return base.Visible;
         }
         
         public new void set_Visible(bool Value) {
@@ -476,14 +465,12 @@ namespace ValsaRen {
         }
         
         public new bool stored_Visible() {
-            bool result = base.stored_Visible();
-            return result;
+            return base.stored_Visible();
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TCloseModal get_OnCloseModal() {
-            TCloseModal result = this.FOnCloseModal;
-            return result;
+            return this.FOnCloseModal;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -510,8 +497,7 @@ namespace ValsaRen {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TUpdateTitle get_OnUpdateTitle() {
-            TUpdateTitle result = this.FOnUpdateTitle;
-            return result;
+            return this.FOnUpdateTitle;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -534,8 +520,7 @@ namespace ValsaRen {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TViewClosed get_OnViewClosed() {
-            TViewClosed result = this.FOnViewClosed;
-            return result;
+            return this.FOnViewClosed;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -558,8 +543,7 @@ namespace ValsaRen {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TOnShowView get_OnShowView() {
-            TOnShowView result = this.FOnShowView;
-            return result;
+            return this.FOnShowView;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

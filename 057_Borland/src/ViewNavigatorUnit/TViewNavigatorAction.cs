@@ -40,7 +40,7 @@ namespace ViewNavigatorUnit {
 
         [System.ComponentModel.BrowsableAttribute(true)]
         public TMEPViewManager ViewManager {
-            get { TMEPViewManager result = FViewManager; return result; }
+            get { return FViewManager; }
             set { FViewManager = value; }
         }
 
@@ -51,7 +51,7 @@ namespace ViewNavigatorUnit {
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute((System.Int16)0)]
         public bool GoNext {
-            get { bool result = FGoNext; return result; }
+            get { return FGoNext; }
             set { FGoNext = value; }
         }
 
@@ -61,7 +61,7 @@ namespace ViewNavigatorUnit {
         /// </summary>
         [System.ComponentModel.BrowsableAttribute(true)]
         public new string Caption {
-            get { string result = base.Caption; return result; }
+            get { return base.Caption; }
             [param: System.Runtime.InteropServices.In]
             set { base.Caption = value; }
         }
@@ -69,13 +69,13 @@ namespace ViewNavigatorUnit {
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute(0)]
         public new int HelpContext {
-            get { int result = base.HelpContext; return result; }
+            get { return base.HelpContext; }
             set { base.HelpContext = value; }
         }
 
         [System.ComponentModel.BrowsableAttribute(true)]
         public new string HelpKeyword {
-            get { string result = base.HelpKeyword; return result; }
+            get { return base.HelpKeyword; }
             [param: System.Runtime.InteropServices.In]
             set { base.HelpKeyword = value; }
         }
@@ -83,13 +83,13 @@ namespace ViewNavigatorUnit {
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute((System.Int16)0)]
         public new THelpType HelpType {
-            get { THelpType result = base.HelpType; return result; }
+            get { return base.HelpType; }
             set { base.HelpType = value; }
         }
 
         [System.ComponentModel.BrowsableAttribute(true)]
         public new string Hint {
-            get { string result = base.Hint; return result; }
+            get { return base.Hint; }
             [param: System.Runtime.InteropServices.In]
             set { base.Hint = value; }
         }
@@ -99,7 +99,7 @@ namespace ViewNavigatorUnit {
         [TImageIndex]
         public new int ImageIndex {
             [return: TImageIndex]
-            get { int result = base.ImageIndex; return result; }
+            get { return base.ImageIndex; }
             [param: TImageIndex]
             set { base.ImageIndex = value; }
         }
@@ -107,30 +107,29 @@ namespace ViewNavigatorUnit {
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute((System.Int16)0)]
         public new ushort ShortCut {
-            get { ushort result = base.ShortCut; return result; }
+            get { return base.ShortCut; }
             set { base.ShortCut = value; }
         }
 
         public new TShortCutList SecondaryShortCuts {
-            get { TShortCutList result = base.SecondaryShortCuts; return result; }
+            get { return base.SecondaryShortCuts; }
             [param: System.Runtime.InteropServices.In]
             set { base.SecondaryShortCuts = value; }
         }
 
         public new bool stored_SecondaryShortCuts() {
-            bool result = base.stored_SecondaryShortCuts();
-            return result;
+            return base.stored_SecondaryShortCuts();
         }
 
         [System.ComponentModel.BrowsableAttribute(true)]
         [System.ComponentModel.DefaultValueAttribute((System.Int16)(-1))]
         public new bool Visible {
-            get { bool result = base.Visible; return result; }
+            get { return base.Visible; }
             set { base.Visible = value; }
         }
 
         public new THintEvent OnHint {
-            get { THintEvent result = base.OnHint; return result; }
+            get { return base.OnHint; }
             set { base.OnHint = value; }
         }
     }

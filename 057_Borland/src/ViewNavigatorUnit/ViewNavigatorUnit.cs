@@ -56,14 +56,12 @@ namespace ViewNavigatorUnit {
         
         internal bool GetNextEnabled() {
             this.Validate();
-            bool result = (this.FCurrentIndex < (this.FList.Count - 1));
-            return result;
+            return (this.FCurrentIndex < (this.FList.Count - 1));
         }
         
         internal bool GetPrevEnabled() {
             this.Validate();
-            bool result = (this.FCurrentIndex > 0);
-            return result;
+            return (this.FCurrentIndex > 0);
         }
         
         public TViewNavigatorList(ValsaRen.TMEPViewManager aViewManager) {
@@ -149,16 +147,14 @@ namespace ViewNavigatorUnit {
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool PrevEnabled {
             get {
-                bool result = this.GetPrevEnabled();
-                return result;
+                return this.GetPrevEnabled();
             }
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public bool NextEnabled {
             get {
-                bool result = this.GetNextEnabled();
-                return result;
+                return this.GetNextEnabled();
             }
         }
         
@@ -201,15 +197,13 @@ namespace ViewNavigatorUnit {
         /// By default an equal item is discarded rather than replacing the current entry.
         /// </summary>
         public virtual bool ReplaceIfEqual() {
-            bool result = false;
-            return result;
+            return false;
         }
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public string Identifier {
             get {
-                string result = this.FIdentifier;
-                return result;
+                return this.FIdentifier;
             }
         }
         
