@@ -81,11 +81,10 @@ public struct TBuildVersion
 
   public string ToString()
   {
-    string Result = SysUtils.IntToStr(MajorVersion) + "." + 
+    return SysUtils.IntToStr(MajorVersion) + "." + 
                     SysUtils.IntToStr(MinorVersion) + "." +
                     SysUtils.IntToStr(Release) + "." +
                     SysUtils.IntToStr(Build);
-    return Result;
   }
   static TBuildVersion()
   {
@@ -106,8 +105,7 @@ public partial class TSimpleCheckoutCommand : System.Object
   }
   public virtual bool Valid()
   {
-    bool Result = true;
-    return Result;
+    return true;
   }
   /// <summary>
   /// Two commands are equal only if they are of exactly the same class and tied to the same local
@@ -115,8 +113,7 @@ public partial class TSimpleCheckoutCommand : System.Object
   /// </summary>
   public virtual bool Equal(TSimpleCheckoutCommand Command)
   {
-    bool Result = Object.Equals((object) ClassType(), (object) Command.ClassType()) && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FConnectedToLocalFile, Command.FConnectedToLocalFile) == 0;
-    return Result;
+    return Object.Equals((object) ClassType(), (object) Command.ClassType()) && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FConnectedToLocalFile, Command.FConnectedToLocalFile) == 0;
   }
   /// <summary>
   /// The base command has no work to do, so it always asks to be removed from the list.
@@ -312,8 +309,7 @@ public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
   }
   public override bool Valid()
   {
-    bool Result = true;
-    return Result;
+    return true;
   }
   /// <summary>
   /// Adds both data file names to the inherited check. The comparison function result is tested
@@ -397,13 +393,11 @@ public partial class TSimpleCheckoutCommandList : IDisposable
   protected internal bool Disposed_;
   internal int GetCount()
   {
-    int result = FList.Count;
-    return result;
+    return FList.Count;
   }
   internal TSimpleCheckoutCommand GetItem(int I)
   {
-    TSimpleCheckoutCommand result = FList[I] as TSimpleCheckoutCommand;
-    return result;
+    return FList[I] as TSimpleCheckoutCommand;
   }
   public TSimpleCheckoutCommandList() : base()
   {
@@ -596,8 +590,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
   {
     get
     {
-      TSimpleCheckoutCommand result = GetItem(I);
-      return result;
+      return GetItem(I);
     }
   }
   [Browsable(false)]
@@ -605,8 +598,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
   {
     get
     {
-      int result = GetCount();
-      return result;
+      return GetCount();
     }
   }
   /// <summary>

@@ -73,8 +73,7 @@ public partial class TSimpleCheckoutCommand
     
     public virtual object CreateInstance(String ConnectedToLocalFile)
     {
-      object result = new TSimpleCheckoutCommand(ConnectedToLocalFile);
-      return result;
+      return new TSimpleCheckoutCommand(ConnectedToLocalFile);
     }
     
     /// <summary>
@@ -123,8 +122,7 @@ internal partial class TXml
     
     public virtual object CreateInstance()
     {
-      object result = new TXml();
-      return result;
+      return new TXml();
     }
     
   }
@@ -167,8 +165,7 @@ public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
     
     public virtual object CreateInstance()
     {
-      object result = new TMoveFileToNetwork();
-      return result;
+      return new TMoveFileToNetwork();
     }
     
     /// <summary>
@@ -178,8 +175,7 @@ public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
     public virtual object CreateInstance(String ConnectedToLocalFile, String LocalDataFileName, 
       String OriginalDataFileName)
     {
-      object result = new TMoveFileToNetwork(ConnectedToLocalFile, LocalDataFileName, OriginalDataFileName);
-      return result;
+      return new TMoveFileToNetwork(ConnectedToLocalFile, LocalDataFileName, OriginalDataFileName);
     }
     
     /// <summary>
@@ -197,8 +193,7 @@ public partial class TMoveFileToNetwork : TSimpleCheckoutCommand
     /// </summary>
     public virtual object CreateInstance(String ConnectedToLocalFile)
     {
-      object result = new TMoveFileToNetwork(ConnectedToLocalFile);
-      return result;
+      return new TMoveFileToNetwork(ConnectedToLocalFile);
     }
     
   }
@@ -238,8 +233,7 @@ public partial class TSimpleCheckoutCommandList : IDisposable
     
     public virtual object CreateInstance()
     {
-      object result = new TSimpleCheckoutCommandList();
-      return result;
+      return new TSimpleCheckoutCommandList();
     }
     
   }

@@ -114,20 +114,17 @@ public partial class TSimpleCheckoutException : Exception
     
     public virtual object CreateInstance()
     {
-      object result = new TSimpleCheckoutException();
-      return result;
+      return new TSimpleCheckoutException();
     }
     
     public virtual object CreateInstance(String message)
     {
-      object result = new TSimpleCheckoutException(message);
-      return result;
+      return new TSimpleCheckoutException(message);
     }
     
     public virtual object CreateInstance(String message, Exception innerException)
     {
-      object result = new TSimpleCheckoutException(message, innerException);
-      return result;
+      return new TSimpleCheckoutException(message, innerException);
     }
     
   }
@@ -167,8 +164,7 @@ public partial class TSimpleCheckoutManager
     
     public virtual object CreateInstance()
     {
-      object result = new TSimpleCheckoutManager();
-      return result;
+      return new TSimpleCheckoutManager();
     }
     
   }
