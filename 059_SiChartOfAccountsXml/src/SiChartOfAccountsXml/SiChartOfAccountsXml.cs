@@ -12,8 +12,7 @@ namespace SiChartOfAccountsXml
         {
             get
             {
-                string  ar=this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("type")).GetText();
-                return ar;
+                return this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("type")).GetText();
             }
             set
             {
@@ -28,8 +27,7 @@ namespace SiChartOfAccountsXml
                 // The node value is converted to int, so an empty or non-numeric sru-file element
                 // makes this conversion fail; no catch is present here, unlike the guarded getters
                 // below.
-                int  ar=Borland.Vcl.OleVariantHelper.op_Implicit(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("sru-file")).GetNodeValue());
-                return ar;
+                return Borland.Vcl.OleVariantHelper.op_Implicit(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("sru-file")).GetNodeValue());
             }
             set
             {
@@ -41,8 +39,7 @@ namespace SiChartOfAccountsXml
         {
             get
             {
-                string  ar=this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("guid")).GetText();
-                return ar;
+                return this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("guid")).GetText();
             }
             set
             {
@@ -145,8 +142,7 @@ namespace SiChartOfAccountsXml
             {
                 // The cast works only because column-def is registered in AfterConstruction;
                 // without that, GetNode returns a plain node and the cast throws.
-                SiChartOfAccountsXml.IXMLColumndefType ar=((SiChartOfAccountsXml.IXMLColumndefType)(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("column-def"))));
-                return ar;
+                return ((SiChartOfAccountsXml.IXMLColumndefType)(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("column-def"))));
             }
         }
 
@@ -156,8 +152,7 @@ namespace SiChartOfAccountsXml
             {
                 // Same dependency as Columndef: table-data must be registered for this cast to
                 // succeed.
-                SiChartOfAccountsXml.IXMLTabledataType ar=((SiChartOfAccountsXml.IXMLTabledataType)(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("table-data"))));
-                return ar;
+                return ((SiChartOfAccountsXml.IXMLTabledataType)(this.ChildNodes.GetNode(Borland.Vcl.OleVariantHelper.op_Implicit("table-data"))));
             }
         }
 

@@ -21,8 +21,7 @@ namespace SiChartOfAccountsXml
 		{
 			get
 			{
-				string result = base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("caption")).GetText();
-				return result;
+				return base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("caption")).GetText();
 			}
 			set
 			{
@@ -37,8 +36,7 @@ namespace SiChartOfAccountsXml
 		{
 			get
 			{
-				IXMLMetadataType result = (IXMLMetadataType)base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("meta-data"));
-				return result;
+				return (IXMLMetadataType)base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("meta-data"));
 			}
 		}
 		/// <summary>
@@ -49,8 +47,7 @@ namespace SiChartOfAccountsXml
 		{
 			get
 			{
-				IXMLTableType result = (IXMLTableType)base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table"));
-				return result;
+				return (IXMLTableType)base.ChildNodes.GetNode(OleVariantHelper.op_Implicit("table"));
 			}
 		}
 
@@ -85,8 +82,7 @@ namespace SiChartOfAccountsXml
 		[return: OleVariant]
 		protected internal new object GetAttribute([In] string AttrName)
 		{
-			object result = base.GetAttribute(AttrName);
-			return result;
+			return base.GetAttribute(AttrName);
 		}
 
 		object IXMLNode.GetAttribute(string AttrName)
@@ -96,8 +92,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNodeList GetAttributeNodes()
 		{
-			IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetAttributeNodes()
@@ -107,8 +102,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNodeList GetChildNodes()
 		{
-			IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 
 		IXMLNodeList IXMLNode.GetChildNodes()
@@ -119,8 +113,7 @@ namespace SiChartOfAccountsXml
 		[return: OleVariant]
 		protected internal new object GetChildValue([In] [OleVariant] object IndexOrName)
 		{
-			object result = base.GetChildValue(IndexOrName);
-			return result;
+			return base.GetChildValue(IndexOrName);
 		}
 
 		object IXMLNode.GetChildValue(object IndexOrName)
@@ -130,8 +123,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNodeCollection GetCollection()
 		{
-			IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 
 		IXMLNodeCollection IXMLNode.GetCollection()
@@ -141,8 +133,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IDOMNode GetDOMNode()
 		{
-			IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 
 		IDOMNode IXMLNode.GetDOMNode()
@@ -152,8 +143,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 
 		bool IXMLNode.GetHasChildNodes()
@@ -163,8 +153,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 
 		bool IXMLNode.GetIsTextElement()
@@ -174,8 +163,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string GetLocalName()
 		{
-			string result = base.GetLocalName();
-			return result;
+			return base.GetLocalName();
 		}
 
 		string IXMLNode.GetLocalName()
@@ -185,8 +173,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string GetNamespaceURI()
 		{
-			string result = base.GetNamespaceURI();
-			return result;
+			return base.GetNamespaceURI();
 		}
 
 		string IXMLNode.GetNamespaceURI()
@@ -196,8 +183,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string GetNodeName()
 		{
-			string result = base.GetNodeName();
-			return result;
+			return base.GetNodeName();
 		}
 
 		string IXMLNode.GetNodeName()
@@ -207,8 +193,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new TNodeType GetNodeType()
 		{
-			TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 
 		TNodeType IXMLNode.GetNodeType()
@@ -219,8 +204,7 @@ namespace SiChartOfAccountsXml
 		[return: OleVariant]
 		protected internal new object GetNodeValue()
 		{
-			object result = base.GetNodeValue();
-			return result;
+			return base.GetNodeValue();
 		}
 
 		object IXMLNode.GetNodeValue()
@@ -230,8 +214,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLDocument GetOwnerDocument()
 		{
-			IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 
 		IXMLDocument IXMLNode.GetOwnerDocument()
@@ -241,8 +224,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNode GetParentNode()
 		{
-			IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 
 		IXMLNode IXMLNode.GetParentNode()
@@ -252,8 +234,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string GetPrefix()
 		{
-			string result = base.GetPrefix();
-			return result;
+			return base.GetPrefix();
 		}
 
 		string IXMLNode.GetPrefix()
@@ -263,8 +244,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 
 		bool IXMLNode.GetReadOnly()
@@ -274,8 +254,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string GetText()
 		{
-			string result = base.GetText();
-			return result;
+			return base.GetText();
 		}
 
 		string IXMLNode.GetText()
@@ -285,8 +264,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string GetXML()
 		{
-			string result = base.GetXML();
-			return result;
+			return base.GetXML();
 		}
 
 		string IXMLNode.GetXML()
@@ -346,8 +324,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNode AddChild([In] string TagName, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 
 		IXMLNode IXMLNode.AddChild(string TagName, int Index)
@@ -361,14 +338,12 @@ namespace SiChartOfAccountsXml
 		/// </summary>
 		IXMLNode IXMLNode.AddChild([In] string TagName, [In] string NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
 		{
-			IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 
 		protected internal new IXMLNode CloneNode([In] bool Deep)
 		{
-			IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 
 		IXMLNode IXMLNode.CloneNode(bool Deep)
@@ -388,8 +363,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new string FindNamespaceURI([In] string TagOrPrefix)
 		{
-			string result = base.FindNamespaceURI(TagOrPrefix);
-			return result;
+			return base.FindNamespaceURI(TagOrPrefix);
 		}
 
 		string IXMLNode.FindNamespaceURI(string TagOrPrefix)
@@ -399,8 +373,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNode FindNamespaceDecl([In] string NamespaceURI)
 		{
-			IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 
 		IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI)
@@ -411,8 +384,7 @@ namespace SiChartOfAccountsXml
 		[return: OleVariant]
 		protected internal new object GetAttributeNS([In] string AttrName, [In] string NamespaceURI)
 		{
-			object result = base.GetAttributeNS(AttrName, NamespaceURI);
-			return result;
+			return base.GetAttributeNS(AttrName, NamespaceURI);
 		}
 
 		object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI)
@@ -422,8 +394,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new bool HasAttribute([In] string Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 
 		bool IXMLNode.HasAttribute(string Name)
@@ -433,14 +404,12 @@ namespace SiChartOfAccountsXml
 
 		bool IXMLNode.HasAttribute([In] string Name, [In] string NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 
 		protected internal new IXMLNode NextSibling()
 		{
-			IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 
 		IXMLNode IXMLNode.NextSibling()
@@ -460,8 +429,7 @@ namespace SiChartOfAccountsXml
 
 		protected internal new IXMLNode PreviousSibling()
 		{
-			IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 
 		IXMLNode IXMLNode.PreviousSibling()

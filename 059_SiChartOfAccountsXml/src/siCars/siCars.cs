@@ -45,8 +45,7 @@ namespace siCars
 		{
 			if (siCars.Units.siCars.NorneFenEvalExpressonInstance == null)
 				siCars.Units.siCars.NorneFenEvalExpressonInstance = new TNorneFenEvalExpresson();
-			TNorneFenEvalExpresson result = siCars.Units.siCars.NorneFenEvalExpressonInstance;
-			return result;
+			return siCars.Units.siCars.NorneFenEvalExpressonInstance;
 		}
 
 		/// <summary>

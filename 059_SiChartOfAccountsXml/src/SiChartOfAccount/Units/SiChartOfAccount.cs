@@ -156,8 +156,7 @@ namespace SiChartOfAccount.Units
         public static bool FindChartOfAccountDataRec(StructuredInfoUnit.TStructuredInfo si, [System.Runtime.InteropServices.InAttribute] string AccountNo, ref TChartOfAccountRec COARec) {
             int MatchIndex = default(int);
             TStructuredInfoRow Row = si.FindRow(AccountNo, out MatchIndex);
-            bool Result = SiChartOfAccount.SetChartOfAccountRec(Row, ref COARec);
-            return Result;
+            return SiChartOfAccount.SetChartOfAccountRec(Row, ref COARec);
         }
         
         /// <summary>

@@ -18,8 +18,7 @@ namespace SiChartOfAccountsXml.Units
         /// Binds the document root element "structured-info" to the typed interface.
         /// </summary>
         public static IXMLStructuredinfoType GetChartOfAccountsXml(Borland.Vcl.IXMLDocument Doc) {
-            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(Doc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
-            return Result;
+            return ((IXMLStructuredinfoType)(Doc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
         }
         
         public static IXMLMetadataType GetChartOfAccountsMetaData(string XmlStr) {
@@ -29,28 +28,24 @@ namespace SiChartOfAccountsXml.Units
             XmlDoc.GetXML().Text = XmlStr;
             // The document has to be active before a binding can read the text just assigned.
             XmlDoc.SetActive(true);
-            IXMLMetadataType Result = ((IXMLMetadataType)(XmlDoc.GetDocBinding("meta-data", TXMLMetadataType.c.y, "")));
-            return Result;
+            return ((IXMLMetadataType)(XmlDoc.GetDocBinding("meta-data", TXMLMetadataType.c.y, "")));
         }
         
         public static IXMLStructuredinfoType LoadChartOfAccountsXml([System.Runtime.InteropServices.InAttribute] string FileName) {
             // Parses the file right away; a missing or malformed file throws here.
-            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(XmlDoc.LoadXMLDocument(FileName).GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
-            return Result;
+            return ((IXMLStructuredinfoType)(XmlDoc.LoadXMLDocument(FileName).GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
         }
         
         public static IXMLStructuredinfoType LoadStreamChartOfAccountsXml([System.Runtime.InteropServices.InAttribute] TStream Stream) {
             Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
             // xetUnknown lets the parser detect the encoding from the stream content.
             XmlDoc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
-            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(XmlDoc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
-            return Result;
+            return ((IXMLStructuredinfoType)(XmlDoc.GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
         }
         
         public static IXMLStructuredinfoType NewChartOfAccountsXml() {
             // Creates an empty version "1.0" document whose root is created as "structured-info".
-            IXMLStructuredinfoType Result = ((IXMLStructuredinfoType)(XmlDoc.NewXMLDocument("1.0").GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
-            return Result;
+            return ((IXMLStructuredinfoType)(XmlDoc.NewXMLDocument("1.0").GetDocBinding("structured-info", TXMLStructuredinfoType.b.x, "")));
         }
         
         public static void Initialization() {
