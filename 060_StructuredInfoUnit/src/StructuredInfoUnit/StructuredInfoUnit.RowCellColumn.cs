@@ -26,8 +26,7 @@ namespace StructuredInfoUnit
 
 		internal TStructuredInfoCell GetCell(int CellIndex)
 		{
-			TStructuredInfoCell CellResult = FCells[CellIndex] as TStructuredInfoCell;
-			return CellResult;
+			return FCells[CellIndex] as TStructuredInfoCell;
 		}
 
 		internal TStructuredInfoRow(TStructuredInfo SI)
