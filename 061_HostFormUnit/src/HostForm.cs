@@ -115,8 +115,7 @@ namespace HostFormUnit
 		/// </summary>
 		public bool TabInto(TTabDirection TabDirection)
 		{
-			bool Result = global::HostFormUnit.Units.HostFormUnit.TabInto(this, TabDirection);
-			return Result;
+			return global::HostFormUnit.Units.HostFormUnit.TabInto(this, TabDirection);
 		}
 		
 		/// <summary>
@@ -322,8 +321,7 @@ namespace DispatchReplacementUnit
 				// relies on GetFields order and on that field being an int; an object with no
 				// public fields throws here.
 				FieldInfo field = Obj.GetType().GetFields()[0];
-				int Result = (int)field.GetValue(Obj);
-				return Result;
+				return (int)field.GetValue(Obj);
 			}
 			
 			public static void DispatchReplacement(object Self, ref object Message)
@@ -434,8 +432,7 @@ namespace DispatchReplacementUnit
 		internal MethodInfo FDefault;
 		internal MethodInfo GetItems(int Index)
 		{
-			MethodInfo Result = (MethodInfo)this.FMethods[Index];
-			return Result;
+			return (MethodInfo)this.FMethods[Index];
 		}
 		
 		[ReflectionPermission(SecurityAction.Assert, MemberAccess=true, TypeInformation=true)]
@@ -475,8 +472,7 @@ namespace DispatchReplacementUnit
 		{
 			get 
 			{
-				MethodInfo Result = this.GetItems(Index);
-				return Result;
+				return this.GetItems(Index);
 			}
 		}
 		
@@ -485,8 +481,7 @@ namespace DispatchReplacementUnit
 		{
 			get 
 			{
-				MethodInfo Result = this.FDefault;
-				return Result;
+				return this.FDefault;
 			}
 		}
 		
