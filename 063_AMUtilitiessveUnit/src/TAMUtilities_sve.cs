@@ -30,9 +30,7 @@ namespace AMUtilities_sveUnit
 
             public virtual object CreateInstance()
             {
-                object instance = new TAMUtilities_sve();
-
-                return instance;
+                return new TAMUtilities_sve();
             }
         }
 
@@ -51,9 +49,7 @@ namespace AMUtilities_sveUnit
                 inRange = 1;
             }
 
-            bool result = inRange != 0;
-
-            return result;
+            return inRange != 0;
         }
 
         //------------------------------------------------------------//
@@ -220,9 +216,7 @@ namespace AMUtilities_sveUnit
                 hasComments = true;
             }
 
-            bool result = hasComments;
-
-            return result;
+            return hasComments;
         }
 
         public void Free()
