@@ -54,8 +54,7 @@ namespace PreNetWordProcessorModelReadEntryUnit
 			
 			public override global::System.Object CreateEntry(StorageXmlIndexUnit.IXMLEntryType aIndexNode, StorageTypes.TStorageMetaData MetaData)
 			{
-				global::System.Object result = new TWordProcessorModelReadEntry_PreNet(aIndexNode, MetaData);
-				return result;
+				return new TWordProcessorModelReadEntry_PreNet(aIndexNode, MetaData);
 			}
 		}
 		
