@@ -71,8 +71,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                bool result = FValue;
-                return result;
+                return FValue;
             }
         }
 
@@ -131,8 +130,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                double result = FValue;
-                return result;
+                return FValue;
             }
         }
 
@@ -190,8 +188,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                int result = FValue;
-                return result;
+                return FValue;
             }
         }
 
@@ -263,8 +260,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                string result = FLoopValue;
-                return result;
+                return FLoopValue;
             }
         }
 
@@ -273,8 +269,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                TSortValue result = FSortValue;
-                return result;
+                return FSortValue;
             }
 
             // Setting goes through SetSortValue, so every assignment releases the previous value.
@@ -290,8 +285,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                bool result = FFilterOk;
-                return result;
+                return FFilterOk;
             }
 
             set
@@ -308,64 +302,55 @@ namespace DataProviderTypesUnit
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType((object)(this));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassType((object)(this));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(MetaClass Self)
         {
-            string result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
         {
-            bool result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Type ClassInfo(MetaClass Self)
         {
-            Type result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            bool result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
-            return result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
         {
-            System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            string result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] string AName)
         {
-            object result = Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
-            return result;
+            return Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
         }
 
         public void Dispatch(ref object Message)
@@ -396,64 +381,55 @@ namespace DataProviderTypesUnit
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType((object)(this));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassType((object)(this));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(MetaClass Self)
         {
-            string result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
         {
-            bool result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Type ClassInfo(MetaClass Self)
         {
-            Type result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            bool result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
-            return result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
         {
-            System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            string result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] string AName)
         {
-            object result = Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
-            return result;
+            return Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
         }
 
         public void Dispatch(ref object Message)
@@ -514,8 +490,7 @@ namespace DataProviderTypesUnit
         {
             get
             {
-                string result = FValue;
-                return result;
+                return FValue;
             }
         }
 

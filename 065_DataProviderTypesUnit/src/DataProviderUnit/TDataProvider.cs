@@ -117,14 +117,12 @@ namespace DataProviderUnit
 
 		public ProviderAndIdUnit.TProviderAndId get_Items(int I)
 		{
-			ProviderAndIdUnit.TProviderAndId result = (TProviderAndId)(FDataProviderList[I]);
-			return result;
+			return (TProviderAndId)(FDataProviderList[I]);
 		}
 
 		public int get_Count()
 		{
-			int result = FDataProviderList.Count;
-			return result;
+			return FDataProviderList.Count;
 		}
 
 		public void set_DefaultValues(ICyveviaAddressDefault DefaultValues)

@@ -17,8 +17,7 @@ namespace JalreRix
 		public abstract System.Windows.Forms.UserControl GetAddressUserControl();
 		internal string GetCaption()
 		{
-			string Result = FCaption;
-			return Result;
+			return FCaption;
 		}
 		public TCyveviaAddressFactory([System.Runtime.InteropServices.In] string FactoryId, [System.Runtime.InteropServices.In] string Caption)
 		{
@@ -62,16 +61,14 @@ namespace JalreRix
 		/// </summary>
 		public bool HandlesAddress([System.Runtime.InteropServices.In] IxreVo.ICyveviaAddress BaseAddress)
 		{
-			bool Result = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FactoryId, BaseAddress.FactoryId) == 0;
-			return Result;
+			return Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FactoryId, BaseAddress.FactoryId) == 0;
 		}
 		[System.ComponentModel.Browsable(false)]
 		public string FactoryId
 		{
 			get
 			{
-				string Result = FFactoryId;
-				return Result;
+				return FFactoryId;
 			}
 		} // FactoryId
 		[System.ComponentModel.Browsable(false)]
@@ -79,8 +76,7 @@ namespace JalreRix
 		{
 			get
 			{
-				string Result = GetCaption();
-				return Result;
+				return GetCaption();
 			}
 		} // Caption
 		public void Free()

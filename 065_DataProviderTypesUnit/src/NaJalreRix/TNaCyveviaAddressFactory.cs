@@ -14,26 +14,22 @@ namespace NaJalreRix
 		}
 		public override IxreVo.ICyveviaAddress NewAddress()
 		{
-			IxreVo.ICyveviaAddress Result = new NaNorteRen.TNaCyveviaAddress();
-			return Result;
+			return new NaNorteRen.TNaCyveviaAddress();
 		}
 		public override Borland.Vcl.TFrame GetAddressFrame(System.ComponentModel.Component Owner)
 		{
-			Borland.Vcl.TFrame Result = new NaCyveviaAddressFrameUnit.TNaCyveviaAddressFrame(Owner);
-			return Result;
+			return new NaCyveviaAddressFrameUnit.TNaCyveviaAddressFrame(Owner);
 		}
 		/// <summary>
 		/// This type supplies only the VCL frame, so callers must handle a null here.
 		/// </summary>
 		public override System.Windows.Forms.UserControl GetAddressUserControl()
 		{
-			System.Windows.Forms.UserControl Result = null;
-			return Result;
+			return null;
 		}
 		public static string FactoryId()
 		{
-			string Result = "NA";
-			return Result;
+			return "NA";
 		}
 	}
 }

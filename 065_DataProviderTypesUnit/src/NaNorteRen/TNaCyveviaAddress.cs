@@ -16,8 +16,7 @@ namespace NaNorteRen
 		}
 		public override string GetAsDebugString()
 		{
-			string Result = "NA: " + FAddress;
-			return Result;
+			return "NA: " + FAddress;
 		}
 		/// <summary>
 		/// Assign copies only the base fields, so the address text has to be set separately.
@@ -65,8 +64,7 @@ namespace NaNorteRen
 		{
 			get
 			{
-				string Result = FAddress;
-				return Result;
+				return FAddress;
 			} // get_Address
 			set
 			{

@@ -13,8 +13,7 @@ namespace NorteRen
 		public abstract IxreVo.ICyveviaAddress Duplicate();
 		internal object GetAsObject()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 		object IxreVo.ICyveviaAddress.GetAsObject()
 		{
@@ -88,8 +87,7 @@ namespace NorteRen
 		}
 		public bool Equal([System.Runtime.InteropServices.In] IxreVo.ICyveviaAddress CyveviaAddress)
 		{
-			bool Result = Compare(CyveviaAddress) == 0;
-			return Result;
+			return Compare(CyveviaAddress) == 0;
 		}
 		/// <summary>
 		/// Orders by factory key, then by provider. Caption never affects ordering or Equal. The
@@ -166,14 +164,12 @@ namespace NorteRen
 		[System.Runtime.CompilerServices.SpecialName]
 		public string FactoryId { get
 		{
-			string Result = FFactoryId;
-			return Result;
+			return FFactoryId;
 		} } // get_FactoryId
 		[System.Runtime.CompilerServices.SpecialName]
 		public string ProviderId { get
 		{
-			string Result = FProviderId;
-			return Result;
+			return FProviderId;
 		} // get_ProviderId
 		set
 		{

@@ -265,8 +265,7 @@ namespace NorvaTor
 		{
 			get
 			{
-				bool result = this.FFailOnMissingAddressFactory;
-				return result;
+				return this.FFailOnMissingAddressFactory;
 			}
 			set
 			{

@@ -63,14 +63,12 @@ namespace ProviderDefaultListUnit
         /// </summary>
         public bool ExistsValue(string Name)
         {
-            bool result = ((Borland.Vcl.TStrings)(FList)).IndexOfName(Name) > -1;
-            return result;
+            return ((Borland.Vcl.TStrings)(FList)).IndexOfName(Name) > -1;
         }
 
         public string GetValue(string Name)
         {
-            string result = ((Borland.Vcl.TStrings)(FList)).get_Values(Name);
-            return result;
+            return ((Borland.Vcl.TStrings)(FList)).get_Values(Name);
         }
 
         [System.ComponentModel.Browsable(false)]
@@ -78,8 +76,7 @@ namespace ProviderDefaultListUnit
         {
             get
             {
-                string result = FProviderId;
-                return result;
+                return FProviderId;
             }
         }
 
@@ -88,8 +85,7 @@ namespace ProviderDefaultListUnit
         {
             get
             {
-                string result = FFactoryId;
-                return result;
+                return FFactoryId;
             }
         }
 
@@ -101,64 +97,55 @@ namespace ProviderDefaultListUnit
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassType((object)(this));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassType((object)(this));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(MetaClass Self)
         {
-            string result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In] string Name)
         {
-            bool result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Type ClassInfo(MetaClass Self)
         {
-            Type result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            bool result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
-            return result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), (Borland.Delphi.__na21253d601aa31a4612b438b)(AClass));
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In] string AName)
         {
-            System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
         }
 
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            string result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In] string AName)
         {
-            object result = Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
-            return result;
+            return Borland.Delphi.TObjectHelper.FieldAddress((object)(this), AName);
         }
 
         public void Dispatch(ref object Message)

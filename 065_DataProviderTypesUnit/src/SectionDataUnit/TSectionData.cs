@@ -16,14 +16,12 @@ namespace SectionDataUnit
 		internal bool FHasIterator;
 		internal TData GetData(int I)
 		{
-			TData result = FList[I] as TData;
-			return result;
+			return FList[I] as TData;
 		}
 
 		internal int GetDataCount()
 		{
-			int result = FList.Count;
-			return result;
+			return FList.Count;
 		}
 
 		/// <summary>
@@ -58,8 +56,7 @@ namespace SectionDataUnit
 		{
 			get
 			{
-				bool result = this.FHasIterator;
-				return result;
+				return this.FHasIterator;
 			}
 		}
 
@@ -69,8 +66,7 @@ namespace SectionDataUnit
 		{
 			get
 			{
-				TData result = GetData(I);
-				return result;
+				return GetData(I);
 			}
 		}
 
@@ -80,8 +76,7 @@ namespace SectionDataUnit
 		{
 			get
 			{
-				int result = GetDataCount();
-				return result;
+				return GetDataCount();
 			}
 		}
 
