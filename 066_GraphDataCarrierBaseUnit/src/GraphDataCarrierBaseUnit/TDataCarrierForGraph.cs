@@ -286,8 +286,7 @@ namespace GraphDataCarrierBaseUnit
     /// <summary>Override this to change the color property of the graphs</summary>
     public virtual Color GetColor(int aSerie)
     {
-      Color result = Color.Empty;
-      return result;
+      return Color.Empty;
     }
 
 
@@ -367,15 +366,13 @@ namespace GraphDataCarrierBaseUnit
     /// </summary>
     public virtual TGraphStyle GetStyle(int aSerie)
     {
-      var result = FGraphStyle;
-      return result;
+      return FGraphStyle;
     }
 
 
     public int NoOfSeries()
     {
-      int result = FSeriesList.Count;
-      return result;
+      return FSeriesList.Count;
     }
 
 
@@ -406,8 +403,7 @@ namespace GraphDataCarrierBaseUnit
     /// <summary>Override to returna  freeze color.</summary>
     public virtual Color GetNextFreeColor()
     {
-      Color result = Color.Empty;
-      return result;
+      return Color.Empty;
     }
 
 

@@ -87,8 +87,7 @@ namespace GraphSeriesBaseUnit
         {
             get
             {
-                System.String result = FDescription;
-                return result;
+                return FDescription;
             }
 
             set
@@ -102,8 +101,7 @@ namespace GraphSeriesBaseUnit
         {
             get
             {
-                System.String result = FAxisUnit;
-                return result;
+                return FAxisUnit;
             }
 
             set
@@ -117,8 +115,7 @@ namespace GraphSeriesBaseUnit
         {
             get
             {
-                System.Boolean result = FSelected;
-                return result;
+                return FSelected;
             }
 
             set
@@ -132,8 +129,7 @@ namespace GraphSeriesBaseUnit
         {
             get
             {
-                Color result = FColor;
-                return result;
+                return FColor;
             }
 
             set
