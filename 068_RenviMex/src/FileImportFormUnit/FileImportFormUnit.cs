@@ -99,8 +99,7 @@ namespace FileImportFormUnit
             {
                 FRemoteAccounts = FModule.ReadAccounts();
             }
-            IExchangeAccounts Result = FRemoteAccounts;
-            return Result;
+            return FRemoteAccounts;
         }
         
         public override IExchangeBalances GetRemoteBalances(IExchangeFinancialYear FinancialYear)
@@ -111,8 +110,7 @@ namespace FileImportFormUnit
                 FRemoteBalances = FModule.ReadBalances(FinancialYear);
                 FRemoteBalancesYear = FinancialYear;
             }
-            IExchangeBalances Result = FRemoteBalances;
-            return Result;
+            return FRemoteBalances;
         }
         
         public IExchangeCompany GetRemoteCompany()
@@ -121,8 +119,7 @@ namespace FileImportFormUnit
             {
                 FRemoteCompany = FModule.ReadCompany();
             }
-            IExchangeCompany Result = FRemoteCompany;
-            return Result;
+            return FRemoteCompany;
         }
         
         public override IExchangeFinancialYears GetRemoteFinancialYears()
@@ -133,8 +130,7 @@ namespace FileImportFormUnit
                 // Sorted once when first read; later calls get back the same sorted instance.
                 FRemoteFinancialYears.Sort();
             }
-            IExchangeFinancialYears Result = FRemoteFinancialYears;
-            return Result;
+            return FRemoteFinancialYears;
         }
         
         public override IExchangeJournals GetRemoteJournals(IExchangeFinancialYear FinancialYear)
@@ -144,8 +140,7 @@ namespace FileImportFormUnit
                 FRemoteJournals = FModule.ReadJournals(FinancialYear);
                 FRemoteJournalsYear = FinancialYear;
             }
-            IExchangeJournals Result = FRemoteJournals;
-            return Result;
+            return FRemoteJournals;
         }
         
         public override IExchangeObjectsCollection GetRemoteObjects()
@@ -171,14 +166,12 @@ namespace FileImportFormUnit
                     Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
                 }
             }
-            IExchangeObjectsCollection Result = FRemoteObjects;
-            return Result;
+            return FRemoteObjects;
         }
         
         public override TForm GetFormClass()
         {
-            TForm Result = new TFileImportForm(this);
-            return Result;
+            return new TFileImportForm(this);
         }
         
         public override bool ShowDlg()
@@ -207,8 +200,7 @@ namespace FileImportFormUnit
         {
             get
             {
-                IExchangeFileModule Result = FModule;
-                return Result;
+                return FModule;
             }
             [param: In]
             set
@@ -222,8 +214,7 @@ namespace FileImportFormUnit
         {
             get
             {
-                IExchangeModuleEnumerationItem Result = FModuleEnumItem;
-                return Result;
+                return FModuleEnumItem;
             }
             set
             {
@@ -236,8 +227,7 @@ namespace FileImportFormUnit
         {
             get
             {
-                IExchangeCompany Result = GetRemoteCompany();
-                return Result;
+                return GetRemoteCompany();
             }
         }
         
@@ -320,8 +310,7 @@ namespace FileImportFormUnit
         
         protected internal TFileImportManager GetManager()
         {
-            TFileImportManager Result = (TFileImportManager)base.GetManager();
-            return Result;
+            return (TFileImportManager)base.GetManager();
         }
         
         protected internal override void SetManager(TCyveviaImportManager AManager)
@@ -335,8 +324,7 @@ namespace FileImportFormUnit
         /// </summary>
         protected internal override bool ShowSettingsDlg()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
         
         public virtual bool Open()
@@ -389,8 +377,7 @@ namespace FileImportFormUnit
         {
             get
             {
-                TFileImportManager Result = GetManager();
-                return Result;
+                return GetManager();
             }
         }
         

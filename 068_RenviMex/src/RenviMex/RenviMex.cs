@@ -196,8 +196,7 @@ namespace RenviMex
         {
             get
             {
-                Cyvevia.Utils.Exchange.Interfaces.IExchangeAccounts Result = FList;
-                return Result;
+                return FList;
             }
             set
             {
@@ -253,8 +252,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IBalanceList Result = FBalances;
-                return Result;
+                return FBalances;
             }
             set
             {
@@ -267,8 +265,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IFinancialYear Result = FFinancialYear;
-                return Result;
+                return FFinancialYear;
             }
             set
             {
@@ -281,8 +278,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IFinancialYear Result = FOpeningBalanceFinancialYear;
-                return Result;
+                return FOpeningBalanceFinancialYear;
             }
             set
             {
@@ -295,8 +291,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IBalanceList Result = FOpeningBalances;
-                return Result;
+                return FOpeningBalances;
             }
             set
             {
@@ -309,8 +304,7 @@ namespace RenviMex
         {
             get
             {
-                Cyvevia.Utils.Exchange.Interfaces.IExchangeBalances Result = FRemoteBalances;
-                return Result;
+                return FRemoteBalances;
             }
             set
             {
@@ -355,8 +349,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IFinancialYear Result = FFinancialYear;
-                return Result;
+                return FFinancialYear;
             }
             set
             {
@@ -369,8 +362,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IJournalEntry Result = FJournalEntry;
-                return Result;
+                return FJournalEntry;
             }
             set
             {
@@ -383,8 +375,7 @@ namespace RenviMex
         {
             get
             {
-                Cyvevia.Utils.Exchange.Interfaces.IExchangeJournalEntry Result = FList;
-                return Result;
+                return FList;
             }
             set
             {
@@ -425,8 +416,7 @@ namespace RenviMex
         {
             get
             {
-                Cyvevia.Utils.Exchange.Interfaces.IExchangeObjects Result = FList;
-                return Result;
+                return FList;
             }
             set
             {
@@ -439,8 +429,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IAccountingObjectType Result = FAccountingObjectType;
-                return Result;
+                return FAccountingObjectType;
             }
             set
             {
@@ -453,8 +442,7 @@ namespace RenviMex
         {
             get
             {
-                AccountsManagerInterfaceUnit.IAccountingObjectList Result = FAccountingObjectList;
-                return Result;
+                return FAccountingObjectList;
             }
             set
             {
@@ -498,8 +486,7 @@ namespace RenviMex
         {
             get
             {
-                int Result = FValue;
-                return Result;
+                return FValue;
             }
             set
             {

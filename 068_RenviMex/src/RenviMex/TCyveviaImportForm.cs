@@ -197,8 +197,7 @@ namespace RenviMex
 
 		protected internal virtual TCyveviaImportManager GetManager()
 		{
-			TCyveviaImportManager Result = FManager;
-			return Result;
+			return FManager;
 		}
 
 		protected internal virtual bool PopulateFinancialYears()
@@ -271,8 +270,7 @@ namespace RenviMex
 
 		protected internal virtual bool ShowSettingsDlg()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		public TCyveviaImportForm(TCyveviaImportManager AManager) : base(Borland.Vcl.Units.Forms.Application)
@@ -285,8 +283,7 @@ namespace RenviMex
 		{
 			get
 			{
-				TCyveviaImportManager Result = GetManager();
-				return Result;
+				return GetManager();
 			}
 		}
 	}

@@ -117,8 +117,7 @@ namespace RenviMex
 		/// <summary>Returns a TForm to be shown for import. </summary>
 		public virtual TForm GetFormClass()
 		{
-			TForm Result = new TCyveviaImportForm(this);
-			return Result;
+			return new TCyveviaImportForm(this);
 		}
 		
 		[System.ComponentModel.Browsable(false)]

@@ -103,8 +103,7 @@ namespace FileImportFormUnit
 			/// </summary>
 			public override object Create(AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager, FinancialYearsManagerUnit.TFinancialYearsManager AFinancialYearsManager)
 			{
-				object result = new TFileImportManager(AAccountsManager, AFinancialYearsManager);
-				return result;
+				return new TFileImportManager(AAccountsManager, AFinancialYearsManager);
 			}
 		}
 	}
@@ -137,8 +136,7 @@ namespace FileImportFormUnit
 			/// </summary>
 			public override object Create(TCyveviaImportManager AManager)
 			{
-				object result = new TFileImportForm(AManager);
-				return result;
+				return new TFileImportForm(AManager);
 			}
 
 			/// <summary>
@@ -147,8 +145,7 @@ namespace FileImportFormUnit
 			/// </summary>
 			public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.TFormShowMode))] TCustomForm.TFormShowMode AFormShowMode)
 			{
-				object result = new TFileImportForm(AOwner, Dummy, (TCustomForm.__n0be0df517a220723ab663310)AFormShowMode);
-				return result;
+				return new TFileImportForm(AOwner, Dummy, (TCustomForm.__n0be0df517a220723ab663310)AFormShowMode);
 			}
 		}
 	}

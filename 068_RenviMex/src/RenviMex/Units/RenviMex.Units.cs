@@ -124,8 +124,7 @@ namespace RenviMex
 			/// </summary>
 			public virtual object Create(TCyveviaImportManager AManager)
 			{
-				object result = new TCyveviaImportForm(AManager);
-				return result;
+				return new TCyveviaImportForm(AManager);
 			}
 
 			/// <summary>
@@ -134,8 +133,7 @@ namespace RenviMex
 			/// </summary>
 			public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCustomForm.TFormShowMode))] TCustomForm.TFormShowMode AFormShowMode)
 			{
-				object result = new TCyveviaImportForm(AOwner, Dummy, (TCustomForm.__n0be0df517a220723ab663310)AFormShowMode);
-				return result;
+				return new TCyveviaImportForm(AOwner, Dummy, (TCustomForm.__n0be0df517a220723ab663310)AFormShowMode);
 			}
 		}
 	}
@@ -168,8 +166,7 @@ namespace RenviMex
 			/// </summary>
 			public virtual object Create(AccountsManagerInterfaceUnit.IAccountsManager AAccountsManager, FinancialYearsManagerUnit.TFinancialYearsManager AFinancialYearsManager)
 			{
-				object result = null;
-				return result;
+				return null;
 			}
 		}
 	}
@@ -198,20 +195,17 @@ namespace RenviMex
 			/// </summary>
 			public virtual object Create()
 			{
-				object result = new EExchangeException();
-				return result;
+				return new EExchangeException();
 			}
 
 			public virtual object Create(string message)
 			{
-				object result = new EExchangeException(message);
-				return result;
+				return new EExchangeException(message);
 			}
 
 			public virtual object Create(string message, System.Exception innerException)
 			{
-				object result = new EExchangeException(message, innerException);
-				return result;
+				return new EExchangeException(message, innerException);
 			}
 		}
 	}
@@ -240,8 +234,7 @@ namespace RenviMex
 			/// </summary>
 			public override object Create(ProgressDialog.TProcesses Owner)
 			{
-				object result = new TAddAccountsProcess(Owner);
-				return result;
+				return new TAddAccountsProcess(Owner);
 			}
 		}
 	}
@@ -269,8 +262,7 @@ namespace RenviMex
 			/// </summary>
 			public override object Create(ProgressDialog.TProcesses Owner)
 			{
-				object result = new TUpdateBalancesProcess(Owner);
-				return result;
+				return new TUpdateBalancesProcess(Owner);
 			}
 		}
 	}
@@ -295,8 +287,7 @@ namespace RenviMex
 
 			public override object Create(ProgressDialog.TProcesses Owner)
 			{
-				object result = new TAddLedgerEntriesProcess(Owner);
-				return result;
+				return new TAddLedgerEntriesProcess(Owner);
 			}
 		}
 	}
@@ -321,8 +312,7 @@ namespace RenviMex
 
 			public override object Create(ProgressDialog.TProcesses Owner)
 			{
-				object result = new TAddObjectsProcess(Owner);
-				return result;
+				return new TAddObjectsProcess(Owner);
 			}
 		}
 	}
@@ -350,8 +340,7 @@ namespace RenviMex
 			/// </summary>
 			public virtual object Create(int Value)
 			{
-				object result = new TInteger(Value);
-				return result;
+				return new TInteger(Value);
 			}
 		}
 	}
