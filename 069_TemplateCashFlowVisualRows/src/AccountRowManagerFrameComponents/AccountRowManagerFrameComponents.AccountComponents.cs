@@ -243,8 +243,7 @@ namespace AccountRowManagerFrameComponents
 
 		internal bool GetAutoEditColumns()
 		{
-			bool Result = default(bool);
-			return Result;
+			return default(bool);
 		}
 
 		internal void SetAutoEditColumns(bool Value)

@@ -1732,8 +1732,7 @@ namespace AccountRowManagerTreeFrameUnit
 		{
 			CustomVisualRows.TCustomVisualRow aRow;
 			aRow = GetSelectedRow();
-			bool Result = aRow != null && aRow is AccountVisualRows.TVisualAccountRow;
-			return Result;
+			return aRow != null && aRow is AccountVisualRows.TVisualAccountRow;
 		}
 
 		public void MoveUp()
@@ -1763,8 +1762,7 @@ namespace AccountRowManagerTreeFrameUnit
 		{
 			CustomVisualRows.TCustomVisualRow aRow;
 			aRow = GetSelectedRow();
-			bool Result = aRow != null && aRow is AccountVisualRows.TVisualAccountRow;
-			return Result;
+			return aRow != null && aRow is AccountVisualRows.TVisualAccountRow;
 		}
 
 		public void MoveDown()

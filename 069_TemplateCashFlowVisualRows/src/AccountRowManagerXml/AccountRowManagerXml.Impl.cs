@@ -14,8 +14,7 @@ namespace AccountRowManagerXml
 		{
 			// The "id" child element is looked up by name through the child node list; the text of
 			// that element is the identifier.
-			string result = GetChildNodes().GetNode("id").GetText();
-			return result;
+			return GetChildNodes().GetNode("id").GetText();
 		}
 		protected internal void set_Id(string Value)
 		{
@@ -31,8 +30,7 @@ namespace AccountRowManagerXml
 			// form that method accepts, such as "True" or "False". Other text, such as "1" or
 			// "yes", makes this getter throw, unlike get_Kind, which never lets a read error
 			// escape.
-			bool result = Convert.ToBoolean(GetChildNodes().GetNode("visible").GetNodeValue());
-			return result;
+			return Convert.ToBoolean(GetChildNodes().GetNode("visible").GetNodeValue());
 		}
 		protected internal void set_Visible(bool Value)
 		{
@@ -646,8 +644,7 @@ namespace AccountRowManagerXml
 	{
 		protected internal string get_Id()
 		{
-			string result = GetChildNodes().GetNode("id").GetText();
-			return result;
+			return GetChildNodes().GetNode("id").GetText();
 		}
 		protected internal void set_Id(string Value)
 		{
@@ -660,8 +657,7 @@ namespace AccountRowManagerXml
 			// Child tag names here are hyphenated ("equal-string", "account-id") while the
 			// property names are not. Renaming a property does not change the XML, but the tag
 			// string has to match the document's schema exactly.
-			string result = GetChildNodes().GetNode("equal-string").GetText();
-			return result;
+			return GetChildNodes().GetNode("equal-string").GetText();
 		}
 		protected internal void set_EqualString(string Value)
 		{
@@ -671,8 +667,7 @@ namespace AccountRowManagerXml
 
 		protected internal string get_AccountId()
 		{
-			string result = GetChildNodes().GetNode("account-id").GetText();
-			return result;
+			return GetChildNodes().GetNode("account-id").GetText();
 		}
 		protected internal void set_AccountId(string Value)
 		{
@@ -682,8 +677,7 @@ namespace AccountRowManagerXml
 
 		protected internal string get_Description()
 		{
-			string result = GetChildNodes().GetNode("description").GetText();
-			return result;
+			return GetChildNodes().GetNode("description").GetText();
 		}
 		protected internal void set_Description(string Value)
 		{
@@ -697,8 +691,7 @@ namespace AccountRowManagerXml
 		/// </summary>
 		protected internal string get_Options()
 		{
-			string result = GetChildNodes().GetNode("options").GetText();
-			return result;
+			return GetChildNodes().GetNode("options").GetText();
 		}
 		protected internal void set_Options(string Value)
 		{
@@ -715,16 +708,14 @@ namespace AccountRowManagerXml
 				// failure here, such as a missing attribute or text that is not a whole number, is
 				// caught below and turned into rakUnknown, so callers never see an exception from
 				// reading the kind.
-				TRowAttributeKind result = (TRowAttributeKind)Borland.Vcl.Units.SysUtils.StrToInt(Convert.ToString(GetAttribute("kind")));
-				return result;
+				return (TRowAttributeKind)Borland.Vcl.Units.SysUtils.StrToInt(Convert.ToString(GetAttribute("kind")));
 				}
 			catch(System.Exception)
 			{
 				// This fallback covers every exception type, not only parse errors, so a problem
 				// anywhere in reading the attribute looks the same to callers as an unrecognised
 				// kind.
-				TRowAttributeKind result =  TRowAttributeKind.rakUnknown;
-				return result;
+				return TRowAttributeKind.rakUnknown;
 			}
 		}
 		protected internal void set_Kind(TRowAttributeKind Value)
@@ -741,8 +732,7 @@ namespace AccountRowManagerXml
 			// The cast holds only because AfterConstruction registers TXMLRowAttributesType for
 			// this tag. If the registration is removed or the tag name changes in only one of the
 			// two places, this cast fails at runtime.
-			IXMLRowAttributesType result = (IXMLRowAttributesType)GetChildNodes().GetNode("row-attributes");
-			return result;
+			return (IXMLRowAttributesType)GetChildNodes().GetNode("row-attributes");
 		}
 
 

@@ -93,8 +93,7 @@ namespace AccountRowManagerXml
         /// </summary>
         protected internal bool get_ChangeSign()
         {
-            bool result = string.CompareOrdinal(ChildNodes.GetNode(OleVariantHelper.op_Implicit( "change-sign")).GetText(),  "true") == 0;
-            return result;
+            return string.CompareOrdinal(ChildNodes.GetNode(OleVariantHelper.op_Implicit( "change-sign")).GetText(),  "true") == 0;
         }
 
         /// <summary>
@@ -235,8 +234,7 @@ namespace AccountRowManagerXml
         /// </summary>
         protected internal IXMLAttributeSettings get_AttributeSettings()
         {
-            IXMLAttributeSettings result = (IXMLAttributeSettings)ChildNodes.GetNode(OleVariantHelper.op_Implicit( "attribute-settings"));
-            return result;
+            return (IXMLAttributeSettings)ChildNodes.GetNode(OleVariantHelper.op_Implicit( "attribute-settings"));
         }
 
         /// <summary>
@@ -690,8 +688,7 @@ namespace AccountRowManagerXml
         /// </summary>
         protected internal IXMLAttributeSetting get_AttributeSetting(int Index)
         {
-            IXMLAttributeSetting result = (IXMLAttributeSetting)List.GetNode(OleVariantHelper.op_Implicit(Index));
-            return result;
+            return (IXMLAttributeSetting)List.GetNode(OleVariantHelper.op_Implicit(Index));
         }
 
         /// <summary>
@@ -700,8 +697,7 @@ namespace AccountRowManagerXml
         /// </summary>
         protected internal IXMLAttributeSetting Add()
         {
-            IXMLAttributeSetting result = (IXMLAttributeSetting)AddItem(-1);
-            return result;
+            return (IXMLAttributeSetting)AddItem(-1);
         }
 
         IXMLAttributeSetting IXMLAttributeSettings.Add()
@@ -715,8 +711,7 @@ namespace AccountRowManagerXml
         /// </summary>
         protected internal IXMLAttributeSetting Insert([In] int Index)
         {
-            IXMLAttributeSetting result = (IXMLAttributeSetting)AddItem(Index);
-            return result;
+            return (IXMLAttributeSetting)AddItem(Index);
         }
 
         IXMLAttributeSetting IXMLAttributeSettings.Insert(int Index)

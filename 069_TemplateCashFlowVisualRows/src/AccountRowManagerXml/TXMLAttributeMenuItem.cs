@@ -94,8 +94,7 @@ namespace AccountRowManagerXml {
         /// behavior.
         /// </summary>
         object IXMLNode.GetAttribute(string AttrName) {
-            object result = this.GetAttribute(AttrName);
-            return result;
+            return this.GetAttribute(AttrName);
         }
         
         protected internal IXMLNodeList GetAttributeNodes() {
@@ -103,8 +102,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNodeList IXMLNode.GetAttributeNodes() {
-            IXMLNodeList result = this.GetAttributeNodes();
-            return result;
+            return this.GetAttributeNodes();
         }
         
         protected internal IXMLNodeList GetChildNodes() {
@@ -112,8 +110,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNodeList IXMLNode.GetChildNodes() {
-            IXMLNodeList result = this.GetChildNodes();
-            return result;
+            return this.GetChildNodes();
         }
         
         [return: OleVariant()]
@@ -122,8 +119,7 @@ namespace AccountRowManagerXml {
         }
         
         object IXMLNode.GetChildValue(object IndexOrName) {
-            object result = this.GetChildValue(IndexOrName);
-            return result;
+            return this.GetChildValue(IndexOrName);
         }
         
         protected internal IXMLNodeCollection GetCollection() {
@@ -131,8 +127,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNodeCollection IXMLNode.GetCollection() {
-            IXMLNodeCollection result = this.GetCollection();
-            return result;
+            return this.GetCollection();
         }
         
         protected internal IDOMNode GetDOMNode() {
@@ -140,8 +135,7 @@ namespace AccountRowManagerXml {
         }
         
         IDOMNode IXMLNode.GetDOMNode() {
-            IDOMNode result = this.GetDOMNode();
-            return result;
+            return this.GetDOMNode();
         }
         
         protected internal bool GetHasChildNodes() {
@@ -149,8 +143,7 @@ namespace AccountRowManagerXml {
         }
         
         bool IXMLNode.GetHasChildNodes() {
-            bool result = this.GetHasChildNodes();
-            return result;
+            return this.GetHasChildNodes();
         }
         
         protected internal bool GetIsTextElement() {
@@ -158,8 +151,7 @@ namespace AccountRowManagerXml {
         }
         
         bool IXMLNode.GetIsTextElement() {
-            bool result = this.GetIsTextElement();
-            return result;
+            return this.GetIsTextElement();
         }
         
         protected internal string GetLocalName() {
@@ -167,8 +159,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.GetLocalName() {
-            string result = this.GetLocalName();
-            return result;
+            return this.GetLocalName();
         }
         
         protected internal string GetNamespaceURI() {
@@ -176,8 +167,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.GetNamespaceURI() {
-            string result = this.GetNamespaceURI();
-            return result;
+            return this.GetNamespaceURI();
         }
         
         protected internal string GetNodeName() {
@@ -185,8 +175,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.GetNodeName() {
-            string result = this.GetNodeName();
-            return result;
+            return this.GetNodeName();
         }
         
         protected internal TNodeType GetNodeType() {
@@ -194,8 +183,7 @@ namespace AccountRowManagerXml {
         }
         
         TNodeType IXMLNode.GetNodeType() {
-            TNodeType result = this.GetNodeType();
-            return result;
+            return this.GetNodeType();
         }
         
         [return: OleVariant()]
@@ -204,8 +192,7 @@ namespace AccountRowManagerXml {
         }
         
         object IXMLNode.GetNodeValue() {
-            object result = this.GetNodeValue();
-            return result;
+            return this.GetNodeValue();
         }
         
         protected internal IXMLDocument GetOwnerDocument() {
@@ -213,8 +200,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLDocument IXMLNode.GetOwnerDocument() {
-            IXMLDocument result = this.GetOwnerDocument();
-            return result;
+            return this.GetOwnerDocument();
         }
         
         protected internal IXMLNode GetParentNode() {
@@ -222,8 +208,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNode IXMLNode.GetParentNode() {
-            IXMLNode result = this.GetParentNode();
-            return result;
+            return this.GetParentNode();
         }
         
         protected internal string GetPrefix() {
@@ -231,8 +216,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.GetPrefix() {
-            string result = this.GetPrefix();
-            return result;
+            return this.GetPrefix();
         }
         
         protected internal bool GetReadOnly() {
@@ -240,8 +224,7 @@ namespace AccountRowManagerXml {
         }
         
         bool IXMLNode.GetReadOnly() {
-            bool result = this.GetReadOnly();
-            return result;
+            return this.GetReadOnly();
         }
         
         protected internal string GetText() {
@@ -249,8 +232,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.GetText() {
-            string result = this.GetText();
-            return result;
+            return this.GetText();
         }
         
         protected internal string GetXML() {
@@ -258,8 +240,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.GetXML() {
-            string result = this.GetXML();
-            return result;
+            return this.GetXML();
         }
         
         protected internal void SetAttribute([InAttribute()] string AttrName, [InAttribute()] [OleVariant()] object Value) {
@@ -310,8 +291,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNode IXMLNode.AddChild(string TagName, int Index) {
-            IXMLNode result = this.AddChild(TagName, Index);
-            return result;
+            return this.AddChild(TagName, Index);
         }
         
         /// <summary>
@@ -327,8 +307,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNode IXMLNode.CloneNode(bool Deep) {
-            IXMLNode result = this.CloneNode(Deep);
-            return result;
+            return this.CloneNode(Deep);
         }
         
         protected internal void DeclareNamespace([InAttribute()] string Prefix, [InAttribute()] string URI) {
@@ -344,8 +323,7 @@ namespace AccountRowManagerXml {
         }
         
         string IXMLNode.FindNamespaceURI(string TagOrPrefix) {
-            string result = this.FindNamespaceURI(TagOrPrefix);
-            return result;
+            return this.FindNamespaceURI(TagOrPrefix);
         }
         
         protected internal IXMLNode FindNamespaceDecl([InAttribute()] string NamespaceURI) {
@@ -353,8 +331,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNode IXMLNode.FindNamespaceDecl(string NamespaceURI) {
-            IXMLNode result = this.FindNamespaceDecl(NamespaceURI);
-            return result;
+            return this.FindNamespaceDecl(NamespaceURI);
         }
         
         [return: OleVariant()]
@@ -363,8 +340,7 @@ namespace AccountRowManagerXml {
         }
         
         object IXMLNode.GetAttributeNS(string AttrName, string NamespaceURI) {
-            object result = this.GetAttributeNS(AttrName, NamespaceURI);
-            return result;
+            return this.GetAttributeNS(AttrName, NamespaceURI);
         }
         
         protected internal bool HasAttribute([InAttribute()] string Name) {
@@ -372,8 +348,7 @@ namespace AccountRowManagerXml {
         }
         
         bool IXMLNode.HasAttribute(string Name) {
-            bool result = this.HasAttribute(Name);
-            return result;
+            return this.HasAttribute(Name);
         }
         
         /// <summary>
@@ -389,8 +364,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNode IXMLNode.NextSibling() {
-            IXMLNode result = this.NextSibling();
-            return result;
+            return this.NextSibling();
         }
         
         protected internal void Normalize() {
@@ -406,8 +380,7 @@ namespace AccountRowManagerXml {
         }
         
         IXMLNode IXMLNode.PreviousSibling() {
-            IXMLNode result = this.PreviousSibling();
-            return result;
+            return this.PreviousSibling();
         }
         
         protected internal void Resync() {

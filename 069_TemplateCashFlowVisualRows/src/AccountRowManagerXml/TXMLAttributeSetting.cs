@@ -17,8 +17,7 @@ namespace AccountRowManagerXml
     /// Reads the text of the "id" child element.
     /// </summary>
     protected internal string get_Id() {
-      string Result = base.ChildNodes.GetNode ("id").GetText ();
-      return Result;
+      return base.ChildNodes.GetNode ("id").GetText ();
     }
     
     protected internal void set_Id( string Value ) {
@@ -30,8 +29,7 @@ namespace AccountRowManagerXml
     /// to be convertible to a boolean.
     /// </summary>
     protected internal bool get_Visible() {
-      bool Result = Borland.Vcl.OleVariantHelper.op_Implicit ((object) base.ChildNodes.GetNode ("visible").GetNodeValue ());
-      return Result;
+      return Borland.Vcl.OleVariantHelper.op_Implicit ((object) base.ChildNodes.GetNode ("visible").GetNodeValue ());
     }
     
     /// <summary>

@@ -13,14 +13,12 @@ namespace AccountRowManagerXml
         {
             // GetNode looks up a child element by name. The result is the element's text content,
             // so the id is kept as text and is never parsed here.
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("id")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("id")).GetText();
         }
         
         protected internal string get_Caption()
         {
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("caption")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("caption")).GetText();
         }
         
         protected internal IXMLRowAttributesType get_RowAttributes()
@@ -28,40 +26,34 @@ namespace AccountRowManagerXml
             // The cast works only because AfterConstruction registered "row-attributes" with its
             // wrapper class. Without that registration GetNode would return a plain node and this
             // cast would fail.
-            IXMLRowAttributesType result = (IXMLRowAttributesType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("row-attributes"));
-            return result;
+            return (IXMLRowAttributesType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("row-attributes"));
         }
         
         protected internal IXMLChartOfAccountsType get_ChartOfAccounts()
         {
-            IXMLChartOfAccountsType result = (IXMLChartOfAccountsType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("chart-of-accounts"));
-            return result;
+            return (IXMLChartOfAccountsType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("chart-of-accounts"));
         }
         
         protected internal IXMLAccountIntervalsType get_AccountIntervals()
         {
-            IXMLAccountIntervalsType result = (IXMLAccountIntervalsType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("account-intervals"));
-            return result;
+            return (IXMLAccountIntervalsType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("account-intervals"));
         }
         
         protected internal IXMLDataRowsType get_DataRows()
         {
             // Sub-rows are held in a "datarows" child, so rows nest: each entry can be a row of
             // this same type with its own sub-rows.
-            IXMLDataRowsType result = (IXMLDataRowsType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("datarows"));
-            return result;
+            return (IXMLDataRowsType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("datarows"));
         }
         
         protected internal string get_SumCaption()
         {
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("sum-caption")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("sum-caption")).GetText();
         }
         
         protected internal IXMLRowAttributesType get_SumRowAttributes()
         {
-            IXMLRowAttributesType result = (IXMLRowAttributesType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("sum-row-attributes"));
-            return result;
+            return (IXMLRowAttributesType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("sum-row-attributes"));
         }
         
         protected internal string get_TotalSumCaption()
@@ -69,14 +61,12 @@ namespace AccountRowManagerXml
             // The element name "totalsum-caption" has no hyphen between "total" and "sum", unlike
             // "total-sum-row-attributes". Use the exact spelling, or reads and writes will go to
             // different elements.
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("totalsum-caption")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("totalsum-caption")).GetText();
         }
         
         protected internal IXMLRowAttributesType get_TotalSumRowAttributes()
         {
-            IXMLRowAttributesType result = (IXMLRowAttributesType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("total-sum-row-attributes"));
-            return result;
+            return (IXMLRowAttributesType)ChildNodes.GetNode(OleVariantHelper.op_Implicit("total-sum-row-attributes"));
         }
         
         /// <summary>
@@ -117,22 +107,19 @@ namespace AccountRowManagerXml
         /// </summary>
         protected internal string get_AdditionalCaptions()
         {
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("additional-captions")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("additional-captions")).GetText();
         }
         
         protected internal string get_AdditionalSumCaptions()
         {
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("additional-sum-captions")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("additional-sum-captions")).GetText();
         }
         
         protected internal string get_AdditionalTotalSumCaptions()
         {
             // The element is spelled "additional-totsum-captions", with the shortened "totsum".
             // The setter below uses the same name, and the two must stay identical.
-            string result = ChildNodes.GetNode(OleVariantHelper.op_Implicit("additional-totsum-captions")).GetText();
-            return result;
+            return ChildNodes.GetNode(OleVariantHelper.op_Implicit("additional-totsum-captions")).GetText();
         }
         
         protected internal void set_Id(string Value)

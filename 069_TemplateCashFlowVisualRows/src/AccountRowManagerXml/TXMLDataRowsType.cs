@@ -21,9 +21,7 @@ namespace AccountRowManagerXml
         protected internal IXMLDataRowType get_DataRow(int Index)
         {
             // The cast only holds because AfterConstruction sets ItemInterface to IXMLDataRowType.
-            IXMLDataRowType dataRow =
-                (IXMLDataRowType)((TXMLNodeCollection)this).List.GetNode(OleVariantHelper.op_Implicit(Index));
-            return dataRow;
+            return (IXMLDataRowType)((TXMLNodeCollection)this).List.GetNode(OleVariantHelper.op_Implicit(Index));
         }
 
         /// <summary>

@@ -10,8 +10,7 @@ public partial class TXMLRowAttributesType : TXMLNodeCollection, IXMLRowAttribut
     // The index is wrapped as an OleVariant because the node list lookup accepts either a position
     // or a name; passing an int selects by position. The cast assumes the item was built from the
     // registered child node class.
-    IXMLRowAttributeType result = (IXMLRowAttributeType)List.GetNode(OleVariantHelper.op_Implicit(Index));
-    return result;
+    return (IXMLRowAttributeType)List.GetNode(OleVariantHelper.op_Implicit(Index));
   }
   /// <summary>
   /// Appends a new "row-attribute" item; -1 tells AddItem to place it at the end.

@@ -406,8 +406,7 @@ namespace AccountVisualRows
 
 		public override TCustomVisualRowProxy CreateRowProxy()
 		{
-			TCustomVisualRowProxy Result = new TVisualRoundRowProxy(((TCustomVisualDataRow)(object)Parent).DataRow, FYearIndex);
-			return Result;
+			return new TVisualRoundRowProxy(((TCustomVisualDataRow)(object)Parent).DataRow, FYearIndex);
 		}
 	}
 }

@@ -712,8 +712,7 @@ namespace RowAttributeUnit
 		public virtual object GetValue(string aLanguage, object aRow, IRowAttribute RowAttribute, int DataIndex, bool EditMode)
 		{
 			// The base GetValue returns 1 whatever the arguments are.
-			object result = (sbyte)1;
-			return result;
+			return (sbyte)1;
 		}
 
 		public virtual void SetValue(string aLanguage, object aRow, IRowAttribute RowAttribute, int DataIndex, [Variant] object Value) { }

@@ -38,15 +38,13 @@ namespace RowAttributeUnit
     [Browsable(false)]
     public IRowAttributeSetting this[string Id] {
       get {
-        IRowAttributeSetting Result = this.GetSetting (Id);
-        return Result;
+        return this.GetSetting (Id);
       }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TRowAttributeSettingNotifier get_OnNotify() {
-      TRowAttributeSettingNotifier Result = this.FOnNotify;
-      return Result;
+      return this.FOnNotify;
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
