@@ -45,8 +45,7 @@ namespace BureauCheckListFrameUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            TClass ret__ = TObjectHelper.ClassType(this);
-            return ret__;
+            return TObjectHelper.ClassType(this);
         }
 
         /// <summary>
@@ -55,57 +54,49 @@ namespace BureauCheckListFrameUnit
         [TMethod(TMethodKind.ClassFunction)]
         public static System.String ClassName(TOperationType.dj Self)
         {
-            System.String ret__ = TObjectHelper.ClassName(Self);
-            return ret__;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Boolean ClassNameIs(TOperationType.dj Self, [In] string Name)
         {
-            System.Boolean ret__ = TObjectHelper.ClassNameIs(Self, Name);
-            return ret__;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(TOperationType.dj Self)
         {
-            TClass ret__ = TObjectHelper.ClassParent(Self);
-            return ret__;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Type ClassInfo(TOperationType.dj Self)
         {
-            System.Type ret__ = TObjectHelper.ClassInfo(Self);
-            return ret__;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Boolean InheritsFrom(TOperationType.dj Self, TClass AClass)
         {
-            System.Boolean ret__ = TObjectHelper.InheritsFrom(Self, AClass);
-            return ret__;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Reflection.MemberInfo MethodAddress(TOperationType.dj Self, [In] string AName)
         {
-            System.Reflection.MemberInfo ret__ = TObjectHelper.MethodAddress(Self, AName);
-            return ret__;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.String MethodName(TOperationType.dj Self, System.Reflection.MemberInfo ACode)
         {
-            System.String ret__ = TObjectHelper.MethodName(Self, ACode);
-            return ret__;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public System.Object FieldAddress([In] string AName)
         {
-            System.Object ret__ = TObjectHelper.FieldAddress(this, AName);
-            return ret__;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref System.Object Message)
@@ -199,64 +190,55 @@ namespace BureauCheckListFrameUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            TClass ret__ = TObjectHelper.ClassType(this);
-            return ret__;
+            return TObjectHelper.ClassType(this);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.String ClassName(TBureauChecklistSettings.dk Self)
         {
-            System.String ret__ = TObjectHelper.ClassName(Self);
-            return ret__;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Boolean ClassNameIs(TBureauChecklistSettings.dk Self, [In] string Name)
         {
-            System.Boolean ret__ = TObjectHelper.ClassNameIs(Self, Name);
-            return ret__;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(TBureauChecklistSettings.dk Self)
         {
-            TClass ret__ = TObjectHelper.ClassParent(Self);
-            return ret__;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Type ClassInfo(TBureauChecklistSettings.dk Self)
         {
-            System.Type ret__ = TObjectHelper.ClassInfo(Self);
-            return ret__;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Boolean InheritsFrom(TBureauChecklistSettings.dk Self, TClass AClass)
         {
-            System.Boolean ret__ = TObjectHelper.InheritsFrom(Self, AClass);
-            return ret__;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Reflection.MemberInfo MethodAddress(TBureauChecklistSettings.dk Self, [In] string AName)
         {
-            System.Reflection.MemberInfo ret__ = TObjectHelper.MethodAddress(Self, AName);
-            return ret__;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.String MethodName(TBureauChecklistSettings.dk Self, System.Reflection.MemberInfo ACode)
         {
-            System.String ret__ = TObjectHelper.MethodName(Self, ACode);
-            return ret__;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public System.Object FieldAddress([In] string AName)
         {
-            System.Object ret__ = TObjectHelper.FieldAddress(this, AName);
-            return ret__;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref System.Object Message)

@@ -1003,20 +1003,17 @@ namespace FileImportManagerUnit
 		
 		public bool IsChecked(TWizardAttributeSet WizardAttributeSet)
 		{
-			bool Result = (WizardAttributeSet & TWizardAttributeSet.Checked) != 0;
-			return Result;
+			return (WizardAttributeSet & TWizardAttributeSet.Checked) != 0;
 		}
 		
 		public bool IsEnabled(TWizardAttributeSet WizardAttributeSet)
 		{
-			bool Result = (WizardAttributeSet & TWizardAttributeSet.Enabled) != 0;
-			return Result;
+			return (WizardAttributeSet & TWizardAttributeSet.Enabled) != 0;
 		}
 		
 		public bool IsVisible(TWizardAttributeSet WizardAttributeSet)
 		{
-			bool Result = (WizardAttributeSet & TWizardAttributeSet.Visible) != 0;
-			return Result;
+			return (WizardAttributeSet & TWizardAttributeSet.Visible) != 0;
 		}
 		
 		public void ReadListOfFiles()
@@ -1236,14 +1233,12 @@ namespace FileImportManagerUnit
 		{
 			string S = ResString("FileImportTitleAndTimeStr");
 			object[] Args = {ResString("FileImportApplicationNameDefaultStr"), SysUtils.FormatDateTime(ResString("DateTimeFormat"), SysUtils.Now())};
-			string Result = SysUtils.Format(S, Args);
-			return Result;
+			return SysUtils.Format(S, Args);
 		}
 		
 		public string GetSafeTitle()
 		{
-			string Result = SysUtils.StringReplace(GetTitle(), ":", "", TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
-			return Result;
+			return SysUtils.StringReplace(GetTitle(), ":", "", TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
 		}
 
         

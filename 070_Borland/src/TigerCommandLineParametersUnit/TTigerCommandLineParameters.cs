@@ -708,9 +708,7 @@ namespace TigerCommandLineParametersUnit
         /// </summary>
         public string SecureString(string Str)
         {
-            string Result = "\"" + Str + "\"";
-
-            return Result;
+            return "\"" + Str + "\"";
         }
 
         /// <summary>

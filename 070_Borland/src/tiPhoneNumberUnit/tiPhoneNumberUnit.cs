@@ -211,20 +211,17 @@ public class TTiPhonenumbers : TList
     /// </summary>
     public int /* Integer */ GetWorkPhonenumberIndex()
     {
-        int tvResult = GetPhonenumberIndex(-1);
-        return tvResult;
+        return GetPhonenumberIndex(-1);
     }
 
     public int /* Integer */ GetMobilePhonenumberIndex()
     {
-        int tvResult = GetPhonenumberIndex(-5);
-        return tvResult;
+        return GetPhonenumberIndex(-5);
     }
 
     public int /* Integer */ GetWorkFaxPhonenumberIndex()
     {
-        int tvResult = GetPhonenumberIndex(-3);
-        return tvResult;
+        return GetPhonenumberIndex(-3);
     }
 
     /// <summary>
@@ -334,8 +331,7 @@ public class TtiPhonenumber
 
     public bool /* Boolean */ HasPhonenumber_StrGuid()
     {
-        bool Result = !string.IsNullOrEmpty(fPhonenumber_StrGuid);
-        return Result;
+        return !string.IsNullOrEmpty(fPhonenumber_StrGuid);
     }
 
     /// <summary>
@@ -376,8 +372,7 @@ public class TtiPhonenumber
     /// </summary>
     public bool /* Boolean */ IsEmpty()
     {
-        bool Result = SysUtils.Trim(Country + Area + Number + Extension + Description) == "";
-        return Result;
+        return SysUtils.Trim(Country + Area + Number + Extension + Description) == "";
     }
 
     /// <summary>

@@ -69,8 +69,7 @@ namespace tiTigerConnectionUnit
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            TClass ret__ = TObjectHelper.ClassType(this);
-            return ret__;
+            return TObjectHelper.ClassType(this);
         }
 
         /// <summary>
@@ -80,37 +79,32 @@ namespace tiTigerConnectionUnit
         [TMethod(TMethodKind.ClassFunction)]
         public static System.String ClassName(ECompisInterfaceNotSupportedException.di Self)
         {
-            System.String ret__ = TObjectHelper.ClassName(Self);
-            return ret__;
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Boolean ClassNameIs(ECompisInterfaceNotSupportedException.di Self, [In] string Name)
         {
-            System.Boolean ret__ = TObjectHelper.ClassNameIs(Self, Name);
-            return ret__;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent(ECompisInterfaceNotSupportedException.di Self)
         {
-            TClass ret__ = TObjectHelper.ClassParent(Self);
-            return ret__;
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Type ClassInfo(ECompisInterfaceNotSupportedException.di Self)
         {
-            System.Type ret__ = TObjectHelper.ClassInfo(Self);
-            return ret__;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Boolean InheritsFrom(ECompisInterfaceNotSupportedException.di Self, TClass AClass)
         {
-            System.Boolean ret__ = TObjectHelper.InheritsFrom(Self, AClass);
-            return ret__;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         /// <summary>
@@ -120,21 +114,18 @@ namespace tiTigerConnectionUnit
         [TMethod(TMethodKind.ClassFunction)]
         public static System.Reflection.MemberInfo MethodAddress(ECompisInterfaceNotSupportedException.di Self, [In] string AName)
         {
-            System.Reflection.MemberInfo ret__ = TObjectHelper.MethodAddress(Self, AName);
-            return ret__;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(TMethodKind.ClassFunction)]
         public static System.String MethodName(ECompisInterfaceNotSupportedException.di Self, System.Reflection.MemberInfo ACode)
         {
-            System.String ret__ = TObjectHelper.MethodName(Self, ACode);
-            return ret__;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public System.Object FieldAddress([In] string AName)
         {
-            System.Object ret__ = TObjectHelper.FieldAddress(this, AName);
-            return ret__;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref System.Object Message)

@@ -56,8 +56,7 @@ namespace Borland.Vcl.Units
 		internal static extern void CoTaskMemFree(IntPtr pv);
 		internal static bool Succeeded([HRESULT]int Res)
 		{
-			bool _result = (Res & 0x80000000) == 0;
-			return _result;
+			return (Res & 0x80000000) == 0;
 		}
 	}
 }
