@@ -1543,8 +1543,7 @@ namespace SieFileSelectionFormUnit
 		/// </summary>
 		internal System.String OrgRegNoComparisonFormat(System.String AOrgRegNo)
 		{
-			System.String tempOrgRegNoComparisonFormat = SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.UpperCase(AOrgRegNo, TLocaleOptions.loUserLocale), " ", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), "-", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), "+", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll);
-			return tempOrgRegNoComparisonFormat;
+			return SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.UpperCase(AOrgRegNo, TLocaleOptions.loUserLocale), " ", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), "-", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), "+", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll);
 		}
 
 		/// <summary>
@@ -2228,8 +2227,7 @@ namespace SieFileSelectionFormUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TApproveSieFileFunction get_ApproveSieFileFunction()
 		{
-			TApproveSieFileFunction __result = FApproveSieFileFunction;
-			return __result;
+			return FApproveSieFileFunction;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -2266,8 +2264,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FPath;
-				return __result;
+				return FPath;
 			}
 
 			set
@@ -2281,8 +2278,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				TSetOfSieTypes __result = FWantedSieTypes;
-				return __result;
+				return FWantedSieTypes;
 			}
 
 			set
@@ -2296,8 +2292,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FShowWantedSieTypesAsDefault;
-				return __result;
+				return FShowWantedSieTypesAsDefault;
 			}
 
 			set
@@ -2311,8 +2306,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FWantedOrgRegNo;
-				return __result;
+				return FWantedOrgRegNo;
 			}
 
 			set
@@ -2326,8 +2320,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FWantedSieFileMask;
-				return __result;
+				return FWantedSieFileMask;
 			}
 
 			set
@@ -2341,8 +2334,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FWantedSieFileCreationProgramNames;
-				return __result;
+				return FWantedSieFileCreationProgramNames;
 			}
 
 			set
@@ -2356,8 +2348,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FProgramNameSeparator;
-				return __result;
+				return FProgramNameSeparator;
 			}
 
 			set
@@ -2371,8 +2362,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FUnwantedFileExtensions;
-				return __result;
+				return FUnwantedFileExtensions;
 			}
 
 			set
@@ -2386,8 +2376,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FShowSieTypeSelectionComboBox;
-				return __result;
+				return FShowSieTypeSelectionComboBox;
 			}
 
 			set
@@ -2401,8 +2390,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FShowLastFinancialYearAsDefault;
-				return __result;
+				return FShowLastFinancialYearAsDefault;
 			}
 
 			set
@@ -2416,8 +2404,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FShowThisFinancialYearAsDefault;
-				return __result;
+				return FShowThisFinancialYearAsDefault;
 			}
 
 			set
@@ -2431,8 +2418,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FUse16ColorIcons;
-				return __result;
+				return FUse16ColorIcons;
 			}
 
 			set
@@ -2446,8 +2432,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FCustomEmbeddedHelpHeader;
-				return __result;
+				return FCustomEmbeddedHelpHeader;
 			}
 
 			set
@@ -2461,8 +2446,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FCustomEmbeddedHelpText;
-				return __result;
+				return FCustomEmbeddedHelpText;
 			}
 
 			set
@@ -2476,8 +2460,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FCustomEmbeddedHelpTextWhenNotOnlySpecifiedOrgRegNoIsShown;
-				return __result;
+				return FCustomEmbeddedHelpTextWhenNotOnlySpecifiedOrgRegNoIsShown;
 			}
 
 			set
@@ -2491,8 +2474,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FShowOnlyShowSpecifiedOrgRegNoCheckBox;
-				return __result;
+				return FShowOnlyShowSpecifiedOrgRegNoCheckBox;
 			}
 
 			set
@@ -2506,8 +2488,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				TShowSpecifiedOrgRegNoAsDefaultInForm __result = FShowSpecifiedOrgRegNoAsDefault;
-				return __result;
+				return FShowSpecifiedOrgRegNoAsDefault;
 			}
 
 			set
@@ -2521,8 +2502,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FShowMakeDefaultPathButton;
-				return __result;
+				return FShowMakeDefaultPathButton;
 			}
 
 			set
@@ -2536,8 +2516,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				bool __result = FShowHelpButton;
-				return __result;
+				return FShowHelpButton;
 			}
 
 			set
@@ -2551,8 +2530,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FHelpTopicId;
-				return __result;
+				return FHelpTopicId;
 			}
 
 			set
@@ -2566,8 +2544,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FSymbolThatWillBeReplacedWithTheDefaultText;
-				return __result;
+				return FSymbolThatWillBeReplacedWithTheDefaultText;
 			}
 
 			set
@@ -2581,8 +2558,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FFileName;
-				return __result;
+				return FFileName;
 			}
 		}
 
@@ -2591,8 +2567,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FNewDefaultPath;
-				return __result;
+				return FNewDefaultPath;
 			}
 		}
 
@@ -2601,8 +2576,7 @@ namespace SieFileSelectionFormUnit
 		{
 			get
 			{
-				System.String __result = FFinancialYearWhenOpeningDialog;
-				return __result;
+				return FFinancialYearWhenOpeningDialog;
 			}
 		}
 

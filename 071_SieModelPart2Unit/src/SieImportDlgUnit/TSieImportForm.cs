@@ -367,8 +367,7 @@ namespace SieImportDlgUnit
 			public int MaxPageIndex()
 			{
 				// Must equal the highest index handled by GetTabSheet and PageIndex.
-				int Result=3;
-				return Result;
+				return 3;
 			}
 			
 			public string GetHelpText(int Index)

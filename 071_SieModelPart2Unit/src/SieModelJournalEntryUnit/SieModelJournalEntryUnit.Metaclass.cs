@@ -32,8 +32,7 @@ public partial class TJournalEntryCollection : TSieModelSortedList {
     /// entry collection.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TJournalEntryCollection(AOwner);
-      return Result;
+      return new TJournalEntryCollection(AOwner);
     }
   }
 
@@ -61,8 +60,7 @@ public partial class TCompareJournalEntry {
     /// The comparer is built with its parameterless constructor.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307() {
-      object Result = new TCompareJournalEntry();
-      return Result;
+      return new TCompareJournalEntry();
     }
   }
 

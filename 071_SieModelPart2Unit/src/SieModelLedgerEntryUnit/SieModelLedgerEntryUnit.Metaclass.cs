@@ -33,8 +33,7 @@ public partial class TLedgerEntryCollection : TSieModelSortedList {
     /// TSieModelSortedList.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]Component AOwner) {
-      object Result = new TLedgerEntryCollection(AOwner);
-      return Result;
+      return new TLedgerEntryCollection(AOwner);
     }
   }
 
@@ -63,8 +62,7 @@ public partial class TCompareLedgerEntry {
     /// constructor.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307() {
-      object Result = new TCompareLedgerEntry();
-      return Result;
+      return new TCompareLedgerEntry();
     }
   }
 

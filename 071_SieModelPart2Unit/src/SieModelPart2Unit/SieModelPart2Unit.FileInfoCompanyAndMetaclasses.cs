@@ -13,8 +13,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   [System.ComponentModel.Browsable(true)]
   public string SoftwareProduct {
     get {
-      string Result = FSoftwareProduct;
-      return Result;
+      return FSoftwareProduct;
     }
     set { FSoftwareProduct = value; }
   }
@@ -22,8 +21,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   [System.ComponentModel.Browsable(true)]
   public string SoftwareVersion {
     get {
-      string Result = FSoftwareVersion;
-      return Result;
+      return FSoftwareVersion;
     }
     set { FSoftwareVersion = value; }
   }
@@ -31,8 +29,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   [System.ComponentModel.Browsable(true)]
   public string CreatedBy {
     get {
-      string Result = FCreatedBy;
-      return Result;
+      return FCreatedBy;
     }
     set { FCreatedBy = value; }
   }
@@ -46,8 +43,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   public Borland.Delphi.TDateTime CreatedDate {
     [return: Borland.Delphi.TDate]
     get {
-      Borland.Delphi.TDateTime Result = FCreatedDate;
-      return Result;
+      return FCreatedDate;
     }
     [param: Borland.Delphi.TDate]
     set { FCreatedDate = value; }
@@ -56,8 +52,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   [System.ComponentModel.Browsable(true)]
   public string Comment {
     get {
-      string Result = FComment;
-      return Result;
+      return FComment;
     }
     set { FComment = value; }
   }
@@ -157,8 +152,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
     /// objects made through the record.
     /// </summary>
     public virtual object __n44d8890f883820620ec58307() {
-      object Result = new TSieFileInfo();
-      return Result;
+      return new TSieFileInfo();
     }
 
   } // TSieFileInfo.ar
@@ -170,31 +164,27 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   [Borland.Delphi.TMethodAttribute(4u)]
   public static string ClassName(SieModelPart2Unit.TSieFileInfo.ar Self
   ) {
-      string Result = Borland.Delphi.TObjectHelper.ClassName(Self);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassName(Self);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static bool ClassNameIs(SieModelPart2Unit.TSieFileInfo.ar Self,
     [System.Runtime.InteropServices.In] string Name
   ) {
-      bool Result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
   public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(SieModelPart2Unit.TSieFileInfo.ar Self
   ) {
-      Borland.Delphi.__na21253d601aa31a4612b438b Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassParent(Self);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static System.Type ClassInfo(SieModelPart2Unit.TSieFileInfo.ar Self
   ) {
-      System.Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassInfo(Self);
   }
 
   /// <summary>
@@ -204,8 +194,7 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   public static bool InheritsFrom(SieModelPart2Unit.TSieFileInfo.ar Self,
     Borland.Delphi.__na21253d601aa31a4612b438b AClass
   ) {
-      bool Result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
   }
 
   /// <summary>
@@ -216,16 +205,14 @@ public partial class TSieFileInfo : System.MarshalByRefObject, Borland.Vcl.__n55
   public static System.Reflection.MemberInfo MethodAddress(SieModelPart2Unit.TSieFileInfo.ar Self,
     [System.Runtime.InteropServices.In] string AName
   ) {
-      System.Reflection.MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static string MethodName(SieModelPart2Unit.TSieFileInfo.ar Self,
     System.Reflection.MemberInfo ACode
   ) {
-      string Result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-      return Result;
+      return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
   }
 
   /// <summary>
@@ -261,8 +248,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string Id {
     get {
-      string Result = FId;
-      return Result;
+      return FId;
     }
     set { FId = value; }
   }
@@ -270,8 +256,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string Name {
     get {
-      string Result = FName;
-      return Result;
+      return FName;
     }
     set { FName = value; }
   }
@@ -279,8 +264,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string OrganizationalNumber {
     get {
-      string Result = FOrganizationalNumber;
-      return Result;
+      return FOrganizationalNumber;
     }
     set { FOrganizationalNumber = value; }
   }
@@ -288,8 +272,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string AcquisitionNumber {
     get {
-      string Result = FAcquisitionNumber;
-      return Result;
+      return FAcquisitionNumber;
     }
     set { FAcquisitionNumber = value; }
   }
@@ -297,8 +280,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string ActivityNumber {
     get {
-      string Result = FActivityNumber;
-      return Result;
+      return FActivityNumber;
     }
     set { FActivityNumber = value; }
   }
@@ -306,8 +288,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string Contact {
     get {
-      string Result = FContact;
-      return Result;
+      return FContact;
     }
     set { FContact = value; }
   }
@@ -315,8 +296,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string AddressLine1 {
     get {
-      string Result = FAddressLine1;
-      return Result;
+      return FAddressLine1;
     }
     set { FAddressLine1 = value; }
   }
@@ -324,8 +304,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string PostAddress {
     get {
-      string Result = FPostAddress;
-      return Result;
+      return FPostAddress;
     }
     set { FPostAddress = value; }
   }
@@ -333,8 +312,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string PostCode {
     get {
-      string Result = FPostCode;
-      return Result;
+      return FPostCode;
     }
     set { FPostCode = value; }
   }
@@ -342,8 +320,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string City {
     get {
-      string Result = FCity;
-      return Result;
+      return FCity;
     }
     set { FCity = value; }
   }
@@ -351,8 +328,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string Telephone {
     get {
-      string Result = FTelephone;
-      return Result;
+      return FTelephone;
     }
     set { FTelephone = value; }
   }
@@ -363,8 +339,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public int BranchCode {
     get {
-      int Result = FBranchCode;
-      return Result;
+      return FBranchCode;
     }
     set { FBranchCode = value; }
   }
@@ -372,8 +347,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [System.ComponentModel.Browsable(true)]
   public string CompanyType {
     get {
-      string Result = FCompanyType;
-      return Result;
+      return FCompanyType;
     }
     set { FCompanyType = value; }
   }
@@ -456,8 +430,7 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
     }
 
     public virtual object __n44d8890f883820620ec58307() {
-      object Result = new TSieCompany();
-      return Result;
+      return new TSieCompany();
     }
 
   } // TSieCompany.at
@@ -465,39 +438,34 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   [Borland.Delphi.TMethodAttribute(4u)]
   public static string ClassName(SieModelPart2Unit.TSieCompany.at Self
   ) {
-      string Result = Borland.Delphi.TObjectHelper.ClassName(Self);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassName(Self);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static bool ClassNameIs(SieModelPart2Unit.TSieCompany.at Self,
     [System.Runtime.InteropServices.In] string Name
   ) {
-      bool Result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
   public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(SieModelPart2Unit.TSieCompany.at Self
   ) {
-      Borland.Delphi.__na21253d601aa31a4612b438b Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassParent(Self);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static System.Type ClassInfo(SieModelPart2Unit.TSieCompany.at Self
   ) {
-      System.Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-      return Result;
+      return Borland.Delphi.TObjectHelper.ClassInfo(Self);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static bool InheritsFrom(SieModelPart2Unit.TSieCompany.at Self,
     Borland.Delphi.__na21253d601aa31a4612b438b AClass
   ) {
-      bool Result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-      return Result;
+      return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
   }
 
   /// <summary>
@@ -507,16 +475,14 @@ public partial class TSieCompany : System.MarshalByRefObject, Borland.Vcl.__n55d
   public static System.Reflection.MemberInfo MethodAddress(SieModelPart2Unit.TSieCompany.at Self,
     [System.Runtime.InteropServices.In] string AName
   ) {
-      System.Reflection.MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-      return Result;
+      return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
   }
 
   [Borland.Delphi.TMethodAttribute(4u)]
   public static string MethodName(SieModelPart2Unit.TSieCompany.at Self,
     System.Reflection.MemberInfo ACode
   ) {
-      string Result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-      return Result;
+      return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
   }
 
   public object FieldAddress(
@@ -562,8 +528,7 @@ public partial class TJournalCollection : TSieModelSortedList {
     /// Owner is optional. Passing null creates the list without an owner.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TJournalCollection(AOwner);
-      return Result;
+      return new TJournalCollection(AOwner);
     }
   }
 
@@ -588,8 +553,7 @@ public partial class TSortSIEFunctions {
     }
 
     public virtual object __n44d8890f883820620ec58307() {
-      object Result = new TSortSIEFunctions();
-      return Result;
+      return new TSortSIEFunctions();
     }
   }
 
@@ -615,8 +579,7 @@ public partial class TResultAccount {
     }
 
     public virtual object __n44d8890f883820620ec58307() {
-      object Result = new TResultAccount();
-      return Result;
+      return new TResultAccount();
     }
   }
 
@@ -646,8 +609,7 @@ public partial class TOpeningBalanceCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TOpeningBalanceCollection(AOwner);
-      return Result;
+      return new TOpeningBalanceCollection(AOwner);
     }
   }
 
@@ -673,8 +635,7 @@ public partial class TClosingBalanceCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TClosingBalanceCollection(AOwner);
-      return Result;
+      return new TClosingBalanceCollection(AOwner);
     }
   }
 
@@ -700,8 +661,7 @@ public partial class TBalanceCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TBalanceCollection(AOwner);
-      return Result;
+      return new TBalanceCollection(AOwner);
     }
   }
 
@@ -727,8 +687,7 @@ public partial class TObjectClosingBalanceCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TObjectClosingBalanceCollection(AOwner);
-      return Result;
+      return new TObjectClosingBalanceCollection(AOwner);
     }
   }
 
@@ -754,8 +713,7 @@ public partial class TObjectOpeningBalanceCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TObjectOpeningBalanceCollection(AOwner);
-      return Result;
+      return new TObjectOpeningBalanceCollection(AOwner);
     }
   }
 
@@ -781,8 +739,7 @@ public partial class TResultAccountCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TResultAccountCollection(AOwner);
-      return Result;
+      return new TResultAccountCollection(AOwner);
     }
   }
 

@@ -30,8 +30,7 @@ public partial class TSieObjectCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TSieObjectCollection(AOwner);
-      return Result;
+      return new TSieObjectCollection(AOwner);
     }
   }
 
@@ -57,8 +56,7 @@ public partial class TSieObjectTypeCollection : TSieModelSortedList {
     /// Owner may be null.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TSieObjectTypeCollection(AOwner);
-      return Result;
+      return new TSieObjectTypeCollection(AOwner);
     }
   }
 
@@ -85,8 +83,7 @@ public partial class TAccountCollection : TSieModelSortedList {
     /// initialised first.
     /// </summary>
     public virtual new object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]System.ComponentModel.Component AOwner) {
-      object Result = new TAccountCollection(AOwner);
-      return Result;
+      return new TAccountCollection(AOwner);
     }
   }
 

@@ -18,8 +18,7 @@ namespace SieModelPart2Unit {
         internal TFinancialYear GetItem(int Index) {
             // The "as" cast gives null instead of throwing when an item of another type is stored
             // at Index.
-            TFinancialYear result = base[Index] as TFinancialYear;
-            return result;
+            return base[Index] as TFinancialYear;
         }
         
         internal void SetItem(int Index, TFinancialYear Value) {
@@ -231,8 +230,7 @@ namespace SieModelPart2Unit {
         public TFinancialYear GetLastFinancialYear() {
             // Alias 0 marks the last year, and older years count down as -1, -2 and so on. With no
             // year at alias 0 this returns null even when other years exist.
-            TFinancialYear result = this.FindFinancialYearByAlias(0);
-            return result;
+            return this.FindFinancialYearByAlias(0);
         }
         
         public int GetLastFinancialYearIndex() {
@@ -265,8 +263,7 @@ namespace SieModelPart2Unit {
         [System.ComponentModel.Browsable(false)]
         public TFinancialYear this[int Index] {
             get {
-                TFinancialYear result = this.GetItem(Index);
-                return result;
+                return this.GetItem(Index);
             }
             set {
                 this.SetItem(Index, value);
@@ -276,8 +273,7 @@ namespace SieModelPart2Unit {
         [System.ComponentModel.Browsable(false)]
         public object SieModelItBelongsTo {
             get {
-                object result = this.FSieModelItBelongsTo;
-                return result;
+                return this.FSieModelItBelongsTo;
             }
             set {
                 this.FSieModelItBelongsTo = value;
@@ -295,8 +291,7 @@ namespace SieModelPart2Unit {
     public partial class TLedgerEntryObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TLedgerEntryObjectAssociation GetItem(int Index) {
-            TLedgerEntryObjectAssociation result = base[Index] as TLedgerEntryObjectAssociation;
-            return result;
+            return base[Index] as TLedgerEntryObjectAssociation;
         }
         
         internal void SetItem(int Index, TLedgerEntryObjectAssociation Value) {
@@ -307,8 +302,7 @@ namespace SieModelPart2Unit {
         [System.ComponentModel.Browsable(false)]
         public TLedgerEntryObjectAssociation this[int Index] {
             get {
-                TLedgerEntryObjectAssociation result = this.GetItem(Index);
-                return result;
+                return this.GetItem(Index);
             }
             set {
                 this.SetItem(Index, value);
@@ -324,8 +318,7 @@ namespace SieModelPart2Unit {
     public partial class TBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TBalanceObjectAssociation GetItem(int Index) {
-            TBalanceObjectAssociation result = base[Index] as TBalanceObjectAssociation;
-            return result;
+            return base[Index] as TBalanceObjectAssociation;
         }
         
         internal void SetItem(int Index, TBalanceObjectAssociation Value) {
@@ -336,8 +329,7 @@ namespace SieModelPart2Unit {
         [System.ComponentModel.Browsable(false)]
         public TBalanceObjectAssociation this[int Index] {
             get {
-                TBalanceObjectAssociation result = this.GetItem(Index);
-                return result;
+                return this.GetItem(Index);
             }
             set {
                 this.SetItem(Index, value);
@@ -353,8 +345,7 @@ namespace SieModelPart2Unit {
     public partial class TObjectOpeningBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TObjectOpeningBalanceObjectAssociation GetItem(int Index) {
-            TObjectOpeningBalanceObjectAssociation result = base[Index] as TObjectOpeningBalanceObjectAssociation;
-            return result;
+            return base[Index] as TObjectOpeningBalanceObjectAssociation;
         }
         
         internal void SetItem(int Index, TObjectOpeningBalanceObjectAssociation Value) {
@@ -365,8 +356,7 @@ namespace SieModelPart2Unit {
         [System.ComponentModel.Browsable(false)]
         public TObjectOpeningBalanceObjectAssociation this[int Index] {
             get {
-                TObjectOpeningBalanceObjectAssociation result = this.GetItem(Index);
-                return result;
+                return this.GetItem(Index);
             }
             set {
                 this.SetItem(Index, value);
@@ -382,8 +372,7 @@ namespace SieModelPart2Unit {
     public partial class TObjectClosingBalanceObjectAssociationCollection : SieModelSortedListUnit.TSieModelSortedList {
         
         internal TObjectClosingBalanceObjectAssociation GetItem(int Index) {
-            TObjectClosingBalanceObjectAssociation result = base[Index] as TObjectClosingBalanceObjectAssociation;
-            return result;
+            return base[Index] as TObjectClosingBalanceObjectAssociation;
         }
         
         internal void SetItem(int Index, TObjectClosingBalanceObjectAssociation Value) {
@@ -394,8 +383,7 @@ namespace SieModelPart2Unit {
         [System.ComponentModel.Browsable(false)]
         public TObjectClosingBalanceObjectAssociation this[int Index] {
             get {
-                TObjectClosingBalanceObjectAssociation result = this.GetItem(Index);
-                return result;
+                return this.GetItem(Index);
             }
             set {
                 this.SetItem(Index, value);

@@ -89,9 +89,7 @@ namespace SieModelPart2Unit
             TFinancialYear Financial1 = (TFinancialYear)AKey1;
             TFinancialYear Financial2 = (TFinancialYear)AKey2;
 
-			int Result = TSieModelMiscellaneousRoutines.CompareIntegers(Financial1.YearAlias, Financial2.YearAlias);
-
-			return Result;
+			return TSieModelMiscellaneousRoutines.CompareIntegers(Financial1.YearAlias, Financial2.YearAlias);
         }
 
         /// <summary>
@@ -128,8 +126,7 @@ namespace SieModelPart2Unit
         {
             TSieObjectType Sie1 = (TSieObjectType)AKey1;
 			TSieObjectType Sie2 = (TSieObjectType)AKey2;		
-            int Result = TSysUtils.CompareStr(Sie1.ObjectTypeId, Sie2.ObjectTypeId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Sie1.ObjectTypeId, Sie2.ObjectTypeId, TLocaleOptions.loUserLocale);
         }
 
         /// <summary>
@@ -140,24 +137,21 @@ namespace SieModelPart2Unit
         {
             TAccount Account1 = (TAccount)AKey1;
             TAccount Account2 = (TAccount)AKey2;
-            int Result = TSysUtils.CompareStr(Account1.AccountId, Account2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Account1.AccountId, Account2.AccountId, TLocaleOptions.loUserLocale);
         }
 
         public static int SortCompareAccountOrderByAccountName(TSortSIEFunctions.u Self, object AKey1, object AKey2)
         {
             TAccount Account1 = (TAccount)AKey1;
             TAccount Account2 = (TAccount)AKey2;
-            int Result = TSysUtils.CompareStr(Account1.AccountName, Account2.AccountName, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Account1.AccountName, Account2.AccountName, TLocaleOptions.loUserLocale);
         }
 
         public static int SortCompareJournal(TSortSIEFunctions.u Self, object AKey1, object AKey2)
         {
             TJournal Journal1 = (TJournal)AKey1;
 			TJournal Journal2 = (TJournal)AKey2;
-            int Result = TSysUtils.CompareStr(Journal1.JournalId, Journal2.JournalId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Journal1.JournalId, Journal2.JournalId, TLocaleOptions.loUserLocale);
         }
 
         /// <summary>
@@ -168,8 +162,7 @@ namespace SieModelPart2Unit
         {
             TOpeningBalance Balance1 = (TOpeningBalance)AKey1;
             TOpeningBalance Balance2 = (TOpeningBalance)AKey2;
-            int Result = TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
         }
 
 
@@ -177,32 +170,28 @@ namespace SieModelPart2Unit
         {
             TClosingBalance Balance1 = (TClosingBalance)AKey1;
             TClosingBalance Balance2 = (TClosingBalance)AKey2;
-            int Result = TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
         }
 		
         public static int SortCompareBalance(TSortSIEFunctions.u Self, object AKey1, object AKey2)
         {
             TBalance Balance1 = (TBalance)AKey1;
             TBalance Balance2 = (TBalance)AKey2;
-            int Result = TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
         }
 
         public static int SortCompareObjectOpeningBalance(TSortSIEFunctions.u Self, object AKey1, object AKey2)
         {
             TObjectOpeningBalance Balance1 = (TObjectOpeningBalance)AKey1;
             TObjectOpeningBalance Balance2 = (TObjectOpeningBalance)AKey2;
-            int Result = TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
         }     
 
         public static int SortCompareObjectClosingBalance(TSortSIEFunctions.u Self, object AKey1, object AKey2)
         {
             TObjectClosingBalance Balance1 = (TObjectClosingBalance)AKey1;
             TObjectClosingBalance Balance2 = (TObjectClosingBalance)AKey2;
-            int Result = TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Balance1.AccountId, Balance2.AccountId, TLocaleOptions.loUserLocale);
         }
 
         /// <summary>
@@ -252,8 +241,7 @@ namespace SieModelPart2Unit
         {
             TBalanceObjectAssociation Association1 = (TBalanceObjectAssociation)AKey1;
             TBalanceObjectAssociation Association2 = (TBalanceObjectAssociation)AKey2;
-            int Result = TSieModelMiscellaneousRoutines.CompareIntegers(Association1.BalanceUniqueId2, Association2.BalanceUniqueId2);
-            return Result;
+            return TSieModelMiscellaneousRoutines.CompareIntegers(Association1.BalanceUniqueId2, Association2.BalanceUniqueId2);
         }
 
         
@@ -301,8 +289,7 @@ namespace SieModelPart2Unit
         {
             TResultAccount Account1 = (TResultAccount)AKey1;
             TResultAccount Account2 = (TResultAccount)AKey2;
-            int Result = TSysUtils.CompareStr(Account1.AccountId, Account2.AccountId, TLocaleOptions.loUserLocale);
-            return Result;
+            return TSysUtils.CompareStr(Account1.AccountId, Account2.AccountId, TLocaleOptions.loUserLocale);
         }
 
 

@@ -19,8 +19,7 @@ namespace SieModelPart2Unit
             // StrToIntDef yields 0 for an empty, non-numeric or out-of-range AccountId, so a
             // stored "0" and an unparsable id read back the same; check AccountId itself when that
             // matters.
-            int Result = SysUtils.StrToIntDef(FAccountId, 0);
-            return Result;
+            return SysUtils.StrToIntDef(FAccountId, 0);
         }
 
         /// <summary>
@@ -50,8 +49,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                string Result = FAccountId;
-                return Result;
+                return FAccountId;
             }
             set
             {
@@ -70,8 +68,7 @@ namespace SieModelPart2Unit
             {
                 // Reading this never throws on a bad id; see GetIntAccountId for the zero
                 // fallback.
-                int Result = GetIntAccountId();
-                return Result;
+                return GetIntAccountId();
             }
             set
             {
@@ -84,8 +81,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                string Result = FAccountName;
-                return Result;
+                return FAccountName;
             }
             set
             {
@@ -98,8 +94,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                TAccountType Result = FAccountType;
-                return Result;
+                return FAccountType;
             }
             set
             {
@@ -116,8 +111,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                int Result = FSRU1;
-                return Result;
+                return FSRU1;
             }
             set
             {
@@ -130,8 +124,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                int Result = FSRU2;
-                return Result;
+                return FSRU2;
             }
             set
             {
@@ -144,8 +137,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                int Result = FSRU3;
-                return Result;
+                return FSRU3;
             }
             set
             {
@@ -158,8 +150,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                string Result = FUnitOfMeasure;
-                return Result;
+                return FUnitOfMeasure;
             }
             set
             {
@@ -176,8 +167,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                byte Result = FSRUAssignmentCount;
-                return Result;
+                return FSRUAssignmentCount;
             }
             set
             {
@@ -193,8 +183,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                bool Result = FIsAutomaticAddedAccount;
-                return Result;
+                return FIsAutomaticAddedAccount;
             }
             set
             {
@@ -212,8 +201,7 @@ namespace SieModelPart2Unit
         [return: TComponentName]
         public string get_Name()
         {
-            string Result = GetName();
-            return Result;
+            return GetName();
         }
 
         /// <summary>
@@ -265,8 +253,7 @@ namespace SieModelPart2Unit
             [return: Variant]
             get
             {
-                object Result = GetTag();
-                return Result;
+                return GetTag();
             }
             [param: Variant]
             set
@@ -719,8 +706,7 @@ namespace SieModelPart2Unit
             {
                 // Builds a TAccount with the given owner; the constructor does not forward that
                 // owner.
-                object Result = new TAccount(AOwner);
-                return Result;
+                return new TAccount(AOwner);
             }
 
             /// <summary>

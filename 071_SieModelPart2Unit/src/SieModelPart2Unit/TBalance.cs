@@ -19,8 +19,7 @@ namespace SieModelPart2Unit
 		/// </summary>
 		internal int GetIntAccountId()
 		{
-            int result = SysUtils.StrToIntDef(FAccountId, 0);
-			return result;
+            return SysUtils.StrToIntDef(FAccountId, 0);
 		}
 		/// <summary>
 		/// This replaces the text account number outright, and a round trip through here drops
@@ -61,8 +60,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				string result = FUniqueId;
-				return result;
+				return FUniqueId;
 			}
 			set
 			{
@@ -74,8 +72,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				int result = FUniqueId2;
-				return result;
+				return FUniqueId2;
 			}
 			set
 			{
@@ -93,8 +90,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				string result = FAccountId;
-				return result;
+				return FAccountId;
 			}
 			set
 			{
@@ -106,8 +102,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				int result = GetIntAccountId();
-				return result;
+				return GetIntAccountId();
 			}
 			set
 			{
@@ -125,8 +120,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Currency result = FAmount;
-				return result;
+				return FAmount;
 			}
 			set
 			{
@@ -144,8 +138,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Currency result = FQuantity;
-				return result;
+				return FQuantity;
 			}
 			set
 			{
@@ -162,8 +155,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				string result = FPeriod;
-				return result;
+				return FPeriod;
 			}
 			set
 			{
@@ -185,7 +177,7 @@ namespace SieModelPart2Unit
 			public string Name
 			{
 				[return: TComponentName]
-				get { string result = GetName(); return result; }
+				get { return GetName(); }
 				[param: TComponentName]
 				set { SetName(value); }
 			}
@@ -212,7 +204,7 @@ namespace SieModelPart2Unit
             new public object Tag
 			{
                 [return: Variant]
-                get { object result = GetTag(); return result; }
+                get { return GetTag(); }
                 [param: Variant]
                 set { SetTag(value); }
 			}
@@ -234,23 +226,19 @@ namespace SieModelPart2Unit
             }
             protected internal virtual Component GetChildOwner()
             {
-                Component result = TComponentHelper.GetChildOwner(this);
-                return result;
+                return TComponentHelper.GetChildOwner(this);
             }
             protected internal virtual Component GetChildParent()
             {
-                Component result = TComponentHelper.GetChildParent(this);
-                return result;
+                return TComponentHelper.GetChildParent(this);
             }
             protected internal virtual MarshalByRefObject GetOwner()
             {
-                MarshalByRefObject result = TComponentHelper.GetOwner(this);
-                return result;
+                return TComponentHelper.GetOwner(this);
             }
             protected internal TComponentSite GetSiteObject()
             {
-                TComponentSite result = TComponentHelper.GetSiteObject(this);
-                return result;
+                return TComponentHelper.GetSiteObject(this);
             }
             protected internal void HandleDisposed(Object Sender, EventArgs Args)
             {
@@ -333,13 +321,11 @@ namespace SieModelPart2Unit
 			}
             public virtual bool ExecuteAction(TBasicAction Action)
             {
-                bool result = TComponentHelper.ExecuteAction(this, Action);
-                return result;
+                return TComponentHelper.ExecuteAction(this, Action);
             }
             public Component FindComponent([In]string AName)
             {
-                Component result = TComponentHelper.FindComponent(this, AName);
-                return result;
+                return TComponentHelper.FindComponent(this, AName);
             }
             public void FreeNotification(Component AComponent)
 			{
@@ -351,23 +337,19 @@ namespace SieModelPart2Unit
 			}
 			public TComponentEnumerator GetEnumerator()
 			{
-                TComponentEnumerator result = TComponentHelper.GetEnumerator(this);
-                return result;
+                return TComponentHelper.GetEnumerator(this);
 			}
             public virtual Component GetParentComponent()
             {
-                Component result = TComponentHelper.GetParentComponent(this);
-                return result;
+                return TComponentHelper.GetParentComponent(this);
             }
             public virtual string GetNamePath()
             {
-                string result = TComponentHelper.GetNamePath(this);
-                return result;
+                return TComponentHelper.GetNamePath(this);
             }
             public virtual bool HasParent()
             {
-                bool result = TComponentHelper.HasParent(this);
-                return result;
+                return TComponentHelper.HasParent(this);
             }
 			public void InsertComponent(Component AComponent)
 			{
@@ -387,18 +369,15 @@ namespace SieModelPart2Unit
             }
             public virtual bool UpdateAction(TBasicAction Action)
             {
-                bool result = TComponentHelper.UpdateAction(this, Action);
-                return result;
+                return TComponentHelper.UpdateAction(this, Action);
             }
             public bool IsImplementorOf([Borland.Delphi.IInterface, In]object I)
             {
-                bool result = TComponentHelper.IsImplementorOf(this, I);
-                return result;
+                return TComponentHelper.IsImplementorOf(this, I);
             }
             public bool ReferenceInterface([Borland.Delphi.IInterface, In]object I, TOperation Operation)
             {
-                bool result = TComponentHelper.ReferenceInterface(this, I, Operation);
-                return result;
+                return TComponentHelper.ReferenceInterface(this, I, Operation);
             }
 
             public static void ChangeComponentName(Component Instance, [In] string NewName)
@@ -426,8 +405,7 @@ namespace SieModelPart2Unit
             }
             public virtual IDesignerNotify GetRootDesigner()
             {
-                IDesignerNotify result = TPersistentHelper.GetRootDesigner(this);
-                return result;
+                return TPersistentHelper.GetRootDesigner(this);
             }
             #endregion Persistent Methods Mapping
 
@@ -444,8 +422,7 @@ namespace SieModelPart2Unit
             [return: TAliasType(typeof(TClass))]
             public TClass ClassType()
             {
-                TClass result = TObjectHelper.ClassType(this);
-                return result;
+                return TObjectHelper.ClassType(this);
             }
             [ComVisible(false)]
             [CLSCompliant(false)]
@@ -473,16 +450,14 @@ namespace SieModelPart2Unit
                 /// </summary>
                 public virtual object __n44d8890f883820620ec58307(Component AOwner)
                 {
-                    object result = new TBalance(AOwner);
-                    return result;
+                    return new TBalance(AOwner);
                 }
                 /// <summary>
                 /// This creates a TBalance through the unique-id constructor.
                 /// </summary>
                 public virtual object __n4fd3c52c490aa2c3b917b198(int AUniqueId2, [DefaultParameterValue(default(TIsGuaranteed)), In]TIsGuaranteed AIsGuaranteed)
                 {
-                    object result = new TBalance(AUniqueId2, AIsGuaranteed);
-                    return result;
+                    return new TBalance(AUniqueId2, AIsGuaranteed);
                 }
                 protected internal virtual void UpdateRegistry(bool Register, [In]string ClassID, [In]string ProgID)
                 {
@@ -495,50 +470,42 @@ namespace SieModelPart2Unit
             [TMethod(4)]
             public static string ClassName(aa Self)
             {
-                string result = TObjectHelper.ClassName(Self);
-                return result;
+                return TObjectHelper.ClassName(Self);
             }
             [TMethod(4)]
             public static bool ClassNameIs(aa Self, [In]string Name)
             {
-                bool result = TObjectHelper.ClassNameIs(Self, Name);
-                return result;
+                return TObjectHelper.ClassNameIs(Self, Name);
             }
             [TMethod(4)]
             [return: TAliasType(typeof(TClass))]
             public static TClass ClassParent(aa Self)
             {
-                TClass result = TObjectHelper.ClassParent(Self);
-                return result;
+                return TObjectHelper.ClassParent(Self);
             }
             [TMethod(4)]
             public static System.Type ClassInfo(aa Self)
             {
-                System.Type result = TObjectHelper.ClassInfo(Self);
-                return result;
+                return TObjectHelper.ClassInfo(Self);
             }
             [TMethod(4)]
             public static bool InheritsFrom(aa Self, TClass AClass)
             {
-                bool result = TObjectHelper.InheritsFrom(Self, AClass);
-                return result;
+                return TObjectHelper.InheritsFrom(Self, AClass);
             }
             [TMethod(4)]
             public static MemberInfo MethodAddress(aa Self, [In]string AName)
             {
-                MemberInfo result = TObjectHelper.MethodAddress(Self, AName);
-                return result;
+                return TObjectHelper.MethodAddress(Self, AName);
             }
             [TMethod(4)]
             public static string MethodName(aa Self, MemberInfo ACode)
             {
-                string result = TObjectHelper.MethodName(Self, ACode);
-                return result;
+                return TObjectHelper.MethodName(Self, ACode);
             }
             public object FieldAddress([In]string AName)
             {
-                object result = TObjectHelper.FieldAddress(this, AName);
-                return result;
+                return TObjectHelper.FieldAddress(this, AName);
             }
             public void Dispatch(ref object Message)
             {

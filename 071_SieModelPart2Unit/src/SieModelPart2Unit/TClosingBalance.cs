@@ -45,8 +45,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				string Result = FUniqueId;
-				return Result;
+				return FUniqueId;
 			}
 			set
 			{
@@ -59,8 +58,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				int Result = FUniqueId2;
-				return Result;
+				return FUniqueId2;
 			}
 			set
 			{
@@ -73,8 +71,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				string Result = FAccountId;
-				return Result;
+				return FAccountId;
 			}
 			set
 			{
@@ -87,8 +84,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				int Result = GetIntAccountId();
-				return Result;
+				return GetIntAccountId();
 			}
 			set
 			{
@@ -101,8 +97,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Currency Result = FAmount;
-				return Result;
+				return FAmount;
 			}
 			set
 			{
@@ -115,8 +110,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Currency Result = FQuantity;
-				return Result;
+				return FQuantity;
 			}
 			set
 			{

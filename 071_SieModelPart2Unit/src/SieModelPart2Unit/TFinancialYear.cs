@@ -93,8 +93,7 @@ namespace SieModelPart2Unit
 			AJournal = new TJournal(this,(SieModelItBelongsTo as SieModelUnit.TSieModel).GetNewJournalUniqueId2());
 			AJournal.JournalId = AJournalId;
 			JournalCollection.Add(AJournal);
-			TJournal by= AJournal;
-			return by;
+			return AJournal;
 		}
 
 		/// <summary>
@@ -156,8 +155,7 @@ namespace SieModelPart2Unit
 			ABalance.Quantity = AQuantity;
 			ABalance.Period = APeriod;
 			BalanceCollection.Add(ABalance);
-			TBalance by= ABalance;
-			return by;
+			return ABalance;
 		}
 
 		/// <summary>
@@ -173,8 +171,7 @@ namespace SieModelPart2Unit
 			AObjectOpeningBalance.Amount = AAmount;
 			AObjectOpeningBalance.Quantity = AQuantity;
 			ObjectOpeningBalanceCollection.Add(AObjectOpeningBalance);
-			TObjectOpeningBalance by= AObjectOpeningBalance;
-			return by;
+			return AObjectOpeningBalance;
 		}
 
 		/// <summary>
@@ -190,8 +187,7 @@ namespace SieModelPart2Unit
 			AObjectClosingBalance.Amount = AAmount;
 			AObjectClosingBalance.Quantity = AQuantity;
 			ObjectClosingBalanceCollection.Add(AObjectClosingBalance);
-			TObjectClosingBalance by= AObjectClosingBalance;
-			return by;
+			return AObjectClosingBalance;
 		}
 
 		/// <summary>
@@ -329,8 +325,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TJournalCollection by = FJournalCollection;
-				return by;
+				return FJournalCollection;
 			}
 		}
 
@@ -339,8 +334,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TOpeningBalanceCollection by = FOpeningBalanceCollection;
-				return by;
+				return FOpeningBalanceCollection;
 			}
 		}
 
@@ -349,8 +343,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TClosingBalanceCollection by = FClosingBalanceCollection;
-				return by;
+				return FClosingBalanceCollection;
 			}
 		}
 
@@ -359,8 +352,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TBalanceCollection by = FBalanceCollection;
-				return by;
+				return FBalanceCollection;
 			}
 		}
 
@@ -369,8 +361,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TObjectOpeningBalanceCollection by = FObjectOpeningBalanceCollection;
-				return by;
+				return FObjectOpeningBalanceCollection;
 			}
 		}
 
@@ -379,8 +370,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TObjectClosingBalanceCollection by = FObjectClosingBalanceCollection;
-				return by;
+				return FObjectClosingBalanceCollection;
 			}
 		}
 
@@ -389,8 +379,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TResultAccountCollection by = FResultAccountCollection;
-				return by;
+				return FResultAccountCollection;
 			}
 		}
 
@@ -403,8 +392,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Object by = FSieModelItBelongsTo;
-				return by;
+				return FSieModelItBelongsTo;
 			}
 			set
 			{
@@ -417,8 +405,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				String by = FUniqueId;
-				return by;
+				return FUniqueId;
 			}
 			set
 			{
@@ -431,8 +418,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Int32 by = FUniqueId2;
-				return by;
+				return FUniqueId2;
 			}
 			set
 			{
@@ -445,8 +431,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				TFinancialYearClosed by = FClosed;
-				return by;
+				return FClosed;
 			}
 			set
 			{
@@ -459,8 +444,7 @@ namespace SieModelPart2Unit
 		{
 			get
 			{
-				Int32 by = FYearAlias;
-				return by;
+				return FYearAlias;
 			}
 			set
 			{
@@ -475,8 +459,7 @@ namespace SieModelPart2Unit
 			[return: TDate()]
 			get
 			{
-				TDateTime by = FBeginningDate;
-				return by;
+				return FBeginningDate;
 			}
 			[param: TDate()]
 			set
@@ -492,8 +475,7 @@ namespace SieModelPart2Unit
 			[return: TDate()]
 			get
 			{
-				TDateTime by = FEndDate;
-				return by;
+				return FEndDate;
 			}
 			[param: TDate()]
 			set
@@ -518,8 +500,7 @@ namespace SieModelPart2Unit
 			[return: Borland.Vcl.Variant()]
 			get
 			{
-				object by = this.GetTag();
-				return by;
+				return this.GetTag();
 			}
 			[param: Borland.Vcl.Variant()]
 			set

@@ -251,8 +251,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                SieModelJournalEntryUnit.TJournalEntryCollection Result_ = this.FJournalEntryCollection;
-                return Result_;
+                return this.FJournalEntryCollection;
             }
         }
         [Browsable(false)]
@@ -260,8 +259,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                TFinancialYear Result_ = this.FFinancialYearItBelongsTo;
-                return Result_;
+                return this.FFinancialYearItBelongsTo;
             }
         }
         /// <param name="Value">string</param>
@@ -270,8 +268,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                string Result_ = this.FUniqueId;
-                return Result_;
+                return this.FUniqueId;
             }
             // The unique id setters store the value unchanged, with no check for duplicates or
             // format.
@@ -286,8 +283,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                int Result_ = this.FUniqueId2;
-                return Result_;
+                return this.FUniqueId2;
             }
             set
             {
@@ -300,8 +296,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                string Result_ = this.FJournalId;
-                return Result_;
+                return this.FJournalId;
             }
             set
             {
@@ -320,8 +315,7 @@ namespace SieModelPart2Unit
             [return: TComponentName]
             get
             {
-                string Result_ = this.GetName();
-                return Result_;
+                return this.GetName();
             }
             [param: In, TComponentName]
             set
@@ -364,8 +358,7 @@ namespace SieModelPart2Unit
             [return: Variant]
             get
             {
-                object Result_ = this.GetTag();
-                return Result_;
+                return this.GetTag();
             }
             [param: Variant]
             set
@@ -412,8 +405,7 @@ namespace SieModelPart2Unit
         /// <returns>System.ComponentModel.Component</returns>
         System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildOwner()
         {
-            System.ComponentModel.Component Result_ = this.GetChildOwner();
-            return Result_;
+            return this.GetChildOwner();
         }
 
         /// <returns>System.ComponentModel.Component</returns>
@@ -425,8 +417,7 @@ namespace SieModelPart2Unit
         /// <returns>System.ComponentModel.Component</returns>
         System.ComponentModel.Component Borland.Vcl.__n540d45434920155a96117943.GetChildParent()
         {
-            System.ComponentModel.Component Result_ = this.GetChildParent();
-            return Result_;
+            return this.GetChildParent();
         }
 
         /// <returns>System.MarshalByRefObject</returns>
@@ -438,8 +429,7 @@ namespace SieModelPart2Unit
         /// <returns>System.MarshalByRefObject</returns>
         System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
         {
-            System.MarshalByRefObject Result_ = this.GetOwner();
-            return Result_;
+            return this.GetOwner();
         }
 
         /// <returns>Borland.Vcl.TComponentSite</returns>
@@ -906,8 +896,7 @@ namespace SieModelPart2Unit
             public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
             {
                 // This metaclass factory uses the constructor that allows a null owner.
-                object Result = new TJournal(AOwner);
-                return Result;
+                return new TJournal(AOwner);
             }
 
             /// <param name="AOwner">System.ComponentModel.Component</param>
@@ -917,8 +906,7 @@ namespace SieModelPart2Unit
             public virtual object __n4fd3c52c490aa2c3b917b198(System.ComponentModel.Component AOwner, int AUniqueId2, [In, DefaultParameterValue(TJournal.cr.Default)] TJournal.cr cr)
             {
                 // This metaclass factory forwards to the constructor that also sets UniqueId2.
-                object Result = new TJournal(AOwner, AUniqueId2, cr);
-                return Result;
+                return new TJournal(AOwner, AUniqueId2, cr);
             }
 
             /// <param name="Register">bool</param>

@@ -18,8 +18,7 @@ namespace SieModelPart2Unit
   internal int /*TObjectClosingBalance.GetIntAccountId*/GetIntAccountId(){
       // StrToIntDef returns the default 0 instead of raising when the text does not parse, so this
       // getter never throws.
-      int Result = SysUtils.StrToIntDef(FAccountId, 0);
-      return Result;
+      return SysUtils.StrToIntDef(FAccountId, 0);
   }
   /// <summary>
   /// This overwrites the text key, and leading zeros are lost on the round trip: "0193" reads as
@@ -49,8 +48,7 @@ namespace SieModelPart2Unit
   public string UniqueId/*TObjectClosingBalance.Getproperty_UniqueId*/
   {
   	get{
-         string Result = FUniqueId;
-        return Result;
+         return FUniqueId;
       }
     set{
           FUniqueId = value;
@@ -63,8 +61,7 @@ namespace SieModelPart2Unit
   public int UniqueId2/*TObjectClosingBalance.Getproperty_UniqueId2*/
   {
   	get{
-         int Result = FUniqueId2;
-        return Result;
+         return FUniqueId2;
       }
     set{
           FUniqueId2 = value;
@@ -77,8 +74,7 @@ namespace SieModelPart2Unit
   public string AccountId/*TObjectClosingBalance.Getproperty_AccountId*/
   {
   	get{
-         string Result = FAccountId;
-        return Result;
+         return FAccountId;
       }
     set{
           FAccountId = value;
@@ -95,8 +91,7 @@ namespace SieModelPart2Unit
   public int IntAccountId/*TObjectClosingBalance.Getproperty_IntAccountId*/
   {
   	get{
-         int Result = GetIntAccountId();
-        return Result;
+         return GetIntAccountId();
       }
     set{
           SetIntAccountId(value);
@@ -113,8 +108,7 @@ namespace SieModelPart2Unit
   public Currency Amount/*TObjectClosingBalance.Getproperty_Amount*/
   {
   	get{
-         Currency Result = FAmount;
-        return Result;
+         return FAmount;
       }
     set{
           FAmount = value;
@@ -131,8 +125,7 @@ namespace SieModelPart2Unit
   public Currency Quantity/*TObjectClosingBalance.Getproperty_Quantity*/
   {
   	get{
-         Currency Result = FQuantity;
-        return Result;
+         return FQuantity;
       }
     set{
           FQuantity = value;
@@ -143,8 +136,7 @@ namespace SieModelPart2Unit
 #region method_GetName
   [return: TComponentName]
   protected internal /*TObjectClosingBalance.GetName*/string GetName(){
-        string Result = TComponentHelper.GetName(this);
-      return Result;
+        return TComponentHelper.GetName(this);
   }
 #endregion method_GetName
 
@@ -157,8 +149,7 @@ namespace SieModelPart2Unit
   {
   [return: TComponentName]
   	get{
-         string Result = GetName();
-        return Result;
+         return GetName();
       }
 [param: TComponentName]
     set{
@@ -189,8 +180,7 @@ namespace SieModelPart2Unit
 /// Tells the streaming system whether Name is written when the component is saved.
 /// </summary>
 public bool stored_Name(){
-      bool Result = TComponentHelper.stored_Name(this);
-      return Result;
+      return TComponentHelper.stored_Name(this);
   }
 #endregion method_stored_Name
 
@@ -198,8 +188,7 @@ public bool stored_Name(){
     [return: Variant]
     protected internal object GetTag()
     {
-        object Result = TComponentHelper.GetTag(this);
-        return Result;
+        return TComponentHelper.GetTag(this);
     }
 #endregion method_GetTag
 
@@ -215,8 +204,7 @@ public bool stored_Name(){
   	
  [return: Variant]   	
         get{
-         object Result = GetTag();
-        return Result;
+         return GetTag();
       }
  [param: Variant]   	
     set{
@@ -448,8 +436,7 @@ public bool stored_Name(){
 
 #region method_ExecuteAction
   public virtual bool ExecuteAction(TBasicAction Action){
-      bool Result = TComponentHelper.ExecuteAction(this, Action);
-      return Result;
+      return TComponentHelper.ExecuteAction(this, Action);
   }
 #endregion method_ExecuteAction
 
@@ -493,15 +480,13 @@ public bool stored_Name(){
   /// The name path is used by designers and streaming to identify this component inside its owner.
   /// </summary>
   public virtual string GetNamePath(){
-      string Result = TComponentHelper.GetNamePath(this);
-      return Result;
+      return TComponentHelper.GetNamePath(this);
   }
 #endregion method_GetNamePath
 
 #region method_HasParent
   public virtual bool HasParent(){
-      bool Result = TComponentHelper.HasParent(this);
-      return Result;
+      return TComponentHelper.HasParent(this);
   }
 #endregion method_HasParent
 
@@ -532,24 +517,21 @@ public bool stored_Name(){
 
 #region method_UpdateAction
   public virtual bool UpdateAction(TBasicAction Action){
-      bool Result = TComponentHelper.UpdateAction(this, Action);
-      return Result;
+      return TComponentHelper.UpdateAction(this, Action);
   }
 #endregion method_UpdateAction
 
 #region method_IsImplementorOf
     public bool IsImplementorOf([In] [IInterface]  object I)
     {
-        bool Result = TComponentHelper.IsImplementorOf(this, I);
-        return Result;
+        return TComponentHelper.IsImplementorOf(this, I);
     }
 #endregion method_IsImplementorOf
 
 #region method_ReferenceInterface
     public bool ReferenceInterface([In] [IInterface]  object I, TOperation Operation)
     {
-        bool Result = TComponentHelper.ReferenceInterface(this, I, Operation);
-        return Result;
+        return TComponentHelper.ReferenceInterface(this, I, Operation);
     }
 #endregion method_ReferenceInterface
 
@@ -746,8 +728,7 @@ ke = new TObjectClosingBalance.TObjectClosingBalanceClass();
     /// </summary>
     public virtual /*TObjectClosingBalance.Create*/object Create(Component AOwner)
     {
-        object Result = new TObjectClosingBalance(AOwner);
-        return Result;
+        return new TObjectClosingBalance(AOwner);
     }
 #endregion method_Create
 
@@ -757,8 +738,7 @@ ke = new TObjectClosingBalance.TObjectClosingBalanceClass();
     /// </summary>
     public virtual /*TObjectClosingBalance.CreateWithUniqueId*/object CreateWithUniqueId(int AUniqueId2, [In] TObjectClosingBalance.cp ApprovalProcessedType = TObjectClosingBalance.cp.post)
     {
-        object Result = new TObjectClosingBalance(AUniqueId2, ApprovalProcessedType);
-        return Result;
+        return new TObjectClosingBalance(AUniqueId2, ApprovalProcessedType);
     }
 #endregion method_CreateWithUniqueId
 

@@ -54,8 +54,7 @@ namespace SieModelPart2Unit
         {
             // A non-numeric or empty account id reads as 0, so IntAccountId cannot tell "0" from
             // text that is not a number.
-            int Result = SysUtils.StrToIntDef(this.FAccountId, 0);
-            return Result;
+            return SysUtils.StrToIntDef(this.FAccountId, 0);
         }
 
         internal void SetIntAccountId(int AIntAccountId)
@@ -74,8 +73,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                int Result = this.GetIntAccountId();
-                return Result;
+                return this.GetIntAccountId();
             }
             set
             {
@@ -88,8 +86,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                Currency Result = this.FAmount;
-                return Result;
+                return this.FAmount;
             }
             set
             {
@@ -102,8 +99,7 @@ namespace SieModelPart2Unit
         {
             get
             {
-                Currency Result = this.FQuantity;
-                return Result;
+                return this.FQuantity;
             }
             set
             {
@@ -147,14 +143,12 @@ namespace SieModelPart2Unit
 
             public virtual object CreateComponent(System.ComponentModel.Component AOwner)
             {
-                object Result = new TOpeningBalance(AOwner);
-                return Result;
+                return new TOpeningBalance(AOwner);
             }
 
             public virtual object CreateWithUniqueId(int AUniqueId2, [DefaultParameterValue(default(cl))] cl Marker)
             {
-                object Result = new TOpeningBalance(AUniqueId2, Marker);
-                return Result;
+                return new TOpeningBalance(AUniqueId2, Marker);
             }
 
             protected internal virtual void UpdateRegistry(bool Register, string ClassID, string ProgID)

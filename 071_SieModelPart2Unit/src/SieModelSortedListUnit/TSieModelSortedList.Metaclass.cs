@@ -34,8 +34,7 @@ public partial class TSieModelSortedList : TSortedObjectList {
     /// Creates a list with the given owner. AOwner may be null, which is also its default.
     /// </summary>
     public virtual object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(null)]Component AOwner) {
-      object Result = new TSieModelSortedList(AOwner);
-      return Result;
+      return new TSieModelSortedList(AOwner);
     }
   }
 

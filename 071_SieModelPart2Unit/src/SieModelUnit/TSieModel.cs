@@ -372,8 +372,7 @@ namespace SieModelUnit
                 Borland.Delphi.Units.System._Assert("Error in TSieModel.AddBalance. Financial year collection not instantiated.", "B:\\OP\\Finance\\SIE\\SieModel\\SieModelUnit.pas", 1443);
             }
             TFinancialYear tFinancialYear = this.FinancialYearCollection.FindOrAddFinancialYearByAlias(AYearAlias);
-            TBalance result = tFinancialYear.AddBalance(AAccountId, AAmount, AQuantity, APeriod);
-            return result;
+            return tFinancialYear.AddBalance(AAccountId, AAmount, AQuantity, APeriod);
         }
 
         public TObjectOpeningBalance AddObjectOpeningBalance(int AYearAlias, [In] string AAccountId, Currency AAmount, Currency AQuantity, [In] string AUnitOfMeasure)
@@ -383,8 +382,7 @@ namespace SieModelUnit
                 Borland.Delphi.Units.System._Assert("Error in TSieModel.AddObjectOpeningBalance. Financial year collection not instantiated.", "B:\\OP\\Finance\\SIE\\SieModel\\SieModelUnit.pas", 1817);
             }
             TFinancialYear tFinancialYear = this.FinancialYearCollection.FindOrAddFinancialYearByAlias(AYearAlias);
-            TObjectOpeningBalance result = tFinancialYear.AddObjectOpeningBalance(AAccountId, AAmount, AQuantity, AUnitOfMeasure);
-            return result;
+            return tFinancialYear.AddObjectOpeningBalance(AAccountId, AAmount, AQuantity, AUnitOfMeasure);
         }
 
         public TObjectClosingBalance AddObjectClosingBalance(int AYearAlias, [In] string AAccountId, Currency AAmount, Currency AQuantity, [In] string AUnitOfMeasure)
@@ -394,8 +392,7 @@ namespace SieModelUnit
                 Borland.Delphi.Units.System._Assert("Error in TSieModel.AddObjectClosingBalance. Financial year collection not instantiated.", "B:\\OP\\Finance\\SIE\\SieModel\\SieModelUnit.pas", 1778);
             }
             TFinancialYear tFinancialYear = this.FinancialYearCollection.FindOrAddFinancialYearByAlias(AYearAlias);
-            TObjectClosingBalance result = tFinancialYear.AddObjectClosingBalance(AAccountId, AAmount, AQuantity, AUnitOfMeasure);
-            return result;
+            return tFinancialYear.AddObjectClosingBalance(AAccountId, AAmount, AQuantity, AUnitOfMeasure);
         }
 
         public int AddFinancialYear(int AYearAlias, [TDate] TDateTime ABeginningDate, [TDate] TDateTime AEndDate, TFinancialYearClosed AClosed)
@@ -491,8 +488,7 @@ namespace SieModelUnit
             tLedgerEntry.Signature = ASignature;
             tLedgerEntry.Status = AStatus;
             this.LastJournalEntry.LedgerEntryCollection.Add(tLedgerEntry);
-            TLedgerEntry result = tLedgerEntry;
-            return result;
+            return tLedgerEntry;
         }
 
         public int AddObject([In] string AObjectId, [In] string AObjectName, [In] string AObjectTypeId)
@@ -946,8 +942,7 @@ namespace SieModelUnit
                     }
                 }
             }
-            bool result = LastDate != new TDateTime(0);
-            return result;
+            return LastDate != new TDateTime(0);
         }
 
         public TLedgerEntryCollection GetLedgerEntriesByYearAlias([In] string AYearAliasAsStringOrEmptyString = "")
@@ -1360,8 +1355,7 @@ namespace SieModelUnit
             {
                 this.FHighestUsedFinancialYearUniqueId2 = -2147483648;
             }
-            int fHighestUsedFinancialYearUniqueId = this.FHighestUsedFinancialYearUniqueId2;
-            return fHighestUsedFinancialYearUniqueId;
+            return this.FHighestUsedFinancialYearUniqueId2;
         }
 
         public int GetNewJournalUniqueId2()
@@ -1374,8 +1368,7 @@ namespace SieModelUnit
             {
                 this.FHighestUsedJournalUniqueId2 = -2147483648;
             }
-            int fHighestUsedJournalUniqueId = this.FHighestUsedJournalUniqueId2;
-            return fHighestUsedJournalUniqueId;
+            return this.FHighestUsedJournalUniqueId2;
         }
 
         public int GetNewJournalEntryUniqueId2()
@@ -1388,8 +1381,7 @@ namespace SieModelUnit
             {
                 this.FHighestUsedJournalEntryUniqueId2 = -2147483648;
             }
-            int fHighestUsedJournalEntryUniqueId = this.FHighestUsedJournalEntryUniqueId2;
-            return fHighestUsedJournalEntryUniqueId;
+            return this.FHighestUsedJournalEntryUniqueId2;
         }
 
         public int GetNewLedgerEntryUniqueId2()
@@ -1402,32 +1394,27 @@ namespace SieModelUnit
             {
                 this.FHighestUsedLedgerEntryUniqueId2 = -2147483648;
             }
-            int fHighestUsedLedgerEntryUniqueId = this.FHighestUsedLedgerEntryUniqueId2;
-            return fHighestUsedLedgerEntryUniqueId;
+            return this.FHighestUsedLedgerEntryUniqueId2;
         }
 
         public int GetNewOpeningBalanceUniqueId2()
         {
-            int newBalanceUniqueId = this.GetNewBalanceUniqueId2();
-            return newBalanceUniqueId;
+            return this.GetNewBalanceUniqueId2();
         }
 
         public int GetNewClosingBalanceUniqueId2()
         {
-            int newBalanceUniqueId = this.GetNewBalanceUniqueId2();
-            return newBalanceUniqueId;
+            return this.GetNewBalanceUniqueId2();
         }
 
         public int GetNewObjectOpeningBalanceUniqueId2()
         {
-            int newBalanceUniqueId = this.GetNewBalanceUniqueId2();
-            return newBalanceUniqueId;
+            return this.GetNewBalanceUniqueId2();
         }
 
         public int GetNewObjectClosingBalanceUniqueId2()
         {
-            int newBalanceUniqueId = this.GetNewBalanceUniqueId2();
-            return newBalanceUniqueId;
+            return this.GetNewBalanceUniqueId2();
         }
 
         public int GetNewBalanceUniqueId2()
@@ -1440,8 +1427,7 @@ namespace SieModelUnit
             {
                 this.FHighestUsedBalanceUniqueId2 = -2147483648;
             }
-            int fHighestUsedBalanceUniqueId = this.FHighestUsedBalanceUniqueId2;
-            return fHighestUsedBalanceUniqueId;
+            return this.FHighestUsedBalanceUniqueId2;
         }
 
         public int GetNewSieObjectUniqueId2()
@@ -1454,8 +1440,7 @@ namespace SieModelUnit
             {
                 this.FHighestUsedSieObjectUniqueId2 = -2147483648;
             }
-            int fHighestUsedSieObjectUniqueId = this.FHighestUsedSieObjectUniqueId2;
-            return fHighestUsedSieObjectUniqueId;
+            return this.FHighestUsedSieObjectUniqueId2;
         }
 
         [Browsable(false)]
@@ -1463,8 +1448,7 @@ namespace SieModelUnit
         {
             get
             {
-                TAccountCollection fAccountCollection = this.FAccountCollection;
-                return fAccountCollection;
+                return this.FAccountCollection;
             }
         }
 
@@ -1473,8 +1457,7 @@ namespace SieModelUnit
         {
             get
             {
-                TSieObjectCollection fSieObjectCollection = this.FSieObjectCollection;
-                return fSieObjectCollection;
+                return this.FSieObjectCollection;
             }
         }
 
@@ -1483,8 +1466,7 @@ namespace SieModelUnit
         {
             get
             {
-                TSieObjectTypeCollection fSieObjectTypeCollection = this.FSieObjectTypeCollection;
-                return fSieObjectTypeCollection;
+                return this.FSieObjectTypeCollection;
             }
         }
 
@@ -1493,8 +1475,7 @@ namespace SieModelUnit
         {
             get
             {
-                TFinancialYearCollection fFinancialYearCollection = this.FFinancialYearCollection;
-                return fFinancialYearCollection;
+                return this.FFinancialYearCollection;
             }
         }
 
@@ -1503,8 +1484,7 @@ namespace SieModelUnit
         {
             get
             {
-                TLedgerEntryObjectAssociationCollection fLedgerEntryObjectAssociationCollection = this.FLedgerEntryObjectAssociationCollection;
-                return fLedgerEntryObjectAssociationCollection;
+                return this.FLedgerEntryObjectAssociationCollection;
             }
         }
 
@@ -1513,8 +1493,7 @@ namespace SieModelUnit
         {
             get
             {
-                TBalanceObjectAssociationCollection fBalanceObjectAssociationCollection = this.FBalanceObjectAssociationCollection;
-                return fBalanceObjectAssociationCollection;
+                return this.FBalanceObjectAssociationCollection;
             }
         }
 
@@ -1523,8 +1502,7 @@ namespace SieModelUnit
         {
             get
             {
-                TObjectOpeningBalanceObjectAssociationCollection fObjectOpeningBalanceObjectAssociationCollection = this.FObjectOpeningBalanceObjectAssociationCollection;
-                return fObjectOpeningBalanceObjectAssociationCollection;
+                return this.FObjectOpeningBalanceObjectAssociationCollection;
             }
         }
 
@@ -1533,8 +1511,7 @@ namespace SieModelUnit
         {
             get
             {
-                TObjectClosingBalanceObjectAssociationCollection fObjectClosingBalanceObjectAssociationCollection = this.FObjectClosingBalanceObjectAssociationCollection;
-                return fObjectClosingBalanceObjectAssociationCollection;
+                return this.FObjectClosingBalanceObjectAssociationCollection;
             }
         }
 
@@ -1543,8 +1520,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fModelVersion = this.FModelVersion;
-                return fModelVersion;
+                return this.FModelVersion;
             }
             set
             {
@@ -1557,8 +1533,7 @@ namespace SieModelUnit
         {
             get
             {
-                string fSourceFileName = this.FSourceFileName;
-                return fSourceFileName;
+                return this.FSourceFileName;
             }
             set
             {
@@ -1573,8 +1548,7 @@ namespace SieModelUnit
             [return: TDate]
             get
             {
-                TDateTime fFileImportDate = this.FFileImportDate;
-                return fFileImportDate;
+                return this.FFileImportDate;
             }
             [param: TDate]
             set
@@ -1588,8 +1562,7 @@ namespace SieModelUnit
         {
             get
             {
-                string fSieType = this.FSieType;
-                return fSieType;
+                return this.FSieType;
             }
             set
             {
@@ -1602,8 +1575,7 @@ namespace SieModelUnit
         {
             get
             {
-                TSieFileInfo fSieFileInfo = this.FSieFileInfo;
-                return fSieFileInfo;
+                return this.FSieFileInfo;
             }
             set
             {
@@ -1616,8 +1588,7 @@ namespace SieModelUnit
         {
             get
             {
-                TSieCompany fSieCompany = this.FSieCompany;
-                return fSieCompany;
+                return this.FSieCompany;
             }
             set
             {
@@ -1630,8 +1601,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fTaxYearForSRUCodes = this.FTaxYearForSRUCodes;
-                return fTaxYearForSRUCodes;
+                return this.FTaxYearForSRUCodes;
             }
             set
             {
@@ -1644,8 +1614,7 @@ namespace SieModelUnit
         {
             get
             {
-                TArrangementForSRUCodes fArrangementForSRUCodes = this.FArrangementForSRUCodes;
-                return fArrangementForSRUCodes;
+                return this.FArrangementForSRUCodes;
             }
             set
             {
@@ -1660,8 +1629,7 @@ namespace SieModelUnit
             [return: TDate]
             get
             {
-                TDateTime fScope = this.FScope;
-                return fScope;
+                return this.FScope;
             }
             [param: TDate]
             set
@@ -1675,8 +1643,7 @@ namespace SieModelUnit
         {
             get
             {
-                TChartOfAccountsType fChartOfAccountsType = this.FChartOfAccountsType;
-                return fChartOfAccountsType;
+                return this.FChartOfAccountsType;
             }
             set
             {
@@ -1689,8 +1656,7 @@ namespace SieModelUnit
         {
             get
             {
-                string fReportingCurrency = this.FReportingCurrency;
-                return fReportingCurrency;
+                return this.FReportingCurrency;
             }
             set
             {
@@ -1703,8 +1669,7 @@ namespace SieModelUnit
         {
             get
             {
-                bool fModelErrorOneHasOccurred = this.FModelErrorOneHasOccurred;
-                return fModelErrorOneHasOccurred;
+                return this.FModelErrorOneHasOccurred;
             }
             set
             {
@@ -1717,8 +1682,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fHighestUsedFinancialYearUniqueId = this.FHighestUsedFinancialYearUniqueId2;
-                return fHighestUsedFinancialYearUniqueId;
+                return this.FHighestUsedFinancialYearUniqueId2;
             }
             set
             {
@@ -1731,8 +1695,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fHighestUsedJournalUniqueId = this.FHighestUsedJournalUniqueId2;
-                return fHighestUsedJournalUniqueId;
+                return this.FHighestUsedJournalUniqueId2;
             }
             set
             {
@@ -1745,8 +1708,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fHighestUsedJournalEntryUniqueId = this.FHighestUsedJournalEntryUniqueId2;
-                return fHighestUsedJournalEntryUniqueId;
+                return this.FHighestUsedJournalEntryUniqueId2;
             }
             set
             {
@@ -1759,8 +1721,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fHighestUsedLedgerEntryUniqueId = this.FHighestUsedLedgerEntryUniqueId2;
-                return fHighestUsedLedgerEntryUniqueId;
+                return this.FHighestUsedLedgerEntryUniqueId2;
             }
             set
             {
@@ -1773,8 +1734,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fHighestUsedBalanceUniqueId = this.FHighestUsedBalanceUniqueId2;
-                return fHighestUsedBalanceUniqueId;
+                return this.FHighestUsedBalanceUniqueId2;
             }
             set
             {
@@ -1787,8 +1747,7 @@ namespace SieModelUnit
         {
             get
             {
-                int fHighestUsedSieObjectUniqueId = this.FHighestUsedSieObjectUniqueId2;
-                return fHighestUsedSieObjectUniqueId;
+                return this.FHighestUsedSieObjectUniqueId2;
             }
             set
             {

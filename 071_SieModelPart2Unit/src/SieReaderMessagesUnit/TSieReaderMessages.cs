@@ -21,8 +21,7 @@ namespace SieReaderMessagesUnit
     
     internal bool StaticMessageExists(TSieMessageCode AMessageCode)
     {
-      var Result = true;
-      return Result;
+      return true;
     }
     
     internal TSieMessageCode GetMessageCodeByMessageItemId(int AMessageItemId)
@@ -193,39 +192,33 @@ namespace SieReaderMessagesUnit
     
     internal int GetMessageCount()
     {
-      int Result = FMessageLogList.Count;
-      return Result;
+      return FMessageLogList.Count;
     }
     
     internal int GetCriticalErrorsCount()
     {
-      int Result = GetMessageCountByMessageType(TSieMessageType.smtCriticalError);
-      return Result;
+      return GetMessageCountByMessageType(TSieMessageType.smtCriticalError);
     }
     
     internal int GetHighImportanceAndCriticalErrorsCount()
     {
       // This is a checked sum, so an overflow throws instead of wrapping.
-      int Result = checked(GetHighImportanceErrorsCount() + GetMessageCountByMessageType(TSieMessageType.smtCriticalError));
-      return Result;
+      return checked(GetHighImportanceErrorsCount() + GetMessageCountByMessageType(TSieMessageType.smtCriticalError));
     }
     
     internal int GetHighImportanceErrorsCount()
     {
-      int Result = GetMessageCountByMessageType(TSieMessageType.smtHighImportanceError);
-      return Result;
+      return GetMessageCountByMessageType(TSieMessageType.smtHighImportanceError);
     }
     
     internal int GetLowImportanceErrorsCount()
     {
-      int Result = GetMessageCountByMessageType(TSieMessageType.smtLowImportanceError);
-      return Result;
+      return GetMessageCountByMessageType(TSieMessageType.smtLowImportanceError);
     }
     
     internal int GetInformationCount()
     {
-      int Result = GetMessageCountByMessageType(TSieMessageType.smtInformation);
-      return Result;
+      return GetMessageCountByMessageType(TSieMessageType.smtInformation);
     }
     
     internal int GetMessageCountByMessageType(TSieMessageType AMessageType)
@@ -622,8 +615,7 @@ namespace SieReaderMessagesUnit
     public bool IsAllowedToUse()
     {
       // The import result may be used only while no message of critical severity has been logged.
-      bool Result = Convert.ToBoolean(CriticalErrorsCount == 0);
-      return Result;
+      return Convert.ToBoolean(CriticalErrorsCount == 0);
     }
     
     public bool ReadingCancelledByUser()
@@ -701,8 +693,7 @@ namespace SieReaderMessagesUnit
     {
       get
       {
-        int Result = Convert.ToInt32(GetMessageCount());
-        return Result;
+        return Convert.ToInt32(GetMessageCount());
       }
     }
     
@@ -711,8 +702,7 @@ namespace SieReaderMessagesUnit
     {
       get
       {
-        int Result = Convert.ToInt32(GetCriticalErrorsCount());
-        return Result;
+        return Convert.ToInt32(GetCriticalErrorsCount());
       }
     }
     
@@ -721,8 +711,7 @@ namespace SieReaderMessagesUnit
     {
       get
       {
-        int Result = Convert.ToInt32(GetHighImportanceAndCriticalErrorsCount());
-        return Result;
+        return Convert.ToInt32(GetHighImportanceAndCriticalErrorsCount());
       }
     }
     
@@ -731,8 +720,7 @@ namespace SieReaderMessagesUnit
     {
       get
       {
-        int Result = Convert.ToInt32(GetHighImportanceErrorsCount());
-        return Result;
+        return Convert.ToInt32(GetHighImportanceErrorsCount());
       }
     }
     
@@ -741,8 +729,7 @@ namespace SieReaderMessagesUnit
     {
       get
       {
-        int Result = Convert.ToInt32(GetLowImportanceErrorsCount());
-        return Result;
+        return Convert.ToInt32(GetLowImportanceErrorsCount());
       }
     }
     
@@ -751,8 +738,7 @@ namespace SieReaderMessagesUnit
     {
       get
       {
-        int Result = Convert.ToInt32(GetInformationCount());
-        return Result;
+        return Convert.ToInt32(GetInformationCount());
       }
     }
     
@@ -770,8 +756,7 @@ namespace SieReaderMessagesUnit
     
     public string MessageTextByMessageItemId(int AMessageItemId)
     {
-      string Result = Convert.ToString(MessageTextByMessageIndex(GetMessageIndexByMessageItemId(AMessageItemId)));
-      return Result;
+      return Convert.ToString(MessageTextByMessageIndex(GetMessageIndexByMessageItemId(AMessageItemId)));
     }
     
     public string LineNumberIfAvailableByMessageItemId(int AMessageItemId)
@@ -814,8 +799,7 @@ namespace SieReaderMessagesUnit
     
     public TSieMessageType MessageTypeByMessageItemId(int AMessageItemId)
     {
-      TSieMessageType Result = GetMessageTypeByMessageCode(GetMessageCodeByMessageItemId(AMessageItemId));
-      return Result;
+      return GetMessageTypeByMessageCode(GetMessageCodeByMessageItemId(AMessageItemId));
     }
     
     public string MessageTextByMessageIndex(int AMessageIndex)
@@ -867,8 +851,7 @@ namespace SieReaderMessagesUnit
     
     public TSieMessageType MessageTypeByMessageIndex(int AMessageIndex)
     {
-      TSieMessageType Result = GetMessageTypeByMessageCode(MessageCodeByMessageIndex(AMessageIndex));
-      return Result;
+      return GetMessageTypeByMessageCode(MessageCodeByMessageIndex(AMessageIndex));
     }
     
     public TSieMessageCode MessageCodeByMessageIndex(int AMessageIndex)

@@ -146,8 +146,7 @@ namespace SieReaderMiscellaneousRoutinesUnit
 
             public static int Year([Borland.Delphi.TDate] Borland.Delphi.TDateTime ADate)
             {
-                int result = Borland.Vcl.Units.DateUtils.YearOf(ADate);
-                return result;
+                return Borland.Vcl.Units.DateUtils.YearOf(ADate);
             }
 
             public static int AddCenturyIfMissing(int AYear)
@@ -813,14 +812,12 @@ namespace SieReaderMiscellaneousRoutinesUnit
 
             public static int ConvertSieYearNumberToSieModelYearNumber(int ASieYearNumber)
             {
-                int result = ASieYearNumber;
-                return result;
+                return ASieYearNumber;
             }
 
             public static string ConvertSieModelYearNumberStringToSieYearNumberString([System.Runtime.InteropServices.InAttribute] string ASieModelYearNumberString)
             {
-                string result = ASieModelYearNumberString;
-                return result;
+                return ASieModelYearNumberString;
             }
 
             public static string DeleteDuplicateUntranslatedStringDistinguishSymbols([System.Runtime.InteropServices.InAttribute] string AString)

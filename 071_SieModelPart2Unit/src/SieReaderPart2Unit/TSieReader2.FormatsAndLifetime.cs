@@ -121,9 +121,7 @@ public partial class TSieReader2 : System.IDisposable {
 	
 	internal SieModelUnit.TSieModel SieModel {
 		get {
-			SieModelUnit.TSieModel Result = FSieModel;
-			
-			return Result;
+			return FSieModel;
 		}
 	}
 	

@@ -480,8 +480,7 @@ namespace SieReaderPart2Unit
 
         private static Boolean IsEmptyString([In] String AString)
         {
-            Boolean result = String.IsNullOrEmpty(AString);
-            return result;
+            return String.IsNullOrEmpty(AString);
         }
 
         /// <summary>

@@ -20,8 +20,7 @@ namespace SieReaderPart2Unit {
       // Wrapping the id in commas requires a whole match against the list, so "1" does not match
       // inside "10". An id that itself contains a comma is rejected, so it cannot straddle list
       // entries.
-      bool __result = DelphiSystem.Pos("," + AObjectTypeId + ",", ",1,2,6,7,8,9,10,") > 0 && !(DelphiSystem.Pos(",", AObjectTypeId) > 0);
-      return __result;
+      return DelphiSystem.Pos("," + AObjectTypeId + ",", ",1,2,6,7,8,9,10,") > 0 && !(DelphiSystem.Pos(",", AObjectTypeId) > 0);
     }
     internal void AddAutomaticAddedReservedObjectType(string AObjectTypeId, [DefaultParameterValue("")] string ARecordTypeId) {
       // Ids beginning with "$" are left alone. Non-numeric ids and ids outside 1, 2 and 6 to 10
@@ -180,8 +179,7 @@ namespace SieReaderPart2Unit {
       return __result;
     }
     internal string RemoveSpacesPointsAndHyphens(string AName) {
-      string __result = SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.UpperCase(AName, TLocaleOptions.loUserLocale), " ", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), ".", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), "-", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll);
-      return __result;
+      return SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.StringReplace(SysUtils.UpperCase(AName, TLocaleOptions.loUserLocale), " ", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), ".", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll), "-", SysUtils.EmptyStr, TReplaceFlags.rfReplaceAll);
     }
     internal string ExpectedSieTypesFormattedForPresentation() {
       string __result = SysUtils.EmptyStr;
@@ -431,8 +429,7 @@ namespace SieReaderPart2Unit {
       return __result;
     }
     internal int NumberOfDecimals(Currency AValue) {
-      int __result = NumberOfDecimals(SysUtils.CurrToStr(AValue));
-      return __result;
+      return NumberOfDecimals(SysUtils.CurrToStr(AValue));
     }
     internal bool IsValidAmount(string AAmount) {
       bool __result = false;

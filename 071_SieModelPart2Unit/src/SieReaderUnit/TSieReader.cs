@@ -333,8 +333,7 @@ namespace SieReaderUnit
         {
             get
             {
-                TSieReaderKnownWish Result = FKnownWish;
-                return Result;
+                return FKnownWish;
             }
             set
             {
@@ -347,8 +346,7 @@ namespace SieReaderUnit
         {
             get
             {
-                String Result = FSieFileName;
-                return Result;
+                return FSieFileName;
             }
             set
             {
@@ -361,8 +359,7 @@ namespace SieReaderUnit
         {
             get
             {
-                SieReaderTypesUnit.TSetOfSieTypes Result = FExpectedSieTypes;
-                return Result;
+                return FExpectedSieTypes;
             }
             set
             {
@@ -375,8 +372,7 @@ namespace SieReaderUnit
         {
             get
             {
-                SieReaderTypesUnit.TSieReaderOptions Result = FSieReaderOptions;
-                return Result;
+                return FSieReaderOptions;
             }
             set
             {
@@ -389,8 +385,7 @@ namespace SieReaderUnit
         {
             get
             {
-                String Result = FAllowedSpecialAccountNumbers;
-                return Result;
+                return FAllowedSpecialAccountNumbers;
             }
             set
             {
@@ -403,8 +398,7 @@ namespace SieReaderUnit
         {
             get
             {
-                String Result = FAllowedSpecialSRUCodes;
-                return Result;
+                return FAllowedSpecialSRUCodes;
             }
             set
             {
@@ -417,8 +411,7 @@ namespace SieReaderUnit
         {
             get
             {
-                Boolean Result = FShowWaitForm;
-                return Result;
+                return FShowWaitForm;
             }
             set
             {
@@ -431,8 +424,7 @@ namespace SieReaderUnit
         {
             get
             {
-                Boolean Result = FShowHelpButton;
-                return Result;
+                return FShowHelpButton;
             }
             set
             {
@@ -445,8 +437,7 @@ namespace SieReaderUnit
         {
             get
             {
-                Boolean Result = FUse16ColorIcons;
-                return Result;
+                return FUse16ColorIcons;
             }
             set
             {
@@ -459,8 +450,7 @@ namespace SieReaderUnit
         {
             get
             {
-                String Result = FHelpTopicIdForChartOfAccountsTypeForm;
-                return Result;
+                return FHelpTopicIdForChartOfAccountsTypeForm;
             }
             set
             {
@@ -473,8 +463,7 @@ namespace SieReaderUnit
         {
             get
             {
-                String Result = FHelpTopicIdForCodePageConversionForm;
-                return Result;
+                return FHelpTopicIdForCodePageConversionForm;
             }
             set
             {
@@ -487,8 +476,7 @@ namespace SieReaderUnit
         {
             get
             {
-                String Result = FHelpTopicIdForLastFinancialYearDatesForm;
-                return Result;
+                return FHelpTopicIdForLastFinancialYearDatesForm;
             }
             set
             {

@@ -24,8 +24,7 @@ namespace SieWriterPart2Unit
 		{
 			// The running register is kept inverted, so the final XOR with all ones yields the
 			// standard CRC-32 value; with no bytes accumulated the result is zero.
-			uint Result = FCRC ^ 0xFFFFFFFF;
-			return Result;
+			return FCRC ^ 0xFFFFFFFF;
 		}
 
 		/// <summary>
@@ -177,8 +176,7 @@ namespace SieWriterPart2Unit
 		{
 			get
 			{
-				uint Result = GetCRC();
-				return Result;
+				return GetCRC();
 			}
 		}
 

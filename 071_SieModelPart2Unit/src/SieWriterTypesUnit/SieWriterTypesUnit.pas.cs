@@ -30,8 +30,7 @@ namespace SieWriterTypesUnit
 		{
 			get
 			{
-				string Result = FFileNameInclusivePath;
-				return Result;
+				return FFileNameInclusivePath;
 			}
 		}
 
@@ -43,8 +42,7 @@ namespace SieWriterTypesUnit
 		{
 			get
 			{
-				string Result = FFileNameExclusivePath;
-				return Result;
+				return FFileNameExclusivePath;
 			}
 		}
 
@@ -56,8 +54,7 @@ namespace SieWriterTypesUnit
 		{
 			get
 			{
-				int Result = FSuccessCode;
-				return Result;
+				return FSuccessCode;
 			}
 		}
 
