@@ -263,8 +263,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				string fTemplateFilePath = FTemplateFilePath;
-				return fTemplateFilePath;
+				return FTemplateFilePath;
 			}
 			[param: In]
 			set
@@ -278,8 +277,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TObjectList fMetaDataList = FMetaDataList;
-				return fMetaDataList;
+				return FMetaDataList;
 			}
 		}
 
@@ -288,8 +286,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TemplateMetadataUnit.TTemplateMetadata templateSelectedMetadata = GetTemplateSelectedMetadata();
-				return templateSelectedMetadata;
+				return GetTemplateSelectedMetadata();
 			}
 		}
 
@@ -299,8 +296,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TAlign align = base.Align;
-				return align;
+				return base.Align;
 			}
 			set
 			{
@@ -314,8 +310,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool autoComplete = base.AutoComplete;
-				return autoComplete;
+				return base.AutoComplete;
 			}
 			set
 			{
@@ -329,8 +324,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				uint autoCompleteDelay = base.AutoCompleteDelay;
-				return autoCompleteDelay;
+				return base.AutoCompleteDelay;
 			}
 			set
 			{
@@ -344,8 +338,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool autoDropDown = base.AutoDropDown;
-				return autoDropDown;
+				return base.AutoDropDown;
 			}
 			set
 			{
@@ -359,8 +352,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool autoCloseUp = base.AutoCloseUp;
-				return autoCloseUp;
+				return base.AutoCloseUp;
 			}
 			set
 			{
@@ -374,8 +366,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TBevelEdges bevelEdges = base.BevelEdges;
-				return bevelEdges;
+				return base.BevelEdges;
 			}
 			[param: In]
 			set
@@ -390,8 +381,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TBevelCut bevelInner = base.BevelInner;
-				return bevelInner;
+				return base.BevelInner;
 			}
 			[param: In]
 			set
@@ -406,8 +396,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TBevelKind bevelKind = base.BevelKind;
-				return bevelKind;
+				return base.BevelKind;
 			}
 			[param: In]
 			set
@@ -422,8 +411,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TBevelCut bevelOuter = base.BevelOuter;
-				return bevelOuter;
+				return base.BevelOuter;
 			}
 			[param: In]
 			set
@@ -434,8 +422,7 @@ namespace TemplateComboBoxUnit
 
 		public TAnchors get_Anchors()
 		{
-			TAnchors anchors = base.Anchors;
-			return anchors;
+			return base.Anchors;
 		}
 
 		public void set_Anchors(TAnchors Value)
@@ -445,14 +432,12 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_Anchors()
 		{
-			bool result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 
 		public TBiDiMode get_BiDiMode()
 		{
-			TBiDiMode biDiMode = base.BiDiMode;
-			return biDiMode;
+			return base.BiDiMode;
 		}
 
 		public void set_BiDiMode(TBiDiMode Value)
@@ -462,8 +447,7 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_BiDiMode()
 		{
-			bool result = base.stored_BiDiMode();
-			return result;
+			return base.stored_BiDiMode();
 		}
 
 		[System.ComponentModel.Browsable(true)]
@@ -472,8 +456,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TEditCharCase charCase = base.CharCase;
-				return charCase;
+				return base.CharCase;
 			}
 			set
 			{
@@ -483,8 +466,7 @@ namespace TemplateComboBoxUnit
 
 		public TColor get_Color()
 		{
-			TColor color = base.Color;
-			return color;
+			return base.Color;
 		}
 
 		public void set_Color(TColor Value)
@@ -494,8 +476,7 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_Color()
 		{
-			bool result = base.stored_Color();
-			return result;
+			return base.stored_Color();
 		}
 
 		[System.ComponentModel.Browsable(true)]
@@ -503,8 +484,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TSizeConstraints constraints = base.Constraints;
-				return constraints;
+				return base.Constraints;
 			}
 			[param: In]
 			set
@@ -515,8 +495,7 @@ namespace TemplateComboBoxUnit
 
 		public bool get_Ctl3D()
 		{
-			bool ctl3D = base.Ctl3D;
-			return ctl3D;
+			return base.Ctl3D;
 		}
 
 		public void set_Ctl3D(bool Value)
@@ -526,8 +505,7 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_Ctl3D()
 		{
-			bool result = base.stored_Ctl3D();
-			return result;
+			return base.stored_Ctl3D();
 		}
 
 		[System.ComponentModel.Browsable(true)]
@@ -536,8 +514,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TCursor dragCursor = base.DragCursor;
-				return dragCursor;
+				return base.DragCursor;
 			}
 			set
 			{
@@ -551,8 +528,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TDragKind dragKind = base.DragKind;
-				return dragKind;
+				return base.DragKind;
 			}
 			set
 			{
@@ -566,8 +542,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TDragMode dragMode = base.DragMode;
-				return dragMode;
+				return base.DragMode;
 			}
 			set
 			{
@@ -581,8 +556,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				int dropDownCount = base.DropDownCount;
-				return dropDownCount;
+				return base.DropDownCount;
 			}
 			[param: In]
 			set
@@ -593,8 +567,7 @@ namespace TemplateComboBoxUnit
 
 		public bool get_Enabled()
 		{
-			bool enabled = base.Enabled;
-			return enabled;
+			return base.Enabled;
 		}
 
 		public void set_Enabled(bool Value)
@@ -604,14 +577,12 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_Enabled()
 		{
-			bool result = base.stored_Enabled();
-			return result;
+			return base.stored_Enabled();
 		}
 
 		public TFont get_Font()
 		{
-			TFont font = base.Font;
-			return font;
+			return base.Font;
 		}
 
 		public void set_Font(TFont Value)
@@ -621,8 +592,7 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_Font()
 		{
-			bool result = base.stored_Font();
-			return result;
+			return base.stored_Font();
 		}
 
 		[System.ComponentModel.Browsable(true)]
@@ -631,8 +601,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TImeMode imeMode = base.ImeMode;
-				return imeMode;
+				return base.ImeMode;
 			}
 			set
 			{
@@ -647,8 +616,7 @@ namespace TemplateComboBoxUnit
 			[return: TImeName]
 			get
 			{
-				string imeName = base.ImeName;
-				return imeName;
+				return base.ImeName;
 			}
 			[param: TImeName]
 			set
@@ -662,8 +630,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				int itemHeight = base.ItemHeight;
-				return itemHeight;
+				return base.ItemHeight;
 			}
 			set
 			{
@@ -677,8 +644,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				int itemIndex = base.ItemIndex;
-				return itemIndex;
+				return base.ItemIndex;
 			}
 			[param: In]
 			set
@@ -693,8 +659,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				int maxLength = base.MaxLength;
-				return maxLength;
+				return base.MaxLength;
 			}
 			set
 			{
@@ -708,8 +673,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool parentBiDiMode = base.ParentBiDiMode;
-				return parentBiDiMode;
+				return base.ParentBiDiMode;
 			}
 			set
 			{
@@ -723,8 +687,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool parentColor = base.ParentColor;
-				return parentColor;
+				return base.ParentColor;
 			}
 			set
 			{
@@ -738,8 +701,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool parentCtl3D = base.ParentCtl3D;
-				return parentCtl3D;
+				return base.ParentCtl3D;
 			}
 			set
 			{
@@ -753,8 +715,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool parentFont = base.ParentFont;
-				return parentFont;
+				return base.ParentFont;
 			}
 			set
 			{
@@ -768,8 +729,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool parentShowHint = base.ParentShowHint;
-				return parentShowHint;
+				return base.ParentShowHint;
 			}
 			set
 			{
@@ -782,8 +742,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TPopupMenu popupMenu = base.PopupMenu;
-				return popupMenu;
+				return base.PopupMenu;
 			}
 			set
 			{
@@ -793,8 +752,7 @@ namespace TemplateComboBoxUnit
 
 		public bool get_ShowHint()
 		{
-			bool showHint = base.ShowHint;
-			return showHint;
+			return base.ShowHint;
 		}
 
 		public void set_ShowHint(bool Value)
@@ -804,8 +762,7 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_ShowHint()
 		{
-			bool result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 
 		[System.ComponentModel.DefaultValue((short)0)]
@@ -814,8 +771,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool sorted = base.Sorted;
-				return sorted;
+				return base.Sorted;
 			}
 			set
 			{
@@ -829,8 +785,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TTabOrder tabOrder = base.TabOrder;
-				return tabOrder;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -844,8 +799,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				bool tabStop = base.TabStop;
-				return tabStop;
+				return base.TabStop;
 			}
 			set
 			{
@@ -860,8 +814,7 @@ namespace TemplateComboBoxUnit
 			[return: TCaption]
 			get
 			{
-				string text = base.Text;
-				return text;
+				return base.Text;
 			}
 			[param: In]
 			[param: TCaption]
@@ -873,8 +826,7 @@ namespace TemplateComboBoxUnit
 
 		public bool get_Visible()
 		{
-			bool visible = base.Visible;
-			return visible;
+			return base.Visible;
 		}
 
 		public void set_Visible(bool Value)
@@ -884,15 +836,13 @@ namespace TemplateComboBoxUnit
 
 		public bool stored_Visible()
 		{
-			bool result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnChange()
 		{
-			TNotifyEvent onChange = base.OnChange;
-			return onChange;
+			return base.OnChange;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -904,8 +854,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnClick()
 		{
-			TNotifyEvent onClick = base.OnClick;
-			return onClick;
+			return base.OnClick;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -917,15 +866,13 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public bool stored_OnClick()
 		{
-			bool result = base.stored_OnClick();
-			return result;
+			return base.stored_OnClick();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnCloseUp()
 		{
-			TNotifyEvent onCloseUp = base.OnCloseUp;
-			return onCloseUp;
+			return base.OnCloseUp;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -937,8 +884,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TContextPopupEvent get_OnContextPopup()
 		{
-			TContextPopupEvent onContextPopup = base.OnContextPopup;
-			return onContextPopup;
+			return base.OnContextPopup;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -950,8 +896,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnDblClick()
 		{
-			TNotifyEvent onDblClick = base.OnDblClick;
-			return onDblClick;
+			return base.OnDblClick;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -963,8 +908,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TDragDropEvent get_OnDragDrop()
 		{
-			TDragDropEvent onDragDrop = base.OnDragDrop;
-			return onDragDrop;
+			return base.OnDragDrop;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -976,8 +920,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TDragOverEvent get_OnDragOver()
 		{
-			TDragOverEvent onDragOver = base.OnDragOver;
-			return onDragOver;
+			return base.OnDragOver;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -989,8 +932,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TDrawItemEvent get_OnDrawItem()
 		{
-			TDrawItemEvent onDrawItem = base.OnDrawItem;
-			return onDrawItem;
+			return base.OnDrawItem;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1002,8 +944,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnDropDown()
 		{
-			TNotifyEvent onDropDown = base.OnDropDown;
-			return onDropDown;
+			return base.OnDropDown;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1015,8 +956,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TEndDragEvent get_OnEndDock()
 		{
-			TEndDragEvent onEndDock = base.OnEndDock;
-			return onEndDock;
+			return base.OnEndDock;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1028,8 +968,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TEndDragEvent get_OnEndDrag()
 		{
-			TEndDragEvent onEndDrag = base.OnEndDrag;
-			return onEndDrag;
+			return base.OnEndDrag;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1041,8 +980,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnEnter()
 		{
-			TNotifyEvent onEnter = base.OnEnter;
-			return onEnter;
+			return base.OnEnter;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1054,8 +992,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnExit()
 		{
-			TNotifyEvent onExit = base.OnExit;
-			return onExit;
+			return base.OnExit;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1067,8 +1004,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TKeyEvent get_OnKeyDown()
 		{
-			TKeyEvent onKeyDown = base.OnKeyDown;
-			return onKeyDown;
+			return base.OnKeyDown;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1080,8 +1016,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TKeyPressEvent get_OnKeyPress()
 		{
-			TKeyPressEvent onKeyPress = base.OnKeyPress;
-			return onKeyPress;
+			return base.OnKeyPress;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1093,8 +1028,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TKeyEvent get_OnKeyUp()
 		{
-			TKeyEvent onKeyUp = base.OnKeyUp;
-			return onKeyUp;
+			return base.OnKeyUp;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1106,8 +1040,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TMeasureItemEvent get_OnMeasureItem()
 		{
-			TMeasureItemEvent onMeasureItem = base.OnMeasureItem;
-			return onMeasureItem;
+			return base.OnMeasureItem;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1119,8 +1052,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnMouseEnter()
 		{
-			TNotifyEvent onMouseEnter = base.OnMouseEnter;
-			return onMouseEnter;
+			return base.OnMouseEnter;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1132,8 +1064,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnMouseLeave()
 		{
-			TNotifyEvent onMouseLeave = base.OnMouseLeave;
-			return onMouseLeave;
+			return base.OnMouseLeave;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1145,8 +1076,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnSelect()
 		{
-			TNotifyEvent onSelect = base.OnSelect;
-			return onSelect;
+			return base.OnSelect;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1158,8 +1088,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TStartDockEvent get_OnStartDock()
 		{
-			TStartDockEvent onStartDock = base.OnStartDock;
-			return onStartDock;
+			return base.OnStartDock;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1171,8 +1100,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TStartDragEvent get_OnStartDrag()
 		{
-			TStartDragEvent onStartDrag = base.OnStartDrag;
-			return onStartDrag;
+			return base.OnStartDrag;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1186,8 +1114,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				string fTemplateFileMask = FTemplateFileMask;
-				return fTemplateFileMask;
+				return FTemplateFileMask;
 			}
 			set
 			{
@@ -1200,8 +1127,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				string fTemplateType = FTemplateType;
-				return fTemplateType;
+				return FTemplateType;
 			}
 			set
 			{
@@ -1214,8 +1140,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				string fTemplateLawOf = FTemplateLawOf;
-				return fTemplateLawOf;
+				return FTemplateLawOf;
 			}
 			set
 			{
@@ -1229,8 +1154,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TemplateMetadataUnit.TTemplateKind fTemplateKind = FTemplateKind;
-				return fTemplateKind;
+				return FTemplateKind;
 			}
 			set
 			{
@@ -1244,8 +1168,7 @@ namespace TemplateComboBoxUnit
 		{
 			get
 			{
-				TTemplateStates fTemplateStates = FTemplateStates;
-				return fTemplateStates;
+				return FTemplateStates;
 			}
 			set
 			{
@@ -1256,8 +1179,7 @@ namespace TemplateComboBoxUnit
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public SortedObjectListUnit.TCompareEvent get_OnSortTemplateMetaData()
 		{
-			SortedObjectListUnit.TCompareEvent fOnSortTemplateMetaData = FOnSortTemplateMetaData;
-			return fOnSortTemplateMetaData;
+			return FOnSortTemplateMetaData;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -193,8 +193,7 @@ namespace TemplateFileBaseUnit
       {
 
          CheckZipOpen();
-         bool Result = FZip.EntryExists(DataFilename);
-         return Result;
+         return FZip.EntryExists(DataFilename);
       }
 
 /// <summary>

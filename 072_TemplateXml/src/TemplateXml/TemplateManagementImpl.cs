@@ -19,8 +19,7 @@ namespace TemplateXml
                 // The cast throws InvalidCastException if the stored node does not implement
                 // IXMLLanguageType. That happens for a child created before the "language" tag was
                 // registered, or under another tag.
-                IXMLLanguageType Result = (IXMLLanguageType)(base.List.GetNode((object)Index));
-                return Result;
+                return (IXMLLanguageType)(base.List.GetNode((object)Index));
             }
         }
 
@@ -28,8 +27,7 @@ namespace TemplateXml
         {
             // -1 means append at the end. The new element takes its tag name from ItemTag, set in
             // AfterConstruction.
-            IXMLLanguageType Result = (IXMLLanguageType)(this.AddItem(-1));
-            return Result;
+            return (IXMLLanguageType)(this.AddItem(-1));
         }
         IXMLLanguageType IXMLLanguagesType.Add()
         {
@@ -42,8 +40,7 @@ namespace TemplateXml
         /// </summary>
         protected internal IXMLLanguageType Insert([In] int Index)
         {
-            IXMLLanguageType Result = (IXMLLanguageType)(this.AddItem(Index));
-            return Result;
+            return (IXMLLanguageType)(this.AddItem(Index));
         }
         IXMLLanguageType IXMLLanguagesType.Insert(int Index)
         {
@@ -88,8 +85,7 @@ namespace TemplateXml
         /// </summary>
         protected internal int GetCount()
         {
-            int Result = base.GetCount();
-            return Result;
+            return base.GetCount();
         }
         int IXMLNodeCollection.GetCount()
         {
@@ -98,8 +94,7 @@ namespace TemplateXml
 
         protected internal IXMLNode GetNode(int Index)
         {
-            IXMLNode Result = base.GetNode(Index);
-            return Result;
+            return base.GetNode(Index);
         }
         IXMLNode IXMLNodeCollection.GetNode(int Index)
         {
@@ -126,8 +121,7 @@ namespace TemplateXml
 
         protected internal int Remove([In] IXMLNode AItem)
         {
-            int Result = base.Remove(AItem);
-            return Result;
+            return base.Remove(AItem);
         }
         int IXMLNodeCollection.Remove(IXMLNode AItem)
         {
@@ -137,8 +131,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetAttribute([In] String AttrName)
         {
-            object Result = base.GetAttribute(AttrName);
-            return Result;
+            return base.GetAttribute(AttrName);
         }
         object IXMLNode.GetAttribute(String AttrName)
         {
@@ -147,8 +140,7 @@ namespace TemplateXml
 
         protected internal IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList Result = base.GetAttributeNodes();
-            return Result;
+            return base.GetAttributeNodes();
         }
         IXMLNodeList IXMLNode.GetAttributeNodes()
         {
@@ -157,8 +149,7 @@ namespace TemplateXml
 
         protected internal IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList Result = base.GetChildNodes();
-            return Result;
+            return base.GetChildNodes();
         }
         IXMLNodeList IXMLNode.GetChildNodes()
         {
@@ -168,8 +159,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetChildValue([In][OleVariant] object IndexOrName)
         {
-            object Result = base.GetChildValue(IndexOrName);
-            return Result;
+            return base.GetChildValue(IndexOrName);
         }
         object IXMLNode.GetChildValue(object IndexOrName)
         {
@@ -178,8 +168,7 @@ namespace TemplateXml
 
         protected internal IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection Result = base.GetCollection();
-            return Result;
+            return base.GetCollection();
         }
         IXMLNodeCollection IXMLNode.GetCollection()
         {
@@ -198,8 +187,7 @@ namespace TemplateXml
 
         protected internal bool GetHasChildNodes()
         {
-            bool Result = base.GetHasChildNodes();
-            return Result;
+            return base.GetHasChildNodes();
         }
         bool IXMLNode.GetHasChildNodes()
         {
@@ -208,8 +196,7 @@ namespace TemplateXml
 
         protected internal bool GetIsTextElement()
         {
-            bool Result = base.GetIsTextElement();
-            return Result;
+            return base.GetIsTextElement();
         }
         bool IXMLNode.GetIsTextElement()
         {
@@ -218,8 +205,7 @@ namespace TemplateXml
 
         protected internal String GetLocalName()
         {
-            String Result = base.GetLocalName();
-            return Result;
+            return base.GetLocalName();
         }
         String IXMLNode.GetLocalName()
         {
@@ -228,8 +214,7 @@ namespace TemplateXml
 
         protected internal String GetNamespaceURI()
         {
-            String Result = base.GetNamespaceURI();
-            return Result;
+            return base.GetNamespaceURI();
         }
         String IXMLNode.GetNamespaceURI()
         {
@@ -238,8 +223,7 @@ namespace TemplateXml
 
         protected internal String GetNodeName()
         {
-            String Result = base.GetNodeName();
-            return Result;
+            return base.GetNodeName();
         }
         String IXMLNode.GetNodeName()
         {
@@ -248,8 +232,7 @@ namespace TemplateXml
 
         protected internal Borland.Vcl.TNodeType GetNodeType()
         {
-            Borland.Vcl.TNodeType Result = base.GetNodeType();
-            return Result;
+            return base.GetNodeType();
         }
         Borland.Vcl.TNodeType IXMLNode.GetNodeType()
         {
@@ -259,8 +242,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetNodeValue()
         {
-            object Result = base.GetNodeValue();
-            return Result;
+            return base.GetNodeValue();
         }
         object IXMLNode.GetNodeValue()
         {
@@ -269,8 +251,7 @@ namespace TemplateXml
 
         protected internal IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument Result = base.GetOwnerDocument();
-            return Result;
+            return base.GetOwnerDocument();
         }
         IXMLDocument IXMLNode.GetOwnerDocument()
         {
@@ -279,8 +260,7 @@ namespace TemplateXml
 
         protected internal IXMLNode GetParentNode()
         {
-            IXMLNode Result = base.GetParentNode();
-            return Result;
+            return base.GetParentNode();
         }
         IXMLNode IXMLNode.GetParentNode()
         {
@@ -289,8 +269,7 @@ namespace TemplateXml
 
         protected internal String GetPrefix()
         {
-            String Result = base.GetPrefix();
-            return Result;
+            return base.GetPrefix();
         }
         String IXMLNode.GetPrefix()
         {
@@ -299,8 +278,7 @@ namespace TemplateXml
 
         protected internal bool GetReadOnly()
         {
-            bool Result = base.GetReadOnly();
-            return Result;
+            return base.GetReadOnly();
         }
         bool IXMLNode.GetReadOnly()
         {
@@ -309,8 +287,7 @@ namespace TemplateXml
 
         protected internal String GetText()
         {
-            String Result = base.GetText();
-            return Result;
+            return base.GetText();
         }
         String IXMLNode.GetText()
         {
@@ -319,8 +296,7 @@ namespace TemplateXml
 
         protected internal String GetXML()
         {
-            String Result = base.GetXML();
-            return Result;
+            return base.GetXML();
         }
         String IXMLNode.GetXML()
         {
@@ -374,8 +350,7 @@ namespace TemplateXml
         
         protected internal IXMLNode AddChild([In] String TagName, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode Result = base.AddChild(TagName, Index);
-            return Result;
+            return base.AddChild(TagName, Index);
         }
         IXMLNode IXMLNode.AddChild(String TagName, int Index)
         {
@@ -387,14 +362,12 @@ namespace TemplateXml
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] String TagName, [In] String NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return Result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         protected internal IXMLNode CloneNode(bool Deep)
         {
-            IXMLNode Result = base.CloneNode(Deep);
-            return Result;
+            return base.CloneNode(Deep);
         }
         IXMLNode IXMLNode.CloneNode(bool Deep)
         {
@@ -412,8 +385,7 @@ namespace TemplateXml
 
         protected internal String FindNamespaceURI([In] String TagOrPrefix)
         {
-            String Result = base.FindNamespaceURI(TagOrPrefix);
-            return Result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         String IXMLNode.FindNamespaceURI(String TagOrPrefix)
         {
@@ -422,8 +394,7 @@ namespace TemplateXml
 
         protected internal IXMLNode FindNamespaceDecl([In] String NamespaceURI)
         {
-            IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-            return Result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         IXMLNode IXMLNode.FindNamespaceDecl(String NamespaceURI)
         {
@@ -433,8 +404,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetAttributeNS([In] String AttrName, [In] String NamespaceURI)
         {
-            object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return Result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         object IXMLNode.GetAttributeNS(String AttrName, String NamespaceURI)
         {
@@ -443,8 +413,7 @@ namespace TemplateXml
 
         protected internal bool HasAttribute([In] String Name)
         {
-            bool Result = base.HasAttribute(Name);
-            return Result;
+            return base.HasAttribute(Name);
         }
         bool IXMLNode.HasAttribute(String Name)
         {
@@ -455,14 +424,12 @@ namespace TemplateXml
         /// </summary>
         bool IXMLNode.HasAttribute([In] String Name, [In] String NamespaceURI)
         {
-            bool Result = base.HasAttribute(Name, NamespaceURI);
-            return Result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal IXMLNode NextSibling()
         {
-            IXMLNode Result = base.NextSibling();
-            return Result;
+            return base.NextSibling();
         }
         IXMLNode IXMLNode.NextSibling()
         {
@@ -480,8 +447,7 @@ namespace TemplateXml
 
         protected internal IXMLNode PreviousSibling()
         {
-            IXMLNode Result = base.PreviousSibling();
-            return Result;
+            return base.PreviousSibling();
         }
         IXMLNode IXMLNode.PreviousSibling()
         {
@@ -536,8 +502,7 @@ namespace TemplateXml
             {
                 // Reads the attribute node's text, so the value is always a string whatever was
                 // stored through the setter.
-                String Result = base.AttributeNodes.GetNode(@"lang").GetText();
-                return Result;
+                return base.AttributeNodes.GetNode(@"lang").GetText();
             }
             set
             {
@@ -555,8 +520,7 @@ namespace TemplateXml
         {
             get
             {
-                String Result = base.AttributeNodes.GetNode(@"text").GetText();
-                return Result;
+                return base.AttributeNodes.GetNode(@"text").GetText();
             }
             set
             {
@@ -570,8 +534,7 @@ namespace TemplateXml
             {
                 // The cast to IXMLTemplatesType relies on "templates" being registered to
                 // TXMLTemplatesType in AfterConstruction.
-                IXMLTemplatesType Result = (IXMLTemplatesType)(base.ChildNodes.GetNode(@"templates"));
-                return Result;
+                return (IXMLTemplatesType)(base.ChildNodes.GetNode(@"templates"));
             }
         }
 
@@ -640,8 +603,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetAttribute([In] String AttrName)
         {
-            object Result = base.GetAttribute(AttrName);
-            return Result;
+            return base.GetAttribute(AttrName);
         }
         object IXMLNode.GetAttribute(String AttrName)
         {
@@ -650,8 +612,7 @@ namespace TemplateXml
 
         protected internal IXMLNodeList GetAttributeNodes()
         {
-            IXMLNodeList Result = base.GetAttributeNodes();
-            return Result;
+            return base.GetAttributeNodes();
         }
         IXMLNodeList IXMLNode.GetAttributeNodes()
         {
@@ -660,8 +621,7 @@ namespace TemplateXml
 
         protected internal IXMLNodeList GetChildNodes()
         {
-            IXMLNodeList Result = base.GetChildNodes();
-            return Result;
+            return base.GetChildNodes();
         }
         IXMLNodeList IXMLNode.GetChildNodes()
         {
@@ -671,8 +631,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetChildValue([In][OleVariant] object IndexOrName)
         {
-            object Result = base.GetChildValue(IndexOrName);
-            return Result;
+            return base.GetChildValue(IndexOrName);
         }
         object IXMLNode.GetChildValue(object IndexOrName)
         {
@@ -681,8 +640,7 @@ namespace TemplateXml
 
         protected internal IXMLNodeCollection GetCollection()
         {
-            IXMLNodeCollection Result = base.GetCollection();
-            return Result;
+            return base.GetCollection();
         }
         IXMLNodeCollection IXMLNode.GetCollection()
         {
@@ -701,8 +659,7 @@ namespace TemplateXml
 
         protected internal bool GetHasChildNodes()
         {
-            bool Result = base.GetHasChildNodes();
-            return Result;
+            return base.GetHasChildNodes();
         }
         bool IXMLNode.GetHasChildNodes()
         {
@@ -711,8 +668,7 @@ namespace TemplateXml
 
         protected internal bool GetIsTextElement()
         {
-            bool Result = base.GetIsTextElement();
-            return Result;
+            return base.GetIsTextElement();
         }
         bool IXMLNode.GetIsTextElement()
         {
@@ -721,8 +677,7 @@ namespace TemplateXml
 
         protected internal String GetLocalName()
         {
-            String Result = base.GetLocalName();
-            return Result;
+            return base.GetLocalName();
         }
         String IXMLNode.GetLocalName()
         {
@@ -731,8 +686,7 @@ namespace TemplateXml
 
         protected internal String GetNamespaceURI()
         {
-            String Result = base.GetNamespaceURI();
-            return Result;
+            return base.GetNamespaceURI();
         }
         String IXMLNode.GetNamespaceURI()
         {
@@ -741,8 +695,7 @@ namespace TemplateXml
 
         protected internal String GetNodeName()
         {
-            String Result = base.GetNodeName();
-            return Result;
+            return base.GetNodeName();
         }
         String IXMLNode.GetNodeName()
         {
@@ -751,8 +704,7 @@ namespace TemplateXml
 
         protected internal Borland.Vcl.TNodeType GetNodeType()
         {
-            Borland.Vcl.TNodeType Result = base.GetNodeType();
-            return Result;
+            return base.GetNodeType();
         }
         Borland.Vcl.TNodeType IXMLNode.GetNodeType()
         {
@@ -762,8 +714,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetNodeValue()
         {
-            object Result = base.GetNodeValue();
-            return Result;
+            return base.GetNodeValue();
         }
         object IXMLNode.GetNodeValue()
         {
@@ -772,8 +723,7 @@ namespace TemplateXml
 
         protected internal IXMLDocument GetOwnerDocument()
         {
-            IXMLDocument Result = base.GetOwnerDocument();
-            return Result;
+            return base.GetOwnerDocument();
         }
         IXMLDocument IXMLNode.GetOwnerDocument()
         {
@@ -782,8 +732,7 @@ namespace TemplateXml
 
         protected internal IXMLNode GetParentNode()
         {
-            IXMLNode Result = base.GetParentNode();
-            return Result;
+            return base.GetParentNode();
         }
         IXMLNode IXMLNode.GetParentNode()
         {
@@ -792,8 +741,7 @@ namespace TemplateXml
 
         protected internal String GetPrefix()
         {
-            String Result = base.GetPrefix();
-            return Result;
+            return base.GetPrefix();
         }
         String IXMLNode.GetPrefix()
         {
@@ -802,8 +750,7 @@ namespace TemplateXml
 
         protected internal bool GetReadOnly()
         {
-            bool Result = base.GetReadOnly();
-            return Result;
+            return base.GetReadOnly();
         }
         bool IXMLNode.GetReadOnly()
         {
@@ -812,8 +759,7 @@ namespace TemplateXml
 
         protected internal String GetText()
         {
-            String Result = base.GetText();
-            return Result;
+            return base.GetText();
         }
         String IXMLNode.GetText()
         {
@@ -822,8 +768,7 @@ namespace TemplateXml
 
         protected internal String GetXML()
         {
-            String Result = base.GetXML();
-            return Result;
+            return base.GetXML();
         }
         String IXMLNode.GetXML()
         {
@@ -877,8 +822,7 @@ namespace TemplateXml
         
         protected internal IXMLNode AddChild([In] String TagName, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode Result = base.AddChild(TagName, Index);
-            return Result;
+            return base.AddChild(TagName, Index);
         }
         IXMLNode IXMLNode.AddChild(String TagName, int Index)
         {
@@ -890,14 +834,12 @@ namespace TemplateXml
         /// </summary>
         IXMLNode IXMLNode.AddChild([In] String TagName, [In] String NamespaceURI, [DefaultParameterValue(false)] bool GenPrefix, [DefaultParameterValue(-1)] int Index)
         {
-            IXMLNode Result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-            return Result;
+            return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
         }
 
         protected internal IXMLNode CloneNode(bool Deep)
         {
-            IXMLNode Result = base.CloneNode(Deep);
-            return Result;
+            return base.CloneNode(Deep);
         }
         IXMLNode IXMLNode.CloneNode(bool Deep)
         {
@@ -915,8 +857,7 @@ namespace TemplateXml
 
         protected internal String FindNamespaceURI([In] String TagOrPrefix)
         {
-            String Result = base.FindNamespaceURI(TagOrPrefix);
-            return Result;
+            return base.FindNamespaceURI(TagOrPrefix);
         }
         String IXMLNode.FindNamespaceURI(String TagOrPrefix)
         {
@@ -925,8 +866,7 @@ namespace TemplateXml
 
         protected internal IXMLNode FindNamespaceDecl([In] String NamespaceURI)
         {
-            IXMLNode Result = base.FindNamespaceDecl(NamespaceURI);
-            return Result;
+            return base.FindNamespaceDecl(NamespaceURI);
         }
         IXMLNode IXMLNode.FindNamespaceDecl(String NamespaceURI)
         {
@@ -936,8 +876,7 @@ namespace TemplateXml
         [return: OleVariant]
         protected internal object GetAttributeNS([In] String AttrName, [In] String NamespaceURI)
         {
-            object Result = base.GetAttributeNS(AttrName, NamespaceURI);
-            return Result;
+            return base.GetAttributeNS(AttrName, NamespaceURI);
         }
         object IXMLNode.GetAttributeNS(String AttrName, String NamespaceURI)
         {
@@ -946,8 +885,7 @@ namespace TemplateXml
 
         protected internal bool HasAttribute([In] String Name)
         {
-            bool Result = base.HasAttribute(Name);
-            return Result;
+            return base.HasAttribute(Name);
         }
         bool IXMLNode.HasAttribute(String Name)
         {
@@ -958,14 +896,12 @@ namespace TemplateXml
         /// </summary>
         bool IXMLNode.HasAttribute([In] String Name, [In] String NamespaceURI)
         {
-            bool Result = base.HasAttribute(Name, NamespaceURI);
-            return Result;
+            return base.HasAttribute(Name, NamespaceURI);
         }
 
         protected internal IXMLNode NextSibling()
         {
-            IXMLNode Result = base.NextSibling();
-            return Result;
+            return base.NextSibling();
         }
         IXMLNode IXMLNode.NextSibling()
         {
@@ -983,8 +919,7 @@ namespace TemplateXml
 
         protected internal IXMLNode PreviousSibling()
         {
-            IXMLNode Result = base.PreviousSibling();
-            return Result;
+            return base.PreviousSibling();
         }
         IXMLNode IXMLNode.PreviousSibling()
         {

@@ -47,7 +47,7 @@ namespace TemplateXml
 		/// here reads back unchanged.
 		/// </summary>
 		bool IXMLTemplateType.PureWP
-		{ get { bool result = (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).GetText(), "true") == 0); return result; } set { if (value) { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("true")); } else { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("false")); } } }
+		{ get { return (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).GetText(), "true") == 0); } set { if (value) { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("true")); } else { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("purewp")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit("false")); } } }
 		
 		String IXMLTemplateType.Title
 		{ get { System.String result = this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("title")).GetText(); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("title")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(value)); } }
@@ -64,7 +64,7 @@ namespace TemplateXml
 		/// TXMLUserChangesType, which is what the registration in AfterConstruction provides.
 		/// </summary>
 		TemplateXml.IXMLUserChangesType IXMLTemplateType.UserChanges
-		{ get { TemplateXml.IXMLUserChangesType result = (TemplateXml.IXMLUserChangesType)(Borland.Vcl.TXMLNode)(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("user-changes"))); return result; } }
+		{ get { return (TemplateXml.IXMLUserChangesType)(Borland.Vcl.TXMLNode)(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("user-changes"))); } }
 		#endregion
 		
 		/// <summary>
@@ -124,8 +124,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNodeList GetAttributeNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
 		{
@@ -133,8 +132,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNodeList GetChildNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
 		{
@@ -155,8 +153,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNodeCollection GetCollection()
 		{
-			Borland.Vcl.IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 		Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
 		{
@@ -164,8 +161,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IDOMNode GetDOMNode()
 		{
-			Borland.Vcl.IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 		Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
 		{
@@ -173,8 +169,7 @@ namespace TemplateXml
 		}
 		protected internal new bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 		bool Borland.Vcl.IXMLNode.GetHasChildNodes()
 		{
@@ -182,8 +177,7 @@ namespace TemplateXml
 		}
 		protected internal new bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 		bool Borland.Vcl.IXMLNode.GetIsTextElement()
 		{
@@ -218,8 +212,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.TNodeType GetNodeType()
 		{
-			Borland.Vcl.TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 		Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
 		{
@@ -240,8 +233,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLDocument GetOwnerDocument()
 		{
-			Borland.Vcl.IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 		Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
 		{
@@ -249,8 +241,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNode GetParentNode()
 		{
-			Borland.Vcl.IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
 		{
@@ -267,8 +258,7 @@ namespace TemplateXml
 		}
 		protected internal new bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 		bool Borland.Vcl.IXMLNode.GetReadOnly()
 		{
@@ -344,8 +334,7 @@ namespace TemplateXml
 		/// </summary>
 		protected internal new Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.In] String TagName, [System.Runtime.InteropServices.DefaultParameterValue((-1))] [System.Runtime.InteropServices.In] System.Int32 Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(String TagName, System.Int32 Index)
@@ -358,13 +347,11 @@ namespace TemplateXml
 		/// </summary>
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.In] String TagName, [System.Runtime.InteropServices.In] String NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValue(false)] [System.Runtime.InteropServices.In] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValue((-1))] [System.Runtime.InteropServices.In] System.Int32 Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 		protected internal new Borland.Vcl.IXMLNode CloneNode(bool Deep)
 		{
-			Borland.Vcl.IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
 		{
@@ -394,8 +381,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.In] String NamespaceURI)
 		{
-			Borland.Vcl.IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(String NamespaceURI)
@@ -418,8 +404,7 @@ namespace TemplateXml
 		
 		protected internal new bool HasAttribute([System.Runtime.InteropServices.In] String Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 		
 		bool Borland.Vcl.IXMLNode.HasAttribute(String Name)
@@ -433,13 +418,11 @@ namespace TemplateXml
 		/// </summary>
 		bool Borland.Vcl.IXMLNode.HasAttribute([System.Runtime.InteropServices.In] String Name, [System.Runtime.InteropServices.In] String NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 		protected internal new Borland.Vcl.IXMLNode NextSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
 		{
@@ -455,8 +438,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNode PreviousSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()
 		{
@@ -515,7 +497,7 @@ namespace TemplateXml
 		/// agrees on. Writing by hand in another format may not read back.
 		/// </summary>
 		Borland.Delphi.TDateTime IXMLUserChangesType.Date
-		{ get { Borland.Delphi.TDateTime result = TemplateXml.Units.TemplateXml.MDStringToDate(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("date")).GetText()); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("date")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDDateToString(value))); } }
+		{ get { return TemplateXml.Units.TemplateXml.MDStringToDate(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("date")).GetText()); } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("date")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDDateToString(value))); } }
 		
 		/// <summary>
 		/// Time follows the same rule as Date but uses the "time" element and the MDStringToTime
@@ -523,7 +505,7 @@ namespace TemplateXml
 		/// the other.
 		/// </summary>
 		Borland.Delphi.TDateTime IXMLUserChangesType.Time
-		{ get { Borland.Delphi.TDateTime result = TemplateXml.Units.TemplateXml.MDStringToTime(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("time")).GetText()); return result; } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("time")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDTimeToString(value))); } }
+		{ get { return TemplateXml.Units.TemplateXml.MDStringToTime(this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("time")).GetText()); } set { this.ChildNodes.GetNode((object)Borland.Vcl.OleVariantHelper.op_Implicit("time")).SetNodeValue(Borland.Vcl.OleVariantHelper.op_Implicit(TemplateXml.Units.TemplateXml.MDTimeToString(value))); } }
 		#endregion
 		
 		static TXMLUserChangesType()
@@ -562,8 +544,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNodeList GetAttributeNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetAttributeNodes();
-			return result;
+			return base.GetAttributeNodes();
 		}
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetAttributeNodes()
 		{
@@ -571,8 +552,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNodeList GetChildNodes()
 		{
-			Borland.Vcl.IXMLNodeList result = base.GetChildNodes();
-			return result;
+			return base.GetChildNodes();
 		}
 		Borland.Vcl.IXMLNodeList Borland.Vcl.IXMLNode.GetChildNodes()
 		{
@@ -593,8 +573,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNodeCollection GetCollection()
 		{
-			Borland.Vcl.IXMLNodeCollection result = base.GetCollection();
-			return result;
+			return base.GetCollection();
 		}
 		Borland.Vcl.IXMLNodeCollection Borland.Vcl.IXMLNode.GetCollection()
 		{
@@ -602,8 +581,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IDOMNode GetDOMNode()
 		{
-			Borland.Vcl.IDOMNode result = base.GetDOMNode();
-			return result;
+			return base.GetDOMNode();
 		}
 		Borland.Vcl.IDOMNode Borland.Vcl.IXMLNode.GetDOMNode()
 		{
@@ -611,8 +589,7 @@ namespace TemplateXml
 		}
 		protected internal new bool GetHasChildNodes()
 		{
-			bool result = base.GetHasChildNodes();
-			return result;
+			return base.GetHasChildNodes();
 		}
 		bool Borland.Vcl.IXMLNode.GetHasChildNodes()
 		{
@@ -620,8 +597,7 @@ namespace TemplateXml
 		}
 		protected internal new bool GetIsTextElement()
 		{
-			bool result = base.GetIsTextElement();
-			return result;
+			return base.GetIsTextElement();
 		}
 		bool Borland.Vcl.IXMLNode.GetIsTextElement()
 		{
@@ -656,8 +632,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.TNodeType GetNodeType()
 		{
-			Borland.Vcl.TNodeType result = base.GetNodeType();
-			return result;
+			return base.GetNodeType();
 		}
 		Borland.Vcl.TNodeType Borland.Vcl.IXMLNode.GetNodeType()
 		{
@@ -678,8 +653,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLDocument GetOwnerDocument()
 		{
-			Borland.Vcl.IXMLDocument result = base.GetOwnerDocument();
-			return result;
+			return base.GetOwnerDocument();
 		}
 		Borland.Vcl.IXMLDocument Borland.Vcl.IXMLNode.GetOwnerDocument()
 		{
@@ -687,8 +661,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNode GetParentNode()
 		{
-			Borland.Vcl.IXMLNode result = base.GetParentNode();
-			return result;
+			return base.GetParentNode();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.GetParentNode()
 		{
@@ -705,8 +678,7 @@ namespace TemplateXml
 		}
 		protected internal new bool GetReadOnly()
 		{
-			bool result = base.GetReadOnly();
-			return result;
+			return base.GetReadOnly();
 		}
 		bool Borland.Vcl.IXMLNode.GetReadOnly()
 		{
@@ -779,8 +751,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNode AddChild([System.Runtime.InteropServices.In] String TagName, [System.Runtime.InteropServices.DefaultParameterValue((-1))] [System.Runtime.InteropServices.In] System.Int32 Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, Index);
-			return result;
+			return base.AddChild(TagName, Index);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild(String TagName, System.Int32 Index)
@@ -790,13 +761,11 @@ namespace TemplateXml
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.AddChild([System.Runtime.InteropServices.In] String TagName, [System.Runtime.InteropServices.In] String NamespaceURI, [System.Runtime.InteropServices.DefaultParameterValue(false)] [System.Runtime.InteropServices.In] bool GenPrefix, [System.Runtime.InteropServices.DefaultParameterValue((-1))] [System.Runtime.InteropServices.In] System.Int32 Index)
 		{
-			Borland.Vcl.IXMLNode result = base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
-			return result;
+			return base.AddChild(TagName, NamespaceURI, GenPrefix, Index);
 		}
 		protected internal new Borland.Vcl.IXMLNode CloneNode(bool Deep)
 		{
-			Borland.Vcl.IXMLNode result = base.CloneNode(Deep);
-			return result;
+			return base.CloneNode(Deep);
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.CloneNode(bool Deep)
 		{
@@ -826,8 +795,7 @@ namespace TemplateXml
 		
 		protected internal new Borland.Vcl.IXMLNode FindNamespaceDecl([System.Runtime.InteropServices.In] String NamespaceURI)
 		{
-			Borland.Vcl.IXMLNode result = base.FindNamespaceDecl(NamespaceURI);
-			return result;
+			return base.FindNamespaceDecl(NamespaceURI);
 		}
 		
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.FindNamespaceDecl(String NamespaceURI)
@@ -850,8 +818,7 @@ namespace TemplateXml
 		
 		protected internal new bool HasAttribute([System.Runtime.InteropServices.In] String Name)
 		{
-			bool result = base.HasAttribute(Name);
-			return result;
+			return base.HasAttribute(Name);
 		}
 		
 		bool Borland.Vcl.IXMLNode.HasAttribute(String Name)
@@ -861,13 +828,11 @@ namespace TemplateXml
 		
 		bool Borland.Vcl.IXMLNode.HasAttribute([System.Runtime.InteropServices.In] String Name, [System.Runtime.InteropServices.In] String NamespaceURI)
 		{
-			bool result = base.HasAttribute(Name, NamespaceURI);
-			return result;
+			return base.HasAttribute(Name, NamespaceURI);
 		}
 		protected internal new Borland.Vcl.IXMLNode NextSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.NextSibling();
-			return result;
+			return base.NextSibling();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.NextSibling()
 		{
@@ -883,8 +848,7 @@ namespace TemplateXml
 		}
 		protected internal new Borland.Vcl.IXMLNode PreviousSibling()
 		{
-			Borland.Vcl.IXMLNode result = base.PreviousSibling();
-			return result;
+			return base.PreviousSibling();
 		}
 		Borland.Vcl.IXMLNode Borland.Vcl.IXMLNode.PreviousSibling()
 		{

@@ -18,10 +18,9 @@ public sealed class TemplateManagerUnit
   internal static int TemplateMetadataCompare(object Item1, object Item2)
   {
     // Both items are cast with "as", so each must be a TTemplateMetadata.
-    int result = SysUtils.AnsiCompareText(
+    return SysUtils.AnsiCompareText(
       (Item1 as TemplateMetadataUnit.TTemplateMetadata).Description,
       (Item2 as TemplateMetadataUnit.TTemplateMetadata).Description);
-    return result;
   }
 }
 

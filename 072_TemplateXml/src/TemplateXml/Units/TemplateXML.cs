@@ -110,8 +110,7 @@ public sealed class TemplateXml
     public static IXMLGroupTemplateType GetGroupTemplate(IXMLDocument Doc)
     {
       // Binds the existing document's root element "group-template" in the empty target namespace.
-      IXMLGroupTemplateType result = (IXMLGroupTemplateType)Doc.GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
-      return result;
+      return (IXMLGroupTemplateType)Doc.GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
     }
 
     public static IXMLGroupTemplateType LoadGroupTemplate([In]TStream Stream)
@@ -127,15 +126,13 @@ public sealed class TemplateXml
 
     public static IXMLGroupTemplateType LoadGroupTemplate([In]string Filename)
     {
-      IXMLGroupTemplateType result = (IXMLGroupTemplateType)(XmlDoc.LoadXMLDocument(Filename)).GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
-      return result;
+      return (IXMLGroupTemplateType)(XmlDoc.LoadXMLDocument(Filename)).GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
     }
 
     public static IXMLGroupTemplateType NewGroupTemplate()
     {
       // Starts a fresh XML 1.0 document whose root element is bound as "group-template".
-      IXMLGroupTemplateType result = (IXMLGroupTemplateType)(XmlDoc.NewXMLDocument("1.0")).GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
-      return result;
+      return (IXMLGroupTemplateType)(XmlDoc.NewXMLDocument("1.0")).GetDocBinding("group-template", TXMLGrouptemplateType.Meta.Instance, TemplateXml.TargetNamespace);
     }
 
     #endregion
