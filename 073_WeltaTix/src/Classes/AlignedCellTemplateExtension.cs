@@ -72,8 +72,7 @@ namespace WeltaTix.Classes
 			{
 				template.Seal(); //Disable changes to the template
 
-				var binding = BindingOperations.GetBinding(template.LoadContent(), TextBlock.TextProperty);
-				return binding;
+				return BindingOperations.GetBinding(template.LoadContent(), TextBlock.TextProperty);
 			}
 			catch (NullReferenceException)
 			{

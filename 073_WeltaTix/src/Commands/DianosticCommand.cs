@@ -92,8 +92,7 @@ namespace WeltaTix.Commands
         /// </summary>
         private static string GetPath(KnownFolder knownFolder, KnownFolderFlags flags, bool defaultUser)
         {
-            string path = "";
-            return path;
+            return "";
         }
 
         #endregion

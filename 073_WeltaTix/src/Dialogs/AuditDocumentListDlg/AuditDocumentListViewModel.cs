@@ -107,9 +107,8 @@ namespace WeltaTix.Dialogs.AuditDocumentListDlg
 
 		private bool CanSelectAll()
 		{
-			var selectable = GetAllSecondTierListItems().Any(i => i.IsSelectable) ||
+			return GetAllSecondTierListItems().Any(i => i.IsSelectable) ||
 			                 GetAllThirdTierListItems().Any(i => i.IsSelectable);
-			return selectable;
 		}
 
 		/// <summary>

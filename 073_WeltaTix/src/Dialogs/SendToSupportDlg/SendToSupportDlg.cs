@@ -15,8 +15,7 @@ namespace WeltaTix.Dialogs.SendToSupportDlg
       var result = w.ShowDialog();
       // Reading Value throws if the window closes without a DialogResult; the window's button
       // handlers set one.
-      var dialogResult = result.Value;
-      return dialogResult;
+      return result.Value;
     }
   }
 

@@ -182,8 +182,7 @@ namespace WeltaTix.Modules.Imports.Sie
         {
             get
             {
-                var result = ImportMadeInCurrPeriod() ? ImportItems[CurrItem()].ImportedByUser : "";
-                return result;
+                return ImportMadeInCurrPeriod() ? ImportItems[CurrItem()].ImportedByUser : "";
             }
         }
 
