@@ -71,7 +71,7 @@ namespace ARM_RowToAccountAddressUnit
             }
             set
             {
-                FRowUniqueId = (string)value;
+                FRowUniqueId = value;
             }
         }
     }

@@ -47,8 +47,8 @@ namespace ARM_RowToAddressFrameUnit
 			Tree.Items.Clear();
 			// A missing manager or an empty root leaves the tree empty but still cleared, so a
 			// tree from an earlier Init is never shown again.
-			if ((!(ARM is null) ? !(((RowUnit.TRowManager)ARM).Root is null) : false))
-				FillTree(Tree, null, ARM, (CustomVisualRows.TCustomVisualRow) ((RowUnit.TRowManager)ARM).Root);
+			if ((!(ARM is null) ? !(ARM.Root is null) : false))
+				FillTree(Tree, null, ARM, (CustomVisualRows.TCustomVisualRow) ARM.Root);
 			Tree.FullExpand();
 		}
 		internal  IxreVo.ICyveviaAddress get_Address()
@@ -136,7 +136,7 @@ namespace ARM_DataProviderItem
 		}
 		public object GetAsObject()
 		{
-			return (object) this;
+			return this;
 		}
 		public  bool InitSectionData([In] string SectionData)
 		{

@@ -155,7 +155,7 @@ namespace AccountClaimConnectionFormUnit
 		{
 		}
 		[TIdentifier("CreateNew")]
-		public TAccountClaimConnectionsForm(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute((System.Int32)0)] System.Int32 Dummy, [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(TCustomForm.__n0be0df517a220723ab663310))] [System.Runtime.InteropServices.In] TCustomForm.__n0be0df517a220723ab663310 a) : 
+		public TAccountClaimConnectionsForm(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] System.Int32 Dummy, [System.Runtime.InteropServices.DefaultParameterValueAttribute(default(TCustomForm.__n0be0df517a220723ab663310))] [System.Runtime.InteropServices.In] TCustomForm.__n0be0df517a220723ab663310 a) : 
 				base(AOwner, Dummy, a)
 		{
 		}

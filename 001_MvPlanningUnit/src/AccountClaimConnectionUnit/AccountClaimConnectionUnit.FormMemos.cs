@@ -118,7 +118,7 @@ namespace AccountClaimConnectionUnit {
           // Only the caption is bold. Style is reset before the note so it does not inherit bold.
           RichEdit.SelAttributes.Style = Borland.Vcl.TFontStyles.fsBold;
           RichEdit.SelText = get_FormCaption(I);
-          RichEdit.SelAttributes.Style = ((Borland.Vcl.TFontStyles) 0);
+          RichEdit.SelAttributes.Style = 0;
           RichEdit.Lines.Add("");
           RichEdit.SelText = get_Memos(I);
         }

@@ -22,12 +22,12 @@ namespace AccountRowModelCollectUnit {
 			bool include;
 			int lastIndex, index;
 			bool Result = false;
-			lastIndex = ((RowUnit.TRow)Row).ChildCount - 1;
+			lastIndex = Row.ChildCount - 1;
 			index = 0;
 			if (lastIndex >= index) {
 				lastIndex += 1;
 				do {
-					childRow = (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)Row).get_Children(index);
+					childRow = (CustomVisualRows.TCustomVisualRow)(object)Row.get_Children(index);
 					include = true;
 					// Non-data rows count only if closing or opening is non-zero; data rows are
 					// always searched.
@@ -35,7 +35,7 @@ namespace AccountRowModelCollectUnit {
 						include = (childRow.VisualValues[0] != (Borland.Delphi.Currency)0) || (childRow.VisualValues[1] != (Borland.Delphi.Currency)0);
 					}
 					if (include) {
-						if (childRow is AccountVisualRows.TVisualAccountRow && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((CustomRuntimeVisualRows.TRuntimeAccountRow)(AccountVisualRows.TVisualAccountRow)(object)childRow).RowAccount.AccountId, AccountNo) == 0) {
+						if (childRow is AccountVisualRows.TVisualAccountRow && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((AccountVisualRows.TVisualAccountRow)(object)childRow).RowAccount.AccountId, AccountNo) == 0) {
 							Closing = (double)childRow.VisualValues[0];
 							Result = true;
 						}
@@ -59,7 +59,7 @@ namespace AccountRowModelCollectUnit {
 			if ((absStart = System.Math.Abs(StartValue)) > 1E-06) {
 				rounded = System.Math.Round((EndValue - StartValue) / (double)System.Math.Abs(StartValue) * 10000.0);
 				// The checked cast raises OverflowException for extremely large ratios.
-				result = (double)checked((long)rounded) / 100.0;
+				result = checked((long)rounded) / 100.0;
 			}
 			else
 			result = 0.0;
@@ -74,11 +74,11 @@ namespace AccountRowModelCollectUnit {
 		{
 			Grid.AddRow();
 			int rowCount = Grid.RowCount();
-			((MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)Grid).GetModel(0).GetModel(rowCount - 1)).Value = AccountId;
-			((MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)Grid).GetModel(1).GetModel(rowCount - 1)).Value = Description;
-			((MvModelUnit.TFloatMd)(object)((MvModelUnit.TMd)Grid).GetModel(2).GetModel(rowCount - 1)).Value = Closing;
-			((MvModelUnit.TFloatMd)(object)((MvModelUnit.TMd)Grid).GetModel(3).GetModel(rowCount - 1)).Value = AccountRowModelCollectUnit.TAccountRowModelCollect.GetEndStart_Change(Self, Opening, Closing);
-			((MvModelUnit.TFloatMd)(object)((MvModelUnit.TMd)Grid).GetModel(4).GetModel(rowCount - 1)).Value = Opening;
+			((MvModelUnit.TStrMd)(object)Grid.GetModel(0).GetModel(rowCount - 1)).Value = AccountId;
+			((MvModelUnit.TStrMd)(object)Grid.GetModel(1).GetModel(rowCount - 1)).Value = Description;
+			((MvModelUnit.TFloatMd)(object)Grid.GetModel(2).GetModel(rowCount - 1)).Value = Closing;
+			((MvModelUnit.TFloatMd)(object)Grid.GetModel(3).GetModel(rowCount - 1)).Value = AccountRowModelCollectUnit.TAccountRowModelCollect.GetEndStart_Change(Self, Opening, Closing);
+			((MvModelUnit.TFloatMd)(object)Grid.GetModel(4).GetModel(rowCount - 1)).Value = Opening;
 			ClosingSum = ClosingSum + Closing;
 			OpeningSum = OpeningSum + Opening;
 		}
@@ -87,12 +87,12 @@ namespace AccountRowModelCollectUnit {
 		{
 			CustomVisualRows.TCustomVisualRow childRow;
 			bool include;
-			int lastIndex = ((RowUnit.TRow)Row).ChildCount - 1;
+			int lastIndex = Row.ChildCount - 1;
 			int index = 0;
 			if (lastIndex >= index) {
 				lastIndex += 1;
 				do {
-					childRow = (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)Row).get_Children(index);
+					childRow = (CustomVisualRows.TCustomVisualRow)(object)Row.get_Children(index);
 					include = true;
 					// Zero rows that are not data rows are skipped.
 					if (!(childRow is CustomVisualRows.TCustomVisualDataRow)) {
@@ -101,11 +101,11 @@ namespace AccountRowModelCollectUnit {
 					if (include) {
 						MvAccountReferenceModelUnit.TMvAccountReferenceModel referenceModel;
 						string reference, accountId;
-						if (childRow is AccountVisualRows.TVisualAccountRow && ((RowUnit.TRow)childRow).HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)childRow).Parent)) {
-							accountId = ((CustomRuntimeVisualRows.TRuntimeAccountRow)(AccountVisualRows.TVisualAccountRow)(object)childRow).RowAccount.AccountId;
+						if (childRow is AccountVisualRows.TVisualAccountRow && childRow.HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)childRow.Parent)) {
+							accountId = ((AccountVisualRows.TVisualAccountRow)(object)childRow).RowAccount.AccountId;
 							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, accountId, AccountRowModelCollectUnit.TAccountRowModelCollect.FormatAccountCaption(accountId, childRow.Caption), (double)childRow.VisualValues[0], (double)childRow.VisualValues[1], ref ClosingSum, ref OpeningSum);
 						}
-						else if (childRow is SplitAccountRowAttributeUnit.TSplitAccountRow && ((RowUnit.TRow)childRow).HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)childRow).Parent)) {
+						else if (childRow is SplitAccountRowAttributeUnit.TSplitAccountRow && childRow.HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)childRow.Parent)) {
 							// A split account gets its own grid key (account id plus a marker
 							// suffix) so its reference does not collide with the plain account.
 							string markedId;
@@ -130,7 +130,7 @@ namespace AccountRowModelCollectUnit {
 							}
 							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, markedId, AccountRowModelCollectUnit.TAccountRowModelCollect.FormatAccountCaption(accountId, childRow.Caption), (double)childRow.VisualValues[0], (double)childRow.VisualValues[1], ref ClosingSum, ref OpeningSum);
 						}
-						else if (childRow is SplitRowAttributeUnit.TSplitRow && ((RowUnit.TRow)childRow).HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)((RowUnit.TRow)childRow).Parent)) {
+						else if (childRow is SplitRowAttributeUnit.TSplitRow && childRow.HasParentRow() && AccountRowModelCollectUnit.TAccountRowModelCollect.IsWorkPageOfPost(Id, (CustomVisualRows.TCustomVisualRow)(object)childRow.Parent)) {
 							// Split rows have no account id, so the account cell is empty and the
 							// reference falls back to the caption later.
 							AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, Grid, "", childRow.Caption, (double)childRow.VisualValues[0], (double)childRow.VisualValues[1], ref ClosingSum, ref OpeningSum);
@@ -156,13 +156,13 @@ namespace AccountRowModelCollectUnit {
 			double openingSum = 0.0;
 			grid = new MvModelUnit.TGridMd("accountcompilation-model-endless");
 			MvModelUnit.TColMd accountColumn = new MvModelUnit.TColMd("account-edit", new MvModelUnit.TStrMd("", ""));
-			((MvModelUnit.TMd)grid).AddModel(accountColumn, true);
-			((MvModelUnit.TMd)grid).AddModel(new MvModelUnit.TColMd("term-edit", new MvModelUnit.TStrMd("", "")), true);
-			((MvModelUnit.TMd)grid).AddModel(new MvModelUnit.TColMd("periodend-floatedit", new MvModelUnit.TFloatMd("", 0.0)), true);
-			((MvModelUnit.TMd)grid).AddModel(new MvModelUnit.TColMd("variation-floatedit", new MvModelUnit.TFloatMd("", 0.0)), true);
-			((MvModelUnit.TMd)grid).AddModel(new MvModelUnit.TColMd("periodstart-floatedit", new MvModelUnit.TFloatMd("", 0.0)), true);
+			grid.AddModel(accountColumn, true);
+			grid.AddModel(new MvModelUnit.TColMd("term-edit", new MvModelUnit.TStrMd("", "")), true);
+			grid.AddModel(new MvModelUnit.TColMd("periodend-floatedit", new MvModelUnit.TFloatMd("", 0.0)), true);
+			grid.AddModel(new MvModelUnit.TColMd("variation-floatedit", new MvModelUnit.TFloatMd("", 0.0)), true);
+			grid.AddModel(new MvModelUnit.TColMd("periodstart-floatedit", new MvModelUnit.TFloatMd("", 0.0)), true);
 			MvModelUnit.TColMd refColumn = new MvModelUnit.TColMd("ref-edit", new MvModelUnit.TStrMd("", ""));
-			((MvModelUnit.TMd)grid).AddModel(refColumn, true);
+			grid.AddModel(refColumn, true);
 			// Columns start empty so the row index maps directly to accounts added below.
 			grid.DeleteAllRows();
 			TStringList processes;
@@ -171,14 +171,14 @@ namespace AccountRowModelCollectUnit {
 			AccountUnit.IAccountYears account;
 			CustomVisualRows.TCustomVisualRow rootRow;
 			if (((byte)ShowAccountTypes & 1) != 0) {
-				rootRow = (CustomVisualRows.TCustomVisualDataRow)(object)((RowUnit.TRowManager)storageUnit.BalanceSheetVisualRowManager).Root;
-				AccountRowModelCollectUnit.TAccountRowModelCollect.AddRowsToAccountGrid(Self, (BaseAppStorageUnit.TBaseAppStorageUnit)storageUnit, rootRow, rootRow, grid, ref closingSum, ref openingSum, Id);
+				rootRow = (CustomVisualRows.TCustomVisualDataRow)(object)storageUnit.BalanceSheetVisualRowManager.Root;
+				AccountRowModelCollectUnit.TAccountRowModelCollect.AddRowsToAccountGrid(Self, storageUnit, rootRow, rootRow, grid, ref closingSum, ref openingSum, Id);
 			}
 			int index;
 			double closing, opening;
 			if (((byte)ShowAccountTypes & 2) != 0) {
-				rootRow = (CustomVisualRows.TCustomVisualDataRow)(object)((RowUnit.TRowManager)storageUnit.IncomeStatementVisualRowManager).Root;
-				AccountRowModelCollectUnit.TAccountRowModelCollect.AddRowsToAccountGrid(Self, (BaseAppStorageUnit.TBaseAppStorageUnit)storageUnit, rootRow, rootRow, grid, ref closingSum, ref openingSum, Id);
+				rootRow = (CustomVisualRows.TCustomVisualDataRow)(object)storageUnit.IncomeStatementVisualRowManager.Root;
+				AccountRowModelCollectUnit.TAccountRowModelCollect.AddRowsToAccountGrid(Self, storageUnit, rootRow, rootRow, grid, ref closingSum, ref openingSum, Id);
 				processes = new TStringList();
 				try {
 					accountProxies = new TObjectList();
@@ -186,8 +186,8 @@ namespace AccountRowModelCollectUnit {
 					try {
 						// Processes are looked up from the balance-sheet work page of post Id,
 						// while their accounts are taken from the income-statement data.
-						WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetProcesses(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, (CustomVisualRows.TCustomVisualRowManager)storageUnit.BalanceSheetVisualRowManager, Id, processes);
-						ProcessRowAttributeUnit.TProcessRowAttribute.GetAccountsFromProcesses(ProcessRowAttributeUnit.TProcessRowAttribute.__n2b9f723229548e9380e3be41.__nb235c1e93c71e7796b98d39c, (CustomDataRows.TCustomDataRowManager)storageUnit.IncomeStatementDataRowManager, (TStrings)processes, accountProxies);
+						WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetProcesses(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, storageUnit.BalanceSheetVisualRowManager, Id, processes);
+						ProcessRowAttributeUnit.TProcessRowAttribute.GetAccountsFromProcesses(ProcessRowAttributeUnit.TProcessRowAttribute.__n2b9f723229548e9380e3be41.__nb235c1e93c71e7796b98d39c, storageUnit.IncomeStatementDataRowManager, processes, accountProxies);
 						AccountUnit.TAccountManager.AccountProxysToAccountYears(AccountUnit.TAccountManager.hp.bov, storageUnit, 1, 2, accountProxies, storageUnit.IncomeStatementVisualRowManager, accounts);
 						if (accounts != null) {
 							lastIndex = accounts.GetAccountCount() - 1;
@@ -200,8 +200,8 @@ namespace AccountRowModelCollectUnit {
 									// they enter the grid and the sums. Year 1 is closing and year
 									// 2 is opening, matching the AccountProxysToAccountYears
 									// arguments.
-									closing = (double)checked((long)System.Math.Round(account.GetUB(1)));
-									opening = (double)checked((long)System.Math.Round(account.GetUB(2)));
+									closing = checked((long)System.Math.Round(account.GetUB(1)));
+									opening = checked((long)System.Math.Round(account.GetUB(2)));
 									AccountRowModelCollectUnit.TAccountRowModelCollect.AddAccountRow(Self, grid, account.GetAccountNo(), account.GetAccountName(), closing, opening, ref closingSum, ref openingSum);
 									index = index + 1;
 								} while (index != lastIndex);
@@ -209,31 +209,31 @@ namespace AccountRowModelCollectUnit {
 						}
 					}
 					finally {
-						((TList)accountProxies).Free();
+						accountProxies.Free();
 					}
 				}
 				finally {
-					((TStrings)processes).Free();
+					processes.Free();
 				}
 			}
 			// At least one row always exists, so the grid is never empty.
 			if (grid.RowCount() == 0)
 				grid.AddRow();
 			result.AddModel(grid, true);
-			referenceModel = MvAccountReferenceModelUnit.TMvAccountReferenceModel.GetReferenceModel(MvAccountReferenceModelUnit.TMvAccountReferenceModel.hy.bpe, (BaseAppStorageUnit.TBaseAppStorageUnit)storageUnit);
+			referenceModel = MvAccountReferenceModelUnit.TMvAccountReferenceModel.GetReferenceModel(MvAccountReferenceModelUnit.TMvAccountReferenceModel.hy.bpe, storageUnit);
 			((MvModelUnit.TStrMd)(object)refColumn.DefaultValue).OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(referenceModel.GetVirtualReferenceEvent);
 			((MvModelUnit.TStrMd)(object)refColumn.DefaultValue).OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(referenceModel.SetVirtualReferenceEvent);
-			lastIndex = ((MvModelUnit.TMd)accountColumn).ModelCount() - 1;
+			lastIndex = accountColumn.ModelCount() - 1;
 			index = 0;
 			if (lastIndex >= index) {
 				lastIndex += 1;
 				do {
 					// Each reference cell is keyed by account id, or by the description when the
 					// id is empty, as for split rows.
-					refField = (MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)refColumn).GetModel(index);
-					refField.Value = ((MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)accountColumn).GetModel(index)).Value;
+					refField = (MvModelUnit.TStrMd)(object)refColumn.GetModel(index);
+					refField.Value = ((MvModelUnit.TStrMd)(object)accountColumn.GetModel(index)).Value;
 					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(refField.Value, "") == 0)
-						refField.Value = ((MvModelUnit.TStrMd)(object)((MvModelUnit.TMd)grid).GetModel(1).GetModel(index)).Value;
+						refField.Value = ((MvModelUnit.TStrMd)(object)grid.GetModel(1).GetModel(index)).Value;
 					refField.OnVirtualGetData += new MvModelUnit.TGetStrValueEvent(referenceModel.GetVirtualReferenceEvent);
 					refField.OnVirtualSetData += new MvModelUnit.TSetStrValueEvent(referenceModel.SetVirtualReferenceEvent);
 					index = index + 1;
@@ -248,56 +248,56 @@ namespace AccountRowModelCollectUnit {
 		}
 		public void Free()
 		{
-			Borland.Delphi.TObjectHelper.Free((object)this);
+			Borland.Delphi.TObjectHelper.Free(this);
 		}
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
-			return Borland.Delphi.TObjectHelper.ClassType((object)this);
+			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
 		[TMethod(4u)]
 		public static string ClassName(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		[TMethod(4u)]
 		public static bool ClassNameIs(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self, [In] string Name)
 		{
-			return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(4u)]
 		public static Type ClassInfo(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(4u)]
 		public static bool InheritsFrom(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
-			return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(4u)]
 		public static MemberInfo MethodAddress(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self, [In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(4u)]
 		public static string MethodName(AccountRowModelCollectUnit.TAccountRowModelCollect.hx Self, MemberInfo ACode)
 		{
-			return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message)
 		{
-			Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
 		}
 		static TAccountRowModelCollect()
 		{
@@ -310,7 +310,7 @@ namespace AccountRowModelCollectUnit {
 			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(PostIdName, "") != 0 && Row != null) {
 				RowAttributeUnit.IRowAttribute attribute = Row.RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 				if (attribute != null) {
-					string postId = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute)(object)attribute.GetInstance()).PostId;
+					string postId = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute)attribute.GetInstance()).PostId;
 					result = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(postId, PostIdName) == 0;
 				}
 			}

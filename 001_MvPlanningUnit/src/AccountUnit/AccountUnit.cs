@@ -129,7 +129,7 @@ namespace AccountUnit
             ReTypes.TPostAccountType PostAccountType = ReTypes.TPostAccountType.pacBalance;
             // Any item listed on the income statement counts as income; everything else, including
             // a null storage unit, counts as balance.
-            if (AppStorageUnit != null && RowManagerHasPost(((CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager)(AppStorageUnit as AuditStorageUnit.TAuditStorageUnit).IncomeStatementVisualRowManager).DataRowManager, Post)) PostAccountType = ReTypes.TPostAccountType.pacIncome;
+            if (AppStorageUnit != null && RowManagerHasPost((AppStorageUnit as AuditStorageUnit.TAuditStorageUnit).IncomeStatementVisualRowManager.DataRowManager, Post)) PostAccountType = ReTypes.TPostAccountType.pacIncome;
             return PostAccountType;
         }
 
@@ -213,30 +213,30 @@ namespace AccountUnit
             => TObjectHelper.ClassType(this);
 
         public static string ClassName(TAccountManagerClass Self)
-            => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassName(Self);
 
         public static bool ClassNameIs(TAccountManagerClass Self, 
             [In] string Name)
-            => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            => TObjectHelper.ClassNameIs(Self, Name);
 
         [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(TAccountManagerClass Self)
-            => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassParent(Self);
 
         public static System.Type ClassInfo(TAccountManagerClass Self)
-            => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassInfo(Self);
 
         public static bool InheritsFrom(TAccountManagerClass Self, 
             __na21253d601aa31a4612b438b AClass)
-            => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            => TObjectHelper.InheritsFrom(Self, AClass);
 
         public static MemberInfo MethodAddress(TAccountManagerClass Self, 
             [In] string AName)
-            => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            => TObjectHelper.MethodAddress(Self, AName);
 
         public static string MethodName(TAccountManagerClass Self, 
             MemberInfo ACode)
-            => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            => TObjectHelper.MethodName(Self, ACode);
 
         public object FieldAddress([In] string AName)
             => TObjectHelper.FieldAddress(this, AName);
@@ -391,30 +391,30 @@ namespace AccountUnit
             => TObjectHelper.ClassType(this);
         
         public static string ClassName(TAccountListClass Self)
-            => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassName(Self);
         
         public static bool ClassNameIs(TAccountListClass Self, 
             [In] string Name)
-            => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            => TObjectHelper.ClassNameIs(Self, Name);
         
         [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(TAccountListClass Self)
-            => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassParent(Self);
         
         public static System.Type ClassInfo(TAccountListClass Self)
-            => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassInfo(Self);
         
         public static bool InheritsFrom(TAccountListClass Self, 
             __na21253d601aa31a4612b438b AClass)
-            => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            => TObjectHelper.InheritsFrom(Self, AClass);
         
         public static MemberInfo MethodAddress(TAccountListClass Self, 
             [In] string AName)
-            => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            => TObjectHelper.MethodAddress(Self, AName);
         
         public static string MethodName(TAccountListClass Self, 
             MemberInfo ACode)
-            => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            => TObjectHelper.MethodName(Self, ACode);
         
         public object FieldAddress([In] string AName)
             => TObjectHelper.FieldAddress(this, AName);
@@ -512,30 +512,30 @@ namespace AccountUnit
             => TObjectHelper.ClassType(this);
         
         public static string ClassName(TAccountYearsClass Self)
-            => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassName(Self);
         
         public static bool ClassNameIs(TAccountYearsClass Self, 
             [In] string Name)
-            => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+            => TObjectHelper.ClassNameIs(Self, Name);
         
         [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(TAccountYearsClass Self)
-            => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassParent(Self);
         
         public static System.Type ClassInfo(TAccountYearsClass Self)
-            => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+            => TObjectHelper.ClassInfo(Self);
         
         public static bool InheritsFrom(TAccountYearsClass Self, 
             __na21253d601aa31a4612b438b AClass)
-            => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+            => TObjectHelper.InheritsFrom(Self, AClass);
         
         public static MemberInfo MethodAddress(TAccountYearsClass Self, 
             [In] string AName)
-            => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+            => TObjectHelper.MethodAddress(Self, AName);
         
         public static string MethodName(TAccountYearsClass Self, 
             MemberInfo ACode)
-            => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+            => TObjectHelper.MethodName(Self, ACode);
         
         public object FieldAddress([In] string AName)
             => TObjectHelper.FieldAddress(this, AName);

@@ -48,8 +48,8 @@ namespace AccountUnit
 		{
 			FList.Clear();
 			AuditStorageUnit.TAuditStorageUnit AuditStorage = (AuditStorageUnit.TAuditStorageUnit)(object)FAppStorageUnit;
-			TAccountManager.GetAllAccounts(TAccountManager.MetaClass.Instance, FAppStorageUnit, this, ((CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager)(AuditStorage.IncomeStatementVisualRowManager)).DataRowManager, FStartYear, FNoOfYears);
-			TAccountManager.GetAllAccounts(TAccountManager.MetaClass.Instance, FAppStorageUnit, this, ((CustomRuntimeVisualRows.TCustomRuntimeVisualRowManager)(AuditStorage.BalanceSheetVisualRowManager)).DataRowManager, FStartYear, FNoOfYears);
+			TAccountManager.GetAllAccounts(TAccountManager.MetaClass.Instance, FAppStorageUnit, this, AuditStorage.IncomeStatementVisualRowManager.DataRowManager, FStartYear, FNoOfYears);
+			TAccountManager.GetAllAccounts(TAccountManager.MetaClass.Instance, FAppStorageUnit, this, AuditStorage.BalanceSheetVisualRowManager.DataRowManager, FStartYear, FNoOfYears);
 			// Cleared only after both statements are read; if either call throws, the flag stays
 			// set and the next read retries.
 			FUpdateNeeded = false;
@@ -71,8 +71,8 @@ namespace AccountUnit
 				// Filled before the observers are added, so the first read needs no rebuild.
 				UpdateValues();
 				AuditStorageUnit.TAuditStorageUnit AuditStorage = (AuditStorageUnit.TAuditStorageUnit)(object)AppStorageUnit;
-				((CustomVisualRows.TCustomVisualRowManager)(AuditStorage.IncomeStatementVisualRowManager)).AddObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
-				((CustomVisualRows.TCustomVisualRowManager)(AuditStorage.BalanceSheetVisualRowManager)).AddObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
+				AuditStorage.IncomeStatementVisualRowManager.AddObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
+				AuditStorage.BalanceSheetVisualRowManager.AddObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
 			}
 		}
 
@@ -85,8 +85,8 @@ namespace AccountUnit
 			{
 				if (FAppStorageUnit != null)
 				{
-					((CustomVisualRows.TCustomVisualRowManager)((AuditStorageUnit.TAuditStorageUnit)(object)FAppStorageUnit).IncomeStatementVisualRowManager).RemoveObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
-					((CustomVisualRows.TCustomVisualRowManager)((AuditStorageUnit.TAuditStorageUnit)(object)FAppStorageUnit).BalanceSheetVisualRowManager).RemoveObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
+					((AuditStorageUnit.TAuditStorageUnit)(object)FAppStorageUnit).IncomeStatementVisualRowManager.RemoveObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
+					((AuditStorageUnit.TAuditStorageUnit)(object)FAppStorageUnit).BalanceSheetVisualRowManager.RemoveObserver(new CustomVisualRows.TVisualRowManagerNotification(RowManagerNotification));
 				}
 				FList.Free();
 				Disposed_ = true;

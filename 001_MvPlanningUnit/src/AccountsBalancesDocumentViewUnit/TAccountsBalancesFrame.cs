@@ -282,8 +282,8 @@ namespace AccountsBalancesDocumentViewUnit
                     // Centres a box of at most 400 by 350 pixels. For example, a frame 1000 wide
                     // gives left = (1000-400)/2 = 300. A frame narrower than 400 gives left 0 and
                     // shrinks the box to the frame width.
-                    int left = (int)Math.Round(Borland.Vcl.Units.Math.Max((double)(Width - 400) / 2d, 0d));
-                    int top = (int)Math.Round(Borland.Vcl.Units.Math.Max((double)(Height - 350) / 2d, 0d));
+                    int left = (int)Math.Round(Borland.Vcl.Units.Math.Max((Width - 400) / 2d, 0d));
+                    int top = (int)Math.Round(Borland.Vcl.Units.Math.Max((Height - 350) / 2d, 0d));
                     HaveNotBoughtModuleInfoRichEdit.SetBounds(left, top, (int)Math.Round((double)Borland.Vcl.Units.Math.Min(Width, 400)), (int)Math.Round((double)Borland.Vcl.Units.Math.Min(Height, 350)));
 
                     FAccountGroupViewer.ClearAccounts();
@@ -506,7 +506,7 @@ namespace AccountsBalancesDocumentViewUnit
 			FAccountGroupViewer.ShowModeButtonVisible = false;
 			FAccountGroupViewer.ShowColumnData = AccountGroupFrameUnit.TAccountGroupColumns.agcPeriodData;
 			FAccountGroupViewer.ShowToolbar = false;
-			FAccountGroupViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetDataProvider();
+			FAccountGroupViewer.DataProvider = ((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetDataProvider();
 			FAccountGroupViewer.ColorOnOpeningBalanceColumn = (TColor)0xE0E0E0;
 			FAccountGroupViewer.ColorOnClosingBalanceColumn = (TColor)0xE0E0E0;
             FAccountGroupViewer.CaptionColor = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.hg.bom); // PLATTAN
@@ -541,7 +541,7 @@ namespace AccountsBalancesDocumentViewUnit
 			FLedgerEntryViewer.Height = DetailPanel.Height / 2;
 			FLedgerEntryViewer.OnActiveLedgerEntryChange += LedgerEntryChanged;
 			FLedgerEntryViewer.OnFinancialYearChange += LedgerEntryChanged;
-			FLedgerEntryViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
+			FLedgerEntryViewer.DataProvider = storageUnit.GetDataProvider();
 			FLedgerEntryViewer.Locked = Locked;
 			FLedgerEntryViewer.Init();
 			//*** AccountLedgerEntryViewer end ****
@@ -561,14 +561,14 @@ namespace AccountsBalancesDocumentViewUnit
             FJournalEntriesViewer = new JournalEntriesViewerUnit.TJournalEntriesViewer(this);
 			FJournalEntriesViewer.Parent = DetailPanel;
 			FJournalEntriesViewer.Align = TAlign.alClient;
-			FJournalEntriesViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
+			FJournalEntriesViewer.DataProvider = storageUnit.GetDataProvider();
 			//*** JournalEntriesViewer end **
 
             //*** UnknownLedgerEntriesViewer init **
             FUnknownLedgerEntriesViewer = new UnknownLedgerEntriesViewUnit.TUnknownLedgerEntriesViewer(this);
 			FUnknownLedgerEntriesViewer.Parent = DetailPanel;
 			FUnknownLedgerEntriesViewer.Align = TAlign.alClient;
-			FUnknownLedgerEntriesViewer.DataProvider = (DataProviderInterfaceUnit.IDataProvider)storageUnit.GetDataProvider();
+			FUnknownLedgerEntriesViewer.DataProvider = storageUnit.GetDataProvider();
 			FUnknownLedgerEntriesViewer.Visible = false;
 			//*** UnknownLedgerEntriesViewer end **
 
@@ -604,7 +604,7 @@ namespace AccountsBalancesDocumentViewUnit
             // This runs after the "dan"/"nor" branch above, so ChartOfAccounts is set again for
             // every language. LLanguage is then re-read from this view's storage unit rather than
             // from the active one.
-            AccountListAccountsListComponent.ChartOfAccounts = (AccountsManagerUIInterfaceUnit.IChartOfAccounts)storageUnit.CountrySpecific;
+            AccountListAccountsListComponent.ChartOfAccounts = storageUnit.CountrySpecific;
             LLanguage = storageUnit.LocalLanguage;
 			AccountListAccountsListComponent.UseInternalAccounts = !Borland.Vcl.Units.SysUtils.AnsiSameText(LLanguage, "nor");
 			if (Borland.Vcl.Units.SysUtils.AnsiSameText(LLanguage, "nor"))
@@ -796,7 +796,7 @@ namespace AccountsBalancesDocumentViewUnit
             // ImageList stays the source for later rescaling.
             ImageList1 = ScaleUtilsUnit.TScaleUtils.ScaleImageList(ScaleUtilsUnit.TScaleUtils.he.bok, ImageList, FScaleRatio, 2, (TColor)unchecked((int)0xFF000005)); // clWindow
 
-			ToolBar1.Images = (TCustomImageList)ImageList1;
+			ToolBar1.Images = ImageList1;
 
 			ToolBar1.Left = Label1.Left - 120;
 		}

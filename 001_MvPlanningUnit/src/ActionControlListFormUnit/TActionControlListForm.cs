@@ -44,7 +44,7 @@ namespace ActionControlListFormUnit
 			{
 				// The control is added to the process only after OK, so a cancelled dialog leaves
 				// the process unchanged.
-				FProcessMd.GetCtrlListMd().AddModel((TMd) (CtrlMd), true);
+				FProcessMd.GetCtrlListMd().AddModel(CtrlMd, true);
 				// Row 0 is the header, so the grid needs one row per control plus one; with 3
 				// controls RowCount becomes 4.
 				DrawGrid.RowCount = FProcessMd.CtrlCount + 1;

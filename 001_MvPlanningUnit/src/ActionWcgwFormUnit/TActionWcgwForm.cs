@@ -85,7 +85,7 @@ namespace ActionWcgwFormUnit
 				{
 					LShortStrMd = (TShortStrMd) PostTypeMd.GetModel(I);
 					ActionWCGWForm.AuditClaimsCheckListBox.Items.Add(LShortStrMd.Value + " [" + LShortStrMd.ShortValue + "]");
-					ActionWCGWForm.AuditClaimsCheckListBox.set_Checked(I, TAuditStepHandler.ExistInList(TAuditStepHandler.ModuleClass.Instance, ((TMd) (LShortStrMd)).Id, WcgwMd.AccountClaimRefs));
+					ActionWCGWForm.AuditClaimsCheckListBox.set_Checked(I, TAuditStepHandler.ExistInList(TAuditStepHandler.ModuleClass.Instance, LShortStrMd.Id, WcgwMd.AccountClaimRefs));
 				}
 
 				int tempForEndVar663 = (ProcessMd.CtrlCount - 1);
@@ -95,7 +95,7 @@ namespace ActionWcgwFormUnit
 				{
 					LCtrlMd = ProcessMd[I];
 					ActionWCGWForm.ControlsCheckListBox.Items.Add(LCtrlMd.Text);
-					ActionWCGWForm.ControlsCheckListBox.set_Checked(I, (WcgwMd.CtrlRefs.IndexOf((string) (LCtrlMd.Id)) >= 0));
+					ActionWCGWForm.ControlsCheckListBox.set_Checked(I, (WcgwMd.CtrlRefs.IndexOf(LCtrlMd.Id) >= 0));
 				}
 
 				if (ActionWCGWForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
@@ -111,7 +111,7 @@ namespace ActionWcgwFormUnit
 						{
 							// Builds a comma-separated id list with no leading comma, e.g.
 							// "a,b,c"; nothing checked gives an empty string.
-							if (String.CompareOrdinal((((string) (AccountClaim))), ("")) != 0)
+							if (String.CompareOrdinal((AccountClaim), ("")) != 0)
 							{
 								AccountClaim += ",";
 							}

@@ -217,7 +217,7 @@ namespace AppConnectionUnit
                             sameFile = 1;
                         else
                             sameFile = 0;
-                        loaded = (int)sameFile != 0;
+                        loaded = sameFile != 0;
                         storageUnit.TigerFilePath = folderPath;
                         AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.Klient_Id = CommandInstance.ClientGuid;
                         AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.TgBureauOperationTypeId = CommandInstance.OperationTypeId;

@@ -60,7 +60,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 			Result = false;
 			// The dialog is made here and always freed in the finally block, even when showing or
 			// writing fails.
-			Dialog = new TApplicationToProcessEditForm((System.ComponentModel.Component)null);
+			Dialog = new TApplicationToProcessEditForm(null);
 			try {
 				AppGrid = TInformationSystemCompanyDescriptionModel.GetApplicationGrid(TInformationSystemCompanyDescriptionModel.TApplicationGridMap.agmApplications, AppStorageUnit);
 				if (AppGrid != null) {
@@ -70,8 +70,8 @@ namespace ApplicationsConnectedToProcessFormUnit
 					if (N1 >= I) {
 						N1 += 1;
 						do {
-							AppName = ((TStrMd)((TGridMd)AppGrid).GetModel(0).GetModel(I)).Value;
-							WantEffective = TMvUtil.ExistInList(ProcessId, ((TStrMd)((TGridMd)AppGrid).GetModel(2).GetModel(I)).Value);
+							AppName = ((TStrMd)AppGrid.GetModel(0).GetModel(I)).Value;
+							WantEffective = TMvUtil.ExistInList(ProcessId, ((TStrMd)AppGrid.GetModel(2).GetModel(I)).Value);
 							Dialog.ApplicationCheckListBox.Items.Add(AppName);
 							Dialog.ApplicationCheckListBox.set_Checked(I, WantEffective);
 							I++;
@@ -89,7 +89,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 							N3 += 1;
 							do {
 								AnsBool = Dialog.ApplicationCheckListBox.get_Checked(I);
-								S = (TStrMd)((TGridMd)AppGrid).GetModel(2).GetModel(I);
+								S = (TStrMd)AppGrid.GetModel(2).GetModel(I);
 								ConnectionsStr = S.Value;
 								// SetStrInList adds or removes ProcessId in the row's list,
 								// depending on the tick, and the result is written back into the
@@ -123,7 +123,7 @@ namespace ApplicationsConnectedToProcessFormUnit
 		}
 		
 		[TIdentifierAttribute("CreateNew")]
-		public TApplicationToProcessEditForm(System.ComponentModel.Component AOwner, [DefaultParameterValueAttribute(((System.Int32)(0)))] System.Int32 Dummy, [In, DefaultParameterValueAttribute(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 BorderIcons) : 
+		public TApplicationToProcessEditForm(System.ComponentModel.Component AOwner, [DefaultParameterValueAttribute(0)] System.Int32 Dummy, [In, DefaultParameterValueAttribute(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 BorderIcons) : 
 				base(AOwner, Dummy, BorderIcons)
 		{
 		}

@@ -63,7 +63,7 @@ public partial class TAttachedFile : IDisposable
         if ( IsExternalFile() || IsExternalFileReference() )
         {
             ExternalDocument = FindExternalDocument(FUniqueId);
-            if ( (object)ExternalDocument != null )
+            if ( ExternalDocument != null )
             {
                 Result = ExternalDocument.MetaData.GetDocumentElement().GetChildNodes().
                     GetNode("category").GetText();
@@ -86,7 +86,7 @@ public partial class TAttachedFile : IDisposable
             if ( IsExternalFile() || IsExternalFileReference() )
             {
                 ExternalDocument = FindExternalDocument(FUniqueId);
-                if ( (object)ExternalDocument != null )
+                if ( ExternalDocument != null )
                     Result = GetExternalDocumentYear(ExternalDocument);
             }
         return Result;
@@ -101,7 +101,7 @@ public partial class TAttachedFile : IDisposable
         if ( IsExternalFile() || IsExternalFileReference() )
         {
             ExternalDocument = FindExternalDocument(FUniqueId);
-            if ( (object)ExternalDocument != null )
+            if ( ExternalDocument != null )
             {
                 ANode = ExternalDocument.MetaData.GetDocumentElement();
                 ANode = ANode.GetChildNodes().GetNode("category");
@@ -123,7 +123,7 @@ public partial class TAttachedFile : IDisposable
         if ( IsExternalFile() || IsExternalFileReference() )
         {
             ExternalDocument = FindExternalDocument(FUniqueId);
-            if ( (object)ExternalDocument != null )
+            if ( ExternalDocument != null )
             {
                 SetExternalDocumentYear(ExternalDocument, Value);
                 DoNotifyOwner();
@@ -211,7 +211,7 @@ public partial class TAttachedFile : IDisposable
         if ( IsExternalFile() || IsExternalFileReference() )
         {
             ExternalDocument = GetExternalDocument();
-            if ( (object)ExternalDocument != null )
+            if ( ExternalDocument != null )
             {
                 // A found document supplies its own icon, so the cached extension icon is freed.
                 // If the document disappears later, a fresh icon is built from the file extension.
@@ -224,7 +224,7 @@ public partial class TAttachedFile : IDisposable
             }
             else
             {
-                if ( (object)FLinkIcon == null )
+                if ( FLinkIcon == null )
                 {
                     FLinkIcon = new TIcon();
                     // The document could not be found, so an icon is chosen from the file
@@ -239,7 +239,7 @@ public partial class TAttachedFile : IDisposable
         {
             if ( IsLink )
             {
-                if ( (object)FLinkIcon == null )
+                if ( FLinkIcon == null )
                 {
                     FLinkIcon = new TIcon();
                     FLinkIcon.Handle = TExternalDocumentManager.GetIconHandle(TExternalDocumentManager.
@@ -251,7 +251,7 @@ public partial class TAttachedFile : IDisposable
             {
                 if ( IsUrl() )
                 {
-                    if ( (object)FLinkIcon == null )
+                    if ( FLinkIcon == null )
                     {
                         FLinkIcon = new TIcon();
                         // URLs always show the icon associated with ".html". The actual address
@@ -326,7 +326,7 @@ public partial class TAttachedFile : IDisposable
         FIsReference = false;
         FUrl = SysUtils.EmptyStr;
         FLinkIcon = null;
-        MetaData = new TXMLDocument((Component)null);
+        MetaData = new TXMLDocument(null);
         MetaData.SetOptions(default(Borland.Vcl.TXMLDocOptions));
         MetaData.SetActive(true);
         MetaData.SetParseOptions(MetaData.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
@@ -375,7 +375,7 @@ public partial class TAttachedFile : IDisposable
         // If no document has this id, FFilePath and FUniqueId stay unassigned. The attachment then
         // finds no document, and ValidateLink reports it invalid.
         ExternalDocument = FindExternalDocument(UniqueId);
-        if ( (object)ExternalDocument != null )
+        if ( ExternalDocument != null )
         {
             FFilePath = ExternalDocument.OriginalFilename;
             FUniqueId = UniqueId;
@@ -411,7 +411,7 @@ public partial class TAttachedFile : IDisposable
             if ( IsExternalFile() )
             {
                 ExternalDocument = GetExternalDocument();
-                if ( (object)ExternalDocument != null )
+                if ( ExternalDocument != null )
                     ((TAuditStorageUnit)(object)GetAppStorageUnit()).ExternalDocumentManager.Delete(ExternalDocument, true);
             }
             FLinkIcon.Free();
@@ -444,7 +444,7 @@ public partial class TAttachedFile : IDisposable
         ExternalDocument = GetExternalDocument();
         // An embedded or referenced document supplies its stored time. A link uses the file's age
         // on disk. Anything else, or a missing file, returns 0.
-        if ( (object)ExternalDocument != null )
+        if ( ExternalDocument != null )
         {
             Result = ExternalDocument.LastUpdated;
         }
@@ -466,7 +466,7 @@ public partial class TAttachedFile : IDisposable
             FLinkValid = SysUtils.FileExists(FFilePath);
         else
             if ( IsExternalFileReference() )
-                FLinkValid = (object)FindExternalDocument(FUniqueId) != null;
+                FLinkValid = FindExternalDocument(FUniqueId) != null;
             else
                 FLinkValid = false;
     }
@@ -688,7 +688,7 @@ public partial class TAttachedFile : IDisposable
         IXMLNode ANode;
 
         Result = 0;
-        if ( (object)ExternalDocument != null )
+        if ( ExternalDocument != null )
         {
             ANode = ExternalDocument.MetaData.GetDocumentElement();
             ANode = ANode.GetChildNodes().GetNode("year");
@@ -702,7 +702,7 @@ public partial class TAttachedFile : IDisposable
     {
         IXMLNode ANode;
 
-        if ( (object)ExternalDocument != null )
+        if ( ExternalDocument != null )
         {
             ANode = ExternalDocument.MetaData.GetDocumentElement();
             ANode = ANode.GetChildNodes().GetNode("year");
@@ -723,7 +723,7 @@ public partial class TAttachedFile : IDisposable
         IXMLNode ANode;
 
         ANode = Cursor.ParentElement.GetChildNodes().GetNode(Name);
-        if ( (object)ANode != null )
+        if ( ANode != null )
             Result = ANode.GetText();
         else
             Result = "";

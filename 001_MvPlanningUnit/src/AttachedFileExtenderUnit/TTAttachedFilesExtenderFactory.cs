@@ -22,12 +22,12 @@ namespace AttachedFileExtenderUnit
     /// </summary>
     public void Free()
     {
-      TObjectHelper.Free((object) this);
+      TObjectHelper.Free(this);
     }
 
     public TMetaClass ClassType()
     {
-      return (TMetaClass)TObjectHelper.ClassType((object) this);
+      return (TMetaClass)TObjectHelper.ClassType(this);
     }
 
     /// <summary>
@@ -35,51 +35,51 @@ namespace AttachedFileExtenderUnit
     /// </summary>
     public static string ClassName(TTAttachedFilesExtenderFactory.ClassRef Self)
     {
-      return TObjectHelper.ClassName((TMetaClass) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     public static bool ClassNameIs(TTAttachedFilesExtenderFactory.ClassRef Self, string Name)
     {
-      return TObjectHelper.ClassNameIs((TMetaClass) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     public static TMetaClass ClassParent(TTAttachedFilesExtenderFactory.ClassRef Self)
     {
-      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent(Self);
     }
 
     public static System.Type ClassInfo(TTAttachedFilesExtenderFactory.ClassRef Self)
     {
-      return TObjectHelper.ClassInfo((TMetaClass) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     public static bool InheritsFrom(TTAttachedFilesExtenderFactory.ClassRef Self, TMetaClass AClass)
     {
-      return TObjectHelper.InheritsFrom((TMetaClass) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     public static System.Reflection.MemberInfo MethodAddress(
       TTAttachedFilesExtenderFactory.ClassRef Self,
       string AName)
     {
-      return TObjectHelper.MethodAddress((TMetaClass) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     public static string MethodName(
       TTAttachedFilesExtenderFactory.ClassRef Self,
       System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((TMetaClass) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress(string AName)
     {
-      return TObjectHelper.FieldAddress((object) this, AName);
+      return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
     {
-      TObjectHelper.Dispatch((object) this, ref Message);
+      TObjectHelper.Dispatch(this, ref Message);
     }
   }
 }

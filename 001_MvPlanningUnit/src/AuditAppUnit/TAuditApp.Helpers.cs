@@ -121,26 +121,26 @@ namespace AuditAppUnit
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => Borland.Delphi.TObjectHelper.ClassType(this);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static string ClassName(TAuditApp.fe Self) => Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		public static string ClassName(TAuditApp.fe Self) => Borland.Delphi.TObjectHelper.ClassName(Self);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static bool ClassNameIs(TAuditApp.fe Self, [In]string Name) => Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+		public static bool ClassNameIs(TAuditApp.fe Self, [In]string Name) => Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))] 
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TAuditApp.fe Self) => Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TAuditApp.fe Self) => Borland.Delphi.TObjectHelper.ClassParent(Self);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static System.Type ClassInfo(TAuditApp.fe Self) => Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		public static System.Type ClassInfo(TAuditApp.fe Self) => Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static bool InheritsFrom(TAuditApp.fe Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+		public static bool InheritsFrom(TAuditApp.fe Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static MemberInfo MethodAddress(TAuditApp.fe Self, [In]string AName) => Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+		public static MemberInfo MethodAddress(TAuditApp.fe Self, [In]string AName) => Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static string MethodName(TAuditApp.fe Self, MemberInfo ACode) => Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+		public static string MethodName(TAuditApp.fe Self, MemberInfo ACode) => Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		
 		public object FieldAddress([In]string AName) => Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 		
@@ -154,7 +154,7 @@ namespace AuditAppUnit
 		{
 			if (Data == null || Data.Length == 0)
 				return string.Empty;
-			int Length = Math.Min((int)Data[0], Data.Length - 1);
+			int Length = Math.Min(Data[0], Data.Length - 1);
 			return System.Text.Encoding.Default.GetString(Data, 1, Length);
 		}
 
@@ -325,7 +325,7 @@ namespace AuditAppUnit
 			   {
 			   	RemFileOptionsUnit.TRemFileOptions TemplateOptions;
 			   	string Result;
-			   	if ((object)AuditStorageUnit.GetMetadataVariable(BaseAppStorageUnit.TReMetaData.mdRemTemplateOptions) != null)
+			   	if (AuditStorageUnit.GetMetadataVariable(BaseAppStorageUnit.TReMetaData.mdRemTemplateOptions) != null)
 			   	{
 			   		TemplateOptions = new RemFileOptionsUnit.TRemFileOptions();
 			   		TemplateOptions.LoadFromString(

@@ -105,14 +105,14 @@ namespace AuditAppUnit
 				}
 				
 				/*auto'*/ String SessionSubPath = TFileUtils.SessionSubPath;
-				FLockFile = new TFileStream(IncludeTrailingPathDelimiter(SessionLocksDir) + SessionSubPath + ".~L~", (ushort)Classes.fmCreate);
+				FLockFile = new TFileStream(IncludeTrailingPathDelimiter(SessionLocksDir) + SessionSubPath + ".~L~", Classes.fmCreate);
 				FLockFile.Free();
 
 				// The lock file is created and closed first, then reopened with exclusive sharing
 				// and held open for the whole session; other sessions cannot delete a file held
 				// this way, so the cleanup loop above only removes locks of sessions that have
 				// ended.
-				FLockFile = new TFileStream(IncludeTrailingPathDelimiter(SessionLocksDir) + SessionSubPath + ".~L~", (ushort)(fmOpenRead | fmShareExclusive));
+				FLockFile = new TFileStream(IncludeTrailingPathDelimiter(SessionLocksDir) + SessionSubPath + ".~L~", (fmOpenRead | fmShareExclusive));
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace AuditAppUnit
 							ShowStartPage = false;
 						// If the first guide run left the model manager with no models, the guide
 						// is opened again in new-document mode.
-						if(((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount < 1)
+						if(AuditStorageUnit.WpModelManager.ModelsCount < 1)
 							TemplateGuideFormUnit.Units.TemplateGuideFormUnit.ExecTemplateGuide(AuditStorageUnit, false, 
 								TemplateGuideFormUnit.TCalledFromType.cftNew,"");
 						Result = true;
@@ -402,7 +402,7 @@ namespace AuditAppUnit
 							ActiveStorageUnit.UpdateRowManagerTemplate("AS_TOM.arm", false);
 						if(ShowStartPage)
 							ShowStartPage = false;
-						if(((TorvaVio.TMEPModelManager)ActiveStorageUnit.WpModelManager).ModelsCount < 1)
+						if(ActiveStorageUnit.WpModelManager.ModelsCount < 1)
 							TemplateGuideFormUnit.Units.TemplateGuideFormUnit.ExecTemplateGuide(ActiveStorageUnit, false, 
 								TemplateGuideFormUnit.TCalledFromType.cftNew,"");
 						Result = true;

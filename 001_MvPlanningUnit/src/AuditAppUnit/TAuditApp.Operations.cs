@@ -65,7 +65,7 @@ namespace AuditAppUnit
 		{
 			try
 			{
-				StorageTypes.TArchiveStatus ArchiveStatus = StorageManagerUnit.TStorageManager.GetFileMetaData(PathName, MetaData, (StorageTypes.IMetaDataUtils)(new TAuditMetaDataUtils(null, false)));
+				StorageTypes.TArchiveStatus ArchiveStatus = StorageManagerUnit.TStorageManager.GetFileMetaData(PathName, MetaData, new TAuditMetaDataUtils(null, false));
 				// With no MetaData there is nothing to label, so the raw status from the storage
 				// manager decides the result alone.
 				if (MetaData != null)
@@ -123,7 +123,7 @@ namespace AuditAppUnit
 				}
 				finally
 				{
-					((Borland.Vcl.TStrings)FileExtList).Free();
+					FileExtList.Free();
 					if (FileSelectionSettings != null)
 					{
 						FileSelectionSettings.Free();
@@ -405,7 +405,7 @@ namespace AuditAppUnit
 		}
 		public void RemoveNetWorkFile()
 		{
-			if ((object)CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo != null && CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive)
+			if (CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo != null && CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive)
 			{
 				// The held file is freed before deletion, since an open handle would block
 				// deleting it.
@@ -421,7 +421,7 @@ namespace AuditAppUnit
 			else
 				CheckBoxState = AboutFormUnit.TAboutCheckBoxState.acbsUnchecked;
 			string[] ModuleInfo = new string[0x00000000];
-			AboutFormUnit.TAboutForm.AboutDlg(ModuleInfo, AuditBasicUnit.TAuditBasic.GetMsgText(10440), AuditBasicUnit.TAuditBasic.GetMsgText(10443), AuditBasicUnit.TAuditBasic.GetMsgText(10444), AuditBasicUnit.TAuditBasic.GetMsgText(10446), (AboutFormUnit.TSysInfoProcedure)null, ref CheckBoxState, true, this.Version.Visual, "", false);
+			AboutFormUnit.TAboutForm.AboutDlg(ModuleInfo, AuditBasicUnit.TAuditBasic.GetMsgText(10440), AuditBasicUnit.TAuditBasic.GetMsgText(10443), AuditBasicUnit.TAuditBasic.GetMsgText(10444), AuditBasicUnit.TAuditBasic.GetMsgText(10446), null, ref CheckBoxState, true, this.Version.Visual, "", false);
 			SetAboutCheckBoxState(CheckBoxState == AboutFormUnit.TAboutCheckBoxState.acbsChecked);
 		}
 		public void ShowStatus()

@@ -45,7 +45,7 @@ namespace AuditAppUnit
       // TMEPStorageUnit fails the cast here.
       AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(((PelviZo.TMEPStorageUnit)Sender).Id);
       tKeyRatioModelManager = tAuditStorageUnit.KeyRatioManager;
-      if ((object)tKeyRatioModelManager != null)
+      if (tKeyRatioModelManager != null)
       {
         tKeyRatioModelManager.CalculateOn = true;
       }
@@ -265,7 +265,7 @@ namespace AuditAppUnit
       for (Cnt = 0; Cnt <= AutoStoredFileList.Count - 1; Cnt++)
       {
         tmp = ReadAll(AutoStoredFileList[Cnt]);
-        if ((object)tmp != null)
+        if (tmp != null)
         {
           tmp.UnlockFile();
           tmp.FileName = "";
@@ -296,15 +296,15 @@ namespace AuditAppUnit
     /// </summary>
     internal void SetDoNotCompile(WordProcessorModelUnit.TWordProcessorModel WordProcessorModel, bool aValue)
     {
-      if ((object)WordProcessorModel != null)
+      if (WordProcessorModel != null)
       {
         DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager tDocumentGeneratorModelManager;
-        AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(((WordProcessorModelManagerUnit.TWordProcessorModelManager)((CYVEVIAModelUnit.TMEPModel)WordProcessorModel).ModelManager).StorageUnit.Id);
+        AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(((WordProcessorModelManagerUnit.TWordProcessorModelManager)WordProcessorModel.ModelManager).StorageUnit.Id);
         tDocumentGeneratorModelManager = tAuditStorageUnit.DgdModelManager;
-        if ((object)tDocumentGeneratorModelManager != null)
+        if (tDocumentGeneratorModelManager != null)
         {
           DocumentGeneratorModelUnit.TDocumentGeneratorModel tDocumentGeneratorModel = tDocumentGeneratorModelManager.FindModel(WordProcessorModel);
-          if ((object)tDocumentGeneratorModel != null)
+          if (tDocumentGeneratorModel != null)
           {
             tDocumentGeneratorModel.DoNotCompile = aValue;
           }
@@ -321,14 +321,14 @@ namespace AuditAppUnit
       bool GetDoNotCompileRet = default;
       DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager tDocumentGeneratorModelManager;
       GetDoNotCompileRet = false;
-      if ((object)WordProcessorModel != null)
+      if (WordProcessorModel != null)
       {
-        AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(((WordProcessorModelManagerUnit.TWordProcessorModelManager)((CYVEVIAModelUnit.TMEPModel)WordProcessorModel).ModelManager).StorageUnit.Id);
+        AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(((WordProcessorModelManagerUnit.TWordProcessorModelManager)WordProcessorModel.ModelManager).StorageUnit.Id);
         tDocumentGeneratorModelManager = tAuditStorageUnit.DgdModelManager;
-        if ((object)tDocumentGeneratorModelManager != null)
+        if (tDocumentGeneratorModelManager != null)
         {
           DocumentGeneratorModelUnit.TDocumentGeneratorModel tDocumentGeneratorModel = tDocumentGeneratorModelManager.FindModel(WordProcessorModel);
-          if ((object)tDocumentGeneratorModel != null)
+          if (tDocumentGeneratorModel != null)
             GetDoNotCompileRet = tDocumentGeneratorModel.DoNotCompile;
         }
       }
@@ -450,9 +450,9 @@ namespace AuditAppUnit
     internal void WpCreatedNotification(WordProcessorModelUnit.TWordProcessorModel aModel)
     {
       AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit;
-      int Id = ((WordProcessorModelManagerUnit.TWordProcessorModelManager)((CYVEVIAModelUnit.TMEPModel)aModel).ModelManager).StorageUnit.Id;
+      int Id = ((WordProcessorModelManagerUnit.TWordProcessorModelManager)aModel.ModelManager).StorageUnit.Id;
       tAuditStorageUnit = this.FAuditStorageUnitList.Find(Id);
-      if ((object)tAuditStorageUnit != null)
+      if (tAuditStorageUnit != null)
       {
         LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{5DD48693-07ED-4926-8A79-629383E799F4}", TLogLevel.llNormal, TLogType.ltInfo, "=> TAuditApp.WpCreatedNotification");
         tAuditStorageUnit.WpItemMdTreeBuilder.DataUpdated();
@@ -464,7 +464,7 @@ namespace AuditAppUnit
     internal void WpDeletedNotification(int StorageUnitId, int Identifier)
     {
       AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(StorageUnitId);
-      if ((object)tAuditStorageUnit != null)
+      if (tAuditStorageUnit != null)
       {
         LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{65F95D19-AB7B-4A67-B6D8-604830DA46F4}", TLogLevel.llNormal, TLogType.ltInfo, "=> TAuditApp.WpDeletedNotification");
         tAuditStorageUnit.WpItemMdTreeBuilder.DataUpdated();
@@ -476,9 +476,9 @@ namespace AuditAppUnit
     internal void DgdCreatedNotification(DocumentGeneratorModelUnit.TDocumentGeneratorModel aModel)
     {
       AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit;
-      int Id = ((DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)((CYVEVIAModelUnit.TMEPModel)aModel).ModelManager).StorageUnit.Id;
+      int Id = ((DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)aModel.ModelManager).StorageUnit.Id;
       tAuditStorageUnit = this.FAuditStorageUnitList.Find(Id);
-      if ((object)tAuditStorageUnit != null)
+      if (tAuditStorageUnit != null)
       {
         LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{C57B573B-30A1-4A3F-BED8-04B8FF040082}", TLogLevel.llNormal, TLogType.ltInfo, "=> TAuditApp.DgdCreatedNotification");
         tAuditStorageUnit.WpItemMdTreeBuilder.DataUpdated();
@@ -489,7 +489,7 @@ namespace AuditAppUnit
     internal void DgdDeletedNotification(int StorageUnitId, int Identifier)
     {
       AuditStorageUnit.TAuditStorageUnit tAuditStorageUnit = this.FAuditStorageUnitList.Find(StorageUnitId);
-      if ((object)tAuditStorageUnit != null)
+      if (tAuditStorageUnit != null)
       {
         LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{7B3D8A11-1C20-446D-9058-A79E23C0AB33}", TLogLevel.llNormal, TLogType.ltInfo, "=> TAuditApp.DgdDeletedNotification");
         tAuditStorageUnit.WpItemMdTreeBuilder.DataUpdated();
@@ -530,7 +530,7 @@ namespace AuditAppUnit
       {
         // The saved state is cleared even if restoring throws. IsBureauFile is reset to the unit's
         // current value, not to false.
-        if ((object)this.SavedStateCurrentClientIDS != null)
+        if (this.SavedStateCurrentClientIDS != null)
         {
           object tmp = this.SavedStateCurrentClientIDS;
           SysUtils.FreeAndNil(ref tmp);
@@ -557,7 +557,7 @@ namespace AuditAppUnit
 
     internal void MvEndlessInitProc(TMvEndless Endless)
     {
-      if ((object)Endless != null)
+      if (Endless != null)
       {
         // Only a grid still using the colour value 0xBFFFFF gets the style's colours. Any other
         // colour is left as it is.
@@ -594,12 +594,12 @@ namespace AuditAppUnit
       if (Settings is FinancialYearsManagerUnit.TFinancialYearsManager)
       {
         var settings = (FinancialYearsManagerUnit.TFinancialYearsManager)Settings;
-        this.FAuditStorageUnitList.Find(((TorvaVio.TMEPModelManager)settings).StorageUnit.Id).InitFinancialYearsManager(settings);
+        this.FAuditStorageUnitList.Find(settings.StorageUnit.Id).InitFinancialYearsManager(settings);
       }
       else if (Settings is AccountRowModelManagerUnit.TAccountRowModelManager)
       {
         var settings = (AccountRowModelManagerUnit.TAccountRowModelManager)Settings;
-        this.FAuditStorageUnitList.Find(((TorvaVio.TMEPModelManager)settings).StorageUnit.Id).InitAccountRowModelManager(settings);
+        this.FAuditStorageUnitList.Find(settings.StorageUnit.Id).InitAccountRowModelManager(settings);
       }
       else if (Settings is KeyRatioModelManagerClassUnit.TKeyRatioModelManager)
       {
@@ -608,30 +608,30 @@ namespace AuditAppUnit
 
         if (SysUtils.Supports(settings, typeof(DataModelTypes.IMEPModelManager).TypeHandle, out mm))
         {
-          var dd = (PelviZo.TMEPStorageUnit)(object)((DataModelTypes.IMEPModelManager)mm).GetStorageUnit();
+          var dd = (PelviZo.TMEPStorageUnit)((DataModelTypes.IMEPModelManager)mm).GetStorageUnit();
           this.FAuditStorageUnitList.Find(dd.Id).InitKeyRatioModelManager(settings);
         }
       }
       else if (Settings is AccountsManagerUnit.TAccountsManager)
       {
         var settings = (AccountsManagerUnit.TAccountsManager)Settings;
-        int id = ((PelviZo.TMEPStorageUnit)(object)((IMEPModelManager)settings).GetStorageUnit()).Id;
+        int id = ((PelviZo.TMEPStorageUnit)((IMEPModelManager)settings).GetStorageUnit()).Id;
         this.FAuditStorageUnitList.Find(id).InitAccountsManager(settings, false);
       }
       else if (Settings is PrivaRel.TAptaQueryManager)
       {
         var settings = (PrivaRel.TAptaQueryManager)Settings;
-        this.FAuditStorageUnitList.Find(((TorvaVio.TMEPModelManager)settings).StorageUnit.Id).InitAptaQueryManager(settings);
+        this.FAuditStorageUnitList.Find(settings.StorageUnit.Id).InitAptaQueryManager(settings);
       }
       else if (Settings is TaQueryManagerUnit.TTaQueryManager)
       {
         var settings = (TaQueryManagerUnit.TTaQueryManager)Settings;
-        this.FAuditStorageUnitList.Find(((TorvaVio.TMEPModelManager)settings).StorageUnit.Id).InitTaQueryManager(settings);
+        this.FAuditStorageUnitList.Find(settings.StorageUnit.Id).InitTaQueryManager(settings);
       }
       else if (Settings is DGDStyleModelManagerUnit.TDGDStyleModelManager)
       {
         var settings = (DGDStyleModelManagerUnit.TDGDStyleModelManager)Settings;
-        this.FAuditStorageUnitList.Find(((TorvaVio.TMEPModelManager)settings).StorageUnit.Id).InitDGDStyleModelManager(settings);
+        this.FAuditStorageUnitList.Find(settings.StorageUnit.Id).InitDGDStyleModelManager(settings);
       }
       else if (Settings is ExternalDocumentUnit.TExternalDocumentManager)
       {
@@ -640,7 +640,7 @@ namespace AuditAppUnit
 
         if (SysUtils.Supports(settings, typeof(DataModelTypes.IMEPModelManager).TypeHandle, out mm))
         {
-          var dd = (PelviZo.TMEPStorageUnit)(object)((DataModelTypes.IMEPModelManager)mm).GetStorageUnit();
+          var dd = (PelviZo.TMEPStorageUnit)((DataModelTypes.IMEPModelManager)mm).GetStorageUnit();
           this.FAuditStorageUnitList.Find(dd.Id).InitExternalDocumentManager(settings);
         }
       }

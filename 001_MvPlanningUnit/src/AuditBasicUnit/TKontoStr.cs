@@ -16,7 +16,7 @@ namespace AuditBasicUnit
     /// </summary>
     [
     StructLayout(LayoutKind.Auto), 
-    TShortString((byte)6), 
+    TShortString(6), 
     TUnitName("AuditBasicUnit")
     ]
     public struct TKontoStr : System.IFormattable

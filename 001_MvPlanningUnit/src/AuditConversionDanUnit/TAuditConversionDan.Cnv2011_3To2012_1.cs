@@ -424,7 +424,7 @@ namespace AuditConversionDanUnit
 
       auditStorage = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
 
-      toBeExmineTreeItem = TItemMd.FindItemMdFromGuid("{B76488B0-B456-4078-8C72-AB91D6C1C3D6}", (BaseAppStorageUnit.TBaseAppStorageUnit)auditStorage);
+      toBeExmineTreeItem = TItemMd.FindItemMdFromGuid("{B76488B0-B456-4078-8C72-AB91D6C1C3D6}", auditStorage);
 
       if (toBeExmineTreeItem != null)
       {
@@ -456,7 +456,7 @@ namespace AuditConversionDanUnit
         auditStorage = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
 
         // This is the same GUID that CreateNewAnalysisMd moves under the new analysis head.
-        taGroupItem = TItemMd.FindItemMdFromGuid("{4EBE44A8-E938-433C-9069-1461104F8648}", (BaseAppStorageUnit.TBaseAppStorageUnit)auditStorage);
+        taGroupItem = TItemMd.FindItemMdFromGuid("{4EBE44A8-E938-433C-9069-1461104F8648}", auditStorage);
 
         if (taGroupItem != null)
         {

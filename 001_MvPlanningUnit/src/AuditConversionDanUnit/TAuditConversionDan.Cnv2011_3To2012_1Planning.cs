@@ -45,7 +45,7 @@ namespace AuditConversionDanUnit
 		    itemMdTemp = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", auditStorage);
 		    hlpItemMd1 = CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
 		        new MvNavigationTreeUnit.TMvFormItemMd(
-		            MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvStartPlanningHeadUnit.TMvStartPlanningHeadModel.qp.bxn),
+		            MvModelUnit.TMd.ClassName(MvStartPlanningHeadUnit.TMvStartPlanningHeadModel.qp.bxn),
 		            "head", "Indledende handlinger", 1500, "{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", true, false,
 		            MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.tvDocument), true);
 		    // Each child is deep-copied by streaming through the storage's model manager rather
@@ -55,7 +55,7 @@ namespace AuditConversionDanUnit
 		    {
 		        mdTemp = (MvNavigationTreeUnit.TItemMd)itemMdTemp.GetModel(I);
 		        hlpItemMd1.AddModel(MvModelUnit.TModelManager.DuplicateByStreaming(
-		            Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((MvModelUnit.TModelManager)(auditStorage.ModelManager)) as MvModelUnit.TModelManager.__n00ca5fbdb601a7949bc39aac, 
+		            Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(auditStorage.ModelManager) as MvModelUnit.TModelManager.__n00ca5fbdb601a7949bc39aac, 
 		            mdTemp, ""), true);
 		    }
 		    // This runs only after the copy loop has finished. Removing the item first would leave
@@ -73,7 +73,7 @@ namespace AuditConversionDanUnit
 		    itemMdTemp = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", auditStorage);
 		    itemMdTemp.InsertModel(0, CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
 		        new MvNavigationTreeUnit.TMvFormItemMd(
-		            MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvSummaryJudgeMentListUnit.TMvSummaryJudgementListModel.ry.byw),
+		            MvModelUnit.TMd.ClassName(MvSummaryJudgeMentListUnit.TMvSummaryJudgementListModel.ry.byw),
 		            "summary-judgement", "Uafhængighedsvurdering", 990, "{A4C6D2E6-E26F-443B-A22B-F9BB801AF840}", true, false,
 		            MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.tvDocument), true), true);
 		    
@@ -82,7 +82,7 @@ namespace AuditConversionDanUnit
 		    // Index 1 falls right after the item inserted at index 0 above.
 		    itemMdTemp.InsertModel(1, CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
 		        new MvNavigationTreeUnit.TMvFormItemMd(
-		            MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm),
+		            MvModelUnit.TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm),
 		            "data-evaluation", "Opgavevurdering", 984, "{B676FE9A-B6BA-405B-AE30-208532140E1E}", true, false,
 		            MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.tvDocument), true), true);
 
@@ -103,7 +103,7 @@ namespace AuditConversionDanUnit
 		    itemMdTemp.InsertModel(3, 
 		        CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
 		            new MvNavigationTreeUnit.TMvFormItemMd(
-		                MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvPlanningUnit.TMvEventsAndObservationsPlanningModel.mj.btl),
+		                MvModelUnit.TMd.ClassName(MvPlanningUnit.TMvEventsAndObservationsPlanningModel.mj.btl),
 		                "EventsAndObservations", "Forhold fra tidligere års revision", 1169, "{331D0140-0110-432F-9140-B44B06D00EAC}",
 		                true, false, MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.tvDocument), true), true);
 		    
@@ -112,7 +112,7 @@ namespace AuditConversionDanUnit
 		    itemMdTemp.InsertModel(4, 
 		        CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
 		            new MvNavigationTreeUnit.TMvFormItemMd(
-		                MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvPlanningUnit.TMvInstructionsPlanningModel.rf.byd),
+		                MvModelUnit.TMd.ClassName(MvPlanningUnit.TMvInstructionsPlanningModel.rf.byd),
 		                "Instructions", "Instruktioner til/fra andre revisorer", 1318, "{40BD757D-4BAF-418D-AC65-8F3FBCFE8D67}",
 		                true, false, MvNavigationTreeUnit.TItemType.itForm, true, MvNavigationTreeUnit.TVisible.tvDocument), true), true);
 		    

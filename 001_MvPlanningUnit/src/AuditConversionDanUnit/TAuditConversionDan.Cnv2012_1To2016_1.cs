@@ -418,13 +418,13 @@ internal void Cnv2015_1_TO_2015_3() {
     EvaluationText = string.Empty;
     // Read both values before writing either, since the swap below would otherwise copy one text
     // over the other and lose it.
-    Model = ((TStrMd) (((TMvPlanningModel) (PlanningModel)).FindModel("evaluation", false)));
+    Model = ((TStrMd) (PlanningModel.FindModel("evaluation", false)));
     if (Model != null) {
       EvaluationText = Model.ValueAsString();
     }
     string SelectText;
     SelectText = string.Empty;
-    Model2 = ((TStrMd) (((TMvPlanningModel) (PlanningModel)).FindModel("selection", false)));
+    Model2 = ((TStrMd) (PlanningModel.FindModel("selection", false)));
     if (Model2 != null) {
       SelectText = Model2.ValueAsString();
     }

@@ -37,7 +37,7 @@ namespace AuditConversionDanUnit
 			ModifyGeneralControlAuditManaging(this, "{B7D49726-9E32-4E57-8D99-6C31BE291DD8}", new string[] {"add-to-modified-special-interest", "add-to-modified-general-condition"});
 			// The caption is set only when the navigation item with this GUID exists, so a file
 			// without it is left as it is.
-			item = TItemMd.FindItemMdFromGuid("{361BE9C5-67E1-426A-BF68-34CD3F6B022E}", ((TBaseAppStorageUnit)_ast));
+			item = TItemMd.FindItemMdFromGuid("{361BE9C5-67E1-426A-BF68-34CD3F6B022E}", _ast);
 			if (item != null)
 				item.Caption = "Generelle handlinger";
 			formItem = _ast.AuditManager.FindTreeItemMd(TMvFollowUpCheckListModel.lk.bsm, TMvFollowUpCheckListModel.lk.bsm.HardCodedFormId());
@@ -52,16 +52,16 @@ namespace AuditConversionDanUnit
 					grid = ((TGridMd)(model.GetModelWithAddress("followup-endless-modified")));
 					if (grid != null)
 					{
-						((TMd)grid).AddModel(new TColMd(
+						grid.AddModel(new TColMd(
 							"col-status2", 
 							new TStrMd("[Make a choice]")), true);
 						// The row count is taken from the "caption" column because the freshly
 						// added "col-status2" column has no cells yet to count.
-						col = ((TColMd)(((TMd)grid).GetModelWithAddress("caption")));
+						col = ((TColMd)(grid.GetModelWithAddress("caption")));
 						if (col != null)
 						{
-							i = ((TMd)col).ModelCount();
-							col = ((TColMd)(((TMd)grid).GetModelWithAddress("col-status2")));
+							i = col.ModelCount();
+							col = ((TColMd)(grid.GetModelWithAddress("col-status2")));
 							if (col != null)
 							{
 								// The new column is filled from scratch with one cell per existing
@@ -71,7 +71,7 @@ namespace AuditConversionDanUnit
 								// without cells.
 								for (row = i - 1; (0 <= row); row--)
 								{
-									((TMd)col).AddModel(new TStrMd(
+									col.AddModel(new TStrMd(
 										"col-status2", 
 										"[Make a choice]"), true);
 								}
@@ -116,7 +116,7 @@ namespace AuditConversionDanUnit
 					"fee-in-total", 
 					0), true);
 			}
-			reportModel = TMvAuditReportDanModel.GetAuditReportModel(TMvAuditReportDanModel.mu.btv, ((TBaseAppStorageUnit)_ast), TCompData.MakeYearsStr(1), TMvAuditReportDanModel.mu.btv.HardCodedFormId());
+			reportModel = TMvAuditReportDanModel.GetAuditReportModel(TMvAuditReportDanModel.mu.btv, _ast, TCompData.MakeYearsStr(1), TMvAuditReportDanModel.mu.btv.HardCodedFormId());
 			if (reportModel != null)
 			{
 				// The report flags all start as false, so existing reports keep their current
@@ -152,7 +152,7 @@ namespace AuditConversionDanUnit
 						col = ((TColMd)(grid.GetModelWithAddress("caption")));
 						if (col != null)
 						{
-							i = ((TMd)col).ModelCount();
+							i = col.ModelCount();
 							col = ((TColMd)(grid.GetModelWithAddress("col-hasmod")));
 							if (col != null)
 							{
@@ -161,7 +161,7 @@ namespace AuditConversionDanUnit
 								// existing rows.
 								for (row = i - 1; (0 <= row); row--)
 								{
-									((TMd)col).AddModel(new TBoolMd(
+									col.AddModel(new TBoolMd(
 										"col-hasmod", 
 										false, true), true);
 								}
@@ -196,7 +196,7 @@ namespace AuditConversionDanUnit
 				// area's existing checklist, starts selected.
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
-				entry = ((TMd)(list.GetModel(0)));
+				entry = list.GetModel(0);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Eksisterende kunde"), true);
@@ -206,7 +206,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					true, true), true);
-				entry = ((TMd)(list.GetModel(1)));
+				entry = list.GetModel(1);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Ny kunde"), true);
@@ -236,7 +236,7 @@ namespace AuditConversionDanUnit
 				list = _ast.ModelManager.GetModelWithAddress("/root/years[1]/directors-compliance-with-the-formalities/multichecklist-list");
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
-				entry = ((TMd)(list.GetModel(0)));
+				entry = list.GetModel(0);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Selskaber"), true);
@@ -246,7 +246,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					true, true), true);
-				entry = ((TMd)(list.GetModel(1)));
+				entry = list.GetModel(1);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Regnskabsklasse A"), true);
@@ -277,7 +277,7 @@ namespace AuditConversionDanUnit
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
-				entry = ((TMd)(list.GetModel(0)));
+				entry = list.GetModel(0);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Revision"), true);
@@ -287,7 +287,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					true, true), true);
-				entry = ((TMd)(list.GetModel(1)));
+				entry = list.GetModel(1);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Review"), true);
@@ -297,7 +297,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(2)));
+				entry = list.GetModel(2);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Udvidet gennemgang"), true);
@@ -329,7 +329,7 @@ namespace AuditConversionDanUnit
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
-				entry = ((TMd)(list.GetModel(0)));
+				entry = list.GetModel(0);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Revision"), true);
@@ -339,7 +339,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					true, true), true);
-				entry = ((TMd)(list.GetModel(1)));
+				entry = list.GetModel(1);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Assistance"), true);
@@ -349,7 +349,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(2)));
+				entry = list.GetModel(2);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Review"), true);
@@ -359,7 +359,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(3)));
+				entry = list.GetModel(3);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Udvidet gennemgang"), true);
@@ -391,7 +391,7 @@ namespace AuditConversionDanUnit
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
-				entry = ((TMd)(list.GetModel(0)));
+				entry = list.GetModel(0);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Revision B"), true);
@@ -401,7 +401,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					true, true), true);
-				entry = ((TMd)(list.GetModel(1)));
+				entry = list.GetModel(1);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Review"), true);
@@ -411,7 +411,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(2)));
+				entry = list.GetModel(2);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Udvidet gennemgang"), true);
@@ -421,7 +421,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(3)));
+				entry = list.GetModel(3);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Revision C"), true);
@@ -451,7 +451,7 @@ namespace AuditConversionDanUnit
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
 				list.AddModel(new TMd("checklist-item"), true);
-				entry = ((TMd)(list.GetModel(0)));
+				entry = list.GetModel(0);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Revision"), true);
@@ -461,7 +461,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					true, true), true);
-				entry = ((TMd)(list.GetModel(1)));
+				entry = list.GetModel(1);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Assistance"), true);
@@ -471,7 +471,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(2)));
+				entry = list.GetModel(2);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Review"), true);
@@ -481,7 +481,7 @@ namespace AuditConversionDanUnit
 				entry.AddModel(new TBoolMd(
 					"item-selected", 
 					false, true), true);
-				entry = ((TMd)(list.GetModel(3)));
+				entry = list.GetModel(3);
 				entry.AddModel(new TStrMd(
 					"item-caption", 
 					"Udvidet gennemgang"), true);
@@ -511,19 +511,19 @@ namespace AuditConversionDanUnit
 			MoveAndRenameTaTestPage();
 			// The path ends in "/" because the fundamental model is looked up under the first year
 			// node.
-			model = TMvFundamentalDataModel.GetFundamentalModel(TMvFundamentalDataModel.ga.bng, ((TBaseAppStorageUnit)_ast), "/root/years[1]/");
+			model = TMvFundamentalDataModel.GetFundamentalModel(TMvFundamentalDataModel.ga.bng, _ast, "/root/years[1]/");
 			if (model != null)
 				model.AddModel(new TStrMd(
 					"address-street-2-edit", 
 					""), true);
-			item = TItemMd.FindItemMdFromGuid("{1E3A239F-BB46-4BF3-9F39-CDE6A641B654}", ((TBaseAppStorageUnit)_ast));
+			item = TItemMd.FindItemMdFromGuid("{1E3A239F-BB46-4BF3-9F39-CDE6A641B654}", _ast);
 			// The memo form goes in at position 2 under the parent item and is marked for every
 			// documentation level listed, so it shows whatever level the engagement uses.
 			if (item != null)
 				item.InsertModel(2, TBaseCountrySpecific.SetAmountOfDocumentation(TBaseCountrySpecific.fm.bms, new TMvFormItemMd(TMd.ClassName(TMvSummaryReviewOneModel.mf.bth), "Sammenfattende memo", 1343, "{8459637E-BFC1-44C1-9B9B-563BDFDA7B59}", false, false, TItemType.itForm, true), TAmountOfDocumentationSet.amMinimal | TAmountOfDocumentationSet.amLimited | TAmountOfDocumentationSet.amFull | TAmountOfDocumentationSet.amFull_Full | TAmountOfDocumentationSet.amFull_Add), true);
 			// The form just inserted is removed again from the item with this GUID, but only when
 			// that item exists, so files without it keep the memo where it was added.
-			item = TItemMd.FindItemMdFromGuid("{4D373CD1-260B-4B07-BD17-656FAC55BA32}", ((TBaseAppStorageUnit)_ast));
+			item = TItemMd.FindItemMdFromGuid("{4D373CD1-260B-4B07-BD17-656FAC55BA32}", _ast);
 			if (item != null)
 				RemoveForm("{8459637E-BFC1-44C1-9B9B-563BDFDA7B59}", "{4D373CD1-260B-4B07-BD17-656FAC55BA32}");
 		}

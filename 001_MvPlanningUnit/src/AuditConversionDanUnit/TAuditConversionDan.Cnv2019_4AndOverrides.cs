@@ -30,13 +30,13 @@ namespace AuditConversionDanUnit
 				ListMd.IsMenu = false;
 				// The list node itself is copied first, then each of its children in order, so the
 				// new form keeps the old child order.
-				NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, ListMd, "");
-				AccountTopForm.AddModel((MvModelUnit.TMd)NewModel, true);
+				NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager, ListMd, "");
+				AccountTopForm.AddModel(NewModel, true);
 				for (I = 0; I <= ListMd.ModelCount() - 1; I++)
 				{
-					A = (MvModelUnit.TMd)(ListMd.GetModel(I));
-					NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, A, "");
-					AccountTopForm.AddModel((MvModelUnit.TMd)NewModel, true);
+					A = ListMd.GetModel(I);
+					NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager, A, "");
+					AccountTopForm.AddModel(NewModel, true);
 				}
 				// Children are removed before their parent node; the parent goes last, once its
 				// copies already sit under AccountTopForm.
@@ -60,13 +60,13 @@ namespace AuditConversionDanUnit
 				AccountTop.InsertModel(3, GeneralActionsTopMd, true);
 				CheckListForm.ItemType = MvNavigationTreeUnit.TItemType.itForm;
 				CheckListForm.IsMenu = false;
-				NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, CheckListForm, "");
-				GeneralActionsTopMd.AddModel((MvModelUnit.TMd)NewModel, true);
+				NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager, CheckListForm, "");
+				GeneralActionsTopMd.AddModel(NewModel, true);
 				for (I = 0; I <= CheckListForm.ModelCount() - 1; I++)
 				{
-					A = (MvModelUnit.TMd)(CheckListForm.GetModel(I));
-					NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, A, "");
-					GeneralActionsTopMd.AddModel((MvModelUnit.TMd)NewModel, true);
+					A = CheckListForm.GetModel(I);
+					NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager, A, "");
+					GeneralActionsTopMd.AddModel(NewModel, true);
 				}
 				RemoveForm("{BDBCCD50-7954-4878-A88F-69C27EDBAD40}", "{361BE9C5-67E1-426A-BF68-34CD3F6B022E}");
 				RemoveForm("{BB1ADF6A-966D-4D4D-B69D-6BCEFD7F73B4}", "{361BE9C5-67E1-426A-BF68-34CD3F6B022E}");
@@ -99,12 +99,12 @@ namespace AuditConversionDanUnit
 				// same six are then removed from the general-actions form.
 				for (I = 0; I <= GeneralActionsTopMd.ModelCount() - 1; I++)
 				{
-					A = (MvModelUnit.TMd)(GeneralActionsTopMd.GetModel(I));
+					A = GeneralActionsTopMd.GetModel(I);
 					// CompareTo is used as an exact, case-sensitive match on the id string.
 					if ((A.Id.CompareTo("{DB7DD3CB-CDE9-48ED-BDBD-C81F3B163E62}") == 0) || (A.Id.CompareTo("{DBA34E81-7A03-48D9-A7ED-A6DABC2E16F8}") == 0) || (A.Id.CompareTo("{E831954C-F6D7-4EA1-B1B8-AB11DD8E5569}") == 0) || (A.Id.CompareTo("{764FCC4E-4C50-4783-A2EB-A9A63D9072A4}") == 0) || (A.Id.CompareTo("{156E615D-8DF3-4C68-A6F0-437A6A2D7490}") == 0) || (A.Id.CompareTo("{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}") == 0))
 					{
-						NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager as MvModelUnit.TModelManager, A, "");
-						GenInfTopResForm.AddModel((MvModelUnit.TMd)NewModel, true);
+						NewModel = MvModelUnit.TModelManager.DuplicateByStreaming(AuditStorage.ModelManager, A, "");
+						GenInfTopResForm.AddModel(NewModel, true);
 					}
 				}
 				RemoveForm("{DB7DD3CB-CDE9-48ED-BDBD-C81F3B163E62}", "{639D2AED-33CE-459A-B1EA-9BE5F6A95801}");
@@ -122,11 +122,11 @@ namespace AuditConversionDanUnit
 				// survive.
 				if (orgTop.FindModel("use-multiple-checklist", false) == null)
 				{
-					orgTop.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("use-multiple-checklist", true, true), true);
+					orgTop.AddModel(new MvModelUnit.TBoolMd("use-multiple-checklist", true, true), true);
 				}
 				if (orgTop.FindModel("multiplechecklistfilename", false) == null)
 				{
-					orgTop.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
+					orgTop.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
 				}
 				// An empty file name falls back to the node's own name, which also matches the
 				// xcl-name of the first checklist item.
@@ -136,22 +136,22 @@ namespace AuditConversionDanUnit
 				}
 				// The list and its items are added without checking for an existing list, so
 				// running this twice on the same file adds a second list.
-				orgTop.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("multichecklist-list"), true);
+				orgTop.AddModel(new MvModelUnit.TMd("multichecklist-list"), true);
 				// The list is fetched by address rather than taken from the value returned by
 				// AddModel.
 				var orgList = AuditStorage.ModelManager.GetModelWithAddress("/root/years[1]/founding-of-corporation/multichecklist-list");
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
 				// Items are filled by index, so index 0 is cash contribution (selected by default)
 				// and index 1 is contribution in kind.
 				var ov = orgList.GetModel(0);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Selskabsstiftelse, kontantindskud"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "founding-of-corporation"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", true, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Selskabsstiftelse, kontantindskud"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "founding-of-corporation"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", true, true), true);
 				ov = orgList.GetModel(1);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Selskabsstiftelse, apportindskud"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "founding-of-corporation-ap"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", false, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Selskabsstiftelse, apportindskud"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "founding-of-corporation-ap"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", false, true), true);
 			}
 			// Same pattern as the formation node: six checklist items, and only the first is
 			// preselected.
@@ -160,50 +160,50 @@ namespace AuditConversionDanUnit
 			{
 				if (changesCapitalTop.FindModel("use-multiple-checklist", false) == null)
 				{
-					changesCapitalTop.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("use-multiple-checklist", true, true), true);
+					changesCapitalTop.AddModel(new MvModelUnit.TBoolMd("use-multiple-checklist", true, true), true);
 				}
 				if (changesCapitalTop.FindModel("multiplechecklistfilename", false) == null)
 				{
-					changesCapitalTop.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
+					changesCapitalTop.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
 				}
 				if (((MvModelUnit.TStrMd)(changesCapitalTop.FindModel("multiplechecklistfilename", false))).Value.CompareTo("") == 0)
 				{
 					((MvModelUnit.TStrMd)(changesCapitalTop.FindModel("multiplechecklistfilename", false))).Value = "changes-capital";
 				}
-				changesCapitalTop.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("multichecklist-list"), true);
+				changesCapitalTop.AddModel(new MvModelUnit.TMd("multichecklist-list"), true);
 				var orgList = AuditStorage.ModelManager.GetModelWithAddress("/root/years[1]/changes-capital/multichecklist-list");
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
-				orgList.AddModel((MvModelUnit.TMd)new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
+				orgList.AddModel(new MvModelUnit.TMd("checklist-item"), true);
 				// Each xcl-name from changes-capital-2 to changes-capital-6 lines up with its list
 				// index plus one, while the first item reuses the base name.
 				var ov = orgList.GetModel(0);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved kontant indskud"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "changes-capital"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", true, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved kontant indskud"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "changes-capital"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", true, true), true);
 				ov = orgList.GetModel(1);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved gældskonvertering"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "changes-capital-2"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", false, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved gældskonvertering"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "changes-capital-2"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", false, true), true);
 				ov = orgList.GetModel(2);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved fondsemission"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "changes-capital-3"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", false, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved fondsemission"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "changes-capital-3"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", false, true), true);
 				ov = orgList.GetModel(3);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved apportindskud"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "changes-capital-4"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", false, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Kapitalforhøjelse ved apportindskud"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "changes-capital-4"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", false, true), true);
 				ov = orgList.GetModel(4);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Kapitalnedsættelse til dækning af underskud"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "changes-capital-5"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", false, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Kapitalnedsættelse til dækning af underskud"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "changes-capital-5"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", false, true), true);
 				ov = orgList.GetModel(5);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("item-caption", "Kapitalnedsættelse til udbetaling til kapitalejerne eller til henlæggelse til en reserve"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TStrMd("xcl-name", "changes-capital-6"), true);
-				ov.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd("item-selected", false, true), true);
+				ov.AddModel(new MvModelUnit.TStrMd("item-caption", "Kapitalnedsættelse til udbetaling til kapitalejerne eller til henlæggelse til en reserve"), true);
+				ov.AddModel(new MvModelUnit.TStrMd("xcl-name", "changes-capital-6"), true);
+				ov.AddModel(new MvModelUnit.TBoolMd("item-selected", false, true), true);
 			}
 		}
 
@@ -405,7 +405,7 @@ namespace AuditConversionDanUnit
 			{
 				for (I = 0; I <= (BoolFielse != null ? BoolFielse.Length : 0) - 1; I++)
 				{
-					PageMd.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd(BoolFielse[I], false, true), false);
+					PageMd.AddModel(new MvModelUnit.TBoolMd(BoolFielse[I], false, true), false);
 				}
 			}
 		}
@@ -423,7 +423,7 @@ namespace AuditConversionDanUnit
 			{
 				for (I = 0; I <= (BoolFielse != null ? BoolFielse.Length : 0) - 1; I++)
 				{
-					PageMd.AddModel((MvModelUnit.TMd)new MvModelUnit.TBoolMd(BoolFielse[I], false, true), false);
+					PageMd.AddModel(new MvModelUnit.TBoolMd(BoolFielse[I], false, true), false);
 				}
 			}
 		}
@@ -438,7 +438,7 @@ namespace AuditConversionDanUnit
 			PostMd.UpdateAccountClaimList(Frame.AuditStorageUnit, 1);
 			if (PostMd.FindModel("audit-step-list", false) == null)
 			{
-				PostMd.AddModel((MvModelUnit.TMd)new MvModelUnit.TIndLstMd("audit-step-list"), true);
+				PostMd.AddModel(new MvModelUnit.TIndLstMd("audit-step-list"), true);
 			}
 		}
 
@@ -451,7 +451,7 @@ namespace AuditConversionDanUnit
 			PostMd.UpdateAccountClaimList(Frame.AuditStorageUnit, 1);
 			if (PostMd.FindModel("audit-step-list", false) == null)
 			{
-				PostMd.AddModel((MvModelUnit.TMd)new MvModelUnit.TIndLstMd("audit-step-list"), true);
+				PostMd.AddModel(new MvModelUnit.TIndLstMd("audit-step-list"), true);
 			}
 		}
 
@@ -473,7 +473,7 @@ namespace AuditConversionDanUnit
 				PostMd = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(Frame.AuditStorageUnit, Post, 1);
 				if (PostMd != null)
 				{
-					StepListMd = PostMd.AddModel((MvModelUnit.TMd)new MvModelUnit.TIndLstMd("audit-step-list"), true);
+					StepListMd = PostMd.AddModel(new MvModelUnit.TIndLstMd("audit-step-list"), true);
 				}
 			}
 			StepListMd.AddModel(StepMd, true);

@@ -54,7 +54,7 @@ namespace AuditConversionDanUnit
             {
                 // The item is re-pointed at the new model class and form id. The document type
                 // string is cleared so the old document type is no longer used to open it.
-                V.FormItemMd.AuditFormMdStr = MvModelUnit.TMd.ClassName((TMd.__n79f14a4544ea1e3731fc84c3)V.NewModelClass);
+                V.FormItemMd.AuditFormMdStr = MvModelUnit.TMd.ClassName(V.NewModelClass);
                 V.FormItemMd.FormId = V.FormId;
                 V.FormItemMd.ReDocTypeStr = "";
             }
@@ -78,7 +78,7 @@ namespace AuditConversionDanUnit
             AuditStorageUnit.TAuditStorageUnit IdataModel = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
 
             // find dokumentet 
-            V = TItemMd.FindItemMdFromGuid(Group, (BaseAppStorageUnit.TBaseAppStorageUnit)IdataModel);
+            V = TItemMd.FindItemMdFromGuid(Group, IdataModel);
             if (V != null)
             {
                 I = V.ModelCount() - 1;
@@ -105,7 +105,7 @@ namespace AuditConversionDanUnit
             TMvCompanyDescriptionModel CompanyDescriptionModel;
             AuditStorageUnit.TAuditStorageUnit IAppModel = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
             CompanyDescriptionModel = TMvCompanyDescriptionModel.GetCompanyDescriptionModel(
-            TMvCompanyDescriptionModel.ie.bpj, (BaseAppStorageUnit.TBaseAppStorageUnit)IAppModel,
+            TMvCompanyDescriptionModel.ie.bpj, IAppModel,
             "/root/years[1]/", "bookkeeping-principles");
 
             if (CompanyDescriptionModel != null)
@@ -202,7 +202,7 @@ namespace AuditConversionDanUnit
                 MvNavigationTreeUnit.TAmountOfDocumentationSet.amFull_Acc
                 );
             // Oprydning til PAP
-            MvNavigationTreeUnit.TItemMd AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9670A748-99F2-4020-98D3-1C708B217446}", (BaseAppStorageUnit.TBaseAppStorageUnit)AuditDataWrapper);
+            MvNavigationTreeUnit.TItemMd AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9670A748-99F2-4020-98D3-1C708B217446}", AuditDataWrapper);
             // The following steps replace each old command item with a new command item that
             // carries the full documentation amount set, while keeping its GUID, its extenders and
             // its position.
@@ -239,7 +239,7 @@ namespace AuditConversionDanUnit
             // This is the same pattern as above for the account row manager command. The final
             // true argument to the command differs from the balance command, so these three blocks
             // cannot be folded into one without carrying that flag along.
-            AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{85DBA5E1-1BE3-44C4-9C74-0EC6F951ACA1}", (BaseAppStorageUnit.TBaseAppStorageUnit)AuditDataWrapper);
+            AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{85DBA5E1-1BE3-44C4-9C74-0EC6F951ACA1}", AuditDataWrapper);
             if (AMd != null)
             {
                 // Definere den hidtidige kommando i et nyt mvModel
@@ -268,7 +268,7 @@ namespace AuditConversionDanUnit
 
             // This block rebuilds the report command as an item type that has a form, unlike the
             // two navigation-only commands before it.
-            AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8F47EE-4F3B-4762-B8E0-6B08EC3698B9}", (BaseAppStorageUnit.TBaseAppStorageUnit)AuditDataWrapper);
+            AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8F47EE-4F3B-4762-B8E0-6B08EC3698B9}", AuditDataWrapper);
             if (AMd != null)
             {
                 // Definere den hidtidige kommando i et nyt mvModel
@@ -355,7 +355,7 @@ namespace AuditConversionDanUnit
             // therefore kept.
             SetAmountOfDocOnWorkPagesIfEmpty();
             // Oprydning til PAP
-            AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9670A748-99F2-4020-98D3-1C708B217446}", (BaseAppStorageUnit.TBaseAppStorageUnit)AuditDataWrapper);
+            AMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9670A748-99F2-4020-98D3-1C708B217446}", AuditDataWrapper);
             // The balance command is rebuilt a second time after renaming and pruning. This makes
             // the result independent of what those passes did to the first replacement. If the
             // node is absent at this point, nothing happens.
@@ -389,7 +389,7 @@ namespace AuditConversionDanUnit
 
             // The five standard checklists are appended to this node in the order given. Running
             // the conversion again would add them again, because no existing item is checked for.
-            MvNavigationTreeUnit.TItemMd CheckListTreeModel = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{361BE9C5-67E1-426A-BF68-34CD3F6B022E}", (BaseAppStorageUnit.TBaseAppStorageUnit)AuditDataWrapper);
+            MvNavigationTreeUnit.TItemMd CheckListTreeModel = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{361BE9C5-67E1-426A-BF68-34CD3F6B022E}", AuditDataWrapper);
             // Every checklist uses the same generic checklist model class. Only the form id,
             // caption and GUID tell them apart, so these three values must stay unique among
             // themselves.
@@ -399,7 +399,7 @@ namespace AuditConversionDanUnit
                 CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(
                     CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
                     new TMvFormItemMd(
-                        TMd.ClassName((TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "founding-of-corporation", "Stiftelse af kapitalselskab",
+                        TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "founding-of-corporation", "Stiftelse af kapitalselskab",
                           0, "{DBA34E81-7A03-48D9-A7ED-A6DABC2E16F8}", false, false, TItemType.mvNavigationItemModel, true, TVisible.doShowForWorkPages),
                 true
                 ),
@@ -409,7 +409,7 @@ namespace AuditConversionDanUnit
                 CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(
                     CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
                     new TMvFormItemMd(
-                        TMd.ClassName((TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "changes-capital", "Kapitalforhøjelse og nedsættelse i Kapitalselskab",
+                        TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "changes-capital", "Kapitalforhøjelse og nedsættelse i Kapitalselskab",
                           0, "{E831954C-F6D7-4EA1-B1B8-AB11DD8E5569}", false, false, TItemType.mvNavigationItemModel, true, TVisible.doShowForWorkPages),
                 true
                 ),
@@ -419,7 +419,7 @@ namespace AuditConversionDanUnit
                 CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(
                     CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
                     new TMvFormItemMd(
-                        TMd.ClassName((TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "own-checklist", "Skatte- og momstjek",
+                        TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "own-checklist", "Skatte- og momstjek",
                           0, "{764FCC4E-4C50-4783-A2EB-A9A63D9072A4}", false, false, TItemType.mvNavigationItemModel, true, TVisible.doShowForWorkPages),
                 true
                 ),
@@ -429,7 +429,7 @@ namespace AuditConversionDanUnit
                 CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(
                     CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
                     new TMvFormItemMd(
-                        TMd.ClassName((TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "ISAE3000", "Andre erklæringsopgaver med sikkerhed end... (ISAE 3000)",
+                        TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "ISAE3000", "Andre erklæringsopgaver med sikkerhed end... (ISAE 3000)",
                           0, "{156E615D-8DF3-4C68-A6F0-437A6A2D7490}", false, false, TItemType.mvNavigationItemModel, true, TVisible.doShowForWorkPages),
                 true
                 ),
@@ -439,7 +439,7 @@ namespace AuditConversionDanUnit
                 CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(
                     CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms,
                     new TMvFormItemMd(
-                        TMd.ClassName((TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "ISAE3400", "Erklæringsopgaver ifm. budgetter og fremskrivning (ISAE 3400)",
+                        TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "ISAE3400", "Erklæringsopgaver ifm. budgetter og fremskrivning (ISAE 3400)",
                           0, "{5EAD21C7-93C0-483A-990A-9F41AFC70FCB}", false, false, TItemType.mvNavigationItemModel, true, TVisible.doShowForWorkPages),
                 true
                 ),

@@ -14,48 +14,48 @@ namespace AuditConversionNorUnit {
 		/// </summary>
 		internal void Cnv2012_1_TO_2012_2() {
 			AuditStorageUnit.TAuditStorageUnit storageUnit = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit); 
-			MvRoutineDescriptionUnit.TMvRoutineDescriptionModel routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "head");
+			MvRoutineDescriptionUnit.TMvRoutineDescriptionModel routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "head");
 			if (routineDescriptionMd != null) {
 				// Both text fields start empty and both flags start false.
-				routineDescriptionMd.AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("conclusion-memo", "")), true);
-				routineDescriptionMd.AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("conclusion-last-year", "")), true);
+				routineDescriptionMd.AddModel(new MvModelUnit.TStrMd("conclusion-memo", ""), true);
+				routineDescriptionMd.AddModel(new MvModelUnit.TStrMd("conclusion-last-year", ""), true);
 				// Nye saker ved årsavslutning.
-				routineDescriptionMd.AddModel((MvModelUnit.TMd)(new MvModelUnit.TBoolMd("add-to-pm-concl", false, true)), true);
-				routineDescriptionMd.AddModel((MvModelUnit.TMd)(new MvModelUnit.TBoolMd("add-to-letter-concl", false, true)), true);
+				routineDescriptionMd.AddModel(new MvModelUnit.TBoolMd("add-to-pm-concl", false, true), true);
+				routineDescriptionMd.AddModel(new MvModelUnit.TBoolMd("add-to-letter-concl", false, true), true);
 			} 
 
 			MvNavigationTreeUnit.TItemMd itemMd;
            	MvModelUnit.TMd mdm;
 
-		    MvNavigationTreeUnit.TItemMd forvaltningsBlockItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit));
+		    MvNavigationTreeUnit.TItemMd forvaltningsBlockItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", storageUnit);
 		    // forvaltningsBlockItemMd is used without a null check, so the block must exist in the
 		    // file.
-		    mdm = (MvModelUnit.TMd)forvaltningsBlockItemMd.GetModel(1);
+		    mdm = forvaltningsBlockItemMd.GetModel(1);
 		    mdm.Caption = "Oppdragsvurdering";
 
-			itemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9EE18505-25D9-4A46-97FF-C3BEDAFB84DA}", (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit));
+			itemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9EE18505-25D9-4A46-97FF-C3BEDAFB84DA}", storageUnit);
 			// The old form is removed from the same parent before its replacement goes in, so the
 			// parent does not hold both.
 			RemoveForm("{BB1ADF6A-966D-4D4D-B69D-6BCEFD7F73B4}", "{9EE18505-25D9-4A46-97FF-C3BEDAFB84DA}");
 			// Position 1 puts the new form where the removed one was expected to sit; the later
 			// insert at 11 counts positions after this one.
-			itemMd.InsertModel(1, (MvModelUnit.TMd)(new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm)), "directors-compliance-with-the-formalities", "Forvaltning og overholdelse av lover og forskrifter", 0, "{65F3F1EF-9993-45A9-A14A-71516A83D9D2}", false, false, (MvNavigationTreeUnit.TItemType)(byte)0, true, (MvNavigationTreeUnit.TVisible)(byte)0)), true);
+			itemMd.InsertModel(1, new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "directors-compliance-with-the-formalities", "Forvaltning og overholdelse av lover og forskrifter", 0, "{65F3F1EF-9993-45A9-A14A-71516A83D9D2}", false, false, 0, true, 0), true);
 
 			//	7.26 Pantstillelse og sikkerhetsstillelse
 			itemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9EE18505-25D9-4A46-97FF-C3BEDAFB84DA}", 
-			                                                         (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit));
+			                                                         storageUnit);
 			RemoveForm("{FCC36502-C53E-4803-9DBE-66D441892874}", "{9EE18505-25D9-4A46-97FF-C3BEDAFB84DA}");
 			// The parent is looked up again after the first replacement, and the new form goes in
 			// at position 11.
-			itemMd.InsertModel(11, (MvModelUnit.TMd)(new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName
-			                                                                                ((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm)), 
+			itemMd.InsertModel(11, new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName
+			                                                                                (GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), 
 			                                                                                "panthers-securities-and-contingent-liabilities", 
 			                                                                                "Pantstillelse og sikkerhetsstillelse", 0,
 			                                                                                "{1AC9A944-EE41-42A5-A42E-F52F0248ACD4}", 
 			                                                                                false,
 			                                                                                false,
-			                                                                                (MvNavigationTreeUnit.TItemType)(byte)0,
-			                                                                                true, (MvNavigationTreeUnit.TVisible)(byte)0)), true);
+			                                                                                0,
+			                                                                                true, 0), true);
 
 			// Marks that a conversion has run, for code that reads FromConvert.
 			AuditBasicUnit.Units.AuditBasicUnit.FromConvert = true;
@@ -115,27 +115,27 @@ namespace AuditConversionNorUnit {
 			// Adds the applications field to each of the seven routine areas; an area whose model
 			// is not found is skipped without error.
 			if (FileVersion.LessThan("2011.2")) {
-			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "PURCHASE");
+			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "PURCHASE");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
-			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "SALE");
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
+			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "SALE");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
- 			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "SALARY");
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
+ 			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "SALARY");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
-			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "STOCK");
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
+			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "STOCK");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
-			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "PAYMENT");
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
+			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "PAYMENT");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
-			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "OTHER");
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
+			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "OTHER");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
-			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, (BaseAppStorageUnit.TBaseAppStorageUnit)(storageUnit), "/root/years[1]/", "ACCOUNTING");
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
+			   routineDescriptionMd = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, storageUnit, "/root/years[1]/", "ACCOUNTING");
 			   if (routineDescriptionMd != null)
-			   		routineDescriptionMd.AddModel((MvModelUnit.TMd)(bkk("applications-fillin")), true);
+			   		routineDescriptionMd.AddModel(bkk("applications-fillin"), true);
             }
 		}
 

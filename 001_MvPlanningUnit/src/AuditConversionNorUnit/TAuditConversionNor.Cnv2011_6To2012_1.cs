@@ -23,7 +23,7 @@ namespace AuditConversionNorUnit
             for (int i=0; i< matGroup.ModelCount(); i++)
             {
                 MvNavigationTreeUnit.TItemMd newSubItem = (MvNavigationTreeUnit.TItemMd)matGroup.GetModel(i);
-                MvModelUnit.TMd dupl = MvModelUnit.TModelManager.DuplicateByStreaming(storage.ModelManager as MvModelUnit.TModelManager, (MvModelUnit.TMd)newSubItem, "");
+                MvModelUnit.TMd dupl = MvModelUnit.TModelManager.DuplicateByStreaming(storage.ModelManager, newSubItem, "");
                 newMatGroup.AddModel(dupl, true);
             }
             // This must follow the copy loop; matGroup is not used after this point.
@@ -123,7 +123,7 @@ namespace AuditConversionNorUnit
                     for (int i = 0; i < concl.ModelCount(); i++)
                     {
                         MvNavigationTreeUnit.TItemMd newSubItem = (MvNavigationTreeUnit.TItemMd)concl.GetModel(i);
-                        MvModelUnit.TMd dupl = MvModelUnit.TModelManager.DuplicateByStreaming(storage.ModelManager as MvModelUnit.TModelManager, (MvModelUnit.TMd)newSubItem, "");
+                        MvModelUnit.TMd dupl = MvModelUnit.TModelManager.DuplicateByStreaming(storage.ModelManager, newSubItem, "");
                         group.AddModel(dupl, true);
                     }
                     RemoveForm("{90FBBA53-9900-4F26-AB3A-90A401DC8C14}", "{D8A7461C-FBF4-40BC-A841-24EAB6E67BB5}");
@@ -253,12 +253,12 @@ namespace AuditConversionNorUnit
                 bookkeeping.AddModel(new MvModelUnit.TBoolMd("add-to-letter-description9", false, true), true);
             }
             //implement inherred risk
-            MvPlanningUnit.TMvPlanningModel planSummarry = MvPlanningUnit.TMvPlanningModel.GetPlanningModel((MvPlanningUnit.TMvPlanningModel.me)MvPlanningUnit.TMvSummaryPlanningModel.mo.btp, storage,
+            MvPlanningUnit.TMvPlanningModel planSummarry = MvPlanningUnit.TMvPlanningModel.GetPlanningModel(MvPlanningUnit.TMvSummaryPlanningModel.mo.btp, storage,
                 "/root/years[1]/", "Summary");//automatically added
             // Both lookups use the same arguments, so the copy moves the value within one summary
             // model. planSummarry is used without its own null check and is expected to resolve
             // whenever planSummaryFin does.
-            MvPlanningUnit.TMvPlanningModel planSummaryFin = MvPlanningUnit.TMvPlanningModel.GetPlanningModel((MvPlanningUnit.TMvPlanningModel.me)MvPlanningUnit.TMvSummaryPlanningModel.mo.btp, storage,
+            MvPlanningUnit.TMvPlanningModel planSummaryFin = MvPlanningUnit.TMvPlanningModel.GetPlanningModel(MvPlanningUnit.TMvSummaryPlanningModel.mo.btp, storage,
                 "/root/years[1]/", "Summary");//automatically added
             if (planSummaryFin != null)
             {

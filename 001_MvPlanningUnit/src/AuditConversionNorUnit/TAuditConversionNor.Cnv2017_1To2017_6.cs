@@ -61,7 +61,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
                 // one row. Row 0's caption is what identifies which checklist the file was built
                 // from.
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // The small and medium captions must match exactly. Any other first caption,
                 // including text that was edited, falls through to the large checklist.
@@ -97,7 +97,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Only the exact large caption maps to "assesm-large". "Generelle krav" is shared
                 // by the small and medium lists, so row 5 of the grid decides between them. Any
@@ -141,7 +141,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Same mapping as the notes section: the small and medium captions must match
                 // exactly, and everything else becomes "cashflow-large".
@@ -170,7 +170,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Only the "Eksisterende kunder" caption keeps the existing-customer checklist.
                 // Every other caption maps to "data-evaluation-new".
@@ -197,7 +197,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // Only "Ordinær revisjon" maps to "fscp-small". Any other caption maps to
                 // "fscp-medium".
@@ -227,7 +227,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // The caption must include the trailing colon. Without an exact match the file is
                 // treated as a new engagement.
@@ -259,7 +259,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 // The medium caption is long and must match in full. A shortened caption maps to
                 // "koncern-large".
@@ -294,7 +294,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
             if (act.FindModel("multiplechecklistfilename", false) == null) act.AddModel(new MvModelUnit.TStrMd("multiplechecklistfilename", ""), true);
             if ((((MvModelUnit.TBoolMd)act.FindModel("use-multiple-checklist", false)).Value) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value, "") == 0)){
                 MvModelUnit.TGridMd fm = (MvModelUnit.TGridMd)act.FindModel("checklist", false);
-                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)((MvModelUnit.TMd)fm).FindModel("caption", false);
+                MvModelUnit.TColMd fm_col = (MvModelUnit.TColMd)fm.FindModel("caption", false);
                 string act_capt = ((MvModelUnit.TStrMd)fm_col[0]).Value;
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Notekrav for små foretak, RL §§ 7-35 - 7-45") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "Note-small";
                 else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(act_capt, "Notekrav for øvrige foretak") == 0) ((MvModelUnit.TStrMd)act.FindModel("multiplechecklistfilename", false)).Value = "Note-medium";
@@ -322,7 +322,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion
         AuditStorageUnit.TAuditStorageUnit mdlstore = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
 
         //********* ENDRE NAVN PÅ ARBEIDSPROGRAM FRA "OVERORDNET REVISJONSSTRATEGI" TIL "REVISJONSPLAN"
-        revidx = ((TorvaVio.TMEPModelManager)mdlstore.WpModelManager).ModelsCount - 1;
+        revidx = mdlstore.WpModelManager.ModelsCount - 1;
         if (revidx >= 0){
             do{
                 wpmdl = mdlstore.WpModelManager[revidx];

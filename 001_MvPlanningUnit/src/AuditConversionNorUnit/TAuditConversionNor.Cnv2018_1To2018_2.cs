@@ -35,7 +35,7 @@ namespace AuditConversionNorUnit
             // The base data model is read from the first year node. Only that year receives the
             // new import setting; later year nodes are not touched here.
             fundamentalModel = MvFundamentalDataUnit.TMvFundamentalDataModel.GetFundamentalModel(MvFundamentalDataUnit.TMvFundamentalDataModel.ga.bng,
-(BaseAppStorageUnit.TBaseAppStorageUnit)auditStorage, "/root/years[1]/");
+auditStorage, "/root/years[1]/");
             // Files without base data for the first year skip the import setting. The new field
             // starts as an empty string.
             if (fundamentalModel != null)

@@ -15,36 +15,36 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
      // The form item is searched for below the item found in the previous step. If any lookup
      // fails, ifrm is null and no summary-review field is added.
      MvNavigationTreeUnit.TMvFormItemMd ifrm = ((MvNavigationTreeUnit.TMvFormItemMd)(object)( MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{8459637E-BFC1-44C1-9B9B-563BDFDA7B59}", tm)));
-    if( !((object)( ifrm )==null)) {
+    if( !(ifrm==null)) {
       smr = MvSummaryReviewUnit.TMvSummaryReviewModel.GetSummaryModel(MvSummaryReviewUnit.TMvSummaryReviewModel.ll.bsn, ifrm);
-      if( !((object)( smr )==null)) {
+      if( !(smr==null)) {
         // Each field is added only when its address is missing. Values already in the file are
         // kept, so running the conversion twice adds nothing.
-        if( ((object)( smr.GetModelWithAddress("significant-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("significant-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("summation-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("summation-memo", ""), true);
+        if( smr.GetModelWithAddress("significant-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("significant-memo", ""), true);
+        if( smr.GetModelWithAddress("summation-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("summation-memo", ""), true);
         // Boolean fields start as false, and text fields start empty.
-        if( ((object)( smr.GetModelWithAddress("add-to-pm-summary") ))==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-pm-summary", false, true), true);
-        if( ((object)( smr.GetModelWithAddress("add-to-letter-summary") ))==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-letter-summary", false, true), true);
-        if( ((object)( smr.GetModelWithAddress("add-to-modified-summary") ))==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-modified-summary", false, true), true);
-        if( ((object)( smr.GetModelWithAddress("add-to-pm-conclusion2") ))==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-pm-conclusion2", false, true), true);
-        if( ((object)( smr.GetModelWithAddress("add-to-letter-conclusion2") ))==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-letter-conclusion2", false, true), true);
-        if( ((object)( smr.GetModelWithAddress("add-to-modified-conclusion2") ))==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-modified-conclusion2", false, true), true);
-        if( ((object)( smr.GetModelWithAddress("summation-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("summation-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("affirmation-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("affirmation-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("conclusionofrisk-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusionofrisk-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("conclusionofrisk-memo-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusionofrisk-memo-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("minutes-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("minutes-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("minutes-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("minutes-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("update-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("update-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("update-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("update-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("summary-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("summary-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("summary-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("summary-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("conclusion-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusion-memo", ""), true);
-        if( ((object)( smr.GetModelWithAddress("conclusion-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusion-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("conclusion-caption") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusion-caption", ""), true);
-        if( ((object)( smr.GetModelWithAddress("meeting-notes") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("meeting-notes", ""), true);
-        if( ((object)( smr.GetModelWithAddress("meeting-notes-last-year") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("meeting-notes-last-year", ""), true);
-        if( ((object)( smr.GetModelWithAddress("changes-memo") ))==null)  smr.AddModel(new MvModelUnit.TStrMd("changes-memo", ""), true);
+        if( smr.GetModelWithAddress("add-to-pm-summary")==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-pm-summary", false, true), true);
+        if( smr.GetModelWithAddress("add-to-letter-summary")==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-letter-summary", false, true), true);
+        if( smr.GetModelWithAddress("add-to-modified-summary")==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-modified-summary", false, true), true);
+        if( smr.GetModelWithAddress("add-to-pm-conclusion2")==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-pm-conclusion2", false, true), true);
+        if( smr.GetModelWithAddress("add-to-letter-conclusion2")==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-letter-conclusion2", false, true), true);
+        if( smr.GetModelWithAddress("add-to-modified-conclusion2")==null)  smr.AddModel(new MvModelUnit.TBoolMd("add-to-modified-conclusion2", false, true), true);
+        if( smr.GetModelWithAddress("summation-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("summation-last-year", ""), true);
+        if( smr.GetModelWithAddress("affirmation-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("affirmation-memo", ""), true);
+        if( smr.GetModelWithAddress("conclusionofrisk-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusionofrisk-memo", ""), true);
+        if( smr.GetModelWithAddress("conclusionofrisk-memo-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusionofrisk-memo-last-year", ""), true);
+        if( smr.GetModelWithAddress("minutes-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("minutes-memo", ""), true);
+        if( smr.GetModelWithAddress("minutes-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("minutes-last-year", ""), true);
+        if( smr.GetModelWithAddress("update-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("update-memo", ""), true);
+        if( smr.GetModelWithAddress("update-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("update-last-year", ""), true);
+        if( smr.GetModelWithAddress("summary-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("summary-memo", ""), true);
+        if( smr.GetModelWithAddress("summary-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("summary-last-year", ""), true);
+        if( smr.GetModelWithAddress("conclusion-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusion-memo", ""), true);
+        if( smr.GetModelWithAddress("conclusion-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusion-last-year", ""), true);
+        if( smr.GetModelWithAddress("conclusion-caption")==null)  smr.AddModel(new MvModelUnit.TStrMd("conclusion-caption", ""), true);
+        if( smr.GetModelWithAddress("meeting-notes")==null)  smr.AddModel(new MvModelUnit.TStrMd("meeting-notes", ""), true);
+        if( smr.GetModelWithAddress("meeting-notes-last-year")==null)  smr.AddModel(new MvModelUnit.TStrMd("meeting-notes-last-year", ""), true);
+        if( smr.GetModelWithAddress("changes-memo")==null)  smr.AddModel(new MvModelUnit.TStrMd("changes-memo", ""), true);
       }
     }
 
@@ -53,11 +53,11 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
     // The address field goes into the first year's fundamental data. It is added without a
     // presence check, unlike the summary-review fields.
     MvModelUnit.TMd ifu = MvFundamentalDataUnit.TMvFundamentalDataModel.GetFundamentalModel(MvFundamentalDataUnit.TMvFundamentalDataModel.ga.bng, sto, "/root/years[1]/");
-    if( !((object)( ifu )==null))  ifu.AddModel(new MvModelUnit.TStrMd("address-street-2-edit", ""), true);
+    if( !(ifu==null))  ifu.AddModel(new MvModelUnit.TStrMd("address-street-2-edit", ""), true);
     MvModelUnit.TMd mdc = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{CFEC821A-DBD6-4C34-B03E-A2AA31D7C32A}", sto);
     // This only corrects the visible caption of the tree item. Work-paper categories are corrected
     // in the loop below.
-    if( !((object)( mdc )==null))  ((MvNavigationTreeUnit.TItemMd)(object)( mdc)).Caption = "Sjekkliste for årets revisjon";
+    if( !(mdc==null))  ((MvNavigationTreeUnit.TItemMd)(object)( mdc)).Caption = "Sjekkliste for årets revisjon";
 
     //Endre tekst for sjekkliste for årets revisjon
     for(i = sto.WpModelManager.ModelsCount - 1;i >= 0;i += -1){
@@ -66,10 +66,10 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
       attr = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(wp);
       // Only work papers whose category matches this exact misspelled text, compared ordinally and
       // so case-sensitively, are changed. Other categories are left alone.
-      if( string.CompareOrdinal(((string)( attr.Category))  ,  "Sjekliste for årets revisjon")==0){ 
+      if( string.CompareOrdinal(attr.Category  ,  "Sjekliste for årets revisjon")==0){ 
         // Only the misspelled substring of the title is replaced, so any prefix or suffix in the
         // title is kept.
-        wp.Title = Borland.Vcl.Units.StrUtils.AnsiReplaceStr(((string)( wp.Title)), "Sjekliste for årets revisjon", "Sjekkliste for årets revisjon");
+        wp.Title = Borland.Vcl.Units.StrUtils.AnsiReplaceStr(wp.Title, "Sjekliste for årets revisjon", "Sjekkliste for årets revisjon");
         attr.Category = "Sjekkliste for årets revisjon";
       }
     }//for
@@ -77,7 +77,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
     // endre malbeskrivelse
     DocumentGeneratorModelUnit.TDocumentGeneratorModel t = AuditWpRoutinesUnit.TWpRoutines.GetTemplateFromTemplateDocIdGuid(sto, "{0384D540-DEA6-43EC-9E1D-5F6C7BEF825D}");
     // A missing template is skipped. The caption and category are then left unchanged.
-    if( !((object)( t )==null)) {
+    if( !(t==null)) {
       AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute at = AuditWpRoutinesUnit.TWpRoutines.GetWpTemplateAttribute(t);
       at.TemplateDocCaption = "Sjekkliste for årets revisjon";
       at.Category = "Sjekkliste for årets revisjon";
@@ -90,20 +90,20 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
     MvNavigationTreeUnit.TMvFormItemMd fi;
     sto = ((AuditStorageUnit.TAuditStorageUnit)(object)( AppStorageUnit));
     fi = sto.AuditManager.FindTreeItemMd(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm, MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm.HardCodedFormId());
-    if( !((object)( fi )==null)) {
+    if( !(fi==null)) {
       MvModelUnit.TMd mdl = MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.GetFollowUpCheckListModel(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm, fi);
-      if( !((object)( mdl )==null)) {
+      if( !(mdl==null)) {
         MvModelUnit.TMd gmd = ((MvModelUnit.TGridMd)(object)( mdl.GetModelWithAddress("followup-endless-modified")));
-        if( !((object)( gmd )==null)) {
+        if( !(gmd==null)) {
           // The new column is added first so that it can be looked up by its address just below.
           gmd.AddModel(new MvModelUnit.TColMd("col-hasmod", new MvModelUnit.TBoolMd("", false, true)), true);
           MvModelUnit.TMd cmc = ((MvModelUnit.TColMd)(object)( gmd.GetModelWithAddress("caption")));
-          if( !((object)( cmc )==null)) {
+          if( !(cmc==null)) {
             // The caption column's entry count gives the number of grid rows. The new column gets
             // one false cell per row, so with 5 captions it receives 5 cells.
             int iNrCol = cmc.ModelCount();
             MvModelUnit.TMd cmmd = ((MvModelUnit.TColMd)(object)( gmd.GetModelWithAddress("col-hasmod")));
-            if( !((object)( cmmd )==null)) {
+            if( !(cmmd==null)) {
               // With an empty caption column this loop does not run, and the new column stays
               // without cells.
               for(int iCol = 0;iCol <= iNrCol - 1;iCol ++){
@@ -132,21 +132,21 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
 
     bjt(this, "{B7D49726-9E32-4E57-8D99-6C31BE291DD8}", new string[]{ "add-to-modified-special-interest", "add-to-modified-general-condition"});
     fi = sto.AuditManager.FindTreeItemMd(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm, MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm.HardCodedFormId());
-    if( !((object)( fi )==null)) {
+    if( !(fi==null)) {
       mdl = MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.GetFollowUpCheckListModel(MvFollowUpCheckListUnit.TMvFollowUpCheckListModel.lk.bsm, fi);
-      if( !((object)( mdl )==null)) {
+      if( !(mdl==null)) {
         gmd = ((MvModelUnit.TGridMd)(object)( mdl.GetModelWithAddress("followup-endless-modified")));
-        if( !((object)( gmd )==null)) {
-          ((MvModelUnit.TMd)gmd).AddModel(new MvModelUnit.TColMd("col-status2", new MvModelUnit.TStrMd("[Make a choice]")), true);
-          cmd = ((MvModelUnit.TColMd)(object)( ((MvModelUnit.TMd)gmd).GetModelWithAddress("caption")));
-          if( !((object)( cmd )==null)) {
+        if( !(gmd==null)) {
+          gmd.AddModel(new MvModelUnit.TColMd("col-status2", new MvModelUnit.TStrMd("[Make a choice]")), true);
+          cmd = ((MvModelUnit.TColMd)(object)( gmd.GetModelWithAddress("caption")));
+          if( !(cmd==null)) {
             // The row count is read from the caption column before cmd is reused for the new
             // status column.
-            int iNrCol = ((MvModelUnit.TMd)cmd).ModelCount();
-            cmd = ((MvModelUnit.TColMd)(object)( ((MvModelUnit.TMd)gmd).GetModelWithAddress("col-status2")));
-            if( !((object)( cmd )==null)) {
+            int iNrCol = cmd.ModelCount();
+            cmd = ((MvModelUnit.TColMd)(object)( gmd.GetModelWithAddress("col-status2")));
+            if( !(cmd==null)) {
               for(int iCol = 0;iCol <= iNrCol - 1;iCol ++){
-                ((MvModelUnit.TMd)cmd).AddModel(new MvModelUnit.TStrMd("col-status2", "[Make a choice]"), true);
+                cmd.AddModel(new MvModelUnit.TStrMd("col-status2", "[Make a choice]"), true);
               }//for
             }
           }
@@ -155,7 +155,7 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
     }
     it = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{A1AB470D-15B5-482E-A2FE-DB8C4354257B}", sto);
     ito = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{69AF2BA9-F6DD-408F-85A4-E263D430262B}", sto);
-    if( !((object)( it )==null)) { 
+    if( !(it==null)) { 
       for(i = 0;i <= it.ModelCount() - 1;i ++){
 
         // Only report-to-work-paper children are renamed. Other children of the item keep their
@@ -166,13 +166,13 @@ public partial class TAuditConversionNor : AuditConversionUnit.TAuditConversion 
 
         attr = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(sto.WpModelManager[i]);
         // SameText compares case-insensitively, so any casing of the old category name is renamed.
-        if( Borland.Vcl.Units.SysUtils.SameText(((string)( attr.Category)), "Avtalebrev"))  attr.Category = "Engasjementbrev";//er avtalebrev
+        if( Borland.Vcl.Units.SysUtils.SameText(attr.Category, "Avtalebrev"))  attr.Category = "Engasjementbrev";//er avtalebrev
       }//for
 
       // The child count is read once before copying. Copies go to ito, not it, so the count of it
       // stays stable.
       i = it.ModelCount();
-      if( !((object)( ito )==null)) for(i1 = 0;i1 <= i - 1;i1 ++){
+      if( !(ito==null)) for(i1 = 0;i1 <= i - 1;i1 ++){
         // Each child is copied by streaming, and the originals remain under it.
         nmd = ((MvModelUnit.TModelManager)(object)( sto.ModelManager)).DuplicateByStreaming(((MvNavigationTreeUnit.TItemMd)(object)( it.GetModel(i1))),  "");
         // The owner is set before the copy is added to ito. If ito was not found, no copies are

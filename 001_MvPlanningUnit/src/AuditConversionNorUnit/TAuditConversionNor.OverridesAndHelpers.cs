@@ -32,7 +32,7 @@ namespace AuditConversionNorUnit
         protected internal override void FileNeedsConversion(VersionUnit.TBuildVersion FileVersion, VersionUnit.TBuildVersion AppVersion)
         {
             AuditStorageUnit.TAuditStorageUnit AuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit) this.AppStorageUnit;
-            LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{243BCF93-CA10-4CB1-8089-D49E52348134}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, System.String.Concat(Borland.Vcl.Units.SysUtils.Format("TAuditConversionNor.FileNeedsConversion START [%S] [%S] [", (object[]) new System.Object[]{(object) FileVersion.ToString(), (object) AppVersion.ToString()}), AuditBasicUnit.TAuditBasic.StorageUnitToString(AuditBasicUnit.TAuditBasic.StorageUnitKind.Instance, AuditStorageUnit), "]"));
+            LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{243BCF93-CA10-4CB1-8089-D49E52348134}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, System.String.Concat(Borland.Vcl.Units.SysUtils.Format("TAuditConversionNor.FileNeedsConversion START [%S] [%S] [", new System.Object[]{FileVersion.ToString(), AppVersion.ToString()}), AuditBasicUnit.TAuditBasic.StorageUnitToString(AuditBasicUnit.TAuditBasic.StorageUnitKind.Instance, AuditStorageUnit), "]"));
             // Starts as "Error" and becomes "Ok" only after every step has returned. The END log
             // in the finally block therefore reports failure for any exception, including one
             // thrown while logging.
@@ -74,7 +74,7 @@ namespace AuditConversionNorUnit
                         // A default template is loaded only when the model manager holds no models
                         // and the country reports a default archive. It happens before
                         // Cnv2012_1_TO_2012_3, so that step sees the loaded templates.
-                        if (((TorvaVio.TMEPModelManager) AuditStorageUnit.DgdModelManager).ModelsCount == 0)
+                        if (AuditStorageUnit.DgdModelManager.ModelsCount == 0)
                         {
                             string CatStr;
                             ReSimpleTypesUnit.TTemplateType TemplateType;
@@ -141,7 +141,7 @@ namespace AuditConversionNorUnit
                 }
                 catch (System.Exception E)
                 {
-                    LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{9D51023A-E6C5-43D2-AF1B-11324E814C84}", LogNetUnit.TLogLevel.llError, LogNetUnit.TLogType.ltError, Borland.Vcl.Units.SysUtils.Format("FileNeedsConversion Exception [Class=%S] \"%S\" \"%S\"", (object[]) new System.Object[]{(object) Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) E)), (object) E.Message, (object) E.StackTrace}));
+                    LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{9D51023A-E6C5-43D2-AF1B-11324E814C84}", LogNetUnit.TLogLevel.llError, LogNetUnit.TLogType.ltError, Borland.Vcl.Units.SysUtils.Format("FileNeedsConversion Exception [Class=%S] \"%S\" \"%S\"", new System.Object[]{Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(E)), E.Message, E.StackTrace}));
                     // The exception is logged with its class, message and stack trace, and then
                     // rethrown unchanged. Callers still see the failure, and the finally block
                     // still logs END with "Error".
@@ -166,7 +166,7 @@ namespace AuditConversionNorUnit
             int LoopStart = 0;
             // The loop bound is made exclusive after the check. Example: Length 3 gives LoopEnd 2,
             // then 3, and indexes 0, 1 and 2 are visited. A null or empty array skips the loop.
-            int LoopEnd = ((Arr != null) ? (System.Int32) Arr.Length : (System.Int32) 0) - 1;
+            int LoopEnd = ((Arr != null) ? Arr.Length : 0) - 1;
             if (LoopEnd >= LoopStart)
             {
                 LoopEnd++;
@@ -218,7 +218,7 @@ namespace AuditConversionNorUnit
             if (FormMd != null)
             {
                 int LoopStart = 0;
-                int LoopEnd = ((BoolFielse != null) ? (System.Int32) BoolFielse.Length : (System.Int32) 0) - 1;
+                int LoopEnd = ((BoolFielse != null) ? BoolFielse.Length : 0) - 1;
                 if (LoopEnd >= LoopStart)
                 {
                     LoopEnd++;
@@ -246,7 +246,7 @@ namespace AuditConversionNorUnit
             if (FormMd != null)
             {
                 int LoopStart = 0;
-                int LoopEnd = ((BoolFielse != null) ? (System.Int32) BoolFielse.Length : (System.Int32) 0) - 1;
+                int LoopEnd = ((BoolFielse != null) ? BoolFielse.Length : 0) - 1;
                 if (LoopEnd >= LoopStart)
                 {
                     LoopEnd++;
@@ -279,7 +279,7 @@ namespace AuditConversionNorUnit
             if (FormMd != null)
             {
                 int LoopStart = 0;
-                LoopEnd = ((BoolFielse != null) ? (System.Int32) BoolFielse.Length : (System.Int32) 0) - 1;
+                LoopEnd = ((BoolFielse != null) ? BoolFielse.Length : 0) - 1;
                 i = LoopStart;
                 if (LoopEnd >= i)
                 {
@@ -353,7 +353,7 @@ namespace AuditConversionNorUnit
                 // The base value is visible when the node is manually vsOn, or when
                 // ManuallyChecked's underlying value is 0 and the node is marked
                 // SmallDocumentation.
-                if (aNode.ManuallyChecked != MvNavigationTreeUnit.TVisible.vsOn && ((byte) aNode.ManuallyChecked != 0 || !aNode.SmallDocumentation))
+                if (aNode.ManuallyChecked != MvNavigationTreeUnit.TVisible.vsOn && (aNode.ManuallyChecked != 0 || !aNode.SmallDocumentation))
                     VisibleFlag = 0;
                 else
                     VisibleFlag = 1;
@@ -378,9 +378,9 @@ namespace AuditConversionNorUnit
             {
                 Result = aNode.ManuallyChecked == MvNavigationTreeUnit.TVisible.vsOn;
                 if (!Result)
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).AddVisibleInMinimalDoc(Id))
+                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).AddVisibleInMinimalDoc(Id))
                         Result = true;
-                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).RemoveAsVisibleInLimitedDoc(Id))
+                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).RemoveAsVisibleInLimitedDoc(Id))
                         Result = true;
                     else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "full") == 0)
                         Result = true;
@@ -447,11 +447,11 @@ namespace AuditConversionNorUnit
             // The value "w1w2" is split into two When entries, "w1" and "w2". Any other value,
             // including an empty one, becomes a single When with that reference.
             if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(_WRef, "w1w2") != 0)
-                StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, _WRef, "", "", "", (ReTypes.TWhenStatusSet) 0, "", false));
+                StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, _WRef, "", "", "", 0, "", false));
             else
             {
-                StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, "w1", "", "", "", (ReTypes.TWhenStatusSet) 0, "", false));
-                StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, "w2", "", "", "", (ReTypes.TWhenStatusSet) 0, "", false));
+                StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, "w1", "", "", "", 0, "", false));
+                StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, "w2", "", "", "", 0, "", false));
             }
         }
 
@@ -580,7 +580,7 @@ namespace AuditConversionNorUnit
             else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "full") != 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") != 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") != 0)
             {
                 int VisibleFlag;
-                if (aNode.ManuallyChecked != MvNavigationTreeUnit.TVisible.vsOn && ((byte) aNode.ManuallyChecked != 0 || !aNode.SmallDocumentation))
+                if (aNode.ManuallyChecked != MvNavigationTreeUnit.TVisible.vsOn && (aNode.ManuallyChecked != 0 || !aNode.SmallDocumentation))
                     VisibleFlag = 0;
                 else
                     VisibleFlag = 1;
@@ -602,9 +602,9 @@ namespace AuditConversionNorUnit
             {
                 Result = aNode.ManuallyChecked == MvNavigationTreeUnit.TVisible.vsOn;
                 if (!Result)
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).AddVisibleInMinimalDoc(Id))
+                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "minimal") == 0 && ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).AddVisibleInMinimalDoc(Id))
                         Result = true;
-                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).RemoveAsVisibleInLimitedDoc(Id))
+                    else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "limited") == 0 && aNode.SmallDocumentation && !((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(CountrySpecific) as CountrySpecificBaseUnit.TBaseCountrySpecific.fm).RemoveAsVisibleInLimitedDoc(Id))
                         Result = true;
                     else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(StrMd, "full") == 0)
                         Result = true;

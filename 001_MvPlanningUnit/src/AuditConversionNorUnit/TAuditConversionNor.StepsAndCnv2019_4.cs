@@ -267,7 +267,7 @@ namespace AuditConversionNorUnit
 		{
 			MvNavigationTreeUnit.TItemMd analysisTestMd;
 			var audit = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
-			analysisTestMd = (MvNavigationTreeUnit.TItemMd)MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{4EBE44A8-E938-433C-9069-1461104F8648}", audit);
+			analysisTestMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{4EBE44A8-E938-433C-9069-1461104F8648}", audit);
 			if (analysisTestMd != null)
 			{
 				analysisTestMd.Caption = "Transaksjonsanalyse - Test av konteringsmønster";

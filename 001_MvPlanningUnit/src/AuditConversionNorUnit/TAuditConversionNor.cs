@@ -23,7 +23,7 @@ namespace AuditConversionNorUnit {
       // A missing tree entry is not an error. The tree update is skipped, but the form model below
       // is still converted.
       if (null != frame.FormItemMd) {
-        frame.FormItemMd.AuditFormMdStr = global::MvModelUnit.TMd.ClassName((global::MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)frame.NewModelClass);
+        frame.FormItemMd.AuditFormMdStr = global::MvModelUnit.TMd.ClassName(frame.NewModelClass);
         frame.FormItemMd.FormId = frame.FormId;
         // Clears the stored document type so the entry is resolved from AuditFormMdStr and FormId
         // alone.
@@ -194,7 +194,7 @@ namespace AuditConversionNorUnit {
       // Builds the new "Innledende handlinger" node with guid
       // {1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}. Its children are copies of the old starting
       // documents.
-      reportSignPlace = global::CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(global::CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName((global::MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)global::MvStartPlanningHeadUnit.TMvStartPlanningHeadModel.qp.bxn), "head", "Innledende handlinger", 1500, "{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", true, false, global::MvNavigationTreeUnit.TItemType.bmq, true, default(global::MvNavigationTreeUnit.TVisible)), true);
+      reportSignPlace = global::CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(global::CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName(global::MvStartPlanningHeadUnit.TMvStartPlanningHeadModel.qp.bxn), "head", "Innledende handlinger", 1500, "{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", true, false, global::MvNavigationTreeUnit.TItemType.bmq, true, default(global::MvNavigationTreeUnit.TVisible)), true);
       if(null != startingDocs) {
         for(index = 0; index < startingDocs.ModelCount(); index++) {
           item = (global::MvNavigationTreeUnit.TItemMd)startingDocs.GetModel(index);
@@ -208,20 +208,20 @@ namespace AuditConversionNorUnit {
       RemoveForm("{D063F93A-20EF-4BBD-BE74-4982F179BDB0}", "{1FF71796-09D1-451B-BD3C-BAB93D282621}");
       global::MvNavigationTreeUnit.TItemMd newPlanningMemo = global::MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1FF71796-09D1-451B-BD3C-BAB93D282621}", storage);
       // Inserts the new node as the first child of the planning group.
-      newPlanningMemo.InsertModel(0, (global::MvModelUnit.TMd)reportSignPlace, true);
+      newPlanningMemo.InsertModel(0, reportSignPlace, true);
       // Looks up the new node by its guid, which is only possible once it has been inserted into
       // the tree.
       startingDocs = global::MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", storage);
       // Inserts at index 0, so the independence assessment becomes the first child.
-      startingDocs.InsertModel(0, (global::MvModelUnit.TMd)global::CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(global::CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName((global::MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)global::MvSummaryJudgeMentListUnit.TMvSummaryJudgementListModel.ry.byw), "summary-judgement", "Uavhengighetssvurdering", 990, "{A4C6D2E6-E26F-443B-A22B-F9BB801AF840}", true, false, global::MvNavigationTreeUnit.TItemType.bmq, true, default(global::MvNavigationTreeUnit.TVisible)), true), true);
+      startingDocs.InsertModel(0, global::CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(global::CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName(global::MvSummaryJudgeMentListUnit.TMvSummaryJudgementListModel.ry.byw), "summary-judgement", "Uavhengighetssvurdering", 990, "{A4C6D2E6-E26F-443B-A22B-F9BB801AF840}", true, false, global::MvNavigationTreeUnit.TItemType.bmq, true, default(global::MvNavigationTreeUnit.TVisible)), true), true);
       startingDocs = global::MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", storage);
       // Inserts at index 1, directly after the item added just before. For example, if the old
       // starting documents were [A, B], the children are now [judgement, evaluation, A, B].
-      startingDocs.InsertModel(1, (global::MvModelUnit.TMd)global::CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(global::CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName((global::MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)global::GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "data-evaluation", "Oppdragsvurdering", 984, "{B676FE9A-B6BA-405B-AE30-208532140E1E}", true, false, global::MvNavigationTreeUnit.TItemType.bmq, true, default(global::MvNavigationTreeUnit.TVisible)), true), true);
+      startingDocs.InsertModel(1, global::CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(global::CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName(global::GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "data-evaluation", "Oppdragsvurdering", 984, "{B676FE9A-B6BA-405B-AE30-208532140E1E}", true, false, global::MvNavigationTreeUnit.TItemType.bmq, true, default(global::MvNavigationTreeUnit.TVisible)), true), true);
       startingDocs = global::MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{9CBDAC89-FCE4-4414-A80B-3D474355CBA6}", storage);
       // Inserts the insurance description at position 7 of this node, so the node needs at least
       // seven existing children for the item to land where intended.
-      startingDocs.InsertModel(7, (global::MvModelUnit.TMd)new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName((global::MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)global::MvCompanyDescriptionUnit.TPlainCompanyDescriptionModel.io.bpr), "insurance", "Forsikringsforhold", 1462, "{5E07BE01-426E-4C2C-8C72-B5F29E7FA7D2}", false, false, default(global::MvNavigationTreeUnit.TItemType), true, default(global::MvNavigationTreeUnit.TVisible)), true);
+      startingDocs.InsertModel(7, new global::MvNavigationTreeUnit.TMvFormItemMd(global::MvModelUnit.TMd.ClassName(global::MvCompanyDescriptionUnit.TPlainCompanyDescriptionModel.io.bpr), "insurance", "Forsikringsforhold", 1462, "{5E07BE01-426E-4C2C-8C72-B5F29E7FA7D2}", false, false, default(global::MvNavigationTreeUnit.TItemType), true, default(global::MvNavigationTreeUnit.TVisible)), true);
       global::MvNavigationTreeUnit.TItemMd initialActions = global::MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", storage);
       // Index 1 refers to the data-evaluation item inserted above. Any insert at index 0 or 1
       // added before this point would shift which item gets this caption.

@@ -143,7 +143,7 @@ namespace AuditConversionSveUnit
 			MvNavigationTreeUnit.TItemMd ParentItemMd;
 			MvNavigationTreeUnit.TItemMd itemMd;
 			AuditStorageUnit.TAuditStorageUnit AuditStorageUnit = ((AuditStorageUnit.TAuditStorageUnit)this.AppStorageUnit);
-			ParentItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid(Group, ((BaseAppStorageUnit.TBaseAppStorageUnit)AuditStorageUnit));
+			ParentItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid(Group, AuditStorageUnit);
 			if (ParentItemMd != null)
 			{
 				// The loop runs backwards so that deleting a match does not shift the entries
@@ -433,7 +433,7 @@ namespace AuditConversionSveUnit
 			// annotations are empty, the text simply replaces them.
 			if (naturligtVisData != null && overgripandeStrategyData != null)
 				if (!string.IsNullOrEmpty(((MvModelUnit.TStrMd)overgripandeStrategyData.FindModel("annotations", false)).Value))
-					((MvModelUnit.TStrMd)overgripandeStrategyData.FindModel("annotations", false)).Value = ((string)(((MvModelUnit.TStrMd)overgripandeStrategyData.FindModel("annotations", false)).Value + "\r\n" + "\r\n" + naturligtVisData.FindModel("evaluation-emphasis-text", false).ValueAsString()));
+					((MvModelUnit.TStrMd)overgripandeStrategyData.FindModel("annotations", false)).Value = (((MvModelUnit.TStrMd)overgripandeStrategyData.FindModel("annotations", false)).Value + "\r\n" + "\r\n" + naturligtVisData.FindModel("evaluation-emphasis-text", false).ValueAsString());
 				else
 					((MvModelUnit.TStrMd)overgripandeStrategyData.FindModel("annotations", false)).Value = naturligtVisData.FindModel("evaluation-emphasis-text", false).ValueAsString();
 
@@ -512,7 +512,7 @@ namespace AuditConversionSveUnit
 		{
 			MvNavigationTreeUnit.TMvFormItemMd fullItemMd;
 			AuditStorageUnit.TAuditStorageUnit AuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit)this.AppStorageUnit;
-			fullItemMd = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(MvNavigationTreeUnit.TMvFormItemMd.fk.bmq, MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvDocumentationGuideUnit.TMvDocumentationGuideModel.hu.bpa), AuditStorageUnit.GetTreeModel(true));
+			fullItemMd = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(MvNavigationTreeUnit.TMvFormItemMd.fk.bmq, MvModelUnit.TMd.ClassName(MvDocumentationGuideUnit.TMvDocumentationGuideModel.hu.bpa), AuditStorageUnit.GetTreeModel(true));
 			if (fullItemMd != null)
 			{
 				AuditFormMdUnit.TAuditFormMd auditFormMd = (AuditFormMdUnit.TAuditFormMd)fullItemMd.GetAuditFormMd();
@@ -590,9 +590,9 @@ namespace AuditConversionSveUnit
 							((MvNavigationTreeUnit.TReportToWp)(f.GetModel(I))).Caption = "Övergripande revisionsstrategi";
 
 				//Updating Documents List with new Wp Attributes
-				if (((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount > 0)
+				if (AuditStorageUnit.WpModelManager.ModelsCount > 0)
 				{
-					for (I = 0, LoopUntil_1 = ((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount - 1; I <= LoopUntil_1; I++)
+					for (I = 0, LoopUntil_1 = AuditStorageUnit.WpModelManager.ModelsCount - 1; I <= LoopUntil_1; I++)
 					{
 						WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(AuditStorageUnit.WpModelManager[I]);
 						if (SysUtils.SameText(WpAttribute.Category, "Övergripande revisionsplan")) //Old Wp Category name
@@ -635,8 +635,8 @@ namespace AuditConversionSveUnit
 			}
 
 			//Delete WP:s not connected to Financial year 1. 
-			if (((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount > 0)
-				for (loop1 = ((TorvaVio.TMEPModelManager)AuditStorageUnit.WpModelManager).ModelsCount - 1; loop1 >= 0; loop1--)
+			if (AuditStorageUnit.WpModelManager.ModelsCount > 0)
+				for (loop1 = AuditStorageUnit.WpModelManager.ModelsCount - 1; loop1 >= 0; loop1--)
 				{
 					WpModel = AuditStorageUnit.WpModelManager[loop1];
 					WpAttribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
@@ -717,7 +717,7 @@ namespace AuditConversionSveUnit
 
 			// Restructure StartPlanning documentation. Move Documentation from "Förståelse av verksamheten" to "Inledande handlingar".
 			OldStartPlanningItem = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", AuditStorageUnit);
-			SmallDocStartPlanningItem = CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvStartPlanningHeadUnit.TMvStartPlanningHeadModel.qp.bxn), "head", "Inledande handlingar", 1463, "{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", true, false, MvNavigationTreeUnit.TItemType.itForm
+			SmallDocStartPlanningItem = CountrySpecificBaseUnit.TBaseCountrySpecific.SetSmallDocumentation(CountrySpecificBaseUnit.TBaseCountrySpecific.fm.bms, new MvNavigationTreeUnit.TMvFormItemMd(MvModelUnit.TMd.ClassName(MvStartPlanningHeadUnit.TMvStartPlanningHeadModel.qp.bxn), "head", "Inledande handlingar", 1463, "{1F8D4DB2-DFA4-46AD-8FBA-E9A1FE939496}", true, false, MvNavigationTreeUnit.TItemType.itForm
 				, true
 				, MvNavigationTreeUnit.TVisible.vsOn), true);
 			// Each child of the old start planning node is copied into the new node before
@@ -762,7 +762,7 @@ namespace AuditConversionSveUnit
 			}
 
 			// Sammanfattning
-			SummaryPlanningModel = MvPlanningUnit.TMvPlanningModel.GetPlanningModel((MvPlanningUnit.TMvPlanningModel.me)MvPlanningUnit.TMvSummaryPlanningModel.mo.btp, AuditStorageUnit, "/root/years[1]/", "Summary");
+			SummaryPlanningModel = MvPlanningUnit.TMvPlanningModel.GetPlanningModel(MvPlanningUnit.TMvSummaryPlanningModel.mo.btp, AuditStorageUnit, "/root/years[1]/", "Summary");
 			if (SummaryPlanningModel != null)
 			{
 				SummaryPlanningModel.AddModel(new MvModelUnit.TStrMd("evaluation", ""), true);
@@ -772,7 +772,7 @@ namespace AuditConversionSveUnit
 			}
 
 			// Renames significant-event-text to own-text
-			MvPlanningUnit.TMvPlanningModel SignificantEventsObservationsPlanningModel = MvPlanningUnit.TMvPlanningModel.GetPlanningModel((MvPlanningUnit.TMvPlanningModel.me)MvPlanningUnit.TMvEventsAndObservationsPlanningModel.mj.btl, AuditStorageUnit, "/root/years[1]/", MvPlanningUnit.TMvEventsAndObservationsPlanningModel.mj.btl.HardCodedFormId());
+			MvPlanningUnit.TMvPlanningModel SignificantEventsObservationsPlanningModel = MvPlanningUnit.TMvPlanningModel.GetPlanningModel(MvPlanningUnit.TMvEventsAndObservationsPlanningModel.mj.btl, AuditStorageUnit, "/root/years[1]/", MvPlanningUnit.TMvEventsAndObservationsPlanningModel.mj.btl.HardCodedFormId());
 			if (SignificantEventsObservationsPlanningModel != null && SignificantEventsObservationsPlanningModel.GetModelWithAddress("own-text") == null)
 			{
 				string significantEventText = SignificantEventsObservationsPlanningModel.GetModelWithAddress("significant-event-text").ValueAsString();
@@ -822,7 +822,7 @@ namespace AuditConversionSveUnit
 					// test plan and the test conclusion are then collected into the walkthrough
 					// field.
 					if (!string.IsNullOrEmpty(descriptionTextModel.ValueAsString()))
-						((MvModelUnit.TStrMd)descriptionTextModel).Value = ((string)(descriptionTextModel.ValueAsString() + "\r\n" + "\r\n" + walkThroughTextModel.ValueAsString()));
+						((MvModelUnit.TStrMd)descriptionTextModel).Value = (descriptionTextModel.ValueAsString() + "\r\n" + "\r\n" + walkThroughTextModel.ValueAsString());
 					else
 						((MvModelUnit.TStrMd)descriptionTextModel).Value = walkThroughTextModel.ValueAsString();
 
@@ -833,7 +833,7 @@ namespace AuditConversionSveUnit
 				if (testPlanModel != null)
 				{
 					if (!string.IsNullOrEmpty(walkThroughTextModel.ValueAsString()))
-						((MvModelUnit.TStrMd)walkThroughTextModel).Value = ((string)(walkThroughTextModel.ValueAsString() + "\r\n" + "\r\n" + testPlanModel.ValueAsString()));
+						((MvModelUnit.TStrMd)walkThroughTextModel).Value = (walkThroughTextModel.ValueAsString() + "\r\n" + "\r\n" + testPlanModel.ValueAsString());
 					else
 						((MvModelUnit.TStrMd)walkThroughTextModel).Value = testPlanModel.ValueAsString();
 				}
@@ -841,7 +841,7 @@ namespace AuditConversionSveUnit
 				if (conclusionOfTestModel != null)
 				{
 					if (!string.IsNullOrEmpty(walkThroughTextModel.ValueAsString()))
-						((MvModelUnit.TStrMd)walkThroughTextModel).Value = ((string)(walkThroughTextModel.ValueAsString() + "\r\n" + "\r\n" + conclusionOfTestModel.ValueAsString()));
+						((MvModelUnit.TStrMd)walkThroughTextModel).Value = (walkThroughTextModel.ValueAsString() + "\r\n" + "\r\n" + conclusionOfTestModel.ValueAsString());
 					else
 						((MvModelUnit.TStrMd)walkThroughTextModel).Value = conclusionOfTestModel.ValueAsString();
 				}
@@ -1398,7 +1398,7 @@ namespace AuditConversionSveUnit
 				AuditReport.AddModel((new MvModelUnit.TStrMd("sign-date-format", "den 1 januari 20xx")), true);
 				if (auditReport != null)
 				{
-					string MaskedString = CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(((MvModelUnit.TDateMd)auditReport).Value, ((byte)(2)));
+					string MaskedString = CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(((MvModelUnit.TDateMd)auditReport).Value, 2);
 					// Years of 1900 or earlier are treated as unset, since a zero date would
 					// otherwise show as a real date. Those become an empty string.
 					if (((MvModelUnit.TDateMd)auditReport).Value.Year() > 1900)
@@ -1628,10 +1628,10 @@ namespace AuditConversionSveUnit
 				UpdateDocumentationGuideFromRsToIsa();
 				AuditStorageUnit.SetMetadataValue(BaseAppStorageUnit.TReMetaData.mdUsedLawType, "ISA");
 				//Set small documentation on two forms and reset their manual check
-				MvNavigationTreeUnit.TMvFormItemMd itemMd = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(MvNavigationTreeUnit.TMvFormItemMd.fk.bmq, MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel.kr.brt), AuditStorageUnit.GetTreeModel(true));
+				MvNavigationTreeUnit.TMvFormItemMd itemMd = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(MvNavigationTreeUnit.TMvFormItemMd.fk.bmq, MvModelUnit.TMd.ClassName(MvCompanyDescriptionUnit.TInregularityAndErrorsCompanyDescriptionModel.kr.brt), AuditStorageUnit.GetTreeModel(true));
 				itemMd.SmallDocumentation = true;
 				itemMd.ManuallyChecked = MvNavigationTreeUnit.TVisible.vsNotSet;
-				itemMd = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(MvNavigationTreeUnit.TMvFormItemMd.fk.bmq, MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "related-party", AuditStorageUnit.GetTreeModel(true));
+				itemMd = MvNavigationTreeUnit.TMvFormItemMd.FindFormItemMd(MvNavigationTreeUnit.TMvFormItemMd.fk.bmq, MvModelUnit.TMd.ClassName(GenericCheckListDocumentUnit.TGenericCheckListModel.kk.brm), "related-party", AuditStorageUnit.GetTreeModel(true));
 				itemMd.SmallDocumentation = true;
 				itemMd.ManuallyChecked = MvNavigationTreeUnit.TVisible.vsNotSet;
 				MvNavigationTreeUnit.TMvFormItemMd.ForceUpdateOfGuideTextInModels(AuditStorageUnit.GetTreeModel(true));
@@ -1725,7 +1725,7 @@ namespace AuditConversionSveUnit
 
 		private static void AddPostAtIndex([System.Runtime.InteropServices.In]ref ConversionFrame a, int I, MvModelUnit.TMd PostListMd, MvAuditStepModelsUnit.TPostMd PostMd)
 		{
-			PostListMd.InsertModel(I, (MvModelUnit.TMd)PostMd, true);
+			PostListMd.InsertModel(I, PostMd, true);
 			PostMd.UpdateAccountClaimList(a.AuditStorageUnit, 1);
 			if (PostMd.FindModel("audit-step-list", false) == null)
 				PostMd.AddModel(new MvModelUnit.TIndLstMd("audit-step-list"), true);
@@ -1733,7 +1733,7 @@ namespace AuditConversionSveUnit
 
 		private static void AddPostInPostlist([System.Runtime.InteropServices.In]ref ConversionFrame a, MvModelUnit.TMd PostListMd, MvAuditStepModelsUnit.TPostMd PostMd)
 		{
-			PostListMd.AddModel((MvModelUnit.TMd)PostMd, true);
+			PostListMd.AddModel(PostMd, true);
 			PostMd.UpdateAccountClaimList(a.AuditStorageUnit, 1);
 			if (PostMd.FindModel("audit-step-list", false) == null)
 				PostMd.AddModel(new MvModelUnit.TIndLstMd("audit-step-list"), true);
@@ -1753,7 +1753,7 @@ namespace AuditConversionSveUnit
 			}
 			// If neither the step list nor the post exists, AuditStepListModel is still null when
 			// used here.
-			AuditStepListModel.AddModel((MvModelUnit.TMd)StepMd, true);
+			AuditStepListModel.AddModel(StepMd, true);
 			// "w1w2" adds two when-entries, w1 and w2. Any other reference adds a single entry.
 			if (sref != "w1w2")
 				StepMd.AddWhen(new MvAuditStepModelsUnit.TWhen(StepMd, sref, "", "", "", default(ReTypes.TWhenStatusSet), "", false));

@@ -25,7 +25,7 @@ namespace AuditConversionUnit
 		[global::Borland.Delphi.TMethod(4u)]
 		public static Exception CreateFmt(EConversionException.ow Self, [In] string Msg, [In] params object[] Args)
 		{
-			return global::Borland.Vcl.ExceptionHelper.CreateFmt((TClass)Self, Msg, Args);
+			return global::Borland.Vcl.ExceptionHelper.CreateFmt(Self, Msg, Args);
 		}
 		
 		/// <summary>
@@ -35,13 +35,13 @@ namespace AuditConversionUnit
 		[global::Borland.Delphi.TMethod(4u)]
 		public static Exception CreateHelp(EConversionException.ow Self, [In] string Msg, int AHelpContext)
 		{
-			return global::Borland.Vcl.ExceptionHelper.CreateHelp((TClass)Self, Msg, AHelpContext);
+			return global::Borland.Vcl.ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		public static Exception CreateFmtHelp(EConversionException.ow Self, [In] string Msg, [In] object[] Args, int AHelpContext)
 		{
-			return global::Borland.Vcl.ExceptionHelper.CreateFmtHelp((TClass)Self, Msg, Args, AHelpContext);
+			return global::Borland.Vcl.ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
 		}
 		
 		/// <summary>
@@ -51,13 +51,13 @@ namespace AuditConversionUnit
 		[global::Borland.Delphi.TMethod(4u)]
 		public static Exception CreateRes(EConversionException.ow Self, [In] string Msg)
 		{
-			return global::Borland.Vcl.ExceptionHelper.CreateRes((TClass)Self, Msg);
+			return global::Borland.Vcl.ExceptionHelper.CreateRes(Self, Msg);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		public static Exception CreateResFmt(EConversionException.ow Self, [In] string Msg, [In] params object[] Args)
 		{
-			return global::Borland.Vcl.ExceptionHelper.CreateResFmt((TClass)Self, Msg, Args);
+			return global::Borland.Vcl.ExceptionHelper.CreateResFmt(Self, Msg, Args);
 		}
 		
 		/// <summary>
@@ -82,32 +82,32 @@ namespace AuditConversionUnit
 		[global::Borland.Delphi.TMethod(4u)]
 		public static string ClassName(EConversionException.ow Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassName((TClass)Self);
+			return global::Borland.Delphi.TObjectHelper.ClassName(Self);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		public static bool ClassNameIs(EConversionException.ow Self, [In] string Name)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassNameIs((TClass)Self, Name);
+			return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		[return: global::Borland.Delphi.TAliasType(typeof(TClass))]
 		public static TClass ClassParent(EConversionException.ow Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassParent((TClass)Self);
+			return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		public static System.Type ClassInfo(EConversionException.ow Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassInfo((TClass)Self);
+			return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		public static bool InheritsFrom(EConversionException.ow Self, TClass AClass)
 		{
-			return global::Borland.Delphi.TObjectHelper.InheritsFrom((TClass)Self, AClass);
+			return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		/// <summary>
@@ -117,13 +117,13 @@ namespace AuditConversionUnit
 		[global::Borland.Delphi.TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(EConversionException.ow Self, [In] string AName)
 		{
-			return global::Borland.Delphi.TObjectHelper.MethodAddress((TClass)Self, AName);
+			return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		[global::Borland.Delphi.TMethod(4u)]
 		public static string MethodName(EConversionException.ow Self, System.Reflection.MemberInfo ACode)
 		{
-			return global::Borland.Delphi.TObjectHelper.MethodName((TClass)Self, ACode);
+			return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([In] string AName)

@@ -88,7 +88,7 @@ namespace AuditConversionUnit
 
 			Storage = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 
-			Model = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostList(Storage, (int)(1));
+			Model = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostList(Storage, 1);
 			if( Model != null )
 			{
 				int stop__ = Model.ModelCount() - 1;
@@ -166,7 +166,7 @@ namespace AuditConversionUnit
 		[TMethodAttribute(4)]
 		public static string ClassName(TAuditConversion.ov Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 
@@ -174,7 +174,7 @@ namespace AuditConversionUnit
 		public static bool ClassNameIs(TAuditConversion.ov Self, 
 			[In]string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 
@@ -182,14 +182,14 @@ namespace AuditConversionUnit
 		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(TAuditConversion.ov Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 
 		[TMethodAttribute(4)]
 		public static global::System.Type ClassInfo(TAuditConversion.ov Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 
@@ -197,7 +197,7 @@ namespace AuditConversionUnit
 		public static bool InheritsFrom(TAuditConversion.ov Self, 
 			__na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 
@@ -205,7 +205,7 @@ namespace AuditConversionUnit
 		public static global::System.Reflection.MemberInfo MethodAddress(TAuditConversion.ov Self, 
 			[In]string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 
@@ -213,7 +213,7 @@ namespace AuditConversionUnit
 		public static string MethodName(TAuditConversion.ov Self, 
 			global::System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 
@@ -517,7 +517,7 @@ namespace AuditConversionUnit
 			if( Options.ClearNotConnectedWpFiles )
 			{
 				Storage = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-				for( I = ((TorvaVio.TMEPModelManager)(Storage.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
+				for( I = Storage.WpModelManager.ModelsCount - 1; I >= 0; I -= 1)
 				{
 					WpModel = Storage.WpModelManager[I];
 					if( ! AuditWpRoutinesUnit.TWpRoutines.IsWpConnectedToTemplate(WpModel) )
@@ -540,7 +540,7 @@ namespace AuditConversionUnit
 
 			Storage = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 			
-			int stop__ = ((TorvaVio.TMEPModelManager)(Storage.WpModelManager)).ModelsCount - 1;
+			int stop__ = Storage.WpModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				WpModel = Storage.WpModelManager[I];
@@ -562,7 +562,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			AccountsManager = (AccountsManagerUnit.TAccountsManager)(S.StorageUnit.InsertModelManager((__na21253d601aa31a4612b438b)AccountsManagerUnit.TAccountsManager.__n7637a04e546ea30f51ddca94.__nb235c1e93c71e7796b98d39c));
+			AccountsManager = (AccountsManagerUnit.TAccountsManager)(S.StorageUnit.InsertModelManager(AccountsManagerUnit.TAccountsManager.__n7637a04e546ea30f51ddca94.__nb235c1e93c71e7796b98d39c));
 
 			AccountsManager.StopObservers();
 			AccountsManager.CloseDB();
@@ -771,7 +771,7 @@ namespace AuditConversionUnit
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 			for( i = S.FinancialYears.Count - 1; i >= 0; i -= 1)
 			{
-				if( ((TorvaVio.TMEPModelManager)(S.FinancialYears)).ModelsCount != 0 )
+				if( S.FinancialYears.ModelsCount != 0 )
 				{
 					S.FinancialYears.DeleteLastFinancialYear();
 				}
@@ -793,7 +793,7 @@ namespace AuditConversionUnit
 			YearConvertAccountRowManager(CurrentStorageUnit);
 			YearConvertConnectedWp(CurrentStorageUnit);
 			YearConvertInternalWp(CurrentStorageUnit);
-			ConversionManager = new MvConversionUnit.TConversionManager((global::System.ComponentModel.Component)null);
+			ConversionManager = new MvConversionUnit.TConversionManager(null);
 			try
 			{
 				// Only "create-form" tags are handled here; ReConvertionTag returns false for any
@@ -836,8 +836,8 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit CurrentStorageUnit;
 
 			CurrentStorageUnit = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			((CustomDataRows.TCustomDataRowManager)(CurrentStorageUnit.IncomeStatementDataRowManager)).NewFinancialYear();
-			((CustomDataRows.TCustomDataRowManager)(CurrentStorageUnit.BalanceSheetDataRowManager)).NewFinancialYear();
+			CurrentStorageUnit.IncomeStatementDataRowManager.NewFinancialYear();
+			CurrentStorageUnit.BalanceSheetDataRowManager.NewFinancialYear();
 		}
 
 		/// <summary>
@@ -854,7 +854,7 @@ namespace AuditConversionUnit
 
 			Storage = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 			// Walks backwards because models are deleted during the loop.
-			for( I = ((TorvaVio.TMEPModelManager)(Storage.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
+			for( I = Storage.WpModelManager.ModelsCount - 1; I >= 0; I -= 1)
 			{
 				WpModel = Storage.WpModelManager[I];
 				Attribute = AuditWpRoutinesUnit.TWpRoutines.GetWpAttribute(WpModel);
@@ -985,7 +985,7 @@ namespace AuditConversionUnit
 
 			Storage = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
 			TRisk_Frame.EmptyRiscs(AppStorageUnit);
-			ListModel = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostList(Storage, (int)(1));
+			ListModel = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostList(Storage, 1);
 			if( ListModel != null )
 			{
 				int stop__ = ListModel.ModelCount() - 1;
@@ -994,7 +994,7 @@ namespace AuditConversionUnit
 					PostMd = (MvAuditStepModelsUnit.TPostMd)(ListModel.GetModel(I_4));
 					if( PostMd != null )
 					{
-						StepListModel = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(Storage, PostMd.Id, (int)(1));
+						StepListModel = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditStepListModelUnderPost(Storage, PostMd.Id, 1);
 
 						if( StepListModel != null )
 						{
@@ -1092,7 +1092,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1;
+			int stop__ = S.DgdModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				Model = S.DgdModelManager[I];
@@ -1124,7 +1124,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
+			int stop__ = S.WpModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				WpModel = S.WpModelManager[I];
@@ -1160,7 +1160,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
+			int stop__ = S.WpModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				// Binary location for Indent_TReWordProcessorAttribute!
@@ -1193,7 +1193,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
+			int stop__ = S.WpModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				WpModel = S.WpModelManager[I];
@@ -1249,7 +1249,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
+			int stop__ = S.WpModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				// Binary location for Indent_TReWordProcessorAttribute!
@@ -1273,7 +1273,7 @@ namespace AuditConversionUnit
 
 			result = null;
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1;
+			int stop__ = S.WpModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				WpModel = S.WpModelManager[I];
@@ -1300,7 +1300,7 @@ namespace AuditConversionUnit
 
 			result = null;
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1;
+			int stop__ = S.DgdModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				DgdModel = S.DgdModelManager[I];
@@ -1333,7 +1333,7 @@ namespace AuditConversionUnit
 			AuditStorageUnit.TAuditStorageUnit S;
 
 			S = (AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit);
-			for( I = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
+			for( I = S.WpModelManager.ModelsCount - 1; I >= 0; I -= 1)
 			{
 				WpModel = S.WpModelManager[I];
 				if( 0 <= WpModel.Identifier && WpModel.Identifier <= 999 )
@@ -1341,7 +1341,7 @@ namespace AuditConversionUnit
 					S.WpModelManager.DeleteModel(WpModel.Identifier);
 				}
 			} // for
-			for( I = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1; I >= 0; I -= 1)
+			for( I = S.DgdModelManager.ModelsCount - 1; I >= 0; I -= 1)
 			{
 				DgdModel = S.DgdModelManager[I];
 				if( 0 <= DgdModel.Identifier && DgdModel.Identifier <= 999 )
@@ -1350,7 +1350,7 @@ namespace AuditConversionUnit
 				}
 			} // for
 			
-			for( I = ((TorvaVio.TMEPModelManager)(S.WpModelManager)).ModelsCount - 1; I >= 0; I -= 1)
+			for( I = S.WpModelManager.ModelsCount - 1; I >= 0; I -= 1)
 			{
 				WpModel = S.WpModelManager[I];
 				if( AuditWpUtilsUnit.TWpUtils.UseOnlyInCnv_InRange(WpModel, ReSimpleTypesUnit.TWpRange.wprWithConnect, 0) )
@@ -1377,7 +1377,7 @@ namespace AuditConversionUnit
 			} // for
 			
 			// Delete the word processor models connected to templates marked MakePureWp.
-			int stop__ = ((TorvaVio.TMEPModelManager)(S.DgdModelManager)).ModelsCount - 1;
+			int stop__ = S.DgdModelManager.ModelsCount - 1;
 			for( I = 0; I <= stop__; I ++ )
 			{
 				DgdModel = S.DgdModelManager[I];
@@ -1675,7 +1675,7 @@ namespace AuditConversionUnit
 			BudgetItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid(OldBudegtTreeGuid, S.GetTreeModel(false));
 			AssignItemMd = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid(AssignmentEntryTreeGuid, S.GetTreeModel(false));
 			BudgetPlanningModel = BudgetItemMd != null ? (MvPlanningUnit.TMvBudgetPlanningModel)(S.ModelManager.GetModelWithAddress(BudgetItemMd.GetMvAddress())) : null;
-			AssignmentModel = MvAssignmentEntryUnit.TMvAssignmentEntryModel.GetAssignmentEntryModel((AuditStorageUnit.TAuditStorageUnit)(S), "/root/years[1]/");
+			AssignmentModel = MvAssignmentEntryUnit.TMvAssignmentEntryModel.GetAssignmentEntryModel(S, "/root/years[1]/");
 
 			if( BudgetPlanningModel != null )
 			{
@@ -2087,7 +2087,7 @@ namespace AuditConversionUnit
 			XML.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(SU.GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdLastOwnReportOptions));
 			if( Borland.Vcl.Units.SysUtils.Trim(Borland.Delphi.Units.System.__n295aa26e710f203661a48328(XML.Data)).CompareTo("") != 0 )
 			{
-				IXMLDocument D = new TXMLDocument((global::System.ComponentModel.Component)null);
+				IXMLDocument D = new TXMLDocument(null);
 				TXMLDocOptions TempO = 0;
 				D.SetOptions(TempO);
 				D.SetActive(true);
@@ -2241,7 +2241,7 @@ namespace AuditConversionUnit
 			if( ItemMd != null )
 			{
 				Owner_ = ItemMd.Owner;
-				Owner_.RemoveModel((MvModelUnit.TMd)(ItemMd));
+				Owner_.RemoveModel(ItemMd);
 			}
 
 		}

@@ -197,7 +197,7 @@ namespace AuditDelphiContentViewFrameUnit
         {
             if (Ctrl == null)
                 return false;
-            else if (System.Object.Equals((System.Object)Ctrl, (System.Object)OldCtrl))
+            else if (System.Object.Equals(Ctrl, OldCtrl))
                 return true;
             else
                 return IsSameOrChildOf(Ctrl.Parent, OldCtrl);

@@ -224,44 +224,44 @@ namespace AuditKeyRatioDanUnit
         [Borland.Delphi.TMethod(4)]
         public static string ClassName(TCalcFromBasKeyRatio.MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TMetaClass)Self);
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [Borland.Delphi.TMethod(4)]
         public static bool ClassNameIs(TCalcFromBasKeyRatio.MetaClass Self, string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TMetaClass)Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [Borland.Delphi.TMethod(4)]
         [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TMetaClass))]
         public static Borland.Delphi.TMetaClass ClassParent(TCalcFromBasKeyRatio.MetaClass Self)
         {
-            return (Borland.Delphi.TMetaClass)Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TMetaClass)Self);
+            return (Borland.Delphi.TMetaClass)Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [Borland.Delphi.TMethod(4)]
         public static System.Type ClassInfo(TCalcFromBasKeyRatio.MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TMetaClass)Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [Borland.Delphi.TMethod(4)]
         public static bool InheritsFrom(TCalcFromBasKeyRatio.MetaClass Self, Borland.Delphi.TMetaClass AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TMetaClass)Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [Borland.Delphi.TMethod(4)]
         public static System.Reflection.MemberInfo MethodAddress(TCalcFromBasKeyRatio.MetaClass Self, string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TMetaClass)Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [Borland.Delphi.TMethod(4)]
         public static string MethodName(TCalcFromBasKeyRatio.MetaClass Self, System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TMetaClass)Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress(string AName)

@@ -261,44 +261,44 @@ namespace AuditKeyRatioSveUnit
 		[TMethod(4u)]
 		public static string ClassName(TMeta Self)
 		{
-			return TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool ClassNameIs(TMeta Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TMeta Self)
 		{
-			return TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4u)]
 		public static Type ClassInfo(TMeta Self)
 		{
-			return TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4u)]
 		public static bool InheritsFrom(TMeta Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(TMeta Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4u)]
 		public static string MethodName(TMeta Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)

@@ -140,7 +140,7 @@ namespace AuditKeyRatioUnit
         {
             FAppStorageUnit = AppStorageUnit;
             InitLanguage();
-            FTmpModelManager = new TModelManager((Component)null);
+            FTmpModelManager = new TModelManager(null);
             FTmpModelManager.Model = new TMd("parent");
             Factory(FTmpModelManager.Model);
         }

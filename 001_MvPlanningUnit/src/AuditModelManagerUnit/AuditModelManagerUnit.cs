@@ -45,43 +45,43 @@ namespace AuditModelManagerUnit
         [TMethodAttribute(4u)]
         public static string ClassName(TAuditModelManagerCreator.ym Self)
         {
-            return TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(TAuditModelManagerCreator.ym Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethodAttribute(4u)]
         public static TClass ClassParent(TAuditModelManagerCreator.ym Self)
         {
-            return TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethodAttribute(4u)]
         public static System.Type ClassInfo(TAuditModelManagerCreator.ym Self)
         {
-            return TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(TAuditModelManagerCreator.ym Self, TClass AClass)
         {
-            return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(TAuditModelManagerCreator.ym Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((TClass)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethodAttribute(4u)]
         public static string MethodName(TAuditModelManagerCreator.ym Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((TClass)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
@@ -176,7 +176,7 @@ namespace AuditModelManagerUnit
             AuditStorageUnit.TAuditStorageUnit StorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.AuditStorageUnitList.Find((aInfo as PelviZo.TMEPStorageUnit).Id);
             ReMultiUser.TAccessManager AccessManager = null;
             IXMLNode TaskNode = null;
-            IXMLDocument XMLDoc = new TXMLDocument((System.ComponentModel.Component)null);
+            IXMLDocument XMLDoc = new TXMLDocument(null);
             XMLDoc.SetOptions(default(TXMLDocOptions));
             XMLDoc.SetActive(true);
             // Whitespace is preserved so text values such as names keep their exact spacing.
@@ -317,7 +317,7 @@ namespace AuditModelManagerUnit
             // only while versions keep the same shape, e.g. "2014.2" < "2015.1".
             if ((MetaData != null) && string.CompareOrdinal(FileVersion, "2015.1") < 0)
             {
-                XMLDoc = new TXMLDocument((System.ComponentModel.Component)null);
+                XMLDoc = new TXMLDocument(null);
                 XMLDoc.SetOptions(default(TXMLDocOptions));
                 XMLDoc.SetActive(true);
                 XMLDoc.SetParseOptions(XMLDoc.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);

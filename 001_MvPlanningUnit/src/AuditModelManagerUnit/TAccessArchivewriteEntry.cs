@@ -24,7 +24,7 @@ namespace AuditModelManagerUnit {
             int i1 = 0;
 
             result = new TMemoryStream();
-            xmlDoc.Document = new TXMLDocument((System.ComponentModel.Component) null);
+            xmlDoc.Document = new TXMLDocument(null);
             xmlDoc.Document.SetOptions(default(TXMLDocOptions));
             xmlDoc.Document.SetActive(true);
             // White space is preserved both in the parse options and on the DOM itself, so padded

@@ -20,7 +20,7 @@ namespace AuditModelManagerUnit
 			MvAuditStepModelsUnit.TStepMd.ClearGuidReadWriteList(MvAuditStepModelsUnit.TStepMd.fp.bmv);
 			// The application's internal version is written with the model, and no XML write
 			// parameters are passed.
-			this.FAuditModelManager.ModelManager.SaveToStream(AuditAppUnit.Units.AuditAppUnit.AuditApp.Version.Internal.ToString(), Result, (MvModelUnit.TWriteXmlParam)null);
+			this.FAuditModelManager.ModelManager.SaveToStream(AuditAppUnit.Units.AuditAppUnit.AuditApp.Version.Internal.ToString(), Result, null);
 			return Result;
 		}
 		/// <summary>

@@ -41,8 +41,8 @@ namespace AuditPrint
 			{
 				IXMLDocument Xml;
 				IXMLNode RootNode;
-				Xml = ((IXMLDocument)(new TXMLDocument(null as System.ComponentModel.Component)));
-				Xml.SetOptions(((TXMLDocOptions)(0x00)));
+				Xml = new TXMLDocument(null);
+				Xml.SetOptions(0x00);
 				Xml.SetActive(true);
 				// Whitespace is kept both in the parse options and on the DOM document, so font
 				// entries are read exactly as stored.
@@ -57,16 +57,16 @@ namespace AuditPrint
 				// Built-in fallback: Times New Roman in every style, all black; body 10 pt,
 				// heading 1 16 pt bold, headings 2 and 3 both 12 pt bold, small 10 pt italic, big
 				// 13 pt bold, the smallest sizes 9 pt, emphasize 10 pt bold.
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnNormal), "Times New Roman", 10, ((TFontStyles)(0x00)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnHeading1), "Times New Roman", 16, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnHeading2), "Times New Roman", 12, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnHeading3), "Times New Roman", 12, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnSmall), "Times New Roman", 10, ((TFontStyles)(1 << (int)TFontStyle.fsItalic)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnBig), "Times New Roman", 13, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnUltraSmall), "Times New Roman", 9, ((TFontStyles)(0x00)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnTableHead), "Times New Roman", 9, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnEmphasize), "Times New Roman", 10, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), ((Borland.Vcl.TColor)(0x00)), ""));
-				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnReallySmall), "Times New Roman", 9, ((TFontStyles)(0x00)), ((Borland.Vcl.TColor)(0x00)), ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnNormal), "Times New Roman", 10, 0x00, 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnHeading1), "Times New Roman", 16, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnHeading2), "Times New Roman", 12, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnHeading3), "Times New Roman", 12, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnSmall), "Times New Roman", 10, ((TFontStyles)(1 << (int)TFontStyle.fsItalic)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnBig), "Times New Roman", 13, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnUltraSmall), "Times New Roman", 9, 0x00, 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnTableHead), "Times New Roman", 9, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnEmphasize), "Times New Roman", 10, ((TFontStyles)(1 << (int)TFontStyle.fsBold)), 0x00, ""));
+				FFontList.Add(new TFontItem(AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afnReallySmall), "Times New Roman", 9, 0x00, 0x00, ""));
 			}
 
 		}

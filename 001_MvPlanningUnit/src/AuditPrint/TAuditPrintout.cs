@@ -207,7 +207,7 @@ namespace AuditPrint {
                     // the signer cell's end. They are printed only when signer boxes are visible.
                     PrintSignerCaptions(RowFrame, this, VisibleCell, "Utfört av:", "Datum:");
                     // The right-cell captions start 1 unit past the signer cell's edge.
-                    base.TextPrint("Index", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                    base.TextPrint("Index", (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     // The header is built as three pairs of rows. The first row of each pair has
                     // top lines and carries captions. The second row of each pair has side lines
                     // only and carries values. The last pair closes with bottom lines.
@@ -229,33 +229,33 @@ namespace AuditPrint {
                     base.TextPrint("Kundnr", 67.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.TextPrint(TCompData.GetClientNo(this.FAppStorageUnit), 80.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader2), TTabAlignment.tabLeft);
                     PrintSignerCaptions(RowFrame, this, VisibleCell, "Godkänt av:", "Datum:");
-                    base.TextPrint("Sida:", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                    base.TextPrint("Sida:", (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
                     RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                     RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine, default(TBorderSet));
                     RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine;
                     // The firm name is limited to 3 units before the first cell's edge, so a long
                     // name does not run into the signer cell.
-                    base.TextPrint(TCompData.GetFirmName(this.FAppStorageUnit), 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft, (double)(RowFrame[0].EndPosition - 3));
+                    base.TextPrint(TCompData.GetFirmName(this.FAppStorageUnit), 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft, (RowFrame[0].EndPosition - 3));
                     this.PrintSignature1(RowFrame);
                     // The page number is right-aligned 1 unit inside the right edge of the last
                     // cell. "%P (%T)" is the format passed to PageNumberPrint.
-                    base.PageNumberPrint("%P (%T)", (double)(RowFrame[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight, null);
+                    base.PageNumberPrint("%P (%T)", (RowFrame[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight, null);
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 0x10, RowFrame);
                     RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine, TBorderSet.bsTopLine);
                     RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsTopLine | TBorderSet.bsRightLine;
                     base.TextPrint(this.FHeaderGroupText, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     PrintSignerCaptions(RowFrame, this, VisibleCell, "Godkänt av:", "Datum:");
-                    base.TextPrint("Räkenskapsår:", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                    base.TextPrint("Räkenskapsår:", (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
                     RowFrame[0].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
                     RowFrame[1].Borders = SelectBorders(VisibleCell, TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine, TBorderSet.bsBottomLine);
                     RowFrame[2].Borders = TBorderSet.bsLeftLine | TBorderSet.bsRightLine | TBorderSet.bsBottomLine;
-                    base.TextPrint(this.FReportName, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft, (double)(RowFrame[0].EndPosition - 1));
+                    base.TextPrint(this.FReportName, 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft, (RowFrame[0].EndPosition - 1));
                     this.PrintSignature2(RowFrame);
                     // The financial year is right-aligned against the inner edge of the last cell.
-                    base.TextPrint(TCompData.GetFinancialYearOnlyAsYear(this.FAppStorageUnit, 1), (double)(RowFrame[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight);
+                    base.TextPrint(TCompData.GetFinancialYearOnlyAsYear(this.FAppStorageUnit, 1), (RowFrame[2].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabRight);
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 0x10, RowFrame);
                     // A spacer row with no frame separates the header band from the body.
                     base.NewRow(TRowSpacing.rsHalfPixelExtra, 6, null);
@@ -344,15 +344,15 @@ namespace AuditPrint {
                         base.NewRow(TRowSpacing.rsNormal);
                         // The caption, date and time are right-aligned at 28 units, 10 units and 0
                         // units from the right margin, in that order from left to right.
-                        base.TextPrint("Utskrift:", (double)(this.GlueToRightMargin() - 0x1c), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight);
-                        base.DateTimePrint((double)(this.GlueToRightMargin() - 10), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, DF, null);
-                        base.DateTimePrint((double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, tt, null);
+                        base.TextPrint("Utskrift:", (this.GlueToRightMargin() - 0x1c), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight);
+                        base.DateTimePrint((this.GlueToRightMargin() - 10), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, DF, null);
+                        base.DateTimePrint(this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faFooter), TTabAlignment.tabRight, tt, null);
                         base.NewRow(TRowSpacing.rsNoneExtra);
                     }
                     finally
                     {
-                        ((TFormatFieldData)DF).Free();
-                        ((TFormatFieldData)tt).Free();
+                        DF.Free();
+                        tt.Free();
                     }
                 }
             }
@@ -390,7 +390,7 @@ namespace AuditPrint {
         public void PrintHeadline(string Headline, string ApprovedSignDate, string ApprovedSign, string AuditRespSignDate, string AuditRespSign, string ClientRespDate, string ClientRespSign)
         {
             TCyveviaRowFrame RowFrame = new TCyveviaRowFrame();
-            TMemoLines Lines = base.LongTextSplit(Headline, 0.0, (double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeadline2), false);
+            TMemoLines Lines = base.LongTextSplit(Headline, 0.0, this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeadline2), false);
             try
             {
                 // An extra blank row is added before the headline unless page breaks are enabled.
@@ -432,7 +432,7 @@ namespace AuditPrint {
         public void PrintHeadline(string Headline)
         {
             TCyveviaRowFrame RowFrame = new TCyveviaRowFrame();
-            TMemoLines Lines = base.LongTextSplit(Headline, 0.0, (double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeadline2), false);
+            TMemoLines Lines = base.LongTextSplit(Headline, 0.0, this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeadline2), false);
             try
             {
                 RowFrame.Columns = 1;
@@ -498,7 +498,7 @@ namespace AuditPrint {
                         str = ((TStrMd)modelWithAddress).Value;
                     }
                 }
-                base.LongTextPrint(str, 0.0, (double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHelpText), TRowSpacing.rsHalfPixelExtra, 8);
+                base.LongTextPrint(str, 0.0, this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHelpText), TRowSpacing.rsHalfPixelExtra, 8);
                 base.NewRow(TRowSpacing.rsNoneExtra);
                 base.NewRow(TRowSpacing.rsNoneExtra);
             }
@@ -601,11 +601,11 @@ namespace AuditPrint {
                         base.TextPrint(Strings[1], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                         // The yes and no header captions are taken from entries 9 and 10 of the
                         // shared text list.
-                        base.TextPrint(Strings[9], (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[10], (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[9], (RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[10], (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                         if (aCol4Md != null)
                         {
-                            base.TextPrint(Strings[4], (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                            base.TextPrint(Strings[4], (RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                         }
                     }
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
@@ -616,12 +616,12 @@ namespace AuditPrint {
                         // holds at least aNumberOfRows entries. Otherwise the cast or the indexer
                         // fails.
                         questionText = ((TStrMd)aCol1Md[i]).Value;
-                        questionLines = base.LongTextSplit(questionText, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                        questionLines = base.LongTextSplit(questionText, 1.0, (RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         answer = ((TStrMd)aCol2_3Md[i]).Value;
                         if (aCol4Md != null)
                         {
                             commentText = ((TStrMd)aCol4Md[i]).Value;
-                            commentLines = base.LongTextSplit(commentText, (double)(RowFrame[2].EndPosition + 1), (double)(RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                            commentLines = base.LongTextSplit(commentText, (RowFrame[2].EndPosition + 1), (RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         }
                         else
                         {
@@ -651,13 +651,13 @@ namespace AuditPrint {
                             // blank.
                             if (answer == "yes")
                             {
-                                base.TextPrint(" X", (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
-                                base.TextPrint("", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint("", (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             else if (answer == "no")
                             {
-                                base.TextPrint("", (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
-                                base.TextPrint(" X", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint("", (RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             int lineIndex = 0;
                             // Prints the question and comment side by side, one wrapped line per
@@ -672,7 +672,7 @@ namespace AuditPrint {
                                 }
                                 if ((aCol4Md != null) && (lineIndex < commentLines.Count))
                                 {
-                                    base.TextPrint(commentLines[lineIndex].JustGetText(), (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                    base.TextPrint(commentLines[lineIndex].JustGetText(), (RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                                 }
                                 lineIndex++;
                                 // On the last physical line, the borders switch to include a
@@ -757,21 +757,21 @@ namespace AuditPrint {
                         // The four column captions for this table are entries 5 to 8 of the shared
                         // text list.
                         base.TextPrint(Strings[5], 1.0, Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[6], (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[7], (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
-                        base.TextPrint(Strings[8], (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[6], (RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[7], (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
+                        base.TextPrint(Strings[8], (RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TTabAlignment.tabLeft);
                     }
                     base.NewRow(TRowSpacing.rsNoneExtra, RowFrame);
                     int lastRow = aNumberOfRows - 1;
                     for (int i = 0; i <= lastRow; i++)
                     {
                         actionText = ((TStrMd)aCol1Md[i]).Value;
-                        actionLines = base.LongTextSplit(actionText, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                        actionLines = base.LongTextSplit(actionText, 1.0, (RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         controlledBy = ((TStrMd)aCol2_3Md[i]).Value;
                         // This table always has a note column, so the note column must not be null
                         // here.
                         noteText = ((TStrMd)aCol4Md[i]).Value;
-                        noteLines = base.LongTextSplit(noteText, (double)(RowFrame[2].EndPosition + 1), (double)(RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                        noteLines = base.LongTextSplit(noteText, (RowFrame[2].EndPosition + 1), (RowFrame[3].EndPosition + 1 - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                         try
                         {
                             RowFrame[0].Borders = TBorderSet.bsLeftLine;
@@ -783,11 +783,11 @@ namespace AuditPrint {
                             // table, no empty text is printed into the other cell.
                             if (controlledBy == "yes")
                             {
-                                base.TextPrint(" X", (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             else if (controlledBy == "no")
                             {
-                                base.TextPrint(" X", (double)(RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                base.TextPrint(" X", (RowFrame[1].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                             }
                             int lineIndex = 0;
                             // The action and note texts are interleaved line by line, as in the
@@ -801,7 +801,7 @@ namespace AuditPrint {
                                 }
                                 if (lineIndex < noteLines.Count)
                                 {
-                                    base.TextPrint(noteLines[lineIndex].JustGetText(), (double)(RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
+                                    base.TextPrint(noteLines[lineIndex].JustGetText(), (RowFrame[2].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TTabAlignment.tabLeft);
                                 }
                                 lineIndex++;
                                 if ((lineIndex >= actionLines.Count) && (lineIndex >= noteLines.Count))
@@ -847,11 +847,11 @@ namespace AuditPrint {
             // empty headlines are enabled in the settings.
             if (!string.IsNullOrEmpty(Headline) && (!string.IsNullOrEmpty(Text) || ((this.FSettings.Options & TAuditPrintOptions.apoPrintEmptyHeadlines) != 0)))
             {
-                base.LongTextPrint(Headline, 0.0, (double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TRowSpacing.rsNoneExtra, 0);
+                base.LongTextPrint(Headline, 0.0, this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faBoldHeadline2), TRowSpacing.rsNoneExtra, 0);
             }
             if (!string.IsNullOrEmpty(Text))
             {
-                base.LongTextPrint(Text, 0.0, (double)this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TRowSpacing.rsNoneExtra, 0);
+                base.LongTextPrint(Text, 0.0, this.GlueToRightMargin(), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), TRowSpacing.rsNoneExtra, 0);
             }
             base.NoPgBreakEnd();
             base.NewRow(TRowSpacing.rsHalfPixelExtra, 6, null);
@@ -936,7 +936,7 @@ namespace AuditPrint {
                         // lines only, so a wrapped cell reads as one box.
                         for (row = 0; row <= lastRow; row++)
                         {
-                            lines = base.LongTextSplit(((TStrMd)aTextColMd[row]).Value, 1.0, (double)(RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
+                            lines = base.LongTextSplit(((TStrMd)aTextColMd[row]).Value, 1.0, (RowFrame[0].EndPosition - 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faNormal), false);
                             try
                             {
                                 int lastLine = lines.Count - 1;
@@ -1143,8 +1143,8 @@ namespace AuditPrint {
         {
             if (IsVisible)
             {
-                Self.TextPrint(ApprovedBy, (double)(RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
-                Self.TextPrint(ApprovedDate, (double)(RowFrame[1].EndPosition - 0x12), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                Self.TextPrint(ApprovedBy, (RowFrame[0].EndPosition + 1), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
+                Self.TextPrint(ApprovedDate, (RowFrame[1].EndPosition - 0x12), Units.AuditPrint.CnvFontAlias(TAuditFontAlias.faHeader1), TTabAlignment.tabLeft);
             }
         }
 

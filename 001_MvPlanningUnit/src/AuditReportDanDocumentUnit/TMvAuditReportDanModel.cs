@@ -247,11 +247,11 @@ namespace AuditReportDanDocumentUnit
                 return string.Concat(new string[] {
                         global::AuditBasicUnit.TAuditBasic.GetMsgText(450), 
                         " ", 
-                        global::Borland.Vcl.Units.SysUtils.IntToStr((int)Date.Day), 
+                        global::Borland.Vcl.Units.SysUtils.IntToStr(Date.Day), 
                         " ", 
                         Date.MonthName(), 
                         " ", 
-                        global::Borland.Vcl.Units.SysUtils.IntToStr((int)Date.Year)});
+                        global::Borland.Vcl.Units.SysUtils.IntToStr(Date.Year)});
             }
             finally
             {

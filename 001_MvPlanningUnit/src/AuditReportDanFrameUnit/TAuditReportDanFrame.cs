@@ -147,7 +147,7 @@ public partial class TAuditReportDanFrame : TFrame, AuditMvViewUnit.IAuditViewGu
         protected internal override void ChangeScale(int M, int D)
         {
           // The ratio is kept in a field; the shown code only reads it in the loop below.
-          FScaleRatio = (double)M/(double)D;
+          FScaleRatio = M/(double)D;
           base.ChangeScale(M, D);
           for (int i = 0, iu = BottomGridPanel.RowCollection.Count - 1; i <= iu; i++)
           {

@@ -64,7 +64,7 @@ namespace AuditReportNorFrameUnit {
 		public void StatementTypeStrMvComboBoxChange(object Sender) {
 			// Copies the edited text into Value before refreshing, so the model holds what is
 			// displayed.
-			StatementTypeStrMvComboBox.Value = ((MvModelViewControlsUnit.TBaseMvComboBox)(StatementTypeStrMvComboBox)).Text;
+			StatementTypeStrMvComboBox.Value = StatementTypeStrMvComboBox.Text;
 			UpdateVisibleData();
 		}
 		public void GetSigersSpeedButtonClick(object Sender) {
@@ -161,11 +161,11 @@ namespace AuditReportNorFrameUnit {
 			int ListSkipLoopVariable;
 			// Keeps the cumulative ratio, e.g. M=144, D=96 gives 1.5. Each grid row height is then
 			// multiplied by it and rounded to a whole pixel, so a row of 25 becomes 38.
-			FScaleRatio = ((double)((M) / (double) D));
+			FScaleRatio = ((M) / (double) D);
 			base.ChangeScale(M, D);
 			ListSkipLoopVariable = BottomGridPanel.RowCollection.Count - 1;
 			for (i = 0; i <= ListSkipLoopVariable; i++) {
-				BottomGridPanel.RowCollection[i].Value = ((double)((System.Math.Round(BottomGridPanel.RowCollection[i].Value * FScaleRatio))));
+				BottomGridPanel.RowCollection[i].Value = System.Math.Round(BottomGridPanel.RowCollection[i].Value * FScaleRatio);
 			}
 			;
 		}
@@ -249,18 +249,18 @@ namespace AuditReportNorFrameUnit {
 			// Every control placed in the bottom grid panel is cast to TPanel. Each cell there
 			// must hold a panel.
 			for (n = ListCounter; n <= ListSkipLoopVariable; n++) {
-				((Borland.Vcl.TPanel)(object)(((TControlItem)BottomGridPanel.ControlCollection[n]).Control)).Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
+				((Borland.Vcl.TPanel)(object)(BottomGridPanel.ControlCollection[n].Control)).Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
 			}
 			;
 			MainTopPanel.Color = ColorStyleUnit.TColorStyle.GetTopPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
 			ColorStyleUnit.TColorStyle.InitEndless(ColorStyleUnit.TColorStyle.hg.bom, SignerListMvEndless);
 			FTopPanel_Frame = new TopPanelFrameUnit.TTopPanel_Frame(this);
-			((Borland.Vcl.TControl)(FTopPanel_Frame)).Parent = (Borland.Vcl.TWinControl)(MainTopPanel);
+			FTopPanel_Frame.Parent = MainTopPanel;
 			FTopPanel_Frame.Visible = true;
-			((Borland.Vcl.TControl)(MainTopPanel)).Height = FTopPanel_Frame.Init(FAppStorageUnit, View.GetModel(""), true);
+			MainTopPanel.Height = FTopPanel_Frame.Init(FAppStorageUnit, View.GetModel(""), true);
 			FTopPanel_Frame.Align = Borland.Vcl.TAlign.alClient;
 			FModifyedAuditReportPanel_Frame = new ModifyedAuditReporFrameUnit.TModifyedAuditReportPanel_Frame(this);
-			((Borland.Vcl.TControl)(FModifyedAuditReportPanel_Frame)).Parent = (Borland.Vcl.TWinControl)(Modifyed_Panel);
+			FModifyedAuditReportPanel_Frame.Parent = Modifyed_Panel;
 			Modifyed_Panel.Visible = true;
 			FModifyedAuditReportPanel_Frame.Align = Borland.Vcl.TAlign.alClient;
 			FModifyedAuditReportPanel_Frame.Init(FAppStorageUnit, null, null, null);

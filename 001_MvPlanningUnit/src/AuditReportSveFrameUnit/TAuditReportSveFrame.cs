@@ -369,9 +369,9 @@ public partial class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.
     {
         // ChangeScale runs when the DPI scales the frame. The ratio is M/D, so scaling from 96 to
         // 144 gives 1.5 and a 20-pixel row becomes 30.
-        FScaleRatio = checked(((double) (M)) / ((double) (D)));
+        FScaleRatio = checked(M / ((double) (D)));
         base.ChangeScale(M, D);
-        System.Int32 upperBound = unchecked(((int) (BottomGridPanel.RowCollection.Count)) - 1);
+        System.Int32 upperBound = unchecked(BottomGridPanel.RowCollection.Count - 1);
         for(System.Int32 rix = 0;rix <= upperBound;++rix)
         {
             // Each row height is multiplied by the ratio and rounded. A row already collapsed to 0
@@ -459,8 +459,8 @@ public partial class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.
         AuditReportSveDocumentUnit.TRbCompanyType rbCompType;
         Borland.Delphi.TDateTime EndFinancialYear_20171231;
         Borland.Delphi.TDateTime EndFinancialYear_20161231;
-        EndFinancialYear_20171231 = Borland.Vcl.Units.SysUtils.EncodeDate(((System.UInt16) (2017)), ((System.UInt16) (12)), ((System.UInt16) (31)));
-        EndFinancialYear_20161231 = Borland.Vcl.Units.SysUtils.EncodeDate(((System.UInt16) (2016)), ((System.UInt16) (12)), ((System.UInt16) (31)));
+        EndFinancialYear_20171231 = Borland.Vcl.Units.SysUtils.EncodeDate(2017, 12, 31);
+        EndFinancialYear_20161231 = Borland.Vcl.Units.SysUtils.EncodeDate(2016, 12, 31);
         FScaleRatio = 1;
         FAppStorageUnit = AppStorageUnit;
         // The financial-year end read here picks which of the two choice panels is shown further
@@ -468,7 +468,7 @@ public partial class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.
         // InitGui runs again.
         AfterOrEqual_20171231 = CompDataUnit.TCompData.GetEndFinancialYearTDateTime(FAppStorageUnit, 1) >= EndFinancialYear_20171231;
         FFormData = ((AuditReportSveDocumentUnit.TMvAuditReportSveModel) (AuditFormMd));
-        System.Int32 upperBound = unchecked(((int) (BottomGridPanel.RowCollection.Count)) - 1);
+        System.Int32 upperBound = unchecked(BottomGridPanel.RowCollection.Count - 1);
         for(ix = 0;ix <= upperBound;++ix)
         {
             // These design-time heights are the only source SetRowVisible uses to restore a row.
@@ -494,7 +494,7 @@ public partial class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.
         BottomScrollBox.ParentBackground = false;
         BottomScrollBox.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
         BottomGridPanel.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
-        System.Int32 upperBound2 = unchecked(((int) (BottomGridPanel.ControlCollection.Count)) - 1);
+        System.Int32 upperBound2 = unchecked(BottomGridPanel.ControlCollection.Count - 1);
         // Every control in the grid is cast to TPanel, so each cell must hold a panel.
         for(ix = 0;ix <= upperBound2;++ix)
         {
@@ -571,7 +571,7 @@ public partial class TAuditReportSveFrame : Borland.Vcl.TFrame, AuditMvViewUnit.
         Borland.Vcl.TPanel Result = default(Borland.Vcl.TPanel);
         System.Int32 rix;
         Result = null;
-        System.Int32 upperBound = unchecked(((int) (Self.BottomGridPanel.ControlCollection.Count)) - 1);
+        System.Int32 upperBound = unchecked(Self.BottomGridPanel.ControlCollection.Count - 1);
         for(rix = 0;rix <= upperBound;++rix)
         {
             if ((Self.BottomGridPanel.ControlCollection.get_Items(rix).Row == Row)){

@@ -265,7 +265,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 					((MvAuditStepModelsUnit.TStepMd)Parent).SelectionQueries.Delete(AuditStepTreeView.Selected.Index);
 				// Data is cleared before the node is deleted, so no handler sees the removed query
 				// through the node.
-				AuditStepTreeView.Selected.Data = ((System.Object)null);
+				AuditStepTreeView.Selected.Data = null;
 				AuditStepTreeView.Selected.Delete();
 			}
 		}
@@ -383,7 +383,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			// Builds the tree: one root for the post, then a post-connection node and one node per
 			// audit step as children of the root. Each has its linked query nodes beneath it. The
 			// image indexes come from TreeImageList.
-			Node = AuditStepTreeView.Items.AddObjectFirst(null, CompDataUnit.TAccountConnections.GetVisualPostAndName(FAppStorageUnit, FPost), ((object)(null)));
+			Node = AuditStepTreeView.Items.AddObjectFirst(null, CompDataUnit.TAccountConnections.GetVisualPostAndName(FAppStorageUnit, FPost), null);
 			Node.ImageIndex = 6;
 			Node.SelectedIndex = Node.ImageIndex;
 			MvAuditStepModelsUnit.TPostMd PostMd;
@@ -568,7 +568,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			InitSelectionQueryGridCaptions(MetaTAuditStepSelectionQueriesFrame.Instance, QueryStringGrid);
 			// Column 0 fills the client width minus a vertical scroll bar width (SM_CXVSCROLL).
 			// The row heights computed from it then stay valid when the scroll bar appears.
-			AllSelectionQueriesDrawGrid.set_ColWidths(0, AllSelectionQueriesDrawGrid.ClientWidth-(int)Borland.Vcl.Units.Windows.GetSystemMetrics(2));
+			AllSelectionQueriesDrawGrid.set_ColWidths(0, AllSelectionQueriesDrawGrid.ClientWidth-Borland.Vcl.Units.Windows.GetSystemMetrics(2));
 			InitTreeNodes();
 			InitQueryList();
 			NewUserQuerySpeedButton.Visible = !FTemplateMode;
@@ -584,7 +584,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 		public TAuditStepSelectionQueriesFrame(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 			// Created without an owner, so Destroy must free it explicitly.
-			ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(((System.ComponentModel.Component)(null)));
+			ApplicationEvents = new CSharpApplicationEventsUnit.TCSharpApplicationEvents(null);
 			ApplicationEvents.OnIdle += new Borland.Vcl.TIdleEvent(this.ApplicationEvents1Idle);
 		}
 		public override void Destroy()
@@ -593,7 +593,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 			{
 				// OnChange is detached before teardown, so page changes during destruction do not
 				// call UpdateVisual on parts that are already freed.
-				BottomPageControl.OnChange = ((Borland.Vcl.TNotifyEvent)(null));
+				BottomPageControl.OnChange = null;
 				object TmpX1;
 				TmpX1 = ApplicationEvents;
 				// Freeing the idle events here stops ApplicationEvents1Idle from running against a
@@ -713,7 +713,7 @@ namespace AuditStepSelectionQueriesFrameUnit
 					break;
 					case (int)MvAuditStepModelsUnit.TActiveStages.asTemplate:
 					{
-						Result = 1+(int)(MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(Self.FAppStorageUnit, Self.FPost, 1).KeepAuditStepFilter(Step) ? 1 : 0);
+						Result = 1+(MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(Self.FAppStorageUnit, Self.FPost, 1).KeepAuditStepFilter(Step) ? 1 : 0);
 					}
 					break;
 					case (int)MvAuditStepModelsUnit.TActiveStages.asForcedToWorkpaper:

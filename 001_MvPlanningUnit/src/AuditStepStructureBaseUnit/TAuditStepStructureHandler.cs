@@ -35,7 +35,7 @@ namespace AuditStepStructureBaseUnit
 	    AuditStorageUnit = (TAuditStorageUnit)AppStorageUnit;
 	    // The structure is added only when the audit step template exists. Existing posts are not
 	    // checked here.
-	    StructuredBase = (TMd)TAuditStepHandler.FindAuditStepTemplate(AppStorageUnit);
+	    StructuredBase = TAuditStepHandler.FindAuditStepTemplate(AppStorageUnit);
 	    if (StructuredBase != null)
 		AddLanguageDependentAuditStepStructure(AuditStorageUnit.AuditManager.LocalLanguage, AuditStorageUnit);
 	}

@@ -29,7 +29,7 @@ namespace AuditStorageUnit
         {
             // InsertModelManager returns the manager of this class and creates it on first use, so
             // repeated calls give back the same manager.
-            return ((FinancialYearsManagerUnit.TFinancialYearsManager)(this.StorageUnit.InsertModelManager((TClass)FinancialYearsManagerUnit.TFinancialYearsManager.MetaTFinancialYearsManager.Instance)));
+            return ((FinancialYearsManagerUnit.TFinancialYearsManager)(this.StorageUnit.InsertModelManager(FinancialYearsManagerUnit.TFinancialYearsManager.MetaTFinancialYearsManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal AccountRows.TDataRowManager GetIncomeStatementDataRowManager()
@@ -64,17 +64,17 @@ namespace AuditStorageUnit
         [System.Diagnostics.DebuggerNonUserCode]
         internal AccountRowModelManagerUnit.TAccountRowModelManager GetAccountRowModelManager()
         {
-            return ((AccountRowModelManagerUnit.TAccountRowModelManager)(this.StorageUnit.InsertModelManager((TClass)AccountRowModelManagerUnit.TAccountRowModelManager.MetaTAccountRowModelManager.Instance)));
+            return ((AccountRowModelManagerUnit.TAccountRowModelManager)(this.StorageUnit.InsertModelManager(AccountRowModelManagerUnit.TAccountRowModelManager.MetaTAccountRowModelManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal AccountsManagerInterfaceUnit.IAccountsManager GetAccountsManager()
         {
-            return ((AccountsManagerUnit.TAccountsManager)(this.StorageUnit.InsertModelManager((TClass)AccountsManagerUnit.TAccountsManager.MetaTAccountsManager.Instance)));
+            return ((AccountsManagerUnit.TAccountsManager)(this.StorageUnit.InsertModelManager(AccountsManagerUnit.TAccountsManager.MetaTAccountsManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal PrivaRel.TAptaQueryManager GetAptaQueryManager()
         {
-            return ((PrivaRel.TAptaQueryManager)(this.StorageUnit.InsertModelManager((TClass)PrivaRel.TAptaQueryManager.MetaTAptaQueryManager.Instance)));
+            return ((PrivaRel.TAptaQueryManager)(this.StorageUnit.InsertModelManager(PrivaRel.TAptaQueryManager.MetaTAptaQueryManager.Instance)));
         }
         internal ReAptaSelectionTypeUnit.TAptaSelectionQueriesHandler GetAptaSelectionQueriesHandler()
         {
@@ -98,17 +98,17 @@ namespace AuditStorageUnit
         [System.Diagnostics.DebuggerNonUserCode]
         internal AuditModelManagerUnit.TAuditModelManager GetAuditModelManager()
         {
-            return ((AuditModelManagerUnit.TAuditModelManager)(this.StorageUnit.InsertModelManager((TClass)AuditModelManagerUnit.TAuditModelManager.MetaTAuditModelManager.Instance)));
+            return ((AuditModelManagerUnit.TAuditModelManager)(this.StorageUnit.InsertModelManager(AuditModelManagerUnit.TAuditModelManager.MetaTAuditModelManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal KeyRatioModelManagerClassUnit.TKeyRatioModelManager GetKeyRatioManager()
         {
-            return ((KeyRatioModelManagerClassUnit.TKeyRatioModelManager)(this.StorageUnit.InsertModelManager((TClass)KeyRatioModelManagerClassUnit.TKeyRatioModelManager.MetaTKeyRatioModelManager.Instance)));
+            return ((KeyRatioModelManagerClassUnit.TKeyRatioModelManager)(this.StorageUnit.InsertModelManager(KeyRatioModelManagerClassUnit.TKeyRatioModelManager.MetaTKeyRatioModelManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal TaQueryManagerUnit.TTaQueryManager GetTaQueryManager()
         {
-            return ((TaQueryManagerUnit.TTaQueryManager)(this.StorageUnit.InsertModelManager((TClass)TaQueryManagerUnit.TTaQueryManager.MetaTTaQueryManager.Instance)));
+            return ((TaQueryManagerUnit.TTaQueryManager)(this.StorageUnit.InsertModelManager(TaQueryManagerUnit.TTaQueryManager.MetaTTaQueryManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal uint GetLanguageID()
@@ -150,7 +150,7 @@ namespace AuditStorageUnit
         [System.Diagnostics.DebuggerNonUserCode]
         internal WordProcessorModelManagerUnit.TWordProcessorModelManager GetWpModelManager()
         {
-            return ((WordProcessorModelManagerUnit.TWordProcessorModelManager)(this.StorageUnit.InsertModelManager((TClass)WordProcessorModelManagerUnit.TWordProcessorModelManager.MetaTWordProcessorModelManager.Instance)));
+            return ((WordProcessorModelManagerUnit.TWordProcessorModelManager)(this.StorageUnit.InsertModelManager(WordProcessorModelManagerUnit.TWordProcessorModelManager.MetaTWordProcessorModelManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal ReMultiUser.TAccessManager GetAccessManager()
@@ -160,7 +160,7 @@ namespace AuditStorageUnit
         [System.Diagnostics.DebuggerNonUserCode]
         internal ExternalDocumentUnit.TExternalDocumentManager GetExternalDocumentManager()
         {
-            return ((ExternalDocumentUnit.TExternalDocumentManager)(this.StorageUnit.InsertModelManager((TClass)ExternalDocumentUnit.TExternalDocumentManager.MetaTExternalDocumentManager.Instance)));
+            return ((ExternalDocumentUnit.TExternalDocumentManager)(this.StorageUnit.InsertModelManager(ExternalDocumentUnit.TExternalDocumentManager.MetaTExternalDocumentManager.Instance)));
         }
         [System.Diagnostics.DebuggerNonUserCode]
         internal string GetFileName()
@@ -259,8 +259,8 @@ namespace AuditStorageUnit
             // The years manager counts years from 0 and CompData counts them from 1, so an Index
             // of 0 reads year 1.
             YearNo = Index + 1;
-            StartDate = (TDateTime)CompDataUnit.TCompData.GetStartFinancialYearTDateTime(this, YearNo);
-            EndDate = (TDateTime)CompDataUnit.TCompData.GetEndFinancialYearTDateTime(this, YearNo);
+            StartDate = CompDataUnit.TCompData.GetStartFinancialYearTDateTime(this, YearNo);
+            EndDate = CompDataUnit.TCompData.GetEndFinancialYearTDateTime(this, YearNo);
         }
         internal void AddFinancialYear([In, Borland.Delphi.TDate] TDateTime StartDate, [In, Borland.Delphi.TDate] TDateTime EndDate)
         {
@@ -332,7 +332,7 @@ namespace AuditStorageUnit
             // "default" managers do not.
             if (RowManager != null)
             {
-                AccountRowModelManagerUnit.TAccountRowModelManager rowModelManager = (AccountRowModelManagerUnit.TAccountRowModelManager)this.StorageUnit.FindModelManager((TClass)AccountRowModelManagerUnit.TAccountRowModelManager.MetaTAccountRowModelManager.Instance);
+                AccountRowModelManagerUnit.TAccountRowModelManager rowModelManager = (AccountRowModelManagerUnit.TAccountRowModelManager)this.StorageUnit.FindModelManager(AccountRowModelManagerUnit.TAccountRowModelManager.MetaTAccountRowModelManager.Instance);
                 if (rowModelManager != null)
                     if (object.Equals(RowManager, rowModelManager.FindVisualRowManager("IncomeStatement", "keyratio"))
                         || object.Equals(RowManager, rowModelManager.FindVisualRowManager("BalanceSheet", "keyratio")))
@@ -357,9 +357,9 @@ namespace AuditStorageUnit
         internal void HideRowManagerColumns(CustomVisualRows.TCustomVisualRowManager RowManager)
         {
             CustomVisualRows.TColumnInfo ColInfo;
-            for (int Index = 0; Index <= ((Borland.Vcl.TList)RowManager.ColumnsInfo).Count - 1; Index++)
+            for (int Index = 0; Index <= RowManager.ColumnsInfo.Count - 1; Index++)
             {
-                ColInfo = (CustomVisualRows.TColumnInfo)((Borland.Vcl.TList)RowManager.ColumnsInfo).get_Items(Index);
+                ColInfo = (CustomVisualRows.TColumnInfo)RowManager.ColumnsInfo.get_Items(Index);
                 // This can only turn visibility off, never on. Every column except the key-ratio
                 // one keeps the state it already had.
                 ColInfo.Visible = ColInfo.Visible && Borland.Delphi.Units.System.StrComp(ColInfo.Attribute.GetId(), "{14CAAB61-5005-4C5F-BF7D-D72C7C922C58}") != 0;
@@ -737,7 +737,7 @@ namespace AuditStorageUnit
         #region Properties
         public DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager GetDgdModelManager()
         {
-            return ((DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)(this.StorageUnit.InsertModelManager((TClass)DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager.MetaTDocumentGeneratorModelManager.Instance)));
+            return ((DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager)(this.StorageUnit.InsertModelManager(DocumentGeneratorModelManagerUnit.TDocumentGeneratorModelManager.MetaTDocumentGeneratorModelManager.Instance)));
         }
         [System.ComponentModel.Browsable(false)]
         public uint LanguageID
@@ -1460,7 +1460,7 @@ namespace AuditStorageUnit
                     // The mask is built from the storage unit id, so each open file gets its own
                     // auto-store location.
                     FilePathMask = AuditAppUnit.TAuditApp.GetAutoStoreFilePathMask(this.StorageUnit.Id, false);
-                    this.StorageUnit.FileStorage.AutoSave((StorageTypes.IStorageWriteEntry)this.StorageUnit, FilePathMask, WriteSettings);
+                    this.StorageUnit.FileStorage.AutoSave(this.StorageUnit, FilePathMask, WriteSettings);
                     LogNetUnit.TLog.Msg(LogNetUnit.TLog.MetaTLog.Instance, "{3D41F711-2FDE-4460-A71C-2041F6CC0816}", LogNetUnit.TLogLevel.llState, LogNetUnit.TLogType.ltInfo, FilePathMask);
                 }
                 catch (Exception e)

@@ -31,8 +31,8 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
     /// </summary>
     internal virtual global::Borland.Vcl.TStream Write()
     {
-        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument((global::System.ComponentModel.Component) null);
-        Doc.SetOptions((global::Borland.Vcl.TXMLDocOptions) (0));
+        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument(null);
+        Doc.SetOptions(0);
         Doc.SetActive(true);
         // Whitespace is preserved both through the parse options and on the DOM itself. Text
         // values with leading or trailing spaces, such as a reference, then come back unchanged on
@@ -77,12 +77,12 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
     internal virtual void Read(global::Borland.Vcl.TStream Stream)
     {
         int Version;
-        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument((global::System.ComponentModel.Component) null);
-        Doc.SetOptions((global::Borland.Vcl.TXMLDocOptions) (0));
+        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument(null);
+        Doc.SetOptions(0);
         Doc.SetActive(true);
         Doc.SetParseOptions(Doc.GetParseOptions() | global::Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
         ((global::Borland.Vcl.IDOMParseOptions)(object) Doc.GetDOMDocument()).preserveWhiteSpace = true;
-        Doc.LoadFromStream(Stream, (global::Borland.Vcl.TXMLEncodingType) 0);
+        Doc.LoadFromStream(Stream, 0);
         global::Borland.Vcl.IXMLNode T = Doc.GetDocumentElement();
         // The version is parsed from the root attribute. Reading still expects every element that
         // version 1 writes.
@@ -226,16 +226,16 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
         set => FFinancialYearIndex = value;
     }
     #region MetaClass 
-    public void Free() => global::Borland.Delphi.TObjectHelper.Free((object) this);
+    public void Free() => global::Borland.Delphi.TObjectHelper.Free(this);
     
     [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType(this);
     
     [global::Borland.Delphi.TMethod(4u)]
     public static string ClassName(
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassName(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -243,7 +243,7 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string Name)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+      return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -251,14 +251,14 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
     public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
     public static global::System.Type ClassInfo(
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -266,7 +266,7 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self,
       global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-      return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+      return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -274,7 +274,7 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string AName)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+      return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -282,12 +282,12 @@ public partial class TAuditWpAttribute : WordProcessorAttributes.IWordProcessorA
       global::AuditWpAttributeUnit.TAuditWpAttribute.MetaClass Self,
       global::System.Reflection.MemberInfo ACode)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+      return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
     }
     
-    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     
-    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
     #endregion
 }
 
@@ -301,23 +301,23 @@ public partial class TAuditWpAttributeCreator : WordProcessorAttributes.IWordPro
     CreateWordProcessorAttribute(
             string aId)
     {
-        if ((global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aId, AuditWpAttributeUnit.TAuditWpAttribute.Id) == (int) 0)) {
+        if ((global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aId, AuditWpAttributeUnit.TAuditWpAttribute.Id) == 0)) {
             return new global::AuditWpAttributeUnit.TAuditWpAttribute();
         } else {
             return null;
         }
     }
     #region MetaClass 
-    public void Free() => global::Borland.Delphi.TObjectHelper.Free((object) this);
+    public void Free() => global::Borland.Delphi.TObjectHelper.Free(this);
     
     [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType(this);
     
     [global::Borland.Delphi.TMethod(4u)]
     public static string ClassName(
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassName(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -325,7 +325,7 @@ public partial class TAuditWpAttributeCreator : WordProcessorAttributes.IWordPro
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string Name)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+      return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -333,14 +333,14 @@ public partial class TAuditWpAttributeCreator : WordProcessorAttributes.IWordPro
     public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
     public static global::System.Type ClassInfo(
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -348,7 +348,7 @@ public partial class TAuditWpAttributeCreator : WordProcessorAttributes.IWordPro
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self,
       global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-      return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+      return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -356,7 +356,7 @@ public partial class TAuditWpAttributeCreator : WordProcessorAttributes.IWordPro
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string AName)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+      return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -364,12 +364,12 @@ public partial class TAuditWpAttributeCreator : WordProcessorAttributes.IWordPro
       global::AuditWpAttributeUnit.TAuditWpAttributeCreator.MetaClass Self,
       global::System.Reflection.MemberInfo ACode)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+      return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
     }
     
-    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     
-    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
     #endregion
 }
 }

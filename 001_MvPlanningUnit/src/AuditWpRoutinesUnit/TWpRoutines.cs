@@ -436,7 +436,7 @@ namespace AuditWpRoutinesUnit
                             AuditAppStorage.WpModelManager.DeleteModel(WpModel.Identifier);
                         }
                         // The id is taken after the delete, so the freed id can be reused.
-                        NewWpId = FirstEmptyWpId(((BaseAppStorageUnit.TBaseAppStorageUnit )(AuditAppStorage)));
+                        NewWpId = FirstEmptyWpId(AuditAppStorage);
                         WpModel = AuditAppStorage.WpModelManager.InsertModel(NewWpId);
                         AuditAppStorage.AnythingChanged = true;
                         if ((WpModel != null))
@@ -516,7 +516,7 @@ namespace AuditWpRoutinesUnit
                     {
                         AuditAppStorage.WpModelManager.DeleteModel(WpModel.Identifier);
                     }
-                    int NewWpId = FirstEmptyWpId(((BaseAppStorageUnit.TBaseAppStorageUnit )(AuditAppStorage)));
+                    int NewWpId = FirstEmptyWpId(AuditAppStorage);
                     WpModel = AuditAppStorage.WpModelManager.InsertModel(NewWpId);
                     AuditAppStorage.AnythingChanged = true;
                     if ((WpModel != null))
@@ -582,7 +582,7 @@ namespace AuditWpRoutinesUnit
                 AuditTargetStorage.WpModelManager.DeleteModel(WpModel.Identifier);
             }
             // The id is picked after the old copy is deleted, so the freed id can be reused.
-            WpModel = AuditTargetStorage.WpModelManager.InsertModel(FirstEmptyWpId(((BaseAppStorageUnit.TBaseAppStorageUnit )(AuditTargetStorage))));
+            WpModel = AuditTargetStorage.WpModelManager.InsertModel(FirstEmptyWpId(AuditTargetStorage));
             AuditAppUnit.Units.AuditAppUnit.AuditApp.AnythingChanged = true;
             if ((WpModel != null))
             {

@@ -211,7 +211,7 @@ namespace AuditWpTemplateArchiveUnit {
                     IZipFile Zip = TZipFileFactory.GetZipFile();
                     Zip.UseCache = true;
                     Zip.Open(FileName, false);
-                    IXMLDocument XmlDoc = new TXMLDocument((Component)null);
+                    IXMLDocument XmlDoc = new TXMLDocument(null);
                     XmlDoc.SetOptions(default(TXMLDocOptions));
                     XmlDoc.SetActive(true);
                     XmlDoc.SetParseOptions((XmlDoc.GetParseOptions()
@@ -233,7 +233,7 @@ namespace AuditWpTemplateArchiveUnit {
                     XmlMeta.AddChild("template-type", -(1)).SetText("AuditDocumentTemplate");
                     XmlMeta.AddChild("app-version", -(1)).SetText(AuditAppUnit.Units.AuditAppUnit.AuditApp.Version.Internal.ToString());
                     XmlMeta.AddChild("law-of-template", -(1)).SetText(AuditWpTemplateArchiveUnit.Units.AuditWpTemplateArchiveUnit.TemplateTypeToText(WpTemplateAttribute.TemplateType));
-                    XmlMeta.AddChild("creation-date", -(1)).SetText(CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(DateUtils.Today(), ((byte)(2))));
+                    XmlMeta.AddChild("creation-date", -(1)).SetText(CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(DateUtils.Today(), 2));
                     IXMLNode XmlLangs = XmlRoot.AddChild("languages", -(1));
                     IXMLNode XmlLang = XmlLangs.AddChild("language", -(1));
                     XmlLang.SetAttributeNS("lang", "", WpTemplateAttribute.Lang);
@@ -310,7 +310,7 @@ namespace AuditWpTemplateArchiveUnit {
                 try {
                     Zip.UnZip(MemStream, "metadata.xml");
                     MemStream.Position = 0;
-                    IXMLDocument XDoc = new TXMLDocument((Component)null);
+                    IXMLDocument XDoc = new TXMLDocument(null);
                     XDoc.SetOptions(default(TXMLDocOptions));
                     XDoc.SetActive(true);
                     XDoc.SetParseOptions((XDoc.GetParseOptions()
@@ -492,7 +492,7 @@ namespace AuditWpTemplateArchiveUnit {
                 StmMem.Free();
             }
             // The stream is loaded from the written file only when the model has none yet.
-            if (!DgdModel.HasDGDStream((TDGDStream)null)) {
+            if (!DgdModel.HasDGDStream(null)) {
                 DgdModel.DGDStream.LoadFromFile(DgdModel.DgdFileName);
             }
             this.GenerateDgdAttributes(DgdModel, Metadata, WpFile, UseOfTemplate);

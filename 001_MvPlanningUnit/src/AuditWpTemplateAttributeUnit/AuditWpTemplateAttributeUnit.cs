@@ -31,8 +31,8 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
     /// </summary>
     internal virtual global::Borland.Vcl.TStream Write()
     {
-        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument((global::System.ComponentModel.Component) null);
-        Doc.SetOptions((global::Borland.Vcl.TXMLDocOptions) (0));
+        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument(null);
+        Doc.SetOptions(0);
         Doc.SetActive(true);
         // Whitespace is preserved on both the parse options and the DOM, so captions and names
         // with surrounding spaces are kept exactly.
@@ -76,12 +76,12 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
     internal virtual void Read(global::Borland.Vcl.TStream Stream)
     {
         int Version;
-        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument((global::System.ComponentModel.Component) null);
-        Doc.SetOptions((global::Borland.Vcl.TXMLDocOptions) (0));
+        global::Borland.Vcl.IXMLDocument Doc = new global::Borland.Vcl.TXMLDocument(null);
+        Doc.SetOptions(0);
         Doc.SetActive(true);
         Doc.SetParseOptions(Doc.GetParseOptions() | global::Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
         ((global::Borland.Vcl.IDOMParseOptions)(object) Doc.GetDOMDocument()).preserveWhiteSpace = true;
-        Doc.LoadFromStream(Stream, (global::Borland.Vcl.TXMLEncodingType) 0);
+        Doc.LoadFromStream(Stream, 0);
         global::Borland.Vcl.IXMLNode T = Doc.GetDocumentElement();
         Version = global::Borland.Vcl.Units.SysUtils.StrToInt(global::Borland.Vcl.OleVariantHelper.op_Implicit(T.GetAttribute("version")));
         FTemplateArchiveName = BasicXmlUnit.TXml.GetTextElement(T, "template-archive-name");
@@ -232,16 +232,16 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
         set => FUniqueGuid = value;
     }
     #region MetaClass 
-    public void Free() => global::Borland.Delphi.TObjectHelper.Free((object) this);
+    public void Free() => global::Borland.Delphi.TObjectHelper.Free(this);
     
     [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType(this);
     
     [global::Borland.Delphi.TMethod(4u)]
     public static string ClassName(
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassName(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -249,7 +249,7 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string Name)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+      return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -257,14 +257,14 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
     public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
     public static global::System.Type ClassInfo(
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -272,7 +272,7 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self,
       global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-      return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+      return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -280,7 +280,7 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string AName)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+      return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -288,12 +288,12 @@ public partial class TAuditWpTemplateAttribute : WordProcessorAttributes.IWordPr
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.MetaClass Self,
       global::System.Reflection.MemberInfo ACode)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+      return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
     }
     
-    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     
-    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
     #endregion
 }
 
@@ -307,23 +307,23 @@ public partial class TAuditWpTemplateAttributeCreator : WordProcessorAttributes.
     CreateWordProcessorAttribute(
             string aId)
     {
-        if ((global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aId, AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.Id) == (int) 0)) {
+        if ((global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aId, AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute.Id) == 0)) {
             return new global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttribute();
         } else {
             return null;
         }
     }
     #region MetaClass 
-    public void Free() => global::Borland.Delphi.TObjectHelper.Free((object) this);
+    public void Free() => global::Borland.Delphi.TObjectHelper.Free(this);
     
     [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+    public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => global::Borland.Delphi.TObjectHelper.ClassType(this);
     
     [global::Borland.Delphi.TMethod(4u)]
     public static string ClassName(
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassName(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -331,7 +331,7 @@ public partial class TAuditWpTemplateAttributeCreator : WordProcessorAttributes.
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string Name)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+      return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -339,14 +339,14 @@ public partial class TAuditWpTemplateAttributeCreator : WordProcessorAttributes.
     public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
     public static global::System.Type ClassInfo(
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self)
     {
-      return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -354,7 +354,7 @@ public partial class TAuditWpTemplateAttributeCreator : WordProcessorAttributes.
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self,
       global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
-      return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+      return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -362,7 +362,7 @@ public partial class TAuditWpTemplateAttributeCreator : WordProcessorAttributes.
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self,
       [global::System.Runtime.InteropServices.In] string AName)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+      return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
     }
     
     [global::Borland.Delphi.TMethod(4u)]
@@ -370,12 +370,12 @@ public partial class TAuditWpTemplateAttributeCreator : WordProcessorAttributes.
       global::AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator.MetaClass Self,
       global::System.Reflection.MemberInfo ACode)
     {
-      return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+      return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
     }
     
-    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+    public object FieldAddress([global::System.Runtime.InteropServices.In] string AName) => global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
     
-    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+    public void Dispatch(ref object Message) => global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
     #endregion
 }
 }

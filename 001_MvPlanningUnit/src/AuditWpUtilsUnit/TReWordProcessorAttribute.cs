@@ -354,7 +354,7 @@ namespace AuditWpUtilsUnit
 		}
 		internal virtual TStream Write()
 		{
-			IXMLDocument document = new TXMLDocument((Component)null);
+			IXMLDocument document = new TXMLDocument(null);
 			document.SetOptions(0);
 			document.SetActive(true);
 			// Whitespace is preserved so that leading and trailing spaces in text values survive a
@@ -366,7 +366,7 @@ namespace AuditWpUtilsUnit
 			document.SetDocumentElement(document.CreateElement(@"wp-attr", ""));
 			// The version attribute is what Read checks before trusting the element layout. Change
 			// it together with the element set.
-			document.GetDocumentElement().SetAttribute(@"version", (object)SysUtils.IntToStr(cFileVersion));
+			document.GetDocumentElement().SetAttribute(@"version", SysUtils.IntToStr(cFileVersion));
 			TXml.AddIntElement(document.GetDocumentElement(), @"flags", FReWpFlags);
 			TXml.AddTextElement(document.GetDocumentElement(), @"mall-name", ShortStringToString(FMallName.Data));
 			TXml.AddTextElement(document.GetDocumentElement(), @"mall-file-name", ShortStringToString(FMallFileName.Data));
@@ -404,7 +404,7 @@ namespace AuditWpUtilsUnit
 			IXMLNode root = null;
 			try
 			{
-				IXMLDocument document = new TXMLDocument((Component)null);
+				IXMLDocument document = new TXMLDocument(null);
 				document.SetOptions(0);
 				document.SetActive(true);
 				document.SetParseOptions(document.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);

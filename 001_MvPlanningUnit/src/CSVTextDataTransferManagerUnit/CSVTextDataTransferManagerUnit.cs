@@ -100,7 +100,7 @@ namespace CSVTextDataTransferManagerUnit
 			string InitialDir = Borland.Vcl.Units.SysUtils.ExtractFilePath(CompDataUnit.TCompData.GetFileImport_FileName(AuditStorage));
 			FileName = "";
 			kFilesHandle = 1;
-			if (StdDialogUnit.TStdDialog.FileOpenDlg(StdDialogUnit.TStdDialog.Meta.Instance, "CSV fil inport", "", "Alla filer (*.*)|*.*| CSV filer (*.csv)|*.csv", 0, (byte) 0, ref InitialDir, ref FileName, ref kFilesHandle))
+			if (StdDialogUnit.TStdDialog.FileOpenDlg(StdDialogUnit.TStdDialog.Meta.Instance, "CSV fil inport", "", "Alla filer (*.*)|*.*| CSV filer (*.csv)|*.csv", 0, 0, ref InitialDir, ref FileName, ref kFilesHandle))
 				Result = Borland.Vcl.Units.SysUtils.IncludeTrailingPathDelimiter(InitialDir) + FileName;
 			return Result;
 		}

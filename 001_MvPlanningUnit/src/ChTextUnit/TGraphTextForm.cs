@@ -40,7 +40,7 @@ namespace ChTextUnit
 		/// Key 112 is F1; help opens only when no Shift, Ctrl or Alt modifier is held.
 		/// </summary>
 		public void FormKeyDown(System.Object Sender, ref System.UInt16 Key, Borland.Vcl.TShiftState Shift) {   
-		if ((Key == 112) && (Shift == (TShiftState)0)) HelpButtonClick(Sender);   
+		if ((Key == 112) && (Shift == 0)) HelpButtonClick(Sender);   
 		}
 		
 		/// <summary>

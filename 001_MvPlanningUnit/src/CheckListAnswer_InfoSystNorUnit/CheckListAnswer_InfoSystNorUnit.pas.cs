@@ -36,7 +36,7 @@ namespace CheckListAnswer_InfoSystNorUnit
             AnswerStr = "Provide answer";
             // Reads the previous year's description. If it is missing, all rows are disabled
             // further down.
-            Md = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId()) as TMd;
+            Md = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId());
             if (Md  != null)
             {
                 GridMd = Md.GetModelWithAddress("checklist") as TGridMd;

@@ -39,7 +39,7 @@ namespace CheckListAnswer_InfoSystSveUnit
             AnswerStr = "Provide answer";
             // The previous year's description is read (MakeYearsStr(1)). A null result means there
             // is nothing to answer against.
-            Md = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId()) as TMd;
+            Md = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetCompanyDescriptionModel(TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(1), TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId());
             if (Md  != null)
             {
                 GridMd = Md.GetModelWithAddress("checklist") as TGridMd;

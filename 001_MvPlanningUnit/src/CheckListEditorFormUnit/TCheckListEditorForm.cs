@@ -178,7 +178,7 @@ namespace CheckListEditorFormUnit
 			createParams.TemplateType = TemplatesUnit.TTemplate.tpCheckList;
 			createParams.Description = "";
 			tMemoryStream = new TMemoryStream();
-			IXMLDocument IxMlDocument = new TXMLDocument((Component)null);
+			IXMLDocument IxMlDocument = new TXMLDocument(null);
 			IxMlDocument.SetOptions(new TXMLDocOptions());
 			IxMlDocument.SetActive(true);
 			IxMlDocument.SetParseOptions(IxMlDocument.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);
@@ -229,7 +229,7 @@ namespace CheckListEditorFormUnit
 				{
 					try
 					{
-						IXMLDocument IxMlDocument = new TXMLDocument((Component)null);
+						IXMLDocument IxMlDocument = new TXMLDocument(null);
 						IxMlDocument.SetOptions(new TXMLDocOptions());
 						IxMlDocument.SetActive(true);
 						IxMlDocument.SetParseOptions(IxMlDocument.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);

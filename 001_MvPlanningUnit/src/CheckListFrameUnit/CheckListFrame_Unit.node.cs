@@ -264,7 +264,7 @@ namespace CheckListFrameUnit
 				{
 				// The stream is freed even if parsing or filling throws.
 				try {
-					Borland.Vcl.IXMLDocument Doc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+					Borland.Vcl.IXMLDocument Doc = new Borland.Vcl.TXMLDocument(null);
 					/* with */Doc.SetOptions(default(Borland.Vcl.TXMLDocOptions));
 					/* with */Doc.SetActive(true);
 					/* with */Doc.SetParseOptions(Doc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
@@ -305,16 +305,16 @@ namespace CheckListFrameUnit
 								GridMd.AddRow();
 								string Id = default(string);
 								Id = GetChildNodeText(Node2, "id");
-								/* with */((((TMd)(GridMd)).GetModel(0) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = Id;
-								/* with */((((TMd)(GridMd)).GetModel(1) as MvModelUnit.TColMd)[Row] as MvModelUnit.TBoolMd).Value = GetChildNodeText(Node2, "menu") == "t";
-								/* with */((((TMd)(GridMd)).GetModel(2) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "caption");
-								/* with */((((TMd)(GridMd)).GetModel(3) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "text");
+								/* with */((GridMd.GetModel(0) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = Id;
+								/* with */((GridMd.GetModel(1) as MvModelUnit.TColMd)[Row] as MvModelUnit.TBoolMd).Value = GetChildNodeText(Node2, "menu") == "t";
+								/* with */((GridMd.GetModel(2) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "caption");
+								/* with */((GridMd.GetModel(3) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value = GetChildNodeText(Node2, "text");
 								// Each question with no id raises a dialog naming its caption, but
 								// the row is kept.
 								if (string.IsNullOrEmpty(Id))
 								{
 									string Msg = default(string);
-									Msg = "This question has no unique GUID. Make a mark on this Caption: " + /* with */((((TMd)(GridMd)).GetModel(2) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value;
+									Msg = "This question has no unique GUID. Make a mark on this Caption: " + /* with */((GridMd.GetModel(2) as MvModelUnit.TColMd)[Row] as MvModelUnit.TStrMd).Value;
 									AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Msg, Borland.Vcl.TMsgDlgType.mtConfirmation, new Borland.Vcl.TMsgDlgBtn[]{Borland.Vcl.TMsgDlgBtn.mbYes}, 0);
 								}
 								// Row counts only item elements, so other nodes in the list do not
@@ -364,13 +364,13 @@ namespace CheckListFrameUnit
 			Borland.Vcl.TCustomListView tmpCanvasControl = default(Borland.Vcl.TCustomListView);
 			Adr = aEndless.Address + "/" + "answer";
 			Result = new MvModelUnit.TColMd(Adr, (new MvModelUnit.TBoolMd("", "")));
-			MvCheckBox = new MvModelViewControlsUnit.TMvCheckBox(Borland.Vcl.TComponentHelper.get_Owner(/* as TComponent */ ((System.ComponentModel.Component)aEndless)));
+			MvCheckBox = new MvModelViewControlsUnit.TMvCheckBox(Borland.Vcl.TComponentHelper.get_Owner(/* as TComponent */ aEndless));
 			// This list view exists only to measure caption width; it is owned by the tick box, so
 			// both go together.
-			tmpCanvasControl = new Borland.Vcl.TCustomListView(/* as TComponent */ ((System.ComponentModel.Component)MvCheckBox));
-			MvCheckBox.Parent = /* as TWinControl */ ((Borland.Vcl.TWinControl)aEndless);
+			tmpCanvasControl = new Borland.Vcl.TCustomListView(/* as TComponent */ MvCheckBox);
+			MvCheckBox.Parent = /* as TWinControl */ aEndless;
 			MvCheckBox.Address = aEndless.Address + "/" + "answer";
-			aEndless.Columns.Add(new MvEndlessControlUnit.TMvEndlessColumn(aCaption, Borland.Vcl.TAlignment.taLeftJustify, /* as TControl */ ((Borland.Vcl.TControl)MvCheckBox), tmpCanvasControl.StringWidth(aCaption)));
+			aEndless.Columns.Add(new MvEndlessControlUnit.TMvEndlessColumn(aCaption, Borland.Vcl.TAlignment.taLeftJustify, /* as TControl */ MvCheckBox, tmpCanvasControl.StringWidth(aCaption)));
 			/* with */aEndless.ClientWidth = aEndless.ClientWidth + tmpCanvasControl.StringWidth(aCaption) + aEndless.GridLineWidth;
 			return Result;
 		}
@@ -383,10 +383,10 @@ namespace CheckListFrameUnit
 			MvModelViewControlsUnit.TMvMemo MvMemo = default(MvModelViewControlsUnit.TMvMemo);
 			Adr = aEndless.Address + "/" + aAdr;
 			Result = new MvModelUnit.TColMd(Adr, (new MvModelUnit.TStrMd("", "")));
-			MvMemo = new MvModelViewControlsUnit.TMvMemo(Borland.Vcl.TComponentHelper.get_Owner(/* as TComponent */ ((System.ComponentModel.Component)aEndless)));
-			/* with */MvMemo.Parent = /* as TWinControl */ ((Borland.Vcl.TWinControl)aEndless);
+			MvMemo = new MvModelViewControlsUnit.TMvMemo(Borland.Vcl.TComponentHelper.get_Owner(/* as TComponent */ aEndless));
+			/* with */MvMemo.Parent = /* as TWinControl */ aEndless;
 			/* with */MvMemo.Address = Adr;
-			/* with */aEndless.Columns.Add(new MvEndlessControlUnit.TMvEndlessColumn(aCaption, Borland.Vcl.TAlignment.taLeftJustify, /* as TControl */ ((Borland.Vcl.TControl)MvMemo), aWidth));
+			/* with */aEndless.Columns.Add(new MvEndlessControlUnit.TMvEndlessColumn(aCaption, Borland.Vcl.TAlignment.taLeftJustify, /* as TControl */ MvMemo, aWidth));
 			/* with */aEndless.ClientWidth = aEndless.ClientWidth + aWidth + aEndless.GridLineWidth;
 			return Result;
 		}

@@ -361,7 +361,7 @@ namespace ChooseMallFormUnit
         {
             if (Value == null || Value.Length == 0)
                 return "";
-            int Length = System.Math.Min((int)Value[0], Value.Length - 1);
+            int Length = System.Math.Min(Value[0], Value.Length - 1);
             return Encoding.Default.GetString(Value, 1, Length);
         }
 

@@ -97,7 +97,7 @@ namespace ClosingAccImpDlgUnit
 									out Month1, 
 									out Day1);
 
-								FileSelectionSettings.FiscalYearEndMonth = (int)Month1;
+								FileSelectionSettings.FiscalYearEndMonth = Month1;
 								FileSelectionSettings.TaxIncomeYear = Year1;
 
 								FileSelectionSettings.Ssn = TCompData.GetCompanyIdNo(AuditApp.ForceActiveStorageUnit);

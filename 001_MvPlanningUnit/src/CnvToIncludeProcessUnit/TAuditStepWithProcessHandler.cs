@@ -36,7 +36,7 @@ namespace CnvToIncludeProcessUnit
 	    TAuditStorageUnit AuditStorageUnit;
 	    TMd AuditProcessList;
 	    AuditStorageUnit = (TAuditStorageUnit)AppStorageUnit;
-	    TemplateBase = (TMd)TAuditStepHandler.FindAuditStepTemplate(AuditStorageUnit);
+	    TemplateBase = TAuditStepHandler.FindAuditStepTemplate(AuditStorageUnit);
 	    if (TemplateBase != null)
 	    {
 		// The process list is built only once. A list that already exists is left as it is, even

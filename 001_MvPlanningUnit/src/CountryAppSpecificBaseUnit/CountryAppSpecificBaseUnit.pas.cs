@@ -33,7 +33,7 @@ namespace CountryAppSpecificBaseUnit
 			// The lock marker is shown only for client files; for a template it is left out even
 			// if the file is locked.
 			if (((tp.AuditStorageUnit != null)) && tp.AuditStorageUnit.UserHasLockedFile && !IsTemplate)
-				tmp = (String)((tmp) + (" [")) + ("LÅST FIL") + (" ") + tp.AuditStorageUnit.UserHasLockedFileDate + ("]");
+				tmp = ((tmp) + (" [")) + ("LÅST FIL") + (" ") + tp.AuditStorageUnit.UserHasLockedFileDate + ("]");
 			if (IsTemplate)
 				return Borland.Vcl.Units.SysUtils.Format("Mall: %0:S %1:S", new object[]{tmp, GetFinancialYearText(ref tp)});
 			else

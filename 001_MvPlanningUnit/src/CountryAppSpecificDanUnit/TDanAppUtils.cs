@@ -150,14 +150,14 @@ namespace CountryAppSpecificDanUnit {
       return result;
     }
     public override FileNameComposerUnit.TFileNameFormats UsedFileNameComposers() {
-      FileNameComposerUnit.TFileNameFormats result = ((FileNameComposerUnit.TFileNameFormats) 0);
+      FileNameComposerUnit.TFileNameFormats result = 0;
       // Flag set: each format is a separate bit combined with OR, so adding one here also makes it
       // selectable.
       result = (FileNameComposerUnit.TFileNameFormats) ((int) FileNameComposerUnit.TFileNameFormats.fnfCustNo_FinancialYear | (int) FileNameComposerUnit.TFileNameFormats.fnfName_FinancialYear | (int) FileNameComposerUnit.TFileNameFormats.fnfSSN_FinancialYear | (int) FileNameComposerUnit.TFileNameFormats.fnfCustNo_Name_FinancialYear | (int) FileNameComposerUnit.TFileNameFormats.fnfSSN_Name_FinancialYear);
       return result;
     }
     public override OptionsUnit.TConvTypes ConversionIDs() {
-      OptionsUnit.TConvTypes result = ((OptionsUnit.TConvTypes) 0);
+      OptionsUnit.TConvTypes result = 0;
       // Conversions offered in this edition. Any flag added here also needs a case in
       // ConversionIDRegistryDefaultV.
       result = (OptionsUnit.TConvTypes) ((int) OptionsUnit.TConvTypes.ctEmptSign | (int) OptionsUnit.TConvTypes.ctEmptAccRef | (int) OptionsUnit.TConvTypes.ctEmptCheckL | (int) OptionsUnit.TConvTypes.ctEmptPL5 | (int) OptionsUnit.TConvTypes.ctEmptIRisc | (int) OptionsUnit.TConvTypes.ctRinseExtDoc | (int) OptionsUnit.TConvTypes.ctRinseLYExtDoc);

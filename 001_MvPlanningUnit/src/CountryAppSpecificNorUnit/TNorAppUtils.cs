@@ -139,14 +139,14 @@ namespace CountryAppSpecificNorUnit {
       return result;
     }
     public override FileNameComposerUnit.TFileNameFormats UsedFileNameComposers() {
-      FileNameComposerUnit.TFileNameFormats result = ((FileNameComposerUnit.TFileNameFormats) 0);
+      FileNameComposerUnit.TFileNameFormats result = 0;
       // This edition offers year-based formats, not financial-year ones. Each format is a bit
       // combined with OR.
       result = (FileNameComposerUnit.TFileNameFormats) ((int) FileNameComposerUnit.TFileNameFormats.fnfName_Year | (int) FileNameComposerUnit.TFileNameFormats.fnfCustNo_Year | (int) FileNameComposerUnit.TFileNameFormats.fnfName_CustNo_Year);
       return result;
     }
     public override OptionsUnit.TConvTypes ConversionIDs() {
-      OptionsUnit.TConvTypes result = ((OptionsUnit.TConvTypes) 0);
+      OptionsUnit.TConvTypes result = 0;
       // Any conversion added here also needs a case in ConversionIDRegistryDefaultV, or it throws.
       result = (OptionsUnit.TConvTypes) ((int) OptionsUnit.TConvTypes.ctEmptSign | (int) OptionsUnit.TConvTypes.ctEmptAccRef | (int) OptionsUnit.TConvTypes.ctEmptCheckL | (int) OptionsUnit.TConvTypes.ctEmptPL5 | (int) OptionsUnit.TConvTypes.ctEmptIRisc | (int) OptionsUnit.TConvTypes.ctRinseExtDoc | (int) OptionsUnit.TConvTypes.ctRinseLYExtDoc);
       return result;

@@ -37,12 +37,12 @@ namespace CountrySpecificBaseUnit
 		public virtual ReSimpleTypesUnit.TTemplateTypes PossibleWpTemplateTypes()
 		{
 			// Zero is the empty set: by default no template types are offered.
-			return (ReSimpleTypesUnit.TTemplateTypes)0;
+			return 0;
 		}
 
 		public virtual ReSimpleTypesUnit.TTemplateTypes PossibleAuditStepTemplateTypes()
 		{
-			return (ReSimpleTypesUnit.TTemplateTypes)0;
+			return 0;
 		}
 
 		public virtual bool GetDefaultWpTemplateArchive(out string FilePath, out ReSimpleTypesUnit.TTemplateType TemplateType)
@@ -343,7 +343,7 @@ namespace CountrySpecificBaseUnit
 			MvNavigationTreeUnit.TAmountOfDocumentationSet Result;
 			int Cnt;
 
-			Result = (MvNavigationTreeUnit.TAmountOfDocumentationSet)0;
+			Result = 0;
 
 			using (TStringList sl = new TStringList())
 			{

@@ -27,8 +27,8 @@ namespace CountrySpecificNorUnit {
             AccountsManagerUIInterfaceUnit.TAccountInfoObject _result = new AccountsManagerUIInterfaceUnit.TAccountInfoObject();
             _result.AccountId = COARec.Account;
             _result.AccountName = COARec.AccountName;
-            ((TStrings)_result.ExtendedInfo).set_Values("SRUCode1", SysUtils.IntToStr(COARec.Rsv1));
-            ((TStrings)_result.ExtendedInfo).set_Values("SRUCode2", SysUtils.IntToStr(COARec.Rsv2));
+            _result.ExtendedInfo.set_Values("SRUCode1", SysUtils.IntToStr(COARec.Rsv1));
+            _result.ExtendedInfo.set_Values("SRUCode2", SysUtils.IntToStr(COARec.Rsv2));
             // StrToInt throws when the account id is not numeric; in GetAccountInfo that exception
             // is caught and the caller gets null instead of an account.
             if (AuditBasicUnit.TAuditBasic.ResultAccount(SysUtils.StrToInt(COARec.Account)))

@@ -58,8 +58,8 @@ namespace CountrySpecificSveUnit
             TAccountInfoObject Result = new TAccountInfoObject();
             Result.AccountId = COARec.Account;
             Result.AccountName = COARec.AccountName;
-            ((Borland.Vcl.TStrings)Result.ExtendedInfo).set_Values("SRUCode1", SysUtils.IntToStr(COARec.Rsv1));
-            ((Borland.Vcl.TStrings)Result.ExtendedInfo).set_Values("SRUCode2", SysUtils.IntToStr(COARec.Rsv2));
+            Result.ExtendedInfo.set_Values("SRUCode1", SysUtils.IntToStr(COARec.Rsv1));
+            Result.ExtendedInfo.set_Values("SRUCode2", SysUtils.IntToStr(COARec.Rsv2));
             // Whether the account is a result or a balance account is decided from its numeric
             // value, not from anything stored in the record.
             if (TAuditBasic.ResultAccount(SysUtils.StrToInt(COARec.Account))) Result.AccountType = TAccountType.atResult; else Result.AccountType = TAccountType.atBalance;

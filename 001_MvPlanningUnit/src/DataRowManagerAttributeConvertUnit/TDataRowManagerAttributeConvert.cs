@@ -36,7 +36,7 @@ namespace DataRowManagerAttributeConvertUnit {
 		/// given) that attribute id exists in the template. A false result means no handler was
 		/// called for any row.
 		/// </summary>
-		internal bool LoadDefaultFromTemplate(bool UseSystemTemplate, [DefaultParameterValue("")] string aNewAttributeId, [DefaultParameterValue((AccountRowManagerTypes.TARMKind)AccountRowManagerTypes.TARMKind.tkAccount)] AccountRowManagerTypes.TARMKind RowmanagerType)
+		internal bool LoadDefaultFromTemplate(bool UseSystemTemplate, [DefaultParameterValue("")] string aNewAttributeId, [DefaultParameterValue(AccountRowManagerTypes.TARMKind.tkAccount)] AccountRowManagerTypes.TARMKind RowmanagerType)
 		{
 			TemplateMetadataUnit.TTemplateMetadata Template = default(TemplateMetadataUnit.TTemplateMetadata);
 			CustomDataRows.TCustomDataRow Row;
@@ -79,19 +79,19 @@ namespace DataRowManagerAttributeConvertUnit {
 				// The master manager is built with no account list or model manager. It lives only
 				// while this call runs and is freed in finally, so ConvertRow must not be called
 				// on its own outside LoadDefaultFromTemplate.
-				FMasterRowManager = new AccountRows.TDataRowManager((MainAccountListUnit.IMainAccountList)null, (DataModelTypes.IMEPModelManager)null);
+				FMasterRowManager = new AccountRows.TDataRowManager(null, null);
 				try
 				{
-					((CustomRuntimeRows.TCustomRuntimeDataRowManager)FMasterRowManager).LoadTemplate(Filename, false, RowmanagerType);
+					FMasterRowManager.LoadTemplate(Filename, false, RowmanagerType);
 					// An empty aNewAttributeId converts unconditionally. Otherwise it converts
 					// only when the template already defines that attribute id.
-					if (string.IsNullOrEmpty(aNewAttributeId) || ((CustomDataRows.TCustomDataRowManager)FMasterRowManager).UsedRowAttributes.ContainsId(aNewAttributeId) != null)
+					if (string.IsNullOrEmpty(aNewAttributeId) || FMasterRowManager.UsedRowAttributes.ContainsId(aNewAttributeId) != null)
 					{
 						// Metadata is offered to the handler before any row, so row conversion can
 						// rely on aligned attribute metadata.
 						if (this.get_OnConvertMetaData() != null)
-							this.get_OnConvertMetaData()(((CustomDataRows.TCustomDataRowManager)FRowManager).RowAttributesMetaData, ((CustomDataRows.TCustomDataRowManager)FMasterRowManager).RowAttributesMetaData);
-						Row = (CustomDataRows.TCustomDataRow)(object)((RowUnit.TRowManager)FRowManager).GetNextRow((RowUnit.TRow)null);
+							this.get_OnConvertMetaData()(FRowManager.RowAttributesMetaData, FMasterRowManager.RowAttributesMetaData);
+						Row = (CustomDataRows.TCustomDataRow)(object)FRowManager.GetNextRow(null);
 						if (Row != null)
 						{
 							do
@@ -100,7 +100,7 @@ namespace DataRowManagerAttributeConvertUnit {
 								// walk, so every row is visited once.
 								if (Row is AccountRows.TDataRow)
 									this.ConvertRow((AccountRows.TDataRow)(object)Row);
-								Row = (CustomDataRows.TCustomDataRow)(object)((RowUnit.TRowManager)FRowManager).GetNextRow((RowUnit.TRow)Row);
+								Row = (CustomDataRows.TCustomDataRow)(object)FRowManager.GetNextRow(Row);
 							}while(Row != null);
 						}
 						Result = true;
@@ -108,7 +108,7 @@ namespace DataRowManagerAttributeConvertUnit {
 				}
 				finally
 				{
-					((RowUnit.TCustomRowManager)FMasterRowManager).Free();
+					FMasterRowManager.Free();
 				}
 			}
 			return Result;
@@ -122,17 +122,17 @@ namespace DataRowManagerAttributeConvertUnit {
 		{
 			int Interval;
 			AccountRows.TDataRow Template;
-			Template = (AccountRows.TDataRow)(object)((CustomDataRows.TCustomDataRowManager)FMasterRowManager).FindRow(((CustomDataRows.TCustomDataRow)Row).ID);
+			Template = (AccountRows.TDataRow)(object)FMasterRowManager.FindRow(Row.ID);
 			int Index;
 			int LastIndex;
 			string RowID;
 			bool DoConvertAttributes;
 			if (Template != null)
 			{
-				RowID = ((CustomDataRows.TCustomDataRow)Template).ID;
-				this.ConvertAttribute(((CustomDataRows.TCustomDataRow)Row).RowAttributes, ((CustomDataRows.TCustomDataRow)Template).RowAttributes, RowID);
-				this.ConvertAttribute(((CustomDataRows.TCustomDataRow)Row).SumRowAttributes, ((CustomDataRows.TCustomDataRow)Template).SumRowAttributes, RowID);
-				this.ConvertAttribute(((CustomDataRows.TCustomDataRow)Row).TotalSumRowAttributes, ((CustomDataRows.TCustomDataRow)Template).TotalSumRowAttributes, RowID);
+				RowID = Template.ID;
+				this.ConvertAttribute(Row.RowAttributes, Template.RowAttributes, RowID);
+				this.ConvertAttribute(Row.SumRowAttributes, Template.SumRowAttributes, RowID);
+				this.ConvertAttribute(Row.TotalSumRowAttributes, Template.TotalSumRowAttributes, RowID);
 				this.ConvertAttribute(Row.AccountIntervals.DefaultRowAttributes, Template.AccountIntervals.DefaultRowAttributes, RowID);
 				Index = 0;
 				// The loop runs over the larger of the two interval counts, and
@@ -154,9 +154,9 @@ namespace DataRowManagerAttributeConvertUnit {
 					// An empty RowID tells the attribute handler there is no matching template
 					// row.
 					RowID = "";
-					this.ConvertAttribute(((CustomDataRows.TCustomDataRow)Row).RowAttributes, null, RowID);
-					this.ConvertAttribute(((CustomDataRows.TCustomDataRow)Row).SumRowAttributes, null, RowID);
-					this.ConvertAttribute(((CustomDataRows.TCustomDataRow)Row).TotalSumRowAttributes, null, RowID);
+					this.ConvertAttribute(Row.RowAttributes, null, RowID);
+					this.ConvertAttribute(Row.SumRowAttributes, null, RowID);
+					this.ConvertAttribute(Row.TotalSumRowAttributes, null, RowID);
 					this.ConvertAttribute(Row.AccountIntervals.DefaultRowAttributes, null, RowID);
 					Index = 0;
 					LastIndex = Row.AccountIntervals.Count - 1;
@@ -187,7 +187,7 @@ namespace DataRowManagerAttributeConvertUnit {
 		/// </summary>
 		public bool Run(bool UseSystemTemplate, [DefaultParameterValue("")] string aNewAttributeId)
 		{
-			return LoadDefaultFromTemplate(UseSystemTemplate, aNewAttributeId, (AccountRowManagerTypes.TARMKind)AccountRowManagerTypes.TARMKind.tkAccount);
+			return LoadDefaultFromTemplate(UseSystemTemplate, aNewAttributeId, AccountRowManagerTypes.TARMKind.tkAccount);
 		}
 
 		/// <summary>
@@ -201,7 +201,7 @@ namespace DataRowManagerAttributeConvertUnit {
 			{
 				Conv.set_OnConvertAttribute(aOnConvertAttribute);
 				Conv.set_OnRowNotFoundInTemplate(aOnRowNotFoundInTemplate);
-				return Conv.LoadDefaultFromTemplate(UseSystemTemplate, "", ((CustomDataRows.TCustomDataRowManager)aRowManager).Kind);
+				return Conv.LoadDefaultFromTemplate(UseSystemTemplate, "", aRowManager.Kind);
 			}
 			finally
 			{

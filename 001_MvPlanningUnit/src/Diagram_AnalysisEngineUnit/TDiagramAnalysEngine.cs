@@ -458,56 +458,56 @@ namespace Diagram_AnalysisEngineUnit {
         }
         
         public void Free() {
-            Borland.Delphi.TObjectHelper.Free(((object)(this)));
+            Borland.Delphi.TObjectHelper.Free(this);
         }
         
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() {
-            return Borland.Delphi.TObjectHelper.ClassType(((object)(this)));
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(TDiagramAnalysEngine.xz Self) {
-            return Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(TDiagramAnalysEngine.xz Self, [System.Runtime.InteropServices.In()] string Name) {
-            return Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TDiagramAnalysEngine.xz Self) {
-            return Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Type ClassInfo(TDiagramAnalysEngine.xz Self) {
-            return Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool InheritsFrom(TDiagramAnalysEngine.xz Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
-            return Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(TDiagramAnalysEngine.xz Self, [System.Runtime.InteropServices.In()] string AName) {
-            return Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(TDiagramAnalysEngine.xz Self, System.Reflection.MemberInfo ACode) {
-            return Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([System.Runtime.InteropServices.In()] string AName) {
-            return Borland.Delphi.TObjectHelper.FieldAddress(((object)(this)), AName);
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
         
         public void Dispatch(ref object Message) {
-            Borland.Delphi.TObjectHelper.Dispatch(((object)(this)), ref Message);
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
         }
         
         /// <summary>
@@ -526,12 +526,12 @@ namespace Diagram_AnalysisEngineUnit {
                 string S = TempDate.ShortMonthName(false);
                 PeriodYear = TempDate.Year;
                 DiagramDataItem = new TDiagramData();
-                DiagramDataItem.Year = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.IntToStr(((int)(PeriodYear))), 3, 2);
+                DiagramDataItem.Year = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.IntToStr(PeriodYear), 3, 2);
                 DiagramDataItem.Month = S;
                 DiagramDataItem.MonthNo = TempDate.Month;
                 DiagramDataItem.Date = PeriodDate;
                 DiagramDataItem.AccSummary = Sum;
-                ((Borland.Vcl.TList)(ParentFrame.Result)).Add(DiagramDataItem);
+                ParentFrame.Result.Add(DiagramDataItem);
             }
             finally {
                 TempDate.Free();
@@ -582,12 +582,12 @@ namespace Diagram_AnalysisEngineUnit {
                 string S = TempDate.ShortMonthName(false);
                 PeriodYear = TempDate.Year;
                 DiagramDataItem = new TDiagramData();
-                DiagramDataItem.Year = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.IntToStr(((int)(PeriodYear))), 3, 2);
+                DiagramDataItem.Year = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.IntToStr(PeriodYear), 3, 2);
                 DiagramDataItem.Month = S;
                 DiagramDataItem.MonthNo = TempDate.Month;
                 DiagramDataItem.Date = PeriodDate;
                 DiagramDataItem.AccSummary = Sum;
-                ((Borland.Vcl.TList)(ParentFrame.Result)).Add(DiagramDataItem);
+                ParentFrame.Result.Add(DiagramDataItem);
             }
             finally {
                 TempDate.Free();

@@ -27,7 +27,7 @@ namespace EditSignFormUnit
 		/// </summary>
 		public static bool ShowDlg(ref string Sign, ref string Date)
 		{
-			TEditSignForm Dialog = new TEditSignForm((System.ComponentModel.Component) null);
+			TEditSignForm Dialog = new TEditSignForm(null);
 			TCyveviaDate SignDate = new TCyveviaDate();
 			bool Accepted = false;
 			try
@@ -44,7 +44,7 @@ namespace EditSignFormUnit
 					// The date text is parsed into SignDate and then written back in mask format
 					// 2, so Date comes back normalised rather than exactly as typed.
 					CYVEVIADateUnit.TDateRules.GetInstance().GetDate(SignDate, Dialog.Date_Edit.Text, "");
-					Date = CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(SignDate, (byte) 2);
+					Date = CYVEVIADateUnit.TDateRules.GetInstance().ConvertDateToMask(SignDate, 2);
 				}
 			}
 			finally

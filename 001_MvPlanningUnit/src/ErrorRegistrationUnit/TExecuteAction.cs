@@ -48,43 +48,43 @@ namespace ErrorRegistrationUnit
         [TMethodAttribute(4u)]
         public static string ClassName(TExecuteAction.yt Self)
         {
-            return TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(TExecuteAction.yt Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethodAttribute(4u)]
         public static TClass ClassParent(TExecuteAction.yt Self)
         {
-            return TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethodAttribute(4u)]
         public static System.Type ClassInfo(TExecuteAction.yt Self)
         {
-            return TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(TExecuteAction.yt Self, TClass AClass)
         {
-            return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(TExecuteAction.yt Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((TClass)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethodAttribute(4u)]
         public static string MethodName(TExecuteAction.yt Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((TClass)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)

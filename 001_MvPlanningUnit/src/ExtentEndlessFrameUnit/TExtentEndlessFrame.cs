@@ -48,7 +48,7 @@ namespace ExtentEndlessFrameUnit
 					// of 20 and a text height of 14 gives an offset of 3.
 					TextY = (Extent_MvEndless.DefaultRowHeight - S.TextHeight(CellText)) / 2;
 					S.TextRect(ARect, ARect.Left + 3, ARect.Top + TextY, CellText);
-					S.Font.Style = ((Borland.Vcl.TFontStyles)0);
+					S.Font.Style = 0;
 				}
 				else S.FillRect(ARect);
 				S.Brush.Color = BrushColor;
@@ -80,7 +80,7 @@ namespace ExtentEndlessFrameUnit
 		{
 			ExtentPanel.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
 			ColorStyleUnit.TColorStyle.InitEndless(ColorStyleUnit.TColorStyle.hg.bom, Extent_MvEndless);
-			((global::Borland.Vcl.TControl)this.Extent_MvEndless).Height = 178;
+			this.Extent_MvEndless.Height = 178;
 			this.Extent_MvEndless.Width = 385;
 		}
 
@@ -91,8 +91,8 @@ namespace ExtentEndlessFrameUnit
 			// The owner is kept even when it is not a windowed control, in which case the frame
 			// gets no parent, bounds or visibility here.
 			FOwner = AOwner;
-			if (AOwner != null && (object)AOwner is global::Borland.Vcl.TWinControl) {
-				base.BoundsRect = ((global::Borland.Vcl.TControl)((object)AOwner as global::Borland.Vcl.TWinControl)).BoundsRect;
+			if (AOwner != null && AOwner is global::Borland.Vcl.TWinControl) {
+				base.BoundsRect = ((object)AOwner as global::Borland.Vcl.TWinControl).BoundsRect;
 				base.Parent = (object)AOwner as global::Borland.Vcl.TWinControl;
 				base.Visible = true;
 			}
@@ -112,7 +112,7 @@ namespace ExtentEndlessFrameUnit
 			FView = View;
 			ExtentChkBox_MvCheckBox.Enabled = EndlessEnabled;
 			MvLabel1.ReconnectToView(FView);
-			((global::Borland.Vcl.TControl)this.ExtentPanel).Height = 230;
+			this.ExtentPanel.Height = 230;
 			// The caller uses the returned panel height to lay out the frames around it.
 			return ExtentPanel.Height;
 		}
@@ -135,10 +135,10 @@ namespace ExtentEndlessFrameUnit
 				Stream = global::TemplatesUnit.TTemplateHandler.GetDataStreamFromFile(global::TemplatesUnit.TTemplateHandler.hj.bop, TextTemplateName);
 				if (Stream != null) {
 					try {
-						Xml = new global::Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
-						Xml.SetOptions(((global::Borland.Vcl.TXMLDocOptions)0));
+						Xml = new global::Borland.Vcl.TXMLDocument(null);
+						Xml.SetOptions(0);
 						Xml.SetParseOptions(((global::Borland.Vcl.TParseOptions)(4)));
-						Xml.LoadFromStream(Stream, ((global::Borland.Vcl.TXMLEncodingType)0));
+						Xml.LoadFromStream(Stream, 0);
 						// A document without a root element leaves all models unchanged.
 						if (Xml.GetDocumentElement() != null) {
 							MetaDataNode = Xml.GetDocumentElement().GetChildNodes().FindNode("metadata", "");
@@ -159,10 +159,10 @@ namespace ExtentEndlessFrameUnit
 								do {
 									if (ItemNode.GetLocalName() == "item") {
 										ExtentModel.AddRow();
-										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(0) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "id");
-										((global::MvModelUnit.TBoolMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(1) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "menu") == "t";
-										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(2) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "caption");
-										((global::MvModelUnit.TStrMd)((global::MvModelUnit.TMd)ExtentModel.GetModel(3) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "text");
+										((global::MvModelUnit.TStrMd)(ExtentModel.GetModel(0) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "id");
+										((global::MvModelUnit.TBoolMd)(ExtentModel.GetModel(1) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "menu") == "t";
+										((global::MvModelUnit.TStrMd)(ExtentModel.GetModel(2) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "caption");
+										((global::MvModelUnit.TStrMd)(ExtentModel.GetModel(3) as global::MvModelUnit.TColMd)[I]).Value = GetFieldAsText(ItemNode, "text");
 										++I;
 									}
 									ItemNode = ItemNode.NextSibling();

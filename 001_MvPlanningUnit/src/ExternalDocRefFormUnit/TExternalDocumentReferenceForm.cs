@@ -87,14 +87,14 @@ namespace ExternalDocRefFormUnit
 		for (i = 0; i <= (AuditApp.ActiveStorageUnit.ExternalDocumentManager.Count - 1); i++)
 		{
 		TheDoc = AuditApp.ActiveStorageUnit.ExternalDocumentManager[i];
-		SortedDocList.AddObject(TheDoc.OriginalFilename, (System.Object)(TheDoc));
+		SortedDocList.AddObject(TheDoc.OriginalFilename, TheDoc);
 		}
 		SortedDocList.Sort();
 		
 		// copy the stringlist to the listbox
 		for (i = 0; i <= (AuditApp.ActiveStorageUnit.ExternalDocumentManager.Count - 1); i++)
 		{
-		ExtDocListBox.Items.AddObject(((Borland.Vcl.TStrings)SortedDocList).get_Strings(i), ((Borland.Vcl.TStrings)SortedDocList).get_Objects(i));
+		ExtDocListBox.Items.AddObject(SortedDocList.get_Strings(i), SortedDocList.get_Objects(i));
 		}
 
 	}
@@ -107,7 +107,7 @@ namespace ExternalDocRefFormUnit
 	/// F1 with no modifiers opens the same help as the Help button.
 	/// </summary>
 	public void FormKeyDown(System.Object Sender, ref System.UInt16 Key, Borland.Vcl.TShiftState Shift) {   
-		if ((Key == 112) && (Shift == (TShiftState)0)) HelpButtonClick(Sender);   
+		if ((Key == 112) && (Shift == 0)) HelpButtonClick(Sender);   
 		}
 
 	               ///  Sets the ok button status according to what has been choosen
@@ -130,7 +130,7 @@ namespace ExternalDocRefFormUnit
 		System.Boolean result = default(System.Boolean);
 		TExternalDocumentReferenceForm form;
 		
-		form = new TExternalDocumentReferenceForm((Component)null);
+		form = new TExternalDocumentReferenceForm(null);
 		try {
 		      // Pre-fills the description so an existing reference can be edited; the click
 		      // handler then leaves that text alone.

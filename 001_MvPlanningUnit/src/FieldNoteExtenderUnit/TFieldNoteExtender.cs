@@ -16,12 +16,12 @@ namespace FieldNoteExtenderUnit
     {
       // Returns early when the text is unchanged, so no redraw message is sent for a no-op
       // assignment.
-      if ((int) Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FText, Value) == 0)
+      if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FText, Value) == 0)
         return;
       this.FText = Value;
       // Observers of the owning model are told to redraw; this needs Init to have run first, or
       // FOwnerMd is still null here.
-      this.FOwnerMd.NotifyObservers((IObserverMessage) new TObserverMessage(TObserverEvent.omeRedraw, this.FOwnerMd.GetAddress(), "Field note updated"));
+      this.FOwnerMd.NotifyObservers(new TObserverMessage(TObserverEvent.omeRedraw, this.FOwnerMd.GetAddress(), "Field note updated"));
     }
 
     public TFieldNoteExtender(string Text)
@@ -63,7 +63,7 @@ namespace FieldNoteExtenderUnit
 
     public object GetAsObject()
     {
-      return (object) this;
+      return this;
     }
 
     public void Save(IXMLNode ParentElement)
@@ -84,59 +84,59 @@ namespace FieldNoteExtenderUnit
 
     public void Free()
     {
-      TObjectHelper.Free((object) this);
+      TObjectHelper.Free(this);
     }
 
     public TMetaClass ClassType()
     {
-      return (TMetaClass)TObjectHelper.ClassType((object) this);
+      return (TMetaClass)TObjectHelper.ClassType(this);
     }
 
     public static string ClassName(TFieldNoteExtender.ClassRef Self)
     {
-      return TObjectHelper.ClassName((TMetaClass) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     public static bool ClassNameIs(TFieldNoteExtender.ClassRef Self, string Name)
     {
-      return TObjectHelper.ClassNameIs((TMetaClass) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     public static TMetaClass ClassParent(TFieldNoteExtender.ClassRef Self)
     {
-      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent(Self);
     }
 
     public static System.Type ClassInfo(TFieldNoteExtender.ClassRef Self)
     {
-      return TObjectHelper.ClassInfo((TMetaClass) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     public static bool InheritsFrom(TFieldNoteExtender.ClassRef Self, TMetaClass AClass)
     {
-      return TObjectHelper.InheritsFrom((TMetaClass) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     public static System.Reflection.MemberInfo MethodAddress(
       TFieldNoteExtender.ClassRef Self,
       string AName)
     {
-      return TObjectHelper.MethodAddress((TMetaClass) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     public static string MethodName(TFieldNoteExtender.ClassRef Self, System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((TMetaClass) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress(string AName)
     {
-      return TObjectHelper.FieldAddress((object) this, AName);
+      return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
     {
-      TObjectHelper.Dispatch((object) this, ref Message);
+      TObjectHelper.Dispatch(this, ref Message);
     }
   }
 }

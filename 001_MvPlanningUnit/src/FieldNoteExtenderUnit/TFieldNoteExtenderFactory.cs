@@ -21,12 +21,12 @@ namespace FieldNoteExtenderUnit
     /// </summary>
     public void Free()
     {
-      TObjectHelper.Free((object) this);
+      TObjectHelper.Free(this);
     }
 
     public TMetaClass ClassType()
     {
-      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassType((object) this);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassType(this);
     }
 
     /// <summary>
@@ -34,51 +34,51 @@ namespace FieldNoteExtenderUnit
     /// </summary>
     public static string ClassName(TFieldNoteExtenderFactory.ClassRef Self)
     {
-      return TObjectHelper.ClassName((TMetaClass) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     public static bool ClassNameIs(TFieldNoteExtenderFactory.ClassRef Self, string Name)
     {
-      return TObjectHelper.ClassNameIs((TMetaClass) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     public static TMetaClass ClassParent(TFieldNoteExtenderFactory.ClassRef Self)
     {
-      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent((TMetaClass) Self);
+      return (Borland.Delphi.TMetaClass)TObjectHelper.ClassParent(Self);
     }
 
     public static System.Type ClassInfo(TFieldNoteExtenderFactory.ClassRef Self)
     {
-      return TObjectHelper.ClassInfo((TMetaClass) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     public static bool InheritsFrom(TFieldNoteExtenderFactory.ClassRef Self, TMetaClass AClass)
     {
-      return TObjectHelper.InheritsFrom((TMetaClass) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     public static System.Reflection.MemberInfo MethodAddress(
       TFieldNoteExtenderFactory.ClassRef Self,
       string AName)
     {
-      return TObjectHelper.MethodAddress((TMetaClass) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     public static string MethodName(
       TFieldNoteExtenderFactory.ClassRef Self,
       System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((TMetaClass) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress(string AName)
     {
-      return TObjectHelper.FieldAddress((object) this, AName);
+      return TObjectHelper.FieldAddress(this, AName);
     }
 
     public void Dispatch(ref object Message)
     {
-      TObjectHelper.Dispatch((object) this, ref Message);
+      TObjectHelper.Dispatch(this, ref Message);
     }
   }
 }

@@ -192,7 +192,7 @@ namespace FileListFormUnit
 		{
 			string SearchStr = AnsiUpperCase(SearchTextEdit.Text);
 			int i;
-			if (((object) ListView.Selected != null))
+			if ((ListView.Selected != null))
 				i = ListView.Selected.Index + 1;
 			else
 				i = 0;
@@ -541,7 +541,7 @@ namespace FileListFormUnit
 					}
 					else
 						ReFileInfo.CheckedOutFileExists = false;
-                    ReFileInfo.ReadOnly = ((int)FileGetAttr(ReFileInfo.FilePath) & (int)System.IO.FileAttributes.ReadOnly) != 0;
+                    ReFileInfo.ReadOnly = (FileGetAttr(ReFileInfo.FilePath) & (int)System.IO.FileAttributes.ReadOnly) != 0;
 					ListView.Items[i].StateIndex = GetFileState(ReFileInfo);
 				}
 				else

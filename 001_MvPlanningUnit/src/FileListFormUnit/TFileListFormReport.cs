@@ -30,7 +30,7 @@ internal partial class TFileListFormReport : AlreVia.TCyveviaReport
 	{
 		if (!Disposed_)
 		{
-			((Borland.Vcl.TStrings)(FCaptionList)).Free();
+			FCaptionList.Free();
 		base.Destroy();
 		Disposed_ = true;
 		}
@@ -52,12 +52,12 @@ internal partial class TFileListFormReport : AlreVia.TCyveviaReport
 			_item.CurrentPath = "";
 			System.Int32 I = 0;
 			FileListFormUnit.TReFileInfo FileInfo = default(FileListFormUnit.TReFileInfo);
-			System.Int32 Body_iter1_high = ((Borland.Vcl.TList)(FFileInfoList)).Count - 1;
+			System.Int32 Body_iter1_high = FFileInfoList.Count - 1;
 			_item.I = I;
 			// Guards the do-while so an empty list prints nothing.
 			if (_item.I <= Body_iter1_high) do 
 			{
-				FileInfo = ((Borland.Vcl.TList)(FFileInfoList)).get_Items(_item.I) as FileListFormUnit.TReFileInfo;
+				FileInfo = FFileInfoList.get_Items(_item.I) as FileListFormUnit.TReFileInfo;
 				if (!(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FileInfo.Path, _item.CurrentPath) == 0))
 					PrintPathHeading(this, ref _item, FileInfo);
 				TextPrint(FileInfo.Description, 0, cFontSizeNormal, ReportTypesUnit.TTabAlignment.taLeft, 80);
@@ -92,14 +92,14 @@ internal partial class TFileListFormReport : AlreVia.TCyveviaReport
             Self.NewRow();
             Self.NewRow();
         }
-        Self.TextPrint(((Borland.Vcl.TStrings)(Self.FCaptionList)).get_Strings(1), 0, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
+        Self.TextPrint(Self.FCaptionList.get_Strings(1), 0, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
         Self.NewRow();
         Self.TextPrint(FileInfo.Path, 0, FileListFormUnit.TFileListFormReport.cFontSizeNormal, ReportTypesUnit.TTabAlignment.taLeft);
         Self.NewRow();
         Self.NewRow();
-        Self.TextPrint(((Borland.Vcl.TStrings)(Self.FCaptionList)).get_Strings(2), 0, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
-        Self.TextPrint(((Borland.Vcl.TStrings)(Self.FCaptionList)).get_Strings(3), 80, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
-        Self.TextPrint(((Borland.Vcl.TStrings)(Self.FCaptionList)).get_Strings(4), 160, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
+        Self.TextPrint(Self.FCaptionList.get_Strings(2), 0, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
+        Self.TextPrint(Self.FCaptionList.get_Strings(3), 80, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
+        Self.TextPrint(Self.FCaptionList.get_Strings(4), 160, FileListFormUnit.TFileListFormReport.cFontSizeNormalBold, ReportTypesUnit.TTabAlignment.taLeft);
         Self.NewRow();
         // Recording the path here is what stops the heading from repeating for the next file in
         // the same folder.

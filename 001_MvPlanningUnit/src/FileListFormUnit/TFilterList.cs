@@ -44,18 +44,18 @@ public partial class TFilterList : System.IDisposable
 	
 	internal System.String GetFilter(System.Int32 I)
 	{
-		return ((Borland.Vcl.TStrings)(FFilterList)).get_Strings((I << 1) + 1);
+		return FFilterList.get_Strings((I << 1) + 1);
 	}
 	
 	internal System.Int32 GetFilterCount()
 	{
 		// Integer division ignores a trailing name that has no pattern.
-		return ((Borland.Vcl.TStrings)(FFilterList)).Count / 2;
+		return FFilterList.Count / 2;
 	}
 	
 	internal System.String GetFilterName(System.Int32 I)
 	{
-		return ((Borland.Vcl.TStrings)(FFilterList)).get_Strings(I << 1);
+		return FFilterList.get_Strings(I << 1);
 	}
 	
 	internal void SetActiveFilterIndex([System.Runtime.InteropServices.In] System.Int32 Value)
@@ -67,7 +67,7 @@ public partial class TFilterList : System.IDisposable
 			FActiveFilterIndex = Value;
 			// The ';' delimiter splits the pattern into masks; "*.txt;*.log" gives two.
 			if (Value >= 0)
-				((Borland.Vcl.TStrings)(FMaskList)).DelimitedText = ActiveFilter;
+				FMaskList.DelimitedText = ActiveFilter;
 			else
 				FMaskList.Clear();
 		}
@@ -75,12 +75,12 @@ public partial class TFilterList : System.IDisposable
 	
 	internal System.Int32 GetActiveFilterMaskCount()
 	{
-		return ((Borland.Vcl.TStrings)(FMaskList)).Count;
+		return FMaskList.Count;
 	}
 	
 	internal System.String GetActiveFilterMasks(System.Int32 I)
 	{
-		return ((Borland.Vcl.TStrings)(FMaskList)).get_Strings(I);
+		return FMaskList.get_Strings(I);
 	}
 	
 	/// <summary>
@@ -109,12 +109,12 @@ public partial class TFilterList : System.IDisposable
 	{
 		FActiveFilterIndex = -1;
 		FFilterList = new Borland.Vcl.TStringList();
-		((Borland.Vcl.TStrings)(FFilterList)).StrictDelimiter = true;
-		((Borland.Vcl.TStrings)(FFilterList)).Delimiter = '|';
-		((Borland.Vcl.TStrings)(FFilterList)).DelimitedText = FilterList;
+		FFilterList.StrictDelimiter = true;
+		FFilterList.Delimiter = '|';
+		FFilterList.DelimitedText = FilterList;
 		FMaskList = new Borland.Vcl.TStringList();
-		((Borland.Vcl.TStrings)(FMaskList)).StrictDelimiter = true;
-		((Borland.Vcl.TStrings)(FMaskList)).Delimiter = ';';
+		FMaskList.StrictDelimiter = true;
+		FMaskList.Delimiter = ';';
 		// Runs after both lists exist, because selecting a filter fills FMaskList.
 		ActiveFilter = ActiveFilterStr;
 	}
@@ -124,7 +124,7 @@ public partial class TFilterList : System.IDisposable
 		// Only the mask list is freed here; the filter list is left alone.
 		if (!Disposed_)
 		{
-			((Borland.Vcl.TStrings)(FMaskList)).Free();
+			FMaskList.Free();
 		Disposed_ = true;
 		}
 	}

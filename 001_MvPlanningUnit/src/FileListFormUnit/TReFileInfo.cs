@@ -25,12 +25,12 @@ public class TReFileInfo : TFileInfo, System.IDisposable
  	
 	internal System.String GetLog(System.Int32 I)
 	{
-		return ((Borland.Vcl.TStrings)(FLogs)).get_Strings(I);
+		return FLogs.get_Strings(I);
 	}
 	
 	internal System.Int32 GetLogCount()
 	{
-		return ((Borland.Vcl.TStrings)(FLogs)).Count;
+		return FLogs.Count;
 	}
 	
 	public TReFileInfo([System.Runtime.InteropServices.In] System.String Path, [System.Runtime.InteropServices.In] System.String FileName, System.Boolean ReadOnly, Borland.Delphi.TDateTime TimeStamp):base(Path, FileName, ReadOnly, TimeStamp)
@@ -47,7 +47,7 @@ public class TReFileInfo : TFileInfo, System.IDisposable
 		// once.
 		if (!Disposed_)
 		{
-			((Borland.Vcl.TStrings)(FLogs)).Free();
+			FLogs.Free();
 		Disposed_ = true;
 		}
 	}

@@ -29,9 +29,9 @@ namespace FormCheckListFrameUnit
 					{
 						// Checkboxes are matched to items by their generated control name, so
 						// every name in FormObjList must stay unique within the panel.
-						if (string.CompareOrdinal(((TItemCheckBoxList)(object)FormObjList[i]).ChkBName, ((TCheckBox)Sender).Name) == 0)
+						if (string.CompareOrdinal(((TItemCheckBoxList)FormObjList[i]).ChkBName, ((TCheckBox)Sender).Name) == 0)
 						{
-							((TItemCheckBoxList)(object)FormObjList[i]).Item.ManuallyChecked = ((TCheckBox)Sender).Checked ? MvNavigationTreeUnit.TVisible.vsOn : MvNavigationTreeUnit.TVisible.vsOff;
+							((TItemCheckBoxList)FormObjList[i]).Item.ManuallyChecked = ((TCheckBox)Sender).Checked ? MvNavigationTreeUnit.TVisible.vsOn : MvNavigationTreeUnit.TVisible.vsOff;
 						}
 						i++;
 					}
@@ -78,20 +78,20 @@ namespace FormCheckListFrameUnit
 									if (lItemMd.AptaDocumentationDependent == false || AuditAppUnit.Units.AuditAppUnit.AuditApp.GetUseAptaDocumentation(this.FAppStorageUnit))
 									{
 										aCheckBox = new TCheckBox(FormList_GridPanel);
-										((TControl)aCheckBox).Parent = FormList_GridPanel;
-										((TControl)aCheckBox).Name = "GeneratedFormCheckBox" + SysUtils.IntToStr(i + 1);
+										aCheckBox.Parent = FormList_GridPanel;
+										aCheckBox.Name = "GeneratedFormCheckBox" + SysUtils.IntToStr(i + 1);
 										aCheckBox.OnClick = FormList_GridPanelClick;
 										aCheckBox.Caption = AuditBasicUnit.TAuditBasic.RinseTextFromShortCut(lItemMd.Caption, true);
 										aCheckBox.Checked = lItemMd.GetVisible(this.FAppStorageUnit);
 										aCheckBox.Font.Name = "Arial";
 										aCheckBox.Font.Height = -11;
-										aCheckBox.Font.Style = (TFontStyles)(TFontStyles)(0);
+										aCheckBox.Font.Style = 0;
 										aCheckBox.Align = TAlign.alLeft;
-										((TControl)aCheckBox).Width = 489;
-										((TControl)aCheckBox).Enabled = (((this.FAppStorageUnit as AuditStorageUnit.TAuditStorageUnit).AccessManager.FileShared() == false && (this.FAppStorageUnit as AuditStorageUnit.TAuditStorageUnit).UserHasLockedFile == false)) ? true : false;
+										aCheckBox.Width = 489;
+										aCheckBox.Enabled = (((this.FAppStorageUnit as AuditStorageUnit.TAuditStorageUnit).AccessManager.FileShared() == false && (this.FAppStorageUnit as AuditStorageUnit.TAuditStorageUnit).UserHasLockedFile == false)) ? true : false;
 										FormList_GridPanel.ControlCollection.AddControl(aCheckBox, -1, -1);
 										TItemCheckBoxList lItemCheckBoxList = new TItemCheckBoxList();
-										lItemCheckBoxList.ChkBName = ((TControl)aCheckBox).Name;
+										lItemCheckBoxList.ChkBName = aCheckBox.Name;
 										lItemCheckBoxList.Item = lItemMd;
 										FormObjList.Add(lItemCheckBoxList);
 										IsAdded = true;
@@ -107,7 +107,7 @@ namespace FormCheckListFrameUnit
 				// The panel height is the row count times the height of the last box plus 10, for
 				// example 4 rows of 17 give 78; if no box was created the height is left as it
 				// was.
-				if (aCheckBox != null) ((TControl)FormList_GridPanel).Height = FormList_GridPanel.RowCollection.Count * ((TControl)aCheckBox).Height + 10;
+				if (aCheckBox != null) FormList_GridPanel.Height = FormList_GridPanel.RowCollection.Count * aCheckBox.Height + 10;
 			}
 			return IsAdded;
 		}
@@ -130,8 +130,8 @@ namespace FormCheckListFrameUnit
 			FormList_GridPanel.ControlCollection.Clear();
 			FormObjList.Clear();
 			MayHaveForms = AddItemsToFormList_CheckListBox();
-			this.Height = ((TControl)FormList_GridPanel).Height + ((TControl)FormList_GridPanel).Top;
-			if (this.Parent != null) ((TControl)this.Parent).Height = this.Height;
+			this.Height = FormList_GridPanel.Height + FormList_GridPanel.Top;
+			if (this.Parent != null) this.Parent.Height = this.Height;
 			this.Align = TAlign.alClient;
 			FormCheckListPanel.Enabled = (((this.FAppStorageUnit as AuditStorageUnit.TAuditStorageUnit).AccessManager.FileShared() == false && (this.FAppStorageUnit as AuditStorageUnit.TAuditStorageUnit).UserHasLockedFile == false)) ? true : false;
 			this.initializing = false;
@@ -147,7 +147,7 @@ namespace FormCheckListFrameUnit
 			this.FAOwner = AOwner;
 			if (AOwner != null && AOwner is TWinControl)
 			{
-				this.BoundsRect = ((TControl)(AOwner as TWinControl)).BoundsRect;
+				this.BoundsRect = (AOwner as TWinControl).BoundsRect;
 				this.Parent = AOwner as TWinControl;
 				this.Visible = true;
 			}

@@ -166,7 +166,7 @@ namespace GenericCheckListDocumentUnit
         }
         
         [Borland.Delphi.TIdentifierAttribute("CreateXml")]
-        public TGenericCheckListModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa a = ((TMd.__n61fe8b8c67aa6043a72eb7fa)(0))) : 
+        public TGenericCheckListModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In] TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) : 
                 base(ModelElement, FileVersion, a)
         {
         }

@@ -110,7 +110,7 @@ namespace GenericCheckListEditorFormUnit
       ItemIndex1 = this.QuestionListBox.ItemIndex;
       // With no selection ItemIndex is -1, so the new question goes to the top of the list.
       // Otherwise it goes directly below the selected row. Each insert gets a fresh GUID.
-      this.QuestionListBox.Items.InsertObject(ItemIndex1 + 1, Object.FText, (object) Object);
+      this.QuestionListBox.Items.InsertObject(ItemIndex1 + 1, Object.FText, Object);
       this.QuestionListBox.ItemIndex = ItemIndex1 + 1;
     }
 
@@ -202,8 +202,8 @@ namespace GenericCheckListEditorFormUnit
       FileMetaData.LawOfTemplate = "";
       FileMetaData.TemplateType = TemplatesUnit.TTemplate.tpCheckList;
       FileMetaData.Description = "";
-      TStream MemoryStream = (TStream) new TMemoryStream();
-      IXMLDocument XMLDocument = (IXMLDocument) new TXMLDocument((Component) null);
+      TStream MemoryStream = new TMemoryStream();
+      IXMLDocument XMLDocument = new TXMLDocument(null);
       XMLDocument.SetOptions(default(TXMLDocOptions));
       XMLDocument.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
       XMLDocument.SetActive(true);
@@ -257,7 +257,7 @@ namespace GenericCheckListEditorFormUnit
         return;
       try
       {
-        IXMLDocument IXMLDocument = (IXMLDocument) new TXMLDocument((Component) null);
+        IXMLDocument IXMLDocument = new TXMLDocument(null);
         IXMLDocument.SetOptions(default(TXMLDocOptions));
         IXMLDocument.SetParseOptions(TParseOptions.poPreserveWhiteSpace);
         // xetUnknown lets the parser take the encoding from the file's own declaration, which
@@ -292,7 +292,7 @@ namespace GenericCheckListEditorFormUnit
             int fdefault = TGenericCheckListEditorForm.ReadNodeText(First, "default") != "f" ? 1 : 0;
             int IsMenu = TGenericCheckListEditorForm.ReadNodeText(First, "menu") == "t" ? 1 : 0;
             string caption = TGenericCheckListEditorForm.ReadNodeText(First, "caption");
-            this.QuestionListBox.Items.AddObject(caption, (object) new TCheckListItem(itemId, version, fdefault != 0, caption, IsMenu != 0));
+            this.QuestionListBox.Items.AddObject(caption, new TCheckListItem(itemId, version, fdefault != 0, caption, IsMenu != 0));
           }
           First = First.NextSibling();
         }
@@ -339,7 +339,7 @@ namespace GenericCheckListEditorFormUnit
     {
       // The form has no owner, so only the finally block frees it. Freeing it also frees the
       // question items through Destroy.
-      TGenericCheckListEditorForm genericCheckListEditorForm = new TGenericCheckListEditorForm((System.ComponentModel.Component) null);
+      TGenericCheckListEditorForm genericCheckListEditorForm = new TGenericCheckListEditorForm(null);
       try
       {
         genericCheckListEditorForm.Init();

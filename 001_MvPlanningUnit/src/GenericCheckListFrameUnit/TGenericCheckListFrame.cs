@@ -211,7 +211,7 @@ namespace GenericCheckListFrameUnit
 			Result = true;
 			if (IsMenu(ARow))
 			{
-				GridCanvas = ((Borland.Vcl.TCustomDrawGrid)(Sender as MvEndlessControlUnit.TMvEndless)).Canvas;
+				GridCanvas = (Sender as MvEndlessControlUnit.TMvEndless).Canvas;
 				GridCanvas.Brush.Color = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.hg.bom);
 				if (ACol == 0)
 				{
@@ -225,9 +225,9 @@ namespace GenericCheckListFrameUnit
 					// The first DrawText call only measures (DT_CALCRECT) and shrinks ARect to the
 					// wrapped text. Its height sets the row height, and the second call then draws
 					// into the measured rect.
-					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (uint)(Borland.Vcl.Units.Windows.DT_CALCRECT | Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
+					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (Borland.Vcl.Units.Windows.DT_CALCRECT | Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
 					ChecklistMvEndless.set_RowHeights(ARow, ARect.Bottom - ARect.Top + 3);
-					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (uint)(Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
+					Borland.Vcl.Units.Windows.DrawText(GridCanvas.Handle, S, S?.Length ?? 0, ref ARect, (Borland.Vcl.Units.Windows.DT_WORDBREAK | Borland.Vcl.Units.Windows.DT_TOP));
 					GridCanvas.Font.Style = Borland.Vcl.TFontStyles.None;
 				}
 				else
@@ -249,11 +249,11 @@ namespace GenericCheckListFrameUnit
 				// than any numbered template version.
 				if (VerStrToInt(NormalVer) >= VerStrToInt(TemplateVer))
 				{
-					((Borland.Vcl.TCustomDrawGrid)(Sender as MvEndlessControlUnit.TMvEndless)).Canvas.Brush.Color = (Borland.Vcl.TColor)(0xD3FEDC);
+					(Sender as MvEndlessControlUnit.TMvEndless).Canvas.Brush.Color = (Borland.Vcl.TColor)(0xD3FEDC);
 				}
 				else
 				{
-					((Borland.Vcl.TCustomDrawGrid)(Sender as MvEndlessControlUnit.TMvEndless)).Canvas.Brush.Color = (Borland.Vcl.TColor)(0xE0DFFF);
+					(Sender as MvEndlessControlUnit.TMvEndless).Canvas.Brush.Color = (Borland.Vcl.TColor)(0xE0DFFF);
 				}
 			}
 			return Result;
@@ -393,7 +393,7 @@ namespace GenericCheckListFrameUnit
 		
 		public void ShowNotChoosenLinesSpeedButtonClick(object Sender)
 		{
-			((Borland.Vcl.TWinControl)(ChecklistMvEndless)).SetFocus();
+			ChecklistMvEndless.SetFocus();
 			ListTypeChanged();
 		}
 		
@@ -466,13 +466,13 @@ namespace GenericCheckListFrameUnit
 		
 		public void ShowAllQuestionsRadioButtonClick(object Sender)
 		{
-			((Borland.Vcl.TWinControl)(ChecklistMvEndless)).SetFocus();
+			ChecklistMvEndless.SetFocus();
 			ListTypeChanged();
 		}
 		
 		public void ShowSelectedQuestionsRadioButtonClick(object Sender)
 		{
-			((Borland.Vcl.TWinControl)(ChecklistMvEndless)).SetFocus();
+			ChecklistMvEndless.SetFocus();
 			ListTypeChanged();
 		}
 		
@@ -563,7 +563,7 @@ namespace GenericCheckListFrameUnit
 					((MvModelUnit.TBoolMd)(acceptCol[I])).Value = false;
 				}
 			}
-			((Borland.Vcl.TWinControl)(ChecklistMvEndless)).SetFocus();
+			ChecklistMvEndless.SetFocus();
 			ListTypeChanged();
 		}
 		
@@ -585,24 +585,24 @@ namespace GenericCheckListFrameUnit
 		public void ChooseNewOldMvComboBoxChange(object Sender)
 		{
 			string XclName = default;
-			if (FCurrentIndex != ((MvModelViewControlsUnit.TBaseMvComboBox)(Sender as MvModelViewControlsUnit.TStrMvComboBox)).ItemIndex)
+			if (FCurrentIndex != (Sender as MvModelViewControlsUnit.TStrMvComboBox).ItemIndex)
 			{
 				string YESAnswerTxt;
 				YESAnswerTxt = AuditBasicUnit.TAuditBasic.GetMsgText(1364);
 				if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(YESAnswerTxt, Borland.Vcl.TMsgDlgType.mtConfirmation, new Borland.Vcl.TMsgDlgBtn[]{Borland.Vcl.TMsgDlgBtn.mbYes, Borland.Vcl.TMsgDlgBtn.mbNo}, 0) == Borland.Vcl.Units.Controls.mrYes)
 				{
-					XclName = ((TMultCheckItem)(ChooseNewOldMvComboBox.Items.get_Objects(((MvModelViewControlsUnit.TBaseMvComboBox)(ChooseNewOldMvComboBox)).ItemIndex))).FXclName;
+					XclName = ((TMultCheckItem)(ChooseNewOldMvComboBox.Items.get_Objects(ChooseNewOldMvComboBox.ItemIndex))).FXclName;
 					if ((!string.Equals(XclName, "")) && (!string.Equals(((MvModelUnit.TStrMd)(GetNormalBaseMd().FindModel("multiplechecklistfilename"))).Value, XclName)))
 					{
 						UpdateCheckListView(XclName, true);
 						// The chosen index is also written to the user settings under
 						// CheckListSetting/typedropBox.
-						CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteInteger("CheckListSetting", "typedropBox", ((MvModelViewControlsUnit.TBaseMvComboBox)(ChooseNewOldMvComboBox)).ItemIndex, false);
+						CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteInteger("CheckListSetting", "typedropBox", ChooseNewOldMvComboBox.ItemIndex, false);
 					}
 				}
 				else
 				{
-					((MvModelViewControlsUnit.TBaseMvComboBox)(Sender as MvModelViewControlsUnit.TStrMvComboBox)).ItemIndex = FCurrentIndex;
+					(Sender as MvModelViewControlsUnit.TStrMvComboBox).ItemIndex = FCurrentIndex;
 				}
 			}
 		}
@@ -610,7 +610,7 @@ namespace GenericCheckListFrameUnit
 		/// <summary>
 		/// Remembers the selection before the user changes it, so a declined change can be undone.
 		/// </summary>
-		public void ChooseNewOldMvComboBoxDropDown(object Sender) => FCurrentIndex = ((MvModelViewControlsUnit.TBaseMvComboBox)(Sender as MvModelViewControlsUnit.TStrMvComboBox)).ItemIndex;
+		public void ChooseNewOldMvComboBoxDropDown(object Sender) => FCurrentIndex = (Sender as MvModelViewControlsUnit.TStrMvComboBox).ItemIndex;
 		
 		internal void InitVisual()
 		{
@@ -621,7 +621,7 @@ namespace GenericCheckListFrameUnit
 			Grid.ColorEvenRow = ColorStyleUnit.TColorStyle.GetEndlessEvenRowColor(ColorStyleUnit.TColorStyle.hg.bom);
 			Grid.ColorOddRow = ColorStyleUnit.TColorStyle.GetEndlessOddRowColor(ColorStyleUnit.TColorStyle.hg.bom);
 			Grid.FixedColor = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.hg.bom);
-			((MvModelViewControlsUnit.TBaseMvComboBox)ChooseNewOldMvComboBox).Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
+			ChooseNewOldMvComboBox.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
 			NoteMvMemo.Color = ColorStyleUnit.TColorStyle.GetMemoColor(ColorStyleUnit.TColorStyle.hg.bom);
 			ConclusionMvMemo.Color = ColorStyleUnit.TColorStyle.GetMemoColor(ColorStyleUnit.TColorStyle.hg.bom);
 			ListPanel.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.hg.bom);
@@ -1454,7 +1454,7 @@ namespace GenericCheckListFrameUnit
 					string LabelStr = MvUtilsUnit.TMvUtil.GetStrModelValue(JumpLabelMd, "jumplabel-caption");
 					if (!string.Equals(LabelStr, ""))
 					{
-						MyNewLabel = new MvModelViewControlsUnit.TMvLinkLabel((System.ComponentModel.Component)(Jump_GridPanel));
+						MyNewLabel = new MvModelViewControlsUnit.TMvLinkLabel(Jump_GridPanel);
 						MyNewLabel.Parent = Jump_GridPanel;
 						MyNewLabel.Caption = LabelStr;
 						MyNewLabel.Hint = MvUtilsUnit.TMvUtil.GetStrModelValue(JumpLabelMd, "jumplabel-hint");
@@ -1512,7 +1512,7 @@ namespace GenericCheckListFrameUnit
 					string LabelStr = MvUtilsUnit.TMvUtil.GetStrModelValue(JumpLabelMd, "jump-http-label-caption");
 					if (!string.Equals(LabelStr, ""))
 					{
-						MyNewLabel = new MvModelViewControlsUnit.TMvLinkLabel((System.ComponentModel.Component)(JumpHTTP_GridPanel));
+						MyNewLabel = new MvModelViewControlsUnit.TMvLinkLabel(JumpHTTP_GridPanel);
 						MyNewLabel.Parent = JumpHTTP_GridPanel;
 						MyNewLabel.Caption = LabelStr;
 						MyNewLabel.Hint = MvUtilsUnit.TMvUtil.GetStrModelValue(JumpLabelMd, "jump-http-label-hint");
@@ -1557,7 +1557,7 @@ namespace GenericCheckListFrameUnit
 			MultipleModel = FBaseModel.GetModelWithAddress("multichecklist-list");
 			if (MultipleModel != null)
 			{
-				((Borland.Vcl.TCustomComboBox)ChooseNewOldMvComboBox).Clear();
+				ChooseNewOldMvComboBox.Clear();
 				for (I = 0; I <= MultipleModel.ModelCount() - 1; I++)
 				{
 					ItemModel = MultipleModel.GetModel(I);
@@ -1573,7 +1573,7 @@ namespace GenericCheckListFrameUnit
 				}
 				if (MultipleModel.ModelCount() > 0)
 				{
-					((MvModelViewControlsUnit.TBaseMvComboBox)ChooseNewOldMvComboBox).ItemIndex = FindMultiComboboxIndex(((MvModelUnit.TStrMd)(FBaseModel.FindModel("multiplechecklistfilename"))).Value);
+					ChooseNewOldMvComboBox.ItemIndex = FindMultiComboboxIndex(((MvModelUnit.TStrMd)(FBaseModel.FindModel("multiplechecklistfilename"))).Value);
 					Result = true;
 				}
 			}
@@ -1642,7 +1642,7 @@ namespace GenericCheckListFrameUnit
 			((MvModelUnit.TStrMd)(GetNormalBaseMd().FindModel("multiplechecklistfilename"))).Value = FFileName;
 			LoadTemplateFile(MetaClass.Instance, FFileName + ".xcl", ref HelpKeyWord, GetNormalBaseMd(), null, true, UpdateHelpText);
 			LoadTemplateFile(MetaClass.Instance, FFileName + ".xcl", ref HelpKeyWord, null, (MvModelUnit.TGridMd)(FTmpTemplateMd.FindModel("checklist")), false, false);
-			((Borland.Vcl.TWinControl)(ChecklistMvEndless)).SetFocus();
+			ChecklistMvEndless.SetFocus();
 			ListTypeChanged();
 		}
 		
@@ -1656,7 +1656,7 @@ namespace GenericCheckListFrameUnit
 			int ListPanelChange;
 			
 			ListPanelChange = ListPanel.Height - ChecklistMvEndless.Height;
-			FScaleRatio = (double)M / (double)D;
+			FScaleRatio = M / (double)D;
 			base.ChangeScale(M, D);
 			ListTypeChanged();
 			ChecklistMvEndless.Height = checked((int)(ListPanel.Height - System.Math.Round(ListPanelChange * FScaleRatio)));
@@ -1689,7 +1689,7 @@ namespace GenericCheckListFrameUnit
 			TmpObj = FTmpView;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref TmpObj);
 			FTmpView = TmpObj as MvViewUnit.TView;
-			((MvModelViewControlsUnit.TBaseMvComboBox)ChooseNewOldMvComboBox).Destroy();
+			ChooseNewOldMvComboBox.Destroy();
 			base.Destroy();
 		}
 		
@@ -1717,8 +1717,8 @@ namespace GenericCheckListFrameUnit
 			FView = View;
 			FIsHeader = IsHeader;
 			FSmallDocumentation = IsSmallDocumentation;
-			FTmpManager = new MvModelUnit.TModelManager((System.ComponentModel.Component)null);
-			FTmpView = new MvViewUnit.TView((System.ComponentModel.Component)null);
+			FTmpManager = new MvModelUnit.TModelManager(null);
+			FTmpView = new MvViewUnit.TView(null);
 			FTmpView.ModelManager = FTmpManager;
 			FTmpView.BaseAddress = "/tmp/virtual";
 			// Older saved checklists lack the multi-checklist fields, so they are added on first
@@ -1783,7 +1783,7 @@ namespace GenericCheckListFrameUnit
 				Print_Description_to_PM_MvCheckBox.Address = FormSubModelName + "/" + Print_Description_to_PM_MvCheckBox.Address;
 			}
 			InitVisual();
-			((MvModelViewControlsUnit.TBaseMvComboBox)ChooseNewOldMvComboBox).ReconnectToView(FView);
+			ChooseNewOldMvComboBox.ReconnectToView(FView);
 			ChecklistMvEndless.ReconnectToView(FTmpView);
 			ConclusionMvMemo.ReconnectToView(FView);
 			NoteMvMemo.ReconnectToView(FView);
@@ -1820,8 +1820,8 @@ namespace GenericCheckListFrameUnit
 				// Sub-model frames use a fixed height of 223 instead of fitting to the rows.
 				Height = 223;
 			}
-			((MvModelViewControlsUnit.TBaseMvComboBox)ChooseNewOldMvComboBox).Visible = CreateMultipleChecklist();
-			((MvModelUnit.TBoolMd)(FBaseModel.FindModel("use-multiple-checklist"))).Value = ((MvModelViewControlsUnit.TBaseMvComboBox)ChooseNewOldMvComboBox).Visible;
+			ChooseNewOldMvComboBox.Visible = CreateMultipleChecklist();
+			((MvModelUnit.TBoolMd)(FBaseModel.FindModel("use-multiple-checklist"))).Value = ChooseNewOldMvComboBox.Visible;
 			ConclusionMvMemo.ShowHint = false;
 		}
 		
@@ -1850,7 +1850,7 @@ namespace GenericCheckListFrameUnit
 				{
 					try
 					{
-						Borland.Vcl.IXMLDocument MyXMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+						Borland.Vcl.IXMLDocument MyXMLDoc = new Borland.Vcl.TXMLDocument(null);
 						MyXMLDoc.SetOptions(new Borland.Vcl.TXMLDocOptions());
 						MyXMLDoc.SetActive(true);
 						MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
@@ -2007,7 +2007,7 @@ namespace GenericCheckListFrameUnit
 			{
 				try
 				{
-					MyXMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+					MyXMLDoc = new Borland.Vcl.TXMLDocument(null);
 					MyXMLDoc.SetOptions(new Borland.Vcl.TXMLDocOptions());
 					MyXMLDoc.SetActive(true);
 					MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
@@ -2064,7 +2064,7 @@ namespace GenericCheckListFrameUnit
 				{
 					try
 					{
-						Borland.Vcl.IXMLDocument MyXMLDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+						Borland.Vcl.IXMLDocument MyXMLDoc = new Borland.Vcl.TXMLDocument(null);
 						MyXMLDoc.SetOptions(new Borland.Vcl.TXMLDocOptions());
 						MyXMLDoc.SetActive(true);
 						MyXMLDoc.SetParseOptions(MyXMLDoc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);

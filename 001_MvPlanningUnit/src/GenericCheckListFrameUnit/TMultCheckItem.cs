@@ -82,44 +82,44 @@ namespace GenericCheckListFrameUnit
         [Borland.Delphi.TMethodAttribute(4)]
         public static string ClassName(Meta Self)
         {
-            return TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
+            return TObjectHelper.ClassName(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         public static bool ClassNameIs(Meta Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(Meta Self)
         {
-            return TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
+            return TObjectHelper.ClassParent(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         public static Type ClassInfo(Meta Self)
         {
-            return TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         public static bool InheritsFrom(Meta Self, __na21253d601aa31a4612b438b AClass)
         {
-            return TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         public static MemberInfo MethodAddress(Meta Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [Borland.Delphi.TMethodAttribute(4)]
         public static string MethodName(Meta Self, MemberInfo ACode)
         {
-            return TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([In] string AName)

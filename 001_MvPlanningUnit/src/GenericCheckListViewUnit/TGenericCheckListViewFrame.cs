@@ -128,7 +128,7 @@ namespace GenericCheckListViewUnit
       // When the country-specific lookup has no help topic for this form, the generic "CheckList"
       // topic is used.
       if (((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).CountrySpecific.GetFormHelpId(FFormData,
-           (this as TGenericCheckListViewFrame).ClassName(),0, out Id))
+           this.ClassName(),0, out Id))
       return Id;      else
       return "CheckList";
     }

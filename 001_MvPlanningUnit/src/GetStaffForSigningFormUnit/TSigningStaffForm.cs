@@ -28,7 +28,7 @@ namespace GetStaffForSigningFormUnit {
             if (Forms.Screen.PixelsPerInch > 96) {
                 // Example: a height of 16 at 144 DPI becomes Round(16 / 96 * 144) = 24. The
                 // checked cast throws on overflow rather than wrapping.
-                this.SignerCheckListBox.ItemHeight = (int)checked((long)System.Math.Round((double)this.SignerCheckListBox.ItemHeight / 96D * (double)Forms.Screen.PixelsPerInch));
+                this.SignerCheckListBox.ItemHeight = (int)checked((long)System.Math.Round(this.SignerCheckListBox.ItemHeight / 96D * Forms.Screen.PixelsPerInch));
             }
         }
 
@@ -61,7 +61,7 @@ namespace GetStaffForSigningFormUnit {
                         SignerObject = new TSigner(((MvModelUnit.TStrMd)first_name_col_model[i]).Value, ((MvModelUnit.TStrMd)last_name_col_model[i]).Value);
                         // Displayed as "Last, First"; the signer object is attached to the item so
                         // it can be recovered on close.
-                        this.SignerCheckListBox.Items.AddObject(SignerObject.LastName + ", " + SignerObject.FirstName, (object)SignerObject);
+                        this.SignerCheckListBox.Items.AddObject(SignerObject.LastName + ", " + SignerObject.FirstName, SignerObject);
                         i++;
                     } while (_TmpPos61 != i);
                 }
@@ -78,7 +78,7 @@ namespace GetStaffForSigningFormUnit {
           int _TmpPos61 = 0;
           // An empty list gives -1 here, so the loop below does not run and an empty list is
           // returned.
-          int _TmpPos60 = checked((int)System.Math.Round((double)this.SignerCheckListBox.Count - 1D));
+          int _TmpPos60 = checked((int)System.Math.Round(this.SignerCheckListBox.Count - 1D));
           checkListItemIndex = _TmpPos61;
           if (_TmpPos60 >= checkListItemIndex) {
             _TmpPos60++;
@@ -92,7 +92,7 @@ namespace GetStaffForSigningFormUnit {
                 }
                 // Clearing the item's object reference after each hand-off or free keeps the list
                 // box from holding a signer it no longer owns.
-                this.SignerCheckListBox.Items.set_Objects(checkListItemIndex, (object)null);
+                this.SignerCheckListBox.Items.set_Objects(checkListItemIndex, null);
                 checkListItemIndex++;
             } while (_TmpPos60 != checkListItemIndex);
           }
@@ -113,7 +113,7 @@ namespace GetStaffForSigningFormUnit {
         [TMethod((ushort)4)]
         public static bool ShowDlg(lg Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, out ISignerList SignerList) {
             // Created without an owner, so it must be freed explicitly in the finally below.
-            TSigningStaffForm SigningStaffForm = new TSigningStaffForm((Component)null);
+            TSigningStaffForm SigningStaffForm = new TSigningStaffForm(null);
             bool _Tmp58;
             try {
                 SigningStaffForm.DataToForm(AppStorageUnit);

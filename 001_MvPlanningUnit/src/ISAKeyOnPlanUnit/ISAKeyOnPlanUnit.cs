@@ -249,7 +249,7 @@ namespace ISAKeyOnPlanUnit
 				Context.RadiobuttonName = "";
 				// The model value is chosen from the sender's component Name, so renaming a radio
 				// button in the form silently maps it to "".
-				Context.RadiobuttonName = ((Borland.Vcl.TControl)(Sender as TRadioButton)).Name;
+				Context.RadiobuttonName = (Sender as TRadioButton).Name;
 
 				//Update Model
 				if (SameString(Context.RadiobuttonName, "RadioButton1"))

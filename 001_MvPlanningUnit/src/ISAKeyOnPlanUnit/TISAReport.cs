@@ -124,7 +124,7 @@ namespace ISAKeyOnPlanUnit
             this.NewRow(TRowSpacing.LineSpace100);
             this.NewRow(TRowSpacing.LineSpace100);
             this.TextPrint("(" + this.FForm.GetKeyRationFYText() + ")", 0, CnvFontAlias(TFontAlias.RepNormalBold), TTabAlignment.AlignLeft);
-            ((TFormatFieldData)FormatCurrencyInt).Free();
+            FormatCurrencyInt.Free();
         }
 
         /// <summary>

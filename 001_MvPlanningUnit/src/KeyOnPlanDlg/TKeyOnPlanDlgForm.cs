@@ -1629,15 +1629,15 @@ namespace KeyOnPlanDlg
         Basemodel.AddModel(new TFloatMd("max-percent-float-edit3", 2), true);
         Basemodel.AddModel(new TFloatMd("max-percent-float-edit4", 5), true);
         Basemodel.AddModel(new TFloatMd("max-percent-float-edit5", 0.5), true);
-        Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit1", ((double)(Math.Abs(comValue)) * (double)(5)) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit1", ((double)(Math.Abs(comValue)) * 5) * 0.01), true);
         Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit2", ((double)(Math.Abs(comValue2)) * (double)(0.5)) * 0.01), true);
-        Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit3", ((double)(Math.Abs(comValue3)) * (double)(1)) * 0.01), true);
-        Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit4", ((double)(Math.Abs(comValue4)) * (double)(1)) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit3", ((double)(Math.Abs(comValue3)) * 1) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit4", ((double)(Math.Abs(comValue4)) * 1) * 0.01), true);
         Basemodel.AddModel(new TFloatMd("min-key-amount-float-edit5", ((double)(Math.Abs(comValue5)) * (double)(0.25)) * 0.01), true);
-        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit1", ((double)(Math.Abs(comValue)) * (double)(10)) * 0.01), true);
-        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit2", ((double)(Math.Abs(comValue2)) * (double)(1)) * 0.01), true);
-        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit3", ((double)(Math.Abs(comValue3)) * (double)(2)) * 0.01), true);
-        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit4", ((double)(Math.Abs(comValue4)) * (double)(5)) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit1", ((double)(Math.Abs(comValue)) * 10) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit2", ((double)(Math.Abs(comValue2)) * 1) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit3", ((double)(Math.Abs(comValue3)) * 2) * 0.01), true);
+        Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit4", ((double)(Math.Abs(comValue4)) * 5) * 0.01), true);
         Basemodel.AddModel(new TFloatMd("max-key-amount-float-edit5", ((double)(Math.Abs(comValue5)) * (double)(0.5)) * 0.01), true);
         Basemodel.AddModel(new TFloatMd("amount-float-edit1", 0), true);
         Basemodel.AddModel(new TFloatMd("amount-float-edit2", 0), true);
@@ -1721,7 +1721,7 @@ namespace KeyOnPlanDlg
         // number. For example, amounts 1200 and 900 with the rest at 0 give 2100 / 2 = 1050.
         // Math.Round rounds halves to the even neighbour, so 1000.5 becomes 1000. If the rounded
         // value falls outside the long range, the checked cast throws OverflowException.
-        AverageSum_FloatMvEdit.Value = (double)(checked((long)(Math.Round((double)(Math.Abs(numb)) / (double)(count)))));
+        AverageSum_FloatMvEdit.Value = checked((long)(Math.Round((double)(Math.Abs(numb)) / count)));
       }
     }
 

@@ -116,9 +116,9 @@ namespace KeyOnPlanDlg2
     
     internal void ReconnectToView()
     {
-      (TransferredFloatMvEdit as TBaseMvEdit).ReconnectToView(FKeyDlgView);
-      (PercentFloatMvEdit as TBaseMvEdit).ReconnectToView(FKeyDlgView);
-      (CalculatedFloatMvEdit as TBaseMvEdit).ReconnectToView(FKeyDlgView);
+      TransferredFloatMvEdit.ReconnectToView(FKeyDlgView);
+      PercentFloatMvEdit.ReconnectToView(FKeyDlgView);
+      CalculatedFloatMvEdit.ReconnectToView(FKeyDlgView);
     }
     
     [TMethodAttribute(4)]

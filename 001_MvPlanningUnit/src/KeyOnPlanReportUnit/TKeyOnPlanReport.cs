@@ -76,8 +76,8 @@ namespace KeyOnPlanReportUnit
       Form = this.FForm;
       // Format1 is for amounts with 0 decimals, and Format1b is for percentages with 2. For
       // example, the value 12.5 prints as "13" under Format1 and as "12.50" under Format1b.
-      Format1 = new TFormatFloat((TShowZero)0, (TShowThousandOptions)2, "", false, (TDecimalSeparator)0, 0, 0, (TFormatFloat.__nee0afb030fe0274152779b8c)0);
-      Format1b = new TFormatFloat((TShowZero)0, (TShowThousandOptions)2, "", false, (TDecimalSeparator)0, 2, 2, (TFormatFloat.__nee0afb030fe0274152779b8c)0);
+      Format1 = new TFormatFloat(0, (TShowThousandOptions)2, "", false, 0, 0, 0, (TFormatFloat.__nee0afb030fe0274152779b8c)0);
+      Format1b = new TFormatFloat(0, (TShowThousandOptions)2, "", false, 0, 2, 2, (TFormatFloat.__nee0afb030fe0274152779b8c)0);
 
       TextPrint(Form.Caption, 0, "BM", TTabAlignment.taLeftBottom);
       NewRow(TRowSpacing.single);
@@ -121,7 +121,7 @@ namespace KeyOnPlanReportUnit
 
       // Each of the five comparison rows prints the selected combo item. An ItemIndex of -1 (no
       // selection) is passed straight to get_Strings.
-      TextPrint(Form.Comparative_StrMvComboBox1.Items.get_Strings(((TBaseMvComboBox)Form.Comparative_StrMvComboBox1).ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
+      TextPrint(Form.Comparative_StrMvComboBox1.Items.get_Strings(Form.Comparative_StrMvComboBox1.ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
       NumberPrint(Form.KeyAmountFloatMvEdit1.Value, 70, "NS", TTabAlignment.taRightBottom, Format1);
       NumberPrint(Form.MinPercentFloatMvEdit1.Value, 90, "NS", TTabAlignment.taRightBottom, Format1b);
       NumberPrint(Form.MaxPercentFloatMvEdit1.Value, 105, "NS", TTabAlignment.taRightBottom, Format1b);
@@ -130,7 +130,7 @@ namespace KeyOnPlanReportUnit
       NumberPrint(Form.AmountFloatMvEdit1.Value, 170, "NS", TTabAlignment.taRightBottom, Format1);
       NewRow(TRowSpacing.single);
 
-      TextPrint(Form.Comparative_StrMvComboBox2.Items.get_Strings(((TBaseMvComboBox)Form.Comparative_StrMvComboBox2).ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
+      TextPrint(Form.Comparative_StrMvComboBox2.Items.get_Strings(Form.Comparative_StrMvComboBox2.ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
       NumberPrint(Form.KeyAmountFloatMvEdit2.Value, 70, "NS", TTabAlignment.taRightBottom, Format1);
       NumberPrint(Form.MinPercentFloatMvEdit2.Value, 90, "NS", TTabAlignment.taRightBottom, Format1b);
       NumberPrint(Form.MaxPercentFloatMvEdit2.Value, 105, "NS", TTabAlignment.taRightBottom, Format1b);
@@ -139,7 +139,7 @@ namespace KeyOnPlanReportUnit
       NumberPrint(Form.AmountFloatMvEdit2.Value, 170, "NS", TTabAlignment.taRightBottom, Format1);
       NewRow(TRowSpacing.single);
 
-      TextPrint(Form.Comparative_StrMvComboBox3.Items.get_Strings(((TBaseMvComboBox)Form.Comparative_StrMvComboBox3).ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
+      TextPrint(Form.Comparative_StrMvComboBox3.Items.get_Strings(Form.Comparative_StrMvComboBox3.ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
       NumberPrint(Form.KeyAmountFloatMvEdit3.Value, 70, "NS", TTabAlignment.taRightBottom, Format1);
       NumberPrint(Form.MinPercentFloatMvEdit3.Value, 90, "NS", TTabAlignment.taRightBottom, Format1b);
       NumberPrint(Form.MaxPercentFloatMvEdit3.Value, 105, "NS", TTabAlignment.taRightBottom, Format1b);
@@ -148,7 +148,7 @@ namespace KeyOnPlanReportUnit
       NumberPrint(Form.AmountFloatMvEdit3.Value, 170, "NS", TTabAlignment.taRightBottom, Format1);
       NewRow(TRowSpacing.single);
 
-      TextPrint(Form.Comparative_StrMvComboBox4.Items.get_Strings(((TBaseMvComboBox)Form.Comparative_StrMvComboBox4).ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
+      TextPrint(Form.Comparative_StrMvComboBox4.Items.get_Strings(Form.Comparative_StrMvComboBox4.ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
       NumberPrint(Form.KeyAmountFloatMvEdit4.Value, 70, "NS", TTabAlignment.taRightBottom, Format1);
       NumberPrint(Form.MinPercentFloatMvEdit4.Value, 90, "NS", TTabAlignment.taRightBottom, Format1b);
       NumberPrint(Form.MaxPercentFloatMvEdit4.Value, 105, "NS", TTabAlignment.taRightBottom, Format1b);
@@ -157,7 +157,7 @@ namespace KeyOnPlanReportUnit
       NumberPrint(Form.AmountFloatMvEdit4.Value, 170, "NS", TTabAlignment.taRightBottom, Format1);
       NewRow(TRowSpacing.single);
 
-      TextPrint(Form.Comparative_StrMvComboBox5.Items.get_Strings(((TBaseMvComboBox)Form.Comparative_StrMvComboBox5).ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
+      TextPrint(Form.Comparative_StrMvComboBox5.Items.get_Strings(Form.Comparative_StrMvComboBox5.ItemIndex), 0, "NS", TTabAlignment.taLeftBottom);
       NumberPrint(Form.KeyAmountFloatMvEdit5.Value, 70, "NS", TTabAlignment.taRightBottom, Format1);
       NumberPrint(Form.MinPercentFloatMvEdit5.Value, 90, "NS", TTabAlignment.taRightBottom, Format1b);
       NumberPrint(Form.MaxPercentFloatMvEdit5.Value, 105, "NS", TTabAlignment.taRightBottom, Format1b);

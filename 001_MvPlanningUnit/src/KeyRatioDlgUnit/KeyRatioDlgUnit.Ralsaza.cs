@@ -86,7 +86,7 @@ namespace KeyRatioDlgUnit
                   FKeyRatioVisualOptions.FirstFinancialYearStart = TCompData.GetStartFinancialYearTDateTime(FAppStorageUnit, TCompData.GetFinancialYearCount(FAppStorageUnit));
                 else
                   FKeyRatioVisualOptions.FirstFinancialYearStart = TCompData.GetStartFinancialYearTDateTime(FAppStorageUnit, 4);
-                FKeyRatioFrame = ((TMkKeyRatioManager)(((TAuditStorageUnit)(FAppStorageUnit)).KeyRatioManager)).GetKeyRatioFrame(this,this.KeyRatioScrollBox,FKeyRatioVisualOptions);
+                FKeyRatioFrame = ((TAuditStorageUnit)(FAppStorageUnit)).KeyRatioManager.GetKeyRatioFrame(this,this.KeyRatioScrollBox,FKeyRatioVisualOptions);
                 // This path never calls InitTab, so FTabName keeps its default and a printout is
                 // named from the caption alone.
                 this.Caption = this.Caption+" - Tilläggsinformation";
@@ -146,7 +146,7 @@ namespace KeyRatioDlgUnit
       // the window caption followed by the selected tab's text.
       FKeyRatioVisualOptions.ReportName = this.Caption+" "+FTabName;
       FKeyRatioVisualOptions.PrintAsCalculation = true;
-      ((TMkKeyRatioManager)(((TAuditStorageUnit)(FAppStorageUnit)).KeyRatioManager)).PrintKeyRatioReport(((TAuditStorageUnit)(FAppStorageUnit)).GetDataProvider(),
+      ((TAuditStorageUnit)(FAppStorageUnit)).KeyRatioManager.PrintKeyRatioReport(((TAuditStorageUnit)(FAppStorageUnit)).GetDataProvider(),
                                                                                                           FKeyRatioVisualOptions,
                                                                                                           TKeyRatioReportType.rtNormal,
                                                                                                           "",
@@ -189,7 +189,7 @@ namespace KeyRatioDlgUnit
                 // TabIndex is -1 when no tab is selected, so the name is read only for a valid
                 // index.
                 if(KeyRatioTabControl.TabIndex > -1)
-                  FTabName  = (string)KeyRatioTabControl.Tabs[KeyRatioTabControl.TabIndex];
+                  FTabName  = KeyRatioTabControl.Tabs[KeyRatioTabControl.TabIndex];
                 }
                 break;
   case TKeyRatioDialogType.krdtIncomeStatement:
@@ -207,7 +207,7 @@ namespace KeyRatioDlgUnit
     }
   }
                 if(ResultTabControl.TabIndex > -1)
-                  FTabName  = (string)ResultTabControl.Tabs[ResultTabControl.TabIndex];
+                  FTabName  = ResultTabControl.Tabs[ResultTabControl.TabIndex];
                 }
                 break;
   case TKeyRatioDialogType.krdtBalanceSheet:
@@ -225,7 +225,7 @@ namespace KeyRatioDlgUnit
     }
   }
                 if(BalanceTabControl.TabIndex > -1)
-                  FTabName  = (string)BalanceTabControl.Tabs[BalanceTabControl.TabIndex];
+                  FTabName  = BalanceTabControl.Tabs[BalanceTabControl.TabIndex];
                 }
                 break;
           }
@@ -250,7 +250,7 @@ namespace KeyRatioDlgUnit
                   SysUtils.FreeAndNil(ref TempObj);
                   FKeyRatioFrame=(TFrame) TempObj;}
       }
-      FKeyRatioFrame = ((TMkKeyRatioManager)(((TAuditStorageUnit)(FAppStorageUnit)).KeyRatioManager)).GetKeyRatioFrame(this,this.KeyRatioScrollBox,FKeyRatioVisualOptions);
+      FKeyRatioFrame = ((TAuditStorageUnit)(FAppStorageUnit)).KeyRatioManager.GetKeyRatioFrame(this,this.KeyRatioScrollBox,FKeyRatioVisualOptions);
         }
 
     public TKeyRatioDlgForm(TBaseAppStorageUnit AppStorageUnit, Component aOwner, TKeyRatioDialogType KeyRatioDialogType, bool ReadOnly = false)

@@ -18,16 +18,16 @@ namespace MessageRecordStreamHackUnit
       ushort num1 = 0;
       // On-disk entry: a 2-byte key length, that many key bytes, then a 4-byte stream offset.
       S.ReadBuffer(ref num1, 2);
-      byte[] Result = (byte[]) null;
+      byte[] Result = null;
       if (FIndexKey == null)
         FIndexKey = string.Empty;
       // This resize is overwritten below whenever the length is nonzero; a zero length leaves an
       // empty key.
-      FIndexKey = (int) num1 > FIndexKey.Length ? FIndexKey.PadRight((int) num1) : FIndexKey.Substring(0, (int) num1);
-      if (num1 > (ushort) 0)
+      FIndexKey = num1 > FIndexKey.Length ? FIndexKey.PadRight(num1) : FIndexKey.Substring(0, num1);
+      if (num1 > 0)
       {
-        Result = new byte[(int) num1];
-        S.ReadBuffer(Result, (int) num1);
+        Result = new byte[num1];
+        S.ReadBuffer(Result, num1);
         // The key bytes go through BytesToString, one byte per stored character, matching
         // WriteData.
         FIndexKey = MessageRecordStreamHackUnit.Units.MessageRecordStreamHackUnit.BytesToString(Result);
@@ -43,12 +43,12 @@ namespace MessageRecordStreamHackUnit
       // wraps and no longer matches the stored bytes.
       Buffer = (ushort) (fIndexKey != null ? fIndexKey.Length : 0);
       S.WriteBuffer(Buffer, 2);
-      if (Buffer > (ushort) 0)
+      if (Buffer > 0)
       {
-        byte[] keyBytes = new byte[(int) Buffer];
-        for (int i = 0; i < (int) Buffer; i++)
+        byte[] keyBytes = new byte[Buffer];
+        for (int i = 0; i < Buffer; i++)
           keyBytes[i] = (byte) FIndexKey[i];
-        S.WriteBuffer(keyBytes, (int) Buffer);
+        S.WriteBuffer(keyBytes, Buffer);
       }
       S.WriteBuffer(FStreamPos, 4);
     }
@@ -65,32 +65,32 @@ namespace MessageRecordStreamHackUnit
     [Browsable(false)]
     public int StreamPos => FStreamPos;
 
-    public void Free() => TObjectHelper.Free((object) this);
+    public void Free() => TObjectHelper.Free(this);
 
     [return: TAliasType(typeof (TClass))]
-    public TClass ClassType() => TObjectHelper.ClassType((object) this);
+    public TClass ClassType() => TObjectHelper.ClassType(this);
 
     [TMethod(4u)]
-    public static string ClassName(TRecordData.fc Self) => TObjectHelper.ClassName((TClass) Self);
+    public static string ClassName(TRecordData.fc Self) => TObjectHelper.ClassName(Self);
 
     [TMethod(4u)]
-    public static bool ClassNameIs(TRecordData.fc Self, [In] string Name) => TObjectHelper.ClassNameIs((TClass) Self, Name);
+    public static bool ClassNameIs(TRecordData.fc Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
     [TMethod(4u)]
     [return: TAliasType(typeof (TClass))]
-    public static TClass ClassParent(TRecordData.fc Self) => TObjectHelper.ClassParent((TClass) Self);
+    public static TClass ClassParent(TRecordData.fc Self) => TObjectHelper.ClassParent(Self);
 
     [TMethod(4u)]
-    public static Type ClassInfo(TRecordData.fc Self) => TObjectHelper.ClassInfo((TClass) Self);
+    public static Type ClassInfo(TRecordData.fc Self) => TObjectHelper.ClassInfo(Self);
 
     [TMethod(4u)]
-    public static bool InheritsFrom(TRecordData.fc Self, TClass AClass) => TObjectHelper.InheritsFrom((TClass) Self, AClass);
+    public static bool InheritsFrom(TRecordData.fc Self, TClass AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
     [TMethod(4u)]
-    public static System.Reflection.MemberInfo MethodAddress(TRecordData.fc Self, [In] string AName) => TObjectHelper.MethodAddress((TClass) Self, AName);
+    public static System.Reflection.MemberInfo MethodAddress(TRecordData.fc Self, [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
     [TMethod(4u)]
-    public static string MethodName(TRecordData.fc Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((TClass) Self, ACode);
+    public static string MethodName(TRecordData.fc Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
     public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this, AName);
 

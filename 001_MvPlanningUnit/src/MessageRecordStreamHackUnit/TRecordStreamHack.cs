@@ -44,7 +44,7 @@ namespace MessageRecordStreamHackUnit
       if (FKeepOpen)
         return;
       FStream.Free();
-      FStream = (Borland.Vcl.TStream) null;
+      FStream = null;
     }
 
     internal void DoReadHeader()
@@ -102,7 +102,7 @@ namespace MessageRecordStreamHackUnit
         {
           // Everything from the index offset to the end of the stream is the index block, so it is
           // copied into memory in a single read.
-          FStream.Position = (long) FIndexListPos;
+          FStream.Position = FIndexListPos;
           Borland.Vcl.TMemoryStream TempStream = new Borland.Vcl.TMemoryStream();
           try
           {
@@ -118,8 +118,8 @@ namespace MessageRecordStreamHackUnit
               do
               {
                 TRecordData TempIndex = new TRecordData("", 0);
-                TempIndex.ReadData((Borland.Vcl.TStream) TempStream);
-                FIndexList.Add((object) TempIndex);
+                TempIndex.ReadData(TempStream);
+                FIndexList.Add(TempIndex);
                 ++index;
               }
               while (index != num1);
@@ -145,9 +145,9 @@ namespace MessageRecordStreamHackUnit
       if (FStream != null)
         return;
       if (FRsOpenState == MessageRecordStreamHackUnit.TRsOpenState.rsOpenRead)
-        FStream = (Borland.Vcl.TStream) new Borland.Vcl.TFileStream(FFileName, (ushort) 64);
+        FStream = new Borland.Vcl.TFileStream(FFileName, 64);
       else
-        FStream = (Borland.Vcl.TStream) new Borland.Vcl.TFileStream(FFileName, 65535);
+        FStream = new Borland.Vcl.TFileStream(FFileName, 65535);
     }
 
     /// <summary>
@@ -180,11 +180,11 @@ namespace MessageRecordStreamHackUnit
         return;
       // The entry records the stream position before WriteData runs, so it points at the start of
       // this record.
-      FIndexList.Add((object) new MessageRecordStreamHackUnit.TRecordData(GetIndexKey(ref Data), (int) FStream.Position));
+      FIndexList.Add(new MessageRecordStreamHackUnit.TRecordData(GetIndexKey(ref Data), (int) FStream.Position));
       WriteData(FStream, ref Data);
     }
 
-    public TRecordStreamHack(string FileName, bool KeepOpen, MessageRecordStreamHackUnit.TRsOpenState RsOpenState) => Init((Borland.Vcl.TStream) null, FileName, KeepOpen, RsOpenState);
+    public TRecordStreamHack(string FileName, bool KeepOpen, MessageRecordStreamHackUnit.TRsOpenState RsOpenState) => Init(null, FileName, KeepOpen, RsOpenState);
 
     public TRecordStreamHack(Borland.Vcl.TStream Stream, MessageRecordStreamHackUnit.TRsOpenState RsOpenState) => Init(Stream, "", true, RsOpenState);
 
@@ -213,7 +213,7 @@ namespace MessageRecordStreamHackUnit
         // would not fit.
         FIndexListPos = (int) FStream.Position;
         DoWriteHeader();
-        FStream.Position = (long) FIndexListPos;
+        FStream.Position = FIndexListPos;
         FIndexList.Sort();
         int num1 = 0;
         int num2 = FIndexList.Count - 1;
@@ -247,13 +247,13 @@ namespace MessageRecordStreamHackUnit
         MessageRecordStreamHackUnit.TRecordData MsgRecordInfo = new MessageRecordStreamHackUnit.TRecordData(IndexKey, 0);
         try
         {
-          Result = FIndexList.Search((object) MsgRecordInfo, ref Index);
+          Result = FIndexList.Search(MsgRecordInfo, ref Index);
           if (Result)
           {
             Open();
             try
             {
-              FStream.Position = (long) (FIndexList.get_Items(Index) as MessageRecordStreamHackUnit.TRecordData).StreamPos;
+              FStream.Position = (FIndexList.get_Items(Index) as MessageRecordStreamHackUnit.TRecordData).StreamPos;
               Result = ReadData(FStream, ref StoredMessage);
             }
             finally
@@ -280,26 +280,26 @@ namespace MessageRecordStreamHackUnit
     public TClass ClassType() => TObjectHelper.ClassType(this);
 
     [TMethod(4u)]
-    public static string ClassName(TRecordStreamHack.fb Self) => TObjectHelper.ClassName((TClass) Self);
+    public static string ClassName(TRecordStreamHack.fb Self) => TObjectHelper.ClassName(Self);
 
     [TMethod(4u)]
-    public static bool ClassNameIs(TRecordStreamHack.fb Self, [In] string Name) => TObjectHelper.ClassNameIs((TClass) Self, Name);
+    public static bool ClassNameIs(TRecordStreamHack.fb Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
     [TMethod(4u)]
     [return: TAliasType(typeof (TClass))]
-    public static TClass ClassParent(TRecordStreamHack.fb Self) => TObjectHelper.ClassParent((TClass) Self);
+    public static TClass ClassParent(TRecordStreamHack.fb Self) => TObjectHelper.ClassParent(Self);
 
     [TMethod(4u)]
-    public static Type ClassInfo(TRecordStreamHack.fb Self) => TObjectHelper.ClassInfo((TClass) Self);
+    public static Type ClassInfo(TRecordStreamHack.fb Self) => TObjectHelper.ClassInfo(Self);
 
     [TMethod(4u)]
-    public static bool InheritsFrom(TRecordStreamHack.fb Self, TClass AClass) => TObjectHelper.InheritsFrom((TClass) Self, AClass);
+    public static bool InheritsFrom(TRecordStreamHack.fb Self, TClass AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
     [TMethod(4u)]
-    public static System.Reflection.MemberInfo MethodAddress(TRecordStreamHack.fb Self, [In] string AName) => TObjectHelper.MethodAddress((TClass) Self, AName);
+    public static System.Reflection.MemberInfo MethodAddress(TRecordStreamHack.fb Self, [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
 
     [TMethod(4u)]
-    public static string MethodName(TRecordStreamHack.fb Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((TClass) Self, ACode);
+    public static string MethodName(TRecordStreamHack.fb Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
     public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this, AName);
 

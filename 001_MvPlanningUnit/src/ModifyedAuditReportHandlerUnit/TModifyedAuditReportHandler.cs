@@ -51,13 +51,13 @@ namespace ModifyedAuditReportHandlerUnit
                 FileName = CyveviaSystemTypes.TMEPGlobal.GetInstance().ProgramPath + FileName;
             }
             IZipFile ZipFile = TZipFileFactory.GetZipFile();
-            ((IZipFile) (ZipFile)).Password = "";
-            ((IZipFile) (ZipFile)).Open(FileName, false);
+            ZipFile.Password = "";
+            ZipFile.Open(FileName, false);
             // A missing template entry or a failed unzip is swallowed, leaving an empty stream
             // that the caller still treats as loaded data.
             try
             {
-                ((IZipFile) (ZipFile)).UnZip(result, TModifyedAuditReportHandler.TemplateFileName);
+                ZipFile.UnZip(result, TModifyedAuditReportHandler.TemplateFileName);
             }
             catch(Exception)
             {
@@ -140,7 +140,7 @@ namespace ModifyedAuditReportHandlerUnit
                 {
                     try
                     {
-                        XMLDocument = new TXMLDocument((Component) null);
+                        XMLDocument = new TXMLDocument(null);
                         XMLDocument.SetOptions(new TXMLDocOptions());
                         XMLDocument.SetActive(true);
                         XMLDocument.SetParseOptions(XMLDocument.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);

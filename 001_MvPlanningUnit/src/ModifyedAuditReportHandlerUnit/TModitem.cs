@@ -46,7 +46,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FCategory = (string)value;
+                FCategory = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -58,7 +58,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FCaption = (string)value;
+                FCaption = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -70,7 +70,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FAdress = (string)value;
+                FAdress = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -82,7 +82,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FTextOrg = (string)value;
+                FTextOrg = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -94,7 +94,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FTextEdit = (string)value;
+                FTextEdit = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -106,7 +106,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FSelected = (bool)value;
+                FSelected = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -118,7 +118,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FHighLight = (bool)value;
+                FHighLight = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -130,7 +130,7 @@ namespace ModifyedAuditReportHandlerUnit
             }
             set
             {
-                FAria = (string)value;
+                FAria = value;
             }
         }
     }

@@ -25,7 +25,7 @@ namespace MvAccountReferenceModelUnit
 			{
 				// The whole list is stored as one comma text of Name=Value pairs. For example,
 				// 1910=A,2440=B gives two entries, ("1910","A") and ("2440","B").
-				Lista.CommaText = MvModelUnit.TMd.ChildTextValue(((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)(TObjectHelper.ClassType(this) as TMvAccountReferenceModel.hy)), ModelElement, "acc-ref");
+				Lista.CommaText = MvModelUnit.TMd.ChildTextValue((TObjectHelper.ClassType(this) as TMvAccountReferenceModel.hy), ModelElement, "acc-ref");
 				I = 0;
 				int LastIndex = Lista.Count - 1;
 				// An empty or missing "acc-ref" text gives Count 0, so the loop is skipped and the
@@ -86,7 +86,7 @@ namespace MvAccountReferenceModelUnit
 				}
 				// This must run after the loop so the node gets the complete comma text. It is
 				// written even when the list is empty.
-				MvModelUnit.TMd.AppendTextNode(((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)(TObjectHelper.ClassType(this) as TMvAccountReferenceModel.hy)), Result, "acc-ref", Lista.CommaText);
+				MvModelUnit.TMd.AppendTextNode((TObjectHelper.ClassType(this) as TMvAccountReferenceModel.hy), Result, "acc-ref", Lista.CommaText);
 			}
 			finally
 			{
@@ -134,7 +134,7 @@ namespace MvAccountReferenceModelUnit
 			string result;
 			// The event is detached while reading so that reading Md.Value does not re-enter this
 			// handler; the finally block always reattaches it, even if the lookup throws.
-			Md.OnVirtualGetData += ((MvModelUnit.TGetStrValueEvent)(null));
+			Md.OnVirtualGetData += null;
 			try
 			{
 				result = GetReference(Md.Value);
@@ -177,7 +177,7 @@ namespace MvAccountReferenceModelUnit
 		{
 			// The event is detached for the same reason as in the getter. The finally block
 			// reattaches the getter here, not this setter.
-			Md.OnVirtualGetData += ((MvModelUnit.TGetStrValueEvent)(null));
+			Md.OnVirtualGetData += null;
 			try
 			{
 				// An empty account id is ignored, so no entry with an empty key is ever added
@@ -281,10 +281,10 @@ namespace CompDataUnit
 			AuditStorageUnit.TAuditStorageUnit StorageUnit = ((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit));
 			// The income statement is tried first. The balance sheet is used only when that gives
 			// null or an empty string, so a code found in both resolves to the income statement.
-			result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostVisualPost(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, ((CustomDataRows.TCustomDataRowManager)StorageUnit.IncomeStatementDataRowManager), Post, StorageUnit.LocalLanguage);
+			result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostVisualPost(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, StorageUnit.IncomeStatementDataRowManager, Post, StorageUnit.LocalLanguage);
 			if (string.IsNullOrEmpty(result))
 			{
-				result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostVisualPost(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, ((CustomDataRows.TCustomDataRowManager)StorageUnit.BalanceSheetDataRowManager), Post, StorageUnit.LocalLanguage);
+				result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostVisualPost(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, StorageUnit.BalanceSheetDataRowManager, Post, StorageUnit.LocalLanguage);
 			}
 			return result;
 		}
@@ -293,10 +293,10 @@ namespace CompDataUnit
 		{
 			string result;
 			AuditStorageUnit.TAuditStorageUnit StorageUnit = ((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit));
-			result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, ((CustomDataRows.TCustomDataRowManager)StorageUnit.IncomeStatementDataRowManager), Post, StorageUnit.LocalLanguage, false);
+			result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, StorageUnit.IncomeStatementDataRowManager, Post, StorageUnit.LocalLanguage, false);
 			if (string.IsNullOrEmpty(result))
 			{
-				result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, ((CustomDataRows.TCustomDataRowManager)StorageUnit.BalanceSheetDataRowManager), Post, StorageUnit.LocalLanguage, false);
+				result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, StorageUnit.BalanceSheetDataRowManager, Post, StorageUnit.LocalLanguage, false);
 			}
 			return result;
 		}
@@ -307,10 +307,10 @@ namespace CompDataUnit
 			AuditStorageUnit.TAuditStorageUnit StorageUnit = ((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit));
 			// The final argument true is the only difference from GetPostNameFromPost, which
 			// passes false. The lookup order is the same.
-			result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, ((CustomDataRows.TCustomDataRowManager)StorageUnit.IncomeStatementDataRowManager), Post, StorageUnit.LocalLanguage, true);
+			result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, StorageUnit.IncomeStatementDataRowManager, Post, StorageUnit.LocalLanguage, true);
 			if (string.IsNullOrEmpty(result))
 			{
-				result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, ((CustomDataRows.TCustomDataRowManager)StorageUnit.BalanceSheetDataRowManager), Post, StorageUnit.LocalLanguage, true);
+				result = WorkPageRowAttributeUnit.TWorkPageRowAttribute.GetPostCaption(WorkPageRowAttributeUnit.TWorkPageRowAttribute.__n754a6496f36475217b45e842.__nb235c1e93c71e7796b98d39c, StorageUnit.BalanceSheetDataRowManager, Post, StorageUnit.LocalLanguage, true);
 			}
 			return result;
 		}

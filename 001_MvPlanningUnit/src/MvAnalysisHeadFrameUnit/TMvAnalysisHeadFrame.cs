@@ -148,7 +148,7 @@ namespace MvAnalysisHeadFrameUnit
                 s1 = md != null ? ((TStrMd)md).Value : "";
                 if (!System.String.IsNullOrEmpty(s1))
                 {
-                    ((TWinControl)aMemo).SetFocus();
+                    aMemo.SetFocus();
                     aMemo.Text = TAuditBasic.AddTextToMemoText(aMemo.Text, s1);
                 }
             }

@@ -154,7 +154,7 @@ namespace MvAnalysisHeadUnit
         }
         
         [TIdentifierAttribute(@"CreateXml")]
-        public TMvAnalysisHeadModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In]TMd.__n61fe8b8c67aa6043a72eb7fa a = (TMd.__n61fe8b8c67aa6043a72eb7fa)(0)) : base(ModelElement, FileVersion, a)
+        public TMvAnalysisHeadModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In]TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) : base(ModelElement, FileVersion, a)
         {
             
         }

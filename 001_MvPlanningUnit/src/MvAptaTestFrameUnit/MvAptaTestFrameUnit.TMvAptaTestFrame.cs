@@ -200,7 +200,7 @@ public void GenerateTestReportButtonClick(object Sender) {
         // the dialog.
         Report = TAptaTestReport.GenerateAptaTestReport(TAptaTestReport.@MetaTAptaTestReport.@Instance, AppStorage.TaQueryManager, FAptaTestQueries);
         {
-            TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+            TControl Mtstp_ = TestQuestionsStringGrid;
             // Generating the report can change the stored results, so the grid is repainted.
             Mtstp_.Invalidate();
         }
@@ -238,7 +238,7 @@ public void EditTestButtonClick(object Sender) {
             UpdateQueryValuesInRow(TestQuestionsStringGrid.Row, AptaTestQuestion);
             UpdateRowHeights();
             {
-                TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+                TControl Mtstp_ = TestQuestionsStringGrid;
                 Mtstp_.Invalidate();
             }
         }
@@ -255,7 +255,7 @@ public void NewTestButtonClick(object Sender) {
         InitRows();
         UpdateRowHeights();
         {
-            TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+            TControl Mtstp_ = TestQuestionsStringGrid;
             Mtstp_.Invalidate();
         }
         // Opens the editor on the new row. A cancelled dialog leaves the empty query in the list.
@@ -275,7 +275,7 @@ public void DeleteTestButtonClick(object Sender) {
             InitRows();
             UpdateRowHeights();
             {
-                TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+                TControl Mtstp_ = TestQuestionsStringGrid;
                 Mtstp_.Invalidate();
             }
         }
@@ -293,7 +293,7 @@ public void MoveTestDownBitBtnClick(object Sender) {
             InitRows();
             UpdateRowHeights();
             {
-                TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+                TControl Mtstp_ = TestQuestionsStringGrid;
                 Mtstp_.Invalidate();
             }
         }
@@ -310,7 +310,7 @@ public void MoveTestUpBitBtnClick(object Sender) {
             InitRows();
             UpdateRowHeights();
             {
-                TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+                TControl Mtstp_ = TestQuestionsStringGrid;
                 Mtstp_.Invalidate();
             }
         }
@@ -357,7 +357,7 @@ public void GenerateHitListMenuItemClick(object Sender) {
     TAptaTestReport.GenerateAptaTestHits(TAptaTestReport.@MetaTAptaTestReport.@Instance, AppStorage.TaQueryManager, FAptaTestQueries);
     InitRows();
     {
-        TControl Mtstp_ = (TControl)TestQuestionsStringGrid;
+        TControl Mtstp_ = TestQuestionsStringGrid;
         Mtstp_.Invalidate();
     }
 }
@@ -826,7 +826,7 @@ private static String MoneyToPresentation(Borland.Delphi.Currency Value) {
 }
 
 private static String IntToPresentation(int Value) {
-    return CyveviaFormattingUnit.TCyveviaFormatting.FormatNumber((double)Value, true, 0, 0, true, false);
+    return CyveviaFormattingUnit.TCyveviaFormatting.FormatNumber(Value, true, 0, 0, true, false);
 }
 
 /// <summary>

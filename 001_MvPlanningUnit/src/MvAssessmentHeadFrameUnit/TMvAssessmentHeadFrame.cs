@@ -91,7 +91,7 @@ namespace MvAssessmentHeadFrameUnit
           // of 14 give a top offset of 3.
           int tophei            = (ChecklistEndless.DefaultRowHeight - aCan.TextHeight(cap)) / 2;
             aCan.TextRect(      ARect, ARect.Left + 3, ARect.Top + tophei, cap);
-          aCan.Font.Style       = (Borland.Vcl.TFontStyles)(0);
+          aCan.Font.Style       = 0;
         } //if
         else aCan.FillRect(ARect);
 

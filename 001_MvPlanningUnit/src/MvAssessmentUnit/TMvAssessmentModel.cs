@@ -28,7 +28,7 @@ namespace MvAssessmentUnit {
           try {
             IXMLNode ChildNode;
             IXMLNode node;
-            IXMLDocument XMLDocument = new TXMLDocument((System.ComponentModel.Component)null);
+            IXMLDocument XMLDocument = new TXMLDocument(null);
             XMLDocument.SetOptions(0);
             XMLDocument.SetActive(true);
             // Whitespace is kept so multi-line text in captions and descriptions survives loading.

@@ -93,7 +93,7 @@ namespace MvAssessmentViewUnit
           // of 16 give a top offset of 3.
           int tophei            = (AssessmentMvEndless.DefaultRowHeight - aCan.TextHeight(cap)) / 2;
             aCan.TextRect(      ARect, ARect.Left + 3, ARect.Top + tophei, cap);
-          aCan.Font.Style       = (Borland.Vcl.TFontStyles)(0);
+          aCan.Font.Style       = 0;
         } //if
         else aCan.FillRect(ARect);
 
@@ -173,7 +173,7 @@ namespace MvAssessmentViewUnit
       string        Result = null;
       string        Id;
       if (((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).CountrySpecific.GetFormHelpId(FFormData,
-           (this as TMvAssessmentFrame).ClassName(),0, out Id))
+           this.ClassName(),0, out Id))
       Result = Id; else
       if (object.Equals(FFormData.ClassType(), MvAssessmentUnit.TMvAssessMModel.ta.bzy))
       Result = "AssessmentAssessM_MONITOR";      else

@@ -34,7 +34,7 @@ namespace MvAssignmentEntryUnit
             MvModelUnit.IAddress lModelAddress = new MvModelUnit.TAddress();
             lModelAddress.SetPath(GridListAddress);
             lGridMd = (object)aModel.GetModelWithAddress(lModelAddress) as MvModelUnit.TGridMd;
-            if ((object)lGridMd == null)
+            if (lGridMd == null)
             {
                 lGridMd = new MvModelUnit.TGridMd(GridListAddress);
                 lGridMd.AddModel(new MvModelUnit.TColMd("labeltext-edit",
@@ -124,7 +124,7 @@ namespace MvAssignmentEntryUnit
             MvModelUnit.IAddress lModelAddress = new MvModelUnit.TAddress();
             lModelAddress.SetPath(GridListAddress);
             lGridMd = (object)aModel.GetModelWithAddress(lModelAddress) as MvModelUnit.TGridMd;
-            if ((object)lGridMd == null)
+            if (lGridMd == null)
             {
                 lGridMd = new MvModelUnit.TGridMd(GridListAddress);
                 lGridMd.AddModel(new MvModelUnit.TColMd("guid", new MvModelUnit.TStrMd("", "")), true);
@@ -170,10 +170,10 @@ namespace MvAssignmentEntryUnit
             string lResult, lGuid, lFirstName, lSurName;
             lResult = "";
             TMvAssignmentEntryModel lModel = GetAssignmentEntryModel(AppStorageUnit, "/root/years[1]/");
-            if ((object)lModel != null)
+            if (lModel != null)
             {
                 MvModelUnit.TGridMd lGridMd = lModel.GetModelWithAddress("assignmentstaff-model-endless") as MvModelUnit.TGridMd;
-                if ((object)lGridMd != null)
+                if (lGridMd != null)
                 {
                     if (lGridMd.RowCount() > 0)
                     {
@@ -206,7 +206,7 @@ namespace MvAssignmentEntryUnit
         {
             MvModelUnit.TGridMd lGridMd = GetAssignmentEntryModel(AppStorageUnit, "/root/years[1]/").GetModelWithAddress("assignmentstaff-model-endless") as MvModelUnit.TGridMd;
             bool lResult;
-            if ((object)lGridMd != null)
+            if (lGridMd != null)
             {
                 lGridMd.AddRow();
                 MvUtilsUnit.TMvUtil.SetGridCell(lGridMd, "first-name-edit", lGridMd.RowCount(), aFirstName);
@@ -233,14 +233,14 @@ namespace MvAssignmentEntryUnit
             bool Result = true;
             AuditStorageUnit.TAuditStorageUnit lAuditStorageUnit;
             lAuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
-            if ((object)lAuditStorageUnit != null)
+            if (lAuditStorageUnit != null)
             {
                 MvModelUnit.TMd lMd;
                 MvNavigationTreeUnit.TMvFormItemMd lAssignEntryMd;
-                lAssignEntryMd = (MvNavigationTreeUnit.TMvFormItemMd)(lAuditStorageUnit.AuditManager.FormItems[TMvAssignmentEntryModel.Meta.Instance.GroupString() + "/" + TMvAssignmentEntryModel.Meta.Instance.HardCodedFormId()]);
+                lAssignEntryMd = lAuditStorageUnit.AuditManager.FormItems[TMvAssignmentEntryModel.Meta.Instance.GroupString() + "/" + TMvAssignmentEntryModel.Meta.Instance.HardCodedFormId()];
 
                 lMd = TMvAssignmentEntryModel.GetAssignmentEntryModel(lAssignEntryMd);
-                if ((object)lMd != null)
+                if (lMd != null)
                 {
                     MvModelUnit.TGridMd lGridMd = (MvModelUnit.TGridMd)(lMd.GetModelWithAddress("assignmentstaff-model-endless"));
                     int lTempRowCount = lGridMd.RowCount();
@@ -276,10 +276,10 @@ namespace MvAssignmentEntryUnit
          Password)
         {
             TMvAssignmentEntryModel lModel = GetAssignmentEntryModel(AppStorageUnit, "/root/years[1]/");
-            if ((object)lModel != null)
+            if (lModel != null)
             {
                 MvModelUnit.TGridMd lGridMd = (MvModelUnit.TGridMd)(lModel.GetModelWithAddress("assignmentstaff-model-endless"));
-                if ((object)lGridMd != null)
+                if (lGridMd != null)
                 {
                     if (lGridMd.RowCount() > 0)
                     {
@@ -306,7 +306,7 @@ namespace MvAssignmentEntryUnit
         {
             MvModelUnit.TMd lModel;
             lModel = GetAssignmentEntryModel(AppStorageUnit, "/root/years[1]/");
-            if ((object)lModel != null)
+            if (lModel != null)
                 return (MvModelUnit.TGridMd)lModel.GetModelWithAddress(TMvAssignmentEntryModel.cBudgetGrid);
             else
                 return null;
@@ -321,7 +321,7 @@ namespace MvAssignmentEntryUnit
             MvModelUnit.TGridMd lModelGridMd;
             string lGuid;
             lModelGridMd = MvUtilsUnit.TMvUtil.GetGridModel(AppStorageUnit, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
-            if ((object)lBudgetGridMd != null && (object)lModelGridMd != null)
+            if (lBudgetGridMd != null && lModelGridMd != null)
             {
                 for (i = lBudgetGridMd.ModelCount() - 1; i >= 0; i--)
                 {
@@ -437,25 +437,25 @@ namespace MvAssignmentEntryUnit
                 lAppVersion = "";
                 FileVersion = "";
                 IXMLNode aProps = Root.GetChildNodes().FindNode("metadata");
-                if ((object)aProps != null)
+                if (aProps != null)
                 {
                     IXMLNode Child = aProps.GetChildNodes().FindNode("app-version");
-                    if ((object)Child != null)
+                    if (Child != null)
                     {
                         lAppVersion = Child.GetText();
                     }
 
                     Child = aProps.GetChildNodes().FindNode("file-version");
-                    if ((object)Child != null)
+                    if (Child != null)
                     {
                         FileVersion = Child.GetText();
                     }
 
                     IXMLNode Data = Root.GetChildNodes().FindNode("data");
-                    if ((object)Data != null)
+                    if (Data != null)
                     {
                         Child = Data.GetChildNodes().FindNode("row");
-                        if ((object)Child != null)
+                        if (Child != null)
                         {
                             do
                             {
@@ -497,12 +497,12 @@ namespace MvAssignmentEntryUnit
             MvModelUnit.TGridMd lGridMd;
             MvModelUnit.TColMd lStDateMd, lEndDateMd, lCostMd, lCostThisYearMd;
             lGridMd = TMvAssignmentEntryModel.GetBudgetGrid(AppStorageUnit);
-            if ((object)lGridMd != null)
+            if (lGridMd != null)
             {
-                lStDateMd = (MvModelUnit.TColMd)(((MvModelUnit.TMd)lGridMd).GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationStart));
-                lEndDateMd = (MvModelUnit.TColMd)(((MvModelUnit.TMd)lGridMd).GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationEnd));
-                lCostMd = (MvModelUnit.TColMd)(((MvModelUnit.TMd)lGridMd).GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationCost));
-                lCostThisYearMd = (MvModelUnit.TColMd)(((MvModelUnit.TMd)lGridMd).GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationCostLastYear));
+                lStDateMd = (MvModelUnit.TColMd)(lGridMd.GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationStart));
+                lEndDateMd = (MvModelUnit.TColMd)(lGridMd.GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationEnd));
+                lCostMd = (MvModelUnit.TColMd)(lGridMd.GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationCost));
+                lCostThisYearMd = (MvModelUnit.TColMd)(lGridMd.GetModelWithAddress(TMvAssignmentEntryModel.cBudgetOperationCostLastYear));
                 {
                     int lTempForLimit5 = lGridMd.RowCount() - 1;
                     for (i = 0; i <= lTempForLimit5; i++)

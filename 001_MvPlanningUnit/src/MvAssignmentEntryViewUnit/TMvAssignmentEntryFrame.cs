@@ -186,14 +186,14 @@ namespace MvAssignmentEntryViewUnit {
 		}
 
 		public void SetHintText(object Sender) {
-			string LText = ((Borland.Vcl.TCustomEdit) (Sender as MvModelViewControlsUnit.TStrMvEdit)).Text;
-			((Borland.Vcl.TControl) (Sender as MvModelViewControlsUnit.TStrMvComboBox)).Hint = LText;
+			string LText = (Sender as MvModelViewControlsUnit.TStrMvEdit).Text;
+			(Sender as MvModelViewControlsUnit.TStrMvComboBox).Hint = LText;
 		}
 
 		public void AssignStaff_PersCodeNo_StrMvEditChange(object Sender) {
 			MvModelUnit.TMd LModel;
-			string LText = ((Borland.Vcl.TCustomEdit) (Sender as MvModelViewControlsUnit.TStrMvEdit)).Text;
-			LModel = AssignmentEntryModelView.GetModel(((MvModelViewControlsUnit.TBaseMvEdit) (Sender as MvModelViewControlsUnit.TStrMvEdit)).Address);
+			string LText = (Sender as MvModelViewControlsUnit.TStrMvEdit).Text;
+			LModel = AssignmentEntryModelView.GetModel((Sender as MvModelViewControlsUnit.TStrMvEdit).Address);
 			SSNNumberUnit.Units.SSNNumberUnit.CheckSsn(ref LText, false);
 			((object) LModel as MvModelUnit.TStrMd).Value = LText;
 		}
@@ -203,29 +203,29 @@ namespace MvAssignmentEntryViewUnit {
 		}
 
 		public void AssignStaff_Initials_StrMvEditExit(object Sender) {
-			((Borland.Vcl.TCustomEdit) AssignStaff_Initials_StrMvEdit).Text = Borland.Vcl.Units.SysUtils.AnsiUpperCase(((Borland.Vcl.TCustomEdit) AssignStaff_Initials_StrMvEdit).Text);
+			AssignStaff_Initials_StrMvEdit.Text = Borland.Vcl.Units.SysUtils.AnsiUpperCase(AssignStaff_Initials_StrMvEdit.Text);
 		}
 
 		public void AssignStaff_FirstName_StrMvEditExit(object Sender) {
 			MvModelUnit.TStrMd LSurname;
-			LSurname = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/surname-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(((Borland.Vcl.TCustomDrawGrid) AssignmentStaff_MvEndless).Row) + "]");
-			UpdateSign(((Borland.Vcl.TCustomEdit) AssignStaff_FirstName_StrMvEdit).Text, LSurname.Value);
+			LSurname = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/surname-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(AssignmentStaff_MvEndless.Row) + "]");
+			UpdateSign(AssignStaff_FirstName_StrMvEdit.Text, LSurname.Value);
 		}
 
 		public void AssignStaff_Surname_StrMvEditExit(object Sender) {
 			MvModelUnit.TStrMd LFirstName;
-			LFirstName = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/first-name-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(((Borland.Vcl.TCustomDrawGrid) AssignmentStaff_MvEndless).Row) + "]");
-			UpdateSign(LFirstName.Value, ((Borland.Vcl.TCustomEdit) AssignStaff_Surname_StrMvEdit).Text);
+			LFirstName = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/first-name-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(AssignmentStaff_MvEndless.Row) + "]");
+			UpdateSign(LFirstName.Value, AssignStaff_Surname_StrMvEdit.Text);
 		}
 
 		public void UpdateSignAndDateClick(object Sender) {
 			MvModelUnit.TStrMd LInitials;
-			LInitials = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/initials-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(((Borland.Vcl.TCustomDrawGrid) AssignmentStaff_MvEndless).Row) + "]");
+			LInitials = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/initials-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(AssignmentStaff_MvEndless.Row) + "]");
 			SigningUtilsUnit.TSign.SetSignumAndDate(SigningUtilsUnit.TSign.xb.cdz, LInitials.Value);
 		}
 
 		public void MoveLeftSpeedButtonClick(object Sender) {
-			((Borland.Vcl.TWinControl) BudgetMvEndless).SetFocus();
+			BudgetMvEndless.SetFocus();
 			FStartIndex--;
 			SetButtonStatus();
 			UpdateAssignmentStaffColumns();
@@ -233,7 +233,7 @@ namespace MvAssignmentEntryViewUnit {
 		}
 
 		public void MoveRightSpeedButtonClick(object Sender) {
-			((Borland.Vcl.TWinControl) BudgetMvEndless).SetFocus();
+			BudgetMvEndless.SetFocus();
 			FStartIndex++;
 			SetButtonStatus();
 			UpdateAssignmentStaffColumns();
@@ -275,14 +275,14 @@ namespace MvAssignmentEntryViewUnit {
 		public void AssignmetEntry_PageControlChanging(object Sender, ref bool AllowChange) {
 			if (AssignmetEntry_PageControl.ActivePage == MultiUserTabSheet) {
 				if (ShareBtn.Enabled) {
-					((Borland.Vcl.TWinControl) ShareBtn).SetFocus();
+					ShareBtn.SetFocus();
 				}
 				else {
 					if (MergeBtn.Enabled) {
-						((Borland.Vcl.TWinControl) MergeBtn).SetFocus();
+						MergeBtn.SetFocus();
 					}
 					else {
-						((Borland.Vcl.TWinControl) MultiUserFrame.TopicsTreeView).SetFocus();
+						MultiUserFrame.TopicsTreeView.SetFocus();
 					}
 				}
 
@@ -406,10 +406,10 @@ namespace MvAssignmentEntryViewUnit {
 						return Result;
 					}
 
-					if ((SharedForm != null) && (((Borland.Vcl.TStrings) SharedForm.FileList).Count != 0)) {
-						for (i = 0; i <= ((Borland.Vcl.TStrings) SharedForm.FileList).Count - 1; i++) {
-							if (!Borland.Vcl.Units.SysUtils.SameText(((Borland.Vcl.TStrings) SharedForm.FileList).get_Strings(i), LTargetAppStorage.FileName)) {
-								LMergeFiles.Add().FileName = ((Borland.Vcl.TStrings) SharedForm.FileList).get_Strings(i);
+					if ((SharedForm != null) && (SharedForm.FileList.Count != 0)) {
+						for (i = 0; i <= SharedForm.FileList.Count - 1; i++) {
+							if (!Borland.Vcl.Units.SysUtils.SameText(SharedForm.FileList.get_Strings(i), LTargetAppStorage.FileName)) {
+								LMergeFiles.Add().FileName = SharedForm.FileList.get_Strings(i);
 							}
 
 						}
@@ -431,8 +431,8 @@ namespace MvAssignmentEntryViewUnit {
 								}
 
 								WriteApplicationList(LTopicListTarget, LTargetAppStorage);
-								((Borland.Vcl.TList) LTopicListTarget).Free();
-								((Borland.Vcl.TList) LTopicListSource).Free();
+								LTopicListTarget.Free();
+								LTopicListSource.Free();
 								if (!HandelWpDoc_Add(LSourceAppStorage, LTargetAppStorage, MvNavigationTreeUnit.TWpMdTypeSet.wmtWp)) {
 									return Result;
 								}
@@ -525,7 +525,7 @@ namespace MvAssignmentEntryViewUnit {
 					}
 
 					ShareFileNamesForm.FileName = Borland.Vcl.Units.SysUtils.ExtractFileName(AppStorage.FileName);
-					if (HideFileListDlg || (((Borland.Vcl.TCustomForm) ShareFileNamesForm).ShowModal() == Borland.Vcl.Units.Controls.mrOk)) {
+					if (HideFileListDlg || (ShareFileNamesForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk)) {
 						AppStorage.AccessManager.ShareGuid = AuditBasicUnit.TAuditBasic.CreateGUID(false);
 						AppStorage.AccessManager.ShareDate = Borland.Vcl.Units.SysUtils.Now();
 						AppStorage.AccessManager.OriginalFileName = Borland.Vcl.Units.SysUtils.ExtractFileName(AppStorage.FileName);
@@ -828,7 +828,7 @@ namespace MvAssignmentEntryViewUnit {
 
 		protected internal void UpdateSign(string Name, string Surname) {
 			MvModelUnit.TStrMd LInitials;
-			LInitials = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/initials-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(((Borland.Vcl.TCustomDrawGrid) AssignmentStaff_MvEndless).Row) + "]");
+			LInitials = (MvModelUnit.TStrMd) AssignmentEntryModelView.GetModel("assignmentstaff-model-endless/initials-edit[" + Borland.Vcl.Units.SysUtils.IntToStr(AssignmentStaff_MvEndless.Row) + "]");
 			if (!string.IsNullOrEmpty(Name) && !string.IsNullOrEmpty(Surname) && string.IsNullOrEmpty(LInitials.Value)) {
 				LInitials.Value = Borland.Vcl.Units.SysUtils.AnsiUpperCase(Name.Substring(0, 1) + Surname.Substring(0, 1));
 			}
@@ -848,7 +848,7 @@ namespace MvAssignmentEntryViewUnit {
 			TopPanel_Frame.Align = Borland.Vcl.TAlign.alClient;
 			AssignmetEntry_PageControl.ActivePage = TabSheet1;
 			if (AssignmentStaff_MvEndless.Enabled && AssignmentStaff_MvEndless.Visible) {
-				((Borland.Vcl.TWinControl) AssignmentStaff_MvEndless).SetFocus();
+				AssignmentStaff_MvEndless.SetFocus();
 			}
 
 		}
@@ -1042,7 +1042,7 @@ namespace MvAssignmentEntryViewUnit {
 			if ((FNoOfAssignmentStaff < (AssignmentStaff_MvEndless.Rows - 1))) {
 				MvModelUnit.TGridMd LGridModel;
 				LGridModel = MvUtilsUnit.TMvUtil.GetGridModel(FAppStorageUnit, "/root/years[1]/fundamentaldata/AssignmentEntry/assignmentstaff-model-endless");
-				((MvModelUnit.TMd) LGridModel).NotifyObservers((MvModelUnit.IObserverMessage) new MvModelUnit.TObserverMessage(default(MvModelUnit.TObserverEvent), ((MvModelUnit.TMd) LGridModel).GetAddress(), "Item visibile updated"));
+				LGridModel.NotifyObservers(new MvModelUnit.TObserverMessage(default(MvModelUnit.TObserverEvent), LGridModel.GetAddress(), "Item visibile updated"));
 				FNoOfAssignmentStaff = MvAssignmentEntryUnit.TMvAssignmentEntryModel.NumberOfAssignmentStaffInBudget(FAppStorageUnit);
 			}
 
@@ -1051,7 +1051,7 @@ namespace MvAssignmentEntryViewUnit {
 			TMvAssignmentEntryFrame.UpdateBudgetColumn(this, 2, Position3Label, Tariff3FloatMvEdit, Time3FloatMvEdit);
 			TMvAssignmentEntryFrame.UpdateBudgetColumn(this, 3, Position4Label, Tariff4FloatMvEdit, Time4FloatMvEdit);
 			TMvAssignmentEntryFrame.UpdateBudgetColumn(this, 4, Position5Label, Tariff5FloatMvEdit, Time5FloatMvEdit);
-			BudgetMvEndless.ReconnectToView((MvViewUnit.TView) null);
+			BudgetMvEndless.ReconnectToView(null);
 		}
 
 		protected internal void Merge(AuditStorageUnit.TAuditStorageUnit ASourceStorageUnit, AuditStorageUnit.TAuditStorageUnit ATargetStorageUnit, string ATopicGuid, string AUserName, Borland.Vcl.TObjectList TargetApplicationList, Borland.Vcl.TObjectList SourceApplicationList) {
@@ -1181,11 +1181,11 @@ namespace MvAssignmentEntryViewUnit {
 						TargetPostModel = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(ATargetStorageUnit, SourceModel.Id, 1);
 						if ((SourcePostModel != null) && (TargetPostModel != null)) {
 							PostOwnerModel = TargetPostModel.Owner;
-							TempInt = PostOwnerModel.IndexOf((MvModelUnit.TMd) TargetPostModel);
-							PostOwnerModel.RemoveModel((MvModelUnit.TMd) TargetPostModel);
+							TempInt = PostOwnerModel.IndexOf(TargetPostModel);
+							PostOwnerModel.RemoveModel(TargetPostModel);
 							TargetPostModel = null;
-							SourcePostModel.Owner.ExtractModel((MvModelUnit.TMd) SourcePostModel);
-							PostOwnerModel.InsertModel(TempInt, (MvModelUnit.TMd) SourcePostModel, true);
+							SourcePostModel.Owner.ExtractModel(SourcePostModel);
+							PostOwnerModel.InsertModel(TempInt, SourcePostModel, true);
 							SourceReferenceModel = MvAccountReferenceModelUnit.TMvAccountReferenceModel.GetReferenceModel(MvAccountReferenceModelUnit.TMvAccountReferenceModel.hy.bpe, ASourceStorageUnit);
 							TargetReferenceModel = MvAccountReferenceModelUnit.TMvAccountReferenceModel.GetReferenceModel(MvAccountReferenceModelUnit.TMvAccountReferenceModel.hy.bpe, ATargetStorageUnit);
 							SourceAccountList = ASourceStorageUnit.PostAccountList.GetAccountList(SourcePostModel.Id);
@@ -1229,14 +1229,14 @@ namespace MvAssignmentEntryViewUnit {
 						TargetProcessMd = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditProcessModel(ATargetStorageUnit, SourceModel.Id, 1);
 						if (SourceProcessModel != null) {
 							if (TargetProcessMd != null) {
-								TempInt = TargetProcessList.IndexOf((MvModelUnit.TMd) TargetProcessMd);
-								TargetProcessList.RemoveModel((MvModelUnit.TMd) TargetProcessMd);
+								TempInt = TargetProcessList.IndexOf(TargetProcessMd);
+								TargetProcessList.RemoveModel(TargetProcessMd);
 								TargetProcessMd = null;
 							}
 
-							TempPos = SourceProcessList.IndexOf((MvModelUnit.TMd) SourceProcessModel);
-							SourceProcessList.ExtractModel((MvModelUnit.TMd) SourceProcessModel);
-							TargetProcessList.InsertModel(TempInt, (MvModelUnit.TMd) SourceProcessModel, true);
+							TempPos = SourceProcessList.IndexOf(SourceProcessModel);
+							SourceProcessList.ExtractModel(SourceProcessModel);
+							TargetProcessList.InsertModel(TempInt, SourceProcessModel, true);
 						}
 
 					}
@@ -1273,20 +1273,20 @@ namespace MvAssignmentEntryViewUnit {
 			int i;
 			MvRoutineDescriptionUnit.TMvRoutineDescriptionModel Routine;
 			Routine = (MvRoutineDescriptionUnit.TMvRoutineDescriptionModel) SourceMd;
-			if ((TargetApplicationList != null) && (SourceApplicationList != null) && (((Borland.Vcl.TList) TargetApplicationList).Count == ((Borland.Vcl.TList) SourceApplicationList).Count)) {
+			if ((TargetApplicationList != null) && (SourceApplicationList != null) && (TargetApplicationList.Count == SourceApplicationList.Count)) {
 				if (Routine.IsItProcess()) {
-					for (i = 0; i <= ((Borland.Vcl.TList) TargetApplicationList).Count - 1; i++) {
-						(((Borland.Vcl.TList) TargetApplicationList).get_Items(i) as TApplicationRow).Effective = (((Borland.Vcl.TList) SourceApplicationList).get_Items(i) as TApplicationRow).Effective;
+					for (i = 0; i <= TargetApplicationList.Count - 1; i++) {
+						(TargetApplicationList.get_Items(i) as TApplicationRow).Effective = (SourceApplicationList.get_Items(i) as TApplicationRow).Effective;
 					}
 
 				}
 				else if (Routine.IsProcess()) {
-					for (i = 0; i <= ((Borland.Vcl.TList) TargetApplicationList).Count - 1; i++) {
+					for (i = 0; i <= TargetApplicationList.Count - 1; i++) {
 						bool LHasConnection;
 						string Tempstr;
-						LHasConnection = MvUtilsUnit.TMvUtil.ExistInList(SourceMd.Id, (((Borland.Vcl.TList) SourceApplicationList).get_Items(i) as TApplicationRow).Connections);
-						Tempstr = MvUtilsUnit.TMvUtil.SetStrInList(LHasConnection, SourceMd.Id, (((Borland.Vcl.TList) TargetApplicationList).get_Items(i) as TApplicationRow).Connections);
-						(((Borland.Vcl.TList) TargetApplicationList).get_Items(i) as TApplicationRow).Connections = Tempstr;
+						LHasConnection = MvUtilsUnit.TMvUtil.ExistInList(SourceMd.Id, (SourceApplicationList.get_Items(i) as TApplicationRow).Connections);
+						Tempstr = MvUtilsUnit.TMvUtil.SetStrInList(LHasConnection, SourceMd.Id, (TargetApplicationList.get_Items(i) as TApplicationRow).Connections);
+						(TargetApplicationList.get_Items(i) as TApplicationRow).Connections = Tempstr;
 					}
 
 				}
@@ -1394,10 +1394,10 @@ namespace MvAssignmentEntryViewUnit {
 			InformationSystemGridModel = MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.GetApplicationGrid(MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.iv.bpx, AppStorage);
 			if (InformationSystemGridModel != null) {
 				for (i = 0; i <= InformationSystemGridModel.RowCount() - 1; i++) {
-					Application = ((MvModelUnit.TStrMd) ((MvModelUnit.TMd) InformationSystemGridModel).GetModelWithAddress("application").GetModel(i)).Value;
-					Effective = ((MvModelUnit.TBoolMd) ((MvModelUnit.TMd) InformationSystemGridModel).GetModelWithAddress("effective").GetModel(i)).Value;
-					Connections = ((MvModelUnit.TStrMd) ((MvModelUnit.TMd) InformationSystemGridModel).GetModelWithAddress("connections").GetModel(i)).Value;
-					((Borland.Vcl.TList) Result).Add(new TApplicationRow(Application, Effective, Connections));
+					Application = ((MvModelUnit.TStrMd) InformationSystemGridModel.GetModelWithAddress("application").GetModel(i)).Value;
+					Effective = ((MvModelUnit.TBoolMd) InformationSystemGridModel.GetModelWithAddress("effective").GetModel(i)).Value;
+					Connections = ((MvModelUnit.TStrMd) InformationSystemGridModel.GetModelWithAddress("connections").GetModel(i)).Value;
+					Result.Add(new TApplicationRow(Application, Effective, Connections));
 				}
 
 			}
@@ -1414,14 +1414,14 @@ namespace MvAssignmentEntryViewUnit {
 			InformationSystemGridModel = MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.GetApplicationGrid(MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.iv.bpx, AppStorage);
 			if (InformationSystemGridModel != null) {
 				InformationSystemGridModel.DeleteAllRows();
-				for (i = 0; i <= ((Borland.Vcl.TList) ApplicationList).Count - 1; i++) {
+				for (i = 0; i <= ApplicationList.Count - 1; i++) {
 					InformationSystemGridModel.AddRow();
-					Application = (((Borland.Vcl.TList) ApplicationList).get_Items(i) as TApplicationRow).Application;
-					Effective = (((Borland.Vcl.TList) ApplicationList).get_Items(i) as TApplicationRow).Effective;
-					Connections = (((Borland.Vcl.TList) ApplicationList).get_Items(i) as TApplicationRow).Connections;
-					((MvModelUnit.TStrMd) ((MvModelUnit.TMd) InformationSystemGridModel).GetModelWithAddress("application").GetModel(i)).Value = Application;
-					((MvModelUnit.TBoolMd) ((MvModelUnit.TMd) InformationSystemGridModel).GetModelWithAddress("effective").GetModel(i)).Value = Effective;
-					((MvModelUnit.TStrMd) ((MvModelUnit.TMd) InformationSystemGridModel).GetModelWithAddress("connections").GetModel(i)).Value = Connections;
+					Application = (ApplicationList.get_Items(i) as TApplicationRow).Application;
+					Effective = (ApplicationList.get_Items(i) as TApplicationRow).Effective;
+					Connections = (ApplicationList.get_Items(i) as TApplicationRow).Connections;
+					((MvModelUnit.TStrMd) InformationSystemGridModel.GetModelWithAddress("application").GetModel(i)).Value = Application;
+					((MvModelUnit.TBoolMd) InformationSystemGridModel.GetModelWithAddress("effective").GetModel(i)).Value = Effective;
+					((MvModelUnit.TStrMd) InformationSystemGridModel.GetModelWithAddress("connections").GetModel(i)).Value = Connections;
 				}
 
 			}
@@ -1439,26 +1439,26 @@ namespace MvAssignmentEntryViewUnit {
 			if (Self.FNoOfAssignmentStaff > Column) {
 				LGuid = MvAssignmentEntryUnit.TMvAssignmentEntryModel.GetGuidForAssignmentStaffPerson(Self.FAppStorageUnit, Column + Self.FStartIndex);
 				SignatureFrameUnit.TSignatureFrame.AssignmentstaffSignersFromGuid(Self.FAppStorageUnit, LGuid, out LAssignmentPerson);
-				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Address = "/root/years[1]/fundamentaldata/AssignmentEntry/budget-grid/" + LGuid;
-				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Enabled = true;
+				TimeCol.Address = "/root/years[1]/fundamentaldata/AssignmentEntry/budget-grid/" + LGuid;
+				TimeCol.Enabled = true;
 				Self.BudgetMvEndless.Columns[2 + Column].Caption = LAssignmentPerson.Sign;
 				if (!string.IsNullOrEmpty(LAssignmentPerson.Sign)) {
-					((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Address = LAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(LAssignmentPerson.FoundInRow) + "]";
-					((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Enabled = true;
+					TariffCol.Address = LAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(LAssignmentPerson.FoundInRow) + "]";
+					TariffCol.Enabled = true;
 					PositionLabel.Caption = SignatureFrameUnit.TSignatureFrame.ShortPosition(LAssignmentPerson, false);
-					((Borland.Vcl.TControl) PositionLabel).Hint = PersonHint(LAssignmentPerson);
+					PositionLabel.Hint = PersonHint(LAssignmentPerson);
 					PositionLabel.ShowHint = true;
 				}
 
 			}
 			else {
-				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Address = "";
-				((MvModelViewControlsUnit.TBaseMvEdit) TimeCol).Enabled = false;
+				TimeCol.Address = "";
+				TimeCol.Enabled = false;
 				Self.BudgetMvEndless.Columns[2 + Column].Caption = "";
 				PositionLabel.Caption = "";
 				PositionLabel.ShowHint = false;
-				((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Address = "";
-				((MvModelViewControlsUnit.TBaseMvEdit) TariffCol).Enabled = false;
+				TariffCol.Address = "";
+				TariffCol.Enabled = false;
 			}
 
 		}

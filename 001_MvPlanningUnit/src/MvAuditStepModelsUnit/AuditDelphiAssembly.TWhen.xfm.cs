@@ -142,7 +142,7 @@ public TWhen(MvAuditStepModelsUnit.TStepMd Owner, Borland.Vcl.IXMLNode ModelElem
   TempElement = ModelElement.GetChildNodes().FindNode("status-date");
   if ((TempElement != null) && (TempElement.GetIsTextElement()))
   {
-    this.FStatusDate = (Borland.Delphi.TDateTime)(CYVEVIADateUnit.TCyveviaDate.ISO8601StrToDateTime(TempElement.GetText()));
+    this.FStatusDate = CYVEVIADateUnit.TCyveviaDate.ISO8601StrToDateTime(TempElement.GetText());
   }
   else
   {
@@ -695,17 +695,17 @@ public static string WhenStatusSetToLanguageIndependentStr(ReTypes.TWhenStatusSe
 
 public void Free()
 {
-  Borland.Delphi.TObjectHelper.Free((object)this);
+  Borland.Delphi.TObjectHelper.Free(this);
 }
 
 public object FieldAddress(string AName)
 {
-  return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+  return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 }
 
 public void Dispatch(ref object Message)
 {
-  Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+  Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
 }
 
 static TWhen()

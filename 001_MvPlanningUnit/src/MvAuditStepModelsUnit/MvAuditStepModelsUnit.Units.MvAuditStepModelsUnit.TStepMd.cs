@@ -377,21 +377,21 @@ namespace MvAuditStepModelsUnit
             // The element names and value encodings written here must match what the XML
             // constructor reads back.
             IDomNode = base.ToXmlElement(ParentElement, Param);
-            AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("guid"), FGuid);
-            AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("header"), FHeader);
-            AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("text"), FText);
+            AppendTextNode(((object)this as fp), IDomNode, ("guid"), FGuid);
+            AppendTextNode(((object)this as fp), IDomNode, ("header"), FHeader);
+            AppendTextNode(((object)this as fp), IDomNode, ("text"), FText);
 
             // When saving as an audit step template, every step is written as active "t"
             // regardless of its current state. Steps with the rtManually review type are the
             // exception and keep their real state.
             if ((Param != ((null))) && (Param is TReWriteXmlParam) && ((Param) as TReWriteXmlParam).IsAuditStepTemplate && FReviewType != TReviewType.rtManually)
-                AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("on"), ActiveStagesToStr((object)(this) as fp, TActiveStages.asTemplate));
+                AppendTextNode(((object)this as fp), IDomNode, ("on"), ActiveStagesToStr((object)(this) as fp, TActiveStages.asTemplate));
             else
-                AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("on"), ActiveStagesToStr((object)(this) as fp, FActive));
+                AppendTextNode(((object)this as fp), IDomNode, ("on"), ActiveStagesToStr((object)(this) as fp, FActive));
 
-            AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("pt-refs"), FPostTypeRefs);
-            AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("rt"), ReviewTypeToStr((object)(this) as fp, FReviewType));
-            AppendTextNode((TMd.__n79f14a4544ea1e3731fc84c3)((object)this as fp), IDomNode, ("pc"), FPostConnections);
+            AppendTextNode(((object)this as fp), IDomNode, ("pt-refs"), FPostTypeRefs);
+            AppendTextNode(((object)this as fp), IDomNode, ("rt"), ReviewTypeToStr((object)(this) as fp, FReviewType));
+            AppendTextNode(((object)this as fp), IDomNode, ("pc"), FPostConnections);
             // The "wl" element is written only when there is at least one entry, matching the
             // optional read.
             if (FWhenList.Count > 0)
@@ -925,7 +925,7 @@ namespace MvAuditStepModelsUnit
                 for (; I != _auto_11; ++I)
                 {
                     // A ref made only of whitespace counts as unset.
-                    result = (string.CompareOrdinal(((string)(SysUtils.Trim(Self[I].WhenRef))), (String.Empty)) != 0);
+                    result = (string.CompareOrdinal(SysUtils.Trim(Self[I].WhenRef), (String.Empty)) != 0);
                     if (result)
                     {
                         break;
@@ -972,14 +972,14 @@ namespace MvAuditStepModelsUnit
 
         public void Free()
         {
-            TObjectHelper.Free((object)this);
+            TObjectHelper.Free(this);
         }
 
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
             __na21253d601aa31a4612b438b result;
-            result = TObjectHelper.ClassType((object)this);
+            result = TObjectHelper.ClassType(this);
             return result;
         }
 

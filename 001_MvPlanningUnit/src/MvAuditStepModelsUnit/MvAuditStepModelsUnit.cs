@@ -283,7 +283,7 @@ GetCount();
             ChildNode = ModelElement.GetChildNodes().FindNode("dt");
             if ((ChildNode != null) && ChildNode.GetIsTextElement())
             {
-                FDate = (TDateTime)CYVEVIADateUnit.TCyveviaDate.ISO8601StrToDateTime(ChildNode.GetText());
+                FDate = CYVEVIADateUnit.TCyveviaDate.ISO8601StrToDateTime(ChildNode.GetText());
             }
             else
             {

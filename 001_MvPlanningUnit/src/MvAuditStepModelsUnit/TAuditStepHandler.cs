@@ -345,7 +345,7 @@ namespace MvAuditStepModelsUnit
             {
                 if (TAuditStepHandler.ExistInList(
                         TAuditStepHandler.hk.boq, 
-                        ((MvModelUnit.TMd)PostTypeMd.GetModel(I)).Id, 
+                        PostTypeMd.GetModel(I).Id, 
                         PostTypeRefs))
                 {
                     PostTypeItemText = ((TShortStrMd)PostTypeMd.GetModel(I)).ShortValue;

@@ -146,15 +146,15 @@ public partial class TCtrlMd : TMd
         else
             reWriteXmlParam = false;
         if (!reWriteXmlParam)
-            AppendTextNode(this as TCtrlMd, result, "on", BooleanToStr(FIsOn));
-        AppendTextNode(this as TCtrlMd, result, "special-risk", BooleanToStr(FSpecialRisk));
-        AppendTextNode(this as TCtrlMd, result, "text", FText);
+            AppendTextNode(this, result, "on", BooleanToStr(FIsOn));
+        AppendTextNode(this, result, "special-risk", BooleanToStr(FSpecialRisk));
+        AppendTextNode(this, result, "text", FText);
         // Written with the same language-independent codes the XML constructor reads, so the type
         // round-trips.
-        AppendTextNode(this as TCtrlMd, result, "toc", TypeOfControlStr(TypeOfControl, true));
+        AppendTextNode(this, result, "toc", TypeOfControlStr(TypeOfControl, true));
         if (!reWriteXmlParam)
-            AppendTextNode(this as TCtrlMd, result, "test-on", BooleanToStr(FTestIsOn));
-        AppendTextNode(this as TCtrlMd, result, "test-of-ctrl", FTestOfControl);
+            AppendTextNode(this, result, "test-on", BooleanToStr(FTestIsOn));
+        AppendTextNode(this, result, "test-of-ctrl", FTestOfControl);
         return result;
     }
 

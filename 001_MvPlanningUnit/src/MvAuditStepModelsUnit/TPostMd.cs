@@ -204,7 +204,7 @@ namespace MvAuditStepModelsUnit
         }
 
         [TIdentifier("CreateXml")]
-        public TPostMd(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue((MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)0)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Unused): base(ModelElement, FileVersion, (MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)0)
+        public TPostMd(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In, DefaultParameterValue((MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa)0)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa Unused): base(ModelElement, FileVersion, 0)
         {
             Borland.Vcl.IXMLNode tmpNode = ModelElement.GetChildNodes().FindNode("pt-ref");
             if (tmpNode != null) FPostTypeRef = tmpNode.GetText();
@@ -246,7 +246,7 @@ namespace MvAuditStepModelsUnit
                         // silently.
                         if (CompareStr(tmpNode.GetLocalName(), "ac") == 0)
                             if (CountryAppSpecificBaseUnit.TBaseCountryAppUtils.CheckACtoPostInRange(CountryAppSpecificBaseUnit.TBaseCountryAppUtils.ff.bml, this.Id, PostTypeItemRef))
-                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, (TAccountClaim.TXmlCreateTag)0));
+                                FAccountClaimList.Add(new TAccountClaim(this, tmpNode, FileVersion, 0));
                         tmpNode = tmpNode.NextSibling();
                     }
                     while (!(tmpNode == null));

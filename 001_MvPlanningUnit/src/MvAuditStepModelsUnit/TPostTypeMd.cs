@@ -68,9 +68,9 @@ public partial class TPostTypeMd : TMd
     public override IXMLNode ToXmlElement(IXMLNode ParentElement, [DefaultParameterValue(null)] TWriteXmlParam Param)
     {
         IXMLNode result = base.ToXmlElement(ParentElement, Param);
-        AppendTextNode(this as TPostTypeMd, result, "guid", FGuid);
-        AppendTextNode(this as TPostTypeMd, result, "sort", BooleanToStr(FSort));
-        AppendTextNode(this as TPostTypeMd, result, "multiple", BooleanToStr(FMultiple));
+        AppendTextNode(this, result, "guid", FGuid);
+        AppendTextNode(this, result, "sort", BooleanToStr(FSort));
+        AppendTextNode(this, result, "multiple", BooleanToStr(FMultiple));
         return result;
     }
 

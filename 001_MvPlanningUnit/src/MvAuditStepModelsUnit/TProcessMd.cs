@@ -33,11 +33,11 @@ namespace MvAuditStepModelsUnit
         {
             MvModelUnit.TMd aModel = default(MvModelUnit.TMd);
             TCtrlMd result = default(TCtrlMd);
-            result = (TCtrlMd)(null);
-            aModel = (MvModelUnit.TMd)(this.GetCtrlListMd());
+            result = null;
+            aModel = this.GetCtrlListMd();
             if (aModel != null)
             {
-                result = (TCtrlMd)(((TCtrlMd)((MvModelUnit.TMd)aModel).GetModel(I)));
+                result = ((TCtrlMd)aModel.GetModel(I));
             }
 
             return result;
@@ -47,11 +47,11 @@ namespace MvAuditStepModelsUnit
         {
             MvModelUnit.TMd aModel = default(MvModelUnit.TMd);
             int result = default(int);
-            result = (System.Int32)(0);
-            aModel = (MvModelUnit.TMd)(this.GetCtrlListMd());
+            result = 0;
+            aModel = this.GetCtrlListMd();
             if (aModel != null)
             {
-                result = (System.Int32)(((MvModelUnit.TMd)aModel).ModelCount());
+                result = aModel.ModelCount();
             }
 
             return result;
@@ -61,11 +61,11 @@ namespace MvAuditStepModelsUnit
         {
             MvModelUnit.TMd aModel = default(MvModelUnit.TMd);
             int result = default(int);
-            result = (System.Int32)(0);
-            aModel = (MvModelUnit.TMd)(this.GetWcgwListMd());
+            result = 0;
+            aModel = this.GetWcgwListMd();
             if (aModel != null)
             {
-                result = (System.Int32)(((MvModelUnit.TMd)aModel).ModelCount());
+                result = aModel.ModelCount();
             }
 
             return result;
@@ -75,11 +75,11 @@ namespace MvAuditStepModelsUnit
         {
             MvModelUnit.TMd aModel = default(MvModelUnit.TMd);
             TWcgwMd result = default(TWcgwMd);
-            result = (TWcgwMd)(null);
-            aModel = (MvModelUnit.TMd)(this.GetWcgwListMd());
+            result = null;
+            aModel = this.GetWcgwListMd();
             if (aModel != null)
             {
-                result = (TWcgwMd)(((TWcgwMd)((MvModelUnit.TMd)aModel).GetModel(I)));
+                result = ((TWcgwMd)aModel.GetModel(I));
             }
 
             return result;
@@ -88,7 +88,7 @@ namespace MvAuditStepModelsUnit
         public TProcessMd(string Id, string Caption, string PostTypeRef) :
             base(Id, Caption)
         {
-            this.FPostTypeRef = (System.String)(PostTypeRef);
+            this.FPostTypeRef = PostTypeRef;
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace MvAuditStepModelsUnit
         public TProcessMd(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In][DefaultParameterValue(MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.AddAsNew)] MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa a) :
             base(ModelElement, FileVersion, MvModelUnit.TMd.__n61fe8b8c67aa6043a72eb7fa.AddAsNew)
         {
-            this.FPostTypeRef = (System.String)(BasicXmlUnit.TXml.GetTextElement(ModelElement, "pt-ref"));
+            this.FPostTypeRef = BasicXmlUnit.TXml.GetTextElement(ModelElement, "pt-ref");
         }
 
         /// <summary>
@@ -109,8 +109,8 @@ namespace MvAuditStepModelsUnit
         public override Borland.Vcl.IXMLNode ToXmlElement(Borland.Vcl.IXMLNode ParentElement, [DefaultParameterValue(null)] MvModelUnit.TWriteXmlParam Param)
         {
             Borland.Vcl.IXMLNode result = default(Borland.Vcl.IXMLNode);
-            result = (Borland.Vcl.IXMLNode)(base.ToXmlElement(ParentElement, (MvModelUnit.TWriteXmlParam)Param));
-            MvModelUnit.TMd.AppendTextNode((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TProcessMd.jg), result, "pt-ref", this.FPostTypeRef);
+            result = base.ToXmlElement(ParentElement, Param);
+            MvModelUnit.TMd.AppendTextNode((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TProcessMd.jg), result, "pt-ref", this.FPostTypeRef);
             return result;
         }
 
@@ -127,18 +127,18 @@ namespace MvAuditStepModelsUnit
         {
             bool result = default(bool);
             int i = default(int);
-            result = (System.Boolean)(false);
+            result = false;
             int rangeCheckLower1 = 0;
-            int rangeCheckUpper1 = ((Borland.Vcl.TStrings)Wcgw.CtrlRefs).Count - 1;
+            int rangeCheckUpper1 = Wcgw.CtrlRefs.Count - 1;
             i = rangeCheckLower1;
             int stop2 = rangeCheckUpper1;
             if (stop2 >= rangeCheckLower1)
             {
                 while (true)
                 {
-                    if (this.FindCtrlRef(((Borland.Vcl.TStrings)((TWcgwMd)Wcgw).CtrlRefs).get_Strings(i))?.IsOn == true)
+                    if (this.FindCtrlRef(Wcgw.CtrlRefs.get_Strings(i))?.IsOn == true)
                     {
-                        result = (System.Boolean)(true);
+                        result = true;
                         break;
                     }
 
@@ -181,14 +181,14 @@ namespace MvAuditStepModelsUnit
             {
                 while (true)
                 {
-                    wcgwMd = (TWcgwMd)(this.get_Wcgws(I));
-                    int rangeCheckLower2 = ((Borland.Vcl.TStrings)wcgwMd.CtrlRefs).Count - 1;
+                    wcgwMd = this.get_Wcgws(I);
+                    int rangeCheckLower2 = wcgwMd.CtrlRefs.Count - 1;
                     j = rangeCheckLower2;
                     if (rangeCheckLower2 >= 0)
                     {
                         while (true)
                         {
-                            if (string.Equals(((Borland.Vcl.TStrings)wcgwMd.CtrlRefs).get_Strings(j), Guid))
+                            if (string.Equals(wcgwMd.CtrlRefs.get_Strings(j), Guid))
                             {
                                 wcgwMd.CtrlRefs.Delete(j);
                             }
@@ -240,7 +240,7 @@ namespace MvAuditStepModelsUnit
         {
             int i = default(int);
             TCtrlMd result = default(TCtrlMd);
-            result = (TCtrlMd)(null);
+            result = null;
             int rangeCheckLower1 = 0;
             int rangeCheckUpper1 = CtrlCount - 1;
             i = rangeCheckLower1;
@@ -249,9 +249,9 @@ namespace MvAuditStepModelsUnit
             {
                 while (true)
                 {
-                    if (string.Equals((string)(this[i].Id), Ref))
+                    if (string.Equals(this[i].Id, Ref))
                     {
-                        result = (TCtrlMd)(this[i]);
+                        result = this[i];
                         break;
                     }
 

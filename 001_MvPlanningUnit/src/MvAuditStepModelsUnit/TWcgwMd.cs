@@ -155,12 +155,12 @@ public partial class TWcgwMd : TMd
             reWriteXmlParam = true;
         else
             reWriteXmlParam = false;
-        AppendTextNode(this as TWcgwMd, result, "guid", FGuid);
+        AppendTextNode(this, result, "guid", FGuid);
         if (!reWriteXmlParam)
-            AppendTextNode(this as TWcgwMd, result, "on", BooleanToStr(FIsOn));
-        AppendTextNode(this as TWcgwMd, result, "special-risk", BooleanToStr(FSpecialRisk));
-        AppendTextNode(this as TWcgwMd, result, "text", FText);
-        AppendTextNode(this as TWcgwMd, result, "crefs", FAccountClaimRefs);
+            AppendTextNode(this, result, "on", BooleanToStr(FIsOn));
+        AppendTextNode(this, result, "special-risk", BooleanToStr(FSpecialRisk));
+        AppendTextNode(this, result, "text", FText);
+        AppendTextNode(this, result, "crefs", FAccountClaimRefs);
         // "ctrl-refs" is always written, even when empty, with one "id" child per reference in
         // list order.
         e = result.AddChild("ctrl-refs");
@@ -174,7 +174,7 @@ public partial class TWcgwMd : TMd
                 last++;
                 do
                 {
-                    AppendTextNode(this as TWcgwMd, e, "id", FCtrlRefs!.get_Strings(i));
+                    AppendTextNode(this, e, "id", FCtrlRefs!.get_Strings(i));
                     i++;
                 } while (i != last);
             }

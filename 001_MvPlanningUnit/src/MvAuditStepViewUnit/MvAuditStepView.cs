@@ -279,8 +279,8 @@ namespace MvAuditStepViewUnit
 		{
 			// Only a click inside the status icon box at the top-left of a row toggles the step,
 			// and it does not move to the next step. Clicks elsewhere just select.
-			int Index = ((TCustomListBox)this.StepsListBox).ItemAtPos(Types.Point(X, Y), true);
-			TRect R = ((TCustomListBox)this.StepsListBox).ItemRect(Index);
+			int Index = this.StepsListBox.ItemAtPos(Types.Point(X, Y), true);
+			TRect R = this.StepsListBox.ItemRect(Index);
 			if (Y > R.Top + 1 && Y < R.Top + 1 + this.FScaledImageList.Height && X > R.Left + 1 && X < R.Left + 1 + this.FScaledImageList.Width) this.ToggleActiveOnSelectedStep(false);
 		}
 
@@ -429,7 +429,7 @@ namespace MvAuditStepViewUnit
 			// Deleting and re-adding the item at the same index is what makes the owner-drawn list
 			// box call MeasureItem again, so the row gets a new height after its text changed.
 			// When the removed item was the last one, Insert at Count is replaced by Add.
-			if (I == ((TCustomListBox)this.StepsListBox).Count) this.StepsListBox.Items.Add(""); else this.StepsListBox.Items.Insert(I, "");
+			if (I == this.StepsListBox.Count) this.StepsListBox.Items.Add(""); else this.StepsListBox.Items.Insert(I, "");
 			this.StepsListBox.ItemIndex = I;
 		}
 
@@ -442,7 +442,7 @@ namespace MvAuditStepViewUnit
 				// others.
 				if (this.FulFilledCheckListBox.get_Checked(I_I) && !(this.FMult))
 				{
-					for (int I = 0; I <= ((TCustomListBox)this.FulFilledCheckListBox).Count - 1; I++)
+					for (int I = 0; I <= this.FulFilledCheckListBox.Count - 1; I++)
 					{
 						if (this.FulFilledCheckListBox.get_Checked(I) && I_I != I) this.FulFilledCheckListBox.set_Checked(I, false);
 					}
@@ -471,7 +471,7 @@ namespace MvAuditStepViewUnit
 				AuditStepModelList = (TIndLstMd)(object)(TAuditStepHandler.FindAuditStepListModelUnderPost(this.FAppStorageUnit, this.FPost, 1));
 				if (AuditStepModelList != null)
 				{
-					int I = ((TMd)AuditStepModelList).IndexOf(this.FActiveStepModel);
+					int I = AuditStepModelList.IndexOf(this.FActiveStepModel);
 					// Moves the step in the model list. The list box index is then shifted by the
 					// same offset, which assumes the neighbouring row is a step (SetButtonStatus
 					// enforces this when grouping is on).
@@ -495,7 +495,7 @@ namespace MvAuditStepViewUnit
 			if (object.Equals(HintInfo.HintControl, this.StepsListBox))
 			{
 				HintInfo.HideTimeout = 7000;
-				HintInfo.HintPos = ((TControl)this.StepsListBox).ClientToScreen(((TCustomListBox)this.StepsListBox).ItemRect(this.StepsListBox.ItemIndex).BottomRight);
+				HintInfo.HintPos = this.StepsListBox.ClientToScreen(this.StepsListBox.ItemRect(this.StepsListBox.ItemIndex).BottomRight);
 			}
 		}
 
@@ -581,18 +581,18 @@ namespace MvAuditStepViewUnit
 
 		public void FulFilledCheckListBoxDrawItem(TWinControl Control, int Index, TRect Rect, TOwnerDrawState State)
 		{
-			TCanvas LCanvas = ((TCustomListBox)(TCheckListBox)(object)Control).Canvas;
+			TCanvas LCanvas = ((TCheckListBox)(object)Control).Canvas;
 			// -16777211 is a system colour value with the high bit set, which is how VCL encodes
 			// system colours.
 			if ((State & TOwnerDrawState.odSelected) != 0) LCanvas.Brush.Color = TColorStyle.GetEndlessActiveRowColor(TColorStyle.hg.bom); else LCanvas.Brush.Color = unchecked((TColor)(-16777211));
 			LCanvas.FillRect(Rect);
 			TCheckListBox CheckListBox = (TCheckListBox)(object)Control;
-			((TCustomListBox)CheckListBox).Canvas.Font.Color = (TColor)0;
+			CheckListBox.Canvas.Font.Color = 0;
 			// DrawTextBiDiModeFlags adjusts the flags for right-to-left layouts. The 2 px indent
 			// is applied on the side that fits the reading direction.
 			int TextFlags = CheckListBox.DrawTextBiDiModeFlags(2084);
-			if (!(((TControl)CheckListBox).UseRightToLeftAlignment())) Rect.Left = Rect.Left + 2; else Rect.Right = Rect.Right - 2;
-			IntPtr DC = ((TCustomListBox)CheckListBox).Canvas.Handle;
+			if (!(CheckListBox.UseRightToLeftAlignment())) Rect.Left = Rect.Left + 2; else Rect.Right = Rect.Right - 2;
+			IntPtr DC = CheckListBox.Canvas.Handle;
 			string Text = CheckListBox.Items.get_Strings(Index);
 			Windows.DrawText(DC, Text, Text != null ? Text.Length : 0, ref Rect, (uint)TextFlags);
 		}
@@ -641,7 +641,7 @@ namespace MvAuditStepViewUnit
 
 		internal void UpdateProgrammeList(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
 		{
-			((TCustomComboBox)this.ProgrammeComboBox).Clear();
+			this.ProgrammeComboBox.Clear();
 			this.FPostList.Clear();
 			// FPostList holds the item ids in the same order as the combo entries, so a combo
 			// index maps straight to an id.
@@ -684,12 +684,12 @@ namespace MvAuditStepViewUnit
 			TMd Md = null;
 			string PostTypeRef = "";
 			Md = TAuditStepHandler.FindPostTypeModel(this.FAppStorageUnit, this.FPost, 1);
-			for (int I = 0; I <= ((TCustomListBox)List).Count - 1; I++)
+			for (int I = 0; I <= List.Count - 1; I++)
 			{
 				if (List.get_Checked(I))
 				{
 					if (!(PostTypeRef == "")) PostTypeRef = PostTypeRef + ",";
-					PostTypeRef = PostTypeRef + ((TMd)(((TShortStrMd)(Md.GetModel(I + Ofs))))).Id;
+					PostTypeRef = PostTypeRef + ((TShortStrMd)(Md.GetModel(I + Ofs))).Id;
 				}
 			}
 
@@ -705,13 +705,13 @@ namespace MvAuditStepViewUnit
 			Md = TAuditStepHandler.FindPostTypeModel(this.FAppStorageUnit, this.FPost, 1);
 			for (int J = 0; J <= Md.ModelCount() - 1; J++)
 			{
-				if (TBaseCountryAppUtils.CheckACtoPostInRange(TBaseCountryAppUtils.ff.bml, this.FPost, ((TMd)(((TShortStrMd)(Md.GetModel(J))))).Id))
+				if (TBaseCountryAppUtils.CheckACtoPostInRange(TBaseCountryAppUtils.ff.bml, this.FPost, ((TShortStrMd)(Md.GetModel(J))).Id))
 				{
 					string Written = ((TShortStrMd)(Md.GetModel(J))).ShortValue;
 					if (!string.IsNullOrEmpty(Written)) Written = " [" + Written + "]";
 					string Post = ((TShortStrMd)(Md.GetModel(J))).Value;
 					List.Items.Add(Post + Written);
-					PostTypeRef = ((TMd)(((TShortStrMd)(Md.GetModel(J))))).Id;
+					PostTypeRef = ((TShortStrMd)(Md.GetModel(J))).Id;
 					List.set_Checked(I, TAuditStepHandler.ExistInList(TAuditStepHandler.hk.boq, PostTypeRef, this.FActiveStepModel.PostTypeRefs));
 					I += 1;
 				}
@@ -818,10 +818,10 @@ namespace MvAuditStepViewUnit
 					{
 						TWhen TmpWhen = FindWhenOrNull(StepModel, ListModel.GetModel(I).Id);
 						((TGridMd)this.TmpModelManager.Model).AddRow();
-						((TFldMd)(((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(0).GetModel(I) as TBoolMd)).VirtualData = ListModel.GetModel(I);
-						(((TColMd)((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(1))[I] as TStrMd).Value = ((TShortStrMd)(ListModel.GetModel(I))).Value;
-						((TFldMd)(((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(2).GetModel(I) as TStrMd)).VirtualData = ListModel.GetModel(I);
-						((TFldMd)(((TMd)((TGridMd)this.TmpModelManager.Model)).GetModel(3).GetModel(I) as TStrMd)).VirtualData = ListModel.GetModel(I);
+						(((TGridMd)this.TmpModelManager.Model).GetModel(0).GetModel(I) as TBoolMd).VirtualData = ListModel.GetModel(I);
+						(((TColMd)((TGridMd)this.TmpModelManager.Model).GetModel(1))[I] as TStrMd).Value = ((TShortStrMd)(ListModel.GetModel(I))).Value;
+						(((TGridMd)this.TmpModelManager.Model).GetModel(2).GetModel(I) as TStrMd).VirtualData = ListModel.GetModel(I);
+						(((TGridMd)this.TmpModelManager.Model).GetModel(3).GetModel(I) as TStrMd).VirtualData = ListModel.GetModel(I);
 					}
 				}
 			}
@@ -830,8 +830,8 @@ namespace MvAuditStepViewUnit
 			// model when it is null.
 			this.TimeOfControlMvCheckBox.ReconnectToView(null);
 			this.TimeOfControlTextMvLabel.ReconnectToView(null);
-			((TBaseMvEdit)this.PeriodStrMvEdit).ReconnectToView(null);
-			((TBaseMvEdit)this.AmountStrMvEdit).ReconnectToView(null);
+			this.PeriodStrMvEdit.ReconnectToView(null);
+			this.AmountStrMvEdit.ReconnectToView(null);
 		}
 
 		internal string GetModelsFulFilledRefFromIndex(int Index)
@@ -839,7 +839,7 @@ namespace MvAuditStepViewUnit
 			TMd Md = null;
 			string Result = "";
 			Md = TAuditStepHandler.FindPostTypeModel(this.FAppStorageUnit, this.FPost, 1);
-			if (Index >= 0 && Index < Md.ModelCount()) Result = ((TMd)(((TShortStrMd)(Md.GetModel(Index))))).Id;
+			if (Index >= 0 && Index < Md.ModelCount()) Result = ((TShortStrMd)(Md.GetModel(Index))).Id;
 			return Result;
 		}
 
@@ -857,7 +857,7 @@ namespace MvAuditStepViewUnit
 				this.DescriptionMemo.Enabled = false;
 				this.FulFilledCheckListBox.Items.Clear();
 				this.FulFilledCheckListBox.Enabled = false;
-				((TCustomListBox)this.PostConnectionsCheckListBox).Clear();
+				this.PostConnectionsCheckListBox.Clear();
 				this.UpdateTimeOfControlList(null);
 				this.TimeOfControlMvEndless.Enabled = false;
 				this.StepsListBox.ShowHint = true;
@@ -877,7 +877,7 @@ namespace MvAuditStepViewUnit
 					this.DescriptionMemo.Enabled = true;
 					this.GetModelsFulFilledToStepView(this.FulFilledCheckListBox);
 					this.FulFilledCheckListBox.Enabled = true;
-					this.UpdateTimeOfControlList(((TStepMd)(this.FActiveStepModel)));
+					this.UpdateTimeOfControlList(this.FActiveStepModel);
 					string PeriodNumber = null;
 					this.TimeOfControlMvEndless.Enabled = TPostHandler.PostHasTimeOfControl(this.FPost, out PeriodNumber);
 					if (this.FActiveStepModel.Active == TActiveStages.asOff || this.FActiveStepModel.Active == TActiveStages.asTemplate && !(TAuditStepHandler.FindAuditPostModel(this.FAppStorageUnit, this.FPost, 1).KeepAuditStepFilter(this.FActiveStepModel)))
@@ -905,7 +905,7 @@ namespace MvAuditStepViewUnit
 					this.ManuallyRadioButton.OnClick = new TNotifyEvent(this.HeaderEditExit);
 					this.AnalyticRadioButton.OnClick = new TNotifyEvent(this.HeaderEditExit);
 					this.TestRadioButton.OnClick = new TNotifyEvent(this.HeaderEditExit);
-					((TCustomListBox)this.PostConnectionsCheckListBox).Clear();
+					this.PostConnectionsCheckListBox.Clear();
 					this.FPostConnections = new TPostConnections(this.FAppStorageUnit, this.FActiveStepModel.PostConnections);
 					for (int J = 0; J <= this.FPostConnections.PostConnectionCount - 1; J++)
 					{
@@ -953,7 +953,7 @@ namespace MvAuditStepViewUnit
 				if ((State & TOwnerDrawState.odSelected) != 0)
 				{
 					LCanvas.Brush.Color = TColorStyle.GetEndlessActiveRowColor(TColorStyle.hg.bom);
-					LCanvas.Font.Color = (TColor)0;
+					LCanvas.Font.Color = 0;
 				}
 
 				LCanvas.FillRect(R);
@@ -1013,7 +1013,7 @@ namespace MvAuditStepViewUnit
 
 					Rec = Types.Rect(R.Left + MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cTextLeftMargin, R.Top + Result, R.Right - MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cTextRightMargin, R.Bottom);
 				}
-				else Rec = Types.Rect(MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cTextLeftMargin, 0, ((TControl)Control).ClientWidth - Windows.GetSystemMetrics(2) - MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cTextRightMargin, 0);
+				else Rec = Types.Rect(MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cTextLeftMargin, 0, Control.ClientWidth - Windows.GetSystemMetrics(2) - MvAuditStepViewUnit.Units.MvAuditStepViewUnit.cTextRightMargin, 0);
 				LCanvas.Font.Style = LCanvas.Font.Style & ~TFontStyles.fsBold;
 				LCanvas.Font.Height = this.FontHeight(8);
 				Format = 0;
@@ -1042,7 +1042,7 @@ namespace MvAuditStepViewUnit
 		internal void SelectFirstRow()
 		{
 			// When grouped, row 0 is a header, so the first step is at index 1.
-			if (((TCustomListBox)this.StepsListBox).Count > 0) this.StepsListBox.ItemIndex = 0 + (sbyte)(this.FSort ? 1 : 0); else this.StepsListBox.ItemIndex = (-1);
+			if (this.StepsListBox.Count > 0) this.StepsListBox.ItemIndex = 0 + (sbyte)(this.FSort ? 1 : 0); else this.StepsListBox.ItemIndex = (-1);
 			this.StepsListBox.SetFocus();
 			this.StepsListBoxClick(null);
 		}
@@ -1053,7 +1053,7 @@ namespace MvAuditStepViewUnit
 			// Up and Down need a step neighbour in the direction of the move. When grouped, a
 			// header above or below blocks the move, so a step never crosses into another group.
 			this.UpButton.Enabled = (I > 0 && (this.FList.get_Items(I)) is TRow && (!this.FSort || !((this.FList.get_Items(I - 1) as TRow).FStepModel == null)) && !(this.FActiveStepModel == null));
-			this.DownButton.Enabled = (I > (-1) && I < ((TCustomListBox)this.StepsListBox).Count - 1 && (this.FList.get_Items(I)) is TRow && (!this.FSort || !((this.FList.get_Items(I + 1) as TRow).FStepModel == null)) && !(this.FActiveStepModel == null));
+			this.DownButton.Enabled = (I > (-1) && I < this.StepsListBox.Count - 1 && (this.FList.get_Items(I)) is TRow && (!this.FSort || !((this.FList.get_Items(I + 1) as TRow).FStepModel == null)) && !(this.FActiveStepModel == null));
 			this.ConnectSelectionQueriesButton.Enabled = AuditSRUApp.AuditApp.GetUseAptaDocumentation(this.FAppStorageUnit);
 			this.LockHandle();
 		}
@@ -1081,7 +1081,7 @@ namespace MvAuditStepViewUnit
 				TMvUtil.DeleteModel(this.FAppStorageUnit, StepModel.GetAddress());
 				this.UpdateStepList();
 				I = this.FindIndexOfStepModel(StepModel);
-				if (((TCustomListBox)this.StepsListBox).Count > I) this.StepsListBox.ItemIndex = I; else this.StepsListBox.ItemIndex = ((TCustomListBox)this.StepsListBox).Count - 1;
+				if (this.StepsListBox.Count > I) this.StepsListBox.ItemIndex = I; else this.StepsListBox.ItemIndex = this.StepsListBox.Count - 1;
 				this.StepsListBoxClick(null);
 				this.StepsListBox.Invalidate();
 				this.SetButtonStatus();
@@ -1192,12 +1192,12 @@ namespace MvAuditStepViewUnit
 		internal bool GetChecked(TBoolMd Md)
 		{
 			int Index = 0;
-			if (this.FActiveStepModel != null) return this.FActiveStepModel.FindWhenRef(((TMd)(((TFldMd)Md).VirtualData as TShortStrMd)).Id, ref Index); else return false;
+			if (this.FActiveStepModel != null) return this.FActiveStepModel.FindWhenRef((Md.VirtualData as TShortStrMd).Id, ref Index); else return false;
 		}
 
 		internal void SetChecked(TBoolMd Md, bool Value, TCheckBoxState State)
 		{
-			string StepRef = ((TMd)(((TFldMd)Md).VirtualData as TShortStrMd)).Id;
+			string StepRef = (Md.VirtualData as TShortStrMd).Id;
 			int Index = 0;
 
 			if (this.FActiveStepModel != null)
@@ -1256,28 +1256,28 @@ namespace MvAuditStepViewUnit
 		{
 			string Result = "";
 			int Index = 0;
-			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef(((TMd)(((TFldMd)Md).VirtualData as TShortStrMd)).Id, ref Index)) Result = this.FActiveStepModel[Index].PeriodNumber;
+			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef((Md.VirtualData as TShortStrMd).Id, ref Index)) Result = this.FActiveStepModel[Index].PeriodNumber;
 			return Result;
 		}
 
 		internal void SetPeriodNumber(TStrMd Md, string Value)
 		{
 			int Index = 0;
-			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef(((TMd)(((TFldMd)Md).VirtualData as TShortStrMd)).Id, ref Index)) this.FActiveStepModel[Index].PeriodNumber = Value;
+			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef((Md.VirtualData as TShortStrMd).Id, ref Index)) this.FActiveStepModel[Index].PeriodNumber = Value;
 		}
 
 		internal string GetAmountPost(TStrMd Md)
 		{
 			string Result = "";
 			int Index = 0;
-			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef(((TMd)(((TFldMd)Md).VirtualData as TShortStrMd)).Id, ref Index)) Result = this.FActiveStepModel[Index].Amount;
+			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef((Md.VirtualData as TShortStrMd).Id, ref Index)) Result = this.FActiveStepModel[Index].Amount;
 			return Result;
 		}
 
 		internal void SetAmountPost(TStrMd Md, string Value)
 		{
 			int Index = 0;
-			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef(((TMd)(((TFldMd)Md).VirtualData as TShortStrMd)).Id, ref Index)) this.FActiveStepModel[Index].Amount = Value;
+			if (this.FActiveStepModel != null && this.FActiveStepModel.FindWhenRef((Md.VirtualData as TShortStrMd).Id, ref Index)) this.FActiveStepModel[Index].Amount = Value;
 		}
 
 		internal bool SelectedStepPanelMaximized()
@@ -1300,7 +1300,7 @@ namespace MvAuditStepViewUnit
 			{
 				// Collapsed height is the header strip plus 2 px, so only the step header panel
 				// shows.
-				this.StepPanel.Height = (int)(this.SelectedStepHeaderPanel.Height + 2);
+				this.StepPanel.Height = (this.SelectedStepHeaderPanel.Height + 2);
 				this.StepScrollBox.Enabled = false;
 			}
 
@@ -1314,7 +1314,7 @@ namespace MvAuditStepViewUnit
 		/// </summary>
 		protected internal override void ChangeScale(int M, int D)
 		{
-			this.FScaleRatio = (double)M / (double)D;
+			this.FScaleRatio = M / (double)D;
 			base.ChangeScale(M, D);
 			this.FulFilledCheckListBox.ItemHeight = (int)checked((long)System.Math.Round((double)Math.Ceil(this.FulFilledCheckListBox.ItemHeight * this.FScaleRatio)));
 			this.InitPost();
@@ -1360,7 +1360,7 @@ namespace MvAuditStepViewUnit
 		public void ViewOpen()
 		{
 			this.FNewStepModel = null;
-			this.FAppStorageUnit = AuditSRUApp.AuditApp.AuditStorageUnitList.Find(((TAuditModelManager)(object)this.FModel.ModelManager).StorageUnit.Id);
+			this.FAppStorageUnit = AuditSRUApp.AuditApp.AuditStorageUnitList.Find(((TAuditModelManager)this.FModel.ModelManager).StorageUnit.Id);
 			this.FActiveStepModel = null;
 			this.FPostList = new TStringList();
 			// Margins are set in millimetres converted to pixels. For example, at 96 ppi 1 mm is
@@ -1422,9 +1422,9 @@ namespace MvAuditStepViewUnit
 			FViewObserverList = new TInterfaceList();
 			FModel = null;
 			this.FScaleRatio = 1D;
-			this.FScaledImageList = new TImageList((Component)(null));
+			this.FScaledImageList = new TImageList(null);
 			this.FScaledImageList.Assign(ImageList);
-			this.FScaledImageList1 = new TImageList((Component)(null));
+			this.FScaledImageList1 = new TImageList(null);
 			this.FScaledImageList1.Assign(ImageList1);
 		}
 

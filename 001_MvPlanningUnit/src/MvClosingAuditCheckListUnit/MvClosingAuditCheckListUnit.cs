@@ -28,17 +28,13 @@ namespace MvClosingAuditCheckListUnit
         public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] string FormCaption)
         {
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TStrMd("descriptiontext-memo", ""), true);
             AddModel(
-                (MvModelUnit.TMd)
-                new MvModelUnit.TBoolMd("add-to-pm-conclusion", (bool) (false), true), true);
+                new MvModelUnit.TBoolMd("add-to-pm-conclusion", false, true), true);
             AddModel(
-                (MvModelUnit.TMd)
-                new MvModelUnit.TBoolMd("add-to-letter-conclusion", (bool) (false), true), true);
+                new MvModelUnit.TBoolMd("add-to-letter-conclusion", false, true), true);
             AddModel(
-                (MvModelUnit.TMd)
-                new MvModelUnit.TBoolMd("add-to-modified-description", (bool) (false), true), true);
+                new MvModelUnit.TBoolMd("add-to-modified-description", false, true), true);
 
             TopPanelFrameUnit.TTopPanel_Frame.EstablishBasicMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, ItemMd.Caption, CustMsgUnit.TCustomerOverrideMsg.GetMsg(CustMsgUnit.TCustomerOverrideMsg.hh.bon, 1342)
             );
@@ -223,7 +219,7 @@ namespace MvClosingAuditCheckListUnit
                 // The frame is created only to read Label1's caption, and it is freed in the
                 // finally block.
                 Frame = new MvClosingAuditHeadFrameUnit.
-                    TMvClosingAuditHeadFrame(((System.ComponentModel.Component)null));
+                    TMvClosingAuditHeadFrame(null);
                 try
                 {
                     if (Frame != null)
@@ -267,7 +263,7 @@ namespace MvClosingAuditCheckListUnit
             if (base.Id == TMvClosingAuditHeadModel.rs.byq.HardCodedFormId())
             {
                 Frame = new MvClosingAuditHeadFrameUnit.
-                    TMvClosingAuditHeadFrame(((System.ComponentModel.Component)null));
+                    TMvClosingAuditHeadFrame(null);
                 try
                 {
                     if (Frame != null)
@@ -275,7 +271,7 @@ namespace MvClosingAuditCheckListUnit
                         string Caption = (Frame as MvClosingAuditHeadFrameUnit.TMvClosingAuditHeadFrame).Label1.Caption;
                         // Passes all three flags at once, and AddNoteCb3 applies
                         // ReportOptions.Options to them.
-                        ReportPage.AddNoteCb3(Caption, (MvModelUnit.TMd)this, "descriptiontext-memo", new string[] { "add-to-pm-conclusion", "add-to-letter-conclusion", "add-to-modified-description" }
+                        ReportPage.AddNoteCb3(Caption, this, "descriptiontext-memo", new string[] { "add-to-pm-conclusion", "add-to-letter-conclusion", "add-to-modified-description" }
                         , ReTypes.TReportIncludeNCOption.ncNotes, ReportOptions.Options);
                     }
                 }
@@ -290,9 +286,9 @@ namespace MvClosingAuditCheckListUnit
                 // Here the choice uses the own-report option bits, not generator statuses. The
                 // PM-marked option is tried first, and the board-letter option is tried only when
                 // the first AddNote returns false.
-                if (Strmd != null && !ReportPage.AddNote(Strmd.Value, (MvModelUnit.TMd)this, "conclusion", "add-to-pm-conclusion",
+                if (Strmd != null && !ReportPage.AddNote(Strmd.Value, this, "conclusion", "add-to-pm-conclusion",
                     (ReportOptions.Options & ReTypes.TReportIncludeOptionSet.roNotesMarkedWithAddToPM) != 0))
-                    ReportPage.AddNote(Strmd.Value, (MvModelUnit.TMd)this, "conclusion", "add-to-letter-conclusion",
+                    ReportPage.AddNote(Strmd.Value, this, "conclusion", "add-to-letter-conclusion",
                         (ReportOptions.Options & ReTypes.TReportIncludeOptionSet.roNotesMarkedWithAddToLetterForBoardOfDirectors
                 ) != 0);
             }

@@ -15,7 +15,7 @@ namespace MvClosingAuditCheckListUnit
       base.PageFactory(ItemMd, FormCaption);
       // The checklist page is built from the form id the runtime class itself supplies, so a
       // subclass that overrides HardCodedFormId gets its own checklist.
-      this.CheckListPageFactory(ItemMd, ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TMvAdministrationCACheckListModel.wg).HardCodedFormId());
+      this.CheckListPageFactory(ItemMd, ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TMvAdministrationCACheckListModel.wg).HardCodedFormId());
     }
 
     public TMvAdministrationCACheckListModel(TMvFormItemMd ItemMd)

@@ -14,7 +14,7 @@ namespace MvClosingAuditCheckListUnit
       // The base page must exist before the checklist page is added.
       base.PageFactory(ItemMd, FormCaption);
       // The checklist form id comes from the object's runtime class, not from this class alone.
-      this.CheckListPageFactory(ItemMd, ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TMvCommunicationCACheckListModel.wh).HardCodedFormId());
+      this.CheckListPageFactory(ItemMd, ((object) Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TMvCommunicationCACheckListModel.wh).HardCodedFormId());
     }
 
     public TMvCommunicationCACheckListModel(TMvFormItemMd ItemMd)

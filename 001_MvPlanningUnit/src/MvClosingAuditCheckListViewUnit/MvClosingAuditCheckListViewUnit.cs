@@ -78,7 +78,7 @@ namespace MvClosingAuditCheckListViewUnit {
         public string GetHelpId() {
             string HelpId;
             string Id = default(string);
-            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, Borland.Vcl.TControl.ClassName(((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.Cast<TClosingAuditCheckListFrame.xe>(this)))), 0, out Id)) {
+            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.Cast<TClosingAuditCheckListFrame.xe>(this)), 0, out Id)) {
                 HelpId = Id;
             }
             else {

@@ -139,7 +139,7 @@ namespace MvCompanyDescriptionUnit
             // The path has the form "<years>/<group>/<form id>/applications" and points to the
             // grid in the previous year's data. The result is null if the path or type does not
             // match.
-            return (AppStorageUnit as AuditStorageUnit.TAuditStorageUnit).ModelManager.GetModelWithAddress(CompDataUnit.TCompData.MakeYearsStr(1) + "/" + ((TMvCompanyDescriptionModel.ie)TInformationSystemCompanyDescriptionModel.iv.bpx).GroupString() + "/" + TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId() + "/" + "applications") as TGridMd;
+            return (AppStorageUnit as AuditStorageUnit.TAuditStorageUnit).ModelManager.GetModelWithAddress(CompDataUnit.TCompData.MakeYearsStr(1) + "/" + TInformationSystemCompanyDescriptionModel.iv.bpx.GroupString() + "/" + TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId() + "/" + "applications") as TGridMd;
 		}
     }
 }

@@ -106,7 +106,7 @@ namespace MvCompanyDescriptionUnit
       // The address is year/group/form id/"applications", for example
       // "<year>/<group>/<id>/applications", which matches the grid name set in
       // ApplicationGridFactory.
-      resultValue = ((MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress(CompDataUnit.TCompData.MakeYearsStr(1) + "/" + ((TMvCompanyDescriptionModel.ie)TCustomerKnowledgeDescriptionModel.ja.bqc).GroupString() + "/" + TCustomerKnowledgeDescriptionModel.ja.bqc.HardCodedFormId() + "/" + "applications"));
+      resultValue = ((MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress(CompDataUnit.TCompData.MakeYearsStr(1) + "/" + TCustomerKnowledgeDescriptionModel.ja.bqc.GroupString() + "/" + TCustomerKnowledgeDescriptionModel.ja.bqc.HardCodedFormId() + "/" + "applications"));
       return resultValue;
     }
     //-------------------------

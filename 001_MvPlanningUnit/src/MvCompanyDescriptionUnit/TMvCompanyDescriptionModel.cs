@@ -149,7 +149,7 @@ namespace MvCompanyDescriptionUnit
 				{
 					if (Frame != null)
 					{
-						HeaderCaption = (Frame as MvPlanning_MaterialityNumberViewUnit.TMvMaterialityNumberFrame).Label8.Caption;
+						HeaderCaption = Frame.Label8.Caption;
 						// Routing rule used throughout: the comment is first offered to the
 						// planning memo. The letter to the board is tried only when that call
 						// returns false, and the modified report only when the letter call also
@@ -174,7 +174,7 @@ namespace MvCompanyDescriptionUnit
 						// The key ratio form uses the same annotations field as the materiality
 						// form. Its letter and modified routes read the description flags, not the
 						// conclusion flags.
-						HeaderCaption = (Frame as KeyRatioFrameUnit.TKeyRatio_Frame).AnnotationsLabel1.Caption;
+						HeaderCaption = Frame.AnnotationsLabel1.Caption;
 						if (!Result.AddComment(HeaderCaption, this, "annotations", "add-to-pm-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 						{
 							if (!Result.AddComment(HeaderCaption, this, "annotations", "add-to-letter-description", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -195,7 +195,7 @@ namespace MvCompanyDescriptionUnit
 						// text.
 						if ((((((((((((((Id ?? "") == TSummaryCompanyDescriptionModel.kt.brv.HardCodedFormId() || (Id ?? "") == "historical-development") || (Id ?? "") == "financial-situation") || (Id ?? "") == "long-term-planning") || (Id ?? "") == "business-situation") || (Id ?? "") == "organization") || (Id ?? "") == "personnel") || (Id ?? "") == "customers-and-sales") || (Id ?? "") == "contractor-and-purchasing") || (Id ?? "") == "production-services") || (Id ?? "") == "financial-control") || (Id ?? "") == "other") || (Id ?? "") == "insurance"))
 						{
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label2.Caption;
+							HeaderCaption = Frame.Label2.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "descriptiontext-memo", "add-to-pm-description", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "descriptiontext-memo", "add-to-letter-description", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -206,7 +206,7 @@ namespace MvCompanyDescriptionUnit
 						}
 						else if ((Id ?? "") == TBusinessDescriptionModel.kw.bry.HardCodedFormId())
 						{
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label2.Caption;
+							HeaderCaption = Frame.Label2.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "descriptiontext-memo", "add-to-pm-description", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "descriptiontext-memo", "add-to-letter-description", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -217,7 +217,7 @@ namespace MvCompanyDescriptionUnit
 							// The business description form exports three comments in a fixed
 							// order: description, business goal, then management goal. Each
 							// comment has its own routing flags.
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label9.Caption;
+							HeaderCaption = Frame.Label9.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "businessgoal-memo", "add-to-pm-business", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "businessgoal-memo", "add-to-letter-business", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -225,7 +225,7 @@ namespace MvCompanyDescriptionUnit
 									Result.AddComment(HeaderCaption, this, "businessgoal-memo", "add-to-modified-business", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified) != 0);
 								}
 							}
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label20.Caption;
+							HeaderCaption = Frame.Label20.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "managementgoal-memo", "add-to-pm-management", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "managementgoal-memo", "add-to-letter-management", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -238,7 +238,7 @@ namespace MvCompanyDescriptionUnit
 						{
 							// The owner and management form exports special interest first, then
 							// general condition.
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label29.Caption;
+							HeaderCaption = Frame.Label29.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "specialinterest-memo", "add-to-pm-special-interest", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "specialinterest-memo", "add-to-letter-special-interest", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -246,7 +246,7 @@ namespace MvCompanyDescriptionUnit
 									Result.AddComment(HeaderCaption, this, "specialinterest-memo", "add-to-modified-special-interest", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified) != 0);
 								}
 							}
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label30.Caption;
+							HeaderCaption = Frame.Label30.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "generalcondition-memo", "add-to-pm-general-condition", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "generalcondition-memo", "add-to-letter-general-condition", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -257,7 +257,7 @@ namespace MvCompanyDescriptionUnit
 						}
 						else if ((Id ?? "") == TInformationSystemCompanyDescriptionModel.iv.bpx.HardCodedFormId())
 						{
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label3.Caption;
+							HeaderCaption = Frame.Label3.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "summary-memo", "add-to-pm-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "summary-memo", "add-to-letter-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -268,7 +268,7 @@ namespace MvCompanyDescriptionUnit
 						}
 						else if ((Id ?? "") == TCustomerKnowledgeDescriptionModel.ja.bqc.HardCodedFormId())
 						{
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label33.Caption;
+							HeaderCaption = Frame.Label33.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "countermeasure-memo", "add-to-pm-countermeasure", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "countermeasure-memo", "add-to-letter-countermeasure", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -276,7 +276,7 @@ namespace MvCompanyDescriptionUnit
 									Result.AddComment(HeaderCaption, this, "countermeasure-memo", "add-to-modified-countermeasure", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified) != 0);
 								}
 							}
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label34.Caption;
+							HeaderCaption = Frame.Label34.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "note-memo", "add-to-pm-note", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "note-memo", "add-to-letter-note", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -300,7 +300,7 @@ namespace MvCompanyDescriptionUnit
 							{
 								GenericCheckListFrameUnit.TGenericCheckListFrame.GenerateReport(GenericCheckListFrameUnit.TGenericCheckListFrame.kj.brl, null, aModel, Settings, Result);
 							}
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label21.Caption;
+							HeaderCaption = Frame.Label21.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "summary-memo", "add-to-pm-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "summary-memo", "add-to-letter-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -311,7 +311,7 @@ namespace MvCompanyDescriptionUnit
 						}
 						else if ((Id ?? "") == TInregularityAndErrorsCompanyDescriptionModel.kr.brt.HardCodedFormId())
 						{
-							HeaderCaption = (Frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).ConclusionLabel.Caption;
+							HeaderCaption = Frame.ConclusionLabel.Caption;
 							if (!Result.AddComment(HeaderCaption, this, "conclusion-memo", "add-to-pm-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))
 							{
 								if (!Result.AddComment(HeaderCaption, this, "conclusion-memo", "add-to-letter-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
@@ -352,7 +352,7 @@ namespace MvCompanyDescriptionUnit
 			MvNavigationTreeUnit.TMvFormItemMd Item = null;
 			if (DescriptionGroupMenu != null)
 			{
-				if ((DescriptionGroupMenu as MvNavigationTreeUnit.TItemMd).ItemType == MvNavigationTreeUnit.TItemType.itActiveForms)
+				if (DescriptionGroupMenu.ItemType == MvNavigationTreeUnit.TItemType.itActiveForms)
 				{
 					// The group node's own address is resolved only when it is an active form;
 					// otherwise only its children contribute.
@@ -655,7 +655,7 @@ namespace MvCompanyDescriptionUnit
 			Item = MvNavigationTreeUnit.TItemMd.FindItemMdFromGuid("{E7D3D0EE-29C1-4F19-BF0B-0D88F78507D2}", AStore.GetTreeModel(true));
 			if (Item != null)
 			{
-				(Item as MvNavigationTreeUnit.TItemMd).SmallDocumentation = true;
+				Item.SmallDocumentation = true;
 			}
 		}
 		/// <summary>

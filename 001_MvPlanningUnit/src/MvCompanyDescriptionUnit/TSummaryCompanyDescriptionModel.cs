@@ -60,7 +60,7 @@ namespace MvCompanyDescriptionUnit
             {
                 if (frame != null)
                 {
-                    string area = (frame as MvCompanyDescriptionViewUnit.TMvCompanyDescriptionFrame).Label2.Caption;
+                    string area = frame.Label2.Caption;
                     // The three key strings must match the TBoolMd names registered in
                     // PageFactory, so renaming a flag there requires the same change here.
                     ReportPage.AddNoteCb3(area, this, cDescriptiontextMemo, new string[3]{"add-to-pm-description", "add-to-letter-description", "add-to-modified-description"}, ReTypes.TReportIncludeNCOption.ncNotes, ReportOptions.Options);

@@ -315,7 +315,7 @@ namespace MvCompanyDescriptionViewUnit {
           if ( Grid!= null ) {
             Grid.DeleteAllRows();
           }
-          global::MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(global::MvCheckListUnit.TMvCheckListModel.ClassRef, this.FFormData.Id + ".xcl", (global::MvModelUnit.TMd)(this.FFormData), null);
+          global::MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(global::MvCheckListUnit.TMvCheckListModel.ClassRef, this.FFormData.Id + ".xcl", this.FFormData, null);
           // Focus moves to a memo outside the grid, presumably so the grid does not keep editing a
           // row that was just replaced.
           this.EvaluationMemo.SetFocus();
@@ -358,7 +358,7 @@ namespace MvCompanyDescriptionViewUnit {
         // Column 0 always shows the grid row number on the disabled colour. It stays blank when
         // the row's caption is empty or only whitespace, so empty rows get no number.
         if (ACol == 0) {
-          DrawCanvas = ((global::Borland.Vcl.TCustomDrawGrid)(Sender as global::MvEndlessControlUnit.TMvEndless)).Canvas;
+          DrawCanvas = (Sender as global::MvEndlessControlUnit.TMvEndless).Canvas;
           BackupColor = DrawCanvas.Brush.Color;
           DrawCanvas.Brush.Color = global::ColorStyleUnit.TColorStyle.GetDisabledColor(global::ColorStyleUnit.TColorStyle.ClassRef);
           tempString = global::MvUtilsUnit.TMvUtil.GetGridCellStrValue(((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel("checklist"))), "caption", ARow);
@@ -376,7 +376,7 @@ namespace MvCompanyDescriptionViewUnit {
           result = false;
         }
         else if (Disabled) {
-          DrawCanvas = ((global::Borland.Vcl.TCustomDrawGrid)(Sender as global::MvEndlessControlUnit.TMvEndless)).Canvas;
+          DrawCanvas = (Sender as global::MvEndlessControlUnit.TMvEndless).Canvas;
           BackupColor = DrawCanvas.Brush.Color;
           DrawCanvas.Brush.Color = global::ColorStyleUnit.TColorStyle.GetDisabledColor(global::ColorStyleUnit.TColorStyle.ClassRef);
           // For a disabled row, the caption column is drawn and the row's answer is cleared in the
@@ -434,7 +434,7 @@ namespace MvCompanyDescriptionViewUnit {
         // The view row is one-based and the model column zero-based, so the model index is Row -
         // 1. The guard compares RowCount with that index using >.
         if ((Grid.RowCount() > this.InherentRiskWithSRMvEndless.Row - 1)) {
-          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("postconnectionlist-str", false)));
+          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(Grid.FindModel("postconnectionlist-str", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
           bool  EditState = false;
@@ -462,7 +462,7 @@ namespace MvCompanyDescriptionViewUnit {
     public bool ApplicationMvEndlessDeleteEndlessRow(object Sender, int Row) {
       bool  result = true;
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.FFormData.GetModelWithAddress("applications")));
-      global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).GetModelWithAddress("connections")));
+      global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(Grid.GetModelWithAddress("connections")));
       // The view row includes the fixed header rows, so FixedRows is subtracted to get the model
       // index.
       string  tempString = ((global::MvModelUnit.TStrMd)(Column[(Row - this.ApplicationMvEndless.FixedRows)]) )
@@ -507,7 +507,7 @@ namespace MvCompanyDescriptionViewUnit {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.Control_MvEndless.Address)));
       if ((Grid != null)) {
         if ((Grid.RowCount() > this.Control_MvEndless.Row - 1)) {
-          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("posts-edit", false)));
+          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(Grid.FindModel("posts-edit", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.Control_MvEndless.Row - 1]));
           string  Value = Cell.Value;
           bool  EditState = false;
@@ -527,7 +527,7 @@ namespace MvCompanyDescriptionViewUnit {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.InherentRiskWithSRMvEndless.Address)));
       if ((Grid != null)) {
         if ((Grid.RowCount() > this.InherentRiskWithSRMvEndless.Row - 1)) {
-          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaims-edit", false)));
+          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(Grid.FindModel("accountclaims-edit", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
           // Row - 1 + 1 equals Row. The cell helper takes the view row, while Column.get_Value
@@ -546,7 +546,7 @@ namespace MvCompanyDescriptionViewUnit {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.Control_MvEndless.Address)));
       if ((Grid != null)) {
         if ((Grid.RowCount() > this.Control_MvEndless.Row - 1)) {
-          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaims-edit", false)));
+          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(Grid.FindModel("accountclaims-edit", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.Control_MvEndless.Row - 1]));
           string  Value = Cell.Value;
           string  PostId = global::MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "posts-edit", (this.Control_MvEndless.Row - 1 + 1));
@@ -570,7 +570,7 @@ namespace MvCompanyDescriptionViewUnit {
       global::MvModelUnit.TGridMd  Grid = ((global::MvModelUnit.TGridMd)(this.DescriptionModelView.GetModel(this.InherentRiskWithSRMvEndless.Address)));
       if ((Grid != null)) {
         if ((Grid.RowCount() > this.InherentRiskWithSRMvEndless.Row - 1)) {
-          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("accountclaimconnection-str", false)));
+          global::MvModelUnit.TColMd  Column = ((global::MvModelUnit.TColMd)(Grid.FindModel("accountclaimconnection-str", false)));
           global::MvModelUnit.TStrMd  Cell = ((global::MvModelUnit.TStrMd)(Column[this.InherentRiskWithSRMvEndless.Row - 1]));
           string  Value = Cell.Value;
           // Here the post list comes from "postconnectionlist-str" and the result is stored in
@@ -596,7 +596,7 @@ namespace MvCompanyDescriptionViewUnit {
         // is still queued, with an empty argument.
         RowIndex = this.InherentRiskWithSRMvEndless.Row - 1;
         if ((Grid.RowCount() > RowIndex)) {
-          Column = ((global::MvModelUnit.TColMd)(((global::MvModelUnit.TMd)(Grid)).FindModel("postconnectionlist-str", false)));
+          Column = ((global::MvModelUnit.TColMd)(Grid.FindModel("postconnectionlist-str", false)));
           Cell = ((global::MvModelUnit.TStrMd)(Column[RowIndex]));
           Value = Cell.Value;
           // As in ConnectedPostsButtonClick, only the text before the first comma is passed on.
@@ -639,7 +639,7 @@ namespace MvCompanyDescriptionViewUnit {
           if ( Grid!= null ) {
             Grid.DeleteAllRows();
           }
-          global::MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(global::MvCheckListUnit.TMvCheckListModel.ClassRef, this.FFormData.Id + ".xcl", (global::MvModelUnit.TMd)(this.FFormData), null);
+          global::MvCheckListUnit.TMvCheckListModel.LoadTemplateFile(global::MvCheckListUnit.TMvCheckListModel.ClassRef, this.FFormData.Id + ".xcl", this.FFormData, null);
           this.MvMemo12.SetFocus();
         }
         finally {
@@ -1075,7 +1075,7 @@ namespace MvCompanyDescriptionViewUnit {
     /// and the answer box is measured before scaling too.
     /// </summary>
     protected internal override void ChangeScale(int M, int D) {
-      this.FScaleRatio = (double)(M) / (double)(D);
+      this.FScaleRatio = M / (double)(D);
       int  NewWidthAnswer = default(int);
       int  OldWidthAnswer = default(int);
       global::Borland.Vcl.TStream  AnswerStream = global::ScaleUtilsUnit.TScaleUtils.SaveTempRtf(global::ScaleUtilsUnit.TScaleUtils.ClassRef, this.AnswerRichEdit);
@@ -1085,7 +1085,7 @@ namespace MvCompanyDescriptionViewUnit {
       // GridPanel row values are not scaled by the base class, so each one is multiplied and
       // rounded here. For example, 100 at 144/96 becomes 150.
       for (int RowIndex = 0; RowIndex < this.GridPanel.RowCollection.Count; RowIndex++) {
-        this.GridPanel.RowCollection.get_Items(RowIndex).Value = (double)(checked((long)global::System.Math.Round(this.FScaleRatio * this.GridPanel.RowCollection.get_Items(RowIndex).Value)));
+        this.GridPanel.RowCollection.get_Items(RowIndex).Value = checked((long)global::System.Math.Round(this.FScaleRatio * this.GridPanel.RowCollection.get_Items(RowIndex).Value));
       }
       global::ScaleUtilsUnit.TScaleUtils.LoadTempRtfAndFreeStream(global::ScaleUtilsUnit.TScaleUtils.ClassRef, this.AnswerRichEdit, AnswerStream);
       global::ScaleUtilsUnit.TScaleUtils.LoadTempRtfAndFreeStream(global::ScaleUtilsUnit.TScaleUtils.ClassRef, this.Evaluation_RichEdit, EvaluationStream);

@@ -239,7 +239,7 @@ namespace MvDescriptionListUnit
                     // Loops over the direct child models. With zero children _stop is -1, so the
                     // guarded do-while body never runs. With three children, i takes the values 0,
                     // 1 and 2.
-                    int _stop = (int)((model.ModelCount() - 1));
+                    int _stop = (model.ModelCount() - 1);
                     int i = 0;
                     if (i <= _stop) do
                     {

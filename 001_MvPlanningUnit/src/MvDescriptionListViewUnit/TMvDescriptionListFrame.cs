@@ -242,7 +242,7 @@ namespace MvDescriptionListViewUnit {
     /// M=144 and D=96 give a ratio of 1.5.
     /// </summary>
     protected internal override void ChangeScale(int M, int D) {
-      double Ratio = (double)M / (double)D;
+      double Ratio = M / (double)D;
       // D=0 gives infinity, or NaN when M is also 0. Throwing here stops such a ratio from being
       // stored and used in later layout.
       if (double.IsInfinity(Ratio) || double.IsNaN(Ratio)) {

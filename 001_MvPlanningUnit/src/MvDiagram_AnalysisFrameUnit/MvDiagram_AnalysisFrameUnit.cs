@@ -373,7 +373,7 @@ namespace MvDiagram_AnalysisFrameUnit
             double[] Index = new double[CoordMd.ModelCount()];
             // The error band is scaled by 1000 like the plotted values, so a stored result-error
             // of 50 000 widens the band by 50 on each side of every point.
-            diag_Error = (Currency)(diag_Error / (Currency)1000);
+            diag_Error = (diag_Error / (Currency)1000);
             for (int i = 0; i <= CoordMd.ModelCount() - 1; i++)
             {
               Data[i] = YC[i];

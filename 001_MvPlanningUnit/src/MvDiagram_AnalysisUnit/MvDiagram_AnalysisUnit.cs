@@ -39,7 +39,7 @@ namespace MvDiagram_AnalysisUnit {
 			// The key is the year, then the group string, then "/" and the form id; a missing
 			// model comes back as whatever GetModel returns, cast without a check.
 			return (TMvDiagram_AnalysisModel)MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit,
-				SysUtils.AnsiLowerCase(aYear + ((TMvDiagram_AnalysisModel.ri)TMvDiagram_Analysis_Model.rj.byh).GroupString() + "/" + aFormId));
+				SysUtils.AnsiLowerCase(aYear + TMvDiagram_Analysis_Model.rj.byh.GroupString() + "/" + aFormId));
 		}
 
 		/// <summary>

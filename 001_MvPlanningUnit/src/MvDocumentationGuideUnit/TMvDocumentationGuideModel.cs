@@ -98,8 +98,8 @@ namespace MvDocumentationGuideUnit
 			{
 				TGridMd CheckList = (TGridMd)(GetModelWithAddress("checklist"));
 				CheckList.DeleteAllRows();
-				TColMd QuestionCol = ((TMd)CheckList).GetModel(0) as TColMd;
-				IXMLDocument MyXmlDataFile = new TXMLDocument((global::System.ComponentModel.Component)null);
+				TColMd QuestionCol = CheckList.GetModel(0) as TColMd;
+				IXMLDocument MyXmlDataFile = new TXMLDocument(null);
 				MyXmlDataFile.SetOptions(0);
 				MyXmlDataFile.SetActive(true);
 				// Whitespace is kept so question text is read as written; FilterCrLf then deals
@@ -135,12 +135,12 @@ namespace MvDocumentationGuideUnit
 		public override void PageFactory(TMvFormItemMd ItemMd, [In]string FormCaption)
 		{
 			TTopPanel_Frame.EstablishBasicMd(TTopPanel_Frame.MetaClass.Instance, this, FormCaption, TCustomerOverrideMsg.GetMsg(TCustomerOverrideMsg.MetaClass.Instance, ItemMd.GuideTextNumber));
-			TTopPanel_Frame.EstablishApprovedByMd(TTopPanel_Frame.MetaClass.Instance, (TMd)this, "", "", (TDateTime)0);
-			TTopPanel_Frame.EstablishClientRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, (TMd)this, "", "", (TDateTime)0, false);
-			TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, (TMd)this, "", "", (TDateTime)0, false);
+			TTopPanel_Frame.EstablishApprovedByMd(TTopPanel_Frame.MetaClass.Instance, this, "", "", (TDateTime)0);
+			TTopPanel_Frame.EstablishClientRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, this, "", "", (TDateTime)0, false);
+			TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, this, "", "", (TDateTime)0, false);
 			TGridMd CheckListModel = new TGridMd("checklist");
-			((TMd)(CheckListModel)).AddModel(new TColMd("question", new TStrMd("", "")), true);
-			((TMd)(CheckListModel)).AddModel(new TColMd("answer", new TStrMd("", "")), true);
+			CheckListModel.AddModel(new TColMd("question", new TStrMd("", "")), true);
+			CheckListModel.AddModel(new TColMd("answer", new TStrMd("", "")), true);
 			AddModel(CheckListModel, true);
 			AuditStorageUnit.TAuditStorageUnit AuditStorageUnitHelper = (AuditStorageUnit.TAuditStorageUnit)(object)TMvUtil.GetAppStorageUnitFromModel(ItemMd);
 			CountrySpecificBaseUnit.TBaseCountrySpecific CountrySpecific = AuditStorageUnitHelper.CountrySpecific;

@@ -240,7 +240,7 @@ namespace MvDocumentationGuideViewUnit {
         /// changes.
         /// </summary>
         protected internal override void ChangeScale(int M, int D) {
-            double s = ((double)(((double)(M)))/((double)(D)));
+            double s = ((double)(((double)(M)))/D);
             if (Double.IsInfinity(s) || Double.IsNaN(s)) {
                 throw new OverflowException();
             }
@@ -305,7 +305,7 @@ namespace MvDocumentationGuideViewUnit {
         public string GetHelpId() {
             string HelpId;
             string Id = default(string);
-            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, Borland.Vcl.TControl.ClassName(((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.Cast<TMvDocumentationGuideFrame.Meta>(this)))), 0, out Id)) {
+            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.Cast<TMvDocumentationGuideFrame.Meta>(this)), 0, out Id)) {
                 HelpId = Id;
             }
             else {
@@ -318,7 +318,7 @@ namespace MvDocumentationGuideViewUnit {
         /// Sets ManuallyChecked back to vsNotSet on this one node; children are left alone.
         /// </summary>
         private static void ClearManuallySetNodes(MvNavigationTreeUnit.TItemMd aNode) {
-            if ((((byte)(aNode.ManuallyChecked)) != ((byte)(MvNavigationTreeUnit.TVisible.vsNotSet)))) {
+            if ((aNode.ManuallyChecked != ((byte)(MvNavigationTreeUnit.TVisible.vsNotSet)))) {
                 aNode.ManuallyChecked = MvNavigationTreeUnit.TVisible.vsNotSet;
             }
         }
@@ -357,7 +357,7 @@ namespace MvDocumentationGuideViewUnit {
             int stop;
             bool ResultBool = default(bool);
             if ((ParentNode != null)) {
-                if ((((byte)(ParentNode.ManuallyChecked)) != ((byte)(MvNavigationTreeUnit.TVisible.vsNotSet)))) {
+                if ((ParentNode.ManuallyChecked != ((byte)(MvNavigationTreeUnit.TVisible.vsNotSet)))) {
                     ResultBool = true;
                 }
                 else {

@@ -107,7 +107,7 @@ namespace MvErrorNotationFormUnit
     public void FormKeyDown(object Sender, ref System.UInt16 Key, Borland.Vcl.TShiftState Shift)
     {
       if ((Key == 112) && (Shift == default(Borland.Vcl.TShiftState)))
-        HelpButtonClick((object)(Sender));
+        HelpButtonClick(Sender);
     }
 
     public void HelpButtonClick(object Sender)
@@ -149,8 +149,8 @@ namespace MvErrorNotationFormUnit
     /// </summary>
     public void ValidateSelection_Population(object Sender)
     {
-      var oSelection = (MvModelUnit.TIntMd)FErrorModel.GetModelWithAddress(string.Concat("realized-error-model-endless/sizeofsel-intedit[", Borland.Vcl.Units.SysUtils.IntToStr(((Borland.Vcl.TCustomDrawGrid)ConfirmedErrorList_MvEndless).Row), "]"));
-      var oPopulation = (MvModelUnit.TIntMd)FErrorModel.GetModelWithAddress(string.Concat("realized-error-model-endless/population-intedit[", Borland.Vcl.Units.SysUtils.IntToStr(((Borland.Vcl.TCustomDrawGrid)ConfirmedErrorList_MvEndless).Row), "]"));
+      var oSelection = (MvModelUnit.TIntMd)FErrorModel.GetModelWithAddress(string.Concat("realized-error-model-endless/sizeofsel-intedit[", Borland.Vcl.Units.SysUtils.IntToStr(ConfirmedErrorList_MvEndless.Row), "]"));
+      var oPopulation = (MvModelUnit.TIntMd)FErrorModel.GetModelWithAddress(string.Concat("realized-error-model-endless/population-intedit[", Borland.Vcl.Units.SysUtils.IntToStr(ConfirmedErrorList_MvEndless.Row), "]"));
       if ((oPopulation.Value > 0) &&
           (oSelection.Value > oPopulation.Value))
       {
@@ -166,13 +166,13 @@ namespace MvErrorNotationFormUnit
     /// </summary>
     internal void Init(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvModelUnit.TMd aErrorModel, [System.Runtime.InteropServices.InAttribute]string aYear)
     {
-      FAppStorageUnit = (BaseAppStorageUnit.TBaseAppStorageUnit)(AppStorageUnit);
+      FAppStorageUnit = AppStorageUnit;
       CreateErrorModelManager();
       CreateErrorView();
 
       FErrorModel = aErrorModel;
-      FYear = (string)(aYear);
-      ErrorNotationModelView.ModelManager = (MvModelUnit.TModelManager)(((TAuditStorageUnit)(object)AppStorageUnit).ModelManager);
+      FYear = aYear;
+      ErrorNotationModelView.ModelManager = ((TAuditStorageUnit)(object)AppStorageUnit).ModelManager;
       ErrorNotationModelView.BaseAddress = FErrorModel.GetAddress().GetAsString();
 
       FErrorSum = new MvWorkPaperUnit.TErrorNotationSum();
@@ -289,7 +289,7 @@ namespace MvErrorNotationFormUnit
         "acceptable-class-error", "class-error-difference" };
       MvModelUnit.TMd oBaseModel;
 
-      FErrorModelManager = new MvModelUnit.TModelManager((System.ComponentModel.Component)(null));
+      FErrorModelManager = new MvModelUnit.TModelManager(null);
       oBaseModel = new MvModelUnit.TMd("base-model");
       FErrorModelManager.Model = oBaseModel;
       foreach (string lAddress in lAddresses)
@@ -305,7 +305,7 @@ namespace MvErrorNotationFormUnit
     {
       MvModelViewControlsUnit.TFloatMvEdit[] lEdits;
 
-      FErrorView = new MvViewUnit.TView((System.ComponentModel.Component)(null));
+      FErrorView = new MvViewUnit.TView(null);
       FErrorView.ModelManager = FErrorModelManager;
       FErrorView.BaseAddress = FErrorModelManager.Model.GetAddress().GetAsString();
 
@@ -319,7 +319,7 @@ namespace MvErrorNotationFormUnit
         AcceptableDevErrorFloatMvEdit, DevErrorDifferenceFloatMvEdit,
         AcceptableClassErrorFloatMvEdit, ClassErrorDifferenceFloatMvEdit };
       foreach (MvModelViewControlsUnit.TFloatMvEdit lEdit in lEdits)
-        ((MvModelViewControlsUnit.TBaseMvEdit)lEdit).ReconnectToView(FErrorView);
+        lEdit.ReconnectToView(FErrorView);
     } //CreateErrorView
 
     /// <summary>
@@ -348,10 +348,10 @@ namespace MvErrorNotationFormUnit
     public static void ShowDlg(TMvErrorNotationForm.MetaTMvErrorNotationForm Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvModelUnit.TMd aErrorModel, [System.Runtime.InteropServices.InAttribute]string aYear)
     {
       MvErrorNotationFormUnit.TMvErrorNotationForm ErrorNotationForm;
-      ErrorNotationForm = new MvErrorNotationFormUnit.TMvErrorNotationForm((System.ComponentModel.Component)(null));
+      ErrorNotationForm = new MvErrorNotationFormUnit.TMvErrorNotationForm(null);
       try
       {
-        ErrorNotationForm.Init(AppStorageUnit, aErrorModel, (string)(aYear));
+        ErrorNotationForm.Init(AppStorageUnit, aErrorModel, aYear);
         ErrorNotationForm.ShowModal();
       }
       finally
@@ -366,7 +366,7 @@ namespace MvErrorNotationFormUnit
     private static void SetModelValue([System.Runtime.InteropServices.InAttribute]MvErrorNotationFormUnit.TMvErrorNotationForm Self, string aAddress, double aValue)
     {
       MvModelUnit.TMd oModel = null;
-      oModel = (MvModelUnit.TMd)Self.FErrorModelManager.Model.GetModelWithAddress(aAddress);
+      oModel = Self.FErrorModelManager.Model.GetModelWithAddress(aAddress);
       ((TFloatMd)oModel).Value = (double)(aValue);
     } //SetModelValue
 
@@ -379,7 +379,7 @@ namespace MvErrorNotationFormUnit
     {
       double? CalcEstimatedError = 0.0;
       if (aSelection != 0 && aSelection <= aPopulation)
-        checked { CalcEstimatedError = aPopulation / (double)aSelection * (double)aErrors - (double)aErrors; }
+        checked { CalcEstimatedError = aPopulation / (double)aSelection * aErrors - aErrors; }
       return (double)CalcEstimatedError;
     } //CalcEstimatedError
   } //TMvErrorNotationForm

@@ -76,7 +76,7 @@ namespace MvErrorNotationSummaryDocumentUnit
                 }
                 finally
                 {
-                    ((Borland.Vcl.TControl)(LocalFrame)).Free();
+                    LocalFrame.Free();
                 }
 
             }
@@ -101,7 +101,7 @@ namespace MvErrorNotationSummaryDocumentUnit
                 }
                 finally
                 {
-                    ((Borland.Vcl.TControl)(LocalFrame)).Free();
+                    LocalFrame.Free();
                 }
 
             }

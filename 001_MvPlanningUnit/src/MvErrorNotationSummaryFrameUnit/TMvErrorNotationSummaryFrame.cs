@@ -282,7 +282,7 @@ namespace MvErrorNotationSummaryFrameUnit {
         /// </summary>
         [TIdentFunAttribute("ErrorMvEndless.FControl.OnSpecialDrawCell", TIdentFunKind.ikProc)]
         public bool ErrorMvEndlessSpecialDrawCellEvent(System.Object Sender, int ACol, int ARow, TRect ARect, TGridDrawState AState) {
-            ((TCustomDrawGrid)(Sender as MvEndlessControlUnit.TMvEndless)).Canvas.Brush.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.TStyleKind.skDefault);
+            (Sender as MvEndlessControlUnit.TMvEndless).Canvas.Brush.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.TStyleKind.skDefault);
             return true;
         }
 
@@ -298,7 +298,7 @@ namespace MvErrorNotationSummaryFrameUnit {
             if (FormData != null) {
                 // The grid address comes from AllErrorsGrid in FTotalErrorOnPosts, so that object
                 // must already exist. InitVisual creates it before this call.
-                ErrorMvEndless.Address = ((MvModelUnit.TMd)FTotalErrorOnPosts.AllErrorsGrid).GetAddress().GetAsString();
+                ErrorMvEndless.Address = FTotalErrorOnPosts.AllErrorsGrid.GetAddress().GetAsString();
                 ErrorMvEndless.ReconnectToView(ReconnectView);
             }
         }

@@ -81,43 +81,43 @@ namespace MvErrorOnPostUnit
     [TMethodAttribute(4)]
     public static string ClassName(MetaTErrorOnPostObserver Self)
     {
-      return TObjectHelper.ClassName(((TClassType) (Self)));
+      return TObjectHelper.ClassName(Self);
     }
     
     [TMethodAttribute(4)]
     public static bool ClassNameIs(MetaTErrorOnPostObserver Self, [In()]string Name)
     {
-      return TObjectHelper.ClassNameIs(((TClassType) (Self)), Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [TMethodAttribute(4)]
     public static TClassType ClassParent(MetaTErrorOnPostObserver Self)
     {
-      return TObjectHelper.ClassParent(((TClassType) (Self)));
+      return TObjectHelper.ClassParent(Self);
     }
     
     [TMethodAttribute(4)]
     public static Type ClassInfo(MetaTErrorOnPostObserver Self)
     {
-      return TObjectHelper.ClassInfo(((TClassType) (Self)));
+      return TObjectHelper.ClassInfo(Self);
     }
     
     [TMethodAttribute(4)]
     public static bool InheritsFrom(MetaTErrorOnPostObserver Self, TClassType AClass)
     {
-      return TObjectHelper.InheritsFrom(((TClassType) (Self)), AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     [TMethodAttribute(4)]
     public static MemberInfo MethodAddress(MetaTErrorOnPostObserver Self, [In()]string AName)
     {
-      return TObjectHelper.MethodAddress(((TClassType) (Self)), AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
     
     [TMethodAttribute(4)]
     public static string MethodName(MetaTErrorOnPostObserver Self, MemberInfo ACode)
     {
-      return TObjectHelper.MethodName(((TClassType) (Self)), ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
     
     public object FieldAddress([In()]string AName)

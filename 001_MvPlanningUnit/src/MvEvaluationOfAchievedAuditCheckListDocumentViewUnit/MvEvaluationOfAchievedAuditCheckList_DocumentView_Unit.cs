@@ -222,7 +222,7 @@ namespace MvEvaluationOfAchievedAuditCheckListDocumentViewUnit
 		{
 			// The model is read from the "/root/years[1]/" entry for the same form Id; if it is
 			// not found, nothing changes.
-			TMd conclusionMd = TMvEvaluationOfAchievedAuditCheckListModel.GetEvaluationOfAchievedAuditCheckListModel(TMvEvaluationOfAchievedAuditCheckListModel.TMeta.Instance, (TBaseAppStorageUnit)FAppStorageUnit, "/root/years[1]/", ((TAuditFormMd)FFormData).Id);
+			TMd conclusionMd = TMvEvaluationOfAchievedAuditCheckListModel.GetEvaluationOfAchievedAuditCheckListModel(TMvEvaluationOfAchievedAuditCheckListModel.TMeta.Instance, FAppStorageUnit, "/root/years[1]/", FFormData.Id);
 			if (conclusionMd != null)
 			{
 				conclusionMd = conclusionMd.GetModelWithAddress(aAddress);

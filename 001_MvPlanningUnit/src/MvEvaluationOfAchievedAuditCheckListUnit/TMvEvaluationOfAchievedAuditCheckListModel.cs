@@ -17,13 +17,13 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 				// menu, caption and description, in that order, as CheckListPageFactory builds it.
 				// The rows below are written by column index, not by name.
 				MvModelUnit.TGridMd p = ((MvModelUnit.TGridMd)(FormMd.FindModel("checklist", false)));
-				int i = (int)0;
-				Borland.Vcl.TStream TemplateStream = (Borland.Vcl.TStream)null;
+				int i = 0;
+				Borland.Vcl.TStream TemplateStream = null;
 				string DocFileName = "";
-				MvModelUnit.TMd d = (MvModelUnit.TMd)null;
-				Borland.Vcl.IXMLDocument RootDoc = (Borland.Vcl.IXMLDocument)null;
-				Borland.Vcl.IXMLNode ChildNode = (Borland.Vcl.IXMLNode)null;
-				Borland.Vcl.IXMLNode ItemNode = (Borland.Vcl.IXMLNode)null;
+				MvModelUnit.TMd d = null;
+				Borland.Vcl.IXMLDocument RootDoc = null;
+				Borland.Vcl.IXMLNode ChildNode = null;
+				Borland.Vcl.IXMLNode ItemNode = null;
 				DocFileName = AuditBasicUnit.TCustomerExtensions.GetFileName(AuditBasicUnit.TCustomerExtensions.TMeta.Instance, TemplateName);
 				// An empty file name skips loading entirely, and the form keeps its default empty
 				// values.
@@ -34,10 +34,10 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 					{
 						try
 						{
-							RootDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+							RootDoc = new Borland.Vcl.TXMLDocument(null);
 							// A value of zero clears every document option before the document is
 							// activated.
-							RootDoc.SetOptions((Borland.Vcl.TXMLDocOptions)0);
+							RootDoc.SetOptions(0);
 							RootDoc.SetActive(true);
 							// Whitespace is preserved both in the wrapper's parse options and on
 							// the underlying DOM. This keeps the spacing inside captions and texts
@@ -77,7 +77,7 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 								// number of rows added. Whitespace is preserved, so text nodes
 								// also appear as siblings, and they must not advance the row
 								// index.
-								i = (int)0;
+								i = 0;
 								ChildNode = RootDoc.GetDocumentElement().GetChildNodes().FindNode("list", "");
 								ItemNode = ChildNode.GetChildNodes().First();
 								if (null != ItemNode)
@@ -88,20 +88,20 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 										{
 											p.AddRow();
 											string Id = GetNodeText(ItemNode, "id");
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(0))[(int)i]).Value = Id;
-											((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)p.GetModel(1))[(int)i]).Value = (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetNodeText(ItemNode, "menu"), "t"));
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2))[(int)i]).Value = GetNodeText(ItemNode, "caption");
-											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(3))[(int)i]).Value = GetNodeText(ItemNode, "text");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(0))[i]).Value = Id;
+											((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)p.GetModel(1))[i]).Value = (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetNodeText(ItemNode, "menu"), "t"));
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2))[i]).Value = GetNodeText(ItemNode, "caption");
+											((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(3))[i]).Value = GetNodeText(ItemNode, "text");
 											// An item with an empty id still gets its row. The
 											// user is only warned, and the warning names the
 											// item's caption so the item can be found.
 											if (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Id, ""))
 											{
-												string Msg = "This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2))[(int)i]).Value;
+												string Msg = "This question has no unique GUID. Make a mark on this Caption: " + ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)p.GetModel(2))[i]).Value;
 												TMsgDlgType Icon = TMsgDlgType.mtConfirmation;
 												Borland.Vcl.TMsgDlgBtn[] Buttons = new TMsgDlgBtn[1];
 												Buttons[0] = TMsgDlgBtn.mbYes;
-												AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Msg, Icon, Buttons, (int)0);
+												AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Msg, Icon, Buttons, 0);
 											}
 											++i;
 										}
@@ -136,7 +136,7 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 		[TMethod(4u)]
 		public static TMvEvaluationOfAchievedAuditCheckListModel GetEvaluationOfAchievedAuditCheckListModel(TMeta Self, MvNavigationTreeUnit.TMvFormItemMd ItemMd)
 		{
-			return GetEvaluationOfAchievedAuditCheckListModel(Self, MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel((MvModelUnit.TMd)(ItemMd)), ItemMd.GetYearStr(), ItemMd.FormId);
+			return GetEvaluationOfAchievedAuditCheckListModel(Self, MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
 		}
 
 		/// <summary>
@@ -147,28 +147,28 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 		{
 			MvModelUnit.TGridMd p = null;
 
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishBasicMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, (MvModelUnit.TMd)(this), ItemMd.Caption, "");
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishApprovedByMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, (MvModelUnit.TMd)(this), "", "", (TDateTime)(0.0));
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishClientRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, (MvModelUnit.TMd)(this), "", "", (TDateTime)(0.0), false);
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, (MvModelUnit.TMd)this, "", "", (TDateTime)(0.0), false);
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishBasicMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, this, ItemMd.Caption, "");
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishApprovedByMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, this, "", "", (TDateTime)(0.0));
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishClientRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, this, "", "", (TDateTime)(0.0), false);
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.TMeta.Instance, this, "", "", (TDateTime)(0.0), false);
 			p = new MvModelUnit.TGridMd("checklist", "");
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("id", (MvModelUnit.TFldMd)(new MvModelUnit.TStrMd("", "")))), true);
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("menu", (MvModelUnit.TFldMd)(new MvModelUnit.TBoolMd("", false, true)))), true);
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("caption", (MvModelUnit.TFldMd)(new MvModelUnit.TStrMd("", "")))), true);
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("description", (MvModelUnit.TFldMd)(new MvModelUnit.TStrMd("", "")))), true);
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("col-note", (MvModelUnit.TFldMd)(new MvModelUnit.TStrMd("", "")))), true);
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("answer", (MvModelUnit.TFldMd)(new MvModelUnit.TStrMd("", "")))), true);
-			((MvModelUnit.TMd)p).AddModel((MvModelUnit.TMd)(new MvModelUnit.TColMd("ref", (MvModelUnit.TFldMd)(new MvModelUnit.TStrMd("", "")))), true);
-			AddModel((MvModelUnit.TMd)(p), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("note-caption", "")), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("note", "")), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("conclusion-caption", "")), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("conclusion", "")), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TStrMd("conclusion-last-year", "")), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TBoolMd("add-to-pm-conclusion", false, true)), true);
-			AddModel((MvModelUnit.TMd)(new MvModelUnit.TBoolMd("add-to-letter-conclusion", false, true)), true);
+			p.AddModel(new MvModelUnit.TColMd("id", new MvModelUnit.TStrMd("", "")), true);
+			p.AddModel(new MvModelUnit.TColMd("menu", new MvModelUnit.TBoolMd("", false, true)), true);
+			p.AddModel(new MvModelUnit.TColMd("caption", new MvModelUnit.TStrMd("", "")), true);
+			p.AddModel(new MvModelUnit.TColMd("description", new MvModelUnit.TStrMd("", "")), true);
+			p.AddModel(new MvModelUnit.TColMd("col-note", new MvModelUnit.TStrMd("", "")), true);
+			p.AddModel(new MvModelUnit.TColMd("answer", new MvModelUnit.TStrMd("", "")), true);
+			p.AddModel(new MvModelUnit.TColMd("ref", new MvModelUnit.TStrMd("", "")), true);
+			AddModel(p, true);
+			AddModel(new MvModelUnit.TStrMd("note-caption", ""), true);
+			AddModel(new MvModelUnit.TStrMd("note", ""), true);
+			AddModel(new MvModelUnit.TStrMd("conclusion-caption", ""), true);
+			AddModel(new MvModelUnit.TStrMd("conclusion", ""), true);
+			AddModel(new MvModelUnit.TStrMd("conclusion-last-year", ""), true);
+			AddModel(new MvModelUnit.TBoolMd("add-to-pm-conclusion", false, true), true);
+			AddModel(new MvModelUnit.TBoolMd("add-to-letter-conclusion", false, true), true);
 			// The extension ".xcl" is always appended, so XclFileName must be given without one.
-			LoadTemplateFile(TMvEvaluationOfAchievedAuditCheckListModel.TMeta.Instance, XclFileName + ".xcl", (MvModelUnit.TMd)this);
+			LoadTemplateFile(TMvEvaluationOfAchievedAuditCheckListModel.TMeta.Instance, XclFileName + ".xcl", this);
 		}
 
 		[TMethod(4u)]
@@ -181,9 +181,9 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 			mMd = MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(aYear + "evaluation-of-achieved-audit"));
 			// The client sign-off is written only when that form exists and already has an
 			// approved-by part.
-			if ((mMd != null) && SignatureFrameUnit.TSignatureFrame.ExistsApprovedBy((MvModelUnit.TMd)(mMd)))
+			if ((mMd != null) && SignatureFrameUnit.TSignatureFrame.ExistsApprovedBy(mMd))
 			{
-				SignatureFrameUnit.TSignatureFrame.UpdateClientRespSignAndDate((MvModelUnit.TMd)(mMd), aSign, aPosition, (TDateTime)(aDate), false);
+				SignatureFrameUnit.TSignatureFrame.UpdateClientRespSignAndDate(mMd, aSign, aPosition, aDate, false);
 			}
 		}
 
@@ -195,10 +195,10 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 
 			// The form is found by this class's model name. Its owner is returned only when that
 			// owner is a tree item; otherwise the result is null.
-			mc = MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit)).GetTreeModel(true), MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)(TMeta.Instance)));
+			mc = MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit)).GetTreeModel(true), MvModelUnit.TMd.ClassName(TMeta.Instance));
 			if ((mc != null) && (mc.Owner != null) && (mc.Owner is MvNavigationTreeUnit.TItemMd))
 			{
-				_result = (MvNavigationTreeUnit.TItemMd)(mc.Owner as MvNavigationTreeUnit.TItemMd);
+				_result = (mc.Owner as MvNavigationTreeUnit.TItemMd);
 			}
 			return _result;
 		}
@@ -260,8 +260,8 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 					string Text = (((MvModelUnit.TStrMd)(mMd)).Value);
 					// The letter-to-board comment is tried only when the PM comment was not added,
 					// so at most one of them is attempted to succeed.
-					if (!_result.AddComment(Text, (MvModelUnit.TMd)(this), "conclusion", "add-to-pm-conclusion", ((Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0)))
-						_result.AddComment(Text, (MvModelUnit.TMd)(this), "conclusion", "add-to-letter-conclusion", ((Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0));
+					if (!_result.AddComment(Text, this, "conclusion", "add-to-pm-conclusion", ((Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0)))
+						_result.AddComment(Text, this, "conclusion", "add-to-letter-conclusion", ((Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0));
 				}
 			}
 			return _result;
@@ -279,8 +279,8 @@ namespace MvEvaluationOfAchievedAuditCheckListUnit
 					string Text = (((MvModelUnit.TStrMd)(mMd)).Value);
 					// The same rule applies here: the board-letter note is added only if adding
 					// the PM note returned false.
-					if (!ReportPage.AddNote(Text, (MvModelUnit.TMd)(this), "conclusion", "add-to-pm-conclusion", ((ReportOptions.Options & ReTypes.TReportIncludeOptionSet.roNotesMarkedWithAddToPM) != 0)))
-						ReportPage.AddNote(Text, (MvModelUnit.TMd)(this), "conclusion", "add-to-letter-conclusion", ((ReportOptions.Options & ReTypes.TReportIncludeOptionSet.roNotesMarkedWithAddToLetterForBoardOfDirectors) != 0));
+					if (!ReportPage.AddNote(Text, this, "conclusion", "add-to-pm-conclusion", ((ReportOptions.Options & ReTypes.TReportIncludeOptionSet.roNotesMarkedWithAddToPM) != 0)))
+						ReportPage.AddNote(Text, this, "conclusion", "add-to-letter-conclusion", ((ReportOptions.Options & ReTypes.TReportIncludeOptionSet.roNotesMarkedWithAddToLetterForBoardOfDirectors) != 0));
 				}
 			}
 		}

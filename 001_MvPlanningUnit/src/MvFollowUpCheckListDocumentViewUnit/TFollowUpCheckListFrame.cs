@@ -123,7 +123,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     /// </summary>
     public void ChecklistMvEndlessSelectCell(object Sender, int ACol, int ARow, ref bool CanSelect)
     {
-        this.FActiveRow = ARow - (int)(1);
+        this.FActiveRow = ARow - 1;
         this.EnableDisabe_ModifyedTextFrModel_Button();
     }
     public void UpdateButtonModifiedlick(object Sender)
@@ -132,7 +132,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     }
     public void ClearedButtonClick(object Sender)
     {
-        this.FActiveRow = this.CheckListMvEndless.Row - (int)(1);
+        this.FActiveRow = this.CheckListMvEndless.Row - 1;
         ClearedButtonProc("followup-endless", 4);
     }
     /// <summary>
@@ -151,7 +151,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
             canvas = (Sender as MvEndlessControlUnit.TMvEndless).Canvas;
             TColor orgBrushColor = canvas.Brush.Color;
             canvas.Brush.Color = (TColor)(-16777201);
-            if (ACol == (int)(0))
+            if (ACol == 0)
             {
                 string sCaption = "";
                 int iPaintHeight = 0;
@@ -161,7 +161,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
                 // height of 14 give an offset of 3.
                 iPaintHeight = (this.CheckListMvEndless.DefaultRowHeight - canvas.TextHeight(sCaption)) / 2;
                 canvas.TextRect(ARect, ARect.Left + 3, ARect.Top + iPaintHeight, sCaption);
-                canvas.Font.Style = (TFontStyles)(0);
+                canvas.Font.Style = 0;
             }
             else
                 canvas.FillRect(ARect);
@@ -170,7 +170,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
             canvas.Brush.Color = orgBrushColor;
             drawDefault = false;
         }
-        if (ACol == (int)(0))
+        if (ACol == 0)
         {
             ((Sender as MvEndlessControlUnit.TMvEndless)).Canvas.Brush.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.hg.bom);
         }
@@ -178,12 +178,12 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     }
     public void ClearedManagmentButtonClick(object Sender)
     {
-        this.FActiveRow = this.CheckListMvEndlessManagment.Row - (int)(1);
+        this.FActiveRow = this.CheckListMvEndlessManagment.Row - 1;
         ClearedButtonManagment();
     }
     public void ClearedModifiedButtonClick(object Sender)
     {
-        this.FActiveRow = this.CheckListMvEndlessModified.Row - (int)(1);
+        this.FActiveRow = this.CheckListMvEndlessModified.Row - 1;
         ClearedButtonProcModifyed();
     }
     public void ButtonUpdateManagementClick(object Sender)
@@ -203,27 +203,27 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     {
         int firstPart;
         int secondPart;
-        if (Math.Round((this.Width - (int)(700))/3.0) > 0)
+        if (Math.Round((this.Width - 700)/3.0) > 0)
         {
-            firstPart = (int)Math.Round((this.Width - (int)(700))/2.0);
-            secondPart = (int)Math.Round((this.Width - (int)(700))/3.0);
-            this.CheckListMvEndless.Columns[(int)(1)].Width = firstPart;
-            this.CheckListMvEndless.Columns[(int)(2)].Width = firstPart;
-            this.CheckListMvEndlessManagment.Columns[(int)(1)].Width = secondPart;
-            this.CheckListMvEndlessManagment.Columns[(int)(2)].Width = secondPart;
-            this.CheckListMvEndlessManagment.Columns[(int)(3)].Width = secondPart;
-            this.CheckListMvEndlessModified.Columns[(int)(1)].Width = firstPart;
-            this.CheckListMvEndlessModified.Columns[(int)(2)].Width = firstPart;
+            firstPart = (int)Math.Round((this.Width - 700)/2.0);
+            secondPart = (int)Math.Round((this.Width - 700)/3.0);
+            this.CheckListMvEndless.Columns[1].Width = firstPart;
+            this.CheckListMvEndless.Columns[2].Width = firstPart;
+            this.CheckListMvEndlessManagment.Columns[1].Width = secondPart;
+            this.CheckListMvEndlessManagment.Columns[2].Width = secondPart;
+            this.CheckListMvEndlessManagment.Columns[3].Width = secondPart;
+            this.CheckListMvEndlessModified.Columns[1].Width = firstPart;
+            this.CheckListMvEndlessModified.Columns[2].Width = firstPart;
         }
         else
         {
-            this.CheckListMvEndless.Columns[(int)(1)].Width = (int)(320);
-            this.CheckListMvEndless.Columns[(int)(2)].Width = (int)(320);
-            this.CheckListMvEndlessManagment.Columns[(int)(1)].Width = (int)(220);
-            this.CheckListMvEndlessManagment.Columns[(int)(2)].Width = (int)(220);
-            this.CheckListMvEndlessManagment.Columns[(int)(3)].Width = (int)(220);
-            this.CheckListMvEndlessModified.Columns[(int)(1)].Width = (int)(220);
-            this.CheckListMvEndlessModified.Columns[(int)(2)].Width = (int)(220);
+            this.CheckListMvEndless.Columns[1].Width = 320;
+            this.CheckListMvEndless.Columns[2].Width = 320;
+            this.CheckListMvEndlessManagment.Columns[1].Width = 220;
+            this.CheckListMvEndlessManagment.Columns[2].Width = 220;
+            this.CheckListMvEndlessManagment.Columns[3].Width = 220;
+            this.CheckListMvEndlessModified.Columns[1].Width = 220;
+            this.CheckListMvEndlessModified.Columns[2].Width = 220;
         }
     }
     /// <summary>
@@ -234,12 +234,12 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     {
         MvModelUnit.TGridMd modifyedGridMd;
         string ariaName = null;
-        if ((this.FActiveRow + (int)(1)) != -(int)(1))
+        if ((this.FActiveRow + 1) != -1)
         {
             modifyedGridMd = (MvModelUnit.TGridMd)this.FollowUpCheckListView.GetModel("followup-endless-modified");
             if (modifyedGridMd != null)
             {
-                ariaName = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyedGridMd, "caption", this.FActiveRow + (int)(1));
+                ariaName = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyedGridMd, "caption", this.FActiveRow + 1);
             }
         }
         ModifyedAuditReportEditFormUnit.TModifyedAuditReportEditForm.ShowDlg(ModifyedAuditReportEditFormUnit.TModifyedAuditReportEditForm.xi.ceg, this.FAppStorageUnit, this.FFormData, this.FollowUpCheckListView, this.FActiveRow, ariaName);
@@ -264,27 +264,27 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         bool modExists;
         string caption;
         modelsExist = (ModifyedAuditReportHandlerUnit.TModifyedAuditReportHandler.GetBaseModel(this.FAppStorageUnit) != null)&&(ModifyedAuditReportHandlerUnit.TModifyedAuditReportHandler.GetListBaseModel(this.FAppStorageUnit) != null);
-        if (modelsExist && ((FActiveRow + (int)(1)) != -(int)(1)))
+        if (modelsExist && ((FActiveRow + 1) != -1))
         {
             modifyModelGrid = (MvModelUnit.TGridMd)(this.FollowUpCheckListView.GetModel("followup-endless-modified"));
             if (modifyModelGrid != null)
             {          
-                statusValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "col-status2", this.FActiveRow + (int)(1));
-                modExists = MvUtilsUnit.TMvUtil.GetGridCellBoolValue(modifyModelGrid, "col-hasmod", this.FActiveRow + (int)(1));
-                if ((System.String.Compare(statusValue, "Modifications", StringComparison.Ordinal) != (int)(0)) && modExists)
+                statusValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "col-status2", this.FActiveRow + 1);
+                modExists = MvUtilsUnit.TMvUtil.GetGridCellBoolValue(modifyModelGrid, "col-hasmod", this.FActiveRow + 1);
+                if ((System.String.Compare(statusValue, "Modifications", StringComparison.Ordinal) != 0) && modExists)
                 {
-                    caption = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "caption", this.FActiveRow + (int)(1));
+                    caption = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "caption", this.FActiveRow + 1);
                     ModifyedAuditReportHandlerUnit.TModifyedAuditReportHandler.RinseAriasFromList(this.FAppStorageUnit, caption);
-                    MvUtilsUnit.TMvUtil.SetGridCell(modifyModelGrid, "col-hasmod", this.FActiveRow + (int)(1), false);
+                    MvUtilsUnit.TMvUtil.SetGridCell(modifyModelGrid, "col-hasmod", this.FActiveRow + 1, false);
                 }
             }
-            numRows = modifyModelGrid.RowCount() - (int)(1);
+            numRows = modifyModelGrid.RowCount() - 1;
             // Model rows are read at i + 1, matching the one-based row numbers used by the other
             // cell lookups.
             for (i = 0; i <= numRows; i++)
             {
-                statusValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "col-status2", i + (int)(1));
-                if (System.String.Compare(statusValue, "No modifications", StringComparison.Ordinal) == (int)(0))
+                statusValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "col-status2", i + 1);
+                if (System.String.Compare(statusValue, "No modifications", StringComparison.Ordinal) == 0)
                 {
                     found = true;
                     break;
@@ -316,9 +316,9 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         // The top panel frame reports the height it needs, and the top panel is sized to match.
         this.MainTopPanel.Height = this.TopPanel_Frame.Init(this.FAppStorageUnit, this.FollowUpCheckListView.GetModel(""), true);
         this.TopPanel_Frame.Align = TAlign.alClient;
-        this.Splitter1.MinSize = (NaturalNumber)(125);
-        this.Splitter2.MinSize = (NaturalNumber)(150);
-        this.Splitter3.MinSize = (NaturalNumber)(125);
+        this.Splitter1.MinSize = 125;
+        this.Splitter2.MinSize = 150;
+        this.Splitter3.MinSize = 125;
         // This fixed scroll range lets the three stacked checklists be scrolled even when the
         // frame is short.
         this.BottomScrollBox.VertScrollBar.Range = 1280;
@@ -387,7 +387,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
     internal string GetHelpId()
     {
         string retval;
-        if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, TControl.ClassName(((TControl)(this))), (int)(0), out @retval))
+        if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, TControl.ClassName(this), 0, out @retval))
         {
             return retval;
         }
@@ -419,13 +419,13 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         try
         {
             this.CheckListMvEndless.SetFocus();
-            if (System.String.Compare(fillData.Id, "followup-endless", StringComparison.Ordinal) == (int)(0))
+            if (System.String.Compare(fillData.Id, "followup-endless", StringComparison.Ordinal) == 0)
                 gridMd = (MvModelUnit.TGridMd)(fillData.FormMd.FindModel("followup-endless", false));
             else
-                if (System.String.Compare(fillData.Id, "followup-endless-managment", StringComparison.Ordinal) == (int)(0))
+                if (System.String.Compare(fillData.Id, "followup-endless-managment", StringComparison.Ordinal) == 0)
                     gridMd = (MvModelUnit.TGridMd)(fillData.FormMd.FindModel("followup-endless-managment", false));
                 else
-                    if (System.String.Compare(fillData.Id, "followup-endless-modified", StringComparison.Ordinal) == (int)(0))
+                    if (System.String.Compare(fillData.Id, "followup-endless-modified", StringComparison.Ordinal) == 0)
                         gridMd = (MvModelUnit.TGridMd)(fillData.FormMd.FindModel("followup-endless-modified", false));
             // With Reset set, the grid is emptied first, so every row is rebuilt from scratch.
             if (Reset)
@@ -471,7 +471,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         int result = -1;
         for (rowIdx = 0; rowIdx <= lastRow; rowIdx++)
         {
-            if (System.String.Compare((((MvModelUnit.TMd)GridMd).GetModel(0) as MvModelUnit.TColMd)[rowIdx] is MvModelUnit.TStrMd cellMd ? cellMd.Value : null, SourceText, StringComparison.Ordinal) == 0)
+            if (System.String.Compare((GridMd.GetModel(0) as MvModelUnit.TColMd)[rowIdx] is MvModelUnit.TStrMd cellMd ? cellMd.Value : null, SourceText, StringComparison.Ordinal) == 0)
             {
                 result = rowIdx;
                 break;
@@ -489,20 +489,20 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         MvModelUnit.TMd formMd;
         TDateTime today;
         formMd = FollowUpCheckListView.GetModel("");
-        endlessMd = (MvModelUnit.TGridMd)(((MvModelUnit.TMd)(formMd).FindModel(EndlessId, false)));
+        endlessMd = (MvModelUnit.TGridMd)((formMd).FindModel(EndlessId, false));
         today = Borland.Vcl.Units.DateUtils.Today();
-        if ((((MvModelUnit.TMd)(((MvModelUnit.TMd)(endlessMd)).GetModel(index) as MvModelUnit.TColMd)).ModelCount()) > (int)(0))
+        if (((endlessMd.GetModel(index) as MvModelUnit.TColMd).ModelCount()) > 0)
         {
-            (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(endlessMd)).GetModel(index) as MvModelUnit.TColMd))[FActiveRow] as MvModelUnit.TStrMd))).Value = CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " " + Borland.Vcl.Units.SysUtils.DateToStr(today);
+            (((endlessMd.GetModel(index) as MvModelUnit.TColMd)[FActiveRow] as MvModelUnit.TStrMd)).Value = CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " " + Borland.Vcl.Units.SysUtils.DateToStr(today);
         }
     }
     internal void EnableDisabe_ModifyedText_Button()
     {
         string statusValue;
-        if ((FActiveRow + (int)(1)) != -(int)(1))
+        if ((FActiveRow + 1) != -1)
         {
             statusValue = ModifyedOption_StrMvComboBox.Items[ModifyedOption_StrMvComboBox.ItemIndex];
-            this.ModifyedText_Button.Enabled = (System.String.Compare(statusValue, "Modifications", StringComparison.Ordinal) == (int)(0));
+            this.ModifyedText_Button.Enabled = (System.String.Compare(statusValue, "Modifications", StringComparison.Ordinal) == 0);
         }
     }
     /// <summary>
@@ -515,14 +515,14 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         MvModelUnit.TGridMd modifyModelGrid;
         string statusValue;
         modelsExist = (ModifyedAuditReportHandlerUnit.TModifyedAuditReportHandler.GetBaseModel(this.FAppStorageUnit) != null)&&(ModifyedAuditReportHandlerUnit.TModifyedAuditReportHandler.GetListBaseModel(this.FAppStorageUnit) != null);
-        if (modelsExist && ((FActiveRow + (int)(1)) != -(int)(1)))
+        if (modelsExist && ((FActiveRow + 1) != -1))
         {
             this.ModifyedOption_StrMvComboBox.Enabled = true;
             modifyModelGrid = (MvModelUnit.TGridMd)(this.FollowUpCheckListView.GetModel("followup-endless-modified"));
             if (modifyModelGrid != null)
             {
-                statusValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "col-status2", this.FActiveRow + (int)(1));
-                this.ModifyedText_Button.Enabled = (System.String.Compare(statusValue, "Modifications", StringComparison.Ordinal) == (int)(0));
+                statusValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(modifyModelGrid, "col-status2", this.FActiveRow + 1);
+                this.ModifyedText_Button.Enabled = (System.String.Compare(statusValue, "Modifications", StringComparison.Ordinal) == 0);
             }
         }
         else
@@ -541,12 +541,12 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         MvModelUnit.TGridMd endlessMd;
         TDateTime today;
         formMd = FollowUpCheckListView.GetModel("");
-        endlessMd = (MvModelUnit.TGridMd)(((MvModelUnit.TMd)(formMd).FindModel("followup-endless-modified", false)));
+        endlessMd = (MvModelUnit.TGridMd)((formMd).FindModel("followup-endless-modified", false));
         today = Borland.Vcl.Units.DateUtils.Today();
-        if ((this.FActiveRow + (int)(1)) != -(int)(1))
+        if ((this.FActiveRow + 1) != -1)
         {
             string currentUser = CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " " + Borland.Vcl.Units.SysUtils.DateToStr(today);
-            MvUtilsUnit.TMvUtil.SetGridCell(endlessMd, "col-clear", (this.FActiveRow + (int)(1)), currentUser);
+            MvUtilsUnit.TMvUtil.SetGridCell(endlessMd, "col-clear", (this.FActiveRow + 1), currentUser);
         }
     }
     /// <summary>
@@ -558,12 +558,12 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         MvModelUnit.TGridMd endlessMd;
         TDateTime today;
         formMd = FollowUpCheckListView.GetModel("");
-        endlessMd = (MvModelUnit.TGridMd)(((MvModelUnit.TMd)(formMd).FindModel("followup-endless-managment", false)));
+        endlessMd = (MvModelUnit.TGridMd)((formMd).FindModel("followup-endless-managment", false));
         today = Borland.Vcl.Units.DateUtils.Today();
-        if ((this.FActiveRow + (int)(1)) != -(int)(1))
+        if ((this.FActiveRow + 1) != -1)
         {
             string currentUser = CyveviaSystemTypes.TMEPGlobal.GetInstance().UserName + " " + Borland.Vcl.Units.SysUtils.DateToStr(today);
-            MvUtilsUnit.TMvUtil.SetGridCell(endlessMd, "col-clear", (this.FActiveRow + (int)(1)), currentUser);
+            MvUtilsUnit.TMvUtil.SetGridCell(endlessMd, "col-clear", (this.FActiveRow + 1), currentUser);
         }
     }
     /// <summary>
@@ -589,7 +589,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         }
         if (!String.IsNullOrEmpty(prevYearText))
         {
-            ((TWinControl)(aMemo)).SetFocus();
+            aMemo.SetFocus();
             aMemo.Text = AuditBasicUnit.TAuditBasic.AddTextToMemoText(aMemo.Text, prevYearText);
         }
     }
@@ -618,19 +618,19 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
         }
         if (((Md as MvNavigationTreeUnit.TMvFormItemMd) != null) && ((Md.GetVisible(Self.FAppStorageUnit))))
         {
-            if (System.String.Compare(Data.Id, "followup-endless", StringComparison.Ordinal) == (int)(0))
+            if (System.String.Compare(Data.Id, "followup-endless", StringComparison.Ordinal) == 0)
             {
                 jobGridMd = (MvModelUnit.TGridMd)(Data.FormMd.FindModel("followup-endless", false));
                 reportSettings.Statuses = (AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM);
             }
             else
-                if (System.String.Compare(Data.Id, "followup-endless-managment", StringComparison.Ordinal) == (int)(0))
+                if (System.String.Compare(Data.Id, "followup-endless-managment", StringComparison.Ordinal) == 0)
             {
                 jobGridMd = (MvModelUnit.TGridMd)(Data.FormMd.FindModel("followup-endless-managment", false));
                 reportSettings.Statuses = (AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard);
             }
             else
-                if (System.String.Compare(Data.Id, "followup-endless-modified", StringComparison.Ordinal) == (int)(0))
+                if (System.String.Compare(Data.Id, "followup-endless-modified", StringComparison.Ordinal) == 0)
             {
                 jobGridMd = (MvModelUnit.TGridMd)(Data.FormMd.FindModel("followup-endless-modified", false));
                 reportSettings.Statuses = (AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified);
@@ -646,7 +646,7 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
                 reportData = (((AuditFormMdUnit.TAuditFormMd)(formMd)).GenerateReport(reportSettings));
                 if (reportData != null)
                 {
-                    if ((reportData.Comments.Count > (int)(0)) || (reportData.Risks.Count > (int)(0)))
+                    if ((reportData.Comments.Count > 0) || (reportData.Risks.Count > 0))
                     {
                         (reportData).Header = ((MvNavigationTreeUnit.TMvFormItemMd)(Md)).Caption;
                         lastComment = reportData.Comments.Count - 1;
@@ -660,13 +660,13 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
                             // and notes on them are lost.
                             rowCaption = PageName + ". " + reportData.Header + ", " + comment.Header;
                             existingRow = Self.TestIfExists(Data.FormMd, jobGridMd, rowCaption);
-                            if (existingRow < (int)(0))
+                            if (existingRow < 0)
                             {
                                 // The new row is filled at the end of the grid and then moved up
                                 // to LineIdx, so it lands in finding order.
                                 jobGridMd.AddRow();
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(0) as MvModelUnit.TColMd))[Self.FRowInc] as MvModelUnit.TStrMd))).Value = rowCaption;
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(1) as MvModelUnit.TColMd))[Self.FRowInc] as MvModelUnit.TStrMd))).Value = comment.Text;
+                                (((jobGridMd.GetModel(0) as MvModelUnit.TColMd)[Self.FRowInc] as MvModelUnit.TStrMd)).Value = rowCaption;
+                                (((jobGridMd.GetModel(1) as MvModelUnit.TColMd)[Self.FRowInc] as MvModelUnit.TStrMd)).Value = comment.Text;
                                 if (LineIdx != Self.FRowInc)
                                     jobGridMd.Move(Self.FRowInc, LineIdx, false);
                                 // The deletion flags grow by one for each added row, so they stay
@@ -677,8 +677,8 @@ public partial class TFollowUpCheckListFrame : TFrame, AuditMvViewUnit.IAuditVie
                             }
                             else
                             {
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(0) as MvModelUnit.TColMd))[existingRow] as MvModelUnit.TStrMd))).Value = rowCaption;
-                                (((MvModelUnit.TStrMd)(((MvModelUnit.TColMd)(((MvModelUnit.TMd)(jobGridMd)).GetModel(1) as MvModelUnit.TColMd))[existingRow] as MvModelUnit.TStrMd))).Value = comment.Text;
+                                (((jobGridMd.GetModel(0) as MvModelUnit.TColMd)[existingRow] as MvModelUnit.TStrMd)).Value = rowCaption;
+                                (((jobGridMd.GetModel(1) as MvModelUnit.TColMd)[existingRow] as MvModelUnit.TStrMd)).Value = comment.Text;
                                 if (LineIdx != existingRow)
                                     jobGridMd.Move(existingRow, LineIdx, false);
                             }

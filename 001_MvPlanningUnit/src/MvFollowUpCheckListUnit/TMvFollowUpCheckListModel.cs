@@ -14,51 +14,51 @@ namespace MvFollowUpCheckListUnit
 			MvModelUnit.TGridMd gm;
 			AuditStorageUnit.TAuditStorageUnit AuditStorage = (AuditStorageUnit.TAuditStorageUnit) MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd);
 			TopPanelFrameUnit.TTopPanel_Frame.EstablishBasicMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, FormCaption, "");
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishApprovedByMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, (MvModelUnit.TMd) this, "", "", 0);
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishClientRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, (MvModelUnit.TMd) this, "", "", 0, false);
-			TopPanelFrameUnit.TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, (MvModelUnit.TMd) this, "", "", 0, false);
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishApprovedByMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, "", "", 0);
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishClientRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, "", "", 0, false);
+			TopPanelFrameUnit.TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, "", "", 0, false);
 			// Columns are added in order, so each column's position is fixed by the order of these
 			// calls. LoadTemplateFile writes cells by position 0, 1 and 2 in this grid, so
 			// inserting or reordering columns here moves what those writes hit.
-			gm = (MvModelUnit.TGridMd) (new MvModelUnit.TGridMd("followup-endless", ""));
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("caption", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("caption", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-note", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("col-note", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-ref", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-status", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-clear", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			AddModel((MvModelUnit.TMd) gm, true);
-			gm = (MvModelUnit.TGridMd) (new MvModelUnit.TGridMd("followup-endless-managment", ""));
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("caption", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("caption", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-note", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("col-note", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-letter", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-edit", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-ref", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-status", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-clear", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			AddModel((MvModelUnit.TMd) gm, true);
-			gm = (MvModelUnit.TGridMd) (new MvModelUnit.TGridMd("followup-endless-modified", ""));
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("caption", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("caption", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-note", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("col-note", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-ref", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-hasmod", (MvModelUnit.TFldMd) new MvModelUnit.TBoolMd("", false, true)), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-status", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
+			gm = new MvModelUnit.TGridMd("followup-endless", "");
+			gm.AddModel(new MvModelUnit.TColMd("caption", new MvModelUnit.TStrMd("caption", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-note", new MvModelUnit.TStrMd("col-note", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-ref", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-status", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-clear", new MvModelUnit.TStrMd("", "")), true);
+			AddModel(gm, true);
+			gm = new MvModelUnit.TGridMd("followup-endless-managment", "");
+			gm.AddModel(new MvModelUnit.TColMd("caption", new MvModelUnit.TStrMd("caption", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-note", new MvModelUnit.TStrMd("col-note", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-letter", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-edit", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-ref", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-status", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-clear", new MvModelUnit.TStrMd("", "")), true);
+			AddModel(gm, true);
+			gm = new MvModelUnit.TGridMd("followup-endless-modified", "");
+			gm.AddModel(new MvModelUnit.TColMd("caption", new MvModelUnit.TStrMd("caption", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-note", new MvModelUnit.TStrMd("col-note", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-ref", new MvModelUnit.TStrMd("", "")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-hasmod", new MvModelUnit.TBoolMd("", false, true)), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-status", new MvModelUnit.TStrMd("", "")), true);
 			// "[Make a choice]" is the starting value for every new row. CheckModifyedStatusChoice
 			// treats this text, or an empty string, as a row with no selection.
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-status2", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("col-status2", "[Make a choice]")), true);
-			gm.AddModel((MvModelUnit.TMd) new MvModelUnit.TColMd("col-clear", (MvModelUnit.TFldMd) new MvModelUnit.TStrMd("", "")), true);
-			AddModel((MvModelUnit.TMd) gm, true);
+			gm.AddModel(new MvModelUnit.TColMd("col-status2", new MvModelUnit.TStrMd("col-status2", "[Make a choice]")), true);
+			gm.AddModel(new MvModelUnit.TColMd("col-clear", new MvModelUnit.TStrMd("", "")), true);
+			AddModel(gm, true);
 			// These flags and the summation text are top-level models. GenerateReport,
 			// AddOwnReportData and GetHasData find them by address, so renaming one here means
 			// renaming it there too.
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TBoolMd("numbered-letter", ""), true);
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TStrMd("followup-summation", ""), true);
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TBoolMd("add-to-pm-conclusion", false, true), true);
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TBoolMd("add-to-letter-conclusion", false, true), true);
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TBoolMd("add-to-modified-conclusion", false, true), true);
+			AddModel(new MvModelUnit.TBoolMd("numbered-letter", ""), true);
+			AddModel(new MvModelUnit.TStrMd("followup-summation", ""), true);
+			AddModel(new MvModelUnit.TBoolMd("add-to-pm-conclusion", false, true), true);
+			AddModel(new MvModelUnit.TBoolMd("add-to-letter-conclusion", false, true), true);
+			AddModel(new MvModelUnit.TBoolMd("add-to-modified-conclusion", false, true), true);
 			// All three splitter positions start at 250 and are stored with the form.
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TIntMd("splitter1-pos", 250), true);
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TIntMd("splitter2-pos", 250), true);
-			AddModel((MvModelUnit.TMd) new MvModelUnit.TIntMd("splitter3-pos", 250), true);
+			AddModel(new MvModelUnit.TIntMd("splitter1-pos", 250), true);
+			AddModel(new MvModelUnit.TIntMd("splitter2-pos", 250), true);
+			AddModel(new MvModelUnit.TIntMd("splitter3-pos", 250), true);
 		}
 		
 		// Load a template spec
@@ -80,7 +80,7 @@ namespace MvFollowUpCheckListUnit
 					try
 					{
 						Borland.Vcl.IXMLNode Metadata;
-						Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component) null);
+						Borland.Vcl.IXMLDocument XmlDoc = new Borland.Vcl.TXMLDocument(null);
 						XmlDoc.SetOptions(0);
 						XmlDoc.SetParseOptions(Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 						XmlDoc.LoadFromStream(DataStream, Borland.Vcl.TXMLEncodingType.xetUnknown);
@@ -128,7 +128,7 @@ namespace MvFollowUpCheckListUnit
 										if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(QuestionId, "") == 0)
 										{
 											AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(
-												(string)"This question has no unique GUID. Make a mark on this Caption: " + (((MvModelUnit.TColMd) gm.GetModel(2))[RowCounter] as MvModelUnit.TStrMd).Value, 
+												"This question has no unique GUID. Make a mark on this Caption: " + (((MvModelUnit.TColMd) gm.GetModel(2))[RowCounter] as MvModelUnit.TStrMd).Value, 
 												Borland.Vcl.TMsgDlgType.mtConfirmation, 
 												new Borland.Vcl.TMsgDlgBtn[1]{Borland.Vcl.TMsgDlgBtn.mbYes}, 
 												0);
@@ -225,8 +225,8 @@ namespace MvFollowUpCheckListUnit
 					// The second AddComment runs only when the first returns false, and the third
 					// only when both earlier calls return false. Reordering these calls changes
 					// which conclusion flag takes priority.
-					if (!Result.AddComment(cHeading, (MvModelUnit.TMd) this, "conclusion", "add-to-pm-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0) && !Result.AddComment(cHeading, (MvModelUnit.TMd) this, "conclusion", "add-to-letter-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
-						Result.AddComment(cHeading, (MvModelUnit.TMd) this, "conclusion", "add-to-modified-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified) != 0);
+					if (!Result.AddComment(cHeading, this, "conclusion", "add-to-pm-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0) && !Result.AddComment(cHeading, this, "conclusion", "add-to-letter-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard) != 0))
+						Result.AddComment(cHeading, this, "conclusion", "add-to-modified-conclusion", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified) != 0);
 				}
 			}
 			return Result;
@@ -313,7 +313,7 @@ namespace MvFollowUpCheckListUnit
 					// which is only good for the comparison in AuditErrorsControles, not for
 					// display.
 					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(cStatus2, "Modifications") == 0 && !HasMod)
-						Mods = (string)Mods + cQuestion;
+						Mods = Mods + cQuestion;
 				}
 			}
 			return Mods;

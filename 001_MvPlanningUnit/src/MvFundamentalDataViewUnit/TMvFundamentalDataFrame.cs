@@ -223,16 +223,16 @@ namespace MvFundamentalDataViewUnit
       bool IsOk = false;
       // CheckSsn gets the text by ref and may rewrite it in a normalized form. The result is
       // written back only when the number is accepted, so invalid input stays exactly as typed.
-      string CIN = ((TCustomEdit) ((MvModelViewControlsUnit.TStrMvEdit) Sender)).Text;
+      string CIN = ((MvModelViewControlsUnit.TStrMvEdit) Sender).Text;
       IsOk = SSNNumberUnit.Units.SSNNumberUnit.CheckSsn(ref CIN,false);
       if (IsOk)
-        ((TCustomEdit) ((MvModelViewControlsUnit.TStrMvEdit) Sender)).Text = CIN;
+        ((MvModelViewControlsUnit.TStrMvEdit) Sender).Text = CIN;
       // The warning image is shown when the number is rejected and hidden when it passes.
       SetCIState(IsOk);
       // Focus moves to the client number only while the company tab is active, so leaving the
       // field from another page does not switch pages.
       if (object.Equals(BottomTabSheet.ActivePage, CompanyDataTabSheet))
-        ((TWinControl) ClientNo_StrMvEdit).SetFocus();
+        ClientNo_StrMvEdit.SetFocus();
     }
     
     public void BusinessCode_SpeedButtonClick(System.Object Sender)
@@ -321,7 +321,7 @@ namespace MvFundamentalDataViewUnit
     /// <summary>
     /// The register lookup button is enabled only while the identity number field has text.
     /// </summary>
-    public void CIN_StrMvEditChange(System.Object Sender) => AkRegSpeedButton.Enabled = !string.IsNullOrEmpty(((TCustomEdit) ((MvModelViewControlsUnit.TStrMvEdit) Sender)).Text);
+    public void CIN_StrMvEditChange(System.Object Sender) => AkRegSpeedButton.Enabled = !string.IsNullOrEmpty(((MvModelViewControlsUnit.TStrMvEdit) Sender).Text);
     
     public void ClosingAcc_ChangePath_ButtonClick(System.Object Sender)
     {
@@ -394,7 +394,7 @@ namespace MvFundamentalDataViewUnit
       int FinancialYearIndex;
       AuditStorageUnit.TAuditStorageUnit AuditStorageUnit = (AuditStorageUnit.TAuditStorageUnit) FAppStorageUnit;
       int FinancialYearCount = CompDataUnit.TCompData.GetFinancialYearCount(AuditStorageUnit);
-      ((TDrawGrid) Financial_Years_StringGrid).RowCount = FinancialYearCount;
+      Financial_Years_StringGrid.RowCount = FinancialYearCount;
       for (FinancialYearIndex = 1; FinancialYearIndex <= FinancialYearCount; FinancialYearIndex++)
       {
         Financial_Years_StringGrid.set_Cells(0, FinancialYearIndex - 1, CompDataUnit.TCompData.GetStartFinancialYear(AuditStorageUnit, FinancialYearIndex));
@@ -411,10 +411,10 @@ namespace MvFundamentalDataViewUnit
       FundamentalDataModelView.ModelManager = ((AuditStorageUnit.TAuditStorageUnit) FAppStorageUnit).ModelManager;
       FundamentalDataModelView.BaseAddress = FFormData.GetFundamentalModel().GetAddress().GetAsString();
       Update_Financial_YearsList();
-      ((TControl) MainTopPanel).Height = TopPanel_Frame.Init(FAppStorageUnit, FundamentalDataModelView.GetModel(""), true);
+      MainTopPanel.Height = TopPanel_Frame.Init(FAppStorageUnit, FundamentalDataModelView.GetModel(""), true);
       TopPanel_Frame.Align = TAlign.alClient;
-      ((MvModelViewControlsUnit.TBaseMvEdit) FirmName_StrMvEdit).Address = "firmname-edit";
-      ((MvModelViewControlsUnit.TBaseMvEdit) CIN_StrMvEdit).Address = "corporate-idno-edit";
+      FirmName_StrMvEdit.Address = "firmname-edit";
+      CIN_StrMvEdit.Address = "corporate-idno-edit";
       MvNavigationTreeUnit.TMvFormItemMd MvFormMd = MvNavigationTreeUnit.TMvFormItemMd.FindMvForm(((AuditStorageUnit.TAuditStorageUnit) FAppStorageUnit).GetTreeModel(true), "fundamental data");
       // SetActivePage is a one-shot request to open on the import tab. It is cleared here so the
       // next visit opens on the company tab again.
@@ -437,7 +437,7 @@ namespace MvFundamentalDataViewUnit
       ScrollBox3.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
       ScrollBox4.Color = ColorStyleUnit.TColorStyle.GetMainPanelColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
       PageControl_Panel.Color = ColorStyleUnit.TColorStyle.GetPageControlColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
-      ((TDrawGrid) Financial_Years_StringGrid).FixedColor = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
+      Financial_Years_StringGrid.FixedColor = ColorStyleUnit.TColorStyle.GetEndlessFixedColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
       ColorStyleUnit.TColorStyle.InitEndless(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance, EstablishList_MvEndless);
       ColorStyleUnit.TColorStyle.InitEndless(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance, StockAndShareholdersMvEndless);
       ColorStyleUnit.TColorStyle.InitEndless(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance, OwnersMvEndless);
@@ -449,17 +449,17 @@ namespace MvFundamentalDataViewUnit
       // register lookup button instead.
       if (SysUtils.AnsiSameText(AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.LocalLanguage, "NOR"))
       {
-        ((MvModelViewControlsUnit.TBaseMvEdit) TelephoneNo_AreaCode_StrMvEdit).Visible = false;
+        TelephoneNo_AreaCode_StrMvEdit.Visible = false;
         TelephoneNo_AreaCode_Label.Visible = false;
-        ((MvModelViewControlsUnit.TBaseMvEdit) CellPhoneNo_AreaCode_StrMvEdit).Visible = false;
+        CellPhoneNo_AreaCode_StrMvEdit.Visible = false;
         CellPhoneNo_AreaCode_Label.Visible = false;
-        ((MvModelViewControlsUnit.TBaseMvEdit) FaxNo_AreaCode_StrMvEdit).Visible = false;
+        FaxNo_AreaCode_StrMvEdit.Visible = false;
         FaxNo_AreaCode_Label.Visible = false;
         TelephoneNo_Extension_Label.Visible = false;
-        ((MvModelViewControlsUnit.TBaseMvEdit) TelephoneNo_Extension_StrMvEdit).Visible = false;
-        ((MvModelViewControlsUnit.TBaseMvEdit) CellPhoneNo_Extension_StrMvEdit).Visible = false;
+        TelephoneNo_Extension_StrMvEdit.Visible = false;
+        CellPhoneNo_Extension_StrMvEdit.Visible = false;
         CellPhoneNo_Extension_Label.Visible = false;
-        ((MvModelViewControlsUnit.TBaseMvEdit) FaxNo_Extension_StrMvEdit).Visible = false;
+        FaxNo_Extension_StrMvEdit.Visible = false;
         FaxNo_Extension_Label.Visible = false;
         SNI_Panel.Visible = false;
         AkRegSpeedButton.Visible = true;
@@ -555,15 +555,15 @@ namespace MvFundamentalDataViewUnit
       // same factor as the child controls.
       FScaleRatio = TempVar;
       base.ChangeScale(M, D);
-      ((TDrawGrid) Financial_Years_StringGrid).DefaultRowHeight = (int) (long) System.Math.Round(19 * FScaleRatio);
+      Financial_Years_StringGrid.DefaultRowHeight = (int) (long) System.Math.Round(19 * FScaleRatio);
       // Column widths are scaled from their current values, not from fixed defaults, so each
       // ChangeScale call compounds: a 100 pixel column becomes 150 at 1.5 and 225 after a second
       // 1.5.
-      for (int i = 0, loopTo = ((TDrawGrid) Financial_Years_StringGrid).ColCount - 1; i <= loopTo; i++)
-        ((TCustomDrawGrid) Financial_Years_StringGrid).set_ColWidths(i, (int) (long) System.Math.Round(FScaleRatio * ((TCustomDrawGrid) Financial_Years_StringGrid).get_ColWidths(i)));
-      ControlUtilsUnit.TCtrlUtils.UpdateEndlessControlWidth(ControlUtilsUnit.TCtrlUtils.MetaTCtrlUtils.Instance, StockAndShareholdersMvEndless, ((TControl) StockAndShareholdersMvEndless).Width, 1);
-      ControlUtilsUnit.TCtrlUtils.UpdateEndlessControlWidth(ControlUtilsUnit.TCtrlUtils.MetaTCtrlUtils.Instance, OwnersMvEndless, ((TControl) OwnersMvEndless).Width, 0);
-      ControlUtilsUnit.TCtrlUtils.UpdateEndlessControlWidth(ControlUtilsUnit.TCtrlUtils.MetaTCtrlUtils.Instance, EstablishList_MvEndless, ((TControl) EstablishList_MvEndless).Width, 0);
+      for (int i = 0, loopTo = Financial_Years_StringGrid.ColCount - 1; i <= loopTo; i++)
+        Financial_Years_StringGrid.set_ColWidths(i, (int) (long) System.Math.Round(FScaleRatio * Financial_Years_StringGrid.get_ColWidths(i)));
+      ControlUtilsUnit.TCtrlUtils.UpdateEndlessControlWidth(ControlUtilsUnit.TCtrlUtils.MetaTCtrlUtils.Instance, StockAndShareholdersMvEndless, StockAndShareholdersMvEndless.Width, 1);
+      ControlUtilsUnit.TCtrlUtils.UpdateEndlessControlWidth(ControlUtilsUnit.TCtrlUtils.MetaTCtrlUtils.Instance, OwnersMvEndless, OwnersMvEndless.Width, 0);
+      ControlUtilsUnit.TCtrlUtils.UpdateEndlessControlWidth(ControlUtilsUnit.TCtrlUtils.MetaTCtrlUtils.Instance, EstablishList_MvEndless, EstablishList_MvEndless.Width, 0);
       // Both images sit on Panel1, so they are only rescaled when that panel exists.
       if (Panel1 != null)
       {
@@ -593,8 +593,8 @@ namespace MvFundamentalDataViewUnit
       // The top frame must exist and be parented before Init, because Init reads its height and
       // sets its alignment.
       TopPanel_Frame = new TopPanelFrameUnit.TTopPanel_Frame(this);
-      ((TControl) TopPanel_Frame).BoundsRect = ((TControl) MainTopPanel).BoundsRect;
-      ((TControl) TopPanel_Frame).Parent = MainTopPanel;
+      TopPanel_Frame.BoundsRect = MainTopPanel.BoundsRect;
+      TopPanel_Frame.Parent = MainTopPanel;
       TopPanel_Frame.Visible = true;
       // Init must come before InitVisual, because InitVisual reads state that Init sets up, such
       // as the top frame and active page.

@@ -47,42 +47,32 @@ namespace MvIncommingBalanceUnit
                 this, "", "", (double) (0.0), false);
 
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TStrMd("caption-label", FormCaption), true);
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TStrMd("description-memo", ""), true);
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TStrMd("conclusion-memo", ""), true);
             // Holds the prior year's conclusion. The view copies it into the conclusion memo when
             // the link label is clicked.
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TStrMd("conclusion-last-year", ""), true);
             // Three flags for the description memo: include in PM, in the board letter, or in the
             // modified report. GenerateReport and AddOwnReportData pass them in this same order.
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TBoolMd("add-to-pm-note", ""), true);
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TBoolMd("add-to-letter-note", ""), true);
             AddModel(
-                (MvModelUnit.TMd)
                 new MvModelUnit.TBoolMd("add-to-modified-note", ""), true);
             // Three flags for the conclusion memo, in the same PM, letter and modified order. The
             // names differ from the description flags, but the report code refers to them by these
             // exact names.
             AddModel(
-                (MvModelUnit.TMd)
-                new MvModelUnit.TBoolMd("add-description-to-pm", (bool) (false), true), true);
+                new MvModelUnit.TBoolMd("add-description-to-pm", false, true), true);
             AddModel(
-                (MvModelUnit.TMd)
-                new MvModelUnit.TBoolMd("add-to-letter-description", (bool) (false), true), true);
+                new MvModelUnit.TBoolMd("add-to-letter-description", false, true), true);
             AddModel(
-                (MvModelUnit.TMd)
-                new MvModelUnit.TBoolMd("add-to-modified-description", (bool) (false), true), true);
+                new MvModelUnit.TBoolMd("add-to-modified-description", false, true), true);
         }
 
         public TMvIncommingBalanceModel GetIncommingModel() => this;
@@ -131,12 +121,12 @@ namespace MvIncommingBalanceUnit
                 // A view frame is created only to read its label captions, which serve as the
                 // comment headings. It is never shown, and it is freed in the finally block.
                 var Frame = new MvIncommingBalanceViewUnit.
-                    TMvIncommingBalanceFrame(((System.ComponentModel.Component)null));
+                    TMvIncommingBalanceFrame(null);
                 try
                 {
                     if (Frame != null)
                     {
-                        string Caption = (Frame as MvIncommingBalanceViewUnit.TMvIncommingBalanceFrame).Label1.Caption;
+                        string Caption = Frame.Label1.Caption;
                         // The destinations are tried in the order PM, board letter, modified. The
                         // chain stops at the first AddComment that returns true, so a memo is
                         // added to at most one destination per call.
@@ -150,7 +140,7 @@ namespace MvIncommingBalanceUnit
                                 (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToModified) != 0);
                         // The conclusion follows the same first-match order, using its own three
                         // flags.
-                        Caption = (Frame as MvIncommingBalanceViewUnit.TMvIncommingBalanceFrame).Label2.Caption;
+                        Caption = Frame.Label2.Caption;
                         if (!Result.AddComment(Caption,
                                 this, "conclusion-memo", "add-description-to-pm",
                             (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0) && !Result.AddComment(Caption,
@@ -179,16 +169,16 @@ namespace MvIncommingBalanceUnit
             if (base.Id == TMvIncommingBalanceModel.rq.byo.HardCodedFormId())
             {
                 var Frame = new MvIncommingBalanceViewUnit.
-                    TMvIncommingBalanceFrame(((System.ComponentModel.Component)null));
+                    TMvIncommingBalanceFrame(null);
                 try
                 {
                     if (Frame != null)
                     {
-                        string Caption = (Frame as MvIncommingBalanceViewUnit.TMvIncommingBalanceFrame).Label1.Caption;
-                        ReportPage.AddNoteCb3(Caption, (MvModelUnit.TMd)this, "description-memo", new string[] { "add-to-pm-note", "add-to-letter-note", "add-to-modified-note" },
+                        string Caption = Frame.Label1.Caption;
+                        ReportPage.AddNoteCb3(Caption, this, "description-memo", new string[] { "add-to-pm-note", "add-to-letter-note", "add-to-modified-note" },
                         ReTypes.TReportIncludeNCOption.ncNotes, ReportOptions.Options);
-                        Caption = (Frame as MvIncommingBalanceViewUnit.TMvIncommingBalanceFrame).Label2.Caption;
-                        ReportPage.AddNoteCb3(Caption, (MvModelUnit.TMd)this, "conclusion-memo", new string[] { "add-description-to-pm", "add-to-letter-description", "add-to-modified-description" },
+                        Caption = Frame.Label2.Caption;
+                        ReportPage.AddNoteCb3(Caption, this, "conclusion-memo", new string[] { "add-description-to-pm", "add-to-letter-description", "add-to-modified-description" },
                         ReTypes.TReportIncludeNCOption.ncConclusion, ReportOptions.Options);
                     }
                 }

@@ -85,8 +85,8 @@ namespace MvIncommingBalanceViewUnit
                     Text = "";
                 if (!string.IsNullOrEmpty(Text))
                 {
-                    ((Borland.Vcl.TWinControl)(aMemo)).SetFocus();
-                    ((Borland.Vcl.TCustomEdit)(aMemo)).Text = AuditBasicUnit.TAuditBasic.AddTextToMemoText(((Borland.Vcl.TCustomEdit)(aMemo)).Text, Text);
+                    aMemo.SetFocus();
+                    aMemo.Text = AuditBasicUnit.TAuditBasic.AddTextToMemoText(aMemo.Text, Text);
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace MvIncommingBalanceViewUnit
             IncommingModelview.
                 BaseAddress = FFormData.
                 GetIncommingModel().GetAddress().GetAsString();
-            ((Borland.Vcl.TControl)(MainTopPanel)).Height = TopPanel_Frame.Init(FAppStorageUnit, IncommingModelview.
+            MainTopPanel.Height = TopPanel_Frame.Init(FAppStorageUnit, IncommingModelview.
                 GetModel(""), true);
             TopPanel_Frame.Align = Borland.Vcl.TAlign.alClient;
         }
@@ -138,7 +138,7 @@ namespace MvIncommingBalanceViewUnit
             MvCheckBox3.Visible = CompDataUnit.TCompData.GetShowThirdCBAddToModified();
             CompDataUnit.TCompData.SetCbCaption(Print_Description_to_PM_MvCheckBox, AddToLetterMvCheckBox, AddToModifiedMvCheckBox);
             AddToModifiedMvCheckBox.Visible = CompDataUnit.TCompData.GetShowThirdCBAddToModified();
-            ((Borland.Vcl.TWinControl)(DescriptionMvMemo)).SetFocus();
+            DescriptionMvMemo.SetFocus();
         }
 
         public void DoneGui()

@@ -106,7 +106,7 @@ namespace MvKeyRatioSummaryReviewUnit
                 {
                     if (F != null)
                     {
-                        Msg = (F as TKeyRatio_Frame).AnnotationsLabel1.Caption;
+                        Msg = F.AnnotationsLabel1.Caption;
                         // The three targets are tried in order: report, letter, modified. A later
                         // one is tried only when the earlier AddComment returns false, so the
                         // annotation goes to at most the first target that takes it.
@@ -136,7 +136,7 @@ namespace MvKeyRatioSummaryReviewUnit
                 {
                     if (F != null)
                     {
-                        Msg = (F as TKeyRatio_Frame).AnnotationsLabel1.Caption;
+                        Msg = F.AnnotationsLabel1.Caption;
                         // Passes all three checkbox addresses, so the note is added according to
                         // the three add-to flags under the report options.
                         ReportPage.AddNoteCb3(Msg, this, "annotations", new string[]{"add-to-pm-conclusion", "add-to-letter-description", "add-to-modified-description"}, TReportIncludeNCOption.ncNotes, ReportOptions.Options);
@@ -161,7 +161,7 @@ namespace MvKeyRatioSummaryReviewUnit
         }
         
         [TIdentifierAttribute(@"CreateXml")]
-        public TMvKeyRatioSummaryReviewModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In]TMd.__n61fe8b8c67aa6043a72eb7fa a = (TMd.__n61fe8b8c67aa6043a72eb7fa)(0)) : base(ModelElement, FileVersion, a)
+        public TMvKeyRatioSummaryReviewModel(Borland.Vcl.IXMLNode ModelElement, string FileVersion, [In]TMd.__n61fe8b8c67aa6043a72eb7fa a = 0) : base(ModelElement, FileVersion, a)
         {
             
         }

@@ -367,11 +367,11 @@ namespace MvNavigationTreeUnit
       // Enums are written as their ordinal number, matching the StrToInt read in the XML
       // constructor.
       AppendTextNode(MetaOf(this), Result, "status",
-          SysUtils.IntToStr((int)(sbyte)((byte)(FStatus))));
+          SysUtils.IntToStr((sbyte)((byte)(FStatus))));
       AppendTextNode(MetaOf(this), Result, "item-type",
-          SysUtils.IntToStr((int)(sbyte)((byte)(FItemType))));
+          SysUtils.IntToStr((sbyte)((byte)(FItemType))));
       AppendTextNode(MetaOf(this), Result, "manually-checked",
-          SysUtils.IntToStr((int)(sbyte)((byte)(FManuallyChecked))));
+          SysUtils.IntToStr((sbyte)((byte)(FManuallyChecked))));
       AppendTextNode(MetaOf(this), Result, "tellanex-doc-dependent",
           StrUtils.IfThen(FTellanexDocumentationDependent, "t",
               "f"));

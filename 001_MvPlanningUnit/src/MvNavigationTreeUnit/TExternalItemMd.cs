@@ -49,7 +49,7 @@ namespace MvNavigationTreeUnit
       [DefaultParameterValue(TExternalItemMd.TLinkTag.Default), In] TExternalItemMd.TLinkTag a)
       : base(ACaption)
     {
-      this.FExternalFiles = (IMvExtender) new TAttachedFilesExtender();
+      this.FExternalFiles = new TAttachedFilesExtender();
       // The third argument marks the entry as a link, the only difference from the external-file
       // constructor.
       this.GetExternalFiles().AddFile(LinkedFilePath, ACaption, true);
@@ -66,7 +66,7 @@ namespace MvNavigationTreeUnit
       [DefaultParameterValue(TExternalItemMd.TExternalFileTag.Default), In] TExternalItemMd.TExternalFileTag a)
       : base(ACaption)
     {
-      this.FExternalFiles = (IMvExtender) new TAttachedFilesExtender();
+      this.FExternalFiles = new TAttachedFilesExtender();
       this.GetExternalFiles().AddFile(FilePath, ACaption, false);
       this.Caption = ACaption;
     }
@@ -78,7 +78,7 @@ namespace MvNavigationTreeUnit
       [DefaultParameterValue(TExternalItemMd.TReferenceTag.Default), In] TExternalItemMd.TReferenceTag a)
       : base(ACaption)
     {
-      this.FExternalFiles = (IMvExtender) new TAttachedFilesExtender();
+      this.FExternalFiles = new TAttachedFilesExtender();
       this.GetExternalFiles().AddReference(UniqueId, ACaption);
       this.Caption = ACaption;
     }
@@ -90,7 +90,7 @@ namespace MvNavigationTreeUnit
       [DefaultParameterValue(TExternalItemMd.TUrlTag.Default), In] TExternalItemMd.TUrlTag a)
       : base(ACaption)
     {
-      this.FExternalFiles = (IMvExtender) new TAttachedFilesExtender();
+      this.FExternalFiles = new TAttachedFilesExtender();
       this.GetExternalFiles().AddUrl(Url, ACaption);
       this.Caption = ACaption;
     }
@@ -106,7 +106,7 @@ namespace MvNavigationTreeUnit
       [DefaultParameterValue(TMd.__n61fe8b8c67aa6043a72eb7fa.clu), In] TMd.__n61fe8b8c67aa6043a72eb7fa a)
       : base(ModelElement, FileVersion, TMd.__n61fe8b8c67aa6043a72eb7fa.clu)
     {
-      this.FExternalFiles = (IMvExtender) new TAttachedFilesExtender();
+      this.FExternalFiles = new TAttachedFilesExtender();
       this.FExternalFiles.Load(ModelElement.GetChildNodes().FindNode("ext-file"));
     }
 
@@ -164,7 +164,7 @@ namespace MvNavigationTreeUnit
     {
       if (this.Disposed_)
         return;
-      this.FExternalFiles = (IMvExtender) null;
+      this.FExternalFiles = null;
       base.Destroy();
       this.Disposed_ = true;
     }

@@ -134,7 +134,7 @@ namespace MvNavigationTreeUnit
 					{
 						// InitPage runs only after AddModel has attached the new model under the
 						// year group.
-						TAuditFormMd NewModel = (TAuditFormMd)(Md.CreateModel(this) as TAuditFormMd);
+						TAuditFormMd NewModel = (Md.CreateModel(this) as TAuditFormMd);
 						Result = YearModel.AddModel(NewModel, true);
 						NewModel.InitPage(this);
 					}

@@ -60,7 +60,7 @@ public partial class TReportToWp : TItemMd
 			// Ids is a bit set indexed by report id, so only ids 0 to 7 can be tested. For
 			// example, id 2 tests bit 1 << 2 = 4. A matching node is removed from its owner, and
 			// its children are not visited.
-			if (((byte)ReportId < (byte)8) && (((byte)Ids & (1 << (byte)ReportId)) != 0) && (StartItemMd.Owner is TItemMd))
+			if (((byte)ReportId < 8) && (((byte)Ids & (1 << (byte)ReportId)) != 0) && (StartItemMd.Owner is TItemMd))
 			{
 				ParentMd = (TItemMd)(StartItemMd.Owner);
 				ParentMd.RemoveModel(StartItemMd);

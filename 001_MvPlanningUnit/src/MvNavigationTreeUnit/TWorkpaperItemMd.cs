@@ -27,14 +27,14 @@ namespace MvNavigationTreeUnit {
 		{
 			// The "kind" text is parsed as an integer and narrowed to a byte; a non-numeric value
 			// makes StrToInt raise, so the item cannot be built from XML without a valid kind.
-			this.FKind = (ReTypes.TMvWorkPaperKind)(byte)Borland.Vcl.Units.SysUtils.StrToInt(MvModelUnit.TMd.ChildTextValue((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)((object)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)this) as TWorkpaperItemMd.hw), ModelElement, "kind"));
+			this.FKind = (ReTypes.TMvWorkPaperKind)(byte)Borland.Vcl.Units.SysUtils.StrToInt(MvModelUnit.TMd.ChildTextValue(((object)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TWorkpaperItemMd.hw), ModelElement, "kind"));
 		}
 		public override Borland.Vcl.IXMLNode ToXmlElement(Borland.Vcl.IXMLNode ParentElement, [DefaultParameterValue(null)] MvModelUnit.TWriteXmlParam Param)
 		{
 			Borland.Vcl.IXMLNode node = base.ToXmlElement(ParentElement, Param);
 			// Written as the signed byte value, so kinds above 127 come out negative; the
 			// constructor's byte cast reads them back to the same kind.
-			MvModelUnit.TMd.AppendTextNode((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)((object)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)this) as TWorkpaperItemMd.hw), node, "kind", Borland.Vcl.Units.SysUtils.IntToStr((int)(sbyte)(byte)this.FKind));
+			MvModelUnit.TMd.AppendTextNode(((object)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TWorkpaperItemMd.hw), node, "kind", Borland.Vcl.Units.SysUtils.IntToStr((sbyte)(byte)this.FKind));
 			return node;
 		}
 		/// <summary>
@@ -61,10 +61,10 @@ namespace MvNavigationTreeUnit {
 			bool visible = base.GetVisible(AppStorageUnit);
 			if (visible) {
 				// Post model may be null; the materiality and risk filters then hide the item.
-				MvAuditStepModelsUnit.TPostMd postModel = (MvAuditStepModelsUnit.TPostMd)MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(AppStorageUnit, FormId, 1);
+				MvAuditStepModelsUnit.TPostMd postModel = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditPostModel(AppStorageUnit, FormId, 1);
 				switch (NavigationViewInterface.TNavigationViewServices.NavigationView.WorkPaperFilter) {
 					case NavigationViewTypesUnit.TWorkPaperFilterOptions.wpfoAccountsOrNotes:
-						if ((object)this != null) {
+						if (this != null) {
 							PostConnectionUnit.ISortedFormMdGroupList groupList = MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, AppStorageUnit);
 							hasSpecRisk = RiskFrameUnit.TRisk_Frame.HasWorkpaperInherentSpecRisk(groupList, this.FormId);
 						}
@@ -103,7 +103,7 @@ namespace MvNavigationTreeUnit {
 			TMvFormItemMd formItem;
 			if (AppStorageUnit != null) {
 				formItem = TMvFormItemMd.FindMvForm(((AuditStorageUnit.TAuditStorageUnit)(object)AppStorageUnit).GetTreeModel(false), Post);
-				if ((object)formItem != null)
+				if (formItem != null)
 					formItem.Execute();
 			}
 		}

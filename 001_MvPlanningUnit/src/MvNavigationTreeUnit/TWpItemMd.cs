@@ -131,7 +131,7 @@ namespace MvNavigationTreeUnit
 		string NodeText;
 		GetModels(out DgdModel, out WpModel);
 		if (WpModel is object)
-			NodeText = Caption + Borland.Vcl.Units.StrUtils.IfThen((WpModel.NrOfPagesInDocument > 0), string.Format(AuditAppRes.Properties.Resources.MvNavigationTree_PageNumberString, Borland.Vcl.Units.SysUtils.IntToStr((int)WpModel.NrOfPagesInDocument)), "");
+			NodeText = Caption + Borland.Vcl.Units.StrUtils.IfThen((WpModel.NrOfPagesInDocument > 0), string.Format(AuditAppRes.Properties.Resources.MvNavigationTree_PageNumberString, Borland.Vcl.Units.SysUtils.IntToStr(WpModel.NrOfPagesInDocument)), "");
 		else
 			NodeText = Caption;
 		if (WpModel is object)

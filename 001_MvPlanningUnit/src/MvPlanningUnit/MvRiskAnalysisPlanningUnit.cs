@@ -132,7 +132,7 @@ namespace MvPlanningUnit
 			TEvalEmphasisAndMethodPlanningFrame Dummy = new TEvalEmphasisAndMethodPlanningFrame(null);
 			try {
         if (Dummy!=null) {
-				  string NoteTitle = (Dummy as TEvalEmphasisAndMethodPlanningFrame).Label1.Caption;
+				  string NoteTitle = Dummy.Label1.Caption;
 				  // The note text comes from "evaluation-emphasis-text". The listed boolean node
 				  // names decide where the note is included, and they must match names created in
 				  // PageFactory to be found.
@@ -152,7 +152,7 @@ namespace MvPlanningUnit
 			TEvalEmphasisAndMethodPlanningFrame Dummy = new TEvalEmphasisAndMethodPlanningFrame(null);
 			try {
         if (Dummy!=null) {
-				  string NoteTitle = (Dummy as TEvalEmphasisAndMethodPlanningFrame).Label1.Caption;
+				  string NoteTitle = Dummy.Label1.Caption;
 				  // The letter-to-board comment is tried only when the PM comment was not added,
 				  // that is when AddComment returns false. A page therefore adds at most one of
 				  // the two comments. Each flag takes effect only when its bit is set in the
@@ -318,7 +318,7 @@ namespace MvPlanningUnit
 			MvPlanning_SelectionViewUnit.TMvPlanning_SelectionFrame Dummy = new MvPlanning_SelectionViewUnit.TMvPlanning_SelectionFrame(null);
 			try {
         if (Dummy!=null) {
-				  string NoteTitle = (Dummy as MvPlanning_SelectionViewUnit.TMvPlanning_SelectionFrame).Label1.Caption;
+				  string NoteTitle = Dummy.Label1.Caption;
 				  // This is the same single-comment rule as the evaluation page: the
 				  // letter-to-board comment is attempted only when the PM comment was not added.
 				  // Each is gated by its own status bit.

@@ -19,8 +19,8 @@ namespace MvPlanningUnit
       base.PageFactory(ItemMd, FormCaption);
       // Adds two string models for the internal control description and its text; both are saved
       // with the page.
-      this.AddModel((TMd) new TStrMd("internal-control-description"), true);
-      this.AddModel((TMd) new TStrMd("internal-control-text"), true);
+      this.AddModel(new TStrMd("internal-control-description"), true);
+      this.AddModel(new TStrMd("internal-control-text"), true);
     }
 
     /// <summary>

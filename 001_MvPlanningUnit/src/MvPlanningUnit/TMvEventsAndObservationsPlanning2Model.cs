@@ -28,7 +28,7 @@ namespace MvPlanningUnit {
 			MvPlanning_EventsAndObservationsPlanning2ViewUnit.TMvPlanning_EventsAndObservationsPlanning2Frame lView;
 			lView = new MvPlanning_EventsAndObservationsPlanning2ViewUnit.TMvPlanning_EventsAndObservationsPlanning2Frame(null);
 			try {
-				if (lView != null) ReportPage.AddNoteCb3(((MvPlanning_EventsAndObservationsPlanning2ViewUnit.TMvPlanning_EventsAndObservationsPlanning2Frame)(lView)).ConclusionLabel.Caption, this, "observations-previous-audits-text", new string[]{"add-to-pm","add-to-letter-description","add-to-modified"}, TReportIncludeNCOption.ncNotes, ReportOptions.Options);
+				if (lView != null) ReportPage.AddNoteCb3(lView.ConclusionLabel.Caption, this, "observations-previous-audits-text", new string[]{"add-to-pm","add-to-letter-description","add-to-modified"}, TReportIncludeNCOption.ncNotes, ReportOptions.Options);
 			} finally {
 				Borland.Delphi.TObjectHelper.Free(lView);
 			}
@@ -42,7 +42,7 @@ namespace MvPlanningUnit {
 			try {
 				if (lView != null) {
 					string SectionCaption;
-					SectionCaption = ((MvPlanning_EventsAndObservationsPlanning2ViewUnit.TMvPlanning_EventsAndObservationsPlanning2Frame)(lView)).ConclusionLabel.Caption;
+					SectionCaption = lView.ConclusionLabel.Caption;
 					// Each AddComment call is tried only when the one before returned false, in
 					// the order PM, letter, modified. So the text enters the generated report at
 					// most once, under the first target that takes it.

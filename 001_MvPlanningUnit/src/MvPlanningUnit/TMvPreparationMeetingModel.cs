@@ -56,14 +56,14 @@ namespace MvPlanningUnit
 				if (HelpForm != null)
 				{
 					pz.TMd SignificantModel = FindModel("significant-checklist", false);
-					string Label = (HelpForm as ny.TMvPlanning_PreparationMeetingFrame).SignificantLabel.Caption;
+					string Label = HelpForm.SignificantLabel.Caption;
 					
 					// The three flag ids are read in order as plan memo, board letter and modified
 					// report for this note.
 					ReportPage.AddNoteCb3(Label, this, "significant-event-text", 
 					                    	new string[3] { "add-to-pm2","add-to-letter-description2","add-to-modified2" }, 
 					                    	ReTypes.TReportIncludeNCOption.ncNotes, ReportOptions.Options);
-					Label = (HelpForm as ny.TMvPlanning_PreparationMeetingFrame).ConclusionLabel.Caption;
+					Label = HelpForm.ConclusionLabel.Caption;
 					
 					ReportPage.AddNoteCb3(Label, this, "observations-previous-audits-text", 
 					                    	new string[3] { "add-to-pm","add-to-letter-description","add-to-modified" }, 
@@ -91,7 +91,7 @@ namespace MvPlanningUnit
 					{
 						global::GenericCheckListFrameUnit.TGenericCheckListFrame.GenerateReport(global::GenericCheckListFrameUnit.TGenericCheckListFrame.kj.brl, null, SignificantModel, Settings, Result);
 					}
-					string Label = (HelpForm as ny.TMvPlanning_PreparationMeetingFrame).SignificantLabel.Caption;
+					string Label = HelpForm.SignificantLabel.Caption;
 					// The && short-circuits: once AddComment returns true for the plan memo
 					// target, the letter and modified targets are not tried for this note. The
 					// modified target is tried only when both earlier calls return false.
@@ -104,7 +104,7 @@ namespace MvPlanningUnit
 					                  		(Settings.Statuses & av.TReportGeneratorStatuses.rgsToModified) != av.TReportGeneratorStatuses.rgsNone);
 					}
 					
-					Label = (HelpForm as ny.TMvPlanning_PreparationMeetingFrame).ConclusionLabel.Caption;
+					Label = HelpForm.ConclusionLabel.Caption;
 					// Same chain for the observations note, using its unnumbered flags.
 					if (!Result.AddComment(Label, this, "observations-previous-audits-text", "add-to-pm", 
 					                     	(Settings.Statuses & av.TReportGeneratorStatuses.rgsToPM) != av.TReportGeneratorStatuses.rgsNone)
@@ -128,7 +128,7 @@ namespace MvPlanningUnit
 		}
 		
 		[global::Borland.Delphi.TIdentifier("CreateXml")]
-		public TMvPreparationMeetingModel(IXMLNode ModelElement, string FileVersion, [In, global::System.Runtime.InteropServices.DefaultParameterValue(default(pz.TMd.__n61fe8b8c67aa6043a72eb7fa))] pz.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base((IXMLNode)ModelElement, FileVersion, a)
+		public TMvPreparationMeetingModel(IXMLNode ModelElement, string FileVersion, [In, global::System.Runtime.InteropServices.DefaultParameterValue(default(pz.TMd.__n61fe8b8c67aa6043a72eb7fa))] pz.TMd.__n61fe8b8c67aa6043a72eb7fa a) : base(ModelElement, FileVersion, a)
 		{
 		}
 	}

@@ -40,7 +40,7 @@ namespace MvPlanningUnit {
 			try {
 				// The flag keys must match the names used in PageFactory; a key that differs would
 				// not find its flag.
-				if (lView != null) ReportPage.AddNoteCb3(((MvPlanning_SummaryViewUnit.TMvPlanning_SummaryFrame)(lView)).AnnotationsLabel.Caption, this, "annotations", new string[]{ "add-to-pm", "add-to-letter-description", "add-to-modified-description" }, TReportIncludeNCOption.ncNotes, ReportOptions.Options);
+				if (lView != null) ReportPage.AddNoteCb3(lView.AnnotationsLabel.Caption, this, "annotations", new string[]{ "add-to-pm", "add-to-letter-description", "add-to-modified-description" }, TReportIncludeNCOption.ncNotes, ReportOptions.Options);
 			} finally {
 				Borland.Delphi.TObjectHelper.Free(lView);
 			}
@@ -55,7 +55,7 @@ namespace MvPlanningUnit {
 			try {
 				if (lView != null) {
 					string SectionCaption;
-					SectionCaption = ((MvPlanning_SummaryViewUnit.TMvPlanning_SummaryFrame)(lView)).AnnotationsLabel.Caption;
+					SectionCaption = lView.AnnotationsLabel.Caption;
 					// Tried in order PM, letter, modified, and the chain stops at the first
 					// AddComment that returns true, so the annotations appear at most once.
 					if (!Result.AddComment(SectionCaption, this, "annotations", "add-to-pm", (Settings.Statuses & AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsToPM) != 0))

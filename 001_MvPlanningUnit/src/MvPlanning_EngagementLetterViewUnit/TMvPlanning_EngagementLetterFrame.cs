@@ -117,7 +117,7 @@ namespace MvPlanning_EngagementLetterViewUnit
         {
             string CountryHelpID;
             if (((TAuditStorageUnit)(object)FAppStorageUnit).CountrySpecific.GetFormHelpId(FFormData,
-                    TControl.ClassName((TControl)(this as TMvPlanning_EngagementLetterFrame)), 0, out CountryHelpID))
+                    TControl.ClassName(this), 0, out CountryHelpID))
                 return CountryHelpID;
             return "EngagementLetter_MONITOR";
         }

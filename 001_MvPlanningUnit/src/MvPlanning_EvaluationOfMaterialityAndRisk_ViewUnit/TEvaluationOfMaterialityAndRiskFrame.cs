@@ -1599,7 +1599,7 @@ namespace MvPlanning_EvaluationOfMaterialityAndRisk_ViewUnit
       TStream TempStreamWcgw;
       int Value;
 
-      FScaleRatio = (double)M / (double)D;
+      FScaleRatio = M / (double)D;
 
       // The rich-text contents are saved before the base scaling and loaded again afterwards, so
       // the RTF formatting survives the rescale.

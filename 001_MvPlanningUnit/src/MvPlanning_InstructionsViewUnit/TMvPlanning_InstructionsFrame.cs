@@ -99,7 +99,7 @@ namespace MvPlanning_InstructionsViewUnit
 		{
 		    string CountryHelpID;
 		    if (((TAuditStorageUnit)(object) FAppStorageUnit).CountrySpecific.GetFormHelpId(FFormData,
-		            TControl.ClassName((TControl) (this as TMvPlanning_InstructionsFrame)), 0, out CountryHelpID))
+		            TControl.ClassName(this), 0, out CountryHelpID))
 		        return CountryHelpID;
 		    return "InstructionsPlanning_MONITOR";
 		}

@@ -200,7 +200,7 @@ namespace MvPlanning_MaterialityNumberViewUnit
         {
             // Example: M = 144 and D = 96 give a ratio of 1.5. The ratio is stored before the base
             // call scales the controls, and the button image is rescaled after it.
-            FScaleRatio = (double)M / (double)D;
+            FScaleRatio = M / (double)D;
             base.ChangeScale(M, D);
             ScaleUtilsUnit.TScaleUtils.ScaleImageAutoTransparent(ScaleUtilsUnit.TScaleUtils.he.bok, TotalResultErrorCalculationSpeedButton);
         } //end
@@ -270,7 +270,7 @@ namespace MvPlanning_MaterialityNumberViewUnit
             String Result;
             // A country-specific help id is used when one is returned; otherwise the fixed monitor
             // id is the fallback.
-            if (((TAuditStorageUnit)(FAppStorageUnit)).CountrySpecific.GetFormHelpId(FFormData, TControl.ClassName(((TMvMaterialityNumberFrame)(this)).ClassType()), 0, out Result))
+            if (((TAuditStorageUnit)(FAppStorageUnit)).CountrySpecific.GetFormHelpId(FFormData, TControl.ClassName(this.ClassType()), 0, out Result))
                 return Result;
             else
                 return "MaterialityNumberCompanyDescription_MONITOR";

@@ -94,7 +94,7 @@ namespace MvPlanning_PreparationMeetingViewUnit
 		/// </summary>
 		protected internal override void ChangeScale(int M, int D)
 		{
-			FScaleRatio = (double)M / (double)D;
+			FScaleRatio = M / (double)D;
 			base.ChangeScale(M, D);
 			if (FSignificantCheckList != null)
 			{

@@ -98,7 +98,7 @@ namespace MvPlanning_RelationLetterViewUnit
             // A country-specific help id, looked up by model and frame class name, takes
             // precedence over the default.
             if (((TAuditStorageUnit)(object)FAppStorageUnit).CountrySpecific.GetFormHelpId(FFormData,
-                    TControl.ClassName((TControl)(this as TMvPlanning_RelationLetterFrame)), 0,
+                    TControl.ClassName(this), 0,
                     out CountryHelpID)) return CountryHelpID;
             return "RelationLetter_MONITOR";
         }

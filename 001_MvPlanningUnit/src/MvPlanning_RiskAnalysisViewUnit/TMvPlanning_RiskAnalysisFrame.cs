@@ -267,7 +267,7 @@ namespace MvPlanning_RiskAnalysisViewUnit
             // double division, so D = 0 gives infinity instead of throwing.
             checked
             {
-                this.FScaleRatio = (double)M / (double)D;
+                this.FScaleRatio = M / (double)D;
                 Borland.Vcl.TStream ColBackupStream = ScaleUtilsUnit.TScaleUtils.SaveTempRtf(ScaleUtilsUnit.TScaleUtils.he.bok, this.RiskRichEdit);
                 Borland.Vcl.TStream ControlRiskBackupStream = ScaleUtilsUnit.TScaleUtils.SaveTempRtf(ScaleUtilsUnit.TScaleUtils.he.bok, this.ControlRisk_RichEdit);
                 Borland.Vcl.TStream InherentlRiskBackupStream = ScaleUtilsUnit.TScaleUtils.SaveTempRtf(ScaleUtilsUnit.TScaleUtils.he.bok, this.InherentlRisk_NO_RichEdit);

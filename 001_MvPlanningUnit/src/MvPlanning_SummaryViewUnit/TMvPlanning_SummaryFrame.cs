@@ -161,7 +161,7 @@ namespace MvPlanning_SummaryViewUnit
         /// </summary>
         internal void UpdateInherentMaterialiltyRichEdit()
         {
-            ((TCustomRichEdit)this.InherentMaterialiltyNumberRichEdit).Clear();
+            this.InherentMaterialiltyNumberRichEdit.Clear();
             this.FillInherentMaterialiltyNumberRichEdit();
             this.InherentMaterialiltyNumberRichEdit.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.hg.bom);
         }
@@ -172,14 +172,14 @@ namespace MvPlanning_SummaryViewUnit
         /// </summary>
         internal void UpdateInherentInternelcontrolCompanyRichEdit()
         {
-            ((TCustomRichEdit)this.InherentInternelcontrolCompanyRichEdit).Clear();
+            this.InherentInternelcontrolCompanyRichEdit.Clear();
             this.InherentInternelcontrolCompanyRichEdit.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.hg.bom);
             AuditBasicUnit.TAuditBasic.AddStringInRichEdit(this.InherentInternelcontrolCompanyRichEdit, this.FFontSizeMaterialiltyNumber, default(TFontStyles), MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetSummaryText(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, this.FAppStorageUnit, MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.ks.bru.HardCodedFormId()));
         }
 
         internal void UpdateInherentInternalcontrolTransRichEdit()
         {
-            ((TCustomRichEdit)this.InherentInternalcontrolTransRichEdit).Clear();
+            this.InherentInternalcontrolTransRichEdit.Clear();
             this.InherentInternalcontrolTransRichEdit.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.hg.bom);
             AuditBasicUnit.TAuditBasic.AddStringInRichEdit(this.InherentInternalcontrolTransRichEdit, this.FFontSizeInternalcontrolTrans, default(TFontStyles), MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetConclusionText(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, this.FAppStorageUnit, MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.mq.btr.HardCodedFormId()));
         }
@@ -192,7 +192,7 @@ namespace MvPlanning_SummaryViewUnit
         /// </summary>
         internal void UpdateInherentlRisk_NO()
         {
-            ((TCustomRichEdit)this.InherentlRisk_NO_RichEdit).Clear();
+            this.InherentlRisk_NO_RichEdit.Clear();
             this.InherentlRisk_NO_RichEdit.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.hg.bom);
             RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(this.FAppStorageUnit, TRiskTypes.rtInherentRisk | TRiskTypes.rtInherentSpecRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, this.FAppStorageUnit), "", true, "").FillControl(this.FAppStorageUnit, this.InherentlRisk_NO_RichEdit, this.FFontSizeInherentlRisk_NO, false, false, true, false, false);
             // The blank line separates the risk list from the following conclusion block.
@@ -205,7 +205,7 @@ namespace MvPlanning_SummaryViewUnit
 
         internal void UpdateControlRichEdit()
         {
-            ((TCustomRichEdit)this.ControlRichEdit).Clear();
+            this.ControlRichEdit.Clear();
             AuditBasicUnit.TAuditBasic.AddStringInRichEdit(this.ControlRichEdit, this.FFontSizeControl, default(TFontStyles), MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.GetControl_EndlessText(MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.ks.bru, this.FAppStorageUnit));
         }
 
@@ -235,7 +235,7 @@ namespace MvPlanning_SummaryViewUnit
             this.FFontSizeControl = 8;
             this.TopPanel_Frame = new TopPanelFrameUnit.TTopPanel_Frame(this.MainTopPanel);
             this.FormCheckList_Frame = new FormCheckListFrameUnit.TFormCheckList_Frame(this.FormCheckList_Panel);
-            ((TControl)this.MainTopPanel).Height = this.TopPanel_Frame.Init(this.FAppStorageUnit, this.PlanningModelView.GetModel(""), true);
+            this.MainTopPanel.Height = this.TopPanel_Frame.Init(this.FAppStorageUnit, this.PlanningModelView.GetModel(""), true);
             this.TopPanel_Frame.Align = TAlign.alClient;
             // The checklist panel is shown only when its frame's Init reports something to show.
             this.FormCheckList_Panel.Visible = this.FormCheckList_Frame.Init(this.FAppStorageUnit, this.FFormData.ItemMd);
@@ -299,7 +299,7 @@ namespace MvPlanning_SummaryViewUnit
                     tv = "";
                 if (!string.IsNullOrEmpty(tv))
                 {
-                    ((TWinControl)aMemo).SetFocus();
+                    aMemo.SetFocus();
                     aMemo.Text = AuditBasicUnit.TAuditBasic.AddTextToMemoText(aMemo.Text, tv);
                 }
             }
@@ -321,8 +321,8 @@ namespace MvPlanning_SummaryViewUnit
             int tempResult = 0;
             for (i = 0; i <= Self.Bottom_GridPanel.RowCollection.Count - 1; i++)
                 tempResult += (int)System.Math.Round(Self.Bottom_GridPanel.RowCollection.get_Items(i).Value);
-            ((TControl)Self.Bottom_GridPanel).Height = (int)(tempResult + System.Math.Round(Self.FScaleRatio * 700.0));
-            Self.BottomScrollBox.VertScrollBar.Range = tempResult + ((TControl)Self.FormCheckList_Panel).Height;
+            Self.Bottom_GridPanel.Height = (int)(tempResult + System.Math.Round(Self.FScaleRatio * 700.0));
+            Self.BottomScrollBox.VertScrollBar.Range = tempResult + Self.FormCheckList_Panel.Height;
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace MvPlanning_SummaryViewUnit
         {
             P.Visible = IsOn;
             if (IsOn)
-                Self.Bottom_GridPanel.RowCollection.get_Items(GridIndex).Value = (double)Self.FGridRowSize[GridIndex];
+                Self.Bottom_GridPanel.RowCollection.get_Items(GridIndex).Value = Self.FGridRowSize[GridIndex];
             else
                 Self.Bottom_GridPanel.RowCollection.get_Items(GridIndex).Value = 0.0;
         }
@@ -344,7 +344,7 @@ namespace MvPlanning_SummaryViewUnit
         protected internal override void ChangeScale(int M, int D)
         {
             int i;
-            this.FScaleRatio = (double)M / (double)D;
+            this.FScaleRatio = M / (double)D;
             TStream InherentMaterialiltyNumberRichEdit_Stream, InherentInternelcontrolCompanyRichEdit_Stream, InherentInternalcontrolTransRichEdit_Stream, InherentlRisk_NO_RichEdit_Stream, ControlRisk_NO_RichEdit_Stream, ControlRichEdit_Stream;
             InherentMaterialiltyNumberRichEdit_Stream = TScaleUtils.SaveTempRtf(TScaleUtils.he.bok, this.InherentMaterialiltyNumberRichEdit);
             InherentInternelcontrolCompanyRichEdit_Stream = TScaleUtils.SaveTempRtf(TScaleUtils.he.bok, this.InherentInternelcontrolCompanyRichEdit);

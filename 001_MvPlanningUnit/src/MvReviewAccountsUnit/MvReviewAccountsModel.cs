@@ -24,13 +24,13 @@ namespace MvReviewAccountsUnit {
 			TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, this, "", "", (TDateTime)0, false);
 
 			TGridMd tmpGridModel = new TGridMd("checklisten", "");
-			((TMd)tmpGridModel).AddModel(new TColMd("id", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("menu", new TBoolMd("", false, true)), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("caption", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("description", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("col-note", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("answer", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("ref", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("id", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("menu", new TBoolMd("", false, true)), true);
+			tmpGridModel.AddModel(new TColMd("caption", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("description", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("col-note", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("answer", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("ref", new TStrMd("", "")), true);
 			AddModel(tmpGridModel, true);
 			AddModel(new TStrMd("conclusion-caption", ""), true);
 			AddModel(new TStrMd("conclusion", ""), true);
@@ -86,7 +86,7 @@ namespace MvReviewAccountsUnit {
 				{
 					try
 					{
-						IXMLDocument xmlDoc = new TXMLDocument((System.ComponentModel.Component)null);
+						IXMLDocument xmlDoc = new TXMLDocument(null);
 						xmlDoc.SetOptions(default(TXMLDocOptions));
 						xmlDoc.SetActive(true);
 						// Whitespace is preserved both in the wrapper's parse options and in the
@@ -135,16 +135,16 @@ namespace MvReviewAccountsUnit {
 									{
 										gridModel.AddRow();
 										string value = NodeValue(itemNode, "id");
-										((TStrMd)((TColMd)((TMd)gridModel).GetModel(0))[row]).Value = value;
-										((TBoolMd)((TColMd)((TMd)gridModel).GetModel(1))[row]).Value = NodeValue(itemNode, "menu") == "t";
-										((TStrMd)((TColMd)((TMd)gridModel).GetModel(2))[row]).Value = NodeValue(itemNode, "caption");
-										((TStrMd)((TColMd)((TMd)gridModel).GetModel(3))[row]).Value = NodeValue(itemNode, "text");
+										((TStrMd)((TColMd)gridModel.GetModel(0))[row]).Value = value;
+										((TBoolMd)((TColMd)gridModel.GetModel(1))[row]).Value = NodeValue(itemNode, "menu") == "t";
+										((TStrMd)((TColMd)gridModel.GetModel(2))[row]).Value = NodeValue(itemNode, "caption");
+										((TStrMd)((TColMd)gridModel.GetModel(3))[row]).Value = NodeValue(itemNode, "text");
 										// An item without an id still gets a row, but the user is
 										// shown its caption so the template can be given an id.
 										if (string.IsNullOrEmpty(value))
 										{
 											string text = "This question has no unique GUID. Make a mark on this Caption: " +
-												((TStrMd)((TColMd)((TMd)gridModel).GetModel(2))[row]).Value;
+												((TStrMd)((TColMd)gridModel.GetModel(2))[row]).Value;
 											AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(text, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[1] { TMsgDlgBtn.mbYes }, 0);
 										}
 										row++;
@@ -211,13 +211,13 @@ namespace MvReviewAccountsUnit {
 			TTopPanel_Frame.EstablishClientRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, this, "", "", (TDateTime)0, false);
 			TTopPanel_Frame.EstablishAuditRespSignAndDateMd(TTopPanel_Frame.MetaClass.Instance, this, "", "", (TDateTime)0, false);
 			TGridMd tmpGridModel = new TGridMd("checklist", "");
-			((TMd)tmpGridModel).AddModel(new TColMd("id", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("menu", new TBoolMd("", false, true)), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("caption", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("description", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("col-note", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("answer", new TStrMd("", "")), true);
-			((TMd)tmpGridModel).AddModel(new TColMd("ref", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("id", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("menu", new TBoolMd("", false, true)), true);
+			tmpGridModel.AddModel(new TColMd("caption", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("description", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("col-note", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("answer", new TStrMd("", "")), true);
+			tmpGridModel.AddModel(new TColMd("ref", new TStrMd("", "")), true);
 			AddModel(tmpGridModel, true);
 			AddModel(new TStrMd("note-caption", ""), true);
 			AddModel(new TStrMd("note", ""), true);

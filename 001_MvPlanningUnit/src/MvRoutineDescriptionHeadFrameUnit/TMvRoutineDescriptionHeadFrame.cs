@@ -56,7 +56,7 @@ namespace MvRoutineDescriptionHeadFrameUnit {
 		/// or NaN and throws.
 		/// </summary>
 		protected internal override void ChangeScale(int M, int D) {
-			double l = (double)M / (double)D;
+			double l = M / (double)D;
 			if (double.IsInfinity(l) || double.IsNaN(l))
 				throw new OverflowException();
 			this.FScaleRatio = l;

@@ -58,20 +58,20 @@ namespace MvRoutineDescriptionUnit
 		[return: TAliasTypeAttribute(typeof(TClass))]
 		public TClass ClassType() {return TObjectHelper.ClassType(this);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName((TClass)Self);}
+		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs((TClass)Self, Name);}
+		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs(Self, Name);}
 		[TMethodAttribute(MethodKind.Class)]
 		[return: TAliasTypeAttribute(typeof(TClass))]
-		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent((TClass)Self);}
+		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo((TClass)Self);}
+		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom((TClass)Self, AClass);}
+		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom(Self, AClass);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress((TClass)Self, AName);}
+		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress(Self, AName);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName((TClass)Self, ACode);}
+		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName(Self, ACode);}
 		public System.Object FieldAddress([In]System.String AName) {return TObjectHelper.FieldAddress(this, AName);}
 		public void Dispatch(ref System.Object Message) {TObjectHelper.Dispatch(this, ref Message);}
 		
@@ -113,7 +113,7 @@ namespace MvRoutineDescriptionUnit
 			this.FAppStorageUnit = AppStorageUnit;
 			this.FIsItProcess = IsItProcess;
 			this.FProcessId = ProcessId;
-			this.FModelManager = (TModelManager)null;
+			this.FModelManager = null;
 			// The filtered grid is built once up front so get_Grid can read FModelManager.Model
 			// right away.
 			if (!this.FIsItProcess) {
@@ -153,7 +153,7 @@ namespace MvRoutineDescriptionUnit
 			// The manager is reused on later calls, so a refresh swaps only its Model instead of
 			// making a new manager.
 			if (this.FModelManager == null) {
-				this.FModelManager = new TModelManager((System.ComponentModel.Component)null);
+				this.FModelManager = new TModelManager(null);
 			}
 			// A fresh empty grid with the application layout is made on every call, so rows from
 			// an earlier build never carry over.
@@ -177,16 +177,16 @@ namespace MvRoutineDescriptionUnit
 						if (TMvUtil.ExistInList(this.FProcessId, Connection)) {
 							GridI.AddRow();
 							I = GridI.RowCount() - 1;
-							((TStrMd)((TGridMd)GridI).GetModel(0).GetModel(I)).Value = ((TStrMd)ApplicationCol.GetModel(InI)).Value;
-							((TBoolMd)((TGridMd)GridI).GetModel(1).GetModel(I)).Value = ((TBoolMd)EffectiveCol.GetModel(InI)).Value;
-							((TStrMd)((TGridMd)GridI).GetModel(2).GetModel(I)).Value = ((TStrMd)ConnectionsCol.GetModel(InI)).Value;
+							((TStrMd)GridI.GetModel(0).GetModel(I)).Value = ((TStrMd)ApplicationCol.GetModel(InI)).Value;
+							((TBoolMd)GridI.GetModel(1).GetModel(I)).Value = ((TBoolMd)EffectiveCol.GetModel(InI)).Value;
+							((TStrMd)GridI.GetModel(2).GetModel(I)).Value = ((TStrMd)ConnectionsCol.GetModel(InI)).Value;
 						}
 						InI++;
 					} while (!(InI == N1));
 				}
 			};
 			// The model is set even when nothing matched, so consumers always get a grid.
-			this.FModelManager.Model = (TMd)GridI;
+			this.FModelManager.Model = GridI;
 		}
 		
 		/// <summary>
@@ -233,20 +233,20 @@ namespace MvRoutineDescriptionUnit
 		[return: TAliasTypeAttribute(typeof(TClass))]
 		public TClass ClassType() {return TObjectHelper.ClassType(this);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName((TClass)Self);}
+		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs((TClass)Self, Name);}
+		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs(Self, Name);}
 		[TMethodAttribute(MethodKind.Class)]
 		[return: TAliasTypeAttribute(typeof(TClass))]
-		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent((TClass)Self);}
+		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo((TClass)Self);}
+		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom((TClass)Self, AClass);}
+		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom(Self, AClass);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress((TClass)Self, AName);}
+		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress(Self, AName);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName((TClass)Self, ACode);}
+		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName(Self, ACode);}
 		public System.Object FieldAddress([In]System.String AName) {return TObjectHelper.FieldAddress(this, AName);}
 		public void Dispatch(ref System.Object Message) {TObjectHelper.Dispatch(this, ref Message);}
 		

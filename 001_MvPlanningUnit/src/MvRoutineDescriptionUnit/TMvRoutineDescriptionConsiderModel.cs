@@ -19,10 +19,10 @@ namespace MvRoutineDescriptionUnit
         public override void PageFactory(MvNavigationTreeUnit.TMvFormItemMd ItemMd, [In] string FormCaption)
         {
             base.PageFactory(ItemMd, FormCaption);
-            base.AddModel((TMd)new TStrMd("conclusion-memo", ""), true);
-            base.AddModel((TMd)new TStrMd("conclusion-last-year", ""), true);
-            base.AddModel((TMd)new TBoolMd("add-to-pm-conclusion", false, true), true);
-            base.AddModel((TMd)new TBoolMd("add-to-letter-conclusion", false, true), true);
+            base.AddModel(new TStrMd("conclusion-memo", ""), true);
+            base.AddModel(new TStrMd("conclusion-last-year", ""), true);
+            base.AddModel(new TBoolMd("add-to-pm-conclusion", false, true), true);
+            base.AddModel(new TBoolMd("add-to-letter-conclusion", false, true), true);
         }
         /// <summary>
         /// Only a conclusion memo with non-whitespace text counts as data. The flags alone do not.

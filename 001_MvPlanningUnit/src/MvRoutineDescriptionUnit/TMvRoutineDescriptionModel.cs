@@ -42,7 +42,7 @@ namespace MvRoutineDescriptionUnit
         [TMethodAttribute(4u)]
         public static bool IsObservationConnected(TMvRoutineDescriptionModel.jf Self, MvModelUnit.TMd aRoutineDescriptionModel, string aWorkPaperId)
         {
-            return MvAuditStepModelsUnit.TAuditStepHandler.ExistInList(MvAuditStepModelsUnit.TAuditStepHandler.hk.boq, (string)(aWorkPaperId), (System.String)(((TMvRoutineDescriptionModel)aRoutineDescriptionModel).GetPostsConnectedToProcess()));
+            return MvAuditStepModelsUnit.TAuditStepHandler.ExistInList(MvAuditStepModelsUnit.TAuditStepHandler.hk.boq, aWorkPaperId, ((TMvRoutineDescriptionModel)aRoutineDescriptionModel).GetPostsConnectedToProcess());
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace MvRoutineDescriptionUnit
             // goes to the panel instead of a message lookup.
             if (ItemMd.GuideTextNumber > 0)
             {
-                guideText = CustMsgUnit.TCustomerOverrideMsg.GetMsg(CustMsgUnit.TCustomerOverrideMsg.hh.bon, (System.Int32)(ItemMd.GuideTextNumber));
+                guideText = CustMsgUnit.TCustomerOverrideMsg.GetMsg(CustMsgUnit.TCustomerOverrideMsg.hh.bon, ItemMd.GuideTextNumber);
             }
             else
             {
@@ -76,7 +76,7 @@ namespace MvRoutineDescriptionUnit
         /// </summary>
         public bool IsItProcess()
         {
-            return Borland.Vcl.Units.SysUtils.AnsiSameText((string)(base.Id), (string)("IT-PROCESS"));
+            return Borland.Vcl.Units.SysUtils.AnsiSameText(base.Id, "IT-PROCESS");
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace MvRoutineDescriptionUnit
         /// </summary>
         public bool ShowPostConnections()
         {
-            return (!Borland.Vcl.Units.SysUtils.AnsiSameText((string)(base.Id), (string)("IT-PROCESS")));
+            return (!Borland.Vcl.Units.SysUtils.AnsiSameText(base.Id, "IT-PROCESS"));
         }
 
         public TMvRoutineDescriptionModel GetRoutineDescriptionModel()
@@ -129,16 +129,16 @@ namespace MvRoutineDescriptionUnit
         [TMethodAttribute(4u)]
         public static PostConnectionUnit.ISortedFormMdGroupList GetGroupSortedFormList(TMvRoutineDescriptionModel.jf Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
-            PostConnectionUnit.TSortedFormMdGroupList result = (PostConnectionUnit.TSortedFormMdGroupList)(new PostConnectionUnit.TSortedFormMdGroupList());
+            PostConnectionUnit.TSortedFormMdGroupList result = new PostConnectionUnit.TSortedFormMdGroupList();
             TMvRoutineDescriptionModel aFormMd = default(TMvRoutineDescriptionModel);
-            MvNavigationTreeUnit.TItemMd menu = (MvNavigationTreeUnit.TItemMd)(TMvRoutineDescriptionModel.FindGroupMenu(Self, AppStorageUnit));
+            MvNavigationTreeUnit.TItemMd menu = TMvRoutineDescriptionModel.FindGroupMenu(Self, AppStorageUnit);
             if (menu != null)
             {
                 // The group node can be a form in its own right, so it is added before its
                 // children.
                 if (menu.ItemType == MvNavigationTreeUnit.TItemType.itActiveForms)
                 {
-                    aFormMd = ((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress((System.String)((MvNavigationTreeUnit.TMvFormItemMd)menu).GetMvAddress()) as TMvRoutineDescriptionModel;
+                    aFormMd = ((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress(((MvNavigationTreeUnit.TMvFormItemMd)menu).GetMvAddress()) as TMvRoutineDescriptionModel;
                     if ((aFormMd != null) && (aFormMd is TMvRoutineDescriptionModel))
                     {
                         result.Add(aFormMd);
@@ -146,10 +146,10 @@ namespace MvRoutineDescriptionUnit
 
                 }
 
-                if (((MvNavigationTreeUnit.TItemMd)menu).ModelCount() > 0)
+                if (menu.ModelCount() > 0)
                 {
                     int rangeCheckLower1 = 0;
-                    int rangeCheckUpper1 = ((MvNavigationTreeUnit.TItemMd)menu).ModelCount() - 1;
+                    int rangeCheckUpper1 = menu.ModelCount() - 1;
                     int I = rangeCheckLower1;
                     int stop2 = rangeCheckUpper1;
                     if (stop2 >= rangeCheckLower1)
@@ -157,10 +157,10 @@ namespace MvRoutineDescriptionUnit
                         while (true)
                         {
                             // Child nodes that are not forms, such as sub-menus, are passed over.
-                            if (((MvNavigationTreeUnit.TItemMd)menu).GetModel(I) is MvNavigationTreeUnit.TMvFormItemMd)
+                            if (menu.GetModel(I) is MvNavigationTreeUnit.TMvFormItemMd)
                             {
-                                MvNavigationTreeUnit.TMvFormItemMd formMd = (MvNavigationTreeUnit.TMvFormItemMd)(((MvNavigationTreeUnit.TItemMd)menu).GetModel(I));
-                                aFormMd = ((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress((System.String)(formMd.GetMvAddress())) as TMvRoutineDescriptionModel;
+                                MvNavigationTreeUnit.TMvFormItemMd formMd = (MvNavigationTreeUnit.TMvFormItemMd)(menu.GetModel(I));
+                                aFormMd = ((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress(formMd.GetMvAddress()) as TMvRoutineDescriptionModel;
                                 if ((aFormMd != null) && (aFormMd is TMvRoutineDescriptionModel))
                                 {
                                     result.Add(aFormMd);
@@ -194,9 +194,9 @@ namespace MvRoutineDescriptionUnit
             string txt = default(string);
             MvModelUnit.TMd model = default(MvModelUnit.TMd);
             string caption = default(string);
-            PostConnectionUnit.ISortedFormMdGroupList groupSortedFormList = (PostConnectionUnit.ISortedFormMdGroupList)(TMvRoutineDescriptionModel.GetGroupSortedFormList(Self, AppStorageUnit));
+            PostConnectionUnit.ISortedFormMdGroupList groupSortedFormList = TMvRoutineDescriptionModel.GetGroupSortedFormList(Self, AppStorageUnit);
             AuditFormMdUnit.TAuditFormMd formMd = default(AuditFormMdUnit.TAuditFormMd);
-            PostConnectionUnit.TFormMemoList result = (PostConnectionUnit.TFormMemoList)(new PostConnectionUnit.TFormMemoList());
+            PostConnectionUnit.TFormMemoList result = new PostConnectionUnit.TFormMemoList();
             int rangeCheckLower1 = 0;
             // With an empty list the upper bound is -1, and the check below skips the loop.
             int rangeCheckUpper1 = groupSortedFormList.FormCount - 1;
@@ -206,18 +206,18 @@ namespace MvRoutineDescriptionUnit
             {
                 while (true)
                 {
-                    formMd = (AuditFormMdUnit.TAuditFormMd)(groupSortedFormList[I]);
-                    if ((formMd is TMvRoutineDescriptionModel) && ((TMvRoutineDescriptionModel)formMd).IsProcess() && (string.IsNullOrEmpty(Post) || TMvRoutineDescriptionModel.IsObservationConnected(Self, formMd, (System.String)(Post))))
+                    formMd = groupSortedFormList[I];
+                    if ((formMd is TMvRoutineDescriptionModel) && ((TMvRoutineDescriptionModel)formMd).IsProcess() && (string.IsNullOrEmpty(Post) || TMvRoutineDescriptionModel.IsObservationConnected(Self, formMd, Post)))
                     {
-                        model = (MvModelUnit.TMd)(formMd.GetModelWithAddress("observations"));
+                        model = formMd.GetModelWithAddress("observations");
                         if ((model != null) && (model is MvModelUnit.TStrMd))
                         {
-                            txt = (System.String)(Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TMd)model)).Value));
+                            txt = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)model).Value);
                             if (!string.IsNullOrEmpty(txt))
                             {
                                 // A form with observations is assumed to have a string
                                 // "caption-label" child; the cast throws if it does not.
-                                caption = (System.String)(((MvModelUnit.TStrMd)formMd.GetModelWithAddress("caption-label")).Value);
+                                caption = ((MvModelUnit.TStrMd)formMd.GetModelWithAddress("caption-label")).Value;
                                 result.Add(caption, txt);
                             }
 
@@ -247,12 +247,12 @@ namespace MvRoutineDescriptionUnit
             string txt = default(string);
             MvModelUnit.TMd model = default(MvModelUnit.TMd);
             string caption = default(string);
-            PostConnectionUnit.ISortedFormMdGroupList groupSortedFormList = (PostConnectionUnit.ISortedFormMdGroupList)(TMvRoutineDescriptionModel.GetGroupSortedFormList(Self, AppStorageUnit));
+            PostConnectionUnit.ISortedFormMdGroupList groupSortedFormList = TMvRoutineDescriptionModel.GetGroupSortedFormList(Self, AppStorageUnit);
             AuditFormMdUnit.TAuditFormMd formMd = default(AuditFormMdUnit.TAuditFormMd);
-            PostConnectionUnit.TFormMemoList result = (PostConnectionUnit.TFormMemoList)(new PostConnectionUnit.TFormMemoList());
+            PostConnectionUnit.TFormMemoList result = new PostConnectionUnit.TFormMemoList();
             MvModelUnit.TBoolMd boolMd = default(MvModelUnit.TBoolMd);
             // UseWcgw always starts false, whatever value the caller passed in.
-            UseWcgw = (System.Boolean)(false);
+            UseWcgw = false;
             int rangeCheckLower1 = 0;
             int rangeCheckUpper1 = groupSortedFormList.FormCount - 1;
             int I = rangeCheckLower1;
@@ -261,26 +261,26 @@ namespace MvRoutineDescriptionUnit
             {
                 while (true)
                 {
-                    formMd = (AuditFormMdUnit.TAuditFormMd)(groupSortedFormList[I]);
-                    if ((formMd is TMvRoutineDescriptionModel) && ((TMvRoutineDescriptionModel)formMd).IsProcess() && (string.IsNullOrEmpty(Post) || TMvRoutineDescriptionModel.IsObservationConnected(Self, formMd, (System.String)(Post))))
+                    formMd = groupSortedFormList[I];
+                    if ((formMd is TMvRoutineDescriptionModel) && ((TMvRoutineDescriptionModel)formMd).IsProcess() && (string.IsNullOrEmpty(Post) || TMvRoutineDescriptionModel.IsObservationConnected(Self, formMd, Post)))
                     {
-                        model = (MvModelUnit.TMd)(formMd.GetModelWithAddress("wcgw-text"));
+                        model = formMd.GetModelWithAddress("wcgw-text");
                         if ((model != null) && (model is MvModelUnit.TStrMd))
                         {
-                            txt = (System.String)(Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TMd)model)).Value));
+                            txt = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)model).Value);
                             // The flag is read from the first year's routine-description group by
                             // form Id, not from the form itself. A missing flag model leaves
                             // UseWcgw unchanged.
                             boolMd = (MvModelUnit.TBoolMd)(((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).ModelManager.GetModelWithAddress("/root/years[1]/routine-description/" + formMd.Id + "/" + "wcgw-use-action-list"));
                             // Once UseWcgw is true it stays true; later forms cannot reset it.
-                            if ((boolMd != null) && (UseWcgw == (System.Boolean)(false)))
+                            if ((boolMd != null) && (UseWcgw == false))
                             {
                                 UseWcgw = (boolMd.Value == true);
                             }
 
-                            if (!string.IsNullOrEmpty(txt) && (UseWcgw == (System.Boolean)(false)))
+                            if (!string.IsNullOrEmpty(txt) && (UseWcgw == false))
                             {
-                                caption = (System.String)(((MvModelUnit.TStrMd)formMd.GetModelWithAddress("caption-label")).Value);
+                                caption = ((MvModelUnit.TStrMd)formMd.GetModelWithAddress("caption-label")).Value;
                                 result.Add(caption, txt);
                             }
 
@@ -312,8 +312,8 @@ namespace MvRoutineDescriptionUnit
             MvModelUnit.TMd model = default(MvModelUnit.TMd);
             AuditFormMdUnit.TAuditFormMd aModel = default(AuditFormMdUnit.TAuditFormMd);
             string caption = default(string);
-            PostConnectionUnit.ISortedFormMdGroupList groupSortedFormList = (PostConnectionUnit.ISortedFormMdGroupList)(TMvRoutineDescriptionModel.GetGroupSortedFormList(Self, AppStorageUnit));
-            PostConnectionUnit.TFormMemoList result = (PostConnectionUnit.TFormMemoList)(new PostConnectionUnit.TFormMemoList());
+            PostConnectionUnit.ISortedFormMdGroupList groupSortedFormList = TMvRoutineDescriptionModel.GetGroupSortedFormList(Self, AppStorageUnit);
+            PostConnectionUnit.TFormMemoList result = new PostConnectionUnit.TFormMemoList();
             int rangeCheckLower1 = 0;
             int rangeCheckUpper1 = groupSortedFormList.FormCount - 1;
             int I = rangeCheckLower1;
@@ -323,34 +323,34 @@ namespace MvRoutineDescriptionUnit
                 while (true)
                 {
                     // Reset for each form so that text from the previous form is not carried over.
-                    txt = (System.String)("");
-                    aModel = (AuditFormMdUnit.TAuditFormMd)(groupSortedFormList[I]);
-                    model = (MvModelUnit.TMd)(aModel.GetModelWithAddress("conclusion-of-tests"));
+                    txt = "";
+                    aModel = groupSortedFormList[I];
+                    model = aModel.GetModelWithAddress("conclusion-of-tests");
                     if ((model != null) && (model is MvModelUnit.TStrMd))
                     {
-                        txt = (System.String)(Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TMd)model)).Value));
+                        txt = Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)model).Value);
                     }
 
-                    model = (MvModelUnit.TMd)(aModel.GetModelWithAddress("observations"));
+                    model = aModel.GetModelWithAddress("observations");
                     // The emptiness test is made on the untrimmed value, so observations made only
                     // of whitespace still go through. They then add just the separator, or
                     // nothing.
-                    if ((model != null) && (model is MvModelUnit.TStrMd) && !string.IsNullOrEmpty(((MvModelUnit.TStrMd)((MvModelUnit.TMd)model)).Value))
+                    if ((model != null) && (model is MvModelUnit.TStrMd) && !string.IsNullOrEmpty(((MvModelUnit.TStrMd)model).Value))
                     {
                         if (!string.IsNullOrEmpty(txt))
                         {
-                            txt = (System.String)(txt + "\r\n");
+                            txt = (txt + "\r\n");
                         }
 
-                        txt = (System.String)(txt + Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)((MvModelUnit.TMd)model)).Value));
+                        txt = (txt + Borland.Vcl.Units.SysUtils.Trim(((MvModelUnit.TStrMd)model).Value));
                     }
 
                     if (!string.IsNullOrEmpty(txt))
                     {
-                        model = (MvModelUnit.TMd)(aModel.GetModelWithAddress("caption-label"));
+                        model = aModel.GetModelWithAddress("caption-label");
                         if ((model != null) && (model is MvModelUnit.TStrMd))
                         {
-                            caption = (System.String)(((MvModelUnit.TStrMd)((MvModelUnit.TMd)model)).Value);
+                            caption = ((MvModelUnit.TStrMd)model).Value;
                             if (!string.IsNullOrEmpty(caption))
                             {
                                 result.Add(caption, txt);
@@ -381,11 +381,11 @@ namespace MvRoutineDescriptionUnit
         {
             string result = default(string);
             MvModelUnit.TMd formMd = default(MvModelUnit.TMd);
-            result = (System.String)("");
-            formMd = (MvModelUnit.TMd)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase((System.String)("/root/years[1]/routine-description/" + HardKodedAddr))));
+            result = "";
+            formMd = MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(("/root/years[1]/routine-description/" + HardKodedAddr)));
             if (formMd != null)
             {
-                result = (System.String)(((MvModelUnit.TStrMd)formMd.GetModelWithAddress("conclusion-memo")).Value);
+                result = ((MvModelUnit.TStrMd)formMd.GetModelWithAddress("conclusion-memo")).Value;
             }
 
             return result;
@@ -397,7 +397,7 @@ namespace MvRoutineDescriptionUnit
         /// </summary>
         public void FillListWithAllPostSums(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, Borland.Vcl.TObjectList List)
         {
-            ((Borland.Vcl.TList)List).Clear();
+            List.Clear();
             AccountUnit.IPostAccountList postAccountList = ((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).PostAccountList;
             int rangeCheckLower1 = 0;
             int rangeCheckUpper1 = postAccountList.GetPostCount() - 1;
@@ -410,11 +410,11 @@ namespace MvRoutineDescriptionUnit
                     AccountUnit.IAccountList accountList = postAccountList.GetAccountList(I);
                     // The grid is built for the post's own account type, balance or income. Any
                     // other type gives the default, empty set.
-                    MvModelUnit.TMd accountModel = (MvModelUnit.TMd)(AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.hx.bpd, AppStorageUnit, TMvRoutineDescriptionModel.GetPostAccountTypes(AppStorageUnit, accountList.GetPost()), accountList.GetPost()));
+                    MvModelUnit.TMd accountModel = AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.hx.bpd, AppStorageUnit, TMvRoutineDescriptionModel.GetPostAccountTypes(AppStorageUnit, accountList.GetPost()), accountList.GetPost());
                     try
                     {
                         double sumAfterThisPeriod = (System.Double)(((MvModelUnit.TFloatMd)accountModel.GetModelWithAddress("periodendsum-floatedit")).Value);
-                        ((Borland.Vcl.TList)List).Add(new TPostSum(accountList.GetPost(), accountList.GetPost() + " " + CompDataUnit.TAccountConnections.GetPostNameFromPost(AppStorageUnit, accountList.GetPost()), sumAfterThisPeriod));
+                        List.Add(new TPostSum(accountList.GetPost(), accountList.GetPost() + " " + CompDataUnit.TAccountConnections.GetPostNameFromPost(AppStorageUnit, accountList.GetPost()), sumAfterThisPeriod));
                     }
                     finally
                     {
@@ -444,26 +444,26 @@ namespace MvRoutineDescriptionUnit
         {
             string result = default(string);
             AuditStorageUnit.TAuditStorageUnit aStorageUnit = (AuditStorageUnit.TAuditStorageUnit)(MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(this));
-            string postsFromProcesses = (System.String)(ProcessRowAttributeUnit.TProcessRowAttribute.GetPosts(ProcessRowAttributeUnit.TProcessRowAttribute.__n2b9f723229548e9380e3be41.__nb235c1e93c71e7796b98d39c, (CustomVisualRows.TCustomVisualRowManager)aStorageUnit.IncomeStatementVisualRowManager, base.Id));
-            string postsFromProcessesTemp = (System.String)(ProcessRowAttributeUnit.TProcessRowAttribute.GetPosts(ProcessRowAttributeUnit.TProcessRowAttribute.__n2b9f723229548e9380e3be41.__nb235c1e93c71e7796b98d39c, (CustomVisualRows.TCustomVisualRowManager)aStorageUnit.BalanceSheetVisualRowManager, base.Id));
+            string postsFromProcesses = ProcessRowAttributeUnit.TProcessRowAttribute.GetPosts(ProcessRowAttributeUnit.TProcessRowAttribute.__n2b9f723229548e9380e3be41.__nb235c1e93c71e7796b98d39c, aStorageUnit.IncomeStatementVisualRowManager, base.Id);
+            string postsFromProcessesTemp = ProcessRowAttributeUnit.TProcessRowAttribute.GetPosts(ProcessRowAttributeUnit.TProcessRowAttribute.__n2b9f723229548e9380e3be41.__nb235c1e93c71e7796b98d39c, aStorageUnit.BalanceSheetVisualRowManager, base.Id);
             if (!string.IsNullOrEmpty(postsFromProcessesTemp))
             {
                 if (!string.IsNullOrEmpty(postsFromProcesses))
                 {
-                    postsFromProcesses = (System.String)(postsFromProcesses + ",");
+                    postsFromProcesses = (postsFromProcesses + ",");
                 }
 
-                postsFromProcesses = (System.String)(postsFromProcesses + postsFromProcessesTemp);
+                postsFromProcesses = (postsFromProcesses + postsFromProcessesTemp);
             }
 
-            result = (System.String)(postsFromProcesses);
+            result = postsFromProcesses;
             return result;
         }
 
         public IApplicationProcessList GetApplicationProcessList(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
         {
             IApplicationProcessList result = default(IApplicationProcessList);
-            result = (IApplicationProcessList)(new TApplicationManager(AppStorageUnit, base.Id, this.IsItProcess()));
+            result = new TApplicationManager(AppStorageUnit, base.Id, this.IsItProcess());
             return result;
         }
 
@@ -476,15 +476,15 @@ namespace MvRoutineDescriptionUnit
         {
             MvNavigationTreeUnit.TItemMd result = default(MvNavigationTreeUnit.TItemMd);
             MvNavigationTreeUnit.TMvFormItemMd md = default(MvNavigationTreeUnit.TMvFormItemMd);
-            result = (MvNavigationTreeUnit.TItemMd)(null);
-            md = (MvNavigationTreeUnit.TMvFormItemMd)(MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).GetTreeModel(true), MvModelUnit.TMd.ClassName((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)TMvRoutineDescription_Model.je.bqg)));
+            result = null;
+            md = MvNavigationTreeUnit.TMvFormItemMd.FindMvForm_FromModelClass(((AuditStorageUnit.TAuditStorageUnit)AppStorageUnit).GetTreeModel(true), MvModelUnit.TMd.ClassName(TMvRoutineDescription_Model.je.bqg));
             if (md != null)
             {
-                if (((MvNavigationTreeUnit.TMvFormItemMd)md).Owner != null)
+                if (md.Owner != null)
                 {
-                    if (((MvNavigationTreeUnit.TMvFormItemMd)md).Owner is MvNavigationTreeUnit.TItemMd)
+                    if (md.Owner is MvNavigationTreeUnit.TItemMd)
                     {
-                        result = (MvNavigationTreeUnit.TItemMd)(((MvNavigationTreeUnit.TMvFormItemMd)md).Owner as MvNavigationTreeUnit.TItemMd);
+                        result = (md.Owner as MvNavigationTreeUnit.TItemMd);
                     }
 
                 }
@@ -497,7 +497,7 @@ namespace MvRoutineDescriptionUnit
         [TMethodAttribute(4u)]
         public static MvModelUnit.TMd GetBaseModel(TMvRoutineDescriptionModel.jf Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, int Year)
         {
-            return MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr((System.Int32)(Year)) + TMvRoutineDescriptionModel.jf.bqh.GroupString());
+            return MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, CompDataUnit.TCompData.MakeYearsStr(Year) + TMvRoutineDescriptionModel.jf.bqh.GroupString());
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace MvRoutineDescriptionUnit
         public static void SetSignAndDate(TMvRoutineDescriptionModel.jf Self, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string aYear, string aSign, string aPosition, Borland.Delphi.TDateTime aDate)
         {
             MvModelUnit.TMd analysis = default(MvModelUnit.TMd);
-            analysis = (MvModelUnit.TMd)(MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase((System.String)(aYear + "routine-description"))));
+            analysis = MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase((aYear + "routine-description")));
             if (analysis != null)
             {
                 int rangeCheckLower1 = 0;

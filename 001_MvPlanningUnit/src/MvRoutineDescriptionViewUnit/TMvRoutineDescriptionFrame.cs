@@ -165,7 +165,7 @@ namespace MvRoutineDescriptionViewUnit
             bool Result = true;
             if (ACol == 1 && !this.FFormData.IsItProcess())
             {
-                ((Borland.Vcl.TCustomDrawGrid)(Sender as MvEndlessControlUnit.TMvEndless)).Canvas.Brush.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
+                (Sender as MvEndlessControlUnit.TMvEndless).Canvas.Brush.Color = ColorStyleUnit.TColorStyle.GetDisabledColor(ColorStyleUnit.TColorStyle.MetaTColorStyle.Instance);
             }
             return Result;
         }
@@ -300,7 +300,7 @@ namespace MvRoutineDescriptionViewUnit
         {
             if (!this.WCGWTreeView.ReadOnly && (this.WCGWTreeView.GetHitTestInfoAt(X, Y) & THitTests.htOnIcon) != 0)
             {
-                var Node = this.WCGWTreeView.GetNodeAt(X, Y) as Borland.Vcl.TTreeNode;
+                var Node = this.WCGWTreeView.GetNodeAt(X, Y);
                 if (Node != null)
                 {
                     if (Node.Data == null)
@@ -907,10 +907,10 @@ namespace MvRoutineDescriptionViewUnit
                                             if (SumUBasDouble != 0.0f || SumIBasDouble != 0.0f)
                                             {
                                                 GridMdL.AddRow();
-                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
-                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = SumUBasDouble;
+                                                (((GridMdL.GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
+                                                (((GridMdL.GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = SumUBasDouble;
 
-                                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = SumIBasDouble;
+                                                (((GridMdL.GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = SumIBasDouble;
                                                 Row = Row + 1;
 
                                             }
@@ -922,10 +922,10 @@ namespace MvRoutineDescriptionViewUnit
                             else if (this.FindSumOfPost(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false)) != 0.0f || Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value) == 0)
                             {
                                 GridMdL.AddRow();
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
+                                (((GridMdL.GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
+                                (((GridMdL.GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(BasicFunctionsUnit.TBasicFunction.ConvertPostToCU(PostStr, false));
                                 Md = AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.MetaTAccountRowModelCollect.Instance, this.FAppStorageUnit, GetConnectedPostAccountTypes(this, PostStr), PostStr);
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
+                                (((GridMdL.GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
                                 Row = Row + 1;
 
                             }
@@ -933,10 +933,10 @@ namespace MvRoutineDescriptionViewUnit
                         else if (this.FindSumOfPost(PostStr) != 0.0f)
                         {
                             GridMdL.AddRow();
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(PostStr);
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(PostStr);
+                            (((GridMdL.GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = this.FindTmpPostStr(PostStr);
+                            (((GridMdL.GetModel(1) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = this.FindSumOfPost(PostStr);
                             Md = AccountRowModelCollectUnit.TAccountRowModelCollect.CreateAccountGridModel(AccountRowModelCollectUnit.TAccountRowModelCollect.MetaTAccountRowModelCollect.Instance, this.FAppStorageUnit, GetConnectedPostAccountTypes(this, PostStr), PostStr);
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
+                            (((GridMdL.GetModel(2) as TColMd)[Row] as MvModelUnit.TFloatMd)).Value = Math.Round(((MvModelUnit.TFloatMd)Md.GetModelWithAddress("periodstartsum-floatedit")).Value);
                             Row = Row + 1;
                         }
                     }
@@ -966,10 +966,10 @@ namespace MvRoutineDescriptionViewUnit
                             if (UpdateWcgw)
                             {
                                 GridMdL.AddRow();
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = WcgwMD.Guid;
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = WcgwMD.Text;
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(this.FAppStorageUnit, this.FProcessMd.PostTypeRef, WcgwMD.AccountClaimRefs);
-                                (((((MvModelUnit.TMd)(GridMdL)).GetModel(3) as TColMd)[Row] as MvModelUnit.TBoolMd)).Value = this.FProcessMd.HasWcgwControlsInCompany(WcgwMD);
+                                (((GridMdL.GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = WcgwMD.Guid;
+                                (((GridMdL.GetModel(1) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = WcgwMD.Text;
+                                (((GridMdL.GetModel(2) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(this.FAppStorageUnit, this.FProcessMd.PostTypeRef, WcgwMD.AccountClaimRefs);
+                                (((GridMdL.GetModel(3) as TColMd)[Row] as MvModelUnit.TBoolMd)).Value = this.FProcessMd.HasWcgwControlsInCompany(WcgwMD);
                             }
                             if (WcgwMD.IsOn)
                             {
@@ -1030,9 +1030,9 @@ namespace MvRoutineDescriptionViewUnit
                         if (CtrlMD != null && CtrlMD.IsOn && !CtrlMD.SpecialRisk)
                         {
                             GridMdL.AddRow();
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Id;
-                            (((((MvModelUnit.TMd)(GridMdL)).GetModel(1) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Text;
-                            ((((((MvModelUnit.TMd)(GridMdL)).GetModel(2) as TColMd)[Row] as MvModelUnit.TStrMd))).VirtualData = CtrlMD;
+                            (((GridMdL.GetModel(0) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Id;
+                            (((GridMdL.GetModel(1) as TColMd)[Row] as MvModelUnit.TStrMd)).Value = CtrlMD.Text;
+                            ((((GridMdL.GetModel(2) as TColMd)[Row] as MvModelUnit.TStrMd))).VirtualData = CtrlMD;
                             Row = Row + 1;
                         }
                     }
@@ -1273,7 +1273,7 @@ namespace MvRoutineDescriptionViewUnit
         internal void Init()
         {
             this.FProcessName = this.FFormData.Id;
-            this.FProcessMd = (MvAuditStepModelsUnit.TProcessMd)MvAuditStepModelsUnit.TAuditStepHandler.FindAuditProcessModel(this.FAppStorageUnit, this.FProcessName, 1);
+            this.FProcessMd = MvAuditStepModelsUnit.TAuditStepHandler.FindAuditProcessModel(this.FAppStorageUnit, this.FProcessName, 1);
             this.FFormData.FillListWithAllPostSums(this.FAppStorageUnit, this.FPostGridList);
 
             //---------------------------------------------------------------
@@ -1471,7 +1471,7 @@ namespace MvRoutineDescriptionViewUnit
         {
             // The ratio is stored for later layout code such as UpdateSpecialRisk, which computes
             // panel heights from it after scaling has happened.
-            this.FScaleRatio = (double)M / (double)D;
+            this.FScaleRatio = M / (double)D;
             int Counter;
             // The rich edit's formatted content is saved before base.ChangeScale and restored
             // afterwards, because scaling the control would otherwise reset its formatting.

@@ -87,7 +87,7 @@ namespace MvStartPlanningHeadUnit
                 if (frame != null)
                 {
                     // Lägg till titel
-                    string title = ((MvStartPlanningeHeadFrameUnit.TMvStartplanningheadFrame)(frame)).Label1.Caption;
+                    string title = frame.Label1.Caption;
 
                     // Lägg till kommentar för ÅL, LR och ÄÅ.
                     if (!rgd.AddComment(title, this, "descriptiontext-memo", "add-to-pm-conclusion",
@@ -131,7 +131,7 @@ namespace MvStartPlanningHeadUnit
                 if (frame != null)
                 {
                     // Lägg till titel
-                    string title = ((MvStartPlanningeHeadFrameUnit.TMvStartplanningheadFrame)(frame)).Label1.Caption;
+                    string title = frame.Label1.Caption;
                     // All three flags are passed together here, so every target is considered.
                     // GenerateReport instead stops at the first AddComment that returns true.
                     ReportPage.AddNoteCb3(title, this, "descriptiontext-memo",

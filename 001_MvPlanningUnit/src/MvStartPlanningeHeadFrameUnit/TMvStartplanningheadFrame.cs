@@ -117,8 +117,8 @@ namespace MvStartPlanningeHeadFrameUnit
         /// </summary>
         public void DoneGui()
         {
-            ((Borland.Vcl.TFrame)(TopPanel_Frame)).Free();
-            ((Borland.Vcl.TFrame)(FormCheckList_Frame)).Free();
+            TopPanel_Frame.Free();
+            FormCheckList_Frame.Free();
         }
 
         /// <summary>

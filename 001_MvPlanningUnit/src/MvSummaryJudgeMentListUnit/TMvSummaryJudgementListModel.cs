@@ -228,11 +228,11 @@ namespace MvSummaryJudgeMentListUnit {
                                     if (NodeListItem.GetLocalName() == "item") {
                                         LabelGridMd.AddRow();
                                         string GUID = XmlNodeValue(NodeListItem, "id");
-					((TBoolMd)(((TColMd)(((TMd)(LabelGridMd)).GetModel(0)))[Row])).Value = (XmlNodeValue(NodeListItem, "menu") == "t");
-                                        ((TStrMd)(((TColMd)(((TMd)(LabelGridMd)).GetModel(1)))[Row])).Value = XmlNodeValue(NodeListItem, "caption");
+					((TBoolMd)(((TColMd)(LabelGridMd.GetModel(0)))[Row])).Value = (XmlNodeValue(NodeListItem, "menu") == "t");
+                                        ((TStrMd)(((TColMd)(LabelGridMd.GetModel(1)))[Row])).Value = XmlNodeValue(NodeListItem, "caption");
                                         // { Control Id }
                                         if (string.IsNullOrEmpty(GUID)) {
-                                            string aMsg = ("This question has no unique GUID. Make a mark on this Caption: "+((TStrMd)(((TColMd)(((TMd)(LabelGridMd)).GetModel(1)))[Row])).Value);
+                                            string aMsg = ("This question has no unique GUID. Make a mark on this Caption: "+((TStrMd)(((TColMd)(LabelGridMd.GetModel(1)))[Row])).Value);
                                             TMsgDlgType dtMsgError3050Info = TMsgDlgType.mtConfirmation;
                                             TMsgDlgBtn[] Dialogbutton30512 = new TMsgDlgBtn[1];
                                             Dialogbutton30512[0] = TMsgDlgBtn.mbYes;

@@ -180,7 +180,7 @@ namespace MvSummaryJudgementListViewUnit {
         protected internal override void ChangeScale(int M, int D) {
             int os = (this.TopListPanel.Height - this.TopListMvEndless.Height);
             double _temp_ChangeScaleResult12;
-		_temp_ChangeScaleResult12 = ((double)(M)/(double)(D));
+		_temp_ChangeScaleResult12 = (M/(double)(D));
 		// With D=0 the ratio is infinite, or NaN when M is also 0. This throws before any control
 		// is rescaled, so FScaleRatio keeps its earlier value.
 		if ((!Double.IsInfinity(_temp_ChangeScaleResult12) 
@@ -191,7 +191,7 @@ namespace MvSummaryJudgementListViewUnit {
                 throw new OverflowException();
             }
             base.ChangeScale(M, D);
-            this.TopListMvEndless.Height = (this.TopListPanel.Height - ((int)(Math.Round(((double)(os))*this.FScaleRatio))));
+            this.TopListMvEndless.Height = (this.TopListPanel.Height - ((int)(Math.Round(os*this.FScaleRatio))));
         }
         
         /// <summary>
@@ -223,7 +223,7 @@ namespace MvSummaryJudgementListViewUnit {
         
         public string GetHelpId() {
             string aHelpId;
-            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, TControl.ClassName(((TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TMvSummaryJudgementListFrame.rz))), 0, out aHelpId)) {
+            if (((AuditStorageUnit.TAuditStorageUnit)(this.FAppStorageUnit)).CountrySpecific.GetFormHelpId(this.FFormData, TControl.ClassName((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TMvSummaryJudgementListFrame.rz)), 0, out aHelpId)) {
                 return aHelpId;
             }
             else {

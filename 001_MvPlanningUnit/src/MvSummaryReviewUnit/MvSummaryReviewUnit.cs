@@ -36,44 +36,44 @@ namespace MvSummaryReviewUnit
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static string ClassName(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassName(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return global::Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static bool ClassNameIs(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self, [global::System.Runtime.InteropServices.InAttribute()] string Name)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassNameIs(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
+            return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassParent(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static global::System.Type ClassInfo(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassInfo(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static bool InheritsFrom(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self, [global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))] global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return global::Borland.Delphi.TObjectHelper.InheritsFrom(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
+            return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static global::System.Reflection.MemberInfo MethodAddress(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self, [global::System.Runtime.InteropServices.InAttribute()] string AName)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodAddress(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
+            return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [global::Borland.Delphi.TMethodAttribute(((uint)(4)))]
         public static string MethodName(global::MvSummaryReviewUnit.TExtraStepsObj.ms Self, global::System.Reflection.MemberInfo ACode)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodName(((global::Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
+            return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([global::System.Runtime.InteropServices.InAttribute()] string AName)

@@ -115,7 +115,7 @@ namespace MvSummaryReviewUnit
 
         public static TMvSummaryReviewModel GetSummaryModel(TMvSummaryReviewModel.ll Self, MvNavigationTreeUnit.TMvFormItemMd ItemMd)
         {
-            return (TMvSummaryReviewModel)GetSummaryModel(Self, MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
+            return GetSummaryModel(Self, MvUtilsUnit.TMvUtil.GetAppStorageUnitFromModel(ItemMd), ItemMd.GetYearStr(), ItemMd.FormId);
         }
 
         public override AuditReportGeneratorUnit.TReportGeneratorData GenerateReport(AuditReportGeneratorUnit.TReportGeneratorSettings Settings)

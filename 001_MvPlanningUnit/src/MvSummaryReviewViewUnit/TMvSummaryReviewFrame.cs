@@ -278,7 +278,7 @@ namespace MvSummaryReviewViewUnit
         {
             // The ratio is stored before the scale is applied, for example M = 120 and D = 96 give
             // 1.25.
-            this.FScaleRatio = ((double)M / (double)D);
+            this.FScaleRatio = (M / (double)D);
             // Store RichEdits
             Borland.Vcl.TStream significantAudit_RichEditTempStream = ScaleUtilsUnit.TScaleUtils.SaveTempRtf(ScaleUtilsUnit.TScaleUtils.TMetaClass.Instance, this.SignificantAudit_RichEdit);
             Borland.Vcl.TStream risc_Risc_RichEditTempStream = ScaleUtilsUnit.TScaleUtils.SaveTempRtf(ScaleUtilsUnit.TScaleUtils.TMetaClass.Instance, this.Risc_Risc_RichEdit);

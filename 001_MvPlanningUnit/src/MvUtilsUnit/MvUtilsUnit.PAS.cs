@@ -133,7 +133,7 @@ namespace MvUtilsUnit
 		public static void DeleteModel(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvModelUnit.IAddress Address)
 		{
 			if ((AppStorageUnit != null))
-				((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit)).ModelManager.DeleteModel(((MvModelUnit.IAddress)(Address)));
+				((AuditStorageUnit.TAuditStorageUnit)(AppStorageUnit)).ModelManager.DeleteModel(Address);
 		} // DeleteModel -------------------------------------------------------------------------------------------
 		
 		public static MvModelUnit.TGridMd GetGridModel(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, string FullAddress)
@@ -312,7 +312,7 @@ namespace MvUtilsUnit
 			{
 				// Cell address is the column address with the row in brackets, e.g. "Amount" and
 				// row 3 give "Amount[3]".
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					_result = ((MvModelUnit.TStrMd)(m)).Value;
 			}
@@ -334,7 +334,7 @@ namespace MvUtilsUnit
 			int _result = 0;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					_result = ((MvModelUnit.TIntMd)(m)).Value;
 			}
@@ -356,7 +356,7 @@ namespace MvUtilsUnit
 			double _result = 0;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					_result = ((MvModelUnit.TFloatMd)(m)).Value;
 			}
@@ -378,7 +378,7 @@ namespace MvUtilsUnit
 			bool _result = false;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					_result = ((MvModelUnit.TBoolMd)(m)).Value;
 			}
@@ -393,7 +393,7 @@ namespace MvUtilsUnit
 			MvModelUnit.TMd m;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					((MvModelUnit.TStrMd)(m)).Value = aValue;
 			}
@@ -404,7 +404,7 @@ namespace MvUtilsUnit
 			MvModelUnit.TMd m;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					((MvModelUnit.TIntMd)(m)).Value = aValue;
 			}
@@ -415,7 +415,7 @@ namespace MvUtilsUnit
 			MvModelUnit.TMd m;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					((MvModelUnit.TFloatMd)(m)).Value = aValue;
 			}
@@ -426,7 +426,7 @@ namespace MvUtilsUnit
 			MvModelUnit.TMd m;
 			if ((GridMd != null))
 			{
-				m = ((MvModelUnit.TMd)(GridMd)).GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
+				m = GridMd.GetModelWithAddress(aCellAddress + "[" + Borland.Vcl.Units.SysUtils.IntToStr(aRow) + "]");
 				if ((m != null))
 					((MvModelUnit.TBoolMd)(m)).Value = aValue;
 			}
@@ -605,38 +605,38 @@ namespace MvUtilsUnit
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.ClassName </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static string ClassName(TMvUtil.gi Self) => Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		public static string ClassName(TMvUtil.gi Self) => Borland.Delphi.TObjectHelper.ClassName(Self);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.ClassNameIs </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static bool ClassNameIs(TMvUtil.gi Self, [System.Runtime.InteropServices.In] string Name) => Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+		public static bool ClassNameIs(TMvUtil.gi Self, [System.Runtime.InteropServices.In] string Name) => Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.ClassParent </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
 		[return:Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TMvUtil.gi Self) => Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TMvUtil.gi Self) => Borland.Delphi.TObjectHelper.ClassParent(Self);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.ClassInfo </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static Type ClassInfo(TMvUtil.gi Self) => Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		public static Type ClassInfo(TMvUtil.gi Self) => Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.InheritsFrom </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static bool InheritsFrom(TMvUtil.gi Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+		public static bool InheritsFrom(TMvUtil.gi Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.MethodAddress </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(TMvUtil.gi Self, [System.Runtime.InteropServices.In] string AName) => Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+		public static System.Reflection.MemberInfo MethodAddress(TMvUtil.gi Self, [System.Runtime.InteropServices.In] string AName) => Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.MethodName </summary>
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static string MethodName(TMvUtil.gi Self, System.Reflection.MemberInfo ACode) => Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+		public static string MethodName(TMvUtil.gi Self, System.Reflection.MemberInfo ACode) => Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 		
 		/// <summary>
 		///  Function MvUtilsUnit.TMvUtil.FieldAddress </summary>

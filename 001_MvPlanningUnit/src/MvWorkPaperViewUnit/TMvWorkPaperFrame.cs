@@ -669,7 +669,7 @@ namespace MvWorkPaperViewUnit
               options.ReportConnectedTo_Caption = "Kopplad till åtgärd:";
               options.ReportConnectedTo_Text = ((TStepMd)parentMd).Header;
             }
-            if (TAptaSelectionQueryReport.GenerateReport(TAptaSelectionQueryReport.__nbfd3a66c4931cb689aa6e227.__nb235c1e93c71e7796b98d39c, (ITaNotifyApp)storageUnit.TaQueryManager, query, options, ref reportData, ref reportMessage)) {
+            if (TAptaSelectionQueryReport.GenerateReport(TAptaSelectionQueryReport.__nbfd3a66c4931cb689aa6e227.__nb235c1e93c71e7796b98d39c, storageUnit.TaQueryManager, query, options, ref reportData, ref reportMessage)) {
               // The report is written to a temporary RTF file and imported as a document. The file
               // is deleted only when the import returns a model, so it stays on disk if the import
               // fails.
@@ -885,7 +885,7 @@ namespace MvWorkPaperViewUnit
               options.ReportConnectedTo_Caption = "Kopplad till åtgärd:";
               options.ReportConnectedTo_Text = row.StepRow.StepModel.Header;
             }
-            if (TAptaSelectionQueryReport.GenerateReport(TAptaSelectionQueryReport.__nbfd3a66c4931cb689aa6e227.__nb235c1e93c71e7796b98d39c, (ITaNotifyApp)storageUnit.TaQueryManager, query, options, ref reportData, ref reportMessage)) {
+            if (TAptaSelectionQueryReport.GenerateReport(TAptaSelectionQueryReport.__nbfd3a66c4931cb689aa6e227.__nb235c1e93c71e7796b98d39c, storageUnit.TaQueryManager, query, options, ref reportData, ref reportMessage)) {
               fileName = TFileUtils.GetTempFileName(true, "");
               reportData.InitReport();
               TExportRtf.SendAllPagesToRtfFile((IRendableReportContainer)reportData, fileName);
@@ -1167,7 +1167,7 @@ namespace MvWorkPaperViewUnit
           options.ReportConnectedTo_Caption = "Kopplad till åtgärd:";
           options.ReportConnectedTo_Text = row.StepRow.StepModel.Header;
         }
-        if (TAptaSelectionQueryReport.GenerateReport(TAptaSelectionQueryReport.__nbfd3a66c4931cb689aa6e227.__nb235c1e93c71e7796b98d39c, (ITaNotifyApp)storageUnit.TaQueryManager, query, options, ref reportData, ref reportMessage))
+        if (TAptaSelectionQueryReport.GenerateReport(TAptaSelectionQueryReport.__nbfd3a66c4931cb689aa6e227.__nb235c1e93c71e7796b98d39c, storageUnit.TaQueryManager, query, options, ref reportData, ref reportMessage))
           TReportGeneratorManager.GetInstance().Preview(reportData);
       }
     }
@@ -1916,7 +1916,7 @@ namespace MvWorkPaperViewUnit
       GridRowFrame frame = default(GridRowFrame);
       int gridRow;
       frame.AuditStorageUnit = FAppStorageUnit as TAuditStorageUnit;
-      frame.TaNotifyApp = (ITaNotifyApp)frame.AuditStorageUnit.TaQueryManager;
+      frame.TaNotifyApp = frame.AuditStorageUnit.TaQueryManager;
       gridRow = I + 1;
       if (QueryRow(I).RowItem is TPostMd) SelectionQueriesStringGrid.set_Cells(0, gridRow, string.Format(AuditAppRes.Properties.Resources.ReAptaSelectionType_QueryTreesPostConnectionString, (QueryRow(I).RowItem as TPostMd).Id));
       else if (QueryRow(I).RowItem is TStepMd) SelectionQueriesStringGrid.set_Cells(0, gridRow, (QueryRow(I).RowItem as TStepMd).Header);
@@ -2179,7 +2179,7 @@ namespace MvWorkPaperViewUnit
     {
       // Rounds up, so a scaled size never comes out smaller than the exact product. For example, 3
       // at ratio 1.25 is 3.75, which becomes 4.
-      return (int)Math.Ceil(SizeToScale * FScaleRatio);
+      return Math.Ceil(SizeToScale * FScaleRatio);
     }
 
     internal void ComboBox_AutoWidth(TComboBox theComboBox)
@@ -2375,7 +2375,7 @@ namespace MvWorkPaperViewUnit
     {
       int I;
       for (I = 0; I <= aList.Count - 1; I++)
-        if ((object)aControl == aList.get_Items(I))
+        if (aControl == aList.get_Items(I))
         {
           do
           {

@@ -82,7 +82,7 @@ namespace NoTextImportFormUnit
             {
                 FShowWarningMsgDlg = true;
                 FIsLoadingFile = true;
-                SkipFirstUpDown.Position = ((System.Int16)0);
+                SkipFirstUpDown.Position = 0;
                 FileNameEdit.Text = OpenDialog.FileName;
                 LoadFromFile(true, true);
             }
@@ -435,7 +435,7 @@ namespace NoTextImportFormUnit
                 break;
                 // Only digits and backspace are allowed. Any other key is swallowed by setting it
                 // to '\0'.
-                default: if (((int)Key< 48)||((int)Key>= 58))
+                default: if ((Key< 48)||(Key>= 58))
                     Key = '\0';
                     break;
             };
@@ -453,7 +453,7 @@ namespace NoTextImportFormUnit
             // the two controls from calling each other in a loop.
             if (FSkipFirstUpDownUpdating == 0)
                 if (System.String.IsNullOrEmpty(SkipFirstEdit.Text))
-                    SkipFirstUpDown.Position = ((System.Int16)0);
+                    SkipFirstUpDown.Position = 0;
                 else
                     SkipFirstUpDown.Position = ((System.Int16)Borland.Vcl.Units.SysUtils.StrToIntDef(SkipFirstEdit.Text, 0));
         }
@@ -830,7 +830,7 @@ namespace NoTextImportFormUnit
                         if (Count == 1)
                         {
                             FileNameEdit.Text = "";
-                            SkipFirstUpDown.Position = ((System.Int16)0);
+                            SkipFirstUpDown.Position = 0;
                             FieldSeparatorComboBox.ItemIndex = 0;
                             ShowWarningsButton.Visible = false;
                             AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg("Importfilen har feil format. Importrutinen finner ingen gyldig feltseparator.\r\n\r\nImportfilen må genereres på nytt fra regnskapssystemet, og der må du angi en gyldig feltseparator, for eksempel semikolon.", Borland.Vcl.TMsgDlgType.mtError, new Borland.Vcl.TMsgDlgBtn[] {Borland.Vcl.TMsgDlgBtn.mbOK}, 0);

@@ -198,7 +198,7 @@ namespace OpenDgdTemplatesUnit
         public Int32 GetDgdTemplateCount()
         {
             if (DgdModelManagerExists())
-                return (int)DgdModelManager.ModelsCount;
+                return DgdModelManager.ModelsCount;
             else
                 return 0;
         }

@@ -34,7 +34,7 @@ namespace OpenWpTemplateFormUnit
 
     public void HelpButtonClick(object Sender)
     {
-      HelpSystemUnit.THelpSystem.ShowHelp((string)(HelpKeyword));
+      HelpSystemUnit.THelpSystem.ShowHelp(HelpKeyword);
     }
 
     /// <summary>
@@ -46,20 +46,20 @@ namespace OpenWpTemplateFormUnit
     {
       string lMallName = null;
       int lIndex = 0;
-      lIndex = (int)(ListView.ItemIndex);
+      lIndex = ListView.ItemIndex;
       if (lIndex >= 0)
       {
-        if (!(bool)((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).System)
+        if (!((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).System)
         {
-          if (!(bool)((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).Master || CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive && string.CompareOrdinal((string)(AuditAppUnit.Units.AuditAppUnit.AuditApp.UserName), "MASTER") == 0)
+          if (!((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).Master || CyveviaSystemTypes.TMEPGlobal.GetInstance().CustomerInfo.NetWorkActive && string.CompareOrdinal(AuditAppUnit.Units.AuditAppUnit.AuditApp.UserName, "MASTER") == 0)
           {
-            lMallName = (string)(((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName);
+            lMallName = ((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName;
             // The input is limited to 80 characters and checked by CheckMallName before it is
             // accepted.
-            if (UiInput.Units.UiInput.InputBox((string)(AuditBasicUnit.TAuditBasic.GetMsgText(545)), (string)(AuditBasicUnit.TAuditBasic.GetMsgText(545)), ref lMallName, (System.Byte)80, (System.Byte)0x0, new UiInput.TValidFunc(OpenWpTemplateFormUnit.Units.OpenWpTemplateFormUnit.CheckMallName), 0x0) == 1 && AuditWpTemplateArchiveUnit.TWpTemplateArchive.ChangeTemplateArchiveName(((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).FileName, (string)(lMallName)))
+            if (UiInput.Units.UiInput.InputBox(AuditBasicUnit.TAuditBasic.GetMsgText(545), AuditBasicUnit.TAuditBasic.GetMsgText(545), ref lMallName, 80, 0x0, new UiInput.TValidFunc(OpenWpTemplateFormUnit.Units.OpenWpTemplateFormUnit.CheckMallName), 0x0) == 1 && AuditWpTemplateArchiveUnit.TWpTemplateArchive.ChangeTemplateArchiveName(((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).FileName, lMallName))
             {
-              ((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName = (string)(lMallName);
-              ListView.Items[lIndex].Caption = (string)(lMallName);
+              ((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName = lMallName;
+              ListView.Items[lIndex].Caption = lMallName;
             }
           }
           else
@@ -79,14 +79,14 @@ namespace OpenWpTemplateFormUnit
       int lIndex = 0;
       CyveviaSystemTypes.TMEPGlobal oCYVEVIAGlobal;
       oCYVEVIAGlobal = CyveviaSystemTypes.TMEPGlobal.GetInstance();
-      lIndex = (int)(ListView.ItemIndex);
+      lIndex = ListView.ItemIndex;
       if (lIndex >= 0)
       {
-        if ((bool)((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).System)
+        if (((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).System)
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.ekWarning, 3868, "Du kan inte ta bort en standardmall.", "", "");
-        else if ((bool)((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).Master && ((CyveviaSystemTypes.TMEPGlobal)(oCYVEVIAGlobal)).CustomerInfo.NetWorkActive && string.CompareOrdinal((string)((CyveviaSystemTypes.TMEPGlobal)(oCYVEVIAGlobal)).UserName, "MASTER") != 0)
+        else if (((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).Master && oCYVEVIAGlobal.CustomerInfo.NetWorkActive && string.CompareOrdinal(oCYVEVIAGlobal.UserName, "MASTER") != 0)
           CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(CYVEVIAMessagesUnit.TErrMsgKind.ekWarning, 3866, "Du kan inte byta/ta bort en mastermall.", "", "");
-        else if (CYVEVIAMessagesUnit.TMEPMessages.AskMsg(221, (string)(Borland.Vcl.Units.SysUtils.Format((string)("Skall mall %0:S tas bort?"), new object[] {((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName})), CYVEVIAMessagesUnit.TAskMsgBtn.amNoBtn) == CYVEVIAMessagesUnit.TAskMsgResult.amYes)
+        else if (CYVEVIAMessagesUnit.TMEPMessages.AskMsg(221, Borland.Vcl.Units.SysUtils.Format("Skall mall %0:S tas bort?", new object[] {((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).MallName}), CYVEVIAMessagesUnit.TAskMsgBtn.amNoBtn) == CYVEVIAMessagesUnit.TAskMsgResult.amYes)
         {
           Borland.Vcl.Units.SysUtils.DeleteFile(((AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(lIndex))).FileName);
           SelectCollection.Delete(lIndex);
@@ -98,7 +98,7 @@ namespace OpenWpTemplateFormUnit
     public void FormKeyDown(object Sender, ref System.UInt16 Key, Borland.Vcl.TShiftState Shift)
     {
       if ((Key == 112) && (Shift == default(Borland.Vcl.TShiftState)))
-        HelpButtonClick((object)(Sender));
+        HelpButtonClick(Sender);
     }
 
     public void FormShow(object Sender)
@@ -119,7 +119,7 @@ namespace OpenWpTemplateFormUnit
       Borland.Vcl.TListItem lNewItem = null;
       CyveviaSystemTypes.TMEPGlobal oCYVEVIAGlobal;
       oCYVEVIAGlobal = CyveviaSystemTypes.TMEPGlobal.GetInstance();
-      lIndex = (int)(ListView.ItemIndex);
+      lIndex = ListView.ItemIndex;
       // BeginUpdate and EndUpdate bracket the rebuild so the list repaints once; an exception in
       // between would leave the list in update mode.
       ListView.Items.BeginUpdate();
@@ -130,15 +130,15 @@ namespace OpenWpTemplateFormUnit
         for (I = 0; I <= ForEndFormUnit3; ++I)
         {
           lTWpTemplateItem = (AuditWpTemplateFunctionsUnit.TWpTemplateItem)(SelectCollection.get_Items(I));
-          lNewItem = (Borland.Vcl.TListItem)(ListView.Items.Add());
-          lNewItem.Caption = (string)(lTWpTemplateItem.MallName);
-          if ((bool)(lTWpTemplateItem.System))
+          lNewItem = ListView.Items.Add();
+          lNewItem.Caption = lTWpTemplateItem.MallName;
+          if (lTWpTemplateItem.System)
             lNewItem.SubItems.Add("[Standardmall]");
-          else if (lTWpTemplateItem.Master && ((CyveviaSystemTypes.TMEPGlobal)(oCYVEVIAGlobal)).CustomerInfo.NetWorkActive && string.CompareOrdinal((string)(oCYVEVIAGlobal.UserName), "MASTER") != 0)
+          else if (lTWpTemplateItem.Master && oCYVEVIAGlobal.CustomerInfo.NetWorkActive && string.CompareOrdinal(oCYVEVIAGlobal.UserName, "MASTER") != 0)
             lNewItem.SubItems.Add("[Mastermall]");
           else
             lNewItem.SubItems.Add("[Egen]");
-          lNewItem.SubItems.Add((string)(AuditWpTemplateArchiveUnit.Units.AuditWpTemplateArchiveUnit.TemplateTypeToText(lTWpTemplateItem.TemplateType)));
+          lNewItem.SubItems.Add(AuditWpTemplateArchiveUnit.Units.AuditWpTemplateArchiveUnit.TemplateTypeToText(lTWpTemplateItem.TemplateType));
         }
         if (lIndex < 0)
         {
@@ -150,7 +150,7 @@ namespace OpenWpTemplateFormUnit
         else if (lIndex >= ListView.Items.Count)
           ListView.ItemIndex = ListView.Items.Count - 1;
         else
-          ListView.ItemIndex = (int)(lIndex);
+          ListView.ItemIndex = lIndex;
       }
       ListView.Items.EndUpdate();
     }
@@ -172,7 +172,7 @@ namespace OpenWpTemplateFormUnit
     public string HelpKeyword
     {
       get { return FHelpKeyword; }
-      set { FHelpKeyword = (string)(value); }
+      set { FHelpKeyword = value; }
     }
 
     [System.ComponentModel.Browsable(false)]
@@ -190,20 +190,20 @@ namespace OpenWpTemplateFormUnit
       OpenWpTemplateFormUnit.TOpenWordProcessorTemplateForm OpenWordProcessorTemplateForm;
       bool? Execute = false;
       AuditWpTemplateFunctionsUnit.TWpTemplateItem lWpTemplateItem = null;
-      OpenWordProcessorTemplateForm = new OpenWpTemplateFormUnit.TOpenWordProcessorTemplateForm((System.ComponentModel.Component)(null));
+      OpenWordProcessorTemplateForm = new OpenWpTemplateFormUnit.TOpenWordProcessorTemplateForm(null);
       byte[] TemplateText = null;
       try
       {
-        OpenWordProcessorTemplateForm.Caption = (string)(Header);
-        OpenWordProcessorTemplateForm.HelpKeyword = (string)(KeyStr);
+        OpenWordProcessorTemplateForm.Caption = Header;
+        OpenWordProcessorTemplateForm.HelpKeyword = KeyStr;
         TWpTemplateFunctions.Instance.AddMallToCollection(OpenWordProcessorTemplateForm.SelectCollection, TemplateTypes, ref TemplateText);
         if (OpenWordProcessorTemplateForm.ShowModal() == 1)
         {
           // Relies on a row being selected when the dialog closes with result 1; an index of -1
           // would not be a valid item.
           lWpTemplateItem = (AuditWpTemplateFunctionsUnit.TWpTemplateItem)(OpenWordProcessorTemplateForm.SelectCollection.get_Items(OpenWordProcessorTemplateForm.ListView.ItemIndex));
-          FileName = (string)(lWpTemplateItem.FileName);
-          MallName = (string)(lWpTemplateItem.MallName);
+          FileName = lWpTemplateItem.FileName;
+          MallName = lWpTemplateItem.MallName;
           Execute = true;
         }
       }

@@ -684,7 +684,7 @@ namespace OptionFormUnit
 			OptionsForm.MakeBackupAtSaveCheckBox.Enabled = !(tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauUsed() && OptionsForm.Flag);
 			// The position is a short, so stored values above 32767 would wrap.
 			OptionsForm.MakeAutoSaveTimeUpDown.Position = (short)Options.GetAutoStoreMin();
-			OptionsForm.NumberOfLatestFilesUpDown.Position = (short)Options.GetNumberOfLastOpenFiles();
+			OptionsForm.NumberOfLatestFilesUpDown.Position = Options.GetNumberOfLastOpenFiles();
 			OptionsForm.Fill_FileNameComposerComboBox();
 			OptionsForm.ChangeFontCheckBox.Checked = Options.GetChangeFont();
 			OptionsForm.HelpPrintCheckBox.Checked = Options.GetIfHelptext();

@@ -295,7 +295,7 @@ namespace OptionsUnit
             // Like the other setters that call WriteVersionNr, this stamps the section version
             // before writing the value.
             CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteVersionNr("SequenceSection", false);
-            CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteInteger("SequenceSection", "SequenceMode", (int)enSekvens, false);
+            CYVEVIASettingsUnit.TMEPSettings.GetInstance().WriteInteger("SequenceSection", "SequenceMode", enSekvens, false);
         }
 
         public bool GetIfBasisSign()

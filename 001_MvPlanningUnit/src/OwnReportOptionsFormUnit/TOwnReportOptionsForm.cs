@@ -272,7 +272,7 @@ namespace OwnReportOptionsFormUnit
       TFileStream f = new TFileStream(FileName, 0xFFFF);
       try
       {
-        IXMLDocument doc = new TXMLDocument((Component)null);
+        IXMLDocument doc = new TXMLDocument(null);
         doc.SetOptions(0);
         doc.SetActive(true);
         // Whitespace is preserved both in the parse options and on the DOM itself, so the text
@@ -304,7 +304,7 @@ namespace OwnReportOptionsFormUnit
     /// </summary>
     void LoadFromFile(string FileName)
     {
-      IXMLDocument doc = new TXMLDocument((Component)null);
+      IXMLDocument doc = new TXMLDocument(null);
       doc.SetOptions(0);
       doc.SetActive(true);
       doc.SetParseOptions(doc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
@@ -658,7 +658,7 @@ namespace OwnReportOptionsFormUnit
     public static void SaveToRootProperty(TAuditStorageUnit AuditStorageUnit, TOwnReportOptions ReportOptions)
     {
       string XML = null;
-      IXMLDocument doc = new TXMLDocument((Component)null);
+      IXMLDocument doc = new TXMLDocument(null);
       doc.SetOptions(0);
       doc.SetActive(true);
       doc.SetParseOptions(doc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
@@ -681,7 +681,7 @@ namespace OwnReportOptionsFormUnit
       string XML = AuditStorageUnit.GetMetadataValue(TReMetaData.mdLastOwnReportOptions);
       if (SysUtils.Trim(XML) != "")
       {
-        IXMLDocument doc = new TXMLDocument((Component)null);
+        IXMLDocument doc = new TXMLDocument(null);
         doc.SetOptions(0);
         doc.SetActive(true);
         doc.SetParseOptions(doc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);

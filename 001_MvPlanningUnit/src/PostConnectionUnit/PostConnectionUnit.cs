@@ -101,7 +101,7 @@ public  static  string ClassName(ik Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassName(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -109,7 +109,7 @@ public  static  bool ClassNameIs(ik Self, [In]string              Name)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassNameIs(
-((__na21253d601aa31a4612b438b)  Self     ), Name);
+Self, Name);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -118,7 +118,7 @@ public  static  __na21253d601aa31a4612b438b ClassParent(ik Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassParent(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -126,7 +126,7 @@ public  static  System.Type ClassInfo(ik Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassInfo(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -134,7 +134,7 @@ public  static  bool InheritsFrom(ik Self, __na21253d601aa31a4612b438b        AC
 
     {
 	return Borland.Delphi.TObjectHelper.InheritsFrom(
-((__na21253d601aa31a4612b438b)  Self     ), AClass);
+Self, AClass);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -142,7 +142,7 @@ public  static  System.Reflection.MemberInfo MethodAddress(ik Self, [In]string  
 
     {
 	return Borland.Delphi.TObjectHelper.MethodAddress(
-((__na21253d601aa31a4612b438b)  Self     ), AName);
+Self, AName);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -150,7 +150,7 @@ public  static  string MethodName(ik Self, System.Reflection.MemberInfo ACode)
 
     {
 	return Borland.Delphi.TObjectHelper.MethodName(
-((__na21253d601aa31a4612b438b)  Self     ), ACode);
+Self, ACode);
 }
 
 public object FieldAddress([In]string AName)
@@ -358,7 +358,7 @@ public  static  string ClassName(il Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassName(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -366,7 +366,7 @@ public  static  bool ClassNameIs(il Self, [In]string              Name)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassNameIs(
-((__na21253d601aa31a4612b438b)  Self     ), Name);
+Self, Name);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -375,7 +375,7 @@ public  static  __na21253d601aa31a4612b438b ClassParent(il Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassParent(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -383,7 +383,7 @@ public  static  System.Type ClassInfo(il Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassInfo(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -391,7 +391,7 @@ public  static  bool InheritsFrom(il Self, __na21253d601aa31a4612b438b        AC
 
     {
 	return Borland.Delphi.TObjectHelper.InheritsFrom(
-((__na21253d601aa31a4612b438b)  Self     ), AClass);
+Self, AClass);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -399,7 +399,7 @@ public  static  System.Reflection.MemberInfo MethodAddress(il Self, [In]string  
 
     {
 	return Borland.Delphi.TObjectHelper.MethodAddress(
-((__na21253d601aa31a4612b438b)  Self     ), AName);
+Self, AName);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -407,7 +407,7 @@ public  static  string MethodName(il Self, System.Reflection.MemberInfo ACode)
 
     {
 	return Borland.Delphi.TObjectHelper.MethodName(
-((__na21253d601aa31a4612b438b)  Self     ), ACode);
+Self, ACode);
 }
 
 public object FieldAddress([In]string AName)
@@ -502,7 +502,7 @@ public  static  string ClassName(im Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassName(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -510,7 +510,7 @@ public  static  bool ClassNameIs(im Self, [In]string              Name)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassNameIs(
-((__na21253d601aa31a4612b438b)  Self     ), Name);
+Self, Name);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -519,7 +519,7 @@ public  static  __na21253d601aa31a4612b438b ClassParent(im Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassParent(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -527,7 +527,7 @@ public  static  System.Type ClassInfo(im Self)
 
     {
 	return Borland.Delphi.TObjectHelper.ClassInfo(
-((__na21253d601aa31a4612b438b)  Self     ));
+Self);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -535,7 +535,7 @@ public  static  bool InheritsFrom(im Self, __na21253d601aa31a4612b438b        AC
 
     {
 	return Borland.Delphi.TObjectHelper.InheritsFrom(
-((__na21253d601aa31a4612b438b)  Self     ), AClass);
+Self, AClass);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -543,7 +543,7 @@ public  static  System.Reflection.MemberInfo MethodAddress(im Self, [In]string  
 
     {
 	return Borland.Delphi.TObjectHelper.MethodAddress(
-((__na21253d601aa31a4612b438b)  Self     ), AName);
+Self, AName);
 }
 
 [Borland.Delphi.TMethodAttribute(4u)]
@@ -551,7 +551,7 @@ public  static  string MethodName(im Self, System.Reflection.MemberInfo ACode)
 
     {
 	return Borland.Delphi.TObjectHelper.MethodName(
-((__na21253d601aa31a4612b438b)  Self     ), ACode);
+Self, ACode);
 }
 
 public object FieldAddress([In]string AName)

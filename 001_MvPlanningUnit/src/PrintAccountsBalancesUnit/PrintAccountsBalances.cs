@@ -59,7 +59,7 @@ public partial class TPrintAccountsBalances : AuditPrint.TAuditPrintout
         int _stop1 = NoOfPrintOuts;
         for (int i = 0; i < _stop1; i++)
         {
-          ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Printout, (System.Type) null);
+          ReportGeneratorManagerUnit.TReportGeneratorManager.GetInstance().Print(Printout, null);
         }
       }
     }
@@ -126,7 +126,7 @@ public partial class TPrintAccountsBalances : AuditPrint.TAuditPrintout
             TextPrint(AuditAppRes.Properties.Resources.PrintAccountsBalances_IncomingBalance, 173, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.BoldTextFontAlias), ReportTypesUnit.TTabAlignment.RightJustify);
           }
           // Custom spacing of 14 leaves the gap between the headings and the first account row.
-          NewRow(ReportTypesUnit.TRowSpacing.rsCustom, 14, (SelvoLia.TCyveviaRowFrame) null);
+          NewRow(ReportTypesUnit.TRowSpacing.rsCustom, 14, null);
           int _stop2 = ItemCount - 1;
           I = 0;
           if (I <= _stop2)

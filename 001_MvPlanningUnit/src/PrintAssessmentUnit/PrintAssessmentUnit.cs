@@ -23,9 +23,9 @@ namespace PrintAssessmentUnit
         if (texts.Count > 0)
           Report.PrintCheckList(texts[0], MvFormItemMd);
         MvModelUnit.TGridMd grid = (MvModelUnit.TGridMd) ((AuditStorageUnit.TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(string.Concat(BasicAddress, "/", "checklisten"));
-        MvModelUnit.TColMd captionColumn = (MvModelUnit.TColMd) ((MvModelUnit.TMd) grid).GetModelWithAddress("caption");
-        MvModelUnit.TColMd answerColumn = (MvModelUnit.TColMd) ((MvModelUnit.TMd) grid).GetModelWithAddress("answer");
-        MvModelUnit.TColMd noteColumn = (MvModelUnit.TColMd) ((MvModelUnit.TMd) grid).GetModelWithAddress("col-note");
+        MvModelUnit.TColMd captionColumn = (MvModelUnit.TColMd) grid.GetModelWithAddress("caption");
+        MvModelUnit.TColMd answerColumn = (MvModelUnit.TColMd) grid.GetModelWithAddress("answer");
+        MvModelUnit.TColMd noteColumn = (MvModelUnit.TColMd) grid.GetModelWithAddress("col-note");
         // The table is skipped only when both the answer column and the note column are empty.
         if (!answerColumn.IsEmptyColumn() || !noteColumn.IsEmptyColumn())
           Report.PrintAuditActionControlledByNoteTable(captionColumn, answerColumn, noteColumn, grid.RowCount());
@@ -97,9 +97,9 @@ namespace PrintAssessmentUnit
       {
         AuditPrint.Units.AuditPrint.FillStringListFromFile(texts, aFileName);
         MvModelUnit.TGridMd grid = (MvModelUnit.TGridMd) ((AuditStorageUnit.TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(string.Concat(aBasicAddress, "/", "checklist"));
-        MvModelUnit.TColMd captionColumn = (MvModelUnit.TColMd) ((MvModelUnit.TMd) grid).GetModelWithAddress("caption");
-        MvModelUnit.TColMd answerColumn = (MvModelUnit.TColMd) ((MvModelUnit.TMd) grid).GetModelWithAddress("answer");
-        MvModelUnit.TColMd noteColumn = (MvModelUnit.TColMd) ((MvModelUnit.TMd) grid).GetModelWithAddress("col-note");
+        MvModelUnit.TColMd captionColumn = (MvModelUnit.TColMd) grid.GetModelWithAddress("caption");
+        MvModelUnit.TColMd answerColumn = (MvModelUnit.TColMd) grid.GetModelWithAddress("answer");
+        MvModelUnit.TColMd noteColumn = (MvModelUnit.TColMd) grid.GetModelWithAddress("col-note");
         if (!answerColumn.IsEmptyColumn() || !noteColumn.IsEmptyColumn())
           Report.PrintAuditActionControlledByNoteTable(captionColumn, answerColumn, noteColumn, grid.RowCount());
         string memo = ((MvModelUnit.TStrMd) ((AuditStorageUnit.TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(string.Concat(aBasicAddress, "/", "note"))).Value;
@@ -140,7 +140,7 @@ namespace PrintAssessmentUnit
     {
       base.Body();
       this.PrintHeadline(this.ReportName, this.MvFormItemMd);
-      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintAssessM.TMetaClass, this.FormAddress, "AssessmentAssessM.txt", (AuditPrint.TAuditMvPrintout) this, this.MvFormItemMd);
+      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintAssessM.TMetaClass, this.FormAddress, "AssessmentAssessM.txt", this, this.MvFormItemMd);
     }
 
     public TPrintAssessM(
@@ -160,7 +160,7 @@ namespace PrintAssessmentUnit
     {
       base.Body();
       this.PrintHeadline(this.ReportName, this.MvFormItemMd);
-      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintAccountingNote.TMetaClass, this.FormAddress, "AssessmentAccountingNote.txt", (AuditPrint.TAuditMvPrintout) this, this.MvFormItemMd);
+      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintAccountingNote.TMetaClass, this.FormAddress, "AssessmentAccountingNote.txt", this, this.MvFormItemMd);
     }
 
     public TPrintAccountingNote(
@@ -180,7 +180,7 @@ namespace PrintAssessmentUnit
     {
       base.Body();
       this.PrintHeadline(this.ReportName, this.MvFormItemMd);
-      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintNote.TMetaClass, this.FormAddress, "AssessmentNote.txt", (AuditPrint.TAuditMvPrintout) this, this.MvFormItemMd);
+      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintNote.TMetaClass, this.FormAddress, "AssessmentNote.txt", this, this.MvFormItemMd);
     }
 
     public TPrintNote(
@@ -200,7 +200,7 @@ namespace PrintAssessmentUnit
     {
       base.Body();
       this.PrintHeadline(this.ReportName, this.MvFormItemMd);
-      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintCashFlow.TMetaClass, this.FormAddress, "AssessmentCashFlow.txt", (AuditPrint.TAuditMvPrintout) this, this.MvFormItemMd);
+      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintCashFlow.TMetaClass, this.FormAddress, "AssessmentCashFlow.txt", this, this.MvFormItemMd);
     }
 
     public TPrintCashFlow(
@@ -220,7 +220,7 @@ namespace PrintAssessmentUnit
     {
       base.Body();
       this.PrintHeadline(this.ReportName, this.MvFormItemMd);
-      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintKoncern.TMetaClass, this.FormAddress, "AssessmentKoncern.txt", (AuditPrint.TAuditMvPrintout) this, this.MvFormItemMd);
+      TPrintBaseAssessment.PrintBody(TObjectHelper.ClassType(this) as TPrintKoncern.TMetaClass, this.FormAddress, "AssessmentKoncern.txt", this, this.MvFormItemMd);
     }
 
     public TPrintKoncern(

@@ -24,8 +24,8 @@ namespace PrintAssignmentEntryUnit {
       Borland.Vcl.TStringList TextList = new Borland.Vcl.TStringList();
       try {
         AuditPrint.Units.AuditPrint.FillStringListFromFile(TextList, "AssignmentEntry.txt");
-        Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)3), (ReportTypesUnit.TTabAlignment)0);
-        Report.NewRow((ReportTypesUnit.TRowSpacing)0);
+        Report.TextPrint(TextList.get_Strings(0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)3), 0);
+        Report.NewRow(0);
         SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
         try {
           // Four cells are shared by the staff table and by the label positions of the other
@@ -39,9 +39,9 @@ namespace PrintAssignmentEntryUnit {
           RowFrame[3].EndPosition = Report.GlueToRightMargin();
           Report.AnythingInFieldsBegin();
           Grid = (MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "extent-endless");
-          MvModelUnit.TColMd LabelCol = (MvModelUnit.TColMd)((MvModelUnit.TMd)Grid).GetModelWithAddress("labeltext-edit");
-          MvModelUnit.TColMd CheckCol = (MvModelUnit.TColMd)((MvModelUnit.TMd)Grid).GetModelWithAddress("chkbox");
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(7) + ":", 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+          MvModelUnit.TColMd LabelCol = (MvModelUnit.TColMd)Grid.GetModelWithAddress("labeltext-edit");
+          MvModelUnit.TColMd CheckCol = (MvModelUnit.TColMd)Grid.GetModelWithAddress("chkbox");
+          Report.TextPrint(TextList.get_Strings(7) + ":", 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
           // get_Value on a column is zero-based, so rows run from 0 to RowCount - 1. The
           // GetGridCellStrValue calls below are one-based.
           int j = Grid.RowCount() - 1;
@@ -49,81 +49,81 @@ namespace PrintAssignmentEntryUnit {
             // Here the check column holds the text "yes" and is compared ordinally, so case
             // matters. The other-services grid below reads its check column as a boolean instead.
             if (String.CompareOrdinal((((MvModelUnit.TStrMd)CheckCol[i])).Value, "yes") == 0) {
-              Report.TextPrint(((MvModelUnit.TStrMd)LabelCol[i]).Value, RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-              Report.NewRow((ReportTypesUnit.TRowSpacing)0);
+              Report.TextPrint(((MvModelUnit.TStrMd)LabelCol[i]).Value, RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
+              Report.NewRow(0);
             }
           }
           // The spacing of 23 after each block keeps the sections apart. The same value closes the
           // budget block.
-          Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, (SelvoLia.TCyveviaRowFrame)null);
+          Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, null);
           Report.AnythingInFieldsEnd();
           Report.AnythingInFieldsBegin();
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(1), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-          Report.NewRow((ReportTypesUnit.TRowSpacing)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(2), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(3), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(4), RowFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(5), RowFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Report.TextPrint(TextList.get_Strings(1), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
+          Report.NewRow(0);
+          Report.TextPrint(TextList.get_Strings(2), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Report.TextPrint(TextList.get_Strings(3), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Report.TextPrint(TextList.get_Strings(4), RowFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Report.TextPrint(TextList.get_Strings(5), RowFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
           // Passing RowFrame draws the header cell borders. Every staff row below reuses the same
           // frame.
-          Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+          Report.NewRow(0, RowFrame);
           Grid = (MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "assignmentstaff-model-endless");
           int StaffCount = Grid.RowCount();
           // Rows run from 1 to RowCount because GetGridCellStrValue takes a one-based row. An
           // empty grid prints only the header.
           for (int Row = 1; Row <= StaffCount; ++Row) {
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "first-name-edit", Row), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "surname-edit", Row), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "initials-edit", Row), RowFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "value-position-strcombo", Row), RowFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "first-name-edit", Row), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "surname-edit", Row), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "initials-edit", Row), RowFrame[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
+            Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Grid, "value-position-strcombo", Row), RowFrame[2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
             // Only the last staff row switches to the closing frame style. The frame is changed in
             // place and is not reset afterwards.
             if (Row == Grid.RowCount())
               AuditPrint.TAuditPrintout.LastRowRowFrame(Self, ref RowFrame, 4);
-            Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+            Report.NewRow(0, RowFrame);
           }
-          Report.NewRow((ReportTypesUnit.TRowSpacing)3, 6, (SelvoLia.TCyveviaRowFrame)null);
+          Report.NewRow((ReportTypesUnit.TRowSpacing)3, 6, null);
           Report.AnythingInFieldsEnd();
           Borland.Delphi.TDateTime StartDate = ((MvModelUnit.TDateMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "elected-start-date")).Value;
           Borland.Delphi.TDateTime EndDate = ((MvModelUnit.TDateMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "elected-end-date")).Value;
           // A zero date counts as "no period elected". The end date is printed only together with
           // a start date, and is not checked on its own.
           if (StartDate != (Borland.Delphi.TDateTime)0) {
-            Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(6), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-            Report.TextPrint(SysUtils.DateToStr(StartDate) + " - " + SysUtils.DateToStr(EndDate), RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-            Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, (SelvoLia.TCyveviaRowFrame)null);
+            Report.TextPrint(TextList.get_Strings(6), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
+            Report.TextPrint(SysUtils.DateToStr(StartDate) + " - " + SysUtils.DateToStr(EndDate), RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
+            Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, null);
           }
           Report.AnythingInFieldsBegin();
           Grid = (MvModelUnit.TGridMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "other-services-endless");
-          LabelCol = (MvModelUnit.TColMd)((MvModelUnit.TMd)Grid).GetModelWithAddress("labeltext-edit");
-          CheckCol = (MvModelUnit.TColMd)((MvModelUnit.TMd)Grid).GetModelWithAddress("chkbox");
+          LabelCol = (MvModelUnit.TColMd)Grid.GetModelWithAddress("labeltext-edit");
+          CheckCol = (MvModelUnit.TColMd)Grid.GetModelWithAddress("chkbox");
           // The same text entry serves as both the bold heading and the plain label of this
           // section.
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(8), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)3), (ReportTypesUnit.TTabAlignment)0);
-          Report.NewRow((ReportTypesUnit.TRowSpacing)0);
-          Report.TextPrint(((Borland.Vcl.TStrings)TextList).get_Strings(8), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+          Report.TextPrint(TextList.get_Strings(8), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)3), 0);
+          Report.NewRow(0);
+          Report.TextPrint(TextList.get_Strings(8), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
           // The other-services grid may lack these columns. In that case only the heading and
           // label are printed.
           if (LabelCol != null && CheckCol != null) {
             int n = Grid.RowCount() - 1;
             for (int m = 0; m <= n; ++m) {
               if ((((MvModelUnit.TBoolMd)CheckCol[m])).Value) {
-                Report.TextPrint(((MvModelUnit.TStrMd)LabelCol[m]).Value, RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0, -1, (VelriVo.TCyveviaFrame)null, true);
-                Report.NewRow((ReportTypesUnit.TRowSpacing)0);
+                Report.TextPrint(((MvModelUnit.TStrMd)LabelCol[m]).Value, RowFrame[1].EndPosition, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0, -1, null, true);
+                Report.NewRow(0);
               }
             }
           }
-          Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, (SelvoLia.TCyveviaRowFrame)null);
+          Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, null);
           Report.AnythingInFieldsEnd();
           string BasicAddress2 = ((MvModelUnit.TStrMd)((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "other-services-annotationstext-memo")).Value;
           // The memo is printed only when the note text is non-empty.
           if (String.CompareOrdinal(BasicAddress2, "") != 0)
-            Report.PrintMemo(((Borland.Vcl.TStrings)TextList).get_Strings(9), BasicAddress2);
+            Report.PrintMemo(TextList.get_Strings(9), BasicAddress2);
           // The budget always comes from the first year's fundamental data, whatever BasicAddress
           // points to.
           string BasicAddress3 = "/root/years[1]/fundamentaldata/AssignmentEntry";
           if (((AuditStorageUnit.TAuditStorageUnit)Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress3) != null) {
-            Report.PrintHeadline(((Borland.Vcl.TStrings)TextList).get_Strings(10), MvFormItemMd);
+            Report.PrintHeadline(TextList.get_Strings(10), MvFormItemMd);
             MvNavigationTreeUnit.TMvFormItemMd MvFormItemMd2 = MvFormItemMd;
             PrintBudget(Self, BasicAddress3, MvFormItemMd2, Report);
           }
@@ -132,7 +132,7 @@ namespace PrintAssignmentEntryUnit {
           RowFrame.Free();
         }
       } finally {
-        ((Borland.Vcl.TStrings)TextList).Free();
+        TextList.Free();
       }
       // Runs after both lists are freed, and only if no exception escaped above.
       Report.PrintAttachmentList(MvFormItemMd);
@@ -162,8 +162,8 @@ namespace PrintAssignmentEntryUnit {
         if (AuditPrint.Units.AuditPrint.FillStringListFromFile(Ctx.StringList, "BudgetPlanning.txt")) {
           Borland.Vcl.TStringList Scratch = new Borland.Vcl.TStringList();
           try {
-            Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(15), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-            Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0);
+            Ctx.Report.TextPrint(Ctx.StringList.get_Strings(15), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+            Ctx.Report.NewRow(0);
             Ctx.AssignmentGridModel = (MvModelUnit.TGridMd)Ctx.Report.MM.GetModelWithAddress("/root/years[1]/" + MvAssignmentEntryUnit.TMvAssignmentEntryModel.ha.bog.GroupString() + "/" + MvAssignmentEntryUnit.TMvAssignmentEntryModel.ha.bog.HardCodedFormId() + "/" + "assignmentstaff-model-endless");
             MvModelUnit.TGridMd BudgetGrid = MvAssignmentEntryUnit.TMvAssignmentEntryModel.GetBudgetGrid(Storage);
             Ctx.GridModel = (MvModelUnit.TGridMd)Ctx.Report.MM.GetModelWithAddress(BasicAddress + "/" + "budget-grid");
@@ -192,7 +192,7 @@ namespace PrintAssignmentEntryUnit {
                 if ((CopyCount = TimeArray.Length) > AssignmentCount)
                   CopyCount = AssignmentCount;
                 if (CopyCount > 0)
-                  Array.Copy((Array)TimeArray, (Array)NewSumTimeArray, CopyCount);
+                  Array.Copy(TimeArray, NewSumTimeArray, CopyCount);
               }
               Ctx.SumTimeArray = NewSumTimeArray;
               // Same resize for the tariffs. PrintTariffRow fills these, and PrintCostSumRow reads
@@ -204,7 +204,7 @@ namespace PrintAssignmentEntryUnit {
                 if ((CopyCount2 = TimeArray2.Length) > AssignmentCount)
                   CopyCount2 = AssignmentCount;
                 if (CopyCount2 > 0)
-                  Array.Copy((Array)TimeArray2, (Array)NewTariffArray, CopyCount2);
+                  Array.Copy(TimeArray2, NewTariffArray, CopyCount2);
               }
               Ctx.TariffArray = NewTariffArray;
               int StartCol = 0;
@@ -243,22 +243,22 @@ namespace PrintAssignmentEntryUnit {
                 StartCol += NoOfCols;
                 MoreColumns = !WriteSums;
                 if (MoreColumns)
-                  Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0);
+                  Ctx.Report.NewRow(0);
                 else
-                  Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, (SelvoLia.TCyveviaRowFrame)null);
+                  Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)3, 23, null);
               }
             }
           } finally {
-            ((Borland.Vcl.TStrings)Scratch).Free();
+            Scratch.Free();
           }
           string BasicAddress2 = ((MvModelUnit.TStrMd)Ctx.Report.MM.GetModelWithAddress(BasicAddress + "/" + "annotations")).Value;
           // Index 14 holds the annotations label. It is used only if the file has that many lines
           // and the annotation text is non-empty.
           if (Ctx.StringList.Count > 14 && String.CompareOrdinal(BasicAddress2, "") != 0)
-            Ctx.Report.PrintMemo(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(14), BasicAddress2);
+            Ctx.Report.PrintMemo(Ctx.StringList.get_Strings(14), BasicAddress2);
         }
       } finally {
-        ((Borland.Vcl.TStrings)Ctx.StringList).Free();
+        Ctx.StringList.Free();
       }
     }
 
@@ -326,9 +326,9 @@ namespace PrintAssignmentEntryUnit {
     private static void PrintPositionRow(ref BudgetContext Ctx, int StartCol, int NoOfCols, bool WriteSums) {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
-      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)0);
+      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, 0);
       TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)7);
-      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
+      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
         string GridCellStrValue = MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "guid", Col + 1);
@@ -337,13 +337,13 @@ namespace PrintAssignmentEntryUnit {
         string CellText = SignatureFrameUnit.TSignatureFrame.ShortPosition(person, false);
         // Cell 1 + k is the cell before this column, so its end + 1 is the left edge of this
         // column.
-        Ctx.Report.TextPrint(CellText, RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(CellText, RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       }
       // Changes the border of the first sum cell after its text is placed but before NewRow draws
       // the frame.
       if (WriteSums)
         RowFrame[2 + NoOfCols].Borders = (FrameTypesUnit.TBorderSet)1;
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 
@@ -354,16 +354,16 @@ namespace PrintAssignmentEntryUnit {
     private static void PrintTariffRow(ref BudgetContext Ctx, int StartCol, int NoOfCols, bool WriteSums) {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
-      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)0);
+      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, 0);
       TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)5);
-      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
+      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
         double GridCellFloatValue = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.AssignmentGridModel, "tariff-floatedit", Col + 1);
         // TariffArray has AssignmentCount entries and Col stays below StartCol + NoOfCols, which
         // is at most AssignmentCount.
         Ctx.TariffArray[Col] = GridCellFloatValue;
-        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.TariffArray[Col], (Borland.Vcl.TFloatFormat)4, 10, 0), RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.TariffArray[Col], (Borland.Vcl.TFloatFormat)4, 10, 0), RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       }
       // Line 8 of the text file labels the cost columns. The label is placed in the cell after the
       // end date and is printed only when the sum columns are present.
@@ -372,9 +372,9 @@ namespace PrintAssignmentEntryUnit {
           RowFrame[2 + NoOfCols].Borders = (FrameTypesUnit.TBorderSet)1;
         RowFrame[2 + NoOfCols + 3].Borders = (FrameTypesUnit.TBorderSet)3;
         RowFrame[2 + NoOfCols + 4].Borders = (FrameTypesUnit.TBorderSet)6;
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(8), RowFrame[2 + NoOfCols + 2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(Ctx.StringList.get_Strings(8), RowFrame[2 + NoOfCols + 2].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       }
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 
@@ -391,20 +391,20 @@ namespace PrintAssignmentEntryUnit {
       // All headings, including the code and description headings, are left out if the file has 9
       // lines or fewer.
       if (Ctx.StringList.Count > 9) {
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(0), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(1), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(Ctx.StringList.get_Strings(0), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+        Ctx.Report.TextPrint(Ctx.StringList.get_Strings(1), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
         int i = StartCol;
         for (int j = StartCol + NoOfCols - 1; i <= j; ++i)
-          Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "initials-edit", i + 1), RowFrame[1 + i - StartCol].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "initials-edit", i + 1), RowFrame[1 + i - StartCol].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
         if (WriteSums) {
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(3), RowFrame[1 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(5), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(6), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(9), RowFrame[4 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(9), RowFrame[5 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(3), RowFrame[1 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(5), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(6), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(9), RowFrame[4 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(9), RowFrame[5 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
         }
       }
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 
@@ -418,21 +418,21 @@ namespace PrintAssignmentEntryUnit {
       TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)13);
       TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
-      Ctx.Report.TextPrint("", 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint("", RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+      Ctx.Report.TextPrint("", 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+      Ctx.Report.TextPrint("", RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col)
-        Ctx.Report.TextPrint("", RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[2 + Col - StartCol - 1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       if (Ctx.StringList.Count > 11) {
         if (WriteSums) {
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(4), RowFrame[1 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(7), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(7), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(10), RowFrame[4 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-          Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(11), RowFrame[5 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(4), RowFrame[1 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(7), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(7), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(10), RowFrame[4 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+          Ctx.Report.TextPrint(Ctx.StringList.get_Strings(11), RowFrame[5 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
         }
       }
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 
@@ -446,8 +446,8 @@ namespace PrintAssignmentEntryUnit {
       TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)13);
       TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
       TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)13);
-      Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "code", Row), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "text", Row), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+      Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "code", Row), 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
+      Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "text", Row), RowFrame[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
         string Anchorn = MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.AssignmentGridModel, "guid", Col + 1);
@@ -462,8 +462,8 @@ namespace PrintAssignmentEntryUnit {
       if (WriteSums) {
         double GridCellFloatValue1 = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.GridModel, "tot-operation-hours", Row);
         Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue1, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "start", Row), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "end", Row), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "start", Row), RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
+        Ctx.Report.TextPrint(MvUtilsUnit.TMvUtil.GetGridCellStrValue(Ctx.GridModel, "end", Row), RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
         double GridCellFloatValue2 = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.GridModel, "cost", Row);
         Ctx.Report.TextPrint(SysUtils.FloatToStrF(GridCellFloatValue2, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[5 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
         double GridCellFloatValue3 = MvUtilsUnit.TMvUtil.GetGridCellFloatValue(Ctx.GridModel, "cost-last-year", Row);
@@ -474,7 +474,7 @@ namespace PrintAssignmentEntryUnit {
         Ctx.SumBudgetOperationCost = Ctx.SumBudgetOperationCost + GridCellFloatValue2;
         Ctx.SumBudgetOperationCostLastYear = Ctx.SumBudgetOperationCostLastYear + GridCellFloatValue3;
       }
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 
@@ -485,23 +485,23 @@ namespace PrintAssignmentEntryUnit {
     private static void PrintTimeSumRow(ref BudgetContext Ctx, int StartCol, int NoOfCols, bool WriteSums) {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
-      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)0);
-      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
-      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
+      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, 0);
+      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, 0);
+      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, 0);
       if (Ctx.StringList.Count > 12)
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(12), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint("", RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(Ctx.StringList.get_Strings(12), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+      Ctx.Report.TextPrint("", RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col)
         Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumTimeArray[Col], (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + Col - StartCol].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
       if (WriteSums) {
         Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationHours, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[2 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint("", RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
+        Ctx.Report.TextPrint("", RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
         Ctx.Report.TextPrint("", RowFrame[5 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
         Ctx.Report.TextPrint("", RowFrame[6 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
       }
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 
@@ -512,12 +512,12 @@ namespace PrintAssignmentEntryUnit {
     private static void PrintCostSumRow(ref BudgetContext Ctx, int StartCol, int NoOfCols, bool WriteSums) {
       SelvoLia.TCyveviaRowFrame RowFrame = new SelvoLia.TCyveviaRowFrame();
       RowFrame.Columns = TPrintAssignmentEntry.ColumnCount(StartCol, NoOfCols, WriteSums);
-      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, (FrameTypesUnit.TBorderSet)0);
-      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
-      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, (FrameTypesUnit.TBorderSet)0);
+      TPrintAssignmentEntry.SetupFixedCells(ref Ctx, RowFrame, 0);
+      TPrintAssignmentEntry.SetupAssignmentCells(StartCol, NoOfCols, RowFrame, 0);
+      TPrintAssignmentEntry.SetupSumCells(WriteSums, NoOfCols, RowFrame, 0);
       if (Ctx.StringList.Count > 13)
-        Ctx.Report.TextPrint(((Borland.Vcl.TStrings)Ctx.StringList).get_Strings(13), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
-      Ctx.Report.TextPrint("", RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint(Ctx.StringList.get_Strings(13), 0, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
+      Ctx.Report.TextPrint("", RowFrame[1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), 0);
       int Col = StartCol;
       for (int j = StartCol + NoOfCols - 1; Col <= j; ++Col) {
         // Relies on PrintBudgetRow and PrintTariffRow having run for this block first. Otherwise
@@ -527,12 +527,12 @@ namespace PrintAssignmentEntryUnit {
       }
       if (WriteSums) {
         Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)2);
-        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
-        Ctx.Report.TextPrint("", RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), (ReportTypesUnit.TTabAlignment)0);
+        Ctx.Report.TextPrint("", RowFrame[2 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
+        Ctx.Report.TextPrint("", RowFrame[3 + NoOfCols].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)0), 0);
         Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationCost, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[5 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
         Ctx.Report.TextPrint(SysUtils.FloatToStrF(Ctx.SumBudgetOperationCostLastYear, (Borland.Vcl.TFloatFormat)3, 10, 0), RowFrame[6 + NoOfCols].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias((AuditPrint.TAuditFontAlias)(byte)8), (ReportTypesUnit.TTabAlignment)2);
       }
-      Ctx.Report.NewRow((ReportTypesUnit.TRowSpacing)0, RowFrame);
+      Ctx.Report.NewRow(0, RowFrame);
       RowFrame.Free();
     }
 

@@ -49,14 +49,14 @@ namespace PrintAuditReportSettingsSveUnit
 			// The company type is compared by its byte value in half-open ranges, so 5 to 7 get
 			// the board line. Reordering or inserting TRbCompanyType members changes which marks
 			// print.
-			if ((byte)rbCompanyType >= (byte)5 && (byte)rbCompanyType < 8)
+			if ((byte)rbCompanyType >= 5 && (byte)rbCompanyType < 8)
 			{
 				PrintPlainMark(ref context, "the-board", 0, "Styrelsen", false);
 				PrintInvertedMark(ref context, "the-board", 50, "Förvaltaren", true);
 			}
 			// Types 1 and 2 get the profit or loss pair. Type 1 also matches the range tests for
 			// CEO, one member, parent company, cash flow and not-revised.
-			if ((byte)rbCompanyType >= (byte)1 && (byte)rbCompanyType < 3)
+			if ((byte)rbCompanyType >= 1 && (byte)rbCompanyType < 3)
 			{
 				PrintPlainMark(ref context, "made-profit", 0, "Vinsten disp.", false);
 				PrintInvertedMark(ref context, "made-profit", 50, "Förlusten beh.", true);
@@ -67,17 +67,17 @@ namespace PrintAuditReportSettingsSveUnit
 				PrintPlainMark(ref context, "articles-of-association-contain-dividends", 0, "Bolagsordningen innehåller stadganden om vinstutdelning (ISA)", true);
 			}
 			Report.NewRow(ReportTypesUnit.TRowSpacing.rsDefault);
-			if ((byte)rbCompanyType >= (byte)1 && (byte)rbCompanyType < 3)
+			if ((byte)rbCompanyType >= 1 && (byte)rbCompanyType < 3)
 			{
 				PrintPlainMark(ref context, "CEO", 0, "VD", true);
 			}
 			// One member applies to types 1 and 2 and to 5 through 7.
-			if (((byte)rbCompanyType >= (byte)1 && (byte)rbCompanyType < 3) || ((byte)rbCompanyType >= (byte)5 && (byte)rbCompanyType < 8))
+			if (((byte)rbCompanyType >= 1 && (byte)rbCompanyType < 3) || ((byte)rbCompanyType >= 5 && (byte)rbCompanyType < 8))
 			{
 				PrintPlainMark(ref context, "one-member", 0, "En ledamot", true);
 			}
 			PrintPlainMark(ref context, "firm-is-elected-auditor", 0, "Byrån är vald revisor", true);
-			if ((byte)rbCompanyType >= (byte)1 && (byte)rbCompanyType < 6)
+			if ((byte)rbCompanyType >= 1 && (byte)rbCompanyType < 6)
 			{
 				PrintPlainMark(ref context, "parent-company", 0, "Moderbolag", true);
 			}
@@ -87,7 +87,7 @@ namespace PrintAuditReportSettingsSveUnit
 			}
 			// Types 1 to 5 and 8 to 10 get the cash-flow block. Its free-text lines are indented
 			// to 6 so they sit under the mark labels.
-			if (((byte)rbCompanyType >= (byte)1 && (byte)rbCompanyType < 6) || ((byte)rbCompanyType >= (byte)8 && (byte)rbCompanyType < 11))
+			if (((byte)rbCompanyType >= 1 && (byte)rbCompanyType < 6) || ((byte)rbCompanyType >= 8 && (byte)rbCompanyType < 11))
 			{
 				PrintPlainMark(ref context, "cash-flow-statement-in-annual-report", 0, "Kassaflödesanalys ingår i årsredovisningen (ISA)", true);
 				PrintPlainMark(ref context, "annual-report-in-printed-version", 0, "Årsredovisningen ingår i tryckt version på sidorna (ISA)", true);
@@ -98,12 +98,12 @@ namespace PrintAuditReportSettingsSveUnit
 			}
 			// Printed for ctAB and for types 3 and 4. The extra NewRow after the mark leaves a
 			// blank line.
-			if (rbCompanyType == TRbCompanyType.ctAB || ((byte)rbCompanyType >= (byte)3 && (byte)rbCompanyType < 5))
+			if (rbCompanyType == TRbCompanyType.ctAB || ((byte)rbCompanyType >= 3 && (byte)rbCompanyType < 5))
 			{
 				PrintPlainMark(ref context, "annual-report-was-not-revised-last", 0, "Årsredovisningen reviderades inte föregående år (ISA)", true);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.rsDefault);
 			}
-			if ((byte)rbCompanyType >= (byte)8 && (byte)rbCompanyType < 11)
+			if ((byte)rbCompanyType >= 8 && (byte)rbCompanyType < 11)
 			{
 				PrintPlainMark(ref context, "other-committee", 0, "Annan nämnd i det reg. trossamfundet", true);
 				Report.TextPrint("Nämnd:", 6.0, AuditPrintUnit.CnvFontAlias(TAuditFontAlias.faNormal), ReportTypesUnit.TTabAlignment.taLeft);
@@ -112,12 +112,12 @@ namespace PrintAuditReportSettingsSveUnit
 				Report.TextPrint(GetModelText(ref context, "committee") + "- nämnden/s", 50.0, AuditPrintUnit.CnvFontAlias(TAuditFontAlias.faNormal), ReportTypesUnit.TTabAlignment.taLeft);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.rsDefault);
 			}
-			if ((byte)rbCompanyType >= (byte)5 && (byte)rbCompanyType < 8)
+			if ((byte)rbCompanyType >= 5 && (byte)rbCompanyType < 8)
 			{
 				PrintPlainMark(ref context, "regulations", 0, "Föreskrifter i stiftelseförordnandet", true);
 				// The regulation text wraps from column 6 to the right margin instead of being cut
 				// to one line.
-				Report.LongTextPrint(GetModelText(ref context, "regulation-text"), 6.0, (double)Report.GlueToRightMargin(), AuditPrintUnit.CnvFontAlias(TAuditFontAlias.faNormal));
+				Report.LongTextPrint(GetModelText(ref context, "regulation-text"), 6.0, Report.GlueToRightMargin(), AuditPrintUnit.CnvFontAlias(TAuditFontAlias.faNormal));
 				Report.NewRow(ReportTypesUnit.TRowSpacing.rsDefault);
 			}
 			Report.NewRow(ReportTypesUnit.TRowSpacing.rsDefault);

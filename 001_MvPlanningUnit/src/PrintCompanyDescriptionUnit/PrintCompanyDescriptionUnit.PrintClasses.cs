@@ -295,9 +295,9 @@ namespace PrintCompanyDescriptionUnit {
                         if ((DataList.Count > 16)) {
                             Report.TextPrint(DataList.get_Strings(10), 1, 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
-                            Report.TextPrint(DataList.get_Strings(11), (double)((RowFrame[0].EndPosition + 1)), 
+                            Report.TextPrint(DataList.get_Strings(11), (RowFrame[0].EndPosition + 1), 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
-                            Report.TextPrint(DataList.get_Strings(16), (double)((RowFrame[1].EndPosition + 1)), 
+                            Report.TextPrint(DataList.get_Strings(16), (RowFrame[1].EndPosition + 1), 
                                     AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.taLeft);
                         }
                         // This row closes the heading line with the three-cell frame so that the
@@ -328,7 +328,7 @@ namespace PrintCompanyDescriptionUnit {
                                 if ((InherentRisk.RiskNote != "")) {
                                     // Description text wraps between x = 1 and just left of the
                                     // first column border.
-                                    RiskDescriptionLines = Report.LongTextSplit(InherentRisk.RiskNote, 1, (double)((RowFrame[0].EndPosition - 1)), 
+                                    RiskDescriptionLines = Report.LongTextSplit(InherentRisk.RiskNote, 1, (RowFrame[0].EndPosition - 1), 
                                             AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), false);
                                 }
                                 else {
@@ -362,10 +362,10 @@ namespace PrintCompanyDescriptionUnit {
                                             Report.TextPrint(RiskDescriptionLines[LoopCounter].JustGetText(), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                                         }
                                         if ((LoopCounter < PostLines.Count)) {
-                                            Report.TextPrint(PostLines[LoopCounter].JustGetText(), (double)((RowFrame[0].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
+                                            Report.TextPrint(PostLines[LoopCounter].JustGetText(), (RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                                         }
                                         if ((LoopCounter < AccountLines.Count)) {
-                                            Report.TextPrint(AccountLines[LoopCounter].JustGetText(), (double)((RowFrame[1].EndPosition + 1)), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
+                                            Report.TextPrint(AccountLines[LoopCounter].JustGetText(), (RowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft);
                                         }
                                         // Only the first physical row of a risk uses the initial
                                         // frame; continuation rows switch to the second-row frame

@@ -25,12 +25,12 @@ namespace PrintCompanyDescriptionUnit
             // The first heading line is used for the checklist, so with an empty file the
             // checklist is skipped.
             if (SL.Count > 0)
-              Report.PrintCheckList(SL.get_Strings(((Int32) (0))), MvFormItemMd);
+              Report.PrintCheckList(SL.get_Strings(0), MvFormItemMd);
             SMd = (MvModelUnit.TStrMd) ((TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "descriptiontext-memo");
             // The memo is read before the count check, but it only prints when both the second
             // heading line exists and the memo is not empty.
             if ((SL.Count > 1) && !(SMd.Value == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (1))), SMd.Value);
+              Report.PrintMemo(SL.get_Strings(1), SMd.Value);
             TPrintCompanyDescriptionBase.PrintRiskList(Self, BasicAddress, MvFormItemMd, Report);
           }
         }
@@ -80,13 +80,13 @@ namespace PrintCompanyDescriptionUnit
             string S = "";
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "descriptiontext-memo")).Value;
             if ((SL.Count > 0) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (0))), S);
+              Report.PrintMemo(SL.get_Strings(0), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "businessgoal-memo")).Value;
             if ((SL.Count > 1) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (1))), S);
+              Report.PrintMemo(SL.get_Strings(1), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "managementgoal-memo")).Value;
             if ((SL.Count > 2) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (2))), S);
+              Report.PrintMemo(SL.get_Strings(2), S);
             TPrintCompanyDescriptionBase.PrintRiskList(Self, BasicAddress, MvFormItemMd, Report);
           }
         }
@@ -127,10 +127,10 @@ namespace PrintCompanyDescriptionUnit
             string S = "";
             S = ((MvModelUnit.TStrMd) ((TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "specialinterest-memo")).Value;
             if ((SL.Count > 0) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (0))), S);
+              Report.PrintMemo(SL.get_Strings(0), S);
             S = ((MvModelUnit.TStrMd) ((TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "generalcondition-memo")).Value;
             if ((SL.Count > 1) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (1))), S);
+              Report.PrintMemo(SL.get_Strings(1), S);
             TPrintCompanyDescriptionBase.PrintRiskList(Self, BasicAddress, MvFormItemMd, Report);
           }
         }
@@ -170,7 +170,7 @@ namespace PrintCompanyDescriptionUnit
             string S = "";
             S = ((MvModelUnit.TStrMd) ((TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(BasicAddress + "/" + "descriptiontext-memo")).Value;
             if ((SL.Count > 0) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (0))), S);
+              Report.PrintMemo(SL.get_Strings(0), S);
             TPrintCompanyDescriptionBase.PrintRiskList(Self, BasicAddress, MvFormItemMd, Report);
           }
         }
@@ -213,38 +213,38 @@ namespace PrintCompanyDescriptionUnit
             string S = "";
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "accounting-and-valuation-principles")).Value;
             if ((SL.Count > 0) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (0))), S);
+              Report.PrintMemo(SL.get_Strings(0), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "special-legal-requirements")).Value;
             // Heading indexes follow the layout of CompanyDescriptionBookkeepingPrinciples.txt,
             // not the order of printing. Memos print in the order 0, 12, 11, 1, 7, 9, 3, 4, 5, 6,
             // so indexes 2, 8 and 10 are never used here. Reordering these blocks changes the
             // report order, and renumbering the file lines changes which heading each memo gets.
             if ((SL.Count > 12) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (12))), S);
+              Report.PrintMemo(SL.get_Strings(12), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "accounting-issues")).Value;
             if ((SL.Count > 11) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (11))), S);
+              Report.PrintMemo(SL.get_Strings(11), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "related-parties")).Value;
             if ((SL.Count > 1) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (1))), S);
+              Report.PrintMemo(SL.get_Strings(1), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "accounting-estimates")).Value;
             if ((SL.Count > 7) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (7))), S);
+              Report.PrintMemo(SL.get_Strings(7), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "unusual-transactions")).Value;
             if ((SL.Count > 9) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (9))), S);
+              Report.PrintMemo(SL.get_Strings(9), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "tax-issues")).Value;
             if ((SL.Count > 3) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (3))), S);
+              Report.PrintMemo(SL.get_Strings(3), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "charge-issues")).Value;
             if ((SL.Count > 4) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (4))), S);
+              Report.PrintMemo(SL.get_Strings(4), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "audit-related-challenges")).Value;
             if ((SL.Count > 5) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (5))), S);
+              Report.PrintMemo(SL.get_Strings(5), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "conclusion")).Value;
             if ((SL.Count > 6) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (6))), S);
+              Report.PrintMemo(SL.get_Strings(6), S);
             TPrintCompanyDescriptionBase.PrintRiskList(Self, BasicAddress, MvFormItemMd, Report);
           }
         }
@@ -296,7 +296,7 @@ namespace PrintCompanyDescriptionUnit
             if (!AnswerCol.IsEmptyColumn())
             {
               if (SL.Count > 0)
-                Report.TextPrint(SL.get_Strings(((Int32) (0))), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.faSubHeader), ReportTypesUnit.TTabAlignment.taLeft);
+                Report.TextPrint(SL.get_Strings(0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.faSubHeader), ReportTypesUnit.TTabAlignment.taLeft);
               Report.NewRow(ReportTypesUnit.TRowSpacing.rsSingle);
               // The null argument leaves out the comment column. The row count comes from the
               // grid, so captions and answers are printed in pairs for every grid row.
@@ -310,7 +310,7 @@ namespace PrintCompanyDescriptionUnit
               string T = "";
               // T and Row are passed by ref and filled by IsDisabledRow. T is the only output used
               // here, and Row starts at 1 to match the 1 passed before them.
-              Int32 Row = ((Int32) (1));
+              Int32 Row = 1;
               MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.IsDisabledRow(MvCompanyDescriptionUnit.TInformationSystemCompanyDescriptionModel.iv.bpx, Report.AppStorageUnit, 1, ref T, ref Row);
               // T is cleaned of simple markup before printing, because PrintMemo would otherwise
               // show the tags literally.
@@ -318,39 +318,39 @@ namespace PrintCompanyDescriptionUnit
             }
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "auditor-memo")).Value;
             if ((SL.Count > 1) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (1))), S);
+              Report.PrintMemo(SL.get_Strings(1), S);
             // This subheading and the row break below print whenever the file has more than 2
             // lines, even if the applications column that follows is skipped.
             if (SL.Count > 2)
-              Report.TextPrint(SL.get_Strings(((Int32) (2))), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.faSubHeader), ReportTypesUnit.TTabAlignment.taLeft);
+              Report.TextPrint(SL.get_Strings(2), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.faSubHeader), ReportTypesUnit.TTabAlignment.taLeft);
             Report.NewRow(ReportTypesUnit.TRowSpacing.rsSingle);
             Grid = (MvModelUnit.TGridMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "applications");
             Col = (MvModelUnit.TColMd) Grid.GetModelWithAddress("application");
             // The applications column prints only when the application column of the grid has
             // entries, whatever the auditor memo holds.
             if ((SL.Count > 3) && !Col.IsEmptyColumn())
-              Report.PrintColumn(SL.get_Strings(((Int32) (3))), Col, Grid.RowCount());
+              Report.PrintColumn(SL.get_Strings(3), Col, Grid.RowCount());
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "systemmanager-memo")).Value;
             if ((SL.Count > 4) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (4))), S);
+              Report.PrintMemo(SL.get_Strings(4), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "hardware-memo")).Value;
             if ((SL.Count > 5) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (5))), S);
+              Report.PrintMemo(SL.get_Strings(5), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "operatingsystem-memo")).Value;
             if ((SL.Count > 6) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (6))), S);
+              Report.PrintMemo(SL.get_Strings(6), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "changesandupdates-memo")).Value;
             if ((SL.Count > 7) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (7))), S);
+              Report.PrintMemo(SL.get_Strings(7), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "admission-memo")).Value;
             if ((SL.Count > 8) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (8))), S);
+              Report.PrintMemo(SL.get_Strings(8), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "backup-memo")).Value;
             if ((SL.Count > 9) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (9))), S);
+              Report.PrintMemo(SL.get_Strings(9), S);
             S = ((MvModelUnit.TStrMd) Storage.ModelManager.GetModelWithAddress(BasicAddress + "/" + "summary-memo")).Value;
             if ((SL.Count > 10) && !(S == ""))
-              Report.PrintMemo(SL.get_Strings(((Int32) (10))), S);
+              Report.PrintMemo(SL.get_Strings(10), S);
             TPrintCompanyDescriptionBase.PrintRiskList(Self, BasicAddress, MvFormItemMd, Report);
           }
         }

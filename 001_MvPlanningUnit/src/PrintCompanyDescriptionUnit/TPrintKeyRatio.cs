@@ -81,12 +81,12 @@ namespace PrintCompanyDescriptionUnit
           {
             // The name is clipped at the end of cell 0, less one, so it cannot run into the first
             // year column.
-            Report.TextPrint(keyRatioManager.GetName(grid, row).Value, 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft, rowFrame[0].EndPosition - 1, (VelriVo.TCyveviaFrame) null);
+            Report.TextPrint(keyRatioManager.GetName(grid, row).Value, 1.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taLeft, rowFrame[0].EndPosition - 1, null);
             for (int year = 0; year < 4; year++)
             {
               // Zero values are left blank, and the number format also hides zero.
               if (keyRatioManager.GetValue(grid, row, year).Value != 0f)
-                Report.NumberPrint(keyRatioManager.GetValue(grid, row, year).Value, rowFrame[year + 1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taRight, numberFormat, (VelriVo.TCyveviaFrame) null);
+                Report.NumberPrint(keyRatioManager.GetValue(grid, row, year).Value, rowFrame[year + 1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.taRight, numberFormat, null);
             }
             // The last row switches the frame before its NewRow, so that the closing frame line is
             // drawn under the final row only.
@@ -95,7 +95,7 @@ namespace PrintCompanyDescriptionUnit
             Report.NewRow(ReportTypesUnit.TRowSpacing.rsNormal, rowFrame);
           }
           // A custom gap of 6 separates the table from the memo that follows.
-          Report.NewRow(ReportTypesUnit.TRowSpacing.rsCustom, 6, (SelvoLia.TCyveviaRowFrame) null);
+          Report.NewRow(ReportTypesUnit.TRowSpacing.rsCustom, 6, null);
         }
         finally
         {
@@ -122,7 +122,7 @@ namespace PrintCompanyDescriptionUnit
             graph.Init();
             try
             {
-              ((GraphModuleBaseUnit.TGraphModuleBase) graph).GraphTitle = keyRatioManager.GetName(grid, row).Value;
+              graph.GraphTitle = keyRatioManager.GetName(grid, row).Value;
               // The arrays are sized to the number of years that have a name. The loop below fills
               // exactly that many, because both use the same non-empty test.
               int yearCount = CountFinancialYears(Report);
@@ -147,20 +147,20 @@ namespace PrintCompanyDescriptionUnit
               // by Dpi/300. At this Dpi the factor is 1, so the pixel size is used as it is.
               graph.GetDataCarrier().Dpi = 300.0;
               graph.GetDataCarrier().UseGradient = false;
-              GraphDataCarrierBaseUnit.TDataCarrierForGraph carrier = (GraphDataCarrierBaseUnit.TDataCarrierForGraph) graph.GetDataCarrier();
+              GraphDataCarrierBaseUnit.TDataCarrierForGraph carrier = graph.GetDataCarrier();
               carrier.TitleColor = System.Drawing.Color.Black;
               carrier.TitleColorTo = System.Drawing.Color.Black;
               carrier.TitlePosition = GraphUtilityTypesUnit.TTitlePos.tpTop;
               carrier.TitleTitleFont = new System.Drawing.Font("Times New Roman", 12f);
-              ((GraphModuleBaseUnit.TGraphModuleBase) graph).ShowLegend = false;
+              graph.ShowLegend = false;
               // The legend is turned off both on the module and on its carrier.
               carrier.ShowLegend = false;
               carrier.XAxisValues = yearNames;
               graph.GetDataCarrier().SetDataSerie(keyRatioManager.GetName(grid, row).Value, " ", values);
-              ((GraphModuleBaseUnit.TGraphModuleBase) graph).GraphWidth = 285;
-              ((GraphModuleBaseUnit.TGraphModuleBase) graph).GraphHeight = 285;
+              graph.GraphWidth = 285;
+              graph.GraphHeight = 285;
 
-              Borland.Vcl.TImage image = new Borland.Vcl.TImage((System.ComponentModel.Component) null);
+              Borland.Vcl.TImage image = new Borland.Vcl.TImage(null);
               try
               {
                 // A GUID file name keeps temporary chart files from colliding. The file is deleted
@@ -185,12 +185,12 @@ namespace PrintCompanyDescriptionUnit
               }
               finally
               {
-                ((Borland.Vcl.TControl) image).Free();
+                image.Free();
               }
             }
             finally
             {
-              ((GraphModuleBaseUnit.TGraphModuleBase) graph).Free();
+              graph.Free();
             }
             // Starts a new line after every right-hand chart, and after the last chart if it was
             // left alone in the left column.
@@ -204,7 +204,7 @@ namespace PrintCompanyDescriptionUnit
       {
         // Owns both texts and the number format and frees them on every path.
         texts.Free();
-        ((FormatListUnit.TFormatFieldData) numberFormat).Free();
+        numberFormat.Free();
       }
     }
 

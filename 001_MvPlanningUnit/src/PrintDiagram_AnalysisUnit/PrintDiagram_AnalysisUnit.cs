@@ -79,13 +79,13 @@ public partial class TPrintDiagram_Analysis : AuditPrint.TAuditMvPrintout {
                     GraphDotNetImplementationAssembly.GraphDataCarrier dataCarrier = default(GraphDotNetImplementationAssembly.GraphDataCarrier);
                     MvDiagram_AnalysisFrameUnit.TMvDiagram_AnalysisFrame.CreateADiagram(null, diagramModel, out dataCarrier);
                     // The Dpi set here is read back when the picture is sized below.
-                    dataCarrier.Dpi = ((double)(300));
+                    dataCarrier.Dpi = 300;
                     dataCarrier.UseGradient = false;
-                    ((GraphDataCarrierBaseUnit.TDataCarrierForGraph)(dataCarrier)).GraphWidth = 600;
-                    ((GraphDataCarrierBaseUnit.TDataCarrierForGraph)(dataCarrier)).GraphHeight = 350;
-                    ((GraphDataCarrierBaseUnit.TDataCarrierForGraph)(dataCarrier)).TitleColor = System.Drawing.Color.Black;
-                    ((GraphDataCarrierBaseUnit.TDataCarrierForGraph)(dataCarrier)).TitleColorTo = System.Drawing.Color.Black;
-                    ((GraphDataCarrierBaseUnit.TDataCarrierForGraph)(dataCarrier)).TitleTitleFont = new System.Drawing.Font("Times New Roman", 12F);
+                    dataCarrier.GraphWidth = 600;
+                    dataCarrier.GraphHeight = 350;
+                    dataCarrier.TitleColor = System.Drawing.Color.Black;
+                    dataCarrier.TitleColorTo = System.Drawing.Color.Black;
+                    dataCarrier.TitleTitleFont = new System.Drawing.Font("Times New Roman", 12F);
                     graphModule.SetDataCarrier(dataCarrier);
                     image = new Borland.Vcl.TImage(null);
                     try {
@@ -106,7 +106,7 @@ public partial class TPrintDiagram_Analysis : AuditPrint.TAuditMvPrintout {
                         // The draw size is the pixel size divided by Dpi and multiplied by 300.
                         // With Dpi left at 300, the size does not change. For example, an 1800 px
                         // width gives 1800 / 300 * 300 = 1800.
-                        Report.DrawPicture(image.Picture, 0, ((int)(System.Math.Round(image.Picture.Width / graphModule.GetDataCarrier().Dpi * ((double)(300))))), ((int)(System.Math.Round(image.Picture.Height / graphModule.GetDataCarrier().Dpi * ((double)(300))))));
+                        Report.DrawPicture(image.Picture, 0, ((int)(System.Math.Round(image.Picture.Width / graphModule.GetDataCarrier().Dpi * 300))), ((int)(System.Math.Round(image.Picture.Height / graphModule.GetDataCarrier().Dpi * 300))));
                         Report.NewRow(ReportTypesUnit.TRowSpacing.RowSpacingSingle, null);
                         Report.NewRow(ReportTypesUnit.TRowSpacing.RowSpacingSingle, null);
                     }

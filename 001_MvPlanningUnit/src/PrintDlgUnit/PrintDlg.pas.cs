@@ -160,8 +160,8 @@ namespace AuditPrint {
     }
 
     public override void PrintApprovedBy(TCyveviaRowFrame RowFrame) {
-      base.TextPrint(TSignatureFrame.GetApprovedBySigned(MM.GetModelWithAddress(FFormAddress)), (double)(RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
-      base.TextPrint(TSignatureFrame.GetApprovedByDate(MM.GetModelWithAddress(FFormAddress)), (double)(RowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taRight);
+      base.TextPrint(TSignatureFrame.GetApprovedBySigned(MM.GetModelWithAddress(FFormAddress)), (RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+      base.TextPrint(TSignatureFrame.GetApprovedByDate(MM.GetModelWithAddress(FFormAddress)), (RowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taRight);
     }
 
     public override void PrintSignature(TCyveviaRowFrame RowFrame) {
@@ -181,8 +181,8 @@ namespace AuditPrint {
         signedBy = string.Concat(cybeNogned, clientSigned);
         signedDate = string.Concat(auditDate, clientDate);
       }
-      base.TextPrint(signedBy, (double)(RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
-      base.TextPrint(signedDate, (double)(RowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taRight);
+      base.TextPrint(signedBy, (RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+      base.TextPrint(signedDate, (RowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taRight);
     }
 
     public void PrintSignatureStrings(TCyveviaRowFrame RowFrame, string SignedByUser, string SignedDate, [DefaultParameterValue("")] string PrintSignatureFrom) {
@@ -190,10 +190,10 @@ namespace AuditPrint {
       // created-by, audit and client lines print nothing from here. The PrintSignatureFrom
       // argument is not read.
       if (RePaths.Units.RePaths.GetIfPageBreaks()) {
-        base.TextPrint(SignedByUser, (double)(RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+        base.TextPrint(SignedByUser, (RowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
         // The date is left-aligned 18 units before the end of the second cell. PrintSignature
         // instead right-aligns it at one unit before that end.
-        base.TextPrint(SignedDate, (double)(RowFrame[1].EndPosition - 18), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
+        base.TextPrint(SignedDate, (RowFrame[1].EndPosition - 18), AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.afNormal), TTabAlignment.taLeft);
       }
     }
 

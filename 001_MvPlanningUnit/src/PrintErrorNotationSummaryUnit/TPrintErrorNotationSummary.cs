@@ -97,7 +97,7 @@ namespace PrintErrorNotationSummaryUnit
 					// Both sides are coalesced to empty and compared ordinally, so a null account
 					// equals an empty one. On the first row PrevAcc is empty, so a first row with
 					// a null or empty account gets no heading at all.
-					if (string.CompareOrdinal(PrevAcc ?? "", ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("post"))[I]).Value ?? "") != 0)
+					if (string.CompareOrdinal(PrevAcc ?? "", ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("post"))[I]).Value ?? "") != 0)
 					{
 						// Skipping I == 0 keeps a subtotal from printing before the first account,
 						// when the sums are still zero.
@@ -121,14 +121,14 @@ namespace PrintErrorNotationSummaryUnit
 							SumCorrDev = 0;
 							SumCorrClass = 0;
 						}
-						PrevAcc = ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("post"))[I]).Value;
+						PrevAcc = ((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("post"))[I]).Value;
 						Report.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(Report.AppStorageUnit, PrevAcc), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.BoldDataInput), ReportTypesUnit.TTabAlignment.Left);
 						Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);
 					}
 					// The error text is wrapped to width 70, not to the gap before ValueDiffCol.
 					// Its first line shares the row with the numbers, and any further lines follow
 					// below them.
-					TheSplit = Report.LongTextSplit(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("text"))[I]).Value, SubsCol, 70, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), false);
+					TheSplit = Report.LongTextSplit(((MvModelUnit.TStrMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("text"))[I]).Value, SubsCol, 70, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), false);
 					if (TheSplit.Count > 0)
 					{
 						Report.TextPrint(TheSplit[0].JustGetText(), SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
@@ -139,7 +139,7 @@ namespace PrintErrorNotationSummaryUnit
 						// column before the numbers on the same row.
 						Report.TextPrint("", SubsCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 					}
-					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("value-diff"))[I]).Value)
+					if (((MvModelUnit.TBoolMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("value-diff"))[I]).Value)
 					{
 						Report.TextPrint("X", ValueDiffCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Left);
 					}
@@ -149,20 +149,20 @@ namespace PrintErrorNotationSummaryUnit
 					}
 					// Counter is a double so each integer cell can go to NumberPrint and into the
 					// running double sums without a separate cast.
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("sizeofsel"))[I]).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("sizeofsel"))[I]).Value;
 					Report.NumberPrint(Counter, SelectionCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("population"))[I]).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("population"))[I]).Value;
 					Report.NumberPrint(Counter, PopulationCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("deviation"))[I]).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("deviation"))[I]).Value;
 					SumDev = SumDev + Counter;
 					Report.NumberPrint(Counter, DevCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("corr-deviation"))[I]).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("corr-deviation"))[I]).Value;
 					SumCorrDev = SumCorrDev + Counter;
 					Report.NumberPrint(Counter, CorrDevCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("class"))[I]).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("class"))[I]).Value;
 					SumClass = SumClass + Counter;
 					Report.NumberPrint(Counter, ClassCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
-					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)(ErrorOnPosts.AllErrorsGrid as MvModelUnit.TMd).GetModelWithAddress("corr-class"))[I]).Value;
+					Counter = ((MvModelUnit.TIntMd)((MvModelUnit.TColMd)ErrorOnPosts.AllErrorsGrid.GetModelWithAddress("corr-class"))[I]).Value;
 					SumCorrClass = SumCorrClass + Counter;
 					Report.NumberPrint(Counter, CorrClassCol, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Formula), ReportTypesUnit.TTabAlignment.Right, FormatAlmostZeroOrInteger);
 					Report.NewRow(ReportTypesUnit.TRowSpacing.Normal);

@@ -542,8 +542,8 @@ namespace PrintFundamentalDataUnit
 						if (GridModel != null && HasCheckedRow(GridModel))
 						{
 							Report.TextPrint(LanguageFileAry.get_Strings(36), 0.0, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.FontDefault), ReportTypesUnit.TTabAlignment.Left);
-							Modellabeltext = (MvModelUnit.TColMd)((MvModelUnit.TMd)GridModel).GetModelWithAddress(@"labeltext");
-							ModelDisplaychkbox = (MvModelUnit.TColMd)((MvModelUnit.TMd)GridModel).GetModelWithAddress(@"chkbox");
+							Modellabeltext = (MvModelUnit.TColMd)GridModel.GetModelWithAddress(@"labeltext");
+							ModelDisplaychkbox = (MvModelUnit.TColMd)GridModel.GetModelWithAddress(@"chkbox");
 							// The column models are indexed from 0, unlike the 1-based record
 							// numbers used with the grid-cell helpers above. A row is printed only
 							// when its chkbox cell is set, and its labeltext is shown in the value

@@ -22,7 +22,7 @@ namespace PrintGeneralActionsTopUnit
                     if (lines.Count > 0)
                         Report.PrintCheckList(lines.get_Strings(0), MvFormItemMd);
                     // The memo model lives at the form address followed by "/conclusion-memo".
-                    string memo = ((TStrMd)(((TAuditMvPrintout)Report).MM.GetModelWithAddress(BasicAddress + '/' + "conclusion-memo"))).Value;
+                    string memo = ((TStrMd)(Report.MM.GetModelWithAddress(BasicAddress + '/' + "conclusion-memo"))).Value;
                     if (lines.Count >= 2)
                         if (memo != string.Empty)
                             Report.PrintMemo(lines.get_Strings(2), memo);

@@ -30,7 +30,7 @@ namespace PrintGenericCheckListUnit
 				// to 5 are the printed words for yes, no and na. With a count of 5 or less, or no
 				// model at the address, the grid and both memos are skipped, but the attachment
 				// list is still printed.
-				if ((AuditPrint.Units.AuditPrint.FillStringListFromFile(OutStrList, "GenericCheckList.txt") && (int) ((Borland.Vcl.TStrings) OutStrList).Count > 5) && (MdForm != null))
+				if ((AuditPrint.Units.AuditPrint.FillStringListFromFile(OutStrList, "GenericCheckList.txt") && OutStrList.Count > 5) && (MdForm != null))
 				{
 					PrintGenericCheckListUnit.TPrintGenericCheckList.PrintGrid(Self, MdForm, Report, OutStrList);
 					PrintGenericCheckListUnit.TPrintGenericCheckList.PrintMemo(Self, MdForm, "note-caption", "note", Report);
@@ -83,9 +83,9 @@ namespace PrintGenericCheckListUnit
 				NoteColMd = (MvModelUnit.TColMd) GridMd.FindModel("col-note", false);
 				// Header columns start at 0, 110 and 125. The caption wraps within 0 to 105, the
 				// answer sits at 110 and the note wraps within 125 to 160.
-				Report.TextPrint(((Borland.Vcl.TStrings) StringList).get_Strings(0), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
-				Report.TextPrint(((Borland.Vcl.TStrings) StringList).get_Strings(1), 110d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
-				Report.TextPrint(((Borland.Vcl.TStrings) StringList).get_Strings(2), 125d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
+				Report.TextPrint(StringList.get_Strings(0), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
+				Report.TextPrint(StringList.get_Strings(1), 110d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
+				Report.TextPrint(StringList.get_Strings(2), 125d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
 				Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 				int ddd = 0;
 				// Loop bound is RowCount minus 1, then incremented so the do-while stops at
@@ -106,7 +106,7 @@ namespace PrintGenericCheckListUnit
 							// and note. For example, 3 caption lines and 1 note line give anInx =
 							// 2, so lines 0 to 2 are printed and the note is blank on lines 1 and
 							// 2.
-							anInx = (int) (System.Math.Round((double) Borland.Vcl.Units.Math.Max(CaptionLines.Count, NoteLines.Count)) - (long) 1);
+							anInx = (int) (System.Math.Round((double) Borland.Vcl.Units.Math.Max(CaptionLines.Count, NoteLines.Count)) - 1);
 							int dde = 0;
 							AnswerInx = anInx;
 							SpecInx = dde;
@@ -130,13 +130,13 @@ namespace PrintGenericCheckListUnit
 										// Matching ignores case. Any value other than yes, no or
 										// na, including an empty one, prints a single space.
 										if (Borland.Vcl.Units.SysUtils.SameText(TextS, "yes"))
-											TextS = ((Borland.Vcl.TStrings) StringList).get_Strings(3);
+											TextS = StringList.get_Strings(3);
 										else
 											if (Borland.Vcl.Units.SysUtils.SameText(TextS, "no"))
-											TextS = ((Borland.Vcl.TStrings) StringList).get_Strings(4);
+											TextS = StringList.get_Strings(4);
 										else
 											if (Borland.Vcl.Units.SysUtils.SameText(TextS, "na"))
-											TextS = ((Borland.Vcl.TStrings) StringList).get_Strings(5);
+											TextS = StringList.get_Strings(5);
 										else
 											TextS = " ";
 										Report.TextPrint(TextS, 110d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TTabAlignment.tabLeft);

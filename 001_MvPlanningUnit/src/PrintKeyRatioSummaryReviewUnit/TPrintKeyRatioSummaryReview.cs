@@ -37,7 +37,7 @@ namespace PrintKeyRatioSummaryReviewUnit
 			TAuditKeyRatioManager AuditKeyRatioManager = ((TAuditStorageUnit)(Report.AppStorageUnit)).AuditKeyRatioManager;
 			TGridMd KeyRatioGrid = AuditKeyRatioManager.GetGrid(AuditKeyRatioManager.GetKeyRatioParentModel(true));
 			TStringList LocalStringList = new TStringList();
-			FormatListUnit.TFormatFloat LocalFormatFloat = new FormatListUnit.TFormatFloat(((CyveviaFormattingUnit.TShowZero)(0)), ((CyveviaFormattingUnit.TShowThousandOptions)(2)), " ", false, ((CyveviaFormattingUnit.TDecimalSeparator)(0)), 0, 0);
+			FormatListUnit.TFormatFloat LocalFormatFloat = new FormatListUnit.TFormatFloat(0, ((CyveviaFormattingUnit.TShowThousandOptions)(2)), " ", false, 0, 0, 0);
 			try
 			{
 				AuditPrint.Units.AuditPrint.FillStringListFromFile(LocalStringList, "KeyRatioSummaryReview.txt");
@@ -57,17 +57,17 @@ namespace PrintKeyRatioSummaryReviewUnit
 					LocalRowFrame[(3)].EndPosition = LocalRowFrame[(2)].EndPosition + ColumnWidth;
 					if (LocalStringList.Count > 0)
 					{
-						Report.TextPrint(LocalStringList[(0)], 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(3))), ((TTabAlignment)(0)));
-						Report.NewRow(((TRowSpacing)(0)));
-						Report.TextPrint(LocalStringList[(0)], 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), ((TTabAlignment)(0)));
+						Report.TextPrint(LocalStringList[(0)], 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(3))), 0);
+						Report.NewRow(0);
+						Report.TextPrint(LocalStringList[(0)], 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), 0);
 					}
 					// Year labels print just right of each column's left edge. Years 1 to 4 map
 					// left to right onto columns 1 to 4, matching GetValue index 0 to 3.
-					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 1), (LocalRowFrame[(0)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), ((TTabAlignment)(0)));
-					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 2), (LocalRowFrame[(1)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), ((TTabAlignment)(0)));
-					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 3), (LocalRowFrame[(2)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), ((TTabAlignment)(0)));
-					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 4), (LocalRowFrame[(3)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), ((TTabAlignment)(0)));
-					Report.NewRow(((TRowSpacing)(0)), LocalRowFrame);
+					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 1), (LocalRowFrame[(0)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), 0);
+					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 2), (LocalRowFrame[(1)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), 0);
+					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 3), (LocalRowFrame[(2)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), 0);
+					Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 4), (LocalRowFrame[(3)].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(8))), 0);
+					Report.NewRow(0, LocalRowFrame);
 					int j = (0);
 					int stop1 = (KeyRatioGrid.RowCount() - 1);
 					if (j <= stop1)
@@ -75,24 +75,24 @@ namespace PrintKeyRatioSummaryReviewUnit
 						int stop2 = (stop1 + 1);
 						do
 						{
-							Report.TextPrint(AuditKeyRatioManager.GetName(KeyRatioGrid, j).Value, 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(0))), ((TTabAlignment)(0)), LocalRowFrame[(0)].EndPosition - 1, ((TCyveviaFrame)(null)));
+							Report.TextPrint(AuditKeyRatioManager.GetName(KeyRatioGrid, j).Value, 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(0))), 0, LocalRowFrame[(0)].EndPosition - 1, null);
 							for (int i = (0); i <= (3); i++)
 							{
 								// A ratio of exactly zero leaves its cell blank rather than
 								// printing 0.
 								if (AuditKeyRatioManager.GetValue(KeyRatioGrid, j, i).Value != 0)
-									Report.NumberPrint(AuditKeyRatioManager.GetValue(KeyRatioGrid, j, i).Value, LocalRowFrame[i + 1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(0))), ((TTabAlignment)(2)), LocalFormatFloat, ((TCyveviaFrame)(null)));
+									Report.NumberPrint(AuditKeyRatioManager.GetValue(KeyRatioGrid, j, i).Value, LocalRowFrame[i + 1].EndPosition - 1, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(0))), ((TTabAlignment)(2)), LocalFormatFloat, null);
 							}
 							// The last ratio row gets a different frame before its NewRow, so the
 							// closing line is drawn under it.
 							if (j == KeyRatioGrid.RowCount() - 1)
 								TPrintKeyRatioSummaryReview.LastRowRowFrame(Self, ref LocalRowFrame, 5);
-							Report.NewRow(((TRowSpacing)(0)), LocalRowFrame);
+							Report.NewRow(0, LocalRowFrame);
 							j++;
 						}
 						while (j != stop2);
 					}
-					Report.NewRow(((TRowSpacing)(3)), 6, ((TCyveviaRowFrame)(null)));
+					Report.NewRow(((TRowSpacing)(3)), 6, null);
 				}
 				finally
 				{
@@ -107,8 +107,8 @@ namespace PrintKeyRatioSummaryReviewUnit
 				if (RePaths.GetIfGraphs())
 				{
 					if (LocalStringList.Count > 2)
-						Report.TextPrint(LocalStringList[(2)], 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(3))), ((TTabAlignment)(0)));
-					Report.NewRow(((TRowSpacing)(0)));
+						Report.TextPrint(LocalStringList[(2)], 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((TAuditFontAlias)(3))), 0);
+					Report.NewRow(0);
 					bool IsEvenLoop = true;
 					int j = (0);
 					int stop1 = (KeyRatioGrid.RowCount() - 1);
@@ -154,19 +154,19 @@ namespace PrintKeyRatioSummaryReviewUnit
 								// without the other rescales the printed chart.
 								GraphModule.GetDataCarrier().Dpi = 300;
 								GraphModule.GetDataCarrier().UseGradient = false;
-								((TDataCarrierForGraph)(GraphModule.GetDataCarrier())).TitleColor = System.Drawing.Color.Black;
-								((TDataCarrierForGraph)(GraphModule.GetDataCarrier())).TitleColorTo = System.Drawing.Color.Black;
-								((TDataCarrierForGraph)(GraphModule.GetDataCarrier())).TitlePosition = ((GraphUtilityTypesUnit.TTitlePos)(0));
-								((TDataCarrierForGraph)(GraphModule.GetDataCarrier())).TitleTitleFont = new System.Drawing.Font("Times New Roman", 12f);
-								((TGraphModuleBase)(GraphModule)).ShowLegend = false;
-								((TDataCarrierForGraph)(GraphModule.GetDataCarrier())).ShowLegend = false;
-								((TDataCarrierForGraph)(GraphModule.GetDataCarrier())).XAxisValues = LocalString2;
+								GraphModule.GetDataCarrier().TitleColor = System.Drawing.Color.Black;
+								GraphModule.GetDataCarrier().TitleColorTo = System.Drawing.Color.Black;
+								GraphModule.GetDataCarrier().TitlePosition = 0;
+								GraphModule.GetDataCarrier().TitleTitleFont = new System.Drawing.Font("Times New Roman", 12f);
+								GraphModule.ShowLegend = false;
+								GraphModule.GetDataCarrier().ShowLegend = false;
+								GraphModule.GetDataCarrier().XAxisValues = LocalString2;
 								// The series is set both on the module and on the data carrier.
 								// The carrier copy is the one shown alongside the x axis labels
 								// assigned just above.
 								GraphModule.GetDataCarrier().SetDataSerie(AuditKeyRatioManager.GetName(KeyRatioGrid, j).Value, " ", LocalDouble);
-								((TGraphModuleBase)(GraphModule)).GraphWidth = 285;
-								((TGraphModuleBase)(GraphModule)).GraphHeight = 285;
+								GraphModule.GraphWidth = 285;
+								GraphModule.GraphHeight = 285;
 								TImage LocalImage = new TImage(null);
 								try
 								{
@@ -204,7 +204,7 @@ namespace PrintKeyRatioSummaryReviewUnit
 							// A row is advanced after each right-hand chart and after the last
 							// chart, so an odd count still ends on a fresh row.
 							if (!IsEvenLoop || j == KeyRatioGrid.RowCount() - 1)
-								Report.NewRow(((TRowSpacing)(0)));
+								Report.NewRow(0);
 							IsEvenLoop = !IsEvenLoop;
 							j++;
 						}

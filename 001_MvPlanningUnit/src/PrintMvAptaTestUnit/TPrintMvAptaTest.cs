@@ -245,7 +245,7 @@ public partial class TPrintMvAptaTest : AuditPrint.TAuditMvPrintout {
     /// Formats a count with no decimals.
     /// </summary>
     static string CountText(int Value) {
-        return (CyveviaFormattingUnit.TCyveviaFormatting.FormatNumber(((double)(Value)), true, 0, 0, true, false));
+        return (CyveviaFormattingUnit.TCyveviaFormatting.FormatNumber(Value, true, 0, 0, true, false));
     }
     
     /// <summary>

@@ -23,7 +23,7 @@ namespace PrintOtherInformationTopUnit
                         Report.PrintCheckList(lines.get_Strings(0), MvFormItemMd);
                     // The conclusion memo is read from the model at the form's address with
                     // "/conclusion-memo" appended, for example "abc" gives "abc/conclusion-memo".
-                    string memo = ((TStrMd)(((TAuditMvPrintout)Report).MM.GetModelWithAddress(BasicAddress + '/' + "conclusion-memo"))).Value;
+                    string memo = ((TStrMd)(Report.MM.GetModelWithAddress(BasicAddress + '/' + "conclusion-memo"))).Value;
                     if (lines.Count >= 2)
                         if (memo != string.Empty)
                             Report.PrintMemo(lines.get_Strings(2), memo);

@@ -208,7 +208,7 @@ namespace PrintOverallAuditPlanUnit {
 									FreeLines(ref SoLines);
 								}
 							}
-							NewRow(TRowSpacing.rsNone, 15, (TCyveviaRowFrame)null);
+							NewRow(TRowSpacing.rsNone, 15, null);
 						} finally {
 							RowInfo.Free();
 							FreeLines(ref DescLines);
@@ -233,12 +233,12 @@ namespace PrintOverallAuditPlanUnit {
 			}
 		}
 		public override void Header(int aPage) {
-			TextFieldPrint((ICyveviaAddress)new TNaCyveviaAddress("name"), 0, cFontSizeCaption, TTabAlignment.taLeftJustify, false, -1, (TCyveviaFrame)null);
+			TextFieldPrint(new TNaCyveviaAddress("name"), 0, cFontSizeCaption, TTabAlignment.taLeftJustify, false, -1, null);
 			// %P and %T are expanded to the current page and the total page count, right-aligned
 			// at the margin.
-			PageNumberPrint("%P (%T)", GlueToRightMargin(), cFontSizeNormal, TTabAlignment.taRightJustify, (TCyveviaFrame)null);
+			PageNumberPrint("%P (%T)", GlueToRightMargin(), cFontSizeNormal, TTabAlignment.taRightJustify, null);
 			NewRow();
-			TextFieldPrint((ICyveviaAddress)new TNaCyveviaAddress("ssn"), 0, cFontSizeCaption, TTabAlignment.taLeftJustify, false, -1, (TCyveviaFrame)null);
+			TextFieldPrint(new TNaCyveviaAddress("ssn"), 0, cFontSizeCaption, TTabAlignment.taLeftJustify, false, -1, null);
 			NewRow();
 			NewRow();
 			// The format string has no placeholders, so the start and end year arguments do not

@@ -299,7 +299,7 @@ public partial class TOverallAuditStrategySVE : AlreVia.TCyveviaReport {
     {
       // FreeAndNil takes an object by reference, so the format goes through a temporary variable.
       // Assigning it back leaves dateFormat null after printing.
-      object tmp2 = (object)dateFormat;
+      object tmp2 = dateFormat;
       SysUtils.FreeAndNil(ref tmp2);
       dateFormat=(FormatListUnit.TFormatDateTime)tmp2;
     }

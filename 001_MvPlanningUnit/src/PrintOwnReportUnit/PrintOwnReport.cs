@@ -131,7 +131,7 @@ namespace PrintOwnReportUnit
 			TextPrint("Utfört av", 110, AuditPrint.Units.AuditPrint.CnvFontAlias(TFontAlias.fnHeading3), TTabAlignment.taLeftTab);
 			// The page number is right-aligned at 168, so its text ends there, unlike the
 			// left-aligned columns.
-			PageNumberPrint("%P (%T)", 168, AuditPrint.Units.AuditPrint.CnvFontAlias(TFontAlias.fnHeading3), TTabAlignment.taRightTab, null as TCyveviaFrame);
+			PageNumberPrint("%P (%T)", 168, AuditPrint.Units.AuditPrint.CnvFontAlias(TFontAlias.fnHeading3), TTabAlignment.taRightTab, null);
 			NewRow(ReportTypesUnit.TRowSpacing.rsNone);
 			TextPrint(TCompData.GetFirmName(AppStorageUnit), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TFontAlias.fnNormal), TTabAlignment.taLeftTab);
 			TextPrint(TCompData.GetStartFinancialYearShortFormat(AppStorageUnit, 1), 60.0, AuditPrint.Units.AuditPrint.CnvFontAlias(TFontAlias.fnNormal), TTabAlignment.taLeftTab);
@@ -256,7 +256,7 @@ namespace PrintOwnReportUnit
 					if ( ReportBehaviour == TReportBehaviour.rbPreview )
 						TReportGeneratorManager.GetInstance().Preview(R);
 					else
-						TReportGeneratorManager.GetInstance().Print(R, null as System.Type);
+						TReportGeneratorManager.GetInstance().Print(R, null);
 				}
 				else
 					TMEPMessages.ErrMsg(TErrMsgKind.errStdMess, 4513, "Rapporten innehåller ingen data. Inget dokument skapades.", "", "");

@@ -21,23 +21,23 @@ namespace PrintOwnReportUnit
         internal TObjectList FRiskNotes;
         protected internal bool Disposed_;
 		
-		internal TOwnReportAuditStep GetAuditStep(int I) { return ((TList) FAuditSteps).get_Items(I) as TOwnReportAuditStep; }
+		internal TOwnReportAuditStep GetAuditStep(int I) { return FAuditSteps.get_Items(I) as TOwnReportAuditStep; }
 		
-		internal int GetAuditStepsCount() { return ((TList)FAuditSteps).Count; }
+		internal int GetAuditStepsCount() { return FAuditSteps.Count; }
 		
-		internal int GetNoteCount() { return ((TList) FNotes).Count; }
+		internal int GetNoteCount() { return FNotes.Count; }
 		
-		internal TOwnReportNote GetNotes(int I) { return ((TList) FNotes).get_Items(I) as TOwnReportNote; }
+		internal TOwnReportNote GetNotes(int I) { return FNotes.get_Items(I) as TOwnReportNote; }
 		
-		internal TOwnReportRiskNote GetRiskNote(int I) { return ((TList) FRiskNotes).get_Items(I) as TOwnReportRiskNote; }
+		internal TOwnReportRiskNote GetRiskNote(int I) { return FRiskNotes.get_Items(I) as TOwnReportRiskNote; }
 		
-		internal int GetRiskNoteCount() { return ((TList)FRiskNotes).Count; }
+		internal int GetRiskNoteCount() { return FRiskNotes.Count; }
 		
 		/// <summary>
 		/// A page counts as having content when any list has items or the workpaper caption is
 		/// forced. Only a page with none of these is reported empty.
 		/// </summary>
-		internal bool HasData() { int Result = default; if (((TList)FAuditSteps).Count <= 0 && !FAlwaysShowWorkpaperCaption && ((TList)FNotes).Count <= 0 && ((TList)FRiskNotes).Count <= 0) Result = 0; else Result = 1; return Result != 0; }
+		internal bool HasData() { int Result = default; if (FAuditSteps.Count <= 0 && !FAlwaysShowWorkpaperCaption && FNotes.Count <= 0 && FRiskNotes.Count <= 0) Result = 0; else Result = 1; return Result != 0; }
 		
 		/// <summary>
 		/// Setting either closing marks both as set. The other one keeps its 0.0 start value, so
@@ -55,9 +55,9 @@ namespace PrintOwnReportUnit
 		public virtual void Dispose()
 		{
 			if (!Disposed_) {
-				((TList) FAuditSteps).Free();
-                ((TList)FNotes).Free();
-                ((TList)FRiskNotes).Free();
+				FAuditSteps.Free();
+                FNotes.Free();
+                FRiskNotes.Free();
                 Disposed_ = true;
             }
         }
@@ -118,7 +118,7 @@ namespace PrintOwnReportUnit
 		/// </summary>
 		public TOwnReportAuditStep AddAuditSteps(string Header, string Note)
 		{
-			TOwnReportAuditStep Result = default(TOwnReportAuditStep); Result = new TOwnReportAuditStep(Header, Note); ((TList) FAuditSteps).Add(Result); return Result;
+			TOwnReportAuditStep Result = default(TOwnReportAuditStep); Result = new TOwnReportAuditStep(Header, Note); FAuditSteps.Add(Result); return Result;
 		}
 		
 		public bool AddNote(string Caption, TMd FormMd, string NoteMdName, string CheckMdName, bool StatusOk)
@@ -176,7 +176,7 @@ namespace PrintOwnReportUnit
 			// Notes that are empty or blanks only are dropped, so every stored note has visible
 			// text.
 			if (!string.IsNullOrEmpty(Borland.Vcl.Units.SysUtils.Trim(Note))) {
-				((TList) FNotes).Add(new TOwnReportNote(Caption, Note)); Result = true;
+				FNotes.Add(new TOwnReportNote(Caption, Note)); Result = true;
             }
 			return Result;
 		}
@@ -199,15 +199,15 @@ namespace PrintOwnReportUnit
 				do {
 					// Rows whose "menu" cell is ticked are skipped. Every named column must exist
 					// and hold the expected model type, otherwise the casts throw.
-					if (!((TBoolMd) ((TColMd) ((TMd) GridMd).FindModel("menu", false))[I]).Value) {
-						A = ((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(AnswerCol, false))[I]).Value;
-						Comment = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(CommentCol, false))[I]).Value);
-						AddToPM = ((TBoolMd) ((TColMd) ((TMd) GridMd).FindModel(AddToPmCol, false))[I]).Value;
+					if (!((TBoolMd) ((TColMd) GridMd.FindModel("menu", false))[I]).Value) {
+						A = ((TStrMd) ((TColMd) GridMd.FindModel(AnswerCol, false))[I]).Value;
+						Comment = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) GridMd.FindModel(CommentCol, false))[I]).Value);
+						AddToPM = ((TBoolMd) ((TColMd) GridMd.FindModel(AddToPmCol, false))[I]).Value;
 						// A row goes on when it has an answer, or has none and NotSet is on, or
 						// has a comment and wsNote is on. The branches below can then add several
 						// notes for the same row.
 						if (!string.IsNullOrEmpty(A) || string.IsNullOrEmpty(A) & NotSet || (StatusSet & ReTypes.TWhenStatusSet.wsNote) != 0 && !string.IsNullOrEmpty(Comment)) {
-							Caption = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) ((TMd) GridMd).FindModel(CaptionCol, false))[I]).Value);
+							Caption = Borland.Vcl.Units.SysUtils.Trim(((TStrMd) ((TColMd) GridMd.FindModel(CaptionCol, false))[I]).Value);
 							// Result is overwritten by each branch, so it reflects the last note
 							// tried for the last row that reached one, not whether any note was
 							// added.
@@ -232,7 +232,7 @@ namespace PrintOwnReportUnit
 		/// <summary>
 		/// Risk notes are always added, even when their text is empty.
 		/// </summary>
-		public void AddRisk(string Text, string Posts, string AccountClaimRefs, ReTypes.TRiskType RiskType) { ((TList) FRiskNotes).Add(new TOwnReportRiskNote(Text, Posts, AccountClaimRefs, RiskType)); }
+		public void AddRisk(string Text, string Posts, string AccountClaimRefs, ReTypes.TRiskType RiskType) { FRiskNotes.Add(new TOwnReportRiskNote(Text, Posts, AccountClaimRefs, RiskType)); }
     }
     
     [TUnitName("PrintOwnReportUnit")]

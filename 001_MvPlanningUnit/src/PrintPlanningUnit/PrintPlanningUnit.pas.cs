@@ -19,48 +19,48 @@ namespace PrintPlanningUnit {
                 // All captions come from this text file by line index; when the file cannot be
                 // read or has too few lines, no section is printed, though the attachment list
                 // still is.
-                if (AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "SummaryPlanning.txt") && ((Borland.Vcl.TStrings)StringList).Count > 21) {
+                if (AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "SummaryPlanning.txt") && StringList.Count > 21) {
                     // The key ratio memo is read from the first year's key ratio form, addressed
                     // through the company description group.
-                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie)MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa).GroupString() + "/" + MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa.HardCodedFormId() + "/" + "annotations");
+                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa.GroupString() + "/" + MvCompanyDescriptionUnit.TMvKeyRatioModel.ky.bsa.HardCodedFormId() + "/" + "annotations");
                     // Memos print only when they hold text, so empty fields leave no caption
                     // behind.
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(1), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(1), StrMd.Value);
                     }
                     FormMd = Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj.GroupString() + "/" + MvCompanyDescriptionUnit.TMvMaterialityNumberModel.ls.bsu.HardCodedFormId());
                     // The materiality block, with its heading and closing gap, is skipped as a
                     // whole when the materiality form is missing; each figure inside prints only
                     // if its field exists.
                     if(FormMd != null) {
-                        Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(2), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                        Report.TextPrint(StringList.get_Strings(2), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                         Report.NewRow(TRowSpacing.rsManual);
                         var NumMd = (MvModelUnit.TFloatMd)FormMd.FindModel("total-result-error-in-qualified-opinion", false);
                         if(NumMd != null) {
                             // Figures print as currency with no decimals.
-                            Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(3) + Borland.Vcl.Units.SysUtils.FloatToStrF(NumMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                            Report.TextPrint(StringList.get_Strings(3) + Borland.Vcl.Units.SysUtils.FloatToStrF(NumMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                             Report.NewRow(TRowSpacing.rsManual);
                         }
                         NumMd = (MvModelUnit.TFloatMd)FormMd.FindModel("overall-work-materiality", false);
                         if(NumMd != null) {
-                            Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(16) + Borland.Vcl.Units.SysUtils.FloatToStrF(NumMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                            Report.TextPrint(StringList.get_Strings(16) + Borland.Vcl.Units.SysUtils.FloatToStrF(NumMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                             Report.NewRow(TRowSpacing.rsManual);
                         }
                         NumMd = (MvModelUnit.TFloatMd)FormMd.FindModel("limit-balance-sheet-item", false);
                         if(NumMd != null) {
-                            Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(4) + Borland.Vcl.Units.SysUtils.FloatToStrF(NumMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                            Report.TextPrint(StringList.get_Strings(4) + Borland.Vcl.Units.SysUtils.FloatToStrF(NumMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                             Report.NewRow(TRowSpacing.rsManual);
                         }
                         var IntMd = (MvModelUnit.TIntMd)FormMd.FindModel("classification-error", false);
                         if(IntMd != null) {
                             // Integer fields go through the same currency formatting as the float
                             // ones so all materiality figures look alike.
-                            Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(5) + Borland.Vcl.Units.SysUtils.FloatToStrF(IntMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                            Report.TextPrint(StringList.get_Strings(5) + Borland.Vcl.Units.SysUtils.FloatToStrF(IntMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                             Report.NewRow(TRowSpacing.rsManual);
                         }
                         IntMd = (MvModelUnit.TIntMd)FormMd.FindModel("distribution-amount-single-post", false);
                         if(IntMd != null) {
-                            Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(6) + Borland.Vcl.Units.SysUtils.FloatToStrF(IntMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
+                            Report.TextPrint(StringList.get_Strings(6) + Borland.Vcl.Units.SysUtils.FloatToStrF(IntMd.Value, TFloatFormat.ffCurrency, 8, 0), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefault), TTabAlignment.taLeftJustify);
                             Report.NewRow(TRowSpacing.rsManual);
                         }
                         // A fixed 23-unit gap separates the materiality figures from the memos
@@ -69,11 +69,11 @@ namespace PrintPlanningUnit {
                     }
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj.GroupString() + "/" + MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.ks.bru.HardCodedFormId() + "/" + "summary-memo");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(7), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(7), StrMd.Value);
                     }
-                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + ((MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf)MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance).GroupString() + "/" + MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance.HardCodedFormId() + "/" + "conclusion-memo");
+                    StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress("/root/years[1]/" + MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance.GroupString() + "/" + MvRoutineDescriptionUnit.TMvRoutineDescriptionConsiderModel.Meta.Instance.HardCodedFormId() + "/" + "conclusion-memo");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(8), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(8), StrMd.Value);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     // The inherent risk table sits between the routine conclusion and the
@@ -89,39 +89,39 @@ namespace PrintPlanningUnit {
                     // The IT environment text is printed under caption line 10.
                     PropName = MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.GetControl_EndlessText(MvCompanyDescriptionUnit.TItEnvironmentCompanyDescriptionModel.ks.bru, Report.AppStorageUnit);
                     if(!string.IsNullOrEmpty(PropName)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(10), PropName);
+                        Report.PrintMemo(StringList.get_Strings(10), PropName);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     // The remaining memos come from the form being printed, addressed relative to
                     // BasicAddress, and print in this order whatever their caption line numbers.
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress(BasicAddress + "/" + "risk");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(18), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(18), StrMd.Value);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress(BasicAddress + "/" + "evaluation");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(20), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(20), StrMd.Value);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress(BasicAddress + "/" + "selection");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(19), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(19), StrMd.Value);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress(BasicAddress + "/" + "budget");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(21), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(21), StrMd.Value);
                     }
                     Report.NewRow(TRowSpacing.rsManual);
                     StrMd = (MvModelUnit.TStrMd)Report.MM.GetModelWithAddress(BasicAddress + "/" + "annotations");
                     if(StrMd != null && !string.IsNullOrEmpty(StrMd.Value)) {
-                        Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(11), StrMd.Value);
+                        Report.PrintMemo(StringList.get_Strings(11), StrMd.Value);
                     }
                 }
             }
             finally {
-                ((Borland.Vcl.TStrings)StringList).Free();
+                StringList.Free();
             }
             // The attachment list prints after the body whether or not the captions loaded.
             Report.PrintAttachmentList(MvFormItemMd);
@@ -143,11 +143,11 @@ namespace PrintPlanningUnit {
             // With no forms holding inherent or special inherent risks, neither the heading nor
             // the table is printed.
             if(ARiskList.FormRiskCount > 0) {
-                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(9), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                Report.TextPrint(StringList.get_Strings(9), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                 Report.NewRow(TRowSpacing.rsManual);
                 int CellStartPosY = 115;
                 for(int AFormRiskCounter = 0; AFormRiskCounter <= ARiskList.FormRiskCount - 1; AFormRiskCounter++) {
-                    RiskFrameUnit.TFormRisks ARiskObjs = (RiskFrameUnit.TFormRisks)ARiskList[AFormRiskCounter];
+                    RiskFrameUnit.TFormRisks ARiskObjs = ARiskList[AFormRiskCounter];
                     for(int AFormRiskObjRiskCounter = 0; AFormRiskObjRiskCounter <= (ARiskObjs.RiskCount - 1); AFormRiskObjRiskCounter++) {
                         // The list is fetched by inherent risk types, so each entry is cast to the
                         // inherent risk object to reach its note, posts and special flag.
@@ -170,8 +170,8 @@ namespace PrintPlanningUnit {
                                 // no lines prints no heading.
                                 if(AFormRiskObjRiskCounter == 0 && i == 0) {
                                     Report.TextPrint(ARiskObjs.Caption, 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                    Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(13), 120, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                    Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(14), 135, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                    Report.TextPrint(StringList.get_Strings(13), 120, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                    Report.TextPrint(StringList.get_Strings(14), 135, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                                     Report.NewRow(TRowSpacing.rsManual);
                                 }
                                 // A column whose text is shorter than the other prints nothing on
@@ -207,10 +207,10 @@ namespace PrintPlanningUnit {
             RiskFrameUnit.IFormRiskList ARiskList = RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(Report.AppStorageUnit, ReTypes.TRiskTypes.rtControlRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit), "", true, "");
             // With no forms holding control risks, nothing is printed, not even the heading.
             if(ARiskList.FormRiskCount > 0) {
-                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(10), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                Report.TextPrint(StringList.get_Strings(10), 0, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                 Report.NewRow(TRowSpacing.rsManual);
                 for(int AFormRiskCounter = 0; AFormRiskCounter <= ARiskList.FormRiskCount - 1; AFormRiskCounter++) {
-                    RiskFrameUnit.TFormRisks ARiskObjs = (RiskFrameUnit.TFormRisks)ARiskList[AFormRiskCounter];
+                    RiskFrameUnit.TFormRisks ARiskObjs = ARiskList[AFormRiskCounter];
                     for(int AFormRiskObjRiskCounter = 0; AFormRiskObjRiskCounter <= (ARiskObjs.RiskCount - 1); AFormRiskObjRiskCounter++) {
                         RiskFrameUnit.TControlRiskObj AControlRiskObj = (RiskFrameUnit.TControlRiskObj)ARiskObjs[AFormRiskObjRiskCounter];
                         MemoTextSplitUnit.TMemoLines Risk3Lines = null;
@@ -276,13 +276,13 @@ namespace PrintPlanningUnit {
                             GridRow[1].EndPosition = GridRow[0].EndPosition << 1;
                             // The column captions print only when the text file holds enough
                             // lines; otherwise the grid prints without them.
-                            if(((Borland.Vcl.TStrings)StringList).Count > 16) {
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(12), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(14), GridRow[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(15), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                            if(StringList.Count > 16) {
+                                Report.TextPrint(StringList.get_Strings(12), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(StringList.get_Strings(14), GridRow[0].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(StringList.get_Strings(15), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                                 Report.NewRow(TRowSpacing.rsManual, GridRow);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(13), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
-                                Report.TextPrint(((Borland.Vcl.TStrings)StringList).get_Strings(16), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(StringList.get_Strings(13), 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
+                                Report.TextPrint(StringList.get_Strings(16), GridRow[1].EndPosition + 1, AuditPrint.Units.AuditPrint.CnvFontAlias(TAuditFontAlias.fanDefaultBold), TTabAlignment.taLeftJustify);
                             }
                             Report.NewRow(TRowSpacing.rsManual, GridRow);
                             // Grid rows are numbered from 1, so the loop runs up to and including
@@ -339,7 +339,7 @@ namespace PrintPlanningUnit {
                             }
                             // The closing spacing row passes no frame, so no grid border is drawn
                             // below the table.
-                            Report.NewRow(TRowSpacing.rsManual, 15, (SelvoLia.TCyveviaRowFrame)null);
+                            Report.NewRow(TRowSpacing.rsManual, 15, null);
                         }
                         finally {
                             // Also frees leftover line lists; FreeAndNil on an already-nil
@@ -355,7 +355,7 @@ namespace PrintPlanningUnit {
             }
             finally {
                 if(FirstPage) Report.NoPgBreakEnd();
-                ((Borland.Vcl.TStrings)StringList).Free();
+                StringList.Free();
             }
         }
         public TPrintSummaryPlanning(string ReportName, BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, MvNavigationTreeUnit.TMvFormItemMd MvFormItemMd, string FormAddress) : base(ReportName, AppStorageUnit, MvFormItemMd, FormAddress) {
@@ -375,11 +375,11 @@ namespace PrintPlanningUnit {
             StringList = new Borland.Vcl.TStringList();
             try {
                 if(AuditPrint.Units.AuditPrint.FillStringListFromFile(StringList, "SelectionPlanning.txt") && !string.IsNullOrEmpty(MemoStr)) {
-                    Report.PrintMemo(((Borland.Vcl.TStrings)StringList).get_Strings(0), MemoStr);
+                    Report.PrintMemo(StringList.get_Strings(0), MemoStr);
                 }
             }
             finally {
-                ((Borland.Vcl.TStrings)StringList).Free();
+                StringList.Free();
             }
             // Attachments print even when the memo is empty or the text file cannot be read.
             Report.PrintAttachmentList(MvFormItemMd);

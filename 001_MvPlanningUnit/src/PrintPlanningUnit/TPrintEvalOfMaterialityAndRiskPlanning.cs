@@ -488,13 +488,13 @@ namespace PrintPlanningUnit
         {
             // Disposed_ guards against freeing the shared strings twice when Destroy runs more
             // than once.
-            if (!((TRendableReport)this).Disposed_)
+            if (!this.Disposed_)
             {
                 FInstanceCount--;
                 if (FInstanceCount == 0)
                     FPrintStrings.Free();
                 base.Destroy();
-                ((TRendableReport)this).Disposed_ = true;
+                this.Disposed_ = true;
             }
         }
 
@@ -529,7 +529,7 @@ namespace PrintPlanningUnit
         /// </summary>
         private static TPostAccountTypeSet GetPostAccountTypeSet(TAuditMvPrintout Report, string PostId)
         {
-            TPostAccountTypeSet accountTypes = (TPostAccountTypeSet)0;
+            TPostAccountTypeSet accountTypes = 0;
             if (TAccountManager.GetPostAccountType(TAccountManager.hp.bov, Report.AppStorageUnit, PostId) == TPostAccountType.pacBalance)
                 accountTypes = TPostAccountTypeSet.pacBalance;
             else if (TAccountManager.GetPostAccountType(TAccountManager.hp.bov, Report.AppStorageUnit, PostId) == TPostAccountType.pacIncome)

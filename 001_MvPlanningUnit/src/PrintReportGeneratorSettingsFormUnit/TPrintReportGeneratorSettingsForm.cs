@@ -58,8 +58,8 @@ namespace PrintReportGeneratorSettingsFormUnit {
 				try
 				{
 					this.InitSettings(Settings);
-					PrintReportGeneratorUnit.TPrintReportGenerator.Print(PrintReportGeneratorUnit.TPrintReportGenerator.TReportProduct.rpAudit, (BaseAppStorageUnit.TBaseAppStorageUnit)FAppStorageUnit, Settings, 
-						(CyveviaSystemTypes.TReportBehaviour)CyveviaSystemTypes.TReportBehaviour.rbNormal, 1);
+					PrintReportGeneratorUnit.TPrintReportGenerator.Print(PrintReportGeneratorUnit.TPrintReportGenerator.TReportProduct.rpAudit, FAppStorageUnit, Settings, 
+						CyveviaSystemTypes.TReportBehaviour.rbNormal, 1);
 				}
 				finally
 				{
@@ -98,14 +98,14 @@ namespace PrintReportGeneratorSettingsFormUnit {
 						// deleted here.
 						string TempFilename = CyveviaSystemUtils.TFileUtils.GetTempFileName(true, "");
 						this.InitSettings(Settings);
-						if (PrintReportGeneratorUnit.TPrintReportGenerator.CreateRtf(PrintReportGeneratorUnit.TPrintReportGenerator.TReportProduct.rpAudit, (BaseAppStorageUnit.TBaseAppStorageUnit)FAppStorageUnit, Settings, TempFilename))
+						if (PrintReportGeneratorUnit.TPrintReportGenerator.CreateRtf(PrintReportGeneratorUnit.TPrintReportGenerator.TReportProduct.rpAudit, FAppStorageUnit, Settings, TempFilename))
 						{
 
 							// Stores the next letter-to-board index (the current one plus 1), so
 							// the next letter gets a higher number. InitSettings reads this value
 							// back with StrToInt, so it must stay numeric.
 							if (Settings.LetterToBoardReport)
-								((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).SetMetadataValue(BaseAppStorageUnit.TReMetaData.mdLetterToBoardIndex, SysUtils.IntToStr((int)(Settings.LetterToBoardIndex + 1)));
+								((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).SetMetadataValue(BaseAppStorageUnit.TReMetaData.mdLetterToBoardIndex, SysUtils.IntToStr((Settings.LetterToBoardIndex + 1)));
 							if (LetterToBoardRadioButton.Checked)
 							{
 								// ReportItemMd supplies the document caption for the letter and
@@ -189,7 +189,7 @@ namespace PrintReportGeneratorSettingsFormUnit {
 				CompleteRadioButton.Visible = false;
 				// Width is 320 at 96 DPI, scaled to the screen DPI. For example, at 144 DPI it
 				// becomes 480.
-				this.Width = (int)System.Math.Round((long)(320 * Forms.Screen.PixelsPerInch) / (double)96);
+				this.Width = (int)System.Math.Round((320 * Forms.Screen.PixelsPerInch) / (double)96);
 			}
 			else if (((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).CountrySpecific is CountrySpecificDanUnit.TDanCountrySpecific)
 			{
@@ -219,7 +219,7 @@ namespace PrintReportGeneratorSettingsFormUnit {
 				Settings.Statuses = AuditReportGeneratorUnit.TReportGeneratorStatuses.rgsLetterToBoard;
 				Settings.LetterToBoardReport = true;
 				// Throws if the stored index is not a valid integer.
-				Settings.LetterToBoardIndex = (int)SysUtils.StrToInt(((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdLetterToBoardIndex));
+				Settings.LetterToBoardIndex = SysUtils.StrToInt(((AuditStorageUnit.TAuditStorageUnit)FAppStorageUnit).GetMetadataValue(BaseAppStorageUnit.TReMetaData.mdLetterToBoardIndex));
 				Settings.ReportHeader = "Rapport till företagsledningen";
 			}
 			else if (ASMReportRadioButton.Checked)
@@ -245,7 +245,7 @@ namespace PrintReportGeneratorSettingsFormUnit {
 		/// </summary>
 		public static void ShowDlg(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit)
 		{
-			TPrintReportGeneratorSettingsForm w = new TPrintReportGeneratorSettingsForm((System.ComponentModel.Component)null);
+			TPrintReportGeneratorSettingsForm w = new TPrintReportGeneratorSettingsForm(null);
 			try
 			{
 				w.FAppStorageUnit = AppStorageUnit;

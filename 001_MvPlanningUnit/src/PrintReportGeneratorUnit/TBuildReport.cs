@@ -24,7 +24,7 @@ namespace PrintReportGeneratorUnit
 			if (Md is TMvFormItemMd)
 			{
 				TMd res = ((TAuditStorageUnit) FAppStorageUnit).ModelManager.GetModelWithAddress((Md as TMvFormItemMd).GetMvAddress());
-				if ((object) res != null & res is TAuditFormMd)
+				if (res != null & res is TAuditFormMd)
 				{
 					TReportGeneratorData item = (res as TAuditFormMd).GenerateReport(FSettings);
 					// Forms that produce neither comments nor risks are freed instead of being
@@ -32,7 +32,7 @@ namespace PrintReportGeneratorUnit
 					if (item != null) if (item.Comments.Count > 0 || item.Risks.Count > 0)
 					{
 						item.Header = (Md as TMvFormItemMd).Caption;
-						if ((object) GridMd != null)
+						if (GridMd != null)
 						{
 							string substr = item.Header;
 							for (int i1 = 0, stop1 = item.Comments.Count - 1; i1 <= stop1; i1++)
@@ -43,8 +43,8 @@ namespace PrintReportGeneratorUnit
 								// comment; stop ends the scan there.
 								for (a = 0; !stop && a < GridMd.RowCount(); a++)
 								{
-									string col2Val = (((GridMd as TMd).GetModelWithAddress("caption") as TColMd)[a] as TStrMd).Value;
-									string str = (((GridMd as TMd).GetModelWithAddress("col-edit") as TColMd)[a] as TStrMd).Value;
+									string col2Val = ((GridMd.GetModelWithAddress("caption") as TColMd)[a] as TStrMd).Value;
+									string str = ((GridMd.GetModelWithAddress("col-edit") as TColMd)[a] as TStrMd).Value;
 									// A row matches when its caption contains "form caption,
 									// comment header", e.g. "Cash, Count" inside "Cash, Count of
 									// cash". A row with empty edited text is passed over even if
@@ -98,7 +98,7 @@ namespace PrintReportGeneratorUnit
 			FUCheckList = TMvFollowUpCheckListModel.GetFollowUpCheckListModel(TMvFollowUpCheckListModel.lk.bsm, AuditStorageUnit, "/root/years[1]/", TMvFollowUpCheckListModel.lk.bsm.HardCodedFormId());
 			// If no follow-up checklist is found, GridMd stays null and comments keep their
 			// generated text.
-			if ((object) FUCheckList != null) GridMd = (TGridMd) FUCheckList.FindModel("followup-endless-managment", false);
+			if (FUCheckList != null) GridMd = (TGridMd) FUCheckList.FindModel("followup-endless-managment", false);
 			Md1 = ((TAuditStorageUnit) AppStorageUnit).GetTreeModel(true);
 			BuildReport = new TBuildReport(AppStorageUnit, Settings);
 			// Stages are walked in planning, examination, conclusion order, and FList2 keeps that
@@ -119,20 +119,20 @@ namespace PrintReportGeneratorUnit
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 		[TMethod(4u)] 
-		public static string ClassName(acb Self) => TObjectHelper.ClassName(((__na21253d601aa31a4612b438b) Self));
+		public static string ClassName(acb Self) => TObjectHelper.ClassName(Self);
 		[TMethod(4u)] 
-		public static bool ClassNameIs(acb Self, [In] string Name) => TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b) Self),  Name);
+		public static bool ClassNameIs(acb Self, [In] string Name) => TObjectHelper.ClassNameIs(Self,  Name);
 		[TMethod(4u)] 
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(acb Self) => TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b) Self));
+		public static __na21253d601aa31a4612b438b ClassParent(acb Self) => TObjectHelper.ClassParent(Self);
 		[TMethod(4u)] 
-		public static System.Type ClassInfo(acb Self) => TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b) Self));
+		public static System.Type ClassInfo(acb Self) => TObjectHelper.ClassInfo(Self);
 		[TMethod(4u)] 
-		public static bool InheritsFrom(acb Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b) Self),  AClass);
+		public static bool InheritsFrom(acb Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self,  AClass);
 		[TMethod(4u)] 
-		public static System.Reflection.MemberInfo MethodAddress(acb Self, [In] string AName) => TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b) Self),  AName);
+		public static System.Reflection.MemberInfo MethodAddress(acb Self, [In] string AName) => TObjectHelper.MethodAddress(Self,  AName);
 		[TMethod(4u)] 
-		public static string MethodName(acb Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(((__na21253d601aa31a4612b438b) Self),  ACode);
+		public static string MethodName(acb Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self,  ACode);
 		public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this,  AName);
 		public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this, ref Message);
 		static TBuildReport() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(PrintReportGeneratorUnit.Units.PrintReportGeneratorUnit).TypeHandle);

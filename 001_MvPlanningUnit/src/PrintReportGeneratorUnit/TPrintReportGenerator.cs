@@ -57,19 +57,19 @@ namespace PrintReportGeneratorUnit
                 this.NoPgBreakBegin();
                 try
                 {
-                    this.TextPrint(Data.Header, (double)0, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_left);
+                    this.TextPrint(Data.Header, 0, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_left);
                     if (Data.PrintValues)
                     {
                         // This year's value is right-aligned at 130 and last year's at 160, so the
                         // two form adjacent columns ending at the text width of 160 used by the
                         // comment blocks.
-                        this.NumberPrint((double)Data.ValueThisYear, (double)130, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_right, formatter);
+                        this.NumberPrint((double)Data.ValueThisYear, 130, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_right, formatter);
                         {
                             // Last year's value is formatted with no decimals and thousand
                             // separators and wrapped in parentheses, so 12345.6 prints as "(12
                             // 346)" or "(12,346)" depending on the locale separator.
                             string t = TFormatHandler.GetThousandSeparatedNumber(TFormatHandler.GetDoubleAsString((double)Data.ValueLastYear, 0, 0, false));
-                            this.TextPrint("(" + t + ")", (double)160, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_right);
+                            this.TextPrint("(" + t + ")", 160, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_right);
                         }
                     }
                     this.NewRow(TRowSpacing.rs_single);
@@ -79,9 +79,9 @@ namespace PrintReportGeneratorUnit
                         for (int l = 0; l <= lastIndex; l++)
                         {
                             TReportGeneratorComment comment = (TReportGeneratorComment)Data.Comments[l];
-                            this.TextPrint(comment.Header, (double)0, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                            this.TextPrint(comment.Header, 0, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                             this.NewRow(TRowSpacing.rs_single);
-                            this.LongTextPrint(comment.Text, (double)0, (double)160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
+                            this.LongTextPrint(comment.Text, 0, 160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
                             this.NewRow(TRowSpacing.rs_single);
                             this.NewRow(TRowSpacing.rs_row, 6);
                         }
@@ -97,20 +97,20 @@ namespace PrintReportGeneratorUnit
 
         internal void PrintLetterToBoardHeader_Nor()
         {
-            this.TextPrint(TCompData.GetFirmName(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetFirmName(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
-            this.TextPrint("Att: Styrets leder " + TCompData.GetContactPerson(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint("Att: Styrets leder " + TCompData.GetContactPerson(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
-            this.TextPrint(TCompData.GetFirmAddress_Street(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetFirmAddress_Street(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
-            this.TextPrint(TCompData.GetFirmAddress_ZipCode(AppStorageUnit) + " " + TCompData.GetFirmAddress_Town(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetFirmAddress_ZipCode(AppStorageUnit) + " " + TCompData.GetFirmAddress_Town(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
             this.NewRow(TRowSpacing.rs_row, 23);
             this.NewRow(TRowSpacing.rs_row, 23);
             this.NewRow(TRowSpacing.rs_row, 23);
             // LetterToBoardIndex comes from the settings, so the letter number is chosen by the
             // caller rather than counted here.
-            this.TextPrint("Nummerert brev nr. " + Borland.Vcl.Units.SysUtils.IntToStr(FRptSettings.LetterToBoardIndex), (double)0, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_left);
+            this.TextPrint("Nummerert brev nr. " + Borland.Vcl.Units.SysUtils.IntToStr(FRptSettings.LetterToBoardIndex), 0, CnvFontAlias(TAuditFontAlias.fntBoldish), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
             this.NewRow(TRowSpacing.rs_row, 23);
             // The format has two %s placeholders; the third argument (company type) is passed but
@@ -118,33 +118,33 @@ namespace PrintReportGeneratorUnit
             this.LongTextPrint(SysUtils.Format("I forbindelse med vår revisjon av %s regnskap for %s, plikter vi i henhold til lov og god revisjonsskikk å rapportere enkelte forhold til selskapets ledelse.", new object[] {
                     TCompData.GetFirmName(AppStorageUnit),
                     TCompData.GetWholeFinancialYear(AppStorageUnit, 1),
-                    TCompData.GetCompanyType(AppStorageUnit)}), (double)0, (double)160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
+                    TCompData.GetCompanyType(AppStorageUnit)}), 0, 160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
             this.NewRow(TRowSpacing.rs_row, 23);
-            this.LongTextPrint("Vi vil presisere at brevets innhold er fremkommet i forbindelse med det ordinære revisjonsarbeidet og omhandler det vi karakteriserer som vesentlige forhold. Brevet gir således ikke nødvendigvis en fullstendig oversikt over de svakheter som måtte foreligge.", (double)0, (double)160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
+            this.LongTextPrint("Vi vil presisere at brevets innhold er fremkommet i forbindelse med det ordinære revisjonsarbeidet og omhandler det vi karakteriserer som vesentlige forhold. Brevet gir således ikke nødvendigvis en fullstendig oversikt over de svakheter som måtte foreligge.", 0, 160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
             this.NewRow(TRowSpacing.rs_row, 23);
-            this.LongTextPrint("Vi vil også minne om at de nummererte brevene skal oppbevares på en ordnet og betryggende måte.", (double)0, (double)160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
+            this.LongTextPrint("Vi vil også minne om at de nummererte brevene skal oppbevares på en ordnet og betryggende måte.", 0, 160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
             this.NewRow(TRowSpacing.rs_row, 23);
         }
 
         internal void PrintLetterToBoardHeader_Sve()
         {
-            this.TextPrint(TCompData.GetFirmName(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetFirmName(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
-            this.TextPrint(TCompData.GetFirmAddress_2_Street(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetFirmAddress_2_Street(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
-            this.TextPrint(TCompData.GetFirmAddress_ZipCode(AppStorageUnit) + " " + TCompData.GetFirmAddress_Town(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetFirmAddress_ZipCode(AppStorageUnit) + " " + TCompData.GetFirmAddress_Town(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
             this.NewRow(TRowSpacing.rs_row, 23);
             this.NewRow(TRowSpacing.rs_row, 23);
             this.NewRow(TRowSpacing.rs_row, 23);
-            this.TextPrint("Rapport till företagsledningen", (double)0, CnvFontAlias(TAuditFontAlias.fntCourBold), TTabAlignment.align_left);
+            this.TextPrint("Rapport till företagsledningen", 0, CnvFontAlias(TAuditFontAlias.fntCourBold), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
             this.NewRow(TRowSpacing.rs_row, 23);
             // Uses indexed placeholders %0:S and %1:S, so argument order must match the firm name
             // then the financial year.
             this.LongTextPrint(SysUtils.Format("Efter avslutad revision av %0:S för räkenskapsåret %1:S, vill jag/vi framföra följande till företagsledningen.", new object[] {
                     TCompData.GetFirmName(AppStorageUnit),
-                    TCompData.GetWholeFinancialYear(AppStorageUnit, 1)}), (double)0, (double)160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
+                    TCompData.GetWholeFinancialYear(AppStorageUnit, 1)}), 0, 160, CnvFontAlias(TAuditFontAlias.fntCour), TRowSpacing.rs_single, 0);
             this.NewRow(TRowSpacing.rs_row, 23);
         }
 
@@ -156,12 +156,12 @@ namespace PrintReportGeneratorUnit
             // LongDateFormat follows the current locale, so the date wording depends on the
             // machine running the print.
             Borland.Vcl.Units.SysUtils.DateTimeToString(ref t, Borland.Vcl.Units.SysUtils.LongDateFormat, Borland.Vcl.Units.DateUtils.DateOf(Borland.Vcl.Units.SysUtils.Now()));
-            this.TextPrint(t, (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(t, 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
             // The cast requires CustomerInfo to be a TCustomerInfo2011; any other type gives null
             // from "as" and the Name access then fails.
-            string customerInfo = ((CustomerInfoUnit.TCustomerInfo)(TMEPGlobal.GetInstance().CustomerInfo as CustomerInfo2011Unit.TCustomerInfo2011)).Name;
-            this.TextPrint(customerInfo, (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            string customerInfo = (TMEPGlobal.GetInstance().CustomerInfo as CustomerInfo2011Unit.TCustomerInfo2011).Name;
+            this.TextPrint(customerInfo, 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
         }
 
@@ -171,20 +171,20 @@ namespace PrintReportGeneratorUnit
             this.NewRow(TRowSpacing.rs_row, 23);
             string t = Borland.Vcl.Units.SysUtils.DateToStr(Borland.Vcl.Units.DateUtils.Today());
             this.TextPrint(SysUtils.Format("den %0:S", new object[] {
-                    t}), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                    t}), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
             this.NewRow(TRowSpacing.rs_row, 23);
-            this.TextPrint(TMEPGlobal.GetInstance().CustomerInfo[0], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TMEPGlobal.GetInstance().CustomerInfo[0], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_row, 23);
             this.NewRow(TRowSpacing.rs_row, 23);
             this.NewRow(TRowSpacing.rs_row, 23);
             // Two underscore lines form the signature fields, 0–65 and 90–155; the names printed
             // below start at the same positions 0 and 90 so each name sits under its line.
-            this.FillTextPrint("", '_', (double)0, (double)65, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
-            this.FillTextPrint("", '_', (double)90, (double)155, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.FillTextPrint("", '_', 0, 65, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.FillTextPrint("", '_', 90, 155, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
-            this.TextPrint(TCompData.GetClientResponsible(AppStorageUnit), (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
-            this.TextPrint(TCompData.GetAuditResponsible(AppStorageUnit), (double)90, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetClientResponsible(AppStorageUnit), 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+            this.TextPrint(TCompData.GetAuditResponsible(AppStorageUnit), 90, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
             this.NewRow(TRowSpacing.rs_single);
         }
 
@@ -226,11 +226,11 @@ namespace PrintReportGeneratorUnit
                         this.PrintHeadline(theStringList[0]);
                     this.AnythingInFieldsBegin();
 
-                    this.TextPrint(theStringList[1], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(theStringList[1], 1, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                     // Column headings start one unit inside each cell: cell 0 spans 0–100, cell 1
                     // 100–140 and cell 2 140–160.
-                    this.TextPrint(theStringList[2], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                    this.TextPrint(theStringList[6], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(theStringList[2], (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(theStringList[6], (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
 
 
                     // With no entries the header frame keeps full borders so an empty box still
@@ -244,7 +244,7 @@ namespace PrintReportGeneratorUnit
                     this.NewRow(TRowSpacing.rs_single, rowFrame);
 
                     newLineRow = false;
-                    for (i = (int)0; i <= FList.Count - 1; i++)
+                    for (i = 0; i <= FList.Count - 1; i++)
                     {
                         Data = (TReportGeneratorData)FList[i];
                         for (j = 0; j <= Data.Risks.Count - 1; j++)
@@ -256,38 +256,38 @@ namespace PrintReportGeneratorUnit
                                 // widths, and the row count of the block is the larger of the two,
                                 // so the shorter column is padded with empty text.
                                 leftRows = this.LongTextSplit(Data.Header + ": " + risk.Text,
-                                            (double)(1), (double)(rowFrame[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            1, (rowFrame[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 rightRows = this.LongTextSplit(risk.Posts, 
-                                                (double)(rowFrame[0].EndPosition + 1), (double)(rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                                (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 try
                                 {    
                                     // The account claim list is printed only on the first row of
                                     // the block and is limited to the width between cell 1 and the
                                     // right margin.
                                     this.TextPrint(GetShortValueCommaList(this, risk.AccountClaimRefs),
-                                                (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left, 
-                                                (double)(this.GlueToRightMargin() - rowFrame[1].EndPosition - 1));
+                                                (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left, 
+                                                (this.GlueToRightMargin() - rowFrame[1].EndPosition - 1));
                                     int cnt = Borland.Vcl.Units.Math.Max(leftRows.Count, rightRows.Count);
                                     for (int j2 = 0; j2 <= cnt - 1; j2++)
                                     {
                                         if (j2 < leftRows.Count)
                                             this.TextPrint(leftRows[j2].JustGetText(),
-                                                    (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                    (double)(-1), null, true);
+                                                    1, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                    (-1), null, true);
                                         else
                                             this.TextPrint("",
-                                                    (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                    (double)(-1), null, false);
+                                                    1, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                    (-1), null, false);
 
                                         double rigtPos = rowFrame[0].EndPosition + 1;
                                         if (j2 < rightRows.Count)
                                             this.TextPrint(rightRows[j2].JustGetText(),
                                                     rigtPos, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                    (double)(-1), null, true);
+                                                    (-1), null, true);
                                         else
                                             this.TextPrint("",
-                                                    (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                    (double)(-1), null, false);
+                                                    (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                    (-1), null, false);
 
                                         // Inner rows get only side borders so the wrapped lines of
                                         // one risk read as one cell; the final row adds a bottom
@@ -336,9 +336,9 @@ namespace PrintReportGeneratorUnit
 
                     if (TestIfOwnDoc)
                     {	//Vis overskrifter for kontrollrisiko og neste post
-                        this.TextPrint(theStringList[3], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                        this.TextPrint(theStringList[2], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                        this.TextPrint(theStringList[6], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                        this.TextPrint(theStringList[3], 1, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                        this.TextPrint(theStringList[2], (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                        this.TextPrint(theStringList[6], (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                     }
                     if (FList.Count == 0)
                     {  //Hvis ingen poster, vis en stripet linje som ellers...
@@ -349,7 +349,7 @@ namespace PrintReportGeneratorUnit
                     this.NewRow(TRowSpacing.rs_single, rowFrame);
 
 					newLineRow = false;
-                    for (i = (int)0; i <= FList.Count - 1; i++)
+                    for (i = 0; i <= FList.Count - 1; i++)
                     {
                         Data = (TReportGeneratorData)FList[i];
                         for (j = 0; j <= Data.Risks.Count - 1; j++)
@@ -358,9 +358,9 @@ namespace PrintReportGeneratorUnit
                             if (risk.Kind == TReportGeneratorRiskKind.rgrkInherent)
                             {
                                 leftRows = this.LongTextSplit(Data.Header + ": " + risk.Text,
-                                            (double)(1), (double)(rowFrame[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            1, (rowFrame[0].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 rightRows = this.LongTextSplit(risk.Posts, 
-                                                (double)(rowFrame[0].EndPosition + 1), (double)(rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                                (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 try
                                 {
                                    // In the embedded form (not own document) a separate
@@ -368,15 +368,15 @@ namespace PrintReportGeneratorUnit
                                    if ((risk.Posts ?? "") != "" && !TestIfOwnDoc)
                                    {
                                        this.TextPrint("Annen iboende risiko",
-                                               (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                               1, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                        this.TextPrint(theStringList[2],
-                                               (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                               (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                        this.TextPrint(theStringList[6],
-                                               (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                               (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                        this.NewRow(TRowSpacing.rs_single, rowFrame);
                                    }
                                    this.TextPrint(GetShortValueCommaList(this, risk.AccountClaimRefs),
-                                                (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                                    // In own-document mode every inherent risk is printed;
                                    // otherwise only those with non-empty posts, and risks without
                                    // posts print only their account list.
@@ -387,21 +387,21 @@ namespace PrintReportGeneratorUnit
                                        {
                                            if (j2 < leftRows.Count)
                                                this.TextPrint(leftRows[j2].JustGetText(),
-                                                       (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                       (double)(-1), null, true);
+                                                       1, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                       (-1), null, true);
                                            else
                                                this.TextPrint("",
-                                                       (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                       (double)(-1), null, false);
+                                                       1, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                       (-1), null, false);
 
                                            if (j2 < rightRows.Count)
                                                this.TextPrint(rightRows[j2].JustGetText(),
-                                                       (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                       (double)(-1), null, true);
+                                                       (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                       (-1), null, true);
                                            else
                                                this.TextPrint("",
-                                                       (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                       (double)(-1), null, false);
+                                                       (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                       (-1), null, false);
 
                                            // Unlike the special-risk loop, the last line is not
                                            // emitted inside the loop; the closing row with bottom
@@ -463,9 +463,9 @@ namespace PrintReportGeneratorUnit
                         this.NewRow(TRowSpacing.rs_row, 14, null);
                         this.PrintHeadline(theStringList[4]);
                     }
-                    this.TextPrint(theStringList[5], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(theStringList[5], 1, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                     this.NewRow(TRowSpacing.rs_single, emptyRowframe);
-                    for (i = (int)0; i <= FList.Count - 1; i++)
+                    for (i = 0; i <= FList.Count - 1; i++)
                     {
                         Data = (TReportGeneratorData)FList[i];
                         for (j = 0; j <= Data.Risks.Count - 1; j++)
@@ -479,14 +479,14 @@ namespace PrintReportGeneratorUnit
                                 // Control risks use the full 160 width because this box has a
                                 // single column.
                                 leftRows = this.LongTextSplit(Data.Header + ": " + risk.Text,
-                                            (double)(1), (double)(160), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            1, 160, CnvFontAlias(TAuditFontAlias.fntCour), false);
                                 try
                                 {  
                                     for (int j2 = 0; j2 <= leftRows.Count - 1; j2++)
                                     {
                                         this.TextPrint(leftRows[j2].JustGetText(),
-                                                (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
-                                                (double)(-1), null, true);
+                                                1, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left,
+                                                (-1), null, true);
                                         if (j2 == leftRows.Count - 1)
                                             emptyRowframe[0].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
                                         this.NewRow(TRowSpacing.rs_single, emptyRowframe);
@@ -540,7 +540,7 @@ namespace PrintReportGeneratorUnit
                     string ss = s;
                     if ((ss ?? "") != "")
                     {
-                        this.TextPrint(aHeadline, (double)(0), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                        this.TextPrint(aHeadline, 0, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                         this.NewRow(TRowSpacing.rs_single);
 
                         rowFrame = new TCyveviaRowFrame();
@@ -557,13 +557,13 @@ namespace PrintReportGeneratorUnit
                             // Indexes up to 16 are read, so the file needs at least 17 lines.
                             if (theStringList.Count > 16)
                             {
-                                this.TextPrint(theStringList[12], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                                this.TextPrint(theStringList[14], (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                                this.TextPrint(theStringList[15], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[12], 1, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[14], (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[15], (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                                 this.NewRow(TRowSpacing.rs_single, rowFrame);
 
-                                this.TextPrint(theStringList[13], (double)(1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                                this.TextPrint(theStringList[16], (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[13], 1, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                                this.TextPrint(theStringList[16], (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                             }
                             this.NewRow(TRowSpacing.rs_single, rowFrame);
 
@@ -573,15 +573,15 @@ namespace PrintReportGeneratorUnit
                             {
                                 s = TMvUtil.GetGridCellStrValue(gridModel, "description-edit", i);
                                 leftRows = this.LongTextSplit(s,
-                                            (double)(1), rowFrame[0].EndPosition - 1, CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            1, rowFrame[0].EndPosition - 1, CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                                 s = TMvUtil.GetGridCellStrValue(gridModel, "planned-edit", i);
                                 middleRows = this.LongTextSplit(s,
-                                            (double)(rowFrame[0].EndPosition + 1), (double)(rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                                 s = TMvUtil.GetGridCellStrValue(gridModel, "posts-edit", i);
                                 rightRows = this.LongTextSplit(s,
-                                            (double)(rowFrame[1].EndPosition + 1), (double)(rowFrame[2].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
+                                            (rowFrame[1].EndPosition + 1), (rowFrame[2].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                                 try
                                 {
@@ -589,15 +589,15 @@ namespace PrintReportGeneratorUnit
                                     {
                                         if (j2 < leftRows.Count)
                                             this.TextPrint(leftRows[j2].JustGetText(),
-                                                    (double)(1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                    1, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                                         if (j2 < middleRows.Count)
                                             this.TextPrint(middleRows[j2].JustGetText(),
-                                                    (double)(rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                    (rowFrame[0].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                                         if (j2 < rightRows.Count)
                                             this.TextPrint(rightRows[j2].JustGetText(),
-                                                    (double)(rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                                    (rowFrame[1].EndPosition + 1), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                                         // Continuation lines of a wrapped row get the second-row
                                         // frame so the cell borders join without a line between
@@ -696,7 +696,7 @@ namespace PrintReportGeneratorUnit
                 if (noteList.Count > 18)
                 {
                     this.TextPrint(noteList[18],
-                                (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                     this.NewRow(TRowSpacing.rs_single);
                 }
 
@@ -704,15 +704,15 @@ namespace PrintReportGeneratorUnit
                 // though only more than 17 is checked.
                 if (noteList.Count > 17)
                 {
-                    this.TextPrint(noteList[13], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(noteList[13], firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
 
-                    this.TextPrint(noteList[14], (double)startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
-                    this.TextPrint(noteList[23], (double)startingColumnForSelectionSize, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
-                    this.TextPrint(noteList[24], (double)startingColumnForPopulationSize, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
-                    this.TextPrint(noteList[15], (double)startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
-                    this.TextPrint(noteList[16], (double)startingColumnForCorrDeviation, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
-                    this.TextPrint(noteList[17], (double)startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
-                    this.TextPrint(noteList[16], (double)rightMargin, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
+                    this.TextPrint(noteList[14], startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+                    this.TextPrint(noteList[23], startingColumnForSelectionSize, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
+                    this.TextPrint(noteList[24], startingColumnForPopulationSize, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
+                    this.TextPrint(noteList[15], startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
+                    this.TextPrint(noteList[16], startingColumnForCorrDeviation, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
+                    this.TextPrint(noteList[17], startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
+                    this.TextPrint(noteList[16], rightMargin, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right);
 
                     this.NewRow(TRowSpacing.rs_single, null);
                 }
@@ -734,14 +734,14 @@ namespace PrintReportGeneratorUnit
                         {
                             if (noteList.Count > 19)
 
-                                this.TextPrint(noteList[19], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                this.TextPrint(noteList[19], firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                             // The deviation subtotal subtracts only the last row's corrected
                             // deviation, since corrDeviation is overwritten per row, while
                             // maxDeviation is summed; corrDeviation is also not reset between
                             // posts.
-                            this.NumberPrint((double)(maxDeviation - corrDeviation), (double)startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
-                            this.NumberPrint((double)(classError - corrClassError), (double)startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
+                            this.NumberPrint((double)(maxDeviation - corrDeviation), startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
+                            this.NumberPrint((double)(classError - corrClassError), startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
                             this.NewRow(TRowSpacing.rs_single);
                             this.NewRow(TRowSpacing.rs_row, 6);
 
@@ -751,7 +751,7 @@ namespace PrintReportGeneratorUnit
                         }
 
                         accountString = ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("post"))[t]).Value;
-                        this.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(AppStorageUnit, accountString), (double)firstColumnForText,
+                        this.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(AppStorageUnit, accountString), firstColumnForText,
                                     CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
                         this.NewRow(TRowSpacing.rs_single);
                     }
@@ -759,55 +759,55 @@ namespace PrintReportGeneratorUnit
                     string temp2 = ((TStrMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("text"))[t]).Value;
                     // Only the first wrapped line shares the row with the numbers; the remaining
                     // lines follow underneath after the numbers are printed.
-                    TMemoLines memoTextSplit = this.LongTextSplit(temp2, (double)firstColumnForText, 70, CnvFontAlias(TAuditFontAlias.fntCour), false);
+                    TMemoLines memoTextSplit = this.LongTextSplit(temp2, firstColumnForText, 70, CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                     if (memoTextSplit.Count > 0)
                         this.TextPrint(memoTextSplit[0].JustGetText(),
-                                    (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                                    firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                     else
-                        this.TextPrint("", (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                        this.TextPrint("", firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                     if (((TBoolMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("value-diff"))[t]).Value)
-                        this.TextPrint("X", (double)startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                        this.TextPrint("X", startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                     else
-                        this.TextPrint(" ", (double)startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                        this.TextPrint(" ", startingColumnForValueDiff, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("sizeofsel"))[t]).Value;
-                    this.NumberPrint((double)error, (double)startingColumnForSelectionSize, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+                    this.NumberPrint((double)error, startingColumnForSelectionSize, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("population"))[t]).Value;
-                    this.NumberPrint((double)error, (double)startingColumnForPopulationSize, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+                    this.NumberPrint((double)error, startingColumnForPopulationSize, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("deviation"))[t]).Value;
                     maxDeviation += error;
-                    this.NumberPrint((double)error, (double)startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+                    this.NumberPrint((double)error, startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-deviation"))[t]).Value;
                     corrDeviation = error;
-                    this.NumberPrint((double)error, (double)startingColumnForCorrDeviation, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+                    this.NumberPrint((double)error, startingColumnForCorrDeviation, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("class"))[t]).Value;
                     classError += error;
-                    this.NumberPrint((double)error, (double)startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+                    this.NumberPrint((double)error, startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     error = ((TIntMd)((TColMd)totalErrors.AllErrorsGrid.GetModelWithAddress("corr-class"))[t]).Value;
                     corrClassError += error;
-                    this.NumberPrint((double)error, (double)rightMargin, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+                    this.NumberPrint((double)error, rightMargin, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                     this.NewRow(TRowSpacing.rs_single);
 
                     for (int u = 1; u <= memoTextSplit.Count - 1; u++)
                     {
-                        this.TextPrint(memoTextSplit[u].JustGetText(), (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                        this.TextPrint(memoTextSplit[u].JustGetText(), firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
                         this.NewRow(TRowSpacing.rs_single);
                     }
                     FreeMemoLines(ref memoTextSplit);
                 }
                 /* Handle the last one */
                 if (noteList.Count > 19)
-                    this.TextPrint(noteList[19], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
-                this.NumberPrint((double)(maxDeviation - corrDeviation), (double)startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
-                this.NumberPrint((double)(classError - corrClassError), (double)startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
+                    this.TextPrint(noteList[19], firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.NumberPrint((double)(maxDeviation - corrDeviation), startingColumnForDeviationError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
+                this.NumberPrint((double)(classError - corrClassError), startingColumnForClassError, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_right, formatter);
 
 
                 this.NewRow(TRowSpacing.rs_single);
@@ -850,16 +850,16 @@ namespace PrintReportGeneratorUnit
                 // The two group headings are centred on the boundaries between columns 1/2 and
                 // 3/4, so each spans a pair of columns.
                 this.TextPrint(noteList[0],
-                            (double)(squeezeframe[1].EndPosition), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                            squeezeframe[1].EndPosition, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
 
                 this.TextPrint(noteList[1],
-                            (double)(squeezeframe[3].EndPosition), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                            squeezeframe[3].EndPosition, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
 
                 this.NewRow(TRowSpacing.rs_single);
 
-                TMemoLines headerRows = this.LongTextSplit(noteList[2], (double)(0), columnWidth, CnvFontAlias(TAuditFontAlias.fntCour), false);
+                TMemoLines headerRows = this.LongTextSplit(noteList[2], 0, columnWidth, CnvFontAlias(TAuditFontAlias.fntCour), false);
 
-                TMemoLines headerRows2 = this.LongTextSplit(noteList[3], (double)(0), columnWidth, CnvFontAlias(TAuditFontAlias.fntCour), false);
+                TMemoLines headerRows2 = this.LongTextSplit(noteList[3], 0, columnWidth, CnvFontAlias(TAuditFontAlias.fntCour), false);
 
                 try
                 {
@@ -870,17 +870,17 @@ namespace PrintReportGeneratorUnit
                         if (i <= headerRows.Count - 1)
                         {
                             this.TextPrint(headerRows[i].JustGetText(),
-                                        (double)(squeezeframe[0].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (squeezeframe[0].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                             this.TextPrint(headerRows[i].JustGetText(),
-                                        (double)(squeezeframe[2].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (squeezeframe[2].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                         }
 
                         if (i <= headerRows2.Count - 1)
                         {
                             this.TextPrint(headerRows2[i].JustGetText(),
-                                        (double)(squeezeframe[1].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (squeezeframe[1].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                             this.TextPrint(headerRows2[i].JustGetText(),
-                                        (double)(squeezeframe[3].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
+                                        (squeezeframe[3].EndPosition + columnWidth / 2), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_center);
                         }
 
                         this.NewRow(TRowSpacing.rs_single);
@@ -892,84 +892,84 @@ namespace PrintReportGeneratorUnit
                     headerRows2.Free();
                 }
 
-                this.TextPrint(noteList[4], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[4], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
                 // Numbers are right-aligned one unit left of each column end so they stay inside
                 // the cell border.
-                this.NumberPrint((double)totalErrors.SumConfirmedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumConfirmedDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumConfirmedClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumConfirmedClassError.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumConfirmedDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumConfirmedDevError_PrevYears.Value, (squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumConfirmedClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NewRow(TRowSpacing.rs_single, squeezeframe);
-
-                this.TextPrint(noteList[5], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumConfirmedClassError_PrevYears.Value, (squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
-                this.TextPrint(noteList[6], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[5], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumCorrectedDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumCorrectedClassError.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumCorrectedDevError_PrevYears.Value, (squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumValueDifferencesClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NewRow(TRowSpacing.rs_single, squeezeframe);
-
-                this.TextPrint(noteList[7], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
-                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
-
-                this.NumberPrint((double)totalErrors.SumCorrectedValueDifferencesClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumCorrectedClassError_PrevYears.Value, (squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
-                this.TextPrint(noteList[8], (double)firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[6], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumRemainingDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumValueDifferencesDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumRemainingClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumValueDifferencesClassError.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumRemainingDevError_PrevYears.Value, (double)(squeezeframe[3].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumValueDifferencesDevError_PrevYears.Value, (squeezeframe[3].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumRemainingClassError_PrevYears.Value, (double)(squeezeframe[4].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumValueDifferencesClassError_PrevYears.Value, (squeezeframe[4].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NewRow(TRowSpacing.rs_single, squeezeframe);
+
+                this.TextPrint(noteList[7], firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+
+                this.NumberPrint(totalErrors.SumCorrectedValueDifferencesDevError.Value, (squeezeframe[1].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NumberPrint(totalErrors.SumCorrectedValueDifferencesClassError.Value, (squeezeframe[2].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NumberPrint(totalErrors.SumCorrectedValueDifferencesDevError_PrevYears.Value, (squeezeframe[3].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NumberPrint(totalErrors.SumCorrectedValueDifferencesClassError_PrevYears.Value, (squeezeframe[4].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NewRow(TRowSpacing.rs_single, squeezeframe);
+
+                this.TextPrint(noteList[8], firstColumnForText, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+
+                this.NumberPrint(totalErrors.SumRemainingDevError.Value, (squeezeframe[1].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NumberPrint(totalErrors.SumRemainingClassError.Value, (squeezeframe[2].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NumberPrint(totalErrors.SumRemainingDevError_PrevYears.Value, (squeezeframe[3].EndPosition - 1),
+                                    CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
+
+                this.NumberPrint(totalErrors.SumRemainingClassError_PrevYears.Value, (squeezeframe[4].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
@@ -981,9 +981,9 @@ namespace PrintReportGeneratorUnit
 
                 this.NewRow(TRowSpacing.rs_row, 9, squeezeframe);
 
-                this.TextPrint(noteList[20], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[20], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumEstimatedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumEstimatedDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 // From here only the first value column is boxed; the previous-year columns have
@@ -1000,24 +1000,24 @@ namespace PrintReportGeneratorUnit
                 squeezeframe[2].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
                 squeezeframe[1].Borders = TBorderSet.bs_left | TBorderSet.bs_top | TBorderSet.bs_right;
 
-                this.TextPrint(noteList[21], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[21], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumDevErrorBeforeConsideringLastYear.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumDevErrorBeforeConsideringLastYear.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumClassErrorBeforeConsideringLastYear.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumClassErrorBeforeConsideringLastYear.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
 
                 this.NewRow(TRowSpacing.rs_row, 9, squeezeframe);
 
-                this.TextPrint(noteList[9], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[9], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumDevErrorsFromPrevYear.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumDevErrorsFromPrevYear.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumClassErrorsFromPrevYear.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumClassErrorsFromPrevYear.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 // squeezeframe2 gives side borders on the two value columns without a top line,
@@ -1026,22 +1026,22 @@ namespace PrintReportGeneratorUnit
 
                 this.NewRow(TRowSpacing.rs_row, 9, squeezeframe);
 
-                this.TextPrint(noteList[10], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[10], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.SumDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.SumClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.SumClassError.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe2);
 
-                this.TextPrint(noteList[11], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[11], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.AcceptedDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.AcceptedDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.AcceptedClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.AcceptedClassError.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe);
@@ -1053,12 +1053,12 @@ namespace PrintReportGeneratorUnit
                 squeezeframe2[1].Borders = TBorderSet.bs_left | TBorderSet.bs_bottom;
                 squeezeframe2[2].Borders = TBorderSet.bs_left | TBorderSet.bs_right | TBorderSet.bs_bottom;
 
-                this.TextPrint(noteList[12], (double)0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+                this.TextPrint(noteList[12], 0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 
-                this.NumberPrint((double)totalErrors.MarginDevError.Value, (double)(squeezeframe[1].EndPosition - 1),
+                this.NumberPrint(totalErrors.MarginDevError.Value, (squeezeframe[1].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
-                this.NumberPrint((double)totalErrors.MarginClassError.Value, (double)(squeezeframe[2].EndPosition - 1),
+                this.NumberPrint(totalErrors.MarginClassError.Value, (squeezeframe[2].EndPosition - 1),
                                     CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, formatter);
 
                 this.NewRow(TRowSpacing.rs_single, squeezeframe2);
@@ -1112,22 +1112,22 @@ namespace PrintReportGeneratorUnit
 				header = rpData.Header;
 				if ((header ?? "") != "")
 				{
-					this.TextPrint(header + ":", (double)(0), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+					this.TextPrint(header + ":", 0, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
 					this.NewRow(TRowSpacing.rs_row, 23);
 					for (j = 0; j <= rpData.Comments.Count - 1; j++)
 					{
 						comment = (TReportGeneratorComment)rpData.Comments[j];
 						leftRows = this.LongTextSplit(comment.Text,
-										(double)(0), (double)(this.GlueToRightMargin()), CnvFontAlias(TAuditFontAlias.fntCour), false);
+										0, this.GlueToRightMargin(), CnvFontAlias(TAuditFontAlias.fntCour), false);
 						try
 						{
 							this.TextPrint(comment.Header,
-									(double)(0), CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
+									0, CnvFontAlias(TAuditFontAlias.fntCourMedium), TTabAlignment.align_left);
 							this.NewRow(TRowSpacing.rs_row, 14, null);
 							for (int j2 = 0; j2 <= leftRows.Count - 1; j2++)
 							{
 								this.TextPrint(leftRows[j2].JustGetText(),
-										(double)(0), CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
+										0, CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_left);
 								this.NewRow(TRowSpacing.rs_row, 14, null);
 							}
 						}
@@ -1158,7 +1158,7 @@ namespace PrintReportGeneratorUnit
                 base.Header(aPage);
             else
             {
-                this.PageNumberPrint("%P (%T)", (double)(this.GlueToRightMargin()),
+                this.PageNumberPrint("%P (%T)", this.GlueToRightMargin(),
                         CnvFontAlias(TAuditFontAlias.fntCour), TTabAlignment.align_right, null);
 
                 this.NewRow(TRowSpacing.rs_blank);

@@ -46,7 +46,7 @@ namespace PrintRoutineDescriptionUnit
 			MvModelUnit.TModelManager modelManager = storageUnit.ModelManager;
 			// One number formatter is shared by every sum in the report and freed at the end. It
 			// is freed only when no exception is thrown earlier.
-			numberFormat = new FormatListUnit.TFormatFloat(((CyveviaFormattingUnit.TShowZero)(0)), ((CyveviaFormattingUnit.TShowThousandOptions)(2)), "", false, ((CyveviaFormattingUnit.TDecimalSeparator)(0)), 0, 0, ((FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0)));
+			numberFormat = new FormatListUnit.TFormatFloat(0, ((CyveviaFormattingUnit.TShowThousandOptions)(2)), "", false, 0, 0, 0, ((FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(0)));
 			model = MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, MvFormItemMd);
 			process = (MvAuditStepModelsUnit.TAuditStepHandler.FindAuditProcessModel(state.Report.AppStorageUnit, MvFormItemMd.FormId, 1));
 			hasData = (MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, MvFormItemMd).GetHasData(state.Report.AppStorageUnit));
@@ -90,8 +90,8 @@ namespace PrintRoutineDescriptionUnit
 								{
 									if (grid.RowCount() > 0)
 									{
-										state.Report.TextPrint(captions.get_Strings(1), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+										state.Report.TextPrint(captions.get_Strings(1), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), 0);
+										state.Report.NewRow(0, rowFrame);
 										AuditPrint.TAuditPrintout.InitRowFrame(Self, ref rowFrame, 2);
 										rowFrame[1].EndPosition = state.Report.GlueToRightMargin();
 										// The check-mark column is a fixed 30 units wide at the
@@ -99,9 +99,9 @@ namespace PrintRoutineDescriptionUnit
 										// cell 0 ends at 470 and the "X" is printed at 470 + 1 +
 										// 13 = 484.
 										rowFrame[0].EndPosition = rowFrame[1].EndPosition - 30;
-										state.Report.TextPrint(captions.get_Strings(2), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.TextPrint(captions.get_Strings(3), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+										state.Report.TextPrint(captions.get_Strings(2), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+										state.Report.TextPrint(captions.get_Strings(3), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+										state.Report.NewRow(0, rowFrame);
 										int rowCount = grid.RowCount();
 										// Grid rows are addressed 1-based here, so the loop runs
 										// from 1 up to and including RowCount; starting at 0 or
@@ -113,11 +113,11 @@ namespace PrintRoutineDescriptionUnit
 												// The blank is printed in the same column as the "X"
 												// so that every row still writes into the second
 												// cell.
-												state.Report.TextPrint("X", (rowFrame[0].EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+												state.Report.TextPrint("X", (rowFrame[0].EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0);
 											}
 											else
 											{
-												state.Report.TextPrint(" ", (rowFrame[0].EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+												state.Report.TextPrint(" ", (rowFrame[0].EndPosition + 1 + 13), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0);
 											}
 											applicationText = (MvUtilsUnit.TMvUtil.GetGridCellStrValue(grid, "application", rowIndex));
 											leftLines = (state.Report.LongTextSplit(applicationText, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
@@ -125,7 +125,7 @@ namespace PrintRoutineDescriptionUnit
 											{
 												for (lineIndex = 0; lineIndex < leftLines.Count; lineIndex = lineIndex + 1)
 												{
-													state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+													state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0);
 													// The first wrapped line keeps the frame set up by
 													// InitRowFrame, and each later line switches to the
 													// continuation frame so no horizontal rule is drawn
@@ -140,7 +140,7 @@ namespace PrintRoutineDescriptionUnit
 													// last line too would leave an empty framed row.
 													if (lineIndex < leftLines.Count - 1)
 													{
-														state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+														state.Report.NewRow(0, rowFrame);
 													}
 												}
 												// Only the last application row gets a closing
@@ -181,8 +181,8 @@ namespace PrintRoutineDescriptionUnit
 							}
 							if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsPostConnectionsPanelOn(null, state.Report.AppStorageUnit, model))
 							{
-								state.Report.TextPrint(captions.get_Strings(15), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
-								state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+								state.Report.TextPrint(captions.get_Strings(15), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), 0);
+								state.Report.NewRow(0);
 								rowFrame.Columns = 3;
 								rowFrame[0].Borders = (FrameTypesUnit.TBorderSet)11;
 								rowFrame[1].Borders = (FrameTypesUnit.TBorderSet)13;
@@ -195,10 +195,10 @@ namespace PrintRoutineDescriptionUnit
 								// 500, cell 1 ends at 300 and cell 0 ends at 467.
 								rowFrame[1].EndPosition = ((int)(System.Math.Round((rowFrame[2].EndPosition * 0.6))));
 								rowFrame[0].EndPosition = rowFrame[2].EndPosition - 33;
-								state.Report.TextPrint(captions.get_Strings(17), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-								state.Report.TextPrint(captions.get_Strings(26), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-								state.Report.TextPrint(captions.get_Strings(27), (rowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-								state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+								state.Report.TextPrint(captions.get_Strings(17), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+								state.Report.TextPrint(captions.get_Strings(26), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+								state.Report.TextPrint(captions.get_Strings(27), (rowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+								state.Report.NewRow(0, rowFrame);
 								// The post sums are loaded once into this list so GetPostSum can
 								// look each one up. The list lives in the state and is freed in
 								// the finally below, so GetPostSum must only be called inside this
@@ -217,7 +217,7 @@ namespace PrintRoutineDescriptionUnit
 										// grid.
 										if (postConnections[itemIndex].Checked)
 										{
-											state.Report.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(state.Report.AppStorageUnit, postId), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)));
+											state.Report.TextPrint(CompDataUnit.TAccountConnections.GetVisualPostAndName(state.Report.AppStorageUnit, postId), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0);
 											// The post sum is right-aligned 35 units left of the
 											// period-start sum, which is right-aligned at the
 											// table edge.
@@ -227,8 +227,8 @@ namespace PrintRoutineDescriptionUnit
 											// before printing. The checked cast to long throws
 											// OverflowException for values beyond the long range,
 											// and that skips the rest of the section.
-											state.Report.NumberPrint(((double)checked((long)(System.Math.Round(((MvModelUnit.TFloatMd)(accountGridModel.GetModelWithAddress("periodstartsum-floatedit"))).Value)))), (rowFrame[2].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(2)), numberFormat);
-											state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+											state.Report.NumberPrint(checked((long)(System.Math.Round(((MvModelUnit.TFloatMd)(accountGridModel.GetModelWithAddress("periodstartsum-floatedit"))).Value))), (rowFrame[2].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(2)), numberFormat);
+											state.Report.NewRow(0, rowFrame);
 										}
 									}
 								}
@@ -246,8 +246,8 @@ namespace PrintRoutineDescriptionUnit
 									RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(state.Report.AppStorageUnit, ReTypes.TRiskTypes.rtInherentSpecRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, state.Report.AppStorageUnit), MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.GetRoutineDescriptionModel(MvRoutineDescriptionUnit.TMvRoutineDescriptionModel.jf.bqh, MvFormItemMd).GetPostsConnectedToProcess(), false, "").FillControl(state.Report.AppStorageUnit, risks, false, false, true, true, false);
 									if (risks.Count > 0)
 									{
-										state.Report.TextPrint(captions.get_Strings(19), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+										state.Report.TextPrint(captions.get_Strings(19), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), 0);
+										state.Report.NewRow(0);
 										int riskCount = risks.Count;
 										for (rowIndex = 0; rowIndex < riskCount; rowIndex = rowIndex + 1)
 										{
@@ -263,14 +263,14 @@ namespace PrintRoutineDescriptionUnit
 												}
 												text = (risks.get_Strings(rowIndex));
 												text = text.Substring(3);
-												state.Report.TextPrint(text, 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-												state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+												state.Report.TextPrint(text, 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+												state.Report.NewRow(0);
 											}
 											else
 											{
 												// Risk lines that are not headings are wrapped
 												// across the full width from the left margin.
-												state.Report.LongTextPrint((risks.get_Strings(rowIndex)), 0d, state.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TRowSpacing)(0)), 0);
+												state.Report.LongTextPrint((risks.get_Strings(rowIndex)), 0d, state.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, 0);
 											}
 										}
 										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(3)), 23, default(SelvoLia.TCyveviaRowFrame));
@@ -296,8 +296,8 @@ namespace PrintRoutineDescriptionUnit
 								state.Report.AnythingInFieldsBegin();
 								try
 								{
-									state.Report.TextPrint(captions.get_Strings(4), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
-									state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+									state.Report.TextPrint(captions.get_Strings(4), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), 0);
+									state.Report.NewRow(0);
 									if (((MvModelUnit.TBoolMd)(model.FindModel("wcgw-use-action-list", false))).Value)
 									{
 										if (process != null)
@@ -314,10 +314,10 @@ namespace PrintRoutineDescriptionUnit
 											// ends at 300 and cell 1 ends at 480.
 											rowFrame[0].EndPosition = ((int)(System.Math.Round((rowFrame[2].EndPosition * 0.6))));
 											rowFrame[1].EndPosition = rowFrame[2].EndPosition - 20;
-											state.Report.TextPrint(captions.get_Strings(5), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-											state.Report.TextPrint(captions.get_Strings(6), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-											state.Report.TextPrint(captions.get_Strings(7), (rowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-											state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+											state.Report.TextPrint(captions.get_Strings(5), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+											state.Report.TextPrint(captions.get_Strings(6), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+											state.Report.TextPrint(captions.get_Strings(7), (rowFrame[1].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+											state.Report.NewRow(0, rowFrame);
 											int wcgwCount = process.WcgwCount;
 											for (wcgwIndex = 0; wcgwIndex < wcgwCount; wcgwIndex = wcgwIndex + 1)
 											{
@@ -332,11 +332,11 @@ namespace PrintRoutineDescriptionUnit
 												{
 													if (process.HasWcgwControlsInCompany(wcgw))
 													{
-														state.Report.TextPrint("X", (rowFrame[1].EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+														state.Report.TextPrint("X", (rowFrame[1].EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, -1d, null, true);
 													}
 													else
 													{
-														state.Report.TextPrint(" ", (rowFrame[1].EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+														state.Report.TextPrint(" ", (rowFrame[1].EndPosition + 1 + 8), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, -1d, null, true);
 													}
 													leftLines = (state.Report.LongTextSplit(wcgw.Text, 1d, (rowFrame[0].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
 													rightLines = (state.Report.LongTextSplit((MvAuditStepModelsUnit.TAuditStepHandler.GetPostTypeListText(state.Report.AppStorageUnit, process.PostTypeRef, wcgw.AccountClaimRefs)), (rowFrame[0].EndPosition + 1), (rowFrame[1].EndPosition - 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), false));
@@ -350,11 +350,11 @@ namespace PrintRoutineDescriptionUnit
 														{
 															if (lineIndex < leftLines.Count)
 															{
-																state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+																state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, -1d, null, true);
 															}
 															if (lineIndex < rightLines.Count)
 															{
-																state.Report.TextPrint(rightLines[lineIndex].JustGetText(), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+																state.Report.TextPrint(rightLines[lineIndex].JustGetText(), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, -1d, null, true);
 															}
 															// Unlike the applications table, the continuation
 															// frame is set on every line, including the first,
@@ -366,7 +366,7 @@ namespace PrintRoutineDescriptionUnit
 															}
 															if (lineIndex < leftLines.Count - 1 || lineIndex < rightLines.Count - 1)
 															{
-																state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+																state.Report.NewRow(0, rowFrame);
 															}
 														}
 														AuditPrint.TAuditPrintout.LastRowNoTopLineRowFrame(Self, ref rowFrame, 3);
@@ -413,8 +413,8 @@ namespace PrintRoutineDescriptionUnit
 							// AnythingInFieldsEnd at the end is reached only when nothing in
 							// between throws.
 							state.Report.AnythingInFieldsBegin();
-							state.Report.TextPrint(captions.get_Strings(8), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), ((ReportTypesUnit.TTabAlignment)(0)));
-							state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+							state.Report.TextPrint(captions.get_Strings(8), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(3))), 0);
+							state.Report.NewRow(0);
 							// Bit 32 of the printout options turns on the internal-control
 							// details. Without it, only the heading and the placeholder lines are
 							// printed.
@@ -435,14 +435,14 @@ namespace PrintRoutineDescriptionUnit
 												// just the subheading and still prints the text.
 												if (captions.Count > 23)
 												{
-													state.Report.TextPrint(captions.get_Strings(23), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+													state.Report.TextPrint(captions.get_Strings(23), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
 												}
-												state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+												state.Report.NewRow(0);
 												if (!string.IsNullOrEmpty(text))
 												{
 													state.Report.PrintMemo("", text);
 												}
-												state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+												state.Report.NewRow(0);
 											}
 										}
 									}
@@ -460,15 +460,15 @@ namespace PrintRoutineDescriptionUnit
 									{
 										if (captions.Count > 24)
 										{
-											state.Report.TextPrint(captions.get_Strings(24), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
+											state.Report.TextPrint(captions.get_Strings(24), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
 										}
-										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+										state.Report.NewRow(0);
 										text = ((MvModelUnit.TStrMd)(state.Report.MM.GetModelWithAddress(global::System.String.Concat(BasicAddress, "/", "ctrls-with-special-risk-text")))).Value;
 										if (!string.IsNullOrEmpty(text))
 										{
 											state.Report.PrintMemo("", text);
 										}
-										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)));
+										state.Report.NewRow(0);
 									}
 								}
 								if (MvRoutineDescriptionViewUnit.TMvRoutineDescriptionFrame.IsInternalControlForNormalRiskPanelOn(null, state.Report.AppStorageUnit, model))
@@ -507,9 +507,9 @@ namespace PrintRoutineDescriptionUnit
 										// type fills the rest up to the margin. For example, with
 										// the margin at 500, cell 0 ends at 350.
 										rowFrame[0].EndPosition = ((int)(System.Math.Round((rowFrame[1].EndPosition * 0.7))));
-										state.Report.TextPrint(captions.get_Strings(9), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.TextPrint(captions.get_Strings(10), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), ((ReportTypesUnit.TTabAlignment)(0)));
-										state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+										state.Report.TextPrint(captions.get_Strings(9), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+										state.Report.TextPrint(captions.get_Strings(10), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(8))), 0);
+										state.Report.NewRow(0, rowFrame);
 										int controlRefCount = controlRefs.Count;
 										for (itemIndex = 0; itemIndex < controlRefCount; itemIndex = itemIndex + 1)
 										{
@@ -530,11 +530,11 @@ namespace PrintRoutineDescriptionUnit
 													{
 														if (lineIndex < leftLines.Count)
 														{
-															state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+															state.Report.TextPrint(leftLines[lineIndex].JustGetText(), 1d, AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, -1d, null, true);
 														}
 														if (lineIndex < rightLines.Count)
 														{
-															state.Report.TextPrint(rightLines[lineIndex].JustGetText(), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), ((ReportTypesUnit.TTabAlignment)(0)), -1d, null, true);
+															state.Report.TextPrint(rightLines[lineIndex].JustGetText(), (rowFrame[0].EndPosition + 1), AuditPrint.Units.AuditPrint.CnvFontAlias(((AuditPrint.TAuditFontAlias)(0))), 0, -1d, null, true);
 														}
 														if (leftLines.Count > 1 || rightLines.Count > 1)
 														{
@@ -542,7 +542,7 @@ namespace PrintRoutineDescriptionUnit
 														}
 														if (lineIndex < leftLines.Count - 1 || lineIndex < rightLines.Count - 1)
 														{
-															state.Report.NewRow(((ReportTypesUnit.TRowSpacing)(0)), rowFrame);
+															state.Report.NewRow(0, rowFrame);
 														}
 													}
 													AuditPrint.TAuditPrintout.LastRowNoTopLineRowFrame(Self, ref rowFrame, 2);
@@ -633,7 +633,7 @@ namespace PrintRoutineDescriptionUnit
 		private static ReTypes.TPostAccountTypeSet GetPostAccountTypeSet([System.Runtime.InteropServices.In] ref PrintState state, string PostId)
 		{
 			ReTypes.TPostAccountTypeSet accountTypes = default(ReTypes.TPostAccountTypeSet);
-			if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(state.Report.AppStorageUnit, PostId) == ((ReTypes.TPostAccountType)(0))) accountTypes = ReTypes.TPostAccountTypeSet.pacBalance; else if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(state.Report.AppStorageUnit, PostId) == ReTypes.TPostAccountType.pacIncome) accountTypes = ReTypes.TPostAccountTypeSet.pacIncome;
+			if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(state.Report.AppStorageUnit, PostId) == 0) accountTypes = ReTypes.TPostAccountTypeSet.pacBalance; else if (MvWorkPaperUnit.TMvWorkPaperModel.GetPostAccountType(state.Report.AppStorageUnit, PostId) == ReTypes.TPostAccountType.pacIncome) accountTypes = ReTypes.TPostAccountTypeSet.pacIncome;
 			return accountTypes;
 		}
 

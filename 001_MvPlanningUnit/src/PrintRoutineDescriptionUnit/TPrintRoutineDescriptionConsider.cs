@@ -32,7 +32,7 @@ namespace PrintRoutineDescriptionUnit
                         }
                         int StartIdx = 0;
                         // A null list gives -1, so the loop is skipped and no heading is indexed.
-                        int LastIdx = MemoList != null ? (int)MemoList.FormCount - 1 : -1;
+                        int LastIdx = MemoList != null ? MemoList.FormCount - 1 : -1;
                         int FirstIdx = StartIdx;
                         StopIdx = LastIdx;
                         if (StopIdx >= FirstIdx)

@@ -26,17 +26,17 @@ namespace PrintSummaryReviewUnit
 				// The return value is ignored here. A missing file just leaves the list short, and
 				// the Count checks below skip the lines that are absent.
 				AuditPrint.Units.AuditPrint.FillStringListFromFile(StrList, "SummaryReviewHead.txt");
-				if ((int) ((Borland.Vcl.TStrings) StrList).Count > 0)
-					Report.PrintCheckList(((Borland.Vcl.TStrings) StrList).get_Strings(0), MvFormItemMd);
+				if (StrList.Count > 0)
+					Report.PrintCheckList(StrList.get_Strings(0), MvFormItemMd);
 				// The cast and .Value assume a string model always exists at
 				// BasicAddress/conclusion.
 				S = (((MvModelUnit.TStrMd) (((AuditStorageUnit.TAuditStorageUnit) Report.AppStorageUnit).ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "conclusion"))))).Value;
-				if ((int) ((Borland.Vcl.TStrings) StrList).Count > 1 && !string.IsNullOrEmpty(S))
-					Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(1), S);
+				if (StrList.Count > 1 && !string.IsNullOrEmpty(S))
+					Report.PrintMemo(StrList.get_Strings(1), S);
 			}
 			finally
 			{
-				((Borland.Vcl.TStrings) StrList).Free();
+				StrList.Free();
 			}
 			// Printed even when the string list is empty.
 			Report.PrintAttachmentList(MvFormItemMd);
@@ -67,7 +67,7 @@ namespace PrintSummaryReviewUnit
 		{
 			if (!string.IsNullOrEmpty(aText))
 			{
-				_ref.Report.LongTextPrint(aText, 0d, (double) _ref.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal));
+				_ref.Report.LongTextPrint(aText, 0d, _ref.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal));
 				if (NewRow)
 					_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.heightSpacing, 6, null);
 			};
@@ -95,7 +95,7 @@ namespace PrintSummaryReviewUnit
 					// Unlike the memos further down, lines 9, 11 and 12 are read without a Count
 					// check, so the file must have at least 13 lines once these branches are
 					// reached.
-					_ref.Report.TextPrint(((Borland.Vcl.TStrings) StrList).get_Strings(9), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
+					_ref.Report.TextPrint(StrList.get_Strings(9), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
 					_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 					_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 					P = MvPlanningUnit.TMvPlanningModel.GetDescriptionText(MvPlanningUnit.TMvPlanningModel.me.btg, MM);
@@ -116,16 +116,16 @@ namespace PrintSummaryReviewUnit
 				// The memo fields read straight through .Value need their models to exist.
 				// changes-memo and meeting-notes are checked for null first.
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "summation-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 0) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(0), S);
+				if ((StrList.Count > 0) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(0), S);
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "affirmation-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 1) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(1), S);
+				if ((StrList.Count > 1) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(1), S);
 				if (MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "changes-memo")) != null)
 				{
 					S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "changes-memo")))).Value;
-					if (((int) ((Borland.Vcl.TStrings) StrList).Count > 8) && !string.IsNullOrEmpty(S))
-						_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(8), S);
+					if ((StrList.Count > 8) && !string.IsNullOrEmpty(S))
+						_ref.Report.PrintMemo(StrList.get_Strings(8), S);
 				};
 				RiskList = new Borland.Vcl.TStringList();
 				int I;
@@ -135,12 +135,12 @@ namespace PrintSummaryReviewUnit
 					// into RiskList as display lines. Lines that begin with "** " are group
 					// headings.
 					RiskFrameUnit.TRisk_Frame.GetRisksByRiskTypeStrList(MM, ReTypes.TRiskTypes.rtInherentSpecRisk, MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.GetGroupSortedFormList(MvCompanyDescriptionUnit.TMvCompanyDescriptionModel.ie.bpj, MM), "", true, "").FillControl(MM, RiskList, false, true, true, false, true);
-					if ((int) ((Borland.Vcl.TStrings) RiskList).Count > 0)
+					if (RiskList.Count > 0)
 					{
-						_ref.Report.TextPrint(((Borland.Vcl.TStrings) StrList).get_Strings(11), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.tabLeft);
+						_ref.Report.TextPrint(StrList.get_Strings(11), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.tabLeft);
 						_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 						int ddd = 0;
-						int unnamed0 = ((Borland.Vcl.TStrings) RiskList).Count - 1;
+						int unnamed0 = RiskList.Count - 1;
 						I = ddd;
 						if (unnamed0 >= I)
 						{
@@ -150,19 +150,19 @@ namespace PrintSummaryReviewUnit
 								// Pos is 1-based, so 1 means the line starts with the "** "
 								// marker. The marker's 3 characters are removed before the line is
 								// printed as a heading.
-								if ((int) Borland.Delphi.Units.System.Pos("** ", ((Borland.Vcl.TStrings) RiskList).get_Strings(I)) == 1)
+								if (Borland.Delphi.Units.System.Pos("** ", RiskList.get_Strings(I)) == 1)
 								{
 									// A 6-unit gap goes before each heading except the first line,
 									// so the section title is not pushed down.
 									if (I != 0)
 										_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.heightSpacing, 6, null);
-									S = ((Borland.Vcl.TStrings) RiskList).get_Strings(I);
+									S = RiskList.get_Strings(I);
 									S = S.Remove(0, 3);
 									_ref.Report.TextPrint(S, 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
 									_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 								}
 								else
-									_ref.Report.LongTextPrint(((Borland.Vcl.TStrings) RiskList).get_Strings(I), 0d, (double) _ref.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TRowSpacing.singleSpacing, 0);
+									_ref.Report.LongTextPrint(RiskList.get_Strings(I), 0d, _ref.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TRowSpacing.singleSpacing, 0);
 								I++;
 							} while (I != unnamed0);
 						};
@@ -178,7 +178,7 @@ namespace PrintSummaryReviewUnit
 				}
 				finally
 				{
-					((Borland.Vcl.TStrings) RiskList).Free();
+					RiskList.Free();
 				};
 				RiskList = new Borland.Vcl.TStringList();
 				try
@@ -186,29 +186,29 @@ namespace PrintSummaryReviewUnit
 					// The follow-up list uses the same "** " heading format as the risk list and
 					// is printed the same way.
 					MvSummaryReviewUnit.TMvSummaryReviewModel.GetWhenList_SR_StrList(MvSummaryReviewUnit.TMvSummaryReviewModel.ll.bsn, MM, RiskList, false, false);
-					if ((int) ((Borland.Vcl.TStrings) RiskList).Count > 0)
+					if (RiskList.Count > 0)
 					{
-						_ref.Report.TextPrint(((Borland.Vcl.TStrings) StrList).get_Strings(12), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.tabLeft);
+						_ref.Report.TextPrint(StrList.get_Strings(12), 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afBold), ReportTypesUnit.TTabAlignment.tabLeft);
 						_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 						int ddd = 0;
-						int unnamed1 = ((Borland.Vcl.TStrings) RiskList).Count - 1;
+						int unnamed1 = RiskList.Count - 1;
 						I = ddd;
 						if (unnamed1 >= I)
 						{
 							unnamed1++;
 							do
 							{
-								if ((int) Borland.Delphi.Units.System.Pos("** ", ((Borland.Vcl.TStrings) RiskList).get_Strings(I)) == 1)
+								if (Borland.Delphi.Units.System.Pos("** ", RiskList.get_Strings(I)) == 1)
 								{
 									if (I != 0)
 										_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.heightSpacing, 6, null);
-									S = ((Borland.Vcl.TStrings) RiskList).get_Strings(I);
+									S = RiskList.get_Strings(I);
 									S = S.Remove(0, 3);
 									_ref.Report.TextPrint(S, 0d, AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afHeader), ReportTypesUnit.TTabAlignment.tabLeft);
 									_ref.Report.NewRow(ReportTypesUnit.TRowSpacing.singleSpacing);
 								}
 								else
-									_ref.Report.LongTextPrint(((Borland.Vcl.TStrings) RiskList).get_Strings(I), 0d, (double) _ref.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TRowSpacing.singleSpacing, 0);
+									_ref.Report.LongTextPrint(RiskList.get_Strings(I), 0d, _ref.Report.GlueToRightMargin(), AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.afNormal), ReportTypesUnit.TRowSpacing.singleSpacing, 0);
 								I++;
 							} while (I != unnamed1);
 						};
@@ -222,35 +222,35 @@ namespace PrintSummaryReviewUnit
 				}
 				finally
 				{
-					((Borland.Vcl.TStrings) RiskList).Free();
+					RiskList.Free();
 				};
 				// The memo titles use file lines in the order 2, 3, 4, 7, 5, 6. The print order is
 				// fixed by the code, not by the line numbers in the file.
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "conclusionofrisk-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 2) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(2), S);
+				if ((StrList.Count > 2) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(2), S);
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "minutes-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 3) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(3), S);
+				if ((StrList.Count > 3) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(3), S);
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "update-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 4) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(4), S);
+				if ((StrList.Count > 4) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(4), S);
 				if (MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "meeting-notes")) != null)
 				{
 					S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "meeting-notes")))).Value;
-					if (((int) ((Borland.Vcl.TStrings) StrList).Count > 7) && !string.IsNullOrEmpty(S))
-						_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(7), S);
+					if ((StrList.Count > 7) && !string.IsNullOrEmpty(S))
+						_ref.Report.PrintMemo(StrList.get_Strings(7), S);
 				};
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "summary-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 5) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(5), S);
+				if ((StrList.Count > 5) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(5), S);
 				S = (((MvModelUnit.TStrMd) MM.ModelManager.GetModelWithAddress(System.String.Concat(BasicAddress + "/", "conclusion-memo")))).Value;
-				if (((int) ((Borland.Vcl.TStrings) StrList).Count > 6) && !string.IsNullOrEmpty(S))
-					_ref.Report.PrintMemo(((Borland.Vcl.TStrings) StrList).get_Strings(6), S);
+				if ((StrList.Count > 6) && !string.IsNullOrEmpty(S))
+					_ref.Report.PrintMemo(StrList.get_Strings(6), S);
 			}
 			finally
 			{
-				((Borland.Vcl.TStrings) StrList).Free();
+				StrList.Free();
 			};
 			// Runs after StrList is freed, so the attachment list ends every summary page.
 			_ref.Report.PrintAttachmentList(MvFormItemMd);

@@ -15,7 +15,7 @@ public partial class TQualifiedOpininionHandler {
   internal string FDocFileName;
   internal const string ProgLibrary = "QualifiedOpinion\\";
   internal const string ExecFile = "AvvikRB.exe";
-  internal const char Separator = (char) ' ';
+  internal const char Separator = ' ';
   internal const string cTrue = "true";
   internal const string cFalse = "false";
   internal const string cqSTARTDT = "/STARTDT\"";
@@ -35,7 +35,7 @@ public partial class TQualifiedOpininionHandler {
   internal const string cqDIVIDEND = "/DIVIDEND\"";
   internal const string cqUSERINPUT = "/USERINPUT\"";
   internal const string cqREGULATIONS = "/REGULATIONS\"";
-  internal const char cqPostString = (char) '\"';
+  internal const char cqPostString = '\"';
   internal const string cqFileMaskName = "{27DAB73D-0CDA-4949-B8DB-7C0C4C822C99}";
   internal const string cqFileExt = ".rtf";
   internal const string cTagData = "data";
@@ -642,7 +642,7 @@ public partial class TQualifiedOpininionHandler {
       Info.cbSize = ((UInt32) Marshal.SizeOf(typeof(_SHELLEXECUTEINFO)));
       // 64 is SEE_MASK_NOCLOSEPROCESS, which makes ShellExecuteEx fill hProcess;
       // GetExitCodeProcess below depends on that handle.
-      Info.fMask = ((UInt32) (64));
+      Info.fMask = 64;
       Info.Wnd = Forms.Application.Handle;  
 
       Info.lpFile = ToDo;

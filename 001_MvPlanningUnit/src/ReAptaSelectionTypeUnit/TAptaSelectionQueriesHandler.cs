@@ -64,7 +64,7 @@ namespace ReAptaSelectionTypeUnit
 			IXMLDocument TempDoc;
 			do
 			{
-				TempDoc = new TXMLDocument((Component)null);
+				TempDoc = new TXMLDocument(null);
 				TempDoc.SetOptions(0);
 				TempDoc.SetActive(true);
 				// Whitespace is preserved so text values read back exactly as they were written.
@@ -118,7 +118,7 @@ namespace ReAptaSelectionTypeUnit
 			IXMLDocument Doc;
 			do
 			{
-				Doc = new TXMLDocument((Component)null);
+				Doc = new TXMLDocument(null);
 				Doc.SetOptions(0);
 				Doc.SetActive(true);
 				Doc.SetParseOptions(Doc.GetParseOptions() | (TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));

@@ -79,7 +79,7 @@ namespace ReConvertAccountsUnit
                 {
                     // On failure the metadata is reset to the saved id; account changes made by
                     // Execute itself are not reverted here.
-                    Result = ReConvertAccounts.FManager.Execute(true, false, (IChartOfAccounts)global::AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.CountrySpecific, true);
+                    Result = ReConvertAccounts.FManager.Execute(true, false, global::AuditAppUnit.Units.AuditAppUnit.AuditApp.ActiveStorageUnit.CountrySpecific, true);
                     if (!Result)
                         ReConvertAccounts.Undo();
                 }
@@ -181,7 +181,7 @@ namespace TemporarySveSieOptionDlgUnit
         public void FormKeyDown(object Sender, ref ushort Key, TShiftState Shift)
         {
             // F1 opens help only with no Shift, Ctrl or Alt held.
-            if (Key == VK_F1 && Shift == (TShiftState)0)
+            if (Key == VK_F1 && Shift == 0)
                 HelpButtonClick(Sender);
         }
 
@@ -252,7 +252,7 @@ namespace ClosingOfBooksImportUnit
             // A new temp file name is created on every call, so TempFileName refers only to the
             // most recent read.
             FTempFileName = global::CyveviaSystemUtils.TFileUtils.GetTempFileName(true, "");
-            return new TFileStream(FTempFileName, (ushort)65535);
+            return new TFileStream(FTempFileName, 65535);
         }
 
         [Browsable(false)]

@@ -135,7 +135,7 @@ public class TReCustomerInfo : TAppCustomerInfo
 				 "Renbenor Calnetro");
 
       FTransactionAnalysisActive = ir.ApplicationActive;
-      ((CustomerInfoUnit.TCustomerInfo)ir).Free();
+      ir.Free();
    }
 
 	public override bool AddOnActive(System.String AddOnInfo)

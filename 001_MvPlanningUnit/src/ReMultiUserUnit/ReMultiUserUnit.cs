@@ -242,7 +242,7 @@ namespace ReMultiUserUnit
         {
             // A D of zero makes the ratio infinite or NaN, and that case is rejected before
             // anything is scaled. For example, M=144 and D=96 give a ratio of 1.5.
-            double LValue = (double) M / (double) D;
+            double LValue = M / (double) D;
             if (Double.IsInfinity(LValue) || Double.IsNaN(LValue))
                 throw new OverflowException();
             FScaleRatio = LValue;
@@ -260,7 +260,7 @@ namespace ReMultiUserUnit
             if (FScaleRatio > 1)
             {
                 FRowHeight = CalcMinRowHeightFromFont();
-                TopicsTreeView.Perform((uint) CommCtrl.TVM_SETITEMHEIGHT, new IntPtr(FRowHeight), IntPtr.Zero);
+                TopicsTreeView.Perform(CommCtrl.TVM_SETITEMHEIGHT, new IntPtr(FRowHeight), IntPtr.Zero);
             }
 
 			// The combo box is lined up with the user header again after scaling, because base

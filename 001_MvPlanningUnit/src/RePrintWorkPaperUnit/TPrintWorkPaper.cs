@@ -70,7 +70,7 @@ namespace RePrintWorkPaperUnit {
                     }
                     if (!RePaths.Units.RePaths.GetAccountSpec()) {
                         if ((LStringList.Count > 5)) {
-                            Report.TextPrint(LStringList[5], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
+                            Report.TextPrint(LStringList[5], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
                         }
                         Report.NewRow(TRowSpacing.rsNormal);
                         // Count > 37 guards every label index used in this block (6 to 9 and 37).
@@ -78,16 +78,16 @@ namespace RePrintWorkPaperUnit {
                         // heading is printed.
                         if (((LStringList.Count > 37) 
                                     && (PostMd != null))) {
-                            Report.TextPrint(LStringList[6], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.MaterialityToStr(TPostMd.hl.bor, PostMd.Materiality, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(LStringList[6], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.MaterialityToStr(TPostMd.hl.bor, PostMd.Materiality, false), 50, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsNormal);
-                            Report.TextPrint(LStringList[7], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.InherentRiskToStr(TPostMd.hl.bor, PostMd.InherentRisk, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(LStringList[7], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.InherentRiskToStr(TPostMd.hl.bor, PostMd.InherentRisk, false), 50, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsNormal);
-                            Report.TextPrint(LStringList[8], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.ControlRiskToStr(TPostMd.hl.bor, PostMd.ControlRisk, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(LStringList[8], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.ControlRiskToStr(TPostMd.hl.bor, PostMd.ControlRisk, false), 50, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsNormal);
-                            Report.TextPrint(LStringList[37], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(LStringList[37], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             // With the NOR local language, the form id is converted by
                             // ConvertPostToCU before the specific-risk lookup. Otherwise the id is
                             // used as it is.
@@ -95,14 +95,14 @@ namespace RePrintWorkPaperUnit {
                             // Prints "x" when the form has an inherent specific risk and "-" when
                             // it has none, so the row is never left blank.
                             if (TRisk_Frame.HasWorkpaperInherentSpecRisk(TMvCompanyDescriptionModel.GetGroupSortedFormList(TMvCompanyDescriptionModel.ie.bpj, Report.AppStorageUnit), TempStr)) {
-                                Report.TextPrint("x", ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint("x", 50, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             }
                             else {
-                                Report.TextPrint("-", ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint("-", 50, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             }
                             Report.NewRow(TRowSpacing.rsNormal);
-                            Report.TextPrint(LStringList[9], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                            Report.TextPrint(TPostMd.CombinedRiskToStr(TPostMd.hl.bor, PostMd.CombinedRisk, false), ((double)(50)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(LStringList[9], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                            Report.TextPrint(TPostMd.CombinedRiskToStr(TPostMd.hl.bor, PostMd.CombinedRisk, false), 50, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             Report.NewRow(TRowSpacing.rsExtraSmall, 23, null);
                         }
                     }
@@ -115,15 +115,15 @@ namespace RePrintWorkPaperUnit {
                     // Each risk group prints its caption even when it holds no inherent-risk
                     // objects. Items of other classes in the group are skipped.
                     for (S = 0; S < RiskObjList.FormRiskCount; S++) {
-                        Report.TextPrint(RiskObjList[S].Caption, ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                        Report.TextPrint(RiskObjList[S].Caption, 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                         Report.NewRow(TRowSpacing.rsNormal);
                         for (E = 0; E < RiskObjList[S].RiskCount; E++) {
                             RiskObj = RiskObjList[S][E];
                             if ((RiskObj is TInherentRiskObj)) {
                                 InherentRiskObj = (RiskObj as TInherentRiskObj);
-                                Report.TextPrint(InherentRiskObj.TypeOfRisk, ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint(InherentRiskObj.TypeOfRisk, 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 Report.NewRow(TRowSpacing.rsNormal);
-                                Report.LongTextPrint(InherentRiskObj.RiskNote, ((double)(0)), ((double)(Report.GlueToRightMargin())), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.LongTextPrint(InherentRiskObj.RiskNote, 0, Report.GlueToRightMargin(), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 NoPrint = true;
                             }
                         }
@@ -133,9 +133,9 @@ namespace RePrintWorkPaperUnit {
                     // printed either.
                     if (((PostMd != null) 
                                 && !string.IsNullOrEmpty(SysUtils.Trim(PostMd.EvaluationText)))) {
-                        Report.TextPrint("Bedömning av väsentlighet och risk", ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                        Report.TextPrint("Bedömning av väsentlighet och risk", 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                         Report.NewRow(TRowSpacing.rsNormal);
-                        Report.LongTextPrint(PostMd.EvaluationText, ((double)(0)), ((double)(Report.GlueToRightMargin())), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                        Report.LongTextPrint(PostMd.EvaluationText, 0, Report.GlueToRightMargin(), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                         NoPrint = true;
                     }
                     if (NoPrint) {
@@ -219,7 +219,7 @@ namespace RePrintWorkPaperUnit {
                         if (((AccountCount > 0) 
                                     || ((Report.Settings.Options & TAuditPrintOptions.apoPrintEmptyHeadlines) != 0))) {
                             if ((aStringList.Count > 0)) {
-                                Report.TextPrint(aStringList[0], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
+                                Report.TextPrint(aStringList[0], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
                             }
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.NewRow(TRowSpacing.rsExtraSmall, 6, null);
@@ -237,47 +237,47 @@ namespace RePrintWorkPaperUnit {
                             // year headings come from the financial-year data, not from the label
                             // file.
                             if ((aStringList.Count > 4)) {
-                                Report.TextPrint(aStringList[1], ((double)(1)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[2], ((double)((CyveviaFrame[0].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 1), ((double)((CyveviaFrame[2].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight);
-                                Report.TextPrint(aStringList[3], ((double)((CyveviaFrame[3].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight);
-                                Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 2), ((double)((CyveviaFrame[4].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight);
-                                Report.TextPrint(aStringList[4], ((double)((CyveviaFrame[4].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[1], 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[2], (CyveviaFrame[0].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 1), (CyveviaFrame[2].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight);
+                                Report.TextPrint(aStringList[3], (CyveviaFrame[3].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight);
+                                Report.TextPrint(TCompData.GetEndFinancialYear(Report.AppStorageUnit, 2), (CyveviaFrame[4].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight);
+                                Report.TextPrint(aStringList[4], (CyveviaFrame[4].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                                 Report.NewRow(TRowSpacing.rsNormal);
                             }
                             for (N = 0; N < AccountCount; N++) {
                                 AccEndlessGM = ((TGridMd)(AccountEndlessModel.GetModelWithAddress("accountcompilation-model-endless")));
-                                AccText = ((TMd)(AccEndlessGM.GetCell(0, N))).ValueAsString();
-                                Report.TextPrint(AccText, ((double)(1)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                AccText = ((TMd)(AccEndlessGM.GetCell(1, N))).ValueAsString();
+                                AccText = AccEndlessGM.GetCell(0, N).ValueAsString();
+                                Report.TextPrint(AccText, 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                AccText = AccEndlessGM.GetCell(1, N).ValueAsString();
                                 // Only the account name is wrapped, to a width of 50 from the
                                 // start of column 1. Its first line goes on the main row, and any
                                 // further lines follow on their own rows.
-                                HeadText = Report.LongTextSplit(AccText, ((double)(1)), ((double)(((CyveviaFrame[0].EndPosition + 1) 
-                                                + 50))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), false);
+                                HeadText = Report.LongTextSplit(AccText, 1, ((CyveviaFrame[0].EndPosition + 1) 
+                                                + 50), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), false);
                                 try {
                                     if ((HeadText.Count > 0)) {
-                                        Report.TextPrint(HeadText[0].JustGetText(), ((double)((CyveviaFrame[0].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint(HeadText[0].JustGetText(), (CyveviaFrame[0].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                     }
                                     else {
                                         // An empty cell is still printed so that the row keeps its
                                         // column sequence even when the account name is blank. The
                                         // same applies to the note cell below.
-                                        Report.TextPrint("", ((double)((CyveviaFrame[0].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint("", (CyveviaFrame[0].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                     }
-                                    NValue = ((TMd)(AccEndlessGM.GetCell(2, N))).ValueAsFloat();
-                                    Report.NumberPrint(NValue, ((double)((CyveviaFrame[2].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
-                                    NValue = ((TMd)(AccEndlessGM.GetCell(3, N))).ValueAsFloat();
-                                    Report.NumberPrint(NValue, ((double)((CyveviaFrame[3].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
-                                    NValue = ((TMd)(AccEndlessGM.GetCell(4, N))).ValueAsFloat();
-                                    Report.NumberPrint(NValue, ((double)((CyveviaFrame[4].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
-                                    AccText = ((TMd)(AccEndlessGM.GetCell(5, N))).ValueAsString();
-                                    AccTextLines = Report.LongTextSplit(AccText, ((double)((CyveviaFrame[4].EndPosition + 1))), ((double)(Report.GlueToRightMargin())), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), false);
+                                    NValue = AccEndlessGM.GetCell(2, N).ValueAsFloat();
+                                    Report.NumberPrint(NValue, (CyveviaFrame[2].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
+                                    NValue = AccEndlessGM.GetCell(3, N).ValueAsFloat();
+                                    Report.NumberPrint(NValue, (CyveviaFrame[3].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
+                                    NValue = AccEndlessGM.GetCell(4, N).ValueAsFloat();
+                                    Report.NumberPrint(NValue, (CyveviaFrame[4].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
+                                    AccText = AccEndlessGM.GetCell(5, N).ValueAsString();
+                                    AccTextLines = Report.LongTextSplit(AccText, (CyveviaFrame[4].EndPosition + 1), Report.GlueToRightMargin(), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), false);
                                     if ((AccTextLines.Count > 0)) {
-                                        Report.TextPrint(AccTextLines[0].JustGetText(), ((double)((CyveviaFrame[4].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint(AccTextLines[0].JustGetText(), (CyveviaFrame[4].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                     }
                                     else {
-                                        Report.TextPrint("", ((double)((CyveviaFrame[4].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint("", (CyveviaFrame[4].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                     }
                                     Report.NewRow(TRowSpacing.rsNormal, CyveviaFrame);
                                     // Continuation lines are printed after the account's first
@@ -286,14 +286,14 @@ namespace RePrintWorkPaperUnit {
                                     // account with 2 heading lines and 3 note lines takes 1 + 1 +
                                     // 2 = 4 rows.
                                     for (H = 1; H < HeadText.Count; H++) {
-                                        Report.TextPrint("", ((double)(1)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                        Report.TextPrint(HeadText[H].JustGetText(), ((double)((CyveviaFrame[0].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint("", 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint(HeadText[H].JustGetText(), (CyveviaFrame[0].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         Report.NewRow(TRowSpacing.rsNormal, CyveviaFrame);
                                     }
                                     for (H = 1; H < AccTextLines.Count; H++) {
                                         AccText = AccTextLines[H].JustGetText();
-                                        Report.TextPrint("", ((double)(1)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                        Report.TextPrint(AccText, ((double)((CyveviaFrame[4].EndPosition + 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint("", 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint(AccText, (CyveviaFrame[4].EndPosition + 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         // An empty continuation line of the note does not start a
                                         // new row. The next text is printed on the same row
                                         // position.
@@ -328,17 +328,17 @@ namespace RePrintWorkPaperUnit {
                             // summed here. They line up under the same three number columns as the
                             // rows.
                             NValue = ((TFloatMd)(AccountEndlessModel.GetModelWithAddress("periodendsum-floatedit"))).Value;
-                            Report.NumberPrint(NValue, ((double)((CyveviaFrame[2].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight, IntFormat);
+                            Report.NumberPrint(NValue, (CyveviaFrame[2].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight, IntFormat);
                             NValue = ((TFloatMd)(AccountEndlessModel.GetModelWithAddress("variationsum-floatedit"))).Value;
-                            Report.NumberPrint(NValue, ((double)((CyveviaFrame[3].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight, IntFormat);
+                            Report.NumberPrint(NValue, (CyveviaFrame[3].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight, IntFormat);
                             NValue = ((TFloatMd)(AccountEndlessModel.GetModelWithAddress("periodstartsum-floatedit"))).Value;
-                            Report.NumberPrint(NValue, ((double)((CyveviaFrame[4].EndPosition - 1))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight, IntFormat);
+                            Report.NumberPrint(NValue, (CyveviaFrame[4].EndPosition - 1), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall), TTabAlignment.taRight, IntFormat);
                         }
                         // The split-account marker line is printed whenever the grid model exists,
                         // even when the table itself is skipped because it has no rows.
                         Report.NewRow(TRowSpacing.rsNormal, CyveviaFrame);
                         Report.TextPrint((AuditAppRes.Properties.Resources.AccountRowModelCollect_SplitAccMarkId 
-                                        + AuditAppRes.Properties.Resources.AccountRowModelCollect_SplitAccountStr), ((double)(1)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                        + AuditAppRes.Properties.Resources.AccountRowModelCollect_SplitAccountStr), 1, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                         Report.NewRow(TRowSpacing.rsExtraSmall, 23, null);
                     }
                     finally {
@@ -393,7 +393,7 @@ namespace RePrintWorkPaperUnit {
                             // page. NoPgBreakEnd runs inside the try, before the frame is freed.
                             Report.NoPgBreakBegin();
                             if ((aStringList.Count > 15)) {
-                                Report.TextPrint(aStringList[15], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
+                                Report.TextPrint(aStringList[15], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
                             }
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.NewRow(TRowSpacing.rsExtraSmall, 6, null);
@@ -413,36 +413,36 @@ namespace RePrintWorkPaperUnit {
                             CyveviaFrame[5].EndPosition = (CyveviaFrame[6].EndPosition - 15);
                             // Count > 23 guards indices 16 to 23 of the header row.
                             if ((aStringList.Count > 23)) {
-                                Report.TextPrint(aStringList[16], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[17], ((double)(CyveviaFrame[0].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[18], ((double)(CyveviaFrame[1].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[19], ((double)(CyveviaFrame[2].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[20], ((double)(CyveviaFrame[3].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[21], ((double)(CyveviaFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[22], ((double)(CyveviaFrame[5].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[23], ((double)(CyveviaFrame[6].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[16], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[17], CyveviaFrame[0].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[18], CyveviaFrame[1].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[19], CyveviaFrame[2].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[20], CyveviaFrame[3].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[21], CyveviaFrame[4].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[22], CyveviaFrame[5].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[23], CyveviaFrame[6].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                                 Report.NewRow(TRowSpacing.rsNormal, CyveviaFrame);
                             }
                             for (I = 0; I < Last; I++) {
                                 // The goal text is clipped to end 1 before column 1, so it cannot
                                 // run into the risk columns.
-                                Report.TextPrint(((TStrMd)(IntGoalColModel.GetModel(I))).Value, ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taLeft, ((double)((CyveviaFrame[0].EndPosition - 1))));
-                                Report.TextPrint(((TStrMd)(InherentRiskModel.GetModel(I))).Value, ((double)(CyveviaFrame[0].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                Report.TextPrint(((TStrMd)(ControlRiskModel.GetModel(I))).Value, ((double)(CyveviaFrame[1].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                Report.TextPrint(((TStrMd)(CombinedRiskModel.GetModel(I))).Value, ((double)(CyveviaFrame[2].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                Report.TextPrint(((TStrMd)(FulfillmentModel.GetModel(I))).Value, ((double)(CyveviaFrame[3].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint(((TStrMd)(IntGoalColModel.GetModel(I))).Value, 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taLeft, (CyveviaFrame[0].EndPosition - 1));
+                                Report.TextPrint(((TStrMd)(InherentRiskModel.GetModel(I))).Value, CyveviaFrame[0].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint(((TStrMd)(ControlRiskModel.GetModel(I))).Value, CyveviaFrame[1].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint(((TStrMd)(CombinedRiskModel.GetModel(I))).Value, CyveviaFrame[2].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint(((TStrMd)(FulfillmentModel.GetModel(I))).Value, CyveviaFrame[3].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 // A zero date means no date is set. A single space is printed in
                                 // its place, so the column still gets a cell.
                                 if ((((TDateMd)(DateModel.GetModel(I))).Value != (TDateTime)0)) {
-                                    Report.TextPrint(SysUtils.DateToStr(((TDateMd)(DateModel.GetModel(I))).Value), ((double)(CyveviaFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                    Report.TextPrint(SysUtils.DateToStr(((TDateMd)(DateModel.GetModel(I))).Value), CyveviaFrame[4].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 }
                                 else {
-                                    Report.TextPrint(" ", ((double)(CyveviaFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                    Report.TextPrint(" ", CyveviaFrame[4].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 }
-                                Report.TextPrint(((TStrMd)(SignModel.GetModel(I))).Value, ((double)(CyveviaFrame[5].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                Report.TextPrint(((TStrMd)(SignModel.GetModel(I))).Value, CyveviaFrame[5].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 // The reference is the last column, so it may wrap up to the right
                                 // margin.
-                                Report.LongTextPrint(((TStrMd)(RefModel.GetModel(I))).Value, ((double)(CyveviaFrame[6].EndPosition)), ((double)(Report.GlueToRightMargin())), 
+                                Report.LongTextPrint(((TStrMd)(RefModel.GetModel(I))).Value, CyveviaFrame[6].EndPosition, Report.GlueToRightMargin(), 
                                         TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                             }
                             Report.NewRow(TRowSpacing.rsExtraSmall, 6, null);
@@ -451,14 +451,14 @@ namespace RePrintWorkPaperUnit {
                             ErrorOnPost = new TErrorOnPost(TErrorOnPost.GetErrorNotationModel(Report.AppStorageUnit, aFormId, false));
                             try {
                                 if ((aStringList.Count > 24)) {
-                                    Report.TextPrint(aStringList[24], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                    Report.TextPrint(aStringList[24], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 }
-                                Report.NumberPrint(((double)(ErrorOnPost.SumDevError.Value)), ((double)(70)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
+                                Report.NumberPrint(ErrorOnPost.SumDevError.Value, 70, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
                                 Report.NewRow(TRowSpacing.rsNormal);
                                 if ((aStringList.Count > 25)) {
-                                    Report.TextPrint(aStringList[25], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                    Report.TextPrint(aStringList[25], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                 }
-                                Report.NumberPrint(((double)(ErrorOnPost.SumClassError.Value)), ((double)(70)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
+                                Report.NumberPrint(ErrorOnPost.SumClassError.Value, 70, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight, IntFormat);
                                 Report.NewRow(TRowSpacing.rsNormal);
                             }
                             finally {
@@ -513,7 +513,7 @@ namespace RePrintWorkPaperUnit {
                         if (((WorkProgramList != null) 
                                     && (WorkProgramList.Count > 0))) {
                             if ((aStringList.Count > 10)) {
-                                Report.TextPrint(aStringList[10], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
+                                Report.TextPrint(aStringList[10], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHeader1Grayscale));
                             }
                             Report.NewRow(TRowSpacing.rsNormal);
                             Report.NewRow(TRowSpacing.rsExtraSmall, 6, null);
@@ -522,12 +522,12 @@ namespace RePrintWorkPaperUnit {
                             // the status column, over the special-risk "X", which is right-aligned
                             // 5 before it.
                             if ((aStringList.Count > 38)) {
-                                Report.TextPrint(aStringList[11], ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[12], ((double)(CyveviaRowFrame[2].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[38], ((double)((CyveviaRowFrame[4].EndPosition - 15))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
-                                Report.TextPrint(aStringList[13], ((double)(CyveviaRowFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[11], 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[12], CyveviaRowFrame[2].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[38], (CyveviaRowFrame[4].EndPosition - 15), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                Report.TextPrint(aStringList[13], CyveviaRowFrame[4].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                                 if (ShowDateAndName) {
-                                    Report.TextPrint(aStringList[14], ((double)(CyveviaRowFrame[5].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                    Report.TextPrint(aStringList[14], CyveviaRowFrame[5].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                                 }
                                 Report.NewRow(TRowSpacing.rsNormal);
                             }
@@ -538,7 +538,7 @@ namespace RePrintWorkPaperUnit {
                                 // A post-type row with a header prints only that header line.
                                 if (StepRow.IsPostTypeModelRow() 
                                             && !string.IsNullOrEmpty(StepRow.StepRow.Header)) {
-                                    Report.TextPrint(StepRow.StepRow.Header, ((double)(0)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                    Report.TextPrint(StepRow.StepRow.Header, 0, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                     Report.NewRow(TRowSpacing.rsNormal);
                                 }
                                 else {
@@ -554,16 +554,16 @@ namespace RePrintWorkPaperUnit {
                                                         "TypeOfActionIndex", 0, false) - 1)))).Value)))) {
                                         // The step header is clipped to end before the post-type
                                         // column.
-                                        Report.TextPrint(StepRow.StepRow.StepModel.Header, ((double)(0)), 
+                                        Report.TextPrint(StepRow.StepRow.StepModel.Header, 0, 
                                                 TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taLeft, 
-                                                ((double)((CyveviaRowFrame[2].EndPosition - 1))));
-                                        Report.TextPrint(StepRow.StepRow.PostTypeStr, ((double)(CyveviaRowFrame[2].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                                (CyveviaRowFrame[2].EndPosition - 1));
+                                        Report.TextPrint(StepRow.StepRow.PostTypeStr, CyveviaRowFrame[2].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         if (StepRow.StepRow.When.SpecialRisk) {
-                                            Report.TextPrint("X", ((double)((CyveviaRowFrame[4].EndPosition - 5))), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight);
+                                            Report.TextPrint("X", (CyveviaRowFrame[4].EndPosition - 5), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall), TTabAlignment.taRight);
                                         }
-                                        Report.TextPrint(TWhen.WhenStatusSetToStr(Report.AppStorageUnit, StepRow.StepRow.When.Status), ((double)(CyveviaRowFrame[4].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                        Report.TextPrint(TWhen.WhenStatusSetToStr(Report.AppStorageUnit, StepRow.StepRow.When.Status), CyveviaRowFrame[4].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         if (ShowDateAndName) {
-                                            Report.TextPrint(StepRow.StepRow.WhenText, ((double)(CyveviaRowFrame[5].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                            Report.TextPrint(StepRow.StepRow.WhenText, CyveviaRowFrame[5].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                         }
                                         Report.NewRow(TRowSpacing.rsNormal, CyveviaRowFrame);
                                         if ((StepRow.StepRow.When != null)) {
@@ -572,8 +572,8 @@ namespace RePrintWorkPaperUnit {
                                             // leaving a blank line.
                                             if ((!string.IsNullOrEmpty(StepRow.StepRow.When.PeriodNumber) 
                                                             || !string.IsNullOrEmpty(StepRow.StepRow.When.Amount))) {
-                                                Report.TextPrint(StepRow.StepRow.When.PeriodNumber, ((double)(CyveviaRowFrame[0].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
-                                                Report.TextPrint(StepRow.StepRow.When.Amount, ((double)(CyveviaRowFrame[1].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                                Report.TextPrint(StepRow.StepRow.When.PeriodNumber, CyveviaRowFrame[0].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                                Report.TextPrint(StepRow.StepRow.When.Amount, CyveviaRowFrame[1].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                             }
                                             Report.NewRow(TRowSpacing.rsNormal);
                                             // A zero status date prints as an empty value after
@@ -588,11 +588,11 @@ namespace RePrintWorkPaperUnit {
                                             // printed after its label and ": ".
                                             if ((aStringList.Count > 30)) {
                                                 Report.TextPrint(((aStringList[28] + ": ") 
-                                                                + TempText), ((double)(CyveviaRowFrame[0].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                                                + TempText), CyveviaRowFrame[0].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                                 Report.TextPrint(((aStringList[29] + ": ") 
-                                                                + StepRow.StepRow.When.StatusSign), ((double)(CyveviaRowFrame[1].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                                                + StepRow.StepRow.When.StatusSign), CyveviaRowFrame[1].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                                 Report.TextPrint(((aStringList[30] + ": ") 
-                                                                + StepRow.StepRow.When.Referens), ((double)(CyveviaRowFrame[3].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
+                                                                + StepRow.StepRow.When.Referens), CyveviaRowFrame[3].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                             }
                                             Report.NewRow(TRowSpacing.rsNormal);
                                             // The step's help text is printed only when the
@@ -601,7 +601,7 @@ namespace RePrintWorkPaperUnit {
                                             if ((!string.IsNullOrEmpty(StepRow.StepRow.StepModel.Text) 
                                                             && RePaths.Units.RePaths.GetIncludeHelpTextWorkpaper())) {
                                                 Report.NewRow(TRowSpacing.rsExtraSmall, 6, null);
-                                                Report.LongTextPrint(StepRow.StepRow.StepModel.Text, ((double)(CyveviaRowFrame[0].EndPosition)), ((double)(CyveviaRowFrame[5].EndPosition)), 
+                                                Report.LongTextPrint(StepRow.StepRow.StepModel.Text, CyveviaRowFrame[0].EndPosition, CyveviaRowFrame[5].EndPosition, 
                                                         TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                                 Report.NewRow(TRowSpacing.rsNormal);
                                             }
@@ -610,9 +610,9 @@ namespace RePrintWorkPaperUnit {
                                             if ((!string.IsNullOrEmpty(StepRow.StepRow.When.Note) 
                                                             && (aStringList.Count > 31))) {
                                                 Report.NewRow(TRowSpacing.rsExtraSmall, 6, null);
-                                                Report.TextPrint(aStringList[31], ((double)(CyveviaRowFrame[0].EndPosition)), TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
+                                                Report.TextPrint(aStringList[31], CyveviaRowFrame[0].EndPosition, TAuditPrint.CnvFontAlias(TAuditFontAlias.afaHighStressSmall));
                                                 Report.NewRow(TRowSpacing.rsExtraSmall, 14, null);
-                                                Report.LongTextPrint(StepRow.StepRow.When.Note, ((double)(CyveviaRowFrame[0].EndPosition)), ((double)(CyveviaRowFrame[5].EndPosition)), 
+                                                Report.LongTextPrint(StepRow.StepRow.When.Note, CyveviaRowFrame[0].EndPosition, CyveviaRowFrame[5].EndPosition, 
                                                         TAuditPrint.CnvFontAlias(TAuditFontAlias.afaSmall));
                                                 Report.NewRow(TRowSpacing.rsNormal);
                                             }

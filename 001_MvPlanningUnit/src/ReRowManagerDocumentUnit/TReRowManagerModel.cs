@@ -14,7 +14,7 @@ namespace ReRowManagerDocumentUnit
         /// manager's storage id before reading the user balance sheet.
         /// </summary>
         internal AccountVisualRows.TVisualRowManager GetBalanceSheetVisualRowManager() {
-          FAppStorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.AuditStorageUnitList.Find(((AuditModelManagerUnit.TAuditModelManager)(object)ModelManager).StorageUnit.Id);
+          FAppStorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.AuditStorageUnitList.Find(((AuditModelManagerUnit.TAuditModelManager)ModelManager).StorageUnit.Id);
           return ((AuditStorageUnit.TAuditStorageUnit)(object)(FAppStorageUnit)).UserBalanceSheetVisualRowManager;
         }
     
@@ -30,7 +30,7 @@ namespace ReRowManagerDocumentUnit
         /// The storage unit is looked up once here through the model manager's storage id, so the
         /// other getters have a unit to cast.
         /// </summary>
-        public TReRowManagerModel(DataModelTypes.IMEPModelManager ModelManager) : base(ModelManager) => FAppStorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.AuditStorageUnitList.Find(((AuditModelManagerUnit.TAuditModelManager)(object)base.ModelManager).StorageUnit.Id);
+        public TReRowManagerModel(DataModelTypes.IMEPModelManager ModelManager) : base(ModelManager) => FAppStorageUnit = AuditAppUnit.Units.AuditAppUnit.AuditApp.AuditStorageUnitList.Find(((AuditModelManagerUnit.TAuditModelManager)base.ModelManager).StorageUnit.Id);
         
         [Browsable(false)]
         public AccountVisualRows.TVisualRowManager IncomeStatementVisualRowManager {

@@ -183,7 +183,7 @@ namespace ReRowManagerDocumentUnit
 				double OutRoundBS = 0;
 				// The rounding row is looked for only when the data manager has UseRoundRow set.
 				// Otherwise OutRoundBS stays 0.
-				if (((CustomDataRows.TCustomDataRowManager) AuditStorageUnit.BalanceSheetVisualRowManager.DataRowManager).UseRoundRow)
+				if (AuditStorageUnit.BalanceSheetVisualRowManager.DataRowManager.UseRoundRow)
 				{
 					RoundParent = AuditStorageUnit.BalanceSheetVisualRowManager.FindRow("{0CFE1EA4-CD98-4D79-A8FE-F4952FD4F6EA}");
 					if (RoundParent != null)
@@ -192,7 +192,7 @@ namespace ReRowManagerDocumentUnit
 						int ChildIndex;
 						// The extra -1 leaves the last child out of the search. That child is
 						// never matched as the rounding row.
-						int Limit = ((RowUnit.TRow) RoundParent).ChildCount - 1 - 1;
+						int Limit = RoundParent.ChildCount - 1 - 1;
 						ChildIndex = FirstChild;
 						if (Limit >= ChildIndex)
 						{
@@ -218,7 +218,7 @@ namespace ReRowManagerDocumentUnit
 					// rows below.
 					OutRoundBS = ((double) TopColumn.Values[0]);
 				}
-				OutBS = ((double) 0);
+				OutBS = 0;
 				Row = AuditStorageUnit.BalanceSheetVisualRowManager.FindRow("SUM{63C25E58-29DA-42AF-A314-1275BA428194}");
 				// A sum row that cannot be found counts as 0. With both missing the sheet counts
 				// as balanced.
@@ -226,7 +226,7 @@ namespace ReRowManagerDocumentUnit
 				{
 					OutBS = ((double) Row.Values[0]);
 				}
-				InBS = ((double) 0);
+				InBS = 0;
 				Row = AuditStorageUnit.BalanceSheetVisualRowManager.FindRow("SUM{AA257EC3-36EF-4EFD-8D21-C0AF05A533D1}");
 				if (Row != null)
 				{
@@ -316,7 +316,7 @@ namespace ReRowManagerDocumentUnit
 				bool Result = false;
 				CustomVisualRows.TCustomVisualRow BalanceRoot;
 				CustomVisualRows.TCustomVisualRow IncomeRoot;
-				BalanceRoot = ((CustomVisualRows.TCustomVisualRow) ((CustomVisualRows.TCustomVisualRowManager) AuditStorageUnit.BalanceSheetVisualRowManager).Root);
+				BalanceRoot = ((CustomVisualRows.TCustomVisualRow) AuditStorageUnit.BalanceSheetVisualRowManager.Root);
 				int FirstBalanceIndex = 0;
 				int BalanceLimit = (System.Convert.ToInt32(BalanceRoot.ChildCount) - 1);
 				i = FirstBalanceIndex;
@@ -354,7 +354,7 @@ namespace ReRowManagerDocumentUnit
 						i = i + 1;
 					} while (i != BalanceLimit);
 				}
-				IncomeRoot = ((CustomVisualRows.TCustomVisualRow) ((CustomVisualRows.TCustomVisualRowManager) AuditStorageUnit.IncomeStatementVisualRowManager).Root);
+				IncomeRoot = ((CustomVisualRows.TCustomVisualRow) AuditStorageUnit.IncomeStatementVisualRowManager.Root);
 				int FirstIncomeIndex = 0;
 				int IncomeLimit = (System.Convert.ToInt32(IncomeRoot.ChildCount) - 1);
 				i = FirstIncomeIndex;
@@ -425,27 +425,27 @@ namespace ReRowManagerDocumentUnit
 				{
 					// At the first five levels the last child is skipped because of the extra -1.
 					// Only the sixth level visits every child.
-					LastII = ((RowUnit.TRow) ChildRow).ChildCount - 1 - 1;
+					LastII = ChildRow.ChildCount - 1 - 1;
 					for (II = 0; II <= LastII; II++)
 					{
 						VisualAccountRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) ChildRow)[II]);
-						LastJJ = ((RowUnit.TRow) VisualAccountRow).ChildCount - 1 - 1;
+						LastJJ = VisualAccountRow.ChildCount - 1 - 1;
 						for (JJ = 0; JJ <= LastJJ; JJ++)
 						{
 							CategoryRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) VisualAccountRow)[JJ]);
-							LastKK = ((RowUnit.TRow) CategoryRow).ChildCount - 1 - 1;
+							LastKK = CategoryRow.ChildCount - 1 - 1;
 							for (KK = 0; KK <= LastKK; KK++)
 							{
 								GroupRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) CategoryRow)[KK]);
-								LastLL = ((RowUnit.TRow) GroupRow).ChildCount - 1 - 1;
+								LastLL = GroupRow.ChildCount - 1 - 1;
 								for (LL = 0; LL <= LastLL; LL++)
 								{
 									SubChildRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) GroupRow)[LL]);
-									LastMM = ((RowUnit.TRow) SubChildRow).ChildCount - 1 - 1;
+									LastMM = SubChildRow.ChildCount - 1 - 1;
 									for (MM = 0; MM <= LastMM; MM++)
 									{
 										WantingRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) SubChildRow)[MM]);
-										LastNN = ((RowUnit.TRow) WantingRow).ChildCount - 1;
+										LastNN = WantingRow.ChildCount - 1;
 										for (NN = 0; NN <= LastNN; NN++)
 										{
 											LeafRow = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) WantingRow)[NN]);
@@ -453,13 +453,13 @@ namespace ReRowManagerDocumentUnit
 											// is an account row, it is checked again on every pass
 											// through the inner loops, and only when those loops
 											// run, which needs children down to the leaf level.
-											if (((object) SubChildRow is AccountVisualRows.TVisualAccountRow) || ((object) SubChildRow is SplitAccountRowAttributeUnit.TSplitAccountRow))
+											if ((SubChildRow is AccountVisualRows.TVisualAccountRow) || (SubChildRow is SplitAccountRowAttributeUnit.TSplitAccountRow))
 											{
-												Parent = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) SubChildRow).Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
-												Parent1 = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) GroupRow).Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent = ((CustomVisualRows.TCustomVisualRow) SubChildRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent1 = ((CustomVisualRows.TCustomVisualRow) GroupRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 												// If the parent has the attribute but a grandparent
 												// lacks it, GetInstance below is called on null.
-												Parent2 = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) GroupRow).Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent2 = ((CustomVisualRows.TCustomVisualRow) GroupRow.Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 												if (Parent != null)
 												{
 													Post2 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent.GetInstance()).PostId;
@@ -474,11 +474,11 @@ namespace ReRowManagerDocumentUnit
 													}
 												}
 											}
-											else if (((object) WantingRow is AccountVisualRows.TVisualAccountRow) || ((object) WantingRow is SplitAccountRowAttributeUnit.TSplitAccountRow))
+											else if ((WantingRow is AccountVisualRows.TVisualAccountRow) || (WantingRow is SplitAccountRowAttributeUnit.TSplitAccountRow))
 											{
-												Parent = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) WantingRow).Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
-												Parent1 = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) SubChildRow).Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
-												Parent2 = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) SubChildRow).Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent = ((CustomVisualRows.TCustomVisualRow) WantingRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent1 = ((CustomVisualRows.TCustomVisualRow) SubChildRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent2 = ((CustomVisualRows.TCustomVisualRow) SubChildRow.Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 												if (Parent != null)
 												{
 													Post2 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent.GetInstance()).PostId;
@@ -491,11 +491,11 @@ namespace ReRowManagerDocumentUnit
 													}
 												}
 											}
-											else if (((object) LeafRow is AccountVisualRows.TVisualAccountRow) || ((object) LeafRow is SplitAccountRowAttributeUnit.TSplitAccountRow))
+											else if ((LeafRow is AccountVisualRows.TVisualAccountRow) || (LeafRow is SplitAccountRowAttributeUnit.TSplitAccountRow))
 											{
-												Parent = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) LeafRow).Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
-												Parent1 = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) WantingRow).Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
-												Parent2 = ((CustomVisualRows.TCustomVisualRow) ((RowUnit.TRow) WantingRow).Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent = ((CustomVisualRows.TCustomVisualRow) LeafRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent1 = ((CustomVisualRows.TCustomVisualRow) WantingRow.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
+												Parent2 = ((CustomVisualRows.TCustomVisualRow) WantingRow.Parent.Parent).RowAttributes.ContainsId("{2E18B8B9-020A-41D6-9B21-E5068E55B934}");
 												if (Parent != null)
 												{
 													Post2 = ((WorkPageRowAttributeUnit.TWorkPageRowAttribute) Parent.GetInstance()).PostId;

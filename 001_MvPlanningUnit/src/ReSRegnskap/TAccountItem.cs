@@ -27,7 +27,7 @@ namespace ReSRegnskap
 			System.String PrintFont = default;
 			
 			PrintFont = AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Normal);
-			FormatFloat = new FormatListUnit.TFormatFloat((CyveviaFormattingUnit.TShowZero)(CyveviaFormattingUnit.TShowZero.szBoth), (CyveviaFormattingUnit.TShowThousandOptions)(CyveviaFormattingUnit.TShowThousandOptions.stoSmallSpace), "", false, (CyveviaFormattingUnit.TDecimalSeparator)(CyveviaFormattingUnit.TDecimalSeparator.dsDefault), (System.Int32)(2), (System.Int32)(2), (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fffDefault));
+			FormatFloat = new FormatListUnit.TFormatFloat(CyveviaFormattingUnit.TShowZero.szBoth, CyveviaFormattingUnit.TShowThousandOptions.stoSmallSpace, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault, 2, 2, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fffDefault);
 			// An Id of "0" leaves the number column blank, and the name is still printed.
 			if (Id != "0")
 			{Report.TextPrint(Id, 0, PrintFont, ReportTypesUnit.TTabAlignment.taLeftAdjust);}
@@ -72,20 +72,20 @@ namespace ReSRegnskap
 		public void Free() => TObjectHelper.Free(this);
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String ClassName(ReSRegnskap.TAccountItem.va Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean ClassNameIs(ReSRegnskap.TAccountItem.va Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ReSRegnskap.TAccountItem.va Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Type ClassInfo(ReSRegnskap.TAccountItem.va Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean InheritsFrom(ReSRegnskap.TAccountItem.va Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Reflection.MemberInfo MethodAddress(ReSRegnskap.TAccountItem.va Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String MethodName(ReSRegnskap.TAccountItem.va Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String ClassName(ReSRegnskap.TAccountItem.va Self) => TObjectHelper.ClassName(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean ClassNameIs(ReSRegnskap.TAccountItem.va Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs(Self, Name);
+		[Borland.Delphi.TMethodAttribute(4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ReSRegnskap.TAccountItem.va Self) => TObjectHelper.ClassParent(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Type ClassInfo(ReSRegnskap.TAccountItem.va Self) => TObjectHelper.ClassInfo(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean InheritsFrom(ReSRegnskap.TAccountItem.va Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(ReSRegnskap.TAccountItem.va Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress(Self, AName);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String MethodName(ReSRegnskap.TAccountItem.va Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 		public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.FieldAddress(this, AName);
 		public void Dispatch(ref System.Object Message) => TObjectHelper.Dispatch(this, ref Message);
 		/// <summary>

@@ -17,20 +17,20 @@ namespace ReSRegnskap
 		public void Free() => TObjectHelper.Free(this);
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String ClassName(ReSRegnskap.TAccountLedgerItem.uy Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean ClassNameIs(ReSRegnskap.TAccountLedgerItem.uy Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ReSRegnskap.TAccountLedgerItem.uy Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Type ClassInfo(ReSRegnskap.TAccountLedgerItem.uy Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean InheritsFrom(ReSRegnskap.TAccountLedgerItem.uy Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Reflection.MemberInfo MethodAddress(ReSRegnskap.TAccountLedgerItem.uy Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String MethodName(ReSRegnskap.TAccountLedgerItem.uy Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String ClassName(ReSRegnskap.TAccountLedgerItem.uy Self) => TObjectHelper.ClassName(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean ClassNameIs(ReSRegnskap.TAccountLedgerItem.uy Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs(Self, Name);
+		[Borland.Delphi.TMethodAttribute(4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ReSRegnskap.TAccountLedgerItem.uy Self) => TObjectHelper.ClassParent(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Type ClassInfo(ReSRegnskap.TAccountLedgerItem.uy Self) => TObjectHelper.ClassInfo(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean InheritsFrom(ReSRegnskap.TAccountLedgerItem.uy Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(ReSRegnskap.TAccountLedgerItem.uy Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress(Self, AName);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String MethodName(ReSRegnskap.TAccountLedgerItem.uy Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 		public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.FieldAddress(this, AName);
 		public void Dispatch(ref System.Object Message) => TObjectHelper.Dispatch(this, ref Message);
 		/// <summary>

@@ -61,9 +61,9 @@ namespace ReSRegnskap
         {
           // With closing balances shown, the totals sit under the two most recent year columns,
           // each 20 units left of the next; for 3 years, le prints at 105 and ub at 125.
-          NumberPrint(le, (double)(165 - FNumOfYears * 20), Str, ReportTypesUnit.TTabAlignment.taRight, formatfloat);
+          NumberPrint(le, (165 - FNumOfYears * 20), Str, ReportTypesUnit.TTabAlignment.taRight, formatfloat);
           if (FNumOfYears > 0)
-            NumberPrint(ub, (double)(165 - (FNumOfYears - 1) * 20), Str, ReportTypesUnit.TTabAlignment.taRight, formatfloat);
+            NumberPrint(ub, (165 - (FNumOfYears - 1) * 20), Str, ReportTypesUnit.TTabAlignment.taRight, formatfloat);
         }
         else
         {
@@ -215,7 +215,7 @@ namespace ReSRegnskap
         if (Row[i] is AccountVisualRows.TVisualAccountRow)
         {
           a.Child = ((AccountVisualRows.TVisualAccountRow)Row[i]);
-          string AccountId = (a.Child as CustomRuntimeVisualRows.TRuntimeAccountRow).RowAccount.AccountId;
+          string AccountId = a.Child.RowAccount.AccountId;
           AccountsManagerInterfaceUnit.IAccount Account = ReSRegnskap.Units.ReSRegnskap.AM.GetAccount(AccountId);        
             if ((a.Child.Values[0] != 0) ||
               (a.Child.Values[1] != 0) ||
@@ -354,7 +354,7 @@ namespace ReSRegnskap
               if (Row[i] is AccountVisualRows.TVisualAccountRow)
               {
                 a.Child = ((AccountVisualRows.TVisualAccountRow)Row[i]);
-                AccountId = (a.Child as CustomRuntimeVisualRows.TRuntimeAccountRow).RowAccount.AccountId;
+                AccountId = a.Child.RowAccount.AccountId;
                 Account = ReSRegnskap.Units.ReSRegnskap.AM.GetAccount(AccountId);
                 AccountName = Account.GetAccountName();
                 Closing = (double)a.Child.Values[0];
@@ -594,7 +594,7 @@ namespace ReSRegnskap
         // with FThisYear 2020 and FNumOfYears 2, this prints 2018 at 123, 2019 at 144 and 2020 at
         // 165.
         for (i = FNumOfYears; i>=0; i--)
-          TextPrint(Borland.Vcl.Units.SysUtils.IntToStr(FThisYear - FNumOfYears + i), (double)(165 - i * 21), CnvFontAlias(AuditPrint.TAuditFontAlias.afBold2));
+          TextPrint(Borland.Vcl.Units.SysUtils.IntToStr(FThisYear - FNumOfYears + i), (165 - i * 21), CnvFontAlias(AuditPrint.TAuditFontAlias.afBold2));
       }
       else
       {        

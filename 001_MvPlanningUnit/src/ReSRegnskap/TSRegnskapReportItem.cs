@@ -39,7 +39,7 @@ namespace ReSRegnskap
 			PrintFont = AuditPrint.Units.AuditPrint.CnvFontAlias(AuditPrint.TAuditFontAlias.Small);
 			// Two decimals, small-space thousand grouping, zeros always shown; the same format as
 			// the account rows, so columns align.
-			FormatFloat = new FormatListUnit.TFormatFloat((CyveviaFormattingUnit.TShowZero)(CyveviaFormattingUnit.TShowZero.szBoth), (CyveviaFormattingUnit.TShowThousandOptions)(CyveviaFormattingUnit.TShowThousandOptions.stoSmallSpace), "", false, (CyveviaFormattingUnit.TDecimalSeparator)(CyveviaFormattingUnit.TDecimalSeparator.dsDefault), (System.Int32)(2), (System.Int32)(2), (FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c)(FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fffDefault));
+			FormatFloat = new FormatListUnit.TFormatFloat(CyveviaFormattingUnit.TShowZero.szBoth, CyveviaFormattingUnit.TShowThousandOptions.stoSmallSpace, "", false, CyveviaFormattingUnit.TDecimalSeparator.dsDefault, 2, 2, FormatListUnit.TFormatFloat.__nee0afb030fe0274152779b8c.fffDefault);
 			LE = 0; IB = 0; UB = 0;
 			// The whole line, accounts and total, is kept inside one no-page-break block;
 			// NoPgBreakEnd at the end must stay paired with this call.
@@ -53,12 +53,12 @@ namespace ReSRegnskap
 				{
 					// Resizing inside the loop keeps existing values and zero-fills the array on
 					// the first pass, so it holds Num_Of_Years + 1 running year totals.
-					System.Array.Resize(ref UBList, (Int32)System.Math.Max(Num_Of_Years + 1, 0));
+					System.Array.Resize(ref UBList, System.Math.Max(Num_Of_Years + 1, 0));
 					for (I = 0; I <= Num_Of_Years; I++)
 					{
 						// Every account must carry an UBList of at least Num_Of_Years + 1 entries,
 						// or indexing fails here.
-						UBList[I] = (System.Double)(checked(UBList[I] + AItem.UBList[I]));
+						UBList[I] = checked(UBList[I] + AItem.UBList[I]);
 					}
 					// Index 0 is the current year and index 1 the year before, which is used as
 					// the opening balance. With Num_Of_Years = 0 the IB total stays 0.
@@ -130,20 +130,20 @@ namespace ReSRegnskap
 		public void Free() => TObjectHelper.Free(this);
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String ClassName(ReSRegnskap.TSRegnskapReportItem.uz Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean ClassNameIs(ReSRegnskap.TSRegnskapReportItem.uz Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ReSRegnskap.TSRegnskapReportItem.uz Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Type ClassInfo(ReSRegnskap.TSRegnskapReportItem.uz Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean InheritsFrom(ReSRegnskap.TSRegnskapReportItem.uz Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Reflection.MemberInfo MethodAddress(ReSRegnskap.TSRegnskapReportItem.uz Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String MethodName(ReSRegnskap.TSRegnskapReportItem.uz Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String ClassName(ReSRegnskap.TSRegnskapReportItem.uz Self) => TObjectHelper.ClassName(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean ClassNameIs(ReSRegnskap.TSRegnskapReportItem.uz Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs(Self, Name);
+		[Borland.Delphi.TMethodAttribute(4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ReSRegnskap.TSRegnskapReportItem.uz Self) => TObjectHelper.ClassParent(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Type ClassInfo(ReSRegnskap.TSRegnskapReportItem.uz Self) => TObjectHelper.ClassInfo(Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean InheritsFrom(ReSRegnskap.TSRegnskapReportItem.uz Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(ReSRegnskap.TSRegnskapReportItem.uz Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress(Self, AName);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String MethodName(ReSRegnskap.TSRegnskapReportItem.uz Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 		public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.FieldAddress(this, AName);
 		public void Dispatch(ref System.Object Message) => TObjectHelper.Dispatch(this, ref Message);
 		/// <summary>

@@ -40,37 +40,37 @@ namespace ReTypes
 		public __na21253d601aa31a4612b438b ClassType() { return TObjectHelper.ClassType( this ); }
 
 		[TMethod( TMethodKind.Class )]
-		public static string ClassName(fn Self) { return TObjectHelper.ClassName( (__na21253d601aa31a4612b438b)Self ); }
+		public static string ClassName(fn Self) { return TObjectHelper.ClassName( Self ); }
 
 		[TMethod( TMethodKind.Class )]
-		public static bool ClassNameIs(fn Self, [In] string Name) { return TObjectHelper.ClassNameIs( (__na21253d601aa31a4612b438b)Self, Name ); }
+		public static bool ClassNameIs(fn Self, [In] string Name) { return TObjectHelper.ClassNameIs( Self, Name ); }
 
 		[TMethod( TMethodKind.Class )]
 		[return: TAliasType( typeof( __na21253d601aa31a4612b438b ) )]
-		public static __na21253d601aa31a4612b438b ClassParent(fn Self) { return TObjectHelper.ClassParent( (__na21253d601aa31a4612b438b)Self ); }
+		public static __na21253d601aa31a4612b438b ClassParent(fn Self) { return TObjectHelper.ClassParent( Self ); }
 
 		[TMethod( TMethodKind.Class )]
-		public static System.Type ClassInfo(fn Self) { return TObjectHelper.ClassInfo( (__na21253d601aa31a4612b438b)Self ); }
+		public static System.Type ClassInfo(fn Self) { return TObjectHelper.ClassInfo( Self ); }
 
 		[TMethod( TMethodKind.Class )]
-		public static bool InheritsFrom(fn Self, __na21253d601aa31a4612b438b AClass) { return TObjectHelper.InheritsFrom( (__na21253d601aa31a4612b438b)Self, AClass ); }
+		public static bool InheritsFrom(fn Self, __na21253d601aa31a4612b438b AClass) { return TObjectHelper.InheritsFrom( Self, AClass ); }
 
 		[TMethod( TMethodKind.Class )]
-		public static System.Reflection.MemberInfo MethodAddress(fn Self, [In] string AName) { return TObjectHelper.MethodAddress( (__na21253d601aa31a4612b438b)Self, AName ); }
+		public static System.Reflection.MemberInfo MethodAddress(fn Self, [In] string AName) { return TObjectHelper.MethodAddress( Self, AName ); }
 
 		[TMethod( TMethodKind.Class )]
-		public static string MethodName(fn Self, System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName( (__na21253d601aa31a4612b438b)Self, ACode ); }
+		public static string MethodName(fn Self, System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName( Self, ACode ); }
 
 		public object FieldAddress([In] string AName) { return TObjectHelper.FieldAddress( this, AName ); }
 
 		public void Dispatch(ref object Message) { TObjectHelper.Dispatch( this, ref Message ); }
 
-		internal TReportIncludePageSet FPages = ((TReportIncludePageSet)(0));
-		internal TWhenStatusSet FStatus = ((TWhenStatusSet)(0));
+		internal TReportIncludePageSet FPages = 0;
+		internal TWhenStatusSet FStatus = 0;
 		internal bool FIncludePostsWithoutAnyNotes = false;
 		internal bool FIncludePostsWithoutStatus1;
 		internal bool FIncludePostsWithoutStatus2;
-		internal TReportIncludeOptionSet FOptions = ((TReportIncludeOptionSet)(0));
+		internal TReportIncludeOptionSet FOptions = 0;
 		internal string FCaption;
 		internal string FHeaderIndex;
 
@@ -81,7 +81,7 @@ namespace ReTypes
 		private static TReportIncludeOptionSet SeparateOptions(string OptionsStr)
 		{
 			TStringList OptionsList;
-			TReportIncludeOptionSet ResultOptions = ((TReportIncludeOptionSet)(0));
+			TReportIncludeOptionSet ResultOptions = 0;
 
 			OptionsList = new TStringList();
 			// Only commas split entries; without this, spaces would also split the text into
@@ -112,7 +112,7 @@ namespace ReTypes
 			TStringList PageGroupsList;
 			int I;
 			TReportIncludePageGroup PageGroup;
-			TReportIncludePageSet ResultPageGroups = ((TReportIncludePageSet)(0));
+			TReportIncludePageSet ResultPageGroups = 0;
 
 			PageGroupsList = new TStringList();
 			PageGroupsList.StrictDelimiter = true;
@@ -167,7 +167,7 @@ namespace ReTypes
 			{
 				// The bound check keeps the shift inside the 16-bit set. Bits 0 and 2 produce
 				// "0,2", the format SeparateIncludePageGroups reads.
-				if( (byte)I < 16 )     if( ( ((ushort)Self.FPages & ( 1 << (byte)I )) != 0 ) ) PageGroupsList.Add( SysUtils.IntToStr( ((int)(sbyte)(byte)I) ) );
+				if( (byte)I < 16 )     if( ( ((ushort)Self.FPages & ( 1 << (byte)I )) != 0 ) ) PageGroupsList.Add( SysUtils.IntToStr( ((sbyte)(byte)I) ) );
 			};
 			MakeIncludePageGroupsResult = PageGroupsList.CommaText;
 			PageGroupsList.Free();

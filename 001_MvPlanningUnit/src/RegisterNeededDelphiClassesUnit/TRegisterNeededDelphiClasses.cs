@@ -242,8 +242,8 @@ namespace RegisterNeededDelphiClassesUnit
 		{
 			// The creator is cast explicitly to IWordProcessorAttributeCreator, which is the type
 			// RegisterCreator receives.
-			WordProcessorAttributes.TWordProcessorAttributeFactory.RegisterCreator("{467B9142-D31F-4FF2-8F1B-C2C6B96F14EF}", (WordProcessorAttributes.IWordProcessorAttributeCreator)new AuditWpAttributeUnit.TAuditWpAttributeCreator());
-			WordProcessorAttributes.TWordProcessorAttributeFactory.RegisterCreator("{9B7EB8D6-843E-4125-A0A6-73C86BE4C894}", (WordProcessorAttributes.IWordProcessorAttributeCreator)new AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator());
+			WordProcessorAttributes.TWordProcessorAttributeFactory.RegisterCreator("{467B9142-D31F-4FF2-8F1B-C2C6B96F14EF}", new AuditWpAttributeUnit.TAuditWpAttributeCreator());
+			WordProcessorAttributes.TWordProcessorAttributeFactory.RegisterCreator("{9B7EB8D6-843E-4125-A0A6-73C86BE4C894}", new AuditWpTemplateAttributeUnit.TAuditWpTemplateAttributeCreator());
 			// Four error handlers go to the single TRegisterErrorSeeker instance in this order:
 			// audit steps, fundamental data, row manager, follow-up checklist.
 			ErrorRegistrationUnit.TRegisterErrorSeeker.GetInstance().Register(new MvAuditStepErrorUnit.TAuditStepErrorHandler());
@@ -252,7 +252,7 @@ namespace RegisterNeededDelphiClassesUnit
 			ErrorRegistrationUnit.TRegisterErrorSeeker.GetInstance().Register(new MvFollowUpCheckListUnit.TFollowUpCheckListErrorHandler());
 			// This creator is registered after the error handlers. It has nothing to do with those
 			// handlers and only completes the set of creators.
-			WordProcessorAttributes.TWordProcessorAttributeFactory.RegisterCreator("{FBDEAE1D-93B7-4C18-A04F-E534869127F7}", (WordProcessorAttributes.IWordProcessorAttributeCreator)new AuditWpUtilsUnit.TReWordProcessorAttributeCreator());
+			WordProcessorAttributes.TWordProcessorAttributeFactory.RegisterCreator("{FBDEAE1D-93B7-4C18-A04F-E534869127F7}", new AuditWpUtilsUnit.TReWordProcessorAttributeCreator());
 		}
 
 		/// <summary>

@@ -44,14 +44,14 @@ namespace RiskFrameUnit
 		}
 		
 		public void AddInherentRisk([In]System.String Note, System.Boolean SR, [In]System.String PostConnections, [In]System.String AccountClaimConnections) {
-			this.FList.Add((System.Object)new TInherentRiskObj(Note, SR, PostConnections, AccountClaimConnections));
+			this.FList.Add(new TInherentRiskObj(Note, SR, PostConnections, AccountClaimConnections));
 		}
 		
 		/// <summary>
 		/// Control risks are stored with an empty risk type, so their Notation is just the note.
 		/// </summary>
 		public void AddControlRisk([In]System.String Note) {
-			this.FList.Add((System.Object)new TControlRiskObj("", Note));
+			this.FList.Add(new TControlRiskObj("", Note));
 		}
 		
 		[BrowsableAttribute(false)]
@@ -83,20 +83,20 @@ namespace RiskFrameUnit
 		[return: TAliasTypeAttribute(typeof(TClass))]
 		public TClass ClassType() {return TObjectHelper.ClassType(this);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName((TClass)Self);}
+		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs((TClass)Self, Name);}
+		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs(Self, Name);}
 		[TMethodAttribute(MethodKind.Class)]
 		[return: TAliasTypeAttribute(typeof(TClass))]
-		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent((TClass)Self);}
+		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo((TClass)Self);}
+		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom((TClass)Self, AClass);}
+		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom(Self, AClass);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress((TClass)Self, AName);}
+		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress(Self, AName);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName((TClass)Self, ACode);}
+		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName(Self, ACode);}
 		public System.Object FieldAddress([In]System.String AName) {return TObjectHelper.FieldAddress(this, AName);}
 		public void Dispatch(ref System.Object Message) {TObjectHelper.Dispatch(this, ref Message);}
 		
@@ -159,20 +159,20 @@ namespace RiskFrameUnit
 		[return: TAliasTypeAttribute(typeof(TClass))]
 		public TClass ClassType() {return TObjectHelper.ClassType(this);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName((TClass)Self);}
+		public static System.String ClassName(TClass Self) {return TObjectHelper.ClassName(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs((TClass)Self, Name);}
+		public static System.Boolean ClassNameIs(TClass Self, [In]System.String Name) {return TObjectHelper.ClassNameIs(Self, Name);}
 		[TMethodAttribute(MethodKind.Class)]
 		[return: TAliasTypeAttribute(typeof(TClass))]
-		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent((TClass)Self);}
+		public static TClass ClassParent(TClass Self) {return TObjectHelper.ClassParent(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo((TClass)Self);}
+		public static System.Type ClassInfo(TClass Self) {return TObjectHelper.ClassInfo(Self);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom((TClass)Self, AClass);}
+		public static System.Boolean InheritsFrom(TClass Self, TClass AClass) {return TObjectHelper.InheritsFrom(Self, AClass);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress((TClass)Self, AName);}
+		public static System.Reflection.MemberInfo MethodAddress(TClass Self, [In]System.String AName) {return TObjectHelper.MethodAddress(Self, AName);}
 		[TMethodAttribute(MethodKind.Class)]
-		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName((TClass)Self, ACode);}
+		public static System.String MethodName(TClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName(Self, ACode);}
 		public System.Object FieldAddress([In]System.String AName) {return TObjectHelper.FieldAddress(this, AName);}
 		public void Dispatch(ref System.Object Message) {TObjectHelper.Dispatch(this, ref Message);}
 		

@@ -132,7 +132,7 @@ namespace RiskFrameUnit
 
 				if (RiskGridMd != null)
 				{
-					RowIdx = (Int32)InherentRisk_MvEndless.Row - 1;
+					RowIdx = InherentRisk_MvEndless.Row - 1;
 
 					if ((RowIdx >= 0) && (RiskGridMd.RowCount() > RowIdx))
 					{
@@ -186,7 +186,7 @@ namespace RiskFrameUnit
 		internal void PostConnectionDlg()
 		{
 			TGridMd GridModel = (TGridMd)FBaseModel.GetModelWithAddress("inherentrisk-grid");
-			Int32 RowIdx = (Int32)InherentRisk_MvEndless.Row;
+			Int32 RowIdx = InherentRisk_MvEndless.Row;
 			string PostConnections;
 			bool ClickInAccountAssert = false;
 
@@ -214,7 +214,7 @@ namespace RiskFrameUnit
 		internal void AccountClaimConnectionDlg()
 		{
 			TGridMd GridModel = (TGridMd)FBaseModel.GetModelWithAddress("inherentrisk-grid");
-			Int32 RowIdx = (Int32)InherentRisk_MvEndless.Row;
+			Int32 RowIdx = InherentRisk_MvEndless.Row;
 
 			if ((RowIdx > 0) && (GridModel != null))
 			{
@@ -292,7 +292,7 @@ namespace RiskFrameUnit
 			Int32 I;
 			TGridMd GridModel = (TGridMd)FBaseModel.GetModelWithAddress("inherentrisk-grid");
 
-			Int32 RowIdx = (Int32)InherentRisk_MvEndless.Row;
+			Int32 RowIdx = InherentRisk_MvEndless.Row;
 			if ((RowIdx > 0) && (GridModel != null))
 			{
 				PostList = TMvUtil.GetGridCellStrValue(GridModel, "postconnectionlist-str", RowIdx);
@@ -320,7 +320,7 @@ namespace RiskFrameUnit
 			Int32 RowIdx;
 
 			GridModel = (TGridMd)FBaseModel.GetModelWithAddress("inherentrisk-grid");
-			RowIdx = (Int32)InherentRisk_MvEndless.Row;
+			RowIdx = InherentRisk_MvEndless.Row;
 			if ((RowIdx > 0) && (GridModel != null))
 			{
 				PostList = TMvUtil.GetGridCellStrValue(GridModel, "postconnectionlist-str", RowIdx);
@@ -340,7 +340,7 @@ namespace RiskFrameUnit
 			Int32 RowIdx;
 
 			GridModel = (TGridMd)FBaseModel.GetModelWithAddress("inherentrisk-grid");
-			RowIdx = (Int32)InherentRisk_MvEndless.Row;
+			RowIdx = InherentRisk_MvEndless.Row;
 			if ((RowIdx > 0) && (GridModel != null))
 			{
 				PostList = TMvUtil.GetGridCellStrValue(GridModel, "postconnectionlist-str", RowIdx);

@@ -22,7 +22,7 @@ namespace ScaleUtilsUnit
 		/// </summary>
 		internal static void ScaleGlyph(TBitmap Glyph, int MaxSize, TColor BackgroundColor, bool UseAutoTransparent)
 		{
-			int NewWidth = (int) System.Math.Round(((Borland.Vcl.TGraphic) Glyph).Width * Forms.Screen.PixelsPerInch / 96.0);
+			int NewWidth = (int) System.Math.Round(Glyph.Width * Forms.Screen.PixelsPerInch / 96.0);
 			NewWidth = Borland.Vcl.Units.Math.Min(NewWidth, MaxSize);
 			System.Drawing.Graphics g = null;
 			TMemoryStream TempStream = new TMemoryStream();
@@ -34,7 +34,7 @@ namespace ScaleUtilsUnit
 			{
 				// The bottom-left pixel is taken as the transparent colour, the usual glyph
 				// convention. GetPixel throws if the glyph has zero height.
-				System.Drawing.Color TransparentColor = TempBitmap.GetPixel(0, ((TGraphic) Glyph).Height - 1);
+				System.Drawing.Color TransparentColor = TempBitmap.GetPixel(0, Glyph.Height - 1);
 				TempBitmap.MakeTransparent(TransparentColor);
 			}
 			// Bitmap throws if NewWidth is zero or negative, for example when MaxSize is 4 or
@@ -86,11 +86,11 @@ namespace ScaleUtilsUnit
 			try
 			{
 				Bmp.SaveToStream(BmpStream);
-				((TStream) BmpStream).Position = 0;
+				BmpStream.Position = 0;
 			}
 			finally
 			{
-				((TGraphic) Bmp).Free();
+				Bmp.Free();
 			}
 			return BmpStream;
 		}
@@ -106,17 +106,17 @@ namespace ScaleUtilsUnit
 			Bmp = new TBitmap();
 			try
 			{
-				((TGraphic) Metafile).LoadFromFile(WMFFileName);
-				((TGraphic) Bmp).Height = BmpSize;
-				((TGraphic) Bmp).Width = BmpSize;
+				Metafile.LoadFromFile(WMFFileName);
+				Bmp.Height = BmpSize;
+				Bmp.Width = BmpSize;
 				// The right and bottom edges are Width-1 and Height-1, so the picture leaves the
 				// last column and row unpainted.
-				Bmp.Canvas.StretchDraw(Borland.Vcl.Units.Types.Rect(0, 0, ((TGraphic) Bmp).Width - 1, ((TGraphic) Bmp).Height - 1), ((TGraphic) Metafile));
+				Bmp.Canvas.StretchDraw(Borland.Vcl.Units.Types.Rect(0, 0, Bmp.Width - 1, Bmp.Height - 1), Metafile);
 				return Bmp;
 			}
 			finally
 			{
-				((TGraphic) Metafile).Free();
+				Metafile.Free();
 			}
 		}
 		
@@ -125,7 +125,7 @@ namespace ScaleUtilsUnit
 			TBitmap TempBmp = ConvertWmfToBmp(WMFFileName, Size);
 			// Freeing TempBmp right after assigning it depends on Glyph taking its own copy.
 			Button.Glyph = TempBmp;
-			((TGraphic) TempBmp).Free();
+			TempBmp.Free();
 		}
 		
 		public static void SetWmfIntoImage(string WMFFileName, TImage Image, int Size)
@@ -133,16 +133,16 @@ namespace ScaleUtilsUnit
 			// A Size below 1 means fit the image control, using the smaller of its width and
 			// height.
 			if (Size < 1)
-				Size = Borland.Vcl.Units.Math.Min(((TControl) Image).Width, ((TControl) Image).Height);
+				Size = Borland.Vcl.Units.Math.Min(Image.Width, Image.Height);
 			TBitmap TempBmp = ConvertWmfToBmp(WMFFileName, Size);
 			Image.Picture.Bitmap = TempBmp;
-			((TGraphic) TempBmp).Free();
+			TempBmp.Free();
 		}
 		
 		[TMethod(4u)]
 		public static TBitmap ScaleImage(TScaleUtils.he Self, TBitmap Bitmap, double ScaleRatio, bool ImageUseAutoTransparent, TColor BackgroundColor)
 		{
-			return ScaleImage(Self, Bitmap, (int) System.Math.Round(((TGraphic) Bitmap).Width * ScaleRatio), (int) System.Math.Round(((TGraphic) Bitmap).Height * ScaleRatio), ImageUseAutoTransparent, BackgroundColor);
+			return ScaleImage(Self, Bitmap, (int) System.Math.Round(Bitmap.Width * ScaleRatio), (int) System.Math.Round(Bitmap.Height * ScaleRatio), ImageUseAutoTransparent, BackgroundColor);
 		}
 		
 		[TMethod(4u)]
@@ -160,7 +160,7 @@ namespace ScaleUtilsUnit
 			{
 				// The transparent pixel is read from the source's own bottom row, not from the
 				// target size.
-				System.Drawing.Color TransparentColor = TempBitmap.GetPixel(0, ((TGraphic) Bitmap).Height - 1);
+				System.Drawing.Color TransparentColor = TempBitmap.GetPixel(0, Bitmap.Height - 1);
 				TempBitmap.MakeTransparent(TransparentColor);
 			}
 			Bitmap newBitmap = new Bitmap(NewWidth, NewHeight);
@@ -199,32 +199,32 @@ namespace ScaleUtilsUnit
 		[TMethod(4u)]
 		public static void ScaleImageAutoTransparent(TScaleUtils.he Self, TImage Image, bool ImageUseAutoTransparent)
 		{
-			ScaleGlyph(Image.Picture.Bitmap, ((TControl) Image).Height - 4, ((TControl) ((TControl) Image).Parent).Color, ImageUseAutoTransparent);
+			ScaleGlyph(Image.Picture.Bitmap, Image.Height - 4, Image.Parent.Color, ImageUseAutoTransparent);
 		}
 		
 		[TMethod(4u)]
 		public static void ScaleImageAutoTransparent(TScaleUtils.he Self, TBitBtn Button, bool ImageUseAutoTransparent)
 		{
-			ScaleGlyph(Button.Glyph, ((TControl) Button).Height - 4, ((TControl) ((TControl) Button).Parent).Color, ImageUseAutoTransparent);
+			ScaleGlyph(Button.Glyph, Button.Height - 4, Button.Parent.Color, ImageUseAutoTransparent);
 		}
 		
 		[TMethod(4u)]
 		public static void ScaleImageAutoTransparent(TScaleUtils.he Self, TSpeedButton Button)
 		{
-			int NewWidth = (int) System.Math.Round(((TGraphic) Button.Glyph).Width * Forms.Screen.PixelsPerInch / 96.0);
-			NewWidth = Borland.Vcl.Units.Math.Min(NewWidth, ((TControl) Button).Width - 4);
+			int NewWidth = (int) System.Math.Round(Button.Glyph.Width * Forms.Screen.PixelsPerInch / 96.0);
+			NewWidth = Borland.Vcl.Units.Math.Min(NewWidth, Button.Width - 4);
 			System.Drawing.Graphics g = null;
 			TMemoryStream TempStream = new TMemoryStream();
 			Button.Glyph.SaveToStream(TempStream);
 			TempStream.Position = 0;
 			Bitmap TempBitmap = new Bitmap(TempStream);
-			System.Drawing.Color TransparentColor = TempBitmap.GetPixel(0, ((TGraphic) Button.Glyph).Height - 1);
+			System.Drawing.Color TransparentColor = TempBitmap.GetPixel(0, Button.Glyph.Height - 1);
 			TempBitmap.MakeTransparent(TransparentColor);
 			Bitmap newBitmap = new Bitmap(NewWidth, NewWidth);
 			try
 			{
 				g = System.Drawing.Graphics.FromImage(newBitmap);
-				TColor BackgroundColor = ((TControl) ((TControl) Button).Parent).Color;
+				TColor BackgroundColor = Button.Parent.Color;
 				System.Int32 backgroundColor = Borland.Vcl.Units.Graphics.ColorToRGB(BackgroundColor);
 				System.Int32 BackgroundR = Borland.Vcl.Units.Windows.GetRValue((uint) backgroundColor);
                 System.Int32 BackgroundG = Borland.Vcl.Units.Windows.GetGValue((uint) backgroundColor);
@@ -260,28 +260,28 @@ namespace ScaleUtilsUnit
 			TImageList NewImageList;
 			try
 			{
-				NewImageList = new TImageList((Component) null);
+				NewImageList = new TImageList(null);
 				NewImageList.DrawingStyle = TDrawingStyle.dsTransparent;
 				// The width is rounded across all state images together so each slice gets the
 				// same whole-pixel width.
 				NewImageList.Width = ScaleStateImageWidth(ImageList.Width, ScaleRatio, NoOfStateImages);
 				NewImageList.Height = (int) System.Math.Round(ImageList.Height * ScaleRatio);
-				for (int Index = 0; Index < ((TCustomImageList) ImageList).Count; Index++)
+				for (int Index = 0; Index < ImageList.Count; Index++)
 				{
 					// The bitmap is cleared before each GetBitmap so an earlier image cannot bleed
 					// into the next one.
 					TempBitmap.Assign(null);
-					if (((TCustomImageList) ImageList).GetBitmap(Index, TempBitmap))
+					if (ImageList.GetBitmap(Index, TempBitmap))
 					{
 						TBitmap Bitmap = ScaleImage(Self, TempBitmap, NewImageList.Width, NewImageList.Height, false, BackgroundColor);
-						((TCustomImageList) NewImageList).Add(Bitmap, null);
-						((TGraphic) Bitmap).Free();
+						NewImageList.Add(Bitmap, null);
+						Bitmap.Free();
 					}
 				}
 			}
 			finally
 			{
-				((TGraphic) TempBitmap).Free();
+				TempBitmap.Free();
 			}
 			return NewImageList;
 		}
@@ -289,9 +289,9 @@ namespace ScaleUtilsUnit
 		[TMethod(4u)]
 		public static void SetFontSizeOnText(TScaleUtils.he Self, TRichEdit RichEdit, int Size)
 		{
-			((TCustomEdit) RichEdit).SelectAll();
-			((TCustomRichEdit) RichEdit).SelAttributes.Size = Size;
-			((TCustomEdit) RichEdit).SelLength = 0;
+			RichEdit.SelectAll();
+			RichEdit.SelAttributes.Size = Size;
+			RichEdit.SelLength = 0;
 		}
 		
 		[TMethod(4u)]

@@ -69,7 +69,7 @@ namespace SelectAuditStepPrintoutOptionsFormUnit
             {
                 // The radio group items must follow the same order as the enum values, since the
                 // option's ordinal is used directly as ItemIndex.
-                SelectAuditStepPrintoutOptions.AuditStepRadioGroup.ItemIndex = (int)((byte)Options);
+                SelectAuditStepPrintoutOptions.AuditStepRadioGroup.ItemIndex = ((byte)Options);
                 bool Result = SelectAuditStepPrintoutOptions.ShowModal() == mrOk;
                 if (Result)
                 {

@@ -122,7 +122,7 @@ namespace SelectProcessControlsFormUnit
 			{
 				if (CheckListBox.get_Checked(I))
 				{
-					if (String.CompareOrdinal((((string) (result))), ("")) != 0)
+					if (String.CompareOrdinal((result), ("")) != 0)
 					{
 						result += "\r\n";
 					}

@@ -51,26 +51,26 @@ namespace SentenceHandlerUnit
 		public __na21253d601aa31a4612b438b ClassType() => Borland.Delphi.TObjectHelper.ClassType(this);
 
 		[TMethod(4u)]
-		public static string ClassName(nt Self) => Borland.Delphi.TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+		public static string ClassName(nt Self) => Borland.Delphi.TObjectHelper.ClassName(Self);
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(nt Self, [In] string Name) => Borland.Delphi.TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+		public static bool ClassNameIs(nt Self, [In] string Name) => Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(nt Self)=> Borland.Delphi.TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(nt Self)=> Borland.Delphi.TObjectHelper.ClassParent(Self);
 
 		[TMethod(4u)]
-		public static Type ClassInfo(nt Self) => Borland.Delphi.TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+		public static Type ClassInfo(nt Self) => Borland.Delphi.TObjectHelper.ClassInfo(Self);
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(nt Self, __na21253d601aa31a4612b438b AClass)=> Borland.Delphi.TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+		public static bool InheritsFrom(nt Self, __na21253d601aa31a4612b438b AClass)=> Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(nt Self,[In] string AName)=> Borland.Delphi.TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+		public static System.Reflection.MemberInfo MethodAddress(nt Self,[In] string AName)=> Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 
 		[TMethod(4u)]
-		public static string MethodName(nt Self, System.Reflection.MemberInfo ACode)=> Borland.Delphi.TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		public static string MethodName(nt Self, System.Reflection.MemberInfo ACode)=> Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 
 		public object FieldAddress([In] string AName) => Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 
@@ -121,7 +121,7 @@ namespace SentenceHandlerUnit
 		public TSentenceList() {
 			// The document has no owner component, so its lifetime follows this list rather than a
 			// form.
-			FXmlDocument = new Borland.Vcl.TXMLDocument((System.ComponentModel.Component)null);
+			FXmlDocument = new Borland.Vcl.TXMLDocument(null);
 
 			FXmlDocument.SetOptions(default(Borland.Vcl.TXMLDocOptions));
 
@@ -450,26 +450,26 @@ namespace SentenceHandlerUnit
 		public __na21253d601aa31a4612b438b ClassType() => Borland.Delphi.TObjectHelper.ClassType(this);
 
 		[TMethod(4u)]
-		public static string ClassName(nu Self) => Borland.Delphi.TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+		public static string ClassName(nu Self) => Borland.Delphi.TObjectHelper.ClassName(Self);
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(nu Self, [In] string Name) => Borland.Delphi.TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+		public static bool ClassNameIs(nu Self, [In] string Name) => Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(nu Self)=> Borland.Delphi.TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(nu Self)=> Borland.Delphi.TObjectHelper.ClassParent(Self);
 
 		[TMethod(4u)]
-		public static Type ClassInfo(nu Self) => Borland.Delphi.TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+		public static Type ClassInfo(nu Self) => Borland.Delphi.TObjectHelper.ClassInfo(Self);
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(nu Self, __na21253d601aa31a4612b438b AClass)=> Borland.Delphi.TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+		public static bool InheritsFrom(nu Self, __na21253d601aa31a4612b438b AClass)=> Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(nu Self,[In] string AName)=> Borland.Delphi.TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+		public static System.Reflection.MemberInfo MethodAddress(nu Self,[In] string AName)=> Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 
 		[TMethod(4u)]
-		public static string MethodName(nu Self, System.Reflection.MemberInfo ACode)=> Borland.Delphi.TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		public static string MethodName(nu Self, System.Reflection.MemberInfo ACode)=> Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 
 		public object FieldAddress([In] string AName) => Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 

@@ -64,7 +64,7 @@ namespace SentenceMenuBuilderUnit
 						}
 						Item = (new TMenuItem(null));
 						Item.Caption = TempSentence.Description;
-						Item.OnClick = (TNotifyEvent)SentenceItemClick;
+						Item.OnClick = SentenceItemClick;
 						// The tag is the one-based list index, negated for the vendor list. For
 						// example, index 0 gives tag 1 or -1, so tag 0 never refers to a sentence.
 						Item.Tag = Borland.Vcl.Units.Math.IfThen(ChgSignOnTag, -(i+1), i+1);
@@ -94,7 +94,7 @@ namespace SentenceMenuBuilderUnit
 						}
 						Item = (new TMenuItem(null));
 						Item.Caption = TempSentence.Description;
-						Item.OnClick = (TNotifyEvent)SentenceItemClick;
+						Item.OnClick = SentenceItemClick;
 						Item.Tag = Borland.Vcl.Units.Math.IfThen(ChgSignOnTag, -(i+1), i+1);
 						CategoryItem.Add(Item);
 						Added = true;
@@ -126,7 +126,7 @@ namespace SentenceMenuBuilderUnit
 				Item0 = (new TMenuItem(null));
 				Item0.Caption = AuditAppRes.Properties.Resources.SentenceMenuBuilder_CreateAndChangeStandardTexts;
 				Item0.Tag = 1;
-				Item0.OnClick = (TNotifyEvent)AddSentencesItemClick;
+				Item0.OnClick = AddSentencesItemClick;
 				UserMenuItem.Add(Item0);
 			}
 		}

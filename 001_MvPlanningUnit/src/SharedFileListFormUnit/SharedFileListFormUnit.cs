@@ -65,7 +65,7 @@ namespace SharedFileListFormUnit
         /// </summary>
         public void FormKeyDown(object Sender, ref ushort Key, Borland.Vcl.TShiftState Shift)
         {
-            if ((int)Key == 112 && Shift == (Borland.Vcl.TShiftState)0)
+            if (Key == 112 && Shift == 0)
             {
                 HelpButtonClick(Sender);
             }
@@ -231,8 +231,8 @@ namespace SharedFileListFormUnit
                             if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(Text, DlgType, Buttons, 0) == ModalResultYes)
                             {
                                 StorageManagerUnit.TStorageManager.GetFileMetaData(InPath + FileName, MetaData, new AuditAppUnit.TAuditMetaDataUtils(null, false));
-                                (MetaData as StorageTypes.TStorageMetaData)["shareguid"] = InTargetShareGuid;
-                                if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData)["shareguid"] ?? ""))
+                                MetaData["shareguid"] = InTargetShareGuid;
+                                if (MetaData != null && (InTargetShareGuid ?? "") == (MetaData["shareguid"] ?? ""))
                                     Found = true;
                             }
                         }
@@ -244,7 +244,7 @@ namespace SharedFileListFormUnit
                         if (!Borland.Vcl.Units.SysUtils.AnsiSameText(InCurrFileName, FileName))
                         {
                             StorageManagerUnit.TStorageManager.GetFileMetaData(InPath + FileName, MetaData, new AuditAppUnit.TAuditMetaDataUtils(null, false));
-                            if (MetaData != null && (InTargetShareGuid ?? "") == ((MetaData as StorageTypes.TStorageMetaData)["shareguid"] ?? ""))
+                            if (MetaData != null && (InTargetShareGuid ?? "") == (MetaData["shareguid"] ?? ""))
                                 Found = true;
                         }
                     }

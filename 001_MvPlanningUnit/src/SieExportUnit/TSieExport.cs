@@ -139,7 +139,7 @@ namespace SieExportUnit
             InitialDirectory = RePaths.Units.RePaths.GetSIEPath(true);
             while (_ShowSieFileDlg && (!NoBreak || !NoRetry))
             {
-                _ShowSieFileDlg = TStdDialog.FileSaveDlg(TStdDialog.TDialogPathKind.dpkDefault, "Exportera SIE-saldon", "SE", "SE-fil|*.SE|Alla filer (*.*)|*.*", 0, (byte)3, ref InitialDirectory, ref InitialSieFileName);
+                _ShowSieFileDlg = TStdDialog.FileSaveDlg(TStdDialog.TDialogPathKind.dpkDefault, "Exportera SIE-saldon", "SE", "SE-fil|*.SE|Alla filer (*.*)|*.*", 0, 3, ref InitialDirectory, ref InitialSieFileName);
                 if (_ShowSieFileDlg)
                 {
                     // An invalid folder resets both the name and folder to defaults and asks

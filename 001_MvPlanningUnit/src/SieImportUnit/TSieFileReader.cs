@@ -22,7 +22,7 @@ namespace SieImportUnit
                 SieModelPart2Unit.TFinancialYear FinancialYearSM = SieModel.FinancialYearCollection.FindFinancialYearByUniqueId(FinancialYearUniqueIdSM);
                 if (FinancialYearSM != null && FinancialYearSM.JournalCollection != null)
                 {
-                    for (int idxSMJR = 0; idxSMJR <= ((SortedObjectListUnit.TSortedObjectList)FinancialYearSM.JournalCollection).Count - 1; idxSMJR++)
+                    for (int idxSMJR = 0; idxSMJR <= FinancialYearSM.JournalCollection.Count - 1; idxSMJR++)
                     {
                         SieModelPart2Unit.TJournal Journal = FinancialYearSM.JournalCollection[idxSMJR];
                         var JournalInfo = ServiceProviderUnit.TServiceProvider.GetInstance().SieImportControlServices.NewJournalImportInfo(Journal.JournalId);
@@ -126,7 +126,7 @@ namespace SieImportUnit
             System.Collections.Generic.List<int> RetVal = new System.Collections.Generic.List<int>();
             if (Journal.JournalEntryCollection != null)
             {
-                for (int idxJE = 0; idxJE <= ((SortedObjectListUnit.TSortedObjectList)Journal.JournalEntryCollection).Count - 1; idxJE++)
+                for (int idxJE = 0; idxJE <= Journal.JournalEntryCollection.Count - 1; idxJE++)
                 {
                     RetVal.Add(SysUtils.StrToIntDef(Journal.JournalEntryCollection[idxJE].JournalEntryOriginalId, -1));
                 }
@@ -484,7 +484,7 @@ namespace SieImportUnit
 
             LogNetUnit.TLog.Msg(LogNetUnit.TLog.ev.bmb, "{18878F66-B416-4C26-8574-BDA9AD3D712D}", LogNetUnit.TLogLevel.llNormal, LogNetUnit.TLogType.ltInfo, "=> TSieFileReader.Read");
             AuditStorageUnit.TAuditStorageUnit AuditStorageUnitLocal = (AuditStorageUnit.TAuditStorageUnit)AppStorageUnit;
-            SieModelUnit.TSieModel SieModels = new SieModelUnit.TSieModel((System.ComponentModel.Component)null);
+            SieModelUnit.TSieModel SieModels = new SieModelUnit.TSieModel(null);
 
             SieReaderMessagesUnit.TSieReaderMessages SieReaderMessage = null;
 
@@ -988,26 +988,26 @@ namespace SieImportUnit
         public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 
         [TMethod(4u)]
-        public static string ClassName(pn Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+        public static string ClassName(pn Self) => TObjectHelper.ClassName(Self);
 
         [TMethod(4u)]
-        public static bool ClassNameIs(pn Self, string Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+        public static bool ClassNameIs(pn Self, string Name) => TObjectHelper.ClassNameIs(Self, Name);
 
         [TMethod(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(pn Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+        public static __na21253d601aa31a4612b438b ClassParent(pn Self) => TObjectHelper.ClassParent(Self);
 
         [TMethod(4u)]
-        public static Type ClassInfo(pn Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+        public static Type ClassInfo(pn Self) => TObjectHelper.ClassInfo(Self);
 
         [TMethod(4u)]
-        public static bool InheritsFrom(pn Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+        public static bool InheritsFrom(pn Self, __na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 
         [TMethod(4u)]
-        public static MemberInfo MethodAddress(pn Self, string AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+        public static MemberInfo MethodAddress(pn Self, string AName) => TObjectHelper.MethodAddress(Self, AName);
 
         [TMethod(4u)]
-        public static string MethodName(pn Self, MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+        public static string MethodName(pn Self, MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 
         public object FieldAddress(string AName) => TObjectHelper.FieldAddress(this, AName);
 

@@ -142,7 +142,7 @@
             /// </summary>
             public void CreatedByStrMvEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
             {
-                if ((Key == (ushort) 73) && (Shift == TShiftState.ssCtrl))
+                if ((Key == 73) && (Shift == TShiftState.ssCtrl))
                 {
                     this.CreatedBySpeedButtonClick(Sender);
                 }
@@ -150,7 +150,7 @@
         
             public void CreatedByDateMvEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
             {
-                if ((Key == (ushort) 73) && (Shift == TShiftState.ssCtrl))
+                if ((Key == 73) && (Shift == TShiftState.ssCtrl))
                 {
                     this.CreatedBySpeedButtonClick(Sender);
                 }
@@ -158,7 +158,7 @@
         
             public void CRStrMvEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
             {
-                if ((Key == (ushort) 73) && (Shift == TShiftState.ssCtrl))
+                if ((Key == 73) && (Shift == TShiftState.ssCtrl))
                 {
                     this.CRSpeedButtonClick(Sender);
                 }
@@ -166,7 +166,7 @@
         
             public void CRDateMvEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
             {
-                if ((Key == (ushort) 73) && (Shift == TShiftState.ssCtrl))
+                if ((Key == 73) && (Shift == TShiftState.ssCtrl))
                 {
                     this.CRSpeedButtonClick(Sender);
                 }
@@ -174,7 +174,7 @@
         
             public void ARStrMvEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
             {
-                if ((Key == (ushort) 73) && (Shift == TShiftState.ssCtrl))
+                if ((Key == 73) && (Shift == TShiftState.ssCtrl))
                 {
                     this.ARSpeedButtonClick(Sender);
                 }
@@ -182,7 +182,7 @@
         
             public void ARDateMvEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
             {
-                if ((Key == (ushort) 73) && (Shift == TShiftState.ssCtrl))
+                if ((Key == 73) && (Shift == TShiftState.ssCtrl))
                 {
                     this.ARSpeedButtonClick(Sender);
                 }
@@ -226,7 +226,7 @@
             /// </summary>
             protected internal override void ChangeScale(int M, int D)
             {
-                this.FScaleRatio = checked((double)M / (double)D);
+                this.FScaleRatio = checked(M / (double)D);
                 int I = 0;
                 int stop = this.BaseGridPanel.ColumnCollection.Count - 1;
                 while (I <= stop)
@@ -427,7 +427,7 @@
                     // Choosing the first button only queues the assignment form to open, and
                     // nothing is signed in that case. Any other answer signs anyway, with the
                     // placeholder position.
-                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == (ushort) 6)
+                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == 6)
                     {
                         // The cast assumes AppStorageUnit is a TAuditStorageUnit.
                         AssignmentItemModel = TMvFormItemMd.FindMvForm_FromModelClass(((TAuditStorageUnit) AppStorageUnit).GetTreeModel(true), typeof(TMvAssignmentEntryModel).Name);
@@ -561,7 +561,7 @@
                 {
                     // Choosing the first button only queues the assignment form, and nothing is
                     // signed then.
-                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == (ushort) 6)
+                    if (AuditMessageDlg.Units.AuditMessageDlg.AuMessageDlg(AuditAppRes.Properties.Resources.SignatureFrame_FailToFindUsersInAssignmentList, TMsgDlgType.mtConfirmation, new TMsgDlgBtn[2] { TMsgDlgBtn.mbYes, TMsgDlgBtn.mbNo }, 0) == 6)
                     {
                         AssignmentItemModel = TMvFormItemMd.FindMvForm_FromModelClass(((TAuditStorageUnit) AppStorageUnit).GetTreeModel(true), typeof(TMvAssignmentEntryModel).Name);
                         if (AssignmentItemModel != null)

@@ -26,13 +26,13 @@ namespace TemplateGuideFormDanUnit
         /// </summary>
         public void Free()
         {
-            TObjectHelper.Free((object)this);
+            TObjectHelper.Free(this);
         }
 
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public __na21253d601aa31a4612b438b ClassType()
         {
-            return TObjectHelper.ClassType((object)this);
+            return TObjectHelper.ClassType(this);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace TemplateGuideFormDanUnit
 
         public object FieldAddress([In] string AName)
         {
-            return TObjectHelper.FieldAddress((object)this, AName);
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace TemplateGuideFormDanUnit
         /// </summary>
         public void Dispatch(ref object Message)
         {
-            TObjectHelper.Dispatch((object)this, ref Message);
+            TObjectHelper.Dispatch(this, ref Message);
         }
 
         static TConvObj()

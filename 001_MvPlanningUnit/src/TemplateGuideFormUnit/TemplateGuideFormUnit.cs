@@ -73,18 +73,18 @@ public sealed class TemplateGuideFormUnit : System.Object {
 	/// eight fit in a Byte, while the document flags from 256 upward need UInt16. For example,
 	/// tcPage | tcLaw | tcAccountPlan gives 7.
 	/// </summary>
-	public const UInt16 tcAll = unchecked((UInt16)65535);
-	public const Byte tcPage = unchecked((Byte)1);
-	public const Byte tcLaw = unchecked((Byte)2);
-	public const Byte tcAccountPlan = unchecked((Byte)4);
-	public const Byte tcKeepAvsn = unchecked((Byte)8);
-	public const Byte tcLstAvsn = unchecked((Byte)16);
-	public const Byte tcAtg = unchecked((Byte)32);
-	public const Byte tcAtgMall = unchecked((Byte)64);
-	public const Byte tcWpMall = unchecked((Byte)128);
-	public const UInt16 tcAllDocs = unchecked((UInt16)256);
-	public const UInt16 tcNoDocs = unchecked((UInt16)512);
-	public const UInt16 tcOneDoc = unchecked((UInt16)1024);
+	public const UInt16 tcAll = unchecked(65535);
+	public const Byte tcPage = unchecked(1);
+	public const Byte tcLaw = unchecked(2);
+	public const Byte tcAccountPlan = unchecked(4);
+	public const Byte tcKeepAvsn = unchecked(8);
+	public const Byte tcLstAvsn = unchecked(16);
+	public const Byte tcAtg = unchecked(32);
+	public const Byte tcAtgMall = unchecked(64);
+	public const Byte tcWpMall = unchecked(128);
+	public const UInt16 tcAllDocs = unchecked(256);
+	public const UInt16 tcNoDocs = unchecked(512);
+	public const UInt16 tcOneDoc = unchecked(1024);
 	/// <summary>
 	/// The unit constructor forces the static constructors of the units this one uses to run first.
 	/// That keeps their initialisation ahead of any call into this class.
@@ -167,7 +167,7 @@ public sealed class TemplateGuideFormUnit : System.Object {
 	static internal Boolean HasFinancialYearStart(TBaseAppStorageUnit AppStorageUnit) {Boolean result = default;
 		result = false;
 		if (TCompData.GetFinancialYearCount(AppStorageUnit) > 0) {
-			result = TCompData.GetStartFinancialYearTDateTime(AppStorageUnit, unchecked((Int16)1)) > unchecked((TDateTime)0);
+			result = TCompData.GetStartFinancialYearTDateTime(AppStorageUnit, unchecked(1)) > unchecked((TDateTime)0);
 		}
 		return result;
 	}

@@ -54,7 +54,7 @@ namespace TemplateTypesUnit
         /// </summary>
         public void LoadFile(string FileName)
         {
-            IXMLDocument XMLDoc = new TXMLDocument((System.ComponentModel.Component)null);
+            IXMLDocument XMLDoc = new TXMLDocument(null);
             XMLDoc.SetOptions(default(TXMLDocOptions));
             XMLDoc.SetActive(true);
             XMLDoc.SetParseOptions(XMLDoc.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);
@@ -121,43 +121,43 @@ namespace TemplateTypesUnit
         [TMethodAttribute(4u)]
         public static string ClassName(TTemplateDataList.yv Self)
         {
-            return TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool ClassNameIs(TTemplateDataList.yv Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethodAttribute(4u)]
         public static TClass ClassParent(TTemplateDataList.yv Self)
         {
-            return TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethodAttribute(4u)]
         public static System.Type ClassInfo(TTemplateDataList.yv Self)
         {
-            return TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethodAttribute(4u)]
         public static bool InheritsFrom(TTemplateDataList.yv Self, TClass AClass)
         {
-            return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(TTemplateDataList.yv Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((TClass)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethodAttribute(4u)]
         public static string MethodName(TTemplateDataList.yv Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((TClass)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)

@@ -413,7 +413,7 @@ namespace TemplatesUnit
             TMemoryStream memoryStream;
             IXMLDocument document;
             IXMLNode element;
-            document = new TXMLDocument((System.ComponentModel.Component)null);
+            document = new TXMLDocument(null);
             document.SetOptions(default(TXMLDocOptions));
             document.SetActive(true);
             // Whitespace is preserved so text values such as descriptions keep their spacing
@@ -457,7 +457,7 @@ namespace TemplatesUnit
             // The stream is rewound because the caller may have left it positioned at its end
             // after extraction.
             S.Seek(0L, TSeekOrigin.soBeginning);
-            document = new TXMLDocument((System.ComponentModel.Component)null);
+            document = new TXMLDocument(null);
             document.SetOptions(default(TXMLDocOptions));
             document.SetActive(true);
             document.SetParseOptions(document.GetParseOptions() | TParseOptions.poPreserveWhiteSpace);

@@ -473,28 +473,28 @@ namespace TigerConnectionUnit {
         public void Free()
         {
             // Delegates to the runtime helper; this class allocates nothing of its own here.
-            global::Borland.Delphi.TObjectHelper.Free((object)this);
+            global::Borland.Delphi.TObjectHelper.Free(this);
         }
 
         /// <summary>Implements Delphi method TObject.ClassType</summary>
         [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
         public global::Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
-            return global::Borland.Delphi.TObjectHelper.ClassType((object)this);
+            return global::Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         /// <summary>Implements Delphi method TObject.ClassName</summary>
         [global::Borland.Delphi.TMethodAttribute(global::Borland.Delphi.EMethodKind.mkClassFunction)]
         public static string ClassName(gu Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         /// <summary>Implements Delphi method TObject.ClassNameIs</summary>
         [global::Borland.Delphi.TMethodAttribute(global::Borland.Delphi.EMethodKind.mkClassFunction)]
         public static bool ClassNameIs(gu Self, [In] string Name)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+            return global::Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         /// <summary>Implements Delphi method TObject.ClassParent</summary>
@@ -502,47 +502,47 @@ namespace TigerConnectionUnit {
         [return: global::Borland.Delphi.TAliasType(typeof(global::Borland.Delphi.__na21253d601aa31a4612b438b))]
         public static global::Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(gu Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         /// <summary>Implements Delphi method TObject.ClassInfo</summary>
         [global::Borland.Delphi.TMethodAttribute(global::Borland.Delphi.EMethodKind.mkClassFunction)]
         public static global::System.Type ClassInfo(gu Self)
         {
-            return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return global::Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         /// <summary>Implements Delphi method TObject.InheritsFrom</summary>
         [global::Borland.Delphi.TMethodAttribute(global::Borland.Delphi.EMethodKind.mkClassFunction)]
         public static bool InheritsFrom(gu Self, global::Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+            return global::Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         /// <summary>Implements Delphi method TObject.MethodAddress</summary>
         [global::Borland.Delphi.TMethodAttribute(global::Borland.Delphi.EMethodKind.mkClassFunction)]
         public static global::System.Reflection.MemberInfo MethodAddress(gu Self, [In] string AName)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+            return global::Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         /// <summary>Implements Delphi method TObject.MethodName</summary>
         [global::Borland.Delphi.TMethodAttribute(global::Borland.Delphi.EMethodKind.mkClassFunction)]
         public static string MethodName(gu Self, global::System.Reflection.MemberInfo ACode)
         {
-            return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+            return global::Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         /// <summary>Implements Delphi method TObject.FieldAddress</summary>
         public object FieldAddress([In] string AName)
         {
-            return global::Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+            return global::Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         /// <summary>Implements Delphi method TObject.Dispatch</summary>
         public void Dispatch(ref  object Message)
         {
-            global::Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+            global::Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace TigerConnectionUnit {
         internal void ReadClientData(BaseAppStorageUnit.TBaseAppStorageUnit AppStorageUnit, TiClientInfoUnit.TTiClientInfo ClientInfo) {
             tiCustomClientUnit.TtiCustomClient Client = null;
             if ((!tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauUsed() || base.Login())) {
-                if ((((string)(ClientInfo.PersonId)) != "")) {
+                if ((ClientInfo.PersonId != "")) {
                     if (base.ClientExists(ClientInfo.PersonId)) {
                         ClientInfo.PeriodId = this.GetCurrentPeriodId(AppStorageUnit, ClientInfo.PersonId);
                         if (tiTigerConnectionUnit.Units.tiTigerConnectionUnit.IsBureauConnected()) {
@@ -107,7 +107,7 @@ namespace TigerConnectionUnit {
                 if ((aClient is tiCustomClientUnit.TtiJuridicalPerson)) {
                     ((tiCustomClientUnit.TtiJuridicalPerson)(aClient)).SNIName = CompDataUnit.TCompData.GetBusinessCode(AppStorageUnit);
                     ((tiCustomClientUnit.TtiJuridicalPerson)(aClient)).HeadQuarter = CompDataUnit.TCompData.GetParentDomicile(AppStorageUnit);
-                    ((tiCustomClientUnit.TtiJuridicalPerson)(aClient)).RegistrationDate = ((Borland.Delphi.TDateTime)(CompDataUnit.TCompData.GetParentRegDate(AppStorageUnit)));
+                    ((tiCustomClientUnit.TtiJuridicalPerson)(aClient)).RegistrationDate = CompDataUnit.TCompData.GetParentRegDate(AppStorageUnit);
                     if (((tiCustomClientUnit.TtiJuridicalPerson)(aClient)).PersonType == tiCustomClientUnit.TPersonType.PtCorporation) {
                         ((tiCustomClientUnit.TtiCorporation)(aClient)).NoOfAShares = CompDataUnit.TCompData.GetShares_NoOfAShares(AppStorageUnit);
                         ((tiCustomClientUnit.TtiCorporation)(aClient)).NoOfAVotes = CompDataUnit.TCompData.GetShares_NoOfAVotes(AppStorageUnit);
@@ -190,7 +190,7 @@ namespace TigerConnectionUnit {
             if ((Client is tiCustomClientUnit.TtiJuridicalPerson)) {
                 CompDataUnit.TCompData.SetBusinessCode(AppStorageUnit, ((tiCustomClientUnit.TtiJuridicalPerson)(Client)).SNIName);
                 CompDataUnit.TCompData.SetParentDomicile(AppStorageUnit, ((tiCustomClientUnit.TtiJuridicalPerson)(Client)).HeadQuarter);
-                CompDataUnit.TCompData.SetParentRegDate(AppStorageUnit, ((Borland.Delphi.TDateTime)(((tiCustomClientUnit.TtiJuridicalPerson)(Client)).RegistrationDate)));
+                CompDataUnit.TCompData.SetParentRegDate(AppStorageUnit, ((tiCustomClientUnit.TtiJuridicalPerson)(Client)).RegistrationDate);
             }
             // Uses the address whose guid is stored in ClientInfo. Only when no guid is stored
             // does it take the first address of type -1. A stored guid that is no longer present
@@ -200,7 +200,7 @@ namespace TigerConnectionUnit {
                 if (ClientInfo[-1] != "") {
                     int LAddresIndex = Client.Addresses.GetAddressIndex(ClientInfo[-1]);
                     if (LAddresIndex != -1) {
-                        Post = ((tiAddressUnit.TtiAddress)(((Borland.Vcl.TList)(Client.Addresses)).get_Items(LAddresIndex)));
+                        Post = ((tiAddressUnit.TtiAddress)(Client.Addresses.get_Items(LAddresIndex)));
                     }
                 }
                 else {
@@ -284,7 +284,7 @@ namespace TigerConnectionUnit {
                 Result = base.GetPeriodId(StartDate, EndDate);
             }
             else {
-                if (((string)(AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.TgPeriod_id) != "")) {
+                if ((AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.TgPeriod_id != "")) {
                     Result = AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.TgPeriod_id;
                 }
                 else {
@@ -342,7 +342,7 @@ namespace TigerConnectionUnit {
                     Result.AddressType_id = (-1);
                     // An empty id is never copied, so an Assign from an existing address keeps its
                     // own guid.
-                    if (((string)(ClientInfo[-1]) != "")) {
+                    if ((ClientInfo[-1] != "")) {
                         Result.Address_StrGuid = ClientInfo[-1];
                     }
                 }
@@ -864,9 +864,9 @@ namespace TigerConnectionUnit {
                             CompDataUnit.TCompData.SetAuthorizedSignatory2(AppStorageUnit, "");
                         }
                     }
-                    int LastRoleIndex = (((tiCustomClientUnit.TtiCustomClient)(AClient)).CompanyRoles.Count - 1);
+                    int LastRoleIndex = (AClient.CompanyRoles.Count - 1);
                     for (int RoleIndex = 0; RoleIndex <= LastRoleIndex; RoleIndex++) {
-                        TiCompanyRoleUnit.TTiCompanyRole CompanyRole = ((TiCompanyRoleUnit.TTiCompanyRole)(((tiCustomClientUnit.TtiCustomClient)(AClient)).CompanyRoles.get_Items(RoleIndex)));
+                        TiCompanyRoleUnit.TTiCompanyRole CompanyRole = ((TiCompanyRoleUnit.TTiCompanyRole)(AClient.CompanyRoles.get_Items(RoleIndex)));
                         if (!((object)(CompanyRole) is null)) {
                             string PersonGuid = CompanyRole.Role_person_id;
                             tiCustomClientUnit.TtiCustomClient Person;
@@ -909,7 +909,7 @@ namespace TigerConnectionUnit {
                 // Start is moved onto End before both are advanced, so the new period begins right
                 // after the old one ends.
                 Start.DelphiDateFactor = End.DelphiDateFactor;
-                Start.AddDaysToDate(((ushort)(1)));
+                Start.AddDaysToDate(1);
                 End.AddMonthToDate(((ushort)(LMonth)));
                 return (Start.ToStringRule(2) + ("-" + End.ToStringRule(2)));
             }
@@ -944,11 +944,11 @@ namespace TigerConnectionUnit {
         private static string GetLastName(tiCustomClientUnit.TtiCustomClient Person) {
             switch (Person.PersonType) {
                 case tiCustomClientUnit.TPersonType.PtPrivatePerson:
-                    return ((tiCustomClientUnit.TtiCustomClient)(((tiCustomClientUnit.TtiNaturalPerson)(Person)))).Name;
+                    return ((tiCustomClientUnit.TtiNaturalPerson)(Person)).Name;
                 case tiCustomClientUnit.TPersonType.PtPrivatePersNoTrace:
-                    return ((tiCustomClientUnit.TtiCustomClient)(((tiCustomClientUnit.TtiNaturalPerson)(Person)))).Name;
+                    return ((tiCustomClientUnit.TtiNaturalPerson)(Person)).Name;
                 case tiCustomClientUnit.TPersonType.PtUnknownPerson:
-                    return ((tiCustomClientUnit.TtiCustomClient)(((tiCustomClientUnit.TtiNaturalPerson)(Person)))).Name;
+                    return ((tiCustomClientUnit.TtiNaturalPerson)(Person)).Name;
             }
             return ((tiCustomClientUnit.TtiJuridicalPerson)(Person)).JuridicalName;
         }
@@ -1084,7 +1084,7 @@ namespace TigerConnectionUnit {
                 LIndex = aClient.Phonenumbers.GetPhonenumberIndex(aType);
             }
             if (LIndex != -1) {
-                return ((Borland.Vcl.TList)(aClient.Phonenumbers)).get_Items(LIndex) as tiPhoneNumberUnit.TtiPhonenumber;
+                return aClient.Phonenumbers.get_Items(LIndex) as tiPhoneNumberUnit.TtiPhonenumber;
             }
             return null;
         }

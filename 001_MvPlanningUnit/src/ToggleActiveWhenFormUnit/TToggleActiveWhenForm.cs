@@ -137,8 +137,8 @@ namespace ToggleActiveWhenFormUnit {
     /// </summary>
     private void AddToInfo(string Header, string Value) {
       TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, (TFontStyles)1, Header);
-      TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, (TFontStyles)0, Value);
-      TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, (TFontStyles)0, "");
+      TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, 0, Value);
+      TAuditBasic.AddStringInRichEdit(InfoRichEdit, 8, 0, "");
     }
     /// <summary>
     /// Any id other than "w1", an empty one included, maps to "w1"; only "w1" maps to "w2".

@@ -110,7 +110,7 @@ namespace TopPanelFrameUnit
 		{
 			// FScaleRatio is stored before the base call so that a scale of M/D, e.g. 144/96 =
 			// 1.5, is known to later height calculations.
-			var x = checked((FScaleRatio = (double)(M) / (double)D));
+			var x = checked((FScaleRatio = M / (double)D));
 			base.ChangeScale(M, D);
 
 			// Only ratios above 1.25 get redrawn icons; at lower ratios the copy of ImageList made
@@ -124,15 +124,15 @@ namespace TopPanelFrameUnit
 				FScaledImageList = OldImageList as Borland.Vcl.TImageList;
 				FScaledImageList = new Borland.Vcl.TImageList(null);
 				// Icon size follows the ratio, e.g. a 16 pixel image at 1.5 becomes 24 pixels.
-				FScaledImageList.Width = checked((int)System.Math.Round((double)(checked(x * (double)ImageList.Width))));
-				FScaledImageList.Height = checked((int)System.Math.Round((double)(checked(x * (double)ImageList.Height))));
+				FScaledImageList.Width = checked((int)System.Math.Round((double)(checked(x * ImageList.Width))));
+				FScaledImageList.Height = checked((int)System.Math.Round((double)(checked(x * ImageList.Height))));
 
 				var Bm = DrawVectorImageUnit.TVectorImage.DrawExpander(DrawVectorImageUnit.TVectorImage.hf.bol, FScaledImageList.Width, DrawVectorImageUnit.TDirectionType.dtDown, Borland.Vcl.TColor.clBlack, Borland.Vcl.TColor.clBlack);
-				FScaledImageList.Add(Bm, (Borland.Vcl.TBitmap)null);
+				FScaledImageList.Add(Bm, null);
 				Bm.Free();
 
 				Bm = DrawVectorImageUnit.TVectorImage.DrawExpander(DrawVectorImageUnit.TVectorImage.hf.bol, FScaledImageList.Width, DrawVectorImageUnit.TDirectionType.dtUp, Borland.Vcl.TColor.clBlack, Borland.Vcl.TColor.clBlack);
-				FScaledImageList.Add(Bm, (Borland.Vcl.TBitmap)null);
+				FScaledImageList.Add(Bm, null);
 				Bm.Free();
 			}
 		}
@@ -151,7 +151,7 @@ namespace TopPanelFrameUnit
 			if (Basemodel != null)
 			{
 				// The memo is detached from any earlier view before the new model is taken on.
-				HelpTextMvMemo.ReconnectToView((MvViewUnit.TView)null);
+				HelpTextMvMemo.ReconnectToView(null);
 				FBaseModel = Basemodel;
 				if (TSignatureFrame.ExistAnySignModel(FBaseModel))
 				{
@@ -178,8 +178,8 @@ namespace TopPanelFrameUnit
 		public TTopPanel_Frame(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 			FAOwner = AOwner;
-			FScaleRatio = (double)1.0F;
-			FScaledImageList = (Borland.Vcl.TImageList)null;
+			FScaleRatio = 1.0F;
+			FScaledImageList = null;
 
 			if (AOwner != null)
 			{
@@ -196,7 +196,7 @@ namespace TopPanelFrameUnit
 			SignatureFrame.Visible = true;
 			FMaximized = RePaths.Units.RePaths.GetMaxTopFrame();
 
-			FOnTopPanelResize = (TTopPanelResizeEvent)null;
+			FOnTopPanelResize = null;
 		}
 
 		public override void Destroy()

@@ -166,7 +166,7 @@ namespace WpMetadataUnit
             IXMLDocument document;
 			IXMLNode metadataNode;
 			IXMLNode languagesNode;
-			document = new TXMLDocument((Component)null);
+			document = new TXMLDocument(null);
 			// Setting options to zero drops every default document option before the document is
 			// made active.
 			document.SetOptions(0);

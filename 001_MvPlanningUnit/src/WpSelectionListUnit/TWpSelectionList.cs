@@ -96,13 +96,13 @@ namespace WpSelectionListUnit
     [TMethodAttribute(4u)]
     public static string ClassName(MetaClass Self)
     {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     [TMethodAttribute(4u)]
     public static bool ClassNameIs(MetaClass Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethodAttribute(4u)]
@@ -110,31 +110,31 @@ namespace WpSelectionListUnit
 
     public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
     {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassParent(Self);
     }
 
     [TMethodAttribute(4u)]
     public static System.Type ClassInfo(MetaClass Self)
     {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethodAttribute(4u)]
     public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethodAttribute(4u)]
     public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethodAttribute(4u)]
     public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)

@@ -21,20 +21,20 @@ namespace WpfViewFactoryUnit
 			public void Free() => TObjectHelper.Free(this);
 			[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 			public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-			public static System.String ClassName(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-			public static System.Boolean ClassNameIs(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-			public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-			public static System.Type ClassInfo(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-			public static System.Boolean InheritsFrom(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-			public static System.Reflection.MemberInfo MethodAddress(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
-			[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-			public static System.String MethodName(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			[Borland.Delphi.TMethodAttribute(4u)]
+			public static System.String ClassName(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self) => TObjectHelper.ClassName(Self);
+			[Borland.Delphi.TMethodAttribute(4u)]
+			public static System.Boolean ClassNameIs(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs(Self, Name);
+			[Borland.Delphi.TMethodAttribute(4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+			public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self) => TObjectHelper.ClassParent(Self);
+			[Borland.Delphi.TMethodAttribute(4u)]
+			public static System.Type ClassInfo(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self) => TObjectHelper.ClassInfo(Self);
+			[Borland.Delphi.TMethodAttribute(4u)]
+			public static System.Boolean InheritsFrom(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
+			[Borland.Delphi.TMethodAttribute(4u)]
+			public static System.Reflection.MemberInfo MethodAddress(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress(Self, AName);
+			[Borland.Delphi.TMethodAttribute(4u)]
+			public static System.String MethodName(WpfViewFactoryUnit.TWpfViewFactory.TCreator.aep Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 			public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.FieldAddress(this, AName);
 			public void Dispatch(ref System.Object Message) => TObjectHelper.Dispatch(this, ref Message);
 			static TCreator() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WpfViewFactoryUnit.Units.WpfViewFactoryUnit).TypeHandle);
@@ -90,26 +90,26 @@ namespace WpfViewFactoryUnit
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String ClassName(WpfViewFactoryUnit.TWpfViewFactory.vb Self) => TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String ClassName(WpfViewFactoryUnit.TWpfViewFactory.vb Self) => TObjectHelper.ClassName(Self);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean ClassNameIs(WpfViewFactoryUnit.TWpfViewFactory.vb Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean ClassNameIs(WpfViewFactoryUnit.TWpfViewFactory.vb Self, [System.Runtime.InteropServices.InAttribute()] System.String Name) => TObjectHelper.ClassNameIs(Self, Name);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(WpfViewFactoryUnit.TWpfViewFactory.vb Self) => TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+		[Borland.Delphi.TMethodAttribute(4u)][return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(WpfViewFactoryUnit.TWpfViewFactory.vb Self) => TObjectHelper.ClassParent(Self);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Type ClassInfo(WpfViewFactoryUnit.TWpfViewFactory.vb Self) => TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Type ClassInfo(WpfViewFactoryUnit.TWpfViewFactory.vb Self) => TObjectHelper.ClassInfo(Self);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Boolean InheritsFrom(WpfViewFactoryUnit.TWpfViewFactory.vb Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Boolean InheritsFrom(WpfViewFactoryUnit.TWpfViewFactory.vb Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) => TObjectHelper.InheritsFrom(Self, AClass);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.Reflection.MemberInfo MethodAddress(WpfViewFactoryUnit.TWpfViewFactory.vb Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(WpfViewFactoryUnit.TWpfViewFactory.vb Self, [System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.MethodAddress(Self, AName);
 	
-		[Borland.Delphi.TMethodAttribute((System.UInt32)4u)]
-		public static System.String MethodName(WpfViewFactoryUnit.TWpfViewFactory.vb Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+		[Borland.Delphi.TMethodAttribute(4u)]
+		public static System.String MethodName(WpfViewFactoryUnit.TWpfViewFactory.vb Self, System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
 	
 		public System.Object FieldAddress([System.Runtime.InteropServices.InAttribute()] System.String AName) => TObjectHelper.FieldAddress(this, AName);
 	

@@ -50,9 +50,9 @@ namespace AuditWpTemplateArchiveUnit.Units
         /// cBFL and cARL are byte codes separate from the TTemplateType enum; their values must
         /// stay as stored.
         /// </summary>
-        public const byte cBFL = (byte)(1);
-        public const byte cARL = (byte)(2);
-        public const byte cFileVersion = (byte)(1);
+        public const byte cBFL = 1;
+        public const byte cARL = 2;
+        public const byte cFileVersion = 1;
         public const string AuditDocumentTemplateType = "AuditDocumentTemplate";
         /// <summary>
         /// Must be assigned before CheckMallNameSave runs; FindName reads its Count with no null

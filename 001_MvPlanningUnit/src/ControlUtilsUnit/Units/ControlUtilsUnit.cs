@@ -32,19 +32,19 @@ namespace ControlUtilsUnit {
       int width = Endless.Columns[ColumnToChange].Width;
       // GetSystemMetrics(2) is SM_CXVSCROLL, the width of the vertical scrollbar.
       int scrollWidth = Windows.GetSystemMetrics(2);
-      ((TControl)Endless).Width = DesiredWidth;
+      Endless.Width = DesiredWidth;
       Endless.Columns[ColumnToChange].Width = width + DesiredWidth - (columnsWidth + scrollWidth + Endless.Columns.Count + 1);
     }
 
     [TMethod(4u)]
     public static void UpdateStringGridControlWidth(jc Self, TStringGrid Grid, int DesiredWidth, int ColumnToChange) {
       int columnsWidth = 0;
-      for (int i = 0; i < ((TDrawGrid)Grid).ColCount; i++)
-        columnsWidth += ((TCustomDrawGrid)Grid).get_ColWidths(i);
-      int colWidth = ((TCustomDrawGrid)Grid).get_ColWidths(ColumnToChange);
+      for (int i = 0; i < Grid.ColCount; i++)
+        columnsWidth += Grid.get_ColWidths(i);
+      int colWidth = Grid.get_ColWidths(ColumnToChange);
       int scrollWidth = Windows.GetSystemMetrics(2);
-      ((TControl)Grid).Width = DesiredWidth;
-      ((TCustomDrawGrid)Grid).set_ColWidths(ColumnToChange, colWidth + DesiredWidth - (columnsWidth + scrollWidth + ((TDrawGrid)Grid).ColCount + 1));
+      Grid.Width = DesiredWidth;
+      Grid.set_ColWidths(ColumnToChange, colWidth + DesiredWidth - (columnsWidth + scrollWidth + Grid.ColCount + 1));
     }
 
     /// <summary>
@@ -59,15 +59,15 @@ namespace ControlUtilsUnit {
       TFontStyles underline = (TFontStyles)(1 << (int)TFontStyle.fsUnderline);
       TFontStyles strikeOut = (TFontStyles)(1 << (int)TFontStyle.fsStrikeOut);
       TFontStyles fontStyles = 0;
-      ((TCustomRichEdit)RichEdit).Clear();
-      ((TFont)RichEdit.Font).Height = (int) - global::System.Convert.ToInt64(global::System.Math.Round((double)(Forms.Screen.PixelsPerInch * FontSize) / 72.0));
+      RichEdit.Clear();
+      RichEdit.Font.Height = (int) - global::System.Convert.ToInt64(global::System.Math.Round((Forms.Screen.PixelsPerInch * FontSize) / 72.0));
       while (!string.IsNullOrEmpty(HtmlText)) {
         string tag = ExtractNextTag(HtmlText, out int tagIndex);
         // tagIndex is 1-based, so the plain text before the tag is the first tagIndex-1
         // characters.
         if (tagIndex > 0) {
-          ((TCustomRichEdit)RichEdit).SelAttributes.Style = fontStyles;
-          ((TCustomEdit)RichEdit).SelText = DecodeHtmlEntities(HtmlText.Substring(0, tagIndex - 1));
+          RichEdit.SelAttributes.Style = fontStyles;
+          RichEdit.SelText = DecodeHtmlEntities(HtmlText.Substring(0, tagIndex - 1));
           if (tag == "<b>")
             fontStyles |= bold;
           else if (tag == "</b>")
@@ -90,8 +90,8 @@ namespace ControlUtilsUnit {
             RichEdit.Lines.Add("");
         }
         else {
-          ((TCustomRichEdit)RichEdit).SelAttributes.Style = fontStyles;
-          ((TCustomEdit)RichEdit).SelText = DecodeHtmlEntities(HtmlText);
+          RichEdit.SelAttributes.Style = fontStyles;
+          RichEdit.SelText = DecodeHtmlEntities(HtmlText);
           // Text with no complete tag left is written out as-is, which ends the loop.
           HtmlText = "";
         }
@@ -106,8 +106,8 @@ namespace ControlUtilsUnit {
     public static void MoveAllTopPositionsGreaterThen(jc Self, TWinControl ParentControl, int MoveTopPos, int Offset) {
       int i = 0;
       for (int lastIndex = ParentControl.ControlCount - 1; i <= lastIndex; ++i) {
-        if (((TControl)ParentControl.get_Controls(i)).Top > MoveTopPos)
-          ((TControl)ParentControl.get_Controls(i)).Top += Offset;
+        if (ParentControl.get_Controls(i).Top > MoveTopPos)
+          ParentControl.get_Controls(i).Top += Offset;
       }
     }
 

@@ -151,7 +151,7 @@ namespace FileListFormUnit.Units {
             else {
                 // Assumes every item has at least ColumnClicked sub-items; a shorter item gives an
                 // index out of range.
-                result = Borland.Vcl.Units.SysUtils.AnsiCompareText(Item1.SubItems.Strings[((int) (TFileListForm.ColumnClicked - 1))], Item2.SubItems.Strings[((int) (TFileListForm.ColumnClicked - 1))]);
+                result = Borland.Vcl.Units.SysUtils.AnsiCompareText(Item1.SubItems.Strings[(TFileListForm.ColumnClicked - 1)], Item2.SubItems.Strings[(TFileListForm.ColumnClicked - 1)]);
             }
             // Descending order just negates the result. That also flips the null rule above, so
             // null items come first in a descending sort.

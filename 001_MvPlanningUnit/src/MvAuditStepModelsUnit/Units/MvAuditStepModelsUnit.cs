@@ -253,7 +253,7 @@ namespace MvAuditStepModelsUnit.Units
 			optionsPath = SysUtils.ExtractFilePath(Forms.Application.ExeName) + "customer\\options.xml";
 			if (SysUtils.FileExists(optionsPath))
 			{
-				document = new TXMLDocument((System.ComponentModel.Component)null);
+				document = new TXMLDocument(null);
 				// All document options are cleared before the document is activated.
 				document.SetOptions(0);
 				document.SetActive(true);

@@ -75,7 +75,7 @@ namespace MvAuditStep_Swe_Unit.Units
                 var postListWasEmpty = (p.PostList.ModelCount() == 0);
                 if (p.PostList.ModelCount() == 0)
                 {
-                    TMd postTypeList = TAuditStepHandler.FindAuditStepTemplate(((TBaseAppStorageUnit)p.AuditStorageUnit)).FindModel("post-type-list", false);
+                    TMd postTypeList = TAuditStepHandler.FindAuditStepTemplate(p.AuditStorageUnit).FindModel("post-type-list", false);
                     // Clears any existing post types first, so the assertion set below is the only
                     // one. Without this, a second seeding would duplicate p1.
                     postTypeList.RemoveModels(true);
@@ -83,13 +83,13 @@ namespace MvAuditStep_Swe_Unit.Units
                     postTypeList.AddModel(assertionType, true);
                     // Keys d1 to d7 are the ones that step definitions reference in comma lists
                     // such as "d3,d4,d6". Renaming a key breaks those references.
-                    assertionType.AddModel(((TMd)new TShortStrMd("d1", "Existens", "E")), true);
-                    assertionType.AddModel(((TMd)new TShortStrMd("d2", "Rättigheter och förpliktelser", "RF")), true);
-                    assertionType.AddModel(((TMd)new TShortStrMd("d3", "Inträffande", "I")), true);
-                    assertionType.AddModel(((TMd)new TShortStrMd("d4", "Fullständighet", "F")), true);
-                    assertionType.AddModel(((TMd)new TShortStrMd("d5", "Värdering", "V")), true);
-                    assertionType.AddModel(((TMd)new TShortStrMd("d6", "Mätning", "M")), true);
-                    assertionType.AddModel(((TMd)new TShortStrMd("d7", "Presentation och upplysning", "PU")), true);
+                    assertionType.AddModel(new TShortStrMd("d1", "Existens", "E"), true);
+                    assertionType.AddModel(new TShortStrMd("d2", "Rättigheter och förpliktelser", "RF"), true);
+                    assertionType.AddModel(new TShortStrMd("d3", "Inträffande", "I"), true);
+                    assertionType.AddModel(new TShortStrMd("d4", "Fullständighet", "F"), true);
+                    assertionType.AddModel(new TShortStrMd("d5", "Värdering", "V"), true);
+                    assertionType.AddModel(new TShortStrMd("d6", "Mätning", "M"), true);
+                    assertionType.AddModel(new TShortStrMd("d7", "Presentation och upplysning", "PU"), true);
                     // Areas are added in this fixed sequence, which sets their order in the list.
                     // 89A and 89B come last.
                     cuf(ref p);

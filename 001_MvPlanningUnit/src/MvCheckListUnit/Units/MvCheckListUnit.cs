@@ -22,7 +22,7 @@ namespace MvCheckListUnit
 				AddModel(new MvModelUnit.TStrMd("caption-textmemo", FormCaption), true);
 				AddModel(new MvModelUnit.TStrMd("id", ""), true);
 				TopPanelFrameUnit.TTopPanel_Frame.EstablishBasicMd( TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, FormCaption, "Här dokumenteras förståelsen av verksamhetens internkontroll på en överordnad nivå. Identifiera och utvärdera eventuella kontroller av betydelse för revisionen och dra slutsatser om hur effektiv den interna kontrollen är.");
-				TopPanelFrameUnit.TTopPanel_Frame.EstablishApprovedByMd( TopPanelFrameUnit.TTopPanel_Frame.hb.boh, (MvModelUnit.TMd)this, "", "", 0);
+				TopPanelFrameUnit.TTopPanel_Frame.EstablishApprovedByMd( TopPanelFrameUnit.TTopPanel_Frame.hb.boh, this, "", "", 0);
 				AddModel(new MvModelUnit.TStrMd("help-text", ""), true);
 				MvModelUnit.TGridMd ChecklistGridMd = 
 					new MvModelUnit.TGridMd("checklist", "");
@@ -85,7 +85,7 @@ namespace MvCheckListUnit
 				{
 					try
 					{
-						Borland.Vcl.IXMLDocument xml_doc = new Borland.Vcl.TXMLDocument((Component)null);
+						Borland.Vcl.IXMLDocument xml_doc = new Borland.Vcl.TXMLDocument(null);
 						xml_doc.SetOptions(0);
 						xml_doc.SetActive(true);
 						// White space is preserved so that multi-line help and question text keep
@@ -93,12 +93,12 @@ namespace MvCheckListUnit
 						xml_doc.SetParseOptions(xml_doc.GetParseOptions() | Borland.Vcl.TParseOptions.poPreserveWhiteSpace);
 						((Borland.Vcl.IDOMParseOptions)xml_doc.GetDOMDocument()).preserveWhiteSpace = true;
 						xml_doc.LoadFromStream(Template_stream, Borland.Vcl.TXMLEncodingType.xetUnknown);
-						if ((object)(xml_doc.GetDocumentElement()) != 
+						if (xml_doc.GetDocumentElement() != 
 							null)
 						{
 							Section_node = xml_doc.GetDocumentElement().GetChildNodes().FindNode("metadata", "");
 							ValStrMd = (MvModelUnit.TStrMd)FormMd.FindModel("id", false);
-							if ((object)(ValStrMd) != 
+							if (ValStrMd != 
 								null)
 							{
 								// Each metadata value is written only when the form has a model of
@@ -108,28 +108,28 @@ namespace MvCheckListUnit
 							}
 
 							ValStrMd = (MvModelUnit.TStrMd)FormMd.FindModel("help-text", false);
-							if ((object)(ValStrMd) != 
+							if (ValStrMd != 
 								null)
 							{
 								ValStrMd.Value =  ReadNodeText(Section_node, "help-text");
 							}
 
 							ValStrMd = (MvModelUnit.TStrMd)FormMd.FindModel("note-caption", false);
-							if ((object)(ValStrMd) != 
+							if (ValStrMd != 
 								null)
 							{
 								ValStrMd.Value =  ReadNodeText(Section_node, "note-caption");
 							}
 
 							ValStrMd = (MvModelUnit.TStrMd)FormMd.FindModel("conclusion-caption", false);
-							if ((object)(ValStrMd) != 
+							if (ValStrMd != 
 								null)
 							{
 								ValStrMd.Value =  ReadNodeText(Section_node, "conclusion-caption");
 							}
 
 							ValStrMd = (MvModelUnit.TStrMd)FormMd.FindModel("summary-caption", false);
-							if ((object)(ValStrMd) != 
+							if (ValStrMd != 
 								null)
 							{
 								ValStrMd.Value =  ReadNodeText(Section_node, "summary-caption");
@@ -143,7 +143,7 @@ namespace MvCheckListUnit
 							// Column indexes below follow the order the grid columns were added in
 							// PageFactory: 0 id, 1 menu, 2 caption, 3 description.
 							Borland.Vcl.IXMLNode Checklist_node = Section_node.GetChildNodes().First();
-							if ((object)(Checklist_node) != 
+							if (Checklist_node != 
 								null)
 							{
 								do
@@ -181,7 +181,7 @@ namespace MvCheckListUnit
 										Checklist_node = Checklist_node.NextSibling();
 									}
 								}
-								while (!((object)(Checklist_node) 
+								while (!(Checklist_node 
 									== null));
 							}
 
@@ -219,7 +219,7 @@ namespace MvCheckListUnit
 			// The key here has no "/" and form id, only year and group; nothing is changed when no
 			// model is found or it has no approved-by section.
 			MvModelUnit.TMd FormMd = MvUtilsUnit.TMvUtil.GetModel(AppStorageUnit, Borland.Vcl.Units.SysUtils.AnsiLowerCase(Year + ((AuditFormMdUnit.TAuditFormMd.gb)Self).GroupString()));
-			if ((object)(FormMd) != 
+			if (FormMd != 
 				null)
 			{
 				if ( SignatureFrameUnit.TSignatureFrame.ExistsApprovedBy(FormMd))
@@ -251,12 +251,12 @@ namespace MvCheckListUnit
 		{
 			string result;
 			string Value = "";
-			if ((object)(ParentNode) != 
+			if (ParentNode != 
 				null)
 			{
 				Borland.Vcl.IXMLNode NodeToRead;
 				NodeToRead =  ParentNode.GetChildNodes().FindNode(NodeName, "");
-				if ((object)(NodeToRead) != 
+				if (NodeToRead != 
 					null)
 				{
 					// Line breaks in the node text are filtered before the value is stored.

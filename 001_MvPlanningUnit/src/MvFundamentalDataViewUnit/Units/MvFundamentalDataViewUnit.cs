@@ -120,33 +120,33 @@ namespace MvFundamentalDataViewUnit.Units
             // before setting Enabled and Color. Enabled is always set before Color.
             if (controlType == typeof(TIntMvEdit))
             {
-                ((TBaseMvEdit)(TIntMvEdit)aControl).Enabled = !EnabledState;
-                ((TBaseMvEdit)(TIntMvEdit)aControl).Color = StateColor(EnabledState);
+                ((TIntMvEdit)aControl).Enabled = !EnabledState;
+                ((TIntMvEdit)aControl).Color = StateColor(EnabledState);
             }
             else if (controlType == typeof(TFloatMvEdit))
             {
-                ((TBaseMvEdit)(TFloatMvEdit)aControl).Enabled = !EnabledState;
-                ((TBaseMvEdit)(TFloatMvEdit)aControl).Color = StateColor(EnabledState);
+                ((TFloatMvEdit)aControl).Enabled = !EnabledState;
+                ((TFloatMvEdit)aControl).Color = StateColor(EnabledState);
             }
             else if (controlType == typeof(TStrMvEdit))
             {
-                ((TBaseMvEdit)(TStrMvEdit)aControl).Enabled = !EnabledState;
-                ((TBaseMvEdit)(TStrMvEdit)aControl).Color = StateColor(EnabledState);
+                ((TStrMvEdit)aControl).Enabled = !EnabledState;
+                ((TStrMvEdit)aControl).Color = StateColor(EnabledState);
             }
             else if (controlType == typeof(TDateMvEdit))
             {
-                ((TBaseMvEdit)(TDateMvEdit)aControl).Enabled = !EnabledState;
-                ((TBaseMvEdit)(TDateMvEdit)aControl).Color = StateColor(EnabledState);
+                ((TDateMvEdit)aControl).Enabled = !EnabledState;
+                ((TDateMvEdit)aControl).Color = StateColor(EnabledState);
             }
             else if (controlType == typeof(TStrMvComboBox))
             {
-                ((TBaseMvComboBox)(TStrMvComboBox)aControl).Enabled = !EnabledState;
-                ((TBaseMvComboBox)(TStrMvComboBox)aControl).Color = StateColor(EnabledState);
+                ((TStrMvComboBox)aControl).Enabled = !EnabledState;
+                ((TStrMvComboBox)aControl).Color = StateColor(EnabledState);
             }
             else if (controlType == typeof(TStringGrid))
             {
-                ((TDrawGrid)(TStringGrid)aControl).Enabled = !EnabledState;
-                ((TDrawGrid)(TStringGrid)aControl).Color = StateColor(EnabledState);
+                ((TStringGrid)aControl).Enabled = !EnabledState;
+                ((TStringGrid)aControl).Color = StateColor(EnabledState);
             }
         }
 
@@ -157,10 +157,10 @@ namespace MvFundamentalDataViewUnit.Units
         internal static void SetStateOnPanel(TPanel aPanel, bool EnabledState)
         {
             // With no child controls, lastIndex is -1 and the loop does not run.
-            int lastIndex = ((TWinControl)aPanel).ControlCount - 1;
+            int lastIndex = aPanel.ControlCount - 1;
             for (int index = 0; index <= lastIndex; index++)
             {
-                SetControlState(((TWinControl)aPanel).get_Controls(index), EnabledState);
+                SetControlState(aPanel.get_Controls(index), EnabledState);
             }
         }
 

@@ -73,7 +73,7 @@ namespace PrintOwnReportUnit.Units
                         AuditFormMdUnit.TAuditFormMd MvFormMd = ((AuditFormMdUnit.TAuditFormMd)(Md));
                         // The page has to exist before the form fills it, because AddOwnReportData
                         // writes into PageData.
-                        TOwnReportPage PageData = ReportData.AddPage(TreeMd.Caption, ((TItemMd)(TreeMd)));
+                        TOwnReportPage PageData = ReportData.AddPage(TreeMd.Caption, TreeMd);
                         MvFormMd.AddOwnReportData(aux, TreeMd, ReportOptions, PageData);
                         // Must come right after filling, so a page the form left empty is dropped
                         // and the report keeps no blank pages.

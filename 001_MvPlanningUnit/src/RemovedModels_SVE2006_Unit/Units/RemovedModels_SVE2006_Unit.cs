@@ -20,9 +20,9 @@ namespace RemovedModels_SVE2006_Unit.Units
 		{
 			// All three models go into the same registry instance, picked by the same key. The
 			// order here is the order in which they are registered.
-			MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)TMvCompanyInfoModel.adx.cku);
-			MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)TMvDescriptionModel.adv.cks);
-			MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel((MvModelUnit.TMd.__n79f14a4544ea1e3731fc84c3)TMvQuotationModel.adw.ckt);
+			MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel(TMvCompanyInfoModel.adx.cku);
+			MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel(TMvDescriptionModel.adv.cks);
+			MvModelUnit.TRegisteredModels.GetInstance(MvModelUnit.TRegisteredModels.__ncfe382fed0df6903244c284a.__nb235c1e93c71e7796b98d39c).RegisterModel(TMvQuotationModel.adw.ckt);
 		}
 		private static class TypeReferences
 		{

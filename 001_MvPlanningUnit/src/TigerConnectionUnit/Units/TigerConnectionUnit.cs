@@ -59,10 +59,10 @@ namespace TigerConnectionUnit.Units
 		public static int SelectSelectedOperationTypeEvent(TObjectList List)
 		{
 			int result = 0;
-			int lastIndex = ((TList)List).Count - 1;
+			int lastIndex = List.Count - 1;
 			for (int i = 0; i <= lastIndex; i++)
 			{
-				TOperationType operationType = (TOperationType)(object)((TList)List).get_Items(i);
+				TOperationType operationType = (TOperationType)List.get_Items(i);
 				if (operationType.Id == AuditAppUnit.Units.AuditAppUnit.AuditApp.CurrentClientIDS.TgBureauOperationTypeId)
 				{
 					return i;
@@ -70,12 +70,12 @@ namespace TigerConnectionUnit.Units
 			}
 			// Fallback pass, reached only when no Id matched: compares each Name to UpdateAppId()
 			// with a case-sensitive, culture-aware compare.
-			lastIndex = ((TList)List).Count - 1;
+			lastIndex = List.Count - 1;
 			for (int i = 0; i <= lastIndex; i++)
 			{
 				// The "as" cast gives null for a non-TOperationType item, and reading Name then
 				// throws, unlike the hard cast in the first pass.
-				TOperationType operationType = ((TList)List).get_Items(i) as TOperationType;
+				TOperationType operationType = List.get_Items(i) as TOperationType;
 				if (System.String.Compare(operationType.Name, AuditAppUnit.Units.AuditAppUnit.AuditApp.AppUtils.UpdateAppId()) == 0)
 				{
 					result = i;

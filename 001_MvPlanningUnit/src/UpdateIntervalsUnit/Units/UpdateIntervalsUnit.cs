@@ -170,7 +170,7 @@ namespace UpdateIntervalsUnit.Units
                     if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(child.DataRow.ID, "{3D94D38A-C798-4655-A46B-622288BE6CCF}") == 0)
                     {
                         AccountRows.TDataRow dataRow = (AccountRows.TDataRow)child.DataRow;
-                        AccountRows.TDataRowManager rowManager = (AccountRows.TDataRowManager)dataRow.RowManager;
+                        AccountRows.TDataRowManager rowManager = dataRow.RowManager;
                         if (dataRow.AccountIntervals.Count > 0)
                             interval = dataRow.AccountIntervals[0].GetInterval();
                         // With no current interval, the whole old interval text is handed to
