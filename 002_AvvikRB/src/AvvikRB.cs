@@ -54,7 +54,7 @@ namespace AvvikRB
                     {
                         string[] strOwners = new string[2];
                         // GetOwner returns the name of the user as an out parm
-                        oReturn.InvokeMethod("GetOwner", (object[])strOwners);
+                        oReturn.InvokeMethod("GetOwner", strOwners);
                         strArg = strOwners[0] ?? "";
                         // Compared case-insensitively, so letter case differing between the two
                         // sources does not matter.

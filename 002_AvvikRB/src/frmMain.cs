@@ -678,7 +678,7 @@ namespace AvvikRB {
         }
 
         private void Accordion_ChangeSection(object sender, VIBlend.WinForms.Controls.vNavItemEventArgs e) {
-            string sItem = ((Control)e.Item).Name;
+            string sItem = e.Item.Name;
 
             switch (sItem) {
                 case "Section0":
