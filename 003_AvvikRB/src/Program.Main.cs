@@ -43,7 +43,7 @@ namespace AvvikRB
                         String[] sReturn = new String[2];
                         // GetOwner fills the array in place: index 0 receives the user name and
                         // index 1 the domain.
-                        oReturn.InvokeMethod("GetOwner", (Object[])sReturn);
+                        oReturn.InvokeMethod("GetOwner", sReturn);
 
                         UserNy = sReturn[0].ToString();
                         // Only the user name is compared, lower-cased on both sides, so a process

@@ -351,7 +351,7 @@ namespace AvvikRB
 
             // The storage comes from the qualified-opinion handler. Every model written below is
             // looked up under this one path.
-            AuditStorageUnit.TAuditStorageUnit AuditStorage = (AuditStorageUnit.TAuditStorageUnit)QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler.GetAuditStorageUnitQu();
+            AuditStorageUnit.TAuditStorageUnit AuditStorage = QualifiedOpininionHandlerUnit.TQualifiedOpininionHandler.GetAuditStorageUnitQu();
             MvModelUnit.TMd DeloteringsBlockRoot = MvUtilsUnit.TMvUtil.GetModel(AuditStorage, "/root/years[1]/report-data/audit-report-data/qualified-opininion");
 
             if (DeloteringsBlockRoot != null)

@@ -703,8 +703,8 @@ namespace AvvikRB
         {
             InitializeComponent();
 
-            Section0.Image = (Image)imageList1.Images[2];
-            Section8.Image = (Image)imageList1.Images[3];
+            Section0.Image = imageList1.Images[2];
+            Section8.Image = imageList1.Images[3];
 
 
             // Only sections 0, 1 and 8 start enabled. The later sections are enabled as the user
