@@ -151,7 +151,7 @@ namespace BelvaLin {
 				InnerRect = Rect;
 				Canvas.Brush.Style = TBrushStyle.bsSolid;
 				Canvas.Brush.Color = unchecked((TColor)0xff00000f);
-				Canvas.Pen.Color = (TColor)0;
+				Canvas.Pen.Color = 0;
 				Canvas.Rectangle(InnerRect);
 				Borland.Vcl.Units.Windows.InflateRect(ref InnerRect, -1, -1);
 				Canvas.Pen.Color = unchecked((TColor)0xff000010);
@@ -161,7 +161,7 @@ namespace BelvaLin {
 				if((((State & BelvaLin.TVifButtonStates.vbsFocused) != 0) || ((State & BelvaLin.TVifButtonStates.vbsDefaulted) != 0))) {
 					Canvas.Brush.Style = TBrushStyle.bsSolid;
 					Canvas.Brush.Color = unchecked((TColor)0xff00000f);
-					Canvas.Pen.Color = (TColor)0;
+					Canvas.Pen.Color = 0;
 					Canvas.Rectangle(Rect);
 					Canvas.Pen.Color = unchecked((TColor)0xff000014);
 					// The frame lines use absolute coordinates 0 and 1, so this drawing assumes
@@ -169,7 +169,7 @@ namespace BelvaLin {
 					Canvas.MoveTo(1, Rect.Bottom - 3);
 					Canvas.LineTo(1, 1);
 					Canvas.LineTo(Rect.Right - 2, 1);
-					Canvas.Pen.Color = (TColor)0;
+					Canvas.Pen.Color = 0;
 					Canvas.MoveTo(Rect.Right - 2, 1);
 					Canvas.LineTo(Rect.Right - 2, Rect.Bottom - 2);
 					Canvas.LineTo(0, Rect.Bottom - 2);
@@ -183,11 +183,11 @@ namespace BelvaLin {
 					Canvas.Brush.Color = unchecked((TColor)0xff00000f);
 					Canvas.Pen.Color = unchecked((TColor)0xff000014);
 					Canvas.Rectangle(Rect);
-					Canvas.Pen.Color = (TColor)0;
+					Canvas.Pen.Color = 0;
 					Canvas.MoveTo(Rect.Right - 1, 0);
 					Canvas.LineTo(Rect.Right - 1, Rect.Bottom - 1);
 					Canvas.LineTo(0, Rect.Bottom - 1);
-					Canvas.set_Pixels(0, Rect.Bottom - 1, (TColor)0);
+					Canvas.set_Pixels(0, Rect.Bottom - 1, 0);
 					Canvas.Pen.Color = unchecked((TColor)0xff000010);
 					Canvas.MoveTo(Rect.Right - 2, 1);
 					Canvas.LineTo(Rect.Right - 2, Rect.Bottom - 2);
@@ -358,44 +358,44 @@ namespace BelvaLin {
 		[TMethod(4)]
 		public static string ClassName(MetaClass Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(4)]
 		public static bool ClassNameIs(MetaClass Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(4)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(4)]
 		public static System.Type ClassInfo(MetaClass Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(4)]
 		public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(4)]
 		public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(4)]
 		public static string MethodName(MetaClass Self, MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)

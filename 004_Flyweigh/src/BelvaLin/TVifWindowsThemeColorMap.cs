@@ -38,7 +38,7 @@ namespace BelvaLin {
         // Red and blue are masked out as 0xFF00FF and green as 0x00FF00 so each channel times at
         // most 255 stays in its own byte, and one shift right by 8 divides by 256. For example red
         // 255 mixed with 0 at amount 128 gives (255*128)>>8 = 127.
-        return (Borland.Vcl.TColor) ((((((uint) ((int) AColor1)) & 0xFF00FF) * ((int) AAmount) + (((uint) ((int) AColor2)) & 0xFF00FF) * ((int) lComplAmount)) & 0xFF00FF00) + (((((uint) ((int) AColor1)) & 0x00FF00) * ((int) AAmount) + (((uint) ((int) AColor2)) & 0x00FF00) * ((int) lComplAmount)) & 0xFF0000) >> 8);
+        return (Borland.Vcl.TColor) ((((((uint) ((int) AColor1)) & 0xFF00FF) * AAmount + (((uint) ((int) AColor2)) & 0xFF00FF) * ((int) lComplAmount)) & 0xFF00FF00) + (((((uint) ((int) AColor1)) & 0x00FF00) * AAmount + (((uint) ((int) AColor2)) & 0x00FF00) * ((int) lComplAmount)) & 0xFF0000) >> 8);
       }
     }
     public override unsafe void InitColors() {

@@ -641,7 +641,7 @@ namespace BelvaLin
 			FEnabled = unchecked((TColor) (-16777211));
 			FDisabled = unchecked((TColor) (-16777201));
 			FVIFBackground = unchecked((TColor) (-16777201));
-			FEndlessColumnDelimiter = unchecked((TColor) (0));
+			FEndlessColumnDelimiter = unchecked(0);
 			FEndlessFocusedRow = unchecked((TColor) (-16777214));
 			FEndlessFocusedRowText = unchecked((TColor) (-16777207));
 			FEndlessRow = unchecked((TColor) (-16777211));
@@ -684,7 +684,7 @@ namespace BelvaLin
 			Rect.Left = Rect.Left + Inset;
 			Rect.Bottom = Rect.Bottom - Inset;
 			Rect.Right = Rect.Right - Inset;
-			Canvas.Brush.Style = (TBrushStyle) (0);
+			Canvas.Brush.Style = 0;
 			if (Enabled == true)
 			{
 				Canvas.Brush.Color = ColorMap.EnabledText;
@@ -711,9 +711,9 @@ namespace BelvaLin
 			// inside the box.
 			Rect.Bottom = Rect.Bottom - 1;
 			Rect.Right = Rect.Right - 1;
-			Canvas.Brush.Style = (TBrushStyle) (0);
+			Canvas.Brush.Style = 0;
 			Canvas.Pen.Mode = (TPenMode) (4);
-			Canvas.Pen.Style = (TPenStyle) (0);
+			Canvas.Pen.Style = 0;
 			Canvas.Pen.Width = 1;
 			if (Enabled == true)
 			{
@@ -814,7 +814,7 @@ namespace BelvaLin
 		switch (Part)
 		{
 			case 0 :
-				Canvas.Brush.Style = (TBrushStyle) (0);
+				Canvas.Brush.Style = 0;
 				if (State == 0)
 				{
 					Canvas.Brush.Color = ColorEnabled;
@@ -848,7 +848,7 @@ namespace BelvaLin
 
 		if ((((((uint) (State & TVifButtonStates.vbsDisabled)) | ((uint) (State & TVifButtonStates.vbsDown)) | ((uint) (State & TVifButtonStates.vbsHot)) | ((uint) (State & TVifButtonStates.vbsFocused)) | ((uint) (State & TVifButtonStates.vbsDefaulted))) != 0)))
 		{
-			Canvas.Brush.Style = (TBrushStyle) (0);
+			Canvas.Brush.Style = 0;
 			Canvas.Brush.Color = unchecked((TColor) (0xBDD6D6));
 			Canvas.FillRect(Rect);
 			// Disabled takes precedence over down, and down over the remaining flags. A disabled
@@ -870,7 +870,7 @@ namespace BelvaLin
 		}
 		else
 		{
-			Canvas.Brush.Style = (TBrushStyle) (0);
+			Canvas.Brush.Style = 0;
 			Canvas.Brush.Color = unchecked((TColor) (0xBDD6D6));
 			Canvas.FillRect(Rect);
 			Canvas.Brush.Color = ColorMap.Button;
@@ -910,7 +910,7 @@ namespace BelvaLin
 			}
 			else
 			{
-				Canvas.Font.Color = unchecked((TColor) (0));
+				Canvas.Font.Color = unchecked(0);
 			}
 		}
 		else
@@ -929,7 +929,7 @@ namespace BelvaLin
 	public override void PaintEndlessHeaderCtrl(TCanvas Canvas, TRect Rect, TRect TextRect, int TextAlign, int State, string Caption)
 	{
 		Canvas.Brush.Color = ColorMap.EndlessHeader;
-		Canvas.Brush.Style = (TBrushStyle) (0);
+		Canvas.Brush.Style = 0;
 		Canvas.FillRect(Rect);
 		Canvas.Pen.Color = ColorMap.EndlessHeaderDelimiter;
 		Canvas.MoveTo(0, 0);
@@ -975,7 +975,7 @@ namespace BelvaLin
 		{
 			BGColor = ColorMap.Disabled;
 		}
-		Canvas.Brush.Style = (TBrushStyle) (0);
+		Canvas.Brush.Style = 0;
 		Canvas.Brush.Color = BGColor;
 		Canvas.Pen.Color = ColorMap.FieldFrame;
 		if (Part == 4)

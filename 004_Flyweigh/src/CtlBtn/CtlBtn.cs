@@ -125,11 +125,11 @@ namespace CtlBtn
         {
           // The close-form command is only sent when the bridge reports the button was processed
           // and CloseButton is set; a false result leaves the form open.
-          if (FDelfViewBridge.ProcessButton((ushort)((uint)Command + CommandOffset), FCommandParam, FAssociateDelfAddress) && FCloseButton)
+          if (FDelfViewBridge.ProcessButton((ushort)(Command + CommandOffset), FCommandParam, FAssociateDelfAddress) && FCloseButton)
           {
             // The close command carries the same offset command number that was handed to the
             // bridge, e.g. Kind bkStandard with Command 5 sends 0x7005.
-            TIntegerObject IntObj = new TIntegerObject((int)((uint)Command + CommandOffset));
+            TIntegerObject IntObj = new TIntegerObject((int)(Command + CommandOffset));
             FControlOwner.DoCommand(TControlOwnerCommand.cocCloseForm, IntObj);
             IntObj.Free();
           }
@@ -246,7 +246,7 @@ namespace CtlBtn
       SetNavigateInfoParam.SequenceNo = (ushort)(EnterOrder);
       // Uses the same sum as ProcessButton, so navigation info and the processed command agree on
       // the button's command number.
-      SetNavigateInfoParam.ButtonCommand = (ushort)((uint)GetCommandOffset() + (uint)Command);
+      SetNavigateInfoParam.ButtonCommand = (ushort)(GetCommandOffset() + Command);
 
       SetNavigateInfoParam.Ctrl = this;
       // Nested buttons report the field number of their panel; a button with no panel parent
@@ -920,7 +920,7 @@ namespace Flyweigh
       {
         if ((Shift & TShiftState.ssShift) != 0)
         {
-          switch ((UInt16)Key)
+          switch (Key)
           {
             case 9:
               NavigateDirection = TNavigateDirection.ngPreviousTab;
@@ -941,7 +941,7 @@ namespace Flyweigh
         }
         else
         {
-          switch ((UInt16)Key)
+          switch (Key)
           {
             case 13:
             case 32:

@@ -93,7 +93,7 @@ namespace CtlBtn
             }
             else
             {
-                base.Cursor = (TCursor)0;
+                base.Cursor = 0;
             }
         }
 
@@ -233,7 +233,7 @@ namespace CtlBtn
         public TEndlessHeaderCtrl(Component AnOwner)
             : base(AnOwner)
         {
-            base.Tag = (sbyte)7;
+            base.Tag = 7;
             FHeaderText = new TStringList();
             TextHorisontalAlignIndex = THorisontalAlignIndex.ehHorisontalLeft;
             TextVerticalAlignIndex = TVerticalAlignIndex.ehVerticalTop;

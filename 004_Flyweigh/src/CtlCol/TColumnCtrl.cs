@@ -188,7 +188,7 @@ namespace CtlCol
             {
                 9 or 10 or 11 or 12 or 13 or 14 or 15 or 16 or 17 => (CellCtrl as TFieldCtrl).EnterOrder,
                 24 => (CellCtrl as TToggleCtrl).EnterOrder,
-                _ => (uint)0,
+                _ => 0,
             };
         }
 
@@ -298,7 +298,7 @@ namespace CtlCol
             base.Visible = false;
             // Tag 5 marks this control as a column. Cell kinds are read from the child's Tag
             // instead.
-            base.Tag = (sbyte)5;
+            base.Tag = 5;
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace CtlCol
             : base(AOwner)
         {
             base.Visible = false;
-            base.Tag = (sbyte)5;
+            base.Tag = 5;
             // The cell must be inserted before the sizing below, because CellCtrl reads child 0.
             this.InsertControl(AControl);
             HeaderLabel = AHeaderLabel;

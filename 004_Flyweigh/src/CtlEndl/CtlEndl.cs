@@ -16,7 +16,7 @@ namespace CtlEndl {
     protected internal bool Disposed_;
     internal void InitClassic(TEndlessCtrl aEndlessCtrl) {
       FClassicScrollBar = new TClassicScrollBar(aEndlessCtrl);
-      FClassicScrollBar.Parent = (TWinControl) aEndlessCtrl;
+      FClassicScrollBar.Parent = aEndlessCtrl;
       // The bar is always vertical and unaligned; the owning control positions it itself through
       // Left, Top, Width and Height.
       FClassicScrollBar.Kind = TScrollBarKind.sbVertical;
@@ -27,7 +27,7 @@ namespace CtlEndl {
       // states take this same bitmap.
       InitPattern();
       FModernScrollBar = new TModernScrollBar(aEndlessCtrl);
-      FModernScrollBar.Parent = (TWinControl) aEndlessCtrl;
+      FModernScrollBar.Parent = aEndlessCtrl;
       FModernScrollBar.Kind = TScrollBarKind.sbVertical;
       FModernScrollBar.Align = TAlign.alNone;
       // Only the modern bar gets an explicit width here; the classic bar keeps the width it
@@ -89,9 +89,9 @@ namespace CtlEndl {
     internal bool GetFocused() {
       bool RESULT;
       if (FClassicScrollBar != null)
-        RESULT = ((TWinControl) FClassicScrollBar).Focused();
+        RESULT = FClassicScrollBar.Focused();
       else
-        RESULT = ((TWinControl) FModernScrollBar).Focused();
+        RESULT = FModernScrollBar.Focused();
       return RESULT;
     }
     internal int GetHeight() {
@@ -105,7 +105,7 @@ namespace CtlEndl {
     internal int GetLargeChange() {
       int RESULT;
       if (FClassicScrollBar != null)
-        RESULT = (int) FClassicScrollBar.LargeChange;
+        RESULT = FClassicScrollBar.LargeChange;
       else
         RESULT = FModernScrollBar.LargeChange;
       return RESULT;
@@ -384,32 +384,32 @@ namespace CtlEndl {
     }
     [TMethod(4u)]
     public static string ClassName(TEndlessScrollBar.MetaClass Self) {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassName(Self);
     }
     [TMethod(4u)]
     public static bool ClassNameIs(TEndlessScrollBar.MetaClass Self, [In] string Name) {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
     [TMethod(4u)]
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     public static __na21253d601aa31a4612b438b ClassParent(TEndlessScrollBar.MetaClass Self) {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassParent(Self);
     }
     [TMethod(4u)]
     public static Type ClassInfo(TEndlessScrollBar.MetaClass Self) {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
     [TMethod(4u)]
     public static bool InheritsFrom(TEndlessScrollBar.MetaClass Self, __na21253d601aa31a4612b438b AClass) {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
     [TMethod(4u)]
     public static System.Reflection.MemberInfo MethodAddress(TEndlessScrollBar.MetaClass Self, [In] string AName) {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
     [TMethod(4u)]
     public static string MethodName(TEndlessScrollBar.MetaClass Self, System.Reflection.MemberInfo ACode) {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
     public object FieldAddress([In] string AName) {
       return TObjectHelper.FieldAddress(this, AName);

@@ -431,7 +431,7 @@ namespace CtlEndl {
       }
       //if it's found; ColumnNo is one to great!
       if(found)
-        result = (int)(ColumnNo - 1);
+        result = (ColumnNo - 1);
       else
         result = 0;
       return result;
@@ -608,7 +608,7 @@ namespace CtlEndl {
         }
         CommenceWith = CM_SETCURRENT;
         HowManyToDo = IntPtr.Zero;
-        object obj = (object)TempVisualCopyOfCurRow;
+        object obj = TempVisualCopyOfCurRow;
         IntPtr ii;
         // Sends CM_SETCURRENT with the saved row as LParam, so that after printing the current row
         // goes back to the one before it.

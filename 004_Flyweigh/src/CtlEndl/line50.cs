@@ -8,7 +8,7 @@ namespace CtlEndl
   /// A fixed short string of up to 50 characters; Data holds the raw bytes.
   /// </summary>
   [StructLayoutAttribute(LayoutKind.Auto)]
-  [TShortStringAttribute((byte)50)]
+  [TShortStringAttribute(50)]
   [TUnitNameAttribute("CtlEndl")]
   public struct line50 : IFormattable
   {

@@ -103,7 +103,7 @@ namespace CtlEnum
 					// A null field name is passed with length 0, so DrawText still gets a valid
 					// count.
 					Borland.Vcl.Units.Windows.DrawText(Canvas.Handle, FFieldName, FFieldName == null ? 0 : FFieldName.Length,
-						ref rect, (uint) Borland.Vcl.Units.Windows.DT_NOCLIP);
+						ref rect, Borland.Vcl.Units.Windows.DT_NOCLIP);
 				}
 				else
 				{

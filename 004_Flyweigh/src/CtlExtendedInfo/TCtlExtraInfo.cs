@@ -31,7 +31,7 @@ namespace CtlExtendedInfo
 				Borland.Vcl.Units.Windows.SetBkMode(Parent.Handle, Borland.Vcl.Units.Windows.OPAQUE);
 				Canvas.Font.Style = default(TFontStyles);
 				Borland.Vcl.Units.Windows.DrawText(Canvas.Handle, fExtraInfo, fExtraInfo.Length, ref Rect,
-					(uint) Borland.Vcl.Units.Windows.DT_NOCLIP);
+					Borland.Vcl.Units.Windows.DT_NOCLIP);
 			}
 		}
 

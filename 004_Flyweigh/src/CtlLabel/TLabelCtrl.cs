@@ -319,7 +319,7 @@ namespace CtlLabel
 				if (_CurrentLabelObj.MResult != 0)
 				{
 					Processed = FDelfViewBridge.ProcessButton((ushort)_CurrentLabelObj.MResult, "", PageId);
-					MResult = new SimpleObjects.TIntegerObject((int)_CurrentLabelObj.MResult);
+					MResult = new SimpleObjects.TIntegerObject(_CurrentLabelObj.MResult);
 					FControlOwner.DoCommand(ControlOwnerUnit.TControlOwnerCommand.cocCloseForm, MResult);
 					MResult.Free();
 				}
@@ -778,8 +778,8 @@ namespace CtlLabel
 							p = (byte)((Extract.Text?.Length ?? 0) + 1);
 						// NextWord gets the inside of the brackets, and the text up to and
 						// including ']' is removed from Text.
-						Extract.NextWord = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.Text, 2, (int)(p - 2));
-						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.Text, 1, (int)p);
+						Extract.NextWord = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.Text, 2, (p - 2));
+						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.Text, 1, p);
 						p = (byte)(Borland.Delphi.Units.System.Pos(",", Extract.NextWord));
 						// The first character of the link selects its kind: '#' for an application
 						// command number, 'G' for a group, 'H' for a help topic; other links keep
@@ -787,9 +787,9 @@ namespace CtlLabel
 						switch ((Extract.NextWord?.Length ?? 0) > 0 ? Extract.NextWord[0] : '\0')
 						{
 							case '#':
-								Extract.Command = (ushort)(SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (int)(p - 2)), 0));
+								Extract.Command = (ushort)(SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (p - 2)), 0));
 								Extract.CommandKind = CtlBtn.TButtonKind.bkApplication;
-								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, (int)p);
+								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, p);
 								break;
 							case 'G':
 								Extract.Command = CommandGroup;
@@ -805,30 +805,30 @@ namespace CtlLabel
 									Extract.MResult = 2;
 								}
 								if (Extract.MResult != 0)
-									Extract.CommandParam = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 3, (int)(p - 2));
+									Extract.CommandParam = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 3, (p - 2));
 								else
-									Extract.CommandParam = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (int)(p - 1));
-								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, (int)p);
+									Extract.CommandParam = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (p - 1));
+								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, p);
 								p = (byte)(Borland.Delphi.Units.System.Pos(",", Extract.NextWord));
 								// The group parameter is formed from the text up to the first and
 								// second commas; what follows the second comma is the display
 								// text.
-								Extract.CommandParam = String.Concat(Extract.CommandParam, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 1, (int)(p - 1)));
-								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, (int)p);
+								Extract.CommandParam = String.Concat(Extract.CommandParam, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 1, (p - 1)));
+								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, p);
 								break;
 							case 'H':
 								Extract.Command = CommandHelpTopic;
 								Extract.CommandKind = CtlBtn.TButtonKind.bkWindows;
-								Extract.CommandParam = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (int)(p - 2));
-								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, (int)p);
+								Extract.CommandParam = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.NextWord, 2, (p - 2));
+								Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Extract.NextWord, 1, p);
 								break;
 						}
 						break;
 					//Parse Text
 					default :
 						// Plain text before a link is taken up to the character before '['.
-						Extract.NextWord = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.Text, 1, (int)(p-1));
-						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref Extract.Text , 1 , (int)(p  - 1));
+						Extract.NextWord = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Extract.Text, 1, (p-1));
+						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53( ref Extract.Text , 1 , (p  - 1));
 						break;
 				}
 				result = true;

@@ -54,7 +54,7 @@ namespace CtlLabel
 			base.Canvas.Brush.Style = TBrushStyle.bsClear;
 			// A null Text is drawn with length 0, so an empty caption draws nothing and does not
 			// fail.
-			Borland.Vcl.Units.Windows.DrawText(base.Canvas.Handle, Text, (Text != null) ? Text.Length : 0, ref ClientRect, (uint)uFormat);
+			Borland.Vcl.Units.Windows.DrawText(base.Canvas.Handle, Text, (Text != null) ? Text.Length : 0, ref ClientRect, uFormat);
 		}
 		[Browsable(false)]
 		public TAlignment Alignment

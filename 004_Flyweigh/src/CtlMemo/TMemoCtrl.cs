@@ -644,7 +644,7 @@ namespace CtlMemo
 	  {
 		// Clearing bit 64 (ES_AUTOVSCROLL in the edit style) when not scrollable stops the edit
 		// from scrolling vertically as text is typed, so input is held to the visible rows.
-		Params.Style = (int) (Params.Style & -65);
+		Params.Style = (Params.Style & -65);
 	  }
 
 	}
@@ -665,7 +665,7 @@ namespace CtlMemo
 		Filer.DefineBinaryProperty("SRUData", new TStreamProc(ReadSRUData), new TStreamProc(WriteSRUData), (FSru.SRUCode > 0));
 	  }
 
-	  Filer.DefineProperty("Text", new TReaderProc(ReadStringData), (TWriterProc) null, false);
+	  Filer.DefineProperty("Text", new TReaderProc(ReadStringData), null, false);
 	}
 	
 	protected internal override void WndProc(ref TMessage Message)

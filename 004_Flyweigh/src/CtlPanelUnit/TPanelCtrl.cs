@@ -376,7 +376,7 @@ namespace CtlPanelUnit
             // Unless the panel is scrollable, one window style bit is cleared from the style the
             // base class produced. The mask XORs that bit out of all ones.
             if (!(FScrollable))
-                Params.Style = (int)(Params.Style & ((unchecked((uint)0xffffffff)) ^ 0x00000040));
+                Params.Style = (int)(Params.Style & ((unchecked(0xffffffff)) ^ 0x00000040));
         }
         protected internal override void WndProc(ref TMessage Message)
         {
@@ -638,7 +638,7 @@ namespace CtlPanelUnit
                 FOriginalWidth = value;
             }
         }
-        [TMethodAttribute((int)0x04)]
+        [TMethodAttribute(0x04)]
         public static void GetTemplateProperties(TPanelCtrl.bp Self,
           TStringList Properties)
         {
@@ -661,7 +661,7 @@ namespace CtlPanelUnit
         {
             return FFieldName;
         }
-        [TMethodAttribute((int)0x04)]
+        [TMethodAttribute(0x04)]
         public static void GetProperties(TPanelCtrl.bp Self,
           TStringList PropList)
         {

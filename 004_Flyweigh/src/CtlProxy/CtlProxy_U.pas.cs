@@ -603,9 +603,9 @@ namespace CtlProxy
 			ACanvas.TextOut(0, Pos.Y, S);
 			// Text alignment is a device context state, so it is put back to left after the
 			// right-aligned text; later text output relies on that.
-			Windows.SetTextAlign(ACanvas.Handle, (uint) (Windows.TA_RIGHT));
+			Windows.SetTextAlign(ACanvas.Handle, Windows.TA_RIGHT);
 			ACanvas.TextOut(Pos.X, Pos.Y, this.FDelfViewBridge.GetEnclosureDescription());
-			Windows.SetTextAlign(ACanvas.Handle, (uint) (Windows.TA_LEFT));
+			Windows.SetTextAlign(ACanvas.Handle, Windows.TA_LEFT);
 		}
 		
 		public void PrintHeader(ref int HeaderHeight)
@@ -915,7 +915,7 @@ namespace CtlProxy
 								Forms.Screen.Cursor = GrabCursor;
 								// A queued mouse move is discarded so the grab does not start with
 								// a stale jump.
-								Windows.PeekMessage(out M, this.Handle, Windows.WM_MOUSEMOVE, (uint) Windows.WM_MOUSEMOVE, Windows.PM_REMOVE);
+								Windows.PeekMessage(out M, this.Handle, Windows.WM_MOUSEMOVE, Windows.WM_MOUSEMOVE, Windows.PM_REMOVE);
 							}
 						}
 						break;
@@ -961,7 +961,7 @@ namespace CtlProxy
 								}
 								// Extra queued moves are dropped, so each processed move works
 								// from the real cursor position and does not repeat deltas.
-								Windows.PeekMessage(out M, this.Handle, Windows.WM_MOUSEMOVE, (uint) Windows.WM_MOUSEMOVE, Windows.PM_REMOVE);
+								Windows.PeekMessage(out M, this.Handle, Windows.WM_MOUSEMOVE, Windows.WM_MOUSEMOVE, Windows.PM_REMOVE);
 								// When neither scroll position changed, the scroll bar is at a
 								// limit and the cursor goes back to the open hand.
 								if ((((this.VertScrollBar.Position == VertPos) & (this.HorzScrollBar.Position == HorzPos)) == true))
@@ -1015,7 +1015,7 @@ namespace CtlProxy
 			bool Result = default;
 			if (this.VertScrollBar.Visible)
 			{
-				this.VertScrollBar.Position = this.VertScrollBar.Position + (int) this.VertScrollBar.Increment;
+				this.VertScrollBar.Position = this.VertScrollBar.Position + this.VertScrollBar.Increment;
 				Result = true;
 			}
 			else
@@ -1030,7 +1030,7 @@ namespace CtlProxy
 			bool Result = default;
 			if (this.VertScrollBar.Visible)
 			{
-				this.VertScrollBar.Position = this.VertScrollBar.Position - (int) this.VertScrollBar.Increment;
+				this.VertScrollBar.Position = this.VertScrollBar.Position - this.VertScrollBar.Increment;
 				Result = true;
 			}
 			else

@@ -43,9 +43,9 @@ namespace CtlSpin
                     // The field number comes from FieldName, and the owner uses it to pick which
                     // field to focus. The param object is freed right after DoCommand, so the
                     // owner must not keep a reference to it.
-                    global::ControlOwnerCommandParams.TAskForFocusParam AAskForFocusParam = new global::ControlOwnerCommandParams.TAskForFocusParam(this, (global::System.UInt32)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0))));
+                    global::ControlOwnerCommandParams.TAskForFocusParam AAskForFocusParam = new global::ControlOwnerCommandParams.TAskForFocusParam(this, (global::System.UInt32)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0)));
                     FControlOwner.DoCommand(global::ControlOwnerUnit.TControlOwnerCommand.cocAskForFocus, AAskForFocusParam);
-                    ((global::ControlOwnerCommandParams.TAskForFocusParam)(AAskForFocusParam))?.Free();
+                    AAskForFocusParam?.Free();
                 }
                 // ProcessButton is called even when focus was only just requested, so a click both
                 // focuses the field and steps it.
@@ -152,9 +152,9 @@ namespace CtlSpin
             {
                 if (!FIsActive)
                 {
-                    global::ControlOwnerCommandParams.TAskForFocusParam AAskForFocusParam = new global::ControlOwnerCommandParams.TAskForFocusParam(this, (global::System.UInt32)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0))));
+                    global::ControlOwnerCommandParams.TAskForFocusParam AAskForFocusParam = new global::ControlOwnerCommandParams.TAskForFocusParam(this, (global::System.UInt32)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0)));
                     FControlOwner.DoCommand(global::ControlOwnerUnit.TControlOwnerCommand.cocAskForFocus, AAskForFocusParam);
-                    ((global::ControlOwnerCommandParams.TAskForFocusParam)(AAskForFocusParam))?.Free();
+                    AAskForFocusParam?.Free();
                 }
                 ProcessButton(true);
             }
@@ -171,7 +171,7 @@ namespace CtlSpin
             global::ControlOwnerCommandParams.TSetNavigateInfoParam ANavigateInfoParam = new global::ControlOwnerCommandParams.TSetNavigateInfoParam();
             {
                 ANavigateInfoParam.Bounds = this.BoundsRect;
-                ANavigateInfoParam.FieldNo = (global::System.UInt16)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0)));
+                ANavigateInfoParam.FieldNo = (global::System.UInt16)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0));
                 ANavigateInfoParam.TabStop = this.TabStop;
                 // EnterOrder is a uint but goes out as a 16-bit sequence number, so values above
                 // 65535 wrap.
@@ -184,14 +184,14 @@ namespace CtlSpin
             global::Borland.Vcl.TControl APanel = global::CtlPanelUnit.TPanelCtrl.GetPanelParent(global::CtlPanelUnit.TPanelCtrl.bp.jx, this);
             if (APanel != null)
             {
-                ANavigateInfoParam.PanelParent = global::CtlType.Units.CtlType.GetFieldNoFromFieldName(((global::CtlPanelUnit.TPanelCtrl)(APanel)).FieldName, (ushort)(0));
+                ANavigateInfoParam.PanelParent = global::CtlType.Units.CtlType.GetFieldNoFromFieldName(((global::CtlPanelUnit.TPanelCtrl)(APanel)).FieldName, 0);
             }
             else
             {
                 ANavigateInfoParam.PanelParent = 0;
             }
             FControlOwner.DoCommand(global::ControlOwnerUnit.TControlOwnerCommand.cocSetNavigateInfo, ANavigateInfoParam);
-            ((global::ControlOwnerCommandParams.TSetNavigateInfoParam)(ANavigateInfoParam))?.Free();
+            ANavigateInfoParam?.Free();
         }
         /// <summary>
         /// Dispatches commands from the owner. Only dccIsEnabled returns a meaningful result; every
@@ -240,7 +240,7 @@ namespace CtlSpin
         }
         internal int GetFieldNo() 
         {
-            return global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0));
+            return global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0);
         }
         int global::DelfControlUnit.IDelfControl.GetFieldNo() 
         {
@@ -266,7 +266,7 @@ namespace CtlSpin
             SetFocus();
             // Tells the view bridge which field is now selected, using a handle bound to
             // ValueAddress.
-            FDelfViewBridge.SelectField(GetControlHandle(this.ValueAddress), (global::System.UInt32)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0))));
+            FDelfViewBridge.SelectField(GetControlHandle(this.ValueAddress), (global::System.UInt32)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0)));
             // Reports back to the caller which control took focus.
             Param.ControlToFocus = this;
         }
@@ -279,7 +279,7 @@ namespace CtlSpin
         {
             FControlOwner = Param.ControlOwner;
             FDelfViewBridge = Param.DelfViewBridge;
-            FControlHandle = FDelfViewBridge.GetControlHandle((global::System.UInt16)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, (ushort)(0))));
+            FControlHandle = FDelfViewBridge.GetControlHandle((global::System.UInt16)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FFieldName, 0)));
             UpdateState();
             // Click handlers are wired only here, so an uninitialized control does not react to
             // the arrow buttons.
@@ -408,7 +408,7 @@ namespace CtlSpin
         {
             // The navigation is queued for the owner rather than run at once, because it may move
             // focus away from this control while its key handler is still running.
-            global::ControlOwnerUnit.TControlOwnerCommandQueue.Post(FControlOwner, global::ControlOwnerUnit.TControlOwnerCommand.cocNavigate, new global::ControlOwnerCommandParams.TNavigateParam((global::System.UInt16)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName, (ushort)(0))), NavigateDirection));
+            global::ControlOwnerUnit.TControlOwnerCommandQueue.Post(FControlOwner, global::ControlOwnerUnit.TControlOwnerCommand.cocNavigate, new global::ControlOwnerCommandParams.TNavigateParam((global::System.UInt16)(global::CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName, 0)), NavigateDirection));
         }
         /// <summary>
         /// These are design defaults. Min and Max go through the string setters, so their numeric
@@ -420,7 +420,7 @@ namespace CtlSpin
             this.ShowHint = true;
             this.ParentFont = false;
             FIsActive = false;
-            Tag = (global::System.Object)(global::Borland.Vcl.VariantHelper.op_Implicit((global::System.SByte)(23)));
+            Tag = global::Borland.Vcl.VariantHelper.op_Implicit(23);
             FAlignButton = TUDAlignButton.udRight;
             this.Increment = "1";
             this.Max = "100";
@@ -448,7 +448,7 @@ namespace CtlSpin
             if (Source is global::CtlSpin.TSpinCtrl)
             {
                 global::CtlType.Units.CtlType.AssignControl(this, (Source as global::Borland.Vcl.TWinControl));
-                global::CtlSpin.TSpinCtrl NewCtrl = ((global::CtlSpin.TSpinCtrl)(Source as global::CtlSpin.TSpinCtrl));
+                global::CtlSpin.TSpinCtrl NewCtrl = (Source as global::CtlSpin.TSpinCtrl);
                 {
                     FAssociate = NewCtrl.Associate;
                     FEnterOrder = NewCtrl.EnterOrder;

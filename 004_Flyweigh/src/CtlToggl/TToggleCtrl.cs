@@ -78,7 +78,7 @@ namespace CtlToggl
 				// The canvas borrows the caller's DC for the duration of the print and is detached
 				// again at the end, so the printer DC is never left attached to this control's
 				// canvas.
-				Canvas.Handle =(System.IntPtr)Message.WParam;
+				Canvas.Handle =Message.WParam;
 				TRect Rect = GetClientRect();
 				Rect.Top = FBoxOffset;
 				Rect.Bottom = FBoxSize.cy + Rect.Top;
@@ -92,7 +92,7 @@ namespace CtlToggl
 				{
 					Rect.Left = Rect.Right - (FBoxSize.cx + CtlToggl.Units.CtlToggl.CaptionSpacing() / 2);
 				}
-				this.Canvas.Pen.Color = (TColor)BasicTypes.clBlack;
+				this.Canvas.Pen.Color = BasicTypes.clBlack;
 				this.Canvas.Brush.Style = TBrushStyle.bsClear;
 				if (Message.LParam.ToInt32() == 2)
 				{
@@ -103,7 +103,7 @@ namespace CtlToggl
 					this.Canvas.Pen.Style = TPenStyle.psSolid;
 				}
 				this.Canvas.Rectangle(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom);
-				this.Canvas.Font.Color = (TColor)BasicTypes.clBlack;
+				this.Canvas.Font.Color = BasicTypes.clBlack;
 				if (Message.LParam.ToInt32() == 2)
 				{
 					CtlType.Units.CtlType.SetStyleFormat(this.Canvas.Font, TextStyle);
@@ -260,7 +260,7 @@ namespace CtlToggl
 					// The repeating control is the grandparent, because this control sits inside a
 					// row panel whose parent is the repeating control.
 					Row = new TIntegerObject(0);
-					((IDelfControl)((TControl)Parent).Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, Row);
+					((IDelfControl)Parent.Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, Row);
 					Result.Address().BinPath.Row = Row.Value;
 					Row.Free();
 				}
@@ -308,7 +308,7 @@ namespace CtlToggl
 		{
 			// BoolText is refreshed even when the value does not change, so it stays in line with
 			// the argument on every call.
-			set_BoolText(CtlToggl.Units.CtlToggl.CheckText[(int)(sbyte)((Value ? 1 : 0))]);
+			set_BoolText(CtlToggl.Units.CtlToggl.CheckText[(sbyte)((Value ? 1 : 0))]);
 			// Nothing below runs if the value is already current, which avoids redundant data
 			// writes and repaints.
 			if (Value != get_Checked())
@@ -456,25 +456,25 @@ namespace CtlToggl
 			{
 				if (!HiddenInEndless)
 				{
-					if (((TControl)Parent).Parent is TEndlessCtrl)
+					if (Parent.Parent is TEndlessCtrl)
 					{
-						param.InsideEndless = ((TEndlessCtrl)((TControl)Parent).Parent).UniqueEndlessId;
+						param.InsideEndless = ((TEndlessCtrl)Parent.Parent).UniqueEndlessId;
 					}
 					// The column number identifies the cell within the row; ushort and uint casts
 					// assume the values fit.
-					param.EndlessSequence =(int)( ColumnNo);
+					param.EndlessSequence =ColumnNo;
 					param.Locked = !Enabled;
 					// The panel bounds are converted to the repeating control's parent coordinates
 					// by adding the repeating control's own offset.
-					Bnds = ((TControl)Parent).BoundsRect;
-					Bnds.Top = Bnds.Top + ((TControl)((TControl)Parent).Parent).Top;
-					Bnds.Left = Bnds.Left + ((TControl)((TControl)Parent).Parent).Left;
-					Bnds.Bottom = Bnds.Bottom + ((TControl)((TControl)Parent).Parent).Top;
-					Bnds.Right = Bnds.Right + ((TControl)((TControl)Parent).Parent).Left;
+					Bnds = Parent.BoundsRect;
+					Bnds.Top = Bnds.Top + Parent.Parent.Top;
+					Bnds.Left = Bnds.Left + Parent.Parent.Left;
+					Bnds.Bottom = Bnds.Bottom + Parent.Parent.Top;
+					Bnds.Right = Bnds.Right + Parent.Parent.Left;
 					param.Bounds = Bnds;
 					// Navigation inside repeating rows targets the repeating control, not this
 					// control.
-					param.Ctrl = (IDelfControl)((TControl)Parent).Parent;
+					param.Ctrl = (IDelfControl)Parent.Parent;
 					FControlOwner.DoCommand(TControlOwnerCommand.cocSetNavigateInfo, param);
 				}
 			}
@@ -597,7 +597,7 @@ namespace CtlToggl
 					// DC engine.
 					if (FDelfViewBridge.UsesDcEngine())
 					{
-						CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(TErrMsgKind.ekInformation,(ushort)(3505),Borland.Delphi.Units.System.LoadResString(typeof(DelfModelManagerStrings.Units.DelfModelManagerStrings), "DelfModelManagerStrings:NoFieldNotesForCheckBoxStr"),"","");
+						CYVEVIAMessagesUnit.TMEPMessages.ErrMsg(TErrMsgKind.ekInformation,3505,Borland.Delphi.Units.System.LoadResString(typeof(DelfModelManagerStrings.Units.DelfModelManagerStrings), "DelfModelManagerStrings:NoFieldNotesForCheckBoxStr"),"","");
 					}
 					break;
 				case TDelfControlCommand.dccIsEnabled:
@@ -643,7 +643,7 @@ namespace CtlToggl
 			if (InsideEndless)
 			{
 				CurrentRow = new TIntegerObject(0);
-				((IDelfControl)((TControl)Parent).Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, CurrentRow);
+				((IDelfControl)Parent.Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, CurrentRow);
 				// The focused row is stored 1-based so that 0 means "not in repeating rows".
 				// DrawFrame compares it with the row being painted.
 				FFocusedRow =(ushort)( CurrentRow.Value + 1);
@@ -662,7 +662,7 @@ namespace CtlToggl
 			FDelfViewBridge.SelectField(GetControlHandle(ValueAddress),fieldNo);
 			Color = EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.MetaClass.Instance).ColorMap.FieldFocused;
 			// Focus goes to the shared flyweight editor, not to this control.
-			Param.ControlToFocus = (TWinControl)FlyWeight;
+			Param.ControlToFocus = FlyWeight;
 		}
 		internal void DoInitControl(TInitControlParam Param)
 		{
@@ -690,7 +690,7 @@ namespace CtlToggl
 				{
 					State = TCheckBoxState.cbUnchecked;
 				}
-				FBoolText = CtlToggl.Units.CtlToggl.CheckText[(int)(sbyte)((get_Checked() ? 1 : 0))];
+				FBoolText = CtlToggl.Units.CtlToggl.CheckText[(sbyte)((get_Checked() ? 1 : 0))];
 				Cursor = TCursor.crArrow;
 				Invalidate();
 			}
@@ -719,7 +719,7 @@ namespace CtlToggl
 					if (!HiddenInEndless)
 					{
 						TRedrawEndlessFieldParam param1 = new TRedrawEndlessFieldParam(Param, ColumnNo);
-						IDelfControl param = (IDelfControl)((TControl)Parent).Parent;
+						IDelfControl param = (IDelfControl)Parent.Parent;
 						param.DoCommand(TDelfControlCommand.dccRedrawEndlessField, param1);
 						param1.Free();
 					}
@@ -729,7 +729,7 @@ namespace CtlToggl
 				{
 					// Other attributes are passed to the repeating control, whose answer is
 					// returned.
-					Result =( ((IDelfControl)((TControl)Parent).Parent).DoCommand(TDelfControlCommand.dccRedraw, Param));
+					Result =( ((IDelfControl)Parent.Parent).DoCommand(TDelfControlCommand.dccRedraw, Param));
 				}
 			}
 			else if (Attribute == ValueAddress)
@@ -858,7 +858,7 @@ namespace CtlToggl
 						// Extra is the caption width scaled by FScaleFactor. When right-aligned,
 						// Left is shifted by the difference between scaled and unscaled width, so
 						// the box stays put.
-						Extra =(int)( Borland.Vcl.Units.Windows.MulDiv(CaptionWidth(), FScaleFactor, 100));
+						Extra =Borland.Vcl.Units.Windows.MulDiv(CaptionWidth(), FScaleFactor, 100);
 						if (FAlignment == TLeftRight.taRightJustify)
 						{
 							Left -= CaptionWidth() - Extra;
@@ -1163,7 +1163,7 @@ namespace CtlToggl
 					GlifType = 0;
 					break;
 			}
-			EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.MetaClass.Instance).VisualStyle.PaintToggleCtrl(ACanvas,ref Rect,(int)(GlifType),(TVifButtonStates)(ButtonStates));
+			EvdeVel.TVifStyleManager.GetInstance(EvdeVel.TVifStyleManager.MetaClass.Instance).VisualStyle.PaintToggleCtrl(ACanvas,ref Rect,GlifType,ButtonStates);
 			// Text kinds draw their text inside the frame painted by the style.
 			if (FKind != TToggleKind.tkCheck && FKind != TToggleKind.tkRadio && FKind != TToggleKind.tkTip)
 			{
@@ -1195,7 +1195,7 @@ namespace CtlToggl
             {
                 // Navigation is posted rather than run directly, so it happens after the current
                 // key handling returns.
-                TDelfControlCommandQueue.Post((IDelfControl)((TControl)this.Parent).Parent, TDelfControlCommand.dccNavigateEndless, new TNavigateEndlessParam((ushort)(CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName, 0)), NavigateDirection));
+                TDelfControlCommandQueue.Post((IDelfControl)this.Parent.Parent, TDelfControlCommand.dccNavigateEndless, new TNavigateEndlessParam((ushort)(CtlType.Units.CtlType.GetFieldNoFromFieldName(FieldName, 0)), NavigateDirection));
             }
             else
             {

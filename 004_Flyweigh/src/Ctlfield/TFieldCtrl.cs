@@ -200,10 +200,10 @@ namespace Ctlfield
                             // Inside an endless list the client rectangle is relative to the row
                             // panel. The panel's Left/Top offsets are added so the box is placed
                             // in the coordinates of the panel's parent.
-                            Rect.Left += ((TControl)Parent).Left;
-                            Rect.Right += ((TControl)Parent).Left;
-                            Rect.Top += ((TControl)Parent).Top;
-                            Rect.Bottom += ((TControl)Parent).Top;
+                            Rect.Left += Parent.Left;
+                            Rect.Right += Parent.Left;
+                            Rect.Top += Parent.Top;
+                            Rect.Bottom += Parent.Top;
                         }
                         // With left-justified alignment the caption sits on the left and the box
                         // fills the right-hand FBoxSize.cx pixels. Right justification is the
@@ -293,7 +293,7 @@ namespace Ctlfield
                             TCtlTypeGlobals.SetStyleFormat(Canvas.Font, TextStyle);
                             // FPrintFlag stays DT_NOCLIP after printing. DrawFieldText later ORs
                             // it into its flags, so later screen painting is also unclipped.
-                            FPrintFlag = (ushort)Windows.DT_NOCLIP;
+                            FPrintFlag = Windows.DT_NOCLIP;
                             DrawFieldText(Canvas, Rect, FRow);
                             DrawCaption(Canvas, GetClientRect());
                         }
@@ -331,7 +331,7 @@ namespace Ctlfield
                 }
                 else
                 {
-                    aFlags = (ushort)(Windows.DT_SINGLELINE | Windows.DT_NOPREFIX);
+                    aFlags = (Windows.DT_SINGLELINE | Windows.DT_NOPREFIX);
                 }
 
                 TCtlTypeGlobals.SetStyleFormat(ACanvas.Font, CaptionTextStyle);
@@ -392,7 +392,7 @@ namespace Ctlfield
             if (FDelfViewBridge.UsesDcEngine() && InsideEndless)
             {
                 Dummy = new TIntegerObject(0);
-                ((IDelfControl)((TControl)Parent).Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, Dummy);
+                ((IDelfControl)Parent.Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, Dummy);
                 Result.Address().BinPath.Row = Dummy.Value;
                 Dummy.Free();
             }
@@ -623,20 +623,20 @@ namespace Ctlfield
                     // changed. Only the lock state is reported, with bounds translated into the
                     // endless control's parent coordinates.
                     Param.Locked = !AEnabled;
-                    if (((TControl)Parent).Parent is TEndlessCtrl)
+                    if (Parent.Parent is TEndlessCtrl)
                     {
-                        Param.InsideEndless = ((TEndlessCtrl)((TControl)Parent).Parent).UniqueEndlessId;
+                        Param.InsideEndless = ((TEndlessCtrl)Parent.Parent).UniqueEndlessId;
                     }
                     Param.EndlessSequence = ColumnNo;
 
-                    TRect R = ((TControl)Parent).BoundsRect;
-                    R.Top += ((TControl)((TControl)Parent).Parent).Top;
-                    R.Left += ((TControl)((TControl)Parent).Parent).Left;
-                    R.Bottom += ((TControl)((TControl)Parent).Parent).Top;
-                    R.Right += ((TControl)((TControl)Parent).Parent).Left;
+                    TRect R = Parent.BoundsRect;
+                    R.Top += Parent.Parent.Top;
+                    R.Left += Parent.Parent.Left;
+                    R.Bottom += Parent.Parent.Top;
+                    R.Right += Parent.Parent.Left;
 
                     Param.Bounds = R;
-                    Param.Ctrl = (IDelfControl)((TControl)Parent).Parent;
+                    Param.Ctrl = (IDelfControl)Parent.Parent;
                     FControlOwner.DoCommand(TControlOwnerCommand.cocSetNavigateInfo, Param);
                 }
             }
@@ -1062,7 +1062,7 @@ namespace Ctlfield
             {
                 if (InsideEndless)
                 {
-                    EndlessCtrl = (IDelfControl)((TControl)Parent).Parent;
+                    EndlessCtrl = (IDelfControl)Parent.Parent;
                     // Inside an endless list, changes to the value, enabled, read-only or
                     // font-colour attribute redraw only this column's cell. Any other attribute is
                     // passed to the endless control.
@@ -1292,7 +1292,7 @@ namespace Ctlfield
             if (InsideEndless)
             {
                 Dummy = new TIntegerObject(0);
-                ((IDelfControl)((TControl)Parent).Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, Dummy);
+                ((IDelfControl)Parent.Parent).DoCommand(TDelfControlCommand.dccGetSelectedEndlessRow, Dummy);
                 // Focused row numbers are 1-based inside endless lists and 0 outside.
                 // DrawFieldText compares this value with the row it is drawing.
                 FFocusedRow = (ushort)(Dummy.Value + 1);
@@ -1458,9 +1458,9 @@ namespace Ctlfield
                 if (InsideEndless)
                 {
                     CaptionHeight = 0;
-                    if (Parent is not null && ((TControl)Parent).Parent is not null && ((TControl)Parent).Parent is TEndlessCtrl)
+                    if (Parent is not null && Parent.Parent is not null && Parent.Parent is TEndlessCtrl)
                     {
-                        CaptionHeight = ((TEndlessCtrl)((TControl)Parent).Parent).GetRowHeight();
+                        CaptionHeight = ((TEndlessCtrl)Parent.Parent).GetRowHeight();
                     }
                     if (CaptionHeight > Height)
                     {
@@ -2567,7 +2567,7 @@ namespace Ctlfield
             {
                 // Navigation is posted to a queue rather than run straight away, so it happens
                 // after the current command returns.
-                TDelfControlCommandQueue.Post((IDelfControl)((TControl)Parent).Parent, TDelfControlCommand.dccNavigateEndless, new TNavigateEndlessParam((ushort)TCtlTypeGlobals.GetFieldNoFromFieldName(FieldName, 0), NavigateDirection));
+                TDelfControlCommandQueue.Post((IDelfControl)Parent.Parent, TDelfControlCommand.dccNavigateEndless, new TNavigateEndlessParam((ushort)TCtlTypeGlobals.GetFieldNoFromFieldName(FieldName, 0), NavigateDirection));
             }
             else
             {

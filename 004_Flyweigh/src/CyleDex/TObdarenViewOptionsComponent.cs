@@ -1060,7 +1060,7 @@ namespace CyleDex
 		{
 			// Proc is already a TGetChildProc, so the cast changes nothing about what is passed
 			// on.
-			TComponentHelper.GetChildren(this, Proc as TGetChildProc, Root);
+			TComponentHelper.GetChildren(this, Proc, Root);
 		}
 		void Borland.Vcl.IComponent.GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root)
 		{

@@ -29,7 +29,7 @@ public partial class TDatePickerForm : TForm {
     TWMMouse Mouse;
     switch (Msg.message) {
       case Borland.Vcl.Units.Windows.WM_MOUSEMOVE:
-        Mouse = new TWMMouse (new TMessage( (uint)Msg.message, Msg.wParam, Msg.lParam));
+        Mouse = new TWMMouse (new TMessage( Msg.message, Msg.wParam, Msg.lParam));
         fMouseY = Mouse.YPos;
         break;
     }

@@ -108,20 +108,20 @@ namespace DelfControlUnit
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
     public __na21253d601aa31a4612b438b ClassType() {return TObjectHelper.ClassType(this); }
     [TMethodAttribute(4u)]
-    public static string ClassName(TDelfControlCommandQueue.MetaClass Self) {return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)(Self)); }
+    public static string ClassName(TDelfControlCommandQueue.MetaClass Self) {return TObjectHelper.ClassName(Self); }
     [TMethodAttribute(4u)]
-    public static bool ClassNameIs(TDelfControlCommandQueue.MetaClass Self, [In] string Name) {return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)(Self), Name); }
+    public static bool ClassNameIs(TDelfControlCommandQueue.MetaClass Self, [In] string Name) {return TObjectHelper.ClassNameIs(Self, Name); }
     [TMethodAttribute(4u)]
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(TDelfControlCommandQueue.MetaClass Self) {return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)(Self)); }
+    public static __na21253d601aa31a4612b438b ClassParent(TDelfControlCommandQueue.MetaClass Self) {return TObjectHelper.ClassParent(Self); }
     [TMethodAttribute(4u)]
-    public static System.Type ClassInfo(TDelfControlCommandQueue.MetaClass Self) {return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)(Self)); }
+    public static System.Type ClassInfo(TDelfControlCommandQueue.MetaClass Self) {return TObjectHelper.ClassInfo(Self); }
     [TMethodAttribute(4u)]
-    public static bool InheritsFrom(TDelfControlCommandQueue.MetaClass Self, __na21253d601aa31a4612b438b AClass) {return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)(Self), AClass); }
+    public static bool InheritsFrom(TDelfControlCommandQueue.MetaClass Self, __na21253d601aa31a4612b438b AClass) {return TObjectHelper.InheritsFrom(Self, AClass); }
     [TMethodAttribute(4u)]
-    public static System.Reflection.MemberInfo MethodAddress(TDelfControlCommandQueue.MetaClass Self, [In] string AName) {return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)(Self), AName); }
+    public static System.Reflection.MemberInfo MethodAddress(TDelfControlCommandQueue.MetaClass Self, [In] string AName) {return TObjectHelper.MethodAddress(Self, AName); }
     [TMethodAttribute(4u)]
-    public static string MethodName(TDelfControlCommandQueue.MetaClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)(Self), ACode); }
+    public static string MethodName(TDelfControlCommandQueue.MetaClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName(Self, ACode); }
     public object FieldAddress([In] string AName) {return TObjectHelper.FieldAddress(this, AName); }
     public void Dispatch(ref object Message) {TObjectHelper.Dispatch(this, ref Message); }
     #endregion
@@ -186,20 +186,20 @@ namespace DelfControlUnit
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
     public __na21253d601aa31a4612b438b ClassType() {return TObjectHelper.ClassType(this); }
     [TMethodAttribute(4u)]
-    public static string ClassName(TQueueItem.MetaClass Self) {return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)(Self)); }
+    public static string ClassName(TQueueItem.MetaClass Self) {return TObjectHelper.ClassName(Self); }
     [TMethodAttribute(4u)]
-    public static bool ClassNameIs(TQueueItem.MetaClass Self, [In] string Name) {return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)(Self), Name); }
+    public static bool ClassNameIs(TQueueItem.MetaClass Self, [In] string Name) {return TObjectHelper.ClassNameIs(Self, Name); }
     [TMethodAttribute(4u)]
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(TQueueItem.MetaClass Self) {return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)(Self)); }
+    public static __na21253d601aa31a4612b438b ClassParent(TQueueItem.MetaClass Self) {return TObjectHelper.ClassParent(Self); }
     [TMethodAttribute(4u)]
-    public static System.Type ClassInfo(TQueueItem.MetaClass Self) {return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)(Self)); }
+    public static System.Type ClassInfo(TQueueItem.MetaClass Self) {return TObjectHelper.ClassInfo(Self); }
     [TMethodAttribute(4u)]
-    public static bool InheritsFrom(TQueueItem.MetaClass Self, __na21253d601aa31a4612b438b AClass) {return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)(Self), AClass); }
+    public static bool InheritsFrom(TQueueItem.MetaClass Self, __na21253d601aa31a4612b438b AClass) {return TObjectHelper.InheritsFrom(Self, AClass); }
     [TMethodAttribute(4u)]
-    public static System.Reflection.MemberInfo MethodAddress(TQueueItem.MetaClass Self, [In] string AName) {return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)(Self), AName); }
+    public static System.Reflection.MemberInfo MethodAddress(TQueueItem.MetaClass Self, [In] string AName) {return TObjectHelper.MethodAddress(Self, AName); }
     [TMethodAttribute(4u)]
-    public static string MethodName(TQueueItem.MetaClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)(Self), ACode); }
+    public static string MethodName(TQueueItem.MetaClass Self, System.Reflection.MemberInfo ACode) {return TObjectHelper.MethodName(Self, ACode); }
     public object FieldAddress([In] string AName) {return TObjectHelper.FieldAddress(this, AName); }
     public void Dispatch(ref object Message) {TObjectHelper.Dispatch(this, ref Message); }
     #endregion

@@ -48,12 +48,12 @@ namespace DelfModelManagerComponentUnit
             {
                 DefaultViewOptions.UpdateOptions(ViewOptions);
             }
-            global::System.Int32 Index = (global::System.Int32)global::Borland.Delphi.Units.System.Pos("-", aPageId);
+            global::System.Int32 Index = global::Borland.Delphi.Units.System.Pos("-", aPageId);
             string Id = String.Empty;
             if (Index > 0)
             {
-                Id = global::Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(aPageId, 1, (global::System.Int32)(Index - 1));
-                ViewOptions.PageIndex = global::Borland.Vcl.Units.SysUtils.StrToInt(global::Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(aPageId, (global::System.Int32)(Index + 1), aPageId?.Length ?? 0));
+                Id = global::Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(aPageId, 1, (Index - 1));
+                ViewOptions.PageIndex = global::Borland.Vcl.Units.SysUtils.StrToInt(global::Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(aPageId, (Index + 1), aPageId?.Length ?? 0));
             }
             else
             {
@@ -61,7 +61,7 @@ namespace DelfModelManagerComponentUnit
             }
             // The page's Modal flag, looked up by "Id-PageIndex", decides which view call is used.
             // A model instance is inserted in either case.
-            ViewOptions.ModalView = global::DelfPackageDataUnit.TDelfPackageData.GetInstance().GetPageData((string)(Id + "-" + global::Borland.Vcl.Units.SysUtils.IntToStr((global::System.Int32)(ViewOptions.PageIndex)))).Modal;
+            ViewOptions.ModalView = global::DelfPackageDataUnit.TDelfPackageData.GetInstance().GetPageData((Id + "-" + global::Borland.Vcl.Units.SysUtils.IntToStr(ViewOptions.PageIndex))).Modal;
             if (ViewOptions.ModalView)
             {
                 ((global::ValsaRen.TMEPViewManager)base.ViewManager).ShowViewModal(GetCurrentModelManager().InsertModel(Id, aInstance), ViewOptions);

@@ -153,11 +153,11 @@ namespace DelfModelManagerUnit
             if (FieldNoteList.Count > 0)
             {
               int K = 0;
-              for (K = 0; K < ((FieldNoteListUnit.TFieldNoteList)(FieldNoteList)).Count; K++)
+              for (K = 0; K < FieldNoteList.Count; K++)
               {
                 ((FieldNoteListUnit.TFieldNoteList)(FieldNoteList))[K].GeographicTitle = FSettings.DoGetFieldNoteGeographicTitle(FormInstanceList[I].FormId, FormInstanceList[I].DelfAddress.Instance, J);
               }
-              aList.Add(((FieldNoteListUnit.TFieldNoteList)(FieldNoteList)), true);
+              aList.Add(FieldNoteList, true);
             }
             else
             {

@@ -33,7 +33,7 @@ namespace DelfModelManagerUtilsUnit
 		public static string FormatCurrency(double ExtValue, TFieldStyles Style, byte MaxLength, byte MinDecimals, byte MaxDecimals, bool ShowDecimals, bool UsesDcEngine, ref bool DontFit)
 		{
 			string Result = default;
-			Result = TCyveviaFormatting.FormatNumber(ExtValue, (Style & TFieldStyles.fsNoZero) == 0, (int)MinDecimals, (int)MaxDecimals, (Style & TFieldStyles.fsNoThousand) == 0, ShowDecimals);
+			Result = TCyveviaFormatting.FormatNumber(ExtValue, (Style & TFieldStyles.fsNoZero) == 0, MinDecimals, MaxDecimals, (Style & TFieldStyles.fsNoThousand) == 0, ShowDecimals);
 			// Thousand separators are only removed when they are distinct from the decimal
 			// separator, so the decimal point is never stripped by mistake.
 			if (Result.Length > MaxLength && (Style & TFieldStyles.fsNoThousand) == 0 && SysUtils.DecimalSeparator != SysUtils.ThousandSeparator)
@@ -72,7 +72,7 @@ namespace DelfModelManagerUtilsUnit
 			switch (Value.VType)
 			{
 				case 2:
-					Result = SysUtils.IntToStr((int)Value.VSmallint);
+					Result = SysUtils.IntToStr(Value.VSmallint);
 					break;
 				case 3:
 					Result = SysUtils.IntToStr(Value.VInteger);

@@ -396,7 +396,7 @@ virtual public void Dispose()
 		public string GetDefaultPageTitle([In] string PageId) {
 			string result;
 			// Pages that are not found give an empty title.
-			TDelfPageData pageData = (TDelfPageData)(GetPageData(PageId));
+			TDelfPageData pageData = GetPageData(PageId);
 			if (pageData != null) {
 				result = pageData.Caption;
 			} else {

@@ -94,7 +94,7 @@ namespace DelfViewBridgeUnit
                         // Going back, tab aPageIndex - 2 is the page before the current one. For
                         // example, on page 3 the loop starts at tab 1, which is page 2. On page 1
                         // the loop does not run, so false is returned.
-                        for (int i = (int)aPageIndex - 2; i >= 0; i--)
+                        for (int i = aPageIndex - 2; i >= 0; i--)
                         {
                             if (TabList.get_Strings(i) != "#Modal" && !PageLocked((byte)(i + 1)))
                             {
@@ -209,7 +209,7 @@ namespace DelfViewBridgeUnit
                                 // shortened table. With a single row, CurrRow is left unchanged.
                                 if (RowCount == CurrIndx + 1 && RowCount > 1)
                                 {
-                                    TDelfAttributes.SetIntAttribute(CurrRowAttr, (int)(CurrIndx - 1));
+                                    TDelfAttributes.SetIntAttribute(CurrRowAttr, (CurrIndx - 1));
                                 }
                             }
                         }
@@ -270,7 +270,7 @@ namespace DelfViewBridgeUnit
         {
             FModel = aModel;
             FViewOptions = aViewOptions;
-            FPackageId = ((TDelfModelManager)((TDelfModelManager)FModel.ModelManager)).PackageId;
+            FPackageId = ((TDelfModelManager)FModel.ModelManager).PackageId;
             // This must be matched by exactly one Dispose, or the model is either deleted early or
             // never deleted.
             FModel.InstanceCounter = FModel.InstanceCounter + 1;
@@ -292,7 +292,7 @@ namespace DelfViewBridgeUnit
                 FModel.InstanceCounter = FModel.InstanceCounter - 1;
                 if (FModel.InstanceCounter <= 0)
                 {
-                    ((TDelfModelManager)((TDelfModelManager)FModel.ModelManager)).DeleteModel(FModel.FormId, FModel.Instance);
+                    ((TDelfModelManager)FModel.ModelManager).DeleteModel(FModel.FormId, FModel.Instance);
                 }
                 Disposed_ = true;
             }
@@ -371,7 +371,7 @@ namespace DelfViewBridgeUnit
             {
                 FViewOptions.get_OnProcessField()(FModel, FPageIndex, (int)FieldNo);
             }
-            ((TDelfModelManager)((TDelfModelManager)FModel.ModelManager)).SetAnythingChangeOnForm(FModel.FormId, FModel.Instance, true);
+            ((TDelfModelManager)FModel.ModelManager).SetAnythingChangeOnForm(FModel.FormId, FModel.Instance, true);
         }
         public void RefreshPage(ushort InfoWord)
         {
@@ -545,7 +545,7 @@ namespace DelfViewBridgeUnit
             }
             else if (ParamObj != null && ParamObj.ValueType == TBinValueTypes.bvtInteger)
             {
-                result = SysUtils.IntToStr((int)ParamObj.AsInteger);
+                result = SysUtils.IntToStr(ParamObj.AsInteger);
             }
             else
             {
@@ -931,7 +931,7 @@ namespace DelfViewBridgeUnit
         /// </summary>
         public void SelectField(IControlDataHandle ControlHandle, uint FieldNo)
         {
-            if ((long)FieldNo != TDelfAttributes.GetIntAttribute(FCurrentFieldAttribute))
+            if (FieldNo != TDelfAttributes.GetIntAttribute(FCurrentFieldAttribute))
             {
                 TDelfAttributes.SetIntAttribute(FCurrentFieldAttribute, (int)FieldNo);
             }
@@ -941,14 +941,14 @@ namespace DelfViewBridgeUnit
         {
             if (ControlHandle != null)
             {
-                TDelfAttributes.SetIntAttribute(ControlHandle.Address(), (int)ACurrent);
+                TDelfAttributes.SetIntAttribute(ControlHandle.Address(), ACurrent);
             }
         }
         public void SetMemoData(IControlDataHandle ControlHandle, string Value)
         {
             if (ControlHandle != null)
             {
-                TDelfAttributes.SetStringAttribute((IDelfAddress)ControlHandle.Address(), Value);
+                TDelfAttributes.SetStringAttribute(ControlHandle.Address(), Value);
             }
         }
         public void SetFlags(IControlDataHandle ControlHandle, int AFlag, bool Enable)

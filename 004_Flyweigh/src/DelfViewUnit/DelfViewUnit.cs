@@ -217,7 +217,7 @@ public class TDelfViewCommands {
       P = FView.ClientToScreen(P);
       // A date that cannot be formatted opens the picker with no preset date instead of failing.
       try {
-        DateStr = SysUtils.DateToStr((TDateTime)Date);
+        DateStr = SysUtils.DateToStr(Date);
       } catch (Exception) {
         DateStr = SysUtils.EmptyStr;
       }
@@ -278,7 +278,7 @@ class TDelfViewNavigator : ViewNavigatorUnit.TViewNavigator, System.IDisposable 
     DelfModelManagerUnit.TDelfModelManager ModelManager;
     DataModelTypes.IMEPModel Model;
     ModelManager = DelfModelManagerUnit.TDelfModelManager.FindModelManager(FRootId);
-    Model = (DataModelTypes.IMEPModel)ModelManager.InsertModel(FFormId, FInstance);
+    Model = ModelManager.InsertModel(FFormId, FInstance);
     // Another clone is passed so the shown view never shares this navigator's options.
     ViewManager.ShowView(Model, FOptions.Clone());
   } // Go

@@ -160,7 +160,7 @@ namespace DelfViewUnit
                 // has no control or cannot be selected, the first selectable control is used.
                 if (FCurrentControl == null)
                 {
-                    IDelfControl Control = FNavigator.FindControl((ushort)(TFieldNoRec.GetX(CurrentFieldNo)));
+                    IDelfControl Control = FNavigator.FindControl(TFieldNoRec.GetX(CurrentFieldNo));
                     if (Control == null || !FocusControl(Control, CurrentFieldNo))
                     {
                         FocusFirstSelectableControl();
@@ -308,7 +308,7 @@ namespace DelfViewUnit
         {
             try
             {
-                TDelfInterface.GetInstance(((short)(0))).NotifyAppObserverList.Delete(this);
+                TDelfInterface.GetInstance(0).NotifyAppObserverList.Delete(this);
                 if (FOptions.PrintView == false)
                 {
                     // Deactivates the current control, which is a separate step from the bridge
@@ -353,7 +353,7 @@ namespace DelfViewUnit
                 {
                     FFlyWeights = new DelfViewFlyWeightsUnit.TDelfViewFlyWeights(this, FOptions.UseEnter);
                 }
-                TDelfInterface.GetInstance(((short)(0))).NotifyAppObserverList.Add(this);
+                TDelfInterface.GetInstance(0).NotifyAppObserverList.Add(this);
                 // Clamps the starting page to at least 1. For example, PageIndex 0 opens page 1.
                 int[] a = new int[2];
                 a[0] = FOptions.PageIndex;
@@ -437,7 +437,7 @@ namespace DelfViewUnit
         internal bool DoCommand(ControlOwnerUnit.TControlOwnerCommand aCommand, object Param)
         {
             bool Result = false;
-            switch (((ControlOwnerUnit.TControlOwnerCommand)(aCommand)))
+            switch (aCommand)
             {
                 case ControlOwnerUnit.TControlOwnerCommand.cocGetFlyWeight:
                 {
@@ -509,7 +509,7 @@ namespace DelfViewUnit
         internal bool CanProcessCommand()
         {
             bool Result = false;
-            Result = ((bool)Windows.IsWindowEnabled(((Borland.Vcl.TWinControl)(Forms.GetParentForm(this, true))).Handle));
+            Result = ((bool)Windows.IsWindowEnabled(Forms.GetParentForm(this, true).Handle));
             return Result;
         }
 
@@ -760,7 +760,7 @@ namespace DelfViewUnit
                 try
                 {
                     // Field 0 is always accepted, so that clearing focus cannot fail.
-                    if (NewFieldNo == 0 || FNavigator.OkToSelect(((ushort)(TFieldNoRec.GetX(NewFieldNo)))))
+                    if (NewFieldNo == 0 || FNavigator.OkToSelect(TFieldNoRec.GetX(NewFieldNo)))
                     {
                         if (NewControl != null || NewFieldNo != 0)
                         {
@@ -785,7 +785,7 @@ namespace DelfViewUnit
                         {
                             if (NewControl == null)
                             {
-                                NewControl = FNavigator.FindControl(((ushort)(TFieldNoRec.GetX(NewFieldNo))));
+                                NewControl = FNavigator.FindControl(TFieldNoRec.GetX(NewFieldNo));
                                 if (NewControl == null)
                                 {
                                     // If no control exists for the requested field, the previously
@@ -1080,7 +1080,7 @@ namespace DelfViewUnit
             FFlyWeights.Reset();
             if (FFormProxy != null)
             {
-                ((Borland.Vcl.TControl)(FFormProxy)).Name = "OldFormProxy";
+                FFormProxy.Name = "OldFormProxy";
             }
             NewFormProxy = new CtlProxy.TFormProxy(this);
             NewFormProxy.Parent = this;
@@ -1100,16 +1100,16 @@ namespace DelfViewUnit
             // Scaling happens before the size is recorded, so FormProxyWidth and FormProxyHeight
             // hold the scaled size used by AdjustModalFormSize.
             this.ScaleFormProxy(NewFormProxy);
-            FFormProxyHeight = (((TControl)(NewFormProxy)).Height);
-            FFormProxyWidth = (((TControl)(NewFormProxy)).Width);
+            FFormProxyHeight = (NewFormProxy.Height);
+            FFormProxyWidth = (NewFormProxy.Width);
             NewFormProxy.AutoScroll = true;
-            ((TControl)(NewFormProxy)).SendToBack();
+            NewFormProxy.SendToBack();
             NewFormProxy.Visible = true;
             if (FFormProxy != null)
             {
                 FFormProxy.Visible = false;
                 FNavigator.Reset();
-                ((Borland.Vcl.TControl)(FFormProxy)).Free();
+                FFormProxy.Free();
             }
             FOldDelfViewBridge = null;
             FFormProxy = NewFormProxy;
@@ -1655,7 +1655,7 @@ namespace DelfViewUnit
                 }
                 else
                 {
-                    ControlToSelect = FNavigator.FindControl(((ushort)(TFieldNoRec.GetX(CurrentFieldNo))));
+                    ControlToSelect = FNavigator.FindControl(TFieldNoRec.GetX(CurrentFieldNo));
                 }
                 if (ControlToSelect == null || !FocusControl(ControlToSelect, CurrentFieldNo))
                 {

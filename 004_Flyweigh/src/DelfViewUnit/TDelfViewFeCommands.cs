@@ -88,7 +88,7 @@ namespace DelfViewUnit  {
 		/// </summary>
 		public void RepaintAllFields() {
 			FView.FNavigator.UpdateAllControls();
-			((TWinControl)FView.FFormProxy).Invalidate();
+			FView.FFormProxy.Invalidate();
 		}
 		public void AddEndlessRow( ushort FieldNo ) {
 			IDelfControl aControl;

@@ -38,7 +38,7 @@ namespace FatScrollBar
         protected internal int GetInterval()
         {
             int scrollDelay;
-            scrollDelay = (int)FScrollTimer.Interval;
+            scrollDelay = FScrollTimer.Interval;
             return scrollDelay;
         }
 
@@ -516,7 +516,7 @@ namespace FatScrollBar
                 // only move that far.
                 size = Width - (2 * FArrowWidth) - FScrollerWidth;
                 value = X - FArrowWidth - ScrollOffset.X;
-                tmp = ((double)value / (double)size) * 100;
+                tmp = (value / (double)size) * 100;
                 // A zero travel (the thumb fills the track) makes the division infinite or NaN,
                 // and this is reported as OverflowException rather than producing a garbage
                 // position.
@@ -528,7 +528,7 @@ namespace FatScrollBar
             {
                 size = Height - (2 * FArrowWidth) - FScrollerWidth;
                 value = Y - FArrowWidth - ScrollOffset.Y;
-                tmp = ((double)value / (double)size) * 100;
+                tmp = (value / (double)size) * 100;
                 if (Double.IsInfinity(tmp) || Double.IsNaN(tmp)) throw new OverflowException();
                 else
                     ratio = tmp;
@@ -560,7 +560,7 @@ namespace FatScrollBar
                     // dividing by zero.
                     if (FMax != FMin)
                     {
-                        ofs = (double)(FPosition - FMin) / (double)(FMax - FMin) * 100;
+                        ofs = (FPosition - FMin) / (double)(FMax - FMin) * 100;
                         if (Double.IsInfinity(ofs) || Double.IsNaN(ofs)) throw new OverflowException();
                     }
                     else ofs = 0;
@@ -578,7 +578,7 @@ namespace FatScrollBar
                     H = FScrollerWidth;
                     if (FMax != FMin)
                     {
-                        ofs = (double)(FPosition - FMin) / (double)(FMax - FMin) * 100;
+                        ofs = (FPosition - FMin) / (double)(FMax - FMin) * 100;
                         if (Double.IsInfinity(ofs) || Double.IsNaN(ofs)) throw new OverflowException();
                     }
                     else ofs = 0;

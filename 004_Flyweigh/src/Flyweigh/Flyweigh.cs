@@ -69,7 +69,7 @@ namespace Flyweigh
 						canvas.Font.Style = Font.Style | (TFontStyles)(1 << (int)TFontStyle.fsItalic);
 						canvas.Font.Color = Graphics.clRed;
 					}
-					ushort format = (ushort)(Windows.DT_SINGLELINE | Windows.DT_NOCLIP | Windows.DT_NOPREFIX);
+					ushort format = (Windows.DT_SINGLELINE | Windows.DT_NOCLIP | Windows.DT_NOPREFIX);
 					byte kind = (byte)FHelpClass.FFocusedFieldCtrl.Kind;
 					// Kinds 0-2 and 5-7 are right-aligned, all others left-aligned.
 					if (kind < 3 || (kind >= 5 && kind < 8))

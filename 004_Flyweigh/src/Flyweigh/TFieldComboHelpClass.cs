@@ -175,7 +175,7 @@ namespace Flyweigh
 
 		internal void NeedToRedraw(TControl ACtrl)
 		{
-			if (object.Equals((object)ACtrl, (object)FFocusedFieldCtrl))
+			if (object.Equals(ACtrl, FFocusedFieldCtrl))
 				GetText();
 		}
 
@@ -605,17 +605,17 @@ namespace Flyweigh
 
 		public void Free()
 		{
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			return TObjectHelper.FieldAddress((object)this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
 		{
-			TObjectHelper.Dispatch((object)this, ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 
 		internal bool EditMode

@@ -196,7 +196,7 @@ namespace Flyweigh
                 // torn down.
                 if (FClassicComboFlyWeight != null)
                 {
-                    ((Borland.Vcl.TControl)FClassicComboFlyWeight).Hide();
+                    FClassicComboFlyWeight.Hide();
                     // FreeAndNil takes its argument by ref as object, so the typed field goes
                     // through a temporary. Afterwards the field reads back as null.
                     object tempobj1 = FClassicComboFlyWeight;
@@ -205,7 +205,7 @@ namespace Flyweigh
                 }
                 if (FModernComboFlyWeight != null)
                 {
-                    ((Borland.Vcl.TControl)FModernComboFlyWeight).Hide();
+                    FModernComboFlyWeight.Hide();
                     object tempobj2 = FModernComboFlyWeight;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref tempobj2);
                     FModernComboFlyWeight = tempobj2 as TModernComboFlyWeight;
@@ -670,7 +670,7 @@ namespace Flyweigh
 
                 sCanvas.Brush.Style = Borland.Vcl.TBrushStyle.bsClear;
 
-                Flag = (ushort)(Borland.Vcl.Units.Windows.DT_NOPREFIX
+                Flag = (Borland.Vcl.Units.Windows.DT_NOPREFIX
                     | Borland.Vcl.Units.Windows.DT_SINGLELINE);
 
                 // Zone and short-count fields are drawn centered. All other kinds are drawn
@@ -795,7 +795,7 @@ namespace Flyweigh
             switch (Message.Msg)
             {
                 case Borland.Vcl.Units.Messages.WM_PAINT:
-                    if (this.EditMode == false && ((Borland.Vcl.TCustomComboBox)this).Focused())
+                    if (this.EditMode == false && this.Focused())
                     {
                         PaintCombo();
                     }
@@ -827,7 +827,7 @@ namespace Flyweigh
                         Borland.Vcl.TWMKey KeyMsg = new Borland.Vcl.TWMKey(Message);
                         // Enter while the list is open switches to edit mode before the key
                         // reaches default handling.
-                        if (KeyMsg.CharCode == (ushort)Borland.Vcl.Units.Windows.VK_RETURN
+                        if (KeyMsg.CharCode == Borland.Vcl.Units.Windows.VK_RETURN
                             && this.DroppedDown)
                         {
                             this.EditMode = true;

@@ -609,31 +609,31 @@ return TObjectHelper.ClassType(this);
 }
 public static string ClassName(MetaTNavigator Self)
 {
-return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+return TObjectHelper.ClassName(Self);
 }
 public static bool ClassNameIs(MetaTNavigator Self, [In] string Name)
 {
-return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+return TObjectHelper.ClassNameIs(Self, Name);
 }
 public static Borland.Delphi.TClass ClassParent(MetaTNavigator Self)
 {
-return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+return TObjectHelper.ClassParent(Self);
 }
 public static System.Type ClassInfo(MetaTNavigator Self)
 {
-return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+return TObjectHelper.ClassInfo(Self);
 }
 public static bool InheritsFrom(MetaTNavigator Self, Borland.Delphi.TClass AClass)
 {
-return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+return TObjectHelper.InheritsFrom(Self, AClass);
 }
 public static System.Reflection.MemberInfo MethodAddress(MetaTNavigator Self, [In] string AName)
 {
-return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+return TObjectHelper.MethodAddress(Self, AName);
 }
 public static string MethodName(MetaTNavigator Self, System.Reflection.MemberInfo ACode)
 {
-return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+return TObjectHelper.MethodName(Self, ACode);
 }
 public object FieldAddress([In] string AName)
 {

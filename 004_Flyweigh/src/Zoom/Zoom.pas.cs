@@ -138,7 +138,7 @@ namespace Zoom
       TZoomDlg Dlg;
       bool Result;
 
-      Dlg = new TZoomDlg((global::System.ComponentModel.Component)null);
+      Dlg = new TZoomDlg(null);
       try
       {
         Dlg.Init(Draft);

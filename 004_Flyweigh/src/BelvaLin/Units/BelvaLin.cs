@@ -365,7 +365,7 @@ namespace HSLUtils.Units
       // Hue is divided by HSLRange - 1 while S and L are divided by HSLRange. This way hue 239
       // maps to 1.0, the same turn as 0. With the range at 240, H = 120, S = 240, L = 120 becomes
       // about 0.502, 1.0 and 0.5.
-      result = HSLtoRGB(CheckFinite((double)H / (double)(HSLRange - 1)), CheckFinite((double)S / (double)HSLRange), CheckFinite((double)L / (double)HSLRange));
+      result = HSLtoRGB(CheckFinite(H / (double)(HSLRange - 1)), CheckFinite(S / (double)HSLRange), CheckFinite(L / (double)HSLRange));
       return result;
     }
     internal static double Max(double a, double b)
@@ -398,9 +398,9 @@ namespace HSLUtils.Units
     {
       double CMin;
       double CMax;
-      double R = CheckFinite((uint)Windows.GetRValue((uint)(int)RGB) / 255.0);
-      double G = CheckFinite((uint)Windows.GetGValue((uint)(int)RGB) / 255.0);
-      double B = CheckFinite((uint)Windows.GetBValue((uint)(int)RGB) / 255.0);
+      double R = CheckFinite(Windows.GetRValue((uint)(int)RGB) / 255.0);
+      double G = CheckFinite(Windows.GetGValue((uint)(int)RGB) / 255.0);
+      double B = CheckFinite(Windows.GetBValue((uint)(int)RGB) / 255.0);
       CMax = Max(R, Max(G, B));
       CMin = Min(R, Min(G, B));
       L = CheckFinite((CMax + CMin) / 2.0);

@@ -93,19 +93,19 @@ namespace CtlLabel.Units
                 {
                     ref byte[] r = ref Acc.Data;
                     byte[] l = new byte[256];
-                    Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref l, 255 /* high(s) */, string.Concat(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Acc.Data), Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Text, 1, (int)Start - 1)));
+                    Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref l, 255 /* high(s) */, string.Concat(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Acc.Data), Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Text, 1, Start - 1)));
                     Borland.Delphi.Units.System.__n09688b0716ad84475c4fbc4d(ref r, l);
                     // Drops everything up to and including the opening bracket, so the first
                     // character of Text is now the start of the tag.
-                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, (int)Start);
-                    if ((char)Text[0] == 'G') Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, (int)(uint)Borland.Delphi.Units.System.Pos(",", Text));
+                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, Start);
+                    if (Text[0] == 'G') Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, (int)(uint)Borland.Delphi.Units.System.Pos(",", Text));
                     Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, (int)(uint)Borland.Delphi.Units.System.Pos(",", Text));
                     Start = (byte)(uint)Borland.Delphi.Units.System.Pos("]", Text);
                     ref byte[] r2 = ref Acc.Data;
                     byte[] l2 = new byte[256];
-                    Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref l2, 255 /* high(s) */, string.Concat(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Acc.Data), Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Text, 1, (int)Start - 1)));
+                    Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref l2, 255 /* high(s) */, string.Concat(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(Acc.Data), Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Text, 1, Start - 1)));
                     Borland.Delphi.Units.System.__n09688b0716ad84475c4fbc4d(ref r2, l2);
-                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, (int)Start);
+                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Text, 1, Start);
                     // Looks for the next tag only in the text left over, after the processed tag
                     // has been removed.
                     Start = (byte)(uint)Borland.Delphi.Units.System.Pos("[", Text);

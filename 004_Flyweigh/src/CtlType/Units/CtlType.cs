@@ -138,7 +138,7 @@ namespace CtlType.Units {
 		public static void AssignWinControl(TWinControl Dest,
 		                                    TWinControl Source) {
 
-			AssignControl((TControl)Dest, (TControl)Source);
+			AssignControl(Dest, Source);
 			Dest.HelpContext = Source.HelpContext;
 			Dest.TabOrder = Source.TabOrder;
 			Dest.TabStop = Source.TabStop;

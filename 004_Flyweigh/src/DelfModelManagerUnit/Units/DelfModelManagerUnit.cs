@@ -105,7 +105,7 @@ public sealed class DelfModelManagerUnit {
       TDelfModelManagerCreator.FRootId = -1;
       // FRootId has to be reset to -1 before the creator is handed to the factory, so any creation
       // the registration leads to sees the initial value.
-      TMEPModelManagerFactory.RegisterModelManager(typeof(TDelfModelManager), new TDelfModelManagerCreator() as IMEPModelManagerCreator);
+      TMEPModelManagerFactory.RegisterModelManager(typeof(TDelfModelManager), new TDelfModelManagerCreator());
     }
 }
 }

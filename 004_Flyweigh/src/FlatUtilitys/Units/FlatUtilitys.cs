@@ -381,7 +381,7 @@ public sealed class FlatUtilitys
 
 	public static ushort Min(ushort val1, ushort val2)
 	{
-		return (ushort)((val1 <= val2) ? val1 : val2);
+		return ((val1 <= val2) ? val1 : val2);
 	}
 
 	/// <summary>
@@ -401,7 +401,7 @@ public sealed class FlatUtilitys
 	{
 		tagTEXTMETRIC fontMetrics = GetFontMetrics(Font);
 		// The font height plus an eighth, rounded: tmHeight 16 gives 18. Overflow throws.
-		return checked((int)System.Math.Round((double)fontMetrics.tmHeight + (double)fontMetrics.tmHeight / 8.0));
+		return checked((int)System.Math.Round(fontMetrics.tmHeight + fontMetrics.tmHeight / 8.0));
 	}
 
 	/// <summary>

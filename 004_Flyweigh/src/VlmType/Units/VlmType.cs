@@ -75,7 +75,7 @@ namespace VlmType.Units
         internal static void NewLine(ref TPrnRec Prn, int LineSpacing)
         {
             Prn.Cur.X = Prn.Left;
-            if (Prn.Height == (byte)0)
+            if (Prn.Height == 0)
                 Prn.Cur.Y = Prn.Cur.Y + (CharHeight(Prn.DC) + LineSpacing);
             else
                 Prn.Cur.Y = Prn.Cur.Y + (Prn.Height + LineSpacing);
@@ -97,7 +97,7 @@ namespace VlmType.Units
         {
             int TextLen;
             int WordEndPos;
-            TextLen = (int)(Line.Len - 1);
+            TextLen = (Line.Len - 1);
             LineEndPos = 0;
             Extent.cx = 0;
             Extent.cy = 0;
@@ -140,7 +140,7 @@ namespace VlmType.Units
                 if (Extent.cy > Prn.Height) Prn.Height = Extent.cy + 2;
                 Borland.Vcl.Units.Windows.TextOut(Prn.DC, Prn.Cur.X, Prn.Cur.Y, Line.Text, LineLen);
                 Line.Len = Line.Len - LineLen;
-                Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Line.Text, 1, (int)LineLen);
+                Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Line.Text, 1, LineLen);
                 if (Line.Len > 0)
                     NewLine(ref Prn, LineSpacing);
                 else
@@ -155,7 +155,7 @@ namespace VlmType.Units
         internal static void FlushSegment([In] ref TPrnRec Prn, [In] ref TextLineInfo Pending)
         {
             if (Pending.L != 0) PrnOutStr(ref Prn, Pending.Text, Pending.L, Pending.LineSpacing);
-            Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Pending.Text, 1, (int)Pending.L + 1);
+            Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Pending.Text, 1, Pending.L + 1);
             // The extra 1 accounts for the tab, CR or LF that ended the run.
             Pending.Len = Pending.Len - (Pending.L + 1);
             Pending.L = 0;

@@ -379,7 +379,7 @@ namespace Borland.Vcl.Units
 			// This takes the upper 16 bits of a 32-bit value, for example from a message's wParam
 			// or lParam. For 0x12345678 the result is 0x1234, and for 0xFFFF0000 it is 0xFFFF. The
 			// shift is done on uint, so the top bit is not sign-extended before the mask.
-			return (ushort)((int)(((uint)(l)) >> 16) & (int)65535);
+			return (ushort)((int)(l >> 16) & 65535);
 		}
 
 		internal static uint RGB(byte r, byte g, byte b)
@@ -387,7 +387,7 @@ namespace Borland.Vcl.Units
 			// This packs a Windows colour value with red in the low byte, then green, then blue,
 			// and leaves the top byte zero. RGB(0x12, 0x34, 0x56) gives 0x00563412, not 0x123456,
 			// so the value cannot be read as HTML-style hex.
-			return (((uint)r) | (((uint)g) << 8)) | (((uint)b) << 16);
+			return (r | (((uint)g) << 8)) | (((uint)b) << 16);
 		}
 
 		internal static byte GetRValue(uint rgb)
@@ -401,14 +401,14 @@ namespace Borland.Vcl.Units
 		internal static byte GetGValue(uint rgb)
 		{
 			// The middle byte holds green. For 0x00563412 this returns 0x34.
-			return (byte)((((uint)(rgb)) >> 8) & 255U);
+			return (byte)((rgb >> 8) & 255U);
 		}
 
 		internal static byte GetBValue(uint rgb)
 		{
 			// Bits 16 to 23 hold blue. For 0x00563412 this returns 0x56. The top byte is masked
 			// off, so a value with its high byte set still yields a valid component.
-			return (byte)((((uint)(rgb)) >> 16) & 255U);
+			return (byte)((rgb >> 16) & 255U);
 		}
 
 		internal static void mn()
