@@ -47,7 +47,7 @@ namespace DelfAttributesUnit
 							break;
 						case 4:
 							by = l.BinDataList[0].Value;
-							s = (double)by.VSingle == 0.0;
+							s = by.VSingle == 0.0;
 							break;
 						case 5:
 							@as = l.BinDataList[0].AsDouble;

@@ -175,7 +175,7 @@ namespace DelfEngineNetDirectInterfaceUnit
     if (SysUtils.AnsiPos(".resources", Args.Name) > 0)
     {
       // Keeps only the simple name, the text before the first comma of the display name.
-      ftmp = SysUtils.Trim(Args.Name.Substring(0, Args.Name.IndexOf((char) ',')));
+      ftmp = SysUtils.Trim(Args.Name.Substring(0, Args.Name.IndexOf(',')));
       ftmp = SysUtils.StringReplace(ftmp, ".resources", "", (TReplaceFlags)3 /*rfReplaceAll, rfIgnoreCase*/);
       result = null;
     }

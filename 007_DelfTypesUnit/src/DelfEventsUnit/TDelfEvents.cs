@@ -33,7 +33,7 @@ namespace DelfEventsUnit
 			object VArray;
 			// The bounds { 0, 0 } give exactly one element, index 0.
 			VArray = Borland.Vcl.Units.Variants.VarArrayCreate(new int[] { 0, 0 }, VarOleStr);
-			VariantHelper.set_Items(VArray, new int[] { 0 }, (object)VariantHelper.op_Implicit(CommandStr));
+			VariantHelper.set_Items(VArray, new int[] { 0 }, VariantHelper.op_Implicit(CommandStr));
 			result = InjectEventWithParams(DelfAddress, VArray);
 			return result;
 		}
@@ -47,8 +47,8 @@ namespace DelfEventsUnit
 			bool result;
 			object VArray;
 			VArray = Borland.Vcl.Units.Variants.VarArrayCreate(new int[] { 0, 1 }, VarOleStr);
-			VariantHelper.set_Items(VArray, new int[] { 0 }, (object)VariantHelper.op_Implicit(CommandStr));
-			VariantHelper.set_Items(VArray, new int[] { 1 }, (object)VariantHelper.op_Implicit(ParamStr));
+			VariantHelper.set_Items(VArray, new int[] { 0 }, VariantHelper.op_Implicit(CommandStr));
+			VariantHelper.set_Items(VArray, new int[] { 1 }, VariantHelper.op_Implicit(ParamStr));
 			result = InjectEventWithParams(DelfAddress, VArray);
 			return result;
 		}
@@ -83,7 +83,7 @@ namespace DelfEventsUnit
 							BinInData.BinDataList.AddNew();
 							// The mask removes flag bits such as the array flag, so only the base
 							// variant type decides which typed setter is used.
-							switch (Borland.Vcl.Units.Variants.VarType((object)VariantHelper.get_Items(VArray, new int[] { x })) & VarTypeMask)
+							switch (Borland.Vcl.Units.Variants.VarType(VariantHelper.get_Items(VArray, new int[] { x })) & VarTypeMask)
 							{
 								case VarSmallint:
 								case VarInteger:

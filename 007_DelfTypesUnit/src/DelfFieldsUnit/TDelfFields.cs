@@ -142,7 +142,7 @@ namespace DelfFieldsUnit
 							}
 						default:
 							{
-								throw new EDelfGetDataException(DelfResourceStringsUnit.Units.DelfResourceStringsUnit.DelfGetXField_DataException, DelfTypesUnit.Units.DelfTypesUnit.TBinTypeTagStr[(int)(byte)BinTypeTag]);
+								throw new EDelfGetDataException(DelfResourceStringsUnit.Units.DelfResourceStringsUnit.DelfGetXField_DataException, DelfTypesUnit.Units.DelfTypesUnit.TBinTypeTagStr[(byte)BinTypeTag]);
 							}
 					}
 				}
@@ -238,7 +238,7 @@ namespace DelfFieldsUnit
 						}
 					default:
 						{
-							throw new EDelfSetDataException(DelfResourceStringsUnit.Units.DelfResourceStringsUnit.DelfSetXField_DataException, DelfTypesUnit.Units.DelfTypesUnit.TBinTypeTagStr[(int)(byte)BinTypeTag]);
+							throw new EDelfSetDataException(DelfResourceStringsUnit.Units.DelfResourceStringsUnit.DelfSetXField_DataException, DelfTypesUnit.Units.DelfTypesUnit.TBinTypeTagStr[(byte)BinTypeTag]);
 						}
 				}
 
@@ -487,44 +487,44 @@ namespace DelfFieldsUnit
 		[TMethod(TClassType.clsStatic)]
 		public static System.String ClassName(DelfFieldsUnit.TDelfFields.az Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static bool ClassNameIs(DelfFieldsUnit.TDelfFields.az Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(DelfFieldsUnit.TDelfFields.az Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.Type ClassInfo(DelfFieldsUnit.TDelfFields.az Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static bool InheritsFrom(DelfFieldsUnit.TDelfFields.az Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.Reflection.MemberInfo MethodAddress(DelfFieldsUnit.TDelfFields.az Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.String MethodName(DelfFieldsUnit.TDelfFields.az Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public System.Object FieldAddress([In] string AName)

@@ -32,38 +32,38 @@ namespace DelfInterfaceUnit
 
         internal class TPreCreateFormEventObserver : TEventObserver
         {
-            public new void Add([In]TPreCreateFormEvent aMethod) { base.Add_((TMethod)(aMethod as Delegate)); }
-            public new void Remove([In]TPreCreateFormEvent aMethod) { base.Remove_((TMethod)(aMethod as Delegate)); }
+            public new void Add([In]TPreCreateFormEvent aMethod) { base.Add_((TMethod)aMethod); }
+            public new void Remove([In]TPreCreateFormEvent aMethod) { base.Remove_((TMethod)aMethod); }
         }
 
         internal class TPostCreateFormEventObserver : TEventObserver
         {
-            public new void Add([In]TPostCreateFormEvent aMethod) { base.Add_((TMethod)(aMethod as Delegate)); }
-            public new void Remove([In]TPostCreateFormEvent aMethod) { base.Remove_((TMethod)(aMethod as Delegate)); }
+            public new void Add([In]TPostCreateFormEvent aMethod) { base.Add_((TMethod)aMethod); }
+            public new void Remove([In]TPostCreateFormEvent aMethod) { base.Remove_((TMethod)aMethod); }
         }
 
         internal class TPreDeleteFormEventObserver : TEventObserver
         {
-            public new void Add([In]TPreDeleteFormEvent aMethod) { base.Add_((TMethod)(aMethod as Delegate)); }
-            public new void Remove([In]TPreDeleteFormEvent aMethod) { base.Remove_((TMethod)(aMethod as Delegate)); }
+            public new void Add([In]TPreDeleteFormEvent aMethod) { base.Add_((TMethod)aMethod); }
+            public new void Remove([In]TPreDeleteFormEvent aMethod) { base.Remove_((TMethod)aMethod); }
         }
 
         internal class TPostDeleteFormEventObserver : TEventObserver
         {
-            public new void Add([In]TPostDeleteFormEvent aMethod) { base.Add_((TMethod)(aMethod as Delegate)); }
-            public new void Remove([In]TPostDeleteFormEvent aMethod) { base.Remove_((TMethod)(aMethod as Delegate)); }
+            public new void Add([In]TPostDeleteFormEvent aMethod) { base.Add_((TMethod)aMethod); }
+            public new void Remove([In]TPostDeleteFormEvent aMethod) { base.Remove_((TMethod)aMethod); }
         }
 
         internal class TPreDeleteRootEventObserver : TEventObserver
         {
-            public new void Add([In]TPreDeleteRootEvent aMethod) { base.Add_((TMethod)(aMethod as Delegate)); }
-            public new void Remove([In]TPreDeleteRootEvent aMethod) { base.Remove_((TMethod)(aMethod as Delegate)); }
+            public new void Add([In]TPreDeleteRootEvent aMethod) { base.Add_((TMethod)aMethod); }
+            public new void Remove([In]TPreDeleteRootEvent aMethod) { base.Remove_((TMethod)aMethod); }
         }
 
         internal class TPostDeleteRootEventObserver : TEventObserver
         {
-            public new void Add([In]TPostDeleteRootEvent aMethod) { base.Add_((TMethod)(aMethod as Delegate)); }
-            public new void Remove([In]TPostDeleteRootEvent aMethod) { base.Remove_((TMethod)(aMethod as Delegate)); }
+            public new void Add([In]TPostDeleteRootEvent aMethod) { base.Add_((TMethod)aMethod); }
+            public new void Remove([In]TPostDeleteRootEvent aMethod) { base.Remove_((TMethod)aMethod); }
         }
 
         private const int cNetDirect = 126;

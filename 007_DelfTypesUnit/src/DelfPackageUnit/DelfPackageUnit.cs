@@ -147,10 +147,10 @@ namespace DelfPackageUnit
 		public static int GetFreeRootId(MetaTRootIdManager Self)
 		{
 			int r;
-			if (((TStringList)(FFreeRootIdList)).Count > 0)
+			if (FFreeRootIdList.Count > 0)
 			{
-				r = Borland.Vcl.Units.SysUtils.StrToInt(((TStringList)(FFreeRootIdList))[((TStringList)(FFreeRootIdList)).Count - 1]);
-				FFreeRootIdList.Delete(((TStringList)(FFreeRootIdList)).Count - 1);
+				r = Borland.Vcl.Units.SysUtils.StrToInt(FFreeRootIdList[FFreeRootIdList.Count - 1]);
+				FFreeRootIdList.Delete(FFreeRootIdList.Count - 1);
 			}
 			else
 			{

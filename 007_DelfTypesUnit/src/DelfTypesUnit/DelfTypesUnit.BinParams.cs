@@ -208,7 +208,7 @@ namespace DelfTypesUnit
 		
 		internal void SetValueLocked(bool V)
 		{
-			FValue.Locked = (bool)(V) == false ? (ushort)0 : (ushort)1;
+			FValue.Locked = V == false ? (ushort)0 : (ushort)1;
 		}
 		
 		internal double GetAsCurrency()
@@ -1066,9 +1066,9 @@ namespace DelfTypesUnit
 		{
 			// Each tag is widened through sbyte to a 4-byte int, so a tag above 127 is written as
 			// a negative number; FromBin takes only the low byte back.
-			int TagValue = (int)((sbyte)((byte)(FMetaTag)));
+			int TagValue = ((sbyte)((byte)(FMetaTag)));
 			MS.Write(TagValue, 4);
-			TagValue = (int)((sbyte)((byte)(FBinType.FBinTypeTag)));
+			TagValue = ((sbyte)((byte)(FBinType.FBinTypeTag)));
 			MS.Write(TagValue, 4);
 			// Only the bin type tag is saved, not the whole bin type object, and the path comes
 			// last; FromBin reads in this same order.

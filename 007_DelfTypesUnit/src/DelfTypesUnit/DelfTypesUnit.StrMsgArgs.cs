@@ -109,44 +109,44 @@ namespace DelfTypesUnit
 		[TMethod(TClassType.clsStatic)]
 		public static System.String ClassName(DelfTypesUnit.TStrParamList.ax Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static bool ClassNameIs(DelfTypesUnit.TStrParamList.ax Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(DelfTypesUnit.TStrParamList.ax Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.Type ClassInfo(DelfTypesUnit.TStrParamList.ax Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static bool InheritsFrom(DelfTypesUnit.TStrParamList.ax Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.Reflection.MemberInfo MethodAddress(DelfTypesUnit.TStrParamList.ax Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.String MethodName(DelfTypesUnit.TStrParamList.ax Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public System.Object FieldAddress([In] string AName)
@@ -300,44 +300,44 @@ namespace DelfTypesUnit
 		[TMethod(TClassType.clsStatic)]
 		public static System.String ClassName(DelfTypesUnit.TStrMsgArgObj.ay Self)
 		{
-			return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static bool ClassNameIs(DelfTypesUnit.TStrMsgArgObj.ay Self, [In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(DelfTypesUnit.TStrMsgArgObj.ay Self)
 		{
-			return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.Type ClassInfo(DelfTypesUnit.TStrMsgArgObj.ay Self)
 		{
-			return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static bool InheritsFrom(DelfTypesUnit.TStrMsgArgObj.ay Self, __na21253d601aa31a4612b438b AClass)
 		{
-			return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.Reflection.MemberInfo MethodAddress(DelfTypesUnit.TStrMsgArgObj.ay Self, [In] string AName)
 		{
-			return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(TClassType.clsStatic)]
 		public static System.String MethodName(DelfTypesUnit.TStrMsgArgObj.ay Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public System.Object FieldAddress([In] string AName)

@@ -64,7 +64,7 @@ namespace DelfTypesUnit
                 obj_.StrPath = StringPath;
                 // Message 0x1f5 asks the engine to resolve StrPath into a binary address.
                 // ToStringPath uses message 500 for the reverse direction.
-                if (TDelfInterface.GetInstance(0).NotifyDelf(0x1f5, (object) obj_))
+                if (TDelfInterface.GetInstance(0).NotifyDelf(0x1f5, obj_))
                 {
                     // Assign copies only the numeric parts, so the package stays "" from the
                     // default constructor.
@@ -502,44 +502,44 @@ namespace DelfTypesUnit
         [TMethod(4)]
         public static string ClassName(MetaClass Self)
         {
-            return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4)]
         public static bool ClassNameIs(MetaClass Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4)]
         public static Type ClassInfo(MetaClass Self)
         {
-            return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
         {
-            return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4)]
         public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4)]
         public static string MethodName(MetaClass Self, MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
@@ -750,44 +750,44 @@ namespace DelfTypesUnit
         [TMethod(4)]
         public static string ClassName(MetaClass Self)
         {
-            return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4)]
         public static bool ClassNameIs(MetaClass Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4)]
         public static Type ClassInfo(MetaClass Self)
         {
-            return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b AClass)
         {
-            return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4)]
         public static MemberInfo MethodAddress(MetaClass Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4)]
         public static string MethodName(MetaClass Self, MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)

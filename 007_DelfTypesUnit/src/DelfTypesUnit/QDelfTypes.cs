@@ -41,7 +41,7 @@ public class TBinTypeObj
   /// there.
   /// </summary>
   public override String ToString()
-  { return Units.DelfTypesUnit.TBinTypeTagStr[(int)(byte)FBinTypeTag] ; }
+  { return Units.DelfTypesUnit.TBinTypeTagStr[(byte)FBinTypeTag] ; }
 
 
 [Browsable(false)]

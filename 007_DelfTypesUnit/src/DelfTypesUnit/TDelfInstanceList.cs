@@ -21,7 +21,7 @@ namespace DelfTypesUnit
     internal int GetInstance(int Index)
     {
       // Index refers to the sorted position, not the order in which ids were added.
-      return ((SimpleObjects.TIntegerObject)(object)FList.get_Items(Index))
+      return ((SimpleObjects.TIntegerObject)FList.get_Items(Index))
         .Value;
     }
 
@@ -57,7 +57,7 @@ FList.Free();
     public void Add(int Instance)
     {
       // Adding an id that is already listed removes it, so adding it twice leaves it absent.
-      FList.AddElseRemove((object)new TIntegerObject(Instance));
+      FList.AddElseRemove(new TIntegerObject(Instance));
     }
 
     [IndexerName("Instance")]

@@ -21,14 +21,14 @@ namespace DelfTypesUnit
         internal string GetForm(int ANDIndex, int ORIndex)
         {
             var l = Borland.Vcl.Units.SysUtils.EmptyStr;
-            if (ANDIndex < ((TList)(this.FAndList)).Count && ORIndex < ((TStringList)(((TList)(this.FAndList))[ANDIndex])).Count)
+            if (ANDIndex < this.FAndList.Count && ORIndex < ((TStringList)(((TList)(this.FAndList))[ANDIndex])).Count)
                 l = ((TStringList)(((TList)(this.FAndList))[ANDIndex]))[ORIndex];
             return l;
         }/*GetForm*/
 
         internal int GetANDListCount()
         {
-            return ((TList)(this.FAndList)).Count;
+            return this.FAndList.Count;
         }/*GetANDListCount*/
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace DelfTypesUnit
         internal int GetORListCount(int AndIndex)
         {
             int l;
-            if (AndIndex < ((TList)(this.FAndList)).Count)
+            if (AndIndex < this.FAndList.Count)
             {
                 l = ((TStringList)(((TList)(this.FAndList))[AndIndex])).Count;
 			}
@@ -60,7 +60,7 @@ namespace DelfTypesUnit
             TStringList @as = new TStringList();
             if (!string.IsNullOrEmpty(OrString))
             {
-                ((TList)(this.FAndList)).Add(@as);
+                this.FAndList.Add(@as);
                 // Drops the first and last character (the brackets); a string of two characters or
                 // fewer becomes empty.
                 OrString = Borland.Vcl.Units.SysUtils.Trim(OrString.Length > 2 ? OrString.Substring(1, OrString.Length - 2) : string.Empty);
@@ -129,7 +129,7 @@ namespace DelfTypesUnit
         {
             if (!Disposed_)
             {
-                ((TList)(FAndList)).Free();
+                FAndList.Free();
 
                 Disposed_ = true;
             }
@@ -147,7 +147,7 @@ namespace DelfTypesUnit
         {
             bool l = false;
             // Only the upper bound is checked; a negative index is not rejected here.
-            if (ANDIndex < ((TList)(this.FAndList)).Count)
+            if (ANDIndex < this.FAndList.Count)
             {
                 ((TStringList)(((TList)(FAndList))[ANDIndex])).Add(Value);
                 l = true;
@@ -167,7 +167,7 @@ namespace DelfTypesUnit
             TStringList @as = new TStringList();
 
             @as.Add(FormName);
-            ((TList)(FAndList)).Add(@as);
+            FAndList.Add(@as);
         }/*AddRequiredForm*/
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace DelfTypesUnit
 
             // Despite its name, ORIndex selects a group in the and-list; the check runs over that
             // group's alternatives.
-            if (ORIndex < ((TList)(FAndList)).Count)
+            if (ORIndex < FAndList.Count)
             {
                 l = 0;
                 // Stops at the first form with an instance. An empty group yields false.
@@ -207,7 +207,7 @@ namespace DelfTypesUnit
         /// </summary>
         public void Clear()
         {
-            ((TList)(FAndList)).Clear();
+            FAndList.Clear();
         }/*Clear*/
 
 
@@ -217,7 +217,7 @@ namespace DelfTypesUnit
         /// <param name = "ANDIndex"> Index of the and-list that should be cleared </param>
         public void ClearAndListItem(int ANDIndex)
         {
-            if (ANDIndex < ((TList)(FAndList)).Count)
+            if (ANDIndex < FAndList.Count)
                 ((TStringList)(((TList)(FAndList))[ANDIndex])).Clear();
 
         }/*ClearAndListItem*/
@@ -238,7 +238,7 @@ namespace DelfTypesUnit
             int @if = 0;
             int @as, bp;
             string by;
-            int @do = ((TList)(FAndList)).Count - 1;
+            int @do = FAndList.Count - 1;
             bp = @if;
             if ((bp) <= (@do))
             {
@@ -280,8 +280,8 @@ namespace DelfTypesUnit
         /// <param name = "ANDIndex"> Index of the and-list that should be removed </param>
         public void RemoveAndListItem(int ANDIndex)
         {
-            if (ANDIndex < ((TList)(FAndList)).Count)
-                ((TList)(FAndList)).Delete(ANDIndex);
+            if (ANDIndex < FAndList.Count)
+                FAndList.Delete(ANDIndex);
         }/*RemoveAndListItem*/
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace DelfTypesUnit
             int l = 0;
             // Indexes advance only when nothing was deleted, so the element that moves into the
             // current slot is checked too.
-            while (l < ((TList)(FAndList)).Count)
+            while (l < FAndList.Count)
             {
                 int s = 0;
                 while (s < ((TStringList)(((TList)(FAndList))[l])).Count)
@@ -307,7 +307,7 @@ namespace DelfTypesUnit
                 // A group left with no alternatives is removed entirely; it can no longer be
                 // satisfied by any form.
                 if (((TStringList)(((TList)(FAndList))[l])).Count == 0)
-                    ((TList)(FAndList)).Delete(l);
+                    FAndList.Delete(l);
                 else
                     l++;
             }
@@ -323,7 +323,7 @@ namespace DelfTypesUnit
         {
             // ORIndex selects one group; its satisfied alternatives are deleted, so the group may
             // end up empty.
-            if (ORIndex < ((TList)(FAndList)).Count)
+            if (ORIndex < FAndList.Count)
             {
                 int l = 0;
                 while (l < ((TStringList)(((TList)(FAndList))[ORIndex])).Count)

@@ -56,21 +56,21 @@ namespace StandardExternalFunctionsUnit
 			{
 				// We should register all external functions the first thing after loading the
 				// library, so that later code can depend on it.
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TDebugOnExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TDebugOnExternalFunction());
 				// Each Add builds a new function object, so running this twice registers each
 				// function twice.
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TMuteModeExternalFunction());
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TSSNCheckExternalFunction());
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TDateCheckExternalFunction());
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TStrToIntExternalFunction());
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TStrToFloatExternalFunction());
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TSharesExternalFunction());
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TIsEvalOnExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TMuteModeExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TSSNCheckExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TDateCheckExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TStrToIntExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TStrToFloatExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TSharesExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TIsEvalOnExternalFunction());
 				// Lets rules turn a string into an Ssn value.
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TStringToSsnExternalFunction());     // Added to have function to convert String to Ssn in rules
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TConvertSsnToRuleExternalFunction());
+				TDelfExternalFunctionManager.GetInstance().Add(new TStringToSsnExternalFunction());     // Added to have function to convert String to Ssn in rules
+				TDelfExternalFunctionManager.GetInstance().Add(new TConvertSsnToRuleExternalFunction());
 				// Lets rules delete a row.
-				TDelfExternalFunctionManager.GetInstance().Add((TDelfExternalFunction) new TDeleteEndlessRowExternalFunction());     // Added to have function to delete a row
+				TDelfExternalFunctionManager.GetInstance().Add(new TDeleteEndlessRowExternalFunction());     // Added to have function to delete a row
 			}
 		}
 	}
