@@ -263,13 +263,13 @@ namespace AssetOrDebtRowAttributeUnit
                     {
 						TAssetOrDebtRowAttribute SourceAssetOrDebtRowAttribute;
 						IRowAttribute attribute;
-						attribute = ((TCustomVisualRow)SourceRow).RowAttributes.ContainsId(Id);
+						attribute = SourceRow.RowAttributes.ContainsId(Id);
 						if (attribute != null)
                         {
 							SourceAssetOrDebtRowAttribute = (TAssetOrDebtRowAttribute)attribute.GetInstance();
 							if (SourceAssetOrDebtRowAttribute.ADKind != FKind)
                             {
-								Result = (TRowZones)0;
+								Result = 0;
                             }
                         }
                     }
@@ -516,7 +516,7 @@ namespace AssetOrDebtRowAttributeUnit
                     }
                 }
 				FExcludedAccounts.Clear();
-				ExcludedNode = (IXMLNode)XMLAttributeMetaData.GetChildNodes().FindNode("excluded");
+				ExcludedNode = XMLAttributeMetaData.GetChildNodes().FindNode("excluded");
 				if (ExcludedNode != null)
                 {
 					for (I = 0; I <= ExcludedNode.GetChildNodes().GetCount() - 1; I++)

@@ -156,7 +156,7 @@ namespace AssetOrDebtSettingsFormUnit {
     /// </summary>
     public static bool Execute(AssetOrDebtRowAttributeUnit.TAssetOrDebtRowAttribute.TExcludedAccountList Intervals, CustomTemplateRows.TCustomTemplateDataRowManager RowManager) {
       bool result;
-      TAssetOrDebtSettingsForm Dialog = new TAssetOrDebtSettingsForm((System.ComponentModel.Component)null);
+      TAssetOrDebtSettingsForm Dialog = new TAssetOrDebtSettingsForm(null);
       try
       {
         Dialog.Init(Intervals, RowManager);
