@@ -75,7 +75,7 @@ int result = -1;
 {
 int stop = (PackageListCount - 1);
 if( stop >= 0 )
- for( int I = 0; I <= (int)stop; I++ )
+ for( int I = 0; I <= stop; I++ )
  {
  if( this[I].PackageCode == PackageCode )
  {
@@ -112,10 +112,10 @@ public void LoadFromStream( TStream S )
 // empty.
 FList.Clear();
 IXMLNode Node;
-IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+IXMLDocument doc = new TXMLDocument(null);
 try
 {
-doc.SetOptions((TXMLDocOptions)0);
+doc.SetOptions(0);
 doc.SetParseOptions((TParseOptions)4);
 doc.LoadFromStream(S, TXMLEncodingType.xetUnknown);
 IXMLNode Root = doc.GetDocumentElement();
@@ -150,10 +150,10 @@ doc = null;
 public void SaveToStream( TStream S )
 {
 IXMLNode Node;
-IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+IXMLDocument doc = new TXMLDocument(null);
 try
 {
-doc.SetOptions((TXMLDocOptions)0);
+doc.SetOptions(0);
 doc.SetParseOptions((TParseOptions)4);
 doc.SetActive(true);
 doc.SetEncoding("ISO-8859-1");
@@ -164,7 +164,7 @@ Node = doc.GetDocumentElement().AddChild("package-lists", -1);
 {
 int stop = (PackageListCount - 1);
 if( stop >= 0 )
- for( int I = 0; I <= (int)stop; I++ )
+ for( int I = 0; I <= stop; I++ )
  {
  this[I].ToXmlElement(Node.AddChild("pl", -1));
  }
@@ -228,7 +228,7 @@ if( !System.Object.ReferenceEquals(FRegisterdEventInfoFactories, null) )
  {
  int stop = (FRegisterdEventInfoFactories.Count - 1);
  if( stop >= 0 )
-  for( int I = 0; I <= (int)stop; I++ )
+  for( int I = 0; I <= stop; I++ )
   {
   if( (FRegisterdEventInfoFactories[I] is TRegisterEventInfoFactory) && ((FRegisterdEventInfoFactories[I] as TRegisterEventInfoFactory).UniqueEventInfoId == UniqueEventInfoId) )
   {

@@ -52,10 +52,10 @@ return result;
 public static string NodeToXmlDocumentStr( TXml.MetaTXml Self, IXMLNode Node )
 {
 string result = default(string);
-IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+IXMLDocument doc = new TXMLDocument(null);
 try
 {
-doc.SetOptions((TXMLDocOptions)0);
+doc.SetOptions(0);
 doc.SetParseOptions((TParseOptions)4);
 doc.SetActive(true);
 doc.SetEncoding("ISO-8859-1");
@@ -72,10 +72,10 @@ return result;
 
 public static void XmlDocumentNodeToNode( TXml.MetaTXml Self, string XmlDocumentStr, IXMLNode ParentNode )
 {
-IXMLDocument doc = new TXMLDocument((System.ComponentModel.Component)null);
+IXMLDocument doc = new TXMLDocument(null);
 try
 {
-doc.SetOptions((TXMLDocOptions)0);
+doc.SetOptions(0);
 doc.SetParseOptions((TParseOptions)4);
 doc.LoadFromXML(XmlDocumentStr);
 // The loaded root is cloned before adding so it does not stay tied to the temporary document.
