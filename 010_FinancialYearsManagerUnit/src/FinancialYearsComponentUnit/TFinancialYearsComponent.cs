@@ -81,7 +81,7 @@ namespace FinancialYearsComponentUnit
       // The listener is registered in the constructor so a manager destroyed at any later point is
       // dropped from FObserving.
       FObserving = new TObjectList(false);
-      CYVEVIAEventUnit.TMEPEventManager.GetInstance().AddListener(CYVEVIAEventUnit.TMEPEvent.meManagerDestroyed, this as IMEPEventListener);
+      CYVEVIAEventUnit.TMEPEventManager.GetInstance().AddListener(CYVEVIAEventUnit.TMEPEvent.meManagerDestroyed, this);
     }//Create
 
     public override void Destroy()
@@ -90,9 +90,9 @@ namespace FinancialYearsComponentUnit
       {
         // Unregisters first so no destruction notice arrives while the observer list is being torn
         // down.
-        CYVEVIAEventUnit.TMEPEventManager.GetInstance().RemoveListener((IMEPEventListener)this);
+        CYVEVIAEventUnit.TMEPEventManager.GetInstance().RemoveListener(this);
         for (int i = 0, _stop = FObserving.Count - 1; i <= _stop; i++)
-          (((TFinancialYearsManager)(FObserving[i])) as TFinancialYearsManager).RemoveObserver(FinancialYearsEvent);
+          ((TFinancialYearsManager)(FObserving[i])).RemoveObserver(FinancialYearsEvent);
         FObserving.Free();
         base.Destroy();
         // Disposed_ guards against a second call unregistering twice or freeing FObserving again.

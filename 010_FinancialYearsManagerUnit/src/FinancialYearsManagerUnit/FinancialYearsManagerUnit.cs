@@ -85,31 +85,31 @@ namespace FinancialYearsManagerUnit
 		  }
 		  public static string ClassName(TFinancialYearsEventData.MetaClass Self)
 		  {
-			  return TObjectHelper.ClassName((TClass)Self);
+			  return TObjectHelper.ClassName(Self);
 		  }
 		  public static bool ClassNameIs(TFinancialYearsEventData.MetaClass Self, [In] string Name)
 		  {
-			  return TObjectHelper.ClassNameIs((TClass)Self, Name);
+			  return TObjectHelper.ClassNameIs(Self, Name);
 		  }
 		  public static TClass ClassParent(TFinancialYearsEventData.MetaClass Self)
 		  {
-			  return TObjectHelper.ClassParent((TClass)Self);
+			  return TObjectHelper.ClassParent(Self);
 		  }
 		  public static Type ClassInfo(TFinancialYearsEventData.MetaClass Self)
 		  {
-			  return TObjectHelper.ClassInfo((TClass)Self);
+			  return TObjectHelper.ClassInfo(Self);
 		  }
 		  public static bool InheritsFrom(TFinancialYearsEventData.MetaClass Self, TClass AClass)
 		  {
-			  return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+			  return TObjectHelper.InheritsFrom(Self, AClass);
 		  }
 		  public static System.Reflection.MemberInfo MethodAddress(TFinancialYearsEventData.MetaClass Self, [In] string AName)
 		  {
-			  return TObjectHelper.MethodAddress((TClass)Self, AName);
+			  return TObjectHelper.MethodAddress(Self, AName);
 		  }
 		  public static string MethodName(TFinancialYearsEventData.MetaClass Self, System.Reflection.MemberInfo ACode)
 		  {
-			  return TObjectHelper.MethodName((TClass)Self, ACode);
+			  return TObjectHelper.MethodName(Self, ACode);
 		  }
 		  public object FieldAddress([In] string AName)
 		  {
@@ -156,31 +156,31 @@ namespace FinancialYearsManagerUnit
 		  }
 		  public static string ClassName(TFinancialYearsManagerCreator.MetaClass Self)
 		  {
-			  return TObjectHelper.ClassName((TClass)Self);
+			  return TObjectHelper.ClassName(Self);
 		  }
 		  public static bool ClassNameIs(TFinancialYearsManagerCreator.MetaClass Self, [In] string Name)
 		  {
-			  return TObjectHelper.ClassNameIs((TClass)Self, Name);
+			  return TObjectHelper.ClassNameIs(Self, Name);
 		  }
 		  public static TClass ClassParent(TFinancialYearsManagerCreator.MetaClass Self)
 		  {
-			  return TObjectHelper.ClassParent((TClass)Self);
+			  return TObjectHelper.ClassParent(Self);
 		  }
 		  public static Type ClassInfo(TFinancialYearsManagerCreator.MetaClass Self)
 		  {
-			  return TObjectHelper.ClassInfo((TClass)Self);
+			  return TObjectHelper.ClassInfo(Self);
 		  }
 		  public static bool InheritsFrom(TFinancialYearsManagerCreator.MetaClass Self, TClass AClass)
 		  {
-			  return TObjectHelper.InheritsFrom((TClass)Self, AClass);
+			  return TObjectHelper.InheritsFrom(Self, AClass);
 		  }
 		  public static System.Reflection.MemberInfo MethodAddress(TFinancialYearsManagerCreator.MetaClass Self, [In] string AName)
 		  {
-			  return TObjectHelper.MethodAddress((TClass)Self, AName);
+			  return TObjectHelper.MethodAddress(Self, AName);
 		  }
 		  public static string MethodName(TFinancialYearsManagerCreator.MetaClass Self, System.Reflection.MemberInfo ACode)
 		  {
-			  return TObjectHelper.MethodName((TClass)Self, ACode);
+			  return TObjectHelper.MethodName(Self, ACode);
 		  }
 		  public object FieldAddress([In] string AName)
 		  {
@@ -205,7 +205,7 @@ namespace FinancialYearsManagerUnit
 		/// </summary>
 		public override void ReadData(ref Borland.Vcl.TStream aStream, [In] int aIndex, object aInfo)
 		{
-			((TFinancialYearsManager)((PelviZo.TMEPStorageUnit) aInfo).InsertModelManager((TClass)new TFinancialYearsManager.MetaClass())).Read(aStream);
+			((TFinancialYearsManager)((PelviZo.TMEPStorageUnit) aInfo).InsertModelManager(new TFinancialYearsManager.MetaClass())).Read(aStream);
 		}
 		/// <summary>
 		/// Makes sure the unit's class constructor has run before this reader is used.

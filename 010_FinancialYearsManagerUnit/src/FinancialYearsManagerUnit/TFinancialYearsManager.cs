@@ -238,12 +238,12 @@ namespace FinancialYearsManagerUnit
 			}
 			public void Add([In] TFinancialYearsEvent aMethod)
 			{
-				base.Add_((TMethod)(Delegate)aMethod);
+				base.Add_((TMethod)aMethod);
 			}
 			
 			public void Remove([In] TFinancialYearsEvent aMethod)
 			{
-				base.Remove_((TMethod)(Delegate)aMethod);
+				base.Remove_((TMethod)aMethod);
 			}
 		}
 		/// <summary>

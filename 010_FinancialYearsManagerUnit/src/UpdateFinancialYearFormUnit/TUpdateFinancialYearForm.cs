@@ -325,30 +325,30 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
         ModelManager.Model = RootMd;
         if (FYearCount > 0) 
 	    {
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("curr-start", FFinancialYears[0].StartDate));
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("curr-end", FFinancialYears[0].EndDate));
+		    ModelManager.AddModel(RootMd, new TDateMd("curr-start", FFinancialYears[0].StartDate));
+		    ModelManager.AddModel(RootMd, new TDateMd("curr-end", FFinancialYears[0].EndDate));
         }
 	    else 
 	    {
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("curr-start", (TDateTime)0));
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("curr-end", (TDateTime)0));
+		    ModelManager.AddModel(RootMd, new TDateMd("curr-start", (TDateTime)0));
+		    ModelManager.AddModel(RootMd, new TDateMd("curr-end", (TDateTime)0));
         }
 	    if (FYearCount > 1) 
 	    {
 		    // The first-* values hold the oldest year, which sits at the end of the manager's
 		    // list; with one year or none they are zero.
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("first-start", FFinancialYears[FYearCount-1].StartDate));
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("first-end", FFinancialYears[FYearCount-1].EndDate));
+		    ModelManager.AddModel(RootMd, new TDateMd("first-start", FFinancialYears[FYearCount-1].StartDate));
+		    ModelManager.AddModel(RootMd, new TDateMd("first-end", FFinancialYears[FYearCount-1].EndDate));
         }
 	    else 
 	    {
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("first-start", (TDateTime)0));
-		    ModelManager.AddModel(RootMd, (TMd)new TDateMd("first-end", (TDateTime)0));
+		    ModelManager.AddModel(RootMd, new TDateMd("first-start", (TDateTime)0));
+		    ModelManager.AddModel(RootMd, new TDateMd("first-end", (TDateTime)0));
         }
 	    GridMd = new TGridMd("grid");
 	    ModelManager.AddModel(RootMd, GridMd);
-	    GridMd.AddModel((TMd)new TColMd("start-date", new TDateMd("", (TDateTime)0)), true);
-	    GridMd.AddModel((TMd)new TColMd("end-date", new TDateMd("", (TDateTime)0)), true);
+	    GridMd.AddModel(new TColMd("start-date", new TDateMd("", (TDateTime)0)), true);
+	    GridMd.AddModel(new TColMd("end-date", new TDateMd("", (TDateTime)0)), true);
 	    RowCount = FYearCount;
 	    // Grid rows are 1-based while the manager's index is 0-based, hence row-1; row 1 is the
 	    // current year.
@@ -481,10 +481,10 @@ public partial class TUpdateFinancialYearForm : Borland.Vcl.TForm
 			    Text = Borland.Vcl.Units.SysUtils.Format(global::FinancialYearsStrings.Units.FinancialYearsStrings.NotAlignedYearsError,
 					    new object[]
 					    {
-						    DateRules.ConvertDateToMask(GetEndlessStartDate(Row), (byte)1), 
-						    DateRules.ConvertDateToMask(GetEndlessEndDate(Row), (byte)1), 
-						    DateRules.ConvertDateToMask(GetEndlessStartDate(Row + 1), (byte)1), 
-						    DateRules.ConvertDateToMask(GetEndlessEndDate(Row + 1), (byte)1)
+						    DateRules.ConvertDateToMask(GetEndlessStartDate(Row), 1), 
+						    DateRules.ConvertDateToMask(GetEndlessEndDate(Row), 1), 
+						    DateRules.ConvertDateToMask(GetEndlessStartDate(Row + 1), 1), 
+						    DateRules.ConvertDateToMask(GetEndlessEndDate(Row + 1), 1)
 					    });
 			    TMEPMessages.ErrMsg(TErrMsgKind.ekInformation, 2605, Text, "", "");
 			    ValidateGrid = false;

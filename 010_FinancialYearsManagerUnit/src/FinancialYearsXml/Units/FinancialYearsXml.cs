@@ -26,7 +26,7 @@ namespace FinancialYearsXml.Units
     {
       IXMLFinancialYearsType result;
       IXMLDocument Doc;
-      Doc = new TXMLDocument((System.ComponentModel.Component)null);
+      Doc = new TXMLDocument(null);
       // xetUnknown leaves encoding detection to the document itself.
       Doc.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
       result = (IXMLFinancialYearsType)Doc.GetDocBinding("financial-years", TXMLFinancialYearsType.MetaClass.Instance, "");
