@@ -315,7 +315,7 @@ namespace AccountIntervalUnit
         /// </summary>
         public void Assign(TIntervalInfoList Source)
         {
-            IXMLDocument Doc = new TXMLDocument((System.ComponentModel.Component)null);
+            IXMLDocument Doc = new TXMLDocument(null);
             Doc.SetActive(true);
             IXMLNode Node = Doc.AddChild("Root");
 
@@ -498,25 +498,25 @@ namespace AccountIntervalUnit
                     else
                     {
                         // The replacement is created before Remove, because Remove may free LInfo.
-                        newItem0=(TIntervalInfo)CreateInterval(TAccountUtils.IncreaseAccount(AccountId), LInfo.StopId, LInfo.Kind);
+                        newItem0=CreateInterval(TAccountUtils.IncreaseAccount(AccountId), LInfo.StopId, LInfo.Kind);
                         Remove(LInfo);
                         Add(newItem0);
                     }
                 }
                 else if (SysUtils.CompareStr(LInfo.FStopId, AccountId) == 0)
                 {
-                    newItem0=(TIntervalInfo)CreateInterval(LInfo.StartId, TAccountUtils.DecreaseAccount(AccountId), LInfo.Kind);
+                    newItem0=CreateInterval(LInfo.StartId, TAccountUtils.DecreaseAccount(AccountId), LInfo.Kind);
                     Remove(LInfo);
                     Add(newItem0);
                 }
                 else
                 {
-                    newItem0=(TIntervalInfo)CreateInterval(LInfo.StartId, TAccountUtils.DecreaseAccount(AccountId), LInfo.Kind);
+                    newItem0=CreateInterval(LInfo.StartId, TAccountUtils.DecreaseAccount(AccountId), LInfo.Kind);
                     // The stop is copied before Remove, because the original object may be freed.
                     NewStop = LInfo.StopId;
                     Remove(LInfo);
                     Add(newItem0);
-                    Add((TIntervalInfo)CreateInterval(TAccountUtils.IncreaseAccount(AccountId), NewStop, LInfo.Kind));
+                    Add(CreateInterval(TAccountUtils.IncreaseAccount(AccountId), NewStop, LInfo.Kind));
                 }
             }
         }
@@ -541,7 +541,7 @@ namespace AccountIntervalUnit
             int LStartS = 0;
             int LStopT = 0;
             int LStopS = 0;
-            CompareInfo = (TIntervalInfo)CreateInterval(aStartId, aStopId);
+            CompareInfo = CreateInterval(aStartId, aStopId);
             // Runs backwards because matching items are removed during the loop.
             for (I = Count - 1; I >= 0; I-- )
             {
