@@ -58,17 +58,17 @@ namespace NewsletterSubscriptionUnit
                 {
 				    // Leading digits map downward from 'k': '0' gives 'k', '9' gives 'b'. Only
 				    // digits stay in a-z; other characters give other code points.
-				    Result += (char)(107 - ((int)(CustomerId[I-1]) - (int)('0')));
+				    Result += (char)(107 - (CustomerId[I-1] - '0'));
                 }
 			    I                     = CustomerId.Length - 3;
 			    // The fourth-from-last digit maps upward from 'f': '0' gives 'f', '9' gives 'o'.
-			    Result             += (char)(102 + ((int)(CustomerId[I-1]) - (int)('0')));
+			    Result             += (char)(102 + (CustomerId[I-1] - '0'));
 			    for (I = CustomerId.Length - 2, m = CustomerId.Length; I <= m; I++)
                 {
 				    // The last three digits map downward from 'p'. Example: "12345" gives
 				    // 'j','k','k','y' from "1234"... 'p'-'5' gives 'k', so the result is "jkky" +
 				    // "k" before the prefix.
-				    Result += (char)(112 - ((int)(CustomerId[I-1]) - (int)('0')));
+				    Result += (char)(112 - (CustomerId[I-1] - '0'));
                 }
 		    }
 
