@@ -44,7 +44,7 @@ namespace Cyvevia.Storage.Mru
             if (fileInfo.FileExists)
             {
                 TStorageMetaData metaData = new TStorageMetaData();
-                if (TStorageManager.GetFileMetaData(_filePath, metaData, (IMetaDataUtils)null) 
+                if (TStorageManager.GetFileMetaData(_filePath, metaData, null) 
                     == TArchiveStatus.asOk)
                 {
                     fileInfo.LastModified = (DateTime)metaData.LastModified;
