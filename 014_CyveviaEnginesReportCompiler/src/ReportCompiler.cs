@@ -393,13 +393,13 @@ namespace Cyvevia.Engines.ReportCompiler
             // Maps an upper-case start value to a zero-based counter: "A" gives 0, "C" gives 2,
             // and each extra character adds 26, so "AA" gives 26. Only the first character and the
             // length count. This matches FormatFieldType_A, where 0 is "A" and 26 is "AA".
-            return (int)strStartValue[0] - 65 + ((strStartValue.Length - 1) * 26);
+            return strStartValue[0] - 65 + ((strStartValue.Length - 1) * 26);
         }
         private int GetStartValueFromStringSmall(System.String strStartValue)
         {
             // Lower-case start values are one-based to match FormatFieldType_a: "a" gives 1, "c"
             // gives 3, "aa" gives 27.
-            return (int)strStartValue[0] - 97 + ((strStartValue.Length - 1) * 26) + 1;
+            return strStartValue[0] - 97 + ((strStartValue.Length - 1) * 26) + 1;
         }
 
         private int GetIncFieldStartValue(int level, System.Xml.XmlElement attrElement)
@@ -647,7 +647,7 @@ namespace Cyvevia.Engines.ReportCompiler
                 ContentData retVal = new ContentData();
                 XmlNodeList inElementChildren;
                 inElementChildren = inElement.ChildNodes;
-                for (int i = 0; i < (int)inElementChildren.Count; i++)
+                for (int i = 0; i < inElementChildren.Count; i++)
                 {
                     child = inElementChildren.Item(i);
                     if ((child as XmlText) != null)
@@ -861,7 +861,7 @@ namespace Cyvevia.Engines.ReportCompiler
                                 System.String firstPart = GetFirstPartPageNumberFormat(format);
                                 if (firstPart.Equals("%P"))
                                 {
-                                    XmlElement newElement = (XmlElement)outElement.OwnerDocument.CreateElement(textNamespacePrefix, "page-number", textNamespaceURI);
+                                    XmlElement newElement = outElement.OwnerDocument.CreateElement(textNamespacePrefix, "page-number", textNamespaceURI);
                                     outElement.AppendChild(newElement);
                                     System.Xml.XmlAttribute selectPageAttr = newElement.OwnerDocument.CreateAttribute(textNamespacePrefix, "select-page", textNamespaceURI);
                                     selectPageAttr.Value = "current";
@@ -869,7 +869,7 @@ namespace Cyvevia.Engines.ReportCompiler
                                 }
                                 else if (firstPart.Equals("%T"))
                                 {
-                                    XmlElement newElement = (XmlElement)outElement.OwnerDocument.CreateElement(textNamespacePrefix, "page-count", textNamespaceURI);
+                                    XmlElement newElement = outElement.OwnerDocument.CreateElement(textNamespacePrefix, "page-count", textNamespaceURI);
                                     outElement.AppendChild(newElement);
                                 }
                                 else
@@ -1351,7 +1351,7 @@ namespace Cyvevia.Engines.ReportCompiler
                         XmlNodeList children = newStyleElement.GetElementsByTagName(styleNamespacePrefix + ":properties");
                         if (children.Count == 0)
                         {
-                            propsElement = (XmlElement)newStyleElement.OwnerDocument.CreateElement(styleNamespacePrefix + ":properties", styleNamespaceURI);
+                            propsElement = newStyleElement.OwnerDocument.CreateElement(styleNamespacePrefix + ":properties", styleNamespaceURI);
                             newStyleElement.AppendChild(propsElement);
                         }
                         else
@@ -1434,7 +1434,7 @@ namespace Cyvevia.Engines.ReportCompiler
                         XmlNodeList children = newStyleElement.GetElementsByTagName(styleNamespacePrefix + ":properties");
                         if (children.Count == 0)
                         {
-                            propsElement = (XmlElement)newStyleElement.OwnerDocument.CreateElement(styleNamespacePrefix + ":properties", styleNamespaceURI);
+                            propsElement = newStyleElement.OwnerDocument.CreateElement(styleNamespacePrefix + ":properties", styleNamespaceURI);
                             newStyleElement.AppendChild(propsElement);
                         }
                         else

@@ -503,7 +503,7 @@ namespace Cyvevia.Engines.ReportCompiler
 			// Any divisor with magnitude below 0.00001 gives 0 instead of infinity or NaN; for
 			// example, 5 / 0 gives 0.
 			if (System.Math.Abs(divide) < 0.00001)
-				return new ReportValue(Evaluator, (double) 0, StartPos);
+				return new ReportValue(Evaluator, 0, StartPos);
 			else
 				return new ReportValue(Evaluator, e1.evaluate().Double / divide, StartPos);
 		}

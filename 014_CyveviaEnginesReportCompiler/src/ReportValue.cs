@@ -69,7 +69,7 @@ namespace Cyvevia.Engines.ReportCompiler
 				if (objectType == NUMBER_VALUE)
 					return (double) value_Renamed;
 				else if (objectType == UNDEFINED_VALUE)
-					return (double) 0;
+					return 0;
 				else
 					throw new System.Exception("Type error: Illegal conversion to double");
 			}
@@ -205,7 +205,7 @@ namespace Cyvevia.Engines.ReportCompiler
 		/// </param>
 		public ReportValue(CompilerExpressionEvaluator evaluator, double value_Renamed, int index):base(evaluator, index)
 		{
-			this.value_Renamed = (double) value_Renamed;
+			this.value_Renamed = value_Renamed;
 			this.objectType = NUMBER_VALUE;
 		}
 		

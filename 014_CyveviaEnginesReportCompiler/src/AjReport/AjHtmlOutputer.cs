@@ -1005,7 +1005,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			// Tab positions are rounded up to whole points so that they compare in the same unit
 			// as the default stops and the content widths.
 			stopPosition = (int) Math.Round(Math.Ceiling((double)AjPaperSize.getPtFromCm(tabDef.PositionCm)));
-			new AjHtmlTabStop(tabStops, stopPosition, (int) tabDef.TabType);
+			new AjHtmlTabStop(tabStops, stopPosition, tabDef.TabType);
 		}
 
 

@@ -225,7 +225,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 	  Matrix theOriginalMatrix = g.Transform;
 
       //Set clip area
-	  g.SetClip(new Rectangle(0, 0,(int)pageFormat.PaperSize.Width*72/100,(int)pageFormat.PaperSize.Height*72/100));
+	  g.SetClip(new Rectangle(0, 0,pageFormat.PaperSize.Width*72/100,pageFormat.PaperSize.Height*72/100));
  
       //Print borders
       parentReport.drawBorders(g, pageFormat, this);
@@ -234,23 +234,23 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 	  parentReport.background(graphics, pageFormat, pageNo, noOfPages);
 
       // Translate origin to account for margins:
-	  g.TranslateTransform(AjPaperSize.getDpiFromPt(pageFormat.Bounds.X), (float)AjPaperSize.getDpiFromPt((double)pageFormat.Bounds.Y));
+	  g.TranslateTransform(AjPaperSize.getDpiFromPt(pageFormat.Bounds.X), AjPaperSize.getDpiFromPt(pageFormat.Bounds.Y));
 	  //Header
       addvert = 0;
       for (i = header.GetEnumerator(); i.MoveNext(); ) {
 		AjPrintObjectInterface tpo =(AjPrintObjectInterface) i.Current;
-		addvert += tpo.printToReport(g, 0, addvert, AjPaperSize.getCmFromPt((double)(pageFormat.Bounds.Width*72/100)), pageNo, noOfPages);
+		addvert += tpo.printToReport(g, 0, addvert, AjPaperSize.getCmFromPt((pageFormat.Bounds.Width*72/100)), pageNo, noOfPages);
       }
 
 	  // The header translation is reset before the body is moved below the header and its margin.
 	  g.Transform = theOriginalMatrix;
 	  // Translate origin also to height of header
-	  g.TranslateTransform(AjPaperSize.getDpiFromPt(pageFormat.Bounds.X), (float)(AjPaperSize.getDpiFromPt((double)pageFormat.Bounds.Y) + HeaderSizeWithMarginDpi));
+	  g.TranslateTransform(AjPaperSize.getDpiFromPt(pageFormat.Bounds.X), (float)(AjPaperSize.getDpiFromPt(pageFormat.Bounds.Y) + HeaderSizeWithMarginDpi));
 	  //Body
 	  addvert = 0;
       for (i = body.GetEnumerator(); i.MoveNext(); ) {
 		  AjPrintObjectInterface tpo =(AjPrintObjectInterface) i.Current;
-		  addvert += tpo.printToReport(g, 0, addvert, AjPaperSize.getCmFromPt((double)(pageFormat.Bounds.Width*72/100)), pageNo, noOfPages);
+		  addvert += tpo.printToReport(g, 0, addvert, AjPaperSize.getCmFromPt((pageFormat.Bounds.Width*72/100)), pageNo, noOfPages);
       }
 	  
 	  // This places the footer origin at the bottom of the bounds minus the footer height.
@@ -262,7 +262,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 	  addvert = 0;
       for (i = footer.GetEnumerator(); i.MoveNext(); ) {
 		  AjPrintObjectInterface tpo =(AjPrintObjectInterface) i.Current;
-		  addvert += tpo.printToReport(g, 0, addvert, AjPaperSize.getCmFromPt((double)(pageFormat.Bounds.Width*72/100)), pageNo, noOfPages);
+		  addvert += tpo.printToReport(g, 0, addvert, AjPaperSize.getCmFromPt((pageFormat.Bounds.Width*72/100)), pageNo, noOfPages);
       }
       
       return (AjPrintableConstants.PAGE_EXISTS);

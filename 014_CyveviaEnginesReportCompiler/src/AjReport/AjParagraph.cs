@@ -417,8 +417,8 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 			// after rounding to whole units. The result is cached in heightDpi, which splitVert
 			// and printToReport rely on.
 			heightDpi = height + AjPaperSize.getDpiFromPt(pt.SpaceAbovePt + pt.SpaceUnderPt +
-				((pt.getLines((int) AjEnums.LineAbove) == 1)?pt.getLineWidthPt((int) AjEnums.LineAbove) + (pt.getSpaceFromTextPt((int) AjEnums.LineAbove)):(double) 0) +
-				((pt.getLines((int) AjEnums.LineUnder) == 1)?pt.getLineWidthPt((int) AjEnums.LineUnder) + (pt.getSpaceFromTextPt((int) AjEnums.LineUnder)):(double) 0));
+				((pt.getLines(AjEnums.LineAbove) == 1)?pt.getLineWidthPt(AjEnums.LineAbove) + (pt.getSpaceFromTextPt(AjEnums.LineAbove)):0) +
+				((pt.getLines(AjEnums.LineUnder) == 1)?pt.getLineWidthPt(AjEnums.LineUnder) + (pt.getSpaceFromTextPt(AjEnums.LineUnder)):0));
 
 			return heightDpi;
 		}
@@ -557,7 +557,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 		{
 			// This paragraph keeps what fits, and the returned paragraph holds the rest. It
 			// returns null when everything fits, which relies on the cached heightDpi.
-			if ((double)this.heightDpi > (double)heightDpi)
+			if (this.heightDpi > heightDpi)
 			{
 				AjParagraph para = new AjParagraph(parentReport);
 				// The continuation gets no first-line indent and no space above or below, so that
@@ -576,7 +576,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 				// find row where we have to split
 				while ((double)accHeightDpi
 					+ ((AjLine)rowList[indexRow]).heightDpi
-					< (double)heightDpi)
+					< heightDpi)
 				{
 					accHeightDpi += ((AjLine)rowList[indexRow]).heightDpi;
 					indexRow++;
@@ -588,7 +588,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 				{
 					col = (AjPrnLine) ((AjLine)rowList[indexRow]).printSplitLines[indexCol];
 					if ((double) accHeightDpi + col.getHeightDpi(pt.RowSpace)
-						>= (double) heightDpi) 
+						>= heightDpi) 
 					{
 						break;
 					}

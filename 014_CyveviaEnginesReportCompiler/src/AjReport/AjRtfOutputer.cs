@@ -414,7 +414,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
             {
                 color = (Color) it.Current;
                 System.Int32 idObj = (System.Int32) colorTable[color];
-                int colorId = (int) idObj;
+                int colorId = idObj;
                 colors[colorId] = color;
             }
 
@@ -542,23 +542,23 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                 switch (underlined.IntValue)
                 {
 
-                    case (int) (AjFontTemplate.FontState.LINE):
+                    case AjFontTemplate.FontState.LINE:
                         writeControlWord("ul");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.DOUBLELINE):
+                    case AjFontTemplate.FontState.DOUBLELINE:
                         writeControlWord("uldb");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.DOTTEDLINE):
+                    case AjFontTemplate.FontState.DOTTEDLINE:
                         writeControlWord("uld");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.HEAVYLINE):
+                    case AjFontTemplate.FontState.HEAVYLINE:
                         writeControlWord("ulw");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.NOLINE):
+                    case AjFontTemplate.FontState.NOLINE:
                         writeControlWord("ul0");
                         break;
                 }
@@ -757,13 +757,13 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
             writeControlWord("deftab", AjPaperSize.getTwipsFromCm(report.DefaultTabSpaceCm));
             writeControlWord("deflang", SWEDISH);
             writeControlWord("doctype", (int) AjReport.DoctypeEnum.WORD97);
-            if (((System.Collections.ArrayList) document.Body).Count > 0 && ((System.Collections.ArrayList) document.Body)[0] is AjDocumentSection)
+            if (document.Body.Count > 0 && document.Body[0] is AjDocumentSection)
             {
                 // Skip next section in the sectionObject-object
                 // since the start of the report equals to the start of the
                 // first section
                 skipNextSection = true;
-                AjDocumentSection section = (AjDocumentSection) ((System.Collections.ArrayList) document.Body)[0];
+                AjDocumentSection section = (AjDocumentSection) document.Body[0];
                 writeControlWord("paperw", AjPaperSize.getTwipsFromCm(section.PageWidthCm));
                 writeControlWord("paperh", AjPaperSize.getTwipsFromCm(section.PageHeightCm));
                 writeControlWord("margl", AjPaperSize.getTwipsFromCm(section.PageLeftMarginCm));
@@ -844,7 +844,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
         /// </summary>
         private void  writeEmptyParagraphIfNeeded(ArrayList al)
         {
-            if (al.Count > 0 && ((System.Collections.ArrayList) al)[((System.Collections.ArrayList) al).Count - 1] is AjTable)
+            if (al.Count > 0 && al[al.Count - 1] is AjTable)
             {
                 writeControlWord("pard");
                 writeControlWord("plain");
@@ -923,23 +923,23 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                 switch (underlined.IntValue)
                 {
 
-                    case (int) (AjFontTemplate.FontState.LINE):
+                    case AjFontTemplate.FontState.LINE:
                         writeControlWord("ul");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.DOUBLELINE):
+                    case AjFontTemplate.FontState.DOUBLELINE:
                         writeControlWord("uldb");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.DOTTEDLINE):
+                    case AjFontTemplate.FontState.DOTTEDLINE:
                         writeControlWord("uld");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.HEAVYLINE):
+                    case AjFontTemplate.FontState.HEAVYLINE:
                         writeControlWord("ulw");
                         break;
 
-                    case (int) (AjFontTemplate.FontState.NOLINE):
+                    case AjFontTemplate.FontState.NOLINE:
                         writeControlWord("ul0");
                         break;
                 }
@@ -1165,7 +1165,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                     {
                         // byte is unsigned in C#, so the test never holds and val is the plain
                         // byte value from 0 to 255.
-                        int val = (int) (buffer[i] < 0?256 + buffer[i]:buffer[i]);
+                        int val = (buffer[i] < 0?256 + buffer[i]:buffer[i]);
                         writeRawString(System.Convert.ToString(hexdigits[val / 16]) + System.Convert.ToString(hexdigits[val % 16]));
                     }
 
@@ -1350,7 +1350,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                 writeControlWord("s", styleId);
 
             // Marginals
-            if ((!inTable && (bool)p.KeepTogether) || (inTable && !currentTable.BreakBetweenRows))
+            if ((!inTable && p.KeepTogether) || (inTable && !currentTable.BreakBetweenRows))
                 writeControlWord("keep");
             if (inTable)
             {
@@ -1454,7 +1454,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                     writeControlWord("line");
                 }
 
-                System.Collections.IEnumerator ri = (IEnumerator) row.GetEnumerator();
+                System.Collections.IEnumerator ri = row.GetEnumerator();
                 // A first pass looks for a page number on the row; bookmarks on such rows are left
                 // out.
                 while (ri.MoveNext())
@@ -1594,7 +1594,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
                 int twipsLeft = AjPaperSize.getTwipsFromCm(left);
                 int lineWidth;
                 writeControlWord("trowd");
-                writeControlWord("trgaph", AjPaperSize.getTwipsFromCm((double) rowDefinition.CellSpacingCm / 2));
+                writeControlWord("trgaph", AjPaperSize.getTwipsFromCm(rowDefinition.CellSpacingCm / 2));
                 // With no left margin, the row is moved left by half the cell spacing so the cell
                 // text lines up with the page margin.
                 if (twipsLeft == 0)
@@ -1863,7 +1863,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
         /// </summary>
         private void  writeTableOfContent(AjTableOfContent toc)
         {
-            toc.makeTableOfContent((ArrayList)document.Body);
+            toc.makeTableOfContent(document.Body);
             if (toc.entriesSize() > 0)
             {
                 writeControlWord("par");

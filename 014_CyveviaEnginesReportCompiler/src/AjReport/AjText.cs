@@ -190,7 +190,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 		{
 			parentParagraph = parent;
 			// The parent paragraph's template is copied, so the parent must not be null.
-			fontTemplate = new AjFontTemplate((AjFontTemplate) parent.FontTemplate);
+			fontTemplate = new AjFontTemplate(parent.FontTemplate);
 			text = t;
 		}
 		

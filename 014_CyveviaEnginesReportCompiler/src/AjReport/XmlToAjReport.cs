@@ -146,7 +146,7 @@ namespace Cyvevia.Engines.ReportCompiler.AjReport
 				while (!(i < 0))
 				{
 					AjFontTemplate styleSheet = (AjFontTemplate) paragraphStyleStack[i];
-					if ((object) styleSheet is AjParagraphTemplate)
+					if (styleSheet is AjParagraphTemplate)
 						return styleSheet;
 					i--;
 				}
