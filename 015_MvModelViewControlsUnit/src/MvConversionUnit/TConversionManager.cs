@@ -97,7 +97,7 @@ namespace MvConversionUnit
 		/// </summary>
 		private static void CopyModel(ref CopyModelFrame V, string BaseAddress)
 		{
-			V.Data.CopyModel(new TAddress(BaseAddress, V.Id, 0), new TAddress(BaseAddress, OleVariantHelper.op_Implicit((object)V.DestElem.GetNodeValue()), 0));
+			V.Data.CopyModel(new TAddress(BaseAddress, V.Id, 0), new TAddress(BaseAddress, OleVariantHelper.op_Implicit(V.DestElem.GetNodeValue()), 0));
 		}
 		
 		/// <summary>
@@ -109,12 +109,12 @@ namespace MvConversionUnit
 		{
 			V.Addr = new TAddress(BaseAddress, V.Id, 0);
 			V.DestModel = V.Data.GetModelWithAddress(V.Addr);
-			V.DestModel.AddModel(TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(OleVariantHelper.op_Implicit((object)V.ClassElement.GetNodeValue())).__n566f5a29dca06cb94da5635f(V.ChildModelElement, "1.0", 0) as TMd, true);
+			V.DestModel.AddModel(TRegisteredModels.GetInstance(TRegisteredModels.i.dm).FindRegisterdModel(OleVariantHelper.op_Implicit(V.ClassElement.GetNodeValue())).__n566f5a29dca06cb94da5635f(V.ChildModelElement, "1.0", 0) as TMd, true);
 		}
 		
 		private static void MoveModel(ref MoveModelFrame V, string BaseAddress)
 		{
-			V.Data.MoveModel(new TAddress(BaseAddress, V.Id, 0), new TAddress(BaseAddress, OleVariantHelper.op_Implicit((object)V.DestElem.GetNodeValue()), 0));
+			V.Data.MoveModel(new TAddress(BaseAddress, V.Id, 0), new TAddress(BaseAddress, OleVariantHelper.op_Implicit(V.DestElem.GetNodeValue()), 0));
 		}
 		
 		/// <summary>
@@ -123,7 +123,7 @@ namespace MvConversionUnit
 		/// </summary>
 		private static void ClearModel(ref ClearModelFrame V, string BaseAddress)
 		{
-			IAddress Addr = new TAddress(BaseAddress, OleVariantHelper.op_Implicit((object)V.Node.GetNodeValue()), 0);
+			IAddress Addr = new TAddress(BaseAddress, OleVariantHelper.op_Implicit(V.Node.GetNodeValue()), 0);
 			TMd Model = V.Data.GetModelWithAddress(Addr);
 			if (Model != null)
 			{
@@ -272,7 +272,7 @@ namespace MvConversionUnit
 				{
 					if (Node.GetNodeType() == TNodeType.ntElement)
 					{
-						string El = OleVariantHelper.op_Implicit((object)Node.GetNodeValue());
+						string El = OleVariantHelper.op_Implicit(Node.GetNodeValue());
 						// When the base model is a TIndLstMd, the command is applied to each of
 						// its items at base[1] through base[ModelCount]. For example, a count of 3
 						// gives base[1], base[2] and base[3], and a count of 0 does nothing. The
@@ -319,7 +319,7 @@ namespace MvConversionUnit
 			IXMLNode IdElement = Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("id"));
 			if (IdElement != null)
 			{
-				V.Id = OleVariantHelper.op_Implicit((object)IdElement.GetNodeValue());
+				V.Id = OleVariantHelper.op_Implicit(IdElement.GetNodeValue());
 				V.DestElem = Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("dest"));
 				if (V.DestElem != null)
 				{
@@ -360,7 +360,7 @@ namespace MvConversionUnit
 			IXMLNode IdElement = Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("id"));
 			if (IdElement != null)
 			{
-				V.Id = OleVariantHelper.op_Implicit((object)IdElement.GetNodeValue());
+				V.Id = OleVariantHelper.op_Implicit(IdElement.GetNodeValue());
 				V.DestElem = Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("dest"));
 				if (V.DestElem != null)
 				{
@@ -440,7 +440,7 @@ namespace MvConversionUnit
 			SetXmlValueFrame V = default(SetXmlValueFrame);
 			V.Node = Node;
 			V.Data = Data;
-			V.Id = OleVariantHelper.op_Implicit((object)V.Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("id")).GetNodeValue());
+			V.Id = OleVariantHelper.op_Implicit(V.Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("id")).GetNodeValue());
 			if (V.Data.GetModelWithAddress(FBaseAddress) is TIndLstMd)
 			{
 				int v = 1;
@@ -471,7 +471,7 @@ namespace MvConversionUnit
 		{
 			AddModelFrame V = default(AddModelFrame);
 			V.Data = Data;
-			V.Id = OleVariantHelper.op_Implicit((object)ModelNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("id")).GetNodeValue());
+			V.Id = OleVariantHelper.op_Implicit(ModelNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("id")).GetNodeValue());
 			V.ChildModelElement = ModelNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("model"));
 			V.ClassElement = ModelNode.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("class"));
 			if (V.Data.GetModelWithAddress(FBaseAddress) is TIndLstMd)
@@ -501,7 +501,7 @@ namespace MvConversionUnit
 		/// </summary>
 		internal void BaseAddressTag(IXMLNode Node)
 		{
-			FBaseAddress = OleVariantHelper.op_Implicit((object)Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("address")).GetNodeValue());
+			FBaseAddress = OleVariantHelper.op_Implicit(Node.GetChildNodes().GetNode(OleVariantHelper.op_Implicit("address")).GetNodeValue());
 		}
 		
 		/// <summary>
@@ -537,7 +537,7 @@ namespace MvConversionUnit
 		{
 			if (Borland.Vcl.Units.SysUtils.FileExists(FileName))
 			{
-				IXMLDocument XmlDocument = new TXMLDocument((System.ComponentModel.Component)null);
+				IXMLDocument XmlDocument = new TXMLDocument(null);
 				// Whitespace is preserved, so ConvertElement must skip the non-element nodes this
 				// produces.
 				XmlDocument.SetParseOptions(TParseOptions.poPreserveWhiteSpace);

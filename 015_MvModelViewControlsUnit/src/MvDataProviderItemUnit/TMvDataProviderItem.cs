@@ -72,7 +72,7 @@ namespace MvDataProviderItemUnit
 			for (Index = 0; Index <= PrevLoopIterators.Count - 1; Index++)
 			{
 				LoopIterator = PrevLoopIterators[Index];
-				LoopIterator.UpdateAddress((ICyveviaAddress)Address);
+				LoopIterator.UpdateAddress(Address);
 			}
 		}
 

@@ -168,7 +168,7 @@ namespace MvEndlessControlUnit{
                                         // packed point, so values outside the short range wrap.
                                         Borland.Vcl.TSmallPoint rSmallPoint = Borland.Vcl.Units.Types.SmallPoint((short)rPoint.X, (short)rPoint.Y);
                                         object rPointParam = rSmallPoint;
-                                        _ = Control.Perform((uint)513, Borland.Vcl.THandleHelper.op_Implicit((byte)1), ref rPointParam);
+                                        _ = Control.Perform(513, Borland.Vcl.THandleHelper.op_Implicit(1), ref rPointParam);
                                         rSmallPoint = (Borland.Vcl.TSmallPoint)rPointParam;
                                     }
                                 }
@@ -365,7 +365,7 @@ namespace MvEndlessControlUnit{
                     }
                     Canvas.Pen.Color = unchecked((Borland.Vcl.TColor)(- 16777214));
                     Canvas.Rectangle(lButtonPoint.X, lButtonPoint.Y, lButtonPoint.X + lDrawWidth, lButtonPoint.Y + lDrawWidth);
-                    Canvas.Pen.Color = (Borland.Vcl.TColor)0;
+                    Canvas.Pen.Color = 0;
                     // The horizontal bar forms a minus sign. A closed node also gets the vertical
                     // bar, making a plus. Both keep 2 pixels clear of the frame.
                     Canvas.MoveTo(lButtonPoint.X + 2, lButtonPoint.Y + lDrawWidth / 2);
@@ -481,7 +481,7 @@ namespace MvEndlessControlUnit{
                     Details_ = Borland.Vcl.TThemedHeader.thHeaderItemHot;
                 }
                 Borland.Vcl.Units.Themes.ThemeServices().DrawElement(Canvas.Handle, Borland.Vcl.Units.Themes.ThemeServices().GetElementDetails(Details_), R);
-                uint Flags_ = (uint)(Borland.Vcl.Units.Windows.DT_END_ELLIPSIS | Borland.Vcl.Units.Windows.DT_SINGLELINE | MvEndlessControlUnit.Units.MvEndlessControlUnit.Alignments[(int)alignment] | Borland.Vcl.Units.Windows.DT_VCENTER);
+                uint Flags_ = (Borland.Vcl.Units.Windows.DT_END_ELLIPSIS | Borland.Vcl.Units.Windows.DT_SINGLELINE | MvEndlessControlUnit.Units.MvEndlessControlUnit.Alignments[(int)alignment] | Borland.Vcl.Units.Windows.DT_VCENTER);
                 // The themed text is inset 4 pixels left and right and 1 pixel top and bottom,
                 // then moved up by 1 pixel.
                 Borland.Vcl.Units.Windows.InflateRect(ref R, -4, -1);
@@ -741,18 +741,18 @@ namespace MvEndlessControlUnit{
                         {
                             if (ACol == Col && ARow == Row)
                             {
-                                Canvas.Font.Color = (Borland.Vcl.TColor)(uint)0;
+                                Canvas.Font.Color = 0;
                                 Canvas.Brush.Color = ColorActiveCell;
                             }
                             else
                             {
-                                Canvas.Font.Color = (Borland.Vcl.TColor)(uint)0;
+                                Canvas.Font.Color = 0;
                                 Canvas.Brush.Color = ColorActiveRow;
                             }
                         }
                         else
                         {
-                            Canvas.Font.Color = (Borland.Vcl.TColor)(uint)0;
+                            Canvas.Font.Color = 0;
                             // Counting starts at the first data row, so that row uses
                             // ColorEvenRow.
                             if ((ARow - FixedRows) % 2 == 0)
@@ -1133,7 +1133,7 @@ namespace MvEndlessControlUnit{
             Filer.DefineProperty("ColumData", new Borland.Vcl.TReaderProc(ReadColumns), new Borland.Vcl.TWriterProc(WriteColumns), true);
             // DefaultDrawing is read and thrown away and never written. Form data that still holds
             // this value loads without error, and the value the constructor sets stays in force.
-            Filer.DefineProperty("DefaultDrawing", new Borland.Vcl.TReaderProc(ReadDummyBooleanProperty), (Borland.Vcl.TWriterProc)null, false);
+            Filer.DefineProperty("DefaultDrawing", new Borland.Vcl.TReaderProc(ReadDummyBooleanProperty), null, false);
         }
         /// <summary>
         /// Cached references to a removed view or control are dropped, so they are not used after
@@ -2240,7 +2240,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         TSpecialDrawCellEvent ReadEvent_;
-                        ReadEvent_ = (TSpecialDrawCellEvent)System.Threading.Interlocked.CompareExchange(ref FOnSpecialDrawCellEvent, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnSpecialDrawCellEvent, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2282,7 +2282,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         TGetCellFontEvent ReadEvent_;
-                        ReadEvent_ = (TGetCellFontEvent)System.Threading.Interlocked.CompareExchange(ref FOnGetCellFont, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnGetCellFont, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2617,7 +2617,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         Borland.Vcl.TNotifyEvent ReadEvent_;
-                        ReadEvent_ = (Borland.Vcl.TNotifyEvent)System.Threading.Interlocked.CompareExchange(ref FOnChange, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnChange, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2659,7 +2659,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         TDeleteEndlessRowEvent ReadEvent_;
-                        ReadEvent_ = (TDeleteEndlessRowEvent)System.Threading.Interlocked.CompareExchange(ref FOnDeleteEndlessRow, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnDeleteEndlessRow, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2701,7 +2701,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         TMeasureRowEvent ReadEvent_;
-                        ReadEvent_ = (TMeasureRowEvent)System.Threading.Interlocked.CompareExchange(ref FOnMeasureRow, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnMeasureRow, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2783,7 +2783,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         Borland.Vcl.TNotifyEvent ReadEvent_;
-                        ReadEvent_ = (Borland.Vcl.TNotifyEvent)System.Threading.Interlocked.CompareExchange(ref FOnChangedColumnsWidth, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnChangedColumnsWidth, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2825,7 +2825,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         TImageClickedEvent ReadEvent_;
-                        ReadEvent_ = (TImageClickedEvent)System.Threading.Interlocked.CompareExchange(ref FOnImageClicked, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnImageClicked, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2867,7 +2867,7 @@ namespace MvEndlessControlUnit{
                     if (OldEvent_ != NewEvent_)
                     {
                         TImageClickedEvent ReadEvent_;
-                        ReadEvent_ = (TImageClickedEvent)System.Threading.Interlocked.CompareExchange(ref FOnStateImageClicked, NewEvent_, OldEvent_);
+                        ReadEvent_ = System.Threading.Interlocked.CompareExchange(ref FOnStateImageClicked, NewEvent_, OldEvent_);
                         Cond_ = ReadEvent_ != OldEvent_;
                     }
                     else
@@ -2964,7 +2964,7 @@ namespace MvEndlessControlUnit{
             if (Control != null)
             {
                 LocalMessage = Borland.Vcl.Units.Messages.UnwrapMessage(Message);
-                LocalMessage.Result = Control.Perform((uint)(LocalMessage.Msg + (int)Borland.Vcl.Units.Messages.CN_BASE), LocalMessage.WParam, LocalMessage.LParam);
+                LocalMessage.Result = Control.Perform((LocalMessage.Msg + (int)Borland.Vcl.Units.Messages.CN_BASE), LocalMessage.WParam, LocalMessage.LParam);
                 Result = true;
             }
             return Result;

@@ -39,7 +39,7 @@ namespace MvModelUnit
         
         internal void ChildUpdated(TFldMd Child)
         {
-            NotifyObservers(TObserverEvent.oeChanged, (TMd)(Child), -1);
+            NotifyObservers(TObserverEvent.oeChanged, Child, -1);
         }
         
         protected internal void DoDeleteRow(Int32 Index, [DefaultParameterValue(true)] Boolean DoNotifyObservers)
@@ -412,7 +412,7 @@ namespace MvModelUnit
         internal void ChildUpdated(TFldMd Child)
         {
             // Passes the changed field along so that grid observers can tell which cell changed.
-            NotifyObservers(TObserverEvent.oeChanged, (TMd)(Child), -1);
+            NotifyObservers(TObserverEvent.oeChanged, Child, -1);
             if (Owner != null && Owner is TGridMd)
             {
                 (Owner as TGridMd).ChildUpdated(Child);

@@ -644,7 +644,7 @@ namespace MvModelUnit
         {
             bool Result;
             int Index = 0;
-            Result = Search((object)(Node), ref Index);
+            Result = Search(Node, ref Index);
             return Result;
         }
 
@@ -662,13 +662,13 @@ namespace MvModelUnit
                   return Result;
                 if (OkToSelect(Node))
                 {
-                    Add((object)(Node));
+                    Add(Node);
                     Node.NotifyRowChanged();
                 }
             }
             else if (Contains(Node))
             {
-                Remove((object)(Node));
+                Remove(Node);
                 Node.NotifyRowChanged();
             }
 

@@ -305,7 +305,7 @@ namespace MvModelViewControlsUnit
         internal int GetButtonWidth()
         {
             int Result = default(int);
-            Result = ((TControl)FButton).Width;
+            Result = FButton.Width;
             return Result;
         }
 
@@ -725,8 +725,8 @@ namespace MvModelViewControlsUnit
             base.ChangeScale(M, D);
             // Scales the font heights by M/D with rounding, e.g. height 13 at M=120, D=96 becomes
             // 16.25, rounded to 16.
-            ActiveFont.Height = checked((int)System.Math.Round((double)unchecked(ActiveFont.Height * M) / (double)D));
-            InActiveFont.Height = checked((int)System.Math.Round((double)unchecked(InActiveFont.Height * M) / (double)D));
+            ActiveFont.Height = checked((int)System.Math.Round(unchecked(ActiveFont.Height * M) / (double)D));
+            InActiveFont.Height = checked((int)System.Math.Round(unchecked(InActiveFont.Height * M) / (double)D));
         }
 
         public TMvLinkLabel(System.ComponentModel.Component AOwner) : base(AOwner)

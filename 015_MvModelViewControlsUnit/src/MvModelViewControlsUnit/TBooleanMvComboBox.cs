@@ -39,7 +39,7 @@ namespace MvModelViewControlsUnit
 			MvModelUnit.IAddress addr = null;
 			// Model writes are skipped while designing, so the designer never touches or warns
 			// about a model.
-			if ((((int)(Borland.Vcl.TComponentHelper.get_ComponentState(((System.ComponentModel.Component)(this)))) & (int)(Borland.Vcl.ComponentState.csDesigning))) == ((int)(0)))
+			if ((((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)) & (int)(Borland.Vcl.ComponentState.csDesigning))) == 0)
 			{
 				if (this.FView != null)
 				{
@@ -176,7 +176,7 @@ namespace MvModelViewControlsUnit
 		protected internal override void DoExit()
 		{
 			base.DoExit();
-			if ((((int)(Borland.Vcl.TComponentHelper.get_ComponentState(((System.ComponentModel.Component)(this)))) & (int)(Borland.Vcl.ComponentState.csDesigning))) == ((int)(0)))
+			if ((((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)) & (int)(Borland.Vcl.ComponentState.csDesigning))) == 0)
 			{
 				this.SetValueToModel();
 			}

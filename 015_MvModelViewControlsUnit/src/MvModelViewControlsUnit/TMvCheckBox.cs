@@ -228,7 +228,7 @@ using MvViewUnit;
 		/// OnPostExit fires after the base exit handling has run, so handlers see the control in
 		/// its exited state.
 		/// </summary>
-		[Borland.Delphi.MessageMethod((int) WindowMessages.CM_EXIT)]
+		[Borland.Delphi.MessageMethod(WindowMessages.CM_EXIT)]
 		public virtual void CMExit(ref TWMNoParams Message)
 		{
 			base.CMExit(ref Message);
@@ -258,7 +258,7 @@ using MvViewUnit;
 			base.DoEnter();
 		}
 
-		[Borland.Delphi.MessageMethod((int) WindowMessages.CN_KEYDOWN)]
+		[Borland.Delphi.MessageMethod(WindowMessages.CN_KEYDOWN)]
 		public virtual void CNKeyDown(ref TWMKey Message)
 		{
 			base.CNKeyDown(ref Message);
@@ -341,7 +341,7 @@ using MvViewUnit;
 					lTail = lTail.Substring(0, Math.Min(lHead.Length, lTail.Length));
 					// An empty FAddress never refreshes, even though an empty head would match
 					// every message prefix.
-					if ((string.IsNullOrEmpty(FAddress) == false) && lHead.Equals((string)lTail) && (Msg.GetEvent().Equals(TObserverEvent.oeValueChanged)))
+					if ((string.IsNullOrEmpty(FAddress) == false) && lHead.Equals(lTail) && (Msg.GetEvent().Equals(TObserverEvent.oeValueChanged)))
 					{
 						GetValueFromModel();
 					}
@@ -550,7 +550,7 @@ using MvViewUnit;
 			return base.stored_Ctl3D();
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((TCursor) TCursor.crDrag)]
+		[System.ComponentModel.DefaultValue(TCursor.crDrag)]
 		public new TCursor DragCursor
 		{
 			get
@@ -563,7 +563,7 @@ using MvViewUnit;
 			}
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((TDragKind) TDragKind.dkDrag)]
+		[System.ComponentModel.DefaultValue(TDragKind.dkDrag)]
 		public new TDragKind DragKind
 		{
 			get
@@ -576,7 +576,7 @@ using MvViewUnit;
 			}
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((TDragMode) TDragMode.dmManual)]
+		[System.ComponentModel.DefaultValue(TDragMode.dmManual)]
 		public new TDragMode DragMode
 		{
 			get
@@ -711,7 +711,7 @@ using MvViewUnit;
 			return base.stored_ShowHint();
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((TCheckBoxState) TCheckBoxState.cbUnchecked)]
+		[System.ComponentModel.DefaultValue(TCheckBoxState.cbUnchecked)]
 		public new TCheckBoxState State
 		{
 			get

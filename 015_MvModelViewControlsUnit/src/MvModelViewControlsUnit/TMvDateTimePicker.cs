@@ -162,7 +162,7 @@ namespace MvModelViewControlsUnit {
 			// Clearing the reference when the view is freed stops later calls from using a
 			// destroyed view. The FreeNotification call in ReconnectToView is what delivers this
 			// notification.
-			if (Operation == TOperation.opRemove && object.Equals(((object)AComponent), ((object)FView))) {
+			if (Operation == TOperation.opRemove && object.Equals(AComponent, FView)) {
 				FView = null;
 			}
 		}

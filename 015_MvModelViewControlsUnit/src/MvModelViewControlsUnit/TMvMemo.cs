@@ -226,7 +226,7 @@ namespace MvModelViewControlsUnit
          // freed one.
          if (Operation == TOperation.opRemove)
          {
-            if (object.Equals((object)AComponent, (object)FView))
+            if (object.Equals(AComponent, FView))
             {
                FView = null;
             }

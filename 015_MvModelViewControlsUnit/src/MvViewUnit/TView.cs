@@ -46,7 +46,7 @@ namespace MvViewUnit
                 LItem.FMvControl.SetValueToModel();
               // Unregistration runs before FBaseAddress changes because LItem.Address was built
               // from the old base address.
-              this.FModelManager.UnregisterObserverInModel(LItem.Address, (IObserver)this);
+              this.FModelManager.UnregisterObserverInModel(LItem.Address, this);
               ++LIndex;
             }
             while (LIndex != LLast);
@@ -108,7 +108,7 @@ namespace MvViewUnit
                 LItem = this.FMvControls.get_Items(LIndex) as TMvCtrlInterfaceAndAddress;
                 if (LItem.FMvControl.Focused())
                   LItem.FMvControl.SetValueToModel();
-                this.FModelManager.UnregisterObserverInModel(LItem.Address, (IObserver) this);
+                this.FModelManager.UnregisterObserverInModel(LItem.Address, this);
                 ++LIndex;
               }
               while (LIndex != LLast);
@@ -120,10 +120,10 @@ namespace MvViewUnit
           this.FMvControls = new TObjectList();
         }
         if (this.FModelManager != null)
-          this.FModelManager.RemoveFreeNotification((Component) this);
+          this.FModelManager.RemoveFreeNotification(this);
         this.FModelManager = value;
         if (this.FModelManager != null)
-          this.FModelManager.FreeNotification((Component) this);
+          this.FModelManager.FreeNotification(this);
         // The state is tested again here because it may have changed since the first test.
         if (LMvControls != null && ((int) TComponentHelper.get_ComponentState(this) & 16) == 0 && ((int) TComponentHelper.get_ComponentState(this) & 1) == 0)
         {
@@ -153,7 +153,7 @@ namespace MvViewUnit
     {
       TComponentHelper.Notification(this, AComponent, Operation);
       if (Operation == TOperation.opRemove && object.Equals(AComponent, this.ModelManager))
-        this.FModelManager = (TModelManager) null;
+        this.FModelManager = null;
     }
 
     void __n540d45434920155a96117943.Notification(Component AComponent, TOperation Operation)
@@ -164,7 +164,7 @@ namespace MvViewUnit
     [TMethod(4u)]
     public static TView FindView(TView.MetaTView Self, TControl Control)
     {
-      TView LView = (TView) null;
+      TView LView = null;
       bool IsForm = false;
       Control = GetParentContainer(Control, out IsForm);
       // The walk also ends as soon as FindViewInContainer reports a match, even when it returns no
@@ -180,7 +180,7 @@ namespace MvViewUnit
       this.FBaseAddress = "";
       this.FCallUpdatedForAllAddresses = false;
       this.FMvControls = new TObjectList();
-      this.FModelManager = (TModelManager) null;
+      this.FModelManager = null;
     }
 
     public virtual void Dispose()
@@ -198,15 +198,15 @@ namespace MvViewUnit
           // Each registration is dropped before the list entry is deleted, so the manager is not
           // left holding observers for addresses of this view.
           if (this.FModelManager != null)
-            this.FModelManager.UnregisterObserverInModel(LItem.Address, (IObserver) this);
+            this.FModelManager.UnregisterObserverInModel(LItem.Address, this);
           this.FMvControls.Delete(LIndex);
           --LIndex;
         }
         while (LIndex != -1);
       }
       if (this.FModelManager != null)
-        this.FModelManager.RemoveFreeNotification((Component) this);
-      this.FModelManager = (TModelManager) null;
+        this.FModelManager.RemoveFreeNotification(this);
+      this.FModelManager = null;
       this.FMvControls.Free();
       base.Dispose();
       // Disposed_ is set last, so a second Dispose call returns at the top and does not free the
@@ -218,7 +218,7 @@ namespace MvViewUnit
     {
       // The address is built from the base address at the time of the call. If BaseAddress changes
       // later, stored addresses stay stale until the controls reconnect.
-      return (IAddress) new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.Default);
+      return new TAddress(this.FBaseAddress, RelativeAddress, TAddress.ce.Default);
     }
 
     /// <summary>
@@ -228,10 +228,10 @@ namespace MvViewUnit
     public void RegisterMvControl(IMvControl MvControl, string RelativeAddress, [Optional, DefaultParameterValue(false)] bool AndAllChildren)
     {
       IAddress LAddress = this.ConcatAddress(RelativeAddress);
-      this.FMvControls.Add((object) new TMvCtrlInterfaceAndAddress(MvControl, LAddress));
+      this.FMvControls.Add(new TMvCtrlInterfaceAndAddress(MvControl, LAddress));
       if (this.FModelManager == null)
         return;
-      this.FModelManager.RegisterObserverToModel(LAddress, (IObserver) this, AndAllChildren);
+      this.FModelManager.RegisterObserverToModel(LAddress, this, AndAllChildren);
     }
 
     public void UnregisterMvControl(IMvControl MvControl)
@@ -247,7 +247,7 @@ namespace MvViewUnit
         if (LItem.MvControl == MvControl)
         {
           if (this.FModelManager != null)
-            this.FModelManager.UnregisterObserverInModel(LItem.Address, (IObserver) this);
+            this.FModelManager.UnregisterObserverInModel(LItem.Address, this);
           this.FMvControls.Delete(LIndex);
         }
         --LIndex;
@@ -259,7 +259,7 @@ namespace MvViewUnit
     {
       if (this.FModelManager != null)
         return this.FModelManager.GetModelWithAddress(Address);
-      return (TMd) null;
+      return null;
     }
 
     public TMd GetModel(string RelativeAddress)
@@ -295,14 +295,14 @@ namespace MvViewUnit
       if (((int) TComponentHelper.get_ComponentState(this) & 8) == 0)
       {
         int LFirst = 0;
-        int LLast = ((TList)this.FMvControls).Count - 1;
+        int LLast = this.FMvControls.Count - 1;
         int LIndex = LFirst;
         if (LLast >= LIndex)
         {
           ++LLast;
           do
           {
-            (((TList)this.FMvControls).get_Items(LIndex) as TMvCtrlInterfaceAndAddress).MvControl.ModelChanged(Msg);
+            (this.FMvControls.get_Items(LIndex) as TMvCtrlInterfaceAndAddress).MvControl.ModelChanged(Msg);
             ++LIndex;
           }
           while (LIndex != LLast);
@@ -728,44 +728,44 @@ namespace MvViewUnit
     [TMethod(4u)]
     public static string ClassName(TView.MetaTView Self)
     {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(4u)]
     public static bool ClassNameIs(TView.MetaTView Self, [In] string Name)
     {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) Self, Name);
+      return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethod(4u)]
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
     public static __na21253d601aa31a4612b438b ClassParent(TView.MetaTView Self)
     {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(4u)]
     public static Type ClassInfo(TView.MetaTView Self)
     {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) Self);
+      return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(4u)]
     public static bool InheritsFrom(TView.MetaTView Self, __na21253d601aa31a4612b438b AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) Self, AClass);
+      return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(4u)]
     public static MemberInfo MethodAddress(TView.MetaTView Self, [In] string AName)
     {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) Self, AName);
+      return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(4u)]
     public static string MethodName(TView.MetaTView Self, MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b) Self, ACode);
+      return TObjectHelper.MethodName(Self, ACode);
     }
 
     public object FieldAddress([In] string AName)
@@ -796,7 +796,7 @@ namespace MvViewUnit
         IsForm = Control is TForm;
       }
       else
-        LParent = (TControl) null;
+        LParent = null;
       return LParent;
     }
 
@@ -807,7 +807,7 @@ namespace MvViewUnit
     /// </summary>
     private static bool FindViewInContainer(TControl Control, out TView view)
     {
-      view = (TView) null;
+      view = null;
       bool LFound = false;
       int LFirst = 0;
       int LLast = TComponentHelper.get_ComponentCount(Control) - 1;
@@ -837,12 +837,12 @@ namespace MvViewUnit
     {
       public virtual object __n44d8890f883820620ec58307(Component Owner)
       {
-        return (object) new TView(Owner);
+        return new TView(Owner);
       }
 
       protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)
       {
-        TComponentHelper.UpdateRegistry((__na21253d601aa31a4612b438b) this, Register, ClassID, ProgID);
+        TComponentHelper.UpdateRegistry(this, Register, ClassID, ProgID);
       }
 
       public MetaTView()

@@ -159,14 +159,14 @@ R = new TRect();
 // block frees it even if a send throws.
 MemHandle = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TRect)));
 
-Rect = (IntPtr) MemHandle;
+Rect = MemHandle;
 
 try
 {
 
 Marshal.StructureToPtr(R, Rect, false);
 
-Windows.SendMessage(Handle, Windows.EM_GETRECT, IntPtr.Zero, (IntPtr) Rect);
+Windows.SendMessage(Handle, Windows.EM_GETRECT, IntPtr.Zero, Rect);
 
 R = (TRect) Marshal.PtrToStructure(Rect, typeof(TRect));
 
@@ -180,9 +180,9 @@ R.Left = 0;
 
 Marshal.StructureToPtr(R, Rect, false);
 
-Windows.SendMessage(Handle, Windows.EM_SETRECTNP, IntPtr.Zero, (IntPtr) Rect);
+Windows.SendMessage(Handle, Windows.EM_SETRECTNP, IntPtr.Zero, Rect);
 
-Windows.SendMessage(Handle, Windows.EM_GETRECT, IntPtr.Zero, (IntPtr) Rect);
+Windows.SendMessage(Handle, Windows.EM_GETRECT, IntPtr.Zero, Rect);
 
 }
 

@@ -83,12 +83,12 @@ namespace MvModelUnit.Units
 				// if L + R overflows.
 				object P = ((TList)SortList)[(int)((uint)(L + R) >> 1)];
 				do {
-					while (SCompare((object)((TList)SortList)[I], P) < 0)
+					while (SCompare(((TList)SortList)[I], P) < 0)
 						I++;
-					while (SCompare((object)((TList)SortList)[J], P) > 0)
+					while (SCompare(((TList)SortList)[J], P) > 0)
 						J--;
 					if (I <= J) {
-						((TList)SortList).Exchange(I, J);
+						SortList.Exchange(I, J);
 						{
 							SimpleObjects.TIntegerObject Int1 = ((SimpleObjects.TIntegerObject)((TList)SortList)[I]);
 							SimpleObjects.TIntegerObject Int2 = ((SimpleObjects.TIntegerObject)((TList)SortList)[J]);
