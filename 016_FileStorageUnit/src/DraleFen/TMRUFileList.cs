@@ -19,7 +19,7 @@ namespace DraleFen
 		{
 			// Only 0 to 9 are kept, so that each entry has a one-digit accelerator (&1 to &9).
 			// Anything else falls back to 5.
-			if (!Borland.Vcl.Units.Math.InRange((int) Val, 0, 9))
+			if (!Borland.Vcl.Units.Math.InRange(Val, 0, 9))
 				Val = 5;
 			if (FMaximum != Val)
 			{
@@ -203,7 +203,7 @@ namespace DraleFen
 			if (FOwnerIsAForm)
 			{
 				// Do string and font manipulation for Menus
-				FOwnerCanvas = ((Owner as Borland.Vcl.TForm) as Borland.Vcl.TCustomForm).Canvas;
+				FOwnerCanvas = (Owner as Borland.Vcl.TForm).Canvas;
 				FMaxFilenameLength = 230;
 			}
 			else
@@ -344,7 +344,7 @@ namespace DraleFen
 				// The value is cast to byte before the range check, so a stored 261 becomes 5 and
 				// passes the check.
 				FMaximum = (byte) CYVEVIASettingsUnit.TMEPSettings.GetInstance().ReadInteger("Last files", "MaxFilesCount", 5, false);
-				if (!Borland.Vcl.Units.Math.InRange((int) FMaximum, 0, 9))
+				if (!Borland.Vcl.Units.Math.InRange(FMaximum, 0, 9))
 					FMaximum = 5;
 			}
 			else

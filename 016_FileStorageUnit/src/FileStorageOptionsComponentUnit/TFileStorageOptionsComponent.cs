@@ -983,44 +983,44 @@ namespace FileStorageOptionsComponentUnit
         [Borland.Delphi.TMethod((uint)(4))]
         public static System.String ClassName( TFileStorageOptionsComponentClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClass)(Self));
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
         
         [Borland.Delphi.TMethod((uint)(4))]
         public static System.Boolean ClassNameIs( TFileStorageOptionsComponentClass Self, [System.Runtime.InteropServices.InAttribute()] System.String Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClass)(Self),Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self,Name);
         }
         
         [Borland.Delphi.TMethod((uint)(4))]
         [return:Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
         public static Borland.Delphi.TClass ClassParent( TFileStorageOptionsComponentClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClass)(Self));
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
         
         [Borland.Delphi.TMethod((uint)(4))]
         public static System.Type ClassInfo( TFileStorageOptionsComponentClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClass)(Self));
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [Borland.Delphi.TMethod((uint)(4))]
         public static System.Boolean InheritsFrom( TFileStorageOptionsComponentClass Self, Borland.Delphi.TClass AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClass)(Self),AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self,AClass);
         }
         
         [Borland.Delphi.TMethod((uint)(4))]
         public static System.Reflection.MemberInfo MethodAddress( TFileStorageOptionsComponentClass Self, [System.Runtime.InteropServices.InAttribute()] System.String AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClass)(Self),AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self,AName);
         }
         
         [Borland.Delphi.TMethod((uint)(4))]
         public static System.String MethodName( TFileStorageOptionsComponentClass Self, System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClass)(Self),ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Self,ACode);
         }
 
         public object FieldAddress([System.Runtime.InteropServices.InAttribute()] System.String AName)
@@ -1091,7 +1091,7 @@ namespace FileStorageOptionsComponentUnit
 			/// </summary>
 			protected internal virtual void UpdateRegistry(System.Boolean Register, [System.Runtime.InteropServices.InAttribute()] System.String ClassID, [System.Runtime.InteropServices.InAttribute()] System.String ProgID)
 			{
-			    Borland.Vcl.TComponentHelper.UpdateRegistry((Borland.Delphi.TClass)(this),Register,ClassID,ProgID);
+			    Borland.Vcl.TComponentHelper.UpdateRegistry(this,Register,ClassID,ProgID);
 			}
 		}
 	}

@@ -153,7 +153,7 @@ public class TFileStorageEventManager : IDisposable
             _stop = FList.Count - 1;
             for(I_ = 0; I_ <= _stop; I_ ++)
             {
-                ((TListenerHelper)(FList[I_] as TListenerHelper)) .FileStorageEvent( EventType, Value);
+                (FList[I_] as TListenerHelper) .FileStorageEvent( EventType, Value);
             }
         }
     }

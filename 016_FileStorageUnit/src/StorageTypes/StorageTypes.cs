@@ -21,7 +21,7 @@ namespace StorageTypes
 			TStorageReadEntry ChildEntry;
 			// The upper bound is re-read on every pass; an index node with no children runs the
 			// loop zero times.
-			for (int iterator = 0; iterator <= ((IXMLNodeCollection)FIndexNode.ChildEntries).GetCount() - 1; iterator++)
+			for (int iterator = 0; iterator <= FIndexNode.ChildEntries.GetCount() - 1; iterator++)
 			{
 				// Children get the parent's metadata object, so the whole tree shares one metadata
 				// list rather than each entry holding its own.
