@@ -85,7 +85,7 @@ namespace AccountIdsFrameUnit
 		{
 			if (FOnChange != null)
 			{
-				FOnChange((Object)this);
+				FOnChange(this);
 			}
 		}
 

@@ -193,7 +193,7 @@ namespace CreateQueryFolderFormUnit
 			bool Result;
 			// The form is created with no owner and freed in finally, so each call builds a new
 			// dialog and does not leave it behind.
-			TCreateQueryFolderForm CreateQueryFolderForm = new TCreateQueryFolderForm((Component)null);
+			TCreateQueryFolderForm CreateQueryFolderForm = new TCreateQueryFolderForm(null);
 			try
 			{
 				CreateQueryFolderForm.Init(TaQueryManager, NewFolderName, CurrentNodeIsAFolder, CanBePlacedBefore, CanBePlacedAfter, CanBePlacedBelow, AOwnerForm);

@@ -1217,7 +1217,7 @@ namespace DateFormUnit
 		public void Free()
 		{
 			// Frees this handler only. The controls it references are not freed here.
-			TObjectHelper.Free((object)this);
+			TObjectHelper.Free(this);
 		}
 	}
 }

@@ -38,7 +38,7 @@ namespace EditAccountIdsAddressDlgUnit {
         if ((FAccountIdsAddress != null) && TTaAppRegisterField.get_AccountIdItems(AccountIdsAddressIndex).Factory.HandlesAddress(FAccountIdsAddress)) {
           FAddressFrame.Init(FAccountIdsAddress, false);
         } else {
-          FAddressFrame.Init((ICyveviaAddress)null, false);
+          FAddressFrame.Init(null, false);
         }
         // The form height changes by the difference between the panel and the frame, so the panel
         // ends up fitting the frame. For example, a 200 px panel with a 120 px frame makes the

@@ -88,14 +88,14 @@ namespace JournalEntryRelationshipFormUnit
                         FOldCOATAccountIdsFrame.COATAccountIds.AccountIds = SuperAccountIdExpressionUnit.Units.SuperAccountIdExpressionUnit.MakeAccountIdListProper(FOldCOATAccountIdsFrame.COATAccountIds.AccountIds + "\r\n" + OldCOATAccountIds);
                 }
             }
-            ((Borland.Vcl.TWinControl)FNewCOATAccountIdsFrame).SetFocus();
+            FNewCOATAccountIdsFrame.SetFocus();
         }
 
         public void ClearBothCOATAccountIdButtonClick(object Sender)
         {
             FNewCOATAccountIdsFrame.Clear();
             FOldCOATAccountIdsFrame.Clear();
-            ((Borland.Vcl.TWinControl)FNewCOATAccountIdsFrame).SetFocus();
+            FNewCOATAccountIdsFrame.SetFocus();
         }
 
         public void OperatorComboBoxChange(object Sender)
@@ -240,12 +240,12 @@ namespace JournalEntryRelationshipFormUnit
             else
                 oldCoatCaptionString = "K&ontonummer för kontoplanstypen BAS 96:";
             FNewCOATAccountIdsFrame = new AccountIdsFrameUnit.TAccountIdsFrame(NewCOATAccountIdsPanel);
-            FNewCOATAccountIdsFrame.Parent = (Borland.Vcl.TWinControl)NewCOATAccountIdsPanel;
+            FNewCOATAccountIdsFrame.Parent = NewCOATAccountIdsPanel;
             FNewCOATAccountIdsFrame.Align = Borland.Vcl.TAlign.alClient;
             FNewCOATAccountIdsFrame.Init(TaQueryManager, S, "Välj ur konto&förteckning", "&Töm", "&Ändra", AccountIdExpressionUnit.TCoatType.ctNew, AExpression.NewCOATAccountIds);
             FNewCOATAccountIdsFrame.OnChange += new Borland.Vcl.TNotifyEvent(NewCOATAccountIdsMemoChange);
             FOldCOATAccountIdsFrame = new AccountIdsFrameUnit.TAccountIdsFrame(OldCOATAccountIdsPanel);
-            FOldCOATAccountIdsFrame.Parent = (Borland.Vcl.TWinControl)OldCOATAccountIdsPanel;
+            FOldCOATAccountIdsFrame.Parent = OldCOATAccountIdsPanel;
             FOldCOATAccountIdsFrame.Align = Borland.Vcl.TAlign.alClient;
             FOldCOATAccountIdsFrame.Init(TaQueryManager, oldCoatCaptionString, "Välj ur kontofö&rteckning", "T&öm", "Ä&ndra", AccountIdExpressionUnit.TCoatType.ctOld, AExpression.OldCOATAccountIds);
             FOldCOATAccountIdsFrame.OnChange += new Borland.Vcl.TNotifyEvent(OldCOATAccountIdsMemoChange);
@@ -293,10 +293,10 @@ namespace JournalEntryRelationshipFormUnit
             AllAccountIdsMustExistCheckBox.Enabled = ShallAllAccountIdsMustExistCheckBoxBeEnabled();
             // Runs the change handler directly, with a null sender, so the enabled states match
             // the loaded operator; setting ItemIndex in code does not raise the event.
-            OperatorComboBoxChange((object)null);
+            OperatorComboBoxChange(null);
             ChangePossiblyTheseLedgerEntriesMustBeInAccordanceCheckBoxes();
             EnableOrDisableWholeAccountIdPanel(OnlySpecifiedLedgerEntriesMustBeInAccordanceRadioButton.Checked);
-            base.ActiveControl = (Borland.Vcl.TWinControl)OperatorComboBox;
+            base.ActiveControl = OperatorComboBox;
             // Both counts start at zero on every open, and GetData writes them back unchanged.
             FNewCOATAccountIdsCount = 0;
             FOldCOATAccountIdsCount = 0;
@@ -436,7 +436,7 @@ namespace JournalEntryRelationshipFormUnit
         /// </summary>
         public static int ShowJournalEntryRelationshipForm(TaQueryManagerUnit.TTaQueryManager TaQueryManager, JournalEntryRelationshipExpressionUnit.TJournalEntryRelationshipExpression AExpression)
         {
-            TJournalEntryRelationshipForm entryRelationshipForm = new TJournalEntryRelationshipForm((System.ComponentModel.Component)null);
+            TJournalEntryRelationshipForm entryRelationshipForm = new TJournalEntryRelationshipForm(null);
             int modalResult;
             try
             {

@@ -239,7 +239,7 @@ namespace JournalEntryTotalFormUnit {
             }
             // Called directly because setting ItemIndex from code does not run the change handler.
             // This brings edit and label visibility in line with the loaded operator.
-            this.OperatorComboBoxChange((System.Object)null);
+            this.OperatorComboBoxChange(null);
         }
         internal void GetData(TJournalEntryTotalExpression AExpression) {
             // This mapping must mirror the switch in Init. Item 0 and unknown indexes store Null.
@@ -306,7 +306,7 @@ namespace JournalEntryTotalFormUnit {
             int result;
             // The form has no owner, so the finally block must free it even if Init or ShowModal
             // throws.
-            var JournalEntryTotalForm = new TJournalEntryTotalForm((System.ComponentModel.Component)null);
+            var JournalEntryTotalForm = new TJournalEntryTotalForm(null);
             try {
                 JournalEntryTotalForm.Init(TaQueryManager, AExpression);
                 result = JournalEntryTotalForm.ShowModal();

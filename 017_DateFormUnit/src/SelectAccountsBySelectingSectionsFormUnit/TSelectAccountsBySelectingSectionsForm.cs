@@ -222,7 +222,7 @@ internal void Init(TTaQueryManager TaQueryManager)
 	FTaQueryManager = TaQueryManager;
 	// Captures the width of everything except column 0 from the designed layout, before any
 	// resize. SectionListViewResize relies on this value.
-	FTotalWidthMinusSectionNameColumnWidth = SectionListView.Width - (int)SectionListView.Columns[0].Width;
+	FTotalWidthMinusSectionNameColumnWidth = SectionListView.Width - SectionListView.Columns[0].Width;
 }
 /// <summary>
 /// Copies out the id lists held by the form. Called only after the dialog closes with OK.

@@ -100,7 +100,7 @@ namespace TaQueryManagerUnit {
             TFileStream Stream;
             // fmCreate creates or truncates the file, giving an empty company archive. The stream
             // is freed at once only to release the handle.
-            Stream = new TFileStream(FQueryFileName, (ushort)Classes.fmCreate);
+            Stream = new TFileStream(FQueryFileName, Classes.fmCreate);
             Stream.Free();
             FCurrentFinancialYearUniqueId = -1;
             FCurrentFinancialYear = null;
@@ -470,7 +470,7 @@ namespace TaQueryManagerUnit {
                     try {
                         FZipFile.UnZip(Stream, "Index.xml");
                         Stream.Position = 0;
-                        Result = new TXMLDocument((Component)null);
+                        Result = new TXMLDocument(null);
                         Result.LoadFromStream(Stream, TXMLEncodingType.xetUnknown);
                     }
                     catch (System.Exception) {
@@ -726,7 +726,7 @@ namespace TaQueryManagerUnit {
             FWriteCounter = 0;
             WriteQueries(TQueryAccessLevel.qalCompany);
             ReleaseZipFileAndSetPassword();
-            Result = new TFileStream(FQueryFileName, (ushort)SysUtils.fmOpenRead);
+            Result = new TFileStream(FQueryFileName, SysUtils.fmOpenRead);
             return Result;
         }
         TStream IStorageWriteEntry.WriteFirst(TWriteSettings aSettings) {
@@ -1048,7 +1048,7 @@ namespace TaQueryManagerUnit {
             int i;
             int stop;
             IXMLDocument XMLDocument;
-            XMLDocument = new TXMLDocument((Component)null);
+            XMLDocument = new TXMLDocument(null);
             XMLDocument.SetOptions(default(TXMLDocOptions));
             XMLDocument.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));
             XMLDocument.SetActive(true);
@@ -1071,7 +1071,7 @@ namespace TaQueryManagerUnit {
             IXMLDocument Result;
             TMemoryStream TmpStream;
             if (string.IsNullOrEmpty(QueryId)) {
-                Result = new TXMLDocument((Component)null);
+                Result = new TXMLDocument(null);
                 Result.SetOptions(default(TXMLDocOptions));
                 Result.SetParseOptions((TParseOptions)(1 << (int)TParseOption.poPreserveWhiteSpace));
                 Result.SetActive(true);
@@ -1085,7 +1085,7 @@ namespace TaQueryManagerUnit {
                         try {
                             FZipFile.UnZip(TmpStream, QueryId + ".xml");
                             TmpStream.Position = 0;
-                            Result = new TXMLDocument((Component)null);
+                            Result = new TXMLDocument(null);
                             Result.LoadFromStream(TmpStream, TXMLEncodingType.xetUnknown);
                         }
                         catch (System.Exception) {

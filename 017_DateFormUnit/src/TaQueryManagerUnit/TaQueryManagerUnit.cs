@@ -103,7 +103,7 @@ namespace TaQueryManagerUnit
 					// Both cases obtain the manager through InsertModelManager, so the two indexes
 					// can arrive in either order and still reach the same manager without a prior
 					// lookup.
-					TTaQueryManager TaQueryManager = (TTaQueryManager)(object)((TMEPStorageUnit)aInfo).InsertModelManager(TTaQueryManager.MetaClass.Instance);
+					TTaQueryManager TaQueryManager = (TTaQueryManager)((TMEPStorageUnit)aInfo).InsertModelManager(TTaQueryManager.MetaClass.Instance);
 					// The zip file is released before the query file is opened for writing,
 					// because the copy below writes over that file.
 					TaQueryManager.ReleaseZipFileAndSetPassword();
@@ -124,7 +124,7 @@ namespace TaQueryManagerUnit
 				break;
 				case 1:
 				{
-					TTaQueryManager TaQueryManager = (TTaQueryManager)(object)((TMEPStorageUnit)aInfo).InsertModelManager(TTaQueryManager.MetaClass.Instance);
+					TTaQueryManager TaQueryManager = (TTaQueryManager)((TMEPStorageUnit)aInfo).InsertModelManager(TTaQueryManager.MetaClass.Instance);
 					// The query data is read first so that Load works on the restored contents
 					// rather than on the state before reading.
 					TaQueryManager.QueryData.Read(aStream);
