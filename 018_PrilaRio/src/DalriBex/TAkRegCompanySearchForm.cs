@@ -88,7 +88,7 @@ namespace DalriBex
 		public void ChooseActionUpdate(object Sender)
 		{
 			bool hasSelection;
-			hasSelection = ((object)this.CompaniesListView.Selected != null);
+			hasSelection = (this.CompaniesListView.Selected != null);
 			this.ChooseAction.Enabled = hasSelection;
 			// Choose becomes the default button while the list has focus, so Enter there picks the
 			// selected company.
@@ -161,7 +161,7 @@ namespace DalriBex
 				columnIndex = 0;
 				do {
 					column = this.CompaniesListView.Columns.get_Items(columnIndex);
-					column.Width = (TWidth)settings.ReadInteger("AkReg\\CompanySearch\\Columns", DalriBex.Units.DalriBex.RegColListView[columnIndex], (int)column.Width, false);
+					column.Width = (TWidth)settings.ReadInteger("AkReg\\CompanySearch\\Columns", DalriBex.Units.DalriBex.RegColListView[columnIndex], column.Width, false);
 					columnIndex = columnIndex + 1;
 				} while (!(columnIndex == 5));
 			}
@@ -230,7 +230,7 @@ namespace DalriBex
 			columnIndex = 0;
 			do {
 				column = this.CompaniesListView.Columns.get_Items(columnIndex);
-				settings.WriteInteger("AkReg\\CompanySearch\\Columns", DalriBex.Units.DalriBex.RegColListView[columnIndex], (int)column.Width, false);
+				settings.WriteInteger("AkReg\\CompanySearch\\Columns", DalriBex.Units.DalriBex.RegColListView[columnIndex], column.Width, false);
 				columnIndex = columnIndex + 1;
 			} while (!(columnIndex == 5));
 		}

@@ -70,38 +70,38 @@ namespace TrackingManagerUnit
 
         public static string ClassName(MetaTTrackingManager Self)
         {
-            return TObjectHelper.ClassName((_TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         public static bool ClassNameIs(MetaTTrackingManager Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((_TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [return: TAliasTypeAttribute(typeof(_TClass))]
         public static _TClass ClassParent(MetaTTrackingManager Self)
         {
-            return TObjectHelper.ClassParent((_TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         public static System.Type ClassInfo(MetaTTrackingManager Self)
         {
-            return TObjectHelper.ClassInfo((_TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         public static bool InheritsFrom(MetaTTrackingManager Self, _TClass AClass)
         {
-            return TObjectHelper.InheritsFrom((_TClass)Self, AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         public static System.Reflection.MemberInfo MethodAddress(MetaTTrackingManager Self, [In] string AName)
         {
-            return TObjectHelper.MethodAddress((_TClass)Self, AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         public static string MethodName(MetaTTrackingManager Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((_TClass)Self, ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
 

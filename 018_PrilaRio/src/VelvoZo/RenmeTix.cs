@@ -1206,7 +1206,7 @@ namespace VelvoZo {
         /// value. Adding a status without extending the table breaks this lookup.
         /// </summary>
         internal string GetStausText() {
-            return global::VelvoZo.Units.VelvoZo.ZalviNorStatusText[((int)(((byte)(this.FStatus))))];
+            return global::VelvoZo.Units.VelvoZo.ZalviNorStatusText[((byte)(this.FStatus))];
         }
         
         /// <summary>

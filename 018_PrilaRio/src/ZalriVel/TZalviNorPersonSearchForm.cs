@@ -136,7 +136,7 @@ namespace ZalriVel
 				{
 					Borland.Vcl.TListColumn Column = CompaniesListView.Columns[i];
 					Column.Width = (TWidth)Settings.ReadInteger("ZalviNor\\PersonSearch\\Columns",
-							ZalriVel.Units.ZalriVel.RegColListView[i], (int)Column.Width, false);
+							ZalriVel.Units.ZalriVel.RegColListView[i], Column.Width, false);
 				}
 			}
 		}
@@ -160,8 +160,8 @@ namespace ZalriVel
 						ListItem.Caption = Person.LastName + ", " + Person.FirstName;
 						// Data holds the result object itself; ShowDlg later reads it back from
 						// the selected row.
-						ListItem.Data = (object)FVelvoZo[PersonIndex];
-						ListItem.SubItems.Add(Borland.Vcl.Units.SysUtils.DateToStr((TDateTime)Person.DateOfBirth));
+						ListItem.Data = FVelvoZo[PersonIndex];
+						ListItem.SubItems.Add(Borland.Vcl.Units.SysUtils.DateToStr(Person.DateOfBirth));
 						ListItem.SubItems.Add(Person.Address);
 						ListItem.SubItems.Add(Person.ZipCode);
 						ListItem.SubItems.Add(Person.City);
@@ -185,7 +185,7 @@ namespace ZalriVel
 			for (int i = 0; i < 5; i++)
 			{
 				Borland.Vcl.TListColumn Column = CompaniesListView.Columns[i];
-				Settings.WriteInteger("ZalviNor\\PersonSearch\\Columns", ZalriVel.Units.ZalriVel.RegColListView[i], (int)Column.Width, false);
+				Settings.WriteInteger("ZalviNor\\PersonSearch\\Columns", ZalriVel.Units.ZalriVel.RegColListView[i], Column.Width, false);
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace ZalriVel
 					VelvoZo.TZalviNorPersonXml SelectedPerson = Form.CompaniesListView.Selected.Data as VelvoZo.TZalviNorPersonXml;
 					// The new owner must be set before Form.Free in the finally block, which frees
 					// the search results the person came from.
-					SelectedPerson.Owner = (XmlObject.TXmlObject)AVelvoZo;
+					SelectedPerson.Owner = AVelvoZo;
 				}
 			}
 			finally
