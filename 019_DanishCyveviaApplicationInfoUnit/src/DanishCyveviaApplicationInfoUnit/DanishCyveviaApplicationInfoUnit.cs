@@ -21,7 +21,7 @@ namespace DanishCyveviaApplicationInfoUnit
     /// </summary>
     public const string AppId = "TelroVoClientView";
     public const string AppRegistryId = "ClientView";
-    public const byte AppSystemTypeId = (byte)2;
+    public const byte AppSystemTypeId = 2;
     #endregion Member Fields
 
     #region Properties
@@ -52,7 +52,7 @@ namespace DanishCyveviaApplicationInfoUnit
     #region Member Fields
     public const string AppId = "TelroVoÅrsafslutning";
     public const string AppRegistryId = "Arsafslutning";
-    public const byte AppSystemTypeId = (byte)10;
+    public const byte AppSystemTypeId = 10;
     #endregion Member Fields
 
     #region Properties
@@ -83,12 +83,12 @@ namespace DanishCyveviaApplicationInfoUnit
     #region Member Fields
     public const string AppId = "TelroVoSkat";
     public const string AppRegistryId = "Skat Nova";
-    public const byte AppSystemTypeId = (byte)11;
+    public const byte AppSystemTypeId = 11;
     /// <summary>
     /// This stage id, along with -19, picks the undecremented Skat Nova version in
     /// GetPossibleVersions.
     /// </summary>
-    internal const sbyte cInkomstDeklarationStageId = (sbyte)-10;
+    internal const sbyte cInkomstDeklarationStageId = -10;
     #endregion Member Fields
 
     #region Properties
@@ -164,7 +164,7 @@ namespace DanishCyveviaApplicationInfoUnit
     #region Member Fields
     public const string AppId = "TelroVoRevision";
     public const string AppRegistryId = "WkAudit";
-    public const byte AppSystemTypeId = (byte)12;
+    public const byte AppSystemTypeId = 12;
     #endregion Member Fields
 
     #region Properties
@@ -195,7 +195,7 @@ namespace DanishCyveviaApplicationInfoUnit
     #region Member Fields
     public const string AppId = "TelroVoDokument";
     public const string AppRegistryId = "Dokument";
-    public const byte AppSystemTypeId = (byte)13;
+    public const byte AppSystemTypeId = 13;
     #endregion Member Fields
 
     #region Properties

@@ -19,7 +19,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     /// </summary>
     public const string AppId = "RalrenorByrå";
     public const string AppRegistryId = "Byrå";
-    public const byte AppSystemTypeId = (byte)2;
+    public const byte AppSystemTypeId = 2;
     #endregion Member Fields
 
     #region Properties
@@ -53,7 +53,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     /// </summary>
     public const string AppId = "RalrenorØkonomianalyse";
     public const string AppRegistryId = "Økonomianalyse";
-    public const byte AppSystemTypeId = (byte)16;
+    public const byte AppSystemTypeId = 16;
     #endregion Member Fields
 
     #region Properties
@@ -87,7 +87,7 @@ namespace NorwegianCyveviaApplicationInfoUnit
     /// </summary>
     public const string AppId = "RalrenorKonsern";
     public const string AppRegistryId = "Konsern";
-    public const byte AppSystemTypeId = (byte)15;
+    public const byte AppSystemTypeId = 15;
     #endregion Member Fields
 
     #region Properties

@@ -19,7 +19,7 @@ namespace SwedishCyveviaApplicationInfoUnit
     /// </summary>
     public const string AppId = "RenbenorByrå";
     public const string AppRegistryId = "Byrå";
-    public const byte AppSystemTypeId = (byte)2;
+    public const byte AppSystemTypeId = 2;
     #endregion Member Fields
 
     #region Properties
